@@ -1,0 +1,1282 @@
+using System;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Windows.Forms;
+using System.Xml.XPath;
+using System.Data;
+using System.Data.Odbc;
+using AxShockwaveFlashObjects;
+
+public partial class InventoryForm3 : BaseForm
+{
+    private void LoadDocument(string e)
+    {
+        System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
+        this.dogn = 0;
+        this.dogo = 0;
+        this.totalTax = 0;
+        this.dogr = 0;
+        this.ServiceAmount = 0;
+        this.BaseAmount = 0;
+        this.nameEdited = false;
+        this.dofr = false;
+        this.dofo = false;
+        int num = this.BindingContext[this.HeaderRows].Position;
+        this.checkBoxClose.Checked = false;
+        this.checkBoxClose.Enabled = false;
+        this.dofg = "";
+
+        if ((num != -1))
+        {
+            System.DateTime dateTime = (System.DateTime)this.HeaderRows[num]["OrderDate"];
+
+            this.doff = MainForm.BuildRowText((System.Data.DataRowView)this.BindingContext[this.HeaderRows].Current);
+            this.doog.SelectedIndex = 0;
+            this.SuffixTextBox.Text = "";
+            this.BindingContext[this.dokk].Position = this.dokk.Find(((DevExpress.XtraEditors.BaseEdit)(this.dooe)).EditValue);
+            this.ShowAddressLines();
+
+            this.doho = this.HeaderRows[num]["ViewName"].ToString();
+
+            try
+            {
+
+                this.dateTimePicker2.Value = ((System.DateTime)(this.HeaderRows[num]["Closing_Date"]));
+                if ((System.DateTime.Compare(this.dateTimePicker2.Value, dateTime) < 0))
+                {
+                    this.dateTimePicker2.Value = dateTime;
+                }
+            }
+            catch
+            {
+                this.dateTimePicker2.Value = dateTime;
+            }
+
+            try
+            {
+
+                this.dateTimePicker1.Value = ((System.DateTime)(this.HeaderRows[num]["Required_Date"]));
+                if ((System.DateTime.Compare(this.dateTimePicker1.Value, dateTime) < 0))
+                {
+                    this.dateTimePicker1.Value = dateTime;
+
+                }
+
+            }
+            catch
+            {
+                this.dateTimePicker1.Value = dateTime;
+            }
+
+            try
+            {
+
+                this.dateTimePicker6.Value = ((System.DateTime)(this.HeaderRows[num]["ContactDate"]));
+                if ((System.DateTime.Compare(this.dateTimePicker6.Value, dateTime) < 0))
+                {
+                    this.dateTimePicker6.Value = dateTime;
+                }
+            }
+            catch
+            {
+                this.dateTimePicker6.Value = dateTime;
+            }
+
+            try
+            {
+                this.dateTimePickerR1.Value = ((System.DateTime)(this.HeaderRows[num]["RemarkDate"]));
+            }
+            catch
+            {
+            }
+
+            try
+            {
+                this.dosn.Value = ((System.DateTime)(this.HeaderRows[num]["SalesCommissionDate"]));
+            }
+            catch
+            {
+            }
+
+            try
+            {
+                this.dola.Value = ((System.DateTime)(this.HeaderRows[num]["ShippingDate"]));
+                if ((System.DateTime.Compare(this.dola.Value, dateTime) < 0))
+                {
+
+                    this.dola.Value = dateTime;
+                }
+            }
+            catch
+            {
+
+                if (string.IsNullOrEmpty(this.HeaderRows[num]["EndUser_Code"].ToString()))
+                {
+                    int lastShippingLeadtime = 0;
+                    try
+                    {
+                        lastShippingLeadtime = ((int)(this.HeaderRows[num]["Credit_Term"]));
+                    }
+                    catch
+                    {
+                    }
+
+                    this.dola.Value = MainForm.GetDateFromOffset(lastShippingLeadtime, this.dateTimePicker1.Value);
+                }
+            }
+
+            try
+            {
+
+                this.textBox8.Text = this.HeaderRows[num]["ShippingComment"].ToString().Trim();
+            }
+            catch
+            {
+            }
+
+            try
+            {
+
+                this.checkBox5.Checked = ((bool)(this.HeaderRows[num]["RevisedItem"]));
+
+            }
+            catch
+            {
+            }
+
+            try
+            {
+
+                this.AdjustmentAmount = ((double)(this.HeaderRows[num]["ExchangeRate"]));
+
+            }
+            catch
+            {
+            }
+
+            try
+            {
+
+                this.unitCost = ((double)(this.HeaderRows[num]["aExchangeRate"]));
+
+            }
+            catch
+            {
+                this.unitCost = 0;
+            }
+
+            if ((this.AdjustmentAmount == 0))
+            {
+                this.AdjustmentAmount = 1;
+            }
+
+            if ((!string.IsNullOrEmpty(this.HeaderRows[num]["CurrencyID"].ToString()) && (this.AdjustmentAmount == 1)))
+            {
+                this.AdjustmentAmount = MainForm.GetMonthlyQuantity(this.HeaderRows[num]["CurrencyID"].ToString(), this.dateTimePicker2.Value.Date);
+                this.HeaderRows[num]["ExchangeRate"] = this.AdjustmentAmount;
+            }
+
+
+            this.domq.DataSource = null;
+
+            try
+            {
+
+                this.dokn.fava.Clear();
+            }
+            catch
+            {
+            }
+
+            this.selectDetailsCommand.Parameters["ViewName"].Value = e;
+            if ((MainForm.ConnectionPrimary.State == System.Data.ConnectionState.Closed))
+            {
+                MainForm.ConnectionPrimary.Open();
+            }
+
+            try
+            {
+
+                this.dokn.fava.Load(this.selectDetailsCommand.ExecuteReader());
+            }
+            catch
+            {
+            }
+
+            int num2 = -1;
+            double price;
+            double quantity;
+
+            if ((this.SourceLines.Count > 0))
+            {
+
+                for (int i = 0; (i < this.SourceLines.Count); i = (i + 1))
+                {
+                    try
+                    {
+                        price = ((double)(this.SourceLines[i].Row["NewPrice"]));
+                    }
+                    catch
+                    {
+                        price = 0;
+                    }
+
+                    if ((price < 0))
+                    {
+                        price = 0;
+                        this.SourceLines[i].Row["NewPrice"] = price;
+                    }
+
+                    try
+                    {
+                        quantity = ((double)(this.SourceLines[i].Row["VolumeQuantity"]));
+                    }
+                    catch
+                    {
+                        quantity = 0;
+                    }
+
+                    if (((quantity != 0)
+                                && (price > 0)))
+                    {
+                        this.SourceLines[i].Row["TotalNTD"] = Convert.ToDouble(Math.Round(Convert.ToDecimal((price * quantity)), MainForm.DecimalPlaces, MainForm.RoundingMode));
+                    }
+                    else
+                    {
+                        this.SourceLines[i].Row["TotalNTD"] = 0;
+                    }
+
+                    if ((string.IsNullOrEmpty(this.SourceLines[i].Row["vToTal_Amount"].ToString())))
+                    {
+                        num2 = this.doki.Find(this.SourceLines[i].Row["ItemCode"]);
+                        if ((num2 != -1))
+                        {
+                            this.SourceLines[i].Row["ItemPrice_Result"] = this.doki[num2].Row["ItemPrice_Result"];
+                            this.SourceLines[i].Row["vToTal_Amount"] = this.doki[num2].Row["vToTal_Amount"];
+
+                        }
+                    }
+
+                    this.SourceLines[i].EndEdit();
+                }
+
+                this.dozd();
+
+                if ((this.AdjustmentAmount != 1))
+                {
+                    this.doze();
+                }
+
+                if ((this.HeaderRows[num]["Comment"].ToString() == string.Empty))
+                {
+                    this.HeaderRows[num]["Comment"] = (MainForm.LookupString("CommentHeader") + ("'  " + this.dooe.Text));
+                    this.HeaderRows[num].EndEdit();
+                }
+
+                this.SourceLines.Table.AcceptChanges();
+                this.HeaderRows.Table.AcceptChanges();
+
+                this.domq.DataSource = this.SourceLines;
+
+                this.LoadNotes(e);
+                this.dpal(e);
+                this.LoadLinks(e);
+
+                try
+                {
+
+                    this.LoadContacts(e, this.HeaderRows[num]["EndUser_Code"].ToString());
+
+
+                }
+                catch
+                {
+                }
+
+                this.dozh();
+
+            }
+            else
+            {
+                this.ClearDetailFields();
+
+                this.BindingContext[this.SourceLines].AddNew();
+            }
+
+            MainForm.ConnectionPrimary.Close();
+
+        }
+
+        this.checkBoxClose.Enabled = true;
+        this.dpbi();
+        pictureBoxA.Visible = dofa.ehre(e, "Shipping Request");
+        dper();
+
+        System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+
+    }
+
+    private void ReloadDetails(string e)
+    {
+        System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
+        this.domq.DataSource = null;
+
+        try
+        {
+
+            this.dokn.fava.Clear();
+        }
+        catch
+        {
+        }
+
+        this.selectDetailsCommand.Parameters["ViewName"].Value = e;
+        if ((MainForm.ConnectionPrimary.State == System.Data.ConnectionState.Closed))
+        {
+            MainForm.ConnectionPrimary.Open();
+        }
+
+        try
+        {
+
+            this.dokn.fava.Load(this.selectDetailsCommand.ExecuteReader());
+        }
+        catch
+        {
+        }
+
+        this.SourceLines.Table.AcceptChanges();
+
+        this.domq.DataSource = this.SourceLines;
+
+        this.LoadNotes(e);
+        this.dpal(e);
+        this.LoadLinks(e);
+
+        MainForm.ConnectionPrimary.Close();
+
+        System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+    }
+
+    private void PurgeStaleHeaders()
+    {
+        if ((MainForm.ConnectionPrimary.State == System.Data.ConnectionState.Closed))
+        {
+            MainForm.ConnectionPrimary.Open();
+        }
+        try
+        {
+            this.dokn.favc.Load(this.dodx.ExecuteReader());
+        }
+        catch
+        {
+        }
+
+        this.dokn.favc.DefaultView.Sort = "ViewName";
+
+        for (int i = (this.HeaderRows.Count - 1); (i >= 0); i = (i - 1))
+        {
+            if ((this.dokn.favc.DefaultView.Find(this.HeaderRows[i]["ViewName"].ToString().Trim()) == -1))
+            {
+                this.dodw.Parameters["Recid"].Value = this.HeaderRows[i]["Recid"];
+
+                this.dodw.ExecuteNonQuery();
+                this.BindingContext[this.HeaderRows].RemoveAt(i);
+            }
+        }
+
+        this.HeaderRows.Table.AcceptChanges();
+        this.dokn.favc.Clear();
+        MainForm.ConnectionPrimary.Close();
+    }
+
+    private void ClearDetailFields()
+    {
+        int num = 0;
+        this.doml.Text = num.ToString("###,###.0");
+        this.domn.Text = num.ToString("###,###.0");
+        this.domm.Text = num.ToString("###,###.0");
+        this.textBoxT3.Text = num.ToString("###,###.0");
+        this.listBox1.Items.Clear();
+    }
+
+    private void ShowAddressLines()
+    {
+        if ((this.HeaderRows.Count != 0))
+        {
+
+            bool flag = this.dofo;
+            this.dofo = false;
+            int num = this.BindingContext[this.dokk].Position;
+
+            this.listBox1.Items.Clear();
+
+            if ((num != -1))
+            {
+
+                try
+                {
+
+                    if (!string.IsNullOrEmpty(this.dokk[num]["CUST_Name1"].ToString().Trim()))
+                    {
+                        this.listBox1.Items.Add(this.dokk[num]["CUST_Name1"].ToString().Trim().TrimEnd());
+                        this.textBox26.Text = MainForm.LookupString("CommentHeader") + ("'  " + this.dokk[num]["CUST_Name1"].ToString().Trim());
+                        this.textBox26.Refresh();
+                    }
+                }
+                catch
+                {
+                }
+
+                try
+                {
+
+                    if (!string.IsNullOrEmpty(this.dokk[num]["EMAIL_ADDRESS"].ToString().Trim()))
+                    {
+                        this.listBox1.Items.Add(this.dokk[num]["EMAIL_ADDRESS"].ToString().Trim().TrimEnd());
+                    }
+                }
+                catch
+                {
+                }
+
+                try
+                {
+
+                    if (!string.IsNullOrEmpty(this.dokk[num]["CUST_Address1"].ToString().Trim()))
+                    {
+                        this.listBox1.Items.Add(this.dokk[num]["CUST_Address1"].ToString().Trim().TrimEnd());
+                    }
+                }
+                catch
+                {
+                }
+
+                try
+                {
+
+                    if (!string.IsNullOrEmpty(this.dokk[num]["CUST_Address2"].ToString().Trim()))
+                    {
+                        this.listBox1.Items.Add(this.dokk[num]["CUST_Address2"].ToString().Trim().TrimEnd());
+                    }
+                }
+                catch
+                {
+                }
+
+                try
+                {
+
+                    if (!string.IsNullOrEmpty(this.dokk[num]["CUST_Country"].ToString().Trim()))
+                    {
+                        this.listBox1.Items.Add((this.dokk[num]["CUST_Country"].ToString().Trim().TrimEnd() + (",  " + this.dokk[num]["CUST_Zip_Code"].ToString().Trim().TrimEnd())));
+                    }
+                }
+                catch
+                {
+                }
+
+                this.currentCode = this.dokk[num]["Currency_Name"].ToString();
+                if (this.dofd || ((this.LogEnabled && ((DevExpress.XtraEditors.BaseEdit)(this.dooe)).EditorContainsFocus) || string.IsNullOrEmpty(this.HeaderRows[this.BindingContext[this.HeaderRows].Position]["EU_Name"].ToString())))
+                {
+                    this.currentRow = ((System.Data.DataRowView)(this.BindingContext[this.HeaderRows].Current));
+                    this.currentRow["Currency_Name"] = this.dokk[num]["Currency_Name"];
+                    this.currentRow["CurrencyExchange"] = this.dokk[num]["CurrencyExchange"];
+                    this.currentRow["Pay_Format"] = this.dokk[num]["Pay_Format"];
+                    this.currentRow["PayCondition"] = this.dokk[num]["PayCondition"];
+                    this.currentRow["Credit_Term"] = this.dokk[num]["Credit_Term"];
+                    this.currentRow["ShippingComment"] = this.dokk[num]["ShippingComment"];
+                    this.currentRow["RevisedItem"] = this.dokk[num]["RevisedItem"];
+                    this.currentRow["EU_Name"] = this.dokk[num]["SA_ZH_Code"];
+                    this.currentRow["CurrencyID"] = this.dokk[num]["CurrencyID"];
+                    this.currentRow["PlaceOrderPerson"] = this.dokk[num]["PlaceOrderPerson"];
+                    this.currentRow[StringTable.Lookup(26813)] = this.dokk[num][StringTable.Lookup(26813)];
+                    int num2;
+                    int num3 = 0;
+                    try
+                    {
+                        num3 = int.Parse(this.dokk[num]["Credit_Term"].ToString());
+                    }
+                    catch
+                    {
+                    }
+
+                    this.dola.Value = MainForm.GetDateFromOffset(num3, this.dateTimePicker1.Value.Date);
+                    string str = "";
+
+                    try
+                    {
+
+                        str = this.dokk[num]["CurrencyID"].ToString().Trim();
+                    }
+                    catch
+                    {
+                    }
+
+                    if (string.IsNullOrEmpty(str))
+                    {
+                        this.AdjustmentAmount = 1;
+                        this.comboBox10.SelectedIndex = 0;
+                        this.comboBox101.SelectedIndex = 0;
+                        this.currentRow["ExchangeRate"] = 1;
+                        this.textBoxNote.Text = "@ 1";
+                    }
+                    else
+                    {
+                        this.dpbe(str);
+                        this.comboBox101.SelectedValue = str;
+                        this.comboBox101.Refresh();
+                    }
+
+                    num2 = this.doko.Find(((string)(this.dokk[num]["EXT_Name"])));
+                    if ((num2 != -1))
+                    {
+                        this.currentRow["aExchangeRate"] = this.doko[num2]["aExchangeRate"];
+                        this.unitCost = double.Parse(this.doko[num2]["aExchangeRate"].ToString());
+                    }
+
+                    this.textBox8.Text = this.dokk[num]["ShippingComment"].ToString().Trim();
+                    this.checkBox5.Checked = ((bool)(this.dokk[num]["RevisedItem"]));
+                    this.checkBox1.Checked = ((bool)(this.dokk[num]["SA_FA_No"]));
+                    this.dozd();
+                }
+            }
+
+            this.dofo = flag;
+        }
+    }
+
+    private void ShowDueDate()
+    {
+        if ((this.HeaderRows.Count == 0))
+        {
+            return;
+        }
+
+        bool flag = this.dofo;
+        this.dofo = false;
+        int num = this.BindingContext[this.dokk].Position;
+
+        this.listBox1.Items.Clear();
+
+        if ((num != -1))
+        {
+
+            try
+            {
+
+                if (!string.IsNullOrEmpty(this.dokk[num]["CUST_Name1"].ToString().Trim()))
+                {
+                    this.listBox1.Items.Add(this.dokk[num]["CUST_Name1"].ToString().Trim().TrimEnd());
+                    this.textBox26.Text = MainForm.LookupString("CommentHeader") + ("'  " + this.dokk[num]["CUST_Name1"].ToString().Trim());
+
+                }
+            }
+            catch
+            {
+            }
+
+            try
+            {
+
+                if (!string.IsNullOrEmpty(this.dokk[num]["EMAIL_ADDRESS"].ToString().Trim()))
+                {
+                    this.listBox1.Items.Add(this.dokk[num]["EMAIL_ADDRESS"].ToString().Trim().TrimEnd());
+                }
+            }
+            catch
+            {
+            }
+
+            try
+            {
+
+                if (!string.IsNullOrEmpty(this.dokk[num]["CUST_Address1"].ToString().Trim()))
+                {
+                    this.listBox1.Items.Add(this.dokk[num]["CUST_Address1"].ToString().Trim().TrimEnd());
+                }
+            }
+            catch
+            {
+            }
+
+            try
+            {
+
+                if (!string.IsNullOrEmpty(this.dokk[num]["CUST_Address2"].ToString().Trim()))
+                {
+                    this.listBox1.Items.Add(this.dokk[num]["CUST_Address2"].ToString().Trim().TrimEnd());
+                }
+            }
+            catch
+            {
+            }
+
+            try
+            {
+
+                if (!string.IsNullOrEmpty(this.dokk[num]["CUST_Country"].ToString().Trim()))
+                {
+                    this.listBox1.Items.Add((this.dokk[num]["CUST_Country"].ToString().Trim().TrimEnd() + (",  " + this.dokk[num]["CUST_Zip_Code"].ToString().Trim().TrimEnd())));
+                }
+            }
+            catch
+            {
+            }
+
+            if (this.dofd)
+            {
+                try
+                {
+
+                    double num2 = double.Parse(this.dokk[num]["Credit_Term"].ToString().Trim());
+                    this.dateTimePicker2.Value = MainForm.BaseDate.AddDays(num2);
+                }
+                catch
+                {
+                }
+            }
+        }
+
+        this.dofo = flag;
+
+    }
+
+    private void LoadItemsFromDatabase()
+    {
+        this.dofo = false;
+        string str = "";
+        double num = 0;
+
+        double num2 = 0;
+
+        for (int i = (this.SourceLines.Count - 1); (i >= 0); i = (i - 1))
+        {
+            this.BindingContext[this.SourceLines].RemoveAt(i);
+        }
+
+        this.currentRow = ((System.Data.DataRowView)(this.BindingContext[this.HeaderRows].Current));
+
+        if ((MainForm.ConnectionPrimary.State == System.Data.ConnectionState.Closed))
+        {
+            MainForm.ConnectionPrimary.Open();
+        }
+
+        this.dodl.Parameters["Currency_Name"].Value = this.dokk[this.BindingContext[this.dokk].Position]["Currency_Name"];
+
+        this.detailReader = this.dodl.ExecuteReader();
+
+        while (this.detailReader.Read())
+        {
+
+            try
+            {
+
+                this.currentRow["CurrencyExchange"] = this.detailReader["CurrencyExchange"];
+                this.currentRow["Pay_Format"] = this.detailReader["Pay_Format"];
+                this.currentRow["PayCondition"] = this.detailReader["PayCondition"];
+                this.currentRow["Credit_Term"] = this.detailReader["Credit_Term"];
+                this.currentRow["ShippingComment"] = this.detailReader["ShippingComment"];
+                this.currentRow["RevisedItem"] = this.detailReader["RevisedItem"];
+                this.currentRow["EU_Name"] = this.detailReader["EU_Name"];
+                this.currentRow[StringTable.Lookup(29191)] = this.detailReader[StringTable.Lookup(29191)];
+                this.currentRow["SA_FA_No"] = this.detailReader["SA_FA_No"];
+                this.currentRow[StringTable.Lookup(29185)] = this.detailReader[StringTable.Lookup(29185)];
+                this.currentRow[StringTable.Lookup(26890)] = this.detailReader[StringTable.Lookup(26890)];
+                this.currentRow["aExchangeRate"] = this.detailReader["aExchangeRate"];
+                this.currentRow[StringTable.Lookup(355868)] = this.detailReader[StringTable.Lookup(355868)];
+                this.currentRow[StringTable.Lookup(26652)] = this.detailReader[StringTable.Lookup(26652)];
+                this.currentRow[StringTable.Lookup(26728)] = this.detailReader[StringTable.Lookup(26728)];
+                this.currentRow[StringTable.Lookup(26739)] = this.detailReader[StringTable.Lookup(26739)];
+                this.currentRow[StringTable.Lookup(26746)] = this.detailReader[StringTable.Lookup(26746)];
+                this.currentRow[StringTable.Lookup(26693)] = this.detailReader[StringTable.Lookup(26693)];
+                this.currentRow[StringTable.Lookup(26700)] = this.detailReader[StringTable.Lookup(26700)];
+                this.currentRow[StringTable.Lookup(26711)] = this.detailReader[StringTable.Lookup(26711)];
+                this.currentRow[StringTable.Lookup(26785)] = this.detailReader[StringTable.Lookup(26785)];
+                this.currentRow[StringTable.Lookup(26795)] = this.detailReader[StringTable.Lookup(26795)];
+                this.currentRow[StringTable.Lookup(26803)] = this.detailReader[StringTable.Lookup(26803)];
+                this.currentRow[StringTable.Lookup(26813)] = this.detailReader[StringTable.Lookup(26813)];
+                this.currentRow[StringTable.Lookup(26757)] = this.detailReader[StringTable.Lookup(26757)];
+                this.currentRow["Currency_Name"] = this.detailReader["Currency_Name"];
+                this.currentRow["CurrencyID"] = this.detailReader["CurrencyID"];
+                this.currentRow["ExchangeRate"] = this.detailReader["ExchangeRate"];
+                this.textBox8.Text = this.detailReader["ShippingComment"].ToString().Trim();
+
+                str = this.detailReader["ViewName"].ToString().Trim();
+                this.currentRow.EndEdit();
+            }
+            catch
+            {
+            }
+        }
+        this.detailReader.Close();
+
+        try
+        {
+
+            if ((this.SourceLines.Count > 0))
+            {
+                this.dokn.fava.Clear();
+            }
+        }
+        catch
+        {
+        }
+
+        this.selectDetailsCommand.Parameters["ViewName"].Value = str;
+
+        OdbcDataReader odbcDataReader = this.selectDetailsCommand.ExecuteReader();
+
+        while (odbcDataReader.Read())
+        {
+            try
+            {
+                this.BindingContext[this.SourceLines].AddNew();
+                this.currentRow = ((System.Data.DataRowView)(this.BindingContext[this.SourceLines].Current));
+
+                try
+                {
+                    num = double.Parse(odbcDataReader[StringTable.Lookup(26660)].ToString());
+                }
+                catch
+                {
+                    num = 0;
+                }
+
+                try
+                {
+                    num2 = (double.Parse(odbcDataReader["VolumeQuantity"].ToString()));
+                }
+                catch
+                {
+                    num2 = 0;
+                }
+
+
+                if (((num != 0)
+                            && (num2 != 0)))
+                { this.currentRow["TotalNTD"] = (num * num2); }
+                else
+                { this.currentRow["TotalNTD"] = 0; }
+
+
+                this.currentRow["ItemCode"] = odbcDataReader["ItemCode"];
+                this.currentRow["Transaction"] = "Shipping Request";
+                this.currentRow["InvoiceType"] = StringTable.Lookup(886078);
+                this.currentRow["NewNote"] = odbcDataReader["NewNote"];
+                this.currentRow["NewPrice"] = num;
+                this.currentRow[StringTable.Lookup(100266)] = odbcDataReader[StringTable.Lookup(100266)];
+                this.currentRow["VolumeQuantity"] = num2;
+                this.currentRow[StringTable.Lookup(26167)] = odbcDataReader[StringTable.Lookup(26167)];
+                this.currentRow[StringTable.Lookup(101158)] = odbcDataReader[StringTable.Lookup(101158)];
+                this.currentRow[StringTable.Lookup(101172)] = odbcDataReader[StringTable.Lookup(101172)];
+                this.currentRow[StringTable.Lookup(100259)] = odbcDataReader[StringTable.Lookup(100259)];
+                this.currentRow["ViewName"] = buttonEdit1.Text;
+                this.currentRow[StringTable.Lookup(26660)] = num;
+                this.currentRow["PayCondition"] = odbcDataReader["PayCondition"];
+                this.currentRow[StringTable.Lookup(27535)] = odbcDataReader[StringTable.Lookup(27535)];
+                this.currentRow["aExchangeRate"] = odbcDataReader["aExchangeRate"];
+                this.currentRow[StringTable.Lookup(29663)] = odbcDataReader[StringTable.Lookup(29663)];
+                this.currentRow["vToTal_Amount"] = odbcDataReader["vToTal_Amount"];
+                this.currentRow["ItemPrice_Result"] = odbcDataReader["ItemPrice_Result"];
+                this.currentRow[StringTable.Lookup(29185)] = odbcDataReader[StringTable.Lookup(29185)];
+                this.currentRow["OrderDate"] = this.dateTimePicker1.Value.Date;
+                this.currentRow.EndEdit();
+            }
+            catch
+            {
+            }
+        }
+
+        odbcDataReader.Close();
+        MainForm.ConnectionPrimary.Close();
+        this.dozd();
+        this.dofo = true;
+
+    }
+
+    private void LoadDetailRows(string e)
+    {
+        try
+        {
+
+            if ((this.SourceLines.Count > 0))
+            {
+                this.dokn.fava.Clear();
+            }
+        }
+        catch
+        {
+        }
+
+        this.selectDetailsCommand.Parameters["ViewName"].Value = e;
+
+        if ((MainForm.ConnectionPrimary.State == System.Data.ConnectionState.Closed))
+        {
+            MainForm.ConnectionPrimary.Open();
+        }
+
+        this.detailReader = this.selectDetailsCommand.ExecuteReader();
+
+        while (this.detailReader.Read())
+        {
+            try
+            {
+
+                this.BindingContext[this.SourceLines].AddNew();
+                this.currentRow = ((System.Data.DataRowView)(this.BindingContext[this.SourceLines].Current));
+                this.currentRow["ItemCode"] = this.detailReader["ItemCode"];
+                this.currentRow["Transaction"] = "Shipping Request";
+                this.currentRow["InvoiceType"] = this.sourceCode;
+                this.currentRow["NewNote"] = this.detailReader["NewNote"];
+                this.currentRow["NewPrice"] = this.detailReader[StringTable.Lookup(26660)];
+                this.currentRow["NewPriceS"] = this.detailReader[StringTable.Lookup(26660)];
+                this.currentRow["StockAdd"] = 0;
+                this.currentRow[StringTable.Lookup(100266)] = this.detailReader[StringTable.Lookup(100266)];
+                this.currentRow["VolumeQuantity"] = this.detailReader["VolumeQuantity"];
+                this.currentRow["TotalNTD"] = this.detailReader["TotalNTD"];
+                this.currentRow[StringTable.Lookup(26167)] = this.detailReader[StringTable.Lookup(26167)];
+                this.currentRow[StringTable.Lookup(101158)] = this.detailReader[StringTable.Lookup(101158)];
+                this.currentRow[StringTable.Lookup(101172)] = this.detailReader[StringTable.Lookup(101172)];
+                this.currentRow[StringTable.Lookup(100259)] = this.detailReader[StringTable.Lookup(100259)];
+                this.currentRow["ViewName"] = buttonEdit1.Text;
+                this.currentRow[StringTable.Lookup(26660)] = this.detailReader[StringTable.Lookup(26660)];
+                this.currentRow["PayCondition"] = this.detailReader["PayCondition"];
+                this.currentRow[StringTable.Lookup(27535)] = this.detailReader[StringTable.Lookup(27535)];
+                this.currentRow["aExchangeRate"] = this.detailReader["aExchangeRate"];
+                this.currentRow[StringTable.Lookup(29663)] = this.detailReader[StringTable.Lookup(29663)];
+                this.currentRow["vToTal_Amount"] = this.detailReader["vToTal_Amount"];
+                this.currentRow.EndEdit();
+            }
+            catch
+            {
+            }
+        }
+
+        this.detailReader.Close();
+        MainForm.ConnectionPrimary.Close();
+
+        double num = 0;
+        double num2 = 0;
+
+        for (int i = 0; (i < this.SourceLines.Count); i = (i + 1))
+        {
+
+            try
+            {
+
+                num = ((double)(this.SourceLines[i].Row["NewPrice"]));
+            }
+            catch
+            {
+                num = 0;
+            }
+
+            try
+            {
+
+                num2 = ((double)(this.SourceLines[i].Row["VolumeQuantity"]));
+            }
+            catch
+            {
+                num2 = 0;
+            }
+
+            if (((num2 > 0) && (num > 0)))
+            {
+                this.SourceLines[i].Row["TotalNTD"] = Convert.ToDouble(Math.Round(Convert.ToDecimal((num * num2)), MainForm.DecimalPlaces, MainForm.RoundingMode));
+            }
+            else
+            {
+                this.SourceLines[i].Row["TotalNTD"] = 0;
+            }
+
+            this.SourceLines[i].EndEdit();
+        }
+
+    }
+
+    private void OnReloadRequested(object e, System.EventArgs m)
+    {
+        if (this.isReloadPending)
+        {
+            this.LoadDocument(this.buttonEdit1.Text);
+        }
+    }
+
+    private void OnQuantityLeave(object e, System.EventArgs m)
+    {
+        if ((this.dofd || this.LogEnabled))
+        {
+            System.Windows.Forms.TextBox textBox = ((System.Windows.Forms.TextBox)(e));
+            textBox.Text = decimal.Parse(textBox.Text).ToString("###,###.0");
+        }
+    }
+
+    private void OnRateLeave(object e, System.EventArgs m)
+    {
+        if (((this.dofd || this.LogEnabled) && this.dofs))
+        {
+            this.dofs = false;
+            System.Windows.Forms.TextBox textBox = ((System.Windows.Forms.TextBox)(e));
+            this.AdjustmentAmount = double.Parse(textBox.Text);
+        }
+    }
+
+    private void OnAmountKeyPress(object e, System.Windows.Forms.KeyPressEventArgs m)
+    {
+        if (((this.dofd == false)
+                    && ((this.LogEnabled == false)
+                    && ((m.KeyChar != '\r') && (m.KeyChar != 27)))))
+        {
+            this.dowk();
+            this.dofo = true;
+        }
+
+        if ((m.KeyChar != '\r'))
+        {
+            this.dofs = true;
+        }
+
+    }
+
+    private void OnCodeKeyPress(object e, System.Windows.Forms.KeyPressEventArgs m)
+    {
+        this.textInputActive = true;
+
+        if (((this.dofd == false)
+                    && ((this.LogEnabled == false)
+                    && ((m.KeyChar != '\r') && (m.KeyChar != 27)))))
+        {
+            this.dowk();
+            this.dofo = true;
+        }
+
+    }
+
+    private void OnDescriptionKeyPress(object e, System.Windows.Forms.KeyPressEventArgs m)
+    {
+        if (((this.dofd == false)
+                    && ((this.LogEnabled == false)
+                    && ((m.KeyChar != '\r') && (m.KeyChar != 27)))))
+        {
+            this.dowk();
+            this.dofo = true;
+        }
+
+    }
+
+    private void OnReferenceKeyPress(object e, System.Windows.Forms.KeyPressEventArgs m)
+    {
+        if (((this.dofd == false)
+                    && ((this.LogEnabled == false)
+                    && ((m.KeyChar != '\r') && (m.KeyChar != 27)))))
+        {
+            this.dowk();
+            this.dofo = true;
+        }
+
+    }
+
+    private void OnGridKeyDown(object e, System.Windows.Forms.KeyEventArgs m)
+    {
+        if (((this.dofd == false)
+                    && ((this.LogEnabled == false) && (m.KeyCode == Keys.Delete))))
+        {
+            this.dowk();
+            this.dofo = true;
+            return;
+        }
+
+        if (((m.KeyCode == Keys.Down) | (m.KeyCode == Keys.Return)))
+        {
+            this.ProcessTabKey(true);
+            return;
+        }
+
+        if ((m.KeyCode == Keys.Up))
+        {
+            this.ProcessTabKey(false);
+        }
+
+    }
+
+    private void OnTextBoxMouseDown(object e, System.Windows.Forms.MouseEventArgs m)
+    {
+        if ((m.Button == System.Windows.Forms.MouseButtons.Right))
+        {
+            this.textBox1A.Focus();
+        }
+    }
+
+    private void OnNoteKeyPress(object e, System.Windows.Forms.KeyPressEventArgs m)
+    {
+        if (((this.dofd == false)
+                    && ((this.LogEnabled == false)
+                    && ((m.KeyChar != '\r') && (m.KeyChar != 27)))))
+        {
+            this.dowk();
+            this.dofo = true;
+        }
+
+    }
+
+    private void OnListKeyDown(object e, System.Windows.Forms.KeyEventArgs m)
+    {
+        if ((m.KeyCode == Keys.Return))
+        {
+            SendKeys.Send("{TAB}");
+        }
+
+        this.nameEdited = true;
+    }
+
+    private void OnCodeKeyDown(object e, System.Windows.Forms.KeyEventArgs m)
+    {
+        if ((m.KeyCode == Keys.Return))
+        {
+            SendKeys.Send("{TAB}");
+        }
+
+        this.comboEdited = true;
+    }
+
+    private void OnComboLeave(object e, System.EventArgs m)
+    {
+        if (((this.dofd == false)
+                    && ((this.LogEnabled == false) && this.comboEdited)))
+        {
+            this.dowk();
+            this.dofo = true;
+        }
+
+    }
+
+    private void OnComboLeaveAddItem(object e, System.EventArgs m)
+    {
+        System.Windows.Forms.ComboBox comboBox = ((System.Windows.Forms.ComboBox)(e));
+        if ((comboBox.FindStringExact(comboBox.Text) == -1))
+        {
+            comboBox.Items.Add(comboBox.Text);
+        }
+
+    }
+
+    private void OnComboMouseUp(object e, System.Windows.Forms.MouseEventArgs m)
+    {
+        this.comboEdited = true;
+    }
+
+    private void OnListMouseUp(object e, System.Windows.Forms.MouseEventArgs m)
+    {
+        this.nameEdited = true;
+    }
+
+    private void OnRateKeyDown(object e, System.Windows.Forms.KeyEventArgs m)
+    {
+        if ((m.KeyCode == Keys.Return))
+        {
+            this.ProcessTabKey(true);
+        }
+        else if ((((m.KeyCode == Keys.Down) | (m.KeyCode == Keys.Up))
+                    && ((this.dofd == false)
+                    && (this.LogEnabled == false))))
+        {
+            this.dowk();
+            this.dofo = true;
+        }
+
+        this.nameEdited = true;
+
+    }
+
+    private void OnCheckKeyPress(object e, System.Windows.Forms.KeyPressEventArgs m)
+    {
+        System.Windows.Forms.CheckBox checkBox = (System.Windows.Forms.CheckBox)e;
+
+        if (m.KeyChar == '\r')
+        {
+            this.ProcessTabKey(true);
+        }
+
+        this.dofr = true;
+    }
+
+    private void OnCheckMouseUp(object e, System.Windows.Forms.MouseEventArgs m)
+    {
+        this.dofr = true;
+    }
+
+    private void OnCheckLeave(object e, System.EventArgs m)
+    {
+        if (((this.dofd == false)
+                    && ((this.LogEnabled == false) && this.dofr)))
+        {
+            this.dowk();
+        }
+        if (this.dofr)
+        {
+            this.dofo = true;
+            this.dozd();
+        }
+    }
+
+    private void OnCloseCheckLeave(object e, System.EventArgs m)
+    {
+        if (((this.dofd == false)
+                    && ((this.LogEnabled == false) && this.dofr)))
+        {
+            this.dowk();
+        }
+        this.dofo = true;
+        if (this.dofr)
+        {
+            if (((this.checkBoxClose.Checked & MainForm.IsLoggedIn)))
+            {
+                this.dofa.ehtq(MenuCommands.WarningKind.ManageClosing);
+            }
+
+            this.dozd();
+        }
+    }
+
+    private void OnCheckEnter(object e, System.EventArgs m)
+    {
+        ((System.Windows.Forms.CheckBox)(e)).BackColor = System.Drawing.Color.AntiqueWhite;
+    }
+
+    private void OnCheckExit(object e, System.EventArgs m)
+    {
+        ((System.Windows.Forms.CheckBox)(e)).BackColor = this.doet;
+    }
+
+    private string FindDisplayName(string e)
+    {
+        this.doki.RowFilter = "";
+        int num = this.doki.Find(e);
+        string item_Price_Result = "";
+        this.lookupName = "";
+
+        if ((num != -1))
+        {
+            this.lookupName = this.doki[num].Row["ItemCode"].ToString().Trim();
+            item_Price_Result = this.doki[num].Row["NewNote"].ToString().Trim();
+        }
+
+        return item_Price_Result;
+    }
+
+    private void LoadNotes(string e)
+    {
+        this.doru.DataSource = null;
+
+        try
+        {
+
+            if ((this.notesView.Count > 0))
+            {
+                this.dokn.faux.Clear();
+            }
+        }
+        catch
+        {
+        }
+
+        this.selectNotesCommand.Parameters["ViewName"].Value = e;
+        try
+        {
+
+            this.dokn.faux.Load(this.selectNotesCommand.ExecuteReader());
+        }
+        catch
+        {
+        }
+
+        this.doru.DataSource = this.notesView;
+
+        this.dokn.faux.AcceptChanges();
+    }
+
+    private void LoadLinks(string e)
+    {
+        this.dopx.DataSource = null;
+        try
+        {
+
+            if ((this.linkView.Count > 0))
+            {
+                this.dokn.fawp.Clear();
+            }
+        }
+        catch
+        {
+        }
+
+        this.dodd.Parameters["RecordID"].Value = e;
+        try
+        {
+
+            this.dokn.fawp.Load(this.dodd.ExecuteReader());
+        }
+        catch
+        {
+        }
+
+        this.dopx.DataSource = this.linkView;
+        this.dokn.fawp.AcceptChanges();
+    }
+
+    private void LoadContacts(string e, string exist)
+    {
+        this.dooj.DataSource = null;
+        try
+        {
+
+            if ((this.dolg.Count > 0))
+            {
+                this.dokn.fawn.Clear();
+            }
+        }
+        catch
+        {
+        }
+        if (string.IsNullOrEmpty(exist))
+        {
+            exist = "aaFixCust";
+        }
+
+        this.selectContactsCommand.Parameters["ViewName"].Value = e;
+        this.selectContactsCommand.Parameters["EndUser_Code"].Value = exist;
+        try
+        {
+
+            this.dokn.fawn.Load(this.selectContactsCommand.ExecuteReader());
+        }
+        catch
+        {
+        }
+
+        this.dooj.DataSource = this.dolg;
+        this.dokn.fawn.AcceptChanges();
+    }
+
+    private void LoadWarnings()
+    {
+        string code = "";
+        string code1 = "";
+        int num = this.BindingContext[this.SourceLines].Position;
+
+        this.doki.RowFilter = "";
+        int num2 = this.doki.Find(this.SourceLines[num].Row["ItemCode"].ToString().Trim());
+        if ((num2 != -1))
+        {
+            code = this.doki[num2].Row[StringTable.Lookup(101158)].ToString().Trim();
+            code1 = this.doki[num2].Row[StringTable.Lookup(355927)].ToString().Trim();
+        }
+
+        this.CategoryList.Clear();
+        MainForm.FillItemsByKey(code, this.CategoryList);
+        MainForm.FillItemsByKey(code1, this.CategoryList);
+
+    }
+}

@@ -1,0 +1,30 @@
+using DevExpress.XtraEditors;
+using System.Windows.Forms;
+
+public partial class LocalizedForm : System.Windows.Forms.Form
+{
+    public LocalizedForm()
+    {
+
+        InitializeComponent();
+        if (MainForm.UseCache)
+        {
+            // Mirrors control placement right-to-left when MainForm.UseCache is set at
+            // construction.
+            RightToLeftLayout = true;
+        }
+
+    }
+    /// <summary>
+    /// Releases efqn only on an explicit dispose, not from the finalizer, then always lets the base
+    /// form clean up.
+    /// </summary>
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing && (efqn != null))
+        {
+            efqn.Dispose();
+        }
+        base.Dispose(disposing);
+    }
+}

@@ -1,0 +1,10 @@
+using DevExpress.XtraCharts;
+using ExtensionMethods;
+
+namespace LorveNia
+{
+    /// <summary>
+    /// Selects whether a chart binds to the pivot grid or its summary.
+    /// </summary>
+    public enum ChartDataSourceType { PivotGrid, PivotSummary }
+}

@@ -1,0 +1,44 @@
+using System;
+using System.Data.Common;
+
+namespace LorveNia
+{
+   public class DbFactoryClass
+   {
+      /// <summary>
+      /// Maps piDatabase to a provider invariant name registered with DbProviderFactories. The
+      /// numbering here differs from ConnectionString(): 2 is MySQL here but a SQL Server-style
+      /// string there. Case 3 and unknown values pass an empty name.
+      /// </summary>
+      public DbProviderFactory GetDbFactory()
+      {
+         string ConnectionString="";
+         switch (FrmMain.piDatabase) {
+             case 1:
+                 ConnectionString = "System.Data.SqlClient";
+                 break;
+             case 2:
+                 ConnectionString = "MySql.Data.MySqlClient";
+                 break;
+             case 3:
+                 ConnectionString = "";
+                 break;
+             case 4:
+                 ConnectionString = "Npgsql";
+                 break;
+         }
+
+         try
+         {
+
+             DbProviderFactory factory = DbProviderFactories.GetFactory(ConnectionString);
+            return factory; 
+         }
+         catch (DbException)
+         {
+            throw new Exception("Data provider nost supported.");
+         }
+      }
+   }
+
+}

@@ -1,0 +1,815 @@
+using System;
+using System.Drawing;
+using System.Data;
+using System.Data.Odbc;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace LorveNia
+{
+	public partial class FrmBankDeposit : MDIForm
+	{
+
+		private void InsertDeposit()
+		{
+			this.alwb.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
+			this.alwb.Parameters[bv.axad(19628)].Value = this.alwy[bv.axad(19628)];
+			// The value for 50072 is taken from column 350160, not from a column of its own, so
+			// both parameters always carry the same value.
+			this.alwb.Parameters[bv.axad(50072)].Value = this.alwy[bv.axad(350160)];
+			this.alwb.Parameters[bv.axad(350160)].Value = this.alwy[bv.axad(350160)];
+			this.alwb.Parameters[bv.axad(350159)].Value = this.alwy[bv.axad(350159)];
+			this.alwb.Parameters[bv.axad(350201)].Value = this.alwy[bv.axad(350201)];
+			this.alwb.Parameters[bv.axad(349989)].Value = this.alwy[bv.axad(349989)];
+			this.alwb.Parameters[bv.axad(350062)].Value = this.alwy[bv.axad(350062)];
+			this.alwb.Parameters[bv.axad(350052)].Value = this.alwy[bv.axad(350052)];
+			this.alwb.Parameters[bv.axad(349970)].Value = this.alwy[bv.axad(349970)];
+			this.alwb.Parameters[bv.axad(18336)].Value = this.alwy[bv.axad(18336)];
+			this.alwb.Parameters[bv.axad(36619)].Value = this.alwy[bv.axad(36619)];
+			this.alwb.Parameters[bv.axad(49854)].Value = this.alwy[bv.axad(49854)];
+			this.alwb.Parameters[bv.axad(41169)].Value = this.alwy[bv.axad(41169)];
+			this.alwb.Parameters[bv.axad(113444)].Value = this.alwy[bv.axad(113444)];
+			this.alwb.Parameters[bv.axad(114259)].Value = this.alwy[bv.axad(114259)];
+			this.alwb.Parameters[bv.axad(18224)].Value = this.alwy[bv.axad(18224)];
+			this.alwb.Parameters[bv.axad(16761)].Value = this.alwy[bv.axad(16761)];
+			this.alwb.Parameters[bv.axad(16723)].Value = this.alwy[bv.axad(16723)];
+			this.alwb.Parameters[bv.axad(18157)].Value = this.alwy[bv.axad(18157)];
+			this.alwb.Parameters[bv.axad(36464)].Value = this.alwy[bv.axad(36464)];
+			this.alwb.Parameters[bv.axad(50144)].Value = this.alwy[bv.axad(50144)];
+			this.alwb.Parameters[bv.axad(50154)].Value = this.alwy[bv.axad(50154)];
+			this.alwb.Parameters[bv.axad(50112)].Value = this.alwy[bv.axad(50112)];
+			this.alwb.Parameters[bv.axad(57328)].Value = this.alwy[bv.axad(57328)];
+			this.alwb.Parameters[bv.axad(53507)].Value = this.alwy[bv.axad(53507)];
+			this.alwb.Parameters[bv.axad(349401)].Value = this.alwy[bv.axad(349401)];
+			this.alwb.Parameters[bv.axad(349288)].Value = this.alwy[bv.axad(349288)];
+			this.alwb.Parameters[bv.axad(350014)].Value = this.alwy[bv.axad(350014)];
+			this.alwb.Parameters[bv.axad(42904)].Value = this.alwy[bv.axad(42904)];
+			this.alwb.Parameters[bv.axad(49763)].Value = this.alwy[bv.axad(49763)];
+			this.alwb.Parameters[bv.axad(349993)].Value = this.alwy[bv.axad(349993)];
+			this.alwb.Parameters[bv.axad(49694)].Value = this.alwy[bv.axad(49694)];
+			// 349960 and 349954 are always sent as false, whatever the row holds.
+			this.alwb.Parameters[bv.axad(349960)].Value = false;
+			this.alwb.Parameters[bv.axad(36219)].Value = this.alwy[bv.axad(36219)];
+			this.alwb.Parameters[bv.axad(349954)].Value = false;
+			this.alwb.Parameters[bv.axad(349242)].Value = this.alwy[bv.axad(349242)];
+			this.alwb.Parameters[bv.axad(349232)].Value = this.alwy[bv.axad(349232)];
+			this.alwb.Parameters[bv.axad(336603)].Value = this.alwy[bv.axad(336603)];
+			this.alwb.Parameters[bv.axad(349199)].Value = this.alwy[bv.axad(349199)];
+			this.alwb.Parameters[bv.axad(17172)].Value = this.alwy[bv.axad(17172)];
+			this.alwb.Parameters[bv.axad(20400)].Value = this.alwy[bv.axad(20400)];
+			this.alwb.Parameters[bv.axad(350196)].Value = this.alwy[bv.axad(350196)];
+			this.alwb.Parameters[bv.axad(344711)].Value = this.alwy[bv.axad(344711)];
+			this.alwb.Parameters[bv.axad(339041)].Value = this.alwy[bv.axad(339041)];
+			this.alwb.Parameters[bv.axad(338974)].Value = this.alwy[bv.axad(338974)];
+			this.alwb.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+			if (this.alyg)
+			{
+				try
+				{
+					// When alyg is false nothing is executed, so the key read-back below is
+					// skipped and the row keeps no key.
+					this.alwb.ExecuteNonQuery();
+					this.alvu.Parameters[bv.axad(42904)].Value = this.alwy[bv.axad(42904)];
+					this.alvu.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+					// Reads back the key of the row just inserted, matched by the value sent for
+					// 42904 and the shared timestamp, and stores it on the current row. int.Parse
+					// throws if the scalar is null, and the catch below then only reports the
+					// message.
+					this.alwy[bv.axad(36886)] = int.Parse(this.alvu.ExecuteScalar().ToString());
+					this.alwy.EndEdit();
+				}
+				catch (Exception ex)
+				{
+					this.amka(ex.Message);
+				}
+			}
+		}
+
+		/// <summary>
+		/// Unlike InsertDeposit, this also sends the stored row key, so the update targets the row
+		/// that InsertDeposit or a load already filled in.
+		/// </summary>
+		private void UpdateDeposit()
+		{
+			this.alyh = false;
+			this.alvw.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
+			this.alvw.Parameters[bv.axad(19628)].Value = this.alwy[bv.axad(19628)];
+			this.alvw.Parameters[bv.axad(50072)].Value = this.alwy[bv.axad(350160)];
+			this.alvw.Parameters[bv.axad(350160)].Value = this.alwy[bv.axad(350160)];
+			this.alvw.Parameters[bv.axad(350159)].Value = this.alwy[bv.axad(350159)];
+			this.alvw.Parameters[bv.axad(350201)].Value = this.alwy[bv.axad(350201)];
+			this.alvw.Parameters[bv.axad(349989)].Value = this.alwy[bv.axad(349989)];
+			this.alvw.Parameters[bv.axad(350062)].Value = this.alwy[bv.axad(350062)];
+			this.alvw.Parameters[bv.axad(350052)].Value = this.alwy[bv.axad(350052)];
+			this.alvw.Parameters[bv.axad(349970)].Value = this.alwy[bv.axad(349970)];
+			this.alvw.Parameters[bv.axad(18336)].Value = this.alwy[bv.axad(18336)];
+			this.alvw.Parameters[bv.axad(36619)].Value = this.alwy[bv.axad(36619)];
+			this.alvw.Parameters[bv.axad(49854)].Value = this.alwy[bv.axad(49854)];
+			this.alvw.Parameters[bv.axad(41169)].Value = this.alwy[bv.axad(41169)];
+			this.alvw.Parameters[bv.axad(113444)].Value = this.alwy[bv.axad(113444)];
+			this.alvw.Parameters[bv.axad(114259)].Value = this.alwy[bv.axad(114259)];
+			this.alvw.Parameters[bv.axad(18224)].Value = this.alwy[bv.axad(18224)];
+			this.alvw.Parameters[bv.axad(16761)].Value = this.alwy[bv.axad(16761)];
+			this.alvw.Parameters[bv.axad(16723)].Value = this.alwy[bv.axad(16723)];
+			this.alvw.Parameters[bv.axad(18157)].Value = this.alwy[bv.axad(18157)];
+			this.alvw.Parameters[bv.axad(36464)].Value = this.alwy[bv.axad(36464)];
+			this.alvw.Parameters[bv.axad(50144)].Value = this.alwy[bv.axad(50144)];
+			this.alvw.Parameters[bv.axad(50154)].Value = this.alwy[bv.axad(50154)];
+			this.alvw.Parameters[bv.axad(50112)].Value = this.alwy[bv.axad(50112)];
+			this.alvw.Parameters[bv.axad(57328)].Value = this.alwy[bv.axad(57328)];
+			this.alvw.Parameters[bv.axad(53507)].Value = this.alwy[bv.axad(53507)];
+			this.alvw.Parameters[bv.axad(349401)].Value = this.alwy[bv.axad(349401)];
+			this.alvw.Parameters[bv.axad(349288)].Value = this.alwy[bv.axad(349288)];
+			this.alvw.Parameters[bv.axad(350014)].Value = this.alwy[bv.axad(350014)];
+			this.alvw.Parameters[bv.axad(42904)].Value = this.alwy[bv.axad(42904)];
+			this.alvw.Parameters[bv.axad(49763)].Value = this.alwy[bv.axad(49763)];
+			this.alvw.Parameters[bv.axad(349993)].Value = this.alwy[bv.axad(349993)];
+			this.alvw.Parameters[bv.axad(49694)].Value = this.alwy[bv.axad(49694)];
+			this.alvw.Parameters[bv.axad(349960)].Value = false;
+			this.alvw.Parameters[bv.axad(36219)].Value = this.alwy[bv.axad(36219)];
+			this.alvw.Parameters[bv.axad(349954)].Value = false;
+			this.alvw.Parameters[bv.axad(349242)].Value = this.alwy[bv.axad(349242)];
+			this.alvw.Parameters[bv.axad(349232)].Value = this.alwy[bv.axad(349232)];
+			this.alvw.Parameters[bv.axad(336603)].Value = this.alwy[bv.axad(336603)];
+			this.alvw.Parameters[bv.axad(349199)].Value = this.alwy[bv.axad(349199)];
+			this.alvw.Parameters[bv.axad(17172)].Value = this.alwy[bv.axad(17172)];
+			this.alvw.Parameters[bv.axad(20400)].Value = this.alwy[bv.axad(20400)];
+			this.alvw.Parameters[bv.axad(350196)].Value = this.alwy[bv.axad(350196)];
+			this.alvw.Parameters[bv.axad(344711)].Value = this.alwy[bv.axad(344711)];
+			this.alvw.Parameters[bv.axad(339041)].Value = this.alwy[bv.axad(339041)];
+			this.alvw.Parameters[bv.axad(338974)].Value = this.alwy[bv.axad(338974)];
+			this.alvw.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+			this.alvw.Parameters[bv.axad(36886)].Value = this.alwy[bv.axad(36886)];
+			try
+			{
+				if (this.alyg)
+				{
+					this.alvw.ExecuteNonQuery();
+				}
+			}
+			catch (Exception ex)
+			{
+				this.amka(ex.Message);
+			}
+		}
+
+		/// <summary>
+		/// Sends the detail changes in four passes, each over a different row state of alwv:
+		/// deleted rows, then added rows, then modified rows, then unchanged rows. RowStateFilter
+		/// and RowFilter stay changed while this runs, and the last two lines put alwv back to
+		/// every current row with no text filter.
+		/// </summary>
+		private void SaveDepositDetails()
+		{
+			this.alyh = false;
+			// Deleted rows are read through the view because a deleted DataRow's current values
+			// can no longer be read. Only the original key is passed.
+			this.alwv.RowStateFilter = DataViewRowState.Deleted;
+			if (this.alwv.Count > 0)
+			{
+				// A command is attached to the shared transaction only when its pass has rows, so
+				// an empty pass leaves the command's Transaction as it was.
+				this.alwh.Transaction = FrmMain.pTransaction;
+			}
+			int i;
+			for (i = 0; i < this.alwv.Count; i++)
+			{
+				this.alwh.Parameters[bv.axad(36886)].Value = this.alwv[i][bv.axad(36886)];
+				try
+				{
+					if (this.alyg)
+					{
+						this.alwh.ExecuteNonQuery();
+					}
+				}
+				catch (Exception ex)
+				{
+					this.amka(ex.Message);
+				}
+			}
+			this.alwv.RowStateFilter = DataViewRowState.Added;
+			// The text filter set here also stays in force for the modified and unchanged passes,
+			// until it is cleared at the end.
+			this.alwv.RowFilter = bv.axad(1092752);
+			if (this.alwv.Count > 0)
+			{
+				this.alwg.Transaction = FrmMain.pTransaction;
+			}
+			double amount;
+			for (i = 0; i < this.alwv.Count; i++)
+			{
+				try
+				{
+					// A null or non-numeric amount throws on the cast and counts as 0, and added
+					// lines with a zero amount are never inserted.
+					amount = (double)this.alwv[i][bv.axad(18336)];
+				}
+				catch
+				{
+					amount = 0.0;
+				}
+				if (amount != 0.0)
+				{
+					this.alwg.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
+					// When ambr is checked, 51048 takes the line amount itself instead of the
+					// line's own 51048 column. The modified and unchanged passes do the same.
+					if (this.ambr.Checked)
+					{
+						this.alwg.Parameters[bv.axad(51048)].Value = amount;
+					}
+					else
+					{
+						this.alwg.Parameters[bv.axad(51048)].Value = this.alwv[i].Row[bv.axad(51048)];
+					}
+					this.alwg.Parameters[bv.axad(18336)].Value = this.alwv[i].Row[bv.axad(18336)];
+					this.alwg.Parameters[bv.axad(57328)].Value = this.alwv[i].Row[bv.axad(57328)];
+					this.alwg.Parameters[bv.axad(4525)].Value = this.alwv[i].Row[bv.axad(4525)];
+					this.alwg.Parameters[bv.axad(49854)].Value = this.alwv[i].Row[bv.axad(49854)];
+					this.alwg.Parameters[bv.axad(99872)].Value = this.alwv[i].Row[bv.axad(99872)];
+					this.alwg.Parameters[bv.axad(42904)].Value = this.amfv.Text;
+					// alxl and alyt are form-level values. alyt is the header rate that
+					// CalculateTotal and CalculateNetAmount leave behind, so they must have run
+					// before this for the lines to get the current rate.
+					this.alwg.Parameters[bv.axad(49694)].Value = this.alxl;
+					this.alwg.Parameters[bv.axad(16723)].Value = this.alyt;
+					this.alwg.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+					try
+					{
+						if (this.alyg)
+						{
+							this.alwg.ExecuteNonQuery();
+						}
+					}
+					catch (Exception ex1)
+					{
+						this.amka(ex1.Message);
+					}
+				}
+			}
+			this.alwv.RowStateFilter = DataViewRowState.ModifiedCurrent;
+			if (this.alwv.Count > 0)
+			{
+				this.alwf.Transaction = FrmMain.pTransaction;
+			}
+			for (i = 0; i < this.alwv.Count; i++)
+			{
+				this.alwf.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
+				if (this.ambr.Checked)
+				{
+					this.alwf.Parameters[bv.axad(51048)].Value = this.alwv[i].Row[bv.axad(18336)];
+				}
+				else
+				{
+					this.alwf.Parameters[bv.axad(51048)].Value = this.alwv[i].Row[bv.axad(51048)];
+				}
+				this.alwf.Parameters[bv.axad(18336)].Value = this.alwv[i].Row[bv.axad(18336)];
+				this.alwf.Parameters[bv.axad(57328)].Value = this.alwv[i].Row[bv.axad(57328)];
+				this.alwf.Parameters[bv.axad(4525)].Value = this.alwv[i].Row[bv.axad(4525)];
+				this.alwf.Parameters[bv.axad(49854)].Value = this.alwv[i].Row[bv.axad(49854)];
+				this.alwf.Parameters[bv.axad(99872)].Value = this.alwv[i].Row[bv.axad(99872)];
+				this.alwf.Parameters[bv.axad(42904)].Value = this.amfv.Text;
+				this.alwf.Parameters[bv.axad(49694)].Value = this.alxl;
+				this.alwf.Parameters[bv.axad(16723)].Value = this.alyt;
+				this.alwf.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+				this.alwf.Parameters[bv.axad(36886)].Value = this.alwv[i][bv.axad(36886)];
+				this.alwf.Parameters[bv.axad(350191)].Value = this.amfv.Text;
+				try
+				{
+					if (this.alyg)
+					{
+						this.alwf.ExecuteNonQuery();
+					}
+				}
+				catch (Exception ex2)
+				{
+					this.amka(ex2.Message);
+				}
+			}
+            // Unchanged rows are also sent through the update command, so every surviving line is
+            // rewritten with the current header values even if the user never touched it. Unlike
+            // the modified pass, 99872 is not set here, so the command keeps the value left from
+            // the last row of the modified pass.
+            this.alwv.RowStateFilter = DataViewRowState.Unchanged;
+            if (this.alwv.Count > 0)
+            {
+                this.alwf.Transaction = FrmMain.pTransaction;
+            }
+            int k = 0;
+            while (true)
+            {
+                if (k >= this.alwv.Count)
+                    break;
+
+                this.alwf.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
+                if (this.ambr.Checked)
+                {
+                    this.alwf.Parameters[bv.axad(51048)].Value = this.alwv[k].Row[bv.axad(18336)];
+                }
+                else
+                {
+                    this.alwf.Parameters[bv.axad(51048)].Value = this.alwv[k].Row[bv.axad(51048)];
+                }
+                this.alwf.Parameters[bv.axad(18336)].Value = this.alwv[k].Row[bv.axad(18336)];
+                this.alwf.Parameters[bv.axad(57328)].Value = this.alwv[k].Row[bv.axad(57328)];
+                this.alwf.Parameters[bv.axad(4525)].Value = this.alwv[k].Row[bv.axad(4525)];
+                this.alwf.Parameters[bv.axad(49854)].Value = this.alwv[k].Row[bv.axad(49854)];
+                this.alwf.Parameters[bv.axad(42904)].Value = this.amfv.Text;
+                this.alwf.Parameters[bv.axad(49694)].Value = this.alxl;
+                this.alwf.Parameters[bv.axad(16723)].Value = this.alyt;
+                this.alwf.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+                this.alwf.Parameters[bv.axad(36886)].Value = this.alwv[k][bv.axad(36886)];
+                this.alwf.Parameters[bv.axad(350191)].Value = this.amfv.Text;
+                try
+                {
+                    if (this.alyg)
+                    {
+                        this.alwf.ExecuteNonQuery();
+                    }
+                }
+                catch (Exception ex3)
+                {
+                    this.amka(ex3.Message);
+                }
+
+                k = k + 1;
+            }
+            this.alwv.RowFilter = "";
+			this.alwv.RowStateFilter = DataViewRowState.CurrentRows;
+		}
+
+		/// <summary>
+		/// Copies payer fields from the current row of amay onto the current deposit row. With no
+		/// payer rows, only the address is written, and it is written as empty.
+		/// </summary>
+		private void LoadPayerDetails()
+		{
+			string address = "";
+			this.alwy = (DataRowView)this.BindingContext[this.alww].Current;
+			if (this.amay.Count > 0)
+			{
+				DataRowView payer = (DataRowView)this.BindingContext[this.amay].Current;
+				this.alwy[bv.axad(18157)] = payer[bv.axad(18157)];
+				this.alwy[bv.axad(36464)] = payer[bv.axad(18436)];
+				this.alwy[bv.axad(350062)] = payer[bv.axad(64318)];
+				this.alwy[bv.axad(350052)] = payer[bv.axad(64308)];
+				// Each non-blank address part is appended after the separator. When the first part
+				// is blank, the result starts with the separator.
+				if (!string.IsNullOrEmpty(payer[bv.axad(64290)].ToString().Trim()))
+				{
+					address = payer[bv.axad(64290)].ToString().Trim();
+				}
+				if (!string.IsNullOrEmpty(payer[bv.axad(64292)].ToString().Trim()))
+				{
+					address = string.Concat(address, bv.axad(4589), payer[bv.axad(64292)].ToString().Trim());
+				}
+				if (!string.IsNullOrEmpty(payer[bv.axad(64464)].ToString().Trim()))
+				{
+					address = string.Concat(address, bv.axad(4589), payer[bv.axad(64464)].ToString().Trim());
+				}
+				// The cast throws if the payer's 339020 is DBNull.
+				if (!(bool)payer[bv.axad(339020)])
+				{
+					this.alwy[bv.axad(336603)] = bv.axad(18218);
+				}
+				else
+				{
+					this.alwy[bv.axad(336603)] = bv.axad(4624);
+				}
+			}
+			this.alwy[bv.axad(349970)] = address;
+			this.alwy.EndEdit();
+		}
+
+		/// <summary>
+		/// The ledger entry posts amount plus tax as one total, and the same total goes into four
+		/// parameters.
+		/// </summary>
+		private void InsertLedgerEntry()
+		{
+			DataRowView dataRowView = (DataRowView)this.BindingContext[this.alww].Current;
+			double amount = 0;
+			double vatAmount = 0;
+			double total = 0;
+			try
+			{
+				// If the amount cast fails, the tax cast is skipped too, so both stay 0. If only
+				// the tax cast fails, the amount is kept.
+				amount = (double)dataRowView[bv.axad(18336)];
+				vatAmount = (double)dataRowView[bv.axad(349288)];
+			}
+			catch
+			{
+
+			}
+			total = amount + vatAmount;
+			this.alwc.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
+			this.alwc.Parameters[bv.axad(36619)].Value = total;
+			this.alwc.Parameters[bv.axad(18336)].Value = total;
+			this.alwc.Parameters[bv.axad(63532)].Value = total;
+			this.alwc.Parameters[bv.axad(17172)].Value = dataRowView[bv.axad(17172)];
+			this.alwc.Parameters[bv.axad(4525)].Value = this.ambm.Text;
+			this.alwc.Parameters[bv.axad(18157)].Value = dataRowView[bv.axad(18157)];
+			this.alwc.Parameters[bv.axad(42904)].Value = dataRowView[bv.axad(42904)];
+			this.alwc.Parameters[bv.axad(63704)].Value = this.alyr;
+			this.alwc.Parameters[bv.axad(36219)].Value = true;
+			this.alwc.Parameters[bv.axad(63697)].Value = false;
+			this.alwc.Parameters[bv.axad(63693)].Value = dataRowView[bv.axad(42904)];
+			this.alwc.Parameters[bv.axad(53548)].Value = dataRowView[bv.axad(49854)];
+			this.alwc.Parameters[bv.axad(41169)].Value = this.amfq.Value.Date;
+			this.alwc.Parameters[bv.axad(57223)].Value = this.amaf.Value.Date;
+			this.alwc.Parameters[bv.axad(32655)].Value = this.amaf.Value.Date;
+			this.alwc.Parameters[bv.axad(63739)].Value = true;
+			this.alwc.Parameters[bv.axad(18279)].Value = FrmMain.pszLocation;
+			this.alwc.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+			this.alwc.Parameters[bv.axad(57324)].Value = this.amaf.Value.Date;
+            this.alwc.Parameters[bv.axad(33350)].Value = total;
+
+            try
+			{
+				if (this.alyg)
+				{
+					this.alwc.ExecuteNonQuery();
+				}
+			}
+			catch (Exception ex)
+			{
+				this.amka(ex.Message);
+			}
+		}
+
+		/// <summary>
+		/// Outside the alyd and alyc modes, a cell edit only triggers amhp and sets alyq. In either
+		/// mode it sets alyp, which DetailCell_Changed needs before it recalculates.
+		/// </summary>
+		private void DetailCell_Changing(object sender, EventArgs e)
+		{
+			if (!this.alyd && !this.alyc)
+			{
+				this.amhp();
+				this.alyq = true;
+			}
+			this.alyp = true;
+		}
+
+		private void DetailGrid_Activated(object sender, EventArgs e)
+		{
+			if (!this.alyd && !this.alyc)
+			{
+				this.amhp();
+				this.alyq = true;
+			}
+		}
+
+		private void DetailCell_Changed(object sender, EventArgs e)
+		{
+			bool isNumber = true;
+            double amount = 0;
+			if (!this.alyd && !this.alyc)
+			{
+				return;
+			}
+			if (!this.alyp)
+			{
+				return;
+			}
+			string text = "";
+			try
+			{
+				// EditingValue may be null while no editor is active, and then the focused cell's
+				// display text is used instead.
+				text = this.amfd.EditingValue.ToString();
+			}
+			catch
+			{
+
+			}
+			if (string.IsNullOrEmpty(text))
+			{
+				text = this.amfd.GetFocusedRowCellDisplayText(this.amfi).ToString();
+			}
+			try
+			{
+				amount = double.Parse(text);
+			}
+			catch
+			{
+				isNumber = false;
+			}
+			// Zero or non-numeric input leaves the row and totals untouched, and alyp stays set
+			// for the next change.
+			if (!isNumber || amount == 0)
+			{
+				return;
+			}
+			int position = this.BindingContext[this.alwv].Position;
+			if (position != -1)
+			{
+				// The raw text is stored, and the column's type converts it. Totals are
+				// recalculated right after from the stored value.
+				this.alwv[position].Row[bv.axad(18336)] = text;
+			}
+			this.CalculateTotal();
+			this.CalculateNetAmount();
+			this.alyp = false;
+		}
+
+		private void SetDetailEnabled(bool enabled)
+		{
+			this.amfc.Enabled = enabled;
+		}
+
+		/// <summary>
+		/// Shows one message box per failing account and checks every account, not only the first
+		/// failure. Accounts amfy and amfz are checked only when their amount (amaq, amfr) is
+		/// positive. Blank or unparsable amounts count as 0 and skip the check.
+		/// </summary>
+		private bool ValidateAccounts()
+		{
+			bool valid = true;
+			double amount;
+			string message = FrmMain.GetWord(bv.axad(98884));
+			if (!this.amae.CheckAccount(this.amfx.Text))
+			{
+				this.alvo.SetError(this.amfx, message);
+				MessageBox.Show(string.Concat(message, bv.axad(59194), this.amfx.Text, bv.axad(5791)), FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+				valid = false;
+			}
+			try
+			{
+				amount = double.Parse(this.amaq.Text);
+			}
+			catch
+			{
+				amount = 0;
+			}
+			if (amount > 0 && !this.amae.CheckAccount(this.amfy.Text))
+			{
+				this.alvo.SetError(this.amfy, message);
+				MessageBox.Show(string.Concat(message, bv.axad(59194), this.amfy.Text, bv.axad(5791)), FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+				valid = false;
+			}
+			try
+			{
+				amount = double.Parse(this.amfr.Text);
+			}
+			catch
+			{
+				amount = 0;
+			}
+			if (amount > 0 && !this.amae.CheckAccount(this.amfz.Text))
+			{
+				this.alvo.SetError(this.amfz, message);
+				MessageBox.Show(string.Concat(message, bv.axad(59194), this.amfz.Text, bv.axad(5791)), FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+				valid = false;
+			}
+			return valid;
+		}
+
+		/// <summary>
+		/// alyq is cleared while totals are written back and restored on exit, so handlers that
+		/// check alyq do not recalculate again in the middle of this.
+		/// </summary>
+		private void CalculateTotal()
+		{
+			bool recalculating = this.alyq;
+			this.alyq = false;
+			int count = this.BindingContext[this.alwv].Count - 1;
+			double total = 0;
+			double amount = 0;
+			double lineAmount = 0;
+			double totalLineAmount = 0;
+			double rate = 0;
+			if (count != -1)
+			{
+				for (int i = 0; i <= count; i++)
+				{
+					try
+					{
+						amount = (double)this.alwv[i][bv.axad(18336)];
+					}
+					catch
+					{
+						amount = 0;
+						this.alwv[i][bv.axad(18336)] = 0;
+						this.alwv[i].EndEdit();
+					}
+					try
+					{
+						// If the rate cast fails, rate keeps the previous line's value rather than
+						// resetting.
+						rate = (double)this.alwv[i][bv.axad(16723)];
+					}
+					catch
+					{
+
+					}
+					// lineAmount and totalLineAmount are computed but not used in the result.
+					lineAmount = Math.Round(rate * amount, FrmMain.piDecimal, FrmMain.pMRound);
+					total = total + amount;
+					totalLineAmount = totalLineAmount + lineAmount;
+				}
+			}
+			int position = this.BindingContext[this.alww].Position;
+			try
+			{
+				this.alyu = double.Parse(this.amfr.Text);
+			}
+			catch
+			{
+
+			}
+			try
+			{
+				// A missing, null or zero header rate falls back to 1, so totals are never zeroed
+				// by the rate.
+				this.alyt = (double)this.alww[position][bv.axad(16723)];
+			}
+			catch
+			{
+				this.alyt = 1;
+			}
+			if (this.alyt == 0)
+			{
+				this.alyt = 1;
+			}
+			// With checkBox1 checked, the total is taken as tax-inclusive and the tax part is
+			// removed, and the header rate is not applied. Example: with alxi = 10 and lines
+			// summing 110, the total is 110 / 1.10 = 100.00. Unchecked, it is alyt times the sum,
+			// rounded to piDecimal.
+			if (this.checkBox1.Checked)
+			{
+				total = Math.Round(total / (1 + this.alxi / 100), 2);
+			}
+			else
+			{
+				total = Math.Round(this.alyt * total, FrmMain.piDecimal, FrmMain.pMRound);
+			}
+			// The non-short-circuit & still evaluates both sides. The result is the same as &&.
+			if (position != -1 & (this.alyd || this.alyc))
+			{
+				this.alww[position][bv.axad(349401)] = total;
+			}
+			this.amfw.Text = total.ToString(bv.axad(18363));
+			this.alyq = recalculating;
+		}
+
+		/// <summary>
+		/// The tax is computed on the amfw text that CalculateTotal wrote, so CalculateTotal must
+		/// run first. An unparsable text leaves the base at 0.
+		/// </summary>
+		private void CalculateNetAmount()
+		{
+			bool recalculating = this.alyq;
+			this.alyq = false;
+			int count = this.BindingContext[this.alwv].Count - 1;
+			double total = 0;
+			double amount = 0;
+			double lineAmount = 0;
+			double totalLineAmount = 0;
+			double discount = 0;
+			double netAmount = 0;
+			double vatRate = 0;
+			double vatAmount = 0;
+			double rate = 0;
+			double vatBase = 0;
+			int index;
+			this.alyu = 0;
+			if (this.alww.Count > 0)
+			{
+				// Commits any pending header edit so the rate read below reflects the screen.
+				this.BindingContext[this.alww].EndCurrentEdit();
+			}
+			if (count != -1)
+			{
+				for (int i = 0; i <= count; i++)
+				{
+					try
+					{
+						amount = (double)this.alwv[i][bv.axad(18336)];
+					}
+					catch
+					{
+						amount = 0;
+						this.alwv[i][bv.axad(18336)] = 0;
+						this.alwv[i].EndEdit();
+					}
+					try
+					{
+						rate = (double)this.alwv[i][bv.axad(16723)];
+					}
+					catch
+					{
+					
+					}
+					lineAmount = Math.Round(rate * amount, FrmMain.piDecimal, FrmMain.pMRound);
+					total = total + amount;
+					totalLineAmount = totalLineAmount + lineAmount;
+				}
+			}
+			int position = this.BindingContext[this.alww].Position;
+			try
+			{
+				this.alyu = double.Parse(this.amfr.Text);
+			}
+			catch
+			{
+
+			}
+			try
+			{
+				this.alyt = (double)this.alww[position][bv.axad(16723)];
+			}
+			catch
+			{
+				this.alyt = 1;
+			}
+			if (this.alyt == 0)
+			{
+				this.alyt = 1;
+			}
+			total = Math.Round(this.alyt * total, FrmMain.piDecimal, FrmMain.pMRound);
+			if (this.ambt.SelectedIndex != -1)
+			{
+				index = this.amax.Find(this.ambt.SelectedValue.ToString());
+				if (index != -1)
+				{
+					vatRate = (double)this.amax[index][bv.axad(17250)];
+				}
+				else
+				{
+					vatRate = 0;
+				}
+			}
+			try
+			{
+				vatBase = double.Parse(this.amfw.Text);
+			}
+			catch
+			{
+
+			}
+			if (this.checkBox1.Checked)
+			{
+				// Example: with total 110 and alxi 10, discount = 110 - 100.00 = 10.00.
+				discount = total - Math.Round(total / (1 + this.alxi / 100), 2);
+			}
+			if (vatRate > 0)
+			{
+				// Example: with a base of 100.00 and a rate of 7, vatAmount = 7.00.
+				vatAmount = Math.Round(vatBase * vatRate / 100, 2);
+			}
+			else
+			{
+				vatAmount = 0;
+			}
+			netAmount = total - vatAmount;
+			// When alxf is 1, alyu (parsed from amfr) is added to the net amount, and otherwise it
+			// is subtracted. Because alyu is reset to 0 first, an unparsable amfr counts as 0.
+			if (this.alxf == 1)
+			{
+				netAmount = netAmount + this.alyu;
+			}
+			else
+			{
+				netAmount = netAmount - this.alyu;
+			}
+			if (position != -1 && (this.alyd || this.alyc))
+			{
+				// A net amount of zero or less is not stored on the row, but it is still shown in
+				// the text boxes below.
+				if (netAmount > 0)
+				{
+					this.alww[position][bv.axad(18336)] = netAmount;
+					this.alww[position][bv.axad(349288)] = vatAmount;
+					this.alww[position][bv.axad(17172)] = discount;
+				}
+			}
+			this.amaq.Text = vatAmount.ToString(bv.axad(18363));
+			this.ambn.Text = netAmount.ToString(bv.axad(18363));
+			this.amcb.Text = discount.ToString(bv.axad(18363));
+			this.alyq = recalculating;
+		}
+
+		private void CheckBox_KeyPress(object sender, KeyPressEventArgs e)
+		{
+			CheckBox checkBox = (CheckBox)sender;
+			if (e.KeyChar == '\r')
+			{
+				this.ProcessTabKey(true);
+			}
+			// alyn is set on any key, not only Enter. Enter moves focus to the next control.
+			this.alyn = true;
+		}
+
+		private void CheckBox_MouseDown(object sender, MouseEventArgs e)
+		{
+			this.alyn = true;
+		}
+
+		private void CheckBox_Enter(object sender, EventArgs e)
+		{
+			CheckBox checkBox = (CheckBox)sender;
+			checkBox.BackColor = Color.AntiqueWhite;
+		}
+	}
+}

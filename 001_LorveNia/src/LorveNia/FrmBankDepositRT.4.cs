@@ -1,0 +1,1027 @@
+using System;
+using System.Data;
+using System.Data.Odbc;
+using System.Drawing.Text;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace LorveNia
+{
+    public partial class FrmBankDepositRT : MDIForm
+    {
+        private void AddDataMain()
+        {
+            // Everything below works on the row currently selected in the source account list; -1
+            // means nothing is selected and nothing is loaded.
+            int position = this.BindingContext[this.usi].Position;
+            string str = "";
+            // The filter is cleared first so that Count and the removal loop below see every
+            // detail row, not only the ones visible under an earlier filter.
+            this.uov.RowFilter = "";
+            if (position == -1)
+            {
+                return;
+            }
+            // A new entry discards its detail rows outright. An edited entry removes them one by
+            // one through the binding context, so the removals are tracked as changes.
+            if (this.uov.Count > 0)
+            {
+                if (this.upu)
+                {
+                    this.uss.BankDetail.Clear();
+                    this.uqk = false;
+                }
+                else if (this.upt)
+                {
+                    this.uqk = true;
+                    // Removing from the end keeps the remaining indexes valid; going forward would
+                    // skip every second row.
+                    for (int i = this.uov.Count - 1; i >= 0; i--)
+                    {
+                        this.BindingContext[this.uov].RemoveAt(i);
+                    }
+                }
+            }
+            // A missing column leaves the account id or table name at its previous value and does
+            // not abort the load.
+            try
+            {
+                str = this.usi[position][clsDepositTransfer.psCOA_ID].ToString().Trim();
+                this.ups = this.usi[position][clsDepositTransfer.psTableName].ToString().Trim();
+            }
+            catch
+            {
+            }
+            string pszAccessFAMDatabase = "";
+            try
+            {
+                pszAccessFAMDatabase = this.usi[position][clsDepositTransfer.psAccessFAMDatabase].ToString().Trim();
+            }
+            catch
+            {
+            }
+            // With a non-empty value the numeric field is fixed at 1 and shown as "1.000". Only an
+            // empty value is passed on to uxp.
+            if (!string.IsNullOrEmpty(pszAccessFAMDatabase))
+            {
+                this.uql = 1;
+                this.urs.Text = "1.000";
+                this.urs.Refresh();
+                this.usr.SelectedIndex = 0;
+            }
+            else
+            {
+                this.uxp(pszAccessFAMDatabase);
+            }
+            if (this.upd == 1)
+            {
+                FrmMain.GetWord("9663");
+                this.usv.Text = this.Text + "-" + this.ups;
+            }
+            else
+            {
+                FrmMain.GetWord("9664");
+                this.usv.Text = this.Text + "-" + this.ups;
+            }
+            // The detail query is filtered by the account id read above; it is empty when that
+            // read failed.
+            this.uoc.Parameters[clsDepositTransfer.psCOA_ID].Value = str;
+            // The shared connection is opened only when it is closed. It is closed again after the
+            // load whatever the result, so later callers find it closed.
+            if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
+            {
+                FrmMain.ConnectionStd.Open();
+            }
+            try
+            {
+                // A failed load is swallowed and leaves the detail table empty, or as it was if it
+                // was not cleared above.
+                this.uss.BankDetail.Load(this.uoc.ExecuteReader());
+            }
+            catch
+            {
+            }
+            FrmMain.ConnectionStd.Close();
+            if (this.upu)
+            {
+                this.uov.Table.GetChanges(DataRowState.Added);
+            }
+            // The bank code editor follows the first detail row; with no rows it keeps its
+            // previous value.
+            if (this.uov.Count > 0)
+            {
+                this.uuk.EditValue = this.uov[0][clsDepositTransfer.psBankCode].ToString();
+            }
+            if (this.uov.Count > 0)
+            {
+                this.uuk.EditValue = this.uov[0][clsDepositTransfer.psBankCode].ToString();
+            }
+            int i2 = 0;
+            // Each loaded row gets the primary key value copied into the CURRENCY_AMT column.
+            // EndEdit commits it to the row straight away.
+            while (i2 < this.uov.Count)
+            {
+                this.uov[i2][pelmedexEventExp.CURRENCY_AMT] = this.uov[i2][clsDepositTransfer.psPrimaryKeyName];
+                this.uov[i2].EndEdit();
+                i2++;
+            }
+        }
+
+        /// <summary>
+        /// Both queries share the same date window, so the header and detail results always cover
+        /// the same period.
+        /// </summary>
+        private void AddDataSearch()
+        {
+            DateTime dateTime = this.uro.Value;
+            // Formatting and re-parsing drops the time part, so the range starts at midnight of
+            // the chosen day.
+            DateTime dateTime1 = DateTime.Parse(dateTime.ToShortDateString());
+            DateTime dateTime2 = this.urp.Value;
+            DateTime dateTime3 = DateTime.Parse(dateTime2.ToShortDateString());
+            // The upper bound is midnight after the chosen end day, so the whole end day is
+            // included. Example: 1 Mar to 5 Mar runs up to 6 Mar 00:00.
+            dateTime3 = dateTime3.AddDays(1);
+            this.uoq.Parameters[pelmedexEventExp.dDATE].Value = dateTime1;
+            this.uoq.Parameters[clepeng.TODATE].Value = dateTime3;
+            this.uop.Parameters[pelmedexEventExp.dDATE].Value = dateTime1;
+            this.uop.Parameters[clepeng.TODATE].Value = dateTime3;
+            try
+            {
+                // Both result tables are emptied before loading so that a search never appends to
+                // the previous one.
+                if (this.usz.BankDetailR1.Rows.Count > 0)
+                {
+                    this.usz.BankDetailR1.Clear();
+                }
+                if (this.usz.BankR1.Rows.Count > 0)
+                {
+                    this.usz.BankR1.Clear();
+                }
+            }
+            catch
+            {
+            }
+            if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
+            {
+                FrmMain.ConnectionStd.Open();
+            }
+            try
+            {
+                // Each load has its own try block, so a failed header query still lets the detail
+                // query run.
+                this.usz.BankR1.Load(this.uoq.ExecuteReader());
+            }
+            catch
+            {
+            }
+            try
+            {
+                this.usz.BankDetailR1.Load(this.uop.ExecuteReader());
+            }
+            catch
+            {
+            }
+            FrmMain.ConnectionStd.Close();
+        }
+
+        /// <summary>
+        /// The entry is only reloaded after the default values for a new entry have been filled in.
+        /// While those are being set, uqa is false, so leaving the combo does not overwrite the new
+        /// entry.
+        /// </summary>
+        private void comboBoxChequeNo_Leave(object sender, EventArgs e)
+        {
+            if (this.uqa)
+            {
+                this.uvd(this.urt.Text);
+            }
+            this.uww();
+        }
+
+        /// <summary>
+        /// Tab 0 is the entry page. Any other tab, such as search results, disables the whole
+        /// toolbar.
+        /// </summary>
+        private void dataGridViewTabIndexChanged(object sender, EventArgs e)
+        {
+            if (this.urj.SelectedIndex == 0)
+            {
+                if (this.upu || this.upt)
+                {
+                    this.uuw(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+                }
+                else
+                {
+                    this.uuw(this.uqo);
+                }
+                this.uww();
+            }
+            else
+            {
+                this.uuw(LorveNiaEnum.RefreshToolbarText.DisableAll);
+            }
+            this.RefreshToolbarButton();
+        }
+
+        /// <summary>
+        /// The status bar shows the record count of the list that belongs to the visible tab.
+        /// </summary>
+        private void RefreshToolbarButton()
+        {
+            switch (this.urj.SelectedIndex)
+            {
+                case 0:
+                    {
+                        FrmMain.toolStripStatusLabel2.Text = string.Concat(FrmMain.pszRecord, "  :  ", this.uow.Count.ToString(FrmMain.pszNumberF));
+                        return;
+                    }
+                case 1:
+                    {
+                        FrmMain.toolStripStatusLabel2.Text = string.Concat(FrmMain.pszRecord, "  :  ", this.utc.Count.ToString(FrmMain.pszNumberF));
+                        return;
+                    }
+                default:
+                    {
+                        return;
+                    }
+            }
+        }
+
+        private void PaintTab(object sender, PaintEventArgs e)
+        {
+            this.urq.PaintTab(sender, e);
+        }
+
+        /// <summary>
+        /// Only every second activation is handled: the first one sets the flag and returns, the
+        /// next clears it and runs the toolbar command.
+        /// </summary>
+        private void FrmBankDepositRT_Activated(object sender, EventArgs e)
+        {
+            if (!this.upv)
+            {
+                this.upv = true;
+                return;
+            }
+            this.upv = false;
+            this.uqb = false;
+            this.BackColor = this.uqp;
+            switch (FrmMain.pToolBar)
+            {
+                // Each move first calls uuv and then changes the position of the header list.
+                case LorveNiaEnum.TableMovementText.MoveFirst:
+                    {
+                        this.uuv();
+                        this.BindingContext[this.uow].Position = 0;
+                        return;
+                    }
+                case LorveNiaEnum.TableMovementText.MovePrevious:
+                    {
+                        this.uuv();
+                        this.BindingContext[this.uow].Position = this.BindingContext[this.uow].Position - 1;
+                        return;
+                    }
+                case LorveNiaEnum.TableMovementText.MoveNext:
+                    {
+                        this.uuv();
+                        this.BindingContext[this.uow].Position = this.BindingContext[this.uow].Position + 1;
+                        return;
+                    }
+                case LorveNiaEnum.TableMovementText.MoveLast:
+                    {
+                        this.uuv();
+                        this.BindingContext[this.uow].Position = this.BindingContext[this.uow].Count - 1;
+                        return;
+                    }
+                // The pending detail edit is committed before a new entry starts. If that fails,
+                // the message is shown and no new entry is created.
+                case LorveNiaEnum.TableMovementText.RecordAdd:
+                    {
+                        this.uuv();
+                        this.upe = this.BindingContext[this.uow].Position;
+                        try
+                        {
+                            this.BindingContext[this.uov].EndCurrentEdit();
+                        }
+                        catch (Exception exception)
+                        {
+                            MessageBox.Show(exception.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                            return;
+                        }
+                        this.upf = this.BindingContext[this.uow].Position;
+                        this.SetDefaultsAsAddNew();
+                        this.RefreshToolbarButton();
+                        return;
+                    }
+                case LorveNiaEnum.TableMovementText.RecordRestore:
+                    {
+                        this.upz = false;
+                        this.RestoreRecordData();
+                        return;
+                    }
+                case LorveNiaEnum.TableMovementText.RecordSave:
+                    {
+                        // Save needs a document number; an empty combo makes it do nothing.
+                        if (string.IsNullOrEmpty(this.urt.Text))
+                        {
+                            return;
+                        }
+                        Cursor.Current = Cursors.WaitCursor;
+                        this.SaveRecordData();
+                        Cursor.Current = Cursors.Default;
+                        this.uwb(true);
+                        return;
+                    }
+                // An empty header list has nothing to delete.
+                case LorveNiaEnum.TableMovementText.RecordDelete:
+                    {
+                        if (this.uow.Count == 0)
+                        {
+                            return;
+                        }
+                        // During an add or edit, or when the number combo is not focused, only the
+                        // current detail line is deleted. Otherwise the whole deposit and its
+                        // transactions are deleted.
+                        if (this.upu | this.upt | !this.urt.Focused)
+                        {
+                            this.uqs = this.urq.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_delete_record);
+                        }
+                        else
+                        {
+                            this.uqs = this.urq.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_delete_set_transactions);
+                        }
+                        if (this.uqs == DialogResult.Yes)
+                        {
+                            this.DeleteRecordData();
+                        }
+                        this.RefreshToolbarButton();
+                        return;
+                    }
+                case LorveNiaEnum.TableMovementText.RecurringSave:
+                    {
+                        if (string.IsNullOrEmpty(this.urt.Text))
+                        {
+                            return;
+                        }
+                        this.uuw(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
+                        return;
+                    }
+                case LorveNiaEnum.TableMovementText.RecurringUse:
+                    {
+                        // Recurring use applies only while an entry is being added or edited.
+                        if (string.IsNullOrEmpty(this.urt.Text) || !this.upu && !this.upt)
+                        {
+                            return;
+                        }
+                        this.uuw(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
+                        return;
+                    }
+                case LorveNiaEnum.TableMovementText.Print:
+                    {
+                        // Print and Preview share uwx; this flag is the only difference, true for
+                        // print and false for preview.
+                        this.uqj = true;
+                        if (this.uow.Count <= 0)
+                        {
+                            return;
+                        }
+                        this.uwx();
+                        return;
+                    }
+                case LorveNiaEnum.TableMovementText.Preview:
+                    {
+                        this.uqj = false;
+                        if (this.uow.Count <= 0)
+                        {
+                            return;
+                        }
+                        this.uwx();
+                        return;
+                    }
+                case LorveNiaEnum.TableMovementText.ReportEdit:
+                    {
+                        if (this.urj.SelectedIndex != 0 || this.usk.SelectedIndex == -1)
+                        {
+                            return;
+                        }
+                        this.uqr = FrmMain.GetReportType(this.uqv, this.usk, "");
+                        this.uyb();
+                        return;
+                    }
+                case LorveNiaEnum.TableMovementText.ReportDelete:
+                    {
+                        // At least one report must stay in the list, so deleting needs more than
+                        // one entry.
+                        if (this.urj.SelectedIndex != 0 || this.usk.Items.Count <= 1)
+                        {
+                            return;
+                        }
+                        this.uqs = this.urq.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_delete_report);
+                        // Only this case breaks out of the switch, so it alone reaches the delete
+                        // confirmation check after it.
+                        break;
+                    }
+                case LorveNiaEnum.TableMovementText.RecordEdit:
+                case LorveNiaEnum.TableMovementText.Clear:
+                    {
+                        return;
+                    }
+                default:
+                    {
+                        return;
+                    }
+            }
+            if (this.uqs != DialogResult.Yes)
+            {
+                return;
+            }
+            this.uqr = FrmMain.GetReportType(this.uqv, this.usk, "");
+            this.urq.DeleteReport(this.uqt, this.uqu, this.usk);
+        }
+
+        /// <summary>
+        /// Switches the current entry into edit mode. With no detail rows it offers to add a new
+        /// entry instead, and otherwise restores the entry.
+        /// </summary>
+        private void InitAddNewRecordMain()
+        {
+            if (this.uum)
+            {
+                return;
+            }
+            int num = this.uov.Count;
+            if (num == 0)
+            {
+                GeneralPurpose generalPurpose = this.urq;
+                generalPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.No_record_found);
+                DialogResult dialogResult = this.urq.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_add_new);
+                if (dialogResult == DialogResult.Yes)
+                {
+                    this.SetDefaultsAsAddNew();
+                }
+                else
+                {
+                    this.RestoreRecordData();
+                }
+                return;
+            }
+            this.uwb(true);
+            this.uqh = false;
+            this.upz = true;
+            this.upt = true;
+            this.upf = this.BindingContext[this.uow].Position;
+            this.uuw(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+        }
+
+        /// <summary>
+        /// Clears the detail rows and starts a blank header and detail row with a new number and
+        /// today's working date.
+        /// </summary>
+        private void SetDefaultsAsAddNew()
+        {
+            this.uwb(true);
+            // uqa is held false until the setup is done, so the combo's Leave handler does not
+            // reload over the blank entry.
+            this.uqa = false;
+            this.upx = false;
+            this.uqh = true;
+            this.upu = true;
+            this.upp = "";
+            this.uov.Table.Clear();
+            this.BindingContext[this.uov].AddNew();
+            this.upi = string.Empty;
+            this.BindingContext[this.uov].EndCurrentEdit();
+            this.BindingContext[this.uow].AddNew();
+            this.upg = this.BindingContext[this.uow].Position;
+            // The number series depends on upd; any value other than 1 uses the "DEP_RT" key.
+            if (this.upd == 1)
+            {
+                this.upq = this.urq.GetNewNumber(clsDepositTransfer.psEventType);
+            }
+            else
+            {
+                this.upq = this.urq.GetNewNumber("DEP_RT");
+            }
+            this.urt.ResetText();
+            this.urt.SelectedText = this.upq;
+            this.urt.Select();
+            this.urr.Value = FrmMain.pdDate;
+            this.usb.Value = FrmMain.pdDate;
+            // Clearing the account selection means AddDataMain returns early until a source
+            // account is picked again.
+            this.BindingContext[this.usi].Position = -1;
+            this.usv.Text = "";
+            this.uwb(true);
+            this.uqa = true;
+            this.uuw(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
+        }
+
+        /// <summary>
+        /// Drops unsaved work. A new header row is removed; an existing one has its changes
+        /// rejected. The details are then reloaded.
+        /// </summary>
+        private void RestoreRecordData()
+        {
+            this.uqb = false;
+            this.upz = false;
+            this.urt.Select();
+            if (this.upu)
+            {
+                try
+                {
+                    this.BindingContext[this.uow].RemoveAt(this.BindingContext[this.uow].Position);
+                }
+                catch
+                {
+                }
+            }
+            else if (this.uow.Count > 0)
+            {
+                this.uow[this.BindingContext[this.uow].Position].Row.RejectChanges();
+            }
+            // The grid is detached while the detail table is cleared or reloaded and reattached
+            // afterwards.
+            this.uty.DataSource = null;
+            if (this.uow.Count == 0)
+            {
+                try
+                {
+                    this.uov.Table.Clear();
+                }
+                catch
+                {
+                }
+                this.ClearStatus();
+            }
+            else
+            {
+                this.uvd(this.urt.Text);
+            }
+            this.uty.DataSource = this.uov;
+            this.upu = false;
+            this.upt = false;
+            this.uqh = false;
+            this.uqb = false;
+            if (this.uow.Count > 0)
+            {
+                this.uwb(true);
+            }
+            else
+            {
+                this.uwb(false);
+            }
+            this.upz = true;
+            this.uuw(this.uqo);
+        }
+
+        private void ClearStatus()
+        {
+            this.usv.Text = "";
+        }
+
+        /// <summary>
+        /// Deletes one detail line in memory, or deletes the whole deposit in the database.
+        /// </summary>
+        private void DeleteRecordData()
+        {
+            bool pbAddNewRecordMain;
+            pbAddNewRecordMain = (this.upu | this.upt | !this.urt.Focused);
+            if (pbAddNewRecordMain)
+            {
+                if (this.BindingContext[this.uov].Count <= 0)
+                {
+                    return;
+                }
+                // A line delete on a saved entry first switches the entry into edit mode, so the
+                // removal is kept until Save or Restore.
+                bool flag = (this.upu | this.upt);
+                if (!flag)
+                {
+                    this.InitAddNewRecordMain();
+                }
+                this.utz.Focus();
+                this.utz.SelectRow(this.utz.FocusedRowHandle);
+                this.BindingContext[this.uov].RemoveAt(this.BindingContext[this.uov].Position);
+                this.uqh = true;
+                this.upz = true;
+                this.uwi();
+                this.utz.Focus();
+                if (this.BindingContext[this.uov].Count <= 0)
+                {
+                    return;
+                }
+                this.utz.SelectRow(0);
+                this.utz.CloseEditor();
+                return;
+            }
+            int position = this.BindingContext[this.uow].Position;
+            if (position == -1)
+            {
+                return;
+            }
+            if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
+            {
+                FrmMain.ConnectionStd.Open();
+            }
+            // The status update and all detail deletes run in one transaction. upy starts true,
+            // and uxs is called for each failing step.
+            FrmMain.pTransaction = FrmMain.ConnectionStd.BeginTransaction(IsolationLevel.ReadCommitted);
+            this.uoa.Transaction = FrmMain.pTransaction;
+            this.uoo.Transaction = FrmMain.pTransaction;
+            this.upy = true;
+            OdbcCommand odbcCommand = this.uoa;
+            odbcCommand.CommandText = string.Concat(new object[]
+                {
+                    clsDepositTransfer.psSQLUpdateStatus, FrmMain.pszFalse,
+                    clsDepositTransfer.psSQLWherePrimaryKey, this.uow[position].Row[clsDepositTransfer.psPrimaryKeyName]
+                });
+            try
+            {
+                this.uoa.ExecuteNonQuery();
+            }
+            catch (Exception exception)
+            {
+                this.uxs(exception.Message);
+            }
+            // Each detail delete runs only while upy is still true, so later lines are not sent
+            // after a failure that cleared it.
+            for (int i = 0; i < this.uov.Count; i++)
+            {
+                this.uoo.Parameters[clsDepositTransfer.psPrimaryKeyName].Value = this.uov[i][clsDepositTransfer.psPrimaryKeyName];
+                try
+                {
+                    if (this.upy)
+                    {
+                        this.uoo.ExecuteNonQuery();
+                    }
+                }
+                catch (Exception exception1)
+                {
+                    this.uxs(exception1.Message);
+                }
+            }
+            // Commit happens only if upy stayed true through every step.
+            if (this.upy)
+            {
+                try
+                {
+                    FrmMain.pTransaction.Commit();
+                }
+                catch (Exception exception2)
+                {
+                    this.uxs(exception2.Message);
+                }
+            }
+            FrmMain.ConnectionStd.Close();
+            // The in-memory header row is removed only after the database work succeeded.
+            if (!this.upy)
+            {
+                return;
+            }
+            this.BindingContext[this.uow].RemoveAt(position);
+            this.uty.DataSource = null;
+            if (this.uow.Count == 0)
+            {
+                try
+                {
+                    this.uov.Table.Clear();
+                }
+                catch
+                {
+                }
+                this.ClearStatus();
+            }
+            else
+            {
+                this.uvd(this.urt.Text);
+            }
+            this.uty.DataSource = this.uov;
+            this.upu = false;
+            this.upt = false;
+            this.uqh = false;
+            this.uqb = false;
+            if (this.uow.Count > 0)
+            {
+                this.uwb(true);
+            }
+            else
+            {
+                this.uwb(false);
+            }
+            this.upz = true;
+            this.uuw(this.uqo);
+        }
+
+        /// <summary>
+        /// Saves the current entry: the header, the detail lines and, when enabled, the ledger
+        /// lines, all in one transaction.
+        /// </summary>
+        private void SaveRecordData()
+        {
+            this.upz = false;
+            this.urt.Select();
+            // Pending grid and header edits are pushed into the data rows first; otherwise the
+            // last typed value would not be saved.
+            this.utz.CloseEditor();
+            this.utz.UpdateCurrentRow();
+            this.BindingContext[this.uow].EndCurrentEdit();
+            if (this.upu && !this.uwf())
+            {
+                return;
+            }
+            bool num1 = false;
+            this.upy = true;
+            this.uqh = false;
+            this.upr = this.uso.SelectedValue.ToString();
+            if (this.usr.SelectedIndex == -1)
+            {
+                this.usr.SelectedIndex = 0;
+            }
+            // A zero value is stored as 1.
+            if (this.uql == 0)
+            {
+                this.uql = 1;
+            }
+            this.BindingContext[this.uow].EndCurrentEdit();
+            int position = this.BindingContext[this.uow].Position;
+
+            // When nothing is chosen in the location list but it has items, the default location
+            // is written into the row and used for the ledger lines.
+            if (this.uug.SelectedIndex == -1 && this.uug.Items.Count > 0)
+            {
+                this.uow[position][clsDepositTransfer.psLocationCode] = FrmMain.pszLocation;
+                this.uow[position].EndEdit();
+                this.uqm = FrmMain.pszLocation;
+            }
+            else
+            {
+                this.uqm = this.uow[position][clsDepositTransfer.psLocationCode].ToString();
+            }
+            if (!this.uwh())
+            {
+                num1 = true;
+            }
+            else
+            {
+                this.uvx();
+                this.BindingContext[this.uov].EndCurrentEdit();
+                this.BindingContext[this.uow].EndCurrentEdit();
+                // An empty document number stops the save and restores the entry.
+                if (string.IsNullOrEmpty(this.uow[this.BindingContext[this.uow].Position][clsDepositTransfer.psPrimaryKeyNameChildOne].ToString().Trim()))
+                {
+                    num1 = true;
+                }
+                else
+                {
+                    this.uqn = "";
+                    this.uty.DataSource = null;
+                    if (this.uov.Count == 0)
+                    {
+                        num1 = true;
+                    }
+                    else
+                    {
+                        this.uwi();
+                        // The stored last number is raised only when the entered number sorts
+                        // after it as a string. Example: "100" sorts before "99", so it would not
+                        // be saved.
+                        if (this.uqi & this.comboBox12.SelectedIndex == 1)
+                        {
+                            string lastNumber = this.urq.GetLastNumber(clsDepositTransfer.psLastNumberKey);
+                            if (string.Compare(lastNumber, this.usa.Text) < 0)
+                            {
+                                this.urq.SaveLastNumber(clsDepositTransfer.psLastNumberKey, this.usa.Text);
+                            }
+                        }
+                        // The timestamp is taken before the transaction. It is written to the
+                        // header row only after a successful commit.
+                        FrmMain.pdTimeStamp = this.urq.GetTimeStamp();
+                        if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
+                        {
+                            FrmMain.ConnectionStd.Open();
+                        }
+
+                        FrmMain.pTransaction = FrmMain.ConnectionStd.BeginTransaction(IsolationLevel.ReadCommitted);
+                        // A new entry uses the insert commands and an existing one uses the update
+                        // command, all on the same transaction.
+                        if (this.upu)
+                        {
+                            this.uoj.Transaction = FrmMain.pTransaction;
+                            this.uoe.Transaction = FrmMain.pTransaction;
+                            this.uvt();
+                            this.uvw();
+                        }
+                        else
+                        {
+                            this.uog.Transaction = FrmMain.pTransaction;
+                            this.uvu();
+                            this.uvv();
+                        }
+                        try
+                        {
+                            // The ledger line table is emptied so that uwr or uws refills it for
+                            // this save only.
+                            this.usx.Table.Clear();
+                        }
+                        catch
+                        {
+                        }
+                        if (this.uqi)
+                        {
+                            this.uwr();
+                        }
+                        else
+                        {
+                            this.uws();
+                        }
+                        // When the box is checked, the full ledger insert and uvy run, and the
+                        // header row is removed from the list after saving.
+                        if (this.usy.Checked)
+                        {
+                            if (this.upy && FrmMain.pbIsUpdateAC)
+                            {
+                                this.uoh.Transaction = FrmMain.pTransaction;
+                                this.uok.Transaction = FrmMain.pTransaction;
+                                this.InsertAccountTransactionsFull();
+                            }
+                            this.uvy();
+                        }
+                        else if (this.upy && FrmMain.pbIsUpdateAC)
+                        {
+                            this.uoi.Transaction = FrmMain.pTransaction;
+                            this.uok.Transaction = FrmMain.pTransaction;
+                            this.InsertAccountTransactions();
+                        }
+                        if (this.upy)
+                        {
+                            try
+                            {
+                                FrmMain.pTransaction.Commit();
+                                this.uow[this.BindingContext[this.uow].Position][clsDepositTransfer.psTimeStamp] = FrmMain.pdTimeStamp;
+                                this.uow[this.BindingContext[this.uow].Position].EndEdit();
+                            }
+                            catch (Exception exception)
+                            {
+                                this.uxs(exception.Message);
+                                this.uow[this.BindingContext[this.uow].Position].Row.RejectChanges();
+                            }
+                        }
+                        FrmMain.ConnectionStd.Close();
+                        this.uty.DataSource = this.uov;
+                        if (this.upy)
+                        {
+                            // After removing the row, the number combo follows whatever row the
+                            // list moved to, if any.
+                            if (this.usy.Checked)
+                            {
+                                int num = this.BindingContext[this.uow].Position;
+                                this.BindingContext[this.uow].RemoveAt(num);
+                                num = this.BindingContext[this.uow].Position;
+                                if (num >= 0)
+                                {
+                                    this.urt.SelectedIndex = num;
+                                }
+                            }
+                            else
+                            {
+                                this.uxr();
+                            }
+                            if (this.uow.Count == 0)
+                            {
+                                try
+                                {
+                                    this.uov.Table.Clear();
+                                }
+                                catch
+                                {
+                                }
+                                this.uwb(false);
+                                this.ClearStatus();
+                                this.usy.Checked = false;
+                            }
+                            else
+                            {
+                                // The changes are accepted only after a successful commit, so a
+                                // later Restore does not undo the saved values.
+                                this.uow.Table.AcceptChanges();
+                                this.uvd(this.urt.Text);
+                                this.uww();
+                            }
+                            this.upu = false;
+                            this.upt = false;
+                            this.uqh = false;
+                            this.upz = true;
+                            this.uqb = false;
+                            this.urt.Select();
+                            this.uuw(this.uqo);
+                        }
+                    }
+                }
+            }
+            if (num1)
+            {
+                this.RestoreRecordData();
+            }
+        }
+
+        /// <summary>
+        /// Runs uok once for the document number, then inserts one ledger line per row of usx.
+        /// Every line gets the same reference, cheque date, location, description, source and
+        /// timestamp.
+        /// </summary>
+        private void InsertAccountTransactionsFull()
+        {
+            this.uok.Parameters[clsDepositTransfer.psPrimaryKeyNameChildOne].Value = this.urt.Text;
+            try
+            {
+                // Each statement is skipped once upy is false. Errors go to uxs rather than
+                // stopping the loop.
+                if (this.upy)
+                {
+                    this.uok.ExecuteNonQuery();
+                }
+            }
+            catch (Exception exception)
+            {
+                this.uxs(exception.Message);
+            }
+            for (int i = 0; i < this.usx.Count; i++)
+            {
+                this.uoh.Parameters[clsDepositTransfer.psEmployeeId].Value = FrmMain.psEmployee_id;
+                this.uoh.Parameters[clsDepositTransfer.psReferenceNo].Value = this.uph;
+                this.uoh.Parameters[clsDepositTransfer.psChequeDate].Value = this.urr.Value.Date;
+                this.uoh.Parameters[clsDepositTransfer.psAccountId].Value = this.usx[i].Row[clsDepositTransfer.psAccountId];
+                this.uoh.Parameters[clsDepositTransfer.psDebitAmount].Value = this.usx[i].Row[clsDepositTransfer.psDebitAmount];
+                this.uoh.Parameters[clsDepositTransfer.psCreditAmount].Value = this.usx[i].Row[clsDepositTransfer.psCreditAmount];
+                this.uoh.Parameters[clsDepositTransfer.psCurrencyAmount].Value = this.usx[i].Row[clsDepositTransfer.psCurrencyAmount];
+                this.uoh.Parameters[clsDepositTransfer.psCurrencyCode].Value = this.usx[i].Row[clsDepositTransfer.psCurrencyCode];
+                this.uoh.Parameters[clsDepositTransfer.psPrimaryKeyNameChildOne].Value = this.urt.Text;
+                this.uoh.Parameters[clsDepositTransfer.psLocationCode].Value = this.uqm;
+                this.uoh.Parameters[clsDepositTransfer.psJournalDescription].Value = this.uqn;
+                this.uoh.Parameters[clsDepositTransfer.psSourceCode].Value = this.upj;
+                this.uoh.Parameters[clsDepositTransfer.psTimeStamp].Value = FrmMain.pdTimeStamp;
+                try
+                {
+                    if (this.upy)
+                    {
+                        this.uoh.ExecuteNonQuery();
+                    }
+                }
+                catch (Exception exception1)
+                {
+                    this.uxs(exception1.Message);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Same as the full version, but without the employee, location, description and timestamp
+        /// values, and it uses uoi.
+        /// </summary>
+        private void InsertAccountTransactions()
+        {
+            this.uok.Parameters[clsDepositTransfer.psPrimaryKeyNameChildOne].Value = this.urt.Text;
+            try
+            {
+                if (this.upy)
+                {
+                    this.uok.ExecuteNonQuery();
+                }
+            }
+            catch (Exception exception)
+            {
+                this.uxs(exception.Message);
+            }
+            for (int i = 0; i < this.usx.Count; i++)
+            {
+                this.uoi.Parameters[clsDepositTransfer.psReferenceNo].Value = this.uph;
+                this.uoi.Parameters[clsDepositTransfer.psChequeDate].Value = this.urr.Value.Date;
+                this.uoi.Parameters[clsDepositTransfer.psAccountId].Value = this.usx[i].Row[clsDepositTransfer.psAccountId];
+                this.uoi.Parameters[clsDepositTransfer.psDebitAmount].Value = this.usx[i].Row[clsDepositTransfer.psDebitAmount];
+                this.uoi.Parameters[clsDepositTransfer.psCreditAmount].Value = this.usx[i].Row[clsDepositTransfer.psCreditAmount];
+                this.uoi.Parameters[clsDepositTransfer.psCurrencyAmount].Value = this.usx[i].Row[clsDepositTransfer.psCurrencyAmount];
+                this.uoi.Parameters[clsDepositTransfer.psCurrencyCode].Value = this.usx[i].Row[clsDepositTransfer.psCurrencyCode];
+                this.uoi.Parameters[clsDepositTransfer.psPrimaryKeyNameChildOne].Value = this.urt.Text;
+                this.uoi.Parameters[clsDepositTransfer.psSourceCode].Value = this.upj;
+                try
+                {
+                    if (this.upy)
+                    {
+                        this.uoi.ExecuteNonQuery();
+                    }
+                }
+                catch (Exception exception1)
+                {
+                    this.uxs(exception1.Message);
+                }
+            }
+        }
+    }
+}

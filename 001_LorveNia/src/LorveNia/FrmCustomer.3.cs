@@ -1,0 +1,570 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Data.Odbc;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace LorveNia {
+    public partial class FrmCustomer : MDIForm {
+
+        /// <summary>
+        /// The three price-mode combo handlers share one pattern. Entering edit mode first unless
+        /// the form is already adding or editing, then clearing aonc so the column writes below are
+        /// not treated as user changes, and setting it back only after EndEdit commits them to the
+        /// row.
+        /// </summary>
+        private void ComboBox9_SelectedIndexChanged(object sender, System.EventArgs e) {
+            if (!aomz && !aomy) { StartEdit(); }
+            aonc = false;
+            aomr = (DataRowView)BindingContext[aopk].Current;
+            // Index 0 copies the orig* source columns and index 1 the pric* source columns into
+            // the pri* set; any other index leaves the row's values unchanged but still ends the
+            // edit.
+            if (aoss.SelectedIndex == 0) {
+                aomr["prinamt"] = aomr["orginamt"];
+                aomr["princost"] = aomr["origincost"];
+                aomr["princomcost"] = aomr["originccost"];
+                aomr["princomamt"] = aomr["originicamt"];
+                aomr["principamt"] = aomr["originiamt"];
+                aomr["priceffdamt"] = aomr["originediamt"];
+                aomr["priceffddiamt"] = aomr["originedidiamt"];
+                aomr["pridiamt"] = aomr["origridiamt"];
+                aomr["prieffdiamt"] = aomr["origreffdiamt"];
+                aomr["prinetamt"] = aomr["orignetamt"];
+            } else if (aoss.SelectedIndex == 1) {
+                aomr["prinamt"] = aomr["princhamt"];
+                aomr["princost"] = aomr["priccost"];
+                aomr["princomcost"] = aomr["priccccost"];
+                aomr["princomamt"] = aomr["priccicamt"];
+                aomr["principamt"] = aomr["pricciamt"];
+                aomr["priceffdamt"] = aomr["priccediamt"];
+                aomr["priceffddiamt"] = aomr["priccedidiamt"];
+                aomr["pridiamt"] = aomr["pricdiamt"];
+                aomr["prieffdiamt"] = aomr["priceffdiamt"];
+                aomr["prinetamt"] = aomr["pricnetamt"];
+            }
+            aomr.EndEdit();
+            aonc = true;
+        }
+
+        private void ComboBox11_SelectedIndexChanged(object sender, System.EventArgs e) {
+            if (!aomz && !aomy) { StartEdit(); }
+            aonc = false;
+            aomr = (DataRowView)BindingContext[aopk].Current;
+            if (aoto.SelectedIndex == 0) {
+                aomr["untprinamt"] = aomr["orginamt"];
+                aomr["untprincost"] = aomr["origincost"];
+                aomr["untprincomcost"] = aomr["originccost"];
+                aomr["untprincomamt"] = aomr["originicamt"];
+                aomr["untprincipamt"] = aomr["originiamt"];
+                aomr["untpriceffdamt"] = aomr["originediamt"];
+                aomr["untpriceffddiamt"] = aomr["originedidiamt"];
+                aomr["untpridiamt"] = aomr["origridiamt"];
+                aomr["untprieffdiamt"] = aomr["origreffdiamt"];
+                aomr["untprinetamt"] = aomr["orignetamt"];
+            } else if (aoto.SelectedIndex == 1) {
+                aomr["untprinamt"] = aomr["princhamt"];
+                aomr["untprincost"] = aomr["priccost"];
+                aomr["untprincomcost"] = aomr["priccccost"];
+                aomr["untprincomamt"] = aomr["priccicamt"];
+                aomr["untprincipamt"] = aomr["pricciamt"];
+                aomr["untpriceffdamt"] = aomr["priccediamt"];
+                aomr["untpriceffddiamt"] = aomr["priccedidiamt"];
+                aomr["untpridiamt"] = aomr["pricdiamt"];
+                aomr["untprieffdiamt"] = aomr["priceffdiamt"];
+                aomr["untprinetamt"] = aomr["pricnetamt"];
+            } else if (aoto.SelectedIndex == 2) {
+                aomr["untprinamt"] = aomr["prinamt"];
+                aomr["untprincost"] = aomr["princost"];
+                aomr["untprincomcost"] = aomr["princomcost"];
+                aomr["untprincomamt"] = aomr["princomamt"];
+                aomr["untprincipamt"] = aomr["principamt"];
+                aomr["untpriceffdamt"] = aomr["priceffdamt"];
+                aomr["untpriceffddiamt"] = aomr["priceffddiamt"];
+                aomr["untpridiamt"] = aomr["pridiamt"];
+                aomr["untprieffdiamt"] = aomr["prieffdiamt"];
+                aomr["untprinetamt"] = aomr["prinetamt"];
+            }
+            aomr.EndEdit();
+            aonc = true;
+        }
+
+        /// <summary>
+        /// Fills the base* column set. Indexes 0 to 2 mirror the other handlers and index 3 copies
+        /// the untpri* values, so the base set can be chained from the pri* set through the untpri*
+        /// set.
+        /// </summary>
+        private void ComboBox13_SelectedIndexChanged(object sender, System.EventArgs e) {
+            if (!aomz && !aomy) { StartEdit(); }
+            aonc = false;
+            aomr = (DataRowView)BindingContext[aopk].Current;
+            if (aouk.SelectedIndex == 0) {
+                aomr["baseprinamt"] = aomr["orginamt"];
+                aomr["baseprincost"] = aomr["origincost"];
+                aomr["baseprincomcost"] = aomr["originccost"];
+                aomr["baseprincomamt"] = aomr["originicamt"];
+                aomr["baseprincipamt"] = aomr["originiamt"];
+                // The base set names its effective price columns baseeffdprice and
+                // baseeffddiprice, unlike the *amt names used by the other sets.
+                aomr["baseeffdprice"] = aomr["originediamt"];
+                aomr["baseeffddiprice"] = aomr["originedidiamt"];
+                aomr["basediamt"] = aomr["origridiamt"];
+                aomr["baseeffdiamt"] = aomr["origreffdiamt"];
+                aomr["basenetamt"] = aomr["orignetamt"];
+            } else if (aouk.SelectedIndex == 1) {
+                aomr["baseprinamt"] = aomr["princhamt"];
+                aomr["baseprincost"] = aomr["priccost"];
+                aomr["baseprincomcost"] = aomr["priccccost"];
+                aomr["baseprincomamt"] = aomr["priccicamt"];
+                aomr["baseprincipamt"] = aomr["pricciamt"];
+                aomr["baseeffdprice"] = aomr["priccediamt"];
+                aomr["baseeffddiprice"] = aomr["priccedidiamt"];
+                aomr["basediamt"] = aomr["pricdiamt"];
+                aomr["baseeffdiamt"] = aomr["priceffdiamt"];
+                aomr["basenetamt"] = aomr["pricnetamt"];
+            } else if (aouk.SelectedIndex == 2) {
+                aomr["baseprinamt"] = aomr["prinamt"];
+                aomr["baseprincost"] = aomr["princost"];
+                aomr["baseprincomcost"] = aomr["princomcost"];
+                aomr["baseprincomamt"] = aomr["princomamt"];
+                aomr["baseprincipamt"] = aomr["principamt"];
+                aomr["baseeffdprice"] = aomr["priceffdamt"];
+                aomr["baseeffddiprice"] = aomr["priceffddiamt"];
+                aomr["basediamt"] = aomr["pridiamt"];
+                aomr["baseeffdiamt"] = aomr["prieffdiamt"];
+                aomr["basenetamt"] = aomr["prinetamt"];
+            } else if (aouk.SelectedIndex == 3) {
+                aomr["baseprinamt"] = aomr["untprinamt"];
+                aomr["baseprincost"] = aomr["untprincost"];
+                aomr["baseprincomcost"] = aomr["untprincomcost"];
+                aomr["baseprincomamt"] = aomr["untprincomamt"];
+                aomr["baseprincipamt"] = aomr["untprincipamt"];
+                aomr["baseeffdprice"] = aomr["untpriceffdamt"];
+                aomr["baseeffddiprice"] = aomr["untpriceffddiamt"];
+                aomr["basediamt"] = aomr["untpridiamt"];
+                aomr["baseeffdiamt"] = aomr["untprieffdiamt"];
+                aomr["basenetamt"] = aomr["untprinetamt"];
+            }
+            aomr.EndEdit();
+            aonc = true;
+        }
+
+        /// <summary>
+        /// Runs on every tab change and is also called directly after Save. Pending edits are saved
+        /// before the toolbar is rebuilt for the new tab.
+        /// </summary>
+        private void TabControl_SelectedIndexChanged(object sender, System.EventArgs e) {
+            SaveBeforeMovingRecord();
+            aong = false;
+            aonf = false;
+            switch (aool.SelectedIndex) {
+                case 0:
+                    aone = true;
+                    if (aomz || aomy) {
+                        RefreshToolbarText(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
+                    } else {
+                        RefreshToolbarText(aonx);
+                    }
+                    break;
+                case 1:
+                    RefreshToolbarText(LorveNiaEnum.RefreshToolbarText.PrintOnlyAndExcel);
+                    // Selects the current customer in the grid on the list tab; int.MinValue means
+                    // no row matched and the focus is left alone.
+                    int liRow = FindRowHandle(aowf, "custno", aoyp.Text);
+                    if (liRow != int.MinValue) {
+                        aowf.FocusedColumn = aowf.Columns.ColumnByFieldName("custno");
+                        aowf.FocusedRowHandle = liRow;
+                        if (aowf.IsRowVisible(liRow) == RowVisibleState.Hidden) {
+                            aowf.MakeRowVisible(liRow, false);
+                        }
+                    }
+                    break;
+                // Tabs 2 and 3 are only reachable when the record is flagged as debtor or
+                // creditor. Otherwise the user is warned and sent back to tab 0, which raises this
+                // event again.
+                case 2:
+                    if (checkBox1.Checked) {
+                        // Clearing aone makes a later RecordSave cancel and refresh instead of
+                        // saving, because these tabs are detail views.
+                        aone = false;
+                        RefreshDetails();
+                        RefreshToolbarText(LorveNiaEnum.RefreshToolbarText.DisableAll);
+                    } else {
+                        MessageBox.Show(FrmMain.GetWord("MsgNotDebtor"), FrmMain.psTitle,
+                            MessageBoxButtons.OK, MessageBoxIcon.Warning,
+                            MessageBoxDefaultButton.Button1);
+                        aool.SelectedIndex = 0;
+                    }
+                    break;
+                case 3:
+                    if (aoov.Checked) {
+                        aone = false;
+                        RefreshDetails();
+                        RefreshToolbarText(LorveNiaEnum.RefreshToolbarText.DisableAll);
+                    } else {
+                        MessageBox.Show(FrmMain.GetWord("MsgNotCreditor"), FrmMain.psTitle,
+                            MessageBoxButtons.OK, MessageBoxIcon.Warning,
+                            MessageBoxDefaultButton.Button1);
+                        aool.SelectedIndex = 0;
+                    }
+                    break;
+                case 4:
+                    aone = true;
+                    if (aomz || aomy) {
+                        RefreshToolbarText(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
+                    } else {
+                        RefreshToolbarText(LorveNiaEnum.RefreshToolbarText.DisableAll);
+                    }
+                    break;
+                case 5:
+                    aone = true;
+                    if (aomz || aomy) {
+                        RefreshToolbarText(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
+                    } else {
+                        RefreshToolbarText(LorveNiaEnum.RefreshToolbarText.DisableAllExceptPrint);
+                    }
+                    break;
+            }
+            ToolBarPosition();
+        }
+
+        /// <summary>
+        /// Linear scan over the visible rows using Equals, so the field value and the search value
+        /// must be the same type. For example, a stored string "1001" matches the Text "1001", but
+        /// a numeric field would never match a string.
+        /// </summary>
+        private int FindRowHandle(GridView view, string fieldName, object value) {
+            for (int i = 0; i < view.RowCount; i++) {
+                if (view.GetDataRow(i)[fieldName].Equals(value)) {
+                    return i;
+                }
+            }
+            return int.MinValue;
+        }
+
+        private void ToolBarPosition() {
+            FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + " : " + aopk.Count.ToString(FrmMain.pszNumberF);
+        }
+
+        private void ButtonEdit1_MouseDown(object sender, System.EventArgs e) {
+            ToolStripMenuItem_Click();
+        }
+
+        /// <summary>
+        /// Lists the existing numbers so the user can pick the last one. Rows whose first column
+        /// cannot be read are skipped, and the connection is closed again before the dialog opens.
+        /// </summary>
+        private void ToolStripMenuItem_Click() {
+            ArrayList loLoad = new ArrayList();
+            if (FrmMain.ConnectionStd.State == ConnectionState.Closed) {
+                FrmMain.ConnectionStd.Open();
+            }
+            aoms = aomm.ExecuteReader();
+            while (aoms.Read()) {
+                try {
+                    loLoad.Add(aoms[0].ToString().Trim());
+                } catch { }
+            }
+            aoms.Close();
+            FrmMain.ConnectionStd.Close();
+            //Open Form.
+            using (FrmLastNumber loFrm = new FrmLastNumber()) {
+                loFrm.Text = aoxt.Text;
+                loFrm.qqq.DataSource = loLoad;
+                loFrm.ShowDialog(this);
+                // The chosen number is only applied while adding (aomz). AddNumber is applied to
+                // it, unlike the missing-number picker, which uses the chosen value as it is.
+                if (!string.IsNullOrEmpty(loFrm.szNumber)) {
+                    if (aomz) {
+                        aoyp.ResetText();
+                        aoyp.Text = aopo.AddNumber(loFrm.szNumber);
+                    }
+                }
+            }
+        }
+
+        private void ButtonEdit1_MouseDown_1(object sender, System.EventArgs e) {
+            ToolStripMenuItem1_Click();
+        }
+
+        private void ToolStripMenuItem1_Click() {
+            System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
+            //Value.
+            ArrayList loMissing = new ArrayList();
+            //Get number.
+            aopo.GetMissingNumberCustomer(loMissing);
+            System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+            //Open Form.
+            using (FrmLastNumber loFrm = new FrmLastNumber()) {
+                loFrm.Text = aoxu.Text;
+                loFrm.qqq.DataSource = loMissing;
+                loFrm.ShowDialog(this);
+                if (!string.IsNullOrEmpty(loFrm.szNumber)) {
+                    if (aomz) {
+                        aoyp.ResetText();
+                        aoyp.Text = loFrm.szNumber;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// The toolbar raises this handler twice per click. aonb lets only every second call
+        /// through, so removing the toggle would run each action twice.
+        /// </summary>
+        private void RecordMovement_Click(object sender, System.EventArgs e) {
+            if (!aonb) {
+                aonb = true;
+                return;
+            }
+            aonb = false;
+            BackColor = aooj;//Set color back.
+            aong = false;
+            aonf = false;
+            // For moves and Save, aonw is written back into the number box first, so validation
+            // and the save act on that value before the position changes.
+            if (FrmMain.pToolBar == LorveNiaEnum.TableMovementText.MoveFirst
+            | FrmMain.pToolBar == LorveNiaEnum.TableMovementText.MovePrevious
+            | FrmMain.pToolBar == LorveNiaEnum.TableMovementText.MoveNext
+            | FrmMain.pToolBar == LorveNiaEnum.TableMovementText.MoveLast
+            | FrmMain.pToolBar == LorveNiaEnum.TableMovementText.RecordSave) {
+                aoyp.Text = aonw;
+                aoyp.Select();
+            }
+            switch (FrmMain.pToolBar) {
+                case LorveNiaEnum.TableMovementText.MoveFirst:
+                    SaveBeforeMovingRecord();
+                    BindingContext[aopk].Position = 0;
+                    break;
+                case LorveNiaEnum.TableMovementText.MovePrevious:
+                    SaveBeforeMovingRecord();
+                    // The binding manager clamps Position to the valid range, so moving previous
+                    // on the first row or next on the last row stays put.
+                    BindingContext[aopk].Position = BindingContext[aopk].Position - 1;
+                    break;
+                case LorveNiaEnum.TableMovementText.MoveNext:
+                    SaveBeforeMovingRecord();
+                    BindingContext[aopk].Position = BindingContext[aopk].Position + 1;
+                    break;
+                case LorveNiaEnum.TableMovementText.MoveLast:
+                    SaveBeforeMovingRecord();
+                    BindingContext[aopk].Position = BindingContext[aopk].Count - 1;
+                    break;
+                case LorveNiaEnum.TableMovementText.RecordAdd:
+                    SaveBeforeMovingRecord();
+                        // A pending row must pass EndCurrentEdit before a new one is added; on
+                        // failure the message is shown and no row is added.
+                        try {
+                            BindingContext[aopk].EndCurrentEdit();
+                        } catch (Exception ex) { 
+                            MessageBox.Show(ex.Message, FrmMain.psTitle, 
+                            MessageBoxButtons.OK, MessageBoxIcon.Warning, 
+                            MessageBoxDefaultButton.Button1); return; 
+                        }
+                    Add();
+                    break;
+                case LorveNiaEnum.TableMovementText.RecordRestore:
+                    aonc = false;
+                    Restore();
+                    break;
+                case LorveNiaEnum.TableMovementText.RecordSave:
+                    aonc = false;
+                    //*** If it's not main tab, move change it.
+                    if (aone) {
+                        if (aool.SelectedIndex != 0) {
+                            aool.SelectedIndex = 0;
+                        }
+                        Save();
+                    } else {
+                        CancelChanges();
+                        RefreshDetails();
+                        aool.SelectedIndex = 0;
+                        aoyp.Focus();
+                        //Put back value of flag to default;
+                        aomy = false;
+                        aonf = false;
+                        aong = false;
+                        aonc = false;
+                    }
+                    TabControl_SelectedIndexChanged(this, new EventArgs());
+                    break;
+                case LorveNiaEnum.TableMovementText.RecordDelete:
+                    aonc = false;
+                    if (aopo.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_delete_record) == DialogResult.Yes) {
+                        Delete();
+                    }
+                    RefreshToolbarText(LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveRestoreRecurring);
+                    break;
+                case LorveNiaEnum.TableMovementText.Print:
+                    // aonh tells the shared print routine whether to print directly (true) or
+                    // preview (false). The grid tab prints the grid itself, and the other tabs
+                    // print only when there is at least one record.
+                    aonh = true;
+                    if (aool.SelectedTab.Name == "TabPage2") {
+                        aowe.Print();
+                    } else {
+                        if (aopk.Count > 0) {
+                            PrintTheEndLocals();
+                        }
+                    }
+                    break;
+                case LorveNiaEnum.TableMovementText.Preview:
+                    aonh = false;
+                    if (aool.SelectedTab.Name == "TabPage2") {
+                        aowe.ShowPrintPreview();
+                    } else {
+                        if (aopk.Count > 0) {
+                            PrintTheEndLocals();
+                        }
+                    }
+                    break;
+                case LorveNiaEnum.TableMovementText.Excel:
+                    FrmMain.ShowExcel(Text, aowe, this);
+                    break;
+                case LorveNiaEnum.TableMovementText.Attach:
+                    //Open worksheet.
+                    using (FrmWorkSheet loFrmWorksheet = new FrmWorkSheet()) {
+                            loFrmWorksheet.LoadData(aoyp.Text, 
+                                "CUST", false);
+                            loFrmWorksheet.ShowDialog(this);
+                        }
+                    break;
+                case LorveNiaEnum.TableMovementText.Clear:
+                break; case LorveNiaEnum.TableMovementText.RecordEdit:
+                break; case LorveNiaEnum.TableMovementText.RecurringSave:
+                break; case LorveNiaEnum.TableMovementText.RecurringUse:
+                break; case LorveNiaEnum.TableMovementText.ReportEdit:
+                break; case LorveNiaEnum.TableMovementText.ReportDelete:
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// aoyu blocks editing entirely. With an empty table the user must either add a record or
+        /// the form is restored, so edit mode never starts without a current row.
+        /// </summary>
+        private void StartEdit() {
+            if (aoyu) { return; }
+            if (aopk.Count == 0) {
+                aopo.SendMessageBox(LorveNiaEnum.ErrorMessage.No_Record);
+                if (aopo.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_add_new) == DialogResult.Yes) {
+                    Add();
+                    return;
+                }
+                Restore();
+                return;
+            }
+            aomy = true;
+            aonc = false;
+            RefreshToolbarText(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
+        }
+
+        /// <summary>
+        /// aont remembers the position before adding and aonu the new row's position. aond is true
+        /// only while AddNew runs, so binding events fired by AddNew can tell they came from it.
+        /// </summary>
+        private void Add() {
+            aomz = true;
+            aont = BindingContext[aopk].Position;
+            aond = true;
+            aoyp.Select();
+            BindingContext[aopk].AddNew();
+            aond = false;
+            aonc = true;
+            aonu = BindingContext[aopk].Position;
+            aonv = string.Empty;
+            string lsNumber = aopo.GetNewNumber("CUST");
+            aoyp.Select();
+            aoyp.Text = lsNumber;
+            RefreshToolbarText(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
+            aorv.SelectedIndex = 0;
+        }
+
+        /// <summary>
+        /// Order matters here. The bound edit is committed first so the validations read current
+        /// values, and a new number is validated before anything else.
+        /// </summary>
+        private void Save() {
+            FrmMain.pbIsDebtor = checkBox1.Checked;
+            FrmMain.pbIsCreditor = aoov.Checked;
+            aoyp.Select();
+            BindingContext[aopk].EndCurrentEdit();
+            if (aomz && !ValidateNewNumber()) { return; }
+            aonc = false;
+            aong = false;
+            // An unset selection in aorg is forced to the first item and committed again, so the
+            // row never saves with an empty value there.
+            if (aorg.SelectedIndex == -1) {
+                aorg.SelectedIndex = 0;
+                BindingContext[aopk].EndCurrentEdit();
+            }
+            if (!checkBox1.Checked && !aoov.Checked) {
+                aopo.SendMessageBox(LorveNiaEnum.ErrorMessage.Invalid_Data);
+                checkBox1.Focus();
+                return;
+            }
+            if (string.IsNullOrEmpty(aovh.Text)) {
+                aopo.SendMessageBox(LorveNiaEnum.ErrorMessage.Invalid_Data);
+                aovh.Focus();
+                return;
+            }
+            if (string.IsNullOrEmpty(aoow.Text)) {
+                aopo.SendMessageBox(LorveNiaEnum.ErrorMessage.Invalid_Data);
+                aoow.Focus();
+                return;
+            }
+            if (aomz) {
+                PrepareNewRecord();
+            }
+            FrmMain.pdTimeStamp = aopo.GetTimeStamp();
+            // aona starts true and acts as the success flag. Insert, update and the linked-data
+            // step can clear it, and only then is nothing committed or accepted.
+            aona = true;
+            if (FrmMain.ConnectionStd.State == ConnectionState.Closed) {
+                FrmMain.ConnectionStd.Open();
+            }
+            FrmMain.pTransaction = FrmMain.ConnectionStd.BeginTransaction(IsolationLevel.ReadCommitted);
+            aomr = (DataRowView)BindingContext[aopk].Current;
+            if (aomz) {
+                InsertRecord();
+            } else {
+                UpdateRecord();
+                if (aona) {
+                    UpdateRelated();
+                }
+            }
+            // A failure while saving linked data is swallowed, so it does not prevent the main
+            // record from committing.
+            try {
+                if (aonq && aona) {
+                    SaveLinkedData((int)aopk[BindingContext[aopk].Position]["id"]);
+                }
+            } catch { }
+            if (aona) {
+                try {
+                    FrmMain.pTransaction.Commit();
+                    // The timestamp is written into the row only after a successful commit, so a
+                    // rollback leaves the old timestamp in place.
+                    aomr["timestamp"] = FrmMain.pdTimeStamp;
+                    aomr.EndEdit();
+                } catch (Exception ex) {
+                    RollbackOnError(ex.Message);
+                }
+            }
+            // The connection is closed on both success and failure paths before the early return.
+            FrmMain.ConnectionStd.Close();
+            if (!aona) { return; }
+            // AcceptChanges runs only after a successful commit, so a failed save leaves the row
+            // changes pending for a retry.
+            aopk.Table.AcceptChanges();
+            RefreshAfterSave();
+            ResetAfterSave();
+            aomz = false;
+            aomy = false;
+            aonf = false;
+            aong = false;
+            aonc = false;
+        }
+    }
+}

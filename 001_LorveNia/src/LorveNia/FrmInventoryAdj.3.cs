@@ -1,0 +1,384 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Data.Common;
+using System.Data.Odbc;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Data;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraEditors.ViewInfo;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+using DevExpress.XtraPrinting.Control;
+using DevExpress.XtraPrinting.Preview;
+using DevExpress.XtraReports.UserDesigner;
+using DevExpress.XtraReports.UI;
+using LorveNiaEnum;
+using customtoolbar;
+
+namespace LorveNia
+{
+    public partial class FrmInventoryAdj : MDIForm
+    {
+        /// <summary>
+        /// Fills every list, lookup and grid the screen needs, then sets dates and rights-based
+        /// visibility; the splash progress and refreshes mark each stage.
+        /// </summary>
+        private void FrmInventoryAdj_Load(object e, EventArgs g)
+        {
+            asbp = new GridCheckMarksSQ(ashn, "ProductFlag", "D04", "ComputerName", ashp, asho, ashi);
+            asbm.jnk.Appearance.EvenRow.BackColor = FrmMain.pcGridBackColor;
+            asbm.jnk.Appearance.GroupPanel.Font = FrmMain.pfFont;
+            asbm.jnk.Appearance.HeaderPanel.Font = FrmMain.pfFont;
+            asbm.jnk.Appearance.Row.Font = FrmMain.pfFont;
+            asbm.jng.DataSource = asjf;
+            FrmMain.SetGridViewFont(asbm.jnk);
+            FrmMain.SetGridViewFont(asfs);
+            FrmMain.SetGridViewFont(asjk);
+            FrmMain.SetGridViewFont(asip);
+            FrmMain.SetGridViewFont(asgh);
+            FrmMain.SetGridViewFont(asgy);
+            FrmMain.SetGridViewFont(ashn);
+            string number = "";
+            FrmSplash.piProgress = 45;
+            arzn.Refresh();
+            arzp.Connection = FrmMain.ConnectionStd;
+            arzq.Connection = FrmMain.ConnectionStd;
+            // Taken before the reference list is read, so the loop below can find this number and
+            // preselect its row.
+            number = asbo.GetLastNumber("11/19");
+            FrmMain.SetComboBoxData("select FReason from IC_Code_InvAdj_F order by FReason", asdk);
+            FrmMain.SetComboBoxData("select FDesc from IC_Code_InvAdj_F order by FDesc", asdl);
+            FrmMain.SetComboBoxData("select distinct FLocationCode from vs_Location order by FLocationCode", ascu);
+            FrmMain.SetComboBoxData("select distinct FProductCode from IC_Product where FStatus not between 'A' and 'F' order by FProductCode", asda);
+            FrmMain.SetComboBoxData("select distinct FProductCode from IC_Product where FStatus not between 'A' and 'F' order by FProductCode", asdb);
+            FrmMain.SetComboBoxData("select distinct FProductCode from IC_Product where FStatus not between 'A' and 'F' order by FProductCode", asde);
+            FrmMain.SetComboBoxData("select distinct FProductName from IC_Product where FStatus not between 'A' and 'F' order by FProductName", asdf);
+            FrmMain.SetComboBoxData("select distinct FProductName from IC_Product where FStatus not between 'A' and 'F' order by FProductName", asdg);
+            FrmMain.SetComboBoxData("select distinct FProductName from IC_Product where FStatus not between 'A' and 'F' order by FProductName", asdh);
+            FrmMain.SetComboBoxData("select distinct FProductName from IC_Product where FStatus not between 'A' and 'F' order by FProductName", asdi);
+            FrmMain.SetComboBoxData("select distinct FProductName from IC_Product where FStatus not between 'A' and 'F' order by FProductName", asdj);
+            FrmMain.SetComboBoxData("select FPackageCode from IC_Code_PackageOut order by FPackageCode", asdr);
+            FrmMain.SetComboBoxData("select distinct FRef from IC_InvAdj_DD order by FRef", asds);
+            FrmMain.SetComboBoxData("select distinct FRef from IC_InvAdj_DD order by FRef", asdt);
+            // Each location list is a separate copy, so filtering or editing one editor's list
+            // leaves the others and the source list unchanged.
+            ascv = (ArrayList)ascu.Clone();
+            ascw = (ArrayList)ascu.Clone();
+            ascx = (ArrayList)ascu.Clone();
+            ascy = (ArrayList)ascu.Clone();
+            ascz = (ArrayList)ascu.Clone();
+            asej.DataSource = asdk;
+            asei.DataSource = asdl;
+            aseh.DataSource = ascu;
+            asif.DataSource = ascw;
+            asgj.DataSource = asds;
+            asgl.DataSource = asdt;
+            asgn.DataSource = ascz;
+            asit.DataSource = ascy;
+            // Reason code and description lists are copied again for the grid editors, so the
+            // header editors keep their own lists.
+            asdm = (ArrayList)asdk.Clone();
+            asdn = (ArrayList)asdl.Clone();
+            asbm.jnm.DataSource = asdm;
+            asbm.jno.DataSource = asdn;
+            asjm.DataSource = asdm;
+            asjo.DataSource = asdn;
+            asku();
+            FrmSplash.piProgress = 65;
+            arzn.Refresh();
+            arzp.CommandText = "select * from IC_Adjust_MI where FStatus = '9'";
+            // The connection is opened only when closed, because several readers below share it;
+            // it is closed once the pending inventory has loaded.
+            if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
+            {
+                FrmMain.ConnectionStd.Open();
+            }
+            // A failed load leaves the table empty and the form still opens; the exception is
+            // swallowed.
+            try
+            {
+                asbk.MiscTable.Load(arzp.ExecuteReader());
+            }
+            catch
+            {
+            }
+            // The reference description column follows the current language: Thai uses FRefTH, any
+            // other language FRefEN.
+            if (FrmMain.psLanguage == "TH")
+            {
+                arzp.CommandText = "select FCode, FRefTH from TR_GL_RefNo where FComponent like '11/19%' and FStatus = " + FrmMain.pszFalse + " group by FCode, FRefTH order by FCode, FRefTH";
+            }
+            else
+            {
+                arzp.CommandText = "select FCode, FRefEN from TR_GL_RefNo where FComponent like '11/19%' and FStatus = " + FrmMain.pszFalse + " group by FCode, FRefEN order by FCode, FRefEN";
+            }
+            asbg = arzp.ExecuteReader();
+            // i counts every row read, even one that threw, so comboRow stays aligned with the
+            // reader position.
+            int i = 0;
+            int comboRow = 0;
+            // If no code matches the last number, comboRow stays 0 and the first entry is
+            // selected.
+            while (asbg.Read())
+            {
+                try
+                {
+                    asdo.Add(new MiscTable(asbg[0].ToString().Trim(), asbg[1].ToString().Trim()));
+                    // If the same code appears more than once, the last match wins, because
+                    // comboRow is overwritten.
+                    if (number == asbg[0].ToString().Trim())
+                    {
+                        comboRow = i;
+                    }
+                }
+                catch
+                {
+                }
+                i = i + 1;
+            }
+            asbg.Close();
+            try
+            {
+                // The prefix here is '11%', wider than the '11/19%' used for the selection list,
+                // and canceled codes are excluded with a null flag counted as 0.
+                arzp.CommandText = "Select FCode from TR_GL_RefNo where FComponent like '11%' and IsNull(FCanceled_Flag, 0) = 0 order by FCode";
+                asbg = arzp.ExecuteReader();
+                while (asbg.Read())
+                {
+                    aska.Items.Add(asbg[0]);
+                }
+                asbg.Close();
+            }
+            catch
+            {
+            }
+            // The data source must be set before SelectedIndex, otherwise the index has no items
+            // to point to.
+            asfd.DataSource = asdo;
+            asfd.SelectedIndex = comboRow;
+            arzp.CommandText = "select * from IC_Inventory_MI where FStatus = " + FrmMain.pszFalse + " order by FDocNo desc";
+            try
+            {
+                // Pending inventory documents are listed newest first by document number.
+                asfh.Inventory.Load(arzp.ExecuteReader());
+            }
+            catch
+            {
+            }
+            // Lookups that follow use their own access, so the shared connection is released here.
+            FrmMain.ConnectionStd.Close();
+            ascn = FrmMain.GetControl("AC05");
+            asco = FrmMain.GetAccountName(ascn);
+            FrmSplash.piProgress = 85;
+            arzn.Refresh();
+            Cursor.Current = Cursors.Default;
+            asdy.BringToFront();
+            aser.Checked = true;
+            // The original colors are kept so they can be restored after editing changes them.
+            asbj = BackColor;
+            ascs = asgf.BackColor;
+            // The toolbar starts with everything disabled except navigation and attach, until a
+            // record is chosen.
+            asbi = RefreshToolbarText.DisableAllExceptNavigatorAttach;
+            asll(asbi);
+            GetPeriodSE period = new GetPeriodSE();
+            // The period for component "11" gives the start date for the date-from field; the
+            // other date fields use the system working date, except the date-to field, which uses
+            // the current clock.
+            period.Process("11");
+            ascb = period.StartDate;
+            aseq.Value = FrmMain.pdDate;
+            asfj.Value = period.StartDate;
+            asfk.Value = DateTime.Now;
+            asgd.Value = FrmMain.pdDate;
+            asic.Value = FrmMain.pdDate;
+            asia.Value = FrmMain.pdDate;
+            FrmSplash.piProgress = 100;
+            arzn.Refresh();
+            // The first pending adjustment is shown only when one was loaded; an empty list leaves
+            // the form blank.
+            if (asek.Count > 0)
+            {
+                asmv();
+            }
+            // The splash is disposed only after the last progress step, so no refresh runs on a
+            // disposed form.
+            arzn.Dispose();
+            // The resize handler is attached after saved form state and layout are in place, so
+            // restoring the size does not run it early.
+            SizeChanged += new EventHandler(asnr);
+            asbo.GetFormState(this);
+            aslo(false);
+            // A maximized parent sends no SizeChanged, so the handler is called once by hand to
+            // lay out the controls.
+            if (FrmMain.pbIsMaximized)
+            {
+                asnr(this, new EventArgs());
+            }
+            asbo.SetGridSize(Text + " Grid", asbn);
+            // Users without cost rights never see the cost column or the cost fields.
+            if (!FrmMain.pbIsCost)
+            {
+                asjs.Visible = false;
+                asgb.Visible = false;
+                asga.Visible = false;
+            }
+            // Without account posting rights the posting check and the reference list are hidden,
+            // though the reference list is still filled.
+            if (!FrmMain.pbIsUpdateAC)
+            {
+                HideUpdateAccountControls();
+            }
+            // Cleared last, so handlers that run during loading can tell the form is still
+            // starting up.
+            asca = false;
+        }
+
+        private void HideUpdateAccountControls()
+        {
+            asgc.Visible = false;
+            asfd.Visible = false;
+        }
+
+        /// <summary>
+        /// Captions are set from word codes in the current language; several reuse a caption
+        /// already set above, so those lines must stay after their source.
+        /// </summary>
+        public void LoadLabel()
+        {
+            asdv.Text = FrmMain.GetWord("1605");
+            asen.Text = FrmMain.GetWord("1612");
+            asfg.Text = FrmMain.GetWord("431");
+            asea.Text = FrmMain.GetWord("1613");
+            aseb.Text = FrmMain.GetWord("80");
+            asec.Text = FrmMain.GetWord("85");
+            ased.Text = FrmMain.GetWord("23371");
+            asee.Text = FrmMain.GetWord("2557");
+            asew.Text = FrmMain.GetWord("83");
+            asjy.Text = FrmMain.GetWord("81");
+            asez.Text = FrmMain.GetWord("700");
+            asey.Text = FrmMain.GetWord("16099");
+            asex.Text = FrmMain.GetWord("2564");
+            asfb.Text = FrmMain.GetWord("102");
+            asgc.Text = FrmMain.GetWord("13764");
+            asgb.Text = FrmMain.GetWord("2461");
+            asfl.Text = FrmMain.GetWord("1341");
+            asfm.Text = FrmMain.GetWord("1346");
+            asib.Text = FrmMain.GetWord("16090");
+            asil.Text = FrmMain.GetWord("23360");
+            asin.Text = FrmMain.GetWord("85");
+            asim.Text = FrmMain.GetWord("23354");
+            asii.Text = FrmMain.GetWord("23356");
+            asiq.Caption = FrmMain.GetWord("697");
+            asis.Caption = FrmMain.GetWord("85");
+            asiu.Caption = FrmMain.GetWord("700");
+            asiv.Caption = FrmMain.GetWord("703");
+            asix.Caption = FrmMain.GetWord("712");
+            asiz.Caption = FrmMain.GetWord("2555");
+            asjz.Caption = FrmMain.GetWord("23381");
+            askb.Caption = FrmMain.GetWord("23359");
+            askd.Caption = FrmMain.GetWord("23347");
+            askf.Caption = FrmMain.GetWord("23341");
+            askh.Caption = FrmMain.GetWord("23343");
+            asib.Text = asiv.Caption;
+            asij.Text = asix.Caption;
+            asgv.Text = FrmMain.GetWord("23354");
+            asgu.Text = FrmMain.GetWord("23356");
+            ashg.Text = FrmMain.GetWord("83");
+            asgz.Caption = asiq.Caption;
+            asha.Caption = asis.Caption;
+            ashb.Caption = ashg.Text;
+            ashd.Caption = FrmMain.GetWord("23379");
+            ashq.Caption = asiq.Caption;
+            ashs.Caption = asis.Caption;
+            asht.Caption = FrmMain.GetWord("83");
+            ashv.Caption = FrmMain.GetWord("23379");
+            ashk.Text = FrmMain.GetWord("10134");
+            // asgw.Text is copied here before asgw gets its own word further down, so ashl shows
+            // asgw's earlier text.
+            ashl.Text = asgw.Text;
+            asjb.Text = ashk.Text;
+            asft.Caption = asee.Text;
+            asfu.Caption = FrmMain.GetWord("2556");
+            asfv.Caption = asew.Text;
+            asfw.Caption = asey.Text;
+            asfx.Caption = ased.Text;
+            asfy.Caption = FrmMain.GetWord("23373");
+            asjl.Caption = FrmMain.GetWord("80");
+            asjn.Caption = FrmMain.GetWord("76");
+            asjp.Caption = asfu.Caption;
+            asjq.Caption = FrmMain.GetWord("16101");
+            asjr.Caption = FrmMain.GetWord("2477");
+            asjs.Caption = FrmMain.GetWord("2461");
+            asjt.Caption = FrmMain.GetWord("23365");
+            asjw.Caption = asjq.Caption;
+            aser.Text = FrmMain.GetWord("23387");
+            ases.Text = FrmMain.GetWord("23353");
+            checkBox1.Text = FrmMain.GetWord("447");
+            asel.Text = asen.Text;
+            asgw.Text = FrmMain.GetWord("10066");
+            asbh.SetToolTip(asea, FrmMain.GetWord("1681"));
+            asbh.SetToolTip(asel, FrmMain.GetWord("23366"));
+            asbh.SetToolTip(asjv, FrmMain.GetWord("23359"));
+            asbh.SetToolTip(asgd, FrmMain.GetWord("712"));
+            // The reference dropdowns share column captions with asit, which must be set first.
+            asit.Columns[0].Caption = FrmMain.GetWord("23361");
+            asit.Columns[1].Caption = FrmMain.GetWord("22760");
+            asit.AppearanceDropDown.Font = FrmMain.pfFont;
+            asgj.Columns[0].Caption = asit.Columns[0].Caption;
+            asgj.Columns[1].Caption = asit.Columns[1].Caption;
+            asgl.Columns[0].Caption = asit.Columns[0].Caption;
+            asgl.Columns[1].Caption = asit.Columns[1].Caption;
+            asgn.Columns[0].Caption = asit.Columns[0].Caption;
+            asgn.Columns[1].Caption = asit.Columns[1].Caption;
+            asgj.AppearanceDropDown.Font = FrmMain.pfFont;
+            asgl.AppearanceDropDown.Font = FrmMain.pfFont;
+            asgn.AppearanceDropDown.Font = FrmMain.pfFont;
+            asfo.Text = FrmMain.GetWord("10066");
+            asgi.Caption = FrmMain.GetWord("23381");
+            asgk.Caption = FrmMain.GetWord("2541");
+            asgm.Caption = FrmMain.GetWord("85");
+            asgo.Caption = FrmMain.GetWord("83");
+            asbm.jnh.Caption = FrmMain.GetWord("2556");
+            asbm.jni.Caption = FrmMain.GetWord("16101");
+            asbm.jnj.Caption = FrmMain.GetWord("2564");
+            asbm.jnl.Caption = FrmMain.GetWord("80");
+            asbm.jnn.Caption = FrmMain.GetWord("76");
+            // After a font change, control sizes are saved again so the layout matches the new
+            // captions.
+            if (FrmMain.pbFontChange)
+            {
+                asbo.ControlsSizeSave(this, ascd, ascc);
+            }
+        }
+
+        /// <summary>
+        /// Applies the toolbar state on each activation and runs the postponed resize once the
+        /// parent is no longer maximized.
+        /// </summary>
+        private void FrmInventoryAdj_Activated(object e, EventArgs g)
+        {
+            aslr(e, g);
+            if (asko)
+            {
+                if (!FrmMain.pbIsMaximized)
+                {
+                    // The flag is cleared before resizing, so the resize runs only once.
+                    asko = false;
+                    asnr(e, g);
+                }
+            }
+            if (!asdu.Visible)
+            {
+                asdu.Visible = true;
+            }
+        }
+    }
+}

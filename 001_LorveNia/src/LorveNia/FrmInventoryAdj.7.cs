@@ -1,0 +1,877 @@
+namespace LorveNia
+{
+    using DevExpress.XtraEditors;
+    using DevExpress.XtraGrid.Columns;
+    using DevExpress.XtraGrid.Views.Base;
+    using DevExpress.XtraGrid.Views.Grid;
+    using System;
+    using System.ComponentModel;
+    using System.Data;
+    using System.Data.Odbc;
+    using System.Windows.Forms;
+
+    public partial class FrmInventoryAdj : MDIForm
+    {
+        private void ComputeItemCost(double quantity, string itemCode)
+        {
+            double unitCost = 0;
+            double detailQuantity = 0;
+            double totalCost = 0;
+            int stockId = -1;
+            double stockQuantity = 0;
+            double stockAmount = 0;
+            arzu.Parameters[bv.axad(4542)].Value = itemCode;
+            asbg = arzu.ExecuteReader();
+            while (asbg.Read())
+            {
+                try
+                {
+                    stockQuantity = double.Parse(asbg[bv.axad(4160)].ToString());
+                }
+                catch
+                {
+                }
+                try
+                {
+                    stockAmount = double.Parse(asbg[bv.axad(33055)].ToString());
+                }
+                catch
+                {
+                }
+                // Unlike the two fields above, a bad id here is not caught, and the exception
+                // leaves ComputeItemCost with the reader still open. With several rows, the last
+                // row's values win.
+                stockId = int.Parse(asbg[bv.axad(36886)].ToString());
+            }
+            asbg.Close();
+            try
+            {
+                // asfa's count is checked before clearing the purchase log, which assumes asfa is
+                // a view over PurchaseDetailLog.
+                if (asfa.Count > 0)
+                {
+                    asfh.PurchaseDetailLog.Clear();
+                }
+                arzy.Parameters[bv.axad(4542)].Value = itemCode;
+                asfh.PurchaseDetailLog.Load(arzy.ExecuteReader());
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+            }
+            int index;
+            // First pass: for each row in asjh, look for a matching record in asfa. If one exists,
+            // mark the asjh row and add one to the counter on the first match, treating a null or
+            // non-double counter as zero.
+            for (index = 0; index < asjh.Count; index++)
+            {
+                asfa.RowFilter = string.Format(bv.axad(60836), asjh[index][bv.axad(40268)]);
+                if (asfa.Count > 0)
+                {
+                    asjh[index][bv.axad(60527)] = true;
+                    double count = 0;
+                    try
+                    {
+                        count = (double) asfa[0][bv.axad(60844)];
+                    }
+                    catch
+                    {
+                    }
+                    asfa[0][bv.axad(60844)] = count + 1;
+                }
+            }
+            // Second pass: only rows the first pass left unmarked stay visible. Each one takes one
+            // more unit from the first asfa record that passes the fixed filter.
+            asjh.RowFilter = bv.axad(60517);
+            int row;
+            for (row = 0; row < asjh.Count; row++)
+            {
+                asfa.RowFilter = bv.axad(60479);
+                if (asfa.Count > 0)
+                {
+                    asjh[row][bv.axad(60527)] = true;
+                    double count = 0;
+                    try
+                    {
+                        count = (double) asfa[0][bv.axad(60844)];
+                    }
+                    catch
+                    {
+                    }
+                    asfa[0][bv.axad(60844)] = count + 1;
+                    // Setting row to -1 makes the loop restart from the first row of the filtered
+                    // view after each match, because the row just marked drops out of the filter.
+                    // The loop ends only when no remaining row finds a matching detail record.
+                    row = -1;
+                }
+            }
+            // Rows still visible here found no usable purchase detail, so the cost cannot be
+            // computed. The whole transaction is rolled back and asbx is cleared, which stops
+            // every later ExecuteNonQuery guarded by asbx in this save.
+            if (asjh.Count > 0)
+            {
+                asjh.RowFilter = "";
+                asfa.RowFilter = "";
+                asbx = false;
+                FrmMain.pTransaction.Rollback();
+                MessageBox.Show(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + itemCode, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                return;
+            }
+            asjh.RowFilter = "";
+            asfa.RowFilter = bv.axad(60637);
+            double usedCount = 0;
+            try
+            {
+                for (int i = 0; i < asfa.Count; i++)
+                {
+                    try
+                    {
+                        unitCost = (double) asfa[i][bv.axad(33032)];
+                    }
+                    catch
+                    {
+                        unitCost = 0;
+                    }
+                    try
+                    {
+                        detailQuantity = (double) asfa[i][bv.axad(50447)];
+                    }
+                    catch
+                    {
+                        detailQuantity = 0;
+                    }
+                    try
+                    {
+                        usedCount = (double) asfa[i][bv.axad(60844)];
+                    }
+                    catch
+                    {
+                    }
+                    // A detail line with zero quantity gets a different update statement than one
+                    // with a quantity. Both receive the same used count, a zero second value and
+                    // the record id.
+                    if (detailQuantity == 0)
+                    {
+                        asas.CommandText = bv.axad(60617);
+                    }
+                    else
+                    {
+                        asas.CommandText = bv.axad(60560);
+                    }
+                    asas.Parameters[bv.axad(49237)].Value = usedCount;
+                    asas.Parameters[bv.axad(49231)].Value = 0;
+                    asas.Parameters[bv.axad(36886)].Value = asfa[i][bv.axad(36886)];
+                    try
+                    {
+                        if (asbx)
+                        {
+                            asas.ExecuteNonQuery();
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        asfa.RowFilter = "";
+                        AbortTransaction(ex.Message);
+                    }
+                    // Cost builds up as used count times unit cost and is rounded after each line
+                    // to piDecimalC places. For example, 2 used at 10.125 plus 1 used at 4 gives
+                    // 24.25 before rounding.
+                    totalCost = Convert.ToDouble(Math.Round(Convert.ToDecimal(totalCost + usedCount * unitCost), FrmMain.piDecimalC, FrmMain.pMRound));
+                }
+                asah.CommandText = bv.axad(60696);
+                // Only an exact match of the stock quantity with the adjusted quantity clears
+                // every stock figure. If a stock amount is recorded, it becomes the cost in place
+                // of the summed purchase cost, so the full remaining value is taken out.
+                if (stockQuantity == quantity)
+                {
+                    asah.Parameters[bv.axad(50663)].Value = 0;
+                    asah.Parameters[bv.axad(50576)].Value = 0;
+                    asah.Parameters[bv.axad(4160)].Value = 0;
+                    asah.Parameters[bv.axad(33055)].Value = 0;
+                    asah.Parameters[bv.axad(50631)].Value = 0;
+                    if (stockAmount > 0)
+                    {
+                        totalCost = stockAmount;
+                    }
+                }
+                else
+                {
+                    double averageCost = 0;
+                    double remainingAmount = 0;
+                    double remainingQuantity = 0;
+                    // The new average cost is the remaining amount divided by the remaining
+                    // quantity. For example, amount 100 less cost 30 leaves 70, and quantity 10
+                    // less 3 leaves 7, giving an average of 10. If the remaining quantity is zero
+                    // but did not match exactly, the decimal conversion of the division result
+                    // throws, and the outer catch only shows the message.
+                    remainingAmount = Convert.ToDouble(Math.Round(Convert.ToDecimal(stockAmount - totalCost), FrmMain.piDecimal, FrmMain.pMRound));
+                    remainingQuantity = Convert.ToDouble(Math.Round(Convert.ToDecimal(stockQuantity - quantity), FrmMain.piDecimalC, FrmMain.pMRound));
+                    averageCost = Convert.ToDouble(Math.Round(Convert.ToDecimal(remainingAmount / remainingQuantity), FrmMain.piDecimalC, FrmMain.pMRound));
+                    asah.Parameters[bv.axad(50663)].Value = averageCost;
+                    asah.Parameters[bv.axad(50576)].Value = averageCost;
+                    asah.Parameters[bv.axad(4160)].Value = remainingQuantity;
+                    asah.Parameters[bv.axad(33055)].Value = remainingAmount;
+                    // The last unit cost read in the detail loop is stored. It stays 0 if asfa had
+                    // no rows.
+                    asah.Parameters[bv.axad(50631)].Value = unitCost;
+                }
+                asah.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
+                asah.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+                asah.Parameters[bv.axad(36886)].Value = stockId;
+                try
+                {
+                    if (asbx)
+                    {
+                        asah.ExecuteNonQuery();
+                    }
+                }
+                catch (Exception ex)
+                {
+                    asfa.RowFilter = "";
+                    AbortTransaction(ex.Message);
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+            }
+            // Both fields always receive the final cost, including after an error that only showed
+            // a message. PostJournal reads asci for the journal amount.
+            asci = totalCost;
+            ascj = totalCost;
+            asfa.RowFilter = "";
+        }
+
+        /// <summary>
+        /// Existing location rows are updated from their old quantity and amount plus the new
+        /// figures. A missing row is inserted with the quantity and amount sign flipped.
+        /// </summary>
+        private void UpdateLocationStock(double quantity, double amount, string location, string itemCode)
+        {
+            double oldQuantity = 0;
+            double oldAmount = 0;
+            int stockId = 0;
+            bool isNew = true;
+            arzw.Parameters[bv.axad(4542)].Value = itemCode;
+            arzw.Parameters[bv.axad(18279)].Value = location;
+            asbg = arzw.ExecuteReader();
+            if (asbg.Read())
+            {
+                try
+                {
+                    oldQuantity = double.Parse(asbg[bv.axad(4160)].ToString());
+                }
+                catch
+                {
+                    oldQuantity = 0;
+                }
+                try
+                {
+                    oldAmount = double.Parse(asbg[bv.axad(33151)].ToString());
+                }
+                catch
+                {
+                    oldAmount = 0;
+                }
+                try
+                {
+                    stockId = int.Parse(asbg[bv.axad(36886)].ToString());
+                }
+                catch
+                {
+                }
+                isNew = false;
+            }
+            asbg.Close();
+            if (!isNew)
+            {
+                // A zero stock quantity also resets the old amount to 0, so any leftover value
+                // from an emptied location is not carried into the update.
+                if (oldQuantity == 0)
+                {
+                    asao.Parameters[bv.axad(33151)].Value = 0;
+                    asao.Parameters[bv.axad(51038)].Value = quantity;
+                    asao.Parameters[bv.axad(51031)].Value = 0;
+                    asao.Parameters[bv.axad(51020)].Value = amount;
+                }
+                else
+                {
+                    asao.Parameters[bv.axad(33151)].Value = oldQuantity;
+                    asao.Parameters[bv.axad(51038)].Value = quantity;
+                    asao.Parameters[bv.axad(51031)].Value = oldAmount;
+                    asao.Parameters[bv.axad(51020)].Value = amount;
+                }
+                asao.Parameters[bv.axad(4542)].Value = itemCode;
+                asao.Parameters[bv.axad(18279)].Value = location;
+                asao.Parameters[bv.axad(36886)].Value = stockId;
+                try
+                {
+                    if (asbx)
+                    {
+                        asao.ExecuteNonQuery();
+                    }
+                }
+                catch (Exception ex)
+                {
+                    AbortTransaction(ex.Message);
+                }
+            }
+            else
+            {
+                // The insert command is attached to the current transaction only once per form
+                // instance, tracked by asby. If pTransaction is replaced later, this command keeps
+                // the earlier transaction.
+                if (!asby)
+                {
+                    asak.Transaction = FrmMain.pTransaction;
+                }
+                asby = true;
+                // Quantity and amount are negated for the insert.
+                asak.Parameters[bv.axad(4160)].Value = quantity * -1;
+                asak.Parameters[bv.axad(33151)].Value = amount * -1;
+                asak.Parameters[bv.axad(4542)].Value = itemCode;
+                asak.Parameters[bv.axad(18279)].Value = location;
+                try
+                {
+                    if (asbx)
+                    {
+                        asak.ExecuteNonQuery();
+                    }
+                }
+                catch (Exception ex)
+                {
+                    AbortTransaction(ex.Message);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Posts two balanced journal lines, one per account, for the amount in asci rounded to
+        /// piDecimal places. When aser is checked, the item account, or the default ascn/asco if it
+        /// is empty, takes the second amount column and the selected counter account takes the
+        /// first. The other adjustment type reverses these sides.
+        /// </summary>
+        private void PostJournal()
+        {
+            string accountCode;
+            string adjustType;
+            string counterAccount = "";
+            string counterAccountName = "";
+            asaq.Transaction = FrmMain.pTransaction;
+            string memo = aseu.Text;
+            double amount = Math.Round(asci, FrmMain.piDecimal);
+            DateTime date = aseq.Value.Date;
+            asbl = (DataRowView)BindingContext[asek].Current;
+            accountCode = asbl[bv.axad(19815)].ToString().Trim();
+            try
+            {
+                // The counter account name is filled from SelectedValue, the same as the code. A
+                // null selection leaves both as empty strings.
+                counterAccount = asfd.SelectedValue.ToString();
+                counterAccountName = asfd.SelectedValue.ToString();
+            }
+            catch
+            {
+            }
+            if (aser.Checked)
+            {
+                adjustType = aser.Text;
+                asaq.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
+                asaq.Parameters[bv.axad(61266)].Value = bv.axad(33019);
+                asaq.Parameters[bv.axad(49763)].Value = date;
+                if (string.IsNullOrEmpty(accountCode))
+                {
+                    asaq.Parameters[bv.axad(61259)].Value = ascn;
+                    asaq.Parameters[bv.axad(61249)].Value = asco;
+                }
+                else
+                {
+                    asaq.Parameters[bv.axad(61259)].Value = accountCode;
+                    asaq.Parameters[bv.axad(61249)].Value = FrmMain.GetAccountName(accountCode);
+                }
+                asaq.Parameters[bv.axad(61311)].Value = adjustType;
+                asaq.Parameters[bv.axad(61281)].Value = 0;
+                asaq.Parameters[bv.axad(61289)].Value = amount;
+                asaq.Parameters[bv.axad(42904)].Value = memo;
+                asaq.Parameters[bv.axad(20400)].Value = ascm;
+                asaq.Parameters[bv.axad(18393)].Value = "";
+                asaq.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+                try
+                {
+                    if (asbx)
+                    {
+                        asaq.ExecuteNonQuery();
+                    }
+                }
+                catch (Exception ex)
+                {
+                    AbortTransaction(ex.Message);
+                }
+                asaq.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
+                asaq.Parameters[bv.axad(61266)].Value = bv.axad(33019);
+                asaq.Parameters[bv.axad(49763)].Value = date;
+                asaq.Parameters[bv.axad(61259)].Value = counterAccount;
+                asaq.Parameters[bv.axad(61249)].Value = counterAccountName;
+                asaq.Parameters[bv.axad(61311)].Value = adjustType;
+                asaq.Parameters[bv.axad(61281)].Value = amount;
+                asaq.Parameters[bv.axad(61289)].Value = 0;
+                asaq.Parameters[bv.axad(42904)].Value = memo;
+                asaq.Parameters[bv.axad(20400)].Value = ascm;
+                asaq.Parameters[bv.axad(18393)].Value = "";
+                asaq.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+                try
+                {
+                    if (asbx)
+                    {
+                        asaq.ExecuteNonQuery();
+                    }
+                }
+                catch (Exception ex)
+                {
+                    AbortTransaction(ex.Message);
+                }
+            }
+            else
+            {
+                adjustType = ases.Text;
+                asaq.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
+                asaq.Parameters[bv.axad(61266)].Value = bv.axad(33019);
+                asaq.Parameters[bv.axad(49763)].Value = date;
+                asaq.Parameters[bv.axad(61259)].Value = counterAccount;
+                asaq.Parameters[bv.axad(61249)].Value = counterAccountName;
+                asaq.Parameters[bv.axad(61311)].Value = adjustType;
+                asaq.Parameters[bv.axad(61281)].Value = 0;
+                asaq.Parameters[bv.axad(61289)].Value = amount;
+                asaq.Parameters[bv.axad(42904)].Value = memo;
+                asaq.Parameters[bv.axad(20400)].Value = ascm;
+                asaq.Parameters[bv.axad(18393)].Value = "";
+                asaq.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+                try
+                {
+                    if (asbx)
+                    {
+                        asaq.ExecuteNonQuery();
+                    }
+                }
+                catch (Exception ex)
+                {
+                    AbortTransaction(ex.Message);
+                }
+                asaq.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
+                asaq.Parameters[bv.axad(61266)].Value = bv.axad(33019);
+                asaq.Parameters[bv.axad(49763)].Value = date;
+                if (string.IsNullOrEmpty(accountCode))
+                {
+                    asaq.Parameters[bv.axad(61259)].Value = ascn;
+                    asaq.Parameters[bv.axad(61249)].Value = asco;
+                }
+                else
+                {
+                    asaq.Parameters[bv.axad(61259)].Value = accountCode;
+                    asaq.Parameters[bv.axad(61249)].Value = FrmMain.GetAccountName(accountCode);
+                }
+                asaq.Parameters[bv.axad(61311)].Value = adjustType;
+                asaq.Parameters[bv.axad(61281)].Value = amount;
+                asaq.Parameters[bv.axad(61289)].Value = 0;
+                asaq.Parameters[bv.axad(42904)].Value = memo;
+                asaq.Parameters[bv.axad(20400)].Value = ascm;
+                asaq.Parameters[bv.axad(18393)].Value = "";
+                asaq.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+                try
+                {
+                    if (asbx)
+                    {
+                        asaq.ExecuteNonQuery();
+                    }
+                }
+                catch (Exception ex)
+                {
+                    AbortTransaction(ex.Message);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Any key except Enter and Escape marks the form as edited, but only when neither asbs nor
+        /// asbr is set.
+        /// </summary>
+        private void Field_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (!asbs && !asbr && e.KeyChar != '\r' && e.KeyChar != '\x1b')
+            {
+                askw();
+                asbw = true;
+            }
+        }
+
+        private void Field_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (!asbs && !asbr && e.KeyCode == Keys.Delete)
+            {
+                askw();
+                asbw = true;
+            }
+            else if (e.KeyCode == Keys.Down | e.KeyCode == Keys.Return)
+            {
+                ProcessTabKey(true);
+            }
+            else if (e.KeyCode == Keys.Up)
+            {
+                ProcessTabKey(false);
+            }
+        }
+
+        private void AdjustType_CheckedChanged(object sender, EventArgs e)
+        {
+            if (aser.Checked)
+            {
+                asgc.Text = FrmMain.GetWord(bv.axad(502717));
+                asep.Enabled = true;
+                if (asgf.Checked)
+                {
+                    asef.Enabled = true;
+                }
+                else
+                {
+                    asef.Enabled = false;
+                }
+            }
+            else if (ases.Checked)
+            {
+                asgc.Text = FrmMain.GetWord(bv.axad(671676));
+                asep.Enabled = false;
+                asef.Enabled = false;
+            }
+            int position = BindingContext[asek].Position;
+            // The panel switch below happens only when a row is current and ascr holds one of the
+            // two mode values.
+            if (position == -1 || !(ascr == bv.axad(33088)) && !(ascr == bv.axad(33145)))
+            {
+                return;
+            }
+            if (ases.Checked)
+            {
+                asel.Visible = true;
+                asgd.Visible = false;
+                asge.Visible = false;
+                asfb.Visible = false;
+                return;
+            }
+            asfb.Text = FrmMain.GetWord(bv.axad(31215));
+            asge.Visible = true;
+            asfb.Visible = true;
+            asgd.Visible = true;
+            asel.Visible = false;
+        }
+
+        /// <summary>
+        /// Clearing asbx first makes every later guarded command in the same save a no-op. Rollback
+        /// errors are ignored so the message is still shown.
+        /// </summary>
+        private void AbortTransaction(string message)
+        {
+            asbx = false;
+            try
+            {
+                FrmMain.pTransaction.Rollback();
+            }
+            catch
+            {
+            }
+            MessageBox.Show(message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+        }
+
+        private void Panel_Paint(object sender, PaintEventArgs e)
+        {
+            asbo.PaintTab(sender, e);
+        }
+
+        private void RefreshLog_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                asfh.InventoryAdjLog.Clear();
+            }
+            catch
+            {
+            }
+            // The upper bound is the day after the chosen end date at midnight, so entries made at
+            // any time on the end date are included.
+            DateTime dateTo = DateTime.Parse(asfk.Value.ToShortDateString()).AddDays(1);
+            asaw.Parameters[bv.axad(17551)].Value = DateTime.Parse(asfj.Value.ToShortDateString());
+            asaw.Parameters[bv.axad(17541)].Value = dateTo;
+            // The shared connection is opened only if it was closed, and is always closed
+            // afterward, even if it was open before this call.
+            if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
+            {
+                FrmMain.ConnectionStd.Open();
+            }
+            try
+            {
+                asfh.InventoryAdjLog.Load(asaw.ExecuteReader());
+            }
+            catch
+            {
+            }
+            FrmMain.ConnectionStd.Close();
+            asls();
+        }
+
+        private void ShowDetailPanel()
+        {
+            ascg = 3;
+            asll(LorveNiaEnum.RefreshToolbarText.Detail);
+            asfn.BringToFront();
+            ascp = asek[BindingContext[asek].Position][bv.axad(4542)].ToString().Trim();
+            asfp.Table.Columns[bv.axad(36322)].DefaultValue = bv.axad(61354);
+            asfp.Table.Columns[bv.axad(16602)].DefaultValue = 0;
+            asfp.Table.Columns[bv.axad(4542)].DefaultValue = ascp;
+            asfp.Table.Columns[bv.axad(18279)].DefaultValue = asek[BindingContext[asek].Position][bv.axad(18279)].ToString().Trim();
+            asfp.Table.Columns[bv.axad(19073)].DefaultValue = asji.Text;
+            // The item code is quoted and escaped for the RowFilter expression so the detail grid
+            // shows only this item's lines.
+            asfp.RowFilter = bv.axad(57456) + ascp.Replace(bv.axad(5791), bv.axad(57455)) + bv.axad(5791);
+            // An item with no detail lines gets one blank row built from the defaults above.
+            if (asfp.Count == 0)
+            {
+                BindingContext[asfp].AddNew();
+                BindingContext[asfp].EndCurrentEdit();
+            }
+        }
+
+        private void DetailOk_Click(object sender, EventArgs e)
+        {
+            asgh.CloseEditor();
+            asgh.UpdateCurrentRow();
+            if (!ValidateDetails())
+            {
+                return;
+            }
+            double total = 0;
+            double quantity = 0;
+            for (int i = 0; i < asfp.Count; i++)
+            {
+                try
+                {
+                    quantity = (double) asfp[i][bv.axad(16602)];
+                }
+                catch
+                {
+                    quantity = 0;
+                }
+                total += quantity;
+            }
+            // The header quantity is overwritten only by a non-zero detail total, so an empty or
+            // all-zero detail list keeps what was typed.
+            if (total != 0)
+            {
+                asev.Text = total.ToString();
+                asev.Refresh();
+            }
+            asmt();
+            asev.Focus();
+        }
+
+        private bool ValidateDetails()
+        {
+            bool valid = true;
+            string lastKey = "";
+            string lastSubKey = "";
+            double quantity = 0;
+            int i;
+            for (i = 0; i < asfp.Count; i++)
+            {
+                try
+                {
+                    quantity = (double) asfp[i][bv.axad(16602)];
+                }
+                catch
+                {
+                    quantity = 0;
+                }
+                if (quantity == 0)
+                {
+                    // Removing a row shifts the ones after it, so the scan restarts from the top.
+                    // Lines with zero quantity, or a quantity that is not a double, are removed.
+                    BindingContext[asfp].RemoveAt(i);
+                    i = -1;
+                }
+            }
+            if (asfp.Count == 0)
+            {
+                return valid;
+            }
+            // After sorting, duplicate key/sub-key pairs sit next to each other, so comparing each
+            // row with the previous one finds every duplicate. Each duplicate shows its own
+            // message.
+            asfp.Sort = bv.axad(61352);
+            for (int row = 0; row < asfp.Count; row++)
+            {
+                if (lastKey == asfp[row][bv.axad(36322)].ToString().Trim() & lastSubKey == asfp[row][bv.axad(36280)].ToString().Trim())
+                {
+                    string[] parts = new string[] { FrmMain.GetWord(bv.axad(61020)), bv.axad(61014), lastKey, bv.axad(4589), lastSubKey };
+                    MessageBox.Show(string.Concat(parts), FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                    valid = false;
+                }
+                else
+                {
+                    lastKey = asfp[row][bv.axad(36322)].ToString().Trim();
+                    lastSubKey = asfp[row][bv.axad(36280)].ToString().Trim();
+                }
+            }
+            asfp.Sort = "";
+            return valid;
+        }
+
+        private bool ValidateDetailQuantity()
+        {
+            bool valid = true;
+            double detailQuantity;
+            double quantity;
+            double total = 0;
+            if (asek.Count <= 0)
+            {
+                return valid;
+            }
+            int position = BindingContext[asek].Position;
+            // The check applies only to items whose flag column holds the specific value, and only
+            // when the header quantity is positive.
+            if (!(asek[position][bv.axad(33108)].ToString() == bv.axad(33090)))
+            {
+                return valid;
+            }
+            try
+            {
+                quantity = double.Parse(asev.Text);
+            }
+            catch
+            {
+                quantity = 0;
+            }
+            if (!(quantity > 0))
+            {
+                return valid;
+            }
+            string itemCode = asek[position][bv.axad(4542)].ToString();
+            asfp.RowFilter = bv.axad(57456) + itemCode.Replace(bv.axad(5791), bv.axad(57455)) + bv.axad(5791);
+            for (int i = 0; i < asfp.Count; i++)
+            {
+                try
+                {
+                    detailQuantity = (double) asfp[i][bv.axad(16602)];
+                }
+                catch
+                {
+                    detailQuantity = 0;
+                }
+                total += detailQuantity;
+            }
+            // The header quantity must exactly equal the sum of the detail lines, using a direct
+            // floating-point comparison.
+            if (quantity != total)
+            {
+                valid = false;
+                MessageBox.Show(FrmMain.GetWord(bv.axad(61002)) + bv.axad(57442) + itemCode + bv.axad(64276), FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+            }
+            return valid;
+        }
+
+        private void SaveDetails()
+        {
+            // The filter is cleared so the details of every item are saved, not just those of the
+            // item shown last.
+            asfp.RowFilter = "";
+            if (asfp.Count > 0)
+            {
+                asbb.Transaction = FrmMain.pTransaction;
+                asba.Transaction = FrmMain.pTransaction;
+            }
+            bool insertReady = false;
+            for (int i = 0; i < asfp.Count; i++)
+            {
+                double quantity;
+                try
+                {
+                    quantity = (double) asfp[i][bv.axad(16602)];
+                }
+                catch
+                {
+                    // Rows whose quantity is null or not a double are skipped without being saved.
+                    continue;
+                }
+                double stockQuantity = 0;
+                int stockId = 0;
+                bool isNew = true;
+                asbb.Parameters[bv.axad(4542)].Value = asfp[i][bv.axad(4542)];
+                asbb.Parameters[bv.axad(36322)].Value = asfp[i][bv.axad(36322)];
+                asbb.Parameters[bv.axad(36280)].Value = asfp[i][bv.axad(36280)];
+                asbb.Parameters[bv.axad(18279)].Value = asfp[i][bv.axad(18279)];
+                asbg = asbb.ExecuteReader();
+                if (asbg.Read())
+                {
+                    try
+                    {
+                        stockQuantity = double.Parse(asbg[bv.axad(4160)].ToString());
+                    }
+                    catch
+                    {
+                        stockQuantity = 0;
+                    }
+                    try
+                    {
+                        stockId = int.Parse(asbg[bv.axad(36886)].ToString());
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                    }
+                    isNew = false;
+                }
+                asbg.Close();
+                if (!isNew)
+                {
+                    // An existing detail stock row gets the quantity added to it.
+                    asba.Parameters[bv.axad(33151)].Value = stockQuantity + quantity;
+                    asba.Parameters[bv.axad(36886)].Value = stockId;
+                    try
+                    {
+                        if (asbx)
+                        {
+                            asba.ExecuteNonQuery();
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        AbortTransaction(ex.Message);
+                    }
+                }
+                else
+                {
+                    // As in UpdateLocationStock, the insert command is attached to the transaction
+                    // once per call, on its first insert.
+                    if (!insertReady)
+                    {
+                        asaz.Transaction = FrmMain.pTransaction;
+                    }
+                    insertReady = true;
+                    asaz.Parameters[bv.axad(4160)].Value = quantity;
+                    asaz.Parameters[bv.axad(4542)].Value = asfp[i][bv.axad(4542)];
+                    asaz.Parameters[bv.axad(36322)].Value = asfp[i][bv.axad(36322)];
+                    asaz.Parameters[bv.axad(36280)].Value = asfp[i][bv.axad(36280)];
+                    asaz.Parameters[bv.axad(18279)].Value = asfp[i][bv.axad(18279)];
+                    try
+                    {
+                        if (asbx)
+                        {
+                            asaz.ExecuteNonQuery();
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        AbortTransaction(ex.Message);
+                    }
+                }
+            }
+        }
+    }
+}

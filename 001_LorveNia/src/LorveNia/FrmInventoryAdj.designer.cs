@@ -1,0 +1,593 @@
+using System;
+using System.Windows.Forms;
+using System.Data;
+
+namespace LorveNia {
+    public partial class FrmInventoryAdj : MDIForm {
+
+        #region Event Handler
+        private void ProcessButton1(object sender, EventArgs e){
+			if(string.IsNullOrEmpty(asgt.Text) | string.IsNullOrEmpty(asgs.Text)){
+                return;
+            }
+
+            string sItem = asgt.Text;
+            int iQty = 0;
+            double dCost = 0;
+
+            try{
+                int.TryParse(asgs.Text, out iQty);
+            }catch{}
+
+            try{
+                double.TryParse(ashh.Text,out dCost);
+            }catch{}
+
+            for(int iRoop = 1; iRoop <= iQty; iRoop++){
+                this.BindingContext[ashf].AddNew();
+				int iPos = this.BindingContext[ashf].Position;
+				ashf[iPos]["Item_id"] = sItem;
+				ashf[iPos]["Cost"] = dCost;
+				ashf[iPos]["Unit_Cost"] = dCost;
+                ashf[iPos].EndEdit(); 
+
+                sItem = asbo.AddNumber(sItem);
+            }
+
+            asgt.Text = sItem;
+		}
+
+        private void InventoryTransDetailDelete() {
+            asgy.CloseEditor();
+            bool iRow = this.asgy.UpdateCurrentRow();
+            asgy.Focus();
+            
+            asgy.SelectRow(asgy.FocusedRowHandle);
+            this.BindingContext[ashf].RemoveAt(this.BindingContext[ashf].Position);
+            asgy.Focus();
+
+            if(this.ashf.Count > 0){asgy.SelectRow(0);}
+        }
+
+        private void InvTransSerialDelete() {
+            ashn.CloseEditor();
+            bool iRow = this.ashn.UpdateCurrentRow();
+            ashn.Focus();
+            
+            ashn.SelectRow(ashn.FocusedRowHandle);
+            this.BindingContext[ashi].RemoveAt(this.BindingContext[ashi].Position);
+            ashn.Focus();
+
+            if(this.ashi.Count > 0){ashn.SelectRow(0);}
+        }
+
+        private bool Item_Located(double QtyVar, string ItemVar) {
+            bool Located = true;
+
+            string SearchCriteria = "Item_Id = \'" + ItemVar.Replace("\'","\'\'") + "\'";
+            ashf.RowFilter = SearchCriteria;
+            int rowCount = ashf.Count;
+
+            if(rowCount == 0){
+                Located = false;
+            }else if(QtyVar != (double)(ashf.Table.Compute("SUM(Quantity)",
+                    SearchCriteria))){
+                Located = false;
+            }
+            
+            if(Located)
+            {
+            }
+            else
+            {
+                MessageBox.Show(FrmMain.GetWord("Item") + " " + ItemVar 
+                    + " serial quantity cell should at least be equal to its quantity cell",FrmMain.psTitle,MessageBoxButtons.OK,
+					MessageBoxIcon.Exclamation,
+					MessageBoxDefaultButton.Button1);
+            }
+
+            return Located;
+        }
+
+        private void ShowMainPanel() {
+            asdy.BringToFront();
+            ascg = 0;
+            
+			if(asbs | asbr){
+                asll(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
+                return;
+            }
+            
+            asll(asbi);
+        }
+
+        private void InventoryTrans_PositionChanged(object sender, EventArgs e) {
+            if(asek.Count > 0){
+                LoadTransaction();
+            }
+        }
+
+		private void LoadTransaction(){
+            if(FrmMain.ConnectionStd.State == ConnectionState.Closed)
+            {
+				FrmMain.ConnectionStd.Open();
+            }
+
+            asgd.Visible = false;
+            asge.Visible = false;
+            try{
+                this.asfp.Table.Clear();
+                this.aseg.Table.Clear();
+                this.ashf.Table.Clear();
+                this.ashi.Table.Clear();
+            }catch{}
+            
+            int iPos = this.BindingContext[this.asek].Position;
+            ascr = this.asek[iPos]["Trans_Code"].ToString().Trim();
+            
+            if(iPos != -1){
+                asck = this.asek[iPos]["Trans_ID"].ToString();
+                
+                if(ascr == "OP" | ascr == "PP" | ascr == "OQ"){
+                    asel.Visible = true;
+                }else{
+                    asel.Visible = false;
+                }
+                
+                if(ascr == "SI" || ascr == "CN" || ascr == "SR"){
+                    asfb.Visible = true;
+                    
+                    if(ascr == "SI"){
+                        asfb.Text = FrmMain.GetWord("Customer");
+                        asfc.Visible = true;
+                    }else{
+                        if(ases.Checked){
+                            asel.Visible = true;
+                            asgd.Visible = false;
+                            asge.Visible = false;
+                            asfb.Visible = false;
+                        }else{
+                            asfb.Text = FrmMain.GetWord("Supplier");
+                            asge.Visible = true;
+                            asfb.Visible = true;
+                            asgd.Visible = true;
+                            asel.Visible = false;
+                        }
+                    }
+                }else{
+                    asfb.Visible = false;
+                    asfc.Visible = false;
+                }
+
+                asfc.Text = "";
+                asge.Text = "";
+            }
+
+            aslu();
+        }
+
+        private void LoadInventorySerial() {
+            asio.DataSource = null;
+            try{
+                asfh.InventorySerial.Clear();
+            }catch{}
+            
+            arzs.Parameters["Trans_ID"].Value = this.asek[this.BindingContext[this.asek].Position]["Trans_ID"];
+            if(FrmMain.ConnectionStd.State == ConnectionState.Closed){FrmMain.ConnectionStd.Open();}
+
+            try{
+                asfh.InventorySerial.Load(arzs.ExecuteReader());
+            }catch{}
+            FrmMain.ConnectionStd.Close();
+            this.asfh.InventorySerial.AcceptChanges();
+            asio.DataSource = aseg;
+        }
+
+        private void CalculateAmounts() {
+            double dQty = 0;
+
+            double dNewQty = 0;
+
+            double dAmount = 0;
+            
+            double dp = 0;
+            double dNetT = 0;
+            
+
+            if (asgf.Checked){
+                try{
+                    dAmount = double.Parse(asev.Text);
+                }catch{}
+
+                try{
+                    dNetT = double.Parse(asef.Text);
+                }catch{}
+
+                try{
+                    dQty = System.Math.Round((dNetT / dAmount), FrmMain.piDecimalC, FrmMain.pMRound);
+                }
+                catch{
+                }
+
+                
+                asep.Text = dQty.ToString();
+            }else{
+                try{
+                    dAmount = double.Parse(asev.Text);
+                }catch{}
+
+                try{
+                    dQty = double.Parse(asep.Text);
+                }catch{}
+
+                try{                    
+                    dNewQty = System.Math.Round((dQty * (1+(dp/100))), FrmMain.piDecimalC, FrmMain.pMRound);
+                    dNetT = System.Math.Round((dAmount * dNewQty), FrmMain.piDecimal, FrmMain.pMRound); 
+                }catch{}
+
+                asef.Text = dNetT.ToString();
+                
+            }
+
+            if(asfc.Visible){
+                double dQty2 = 0;
+                int iPos = this.BindingContext[this.asek].Position;
+                if(iPos == -1){
+                    return;
+                }
+
+                if((ascr == "SI") | (ascr == "CN")){
+                    try{
+                        dQty2 = double.Parse(asek[iPos]["Conversion_Rate"].ToString());
+                    }catch{}
+
+                    asfc.Text = System.Math.Round((dAmount * dQty2), FrmMain.piDecimalC, FrmMain.pMRound).ToString(FrmMain.pszNumberF); 
+                }
+
+            }else{
+                    asfc.Text = "";
+            }
+		}
+
+        private void UpdateInventoryQty(double dQty, double dCost, double dUnitCost, string sTransID) {
+            double dStandardCost = 0;
+            double dDBCost = 0;
+            double dDBUnitcost = 0;
+            double dDBInventory = 0;
+            double dDBTotal = 0;
+            double dRoundCostIn = 0;
+            double dRoundCost = 0;
+
+            int loc = -1;
+            int iCostingMethod = 0;
+
+            int iPos = this.BindingContext[this.asek].Position;
+
+            if(iPos != -1){
+                
+                try{
+                    iCostingMethod = int.Parse(asek[iPos]["Costing_Method"].ToString().Trim());
+                }catch{
+                    iCostingMethod = FrmMain.piCost;
+                }
+
+                if(iCostingMethod == 3){
+                    try{
+                        dStandardCost = double.Parse(asek[iPos]["Standard_Cost"].ToString());
+                    }catch{}
+                }else if(iCostingMethod == 4){
+                    iCostingMethod = FrmMain.piCost;
+                }
+
+            }else{
+                iCostingMethod = FrmMain.piCost;
+            }
+
+            arzu.Parameters["Trans_ID"].Value = sTransID;
+
+            asbg = arzu.ExecuteReader();
+
+            while(asbg.Read()){
+
+                try{dDBCost = double.Parse(asbg["QuantityIn"].ToString());}catch{}
+
+                try{dDBUnitcost = double.Parse(asbg["CostIn"].ToString());}catch{}
+                
+                try{dDBInventory = double.Parse(asbg["Quantity"].ToString());}catch{dDBInventory = 0;}
+
+                try{dDBTotal = double.Parse(asbg["Total"].ToString());}catch{dDBTotal = 0;}
+
+                loc = int.Parse(asbg["Location_ID"].ToString());
+            }
+
+			asbg.Close();
+
+            if(loc == -1){
+                asbx = false;
+                FrmMain.pTransaction.Rollback();
+                MessageBox.Show(FrmMain.GetWord("System error : Main") + " ID = " + sTransID + "\'",FrmMain.psTitle,MessageBoxButtons.OK,
+						MessageBoxIcon.Exclamation,
+						MessageBoxDefaultButton.Button1);
+            }
+
+            try{
+                dRoundCostIn = System.Math.Round((dQty * dUnitCost), FrmMain.piDecimal, FrmMain.pMRound);
+            }catch{
+                dRoundCostIn = 0;
+            }
+
+            try{
+                dRoundCost = System.Math.Round(
+                    (
+                    (dDBTotal + dRoundCostIn)
+                    /
+                    (dDBInventory + dQty)
+                    ),
+                    FrmMain.piDecimalC,
+                    FrmMain.pMRound);
+            }catch{
+                dRoundCost = 0; 
+            }
+
+            if(double.IsNaN(dRoundCost) | double.IsInfinity(dRoundCost)){
+                dRoundCost = 0;
+            }
+
+            switch(iCostingMethod){
+                case 0:
+                    if(dDBCost == 0 | dDBCost < 0){
+                        asag.CommandText= @"UPDATE [Inventory_Qty] SET
+                            [QTY_OnHand] = [QTY_OnHand] 
+                            + @QtyIn,
+                            [Cost] = @Cost,
+                            [Unit_Cost] = @UnitCost
+                            WHERE [Item_Id] = @Item_Id
+                            AND
+                            [Location_ID] = @Location_ID
+                            ";
+                        if(dRoundCost > 0){
+                            asag.Parameters["@Cost"].Value = dRoundCost;
+                            asag.Parameters["@UnitCost"].Value = dRoundCost;
+                        }else{
+                            asag.Parameters["@Cost"].Value = dUnitCost;
+                            asag.Parameters["@UnitCost"].Value = dUnitCost;
+                        }
+
+                        asag.Parameters["@QtyOnHand"].Value = 0;
+                        asag.Parameters["@WIPQty"].Value = 0;
+                    }else{
+                        asag.CommandText = @"UPDATE [Inventory_Qty] SET 
+								[QTY_OnHand] = [QTY_OnHand] 
+                                + @QtyIn,
+                                [Cost] = 
+                                ROUND(
+                                ([Cost] * [QTY_OnHand]) + @CostIn
+                                /
+                                [QTY_OnHand] + @QtyIn,"
+                                 + FrmMain.pszRoundDecimal
+                                 + @"
+                                ),
+                                [Unit_Cost] =
+                                ROUND(
+                                ([Unit_Cost] * [QTY_On_Hand]) + @UnitCostIn
+                                /
+                                [QTY_On_Hand] + @QtyIn,"
+                                 + FrmMain.pszRoundDecimal
+                                 + @"
+                                )
+                                WHERE [Item_Id] = @Item_Id
+                                AND
+                                [Location_ID] = @Location_ID
+                                ";
+                        asag.Parameters["@UnitCost"].Value = dRoundCostIn;
+                        asag.Parameters["@WIPQty"].Value = dQty;
+                        asag.Parameters["@Cost"].Value = dRoundCostIn;
+                        asag.Parameters["@QtyOnHand"].Value = dQty;
+                    }
+                    break;
+                case 1:
+                    if(dDBCost == 0 | dDBCost < 0){
+                        asag.CommandText = @"UPDATE [Inventory_Qty] SET
+                                [QTY_OnHand] = [QTY_OnHand]
+                                + @QtyIn,
+                                [Cost] = @CostIn
+                                WHERE [Item_Id] = @Item_Id
+                                AND
+                                [Location_ID] = @Location_ID
+                                ";
+                        if(dRoundCost > 0){
+                            asag.Parameters["@Cost"].Value = dRoundCost;
+                        }else{
+                            asag.Parameters["@Cost"].Value = dUnitCost;
+                        }
+
+                        asag.Parameters["@QtyOnHand"].Value = 0;
+                    }else{
+                        asag.CommandText = @"UPDATE [Inventory_Qty] SET 
+                            [QTY_OnHand] = [QTY_OnHand]
+                            + @QtyIn,
+                            [Cost] = 
+                            ROUND((@UnitCostIn / @QtyIn),"
+                             + FrmMain.pszRoundDecimal
+                             + @")
+                            WHERE [Item_Id] = @Item_Id
+                            AND
+                            [Location_ID] = @Location_ID
+                            ";
+                        asag.Parameters["@Cost"].Value = dRoundCostIn;
+                        asag.Parameters["@QtyOnHand"].Value = dQty;
+                    }
+
+                    if(dDBUnitcost == 0){
+                        asag.Parameters["@UnitCost"].Value = dUnitCost;
+                    }else{
+                        asag.Parameters["@UnitCost"].Value = 0;
+                    }
+
+                    asag.Parameters["@WIPQty"].Value = 0;
+                    break;
+                case 2:
+                    if(dDBCost == 0 | dDBCost < 0){
+                        asag.CommandText = @"UPDATE [Inventory_Qty] SET
+								[QTY_OnHand] = [QTY_OnHand] 
+								+ @QtyIn
+                                WHERE [Item_Id] = @Item_Id
+                                AND
+                                [Location_ID] = @Location_ID
+                                ";
+                        if(dRoundCost > 0){
+                            asag.Parameters["@Cost"].Value = dRoundCost;
+                        }else{
+                            asag.Parameters["@Cost"].Value = dUnitCost;
+                        }
+
+                        asag.Parameters["@QtyOnHand"].Value = 0;
+                    }else{
+                        asag.CommandText = @"UPDATE [Inventory_Qty] SET 
+										[QTY_OnHand] =
+										[QTY_OnHand] + @QtyIn,
+										[Cost] = 
+										ROUND((@UnitCostIn / @QtyIn),"
+                                         + FrmMain.pszRoundDecimal
+                                         + @")
+										WHERE [Item_Id] = @Item_Id
+										AND
+										[Location_ID] = @Location_ID
+                                        ";
+                        asag.Parameters["@Cost"].Value = dRoundCostIn;
+                        asag.Parameters["@QtyOnHand"].Value = dQty;
+                    }
+
+                    asag.Parameters["@UnitCost"].Value = dUnitCost;
+                    asag.Parameters["@WIPQty"].Value = 0;
+                    break;
+                case 3:
+                    if(dDBCost == 0 | dDBCost < 0){
+                        asag.CommandText = @"UPDATE [Inventory_Qty] SET
+								[QTY_OnHand] = [QTY_OnHand]
+								+ @QtyIn,
+								[Cost] = @CostIn
+								WHERE [Item_Id] = @Item_Id
+								AND
+								[Location_ID] = @Location_ID
+                                ";
+                        if(dRoundCost > 0){
+                            asag.Parameters["@Cost"].Value = dRoundCost;
+                            asag.Parameters["@UnitCost"].Value = dRoundCost;
+                        }else{
+                            asag.Parameters["@Cost"].Value = dStandardCost;
+                            asag.Parameters["@UnitCost"].Value = dStandardCost;
+                        }
+
+                        asag.Parameters["@QtyOnHand"].Value = 0;
+                        asag.Parameters["@WIPQty"].Value = 0;
+                    }else{
+                        asag.CommandText = @"UPDATE [Inventory_Qty] SET 
+								[QTY_OnHand] = [QTY_OnHand] 
+                                + @QtyIn,
+                                [Cost] = 
+                                ROUND(
+                                ([Cost] * [QTY_OnHand]) + @CostIn
+                                /
+                                [QTY_OnHand] + @QtyIn,"
+                                 + FrmMain.pszRoundDecimal
+                                 + @")
+										WHERE [Item_Id] = @Item_Id
+										AND
+										[Location_ID] = @Location_ID
+										";
+                        asag.Parameters["@Cost"].Value = dRoundCostIn;
+                        asag.Parameters["@QtyOnHand"].Value = dQty;
+                        asag.Parameters["@UnitCost"].Value = dStandardCost;
+                        asag.Parameters["@WIPQty"].Value = 0;
+                        dRoundCostIn = System.Math.Round((dQty * dStandardCost), FrmMain.piDecimal, FrmMain.pMRound);
+                    }
+                    break;
+            }
+
+            asag.Parameters["@Created_By"].Value = FrmMain.psEmployee_id;
+            asag.Parameters["Quantity"].Value = dQty;
+            asag.Parameters["Cost"].Value = dCost;
+            asag.Parameters["Total"].Value = dRoundCostIn;
+            asag.Parameters["@trans_date"].Value = aseq.Value.Date;
+            asag.Parameters["@Item_id"].Value = dUnitCost;
+            asag.Parameters["@Updated"].Value = FrmMain.pdTimeStamp;
+            asag.Parameters["Location_ID"].Value = loc;
+
+            try{if(asbx){asag.ExecuteNonQuery();}}catch(Exception ex){asni(ex.Message);}
+            
+        }
+
+        private void UpdateWIPQty(double dQty, double dCost, string sItemID, string sTransID) {
+            
+            arzw.Parameters["Trans_ID"].Value = sTransID;
+            arzw.Parameters["Item_ID"].Value = sItemID;
+            asbg = arzw.ExecuteReader();
+
+            double dOriginalCost = 0;
+            double dOriginalUnitCost = 0;
+            int loc = 0;
+            bool bRow = false;
+            if(this.asbg.HasRows){
+                asbg.Read();
+
+                try{
+                    dOriginalCost = double.Parse(asbg["Quantity"].ToString()); 
+                }catch{
+                    dOriginalCost = 0;
+                }
+                try{
+                    dOriginalUnitCost = double.Parse(asbg["Cost"].ToString());
+                }catch{
+                    dOriginalUnitCost = 0;
+                }
+                try{
+                    loc = int.Parse(asbg["Location_ID"].ToString());
+                }catch{}
+                bRow = true;
+
+            }
+            
+            asbg.Close();
+
+            if(bRow){
+                if(dOriginalCost == 0){
+                    asan.Parameters["Cost"].Value = 0;
+                    asan.Parameters["@WIP"].Value = dQty;
+                    asan.Parameters["@QtyOnHand"].Value = 0;
+                    asan.Parameters["@Cost"].Value = dCost;
+				}else{
+                    asan.Parameters["Cost"].Value = dOriginalCost;
+					asan.Parameters["@WIP"].Value = dQty;
+					asan.Parameters["@QtyOnHand"].Value = dOriginalUnitCost;
+					asan.Parameters["@Cost"].Value = dCost;
+				}
+
+                asan.Parameters["Trans_ID"].Value = sTransID; 
+                
+                asan.Parameters["Item_ID"].Value = sItemID;
+                
+                asan.Parameters["Location_ID"].Value = loc;
+                try{
+                    if(asbx){asan.ExecuteNonQuery();}
+                }catch(Exception ex){asni(ex.Message);}
+				
+            }else{
+                if(!asby){
+                    asak.Transaction = FrmMain.pTransaction;
+                }
+                asby = true;
+                asak.Parameters["Quantity"].Value = dQty;
+                asak.Parameters["Cost"].Value = dCost;
+                
+				asak.Parameters["Trans_ID"].Value = sTransID; 
+                
+                asak.Parameters["Item_ID"].Value = sItemID;
+				try{if(asbx){asak.ExecuteNonQuery();}}catch(Exception ex){asni(ex.Message);} 
+			}
+
+		}
+        #endregion
+    }
+
+}

@@ -1,0 +1,380 @@
+namespace LorveNia
+{
+	using System;
+	using System.Collections;
+	using System.Data;
+	using System.Windows.Forms;
+
+	public partial class FrmInventoryFG : MDIForm
+	{
+		/// <summary>
+		/// Load handler: fills lookup lists, sets default dates, reads reference data over the
+		/// shared standard connection, then builds the toolbar and restores the saved form layout.
+		/// FrmSplash.piProgress is stepped from 30 to 100 as each stage finishes.
+		/// </summary>
+		private void FrmManualFG_Load(object eventSender, System.EventArgs eventArgs)
+		{
+			xem.GetInventorySDI(xhd.Inventory);
+			FrmMain.SetGridViewFont(xmh);
+
+			xek.gridView1.Appearance.HeaderPanel.Font = FrmMain.pfFont;
+			xek.gridView1.Appearance.Row.Font = FrmMain.pfFont;
+			xek.dgcPDG.DataSource = xgl;
+
+			FrmMain.SetGridViewFont(xek.gridView1);
+			FrmMain.SetGridViewFont(xje);
+			FrmMain.SetGridViewFont(xig);
+			FrmMain.SetGridViewFont(xih);
+			FrmMain.SetGridViewFont(xlu);
+			FrmMain.SetGridViewFont(xkx);
+			FrmMain.SetGridViewFont(xkc);
+
+			if (FrmMain.pbIsParallel)
+			{
+				xjk.Visible = true;
+			}
+			else
+			{
+				xjk.Visible = false;
+			}
+
+			xem.SetComboBoxRep(CurrRD.axad(815004), xfv);
+			xft = CurrRD.axad(815004);
+			// Taken after xfv is filled, so the copy holds the same entries, and xhu is then bound
+			// to the original list.
+			xfw = (ArrayList)xfv.Clone();
+			xhu.DataSource = xfv;
+
+			string selected = "";
+			xcs.Connection = FrmMain.ConnectionStd;
+			xct.Connection = FrmMain.ConnectionStd;
+			FrmSplash.piProgress = 30;
+			xcq.Refresh();
+			selected = xem.GetLastNumber(CurrRD.axad(71288));
+			if (FrmMain.pbIsJob)
+			{
+				xem.SetComboBoxData(CurrRD.axad(30124), xgc);
+			}
+			else
+			{
+				xem.SetComboBoxData(CurrRD.axad(30115), xgc);
+			}
+
+			// Cloned after xgc is filled, so xjb is bound to its own list object with the same
+			// entries as the one bound to xhr.
+			xge = (ArrayList)xgc.Clone();
+			FrmMain.SetComboBoxData(CurrRD.axad(4617), xgi);
+			FrmMain.SetComboBoxData(CurrRD.axad(4617), xgj);
+			FrmMain.SetComboBoxData(CurrRD.axad(4617), xgn);
+			FrmMain.SetComboBoxData(CurrRD.axad(4617), xgl);
+			FrmMain.SetComboBoxData(CurrRD.axad(18272), xfx);
+			FrmMain.SetComboBoxData(CurrRD.axad(492795), xgb);
+			FrmMain.SetComboBoxData(CurrRD.axad(492795), xgd);
+			FrmMain.SetComboBoxData(CurrRD.axad(35239), xgo);
+			FrmMain.SetComboBoxData(CurrRD.axad(34906), xgp);
+
+			// Each clone gives a lookup its own list object, because xhn, xly, xlk, xiy and xki
+			// are bound below. xlk and xiy share xfz.
+			xfy = (ArrayList)xfx.Clone();
+			xfz = (ArrayList)xfx.Clone();
+			xga = (ArrayList)xfx.Clone();
+
+			xhn.DataSource = xfx;
+			xlk.DataSource = xfz;
+			xhq.DataSource = xgb;
+			xhr.DataSource = xgc;
+			xiy.DataSource = xfz;
+			xja.DataSource = xgd;
+			xjb.DataSource = xge;
+			xiw.DataSource = xgn;
+			xly.DataSource = xfy;
+			xke.DataSource = xgo;
+			xkg.DataSource = xgp;
+			xki.DataSource = xga;
+			SetupLookups();
+
+			// The same GetPeriodSE instance is processed twice, so StartDate is read before the
+			// second Process call replaces its result.
+			GetPeriodSE PeriodSE = new GetPeriodSE();
+
+			PeriodSE.Process(CurrRD.axad(4624));
+			xhx.Value = PeriodSE.StartDate;
+			PeriodSE.Process(CurrRD.axad(4630));
+			xhy.Value = PeriodSE.EndDate;
+			xhe.Value = FrmMain.pdDate;
+			xlh.Value = FrmMain.pdDate;
+			xlf.Value = FrmMain.pdDate;
+
+			FrmSplash.piProgress = 40;
+			xcq.Refresh();
+
+			// The reads below need an open connection. It is opened only if closed and closed
+			// after the inventory load.
+			if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
+			{
+				FrmMain.ConnectionStd.Open();
+			}
+
+			xcs.CommandText = CurrRD.axad(501966);
+			xed = xcs.ExecuteReader();
+			while (xed.Read())
+			{
+				// A row that throws while being read or added is skipped, and the loop goes on
+				// with the next row.
+				try
+				{
+					xgf.Add(new MiscTable(xed[0].ToString().Trim(), xed[1].ToString().Trim()));
+				}
+
+				catch
+				{
+				}
+			}
+
+			xed.Close();
+
+			// The command text depends on the current language, and both variants embed
+			// FrmMain.pszFalse.
+			if (FrmMain.psLanguage == CurrRD.axad(4583))
+			{
+				xcs.CommandText = CurrRD.axad(814992) + FrmMain.pszFalse + CurrRD.axad(29698);
+			}
+			else
+			{
+				xcs.CommandText = CurrRD.axad(814667) + FrmMain.pszFalse + CurrRD.axad(29698);
+			}
+
+			xed = xcs.ExecuteReader();
+			// i counts every row read, including ones whose add threw, so ar matches the position
+			// in xgh only while no row fails. If no code equals selected, ar stays 0 and the first
+			// entry is selected.
+			int i = 0, ar = 0;
+
+			while (xed.Read())
+			{
+				try
+				{
+					xgh.Add(new MiscTable(xed[0].ToString().Trim(), xed[1].ToString().Trim()));
+					// When several rows match, the last matching row wins.
+					if (selected == xed[0].ToString().Trim())
+					{
+						ar = i;
+					}
+				}
+
+				catch
+				{
+				}
+
+				i = i + 1;
+			}
+
+			xed.Close();
+
+			xho.DataSource = xgf;
+			xhp.DataSource = xgh;
+			xhp.SelectedIndex = ar;
+			// Cloned after the reader has filled xgf, so xiz is bound to a list object separate
+			// from the one bound to xho.
+			xgg = (ArrayList)xgf.Clone();
+
+			xiz.DataSource = xgg;
+			FrmSplash.piProgress = 70;
+			xcq.Refresh();
+			xfq = FrmMain.GetControl(CurrRD.axad(17597));
+			xfr = FrmMain.GetAccountName(xfq);
+			FrmSplash.piProgress = 80;
+			xcq.Refresh();
+			xcs.CommandText = CurrRD.axad(814642);
+			xed = xcs.ExecuteReader();
+			while (xed.Read())
+			{
+				xmf.Items.Add(xed[0]);
+			}
+
+			xed.Close();
+			// If this load fails the form still opens, and the inventory records are simply left
+			// as they were.
+			try
+			{
+				xhd.InventoryFG.Load(xcy.ExecuteReader());
+			}
+
+			catch
+			{
+			}
+
+
+			FrmMain.ConnectionStd.Close();
+
+
+			xcq.Refresh();
+			Cursor.Current = Cursors.Default;
+			// EnableIJButtons(false) below runs with xeu already true. The buttons are turned back
+			// on only when xha holds entries.
+			xeu = true;
+			EnableIJButtons(false);
+
+			xjd.DataSource = xei;
+			if (xha.Count > 0)
+			{
+				EnableIJButtons(true);
+				// The first entry is selected before OpenGID, so xgu.Text holds the value that
+				// gets opened.
+				xgu.SelectedIndex = 0;
+				OpenGID(xgu.Text);
+			}
+
+			xgt.BringToFront();
+			GetTransaction();
+			FrmSplash.piProgress = 100;
+			xcq.Refresh();
+			// The colors are stored only after loading is done, so later code can go back to these
+			// defaults.
+			xeg = BackColor;
+			xeh = checkBox1.BackColor;
+			xef = LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveEditRestoreWithPrintAttach;
+			RefreshToolbar(xef);
+			// xcq is disposed here, so it must not be refreshed again after this line.
+			xcq.Dispose();
+
+
+			xgu.Select();
+			// The handler is attached only after loading, so resize events raised while the form
+			// fills do not reach FormSize_SizeChanged. When the main form is maximized, the
+			// handler is called once by hand.
+			SizeChanged += new System.EventHandler(FormSize_SizeChanged);
+
+			xem.GetFormState(this);
+			xem.SetCustomGridSize(Text + CurrRD.axad(71282), xmg);
+
+
+			RefreshControl(false);
+			if (FrmMain.pbIsMaximized)
+			{
+				FormSize_SizeChanged(this, new System.EventArgs());
+			}
+			// xhp is turned off only when FrmMain.pbIsUpdateAC is false.
+			if (!FrmMain.pbIsUpdateAC)
+			{
+				DisableEnablePlant();
+			}
+
+
+		}
+
+		/// <summary>
+		/// Only the plant selector xhp is changed, and nothing here turns it back on.
+		/// </summary>
+		private void DisableEnablePlant()
+		{
+			xhp.Enabled = false;
+		}
+
+		/// <summary>
+		/// Several captions copy text from controls set earlier in this method, so those source
+		/// lines must stay above the lines that copy them.
+		/// </summary>
+		public void LoadLabel()
+		{
+			xgv.Text = FrmMain.GetWord(CurrRD.axad(814788));
+			xgw.Text = FrmMain.GetWord(CurrRD.axad(814846));
+			xhj.Text = FrmMain.GetWord(CurrRD.axad(31098));
+			xgx.Text = FrmMain.GetWord(CurrRD.axad(84731));
+			xhh.Text = FrmMain.GetWord(CurrRD.axad(84733));
+			xhl.Text = FrmMain.GetWord(CurrRD.axad(502717));
+			xhs.Text = FrmMain.GetWord(CurrRD.axad(32316));
+			xht.Text = FrmMain.GetWord(CurrRD.axad(32365));
+			xia.Text = FrmMain.GetWord(CurrRD.axad(4762));
+			xib.Text = FrmMain.GetWord(CurrRD.axad(4764));
+			xgs.Text = FrmMain.GetWord(CurrRD.axad(32290));
+			xhm.Text = FrmMain.GetWord(CurrRD.axad(32464));
+			xlm.Text = FrmMain.GetWord(CurrRD.axad(48676));
+			checkBox1.Text = FrmMain.GetWord(CurrRD.axad(71189));
+			xhk.Text = FrmMain.GetWord(CurrRD.axad(48888));
+			xee.SetToolTip(checkBox1, FrmMain.GetWord(CurrRD.axad(48884)));
+			xee.SetToolTip(xhk, FrmMain.GetWord(CurrRD.axad(48882)));
+			xee.SetToolTip(xhu, FrmMain.GetWord(CurrRD.axad(48864)));
+			xee.SetToolTip(xgx, FrmMain.GetWord(CurrRD.axad(502711)));
+			xjf.Caption = FrmMain.GetWord(CurrRD.axad(32410));
+			xjg.Caption = FrmMain.GetWord(CurrRD.axad(32412));
+			xji.Caption = FrmMain.GetWord(CurrRD.axad(31076));
+			xjm.Caption = FrmMain.GetWord(CurrRD.axad(106129));
+			xjo.Caption = FrmMain.GetWord(CurrRD.axad(32446));
+			xjk.Caption = FrmMain.GetWord(CurrRD.axad(31175));
+			xjp.Caption = FrmMain.GetWord(CurrRD.axad(84713));
+			xjr.Caption = FrmMain.GetWord(CurrRD.axad(31215));
+			xjt.Caption = FrmMain.GetWord(CurrRD.axad(31221));
+			xlv.Caption = FrmMain.GetWord(CurrRD.axad(47482));
+			xlx.Caption = FrmMain.GetWord(CurrRD.axad(31098));
+			xlz.Caption = FrmMain.GetWord(CurrRD.axad(47448));
+			xma.Caption = FrmMain.GetWord(CurrRD.axad(47484));
+			xmc.Caption = FrmMain.GetWord(CurrRD.axad(31221));
+			xlg.Text = xma.Caption;
+			xlo.Text = xmc.Caption;
+			xlq.Text = FrmMain.GetWord(CurrRD.axad(814832));
+			xls.Text = FrmMain.GetWord(CurrRD.axad(31098));
+			xlr.Text = FrmMain.GetWord(CurrRD.axad(814826));
+			xln.Text = FrmMain.GetWord(CurrRD.axad(814828));
+			xkt.Text = FrmMain.GetWord(CurrRD.axad(814826));
+			xkv.Text = FrmMain.GetWord(CurrRD.axad(814828));
+			xko.Text = FrmMain.GetWord(CurrRD.axad(31076));
+			xky.Caption = xlv.Caption;
+			xkz.Caption = xlx.Caption;
+			xla.Caption = xko.Text;
+			xkr.Text = xlm.Text;
+			xmi.Caption = FrmMain.GetWord(CurrRD.axad(32410));
+			xmj.Caption = FrmMain.GetWord(CurrRD.axad(31181));
+			xmk.Caption = FrmMain.GetWord(CurrRD.axad(71377));
+			xek.ColumnMISCCODE.Caption = FrmMain.GetWord(CurrRD.axad(30986));
+			xek.ColumnMISCNAME.Caption = FrmMain.GetWord(CurrRD.axad(30988));
+			xii.Caption = xgv.Text;
+			xij.Caption = xgw.Text;
+			xik.Caption = FrmMain.GetWord(CurrRD.axad(502697));
+			xil.Caption = xhj.Text;
+			xim.Caption = xgx.Text;
+			xin.Caption = xhs.Text;
+			xio.Caption = xht.Text;
+			xip.Caption = xhl.Text;
+			xiq.Caption = xjf.Caption;
+			xir.Caption = xjg.Caption;
+			xis.Caption = xji.Caption;
+			xit.Caption = xjm.Caption;
+			xiu.Caption = xjo.Caption;
+			xiv.Caption = xjp.Caption;
+			xix.Caption = xjk.Caption;
+			xjw.Caption = xjr.Caption;
+			xjx.Caption = xjt.Caption;
+			xid.Text = FrmMain.GetWord(CurrRD.axad(48676));
+			xly.Columns[0].Caption = FrmMain.GetWord(CurrRD.axad(30986));
+			xly.Columns[1].Caption = FrmMain.GetWord(CurrRD.axad(30988));
+
+			xly.AppearanceDropDown.Font = FrmMain.pfFont;
+			xke.Columns[0].Caption = FrmMain.GetWord(CurrRD.axad(30986));
+			xke.Columns[1].Caption = FrmMain.GetWord(CurrRD.axad(30988));
+			xkg.Columns[0].Caption = xke.Columns[0].Caption;
+			xkg.Columns[1].Caption = xke.Columns[1].Caption;
+			xki.Columns[0].Caption = xke.Columns[0].Caption;
+			xki.Columns[1].Caption = xke.Columns[1].Caption;
+			xke.AppearanceDropDown.Font = FrmMain.pfFont;
+			xkg.AppearanceDropDown.Font = FrmMain.pfFont;
+			xki.AppearanceDropDown.Font = FrmMain.pfFont;
+			xkd.Caption = FrmMain.GetWord(CurrRD.axad(47438));
+			xkf.Caption = FrmMain.GetWord(CurrRD.axad(47424));
+			xkh.Caption = FrmMain.GetWord(CurrRD.axad(31098));
+			xkj.Caption = FrmMain.GetWord(CurrRD.axad(31076));
+
+			// Control sizes are saved only after every caption has been set, because a font change
+			// can alter their measured size.
+			if (FrmMain.pbFontChange)
+			{
+				xem.ControlsSizeSave(this, xff, xfe);
+			}
+		}
+
+		private void OnActionEvent(object sender, System.EventArgs e)
+		{
+			HandleAction(sender, e);
+		}
+	}
+}

@@ -1,0 +1,517 @@
+#pragma warning disable 108
+
+namespace LorveNia
+{
+    using System;
+    using System.Windows.Forms;
+    using System.Data.SqlClient;
+    using System.Data.Odbc;
+    using System.Data.OleDb;
+    using System.Data.SqlTypes;
+    using DevExpress.XtraPrinting;
+    using DevExpress.XtraGrid;
+    using DevExpress.XtraGrid.Columns;
+    using DevExpress.XtraGrid.Views.Base;
+    using DevExpress.XtraGrid.Views.Grid;
+    using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+    using DevExpress.XtraEditors;
+    using DevExpress.XtraEditors.ViewInfo;
+    using DevExpress.XtraEditors.Controls;
+    using DevExpress.XtraPivotGrid;
+    using DevExpress.XtraPivotGrid.Customization;
+    using DevExpress.XtraPivotGrid.Data;
+    using DevExpress.XtraTreeList;
+    using DevExpress.XtraTreeList.Nodes;
+    using DevExpress.Utils;
+    using DevExpress.Utils.Drawing;
+    using SpreadsheetGear;
+    using GoogleTranslateAPI;
+    using Microsoft.Win32;
+
+    public partial class FrmInventoryFG : MDIForm
+    {
+        private OdbcCommand xcu;
+        private OdbcCommand xcv;
+        private OdbcCommand xcw;
+        private OdbcCommand xcx;
+        private OdbcCommand xcy;
+        private OdbcCommand xcz;
+        private OdbcCommand xda;
+        private OdbcCommand xdb;
+        private OdbcCommand xdc;
+        private OdbcCommand xdd;
+        private OdbcCommand xde;
+        private OdbcCommand xdf;
+        private OdbcCommand xdg;
+        private OdbcCommand xdh;
+        private OdbcCommand xdi;
+        private OdbcCommand xdj;
+        private OdbcCommand xdk;
+        private OdbcCommand xdl;
+        private OdbcCommand xdm;
+        private OdbcCommand xdn;
+        private OdbcCommand xdo;
+        private OdbcCommand xdp;
+        private OdbcCommand xdq;
+        private OdbcCommand xdr;
+        private OdbcCommand xds;
+        private OdbcCommand xdt;
+        private OdbcCommand xdu;
+        private OdbcCommand xdv;
+        private OdbcCommand xdw;
+        private OdbcCommand xdx;
+        private OdbcCommand xdy;
+        private OdbcCommand xdz;
+        private OdbcCommand xea;
+        private OdbcCommand xeb;
+        private OdbcCommand xec;
+        private GeneralPurpose xem;
+        /// <summary>
+        /// Binds every command to the shared connection and sets its SQL and parameters. The
+        /// command fields must already exist when this runs, and it must run before any of them is
+        /// executed. Each command gets its parameters once, so calling this twice would leave
+        /// duplicate parameters.
+        /// </summary>
+        private void xmx()
+        {
+            // All commands share FrmMain.ConnectionStd, so they run in the same session as the
+            // rest of the application.
+            xcu.Connection = FrmMain.ConnectionStd;
+            xcv.Connection = FrmMain.ConnectionStd;
+            xcw.Connection = FrmMain.ConnectionStd;
+            xcx.Connection = FrmMain.ConnectionStd;
+            xcy.Connection = FrmMain.ConnectionStd;
+            xcz.Connection = FrmMain.ConnectionStd;
+            xda.Connection = FrmMain.ConnectionStd;
+            xdb.Connection = FrmMain.ConnectionStd;
+            xdc.Connection = FrmMain.ConnectionStd;
+            xdd.Connection = FrmMain.ConnectionStd;
+            xde.Connection = FrmMain.ConnectionStd;
+            xdf.Connection = FrmMain.ConnectionStd;
+            xdg.Connection = FrmMain.ConnectionStd;
+            xdh.Connection = FrmMain.ConnectionStd;
+            xdi.Connection = FrmMain.ConnectionStd;
+            xdj.Connection = FrmMain.ConnectionStd;
+            xdk.Connection = FrmMain.ConnectionStd;
+            xdl.Connection = FrmMain.ConnectionStd;
+            xdm.Connection = FrmMain.ConnectionStd;
+            xdn.Connection = FrmMain.ConnectionStd;
+            xdo.Connection = FrmMain.ConnectionStd;
+            xdp.Connection = FrmMain.ConnectionStd;
+            xdq.Connection = FrmMain.ConnectionStd;
+            xds.Connection = FrmMain.ConnectionStd;
+            xdt.Connection = FrmMain.ConnectionStd;
+            xdr.Connection = FrmMain.ConnectionStd;
+            xdu.Connection = FrmMain.ConnectionStd;
+            xdv.Connection = FrmMain.ConnectionStd;
+            xdw.Connection = FrmMain.ConnectionStd;
+            xdx.Connection = FrmMain.ConnectionStd;
+            xdy.Connection = FrmMain.ConnectionStd;
+            xdz.Connection = FrmMain.ConnectionStd;
+            xea.Connection = FrmMain.ConnectionStd;
+            xec.Connection = FrmMain.ConnectionStd;
+            xeb.Connection = FrmMain.ConnectionStd;
+
+            xem.SetInsertCommand("TABLE5", xdm);
+            // ODBC binds "?" placeholders by position, not by name. The order of the
+            // Parameters.Add calls decides which value fills which placeholder, and the names are
+            // only labels.
+            xcz.CommandText = "SELECT DOCNO, DOCDATE FROM ICTRNFG WHERE (DOCNO = ?) AND (TYPE = 'I') AND (ISNULL(FROMTOCODE,'') = ISNULL(FROMTOCODE,'')) " +
+                              "AND (ISNULL(REFCODE,'') = ISNULL(REFCODE,'')) AND (ISNULL(REFNO,'') = ISNULL(REFNO,'')) AND (ISNULL(DISCOUNT,'') = ISNULL(DISCOUNT,'')) " +
+                              "AND (ISNULL(DISCOUNTAMT,0.0) = ISNULL(DISCOUNTAMT,0.0)) AND (ISNULL(POSTED,0.0) = ISNULL(POSTED,0.0))";
+            xcz.Parameters.Add("DOCNO", OdbcType.NVarChar, 15);
+            xcz.Parameters.Add("DOCDATE", OdbcType.DateTime);
+
+            xcx.CommandText = "SELECT DOCNO, DOCDATE, TYPE, FROMTOCODE, POSTED FROM ICTRNFG WHERE DOCNO = ?";
+            xcx.Parameters.Add("DOCNO", OdbcType.NVarChar, 15);
+
+            // Users who have a department number and are not supervisors see only their own
+            // department's codes. Supervisors, and users without a department number, see every
+            // row matching the ACTIVE filter.
+            if (FrmMain.pbDepartmentNo && FrmMain.pbIsSupervisor == false)
+            {
+                // The department number is put into the SQL as a literal, so each single quote is
+                // doubled to keep it inside the string. A null department number becomes an empty
+                // string, which then matches only rows whose DEPARTMENTNO is empty.
+                xcy.CommandText = "SELECT ICDEPARTMENT.CODE FROM ICDEPARTMENT WHERE ICDEPARTMENT.ACTIVE = " + FrmMain.pszFalse + " AND DEPARTMENTNO = '" + (FrmMain.pszDepartmentNo ?? string.Empty).Replace("'", "''") + "'";    
+            }
+            else
+            {
+                xcy.CommandText = "SELECT ICDEPARTMENT.CODE FROM ICDEPARTMENT WHERE ICDEPARTMENT.ACTIVE = " + FrmMain.pszFalse + " ";    
+            }
+
+            xda.CommandText = "SELECT CODE FROM FAM WHERE (CODE = ?)";
+            xda.Parameters.Add("CODE", OdbcType.NVarChar, 40);
+
+            // CREATEDATE and MODIFYDATE come from the database server's GETDATE(), not the client
+            // clock. EDITVERSION starts at the literal 1 and TYPE is fixed to 'I', so neither of
+            // them uses a parameter.
+            xcu.CommandText = "INSERT INTO ICTRNFG (CREATEBY, CREATEDATE, LOGNUM, " +
+                  "BARCODE, DISCOUNT, DISCOUNTAMT, DOCNO, POSTED, WAREHOUSE, DOCDATE, EDITVERSION, SHIPDATE, MODIFYBY, MODIFYDATE, NETAMT, " +
+                  "COMPUTERNAME, REFNO, REFCODE, FROMTOCODE, QTY, SERIALNO, TYPE, UNITCOST) VALUES (?, GETDATE(), ?, ?, ?, ?, ?, " +
+                  "?, ?, ?, 1, ?, ?, GETDATE(), ?, ?, ?, ?, ?, ?, ?, 'I', ?)";
+
+            xcu.Parameters.Add("CREATEBY", OdbcType.NVarChar, 10);
+            xcu.Parameters.Add("LOGNUM", OdbcType.Double);
+            xcu.Parameters.Add("BARCODE", OdbcType.NVarChar, 200);
+            xcu.Parameters.Add("DISCOUNT", OdbcType.NVarChar, 40);
+            xcu.Parameters.Add("DISCOUNTAMT", OdbcType.Bit);
+            xcu.Parameters.Add("DOCNO", OdbcType.NVarChar, 15);
+            xcu.Parameters.Add("POSTED", OdbcType.NVarChar, 30);
+            xcu.Parameters.Add("WAREHOUSE", OdbcType.DateTime, 0);
+            xcu.Parameters.Add("DOCDATE", OdbcType.NVarChar, 15);
+            xcu.Parameters.Add("EDITVERSION", OdbcType.Bit);
+            xcu.Parameters.Add("SHIPDATE", OdbcType.Double);
+            xcu.Parameters.Add("MODIFYBY", OdbcType.Double);
+            xcu.Parameters.Add("MODIFYDATE", OdbcType.Bit);
+            xcu.Parameters.Add("NETAMT", OdbcType.NVarChar, 15);
+            xcu.Parameters.Add("COMPUTERNAME", OdbcType.NVarChar, 2);
+            xcu.Parameters.Add("COMPUTERDATE", OdbcType.Double);
+            xcu.Parameters.Add("REFNO", OdbcType.NVarChar, 15);
+            xcu.Parameters.Add("REFCODE", OdbcType.NVarChar, 15);
+            xcu.Parameters.Add("QTY", OdbcType.DateTime, 0);
+            xcu.Parameters.Add("SERIALNO", OdbcType.DateTime);
+
+            // This differs from the insert above mainly by also writing LINE, for rows whose line
+            // number is chosen by the caller.
+            xcw.CommandText = "INSERT INTO ICTRNFG (CREATEDATE, LOGNUM, BARCODE, COSTDIFF, DISCOUNT, " +
+                "DISCOUNTAMT, DOCNO, WAREHOUSE, DOCDATE, EDITVERSION, SHIPDATE, NETAMT, COMPUTERNAME, REFNO, REFCODE, CREATEBY, NETUNITCOST, " +
+                "COMPUTERDATE, FROMTOCODE, QTY, SERIALNO, TYPE, UNITCOST, LINE) VALUES (" +
+                "GETDATE(), ?, ?, ?, ?, ?, ?, " +
+                "?, ?, 1, ?, ?, ?, ?, ?, ?, ?, ?, " +
+                "?, ?, ?, ?, 'I', ?, ?)";
+
+            xcw.Parameters.Add("CREATEBY", OdbcType.NVarChar, 10);
+            xcw.Parameters.Add("LOGNUM", OdbcType.Double);
+            xcw.Parameters.Add("BARCODE", OdbcType.NVarChar, 200);
+            xcw.Parameters.Add("DISCOUNT", OdbcType.NVarChar, 40);
+            xcw.Parameters.Add("DISCOUNTAMT", OdbcType.Bit);
+            xcw.Parameters.Add("DOCNO", OdbcType.NVarChar, 15);
+            xcw.Parameters.Add("POSTED", OdbcType.NVarChar, 30);
+            xcw.Parameters.Add("WAREHOUSE", OdbcType.DateTime, 0);
+            xcw.Parameters.Add("DOCDATE", OdbcType.NVarChar, 15);
+            xcw.Parameters.Add("EDITVERSION", OdbcType.Bit);
+            xcw.Parameters.Add("SHIPDATE", OdbcType.Double);
+            xcw.Parameters.Add("MODIFYBY", OdbcType.Double);
+            xcw.Parameters.Add("MODIFYDATE", OdbcType.Bit);
+            xcw.Parameters.Add("NETAMT", OdbcType.NVarChar, 15);
+            xcw.Parameters.Add("COMPUTERNAME", OdbcType.NVarChar, 2);
+            xcw.Parameters.Add("NETUNITCOST", OdbcType.Double);
+            xcw.Parameters.Add("REFNO", OdbcType.NVarChar, 15);
+            xcw.Parameters.Add("REFCODE", OdbcType.NVarChar, 15);
+            xcw.Parameters.Add("QTY", OdbcType.DateTime, 0);
+            xcw.Parameters.Add("SERIALNO", OdbcType.DateTime);
+            xcw.Parameters.Add("LINE", OdbcType.Int);
+
+            // Records a line number in the scratch table ICTRNTMP so it can be matched or deleted
+            // later by LINE.
+            xcv.CommandText = "INSERT INTO ICTRNTMP (LINE) VALUES (?)";
+            xcv.Parameters.Add("LINE", OdbcType.Int);
+
+            xdb.CommandText = "INSERT INTO ICTRNFG (CREATEBY, CREATEDATE, DISCOUNT, " +
+                   "DISCOUNTAMT, DOCNO, LOCATION, POSTED, WAREHOUSE, DOCDATE, EDITVERSION, SHIPDATE, EDITSEQ, EDITWARNING, EDITDOCNO, NETAMT, " +
+                   "REFNO, REFCODE, REFLINE, COMPUTERNAME, COMPUTERDATE, TYPE, UNITCOST, RETAILPRICE) VALUES (?, GETDATE(), ?, " +
+                   "?, ?, ?, ?, ?, ?, 1, ?, ?, 0, ?, ?, " +
+                   "?, ?, ?, ?, ?, 'I', ?, ?)";
+
+            xdb.Parameters.Add("CREATEBY", OdbcType.NVarChar, 10);
+            xdb.Parameters.Add("DISCOUNT", OdbcType.NVarChar, 15);
+            xdb.Parameters.Add("DISCOUNTAMT", OdbcType.Bit);
+            xdb.Parameters.Add("REFNO", OdbcType.NVarChar, 15);
+            xdb.Parameters.Add("REFLINE", OdbcType.NVarChar, 15);
+            xdb.Parameters.Add("LOCATION", OdbcType.NVarChar, 15);
+            xdb.Parameters.Add("COMPUTERDATE", OdbcType.NVarChar, 200);
+            xdb.Parameters.Add("SERIALNO", OdbcType.DateTime, 0);
+            xdb.Parameters.Add("COMPUTERNAME", OdbcType.NVarChar, 15);
+            xdb.Parameters.Add("QTY", OdbcType.Double);
+            xdb.Parameters.Add("EDITDOCNO", OdbcType.Bit);
+            xdb.Parameters.Add("EDITSEQ", OdbcType.Bit);
+            xdb.Parameters.Add("MODIFYBY", OdbcType.NVarChar, 15);
+            xdb.Parameters.Add("MODIFYDATE", OdbcType.NVarChar, 15);
+            xdb.Parameters.Add("DOCNO", OdbcType.NVarChar, 15);
+            xdb.Parameters.Add("DOCDATE", OdbcType.DateTime);
+
+            xdc.CommandText = "INSERT INTO ICTRNFG (CREATEBY, CREATEDATE, DISCOUNT, " +
+                  "DISCOUNTAMT, DOCNO, LOCATION, POSTED, WAREHOUSE, DOCDATE, EDITVERSION, SHIPDATE, EDITSEQ, EDITWARNING, EDITDOCNO, NETAMT, " +
+                  "REFNO, REFCODE, REFLINE, COMPUTERNAME, COMPUTERDATE, TYPE, UNITCOST, RETAILPRICE, LINE) VALUES (?, GETDATE(), ?, " +
+                  "?, ?, ?, ?, ?, ?, 1, ?, ?, 0, ?, ?, " +
+                  "?, ?, ?, ?, ?, 'I', ?, ?, ?)";
+
+            xdc.Parameters.Add("CREATEBY", OdbcType.NVarChar, 10);
+            xdc.Parameters.Add("DISCOUNT", OdbcType.NVarChar, 15);
+            xdc.Parameters.Add("DISCOUNTAMT", OdbcType.Bit);
+            xdc.Parameters.Add("REFNO", OdbcType.NVarChar, 15);
+            xdc.Parameters.Add("REFLINE", OdbcType.NVarChar, 15);
+            xdc.Parameters.Add("LOCATION", OdbcType.NVarChar, 15);
+            xdc.Parameters.Add("COMPUTERDATE", OdbcType.NVarChar, 200);
+            xdc.Parameters.Add("SERIALNO", OdbcType.DateTime, 0);
+            xdc.Parameters.Add("COMPUTERNAME", OdbcType.NVarChar, 15);
+            xdc.Parameters.Add("QTY", OdbcType.Double);
+            xdc.Parameters.Add("EDITDOCNO", OdbcType.Bit);
+            xdc.Parameters.Add("EDITSEQ", OdbcType.Bit);
+            xdc.Parameters.Add("MODIFYBY", OdbcType.NVarChar, 15);
+            xdc.Parameters.Add("DOCDATE", OdbcType.DateTime);
+            xdc.Parameters.Add("LINE", OdbcType.Int);
+
+            // Lists the line numbers of the type 'I' rows of one document, using the same filter
+            // on EDITDOCNO and TYPE as the copy into ICTRNTMP below.
+            xdq.CommandText = "SELECT LINE FROM ICTRNFG WHERE DOCNO = ? AND EDITDOCNO = " + FrmMain.pszFalse + 
+                              " AND TYPE = 'I'";
+            xdq.Parameters.Add("DOCNO", OdbcType.NVarChar, 30);
+            xdq.Parameters.Add("LINE", OdbcType.Int);
+
+            xdd.CommandText = "SELECT CODE FROM FAM WHERE ACTIVE = " + FrmMain.pszFalse + " AND ?";
+            xdd.Parameters.Add("CODE", OdbcType.NVarChar, 15);
+
+            // These inserts write TYPE 'M' rows. The variants with a trailing LINE column are for
+            // callers that supply the line number themselves.
+            xde.CommandText = "INSERT INTO ICTRNFG (CREATEBY, CREATEDATE, DISCOUNT, " +
+                              "LOCALRETAILPRICE, LOCALUNITCOST, QTY, WAREHOUSE, DOCDATE, FTOLOCATION, LINENOTE, LOCATION, EDITVERSION, SHIPDATE, POSTED, TOLOCATION, POSTEDDATE, FTOWAREHOUSE, COMPUTERNAME, COMPUTERDATE, TYPE, CANCELLED, UNITCOST, RETAILPRICE) " +
+                              "VALUES (?, GETDATE(), ?, ?, ?, ?, ?, ?, ?, ?, ?, 1, ?, ?, ?, ?, ?, ?, ?, 'M', ?, ?, ?)";
+
+            xde.Parameters.Add("CREATEBY", OdbcType.NVarChar, 10);
+            xde.Parameters.Add("QTY", OdbcType.Double);
+            xde.Parameters.Add("DISCOUNT", OdbcType.NVarChar, 40);
+            xde.Parameters.Add("LOCATION", OdbcType.NVarChar, 15);
+            xde.Parameters.Add("WAREHOUSE", OdbcType.DateTime, 0);
+            xde.Parameters.Add("FROMTOCODE", OdbcType.NVarChar, 15);
+            xde.Parameters.Add("POSTED", OdbcType.NVarChar, 25);
+            xde.Parameters.Add("CANCELLED", OdbcType.Bit);
+            xde.Parameters.Add("TOLOCATION", OdbcType.NVarChar, 30);
+            xde.Parameters.Add("FTOLOCATION", OdbcType.DateTime, 0);
+            xde.Parameters.Add("COMPUTERDATE", OdbcType.DateTime, 0);
+            xde.Parameters.Add("DOCDATE", OdbcType.DateTime);
+
+            xdg.CommandText = "INSERT INTO ICTRNFG (CREATEBY, CREATEDATE, DISCOUNT, " +
+                "LOCALRETAILPRICE, LOCALUNITCOST, QTY, WAREHOUSE, DOCDATE, FTOLOCATION, LINENOTE, LOCATION, EDITVERSION, SHIPDATE, POSTED, TOLOCATION, POSTEDDATE, FTOWAREHOUSE, COMPUTERNAME, COMPUTERDATE, TYPE, CANCELLED, UNITCOST, RETAILPRICE, LINE) " +
+                "VALUES (?, GETDATE(), ?, ?, ?, ?, ?, ?, ?, ?, ?, 1, ?, ?, ?, ?, ?, ?, ?, 'M', ?, ?, ?, ?)";
+
+            xdg.Parameters.Add("CREATEBY", OdbcType.NVarChar, 10);
+            xdg.Parameters.Add("QTY", OdbcType.Double);
+            xdg.Parameters.Add("DISCOUNT", OdbcType.NVarChar, 40);
+            xdg.Parameters.Add("LOCATION", OdbcType.NVarChar, 15);
+            xdg.Parameters.Add("WAREHOUSE", OdbcType.DateTime, 0);
+            xdg.Parameters.Add("FROMTOCODE", OdbcType.NVarChar, 15);
+            xdg.Parameters.Add("POSTED", OdbcType.NVarChar, 25);
+            xdg.Parameters.Add("CANCELLED", OdbcType.Bit);
+            xdg.Parameters.Add("TOLOCATION", OdbcType.NVarChar, 30);
+            xdg.Parameters.Add("FTOLOCATION", OdbcType.DateTime, 0);
+            xdg.Parameters.Add("COMPUTERDATE", OdbcType.DateTime, 0);
+            xdg.Parameters.Add("DOCDATE", OdbcType.DateTime);
+            xdg.Parameters.Add("LINE", OdbcType.Int);
+
+            xdf.CommandText = "INSERT INTO ICTRNTMP (LINE) VALUES (?)";
+            xdf.Parameters.Add("LINE", OdbcType.Int);
+
+            // Copies the document's line numbers into ICTRNTMP with a server-side INSERT ...
+            // SELECT, so the rows never pass through the client.
+            xdy.CommandText = "INSERT INTO ICTRNTMP (DOCNO, LINE) SELECT DOCNO, LINE FROM ICTRNFG WHERE DOCNO = ? " +
+                              "AND EDITDOCNO = " + FrmMain.pszFalse + " AND TYPE = 'I'";
+
+            xdy.Parameters.Add("DOCNO", OdbcType.NVarChar, 30);
+            xdy.Parameters.Add("LINE", OdbcType.Int);
+
+            xdz.CommandText = "SELECT CODE FROM FAM WHERE ACTIVE = " + FrmMain.pszFalse + " AND ?";
+            xdz.Parameters.Add("CODE", OdbcType.NVarChar, 15);
+
+            // This variant also carries DEBITAMT and CREDITAMT for 'M' rows.
+            xea.CommandText = "INSERT INTO ICTRNFG (CREATEBY, CREATEDATE, DISCOUNT, " +
+                "LOCALRETAILPRICE, LOCALUNITCOST, QTY, WAREHOUSE, DOCDATE, FTOLOCATION, LINENOTE, LOCATION, EDITVERSION, SHIPDATE, POSTED, TOLOCATION, POSTEDDATE, FTOWAREHOUSE, COMPUTERNAME, COMPUTERDATE, TYPE, UNITCOST, RETAILPRICE, DEBITAMT, CREDITAMT) " +
+                "VALUES (?, GETDATE(), ?, ?, ?, ?, ?, ?, ?, ?, ?, 1, ?, ?, ?, ?, ?, ?, ?, 'M', ?, ?, ?, ?)";
+
+            xea.Parameters.Add("CREATEBY", OdbcType.NVarChar, 10);
+            xea.Parameters.Add("QTY", OdbcType.Double);
+            xea.Parameters.Add("DISCOUNT", OdbcType.NVarChar, 40);
+            xea.Parameters.Add("LOCATION", OdbcType.NVarChar, 15);
+            xea.Parameters.Add("WAREHOUSE", OdbcType.DateTime, 0);
+            xea.Parameters.Add("FROMTOCODE", OdbcType.NVarChar, 15);
+            xea.Parameters.Add("POSTED", OdbcType.NVarChar, 25);
+            xea.Parameters.Add("CANCELLED", OdbcType.Bit);
+            xea.Parameters.Add("TOLOCATION", OdbcType.NVarChar, 30);
+            xea.Parameters.Add("CREDITAMT", OdbcType.Double);
+            xea.Parameters.Add("DEBITAMT", OdbcType.Double);
+            xea.Parameters.Add("DOCDATE", OdbcType.DateTime);
+
+            xec.CommandText = "INSERT INTO ICTRNFG (CREATEBY, CREATEDATE, DISCOUNT, " +
+                "LOCALRETAILPRICE, LOCALUNITCOST, QTY, WAREHOUSE, DOCDATE, FTOLOCATION, LINENOTE, LOCATION, EDITVERSION, SHIPDATE, POSTED, TOLOCATION, POSTEDDATE, FTOWAREHOUSE, COMPUTERNAME, COMPUTERDATE, TYPE, UNITCOST, RETAILPRICE, DEBITAMT, CREDITAMT, LINE) " +
+                "VALUES (?, GETDATE(), ?, ?, ?, ?, ?, ?, ?, ?, ?, 1, ?, ?, ?, ?, ?, ?, ?, 'M', ?, ?, ?, ?, ?)";
+
+            xec.Parameters.Add("CREATEBY", OdbcType.NVarChar, 10);
+            xec.Parameters.Add("QTY", OdbcType.Double);
+            xec.Parameters.Add("DISCOUNT", OdbcType.NVarChar, 40);
+            xec.Parameters.Add("LOCATION", OdbcType.NVarChar, 15);
+            xec.Parameters.Add("WAREHOUSE", OdbcType.DateTime, 0);
+            xec.Parameters.Add("FROMTOCODE", OdbcType.NVarChar, 15);
+            xec.Parameters.Add("POSTED", OdbcType.NVarChar, 25);
+            xec.Parameters.Add("CANCELLED", OdbcType.Bit);
+            xec.Parameters.Add("TOLOCATION", OdbcType.NVarChar, 30);
+            xec.Parameters.Add("CREDITAMT", OdbcType.Double);
+            xec.Parameters.Add("DEBITAMT", OdbcType.Double);
+            xec.Parameters.Add("DOCDATE", OdbcType.DateTime);
+            xec.Parameters.Add("LINE", OdbcType.Int);
+
+            xeb.CommandText = "INSERT INTO ICTRNTMP (LINE) VALUES (?)";
+            xeb.Parameters.Add("LINE", OdbcType.Int);
+
+            xdh.CommandText = "SELECT CODE FROM POSTER WHERE ?";
+            xdh.Parameters.Add("CODE", OdbcType.NVarChar, 40);
+
+            xdi.Parameters.Add("CREATEBY", OdbcType.NVarChar, 10);
+            xdi.Parameters.Add("CSCALEFACTOR", OdbcType.Double);
+            xdi.Parameters.Add("ESCALEFACTOR", OdbcType.Double);
+            xdi.Parameters.Add("GSCALEFACTOR", OdbcType.Double);
+            xdi.Parameters.Add("MSCALEFACTOR", OdbcType.Double);
+            xdi.Parameters.Add("CREDITAMT", OdbcType.Double);
+            xdi.Parameters.Add("DEBITAMT", OdbcType.Double);
+            xdi.Parameters.Add("ALLCREDITAMT", OdbcType.Double);
+            xdi.Parameters.Add("MODIFYBY", OdbcType.DateTime, 0);
+            xdi.Parameters.Add("QTY", OdbcType.Double);
+            xdi.Parameters.Add("MODIFYDATE", OdbcType.DateTime);
+            xdi.Parameters.Add("EDITVERSION", OdbcType.Int);
+
+            // Looks up whether a bill-of-material pair already exists before one of the ICBOM
+            // inserts below adds it.
+            xdj.CommandText = "SELECT CODE FROM ICBOM WHERE CODE = ? AND BOMCODE = ?";
+            xdj.Parameters.Add("CODE", OdbcType.NVarChar, 40);
+            xdj.Parameters.Add("BOMCODE", OdbcType.NVarChar, 15);
+
+            xdk.CommandText = "INSERT INTO ICBOM (CODE, BOMCODE, QTY, UNITCOST) VALUES (?, ?, ?, ?)";
+            xdk.Parameters.Add("CODE", OdbcType.NVarChar, 40);
+            xdk.Parameters.Add("BOMCODE", OdbcType.NVarChar, 15);
+            xdk.Parameters.Add("QTY", OdbcType.Double);
+            xdk.Parameters.Add("UNITCOST", OdbcType.Double);
+
+            xdl.CommandText = "INSERT INTO ICBOM (CODE, BOMCODE, UNITCOST, LOCALUNITCOST, RECEIVEDQTY, RETAILPRICE, EDITVERSION) VALUES (?, ?, ?, ?, ?, ?, ?)";
+            xdl.Parameters.Add("CODE", OdbcType.NVarChar, 40);
+            xdl.Parameters.Add("BOMCODE", OdbcType.NVarChar, 15);
+            xdl.Parameters.Add("UNITCOST", OdbcType.Double);
+            xdl.Parameters.Add("LOCALUNITCOST", OdbcType.Double);
+            xdl.Parameters.Add("RECEIVEDQTY", OdbcType.Double);
+            xdl.Parameters.Add("RETAILPRICE", OdbcType.Double);
+            xdl.Parameters.Add("EDITVERSION", OdbcType.Int);
+
+            // LINE is computed as CASE WHEN ? < 1 THEN 1 ELSE ? END, which uses two placeholders.
+            // A value of 0 or less is stored as 1, so 5 gives 5 and 0 gives 1. DEBITMC and
+            // CREDITMC are cast to NUMERIC(18,6), which rounds to six decimals, so 1.23456789 is
+            // stored as 1.234568. EDITSEQ is fixed at 0, POSTED at 'Y' and TYPE at 'R'.
+            xdn.CommandText = "INSERT INTO ICTRNFG (CREATEBY, CREATEDATE, DISCOUNT, " +
+                "LOCALRETAILPRICE, LOCALUNITCOST, LOCATION, QTY, WAREHOUSE, DOCDATE, REFDATE, LINENOTE, LOCATION, EDITVERSION, SHIPDATE, POSTEDDATE, COMPUTERNAME, COMPUTERDATE, EDITSEQ, POSTED, EDITITEM, CANCELLED, TYPE, FTOLOCATION, FTOWAREHOUSE, UNITCOST, RETAILPRICE, REFNO, REFCODE, DEBITAMT, CREDITAMT, EDITWARNING, LINE, DEBITMC, CREDITMC, REFLINE) " +
+                "VALUES (?, GETDATE(), ?, ?, ?, ?, ?, ?, ?, ?, ?, 1, ?, ?, ?, ?, 0, 'Y', 0, ?, 'R', ?, ?, ?, ?, ?, ?, ?, 1, CASE WHEN ? < 1 THEN 1 ELSE ? END, CAST(? AS NUMERIC(18,6)), CAST(? AS NUMERIC(18,6)), 0)";
+
+            xdn.Parameters.Add("CREATEBY", OdbcType.NVarChar, 10);
+            xdn.Parameters.Add("QTY", OdbcType.Double);
+            xdn.Parameters.Add("LOCALUNITCOST", OdbcType.Double);
+            xdn.Parameters.Add("BARCODE", OdbcType.NVarChar, 200);
+            xdn.Parameters.Add("PROJECTNO", OdbcType.NVarChar, 15);
+            xdn.Parameters.Add("DISCOUNT", OdbcType.NVarChar, 40);
+            xdn.Parameters.Add("EDITITEM", OdbcType.Bit);
+            xdn.Parameters.Add("LOCATION", OdbcType.NVarChar, 15);
+            xdn.Parameters.Add("WAREHOUSE", OdbcType.DateTime, 0);
+            xdn.Parameters.Add("FROMTOCODE", OdbcType.NVarChar, 15);
+            xdn.Parameters.Add("CANCELLED", OdbcType.Bit);
+            xdn.Parameters.Add("TOLOCATION", OdbcType.Double);
+            xdn.Parameters.Add("LOCALRETAILPRICE", OdbcType.Double);
+            xdn.Parameters.Add("UNITCOST", OdbcType.Double);
+            xdn.Parameters.Add("EDITSEQ", OdbcType.NVarChar, 1);
+            xdn.Parameters.Add("USERFLD1", OdbcType.NVarChar, 20);
+            xdn.Parameters.Add("REFCODE", OdbcType.NVarChar, 15);
+            xdn.Parameters.Add("EDITWARNING", OdbcType.Bit);
+            xdn.Parameters.Add("RETAILPRICE", OdbcType.Double);
+            xdn.Parameters.Add("REFNO", OdbcType.NVarChar, 15);
+            xdn.Parameters.Add("COMPUTERNAME", OdbcType.NVarChar, 2);
+            xdn.Parameters.Add("DEBITAMT", OdbcType.Double);
+            xdn.Parameters.Add("REFLINE", OdbcType.NVarChar, 15);
+            xdn.Parameters.Add("REFDATE", OdbcType.DateTime, 0);
+            xdn.Parameters.Add("DOCDATE", OdbcType.DateTime);
+
+            // The department rule here is the same as the one for ICDEPARTMENT above, with the
+            // literal quoted the same way.
+            if (FrmMain.pbDepartmentNo && FrmMain.pbIsSupervisor == false)
+            {
+                xdo.CommandText = "SELECT ICDPTGROUP.CODE FROM ICDPTGROUP WHERE ACTIVE = " + FrmMain.pszFalse + " AND DEPARTMENTNO = '" + (FrmMain.pszDepartmentNo ?? string.Empty).Replace("'", "''") + "'";
+                xdp.CommandText = "SELECT ICSUBGROUP.CODE FROM ICSUBGROUP WHERE ACTIVE = " + FrmMain.pszFalse + " AND DEPARTMENTNO = '" + (FrmMain.pszDepartmentNo ?? string.Empty).Replace("'", "''") + "'";
+            }
+            else
+            {
+                xdo.CommandText = "SELECT ICDPTGROUP.CODE FROM ICDPTGROUP WHERE ACTIVE = " + FrmMain.pszFalse + " ";
+                xdp.CommandText = "SELECT ICSUBGROUP.CODE FROM ICSUBGROUP WHERE ACTIVE = " + FrmMain.pszFalse + " ";
+            }
+
+            xdo.Parameters.Add("DEPTDATE", OdbcType.DateTime, 0);
+            xdo.Parameters.Add("DEPTTIME", OdbcType.DateTime, 0);
+
+            xdp.Parameters.Add("DEPTDATE", OdbcType.DateTime, 0);
+            xdp.Parameters.Add("DEPTTIME", OdbcType.DateTime, 0);
+
+            // Matches a location code only if it passes the ACTIVE filter. An inactive or unknown
+            // code returns no row.
+            xdu.CommandText = "SELECT CODE FROM ICLOCATION WHERE ACTIVE = " + FrmMain.pszFalse + " AND CODE = ?";
+            xdu.Parameters.Add("CODE", OdbcType.NVarChar, 15);
+
+            // Finds a row by its full identity. Every listed column must be equal, so a null in
+            // any compared column never matches.
+            xds.CommandText = "SELECT DOCNO, DOCDATE, CODE, WAREHOUSE, LOCATION, POSTED, POSTEDDATE, QTY, CANCELLED FROM ICTRNFG " +
+                              "WHERE DOCNO = ? AND DOCDATE = ? AND CODE = ? AND WAREHOUSE = ? AND LOCATION = ? " +
+                              "AND POSTEDDATE = ? AND CANCELLED = ?";
+
+            xds.Parameters.Add("DOCNO", OdbcType.NVarChar, 10);
+            xds.Parameters.Add("CODE", OdbcType.NVarChar, 40);
+            xds.Parameters.Add("WAREHOUSE", OdbcType.NVarChar, 15);
+            xds.Parameters.Add("LOCATION", OdbcType.NVarChar, 15);
+            xds.Parameters.Add("POSTED", OdbcType.NVarChar, 15);
+            xds.Parameters.Add("POSTEDDATE", OdbcType.NVarChar, 15);
+            xds.Parameters.Add("CANCELLED", OdbcType.Bit);
+            xds.Parameters.Add("QTY", OdbcType.Double);
+            xds.Parameters.Add("DOCDATE", OdbcType.DateTime);
+
+            // The WHERE clause repeats the current values and adds LINE, so this updates only a
+            // row that is still exactly as it was read. If another change came first, zero rows
+            // are affected.
+            xdt.CommandText = "UPDATE ICTRNFG SET DOCNO = ?, DOCDATE = ?, CODE = ?, WAREHOUSE = ?, LOCATION = ?, POSTEDDATE = ?, QTY = ?, CANCELLED = ? " +
+                              "WHERE DOCNO = ? AND DOCDATE = ? AND CODE = ? AND WAREHOUSE = ? AND LOCATION = ? AND POSTEDDATE = ? AND CANCELLED = ? AND LINE = ?";
+
+            xdt.Parameters.Add("DOCNO", OdbcType.NVarChar, 10);
+            xdt.Parameters.Add("CODE", OdbcType.NVarChar, 40);
+            xdt.Parameters.Add("WAREHOUSE", OdbcType.NVarChar, 15);
+            xdt.Parameters.Add("LOCATION", OdbcType.NVarChar, 15);
+            xdt.Parameters.Add("POSTED", OdbcType.NVarChar, 15);
+            xdt.Parameters.Add("POSTEDDATE", OdbcType.NVarChar, 15);
+            xdt.Parameters.Add("CANCELLED", OdbcType.Bit);
+            xdt.Parameters.Add("QTY", OdbcType.Double);
+            xdt.Parameters.Add("DOCDATE", OdbcType.DateTime);
+            xdt.Parameters.Add("LINE", OdbcType.Int);
+
+            // Removes one line from the scratch table, the reverse of the ICTRNTMP inserts by
+            // LINE.
+            xdr.CommandText = "DELETE FROM ICTRNTMP WHERE LINE = ?";
+            xdr.Parameters.Add("LINE", OdbcType.Int);
+
+            // Clears the scratch total for one code, document, warehouse and location. It uses the
+            // same four keys that xdv fills.
+            xdx.CommandText = "DELETE FROM ICTRNTMP WHERE CODE = ? AND DOCNO = ? AND WAREHOUSE = ? AND LOCATION = ?";
+            xdx.Parameters.Add("CODE", OdbcType.NVarChar, 40);
+            xdx.Parameters.Add("DOCNO", OdbcType.NVarChar, 15);
+            xdx.Parameters.Add("WAREHOUSE", OdbcType.NVarChar, 15);
+            xdx.Parameters.Add("LOCATION", OdbcType.NVarChar, 15);
+
+            // Stores one summed quantity per code, document, warehouse and location. For example,
+            // rows of 3 and -1 become a single row with QTY 2. Running it again without first
+            // clearing those keys through xdx adds a second total row.
+            xdv.CommandText = "INSERT INTO ICTRNTMP (CODE, DOCNO, WAREHOUSE, LOCATION, QTY) SELECT CODE, DOCNO, WAREHOUSE, LOCATION, SUM(QTY) AS QTY " +
+                              "FROM ICTRNFG WHERE CODE = ? AND DOCNO = ? AND WAREHOUSE = ? AND LOCATION = ? GROUP BY CODE, DOCNO, WAREHOUSE, LOCATION";
+
+            xdv.Parameters.Add("CODE", OdbcType.NVarChar, 40);
+            xdv.Parameters.Add("DOCNO", OdbcType.NVarChar, 15);
+            xdv.Parameters.Add("WAREHOUSE", OdbcType.NVarChar, 15);
+            xdv.Parameters.Add("LOCATION", OdbcType.NVarChar, 15);
+            xdv.Parameters.Add("QTY", OdbcType.Double);
+
+            // Overwrites the scratch quantity for one line, for example after a running total is
+            // adjusted on the client.
+            xdw.CommandText = "UPDATE ICTRNTMP SET QTY = ? FROM ICTRNTMP WHERE LINE = ?";
+            xdw.Parameters.Add("QTY", OdbcType.Double);
+            xdw.Parameters.Add("LINE", OdbcType.Int);
+        }
+
+    }
+}

@@ -1,0 +1,704 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using LorveNiaBOM;
+using LorveNiaEnum;
+using DataGridNetPlus;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraReports.UI;
+using GoogleTranslateAPI;
+using SpreadsheetGear;
+using System.Data.Odbc;
+
+namespace LorveNia
+{
+    public partial class FrmInventoryFG : MDIForm
+    {
+        #region control event
+
+        void Prefix_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // Reloads the current document only while xeu is set and the list has at least one
+            // row.
+            if (xeu && xha.Count > 0)
+            {
+                FrmInventoryFG_LoadInventory(xha[this.BindingContext[xha].Position]["Inventory_no"].ToString().Trim());
+            }
+        }
+
+        void Code_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            char KeyAscii = e.KeyChar;
+
+            if (KeyAscii == '\r')
+            {
+                if (xeo || xen)
+                {
+                    ProcessTabKey(true);
+                }
+                else
+                {
+                    // When the form is in neither mode, Enter is sent on to the form as the "L"
+                    // key.
+                    SendKeys.Send("L");
+                }
+            }
+            else
+            {
+                if (xeo)
+                {
+                    // Once a number has been reserved, typing in the code field is blocked.
+                    if (!string.IsNullOrEmpty(xfn))
+                    {
+                        xem.SendMessageBox(ErrorMessage.Can_not_change);
+                        e.Handled = true;
+                    }
+                }
+            }
+        }
+
+        void Code_Leave(object sender, EventArgs e)
+        {
+            // The full check runs on leaving the field only in one of the two modes, and only when
+            // xes is set.
+            if ((xen || xeo) && xes)
+            {
+                xnn();
+            }
+        }
+
+        void Code_Verify()
+        {
+            string key_number = xgu.Text.Trim();
+            if (string.IsNullOrEmpty(key_number))
+            {
+                xem.SendMessageBox(ErrorMessage.Empty_Code);
+                xgu.Select();
+                return;
+            }
+            // CheckExisting returns false when the number is free; only then is it written to the
+            // current row and reserved.
+            if (!xem.CheckExisting(0x23, key_number))
+            {
+                // A number already reserved in this session is kept, so leaving the field twice
+                // does not reserve a second one.
+                if (!string.IsNullOrEmpty(xfn))
+                {
+                    return;
+                }
+                xfn = key_number;
+                xej = (DataRowView)this.BindingContext[xha].Current;
+                xej.BeginEdit();
+                xej["Inventory_no"] = key_number;
+                xej["wmid"] = FrmMain.psEmployee_id;
+                xej["tid"] = xem.GetLastNumber(LorveNiaEnum.TableGenerator.client_id.ToString());
+                xej.EndEdit();
+                // The last-used inventory number is stored before the department check, so the
+                // plain counter is written even when the department counter is used.
+                xem.SaveLastNumber(LorveNiaEnum.TableGenerator.inventory.ToString(), key_number);
+                if (FrmMain.pbDepartmentNo)
+                {
+                    xem.SaveLastNumberDep(FrmMain.pszDepartmentNo, LorveNiaEnum.TableGenerator.inventory.ToString(), key_number);
+                }
+                else
+                {
+                    xem.SaveLastNumber(LorveNiaEnum.TableGenerator.inventory.ToString(), key_number);
+                }
+                // Marks the number as verified, so Code_Validating stops calling this method.
+                xer = true;
+                return;
+            }
+            // When the number is taken, the next number from AddNumber is put back into the row at
+            // xfk and the reservation is cleared, so the user can accept it or type another.
+            xem.SendMessageBox(ErrorMessage.Existing_Code);
+            xgu.Select();
+            xfs = xem.AddNumber(xfs);
+            xha[xfk]["Inventory_no"] = xfs;
+            this.BindingContext[xha].Position = xfk;
+            xfn = string.Empty;
+        }
+
+        bool Code_VerifyNoMessageBox()
+        {
+            string key_number = xgu.Text.Trim();
+            // Unlike Code_Verify, an empty number is not rejected here first; it goes straight to
+            // the existence check.
+            if (xem.CheckExisting(0x23, key_number))
+            {
+                xem.SendMessageBox(ErrorMessage.Existing_Code);
+                xgu.Select();
+                xfn = string.Empty;
+                return false;
+            }
+            // The row is written and the counters saved only once per reservation; later calls
+            // just return true.
+            if (string.IsNullOrEmpty(xfn))
+            {
+                xfn = key_number;
+                xej = (DataRowView)this.BindingContext[xha].Current;
+                xej.BeginEdit();
+                xej["Inventory_no"] = key_number;
+                xej.EndEdit();
+                xem.SaveLastNumber(LorveNiaEnum.TableGenerator.inventory.ToString(), key_number);
+                if (FrmMain.pbDepartmentNo)
+                {
+                    xem.SaveLastNumberDep(FrmMain.pszDepartmentNo, LorveNiaEnum.TableGenerator.inventory.ToString(), key_number);
+                }
+                else
+                {
+                    xem.SaveLastNumber(LorveNiaEnum.TableGenerator.inventory.ToString(), key_number);
+                }
+            }
+            return true;
+        }
+
+        void Code_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            if (xeo && !xer)
+            {
+                Code_Verify();
+            }
+        }
+
+        void cmbItem_KeyDown(object sender, KeyEventArgs e)
+        {
+            Keys KeyCode = e.KeyCode;
+            // Delete only starts an edit when the form is in neither mode; xmz is called and xex
+            // marks that an edit began.
+            if (!xeo && !xen && KeyCode == Keys.Delete)
+            {
+                xmz();
+                xex = true;
+                return;
+            }
+            if (KeyCode == Keys.Down || KeyCode == Keys.Return)
+            {
+                this.ProcessTabKey(true);
+                return;
+            }
+            if (KeyCode == Keys.Up)
+            {
+                this.ProcessTabKey(false);
+            }
+        }
+
+        void cmbItem_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (xeo || xen)
+            {
+                return;
+            }
+
+            // Enter and Escape are left to the KeyDown and KeyUp handlers and do not start an
+            // edit.
+            if ((e.KeyChar == 13) || (e.KeyChar == 27))
+            {
+                return;
+            }
+
+            xmz();
+            xex = true;
+        }
+
+        void cmbItem_KeyUp(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                SendKeys.Send(bv.axad(64415));
+            }
+            xev = true;
+        }
+
+        void cmbItem_Leave(object sender, EventArgs e)
+        {
+            if (!xeo && !xen && xev)
+            {
+                xmz();
+                xex = true;
+            }
+        }
+
+        void cmbItem_MouseDown(object sender, MouseEventArgs e)
+        {
+            xev = true;
+        }
+
+        void txtQuantity_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                ProcessTabKey(true);
+            }
+            else if (e.KeyCode == Keys.Down || e.KeyCode == Keys.Up)
+            {
+                if (!xeo && !xen)
+                {
+                    xmz();
+                    xex = true;
+                }
+            }
+            xev = true;
+        }
+
+        void txtQuantity_TextChanged(object sender, EventArgs e)
+        {
+            xev = true;
+        }
+
+        void txtQuantity_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            CheckBox txt = (CheckBox)sender;
+
+            if (e.KeyChar == 13)
+            {
+                ProcessTabKey(true);
+            }
+
+            xew = true;
+        }
+
+
+        void txtQuantity_MouseDown(object sender, MouseEventArgs e)
+        {
+            xew = true;
+        }
+
+
+        void gridInventoryDetail_LostFocus(object sender, EventArgs e)
+        {
+            // xmz is called only if the quantity control was touched while the form was in neither
+            // mode; the total is recalculated whenever it was touched, whatever the mode.
+            if (!xeo && !xen && xew)
+            {
+                xmz();
+            }
+            xex = true;
+
+            if (xew)
+            {
+                FrmInventoryFG_UpdateQty();
+            }
+        }
+
+        void txtQuantity_Enter(object sender, EventArgs e)
+        {
+            CheckBox txt = (CheckBox)sender;
+            txt.BackColor = Color.AntiqueWhite;
+        }
+
+        void txtQuantity_Leave(object sender, EventArgs e)
+        {
+            CheckBox txt = (CheckBox)sender;
+            txt.BackColor = xeh;
+        }
+
+        #endregion
+
+        string FindProductDescription(string ItemNo)
+        {
+            // The filter is cleared so Find searches every product, not just the rows of an
+            // earlier filter.
+            xgz.RowFilter = "";
+            int Index = xgz.Find(ItemNo);
+            string Description = "";
+            // xfp is reset first so it stays empty when the item is not found.
+            xfp = "";
+            if (Index != -1)
+            {
+                xfp = xgz[Index]["Item_no"].ToString().Trim();
+                Description = xgz[Index]["item_desc"].ToString().Trim();
+            }
+            return Description;
+        }
+
+        void UpDateItemToDataView(string ItemNo)
+        {
+            double Product_cost = 0d;
+            // Makes sure a unit is selected, because SelectedValue is read below.
+            if (xhn.SelectedIndex == -1)
+            {
+                xhn.SelectedIndex = 0;
+            }
+            xei[xfi].Row["Item_no"] = ItemNo;
+            if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
+            {
+                FrmMain.ConnectionStd.Open();
+            }
+            xda.Parameters["Item_no"].Value = ItemNo;
+            xed = xda.ExecuteReader();
+            while (xed.Read())
+            {
+                try
+                {
+                    if (FrmMain.pbIsNoPOSODesc)
+                    {
+                        xei[xfi].Row["item_desc"] = xed["item_desc"];
+                    }
+                    else if (FrmMain.pbIsEngThai)
+                    {
+                        if (FrmMain.psLanguage == "th")
+                        {
+                            xei[xfi].Row["item_desc"] = xed["item_namethai"];
+                        }
+                        else
+                        {
+                            xei[xfi].Row["item_desc"] = xed["Item_nameEng"];
+                        }
+                    }
+                    else
+                    {
+                        xei[xfi].Row["item_desc"] = xed["Item_nameEng"];
+                    }
+
+                    xei[xfi].Row["Net_Weight"] = xed["Net_Weight"];
+                    xei[xfi].Row["unit_qty"] = 1;
+                    // This value is overwritten at once by the product's own unit, so the product
+                    // record's unit always wins.
+                    xei[xfi].Row["unit_measure"] = xhn.SelectedValue.ToString();
+                    xei[xfi].Row["unit_measure"] = xed["unit_measure"];
+
+                    try
+                    {
+                        xei[xfi].Row["location_no"] = xed["location_no"].ToString();
+                    }
+                    catch
+                    {
+                        MiscTable table = new MiscTable();
+                        table = (MiscTable)xgi[0];
+                        xei[xfi].Row["location_no"] = table.Code;
+                    }
+                    try
+                    {
+                        Product_cost = double.Parse(xed["Product_cost"].ToString());
+                    }
+                    catch
+                    {
+                        Product_cost = 0d;
+                    }
+                    try
+                    {
+                        xei[xfi].Row["serial_flag"] = (bool)xed["serial_flag"];
+                    }
+                    catch
+                    {
+                        xei[xfi].Row["serial_flag"] = false;
+                    }
+                    try
+                    {
+                        xei[xfi].Row["nolabel"] = (bool)xed["nolabel"];
+                    }
+                    catch
+                    {
+                        xei[xfi].Row["nolabel"] = false;
+                    }
+                }
+                catch (Exception exception)
+                {
+                    MessageBox.Show(exception.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                }
+            }
+            xed.Close();
+            // Both cost fields are set from the last product row read, or 0 if the reader returned
+            // none.
+            xei[xfi].Row["previous_cost"] = Product_cost;
+            xei[xfi].Row["Product_cost"] = Product_cost;
+            xei[xfi].EndEdit();
+            FrmMain.ConnectionStd.Close();
+            xjd.RefreshDataSource();
+            xfp = ItemNo;
+        }
+
+        #region << ON LOAD INVENTORY >>OK
+
+        void FrmInventoryFG_LoadInventory(string TransNo)
+        {
+            // The wait cursor stays on while the document loads and goes back to the default at
+            // the end.
+            Cursor oldCursor = Cursors.WaitCursor;
+            Cursor.Current = oldCursor;
+
+            // The edit-tracking flags are cleared so loading a document does not itself count as
+            // an edit.
+            xev = false;
+            xew = false;
+            xex = false;
+
+            // Position is -1 when the binding list is empty; in that case nothing is loaded, but
+            // the attachment check below still runs.
+            int Index = this.BindingContext[xha].Position;
+
+            if (Index != -1)
+            {
+                try
+                {
+                    xhe.Value = (DateTime)xha[Index]["Inventory_date"];
+                }
+                catch
+                {
+                }
+
+                try
+                {
+                    xhd.InventoryFGDetail.Clear();
+                }
+                catch
+                {
+                }
+
+                // Reloads the detail table for one document number; the grid rows and every total
+                // below are derived from what this reader returns.
+                xcx.Parameters["@key_number"].Value = TransNo;
+                if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
+                {
+                    try
+                    {
+                        FrmMain.ConnectionStd.Open();
+                    }
+                    catch
+                    {
+                        // A single retry after a failed open; the empty loop only delays before
+                        // the second attempt, and a second failure is not caught here.
+                        for (int i = 0; i < 100000; i++)
+                        {
+                        }
+                        FrmMain.ConnectionStd.Open();
+                    }
+                }
+
+                try
+                {
+                    xhd.InventoryFGDetail.Load(xcx.ExecuteReader());
+                }
+                catch
+                {
+                }
+
+                // Serials and the follow-up loads run only when the document has at least one
+                // line.
+                int TotalCount = this.BindingContext[xei].Count;
+                if (TotalCount > 0)
+                {
+                    FrmInventoryFG_UpdateQty();
+                    // AcceptChanges runs after the quantity total, so lines just loaded from the
+                    // database count as unchanged rather than as new edits to save.
+                    xei.Table.AcceptChanges();
+                    // Lines are shown in line_no order, whatever order the reader returned them
+                    // in.
+                    xei.Sort = "line_no";
+                    updateSerial(TransNo);
+                    xrb(TransNo);
+                    xpq(TransNo);
+                }
+
+                FrmMain.ConnectionStd.Close();
+            }
+
+            xml.Visible = xem.CheckAttached(TransNo, bv.axad(825805));
+            Cursor.Current = Cursors.Default;
+        }
+
+        void updateSerial(string TransNo)
+        {
+            // The grid is detached while the serial table is cleared and refilled, then bound
+            // again at the end.
+            xlt.DataSource = null;
+            try
+            {
+                if (xhg.Count > 0)
+                {
+                    xhd.InventorySerial.Clear();
+                }
+            }
+            catch
+            {
+            }
+            xdd.Parameters["@key_number"].Value = TransNo;
+            try
+            {
+                xhd.InventorySerial.Load(xdd.ExecuteReader());
+            }
+            catch
+            {
+            }
+            // Every serial loaded for a saved document starts marked as selected; AcceptChanges
+            // below keeps these flags from counting as pending edits.
+            for (int i = 0; i < xhg.Count; i++)
+            {
+                xhg[i]["Selected"] = true;
+                xhg[i].EndEdit();
+            }
+            xhd.InventorySerial.AcceptChanges();
+            xlt.DataSource = xhg;
+        }
+
+        #endregion
+
+        #region << ON LOAD PRODUCT >>OK
+
+        void LoadFG()
+        {
+            // The time of day is dropped from both pickers so the range covers whole days.
+            DateTime StartDate = DateTime.Parse(xhx.Value.ToShortDateString());
+            DateTime EndDate = DateTime.Parse(xhy.Value.ToShortDateString());
+            // The end is pushed to midnight of the next day so the last chosen day is included;
+            // for example, a range of 1 to 3 becomes 1 up to (but not including) 4.
+            EndDate = EndDate.AddDays(1d);
+
+            // Both commands receive the same range, so the header and detail tables always
+            // describe the same period.
+            xdp.Parameters[bv.axad(17551)].Value = StartDate;
+            xdp.Parameters[bv.axad(17541)].Value = EndDate;
+            xdo.Parameters[bv.axad(17551)].Value = StartDate;
+            xdo.Parameters[bv.axad(17541)].Value = EndDate;
+
+            try
+            {
+                // Both tables are emptied before loading so a new range never mixes with rows from
+                // the last one.
+                if (xhd.FGDetailR.Rows.Count > 0)
+                {
+                    xhd.FGDetailR.Clear();
+                }
+                if (xhd.FinishedGoods.Rows.Count > 0)
+                {
+                    xhd.FinishedGoods.Clear();
+                }
+            }
+            catch
+            {
+            }
+
+            if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
+            {
+                FrmMain.ConnectionStd.Open();
+            }
+
+            try
+            {
+                xhd.FinishedGoods.Load(xdp.ExecuteReader());
+            }
+            catch
+            {
+            }
+            try
+            {
+                xhd.FGDetailR.Load(xdo.ExecuteReader());
+            }
+            catch
+            {
+            }
+
+            FrmMain.ConnectionStd.Close();
+        }
+
+        #endregion
+
+        #region << UPDATE QUANTITY >>
+
+        void FrmInventoryFG_UpdateQty()
+        {
+            double Quantiy = 0;
+            // Lines whose Quantity is null or not a double count as zero, so one bad row does not
+            // stop the total; for example, 2.5, null and 4 give 6.5.
+            for (int i = 0; i < xei.Count; i++)
+            {
+                double value;
+                try
+                {
+                    value = (double)xei[i]["Quantity"];
+                }
+                catch
+                {
+                    value = 0;
+                }
+
+                if (value != 0)
+                {
+                    Quantiy += value;
+                }
+            }
+
+
+            // The total is stored and then the grid refreshed, so its footer or summary shows the
+            // new value.
+            xfl = Quantiy;
+            xjd.RefreshDataSource();
+        }
+
+        #endregion
+
+        #region << REPORT >>
+
+        void LoadLastReport()
+        {
+            string LastReport = "";
+            if (xhu.Items.Count > 0)
+            {
+                LastReport = xem.GetLastReport(this.Text + bv.axad(85031));
+                // When the saved report name is no longer in the list, the first report is chosen.
+                xhu.SelectedIndex = xhu.FindString(LastReport);
+                if (xhu.SelectedIndex == -1)
+                {
+                    xhu.SelectedIndex = 0;
+                }
+            }
+        }
+
+        void PrintReport()
+        {
+            if (xhu.SelectedIndex == -1)
+            {
+                return;
+            }
+
+            Cursor.Current = Cursors.WaitCursor;
+
+            // The report is rebuilt only when a different report is chosen; the choice is saved so
+            // LoadLastReport can restore it the next time.
+            if (xmq != xhu.Text)
+            {
+                xmq = xhu.Text;
+                xem.SaveLastReport(this.Text + bv.axad(85031), xhu.Text);
+                xcr = new RepAccount();
+                xem.CreateReport(xcr, int.Parse(xhu.SelectedValue.ToString()));
+            }
+
+            // The report's Tag decides which data source and loader are used before the document
+            // is built.
+            if (xcr.Tag.ToString() == bv.axad(64388))
+            {
+                xoy();
+                xcr.DataSource = xjy;
+                xcr.DataMember = bv.axad(112001);
+            }
+            else
+            {
+                xox();
+                xcr.DataSource = xhf;
+            }
+
+            FrmMain.SetRepAccount(xcr);
+            ReportPrintTool printTool = new ReportPrintTool(xcr);
+            // The document is built before showing either the print dialog or the preview.
+            xcr.CreateDocument(false);
+            // The wait cursor is reset before the print dialog appears; preview leaves it to the
+            // preview window.
+            if (xez)
+            {
+                Cursor.Current = Cursors.Default;
+                printTool.PrintDialog();
+            }
+            else
+            {
+                printTool.ShowPreviewDialog();
+            }
+            printTool.Dispose();
+        }
+
+        #endregion
+
+    }
+}

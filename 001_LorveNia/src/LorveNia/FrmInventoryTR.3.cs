@@ -1,0 +1,807 @@
+namespace LorveNia
+{
+	using System;
+	using System.Data;
+	using System.Data.Odbc;
+	using System.Drawing;
+	using System.Windows.Forms;
+	using DevExpress.XtraGrid;
+	using DevExpress.XtraGrid.Views.Grid;
+	using DevExpress.XtraGrid.Columns;
+	using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+	using DevExpress.XtraPrinting;
+	using DevExpress.XtraPivotGrid;
+	using System.IO;
+
+	public partial class FrmInventoryTR : MDIForm
+	{
+		private void aivr()
+		{
+			this.aiod = false;
+			aitt.Focus();
+			aitt.SelectRow(aitt.FocusedRowHandle);
+			// Removes the row at the binding position; the row is selected first so the focused
+			// grid row and the binding position refer to the same record.
+			this.BindingContext[aiqk].RemoveAt(this.BindingContext[aiqk].Position);
+			aitt.Focus();
+			// Only reselect when rows remain; selecting row 0 of an empty list has no row to
+			// select.
+			if (aiqk.Count > 0)
+			{
+				aitt.SelectRow(0);
+			}
+
+			// A deletion while in neither mode switches the form into edit mode so the change must
+			// be saved or discarded.
+			if ((!aint && !ains))
+			{
+				ains = true;
+			}
+
+			aiod = true;
+		}
+
+		private void aivs()
+		{
+			this.aiod = false;
+			aitd.Focus();
+			aitd.SelectRow(aitd.FocusedRowHandle);
+			this.BindingContext[aiqw].RemoveAt(this.BindingContext[aiqw].Position);
+			aitd.Focus();
+			if (aiqw.Count > 0)
+			{
+				aitd.SelectRow(0);
+			}
+
+			// Unlike aivr, this enters edit mode through aivh and also sets ainy so aivt will
+			// prompt on leaving.
+			if ((!aint && !ains))
+			{
+				aivh();
+			}
+
+			aiod = true;
+			ainy = true;
+		}
+
+		/// <summary>
+		/// Prompts to save only when aiod is set, lines exist and the form is in either mode; any
+		/// answer other than No saves. ainy is always cleared afterwards and aioa set, re-enabling
+		/// code-change loading.
+		/// </summary>
+		private void aivt()
+		{
+			if (aiod)
+			{
+				if (this.BindingContext[ainm].Count > 0)
+				{
+					if ((aint || ains))
+					{
+						aipc = ainq.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_save_changes);
+						if (aipc != DialogResult.No)
+						{
+							aivj();
+						}
+						else
+						{
+							ainy = false;
+							aivp();
+						}
+					}
+					else
+					{
+						aivp();
+					}
+				}
+			}
+
+			ainy = false;
+			aioa = true;
+		}
+
+		private void aivu(LorveNiaEnum.RefreshToolbarText state)
+		{
+			ainq.RefreshColor(this, state, bv.axad(17597));
+		}
+
+		private void aivv()
+		{
+			// Setting a different colour and back forces the parent form to repaint after this
+			// child closes.
+			Color backColor = this.ParentForm.BackColor;
+			this.ParentForm.BackColor = Color.AliceBlue;
+			this.ParentForm.BackColor = backColor;
+		}
+
+		/// <summary>
+		/// Closing order matters: form state and grid layouts are saved first, pending edits are
+		/// offered for saving by aivt, and only then are main-menu flags set and the form disposed.
+		/// </summary>
+		private void aivw(object sender, System.ComponentModel.CancelEventArgs e)
+		{
+			ainq.SaveFormState(this, aion, aiom);
+
+			ainq.SaveGridSize(this.Text + bv.axad(71282), aiol, aiok);
+
+			bool flag = true;
+			aivx(flag);
+
+			aivt();
+			FrmMain.pbMenu = true;
+			FrmMain.pMenuRefresh = LorveNiaEnum.MenuRefresh.FunctionProductsTR;
+
+			FrmMain.pTbrRefresh = LorveNiaEnum.RefreshToolbarText.DisableAll;
+
+			aivv();
+
+			base.Dispose();
+		}
+
+		/// <summary>
+		/// With save true, writes all six view layouts to the registry under a key built from the
+		/// form text and view name; otherwise snapshots three views to streams and then loads all
+		/// six from the registry. The key prefix and view names must match between save and restore
+		/// or the layout is not found.
+		/// </summary>
+		private void aivx(bool save)
+		{
+			if (save)
+			{
+				((DevExpress.XtraGrid.Views.Base.BaseView)aire).SaveLayoutToRegistry(bv.axad(36935) + this.Text + ((DevExpress.XtraGrid.Views.Base.BaseView)aire).Name);
+				((DevExpress.XtraGrid.Views.Base.BaseView)aird).SaveLayoutToRegistry(bv.axad(36935) + this.Text + ((DevExpress.XtraGrid.Views.Base.BaseView)aird).Name);
+				((DevExpress.XtraGrid.Views.Base.BaseView)airv).SaveLayoutToRegistry(bv.axad(36935) + this.Text + ((DevExpress.XtraGrid.Views.Base.BaseView)airv).Name);
+				((DevExpress.XtraGrid.Views.Base.BaseView)aisl).SaveLayoutToRegistry(bv.axad(36935) + this.Text + ((DevExpress.XtraGrid.Views.Base.BaseView)aisl).Name);
+				((DevExpress.XtraGrid.Views.Base.BaseView)aitt).SaveLayoutToRegistry(bv.axad(36935) + this.Text + ((DevExpress.XtraGrid.Views.Base.BaseView)aitt).Name);
+				((DevExpress.XtraGrid.Views.Base.BaseView)aiun).SaveLayoutToRegistry(bv.axad(36935) + this.Text + ((DevExpress.XtraGrid.Views.Base.BaseView)aiun).Name);
+			}
+			else
+			{
+				// Snapshots the current (designer) layouts of the first three views into memory
+				// before the saved registry layouts are applied over them; the group-panel menu
+				// item restores from these snapshots, so this must run before the
+				// RestoreLayoutFromRegistry calls below.
+				aiut.Seek(0, SeekOrigin.Begin);
+				((DevExpress.XtraGrid.Views.Base.BaseView)aire).SaveLayoutToStream(aiut);
+				// Rewinds after writing so a later RestoreLayoutFromStream reads from the start;
+				// without it the restore would read nothing.
+				aiut.Seek(0, SeekOrigin.Begin);
+
+				aiuu.Seek(0, SeekOrigin.Begin);
+				((DevExpress.XtraGrid.Views.Base.BaseView)aird).SaveLayoutToStream(aiuu);
+				aiuu.Seek(0, SeekOrigin.Begin);
+
+				aiuv.Seek(0, SeekOrigin.Begin);
+				((DevExpress.XtraGrid.Views.Base.BaseView)airv).SaveLayoutToStream(aiuv);
+				aiuv.Seek(0, SeekOrigin.Begin);
+
+				((DevExpress.XtraGrid.Views.Base.BaseView)aire).RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + ((DevExpress.XtraGrid.Views.Base.BaseView)aire).Name);
+				((DevExpress.XtraGrid.Views.Base.BaseView)aird).RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + ((DevExpress.XtraGrid.Views.Base.BaseView)aird).Name);
+				((DevExpress.XtraGrid.Views.Base.BaseView)airv).RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + ((DevExpress.XtraGrid.Views.Base.BaseView)airv).Name);
+				((DevExpress.XtraGrid.Views.Base.BaseView)aisl).RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + ((DevExpress.XtraGrid.Views.Base.BaseView)aisl).Name);
+				((DevExpress.XtraGrid.Views.Base.BaseView)aitt).RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + ((DevExpress.XtraGrid.Views.Base.BaseView)aitt).Name);
+				((DevExpress.XtraGrid.Views.Base.BaseView)aiun).RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + ((DevExpress.XtraGrid.Views.Base.BaseView)aiun).Name);
+			}
+		}
+
+		private void aivy(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e)
+		{
+			switch (e.MenuType)
+			{
+				case DevExpress.XtraGrid.Views.Grid.GridMenuType.Column:
+				DevExpress.XtraGrid.Menu.GridViewMenu menu = e.Menu;
+				menu.Items[3].Enabled = false;
+				menu.Items[4].Enabled = false;
+				break;
+			}
+		}
+
+		private void aivz(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e)
+		{
+			if (e.MenuType == DevExpress.XtraGrid.Views.Grid.GridMenuType.Group)
+			{
+				DevExpress.XtraGrid.Menu.GridViewGroupPanelMenu menu = e.Menu as DevExpress.XtraGrid.Menu.GridViewGroupPanelMenu;
+
+				// The new item carries its source menu in Tag; the click handler reads only the
+				// selected tab, not the Tag.
+				DevExpress.Utils.Menu.DXMenuItem item = new DevExpress.Utils.Menu.DXMenuItem(bv.axad(36967), aiwa);
+				item.Tag = e.Menu;
+				menu.Items.Add(item);
+			}
+		}
+
+		private void aiwa(object sender, EventArgs e)
+		{
+			DevExpress.Utils.Menu.DXMenuItem item = sender as DevExpress.Utils.Menu.DXMenuItem;
+			if (item != null)
+			{
+				// Tab 0 resets the two views snapshotted from that page and tab 1 resets the
+				// third; other tabs have no snapshot and do nothing.
+				switch (aiue.SelectedTabPageIndex)
+				{
+					case 0:
+					// Each stream is rewound both before and after restoring so repeated resets
+					// keep working from the same snapshot.
+					aiut.Seek(0, SeekOrigin.Begin);
+					((DevExpress.XtraGrid.Views.Base.BaseView)aire).RestoreLayoutFromStream(aiut);
+					aiut.Seek(0, SeekOrigin.Begin);
+
+					aiuu.Seek(0, SeekOrigin.Begin);
+					((DevExpress.XtraGrid.Views.Base.BaseView)aird).RestoreLayoutFromStream(aiuu);
+					aiuu.Seek(0, SeekOrigin.Begin);
+					break;
+
+					case 1:
+					aiuv.Seek(0, SeekOrigin.Begin);
+					((DevExpress.XtraGrid.Views.Base.BaseView)airv).RestoreLayoutFromStream(aiuv);
+					aiuv.Seek(0, SeekOrigin.Begin);
+					break;
+
+					default:
+					break;
+				}
+			}
+		}
+
+		private void aiwb(object sender, EventArgs e)
+		{
+			switch (aipt.SelectedIndex)
+			{
+				case 0:
+				if ((aint || ains))
+				{
+					aivu(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+				}
+				else
+				{
+					aivu(ainj);
+				}
+				break;
+
+				case 1:
+				aivu(LorveNiaEnum.RefreshToolbarText.PrintOnlyAndExcel);
+				break;
+
+				default:
+				break;
+			}
+
+			aiwc();
+		}
+
+		private void aiwc()
+		{
+			switch (aipt.SelectedIndex)
+			{
+				case 0:
+				FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + bv.axad(4589) + ainm.Count.ToString(FrmMain.pszNumberF);
+				break;
+
+				case 1:
+				if (aiue.SelectedTabPageIndex == 0)
+				{
+					FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + bv.axad(4589) + aiqv.Count.ToString(FrmMain.pszNumberF);
+				}
+				else
+				{
+					FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + bv.axad(4589) + aira.Count.ToString(FrmMain.pszNumberF);
+				}
+				break;
+
+				default:
+				break;
+			}
+		}
+
+		private void aiwd(string code)
+		{
+			Cursor waitCursor = Cursors.WaitCursor;
+			System.Windows.Forms.Cursor.Current = waitCursor;
+
+			this.aiob = false;
+			this.aioc = false;
+			aiod = false;
+			// Position is -1 when the header list is empty; the date read then throws and is
+			// ignored, and no detail is loaded.
+			int position = this.BindingContext[aiqd].Position;
+			try
+			{
+				aiqg.Value = (DateTime)aiqd[position][bv.axad(111354)];
+			}
+			catch
+			{
+			}
+
+			if ((position != -1 && !string.IsNullOrEmpty(code)))
+			{
+				try
+				{
+					aiqf.InventoryTRDetail.Clear();
+				}
+				catch
+				{
+				}
+
+				aimd.Parameters[bv.axad(110829)].Value = code;
+				if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
+				{
+					FrmMain.ConnectionStd.Open();
+				}
+
+				try
+				{
+					// Load errors are swallowed, so a failed query leaves the detail table empty
+					// rather than stopping the form.
+					aiqf.InventoryTRDetail.Load(aimd.ExecuteReader());
+				}
+				catch
+				{
+				}
+
+				FrmMain.ConnectionStd.Close();
+
+				int count = this.BindingContext[ainm].Count;
+				if (count > 0)
+				{
+					aiwt();
+					// Accepting changes after totalling keeps the loaded rows from counting as
+					// user edits.
+					ainm.Table.AcceptChanges();
+					ainm.Sort = bv.axad(36886);
+					aixp(code);
+					aiya(code);
+				}
+			}
+
+			ainm.Table.AcceptChanges();
+			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+		}
+
+		private void aiwe(object sender, EventArgs e)
+		{
+			if (this.aioa)
+			{
+				aiwd(this.aipy.Text);
+			}
+		}
+
+		private void aiwf(object sender, KeyPressEventArgs e)
+		{
+			char keyChar = e.KeyChar;
+			// Enter moves to the next control in either mode; otherwise a key string is sent
+			// instead.
+			if (keyChar == 13)
+			{
+				if ((aint || ains))
+				{
+					this.ProcessTabKey(true);
+				}
+				else
+				{
+					SendKeys.Send(bv.axad(97872));
+				}
+			}
+			else if ((aint && !string.IsNullOrEmpty(aiow)))
+			{
+				ainq.SendMessageBox(LorveNiaEnum.ErrorMessage.Can_not_change);
+				e.Handled = true;
+			}
+		}
+
+		private void aiwg(object sender, EventArgs e)
+		{
+			if ((aint || ains))
+			{
+				if (this.ainy)
+				{
+					aivt();
+				}
+			}
+		}
+
+		private void aiwh()
+		{
+			string text = this.aipy.Text.Trim();
+			if (string.IsNullOrEmpty(text))
+			{
+				ainq.SendMessageBox(LorveNiaEnum.ErrorMessage.Please_enter_code);
+				this.aipy.Select();
+				return;
+			}
+
+			// A duplicate code shows an error and stores the next number from AddNumber in the
+			// current header row, with aiow cleared so the code is checked again.
+			if (ainq.CheckExisting(9, text))
+			{
+				ainq.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
+				this.aipy.Select();
+				this.aipa = ainq.AddNumber(this.aipa);
+				((DataRowView)aiqd[aiot])[bv.axad(110829)] = this.aipa;
+				this.BindingContext[aiqd].Position = aiot;
+				this.aiow = string.Empty;
+			}
+			else
+			{
+				// A code is written to the row and saved as the last number only once per record;
+				// aiow non-empty means it was already accepted.
+				if (string.IsNullOrEmpty(this.aiow))
+				{
+					this.aiow = text;
+					this.ainn = (DataRowView)this.BindingContext[aiqd].Current;
+					this.ainn.BeginEdit();
+					this.ainn[bv.axad(110829)] = text;
+					this.ainn.EndEdit();
+					ainq.SaveLastNumber(bv.axad(995286), text);
+					this.ainx = true;
+				}
+			}
+		}
+
+		/// <summary>
+		/// Same check as aiwh but reports the result; a duplicate returns false and leaves the
+		/// row's code unchanged.
+		/// </summary>
+		private bool aiwi()
+		{
+			string text = this.aipy.Text.Trim();
+			if (ainq.CheckExisting(9, text))
+			{
+				ainq.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
+				this.aipy.Select();
+				this.aiow = string.Empty;
+				return false;
+			}
+
+			if (string.IsNullOrEmpty(this.aiow))
+			{
+				this.aiow = text;
+				this.ainn = (DataRowView)this.BindingContext[aiqd].Current;
+				this.ainn.BeginEdit();
+				this.ainn[bv.axad(110829)] = text;
+				this.ainn.EndEdit();
+				ainq.SaveLastNumber(bv.axad(995286), text);
+			}
+
+			return true;
+		}
+
+		private void aiwj(object sender, System.ComponentModel.CancelEventArgs e)
+		{
+			if (aint)
+			{
+				if (!this.ainx)
+				{
+					aiwh();
+				}
+			}
+		}
+
+		private void aiwk(object sender, KeyEventArgs e)
+		{
+			bool flag2;
+			if (!aint)
+			{
+				flag2 = !ains;
+			}
+			else
+			{
+				flag2 = false;
+			}
+
+			// Delete enters edit mode only when the form is in neither mode.
+			if ((flag2 && e.KeyCode == Keys.Delete))
+			{
+				aivh();
+				this.aiod = true;
+			}
+			else if ((e.KeyCode == Keys.Down | e.KeyCode == Keys.Return))
+			{
+				this.ProcessTabKey(true);
+			}
+			else if (e.KeyCode == Keys.Up)
+			{
+				this.ProcessTabKey(false);
+			}
+		}
+
+		private void aiwl(object sender, KeyPressEventArgs e)
+		{
+			if ((!aint && !ains))
+			{
+				// Enter (13) and Escape (27) do not start editing; any other key does.
+				if (((e.KeyChar != 13) && (e.KeyChar != 27)))
+				{
+					aivh();
+				}
+				else
+				{
+					return;
+				}
+				this.aiod = true;
+			}
+		}
+
+		private void aiwm(object sender, KeyEventArgs e)
+		{
+			switch (e.KeyCode)
+			{
+				case Keys.Enter:
+				SendKeys.Send(bv.axad(64415));
+				break;
+			}
+
+			this.aiob = true;
+		}
+
+		private void aiwn(object sender, EventArgs e)
+		{
+			// Edit mode begins on value change only after user input set aiob and while aiof is
+			// clear, so programmatic changes during loading do not trigger it.
+			if ((((!aint && !ains) && this.aiob) && !this.aiof))
+			{
+				aivh();
+				this.aiod = true;
+			}
+		}
+
+		private void aiwo(object sender, System.Windows.Forms.MouseEventArgs e)
+		{
+			this.aiob = true;
+		}
+
+		private void aiwp(object sender, System.Windows.Forms.KeyEventArgs e)
+		{
+			Keys keyCode = e.KeyCode;
+			if (keyCode != Keys.Enter)
+			{
+				if ((e.KeyCode == Keys.Down | e.KeyCode == Keys.Up))
+				{
+					if ((!aint && !ains))
+					{
+						aivh();
+						this.aiod = true;
+					}
+				}
+			}
+			else
+			{
+				this.ProcessTabKey(true);
+			}
+
+			this.aiob = true;
+		}
+
+		private void aiwq(object sender, EventArgs e)
+		{
+			this.aiob = true;
+		}
+
+		private void aiwr(object sender, System.Windows.Forms.MouseEventArgs e)
+		{
+			this.aioc = true;
+		}
+
+		private void aiws(object sender, EventArgs e)
+		{
+			if (((!aint && !ains) && this.aioc))
+			{
+				aivh();
+			}
+
+			if (this.aioc)
+			{
+				this.aiod = true;
+				aiwt();
+			}
+		}
+
+		/// <summary>
+		/// Recomputes the total of the quantity column; values that are null or not double count as
+		/// 0. Rows are closed with EndEdit only in edit modes.
+		/// </summary>
+		private void aiwt()
+		{
+			this.aiou = 0;
+			for (int i = 0; (i < ainm.Count); i++)
+			{
+				double num;
+				try
+				{
+					// The cast assumes the column holds a boxed double; any other type falls to 0.
+					num = (double)ainm[i][bv.axad(18336)];
+				}
+				catch
+				{
+					num = 0;
+				}
+
+				if ((num != 0))
+				{
+					this.aiou += num;
+					if ((aint || ains))
+					{
+						ainm[i].EndEdit();
+					}
+				}
+			}
+		}
+
+		private void aiwu(string productCode)
+		{
+			// Writes into the row at index aioq; the caller must set aioq to the edited line
+			// first.
+			ainm[this.aioq].Row[bv.axad(4542)] = productCode;
+
+			if ((FrmMain.ConnectionStd.State == ConnectionState.Closed))
+			{
+				FrmMain.ConnectionStd.Open();
+			}
+
+			aimf.Parameters[bv.axad(4542)].Value = productCode;
+			this.ainh = aimf.ExecuteReader();
+			double num = 0;
+			// When the reader returns several rows, later rows overwrite earlier ones, and num
+			// keeps the last parsed value; with no rows only the code is set and both quantities
+			// become 0.
+			while (this.ainh.Read())
+			{
+				try
+				{
+					if (FrmMain.pbIsNoPOSODesc)
+					{
+						ainm[this.aioq].Row[bv.axad(4525)] = this.ainh[bv.axad(4525)];
+						ainm[this.aioq].Row[bv.axad(17936)] = this.ainh[bv.axad(59201)];
+					}
+					else if (FrmMain.pbIsEngThai)
+					{
+						if (FrmMain.psLanguage == bv.axad(4583))
+						{
+							ainm[this.aioq].Row[bv.axad(4525)] = this.ainh[bv.axad(58531)];
+						}
+						else
+						{
+							ainm[this.aioq].Row[bv.axad(4525)] = this.ainh[bv.axad(59208)];
+						}
+					}
+					else
+					{
+						ainm[this.aioq].Row[bv.axad(4525)] = this.ainh[bv.axad(59208)];
+					}
+
+					ainm[this.aioq].Row[bv.axad(33108)] = this.ainh[bv.axad(33108)];
+					ainm[this.aioq].Row[bv.axad(16602)] = 1;
+					try
+					{
+						ainm[this.aioq].Row[bv.axad(18387)] = this.ainh[bv.axad(18387)].ToString();
+					}
+					catch
+					{
+						// Falls back to the first entry of aipl when the unit value is missing or
+						// fails conversion.
+						MiscTable miscTable = (MiscTable)this.aipl[0];
+						ainm[this.aioq].Row[bv.axad(18387)] = miscTable.Code;
+					}
+
+					try
+					{
+						num = (double)double.Parse(this.ainh[bv.axad(33032)].ToString());
+					}
+					catch
+					{
+						num = 0;
+					}
+
+					try
+					{
+						ainm[this.aioq].Row[bv.axad(53722)] = (bool)this.ainh[bv.axad(53722)];
+					}
+					catch
+					{
+						ainm[this.aioq].Row[bv.axad(53722)] = false;
+					}
+
+					try
+					{
+						ainm[this.aioq].Row[bv.axad(53514)] = (bool)this.ainh[bv.axad(53514)];
+					}
+					catch
+					{
+						ainm[this.aioq].Row[bv.axad(53514)] = false;
+					}
+				}
+				catch (System.Exception exc)
+				{
+					MessageBox.Show(exc.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+				}
+			}
+
+			this.ainh.Close();
+			// The same value fills both quantity columns, e.g. a parsed 2.5 gives 2.5 in each.
+			ainm[this.aioq].Row[bv.axad(18361)] = (double)num;
+			ainm[this.aioq].Row[bv.axad(18336)] = (double)num;
+			ainm[this.aioq].EndEdit();
+			FrmMain.ConnectionStd.Close();
+			aiwt();
+		}
+
+		private void aiwv()
+		{
+			if (aiqi.Items.Count > 0)
+			{
+				string text2 = ainq.GetLastReport(this.Text + bv.axad(85031));
+				aiqi.SelectedIndex = aiqi.FindString(text2);
+				// FindString returns -1 when the stored report name is no longer listed; the first
+				// report is chosen instead.
+				if (aiqi.SelectedIndex == -1)
+				{
+					aiqi.SelectedIndex = 0;
+				}
+			}
+		}
+
+		private void aiww()
+		{
+			if ((aiqi.SelectedIndex != -1))
+			{
+				Cursor waitCursor = Cursors.WaitCursor;
+				System.Windows.Forms.Cursor.Current = waitCursor;
+
+				// The report is rebuilt only when the selection changed, so repeated prints reuse
+				// the same instance.
+				if (this.aiuw != aiqi.Text)
+				{
+					this.aiuw = aiqi.Text;
+					ainq.SaveLastReport(this.Text + bv.axad(85031), aiqi.Text);
+					this.ailx = new RepAccount();
+					ainq.CreateReport(this.ailx, int.Parse(aiqi.SelectedValue.ToString()));
+				}
+
+				// The report Tag selects which data set and member feed it; aipt decides which
+				// fill method runs.
+				if (this.ailx.Tag.ToString() == bv.axad(64388))
+				{
+					if (this.aipt.SelectedIndex == 0)
+					{
+						aiwy();
+					}
+					else
+					{
+						aixa();
+					}
+
+					this.ailx.DataSource = this.aiqz;
+					this.ailx.DataMember = bv.axad(112001);
+				}
+				else
+				{
+					if (this.aipt.SelectedIndex == 0)
+					{
+						aiwx();
+					}
+					else
+					{
+						aiwz();
+					}
+
+					this.ailx.DataSource = this.aiqh;
+				}
+
+				FrmMain.SetRepAccount(this.ailx);
+				DevExpress.XtraReports.UI.ReportPrintTool reportPrintTool = new DevExpress.XtraReports.UI.ReportPrintTool(this.ailx);
+				((DevExpress.XtraPrinting.ILink)reportPrintTool.Report).CreateDocument(false);
+				if (this.aiog)
+				{
+					// The wait cursor is cleared before the modal print dialog so the user is not
+					// left with it.
+					System.Windows.Forms.Cursor.Current = Cursors.Default;
+					reportPrintTool.PrintDialog();
+				}
+				else
+				{
+					reportPrintTool.ShowPreviewDialog();
+				}
+
+				reportPrintTool.Dispose();
+			}
+		}
+	}
+}

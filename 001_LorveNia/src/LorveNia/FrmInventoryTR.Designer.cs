@@ -1,0 +1,1662 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Globalization;
+using System.Resources;
+using System.Windows.Forms;
+using DevExpress.Data;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace LorveNia
+{
+	public partial class FrmInventoryTR : MDIForm
+	{
+		private void aivc()
+		{
+			aiur = new System.ComponentModel.Container();
+			DevExpress.XtraGrid.GridLevelNode gridLevelNode1 = new DevExpress.XtraGrid.GridLevelNode();
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmInventoryTR));
+			aird = new DevExpress.XtraGrid.Views.Grid.GridView();
+			airm = new DevExpress.XtraGrid.Columns.GridColumn();
+			airn = new DevExpress.XtraGrid.Columns.GridColumn();
+			airo = new DevExpress.XtraGrid.Columns.GridColumn();
+			airp = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+			airq = new DevExpress.XtraGrid.Columns.GridColumn();
+			airr = new DevExpress.XtraGrid.Columns.GridColumn();
+			airs = new DevExpress.XtraGrid.Columns.GridColumn();
+			airt = new DevExpress.XtraGrid.Columns.GridColumn();
+			airc = new DevExpress.XtraGrid.GridControl();
+			aiqv = new System.Data.DataView();
+			aiqz = new dsInventoryR();
+			aire = new DevExpress.XtraGrid.Views.Grid.GridView();
+			airf = new DevExpress.XtraGrid.Columns.GridColumn();
+			airg = new DevExpress.XtraGrid.Columns.GridColumn();
+			airh = new DevExpress.XtraGrid.Columns.GridColumn();
+			airi = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+			airj = new DevExpress.XtraGrid.Columns.GridColumn();
+			airk = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+			airl = new DevExpress.XtraGrid.Columns.GridColumn();
+			ainm = new System.Data.DataView();
+			aiqf = new dsInventory();
+			aips = new System.Windows.Forms.HelpProvider();
+			aipt = new System.Windows.Forms.TabControl();
+			aipu = new System.Windows.Forms.TabPage();
+			aipw = new AccPanel();
+			aitn = new System.Windows.Forms.TextBox();
+			aito = new System.Windows.Forms.Label();
+			aitm = new System.Windows.Forms.Panel();
+			aiul = new System.Windows.Forms.ComboBox();
+			aiqd = new System.Data.DataView();
+			aiug = new System.Windows.Forms.Label();
+			aiqo = new System.Windows.Forms.Label();
+			aipz = new System.Windows.Forms.Label();
+			aiqn = new System.Windows.Forms.Label();
+			aipy = new System.Windows.Forms.ComboBox();
+			aiuh = new System.Windows.Forms.ContextMenuStrip(aiur);
+			aiui = new System.Windows.Forms.ToolStripMenuItem();
+			aiuj = new System.Windows.Forms.ToolStripMenuItem();
+			aiqm = new System.Windows.Forms.ComboBox();
+			aiqa = new System.Windows.Forms.Label();
+			aiql = new System.Windows.Forms.ComboBox();
+			aiqg = new System.Windows.Forms.DateTimePicker();
+			aiqj = new System.Windows.Forms.CheckBox();
+			aisk = new DevExpress.XtraGrid.GridControl();
+			aisl = new DevExpress.XtraGrid.Views.Grid.GridView();
+			aism = new DevExpress.XtraGrid.Columns.GridColumn();
+			aium = new RepositoryItemCustomGridLookUpEdit();
+			aisy = new System.Data.DataView();
+			aiun = new CustomGridView();
+			aiuo = new DevExpress.XtraGrid.Columns.GridColumn();
+			aiup = new DevExpress.XtraGrid.Columns.GridColumn();
+			aiuq = new DevExpress.XtraGrid.Columns.GridColumn();
+			aisn = new DevExpress.XtraGrid.Columns.GridColumn();
+			aiso = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
+			aisp = new DevExpress.XtraGrid.Columns.GridColumn();
+			aisq = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
+			aisr = new DevExpress.XtraGrid.Columns.GridColumn();
+			aiss = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
+			aist = new DevExpress.XtraGrid.Columns.GridColumn();
+			aisu = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
+			aisv = new DevExpress.XtraGrid.Columns.GridColumn();
+			aisw = new DevExpress.XtraGrid.Columns.GridColumn();
+			aisx = new DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
+			aiqp = new System.Windows.Forms.CheckBox();
+			aiqi = new System.Windows.Forms.ComboBox();
+			aipx = new AccPanel();
+			aitq = new System.Windows.Forms.Button();
+			aitr = new System.Windows.Forms.TextBox();
+			aits = new DevExpress.XtraGrid.GridControl();
+			aiqk = new System.Data.DataView();
+			aitt = new DevExpress.XtraGrid.Views.Grid.GridView();
+			aitu = new DevExpress.XtraGrid.Columns.GridColumn();
+			aitv = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+			aitb = new System.Data.DataView();
+			aitw = new DevExpress.XtraGrid.Columns.GridColumn();
+			aitx = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+			aity = new DevExpress.XtraGrid.Columns.GridColumn();
+			aitz = new DevExpress.XtraGrid.Columns.GridColumn();
+			aiua = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
+			aiub = new DevExpress.XtraGrid.Columns.GridColumn();
+			aiuc = new DevExpress.XtraGrid.Columns.GridColumn();
+			aiud = new System.Windows.Forms.Button();
+			aiqx = new AccPanel();
+			aitc = new DevExpress.XtraGrid.GridControl();
+			aiqw = new System.Data.DataView();
+			aitd = new DevExpress.XtraGrid.Views.Grid.GridView();
+			aite = new DevExpress.XtraGrid.Columns.GridColumn();
+			aitf = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+			aitg = new DevExpress.XtraGrid.Columns.GridColumn();
+			aith = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+			aiti = new DevExpress.XtraGrid.Columns.GridColumn();
+			aitj = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+			aitk = new DevExpress.XtraGrid.Columns.GridColumn();
+			aitl = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
+			aiqy = new System.Windows.Forms.Button();
+			aipv = new System.Windows.Forms.TabPage();
+			airb = new DevExpress.XtraEditors.SplitContainerControl();
+			aiuk = new System.Windows.Forms.CheckBox();
+			aiqr = new System.Windows.Forms.DateTimePicker();
+			aiqq = new System.Windows.Forms.DateTimePicker();
+			aiqu = new System.Windows.Forms.Button();
+			aiqs = new System.Windows.Forms.Label();
+			aiqt = new System.Windows.Forms.Label();
+			aiue = new DevExpress.XtraTab.XtraTabControl();
+			xtraTabPage1 = new DevExpress.XtraTab.XtraTabPage();
+			aiuf = new DevExpress.XtraTab.XtraTabPage();
+			airu = new DevExpress.XtraGrid.GridControl();
+			aira = new System.Data.DataView();
+			airv = new DevExpress.XtraGrid.Views.Grid.GridView();
+			airw = new DevExpress.XtraGrid.Columns.GridColumn();
+			airx = new DevExpress.XtraGrid.Columns.GridColumn();
+			airz = new DevExpress.XtraGrid.Columns.GridColumn();
+			airy = new DevExpress.XtraGrid.Columns.GridColumn();
+			aish = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+			aisa = new DevExpress.XtraGrid.Columns.GridColumn();
+			aisb = new DevExpress.XtraGrid.Columns.GridColumn();
+			aisc = new DevExpress.XtraGrid.Columns.GridColumn();
+			aisd = new DevExpress.XtraGrid.Columns.GridColumn();
+			aise = new DevExpress.XtraGrid.Columns.GridColumn();
+			aisf = new DevExpress.XtraGrid.Columns.GridColumn();
+			aisi = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+			aisg = new DevExpress.XtraGrid.Columns.GridColumn();
+			aisj = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+			aiqc = new System.Data.DataView();
+			aiqb = new dsCommon();
+			aiqe = new System.Data.DataView();
+			aiqh = new System.Data.DataView();
+			aisz = new System.Data.DataView();
+			aita = new System.Data.DataView();
+			aitp = new System.Data.DataView();
+			((System.ComponentModel.ISupportInitialize)(aird)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(airp)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(airc)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(aiqv)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(aiqz)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(aire)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(airi)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(airk)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(ainm)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(aiqf)).BeginInit();
+			aipt.SuspendLayout();
+			aipu.SuspendLayout();
+			aipw.SuspendLayout();
+			aitm.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(aiqd)).BeginInit();
+			aiuh.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(aisk)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(aisl)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(aium)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(aisy)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(aiun)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(aiso)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(aisq)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(aiss)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(aisu)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(aisx)).BeginInit();
+			aipx.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(aits)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(aiqk)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(aitt)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(aitv)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(aitb)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(aitx)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(aiua)).BeginInit();
+			aiqx.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(aitc)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(aiqw)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(aitd)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(aitf)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(aith)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(aitj)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(aitl)).BeginInit();
+			aipv.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(airb)).BeginInit();
+			((System.Windows.Forms.Control)(airb)).SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(aiue)).BeginInit();
+			((System.Windows.Forms.Control)(aiue)).SuspendLayout();
+			((System.Windows.Forms.Control)(xtraTabPage1)).SuspendLayout();
+			((System.Windows.Forms.Control)(aiuf)).SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(airu)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(aira)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(airv)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(aish)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(aisi)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(aisj)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(aiqc)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(aiqb)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(aiqe)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(aiqh)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(aisz)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(aita)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(aitp)).BeginInit();
+			this.SuspendLayout();
+			// 
+			// aird
+			// 
+			aird.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { airm, airn, airo, airq, airr, airs, airt });
+			aird.GridControl = airc;
+			aird.Name = AccRemoting.BaseConstant.axad(18170);
+			aird.OptionsBehavior.Editable = false;
+			aird.OptionsView.ShowFooter = true;
+			aird.OptionsView.ShowGroupPanel = false;
+			// 
+			// airm
+			// 
+			airm.Caption = AccRemoting.BaseConstant.axad(19029);
+			airm.FieldName = AccRemoting.BaseConstant.axad(4542);
+			airm.Name = AccRemoting.BaseConstant.axad(19029);
+			airm.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+			airm.Visible = true;
+			airm.VisibleIndex = 0;
+			// 
+			// airn
+			// 
+			airn.Caption = AccRemoting.BaseConstant.axad(19009);
+			airn.FieldName = AccRemoting.BaseConstant.axad(4525);
+			airn.Name = AccRemoting.BaseConstant.axad(19009);
+			airn.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+			airn.Visible = true;
+			airn.VisibleIndex = 1;
+			airn.Width = 125;
+			// 
+			// airo
+			// 
+			airo.Caption = AccRemoting.BaseConstant.axad(19069);
+			airo.ColumnEdit = airp;
+			airo.FieldName = AccRemoting.BaseConstant.axad(18387);
+			airo.Name = AccRemoting.BaseConstant.axad(19069);
+			airo.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+			airo.Visible = true;
+			airo.VisibleIndex = 2;
+			// 
+			// airp
+			// 
+			airp.AutoHeight = false;
+			airp.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
+			airp.DisplayMember = AccRemoting.BaseConstant.axad(4525);
+			airp.Name = AccRemoting.BaseConstant.axad(18004);
+			airp.NullText = AccRemoting.BaseConstant.axad(999999);
+			airp.ValueMember = AccRemoting.BaseConstant.axad(4916);
+			// 
+			// airq
+			// 
+			airq.Caption = AccRemoting.BaseConstant.axad(19049);
+			airq.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+			airq.FieldName = AccRemoting.BaseConstant.axad(16602);
+			airq.ImageAlignment = System.Drawing.StringAlignment.Far;
+			airq.Name = AccRemoting.BaseConstant.axad(19049);
+			airq.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+			airq.SummaryItem.DisplayFormat = AccRemoting.BaseConstant.axad(19342);
+			airq.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
+			airq.Visible = true;
+			airq.VisibleIndex = 3;
+			// 
+			// airr
+			// 
+			airr.Caption = AccRemoting.BaseConstant.axad(19045);
+			airr.DisplayFormat.FormatString = AccRemoting.BaseConstant.axad(18363);
+			airr.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+			airr.FieldName = AccRemoting.BaseConstant.axad(18361);
+			airr.ImageAlignment = System.Drawing.StringAlignment.Far;
+			airr.Name = AccRemoting.BaseConstant.axad(19045);
+			airr.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+			airr.Visible = true;
+			airr.VisibleIndex = 4;
+			// 
+			// airs
+			// 
+			airs.Caption = AccRemoting.BaseConstant.axad(18966);
+			airs.DisplayFormat.FormatString = AccRemoting.BaseConstant.axad(18363);
+			airs.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+			airs.FieldName = AccRemoting.BaseConstant.axad(18336);
+			airs.ImageAlignment = System.Drawing.StringAlignment.Far;
+			airs.Name = AccRemoting.BaseConstant.axad(18966);
+			airs.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+			airs.SummaryItem.DisplayFormat = AccRemoting.BaseConstant.axad(18112);
+			airs.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
+			airs.Visible = true;
+			airs.VisibleIndex = 5;
+			// 
+			// airt
+			// 
+			airt.Caption = AccRemoting.BaseConstant.axad(18947);
+			airt.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+			airt.FieldName = AccRemoting.BaseConstant.axad(16636);
+			airt.ImageAlignment = System.Drawing.StringAlignment.Far;
+			airt.Name = AccRemoting.BaseConstant.axad(18947);
+			airt.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+			airt.Visible = true;
+			airt.VisibleIndex = 6;
+			// 
+			// airc
+			// 
+			airc.DataSource = aiqv;
+			airc.Dock = System.Windows.Forms.DockStyle.Fill;
+			gridLevelNode1.LevelTemplate = aird;
+			gridLevelNode1.RelationName = AccRemoting.BaseConstant.axad(997636);
+			airc.LevelTree.Nodes.AddRange(new DevExpress.XtraGrid.GridLevelNode[] { gridLevelNode1 });
+			airc.Location = new System.Drawing.Point(0, 0);
+			airc.MainView = aire;
+			airc.Name = AccRemoting.BaseConstant.axad(4507);
+			airc.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { airi, airk, airp });
+			airc.Size = new System.Drawing.Size(688, 314);
+			airc.TabIndex = 0;
+			airc.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { aire, aird });
+			// 
+			// aiqv
+			// 
+			aiqv.Sort = AccRemoting.BaseConstant.axad(110829);
+			aiqv.Table = aiqz.InventoryTRR;
+			// 
+			// aiqz
+			// 
+			aiqz.DataSetName = AccRemoting.BaseConstant.axad(4993);
+			aiqz.Locale = new System.Globalization.CultureInfo(AccRemoting.BaseConstant.axad(5042));
+			aiqz.SchemaSerializationMode = System.Data.SchemaSerializationMode.IncludeSchema;
+			// 
+			// aire
+			// 
+			aire.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { airf, airg, airh, airj, airl });
+			aire.GridControl = airc;
+			aire.GroupFooterShowMode = DevExpress.XtraGrid.Views.Grid.GroupFooterShowMode.VisibleAlways;
+			aire.GroupSummary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] { new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Sum, AccRemoting.BaseConstant.axad(111357), airl, AccRemoting.BaseConstant.axad(18112)) });
+			aire.Name = AccRemoting.BaseConstant.axad(4500);
+			aire.OptionsBehavior.Editable = false;
+			aire.OptionsDetail.ShowDetailTabs = false;
+			aire.OptionsPrint.ExpandAllDetails = true;
+			aire.OptionsPrint.PrintDetails = true;
+			aire.OptionsView.ShowFooter = true;
+			aire.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(aivz);
+			// 
+			// airf
+			// 
+			airf.Caption = AccRemoting.BaseConstant.axad(4482);
+			airf.FieldName = AccRemoting.BaseConstant.axad(110829);
+			airf.Name = AccRemoting.BaseConstant.axad(4482);
+			airf.Visible = true;
+			airf.VisibleIndex = 0;
+			// 
+			// airg
+			// 
+			airg.Caption = AccRemoting.BaseConstant.axad(4529);
+			airg.DisplayFormat.FormatString = AccRemoting.BaseConstant.axad(4328);
+			airg.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+			airg.FieldName = AccRemoting.BaseConstant.axad(111354);
+			airg.Name = AccRemoting.BaseConstant.axad(4529);
+			airg.Visible = true;
+			airg.VisibleIndex = 1;
+			// 
+			// airh
+			// 
+			airh.Caption = AccRemoting.BaseConstant.axad(4185);
+			airh.ColumnEdit = airi;
+			airh.FieldName = AccRemoting.BaseConstant.axad(111312);
+			airh.Name = AccRemoting.BaseConstant.axad(4185);
+			airh.Visible = true;
+			airh.VisibleIndex = 2;
+			// 
+			// airi
+			// 
+			airi.AutoHeight = false;
+			airi.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
+			airi.DisplayMember = AccRemoting.BaseConstant.axad(4525);
+			airi.Name = AccRemoting.BaseConstant.axad(30028);
+			airi.NullText = AccRemoting.BaseConstant.axad(999999);
+			airi.ValueMember = AccRemoting.BaseConstant.axad(4916);
+			// 
+			// airj
+			// 
+			airj.Caption = AccRemoting.BaseConstant.axad(4212);
+			airj.ColumnEdit = airk;
+			airj.FieldName = AccRemoting.BaseConstant.axad(111311);
+			airj.Name = AccRemoting.BaseConstant.axad(4212);
+			airj.Visible = true;
+			airj.VisibleIndex = 3;
+			// 
+			// airk
+			// 
+			airk.AutoHeight = false;
+			airk.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
+			airk.DisplayMember = AccRemoting.BaseConstant.axad(4525);
+			airk.Name = AccRemoting.BaseConstant.axad(16756);
+			airk.NullText = AccRemoting.BaseConstant.axad(999999);
+			airk.ValueMember = AccRemoting.BaseConstant.axad(4916);
+			// 
+			// airl
+			// 
+			airl.Caption = AccRemoting.BaseConstant.axad(19033);
+			airl.DisplayFormat.FormatString = AccRemoting.BaseConstant.axad(18363);
+			airl.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+			airl.FieldName = AccRemoting.BaseConstant.axad(111357);
+			airl.GroupFormat.FormatString = AccRemoting.BaseConstant.axad(18363);
+			airl.GroupFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+			airl.ImageAlignment = System.Drawing.StringAlignment.Far;
+			airl.Name = AccRemoting.BaseConstant.axad(19033);
+			airl.SummaryItem.DisplayFormat = AccRemoting.BaseConstant.axad(18112);
+			airl.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
+			airl.Visible = true;
+			airl.VisibleIndex = 4;
+			// 
+			// ainm
+			// 
+			ainm.Table = aiqf.InventoryTRDetail;
+			// 
+			// aiqf
+			// 
+			aiqf.DataSetName = AccRemoting.BaseConstant.axad(18140);
+			aiqf.Locale = new System.Globalization.CultureInfo(AccRemoting.BaseConstant.axad(5037));
+			aiqf.SchemaSerializationMode = System.Data.SchemaSerializationMode.IncludeSchema;
+			// 
+			// aipt
+			// 
+			aipt.Controls.Add(aipu);
+			aipt.Controls.Add(aipv);
+			aipt.Dock = System.Windows.Forms.DockStyle.Fill;
+			aipt.Location = new System.Drawing.Point(0, 0);
+			aipt.Name = AccRemoting.BaseConstant.axad(16696);
+			aipt.SelectedIndex = 0;
+			aipt.Size = new System.Drawing.Size(703, 418);
+			aipt.TabIndex = 0;
+			aipt.TabStop = false;
+			aipt.Click += new System.EventHandler(aiwb);
+			// 
+			// aipu
+			// 
+			aipu.BackColor = System.Drawing.SystemColors.ControlLightLight;
+			aipu.Controls.Add(aipw);
+			aipu.Controls.Add(aipx);
+			aipu.Controls.Add(aiqx);
+			aipu.Location = new System.Drawing.Point(4, 27);
+			aipu.Name = AccRemoting.BaseConstant.axad(16692);
+			aipu.Size = new System.Drawing.Size(695, 387);
+			aipu.TabIndex = 0;
+			aipu.Text = AccRemoting.BaseConstant.axad(16692);
+			aipu.Paint += new System.Windows.Forms.PaintEventHandler(aixy);
+			// 
+			// aipw
+			// 
+			aipw.BackColor = System.Drawing.SystemColors.ControlLightLight;
+			aipw.Controls.Add(aitn);
+			aipw.Controls.Add(aito);
+			aipw.Controls.Add(aitm);
+			aipw.Controls.Add(aisk);
+			aipw.Controls.Add(aiqp);
+			aipw.Controls.Add(aiqi);
+			aipw.Dock = System.Windows.Forms.DockStyle.Fill;
+			aipw.Location = new System.Drawing.Point(0, 0);
+			aipw.Name = AccRemoting.BaseConstant.axad(4140);
+			aipw.Size = new System.Drawing.Size(695, 387);
+			aipw.TabIndex = 0;
+			// 
+			// aitn
+			// 
+			aitn.Location = new System.Drawing.Point(130, 351);
+			aitn.Name = AccRemoting.BaseConstant.axad(60222);
+			aitn.Size = new System.Drawing.Size(189, 26);
+			aitn.TabIndex = 51;
+			aitn.Enter += new System.EventHandler(aizw);
+			aitn.KeyDown += new System.Windows.Forms.KeyEventHandler(aiwk);
+			aitn.Leave += new System.EventHandler(aizx);
+			// 
+			// aito
+			// 
+			aito.BackColor = System.Drawing.Color.Transparent;
+			aito.Location = new System.Drawing.Point(8, 350);
+			aito.Name = AccRemoting.BaseConstant.axad(71133);
+			aito.Size = new System.Drawing.Size(116, 20);
+			aito.TabIndex = 50;
+			aito.Text = AccRemoting.BaseConstant.axad(19219);
+			aito.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+			// 
+			// aitm
+			// 
+			aitm.BackColor = System.Drawing.Color.Transparent;
+			aitm.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			aitm.Controls.Add(aiul);
+			aitm.Controls.Add(aiug);
+			aitm.Controls.Add(aiqo);
+			aitm.Controls.Add(aipz);
+			aitm.Controls.Add(aiqn);
+			aitm.Controls.Add(aipy);
+			aitm.Controls.Add(aiqm);
+			aitm.Controls.Add(aiqa);
+			aitm.Controls.Add(aiql);
+			aitm.Controls.Add(aiqg);
+			aitm.Controls.Add(aiqj);
+			aitm.Location = new System.Drawing.Point(18, 14);
+			aitm.Name = AccRemoting.BaseConstant.axad(60297);
+			aitm.Size = new System.Drawing.Size(658, 119);
+			aitm.TabIndex = 49;
+			// 
+			// aiul
+			// 
+			aiul.DataBindings.Add(new System.Windows.Forms.Binding(AccRemoting.BaseConstant.axad(19664), aiqd, AccRemoting.BaseConstant.axad(33656), true));
+			aiul.DropDownWidth = 180;
+			aiul.Location = new System.Drawing.Point(111, 81);
+			aiul.Name = AccRemoting.BaseConstant.axad(735304);
+			aiul.Size = new System.Drawing.Size(420, 26);
+			aiul.TabIndex = 14;
+			aiul.SelectedIndexChanged += new System.EventHandler(aiwn);
+			aiul.KeyDown += new System.Windows.Forms.KeyEventHandler(aiwm);
+			aiul.KeyPress += new System.Windows.Forms.KeyPressEventHandler(aiwl);
+			aiul.MouseDown += new System.Windows.Forms.MouseEventHandler(aiwo);
+			aiul.Validated += new System.EventHandler(ajaa);
+			// 
+			// aiqd
+			// 
+			aiqd.Table = aiqf.InventoryTR;
+			// 
+			// aiug
+			// 
+			aiug.Location = new System.Drawing.Point(4, 81);
+			aiug.Name = AccRemoting.BaseConstant.axad(19472);
+			aiug.Size = new System.Drawing.Size(101, 20);
+			aiug.TabIndex = 13;
+			aiug.Text = AccRemoting.BaseConstant.axad(19472);
+			aiug.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+			// 
+			// aiqo
+			// 
+			aiqo.Location = new System.Drawing.Point(267, 50);
+			aiqo.Name = AccRemoting.BaseConstant.axad(32888);
+			aiqo.Size = new System.Drawing.Size(89, 20);
+			aiqo.TabIndex = 12;
+			aiqo.Text = AccRemoting.BaseConstant.axad(32888);
+			aiqo.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+			// 
+			// aipz
+			// 
+			aipz.Location = new System.Drawing.Point(4, 18);
+			aipz.Name = AccRemoting.BaseConstant.axad(4156);
+			aipz.Size = new System.Drawing.Size(101, 20);
+			aipz.TabIndex = 4;
+			aipz.Text = AccRemoting.BaseConstant.axad(4156);
+			aipz.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+			// 
+			// aiqn
+			// 
+			aiqn.Location = new System.Drawing.Point(267, 18);
+			aiqn.Name = AccRemoting.BaseConstant.axad(16823);
+			aiqn.Size = new System.Drawing.Size(89, 20);
+			aiqn.TabIndex = 11;
+			aiqn.Text = AccRemoting.BaseConstant.axad(16823);
+			aiqn.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+			// 
+			// aipy
+			// 
+			aipy.ContextMenuStrip = aiuh;
+			aipy.DataSource = aiqd;
+			aipy.DisplayMember = AccRemoting.BaseConstant.axad(110829);
+			aipy.Location = new System.Drawing.Point(111, 17);
+			aipy.MaxLength = 15;
+			aipy.Name = AccRemoting.BaseConstant.axad(16798);
+			aipy.Size = new System.Drawing.Size(141, 26);
+			aipy.TabIndex = 0;
+			aipy.ValueMember = AccRemoting.BaseConstant.axad(110829);
+			aipy.SelectedIndexChanged += new System.EventHandler(aiwg);
+			aipy.KeyPress += new System.Windows.Forms.KeyPressEventHandler(aiwf);
+			aipy.Validating += new System.ComponentModel.CancelEventHandler(aiwj);
+			// 
+			// aiuh
+			// 
+			aiuh.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { aiui, aiuj });
+			aiuh.Name = AccRemoting.BaseConstant.axad(33069);
+			aiuh.Size = new System.Drawing.Size(227, 52);
+			// 
+			// aiui
+			// 
+			aiui.Name = AccRemoting.BaseConstant.axad(33232);
+			aiui.Size = new System.Drawing.Size(226, 24);
+			aiui.Text = AccRemoting.BaseConstant.axad(33220);
+			aiui.Click += new System.EventHandler(aiyj);
+			// 
+			// aiuj
+			// 
+			aiuj.Name = AccRemoting.BaseConstant.axad(33269);
+			aiuj.Size = new System.Drawing.Size(226, 24);
+			aiuj.Text = AccRemoting.BaseConstant.axad(33177);
+			aiuj.Click += new System.EventHandler(aiyl);
+			// 
+			// aiqm
+			// 
+			aiqm.DataBindings.Add(new System.Windows.Forms.Binding(AccRemoting.BaseConstant.axad(19600), aiqd, AccRemoting.BaseConstant.axad(111311), true));
+			aiqm.DisplayMember = AccRemoting.BaseConstant.axad(4525);
+			aiqm.Location = new System.Drawing.Point(361, 49);
+			aiqm.Name = AccRemoting.BaseConstant.axad(20174);
+			aiqm.Size = new System.Drawing.Size(170, 26);
+			aiqm.TabIndex = 3;
+			aiqm.Text = AccRemoting.BaseConstant.axad(20174);
+			aiqm.ValueMember = AccRemoting.BaseConstant.axad(4916);
+			aiqm.SelectedIndexChanged += new System.EventHandler(aiwn);
+			aiqm.KeyDown += new System.Windows.Forms.KeyEventHandler(aiwm);
+			aiqm.KeyPress += new System.Windows.Forms.KeyPressEventHandler(aiwl);
+			aiqm.MouseDown += new System.Windows.Forms.MouseEventHandler(aiwo);
+			// 
+			// aiqa
+			// 
+			aiqa.Location = new System.Drawing.Point(4, 50);
+			aiqa.Name = AccRemoting.BaseConstant.axad(4885);
+			aiqa.Size = new System.Drawing.Size(101, 20);
+			aiqa.TabIndex = 5;
+			aiqa.Text = AccRemoting.BaseConstant.axad(4885);
+			aiqa.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+			// 
+			// aiql
+			// 
+			aiql.DataBindings.Add(new System.Windows.Forms.Binding(AccRemoting.BaseConstant.axad(19600), aiqd, AccRemoting.BaseConstant.axad(111312), true));
+			aiql.DisplayMember = AccRemoting.BaseConstant.axad(4525);
+			aiql.Location = new System.Drawing.Point(361, 17);
+			aiql.Name = AccRemoting.BaseConstant.axad(16864);
+			aiql.Size = new System.Drawing.Size(170, 26);
+			aiql.TabIndex = 2;
+			aiql.Text = AccRemoting.BaseConstant.axad(16864);
+			aiql.ValueMember = AccRemoting.BaseConstant.axad(4916);
+			aiql.SelectedIndexChanged += new System.EventHandler(aiwn);
+			aiql.KeyDown += new System.Windows.Forms.KeyEventHandler(aiwm);
+			aiql.KeyPress += new System.Windows.Forms.KeyPressEventHandler(aiwl);
+			aiql.MouseDown += new System.Windows.Forms.MouseEventHandler(aiwo);
+			// 
+			// aiqg
+			// 
+			aiqg.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+			aiqg.Location = new System.Drawing.Point(111, 49);
+			aiqg.Name = AccRemoting.BaseConstant.axad(4965);
+			aiqg.Size = new System.Drawing.Size(143, 26);
+			aiqg.TabIndex = 1;
+			aiqg.Value = new System.DateTime(2006, 4, 27, 0, 0, 0, 0);
+			aiqg.ValueChanged += new System.EventHandler(aiwn);
+			aiqg.DropDown += new System.EventHandler(aiwq);
+			aiqg.KeyDown += new System.Windows.Forms.KeyEventHandler(aiwp);
+			aiqg.KeyPress += new System.Windows.Forms.KeyPressEventHandler(aiwl);
+			// 
+			// aiqj
+			// 
+			aiqj.DataBindings.Add(new System.Windows.Forms.Binding(AccRemoting.BaseConstant.axad(16788), aiqd, AccRemoting.BaseConstant.axad(57337), true));
+			aiqj.ForeColor = System.Drawing.Color.Red;
+			aiqj.Location = new System.Drawing.Point(543, 17);
+			aiqj.Name = AccRemoting.BaseConstant.axad(32977);
+			aiqj.Size = new System.Drawing.Size(101, 20);
+			aiqj.TabIndex = 10;
+			aiqj.TabStop = false;
+			aiqj.Text = AccRemoting.BaseConstant.axad(32977);
+			aiqj.CheckedChanged += new System.EventHandler(aiws);
+			aiqj.MouseDown += new System.Windows.Forms.MouseEventHandler(aiwr);
+			// 
+			// aisk
+			// 
+			aisk.DataSource = ainm;
+			aisk.Location = new System.Drawing.Point(18, 139);
+			aisk.MainView = aisl;
+			aisk.Name = AccRemoting.BaseConstant.axad(16487);
+			aisk.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { aisq, aisu, aiss, aiso, aisx, aium });
+			aisk.Size = new System.Drawing.Size(657, 205);
+			aisk.TabIndex = 48;
+			aisk.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { aisl });
+			// 
+			// aisl
+			// 
+			aisl.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { aism, aisn, aisp, aisr, aist, aisv, aisw });
+			aisl.GridControl = aisk;
+			aisl.Name = AccRemoting.BaseConstant.axad(16401);
+			aisl.OptionsBehavior.CacheValuesOnRowUpdating = DevExpress.Data.CacheRowValuesMode.Disabled;
+			aisl.OptionsFilter.AllowFilterEditor = false;
+			aisl.OptionsNavigation.EnterMoveNextColumn = true;
+			aisl.OptionsSelection.EnableAppearanceFocusedRow = false;
+			aisl.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
+			aisl.OptionsView.RowAutoHeight = true;
+			aisl.OptionsView.ShowFooter = true;
+			aisl.OptionsView.ShowGroupPanel = false;
+			aisl.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(aize);
+			aisl.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(aivy);
+			// 
+			// aism
+			// 
+			aism.Caption = AccRemoting.BaseConstant.axad(16396);
+			aism.ColumnEdit = aium;
+			aism.FieldName = AccRemoting.BaseConstant.axad(4542);
+			aism.Name = AccRemoting.BaseConstant.axad(16396);
+			aism.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+			aism.OptionsFilter.AllowFilter = false;
+			aism.ShowButtonMode = DevExpress.XtraGrid.Views.Base.ShowButtonModeEnum.ShowAlways;
+			aism.Visible = true;
+			aism.VisibleIndex = 0;
+			aism.Width = 112;
+			// 
+			// aium
+			// 
+			aium.AutoComplete = false;
+			aium.AutoHeight = false;
+			aium.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
+			aium.DataSource = aisy;
+			aium.DisplayMember = AccRemoting.BaseConstant.axad(4542);
+			aium.Name = AccRemoting.BaseConstant.axad(59485);
+			aium.NullText = AccRemoting.BaseConstant.axad(999999);
+			aium.PopupFormSize = new System.Drawing.Size(600, 250);
+			aium.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
+			aium.ValueMember = AccRemoting.BaseConstant.axad(4542);
+			aium.View = aiun;
+			aium.ProcessNewValue += new DevExpress.XtraEditors.Controls.ProcessNewValueEventHandler(aizq);
+			aium.QueryPopUp += new System.ComponentModel.CancelEventHandler(aizr);
+			aium.CloseUp += new DevExpress.XtraEditors.Controls.CloseUpEventHandler(aizn);
+			aium.Popup += new System.EventHandler(aizp);
+			aium.EditValueChanged += new System.EventHandler(aizk);
+			aium.DoubleClick += new System.EventHandler(aizs);
+			aium.Enter += new System.EventHandler(aizl);
+			aium.KeyPress += new System.Windows.Forms.KeyPressEventHandler(aizo);
+			aium.Validating += new System.ComponentModel.CancelEventHandler(aizm);
+			// 
+			// aisy
+			// 
+			aisy.Table = aiqf.Inventory;
+			// 
+			// aiun
+			// 
+			aiun.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { aiuo, aiup, aiuq });
+			aiun.FocusRectStyle = DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle.RowFocus;
+			aiun.Name = AccRemoting.BaseConstant.axad(59518);
+			aiun.OptionsSelection.EnableAppearanceFocusedCell = false;
+			aiun.OptionsView.ShowGroupPanel = false;
+			// 
+			// aiuo
+			// 
+			aiuo.Caption = AccRemoting.BaseConstant.axad(59502);
+			aiuo.FieldName = AccRemoting.BaseConstant.axad(4542);
+			aiuo.Name = AccRemoting.BaseConstant.axad(59502);
+			aiuo.Visible = true;
+			aiuo.VisibleIndex = 0;
+			aiuo.Width = 153;
+			// 
+			// aiup
+			// 
+			aiup.Caption = AccRemoting.BaseConstant.axad(59416);
+			aiup.FieldName = AccRemoting.BaseConstant.axad(4525);
+			aiup.Name = AccRemoting.BaseConstant.axad(59416);
+			aiup.Visible = true;
+			aiup.VisibleIndex = 1;
+			aiup.Width = 413;
+			// 
+			// aiuq
+			// 
+			aiuq.Caption = AccRemoting.BaseConstant.axad(59402);
+			aiuq.DisplayFormat.FormatString = AccRemoting.BaseConstant.axad(19363);
+			aiuq.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+			aiuq.FieldName = AccRemoting.BaseConstant.axad(4160);
+			aiuq.ImageAlignment = System.Drawing.StringAlignment.Far;
+			aiuq.Name = AccRemoting.BaseConstant.axad(59402);
+			aiuq.Visible = true;
+			aiuq.VisibleIndex = 2;
+			aiuq.Width = 122;
+			// 
+			// aisn
+			// 
+			aisn.Caption = AccRemoting.BaseConstant.axad(16446);
+			aisn.ColumnEdit = aiso;
+			aisn.FieldName = AccRemoting.BaseConstant.axad(4525);
+			aisn.Name = AccRemoting.BaseConstant.axad(16446);
+			aisn.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+			aisn.OptionsFilter.AllowFilter = false;
+			aisn.Visible = true;
+			aisn.VisibleIndex = 1;
+			aisn.Width = 214;
+			// 
+			// aiso
+			// 
+			aiso.AutoHeight = false;
+			aiso.Name = AccRemoting.BaseConstant.axad(17294);
+			aiso.EditValueChanged += new System.EventHandler(aizg);
+			// 
+			// aisp
+			// 
+			aisp.Caption = AccRemoting.BaseConstant.axad(16424);
+			aisp.ColumnEdit = aisq;
+			aisp.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+			aisp.FieldName = AccRemoting.BaseConstant.axad(16602);
+			aisp.ImageAlignment = System.Drawing.StringAlignment.Far;
+			aisp.Name = AccRemoting.BaseConstant.axad(16424);
+			aisp.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+			aisp.OptionsFilter.AllowFilter = false;
+			aisp.SummaryItem.DisplayFormat = AccRemoting.BaseConstant.axad(84754);
+			aisp.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
+			aisp.Visible = true;
+			aisp.VisibleIndex = 2;
+			aisp.Width = 57;
+			// 
+			// aisq
+			// 
+			aisq.AutoHeight = false;
+			aisq.Name = AccRemoting.BaseConstant.axad(17393);
+			aisq.EditValueChanged += new System.EventHandler(aizf);
+			aisq.DoubleClick += new System.EventHandler(aizv);
+			aisq.Leave += new System.EventHandler(aizt);
+			// 
+			// aisr
+			// 
+			aisr.Caption = AccRemoting.BaseConstant.axad(16578);
+			aisr.ColumnEdit = aiss;
+			aisr.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+			aisr.FieldName = AccRemoting.BaseConstant.axad(16636);
+			aisr.ImageAlignment = System.Drawing.StringAlignment.Far;
+			aisr.Name = AccRemoting.BaseConstant.axad(16578);
+			aisr.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+			aisr.OptionsFilter.AllowFilter = false;
+			aisr.SummaryItem.DisplayFormat = AccRemoting.BaseConstant.axad(84754);
+			aisr.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
+			aisr.Visible = true;
+			aisr.VisibleIndex = 3;
+			aisr.Width = 65;
+			// 
+			// aiss
+			// 
+			aiss.AutoHeight = false;
+			aiss.Name = AccRemoting.BaseConstant.axad(17308);
+			aiss.EditValueChanged += new System.EventHandler(aizf);
+			aiss.Leave += new System.EventHandler(aizu);
+			// 
+			// aist
+			// 
+			aist.Caption = AccRemoting.BaseConstant.axad(16618);
+			aist.ColumnEdit = aisu;
+			aist.DisplayFormat.FormatString = AccRemoting.BaseConstant.axad(18363);
+			aist.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+			aist.FieldName = AccRemoting.BaseConstant.axad(18361);
+			aist.ImageAlignment = System.Drawing.StringAlignment.Far;
+			aist.Name = AccRemoting.BaseConstant.axad(16618);
+			aist.OptionsColumn.AllowEdit = false;
+			aist.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+			aist.OptionsFilter.AllowFilter = false;
+			aist.Visible = true;
+			aist.VisibleIndex = 4;
+			aist.Width = 88;
+			// 
+			// aisu
+			// 
+			aisu.AutoHeight = false;
+			aisu.Name = AccRemoting.BaseConstant.axad(17378);
+			aisu.EditValueChanged += new System.EventHandler(aizf);
+			// 
+			// aisv
+			// 
+			aisv.Caption = AccRemoting.BaseConstant.axad(16612);
+			aisv.DisplayFormat.FormatString = AccRemoting.BaseConstant.axad(18363);
+			aisv.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+			aisv.FieldName = AccRemoting.BaseConstant.axad(18336);
+			aisv.ImageAlignment = System.Drawing.StringAlignment.Far;
+			aisv.Name = AccRemoting.BaseConstant.axad(16612);
+			aisv.OptionsColumn.AllowEdit = false;
+			aisv.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+			aisv.OptionsFilter.AllowFilter = false;
+			aisv.SummaryItem.DisplayFormat = AccRemoting.BaseConstant.axad(18112);
+			aisv.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
+			aisv.Visible = true;
+			aisv.VisibleIndex = 5;
+			aisv.Width = 100;
+			// 
+			// aisw
+			// 
+			aisw.Caption = AccRemoting.BaseConstant.axad(17242);
+			aisw.ColumnEdit = aisx;
+			aisw.FieldName = AccRemoting.BaseConstant.axad(18387);
+			aisw.Name = AccRemoting.BaseConstant.axad(17242);
+			aisw.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+			aisw.OptionsFilter.AllowFilter = false;
+			// 
+			// aisx
+			// 
+			aisx.AutoHeight = false;
+			aisx.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.HotFlat;
+			aisx.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
+			aisx.Name = AccRemoting.BaseConstant.axad(17004);
+			aisx.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(aiyw);
+			aisx.EditValueChanged += new System.EventHandler(aizf);
+			aisx.KeyDown += new System.Windows.Forms.KeyEventHandler(aiyx);
+			aisx.KeyPress += new System.Windows.Forms.KeyPressEventHandler(aiyy);
+			// 
+			// aiqp
+			// 
+			aiqp.BackColor = System.Drawing.Color.Transparent;
+			aiqp.Location = new System.Drawing.Point(407, 352);
+			aiqp.Name = AccRemoting.BaseConstant.axad(60215);
+			aiqp.Size = new System.Drawing.Size(123, 20);
+			aiqp.TabIndex = 30;
+			aiqp.TabStop = false;
+			aiqp.Text = AccRemoting.BaseConstant.axad(60215);
+			aiqp.UseVisualStyleBackColor = false;
+			aiqp.Visible = false;
+			// 
+			// aiqi
+			// 
+			aiqi.DisplayMember = AccRemoting.BaseConstant.axad(4525);
+			aiqi.DropDownWidth = 250;
+			aiqi.ForeColor = System.Drawing.Color.Blue;
+			aiqi.Location = new System.Drawing.Point(540, 350);
+			aiqi.Name = AccRemoting.BaseConstant.axad(18787);
+			aiqi.Size = new System.Drawing.Size(136, 26);
+			aiqi.TabIndex = 29;
+			aiqi.TabStop = false;
+			aiqi.ValueMember = AccRemoting.BaseConstant.axad(4916);
+			// 
+			// aipx
+			// 
+			aipx.BackColor = System.Drawing.SystemColors.ControlLightLight;
+			aipx.Controls.Add(aitq);
+			aipx.Controls.Add(aitr);
+			aipx.Controls.Add(aits);
+			aipx.Controls.Add(aiud);
+			aipx.Dock = System.Windows.Forms.DockStyle.Fill;
+			aipx.Location = new System.Drawing.Point(0, 0);
+			aipx.Name = AccRemoting.BaseConstant.axad(4135);
+			aipx.Size = new System.Drawing.Size(695, 387);
+			aipx.TabIndex = 1;
+			// 
+			// aitq
+			// 
+			aitq.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+			aitq.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			aitq.Location = new System.Drawing.Point(418, 12);
+			aitq.Name = AccRemoting.BaseConstant.axad(36097);
+			aitq.Size = new System.Drawing.Size(156, 26);
+			aitq.TabIndex = 23;
+			aitq.TabStop = false;
+			aitq.Text = AccRemoting.BaseConstant.axad(36158);
+			aitq.UseVisualStyleBackColor = false;
+			aitq.Click += new System.EventHandler(aixc);
+			// 
+			// aitr
+			// 
+			aitr.Location = new System.Drawing.Point(328, 12);
+			aitr.Name = AccRemoting.BaseConstant.axad(36314);
+			aitr.ReadOnly = true;
+			aitr.Size = new System.Drawing.Size(68, 26);
+			aitr.TabIndex = 22;
+			aitr.TabStop = false;
+			aitr.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			aitr.Visible = false;
+			// 
+			// aits
+			// 
+			aits.DataSource = aiqk;
+			aits.Location = new System.Drawing.Point(35, 48);
+			aits.MainView = aitt;
+			aits.Name = AccRemoting.BaseConstant.axad(33483);
+			aits.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { aitx, aitv, aiua });
+			aits.Size = new System.Drawing.Size(630, 319);
+			aits.TabIndex = 21;
+			aits.TabStop = false;
+			aits.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { aitt });
+			// 
+			// aiqk
+			// 
+			aiqk.Table = aiqf.InventorySerial;
+			// 
+			// aitt
+			// 
+			aitt.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { aitu, aitw, aity, aitz, aiub, aiuc });
+			aitt.GridControl = aits;
+			aitt.Name = AccRemoting.BaseConstant.axad(33476);
+			aitt.NewItemRowText = AccRemoting.BaseConstant.axad(33522);
+			aitt.OptionsNavigation.AutoFocusNewRow = true;
+			aitt.OptionsNavigation.EnterMoveNextColumn = true;
+			aitt.OptionsSelection.EnableAppearanceFocusedRow = false;
+			aitt.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
+			aitt.OptionsView.ShowFooter = true;
+			aitt.OptionsView.ShowGroupPanel = false;
+			aitt.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(aixn);
+			aitt.CustomSummaryCalculate += new DevExpress.Data.CustomSummaryEventHandler(aixl);
+			// 
+			// aitu
+			// 
+			aitu.Caption = AccRemoting.BaseConstant.axad(33435);
+			aitu.ColumnEdit = aitv;
+			aitu.FieldName = AccRemoting.BaseConstant.axad(33428);
+			aitu.Name = AccRemoting.BaseConstant.axad(33435);
+			aitu.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Custom;
+			aitu.SummaryItem.Tag = AccRemoting.BaseConstant.axad(18218);
+			aitu.Visible = true;
+			aitu.VisibleIndex = 1;
+			aitu.Width = 107;
+			// 
+			// aitv
+			// 
+			aitv.AutoHeight = false;
+			aitv.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
+			aitv.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] { new DevExpress.XtraEditors.Controls.LookUpColumnInfo(AccRemoting.BaseConstant.axad(33428), AccRemoting.BaseConstant.axad(33428)) });
+			aitv.DataSource = aitb;
+			aitv.DisplayMember = AccRemoting.BaseConstant.axad(33428);
+			aitv.Name = AccRemoting.BaseConstant.axad(33421);
+			aitv.NullText = AccRemoting.BaseConstant.axad(999999);
+			aitv.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.Never;
+			aitv.ShowHeader = false;
+			aitv.ValueMember = AccRemoting.BaseConstant.axad(33428);
+			aitv.Closed += new DevExpress.XtraEditors.Controls.ClosedEventHandler(aixh);
+			aitv.EditValueChanged += new System.EventHandler(aizh);
+			aitv.Enter += new System.EventHandler(aixi);
+			aitv.Leave += new System.EventHandler(aixg);
+			// 
+			// aitb
+			// 
+			aitb.Sort = AccRemoting.BaseConstant.axad(33428);
+			aitb.Table = aiqf.InventorySerial1;
+			// 
+			// aitw
+			// 
+			aitw.Caption = AccRemoting.BaseConstant.axad(33458);
+			aitw.ColumnEdit = aitx;
+			aitw.FieldName = AccRemoting.BaseConstant.axad(18279);
+			aitw.Name = AccRemoting.BaseConstant.axad(33458);
+			aitw.OptionsColumn.AllowFocus = false;
+			aitw.OptionsColumn.ReadOnly = true;
+			aitw.Visible = true;
+			aitw.VisibleIndex = 2;
+			aitw.Width = 107;
+			// 
+			// aitx
+			// 
+			aitx.AutoHeight = false;
+			aitx.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
+			aitx.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] { new DevExpress.XtraEditors.Controls.LookUpColumnInfo(AccRemoting.BaseConstant.axad(4916), AccRemoting.BaseConstant.axad(4916)), new DevExpress.XtraEditors.Controls.LookUpColumnInfo(AccRemoting.BaseConstant.axad(4525), 50, AccRemoting.BaseConstant.axad(4525)) });
+			aitx.DisplayMember = AccRemoting.BaseConstant.axad(4525);
+			aitx.Name = AccRemoting.BaseConstant.axad(33455);
+			aitx.NullText = AccRemoting.BaseConstant.axad(999999);
+			aitx.ValueMember = AccRemoting.BaseConstant.axad(4916);
+			// 
+			// aity
+			// 
+			aity.Caption = AccRemoting.BaseConstant.axad(36189);
+			aity.FieldName = AccRemoting.BaseConstant.axad(33032);
+			aity.Name = AccRemoting.BaseConstant.axad(36189);
+			aity.OptionsColumn.AllowFocus = false;
+			aity.OptionsColumn.ReadOnly = true;
+			aity.SummaryItem.DisplayFormat = AccRemoting.BaseConstant.axad(18112);
+			aity.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Custom;
+			aity.SummaryItem.Tag = AccRemoting.BaseConstant.axad(4624);
+			aity.Visible = true;
+			aity.VisibleIndex = 3;
+			aity.Width = 107;
+			// 
+			// aitz
+			// 
+			aitz.Caption = AccRemoting.BaseConstant.axad(36174);
+			aitz.ColumnEdit = aiua;
+			aitz.FieldName = AccRemoting.BaseConstant.axad(36219);
+			aitz.Name = AccRemoting.BaseConstant.axad(36174);
+			aitz.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+			aitz.OptionsColumn.ShowCaption = false;
+			aitz.Visible = true;
+			aitz.VisibleIndex = 0;
+			aitz.Width = 68;
+			// 
+			// aiua
+			// 
+			aiua.AutoHeight = false;
+			aiua.Name = AccRemoting.BaseConstant.axad(36210);
+			aiua.NullStyle = DevExpress.XtraEditors.Controls.StyleIndeterminate.Unchecked;
+			aiua.EditValueChanged += new System.EventHandler(aixm);
+			// 
+			// aiub
+			// 
+			aiub.Caption = AccRemoting.BaseConstant.axad(36207);
+			aiub.DisplayFormat.FormatString = AccRemoting.BaseConstant.axad(4328);
+			aiub.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+			aiub.FieldName = AccRemoting.BaseConstant.axad(36120);
+			aiub.Name = AccRemoting.BaseConstant.axad(36207);
+			aiub.Visible = true;
+			aiub.VisibleIndex = 4;
+			aiub.Width = 107;
+			// 
+			// aiuc
+			// 
+			aiuc.Caption = AccRemoting.BaseConstant.axad(36116);
+			aiuc.DisplayFormat.FormatString = AccRemoting.BaseConstant.axad(4328);
+			aiuc.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+			aiuc.FieldName = AccRemoting.BaseConstant.axad(17979);
+			aiuc.Name = AccRemoting.BaseConstant.axad(36116);
+			aiuc.Visible = true;
+			aiuc.VisibleIndex = 5;
+			aiuc.Width = 113;
+			// 
+			// aiud
+			// 
+			aiud.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+			aiud.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			aiud.Location = new System.Drawing.Point(580, 12);
+			aiud.Name = AccRemoting.BaseConstant.axad(36138);
+			aiud.Size = new System.Drawing.Size(85, 26);
+			aiud.TabIndex = 20;
+			aiud.TabStop = false;
+			aiud.Text = AccRemoting.BaseConstant.axad(36130);
+			aiud.UseVisualStyleBackColor = false;
+			aiud.Click += new System.EventHandler(aixj);
+			// 
+			// aiqx
+			// 
+			aiqx.Controls.Add(aitc);
+			aiqx.Controls.Add(aiqy);
+			aiqx.Dock = System.Windows.Forms.DockStyle.Fill;
+			aiqx.Location = new System.Drawing.Point(0, 0);
+			aiqx.Name = AccRemoting.BaseConstant.axad(36304);
+			aiqx.Size = new System.Drawing.Size(695, 387);
+			aiqx.TabIndex = 2;
+			// 
+			// aitc
+			// 
+			aitc.DataSource = aiqw;
+			aitc.Location = new System.Drawing.Point(101, 58);
+			aitc.MainView = aitd;
+			aitc.Name = AccRemoting.BaseConstant.axad(36299);
+			aitc.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { aitf, aith, aitj, aitl });
+			aitc.Size = new System.Drawing.Size(485, 309);
+			aitc.TabIndex = 5;
+			aitc.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { aitd });
+			// 
+			// aiqw
+			// 
+			aiqw.Table = aiqf.InventoryCS;
+			// 
+			// aitd
+			// 
+			aitd.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { aite, aitg, aiti, aitk });
+			aitd.GridControl = aitc;
+			aitd.Name = AccRemoting.BaseConstant.axad(36293);
+			aitd.OptionsNavigation.EnterMoveNextColumn = true;
+			aitd.OptionsSelection.EnableAppearanceFocusedRow = false;
+			aitd.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
+			aitd.OptionsView.ShowGroupPanel = false;
+			// 
+			// aite
+			// 
+			aite.Caption = AccRemoting.BaseConstant.axad(36336);
+			aite.ColumnEdit = aitf;
+			aite.FieldName = AccRemoting.BaseConstant.axad(36322);
+			aite.Name = AccRemoting.BaseConstant.axad(36336);
+			aite.Visible = true;
+			aite.VisibleIndex = 0;
+			// 
+			// aitf
+			// 
+			aitf.AutoHeight = false;
+			aitf.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
+			aitf.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] { new DevExpress.XtraEditors.Controls.LookUpColumnInfo(AccRemoting.BaseConstant.axad(4916), AccRemoting.BaseConstant.axad(4916)), new DevExpress.XtraEditors.Controls.LookUpColumnInfo(AccRemoting.BaseConstant.axad(4525), 50, AccRemoting.BaseConstant.axad(4525)) });
+			aitf.DisplayMember = AccRemoting.BaseConstant.axad(4525);
+			aitf.Name = AccRemoting.BaseConstant.axad(36248);
+			aitf.NullText = AccRemoting.BaseConstant.axad(999999);
+			aitf.ValueMember = AccRemoting.BaseConstant.axad(4916);
+			aitf.EditValueChanged += new System.EventHandler(aizg);
+			// 
+			// aitg
+			// 
+			aitg.Caption = AccRemoting.BaseConstant.axad(36238);
+			aitg.ColumnEdit = aith;
+			aitg.FieldName = AccRemoting.BaseConstant.axad(36280);
+			aitg.Name = AccRemoting.BaseConstant.axad(36238);
+			aitg.Visible = true;
+			aitg.VisibleIndex = 1;
+			// 
+			// aith
+			// 
+			aith.AutoHeight = false;
+			aith.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
+			aith.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] { new DevExpress.XtraEditors.Controls.LookUpColumnInfo(AccRemoting.BaseConstant.axad(4916), AccRemoting.BaseConstant.axad(4916)), new DevExpress.XtraEditors.Controls.LookUpColumnInfo(AccRemoting.BaseConstant.axad(4525), 50, AccRemoting.BaseConstant.axad(4525)) });
+			aith.DisplayMember = AccRemoting.BaseConstant.axad(4525);
+			aith.Name = AccRemoting.BaseConstant.axad(36273);
+			aith.NullText = AccRemoting.BaseConstant.axad(999999);
+			aith.ValueMember = AccRemoting.BaseConstant.axad(4916);
+			aith.EditValueChanged += new System.EventHandler(aizg);
+			// 
+			// aiti
+			// 
+			aiti.Caption = AccRemoting.BaseConstant.axad(36263);
+			aiti.ColumnEdit = aitj;
+			aiti.FieldName = AccRemoting.BaseConstant.axad(18279);
+			aiti.Name = AccRemoting.BaseConstant.axad(36263);
+			aiti.Visible = true;
+			aiti.VisibleIndex = 2;
+			// 
+			// aitj
+			// 
+			aitj.AutoHeight = false;
+			aitj.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
+			aitj.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] { new DevExpress.XtraEditors.Controls.LookUpColumnInfo(AccRemoting.BaseConstant.axad(4916), AccRemoting.BaseConstant.axad(4916)), new DevExpress.XtraEditors.Controls.LookUpColumnInfo(AccRemoting.BaseConstant.axad(4525), 50, AccRemoting.BaseConstant.axad(4525)) });
+			aitj.DisplayMember = AccRemoting.BaseConstant.axad(4525);
+			aitj.Name = AccRemoting.BaseConstant.axad(35921);
+			aitj.NullText = AccRemoting.BaseConstant.axad(999999);
+			aitj.ValueMember = AccRemoting.BaseConstant.axad(4916);
+			aitj.EditValueChanged += new System.EventHandler(aizg);
+			// 
+			// aitk
+			// 
+			aitk.Caption = AccRemoting.BaseConstant.axad(35911);
+			aitk.ColumnEdit = aitl;
+			aitk.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+			aitk.FieldName = AccRemoting.BaseConstant.axad(16602);
+			aitk.ImageAlignment = System.Drawing.StringAlignment.Far;
+			aitk.Name = AccRemoting.BaseConstant.axad(35911);
+			aitk.Visible = true;
+			aitk.VisibleIndex = 3;
+			// 
+			// aitl
+			// 
+			aitl.AutoHeight = false;
+			aitl.Name = AccRemoting.BaseConstant.axad(35953);
+			aitl.EditValueChanged += new System.EventHandler(aizg);
+			// 
+			// aiqy
+			// 
+			aiqy.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+			aiqy.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			aiqy.Location = new System.Drawing.Point(507, 27);
+			aiqy.Name = AccRemoting.BaseConstant.axad(35937);
+			aiqy.Size = new System.Drawing.Size(79, 25);
+			aiqy.TabIndex = 4;
+			aiqy.TabStop = false;
+			aiqy.Text = AccRemoting.BaseConstant.axad(35937);
+			aiqy.UseVisualStyleBackColor = false;
+			aiqy.Click += new System.EventHandler(aiyc);
+			// 
+			// aipv
+			// 
+			aipv.BackColor = System.Drawing.SystemColors.ControlLightLight;
+			aipv.Controls.Add(airb);
+			aipv.Location = new System.Drawing.Point(4, 25);
+			aipv.Name = AccRemoting.BaseConstant.axad(19491);
+			aipv.Size = new System.Drawing.Size(695, 389);
+			aipv.TabIndex = 1;
+			aipv.Text = AccRemoting.BaseConstant.axad(19491);
+			aipv.Paint += new System.Windows.Forms.PaintEventHandler(aixy);
+			// 
+			// airb
+			// 
+			airb.Appearance.BackColor = System.Drawing.Color.Transparent;
+			airb.Appearance.Options.UseBackColor = true;
+			airb.CollapsePanel = DevExpress.XtraEditors.SplitCollapsePanel.Panel1;
+			airb.Dock = System.Windows.Forms.DockStyle.Fill;
+			airb.Horizontal = false;
+			airb.Location = new System.Drawing.Point(0, 0);
+			airb.Name = AccRemoting.BaseConstant.axad(18808);
+			airb.Panel1.Controls.Add(aiuk);
+			airb.Panel1.Controls.Add(aiqr);
+			airb.Panel1.Controls.Add(aiqq);
+			airb.Panel1.Controls.Add(aiqu);
+			airb.Panel1.Controls.Add(aiqs);
+			airb.Panel1.Controls.Add(aiqt);
+			airb.Panel1.Text = AccRemoting.BaseConstant.axad(16852);
+			airb.Panel2.Controls.Add(aiue);
+			airb.Panel2.Text = AccRemoting.BaseConstant.axad(16847);
+			airb.Size = new System.Drawing.Size(695, 387);
+			airb.SplitterPosition = 35;
+			airb.TabIndex = 7;
+			airb.Text = AccRemoting.BaseConstant.axad(18808);
+			// 
+			// aiuk
+			// 
+			aiuk.Location = new System.Drawing.Point(597, 7);
+			aiuk.Name = AccRemoting.BaseConstant.axad(16805);
+			aiuk.Size = new System.Drawing.Size(90, 21);
+			aiuk.TabIndex = 6;
+			aiuk.Text = AccRemoting.BaseConstant.axad(735303);
+			aiuk.UseVisualStyleBackColor = true;
+			// 
+			// aiqr
+			// 
+			aiqr.Location = new System.Drawing.Point(365, 6);
+			aiqr.Name = AccRemoting.BaseConstant.axad(18745);
+			aiqr.Size = new System.Drawing.Size(170, 26);
+			aiqr.TabIndex = 2;
+			aiqr.TabStop = false;
+			aiqr.ValueChanged += new System.EventHandler(aixv);
+			// 
+			// aiqq
+			// 
+			aiqq.Location = new System.Drawing.Point(102, 6);
+			aiqq.Name = AccRemoting.BaseConstant.axad(4981);
+			aiqq.Size = new System.Drawing.Size(173, 26);
+			aiqq.TabIndex = 1;
+			aiqq.TabStop = false;
+			aiqq.ValueChanged += new System.EventHandler(aixv);
+			// 
+			// aiqu
+			// 
+			aiqu.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+			aiqu.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			aiqu.ForeColor = System.Drawing.SystemColors.GradientActiveCaption;
+			aiqu.Image = (System.Drawing.Image)(resources.GetObject(AccRemoting.BaseConstant.axad(35986)));
+			aiqu.Location = new System.Drawing.Point(541, 6);
+			aiqu.MaximumSize = new System.Drawing.Size(29, 24);
+			aiqu.Name = AccRemoting.BaseConstant.axad(35980);
+			aiqu.Size = new System.Drawing.Size(29, 24);
+			aiqu.TabIndex = 5;
+			aiqu.TabStop = false;
+			aiqu.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			aiqu.UseVisualStyleBackColor = false;
+			aiqu.Click += new System.EventHandler(aixw);
+			// 
+			// aiqs
+			// 
+			aiqs.BackColor = System.Drawing.Color.Transparent;
+			aiqs.Location = new System.Drawing.Point(13, 7);
+			aiqs.Name = AccRemoting.BaseConstant.axad(59895);
+			aiqs.Size = new System.Drawing.Size(84, 20);
+			aiqs.TabIndex = 3;
+			aiqs.Text = AccRemoting.BaseConstant.axad(59895);
+			aiqs.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+			// 
+			// aiqt
+			// 
+			aiqt.BackColor = System.Drawing.Color.Transparent;
+			aiqt.Location = new System.Drawing.Point(284, 7);
+			aiqt.Name = AccRemoting.BaseConstant.axad(32840);
+			aiqt.Size = new System.Drawing.Size(76, 20);
+			aiqt.TabIndex = 4;
+			aiqt.Text = AccRemoting.BaseConstant.axad(32840);
+			aiqt.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+			// 
+			// aiue
+			// 
+			aiue.Dock = System.Windows.Forms.DockStyle.Fill;
+			aiue.Location = new System.Drawing.Point(0, 0);
+			aiue.Name = AccRemoting.BaseConstant.axad(16506);
+			aiue.SelectedTabPage = xtraTabPage1;
+			aiue.Size = new System.Drawing.Size(695, 346);
+			aiue.TabIndex = 7;
+			aiue.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] { xtraTabPage1, aiuf });
+			// 
+			// xtraTabPage1
+			// 
+			xtraTabPage1.Controls.Add(airc);
+			xtraTabPage1.Name = AccRemoting.BaseConstant.axad(16490);
+			xtraTabPage1.Size = new System.Drawing.Size(688, 314);
+			xtraTabPage1.Text = AccRemoting.BaseConstant.axad(16490);
+			// 
+			// aiuf
+			// 
+			aiuf.Controls.Add(airu);
+			aiuf.Name = AccRemoting.BaseConstant.axad(16920);
+			aiuf.Size = new System.Drawing.Size(688, 314);
+			aiuf.Text = AccRemoting.BaseConstant.axad(16920);
+			// 
+			// airu
+			// 
+			airu.DataSource = aira;
+			airu.Dock = System.Windows.Forms.DockStyle.Fill;
+			airu.Location = new System.Drawing.Point(0, 0);
+			airu.MainView = airv;
+			airu.Name = AccRemoting.BaseConstant.axad(17955);
+			airu.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { aish, aisi, aisj });
+			airu.Size = new System.Drawing.Size(688, 314);
+			airu.TabIndex = 0;
+			airu.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { airv });
+			// 
+			// aira
+			// 
+			aira.AllowNew = false;
+			aira.Sort = AccRemoting.BaseConstant.axad(36886);
+			aira.Table = aiqz.InventoryTRDetailR;
+			// 
+			// airv
+			// 
+			airv.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { airw, airx, airz, airy, aisa, aisb, aisc, aisd, aise, aisf, aisg });
+			airv.GridControl = airu;
+			airv.GroupSummary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] { new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Sum, AccRemoting.BaseConstant.axad(16602), airz, AccRemoting.BaseConstant.axad(999999)), new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Sum, AccRemoting.BaseConstant.axad(18336), aisb, AccRemoting.BaseConstant.axad(18112)), new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Sum, AccRemoting.BaseConstant.axad(16636), aisc, AccRemoting.BaseConstant.axad(999999)) });
+			airv.Name = AccRemoting.BaseConstant.axad(18381);
+			airv.OptionsBehavior.Editable = false;
+			airv.OptionsView.ShowFooter = true;
+			airv.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(aivz);
+			// 
+			// airw
+			// 
+			airw.Caption = AccRemoting.BaseConstant.axad(19004);
+			airw.FieldName = AccRemoting.BaseConstant.axad(4542);
+			airw.Name = AccRemoting.BaseConstant.axad(19004);
+			airw.Visible = true;
+			airw.VisibleIndex = 0;
+			// 
+			// airx
+			// 
+			airx.Caption = AccRemoting.BaseConstant.axad(18985);
+			airx.FieldName = AccRemoting.BaseConstant.axad(4525);
+			airx.Name = AccRemoting.BaseConstant.axad(18985);
+			airx.Visible = true;
+			airx.VisibleIndex = 1;
+			airx.Width = 175;
+			// 
+			// airz
+			// 
+			airz.Caption = AccRemoting.BaseConstant.axad(18072);
+			airz.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+			airz.FieldName = AccRemoting.BaseConstant.axad(16602);
+			airz.GroupFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+			airz.ImageAlignment = System.Drawing.StringAlignment.Far;
+			airz.Name = AccRemoting.BaseConstant.axad(18072);
+			airz.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
+			airz.Visible = true;
+			airz.VisibleIndex = 2;
+			// 
+			// airy
+			// 
+			airy.Caption = AccRemoting.BaseConstant.axad(18160);
+			airy.ColumnEdit = aish;
+			airy.FieldName = AccRemoting.BaseConstant.axad(18387);
+			airy.Name = AccRemoting.BaseConstant.axad(18160);
+			airy.Visible = true;
+			airy.VisibleIndex = 3;
+			// 
+			// aish
+			// 
+			aish.AutoHeight = false;
+			aish.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
+			aish.DisplayMember = AccRemoting.BaseConstant.axad(4525);
+			aish.Name = AccRemoting.BaseConstant.axad(29968);
+			aish.NullText = AccRemoting.BaseConstant.axad(999999);
+			aish.ValueMember = AccRemoting.BaseConstant.axad(4916);
+			// 
+			// aisa
+			// 
+			aisa.Caption = AccRemoting.BaseConstant.axad(18069);
+			aisa.DisplayFormat.FormatString = AccRemoting.BaseConstant.axad(18363);
+			aisa.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+			aisa.FieldName = AccRemoting.BaseConstant.axad(18361);
+			aisa.GroupFormat.FormatString = AccRemoting.BaseConstant.axad(18363);
+			aisa.GroupFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+			aisa.ImageAlignment = System.Drawing.StringAlignment.Far;
+			aisa.Name = AccRemoting.BaseConstant.axad(18069);
+			aisa.Visible = true;
+			aisa.VisibleIndex = 4;
+			// 
+			// aisb
+			// 
+			aisb.Caption = AccRemoting.BaseConstant.axad(18054);
+			aisb.DisplayFormat.FormatString = AccRemoting.BaseConstant.axad(18363);
+			aisb.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+			aisb.FieldName = AccRemoting.BaseConstant.axad(18336);
+			aisb.GroupFormat.FormatString = AccRemoting.BaseConstant.axad(18363);
+			aisb.GroupFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+			aisb.ImageAlignment = System.Drawing.StringAlignment.Far;
+			aisb.Name = AccRemoting.BaseConstant.axad(18054);
+			aisb.SummaryItem.DisplayFormat = AccRemoting.BaseConstant.axad(18112);
+			aisb.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
+			aisb.Visible = true;
+			aisb.VisibleIndex = 5;
+			// 
+			// aisc
+			// 
+			aisc.Caption = AccRemoting.BaseConstant.axad(18099);
+			aisc.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+			aisc.FieldName = AccRemoting.BaseConstant.axad(16636);
+			aisc.GroupFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+			aisc.ImageAlignment = System.Drawing.StringAlignment.Far;
+			aisc.Name = AccRemoting.BaseConstant.axad(18099);
+			aisc.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
+			aisc.Visible = true;
+			aisc.VisibleIndex = 6;
+			// 
+			// aisd
+			// 
+			aisd.Caption = AccRemoting.BaseConstant.axad(18086);
+			aisd.FieldName = AccRemoting.BaseConstant.axad(110829);
+			aisd.Name = AccRemoting.BaseConstant.axad(18086);
+			aisd.Visible = true;
+			aisd.VisibleIndex = 7;
+			// 
+			// aise
+			// 
+			aise.Caption = AccRemoting.BaseConstant.axad(16716);
+			aise.DisplayFormat.FormatString = AccRemoting.BaseConstant.axad(4328);
+			aise.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+			aise.FieldName = AccRemoting.BaseConstant.axad(111354);
+			aise.Name = AccRemoting.BaseConstant.axad(16716);
+			aise.Visible = true;
+			aise.VisibleIndex = 8;
+			// 
+			// aisf
+			// 
+			aisf.Caption = AccRemoting.BaseConstant.axad(18427);
+			aisf.ColumnEdit = aisi;
+			aisf.FieldName = AccRemoting.BaseConstant.axad(111312);
+			aisf.Name = AccRemoting.BaseConstant.axad(18427);
+			aisf.Visible = true;
+			aisf.VisibleIndex = 9;
+			// 
+			// aisi
+			// 
+			aisi.AutoHeight = false;
+			aisi.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
+			aisi.DisplayMember = AccRemoting.BaseConstant.axad(4525);
+			aisi.Name = AccRemoting.BaseConstant.axad(18634);
+			aisi.NullText = AccRemoting.BaseConstant.axad(999999);
+			aisi.ValueMember = AccRemoting.BaseConstant.axad(4916);
+			// 
+			// aisg
+			// 
+			aisg.Caption = AccRemoting.BaseConstant.axad(18420);
+			aisg.ColumnEdit = aisj;
+			aisg.FieldName = AccRemoting.BaseConstant.axad(111311);
+			aisg.Name = AccRemoting.BaseConstant.axad(18420);
+			aisg.Visible = true;
+			aisg.VisibleIndex = 10;
+			// 
+			// aisj
+			// 
+			aisj.AutoHeight = false;
+			aisj.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
+			aisj.DisplayMember = AccRemoting.BaseConstant.axad(4525);
+			aisj.Name = AccRemoting.BaseConstant.axad(19204);
+			aisj.NullText = AccRemoting.BaseConstant.axad(999999);
+			aisj.ValueMember = AccRemoting.BaseConstant.axad(4916);
+			// 
+			// aiqc
+			// 
+			aiqc.AllowDelete = false;
+			aiqc.AllowEdit = false;
+			aiqc.AllowNew = false;
+			aiqc.Sort = AccRemoting.BaseConstant.axad(4542);
+			aiqc.Table = aiqf.Inventory;
+			// 
+			// aiqb
+			// 
+			aiqb.DataSetName = AccRemoting.BaseConstant.axad(5044);
+			aiqb.Locale = new System.Globalization.CultureInfo(AccRemoting.BaseConstant.axad(5037));
+			aiqb.SchemaSerializationMode = System.Data.SchemaSerializationMode.IncludeSchema;
+			// 
+			// aiqe
+			// 
+			aiqe.AllowDelete = false;
+			aiqe.AllowEdit = false;
+			aiqe.AllowNew = false;
+			aiqe.RowFilter = AccRemoting.BaseConstant.axad(19353);
+			aiqe.Sort = AccRemoting.BaseConstant.axad(4916);
+			aiqe.Table = aiqb.MiscTable;
+			// 
+			// aiqh
+			// 
+			aiqh.Table = aiqf.SOReport;
+			// 
+			// aisz
+			// 
+			aisz.Table = aiqz.InventoryOrderR;
+			// 
+			// aita
+			// 
+			aita.Table = aiqz.InventoryOrderDetailR;
+			// 
+			// aitp
+			// 
+			aitp.Sort = AccRemoting.BaseConstant.axad(4542);
+			aitp.Table = aiqf.InventoryTRDetail;
+			// 
+			// FrmInventoryTR
+			// 
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
+			this.BackColor = System.Drawing.SystemColors.ControlLightLight;
+			this.ClientSize = new System.Drawing.Size(703, 418);
+			this.Controls.Add(aipt);
+			this.DoubleBuffered = true;
+			this.Font = new System.Drawing.Font(AccRemoting.BaseConstant.axad(4318), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
+			aips.SetHelpKeyword(this, AccRemoting.BaseConstant.axad(521196));
+			aips.SetHelpNavigator(this, System.Windows.Forms.HelpNavigator.Topic);
+			this.Icon = (System.Drawing.Icon)(resources.GetObject(AccRemoting.BaseConstant.axad(4731)));
+			this.Name = AccRemoting.BaseConstant.axad(997682);
+			aips.SetShowHelp(this, true);
+			this.Tag = AccRemoting.BaseConstant.axad(521095);
+			this.Text = AccRemoting.BaseConstant.axad(997677);
+			Activated += new System.EventHandler(aive);
+			Closing += new System.ComponentModel.CancelEventHandler(aivw);
+			Load += new System.EventHandler(aivd);
+			Shown += new System.EventHandler(aiyp);
+			ResizeEnd += new System.EventHandler(aiyo);
+			BackColorChanged += new System.EventHandler(aivg);
+			Enter += new System.EventHandler(aive);
+			Move += new System.EventHandler(aiyq);
+			((System.ComponentModel.ISupportInitialize)(aird)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(airp)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(airc)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(aiqv)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(aiqz)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(aire)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(airi)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(airk)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(ainm)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(aiqf)).EndInit();
+			aipt.ResumeLayout(false);
+			aipu.ResumeLayout(false);
+			aipw.ResumeLayout(false);
+			aipw.PerformLayout();
+			aitm.ResumeLayout(false);
+			((System.ComponentModel.ISupportInitialize)(aiqd)).EndInit();
+			aiuh.ResumeLayout(false);
+			((System.ComponentModel.ISupportInitialize)(aisk)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(aisl)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(aium)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(aisy)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(aiun)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(aiso)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(aisq)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(aiss)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(aisu)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(aisx)).EndInit();
+			aipx.ResumeLayout(false);
+			aipx.PerformLayout();
+			((System.ComponentModel.ISupportInitialize)(aits)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(aiqk)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(aitt)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(aitv)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(aitb)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(aitx)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(aiua)).EndInit();
+			aiqx.ResumeLayout(false);
+			((System.ComponentModel.ISupportInitialize)(aitc)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(aiqw)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(aitd)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(aitf)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(aith)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(aitj)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(aitl)).EndInit();
+			aipv.ResumeLayout(false);
+			((System.ComponentModel.ISupportInitialize)(airb)).EndInit();
+			((System.Windows.Forms.Control)(airb)).ResumeLayout(false);
+			((System.ComponentModel.ISupportInitialize)(aiue)).EndInit();
+			((System.Windows.Forms.Control)(aiue)).ResumeLayout(false);
+			((System.Windows.Forms.Control)(xtraTabPage1)).ResumeLayout(false);
+			((System.Windows.Forms.Control)(aiuf)).ResumeLayout(false);
+			((System.ComponentModel.ISupportInitialize)(airu)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(aira)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(airv)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(aish)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(aisi)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(aisj)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(aiqc)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(aiqb)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(aiqe)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(aiqh)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(aisz)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(aita)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(aitp)).EndInit();
+			this.ResumeLayout(false);
+		}
+	}
+}

@@ -1,0 +1,893 @@
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace LorveNia
+{
+    public partial class FrmInventory : MDIForm
+    {
+        #region =======General Function=======
+
+        /// <summary>
+        /// The marking step and the flag are skipped while akxp or akxo is set, and when alda is
+        /// empty. The same pattern repeats below for aldm, alaq and alas.
+        /// </summary>
+        private void alph()
+        {
+            if (!akxp && !akxo)
+            {
+                if (alda.Count > 0)
+                {
+                    alox();
+                    akxw = true;
+                }
+            }
+
+            // The non-short-circuit & evaluates both counts every time. The current row is removed
+            // only when both lists are non-empty, and this happens even while akxp or akxo is set.
+            if (ally.Count > 0 & alda.Count > 0)
+            {
+                this.BindingContext[ally].RemoveAt(this.BindingContext[ally].Position);
+            }
+        }
+        private void alpi()
+        {
+            if (!akxp && !akxo)
+            {
+                if (alda.Count > 0)
+                {
+                    alox();
+                    akxw = true;
+                }
+            }
+
+            if (aldm.Count > 0 & alda.Count > 0)
+            {
+                this.BindingContext[aldm].RemoveAt(this.BindingContext[aldm].Position);
+            }
+        }
+        private void alpj()
+        {
+            if (!akxp && !akxo)
+            {
+                if (alda.Count > 0)
+                {
+                    alox();
+                    akxw = true;
+                }
+            }
+
+            if (alaq.Count > 0 & alda.Count > 0)
+            {
+                this.BindingContext[alaq].RemoveAt(this.BindingContext[alaq].Position);
+            }
+        }
+        private void alpk()
+        {
+            if (!akxp && !akxo)
+            {
+                if (alda.Count > 0)
+                {
+                    alox();
+                    akxw = true;
+                }
+            }
+
+            if (alas.Count > 0 & alda.Count > 0)
+            {
+                this.BindingContext[alas].RemoveAt(this.BindingContext[alas].Position);
+            }
+        }
+        /// <summary>
+        /// The save prompt is shown only when akxw and akxx are both set, alda has rows, and akxp
+        /// or akxo is set. Answering No runs alpe, and any other answer runs aloz. Without akxp or
+        /// akxo, alpe runs with no prompt.
+        /// </summary>
+        private void alpl()
+        {
+            if (akxw)
+            {
+                if (akxx)
+                {
+                    if (this.BindingContext[alda].Count > 0)
+                    {
+                        if (akxp | akxo)
+                        {
+                            if (akxd.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_save_changes) == DialogResult.No)
+                            {
+                                alpe();
+                            }
+                            else
+                            {
+                                aloz();
+                            }
+                        }
+                        else
+                        {
+                            alpe();
+                        }
+                    }
+                }
+            }
+        }
+        private void alpm(LorveNiaEnum.RefreshToolbarText salt)
+        {
+            akxd.RefreshColor(this, salt, "");
+        }
+        /// <summary>
+        /// Setting the parent's BackColor to another color and back forces the parent form to
+        /// repaint with its original color.
+        /// </summary>
+        private void alpn()
+        {
+            Color DefaultColor;
+            DefaultColor = this.ParentForm.BackColor;
+            this.ParentForm.BackColor = Color.AliceBlue;
+            this.ParentForm.BackColor = DefaultColor;
+        }
+        /// <summary>
+        /// The order matters here. The filter is cleared before the form state and grid layouts are
+        /// saved, so the stored layout does not carry a temporary filter. The pending-change check
+        /// in alpl runs before the main menu is told to refresh and before the form is disposed.
+        /// </summary>
+        private void alpo(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            DevExpress.XtraGrid.Views.Grid.GridView m_gvGeneral;
+            m_gvGeneral = algm;
+
+            //==========Reset All Filter
+
+            string f_psGVGeneral = "";
+
+            m_gvGeneral.ActiveFilterString = f_psGVGeneral;
+
+            this.akxm = true;
+            akxd.SaveFormState(this, akyn, akym);
+
+            //=========Save Grid Size
+            akxd.SaveGridSize(this.Text + "_" + "aljr", aljr.SplitterPosition, aljs.SplitterPosition);
+            akxd.SaveGridSize(this.Text + "_" + "akxf", akxf.Width, akxf.Height);
+
+            alpp(true);
+            alpl();
+            FrmMain.pbMenu = true;
+            FrmMain.pMenuRefresh = LorveNiaEnum.MenuRefresh.FunctionProductsInv;
+            FrmMain.pTbrRefresh = LorveNiaEnum.RefreshToolbarText.DisableAll;
+            alpn();
+
+            FrmMain.LoadItemSet();
+
+            base.Dispose();
+        }
+        /// <summary>
+        /// Each layout key is the registry root plus the form's Text plus the view's name, so
+        /// renaming the form caption or a view orphans its saved layout. The akxe.jnk view uses a
+        /// fixed suffix instead of its name.
+        /// </summary>
+        private void alpp(bool sSave)
+        {
+            if (sSave)
+            {
+                ((BaseView)algm).SaveLayoutToRegistry(FrmMain.psGridRegistry + @"\" + (this.Text) + ((BaseView)algm).Name);
+                ((BaseView)algv).SaveLayoutToRegistry(FrmMain.psGridRegistry + @"\" + (this.Text) + ((BaseView)algv).Name);
+                ((BaseView)alhl).SaveLayoutToRegistry(FrmMain.psGridRegistry + @"\" + (this.Text) + ((BaseView)alhl).Name);
+                ((BaseView)alhz).SaveLayoutToRegistry(FrmMain.psGridRegistry + @"\" + (this.Text) + ((BaseView)alhz).Name);
+                ((BaseView)aliw).SaveLayoutToRegistry(FrmMain.psGridRegistry + @"\" + (this.Text) + ((BaseView)aliw).Name);
+                ((BaseView)alln).SaveLayoutToRegistry(FrmMain.psGridRegistry + @"\" + (this.Text) + ((BaseView)alln).Name);
+                ((BaseView)almd).SaveLayoutToRegistry(FrmMain.psGridRegistry + @"\" + (this.Text) + ((BaseView)almd).Name);
+                ((BaseView)akxe.jnk).SaveLayoutToRegistry(FrmMain.psGridRegistry + @"\" + (this.Text) + "CopyFromItemSet");
+            }
+            else
+            {
+                ((BaseView)algm).RestoreLayoutFromRegistry(FrmMain.psGridRegistry + @"\" + (this.Text) + ((BaseView)algm).Name);
+                ((BaseView)algv).RestoreLayoutFromRegistry(FrmMain.psGridRegistry + @"\" + (this.Text) + ((BaseView)algv).Name);
+                ((BaseView)alhl).RestoreLayoutFromRegistry(FrmMain.psGridRegistry + @"\" + (this.Text) + ((BaseView)alhl).Name);
+                ((BaseView)alhz).RestoreLayoutFromRegistry(FrmMain.psGridRegistry + @"\" + (this.Text) + ((BaseView)alhz).Name);
+                ((BaseView)aliw).RestoreLayoutFromRegistry(FrmMain.psGridRegistry + @"\" + (this.Text) + ((BaseView)aliw).Name);
+                ((BaseView)alln).RestoreLayoutFromRegistry(FrmMain.psGridRegistry + @"\" + (this.Text) + ((BaseView)alln).Name);
+                ((BaseView)almd).RestoreLayoutFromRegistry(FrmMain.psGridRegistry + @"\" + (this.Text) + ((BaseView)almd).Name);
+                ((BaseView)akxe.jnk).RestoreLayoutFromRegistry(FrmMain.psGridRegistry + @"\" + (this.Text) + "CopyFromItemSet");
+
+                // If the restored alhz layout has no grouping, grouping by alid's column is forced
+                // so that the view is always shown grouped and expanded.
+                if (alhz.GroupCount != 0)
+                {
+                    alhz.ExpandAllGroups();
+                }
+                else
+                {
+                    alid.GroupIndex = 0;
+                    alhz.ExpandAllGroups();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Refreshes the unit dropdowns and the stock-on-hand figure for the current alda row. When
+        /// akxu is set, the figure is converted into the base unit by dividing by that unit's
+        /// piQuantity.
+        /// </summary>
+        private void alpq()
+        {
+            akxt = false;
+
+            int intRow = BindingContext[alda].Position;
+
+            // Position is -1 when alda has no current row, and then nothing in the unit or stock
+            // display is touched.
+            if (intRow != -1)
+            {
+                string strUnit = "";
+                string strUnit1;
+                double argdbl = 0;
+                double argdbl1 = 0;
+                double argdbl2 = 0;
+
+                alcs.DataSource = akzl;
+                alcr.DataSource = akzm;
+
+                if (akxu == false)
+                {
+                    try
+                    {
+                        // A null or non-double tStkOnHand fails the cast and is treated as zero
+                        // stock.
+                        argdbl2 = (double)alda[intRow]["tStkOnHand"];
+                    }
+                    catch
+                    {
+                        argdbl2 = 0;
+                    }
+
+                    // On-hand stock is shown only when the item has a real stock unit. With "NONE"
+                    // or "N/A", aldr keeps its previous text.
+                    if (alda[intRow]["tStkUnit"].ToString().Trim() != "NONE" && alda[intRow]["tStkUnit"].ToString().Trim() != "N/A")
+                    {
+                        aldr.Text = argdbl2.ToString(FrmMain.pszNumberF0);
+                    }
+                }
+                else
+                {
+                    // Any earlier filter is cleared so that Count reflects every unit row before
+                    // deciding whether there is anything to list.
+                    ally.RowFilter = "";
+
+                    if (ally.Count == 0)
+                    {
+                        ally.RowFilter = "piId = '000000000000000'";
+                        return;
+                    }
+
+                    // Sorting by piQuantity sets the order in which units are added to both
+                    // dropdown lists.
+                    ally.Sort = "piQuantity";
+
+                    akzn.Clear();
+                    akzo.Clear();
+
+                    strUnit = alda[intRow]["tBaseUnit"].ToString();
+
+                    for (int By = 0; By < ally.Count; By++)
+                    {
+                        strUnit1 = ally[By]["piCode"].ToString();
+                        akzn.Add(new MiscTable(strUnit1, ally[By]["piSpecification"].ToString()));
+                        akzo.Add(new MiscTable(strUnit1, ally[By]["piSpecification"].ToString()));
+
+                        if (strUnit1 == strUnit)
+                        {
+                            try
+                            {
+                                argdbl1 = (double)alda[intRow]["tStkOnHand"];
+                            }
+                            catch
+                            {
+                                argdbl1 = 0;
+                            }
+
+                            try
+                            {
+                                argdbl = (double)ally[By]["piQuantity"];
+                            }
+                            catch
+                            {
+                                argdbl = 0;
+                            }
+
+                            // If the matching unit row has no readable piQuantity, argdbl is 0, so
+                            // the quotient is Infinity or NaN rather than an exception. For
+                            // example, 120 on hand over a piQuantity of 12 shows 10.
+                            argdbl2 = argdbl1 / argdbl;
+                            aldr.Text = argdbl2.ToString(FrmMain.pszNumberF0);
+                        }
+                    }
+
+                    // The list is left filtered on an id that is expected to match no row, so the
+                    // unit grid comes back empty after each recalculation. The same filter is set
+                    // on the early return when no unit rows exist.
+                    ally.RowFilter = "piId = '000000000000000'";
+
+                    ally.Sort = "";
+
+                    // The clone is a shallow copy of the list taken after it is filled, so later
+                    // changes to akzo's membership do not show up in akzp.
+                    akzp = (ArrayList)akzo.Clone();
+                    alcs.DataSource = akzn;
+                    alcr.DataSource = akzo;
+                }
+                alcs.SelectedValue = alda[intRow]["piCode"].ToString();
+                alcr.SelectedValue = alda[intRow]["tBaseUnit"].ToString();
+            }
+        }
+
+        /// <summary>
+        /// Sets the toolbar state for the newly selected tab, then updates the status bar count.
+        /// Only tab 2 applies the one-time panel sizing, which is cleared through akyi after its
+        /// first run.
+        /// </summary>
+        private void alpr(object sender, System.EventArgs e)
+        {
+            akxt = false;
+
+            switch (alan.SelectedIndex)
+            {
+                case 0:
+                    if (akxx)
+                    {
+                        if (akxp | akxo)
+                        {
+                            alpm(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
+                        }
+                        else
+                        {
+                            alpm(akwz);
+                        }
+                    }
+                    else
+                    {
+                        if (akyq != 0)
+                        {
+                            alpm(LorveNiaEnum.RefreshToolbarText.DeleteOnly);
+                        }
+                        else
+                        {
+                            alpm(LorveNiaEnum.RefreshToolbarText.DisableAll);
+                        }
+                    }
+                    alpv();
+                    break;
+                case 1:
+                    if (akxp | akxo)
+                    {
+                        alpm(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+                    }
+                    else
+                    {
+                        alpm(LorveNiaEnum.RefreshToolbarText.DisableAll);
+                    }
+                    alpv();
+                    break;
+                case 2:
+                    if (akxp | akxo)
+                    {
+                        alpm(LorveNiaEnum.RefreshToolbarText.DeleteOnly);
+                    }
+                    else
+                    {
+                        alpm(LorveNiaEnum.RefreshToolbarText.DisableAll);
+                    }
+                    if (akyi)
+                    {
+                        akxd.ControlsPanelSizeSet(this, aljs.Panel1, akyp, akyo);
+                        akyi = false;
+                    }
+                    break;
+                case 3:
+                    alpm(LorveNiaEnum.RefreshToolbarText.PrintOnlyAndExcel);
+                    alpv();
+                    break;
+                case 4:
+                case 5:
+                case 6:
+                case 7:
+                    alpm(LorveNiaEnum.RefreshToolbarText.PrintOnlyAndExcel);
+                    break;
+            }
+
+            alps();
+        }
+
+        private void alps()
+        {
+            switch (alan.SelectedIndex)
+            {
+                case 0:
+                case 1:
+                case 2:
+                    FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + ": " + alda.Count.ToString(FrmMain.pszNumberF);
+                    break;
+                case 3:
+                    FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + ": " + alet.Count.ToString(FrmMain.pszNumberF);
+                    break;
+                case 4:
+                    FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + ": " + alfp.Count.ToString(FrmMain.pszNumberF);
+                    break;
+                case 5:
+                    FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + ": " + alfq.Count.ToString(FrmMain.pszNumberF);
+                    break;
+                case 6:
+                    if (alfp.Count > 0)
+                    {
+                        string strFirst = "";
+                        string strSecond = "";
+                        int intCount;
+
+                        // Counts rows per piType by temporarily filtering alfp, then clears the
+                        // filter. DataView.Count is never -1, so both labels are always built.
+                        alfp.RowFilter = "piType = '" + akza + "'";
+                        intCount = alfp.Count;
+                        if (intCount != -1)
+                        {
+                            strFirst = akza + " : " + intCount.ToString(FrmMain.pszNumberF);
+                        }
+
+                        alfp.RowFilter = "piType = '" + akzb + "'";
+                        intCount = alfp.Count;
+                        if (intCount != -1)
+                        {
+                            strSecond = akzb + " : " + intCount.ToString(FrmMain.pszNumberF);
+                        }
+
+                        alfp.RowFilter = "";
+                        FrmMain.toolStripStatusLabel2.Text = strFirst + "   |   " + strSecond;
+                    }
+                    else
+                    {
+                        FrmMain.toolStripStatusLabel2.Text = "";
+                    }
+                    break;
+                case 7:
+                    FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + ": " + alix.Count.ToString(FrmMain.pszNumberF);
+                    break;
+            }
+        }
+
+        private void alpt(object sender, System.EventArgs e)
+        {
+            Cursor.Current = Cursors.WaitCursor;
+
+            // Tabs 3 to 6 use the non-short-circuit | when building the flag.
+            bool TaxActive = alan.SelectedIndex == 3 | alan.SelectedIndex == 4 | alan.SelectedIndex == 5 | alan.SelectedIndex == 6;
+
+            if (TaxActive && akxn)
+            {
+                string strSort = alet.Sort;
+                alet.RowFilter = "";
+                alet.Sort = "piCode";
+                // The position is searched under a piCode sort with no filter. The caller's sort
+                // order is put back afterwards, but the row filter stays cleared.
+                BindingContext[alet].Position = alet.Find(almy.Text);
+
+                if (alan.SelectedIndex == 6 && akxn)
+                {
+                    alnh.Text = albg.Text;
+                    akyz = almy.Text;
+                    alsm(almy.Text);
+                }
+
+                alet.Sort = strSort;
+            }
+
+            if (alan.SelectedIndex == 0)
+            {
+                akxn = true;
+            }
+            else
+            {
+                akxn = false;
+            }
+
+            Cursor.Current = Cursors.Default;
+        }
+
+
+        /// <summary>
+        /// Returns the Description of the first akzv entry whose Code equals ArgAn, or an empty
+        /// string if none matches. ArgKey is not used.
+        /// </summary>
+        private string alpu(string ArgKey, string ArgAn)
+        {
+            string str = "";
+
+            foreach (MiscTable hmi in akzv)
+            {
+                if (ArgAn == hmi.Code)
+                {
+                    str = hmi.Description;
+                    break;
+                }
+            }
+
+            return str;
+        }
+
+        /// <summary>
+        /// Rewrites each numeric textbox in its display format, and text that fails to parse
+        /// becomes 0. alcx is formatted twice, and the second format, pszNumberF000, is what
+        /// remains.
+        /// </summary>
+        private void alpv()
+        {
+            double num1 = 0.0;
+
+            try
+            {
+                num1 = double.Parse(alcx.Text);
+            }
+            catch
+            {
+                num1 = 0;
+            }
+            alcx.Text = num1.ToString("#,##0.00");
+
+            try
+            {
+                num1 = double.Parse(albp.Text);
+            }
+            catch
+            {
+                num1 = 0;
+            }
+            albp.Text = num1.ToString("#,##0.00");
+
+            try
+            {
+                num1 = double.Parse(alcl.Text);
+            }
+            catch
+            {
+                num1 = 0;
+            }
+            alcl.Text = num1.ToString("#,##0.00");
+
+            try
+            {
+                num1 = double.Parse(alcg.Text);
+            }
+            catch
+            {
+                num1 = 0;
+            }
+            alcg.Text = num1.ToString(FrmMain.pszNumberF0);
+
+            try
+            {
+                num1 = double.Parse(alch.Text);
+            }
+            catch
+            {
+                num1 = 0;
+            }
+            alch.Text = num1.ToString("#,##0.00");
+
+            try
+            {
+                num1 = double.Parse(alci.Text);
+            }
+            catch
+            {
+                num1 = 0;
+            }
+            alci.Text = num1.ToString("#,##0.00");
+
+            try
+            {
+                num1 = double.Parse(alcj.Text);
+            }
+            catch
+            {
+                num1 = 0;
+            }
+            alcj.Text = num1.ToString("#,##0.00");
+
+            try
+            {
+                num1 = double.Parse(alcx.Text);
+            }
+            catch
+            {
+                num1 = 0;
+            }
+            alcx.Text = num1.ToString(FrmMain.pszNumberF000);
+
+            try
+            {
+                num1 = double.Parse(aldr.Text);
+            }
+            catch
+            {
+                num1 = 0;
+            }
+            aldr.Text = num1.ToString(FrmMain.pszNumberF0);
+
+            try
+            {
+                num1 = double.Parse(alec.Text);
+            }
+            catch
+            {
+                num1 = 0;
+            }
+            alec.Text = num1.ToString(FrmMain.pszNumberF0);
+
+            try
+            {
+                num1 = double.Parse(alef.Text);
+            }
+            catch
+            {
+                num1 = 0;
+            }
+            alef.Text = num1.ToString("#,##0.00");
+
+            try
+            {
+                num1 = double.Parse(alej.Text);
+            }
+            catch
+            {
+                num1 = 0;
+            }
+            alej.Text = num1.ToString(FrmMain.pszNumberF0);
+        }
+
+        private void alpw(object sender, System.EventArgs e)
+        {
+            System.Windows.Forms.TextBox txt = (TextBox)sender;
+            if (!akxp && !akxo)
+            {
+                if (txt.Focused)
+                {
+                    alow();
+                    akxw = true;
+                }
+            }
+        }
+
+        private void alpx(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            // Both && and & join the conditions here. Because & binds tighter, the test reads
+            // !akxp && (!akxo & isDelete).
+            if (!akxp && !akxo & (e.KeyCode == System.Windows.Forms.Keys.Delete))
+            {
+                alow();
+                akxw = true;
+                return;
+            }
+            if ((e.KeyCode == System.Windows.Forms.Keys.Down) | (e.KeyCode == System.Windows.Forms.Keys.Return))
+            {
+                this.ProcessTabKey(true);
+                return;
+            }
+            if ((e.KeyCode == System.Windows.Forms.Keys.Up))
+            {
+                this.ProcessTabKey(false);
+            }
+        }
+
+        /// <summary>
+        /// Enter and Escape are ignored so that navigation keys do not mark the record as edited.
+        /// </summary>
+        private void alpy(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        {
+            if (!akxp && !akxo)
+            {
+                if ((e.KeyChar == (char)13) | (e.KeyChar == (char)27))
+                {
+                    return;
+                }
+                alow();
+                akxw = true;
+            }
+        }
+
+        private void alpz(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        {
+            if (!akxp && !akxo)
+            {
+                if (e.KeyChar != (char)13 && e.KeyChar != (char)27)
+                {
+                    alow();
+                    akxw = true;
+                }
+            }
+
+            // Only digits, '.' and Backspace (8) are let through. Every other key is swallowed,
+            // including '-', so negative values cannot be typed.
+            if ((char.IsDigit(e.KeyChar) || e.KeyChar == '.' || e.KeyChar == 8))
+            {
+                akxw = true;
+                e.Handled = false;
+                return;
+            }
+            else
+            {
+                e.Handled = true;
+            }
+        }
+
+        /// <summary>
+        /// When parsing fails, ldbl stays 0, so invalid text is replaced with a zero in pszNumberF0
+        /// format.
+        /// </summary>
+        private void alqa(object sender, System.EventArgs e)
+        {
+            if (akxp | akxo)
+            {
+                double ldbl = 0.0;
+                System.Windows.Forms.TextBox m_ctl = (System.Windows.Forms.TextBox)sender;
+                try
+                {
+                    ldbl = double.Parse(m_ctl.Text);
+                }
+                catch
+                {
+                }
+                m_ctl.Text = ldbl.ToString(FrmMain.pszNumberF0);
+            }
+        }
+
+        #endregion
+
+        #region =======Event Handling Function=======
+
+        /// <summary>
+        /// The group "1" is a shortcut that is remapped to filter on "01". Groups 00 and 03 get a
+        /// leading entry coded "0", while 01, 02, 04, 08 and 09 get one coded with an empty string.
+        /// Rows with null codes or names fail the cast and are skipped.
+        /// </summary>
+        private void alqb(string afld, ArrayList aul)
+        {
+            alap.RowFilter = "piGroup = '" + afld + "'";
+
+            if (afld == "1")
+            {
+                alap.RowFilter = "piGroup = '01'";
+                aul.Add(new MiscTable("0", FrmMain.GetWord("29660")));
+            }
+            else if (afld == "00" | afld == "03")
+            {
+                aul.Add(new MiscTable("0", FrmMain.GetWord("29660")));
+            }
+            else if (afld == "01" | afld == "02" | afld == "04" | afld == "08" | afld == "09")
+            {
+                aul.Add(new MiscTable("", FrmMain.GetWord("29660")));
+            }
+
+            int dblCount = this.BindingContext[alap].Count;
+            string strSort = "";
+
+            // For groups 06 and 20 the rows are listed in piCode order, and the previous sort is
+            // put back after the loop.
+            if (afld == "06" | afld == "20")
+            {
+                strSort = alap.Sort;
+                alap.Sort = "piCode";
+            }
+
+            for (int i = 0; dblCount > i; i++)
+            {
+                try
+                {
+                    // The language setting "T" chooses piAddress8 as the display text. Every other
+                    // language uses piCode2.
+                    if (FrmMain.psLanguage == "T") //Chinese
+                    {
+                        aul.Add(new MiscTable((string)alap[i]["piCode"], (string)alap[i]["piAddress8"]));
+                    }
+                    else
+                    {
+                        aul.Add(new MiscTable((string)alap[i]["piCode"], (string)alap[i]["piCode2"]));
+                    }
+                }
+                catch
+                {
+                }
+            }
+
+            if (afld == "06" | afld == "20")
+            {
+                alap.Sort = strSort;
+            }
+        }
+
+        /// <summary>
+        /// The filter compares piGroup to SPACE_STR written without quotes, so DataView reads it as
+        /// a column reference, not a string literal.
+        /// </summary>
+        private void alqc()
+        {
+            alap.RowFilter = "piGroup = " + "SPACE_STR";
+
+            akzk.Add(new MiscTable("0", FrmMain.GetWord("229845")));
+
+            int dblCount = BindingContext[alap].Count;
+            int i;
+            for (i = 0; dblCount > i; i++)
+            {
+                try
+                {
+                    if (FrmMain.psLanguage == "T") //Chinese
+                    {
+                        akzk.Add(new MiscTable((string)alap[i]["piCode"], (string)alap[i]["piAddress8"]));
+                    }
+                    else
+                    {
+                        akzk.Add(new MiscTable((string)alap[i]["piCode"], (string)alap[i]["piCode2"]));
+                    }
+                }
+                catch
+                {
+                }
+            }
+            alap.RowFilter = "";
+        }
+
+        private void alqd(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        {
+            if (!akxp && !akxo)
+            {
+                if ((e.KeyChar == '\r') | (e.KeyChar == ((char)27)))
+                {
+                    return;
+                }
+
+                alow();
+
+                akxw = true;
+            }
+        }
+
+        private void alqe(object sender, System.Windows.Forms.MouseEventArgs e)
+        {
+            akxt = true;
+        }
+
+        private void alqf(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            akxt = true;
+            if (e.KeyCode == Keys.Return)
+            {
+                // Enter is turned into a Tab so that the focus moves to the next control.
+                System.Windows.Forms.SendKeys.Send("{Tab}");
+            }
+        }
+
+        /// <summary>
+        /// akxt is set only by the mouse and key handlers above, so programmatic changes, such as
+        /// the ones alpq makes after resetting akxt, do not mark the record as edited.
+        /// </summary>
+        private void alqg(object sender, System.EventArgs e)
+        {
+            if (!akxp && !akxo & akxt)
+            {
+                alow();
+                akxw = true;
+            }
+        }
+
+        private void alqh(object sender, System.EventArgs e)
+        {
+            if (!akxp && !akxo & akxt)
+            {
+                alox();
+                akxw = true;
+            }
+        }
+
+        #endregion
+    }
+}

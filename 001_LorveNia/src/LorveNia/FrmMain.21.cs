@@ -1,0 +1,631 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Net;
+using System.Security.Cryptography;
+using System.Text;
+using System.Windows.Forms;
+using System.Xml;
+using DevExpress.Utils;
+using DevExpress.XtraBars;
+using Microsoft.Win32;
+
+namespace LorveNia
+{
+    public partial class FrmMain : Form
+    {
+        private void InitRibbonGroupToolTips()
+        {
+            SuperToolTip tip1 = new SuperToolTip();
+            SuperToolTip tip2 = new SuperToolTip();
+            SuperToolTip tip3 = new SuperToolTip();
+            SuperToolTip tip4 = new SuperToolTip();
+            SuperToolTip tip5 = new SuperToolTip();
+            SuperToolTip tip6 = new SuperToolTip();
+            SuperToolTip tip7 = new SuperToolTip();
+            SuperToolTip tip8 = new SuperToolTip();
+            SuperToolTip tip9 = new SuperToolTip();
+            SuperToolTip tip10 = new SuperToolTip();
+            SuperToolTip tip11 = new SuperToolTip();
+            SuperToolTip tip12 = new SuperToolTip();
+            ToolTipTitleItem title1 = new ToolTipTitleItem();
+            ToolTipTitleItem title2 = new ToolTipTitleItem();
+            ToolTipTitleItem title3 = new ToolTipTitleItem();
+            ToolTipTitleItem title4 = new ToolTipTitleItem();
+            ToolTipTitleItem title5 = new ToolTipTitleItem();
+            ToolTipTitleItem title6 = new ToolTipTitleItem();
+            ToolTipTitleItem title7 = new ToolTipTitleItem();
+            ToolTipTitleItem title8 = new ToolTipTitleItem();
+            ToolTipTitleItem title9 = new ToolTipTitleItem();
+            ToolTipTitleItem title10 = new ToolTipTitleItem();
+            ToolTipTitleItem title11 = new ToolTipTitleItem();
+            ToolTipTitleItem title12 = new ToolTipTitleItem();
+            title1.Font = irn;
+            title2.Font = irn;
+            title3.Font = irn;
+            title4.Font = irn;
+            title5.Font = irn;
+            title6.Font = irn;
+            title7.Font = irn;
+            title8.Font = irn;
+            title9.Font = irn;
+            title10.Font = irn;
+            title11.Font = irn;
+            title12.Font = irn;
+            tip1.Items.Add(title1);
+            tip2.Items.Add(title2);
+            tip3.Items.Add(title3);
+            tip4.Items.Add(title4);
+            tip5.Items.Add(title5);
+            tip6.Items.Add(title6);
+            tip7.Items.Add(title7);
+            tip8.Items.Add(title8);
+            tip9.Items.Add(title9);
+            tip10.Items.Add(title10);
+            tip11.Items.Add(title11);
+            tip12.Items.Add(title12);
+            title1.Text = iyq.Text;
+            title2.Text = iyr.Text;
+            title3.Text = iys.Text;
+            title4.Text = iyx.Text;
+            title5.Text = iyz.Text;
+            title6.Text = iza.Text;
+            title7.Text = izb.Text;
+            title8.Text = izc.Text;
+            title9.Text = jaz.Text;
+            title10.Text = izg.Text;
+            title11.Text = izh.Text;
+            title12.Text = izn.Text;
+            iyq.SuperTip = tip1;
+            iyr.SuperTip = tip2;
+            iys.SuperTip = tip3;
+            iyx.SuperTip = tip4;
+            iyz.SuperTip = tip5;
+            iza.SuperTip = tip6;
+            izb.SuperTip = tip7;
+            izc.SuperTip = tip8;
+            jaz.SuperTip = tip9;
+            izg.SuperTip = tip10;
+            izh.SuperTip = tip11;
+            izn.SuperTip = tip12;
+        }
+
+        private void ChangeRibbonFont(object sender, ItemClickEventArgs e)
+        {
+            FontDialog fontDialog = new FontDialog();
+            string fontName = "";
+            string fontSize = "";
+            char[] separator = new char[1];
+            separator[0] = ',';
+            string key = bv.axad(499693);
+            string value = coConfig.GetValue(key);
+            if (!string.IsNullOrEmpty(value))
+            {
+                string[] parts = value.Split(separator);
+                fontName = (string)parts.GetValue(0);
+            }
+            key = bv.axad(499587);
+            value = coConfig.GetValue(key);
+            if (!string.IsNullOrEmpty(value))
+            {
+                string[] parts = value.Split(separator);
+                fontSize = (string)parts.GetValue(0);
+            }
+            try
+            {
+                fontDialog.Font = new Font(fontName, (float)int.Parse(fontSize), FontStyle.Regular, GraphicsUnit.Point);
+            }
+            catch
+            {
+            }
+            if (fontDialog.ShowDialog() == DialogResult.Cancel)
+            {
+                return;
+            }
+            int size = (int)fontDialog.Font.Size;
+            coConfig.SetValue(bv.axad(499693), fontDialog.Font.Name);
+            coConfig.SetValue(bv.axad(499587), size.ToString());
+            Font font = new Font(fontDialog.Font.Name, (float)size, FontStyle.Regular, GraphicsUnit.Point);
+            isb.Controller.AppearancesRibbon.Item.Font = font;
+            isb.Controller.AppearancesRibbon.PageHeader.Font = font;
+            isb.Controller.AppearancesRibbon.PageGroupCaption.Font = font;
+        }
+
+        private void OpenStartupModule(object sender, EventArgs e)
+        {
+            if (!pbMenu)
+            {
+                return;
+            }
+            BarItemLink link = iwx.Links[0];
+            ItemClickEventArgs args = new ItemClickEventArgs(iwx, link);
+            string module = pszModule;
+            if (module == null)
+            {
+                return;
+            }
+            if (module == bv.axad(18608))
+            {
+                if (iwx.Visibility != BarItemVisibility.Never)
+                {
+                    OpenModule1(sender, args);
+                }
+            }
+            else if (module == bv.axad(19265))
+            {
+                if (iwy.Visibility != BarItemVisibility.Never)
+                {
+                    OpenModule2(sender, args);
+                }
+            }
+            else if (module == bv.axad(33087))
+            {
+                if (iwz.Visibility != BarItemVisibility.Never)
+                {
+                    OpenModule3(sender, args);
+                }
+            }
+            else if (module == bv.axad(110628))
+            {
+                if (ixc.Visibility != BarItemVisibility.Never)
+                {
+                    OpenModule4(sender, args);
+                }
+            }
+            else if (module == bv.axad(504620))
+            {
+                if (ixh.Visibility != BarItemVisibility.Never)
+                {
+                    OpenModule5(sender, args);
+                }
+            }
+            else if (module == bv.axad(504615))
+            {
+                if (iws.Visibility != BarItemVisibility.Never)
+                {
+                    OpenModule6(sender, args);
+                }
+            }
+            else if (module == bv.axad(504793))
+            {
+                if (iwt.Visibility != BarItemVisibility.Never)
+                {
+                    OpenModule7(sender, args);
+                }
+            }
+            else if (module == bv.axad(43905))
+            {
+                if (ixe.Visibility != BarItemVisibility.Never)
+                {
+                    OpenModule9(sender, args);
+                }
+            }
+            else if (module == bv.axad(504785))
+            {
+                if (iwu.Visibility != BarItemVisibility.Never)
+                {
+                    OpenModule8(sender, args);
+                }
+            }
+            else if (module == bv.axad(84277))
+            {
+                if (iwl.Visibility != BarItemVisibility.Never)
+                {
+                    OpenModule10(sender, args);
+                }
+            }
+            else if (module == bv.axad(337605))
+            {
+                if (iwr.Visibility != BarItemVisibility.Never)
+                {
+                    OpenModule11(sender, args);
+                }
+            }
+            else if (module == bv.axad(504777))
+            {
+                if (itz.Visibility != BarItemVisibility.Never)
+                {
+                    OpenModule12(sender, args);
+                }
+            }
+        }
+
+        private void OpenModule1(object sender, ItemClickEventArgs e)
+        {
+            if (iwx.Enabled)
+            {
+                jcu(sender, e);
+                return;
+            }
+            for (int i = 0; i < irx.TabCount; i++)
+            {
+                if (irx.TabPages[i].Text == iwx.Caption)
+                {
+                    irg = true;
+                    irx.SelectedTab = irx.TabPages[i];
+                    return;
+                }
+            }
+        }
+
+        private void OpenModule2(object sender, ItemClickEventArgs e)
+        {
+            if (iwy.Enabled)
+            {
+                jdb(sender, e);
+                return;
+            }
+            for (int i = 0; i < irx.TabCount; i++)
+            {
+                if (irx.TabPages[i].Text == iwy.Caption)
+                {
+                    irg = true;
+                    irx.SelectedTab = irx.TabPages[i];
+                    return;
+                }
+            }
+        }
+
+        private void OpenModule3(object sender, ItemClickEventArgs e)
+        {
+            if (iwz.Enabled)
+            {
+                jdg(sender, e);
+                return;
+            }
+            for (int i = 0; i < irx.TabCount; i++)
+            {
+                if (irx.TabPages[i].Text == iwz.Caption)
+                {
+                    irg = true;
+                    irx.SelectedTab = irx.TabPages[i];
+                    return;
+                }
+            }
+        }
+
+        private void OpenModule4(object sender, ItemClickEventArgs e)
+        {
+            if (ixc.Enabled)
+            {
+                jcw(sender, e);
+                return;
+            }
+            for (int i = 0; i < irx.TabCount; i++)
+            {
+                if (irx.TabPages[i].Text == ixc.Caption)
+                {
+                    irg = true;
+                    irx.SelectedTab = irx.TabPages[i];
+                    return;
+                }
+            }
+        }
+
+        private void OpenModule5(object sender, ItemClickEventArgs e)
+        {
+            if (ixh.Enabled)
+            {
+                jdd(sender, e);
+                return;
+            }
+            for (int i = 0; i < irx.TabCount; i++)
+            {
+                if (irx.TabPages[i].Text == ixh.Caption)
+                {
+                    irg = true;
+                    irx.SelectedTab = irx.TabPages[i];
+                    return;
+                }
+            }
+        }
+
+        private void OpenModule6(object sender, ItemClickEventArgs e)
+        {
+            if (iws.Enabled)
+            {
+                jco(sender, e);
+                return;
+            }
+            for (int i = 0; i < irx.TabCount; i++)
+            {
+                if (irx.TabPages[i].Text == iws.Caption)
+                {
+                    irg = true;
+                    irx.SelectedTab = irx.TabPages[i];
+                    return;
+                }
+            }
+        }
+
+        private void OpenModule7(object sender, ItemClickEventArgs e)
+        {
+            if (iwt.Enabled)
+            {
+                jcp(sender, e);
+                return;
+            }
+            for (int i = 0; i < irx.TabCount; i++)
+            {
+                if (irx.TabPages[i].Text == iwt.Caption)
+                {
+                    irg = true;
+                    irx.SelectedTab = irx.TabPages[i];
+                    return;
+                }
+            }
+        }
+
+        private void OpenModule8(object sender, ItemClickEventArgs e)
+        {
+            if (iwu.Enabled)
+            {
+                jcq(sender, e);
+                return;
+            }
+            for (int i = 0; i < irx.TabCount; i++)
+            {
+                if (irx.TabPages[i].Text == iwu.Caption)
+                {
+                    irg = true;
+                    irx.SelectedTab = irx.TabPages[i];
+                    return;
+                }
+            }
+        }
+
+        private void OpenModule9(object sender, ItemClickEventArgs e)
+        {
+            if (ixe.Enabled)
+            {
+                jda(sender, e);
+                return;
+            }
+            for (int i = 0; i < irx.TabCount; i++)
+            {
+                if (irx.TabPages[i].Text == ixe.Caption)
+                {
+                    irg = true;
+                    irx.SelectedTab = irx.TabPages[i];
+                    return;
+                }
+            }
+        }
+
+        private void OpenModule10(object sender, ItemClickEventArgs e)
+        {
+            if (iwl.Enabled)
+            {
+                jci(sender, e);
+                return;
+            }
+            for (int i = 0; i < irx.TabCount; i++)
+            {
+                if (irx.TabPages[i].Text == iwl.Caption)
+                {
+                    irg = true;
+                    irx.SelectedTab = irx.TabPages[i];
+                    return;
+                }
+            }
+        }
+
+        private void OpenModule11(object sender, ItemClickEventArgs e)
+        {
+            if (iwr.Enabled)
+            {
+                jcn(sender, e);
+                return;
+            }
+            for (int i = 0; i < irx.TabCount; i++)
+            {
+                if (irx.TabPages[i].Text == iwr.Caption)
+                {
+                    irg = true;
+                    irx.SelectedTab = irx.TabPages[i];
+                    return;
+                }
+            }
+        }
+
+        private void OpenModule12(object sender, ItemClickEventArgs e)
+        {
+            if (itz.Enabled)
+            {
+                jgk(sender, e);
+                return;
+            }
+            for (int i = 0; i < irx.TabCount; i++)
+            {
+                if (irx.TabPages[i].Text == itz.Caption)
+                {
+                    irg = true;
+                    irx.SelectedTab = irx.TabPages[i];
+                    return;
+                }
+            }
+        }
+
+        private void CheckForUpdates()
+        {
+            try
+            {
+                Dns.GetHostEntry(bv.axad(494563));
+            }
+            catch
+            {
+                MessageBox.Show(this, bv.axad(504769), psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
+            Version latestVersion = null;
+            string downloadUrl = "";
+            try
+            {
+                string updateUrl = bv.axad(504813);
+                XmlTextReader xmlTextReader = new XmlTextReader(updateUrl);
+                xmlTextReader.DtdProcessing = DtdProcessing.Ignore;
+                xmlTextReader.XmlResolver = null;
+                xmlTextReader.MoveToContent();
+                string elementName = string.Empty;
+                if (xmlTextReader.NodeType == XmlNodeType.Element && xmlTextReader.Name == bv.axad(504711))
+                {
+                    while (xmlTextReader.Read())
+                    {
+                        if (xmlTextReader.NodeType == XmlNodeType.Element)
+                        {
+                            elementName = xmlTextReader.Name;
+                        }
+                        else if (xmlTextReader.NodeType == XmlNodeType.Text && xmlTextReader.HasValue)
+                        {
+                            if (elementName != null)
+                            {
+                                if (!(elementName == bv.axad(504765)))
+                                {
+                                    if (elementName == bv.axad(504757))
+                                    {
+                                        downloadUrl = xmlTextReader.Value;
+                                    }
+                                }
+                                else
+                                {
+                                    latestVersion = new Version(xmlTextReader.Value);
+                                }
+                            }
+                        }
+                    }
+                }
+                if (xmlTextReader != null)
+                {
+                    xmlTextReader.Close();
+                }
+            }
+            catch
+            {
+            }
+            Version currentVersion = new Version(irf);
+            if (currentVersion.CompareTo(latestVersion) < 0)
+            {
+                if (DialogResult.Yes == MessageBox.Show(this, bv.axad(504745), psTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question))
+                {
+                    Uri downloadUri;
+                    if (Uri.TryCreate(downloadUrl, UriKind.Absolute, out downloadUri)
+                        && (downloadUri.Scheme == Uri.UriSchemeHttp || downloadUri.Scheme == Uri.UriSchemeHttps))
+                    {
+                        Process.Start(downloadUrl);
+                    }
+                }
+                return;
+            }
+            MessageBox.Show(this, bv.axad(504407), psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+        }
+
+        private void ResetSettings(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                RegistryKey currentUser = Registry.CurrentUser;
+                if (currentUser == null)
+                {
+                    return;
+                }
+                currentUser.DeleteSubKeyTree(bv.axad(504445));
+            }
+            catch
+            {
+            }
+            try
+            {
+                File.Delete(bv.axad(495717));
+                XmlTextWriter xmlTextWriter = new XmlTextWriter(bv.axad(495717), Encoding.UTF8);
+                xmlTextWriter.WriteStartDocument(true);
+                xmlTextWriter.WriteStartElement(bv.axad(495636));
+                xmlTextWriter.WriteStartElement(bv.axad(495622));
+                xmlTextWriter.WriteEndElement();
+                xmlTextWriter.WriteEndElement();
+                xmlTextWriter.WriteEndDocument();
+                xmlTextWriter.Close();
+                coConfig = new Config();
+                coConfig.cfgFile = bv.axad(495717);
+            }
+            catch
+            {
+            }
+        }
+
+        public static string CryptString(string s)
+        {
+            int length = s.Length;
+            string text = string.Empty;
+            for (int i = 0; i < length; i++)
+            {
+                text = string.Concat(text, (char)(s[i] ^ i ^ length));
+            }
+            return text;
+        }
+
+        public static string DecryptString(string Message)
+        {
+            try
+            {
+                string password = pszPass;
+                byte[] result;
+                UTF8Encoding encoding = new UTF8Encoding();
+                MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();
+                byte[] key = md5.ComputeHash(encoding.GetBytes(password));
+                TripleDESCryptoServiceProvider tripleDes = new TripleDESCryptoServiceProvider();
+                tripleDes.Key = key;
+                tripleDes.Mode = CipherMode.ECB;
+                tripleDes.Padding = PaddingMode.PKCS7;
+                byte[] data = Convert.FromBase64String(Message);
+                try
+                {
+                    ICryptoTransform cryptoTransform = tripleDes.CreateDecryptor();
+                    result = cryptoTransform.TransformFinalBlock(data, 0, data.Length);
+                }
+                finally
+                {
+                    tripleDes.Clear();
+                    md5.Clear();
+                }
+                return encoding.GetString(result);
+            }
+            catch
+            {
+                return string.Empty;
+            }
+        }
+
+        public static string EncryptString(string Message)
+        {
+            try
+            {
+                string password = pszPass;
+                byte[] result;
+                UTF8Encoding encoding = new UTF8Encoding();
+                MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();
+                byte[] key = md5.ComputeHash(encoding.GetBytes(password));
+                TripleDESCryptoServiceProvider tripleDes = new TripleDESCryptoServiceProvider();
+                tripleDes.Key = key;
+                tripleDes.Mode = CipherMode.ECB;
+                tripleDes.Padding = PaddingMode.PKCS7;
+                byte[] data = encoding.GetBytes(Message);
+                try
+                {
+                    ICryptoTransform cryptoTransform = tripleDes.CreateEncryptor();
+                    result = cryptoTransform.TransformFinalBlock(data, 0, data.Length);
+                }
+                finally
+                {
+                    tripleDes.Clear();
+                    md5.Clear();
+                }
+                return Convert.ToBase64String(result);
+            }
+            catch
+            {
+                return string.Empty;
+            }
+        }
+    }
+}

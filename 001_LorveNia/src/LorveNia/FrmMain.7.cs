@@ -1,0 +1,708 @@
+using System;
+using System.Data;
+using System.Drawing;
+using DevExpress.XtraGrid.Design;
+using DevExpress.XtraReports.Design;
+using DevExpress.XtraReports.UI;
+using LorveNia;
+using System.Resources;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using Microsoft.Win32;
+
+namespace LorveNia
+{
+    public partial class FrmMain : Form
+    {
+        public void TbrRefresh(LorveNiaEnum.RefreshToolbarText tcCondition)
+        {
+            // This is cleared before the brightness guard, so it runs on every call, including the
+            // ones that return early.
+            irg = false;
+            bool bPrintOnly = false;
+
+            // When the form's background brightness equals that of pcMainBackColor, the method
+            // returns here and every toolbar item keeps its current Enabled state. irg is already
+            // cleared above, so that reset happens even on this early return.
+            if (this.BackColor.GetBrightness() == pcMainBackColor.GetBrightness())
+                return;
+
+            bool bNavigate = false;
+            bool bNew = false;
+            bool bSave = false;
+            bool bRestore = false;
+            bool bDelete = false;
+            bool bRecurring = false;
+            bool bPrint = false;
+            bool bPreview = false;
+            bool bExcel = false;
+            bool bAttach = false;
+
+            // Every flag starts false, so a mode only lists the buttons it turns on. The default
+            // branch and DisableAll both leave everything disabled. Some modes produce the same
+            // result: SaveEditRestore matches SaveRestore, and NavigatorEdit matches Navigator.
+            switch (tcCondition)
+            {
+                case LorveNiaEnum.RefreshToolbarText.DisableAll:
+                    break;
+                case LorveNiaEnum.RefreshToolbarText.DisableAllExceptNew:
+                    bNew = true;
+                    bNavigate = true;
+                    break;
+                case LorveNiaEnum.RefreshToolbarText.DisableAllExceptNewPrint:
+                    bNew = true;
+                    bPrint = true;
+                    bPreview = true;
+                    break;
+                // The "PrintOnly" modes also set bPrintOnly. Further down, that flag forces isr
+                // and iss off even though print and preview are on.
+                case LorveNiaEnum.RefreshToolbarText.DisableAllExceptNewPrintOnly:
+                    bNew = true;
+                    bPrint = true;
+                    bPreview = true;
+                    bPrintOnly = true;
+                    break;
+                case LorveNiaEnum.RefreshToolbarText.DisableAllExceptPrint:
+                    bPrint = true;
+                    bPreview = true;
+                    break;
+                case LorveNiaEnum.RefreshToolbarText.DisableAllExceptPrintAttach:
+                    bNavigate = true;
+                    bPrint = true;
+                    bPreview = true;
+                    bAttach = true;
+                    break;
+                case LorveNiaEnum.RefreshToolbarText.DisableAllExceptDeleteRestore:
+                    bRestore = true;
+                    bDelete = true;
+                    break;
+                case LorveNiaEnum.RefreshToolbarText.DisableAllExceptRecurDelete:
+                    bDelete = true;
+                    bRecurring = true;
+                    bNavigate = true;
+                    break;
+                case LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore:
+                    bRestore = true;
+                    bSave = true;
+                    break;
+                case LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestorePrint:
+                    bRestore = true;
+                    bSave = true;
+                    bPrint = true;
+                    bPreview = true;
+                    break;
+                case LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveEditRestore:
+                    bRestore = true;
+                    bSave = true;
+                    break;
+                case LorveNiaEnum.RefreshToolbarText.DisableAllExceptSave:
+                    bSave = true;
+                    break;
+                case LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveEdit:
+                    bSave = true;
+                    bNavigate = true;
+                    break;
+                case LorveNiaEnum.RefreshToolbarText.DisableAllExceptNavigator:
+                    bNavigate = true;
+                    break;
+                case LorveNiaEnum.RefreshToolbarText.DisableAllExceptNavigatorAttach:
+                    bNavigate = true;
+                    bAttach = true;
+                    break;
+                case LorveNiaEnum.RefreshToolbarText.DisableAllExceptNavigatorEdit:
+                    bNavigate = true;
+                    break;
+                case LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete:
+                    bDelete = true;
+                    bNavigate = true;
+                    break;
+                case LorveNiaEnum.RefreshToolbarText.DisableAllExceptDeletePrint:
+                    bDelete = true;
+                    bNavigate = true;
+                    bPrint = true;
+                    bPreview = true;
+                    break;
+                case LorveNiaEnum.RefreshToolbarText.DisableAllExceptDeletePrintOnly:
+                    bDelete = true;
+                    bNavigate = true;
+                    bPrint = true;
+                    bPreview = true;
+                    bPrintOnly = true;
+                    break;
+                case LorveNiaEnum.RefreshToolbarText.DisableAllExceptDeletePrintAttach:
+                    bDelete = true;
+                    bNavigate = true;
+                    bPrint = true;
+                    bPreview = true;
+                    bAttach = true;
+                    break;
+                case LorveNiaEnum.RefreshToolbarText.DeleteOnly:
+                    bDelete = true;
+                    break;
+                case LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveDelete:
+                    bSave = true;
+                    bDelete = true;
+                    break;
+                case LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur:
+                    bRestore = true;
+                    bSave = true;
+                    bDelete = true;
+                    bRecurring = true;
+                    break;
+                case LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete:
+                    bRestore = true;
+                    bSave = true;
+                    bDelete = true;
+                    break;
+                case LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeletePrint:
+                    bRestore = true;
+                    bSave = true;
+                    bDelete = true;
+                    bPrint = true;
+                    bPreview = true;
+                    break;
+                // EnableAll turns on every record action but leaves print, preview, Excel and
+                // attach off. Those buttons are only turned on by modes that name them.
+                case LorveNiaEnum.RefreshToolbarText.EnableAll:
+                    bNew = true;
+                    bRestore = true;
+                    bSave = true;
+                    bDelete = true;
+                    bRecurring = true;
+                    bNavigate = true;
+                    break;
+                case LorveNiaEnum.RefreshToolbarText.EnableAllExceptRecurring:
+                    bNew = true;
+                    bRestore = true;
+                    bSave = true;
+                    bDelete = true;
+                    bNavigate = true;
+                    break;
+                case LorveNiaEnum.RefreshToolbarText.EnableAllExceptDeleteRecurring:
+                    bNew = true;
+                    bRestore = true;
+                    bSave = true;
+                    bNavigate = true;
+                    break;
+                case LorveNiaEnum.RefreshToolbarText.EnableAllExceptNewDeleteRecurring:
+                    bNew = true;
+                    bDelete = true;
+                    bRecurring = true;
+                    bNavigate = true;
+                    break;
+                case LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveRestore:
+                    bNew = true;
+                    bDelete = true;
+                    bRecurring = true;
+                    bNavigate = true;
+                    break;
+                case LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveRestoreAttach:
+                    bNew = true;
+                    bDelete = true;
+                    bRecurring = true;
+                    bNavigate = true;
+                    bAttach = true;
+                    break;
+                case LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveRestoreRecurring:
+                    bNew = true;
+                    bDelete = true;
+                    bNavigate = true;
+                    break;
+                case LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveRestoreRecurringAttach:
+                    bNew = true;
+                    bDelete = true;
+                    bNavigate = true;
+                    bAttach = true;
+                    break;
+                case LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveRestoreWithRecurringPrint:
+                    bNew = true;
+                    bDelete = true;
+                    bRecurring = true;
+                    bNavigate = true;
+                    bPrint = true;
+                    bPreview = true;
+                    break;
+                case LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveRestoreWithRecurringPrintAttach:
+                    bNew = true;
+                    bDelete = true;
+                    bRecurring = true;
+                    bNavigate = true;
+                    bPrint = true;
+                    bPreview = true;
+                    bAttach = true;
+                    break;
+                case LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveEditRestoreWithPrint:
+                    bNew = true;
+                    bDelete = true;
+                    bNavigate = true;
+                    bPrint = true;
+                    bPreview = true;
+                    break;
+                case LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveEditRestoreWithPrintAttach:
+                    bNew = true;
+                    bDelete = true;
+                    bNavigate = true;
+                    bPrint = true;
+                    bPreview = true;
+                    bAttach = true;
+                    break;
+                case LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveEditRestoreWithPrintOnly:
+                    bNew = true;
+                    bDelete = true;
+                    bPrint = true;
+                    bPreview = true;
+                    bPrintOnly = true;
+                    break;
+                case LorveNiaEnum.RefreshToolbarText.PrintOnly:
+                    bPrint = true;
+                    bPreview = true;
+                    bPrintOnly = true;
+                    break;
+                case LorveNiaEnum.RefreshToolbarText.PrintOnlyAndExcel:
+                    bPrint = true;
+                    bPreview = true;
+                    bPrintOnly = true;
+                    bExcel = true;
+                    break;
+                case LorveNiaEnum.RefreshToolbarText.PrintAndExcel:
+                    bPrint = true;
+                    bPreview = true;
+                    bExcel = true;
+                    break;
+                case LorveNiaEnum.RefreshToolbarText.PrintOnlyAndExcelAttach:
+                    bPrint = true;
+                    bPreview = true;
+                    bPrintOnly = true;
+                    bExcel = true;
+                    bAttach = true;
+                    break;
+                case LorveNiaEnum.RefreshToolbarText.PrintAndExcelAttach:
+                    bPrint = true;
+                    bPreview = true;
+                    bExcel = true;
+                    bAttach = true;
+                    break;
+                case LorveNiaEnum.RefreshToolbarText.PrintOnlyAndDelete:
+                    bDelete = true;
+                    bPrint = true;
+                    bPreview = true;
+                    bPrintOnly = true;
+                    break;
+                case LorveNiaEnum.RefreshToolbarText.PrintExcelAndDelete:
+                    bDelete = true;
+                    bPrint = true;
+                    bPreview = true;
+                    bExcel = true;
+                    break;
+                default:
+                    break;
+            }
+
+            // One navigate flag drives four items at once. Further down, the recurring flag drives
+            // two items (isn and iso), and print and preview each drive their own item.
+            this.isj.Enabled = bNavigate;
+            this.isk.Enabled = bNavigate;
+            this.isl.Enabled = bNavigate;
+            this.ism.Enabled = bNavigate;
+            this.ise.Enabled = bNew;
+            this.isg.Enabled = bSave;
+            this.isf.Enabled = bRestore;
+            this.ish.Enabled = bDelete;
+            this.isn.Enabled = bRecurring;
+            this.iso.Enabled = bRecurring;
+            this.isp.Enabled = bPrint;
+            this.isq.Enabled = bPreview;
+            this.jbb.Enabled = bExcel;
+            this.jbe.Enabled = bAttach;
+
+            // This is true only when pszModule is empty and at least one of the five flags is set.
+            // The non-short-circuit | evaluates all five terms, but the result matches || because
+            // the operands are plain bools.
+            bool bModuleAllowed = (pszModule == "" && irh) | (pszModule == "" && iri) | (pszModule == "" && irj) | (pszModule == "" && irk) | (pszModule == "" && irl);
+            // isr and iss follow the preview flag only outside print-only modes and only when the
+            // module check passes. In every other case they are forced off, whatever the selected
+            // mode.
+            if (!bPrintOnly && bModuleAllowed)
+            {
+                this.isr.Enabled = bPreview;
+                this.iss.Enabled = bPreview;
+            }
+            else
+            {
+                this.isr.Enabled = false;
+                this.iss.Enabled = false;
+            }
+
+            // The status text is cleared on every refresh that gets past the brightness guard.
+            toolStripStatusLabel2.Text = "";
+        }
+
+        /// <summary>
+        /// The menu is refreshed only while pbMenu is set. The toolbar is refreshed on every call,
+        /// each from its own stored mode.
+        /// </summary>
+        private void RefreshMenuToolbar(object sender, EventArgs e)
+        {
+            if (pbMenu)
+                MenuRefresh(pMenuRefresh);
+            TbrRefresh(pTbrRefresh);
+        }
+
+        /// <summary>
+        /// Opens the customer screen as an MDI child in a new tab of irx. Unlike the other screens,
+        /// this one sets pToolBar to Clear, and sets it after the form is constructed.
+        /// </summary>
+        private void BarCustomerClick(object sender, ItemClickEventArgs e)
+        {
+            System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
+
+            MDIForm fr = new FrmCustomer(); 
+
+            fr.Text = this.iwl.Caption;
+            fr.TabCtrl = irx;
+            fr.MdiParent = this;
+            // Setting the page's Parent adds it to irx. The form and the page are linked through
+            // TabPag, and the form's TabCtrl points at the same tab control.
+            TabPage p = new TabPage();
+            p.Parent = irx;
+            p.Text = fr.Text;
+            p.Show(); 	 
+            fr.TabPag = p;
+
+            // childCount goes up once per screen opened here.
+            childCount += 1;
+
+            pToolBar = LorveNiaEnum.TableMovementText.Clear;
+            this.irx.SelectedTab = p;
+
+            // The menu item is disabled before Show, so a second click cannot open another copy
+            // while this one is being shown.
+            this.iwl.Enabled = false;
+            fr.Show();
+
+        }
+
+        /// <summary>
+        /// pToolBar is set before the form is constructed and shown.
+        /// </summary>
+        private void BarEmployeeClick(object sender, ItemClickEventArgs e)
+        {
+            pToolBar = LorveNiaEnum.TableMovementText.First;
+            System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
+
+            MDIForm fr = new FrmEmployee(); 
+            
+            // This caption comes from GetWord rather than from the menu item's Caption, as the
+            // other screens use.
+            fr.Text = GetWord("Employee");
+            fr.TabCtrl = irx;
+            fr.MdiParent = this;
+            TabPage p = new TabPage();
+            p.Parent = irx;
+            p.Text = fr.Text;
+            p.Show(); 	 
+            fr.TabPag = p;
+
+            childCount += 1;
+            this.irx.SelectedTab = p;
+            this.iwm.Enabled = false;
+            fr.Show();
+        }
+
+        /// <summary>
+        /// Opens the company screen in a new tab. Its caption comes from iwn, and iwn is disabled
+        /// before Show.
+        /// </summary>
+        private void BarCompanyClick(object sender, ItemClickEventArgs e)
+        {
+            pToolBar = LorveNiaEnum.TableMovementText.First;
+            System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
+
+            MDIForm fr = new FrmCompany(); 
+            
+            fr.Text = this.iwn.Caption;
+            fr.TabCtrl = irx;
+            fr.MdiParent = this;
+            TabPage p = new TabPage();
+            p.Parent = irx;
+            p.Text = fr.Text;
+            p.Show(); 	 
+            fr.TabPag = p;
+
+            childCount += 1;
+            this.irx.SelectedTab = p;
+            this.iwn.Enabled = false;
+            fr.Show();
+        }
+
+        private void BarFontClick(object sender, ItemClickEventArgs e)
+        {
+            System.Windows.Forms.FontDialog FontDlg1 = new System.Windows.Forms.FontDialog();
+
+            string fonttext = "";
+            string fontsize = "";
+            try
+            {
+                // If the key is missing, OpenSubKey returns null and the next line throws. The
+                // empty catch then leaves fonttext and fontsize as empty strings.
+                RegistryKey rkFont = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Allara\" + FrmMain.pszApplication + @"\Font");
+                fonttext = rkFont.GetValue("Font", "") as string;
+                fontsize = rkFont.GetValue("FontSize", "") as string;
+                rkFont.Close();
+            }
+            catch { }
+            try
+            {
+                // If the stored size is empty or not an integer, int.Parse throws. The catch
+                // swallows it and the dialog opens with its own default font.
+                FontDlg1.Font = new System.Drawing.Font(fonttext, int.Parse(fontsize), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            }
+            catch { }
+
+            // Nothing is written and pfFont is left unchanged unless the user confirms the dialog.
+            if (FontDlg1.ShowDialog() != DialogResult.Cancel)
+            {
+                string fonttext1 = FontDlg1.Font.Name;
+                // The size is truncated to a whole number of points, so 10.5 is stored as 10 and
+                // the font is rebuilt at 10.
+                int fonts = (int)FontDlg1.Font.Size;
+
+                RegistryKey rk = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Allara\" + pszApplication + @"\Font");
+                // If CreateSubKey returns null, SetRegPermission is called and the key is created
+                // again before any values are written.
+                if (rk == null)
+                {
+                    SetRegPermission();
+                    rk = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Allara\" + pszApplication + @"\Font");
+                }
+
+
+
+                // Both values are stored as strings. The read path above parses the size back with
+                // int.Parse, so it must stay an integer string.
+                rk.SetValue("Font", fonttext1);
+                rk.SetValue("FontSize", fonts.ToString());
+
+                rk.Close();
+
+                // pfFont is rebuilt from the saved name and the truncated size, so it matches what
+                // the next dialog will load from the registry.
+                pfFont = new System.Drawing.Font(fonttext1, fonts, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            }
+        }
+
+        /// <summary>
+        /// Opens the label screen in a new tab. Its caption comes from iwq, and iwq is disabled
+        /// before Show.
+        /// </summary>
+        private void BarLabelClick(object sender, ItemClickEventArgs e)
+        {
+            pToolBar = LorveNiaEnum.TableMovementText.First;
+            System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
+
+            MDIForm fr = new FrmLabel(); 
+            
+            fr.Text = this.iwq.Caption;
+            fr.TabCtrl = irx;
+            fr.MdiParent = this;
+            TabPage p = new TabPage();
+            p.Parent = irx;
+            p.Text = fr.Text;
+            p.Show(); 	 
+            fr.TabPag = p;
+
+            childCount += 1;
+            this.irx.SelectedTab = p;
+            this.iwq.Enabled = false;
+            fr.Show();
+        }
+
+        /// <summary>
+        /// Opens the customer definition screen in a new tab. Its caption comes from iwr, and iwr
+        /// is disabled before Show.
+        /// </summary>
+        private void BarCustomerDefClick(object sender, ItemClickEventArgs e)
+        {
+            pToolBar = LorveNiaEnum.TableMovementText.First;
+            System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
+
+            MDIForm fr = new FrmCustomerDef(); 
+            
+            fr.Text = this.iwr.Caption;
+            fr.TabCtrl = irx;
+            fr.MdiParent = this;
+            TabPage p = new TabPage();
+            p.Parent = irx;
+            p.Text = fr.Text;
+            p.Show(); 	 
+            fr.TabPag = p;
+
+            childCount += 1;
+            this.irx.SelectedTab = p;
+            this.iwr.Enabled = false;
+            fr.Show();
+        }
+
+
+        /// <summary>
+        /// All four tax-rate items open the same FrmTaxRates. Only piFormNo differs: 1 here, then
+        /// 2, 3 and 4 in the three handlers below. It is set before the form is constructed.
+        /// </summary>
+        private void BarTaxTypeClick(object sender, ItemClickEventArgs e)
+        {
+            piFormNo = 1;
+            pToolBar = LorveNiaEnum.TableMovementText.First;
+            System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
+
+            MDIForm fr = new FrmTaxRates();
+            // In the tax-rate handlers the menu item is disabled before the form's caption is
+            // copied from it.
+            this.iws.Enabled = false;
+            fr.Text = this.iws.Caption;
+            fr.TabCtrl = irx;
+            fr.MdiParent = this;
+            TabPage p = new TabPage();
+            p.Parent = irx;
+            p.Text = fr.Text;
+            p.Show(); 	 
+            fr.TabPag = p;
+
+            childCount += 1;
+            this.irx.SelectedTab = p;
+
+            fr.Show();
+        }
+
+        /// <summary>
+        /// Same as the tax type screen, but with piFormNo 2.
+        /// </summary>
+        private void BarGSTRateClick(object sender, ItemClickEventArgs e)
+        {
+            piFormNo = 2;
+            pToolBar = LorveNiaEnum.TableMovementText.First;
+            System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
+
+            MDIForm fr = new FrmTaxRates();
+            this.iwt.Enabled = false;
+            fr.Text = this.iwt.Caption;
+            fr.TabCtrl = irx;
+            fr.MdiParent = this;
+            TabPage p = new TabPage();
+            p.Parent = irx;
+            p.Text = fr.Text;
+            p.Show(); 	 
+            fr.TabPag = p;
+
+            childCount += 1;
+            this.irx.SelectedTab = p;
+
+            fr.Show();
+        }
+
+        /// <summary>
+        /// Same as the tax type screen, but with piFormNo 3.
+        /// </summary>
+        private void BarCSTRateClick(object sender, ItemClickEventArgs e)
+        {
+            piFormNo = 3;
+            pToolBar = LorveNiaEnum.TableMovementText.First;
+            System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
+
+            MDIForm fr = new FrmTaxRates();
+            this.iwu.Enabled = false;
+            fr.Text = this.iwu.Caption;
+            fr.TabCtrl = irx;
+            fr.MdiParent = this;
+            TabPage p = new TabPage();
+            p.Parent = irx;
+            p.Text = fr.Text;
+            p.Show(); 	 
+            fr.TabPag = p;
+
+            childCount += 1;
+            this.irx.SelectedTab = p;
+
+            fr.Show();
+        }
+
+        /// <summary>
+        /// Same as the tax type screen, but with piFormNo 4.
+        /// </summary>
+        private void BarAuthorityRateClick(object sender, ItemClickEventArgs e)
+        {
+            piFormNo = 4;
+            pToolBar = LorveNiaEnum.TableMovementText.First;
+            System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
+
+            MDIForm fr = new FrmTaxRates();
+            this.iwv.Enabled = false;
+            fr.Text = this.iwv.Caption;
+            fr.TabCtrl = irx;
+            fr.MdiParent = this;
+            TabPage p = new TabPage();
+            p.Parent = irx;
+            p.Text = fr.Text;
+            p.Show(); 	 
+            fr.TabPag = p;
+
+            childCount += 1;
+            this.irx.SelectedTab = p;
+
+            fr.Show();
+        }
+
+        /// <summary>
+        /// Opens the zip code screen the same way as the other master-data screens, with pToolBar
+        /// set to First.
+        /// </summary>
+        private void BarZipCodeClick(object sender, ItemClickEventArgs e)
+        {
+            pToolBar = LorveNiaEnum.TableMovementText.First;
+            System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
+
+            MDIForm fr = new FrmZipCode(); 
+            
+            fr.Text = this.iww.Caption;
+            fr.TabCtrl = irx;
+            fr.MdiParent = this;
+            TabPage p = new TabPage();
+            p.Parent = irx;
+            p.Text = fr.Text;
+            p.Show(); 	 
+            fr.TabPag = p;
+
+            childCount += 1;
+            this.irx.SelectedTab = p;
+            this.iww.Enabled = false;
+            fr.Show();
+        }
+
+        private void BarMiscClick(object sender, ItemClickEventArgs e)
+        {
+            pToolBar = LorveNiaEnum.TableMovementText.First;
+            System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
+
+            MDIForm fr = new FrmMiscellaneous();
+            // piFormNo is set to 2 after FrmMiscellaneous is constructed but before it is shown.
+            // This is the same value the GST rate screen uses.
+            piFormNo = 2;
+            fr.Text = this.ixj.Caption;
+            fr.TabCtrl = irx;
+            fr.MdiParent = this;
+            TabPage p = new TabPage();
+            p.Parent = irx;
+            p.Text = fr.Text;
+            p.Show();
+            fr.TabPag = p;
+
+            childCount += 1;
+            this.irx.SelectedTab = p;
+            this.ixj.Enabled = false;
+            fr.Show();
+        }
+
+
+    }
+}

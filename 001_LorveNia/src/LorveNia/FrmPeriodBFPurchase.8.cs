@@ -1,0 +1,968 @@
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Drawing;
+using System.Data;
+using System.Windows.Forms;
+
+using DevExpress;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraTab;
+
+namespace LorveNia
+{
+    public partial class FrmPeriodBFPurchase : MDIForm
+    {
+        private void twz(object sender, EventArgs e)
+        {
+            if (toj.Count > 0)
+            {
+                txk(tqp.SelectedIndex);
+            }
+        }
+
+
+        private void txa(object sender, EventArgs e)
+        {
+            if (trp.EditorContainsFocus)
+            {
+                if (!tli && !tlh)
+                {
+                    tuu();
+                }
+            }
+            if (trp.EditorContainsFocus)
+            {
+                txc(trp.EditValue);
+            }
+        }
+
+        private void txb(object sender, DevExpress.XtraEditors.Controls.ClosedEventArgs e)
+        {
+            ProcessTabKey(true);
+        }
+
+
+        /// <summary>
+        /// Despite the loops this runs at most once: it moves the tok binding to the key's row and
+        /// refreshes, with tvr only when FrmMain.pbIsEmpty is false.
+        /// </summary>
+        private void txc(object key)
+        {
+            int j = toj.Count;
+            for (int i = 0; i < j; i ++)
+            {
+                BindingManagerBase bm = this.BindingContext[this.tok];
+                int index = tok.Find(key);
+
+                while (true)
+                {
+                    bm.Position = index;
+
+                    while (true)
+                    {
+                        while (!FrmMain.pbIsEmpty)
+                        {
+                            tvr();
+                            break;
+                        }
+                        tvq();
+                        break;
+                    }
+                    break;
+                }
+                break;
+            }
+        }
+
+
+        private void txd(string currency)
+        {
+            // The date is passed through its short-date string so that only the day, not the time,
+            // takes part in the rate lookup.
+            tmu = FrmMain.GetBuyingRate(currency, DateTime.Parse(FrmMain.pdDate.ToShortDateString()));
+            // A missing rate (0) falls back to 1 so later amounts stay defined. The warning is
+            // shown only when a currency was actually chosen.
+            if (tmu == 0d)
+            {
+                tmu = 1d;
+                if (!string.IsNullOrEmpty(currency))
+                {
+                    tlg.SendMessageBox(LorveNiaEnum.ErrorMessage.No_Exchange_Rate);
+                }
+            }
+
+            tqg.Text = tmu.ToString();
+            tqg.Refresh();
+        }
+
+
+        private void txe(object sender, EventArgs e)
+        {
+            if (!tli && !tlh && tls)
+            {
+                tuu();
+                tlp = true;
+            }
+            if (!tls)
+                return;
+            string temp = "";
+            temp = tqf.SelectedValue.ToString();
+            if (string.IsNullOrEmpty(temp))
+                return;
+            // The period is written only when toj has a current row.
+            if (this.BindingContext[this.toj].Position != -1)
+            {
+                toj[this.BindingContext[this.toj].Position]["Period"] = temp;
+                txd(temp);
+            }
+        }
+
+        private void txf(object sender, EventArgs e)
+        {
+            tlq = true;
+        }
+
+
+        /// <summary>
+        /// Each amount box is reformatted to piDecimal places; text that cannot be parsed becomes
+        /// 0.
+        /// </summary>
+        private void txg()
+        {
+            double j = 0;
+
+            try
+            {
+                j = Convert.ToDouble(tor.Text);
+            }
+            catch
+            {
+                j = 0d;
+            }
+            tor.Text = j.ToString("N" + FrmMain.piDecimal);
+
+            try
+            {
+                j = Convert.ToDouble(tou.Text);
+            }
+            catch
+            {
+                j = 0d;
+            }
+            tou.Text = j.ToString("N" + FrmMain.piDecimal);
+
+            try
+            {
+                j = Convert.ToDouble(tow.Text);
+            }
+            catch
+            {
+                j = 0d;
+            }
+            tow.Text = j.ToString("N" + FrmMain.piDecimal);
+
+
+            try
+            {
+                j = Convert.ToDouble(tox.Text);
+            }
+            catch
+            {
+                j = 0d;
+            }
+            tox.Text = j.ToString("N" + FrmMain.piDecimal);
+
+
+            try
+            {
+                j = Convert.ToDouble(tph.Text);
+            }
+            catch
+            {
+                j = 0d;
+            }
+            tph.Text = j.ToString("N" + FrmMain.piDecimal);
+
+
+            try
+            {
+                j = Convert.ToDouble(tpi.Text);
+            }
+            catch
+            {
+                j = 0d;
+            }
+            tpi.Text = j.ToString("N" + FrmMain.piDecimal);
+        }
+
+
+
+        private bool txh()
+        {
+            bool flag = true;
+            string pcode = "";
+            double tax = 0d;
+            toi.RowFilter = "";
+
+            // The loop runs backwards because lines with an empty ItemID are removed from tlc
+            // during the loop. Going forwards would skip the row that moves into the removed slot.
+            for (int count = tlc.Count - 1; count >= 0; count--)
+            {
+                try
+                {
+                    // pcode keeps the previous row's value if reading ItemID fails. That row is
+                    // then checked again instead of being removed.
+                    pcode = tlc[count].Row["ItemID"].ToString().Trim();
+                }
+                catch
+                {
+                }
+
+                if (!string.IsNullOrEmpty(pcode))
+                {
+                    int row = toi.Find(pcode);
+                    if (row == -1)
+                    {
+                        MessageBox.Show(string.Concat(FrmMain.GetWord("C20010")
+                            , ":" + pcode + ",")
+                            , FrmMain.psTitle
+                            , MessageBoxButtons.OK
+                            , MessageBoxIcon.Exclamation
+                            , MessageBoxDefaultButton.Button1);
+                        flag = false;
+                    }
+
+                    // Lines of type S must have a non-zero TaxTotal; a missing or non-double value
+                    // counts as zero. All failing lines are reported before false is returned.
+                    if (tlc[count].Row["ItemType"].ToString().Trim() == "S")
+                    {
+                        try
+                        {
+                            tax = (double)tlc[count].Row["TaxTotal"];
+                        }
+                        catch
+                        {
+                            tax = 0d;
+                        }
+
+                        if (tax == 0d)
+                        {
+                            MessageBox.Show(string.Concat(FrmMain.GetWord("C20012")
+                                , ":" + pcode + ",")
+                                , FrmMain.psTitle
+                                , MessageBoxButtons.OK
+                                , MessageBoxIcon.Exclamation
+                                , MessageBoxDefaultButton.Button1);
+                            flag = false;
+                        }
+                    }
+                }
+                else
+                {
+                    this.BindingContext[this.tlc].RemoveAt(count);
+                }
+            }
+            return flag;
+        }
+
+
+        private void txi(object sender, EventArgs e)
+        {
+            while (this.tqj.Visible == true)
+            {
+                tqj.Visible = false;
+                tql.Visible = true;
+                return;
+            }
+            tqj.Visible = true;
+            tql.Visible = false;
+        }
+
+
+        private void txj(object sender, PaintEventArgs e)
+        {
+            tlg.PaintTab(sender, e);
+        }
+
+
+        private void txk(int index)
+        {
+            if (!tlo)
+            {
+                return;
+            }
+            if (!this.tli && !this.tlh)
+            {
+                tuu();
+            }
+            tlp = false;
+            tld = (DataRowView)this.BindingContext[this.toj].Current;
+            tlg.GetAddress(index, tld);
+            tld.EndEdit();
+            tlp = true;
+            txg();
+        }
+
+        /// <summary>
+        /// Any open transaction is rolled back and the error is ignored, so the message is always
+        /// shown even when there is nothing to roll back.
+        /// </summary>
+        private void txl(string message)
+        {
+            tln = false;
+            try
+            {
+                FrmMain.pTransaction.Rollback();
+            }
+            catch
+            {
+            }
+
+            MessageBox.Show(message
+                , FrmMain.psTitle
+                , MessageBoxButtons.OK
+                , MessageBoxIcon.Exclamation
+                , MessageBoxDefaultButton.Button1);
+        }
+
+        /// <summary>
+        /// The tab control is hidden while controls are resized and shown again afterwards, which
+        /// keeps it from redrawing at every step.
+        /// </summary>
+        private void txm(object sender, EventArgs e)
+        {
+            if (tun && !tly)
+            {
+                return;
+            }
+            TabControl tabControl = tnx;
+            tabControl.Visible = false;
+            if (FrmMain.pbFontChange)
+            {
+                tlg.ControlsSizeGet(this, tme, tmd);
+            }
+            trp.Height = toc.Height;
+            toc.Select(0, 0);
+            tqp.Select(0, 0);
+        }
+
+
+        private void txn(object sender, EventArgs e)
+        {
+            tnx.Visible = true;
+        }
+
+
+        private void txo(object sender, EventArgs e)
+        {
+            txm(sender, e);
+            tnx.Visible = true;
+            toc.Select();
+        }
+
+        protected override void WndProc(ref System.Windows.Forms.Message m)
+        {
+            // Record whether the window was maximized or restored so other forms can follow the
+            // same state.
+            if (m.Msg == 0x0112) // WM_SYSCOMMAND
+            {
+                int command = (int)m.WParam & 0xFFF0;
+                if (command == 0xF120 // SC_RESTORE
+                    || command == 0xF030) // SC_MAXIMIZE
+                {
+                    FrmMain.pbIsMaximized = false;
+                    if (command == 0xF030)
+                    {
+                        FrmMain.pbIsMaximized = true;
+                    }
+                }
+            }
+            base.WndProc(ref m);
+        }
+
+        /// <summary>
+        /// The redraw after a resize runs on a worker thread that calls back through txq. This
+        /// keeps the short delay off the UI thread.
+        /// </summary>
+        private void txp(object sender, EventArgs e)
+        {
+            y state = new y();
+            state.tzd = this;
+
+            if (FrmMain.pbIsMaximized)
+            {
+                if (tun)
+                {
+                    return;
+                }
+            }
+
+            this.tun = false;
+            state.tzc = false;
+            if (WindowState == FormWindowState.Maximized)
+            {
+                state.tzc = true;
+            }
+
+            System.Threading.ThreadStart t = new System.Threading.ThreadStart(state.tze);
+            var thread = new System.Threading.Thread(t);
+            thread.Start();
+        }
+
+        /// <summary>
+        /// Waits 200 ms, then shows the tab control through Invoke because this runs off the UI
+        /// thread. If the form is already gone, Invoke fails and the error is ignored.
+        /// </summary>
+        private void txq(bool state)
+        {
+            int num = 200;
+            System.Threading.Thread.Sleep(num);
+            tun = state;
+            try
+            {
+                tnx.Invoke(new MethodInvoker(txr));
+            }
+            catch
+            {
+            }
+        }
+
+
+        private void txr()
+        {
+            tnx.Visible = true;
+        }
+
+        private void txs(object sender, EventArgs e)
+        {
+            this.tlx = true;
+            this.tmm = double.Parse(this.tow.Text);
+        }
+
+        private void txt(object sender, EventArgs e)
+        {
+            if (this.tlx)
+            {
+                double value = double.Parse(tow.Text);
+                // Values are compared after rounding to piDecimalC places, so an edit that leaves
+                // the rounded percentage the same does not overwrite every line's Discount_P.
+                if (Math.Round(this.tmm, FrmMain.piDecimalC) != Math.Round(value, FrmMain.piDecimalC))
+                {
+                    for (int count = 0; count < this.tlc.Count; count++)
+                    {
+                        this.tlc[count]["Discount_P"] = value;
+                        this.tlc[count].EndEdit();
+                    }
+                    this.twv();
+                }
+            }
+            this.tlx = false;
+        }
+
+
+        private void txu(object sender, KeyPressEventArgs e)
+        {
+            tlw = true;
+            // Enter and Escape do not mark the form as changed; any other key does.
+            if (!tli && !tlh && e.KeyChar != '\r' && e.KeyChar != (char)27)
+            {
+                tuu();
+                this.tlp = true;
+            }
+        }
+
+
+        private void txv(object sender, EventArgs e)
+        {
+            if (!tlw)
+            {
+                return;
+            }
+
+            double discount = 0d;
+            try
+            {
+                double.TryParse(ttz.Text, out discount);
+            }
+            catch
+            {
+            }
+
+            double total = 0d;
+            double share = 0d;
+            double allocated = 0d;
+            // Zero, negative or unparsable discount text leaves the lines unchanged.
+            if (!(discount > 0d))
+            {
+                return;
+            }
+
+            for (int count = 0; count < this.tlc.Count; count++)
+            {
+                double origin = 0d;
+                try
+                {
+                    origin = (double)this.tlc[count]["Origin_A"];
+                }
+                catch
+                {
+                }
+                if (origin != 0d)
+                {
+                    total += origin;
+                }
+            }
+
+            for (int count = 0; count < this.tlc.Count; count++)
+            {
+                double origin = 0d;
+                try
+                {
+                    origin = (double)this.tlc[count]["Origin_A"];
+                }
+                catch
+                {
+                }
+
+                // Every line but the last gets discount * origin / total, rounded. The last takes
+                // what is left, so the shares add up exactly to the discount. Example: a discount
+                // of 10 over values 1, 1, 1 gives 3.33, 3.33 and 3.34. If the last line has zero
+                // Origin_A it is skipped and the remainder is never assigned.
+                if (origin != 0d)
+                {
+                    if (count == this.tlc.Count - 1)
+                    {
+                        share = Convert.ToDouble(Math.Round(Convert.ToDecimal(discount - allocated), FrmMain.piDecimal, FrmMain.pMRound));
+                    }
+                    else
+                    {
+                        share = Convert.ToDouble(Math.Round(Convert.ToDecimal(discount * origin / total), FrmMain.piDecimal, FrmMain.pMRound));
+                        allocated += share;
+                    }
+                    // A fixed amount replaces any percentage discount on the line.
+                    this.tlc[count]["Discount_P"] = 0;
+                    this.tlc[count]["Discount_A"] = share;
+                    this.tlc[count].EndEdit();
+                }
+            }
+
+            twv();
+            tlw = false;
+        }
+
+        private void txw(object sender, KeyEventArgs e)
+        {
+            Keys keyCode = e.KeyCode;
+            // Enter, Tab, Up and Down are left to the grid. Any other key opens the unit chooser.
+            while (keyCode != Keys.Enter && e.KeyCode != Keys.Tab)
+            {
+                while (e.KeyCode != Keys.Up && e.KeyCode != Keys.Down)
+                {
+                    txy();
+                    break;
+                }
+                break;
+            }
+        }
+
+        private void txx(object sender, KeyPressEventArgs e)
+        {
+            e.Handled = true;
+        }
+
+
+        private void txy()
+        {
+            int position = this.BindingContext[this.tlc].Position;
+
+            if (position == -1)
+            {
+                return;
+            }
+
+            // Unit choices come from the item's unit set when Selected is true, from twu for type
+            // S lines, and otherwise from the line's UNCODE.
+            if ((bool)this.tlc[position]["Selected"])
+            {
+                string text = this.tlc[position]["ItemID"].ToString();
+                ArrayList value = this.tnm;
+                FrmMain.SetDataGridComboUnitSetMany(text, value);
+                this.tle.orv.DataSource = this.tnm;
+            }
+            else if (this.tlc[position]["ItemType"].ToString().Trim() == "S")
+            {
+                this.twu();
+                this.tle.orv.DataSource = this.tnl;
+            }
+            else
+            {
+                this.tnn.Clear();
+                FrmMain.SetComboBoxDataUN(this.tlc[position]["UNCODE"].ToString(), this.tnn);
+                this.tle.orv.DataSource = this.tnn;
+            }
+
+            Rectangle cellRect;
+            if (this.trr.SelectedTabPageIndex == 0)
+            {
+                cellRect = FrmMain.GetCellRect(this.trt
+                    , this.trt.FocusedRowHandle
+                    , this.trt.FocusedColumn);
+            }
+            else
+            {
+                cellRect = FrmMain.GetCellRect(this.tsx
+                    , this.tsx.FocusedRowHandle
+                    , this.tsx.FocusedColumn);
+            }
+            this.tlf.Show(this.trs, cellRect);
+        }
+
+        private void txz(object sender, KeyEventArgs e)
+        {
+            int keyValue = e.KeyValue;
+
+            // Enter (13) takes the chosen unit and F4 (115) closes the popup without choosing;
+            // other keys are ignored.
+            if (keyValue != 13)
+            {
+                while (keyValue != 115)
+                {
+                    return;
+                }
+                this.tlf.Close();
+            }
+            else
+            {
+                this.tyb();
+                return;
+            }
+            this.trt.Focus();
+        }
+
+        private void tya(object sender, EventArgs e)
+        {
+            tyb();
+        }
+
+        private void tyb()
+        {
+            if (this.trr.SelectedTabPageIndex == 0)
+            {
+                this.trt.SetFocusedRowCellValue(this.tsj, this.tle.ory.GetFocusedRowCellValue(this.tle.orw));
+                this.tlf.Close();
+                this.trt.Focus();
+                this.trt.FocusedColumn = this.tsj;
+            }
+            else
+            {
+                this.tsx.SetFocusedRowCellValue(this.ttd, this.tle.ory.GetFocusedRowCellValue(this.tle.orw));
+                this.tlf.Close();
+                this.tsx.Focus();
+                this.tsx.FocusedColumn = this.ttd;
+            }
+
+            if (!this.tli && !this.tlh)
+            {
+                tuu();
+                this.tlp = true;
+            }
+        }
+
+        private void tyc(bool enabled)
+        {
+            this.trs.Enabled = enabled;
+        }
+
+
+        /// <summary>
+        /// Only the focused row's trx cell is coloured by item type. The type is read from row tmg,
+        /// not from e.RowHandle.
+        /// </summary>
+        private void tyd(object sender, RowCellCustomDrawEventArgs e)
+        {
+            GridView view = sender as GridView;
+            string itemType = "";
+            try
+            {
+                itemType = this.tlc[this.tmg]["ItemType"].ToString();
+            }
+            catch
+            {
+            }
+
+            if (e.RowHandle != view.FocusedRowHandle)
+            {
+                return;
+            }
+            if (e.Column.Name != this.trx.Name)
+            {
+                return;
+            }
+
+            if (itemType == "S")
+            {
+                e.Appearance.BackColor = Color.LightBlue;
+            }
+            else if (itemType == "Z")
+            {
+                e.Appearance.BackColor = Color.LightGray;
+            }
+            else if (itemType == "T")
+            {
+                e.Appearance.BackColor = Color.LightGreen;
+            }
+        }
+
+        private void tye(object sender, EventArgs e)
+        {
+            if (!tli && !tlh)
+            {
+                tuu();
+                tlp = true;
+            }
+        }
+
+        private void tyf(object sender, EventArgs e)
+        {
+            if (!tli && !tlh)
+            {
+                tuu();
+                tlp = true;
+            }
+            tlk = true;
+        }
+
+
+        private void tyg(string code)
+        {
+            bool nextLine = false;
+            bool notFound = true;
+
+            if (this.tmg == -1)
+            {
+                return;
+            }
+
+            string itemID = code;
+            if (itemID.Length > 20)
+            {
+                string text = "";
+                string text2 = "";
+                code = itemID.Substring(2, 14);
+                text2 = itemID.Substring(itemID.Length - 6, 6);
+                text = itemID.Substring(18, itemID.Length - 26);
+                this.trq.RowFilter = "";
+                string sort = this.trq.Sort;
+                // The scanned key is matched against Description, so the view's sort is switched
+                // for Find and put back afterwards. Find only searches the current sort column.
+                this.trq.Sort = "Description";
+                int row = this.trq.Find(code);
+                if (row != -1)
+                {
+                    code = this.trq[row]["ItemID"].ToString();
+                }
+                this.trq.Sort = sort;
+                this.tlc[this.tmg]["ItemID"] = code;
+                this.tlc[this.tmg]["SerialNo"] = text;
+                // ParseExact throws if the last six characters are not a valid yyMMdd date, after
+                // ItemID and SerialNo have already been written to the line.
+                this.tlc[this.tmg]["ExpiryD"] = DateTime.ParseExact(text2, "yyMMdd"
+                    , new System.Globalization.CultureInfo("en-us"
+                    , true));
+                this.tlc[this.tmg].EndEdit();
+                itemID = code;
+                if (FrmMain.pbIsPOSNextLine)
+                {
+                    nextLine = true;
+                }
+            }
+
+            ItemSetDetail value = new ItemSetDetail();
+            if (string.IsNullOrEmpty(itemID))
+            {
+                return;
+            }
+
+            // Lookup order: the code as a direct item, then FrmMain.GetItemID, then a multi-unit
+            // lookup whose unit is copied to UNCODE once the line is filled.
+            if (string.IsNullOrEmpty(this.twt(itemID)))
+            {
+                code = FrmMain.GetItemID(itemID);
+                if (!string.IsNullOrEmpty(code))
+                {
+                    itemID = code;
+                    if (!string.IsNullOrEmpty(this.twt(itemID)))
+                    {
+                        notFound = false;
+                    }
+                }
+                else
+                {
+                    value = FrmMain.GetItemIDManyUnits(itemID);
+                    if (!string.IsNullOrEmpty(value.ItemID))
+                    {
+                        itemID = value.ItemID;
+                        if (!string.IsNullOrEmpty(this.twt(itemID)))
+                        {
+                            notFound = false;
+                        }
+                    }
+                }
+            }
+            else
+            {
+                notFound = false;
+            }
+
+            if (notFound)
+            {
+                MessageBox.Show(string.Concat(FrmMain.GetWord("C20007")
+                    , ":" + itemID + ",")
+                           , FrmMain.psTitle
+                           , MessageBoxButtons.OK
+                           , MessageBoxIcon.Exclamation
+                           , MessageBoxDefaultButton.Button1);
+            }
+            else
+            {
+                twx(itemID);
+                if (!string.IsNullOrEmpty(value.ItemID))
+                {
+                    this.tlc[this.tmg]["UNCODE"] = value.UnitOfMeasure;
+                    this.tlc[this.tmg].EndEdit();
+                }
+            }
+
+            // With next-line mode on, only a long scan commits the row, adds a blank one and moves
+            // focus down, so the next scan starts a new line.
+            if (nextLine)
+            {
+                this.trt.UpdateCurrentRow();
+                this.BindingContext[this.tlc].AddNew();
+                this.BindingContext[this.tlc].EndCurrentEdit();
+                this.trs.RefreshDataSource();
+                this.trt.FocusedColumn = this.tru;
+                this.trt.FocusedRowHandle = this.trt.FocusedRowHandle + 1;
+                this.trs.Focus();
+            }
+            this.trt.Focus();
+        }
+
+
+        private void tyh(object sender, EventArgs e)
+        {
+            if (this.tlz && !tli && !tlh)
+            {
+                tuu();
+            }
+
+            if (!this.tlz)
+            {
+                return;
+            }
+
+            this.tma = false;
+            CustomGridLookUpEdit customGridLookUpEdit = sender as CustomGridLookUpEdit;
+            string text = "";
+            try
+            {
+                text = customGridLookUpEdit.EditValue.ToString();
+            }
+            catch
+            {
+            }
+
+            this.trt.PostEditor();
+            this.trt.CloseEditor();
+            this.trt.UpdateCurrentRow();
+            twx(text);
+            // Two Enters move focus past the cell that the lookup just filled.
+            SendKeys.Send("{ENTER}");
+            SendKeys.Send("{ENTER}");
+            this.tlz = false;
+        }
+        private void tyi(object sender, EventArgs e)
+        {
+            tma = true;
+        }
+
+        private void tyj(object sender, CancelEventArgs e)
+        {
+            if (tma)
+            {
+                CustomGridLookUpEdit customGridLookUpEdit = sender as CustomGridLookUpEdit;
+                string text = "";
+                try
+                {
+                    text = customGridLookUpEdit.EditValue.ToString();
+                }
+                catch
+                {
+                }
+                while (true)
+                {
+                    while (!string.IsNullOrEmpty(text))
+                    {
+                        trt.PostEditor();
+                        trt.CloseEditor();
+                        trt.UpdateCurrentRow();
+                        twx(text);
+                        while (true)
+                        {
+                            SendKeys.Send("{ENTER}");
+                            while (!tli)
+                            {
+                                while (!tlh)
+                                {
+                                    tuu();
+                                    break;
+                                }
+                                break;
+                            }
+                            break;
+                        }
+                        break;
+                    }
+                    break;
+                }
+                tma = false;
+            }
+        }
+
+        private void tyk(object sender, CloseUpEventArgs e)
+        {
+            Control popup = (sender as DevExpress.Utils.Win.IPopupControl).PopupWindow;
+            if (popup != null)
+            {
+                tmb = popup.Size.Height;
+                tmc = popup.Size.Width;
+            }
+
+            // The popup's size is stored for reuse. If the lookup is not in edit mode, the typed
+            // text tmx is put back.
+            if (!tlz)
+            {
+                tlz = true;
+                CustomGridLookUpEdit edit = sender as CustomGridLookUpEdit;
+                edit.Text = tmx;
+            }
+        }
+
+
+        private void tyl(object sender, KeyPressEventArgs e)
+        {
+            this.tlz = true;
+        }
+
+        private void tym(object sender, EventArgs e)
+        {
+            tlz = true;
+        }
+    }
+}

@@ -1,0 +1,557 @@
+using System;
+using System.Data;
+using System.Data.Odbc;
+using System.Data.Common;
+using System.Drawing;
+using System.Windows.Forms;
+using System.ComponentModel;
+using DevExpress.XtraPivotGrid;
+using DevExpress.Utils;
+using System.Data.SqlClient;
+using DevExpress.Data;
+using DevExpress.XtraReports.UI;
+using DevExpress.XtraPrinting;
+using DevExpress.Data.Filtering;
+using DevExpress.PivotGrid.OLAP;
+using DevExpress.PivotGrid.OLAP.Adomd;
+using System.Data.OleDb;
+using System.Linq;
+using DataGridNetPlus;
+using SpreadsheetGear;
+using SpreadsheetGear.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraCharts;
+using GoogleTranslateAPI;
+
+namespace LorveNia
+{
+	public partial class FrmPeriodBFSales : MDIForm
+	{
+        /// <summary>
+        /// Reloads the selected stored header into the current header row and its item lines into
+        /// the detail list. Both flags are cleared first so the change handlers fired by the
+        /// rebinding do not count as user edits.
+        /// </summary>
+        private void aofa()
+        {
+            anut = false;
+            anuv = false;
+            string invoiceNo = "";
+            double quantity = 0d;
+            double price = 0d;
+            // The rows are removed from the last index down, so removing one does not shift the
+            // ones still to be visited.
+            for (int index = anug.Count - 1; (index >= 0); index--) {
+                this.BindingContext[anug].RemoveAt(index);
+            }
+            anuh = ((DataRowView)(this.BindingContext[anxt].Current));
+            // The shared connection is opened only when it is closed, and it is closed again at
+            // the end of this method. An exception before that point leaves it open.
+            if ((FrmMain.ConnectionStd.State == ConnectionState.Closed)) {
+                FrmMain.ConnectionStd.Open();
+            }
+            anth.Parameters[bv.axad(18157)].Value = anxu[this.BindingContext[anxu].Position][bv.axad(18157)];
+            // Each header row is copied inside its own try with an empty catch, so a column that
+            // fails to copy stops that row silently. If several rows come back, the last row read
+            // wins.
+            anub = anth.ExecuteReader();
+            while (anub.Read())
+            {
+                try {
+                    anuh[bv.axad(20148)] = anub[bv.axad(20148)];
+                    anuh[bv.axad(20099)] = anub[bv.axad(20099)];
+                    anuh[bv.axad(16512)] = anub[bv.axad(16512)];
+                    anuh[bv.axad(20122)] = anub[bv.axad(20122)];
+                    anuh[bv.axad(20221)] = anub[bv.axad(20221)];
+                    anuh[bv.axad(20189)] = anub[bv.axad(20189)];
+                    anuh[bv.axad(20014)] = anub[bv.axad(20014)];
+                    anuh[bv.axad(20400)] = anub[bv.axad(20400)];
+                    anuh[bv.axad(16780)] = anub[bv.axad(16780)];
+                    anuh[bv.axad(18393)] = anub[bv.axad(18393)];
+                    anuh[bv.axad(19669)] = anub[bv.axad(19669)];
+                    anuh[bv.axad(17250)] = anub[bv.axad(17250)];
+                    anuh[bv.axad(16814)] = anub[bv.axad(16814)];
+                    anuh[bv.axad(19586)] = anub[bv.axad(19586)];
+                    anuh[bv.axad(20449)] = anub[bv.axad(20449)];
+                    anuh[bv.axad(20466)] = anub[bv.axad(20466)];
+                    anuh[bv.axad(20431)] = anub[bv.axad(20431)];
+                    anuh[bv.axad(20351)] = anub[bv.axad(20351)];
+                    anuh[bv.axad(20372)] = anub[bv.axad(20372)];
+                    anuh[bv.axad(20225)] = anub[bv.axad(20225)];
+                    anuh[bv.axad(20443)] = anub[bv.axad(20443)];
+                    anuh[bv.axad(97922)] = anub[bv.axad(97922)];
+                    anuh[bv.axad(57232)] = anub[bv.axad(57232)];
+                    anuh[bv.axad(19620)] = anub[bv.axad(19620)];
+                    anuh[bv.axad(20277)] = anub[bv.axad(20277)];
+                    anuh[bv.axad(18157)] = anub[bv.axad(18157)];
+                    anuh[bv.axad(16761)] = anub[bv.axad(16761)];
+                    anuh[bv.axad(16723)] = anub[bv.axad(16723)];
+                    anyg.Text = anub[bv.axad(20221)].ToString().Trim();
+                    // The invoice number is read here and becomes the key for the detail query
+                    // below. If no header row is read, the detail query runs with an empty number.
+                    invoiceNo = anub[bv.axad(18031)].ToString().Trim();
+                    anuh.EndEdit();
+                }
+                catch {
+                }
+            }
+            anub.Close();
+            try {
+                if ((anug.Count > 0)) {
+                    anxx.SalesDetail.Clear();
+                }
+            }
+            catch {
+            }
+            // The header reader is closed before this second ExecuteReader on the same connection,
+            // because ODBC allows only one open reader per connection.
+            antg.Parameters[bv.axad(18031)].Value = invoiceNo;
+            anub = antg.ExecuteReader();
+            while (anub.Read())
+            {
+                try {
+                    this.BindingContext[anug].AddNew();
+                    anuh = ((DataRowView)(this.BindingContext[anug].Current));
+                    // A value that does not parse leaves zero in quantity or price, because
+                    // TryParse sets its out argument to zero on failure.
+                    Double.TryParse(anub[bv.axad(18322)].ToString(), out quantity);
+                    Double.TryParse(anub[bv.axad(18361)].ToString(), out price);
+                    // The amount is quantity times price, for example 3 × 12.50 = 37.50. If either
+                    // one is zero, the amount is stored as 0.
+                    if (((quantity != 0d) 
+                                && 
+                                (price != 0d))) {
+                        anuh[bv.axad(18336)] = (quantity * price);
+                    }
+                    else {
+                        anuh[bv.axad(18336)] = 0;
+                    }
+                    anuh[bv.axad(4542)] = anub[bv.axad(4542)];
+                    anuh[bv.axad(53507)] = bv.axad(29791);
+                    anuh[bv.axad(53559)] = bv.axad(4579);
+                    anuh[bv.axad(4525)] = anub[bv.axad(4525)];
+                    anuh[bv.axad(16602)] = quantity;
+                    anuh[bv.axad(16636)] = anub[bv.axad(16636)];
+                    anuh[bv.axad(53563)] = anub[bv.axad(53563)];
+                    anuh[bv.axad(18361)] = price;
+                    anuh[bv.axad(18279)] = anub[bv.axad(18279)];
+                    anuh[bv.axad(18387)] = anub[bv.axad(18387)];
+                    anuh[bv.axad(53722)] = anub[bv.axad(53722)];
+                    anuh[bv.axad(53514)] = anub[bv.axad(53514)];
+                    anuh[bv.axad(33428)] = anub[bv.axad(33428)];
+                    // Each line takes its document number from the number box, not from the stored
+                    // line.
+                    anuh[bv.axad(18031)] = anxk.Text;
+                    anuh[bv.axad(18322)] = quantity;
+                    anuh[bv.axad(16512)] = anub[bv.axad(16512)];
+                    anuh[bv.axad(16555)] = anub[bv.axad(16555)];
+                    anuh[bv.axad(17250)] = anub[bv.axad(17250)];
+                    anuh[bv.axad(17172)] = anub[bv.axad(17172)];
+                    anuh[bv.axad(33108)] = anub[bv.axad(33108)];
+                    anuh[bv.axad(18393)] = anub[bv.axad(18393)];
+                    anuh[bv.axad(19815)] = anub[bv.axad(19815)];
+                    // Each line takes its date from the form's date picker, not from the stored
+                    // line.
+                    anuh[bv.axad(18471)] = anzl.Value.Date;
+                    anuh.EndEdit();
+                }
+                catch {
+                }
+            }
+            anub.Close();
+            FrmMain.ConnectionStd.Close();
+            // The totals are recomputed only after every line has been added, and the flags are
+            // set back at the end. Keep this order, so that rebuilding does not mark the form as
+            // edited.
+            aogi();
+            anuv = true;
+            aoez();
+            anut = true;
+        }
+        private void aofb(object sender, System.EventArgs e)
+        {
+            if (anus) {
+                aoex(anxk.Text);
+            }
+        }
+        /// <summary>
+        /// A position change reloads the record only when the form is in one of its two editing
+        /// modes and the shared flag on FrmMain is false. This is skipped while aofa is running,
+        /// because anut is false then.
+        /// </summary>
+        private void aofc(object sender, System.EventArgs e)
+        {
+            if (anut) {
+                if (((anum || anul) 
+                            && (FrmMain.pbIsEmpty 
+                                == false))) {
+                    aofa();
+                }
+                aoez();
+            }
+        }
+        private void aofd(object sender, KeyPressEventArgs e)
+        {
+            if ((e.KeyChar == ((System.Char)(13)))) {
+                this.ProcessTabKey(true);
+            }
+            else {
+                // Once a number has been accepted (anvz is set) and anum holds, typing in the
+                // number box is refused, so the accepted number cannot be changed.
+                if ((anum && (string.IsNullOrEmpty(anvz) == false))) {
+                    anuk.SendMessageBox(LorveNiaEnum.ErrorMessage.Can_not_change);
+                    e.Handled = true;
+                }
+            }
+        }
+        private void aofe(object sender, System.EventArgs e)
+        {
+            if ((anul || anum)) {
+                if (anuq) {
+                    aoen();
+                }
+            }
+        }
+        /// <summary>
+        /// Checks the entered number for duplicates when the number box loses focus. An empty
+        /// number is rejected and focus goes back to the box.
+        /// </summary>
+        private void aoff()
+        {
+            string number;
+            number = anxk.Text.Trim();
+            if ((string.IsNullOrEmpty(number) == true)) {
+                anuk.SendMessageBox(LorveNiaEnum.ErrorMessage.Enter_Number);
+                anxk.Select();
+                return;
+            }
+            else {
+                if ((anuk.CheckExisting(4, number) == false)) {
+                    // The number is applied only once per document, while anvz is empty. It fills
+                    // both number columns and the employee and tax defaults, and stores it as the
+                    // last number used, by department when FrmMain.pbDepartmentNo is set.
+                    if ((string.IsNullOrEmpty(anvz) == true)) {
+                        anvz = number;
+                        anuh = ((DataRowView)(this.BindingContext[anxt].Current));
+                        anuh.BeginEdit();
+                        anuh[bv.axad(4345)] = number;
+                        anuh[bv.axad(18031)] = number;
+                        anuh[bv.axad(20014)] = FrmMain.psEmployee_id;
+                        anuh[bv.axad(16780)] = FrmMain.pbExclusive;
+                        anuh[bv.axad(16814)] = FrmMain.pbTaxOnTotal;
+                        anuh[bv.axad(18157)] = "";
+                        anuh.EndEdit();
+                        anzv.Items.Clear();
+                        if (FrmMain.pbDepartmentNo) {
+                            anuk.SaveLastNumberDep(FrmMain.pszDepartmentNo, bv.axad(85302), number);
+                        }
+                        else {
+                            anuk.SaveLastNumberLo(0, number);
+                        }
+                        anup = true;
+                    }
+                }
+                else {
+                    anuk.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
+                    anxk.Select();
+                    anvm = anuk.AddNumber(anvm);
+                    anxt[anvl][bv.axad(4345)] = anvm;
+                    this.BindingContext[anxt].Position = anvl;
+                    anvz = string.Empty;
+                }
+            }
+        }
+        /// <summary>
+        /// Works like aoff, but it also returns whether the number was free. It returns true even
+        /// when a number had already been accepted, without applying it again.
+        /// </summary>
+        private bool aofg()
+        {
+            string number;
+            number = anxk.Text.Trim();
+            if (anuk.CheckExisting(4, number)) {
+                anuk.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
+                anxk.Select();
+                anvz = string.Empty;
+            }
+            else {
+                if ((string.IsNullOrEmpty(anvz) == true)) {
+                    anvz = number;
+                    anuh = ((DataRowView)(this.BindingContext[anxt].Current));
+                    anuh.BeginEdit();
+                    anuh[bv.axad(4345)] = number;
+                    anuh[bv.axad(18031)] = number;
+                    anuh.EndEdit();
+                    if (FrmMain.pbDepartmentNo) {
+                        anuk.SaveLastNumberDep(FrmMain.pszDepartmentNo, bv.axad(85302), number);
+                    }
+                    else {
+                        anuk.SaveLastNumberLo(0, number);
+                    }
+                }
+                return true;
+            }
+            return false;
+        }
+        private void aofh(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            // The number is checked only once (anup) while anum holds.
+            if ((anum && (anup == false))) {
+                aoff();
+            }
+        }
+        private void aofi(object sender, KeyPressEventArgs e)
+        {
+            // Any key except Enter and Escape in a view mode switches the form to editing through
+            // aoed and marks it as changed.
+            if ((((anum || anul) == false) 
+                        && (e.KeyChar != ((System.Char)(13)) && e.KeyChar != ((System.Char)(27))))) {
+                aoed();
+                anuv = true;
+            }
+        }
+        private void aofj(object sender, KeyEventArgs e)
+        {
+            if ((e.KeyCode == Keys.Return)) {
+                System.Windows.Forms.SendKeys.Send(bv.axad(64415));
+            }
+            anuw = true;
+        }
+        private void aofk(object sender, MouseEventArgs e)
+        {
+            anuw = true;
+        }
+        private void aofl(object sender, KeyEventArgs e)
+        {
+            if ((e.KeyCode == Keys.Return)) {
+                System.Windows.Forms.SendKeys.Send(bv.axad(64415));
+            }
+            anux = true;
+        }
+        private void aofm(object sender, System.EventArgs e)
+        {
+            // anux is set only by a real key or mouse action in the control, so a change made by
+            // code does not switch the form to editing.
+            if (((((anum || anul) == false)) && anux)) {
+                aoed();
+                anuv = true;
+            }
+        }
+        private void aofn(object sender, MouseEventArgs e)
+        {
+            anux = true;
+        }
+        private void aofo(object sender, KeyEventArgs e)
+        {
+            if ((e.KeyCode == Keys.Return)) {
+                this.ProcessTabKey(true);
+            }
+            else {
+                if (((e.KeyCode == Keys.Down) || (e.KeyCode == Keys.Up))) {
+                    if ((anum || anul)){
+                    }else {
+                        aoed();
+                        anuv = true;
+                    }
+                }
+            }
+            anuw = true;
+        }
+        private void aofp(object sender, System.EventArgs e)
+        {
+            if ((anum || anul)) {
+                TextBox textBox;
+                textBox = ((TextBox)(sender));
+                decimal value;
+                // decimal.Parse throws on empty or non-numeric text. The text is then reformatted
+                // with the format string from bv.axad(18363).
+                value = decimal.Parse(textBox.Text);
+                textBox.Text = value.ToString(bv.axad(18363));
+            }
+        }
+        private void aofq(object sender, System.EventArgs e)
+        {
+            if ((anum || anul)) {
+                // The value is captured only after a key other than Enter was pressed (anuu is set
+                // in aofr), and only once per edit. Double.Parse throws on empty or non-numeric
+                // text.
+                if (anuu) {
+                    anuu = false;
+                    TextBox textBox;
+                    textBox = ((TextBox)(sender));
+                    anvy = Double.Parse(textBox.Text);
+                }
+            }
+        }
+        private void aofr(object sender, KeyPressEventArgs e)
+        {
+            if ((((anum || anul) == false) 
+                        && (e.KeyChar != ((System.Char)(13)) && e.KeyChar != ((System.Char)(27))))) {
+                aoed();
+                anuv = true;
+            }
+            if ((e.KeyChar != ((System.Char)(13)))) {
+                anuu = true;
+            }
+        }
+        private void aofs(object sender, KeyPressEventArgs e)
+        {
+            anva = true;
+            if ((((anum || anul) == false) 
+                        && (e.KeyChar != ((System.Char)(13)) && e.KeyChar != ((System.Char)(27))))) {
+                aoed();
+                anuv = true;
+            }
+        }
+        private void aoft(object sender, KeyPressEventArgs e)
+        {
+            if ((((anum || anul) == false) 
+                        && (e.KeyChar != ((System.Char)(13)) && e.KeyChar != ((System.Char)(27))))) {
+                aoed();
+                anuv = true;
+            }
+        }
+        private void aofu(object sender, KeyEventArgs e)
+        {
+            if ((((anum || anul) == false) && (e.KeyCode == Keys.Delete))) {
+                aoed();
+                anuv = true;
+            }
+            else {
+                if (((e.KeyCode == Keys.Down) 
+                                || (e.KeyCode == Keys.Return))) {
+                    this.ProcessTabKey(true);
+                }
+                else {
+                    if ((e.KeyCode == Keys.Up)) {
+                        this.ProcessTabKey(false);
+                    }
+                }
+            }
+        }
+        private void aofv(object sender, KeyEventArgs e)
+        {
+            if ((((anum || anul) == false) && (e.KeyCode == Keys.Delete))) {
+                aoed();
+                anuv = true;
+            }
+        }
+        private void aofw(object sender, KeyPressEventArgs e)
+        {
+            if ((((anum || anul) == false) 
+                        && (e.KeyChar != ((System.Char)(13)) && e.KeyChar != ((System.Char)(27))))) {
+                aoed();
+                anuv = true;
+            }
+        }
+        private void aofx(object sender, KeyEventArgs e)
+        {
+            if ((((anum || anul) == false) && (e.KeyCode == Keys.Delete))) {
+                aoed();
+                anuv = true;
+                return;
+            }
+            if (((e.KeyCode == Keys.Down) 
+                            || (e.KeyCode == Keys.Return))) {
+                this.ProcessTabKey(true);
+                return;
+            }
+            if ((e.KeyCode == Keys.Up)) {
+                this.ProcessTabKey(false);
+                return;
+            }
+            // F5 opens the lookup (aogv) only while anzy is shown.
+            if ((e.KeyCode == Keys.F5 && anzy.Visible)) {
+                aogv();
+            }
+        }
+        /// <summary>
+        /// When the value in anyh changes during editing, it is written to column 17250 on every
+        /// line and the totals are recomputed. anvt keeps the last value applied. Text that does
+        /// not parse counts as 0.
+        /// </summary>
+        private void aofy(object sender, System.EventArgs e)
+        {
+            if (((anum || anul) == false)) {
+                return;
+            }
+            else {
+                double value;
+                double.TryParse(anyh.Text, out value);
+                if ((value != anvt)) {
+                    for (int index = 0; (index < anug.Count); index++) {
+                        anug[index][bv.axad(17250)] = value;
+                        anug[index].EndEdit();
+                    }
+                    aogi();
+                }
+                anvt = value;
+            }
+        }
+        private void aofz(object sender, KeyPressEventArgs e)
+        {
+            CheckBox checkBox;
+            checkBox = ((CheckBox)(sender));
+            if ((e.KeyChar == ((System.Char)(13)))) {
+                this.ProcessTabKey(true);
+            }
+            anuy = true;
+        }
+        private void aoga(object sender, MouseEventArgs e)
+        {
+            anuy = true;
+        }
+        private void aogb(object sender, System.EventArgs e)
+        {
+            // Only a change made by the user (anuy) switches the form to editing and recomputes
+            // the totals. anuv is set either way.
+            if (((((anum || anul) == false) && anuy))) {
+                aoed();
+            }
+            anuv = true;
+            if (anuy) {
+                aogi();
+            }
+        }
+        private void aogc(object sender, System.EventArgs e)
+        {
+            if (((((anum || anul) == false) && anuy))) {
+                aoed();
+            }
+            anuv = true;
+            if (anuy) {
+                aogi();
+            }
+        }
+        private void aogd(object sender, System.EventArgs e)
+        {
+            CheckBox checkBox;
+            checkBox = ((CheckBox)(sender));
+            checkBox.BackColor = System.Drawing.Color.AntiqueWhite;
+        }
+        private void aoge(object sender, System.EventArgs e)
+        {
+            CheckBox checkBox;
+            checkBox = ((CheckBox)(sender));
+            checkBox.BackColor = anuf;
+        }
+        /// <summary>
+        /// Looks up a code in anxs, clearing its filter first so every row can be searched. It
+        /// returns the description and sets anwa to the column 4542 value. Both are empty strings
+        /// when the code is not found. Find needs anxs to be sorted on the code column.
+        /// </summary>
+        private string aogf(string code)
+        {
+            anxs.RowFilter = string.Empty;
+            System.Int32 index;
+            index = anxs.Find(code);
+            string description = string.Empty;
+            anwa = string.Empty;
+            if((index != -1)) {
+                anwa = anxs[index][bv.axad(4542)].ToString().Trim();
+                description = anxs[index][bv.axad(4525)].ToString().Trim();
+            }
+            return description;
+        }
+    }
+}

@@ -1,0 +1,872 @@
+namespace LorveNia
+{
+    using DevExpress.Utils;
+    using DevExpress.XtraEditors;
+    using DevExpress.XtraEditors.Controls;
+    using DevExpress.XtraGrid;
+    using DevExpress.XtraGrid.Columns;
+    using DevExpress.XtraGrid.Views.Base;
+    using DevExpress.XtraGrid.Views.Grid;
+    using DevExpress.XtraTab;
+    using System;
+    using System.ComponentModel;
+    using System.Data;
+    using System.Data.Odbc;
+    using System.Drawing;
+    using System.Globalization;
+    using System.Windows.Forms;
+
+    public partial class FrmPurchaseOrderRG1 : MDIForm
+    {
+        private void acmk(string itemId)
+        {
+            this.abkp[this.abmc].Row["Item_ID"] = itemId;
+            this.abkp[this.abmc].Row[bv.axad(53507)] = bv.axad(96524);
+            this.abkp[this.abmc].Row[bv.axad(93552)] = bv.axad(4579);
+            this.abkp[this.abmc].Row["Description"] = this.abqh[this.BindingContext[this.abqh].Position]["Description"];
+            // When abmb is 2, the line is created as open.
+            if (this.abmb == 2)
+            {
+                this.abkp[this.abmc].Row["IsOpen"] = true;
+            }
+            if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
+            {
+                FrmMain.ConnectionStd.Open();
+            }
+            this.abhz.Parameters["Item_ID"].Value = itemId;
+            this.abkk = this.abhz.ExecuteReader();
+            // Every reader row overwrites the same line, so the last row wins. A failure on one
+            // row leaves the fields already written and skips the rest of that row.
+            while (this.abkk.Read())
+            {
+                try
+                {
+                    if (FrmMain.pbIsNoPOSODesc)
+                    {
+                        this.abkp[this.abmc].Row["Item_Desc1"] = this.abkk["Item_Desc1"];
+                        this.abkp[this.abmc].Row["ItemDesc"] = this.abkk["ItemDesc"];
+                    }
+                    else if (FrmMain.pbIsEngThai)
+                    {
+                        // The comparison is against the exact label text in FrmMain.psLanguage.
+                        // Any other value picks Item_Desc3.
+                        if (FrmMain.psLanguage == "แสดงภาษาไทย")
+                        {
+                            this.abkp[this.abmc].Row["Item_Desc1"] = this.abkk["Item_Desc2"];
+                        }
+                        else
+                        {
+                            this.abkp[this.abmc].Row["Item_Desc1"] = this.abkk["Item_Desc3"];
+                        }
+                    }
+                    else
+                    {
+                        this.abkp[this.abmc].Row["Item_Desc1"] = this.abkk["Item_Desc2"];
+                    }
+                    // Quantities default to 1 unless the abvu column sits at visible index 0.
+                    if (this.abvu.VisibleIndex != 0)
+                    {
+                        this.abkp[this.abmc].Row["Quantity"] = 1;
+                        this.abkp[this.abmc].Row["QtyBalOfTxn"] = 1;
+                        this.abkp[this.abmc].Row["QtyBalance"] = 1;
+                    }
+                    this.abkp[this.abmc].Row["cPrice"] = this.abkk["sPrice"];
+                    this.abkp[this.abmc].Row["Amount"] = this.abkk["sPrice"];
+                    this.abkp[this.abmc].Row["Branch"] = FrmMain.pszLocation;
+                    this.abkp[this.abmc].Row["U_M"] = this.abkk["U_M"];
+                    this.abkp[this.abmc].Row["GroupCode"] = this.abkk["GroupCode"];
+                    this.abkp[this.abmc].Row["TaxAmount"] = this.abkk["TaxAmount"];
+                    this.abkp[this.abmc].Row["ItemType"] = this.abkk["ItemType"];
+                    this.abkp[this.abmc].Row["Stock"] = this.abkk["Stock"];
+                    // The header tax type wins. Only when it is empty is the tax type of the
+                    // item's supplier looked up in abqm. If that supplier is not found, TaxType is
+                    // left as it was.
+                    if (string.IsNullOrEmpty(this.abqh[this.BindingContext[this.abqh].Position]["TaxType"].ToString()))
+                    {
+                        int index = this.abqm.Find(this.abkk["Supplier"].ToString());
+                        if (index != -1)
+                        {
+                            this.abkp[this.abmc].Row["TaxType"] = this.abqm[index]["TaxType"];
+                        }
+                    }
+                    else
+                    {
+                        this.abkp[this.abmc].Row["TaxType"] = this.abqh[this.BindingContext[this.abqh].Position]["TaxType"];
+                    }
+                }
+                catch
+                {
+                }
+            }
+            this.abkp[this.abmc].EndEdit();
+            this.abkk.Close();
+            FrmMain.ConnectionStd.Close();
+            // The code is kept so acne can restore the lookup text when the popup closes without a
+            // pick.
+            this.abne = itemId;
+            this.abvp.RefreshDataSource();
+            this.abwn.RefreshDataSource();
+        }
+
+        private void acml(object sender, ButtonPressedEventArgs e)
+        {
+            this.acmo();
+        }
+
+        private void acmm(object sender, KeyEventArgs e)
+        {
+            // Any key except Enter, Tab, Up and Down opens the unit picker.
+            if (((e.KeyCode != Keys.Return) && (e.KeyCode != Keys.Tab)) && ((e.KeyCode != Keys.Up) && (e.KeyCode != Keys.Down)))
+            {
+                this.acmo();
+            }
+        }
+
+        private void acmn(object sender, KeyPressEventArgs e)
+        {
+            // Typed characters are swallowed, so a unit can only be chosen from the picker.
+            e.Handled = true;
+        }
+
+        private void acmo()
+        {
+            int num2 = this.BindingContext[this.abkp].Position;
+            if (num2 == -1)
+            {
+                return;
+            }
+            // Closed lines with no original transaction (blank or "CT") list the units from acin.
+            // Closed lines copied from a transaction list only their current unit. Open lines list
+            // every unit of the item.
+            if (!((bool) this.abkp[num2]["IsOpen"]))
+            {
+                if ((this.abkp[num2]["Orig_TxnID"].ToString().Trim() == "") || (this.abkp[num2]["Orig_TxnID"].ToString().Trim() == "CT"))
+                {
+                    this.acin();
+                    this.abkr.orv.DataSource = this.abow;
+                }
+                else
+                {
+                    this.aboy.Clear();
+                    FrmMain.SetComboBoxDataUN(this.abkp[num2]["U_M"].ToString(), this.aboy);
+                    this.abkr.orv.DataSource = this.aboy;
+                }
+            }
+            else
+            {
+                string str = this.abkp[num2]["Item_ID"].ToString();
+                FrmMain.SetDataGridComboUnitSetMany(str, this.abox);
+                this.abkr.orv.DataSource = this.abox;
+            }
+            Rectangle cellRect = new Rectangle();
+            // The popup opens over the focused cell of the grid on the selected tab: abvq on tab
+            // 0, abwo otherwise.
+            if (this.abvo.SelectedTabPageIndex == 0)
+            {
+                cellRect = FrmMain.GetCellRect(this.abvq, this.abvq.FocusedRowHandle, this.abvq.FocusedColumn);
+            }
+            else
+            {
+                cellRect = FrmMain.GetCellRect(this.abwo, this.abwo.FocusedRowHandle, this.abwo.FocusedColumn);
+            }
+            this.abks.Show(this.abvp, cellRect);
+        }
+
+        private void acmp(object sender, KeyEventArgs e)
+        {
+            int keyValue = e.KeyValue;
+            // Enter (13) commits the focused unit. F4 (115) closes the picker and returns to the
+            // grid. Other keys are ignored.
+            if (keyValue != 13)
+            {
+                if (keyValue != 115)
+                {
+                    return;
+                }
+            }
+            else
+            {
+                this.acmr();
+                return;
+            }
+            this.abks.Close();
+            this.abvq.Focus();
+        }
+
+        private void acmq(object sender, EventArgs e)
+        {
+            this.acmr();
+        }
+
+        private void acmr()
+        {
+            if (this.abvo.SelectedTabPageIndex == 0)
+            {
+                this.abvq.SetFocusedRowCellValue(this.abwa, this.abkr.ory.GetFocusedRowCellValue(this.abkr.orw));
+                this.abks.Close();
+                this.abvq.Focus();
+                this.abvq.FocusedColumn = this.abwa;
+            }
+            else
+            {
+                this.abwo.SetFocusedRowCellValue(this.abws, this.abkr.ory.GetFocusedRowCellValue(this.abkr.orw));
+                this.abks.Close();
+                this.abwo.Focus();
+                this.abwo.FocusedColumn = this.abws;
+            }
+            // Totals are recalculated through acfx only outside the abkz and abky modes. abli is
+            // raised at the same time.
+            if (this.abkz || this.abky)
+            {
+                return;
+            }
+            this.acfx();
+            this.abli = true;
+        }
+
+        private void acms(bool enabled)
+        {
+            this.abvp.Enabled = enabled;
+        }
+
+        private void acmt(object sender, RowCellCustomDrawEventArgs e)
+        {
+            GridView view = sender as GridView;
+            string str = "";
+            try
+            {
+                // If the row cannot be read, str stays empty and no colour is applied.
+                str = this.abkp[this.abmc]["IsOpen"].ToString();
+            }
+            catch
+            {
+            }
+            int rowHandle = e.RowHandle;
+            int focusedRowHandle = view.FocusedRowHandle;
+            // Only the abvu cell of the focused row is coloured, keyed on the text of IsOpen:
+            // True, False, IV/CT and AS.
+            if ((rowHandle == focusedRowHandle) && (e.Column.Name == this.abvu.Name))
+            {
+                if (str == "True")
+                {
+                    e.Appearance.BackColor = Color.LightBlue;
+                }
+                else if (str == "False")
+                {
+                    e.Appearance.BackColor = Color.LightGray;
+                }
+                else if ((str == "IV") || (str == "CT"))
+                {
+                    e.Appearance.BackColor = Color.LightGreen;
+                }
+                else if (str == "AS")
+                {
+                    e.Appearance.BackColor = Color.LightCyan;
+                }
+            }
+        }
+
+        private void acmu(object sender, EventArgs e)
+        {
+            if (!this.abkz && !this.abky)
+            {
+                this.acfx();
+                this.abli = true;
+            }
+        }
+
+        private void acmv(object sender, EventArgs e)
+        {
+            if (!this.abkz && !this.abky)
+            {
+                this.abky = true;
+                this.abli = true;
+            }
+        }
+
+        private void acmw(object sender, EventArgs e)
+        {
+            if (!this.abkz && !this.abky)
+            {
+                this.acfx();
+                this.abli = true;
+            }
+            this.ablc = true;
+        }
+
+        private void acmx(object sender, EventArgs e)
+        {
+            // This applies only with inventory enabled. The item list is loaded on first use, then
+            // tab 2 is shown with the line's item selected.
+            if (FrmMain.pbIsInventory && (this.abkp.Count > 0))
+            {
+                string str = this.abkp[this.BindingContext[this.abkp].Position]["Item_ID"].ToString().Trim();
+                if (!(string.IsNullOrEmpty(str) || (this.abvq.GetFocusedDataRow() == null)))
+                {
+                    if (this.abta.Count == 0)
+                    {
+                        this.aclx();
+                    }
+                    this.abpv.SelectedIndex = 2;
+                    this.acgu(LorveNiaEnum.RefreshToolbarText.DisableAll);
+                    this.BindingContext[this.abta].Position = this.abta.Find(str);
+                }
+            }
+        }
+
+        private void acmy(object sender, EventArgs e)
+        {
+            int position = this.BindingContext[this.abkp].Position;
+            // This acts only on the last line. A description typed without an item code is
+            // committed as a text-only line.
+            if ((position == -1) || (position != (this.abkp.Count - 1)))
+            {
+                return;
+            }
+            if (!string.IsNullOrEmpty(this.abkp[position]["Description"].ToString().Trim()) && string.IsNullOrEmpty(this.abkp[position]["Item_ID"].ToString().Trim()))
+            {
+                this.abvp.Refresh();
+                this.abkp[position].EndEdit();
+            }
+        }
+
+        private void acmz(object sender, EventArgs e)
+        {
+            if (!this.abkz && !this.abky)
+            {
+                this.acfx();
+                this.abli = true;
+            }
+            this.abld = true;
+        }
+
+        private void acna(string itemCode)
+        {
+            bool flag = false;
+            bool flag2 = true;
+            // Returns without doing anything when no grid row is current.
+            if (this.abmc == -1)
+            {
+                return;
+            }
+            string str = itemCode;
+            if (str.Length > 20)
+            {
+                string str2 = "";
+                string str3 = "";
+                // Characters 2 to 15 hold a serial number, matched against Serial_No in abvf. If
+                // no row matches, those 14 characters are used as the item code.
+                itemCode = str.Substring(2, 14);
+                str3 = str.Substring(str.Length - 6, 6);
+                // For codes longer than 20 characters, the middle part is the description: from
+                // index 18 up to 8 characters before the end. The 2 characters just before the
+                // date are skipped. For a 32-character code that is indexes 18 to 23.
+                str2 = str.Substring(18, str.Length - 26);
+                this.abvf.RowFilter = "";
+                string sort = this.abvf.Sort;
+                // The sort is switched to Serial_No because DataView.Find searches on the sort
+                // key. The previous sort is restored afterwards.
+                this.abvf.Sort = "Serial_No";
+                int index = this.abvf.Find(itemCode);
+                if (index != -1)
+                {
+                    itemCode = this.abvf[index]["Item_ID"].ToString();
+                }
+                this.abvf.Sort = sort;
+                this.abkp[this.abmc]["Item_ID"] = itemCode;
+                this.abkp[this.abmc]["Description"] = str2;
+                // The last 6 characters are read as day, month, year (ddMMyy) with en-US culture.
+                // Non-digits or an impossible date throw here.
+                this.abkp[this.abmc]["ProduceDate"] = DateTime.ParseExact(str3, "ddMMyy", new CultureInfo("en-US", true));
+                this.abkp[this.abmc].EndEdit();
+                str = itemCode;
+                // Only a long code with FrmMain.pbIsPOSNextLine set adds a new line and moves
+                // focus down.
+                if (FrmMain.pbIsPOSNextLine)
+                {
+                    flag = true;
+                }
+            }
+            ItemSetDetail itemSetDetail = new ItemSetDetail();
+            if (string.IsNullOrEmpty(str))
+            {
+                return;
+            }
+            // Lookup order: the text is tried directly through acij, then as a code resolved by
+            // FrmMain.GetItemID, then through FrmMain.GetItemIDManyUnits. Only the last path also
+            // supplies a unit.
+            if (string.IsNullOrEmpty(this.acij(str)))
+            {
+                itemCode = FrmMain.GetItemID(str);
+                if (!string.IsNullOrEmpty(itemCode))
+                {
+                    str = itemCode;
+                    if (!string.IsNullOrEmpty(this.acij(str)))
+                    {
+                        flag2 = false;
+                    }
+                }
+                else
+                {
+                    itemSetDetail = FrmMain.GetItemIDManyUnits(str);
+                    if (!string.IsNullOrEmpty(itemSetDetail.ItemID))
+                    {
+                        str = itemSetDetail.ItemID;
+                        if (!string.IsNullOrEmpty(this.acij(str)))
+                        {
+                            flag2 = false;
+                        }
+                    }
+                }
+            }
+            else
+            {
+                flag2 = false;
+            }
+            if (flag2)
+            {
+                MessageBox.Show(FrmMain.GetWord("Item Code") + " " + str + " Doesn't Find", FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+            }
+            else
+            {
+                this.acmj(str);
+                // When the code came from the multi-unit lookup, its unit overrides the unit acmj
+                // set.
+                if (!string.IsNullOrEmpty(itemSetDetail.ItemID))
+                {
+                    this.abkp[this.abmc]["U_M"] = itemSetDetail.UnitOfMeasure;
+                    this.abkp[this.abmc].EndEdit();
+                }
+            }
+            if (flag)
+            {
+                this.abvq.UpdateCurrentRow();
+                this.BindingContext[this.abkp].AddNew();
+                this.BindingContext[this.abkp].EndCurrentEdit();
+                this.abvp.RefreshDataSource();
+                this.abvq.FocusedColumn = this.abvr;
+                this.abvq.FocusedRowHandle = this.abvq.FocusedRowHandle + 1;
+                this.abvp.Focus();
+            }
+            this.abvq.Focus();
+        }
+
+        private void acnb(object sender, EventArgs e)
+        {
+            // The handler acts only after a key or selection raised ablu. acfx may run first, so
+            // ablu is checked again before the item is applied.
+            if (this.ablu)
+            {
+                if (!this.abkz && !this.abky)
+                {
+                    this.acfx();
+                }
+                if (this.ablu)
+                {
+                    this.ablv = false;
+                    string str = "";
+                    CustomGridLookUpEdit edit = sender as CustomGridLookUpEdit;
+                    try
+                    {
+                        str = edit.EditValue.ToString();
+                    }
+                    catch
+                    {
+                    }
+                    this.abvq.PostEditor();
+                    this.abvq.CloseEditor();
+                    this.abvq.UpdateCurrentRow();
+                    this.acmj(str);
+                    // Two tabs move focus past the next cell after the item is filled in.
+                    SendKeys.Send("{TAB}");
+                    SendKeys.Send("{TAB}");
+                    this.ablu = false;
+                }
+            }
+        }
+
+        private void acnc(object sender, EventArgs e)
+        {
+            this.ablv = true;
+        }
+
+        private void acnd(object sender, CancelEventArgs e)
+        {
+            // ablv is raised by acnc and cleared here and in the other lookup handlers, so the
+            // value is applied once per edit.
+            if (this.ablv)
+            {
+                string str = "";
+                CustomGridLookUpEdit edit = sender as CustomGridLookUpEdit;
+                try
+                {
+                    str = edit.EditValue.ToString();
+                }
+                catch
+                {
+                }
+                if (!string.IsNullOrEmpty(str))
+                {
+                    this.abvq.PostEditor();
+                    this.abvq.CloseEditor();
+                    this.abvq.UpdateCurrentRow();
+                    this.acmj(str);
+                    SendKeys.Send("{TAB}");
+                    if (!this.abkz && !this.abky)
+                    {
+                        this.acfx();
+                    }
+                }
+                this.ablv = false;
+            }
+        }
+
+        private void acne(object sender, CloseUpEventArgs e)
+        {
+            Control control = (sender as DevExpress.Utils.Win.IPopupControl).PopupWindow;
+            if (control != null)
+            {
+                // The popup size is remembered in ablw and ablx for the next time it opens.
+                this.ablw = control.Size.Height;
+                this.ablx = control.Size.Width;
+            }
+            // When the popup closed without a key or selection, the last applied item code is put
+            // back.
+            if (!this.ablu)
+            {
+                this.ablu = true;
+                CustomGridLookUpEdit edit = sender as CustomGridLookUpEdit;
+                edit.Text = this.abne;
+            }
+        }
+
+        private void acnf(object sender, KeyPressEventArgs e)
+        {
+            this.ablu = true;
+        }
+
+        private void acng(object sender, KeyEventArgs e)
+        {
+            this.ablu = true;
+        }
+
+        private void acnh(object sender, EventArgs e)
+        {
+            this.ablu = true;
+        }
+
+        private void acni(object sender, ProcessNewValueEventArgs e)
+        {
+            CustomGridLookUpEdit edit = sender as CustomGridLookUpEdit;
+            string str = "";
+            try
+            {
+                str = edit.EditValue.ToString();
+            }
+            catch
+            {
+            }
+            // A typed value goes through the full code and barcode lookup. If nothing was typed, a
+            // search text that resolves through acij clears ablu so acnb does not reapply it.
+            if (!string.IsNullOrEmpty(str))
+            {
+                this.acna(str);
+                SendKeys.Send("{TAB}");
+            }
+            else if (!string.IsNullOrEmpty(this.acef.SearchText) && !string.IsNullOrEmpty(this.acij(this.acef.SearchText)))
+            {
+                this.ablu = false;
+            }
+            this.ablv = false;
+            // The value is marked handled on every path, whether or not it resolved to an item.
+            e.Handled = true;
+        }
+
+        private void acnj(object sender, CancelEventArgs e)
+        {
+            if (FrmMain.pbIsOnlineInv)
+            {
+                // Inventory is refreshed only when online inventory is enabled.
+                this.abkx.GetInventoryPIx(this.abql.Inventory);
+            }
+        }
+
+        private void acnk(object sender, EventArgs e)
+        {
+        }
+
+        private void acnl(object sender, EventArgs e)
+        {
+            double num2 = 0.0;
+            double num3 = 0.0;
+            double num4 = 0.0;
+            // This handler acts only once per quantity change: acmw raises ablc and this method
+            // lowers it.
+            if (this.ablc)
+            {
+                string str = "";
+                try
+                {
+                    str = this.abvq.EditingValue.ToString();
+                }
+                catch
+                {
+                }
+                if (string.IsNullOrEmpty(str))
+                {
+                    str = this.abvq.GetFocusedRowCellDisplayText(this.abvu).ToString();
+                }
+                int rowIndex = this.abmc;
+                double result = 0.0;
+                bool flag = true;
+                try
+                {
+                    double.TryParse(str, out result);
+                }
+                catch
+                {
+                    flag = false;
+                }
+                double num8 = 0.0;
+                double num9 = 0.0;
+                try
+                {
+                    num8 = (double) this.abkp[rowIndex].Row["cPrice"];
+                }
+                catch
+                {
+                }
+                try
+                {
+                    num9 = (double) this.abkp[rowIndex].Row["QtyOnHand"];
+                }
+                catch
+                {
+                }
+                // A quantity of 0 or text that does not parse ends up in the else branch, which
+                // zeroes Quantity and Amount. Balances are zeroed only when abkz is set.
+                if (flag && (result != 0.0))
+                {
+                    if (rowIndex != -1)
+                    {
+                        bool flag2 = false;
+                        try
+                        {
+                            flag2 = (bool) this.abkp[rowIndex].Row["IsOpen"];
+                        }
+                        catch
+                        {
+                        }
+                        // New rows become open lines whose balances follow the entered quantity.
+                        if (this.abkp[rowIndex].Row.RowState == DataRowState.Added)
+                        {
+                            this.abkp[rowIndex].Row["QtyBalOfTxn"] = result;
+                            this.abkp[rowIndex].Row["QtyBalance"] = result;
+                            this.abkp[rowIndex].Row["IsOpen"] = true;
+                        }
+                        else if (flag2)
+                        {
+                            this.abkp[rowIndex].Row["QtyBalOfTxn"] = result;
+                            this.abkp[rowIndex].Row["QtyBalance"] = result;
+                        }
+                        else
+                        {
+                            try
+                            {
+                                num4 = (double) this.abkp[rowIndex].Row["QtyBalance"];
+                            }
+                            catch
+                            {
+                            }
+                            try
+                            {
+                                num3 = (double) this.abkp[rowIndex].Row["QtyBalOfTxn"];
+                            }
+                            catch
+                            {
+                            }
+                            // An existing closed line with an open balance is capped at QtyBalance
+                            // unless FrmMain.pbIsOverPO allows over-ordering. With balance 4,
+                            // entering 6 stores 4 and shows a message.
+                            if ((num3 > 0.0) && (num4 > 0.0))
+                            {
+                                if (!FrmMain.pbIsOverPO && (result > num4))
+                                {
+                                    result = num4;
+                                    this.abkx.SendMessageBox(LorveNiaEnum.ErrorMessage.Invalid_Data);
+                                }
+                            }
+                            else if ((num3 > 0.0) && (num4 == 0.0))
+                            {
+                                result = 0.0;
+                                this.abkx.SendMessageBox(LorveNiaEnum.ErrorMessage.Invalid_Data);
+                            }
+                        }
+                        this.abkp[rowIndex].Row["Quantity"] = result;
+                        // num3 is read only on the closed-line path, so new and open rows always
+                        // land here too and copy the quantity.
+                        if (num3 == 0.0)
+                        {
+                            this.abkp[rowIndex].Row["QtyBalOfTxn"] = result;
+                        }
+                        if (num8 != 0.0)
+                        {
+                            // The amount is rounded through decimal with FrmMain.piDecimal places
+                            // and FrmMain.pMRound. For example, 3 x 12.50 gives 37.50 at 2 places.
+                            this.abkp[rowIndex].Row["Amount"] = Convert.ToDouble(Math.Round(Convert.ToDecimal((double) (result * num8)), FrmMain.piDecimal, FrmMain.pMRound));
+                        }
+                        // QtyOnHand is derived only for lines with no original transaction (blank
+                        // or "CT") and only while it is still 0, so a base quantity already on the
+                        // line is not overwritten.
+                        if (((this.abkp[rowIndex].Row["Orig_TxnID"].ToString().Trim() == "") || (this.abkp[rowIndex].Row["Orig_TxnID"].ToString().Trim() == "CT")) && (num9 == 0.0))
+                        {
+                            int num11 = this.abqg.Find(this.abkp[rowIndex].Row["Item_ID"].ToString());
+                            if (num11 != -1)
+                            {
+                                try
+                                {
+                                    num2 = (double) this.abqg[num11]["BaseUM_Size"];
+                                }
+                                catch
+                                {
+                                }
+                                // Base-unit conversion. If the line unit equals the item's unit in
+                                // abqg, QtyOnHand = Quantity x BaseUM_Size, otherwise Quantity /
+                                // BaseUM_Size. With size 12, 3 gives 36 in the first case and 24
+                                // gives 2 in the second, rounded to 5 decimals. A size of 0 leaves
+                                // QtyOnHand unchanged.
+                                if (num2 != 0.0)
+                                {
+                                    if (this.abkp[rowIndex]["U_M"].ToString().Trim() == this.abqg[num11]["U_M"].ToString().Trim())
+                                    {
+                                        this.abkp[rowIndex].Row["QtyOnHand"] = Math.Round((double) (result * num2), 5);
+                                    }
+                                    else
+                                    {
+                                        this.abkp[rowIndex].Row["QtyOnHand"] = Math.Round((double) (result / num2), 5);
+                                    }
+                                }
+                            }
+                        }
+                    }
+                }
+                else
+                {
+                    this.abkp[rowIndex].Row["Quantity"] = 0;
+                    this.abkp[rowIndex].Row["Amount"] = 0;
+                    if (this.abkz)
+                    {
+                        this.abkp[rowIndex].Row["QtyBalOfTxn"] = 0;
+                        this.abkp[rowIndex].Row["QtyBalance"] = 0;
+                    }
+                }
+                // The row is committed and acio is called only when the abvu column is not at
+                // visible index 0, which is the same test acmk uses before defaulting quantities
+                // to 1.
+                if (this.abvu.VisibleIndex != 0)
+                {
+                    this.abkp[rowIndex].EndEdit();
+                    this.acio();
+                }
+                this.ablc = false;
+            }
+        }
+
+        private void acnm(object sender, EventArgs e)
+        {
+            double num3 = 0.0;
+            // This handler acts only in the abkz or abky modes, and only after ablc was raised by
+            // a quantity change.
+            if ((this.abkz || this.abky) && this.ablc)
+            {
+                string str = "";
+                try
+                {
+                    str = this.abvq.EditingValue.ToString();
+                }
+                catch
+                {
+                }
+                if (string.IsNullOrEmpty(str))
+                {
+                    str = this.abvq.GetFocusedRowCellDisplayText(this.abvv).ToString();
+                }
+                int rowIndex = this.abmc;
+                double result = 0.0;
+                bool flag = true;
+                try
+                {
+                    double.TryParse(str, out result);
+                }
+                catch
+                {
+                    flag = false;
+                }
+                double num9 = 0.0;
+                double num10 = 0.0;
+                try
+                {
+                    num9 = (double) this.abkp[rowIndex].Row["Quantity"];
+                }
+                catch
+                {
+                }
+                try
+                {
+                    num10 = (double) this.abkp[rowIndex].Row["cPrice"];
+                }
+                catch
+                {
+                }
+                // The line quantity is derived from the base quantity only while Quantity is still
+                // 0, so an entered quantity takes precedence.
+                if (flag && ((result != 0.0) && (num9 == 0.0)) && (rowIndex != -1))
+                {
+                    if ((this.abkp[rowIndex].Row["Orig_TxnID"].ToString().Trim() == "") || (this.abkp[rowIndex].Row["Orig_TxnID"].ToString().Trim() == "CT"))
+                    {
+                        int index = this.abqg.Find(this.abkp[rowIndex].Row["Item_ID"].ToString());
+                        if (index != -1)
+                        {
+                            try
+                            {
+                                num3 = (double) this.abqg[index]["BaseUM_Size"];
+                            }
+                            catch
+                            {
+                            }
+                            // This is the reverse of the quantity edit. With BaseUM_Size 12 and
+                            // the same unit, 36 entered gives Quantity 3. With the other unit, 2
+                            // gives 24. A size of 0 keeps Quantity at 0.
+                            if (num3 != 0.0)
+                            {
+                                if (this.abkp[rowIndex]["U_M"].ToString().Trim() == this.abqg[index]["U_M"].ToString().Trim())
+                                {
+                                    num9 = Math.Round((double) (result / num3), 5);
+                                }
+                                else
+                                {
+                                    num9 = Math.Round((double) (result * num3), 5);
+                                }
+                            }
+                            this.abkp[rowIndex].Row["Quantity"] = num9;
+                            if (this.abkz)
+                            {
+                                this.abkp[rowIndex].Row["QtyBalOfTxn"] = num9;
+                            }
+                            if (num10 != 0.0)
+                            {
+                                this.abkp[rowIndex].Row["Amount"] = Convert.ToDouble(Math.Round(Convert.ToDecimal((double) (num9 * num10)), FrmMain.piDecimal, FrmMain.pMRound));
+                            }
+                        }
+                    }
+                    // The typed base quantity is stored even for lines copied from another
+                    // transaction, where Quantity is not derived.
+                    this.abkp[rowIndex].Row["QtyOnHand"] = result;
+                    this.abkp[rowIndex].EndEdit();
+                    this.acio();
+                }
+                this.ablc = false;
+            }
+        }
+    }
+}

@@ -1,0 +1,446 @@
+using System;
+using System.Data;
+using System.Data.Odbc;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+
+namespace LorveNia {
+	#region FrmPurchaseOrderRG1
+	public partial class FrmPurchaseOrderRG1 : MDIForm {
+		private void acoq()
+		{
+			string sInvoNo = acco.Text.Trim();
+			if (string.IsNullOrEmpty(sInvoNo)) {
+				abkx.SendMessageBox(LorveNiaEnum.ErrorMessage.DataIsNotCorrect);
+				acco.Select();
+				return;
+			}
+			// Numbers are cut to 15 characters, and abnu keeps the cut form so the suggestion at
+			// the end builds on it.
+			if (sInvoNo.Length > 15) {
+				sInvoNo = sInvoNo.Substring(0, 15);
+				abnu = sInvoNo;
+			}
+			if (!abkx.CheckExisting(2, sInvoNo)) {
+				// A number already held in abnb means this order has reserved one, so nothing is
+				// written or saved again.
+				if (!string.IsNullOrEmpty(abnb)) {
+					return;
+				}
+				abnb = sInvoNo;
+				abkq = (DataRowView)this.BindingContext[abqh].Current;
+				abkq.BeginEdit();
+				abkq[bv.axad(40268)] = sInvoNo;
+				abkq[bv.axad(16780)] = FrmMain.pbExclusive;
+				abkq[bv.axad(16814)] = FrmMain.pbTaxOnTotal; 
+				abkq.EndEdit();
+				abnf = abnb;
+				// The last-used number is stored by a fixed key in mode 3, by department when
+				// department numbering is on, and otherwise by SaveLastNumberLo.
+				if (this.abmb == 3) {
+					abkx.SaveLastNumberDep (bv.axad(877147), bv.axad(877147), sInvoNo);
+				} else if (FrmMain.pbDepartmentNo) {
+					abkx.SaveLastNumberDep (FrmMain.pszDepartmentNo, bv.axad(96524), sInvoNo);
+				} else {
+					abkx.SaveLastNumberLo (4, sInvoNo);
+				}
+				abxl.Focus();
+				// ablr is cleared below, so this choice is made only once.
+				if (this.ablr) {
+					this.achi();
+					this.acma();
+				} else {
+					this.ackq (0);
+				}
+				this.ablr = false;
+				this.able = true;
+				return;
+			}
+			abkx.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
+			acco.Select();
+			// On a clash the next number is offered and abnb is cleared so a later try can reserve
+			// it.
+			abnu = abkx.AddNumber(abnu);
+			acco.Text = abnu;
+			abnb = string.Empty;
+		}
+		private bool acor()
+		{
+			string sInvoNo = acco.Text.Trim();
+			if (abkx.CheckExisting(2, sInvoNo)) {
+				abkx.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
+				acco.Select();
+				abnb = string.Empty;
+				return false;
+			}
+			// Only a first reservation writes the number and saves it as last used. Otherwise true
+			// is returned unchanged.
+			if (string.IsNullOrEmpty(abnb)) {
+				abnb = sInvoNo;
+				abkq = (DataRowView)this.BindingContext[abqh].Current;
+				abkq.BeginEdit();
+				abkq[bv.axad(40268)] = sInvoNo;
+				abkq.EndEdit();
+				if (this.abmb == 3) {
+					abkx.SaveLastNumberDep (bv.axad(877147), bv.axad(877147), sInvoNo);
+				} else if (FrmMain.pbDepartmentNo) {
+					abkx.SaveLastNumberDep (FrmMain.pszDepartmentNo, bv.axad(96524), sInvoNo);
+				} else {
+					abkx.SaveLastNumberLo (4, sInvoNo);
+				}
+			}
+			return true;
+		}
+		private void acos(object sender, System.ComponentModel.CancelEventArgs e)
+		{
+			if (this.abkz) {
+				if (!this.able) {
+					acoq();
+				}
+				return;
+			}
+			if (this.ablb) {
+				return;
+			}
+			// The row is looked up from the typed text before the box is reset to the accepted
+			// number abnf.
+			int iRwPs = FrmMain.GetRecordPosition(abqh, bv.axad(40268), acco.Text);
+			acco.Text = abnf;
+			if (iRwPs != this.BindingContext[abqh].Position) {
+				if (iRwPs != -1) {
+					acgt ();
+					this.BindingContext[abqh].Position = iRwPs;
+				}
+			}
+		}
+		private void acot(object sender, System.EventArgs e)
+		{
+			if (abtc.Visible) {
+				acbd.Visible = true;
+				abtc.Visible = false;
+				return;
+			}
+			acbd.Visible = false;
+			abtc.Visible = true;
+		}
+		private void acou(object sender, System.EventArgs e)
+		{
+			if (!acbd.ContainsFocus) {
+				return;
+			}
+			DataRowView inRw = (DataRowView) acbd.GetSelectedDataRow();
+			// All three conditions are always evaluated, and inRw is read before the check.
+			if (!this.ablh | this.abqh.Count == 0 | (this.acbe.Count == 0)) {
+				return;
+			}
+			if (!this.abkz && !this.abky) {
+				this.acfx();
+			}
+			// abli is false only while supplier fields are copied.
+			abli = false;
+			abkq = (DataRowView) this.BindingContext[abqh].Current;
+			abkq[bv.axad(20372)] = inRw[bv.axad(64258)];
+			abkq[bv.axad(20449)] = inRw[bv.axad(64318)];
+			abkq[bv.axad(20466)] = inRw[bv.axad(64308)];
+			abkq[bv.axad(20431)] = inRw[bv.axad(64290)];
+			abkq[bv.axad(20443)] = inRw[bv.axad(64292)];
+			abkq[bv.axad(20277)] = inRw[bv.axad(64464)];
+			abkq[bv.axad(20225)] = inRw[bv.axad(64452)];
+			abkq.EndEdit();
+			abli = true;
+		}
+		private void acov(object sender, System.Windows.Forms.DragEventArgs e)
+		{
+			FrmMain.GridControlDragDrop(sender, e, abvq, bv.axad(33650));
+			if (!abkz && !abky) {
+				this.acfx();
+			}
+		}
+		private void acow(object sender, System.Windows.Forms.DragEventArgs e)
+		{
+			FrmMain.GridControlDragOver(sender, e);
+		}
+		private void acox(object sender, System.Windows.Forms.MouseEventArgs e)
+		{
+			GridView view = sender as GridView;
+			acfj = null;
+			GridHitInfo hitInfo = view.CalcHitInfo(new Point(e.X, e.Y));
+			// A drag can start only from a plain click on a row. acfj is reset on every press.
+			if (Control.ModifierKeys != Keys.None) {
+				return;
+			}
+			if (hitInfo.InRow) {
+				acfj = hitInfo;
+			}
+		}
+		private void acoy(object sender, System.Windows.Forms.MouseEventArgs e)
+		{
+			GridView view = sender as GridView;
+			if ((e.Button == MouseButtons.Left) 
+				&& (acfj != null))
+			{
+				Size dragSize = SystemInformation.DragSize;
+				// The dead zone is the system drag size centred on the press point. With a 4x4
+				// size and a press at (100,50) it spans x 98 to 101.
+				Rectangle dragRect = new Rectangle(new Point(acfj.HitPoint.X - dragSize.Width / 2, 
+					acfj.HitPoint.Y - dragSize.Height / 2), dragSize);
+				if (!dragRect.Contains(new Point(e.X, e.Y))) {
+					view.GridControl.DoDragDrop(acfj, DragDropEffects.All);
+					// Clearing acfj stops one press from starting a second drag.
+					acfj = null;
+				}
+			}
+		}
+		private void acoz(object sender, System.EventArgs e)
+		{
+			FrmMain.GridViewInsertItem(this.abvq, acfj, abkp.Table, bv.axad(33650));
+			if (!this.abkz && !this.abky) {
+				this.acfx();
+			}
+		}
+		private void acpa(object sender, System.EventArgs e)
+		{
+			if ((Object) InputLanguage.CurrentInputLanguage != (Object) InputLanguage.DefaultInputLanguage) {
+				InputLanguage.CurrentInputLanguage = InputLanguage.DefaultInputLanguage;
+			}
+		}
+		private void acpb(object sender, System.EventArgs e)
+		{
+			if (string.IsNullOrEmpty(acck.Text)) {
+				return;
+			}
+			this.acpc(acck.Text);
+			if (!this.abkz && !this.abky) {
+				this.acfx();
+				this.abli = true;
+			}
+		}
+		private void acpc(string Str)
+		{
+			bool bNotFound = true;
+			string sItemID = Str;
+			if (string.IsNullOrEmpty(sItemID)) {
+				return;
+			}
+			// When acij gives nothing, FrmMain.GetItemID is tried. Either success clears
+			// bNotFound.
+			if (string.IsNullOrEmpty(acij(sItemID))) {
+				sItemID = FrmMain.GetItemID(sItemID);
+				if (!string.IsNullOrEmpty(sItemID)) {
+					bNotFound = false;
+				}
+			} else {
+				bNotFound = false;
+			}
+			if (bNotFound) {
+				Console.Beep(550, 1000);
+				MessageBox.Show(FrmMain.GetWord(bv.axad(59137)) + bv.axad(59194) + Str + bv.axad(5791),
+					FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
+					MessageBoxDefaultButton.Button1
+					);
+				acck.Text = "";
+				acck.Focus();
+				return;
+			}
+			if (!this.acpd(sItemID)) {
+				this.acmk(sItemID);
+				this.acio();
+			}
+			acck.Text = "";
+			acck.Focus();
+		}
+		private bool acpd(string ItemID)
+		{
+			double sItemCste = 0;
+			// When the item is not in the list, a new row is added and its position is kept in
+			// abmc so acmk can fill it. The caller then gets false.
+			int iRwHdl = accj.Find(ItemID);
+			if (iRwHdl == -1) {
+				this.BindingContext[abkp].AddNew();
+				abmc = this.BindingContext[abkp].Position;
+				return false;
+			}
+			// Quantity goes up by one and the line total is recomputed as quantity times unit
+			// cost, rounded through decimal. For example, 2 becomes 3, and a cost of 12.345 at 2
+			// decimals gives 37.04.
+			double sBegQty = (double)accj[iRwHdl][bv.axad(16602)] + 1;
+			// A cost that is DBNull or not a double leaves the cost at 0, and the total is then
+			// not recalculated.
+			try {
+				sItemCste = (double)accj[iRwHdl][bv.axad(18361)];
+			} catch {
+			}
+			if (sItemCste != 0) {
+				accj[iRwHdl][bv.axad(18336)] = Convert.ToDouble(Math.Round(
+					Convert.ToDecimal(sBegQty * sItemCste), FrmMain.piDecimal, FrmMain.pMRound));
+			}
+			accj[iRwHdl][bv.axad(16602)] = sBegQty;
+			accj[iRwHdl].EndEdit();
+			this.acio();
+			return true;
+		}
+		private void acpe(object sender, System.EventArgs e)
+		{
+			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
+			this.acpf();
+			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+		}
+		private void acpf()
+		{
+			DateTime prcDate1 = DateTime.Parse(acct.Value.ToShortDateString());
+			DateTime prcDate2 = DateTime.Parse(accv.Value.ToShortDateString());
+			// Both dates are cut to midnight and the end moves one day on, so the whole last day
+			// is included.
+			prcDate2 = prcDate2.AddDays(1);
+			abhu.Parameters[bv.axad(17551)].Value = prcDate1;
+			abhu.Parameters[bv.axad(17541)].Value = prcDate2;
+			// Errors from clearing or loading are swallowed. The table may stay empty and ache
+			// still runs.
+			try {
+				abub.PurchaseDetail.Clear();
+			} catch {
+			}
+			if (FrmMain.ConnectionDb.State == ConnectionState.Closed) {
+				FrmMain.ConnectionDb.Open();
+			}
+			try {
+				abub.PurchaseDetail.Load(abhu.ExecuteReader());
+			} catch {
+			}
+			FrmMain.ConnectionDb.Close();
+			ache();
+		}
+		private void acpg(object sender, System.EventArgs e)
+		{
+			this.acph();
+		}
+		private void acph()
+		{
+			int prcCur = this.BindingContext[abkp].Position;
+			if (prcCur == -1) {
+				return;
+			}
+			int iNewRw = -1;
+			OdbcParameter pmID = abki.Parameters[bv.axad(4542)];
+			object vID = abkp[prcCur][bv.axad(4542)];
+			pmID.Value = vID;
+			if (FrmMain.ConnectionStd.State == ConnectionState.Closed) {
+				FrmMain.ConnectionStd.Open();
+			}
+			abkk = abki.ExecuteReader();
+			string ItemNameE = "";
+			while (abkk.Read()) {
+				try {
+					ItemNameE = abkk[bv.axad(84451)].ToString() + bv.axad(4589) + abkk[bv.axad(4525)].ToString();
+				} catch {
+					ItemNameE = "";
+				}
+				if (!string.IsNullOrEmpty(ItemNameE)) {
+					this.BindingContext[abkp].AddNew();
+					iNewRw = this.BindingContext[abkp].Position;
+					abkp[iNewRw][bv.axad(4525)] = ItemNameE;
+					abkp[iNewRw].EndEdit();
+				}
+			}
+			abkk.Close();
+			// AddNew appends at the end, so a greater position means at least one row was added.
+			if (iNewRw > prcCur) {
+				if (!this.abkz && !this.abky) {
+					this.acfx ();
+				}
+			}
+			FrmMain.ConnectionStd.Close();
+		}
+		private void acpi(object sender, System.EventArgs e)
+		{
+			this.acpj();
+		}
+		private void acpj()
+		{
+			using (FrmChangeNumber frmChange = new FrmChangeNumber()) {
+				frmChange.Text = acej.Text;
+				frmChange.fph.Text = acco.Text;
+				System.Windows.Forms.DialogResult result = frmChange.ShowDialog(this);
+				if (result == DialogResult.OK) {
+					string sBillNo = frmChange.fph.Text;
+					if (string.IsNullOrEmpty(sBillNo)) {
+						return;
+					}
+					if (abkx.CheckExisting(2, sBillNo)) {
+						abkx.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
+					} else {
+						// The header and every detail row take the new number before the database
+						// is changed.
+						if (this.BindingContext[abqh].Position != -1) {
+							abqh[this.BindingContext[abqh].Position][bv.axad(40268)] = sBillNo;
+							acco.Text = sBillNo;
+							abnf = sBillNo;
+							for (int i = 0; i < abkp.Count; i++) {
+								abkp[i][bv.axad(40268)] = sBillNo;
+								abkp[i].EndEdit();
+							}
+						}
+						acpk(acco.Text, sBillNo);
+					}
+					acco.Select();
+				}
+			}
+		}
+		private void acpk(string vOldNum, string vNewNum)
+		{
+			OdbcCommand SQLcommand1 = new OdbcCommand();
+			OdbcCommand SQLcommand2 = new OdbcCommand();
+			SQLcommand1.Connection = FrmMain.ConnectionStd;
+			SQLcommand2.Connection = FrmMain.ConnectionStd;
+			// Quotes are doubled because the numbers are joined into SQL text. For example, O'N
+			// becomes O''N.
+			string sNewNum = vNewNum.Replace("'", "''");
+			string sOldNum = vOldNum.Replace("'", "''");
+			SQLcommand1.CommandText = bv.axad(84382) + sNewNum + bv.axad(84415) + sOldNum
+				+ bv.axad(880419) + FrmMain.pszFalse;
+			SQLcommand2.CommandText = bv.axad(880598) + sNewNum + bv.axad(880620) + sOldNum
+				+ bv.axad(5791);
+			FrmMain.pdTimeStamp = abkx.GetTimeStamp();
+			if (FrmMain.ConnectionStd.State == ConnectionState.Closed) {
+				FrmMain.ConnectionStd.Open();
+			}
+			// ablg starts true, and each later statement and the commit run only while it stays
+			// true.
+			this.ablg = true;
+			FrmMain.pTransaction = FrmMain.ConnectionStd.BeginTransaction(IsolationLevel.ReadCommitted);
+			abkq = (DataRowView)this.BindingContext[abqh].Current;
+			// abie and both commands share one transaction, so nothing is committed unless every
+			// step leaves ablg set.
+			abie.Transaction = FrmMain.pTransaction;
+			SQLcommand1.Transaction = FrmMain.pTransaction;
+			SQLcommand2.Transaction = FrmMain.pTransaction;
+			this.acgb();
+			this.acgc();
+			try {
+				if (this.ablg) {
+					SQLcommand1.ExecuteNonQuery();
+				}
+			} catch (Exception ex) {
+				this.ackr(ex.Message);
+			}
+			try {
+				if (this.ablg) {
+					SQLcommand2.ExecuteNonQuery();
+				}
+			} catch (Exception ex) {
+				this.ackr(ex.Message);
+			}
+			if (this.ablg) {
+				try {
+					FrmMain.pTransaction.Commit();
+				} catch (Exception ex) {
+					this.ackr(ex.Message);
+				}
+			}
+			FrmMain.ConnectionStd.Close();
+		}
+	}
+	#endregion
+}

@@ -1,0 +1,1011 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace LorveNia
+{
+    public partial class FrmPurchaseOrderRG1 : MDIForm
+    {
+        private void FrmPurchaseOrderRG1_RefreshEvent(object e, System.EventArgs g)
+        {
+            // Only every second raise does any work. A call with abla false just sets it true and
+            // returns, and the next call clears it and acts, so one more raise of this event
+            // shifts which calls act.
+            bool flag = this.abla;
+
+            if (!flag)
+            {
+                this.abla = true;
+                return;
+            }
+
+            this.abla = false;
+            this.ablj = false;
+
+            this.BackColor = this.abkn;
+            this.abhn.Clear();
+
+            // Moves and saves always return to the first tab and restore the number box from abnf
+            // before acting.
+            if (FrmMain.pToolBar == LorveNiaEnum.TableMovementText.MoveFirst
+                | FrmMain.pToolBar == LorveNiaEnum.TableMovementText.MovePrevious
+                | FrmMain.pToolBar == LorveNiaEnum.TableMovementText.MoveNext
+                | FrmMain.pToolBar == LorveNiaEnum.TableMovementText.MoveLast
+                | FrmMain.pToolBar == LorveNiaEnum.TableMovementText.RecordSave)
+            {
+                this.abpv.SelectedIndex = 0;
+                this.acco.Text = this.abnf;
+                this.acco.Select();
+            }
+
+            switch (FrmMain.pToolBar)
+            {
+                case LorveNiaEnum.TableMovementText.MoveFirst:
+
+                    acgt();
+
+                    this.BindingContext[this.abqh].Position = 0;
+                    break;
+                case LorveNiaEnum.TableMovementText.MovePrevious:
+
+                    acgt();
+
+                    // CurrencyManager keeps the position within 0..Count-1, so Previous on the
+                    // first row or Next on the last row leaves it where it is.
+                    this.BindingContext[this.abqh].Position = this.BindingContext[this.abqh].Position - 1;
+                    break;
+                case LorveNiaEnum.TableMovementText.MoveNext:
+
+                    acgt();
+
+                    this.BindingContext[this.abqh].Position = this.BindingContext[this.abqh].Position + 1;
+                    break;
+                case LorveNiaEnum.TableMovementText.MoveLast:
+
+                    acgt();
+
+                    this.BindingContext[this.abqh].Position = this.BindingContext[this.abqh].Count - 1;
+                    break;
+                case LorveNiaEnum.TableMovementText.RecordAdd:
+
+                    acgt();
+
+                    try
+                    {
+                        // A detail edit that cannot be committed stops the add, and the message
+                        // shows why.
+                        this.BindingContext[this.abkp].EndCurrentEdit();
+                    }
+                    catch (System.Exception ex)
+                    {
+                        MessageBox.Show(ex.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                        return;
+                    }
+                    // The position is read before AddNew moves the current row to the new record.
+                    this.abma = this.BindingContext[this.abqh].Position;
+                    AddNewRecord();
+                    ache();
+                    break;
+                case LorveNiaEnum.TableMovementText.RecordRestore:
+                    this.ablf = false;
+                    if (this.abpv.SelectedIndex != 0)
+                    {
+                        this.abpv.SelectedIndex = 0;
+                    }
+                    acgr();
+                    break;
+                case LorveNiaEnum.TableMovementText.RecordSave:
+                    if (!string.IsNullOrEmpty(this.acco.Text))
+                    {
+                        this.abli = false;
+                        if (this.abpv.SelectedIndex != 0)
+                        {
+                            this.abpv.SelectedIndex = 0;
+                        }
+                        Cursor.Current = Cursors.WaitCursor;
+                        SaveData();
+                        Cursor.Current = Cursors.Default;
+                    }
+                    break;
+                case LorveNiaEnum.TableMovementText.RecordDelete:
+                    // On the abtn tab the delete applies to abto rows through acgn. On every other
+                    // tab it applies to the order list.
+                    if (this.abpv.SelectedTab == this.abtn)
+                    {
+                        if (this.abto.Count == 0)
+                        {
+                            return;
+                        }
+
+                        this.aboa = this.abkx.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_delete_record);
+
+                        if (this.aboa == System.Windows.Forms.DialogResult.Yes)
+                        {
+                            acgn();
+                        }
+                    }
+                    else
+                    {
+                        if (this.abqh.Count == 0)
+                        {
+                            return;
+                        }
+
+                        // With the number box focused, the prompt asks about the whole set of
+                        // transactions rather than one record.
+                        if (this.acco.Focused)
+                        {
+                            this.aboa = this.abkx.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_delete_set_transactions);
+                        }
+                        else
+                        {
+                            this.aboa = this.abkx.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_delete_record);
+                        }
+                        if (this.aboa == DialogResult.Yes)
+                        {
+                            // abme picks the delete routine. Values other than 0, 2, 3 and 4
+                            // delete nothing even after Yes.
+                            switch (this.abme)
+                            {
+                                case 0:
+                                    acgo();
+                                    break;
+                                case 2:
+                                    acgp();
+                                    break;
+                                case 3:
+                                    acgq();
+                                    break;
+                                case 4:
+                                    acjw();
+                                    break;
+                                default:
+                                    break;
+                            }
+                        }
+                    }
+                    // ache runs whatever the answer to the prompt, but not when an empty list
+                    // returned above.
+                    ache();
+                    break;
+
+                case LorveNiaEnum.TableMovementText.RecurringSave:
+                    if (!string.IsNullOrEmpty(this.acco.Text))
+                    {
+                        aclu();
+                    }
+                    break;
+                case LorveNiaEnum.TableMovementText.RecurringUse:
+                    // Recurring entries are applied only while abkz is set. AddNewRecord sets it
+                    // and SaveData clears it.
+                    if (!string.IsNullOrEmpty(this.acco.Text) && this.abkz)
+                    {
+                        aclv();
+                    }
+                    break;
+                case LorveNiaEnum.TableMovementText.Print:
+                    this.ablq = true;
+                    // On the tab with this name, grid accy is printed as shown. On other tabs the
+                    // report list appears, and acjc runs only when there are orders.
+                    if (this.abpv.SelectedTab.Name == bv.axad(602270))
+                    {
+                        this.accy.Print();
+                    }
+                    else
+                    {
+                        FrmMain.ShowMessageBoxRep(this, this.absd);
+                        if (this.abqh.Count > 0)
+                        {
+                            acjc();
+                        }
+                    }
+                    break;
+                case LorveNiaEnum.TableMovementText.Preview:
+                    this.ablq = false;
+                    if (this.abpv.SelectedTab.Name == bv.axad(602270))
+                    {
+                        this.accy.ShowPrintPreview();
+                    }
+                    else
+                    {
+                        FrmMain.ShowMessageBoxRep(this, this.absd);
+                        if (this.abqh.Count > 0)
+                        {
+                            acjc();
+                        }
+                    }
+                    break;
+                case LorveNiaEnum.TableMovementText.ReportEdit:
+                    if (this.abpv.SelectedIndex == 0 && this.absd.SelectedIndex != -1)
+                    {
+                        acmc();
+                    }
+                    break;
+                case LorveNiaEnum.TableMovementText.ReportDelete:
+                    // More than one report must exist, so the last one cannot be deleted.
+                    if (this.abpv.SelectedIndex == 0 && this.absd.Items.Count > 1)
+                    {
+                        this.aboa = this.abkx.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_delete_report);
+                        if (this.aboa == DialogResult.Yes)
+                        {
+                            this.abkx.DeleteReport(this.abok, this.abol, this.absd);
+                        }
+                    }
+                    break;
+                case LorveNiaEnum.TableMovementText.Excel:
+                    FrmMain.ShowExcel(this.accr.Text, this.accy, this);
+                    break;
+                case LorveNiaEnum.TableMovementText.Attach:
+                    using (FrmWorkSheet frm = new FrmWorkSheet())
+                    {
+                        frm.LoadData(this.acco.Text, bv.axad(96524), false);
+                        frm.ShowDialog(this);
+                    }
+                    break;
+                case LorveNiaEnum.TableMovementText.RecordEdit:
+                    break;
+                case LorveNiaEnum.TableMovementText.Clear:
+                    break;
+                default:
+                    break;
+            }
+        }
+
+        private void RefreshBoundManager()
+        {
+            if (this.acfb)
+            {
+                return;
+            }
+
+            int num = this.abqh.Count;
+
+            // With no rows, abmb 2 returns without a message. Otherwise the user chooses between a
+            // new record and acgr.
+            if (num == 0)
+            {
+                if (this.abmb == 2)
+                {
+                    return;
+                }
+                this.abkx.SendMessageBox(LorveNiaEnum.ErrorMessage.No_record_found);
+                DialogResult dialogResult = this.abkx.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_add_new);
+                if (dialogResult == DialogResult.Yes)
+                {
+                    AddNewRecord();
+                }
+                else
+                {
+                    acgr();
+                }
+                return;
+            }
+
+            acms(true);
+            this.abli = false;
+            this.ablf = true;
+            this.abky = true;
+            this.abma = this.BindingContext[this.abqh].Position;
+
+            if (this.abmb == 2)
+            {
+                // This is a move, not a copy. For example, 20351 = 50 becomes 111574 = 50 and
+                // 20351 = 0. It runs on every call with abmb 2 and a non-empty list.
+                this.abqh[this.abma][bv.axad(111574)] = this.abqh[this.abma][bv.axad(20351)];
+
+                this.abqh[this.abma][bv.axad(111564)] = this.abqh[this.abma][bv.axad(97922)];
+
+                this.abqh[this.abma][bv.axad(20351)] = 0;
+
+                this.abqh[this.abma][bv.axad(97922)] = 0;
+            }
+
+            // The toolbar depends on the tab. Index 0 also allows delete and recur, index 1 only
+            // save and restore, and the abtn tab adds delete. Any other tab leaves the toolbar
+            // unchanged.
+            if (this.abpv.SelectedIndex == 0)
+            {
+                acgu(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
+            }
+            else if (this.abpv.SelectedIndex == 1)
+            {
+                acgu(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
+            }
+            else if (this.abpv.SelectedTab == this.abtn)
+            {
+                acgu(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+            }
+        }
+
+        private void AddNewRecord()
+        {
+            acms(true);
+
+            // ablh stays false while the fields are reset and is set true only after achh(), so
+            // the whole setup runs with it off.
+            this.ablh = false;
+
+            this.abse.Checked = false;
+
+            this.able = false;
+
+            this.abli = true;
+
+            this.abkz = true;
+
+            this.acco.Select();
+
+            // abmy 1.0 is the default. SaveData calls acip only when abmy differs from 1.0, and it
+            // refuses a filled 16761 field while abmy is 1.0.
+            this.abmy = 1.0;
+
+            this.abnb = string.Empty;
+
+            this.BindingContext[this.abqh].AddNew();
+
+            // abmb 3 uses one fixed key for both arguments. Department mode numbers by the current
+            // department, and otherwise GetNewNumberLo(4) is used.
+            if (this.abmb == 3)
+            {
+                this.abnu = this.abkx.GetNewNumberDep(bv.axad(877147), bv.axad(877147));
+            }
+            else if (FrmMain.pbDepartmentNo)
+            {
+                this.abnu = this.abkx.GetNewNumberDep(FrmMain.pszDepartmentNo, bv.axad(96524));
+            }
+            else
+            {
+                this.abnu = this.abkx.GetNewNumberLo(4);
+            }
+
+            this.acco.ResetText();
+
+            this.acco.Text = this.abnu;
+
+            this.acco.Select();
+
+            ((Control)this.abxl).Enabled = true;
+
+            this.absy.Items.Clear();
+
+            this.abqn.Checked = FrmMain.pbTaxOnTotal;
+
+            this.abrz.Value = FrmMain.pdDate;
+
+            this.absa.Value = FrmMain.pdDate;
+
+            this.abtd.Value = FrmMain.pdDate;
+
+            this.abtl.Value = FrmMain.pdDate;
+
+            this.accq.Value = FrmMain.pdDate;
+
+            this.accp.Value = FrmMain.pdDate;
+
+            this.abvo.SelectedTabPageIndex = 0;
+
+            this.abxn.SelectedIndex = 0;
+
+            // Child tables are emptied before achh(), so the new order starts with no lines,
+            // serials, expenses or payables.
+            this.abql.PurchaseDetail.Clear();
+
+            this.abql.InventorySerial.Clear();
+
+            this.abql.InventorySerialQ.Clear();
+
+            this.abql.InventoryCS.Clear();
+
+            this.abql.PurchaseEx.Clear();
+
+            achh();
+
+            this.ablh = true;
+
+            acgu(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
+        }
+
+        private void SaveData()
+        {
+            GridView gridView = this.abvq;
+
+            // The open cell editor is closed and its row posted first, so the last typed value is
+            // included before EndCurrentEdit.
+            gridView.CloseEditor();
+
+            ((BaseView)this.abvq).UpdateCurrentRow();
+
+            this.ablf = false;
+
+            this.BindingContext[this.abqh].EndCurrentEdit();
+
+            // acor runs only for new records, and a false result stops the save before any state
+            // changes.
+            if (this.abkz && !acor())
+            {
+                return;
+            }
+
+            // ablh stays false from here until the connection is closed.
+            this.ablh = false;
+            // abkz is cleared before the follow-up for new records, so its value is kept here for
+            // acgs and for disabling abxl.
+            bool flag = this.abkz;
+            this.abnw = this.abqe.Text;
+            this.ablg = true;
+
+            // The first abxq item is chosen when the list is enabled, has items and nothing is
+            // selected.
+            if (this.abxq.Enabled && this.abxq.SelectedIndex == -1 && this.abxq.Items.Count > 0)
+            {
+                this.abxq.SelectedIndex = 0;
+            }
+
+            // An empty 20400 field is filled from the department number, or from the location when
+            // departments are off.
+            if (string.IsNullOrEmpty(this.abqh[this.BindingContext[this.abqh].Position][bv.axad(20400)].ToString()))
+            {
+                if (FrmMain.pbDepartmentNo)
+                {
+                    this.abqh[this.BindingContext[this.abqh].Position][bv.axad(20400)] = FrmMain.pszDepartmentNo;
+                }
+                else
+                {
+                    this.abqh[this.BindingContext[this.abqh].Position][bv.axad(20400)] = FrmMain.pszLocation;
+                }
+                this.abqh[this.BindingContext[this.abqh].Position].EndEdit();
+            }
+
+            acio();
+
+            if (this.abxn.SelectedIndex == -1)
+            {
+                this.abxn.SelectedIndex = 0;
+            }
+
+            string message;
+            int num = this.BindingContext[this.abqh].Position;
+
+            // A filled 16761 field is refused while abmy is still 1.0.
+            if (!string.IsNullOrEmpty(this.abqh[num][bv.axad(16761)].ToString()) && this.abmy == 1.0)
+            {
+                message = FrmMain.GetWord(bv.axad(63613));
+
+                this.abhn.SetError(this.acac, message);
+
+                MessageBox.Show(message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+
+                this.acac.Focus();
+                return;
+            }
+
+            if (this.abkz)
+            {
+                FrmMain.ShowMessageBox(this, this.abse.Text);
+            }
+            // Edits are ended again after ShowMessageBox, so abnd is read from the committed row.
+            this.BindingContext[this.abqh].EndCurrentEdit();
+            this.BindingContext[this.abkp].EndCurrentEdit();
+            this.abnd = this.abqh[num][bv.axad(18157)].ToString();
+
+            // The | binds tighter than &&, so this reads abmm > 0.0 && (!aclq() | abmg < 0.0).
+            // Nothing is checked here when abmm is 0 or less.
+            if (this.abmm > 0.0 && !aclq() | this.abmg < 0.0)
+            {
+                message = FrmMain.GetWord(bv.axad(63593));
+
+                this.abhn.SetError(this.abtx, message);
+
+                MessageBox.Show(message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+
+                this.abtx.Focus();
+                return;
+            }
+
+            // & evaluates both sides. abxl needs a selection only for a new record.
+            if (this.abxl.ItemIndex == -1 & this.abkz)
+            {
+                message = FrmMain.GetWord(bv.axad(63607));
+
+                this.abhn.SetError((Control)this.abxl, message);
+
+                MessageBox.Show(message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+
+                ((Control)this.abxl).Focus();
+                return;
+            }
+
+            // This parses as pbIsUpdateAC && (abmb == 1 | abmb == 3). The period lookup runs only
+            // when accounts are updated and abmb is 1 or 3, and a period of 0 stops the save.
+            if (FrmMain.pbIsUpdateAC && this.abmb == 1 | this.abmb == 3)
+            {
+                this.abmf = FrmMain.GetAccountPeriod(this.abtl.Value);
+                if (this.abmf == 0)
+                {
+                    message = FrmMain.GetWord(bv.axad(63506));
+
+                    this.abhn.SetError(this.abtl, message);
+
+                    MessageBox.Show(message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+
+                    return;
+                }
+            }
+
+            // With abse checked, both abqe and abty must be filled. The message for an empty abqe
+            // differs when abmb is 1.
+            if (this.abse.Checked & string.IsNullOrEmpty(this.abqe.Text))
+            {
+                if (this.abmb == 1)
+                {
+                    message = FrmMain.GetWord(bv.axad(63587));
+
+                    this.abhn.SetError(this.abqe, message);
+
+                    MessageBox.Show(message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                    return;
+                }
+
+                message = FrmMain.GetWord(bv.axad(85294));
+
+                this.abhn.SetError(this.abqe, message);
+
+                MessageBox.Show(message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                return;
+            }
+
+            if (this.abse.Checked & string.IsNullOrEmpty(this.abty.Text))
+            {
+                message = FrmMain.GetWord(bv.axad(787698));
+
+                this.abhn.SetError(this.abty, message);
+
+                MessageBox.Show(message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                return;
+            }
+
+            if (this.abse.Checked)
+            {
+                if (this.abmb == 1)
+                {
+                    // For abmb 1, an abqe that duplicates against either the order number or abnd
+                    // stops the save.
+                    if (this.abkx.CheckDupTax(this.abqe.Text, this.acco.Text) | this.abkx.CheckDupTaxCus(this.abqe.Text, this.abnd))
+                    {
+                        message = FrmMain.GetWord(bv.axad(63512));
+
+                        this.abhn.SetError(this.abqe, message);
+
+                        MessageBox.Show(message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                        return;
+                    }
+
+                    // abty must not already exist. A new abty is stored as the last number before
+                    // the transaction begins.
+                    if (!this.abkx.CheckExisting(7, this.abty.Text))
+                    {
+                        if (FrmMain.pbDepartmentNo)
+                        {
+                            this.abkx.SaveLastNumberDep(FrmMain.pszDepartmentNo, bv.axad(877151), this.abty.Text);
+                        }
+                        else
+                        {
+                            this.abkx.SaveLastNumber(bv.axad(877151), this.abty.Text);
+                        }
+                    }
+                    else
+                    {
+                        message = FrmMain.GetWord(bv.axad(787700));
+
+                        this.abhn.SetError(this.abty, message);
+
+                        MessageBox.Show(message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                        return;
+                    }
+                }
+                else if (this.abmb == 2)
+                {
+                    if (!this.abkx.CheckExisting(7, this.abty.Text))
+                    {
+                        if (FrmMain.pbDepartmentNo)
+                        {
+                            this.abkx.SaveLastNumberDep(FrmMain.pszDepartmentNo, bv.axad(877151), this.abty.Text);
+                        }
+                        else
+                        {
+                            this.abkx.SaveLastNumber(bv.axad(877151), this.abty.Text);
+                        }
+                    }
+                    else
+                    {
+                        message = FrmMain.GetWord(bv.axad(787700));
+
+                        this.abhn.SetError(this.abty, message);
+
+                        MessageBox.Show(message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                        return;
+                    }
+                }
+                else if (this.abmb == 3)
+                {
+                    // For abmb 3 the last number is kept under a fixed department key rather than
+                    // the user's department.
+                    if (!this.abkx.CheckExisting(7, this.abty.Text))
+                    {
+                        this.abkx.SaveLastNumberDep(bv.axad(877147), bv.axad(877138), this.abty.Text);
+                    }
+                    else
+                    {
+                        message = FrmMain.GetWord(bv.axad(787700));
+
+                        this.abhn.SetError(this.abty, message);
+
+                        MessageBox.Show(message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+
+                        return;
+                    }
+                }
+            }
+
+            // Each validator that returns false ends the save. The three that follow this one run
+            // only with abse checked.
+            if (!acoe())
+            {
+                return;
+            }
+
+            if (!ackn())
+            {
+                return;
+            }
+
+            if (this.abse.Checked && !acjb())
+            {
+                return;
+            }
+
+            if (this.abse.Checked && !acjx())
+            {
+                return;
+            }
+
+            if (this.abse.Checked && !acla())
+            {
+                return;
+            }
+
+            if (!aclc())
+            {
+                return;
+            }
+
+            int count;
+            // A total of zero or less with no abmm amount is accepted only if some detail row
+            // passes the filter. The filter is cleared before the error check, so the grid shows
+            // every row again when the message appears.
+            if (this.abmg <= 0.0 && this.abmm == 0.0)
+            {
+                this.abkp.RowFilter = bv.axad(85466);
+
+                count = this.abkp.Count;
+
+                this.abkp.RowFilter = "";
+
+                if (this.abmg < 0.0 | count == 0)
+                {
+                    message = FrmMain.GetWord(bv.axad(63593));
+
+                    this.abhn.SetError(this.abvg, message);
+
+                    MessageBox.Show(message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+
+                    return;
+                }
+            }
+
+            // The grid is detached from abkp for the rest of the save and reattached once the
+            // connection is closed.
+            this.abvp.DataSource = null;
+
+            if (this.abse.Checked)
+            {
+                acjy();
+            }
+
+            string text = "";
+
+            // When accounts are updated, an account in 97968 that has no name, or that cannot be
+            // read, is replaced by abnj.
+            if (FrmMain.pbIsUpdateAC)
+            {
+                try
+                {
+                    text = this.abqh[num][bv.axad(97968)].ToString().Trim();
+                }
+                catch
+                {
+                    text = "";
+                }
+
+                if (string.IsNullOrEmpty(FrmMain.GetAccountName(text)))
+                {
+                    this.abqh[num][bv.axad(97968)] = this.abnj;
+                }
+            }
+
+            this.abqh[num][bv.axad(97826)] = this.abmi;
+            this.abqh[num][bv.axad(97854)] = this.abmg;
+            this.abqh[num][bv.axad(97846)] = this.abmk;
+            // Only the date part is stored, and the time of day is dropped.
+            this.abqh[num][bv.axad(57267)] = this.accq.Value.Date;
+            this.abqh[num][bv.axad(57256)] = this.accp.Value.Date;
+
+            // A new order created in department mode by a non-supervisor always takes the user's
+            // department, which overrides the default set above.
+            if (this.abkz && FrmMain.pbDepartmentNo && !FrmMain.pbIsSupervisor)
+            {
+                this.abqh[num][bv.axad(20400)] = FrmMain.pszDepartmentNo;
+            }
+
+            this.abqh[num].EndEdit();
+            acio();
+
+            FrmMain.StringDateOnly(this.abrz.Value);
+
+            this.abns = this.abty.Text;
+            this.abmh = this.abmg;
+
+            // A zero abmy is treated as 1.0, so acip does not run for it.
+            if (this.abmy == 0.0)
+            {
+                this.abmy = 1.0;
+            }
+
+            if (this.abmy != 1.0)
+            {
+                acip();
+            }
+
+            // The timestamp is taken before the transaction and written to the row only after the
+            // commit succeeds.
+            FrmMain.pdTimeStamp = this.abkx.GetTimeStamp();
+
+            if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
+            {
+                FrmMain.ConnectionStd.Open();
+            }
+
+            FrmMain.pTransaction = FrmMain.ConnectionStd.BeginTransaction(IsolationLevel.ReadCommitted);
+
+            this.abkq = (DataRowView)this.BindingContext[this.abqh].Current;
+
+            this.abie.Transaction = FrmMain.pTransaction;
+
+            // New records are inserted through acga, with abic and abji joined to the transaction.
+            // Existing records are updated through acgb.
+            if (this.abkz)
+            {
+                this.abic.Transaction = FrmMain.pTransaction;
+                this.abji.Transaction = FrmMain.pTransaction;
+                acga();
+            }
+            else
+            {
+                acgb();
+            }
+
+            // ablg is set true before validation, and every later step runs only while it is still
+            // true. If it is false when the steps end, the transaction is not committed and acgr
+            // runs instead.
+            if (this.ablg)
+            {
+                acgg(this.abnw);
+
+                if (this.ablg)
+                {
+                    acgh(this.abnw);
+                }
+
+                if (this.ablg)
+                {
+                    acgi();
+                }
+
+                if (this.ablg)
+                {
+                    acgd();
+                }
+
+                if (this.abse.Checked)
+                {
+                    acgf();
+                    aclb();
+                    acge();
+                    acgl(this.abnw);
+
+                    // The posting commands abip and abis are joined to the transaction only when
+                    // abmb is 1 or 3.
+                    if (this.abmb == 1 | this.abmb == 3)
+                    {
+                        this.abip.Transaction = FrmMain.pTransaction;
+                        this.abis.Transaction = FrmMain.pTransaction;
+
+                        // abqe is joined to the description, placed before it when
+                        // pbIsNoDescription is set and after it otherwise.
+                        if (FrmMain.pbIsNoDescription)
+                        {
+                            this.absw.Text = this.abqe.Text + bv.axad(63511) + this.absw.Text;
+                        }
+                        else
+                        {
+                            this.absw.Text = this.absw.Text + bv.axad(63511) + this.abqe.Text;
+                        }
+
+                        acgj(this.abnw, this.abnd, this.abqh[num][bv.axad(40268)].ToString());
+
+                        // acof runs only for abmb 1 when an abxn choice other than the first is
+                        // selected.
+                        if (this.abmb == 1 && this.abxn.SelectedIndex > 0 && this.ablg)
+                        {
+                            acof(this.abnw);
+                        }
+
+                        if (this.ablg && FrmMain.pbIsUpdateAC)
+                        {
+                            ackb();
+                        }
+
+                        if (this.ablg)
+                        {
+                            ackd(this.abmg, this.abnd);
+                        }
+
+                        // The abto steps run only when abto has rows.
+                        if (this.abto.Count > 0)
+                        {
+                            if (this.ablg)
+                            {
+                                acgk();
+                            }
+
+                            if (this.ablg)
+                            {
+                                acke();
+                            }
+
+                            if (this.ablg && FrmMain.pbIsUpdateAC)
+                            {
+                                ackc();
+                            }
+                        }
+
+                        if (this.abmm > 0.0 & this.ablg)
+                        {
+                            acgm();
+                        }
+                    }
+                }
+                else
+                {
+                    acgc();
+                }
+            }
+
+            if (this.ablg)
+            {
+                try
+                {
+                    FrmMain.pTransaction.Commit();
+
+                    this.abqh[num][bv.axad(36750)] = FrmMain.pdTimeStamp;
+
+                    this.abqh[num].EndEdit();
+                }
+                catch (System.Exception ex2)
+                {
+                    // A failed commit is reported through ackr and the record is reloaded with
+                    // acgr.
+                    ackr(ex2.Message);
+
+                    acgr();
+                }
+            }
+            else
+            {
+                acgr();
+            }
+
+            // This runs on both the commit path and the non-commit path, so the connection is
+            // closed either way.
+            FrmMain.ConnectionStd.Close();
+
+            this.abvp.DataSource = this.abkp;
+
+            this.ablh = true;
+
+            this.abkz = false;
+
+            if (!this.ablg)
+            {
+                return;
+            }
+
+            int position;
+            if (this.abse.Checked)
+            {
+                position = this.BindingContext[this.abqh].Position;
+
+                // After a successful save with abse checked, the order leaves this list. RemoveAt
+                // marks the row deleted, and the AcceptChanges below drops it from the table.
+                this.BindingContext[this.abqh].RemoveAt(position);
+            }
+
+            // Saved rows in every table the save wrote are marked unchanged, so a later save does
+            // not treat them as pending.
+            this.abqh.Table.AcceptChanges();
+
+            this.abkp.Table.AcceptChanges();
+
+            this.absq.Table.AcceptChanges();
+
+            this.abto.Table.AcceptChanges();
+
+            this.abql.InventorySerialQ.AcceptChanges();
+
+            this.abql.InventoryCS.AcceptChanges();
+
+            // When the last order has left the list, the form is cleared and abnf is emptied.
+            if (this.abqh.Count == 0)
+            {
+                try
+                {
+                    this.abkp.Table.Clear();
+                }
+                catch
+                {
+                }
+                achh();
+
+                this.abnf = "";
+
+                acms(false);
+
+                this.abse.Checked = false;
+            }
+            else
+            {
+                // acgs runs only for a record that was new when the save started.
+                if (flag)
+                {
+                    acgs();
+                }
+                ackm();
+            }
+
+            // abxl is enabled for new records and disabled after their first save, so it can be
+            // set only while creating an order.
+            if (flag)
+            {
+                ((Control)this.abxl).Enabled = false;
+            }
+
+            this.abkz = false;
+            this.abky = false;
+            this.abli = false;
+            this.ablf = true;
+            this.ablj = false;
+            this.ablk = false;
+            this.abll = false;
+
+            acgu(this.abkm);
+            // SendKeys.Flush processes the messages already queued before focus returns to the
+            // number box.
+            SendKeys.Flush();
+
+            this.acco.Select();
+        }
+    }
+}

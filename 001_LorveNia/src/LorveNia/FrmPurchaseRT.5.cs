@@ -1,0 +1,683 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using System.Data.Odbc;
+namespace LorveNia
+{
+	public partial class FrmPurchaseRT : MDIForm
+	{
+		/// <summary>
+		/// Reads the stored stamp for this document and writes the header only if it still matches
+		/// the one loaded with the form. A mismatch shows a warning, turns aana off and rolls back.
+		/// </summary>
+		private void SaveHeader()
+		{
+			// Both stamps start as now. If the reader returns no row, they keep these values,
+			// taken moments apart, and the comparison below decides on them.
+			DateTime serverStamp = DateTime.Now;
+			DateTime localStamp = DateTime.Now;
+			string lastEditor = string.Empty;
+			string serverText = string.Empty;
+			string localText = string.Empty;
+			this.aamd.Transaction = FrmMain.pTransaction;
+			this.aamd.Parameters[(bv.axad(36886))].Value = this.aamo[(bv.axad(36886))];
+			// The lookup runs inside FrmMain.pTransaction, so it sees what this transaction has
+			// already written.
+			this.aami = this.aamd.ExecuteReader();
+			if (this.aami.HasRows)
+			{
+				try
+				{
+					// Column 0 of the reader is the server stamp. The local stamp comes from the
+					// loaded row.
+					localStamp = (DateTime)this.aamo[(bv.axad(36750))];
+					this.aami.Read();
+					serverStamp = this.aami.GetDateTime(0);
+					lastEditor = this.aami[(bv.axad(36834))].ToString();
+				}
+				catch
+				{
+					// Any failure while reading the stamp makes both stamps equal, so the save
+					// goes ahead instead of reporting a conflict.
+					serverStamp = localStamp;
+				}
+			}
+			// The reader is closed before any other command runs on the same connection.
+			this.aami.Close();
+			// The stamps are compared as text in one format, so only differences that the format
+			// shows count as a conflict.
+			serverText = serverStamp.ToString(bv.axad(63509));
+			localText = localStamp.ToString(bv.axad(63509));
+			// The form's dates and flag are copied into aamo first, because the parameters below
+			// read them from aamo, not from the controls.
+			this.aamo[bv.axad(98009)] = this.aash.Value.Date;
+			this.aamo[bv.axad(57337)] = this.aasl.Checked;
+			this.aamo[bv.axad(57324)] = this.aasg.Value.Date;
+			this.aamo[bv.axad(32655)] = this.aath.Value.Date;
+			this.aamo[bv.axad(16723)] = this.aaoi;
+			// EndEdit commits the pending edits so the parameter reads below see the new values.
+			this.aamo.EndEdit();
+			this.aakx.Parameters[(bv.axad(36834))].Value = FrmMain.psEmployee_id;
+			this.aakx.Parameters[(bv.axad(57337))].Value = this.aamo[(bv.axad(57337))];
+			this.aakx.Parameters[(bv.axad(18157))].Value = this.aaol;
+			this.aakx.Parameters[(bv.axad(20400))].Value = this.aamo[(bv.axad(20400))];
+			this.aakx.Parameters[(bv.axad(16512))].Value = this.aamo[(bv.axad(16512))];
+			this.aakx.Parameters[(bv.axad(16555))].Value = this.aamo[(bv.axad(16555))];
+			this.aakx.Parameters[(bv.axad(20099))].Value = this.aamo[(bv.axad(20099))];
+			this.aakx.Parameters[(bv.axad(94122))].Value = this.aamo[(bv.axad(94122))];
+			this.aakx.Parameters[(bv.axad(32655))].Value = this.aamo[(bv.axad(32655))];
+			this.aakx.Parameters[(bv.axad(20122))].Value = this.aamo[(bv.axad(20122))];
+			this.aakx.Parameters[(bv.axad(16780))].Value = this.aamo[(bv.axad(16780))];
+			this.aakx.Parameters[(bv.axad(57328))].Value = this.aamo[(bv.axad(57328))];
+			this.aakx.Parameters[(bv.axad(20221))].Value = this.aamo[(bv.axad(20221))];
+			this.aakx.Parameters[(bv.axad(64495))].Value = this.aamo[(bv.axad(64495))];
+			this.aakx.Parameters[(bv.axad(36219))].Value = this.aamo[(bv.axad(36219))];
+			this.aakx.Parameters[(bv.axad(97854))].Value = this.aamo[(bv.axad(97854))];
+			this.aakx.Parameters[(bv.axad(32867))].Value = this.aamo[(bv.axad(32867))];
+			this.aakx.Parameters[(bv.axad(18393))].Value = this.aamo[(bv.axad(18393))];
+			this.aakx.Parameters[(bv.axad(97968))].Value = this.aamo[(bv.axad(97968))];
+			this.aakx.Parameters[(bv.axad(98009))].Value = this.aamo[(bv.axad(98009))];
+			this.aakx.Parameters[(bv.axad(57324))].Value = this.aamo[(bv.axad(57324))];
+			this.aakx.Parameters[(bv.axad(97826))].Value = this.aamo[(bv.axad(97826))];
+			this.aakx.Parameters[(bv.axad(98000))].Value = this.aamo[(bv.axad(98000))];
+			this.aakx.Parameters[(bv.axad(16761))].Value = this.aamo[(bv.axad(16761))];
+			this.aakx.Parameters[(bv.axad(16723))].Value = this.aamo[(bv.axad(16723))];
+			this.aakx.Parameters[(bv.axad(97846))].Value = this.aamo[(bv.axad(97846))];
+			this.aakx.Parameters[(bv.axad(18874))].Value = this.aamo[(bv.axad(18874))];
+			this.aakx.Parameters[(bv.axad(93508))].Value = this.aamo[(bv.axad(93508))];
+			this.aakx.Parameters[(bv.axad(94115))].Value = this.aamo[(bv.axad(94115))];
+			this.aakx.Parameters[(bv.axad(93552))].Value = this.aaoj;
+			this.aakx.Parameters[(bv.axad(19586))].Value = this.aamo[(bv.axad(19586))];
+			this.aakx.Parameters[(bv.axad(20449))].Value = this.aamo[(bv.axad(20449))];
+			this.aakx.Parameters[(bv.axad(20466))].Value = this.aamo[(bv.axad(20466))];
+			this.aakx.Parameters[(bv.axad(20431))].Value = this.aamo[(bv.axad(20431))];
+			this.aakx.Parameters[(bv.axad(20351))].Value = this.aamo[(bv.axad(20351))];
+			this.aakx.Parameters[(bv.axad(97922))].Value = this.aamo[(bv.axad(97922))];
+			this.aakx.Parameters[(bv.axad(20372))].Value = this.aamo[(bv.axad(20372))];
+			this.aakx.Parameters[(bv.axad(20225))].Value = this.aamo[(bv.axad(20225))];
+			this.aakx.Parameters[(bv.axad(35895))].Value = this.aamo[(bv.axad(35895))];
+			this.aakx.Parameters[(bv.axad(20443))].Value = this.aamo[(bv.axad(20443))];
+			this.aakx.Parameters[(bv.axad(57232))].Value = this.aamo[(bv.axad(57232))];
+			this.aakx.Parameters[(bv.axad(19620))].Value = this.aamo[(bv.axad(19620))];
+			this.aakx.Parameters[(bv.axad(20277))].Value = this.aamo[(bv.axad(20277))];
+			this.aakx.Parameters[(bv.axad(17250))].Value = this.aamo[(bv.axad(17250))];
+			this.aakx.Parameters[(bv.axad(49854))].Value = this.aamo[(bv.axad(49854))];
+			this.aakx.Parameters[(bv.axad(16814))].Value = this.aamo[(bv.axad(16814))];
+			this.aakx.Parameters[(bv.axad(20148))].Value = this.aamo[(bv.axad(20148))];
+			this.aakx.Parameters[(bv.axad(33737))].Value = this.aamo[(bv.axad(33737))];
+			this.aakx.Parameters[(bv.axad(33685))].Value = this.aamo[(bv.axad(33685))];
+			this.aakx.Parameters[(bv.axad(33542))].Value = this.aamo[(bv.axad(33542))];
+			this.aakx.Parameters[(bv.axad(57267))].Value = this.aamo[(bv.axad(57267))];
+			this.aakx.Parameters[(bv.axad(57256))].Value = this.aamo[(bv.axad(57256))];
+			this.aakx.Parameters[(bv.axad(57249))].Value = this.aamo[(bv.axad(57249))];
+			// Writes FrmMain.pdTimeStamp, not the loaded stamp. Later saves from other forms
+			// compare against this value.
+			this.aakx.Parameters[(bv.axad(36750))].Value = FrmMain.pdTimeStamp;
+			this.aakx.Parameters[(bv.axad(36886))].Value = this.aamo[(bv.axad(36886))];
+			if (serverText == localText)
+			{
+				try
+				{
+					// aana gates every write in this save. Once it is false, later statements are
+					// skipped.
+					if (this.aana)
+					{
+						this.aakx.ExecuteNonQuery();
+					}
+				}
+				catch (Exception ex)
+				{
+					// A failed statement is passed to abew and the method carries on. It does not
+					// throw.
+					this.abew(ex.Message);
+				}
+			}
+			else
+			{
+				// Names lastEditor, the value read with the server stamp.
+				System.Windows.Forms.MessageBox.Show(FrmMain.GetWord(bv.axad(63548)) + bv.axad(63537) + lastEditor, FrmMain.psTitle, System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+				// aana is cleared before the rollback, so later steps write nothing even if the
+				// rollback throws. Rollback errors are swallowed.
+				try
+				{
+					this.aana = false;
+					FrmMain.pTransaction.Rollback();
+				}
+				catch
+				{
+				}
+				this.abbk();
+			}
+		}
+		/// <summary>
+		/// Writes line items in a fixed order: deletes, then inserts, then updates. The view is
+		/// left on CurrentRows.
+		/// </summary>
+		private void SaveDetails()
+		{
+			// With the Deleted filter, the DataView shows the original values of removed rows.
+			// That is how their keys can still be read.
+			this.aamn.RowStateFilter = DataViewRowState.Deleted;
+			if (this.aamn.Count > 0)
+			{
+				this.aako.Transaction = FrmMain.pTransaction;
+			}
+			// The transaction is assigned only when rows exist. With no rows, the loop does not
+			// run.
+			for (int row = 0; row < this.aamn.Count; row++)
+			{
+				this.aako.Parameters[(bv.axad(36886))].Value = this.aamn[row][(bv.axad(36886))];
+				try
+				{
+					if (this.aana)
+					{
+						this.aako.ExecuteNonQuery();
+					}
+				}
+				catch (Exception ex)
+				{
+					this.abew(ex.Message);
+				}
+			}
+			// Inserts each added row.
+			this.aamn.RowStateFilter = DataViewRowState.Added;
+			string lineCode = "";
+			if (this.aamn.Count > 0)
+			{
+				this.aakn.Transaction = FrmMain.pTransaction;
+			}
+			for (int row = 0; row < this.aamn.Count; row++)
+			{
+				try
+				{
+					lineCode = this.aamn[row][(bv.axad(18393))].ToString().Trim();
+				}
+				catch
+				{
+					lineCode = "";
+				}
+				// A blank or unreadable line code takes the header's code.
+				if (string.IsNullOrEmpty(lineCode))
+				{
+					// Editing an Added row leaves it Added. It stays in this filtered view, and
+					// the row indexes do not shift during the loop.
+					this.aamn[row][(bv.axad(18393))] = this.aamo[(bv.axad(18393))];
+					this.aamn[row].EndEdit();
+				}
+				this.aakn.Parameters[(bv.axad(36834))].Value = FrmMain.psEmployee_id;
+				this.aakn.Parameters[(bv.axad(18336))].Value = this.aamn[row][(bv.axad(18336))];
+				this.aakn.Parameters[(bv.axad(33032))].Value = this.aamn[row][(bv.axad(33032))];
+				this.aakn.Parameters[(bv.axad(4525))].Value = this.aamn[row][(bv.axad(4525))];
+				this.aakn.Parameters[(bv.axad(16512))].Value = this.aamn[row][(bv.axad(16512))];
+				this.aakn.Parameters[(bv.axad(16555))].Value = this.aamn[row][(bv.axad(16555))];
+				this.aakn.Parameters[(bv.axad(19815))].Value = this.aamn[row][(bv.axad(19815))];
+				this.aakn.Parameters[(bv.axad(4542))].Value = this.aamn[row][(bv.axad(4542))];
+				this.aakn.Parameters[(bv.axad(53514))].Value = this.aamn[row][(bv.axad(53514))];
+				this.aakn.Parameters[(bv.axad(53507))].Value = this.aamn[row][(bv.axad(53507))];
+				this.aakn.Parameters[(bv.axad(18279))].Value = this.aamn[row][(bv.axad(18279))];
+				this.aakn.Parameters[(bv.axad(98009))].Value = this.aasg.Value.Date;
+				this.aakn.Parameters[(bv.axad(40268))].Value = this.aamo[(bv.axad(40268))];
+				this.aakn.Parameters[(bv.axad(36219))].Value = false;
+				this.aakn.Parameters[(bv.axad(16602))].Value = this.aamn[row][(bv.axad(16602))];
+				this.aakn.Parameters[(bv.axad(16636))].Value = this.aamn[row][(bv.axad(16636))];
+				// On insert this parameter is filled from column 18322, not from its own column.
+				this.aakn.Parameters[(bv.axad(18874))].Value = this.aamn[row][(bv.axad(18322))];
+				// New lines start with zero in these two fields. The update path below sends the
+				// row's values instead.
+				this.aakn.Parameters[(bv.axad(93508))].Value = 0;
+				this.aakn.Parameters[(bv.axad(18322))].Value = this.aamn[row][(bv.axad(18322))];
+				this.aakn.Parameters[(bv.axad(93552))].Value = this.aaoj;
+				this.aakn.Parameters[(bv.axad(50447))].Value = 0;
+				this.aakn.Parameters[(bv.axad(17250))].Value = this.aamn[row][(bv.axad(17250))];
+				this.aakn.Parameters[(bv.axad(17172))].Value = this.aamn[row][(bv.axad(17172))];
+				this.aakn.Parameters[(bv.axad(18387))].Value = this.aamn[row][(bv.axad(18387))];
+				this.aakn.Parameters[(bv.axad(53722))].Value = this.aamn[row][(bv.axad(53722))];
+				this.aakn.Parameters[(bv.axad(18361))].Value = this.aamn[row][(bv.axad(18361))];
+				this.aakn.Parameters[(bv.axad(33108))].Value = this.aamn[row][(bv.axad(33108))];
+				this.aakn.Parameters[(bv.axad(18393))].Value = this.aamn[row][(bv.axad(18393))];
+				this.aakn.Parameters[(bv.axad(17936))].Value = this.aamn[row][(bv.axad(17936))];
+				this.aakn.Parameters[(bv.axad(53712))].Value = this.aamn[row][(bv.axad(53712))];
+				this.aakn.Parameters[(bv.axad(17979))].Value = this.aamn[row][(bv.axad(17979))];
+				this.aakn.Parameters[(bv.axad(36750))].Value = FrmMain.pdTimeStamp;
+				try
+				{
+					if (this.aana)
+					{
+						this.aakn.ExecuteNonQuery();
+					}
+				}
+				catch (Exception ex)
+				{
+					this.abew(ex.Message);
+				}
+			}
+			// ModifiedCurrent covers changed rows only. Unchanged rows are not rewritten.
+			this.aamn.RowStateFilter = DataViewRowState.ModifiedCurrent;
+			if (this.aamn.Count > 0)
+			{
+				this.aakp.Transaction = FrmMain.pTransaction;
+			}
+			for (int row = 0; row < this.aamn.Count; row++)
+			{
+				this.aakp.Parameters[(bv.axad(36834))].Value = FrmMain.psEmployee_id;
+				this.aakp.Parameters[(bv.axad(18336))].Value = this.aamn[row][(bv.axad(18336))];
+				this.aakp.Parameters[(bv.axad(33032))].Value = this.aamn[row][(bv.axad(33032))];
+				this.aakp.Parameters[(bv.axad(4525))].Value = this.aamn[row][(bv.axad(4525))];
+				this.aakp.Parameters[(bv.axad(16512))].Value = this.aamn[row][(bv.axad(16512))];
+				this.aakp.Parameters[(bv.axad(16555))].Value = this.aamn[row][(bv.axad(16555))];
+				this.aakp.Parameters[(bv.axad(19815))].Value = this.aamn[row][(bv.axad(19815))];
+				this.aakp.Parameters[(bv.axad(4542))].Value = this.aamn[row][(bv.axad(4542))];
+				this.aakp.Parameters[(bv.axad(53514))].Value = this.aamn[row][(bv.axad(53514))];
+				this.aakp.Parameters[(bv.axad(53507))].Value = this.aamn[row][(bv.axad(53507))];
+				this.aakp.Parameters[(bv.axad(18279))].Value = this.aamn[row][(bv.axad(18279))];
+				this.aakp.Parameters[(bv.axad(98009))].Value = this.aasg.Value.Date;
+				this.aakp.Parameters[(bv.axad(40268))].Value = this.aamo[(bv.axad(40268))];
+				this.aakp.Parameters[(bv.axad(36219))].Value = false;
+				this.aakp.Parameters[(bv.axad(16602))].Value = this.aamn[row][(bv.axad(16602))];
+				this.aakp.Parameters[(bv.axad(16636))].Value = this.aamn[row][(bv.axad(16636))];
+				this.aakp.Parameters[(bv.axad(18874))].Value = this.aamn[row][(bv.axad(18874))];
+				this.aakp.Parameters[(bv.axad(18322))].Value = this.aamn[row][(bv.axad(18322))];
+				this.aakp.Parameters[(bv.axad(93508))].Value = this.aamn[row][(bv.axad(93508))];
+				this.aakp.Parameters[(bv.axad(93552))].Value = this.aaoj;
+				this.aakp.Parameters[(bv.axad(50447))].Value = this.aamn[row][(bv.axad(50447))];
+				this.aakp.Parameters[(bv.axad(17250))].Value = this.aamn[row][(bv.axad(17250))];
+				this.aakp.Parameters[(bv.axad(17172))].Value = this.aamn[row][(bv.axad(17172))];
+				this.aakp.Parameters[(bv.axad(18387))].Value = this.aamn[row][(bv.axad(18387))];
+				this.aakp.Parameters[(bv.axad(53722))].Value = this.aamn[row][(bv.axad(53722))];
+				this.aakp.Parameters[(bv.axad(18361))].Value = this.aamn[row][(bv.axad(18361))];
+				this.aakp.Parameters[(bv.axad(33108))].Value = this.aamn[row][(bv.axad(33108))];
+				this.aakp.Parameters[(bv.axad(18393))].Value = this.aamn[row][(bv.axad(18393))];
+				this.aakp.Parameters[(bv.axad(17936))].Value = this.aamn[row][(bv.axad(17936))];
+				this.aakp.Parameters[(bv.axad(53712))].Value = this.aamn[row][(bv.axad(53712))];
+				this.aakp.Parameters[(bv.axad(17979))].Value = this.aamn[row][(bv.axad(17979))];
+				this.aakp.Parameters[(bv.axad(36750))].Value = FrmMain.pdTimeStamp;
+				this.aakp.Parameters[(bv.axad(36886))].Value = this.aamn[row][(bv.axad(36886))];
+				try
+				{
+					if (this.aana)
+					{
+						this.aakp.ExecuteNonQuery();
+					}
+				}
+				catch (Exception ex)
+				{
+					this.abew(ex.Message);
+				}
+			}
+			// Restores the normal view for the steps that follow.
+			this.aamn.RowStateFilter = DataViewRowState.CurrentRows;
+		}
+		/// <summary>
+		/// Posts stock movements for every current line through abei and abej. Each line is
+		/// converted to base units where the row asks for it.
+		/// </summary>
+		private void UpdateStock()
+		{
+			this.aamn.RowStateFilter = DataViewRowState.CurrentRows;
+			// The count comes from the BindingContext of the view, taken after the filter is
+			// reset.
+			int count = base.BindingContext[this.aamn].Count;
+			if (count > 0)
+			{
+				this.aalc.Transaction = FrmMain.pTransaction;
+				this.aale.Transaction = FrmMain.pTransaction;
+				this.aalg.Transaction = FrmMain.pTransaction;
+				this.aald.Transaction = FrmMain.pTransaction;
+				this.aalk.Transaction = FrmMain.pTransaction;
+				this.aall.Transaction = FrmMain.pTransaction;
+				this.aalm.Transaction = FrmMain.pTransaction;
+				this.aaln.Transaction = FrmMain.pTransaction;
+				this.aalo.Transaction = FrmMain.pTransaction;
+				this.aani = false;
+			}
+			for (int row = 0; row < count; row++)
+			{
+				string location = this.aamn[row][(bv.axad(18279))].ToString();
+				// A blank location falls back to FrmMain.pszLocation.
+				if (string.IsNullOrEmpty(location))
+				{
+					location = FrmMain.pszLocation;
+				}
+				int lineNumber;
+				try
+				{
+					lineNumber = int.Parse(this.aamn[row][(bv.axad(53712))].ToString());
+				}
+				catch
+				{
+					// An unparsable line number is passed on as -1.
+					lineNumber = -1;
+				}
+				string itemType = this.aamn[row][(bv.axad(33108))].ToString().Trim();
+				// Lines of this item type never move stock.
+				if (!(itemType == (bv.axad(71484))))
+				{
+					string serial;
+					// Only these two types carry a serial. Others pass an empty string.
+					if (itemType == (bv.axad(33088)) || itemType == (bv.axad(33145)))
+					{
+						serial = this.aamn[row][(bv.axad(17936))].ToString();
+					}
+					else
+					{
+						serial = "";
+					}
+					double quantity;
+					try
+					{
+						quantity = (double)this.aamn[row][(bv.axad(16602))];
+					}
+					catch
+					{
+						quantity = 0;
+					}
+					string itemCode = this.aamn[row][(bv.axad(4542))].ToString();
+					// Zero, negative or unreadable quantities post nothing.
+					if (quantity > 0)
+					{
+						// The factor is applied only when the row's flag is set and the factor is
+						// positive. For example, 3 with a factor of 12 becomes 36. A factor of 0
+						// leaves the quantity as 3.
+						double baseUnit = 0;
+						if ((bool)this.aamn[row][(bv.axad(53722))])
+						{
+							baseUnit = FrmMain.GetBaseUnit(itemCode, this.aamn[row][(bv.axad(18387))].ToString().Trim());
+						}
+						if (baseUnit > 0)
+						{
+							quantity *= baseUnit;
+						}
+						if (itemType == (bv.axad(64356)) || itemType == (bv.axad(33145)))
+						{
+							double altQuantity;
+							try
+							{
+								altQuantity = (double)this.aamn[row][(bv.axad(16636))];
+							}
+							catch
+							{
+								altQuantity = 0;
+							}
+							// Two-unit items need an entry in aaqn. With no entry, nothing is
+							// posted for the line.
+							int found = this.aaqn.Find(itemCode);
+							if (found != -1)
+							{
+								// If the line's unit equals the unit in aaqn, the quantities are
+								// passed in their stored order. Otherwise the two are swapped.
+								if (this.aamn[row][(bv.axad(18387))].ToString().Trim() == this.aaqn[found][(bv.axad(18387))].ToString().Trim())
+								{
+									if (this.aana)
+									{
+										this.abei(quantity, altQuantity, itemCode, serial, lineNumber);
+									}
+									if (this.aana)
+									{
+										this.abej(quantity, altQuantity, location, itemCode);
+									}
+								}
+								else
+								{
+									if (this.aana)
+									{
+										this.abei(altQuantity, quantity, itemCode, serial, lineNumber);
+									}
+									if (this.aana)
+									{
+										this.abej(altQuantity, quantity, location, itemCode);
+									}
+								}
+							}
+						}
+						else
+						{
+							// Single-unit items pass 0 as the second quantity.
+							if (this.aana)
+							{
+								this.abei(quantity, 0, itemCode, serial, lineNumber);
+							}
+							if (this.aana)
+							{
+								this.abej(quantity, 0, location, itemCode);
+							}
+						}
+					}
+				}
+			}
+			this.aamn.RowFilter = "";
+		}
+		/// <summary>
+		/// Syncs linked entries with the document. Removed links are cleared, and current links are
+		/// pointed at this document.
+		/// </summary>
+		private void UpdateLinkedEntries()
+		{
+			// The row filter is cleared first so no deleted or current row is hidden from either
+			// pass.
+			this.aasm.RowFilter = "";
+			// Deleted rows unlink the entry: an empty reference, a null value, and the flags false
+			// and true.
+			this.aasm.RowStateFilter = DataViewRowState.Deleted;
+			int count = base.BindingContext[this.aasm].Count;
+			if (count > 0)
+			{
+				this.aalb.Transaction = FrmMain.pTransaction;
+			}
+			for (int row = 0; row < count; row++)
+			{
+				this.aalb.Parameters[(bv.axad(36834))].Value = FrmMain.psEmployee_id;
+				// Both passes reuse aalb, so every parameter is set again on each row.
+				this.aalb.Parameters[(bv.axad(314254))].Value = "";
+				this.aalb.Parameters[(bv.axad(50454))].Value = System.DBNull.Value;
+				this.aalb.Parameters[(bv.axad(110836))].Value = false;
+				this.aalb.Parameters[(bv.axad(36219))].Value = true;
+				this.aalb.Parameters[(bv.axad(36750))].Value = FrmMain.pdTimeStamp;
+				this.aalb.Parameters[(bv.axad(36886))].Value = this.aasm[row][(bv.axad(36886))];
+				try
+				{
+					if (this.aana)
+					{
+						this.aalb.ExecuteNonQuery();
+					}
+				}
+				catch (Exception ex)
+				{
+					this.abew(ex.Message);
+				}
+			}
+			// CurrentRows also includes unchanged rows, so every remaining link is rewritten.
+			this.aasm.RowStateFilter = DataViewRowState.CurrentRows;
+			count = base.BindingContext[this.aasm].Count;
+			if (count > 0)
+			{
+				this.aalb.Transaction = FrmMain.pTransaction;
+			}
+			for (int row = 0; row < count; row++)
+			{
+				this.aalb.Parameters[(bv.axad(36834))].Value = FrmMain.psEmployee_id;
+				this.aalb.Parameters[(bv.axad(314254))].Value = this.aamo[(bv.axad(40268))];
+				this.aalb.Parameters[(bv.axad(50454))].Value = this.aasm[row][(bv.axad(50454))];
+				// Both flags follow the aasl checkbox, the same flag that was stored in the
+				// header.
+				if (this.aasl.Checked)
+				{
+					this.aalb.Parameters[(bv.axad(110836))].Value = true;
+					this.aalb.Parameters[(bv.axad(36219))].Value = true;
+				}
+				else
+				{
+					this.aalb.Parameters[(bv.axad(110836))].Value = false;
+					this.aalb.Parameters[(bv.axad(36219))].Value = false;
+				}
+				this.aalb.Parameters[(bv.axad(36750))].Value = FrmMain.pdTimeStamp;
+				this.aalb.Parameters[(bv.axad(36886))].Value = this.aasm[row][(bv.axad(36886))];
+				try
+				{
+					if (this.aana)
+					{
+						this.aalb.ExecuteNonQuery();
+					}
+				}
+				catch (Exception ex)
+				{
+					this.abew(ex.Message);
+				}
+			}
+		}
+		/// <summary>
+		/// Adds one ledger row. reference, account and description come from the caller. The amount
+		/// and the dates come from the form.
+		/// </summary>
+		private void InsertLedgerEntry(string reference, string account, string description)
+		{
+			this.aalq.Parameters[(bv.axad(36834))].Value = FrmMain.psEmployee_id;
+			this.aalq.Parameters[(bv.axad(18336))].Value = this.aaoa;
+			this.aalq.Parameters[(bv.axad(36619))].Value = this.aaob;
+			this.aalq.Parameters[(bv.axad(63532))].Value = this.aaoa;
+			// The amount is stored with its sign reversed. For example, 150.0 is written as
+			// -150.0.
+			this.aalq.Parameters[(bv.axad(17172))].Value = this.aaoe * -1.0;
+			this.aalq.Parameters[(bv.axad(4525))].Value = this.aass.Text;
+			this.aalq.Parameters[(bv.axad(18157))].Value = account;
+			this.aalq.Parameters[(bv.axad(42904))].Value = this.aaox;
+			this.aalq.Parameters[(bv.axad(63704))].Value = true;
+			this.aalq.Parameters[(bv.axad(36219))].Value = true;
+			this.aalq.Parameters[(bv.axad(63697))].Value = true;
+			this.aalq.Parameters[(bv.axad(63693))].Value = description;
+			this.aalq.Parameters[(bv.axad(53548))].Value = reference;
+			this.aalq.Parameters[(bv.axad(41169))].Value = this.aasg.Value.Date;
+			this.aalq.Parameters[(bv.axad(57223))].Value = this.aash.Value.Date;
+			this.aalq.Parameters[(bv.axad(32655))].Value = this.aath.Value.Date;
+			this.aalq.Parameters[(bv.axad(33350))].Value = 0;
+			this.aalq.Parameters[(bv.axad(63739))].Value = true;
+			this.aalq.Parameters[(bv.axad(57324))].Value = System.DBNull.Value;
+			this.aalq.Parameters[(bv.axad(18279))].Value = FrmMain.pszLocation;
+			this.aalq.Parameters[(bv.axad(36750))].Value = FrmMain.pdTimeStamp;
+			try
+			{
+				if (this.aana)
+				{
+					this.aalq.ExecuteNonQuery();
+				}
+			}
+			catch (Exception ex)
+			{
+				this.abew(ex.Message);
+			}
+		}
+		/// <summary>
+		/// Writes one history row per line with a non-zero quantity, tagged with reference. It uses
+		/// the view's current filter.
+		/// </summary>
+		private void InsertDetailHistory(string reference)
+		{
+			if (this.aamn.Count > 0)
+			{
+				this.aakw.Transaction = FrmMain.pTransaction;
+			}
+			int row = 0;
+			while (row < this.aamn.Count)
+			{
+				double quantity;
+				try
+				{
+					quantity = (double)this.aamn[row][(bv.axad(16602))];
+				}
+				catch
+				{
+					quantity = 0;
+				}
+				// Lines whose quantity is zero or unreadable get no history row. Unlike the stock
+				// step, negative quantities are kept.
+				if (quantity != 0)
+				{
+					// For two-unit items, the history quantity is the column that matches the unit
+					// in aaqn. With no aaqn entry, the first quantity is used.
+					if (this.aamn[row][(bv.axad(33108))].ToString() == (bv.axad(64356)) || this.aamn[row][(bv.axad(33108))].ToString() == (bv.axad(33145)))
+					{
+						int found = this.aaqn.Find(this.aamn[row][(bv.axad(4542))].ToString());
+						if (found != -1)
+						{
+							if (this.aamn[row][(bv.axad(18387))].ToString().Trim() == this.aaqn[found][(bv.axad(18387))].ToString().Trim())
+							{
+								this.aakw.Parameters[(bv.axad(57592))].Value = this.aamn[row][(bv.axad(16602))];
+							}
+							else
+							{
+								this.aakw.Parameters[(bv.axad(57592))].Value = this.aamn[row][(bv.axad(16636))];
+							}
+						}
+						else
+						{
+							this.aakw.Parameters[(bv.axad(57592))].Value = this.aamn[row][(bv.axad(16602))];
+						}
+					}
+					else
+					{
+						bool useBaseUnit;
+						try
+						{
+							useBaseUnit = (bool)this.aamn[row][(bv.axad(53722))];
+						}
+						catch
+						{
+							useBaseUnit = false;
+						}
+						// Here the factor is applied without a positive check. For example, 2 with
+						// a factor of 6 is stored as 12.
+						if (useBaseUnit)
+						{
+							this.aakw.Parameters[(bv.axad(57592))].Value = (double)(quantity * FrmMain.GetBaseUnit(this.aamn[row][(bv.axad(4542))].ToString(), this.aamn[row][(bv.axad(18387))].ToString().Trim()));
+						}
+						else
+						{
+							this.aakw.Parameters[(bv.axad(57592))].Value = this.aamn[row][(bv.axad(16602))];
+						}
+					}
+					this.aakw.Parameters[(bv.axad(36834))].Value = FrmMain.psEmployee_id;
+					this.aakw.Parameters[(bv.axad(18336))].Value = this.aamn[row][(bv.axad(18336))];
+					this.aakw.Parameters[(bv.axad(33032))].Value = this.aamn[row][(bv.axad(33032))];
+					this.aakw.Parameters[(bv.axad(4525))].Value = this.aamn[row][(bv.axad(4525))];
+					this.aakw.Parameters[(bv.axad(16512))].Value = this.aamn[row][(bv.axad(16512))];
+					this.aakw.Parameters[(bv.axad(16555))].Value = this.aamn[row][(bv.axad(16555))];
+					this.aakw.Parameters[(bv.axad(19815))].Value = this.aamn[row][(bv.axad(19815))];
+					this.aakw.Parameters[(bv.axad(4542))].Value = this.aamn[row][(bv.axad(4542))];
+					this.aakw.Parameters[(bv.axad(53514))].Value = this.aamn[row][(bv.axad(53514))];
+					this.aakw.Parameters[(bv.axad(18279))].Value = this.aamn[row][(bv.axad(18279))];
+					this.aakw.Parameters[(bv.axad(98009))].Value = this.aasg.Value.Date;
+					this.aakw.Parameters[(bv.axad(40268))].Value = this.aamo[(bv.axad(40268))];
+					this.aakw.Parameters[(bv.axad(36219))].Value = true;
+					this.aakw.Parameters[(bv.axad(16602))].Value = this.aamn[row][(bv.axad(16602))];
+					this.aakw.Parameters[(bv.axad(16636))].Value = this.aamn[row][(bv.axad(16636))];
+					this.aakw.Parameters[(bv.axad(93552))].Value = this.aaoj;
+					this.aakw.Parameters[(bv.axad(17250))].Value = this.aamn[row][(bv.axad(17250))];
+					this.aakw.Parameters[(bv.axad(17172))].Value = this.aamn[row][(bv.axad(17172))];
+					this.aakw.Parameters[(bv.axad(49854))].Value = reference;
+					this.aakw.Parameters[(bv.axad(18387))].Value = this.aamn[row][(bv.axad(18387))];
+					this.aakw.Parameters[(bv.axad(53722))].Value = this.aamn[row][(bv.axad(53722))];
+					this.aakw.Parameters[(bv.axad(18361))].Value = this.aamn[row][(bv.axad(18361))];
+					this.aakw.Parameters[(bv.axad(33108))].Value = this.aamn[row][(bv.axad(33108))];
+					this.aakw.Parameters[(bv.axad(18393))].Value = this.aamn[row][(bv.axad(18393))];
+					this.aakw.Parameters[(bv.axad(50447))].Value = 0;
+					this.aakw.Parameters[(bv.axad(53507))].Value = this.aamn[row][(bv.axad(53507))];
+					this.aakw.Parameters[(bv.axad(17936))].Value = this.aamn[row][(bv.axad(17936))];
+					this.aakw.Parameters[(bv.axad(53712))].Value = this.aamn[row][(bv.axad(53712))];
+					this.aakw.Parameters[(bv.axad(17979))].Value = this.aamn[row][(bv.axad(17979))];
+					this.aakw.Parameters[(bv.axad(36750))].Value = FrmMain.pdTimeStamp;
+					try
+					{
+						if (this.aana)
+						{
+							this.aakw.ExecuteNonQuery();
+						}
+					}
+					catch (Exception ex)
+					{
+						this.abew(ex.Message);
+					}
+				}
+				row++;
+			}
+		}
+	}
+}

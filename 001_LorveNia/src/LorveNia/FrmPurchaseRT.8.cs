@@ -1,0 +1,864 @@
+using System;
+using System.Data;
+using System.Data.Sql;
+using System.Data.SqlClient;
+using System.Data.Odbc;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using DevExpress.XtraGrid;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Layout;
+using System.Drawing.Printing;
+using System.Resources;
+using System.Xml.Xsl;
+using DevExpress.Data;
+using SpreadsheetGear;
+using System.IO.Ports;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Repository;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Views.Grid;
+using System.Net.NetworkInformation;
+
+namespace LorveNia
+{
+    public partial class FrmPurchaseRT : MDIForm
+    {
+        /// <summary>
+        /// Fills aasi with one row per printed page for the document selected in aatg. Header,
+        /// lines, serials and lots are read from the database. Item, serial and lot entries share
+        /// numbered slots, and a new page row is added whenever piReportLine slots are used.
+        /// </summary>
+        private void SendDocument()
+        {
+            // -1 when the list is empty or nothing is selected, and nothing is printed then.
+            int iQ = BindingContext[aatg].Position;
+            if (iQ == -1)
+                return;
+
+            string szMsg = FrmMain.GetWord("送貨單");
+            string szCompanyT = FrmMain.GetWord("廠商");
+            string sDesc = "";
+
+            if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
+                FrmMain.ConnectionStd.Open();
+            DataTable TableS = new DataTable();
+            TableS = aaqo.Table.Clone();
+            OdbcDataReader readerS;
+            OdbcCommand comTemp = new OdbcCommand();
+            OdbcCommand comP = new OdbcCommand();
+            comP.Connection = FrmMain.ConnectionStd;
+            comTemp.Connection = FrmMain.ConnectionStd;
+            comTemp.CommandText = "Select Max(OrderNumber) from MT_MTD where pre_code = ?";
+            comTemp.Parameters.Add("memo_no", OdbcType.NVarChar, 15);
+
+            comP.CommandText = "Select * from DA_MTD where memo_no =?";
+            comP.Parameters.Add("memo_no", OdbcType.NVarChar, 15);
+            comP.Parameters["memo_no"].Value = aatg[iQ]["memo_no"];
+
+            // A failed load is swallowed. If it left no rows, the method returns below with the
+            // connection closed.
+            aami = comP.ExecuteReader();
+            try
+            {
+                TableS.Load(aami);
+            }
+            catch
+            {
+
+            }
+            aami.Close();
+            if (TableS.Rows.Count == 0)
+            {
+                FrmMain.ConnectionStd.Close();
+                return;
+            }
+
+            this.BindingContext[TableS].Position = 0;
+
+            // Only the first DA_MTD row for the document is used as the header.
+            aamo = (DataRowView)this.BindingContext[TableS].Current;
+
+            // comP is reused with its memo_no parameter already added. ODBC binds ? markers by
+            // position, so memo_no must stay ahead of it_code.
+            comP.CommandText = "Select * from Serial where memo_no = ? and it_code = ? and is_lot <> " + FrmMain.pszFalse + " ";
+            comP.Parameters.Add("it_code", OdbcType.NVarChar, 40);
+
+            OdbcCommand comU = new OdbcCommand();
+            comU.Connection = FrmMain.ConnectionStd;
+            comU.CommandText = "Select * from Serial where memo_no = ? and it_code = ? ";
+            // Added in the order of the ? markers: memo_no, then it_code.
+            comU.Parameters.Add("memo_no", OdbcType.NVarChar, 15);
+            comU.Parameters.Add("it_code", OdbcType.NVarChar, 40);
+
+            int iC, i3, i2, i4, iAutoDelete;
+            int iRead = 0;
+            int iReport;
+
+            double dTemp, dTax, dOut;
+            double dSumMoney = 0;
+            double dSumQuantity = 0;
+            double dSumQuantity2 = 0;
+
+            try
+            {
+                // Errors here are swallowed, so a missing table does not stop printing.
+                aaqs.Tables["QY_TRNS"].Clear();
+            }
+            catch
+            { }
+
+            // Page number written to isnumber on each page row. It rises at every page break, so
+            // the last page holds the highest value.
+            iAutoDelete = 1;
+
+            this.BindingContext[aasi].AddNew();
+
+            iC = this.BindingContext[aasi].Position;
+
+            // -1 when the customer code is not in aatm. Every page row then goes without a
+            // customer address.
+            i3 = aatm.Find(aamo["cus_no"]);
+
+            FrmMain.SetCompanyAddress(aasi[iC].Row);
+
+            aasi[iC]["memo_no"] = aamo["memo_no"];
+            aasi[iC]["date"] = aamo["date"];
+            aasi[iC]["cus_no"] = aamo["cus_no"];
+            aasi[iC]["cus_chn"] = aamo["cus_chn"];
+            aasi[iC]["emp_no"] = aaqo[iQ]["emp_no"];
+
+            if (i3 != -1)
+            {
+                FrmMain.SetCustomerAddress(aasi[iC].Row, aatm[i3].Row);
+            }
+
+            FrmMain.SetShipAddress(aasi[iC].Row, aaqo[iQ].Row);
+
+            aakq.Parameters["memo_no"].Value = aamo["memo_no"];
+            comTemp.Parameters["memo_no"].Value = aamo["memo_no"];
+            comP.Parameters["memo_no"].Value = aamo["memo_no"];
+            comU.Parameters["memo_no"].Value = aamo["memo_no"];
+
+            // The highest OrderNumber for this document tells how many lines to expect, so no page
+            // break is made after the last line. At least one MT_MTD row must match and its
+            // maximum must be integer text. A NULL maximum turns into empty text, and Int32.Parse
+            // throws on it.
+            iReport = Int32.Parse(comTemp.ExecuteScalar().ToString());
+            iRead = 1;
+
+            aami = aakq.ExecuteReader();
+            int iLine = 1;
+            dOut = 0;
+
+            double dQuantity;
+            bool isinc;
+
+            /*生成Serial欄位資料 */
+            while (aami.Read())
+            {
+                // Each page row holds piReportLine item slots in columns ending in the slot
+                // number. For slot 3 these are it_code3, remark3 and so on.
+                string msg = "it_code" + iLine.ToString();
+                string msg1 = "remark" + iLine.ToString();
+                string msg2 = "it_name" + iLine.ToString();
+                string cd, imsg;
+                string msg3 = "Quantity" + iLine.ToString();
+                string msg4 = "QuantityPerPackage" + iLine.ToString();
+                string msg5 = "money" + iLine.ToString();
+                string msg6 = "tax_money" + iLine.ToString();
+                string msg7 = "SubQuantity" + iLine.ToString();
+
+                aasi[iC][msg] = aami["it_code"];
+                aasi[iC][msg1] = aami["remark"];
+
+                imsg = FrmMain.GetDescription(aami["it_name"].ToString().Trim(), aapr);
+                aasi[iC][msg2] = imsg;
+
+                // Empty, null or non-numeric quantities count as 0 rather than stopping the
+                // document.
+                try
+                {
+                    dQuantity = Double.Parse(aami["Quantity"].ToString());
+                }
+                catch
+                {
+                    dQuantity = 0;
+                }
+
+                if (FrmMain.pbIsQuantityOnly == true)
+                {
+                    aasi[iC][msg3] = (dQuantity.ToString(FrmMain.pszNumberF0));
+                }
+                else
+                {
+                    aasi[iC][msg3] = dQuantity.ToString(FrmMain.pszNumberF0) + " " + aasi[iC][msg2].ToString().Trim();
+                }
+                dSumQuantity += dQuantity;
+
+                try
+                {
+                    dQuantity = Double.Parse(aami["QuantityPerPackage"].ToString());
+                }
+                catch
+                {
+                    dQuantity = 0;
+                }
+
+                aasi[iC][msg4] = (dQuantity.ToString(FrmMain.pszNumberF000));
+
+                try
+                {
+                    dTemp = Double.Parse(aami["money"].ToString());
+                }
+                catch
+                {
+                    dTemp = 0;
+                }
+                dSumMoney += dTemp;
+                aasi[iC][msg5] = dTemp.ToString("#,##0.00");
+
+                try
+                {
+                    dTax = Double.Parse(aami["tax_money"].ToString());
+                }
+                catch
+                {
+                    dTax = 0;
+                }
+
+                // tax_money is treated as the tax-inclusive amount, and the column shows only the
+                // tax part. Example: money 100.00 and tax_money 105.00 print 5.00, and dOut grows
+                // by 5.
+                dTax -= dTemp;
+
+                dOut += dTax;
+
+                aasi[iC][msg6] = dTax.ToString("#,##0.00");
+
+                /*判斷是否印出序號明細*/
+                if (aami["serial_mode"].ToString().Trim() == "PC_TOSRIALN")
+                {
+                    // Serial numbers go into the remark slots below the item, piSerial to a slot,
+                    // joined by a full-width comma. Example: with piSerial 3, seven serials fill
+                    // three slots holding 3, 3 and 1.
+                    iLine++;
+
+                    comU.Parameters["it_code"].Value = aami["it_code"];
+
+                    readerS = comU.ExecuteReader();
+
+                    i2 = 0;
+                    cd = "";
+
+                    // Each read rewrites the current slot with the whole list so far. cd starts
+                    // over once i2 is back at 0.
+                    while (readerS.Read())
+                    {
+                        if (i2 == 0)
+                        {
+                            cd = readerS["Serial"].ToString().Trim();
+                        }
+                        else
+                        {
+                            cd = cd + "，" + readerS["Serial"].ToString().Trim();
+                        }
+                        msg1 = "remark" + iLine.ToString();
+                        aasi[iC][msg1] = cd;
+
+                        i2++;
+
+                        // A full slot moves on to the next one, even if no serial follows.
+                        if (i2 == FrmMain.piSerial)
+                        {
+                            i2 = 0;
+                            iLine++;
+                        }
+
+                        // Once the slot index reaches piReportLine, a new page row is started with
+                        // the same header and addresses, and filling goes on from slot 1.
+                        if (iLine == FrmMain.piReportLine)
+                        {
+                            aasi[iC].EndEdit();
+
+                            aasi[iC]["isnumber"] = iAutoDelete;
+                            aasi[iC].EndEdit();
+                            iAutoDelete++;
+
+                            this.BindingContext[aasi].AddNew();
+
+                            iC = this.BindingContext[aasi].Position;
+                            FrmMain.SetCompanyAddress(aasi[iC].Row);
+
+                            aasi[iC]["memo_no"] = aamo["memo_no"];
+                            aasi[iC]["date"] = aamo["date"];
+                            aasi[iC]["cus_no"] = aamo["cus_no"];
+                            aasi[iC]["cus_chn"] = aamo["cus_chn"];
+                            aasi[iC]["emp_no"] = aaqo[iQ]["emp_no"];
+
+                            if (i3 != -1)
+                            {
+                                FrmMain.SetCustomerAddress(aasi[iC].Row, aatm[i3].Row);
+                            }
+
+                            FrmMain.SetShipAddress(aasi[iC].Row, aaqo[iQ].Row);
+                            iLine = 1;
+                        }
+                    }
+
+                    // With i2 at 0 the last advance points at an unused slot, so step back. With
+                    // no serials at all this returns to the item's own slot.
+                    if (i2 == 0)
+                    {
+                        iLine--;
+                    }
+                    readerS.Close();
+                }
+
+                /*判斷是否印出Lot明細*/
+                if (aami["serial_mode"].ToString().Trim() == "PC_TOLOTNO")
+                {
+                    // Each lot row takes one remark slot. It holds the lot description, the lot
+                    // date description, then the shipped quantity with the item's unit text from
+                    // imsg. Only Serial rows whose is_lot differs from FrmMain.pszFalse are read.
+                    iLine++;
+
+                    comP.Parameters["it_code"].Value = aami["it_code"];
+
+                    readerS = comP.ExecuteReader();
+
+                    cd = "";
+
+                    while (readerS.Read())
+                    {
+                        try
+                        {
+                            dQuantity = Double.Parse(readerS["Quantity"].ToString());
+                        }
+                        catch
+                        {
+                            dQuantity = 0;
+                        }
+
+                        cd = "";
+                        sDesc = FrmMain.GetDescription(readerS["Lot_No"].ToString().Trim(), aapx);
+                        if (!String.IsNullOrEmpty(sDesc))
+                        {
+                            cd = szMsg + ": " + sDesc;
+                        }
+
+                        sDesc = FrmMain.GetDescription(readerS["Lot_date"].ToString().Trim(), aapy);
+                        if (!String.IsNullOrEmpty(sDesc))
+                        {
+                            if (!String.IsNullOrEmpty(cd))
+                            {
+                                cd = cd + " " + szCompanyT + ": " + sDesc;
+                            }
+                            else
+                            {
+                                cd = szCompanyT + ": " + sDesc;
+                            }
+                        }
+
+                        cd = cd + " 實出數量: " + dQuantity.ToString("###,###,###,###,###,##0") + " " + imsg;
+
+                        msg1 = "remark" + iLine.ToString();
+                        aasi[iC][msg1] = cd;
+
+                        if (iLine == FrmMain.piReportLine)
+                        {
+                            aasi[iC].EndEdit();
+
+                            aasi[iC]["isnumber"] = iAutoDelete;
+                            aasi[iC].EndEdit();
+                            iAutoDelete++;
+
+                            this.BindingContext[aasi].AddNew();
+
+                            iC = this.BindingContext[aasi].Position;
+                            FrmMain.SetCompanyAddress(aasi[iC].Row);
+
+                            aasi[iC]["memo_no"] = aamo["memo_no"];
+                            aasi[iC]["date"] = aamo["date"];
+                            aasi[iC]["cus_no"] = aamo["cus_no"];
+                            aasi[iC]["cus_chn"] = aamo["cus_chn"];
+                            aasi[iC]["emp_no"] = aaqo[iQ]["emp_no"];
+
+                            if (i3 != -1)
+                            {
+                                FrmMain.SetCustomerAddress(aasi[iC].Row, aatm[i3].Row);
+                            }
+
+                            FrmMain.SetShipAddress(aasi[iC].Row, aaqo[iQ].Row);
+                            // Set to 0 because the increment below brings it to 1 for the next
+                            // lot.
+                            iLine = 0;
+                        }
+
+                        iLine++;
+                    }
+
+                    // The loop always leaves the slot index one past the last written lot. With no
+                    // lots this returns to the item's own slot.
+                    iLine--;
+
+                    readerS.Close();
+                }
+
+                if (aami["serial_mode"].ToString().Trim() == "PC_TOQTY2" || aami["serial_mode"].ToString().Trim() == "PC_TOQTYB")
+                {
+                    try
+                    {
+                        dQuantity = Double.Parse(aami["sub_quantity"].ToString());
+                    }
+                    catch
+                    {
+                        dQuantity = 0;
+                    }
+                    dSumQuantity2 += dQuantity;
+
+                    // The second unit shown is the product's other name: it_name2 when the line
+                    // uses it_name, otherwise it_name. With no matching product the slot stays
+                    // empty, but sub_quantity is still summed.
+                    i4 = aaqn.Find(aami["it_code"]);
+                    if (i4 != -1)
+                    {
+                        if (aami["it_name"].ToString().Trim() == aaqn[i4]["it_name"].ToString().Trim())
+                        {
+                            aasi[iC][msg7] = dQuantity.ToString(FrmMain.pszNumberF0) + " " + FrmMain.GetDescription(aaqn[i4]["it_name2"].ToString().Trim(), aapr);
+                        }
+                        else
+                        {
+                            aasi[iC][msg7] = dQuantity.ToString(FrmMain.pszNumberF0) + " " + FrmMain.GetDescription(aaqn[i4]["it_name"].ToString().Trim(), aapr);
+                        }
+                    }
+                }
+
+                // A new page is started only when the slot index has reached piReportLine and more
+                // lines are still expected. iRead counts finished lines starting at 1, so the last
+                // line never leaves a blank page row behind.
+                if (iLine == FrmMain.piReportLine & iReport > iRead)
+                {
+                    aasi[iC].EndEdit();
+
+                    aasi[iC]["isnumber"] = iAutoDelete;
+                    aasi[iC].EndEdit();
+                    iAutoDelete++;
+
+                    this.BindingContext[aasi].AddNew();
+
+                    iC = this.BindingContext[aasi].Position;
+                    FrmMain.SetCompanyAddress(aasi[iC].Row);
+
+                    aasi[iC]["memo_no"] = aamo["memo_no"];
+                    aasi[iC]["date"] = aamo["date"];
+                    aasi[iC]["cus_no"] = aamo["cus_no"];
+                    aasi[iC]["cus_chn"] = aamo["cus_chn"];
+                    aasi[iC]["emp_no"] = aaqo[iQ]["emp_no"];
+
+                    if (i3 != -1)
+                    {
+                        FrmMain.SetCustomerAddress(aasi[iC].Row, aatm[i3].Row);
+                    }
+
+                    FrmMain.SetShipAddress(aasi[iC].Row, aaqo[iQ].Row);
+                    iLine = 0;
+                }
+                iLine++;
+                iRead++;
+            }
+
+            aami.Close();
+
+            try
+            {
+                // A null or non-boolean value counts as not income-tax.
+                isinc = (Boolean)aamo["is_income_tax"];
+            }
+            catch
+            {
+                isinc = false;
+            }
+
+            double dMoney = 0;
+            double dOutgoingTax = 0;
+
+            try
+            {
+                // Unboxing needs an exact Double, so a null or any other numeric type leaves the
+                // amount at 0.
+                dMoney = (Double)aamo["tax_amt"];
+            }
+            catch { }
+
+            try
+            {
+                dOutgoingTax = (Double)aamo["otax_risk_amt"];
+            }
+            catch { }
+
+            // This gives the amount net of tax: summed line tax, less otax_risk_amt, plus summed
+            // money. tax_amt is taken off only when the document is not income-tax. Example: one
+            // line with money 100 and tax_money 105, otax_risk_amt 0, tax_amt 5 gives dOut 5 + 100
+            // = 105, or 100 when is_income_tax is false.
+            dOut = dOut - dOutgoingTax + dSumMoney;
+            if (!isinc)
+            {
+                dOut -= dMoney;
+            }
+            // Totals and the final page number go only on the last page row.
+            aasi[iC]["ggs_name"] = aamo["ggs_name"];
+            aasi[iC]["tax_amt"] = aamo["tax_amt"];
+            aasi[iC]["otax_risk_amt"] = aamo["otax_risk_amt"];
+            aasi[iC]["npTaxAmt"] = dOut;
+            aasi[iC]["total"] = aamo["total"];
+            aasi[iC]["isnumber"] = iAutoDelete;
+            aasi[iC]["CTotalAmount"] = aamr.StrNumber(aamo["total"].ToString().Trim(), aamo["cur_code"]);
+            aasi[iC]["SumQuantity"] = dSumQuantity;
+            aasi[iC]["TaxMoney2"] = dSumQuantity2;
+
+            aasi[iC].EndEdit();
+
+            FrmMain.ConnectionStd.Close();
+        }
+
+
+        /// <summary>
+        /// Builds the printable header and lines from the document on screen, using the current
+        /// aaqo row and the aamn lines. No database reads are made, and lines are not split across
+        /// pages.
+        /// </summary>
+        private void Query_Trn_Current()
+        {
+            abdh();
+
+            double dSumOut = 0;
+            double dQuantity = 0;
+
+            int iQ, iC, i3, i4;
+            double dSumQuantity = 0;
+            double dSumQuantity2 = 0;
+
+            try
+            {
+                aatv.Tables["MT_TRNS_R"].Clear();
+            }
+            catch
+            { }
+
+            try
+            {
+                aatv.Tables["MT_TRNS_RS"].Clear();
+            }
+            catch
+            { }
+
+            this.BindingContext[aatx].AddNew();
+
+            iC = this.BindingContext[aatx].Position;
+            iQ = this.BindingContext[aaqo].Position;
+
+            FrmMain.SetCompanyAddress(aatx[iC].Row);
+
+            i3 = aatm.Find(aaqo[iQ]["cus_no"]);
+            if (i3 != -1)
+            {
+                FrmMain.SetVendorAddressS(aatx[iC].Row, aatm[i3].Row);
+            }
+
+            // If total or tax_amt is null or not stored as Double, the cast throws and npTaxAmt
+            // stays 0.
+            try
+            {
+                dSumOut = (Double)aaqo[iQ]["total"] - (Double)aaqo[iQ]["tax_amt"];
+            }
+            catch { }
+
+            aatx[iC]["memo_no"] = aaqo[iQ]["memo_no"];
+            aatx[iC]["date"] = aaqo[iQ]["date"];
+            aatx[iC]["date_y"] = aaqo[iQ]["date_y"];
+            aatx[iC]["date_m"] = aaqo[iQ]["date_m"];
+            aatx[iC]["date_d"] = aaqo[iQ]["date_d"];
+            aatx[iC]["otax_risk_amt"] = aaqo[iQ]["otax_risk_amt"];
+            aatx[iC]["tax_amt"] = aaqo[iQ]["tax_amt"];
+            aatx[iC]["VatRate"] = aaqo[iQ]["VatRate"];
+            aatx[iC]["ggs_name"] = aaqo[iQ]["ggs_name"];
+            aatx[iC]["arr_date"] = aaqo[iQ]["arr_date"];
+            aatx[iC]["npTaxAmt"] = dSumOut;
+            aatx[iC]["total"] = aaqo[iQ]["total"];
+            aatx[iC]["cus_chn"] = aaqo[iQ]["cus_chn"];
+            aatx[iC]["source"] = aaqo[iQ]["source"];
+            aatx[iC]["TaxMoney"] = aaoe;
+            // NoTaxMoney is aaoa less aaoe.
+            aatx[iC]["NoTaxMoney"] = aaoa - aaoe;
+            aatx[iC]["SumMoney"] = aaoa;
+            aatx[iC]["pay_code"] = FrmMain.GetDescription(aaqo[iQ]["pay_code"].ToString().Trim(), aapm);
+            aatx[iC]["cur_code"] = FrmMain.GetDescription(aaqo[iQ]["cur_code"].ToString().Trim(), aapt);
+            aatx[iC]["CTotal"] = aamr.StrNumber(aaqo[iQ]["total"].ToString(), aaqo[iQ]["cur_code"]);
+            aatx[iC]["CSumMoney"] = aamr.StrNumber(aaoa.ToString("#,##0.00"), aaqo[iQ]["cur_code"]);
+            aatx[iC]["memo"] = aaqo[iQ]["memo"];
+            aatx[iC]["emp_no"] = FrmMain.GetDescription(aaqo[iQ]["emp_no"].ToString().Trim(), aaph);
+            aatx[iC]["contact"] = aaqo[iQ]["contact"];
+            aatx[iC]["tel"] = aaqo[iQ]["tel"];
+            aatx[iC]["fax"] = aaqo[iQ]["fax"];
+            aatx[iC]["ref_no"] = aaqo[iQ]["ref_no"];
+            aatx[iC]["inv_no"] = aaqo[iQ]["inv_no"];
+            aatx[iC]["inv_date"] = aaqo[iQ]["inv_date"];
+
+            FrmMain.SetShipAddress(aatx[iC].Row, aaqo[iQ].Row);
+
+            aatx[iC].EndEdit();
+
+            string sUnit;
+
+            for (int i = 0; i < aamn.Count; i++)
+            {
+                this.BindingContext[aatw].AddNew();
+
+                iC = this.BindingContext[aatw].Position;
+
+                i4 = aaqn.Find(aamn[i]["it_code"]);
+
+                // Only second-unit items get it_name2.
+                if (aamn[i]["serial_mode"].ToString().Trim() == "PC_TOQTY2" || aamn[i]["serial_mode"].ToString().Trim() == "PC_TOQTYB")
+                {
+                    if (i4 != -1)
+                    {
+                        if (aamn[i]["it_name"].ToString().Trim() == aaqn[i4]["it_name"].ToString().Trim())
+                        {
+                            aatw[iC]["it_name2"] = FrmMain.GetDescription(aaqn[i4]["it_name2"].ToString().Trim(), aapr);
+                        }
+                        else
+                        {
+                            aatw[iC]["it_name2"] = FrmMain.GetDescription(aaqn[i4]["it_name"].ToString().Trim(), aapr);
+                        }
+                    }
+                }
+
+                sUnit = FrmMain.GetDescription(aamn[i]["it_name"].ToString().Trim(), aapr);
+                aatw[iC]["it_name"] = sUnit;
+                aatw[iC]["spec"] = aamn[i]["spec"];
+                aatw[iC]["money"] = aamn[i]["money"];
+                aatw[iC]["SubQuantity"] = aamn[i]["SubQuantity"];
+
+                try
+                {
+                    dQuantity = Double.Parse(aamn[i]["Quantity"].ToString());
+                }
+                catch
+                {
+                    dQuantity = 0;
+                }
+
+                aatw[iC]["QuantityUnit"] = dQuantity.ToString(FrmMain.pszNumberF0) + " " + sUnit;
+                dSumQuantity += dQuantity;
+
+                try
+                {
+                    dQuantity = Double.Parse(aamn[i]["sub_quantity"].ToString());
+                }
+                catch
+                {
+                    dQuantity = 0;
+                }
+                dSumQuantity2 += dQuantity;
+
+                aatw[iC]["memo_no"] = aaqo[iQ]["memo_no"];
+                aatw[iC]["it_code"] = aamn[i]["it_code"];
+                aatw[iC]["remark"] = aamn[i]["remark"];
+                aatw[iC]["Quantity"] = aamn[i]["Quantity"];
+                aatw[iC]["sub_quantity"] = aamn[i]["sub_quantity"];
+                aatw[iC]["QuantityPerPackage"] = aamn[i]["QuantityPerPackage"];
+                aatw[iC]["tax_money"] = aamn[i]["tax_money"];
+                aatw[iC]["SubQuantity"] = aamn[i]["SubQuantity"];
+                aatw[iC]["warehouse"] = aamn[i]["warehouse"];
+
+                if (i4 != -1)
+                {
+                    aatw[iC]["Barcode"] = aaqn[i4]["barcode"];
+                    aatw[iC]["Brand"] = aaqn[i4]["brand"];
+                    aatw[iC]["Color"] = aaqn[i4]["Color"];
+                    aatw[iC]["Size"] = aaqn[i4]["Size"];
+                    aatw[iC]["origin"] = aaqn[i4]["origin"];
+                }
+
+                aatw[iC].EndEdit();
+            }
+        }
+
+
+        /// <summary>
+        /// Gives the same output as Query_Trn_Current, but reads header and lines from the database
+        /// for the document selected in aatg. Here emp_no is copied as stored rather than as its
+        /// description. Ship address, contact fields and it_name2 are not filled.
+        /// </summary>
+        private void Query_Trn_Detail()
+        {
+            int iQ = BindingContext[aatg].Position;
+            if (iQ == -1)
+                return;
+
+            if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
+                FrmMain.ConnectionStd.Open();
+
+            DataTable TableS = new DataTable();
+            TableS = aaqo.Table.Clone();
+            OdbcCommand comP = new OdbcCommand();
+            comP.Connection = FrmMain.ConnectionStd;
+
+            comP.CommandText = "Select * from DA_MTD where memo_no =?";
+            comP.Parameters.Add("memo_no", OdbcType.NVarChar, 15);
+            comP.Parameters["memo_no"].Value = aatg[iQ]["memo_no"];
+
+            try
+            {
+                // A failed load is swallowed. If it left no rows, the method returns below.
+                TableS.Load(comP.ExecuteReader());
+            }
+            catch
+            {
+
+            }
+            if (TableS.Rows.Count == 0)
+            {
+                FrmMain.ConnectionStd.Close();
+                return;
+            }
+
+            this.BindingContext[TableS].Position = 0;
+
+            aamo = (DataRowView)this.BindingContext[TableS].Current;
+
+            int iC, i3, i4;
+            double dSumOut = 0;
+            double dQuantity = 0;
+            double dSumQuantity = 0;
+            double dSumQuantity2 = 0;
+
+            try
+            {
+                aatv.Tables["MT_TRNS_R"].Clear();
+            }
+            catch
+            { }
+
+            try
+            {
+                aatv.Tables["MT_TRNS_RS"].Clear();
+            }
+            catch
+            { }
+
+            this.BindingContext[aatx].AddNew();
+
+            iC = this.BindingContext[aatx].Position;
+
+            FrmMain.SetCompanyAddress(aatx[iC].Row);
+
+            i3 = aatm.Find(aamo["cus_no"]);
+            if (i3 != -1)
+            {
+                FrmMain.SetVendorAddressS(aatx[iC].Row, aatm[i3].Row);
+            }
+
+            try
+            {
+                // If total or tax_amt is null or not stored as Double, the cast throws and
+                // npTaxAmt stays 0.
+                dSumOut = (Double)aamo["total"] - (Double)aamo["tax_amt"];
+            }
+            catch { }
+
+            aatx[iC]["memo_no"] = aamo["memo_no"];
+            aatx[iC]["date"] = aamo["date"];
+            aatx[iC]["date_y"] = aamo["date_y"];
+            aatx[iC]["date_m"] = aamo["date_m"];
+            aatx[iC]["date_d"] = aamo["date_d"];
+            aatx[iC]["otax_risk_amt"] = aamo["otax_risk_amt"];
+            aatx[iC]["tax_amt"] = aamo["tax_amt"];
+            aatx[iC]["VatRate"] = aamo["VatRate"];
+            aatx[iC]["ggs_name"] = aamo["ggs_name"];
+            aatx[iC]["arr_date"] = aamo["arr_date"];
+            aatx[iC]["npTaxAmt"] = dSumOut;
+            aatx[iC]["total"] = aamo["total"];
+            aatx[iC]["cus_chn"] = aamo["cus_chn"];
+            aatx[iC]["source"] = aamo["source"];
+            aatx[iC]["TaxMoney"] = aaoe;
+            aatx[iC]["NoTaxMoney"] = aaoa - aaoe;
+            aatx[iC]["SumMoney"] = aaoa;
+            aatx[iC]["pay_code"] = FrmMain.GetDescription(aamo["pay_code"].ToString().Trim(), aapm);
+            aatx[iC]["cur_code"] = FrmMain.GetDescription(aamo["cur_code"].ToString().Trim(), aapt);
+            aatx[iC]["CTotal"] = aamr.StrNumber(aamo["total"].ToString(), aamo["cur_code"]);
+            aatx[iC]["CSumMoney"] = aamr.StrNumber(aaoa.ToString("#,##0.00"), aamo["cur_code"]);
+            aatx[iC]["memo"] = aamo["memo"];
+            aatx[iC]["emp_no"] = aamo["emp_no"];
+
+            aatx[iC].EndEdit();
+
+            aakq.Parameters["memo_no"].Value = aamo["memo_no"];
+            aami = aakq.ExecuteReader();
+
+            string sUnit;
+
+            while (aami.Read())
+            {
+                this.BindingContext[aatw].AddNew();
+
+                iC = this.BindingContext[aatw].Position;
+
+                sUnit = FrmMain.GetDescription(aami["it_name"].ToString().Trim(), aapr);
+                aatw[iC]["it_name"] = sUnit;
+                aatw[iC]["spec"] = aami["spec"];
+
+                try
+                {
+                    dQuantity = Double.Parse(aami["Quantity"].ToString());
+                }
+                catch
+                {
+                    dQuantity = 0;
+                }
+
+                aatw[iC]["QuantityUnit"] = dQuantity.ToString(FrmMain.pszNumberF0) + " " + sUnit;
+                dSumQuantity += dQuantity;
+
+                try
+                {
+                    dQuantity = Double.Parse(aami["sub_quantity"].ToString());
+                }
+                catch
+                {
+                    dQuantity = 0;
+                }
+                dSumQuantity2 += dQuantity;
+
+                aatw[iC]["memo_no"] = aamo["memo_no"];
+                aatw[iC]["it_code"] = aami["it_code"];
+                aatw[iC]["remark"] = aami["remark"];
+                aatw[iC]["Quantity"] = aami["Quantity"];
+                aatw[iC]["sub_quantity"] = aami["sub_quantity"];
+                aatw[iC]["QuantityPerPackage"] = aami["QuantityPerPackage"];
+                aatw[iC]["tax_money"] = aami["tax_money"];
+                aatw[iC]["SubQuantity"] = aami["SubQuantity"];
+                aatw[iC]["warehouse"] = aami["warehouse"];
+
+                i4 = aaqn.Find(aami["it_code"]);
+                if (i4 != -1)
+                {
+                    aatw[iC]["Barcode"] = aaqn[i4]["barcode"];
+                    aatw[iC]["Brand"] = aaqn[i4]["brand"];
+                    aatw[iC]["Color"] = aaqn[i4]["Color"];
+                    aatw[iC]["Size"] = aaqn[i4]["Size"];
+                    aatw[iC]["origin"] = aaqn[i4]["origin"];
+                }
+
+                aatw[iC].EndEdit();
+            }
+
+            aami.Close();
+        }
+    }
+}

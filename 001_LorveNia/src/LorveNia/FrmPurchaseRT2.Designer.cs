@@ -1,0 +1,660 @@
+using System.Windows.Forms;
+namespace LorveNia
+{
+
+    public partial class FrmPurchaseRT : MDIForm
+    {
+        private void DeleteRecord()
+        {
+            bool Focused;
+            Focused = !aaqf.Focused & aamn.Count > 0;
+            if (Focused)
+            {
+                aawn.Focus();
+                int rowIndex;
+                rowIndex = aawn.FocusedRowHandle;
+                aawn.SelectRow(rowIndex);
+                {
+                    int position;
+                    position = this.BindingContext[aamn].Position;
+                    if (aamn[position]["payingChoose"].ToString() == "Check")
+                    {
+                        for (int p = aasm.Count - 1; p >= 0; p--)
+                        {
+                            aasm[p].Delete();
+                        }
+                    }
+                    this.BindingContext[aamn].RemoveAt(position);
+                    if (!aamu && !aamt) { 
+
+                        abax();
+                    }
+                    aanc = true;
+                    aamz = true;
+                    abdg();
+                    if (this.BindingContext[aamn].Count > 0)
+                    {
+                        aawn.SelectRow(0);
+                        aawn.CloseEditor();
+                    }
+                    return;
+                }
+            }
+            else
+            {
+                int position;
+                position = this.BindingContext[aaqo].Position;
+                if (position == -1) return;
+                aanb = false;
+                if (FrmMain.ConnectionStd.State == System.Data.ConnectionState.Closed)
+                    FrmMain.ConnectionStd.Open();
+
+                FrmMain.pTransaction = FrmMain.ConnectionStd.BeginTransaction(System.Data.IsolationLevel.ReadCommitted);
+                aamc.Transaction = FrmMain.pTransaction;
+                aamb.Transaction = FrmMain.pTransaction;
+                aamh.Transaction = FrmMain.pTransaction;
+                aamc.Parameters["@memoID_D"].Value = aaqo[position].Row["@vouno"];
+                aamh.Parameters["@vouno"].Value = aaqo[position].Row["@vouno"];
+                aamb.Parameters["memoID"].Value = aaqo[position].Row["memoID"];
+                aana = true;
+                try
+                {
+                    aamc.ExecuteNonQuery();
+                }
+                catch (System.Exception ee)
+                {
+                    this.abew(ee.Message);
+                }
+                try
+                {
+                    if (aana) aamh.ExecuteNonQuery();
+                }
+                catch (System.Exception ee)
+                {
+                    this.abew(ee.Message);
+                }
+                try
+                {
+                    if (aana)
+                    {
+                        aamb.ExecuteNonQuery();
+                        this.BindingContext[aaqo].RemoveAt(position);
+                    }
+                }
+                catch (System.Exception ee)
+                {
+                    this.abew(ee.Message);
+                }
+                if (aana)
+                {
+                    try { FrmMain.pTransaction.Commit(); }
+                    catch (System.Exception ee)
+                    {
+                        this.abew(ee.Message);
+                    }
+                        
+                }
+                FrmMain.ConnectionStd.Close();
+                if (!aana) return;
+
+                aawm.DataSource = null;
+
+                aaqf.Select();
+                if (aaqo.Count == 0)
+                {
+                    try
+                    {
+                        aamn.Table.Clear();
+                    }
+                    catch { }
+
+                    abgh(false);
+
+                    ClearTotals();
+                }
+                else
+                {
+                    LoadVoucher(aaqf.Text);
+                    abby();
+                }
+
+                aawm.DataSource = aamn;
+                aamu = false;
+                aamt = false;
+                aanc = false;
+                aamz = true;
+                aand = false;
+                aane = false;
+                aanf = false;
+            }
+            aang = false;
+            aanb = true;
+            RefreshToolbar(aamk);
+        }
+        private void DeleteSerialRow()
+        {
+            aanc = false;
+            aazk.Focus();
+            int GetFocusRowHandle_Application;
+            GetFocusRowHandle_Application = aazk.FocusedRowHandle;
+            aazk.SelectRow(GetFocusRowHandle_Application);
+            this.BindingContext[aasm].RemoveAt(this.BindingContext[aasm].Position);
+            aazk.Focus();
+            if (aasm.Count > 0)
+            {
+                aazk.SelectRow(0);
+            }
+            if (!aamu)
+            {
+                if (!aamt)
+                {
+                    abax();
+                }
+            }
+            aanc = true;
+            aamz = true;
+        }
+        private void DeleteExtraRow()
+        {
+            aanc = false;
+            aayw.Focus();
+            int GetFocusRowHandle_Application;
+            GetFocusRowHandle_Application = aayw.FocusedRowHandle;
+            aayw.SelectRow(GetFocusRowHandle_Application);
+            this.BindingContext[aatk].RemoveAt(this.BindingContext[aatk].Position);
+            aayw.Focus();
+            if (aatk.Count > 0)
+            {
+                aayw.SelectRow(0);
+            }
+            if (!aamu)
+            {
+                if (!aamt)
+                {
+                    abax();
+                }
+            }
+            aanc = true;
+            aamz = true;
+        }
+        private void CancelChanges()
+        {
+            aanc = false;
+            aaqf.Select();
+            aawm.DataSource = null;
+            if (aaqo.Count > 0)
+            {
+                this.BindingContext[aaqo].CancelCurrentEdit();
+                int position;
+                position = this.BindingContext[aaqo].Position;
+                if (position != -1)
+                {
+                    string vouNo;
+                    vouNo = "";
+                    if (position - 1 != -1)
+                    {
+                        vouNo = aaqo[position - 1]["vouNo"].ToString();
+                    }
+                    else if (position == 0)
+                    {
+                        vouNo = aaqo[0]["vouNo"].ToString();
+                    }
+                    try
+                    {
+                        aaqo[this.BindingContext[aaqo].Position].Row.RejectChanges();
+                    }
+                    catch { }
+
+                    if (aamu)
+                    {
+                        aamu = false;
+                        aayp.EditValue = vouNo;
+                    }
+                }
+            }
+            if (aasm.Count > 0)
+            {
+                aaqs.InventorySerial.Clear();
+            }
+            if (aaqs.InventoryCS.Count > 0)
+            {
+                aaqs.InventoryCS.Clear();
+            }
+            if (aaqo.Count == 0)
+            {
+                try
+                {
+                    aamn.Table.Clear();
+                }
+                catch { }
+
+                ClearTotals();
+
+
+
+                abgh(false);
+            }
+            else
+            {
+                LoadVoucher(aaqf.Text);
+            }
+
+            aawm.DataSource = aamn;
+            aamu = false;
+            aamt = false;
+            aanc = false;
+            aamz = true;
+            aand = false;
+            aane = false;
+            aanf = false;
+            aang = false;
+            aanb = true;
+            aber();
+            RefreshToolbar(aamk);
+        }
+        private void CancelHeaderEdit()
+        {
+            aanc = false;
+            aand = false;
+            aaqf.Select();
+            aawm.DataSource = null;
+            if (aaqo.Count > 0)
+            {
+                this.BindingContext[aaqo].CancelCurrentEdit();
+                try
+                {
+                    if (this.BindingContext[aaqo].Position != -1)
+                        aaqo[this.BindingContext[aaqo].Position].Row.RejectChanges();
+                }
+                catch { }
+            }
+            aaqf.Select();
+            aawm.DataSource = aamn;
+        }
+
+        private void PromptSaveChanges ()
+        {
+            if (aanc && this.BindingContext[aamn].Count != 0)
+            {
+                if (aamu || aamt)
+                {
+                    aapa = this.aamr.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_save_changes);
+                    if (aapa == DialogResult.No)
+                    {
+                        aamz = false;
+                        CancelChanges();
+                    }
+                    else
+                    {
+                        abaz();
+                    }
+
+                }
+                else
+                {
+                    CancelChanges();
+                }
+            }
+            aamz = false;
+            aanb = true;
+
+        }
+        private void RefreshToolbar(LorveNiaEnum.RefreshToolbarText RefresText)
+        {
+            aamr.RefreshColor(this, RefresText, "h_transaction_buy");
+        }
+        private void RepaintParent()
+        {
+            System.Drawing.Color BackC;
+            BackC = this.ParentForm.BackColor;
+            this.ParentForm.BackColor = System.Drawing.Color.AliceBlue;
+            this.ParentForm.BackColor = BackC;
+        }
+        private void FrmPurchaseRT_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            GeneralPurpose m = aamr;
+            FrmPurchaseRT frmPurchaseRT = this;
+            int sizemode = aans;
+            int sizefrm = aanr;
+            m.SaveFormState(frmPurchaseRT, sizemode, sizefrm);
+            GeneralPurpose g = aamr;
+            string AppName = this.Text + " Grid";
+            int Fontsize = aanp;
+            int ColumnCount = aano;
+            g.SaveGridSize(AppName, Fontsize, ColumnCount);
+            bool Cancel;
+            Cancel = true;
+            this.SaveGridLayouts(Cancel);
+            PromptSaveChanges();
+            aamu = false;
+            aamt = false;
+            aanc = false;
+            FrmMain.pbMenu = true;
+            if (aanq == 1)
+            {
+                FrmMain.pMenuRefresh = LorveNiaEnum.MenuRefresh.FunctionPurchaseRT;
+            }
+            else
+            {
+                FrmMain.pMenuRefresh = LorveNiaEnum.MenuRefresh.FunctionPurchaseSELMEZA;
+            }
+            FrmMain.pTbrRefresh = LorveNiaEnum.RefreshToolbarText.DisableAll;
+            this.RepaintParent();
+            base.Dispose();
+        }
+        private void SaveGridLayouts(bool Cancel)
+        {
+            if (Cancel)
+            {
+                aaug.SaveLayoutToRegistry("Software\\DalriNo\\" + this.Text + aaug.Name);
+                aauc.SaveLayoutToRegistry("Software\\DalriNo\\" + this.Text + aauc.Name);
+                aauz.SaveLayoutToRegistry("Software\\DalriNo\\" + this.Text + aauz.Name);
+                aauy.SaveLayoutToRegistry("Software\\DalriNo\\" + this.Text + aauy.Name);
+                if (aanq == 1)
+                {
+                    aavr.SaveLayoutToRegistry("Software\\DalriNo\\" + this.Text + "CS" + aavr.Name);
+                }
+                else
+                {
+                    aavr.SaveLayoutToRegistry("Software\\DalriNo\\" + this.Text + aavr.Name);
+                }
+
+                aawn.SaveLayoutToRegistry("Software\\DalriNo\\" + this.Text + aawn.Name);
+                aaxq.SaveLayoutToRegistry("Software\\DalriNo\\" + this.Text + aaxq.Name);
+                aazk.SaveLayoutToRegistry("Software\\DalriNo\\" + this.Text + aazk.Name);
+                aazy.SaveLayoutToRegistry("Software\\DalriNo\\" + this.Text + aazy.Name);
+            }
+            else
+            {
+                abae.Seek(0, System.IO.SeekOrigin.Begin);
+                aaug.SaveLayoutToStream(abae);
+                abae.Seek(0, System.IO.SeekOrigin.Begin);
+
+                abaf.Seek(0, System.IO.SeekOrigin.Begin);
+                aauc.SaveLayoutToStream(abaf);
+                abaf.Seek(0, System.IO.SeekOrigin.Begin);
+
+                abag.Seek(0, System.IO.SeekOrigin.Begin);
+                aauz.SaveLayoutToStream(abag);
+                abag.Seek(0, System.IO.SeekOrigin.Begin);
+
+                abah.Seek(0, System.IO.SeekOrigin.Begin);
+                aauy.SaveLayoutToStream(abah);
+                abah.Seek(0, System.IO.SeekOrigin.Begin);
+
+                abai.Seek(0, System.IO.SeekOrigin.Begin);
+                aavr.SaveLayoutToStream(abai);
+                abai.Seek(0, System.IO.SeekOrigin.Begin);
+
+
+                aaug.RestoreLayoutFromRegistry("Software\\DalriNo\\" + this.Text + aaug.Name);
+                aauc.RestoreLayoutFromRegistry("Software\\DalriNo\\" + this.Text + aauc.Name);
+                aauz.RestoreLayoutFromRegistry("Software\\DalriNo\\" + this.Text + aauz.Name);
+                aauy.RestoreLayoutFromRegistry("Software\\DalriNo\\" + this.Text + aauy.Name);
+                if (aanq == 1)
+                {
+                    aavr.RestoreLayoutFromRegistry("Software\\DalriNo\\" + this.Text + "CS" + aavr.Name);
+                }
+                else
+                {
+                    aavr.RestoreLayoutFromRegistry("Software\\DalriNo\\" + this.Text + aavr.Name);
+                }
+                
+                aawn.RestoreLayoutFromRegistry("Software\\DalriNo\\" + this.Text + aawn.Name);
+                aaxq.RestoreLayoutFromRegistry("Software\\DalriNo\\" + this.Text + aaxq.Name);
+                aazk.RestoreLayoutFromRegistry("Software\\DalriNo\\" + this.Text + aazk.Name);
+                aazy.RestoreLayoutFromRegistry("Software\\DalriNo\\" + this.Text + aazy.Name);
+            }
+        }
+        private void ColumnMenu_PopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e)
+        {
+            DevExpress.XtraGrid.Views.Grid.GridMenuType local1;
+            local1 = e.MenuType;
+            switch (local1)
+            {
+                case DevExpress.XtraGrid.Views.Grid.GridMenuType.Column:
+                {
+                    DevExpress.XtraGrid.Menu.GridViewMenu local = e.Menu;
+                    local.Items[3].Enabled = false;
+                    local.Items[4].Enabled = false;
+                    break;
+                }
+            }
+        }
+
+        private void GroupPanelMenu_PopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e)
+        {
+            if (e.MenuType != DevExpress.XtraGrid.Views.Grid.GridMenuType.Group) return;
+            DevExpress.XtraGrid.Menu.GridViewGroupPanelMenu groupmenuz = e.Menu as DevExpress.XtraGrid.Menu.GridViewGroupPanelMenu;
+            {
+                DevExpress.Utils.Menu.DXMenuItem item1 = new DevExpress.Utils.Menu.DXMenuItem("Layout Selection", LayoutSelection_Click);
+                item1.Tag = e.Menu;
+                groupmenuz.Items.Add(item1);
+            }
+        }
+        private void LayoutSelection_Click(object sender, System.EventArgs e)
+        {
+            {
+                switch (aaqa.SelectedIndex)
+                {
+                    case 2:
+                        abae.Seek(0, System.IO.SeekOrigin.Begin);
+                        aaug.RestoreLayoutFromStream(abae);
+                        abae.Seek(0, System.IO.SeekOrigin.Begin);
+
+                        abaf.Seek(0, System.IO.SeekOrigin.Begin);
+                        aauc.RestoreLayoutFromStream(abaf);
+                        abaf.Seek(0, System.IO.SeekOrigin.Begin);
+
+                        break;
+                    case 3:
+                        abag.Seek(0, System.IO.SeekOrigin.Begin);
+                        aauz.RestoreLayoutFromStream(abag);
+                        abag.Seek(0, System.IO.SeekOrigin.Begin);
+
+                        abah.Seek(0, System.IO.SeekOrigin.Begin);
+                        aauy.RestoreLayoutFromStream(abah);
+                        abah.Seek(0, System.IO.SeekOrigin.Begin);
+                        break;
+                    case 4:
+                        abai.Seek(0, System.IO.SeekOrigin.Begin);
+                        aavr.RestoreLayoutFromStream(abai);
+                        abai.Seek(0, System.IO.SeekOrigin.Begin);
+                        break;
+                    default:
+                        return;
+                }
+            }
+        }
+        private void TabControl_SelectedIndexChanged(object sender, System.EventArgs e)
+        {
+            aand = false;
+            aane = false;
+            aanf = false;
+            aang = false;
+            aamz = false;
+            this.BindingContext[aaqo].EndCurrentEdit();
+            aamz = true;
+            System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
+            switch (aaqa.SelectedIndex)
+            {
+                case 0:
+                    if (aamu || aamt)
+                    {
+                        RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+                        abdg();
+                    }
+                    else
+                    {
+                        RefreshToolbar(aamk);
+                    }
+                    break;
+                case 1:
+                    RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
+                    aber();
+                    break;
+                case 2:
+                    RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
+                    break;
+                case 3:
+                    RefreshToolbar(LorveNiaEnum.RefreshToolbarText.PrintOnly);
+                    break;
+                case 4:
+                    RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
+                    if (this.BindingContext[aaqp].Position == -1)
+                        break;
+                    int idx;
+                    idx = aatt.Find(aaqp[this.BindingContext[aaqp].Position]["parentID"].ToString());
+                    if (idx != this.BindingContext[aatt].Position)
+                    {
+                        this.BindingContext[aatt].Position = idx;
+                    }
+                    else
+                        break;
+                    abft();
+                    break;
+            }
+            System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+            UpdateRecordCount();
+        }
+        private void UpdateRecordCount()
+        {
+            switch (aaqa.SelectedIndex)
+            {
+                case 0:
+                    FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + " " + aaqo.Count.ToString(FrmMain.pszNumberF);
+                    break;
+                case 1:
+                    FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + " " + aaqo.Count.ToString(FrmMain.pszNumberF);
+                    break;
+                case 2:
+                    FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + " " + aasw.Count.ToString(FrmMain.pszNumberF);
+                    break;
+                case 3:
+                    FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + " " + aatg.Count.ToString(FrmMain.pszNumberF);
+                    break;
+                case 4:
+                    FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + " " + aatu.Count.ToString(FrmMain.pszNumberF);
+                    break;
+            }
+        }
+        private void LoadVoucher(string VouNo)
+        {
+            System.Windows.Forms.Cursor Pre_Cursor;
+            Pre_Cursor = System.Windows.Forms.Cursors.WaitCursor;
+            System.Windows.Forms.Cursor.Current = Pre_Cursor;
+            aand = false;
+            aang = false;
+            aanc = false;
+            int trIndex;
+            trIndex = this.BindingContext[aaqo].Position;
+            aasl.Checked = false;
+            if (trIndex == -1)
+            {
+                System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+                return;
+            }
+            this.BindingContext[aaqp].Position = aaqp.Find(aayp.EditValue);
+
+            abby();
+            try
+            {
+                aasg.Value = (System.DateTime)aaqo[trIndex]["memoDate"];
+                aash.Value = (System.DateTime)aaqo[trIndex]["duedate"];
+                aath.Value = (System.DateTime)aaqo[trIndex]["time"];
+            }
+            catch { }
+            try
+            {
+                aarb.Text = aaqo[trIndex]["vouref"].ToString().Trim();
+                aasq.Checked = (bool)aaqo[trIndex]["printed"];
+            }
+            catch { }
+            try
+            {
+                aaoi = (double)aaqo[trIndex]["fcRate"];
+            }
+            catch { }
+            if (aaoi == 0)
+                aaoi = 1;
+            try
+            {
+                aaqs.PurchaseDetail.Clear();
+            }
+            catch { }
+            aakq.Parameters["@vouno"].Value = VouNo;
+            if (FrmMain.ConnectionStd.State == System.Data.ConnectionState.Closed)
+                FrmMain.ConnectionStd.Open();
+            try
+            {
+                aaqs.PurchaseDetail.Load(aakq.ExecuteReader());
+            }
+            catch { }
+            FrmMain.ConnectionStd.Close();
+            if (aamn.Count > 0)
+            {
+                int iLoop;
+                double _double;
+                double _double2;
+                for (iLoop = 0; iLoop < aamn.Count; iLoop++)
+                {
+                    try
+                    {
+                        _double = (double)aamn[iLoop].Row["amount"];
+                    }
+                    catch
+                    {
+                        _double = 0;
+                    }
+                    try
+                    {
+                        _double2 = (double)aamn[iLoop].Row["fcRate"];
+                    }
+                    catch
+                    {
+                        _double2 = 0;
+                    }
+                    if (_double2 != 0 && _double != 0)
+                    {
+                        aamn[iLoop].Row["baseamount"] = System.Convert.ToDouble(System.Math.Round(System.Convert.ToDecimal(_double * _double2), FrmMain.piDecimal, FrmMain.pMRound));
+                        aamn[iLoop].EndEdit();
+                    }
+                }
+
+                abdg();
+                aamn.Table.AcceptChanges();
+                aamn.Sort = "memoID";
+                abeg(VouNo);
+                abex(VouNo);
+            }
+            else
+            {
+                ClearTotals();
+                this.BindingContext[aamn].AddNew();
+            }
+            System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+        }
+        private void ClearTotals()
+        {
+            for (int iloop = 0; iloop < 4; iloop++)
+            {
+                switch (iloop)
+                {
+                    case 0:
+                        aawd.Text = 0.ToString("#,##0.00");
+                        break;
+                    case 1:
+                        aawe.Text = 0.ToString("#,##0.00");
+                        break;
+                    case 2:
+                        aawf.Text = 0.ToString("#,##0.00");
+                        break;
+                    case 3:
+                        aawg.Text = 0.ToString("#,##0.00");
+                        break;
+                }
+            }
+            aasu.Items.Clear();
+        }
+    }
+}

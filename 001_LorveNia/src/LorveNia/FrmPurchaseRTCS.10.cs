@@ -1,0 +1,935 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Windows.Forms;
+
+namespace LorveNia
+{
+    public partial class FrmPurchaseRTCS : MDIForm
+    {
+
+        /// <summary>
+        /// Posts the ledger lines for the return: a debit for agzh and one for agzf when each is
+        /// positive, then one credit for agzb.
+        /// </summary>
+        void ahpe()
+        {
+            double dInvenSum = 0;
+            string tConvert = "";
+
+            DateTime dt = ahdi.Value;
+            dt = dt.Date;
+            // Holds at most ten distinct account ids; an eleventh makes sArray[iArray] throw
+            // IndexOutOfRangeException.
+            double[] dArray = new double[10];
+            string[] sArray = new string[10];
+            string sRemark = ahdu.Text + " @" + ahes.Text;
+            int iArray = -1;
+
+            // Sum inventory items
+            for (int k = 0; k < agxv.Count; k++)
+            {
+                bool isDup = false;
+                for (int j = 0; j < 10; j++)
+                {
+                    // Unused slots are null and never equal a trimmed id, so the scan falls
+                    // through and a new slot is taken.
+                    if (sArray[j] == agxv[k]["f_Account_id"].ToString().Trim())
+                    {
+                        isDup = true;
+                        // A value that is not a boxed double, DBNull included, throws on the cast
+                        // and adds nothing.
+                        try { dArray[j] += (double)agxv[k]["f_TotalAmount"]; }
+                        catch { }
+                        break;
+                    }
+                }
+
+                if (!isDup)// Not Dupiclate
+                {
+                    iArray++;
+                    sArray[iArray] = agxv[k]["f_Account_id"].ToString().Trim();
+                    try { dArray[iArray] = (double)agxv[k]["f_TotalAmount"]; }
+                    catch { }
+                }
+            }
+
+            double dOtherSum = 0;
+            for (int j = 0; j <= iArray; j++) dInvenSum += dArray[j];
+
+            dOtherSum = agzb - agzh - agzf;
+            double dDif = dOtherSum - dInvenSum;
+            // Pushes the gap between the posted total and the grouped amounts into the first
+            // positive bucket, so the buckets add up to dOtherSum. Example: agzb 110, agzh 10 and
+            // agzf 0 give dOtherSum 100. Buckets 60 and 39.99 then give dDif 0.01, and the first
+            // bucket becomes 60.01. With no positive bucket the gap is not applied.
+            for (int j = 0; j <= iArray; j++)
+            {
+                if (dArray[j] > 0)
+                {
+                    dArray[j] += dDif;
+                    break;
+                }
+            }
+
+            dInvenSum = dOtherSum;// For Keeping Balance
+
+            // The debit account is the currency code from agxw when one is set; otherwise it is
+            // agzr with the name agzv.
+            if (agzh > 0)
+            {
+                agwl.Parameters["@pfm_Employee_id"].Value = FrmMain.psEmployee_id;
+                agwl.Parameters["@f_Module"].Value = "PUR";
+                agwl.Parameters["@f_Date"].Value = dt;
+                try
+                {
+                    tConvert = agxw["f_Currency"].ToString().Trim();
+                }
+                catch
+                {
+                    tConvert = "";
+                }
+                if (string.IsNullOrEmpty(tConvert))
+                {
+                    agwl.Parameters["@f_AccountID"].Value = agzr;
+                    agwl.Parameters["@f_AccountName"].Value = agzv;
+                }
+                else
+                {
+                    agwl.Parameters["@f_AccountID"].Value = tConvert;
+                    agwl.Parameters["@f_AccountName"].Value = FrmMain.GetAccountName(tConvert);
+                }
+                agwl.Parameters["@f_Remark"].Value = sRemark;
+                agwl.Parameters["@f_DAmount"].Value = agzh;
+                agwl.Parameters["@f_CAmount"].Value = 0;
+                agwl.Parameters["@f_Type"].Value = agzz;
+                agwl.Parameters["f_CurrencyRate"].Value = agxw["f_CurrencyRate"];
+                agwl.Parameters["f_Doc_id"].Value = agxw["f_Doc_id"];
+                agwl.Parameters["@f_TimeStamp"].Value = FrmMain.pdTimeStamp;
+                try
+                {
+                    // Skipped once ahpp has cleared agyg after an earlier failure.
+                    if (agyg) agwl.ExecuteNonQuery();
+                }
+                catch (System.Exception what)
+                {
+                    ahpp(what.Message);
+                }
+            }
+
+            if (agzf > 0)
+            {
+                agwl.Parameters["@pfm_Employee_id"].Value = FrmMain.psEmployee_id;
+                agwl.Parameters["@f_Module"].Value = "PUR";
+                agwl.Parameters["@f_Date"].Value = dt;
+                agwl.Parameters["@f_AccountID"].Value = agzp;
+                agwl.Parameters["@f_AccountName"].Value = agzt;
+                agwl.Parameters["@f_Remark"].Value = sRemark;
+                agwl.Parameters["@f_DAmount"].Value = agzf;
+                agwl.Parameters["@f_CAmount"].Value = 0;
+                agwl.Parameters["@f_Type"].Value = agzz;
+                agwl.Parameters["f_CurrencyRate"].Value = agxw["f_CurrencyRate"];
+                agwl.Parameters["f_Doc_id"].Value = agxw["f_Doc_id"];
+                agwl.Parameters["@f_TimeStamp"].Value = FrmMain.pdTimeStamp;
+                try
+                {
+                    if (agyg) agwl.ExecuteNonQuery();
+                }
+                catch (System.Exception what)
+                {
+                    ahpp(what.Message);
+                }
+            }
+
+            // agzb = total amount
+            string tCr = "";
+            // This read has no try around it, so an exception here propagates out of ahpe before
+            // the credit line is posted.
+            tCr = agxw["f_Currency"].ToString();
+            agwl.Parameters["@pfm_Employee_id"].Value = FrmMain.psEmployee_id;
+            agwl.Parameters["@f_Module"].Value = "PUR";
+            agwl.Parameters["@f_Date"].Value = dt;
+            if (string.IsNullOrEmpty(tCr))
+            {
+                agwl.Parameters["@f_AccountID"].Value = agzq;
+                agwl.Parameters["@f_AccountName"].Value = agzu;
+            }
+            else
+            {
+                agwl.Parameters["@f_AccountID"].Value = tCr;
+                agwl.Parameters["@f_AccountName"].Value = FrmMain.GetAccountName(tCr);
+            }
+            agwl.Parameters["@f_Remark"].Value = sRemark;
+            agwl.Parameters["@f_DAmount"].Value = 0;
+            agwl.Parameters["@f_CAmount"].Value = agzb;
+            agwl.Parameters["@f_Type"].Value = agzz;
+            agwl.Parameters["f_CurrencyRate"].Value = agxw["f_CurrencyRate"];
+            agwl.Parameters["f_Doc_id"].Value = agxw["f_Doc_id"];
+            agwl.Parameters["@f_TimeStamp"].Value = FrmMain.pdTimeStamp;
+
+            try
+            {
+                if (agyg) agwl.ExecuteNonQuery();
+            }
+            catch (System.Exception what)
+            {
+                ahpp(what.Message);
+            }
+        }
+
+        /// <summary>
+        /// Subtracts e from account g's period, opening and closing balances in tcoa, inside
+        /// FrmMain.pTransaction.
+        /// </summary>
+        void ahpf(double e, string g)
+        {
+            double s = 0;
+            double dBegin = 0, dEnd = 0;
+            int cashID = 0;
+            string sPeriod;
+            bool noData = true;
+
+            // The period column is "M" followed by agza as formatted by ToString; the select and
+            // the update use the same name.
+            sPeriod = "M" + agza.ToString();
+            // Doubling single quotes keeps the account id inside the SQL literal.
+            agwk.CommandText = "select " + sPeriod + ", M00B, M00E, cashid from tcoa where f_Account_id = '"
+                    + (g == null ? g : g.Replace("'", "''")) + "'";
+            agwk.Transaction = FrmMain.pTransaction;
+            agxo = agwk.ExecuteReader();
+            if (agxo.Read())
+            {
+                // A value that is null or won't parse stays 0, so the update then stores minus e
+                // for it.
+                try { dBegin = double.Parse(agxo["M00B"].ToString()); }
+                catch { }
+                try { dEnd = double.Parse(agxo["M00E"].ToString()); }
+                catch { }
+                try { s = double.Parse(agxo[sPeriod].ToString()); }
+                catch { }
+                try { cashID = int.Parse(agxo["cashid"].ToString()); }
+                catch { }
+                noData = false;
+            }
+            // The reader is closed before the update runs on the same transaction.
+            agxo.Close();
+
+            // With no matching account row nothing is changed and no message is shown.
+            if (!noData)
+            {
+                agwm.Transaction = FrmMain.pTransaction;
+                // The row is located by the cashid read above, not by account id.
+                agwm.CommandText = "Update tcoa set " + sPeriod + " = ?, M00E = ?, M00B = ? "
+                                + " where cashid = ?;";
+                agwm.Parameters["@pfm_Employee_id"].Value = FrmMain.psEmployee_id;
+                // All three balances drop by e. Example: period 500, opening 800 and closing 900
+                // with e 120 become 380, 680 and 780.
+                agwm.Parameters["M"].Value = s - e;
+                agwm.Parameters["M00E"].Value = dEnd - e;
+                agwm.Parameters["M00B"].Value = dBegin - e;
+                agwm.Parameters["@f_TimeStamp"].Value = FrmMain.pdTimeStamp;
+                agwm.Parameters["cashid"].Value = cashID;
+                try
+                {
+                    if (agyg) agwm.ExecuteNonQuery();
+                }
+                catch (System.Exception what)
+                {
+                    ahpp(what.Message);
+                }
+            }
+        }
+
+        void ahpg(string e)
+        {
+            // Parsing the short date string drops the time of day, so the rate is looked up for
+            // the date alone.
+            double dCurrency = FrmMain.GetSellingRate(e, System.DateTime.Parse(FrmMain.pdDate.ToShortDateString()));
+            agzj = dCurrency;
+            // A missing rate becomes 1 so amounts multiplied by agzj are not zeroed. The warning
+            // appears only when a currency code was given.
+            if (agzj == 0)
+            {
+                agzj = 1;
+                if (!string.IsNullOrEmpty(e))
+                {
+                    agxx.SendMessageBox(LorveNiaEnum.ErrorMessage.No_Exchange_Rate);
+                }
+            }
+            this.ahdr.Text = agzj.ToString();
+            this.ahdr.Refresh();
+        }
+
+        void ahph(object e, EventArgs g)
+        {
+            bool isUpdated = !agya && !agxz;
+            if (isUpdated & agyj)
+            {
+                ahlt();
+
+                agyi = true;
+            }
+
+            if (agyl)
+            {
+                string tPtr;
+                tPtr = ahdq.SelectedValue.ToString();
+                // Position -1 means the binding has no current row, so nothing is written.
+                if (!string.IsNullOrEmpty(tPtr) && this.BindingContext[ahbq].Position != -1)
+                {
+                    this.ahbq[this.BindingContext[this.ahbq].Position]["f_Type"] = tPtr;
+                    this.ahpg(tPtr);
+                }
+            }
+        }
+
+        void ahpi(object e, EventArgs g)
+        {
+            agyj = true;
+        }
+
+        void ahpj(object e, System.Windows.Forms.MouseEventArgs g)
+        {
+            agyk = true;
+        }
+
+        void ahpk(object e, System.Windows.Forms.KeyEventArgs g)
+        {
+            agyk = true;
+        }
+
+        /// <summary>
+        /// Rewrites six amount boxes in the pSales format; text that doesn't parse becomes 0.
+        /// </summary>
+        void ahpl()
+        {
+            double dValue = 0;
+
+            try
+            {
+                dValue = double.Parse(this.ahby.Text);
+            }
+            catch
+            {
+                dValue = 0;
+            }
+            this.ahby.Text = dValue.ToString(FrmMain.pSales);
+
+            try
+            {
+                dValue = double.Parse(this.ahcb.Text);
+            }
+            catch
+            {
+                dValue = 0;
+            }
+            this.ahcb.Text = dValue.ToString(FrmMain.pSales);
+
+            try
+            {
+                dValue = double.Parse(this.ahcd.Text);
+            }
+            catch
+            {
+                dValue = 0;
+            }
+            this.ahcd.Text = dValue.ToString(FrmMain.pSales);
+
+            try
+            {
+                dValue = double.Parse(this.ahce.Text);
+            }
+            catch
+            {
+                dValue = 0;
+            }
+            this.ahce.Text = dValue.ToString(FrmMain.pSales);
+
+            try
+            {
+                dValue = double.Parse(this.ahco.Text);
+            }
+            catch
+            {
+                dValue = 0;
+            }
+            this.ahco.Text = dValue.ToString(FrmMain.pSales);
+
+            try
+            {
+                dValue = double.Parse(this.ahcp.Text);
+            }
+            catch
+            {
+                dValue = 0;
+            }
+            this.ahcp.Text = dValue.ToString(FrmMain.pSales);
+        }
+
+        bool ahpm()
+        {
+            bool isValid = true;
+            string s = "";
+
+            // Clear Inventory RowFilter
+            ahbp.RowFilter = "";
+            // Walks backwards because rows without an account id are removed inside the loop; a
+            // forward walk would skip the row after each removal. The filter is cleared first so
+            // Find searches every row.
+            for (int i = this.agxv.Count - 1; i >= 0; i--)
+            {
+                try
+                {
+                    s = agxv[i].Row["f_Account_id"].ToString().Trim();
+                }
+                catch
+                {
+                }
+
+                // Check Inventory Exists
+                if (!string.IsNullOrEmpty(s))
+                {
+                    // Find returns -1 when no row has this key.
+                    int r = this.ahbp.Find(s);
+                    if (r == -1)
+                    {
+                        System.Windows.Forms.MessageBox.Show(FrmMain.GetWord("AccountNotFound") + " : " + s + "'",
+						FrmMain.psTitle,
+						System.Windows.Forms.MessageBoxButtons.OK,
+						System.Windows.Forms.MessageBoxIcon.Exclamation,
+						System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                        isValid = false;
+                    }
+
+                    // GS and NS rows must carry a non-zero discount; a missing or non-double value
+                    // counts as zero.
+                    if (agxv[i].Row["f_Module"].ToString().Trim() == "GS"
+                        || agxv[i].Row["f_Module"].ToString().Trim() == "NS")
+                    {
+                        double dAmount;
+                        try
+                        {
+                            dAmount = (double)agxv[i].Row["f_Discount"];
+                        }
+                        catch
+                        {
+                            dAmount = 0;
+                        }
+                        if (dAmount == 0)
+                        {
+                            System.Windows.Forms.MessageBox.Show(FrmMain.GetWord("DiscountNotZero") + " : " + s + "'",
+                        FrmMain.psTitle,
+                        System.Windows.Forms.MessageBoxButtons.OK,
+                        System.Windows.Forms.MessageBoxIcon.Exclamation,
+                        System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                            isValid = false;
+                        }
+                    }
+                }
+                else
+                {
+                    // Mean No.:0 and Description Rows
+                    this.BindingContext[this.agxv].RemoveAt(i);
+                }
+            }
+            return isValid;
+        }
+
+        void ahpn(object e, System.EventArgs g)
+        {
+            if (this.ahdu.Visible)
+            {
+                this.ahdu.Visible = false;
+                this.ahdw.Visible = true;
+            }
+            else
+            {
+                this.ahdu.Visible = true;
+                this.ahdw.Visible = false;
+            }
+        }
+
+        void ahpo(object e, PaintEventArgs g)
+        {
+            this.agxx.PaintTab(e, g);
+        }
+
+        void ahpp(string e)
+        {
+            // Clearing agyg makes every later "if (agyg)" in this save skip its ExecuteNonQuery.
+            // After the first failure nothing more is written, and the rollback below stands.
+            this.agyg = false;
+
+            try
+            {
+                // The rollback is tried regardless, and its own failure is swallowed so the
+                // message below still shows.
+                FrmMain.pTransaction.Rollback();
+            }
+            catch
+            {
+            }
+
+            System.Windows.Forms.MessageBox.Show(e, FrmMain.psTitle,
+            System.Windows.Forms.MessageBoxButtons.OK,
+            System.Windows.Forms.MessageBoxIcon.Exclamation,
+            System.Windows.Forms.MessageBoxDefaultButton.Button1);
+        }
+
+        void ahpq(string e)
+        {
+            // The grid is detached while the table is cleared and reloaded, and reattached to aheh
+            // at the end.
+            ahjx.DataSource = null;
+
+            // Clear Before Load
+            try
+            {
+                if (aheh.Count > 0)
+                {
+                    this.ahbu.InventoryCS.Clear();
+                }
+            }
+            catch
+            {
+            }
+            agxa.Parameters["f_Doc_ref"].Value = e;
+            if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
+            {
+                FrmMain.ConnectionStd.Open();
+            }
+
+            try
+            {
+                // A failed load is swallowed and leaves the table empty.
+                this.ahbu.InventoryCS.Load(agxa.ExecuteReader());
+            }
+            catch
+            {
+            }
+
+            // The connection is closed even if it was already open when this ran.
+            FrmMain.ConnectionStd.Close();
+            ahjx.DataSource = aheh;
+            // Loaded rows are marked Unchanged. ahpx relies on this to rewrite them through agwz
+            // instead of inserting them again.
+            ahbu.InventoryCS.AcceptChanges();
+        }
+
+        void ahpr()
+        {
+            agyy = 3;
+            ahmk(LorveNiaEnum.RefreshToolbarText.LE);
+            aheg.BringToFront();
+
+            // Every new serial row takes this item's account id, its price and the document
+            // reference as defaults.
+            agzn = agxv[this.BindingContext[this.agxv].Position]["f_Account_id"].ToString().Trim();
+
+            aheh.Table.Columns["f_Supplier_id"].DefaultValue = "';CAS';";
+            aheh.Table.Columns["f_DefaultCost"].DefaultValue = 0;
+            aheh.Table.Columns["f_Account_id"].DefaultValue = agzn;
+            aheh.Table.Columns["f_Price"].DefaultValue =
+                this.agxv[this.BindingContext[this.agxv].Position]["f_Price"].ToString().Trim();
+            aheh.Table.Columns["f_Doc_ref"].DefaultValue = this.ahbh.Text;
+
+            // Quotes are doubled so the id stays inside the RowFilter literal.
+            aheh.RowFilter = "f_ItemNumber = '" + agzn.Replace("'", "''") + "'";
+
+            // An item with no serial rows gets one empty row to edit.
+            if (aheh.Count == 0)
+            {
+                this.BindingContext[this.aheh].AddNew();
+                this.BindingContext[this.aheh].EndCurrentEdit();
+            }
+        }
+
+        void ahps(object e, System.EventArgs g)
+        {
+            // Pending grid edits are committed first so the sums below include them.
+            this.ahjy.CloseEditor();
+            bool isU = this.ahjy.UpdateCurrentRow();
+            bool isCan = this.ahpt();
+            if (isCan)
+            {
+                double dSum = 0;
+                double dI = 0;
+                double dUM = 0;
+                for (int i = 0; i < aheh.Count; i++)
+                {
+                    try
+                    {
+                        dI = (double)aheh[i]["f_DefaultCost"];
+                    }
+                    catch
+                    {
+                        dI = 0;
+                    }
+                    dSum += dI;
+                }
+                // A zero total leaves the item row unchanged. Otherwise f_DefaultCost becomes the
+                // serial sum, and f_LocalAmount becomes that sum times f_ExchangeRate rounded to
+                // piDecimal places. Example: 3 × 1.5 = 4.5. A non-double rate leaves dUM at 0, so
+                // the local amount is 0.
+                if (dSum != 0)
+                {
+                    int ptr = this.BindingContext[agxv].Position;
+                    try
+                    {
+                        dUM = (double)agxv[ptr]["f_ExchangeRate"];
+                    }
+                    catch
+                    {
+                    }
+                    agxv[ptr]["f_DefaultCost"] = dSum;
+                    agxv[ptr]["f_LocalAmount"] =
+                       System.Math.Round(dSum * dUM, FrmMain.piDecimal, FrmMain.pMRound);
+
+                    agxv[ptr].EndEdit();
+                    this.ahob();
+                }
+                this.ahox();
+            }
+        }
+
+        bool ahpt()
+        {
+            bool isValid = true;
+            string s = "";
+            string r = "";
+
+            // Delete ZERO Record
+            double dSum = 0;
+            for (int i = 0; i < aheh.Count; i++)
+            {
+                try
+                {
+                    dSum = (double)aheh[i]["f_DefaultCost"];
+                }
+                catch
+                {
+                    dSum = 0;
+                }
+                if (dSum == 0)
+                {
+                    // Setting i to -1 restarts the scan at 0 after each removal, since the view's
+                    // indices shift.
+                    this.BindingContext[this.aheh].RemoveAt(i);
+                    i = -1;
+                }
+            }
+            if (aheh.Count > 0)
+            {
+                // Each row is compared only with the row before it in this sorted order.
+                aheh.Sort = "f_ItemNumber, f_Doc_ref";
+                for (int i = 0; i < aheh.Count; i++)
+                {
+                    if (s == aheh[i]["f_Supplier_id"].ToString().Trim()
+                        & r == aheh[i]["f_Serial"].ToString().Trim())
+                    {
+
+                        System.Windows.Forms.MessageBox.Show(FrmMain.GetWord("NotAllowedMultipleItem") + "!" + "\n" + "\n"
+                                    + "f_ItemNumber" + "=-" + s + "f_Doc_ref" + "=-" + r,
+                                    FrmMain.psTitle,
+                                    System.Windows.Forms.MessageBoxButtons.OK,
+                                    System.Windows.Forms.MessageBoxIcon.Error,
+                                    System.Windows.Forms.MessageBoxDefaultButton.Button1);
+
+                        isValid = false;
+
+                    }
+                    else
+                    {
+                        s = aheh[i]["f_Supplier_id"].ToString().Trim();
+                        r = aheh[i]["f_Serial"].ToString().Trim();
+                    }
+                }
+
+                // Sort is cleared so the grid returns to its usual order.
+                aheh.Sort = "";
+            }
+
+            return isValid;
+        }
+
+        /// <summary>
+        /// Every PO or NS row needs an order number; all offending rows are reported, not just the
+        /// first.
+        /// </summary>
+        bool ahpu()
+        {
+            bool isValid = true;
+
+            for (int i = 0; i < agxv.Count; i++)
+            {
+                string sM = agxv[i]["f_Module"].ToString();
+                bool isPO = sM == "PO";
+                bool isNS = sM == "NS";
+                if (isPO || isNS)
+                {
+                    // DBNull converts to an empty string, so a missing order number fails this
+                    // check.
+                    if (string.IsNullOrEmpty(agxv[i]["f_ORDERNO"].ToString()))
+                    {
+                        isValid = false;
+
+                        System.Windows.Forms.MessageBox.Show(FrmMain.GetWord("OrderNoNotNull")
+                            + "\n" + "\n" + "ItemNumber" + "= " + agxv[i]["f_Account_id"].ToString() + " !",
+                            FrmMain.psTitle,
+                            System.Windows.Forms.MessageBoxButtons.OK,
+                            System.Windows.Forms.MessageBoxIcon.Exclamation,
+                            System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                    }
+                }
+            }
+
+            return isValid;
+        }
+
+        /// <summary>
+        /// Checks returned amounts against the order; ConnectionStd is opened if closed and is
+        /// always closed at the end.
+        /// </summary>
+        bool ahpv()
+        {
+            bool isUpdated = true;
+
+            double dQty = 0;
+            if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
+            {
+                FrmMain.ConnectionStd.Open();
+            }
+            for (int i = 0; i < agxv.Count; i++)
+            {
+                string sM = agxv[i]["f_Module"].ToString();
+                bool isPOorNS = sM == "PO" || sM == "NS";
+                if (isPOorNS)
+                {
+                    agwp.Parameters["f_Account_id"].Value = agxv[i]["f_Account_id"];
+                    agwp.Parameters["f_ORDERNO"].Value = agxv[i]["f_ORDERNO"];
+                    try
+                    {
+                        // A failed or null scalar is swallowed and leaves dQty as it was.
+                        double.TryParse(agwp.ExecuteScalar().ToString(), out dQty);
+                    }
+                    catch
+                    {
+                    }
+                    // The returned f_DefaultCost may not exceed the ordered figure. Example: 5 on
+                    // order and 6 returned is rejected.
+                    if ((double)agxv[i]["f_DefaultCost"] > dQty)
+                    {
+                        isUpdated = false;
+                        System.Windows.Forms.MessageBox.Show(FrmMain.GetWord("QtyMoreThanOrder")
+                            + "\n" + "\n" + "ItemNumber" + "= " + agxv[i]["f_Account_id"].ToString() + " !",
+                            FrmMain.psTitle,
+                            System.Windows.Forms.MessageBoxButtons.OK,
+                            System.Windows.Forms.MessageBoxIcon.Exclamation,
+                            System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                    }
+                }
+            }
+            FrmMain.ConnectionStd.Close();
+
+            return isUpdated;
+        }
+
+        bool ahpw()
+        {
+            bool isValid = true;
+
+            double d, d1, d2;
+            for (int i = 0; i < agxv.Count; i++)
+            {
+                bool isJP = agxv[i]["f_Module"].ToString() == "JP";
+                if (isJP)
+                {
+                    try
+                    {
+                        d = (double)agxv[i]["f_DefaultCost"];
+                    }
+                    catch
+                    {
+                        d = 0;
+                    }
+                    d1 = 0;
+                    // A zero or non-double f_DefaultCost skips the serial check for that row.
+                    if (d > 0)
+                    {
+                        string sItem = agxv[i]["f_Account_id"].ToString();
+                        aheh.RowFilter = "f_ItemNumber = '" + sItem.Replace("'", "''") + "'";
+                        for (int j = 0; j < aheh.Count; j++)
+                        {
+                            try
+                            {
+                                d2 = (double)aheh[j]["f_DefaultCost"];
+                            }
+                            catch
+                            {
+                                d2 = 0;
+                            }
+                            d1 = d1 + d2;
+                        }
+
+                        // Exact double comparison: for a JP row the serial rows' f_DefaultCost
+                        // must total the item's, for example 3 against 1 + 1 + 1.
+                        if (d != d1)
+                        {
+                            isValid = false;
+
+                            System.Windows.Forms.MessageBox.Show(FrmMain.GetWord("SerialNobalanceWithQty")
+                                + "\n" + "\n" + "ItemNumber" + "= " + sItem + " !",
+                                FrmMain.psTitle,
+                                System.Windows.Forms.MessageBoxButtons.OK,
+                                System.Windows.Forms.MessageBoxIcon.Exclamation,
+                                System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                        }
+                    }
+                }
+            }
+
+            // DataView.Find needs Sort set on the searched column; it is cleared again before
+            // returning.
+            ahbu.Tables["InventoryCS"].DefaultView.Sort = "f_Account_id";
+            for (int i = 0; i < aheh.Count; i++)
+            {
+                int item = ahbu.Tables["InventoryCS"].DefaultView.Find(aheh[i]["f_Account_id"]);
+                if (item == -1)
+                {
+                    // Deletes serial rows whose f_Account_id has no match in InventoryCS. i = -1
+                    // restarts the scan because indices shift.
+                    aheh.Delete(i);
+                    i = -1;
+                }
+            }
+
+            ahbu.Tables["InventoryCS"].DefaultView.Sort = "";
+            return isValid;
+        }
+
+        void ahpx()
+        {
+
+            bool isDeleted = ahdn.Checked;
+            int cRow;
+
+            // Clears the item filter left by ahpr or ahpw, so every item's serial rows are saved
+            // and not just the last filtered one.
+            aheh.RowFilter = "";
+            // Rows are written by state. Deleted rows are removed by cashid, added rows go through
+            // agwy, and modified and unchanged rows are both rewritten through agwz.
+            aheh.RowStateFilter = DataViewRowState.Deleted;
+            cRow = this.BindingContext[this.aheh].Count;
+            // The transaction is attached only when there are rows to run.
+            if (cRow > 0)
+            {
+                agwx.Transaction = FrmMain.pTransaction;
+            }
+
+            for (int i = 0; i < cRow; i++)
+            {
+                // A view filtered to deleted rows reads the original row version, so cashid can
+                // still be read here.
+                agwx.Parameters["cashid"].Value = aheh[i]["cashid"];
+                try
+                {
+                    if (agyg) agwx.ExecuteNonQuery();
+                }
+                catch (System.Exception what)
+                {
+                    ahpp(what.Message);
+                }
+            }
+
+            aheh.RowStateFilter = DataViewRowState.Added;
+            cRow = this.BindingContext[this.aheh].Count;
+            if (cRow > 0)
+            {
+                agwy.Transaction = FrmMain.pTransaction;
+            }
+
+            for (int i = 0; i < cRow; i++)
+            {
+                agwy.Parameters["@pfm_Employee_id"].Value = FrmMain.psEmployee_id;
+                agwy.Parameters["f_Account_id"].Value = aheh[i]["f_Account_id"];
+                agwy.Parameters["f_Supplier_id"].Value = aheh[i]["f_Supplier_id"];
+                agwy.Parameters["f_Serial"].Value = aheh[i]["f_Serial"];
+                agwy.Parameters["f_Price"].Value = aheh[i]["f_Price"];
+                agwy.Parameters["f_Doc_ref"].Value = aheh[i]["f_Doc_ref"];
+                agwy.Parameters["@f_TransactionDate"].Value = isDeleted;
+                agwy.Parameters["f_DefaultCost"].Value = aheh[i]["f_DefaultCost"];
+                agwy.Parameters["@f_TimeStamp"].Value = FrmMain.pdTimeStamp;
+                try
+                {
+                    if (agyg) agwy.ExecuteNonQuery();
+                }
+                catch (System.Exception what)
+                {
+                    ahpp(what.Message);
+                }
+            }
+
+            aheh.RowStateFilter = DataViewRowState.ModifiedCurrent;
+            cRow = this.BindingContext[this.aheh].Count;
+            if (cRow > 0)
+            {
+                agwz.Transaction = FrmMain.pTransaction;
+            }
+
+            for (int i = 0; i < cRow; i++)
+            {
+                agwz.Parameters["@pfm_Employee_id"].Value = FrmMain.psEmployee_id;
+                agwz.Parameters["f_Account_id"].Value = aheh[i]["f_Account_id"];
+                agwz.Parameters["f_Supplier_id"].Value = aheh[i]["f_Supplier_id"];
+                agwz.Parameters["f_Serial"].Value = aheh[i]["f_Serial"];
+                agwz.Parameters["f_Price"].Value = aheh[i]["f_Price"];
+                agwz.Parameters["f_Doc_ref"].Value = aheh[i]["f_Doc_ref"];
+                agwz.Parameters["@f_TransactionDate"].Value = isDeleted;
+                agwz.Parameters["f_DefaultCost"].Value = aheh[i]["f_DefaultCost"];
+                agwz.Parameters["@f_TimeStamp"].Value = FrmMain.pdTimeStamp;
+                agwz.Parameters["cashid"].Value = aheh[i]["cashid"];
+                try
+                {
+                    if (agyg) agwz.ExecuteNonQuery();
+                }
+                catch (System.Exception what)
+                {
+                    ahpp(what.Message);
+                }
+            }
+
+            aheh.RowStateFilter = DataViewRowState.Unchanged;
+            cRow = this.BindingContext[this.aheh].Count;
+            if (cRow > 0)
+            {
+                agwz.Transaction = FrmMain.pTransaction;
+            }
+
+            for (int i = 0; i < cRow; i++)
+            {
+                agwz.Parameters["@pfm_Employee_id"].Value = FrmMain.psEmployee_id;
+                agwz.Parameters["f_Account_id"].Value = aheh[i]["f_Account_id"];
+                agwz.Parameters["f_Supplier_id"].Value = aheh[i]["f_Supplier_id"];
+                agwz.Parameters["f_Serial"].Value = aheh[i]["f_Serial"];
+                agwz.Parameters["f_Price"].Value = aheh[i]["f_Price"];
+                agwz.Parameters["f_Doc_ref"].Value = aheh[i]["f_Doc_ref"];
+                agwz.Parameters["@f_TransactionDate"].Value = isDeleted;
+                agwz.Parameters["f_DefaultCost"].Value = aheh[i]["f_DefaultCost"];
+                agwz.Parameters["@f_TimeStamp"].Value = FrmMain.pdTimeStamp;
+                agwz.Parameters["cashid"].Value = aheh[i]["cashid"];
+                try
+                {
+                    if (agyg) agwz.ExecuteNonQuery();
+                }
+                catch (System.Exception what)
+                {
+                    ahpp(what.Message);
+                }
+            }
+            // Restores the normal view; any other state filter would hide rows from the grid.
+            aheh.RowStateFilter = DataViewRowState.CurrentRows;
+        }
+
+    }
+
+}

@@ -1,0 +1,747 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using System.Data.Odbc;
+using DevExpress.XtraReports.UI;
+
+namespace LorveNia 
+{
+    public partial class FrmPurchaseRTCS : MDIForm
+    {
+        void PostInventory()
+        {
+            // The filter is cleared so every line is posted, not just the rows a grid filter left
+            // visible.
+            aheh.RowFilter = "";
+            // Both commands join the shared transaction only when there are lines to post.
+            if (aheh.Count > 0)
+            {
+                agxc.Transaction = FrmMain.pTransaction;
+                agxb.Transaction = FrmMain.pTransaction;
+            }
+            for (int iv = 0; iv < aheh.Count; iv++)
+            {
+                double dQtyBalance = 0;
+                double dQty;
+                int iSeqD = 0;
+                bool bClearWH1 = true;
+                try
+                {
+                    // A line whose Quantity is not a boxed double, such as DBNull, is skipped
+                    // without a log entry.
+                    dQty = (double)aheh[iv]["Quantity"];
+                }
+                catch
+                {
+                    continue;
+                }
+                agxc.Parameters["stock_code"].Value = aheh[iv]["stock_code"];
+                agxc.Parameters["location_code"].Value = aheh[iv]["location_code"];
+                agxc.Parameters["lot_number"].Value = aheh[iv]["lot_number"];
+                agxc.Parameters["Aver_Cost"].Value = aheh[iv]["Aver_Cost"];
+                // The reader is closed before agxb runs, so only one command is active on the
+                // connection at a time.
+                this.agxo = agxc.ExecuteReader();
+                if (agxo.HasRows && agxo.Read())
+                {
+                    try
+                    {
+                        dQtyBalance = double.Parse(agxo["Balance"].ToString());
+                    }
+                    catch
+                    {
+                        dQtyBalance = 0;
+                    }
+                    try
+                    {
+                        // If seq fails to parse, the message is shown and iSeqD stays 0, but the
+                        // line is still posted.
+                        iSeqD = int.Parse(agxo["seq"].ToString());
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                    }
+                    bClearWH1 = false;
+                }
+                agxo.Close();
+                // The line is logged and skipped when no balance row was found, the balance is
+                // zero, or the balance cannot cover the quantity. For example, a balance of 5
+                // against a quantity of 8 gives 5 - 8 < 0.
+                if (dQtyBalance == 0 | dQtyBalance - dQty < 0 | bClearWH1)
+                {
+                    string sShortQty = "stock_code:" + aheh[iv]["stock_code"].ToString() + " location_code:" + aheh[iv]["location_code"].ToString() + " lot_number:" + aheh[iv]["lot_number"].ToString() + " Aver_Cost:" + aheh[iv]["Aver_Cost"].ToString();
+                    WriteErrLog(sShortQty);
+                    continue;
+                }
+                agxb.Parameters["@quantity"].Value = dQtyBalance;
+                agxb.Parameters["@balance"].Value = dQty;
+                agxb.Parameters["seq"].Value = iSeqD;
+                try
+                {
+                    // The update runs only while agyg is set, which SaveData_Processing does
+                    // before opening the transaction.
+                    if (agyg)
+                    {
+                        agxb.ExecuteNonQuery();
+                    }
+                }
+                catch (System.Exception ex)
+                {
+                    // A failed update is logged and the loop goes on, so the other lines still
+                    // post in the same transaction.
+                    WriteErrLog(ex.Message);
+                }
+            }
+        }
+
+        void tbSaveAS_Click(object sender, System.EventArgs e)
+        {
+            tbSaveAS_Processing();
+        }
+
+        void tbSaveAS_Processing()
+        {
+            System.Collections.ArrayList qq = new System.Collections.ArrayList();
+            if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
+            {
+                OdbcConnection cn = FrmMain.ConnectionStd;
+                cn.Open();
+            }
+            // Each row's first column is trimmed and listed. Rows that throw while being read are
+            // dropped.
+            agxo = agxd.ExecuteReader();
+            while (agxo.Read())
+            {
+                try
+                {
+                    qq.Add(agxo[0].ToString().Trim());
+                }
+                catch
+                {
+                }
+            }
+            agxo.Close();
+            // The connection is closed before the modal dialog so it is not held open while the
+            // user chooses.
+            FrmMain.ConnectionStd.Close();
+            using (FrmLastNumber fReplace = new FrmLastNumber())
+            {
+                fReplace.Text = this.ahkz.Text;
+                fReplace.qqq.DataSource = qq;
+                fReplace.ShowDialog(this);
+                // The chosen number is applied only when agya is set. An empty choice leaves ahbh
+                // unchanged.
+                if (agya)
+                {
+                    if (!string.IsNullOrEmpty(fReplace.szNumber))
+                    {
+                        ahbh.ResetText();
+                        ahbh.SelectedText = agxx.AddNumber(fReplace.szNumber);
+                    }
+                }
+            }
+        }
+
+        void tbSearch_Click(object sender, System.EventArgs e)
+        {
+            tbSearch_Processing();
+        }
+
+        void tbSearch_Processing()
+        {
+            System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
+            System.Collections.ArrayList qq = new System.Collections.ArrayList();
+            // Missing numbers are collected for the "P-RT-RC" document type. The wait cursor
+            // covers only this search, not the dialog.
+            agxx.GetMissingNumberPO(qq, "P-RT-RC");
+            System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+            using (FrmLastNumber fReplace = new FrmLastNumber())
+            {
+                fReplace.Text = this.ahky.Text;
+                fReplace.qqq.DataSource = qq;
+                fReplace.ShowDialog(this);
+                if (agya)
+                {
+                    if (!string.IsNullOrEmpty(fReplace.szNumber))
+                    {
+                        ahbh.ResetText();
+                        ahbh.SelectedText = fReplace.szNumber;
+                    }
+                }
+            }
+        }
+
+        void FrmPurchaseRTCS_VisibleChanged(object sender, System.EventArgs e)
+        {
+            // The layout is not reset while ahlj is set, unless agyr allows it.
+            if (ahlj && !agyr)
+            {
+                return;
+            }
+            this.ahbc.Visible = false;
+            agxx.ControlsSizeGet(this, agyt, agys);
+            // Select(0, 0) clears the highlighted text these combos keep after focus changes.
+            this.ahbh.Select(0, 0);
+            this.ahdm.Select(0, 0);
+            this.ahea.Select(0, 0);
+            this.comboBox12.Select(0, 0);
+            this.ahev.Select(0, 0);
+        }
+
+        void tbReport_MouseHover(object sender, EventArgs e)
+        {
+            ahbc.Visible = true;
+        }
+
+        void tbReport_Click(object sender, System.EventArgs e)
+        {
+            // The visibility handler is reused to reset layout and selection before the report tab
+            // is shown.
+            FrmPurchaseRTCS_VisibleChanged(sender, e);
+            ahbc.Visible = true;
+            ahbh.Select();
+        }
+
+        protected override void WndProc(ref Message m)
+        {
+            // 0x112 is WM_SYSCOMMAND, 0xF120 is SC_RESTORE and 0xF030 is SC_MAXIMIZE. Restore
+            // clears the shared flag, maximize sets it, and other system commands leave it
+            // unchanged.
+            if (m.Msg == 0x112)
+            {
+                bool ac = (int)m.WParam == 0xF120 | (int)m.WParam == 0xF030;
+                if (ac)
+                {
+                    FrmMain.pbIsMaximized = false;
+                    if ((int)m.WParam == 0xF030)
+                    {
+                        FrmMain.pbIsMaximized = true;
+                    }
+                }
+            }
+            // Always passed on, so the window still restores, maximizes or handles any other
+            // message.
+            base.WndProc(ref m);
+        }
+
+        void FrmPurchaseRTCS_MouseEnter(object sender, System.EventArgs e)
+        {
+            if (FrmMain.pbIsMaximized && ahlj)
+            {
+                return;
+            }
+            ahlj = false;
+            // WindowState is read here on the UI thread, before the worker starts.
+            bool bMaximized = this.WindowState == FormWindowState.Maximized;
+            // Each mouse entry starts a new thread unless the main form is maximized and ahlj is
+            // already set.
+            System.Threading.ThreadStart starter = () => ShowReportDelayed(bMaximized);
+            System.Threading.Thread thou = new System.Threading.Thread(starter);
+            thou.Start();
+        }
+
+        private void ShowReportDelayed(bool bMaximized)
+        {
+            // The 200 ms delay comes before the report tab is shown. ahlj is written from this
+            // worker thread.
+            System.Threading.Thread.Sleep(200);
+            ahlj = bMaximized;
+            try
+            {
+                // Controls may only be changed on their own thread, so the call is marshalled with
+                // Invoke. Failures are swallowed, for example when the handle no longer exists.
+                ahbc.Invoke(new System.Windows.Forms.MethodInvoker(ShowReportTab));
+            }
+            catch
+            {
+            }
+        }
+
+        private void ShowReportTab()
+        {
+            ahbc.Visible = true;
+        }
+
+        void ExchangeRate_Enter(object sender, System.EventArgs e)
+        {
+            agyp = true;
+            // This is the rate at the time of focus. Non-numeric text throws here.
+            agze = double.Parse(ahcd.Text);
+        }
+
+        void ExchangeRate_Leave(object sender, System.EventArgs e)
+        {
+            if (agyp)
+            {
+                double dRate = double.Parse(ahcd.Text);
+                // Only a change that survives rounding to piDecimalC rewrites the lines. With
+                // piDecimalC = 4, 1.23451 and 1.23454 both round to 1.2345, so nothing changes.
+                if (System.Math.Round(agze, FrmMain.piDecimalC) != System.Math.Round(dRate, FrmMain.piDecimalC))
+                {
+                    for (int i = 0; i < agxv.Count; i++)
+                    {
+                        agxv[i]["Field01"] = dRate;
+                        agxv[i].EndEdit();
+                    }
+                    SumValue();
+                }
+            }
+            // Cleared so a Leave without a matching Enter does nothing.
+            agyp = false;
+        }
+
+        void SelectLotNumber()
+        {
+            int iPos = BindingContext[agxv].Position;
+            string sReference = "";
+            DateTime dExpiryDate = System.DateTime.Today;
+            using (FrmLotNumber fDialog = new FrmLotNumber())
+            {
+                // seq must hold a boxed int, or the cast throws.
+                fDialog.LoadData(agxv[iPos]["stock_code"].ToString(), (int)agxv[iPos]["seq"]);
+                fDialog.ShowDialog(this);
+                sReference = fDialog.szReference;
+                dExpiryDate = fDialog.dtExpiryDate;
+                // Lot and expiry are written only when the dialog reports a selection.
+                if (fDialog.bSelect)
+                {
+                    agxv[iPos]["lot_unit_put"] = sReference;
+                    agxv[iPos]["expiry_date"] = dExpiryDate;
+                    agxv[iPos].EndEdit();
+                    if (!agya && !agxz)
+                    {
+                        RunNumber();
+                    }
+                }
+            }
+        }
+
+        private void GetDataByDate()
+        {
+            // The round trip through the short date string drops the time of day.
+            System.DateTime dDateBgn = System.DateTime.Parse(ahgu.Value.ToShortDateString());
+            System.DateTime dDateEnd = System.DateTime.Parse(ahgq.Value.ToShortDateString());
+            // The end becomes midnight after the chosen day, so any time on that day falls before
+            // it.
+            dDateEnd = dDateEnd.AddDays(1);
+            agxh.Parameters["@DataBgn"].Value = dDateBgn;
+            agxh.Parameters["@DateEnd"].Value = dDateEnd;
+            try
+            {
+                ahbu.PurchaseDetailR.Clear();
+            }
+            catch
+            {
+            }
+            if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
+            {
+                FrmMain.ConnectionStd.Open();
+            }
+            try
+            {
+                // A failed load is swallowed and leaves PurchaseDetailR empty.
+                ahbu.PurchaseDetailR.Load(agxh.ExecuteReader());
+            }
+            catch
+            {
+            }
+            FrmMain.ConnectionStd.Close();
+        }
+
+        private void tbCreate_Click_Processing()
+        {
+            this.ahlg = "";
+            Cursor.Current = Cursors.WaitCursor;
+            agvo = new DevExpress.XtraReports.UI.XtraReport();
+            agxx.CreateReport(agvo, int.Parse(this.ahdm.SelectedValue.ToString()));
+            // Clone copies only the schema, so the designer sees the fields without any rows.
+            DataTable accpayable000 = this.ahdk.Table.Clone();
+            agvo.DataSource = accpayable000;
+            ReportDesigner zzz = new ReportDesigner();
+            zzz.iID = int.Parse(this.ahdm.SelectedValue.ToString());
+            zzz.szRepType = ahab;
+            zzz.lzf.OpenReport(agvo);
+            try
+            {
+                zzz.ShowDialog();
+            }
+            finally
+            {
+                if (!string.IsNullOrEmpty(zzz.szNewName))
+                {
+                    RefreshReportList(zzz.szNewName);
+                }
+                zzz.Dispose();
+            }
+        }
+
+        private void RefreshReportList(string reportName)
+        {
+            // The list is rebuilt only on the first tab with a report selected.
+            if (ahbc.SelectedIndex != 0)
+            {
+                return;
+            }
+            if (ahdm.SelectedIndex == -1)
+            {
+                return;
+            }
+            // The combo is pointed at ahae before ahad is cleared, so it is never bound to a list
+            // being emptied.
+            ahdm.DataSource = ahae;
+            ahad.Clear();
+            agxx.SetComboBoxRep(ahab, ahad);
+            ahdm.DataSource = ahad;
+            // FindString returns -1 when the name is absent, which leaves nothing selected.
+            ahdm.SelectedIndex = ahdm.FindString(reportName);
+        }
+
+        void rtReportDesigner_DesignerLoaded(object sender, DevExpress.XtraReports.UserDesigner.DesignerLoadedEventArgs e)
+        {
+            DevExpress.XtraReports.UserDesigner.XRDesignPanel acc = e.DesignerHost.GetService(typeof(DevExpress.XtraReports.UserDesigner.XRDesignPanel)) as DevExpress.XtraReports.UserDesigner.XRDesignPanel;
+            System.ComponentModel.PropertyDescriptor reportAlias = System.ComponentModel.TypeDescriptor.GetProperties(acc.Report)["Localization"];
+            reportAlias.SetValue(acc.Report, false);
+            reportAlias = System.ComponentModel.TypeDescriptor.GetProperties(acc.Report)["Appearance"];
+            reportAlias.SetValue(acc.Report, false);
+        }
+
+        void tbRefresh_Click(object sender, System.EventArgs e)
+        {
+            int q = this.BindingContext[ahbr].Position;
+            // -1 means no return document is current.
+            if (q == -1)
+            {
+                return;
+            }
+            // The grids are detached while their tables change and rebound at the end.
+            ahhr.DataSource = null;
+            ahgw.DataSource = null;
+            Cursor.Current = Cursors.WaitCursor;
+            string u = ahbr[this.BindingContext[ahbr].Position]["DocNo"].ToString();
+            if (agya)
+            {
+                try
+                {
+                    ahbu.PurchaseDetail.Clear();
+                }
+                catch
+                {
+                }
+                // AcceptChanges drops the pending deletions, so cleared rows are not saved.
+                ahbu.PurchaseDetail.AcceptChanges();
+            }
+            else
+            {
+                // Rows are removed from the end so the remaining indexes stay valid.
+                for (int i = agxv.Count - 1; i >= 0; i--)
+                {
+                    this.BindingContext[agxv].RemoveAt(i);
+                }
+            }
+            GetData_Processing(u);
+            // When checked, lines are only loaded under the current number. Otherwise every source
+            // is saved and posted.
+            if (aher.Checked)
+            {
+                AddSelect("", ahbh.Text);
+                if (!agya & !agxz)
+                {
+                    RunNumber();
+                }
+            }
+            else
+            {
+                SaveData_Processing(u);
+            }
+            SumValue();
+            ahhr.DataSource = agxv;
+            ahgw.DataSource = ahem;
+            Cursor.Current = Cursors.Default;
+        }
+
+        void GetData_Processing(string docno)
+        {
+            agxi.Parameters["DocNo"].Value = docno;
+            try
+            {
+                ahbu.PurchaseDetailR.Clear();
+            }
+            catch
+            {
+            }
+            if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
+            {
+                FrmMain.ConnectionStd.Open();
+            }
+            try
+            {
+                ahbu.PurchaseDetailR.Load(agxi.ExecuteReader());
+            }
+            catch
+            {
+            }
+            FrmMain.ConnectionStd.Close();
+        }
+
+        void AddSelect(string getItem0000, string getDocument00000)
+        {
+            ahhr.DataSource = null;
+            if (string.IsNullOrEmpty(getItem0000))
+            {
+                ahem.RowFilter = "qty <>0";
+            }
+            else
+            {
+                // Quotes are doubled so a code containing an apostrophe does not break the filter
+                // expression.
+                ahem.RowFilter = "oc_product_code ='" + getItem0000.Replace("'", "''") + "'";
+            }
+            ahem.Sort = "DocNo ASC";
+            int trackcount = 0;
+            double x_amount = 0;
+            double dbamount0 = 0;
+            double unitprice000 = 0;
+            for (int ssise = 0; ssise < ahem.Count; ssise++)
+            {
+                this.BindingContext[agxv].AddNew();
+                // After AddNew, the position is the index of the new row.
+                trackcount = this.BindingContext[agxv].Position;
+                try
+                {
+                    unitprice000 = (double)ahem[ssise]["UnitPrice"];
+                }
+                catch
+                {
+                    unitprice000 = 0;
+                }
+                try
+                {
+                    x_amount = (double)ahem[ssise]["quantity"];
+                }
+                catch
+                {
+                    x_amount = 0;
+                }
+                if (unitprice000 != 0 && x_amount != 0)
+                {
+                    // The product is rounded as a decimal with pMRound. For example, 3 × 1.235
+                    // becomes exactly 3.705, which gives 3.71 away from zero and 3.70 to even at
+                    // two places.
+                    dbamount0 = System.Convert.ToDouble(System.Math.Round(System.Convert.ToDecimal(x_amount * unitprice000), FrmMain.piDecimal, FrmMain.pMRound));
+                }
+                else
+                {
+                    dbamount0 = 0;
+                }
+                agxv[trackcount]["stock_code"] = ahem[ssise]["stock_code"];
+                agxv[trackcount]["Uom"] = "SET";
+                agxv[trackcount]["description"] = ahem[ssise]["description"];
+                agxv[trackcount]["Quantity"] = ahem[ssise]["quantity"];
+                agxv[trackcount]["oc_unit_price"] = ahem[ssise]["oc_unit_price"];
+                agxv[trackcount]["UnitPrice"] = ahem[ssise]["UnitPrice"];
+                agxv[trackcount]["Amount"] = dbamount0;
+                agxv[trackcount]["project_code"] = ahem[ssise]["project_code"];
+                agxv[trackcount]["Aver_Cost"] = ahem[ssise]["Aver_Cost"];
+                agxv[trackcount]["re_job_no"] = ahem[ssise]["re_job_no"];
+                agxv[trackcount]["Field02"] = ahem[ssise]["Field02"];
+                agxv[trackcount]["Field03"] = ahem[ssise]["Field03"];
+                // DataSource takes the target document number, and RecordSource keeps the line's
+                // source.
+                agxv[trackcount]["DataSource"] = getDocument00000;
+                agxv[trackcount]["oc_item_code"] = ahem[ssise]["oc_item_code"];
+                agxv[trackcount]["lot_unit_put"] = ahem[ssise]["lot_unit_put"];
+                agxv[trackcount]["job_no"] = ahem[ssise]["job_no"];
+                agxv[trackcount]["item_no"] = ahem[ssise]["seq"];
+                agxv[trackcount]["RecordSource"] = ahem[ssise]["DataSource"];
+                agxv[trackcount].EndEdit();
+            }
+            ahhr.DataSource = agxv;
+        }
+
+        void SaveData_Processing(string docno)
+        {
+            System.Collections.ArrayList lc = new System.Collections.ArrayList();
+            ahem.RowFilter = "";
+            // Each distinct DataSource over all lines becomes its own document. No sources means
+            // an empty transaction is committed.
+            FrmMain.GetDistinct(ahem, "DataSource", lc);
+            string ddd = "";
+            string ssl = "";
+            string ids = "";
+            if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
+            {
+                FrmMain.ConnectionStd.Open();
+            }
+            agyg = true;
+            // Headers, lines and stock postings share this one transaction.
+            FrmMain.pTransaction = FrmMain.ConnectionStd.BeginTransaction(IsolationLevel.ReadCommitted);
+            agvy.Transaction = FrmMain.pTransaction;
+            agvq.Transaction = FrmMain.pTransaction;
+            ids = ahbh.Text;
+            for (int i = 0; i < lc.Count; i++)
+            {
+                ddd = lc[i].ToString();
+                try
+                {
+                    // The detail table is emptied per source so each document carries only its own
+                    // lines.
+                    ahbu.PurchaseDetail.Clear();
+                }
+                catch
+                {
+                }
+                ahbu.PurchaseDetail.AcceptChanges();
+                if (i == 0)
+                {
+                    // The first source keeps the number typed in ahbh. Each later source takes a
+                    // fresh number.
+                    ssl = ids;
+                    CldInfo1(ssl, docno, agzk, false);
+                }
+                else
+                {
+                    if (FrmMain.pbDepartmentNo)
+                    {
+                        ssl = agxx.GetNewNumberDep(FrmMain.pszDepartmentNo, "P-RT-RC");
+                    }
+                    else
+                    {
+                        ssl = agxx.GetNewNumberLo(5);
+                    }
+                    if (FrmMain.pbDepartmentNo)
+                    {
+                        // The counter is saved at once, so the next source gets the next number.
+                        agxx.SaveLastNumberDep(FrmMain.pszDepartmentNo, "P-RT-RC", ssl);
+                    }
+                    else
+                    {
+                        agxx.SaveLastNumberLo(5, ssl);
+                    }
+                    if (agyg)
+                    {
+                        CldInfo1(ssl, docno, agzk, false);
+                    }
+                }
+                // The header is written before its lines are added and posted.
+                AddSelect(ddd, ssl);
+                if (agyg)
+                {
+                    PostPurchase(ssl, agzk);
+                }
+            }
+            if (agyg)
+            {
+                try
+                {
+                    FrmMain.pTransaction.Commit();
+                }
+                catch (Exception ex)
+                {
+                    // A failed commit is logged and not rethrown.
+                    WriteErrLog(ex.Message);
+                }
+            }
+            try
+            {
+                ahbu.Purchase.Clear();
+            }
+            catch
+            {
+            }
+            if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
+            {
+                FrmMain.ConnectionStd.Open();
+            }
+            try
+            {
+                ahbu.Purchase.Load(agxj.ExecuteReader());
+            }
+            catch
+            {
+            }
+            FrmMain.ConnectionStd.Close();
+            // The list is reloaded and the number the user started with is reselected.
+            ahbh.SelectedIndex = ahbh.FindStringExact(ids);
+            ahhr.DataSource = agxv;
+            MReports(agxs);
+        }
+
+        void CldInfo1(string trackstocks, string docnos, string Sourcecode, bool zhis)
+        {
+            // Only the date part of each picker is stored.
+            agxw["DocDate"] = ahdj.Value.Date;
+            agxw["Amendment"] = zhis;
+            agxw["CurrencyRate"] = ahdi.Value.Date;
+            agxw["CreditTerm"] = ahee.Value.Date;
+            agxw["QtySets"] = agzj;
+            agxw.EndEdit();
+            agvy.Parameters["@operator_id"].Value = FrmMain.psEmployee_id;
+            agvy.Parameters["Amendment"].Value = agxw["Amendment"];
+            // DocNo receives the source document, and DataSource receives the new number.
+            agvy.Parameters["DocNo"].Value = docnos;
+            agvy.Parameters["DocRef1"].Value = agxw["DocRef1"];
+            agvy.Parameters["Field01"].Value = agxw["Field01"];
+            agvy.Parameters["DocRef2"].Value = agxw["DocRef2"];
+            agvy.Parameters["DocDesc"].Value = agxw["DocDesc"];
+            agvy.Parameters["Field04"].Value = agxw["Field04"];
+            agvy.Parameters["CreditTerm"].Value = agxw["CreditTerm"];
+            agvy.Parameters["Supplier_code"].Value = agxw["Supplier_code"];
+            agvy.Parameters["supplier_name"].Value = agxw["supplier_name"];
+            agvy.Parameters["supplier_addr"].Value = agxw["supplier_addr"];
+            agvy.Parameters["supplier_tel"].Value = agxw["supplier_tel"];
+            agvy.Parameters["supplier_fax"].Value = agxw["supplier_fax"];
+            agvy.Parameters["supplier_contact"].Value = agxw["supplier_contact"];
+            agvy.Parameters["supplier_email"].Value = agxw["supplier_email"];
+            agvy.Parameters["job_no"].Value = agxw["job_no"];
+            agvy.Parameters["supplier_cur_code"].Value = agxw["supplier_cur_code"];
+            agvy.Parameters["DocDate"].Value = agxw["DocDate"];
+            agvy.Parameters["CurrencyRate"].Value = agxw["CurrencyRate"];
+            agvy.Parameters["Field05"].Value = agxw["Field05"];
+            agvy.Parameters["TotalAmountF"].Value = agxw["TotalAmountF"];
+            agvy.Parameters["DataSource"].Value = trackstocks;
+            agvy.Parameters["TotalTaxAmount"].Value = agxw["TotalTaxAmount"];
+            agvy.Parameters["TotalTaxAmountF"].Value = Sourcecode;
+            agvy.Parameters["TotalGoodsAmount"].Value = agxw["TotalGoodsAmount"];
+            agvy.Parameters["TotalGoodsAmountF"].Value = agxw["TotalGoodsAmountF"];
+            agvy.Parameters["TotalAdjAmount"].Value = agxw["TotalAdjAmount"];
+            agvy.Parameters["TotalAdjAmountF"].Value = agxw["TotalAdjAmountF"];
+            agvy.Parameters["ToLocCode"].Value = agxw["ToLocCode"];
+            agvy.Parameters["FromLocCode"].Value = agxw["FromLocCode"];
+            agvy.Parameters["ToDepartment"].Value = agxw["ToDepartment"];
+            agvy.Parameters["Field06"].Value = agxw["Field06"];
+            agvy.Parameters["Field07"].Value = agxw["Field07"];
+            agvy.Parameters["Field08"].Value = agxw["Field08"];
+            agvy.Parameters["Field09"].Value = agxw["Field09"];
+            agvy.Parameters["Field10"].Value = agxw["Field10"];
+            agvy.Parameters["Field11"].Value = agxw["Field10"];
+            agvy.Parameters["QtySets"].Value = agxw["QtySets"];
+            agvy.Parameters["Field02"].Value = agxw["Field02"];
+            agvy.Parameters["Field12"].Value = agxw["Field12"];
+            agvy.Parameters["Field13"].Value = agxw["Field13"];
+            agvy.Parameters["Field14"].Value = agxw["Field14"];
+            agvy.Parameters["Field15"].Value = agxw["Field15"];
+            agvy.Parameters["Field16"].Value = agxw["Field16"];
+            agvy.Parameters["Field17"].Value = agxw["Field17"];
+            agvy.Parameters["Field18"].Value = agxw["Field18"];
+            agvy.Parameters["Field19"].Value = agxw["Field19"];
+            agvy.Parameters["Field20"].Value = agxw["Field20"];
+            agvy.Parameters["@CreateUser_id"].Value = FrmMain.psEmployee_id;
+            agvy.Parameters["@CreateDepartment"].Value = FrmMain.pszDepartmentNo;
+            agvy.Parameters["@Timestamp"].Value = FrmMain.pdTimeStamp;
+            try
+            {
+                // Failures are logged and not rethrown, so the transaction carries on with the
+                // other documents.
+                if (agyg)
+                {
+                    agvy.ExecuteNonQuery();
+                }
+            }
+            catch (System.Exception ex)
+            {
+                WriteErrLog(ex.Message);
+            }
+        }
+    }
+}

@@ -1,0 +1,732 @@
+using System ;
+using System.Data ;
+using System.Data.Odbc ;
+using System.Data.SqlClient ;
+using System.Windows.Forms ;
+using LorveNia ;
+using LorveNia.ReportView ;
+using LorveNia.ClassForm ;
+using LorveNia.ToolForm ;
+
+namespace LorveNia
+{
+    public partial class FrmPurchaseRTCS : MDIForm
+    {
+        /// <summary>
+        /// Checks the stored header's timestamp against the one loaded into agxw. If they match,
+        /// the header is written through agwa. If they differ, the user is shown the employee id
+        /// from the stored row, agyg is cleared, the shared transaction is rolled back and the
+        /// details are cleared.
+        /// </summary>
+        void InsertHeader()//                                                                  : void,     Method, UPDATE Header
+        {
+            DateTime dt1 = DateTime.Now;
+            DateTime dt2 = DateTime.Now;
+            string st = string.Empty;
+            string st1 = string.Empty, st2 = string.Empty;
+            // A command on a connection with an open transaction must be given that transaction
+            // before it executes, so this read runs inside the same save.
+            agxg.Transaction = FrmMain.pTransaction;
+            agxg.Parameters["@irecid"].Value = agxw["irecid"];
+            agxo = agxg.ExecuteReader();
+
+            // With no stored row, dt1 and dt2 keep the two DateTime.Now readings taken at entry.
+            // They then match only if the format below hides the gap between those readings.
+            if (agxo.HasRows)
+            {
+                try
+                {
+                    // st is assigned last, so if either cast throws it stays empty and the message
+                    // shows no employee id.
+                    dt2 = (DateTime)agxw["cTimeStamp"];
+                    dt1 = agxo.GetDateTime(0);
+                    st = agxo["cempid"].ToString();
+                }
+                catch
+                {
+                    // If either value can't be read as a DateTime, dt1 is made equal to dt2, so
+                    // the check passes and the save goes ahead.
+                    dt1 = dt2;
+                }
+            }
+            agxo.Close();
+
+            // check concurrency
+            st1 = dt1.ToString(bv.axad(63509));
+            // The two timestamps are compared as formatted strings, so any difference finer than
+            // this format shows is ignored.
+            st2 = dt2.ToString(bv.axad(63509));
+
+            // These form values must go into the row before EndEdit, because the parameters below
+            // read them back from agxw. The header takes its due date from ahdj and its ap date
+            // from ahdi.
+            agxw["dduedate"] = ahdj.Value.Date;
+            agxw["lcrdcard"] = ahdn.Checked;
+            agxw["dapdate"] = ahdi.Value.Date;
+            agxw["dtaxdate"] = ahee.Value.Date;
+            agxw["ntaxamt"] = agzj;
+
+            // Ends the pending edit so that agxw returns the values just set.
+            agxw.EndEdit();
+
+            agwa.Parameters["@cempid"].Value = FrmMain.psEmployee_id;
+            agwa.Parameters["@lcrdcard"].Value = agxw["lcrdcard"];
+            agwa.Parameters["@cbookcode"].Value = agzm;
+            agwa.Parameters[bv.axad(20400)].Value = agxw[bv.axad(20400)];
+            agwa.Parameters[bv.axad(16512)].Value = agxw[bv.axad(16512)];
+            agwa.Parameters[bv.axad(16555)].Value = agxw[bv.axad(16555)];
+            agwa.Parameters[bv.axad(20099)].Value = agxw[bv.axad(20099)];
+            agwa.Parameters[bv.axad(94122)].Value = agxw[bv.axad(94122)];
+            agwa.Parameters["@dtaxdate"].Value = agxw["dtaxdate"];
+            agwa.Parameters[bv.axad(20122)].Value = agxw[bv.axad(20122)];
+            agwa.Parameters[bv.axad(16780)].Value = agxw[bv.axad(16780)];
+            agwa.Parameters[bv.axad(57328)].Value = agxw[bv.axad(57328)];
+            agwa.Parameters[bv.axad(20221)].Value = agxw[bv.axad(20221)];
+            agwa.Parameters[bv.axad(64495)].Value = agxw[bv.axad(64495)];
+            agwa.Parameters["@lcashsale"].Value = agxw["lcashsale"];
+            agwa.Parameters[bv.axad(97854)].Value = agxw[bv.axad(97854)];
+            agwa.Parameters[bv.axad(32867)].Value = agxw[bv.axad(32867)];
+            agwa.Parameters[bv.axad(18393)].Value = agxw[bv.axad(18393)];
+            agwa.Parameters[bv.axad(97968)].Value = agxw[bv.axad(97968)];
+            agwa.Parameters["@dduedate"].Value = agxw["dduedate"];
+            agwa.Parameters["@dapdate"].Value = agxw["dapdate"];
+            agwa.Parameters[bv.axad(97826)].Value = agxw[bv.axad(97826)];
+            agwa.Parameters[bv.axad(98000)].Value = agxw[bv.axad(98000)];
+            agwa.Parameters[bv.axad(16761)].Value = agxw[bv.axad(16761)];
+            agwa.Parameters["@ntaxamt"].Value = agxw["ntaxamt"];
+            agwa.Parameters[bv.axad(97846)].Value = agxw[bv.axad(97846)];
+            agwa.Parameters[bv.axad(18874)].Value = agxw[bv.axad(18874)];
+            agwa.Parameters[bv.axad(93508)].Value = agxw[bv.axad(93508)];
+            agwa.Parameters[bv.axad(94115)].Value = agxw[bv.axad(94115)];
+            agwa.Parameters[bv.axad(93552)].Value = agzk;
+            agwa.Parameters[bv.axad(19586)].Value = agxw[bv.axad(19586)];
+            agwa.Parameters[bv.axad(20449)].Value = agxw[bv.axad(20449)];
+            agwa.Parameters[bv.axad(20466)].Value = agxw[bv.axad(20466)];
+            agwa.Parameters[bv.axad(20431)].Value = agxw[bv.axad(20431)];
+            agwa.Parameters[bv.axad(20351)].Value = agxw[bv.axad(20351)];
+            agwa.Parameters[bv.axad(97922)].Value = agxw[bv.axad(97922)];
+            agwa.Parameters[bv.axad(20372)].Value = agxw[bv.axad(20372)];
+            agwa.Parameters[bv.axad(20225)].Value = agxw[bv.axad(20225)];
+            agwa.Parameters[bv.axad(35895)].Value = agxw[bv.axad(35895)];
+            agwa.Parameters[bv.axad(20443)].Value = agxw[bv.axad(20443)];
+            agwa.Parameters[bv.axad(57232)].Value = agxw[bv.axad(57232)];
+            agwa.Parameters[bv.axad(19620)].Value = agxw[bv.axad(19620)];
+            agwa.Parameters[bv.axad(20277)].Value = agxw[bv.axad(20277)];
+            agwa.Parameters[bv.axad(17250)].Value = agxw[bv.axad(17250)];
+            agwa.Parameters[bv.axad(49854)].Value = agxw[bv.axad(49854)];
+            agwa.Parameters[bv.axad(16814)].Value = agxw[bv.axad(16814)];
+            agwa.Parameters[bv.axad(20148)].Value = agxw[bv.axad(20148)];
+            agwa.Parameters[bv.axad(33737)].Value = agxw[bv.axad(33737)];
+            agwa.Parameters[bv.axad(33685)].Value = agxw[bv.axad(33685)];
+            agwa.Parameters[bv.axad(33542)].Value = agxw[bv.axad(33542)];
+            agwa.Parameters[bv.axad(57267)].Value = agxw[bv.axad(57267)];
+            agwa.Parameters[bv.axad(57256)].Value = agxw[bv.axad(57256)];
+            agwa.Parameters[bv.axad(57249)].Value = agxw[bv.axad(57249)];
+            // The header is stamped with FrmMain.pdTimeStamp, not the timestamp read above. The
+            // lines, referenced documents and book entries in this file get the same value.
+            agwa.Parameters["@cTimeStamp"].Value = FrmMain.pdTimeStamp;
+            agwa.Parameters["@irecid"].Value = agxw["irecid"];
+
+            // On a match the method returns here. It does not roll back, even when agyg was
+            // already false and nothing is written.
+            if (st1 == st2)
+            {
+                try
+                {
+                    // Every write in this file runs only while agyg is true, so once it is false
+                    // the remaining writes of the same save are skipped.
+                    if (agyg)
+                    {
+                        agwa.ExecuteNonQuery();
+                    }
+                }
+                catch (Exception ex)
+                {
+                    // A failed write is only logged. agyg is left as it is, so later steps still
+                    // run.
+                    InsertErrorLog(ex.Message);
+                }
+                return;
+            }
+
+            // Concurrency Error
+            MessageBox.Show(FrmMain.GetWord("ข้อผิดพลาด") + 
+                            "\n " + 
+                            "มีการเปลี่ยนแปลงที่ Client : " + 
+                            st, 
+                            FrmMain.psTitle, 
+                            MessageBoxButtons.OK, 
+                            MessageBoxIcon.Hand, 
+                            MessageBoxDefaultButton.Button1);
+
+            try
+            {
+                // agyg is cleared before the rollback so later steps skip their writes even if
+                // Rollback throws. Its exception is swallowed.
+                agyg = false;
+                FrmMain.pTransaction.Rollback();
+            }
+            catch
+            {
+            }
+
+            clear_Details();
+        }
+
+        /// <summary>
+        /// Applies pending changes in agxv in three passes: deleted, then added, then modified
+        /// rows. Row states are not accepted here, so a second call repeats the same writes. The
+        /// view is left showing current rows.
+        /// </summary>
+        void InsertDetail()//                  : void,        Method,   For Insert into Database Table
+        {
+            //delete
+            agxv.RowStateFilter = DataViewRowState.Deleted;
+
+            // The transaction is assigned only when the pass has rows. With none, the loop does
+            // not run.
+            if (agxv.Count > 0)
+            {
+                agvr.Transaction = FrmMain.pTransaction;
+            }
+
+            for (int irow = 0; irow < agxv.Count; irow++)
+            {
+                // Under the Deleted filter the view returns each row's original version, so irecid
+                // can still be read from a removed row.
+                agvr.Parameters["@irecid"].Value = agxv[irow]["irecid"];
+
+                try
+                {
+                    if (agyg)
+                    {
+                        agvr.ExecuteNonQuery();
+                    }
+                }
+                catch (Exception ex)
+                {
+                    InsertErrorLog(ex.Message);
+                }
+            }
+
+            //insert
+            agxv.RowStateFilter = DataViewRowState.Added;
+
+            if (agxv.Count > 0)
+            {
+                agvq.Transaction = FrmMain.pTransaction;
+            }
+
+            for (int irow = 0; irow < agxv.Count; irow++)
+            {
+                agvq.Parameters["@cempid"].Value = FrmMain.psEmployee_id;
+                agvq.Parameters[bv.axad(18336)].Value = agxv[irow][bv.axad(18336)];
+                agvq.Parameters[bv.axad(33032)].Value = agxv[irow][bv.axad(33032)];
+                agvq.Parameters[bv.axad(4525)].Value = agxv[irow][bv.axad(4525)];
+                agvq.Parameters[bv.axad(16512)].Value = agxv[irow][bv.axad(16512)];
+                agvq.Parameters[bv.axad(16555)].Value = agxv[irow][bv.axad(16555)];
+                agvq.Parameters[bv.axad(19815)].Value = agxv[irow][bv.axad(19815)];
+                agvq.Parameters["@cprodcde"].Value = agxv[irow]["cprodcde"];
+                agvq.Parameters[bv.axad(53514)].Value = agxv[irow][bv.axad(53514)];
+                agvq.Parameters[bv.axad(53507)].Value = agxv[irow][bv.axad(53507)];
+                agvq.Parameters["@cdistid"].Value = agxv[irow]["cdistid"];
+                // Lines take their due date from ahdi, while the header's due date comes from
+                // ahdj.
+                agvq.Parameters["@dduedate"].Value = ahdi.Value.Date;
+                agvq.Parameters["@cvencode"].Value = agxw["cvencode"];
+                // Lines are always written with lcashsale false, whatever ahdn holds.
+                agvq.Parameters["@lcashsale"].Value = false;
+                agvq.Parameters["@ncurramt"].Value = agxv[irow]["ncurramt"];
+                agvq.Parameters["@nprice"].Value = agxv[irow]["nprice"];
+                agvq.Parameters[bv.axad(18874)].Value = agxv[irow][bv.axad(18322)];
+                // New lines start with zero in these two parameters, whereas the update pass sends
+                // the row's stored values.
+                agvq.Parameters[bv.axad(93508)].Value = 0;
+                agvq.Parameters[bv.axad(18322)].Value = agxv[irow][bv.axad(18322)];
+                agvq.Parameters[bv.axad(93552)].Value = agzk;
+                agvq.Parameters[bv.axad(50447)].Value = 0;
+                agvq.Parameters[bv.axad(17250)].Value = agxv[irow][bv.axad(17250)];
+                agvq.Parameters[bv.axad(17172)].Value = agxv[irow][bv.axad(17172)];
+                agvq.Parameters["@cpunit"].Value = agxv[irow]["cpunit"];
+                agvq.Parameters["@lbaseratio"].Value = agxv[irow]["lbaseratio"];
+                agvq.Parameters[bv.axad(18361)].Value = agxv[irow][bv.axad(18361)];
+                agvq.Parameters["@ctxtype"].Value = agxv[irow]["ctxtype"];
+                agvq.Parameters[bv.axad(18393)].Value = agxv[irow][bv.axad(18393)];
+                agvq.Parameters["@cqstrunit"].Value = agxv[irow]["cqstrunit"];
+                agvq.Parameters[bv.axad(53712)].Value = agxv[irow][bv.axad(53712)];
+                agvq.Parameters["@nbaseamt"].Value = agxv[irow]["nbaseamt"];
+                agvq.Parameters["@cTimeStamp"].Value = FrmMain.pdTimeStamp;
+
+                try
+                {
+                    if (agyg)
+                    {
+                        agvq.ExecuteNonQuery();
+                    }
+                }
+                catch (Exception ex)
+                {
+                    InsertErrorLog(ex.Message);
+                }
+            }
+
+            //update
+            agxv.RowStateFilter = DataViewRowState.ModifiedCurrent;
+
+            if (agxv.Count > 0)
+            {
+                agvs.Transaction = FrmMain.pTransaction;
+            }
+
+            for (int irow = 0; irow < agxv.Count; irow++)
+            {
+                agvs.Parameters["@cempid"].Value = FrmMain.psEmployee_id;
+                agvs.Parameters[bv.axad(18336)].Value = agxv[irow][bv.axad(18336)];
+                agvs.Parameters[bv.axad(33032)].Value = agxv[irow][bv.axad(33032)];
+                agvs.Parameters[bv.axad(4525)].Value = agxv[irow][bv.axad(4525)];
+                agvs.Parameters[bv.axad(16512)].Value = agxv[irow][bv.axad(16512)];
+                agvs.Parameters[bv.axad(16555)].Value = agxv[irow][bv.axad(16555)];
+                agvs.Parameters[bv.axad(19815)].Value = agxv[irow][bv.axad(19815)];
+                agvs.Parameters["@cprodcde"].Value = agxv[irow]["cprodcde"];
+                agvs.Parameters[bv.axad(53514)].Value = agxv[irow][bv.axad(53514)];
+                agvs.Parameters[bv.axad(53507)].Value = agxv[irow][bv.axad(53507)];
+                agvs.Parameters["@cdistid"].Value = agxv[irow]["cdistid"];
+                agvs.Parameters["@dduedate"].Value = ahdi.Value.Date;
+                agvs.Parameters["@cvencode"].Value = agxw["cvencode"];
+                agvs.Parameters["@lcashsale"].Value = false;
+                agvs.Parameters["@ncurramt"].Value = agxv[irow]["ncurramt"];
+                agvs.Parameters["@nprice"].Value = agxv[irow]["nprice"];
+                agvs.Parameters[bv.axad(18874)].Value = agxv[irow][bv.axad(18874)];
+                agvs.Parameters[bv.axad(18322)].Value = agxv[irow][bv.axad(18322)];
+                agvs.Parameters[bv.axad(93508)].Value = agxv[irow][bv.axad(93508)];
+                agvs.Parameters[bv.axad(93552)].Value = agzk;
+                agvs.Parameters[bv.axad(50447)].Value = agxv[irow][bv.axad(50447)];
+                agvs.Parameters[bv.axad(17250)].Value = agxv[irow][bv.axad(17250)];
+                agvs.Parameters[bv.axad(17172)].Value = agxv[irow][bv.axad(17172)];
+                agvs.Parameters["@cpunit"].Value = agxv[irow]["cpunit"];
+                agvs.Parameters["@lbaseratio"].Value = agxv[irow]["lbaseratio"];
+                agvs.Parameters[bv.axad(18361)].Value = agxv[irow][bv.axad(18361)];
+                agvs.Parameters["@ctxtype"].Value = agxv[irow]["ctxtype"];
+                agvs.Parameters[bv.axad(18393)].Value = agxv[irow][bv.axad(18393)];
+                agvs.Parameters["@cqstrunit"].Value = agxv[irow]["cqstrunit"];
+                agvs.Parameters[bv.axad(53712)].Value = agxv[irow][bv.axad(53712)];
+                agvs.Parameters["@nbaseamt"].Value = agxv[irow]["nbaseamt"];
+                agvs.Parameters["@cTimeStamp"].Value = FrmMain.pdTimeStamp;
+                agvs.Parameters["@irecid"].Value = agxv[irow]["irecid"];
+
+                try
+                {
+                    if (agyg)
+                    {
+                        agvs.ExecuteNonQuery();
+                    }
+                }
+                catch (Exception ex)
+                {
+                    InsertErrorLog(ex.Message);
+                }
+            }
+
+            // Puts the view back to current rows so the bound grid shows every line again.
+            agxv.RowStateFilter = DataViewRowState.CurrentRows;
+        }
+
+        /// <summary>
+        /// Posts each current line to the ledger and the balance table. It skips lines with tax
+        /// type "None", lines with an amount of zero or less, and, for "txab-code-purchase" and
+        /// "Inc" lines, products not found in ahbp.
+        /// </summary>
+        void InsertGLPosting()//                                                                 : void, Method, For Insert GL Posting Orders
+        {
+            double dCur = 0, dAmt = 0;
+            string sNature = "";
+            string sProduct = "";
+
+            // show ALL records in a DataView
+            agxv.RowStateFilter = DataViewRowState.CurrentRows;
+
+            // The count comes from the binding manager of agxv after the filter change, so it
+            // covers current rows only.
+            int iRowCount = this.BindingContext[agxv].Count;
+
+            if (iRowCount > 0)
+            {
+                agwf.Transaction = FrmMain.pTransaction;
+                agwh.Transaction = FrmMain.pTransaction;
+                agwj.Transaction = FrmMain.pTransaction;
+                agwg.Transaction = FrmMain.pTransaction;
+                agwn.Transaction = FrmMain.pTransaction;
+                agwo.Transaction = FrmMain.pTransaction;
+                agwp.Transaction = FrmMain.pTransaction;
+                agwq.Transaction = FrmMain.pTransaction;
+                agwr.Transaction = FrmMain.pTransaction;
+                // agyo is reset only when there is at least one line.
+                agyo = false;
+            }
+
+            for (int irow = 0; irow < iRowCount; irow++)
+            {
+                string sBranch = agxv[irow]["cdistid"].ToString();
+
+                // A line with no branch is posted to FrmMain.pszLocation.
+                if (string.IsNullOrEmpty(sBranch))
+                {
+                    sBranch = FrmMain.pszLocation;
+                }
+
+                int iMultiply;
+
+                try
+                {
+                    // The multiplier comes from the text of nbaseamt. "2" gives 2, while "1.5" or
+                    // an empty value fails to parse and gives -1.
+                    iMultiply = int.Parse(agxv[irow]["nbaseamt"].ToString());
+                }
+                catch
+                {
+                    iMultiply = -1;
+                }
+
+                string sTax = agxv[irow]["ctxtype"].ToString().Trim();
+
+                if (sTax == "None")
+                    continue;
+
+                if (sTax == "Add" || sTax == "Inc")
+                {
+                    // sNature is not reset per row, so a row whose tax type is neither "Add" nor
+                    // "Inc" reuses the value left by an earlier row. For "Inc" rows it is set but
+                    // not used, since they take the branch at line 372.
+                    sNature = agxv[irow]["cqstrunit"].ToString();
+                }
+
+                try
+                {
+                    // A value that is not a boxed double, including DBNull, falls to 0, and the
+                    // row is then skipped at line 359.
+                    dCur = (double)agxv[irow]["ncurramt"];
+                }
+                catch
+                {
+                    dCur = 0;
+                }
+
+                sProduct = agxv[irow]["cprodcde"].ToString();
+
+                // Zero, negative and unreadable amounts get neither a ledger posting nor a balance
+                // update.
+                if (!(dCur > 0))
+                    continue;
+
+                double fac = 0;
+
+                if ((bool)agxv[irow]["lbaseratio"])
+                {
+                    fac = FrmMain.GetBaseUnit(sProduct, agxv[irow]["cpunit"].ToString().Trim());
+                }
+
+                // The factor is applied only when positive. For example, 3 units with a factor of
+                // 12 post as 36. A factor of 0 or less leaves the amount as entered.
+                if (fac > 0)
+                    dCur = dCur * fac;
+
+                if (sTax == "txab-code-purchase" || sTax == "Inc")
+                {
+                    try
+                    {
+                        dAmt = (double)agxv[irow]["nprice"];
+                    }
+                    catch
+                    {
+                        dAmt = 0;
+                    }
+
+                    int idproduct = ahbp.Find(sProduct);
+
+                    // Products missing from ahbp are skipped without any posting.
+                    if (idproduct == -1)
+                        continue;
+
+                    // When the line's unit matches the product's unit in ahbp, amount and price go
+                    // in that order. Otherwise they are swapped, both for the ledger and for the
+                    // balance table.
+                    if (agxv[irow]["cpunit"].ToString().Trim() == ahbp[idproduct]["cpunit"].ToString().Trim())
+                    {
+                        if (agyg)
+                            ProcessGLPosting(dCur, dAmt, sProduct, "", iMultiply);
+
+                        // agyg is checked again after posting, so the balance table is not updated
+                        // once agyg has been cleared.
+                        if (!agyg)
+                            continue;
+
+                        UpdateBalanceTable(dCur, dAmt, sBranch, sProduct);
+                    }
+                    else
+                    {
+                        if (agyg)
+                            ProcessGLPosting(dAmt, dCur, sProduct, "", iMultiply);
+
+                        if (!agyg)
+                            continue;
+
+                        UpdateBalanceTable(dAmt, dCur, sBranch, sProduct);
+                    }
+                }
+                else
+                {
+                    if (agyg)
+                        ProcessGLPosting(dCur, 0, sProduct, sNature, iMultiply);
+
+                    if (!agyg)
+                        continue;
+
+                    UpdateBalanceTable(dCur, 0, sBranch, sProduct);
+                }
+            }
+
+            // Only RowFilter is cleared here. RowStateFilter stays at CurrentRows.
+            agxv.RowFilter = "";
+        }
+
+        /// <summary>
+        /// Picks rows with the same tests as InsertGLPosting, but makes one ProcessGLControl call
+        /// per row and updates no balances. It does not use the branch or sNature, and does not
+        /// reset agyo.
+        /// </summary>
+        void InsertGLControlPosting()//                                                                      : void, Method, For Insert GL Groupping
+        {
+            double dAmt = 0, dPrice = 0;
+
+            // show ALL records in a DataView
+            agxv.RowStateFilter = DataViewRowState.CurrentRows;
+
+            int iRowCount = this.BindingContext[agxv].Count;
+
+            if (iRowCount > 0)
+            {
+                agwp.Transaction = FrmMain.pTransaction;
+                agwr.Transaction = FrmMain.pTransaction;
+            }
+
+            for (int irow = 0; irow < iRowCount; irow++)
+            {
+                int iMult;
+
+                try
+                {
+                    iMult = int.Parse(agxv[irow]["nbaseamt"].ToString());
+                }
+                catch
+                {
+                    iMult = -1;
+                }
+
+                string sTax = agxv[irow]["ctxtype"].ToString().Trim();
+
+                if (sTax == "None")
+                    continue;
+
+                try
+                {
+                    dAmt = (double)agxv[irow]["ncurramt"];
+                }
+                catch
+                {
+                    dAmt = 0;
+                }
+
+                string sProduct = agxv[irow]["cprodcde"].ToString();
+
+                if (!(dAmt > 0))
+                    continue;
+
+                double dFactor = 0;
+
+                if ((bool)agxv[irow]["lbaseratio"])
+                {
+                    dFactor = FrmMain.GetBaseUnit(sProduct, agxv[irow]["cpunit"].ToString().Trim());
+                }
+
+                // Example: 5 units with a factor of 10 are passed as 50.
+                if (dFactor > 0)
+                    dAmt = dAmt * dFactor;
+
+                if (sTax == "txab-code-purchase" || sTax == "Inc")
+                {
+                    try
+                    {
+                        dPrice = (double)agxv[irow]["nprice"];
+                    }
+                    catch
+                    {
+                        dPrice = 0;
+                    }
+
+                    int idproduct = ahbp.Find(sProduct);
+
+                    if (idproduct == -1)
+                        continue;
+
+                    if (agxv[irow]["cpunit"].ToString().Trim() == ahbp[idproduct]["cpunit"].ToString().Trim())
+                    {
+                        if (agyg)
+                            ProcessGLControl(dAmt, sProduct, iMult);
+                    }
+                    else
+                    {
+                        // When the units differ, the price is passed instead of the amount, and
+                        // the base-unit factor is not applied to it.
+                        if (agyg)
+                            ProcessGLControl(dPrice, sProduct, iMult);
+                    }
+                }
+                else
+                {
+                    if (agyg)
+                        ProcessGLControl(dAmt, sProduct, iMult);
+                }
+            }
+
+            agxv.RowFilter = "";
+        }
+
+        /// <summary>
+        /// Writes the vendor, the cash flag and the shared timestamp to each referenced document
+        /// listed in ahdo.
+        /// </summary>
+        void InsertEqPaymentM()//                                      : void, Method, For Update Referenced Documents
+        {
+            // The row filter is cleared first so that every row in ahdo is written, not just those
+            // matching an earlier filter.
+            ahdo.RowFilter = "";
+
+            if (ahdo.Count > 0)
+            {
+                agwe.Transaction = FrmMain.pTransaction;
+            }
+
+            for (int irow = 0; irow < ahdo.Count; irow++)
+            {
+                agwe.Parameters["@cempid"].Value = FrmMain.psEmployee_id;
+                agwe.Parameters[bv.axad(314254)].Value = agxw["cvencode"];
+                agwe.Parameters[bv.axad(50454)].Value = ahdo[irow][bv.axad(50454)];
+
+                // Both flags always take the checkbox's value.
+                if (ahdn.Checked)
+                {
+                    agwe.Parameters[bv.axad(110836)].Value = true;
+                    agwe.Parameters["@lcashsale"].Value = true;
+                }
+                else
+                {
+                    agwe.Parameters[bv.axad(110836)].Value = false;
+                    agwe.Parameters["@lcashsale"].Value = false;
+                }
+
+                agwe.Parameters["@cTimeStamp"].Value = FrmMain.pdTimeStamp;
+                agwe.Parameters["@irecid"].Value = ahdo[irow]["irecid"];
+
+                try
+                {
+                    if (agyg)
+                    {
+                        agwe.ExecuteNonQuery();
+                    }
+                }
+                catch (Exception ex)
+                {
+                    InsertErrorLog(ex.Message);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Writes the offsetting book entry through agwt, the same command InsertBookEntry uses.
+        /// Both methods must keep setting every parameter, or values from the previous call carry
+        /// over.
+        /// </summary>
+        void InsertContraEntry(string sKey, string sBook, string sRef)//                  : void, Method, For Insert Contra Book Entry
+        {
+            agwt.Parameters["@cempid"].Value = FrmMain.psEmployee_id;
+            agwt.Parameters[bv.axad(36619)].Value = agzc;
+            agwt.Parameters[bv.axad(18336)].Value = agzb;
+            agwt.Parameters[bv.axad(63532)].Value = agzb;
+            // The amount is negated so that this entry offsets the one from InsertBookEntry. For
+            // example, 1500 is written here as -1500.
+            agwt.Parameters[bv.axad(17172)].Value = agzf * -1;
+            agwt.Parameters[bv.axad(4525)].Value = ahdu.Text;
+            agwt.Parameters["@cbookcode"].Value = sBook;
+            agwt.Parameters[bv.axad(42904)].Value = agzy;
+            agwt.Parameters[bv.axad(63704)].Value = true;
+            agwt.Parameters["@lcashsale"].Value = true;
+            agwt.Parameters[bv.axad(63697)].Value = true;
+            agwt.Parameters[bv.axad(63693)].Value = sRef;
+            agwt.Parameters[bv.axad(53548)].Value = sKey;
+            agwt.Parameters[bv.axad(41169)].Value = ahdi.Value.Date;
+            agwt.Parameters[bv.axad(57223)].Value = ahdj.Value.Date;
+            agwt.Parameters["@dtaxdate"].Value = ahee.Value.Date;
+            agwt.Parameters[bv.axad(33350)].Value = agzc;
+            agwt.Parameters[bv.axad(63739)].Value = true;
+            agwt.Parameters["@dapdate"].Value = ahdj.Value.Date;
+            agwt.Parameters["@cdistid"].Value = FrmMain.pszLocation;
+            agwt.Parameters["@cTimeStamp"].Value = FrmMain.pdTimeStamp;
+
+            try
+            {
+                if (agyg)
+                {
+                    agwt.ExecuteNonQuery();
+                }
+            }
+            catch (Exception ex)
+            {
+                InsertErrorLog(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Writes the main book entry under book agzm, with the positive agzf amount, the reference
+        /// from ahbn and no ap date.
+        /// </summary>
+        void InsertBookEntry(string sKey)//                                                 : void, Method, For Insert Book Entry
+        {
+            agwt.Parameters["@cempid"].Value = FrmMain.psEmployee_id;
+            agwt.Parameters[bv.axad(36619)].Value = agzc;
+            agwt.Parameters[bv.axad(18336)].Value = agzb;
+            agwt.Parameters[bv.axad(63532)].Value = agzb;
+            agwt.Parameters[bv.axad(17172)].Value = agzf;
+            // The description joins ahdu.Text and ahes.Text with the separator returned by the
+            // lookup.
+            agwt.Parameters[bv.axad(4525)].Value = ahdu.Text + bv.axad(63511) + ahes.Text;
+            agwt.Parameters["@cbookcode"].Value = agzm;
+            agwt.Parameters[bv.axad(42904)].Value = agzz;
+            agwt.Parameters[bv.axad(63704)].Value = true;
+            agwt.Parameters["@lcashsale"].Value = true;
+            agwt.Parameters[bv.axad(63697)].Value = false;
+            agwt.Parameters[bv.axad(63693)].Value = ahbn.Text;
+            agwt.Parameters[bv.axad(53548)].Value = sKey;
+            agwt.Parameters[bv.axad(41169)].Value = ahdi.Value.Date;
+            agwt.Parameters[bv.axad(57223)].Value = ahdj.Value.Date;
+            agwt.Parameters["@dtaxdate"].Value = ahee.Value.Date;
+            agwt.Parameters[bv.axad(33350)].Value = 0;
+            agwt.Parameters[bv.axad(63739)].Value = true;
+            // Unlike the contra entry, which uses ahdj, the book entry is written with no ap date.
+            agwt.Parameters["@dapdate"].Value = DBNull.Value;
+            agwt.Parameters["@cdistid"].Value = FrmMain.pszLocation;
+            agwt.Parameters["@cTimeStamp"].Value = FrmMain.pdTimeStamp;
+
+            try
+            {
+                if (agyg)
+                {
+                    agwt.ExecuteNonQuery();
+                }
+            }
+            catch (Exception ex)
+            {
+                InsertErrorLog(ex.Message);
+            }
+        }
+    }
+}

@@ -1,0 +1,844 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Windows.Forms;
+using System.Drawing;
+
+using DevExpress.XtraEditors.Controls;
+
+namespace LorveNia
+{
+	public partial class FrmPurchaseRTCS : MDIForm
+	{
+		private void ShowSourceDocument()
+		{
+			// & binds tighter than |, so this returns when agye is false while agya is true, or
+			// when ahbq has no rows.
+			if (!agye & agya | ahbq.Count == 0)
+				return;
+
+			// The change flag is cleared while the source data is copied and put back afterwards,
+			// so loading leaves it as it was.
+			bool previousChanged = agyi;
+			agyi = false;
+
+			int position = this.BindingContext[ahbr].Position;
+
+			ahdw.Items.Clear();
+			if (position != -1)
+			{
+				// Each reference is read in its own try, so a missing or failing column skips only
+				// that list entry.
+				try
+				{
+					if (!string.IsNullOrEmpty(ahbr[position][bv.axad(64258)].ToString().Trim()))
+					{
+						ahdw.Items.Add(ahbr[position][bv.axad(64258)].ToString().Trim().TrimEnd());
+						ahdu.Text = FrmMain.GetWord(bv.axad(590476)) + bv.axad(63511) + ahbr[position][bv.axad(64258)].ToString().Trim();
+					}
+				}
+				catch { }
+				try
+				{
+					if (!string.IsNullOrEmpty(ahbr[position][bv.axad(64318)].ToString().Trim()))
+					{
+						ahdw.Items.Add(ahbr[position][bv.axad(64318)].ToString().Trim().TrimEnd());
+					}
+				}
+				catch { }
+				try
+				{
+					if (!string.IsNullOrEmpty(ahbr[position][bv.axad(64308)].ToString().Trim()))
+					{
+						ahdw.Items.Add(ahbr[position][bv.axad(64308)].ToString().Trim().TrimEnd());
+					}
+				}
+				catch { }
+				try
+				{
+					if (!string.IsNullOrEmpty(ahbr[position][bv.axad(64290)].ToString().Trim()))
+					{
+						ahdw.Items.Add(ahbr[position][bv.axad(64290)].ToString().Trim().TrimEnd());
+					}
+				}
+				catch { }
+				try
+				{
+					if (!string.IsNullOrEmpty(ahbr[position][bv.axad(64292)].ToString().Trim()))
+					{
+						ahdw.Items.Add(ahbr[position][bv.axad(64292)].ToString().Trim().TrimEnd() + bv.axad(64479) + ahbr[position][bv.axad(64464)].ToString().Trim().TrimEnd());
+					}
+				}
+				catch { }
+
+				if (agya)
+					ahee.Value = FrmMain.pdDate.AddDays(FrmMain.piExpiryDays);
+
+				// Header fields are copied only in agya mode, or in agxz mode when the change came
+				// from the source editor itself.
+				if (agya | (agxz && ahjv.EditorContainsFocus))
+				{
+					agxw = (DataRowView)this.BindingContext[ahbq].Current;
+					agxw[bv.axad(18157)] = ahbr[position][bv.axad(18157)];
+					agxw[bv.axad(20148)] = ahbr[position][bv.axad(20148)];
+					agxw[bv.axad(20099)] = ahbr[position][bv.axad(20099)];
+					agxw[bv.axad(16512)] = ahbr[position][bv.axad(16512)];
+					agxw[bv.axad(20122)] = ahbr[position][bv.axad(20122)];
+					agxw[bv.axad(20221)] = ahbr[position][bv.axad(20221)];
+					agxw[bv.axad(64495)] = ahbr[position][bv.axad(64495)];
+					agxw[bv.axad(97968)] = ahbr[position][bv.axad(19628)];
+					agxw[bv.axad(16780)] = ahbr[position][bv.axad(16780)];
+					agxw[bv.axad(16761)] = ahbr[position][bv.axad(16761)];
+
+					int iActNo;
+					string szCurrency = "";
+					try { szCurrency = ahbr[position][bv.axad(16761)].ToString().Trim(); }
+					catch { }
+					if (!string.IsNullOrEmpty(szCurrency))
+					{
+						agzj = 1d;
+						ahdq.SelectedIndex = 0;
+						agxw[bv.axad(16723)] = 1;
+					}
+					else
+					{
+						ahpg(szCurrency);
+					}
+
+					iActNo = ahbv.Find((string)ahbr[position][bv.axad(64448)]);
+					if (iActNo != -1)
+					{
+						agxw[bv.axad(17250)] = ahbv[iActNo][bv.axad(17250)];
+					}
+
+					agxw[bv.axad(20372)] = ahbr[position][bv.axad(64258)];
+					agxw[bv.axad(20449)] = ahbr[position][bv.axad(64318)];
+					agxw[bv.axad(20466)] = ahbr[position][bv.axad(64308)];
+					agxw[bv.axad(20431)] = ahbr[position][bv.axad(64290)];
+					agxw[bv.axad(20443)] = ahbr[position][bv.axad(64292)];
+					agxw[bv.axad(20277)] = ahbr[position][bv.axad(64464)];
+					agxw[bv.axad(20225)] = ahbr[position][bv.axad(64452)];
+
+					ahcd.Text = ahbr[position][bv.axad(20221)].ToString().Trim();
+					// These two boxes are set before SubTotal, because SubTotal reads them to
+					// choose how tax and discount are computed.
+					ahds.Checked = (bool)ahbr[position][bv.axad(64495)];
+					checkBox1.Checked = (bool)ahbr[position][bv.axad(16780)];
+
+					// The row edit is committed before the totals are recalculated from the bound
+					// rows.
+					agxw.EndEdit();
+
+					ahea.SelectedIndex = 0;
+
+					SubTotal();
+				}
+
+				// Serials are reloaded for every valid source row, even when no header fields were
+				// copied.
+				LoadInventorySerials(ahbr[position][bv.axad(18157)]);
+			}
+
+			agyi = previousChanged;
+		}
+
+		/// <summary>
+		/// The shared connection is opened if needed and always closed afterwards, also when it was
+		/// open on entry. A failing query leaves the serial table empty.
+		/// </summary>
+		private void LoadInventorySerials(object key)
+		{
+			if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
+			{
+				FrmMain.ConnectionStd.Open();
+			}
+
+			if (ahbu.InventorySerial1.Rows.Count > 0)
+			{
+				ahbu.InventorySerial1.Clear();
+			}
+
+			agvv.Parameters[bv.axad(18157)].Value = key;
+			try
+			{
+				ahbu.InventorySerial1.Load(agvv.ExecuteReader());
+			}
+			catch { }
+
+			FrmMain.ConnectionStd.Close();
+		}
+
+		private void cbInvoices_Changed(object sender, EventArgs e)
+		{
+			if (agyh)
+			{
+				ahmt(ahbh.Text);
+			}
+		}
+
+		private void cbInvoices_KeyPress(object sender, KeyPressEventArgs e)
+		{
+			if (e.KeyChar == (char)13)
+			{
+				this.ProcessTabKey(true);
+				return;
+			}
+
+			// Once a number is accepted in agya mode, typing in the box is refused.
+			if (agya && !string.IsNullOrEmpty(agzl))
+			{
+				agxx.SendMessageBox(LorveNiaEnum.ErrorMessage.Can_not_change);
+				e.Handled = true;
+			}
+		}
+
+		private void cbInvoices_Enter(object sender, EventArgs e)
+		{
+			if ((agxz | agya) & agyf & agyk)
+			{
+				ahmj();
+			}
+		}
+
+		private void CheckDocNo()
+		{
+			string szDocNo = ahbh.Text.Trim();
+			if (string.IsNullOrEmpty(szDocNo))
+			{
+				agxx.SendMessageBox(LorveNiaEnum.ErrorMessage.Empty_Code);
+				ahbh.Select();
+				return;
+			}
+
+			if (!agxx.CheckExisting(2, szDocNo))
+			{
+				if (string.IsNullOrEmpty(agzl))
+				{
+					// agzl holds the accepted number. Once it is set, later validations neither
+					// write nor save the number again.
+					agzl = szDocNo;
+
+					agxw = (DataRowView)this.BindingContext[ahbq].Current;
+					agxw.BeginEdit();
+					agxw[bv.axad(40268)] = szDocNo;
+					agxw[bv.axad(16780)] = FrmMain.pbExclusive;
+					agxw[bv.axad(16814)] = FrmMain.pbTaxOnTotal;
+					// A freshly numbered document starts without a source reference.
+					agxw[bv.axad(18157)] = "";
+					agxw.EndEdit();
+
+					ahdw.Items.Clear();
+
+					if (FrmMain.pbDepartmentNo)
+						agxx.SaveLastNumberDep(FrmMain.pszDepartmentNo, bv.axad(30124), szDocNo);
+					else
+						agxx.SaveLastNumberLo(5, szDocNo);
+
+					// This stops the early return in ShowSourceDocument and keeps
+					// cbInvoices_Validating from checking again.
+					agye = true;
+				}
+			}
+			else
+			{
+				agxx.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
+				ahbh.Select();
+
+				// On a duplicate, the next number is proposed in row agyz, and agzl is reset so
+				// the next validation checks again.
+				ahaa = agxx.AddNumber(ahaa);
+
+				ahbq[agyz][bv.axad(40268)] = ahaa;
+				this.BindingContext[ahbq].Position = agyz;
+
+				agzl = string.Empty;
+			}
+		}
+
+		/// <summary>
+		/// Returns true when the number is unused or already accepted, and false on a duplicate.
+		/// Unlike CheckDocNo, it proposes no replacement.
+		/// </summary>
+		private bool CheckChangeDocNo()
+		{
+			string szDocNo = ahbh.Text.Trim();
+			if (!agxx.CheckExisting(2, szDocNo))
+			{
+				if (string.IsNullOrEmpty(agzl))
+				{
+					agzl = szDocNo;
+					agxw = (DataRowView)this.BindingContext[ahbq].Current;
+					agxw.BeginEdit();
+					agxw[bv.axad(40268)] = szDocNo;
+					agxw.EndEdit();
+
+					if (FrmMain.pbDepartmentNo)
+						agxx.SaveLastNumberDep(FrmMain.pszDepartmentNo, bv.axad(30124), szDocNo);
+					else
+						agxx.SaveLastNumberLo(5, szDocNo);
+				}
+				return true;
+			}
+			else
+			{
+				agxx.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
+				ahbh.Select();
+
+				agzl = string.Empty;
+				return false;
+			}
+		}
+
+		private void cbInvoices_Validating(object sender, CancelEventArgs e)
+		{
+			if (agya && !agye)
+			{
+				CheckDocNo();
+			}
+
+			// agyk is cleared after every validation, so cbInvoices_Enter calls ahmj only until
+			// the box has been left once.
+			agyk = false;
+		}
+
+		private void tbCurrencyRate_Validated(object sender, EventArgs e)
+		{
+			if ((agya || agxz) & agyn)
+			{
+				agyn = false;
+				TextBox m = (TextBox)sender;
+				agzj = double.Parse(m.Text);
+			}
+		}
+
+		private void tbCurrencyRate_KeyPress(object sender, KeyPressEventArgs e)
+		{
+			if (!agya && !agxz)
+			{
+				if (e.KeyChar != (char)13 && e.KeyChar != (char)27)
+				{
+					ahlt();
+					agyi = true;
+				}
+			}
+
+			// Only a non-Enter key marks the rate as edited, so leaving the field without typing
+			// does not reparse it.
+			if (e.KeyChar != '\r')
+			{
+				agyn = true;
+			}
+		}
+
+		private void DoubleFormat_Leave(object sender, EventArgs e)
+		{
+			if (!agyf)
+			{
+				try
+				{
+					TextBox m = (TextBox)sender;
+					double value = double.Parse(m.Text);
+					m.Text = value.ToString(bv.axad(18363));
+				}
+				catch { }
+			}
+		}
+
+		private void IntegerFormat_Leave(object sender, EventArgs e)
+		{
+			if (!agyf)
+			{
+				try
+				{
+					TextBox m = (TextBox)sender;
+					int value = int.Parse(m.Text);
+					// ahby takes the same format as decimal fields. Other integer boxes use their
+					// own format.
+					if (m.Name == ahby.Name)
+					{
+						m.Text = value.ToString(bv.axad(18363));
+					}
+					else
+					{
+						m.Text = value.ToString(bv.axad(321779));
+					}
+				}
+				catch { }
+			}
+		}
+
+		private void DecimalFormat_Validated(object sender, EventArgs e)
+		{
+			if (agya || agxz)
+			{
+				TextBox m = (TextBox)sender;
+				decimal value = decimal.Parse(m.Text);
+				m.Text = value.ToString(bv.axad(18363));
+			}
+		}
+
+		private void iInvDetailKeyPressed(object sender, KeyPressEventArgs e)
+		{
+			if (agya || agxz)
+			{
+				return;
+			}
+
+			if (e.KeyChar != '\r' && e.KeyChar != (char)27)
+			{
+				ahlt();
+				agyi = true;
+			}
+		}
+
+		private void tbKeyPress(object sender, KeyPressEventArgs e)
+		{
+			if (agya || agxz)
+			{
+				return;
+			}
+
+			if (e.KeyChar != '\r' && e.KeyChar != (char)27)
+			{
+				ahlt();
+				agyi = true;
+			}
+		}
+
+		private void iInvDetailKeyDown(object sender, KeyEventArgs e)
+		{
+			if (!agya && !agxz & e.KeyCode == Keys.Delete)
+			{
+				ahlt();
+				agyi = true;
+				return;
+			}
+
+			if (e.KeyCode == (Keys.Down) | e.KeyCode == (Keys.Return))
+			{
+				this.ProcessTabKey(true);
+				return;
+			}
+			if (e.KeyCode == (Keys.Up))
+			{
+				this.ProcessTabKey(false);
+			}
+		}
+
+		private void iUnitKeyPressed(object sender, KeyPressEventArgs e)
+		{
+			if (agya || agxz)
+			{
+				return;
+			}
+
+			if (e.KeyChar != '\r' && e.KeyChar != (char)27)
+			{
+				ahlt();
+				agyi = true;
+			}
+		}
+
+		private void iLocationLeave(object sender, EventArgs e)
+		{
+			if (!agya && !agxz & agyj)
+			{
+				ahlt();
+				agyi = true;
+			}
+		}
+
+		private void cbAccount_KeyDown(object sender, KeyEventArgs e)
+		{
+			if (e.KeyCode == Keys.Return)
+			{
+				SendKeys.Send(bv.axad(64415));
+			}
+
+			agyl = true;
+		}
+
+		private void cbAccount_Leave(object sender, EventArgs e)
+		{
+			if (!agya && !agxz & agyl)
+			{
+				ahlt();
+				agyi = true;
+			}
+		}
+
+		private void cbAccount_MouseClick(object sender, MouseEventArgs e)
+		{
+			agyl = true;
+		}
+
+		private void iLocation_KeyDown(object sender, KeyEventArgs e)
+		{
+			if (e.KeyCode == Keys.Return)
+			{
+				this.ProcessTabKey(true);
+			}
+			else if (e.KeyCode == (Keys.Down) | e.KeyCode == (Keys.Up))
+			{
+				if (!agya && !agxz)
+				{
+					ahlt();
+					agyi = true;
+				}
+			}
+
+			agyj = true;
+		}
+
+		private void SourceEdit_EditValueChanged(object sender, EventArgs e)
+		{
+			if (ahjv.EditorContainsFocus)
+			{
+				if (!agya && !agxz)
+				{
+					ahlt();
+				}
+			}
+
+			if (ahjv.EditorContainsFocus)
+			{
+				SelectSourceDocument(ahjv.EditValue);
+			}
+		}
+
+		private void SourceEdit_Closed(object sender, ClosedEventArgs e)
+		{
+			this.ProcessTabKey(true);
+		}
+
+		private void SelectSourceDocument(object key)
+		{
+			// ShowSourceDocument writes into the current ahbq row, so nothing is done while ahbq
+			// is empty.
+			if (ahbq.Count > 0)
+			{
+				this.BindingContext[ahbr].Position = ahbr.Find(key);
+				ShowSourceDocument();
+			}
+		}
+
+		private void cbTaxIn_KeyPress(object sender, KeyPressEventArgs e)
+		{
+			CheckBox n = ((CheckBox)sender);
+
+			if (e.KeyChar == '\r')
+			{
+				this.ProcessTabKey(true);
+			}
+
+			agym = true;
+		}
+
+		private void cbTaxIn_MouseClick(object sender, MouseEventArgs e)
+		{
+			agym = true;
+		}
+
+		private void cbTaxIn_Leave(object sender, EventArgs e)
+		{
+			if (!agya && !agxz & agym)
+			{
+				ahlt();
+			}
+
+			// The change flag is set on every leave, but totals are recomputed only if the box was
+			// clicked or keyed.
+			agyi = true;
+
+			if (agym)
+			{
+				SubTotal();
+			}
+		}
+
+		private void cbTaxOnTotal_Leave(object sender, EventArgs e)
+		{
+			if (!agya && !agxz & agym)
+			{
+				ahlt();
+			}
+
+			agyi = true;
+
+			if (agym)
+			{
+				if (ahdn.Checked && FrmMain.pbIsWarningOn)
+				{
+					agxx.SendMessageBox(LorveNiaEnum.ErrorMessage.Please_print_before_closing);
+				}
+
+				SubTotal();
+			}
+		}
+
+		private void CheckBox_Enter(object sender, EventArgs e)
+		{
+			CheckBox m = (CheckBox)sender;
+			m.BackColor = Color.AntiqueWhite;
+		}
+
+		private void CheckBox_Leave(object sender, EventArgs e)
+		{
+			CheckBox m = (CheckBox)sender;
+			m.BackColor = agxu;
+		}
+
+		private void FillUnitList()
+		{
+			string szFirstUnit = "";
+			string szSecondUnit = "";
+
+			int position = this.BindingContext[agxv].Position;
+
+			// The filter is cleared so Find searches every unit row.
+			ahbp.RowFilter = "";
+			int index = ahbp.Find(agxv[position][bv.axad(4542)].ToString().Trim());
+			if (index != -1)
+			{
+				szFirstUnit = ahbp[index][bv.axad(18387)].ToString().Trim();
+				szSecondUnit = ahbp[index][bv.axad(58779)].ToString().Trim();
+			}
+
+			ahap.Clear();
+			FrmMain.SetComboBoxDataUN(szFirstUnit, ahap);
+			FrmMain.SetComboBoxDataUN(szSecondUnit, ahap);
+		}
+
+		/// <summary>
+		/// Recomputes the document totals from the line rows. agzb first sums the gross line
+		/// amounts and at the end is overwritten with the payable total, agzd sums discounts and
+		/// agzf sums taxes. checkBox1 chooses tax added on top (checked) or tax contained in the
+		/// amount (unchecked).
+		/// </summary>
+		private void SubTotal()
+		{
+			double dOtherAmount = 0d;
+			double dExtraTax = 0d;
+			double dBaseAmount;
+
+			agzb = 0d;
+			agzd = 0d;
+			agzf = 0d;
+
+			for (int Num = 0; Num < agxv.Count; Num++)
+			{
+				double dItemAmount = 0d;
+				double dItemQty = 0d;
+				double dItemDP = 0d;
+				double dDiscAmt = 0d;
+				double dTaxAmt = 0d;
+				double dTaxRate = 0d;
+
+				// Each cell is read on its own. An empty or non-double cell leaves that value at 0
+				// instead of stopping the loop.
+				try
+				{
+					dItemAmount = (double)agxv[Num][bv.axad(18336)];
+				}
+				catch { }
+				try
+				{
+					dItemQty = (double)agxv[Num][bv.axad(16602)];
+				}
+				catch { }
+				try
+				{
+					dItemDP = (double)agxv[Num][bv.axad(16512)];
+				}
+				catch { }
+				try
+				{
+					dTaxRate = (double)agxv[Num][bv.axad(17250)];
+				}
+				catch { }
+
+				// Rows with a zero amount are skipped completely, so their discount, tax, net and
+				// unit columns are left untouched.
+				if (dItemAmount != 0d)
+				{
+					agzb += dItemAmount;
+
+					// With ahds checked, tax is taken from the full line amount and the discount
+					// comes afterwards. Otherwise the discount comes first and tax is taken from
+					// the discounted amount.
+					if (ahds.Checked)
+					{
+						if (dTaxRate != 0d)
+						{
+							if (checkBox1.Checked)
+							{
+								// Tax on top: 100 at 10% gives 10. Tax contained (the branch
+								// below): 110 at 10% gives 110 - 110/1.1 = 10.
+								dTaxAmt = Convert.ToDouble(Math.Round(Convert.ToDecimal(dItemAmount * dTaxRate / 100d), FrmMain.piDecimal, FrmMain.pMRound));
+							}
+							else
+							{
+								dTaxAmt = Convert.ToDouble(Math.Round(Convert.ToDecimal(dItemAmount - dItemAmount / (1d + dTaxRate / 100d)), FrmMain.piDecimal, FrmMain.pMRound));
+							}
+						}
+
+						agzf += dTaxAmt;
+
+						if (checkBox1.Checked)
+						{
+							dBaseAmount = dItemAmount + dTaxAmt;
+						}
+						else
+						{
+							dBaseAmount = dItemAmount;
+						}
+
+						if (dItemDP != 0d)
+						{
+							// With tax on top the discount base includes the tax. For example, 100
+							// plus 10 tax at a 5% discount gives 5.5.
+							dDiscAmt = Convert.ToDouble(Math.Round(Convert.ToDecimal(dBaseAmount * dItemDP / 100d), FrmMain.piDecimal, FrmMain.pMRound));
+						}
+						else
+						{
+							// Without a percentage, the discount amount already stored in the row
+							// is used as it is.
+							try
+							{
+								dDiscAmt = (double)agxv[Num][bv.axad(16555)];
+							}
+							catch { }
+						}
+
+						agzd += dDiscAmt;
+
+						// Computed discount and tax are written back only in the agya or agxz
+						// modes. The stored discount is replaced only when a percentage drives it.
+						if (agya || agxz)
+						{
+							if (dItemDP != 0d)
+							{
+								agxv[Num][bv.axad(16555)] = dDiscAmt;
+							}
+							agxv[Num][bv.axad(17172)] = dTaxAmt;
+
+							agxv[Num].EndEdit();
+						}
+					}
+					else
+					{
+						if (dItemDP != 0d)
+						{
+							dDiscAmt = Convert.ToDouble(Math.Round(Convert.ToDecimal(dItemAmount * dItemDP / 100d), FrmMain.piDecimal, FrmMain.pMRound));
+						}
+						else
+						{
+							try
+							{
+								dDiscAmt = (double)agxv[Num][bv.axad(16555)];
+							}
+							catch { }
+						}
+
+						agzd += dDiscAmt;
+
+						if (dTaxRate != 0d)
+						{
+							if (checkBox1.Checked)
+							{
+								dTaxAmt = Convert.ToDouble(Math.Round(Convert.ToDecimal((dItemAmount - dDiscAmt) * dTaxRate / 100d), FrmMain.piDecimal, FrmMain.pMRound));
+							}
+							else
+							{
+								dBaseAmount = dItemAmount - dDiscAmt;
+								dTaxAmt = Math.Round(dBaseAmount - dBaseAmount / (1d + dTaxRate / 100d), FrmMain.piDecimal, FrmMain.pMRound);
+							}
+						}
+
+						agzf += dTaxAmt;
+
+						if (agya || agxz)
+						{
+							if (dItemDP != 0d)
+							{
+								agxv[Num][bv.axad(16555)] = dDiscAmt;
+							}
+							agxv[Num][bv.axad(17172)] = dTaxAmt;
+
+							agxv[Num].EndEdit();
+						}
+					}
+
+					// The net column excludes the discount, and also the tax when tax is
+					// contained. The unit value is net divided by quantity: 110 with 0 discount
+					// and 10 tax at quantity 4 gives 100 / 4 = 25.
+					if (checkBox1.Checked)
+					{
+						agxv[Num][bv.axad(63631)] = dItemAmount - dDiscAmt;
+						agxv[Num][bv.axad(33032)] = Math.Round((dItemAmount - dDiscAmt) / dItemQty, FrmMain.piDecimal, FrmMain.pMRound);
+					}
+					else
+					{
+						agxv[Num][bv.axad(63631)] = dItemAmount - dDiscAmt - dTaxAmt;
+						agxv[Num][bv.axad(33032)] = Math.Round((dItemAmount - dDiscAmt - dTaxAmt) / dItemQty, FrmMain.piDecimal, FrmMain.pMRound);
+					}
+				}
+			}
+
+			try
+			{
+				dOtherAmount = (double)ahbq[this.BindingContext[ahbq].Position][bv.axad(20351)];
+			}
+			catch { }
+			try
+			{
+				dExtraTax = (double)ahbq[this.BindingContext[ahbq].Position][bv.axad(97922)];
+			}
+			catch { }
+
+			// With ahbw checked, the summed line taxes are replaced by one tax on (gross -
+			// discounts) at the header rate. The per-line tax values already written stay as they
+			// are.
+			if (ahbw.Checked)
+			{
+				double dTotalTaxRate = 0d;
+				try
+				{
+					dTotalTaxRate = (double)ahbq[this.BindingContext[ahbq].Position][bv.axad(17250)];
+				}
+				catch { }
+
+				if (checkBox1.Checked)
+				{
+					agzf = Convert.ToDouble(Math.Round(Convert.ToDecimal((agzb - agzd) * dTotalTaxRate / 100d), FrmMain.piDecimal, FrmMain.pMRound));
+				}
+				else
+				{
+					dBaseAmount = agzb - agzd;
+					agzf = Math.Round(dBaseAmount - dBaseAmount / (1d + dTotalTaxRate / 100d), FrmMain.piDecimal, FrmMain.pMRound);
+				}
+			}
+
+			// Extra tax is added in every case, after any recalculation on the total.
+			agzf += dExtraTax;
+
+			ahhl.Text = agzf.ToString(bv.axad(18363));
+			ahhj.Text = dOtherAmount.ToString(bv.axad(18363));
+
+			if (checkBox1.Checked)
+			{
+				// For example, gross 200, discount 10, tax 19 and other 5 give 214 with tax on
+				// top. With tax contained they give 195, since the tax is already inside the
+				// gross.
+				agzb = Convert.ToDouble(Math.Round(Convert.ToDecimal(agzb - agzd + agzf + dOtherAmount), FrmMain.piDecimal, FrmMain.pMRound));
+			}
+			else
+			{
+				agzb = Convert.ToDouble(Math.Round(Convert.ToDecimal(agzb - agzd + dOtherAmount), FrmMain.piDecimal, FrmMain.pMRound));
+			}
+
+			ahhk.Text = agzd.ToString(bv.axad(18363));
+			ahhi.Text = agzb.ToString(bv.axad(18363));
+		}
+	}
+}

@@ -1,0 +1,1034 @@
+using System;
+using System.Windows.Forms;
+using System.Data.Odbc;
+using DevExpress.XtraEditors;
+using DevExpress.XtraReports.UI;
+using DevExpress.XtraBars;
+using DevExpress.XtraPrintingLinks;
+
+namespace LorveNia
+{
+    public partial class FrmPurchaseRTCS : MDIForm
+    {
+        /// <summary>
+        /// Takes the returned quantity dSub of one stock item off its earlier receipt rows and adds
+        /// up the cost of what was taken. It then writes the new amount, FOB and cost figures back
+        /// for the item. Cost methods 0, 1 and 3 take from the first row onward; any other method
+        /// takes from the last row backward. No write is made once agyg is false, and a shortfall
+        /// rolls back FrmMain.pTransaction.
+        /// </summary>
+        private void UpdateDT(double dSub, double dSubM, string sStock_id, string sTrans, int iTrans_SEQ)
+        {
+            double dStandardCost = 0;
+            double dCosting = 0;
+            double dCost = 0;
+            double dQty;
+            double dCostingAmount = 0;
+            double dTotalCost = 0;
+            double dLogAmount = 0;
+            double dLogCosting = 0;
+            int iRows = 0;
+            double dRemain = dSub;
+            int iCostMethod = 0;
+            double dStockAmount = 0;
+            double dFOB = 0;
+            double dStockCost = 0;
+            // If several stock rows come back, the last one's values stand. A field that does not
+            // parse keeps the value it had, which starts at 0.
+            agwf.Parameters[bv.axad(4542)].Value = sStock_id;
+            agxo = agwf.ExecuteReader();
+            while (agxo.Read())
+            {
+                try
+                {
+                    dStockAmount = double.Parse(agxo["Amount"].ToString());
+                }
+                catch
+                {
+                }
+                try
+                {
+                    dFOB = double.Parse(agxo["FOB"].ToString());
+                }
+                catch
+                {
+                }
+                try
+                {
+                    dStockCost = double.Parse(agxo["Cost"].ToString());
+                }
+                catch
+                {
+                }
+                try
+                {
+                    dCosting = double.Parse(agxo["Costing"].ToString());
+                }
+                catch
+                {
+                }
+            }
+            agxo.Close();
+            // The item's own Pur_Cost_Method wins. An unknown item or an unreadable value falls
+            // back to FrmMain.piCost.
+            int iRow = ahbp.Find(sStock_id);
+            if (iRow != -1)
+            {
+                try
+                {
+                    iCostMethod = int.Parse(ahbp[iRow]["Pur_Cost_Method"].ToString().Trim());
+                }
+                catch
+                {
+                    iCostMethod = FrmMain.piCost;
+                }
+                if (iCostMethod == 3)
+                {
+                    try
+                    {
+                        dStandardCost = double.Parse(agxo["Standard_Cost"].ToString());
+                    }
+                    catch
+                    {
+                    }
+                }
+            }
+            else
+            {
+                iCostMethod = FrmMain.piCost;
+            }
+            try
+            {
+                // The log is cleared before Load so rows from an earlier item are not walked
+                // again. When ahec has no rows, nothing is cleared.
+                if (ahec.Count > 0)
+                    ahbu.PurchaseDetailLog.Clear();
+                // Receipt rows are chosen by the first key given. That is the transaction number,
+                // then the transaction sequence (-1 means none), and otherwise every row of the
+                // item.
+                if (!string.IsNullOrEmpty(sTrans))
+                {
+                    agwo.Parameters[bv.axad(4542)].Value = sStock_id;
+                    agwo.Parameters[bv.axad(17936)].Value = sTrans;
+                    agxo = agwo.ExecuteReader();
+                }
+                else if (iTrans_SEQ != -1)
+                {
+                    agwp.Parameters["Transaction_SEQ"].Value = iTrans_SEQ;
+                    agxo = agwp.ExecuteReader();
+                }
+                else
+                {
+                    agwn.Parameters[bv.axad(4542)].Value = sStock_id;
+                    agxo = agwn.ExecuteReader();
+                }
+                try
+                {
+                    // A failed Load is ignored, and the walk below runs on whatever rows are
+                    // present.
+                    ahbu.PurchaseDetailLog.Load(agxo);
+                }
+                catch
+                {
+                }
+                agxo.Close();
+            }
+            catch (Exception ex)
+            {
+                // A failure here is only shown, and the cost passes still run.
+                MessageBox.Show(ex.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+            }
+            try
+            {
+                if (iCostMethod == 0 | iCostMethod == 1 | iCostMethod == 3)
+                {
+                    for (int i = 0; i < ahec.Count; i++)
+                    {
+                        // For the unit cost, method 0 uses the item's Costing and method 3 its
+                        // standard cost when above zero. Everything else uses the row's
+                        // orig_cost_amount, or 0 when that field is missing or not a double.
+                        if (iCostMethod == 0)
+                            dCost = dCosting;
+                        else if (iCostMethod == 3 && dStandardCost > 0.0)
+                            dCost = dStandardCost;
+                        else
+                            try
+                            {
+                                dCost = (double)ahec[i]["orig_cost_amount"];
+                            }
+                            catch
+                            {
+                                dCost = 0;
+                            }
+                        try
+                        {
+                            dCostingAmount = (double)ahec[i]["Costing_Amount"];
+                        }
+                        catch
+                        {
+                            dCostingAmount = 0;
+                        }
+                        // A row with nothing costed yet and a row already partly costed run
+                        // different commands through agwr.
+                        if (dCostingAmount == 0.0)
+                            agwr.CommandText = "Purchase Wizard Cost to Other Inventory";
+                        else
+                            agwr.CommandText = "Purchase Wizard Cost to Other Other(-)";
+                        // The open quantity on a receipt row is Amount less what is already
+                        // costed, so Amount 10 with Costing_Amount 4 leaves 6 to take.
+                        dQty = (double)ahec[i]["Amount"] - dCostingAmount;
+                        // The rest of the return fits in this row, so only dRemain is taken and
+                        // the row keeps the difference. A dRemain of 5 against 6 open leaves 1 on
+                        // the row.
+                        if (dRemain <= dQty)
+                        {
+                            agwr.Parameters[bv.axad(49237)].Value = dRemain;
+                            agwr.Parameters[bv.axad(49231)].Value = dRemain;
+                            agwr.Parameters["Transaction_SEQ"].Value = ahec[i]["Transaction_SEQ"];
+                            try
+                            {
+                                // agyg gates every write here, and once it is false nothing more
+                                // reaches the database.
+                                if (agyg)
+                                    iRows = agwr.ExecuteNonQuery();
+                            }
+                            catch (Exception ex2)
+                            {
+                                LogMessage(ex2.Message);
+                            }
+                            // No row was changed, so the row's current Amount and Costing_Amount
+                            // are read again through agwq. The update is then repeated with the
+                            // quantity open now, until an update reports a changed row.
+                            if (iRows == 0)
+                            {
+                                while (iRows == 0)
+                                {
+                                    agwq.Parameters["Transaction_SEQ"].Value = ahec[i]["Transaction_SEQ"];
+                                    agxo = agwq.ExecuteReader();
+                                    while (agxo.Read())
+                                    {
+                                        try
+                                        {
+                                            dLogAmount = double.Parse(agxo["Amount"].ToString());
+                                        }
+                                        catch
+                                        {
+                                            dLogAmount = 0;
+                                        }
+                                        try
+                                        {
+                                            dLogCosting = double.Parse(agxo["Costing_Amount"].ToString());
+                                        }
+                                        catch
+                                        {
+                                            dLogCosting = 0;
+                                        }
+                                    }
+                                    agxo.Close();
+                                    dQty = Math.Round(dLogAmount - dLogCosting, FrmMain.piDecimalC);
+                                    agwr.Parameters[bv.axad(49237)].Value = dQty;
+                                    agwr.Parameters[bv.axad(49231)].Value = dQty;
+                                    agwr.Parameters["Transaction_SEQ"].Value = ahec[i]["Transaction_SEQ"];
+                                    try
+                                    {
+                                        if (agyg)
+                                            iRows = agwr.ExecuteNonQuery();
+                                    }
+                                    catch (Exception ex3)
+                                    {
+                                        LogMessage(ex3.Message);
+                                    }
+                                }
+                                // After a repeat, the cost is charged on the re-read quantity
+                                // rather than on dRemain.
+                                dTotalCost += Math.Round(dQty * dCost, FrmMain.piDecimalC);
+                            }
+                            else
+                            {
+                                dTotalCost += Math.Round(dRemain * dCost, FrmMain.piDecimalC);
+                            }
+                            // Here dQty is at least the old dRemain, so the result is zero or
+                            // negative (5 - 6 = -1) and the loop ends.
+                            dRemain = Math.Round(dRemain - dQty, FrmMain.piDecimalC);
+                            if (dRemain <= 0.0)
+                                break;
+                            continue;
+                        }
+                        // The return is larger than this row, so the whole open quantity is taken
+                        // and the walk moves on to the next row.
+                        agwr.Parameters[bv.axad(49237)].Value = dQty;
+                        agwr.Parameters[bv.axad(49231)].Value = dQty;
+                        agwr.Parameters["Transaction_SEQ"].Value = ahec[i]["Transaction_SEQ"];
+                        try
+                        {
+                            if (agyg)
+                                iRows = agwr.ExecuteNonQuery();
+                        }
+                        catch (Exception ex4)
+                        {
+                            LogMessage(ex4.Message);
+                        }
+                        if (iRows == 0)
+                            while (iRows == 0)
+                            {
+                                agwq.Parameters["Transaction_SEQ"].Value = ahec[i]["Transaction_SEQ"];
+                                agxo = agwq.ExecuteReader();
+                                while (agxo.Read())
+                                {
+                                    try
+                                    {
+                                        dLogAmount = double.Parse(agxo["Amount"].ToString());
+                                    }
+                                    catch
+                                    {
+                                        dLogAmount = 0;
+                                    }
+                                    try
+                                    {
+                                        dLogCosting = double.Parse(agxo["Costing_Amount"].ToString());
+                                    }
+                                    catch
+                                    {
+                                        dLogCosting = 0;
+                                    }
+                                }
+                                agxo.Close();
+                                dQty = Math.Round(dLogAmount - dLogCosting, FrmMain.piDecimalC);
+                                // A re-read quantity is capped at what is still to be returned.
+                                if (dQty > dRemain)
+                                    dQty = dRemain;
+                                agwr.Parameters[bv.axad(49237)].Value = dQty;
+                                agwr.Parameters[bv.axad(49231)].Value = dQty;
+                                agwr.Parameters["Transaction_SEQ"].Value = ahec[i]["Transaction_SEQ"];
+                                try
+                                {
+                                    if (agyg)
+                                        iRows = agwr.ExecuteNonQuery();
+                                }
+                                catch (Exception ex5)
+                                {
+                                    LogMessage(ex5.Message);
+                                }
+                            }
+                        if (iCostMethod == 1)
+                            try
+                            {
+                                dCost = (double)ahec[i]["orig_cost_amount"];
+                            }
+                            catch
+                            {
+                                dCost = 0;
+                            }
+                        // For example, 6 taken at a unit cost of 2.5 adds 15.00 to the total, and
+                        // a remaining 10 drops to 4.
+                        dTotalCost += Math.Round(dQty * dCost, FrmMain.piDecimalC);
+                        dRemain = Math.Round(dRemain - dQty, FrmMain.piDecimalC);
+                        if (dRemain <= 0.0)
+                            break;
+                    }
+                    // Any quantity left after all rows means stock is short. Unless
+                    // FrmMain.pbZeroStock is set, writes stop and the shared transaction is rolled
+                    // back; a failing rollback is ignored.
+                    if (dRemain > 0.0 & !FrmMain.pbZeroStock)
+                    {
+                        agyg = false;
+                        try
+                        {
+                            FrmMain.pTransaction.Rollback();
+                        }
+                        catch
+                        {
+                        }
+                        MessageBox.Show(FrmMain.GetWord("This item") + " Quantity > 0 and Stock_id=" + sStock_id, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                    }
+                    else
+                    {
+                        // Methods 0 and 3 pass 0 where the other methods pass the unit cost.
+                        if (iCostMethod == 0 | iCostMethod == 3)
+                        {
+                            // ODBC binds each ? by its position in the parameter list, not by
+                            // name. The order in which agwg's parameters were added decides where
+                            // each value lands.
+                            agwg.CommandText = "Update Purchases_Transaction Set Cost_Amount= Round(Amount*?," + FrmMain.pszRoundMoney + ")-? Where Rec_id=?";
+                            agwg.Parameters["orig_cost_amount"].Value = 0;
+                            agwg.Parameters[bv.axad(50677)].Value = dSub;
+                        }
+                        else
+                        {
+                            agwg.CommandText = "Update Purchases_Transaction Set Cost_Amount= Round(Amount*?,2)-?, Costing_Amount=Round(Amount*?,2), Costing_Paid=1 Where Rec_id=?";
+                            // The row visited last supplies the unit cost written for the item.
+                            agwg.Parameters["orig_cost_amount"].Value = dCost;
+                            // Only an exact match with the stored stock amount counts as a full
+                            // return, and then the stored Cost replaces the summed row costs. Even
+                            // 10 against 10.000001 counts as a part return.
+                            if (dStockAmount == dSub)
+                                agwg.Parameters[bv.axad(50677)].Value = dStockCost;
+                            else
+                                agwg.Parameters[bv.axad(50677)].Value = dTotalCost;
+                        }
+                        if (dStockAmount == dSub)
+                        {
+                            agwg.Parameters[bv.axad(50684)].Value = 0;
+                            if (dStockCost > 0.0)
+                                dTotalCost = dStockCost;
+                        }
+                        else
+                        {
+                            // A part return lowers the stored FOB by dSubM (500 - 120 = 380),
+                            // while a full return writes 0.
+                            agwg.Parameters[bv.axad(50684)].Value = Math.Round(dFOB - dSubM, FrmMain.piDecimalC);
+                        }
+                        agwg.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
+                        agwg.Parameters[bv.axad(50638)].Value = dCost;
+                        agwg.Parameters[bv.axad(50631)].Value = 0;
+                        agwg.Parameters["Amount"].Value = dSub;
+                        agwg.Parameters["FOB"].Value = dSub;
+                        agwg.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+                        agwg.Parameters[bv.axad(4542)].Value = sStock_id;
+                        try
+                        {
+                            if (agyg)
+                                iRows = agwg.ExecuteNonQuery();
+                        }
+                        catch (Exception ex6)
+                        {
+                            LogMessage(ex6.Message);
+                        }
+                        // No item row was changed, so the transaction is rolled back unless
+                        // FrmMain.pbZeroStock is set.
+                        if (iRows == 0 & !FrmMain.pbZeroStock)
+                        {
+                            agyg = false;
+                            FrmMain.pTransaction.Rollback();
+                            agyg = false;
+                            MessageBox.Show(FrmMain.GetWord("This item") + " Quantity > 0 and Stock_id=" + sStock_id, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                        }
+                    }
+                }
+                else
+                {
+                    // Here the latest receipt rows are used first, walking back from the last row.
+                    int iLast = ahec.Count - 1;
+                    for (int j = iLast; j >= 0; j--)
+                    {
+                        try
+                        {
+                            dCost = (double)ahec[j]["orig_cost_amount"];
+                        }
+                        catch
+                        {
+                            dCost = 0;
+                        }
+                        try
+                        {
+                            dCostingAmount = (double)ahec[j]["Costing_Amount"];
+                        }
+                        catch
+                        {
+                            dCostingAmount = 0;
+                        }
+                        if (dCostingAmount == 0.0)
+                            agwr.CommandText = "Purchase Wizard Cost to Other Inventory";
+                        else
+                            agwr.CommandText = "Purchase Wizard Cost to Other Other(-)";
+                        dQty = (double)ahec[j]["Amount"] - dCostingAmount;
+                        if (dRemain <= dQty)
+                        {
+                            agwr.Parameters[bv.axad(49237)].Value = dRemain;
+                            agwr.Parameters[bv.axad(49231)].Value = dRemain;
+                            agwr.Parameters["Transaction_SEQ"].Value = ahec[j]["Transaction_SEQ"];
+                            try
+                            {
+                                if (agyg)
+                                    iRows = agwr.ExecuteNonQuery();
+                            }
+                            catch (Exception ex7)
+                            {
+                                LogMessage(ex7.Message);
+                            }
+                            if (iRows == 0)
+                            {
+                                while (iRows == 0)
+                                {
+                                    agwq.Parameters["Transaction_SEQ"].Value = ahec[j]["Transaction_SEQ"];
+                                    agxo = agwq.ExecuteReader();
+                                    while (agxo.Read())
+                                    {
+                                        try
+                                        {
+                                            dLogAmount = double.Parse(agxo["Amount"].ToString());
+                                        }
+                                        catch
+                                        {
+                                            dLogAmount = 0;
+                                        }
+                                        try
+                                        {
+                                            dLogCosting = double.Parse(agxo["Costing_Amount"].ToString());
+                                        }
+                                        catch
+                                        {
+                                            dLogCosting = 0;
+                                        }
+                                    }
+                                    agxo.Close();
+                                    dQty = Math.Round(dLogAmount - dLogCosting, FrmMain.piDecimalC);
+                                    agwr.Parameters[bv.axad(49237)].Value = dQty;
+                                    agwr.Parameters[bv.axad(49231)].Value = dQty;
+                                    agwr.Parameters["Transaction_SEQ"].Value = ahec[j]["Transaction_SEQ"];
+                                    try
+                                    {
+                                        if (agyg)
+                                            iRows = agwr.ExecuteNonQuery();
+                                    }
+                                    catch (Exception ex8)
+                                    {
+                                        LogMessage(ex8.Message);
+                                    }
+                                }
+                                dTotalCost += Math.Round(dQty * dCost, FrmMain.piDecimalC);
+                            }
+                            else
+                            {
+                                dTotalCost += Math.Round(dRemain * dCost, FrmMain.piDecimalC);
+                            }
+                            dRemain = Math.Round(dRemain - dQty, FrmMain.piDecimalC);
+                            if (dRemain <= 0.0)
+                                break;
+                            continue;
+                        }
+                        agwr.Parameters[bv.axad(49237)].Value = dQty;
+                        agwr.Parameters[bv.axad(49231)].Value = dQty;
+                        agwr.Parameters["Transaction_SEQ"].Value = ahec[j]["Transaction_SEQ"];
+                        try
+                        {
+                            if (agyg)
+                                iRows = agwr.ExecuteNonQuery();
+                        }
+                        catch (Exception ex9)
+                        {
+                            LogMessage(ex9.Message);
+                        }
+                        if (iRows == 0)
+                            while (iRows == 0)
+                            {
+                                agwq.Parameters["Transaction_SEQ"].Value = ahec[j]["Transaction_SEQ"];
+                                agxo = agwq.ExecuteReader();
+                                while (agxo.Read())
+                                {
+                                    try
+                                    {
+                                        dLogAmount = double.Parse(agxo["Amount"].ToString());
+                                    }
+                                    catch
+                                    {
+                                        dLogAmount = 0;
+                                    }
+                                    try
+                                    {
+                                        dLogCosting = double.Parse(agxo["Costing_Amount"].ToString());
+                                    }
+                                    catch
+                                    {
+                                        dLogCosting = 0;
+                                    }
+                                }
+                                agxo.Close();
+                                dQty = Math.Round(dLogAmount - dLogCosting, FrmMain.piDecimalC);
+                                if (dQty > dRemain)
+                                    dQty = dRemain;
+                                agwr.Parameters[bv.axad(49237)].Value = dQty;
+                                agwr.Parameters[bv.axad(49231)].Value = dQty;
+                                agwr.Parameters["Transaction_SEQ"].Value = ahec[j]["Transaction_SEQ"];
+                                try
+                                {
+                                    if (agyg)
+                                        iRows = agwr.ExecuteNonQuery();
+                                }
+                                catch (Exception ex10)
+                                {
+                                    LogMessage(ex10.Message);
+                                }
+                            }
+                        // The unit cost is read again from each row, so the row visited last
+                        // decides the dCost written for the item.
+                        try
+                        {
+                            dCost = (double)ahec[j]["orig_cost_amount"];
+                        }
+                        catch
+                        {
+                            dCost = 0;
+                        }
+                        dTotalCost += Math.Round(dQty * dCost, FrmMain.piDecimalC);
+                        dRemain = Math.Round(dRemain - dQty, FrmMain.piDecimalC);
+                        if (dRemain <= 0.0)
+                            break;
+                    }
+                    // This path has no pbZeroStock exception, so any shortfall rolls back.
+                    if (dRemain > 0.0)
+                    {
+                        agyg = false;
+                        FrmMain.pTransaction.Rollback();
+                        MessageBox.Show(FrmMain.GetWord("This item") + " Quantity > 0 and Stock_id=" + sStock_id, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                    }
+                    else
+                    {
+                        agwg.CommandText = "Update Purchases_Transaction Set Cost_Amount=?, Costing_Amount=Round(Amount*?,2), Cost=?, Cost_Paid=1 Where Rec_id=?";
+                        agwg.Parameters["orig_cost_amount"].Value = dCost;
+                        if (dStockAmount == dSub)
+                        {
+                            agwg.Parameters[bv.axad(50677)].Value = dStockCost;
+                            agwg.Parameters[bv.axad(50684)].Value = 0;
+                            if (dStockCost > 0.0)
+                                dTotalCost = dStockCost;
+                        }
+                        else
+                        {
+                            agwg.Parameters[bv.axad(50677)].Value = dTotalCost;
+                            agwg.Parameters[bv.axad(50684)].Value = Math.Round(dFOB - dSubM, FrmMain.piDecimalC);
+                        }
+                        agwg.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
+                        agwg.Parameters[bv.axad(50638)].Value = 0;
+                        agwg.Parameters[bv.axad(50631)].Value = dCost;
+                        agwg.Parameters["Amount"].Value = dSub;
+                        agwg.Parameters["FOB"].Value = dSub;
+                        agwg.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+                        agwg.Parameters[bv.axad(4542)].Value = sStock_id;
+                        try
+                        {
+                            if (agyg)
+                                iRows = agwg.ExecuteNonQuery();
+                        }
+                        catch (Exception ex11)
+                        {
+                            LogMessage(ex11.Message);
+                        }
+                        // This is checked only while writes are still allowed, so a rollback made
+                        // earlier is not repeated.
+                        if (agyg && iRows == 0)
+                        {
+                            agyg = false;
+                            FrmMain.pTransaction.Rollback();
+                            MessageBox.Show(FrmMain.GetWord("This item") + " Quantity > 0 and Stock_id=" + sStock_id, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                        }
+                    }
+                }
+            }
+            catch (Exception ex12)
+            {
+                // Any other failure is only shown; this handler makes no rollback.
+                MessageBox.Show(ex12.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+            }
+        }
+
+        /// <summary>
+        /// Takes the full dSub off every receipt row of one transaction sequence, without working
+        /// out any cost. Each row must hold at least dSub open. A shorter row stops all writes and
+        /// rolls back the transaction.
+        /// </summary>
+        private void UpdateDTBySeq(double dSub, string sStock_id, int iTrans_SEQ)
+        {
+            double dCostingAmount;
+            double dQty;
+            if (ahec.Count > 0)
+                ahbu.PurchaseDetailLog.Clear();
+            agwp.Parameters["Transaction_SEQ"].Value = iTrans_SEQ;
+            agxo = agwp.ExecuteReader();
+            try
+            {
+                ahbu.PurchaseDetailLog.Load(agxo);
+            }
+            catch
+            {
+            }
+            try
+            {
+                for (int i = 0; i < ahec.Count; i++)
+                {
+                    try
+                    {
+                        dCostingAmount = (double)ahec[i]["Costing_Amount"];
+                    }
+                    catch
+                    {
+                        dCostingAmount = 0;
+                    }
+                    if (dCostingAmount == 0.0)
+                        agwr.CommandText = "Purchase Wizard Cost to Other Inventory";
+                    else
+                        agwr.CommandText = "Purchase Wizard Cost to Other Other(-)";
+                    dQty = (double)ahec[i]["Amount"] - dCostingAmount;
+                    // For example, dSub 3 against 5 open writes 3, while against 2 open the return
+                    // is refused.
+                    if (dSub <= dQty)
+                    {
+                        agwr.Parameters[bv.axad(49237)].Value = dSub;
+                        agwr.Parameters[bv.axad(49231)].Value = dSub;
+                        agwr.Parameters["Transaction_SEQ"].Value = ahec[i]["Transaction_SEQ"];
+                        try
+                        {
+                            if (agyg)
+                                agwr.ExecuteNonQuery();
+                        }
+                        catch (Exception ex)
+                        {
+                            LogMessage(ex.Message);
+                        }
+                        // The loop goes on after a refusal, so every later short row shows the
+                        // message again.
+                        continue;
+                    }
+                    agyg = false;
+                    try
+                    {
+                        FrmMain.pTransaction.Rollback();
+                    }
+                    catch
+                    {
+                    }
+                    MessageBox.Show(FrmMain.GetWord("This item") + " Quantity > 0 and Stock_id=" + sStock_id, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                }
+            }
+            catch (Exception ex2)
+            {
+                MessageBox.Show(ex2.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+            }
+        }
+
+        /// <summary>
+        /// Records the amount and VAT on the row for this stock item and transaction. An existing
+        /// row is updated through agwj with the new figures plus its old Amount and FOB. When there
+        /// is no row, agwi adds one holding both figures negated.
+        /// </summary>
+        private void SetCost(double dAmount, double dVat, string sTrans, string sStock_id)
+        {
+            double dOldAmount = 0;
+            double dOldCost = 0;
+            int iSeq = 0;
+            bool flag = true;
+            agwh.Parameters[bv.axad(4542)].Value = sStock_id;
+            agwh.Parameters[bv.axad(18279)].Value = sTrans;
+            agxo = agwh.ExecuteReader();
+            // Only the first row returned is used.
+            if (agxo.HasRows)
+            {
+                agxo.Read();
+                try
+                {
+                    dOldAmount = double.Parse(agxo["Amount"].ToString());
+                }
+                catch
+                {
+                    dOldAmount = 0;
+                }
+                try
+                {
+                    dOldCost = double.Parse(agxo["FOB"].ToString());
+                }
+                catch
+                {
+                    dOldCost = 0;
+                }
+                try
+                {
+                    iSeq = int.Parse(agxo["Transaction_SEQ"].ToString());
+                }
+                catch (Exception ex)
+                {
+                    // An unreadable Transaction_SEQ is shown, and the update goes on with sequence
+                    // 0.
+                    MessageBox.Show(ex.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                }
+                flag = false;
+            }
+            agxo.Close();
+            if (!flag)
+            {
+                // An old amount of 0 also sends 0 as the old FOB, whatever FOB was stored.
+                if (dOldAmount == 0.0)
+                {
+                    agwj.Parameters["FOB"].Value = 0;
+                    agwj.Parameters[bv.axad(51038)].Value = dAmount;
+                    agwj.Parameters[bv.axad(51031)].Value = 0;
+                    agwj.Parameters[bv.axad(51020)].Value = dVat;
+                }
+                else
+                {
+                    agwj.Parameters["FOB"].Value = dOldAmount;
+                    agwj.Parameters[bv.axad(51038)].Value = dAmount;
+                    agwj.Parameters[bv.axad(51031)].Value = dOldCost;
+                    agwj.Parameters[bv.axad(51020)].Value = dVat;
+                }
+                agwj.Parameters[bv.axad(4542)].Value = sStock_id;
+                agwj.Parameters[bv.axad(18279)].Value = sTrans;
+                agwj.Parameters["Transaction_SEQ"].Value = iSeq;
+                try
+                {
+                    if (agyg)
+                        agwj.ExecuteNonQuery();
+                }
+                catch (Exception ex2)
+                {
+                    LogMessage(ex2.Message);
+                }
+                return;
+            }
+            // agwi is attached to FrmMain.pTransaction only on first use, and agyo records that
+            // this has happened.
+            if (!agyo)
+                agwi.Transaction = FrmMain.pTransaction;
+            agyo = true;
+            // The figures are stored with the sign reversed, so an amount of 3 and VAT of 0.21 go
+            // in as -3 and -0.21.
+            agwi.Parameters["Amount"].Value = dAmount * -1.0;
+            agwi.Parameters["FOB"].Value = dVat * -1.0;
+            agwi.Parameters[bv.axad(4542)].Value = sStock_id;
+            agwi.Parameters[bv.axad(18279)].Value = sTrans;
+            try
+            {
+                if (agyg)
+                    agwi.ExecuteNonQuery();
+            }
+            catch (Exception ex3)
+            {
+                LogMessage(ex3.Message);
+            }
+        }
+
+        /// <summary>
+        /// Posts the journal for the return. The first line carries the gross agzb on one side. The
+        /// account lines, the agzh line and the agzf line go on the other side, and the account
+        /// lines are corrected so both sides match.
+        /// </summary>
+        private void PostJournal()
+        {
+            double dSum = 0;
+            string sVatAccount;
+            DateTime dDate = ahdi.Value.Date;
+            // There is room for ten distinct accounts taken from agxv.
+            double[] dAmounts = new double[10];
+            string[] sAccounts = new string[10];
+            string sRef = ahdu.Text;
+            int iLast = -1;
+            for (int i = 0; i < agxv.Count; i++)
+            {
+                bool bFound = false;
+                for (int j = 0; j < 10; j++)
+                {
+                    // Unused slots are null and a trimmed string never is, so only filled slots
+                    // can match. Rows with the same account are summed into one slot.
+                    if (sAccounts[j] == agxv[i][bv.axad(19815)].ToString().Trim())
+                    {
+                        bFound = true;
+                        try
+                        {
+                            dAmounts[j] += (double)agxv[i][bv.axad(63631)];
+                        }
+                        catch
+                        {
+                        }
+                        break;
+                    }
+                }
+                if (!bFound)
+                {
+                    iLast++;
+                    sAccounts[iLast] = agxv[i][bv.axad(19815)].ToString().Trim();
+                    try
+                    {
+                        // A new account keeps its slot even when its amount can't be read.
+                        dAmounts[iLast] = (double)agxv[i][bv.axad(63631)];
+                    }
+                    catch
+                    {
+                    }
+                }
+            }
+            for (int k = 0; k <= iLast; k++)
+                dSum += dAmounts[k];
+            // The account lines must add up to the gross less agzh and agzf. For example, 1070 -
+            // 70 - 0 = 1000, and if the slots add to 999.99, the 0.01 goes to the first positive
+            // slot.
+            double dNet = agzb - agzh - agzf;
+            double dDiff = dNet - dSum;
+            for (int k = 0; k <= iLast; k++)
+            {
+                // When no slot is positive, the difference is not placed and the account lines
+                // miss dNet by dDiff.
+                if (dAmounts[k] > 0.0)
+                {
+                    dAmounts[k] += dDiff;
+                    break;
+                }
+            }
+            // The single-line case posts dNet itself.
+            dSum = dNet;
+            string sAccount = agxw[bv.axad(97968)].ToString();
+            agwl.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
+            agwl.Parameters[bv.axad(61266)].Value = bv.axad(96524);
+            agwl.Parameters[bv.axad(49763)].Value = dDate;
+            // An empty account on agxw falls back to agzq and agzu.
+            if (string.IsNullOrEmpty(sAccount))
+            {
+                agwl.Parameters[bv.axad(61259)].Value = agzq;
+                agwl.Parameters[bv.axad(61249)].Value = agzu;
+            }
+            else
+            {
+                agwl.Parameters[bv.axad(61259)].Value = sAccount;
+                agwl.Parameters[bv.axad(61249)].Value = FrmMain.GetAccountName(sAccount);
+            }
+            agwl.Parameters[bv.axad(61311)].Value = sRef;
+            agwl.Parameters[bv.axad(61281)].Value = 0;
+            agwl.Parameters[bv.axad(61289)].Value = agzb;
+            agwl.Parameters[bv.axad(42904)].Value = agzy;
+            agwl.Parameters[bv.axad(20400)].Value = agxw[bv.axad(20400)];
+            agwl.Parameters[bv.axad(18393)].Value = agxw[bv.axad(18393)];
+            agwl.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+            try
+            {
+                if (agyg)
+                    agwl.ExecuteNonQuery();
+            }
+            catch (Exception ex)
+            {
+                LogMessage(ex.Message);
+            }
+            // When ahes is checked, no account lines are posted at all. Only the first line and
+            // the agzh and agzf lines go out.
+            if (!ahes.Checked)
+            {
+                // Perpetual posting writes one line per account. Otherwise a single line to agzo
+                // carries the whole dNet.
+                if (FrmMain.pbPerpetual)
+                {
+                    for (int k = 0; k <= iLast; k++)
+                    {
+                        agwl.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
+                        agwl.Parameters[bv.axad(61266)].Value = bv.axad(96524);
+                        agwl.Parameters[bv.axad(49763)].Value = dDate;
+                        // A blank account on the detail rows falls back to agzw and agzx.
+                        if (string.IsNullOrEmpty(sAccounts[k]))
+                        {
+                            agwl.Parameters[bv.axad(61259)].Value = agzw;
+                            agwl.Parameters[bv.axad(61249)].Value = agzx;
+                        }
+                        else
+                        {
+                            agwl.Parameters[bv.axad(61259)].Value = sAccounts[k];
+                            agwl.Parameters[bv.axad(61249)].Value = FrmMain.GetAccountName(sAccounts[k]);
+                        }
+                        agwl.Parameters[bv.axad(61311)].Value = sRef;
+                        agwl.Parameters[bv.axad(61281)].Value = dAmounts[k];
+                        agwl.Parameters[bv.axad(61289)].Value = 0;
+                        agwl.Parameters[bv.axad(42904)].Value = agzy;
+                        agwl.Parameters[bv.axad(20400)].Value = agxw[bv.axad(20400)];
+                        agwl.Parameters[bv.axad(18393)].Value = agxw[bv.axad(18393)];
+                        agwl.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+                        try
+                        {
+                            if (agyg)
+                                agwl.ExecuteNonQuery();
+                        }
+                        catch (Exception ex2)
+                        {
+                            LogMessage(ex2.Message);
+                        }
+                    }
+                }
+                else
+                {
+                    agwl.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
+                    agwl.Parameters[bv.axad(61266)].Value = bv.axad(96524);
+                    agwl.Parameters[bv.axad(49763)].Value = dDate;
+                    agwl.Parameters[bv.axad(61259)].Value = agzo;
+                    agwl.Parameters[bv.axad(61249)].Value = agzs;
+                    agwl.Parameters[bv.axad(61311)].Value = sRef;
+                    agwl.Parameters[bv.axad(61281)].Value = dSum;
+                    agwl.Parameters[bv.axad(61289)].Value = 0;
+                    agwl.Parameters[bv.axad(42904)].Value = agzy;
+                    agwl.Parameters[bv.axad(20400)].Value = agxw[bv.axad(20400)];
+                    agwl.Parameters[bv.axad(18393)].Value = agxw[bv.axad(18393)];
+                    agwl.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+                    try
+                    {
+                        if (agyg)
+                            agwl.ExecuteNonQuery();
+                    }
+                    catch (Exception ex3)
+                    {
+                        LogMessage(ex3.Message);
+                    }
+                }
+            }
+            // agzh is posted only when above zero. It goes to the account on agxw, or to agzr when
+            // that is blank or can't be read.
+            if (agzh > 0.0)
+            {
+                agwl.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
+                agwl.Parameters[bv.axad(61266)].Value = bv.axad(96524);
+                agwl.Parameters[bv.axad(49763)].Value = dDate;
+                try
+                {
+                    sVatAccount = agxw[bv.axad(19586)].ToString().Trim();
+                }
+                catch
+                {
+                    sVatAccount = "";
+                }
+                if (string.IsNullOrEmpty(sVatAccount))
+                {
+                    agwl.Parameters[bv.axad(61259)].Value = agzr;
+                    agwl.Parameters[bv.axad(61249)].Value = agzv;
+                }
+                else
+                {
+                    agwl.Parameters[bv.axad(61259)].Value = sVatAccount;
+                    agwl.Parameters[bv.axad(61249)].Value = FrmMain.GetAccountName(sVatAccount);
+                }
+                agwl.Parameters[bv.axad(61311)].Value = sRef;
+                agwl.Parameters[bv.axad(61281)].Value = agzh;
+                agwl.Parameters[bv.axad(61289)].Value = 0;
+                agwl.Parameters[bv.axad(42904)].Value = agzy;
+                agwl.Parameters[bv.axad(20400)].Value = agxw[bv.axad(20400)];
+                agwl.Parameters[bv.axad(18393)].Value = agxw[bv.axad(18393)];
+                agwl.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+                try
+                {
+                    if (agyg)
+                        agwl.ExecuteNonQuery();
+                }
+                catch (Exception ex4)
+                {
+                    LogMessage(ex4.Message);
+                }
+            }
+            // agzf is posted only when above zero, and always to agzp.
+            if (agzf > 0.0)
+            {
+                agwl.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
+                agwl.Parameters[bv.axad(61266)].Value = bv.axad(96524);
+                agwl.Parameters[bv.axad(49763)].Value = dDate;
+                agwl.Parameters[bv.axad(61259)].Value = agzp;
+                agwl.Parameters[bv.axad(61249)].Value = agzt;
+                agwl.Parameters[bv.axad(61311)].Value = sRef;
+                agwl.Parameters[bv.axad(61281)].Value = agzf;
+                agwl.Parameters[bv.axad(61289)].Value = 0;
+                agwl.Parameters[bv.axad(42904)].Value = agzy;
+                agwl.Parameters[bv.axad(20400)].Value = agxw[bv.axad(20400)];
+                agwl.Parameters[bv.axad(18393)].Value = agxw[bv.axad(18393)];
+                agwl.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+                try
+                {
+                    if (agyg)
+                        agwl.ExecuteNonQuery();
+                }
+                catch (Exception ex5)
+                {
+                    LogMessage(ex5.Message);
+                }
+            }
+        }
+    }
+}

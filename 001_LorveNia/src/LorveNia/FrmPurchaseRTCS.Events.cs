@@ -1,0 +1,51 @@
+using System;
+using System.Windows.Forms;
+using LorveNia;
+namespace LorveNia
+{
+	public partial class FrmPurchaseRTCS : MDIForm
+	{
+		private void ahrv(string text)
+		{
+			bool parsed = true;
+			double value = 0;
+			if (!((agya || agxz) && agyd)) {
+				return;
+			}
+			int position = this.BindingContext[agxv].Position;
+			try {
+				// TryParse does not throw; unparsable text leaves value at 0, which is still
+				// stored.
+				double.TryParse(text, out value);
+			} catch {
+				parsed = false;
+			}
+			if (parsed) {
+				agxv[position].Row[bv.axad(17250)] = value;
+				agxv[position].EndEdit();
+				ahob();
+			}
+			// Cleared only after the guard passes; a rejected call leaves agyd set.
+			agyd = false;
+		}
+		private void ahrw(object sender, System.EventArgs e)
+		{
+			string value = "";
+			try {
+				value = agxv[this.BindingContext[agxv].Position][bv.axad(33108)].ToString().Trim();
+			} catch {
+			}
+			if (value == bv.axad(18222)) {
+				ahoo();
+				return;
+			}
+			if (value == bv.axad(33090)) {
+				ahpr();
+				return;
+			}
+			if (value == bv.axad(33088) || value == bv.axad(33145)) {
+				ahql();
+			}
+		}
+	}
+}

@@ -1,0 +1,946 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Data.Odbc;
+using System.IO;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using JRO;
+
+public partial class MainForm : Form
+{
+	/// <summary>
+	/// Compacts the local Jet database by writing a compacted copy next to it and then replacing
+	/// the original with that copy. The file must not be held open by another connection while this
+	/// runs.
+	/// </summary>
+	private void CompactDatabaseFile()
+	{
+		Cursor.Current = Cursors.WaitCursor;
+		if (File.Exists(this.DatabasePath))
+		{
+			Cursor.Current = Cursors.WaitCursor;
+		}
+		JetEngine jetEngine = new JetEngineClass();
+		string compactPath = this.DatabasePath;
+		// The compacted file sits in the same directory as the database. Its name is the part of
+		// the path before the last occurrence of the looked-up separator, plus a fixed suffix. If
+		// the separator is missing, LastIndexOf returns -1 and Substring throws before the try
+		// block is reached.
+		string text = compactPath.Substring(0, compactPath.LastIndexOf(StringTable.Lookup(873191)));
+		string strPath = text + StringTable.Lookup(1674750);
+		// Both the source and the target are passed to JRO as connection strings built from the
+		// same prefix, infix, ConnectionTag and suffix, so they open with the same settings. Only
+		// the path differs.
+		compactPath = ((StringTable.Lookup(1674696) + this.DatabasePath) + StringTable.Lookup(1673785)) + this.ConnectionTag + StringTable.Lookup(869877);
+		string strPath2 = ((StringTable.Lookup(1674696) + strPath) + StringTable.Lookup(1673785)) + this.ConnectionTag + StringTable.Lookup(869877);
+		// The non-short-circuit & evaluates both sides, which works here because both operands are
+		// plain bools with no side effects. Compaction runs only when a path is set and the file
+		// exists. Otherwise the method only resets the cursor.
+		if (this.DatabasePath != string.Empty & File.Exists(this.DatabasePath))
+		{
+			try
+			{
+				// JRO writes the compacted copy to a second file, because Jet cannot compact a
+				// database onto itself. The original is deleted only after this call returns, so a
+				// failed compaction leaves the original file in place.
+				jetEngine.CompactDatabase(compactPath, strPath2);
+				// If the delete succeeds but the move below fails, the catch reports an error
+				// while the original is already gone and only the compacted copy at strPath
+				// remains. Keep delete and move next to each other and after the compaction.
+				File.Delete(this.DatabasePath);
+				FileInfo fileInfo = new FileInfo(strPath);
+				fileInfo.MoveTo(this.DatabasePath);
+				Cursor.Current = Cursors.Default;
+				// The cursor is reset before the dialog so the message does not appear with a wait
+				// cursor.
+				MessageBox.Show(this.LookupString(StringTable.Lookup(1673751)), this.MessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+			}
+			catch
+			{
+				MessageBox.Show(StringTable.Lookup(1673757), this.MessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+			}
+		}
+		// This runs on every path, including the skipped and failed ones, so the wait cursor set
+		// above is always cleared.
+		Cursor.Current = Cursors.Default;
+	}
+	/// <summary>
+	/// Asks for confirmation before closing. The default button is No, so pressing Enter keeps the
+	/// form open.
+	/// </summary>
+	private void OnFormClosing(object sender, CancelEventArgs e)
+	{
+		if (MessageBox.Show(this.LookupString(StringTable.Lookup(1674559)), this.MessageCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2) == DialogResult.No)
+		{
+			e.Cancel = true;
+			return;
+		}
+		// The logout record is written for every access level except 1.
+		if (this.AccessLevel != 1)
+		{
+			// This runs before the connections below are closed. LogUserActivity opens the primary
+			// connection itself and closes it again.
+			this.LogUserActivity();
+		}
+		// Each connection is closed only if it is open, so a connection that is already closed, or
+		// broken, is left alone.
+		if (this.ConnectionPrimary.State == ConnectionState.Open)
+		{
+			this.ConnectionPrimary.Close();
+		}
+		if (this.ConnectionSecondary.State == ConnectionState.Open)
+		{
+			this.ConnectionSecondary.Close();
+		}
+		if (this.ConnectionTertiary.State == ConnectionState.Open)
+		{
+			this.ConnectionTertiary.Close();
+		}
+		if (this.ConnectionQuaternary.State == ConnectionState.Open)
+		{
+			this.ConnectionQuaternary.Close();
+		}
+	}
+	/// <summary>
+	/// Inserts a logout entry: the company code, a one-character activity flag and the server time.
+	/// A failed insert is swallowed so that closing is never blocked. The primary connection is
+	/// always closed afterwards, even if it was open beforehand.
+	/// </summary>
+	private void LogUserActivity()
+	{
+		OdbcCommand odbcCommand = new OdbcCommand();
+		odbcCommand.Connection = this.ConnectionPrimary;
+		odbcCommand.CommandText = StringTable.Lookup(1673851);
+		// The parameter sizes (10 and 1 characters) limit what is sent, so a longer company code
+		// is cut to 10 characters by the provider.
+		odbcCommand.Parameters.Add(StringTable.Lookup(30458), OdbcType.NVarChar, 10).Value = this.CompanyCode;
+		odbcCommand.Parameters.Add(StringTable.Lookup(219379), OdbcType.NVarChar, 1).Value = StringTable.Lookup(1097896);
+		// GetServerTime is called before the connection is opened here, so it must not depend on
+		// ConnectionPrimary being open.
+		odbcCommand.Parameters.Add(StringTable.Lookup(30411), OdbcType.DateTime).Value = this.GetServerTime();
+		if (this.ConnectionPrimary.State == ConnectionState.Closed)
+		{
+			this.ConnectionPrimary.Open();
+		}
+		try
+		{
+			odbcCommand.ExecuteNonQuery();
+		}
+		catch
+		{
+		}
+		this.ConnectionPrimary.Close();
+	}
+	/// <summary>
+	/// Switching views rebuilds the captions, stores the choice, and reloads tooltips and rates.
+	/// SwitchToViewTwo follows the same order with the other flag value. The two menu checks are
+	/// set as a pair so exactly one of them is checked.
+	/// </summary>
+	private void SwitchToViewOne(object sender, ItemClickEventArgs e)
+	{
+		this.ViewSetting = StringTable.Lookup(681669);
+		this.ViewOneItem.Checked = true;
+		this.ViewTwoItem.Checked = false;
+		this.ApplyLocalizedCaptions();
+		// The setting is saved before the reload, so the choice persists even if a refresh throws.
+		this.SaveSetting();
+		this.ViewTitle = StringTable.Lookup(1679480);
+		this.RefreshAllData();
+		this.RefreshRates();
+	}
+	private void SwitchToViewTwo(object sender, ItemClickEventArgs e)
+	{
+		this.ViewSetting = StringTable.Lookup(1097896);
+		this.ViewOneItem.Checked = false;
+		this.ViewTwoItem.Checked = true;
+		this.ApplyLocalizedCaptions();
+		this.SaveSetting();
+		this.ViewTitle = StringTable.Lookup(1679430);
+		this.RefreshAllData();
+		this.RefreshRates();
+	}
+	private void RefreshAllData()
+	{
+		this.BuildToolTipsA();
+		this.BuildToolTipsB();
+		this.BuildToolTipsC();
+		this.BuildItemToolTips();
+		this.BuildSpacerToolTip();
+		this.BuildToolTipsD();
+		this.BuildToolTipsE();
+		this.BuildToolTipsF();
+		this.BuildToolTipsG();
+		this.BuildToolTipsH();
+		this.BuildGroupToolTips();
+	}
+	/// <summary>
+	/// Runs only when the dialog returns OK and the stored value is non-empty. The value becomes
+	/// the second view's caption and filters the group menu reload.
+	/// </summary>
+	private void ChangeCaptionAndReload(object sender, ItemClickEventArgs e)
+	{
+		using (SelectionDialog selectionDialog = new SelectionDialog())
+		{
+			if (selectionDialog.ShowDialog(this) == DialogResult.OK)
+			{
+				string text = this.Settings.GetValue(StringTable.Lookup(869482));
+				if (!string.IsNullOrEmpty(text))
+				{
+					this.ViewTwoItem.Caption = text;
+					if (this.ConnectionSecondary.State == ConnectionState.Closed)
+					{
+						this.ConnectionSecondary.Open();
+					}
+					// Single quotes are doubled because the value is concatenated into the SQL
+					// text. For example, O'Neil becomes O''Neil.
+					this.Command.CommandText = StringTable.Lookup(1680362) + text.Replace("'", "''") + StringTable.Lookup(675629);
+					try
+					{
+						// Clearing and loading fail silently. If the load fails, the menu table
+						// stays empty rather than keeping the previous rows.
+						this.CommonData.dataGroupMenu.Clear();
+					}
+					catch
+					{
+					}
+					try
+					{
+						this.CommonData.dataGroupMenu.Load(this.Command.ExecuteReader());
+					}
+					catch
+					{
+					}
+					// This assumes the connection is not shared by an open reader elsewhere, since
+					// it is closed unconditionally.
+					this.ConnectionSecondary.Close();
+					this.ApplyLocalizedCaptions();
+					this.RefreshAllData();
+				}
+			}
+		}
+	}
+	private void SaveSetting()
+	{
+		this.Settings.SetValue(StringTable.Lookup(1105758), this.ViewSetting);
+	}
+	/// <summary>
+	/// Refuses to open while any MDI child is active. The menu item is disabled only after this
+	/// check passes.
+	/// </summary>
+	private void OpenChildFormA(object sender, ItemClickEventArgs e)
+	{
+		if (this.WarnIfChildOpen())
+		{
+			return;
+		}
+		this.ChildItemA.Enabled = false;
+		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		Cursor.Current = Cursors.WaitCursor;
+		new ChildFormA
+		{
+			MdiParent = this,
+			Text = this.ChildItemA.Caption
+		}.Show();
+	}
+	private void OpenChildFormB(object sender, ItemClickEventArgs e)
+	{
+		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		Cursor.Current = Cursors.WaitCursor;
+		CommandConfigForm commandConfigForm = new CommandConfigForm();
+		commandConfigForm.MdiParent = this;
+		this.ChildItemB.Enabled = false;
+		commandConfigForm.Show();
+	}
+	/// <summary>
+	/// Every tabbed screen follows the same sequence: disable its menu item, create a tab page in
+	/// MainTabs, link the form to that page, increment OpenTabCount and select the tab before
+	/// showing the form. The form is expected to undo the count and re-enable its item when it
+	/// closes.
+	/// </summary>
+	private void OpenTabbedFormA(object sender, ItemClickEventArgs e)
+	{
+		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		Cursor.Current = Cursors.WaitCursor;
+		BaseForm baseForm = new TabbedFormA();
+		baseForm.MdiParent = this;
+		this.TabbedItemA.Enabled = false;
+		baseForm.Text = this.TabbedItemA.Caption;
+		baseForm.ParentTabs = this.MainTabs;
+		// The tab is attached and selected before baseForm.Show, so the form finds its OwnTabPage
+		// already in place when it loads.
+		TabPage tabPage = new TabPage();
+		tabPage.Parent = this.MainTabs;
+		tabPage.Text = baseForm.Text;
+		tabPage.Show();
+		baseForm.OwnTabPage = tabPage;
+		this.OpenTabCount++;
+		this.MainTabs.SelectedTab = tabPage;
+		baseForm.Show();
+	}
+	private void OpenChildFormC(object sender, ItemClickEventArgs e)
+	{
+		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		Cursor.Current = Cursors.WaitCursor;
+		new ChildFormC
+		{
+			MdiParent = this,
+			Text = this.ChildItemC.Caption
+		}.Show();
+	}
+	private void OpenChildFormD(object sender, ItemClickEventArgs e)
+	{
+		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		Cursor.Current = Cursors.WaitCursor;
+		ChildFormD childFormD = new ChildFormD();
+		childFormD.MdiParent = this;
+		this.ChildItemD.Enabled = false;
+		childFormD.Show();
+	}
+	/// <summary>
+	/// Returns true, and shows a warning, when an active MDI child has a non-empty Text. When there
+	/// is no active child, the exception from the null access is swallowed and the method returns
+	/// false.
+	/// </summary>
+	private bool WarnIfChildOpen()
+	{
+		string a = string.Empty;
+		bool result = true;
+		try
+		{
+			a = base.ActiveMdiChild.Text;
+		}
+		catch
+		{
+		}
+		if (a != string.Empty)
+		{
+			MessageBox.Show(this.LookupString(StringTable.Lookup(1613262)), this.MessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+		}
+		else
+		{
+			result = false;
+		}
+		return result;
+	}
+	/// <summary>
+	/// CheckNetwork gates the screen. When it returns false, nothing has been disabled or created
+	/// yet.
+	/// </summary>
+	private void OpenTabbedFormB(object sender, ItemClickEventArgs e)
+	{
+		if (!this.CheckNetwork())
+		{
+			return;
+		}
+		this.TabbedItemB.Enabled = false;
+		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		Cursor.Current = Cursors.WaitCursor;
+		BaseForm baseForm = new TabbedFormB();
+		baseForm.MdiParent = this;
+		baseForm.Text = this.TabbedItemB.Caption;
+		baseForm.ParentTabs = this.MainTabs;
+		TabPage tabPage = new TabPage();
+		tabPage.Text = baseForm.Text;
+		tabPage.Parent = this.MainTabs;
+		tabPage.Show();
+		baseForm.OwnTabPage = tabPage;
+		this.OpenTabCount++;
+		this.MainTabs.SelectedTab = tabPage;
+		baseForm.Show();
+	}
+	private void OpenTabbedFormC(object sender, ItemClickEventArgs e)
+	{
+		if (!this.CheckNetwork())
+		{
+			return;
+		}
+		this.TabbedItemC.Enabled = false;
+		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		Cursor.Current = Cursors.WaitCursor;
+		// LastViewKind selects the mode for the shared report form: 1 here, 2 in OpenTabbedFormE,
+		// which opens the same AccountReportForm. It must be set before the form is created.
+		this.LastViewKind = 1;
+		BaseForm baseForm = new AccountReportForm();
+		baseForm.MdiParent = this;
+		baseForm.Text = this.TabbedItemC.Caption;
+		baseForm.ParentTabs = this.MainTabs;
+		TabPage tabPage = new TabPage();
+		tabPage.Text = baseForm.Text;
+		tabPage.Parent = this.MainTabs;
+		tabPage.Show();
+		baseForm.OwnTabPage = tabPage;
+		this.OpenTabCount++;
+		this.MainTabs.SelectedTab = tabPage;
+		baseForm.Show();
+	}
+	private void OpenTabbedFormD(object sender, ItemClickEventArgs e)
+	{
+		if (!this.CheckNetwork())
+		{
+			return;
+		}
+		this.TabbedItemD.Enabled = false;
+		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		Cursor.Current = Cursors.WaitCursor;
+		this.LastViewKind = 1;
+		BaseForm baseForm = new TabbedFormD();
+		baseForm.MdiParent = this;
+		baseForm.Text = this.TabbedItemD.Caption;
+		baseForm.ParentTabs = this.MainTabs;
+		TabPage tabPage = new TabPage();
+		tabPage.Text = baseForm.Text;
+		tabPage.Parent = this.MainTabs;
+		tabPage.Show();
+		baseForm.OwnTabPage = tabPage;
+		this.OpenTabCount++;
+		this.MainTabs.SelectedTab = tabPage;
+		baseForm.Show();
+	}
+	private void OpenTabbedFormE(object sender, ItemClickEventArgs e)
+	{
+		if (!this.CheckNetwork())
+		{
+			return;
+		}
+		this.TabbedItemE.Enabled = false;
+		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		Cursor.Current = Cursors.WaitCursor;
+		this.LastViewKind = 2;
+		BaseForm baseForm = new AccountReportForm();
+		baseForm.MdiParent = this;
+		baseForm.Text = this.TabbedItemE.Caption;
+		baseForm.ParentTabs = this.MainTabs;
+		TabPage tabPage = new TabPage();
+		tabPage.Text = baseForm.Text;
+		tabPage.Parent = this.MainTabs;
+		tabPage.Show();
+		baseForm.OwnTabPage = tabPage;
+		this.OpenTabCount++;
+		this.MainTabs.SelectedTab = tabPage;
+		baseForm.Show();
+	}
+	private void OpenTabbedFormF(object sender, ItemClickEventArgs e)
+	{
+		if (!this.CheckNetwork())
+		{
+			return;
+		}
+		this.TabbedItemF.Enabled = false;
+		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		Cursor.Current = Cursors.WaitCursor;
+		this.LastViewKind = 2;
+		BaseForm baseForm = new TabbedFormD();
+		baseForm.MdiParent = this;
+		baseForm.Text = this.TabbedItemF.Caption;
+		baseForm.ParentTabs = this.MainTabs;
+		TabPage tabPage = new TabPage();
+		tabPage.Text = baseForm.Text;
+		tabPage.Parent = this.MainTabs;
+		tabPage.Show();
+		baseForm.OwnTabPage = tabPage;
+		this.OpenTabCount++;
+		this.MainTabs.SelectedTab = tabPage;
+		baseForm.Show();
+	}
+	private void OpenTabbedFormG(object sender, ItemClickEventArgs e)
+	{
+		if (!this.CheckNetwork())
+		{
+			return;
+		}
+		this.TabbedItemG.Enabled = false;
+		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		Cursor.Current = Cursors.WaitCursor;
+		BaseForm baseForm = new TabbedFormG();
+		baseForm.MdiParent = this;
+		baseForm.Text = this.TabbedItemG.Caption;
+		baseForm.ParentTabs = this.MainTabs;
+		TabPage tabPage = new TabPage();
+		tabPage.Text = baseForm.Text;
+		tabPage.Parent = this.MainTabs;
+		tabPage.Show();
+		baseForm.OwnTabPage = tabPage;
+		this.OpenTabCount++;
+		this.MainTabs.SelectedTab = tabPage;
+		baseForm.Show();
+	}
+	private void OpenTabbedFormH(object sender, ItemClickEventArgs e)
+	{
+		if (!this.CheckNetwork())
+		{
+			return;
+		}
+		this.TabbedItemH.Enabled = false;
+		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		Cursor.Current = Cursors.WaitCursor;
+		BaseForm baseForm = new TabbedFormH();
+		baseForm.MdiParent = this;
+		baseForm.Text = this.TabbedItemH.Caption;
+		baseForm.ParentTabs = this.MainTabs;
+		TabPage tabPage = new TabPage();
+		tabPage.Text = baseForm.Text;
+		tabPage.Parent = this.MainTabs;
+		tabPage.Show();
+		baseForm.OwnTabPage = tabPage;
+		this.OpenTabCount++;
+		this.MainTabs.SelectedTab = tabPage;
+		baseForm.Show();
+	}
+	private void OpenTabbedFormI(object sender, ItemClickEventArgs e)
+	{
+		if (!this.CheckNetwork())
+		{
+			return;
+		}
+		this.TabbedItemI.Enabled = false;
+		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		Cursor.Current = Cursors.WaitCursor;
+		BaseForm baseForm = new TabbedFormI();
+		baseForm.MdiParent = this;
+		baseForm.Text = this.TabbedItemI.Caption;
+		baseForm.ParentTabs = this.MainTabs;
+		TabPage tabPage = new TabPage();
+		tabPage.Text = baseForm.Text;
+		tabPage.Parent = this.MainTabs;
+		tabPage.Show();
+		baseForm.OwnTabPage = tabPage;
+		this.OpenTabCount++;
+		this.MainTabs.SelectedTab = tabPage;
+		baseForm.Show();
+	}
+	private void OpenTabbedFormJ(object sender, ItemClickEventArgs e)
+	{
+		if (!this.CheckNetwork())
+		{
+			return;
+		}
+		this.TabbedItemJ.Enabled = false;
+		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		Cursor.Current = Cursors.WaitCursor;
+		this.LastViewKind = 1;
+		BaseForm baseForm = new TabbedFormJ();
+		baseForm.MdiParent = this;
+		baseForm.Text = this.TabbedItemJ.Caption;
+		baseForm.ParentTabs = this.MainTabs;
+		TabPage tabPage = new TabPage();
+		tabPage.Text = baseForm.Text;
+		tabPage.Parent = this.MainTabs;
+		tabPage.Show();
+		baseForm.OwnTabPage = tabPage;
+		this.OpenTabCount++;
+		this.MainTabs.SelectedTab = tabPage;
+		baseForm.Show();
+	}
+	private void OpenTabbedFormK(object sender, ItemClickEventArgs e)
+	{
+		if (!this.CheckNetwork())
+		{
+			return;
+		}
+		this.TabbedItemK.Enabled = false;
+		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		Cursor.Current = Cursors.WaitCursor;
+		this.LastViewKind = 1;
+		BaseForm baseForm = new TabbedFormK();
+		baseForm.MdiParent = this;
+		baseForm.Text = this.TabbedItemK.Caption;
+		baseForm.ParentTabs = this.MainTabs;
+		TabPage tabPage = new TabPage();
+		tabPage.Text = baseForm.Text;
+		tabPage.Parent = this.MainTabs;
+		tabPage.Show();
+		baseForm.OwnTabPage = tabPage;
+		this.OpenTabCount++;
+		this.MainTabs.SelectedTab = tabPage;
+		baseForm.Show();
+	}
+	private void OpenTabbedFormL(object sender, ItemClickEventArgs e)
+	{
+		if (!this.CheckNetwork())
+		{
+			return;
+		}
+		this.TabbedItemL.Enabled = false;
+		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		Cursor.Current = Cursors.WaitCursor;
+		this.LastViewKind = 1;
+		BaseForm baseForm = new TabbedFormL();
+		baseForm.MdiParent = this;
+		baseForm.Text = this.TabbedItemL.Caption;
+		baseForm.ParentTabs = this.MainTabs;
+		TabPage tabPage = new TabPage();
+		tabPage.Text = baseForm.Text;
+		tabPage.Parent = this.MainTabs;
+		tabPage.Show();
+		baseForm.OwnTabPage = tabPage;
+		this.OpenTabCount++;
+		this.MainTabs.SelectedTab = tabPage;
+		baseForm.Show();
+	}
+	private void OpenTabbedFormM(object sender, ItemClickEventArgs e)
+	{
+		if (!this.CheckNetwork())
+		{
+			return;
+		}
+		this.TabbedItemM.Enabled = false;
+		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		Cursor.Current = Cursors.WaitCursor;
+		this.LastViewKind = 2;
+		BaseForm baseForm = new TabbedFormJ();
+		baseForm.MdiParent = this;
+		baseForm.Text = this.TabbedItemM.Caption;
+		baseForm.ParentTabs = this.MainTabs;
+		TabPage tabPage = new TabPage();
+		tabPage.Text = baseForm.Text;
+		tabPage.Parent = this.MainTabs;
+		tabPage.Show();
+		baseForm.OwnTabPage = tabPage;
+		this.OpenTabCount++;
+		this.MainTabs.SelectedTab = tabPage;
+		baseForm.Show();
+	}
+	private void OpenTabbedFormN(object sender, ItemClickEventArgs e)
+	{
+		if (!this.CheckNetwork())
+		{
+			return;
+		}
+		this.TabbedItemN.Enabled = false;
+		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		Cursor.Current = Cursors.WaitCursor;
+		this.LastViewKind = 2;
+		BaseForm baseForm = new TabbedFormK();
+		baseForm.MdiParent = this;
+		baseForm.Text = this.TabbedItemN.Caption;
+		baseForm.ParentTabs = this.MainTabs;
+		TabPage tabPage = new TabPage();
+		tabPage.Text = baseForm.Text;
+		tabPage.Parent = this.MainTabs;
+		tabPage.Show();
+		baseForm.OwnTabPage = tabPage;
+		this.OpenTabCount++;
+		this.MainTabs.SelectedTab = tabPage;
+		baseForm.Show();
+	}
+	private void OpenTabbedFormO(object sender, ItemClickEventArgs e)
+	{
+		if (!this.CheckNetwork())
+		{
+			return;
+		}
+		this.TabbedItemO.Enabled = false;
+		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		Cursor.Current = Cursors.WaitCursor;
+		this.LastViewKind = 2;
+		BaseForm baseForm = new TabbedFormL();
+		baseForm.MdiParent = this;
+		baseForm.Text = this.TabbedItemO.Caption;
+		baseForm.ParentTabs = this.MainTabs;
+		TabPage tabPage = new TabPage();
+		tabPage.Text = baseForm.Text;
+		tabPage.Parent = this.MainTabs;
+		tabPage.Show();
+		baseForm.OwnTabPage = tabPage;
+		this.OpenTabCount++;
+		this.MainTabs.SelectedTab = tabPage;
+		baseForm.Show();
+	}
+	private void OpenTabbedFormP(object sender, ItemClickEventArgs e)
+	{
+		if (!this.CheckNetwork())
+		{
+			return;
+		}
+		this.TabbedItemP.Enabled = false;
+		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		Cursor.Current = Cursors.WaitCursor;
+		BaseForm baseForm = new TabbedFormP();
+		baseForm.MdiParent = this;
+		baseForm.Text = this.TabbedItemP.Caption;
+		baseForm.ParentTabs = this.MainTabs;
+		TabPage tabPage = new TabPage();
+		tabPage.Text = baseForm.Text;
+		tabPage.Parent = this.MainTabs;
+		tabPage.Show();
+		baseForm.OwnTabPage = tabPage;
+		this.OpenTabCount++;
+		this.MainTabs.SelectedTab = tabPage;
+		baseForm.Show();
+	}
+	private void OpenTabbedFormQ(object sender, ItemClickEventArgs e)
+	{
+		if (!this.CheckNetwork())
+		{
+			return;
+		}
+		this.TabbedItemQ.Enabled = false;
+		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		Cursor.Current = Cursors.WaitCursor;
+		this.LastViewKind = 2;
+		BaseForm baseForm = new TabbedFormQ();
+		baseForm.MdiParent = this;
+		baseForm.Text = this.TabbedItemQ.Caption;
+		baseForm.ParentTabs = this.MainTabs;
+		TabPage tabPage = new TabPage();
+		tabPage.Text = baseForm.Text;
+		tabPage.Parent = this.MainTabs;
+		tabPage.Show();
+		baseForm.OwnTabPage = tabPage;
+		this.OpenTabCount++;
+		this.MainTabs.SelectedTab = tabPage;
+		baseForm.Show();
+	}
+	/// <summary>
+	/// Unlike its neighbours, this opens without calling CheckNetwork. It uses the same form class
+	/// as OpenTabbedFormQ, but with LastViewKind 1.
+	/// </summary>
+	private void OpenTabbedFormR(object sender, ItemClickEventArgs e)
+	{
+		this.TabbedItemR.Enabled = false;
+		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		Cursor.Current = Cursors.WaitCursor;
+		this.LastViewKind = 1;
+		BaseForm baseForm = new TabbedFormQ();
+		baseForm.MdiParent = this;
+		baseForm.Text = this.TabbedItemR.Caption;
+		baseForm.ParentTabs = this.MainTabs;
+		TabPage tabPage = new TabPage();
+		tabPage.Text = baseForm.Text;
+		tabPage.Parent = this.MainTabs;
+		tabPage.Show();
+		baseForm.OwnTabPage = tabPage;
+		this.OpenTabCount++;
+		this.MainTabs.SelectedTab = tabPage;
+		baseForm.Show();
+	}
+	private void OpenTabbedFormS(object sender, ItemClickEventArgs e)
+	{
+		if (!this.CheckNetwork())
+		{
+			return;
+		}
+		this.TabbedItemS.Enabled = false;
+		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		Cursor.Current = Cursors.WaitCursor;
+		BaseForm baseForm = new TabbedFormS();
+		baseForm.MdiParent = this;
+		baseForm.Text = this.TabbedItemS.Caption;
+		baseForm.ParentTabs = this.MainTabs;
+		TabPage tabPage = new TabPage();
+		tabPage.Text = baseForm.Text;
+		tabPage.Parent = this.MainTabs;
+		tabPage.Show();
+		baseForm.OwnTabPage = tabPage;
+		this.OpenTabCount++;
+		this.MainTabs.SelectedTab = tabPage;
+		baseForm.Show();
+	}
+	private void OpenTabbedFormT(object sender, ItemClickEventArgs e)
+	{
+		if (!this.CheckNetwork())
+		{
+			return;
+		}
+		this.TabbedItemT.Enabled = false;
+		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		Cursor.Current = Cursors.WaitCursor;
+		this.LastViewKind = 1;
+		BaseForm baseForm = new TabbedFormT();
+		baseForm.MdiParent = this;
+		baseForm.Text = this.TabbedItemT.Caption;
+		baseForm.ParentTabs = this.MainTabs;
+		TabPage tabPage = new TabPage();
+		tabPage.Text = baseForm.Text;
+		tabPage.Parent = this.MainTabs;
+		tabPage.Show();
+		baseForm.OwnTabPage = tabPage;
+		this.OpenTabCount++;
+		this.MainTabs.SelectedTab = tabPage;
+		baseForm.Show();
+	}
+	private void OpenTabbedFormU(object sender, ItemClickEventArgs e)
+	{
+		if (!this.CheckNetwork())
+		{
+			return;
+		}
+		this.TabbedItemU.Enabled = false;
+		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		Cursor.Current = Cursors.WaitCursor;
+		this.LastViewKind = 2;
+		BaseForm baseForm = new TabbedFormT();
+		baseForm.MdiParent = this;
+		baseForm.Text = this.TabbedItemU.Caption;
+		baseForm.ParentTabs = this.MainTabs;
+		TabPage tabPage = new TabPage();
+		tabPage.Text = baseForm.Text;
+		tabPage.Parent = this.MainTabs;
+		tabPage.Show();
+		baseForm.OwnTabPage = tabPage;
+		this.OpenTabCount++;
+		this.MainTabs.SelectedTab = tabPage;
+		baseForm.Show();
+	}
+	private void OpenTabbedFormV(object sender, ItemClickEventArgs e)
+	{
+		if (!this.CheckNetwork())
+		{
+			return;
+		}
+		this.TabbedItemV.Enabled = false;
+		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		Cursor.Current = Cursors.WaitCursor;
+		this.LastViewKind = 1;
+		BaseForm baseForm = new TabbedFormV();
+		baseForm.MdiParent = this;
+		baseForm.Text = this.TabbedItemV.Caption;
+		baseForm.ParentTabs = this.MainTabs;
+		TabPage tabPage = new TabPage();
+		tabPage.Text = baseForm.Text;
+		tabPage.Parent = this.MainTabs;
+		tabPage.Show();
+		baseForm.OwnTabPage = tabPage;
+		this.OpenTabCount++;
+		this.MainTabs.SelectedTab = tabPage;
+		baseForm.Show();
+	}
+	private void OpenTabbedFormW(object sender, ItemClickEventArgs e)
+	{
+		if (!this.CheckNetwork())
+		{
+			return;
+		}
+		this.TabbedItemW.Enabled = false;
+		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		Cursor.Current = Cursors.WaitCursor;
+		this.LastViewKind = 2;
+		BaseForm baseForm = new TabbedFormV();
+		baseForm.MdiParent = this;
+		baseForm.Text = this.TabbedItemW.Caption;
+		baseForm.ParentTabs = this.MainTabs;
+		TabPage tabPage = new TabPage();
+		tabPage.Text = baseForm.Text;
+		tabPage.Parent = this.MainTabs;
+		tabPage.Show();
+		baseForm.OwnTabPage = tabPage;
+		this.OpenTabCount++;
+		this.MainTabs.SelectedTab = tabPage;
+		baseForm.Show();
+	}
+	private void OpenTabbedFormX(object sender, ItemClickEventArgs e)
+	{
+		if (!this.CheckNetwork())
+		{
+			return;
+		}
+		this.TabbedItemX.Enabled = false;
+		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		Cursor.Current = Cursors.WaitCursor;
+		this.LastViewKind = 1;
+		BaseForm baseForm = new TabbedFormX();
+		baseForm.MdiParent = this;
+		baseForm.Text = this.TabbedItemX.Caption;
+		baseForm.ParentTabs = this.MainTabs;
+		TabPage tabPage = new TabPage();
+		tabPage.Text = baseForm.Text;
+		tabPage.Parent = this.MainTabs;
+		tabPage.Show();
+		baseForm.OwnTabPage = tabPage;
+		this.OpenTabCount++;
+		this.MainTabs.SelectedTab = tabPage;
+		baseForm.Show();
+	}
+	private void OpenTabbedFormY(object sender, ItemClickEventArgs e)
+	{
+		if (!this.CheckNetwork())
+		{
+			return;
+		}
+		this.TabbedItemY.Enabled = false;
+		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		Cursor.Current = Cursors.WaitCursor;
+		this.LastViewKind = 2;
+		BaseForm baseForm = new TabbedFormX();
+		baseForm.MdiParent = this;
+		baseForm.Text = this.TabbedItemY.Caption;
+		baseForm.ParentTabs = this.MainTabs;
+		TabPage tabPage = new TabPage();
+		tabPage.Text = baseForm.Text;
+		tabPage.Parent = this.MainTabs;
+		tabPage.Show();
+		baseForm.OwnTabPage = tabPage;
+		this.OpenTabCount++;
+		this.MainTabs.SelectedTab = tabPage;
+		baseForm.Show();
+	}
+	private void OpenTabbedFormZ(object sender, ItemClickEventArgs e)
+	{
+		if (!this.CheckNetwork())
+		{
+			return;
+		}
+		// This screen is tied to DefaultItem rather than a TabbedItem, and that item is what gets
+		// disabled and supplies the caption.
+		this.DefaultItem.Enabled = false;
+		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		Cursor.Current = Cursors.WaitCursor;
+		BaseForm baseForm = new TabbedFormZ();
+		baseForm.MdiParent = this;
+		baseForm.Text = this.DefaultItem.Caption;
+		baseForm.ParentTabs = this.MainTabs;
+		TabPage tabPage = new TabPage();
+		tabPage.Text = baseForm.Text;
+		tabPage.Parent = this.MainTabs;
+		tabPage.Show();
+		baseForm.OwnTabPage = tabPage;
+		this.OpenTabCount++;
+		this.MainTabs.SelectedTab = tabPage;
+		baseForm.Show();
+	}
+	private void OpenTabbedFormAa(object sender, ItemClickEventArgs e)
+	{
+		if (!this.CheckNetwork())
+		{
+			return;
+		}
+		this.TabbedItemAa.Enabled = false;
+		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		Cursor.Current = Cursors.WaitCursor;
+		BaseForm baseForm = new TabbedFormAa();
+		baseForm.MdiParent = this;
+		baseForm.Text = this.TabbedItemAa.Caption;
+		baseForm.ParentTabs = this.MainTabs;
+		TabPage tabPage = new TabPage();
+		tabPage.Text = baseForm.Text;
+		tabPage.Parent = this.MainTabs;
+		tabPage.Show();
+		baseForm.OwnTabPage = tabPage;
+		this.OpenTabCount++;
+		this.MainTabs.SelectedTab = tabPage;
+		baseForm.Show();
+	}
+	private void OpenTabbedFormAb(object sender, ItemClickEventArgs e)
+	{
+		if (!this.CheckNetwork())
+		{
+			return;
+		}
+		this.TabbedItemAb.Enabled = false;
+		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		Cursor.Current = Cursors.WaitCursor;
+		BaseForm baseForm = new TabbedFormAb();
+		baseForm.MdiParent = this;
+		baseForm.Text = this.TabbedItemAb.Caption;
+		baseForm.ParentTabs = this.MainTabs;
+		TabPage tabPage = new TabPage();
+		tabPage.Text = baseForm.Text;
+		tabPage.Parent = this.MainTabs;
+		tabPage.Show();
+		baseForm.OwnTabPage = tabPage;
+		this.OpenTabCount++;
+		this.MainTabs.SelectedTab = tabPage;
+		baseForm.Show();
+	}
+}

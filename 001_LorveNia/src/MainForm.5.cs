@@ -1,0 +1,722 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Data.Common;
+using System.Data.Odbc;
+using System.Resources;
+using System.Windows.Forms;
+
+public partial class MainForm : Form
+{
+    private void LoadAllTables()
+    {
+        OdbcCommand objCommand = new OdbcCommand();
+        objCommand.Connection = ConnectionPrimary;
+
+        objCommand.CommandText = StringTable.Lookup(1678851);
+
+        objCommand.Parameters.Add(StringTable.Lookup(1679030), OdbcType.DateTime).Value = BaseDate.AddDays(-60);
+        objCommand.Parameters.Add(StringTable.Lookup(1678983), OdbcType.DateTime).Value = BaseDate.AddDays(1);
+
+        if (ConnectionPrimary.State == ConnectionState.Closed)
+        {
+            ConnectionPrimary.Open();
+        }
+
+        try
+        {
+            CommonData.t_VAT_HeadMono.Load(objCommand.ExecuteReader());
+        }
+        catch
+        {
+        }
+
+        ConnectionPrimary.Close();
+
+        new ProviderFactoryHost();
+        CommandFactory dsCon = new CommandFactory();
+        ProviderFactoryHost tbCon = new ProviderFactoryHost();
+
+        ProviderFactory = tbCon.getDBFactory();
+
+
+        DbConnection objConn = dsCon.getConnDbFactory();
+        DbCommand objCmd = dsCon.getCommandDbFactory();
+        objCmd.Connection = objConn;
+
+        objCmd.CommandText = StringTable.Lookup(1678996);
+
+        objConn.Open();
+
+        try
+        {
+            CommonData.t_CUST.Load(objCmd.ExecuteReader());
+        }
+        catch
+        {
+        }
+
+        objCmd.CommandText = StringTable.Lookup(1679138);
+
+        try
+        {
+            CommonData.t_SUPP.Load(objCmd.ExecuteReader());
+        }
+        catch
+        {
+        }
+
+        objCmd.CommandText = StringTable.Lookup(1679212) + SelectedCode + StringTable.Lookup(1679285);
+
+        try
+        {
+            CommonData.t_PRODUCT.Load(objCmd.ExecuteReader());
+        }
+        catch
+        {
+        }
+
+        objCmd.CommandText = StringTable.Lookup(1679238);
+
+        try
+        {
+            CommonData.t_PG.Load(objCmd.ExecuteReader());
+        }
+        catch
+        {
+            objCmd.CommandText = StringTable.Lookup(1679302);
+            objCmd.ExecuteNonQuery();
+            objCmd.CommandText = StringTable.Lookup(1679238);
+            try
+            {
+                CommonData.t_PG.Load(objCmd.ExecuteReader());
+            }
+            catch
+            {
+            }
+        }
+
+        if (eker == StringTable.Lookup(681669))
+        {
+            objCmd.CommandText = StringTable.Lookup(914866);
+        }
+        else
+        {
+            objCmd.CommandText = StringTable.Lookup(914094);
+        }
+
+        try
+        {
+            CommonData.t_PG_Sec.Load(objCmd.ExecuteReader());
+        }
+        catch
+        {
+        }
+
+        objCmd.CommandText = StringTable.Lookup(1678392);
+
+        try
+        {
+            CommonData.t_VAT.Load(objCmd.ExecuteReader());
+        }
+        catch
+        {
+        }
+
+        objCmd.CommandText = StringTable.Lookup(1678423) + SelectedCode;
+        try
+        {
+            BalanceTotal = double.Parse(objCmd.ExecuteScalar().ToString());
+        }
+        catch
+        {
+            BalanceTotal = 0;
+        }
+
+        objCmd.CommandText = StringTable.Lookup(1678470);
+        DbDataReader objRd = objCmd.ExecuteReader();
+        while (objRd.Read())
+        {
+            try
+            {
+                ekem.Add(new LookupItem((string)objRd[0], objRd.GetString(1)));
+            }
+            catch
+            {
+            }
+        }
+        objRd.Close();
+
+        if (eker == StringTable.Lookup(681669))
+        {
+            objCmd.CommandText = StringTable.Lookup(1678580);
+        }
+        else
+        {
+            objCmd.CommandText = StringTable.Lookup(1678595);
+        }
+        objRd = objCmd.ExecuteReader();
+        while (objRd.Read())
+        {
+            try
+            {
+                ekem.Add(new LookupItem((string)objRd[0], objRd.GetString(1)));
+            }
+            catch
+            {
+            }
+        }
+        objRd.Close();
+
+        objCmd.CommandText = StringTable.Lookup(1678664);
+        objRd = objCmd.ExecuteReader();
+        while (objRd.Read())
+        {
+            try
+            {
+                eken.Add(new LookupItem((string)objRd[0], objRd.GetString(1)));
+            }
+            catch
+            {
+            }
+        }
+        objRd.Close();
+
+        objCmd.CommandText = StringTable.Lookup(1678780);
+
+        try
+        {
+            CommonData.t_Other.Load(objCmd.ExecuteReader());
+        }
+        catch
+        {
+        }
+        objConn.Close();
+    }
+    public static void RefreshLookup()
+    {
+        OdbcCommand objComm = new OdbcCommand();
+        objComm.Connection = ConnectionPrimary;
+        objComm.CommandText = StringTable.Lookup(1678795);
+
+        // Open the connection;
+        if (ConnectionPrimary.State == ConnectionState.Closed)
+        {
+            ConnectionPrimary.Open();
+        }
+        try
+        {
+            LookupView.Table.Clear();
+            LookupView.Table.Load(objComm.ExecuteReader());
+        }
+        catch
+        {
+        }
+        ConnectionPrimary.Close();
+    }
+    public static void RefreshRates()
+    {
+        OdbcCommand objComm = new OdbcCommand();
+        objComm.Connection = ConnectionPrimary;
+        if (eker == StringTable.Lookup(681669))
+        {
+            objComm.CommandText = StringTable.Lookup(914866);
+        }
+        else
+        {
+            objComm.CommandText = StringTable.Lookup(914094);
+        }
+
+        // Open the connection;
+        if (ConnectionPrimary.State == ConnectionState.Closed)
+        {
+            ConnectionPrimary.Open();
+        }
+        try
+        {
+            ekle.Table.Clear();
+            ekle.Table.Load(objComm.ExecuteReader());
+        }
+        catch
+        {
+        }
+        ConnectionPrimary.Close();
+    }
+    public static void RefreshReceipts()
+    {
+        OdbcCommand objComm = new OdbcCommand();
+        objComm.Connection = ConnectionPrimary;
+
+        // Open the connection;
+        if (ConnectionPrimary.State == ConnectionState.Closed)
+        {
+            ConnectionPrimary.Open();
+        }
+        objComm.CommandText = StringTable.Lookup(1679238);
+        try
+        {
+            CodeView.Table.Clear();
+            CodeView.Table.Load(objComm.ExecuteReader());
+        }
+        catch
+        {
+        }
+        ConnectionPrimary.Close();
+    }
+
+    public static void FillFilteredItems(String criteria, ArrayList arrayList)
+    {
+        LookupView.RowFilter = StringTable.Lookup(666620) + criteria + StringTable.Lookup(675629);
+        if (criteria == StringTable.Lookup(666570) | criteria == StringTable.Lookup(666575) | criteria == StringTable.Lookup(707091) |
+             criteria == StringTable.Lookup(914384) | criteria == StringTable.Lookup(845208) | criteria == StringTable.Lookup(752647) |
+             criteria == StringTable.Lookup(914389) | criteria == StringTable.Lookup(914390) | criteria == StringTable.Lookup(706098) |
+             criteria == StringTable.Lookup(698000) | criteria == StringTable.Lookup(864540) | criteria == StringTable.Lookup(864609) |
+             criteria == StringTable.Lookup(864824))
+            arrayList.Add(new LookupItem(string.Empty, LookupString(StringTable.Lookup(681632))));
+
+        else if (criteria == StringTable.Lookup(674216))
+            arrayList.Add(new LookupItem(string.Empty, LookupString(StringTable.Lookup(697777))));
+
+        for (int i = 0; i < LookupView.Count; i++)
+        {
+            try
+            {
+                if (eker == StringTable.Lookup(681669))
+                {
+                    arrayList.Add(new LookupItem((string)LookupView[i][StringTable.Lookup(26531)], (string)LookupView[i][StringTable.Lookup(28831)]));
+                }
+                else
+                {
+                    arrayList.Add(new LookupItem((string)LookupView[i][StringTable.Lookup(26531)], (string)LookupView[i][StringTable.Lookup(226467)]));
+                }
+            }
+            catch { }
+        }
+    }
+
+    public static void FillItemsByKey(String criteria, ArrayList arrayList)
+    {
+        LookupView.RowFilter = StringTable.Lookup(1677926) + criteria + StringTable.Lookup(675629);
+        for (int i = 0; i < LookupView.Count; i++)
+        {
+            try
+            {
+                if (eker == StringTable.Lookup(681669))
+                {
+                    arrayList.Add(new LookupItem((string)LookupView[i][StringTable.Lookup(26531)], (string)LookupView[i][StringTable.Lookup(28831)]));
+                }
+                else
+                {
+                    arrayList.Add(new LookupItem((string)LookupView[i][StringTable.Lookup(26531)], (string)LookupView[i][StringTable.Lookup(226467)]));
+                }
+            }
+            catch { }
+        }
+    }
+
+    public static string GetLookupValue(String eCode)
+    {
+        LookupView.RowFilter = StringTable.Lookup(1677926) + eCode + StringTable.Lookup(675629);
+        if (LookupView.Count > 0)
+        {
+            if (eker == StringTable.Lookup(681669))
+                return LookupView[0][StringTable.Lookup(28831)].ToString();
+            else
+                return LookupView[0][StringTable.Lookup(226467)].ToString();
+        }
+        return "";
+    }
+
+    public static System.Data.DataRow FindLookupRow(String eCode)
+    {
+        LookupView.RowFilter = StringTable.Lookup(1677892) + eCode + StringTable.Lookup(675629);
+        if (LookupView.Count > 0)
+        {
+            return LookupView[0].Row;
+        }
+        return null;
+    }
+
+    public static void FillRates(String itemTableCode, ArrayList alItem)
+    {
+        alItem.Clear();
+        ekle.Sort = StringTable.Lookup(24908);
+        ekle.RowFilter = StringTable.Lookup(886136) + itemTableCode.Replace(StringTable.Lookup(675629), StringTable.Lookup(845110)) + StringTable.Lookup(675629);
+
+        for (int i = 0; i < ekle.Count; i++)
+        {
+            alItem.Add(new LookupItem(ekle[i][StringTable.Lookup(101158)].ToString(), ekle[i][StringTable.Lookup(28831)].ToString()));
+        }
+    }
+
+    public static double GetRateValue(String itemTableCode, String prod_unit_code)
+    {
+        double ret = 0;
+        ekle.RowFilter = StringTable.Lookup(886136) + itemTableCode.Replace(StringTable.Lookup(675629), StringTable.Lookup(845110)) + StringTable.Lookup(1677986) + prod_unit_code + StringTable.Lookup(675629);
+        if (ekle.Count > 0)
+        {
+            try
+            {
+                ret = (double)ekle[0][StringTable.Lookup(219905)];
+            }
+            catch
+            {
+            }
+        }
+        return ret;
+    }
+    public static double GetRateFactor(String itemTableCode, String prod_unit_code)
+    {
+        double ret = 1;
+        ekle.RowFilter = StringTable.Lookup(886136) + itemTableCode.Replace(StringTable.Lookup(675629), StringTable.Lookup(845110)) + StringTable.Lookup(1677986) + prod_unit_code + StringTable.Lookup(675629);
+
+        if (ekle.Count > 0)
+        {
+            try
+            {
+                ret = (double)ekle[0][StringTable.Lookup(24908)];
+            }
+            catch
+            {
+            }
+        }
+        return ret;
+    }
+    public static string GetRateLabel(String itemTableCode)
+    {
+        string ret = "";
+        ekle.RowFilter = StringTable.Lookup(886136) + itemTableCode.Replace(StringTable.Lookup(675629), StringTable.Lookup(845110)) + StringTable.Lookup(1678010);
+
+        if (ekle.Count > 0)
+        {
+            ret = ekle[0][StringTable.Lookup(28831)].ToString();
+        }
+        return ret;
+    }
+    public static string GetRateCode(String itemTableCode)
+    {
+        string ret = "";
+        ekle.RowFilter = StringTable.Lookup(886136) + itemTableCode.Replace(StringTable.Lookup(675629), StringTable.Lookup(845110)) + StringTable.Lookup(1678010);
+
+        if (ekle.Count > 0)
+        {
+            ret = ekle[0][StringTable.Lookup(101158)].ToString();
+        }
+        return ret;
+    }
+
+    public static int GetPeriodIndex(DateTime VouDate)
+    {
+        int retIndex = 0;
+        VouDate = DateTime.Parse(VouDate.ToShortDateString());
+        DateTime periodStart;
+        DateTime periodEnd;
+
+        for (int r = 0; r < PeriodRangeView.Count; r++)
+        {
+            try
+            {
+                periodStart = (DateTime)PeriodRangeView[r][StringTable.Lookup(28640)];
+                periodEnd = (DateTime)PeriodRangeView[r][StringTable.Lookup(28563)];
+                if (periodStart <= VouDate && VouDate <= periodEnd)
+                {
+                    retIndex = int.Parse(PeriodRangeView[r][StringTable.Lookup(28571)].ToString());
+                    break;
+                }
+            }
+            catch
+            {
+            }
+        }
+        return retIndex;
+    }
+
+    public static double ComputeAdjustment(String vou_status, double clearAmt, double vou_balance_for)
+    {
+        double balanceAmt = 0;
+        if (vou_status == StringTable.Lookup(687596))
+            balanceAmt = clearAmt - vou_balance_for;
+        else if (vou_status == StringTable.Lookup(675816))
+            balanceAmt = vou_balance_for - clearAmt;
+        else if (vou_status == StringTable.Lookup(707129))
+            balanceAmt = vou_balance_for - clearAmt;
+        else if (vou_status == StringTable.Lookup(707131))
+            balanceAmt = vou_balance_for - clearAmt;
+        else if (vou_status == StringTable.Lookup(707075))
+            balanceAmt = clearAmt - vou_balance_for;
+        else if (vou_status == StringTable.Lookup(707083))
+            balanceAmt = clearAmt + vou_balance_for;
+        return balanceAmt;
+
+    }
+
+    public static void FillDistinctValues(DataView dw, string distinctField, ArrayList arrList)
+    {
+        string currentSort = dw.Sort;
+        dw.Sort = distinctField;
+        string tmp = StringTable.Lookup(947937);
+        string tmpValue;
+        for (int i = 0; i < dw.Count; i++)
+        {
+            tmpValue = dw[i][distinctField].ToString();
+            if (tmp != tmpValue)
+            {
+                tmp = tmpValue;
+                arrList.Add(tmpValue);
+            }
+        }
+        dw.Sort = currentSort;
+    }
+
+    public static void FillKeyValuePairs(DataView dw, string distinctField, string displayField, ArrayList arrList)
+    {
+        string tmp = StringTable.Lookup(947937);
+        string tmpValue;
+        for (int i = 0; i < dw.Count; i++)
+        {
+            tmpValue = dw[i][distinctField].ToString();
+            if (tmp != tmpValue)
+            {
+                tmp = tmpValue;
+                arrList.Add(new LookupItem(dw[i][displayField].ToString(), tmpValue));
+            }
+        }
+    }
+
+    public static void NetOffsetEntries(DataView dw)
+    {
+        ArrayList arrList = new ArrayList();
+        FillDistinctValues(dw, StringTable.Lookup(29369), arrList);
+        double sumCredit_Amt = 0;
+        double sumDebit_Amt = 0;
+        for (int i = 0; i < arrList.Count; i++)
+        {
+            dw.RowFilter = StringTable.Lookup(1677967) + arrList[i].ToString() + StringTable.Lookup(675629);
+            sumCredit_Amt = 0;
+            sumDebit_Amt = 0;
+            if (dw.Count > 1)
+            {
+                for (int j = 0; j < dw.Count; j++)
+                {
+
+                    sumCredit_Amt += double.Parse(dw[j][StringTable.Lookup(29322)].ToString());
+                    sumDebit_Amt += double.Parse(dw[j][StringTable.Lookup(29315)].ToString());
+
+                }
+
+                if (sumCredit_Amt > sumDebit_Amt)
+                {
+                    int i_rt = dw.Count - 1;
+                    for (int f = i_rt; f >= 1; f--)
+                    {
+                        dw[f].Delete();
+                    }
+
+
+                    dw[0][StringTable.Lookup(29322)] = sumCredit_Amt - sumDebit_Amt;
+                    dw[0][StringTable.Lookup(29315)] = 0;
+                }
+                else
+                {
+                    int i_rt = dw.Count - 2;
+                    for (int f = i_rt; f >= 0; f--)
+                    {
+                        dw[f].Delete();
+                    }
+
+
+                    dw[0][StringTable.Lookup(29322)] = 0;
+                    dw[0][StringTable.Lookup(29315)] = sumDebit_Amt - sumCredit_Amt;
+                }
+            }
+
+        }
+        dw.RowFilter = "";
+    }
+
+    private void SyncResourceFile()
+    {
+        string fileExt;
+        string resourceValue1 = string.Empty;
+        string resourceValue2 = string.Empty;
+        string resourceValue3 = string.Empty;
+        string resourceValue4 = string.Empty;
+        try
+        {
+            IResourceReader reader = new ResourceReader(ekex);
+            IDictionaryEnumerator enumerator = reader.GetEnumerator();
+            while (enumerator.MoveNext())
+            {
+                if (enumerator.Key.ToString() == StringTable.Lookup(862463))
+                {
+                    resourceValue1 = (string)enumerator.Value;
+                }
+                if (enumerator.Key.ToString() == StringTable.Lookup(862419))
+                {
+                    resourceValue2 = (string)enumerator.Value;
+                }
+                if (enumerator.Key.ToString() == StringTable.Lookup(861370))
+                {
+                    resourceValue3 = (string)enumerator.Value;
+                }
+                if (enumerator.Key.ToString() == StringTable.Lookup(861315))
+                {
+                    resourceValue4 = (string)enumerator.Value;
+                }
+            }
+            reader.Close();
+        }
+        catch
+        {
+        }
+        if (ekin)
+        {
+            ekep = Application.StartupPath + StringTable.Lookup(1677981);
+            ResourceWriter writer = new ResourceWriter(ekex);
+            writer.AddResource(StringTable.Lookup(862408), Application.StartupPath + StringTable.Lookup(1677981));
+            writer.AddResource(StringTable.Lookup(862463), resourceValue1);
+            writer.AddResource(StringTable.Lookup(862419), resourceValue2);
+            writer.AddResource(StringTable.Lookup(861370), resourceValue3);
+            writer.AddResource(StringTable.Lookup(861315), resourceValue4);
+            writer.Close();
+        }
+        else
+        {
+            OpenFileDialog.Title = StringTable.Lookup(862139);
+            OpenFileDialog.RestoreDirectory = true;
+            OpenFileDialog.FileName = Application.StartupPath + StringTable.Lookup(861323);
+            OpenFileDialog.Filter = StringTable.Lookup(862517);
+            if (OpenFileDialog.ShowDialog() == DialogResult.OK)
+            {
+                fileExt = OpenFileDialog.FileName;
+                int extIndex = fileExt.LastIndexOf(StringTable.Lookup(686613));
+                fileExt = extIndex >= 0 && extIndex + 4 <= fileExt.Length ? fileExt.Substring(extIndex, 4) : string.Empty;
+                if (OpenFileDialog.FileName != string.Empty & fileExt.ToUpper() == StringTable.Lookup(862488))
+                {
+                    ekep = OpenFileDialog.FileName;
+                    ResourceWriter writer = new ResourceWriter(ekex);
+                    writer.AddResource(StringTable.Lookup(862408), OpenFileDialog.FileName);
+                    writer.AddResource(StringTable.Lookup(862463), resourceValue1);
+                    writer.AddResource(StringTable.Lookup(862419), resourceValue2);
+                    writer.AddResource(StringTable.Lookup(861370), resourceValue3);
+                    writer.AddResource(StringTable.Lookup(861315), resourceValue4);
+                    writer.Close();
+                }
+            }
+            else
+            {
+                IsDirty = false;
+            }
+            OpenFileDialog.Dispose();
+        }
+        ConfigLoader configLoader = new ConfigLoader();
+        configLoader.LoadConfig();
+    }
+
+    private void LoadSettings()
+    {
+        IsDirty = true;
+        bool isConfigured = false;
+        Command.CommandText = StringTable.Lookup(1678058);
+        DbDataReader objRd = Command.ExecuteReader();
+        if (objRd.Read())
+        {
+            try
+            {
+                isConfigured = (bool)objRd[StringTable.Lookup(226717)];
+                UseBarcodes = (bool)objRd[StringTable.Lookup(225896)];
+                UseTaxRounding = (bool)objRd[StringTable.Lookup(27548)];
+                ShowPrices = (bool)objRd[StringTable.Lookup(225850)];
+                EnableAuditLog = (bool)objRd[StringTable.Lookup(226151)];
+                EnablePrinting = (bool)objRd[StringTable.Lookup(226160)];
+            }
+            catch
+            {
+            }
+            try
+            {
+                isRegistered = (bool)objRd[StringTable.Lookup(225834)];
+            }
+            catch
+            {
+            }
+            try
+            {
+                DecimalPlaces = int.Parse(objRd[StringTable.Lookup(226808)].ToString());
+                ekic = int.Parse(objRd[StringTable.Lookup(100161)].ToString());
+                ekil = int.Parse(objRd[StringTable.Lookup(225814)].ToString());
+                CompanyName = objRd[StringTable.Lookup(28455)].ToString().Trim();
+                CompanyAddress = objRd[StringTable.Lookup(27263)].ToString().Trim();
+            }
+            catch
+            {
+            }
+            try
+            {
+                ColumnHeaders[0] = objRd[StringTable.Lookup(100128)].ToString().Trim();
+                ColumnHeaders[1] = objRd[StringTable.Lookup(100029)].ToString().Trim();
+                ColumnHeaders[2] = objRd[StringTable.Lookup(99975)].ToString().Trim();
+                ColumnHeaders[3] = objRd[StringTable.Lookup(99985)].ToString().Trim();
+                ColumnHeaders[4] = objRd[StringTable.Lookup(100048)].ToString().Trim();
+                ColumnHeaders[5] = objRd[StringTable.Lookup(100057)].ToString().Trim();
+                ColumnHeaders[6] = objRd[StringTable.Lookup(100035)].ToString().Trim();
+                ColumnFormats[0] = objRd[StringTable.Lookup(225917)].ToString().Trim();
+                ColumnFormats[1] = objRd[StringTable.Lookup(226697)].ToString().Trim();
+                ColumnFormats[2] = objRd[StringTable.Lookup(226707)].ToString().Trim();
+                ColumnFormats[3] = objRd[StringTable.Lookup(226786)].ToString().Trim();
+                ColumnFormats[4] = objRd[StringTable.Lookup(225891)].ToString().Trim();
+                ColumnFormats[5] = objRd[StringTable.Lookup(225906)].ToString().Trim();
+                ColumnFormats[6] = objRd[StringTable.Lookup(225796)].ToString().Trim();
+                ColumnWidths[0] = objRd[StringTable.Lookup(100134)].ToString().Trim();
+                ColumnWidths[1] = objRd[StringTable.Lookup(225859)].ToString().Trim();
+                ColumnWidths[2] = objRd[StringTable.Lookup(225869)].ToString().Trim();
+                ColumnWidths[3] = objRd[StringTable.Lookup(225879)].ToString().Trim();
+                ColumnWidths[4] = objRd[StringTable.Lookup(225885)].ToString().Trim();
+                ColumnWidths[5] = objRd[StringTable.Lookup(225954)].ToString().Trim();
+                ColumnWidths[6] = objRd[StringTable.Lookup(225965)].ToString().Trim();
+                ColumnAlignments[0] = objRd[StringTable.Lookup(225927)].ToString().Trim();
+                ColumnAlignments[1] = objRd[StringTable.Lookup(225933)].ToString().Trim();
+                ColumnAlignments[2] = objRd[StringTable.Lookup(225943)].ToString().Trim();
+                ColumnAlignments[3] = objRd[StringTable.Lookup(226017)].ToString().Trim();
+                ColumnAlignments[4] = objRd[StringTable.Lookup(226023)].ToString().Trim();
+                ColumnAlignments[5] = objRd[StringTable.Lookup(226028)].ToString().Trim();
+                ColumnAlignments[6] = objRd[StringTable.Lookup(226039)].ToString().Trim();
+                ColumnCaptions[0] = objRd[StringTable.Lookup(226001)].ToString().Trim();
+                ColumnCaptions[1] = objRd[StringTable.Lookup(226007)].ToString().Trim();
+                ColumnCaptions[2] = objRd[StringTable.Lookup(226081)].ToString().Trim();
+                ColumnCaptions[3] = objRd[StringTable.Lookup(226091)].ToString().Trim();
+                ColumnCaptions[4] = objRd[StringTable.Lookup(226097)].ToString().Trim();
+                ColumnCaptions[5] = objRd[StringTable.Lookup(226102)].ToString().Trim();
+                ColumnCaptions[6] = objRd[StringTable.Lookup(226049)].ToString().Trim();
+                ReportTitle = objRd[StringTable.Lookup(100092)].ToString().Trim();
+                FilterText = objRd[StringTable.Lookup(29616)].ToString().Trim();
+            }
+            catch
+            {
+            }
+        }
+        objRd.Close();
+        if (!isConfigured)
+        {
+            SetupDialog setupDialog = new SetupDialog();
+            setupDialog.ShowDialog();
+        }
+    }
+
+    private void OnMdiChildChanged(object sender, System.EventArgs e)
+    {
+        string FileName = string.Empty;
+        try
+        {
+            FileName = ActiveMdiChild.Text;
+        }
+        catch
+        {
+        }
+        if (FileName == string.Empty)
+        {
+            this.ApplyModeMenuState(MenuCommands.ViewMode.None);
+        }
+    }
+
+}

@@ -1,0 +1,7 @@
+internal static class Module
+{
+    public static int Identity(int e)
+    {
+        return e;
+    }
+}
