@@ -1,5 +1,4 @@
 using DevExpress.XtraCharts;
-using ExtensionMethods;
 
 namespace LorveNia
 {

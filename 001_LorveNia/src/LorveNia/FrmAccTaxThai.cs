@@ -6,7 +6,6 @@ using System.Drawing.Drawing2D;
 using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
-using sdm;
 using DataGridNetPlus;
 using SpreadsheetGear;
 using System.Security.AccessControl;

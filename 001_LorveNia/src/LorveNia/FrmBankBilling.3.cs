@@ -9,7 +9,7 @@ using DevExpress.LookAndFeel;
 using System.Windows.Forms.VisualStyles;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
-using LorveNiaEnum;
+using static LorveNia.LorveNiaEnum;
 using DevExpress.XtraPrinting;
 using System.Data.Common;
 using DevExpress.XtraTreeList;

@@ -22,7 +22,7 @@ using DevExpress.XtraReports.Design;
 using DevExpress.XtraCharts;
 
 using System.Data.OleDb;
-using LorveNiaEnum;
+using static LorveNia.LorveNiaEnum;
 
 namespace LorveNia
 {

@@ -16,7 +16,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraPrinting;
 using LorveNia;
-using LorveNia.PrintPreview;
 #region [ FRMBANKDEPOSIT Class ]
 namespace LorveNia
 	{

@@ -4,9 +4,6 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using DatabaseLayer;
-using PlusBase;
-using ResourcesAdapter;
 using System.Collections.Generic;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid;
@@ -17,7 +14,6 @@ using DevExpress.XtraGrid.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.Utils;
-using Utility;
 using Microsoft.Win32;
 
 namespace LorveNia

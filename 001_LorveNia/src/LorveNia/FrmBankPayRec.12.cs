@@ -9,7 +9,7 @@ using System.Data.Odbc;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.Utils;
-using LorveNiaEnum;
+using static LorveNia.LorveNiaEnum;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraTab;
 namespace LorveNia

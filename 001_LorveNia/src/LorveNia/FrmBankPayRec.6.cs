@@ -1,4 +1,3 @@
-using LorveNia.SharedClass;
 using System;
 using System.Data;
 using System.Data.Odbc;

@@ -3,7 +3,7 @@ using System.Data;
 using System.Data.Odbc;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Base;
-using LorveNiaEnum;
+using static LorveNia.LorveNiaEnum;
 using DevExpress.XtraBars;
 using ICSharpCode.SharpZipLib.Zip;
 using ICSharpCode.SharpZipLib;

@@ -8,7 +8,7 @@ using System.Data.Common;
 using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
-using LorveNiaEnum;
+using static LorveNia.LorveNiaEnum;
 using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;

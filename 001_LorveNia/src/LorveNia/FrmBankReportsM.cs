@@ -11,7 +11,7 @@ namespace LorveNia
 	using System.IO;
 	using System.Windows.Forms;
 
-	using LorveNiaEnum;
+	using static LorveNia.LorveNiaEnum;
 
 	using DevExpress.Utils;
 	using DevExpress.Utils.Menu;

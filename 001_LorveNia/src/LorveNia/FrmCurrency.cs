@@ -3,7 +3,7 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Data;
 using System.Drawing;
-using LorveNiaEnum;
+using static LorveNia.LorveNiaEnum;
 using System.Data.Odbc;
 using System.Globalization;
 using DevExpress.XtraGrid;

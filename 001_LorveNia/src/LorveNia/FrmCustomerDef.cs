@@ -1,6 +1,6 @@
 using System;
 using System.Data.Odbc;
-using LorveNiaEnum;
+using static LorveNia.LorveNiaEnum;
 using System.Globalization;
 using System.Data;
 using System.Collections;

@@ -7,7 +7,7 @@ using System.Data.Odbc;
 using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
-using LorveNiaEnum;
+using static LorveNia.LorveNiaEnum;
 
 namespace LorveNia
 {

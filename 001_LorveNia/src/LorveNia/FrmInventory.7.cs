@@ -3,7 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
-using LorveNiaEnum;
+using static LorveNia.LorveNiaEnum;
 
 namespace LorveNia
 {

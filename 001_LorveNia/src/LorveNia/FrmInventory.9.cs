@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using LorveNiaEnum;
+using static LorveNia.LorveNiaEnum;
 using DevExpress.XtraGrid.Views.Base;
 
 namespace LorveNia

@@ -19,8 +19,7 @@ using DevExpress.XtraPrinting.Control;
 using DevExpress.XtraPrinting.Preview;
 using DevExpress.XtraReports.UserDesigner;
 using DevExpress.XtraReports.UI;
-using LorveNiaEnum;
-using customtoolbar;
+using static LorveNia.LorveNiaEnum;
 
 namespace LorveNia
 {

@@ -10,7 +10,7 @@ using System.Data.Odbc;
     using ICSharpCode.SharpZipLib.Zip;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors.Repository;
-using LorveNiaEnum;
+using static LorveNia.LorveNiaEnum;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraGrid.Views.Layout;
 

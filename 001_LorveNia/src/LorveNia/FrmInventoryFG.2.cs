@@ -18,12 +18,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraPrinting;
 using DevExpress.Data;
-using BusinessDay;
-using MyValue;
-using BaseUSDataSet;
-using AccounBasetData;
-using MenusData;
-using SalesUSDataSet;
 
 namespace LorveNia
 {

@@ -25,7 +25,6 @@ namespace LorveNia
     using DevExpress.Utils;
     using DevExpress.Utils.Drawing;
     using SpreadsheetGear;
-    using GoogleTranslateAPI;
     using Microsoft.Win32;
 
     public partial class FrmInventoryFG : MDIForm

@@ -2,14 +2,12 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using LorveNiaBOM;
-using LorveNiaEnum;
+using static LorveNia.LorveNiaEnum;
 using DataGridNetPlus;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraReports.UI;
-using GoogleTranslateAPI;
 using SpreadsheetGear;
 using System.Data.Odbc;
 

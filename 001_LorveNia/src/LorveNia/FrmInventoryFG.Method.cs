@@ -1,5 +1,5 @@
 using System;
-using LorveNiaEnum;
+using static LorveNia.LorveNiaEnum;
 using System.Data.OleDb;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
@@ -12,7 +12,6 @@ using System.Drawing;
 using DevExpress.XtraPrinting;
 using System.Drawing.Printing;
 using DevExpress.XtraGrid.Views.Grid;
-using GoogleTranslateAPI;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 

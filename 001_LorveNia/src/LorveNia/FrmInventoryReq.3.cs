@@ -2,10 +2,8 @@ namespace LorveNia
 {
     using System.ComponentModel;
     using System.Windows.Forms;
-    using DataGridNetPlus.Objects;
     using System.Data.OleDb;
     using System.Drawing.Printing;
-    using UpdCheck;
     using DevExpress.XtraEditors;
     using System.Security.Cryptography;
 

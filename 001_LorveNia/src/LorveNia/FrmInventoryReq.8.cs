@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data.Odbc;
 
-using DataAccess;
-using DataControl;
 using DevExpress.XtraEditors;
 using System.Data.SqlClient;
 using DevExpress.XtraGrid;

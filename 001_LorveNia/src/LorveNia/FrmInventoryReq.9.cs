@@ -12,7 +12,6 @@ using DevExpress.XtraReports.UI;
 using DevExpress.XtraGrid.Views.Card;
 using DevExpress.XtraCharts;
 using System.Security.Principal;
-using GoogleTranslateAPI.Net_20;
 
 #endregion
 

@@ -1,4 +1,3 @@
-using LorveNia.prjIN;
 using LorveNia.Properties;
 using System;
 using System.Data;

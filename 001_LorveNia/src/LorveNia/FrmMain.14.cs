@@ -33,19 +33,15 @@ using DevExpress.XtraEditors;
 
 #region Using Namespaces
 
-using DataGridNet;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 
-using GoogleTranslateAPI_Net20;
 
-using Microsoft.Data.ConnectionUI;
 using Microsoft.Win32;
 
 using ICSharpCode.SharpZipLib.Zip;
 
 
-using DorroLor.SqlServer;
 using DevExpress.XtraNavBar;
 using SpreadsheetGear;
 

@@ -13,7 +13,6 @@ using DevExpress.XtraBars.Ribbon.ViewInfo;
 
 using System.IO; 
 
-using GoogleTranslateAPI;
 
  
 

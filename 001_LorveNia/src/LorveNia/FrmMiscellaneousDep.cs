@@ -5,7 +5,7 @@ using System.Data.Odbc;
 using System.Windows.Forms;
 using System.Collections;
 using System.Text;
-using LorveNiaEnum;
+using static LorveNia.LorveNiaEnum;
 namespace LorveNia
 {
 	public class FrmMiscellaneousDep : MDIForm

@@ -5,7 +5,6 @@ using SpreadsheetGear;
 using System.Data.Odbc;
 using System.Collections;
 using System.Drawing;
-using GoogleTranslateAPI;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors;

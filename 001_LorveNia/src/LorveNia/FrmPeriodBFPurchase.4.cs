@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using LorveNiaEnum;
+using static LorveNia.LorveNiaEnum;
 using DevExpress.XtraReports.UI;
 using SpreadsheetGear;
 using SpreadsheetGear.Data;

@@ -10,7 +10,7 @@ using DataGridNetPlus;
 using SpreadsheetGear;
 using DevExpress.XtraEditors;
 using Microsoft.Win32;
-using LorveNiaEnum;
+using static LorveNia.LorveNiaEnum;
 
 
 

@@ -21,7 +21,6 @@ using SpreadsheetGear;
 using SpreadsheetGear.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraCharts;
-using GoogleTranslateAPI;
 
 namespace LorveNia
 {

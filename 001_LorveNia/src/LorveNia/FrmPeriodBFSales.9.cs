@@ -17,7 +17,6 @@ using DevExpress.XtraPivotGrid;
 using DevExpress.XtraCharts;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraBars;
-using LorveNia.Utilities;
 
 namespace LorveNia
 {

@@ -4,7 +4,7 @@ using System.Data.Odbc;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
 
-using LorveNiaEnum;
+using static LorveNia.LorveNiaEnum;
 
 namespace LorveNia
 {

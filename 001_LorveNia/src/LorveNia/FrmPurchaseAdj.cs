@@ -7,7 +7,6 @@ using System.IO;
 using System.Windows.Forms;
 using System.Data.Odbc;
 using System.Data.OleDb;
-using DataGridNetPlusClass;
 
 namespace LorveNia
 {

@@ -1,6 +1,6 @@
 namespace LorveNia
 {
-    using LorveNiaEnum;
+    using static LorveNia.LorveNiaEnum;
 using DataGridNetPlus;
     using System;
     using System.Collections;

@@ -8,8 +8,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;
-using LorveNia.Report;
-using ClassStd;
 using SpreadsheetGear;
 
 namespace LorveNia

@@ -7,7 +7,7 @@ using DevExpress.XtraGrid.Views.Layout;
 using System.Data.Odbc;
 using System.Data;
 using System.Collections;
-using LorveNiaEnum;
+using static LorveNia.LorveNiaEnum;
 using DevExpress.XtraEditors.Repository;
 using System.Data.SqlTypes;
 using LorveNia.Properties;

@@ -3,8 +3,6 @@ using System.Data.Odbc;
 using System.Drawing.Drawing2D;
 using System.IO.Ports;
 using System.Windows.Forms;
-using LorveNia.BL;
-using LorveNia.DL;
 using DevExpress.Data.Filtering;
 using DevExpress.Utils;
 using DevExpress.Utils.Menu;

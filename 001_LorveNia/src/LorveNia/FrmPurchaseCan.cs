@@ -1,6 +1,6 @@
 namespace LorveNia
 {
-    using LorveNiaEnum;
+    using static LorveNia.LorveNiaEnum;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Repository;
     using DevExpress.XtraGrid;

@@ -21,8 +21,7 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraReports;
 using DevExpress.Data.Mask;
 
-using LorveNiaSQL;
-using LorveNiaEnum;
+using static LorveNia.LorveNiaEnum;
 
 namespace LorveNia
 {

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using System.Data.Odbc;
-using LorveNiaEnum;
+using static LorveNia.LorveNiaEnum;
 
 namespace LorveNia
 {

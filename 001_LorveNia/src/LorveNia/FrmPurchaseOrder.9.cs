@@ -5,7 +5,6 @@ using System.Threading;
 using System.Data.SqlClient;
 using System.Linq;
 
-using LorveNia.Reports;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
@@ -20,7 +19,6 @@ using DevExpress.Data.Filtering;
 using DevExpress.XtraGrid;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraBars;
-using LorveNia.CustomForms;
 using DevExpress.XtraCharts;
 
 namespace LorveNia

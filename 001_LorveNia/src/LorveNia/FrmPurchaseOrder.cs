@@ -8,7 +8,7 @@ namespace LorveNia
     using System.Windows.Forms;
     using AxShockwaveFlashObjects;
 	using DataGridNetPlus.ColumnStyles; //DataGridNetPlus
-	using LorveNiaEnum;
+	using static LorveNia.LorveNiaEnum;
     using System.Data.Odbc;
 	using System.Data.SqlClient;
 	using System.Data.Common;

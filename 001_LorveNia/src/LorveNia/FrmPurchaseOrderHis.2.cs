@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
 using System.Windows.Forms;
-using LorveNiaEnum;
+using static LorveNia.LorveNiaEnum;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraGrid.Menu;
 using DevExpress.XtraGrid.Views.Grid;

@@ -26,7 +26,7 @@ using DevExpress.PivotGrid;
 using DevExpress.XtraCharts;
 using DevExpress.Data;
 
-using LorveNiaEnum;
+using static LorveNia.LorveNiaEnum;
 
 namespace LorveNia
 {

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
-using LorveNiaEnum;
+using static LorveNia.LorveNiaEnum;
 namespace LorveNia
 {
     public partial class FrmPurchaseOrderRG1C : MDIForm

@@ -13,8 +13,7 @@ using System.Data.Odbc;
 using DevExpress.XtraGrid.Repository;
 using DevExpress.XtraGrid.Views.Base;
 using ICSharpCode.SharpZipLib.Zip;
-using GoogleTranslateAPI.Net20;
-using LorveNiaEnum;
+using static LorveNia.LorveNiaEnum;
 
 
 namespace LorveNia

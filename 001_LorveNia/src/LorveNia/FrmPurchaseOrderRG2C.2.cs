@@ -19,7 +19,6 @@ using DevExpress.XtraGrid.Columns;
 using SpreadsheetGear;
 using SpreadsheetGear.Advanced.Cells;
 
-using LorveNia.VM;
 
 
 using System.Drawing.Printing;

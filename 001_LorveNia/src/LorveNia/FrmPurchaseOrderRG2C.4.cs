@@ -11,7 +11,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using LorveNiaEnum;
+using static LorveNia.LorveNiaEnum;
 using JRO;
 using DevExpress.XtraGrid.Menu;
 using DevExpress.Utils.Menu;

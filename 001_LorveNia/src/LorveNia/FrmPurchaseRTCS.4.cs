@@ -4,9 +4,6 @@ using System.Data.Odbc ;
 using System.Data.SqlClient ;
 using System.Windows.Forms ;
 using LorveNia ;
-using LorveNia.ReportView ;
-using LorveNia.ClassForm ;
-using LorveNia.ToolForm ;
 
 namespace LorveNia
 {

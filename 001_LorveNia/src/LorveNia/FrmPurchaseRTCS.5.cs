@@ -9,7 +9,6 @@ using DevExpress.XtraGrid.Views;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using AxShockwaveFlashObjects;
-using GoogleTranslateAPI.Classes;
 using System.Text.RegularExpressions;
 
 

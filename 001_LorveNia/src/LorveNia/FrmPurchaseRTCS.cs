@@ -7,7 +7,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using LorveNia;
-using LorveNiaEnum;
+using static LorveNia.LorveNiaEnum;
 using DevExpress.XtraGrid.Columns;
 using SpreadsheetGear;
 using DataGridNetPlus;

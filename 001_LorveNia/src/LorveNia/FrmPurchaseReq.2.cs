@@ -4,7 +4,7 @@ using System.Data;
 using System.Data.Odbc;
 using System.Drawing;
 using System.Windows.Forms;
-using LorveNiaEnum;
+using static LorveNia.LorveNiaEnum;
 
 #pragma warning disable 168, 219, 162
 namespace LorveNia

@@ -7,7 +7,6 @@ using System.Data.Odbc;
 using System.Linq;
 using System.Windows.Forms;
 using SpreadsheetGear;
-using MimeTo.Shared.Windows.Forms;
 
 namespace LorveNia
 {

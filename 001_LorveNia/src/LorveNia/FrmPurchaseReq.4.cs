@@ -9,7 +9,6 @@ using DevExpress.Utils.Menu;
 using DevExpress.XtraGrid.Menu;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraReports.UI;
-using StdPlusWin;
 
 namespace LorveNia
 {

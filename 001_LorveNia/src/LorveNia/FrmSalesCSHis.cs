@@ -6,7 +6,7 @@ using System.Data.Odbc;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using LorveNiaEnum;
+using static LorveNia.LorveNiaEnum;
 using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.Utils.Menu;

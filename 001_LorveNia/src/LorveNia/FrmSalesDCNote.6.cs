@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using ConfigLib;
 
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;

@@ -8,7 +8,6 @@ using DevExpress.XtraNavBar;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList.ViewInfo;
-using D.Util;
 using DevExpress.XtraEditors.ViewInfo;
 
 namespace LorveNia

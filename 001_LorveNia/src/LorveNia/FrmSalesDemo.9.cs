@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using DevExpress.XtraReports.UI;
-using LorveNia.Reports.Sales;
 using System.Data.Odbc;
 
 using System.Drawing;
@@ -16,9 +15,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Popup;
 using System.Linq;
 using DevExpress.XtraBars.Ribbon;
-using LorveNia.DataLibrary;
-using LorveNia.DataLibrary.SalesDataSetTableAdapters;
-using LorveNia.DataLibrary.ReportDataSetTableAdapters;
 using DevExpress.XtraGrid.Views.Grid;
 
 

@@ -1,4 +1,3 @@
-using CalleZo.LorveNia.BUSINESS;
 using System;
 using System.Data;
 using System.Drawing;

@@ -1,9 +1,5 @@
 namespace LorveNia
 {
-    using CalleZo.function;
-    using CalleZo.s03_Upload_Download;
-    using CalleZo.Web_Service;
-    using DataGridAdvanceDemoLib;
     using DevExpress.Utils.Win;
     using DevExpress.XtraBars;
     using DevExpress.XtraEditors;

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.UserDesigner;
-using LorveNiaEnum;
+using static LorveNia.LorveNiaEnum;
 namespace LorveNia
 {
     public partial class FrmSalesDemoSELMEZA : MDIForm

@@ -6,7 +6,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using FormWrapperPlusCS;
 
 using LorveNia.Properties;
 using DevExpress.XtraEditors;

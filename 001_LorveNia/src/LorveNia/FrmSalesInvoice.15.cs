@@ -6,7 +6,7 @@ namespace LorveNia
     using System.Data.Common;
     using System.Data.Odbc;
     using System.Windows.Forms;
-    using LorveNiaEnum;
+    using static LorveNia.LorveNiaEnum;
 
     public partial class FrmSalesInvoice : MDIForm
     {

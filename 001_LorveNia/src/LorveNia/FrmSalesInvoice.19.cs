@@ -6,12 +6,9 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Data.Odbc;
-using GeneralFunctions;
 using LorveNia;
 using DevExpress.XtraReports.UI;
-using Report;
-using LorveNiaReport;
-using LorveNiaEnum;
+using static LorveNia.LorveNiaEnum;
 namespace LorveNia
 {
     public partial class FrmSalesInvoice : MDIForm

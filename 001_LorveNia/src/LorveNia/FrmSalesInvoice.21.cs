@@ -6,8 +6,6 @@ using System.Data.Common;
 using System.Data.Odbc;
 using System.Drawing;
 using System.Windows.Forms;
-using LorveNia.szReport;
-using LorveNia.szReport.soReport;
 using DataGridNetPlus;
 using DevExpress.Data;
 using DevExpress.Utils;

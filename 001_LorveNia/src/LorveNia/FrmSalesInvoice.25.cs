@@ -1,8 +1,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using LorveNiaClass;
-using LorveNiaEnum;
+using static LorveNia.LorveNiaEnum;
 using SpreadsheetGear;
 using DataRow = System.Data.DataRow;
 using DataRowView = System.Data.DataRowView;

@@ -16,12 +16,9 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraReports.UI;
-using PelmeDexNis;
 using System.Drawing.Printing;
-using GoogleTranslateAPI;
 using ICSharpCode.SharpZipLib.Zip;
 using DevExpress.XtraReports.Wizards3;
-using PelmeDexNisAdmin;
 namespace LorveNia
 {
 	public partial class FrmSalesInvoice : MDIForm

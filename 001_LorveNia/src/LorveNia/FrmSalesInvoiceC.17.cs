@@ -18,7 +18,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.Data.Summary;
 using DevExpress.XtraEditors.Controls;
-using DataObject;
 using System.Reflection;
 
 //Export
@@ -28,8 +27,6 @@ using DevExpress.XtraReports.UI;
 using DevExpress.XtraBars;
 using DevExpress.XtraCharts;
 using DevExpress.XtraPivotGrid;
-using MethDef;
-using posLib;
 using TextBox = System.Windows.Forms.TextBox;
 using ComboBox = System.Windows.Forms.ComboBox;
 using LabelControl = DevExpress.XtraEditors.LabelControl;

@@ -6,7 +6,7 @@ using System.Data.Common;
 using System.Data.Odbc;
 using System.Data.OleDb;
 using System.Resources;
-using LorveNiaEnum;
+using static LorveNia.LorveNiaEnum;
 
 using SpreadsheetGear;
 using SpreadsheetGear.Advanced.Cells;

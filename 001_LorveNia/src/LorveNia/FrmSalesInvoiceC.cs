@@ -7,7 +7,7 @@ using System.Collections;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.IO;
-using LorveNiaEnum;
+using static LorveNia.LorveNiaEnum;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
-using LorveNiaEnum;
+using static LorveNia.LorveNiaEnum;
 using System.Data.Odbc;
 using SpreadsheetGear;
 using DevExpress.XtraGrid.Menu;

@@ -8,7 +8,7 @@ namespace LorveNia
 	using System.Data.Odbc;
 	using System.Drawing;
 	using System.Windows.Forms;
-	using LorveNiaEnum;
+	using static LorveNia.LorveNiaEnum;
 	using DevExpress.Utils;
 	using DevExpress.XtraEditors;
 	using DevExpress.XtraEditors.Repository;

@@ -12,7 +12,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors;
 using DevExpress.XtraReports.UI;
 
-using GoogleTranslateAPI;
 using DevExpress.Utils;
 
 namespace LorveNia

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using LorveNiaEnum;
+using static LorveNia.LorveNiaEnum;
 
 
 namespace LorveNia

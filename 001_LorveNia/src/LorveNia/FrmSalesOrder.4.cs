@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DataGridNetPlus.DataGridViewPlus;
 using System.IO;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraGrid;

@@ -3,7 +3,7 @@ using System.Collections;
 using System.Data;
 using System.Threading;
 using System.Windows.Forms;
-using LorveNiaEnum;
+using static LorveNia.LorveNiaEnum;
 
 
 namespace LorveNia

@@ -11,8 +11,7 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraReports.UserDesigner;
-using LorveNiaEnum;
-using ReportUserDesigner.AxisReportDesigner;
+using static LorveNia.LorveNiaEnum;
 
 namespace LorveNia
 {

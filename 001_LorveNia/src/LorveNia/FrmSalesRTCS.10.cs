@@ -4,7 +4,7 @@ using System.Data.Odbc;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using LorveNiaEnum;
+using static LorveNia.LorveNiaEnum;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;

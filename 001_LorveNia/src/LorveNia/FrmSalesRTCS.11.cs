@@ -10,8 +10,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.UserDesigner;
-using StdPlusForm;
-using StdPlusClass;
 
 namespace LorveNia
 {

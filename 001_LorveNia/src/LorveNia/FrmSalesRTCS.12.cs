@@ -7,7 +7,7 @@ using DevExpress.XtraReports.UI;
 using System.Data.Odbc;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views;
-using LorveNiaEnum;
+using static LorveNia.LorveNiaEnum;
 using DevExpress.XtraReports.UserDesigner;
 
 namespace LorveNia

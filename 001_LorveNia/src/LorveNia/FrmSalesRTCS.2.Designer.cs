@@ -8,7 +8,7 @@ namespace LorveNia {
 	using System.Data.Odbc;
 	using System.Data.OleDb;
 	using DevExpress.XtraPrinting;
-	using LorveNiaEnum;
+	using static LorveNia.LorveNiaEnum;
 	using DevExpress.XtraEditors;
 	using DevExpress.XtraGrid;
 	using DevExpress.XtraGrid.Columns;

@@ -1,7 +1,6 @@
 namespace LorveNia
 {
-    using LorveNiaDLL;
-    using LorveNiaEnum;
+    using static LorveNia.LorveNiaEnum;
     using DevExpress.XtraReports.UI;
     using DevExpress.XtraReports.UserDesigner;
     using System;

@@ -7,8 +7,7 @@ using System.Windows.Forms;
 using System.IO;
 
 using LorveNia.Properties;
-using LorveNiaDAL;
-using LorveNiaEnum;
+using static LorveNia.LorveNiaEnum;
 
 using DevExpress.XtraPrinting;
 

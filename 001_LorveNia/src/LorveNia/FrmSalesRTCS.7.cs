@@ -5,7 +5,7 @@ using System.Data.Odbc;
 using System.Drawing;  
 using System.IO;  
 using System.Windows.Forms;  
-using LorveNiaEnum;
+using static LorveNia.LorveNiaEnum;
 namespace LorveNia  
 {  
     public partial class FrmSalesRTCS : MDIForm  

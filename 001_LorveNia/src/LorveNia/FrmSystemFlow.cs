@@ -9,7 +9,7 @@ using System.Resources;
 using System.Data.SqlClient;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
-using LorveNiaEnum;
+using static LorveNia.LorveNiaEnum;
 
 #endregion
 

@@ -8,7 +8,7 @@ namespace LorveNia
     using System.Drawing;
     using System.Windows.Forms;
     using System.Globalization;
-    using LorveNiaEnum;
+    using static LorveNia.LorveNiaEnum;
 
     /// <summary>Zip code maintenance form.</summary>
     public class FrmZipCode : MDIForm

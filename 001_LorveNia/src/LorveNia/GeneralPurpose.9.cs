@@ -10,7 +10,7 @@ using DevExpress.XtraReports.UI;
 
 namespace LorveNia
 {
-    public class GeneralPurpose
+    public partial class GeneralPurpose
     {
         /// <summary>
         /// Sets the SQL text and parameter list for updating a row of the table named by _File. Any

@@ -1,4 +1,3 @@
-using ns0;
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -4,7 +4,6 @@ using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraReports.UI;
-using PelmeDexModRel;
 
 namespace LorveNia
 {

@@ -1,4 +1,4 @@
-using LorveNia.LorveNiaEnum;
+using static LorveNia.LorveNiaEnum;
 using System;
 using System.ComponentModel;
 using System.Data;

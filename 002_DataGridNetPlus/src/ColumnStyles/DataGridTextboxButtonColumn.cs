@@ -1053,7 +1053,7 @@ namespace DataGridNetPlus.ColumnStyles {
         /// This is the grid text box that raises the wrapper events. ProcessDialogKey reports every
         /// dialog key as tKeyPress, and KeyPress is reported as tKeyPressO.
         /// </summary>
-        internal class Textbox1 : DataGridTextbox {
+        internal class Textbox1 : DataGridTextBox {
             internal delegate void tDoubleClickEventHandler(object sender, EventArgs e);
             internal delegate void tEnterEventHandler(object sender, EventArgs e);
             internal delegate void tKeyDownEventHandler(object sender, KeyEventArgs keyData);
