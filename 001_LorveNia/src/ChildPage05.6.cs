@@ -13,12 +13,6 @@ using LorveNia;
 
 public partial class ChildPage05 : BaseForm
 {
-    private static string EscapeSqlText(string value)
-    {
-        // Doubles each single quote so the text can sit inside a quoted SQL literal. Null is
-        // returned as null.
-        return value == null ? value : value.Replace("'", "''");
-    }
 
     private static double RoundDecimal(double value, int digits)
     {

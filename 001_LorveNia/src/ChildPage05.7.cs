@@ -7,10 +7,6 @@ using LorveNia;
 
 public partial class ChildPage05 : BaseForm
 {
-    private static string EscapeSqlText(string value)
-    {
-        return value == null ? null : value.Replace("'", "''");
-    }
 
     private void RefreshReport()
     {

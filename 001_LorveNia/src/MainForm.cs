@@ -62,7 +62,6 @@ public partial class MainForm : System.Windows.Forms.Form
     private bool stateFlag5;
     private bool stateFlag6;
     private bool isRegistered;
-    private System.Drawing.Font TipFont;
     public static int LastViewKind;
     /// <summary>
     /// Set only in the constructor: 4 in preview-only mode, 1 otherwise.

@@ -411,6 +411,7 @@ namespace LorveNia
 
         void comboBox12_SelectedIndexChanged(object sender, EventArgs e)
         {
+            MapAccCode();
             int selectedIndex = comboBox12.SelectedIndex;
             // Index 5 is the sixth transaction type, which is case 6 in SetJournalControls.
             if (selectedIndex == 5)

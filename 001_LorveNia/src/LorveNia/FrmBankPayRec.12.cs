@@ -495,10 +495,6 @@ namespace LorveNia
         {
             atnd();
         }
-        private void comboBox12_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            MapAccCode();
-        }
         /// <summary>
         /// Copies the account, GL and SL codes of each line's currency from asxc into atac.
         /// </summary>
