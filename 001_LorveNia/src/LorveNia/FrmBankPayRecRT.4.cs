@@ -7,7 +7,6 @@ using static LorveNia.LorveNiaEnum;
 using DevExpress.XtraBars;
 using ICSharpCode.SharpZipLib.Zip;
 using ICSharpCode.SharpZipLib;
-using ICSharpCode.SharpZipLib.Checksums;
 
 namespace LorveNia
 {

@@ -303,7 +303,7 @@ namespace LorveNia
 		TextBox textBoxCLock;
 		ToolStripMenuItem toolStripMenuItem4;
 		GridColumn gridColumn1;
-		ButtonEdit buttonCAdvCVendor;
+		DevExpress.XtraEditors.ButtonEdit buttonCAdvCVendor;
 		System.Data.DataView dataView4;
 		System.Data.DataView dvLocNumber;
 		GridColumn gridColumn29;
