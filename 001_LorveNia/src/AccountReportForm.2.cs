@@ -695,7 +695,7 @@ public partial class AccountReportForm : BaseForm
         this.sortableView.RowFilter = StringTable.Lookup(666620) + (group ?? string.Empty).Replace("'", "''") + StringTable.Lookup(675629);
         if ((group == StringTable.Lookup(666570)) | (group == StringTable.Lookup(666575)))
         {
-            items.Add(new LookupItem(string.Empty, MainForm.LookupString(StringTable.Lookup(681632))));
+            items.Add(new LorveNia.MiscTable(string.Empty, MainForm.LookupString(StringTable.Lookup(681632))));
         }
         if (group == StringTable.Lookup(674216))
         {
@@ -703,11 +703,11 @@ public partial class AccountReportForm : BaseForm
             // When there is no configured caption, the generic blank caption is used instead.
             if (string.IsNullOrEmpty(caption))
             {
-                items.Add(new LookupItem(string.Empty, MainForm.LookupString(StringTable.Lookup(681632))));
+                items.Add(new LorveNia.MiscTable(string.Empty, MainForm.LookupString(StringTable.Lookup(681632))));
             }
             else
             {
-                items.Add(new LookupItem(string.Empty, caption));
+                items.Add(new LorveNia.MiscTable(string.Empty, caption));
             }
         }
         for (int i = 0; i < this.sortableView.Count; i++)
@@ -716,11 +716,11 @@ public partial class AccountReportForm : BaseForm
             {
                 if (MainForm.LanguageCode == StringTable.Lookup(681669))
                 {
-                    items.Add(new LookupItem(this.sortableView[i][StringTable.Lookup(26531)].ToString(), this.sortableView[i][StringTable.Lookup(28831)].ToString()));
+                    items.Add(new LorveNia.MiscTable(this.sortableView[i][StringTable.Lookup(26531)].ToString(), this.sortableView[i][StringTable.Lookup(28831)].ToString()));
                 }
                 else
                 {
-                    items.Add(new LookupItem(this.sortableView[i][StringTable.Lookup(26531)].ToString(), this.sortableView[i][StringTable.Lookup(226467)].ToString()));
+                    items.Add(new LorveNia.MiscTable(this.sortableView[i][StringTable.Lookup(26531)].ToString(), this.sortableView[i][StringTable.Lookup(226467)].ToString()));
                 }
             }
             catch
@@ -896,17 +896,17 @@ public partial class AccountReportForm : BaseForm
         }
         this.groupReader.Close();
         MainForm.ConnectionPrimary.Close();
-        using (SelectionDialog dialog = new SelectionDialog())
+        using (LorveNia.FrmLastNumber dialog = new LorveNia.FrmLastNumber())
         {
             dialog.Text = this.groupMenuItem.Text;
-            dialog.listBox1.DataSource = groups;
+            dialog.ListBoxLastNumber.DataSource = groups;
             dialog.ShowDialog(this);
             // The selection is copied into the code field only while adding a new record. An empty
             // choice or a cancelled dialog changes nothing.
-            if (this.isAdding && !string.IsNullOrEmpty(dialog.SelectedCode))
+            if (this.isAdding && !string.IsNullOrEmpty(dialog.szNumber))
             {
                 this.buttonEdit1.ResetText();
-                this.buttonEdit1.Text = FormHelpers.FormatAccountCode(dialog.SelectedCode);
+                this.buttonEdit1.Text = FormHelpers.FormatAccountCode(dialog.szNumber);
             }
         }
     }
@@ -922,15 +922,15 @@ public partial class AccountReportForm : BaseForm
         ArrayList items = new ArrayList();
         FormHelpers.FillBatchItems(items, this.batchCode, this.periodFilterA);
         Cursor.Current = Cursors.Default;
-        using (SelectionDialog dialog = new SelectionDialog())
+        using (LorveNia.FrmLastNumber dialog = new LorveNia.FrmLastNumber())
         {
             dialog.Text = this.MNToolStripMenuItem.Text;
-            dialog.listBox1.DataSource = items;
+            dialog.ListBoxLastNumber.DataSource = items;
             dialog.ShowDialog(this);
-            if (this.isAdding && !string.IsNullOrEmpty(dialog.SelectedCode))
+            if (this.isAdding && !string.IsNullOrEmpty(dialog.szNumber))
             {
                 this.buttonEdit1.ResetText();
-                this.buttonEdit1.Text = dialog.SelectedCode;
+                this.buttonEdit1.Text = dialog.szNumber;
             }
         }
     }

@@ -108,21 +108,21 @@ public partial class AccountReportForm : BaseForm
 		FillLookupItems(StringTable.Lookup(674216), noteList);
 		FillLookupItems(StringTable.Lookup(674221), currencyItems);
 		FillLookupItems(StringTable.Lookup(752642), rateListB);
-		ProgressSplash.Progress = 30;
+		FrmSplash.piProgress = 30;
 		progressForm.Refresh();
 		// An empty list gets a single placeholder item so the bound controls always have something
 		// to show.
 		if (revenueList.Count == 0)
 		{
-			revenueList.Add(new LookupItem(string.Empty, MainForm.LookupString(StringTable.Lookup(681632))));
+			revenueList.Add(new MiscTable(string.Empty, MainForm.LookupString(StringTable.Lookup(681632))));
 		}
 		if (debitList.Count == 0)
 		{
-			debitList.Add(new LookupItem(string.Empty, MainForm.LookupString(StringTable.Lookup(681632))));
+			debitList.Add(new MiscTable(string.Empty, MainForm.LookupString(StringTable.Lookup(681632))));
 		}
 		if (creditList.Count == 0)
 		{
-			creditList.Add(new LookupItem(string.Empty, MainForm.LookupString(StringTable.Lookup(681632))));
+			creditList.Add(new MiscTable(string.Empty, MainForm.LookupString(StringTable.Lookup(681632))));
 		}
 		// The clones give each bound control its own list, so separate combos do not share one
 		// currency position and move together.
@@ -130,12 +130,12 @@ public partial class AccountReportForm : BaseForm
 		creditListCopy = (ArrayList)creditList.Clone();
 		revenueListB = (ArrayList)revenueList.Clone();
 		revenueListC = (ArrayList)revenueList.Clone();
-		periodList.Add(new LookupItem(StringTable.Lookup(687596), MainForm.LookupString(StringTable.Lookup(707117))));
-		periodList.Add(new LookupItem(StringTable.Lookup(675816), MainForm.LookupString(StringTable.Lookup(707123))));
-		periodList.Add(new LookupItem(StringTable.Lookup(707129), MainForm.LookupString(StringTable.Lookup(707593))));
-		periodList.Add(new LookupItem(StringTable.Lookup(707131), MainForm.LookupString(StringTable.Lookup(707133))));
-		periodList.Add(new LookupItem(StringTable.Lookup(707075), MainForm.LookupString(StringTable.Lookup(707077))));
-		periodList.Add(new LookupItem(StringTable.Lookup(707083), MainForm.LookupString(StringTable.Lookup(707085))));
+		periodList.Add(new MiscTable(StringTable.Lookup(687596), MainForm.LookupString(StringTable.Lookup(707117))));
+		periodList.Add(new MiscTable(StringTable.Lookup(675816), MainForm.LookupString(StringTable.Lookup(707123))));
+		periodList.Add(new MiscTable(StringTable.Lookup(707129), MainForm.LookupString(StringTable.Lookup(707593))));
+		periodList.Add(new MiscTable(StringTable.Lookup(707131), MainForm.LookupString(StringTable.Lookup(707133))));
+		periodList.Add(new MiscTable(StringTable.Lookup(707075), MainForm.LookupString(StringTable.Lookup(707077))));
+		periodList.Add(new MiscTable(StringTable.Lookup(707083), MainForm.LookupString(StringTable.Lookup(707085))));
 		periodListCopy = (ArrayList)periodList.Clone();
 		accountLookup.DataSource = periodListCopy;
 		currencyLookup.DataSource = currencyItems;
@@ -210,8 +210,8 @@ public partial class AccountReportForm : BaseForm
 			// returns nothing; the name was set to the code just above if it was empty.
 			if (defaultAccounts.Count == 0)
 			{
-				defaultAccounts.Add(new LookupItem(defaultAccountCode, MainForm.LookupSecondaryString(defaultAccountCode)));
-				defaultAccounts.Add(new LookupItem(defaultAccountName, MainForm.LookupSecondaryString(defaultAccountName)));
+				defaultAccounts.Add(new MiscTable(defaultAccountCode, MainForm.LookupSecondaryString(defaultAccountCode)));
+				defaultAccounts.Add(new MiscTable(defaultAccountName, MainForm.LookupSecondaryString(defaultAccountName)));
 			}
 			defaultAccountsCopy = (ArrayList)defaultAccounts.Clone();
 			defaultAccountCombo.DataSource = defaultAccounts;
@@ -249,7 +249,7 @@ public partial class AccountReportForm : BaseForm
 		headerColumn.Caption = label28.Text;
 		defaultAccountLabel.Text = label16.Text;
 		label51.Text = label18.Text;
-		ProgressSplash.Progress = 40;
+		FrmSplash.piProgress = 40;
 		progressForm.Refresh();
 		string openingSql = "";
 		string codeSql = "";
@@ -302,10 +302,10 @@ public partial class AccountReportForm : BaseForm
 			batchSql = StringTable.Lookup(750525) + batchCode + StringTable.Lookup(750432) + periodFilterA + StringTable.Lookup(750454) + MainForm.SelectedCode + StringTable.Lookup(750412) + MainForm.SelectedCode + StringTable.Lookup(750503);
 		}
 		defaultDatePicker.Value = MainForm.BaseDate;
-		DateRange range = new DateRange();
-		range.SetPeriod(StringTable.Lookup(687596));
+		GetPeriodSE range = new GetPeriodSE();
+		range.Process(StringTable.Lookup(687596));
 		dateTimePicker1.Value = range.StartDate;
-		range.SetPeriod(StringTable.Lookup(672103));
+		range.Process(StringTable.Lookup(672103));
 		dateTimePicker2.Value = range.EndDate;
 		dateTimePicker3.Value = dateTimePicker1.Value.Date;
 		endDateSummary.Value = dateTimePicker2.Value.Date;
@@ -318,7 +318,7 @@ public partial class AccountReportForm : BaseForm
 		dateTimePicker5.Value = MainForm.BaseDate;
 		valueDatePicker.Value = MainForm.BaseDate;
 		asOfPicker.Value = MainForm.BaseDate;
-		ProgressSplash.Progress = 60;
+		FrmSplash.piProgress = 60;
 		progressForm.Refresh();
 		if (connection.State == ConnectionState.Closed)
 		{
@@ -339,7 +339,7 @@ public partial class AccountReportForm : BaseForm
 		openingView.Sort = StringTable.Lookup(28831);
 		for (int i = 0; i < openingView.Count; i++)
 		{
-			openingItems.Add(new LookupItem(openingView[i][StringTable.Lookup(26531)].ToString(), openingView[i][StringTable.Lookup(28831)].ToString()));
+			openingItems.Add(new MiscTable(openingView[i][StringTable.Lookup(26531)].ToString(), openingView[i][StringTable.Lookup(28831)].ToString()));
 			// Records the index of the last row whose value parses to zero; a non-numeric value
 			// throws here since this loop has no try/catch.
 			if (double.Parse(openingView[i][StringTable.Lookup(100187)].ToString()) == 0.0)
@@ -413,7 +413,7 @@ public partial class AccountReportForm : BaseForm
 		// and combo queries.
 		connection.Close();
 		BuildSummary();
-		ProgressSplash.Progress = 75;
+		FrmSplash.piProgress = 75;
 		progressForm.Refresh();
 		reportData.CodeTable.DefaultView.Sort = StringTable.Lookup(29260);
 		if (connection.State == ConnectionState.Closed)
@@ -557,7 +557,7 @@ public partial class AccountReportForm : BaseForm
 		{
 			accountCode = selectedView[0].Row[StringTable.Lookup(31788)].ToString().Trim();
 		}
-		ProgressSplash.Progress = 90;
+		FrmSplash.piProgress = 90;
 		progressForm.Refresh();
 		System.Windows.Forms.Cursor.Current = Cursors.Default;
 		// With no selected row the details are cleared and refreshed empty instead of selecting an
@@ -571,7 +571,7 @@ public partial class AccountReportForm : BaseForm
 			ClearAccount();
 			RefreshDetails(false);
 		}
-		ProgressSplash.Progress = 95;
+		FrmSplash.piProgress = 95;
 		progressForm.Refresh();
 		SelectDefaultComboItem();
 		formBackColor = BackColor;
@@ -579,7 +579,7 @@ public partial class AccountReportForm : BaseForm
 		viewMode = MenuCommands.ViewMode.AccountReport;
 		ApplyViewMode(viewMode);
 		UpdateButtons();
-		ProgressSplash.Progress = 100;
+		FrmSplash.piProgress = 100;
 		progressForm.Refresh();
 		// The resize handler is attached only after loading so layout code does not run against
 		// half-filled controls.

@@ -33,7 +33,7 @@ public partial class AccountsForm : BaseForm {
     private OdbcCommand command22 = new OdbcCommand();
     private OdbcCommand command23 = new OdbcCommand();
     private OdbcDataReader dataReader;
-    private DbConnectionHelper dbHelper = new DbConnectionHelper();
+    private LorveNia.DbProviderClass dbHelper = new LorveNia.DbProviderClass();
     private dsAccount accountData;
     private DataView dataView1;
     private DataView dataView2;
@@ -250,7 +250,7 @@ public partial class AccountsForm : BaseForm {
 
         // The formatter is configured from commonData, so commonData must already exist when this
         // line runs.
-        amountFormatter.ehpg(commonData.eugo);
+        amountFormatter.BindCommonTable(commonData.eugo);
         
         // The view kind is copied once at construction. A later change to MainForm.LastViewKind
         // does not reach a form that is already open.

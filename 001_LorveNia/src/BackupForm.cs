@@ -160,7 +160,7 @@ public class BackupForm : Form
 
 	private void ApplyViewMode(MenuCommands.ViewMode e)
 	{
-		formatter.ApplyStyle(this, e, "");
+		formatter.SetToolbarState(this, e, "");
 	}
 
 	private void RefreshParentForm()

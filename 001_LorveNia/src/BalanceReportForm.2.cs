@@ -379,9 +379,9 @@ private void InitializeComponent() {
     this.tabPage2.SuspendLayout();
     ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl4)).BeginInit();
     this.splitContainerControl4.SuspendLayout();
-    ((System.ComponentModel.ISupportInitialize)(this.rangeToBox.LookUpProperties)).BeginInit();
+    ((System.ComponentModel.ISupportInitialize)(this.rangeToBox.Properties)).BeginInit();
     ((System.ComponentModel.ISupportInitialize)(this.RangeToView)).BeginInit();
-    ((System.ComponentModel.ISupportInitialize)(this.rangeFromBox.LookUpProperties)).BeginInit();
+    ((System.ComponentModel.ISupportInitialize)(this.rangeFromBox.Properties)).BeginInit();
     ((System.ComponentModel.ISupportInitialize)(this.RangeFromView)).BeginInit();
     ((System.ComponentModel.ISupportInitialize)(this.BalanceGrid)).BeginInit();
     ((System.ComponentModel.ISupportInitialize)(this.workingView)).BeginInit();
@@ -2899,22 +2899,22 @@ private void InitializeComponent() {
     this.rangeToBox.Location = new System.Drawing.Point(391, 42);
     this.rangeToBox.MinimumSize = new System.Drawing.Size(0, 24);
     this.rangeToBox.Name = StringTable.Lookup(773366);
-    this.rangeToBox.LookUpProperties.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
-    this.rangeToBox.LookUpProperties.AutoHeight = false;
-    this.rangeToBox.LookUpProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+    this.rangeToBox.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
+    this.rangeToBox.Properties.AutoHeight = false;
+    this.rangeToBox.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
     new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-    this.rangeToBox.LookUpProperties.ButtonsStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
-    this.rangeToBox.LookUpProperties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
+    this.rangeToBox.Properties.ButtonsStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
+    this.rangeToBox.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
     new DevExpress.XtraEditors.Controls.LookUpColumnInfo(StringTable.Lookup(24433), StringTable.Lookup(24433), 75, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Near),
     new DevExpress.XtraEditors.Controls.LookUpColumnInfo(StringTable.Lookup(28831), StringTable.Lookup(28831), 175, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Near, DevExpress.Data.ColumnSortOrder.Ascending)});
-    this.rangeToBox.LookUpProperties.DataSource = this.RangeToView;
-    this.rangeToBox.LookUpProperties.DisplayMember = StringTable.Lookup(24433);
-    this.rangeToBox.LookUpProperties.DropDownRows = 10;
-    this.rangeToBox.LookUpProperties.NullText = "";
-    this.rangeToBox.LookUpProperties.PopupWidth = 600;
-    this.rangeToBox.LookUpProperties.ShowFooter = false;
-    this.rangeToBox.LookUpProperties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
-    this.rangeToBox.LookUpProperties.ValueMember = StringTable.Lookup(24433);
+    this.rangeToBox.Properties.DataSource = this.RangeToView;
+    this.rangeToBox.Properties.DisplayMember = StringTable.Lookup(24433);
+    this.rangeToBox.Properties.DropDownRows = 10;
+    this.rangeToBox.Properties.NullText = "";
+    this.rangeToBox.Properties.PopupWidth = 600;
+    this.rangeToBox.Properties.ShowFooter = false;
+    this.rangeToBox.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
+    this.rangeToBox.Properties.ValueMember = StringTable.Lookup(24433);
     this.rangeToBox.Size = new System.Drawing.Size(161, 24);
     this.rangeToBox.TabIndex = 247;
     this.rangeToBox.Click += new System.EventHandler(this.OnRangeBoxEnter);
@@ -2930,22 +2930,22 @@ private void InitializeComponent() {
     this.rangeFromBox.Location = new System.Drawing.Point(122, 42);
     this.rangeFromBox.MinimumSize = new System.Drawing.Size(0, 24);
     this.rangeFromBox.Name = StringTable.Lookup(773326);
-    this.rangeFromBox.LookUpProperties.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
-    this.rangeFromBox.LookUpProperties.AutoHeight = false;
-    this.rangeFromBox.LookUpProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+    this.rangeFromBox.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
+    this.rangeFromBox.Properties.AutoHeight = false;
+    this.rangeFromBox.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
     new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-    this.rangeFromBox.LookUpProperties.ButtonsStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
-    this.rangeFromBox.LookUpProperties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
+    this.rangeFromBox.Properties.ButtonsStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
+    this.rangeFromBox.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
     new DevExpress.XtraEditors.Controls.LookUpColumnInfo(StringTable.Lookup(24433), StringTable.Lookup(24433), 75, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Near),
     new DevExpress.XtraEditors.Controls.LookUpColumnInfo(StringTable.Lookup(28831), StringTable.Lookup(28831), 175, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Near, DevExpress.Data.ColumnSortOrder.Ascending)});
-    this.rangeFromBox.LookUpProperties.DataSource = this.RangeFromView;
-    this.rangeFromBox.LookUpProperties.DisplayMember = StringTable.Lookup(24433);
-    this.rangeFromBox.LookUpProperties.DropDownRows = 10;
-    this.rangeFromBox.LookUpProperties.NullText = "";
-    this.rangeFromBox.LookUpProperties.PopupWidth = 600;
-    this.rangeFromBox.LookUpProperties.ShowFooter = false;
-    this.rangeFromBox.LookUpProperties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
-    this.rangeFromBox.LookUpProperties.ValueMember = StringTable.Lookup(24433);
+    this.rangeFromBox.Properties.DataSource = this.RangeFromView;
+    this.rangeFromBox.Properties.DisplayMember = StringTable.Lookup(24433);
+    this.rangeFromBox.Properties.DropDownRows = 10;
+    this.rangeFromBox.Properties.NullText = "";
+    this.rangeFromBox.Properties.PopupWidth = 600;
+    this.rangeFromBox.Properties.ShowFooter = false;
+    this.rangeFromBox.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
+    this.rangeFromBox.Properties.ValueMember = StringTable.Lookup(24433);
     this.rangeFromBox.Size = new System.Drawing.Size(167, 24);
     this.rangeFromBox.TabIndex = 246;
     this.rangeFromBox.Click += new System.EventHandler(this.OnRangeBoxEnter);
@@ -3317,9 +3317,9 @@ private void InitializeComponent() {
     this.tabPage2.ResumeLayout(false);
     ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl4)).EndInit();
     this.splitContainerControl4.ResumeLayout(false);
-    ((System.ComponentModel.ISupportInitialize)(this.rangeToBox.LookUpProperties)).EndInit();
+    ((System.ComponentModel.ISupportInitialize)(this.rangeToBox.Properties)).EndInit();
     ((System.ComponentModel.ISupportInitialize)(this.RangeToView)).EndInit();
-    ((System.ComponentModel.ISupportInitialize)(this.rangeFromBox.LookUpProperties)).EndInit();
+    ((System.ComponentModel.ISupportInitialize)(this.rangeFromBox.Properties)).EndInit();
     ((System.ComponentModel.ISupportInitialize)(this.RangeFromView)).EndInit();
     ((System.ComponentModel.ISupportInitialize)(this.BalanceGrid)).EndInit();
     ((System.ComponentModel.ISupportInitialize)(this.workingView)).EndInit();

@@ -53,7 +53,7 @@ public partial class BalanceReportForm : BaseForm
 	
     private void ArrangeLayout(object sender, System.EventArgs e)
     {
-        ReportState.ehpo(this, OriginalWidth, OriginalHeight);
+        ReportState.ResizeControls(this, OriginalWidth, OriginalHeight);
         char[] splitter={';'};
 
         foreach (System.Windows.Forms.Control rtb in splitContainerControl3.Panel1.Controls)
@@ -148,7 +148,7 @@ public partial class BalanceReportForm : BaseForm
                 break;
             case 1:
                 IsRefreshing = true;
-                dgro.eifk.Caption = ReadColumn008.Caption;
+                GridModel.eifk.Caption = ReadColumn008.Caption;
                 PivotGrid.DataSource = null;
 
                 this.PivotFieldC.FieldName = StringTable.Lookup(26936);
@@ -189,7 +189,7 @@ public partial class BalanceReportForm : BaseForm
                 break;
             case 2:
                 IsRefreshing = false;
-                dgro.eifk.Caption = ReadColumn030.Caption;
+                GridModel.eifk.Caption = ReadColumn030.Caption;
                 PivotGrid.DataSource = null;
                 this.PivotFieldC.FieldName = StringTable.Lookup(27639);
                 this.PivotFieldC.Caption = StringTable.Lookup(1031862);
@@ -412,7 +412,7 @@ public partial class BalanceReportForm : BaseForm
                 break;
             case 1:
                 IsRefreshing = true;
-                dgro.eifk.Caption = ReadColumn008.Caption;
+                GridModel.eifk.Caption = ReadColumn008.Caption;
                 PivotGrid.DataSource = null;
                 
                 this.PivotFieldC.FieldName = StringTable.Lookup(26936);
@@ -451,7 +451,7 @@ public partial class BalanceReportForm : BaseForm
                 break;
             case 2:
                 IsRefreshing = false;
-                dgro.eifk.Caption = ReadColumn030.Caption;
+                GridModel.eifk.Caption = ReadColumn030.Caption;
                 PivotGrid.DataSource = null;
                 this.PivotFieldC.FieldName = StringTable.Lookup(27639);
                 this.PivotFieldC.Caption = StringTable.Lookup(1031862);
@@ -736,12 +736,12 @@ public partial class BalanceReportForm : BaseForm
 	private void OnPivotCellDoubleClick(object sender, DevExpress.XtraPivotGrid.PivotCellEventArgs e)
 	{
         ShowDrillDownData();
-        drillDownHelper.eicw(PivotGrid, e.Bounds);
+        drillDownHelper.Show(PivotGrid, e.Bounds);
 	}
     void ShowDrillDownData()
     {
         PivotDrillDownDataSource drillDown = PivotGrid.Cells.GetFocusedCellInfo().CreateDrillDownDataSource();
-        dgro.eifj.DataSource = null;
+        GridModel.eifj.DataSource = null;
 
         ReportsView.AllowNew = true;
 
@@ -781,7 +781,7 @@ public partial class BalanceReportForm : BaseForm
         }
 
         ReportsView.AllowNew = false;
-        dgro.eifj.DataSource = ReportsView;
+        GridModel.eifj.DataSource = ReportsView;
     }
     void ReloadReport()
     {

@@ -20,11 +20,11 @@ using LorveNia;
 
 
 public partial class BalanceReportForm : BaseForm{
-	private CommandFactory DataAccessor = new CommandFactory();
+	private LorveNia.DbProviderClass DataAccessor = new LorveNia.DbProviderClass();
 	private System.Data.Common.DbCommand PrimaryCommand;
 	private System.Data.Common.DbCommand SecondaryCommand;
 	private System.Data.Common.DbConnection DataConnection;
-	private GridHelper drillDownHelper;
+	private Popup drillDownHelper;
 	private System.Windows.Forms.ToolTip HintToolTip;
 	private System.Drawing.Color AccentColor;
 	private bool IsDataLoaded;
@@ -349,8 +349,8 @@ public partial class BalanceReportForm : BaseForm{
 		this.OriginalHeight = this.Height;
 		// GridModel is a field initializer, so it already exists when the constructor body builds
 		// the helper over it.
-		this.drillDownHelper = new GridHelper(this.GridModel);
-		this.drillDownHelper.fqcd = true;
+		this.drillDownHelper = new Popup(this.GridModel);
+		this.drillDownHelper.Resizable = true;
 		this.ContextHelp.HelpNamespace = MainForm.ekjm;
 
 		((DevExpress.XtraPivotGrid.Data.PivotGridOptionsChartDataSourceBase)(this.PivotGrid.OptionsChartDataSource)).ProvideDataByColumns = this.ProvideByColumnsCheck.Checked;

@@ -231,7 +231,7 @@ public class ChangePasswordForm : Form
 
 	private void ApplyViewMode(MenuCommands.ViewMode e)
 	{
-		formatter.ApplyStyle(this, e, "");
+		formatter.SetToolbarState(this, e, "");
 	}
 
 	private void ChangePasswordForm_BackColorChanged(object e, EventArgs m)
@@ -256,14 +256,14 @@ public class ChangePasswordForm : Form
 		{
 			return;
 		}
-		KeyDecoder keyDecoder = new KeyDecoder();
-		if (keyDecoder.Decode(companyView[num][StringTable.Lookup(225463)].ToString()) == textBox1.Text)
+		LorveNia.EncryptDecrypt keyDecoder = new LorveNia.EncryptDecrypt();
+		if (keyDecoder.Decrypt(companyView[num][StringTable.Lookup(225463)].ToString()) == textBox1.Text)
 		{
 			if (textBox2.Text == textBox3.Text)
 			{
 				// A null encoding becomes empty, and single quotes are doubled because the value
 				// is concatenated into the SQL text between quotes.
-				string encodedPassword = (keyDecoder.Encode(textBox2.Text) ?? "").Replace("'", "''");
+				string encodedPassword = (keyDecoder.Encrypt(textBox2.Text) ?? "").Replace("'", "''");
 				command.CommandText = StringTable.Lookup(861744) + encodedPassword + StringTable.Lookup(861719) + companyView[num][StringTable.Lookup(30406)];
 				if (MainForm.ConnectionPrimary.State == ConnectionState.Closed)
 				{

@@ -396,7 +396,7 @@ public class ChildPage03 : BaseForm
         // SizeChanged shares the Shown handler, so every resize re-lays out the controls against
         // the starting size.
         this.SizeChanged += new System.EventHandler(this.Form1_Activated);
-        formatter.AttachForm(this);
+        formatter.ApplyAppearance(this);
         if (MainForm.IsEncrypted)
         {
             Form1_Activated(this, new System.EventArgs());
@@ -410,7 +410,7 @@ public class ChildPage03 : BaseForm
         label1.Text = MainForm.LookupString(StringTable.Lookup(928561));
         button1.Text = MainForm.LookupString(StringTable.Lookup(928567));
         ToolTip1.SetToolTip(button1, MainForm.LookupString(StringTable.Lookup(928573)));
-        formatter.ApplyLayout(this, iFormWidth, iFormHeight);
+        formatter.ApplyLanguageLayout(this, iFormWidth, iFormHeight);
     }
 
     private void Form1_Enter(object sender, System.EventArgs e)
@@ -457,7 +457,7 @@ public class ChildPage03 : BaseForm
                 {
                     // The prompt result is stored in a field that shadows Form.DialogResult, so
                     // the answer never becomes the form's close result.
-                    DialogResult = formatter.ShowPrompt(MenuCommands.PromptKind.SaveChanges);
+                    DialogResult = formatter.AskQuestion(MenuCommands.PromptKind.SaveChanges);
                     if (DialogResult == System.Windows.Forms.DialogResult.No)
                     {
                         CancelEdit();
@@ -484,7 +484,7 @@ public class ChildPage03 : BaseForm
 
     private void SetMode(MenuCommands.ViewMode mode)
     {
-        formatter.SetToolbarMode(this, mode, "");
+        formatter.SetToolbarState(this, mode, "");
     }
 
     private void RefreshParentBackColor()
@@ -502,7 +502,7 @@ public class ChildPage03 : BaseForm
     /// </summary>
     private void Form1_Closing(object sender, System.ComponentModel.CancelEventArgs e)
     {
-        formatter.SaveLayout(this, iFormWidth, iFormHeight);
+        formatter.SaveFormSize(this, iFormWidth, iFormHeight);
         CheckSave();
         MainForm.clickHandlingEnabled = true;
         if (m_iMode == 1)
@@ -921,7 +921,7 @@ public class ChildPage03 : BaseForm
     private string GetItemDescription(string sKind, string sItemCode)
     {
         string sDescription = "";
-        foreach (LookupItem item in alItems)
+        foreach (LorveNia.MiscTable item in alItems)
         {
             if (sItemCode == item.Code)
             {

@@ -68,9 +68,9 @@ public partial class ChildPage05 : BaseForm
 		((ISupportInitialize)inventoryDataSet).BeginInit();
 		((ISupportInitialize)dgon).BeginInit();
 		groupBox1.SuspendLayout();
-		((ISupportInitialize)toTextBox.repositoryItemGridLookUpEdit1).BeginInit();
+		((ISupportInitialize)toTextBox.Properties).BeginInit();
 		((ISupportInitialize)bottomLookupSource).BeginInit();
-		((ISupportInitialize)fromTextBox.repositoryItemGridLookUpEdit1).BeginInit();
+		((ISupportInitialize)fromTextBox.Properties).BeginInit();
 		((ISupportInitialize)firstItemView).BeginInit();
 		((ISupportInitialize)dgop).BeginInit();
 		((ISupportInitialize)availableView).BeginInit();
@@ -138,26 +138,26 @@ public partial class ChildPage05 : BaseForm
 		toTextBox.Location = new Point(254, 86);
 		toTextBox.MinimumSize = new Size(0, 24);
 		toTextBox.Name = StringTable.Lookup(773366);
-		toTextBox.repositoryItemGridLookUpEdit1.AllowNullInput = DefaultBoolean.False;
-		toTextBox.repositoryItemGridLookUpEdit1.AutoHeight = false;
-		toTextBox.repositoryItemGridLookUpEdit1.Buttons.AddRange(new EditorButton[]
+		toTextBox.Properties.AllowNullInput = DefaultBoolean.False;
+		toTextBox.Properties.AutoHeight = false;
+		toTextBox.Properties.Buttons.AddRange(new EditorButton[]
 		{
 			new EditorButton(ButtonPredefines.Combo)
 		});
-		toTextBox.repositoryItemGridLookUpEdit1.ButtonsStyle = BorderStyles.HotFlat;
-		toTextBox.repositoryItemGridLookUpEdit1.Columns.AddRange(new LookUpColumnInfo[]
+		toTextBox.Properties.ButtonsStyle = BorderStyles.HotFlat;
+		toTextBox.Properties.Columns.AddRange(new LookUpColumnInfo[]
 		{
 			new LookUpColumnInfo(StringTable.Lookup(24433), StringTable.Lookup(24433), 75, FormatType.None, "", true, HorzAlignment.Near),
 			new LookUpColumnInfo(StringTable.Lookup(28831), StringTable.Lookup(28831), 175, FormatType.None, "", true, HorzAlignment.Near, ColumnSortOrder.Ascending)
 		});
-		toTextBox.repositoryItemGridLookUpEdit1.DataSource = bottomLookupSource;
-		toTextBox.repositoryItemGridLookUpEdit1.DisplayMember = StringTable.Lookup(24433);
-		toTextBox.repositoryItemGridLookUpEdit1.DropDownRows = 10;
-		toTextBox.repositoryItemGridLookUpEdit1.NullText = StringTable.Lookup(751976);
-		toTextBox.repositoryItemGridLookUpEdit1.PopupWidth = 600;
-		toTextBox.repositoryItemGridLookUpEdit1.ShowFooter = false;
-		toTextBox.repositoryItemGridLookUpEdit1.TextEditStyle = TextEditStyles.Standard;
-		toTextBox.repositoryItemGridLookUpEdit1.ValueMember = StringTable.Lookup(24433);
+		toTextBox.Properties.DataSource = bottomLookupSource;
+		toTextBox.Properties.DisplayMember = StringTable.Lookup(24433);
+		toTextBox.Properties.DropDownRows = 10;
+		toTextBox.Properties.NullText = StringTable.Lookup(751976);
+		toTextBox.Properties.PopupWidth = 600;
+		toTextBox.Properties.ShowFooter = false;
+		toTextBox.Properties.TextEditStyle = TextEditStyles.Standard;
+		toTextBox.Properties.ValueMember = StringTable.Lookup(24433);
 		toTextBox.Size = new Size(175, 24);
 		toTextBox.TabIndex = 14;
 		toTextBox.Click += new EventHandler(OnEditorEnter);
@@ -167,26 +167,26 @@ public partial class ChildPage05 : BaseForm
 		fromTextBox.Location = new Point(254, 51);
 		fromTextBox.MinimumSize = new Size(0, 24);
 		fromTextBox.Name = StringTable.Lookup(773326);
-		fromTextBox.repositoryItemGridLookUpEdit1.AllowNullInput = DefaultBoolean.False;
-		fromTextBox.repositoryItemGridLookUpEdit1.AutoHeight = false;
-		fromTextBox.repositoryItemGridLookUpEdit1.Buttons.AddRange(new EditorButton[]
+		fromTextBox.Properties.AllowNullInput = DefaultBoolean.False;
+		fromTextBox.Properties.AutoHeight = false;
+		fromTextBox.Properties.Buttons.AddRange(new EditorButton[]
 		{
 			new EditorButton(ButtonPredefines.Combo)
 		});
-		fromTextBox.repositoryItemGridLookUpEdit1.ButtonsStyle = BorderStyles.HotFlat;
-		fromTextBox.repositoryItemGridLookUpEdit1.Columns.AddRange(new LookUpColumnInfo[]
+		fromTextBox.Properties.ButtonsStyle = BorderStyles.HotFlat;
+		fromTextBox.Properties.Columns.AddRange(new LookUpColumnInfo[]
 		{
 			new LookUpColumnInfo(StringTable.Lookup(24433), StringTable.Lookup(24433), 75, FormatType.None, "", true, HorzAlignment.Near),
 			new LookUpColumnInfo(StringTable.Lookup(28831), StringTable.Lookup(28831), 175, FormatType.None, "", true, HorzAlignment.Near, ColumnSortOrder.Ascending)
 		});
-		fromTextBox.repositoryItemGridLookUpEdit1.DataSource = firstItemView;
-		fromTextBox.repositoryItemGridLookUpEdit1.DisplayMember = StringTable.Lookup(24433);
-		fromTextBox.repositoryItemGridLookUpEdit1.DropDownRows = 10;
-		fromTextBox.repositoryItemGridLookUpEdit1.NullText = StringTable.Lookup(751976);
-		fromTextBox.repositoryItemGridLookUpEdit1.PopupWidth = 600;
-		fromTextBox.repositoryItemGridLookUpEdit1.ShowFooter = false;
-		fromTextBox.repositoryItemGridLookUpEdit1.TextEditStyle = TextEditStyles.Standard;
-		fromTextBox.repositoryItemGridLookUpEdit1.ValueMember = StringTable.Lookup(24433);
+		fromTextBox.Properties.DataSource = firstItemView;
+		fromTextBox.Properties.DisplayMember = StringTable.Lookup(24433);
+		fromTextBox.Properties.DropDownRows = 10;
+		fromTextBox.Properties.NullText = StringTable.Lookup(751976);
+		fromTextBox.Properties.PopupWidth = 600;
+		fromTextBox.Properties.ShowFooter = false;
+		fromTextBox.Properties.TextEditStyle = TextEditStyles.Standard;
+		fromTextBox.Properties.ValueMember = StringTable.Lookup(24433);
 		fromTextBox.Size = new Size(175, 24);
 		fromTextBox.TabIndex = 13;
 		fromTextBox.Click += new EventHandler(OnEditorEnter);
@@ -423,9 +423,9 @@ public partial class ChildPage05 : BaseForm
 		((ISupportInitialize)dgon).EndInit();
 		groupBox1.ResumeLayout(false);
 		groupBox1.PerformLayout();
-		((ISupportInitialize)toTextBox.repositoryItemGridLookUpEdit1).EndInit();
+		((ISupportInitialize)toTextBox.Properties).EndInit();
 		((ISupportInitialize)bottomLookupSource).EndInit();
-		((ISupportInitialize)fromTextBox.repositoryItemGridLookUpEdit1).EndInit();
+		((ISupportInitialize)fromTextBox.Properties).EndInit();
 		((ISupportInitialize)firstItemView).EndInit();
 		((ISupportInitialize)dgop).EndInit();
 		((ISupportInitialize)availableView).EndInit();

@@ -11,7 +11,7 @@ public partial class ChildPage05 : BaseForm
     /// </summary>
     private void FillResultRows()
     {
-        DateRange cur_Date = new DateRange();
+        LorveNia.GetPeriodSE cur_Date = new LorveNia.GetPeriodSE();
 
         DateTime transDate;
 
@@ -764,7 +764,7 @@ public partial class ChildPage05 : BaseForm
 
             // SelectedValue must parse as an int, or int.Parse throws before any control is
             // updated.
-            dataHelper.ehrr(report, int.Parse(comboBox4.SelectedValue.ToString()));
+            dataHelper.LoadReportLayout(report, int.Parse(comboBox4.SelectedValue.ToString()));
 
             var reportType = ((StockReport)report).Tag.ToString();
 
@@ -913,9 +913,9 @@ public partial class ChildPage05 : BaseForm
                         else
                             if (reportType == StringTable.Lookup(553208) | reportType == StringTable.Lookup(1007520) | reportType == StringTable.Lookup(1006831))
                             {
-                                DateRange cur_Date = new DateRange();
+                                LorveNia.GetPeriodSE cur_Date = new LorveNia.GetPeriodSE();
 
-                                cur_Date.ehyd(StringTable.Lookup(687596));
+                                cur_Date.Process(StringTable.Lookup(687596));
 
                                 dateTimePicker1.Value = cur_Date.StartDate;
 
@@ -970,9 +970,9 @@ public partial class ChildPage05 : BaseForm
                             else
                                 if (reportType == StringTable.Lookup(1007535))
                                 {
-                                    DateRange cur_Date = new DateRange();
+                                    LorveNia.GetPeriodSE cur_Date = new LorveNia.GetPeriodSE();
 
-                                    cur_Date.ehyd(StringTable.Lookup(687596));
+                                    cur_Date.Process(StringTable.Lookup(687596));
 
                                     dateTimePicker1.Value = cur_Date.StartDate;
 
@@ -1013,12 +1013,12 @@ public partial class ChildPage05 : BaseForm
                                 else
                                     if (reportType == StringTable.Lookup(1006842) | reportType == StringTable.Lookup(1006796))
                                     {
-                                        DateRange cur_Date = new DateRange();
+                                        LorveNia.GetPeriodSE cur_Date = new LorveNia.GetPeriodSE();
 
                                         // Passes the picker's current month number, not a fixed
                                         // lookup value, so the start date depends on what was
                                         // selected before.
-                                        cur_Date.ehyd(dateTimePicker1.Value.Month.ToString());
+                                        cur_Date.Process(dateTimePicker1.Value.Month.ToString());
 
                                         dateTimePicker1.Value = cur_Date.StartDate;
 
@@ -1059,9 +1059,9 @@ public partial class ChildPage05 : BaseForm
                                     else
                                         if (reportType == StringTable.Lookup(1007027))
                                         {
-                                            DateRange cur_Date = new DateRange();
+                                            LorveNia.GetPeriodSE cur_Date = new LorveNia.GetPeriodSE();
 
-                                            cur_Date.ehyd(StringTable.Lookup(687596));
+                                            cur_Date.Process(StringTable.Lookup(687596));
 
                                             dateTimePicker1.Value = cur_Date.StartDate;
 

@@ -335,12 +335,12 @@ public partial class ChildPage05 : BaseForm
                     if (lastDescription != description)
                     {
                         lastDescription = description;
-                        items.Add(new LookupItem(codes[l].ToString(), description));
+                        items.Add(new LorveNia.MiscTable(codes[l].ToString(), description));
                     }
                 }
             }
             dgpt.Sort = StringTable.Lookup(26167);
-            LookupItem item = new LookupItem();
+            LorveNia.MiscTable item = new LorveNia.MiscTable();
             MainForm.ProgressBar.Value = 1;
             for (int n = 0; n < items.Count; n++)
             {
@@ -349,7 +349,7 @@ public partial class ChildPage05 : BaseForm
                 totalCredit = 0;
                 debitValue = 0;
                 creditValue = 0;
-                item = (LookupItem)items[n];
+                item = (LorveNia.MiscTable)items[n];
                 dgpt.RowFilter = StringTable.Lookup(943635) + item.Code + StringTable.Lookup(1047630) + item.Description + StringTable.Lookup(675629);
                 for (int row = 0; row < dgpt.Count; row++)
                 {
@@ -635,7 +635,7 @@ public partial class ChildPage05 : BaseForm
         Cursor.Current = Cursors.WaitCursor;
         DataSet dataSet = new DataSet();
         dgnt = new StockReport();
-        dgoz.ehrr(dgnt, int.Parse(comboBox4.SelectedValue.ToString()));
+        dgoz.LoadReportLayout(dgnt, int.Parse(comboBox4.SelectedValue.ToString()));
         string text = dgnt.Tag.ToString();
         if (text == StringTable.Lookup(26167))
         {
@@ -686,19 +686,19 @@ public partial class ChildPage05 : BaseForm
             dgnt.DataSource = dataSet;
             dgnt.DataMember = table.TableName;
         }
-        ReportEditorDialog dialog = new ReportEditorDialog();
-        dialog.eiin = int.Parse(comboBox4.SelectedValue.ToString());
-        dialog.eiio = dgoq;
-        dialog.xrDesignMdiController1.OpenReport(dgnt);
+        LorveNia.ReportDesigner dialog = new LorveNia.ReportDesigner();
+        dialog.iID = int.Parse(comboBox4.SelectedValue.ToString());
+        dialog.szRepType = dgoq;
+        dialog.xrDesignPanel.OpenReport(dgnt);
         try
         {
             dialog.ShowDialog();
         }
         finally
         {
-            if (!string.IsNullOrEmpty(dialog.eiip))
+            if (!string.IsNullOrEmpty(dialog.szNewName))
             {
-                RefreshReportList(dialog.eiip);
+                RefreshReportList(dialog.szNewName);
             }
             dialog.Dispose();
         }
@@ -711,7 +711,7 @@ public partial class ChildPage05 : BaseForm
             dgom = false;
             comboBox4.DataSource = dgot;
             dgos.Clear();
-            dgoz.ehrg(dgoq, dgos);
+            dgoz.LoadReportList(dgoq, dgos);
             comboBox4.DataSource = dgos;
             comboBox4.SelectedIndex = comboBox4.FindString(reportName);
             dgom = true;

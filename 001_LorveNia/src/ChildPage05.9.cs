@@ -361,7 +361,7 @@ public partial class ChildPage05 : BaseForm {
         // 
         
         BatchDataSet = new System.Data.DataSet();
-        new ReportFiller(ref BatchDataSet);
+        new LorveNia.DataSetHelper(ref BatchDataSet);
         
         string ImportMainTableName = StringTable.Lookup(553208);
         
@@ -433,9 +433,9 @@ public partial class ChildPage05 : BaseForm {
             var _with143 = dateTimePicker1;
             TempDate = _with143.Value;
             
-            DateRange periodHandler = new DateRange();
+            LorveNia.GetPeriodSE periodHandler = new LorveNia.GetPeriodSE();
             
-            periodHandler.LoadPeriod(_with143.Value.Month.ToString());
+            periodHandler.Process(_with143.Value.Month.ToString());
             TempDate.AddYears(TempDate.Year - periodHandler.StartDate.Year);
             _with143.Value = TempDate;
         }

@@ -2,37 +2,37 @@ using System;
 
 public partial class ChildPage05 : BaseForm {
     private void HandleFormLoad(object sender, EventArgs e) {
-        connection = dataAccess.ehvt();
+        connection = dataAccess.GetConnection();
         clonedTable = MovementView.Table.Clone();
         dgog = reportDataSet.fitz.Clone();
         sourceView.Table = dgog;
         detailView.Table = clonedTable;
         detailView.Sort = StringTable.Lookup(24433);
-        headerCommand = dataAccess.ehvu();
+        headerCommand = dataAccess.GetCommand();
         headerCommand.Connection = connection;
-        deleteCommand = dataAccess.ehvu();
+        deleteCommand = dataAccess.GetCommand();
         deleteCommand.Connection = connection;
-        filterCommandB = dataAccess.ehvu();
+        filterCommandB = dataAccess.GetCommand();
         filterCommandB.Connection = connection;
-        auxFillCommand = dataAccess.ehvu();
+        auxFillCommand = dataAccess.GetCommand();
         auxFillCommand.Connection = connection;
-        itemTypeCommand = dataAccess.ehvu();
+        itemTypeCommand = dataAccess.GetCommand();
         itemTypeCommand.Connection = connection;
-        allItemTypesCommand = dataAccess.ehvu();
+        allItemTypesCommand = dataAccess.GetCommand();
         allItemTypesCommand.Connection = connection;
-        dgoc = dataAccess.ehvu();
+        dgoc = dataAccess.GetCommand();
         dgoc.Connection = connection;
-        dgod = dataAccess.ehvu();
+        dgod = dataAccess.GetCommand();
         dgod.Connection = connection;
-        loadCommand = dataAccess.ehvu();
+        loadCommand = dataAccess.GetCommand();
         loadCommand.Connection = connection;
-        DateRange range = new DateRange();
-        range.ehyd(StringTable.Lookup(687596));
+        LorveNia.GetPeriodSE range = new LorveNia.GetPeriodSE();
+        range.Process(StringTable.Lookup(687596));
         dateTimePicker1.Value = range.StartDate;
         defaultDate = range.StartDate;
-        range.ehyd(StringTable.Lookup(672103));
+        range.Process(StringTable.Lookup(672103));
         dateTimePicker2.Value = range.EndDate;
-        dataHelper.ehrg(StringTable.Lookup(1012069), dgos);
+        dataHelper.LoadReportList(StringTable.Lookup(1012069), dgos);
         dgot = (System.Collections.ArrayList)dgos.Clone();
         reportName = StringTable.Lookup(1012069);
         comboBox4.DataSource = dgos;
@@ -54,19 +54,19 @@ public partial class ChildPage05 : BaseForm {
         connection.Close();
         MainForm.FillFilteredItems(StringTable.Lookup(752642), categoryOptions);
         MainForm.FillFilteredItems(StringTable.Lookup(698000), dgow);
-        errors.Add(new LookupItem(StringTable.Lookup(349389), MainForm.LookupString(StringTable.Lookup(681632))));
-        errors.Add(new LookupItem(StringTable.Lookup(687596), MainForm.LookupString(StringTable.Lookup(914396))));
-        errors.Add(new LookupItem(StringTable.Lookup(675816), MainForm.LookupString(StringTable.Lookup(913442))));
-        errors.Add(new LookupItem(StringTable.Lookup(707129), MainForm.LookupString(StringTable.Lookup(913448))));
-        errors.Add(new LookupItem(StringTable.Lookup(707131), MainForm.LookupString(StringTable.Lookup(913454))));
-        errors.Add(new LookupItem(StringTable.Lookup(707075), MainForm.LookupString(StringTable.Lookup(913460))));
-        errors.Add(new LookupItem(StringTable.Lookup(707083), MainForm.LookupString(StringTable.Lookup(913466))));
-        errors.Add(new LookupItem(StringTable.Lookup(817730), MainForm.LookupString(StringTable.Lookup(913408))));
-        errors.Add(new LookupItem(StringTable.Lookup(817739), MainForm.LookupString(StringTable.Lookup(913414))));
-        errors.Add(new LookupItem(StringTable.Lookup(817744), MainForm.LookupString(StringTable.Lookup(913420))));
-        errors.Add(new LookupItem(StringTable.Lookup(864472), MainForm.LookupString(StringTable.Lookup(913426))));
-        errors.Add(new LookupItem(StringTable.Lookup(864477), MainForm.LookupString(StringTable.Lookup(913432))));
-        errors.Add(new LookupItem(StringTable.Lookup(721462), MainForm.LookupString(StringTable.Lookup(913438))));
+        errors.Add(new LorveNia.MiscTable(StringTable.Lookup(349389), MainForm.LookupString(StringTable.Lookup(681632))));
+        errors.Add(new LorveNia.MiscTable(StringTable.Lookup(687596), MainForm.LookupString(StringTable.Lookup(914396))));
+        errors.Add(new LorveNia.MiscTable(StringTable.Lookup(675816), MainForm.LookupString(StringTable.Lookup(913442))));
+        errors.Add(new LorveNia.MiscTable(StringTable.Lookup(707129), MainForm.LookupString(StringTable.Lookup(913448))));
+        errors.Add(new LorveNia.MiscTable(StringTable.Lookup(707131), MainForm.LookupString(StringTable.Lookup(913454))));
+        errors.Add(new LorveNia.MiscTable(StringTable.Lookup(707075), MainForm.LookupString(StringTable.Lookup(913460))));
+        errors.Add(new LorveNia.MiscTable(StringTable.Lookup(707083), MainForm.LookupString(StringTable.Lookup(913466))));
+        errors.Add(new LorveNia.MiscTable(StringTable.Lookup(817730), MainForm.LookupString(StringTable.Lookup(913408))));
+        errors.Add(new LorveNia.MiscTable(StringTable.Lookup(817739), MainForm.LookupString(StringTable.Lookup(913414))));
+        errors.Add(new LorveNia.MiscTable(StringTable.Lookup(817744), MainForm.LookupString(StringTable.Lookup(913420))));
+        errors.Add(new LorveNia.MiscTable(StringTable.Lookup(864472), MainForm.LookupString(StringTable.Lookup(913426))));
+        errors.Add(new LorveNia.MiscTable(StringTable.Lookup(864477), MainForm.LookupString(StringTable.Lookup(913432))));
+        errors.Add(new LorveNia.MiscTable(StringTable.Lookup(721462), MainForm.LookupString(StringTable.Lookup(913438))));
         comboBox1.DataSource = categoryOptions;
         comboBox5.DataSource = errors;
         comboBox6.DataSource = dgow;
@@ -85,7 +85,7 @@ public partial class ChildPage05 : BaseForm {
         ApplyTheme(sortKey);
         components.Dispose();
         this.SizeChanged += new EventHandler(HandleResized);
-        dataHelper.ehqa(this);
+        dataHelper.ApplyAppearance(this);
         comboBox4.SelectedIndex = -1;
         dgom = true;
         if (comboBox4.Items.Count > 0) comboBox4.SelectedIndex = 0;
@@ -114,13 +114,13 @@ public partial class ChildPage05 : BaseForm {
         text = MainForm.LookupString(StringTable.Lookup(1011479));
         if (!String.IsNullOrEmpty(text)) checkBox3.Text = text;
         checkBoxIncludeAll.Text = MainForm.LookupString(StringTable.Lookup(680469));
-        fromTextBox.elpm.Columns[0].Caption = MainForm.LookupString(StringTable.Lookup(666090));
-        fromTextBox.elpm.Columns[1].Caption = MainForm.LookupString(StringTable.Lookup(666096));
-        fromTextBox.elpm.AppearanceDropDown.Font = MainForm.DefaultFont;
-        toTextBox.elpm.Columns[0].Caption = fromTextBox.elpm.Columns[0].Caption;
-        toTextBox.elpm.Columns[1].Caption = fromTextBox.elpm.Columns[1].Caption;
-        toTextBox.elpm.AppearanceDropDown.Font = MainForm.DefaultFont;
-        dataHelper.ehpm(this, dgok, originalHeight);
+        fromTextBox.Properties.Columns[0].Caption = MainForm.LookupString(StringTable.Lookup(666090));
+        fromTextBox.Properties.Columns[1].Caption = MainForm.LookupString(StringTable.Lookup(666096));
+        fromTextBox.Properties.AppearanceDropDown.Font = MainForm.DefaultFont;
+        toTextBox.Properties.Columns[0].Caption = fromTextBox.Properties.Columns[0].Caption;
+        toTextBox.Properties.Columns[1].Caption = fromTextBox.Properties.Columns[1].Caption;
+        toTextBox.Properties.AppearanceDropDown.Font = MainForm.DefaultFont;
+        dataHelper.ApplyLanguageLayout(this, dgok, originalHeight);
     }
 
     private void HandleResetClick(object sender, EventArgs e) { ApplyTheme(sortKey); MainForm.ExtraStatusLabel.Text = ""; }
@@ -139,21 +139,21 @@ public partial class ChildPage05 : BaseForm {
             auxFillCommand.CommandText = StringTable.Lookup(1008074) + MainForm.SelectedCode + StringTable.Lookup(1009386);
             itemTypeCommand.CommandText = StringTable.Lookup(1011597) + MainForm.SelectedCode + StringTable.Lookup(1007217);
         }
-        dataAccess.ehvv(headerCommand, StringTable.Lookup(24433), System.Data.DbType.String, 20);
-        dataAccess.ehvv(headerCommand, StringTable.Lookup(725482), System.Data.DbType.DateTime, 0);
-        dataAccess.ehvv(headerCommand, StringTable.Lookup(720187), System.Data.DbType.DateTime, 0);
-        dataAccess.ehvv(headerCommand, StringTable.Lookup(98894), System.Data.DbType.String, 20);
-        dataAccess.ehvv(headerCommand, StringTable.Lookup(883251), System.Data.DbType.DateTime, 0);
-        dataAccess.ehvv(headerCommand, StringTable.Lookup(720130), System.Data.DbType.DateTime, 0);
-        dataAccess.ehvv(auxFillCommand, StringTable.Lookup(1007429), System.Data.DbType.String, 30);
-        dataAccess.ehvv(auxFillCommand, StringTable.Lookup(1007437), System.Data.DbType.String, 30);
-        dataAccess.ehvv(itemTypeCommand, StringTable.Lookup(26167), System.Data.DbType.String, 15);
-        dataAccess.ehvv(dgod, StringTable.Lookup(28640), System.Data.DbType.DateTime, 0);
-        dataAccess.ehvv(dgod, StringTable.Lookup(28563), System.Data.DbType.DateTime, 0);
+        dataAccess.SetParameter(headerCommand, StringTable.Lookup(24433), System.Data.DbType.String, 20);
+        dataAccess.SetParameter(headerCommand, StringTable.Lookup(725482), System.Data.DbType.DateTime, 0);
+        dataAccess.SetParameter(headerCommand, StringTable.Lookup(720187), System.Data.DbType.DateTime, 0);
+        dataAccess.SetParameter(headerCommand, StringTable.Lookup(98894), System.Data.DbType.String, 20);
+        dataAccess.SetParameter(headerCommand, StringTable.Lookup(883251), System.Data.DbType.DateTime, 0);
+        dataAccess.SetParameter(headerCommand, StringTable.Lookup(720130), System.Data.DbType.DateTime, 0);
+        dataAccess.SetParameter(auxFillCommand, StringTable.Lookup(1007429), System.Data.DbType.String, 30);
+        dataAccess.SetParameter(auxFillCommand, StringTable.Lookup(1007437), System.Data.DbType.String, 30);
+        dataAccess.SetParameter(itemTypeCommand, StringTable.Lookup(26167), System.Data.DbType.String, 15);
+        dataAccess.SetParameter(dgod, StringTable.Lookup(28640), System.Data.DbType.DateTime, 0);
+        dataAccess.SetParameter(dgod, StringTable.Lookup(28563), System.Data.DbType.DateTime, 0);
     }
 
     private void ApplyTheme(MenuCommands.ViewMode mode) {
-        dataHelper.ehpi(this, mode, StringTable.Lookup(914384));
+        dataHelper.SetToolbarState(this, mode, StringTable.Lookup(914384));
     }
 
     private void FlashParentBackground() {
@@ -162,14 +162,14 @@ public partial class ChildPage05 : BaseForm {
     }
 
     private void HandleFormClosing(object sender, System.ComponentModel.CancelEventArgs e) {
-        dataHelper.ehqb(this, dgok, originalHeight);
+        dataHelper.SaveFormSize(this, dgok, originalHeight);
 
         MainForm.clickHandlingEnabled = true; MainForm.ekkx = MenuCommands.ExitMode.App_ActiveReportSubKind125_NoteResaid; MainForm.ekkw = MenuCommands.ViewMode.App_TypeAppearance0_DarkBlue; FlashParentBackground();
         base.Dispose();
     }
 
     private void HandleResized(object sender, EventArgs e) {
-        dataHelper.ehpo(this, dgok, originalHeight);
+        dataHelper.ResizeControls(this, dgok, originalHeight);
         fromTextBox.Height = comboBox4.Height;
         toTextBox.Height = comboBox4.Height;
         comboBox1.Select(0, 0);
@@ -198,10 +198,10 @@ public partial class ChildPage05 : BaseForm {
                 case MenuCommands.ViewMode2.App_ActiveReportIsRecieptNoter14_PasKesriAnbar: if (comboBox4.SelectedIndex != -1) ShowReport(); break;
                 case MenuCommands.ViewMode2.App_ActiveReportIsRecieptNoter15_MoneybackAnbar:
                     if (comboBox4.Items.Count > 1) {
-                        dgor = dataHelper.ehtp((MenuCommands.PromptKind.App_ActiveReportKind12_DaryaftAnbar));
+                        dgor = dataHelper.AskQuestion((MenuCommands.PromptKind.App_ActiveReportKind12_DaryaftAnbar));
                         if (dgor == System.Windows.Forms.DialogResult.Yes) {
                             dgom = false;
-                            dataHelper.ehrw(dgos, dgot, comboBox4, this.Text);
+                            dataHelper.DeleteReport(dgos, dgot, comboBox4, this.Text);
                             comboBox4.SelectedIndex = comboBox4.Items.Count - 1; dgom = true; comboBox4.SelectedIndex = 0;
                         }
                     } break;
@@ -214,7 +214,7 @@ public partial class ChildPage05 : BaseForm {
         if (comboBox4.SelectedIndex != -1) {
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             MainForm.ProgressBar.Visible = true; MainForm.ProgressBar.Value = 5; report = new StockReport();
-            dataHelper.ehrr(report, int.Parse(comboBox4.SelectedValue.ToString()));
+            dataHelper.LoadReportLayout(report, int.Parse(comboBox4.SelectedValue.ToString()));
             string tag = report.Tag.ToString();
             reportDataSet.fiuv[StringTable.Lookup(553208)].DefaultView.RowFilter = "";
             if (tag == StringTable.Lookup(1007445) || tag == StringTable.Lookup(553208) || tag == StringTable.Lookup(1007520) || tag == StringTable.Lookup(1007535)) {

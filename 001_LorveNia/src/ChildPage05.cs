@@ -10,8 +10,8 @@ using DevExpress.XtraPdfViewer;
 public partial class ChildPage05:BaseForm
 {
 	private StockReport report=new StockReport();
-	private ProgressSplash components;
-	private CommandFactory dataAccess=new CommandFactory();
+	private LorveNia.FrmSplash components;
+	private LorveNia.DbProviderClass dataAccess=new LorveNia.DbProviderClass();
 	private System.Data.Common.DbCommand loadCommand;
 	private System.Data.Common.DbCommand headerCommand;
 	private System.Data.Common.DbCommand deleteCommand;
@@ -95,7 +95,7 @@ public partial class ChildPage05:BaseForm
 	{
 		 // The splash is created and shown before InitializeComponent, so something is on screen
 		 // while the form's controls are built.
-		 components=new ProgressSplash();
+		 components=new LorveNia.FrmSplash();
 		       components.Show();
 		       // DoEvents lets the splash paint now, because the UI thread stays busy until the
 		       // constructor returns.

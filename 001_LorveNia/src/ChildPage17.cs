@@ -8,9 +8,9 @@ using DevExpress.XtraEditors;
 
 public partial class ChildPage17 : BaseForm
 {
-	private ProgressSplash splash;
+	private LorveNia.FrmSplash splash;
 
-	private CommandFactory commandFactory = new CommandFactory();
+	private LorveNia.DbProviderClass commandFactory = new LorveNia.DbProviderClass();
 
 	private System.Data.Common.DbCommand readCommand;
 
@@ -216,10 +216,10 @@ public partial class ChildPage17 : BaseForm
 	{
 		// The splash is painted before InitializeComponent, which runs slowly. DoEvents lets it
 		// show before the UI thread is busy.
-		splash = new ProgressSplash();
+		splash = new LorveNia.FrmSplash();
 		splash.Show();
 		Application.DoEvents();
-		ProgressSplash.egdc = 5;
+		LorveNia.FrmSplash.piProgress = 5;
 		splash.Refresh();
 		InitializeComponent();
 		helpProvider.HelpNamespace = MainForm.ekjm;
@@ -934,7 +934,7 @@ public partial class ChildPage17 : BaseForm
 
 	private void ChildPage17_Load(object sender, System.EventArgs e)
 	{
-		readCommand = commandFactory.ehvu();
+		readCommand = commandFactory.GetCommand();
 		readCommand.Connection = MainForm.ekln;
 		MainForm.SetGridFonts(entryGridView);
 		MainForm.SetGridFonts(historyGridView);
@@ -942,7 +942,7 @@ public partial class ChildPage17 : BaseForm
 		// schema.
 		historyTable = entryView.Table.Clone();
 		historyCopy = entryView.Table.Clone();
-		ProgressSplash.egdc = 45;
+		LorveNia.FrmSplash.piProgress = 45;
 		splash.Refresh();
 		if (MainForm.ekln.State == System.Data.ConnectionState.Closed)
 		{
@@ -966,15 +966,15 @@ public partial class ChildPage17 : BaseForm
 		string text = MainForm.LookupString(StringTable.Lookup(1014022));
 		if (text != "")
 		{
-			entryTypes.Add(new LookupItem(StringTable.Lookup(687596), text));
-			entryTypes.Add(new LookupItem(StringTable.Lookup(675816), MainForm.LookupString(StringTable.Lookup(1014028))));
-			entryTypes.Add(new LookupItem(StringTable.Lookup(707129), MainForm.LookupString(StringTable.Lookup(1014034))));
+			entryTypes.Add(new LorveNia.MiscTable(StringTable.Lookup(687596), text));
+			entryTypes.Add(new LorveNia.MiscTable(StringTable.Lookup(675816), MainForm.LookupString(StringTable.Lookup(1014028))));
+			entryTypes.Add(new LorveNia.MiscTable(StringTable.Lookup(707129), MainForm.LookupString(StringTable.Lookup(1014034))));
 		}
 		else
 		{
-			entryTypes.Add(new LookupItem(StringTable.Lookup(687596), StringTable.Lookup(1014040)));
-			entryTypes.Add(new LookupItem(StringTable.Lookup(675816), StringTable.Lookup(1014122)));
-			entryTypes.Add(new LookupItem(StringTable.Lookup(707129), StringTable.Lookup(1014081)));
+			entryTypes.Add(new LorveNia.MiscTable(StringTable.Lookup(687596), StringTable.Lookup(1014040)));
+			entryTypes.Add(new LorveNia.MiscTable(StringTable.Lookup(675816), StringTable.Lookup(1014122)));
+			entryTypes.Add(new LorveNia.MiscTable(StringTable.Lookup(707129), StringTable.Lookup(1014081)));
 		}
 		typeLookup.DataSource = entryTypes;
 		histTypeLookup.DataSource = entryTypes;
@@ -982,7 +982,7 @@ public partial class ChildPage17 : BaseForm
 		level2Lookup.DataSource = levelTwoItems;
 		level3Lookup.DataSource = levelThreeItems;
 		PrepareCommands();
-		ProgressSplash.egdc = 65;
+		LorveNia.FrmSplash.piProgress = 65;
 		splash.Refresh();
 		readCommand.CommandText = StringTable.Lookup(921284);
 		try
@@ -1012,15 +1012,15 @@ public partial class ChildPage17 : BaseForm
 		// Replaces the designer binding to entryView. The second tab lists every loaded rule,
 		// while the first tab shows only the selected item's rules.
 		historyGrid.DataSource = historyTable;
-		ProgressSplash.egdc = 85;
+		LorveNia.FrmSplash.piProgress = 85;
 		splash.Refresh();
 		itemView.Sort = StringTable.Lookup(24433);
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
 		originalBackColor = BackColor;
-		DateRange dateRange = new DateRange();
-		dateRange.ehyd(StringTable.Lookup(687596));
+		LorveNia.GetPeriodSE dateRange = new LorveNia.GetPeriodSE();
+		dateRange.Process(StringTable.Lookup(687596));
 		startDatePicker.Value = dateRange.StartDate;
-		dateRange.ehyd(StringTable.Lookup(672103));
+		dateRange.Process(StringTable.Lookup(672103));
 		dateTimePicker5.Value = dateRange.EndDate;
 		// New grid rows start with the first entry type, a count of 1 and the dates from the two
 		// pickers. The picker handlers below keep these defaults in step, so only rows added later
@@ -1031,7 +1031,7 @@ public partial class ChildPage17 : BaseForm
 		entryView.Table.Columns[StringTable.Lookup(28563)].DefaultValue = dateTimePicker5.Value;
 		defaultMode = MenuCommands.ViewMode.Add_New;
 		SetMenuMode(defaultMode);
-		ProgressSplash.egdc = 100;
+		LorveNia.FrmSplash.piProgress = 100;
 		splash.Refresh();
 		StartBuildTree();
 		SetEditable(bVal: false);
@@ -1046,7 +1046,7 @@ public partial class ChildPage17 : BaseForm
 		// Subscribed only after load, so resizes during setup do not run the resize logic before
 		// the layout is restored.
 		SizeChanged += ChildPage17_Shown;
-		amountFormatter.ehqa(this);
+		amountFormatter.ApplyAppearance(this);
 		SaveOrRestoreLayout(save: false);
 		amountFormatter.ehqn(Text, splitContainerControl2, splitContainerControl3);
 		isLoading = false;
@@ -1082,7 +1082,7 @@ public partial class ChildPage17 : BaseForm
 		itemLookup.Columns[0].Caption = colHistCode.Caption;
 		itemLookup.Columns[1].Caption = colHistName.Caption;
 		toolTip.SetToolTip(label1, MainForm.LookupString(StringTable.Lookup(910034)));
-		amountFormatter.ehpm(this, initialWidth, initialHeight);
+		amountFormatter.ApplyLanguageLayout(this, initialWidth, initialHeight);
 		amountFormatter.ehpz(this, splitContainerControl2.Panel1, initialWidth, initialHeight);
 	}
 
@@ -1183,7 +1183,7 @@ public partial class ChildPage17 : BaseForm
 			itemView.AllowNew = false;
 			break;
 		case MenuCommands.ViewMode2.Delete:
-			deleteAnswer = amountFormatter.ehtp(MenuCommands.PromptKind.Delete);
+			deleteAnswer = amountFormatter.AskQuestion(MenuCommands.PromptKind.Delete);
 			if (deleteAnswer == System.Windows.Forms.DialogResult.Yes)
 			{
 				DeleteCurrentRow();
@@ -1430,7 +1430,7 @@ public partial class ChildPage17 : BaseForm
 		{
 			if (isAdding || isEditing)
 			{
-				if (amountFormatter.ehtp(MenuCommands.PromptKind.Leave_Data) == System.Windows.Forms.DialogResult.No)
+				if (amountFormatter.AskQuestion(MenuCommands.PromptKind.Leave_Data) == System.Windows.Forms.DialogResult.No)
 				{
 					isDirty = false;
 					CancelChanges();
@@ -1450,7 +1450,7 @@ public partial class ChildPage17 : BaseForm
 
 	private void SetMenuMode(MenuCommands.ViewMode mode)
 	{
-		amountFormatter.ehpi(this, mode, StringTable.Lookup(914384));
+		amountFormatter.SetToolbarState(this, mode, StringTable.Lookup(914384));
 	}
 
 	private void RefreshParentColor()
@@ -1464,7 +1464,7 @@ public partial class ChildPage17 : BaseForm
 
 	private void ChildPage17_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 	{
-		amountFormatter.ehqb(this, initialWidth, initialHeight);
+		amountFormatter.SaveFormSize(this, initialWidth, initialHeight);
 		amountFormatter.ehqc(Text + StringTable.Lookup(801446), splitContainerControl2.SplitterPosition, splitContainerControl3.SplitterPosition);
 		SaveOrRestoreLayout(save: true);
 		ConfirmPendingChanges();
@@ -1507,7 +1507,7 @@ public partial class ChildPage17 : BaseForm
 	{
 		string result = "";
 		// Returns an empty string when the code is not listed, and the caller then adds no node.
-		foreach (LookupItem item in levelTwoItems)
+		foreach (LorveNia.MiscTable item in levelTwoItems)
 		{
 			if (code == item.Code)
 			{
@@ -1598,7 +1598,7 @@ public partial class ChildPage17 : BaseForm
 
 	private void ChildPage17_Shown(object sender, System.EventArgs e)
 	{
-		amountFormatter.ehpo(this, initialWidth, initialHeight);
+		amountFormatter.ResizeControls(this, initialWidth, initialHeight);
 		amountFormatter.ehqo(label16.Top + label16.Height, splitContainerControl2);
 		comboBox1.SelectionLength = 0;
 		comboBox3.SelectionLength = 0;

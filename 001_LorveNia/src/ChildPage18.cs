@@ -16,7 +16,7 @@ using DevExpress.XtraGrid.Views.Grid;
 
 public partial class ChildPage18 : BaseForm
 {
-    private ProgressSplash progressSplash;
+    private LorveNia.FrmSplash progressSplash;
     private OdbcDataReader reader;
     private MenuCommands.ViewMode defaultViewMode;
     private Color savedBackColor;
@@ -203,13 +203,13 @@ public partial class ChildPage18 : BaseForm
     /// </summary>
     public ChildPage18()
     {
-        progressSplash = new ProgressSplash();
+        progressSplash = new LorveNia.FrmSplash();
         
         progressSplash.Show();
         
         Application.DoEvents();
         
-        ProgressSplash.egdc = 5;
+        LorveNia.FrmSplash.piProgress = 5;
         
         progressSplash.Refresh();
         
@@ -1439,7 +1439,7 @@ public partial class ChildPage18 : BaseForm
         
         MainForm.SetGridFonts(this.componentLookupView);
         
-        ProgressSplash.egdc = 45;
+        LorveNia.FrmSplash.piProgress = 45;
         
         progressSplash.Refresh();
         
@@ -1498,7 +1498,7 @@ public partial class ChildPage18 : BaseForm
         unitLookup.DataSource = unitItems;
         PrepareCommands();
         PrepareLedgerCommand();
-        ProgressSplash.egdc = 65;
+        LorveNia.FrmSplash.piProgress = 65;
         
         progressSplash.Refresh();
         
@@ -1541,18 +1541,18 @@ public partial class ChildPage18 : BaseForm
             MainForm.ConnectionPrimary.Close();
         }
         
-        DateRange period;
+        LorveNia.GetPeriodSE period;
         
         // Built only after the inventory table is loaded. A failed load leaves this lookup list
         // empty.
         for (int i = 0; i < allInventoryView.Count; i++)
         {
-            inventoryItems.Add(new LookupItem(allInventoryView[i][StringTable.Lookup(24433)].ToString(), allInventoryView[i][StringTable.Lookup(28831)].ToString()));
+            inventoryItems.Add(new LorveNia.MiscTable(allInventoryView[i][StringTable.Lookup(24433)].ToString(), allInventoryView[i][StringTable.Lookup(28831)].ToString()));
         }
         
         repositoryItemLookUpEdit4.DataSource = inventoryItems;
         
-        ProgressSplash.egdc = 85;
+        LorveNia.FrmSplash.piProgress = 85;
         
         progressSplash.Refresh();
         
@@ -1569,9 +1569,9 @@ public partial class ChildPage18 : BaseForm
         Cursor.Current = Cursors.Default;
         savedBackColor = this.BackColor;
         
-        period = new DateRange();
+        period = new LorveNia.GetPeriodSE();
         
-        period.ehyd(StringTable.Lookup(687596));
+        period.Process(StringTable.Lookup(687596));
         
         dateTimePickerFrom.Value = period.StartDate;
         
@@ -1583,7 +1583,7 @@ public partial class ChildPage18 : BaseForm
         
         SetViewMode(defaultViewMode);
         
-        ProgressSplash.egdc = 100;
+        LorveNia.FrmSplash.piProgress = 100;
         
         progressSplash.Refresh();
         
@@ -1593,7 +1593,7 @@ public partial class ChildPage18 : BaseForm
         // OnShownOrResized.
         this.SizeChanged += new System.EventHandler(this.OnShownOrResized);
         
-        amountFormatter.ehqa(this);
+        amountFormatter.ApplyAppearance(this);
         
         SaveOrRestoreGridLayout(false);
         
@@ -1700,7 +1700,7 @@ public partial class ChildPage18 : BaseForm
         
         this.toolTip.SetToolTip(this.label1, MainForm.LookupString(StringTable.Lookup(910034)));
         
-        amountFormatter.ehpm(this, initialWidth, initialHeight);
+        amountFormatter.ApplyLanguageLayout(this, initialWidth, initialHeight);
     }
     
     /// <summary>
@@ -1994,7 +1994,7 @@ public partial class ChildPage18 : BaseForm
                 inventoryView.AllowNew = false;
                 break;
             case MenuCommands.ViewMode2.Delete:
-                dialogResult = amountFormatter.ehtp(MenuCommands.PromptKind.ConfirmDelete);
+                dialogResult = amountFormatter.AskQuestion(MenuCommands.PromptKind.ConfirmDelete);
                 if (dialogResult == DialogResult.Yes)
                 {
                     DeleteRow();
@@ -2037,9 +2037,9 @@ public partial class ChildPage18 : BaseForm
     {
         if (inventoryView.Count == 0)
         {
-            amountFormatter.ehtq(MenuCommands.WarningKind.NoRecords);
+            amountFormatter.ShowWarning(MenuCommands.WarningKind.NoRecords);
             
-            if (amountFormatter.ehtp(MenuCommands.PromptKind.AddNewRecord) == DialogResult.Yes)
+            if (amountFormatter.AskQuestion(MenuCommands.PromptKind.AddNewRecord) == DialogResult.Yes)
             {
                 AddLink();
                 
@@ -2109,7 +2109,7 @@ public partial class ChildPage18 : BaseForm
         
         if ((textBox5.Text == "" | textBox5.Text == null) & componentQuantity > 0)
         {
-            amountFormatter.ehtq(MenuCommands.WarningKind.DocumentNumberRequired);
+            amountFormatter.ShowWarning(MenuCommands.WarningKind.DocumentNumberRequired);
             
             return;
         }
@@ -2117,7 +2117,7 @@ public partial class ChildPage18 : BaseForm
         // A document number that is already in use stops the save before anything is written.
         if (amountFormatter.ehra(26, textBox5.Text))
         {
-            amountFormatter.ehtq(MenuCommands.WarningKind.DocumentNumberExists);
+            amountFormatter.ShowWarning(MenuCommands.WarningKind.DocumentNumberExists);
             
             textBox5.Focus();
             
@@ -2160,9 +2160,9 @@ public partial class ChildPage18 : BaseForm
             // as 36. A factor of 0 leaves the quantity as typed.
             if ((bool)currentRow[StringTable.Lookup(101172)])
             {
-                LookupItem unit = new LookupItem();
+                LorveNia.MiscTable unit = new LorveNia.MiscTable();
                 
-                unit = (LookupItem)comboBox5.SelectedItem;
+                unit = (LorveNia.MiscTable)comboBox5.SelectedItem;
                 
                 factor = MainForm.GetRateFactor(itemId, unit.Code);
             }
@@ -2281,7 +2281,7 @@ public partial class ChildPage18 : BaseForm
             // row in place.
             if (quantity == 0)
             {
-                amountFormatter.ehtq(MenuCommands.WarningKind.QuantityRequired);
+                amountFormatter.ShowWarning(MenuCommands.WarningKind.QuantityRequired);
                 
                 textBox2.Focus();
                 
@@ -2641,10 +2641,10 @@ public partial class ChildPage18 : BaseForm
         
         if (issueQuantity > 0)
         {
-            LookupItem unit = new LookupItem();
+            LorveNia.MiscTable unit = new LorveNia.MiscTable();
             
             // The unit code recorded is the one picked in comboBox5.
-            unit = (LookupItem)comboBox5.SelectedItem;
+            unit = (LorveNia.MiscTable)comboBox5.SelectedItem;
             
             ledgerInsertCommand.Parameters[StringTable.Lookup(30458)].Value = MainForm.CompanyCode;
             
@@ -2911,7 +2911,7 @@ public partial class ChildPage18 : BaseForm
         {
             if (isAdding || isEditing)
             {
-                if (amountFormatter.ehtp(MenuCommands.PromptKind.SaveChanges) == DialogResult.No)
+                if (amountFormatter.AskQuestion(MenuCommands.PromptKind.SaveChanges) == DialogResult.No)
                 {
                     editModeActive = false;
                     
@@ -2933,7 +2933,7 @@ public partial class ChildPage18 : BaseForm
     
     private void SetViewMode(MenuCommands.ViewMode mode)
     {
-        amountFormatter.ehpi(this, mode, "");
+        amountFormatter.SetToolbarState(this, mode, "");
     }
     
     /// <summary>
@@ -2955,7 +2955,7 @@ public partial class ChildPage18 : BaseForm
     /// </summary>
     private void ChildPage18_Closing(object sender, System.ComponentModel.CancelEventArgs e)
     {
-        amountFormatter.ehqb(this, initialWidth, initialHeight);
+        amountFormatter.SaveFormSize(this, initialWidth, initialHeight);
         
         amountFormatter.ehqc(this.Text + StringTable.Lookup(801446), splitContainerControl1.SplitterPosition, splitContainerControl2.SplitterPosition);
         
@@ -3045,12 +3045,12 @@ public partial class ChildPage18 : BaseForm
                 comboBox5.DataSource = singleUnitItems;
             }
             
-            LookupItem unit = new LookupItem();
+            LorveNia.MiscTable unit = new LorveNia.MiscTable();
             
             // If the stored unit is not in the list, the selection is left as the list's default.
             for (int i = 0; i < comboBox5.Items.Count; i++)
             {
-                unit = (LookupItem)comboBox5.Items[i];
+                unit = (LorveNia.MiscTable)comboBox5.Items[i];
                 
                 if (unit.Code == unitCode)
                 {
@@ -3697,7 +3697,7 @@ public partial class ChildPage18 : BaseForm
                         
                         MainForm.Transaction.Rollback();
                         
-                        amountFormatter.ehtq(MenuCommands.WarningKind.SaveFailed);
+                        amountFormatter.ShowWarning(MenuCommands.WarningKind.SaveFailed);
                     }
                 }
             }
@@ -4642,7 +4642,7 @@ public partial class ChildPage18 : BaseForm
         
         int index, row;
         
-        LookupItem unit = new LookupItem();
+        LorveNia.MiscTable unit = new LorveNia.MiscTable();
         
         itemUnitsView.RowFilter = "";
         
@@ -4654,7 +4654,7 @@ public partial class ChildPage18 : BaseForm
         {
             for (index = 0; index < unitItems.Count; index++)
             {
-                unit = (LookupItem)unitItems[index];
+                unit = (LorveNia.MiscTable)unitItems[index];
                 
                 if (unit.Code == itemUnitsView[row][StringTable.Lookup(356768)].ToString().Trim())
                 {
@@ -4664,7 +4664,7 @@ public partial class ChildPage18 : BaseForm
                 }
             }
             
-            itemUnitItems.Add(new LookupItem((string)itemUnitsView[row][StringTable.Lookup(356768)], description));
+            itemUnitItems.Add(new LorveNia.MiscTable((string)itemUnitsView[row][StringTable.Lookup(356768)], description));
             
             for (int i = 1; i <= 5; i++)
             {
@@ -4672,7 +4672,7 @@ public partial class ChildPage18 : BaseForm
                 
                 for (index = 0; index < unitItems.Count; index++)
                 {
-                    unit = (LookupItem)unitItems[index];
+                    unit = (LorveNia.MiscTable)unitItems[index];
                     
                     if (unit.Code == itemUnitsView[row][columnName].ToString().Trim())
                     {
@@ -4680,7 +4680,7 @@ public partial class ChildPage18 : BaseForm
                         
                         try
                         {
-                            itemUnitItems.Add(new LookupItem((string)itemUnitsView[row][columnName], description));
+                            itemUnitItems.Add(new LorveNia.MiscTable((string)itemUnitsView[row][columnName], description));
                         }
                         catch
                         {
@@ -4730,7 +4730,7 @@ public partial class ChildPage18 : BaseForm
         {
             singleUnitItems.Clear();
             
-            singleUnitItems.Add(new LookupItem(unitCode, description));
+            singleUnitItems.Add(new LorveNia.MiscTable(unitCode, description));
         }
     }
     
@@ -4740,7 +4740,7 @@ public partial class ChildPage18 : BaseForm
     /// </summary>
     private void OnShownOrResized(object sender, EventArgs e)
     {
-        amountFormatter.ehpo(this, initialWidth, initialHeight);
+        amountFormatter.ResizeControls(this, initialWidth, initialHeight);
         
         comboBox2.SelectionLength = 0;
         

@@ -869,10 +869,10 @@ public class ChildPage30 : BaseForm
     }
     // The start date comes from the first ehyd call and the end date from the second, each read
     // right after its own call.
-    DateRange range = new DateRange();
-    range.ehyd(StringTable.Lookup(687596));
+    LorveNia.GetPeriodSE range = new LorveNia.GetPeriodSE();
+    range.Process(StringTable.Lookup(687596));
     dateTimePicker1.Value = range.StartDate;
-    range.ehyd(StringTable.Lookup(672103));
+    range.Process(StringTable.Lookup(672103));
     dateTimePicker2.Value = range.EndDate;
     PrepareCommands();
     OdbcCommand startCommand = new OdbcCommand();
@@ -898,7 +898,7 @@ public class ChildPage30 : BaseForm
     // InitializeComponent already attached this handler, so after load it runs twice for each size
     // change.
     this.SizeChanged += new System.EventHandler(this.HandleSizeChanged);
-    amountFormatter.ehqa(this);
+    amountFormatter.ApplyAppearance(this);
     if (MainForm.IsEncrypted)
     {
       HandleSizeChanged(this, new EventArgs());
@@ -958,7 +958,7 @@ public class ChildPage30 : BaseForm
     flagColumn.Caption = StringTable.Lookup(686794);
     entryDueDateColumn.Caption = MainForm.LookupString(StringTable.Lookup(716719));
     closedColumn.Caption = MainForm.LookupString(StringTable.Lookup(672176));
-    amountFormatter.ehpm(this, initialWidth, initialHeight);    
+    amountFormatter.ApplyLanguageLayout(this, initialWidth, initialHeight);    
   }
   private void HandleEnter(object sender, EventArgs e)
   {
@@ -1093,7 +1093,7 @@ public class ChildPage30 : BaseForm
   }
   private void SetViewMode(MenuCommands.ViewMode mode)
   {
-    amountFormatter.ehpi(this, mode, "");
+    amountFormatter.SetToolbarState(this, mode, "");
   }
   private void RefreshParentForm()
   {
@@ -1105,7 +1105,7 @@ public class ChildPage30 : BaseForm
   }
   private void HandleClosing(object sender, System.ComponentModel.CancelEventArgs e)
   {
-    amountFormatter.ehqb(this, initialWidth, initialHeight);
+    amountFormatter.SaveFormSize(this, initialWidth, initialHeight);
     MainForm.clickHandlingEnabled = true;
     if (viewKind == 1)
     {
@@ -1351,7 +1351,7 @@ public class ChildPage30 : BaseForm
       // it. In every other case the stop message is shown.
       if (usageCount == 0 || filterView.Count > 1)
       {
-        if (amountFormatter.ehtp(MenuCommands.PromptKind.ConfirmDelete) == DialogResult.No)
+        if (amountFormatter.AskQuestion(MenuCommands.PromptKind.ConfirmDelete) == DialogResult.No)
         {
           MainForm.ConnectionPrimary.Close();
           return;
@@ -1434,7 +1434,7 @@ public class ChildPage30 : BaseForm
   }
   private void HandleSizeChanged(object sender, EventArgs e)
   {
-    amountFormatter.ehpo(this, initialWidth, initialHeight);
+    amountFormatter.ResizeControls(this, initialWidth, initialHeight);
   }
   protected override void WndProc(ref Message m)
   {
@@ -1455,7 +1455,7 @@ public class ChildPage30 : BaseForm
   }
   private void HandlePaint(object sender, PaintEventArgs e)
   {
-    amountFormatter.ehqr(sender, e);
+    amountFormatter.PaintBackground(sender, e);
   }
   private void HandleEditValueChanged(object sender, EventArgs e)
   {

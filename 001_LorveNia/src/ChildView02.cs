@@ -42,7 +42,7 @@ public partial class ChildView02 : BaseForm
 	private ErrorProvider ePrv = new ErrorProvider();
 	AmountFormatter sqlCon=new AmountFormatter ();
 	bool BolGAddItem=true;
-	private ProgressSplash progressSplash;
+	private LorveNia.FrmSplash progressSplash;
 	private DevExpress.XtraReports.UI.XtraReport Rptv14;
 	private OdbcDataReader drinvprn;
 	MenuCommands.ViewMode sCf;
@@ -321,15 +321,15 @@ public partial class ChildView02 : BaseForm
 		// The splash is created and shown before InitializeComponent so that it is visible while
 		// the designer code builds the many grids and controls. That build is the slow part of
 		// construction.
-		progressSplash = new ProgressSplash();
+		progressSplash = new LorveNia.FrmSplash();
 		progressSplash.Show();
 		// This pumps pending messages once, so the splash can paint before the UI thread is
 		// blocked by the work below. Without it the splash window may stay blank until the
 		// constructor returns.
 		Application.DoEvents();
-		// ProgressValue is set on the ProgressSplash type, not on this instance. Refresh is then
+		// ProgressValue is set on the LorveNia.FrmSplash type, not on this instance. Refresh is then
 		// called on the instance to repaint with the new value.
-		ProgressSplash.ProgressValue = 5;
+		LorveNia.FrmSplash.piProgress = 5;
 		progressSplash.Refresh();
 
 		// Every control and DataView field below is assigned here. Any access to them before this
@@ -353,7 +353,7 @@ public partial class ChildView02 : BaseForm
 		// those steps leave, not the size set in the designer.
 		formWidth = this.Width;
 		formHeight = this.Height;
-		ProgressSplash.ProgressValue = 10;
+		LorveNia.FrmSplash.piProgress = 10;
 		progressSplash.Refresh();
 		// Display formats are assigned after InitializeComponent; otherwise the designer's own
 		// FormatString values would overwrite them. Amount and quantity columns take different

@@ -28,7 +28,7 @@ using DevExpress.XtraTab;
 using DevExpress.Utils;
 public partial class ChildView10 : BaseForm
 {
-	private ProgressSplash progressSplash ;
+	private LorveNia.FrmSplash progressSplash ;
 	private ErrorProvider errorProvider = new ErrorProvider();
 	private OdbcCommand command1 = new OdbcCommand(); 
 	private OdbcCommand command2 = new OdbcCommand();
@@ -446,14 +446,14 @@ public partial class ChildView10 : BaseForm
 	/// </summary>
 	public ChildView10()
 	{
-		progressSplash = new ProgressSplash();
+		progressSplash = new LorveNia.FrmSplash();
 		progressSplash.Show();
 		// DoEvents lets the splash paint before the thread blocks in InitializeComponent; without
 		// it the splash window would appear blank until construction ends.
 		System.Windows.Forms.Application.DoEvents();		
-		// Progress is set through the ProgressSplash type while Refresh is called on the instance,
+		// Progress is set through the LorveNia.FrmSplash type while Refresh is called on the instance,
 		// so the value shown is whatever the shared setting holds at the moment of the refresh.
-		ProgressSplash.Progress = 5;
+		LorveNia.FrmSplash.piProgress = 5;
 		progressSplash.Refresh();		
 		InitializeComponent();
 		// Right-to-left layout is switched on for both the form and the tab control only when
@@ -472,7 +472,7 @@ public partial class ChildView10 : BaseForm
 		// and initialHeight hold the designed size rather than the default size of an empty form.
 		initialWidth = this.Width;
 		initialHeight = this.Height;
-		ProgressSplash.Progress = 10;
+		LorveNia.FrmSplash.piProgress = 10;
 		progressSplash.Refresh();		
 		// Amount and quantity display formats come from MainForm at open time. Changing the
 		// configured format later does not reach this window until it is opened again. Columns 20,

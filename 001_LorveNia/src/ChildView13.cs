@@ -34,7 +34,7 @@ public partial class ChildView13 : BaseForm
     /// Fields without an initializer start at the language default (null for references, false for
     /// bool, 0 for int, 0.0 for double) until code assigns them.
     /// </summary>
-    ProgressSplash _fc;
+    FrmSplash _fc;
     DevExpress.XtraReports.UI.XtraReport cDocument;
     DbCommand Command1;
     DbConnection Connection;
@@ -53,10 +53,10 @@ public partial class ChildView13 : BaseForm
     Color ColorSB = Color.FromArgb(225, 245, 255);
     DataView dv;
     DataRowView drv;
-    GridHelper SpinEdit1;
-    GridHelper SpinEdit2;
+    Popup SpinEdit1;
+    Popup SpinEdit2;
     PricingHelper ExcIC;
-    DataProvider nIncomingCost;
+    GridViewFilterHelper nIncomingCost;
     bool BuchhaltungErstellen;
     bool VersandInformieren;
     bool FormActiv = true;
@@ -406,7 +406,7 @@ public partial class ChildView13 : BaseForm
     private ContextMenuStrip contextMenuStrip2;
     private ToolStripMenuItem toolStripMenuItem2;
     private ToolStripMenuItem MNToolStripMenuItem;
-    private ButtonEditor buttonEdit1;
+    private ButtonEdit buttonEdit1;
     private DateTimePicker dateTimePickerR1;
     private DateTimePicker dateTimePickerR2;
     private GridColumn gridColumn78;

@@ -144,7 +144,7 @@ public class ClientWindow : Form {
     }
 
     private void ApplyViewMode(MenuCommands.ViewMode e) {
-        formatter.ApplyView(this, e, "");
+        formatter.SetToolbarState(this, e, "");
     }
 
     private void RefreshParent() {

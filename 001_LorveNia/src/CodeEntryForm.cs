@@ -28,7 +28,7 @@ public partial class CodeEntryForm : BaseForm
     /// </summary>
     /// 
     OdbcCommand command1 = new OdbcCommand();
-    private ProgressSplash splash;
+    private FrmSplash splash;
     private ErrorProvider errorProvider = new ErrorProvider();
     private OdbcCommand command2 = new OdbcCommand();
     private OdbcCommand command3 = new OdbcCommand();
@@ -279,7 +279,7 @@ public partial class CodeEntryForm : BaseForm
     private System.Windows.Forms.Label label10;
     private System.Windows.Forms.Label label9;
     private System.Windows.Forms.Label label8;
-    private AccountSelector accountSelector;
+    private LookupEditControl accountSelector;
     private DocumentSelector documentSelector;
     private DevExpress.XtraGrid.Columns.GridColumn gridColumn38;
     private DevExpress.XtraGrid.Columns.GridColumn gridColumn39;
@@ -329,17 +329,17 @@ public partial class CodeEntryForm : BaseForm
         // The splash is created and shown before InitializeComponent because building the designer
         // controls is the slow part of construction. Showing it any later would leave the user
         // with no feedback during that work.
-        splash = new ProgressSplash();
+        splash = new FrmSplash();
         splash.Show();
         // DoEvents lets the splash paint before the UI thread is tied up by InitializeComponent.
         // Without it the window exists but stays blank until the constructor returns.
         System.Windows.Forms.Application.DoEvents();
 
         #region Old
-        // ProgressSplash.egdc is static and shared with the splash. It is set before each Refresh
+        // FrmSplash.piProgress is static and shared with the splash. It is set before each Refresh
         // so the repaint shows the new value. Here it is 5 before component setup and 10 once
         // setup is done.
-        ProgressSplash.egdc = 5;
+        FrmSplash.piProgress = 5;
         splash.Refresh();
         // Every designer field used below (inventoryDataSet, grid columns, tabControl,
         // helpProvider, the data views) is created here. All later statements in the constructor
@@ -357,7 +357,7 @@ public partial class CodeEntryForm : BaseForm
 
         // This has to stay after InitializeComponent, since inventoryDataSet is only created
         // there.
-        amountFormatter.ehos(this.inventoryDataSet.fawc);
+        amountFormatter.BindInventoryTable(this.inventoryDataSet.fawc);
         djuf();
 
         this.BackColor = MainForm.ControlDarkColor;
@@ -365,7 +365,7 @@ public partial class CodeEntryForm : BaseForm
         // so it records the size the designer produced rather than a default.
         initialWidth = this.Width;
         initialHeight = this.Height;
-        ProgressSplash.egdc = 10;
+        FrmSplash.piProgress = 10;
         splash.Refresh();
         // The display formats are copied from MainForm after InitializeComponent so they override
         // whatever format the designer assigned to these columns. gridColumn11, 17, 106, 32 and 33

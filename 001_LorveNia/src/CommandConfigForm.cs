@@ -4,16 +4,16 @@ public partial class CommandConfigForm : System.Windows.Forms.Form {
         queryCommand.Connection = MainForm.ConnectionPrimary;
         // Entries are added before binding to DataSource, so the bound list already holds all ten
         // items when comboBox3 first displays.
-        lookupItems.Add(new LookupItem(StringTable.Lookup(687596), StringTable.Lookup(1698455)));
-        lookupItems.Add(new LookupItem(StringTable.Lookup(675816), StringTable.Lookup(1698530)));
-        lookupItems.Add(new LookupItem(StringTable.Lookup(707129), StringTable.Lookup(1698545)));
-        lookupItems.Add(new LookupItem(StringTable.Lookup(707131), StringTable.Lookup(1698556)));
-        lookupItems.Add(new LookupItem(StringTable.Lookup(707075), StringTable.Lookup(1698507)));
-        lookupItems.Add(new LookupItem(StringTable.Lookup(707083), StringTable.Lookup(1698518)));
-        lookupItems.Add(new LookupItem(StringTable.Lookup(817730), StringTable.Lookup(1698597)));
-        lookupItems.Add(new LookupItem(StringTable.Lookup(817739), StringTable.Lookup(1698608)));
-        lookupItems.Add(new LookupItem(StringTable.Lookup(817744), StringTable.Lookup(1698623)));
-        lookupItems.Add(new LookupItem(StringTable.Lookup(864471), StringTable.Lookup(1698570)));
+        lookupItems.Add(new LorveNia.MiscTable(StringTable.Lookup(687596), StringTable.Lookup(1698455)));
+        lookupItems.Add(new LorveNia.MiscTable(StringTable.Lookup(675816), StringTable.Lookup(1698530)));
+        lookupItems.Add(new LorveNia.MiscTable(StringTable.Lookup(707129), StringTable.Lookup(1698545)));
+        lookupItems.Add(new LorveNia.MiscTable(StringTable.Lookup(707131), StringTable.Lookup(1698556)));
+        lookupItems.Add(new LorveNia.MiscTable(StringTable.Lookup(707075), StringTable.Lookup(1698507)));
+        lookupItems.Add(new LorveNia.MiscTable(StringTable.Lookup(707083), StringTable.Lookup(1698518)));
+        lookupItems.Add(new LorveNia.MiscTable(StringTable.Lookup(817730), StringTable.Lookup(1698597)));
+        lookupItems.Add(new LorveNia.MiscTable(StringTable.Lookup(817739), StringTable.Lookup(1698608)));
+        lookupItems.Add(new LorveNia.MiscTable(StringTable.Lookup(817744), StringTable.Lookup(1698623)));
+        lookupItems.Add(new LorveNia.MiscTable(StringTable.Lookup(864471), StringTable.Lookup(1698570)));
         comboBox3.DataSource = lookupItems;
 
         comboBox2.Items.Add(StringTable.Lookup(1698584));

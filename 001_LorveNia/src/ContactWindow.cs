@@ -161,7 +161,7 @@ public class ContactWindow : Form
 
 	private void ApplyViewMode(MenuCommands.ViewMode e)
 	{
-		formatter.ApplyStyle(this, e, "");
+		formatter.SetToolbarState(this, e, "");
 	}
 
 	private void RefreshParentForm()

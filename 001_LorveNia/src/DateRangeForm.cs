@@ -359,10 +359,10 @@ public class DateRangeForm : BaseForm {
 		MainForm.SetGridFonts(gridView);		
 	
 		// 조회일자
-		DateRange x = new DateRange();
-		x.LoadPeriod("[m01_start_date]");		
+		GetPeriodSE x = new GetPeriodSE();
+		x.Process("[m01_start_date]");		
 		dateTimePicker1.Value = x.StartDate;
-		x.LoadPeriod("[m01_end_date]");		
+		x.Process("[m01_end_date]");		
 		dateTimePicker2.Value = x.EndDate;
 		
 		comboBox1.Items.Add(MainForm.LookupString("정상"));
@@ -382,7 +382,7 @@ public class DateRangeForm : BaseForm {
 		// This is a second subscription, added on top of the one in InitializeComponent, so every
 		// resize runs the handler twice.
 		SizeChanged += new EventHandler(DateRangeForm_SizeChanged);		
-		formatter.RegisterForm(this);
+		formatter.ApplyAppearance(this);
 		
 		if (MainForm.IsEncrypted)  {			
 			DateRangeForm_SizeChanged(this, new EventArgs());
@@ -403,7 +403,7 @@ public class DateRangeForm : BaseForm {
 		colLeaveTime.Caption = MainForm.LookupString("퇴근시간");
 		colRealTime.Caption = MainForm.LookupString("세부근무시간");
 		
-		formatter.ApplyLayout(this, initialWidth, initialHeight);
+		formatter.ApplyLanguageLayout(this, initialWidth, initialHeight);
 	}
 	
 	
@@ -457,7 +457,7 @@ public class DateRangeForm : BaseForm {
 	/// form and detaches it from its parent.
 	/// </summary>
 	private void DateRangeForm_Closing(object sender, System.ComponentModel.CancelEventArgs e) {
-		formatter.SaveLayout(this, initialWidth, initialHeight);
+		formatter.SaveFormSize(this, initialWidth, initialHeight);
 		
 		MainForm.clickHandlingEnabled = true;
 		MainForm.CurrentExitMode = MenuCommands.ExitMode.미사용;
@@ -661,7 +661,7 @@ public class DateRangeForm : BaseForm {
 	}
 	
 	private void DateRangeForm_SizeChanged(object sender, EventArgs e) {
-		formatter.ResizeLayout(this, initialWidth, initialHeight);	
+		formatter.ResizeControls(this, initialWidth, initialHeight);	
 		comboBox1.Select(0,0);
 	}
 	

@@ -373,7 +373,7 @@ public class ImageViewerForm : System.Windows.Forms.Form
 
 	private void ApplyViewMode(MenuCommands.ViewMode mode)
 	{
-		formatter.ehpi(this, mode, "");
+		formatter.SetToolbarState(this, mode, "");
 	}
 
 	private void RefreshParentColor()

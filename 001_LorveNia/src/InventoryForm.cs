@@ -274,7 +274,7 @@ public class InventoryForm : BaseForm {
         // SizeChanged is attached only after loading, and then invoked once by hand so the first
         // layout uses the loaded state.
         SizeChanged += new System.EventHandler(InventoryForm_SizeChanged);
-        formatter.AttachForm(this);
+        formatter.ApplyAppearance(this);
         InventoryForm_SizeChanged(this, new System.EventArgs());
     }
     public void LocalizeCaptions() {
@@ -352,7 +352,7 @@ public class InventoryForm : BaseForm {
         isModified = false;
     }
     void SetMenuState(MenuCommands.ViewMode mode) {
-        formatter.SetMenuState(this, mode, "");
+        formatter.SetToolbarState(this, mode, "");
     }
     /// <summary>
     /// Sets the parent's colour to AliceBlue and back, which raises the parent's BackColorChanged
@@ -377,7 +377,7 @@ public class InventoryForm : BaseForm {
         Close();
     }
     void InventoryForm_SizeChanged(object sender, System.EventArgs e) {
-        formatter.ResizeForm(this, initialWidth, initialHeight);
+        formatter.ResizeControls(this, initialWidth, initialHeight);
         comboBox4.SelectionLength = 0;
     }
     /// <summary>
@@ -503,23 +503,23 @@ public class InventoryForm : BaseForm {
     void DesignReport() {
         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
         System.Data.DataTable table;
-        LookupItem item = new LookupItem();
-        item = (LookupItem)(comboBox4.SelectedItem);
+        LorveNia.MiscTable item = new LorveNia.MiscTable();
+        item = (LorveNia.MiscTable)(comboBox4.SelectedItem);
         formatter.LoadReportLayout(report, int.Parse(item.Code));
         System.Data.DataSet ds = new System.Data.DataSet();
         table = (System.Data.DataTable)(inventoryData.ReportTables["DataTable1"].Clone());
         ds.Tables.Add(table);
         report.DataSource = ds;
         report.DataMember = table.TableName;
-        ReportEditorDialog form = new ReportEditorDialog();
-        form.ReportId = int.Parse(comboBox4.SelectedValue.ToString());
-        form.ReportGroup = "INVWCD";
-        form.xrDesignMdiController1.OpenReport(report);
+        LorveNia.ReportDesigner form = new LorveNia.ReportDesigner();
+        form.iID = int.Parse(comboBox4.SelectedValue.ToString());
+        form.szRepType = "INVWCD";
+        form.xrDesignPanel.OpenReport(report);
         try {
             form.ShowDialog();
         } finally {
             // Reloads the list only if the designer saved under a name.
-            if (form.SavedReportName != "") ReloadReportList(form.SavedReportName);
+            if (form.szNewName != "") ReloadReportList(form.szNewName);
             form.Dispose();
         }
     }
@@ -544,8 +544,8 @@ public class InventoryForm : BaseForm {
         comboBox4.Focus();
         if (comboBox4.SelectedIndex == -1) return;
         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-        LookupItem item = new LookupItem();
-        item = (LookupItem)(comboBox4.SelectedItem);
+        LorveNia.MiscTable item = new LorveNia.MiscTable();
+        item = (LorveNia.MiscTable)(comboBox4.SelectedItem);
         formatter.LoadReportLayout(report = new StockReport(), int.Parse(item.Code));
         report.Tag.ToString();
         // Codes are compared as strings, so "A10" falls between "A1" and "A2". The filter is

@@ -1133,7 +1133,7 @@ public partial class InventoryForm3 : BaseForm
         {
             if (((this.checkBoxClose.Checked & MainForm.IsLoggedIn)))
             {
-                this.dofa.ehtq(MenuCommands.WarningKind.ManageClosing);
+                this.dofa.ShowWarning(MenuCommands.WarningKind.ManageClosing);
             }
 
             this.dozd();

@@ -18,7 +18,7 @@ public partial class InventoryForm4 : BaseForm
 {
     #region Fields
 
-    private ProgressSplash progressSplash;
+    private LorveNia.FrmSplash progressSplash;
     private DevExpress.XtraReports.UI.XtraReport report;
     /// <summary>
     /// The command fields are typed as the provider-neutral DbCommand, but the reader below is the
@@ -46,10 +46,10 @@ public partial class InventoryForm4 : BaseForm
     /// so re-read it from the view or grid before using it.
     /// </summary>
     private DataRowView currentRow;
-    private GridHelper gridHelper;
+    private LorveNia.Popup gridHelper;
     private PrintHelper printHelper;
     private PricingHelper pricingHelper;
-    private DataProvider dataProvider;
+    private LorveNia.GridViewFilterHelper dataProvider;
     /// <summary>
     /// Fields without an initializer still start at false, zero or null by C# rules. The explicit
     /// "= false" and "= 0" on some of them change nothing at run time.
@@ -445,7 +445,7 @@ public partial class InventoryForm4 : BaseForm
     /// These composite selectors are part of the form's control tree and are disposed with it, so
     /// do not dispose them separately while the form is still open.
     /// </summary>
-    private ButtonEditor buttonEdit1;
+    private ButtonEdit buttonEdit1;
     private DateTimePicker dateTimePickerR1;
     private DateTimePicker dateTimePickerR2;
     private PictureBox pictureBox1;
@@ -487,7 +487,7 @@ public partial class InventoryForm4 : BaseForm
     private ContextMenuStrip contextMenuStrip2;
     private ToolStripMenuItem toolStripMenuItem2;
     private ToolStripMenuItem toolStripMenuItem3;
-    private AccountSelector accountSelector;
+    private LookupEditControl accountSelector;
     private RepositoryItemPictureEdit pictureEdit1;
     private DocumentSelector documentSelector;
     private DevExpress.XtraGrid.Columns.GridColumn column79;

@@ -11,7 +11,7 @@ using LorveNia;
 
 public class InventoryRecalcForm: System.Windows.Forms.Form
 {
-	private CommandFactory commandFactory = new CommandFactory();
+	private LorveNia.DbProviderClass commandFactory = new LorveNia.DbProviderClass();
 	private DbCommand command;
 	private OdbcCommand budgetInsertCommand = new OdbcCommand();
 	private OdbcDataReader reader;
@@ -271,7 +271,7 @@ public class InventoryRecalcForm: System.Windows.Forms.Form
 		// Clone copies the schema only, without rows, so the security rows load into a table
 		// shaped like InventoryDetail.
 		securityTable = commonData.InventoryDetail.Clone();
-		command = commandFactory.CreateCommand();
+		command = commandFactory.GetCommand();
 		command.Connection = MainForm.Connection;
 
 		PrepareBudgetInsert();
@@ -375,7 +375,7 @@ public class InventoryRecalcForm: System.Windows.Forms.Form
 	}
 	private void ApplyViewMode(MenuCommands.ViewMode mode)
 	{
-		amountFormatter.ApplyMode(this, mode, "INV");
+		amountFormatter.SetToolbarState(this, mode, "INV");
 	}
 	/// <summary>
 	/// The parent colour is set to another value and back, which raises its BackColorChanged twice
@@ -938,7 +938,7 @@ public class InventoryRecalcForm: System.Windows.Forms.Form
 		worker.ReportProgress(70);
 
 		DataSet reportSet = new DataSet();
-		new ReportFiller(ref reportSet);
+		new DataSetHelper(ref reportSet);
 
 		DataTable tempTable = new DataTable("Temp");
 		tempTable = inventoryReportData.Tables["Temp"].Copy();

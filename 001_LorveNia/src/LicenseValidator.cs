@@ -511,11 +511,11 @@ public class LicenseValidator
 
     private void LoadRegisteredKey()
     {
-        KeyDecoder decoder = new KeyDecoder();
+        LorveNia.EncryptDecrypt decoder = new LorveNia.EncryptDecrypt();
         UnicodeEncoding encoding = new UnicodeEncoding();
-        byte[] key = encoding.GetBytes(decoder.Decode(GetRegisterKey()));
+        byte[] key = encoding.GetBytes(decoder.Decrypt(GetRegisterKey()));
         keyBytes = key;
-        byte[] iv = encoding.GetBytes(decoder.Decode(GetRegisterKeyIV()));
+        byte[] iv = encoding.GetBytes(decoder.Decrypt(GetRegisterKeyIV()));
         ivBytes = iv;
     }
 

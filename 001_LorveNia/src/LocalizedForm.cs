@@ -27,4 +27,19 @@ public partial class LocalizedForm : System.Windows.Forms.Form
         }
         base.Dispose(disposing);
     }
+
+    private System.ComponentModel.IContainer efqn = null;
+    internal DevExpress.XtraSpreadsheet.SpreadsheetControl egcz;
+
+    private void InitializeComponent()
+    {
+        this.efqn = new System.ComponentModel.Container();
+        this.egcz = new DevExpress.XtraSpreadsheet.SpreadsheetControl();
+        this.SuspendLayout();
+        this.egcz.Dock = System.Windows.Forms.DockStyle.Fill;
+        this.egcz.Name = "egcz";
+        this.Controls.Add(this.egcz);
+        this.Name = "LocalizedForm";
+        this.ResumeLayout(false);
+    }
 }

@@ -21,7 +21,7 @@ public partial class MainForm : System.Windows.Forms.Form
         x.MdiParent = this;
         this.CommandButton09.Enabled = false;
         x.Text = this.CommandButton09.Caption;
-        x.ParentTabs = this.MainTabs;
+        x.OwnerTabs = this.MainTabs;
         System.Windows.Forms.TabPage y = new System.Windows.Forms.TabPage();
         y.Parent = this.MainTabs;
         y.Text = x.Text;
@@ -40,7 +40,7 @@ public partial class MainForm : System.Windows.Forms.Form
         x.MdiParent = this;
         this.CommandButton19.Enabled = false;
         x.Text = this.CommandButton19.Caption;
-        x.ParentTabs = this.MainTabs;
+        x.OwnerTabs = this.MainTabs;
         System.Windows.Forms.TabPage y = new System.Windows.Forms.TabPage();
         y.Parent = this.MainTabs;
         y.Text = x.Text;
@@ -59,7 +59,7 @@ public partial class MainForm : System.Windows.Forms.Form
         this.CommandButton10.Enabled = false;
         this.LastViewKind = 22;
         x.Text = this.CommandButton10.Caption;
-        x.ParentTabs = this.MainTabs;
+        x.OwnerTabs = this.MainTabs;
         System.Windows.Forms.TabPage y = new System.Windows.Forms.TabPage();
         y.Parent = this.MainTabs;
         y.Text = x.Text;
@@ -79,7 +79,7 @@ public partial class MainForm : System.Windows.Forms.Form
         this.CommandButton11.Enabled = false;
         this.LastViewKind = 23;
         x.Text = this.CommandButton11.Caption;
-        x.ParentTabs = this.MainTabs;
+        x.OwnerTabs = this.MainTabs;
         System.Windows.Forms.TabPage y = new System.Windows.Forms.TabPage();
         y.Parent = this.MainTabs;
         y.Text = x.Text;
@@ -99,7 +99,7 @@ public partial class MainForm : System.Windows.Forms.Form
         x.MdiParent = this;
         this.CommandButton21.Enabled = false;
         x.Text = LookupString("tsi 535");
-        x.ParentTabs = this.MainTabs;
+        x.OwnerTabs = this.MainTabs;
         System.Windows.Forms.TabPage y = new System.Windows.Forms.TabPage();
         y.Parent = this.MainTabs;
         y.Text = x.Text;
@@ -119,7 +119,7 @@ public partial class MainForm : System.Windows.Forms.Form
         x.MdiParent = this;
         this.SupplierButton.Enabled = false;
         x.Text = LookupString("ssi 5Q");
-        x.ParentTabs = this.MainTabs;
+        x.OwnerTabs = this.MainTabs;
         System.Windows.Forms.TabPage y = new System.Windows.Forms.TabPage();
         y.Parent = this.MainTabs;
         y.Text = x.Text;
@@ -156,7 +156,7 @@ public partial class MainForm : System.Windows.Forms.Form
         BaseForm x = new ChildPage03();
         x.MdiParent = this;
         x.Text = this.OrderButton.Caption;
-        x.ParentTabs = this.MainTabs;
+        x.OwnerTabs = this.MainTabs;
         System.Windows.Forms.TabPage y = new System.Windows.Forms.TabPage();
         y.Parent = this.MainTabs;
         y.Text = x.Text;
@@ -176,7 +176,7 @@ public partial class MainForm : System.Windows.Forms.Form
         x.MdiParent = this;
         this.InventoryButton.Enabled = false;
         x.Text = LookupString("GI 9EC");
-        x.ParentTabs = this.MainTabs;
+        x.OwnerTabs = this.MainTabs;
         System.Windows.Forms.TabPage y = new System.Windows.Forms.TabPage();
         y.Parent = this.MainTabs;
         y.Text = x.Text;
@@ -197,7 +197,7 @@ public partial class MainForm : System.Windows.Forms.Form
         x.MdiParent = this;
         this.BackupButton.Enabled = false;
         x.Text = LookupString("IB HE") + " " + LookupString("IA");
-        x.ParentTabs = this.MainTabs;
+        x.OwnerTabs = this.MainTabs;
         System.Windows.Forms.TabPage y = new System.Windows.Forms.TabPage();
         y.Parent = this.MainTabs;
         y.Text = x.Text;
@@ -218,7 +218,7 @@ public partial class MainForm : System.Windows.Forms.Form
         x.MdiParent = this;
         this.PaymentReportButton.Enabled = false;
         x.Text = LookupString("IB HE") + " " + LookupString("HH");
-        x.ParentTabs = this.MainTabs;
+        x.OwnerTabs = this.MainTabs;
         System.Windows.Forms.TabPage y = new System.Windows.Forms.TabPage();
         y.Parent = this.MainTabs;
         y.Text = x.Text;
@@ -238,7 +238,7 @@ public partial class MainForm : System.Windows.Forms.Form
         x.MdiParent = this;
         this.PaymentButton.Enabled = false;
         x.Text = LookupString("NB");
-        x.ParentTabs = this.MainTabs;
+        x.OwnerTabs = this.MainTabs;
         System.Windows.Forms.TabPage y = new System.Windows.Forms.TabPage();
         y.Parent = this.MainTabs;
         y.Text = x.Text;
@@ -257,7 +257,7 @@ public partial class MainForm : System.Windows.Forms.Form
         x.MdiParent = this;
         this.ReceiptButton.Enabled = false;
         x.Text = LookupString("FA");
-        x.ParentTabs = this.MainTabs;
+        x.OwnerTabs = this.MainTabs;
         System.Windows.Forms.TabPage y = new System.Windows.Forms.TabPage();
         y.Parent = this.MainTabs;
         y.Text = x.Text;
@@ -273,10 +273,10 @@ public partial class MainForm : System.Windows.Forms.Form
         this.BusyMode = MenuCommands.ViewMode2.FormLevel;
         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
         this.ArchiveButton.Enabled = false;
-        BaseForm x = new ArchiveWindow();
+        BaseForm x = new LorveNia.ArchiveWindow();
         x.MdiParent = this;
         x.Text = this.ArchiveButton.Caption;
-        x.ParentTabs = this.MainTabs;
+        x.OwnerTabs = this.MainTabs;
         System.Windows.Forms.TabPage y = new System.Windows.Forms.TabPage();
         y.Parent = this.MainTabs;
         y.Text = x.Text;
@@ -311,7 +311,7 @@ public partial class MainForm : System.Windows.Forms.Form
     {
         // The dialog is shown modeless, so the button is re-enabled at once rather than after the
         // dialog closes.
-        System.Windows.Forms.Form x = new AboutDialog();
+        System.Windows.Forms.Form x = new LocalizedAboutForm();
         this.AboutButton.Enabled = false;
         x.Show();
         this.AboutButton.Enabled = true;
@@ -335,7 +335,7 @@ public partial class MainForm : System.Windows.Forms.Form
         System.Windows.Forms.Form x;
         if (this.IsRegistered == true)
         {
-            x = new AboutForm();
+            x = new LocalizedAboutForm();
         }
         else
         {
@@ -357,7 +357,7 @@ public partial class MainForm : System.Windows.Forms.Form
         BaseForm x = new ProfileWindow();
         x.MdiParent = this;
         x.Text = this.ProfileButton.Caption;
-        x.ParentTabs = this.MainTabs;
+        x.OwnerTabs = this.MainTabs;
         System.Windows.Forms.TabPage y = new System.Windows.Forms.TabPage();
         y.Text = x.Text;
         y.Parent = this.MainTabs;

@@ -19,13 +19,13 @@ public partial class MainForm : System.Windows.Forms.Form {
 		// copies that title a few lines further down, so the title has to be set before the tab is
 		// created.
 		view.MdiParent = (System.Windows.Forms.Form)this;view.Text = ((DevExpress.XtraBars.BarItem)eknj).Caption;
-		// The screen receives a reference to MainTabs in fqby and its own TabPage in fqbx.
-		// SyncSelectedTabChild matches on fqbx to find which screen belongs to the selected tab,
+		// The screen receives a reference to MainTabs in OwnerTabs and its own TabPage in OwnerTabPage.
+		// SyncSelectedTabChild matches on OwnerTabPage to find which screen belongs to the selected tab,
 		// so a screen opened without it would never be matched.
-		view.fqby = MainTabs;System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
+		view.OwnerTabs = MainTabs;System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		// Setting page.Parent adds the tab to MainTabs. It is assigned before SelectedTab, because
 		// a page that is not yet in the control cannot be selected.
-		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.fqbx = page;
+		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		// The counter ekig goes up once for each screen opened. The new tab is selected before
 		// view.Show, so the selection change fires while the screen is not yet visible.
 		ekig++;MainTabs.SelectedTab = page;
@@ -37,45 +37,45 @@ public partial class MainForm : System.Windows.Forms.Form {
 		// Unlike the other handlers, this one takes its title from the string table rather than
 		// from the bar item's caption. The tab text therefore follows that lookup and not the menu
 		// caption.
-		view.Text = LookupString(StringTable.Lookup(1677685));view.fqby = MainTabs;
+		view.Text = LookupString(StringTable.Lookup(1677685));view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
-		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.fqbx = page;
+		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView03(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)eknf).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		BaseForm view = new ChildView03();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)eknf).Caption;view.fqby = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)eknf).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
-		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.fqbx = page;
+		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView04(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)eknk).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		BaseForm view = new ChildView04();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)eknk).Caption;view.fqby = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)eknk).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
-		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.fqbx = page;
+		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView05(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)eknl).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		BaseForm view = new ChildView05();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)eknl).Caption;view.fqby = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)eknl).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
-		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.fqbx = page;
+		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView06(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)eknm).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		BaseForm view = new ChildView06();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)eknm).Caption;view.fqby = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)eknm).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
-		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.fqbx = page;
+		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView07(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
@@ -85,9 +85,9 @@ public partial class MainForm : System.Windows.Forms.Form {
 		// do so before constructing the screen, except OpenChildView13 and OpenChildView13Second,
 		// which assign it after.
 		LastViewKind = 3;BaseForm view = new InventoryForm3();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)eknq).Caption;view.fqby = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)eknq).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
-		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.fqbx = page;
+		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView08(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
@@ -95,36 +95,36 @@ public partial class MainForm : System.Windows.Forms.Form {
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		// ChildPage22 is opened with LastViewKind 2.
 		LastViewKind = 2;BaseForm view = new ChildPage22();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)eknr).Caption;view.fqby = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)eknr).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
-		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.fqbx = page;
+		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView09(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)ekns).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		BaseForm view = new ChildView09();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)ekns).Caption;view.fqby = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)ekns).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
-		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.fqbx = page;
+		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView10(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)eknt).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		BaseForm view = new ChildView10();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)eknt).Caption;view.fqby = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)eknt).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
-		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.fqbx = page;
+		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView11(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)eknu).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		BaseForm view = new ChildView11();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)eknu).Caption;view.fqby = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)eknu).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
-		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.fqbx = page;
+		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	/// <summary>
@@ -141,16 +141,16 @@ public partial class MainForm : System.Windows.Forms.Form {
 		return result;
 	}
 	/// <summary>
-	/// This handler selects the screen whose fqbx is the tab now selected in MainTabs, but only
+	/// This handler selects the screen whose OwnerTabPage is the tab now selected in MainTabs, but only
 	/// while ekir is true. In the shown code, only MarkMouseDown sets ekir. The tab selection done
 	/// programmatically by the open handlers therefore does not select a screen here until a
 	/// mouse-down has happened.
 	/// </summary>
 	private void SyncSelectedTabChild(object e, System.EventArgs m) { try{foreach(BaseForm child in MdiChildren){
-		// Every entry in MdiChildren is treated as a BaseForm, and fqbx is dereferenced. An MDI
-		// child of another type, or one whose fqbx is null, throws, and the empty catch then stops
+		// Every entry in MdiChildren is treated as a BaseForm, and OwnerTabPage is dereferenced. An MDI
+		// child of another type, or one whose OwnerTabPage is null, throws, and the empty catch then stops
 		// the loop without selecting anything.
-		if(ekir && child.fqbx.Equals((object)MainTabs.SelectedTab)){child.Select();}}
+		if(ekir && child.OwnerTabPage.Equals((object)MainTabs.SelectedTab)){child.Select();}}
 		} catch{}
 	}
 	/// <summary>
@@ -166,18 +166,18 @@ public partial class MainForm : System.Windows.Forms.Form {
 		// when IsRefreshing is false. Each command disables only its own bar item, so one copy of
 		// the form per command can be open at the same time.
 		LastViewKind = 1;BaseForm view = new InventoryForm4();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)ekop).Caption;view.fqby = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)ekop).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
-		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.fqbx = page;
+		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView12Second(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)ekoo).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		LastViewKind = 2;BaseForm view = new InventoryForm4();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)ekoo).Caption;view.fqby = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)ekoo).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
-		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.fqbx = page;
+		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView13(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
@@ -186,45 +186,45 @@ public partial class MainForm : System.Windows.Forms.Form {
 		BaseForm view = new ChildView13();view.MdiParent = (System.Windows.Forms.Form)this;
 		// LastViewKind is assigned here after ChildView13 is constructed, not before.
 		// OpenChildView13Second does the same with the value 2.
-		LastViewKind = 1;view.Text = ((DevExpress.XtraBars.BarItem)ekvk).Caption;view.fqby = MainTabs;
+		LastViewKind = 1;view.Text = ((DevExpress.XtraBars.BarItem)ekvk).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
-		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.fqbx = page;
+		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView12Third(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)ekoq).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		LastViewKind = 3;BaseForm view = new InventoryForm4();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)ekoq).Caption;view.fqby = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)ekoq).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
-		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.fqbx = page;
+		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView13Second(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)ekvl).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		BaseForm view = new ChildView13();view.MdiParent = (System.Windows.Forms.Form)this;
-		LastViewKind = 2;view.Text = ((DevExpress.XtraBars.BarItem)ekvl).Caption;view.fqby = MainTabs;
+		LastViewKind = 2;view.Text = ((DevExpress.XtraBars.BarItem)ekvl).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
-		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.fqbx = page;
+		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView14(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)ekor).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		BaseForm view = new ChildView14();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)ekor).Caption;view.fqby = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)ekor).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
-		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.fqbx = page;
+		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView15(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)ekvm).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		BaseForm view = new ChildView15();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)ekvm).Caption;view.fqby = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)ekvm).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
-		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.fqbx = page;
+		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView16(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
@@ -232,18 +232,18 @@ public partial class MainForm : System.Windows.Forms.Form {
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		// ChildView16 is also opened by OpenChildView27OrView16, with LastViewKind 2 in that case.
 		LastViewKind = 1;BaseForm view = new ChildView16();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)ekox).Caption;view.fqby = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)ekox).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
-		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.fqbx = page;
+		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView17(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)ekou).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		BaseForm view = new ChildView17();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)ekou).Caption;view.fqby = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)ekou).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
-		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.fqbx = page;
+		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	/// <summary>
@@ -257,9 +257,9 @@ public partial class MainForm : System.Windows.Forms.Form {
 		((DevExpress.XtraBars.BarItem)ekpw).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		LastViewKind = 2;BaseForm view = new ChildPage27();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)ekpk).Caption;view.fqby = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)ekpk).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
-		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.fqbx = page;
+		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView19(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
@@ -267,9 +267,9 @@ public partial class MainForm : System.Windows.Forms.Form {
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		// This is the only handler that sets LastViewKind to 4.
 		LastViewKind = 4;BaseForm view = new ChildView19();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)ekvs).Caption;view.fqby = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)ekvs).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
-		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.fqbx = page;
+		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView20(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
@@ -278,63 +278,63 @@ public partial class MainForm : System.Windows.Forms.Form {
 		// ChildView20 is opened by three commands, which differ only in their bar item and in
 		// LastViewKind: 1 here, 2 in OpenChildView20Second, and 3 in OpenChildView20Third.
 		LastViewKind = 1;BaseForm view = new ChildView20();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)ekph).Caption;view.fqby = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)ekph).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
-		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.fqbx = page;
+		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView20Second(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)ekpi).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		LastViewKind = 2;BaseForm view = new ChildView20();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)ekpi).Caption;view.fqby = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)ekpi).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
-		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.fqbx = page;
+		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView20Third(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)ekpj).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		LastViewKind = 3;BaseForm view = new ChildView20();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)ekpj).Caption;view.fqby = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)ekpj).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
-		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.fqbx = page;
+		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView21(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)ekov).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		BaseForm view = new ChildView21();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)ekov).Caption;view.fqby = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)ekov).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
-		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.fqbx = page;
+		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView22(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)ekow).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		BaseForm view = new ChildView22();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)ekow).Caption;view.fqby = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)ekow).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
-		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.fqbx = page;
+		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView23(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)ekpl).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		LastViewKind = 1;BaseForm view = new ChildPage30();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)ekpl).Caption;view.fqby = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)ekpl).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
-		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.fqbx = page;
+		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView24(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)ekpm).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		BaseForm view = new ChildView24();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)ekpm).Caption;view.fqby = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)ekpm).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
-		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.fqbx = page;
+		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;
 		view.Show();
 	}
@@ -342,9 +342,9 @@ public partial class MainForm : System.Windows.Forms.Form {
 		((DevExpress.XtraBars.BarItem)ekoy).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		BaseForm view = new ChildView25();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)ekoy).Caption;view.fqby = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)ekoy).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
-		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.fqbx = page;
+		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView26OrView12(object e, DevExpress.XtraBars.ItemClickEventArgs m) {
@@ -355,9 +355,9 @@ public partial class MainForm : System.Windows.Forms.Form {
 		// 5. The same bar item is disabled on both paths.
 		BaseForm view;if(IsRefreshing){view = new ChildView26();} else {LastViewKind = 5;view = new InventoryForm4();}
 		view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)ekpc).Caption;view.fqby = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)ekpc).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
-		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.fqbx = page;
+		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView27OrView16(object e, DevExpress.XtraBars.ItemClickEventArgs m) {
@@ -367,9 +367,9 @@ public partial class MainForm : System.Windows.Forms.Form {
 		// ChildView16 opens with LastViewKind 2.
 		BaseForm view;if(IsRefreshing){LastViewKind = 1;view = new RecordGridForm();} else {LastViewKind = 2;view = new ChildView16();}
 		view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)ekpd).Caption;view.fqby = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)ekpd).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
-		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.fqbx = page;
+		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView27OrView28(object e, DevExpress.XtraBars.ItemClickEventArgs m) {
@@ -377,29 +377,29 @@ public partial class MainForm : System.Windows.Forms.Form {
 		BusyMode = (MenuCommands.ViewMode2)12;System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		// When IsRefreshing is true, RecordGridForm opens with LastViewKind 2. When it is false,
 		// TreeListHost opens and LastViewKind keeps whatever value an earlier command left in it.
-		BaseForm view;if(IsRefreshing){LastViewKind = 2;view = new RecordGridForm();} else {view = new TreeListHost();}
+		BaseForm view;if(IsRefreshing){LastViewKind = 2;view = new RecordGridForm();} else {view = new AccountingIN.TreeListHost();}
 		view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)ekpf).Caption;view.fqby = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)ekpf).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
-		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.fqbx = page;
+		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView29(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)ekoz).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		BaseForm view = new ChildView29();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)ekoz).Caption;view.fqby = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)ekoz).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
-		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.fqbx = page;
+		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView30(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)ekpa).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		BaseForm view = new ChildView30();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)ekpa).Caption;view.fqby = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)ekpa).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
-		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.fqbx = page;
+		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	#endregion Methods

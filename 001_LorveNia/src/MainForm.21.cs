@@ -428,7 +428,7 @@ public partial class MainForm : System.Windows.Forms.Form
             _writer.Close();
             Settings = new AppSettings();
 
-            Settings.fqbs = StringTable.Lookup(1606816);
+            Settings.FilePath = StringTable.Lookup(1606816);
         }
         catch { }
     }

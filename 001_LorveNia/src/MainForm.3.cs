@@ -21,7 +21,7 @@ public partial class MainForm : Form
         Application.DoEvents();
         // The grid localizer is installed before the form is built so every grid picks up these
         // strings.
-        GridLocalizer.Active = new GridStringLocalizer();
+        GridLocalizer.Active = new LorveNia.XtraGridLocalizer();
         XPaint.ForceGDIPlusPaint();
         if (args.Length > 0)
         {

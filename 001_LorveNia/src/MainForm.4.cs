@@ -620,9 +620,9 @@ public partial class MainForm : Form
         // command factory read from it.
         ConfigLoader configLoader = new ConfigLoader();
         configLoader.Load();
-        ProviderFactoryHost factoryHost = new ProviderFactoryHost();
-        CommandFactory commandFactory = new CommandFactory();
-        ProviderFactory = factoryHost.CreateFactory();
+        LorveNia.DbFactoryClass factoryHost = new LorveNia.DbFactoryClass();
+        LorveNia.DbProviderClass commandFactory = new LorveNia.DbProviderClass();
+        ProviderFactory = factoryHost.GetDbFactory();
 
         // Each shared table gets a DataView. The sorts are set before any Find calls, since
         // DataView.Find needs a sort key.
@@ -742,14 +742,14 @@ public partial class MainForm : Form
                 // The connections are rebuilt on every pass so settings changed in a dialog take
                 // effect.
                 ConnectionPrimary.ConnectionString = Address;
-                ProviderFactoryHost reconnectFactoryHost = new ProviderFactoryHost();
-                ProviderFactory = reconnectFactoryHost.CreateFactory();
+                LorveNia.DbFactoryClass reconnectFactoryHost = new LorveNia.DbFactoryClass();
+                ProviderFactory = reconnectFactoryHost.GetDbFactory();
 
-                ConnectionMain = commandFactory.CreateConnection();
-                ConnectionSecondary = commandFactory.CreateConnection();
-                ConnectionTertiary = commandFactory.CreateConnection();
+                ConnectionMain = commandFactory.GetConnection();
+                ConnectionSecondary = commandFactory.GetConnection();
+                ConnectionTertiary = commandFactory.GetConnection();
 
-                Command = commandFactory.CreateCommand();
+                Command = commandFactory.GetCommand();
                 Command.Connection = ConnectionMain;
                 Command.CommandText = StringTable.Lookup(1680803);
                 recordCount = 0;

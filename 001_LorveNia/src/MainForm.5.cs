@@ -33,15 +33,15 @@ public partial class MainForm : Form
 
         ConnectionPrimary.Close();
 
-        new ProviderFactoryHost();
-        CommandFactory dsCon = new CommandFactory();
-        ProviderFactoryHost tbCon = new ProviderFactoryHost();
+        new LorveNia.DbFactoryClass();
+        LorveNia.DbProviderClass dsCon = new LorveNia.DbProviderClass();
+        LorveNia.DbFactoryClass tbCon = new LorveNia.DbFactoryClass();
 
-        ProviderFactory = tbCon.getDBFactory();
+        ProviderFactory = tbCon.GetDbFactory();
 
 
-        DbConnection objConn = dsCon.getConnDbFactory();
-        DbCommand objCmd = dsCon.getCommandDbFactory();
+        DbConnection objConn = dsCon.GetConnection();
+        DbCommand objCmd = dsCon.GetCommand();
         objCmd.Connection = objConn;
 
         objCmd.CommandText = StringTable.Lookup(1678996);
@@ -139,7 +139,7 @@ public partial class MainForm : Form
         {
             try
             {
-                ekem.Add(new LookupItem((string)objRd[0], objRd.GetString(1)));
+                ekem.Add(new LorveNia.MiscTable((string)objRd[0], objRd.GetString(1)));
             }
             catch
             {
@@ -160,7 +160,7 @@ public partial class MainForm : Form
         {
             try
             {
-                ekem.Add(new LookupItem((string)objRd[0], objRd.GetString(1)));
+                ekem.Add(new LorveNia.MiscTable((string)objRd[0], objRd.GetString(1)));
             }
             catch
             {
@@ -174,7 +174,7 @@ public partial class MainForm : Form
         {
             try
             {
-                eken.Add(new LookupItem((string)objRd[0], objRd.GetString(1)));
+                eken.Add(new LorveNia.MiscTable((string)objRd[0], objRd.GetString(1)));
             }
             catch
             {
@@ -272,10 +272,10 @@ public partial class MainForm : Form
              criteria == StringTable.Lookup(914389) | criteria == StringTable.Lookup(914390) | criteria == StringTable.Lookup(706098) |
              criteria == StringTable.Lookup(698000) | criteria == StringTable.Lookup(864540) | criteria == StringTable.Lookup(864609) |
              criteria == StringTable.Lookup(864824))
-            arrayList.Add(new LookupItem(string.Empty, LookupString(StringTable.Lookup(681632))));
+            arrayList.Add(new LorveNia.MiscTable(string.Empty, LookupString(StringTable.Lookup(681632))));
 
         else if (criteria == StringTable.Lookup(674216))
-            arrayList.Add(new LookupItem(string.Empty, LookupString(StringTable.Lookup(697777))));
+            arrayList.Add(new LorveNia.MiscTable(string.Empty, LookupString(StringTable.Lookup(697777))));
 
         for (int i = 0; i < LookupView.Count; i++)
         {
@@ -283,11 +283,11 @@ public partial class MainForm : Form
             {
                 if (eker == StringTable.Lookup(681669))
                 {
-                    arrayList.Add(new LookupItem((string)LookupView[i][StringTable.Lookup(26531)], (string)LookupView[i][StringTable.Lookup(28831)]));
+                    arrayList.Add(new LorveNia.MiscTable((string)LookupView[i][StringTable.Lookup(26531)], (string)LookupView[i][StringTable.Lookup(28831)]));
                 }
                 else
                 {
-                    arrayList.Add(new LookupItem((string)LookupView[i][StringTable.Lookup(26531)], (string)LookupView[i][StringTable.Lookup(226467)]));
+                    arrayList.Add(new LorveNia.MiscTable((string)LookupView[i][StringTable.Lookup(26531)], (string)LookupView[i][StringTable.Lookup(226467)]));
                 }
             }
             catch { }
@@ -303,11 +303,11 @@ public partial class MainForm : Form
             {
                 if (eker == StringTable.Lookup(681669))
                 {
-                    arrayList.Add(new LookupItem((string)LookupView[i][StringTable.Lookup(26531)], (string)LookupView[i][StringTable.Lookup(28831)]));
+                    arrayList.Add(new LorveNia.MiscTable((string)LookupView[i][StringTable.Lookup(26531)], (string)LookupView[i][StringTable.Lookup(28831)]));
                 }
                 else
                 {
-                    arrayList.Add(new LookupItem((string)LookupView[i][StringTable.Lookup(26531)], (string)LookupView[i][StringTable.Lookup(226467)]));
+                    arrayList.Add(new LorveNia.MiscTable((string)LookupView[i][StringTable.Lookup(26531)], (string)LookupView[i][StringTable.Lookup(226467)]));
                 }
             }
             catch { }
@@ -345,7 +345,7 @@ public partial class MainForm : Form
 
         for (int i = 0; i < ekle.Count; i++)
         {
-            alItem.Add(new LookupItem(ekle[i][StringTable.Lookup(101158)].ToString(), ekle[i][StringTable.Lookup(28831)].ToString()));
+            alItem.Add(new LorveNia.MiscTable(ekle[i][StringTable.Lookup(101158)].ToString(), ekle[i][StringTable.Lookup(28831)].ToString()));
         }
     }
 
@@ -478,7 +478,7 @@ public partial class MainForm : Form
             if (tmp != tmpValue)
             {
                 tmp = tmpValue;
-                arrList.Add(new LookupItem(dw[i][displayField].ToString(), tmpValue));
+                arrList.Add(new LorveNia.MiscTable(dw[i][displayField].ToString(), tmpValue));
             }
         }
     }

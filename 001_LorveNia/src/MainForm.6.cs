@@ -585,16 +585,16 @@ public partial class MainForm : Form
     public static string GetSelectedCode(ArrayList items, ComboBox comboBox, string defaultCode)
     {
         string text = "";
-        LookupItem selectedItem = new LookupItem();
-        LookupItem item = new LookupItem();
+        LorveNia.MiscTable selectedItem = new LorveNia.MiscTable();
+        LorveNia.MiscTable item = new LorveNia.MiscTable();
         bool flag = comboBox.SelectedIndex != -1;
         if (flag)
         {
-            selectedItem = (LookupItem)comboBox.SelectedItem;
+            selectedItem = (LorveNia.MiscTable)comboBox.SelectedItem;
             int num = items.Count - 1;
             for (int i = 0; i <= num; i = checked(i + 1))
             {
-                item = (LookupItem)items[i];
+                item = (LorveNia.MiscTable)items[i];
                 bool flag2 = selectedItem.Description == item.Description;
                 if (flag2)
                 {
@@ -616,7 +616,7 @@ public partial class MainForm : Form
     /// 0 to 6 feed the same fields in PopulateStatementAddress and CopyAddressToRow, so a change to
     /// this layout must be made in all three.
     /// </summary>
-    public static void PopulateInvoiceAddress(DbConnectionHelper report)
+    public static void PopulateInvoiceAddress(StockReport report)
     {
         report.CompanyNameLabel.Text = MainForm.ColumnHeaders[0].ToString();
         report.Address1.Text = MainForm.ColumnHeaders[1].ToString();
@@ -751,13 +751,13 @@ public partial class MainForm : Form
     /// </summary>
     public static string FindDescriptionByCode(string code, ArrayList items)
     {
-        LookupItem item = new LookupItem();
+        LorveNia.MiscTable item = new LorveNia.MiscTable();
         checked
         {
             int num = items.Count - 1;
             for (int i = 0; i <= num; i++)
             {
-                item = (LookupItem)items[i];
+                item = (LorveNia.MiscTable)items[i];
                 bool flag = item.Code == code;
                 if (flag)
                 {
@@ -800,7 +800,7 @@ public partial class MainForm : Form
     /// is focused and the filter cleared, no rows clears the filter, and two or more rows keep the
     /// filter so the candidates stay listed.
     /// </summary>
-    public static void ApplyGridSearchFilter(GridView view, GridHelper helper, ButtonEditor editor, string searchText, string codeField, string descriptionField)
+    public static void ApplyGridSearchFilter(GridView view, LorveNia.Popup helper, DevExpress.XtraEditors.ButtonEdit editor, string searchText, string codeField, string descriptionField)
     {
         bool flag = searchText.Length > 0;
         if (flag)
@@ -818,7 +818,7 @@ public partial class MainForm : Form
                 bool flag3 = !view.GetViewInfo().IsReady;
                 if (flag3)
                 {
-                    helper.RedrawEditor(editor, editor.DisplayRectangle);
+                    helper.Show(editor, editor.DisplayRectangle);
                     MainForm.FocusGridRow(view, codeField, num);
                     return;
                 }
@@ -855,7 +855,7 @@ public partial class MainForm : Form
         {
             view.ActiveFilterString = "";
         }
-        helper.RedrawEditor(editor, editor.DisplayRectangle);
+        helper.Show(editor, editor.DisplayRectangle);
     }
 
     /// <summary>

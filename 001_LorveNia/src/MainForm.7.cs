@@ -237,7 +237,7 @@ public partial class MainForm : Form
   {
     if (!MainForm.EnableNoteDialog)
       return;
-    using (InputDialog dialog = new InputDialog())
+    using (LorveNia.FrmMessageBox dialog = new LorveNia.FrmMessageBox())
     {
       dialog.Text = MainForm.AppTitle;
       dialog.checkBox1.Text = text;
@@ -249,14 +249,14 @@ public partial class MainForm : Form
   {
     if (!MainForm.AutoCorrect)
       return;
-    using (InputDialog dialog = new InputDialog())
+    using (LorveNia.FrmMessageBox dialog = new LorveNia.FrmMessageBox())
     {
       dialog.Text = MainForm.AppTitle;
       dialog.checkBox1.Visible = false;
-      dialog.comboBox1.Visible = true;
-      dialog.comboBox1.BringToFront();
-      dialog.comboBox1.DataSource = comboBox.DataSource;
-      dialog.label1.Text = MainForm.LookupString(StringTable.Lookup(1674830));
+      dialog.cboShowMsg.Visible = true;
+      dialog.cboShowMsg.BringToFront();
+      dialog.cboShowMsg.DataSource = comboBox.DataSource;
+      dialog.MsgLbl.Text = MainForm.LookupString(StringTable.Lookup(1674830));
       int num = (int) dialog.ShowDialog((IWin32Window) owner);
     }
   }
@@ -265,7 +265,7 @@ public partial class MainForm : Form
   {
     if (!MainForm.EnableInfoDialog)
       return;
-    using (InfoDialog dialog = new InfoDialog())
+    using (LorveNia.FrmMessageBox dialog = new LorveNia.FrmMessageBox())
     {
       dialog.Text = MainForm.AppTitle;
       int num = (int) dialog.ShowDialog((IWin32Window) owner);
@@ -569,8 +569,8 @@ public partial class MainForm : Form
       {
       }
     }
-    DateRange range = new DateRange();
-    range.ehyd(StringTable.Lookup(687596));
+    LorveNia.GetPeriodSE range = new LorveNia.GetPeriodSE();
+    range.Process(StringTable.Lookup(687596));
     if (period == 0)
       return value;
     // Period 1 reads its own column name, and every other period reads a prefix with the period
@@ -649,9 +649,9 @@ public partial class MainForm : Form
     for (int i = 0; i < MainForm.MemberView.Count; ++i)
     {
       if (MainForm.Language == StringTable.Lookup(681669))
-        items.Add((object) new ListEntry(MainForm.MemberView[i][StringTable.Lookup(31176)].ToString(), MainForm.MemberView[i][StringTable.Lookup(30620)].ToString()));
+        items.Add((object) new LorveNia.MiscTable(MainForm.MemberView[i][StringTable.Lookup(31176)].ToString(), MainForm.MemberView[i][StringTable.Lookup(30620)].ToString()));
       else
-        items.Add((object) new ListEntry(MainForm.MemberView[i][StringTable.Lookup(31176)].ToString(), MainForm.MemberView[i][StringTable.Lookup(28294)].ToString()));
+        items.Add((object) new LorveNia.MiscTable(MainForm.MemberView[i][StringTable.Lookup(31176)].ToString(), MainForm.MemberView[i][StringTable.Lookup(28294)].ToString()));
     }
     // The filter is cleared when the method ends, so MemberView is left unfiltered for other
     // callers.

@@ -25,7 +25,7 @@ public partial class MainForm2 : BaseForm
         }
         // The provider is tied to gridViewItems, so it is created here, before the grids are
         // initialised further down.
-        dataProvider = new DataProvider(gridViewItems);
+        dataProvider = new LorveNia.GridViewFilterHelper(gridViewItems);
         dataCommand = dbFactory.CreateCommand();
         dataCommand.Connection = dataConnection;
 
@@ -55,17 +55,17 @@ public partial class MainForm2 : BaseForm
 
         // The first filter entry is added here, before InitializeFilters runs, so it stays at
         // index 0.
-        lookupFilter.Add(new LookupItem(StringTable.Lookup(349389), MainForm.LookupString(StringTable.Lookup(681632))));
+        lookupFilter.Add(new LorveNia.MiscTable(StringTable.Lookup(349389), MainForm.LookupString(StringTable.Lookup(681632))));
         auxiliaryCommand.Connection = MainForm.ConnectionPrimary;
 
         // One DateRange is reused. The start comes from the first SetPeriod call and the end from
         // the second, so the two calls must stay in this order.
-        DateRange period = new DateRange();
-        period.SetPeriod(StringTable.Lookup(687596));
+        LorveNia.GetPeriodSE period = new LorveNia.GetPeriodSE();
+        period.Process(StringTable.Lookup(687596));
         periodStart = period.StartDate;
         dateTimePicker3.Value = period.StartDate;
         dateTimePicker5.Value = period.StartDate;
-        period.SetPeriod(StringTable.Lookup(672103));
+        period.Process(StringTable.Lookup(672103));
         dateTimePickerEnd.Value = period.EndDate;
         dateTimePicker6.Value = period.EndDate;
         // The From/To pairs copy the main pickers with .Date, which drops the time part. The
@@ -77,7 +77,7 @@ public partial class MainForm2 : BaseForm
         dateTimePickerFrom3.Value = dateTimePicker5.Value.Date;
         dateTimePickerTo3.Value = dateTimePicker6.Value.Date;
 
-        ProgressSplash.Progress = 20;
+        LorveNia.FrmSplash.piProgress = 20;
         progressSplash.Refresh();
         InitializeGrids();
         InitializeFilters();
@@ -91,7 +91,7 @@ public partial class MainForm2 : BaseForm
         dataCommand.CommandText = StringTable.Lookup(914653);
         // The leading entry is added before the query rows, so it is always first in the list even
         // when the query returns nothing.
-        lookupLocations.Add(new LookupItem(StringTable.Lookup(349389), MainForm.LookupString(StringTable.Lookup(681632))));
+        lookupLocations.Add(new LorveNia.MiscTable(StringTable.Lookup(349389), MainForm.LookupString(StringTable.Lookup(681632))));
         DbDataReader reader = dataCommand.ExecuteReader();
         while (reader.Read())
         {
@@ -99,7 +99,7 @@ public partial class MainForm2 : BaseForm
             // with the next row.
             try
             {
-                lookupLocations.Add(new LookupItem((string)reader[0], reader[1].ToString()));
+                lookupLocations.Add(new LorveNia.MiscTable((string)reader[0], reader[1].ToString()));
             }
             catch
             {
@@ -109,7 +109,7 @@ public partial class MainForm2 : BaseForm
         // are shared.
         reader.Close();
 
-        ProgressSplash.Progress = 30;
+        LorveNia.FrmSplash.piProgress = 30;
         progressSplash.Refresh();
         dataCommand.CommandText = StringTable.Lookup(802725);
         reader = dataCommand.ExecuteReader();
@@ -119,7 +119,7 @@ public partial class MainForm2 : BaseForm
             {
                 // Here both columns are cast, so a row with a null or non-string name is also
                 // skipped.
-                lookupPartners.Add(new LookupItem((string)reader[0], (string)reader[1]));
+                lookupPartners.Add(new LorveNia.MiscTable((string)reader[0], (string)reader[1]));
             }
             catch
             {
@@ -147,7 +147,7 @@ public partial class MainForm2 : BaseForm
         {
         }
 
-        ProgressSplash.Progress = 40;
+        LorveNia.FrmSplash.piProgress = 40;
         progressSplash.Refresh();
         // The settings load uses the primary connection, not dataConnection. It is opened here and
         // closed right after, whether or not the load succeeded.
@@ -193,10 +193,10 @@ public partial class MainForm2 : BaseForm
         // This fixed entry is appended after the database categories. The entry added at 192 comes
         // after it, and both are added before the clones at 194 and 206, so the copies include
         // them.
-        lookupCategories.Add(new LookupItem(StringTable.Lookup(356156), StringTable.Lookup(356156)));
+        lookupCategories.Add(new LorveNia.MiscTable(StringTable.Lookup(356156), StringTable.Lookup(356156)));
 
         DataSet reportData;
-        ReportFiller reportFiller;
+        LorveNia.DataSetHelper reportFiller;
         DataTable distinctTable;
         // When no custom column captions are configured, the column list comes from the database.
         // Otherwise it is built from fixed keys with translated captions, and columnsHeader is set
@@ -207,18 +207,18 @@ public partial class MainForm2 : BaseForm
         }
         else
         {
-            lookupColumns.Add(new LookupItem(StringTable.Lookup(687596), MainForm.LookupString(StringTable.Lookup(914396))));
-            lookupColumns.Add(new LookupItem(StringTable.Lookup(675816), MainForm.LookupString(StringTable.Lookup(913442))));
-            lookupColumns.Add(new LookupItem(StringTable.Lookup(707129), MainForm.LookupString(StringTable.Lookup(913448))));
-            lookupColumns.Add(new LookupItem(StringTable.Lookup(707131), MainForm.LookupString(StringTable.Lookup(913454))));
-            lookupColumns.Add(new LookupItem(StringTable.Lookup(707075), MainForm.LookupString(StringTable.Lookup(913460))));
-            lookupColumns.Add(new LookupItem(StringTable.Lookup(707083), MainForm.LookupString(StringTable.Lookup(913466))));
-            lookupColumns.Add(new LookupItem(StringTable.Lookup(817730), MainForm.LookupString(StringTable.Lookup(913408))));
-            lookupColumns.Add(new LookupItem(StringTable.Lookup(817739), MainForm.LookupString(StringTable.Lookup(913414))));
-            lookupColumns.Add(new LookupItem(StringTable.Lookup(817744), MainForm.LookupString(StringTable.Lookup(913420))));
-            lookupColumns.Add(new LookupItem(StringTable.Lookup(864472), MainForm.LookupString(StringTable.Lookup(913426))));
-            lookupColumns.Add(new LookupItem(StringTable.Lookup(864477), MainForm.LookupString(StringTable.Lookup(913432))));
-            lookupColumns.Add(new LookupItem(StringTable.Lookup(721462), MainForm.LookupString(StringTable.Lookup(913438))));
+            lookupColumns.Add(new LorveNia.MiscTable(StringTable.Lookup(687596), MainForm.LookupString(StringTable.Lookup(914396))));
+            lookupColumns.Add(new LorveNia.MiscTable(StringTable.Lookup(675816), MainForm.LookupString(StringTable.Lookup(913442))));
+            lookupColumns.Add(new LorveNia.MiscTable(StringTable.Lookup(707129), MainForm.LookupString(StringTable.Lookup(913448))));
+            lookupColumns.Add(new LorveNia.MiscTable(StringTable.Lookup(707131), MainForm.LookupString(StringTable.Lookup(913454))));
+            lookupColumns.Add(new LorveNia.MiscTable(StringTable.Lookup(707075), MainForm.LookupString(StringTable.Lookup(913460))));
+            lookupColumns.Add(new LorveNia.MiscTable(StringTable.Lookup(707083), MainForm.LookupString(StringTable.Lookup(913466))));
+            lookupColumns.Add(new LorveNia.MiscTable(StringTable.Lookup(817730), MainForm.LookupString(StringTable.Lookup(913408))));
+            lookupColumns.Add(new LorveNia.MiscTable(StringTable.Lookup(817739), MainForm.LookupString(StringTable.Lookup(913414))));
+            lookupColumns.Add(new LorveNia.MiscTable(StringTable.Lookup(817744), MainForm.LookupString(StringTable.Lookup(913420))));
+            lookupColumns.Add(new LorveNia.MiscTable(StringTable.Lookup(864472), MainForm.LookupString(StringTable.Lookup(913426))));
+            lookupColumns.Add(new LorveNia.MiscTable(StringTable.Lookup(864477), MainForm.LookupString(StringTable.Lookup(913432))));
+            lookupColumns.Add(new LorveNia.MiscTable(StringTable.Lookup(721462), MainForm.LookupString(StringTable.Lookup(913438))));
             // The separator is the translated text wrapped in the same delimiter on both sides. It
             // joins the later header parts; the first three parts are joined by the bare
             // delimiter.
@@ -229,7 +229,7 @@ public partial class MainForm2 : BaseForm
                 + separator + MainForm.LookupString(StringTable.Lookup(913420))
                 + separator + MainForm.LookupString(StringTable.Lookup(913432));
         }
-        lookupCategories.Add(new LookupItem(StringTable.Lookup(224869), MainForm.LookupString(StringTable.Lookup(869859))));
+        lookupCategories.Add(new LorveNia.MiscTable(StringTable.Lookup(224869), MainForm.LookupString(StringTable.Lookup(869859))));
 
         // Clone gives a new ArrayList holding the same items. Each separate list gets its own
         // binding position, so choosing a value in one control does not move the others. Items
@@ -275,11 +275,11 @@ public partial class MainForm2 : BaseForm
 
         // Display modes are fixed entries, not read from the database. Their order sets each
         // mode's index in comboDisplayMode.
-        lookupDisplayModes.Add(new LookupItem(StringTable.Lookup(349389), StringTable.Lookup(816684)));
-        lookupDisplayModes.Add(new LookupItem(StringTable.Lookup(687596), StringTable.Lookup(816692)));
-        lookupDisplayModes.Add(new LookupItem(StringTable.Lookup(675816), StringTable.Lookup(816699)));
-        lookupDisplayModes.Add(new LookupItem(StringTable.Lookup(707129), StringTable.Lookup(864479)));
-        lookupDisplayModes.Add(new LookupItem(StringTable.Lookup(707131), StringTable.Lookup(913520)));
+        lookupDisplayModes.Add(new LorveNia.MiscTable(StringTable.Lookup(349389), StringTable.Lookup(816684)));
+        lookupDisplayModes.Add(new LorveNia.MiscTable(StringTable.Lookup(687596), StringTable.Lookup(816692)));
+        lookupDisplayModes.Add(new LorveNia.MiscTable(StringTable.Lookup(675816), StringTable.Lookup(816699)));
+        lookupDisplayModes.Add(new LorveNia.MiscTable(StringTable.Lookup(707129), StringTable.Lookup(864479)));
+        lookupDisplayModes.Add(new LorveNia.MiscTable(StringTable.Lookup(707131), StringTable.Lookup(913520)));
         comboDisplayMode.DataSource = lookupDisplayModes;
 
         lookupEditAccount.DataSource = accountsCopy1;
@@ -301,7 +301,7 @@ public partial class MainForm2 : BaseForm
         FillPeriodList();
         comboBox20.DataSource = lookupPeriods;
 
-        ProgressSplash.Progress = 50;
+        LorveNia.FrmSplash.piProgress = 50;
         progressSplash.Refresh();
         // Access level 1 loads the items with a different query from all other levels.
         if (MainForm.AccessLevel == 1)
@@ -325,9 +325,9 @@ public partial class MainForm2 : BaseForm
 
         reportData = new DataSet();
         // The filler is given reportData by reference and adds its result tables to it.
-        reportFiller = new ReportFiller(ref reportData);
+        reportFiller = new LorveNia.DataSetHelper(ref reportData);
         distinctTable = new DataTable();
-        distinctTable = reportFiller.GetDistinctValues(StringTable.Lookup(357521),
+        distinctTable = reportFiller.SelectDistinct(StringTable.Lookup(357521),
             mainDataSet.NamedTables[StringTable.Lookup(357521)], StringTable.Lookup(355597));
         for (int i = 0; i < distinctTable.Rows.Count; i++)
         {
@@ -336,7 +336,7 @@ public partial class MainForm2 : BaseForm
         // The first distinct table is removed before the second call. This keeps reportData to one
         // table, presumably so the second result does not clash with the first.
         reportData.Tables.RemoveAt(0);
-        distinctTable = reportFiller.GetDistinctValues(StringTable.Lookup(357521),
+        distinctTable = reportFiller.SelectDistinct(StringTable.Lookup(357521),
             mainDataSet.NamedTables[StringTable.Lookup(357521)], StringTable.Lookup(354401));
         for (int i = 0; i < distinctTable.Rows.Count; i++)
         {
@@ -352,9 +352,9 @@ public partial class MainForm2 : BaseForm
         }
         accountsView.RowFilter = "";
 
-        ProgressSplash.Progress = 75;
+        LorveNia.FrmSplash.piProgress = 75;
         progressSplash.Refresh();
-        ProgressSplash.Progress = 85;
+        LorveNia.FrmSplash.piProgress = 85;
         progressSplash.Refresh();
         panel1.BringToFront();
         // The original colours are saved here so they can be restored later, after they have been
@@ -365,7 +365,7 @@ public partial class MainForm2 : BaseForm
         // The view mode is set before UpdateControls, which runs with the items view already
         // active.
         SetViewMode(currentViewMode);
-        ProgressSplash.Progress = 90;
+        LorveNia.FrmSplash.piProgress = 90;
         progressSplash.Refresh();
         UpdateControls(true);
         // The search box text is captured after UpdateControls, so the stored text is the one the

@@ -147,7 +147,7 @@ public class MainForm3 : System.Windows.Forms.Form
 
     private void UpdateViewMode(MenuCommands.ViewMode e)
     {
-        formatter.Apply(this, e, "");
+        formatter.SetToolbarState(this, e, "");
 
     }
 
@@ -194,7 +194,7 @@ public class MainForm3 : System.Windows.Forms.Form
         {
             backColorToggle = false;
             this.BackColor = savedBackColor;
-            AmountFormatter busyMode = MainForm.BusyMode;
+            MenuCommands.ViewMode2 busyMode = MainForm.BusyMode;
             return;
 
         }

@@ -166,7 +166,7 @@ public partial class NoteWindow : Form
     #region // _mode
     private void setstyle(MenuCommands.ViewMode apply)
     {
-       pub.ApplyFormStyle(this, apply,"");
+       pub.SetToolbarState(this, apply,"");
     }
     #endregion
 

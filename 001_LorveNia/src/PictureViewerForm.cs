@@ -275,7 +275,7 @@ public class PictureViewerForm : Form
     
     private void ApplyFormatting(MenuCommands.ViewMode e)
     {
-        formatter.Apply(this, e, "");
+        formatter.SetToolbarState(this, e, "");
     }
     
     /// <summary>

@@ -48,7 +48,7 @@ public class ProfileWindow : BaseForm
     public ProfileWindow()
     {
         this.InitializeComponent();
-        this.formatter.ResizeForm(this, this.originalWidth, this.originalHeight);
+        this.formatter.ResizeControls(this, this.originalWidth, this.originalHeight);
         this.originalWidth = base.Width;
         this.originalHeight = base.Height;
     }
@@ -189,7 +189,7 @@ public class ProfileWindow : BaseForm
 
     private void ApplyViewMode(MenuCommands.ViewMode mode)
     {
-        this.formatter.UpdateMenus(this, mode, "");
+        this.formatter.SetToolbarState(this, mode, "");
     }
 
     /// <summary>
@@ -209,7 +209,7 @@ public class ProfileWindow : BaseForm
     /// </summary>
     private void OnFormClosing(object sender, System.ComponentModel.CancelEventArgs e)
     {
-        this.formatter.SaveSize(this, this.originalWidth, this.originalHeight);
+        this.formatter.SaveFormSize(this, this.originalWidth, this.originalHeight);
         MainForm.CurrentViewMode = MenuCommands.ViewMode.None;
         this.RefreshParentForm();
         base.Dispose();
@@ -217,7 +217,7 @@ public class ProfileWindow : BaseForm
 
     private void OnFormSizeChanged(object sender, EventArgs e)
     {
-        this.formatter.ResizeForm(this, this.originalWidth, this.originalHeight);
+        this.formatter.ResizeControls(this, this.originalWidth, this.originalHeight);
     }
 
     /// <summary>

@@ -80,10 +80,10 @@ public class TransferForm : System.Windows.Forms.Form
         TabControl1.SuspendLayout();
         tabPage1.SuspendLayout();
         GroupBox1.SuspendLayout();
-        ((System.ComponentModel.ISupportInitialize)GridLookUpEdit1.elpl).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)GridLookUpEdit1.Properties).BeginInit();
         ((System.ComponentModel.ISupportInitialize)GridLookUpEdit1View).BeginInit();
         tabPage2.SuspendLayout();
-        ((System.ComponentModel.ISupportInitialize)GridLookUpEdit2.elpl).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)GridLookUpEdit2.Properties).BeginInit();
         ((System.ComponentModel.ISupportInitialize)BayanatTransferView).BeginInit();
         ((System.ComponentModel.ISupportInitialize)commonDataSet).BeginInit();
         ((System.ComponentModel.ISupportInitialize)LookupTable3View).BeginInit();
@@ -144,14 +144,14 @@ public class TransferForm : System.Windows.Forms.Form
         GridLookUpEdit1.EnterMoveNextControl = true;
         GridLookUpEdit1.Location = new System.Drawing.Point(26, 106);
         GridLookUpEdit1.Name = "GridLookUpEdit1";
-        GridLookUpEdit1.elpl.AutoComplete = false;
-        GridLookUpEdit1.elpl.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
-        GridLookUpEdit1.elpl.DisplayMember = "DestBayananName";
-        GridLookUpEdit1.elpl.NullText = "";
-        GridLookUpEdit1.elpl.PopupFormSize = new System.Drawing.Size(400, 250);
-        GridLookUpEdit1.elpl.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
-        GridLookUpEdit1.elpl.ValueMember = "BayanatNo";
-        GridLookUpEdit1.elpl.View = GridLookUpEdit1View;
+        GridLookUpEdit1.Properties.AutoComplete = false;
+        GridLookUpEdit1.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
+        GridLookUpEdit1.Properties.DisplayMember = "DestBayananName";
+        GridLookUpEdit1.Properties.NullText = "";
+        GridLookUpEdit1.Properties.PopupFormSize = new System.Drawing.Size(400, 250);
+        GridLookUpEdit1.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
+        GridLookUpEdit1.Properties.ValueMember = "BayanatNo";
+        GridLookUpEdit1.Properties.View = GridLookUpEdit1View;
         GridLookUpEdit1.Size = new System.Drawing.Size(227, 22);
         GridLookUpEdit1.TabIndex = 0;
         GridLookUpEdit1.EditValueChanged += new System.EventHandler(this.GridLookUpEdit1_EditValueChanged);
@@ -287,15 +287,15 @@ public class TransferForm : System.Windows.Forms.Form
         GridLookUpEdit2.EditValue = "";
         GridLookUpEdit2.Location = new System.Drawing.Point(197, 57);
         GridLookUpEdit2.Name = "GridLookUpEdit2";
-        GridLookUpEdit2.elpl.AutoComplete = false;
-        GridLookUpEdit2.elpl.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
-        GridLookUpEdit2.elpl.DataSource = BayanatTransferView;
-        GridLookUpEdit2.elpl.DisplayMember = "TrnNo";
-        GridLookUpEdit2.elpl.NullText = "";
-        GridLookUpEdit2.elpl.PopupFormSize = new System.Drawing.Size(600, 250);
-        GridLookUpEdit2.elpl.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
-        GridLookUpEdit2.elpl.ValueMember = "TrnNo";
-        GridLookUpEdit2.elpl.View = LookupTable3View;
+        GridLookUpEdit2.Properties.AutoComplete = false;
+        GridLookUpEdit2.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
+        GridLookUpEdit2.Properties.DataSource = BayanatTransferView;
+        GridLookUpEdit2.Properties.DisplayMember = "TrnNo";
+        GridLookUpEdit2.Properties.NullText = "";
+        GridLookUpEdit2.Properties.PopupFormSize = new System.Drawing.Size(600, 250);
+        GridLookUpEdit2.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
+        GridLookUpEdit2.Properties.ValueMember = "TrnNo";
+        GridLookUpEdit2.Properties.View = LookupTable3View;
         GridLookUpEdit2.Size = new System.Drawing.Size(170, 22);
         GridLookUpEdit2.TabIndex = 7;
         GridLookUpEdit2.EditValueChanged += new System.EventHandler(this.GridLookUpEdit2_EditValueChanged);
@@ -434,11 +434,11 @@ public class TransferForm : System.Windows.Forms.Form
         tabPage1.ResumeLayout(false);
         GroupBox1.ResumeLayout(false);
         GroupBox1.PerformLayout();
-        ((System.ComponentModel.ISupportInitialize)GridLookUpEdit1.elpl).EndInit();
+        ((System.ComponentModel.ISupportInitialize)GridLookUpEdit1.Properties).EndInit();
         ((System.ComponentModel.ISupportInitialize)GridLookUpEdit1View).EndInit();
         tabPage2.ResumeLayout(false);
         tabPage2.PerformLayout();
-        ((System.ComponentModel.ISupportInitialize)GridLookUpEdit2.elpl).EndInit();
+        ((System.ComponentModel.ISupportInitialize)GridLookUpEdit2.Properties).EndInit();
         ((System.ComponentModel.ISupportInitialize)BayanatTransferView).EndInit();
         ((System.ComponentModel.ISupportInitialize)commonDataSet).EndInit();
         ((System.ComponentModel.ISupportInitialize)LookupTable3View).EndInit();
@@ -510,7 +510,7 @@ public class TransferForm : System.Windows.Forms.Form
         TrnNo.Caption = MainForm.LookupString("105-Deletion-ManageTrnBarcodeCol_NationCaption");
         Col_Date.Caption = MainForm.LookupString("TrnNo");
         BayanatNo.Caption = MainForm.LookupString("103-General-FileNo");
-        formatter.ehpm(this, formWidth, formHeight);
+        formatter.ApplyLanguageLayout(this, formWidth, formHeight);
     }
     /// <summary>
     /// Doubles single quotes so a value can sit inside a '...' SQL literal, for example O'Neil
@@ -535,14 +535,14 @@ public class TransferForm : System.Windows.Forms.Form
         System.Data.Odbc.OdbcDataReader ErecordSetAdd = Ecao.ExecuteReader();
         while (ErecordSetAdd.Read())
         {
-            destItems.Add(new LookupItem(ErecordSetAdd["DestBayanatNo"].ToString(), ErecordSetAdd["DestBayananName"].ToString()));
+            destItems.Add(new MiscTable(ErecordSetAdd["DestBayanatNo"].ToString(), ErecordSetAdd["DestBayananName"].ToString()));
         }
         ErecordSetAdd.Close();
         Ecao.CommandText = "SELECT BayanatNo,BayanatName from Bayanat where BayanatNo<>'001'";
         ErecordSetAdd = Ecao.ExecuteReader();
         while (ErecordSetAdd.Read())
         {
-            sourceItems.Add(new LookupItem(ErecordSetAdd["BayanatName"].ToString(), ErecordSetAdd["BayanatNo"].ToString()));
+            sourceItems.Add(new MiscTable(ErecordSetAdd["BayanatName"].ToString(), ErecordSetAdd["BayanatNo"].ToString()));
         }
         ErecordSetAdd.Close();
         //Fill BayanatTransferView 
@@ -577,15 +577,15 @@ public class TransferForm : System.Windows.Forms.Form
         // Reuses the Shown handler so the layout is recalculated on every resize as well as on
         // first show.
         this.SizeChanged += new System.EventHandler(this.TransferForm_Shown);
-        formatter.ehqa(this);
+        formatter.ApplyAppearance(this);
     }
     private void TransferForm_Shown(System.Object sender, System.EventArgs e)
     {
-        formatter.ehpm(this, formWidth, formHeight);
+        formatter.ApplyLanguageLayout(this, formWidth, formHeight);
     }
     private void ApplyViewMode(MenuCommands.ViewMode Form_Mode)
     {
-        formatter.ehpi(this, Form_Mode, "");
+        formatter.SetToolbarState(this, Form_Mode, "");
     }
     /// <summary>
     /// Afterwards Clear is always selected. When it is already checked, toggling through Nothing
@@ -607,7 +607,7 @@ public class TransferForm : System.Windows.Forms.Form
     }
     private void TransferForm_Closing(System.Object sender, System.ComponentModel.CancelEventArgs e)
     {
-        formatter.ehqb(this, formWidth, formHeight);
+        formatter.SaveFormSize(this, formWidth, formHeight);
         MainForm.clickHandlingEnabled = true;
         MainForm.ekkx = MenuCommands.ExitMode.SourceUnionForm;
         MainForm.ekkw = MenuCommands.ViewMode.NormalForm;
@@ -672,7 +672,7 @@ public class TransferForm : System.Windows.Forms.Form
                 }
                 else
                 {
-                    formatter.ehtq(MenuCommands.WarningKind.TrnNo);
+                    formatter.ShowWarning(MenuCommands.WarningKind.TrnNo);
                 }
             }
             else if (NothingRadioButton.Checked == true)
@@ -694,7 +694,7 @@ public class TransferForm : System.Windows.Forms.Form
                 }
                 else
                 {
-                    formatter.ehtq(MenuCommands.WarningKind.TrnNo);
+                    formatter.ShowWarning(MenuCommands.WarningKind.TrnNo);
                 }
             }
         }
@@ -902,11 +902,11 @@ public class TransferForm : System.Windows.Forms.Form
     {
         if (ClearRadioButton.Checked == true)
         {
-            GridLookUpEdit1.elpl.DataSource = destItems;
+            GridLookUpEdit1.Properties.DataSource = destItems;
         }
         else if (NothingRadioButton.Checked == true)
         {
-            GridLookUpEdit1.elpl.DataSource = sourceItems;
+            GridLookUpEdit1.Properties.DataSource = sourceItems;
         }
     }
     private void GridLookUpEdit1_EditValueChanged(System.Object sender, System.EventArgs e)

@@ -931,12 +931,12 @@ namespace LorveNia
             // DataView.Find needs a sort. ValidateImport looks these views up by item code.
             this.earlierMovesView.Sort = StringTable.Lookup(24433);
             this.laterMovesView.Sort = StringTable.Lookup(24433);
-            DateRange range = new DateRange();
-            range.SetPeriod(StringTable.Lookup(687596));
+            GetPeriodSE range = new GetPeriodSE();
+            range.Process(StringTable.Lookup(687596));
             // periodStart must be set before PrepareCommands, which copies it into the select
             // parameters. Only the end date of the second period is kept.
             this.periodStart = range.StartDate;
-            range.SetPeriod(StringTable.Lookup(672103));
+            range.Process(StringTable.Lookup(672103));
             this.periodEnd = range.EndDate;
             // Picker 2 is set after picker 1. Its ValueChanged handler moves picker 1 to the first
             // day of that month. If picker 2 already held this value, no event fires and picker 1
@@ -953,7 +953,7 @@ namespace LorveNia
             MainForm.FillFilteredItems(StringTable.Lookup(864540), this.itemGroups);
             // Selecting this blank entry in comboBox1 removes the branch filter. The entry is also
             // in the list that OnCreateBranchArchiveClick walks.
-            this.branches.Add((object)new LookupItem("", ""));
+            this.branches.Add((object)new MiscTable("", ""));
             this.comboBox1.DataSource = (object)this.branches;
             if (MainForm.ConnectionPrimary.State == ConnectionState.Closed)
                 MainForm.ConnectionPrimary.Open();
@@ -1007,7 +1007,7 @@ namespace LorveNia
             this.SetViewMode(this.viewMode);
             // From here on, every resize reruns the formatter's layout pass.
             this.SizeChanged += new EventHandler(this.OnFormShown);
-            this.formatter.AttachForm((Form)this);
+            this.formatter.ApplyAppearance((Form)this);
             this.ResetSheet();
             this.PersistLayout(false);
             this.tabControl.SelectedIndex = 1;
@@ -1050,7 +1050,7 @@ namespace LorveNia
             this.branchCodeLookup.Columns[0].Caption = this.colCode.Caption;
             this.branchCodeLookup.Columns[1].Caption = this.colName.Caption;
             this.branchCodeLookup.AppearanceDropDown.Font = MainForm.DefaultFont;
-            this.formatter.ApplyLayout((Form)this, this.initialWidth, this.initialHeight);
+            this.formatter.ApplyLanguageLayout((Form)this, this.initialWidth, this.initialHeight);
         }
 
         private void OnFormEnter(object sender, EventArgs e)
@@ -1197,7 +1197,7 @@ namespace LorveNia
                     {
                         // No discards the edits by reloading. Any other answer, Cancel included,
                         // saves them.
-                        this.promptResult = this.formatter.Ask(MenuCommands.PromptKind.szamEditingItems);
+                        this.promptResult = this.formatter.AskQuestion(MenuCommands.PromptKind.szamEditingItems);
                         if (this.promptResult == DialogResult.No)
                             this.ReloadArchive();
                         else
@@ -1217,7 +1217,7 @@ namespace LorveNia
 
         private void SetViewMode(MenuCommands.ViewMode mode)
         {
-            this.formatter.SetCommands((Form)this, mode, "");
+            this.formatter.SetToolbarState((Form)this, mode, "");
         }
 
         private void RefreshParent()
@@ -1233,7 +1233,7 @@ namespace LorveNia
         {
             // The layout is saved before SavePendingChanges, which may prompt and touch the
             // database. The form then disposes itself from inside this handler.
-            this.formatter.SaveLayout((Form)this, this.initialWidth, this.initialHeight);
+            this.formatter.SaveFormSize((Form)this, this.initialWidth, this.initialHeight);
             this.PersistLayout(true);
             this.SavePendingChanges();
             MainForm.clickHandlingEnabled = true;
@@ -1268,7 +1268,7 @@ namespace LorveNia
                     case MenuCommands.ViewMode2.szabnDelete:
                         // Delete needs a date picked in comboBox2 and a Yes to the prompt. Any
                         // other answer leaves the archive untouched.
-                        if (this.comboBox2.SelectedIndex == -1 || this.formatter.Ask(MenuCommands.PromptKind.szamDeleteItem) != DialogResult.Yes)
+                        if (this.comboBox2.SelectedIndex == -1 || this.formatter.AskQuestion(MenuCommands.PromptKind.szamDeleteItem) != DialogResult.Yes)
                             break;
                         this.DeleteArchive();
                         break;
@@ -1553,7 +1553,7 @@ namespace LorveNia
 
         private void OnFormShown(object sender, EventArgs e)
         {
-            this.formatter.ResizeForm((Form)this, this.initialWidth, this.initialHeight);
+            this.formatter.ResizeControls((Form)this, this.initialWidth, this.initialHeight);
             // Select(0, 0) leaves the combo text unselected.
             this.comboBox1.Select(0, 0);
         }
@@ -1590,7 +1590,7 @@ namespace LorveNia
             // archiveDataView is sorted by code, which Find needs.
             if (this.archiveDataView.Find(this.archiveGridView.EditingValue) != -1)
             {
-                this.formatter.Warn(MenuCommands.WarningKind.szwaDuplicateRecord);
+                this.formatter.ShowWarning(MenuCommands.WarningKind.szwaDuplicateRecord);
                 this.archiveGridView.CloseEditor();
                 this.archiveGridView.UpdateCurrentRow();
             }
@@ -1613,7 +1613,7 @@ namespace LorveNia
             // is selected.
             if (this.branchSortedView.Find(this.branchGridView.EditingValue) != -1)
             {
-                this.formatter.Warn(MenuCommands.WarningKind.szwaDuplicateRecord);
+                this.formatter.ShowWarning(MenuCommands.WarningKind.szwaDuplicateRecord);
                 this.branchGridView.CloseEditor();
                 this.branchGridView.UpdateCurrentRow();
             }
@@ -2088,7 +2088,7 @@ namespace LorveNia
             // branch code.
             for (int index = 0; index < this.branches.Count; ++index)
             {
-                LookupItem item = (LookupItem)this.branches[index];
+                MiscTable item = (MiscTable)this.branches[index];
                 this.BuildBranchArchive(item.Code);
                 MainForm.ProgressBar.Value = 100;
             }

@@ -31,6 +31,8 @@ namespace LorveNia
                         FrmMain.pszConnectionStr = "Database=" + FrmMain.psFile + @";Data Source=" + FrmMain.psServer + ";Port=" + FrmMain.psPort + ";User ID=" + FrmMain.psUserID + ";Password=" + FrmMain.psPassword + @";SSLMode=Preferred;Allow User Variables=True;OldGuids=True";
                     else
                         FrmMain.pszConnectionStr = "Database=" + FrmMain.psFile + @";Data Source=" + FrmMain.psServer + ";Port=" + FrmMain.psPort + ";User ID=" + FrmMain.psUserID + ";Password=" + FrmMain.psPassword + @";SSLMode=None;Allow User Variables=True;OldGuids=True";
+                    // unixODBC answers no string without DSN or DRIVER: the data source DEFAULT (/etc/odbc.ini).
+                    FrmMain.pszConnectionStr = "DSN=DEFAULT;" + FrmMain.pszConnectionStr;
                     break;
                 case 5:
                     FrmMain.pszConnectionStr = "DRIVER={DATADIRECT 4.20 PostgreSQL Wire Protocol};Database=" + FrmMain.psFile + @";Server=" + FrmMain.psServer + ";UID=" + FrmMain.psUserID + ";Password=" + FrmMain.psPassword + ";";

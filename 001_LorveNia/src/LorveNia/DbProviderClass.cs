@@ -37,9 +37,9 @@ namespace LorveNia
                 // PostgreSQL: the two branches differ only in the SSL flag.
                 case 4:
                     if (FrmMain.pbIsSSL)
-                        connectionString = "Host=" + FrmMain.psServer + ";Port=" + FrmMain.psPort + ";User ID=" + FrmMain.psUserID + ";Password=" + FrmMain.psPassword + ";Database=" + FrmMain.psFile + ";SSL=true";
+                        connectionString = "Host=" + FrmMain.psServer + ";Port=" + FrmMain.psPort + ";User ID=" + FrmMain.psUserID + ";Password=" + FrmMain.psPassword + ";Database=" + FrmMain.psFile + ";SSL Mode=Require";
                     else
-                        connectionString = "Host=" + FrmMain.psServer + ";Port=" + FrmMain.psPort + ";User ID=" + FrmMain.psUserID + ";Password=" + FrmMain.psPassword + ";Database=" + FrmMain.psFile + ";SSL=false";
+                        connectionString = "Host=" + FrmMain.psServer + ";Port=" + FrmMain.psPort + ";User ID=" + FrmMain.psUserID + ";Password=" + FrmMain.psPassword + ";Database=" + FrmMain.psFile + ";SSL Mode=Disable";
                     break;
             }
 

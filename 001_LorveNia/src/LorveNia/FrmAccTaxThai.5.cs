@@ -560,7 +560,7 @@ namespace LorveNia
             ReportDesigner frm = new ReportDesigner();
             frm.iID = int.Parse(vop.SelectedValue.ToString());
             frm.szRepType = vjm;
-            frm.lzf.OpenReport(viq);
+            frm.xrDesignPanel.OpenReport(viq);
             try { frm.ShowDialog(); }
             finally { if (!string.IsNullOrEmpty(frm.szNewName)) vte(frm.szNewName); frm.Dispose(); }
         }
@@ -596,7 +596,7 @@ namespace LorveNia
             else if (vkc.SelectedIndex == 3) { frm.iID = int.Parse(vmn.SelectedValue.ToString()); }
             else if (vkc.SelectedIndex == 4) { frm.iID = int.Parse(vnn.SelectedValue.ToString()); }
             frm.szRepType = vjm;
-            frm.lzf.OpenReport(viq);
+            frm.xrDesignPanel.OpenReport(viq);
             try { frm.ShowDialog(); }
             finally { if (!string.IsNullOrEmpty(frm.szNewName)) vte(frm.szNewName); frm.Dispose(); }
         }

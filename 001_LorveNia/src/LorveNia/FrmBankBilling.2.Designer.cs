@@ -404,7 +404,7 @@ namespace LorveNia
             ReportDesigner tempFormReq = new ReportDesigner();
             tempFormReq.iID = int.Parse(vbx.SelectedValue.ToString());
             tempFormReq.szRepType = vaj;
-            tempFormReq.lzf.OpenReport(uyg);
+            tempFormReq.xrDesignPanel.OpenReport(uyg);
 
             try
             {

@@ -159,7 +159,7 @@ namespace LorveNia
             ((System.ComponentModel.ISupportInitialize)(this.TextAmount)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemDateEdit1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemDateEdit1.VistaTimeProperties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.bnkDC.rdpPayments3)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.bnkDC.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.DvBankR)).BeginInit();
             this.tabPage2.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl1)).BeginInit();
@@ -976,24 +976,24 @@ namespace LorveNia
             this.bnkDC.Location = new System.Drawing.Point(412, 14);
             this.bnkDC.MinimumSize = new System.Drawing.Size(0, 24);
             this.bnkDC.Name = "bnkDC";
-            this.bnkDC.rdpPayments3.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
-            this.bnkDC.rdpPayments3.AutoHeight = false;
-            this.bnkDC.rdpPayments3.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.bnkDC.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
+            this.bnkDC.Properties.AutoHeight = false;
+            this.bnkDC.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.bnkDC.rdpPayments3.ButtonsStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
-            this.bnkDC.rdpPayments3.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
+            this.bnkDC.Properties.ButtonsStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
+            this.bnkDC.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
             new DevExpress.XtraEditors.Controls.LookUpColumnInfo("AccountID", "AccountID", 75, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Near),
             new DevExpress.XtraEditors.Controls.LookUpColumnInfo("AccountName", "AccountName", 175, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Near, DevExpress.Data.ColumnSortOrder.Ascending)});
-            this.bnkDC.rdpPayments3.DataSource = this.DvBankR;
-            this.bnkDC.rdpPayments3.DisplayMember = "AccountName";
-            this.bnkDC.rdpPayments3.DropDownRows = 10;
-            this.bnkDC.rdpPayments3.NullText = "";
-            this.bnkDC.rdpPayments3.PopupWidth = 400;
-            this.bnkDC.rdpPayments3.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.Never;
-            this.bnkDC.rdpPayments3.ShowFooter = false;
-            this.bnkDC.rdpPayments3.SortColumnIndex = 1;
-            this.bnkDC.rdpPayments3.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
-            this.bnkDC.rdpPayments3.ValueMember = "AccountID";
+            this.bnkDC.Properties.DataSource = this.DvBankR;
+            this.bnkDC.Properties.DisplayMember = "AccountName";
+            this.bnkDC.Properties.DropDownRows = 10;
+            this.bnkDC.Properties.NullText = "";
+            this.bnkDC.Properties.PopupWidth = 400;
+            this.bnkDC.Properties.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.Never;
+            this.bnkDC.Properties.ShowFooter = false;
+            this.bnkDC.Properties.SortColumnIndex = 1;
+            this.bnkDC.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
+            this.bnkDC.Properties.ValueMember = "AccountID";
             this.bnkDC.Size = new System.Drawing.Size(288, 24);
             this.bnkDC.TabIndex = 1;
             this.bnkDC.Closed += new DevExpress.XtraEditors.Controls.ClosedEventHandler(this.comboBox1_Closed);
@@ -1539,7 +1539,7 @@ namespace LorveNia
             ((System.ComponentModel.ISupportInitialize)(this.TextAmount)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemDateEdit1.VistaTimeProperties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemDateEdit1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.bnkDC.rdpPayments3)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.bnkDC.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.DvBankR)).EndInit();
             this.tabPage2.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl1)).EndInit();

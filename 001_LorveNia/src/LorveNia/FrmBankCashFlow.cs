@@ -1420,7 +1420,7 @@ namespace LorveNia
             var frmDesign = new ReportDesigner();
             frmDesign.iID = int.Parse(myComboNewTemplate.SelectedValue.ToString());
             frmDesign.szRepType = sRepType;
-            frmDesign.rrdReport.OpenReport(wwReport);
+            frmDesign.xrDesignPanel.OpenReport(wwReport);
             try
             {
                 frmDesign.ShowDialog();

@@ -3073,7 +3073,7 @@ namespace LorveNia
 			ReportDesigner designer = new ReportDesigner();
 			designer.iID = int.Parse(cboReportEdit.SelectedValue.ToString());
 			designer.szRepType = strReportType;
-			designer.xrDesignPanel1.OpenReport(ReportAccount);
+			designer.xrDesignPanel.OpenReport(ReportAccount);
 			try
 			{
 				designer.ShowDialog();

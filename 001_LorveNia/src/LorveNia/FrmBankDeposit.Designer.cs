@@ -233,16 +233,16 @@ namespace LorveNia
             this.contextMenuStrip2.SuspendLayout();
             this.panelHidden.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureAttachment)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.lookUpCurrency.LookUpProperties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lookUpCurrency.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dvAccInformation)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.lookUpCountry.LookUpProperties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.lookUpAccount.LookUpProperties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lookUpCountry.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lookUpAccount.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridControlEntry)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridViewEntry)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemTextDescription)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemTextValue)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.TextAmount)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.lookUpPayee.LookUpProperties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lookUpPayee.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dvCustomer)).BeginInit();
             this.tabPageSearch.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl1)).BeginInit();
@@ -1384,21 +1384,21 @@ namespace LorveNia
             this.lookUpCurrency.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.dvBank, "Currency", true));
             this.lookUpCurrency.Location = new System.Drawing.Point(140, 159);
             this.lookUpCurrency.Name = "lookUpCurrency";
-            this.lookUpCurrency.LookUpProperties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
-            this.lookUpCurrency.LookUpProperties.AutoHeight = false;
-            this.lookUpCurrency.LookUpProperties.BestFitMode = DevExpress.XtraEditors.Controls.BestFitMode.BestFitResizePopup;
-            this.lookUpCurrency.LookUpProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.lookUpCurrency.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
+            this.lookUpCurrency.Properties.AutoHeight = false;
+            this.lookUpCurrency.Properties.BestFitMode = DevExpress.XtraEditors.Controls.BestFitMode.BestFitResizePopup;
+            this.lookUpCurrency.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.lookUpCurrency.LookUpProperties.ButtonsStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
-            this.lookUpCurrency.LookUpProperties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
+            this.lookUpCurrency.Properties.ButtonsStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
+            this.lookUpCurrency.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
             new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Code", 50, "Code"),
             new DevExpress.XtraEditors.Controls.LookUpColumnInfo("CompanyName", 200, "บริษัท")});
-            this.lookUpCurrency.LookUpProperties.DataSource = this.dvAccInformation;
-            this.lookUpCurrency.LookUpProperties.DisplayMember = "Code";
-            this.lookUpCurrency.LookUpProperties.NullText = "";
-            this.lookUpCurrency.LookUpProperties.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.Never;
-            this.lookUpCurrency.LookUpProperties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
-            this.lookUpCurrency.LookUpProperties.ValueMember = "Code";
+            this.lookUpCurrency.Properties.DataSource = this.dvAccInformation;
+            this.lookUpCurrency.Properties.DisplayMember = "Code";
+            this.lookUpCurrency.Properties.NullText = "";
+            this.lookUpCurrency.Properties.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.Never;
+            this.lookUpCurrency.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
+            this.lookUpCurrency.Properties.ValueMember = "Code";
             this.lookUpCurrency.Size = new System.Drawing.Size(143, 24);
             this.lookUpCurrency.TabIndex = 7;
             this.lookUpCurrency.EditValueChanged += new System.EventHandler(this.Input_ValueChanged);
@@ -1420,21 +1420,21 @@ namespace LorveNia
             this.lookUpCountry.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.dvBank, "Country", true));
             this.lookUpCountry.Location = new System.Drawing.Point(140, 135);
             this.lookUpCountry.Name = "lookUpCountry";
-            this.lookUpCountry.LookUpProperties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
-            this.lookUpCountry.LookUpProperties.AutoHeight = false;
-            this.lookUpCountry.LookUpProperties.BestFitMode = DevExpress.XtraEditors.Controls.BestFitMode.BestFitResizePopup;
-            this.lookUpCountry.LookUpProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.lookUpCountry.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
+            this.lookUpCountry.Properties.AutoHeight = false;
+            this.lookUpCountry.Properties.BestFitMode = DevExpress.XtraEditors.Controls.BestFitMode.BestFitResizePopup;
+            this.lookUpCountry.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.lookUpCountry.LookUpProperties.ButtonsStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
-            this.lookUpCountry.LookUpProperties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
+            this.lookUpCountry.Properties.ButtonsStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
+            this.lookUpCountry.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
             new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Code", 50, "Code"),
             new DevExpress.XtraEditors.Controls.LookUpColumnInfo("CompanyName", 200, "บริษัท")});
-            this.lookUpCountry.LookUpProperties.DataSource = this.dvAccInformation;
-            this.lookUpCountry.LookUpProperties.DisplayMember = "Code";
-            this.lookUpCountry.LookUpProperties.NullText = "";
-            this.lookUpCountry.LookUpProperties.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.Never;
-            this.lookUpCountry.LookUpProperties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
-            this.lookUpCountry.LookUpProperties.ValueMember = "Code";
+            this.lookUpCountry.Properties.DataSource = this.dvAccInformation;
+            this.lookUpCountry.Properties.DisplayMember = "Code";
+            this.lookUpCountry.Properties.NullText = "";
+            this.lookUpCountry.Properties.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.Never;
+            this.lookUpCountry.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
+            this.lookUpCountry.Properties.ValueMember = "Code";
             this.lookUpCountry.Size = new System.Drawing.Size(143, 24);
             this.lookUpCountry.TabIndex = 6;
             this.lookUpCountry.EditValueChanged += new System.EventHandler(this.Input_ValueChanged);
@@ -1447,21 +1447,21 @@ namespace LorveNia
             this.lookUpAccount.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.dvBank, "AccNo", true));
             this.lookUpAccount.Location = new System.Drawing.Point(140, 111);
             this.lookUpAccount.Name = "lookUpAccount";
-            this.lookUpAccount.LookUpProperties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
-            this.lookUpAccount.LookUpProperties.AutoHeight = false;
-            this.lookUpAccount.LookUpProperties.BestFitMode = DevExpress.XtraEditors.Controls.BestFitMode.BestFitResizePopup;
-            this.lookUpAccount.LookUpProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.lookUpAccount.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
+            this.lookUpAccount.Properties.AutoHeight = false;
+            this.lookUpAccount.Properties.BestFitMode = DevExpress.XtraEditors.Controls.BestFitMode.BestFitResizePopup;
+            this.lookUpAccount.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.lookUpAccount.LookUpProperties.ButtonsStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
-            this.lookUpAccount.LookUpProperties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
+            this.lookUpAccount.Properties.ButtonsStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
+            this.lookUpAccount.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
             new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Code", 50, "Code"),
             new DevExpress.XtraEditors.Controls.LookUpColumnInfo("CompanyName", 200, "บริษัท")});
-            this.lookUpAccount.LookUpProperties.DataSource = this.dvAccInformation;
-            this.lookUpAccount.LookUpProperties.DisplayMember = "Code";
-            this.lookUpAccount.LookUpProperties.NullText = "";
-            this.lookUpAccount.LookUpProperties.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.Never;
-            this.lookUpAccount.LookUpProperties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
-            this.lookUpAccount.LookUpProperties.ValueMember = "Code";
+            this.lookUpAccount.Properties.DataSource = this.dvAccInformation;
+            this.lookUpAccount.Properties.DisplayMember = "Code";
+            this.lookUpAccount.Properties.NullText = "";
+            this.lookUpAccount.Properties.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.Never;
+            this.lookUpAccount.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
+            this.lookUpAccount.Properties.ValueMember = "Code";
             this.lookUpAccount.Size = new System.Drawing.Size(143, 24);
             this.lookUpAccount.TabIndex = 5;
             this.lookUpAccount.EditValueChanged += new System.EventHandler(this.Input_ValueChanged);
@@ -2110,24 +2110,24 @@ namespace LorveNia
             this.lookUpPayee.EnterMoveNextControl = true;
             this.lookUpPayee.Location = new System.Drawing.Point(508, 9);
             this.lookUpPayee.Name = "lookUpPayee";
-            this.lookUpPayee.LookUpProperties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
-            this.lookUpPayee.LookUpProperties.AutoHeight = false;
-            this.lookUpPayee.LookUpProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.lookUpPayee.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
+            this.lookUpPayee.Properties.AutoHeight = false;
+            this.lookUpPayee.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.lookUpPayee.LookUpProperties.ButtonsStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
-            this.lookUpPayee.LookUpProperties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
+            this.lookUpPayee.Properties.ButtonsStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
+            this.lookUpPayee.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
             new DevExpress.XtraEditors.Controls.LookUpColumnInfo("CustomerCode", "CustomerCode", 75, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Near),
             new DevExpress.XtraEditors.Controls.LookUpColumnInfo("CustomerName", "CustomerName", 175, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Near, DevExpress.Data.ColumnSortOrder.Ascending)});
-            this.lookUpPayee.LookUpProperties.DataSource = this.dvCustomer;
-            this.lookUpPayee.LookUpProperties.DisplayMember = "CustomerName";
-            this.lookUpPayee.LookUpProperties.DropDownRows = 10;
-            this.lookUpPayee.LookUpProperties.NullText = "";
-            this.lookUpPayee.LookUpProperties.PopupWidth = 400;
-            this.lookUpPayee.LookUpProperties.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.Never;
-            this.lookUpPayee.LookUpProperties.ShowFooter = false;
-            this.lookUpPayee.LookUpProperties.SortColumnIndex = 1;
-            this.lookUpPayee.LookUpProperties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
-            this.lookUpPayee.LookUpProperties.ValueMember = "CustomerCode";
+            this.lookUpPayee.Properties.DataSource = this.dvCustomer;
+            this.lookUpPayee.Properties.DisplayMember = "CustomerName";
+            this.lookUpPayee.Properties.DropDownRows = 10;
+            this.lookUpPayee.Properties.NullText = "";
+            this.lookUpPayee.Properties.PopupWidth = 400;
+            this.lookUpPayee.Properties.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.Never;
+            this.lookUpPayee.Properties.ShowFooter = false;
+            this.lookUpPayee.Properties.SortColumnIndex = 1;
+            this.lookUpPayee.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
+            this.lookUpPayee.Properties.ValueMember = "CustomerCode";
             this.lookUpPayee.Size = new System.Drawing.Size(219, 22);
             this.lookUpPayee.TabIndex = 1;
             this.lookUpPayee.Closed += new DevExpress.XtraEditors.Controls.ClosedEventHandler(this.lookUpPayee_Closed);
@@ -2446,16 +2446,16 @@ namespace LorveNia
             this.panelHidden.ResumeLayout(false);
             this.panelHidden.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureAttachment)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.lookUpCurrency.LookUpProperties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lookUpCurrency.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dvAccInformation)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.lookUpCountry.LookUpProperties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.lookUpAccount.LookUpProperties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lookUpCountry.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lookUpAccount.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridControlEntry)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridViewEntry)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemTextDescription)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemTextValue)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.TextAmount)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.lookUpPayee.LookUpProperties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lookUpPayee.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dvCustomer)).EndInit();
             this.tabPageSearch.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl1)).EndInit();

@@ -405,15 +405,15 @@ namespace LorveNia
             this.amcn.Caption = FrmMain.GetWord("Quote");
             // The three dropdowns share one pair of column captions. amfy and amfz copy theirs
             // from amfx, so amfx must be set first.
-            this.amfx.axho.Columns[0].Caption = FrmMain.GetWord("CurrOrderNo");
-            this.amfx.axho.Columns[1].Caption = FrmMain.GetWord("Dept");
-            this.amfx.axho.AppearanceDropDown.Font = (Font) FrmMain.pfFont;
-            this.amfy.axho.Columns[0].Caption = this.amfx.axho.Columns[0].Caption;
-            this.amfy.axho.Columns[1].Caption = this.amfx.axho.Columns[1].Caption;
-            this.amfy.axho.AppearanceDropDown.Font = (Font) FrmMain.pfFont;
-            this.amfz.axho.Columns[0].Caption = this.amfx.axho.Columns[0].Caption;
-            this.amfz.axho.Columns[1].Caption = this.amfx.axho.Columns[1].Caption;
-            this.amfz.axho.AppearanceDropDown.Font = (Font) FrmMain.pfFont;
+            this.amfx.Properties.Columns[0].Caption = FrmMain.GetWord("CurrOrderNo");
+            this.amfx.Properties.Columns[1].Caption = FrmMain.GetWord("Dept");
+            this.amfx.Properties.AppearanceDropDown.Font = (Font) FrmMain.pfFont;
+            this.amfy.Properties.Columns[0].Caption = this.amfx.Properties.Columns[0].Caption;
+            this.amfy.Properties.Columns[1].Caption = this.amfx.Properties.Columns[1].Caption;
+            this.amfy.Properties.AppearanceDropDown.Font = (Font) FrmMain.pfFont;
+            this.amfz.Properties.Columns[0].Caption = this.amfx.Properties.Columns[0].Caption;
+            this.amfz.Properties.Columns[1].Caption = this.amfx.Properties.Columns[1].Caption;
+            this.amfz.Properties.AppearanceDropDown.Font = (Font) FrmMain.pfFont;
             // Payable and receivable each have their own grid view and columns. Only the columns
             // of the current mode's view are given captions.
             if (this.alxf == 1)
@@ -474,9 +474,9 @@ namespace LorveNia
             {
                 this.amgc.Text = str2;
             }
-            this.amfb.axho.Columns[0].Caption = FrmMain.GetWord("Address");
-            this.amfb.axho.Columns[1].Caption = FrmMain.GetWord("Remark");
-            this.amfb.axho.AppearanceDropDown.Font = (Font) FrmMain.pfFont;
+            this.amfb.Properties.Columns[0].Caption = FrmMain.GetWord("Address");
+            this.amfb.Properties.Columns[1].Caption = FrmMain.GetWord("Remark");
+            this.amfb.Properties.AppearanceDropDown.Font = (Font) FrmMain.pfFont;
             this.alwz.ee.Caption = this.amah.Text;
             this.alwz.ef.Caption = this.ambg.Text;
             this.alwz.eh.Caption = this.amar.Text;

@@ -324,7 +324,7 @@ namespace LorveNia
 			this.panelEntry.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.gridDetail)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.detailView)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.lookUpCustomer.axho)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.lookUpCustomer.Properties)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.customerView)).BeginInit();
 			this.tabList.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.splitContainer)).BeginInit();
@@ -801,23 +801,23 @@ namespace LorveNia
 			this.lookUpCustomer.EnterMoveNextControl = true;
 			this.lookUpCustomer.Location = new System.Drawing.Point(507, 6);
 			this.lookUpCustomer.Name = bv.axad(32857);
-			this.lookUpCustomer.axho.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
-			this.lookUpCustomer.axho.AutoHeight = false;
-			this.lookUpCustomer.axho.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+			this.lookUpCustomer.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
+			this.lookUpCustomer.Properties.AutoHeight = false;
+			this.lookUpCustomer.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
 				new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-			this.lookUpCustomer.axho.ButtonsStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
-			this.lookUpCustomer.axho.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
+			this.lookUpCustomer.Properties.ButtonsStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
+			this.lookUpCustomer.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
 				new DevExpress.XtraEditors.Controls.LookUpColumnInfo(bv.axad(18157), bv.axad(18157), 75, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Near),
 				new DevExpress.XtraEditors.Controls.LookUpColumnInfo(bv.axad(4342), bv.axad(4342), 175, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Near)});
-			this.lookUpCustomer.axho.DataSource = this.customerView;
-			this.lookUpCustomer.axho.DisplayMember = bv.axad(4342);
-			this.lookUpCustomer.axho.DropDownRows = 10;
-			this.lookUpCustomer.axho.NullText = "";
-			this.lookUpCustomer.axho.PopupWidth = 400;
-			this.lookUpCustomer.axho.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.Never;
-			this.lookUpCustomer.axho.ShowFooter = false;
-			this.lookUpCustomer.axho.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
-			this.lookUpCustomer.axho.ValueMember = bv.axad(18157);
+			this.lookUpCustomer.Properties.DataSource = this.customerView;
+			this.lookUpCustomer.Properties.DisplayMember = bv.axad(4342);
+			this.lookUpCustomer.Properties.DropDownRows = 10;
+			this.lookUpCustomer.Properties.NullText = "";
+			this.lookUpCustomer.Properties.PopupWidth = 400;
+			this.lookUpCustomer.Properties.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.Never;
+			this.lookUpCustomer.Properties.ShowFooter = false;
+			this.lookUpCustomer.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
+			this.lookUpCustomer.Properties.ValueMember = bv.axad(18157);
 			this.lookUpCustomer.Size = new System.Drawing.Size(225, 22);
 			this.lookUpCustomer.TabIndex = 90;
 			// 
@@ -1392,7 +1392,7 @@ namespace LorveNia
 			this.panelEntry.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)(this.gridDetail)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.detailView)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.lookUpCustomer.axho)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.lookUpCustomer.Properties)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.customerView)).EndInit();
 			this.tabList.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.splitContainer)).EndInit();

@@ -387,15 +387,15 @@ namespace LorveNia
             this.utv.Caption = uuf.Caption;
 
             // Combo Box
-            this.uuk.LookUpProperties.Columns[0].Caption = FrmMain.GetWord(LorveNiaRes.LorveNiaRes.LBL_CODE);
-            this.uuk.LookUpProperties.Columns[1].Caption = FrmMain.GetWord(LorveNiaRes.LorveNiaRes.COL_DESCRIPTION);
+            this.uuk.Properties.Columns[0].Caption = FrmMain.GetWord(LorveNiaRes.LorveNiaRes.LBL_CODE);
+            this.uuk.Properties.Columns[1].Caption = FrmMain.GetWord(LorveNiaRes.LorveNiaRes.COL_DESCRIPTION);
 
             // Font Style
-            this.uuk.LookUpProperties.AppearanceDropDown.Font = FrmMain.pfFont;
+            this.uuk.Properties.AppearanceDropDown.Font = FrmMain.pfFont;
 
-            this.utx.LookUpProperties.Columns[0].Caption = FrmMain.GetWord(LorveNiaRes.LorveNiaRes.COL_ACCOUNT);
-            this.utx.LookUpProperties.Columns[1].Caption = FrmMain.GetWord(LorveNiaRes.LorveNiaRes.COL_NAME);
-            this.utx.LookUpProperties.AppearanceDropDown.Font = FrmMain.pfFont;
+            this.utx.Properties.Columns[0].Caption = FrmMain.GetWord(LorveNiaRes.LorveNiaRes.COL_ACCOUNT);
+            this.utx.Properties.Columns[1].Caption = FrmMain.GetWord(LorveNiaRes.LorveNiaRes.COL_NAME);
+            this.utx.Properties.AppearanceDropDown.Font = FrmMain.pfFont;
 
 
             // Control sizes are saved only when the font has changed, so the layout can be

@@ -180,7 +180,7 @@ namespace LorveNia
             using (FrmLastNumber dialog = new FrmLastNumber())
             {
                 dialog.Text = this.uul.Text;
-                dialog.qqq.DataSource = numbers;
+                dialog.ListBoxLastNumber.DataSource = numbers;
                 dialog.ShowDialog(this);
                 // The number picked in the dialog is written back only while upu is set and a
                 // number was actually chosen.
@@ -206,7 +206,7 @@ namespace LorveNia
             using (FrmLastNumber dialog = new FrmLastNumber())
             {
                 dialog.Text = this.uuj.Text;
-                dialog.qqq.DataSource = numbers;
+                dialog.ListBoxLastNumber.DataSource = numbers;
                 dialog.ShowDialog(this);
                 if (this.upu && !string.IsNullOrEmpty(dialog.szNumber))
                 {
@@ -313,7 +313,7 @@ namespace LorveNia
             ReportDesigner designer = new ReportDesigner();
             designer.iID = int.Parse(usk.SelectedValue.ToString());
             designer.szRepType = uqr;
-            designer.lzf.OpenReport(uny);
+            designer.xrDesignPanel.OpenReport(uny);
             // The finally block makes sure a report saved under a new name is reloaded into the
             // list and the designer is disposed, even if the dialog throws.
             try

@@ -55,7 +55,7 @@ namespace LorveNia
             this.glAccID_TranNoEditContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.PrintToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.JournalToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.glAccID_TranNoEdit = new GridLookupAmountGridControl();
+            this.glAccID_TranNoEdit = new AccLookUpEdit();
             this.dvBankMaster = new System.Data.DataView();
             this.cboBNK_BANKID_From = new System.Windows.Forms.ComboBox();
             this.TranGrid = new DevExpress.XtraGrid.GridControl();
@@ -67,7 +67,7 @@ namespace LorveNia
             this.colFCAmount = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
             this.gcTaxOption = new DevExpress.XtraGrid.Columns.GridColumn();
             this.TextAmount = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
-            this.ITaxAuth = new GridLookupAmountGridControl();
+            this.ITaxAuth = new AccLookUpEdit();
             this.dvBankSetup = new System.Data.DataView();
             this.TermEntLabel = new System.Windows.Forms.Label();
             this.comboBox12 = new System.Windows.Forms.ComboBox();
@@ -126,14 +126,14 @@ namespace LorveNia
             this.TabPage1.SuspendLayout();
             this.AccPanel1.SuspendLayout();
             this.glAccID_TranNoEditContextMenuStrip.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.glAccID_TranNoEdit.LookupProperties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.glAccID_TranNoEdit.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dvBankMaster)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.TranGrid)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.Rbank_tran)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.TextTranDescEdit)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.colFCAmount)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.TextAmount)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.ITaxAuth.LookupProperties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ITaxAuth.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dvBankSetup)).BeginInit();
             this.TabPage2.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.SplitContainerControl1)).BeginInit();
@@ -461,21 +461,21 @@ namespace LorveNia
             this.glAccID_TranNoEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.dvBank, "ControlAccId", true));
             this.glAccID_TranNoEdit.Location = new System.Drawing.Point(146, 125);
             this.glAccID_TranNoEdit.Name = "glAccID_TranNoEdit";
-            this.glAccID_TranNoEdit.LookupProperties.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
-            this.glAccID_TranNoEdit.LookupProperties.AutoHeight = false;
-            this.glAccID_TranNoEdit.LookupProperties.BestFitMode = DevExpress.XtraEditors.Controls.BestFitMode.BestFitResizePopup;
-            this.glAccID_TranNoEdit.LookupProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.glAccID_TranNoEdit.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
+            this.glAccID_TranNoEdit.Properties.AutoHeight = false;
+            this.glAccID_TranNoEdit.Properties.BestFitMode = DevExpress.XtraEditors.Controls.BestFitMode.BestFitResizePopup;
+            this.glAccID_TranNoEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.glAccID_TranNoEdit.LookupProperties.ButtonsStyle = DevExpress.XtraEditors.Controls.BorderStyles.HotFlat;
-            this.glAccID_TranNoEdit.LookupProperties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
+            this.glAccID_TranNoEdit.Properties.ButtonsStyle = DevExpress.XtraEditors.Controls.BorderStyles.HotFlat;
+            this.glAccID_TranNoEdit.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
             new DevExpress.XtraEditors.Controls.LookUpColumnInfo("GLAccID", 50, "GLAccID"),
             new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Description", 200, "Description")});
-            this.glAccID_TranNoEdit.LookupProperties.DataSource = this.dvBankMaster;
-            this.glAccID_TranNoEdit.LookupProperties.DisplayMember = "GLAccID";
-            this.glAccID_TranNoEdit.LookupProperties.NullText = "";
-            this.glAccID_TranNoEdit.LookupProperties.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.SingleClick;
-            this.glAccID_TranNoEdit.LookupProperties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
-            this.glAccID_TranNoEdit.LookupProperties.ValueMember = "GLAccID";
+            this.glAccID_TranNoEdit.Properties.DataSource = this.dvBankMaster;
+            this.glAccID_TranNoEdit.Properties.DisplayMember = "GLAccID";
+            this.glAccID_TranNoEdit.Properties.NullText = "";
+            this.glAccID_TranNoEdit.Properties.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.SingleClick;
+            this.glAccID_TranNoEdit.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
+            this.glAccID_TranNoEdit.Properties.ValueMember = "GLAccID";
             this.glAccID_TranNoEdit.Size = new System.Drawing.Size(167, 24);
             this.glAccID_TranNoEdit.TabIndex = 5;
             this.glAccID_TranNoEdit.EditValueChanged += new System.EventHandler(this.TextBox1_TextChanged);
@@ -619,24 +619,24 @@ namespace LorveNia
             this.ITaxAuth.EnterMoveNextControl = true;
             this.ITaxAuth.Location = new System.Drawing.Point(501, 11);
             this.ITaxAuth.Name = "ITaxAuth";
-            this.ITaxAuth.LookupProperties.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
-            this.ITaxAuth.LookupProperties.AutoHeight = false;
-            this.ITaxAuth.LookupProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.ITaxAuth.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
+            this.ITaxAuth.Properties.AutoHeight = false;
+            this.ITaxAuth.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.ITaxAuth.LookupProperties.ButtonsStyle = DevExpress.XtraEditors.Controls.BorderStyles.HotFlat;
-            this.ITaxAuth.LookupProperties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
+            this.ITaxAuth.Properties.ButtonsStyle = DevExpress.XtraEditors.Controls.BorderStyles.HotFlat;
+            this.ITaxAuth.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
             new DevExpress.XtraEditors.Controls.LookUpColumnInfo("ControlAccId", "ControlAccId", 75, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Near),
             new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Name", "Name", 175, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Near, DevExpress.Data.ColumnSortOrder.Ascending)});
-            this.ITaxAuth.LookupProperties.DataSource = this.dvBankSetup;
-            this.ITaxAuth.LookupProperties.DisplayMember = "Name";
-            this.ITaxAuth.LookupProperties.DropDownRows = 10;
-            this.ITaxAuth.LookupProperties.NullText = "";
-            this.ITaxAuth.LookupProperties.PopupWidth = 400;
-            this.ITaxAuth.LookupProperties.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.SingleClick;
-            this.ITaxAuth.LookupProperties.ShowFooter = false;
-            this.ITaxAuth.LookupProperties.SortColumnIndex = 1;
-            this.ITaxAuth.LookupProperties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
-            this.ITaxAuth.LookupProperties.ValueMember = "ControlAccId";
+            this.ITaxAuth.Properties.DataSource = this.dvBankSetup;
+            this.ITaxAuth.Properties.DisplayMember = "Name";
+            this.ITaxAuth.Properties.DropDownRows = 10;
+            this.ITaxAuth.Properties.NullText = "";
+            this.ITaxAuth.Properties.PopupWidth = 400;
+            this.ITaxAuth.Properties.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.SingleClick;
+            this.ITaxAuth.Properties.ShowFooter = false;
+            this.ITaxAuth.Properties.SortColumnIndex = 1;
+            this.ITaxAuth.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
+            this.ITaxAuth.Properties.ValueMember = "ControlAccId";
             this.ITaxAuth.Size = new System.Drawing.Size(230, 22);
             this.ITaxAuth.TabIndex = 1;
             this.ITaxAuth.Closed += new DevExpress.XtraEditors.Controls.ClosedEventHandler(this.GridDocuMentCkb_Validating);
@@ -1128,14 +1128,14 @@ namespace LorveNia
             this.AccPanel1.ResumeLayout(false);
             this.AccPanel1.PerformLayout();
             this.glAccID_TranNoEditContextMenuStrip.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.glAccID_TranNoEdit.LookupProperties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.glAccID_TranNoEdit.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dvBankMaster)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.TranGrid)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.Rbank_tran)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.TextTranDescEdit)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.colFCAmount)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.TextAmount)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.ITaxAuth.LookupProperties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ITaxAuth.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dvBankSetup)).EndInit();
             this.TabPage2.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.SplitContainerControl1)).EndInit();

@@ -234,7 +234,7 @@ namespace LorveNia
             using (FrmLastNumber check = new FrmLastNumber())
             {
                 check.Text = btnReceiptNumber.Text;
-                check.qqq.DataSource = checkNo;
+                check.ListBoxLastNumber.DataSource = checkNo;
                 check.ShowDialog(this);
                 // A picked number is used only in bank-check mode and is passed through AddNumber
                 // first. image() uses the missing number exactly as picked.
@@ -261,7 +261,7 @@ namespace LorveNia
             using (FrmLastNumber check = new FrmLastNumber())
             {
                 check.Text = btnBankCheckNo.Text;
-                check.qqq.DataSource = arrayList;
+                check.ListBoxLastNumber.DataSource = arrayList;
                 check.ShowDialog(this);
                 if (mbShowBankCheck && !string.IsNullOrEmpty(check.szNumber))
                 {
@@ -897,7 +897,7 @@ namespace LorveNia
             ReportDesigner Report = new ReportDesigner();
             Report.iID = int.Parse(cbReportName.SelectedValue.ToString());
             Report.szRepType = msRepType;
-            Report.lzf.OpenReport(printGeneralPurpose);
+            Report.xrDesignPanel.OpenReport(printGeneralPurpose);
             try
             {
                 Report.ShowDialog();

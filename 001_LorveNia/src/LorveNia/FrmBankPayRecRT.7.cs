@@ -733,7 +733,7 @@ namespace LorveNia
             using (FrmLastNumber tmpForm = new FrmLastNumber())
             {
                 tmpForm.Text = awrk.Text;
-                tmpForm.qqq.DataSource = alList;
+                tmpForm.ListBoxLastNumber.DataSource = alList;
                 tmpForm.ShowDialog(this);
                 // A picked number is applied only when awjf is set. Here it passes through
                 // AddNumber, while the missing-number list below inserts its value as-is.
@@ -761,7 +761,7 @@ namespace LorveNia
             using (FrmLastNumber tmpForm = new FrmLastNumber())
             {
                 tmpForm.Text = awrc.Text;
-                tmpForm.qqq.DataSource = alList;
+                tmpForm.ListBoxLastNumber.DataSource = alList;
                 tmpForm.ShowDialog(this);
                 if (awjf && !String.IsNullOrEmpty(tmpForm.szNumber))
                 {

@@ -77,7 +77,7 @@ namespace LorveNia
             designer.iID = int.Parse(awmt.SelectedValue.ToString());
             designer.szRepType = awkq;
 
-            designer.lzf.OpenReport(awgu);
+            designer.xrDesignPanel.OpenReport(awgu);
              
             try
             {

@@ -398,17 +398,17 @@ public partial class FrmBankPayRecRT : LorveNia.MDIForm
 			this.awqw.Caption = FrmMain.GetWord(bv.axad(47376));
 			this.awqy.Caption = FrmMain.GetWord(bv.axad(32446));
 			this.awqx.Caption = FrmMain.GetWord(bv.axad(590564));
-			this.awrd.axho.Columns[0].Caption = FrmMain.GetWord(bv.axad(31201));
-			this.awrd.axho.Columns[1].Caption = FrmMain.GetWord(bv.axad(32412));
-			this.awrd.axho.AppearanceDropDown.Font = FrmMain.pfFont;
+			this.awrd.Properties.Columns[0].Caption = FrmMain.GetWord(bv.axad(31201));
+			this.awrd.Properties.Columns[1].Caption = FrmMain.GetWord(bv.axad(32412));
+			this.awrd.Properties.AppearanceDropDown.Font = FrmMain.pfFont;
 			// awre and awrf reuse the column captions just set on awrd, so awrd must be labelled
 			// first.
-			this.awre.axho.Columns[0].Caption = this.awrd.axho.Columns[0].Caption;
-			this.awre.axho.Columns[1].Caption = this.awrd.axho.Columns[1].Caption;
-			this.awre.axho.AppearanceDropDown.Font = FrmMain.pfFont;
-			this.awrf.axho.Columns[0].Caption = this.awrd.axho.Columns[0].Caption;
-			this.awrf.axho.Columns[1].Caption = this.awrd.axho.Columns[1].Caption;
-			this.awrf.axho.AppearanceDropDown.Font = FrmMain.pfFont;
+			this.awre.Properties.Columns[0].Caption = this.awrd.Properties.Columns[0].Caption;
+			this.awre.Properties.Columns[1].Caption = this.awrd.Properties.Columns[1].Caption;
+			this.awre.Properties.AppearanceDropDown.Font = FrmMain.pfFont;
+			this.awrf.Properties.Columns[0].Caption = this.awrd.Properties.Columns[0].Caption;
+			this.awrf.Properties.Columns[1].Caption = this.awrd.Properties.Columns[1].Caption;
+			this.awrf.Properties.AppearanceDropDown.Font = FrmMain.pfFont;
 			this.awoi.Caption = this.awly.Text;
 			this.awoj.Caption = this.awmi.Text;
 			this.awok.Caption = this.awmj.Text;
@@ -469,9 +469,9 @@ public partial class FrmBankPayRecRT : LorveNia.MDIForm
 				this.awqm.Caption = FrmMain.GetWord(bv.axad(30992));
 				this.awqn.Caption = FrmMain.GetWord(bv.axad(32422));
 			}
-			this.awqr.axho.Columns[0].Caption = FrmMain.GetWord(bv.axad(47464));
-			this.awqr.axho.Columns[1].Caption = FrmMain.GetWord(bv.axad(32426));
-			this.awqr.axho.AppearanceDropDown.Font = FrmMain.pfFont;
+			this.awqr.Properties.Columns[0].Caption = FrmMain.GetWord(bv.axad(47464));
+			this.awqr.Properties.Columns[1].Caption = FrmMain.GetWord(bv.axad(32426));
+			this.awqr.Properties.AppearanceDropDown.Font = FrmMain.pfFont;
 			// After a font change, control sizes are saved once the new captions are in place.
 			if (FrmMain.pbFontChange) {
 				this.awlu.ControlsSizeSave(this, this.awke, this.awkd);

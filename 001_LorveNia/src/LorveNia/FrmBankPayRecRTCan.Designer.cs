@@ -131,7 +131,7 @@ namespace LorveNia
          ((System.ComponentModel.ISupportInitialize)(this.detailGrid)).BeginInit();
          ((System.ComponentModel.ISupportInitialize)(this.detailGridView)).BeginInit();
          ((System.ComponentModel.ISupportInitialize)(this.TextAmount)).BeginInit();
-         ((System.ComponentModel.ISupportInitialize)(this.customerLookUp.axho)).BeginInit();
+         ((System.ComponentModel.ISupportInitialize)(this.customerLookUp.Properties)).BeginInit();
          ((System.ComponentModel.ISupportInitialize)(this.customerLookUpView)).BeginInit();
          ((System.ComponentModel.ISupportInitialize)(this.taxView)).BeginInit();
          this.searchTab.SuspendLayout();
@@ -611,23 +611,23 @@ namespace LorveNia
          this.customerLookUp.EnterMoveNextControl = true;
          this.customerLookUp.Location = new System.Drawing.Point(510, 9);
          this.customerLookUp.Name = "customerLookUp";
-         this.customerLookUp.axho.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
-         this.customerLookUp.axho.AutoHeight = false;
-         this.customerLookUp.axho.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+         this.customerLookUp.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
+         this.customerLookUp.Properties.AutoHeight = false;
+         this.customerLookUp.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-         this.customerLookUp.axho.ButtonsStyle = DevExpress.XtraEditors.Controls.BorderStyles.HotFlat;
-         this.customerLookUp.axho.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
+         this.customerLookUp.Properties.ButtonsStyle = DevExpress.XtraEditors.Controls.BorderStyles.HotFlat;
+         this.customerLookUp.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
             new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Code", "Code", 75, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Near),
             new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Description", "Description", 175, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Near)});
-         this.customerLookUp.axho.DataSource = this.customerLookUpView;
-         this.customerLookUp.axho.DisplayMember = "Description";
-         this.customerLookUp.axho.DropDownRows = 10;
-         this.customerLookUp.axho.NullText = "";
-         this.customerLookUp.axho.PopupWidth = 400;
-         this.customerLookUp.axho.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.Never;
-         this.customerLookUp.axho.ShowFooter = false;
-         this.customerLookUp.axho.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
-         this.customerLookUp.axho.ValueMember = "Code";
+         this.customerLookUp.Properties.DataSource = this.customerLookUpView;
+         this.customerLookUp.Properties.DisplayMember = "Description";
+         this.customerLookUp.Properties.DropDownRows = 10;
+         this.customerLookUp.Properties.NullText = "";
+         this.customerLookUp.Properties.PopupWidth = 400;
+         this.customerLookUp.Properties.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.Never;
+         this.customerLookUp.Properties.ShowFooter = false;
+         this.customerLookUp.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
+         this.customerLookUp.Properties.ValueMember = "Code";
          this.customerLookUp.Size = new System.Drawing.Size(222, 22);
          this.customerLookUp.TabIndex = 86;
          this.customerLookUp.TabStop = false;
@@ -1255,7 +1255,7 @@ namespace LorveNia
          ((System.ComponentModel.ISupportInitialize)(this.detailGrid)).EndInit();
          ((System.ComponentModel.ISupportInitialize)(this.detailGridView)).EndInit();
          ((System.ComponentModel.ISupportInitialize)(this.TextAmount)).EndInit();
-         ((System.ComponentModel.ISupportInitialize)(this.customerLookUp.axho)).EndInit();
+         ((System.ComponentModel.ISupportInitialize)(this.customerLookUp.Properties)).EndInit();
          ((System.ComponentModel.ISupportInitialize)(this.customerLookUpView)).EndInit();
          ((System.ComponentModel.ISupportInitialize)(this.taxView)).EndInit();
          this.searchTab.ResumeLayout(false);

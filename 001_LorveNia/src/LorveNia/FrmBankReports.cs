@@ -119,9 +119,9 @@ namespace LorveNia
             ((ISupportInitialize) (bankView)).BeginInit();
             ((ISupportInitialize) (dsCommon1)).BeginInit();
             grpCriteria.SuspendLayout();
-            ((ISupportInitialize) (lkpAccountTo.axho)).BeginInit();
+            ((ISupportInitialize) (lkpAccountTo.Properties)).BeginInit();
             ((ISupportInitialize) (accountToView)).BeginInit();
-            ((ISupportInitialize) (lkpAccountFrom.axho)).BeginInit();
+            ((ISupportInitialize) (lkpAccountFrom.Properties)).BeginInit();
             ((ISupportInitialize) (accountFromView)).BeginInit();
             grpReport.SuspendLayout();
             ((ISupportInitialize) (reportView)).BeginInit();
@@ -156,11 +156,11 @@ namespace LorveNia
             lkpAccountTo.Location = new Point(206, 140);
             lkpAccountTo.MinimumSize = new Size(177, 24);
             lkpAccountTo.Name = bv.axad(293475);
-            lkpAccountTo.axho.AllowNullInput = DefaultBoolean.True;
-            lkpAccountTo.axho.AutoHeight = false;
-            lkpAccountTo.axho.Buttons.AddRange(new[] {new EditorButton(ButtonPredefines.Combo)});
-            lkpAccountTo.axho.ButtonsStyle = BorderStyles.UltraFlat;
-            lkpAccountTo.axho.Columns.AddRange(new[]
+            lkpAccountTo.Properties.AllowNullInput = DefaultBoolean.True;
+            lkpAccountTo.Properties.AutoHeight = false;
+            lkpAccountTo.Properties.Buttons.AddRange(new[] {new EditorButton(ButtonPredefines.Combo)});
+            lkpAccountTo.Properties.ButtonsStyle = BorderStyles.UltraFlat;
+            lkpAccountTo.Properties.Columns.AddRange(new[]
                                            {
                                                new LookUpColumnInfo(bv.axad(19628), bv.axad(899769), 75, FormatType.None,
                                                                     "", true, HorzAlignment.Near),
@@ -168,14 +168,14 @@ namespace LorveNia
                                                                     FormatType.None, "", true, HorzAlignment.Near,
                                                                     ColumnSortOrder.Ascending)
                                            });
-            lkpAccountTo.axho.DataSource = accountToView;
-            lkpAccountTo.axho.DisplayMember = bv.axad(19628);
-            lkpAccountTo.axho.DropDownRows = 10;
-            lkpAccountTo.axho.NullText = "";
-            lkpAccountTo.axho.PopupWidth = 400;
-            lkpAccountTo.axho.ShowFooter = false;
-            lkpAccountTo.axho.TextEditStyle = TextEditStyles.Standard;
-            lkpAccountTo.axho.ValueMember = bv.axad(19628);
+            lkpAccountTo.Properties.DataSource = accountToView;
+            lkpAccountTo.Properties.DisplayMember = bv.axad(19628);
+            lkpAccountTo.Properties.DropDownRows = 10;
+            lkpAccountTo.Properties.NullText = "";
+            lkpAccountTo.Properties.PopupWidth = 400;
+            lkpAccountTo.Properties.ShowFooter = false;
+            lkpAccountTo.Properties.TextEditStyle = TextEditStyles.Standard;
+            lkpAccountTo.Properties.ValueMember = bv.axad(19628);
             lkpAccountTo.Size = new Size(177, 24);
             lkpAccountTo.TabIndex = 16;
             accountToView.RowFilter = bv.axad(758276);
@@ -185,11 +185,11 @@ namespace LorveNia
             lkpAccountFrom.Location = new Point(206, 88);
             lkpAccountFrom.MinimumSize = new Size(177, 24);
             lkpAccountFrom.Name = bv.axad(293405);
-            lkpAccountFrom.axho.AllowNullInput = DefaultBoolean.False;
-            lkpAccountFrom.axho.AutoHeight = false;
-            lkpAccountFrom.axho.Buttons.AddRange(new[] {new EditorButton(ButtonPredefines.Combo)});
-            lkpAccountFrom.axho.ButtonsStyle = BorderStyles.UltraFlat;
-            lkpAccountFrom.axho.Columns.AddRange(new[]
+            lkpAccountFrom.Properties.AllowNullInput = DefaultBoolean.False;
+            lkpAccountFrom.Properties.AutoHeight = false;
+            lkpAccountFrom.Properties.Buttons.AddRange(new[] {new EditorButton(ButtonPredefines.Combo)});
+            lkpAccountFrom.Properties.ButtonsStyle = BorderStyles.UltraFlat;
+            lkpAccountFrom.Properties.Columns.AddRange(new[]
                                            {
                                                new LookUpColumnInfo(bv.axad(19628), bv.axad(899769), 75, FormatType.None,
                                                                     "", true, HorzAlignment.Near),
@@ -197,14 +197,14 @@ namespace LorveNia
                                                                     FormatType.None, "", true, HorzAlignment.Near,
                                                                     ColumnSortOrder.Ascending)
                                            });
-            lkpAccountFrom.axho.DataSource = accountFromView;
-            lkpAccountFrom.axho.DisplayMember = bv.axad(19628);
-            lkpAccountFrom.axho.DropDownRows = 10;
-            lkpAccountFrom.axho.NullText = "";
-            lkpAccountFrom.axho.PopupWidth = 400;
-            lkpAccountFrom.axho.ShowFooter = false;
-            lkpAccountFrom.axho.TextEditStyle = TextEditStyles.Standard;
-            lkpAccountFrom.axho.ValueMember = bv.axad(19628);
+            lkpAccountFrom.Properties.DataSource = accountFromView;
+            lkpAccountFrom.Properties.DisplayMember = bv.axad(19628);
+            lkpAccountFrom.Properties.DropDownRows = 10;
+            lkpAccountFrom.Properties.NullText = "";
+            lkpAccountFrom.Properties.PopupWidth = 400;
+            lkpAccountFrom.Properties.ShowFooter = false;
+            lkpAccountFrom.Properties.TextEditStyle = TextEditStyles.Standard;
+            lkpAccountFrom.Properties.ValueMember = bv.axad(19628);
             lkpAccountFrom.Size = new Size(177, 24);
             lkpAccountFrom.TabIndex = 15;
             accountFromView.RowFilter = bv.axad(758276);
@@ -299,9 +299,9 @@ namespace LorveNia
             ((ISupportInitialize) (bankView)).EndInit();
             ((ISupportInitialize) (dsCommon1)).EndInit();
             grpCriteria.ResumeLayout(false);
-            ((ISupportInitialize) (lkpAccountTo.axho)).EndInit();
+            ((ISupportInitialize) (lkpAccountTo.Properties)).EndInit();
             ((ISupportInitialize) (accountToView)).EndInit();
-            ((ISupportInitialize) (lkpAccountFrom.axho)).EndInit();
+            ((ISupportInitialize) (lkpAccountFrom.Properties)).EndInit();
             ((ISupportInitialize) (accountFromView)).EndInit();
             grpReport.ResumeLayout(false);
             ((ISupportInitialize) (reportView)).EndInit();
@@ -414,12 +414,12 @@ namespace LorveNia
             lblStartDate.Text = FrmMain.GetWord(bv.axad(32458));
             lblEndDate.Text = FrmMain.GetWord(bv.axad(32460));
             checkBox1.Text = FrmMain.GetWord(bv.axad(894060));
-            lkpAccountFrom.axho.Columns[0].Caption = FrmMain.GetWord(bv.axad(531571));
-            lkpAccountFrom.axho.Columns[1].Caption = FrmMain.GetWord(bv.axad(894054));
-            lkpAccountFrom.axho.AppearanceDropDown.Font = FrmMain.pfFont;
-            lkpAccountTo.axho.Columns[0].Caption = lkpAccountFrom.axho.Columns[0].Caption;
-            lkpAccountTo.axho.Columns[1].Caption = lkpAccountFrom.axho.Columns[1].Caption;
-            lkpAccountTo.axho.AppearanceDropDown.Font = FrmMain.pfFont;
+            lkpAccountFrom.Properties.Columns[0].Caption = FrmMain.GetWord(bv.axad(531571));
+            lkpAccountFrom.Properties.Columns[1].Caption = FrmMain.GetWord(bv.axad(894054));
+            lkpAccountFrom.Properties.AppearanceDropDown.Font = FrmMain.pfFont;
+            lkpAccountTo.Properties.Columns[0].Caption = lkpAccountFrom.Properties.Columns[0].Caption;
+            lkpAccountTo.Properties.Columns[1].Caption = lkpAccountFrom.Properties.Columns[1].Caption;
+            lkpAccountTo.Properties.AppearanceDropDown.Font = FrmMain.pfFont;
             generalPurpose.ControlsSizeSave(this, originalWidth, originalHeight);
         }
 
@@ -1028,7 +1028,7 @@ namespace LorveNia
                                          iID = int.Parse(cboReport.SelectedValue.ToString()),
                                          szRepType = reportType
                                      };
-            reportDesigner.lzf.OpenReport(report);
+            reportDesigner.xrDesignPanel.OpenReport(report);
             try
             {
                 reportDesigner.ShowDialog();

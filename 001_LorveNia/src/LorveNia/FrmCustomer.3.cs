@@ -271,7 +271,7 @@ namespace LorveNia {
             //Open Form.
             using (FrmLastNumber loFrm = new FrmLastNumber()) {
                 loFrm.Text = aoxt.Text;
-                loFrm.qqq.DataSource = loLoad;
+                loFrm.ListBoxLastNumber.DataSource = loLoad;
                 loFrm.ShowDialog(this);
                 // The chosen number is only applied while adding (aomz). AddNumber is applied to
                 // it, unlike the missing-number picker, which uses the chosen value as it is.
@@ -298,7 +298,7 @@ namespace LorveNia {
             //Open Form.
             using (FrmLastNumber loFrm = new FrmLastNumber()) {
                 loFrm.Text = aoxu.Text;
-                loFrm.qqq.DataSource = loMissing;
+                loFrm.ListBoxLastNumber.DataSource = loMissing;
                 loFrm.ShowDialog(this);
                 if (!string.IsNullOrEmpty(loFrm.szNumber)) {
                     if (aomz) {

@@ -607,8 +607,8 @@ namespace LorveNia
         //Form Load... Recalc Balances
         private void FrmCustomerAging_Load(object sender, System.EventArgs e)
         {
-            _pgeditFormValue.pfz.DataSource = dataViewMaster;
-            FrmMain.SetGridViewFont(_pgeditFormValue.pge);
+            _pgeditFormValue.dataGrid.DataSource = dataViewMaster;
+            FrmMain.SetGridViewFont(_pgeditFormValue.dataGridView);
             FrmMain.SetPivotGridFont(pivotGridControl1);
 
             // Form number 1 runs the receivables queries, which mark their rows with ModuleNo '1'.
@@ -705,17 +705,17 @@ namespace LorveNia
             fieldPastOrCurrent.Caption = FrmMain.GetWord("<%PGG_PastCurrent%>");
             fieldTranCode.Caption = FrmMain.GetWord("<%PGG_TranCode%>");
             fieldTranDatePGG.Caption = FrmMain.GetWord("<%PGG_TranDate%>");
-            _pgeditFormValue.pga.Caption = FrmMain.GetWord("<%TranCode%>");
-            _pgeditFormValue.pgb.Caption = FrmMain.GetWord("<%TranNo%>");
-            _pgeditFormValue.pgc.Caption = FrmMain.GetWord("<%TranDate%>");
-            _pgeditFormValue.pgd.Caption = FrmMain.GetWord("<%TranAmount%>");
-            _pgeditFormValue.pgf.Caption = FrmMain.GetWord("<%Aging%>");
-            _pgeditFormValue.pgg.Caption = fieldPastOrCurrent.Caption;
-            _pgeditFormValue.pgh.Caption = FrmMain.GetWord("<%DueDate%>");
-            _pgeditFormValue.pgh.Visible = true;
+            _pgeditFormValue.gridColumn1.Caption = FrmMain.GetWord("<%TranCode%>");
+            _pgeditFormValue.gridColumn2.Caption = FrmMain.GetWord("<%TranNo%>");
+            _pgeditFormValue.gridColumn3.Caption = FrmMain.GetWord("<%TranDate%>");
+            _pgeditFormValue.gridColumn4.Caption = FrmMain.GetWord("<%TranAmount%>");
+            _pgeditFormValue.gridColumn6.Caption = FrmMain.GetWord("<%Aging%>");
+            _pgeditFormValue.gridColumn7.Caption = fieldPastOrCurrent.Caption;
+            _pgeditFormValue.gridColumn8.Caption = FrmMain.GetWord("<%DueDate%>");
+            _pgeditFormValue.gridColumn8.Visible = true;
 
-            rbInvoice.Text = _pgeditFormValue.pgb.Caption;
-            rbDueDate.Text = _pgeditFormValue.pgh.Caption;
+            rbInvoice.Text = _pgeditFormValue.gridColumn2.Caption;
+            rbDueDate.Text = _pgeditFormValue.gridColumn8.Caption;
 
             if (FrmMain.pbFontChange)
                 Procedures.ControlsSizeSave(this, fPiWidth, fPiHeight);
@@ -1072,7 +1072,7 @@ namespace LorveNia
             PivotDrillDownDataSource ds = ((PivotCellBaseEventArgs)pivotGridControl1.Cells.GetFocusedCellInfo()).CreateDrillDownDataSource();
 
             //Insert the Columns as Define in the Report
-            _pgeditFormValue.pfz.DataSource = null;
+            _pgeditFormValue.dataGrid.DataSource = null;
             // The master view is created with AllowNew off. New rows can be added only while it is
             // switched on here, and it is switched off again afterwards.
             dataViewMaster.AllowNew = true;
@@ -1110,7 +1110,7 @@ namespace LorveNia
                 miLoop++;
             }
             dataViewMaster.AllowNew = false;
-            _pgeditFormValue.pfz.DataSource = dataViewMaster;
+            _pgeditFormValue.dataGrid.DataSource = dataViewMaster;
         }
 
         #region "Other Functions"

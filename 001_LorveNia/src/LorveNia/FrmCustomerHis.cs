@@ -112,7 +112,7 @@ namespace LorveNia
             gridColumn32.SummaryItem.DisplayFormat = format;
             gridView1.GroupSummary[0].DisplayFormat = format;
             gridView1.GroupSummary[4].DisplayFormat = format;
-            popupFilter.Grid.DoubleClick += new EventHandler(GoTo);
+            popupFilter.dataGrid.DoubleClick += new EventHandler(GoTo);
         }
 
         private void SetLanguage()
@@ -138,20 +138,20 @@ namespace LorveNia
             label1.Text = FrmMain.GetWord("4762");
             label2.Text = FrmMain.GetWord("4764");
             pivotGridFieldShortName.Caption = FrmMain.GetWord("32426");
-            popupFilter.gDisplayFormatColumn.Caption = FrmMain.GetWord("305988");
-            popupFilter.gFieldNameTotal.Caption = FrmMain.GetWord("71275");
-            popupFilter.gFieldName.Caption = pivotGridFieldShortName.Caption;
+            popupFilter.gridColumn4.Caption = FrmMain.GetWord("305988");
+            popupFilter.gridColumn6.Caption = FrmMain.GetWord("71275");
+            popupFilter.gridColumn7.Caption = pivotGridFieldShortName.Caption;
             if (FormNo == 1)
             {
-                popupFilter.gColumnCaption.Caption = FrmMain.GetWord("35135");
-                popupFilter.gColumnCodeChild.Caption = FrmMain.GetWord("35121");
-                popupFilter.gValueColumnName.Caption = FrmMain.GetWord("32359");
+                popupFilter.gridColumn1.Caption = FrmMain.GetWord("35135");
+                popupFilter.gridColumn2.Caption = FrmMain.GetWord("35121");
+                popupFilter.gridColumn3.Caption = FrmMain.GetWord("32359");
             }
             else
             {
-                popupFilter.gColumnCaption.Caption = FrmMain.GetWord("97142");
-                popupFilter.gColumnCodeChild.Caption = FrmMain.GetWord("553044");
-                popupFilter.gValueColumnName.Caption = FrmMain.GetWord("492013");
+                popupFilter.gridColumn1.Caption = FrmMain.GetWord("97142");
+                popupFilter.gridColumn2.Caption = FrmMain.GetWord("553044");
+                popupFilter.gridColumn3.Caption = FrmMain.GetWord("492013");
             }
             pivotGridFieldColumnArea.Caption = "Date";
             pivotGridFieldDataArea.Caption = "Item";
@@ -210,20 +210,20 @@ namespace LorveNia
 
         private void FrmInventoryHistory_Load(object sender, EventArgs e)
         {
-            popupFilter.Grid.DataSource = reportViewRprt;
-            FrmMain.SetGridViewFont(popupFilter.gridView1);
+            popupFilter.dataGrid.DataSource = reportViewRprt;
+            FrmMain.SetGridViewFont(popupFilter.dataGridView);
             FrmMain.SetPivotGridFont(this.pivotGridControl1);
             FrmMain.SetGridViewFont(this.gridViewNoDetail);
             FrmMain.SetGridViewFont(this.gridView1);
-            popupFilter.gFieldNameTotal.FieldName = "CustomerCode";
-            popupFilter.gFieldNameTotal.DisplayFormat.FormatType = DevExpress.Utils.FormatType.None;
-            popupFilter.gFieldNameTotal.ImageAlignment = StringAlignment.Near;
-            popupFilter.gFieldName.FieldName = "Name";
-            popupFilter.gFieldName.DisplayFormat.FormatType = DevExpress.Utils.FormatType.None;
-            popupFilter.gFieldName.ImageAlignment = StringAlignment.Near;
-            popupFilter.gValueColumnName.FieldName = "ShortName";
-            popupFilter.gValueColumnName.DisplayFormat.FormatType = DevExpress.Utils.FormatType.None;
-            popupFilter.gValueColumnName.ImageAlignment = StringAlignment.Near;
+            popupFilter.gridColumn6.FieldName = "CustomerCode";
+            popupFilter.gridColumn6.DisplayFormat.FormatType = DevExpress.Utils.FormatType.None;
+            popupFilter.gridColumn6.ImageAlignment = StringAlignment.Near;
+            popupFilter.gridColumn7.FieldName = "Name";
+            popupFilter.gridColumn7.DisplayFormat.FormatType = DevExpress.Utils.FormatType.None;
+            popupFilter.gridColumn7.ImageAlignment = StringAlignment.Near;
+            popupFilter.gridColumn3.FieldName = "ShortName";
+            popupFilter.gridColumn3.DisplayFormat.FormatType = DevExpress.Utils.FormatType.None;
+            popupFilter.gridColumn3.ImageAlignment = StringAlignment.Near;
             HelpKeyWord.SetHelpKeyword(this, "Customer_Transaction_History.htm");
             FrmSplash.piProgress = 30;
             frmSplash.Refresh();
@@ -710,7 +710,7 @@ namespace LorveNia
             // focus the cell before this runs. CellDoubleClick relies on that.
             PivotDrillDownDataSource pdds = this.pivotGridControl1.Cells.GetFocusedCellInfo().CreateDrillDownDataSource();
 
-            popupFilter.Grid.DataSource = null;
+            popupFilter.dataGrid.DataSource = null;
             // The view forbids new rows except while the popup table is rebuilt. AllowNew is
             // switched off again at the end, so rows can only be added here.
             reportViewRprt.AllowNew = true;
@@ -757,7 +757,7 @@ namespace LorveNia
                 this.reportViewRprt[rowIndex].EndEdit();
             }
             reportViewRprt.AllowNew = false;
-            popupFilter.Grid.DataSource = reportViewRprt;
+            popupFilter.dataGrid.DataSource = reportViewRprt;
             
         }
 
@@ -771,7 +771,7 @@ namespace LorveNia
             string key = "";
             // The key is read from the popup column captioned as code. If the focused row has no
             // value there, ToString throws.
-            key = popupFilter.gridView1.GetFocusedRowCellValue(popupFilter.gColumnCaption).ToString();
+            key = popupFilter.dataGridView.GetFocusedRowCellValue(popupFilter.gridColumn1).ToString();
             popupControl.Close();
             if (FormNo == 1)
             {

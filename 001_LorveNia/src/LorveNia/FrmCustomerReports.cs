@@ -2520,7 +2520,7 @@ namespace LorveNia
             ReportDesigner lzf = new ReportDesigner();
             lzf.iID = int.Parse(cmublMainType.SelectedValue.ToString());
             lzf.szRepType = sReportType;
-            lzf.lzf.OpenReport(rpt);
+            lzf.xrDesignPanel.OpenReport(rpt);
             try
             {
                 lzf.ShowDialog();

@@ -235,7 +235,7 @@ namespace LorveNia {
             employeeListView.BeginInit();
             gridViewEmployees.BeginInit();
             sexLookup.BeginInit();
-            picAttachment.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)picAttachment).BeginInit();
             SuspendLayout();
             tabControl.Controls.Add(tabEmployee);
             tabControl.Controls.Add(tabList);
@@ -828,7 +828,7 @@ namespace LorveNia {
             employeeListView.EndInit();
             gridViewEmployees.EndInit();
             sexLookup.EndInit();
-            picAttachment.EndInit();
+            ((System.ComponentModel.ISupportInitialize)picAttachment).EndInit();
             ResumeLayout(false);
         }
 

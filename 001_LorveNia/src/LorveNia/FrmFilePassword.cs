@@ -84,7 +84,7 @@ namespace LorveNia
             {
                 this.backColorChanging = false;
                 this.BackColor = this.originalBackColor;
-                bool logoff_Result = FrmMain.pToolBar;
+                LorveNiaEnum.TableMovementText logoff_Result = FrmMain.pToolBar;
             }
             else
             {

@@ -80,16 +80,16 @@ namespace LorveNia
 			// the inner grid is passed to the handler that picks the value.
 			this.akxf = new Popup(this.productCategoryGrid);
 			this.akxf.Resizable = true;
-			this.productCategoryGrid.jnk.KeyDown += new KeyEventHandler(this.altq);
-			this.productCategoryGrid.jng.DoubleClick += new EventHandler(this.altr);
+			this.productCategoryGrid.gdvPopupDataGrid.KeyDown += new KeyEventHandler(this.altq);
+			this.productCategoryGrid.GrdPopupDataGrid.DoubleClick += new EventHandler(this.altr);
 			this.akxh = new Popup(this.secondProductCategoryGrid);
 			this.akxh.Resizable = true;
-			this.secondProductCategoryGrid.jnk.KeyDown += new KeyEventHandler(this.alvc);
-			this.secondProductCategoryGrid.jng.DoubleClick += new EventHandler(this.alvd);
+			this.secondProductCategoryGrid.gdvPopupDataGrid.KeyDown += new KeyEventHandler(this.alvc);
+			this.secondProductCategoryGrid.GrdPopupDataGrid.DoubleClick += new EventHandler(this.alvd);
 			// The unit popup is not made resizable, unlike the two category popups.
 			this.akxj = new Popup(this.unitOfMeasureGrid);
-			this.unitOfMeasureGrid.ory.KeyDown += new KeyEventHandler(this.alul);
-			this.unitOfMeasureGrid.orv.DoubleClick += new EventHandler(this.alum);
+			this.unitOfMeasureGrid.viewPopup.KeyDown += new KeyEventHandler(this.alul);
+			this.unitOfMeasureGrid.gridPopup.DoubleClick += new EventHandler(this.alum);
 		}
 
 		private System.Windows.Forms.ErrorProvider errorProvider = new ErrorProvider();

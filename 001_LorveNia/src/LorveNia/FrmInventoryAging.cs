@@ -445,26 +445,26 @@ namespace LorveNia
             this.dvSummary.Table = this.summaryTable;
             // The drill-down popup grid is bound once here. Each drill-down detaches it, refills
             // dvDrillDown and rebinds it.
-            this.popupGrid.exf.DataSource = this.dvDrillDown;
-            this.popupGrid.exl.Visible = false;
-            this.popupGrid.exm.Visible = false;
-            FrmMain.SetGridViewFont(this.popupGrid.exk);
+            this.popupGrid.grdOrderHis.DataSource = this.dvDrillDown;
+            this.popupGrid.colTotalSales.Visible = false;
+            this.popupGrid.colRevenue.Visible = false;
+            FrmMain.SetGridViewFont(this.popupGrid.gvOrderHis);
             FrmMain.SetPivotGridFont(this.pivotGridControl1);
             FrmMain.SetPivotGridFont(this.pivotGridControl2);
             FrmMain.SetGridViewFont(this.gridView1);
-            this.popupGrid.exg.FieldName = "chl_ColumnHeader";
-            this.popupGrid.exh.FieldName = "por_InitialDate";
-            this.popupGrid.exi.FieldName = "por_Status";
-            this.popupGrid.exj.FieldName = "por_TotalPriceHome";
-            this.popupGrid.exh.DisplayFormat.FormatString = "d";
-            this.popupGrid.exh.DisplayFormat.FormatType = FormatType.DateTime;
-            this.popupGrid.exh.ImageAlignment = StringAlignment.Near;
-            this.popupGrid.exi.DisplayFormat.FormatType = FormatType.None;
-            this.popupGrid.exi.ImageAlignment = StringAlignment.Near;
-            this.popupGrid.exj.DisplayFormat.FormatString = FrmMain.pszNumberF;
-            this.popupGrid.exj.DisplayFormat.FormatType = FormatType.Numeric;
-            this.popupGrid.exj.ImageAlignment = StringAlignment.Far;
-            this.popupGrid.exk.OptionsView.ShowFooter = false;
+            this.popupGrid.colProduct.FieldName = "chl_ColumnHeader";
+            this.popupGrid.colQuantity.FieldName = "por_InitialDate";
+            this.popupGrid.colUnitPrice.FieldName = "por_Status";
+            this.popupGrid.colAmount.FieldName = "por_TotalPriceHome";
+            this.popupGrid.colQuantity.DisplayFormat.FormatString = "d";
+            this.popupGrid.colQuantity.DisplayFormat.FormatType = FormatType.DateTime;
+            this.popupGrid.colQuantity.ImageAlignment = StringAlignment.Near;
+            this.popupGrid.colUnitPrice.DisplayFormat.FormatType = FormatType.None;
+            this.popupGrid.colUnitPrice.ImageAlignment = StringAlignment.Near;
+            this.popupGrid.colAmount.DisplayFormat.FormatString = FrmMain.pszNumberF;
+            this.popupGrid.colAmount.DisplayFormat.FormatType = FormatType.Numeric;
+            this.popupGrid.colAmount.ImageAlignment = StringAlignment.Far;
+            this.popupGrid.gvOrderHis.OptionsView.ShowFooter = false;
             // The default requisition range runs from the start of the period holding 01.01.2000
             // to the end of the period holding 31.12.2090, so the first search covers practically
             // every date.
@@ -560,10 +560,10 @@ namespace LorveNia
             this.pcfNDate.Caption = FrmMain.GetWord("pcfSDate");
             this.pcfNNumber.Caption = FrmMain.GetWord("pcfSNumber");
             this.pcfNStatus.Caption = FrmMain.GetWord("pcfSStatus");
-            this.popupGrid.exg.Caption = FrmMain.GetWord("chl_ColumnHeader");
-            this.popupGrid.exh.Caption = FrmMain.GetWord("dat_Date");
-            this.popupGrid.exi.Caption = FrmMain.GetWord("est_Status");
-            this.popupGrid.exj.Caption = FrmMain.GetWord("imp_Amount");
+            this.popupGrid.colProduct.Caption = FrmMain.GetWord("chl_ColumnHeader");
+            this.popupGrid.colQuantity.Caption = FrmMain.GetWord("dat_Date");
+            this.popupGrid.colUnitPrice.Caption = FrmMain.GetWord("est_Status");
+            this.popupGrid.colAmount.Caption = FrmMain.GetWord("imp_Amount");
             this.label14.Text = FrmMain.GetWord("min");
             this.label16.Text = FrmMain.GetWord("max");
             this.tabPage3.Text = FrmMain.GetWord("Envases por Retornar");
@@ -917,7 +917,7 @@ namespace LorveNia
         {
             // Drill-down source of the focused cell in the stock pivot.
             PivotDrillDownDataSource cCurrentPivotDrillDownDataSource = this.pivotGridControl1.Cells.GetFocusedCellInfo().CreateDrillDownDataSource();
-            this.popupGrid.exf.DataSource = null;
+            this.popupGrid.grdOrderHis.DataSource = null;
             // AllowNew is turned on only while rows are added through the currency manager and is
             // turned off again afterwards, so the grid can't add rows itself.
             this.dvDrillDown.AllowNew = true;
@@ -961,7 +961,7 @@ namespace LorveNia
                 this.dvDrillDown[position].EndEdit();
             }
             this.dvDrillDown.AllowNew = false;
-            this.popupGrid.exf.DataSource = this.dvDrillDown;
+            this.popupGrid.grdOrderHis.DataSource = this.dvDrillDown;
         }
 
         private void pivotGridControl2_CellDoubleClick(object sender, PivotCellEventArgs e)
@@ -974,7 +974,7 @@ namespace LorveNia
         {
             // This matches ShowDrillDownStock but reads the summary pivot's focused cell.
             PivotDrillDownDataSource cCurrentPivotDrillDownDataSource = this.pivotGridControl2.Cells.GetFocusedCellInfo().CreateDrillDownDataSource();
-            this.popupGrid.exf.DataSource = null;
+            this.popupGrid.grdOrderHis.DataSource = null;
             this.dvDrillDown.AllowNew = true;
             if (this.dvDrillDown.Count > 0)
             {
@@ -1008,7 +1008,7 @@ namespace LorveNia
                 this.dvDrillDown[position].EndEdit();
             }
             this.dvDrillDown.AllowNew = false;
-            this.popupGrid.exf.DataSource = this.dvDrillDown;
+            this.popupGrid.grdOrderHis.DataSource = this.dvDrillDown;
         }
 
         private void btnSMove_Click(object sender, EventArgs e)

@@ -120,10 +120,10 @@ namespace LorveNia
 			liDefaultHeight = this.Height;
 
 			this.BindingContext[dvInventoryDetail].PositionChanged += new EventHandler(this.dvInventoryDetail_PositionChanged);
-			pdgAc.txtFirstCol.TextBox.KeyDown += new KeyEventHandler(this.pdgAc_KeyDown);
-			pdgAc.txtSecondCol.TextBox.KeyDown += new KeyEventHandler(this.pdgAc_KeyDown);
-			pdgAc.txtFirstCol.TextBox.DoubleClick += new EventHandler(this.pdgAc_DoubleClick);
-			pdgAc.txtSecondCol.TextBox.DoubleClick += new EventHandler(this.pdgAc_DoubleClick);
+			pdgAc.colCode.TextBox.KeyDown += new KeyEventHandler(this.pdgAc_KeyDown);
+			pdgAc.colDesc.TextBox.KeyDown += new KeyEventHandler(this.pdgAc_KeyDown);
+			pdgAc.colCode.TextBox.DoubleClick += new EventHandler(this.pdgAc_DoubleClick);
+			pdgAc.colDesc.TextBox.DoubleClick += new EventHandler(this.pdgAc_DoubleClick);
 
 		}
 
@@ -1079,12 +1079,12 @@ namespace LorveNia
 		private void FrmInventoryCom_Load(object sender, System.EventArgs e)
 		{
 			// DataGrid settings 
-			pdgAc.dgtsTable.GridLineColor = FrmMain.pcGridLineColor;
-			pdgAc.dgtsTable.BackColor = FrmMain.pcGridBackColor;
-			pdgAc.dgtsTable.MappingName = "Inventory";
-			pdgAc.txtFirstCol.MappingName = "Item_id";
-			pdgAc.txtSecondCol.MappingName = "ExtraInfo";
-			((DataGrid)pdgAc.dgTable).DataSource = dvInventory;
+			pdgAc.grdtbl.GridLineColor = FrmMain.pcGridLineColor;
+			pdgAc.grdtbl.BackColor = FrmMain.pcGridBackColor;
+			pdgAc.grdtbl.MappingName = "Inventory";
+			pdgAc.colCode.MappingName = "Item_id";
+			pdgAc.colDesc.MappingName = "ExtraInfo";
+			((DataGrid)pdgAc.grd).DataSource = dvInventory;
 			FrmMain.SetGridViewFont(gvInventoryCom);
 			liFormNo = FrmMain.piFormNo;
 			cmdSelect.Connection = FrmMain.ConnectionStd;
@@ -1166,8 +1166,8 @@ namespace LorveNia
 			colUnitCom.Caption = labelCode.Text;
 			colSalesUnitCom.Caption = lblSalesUnitCom.Text;
 			colPurchaseUnitCom.Caption = lblPurchaseUnitCom.Text;
-			pdgAc.txtFirstCol.HeaderText = labelRemark.Text;
-			pdgAc.txtSecondCol.HeaderText = labelName.Text;
+			pdgAc.colCode.HeaderText = labelRemark.Text;
+			pdgAc.colDesc.HeaderText = labelName.Text;
 			if (FrmMain.pbFontChange) { generalPurpose.ControlsSizeSave(this, liDefaultWidth, liDefaultHeight); }
 		}
 		#endregion
@@ -1822,7 +1822,7 @@ namespace LorveNia
 			if (lbNewRecord)
 			{
 				cmbInventory.ResetText();
-				cmbInventory.SelectedText = (string)((DataGrid)pdgAc.dgTable)[((DataGrid)pdgAc.dgTable).CurrentRowIndex, 0];
+				cmbInventory.SelectedText = (string)((DataGrid)pdgAc.grd)[((DataGrid)pdgAc.grd).CurrentRowIndex, 0];
 				popCode.Close();
 				cmbInventory.Select();
 			}

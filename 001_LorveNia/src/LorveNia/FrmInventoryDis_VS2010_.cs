@@ -33,7 +33,7 @@ namespace LorveNia
                 // and a failed read leaves globalCost at 0.
                 if (miCostMethod == 3)
                 {
-                    try { globalCost = Double.Parse(xsn[LorveNiaEnum.DbSchema.Inventory.LAST_COST_INV].ToString()); }
+                    try { globalCost = Double.Parse(xsn[DbSchema.Inventory.LAST_COST_INV].ToString()); }
                     catch { }
                 }
             }
@@ -49,17 +49,17 @@ namespace LorveNia
             // used. With no rows, all the values stay 0, including the revision number.
             while (xsn.Read())
             {
-                try { dblItemCost = Double.Parse(xsn[LorveNiaEnum.DbSchema.InventoryUOM.QTY_INVU].ToString()); }
+                try { dblItemCost = Double.Parse(xsn[DbSchema.InventoryUOM.QTY_INVU].ToString()); }
                 catch { dblItemCost = 0; };
-                try { dblLastCost = Double.Parse(xsn[LorveNiaEnum.DbSchema.Inventory.LAST_COST_INV].ToString()); }
+                try { dblLastCost = Double.Parse(xsn[DbSchema.Inventory.LAST_COST_INV].ToString()); }
                 catch { dblLastCost = 0; };
-                try { decUOMConvert = Double.Parse(xsn[LorveNiaEnum.DbSchema.InventoryTransfer.QTY_IVTRN].ToString()); }
+                try { decUOMConvert = Double.Parse(xsn[DbSchema.InventoryTransfer.QTY_IVTRN].ToString()); }
                 catch { decUOMConvert = 0; };
-                try { dblTotalCost = Double.Parse(xsn[LorveNiaEnum.DbSchema.InventoryTransfer.ITEM_COST_IVTRN].ToString()); }
+                try { dblTotalCost = Double.Parse(xsn[DbSchema.InventoryTransfer.ITEM_COST_IVTRN].ToString()); }
                 catch { dblTotalCost = 0; };
                 // This parse has no try/catch, unlike the fields above it. A non-numeric revision
                 // value throws out of the method before anything is written.
-                intRevisionNo = Int32.Parse(xsn[LorveNiaEnum.DbSchema.InventoryTransferDetail.REVISION_NO_IVTRD].ToString());
+                intRevisionNo = Int32.Parse(xsn[DbSchema.InventoryTransferDetail.REVISION_NO_IVTRD].ToString());
             }
 
             xsn.Close();
@@ -234,10 +234,10 @@ namespace LorveNia
             // reversed through xse. When there is no row, a new one is inserted through xsb.
             if (xsn.Read())
             {
-                try { decCost = Double.Parse(xsn[LorveNiaEnum.DbSchema.InventoryTransfer.QTY_IVTRN].ToString()); }
+                try { decCost = Double.Parse(xsn[DbSchema.InventoryTransfer.QTY_IVTRN].ToString()); }
                 catch { decCost = 0; }
 
-                try { intRevNumber = Int32.Parse(xsn[LorveNiaEnum.DbSchema.InventoryTransferDetail.REVISION_NO_IVTRD].ToString()); }
+                try { intRevNumber = Int32.Parse(xsn[DbSchema.InventoryTransferDetail.REVISION_NO_IVTRD].ToString()); }
                 catch { }
                 blnAdd = false;
             }
@@ -250,15 +250,15 @@ namespace LorveNia
                 if (decCost == 0) 
                 {
                     xse.Parameters[DbSchema.InventoryTransferDetail.ITEM_COST_IVTRD].Value = 0;
-                    xse.Parameters[LorveNiaEnum.DbSchema.InventoryTransferDetail.QTY_IVTRD].Value = decShipQty * -1;
+                    xse.Parameters[DbSchema.InventoryTransferDetail.QTY_IVTRD].Value = decShipQty * -1;
                 }
                 else
                 {
                     xse.Parameters[DbSchema.InventoryTransferDetail.ITEM_COST_IVTRD].Value = decCost;
-                    xse.Parameters[LorveNiaEnum.DbSchema.InventoryTransferDetail.QTY_IVTRD].Value = decShipQty * -1;
+                    xse.Parameters[DbSchema.InventoryTransferDetail.QTY_IVTRD].Value = decShipQty * -1;
                 }
-                xse.Parameters[LorveNiaEnum.DbSchema.InventoryTransferDetail.ITEM_NO_IVTRD].Value = strItemNo;
-                xse.Parameters[LorveNiaEnum.DbSchema.InventoryTransferDetail.TRANSFER_NUMBER_IVTRD].Value = strTransNumber;
+                xse.Parameters[DbSchema.InventoryTransferDetail.ITEM_NO_IVTRD].Value = strItemNo;
+                xse.Parameters[DbSchema.InventoryTransferDetail.TRANSFER_NUMBER_IVTRD].Value = strTransNumber;
 
                 xse.Parameters[DbSchema.InventoryTransferDetail.REVISION_NO_IVTRD].Value = intRevNumber;
                 try

@@ -108,7 +108,7 @@ namespace LorveNia
             ReportDesigner designer = new ReportDesigner();
             designer.iID = int.Parse(this.xhu.SelectedValue.ToString());
             designer.szRepType = this.xft;
-            designer.lzf.OpenReport(this.xcr);
+            designer.xrDesignPanel.OpenReport(this.xcr);
             try
             {
                 designer.ShowDialog();

@@ -264,8 +264,8 @@ namespace LorveNia
 			this.BindingContext[dvW].PositionChanged += new System.EventHandler(dvW_PositionChanged);
 			// Keyboard and double-click on the popup grid are routed to this form, so a pick in
 			// the popup is handled here rather than inside the popup control.
-			popupDataGridUM.gridView1.KeyDown += new System.Windows.Forms.KeyEventHandler(popupGridView_KeyDown);
-			popupDataGridUM.dataGrid1.DoubleClick += new System.EventHandler(popupGrid_DoubleClick);
+			popupDataGridUM.viewPopup.KeyDown += new System.Windows.Forms.KeyEventHandler(popupGridView_KeyDown);
+			popupDataGridUM.gridPopup.DoubleClick += new System.EventHandler(popupGrid_DoubleClick);
 
 			CurRemaining.DisplayFormat.FormatString = FrmMain.pszNumberF;
 			StkUnit.DisplayFormat.FormatString = FrmMain.pszNumberF;

@@ -650,7 +650,7 @@ namespace LorveNia
 			Repdi.iID = int.Parse(comViewerFind.SelectedValue.ToString());
 			Repdi.szRepType = szReportType;
 			
-			Repdi.designPanel.OpenReport(report);
+			Repdi.xrDesignPanel.OpenReport(report);
 
 			try
 			{

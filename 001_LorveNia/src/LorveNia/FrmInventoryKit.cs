@@ -272,8 +272,8 @@ namespace LorveNia
 			popupProdCat.Resizable = true;
 
 			// Pop Up window: add Key Down and Double Click events
-			popupDataGridProdCat.gvLookUp.KeyDown += new System.Windows.Forms.KeyEventHandler(popupGrid_KeyDown);
-            popupDataGridProdCat.gcLookUp.DoubleClick += new System.EventHandler(popupGrid_DoubleClick);
+			popupDataGridProdCat.gdvPopupDataGrid.KeyDown += new System.Windows.Forms.KeyEventHandler(popupGrid_KeyDown);
+            popupDataGridProdCat.GrdPopupDataGrid.DoubleClick += new System.EventHandler(popupGrid_DoubleClick);
 		}
 
 		#region Event Handle When PositionChange

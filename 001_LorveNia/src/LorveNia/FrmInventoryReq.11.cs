@@ -254,7 +254,7 @@ namespace LorveNia
             {
                 f.Text = adev.Text;
 
-                f.qqq.DataSource = arra;
+                f.ListBoxLastNumber.DataSource = arra;
 
                 f.ShowDialog(this);
 
@@ -289,7 +289,7 @@ namespace LorveNia
             {
                 f.Text = adew.Text;
 
-                f.qqq.DataSource = arra;
+                f.ListBoxLastNumber.DataSource = arra;
 
                 f.ShowDialog(this);
 
@@ -445,7 +445,7 @@ namespace LorveNia
             ReportDesigner z = new ReportDesigner();
             z.iID = int.Parse(adao.SelectedValue.ToString());
             z.szRepType = acyj;
-            z.lzf.OpenReport(actt);
+            z.xrDesignPanel.OpenReport(actt);
             try
             {
                 z.ShowDialog();

@@ -416,8 +416,8 @@ namespace LorveNia
             BindingContext[_dvwImport].PositionChanged += new EventHandler(grvViewQRRR_PositionChanged);
             // These handlers are attached to the shared popup grid, so keys and double-clicks
             // inside the popup reach this form.
-            _dgwPopup.grvControlP.KeyDown += new KeyEventHandler(PopupMasterView_KeyDown);
-            _dgwPopup.dgcPopUp.DoubleClick += new EventHandler(PopUp_DoubleClick);
+            _dgwPopup.viewPopup.KeyDown += new KeyEventHandler(PopupMasterView_KeyDown);
+            _dgwPopup.gridPopup.DoubleClick += new EventHandler(PopUp_DoubleClick);
             // The net amount columns use the plain pszNumberF pattern instead of F0 or F000.
             this.NetAmtR.DisplayFormat.FormatString = FrmMain.pszNumberF;
             this.NetAmtZ.DisplayFormat.FormatString = FrmMain.pszNumberF;

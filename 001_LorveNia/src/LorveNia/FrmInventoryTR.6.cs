@@ -445,7 +445,7 @@ namespace LorveNia
             using (FrmLastNumber frmLast = new FrmLastNumber())
             {
                 frmLast.Text = this.aiui.Text;
-                frmLast.qqq.DataSource = alCbpIN;
+                frmLast.ListBoxLastNumber.DataSource = alCbpIN;
                 frmLast.ShowDialog(this);
                 // The chosen number is written into aipy only when aint is set and the dialog
                 // returned a number. In this case the number first goes through ainq.AddNumber.
@@ -470,7 +470,7 @@ namespace LorveNia
             using (FrmLastNumber frmLast = new FrmLastNumber())
             {
                 frmLast.Text = this.aiuj.Text;
-                frmLast.qqq.DataSource = alCbpIN;
+                frmLast.ListBoxLastNumber.DataSource = alCbpIN;
                 frmLast.ShowDialog(this);
                 if (aint && !String.IsNullOrEmpty(frmLast.szNumber)) {
                     aipy.ResetText();
@@ -652,7 +652,7 @@ namespace LorveNia
             ReportDesigner frmDesigner = new ReportDesigner();
             frmDesigner.iID = int.Parse(aiqi.SelectedValue.ToString());
             frmDesigner.szRepType = aipb;
-            frmDesigner.lzf.OpenReport(ailx);
+            frmDesigner.xrDesignPanel.OpenReport(ailx);
             try
             {
                 frmDesigner.ShowDialog();

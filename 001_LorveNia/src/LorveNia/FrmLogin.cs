@@ -54,7 +54,6 @@ namespace LorveNia
         private System.Windows.Forms.Label lblDepartmentNo;
         private System.ComponentModel.Container components = null;
 
-        GeneralPurpose generalPurpose1 = new GeneralPurpose();
         DateTime _Date = DateTime.Today;
 
         public FrmLogin()

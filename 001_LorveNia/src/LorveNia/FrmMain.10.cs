@@ -14,7 +14,7 @@ namespace LorveNia
         {
             // Returns before anything changes. When there is no connection, the menu item stays
             // enabled and no tab or counter changes.
-            if (!this.ConnectionExists())
+            if (!ConnectionExists())
             {
                 return;
             }
@@ -63,7 +63,7 @@ namespace LorveNia
 
         private void jga(object sender, ItemClickEventArgs e)
         {
-            if (!this.ConnectionExists())
+            if (!ConnectionExists())
             {
                 return;
             }
@@ -90,7 +90,7 @@ namespace LorveNia
         /// </summary>
         private void jgb(object sender, ItemClickEventArgs e)
         {
-            if (!this.ConnectionExists())
+            if (!ConnectionExists())
             {
                 return;
             }
@@ -142,7 +142,7 @@ namespace LorveNia
         /// </summary>
         private void jgd(object sender, ItemClickEventArgs e)
         {
-            if (!this.ConnectionExists())
+            if (!ConnectionExists())
             {
                 return;
             }
@@ -165,7 +165,7 @@ namespace LorveNia
 
         private void jge(object sender, ItemClickEventArgs e)
         {
-            if (!this.ConnectionExists())
+            if (!ConnectionExists())
             {
                 return;
             }
@@ -194,7 +194,7 @@ namespace LorveNia
         /// </summary>
         private void jgf(object sender, ItemClickEventArgs e)
         {
-            if (!this.ConnectionExists())
+            if (!ConnectionExists())
             {
                 return;
             }
@@ -221,7 +221,7 @@ namespace LorveNia
         /// </summary>
         private void jgg(object sender, ItemClickEventArgs e)
         {
-            if (!this.ConnectionExists())
+            if (!ConnectionExists())
             {
                 return;
             }
@@ -248,7 +248,7 @@ namespace LorveNia
         /// </summary>
         private void jgh(object sender, ItemClickEventArgs e)
         {
-            if (!this.ConnectionExists())
+            if (!ConnectionExists())
             {
                 return;
             }
@@ -275,7 +275,7 @@ namespace LorveNia
         /// </summary>
         private void jgi(object sender, ItemClickEventArgs e)
         {
-            if (!this.ConnectionExists())
+            if (!ConnectionExists())
             {
                 return;
             }
@@ -302,7 +302,7 @@ namespace LorveNia
         /// </summary>
         private void jgj(object sender, ItemClickEventArgs e)
         {
-            if (!this.ConnectionExists())
+            if (!ConnectionExists())
             {
                 return;
             }
@@ -328,9 +328,9 @@ namespace LorveNia
         /// Inventory screens. Only jgo, jgp, jgq, jgr and jgs set piFormNo, and each sets it to 1.
         /// The others keep whatever value was set before.
         /// </summary>
-        private void jgk(object sender, ItemClickEventArgs e)
+        partial void jgk(object sender, ItemClickEventArgs e)
         {
-            if (!this.ConnectionExists())
+            if (!ConnectionExists())
             {
                 return;
             }
@@ -353,7 +353,7 @@ namespace LorveNia
 
         private void jgl(object sender, ItemClickEventArgs e)
         {
-            if (!this.ConnectionExists())
+            if (!ConnectionExists())
             {
                 return;
             }
@@ -376,7 +376,7 @@ namespace LorveNia
 
         private void jgm(object sender, ItemClickEventArgs e)
         {
-            if (!this.ConnectionExists())
+            if (!ConnectionExists())
             {
                 return;
             }
@@ -399,7 +399,7 @@ namespace LorveNia
 
         private void jgn(object sender, ItemClickEventArgs e)
         {
-            if (!this.ConnectionExists())
+            if (!ConnectionExists())
             {
                 return;
             }
@@ -426,7 +426,7 @@ namespace LorveNia
         /// </summary>
         private void jgo(object sender, ItemClickEventArgs e)
         {
-            if (!this.ConnectionExists())
+            if (!ConnectionExists())
             {
                 return;
             }
@@ -454,7 +454,7 @@ namespace LorveNia
         /// </summary>
         private void jgp(object sender, ItemClickEventArgs e)
         {
-            if (!this.ConnectionExists())
+            if (!ConnectionExists())
             {
                 return;
             }
@@ -481,7 +481,7 @@ namespace LorveNia
         /// </summary>
         private void jgq(object sender, ItemClickEventArgs e)
         {
-            if (!this.ConnectionExists())
+            if (!ConnectionExists())
             {
                 return;
             }
@@ -508,7 +508,7 @@ namespace LorveNia
         /// </summary>
         private void jgr(object sender, ItemClickEventArgs e)
         {
-            if (!this.ConnectionExists())
+            if (!ConnectionExists())
             {
                 return;
             }
@@ -535,7 +535,7 @@ namespace LorveNia
         /// </summary>
         private void jgs(object sender, ItemClickEventArgs e)
         {
-            if (!this.ConnectionExists())
+            if (!ConnectionExists())
             {
                 return;
             }
@@ -563,7 +563,7 @@ namespace LorveNia
         /// </summary>
         private void jgt(object sender, ItemClickEventArgs e)
         {
-            if (!this.ConnectionExists())
+            if (!ConnectionExists())
             {
                 return;
             }
@@ -586,7 +586,7 @@ namespace LorveNia
 
         private void jgu(object sender, ItemClickEventArgs e)
         {
-            if (!this.ConnectionExists())
+            if (!ConnectionExists())
             {
                 return;
             }
@@ -612,7 +612,7 @@ namespace LorveNia
         /// </summary>
         private void jgv(object sender, ItemClickEventArgs e)
         {
-            if (!this.ConnectionExists())
+            if (!ConnectionExists())
             {
                 return;
             }

@@ -803,6 +803,8 @@ public partial class FrmMain : System.Windows.Forms.Form
 				psServer = regKey1.GetValue(@"ServerName", "") as string;
 				continue;
 			} while (false);
+			// psPort is otherwise never set (3306, MySQL's): PostgreSQL's port comes from the key.
+			psPort = regKey1.GetValue(@"Port", psPort) as string;
 			
 			// Same rule as for the resource file: in the ire mode a psFile that is already set
 			// wins over the registry value.
@@ -1088,7 +1090,7 @@ public partial class FrmMain : System.Windows.Forms.Form
 			do
 			{
 				#region Loop till opened or alert
-				if (this.psServer == "Local" && piDatabase != 1)
+				if (psServer == "Local" && piDatabase != 1)
 				{
 					do {
 						psServer = irp;
@@ -1104,7 +1106,7 @@ public partial class FrmMain : System.Windows.Forms.Form
 						// irq must end inside an open SQL string literal. The user ID has its
 						// single quotes doubled so it stays inside that literal, and the trailing
 						// quote closes it.
-						localCommand.CommandText = irq + (this.psUserID ?? "").Replace("'", "''") + @"'";
+						localCommand.CommandText = irq + (psUserID ?? "").Replace("'", "''") + @"'";
 						continue;
 					} while (false);
 					
@@ -1112,7 +1114,7 @@ public partial class FrmMain : System.Windows.Forms.Form
 					{
 						// A null scalar makes ToString throw. The catch shows the error and
 						// psPassword keeps its previous value.
-						this.psPassword = localCommand.ExecuteScalar().ToString();
+						psPassword = localCommand.ExecuteScalar().ToString();
 					}
 					catch
 					{
@@ -2187,7 +2189,7 @@ public partial class FrmMain : System.Windows.Forms.Form
 					} while (false);
 
 					do {
-						pszRoundMoney = @"Round(" + this.piDecimal.ToString() + ",0)";
+						pszRoundMoney = @"Round(" + piDecimal.ToString() + ",0)";
 						continue;
 					} while (false);
 					
@@ -2204,7 +2206,7 @@ public partial class FrmMain : System.Windows.Forms.Form
 					} while (false);
 
 					do {
-						pszRoundMoney = @"Round(" + this.piDecimal.ToString() + ",0)";
+						pszRoundMoney = @"Round(" + piDecimal.ToString() + ",0)";
 						continue;
 					} while (false);
 					

@@ -146,18 +146,18 @@ namespace LorveNia
         private void GetFormRole()
         {
             OdbcCommand cmdGrant = new OdbcCommand();
-            cmdGrant.Connection = this.ConnectionStd;
+            cmdGrant.Connection = ConnectionStd;
             // The connection is opened only when it is closed, so an already open connection is
             // reused.
-            if (this.ConnectionStd.State == ConnectionState.Closed)
+            if (ConnectionStd.State == ConnectionState.Closed)
             {
-                this.ConnectionStd.Open();
+                ConnectionStd.Open();
             }
             // ODBC binds parameters by the position of "?", not by name, so the single parameter
             // added below fills this placeholder.
             cmdGrant.CommandText = "Exec S_Func_StarNet_GetEmpRole ?";
             // A null employee id is sent as an empty string instead of a null parameter value.
-            cmdGrant.Parameters.AddWithValue("@EmployeeId", this.psEmployee_id ?? "");
+            cmdGrant.Parameters.AddWithValue("@EmployeeId", psEmployee_id ?? "");
             this.irs = cmdGrant.ExecuteReader();
             if (this.irs.HasRows)
             {
@@ -195,7 +195,7 @@ namespace LorveNia
                     this.bIsRunCash = (bool) this.irs["bRunCash"];
                     // "Admin" keeps the backup item and the utility group even without bNotBackup.
                     // Restore below has no such exception.
-                    if (!((bool) this.irs["bNotBackup"]) && (this.psEmployee_id != "Admin"))
+                    if (!((bool) this.irs["bNotBackup"]) && (psEmployee_id != "Admin"))
                     {
                         this.barSystemBackup.Visibility = BarItemVisibility.Never;
                         this.iTUti.Visible = false;

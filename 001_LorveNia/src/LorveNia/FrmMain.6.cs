@@ -11,6 +11,7 @@ using SpreadsheetGear.Windows.Forms;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Layout;
 using System.Globalization;
+using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Drawing;
 using System.Net.Mail;
 using DevExpress.XtraPrinting;
@@ -605,13 +606,13 @@ namespace LorveNia
             {
                 _FrmMessageBox.Text = psTitle;
                 _FrmMessageBox.checkBox1.Visible = false;
-                _FrmMessageBox.comboBox1.Visible = true;
-                _FrmMessageBox.comboBox1.BringToFront();
+                _FrmMessageBox.cboShowMsg.Visible = true;
+                _FrmMessageBox.cboShowMsg.BringToFront();
               
                 // The dialog binds to the same DataSource object as the caller's combo box, not a
                 // copy of its items.
-                _FrmMessageBox.comboBox1.DataSource = _comboBox.DataSource  ;
-                _FrmMessageBox.label1.Text = GetWord("Send All Recipients to ?");
+                _FrmMessageBox.cboShowMsg.DataSource = _comboBox.DataSource  ;
+                _FrmMessageBox.MsgLbl.Text = GetWord("Send All Recipients to ?");
                 _FrmMessageBox.ShowDialog(_Form);
             }
         }

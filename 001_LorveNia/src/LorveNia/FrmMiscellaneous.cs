@@ -87,10 +87,10 @@ namespace LorveNia
 			iFrmLocation = this.Height;
 			LoadLabel();
 			this.BackColor = FrmMain.pcSkillColor;
-			popup_Cr.PopupColumn1.TextBox.KeyDown += new KeyEventHandler(popup_KeyDown);
-			popup_Cr.PopupColumn2.TextBox.KeyDown += new KeyEventHandler(popup_KeyDown);
-			popup_Cr.PopupColumn1.TextBox.DoubleClick += new EventHandler(popup_DataGridAC_DoubleClick);
-			popup_Cr.PopupColumn2.TextBox.DoubleClick += new EventHandler(popup_DataGridAC_DoubleClick);
+			popup_Cr.colCode.TextBox.KeyDown += new KeyEventHandler(popup_KeyDown);
+			popup_Cr.colDesc.TextBox.KeyDown += new KeyEventHandler(popup_KeyDown);
+			popup_Cr.colCode.TextBox.DoubleClick += new EventHandler(popup_DataGridAC_DoubleClick);
+			popup_Cr.colDesc.TextBox.DoubleClick += new EventHandler(popup_DataGridAC_DoubleClick);
 			popup_Cr.KeyDown += new KeyEventHandler(popup_KeyDown);
 		}
 
@@ -366,8 +366,8 @@ namespace LorveNia
 			codeSearchView.Table = dsRef;
 			codeSearchView.Sort = "Acc_no";
 
-			popup_Cr.PopupTableStyle.GridLineColor = FrmMain.pcGridLineColor;
-			popup_Cr.PopupTableStyle.BackColor = FrmMain.pcGridBackColor;
+			popup_Cr.grdtbl.GridLineColor = FrmMain.pcGridLineColor;
+			popup_Cr.grdtbl.BackColor = FrmMain.pcGridBackColor;
 			FrmMain.SetGridViewFont(mscGridView);
 
 			iFormNo = FrmMain.piFormNo;
@@ -375,21 +375,21 @@ namespace LorveNia
 			// Form 6 looks up customers in the popup. All other forms look up accounts.
 			if(iFormNo == 6)
 			{
-				popup_Cr.PopupTableStyle.MappingName = "findCustomer";
-				popup_Cr.PopupGrid.DataSource = this.customerView;
-				popup_Cr.PopupColumn1.MappingName = "cp_name_e";
+				popup_Cr.grdtbl.MappingName = "findCustomer";
+				popup_Cr.grd.DataSource = this.customerView;
+				popup_Cr.colCode.MappingName = "cp_name_e";
 
-				popup_Cr.PopupColumn2.MappingName = "cp_code";
-				popup_Cr.PopupColumn1.HeaderText = FrmMain.GetWord("60533");
-				popup_Cr.PopupColumn2.HeaderText = FrmMain.GetWord("60535");
+				popup_Cr.colDesc.MappingName = "cp_code";
+				popup_Cr.colCode.HeaderText = FrmMain.GetWord("60533");
+				popup_Cr.colDesc.HeaderText = FrmMain.GetWord("60535");
 
 			}
 			else
 			{
-				popup_Cr.PopupTableStyle.MappingName = "misc";
-				popup_Cr.PopupGrid.DataSource = this.AccInformationView;	
-				popup_Cr.PopupColumn1.HeaderText = FrmMain.GetWord("10523");
-				popup_Cr.PopupColumn2.HeaderText = FrmMain.GetWord("60972");
+				popup_Cr.grdtbl.MappingName = "misc";
+				popup_Cr.grd.DataSource = this.AccInformationView;	
+				popup_Cr.colCode.HeaderText = FrmMain.GetWord("10523");
+				popup_Cr.colDesc.HeaderText = FrmMain.GetWord("60972");
 			}
 
 			ListCode = new ArrayList();
@@ -1420,7 +1420,7 @@ namespace LorveNia
 			}
 			// Choosing from the popup starts an add if one is not in progress already. The first
 			// column of the chosen row becomes the new code.
-			string sTemp = (string)popup_Cr.PopupGrid[popup_Cr.PopupGrid.CurrentRowIndex, 0];
+			string sTemp = (string)popup_Cr.grd[popup_Cr.grd.CurrentRowIndex, 0];
 			txtMiscNo.ResetText();
 			txtMiscNo.SelectedText = sTemp;
 			int SearchCode = codeSearchView.Find(sTemp);
@@ -1439,7 +1439,7 @@ namespace LorveNia
 			{
 				RecordAddNew();
 			}
-			string sTemp = (string)popup_Cr.PopupGrid[popup_Cr.PopupGrid.CurrentRowIndex, 0];
+			string sTemp = (string)popup_Cr.grd[popup_Cr.grd.CurrentRowIndex, 0];
 			txtMiscNo.ResetText();
 			txtMiscNo.SelectedText = sTemp;
 			int SearchCode = textSearchView.Find(sTemp);

@@ -111,17 +111,17 @@ namespace LorveNia
 
             txtXName.Format = FrmMain.pszNumberF;
 
-            lpPopupDataGrid.txtCol3.Format = FrmMain.pszNumberF0;
+            lpPopupDataGrid.dgcRem.Format = FrmMain.pszNumberF0;
 
             lpHelpProvider.HelpNamespace = FrmMain.pszHelpFile;
 
             //--------------- KeyDown,  DoubleClick Event files -------------------
-            lpPopupDataGrid.txtCol1.TextBox.KeyDown += new KeyEventHandler(this.pr_PopupDataGrid_KeyDown);
-            lpPopupDataGrid.txtCol2.TextBox.KeyDown += new KeyEventHandler(this.pr_PopupDataGrid_KeyDown);
-            lpPopupDataGrid.txtCol3.TextBox.KeyDown += new KeyEventHandler(this.pr_PopupDataGrid_KeyDown);
-            lpPopupDataGrid.txtCol1.TextBox.DoubleClick += new EventHandler(this.pr_PopupDataGrid_DoubleClick);
-            lpPopupDataGrid.txtCol2.TextBox.DoubleClick += new EventHandler(this.pr_PopupDataGrid_DoubleClick);
-            lpPopupDataGrid.txtCol3.TextBox.DoubleClick += new EventHandler(this.pr_PopupDataGrid_DoubleClick);
+            lpPopupDataGrid.dgcCode.TextBox.KeyDown += new KeyEventHandler(this.pr_PopupDataGrid_KeyDown);
+            lpPopupDataGrid.dgcName.TextBox.KeyDown += new KeyEventHandler(this.pr_PopupDataGrid_KeyDown);
+            lpPopupDataGrid.dgcRem.TextBox.KeyDown += new KeyEventHandler(this.pr_PopupDataGrid_KeyDown);
+            lpPopupDataGrid.dgcCode.TextBox.DoubleClick += new EventHandler(this.pr_PopupDataGrid_DoubleClick);
+            lpPopupDataGrid.dgcName.TextBox.DoubleClick += new EventHandler(this.pr_PopupDataGrid_DoubleClick);
+            lpPopupDataGrid.dgcRem.TextBox.DoubleClick += new EventHandler(this.pr_PopupDataGrid_DoubleClick);
             txtXName.TextBox.Enter += new EventHandler(this.pr_InputName);
 
             //----- DataGrid Event
@@ -459,11 +459,11 @@ namespace LorveNia
         {
             DataGridTableStyle1.GridLineColor = FrmMain.pcGridLineColor;
 
-            lpPopupDataGrid.tblStyle.GridLineColor = FrmMain.pcGridLineColor;
-            lpPopupDataGrid.tblStyle.BackColor = FrmMain.pcGridBackColor;
+            lpPopupDataGrid.dgTStyle.GridLineColor = FrmMain.pcGridLineColor;
+            lpPopupDataGrid.dgTStyle.BackColor = FrmMain.pcGridBackColor;
 
-            lpPopupDataGrid.tblStyle.MappingName = dataViewItem.Table.TableName;
-            lpPopupDataGrid.DataGrid1.DataSource = dataViewItem;
+            lpPopupDataGrid.dgTStyle.MappingName = dataViewItem.Table.TableName;
+            lpPopupDataGrid.dgList.DataSource = dataViewItem;
 
             pvGeneral.SetComboBoxRep("SELECT ward_name, ward_id FROM common_wards WHERE ward_type = 36  AND ward_name <> '' ", laReports);
             cboXxxReport.DataSource = laReports;
@@ -564,9 +564,9 @@ namespace LorveNia
             this.cboXxxBuyer.HeaderText = FrmMain.GetWord("Branch");
 
             //  Grid Colum label
-            this.lpPopupDataGrid.txtCol1.HeaderText = FrmMain.GetWord("Code");
-            this.lpPopupDataGrid.txtCol2.HeaderText = FrmMain.GetWord("Name");
-            this.lpPopupDataGrid.txtCol3.HeaderText = FrmMain.GetWord("Barcode");
+            this.lpPopupDataGrid.dgcCode.HeaderText = FrmMain.GetWord("Code");
+            this.lpPopupDataGrid.dgcName.HeaderText = FrmMain.GetWord("Name");
+            this.lpPopupDataGrid.dgcRem.HeaderText = FrmMain.GetWord("Barcode");
 
             if (FrmMain.pbFontChange == true)
                 pvGeneral.ControlsSizeSave(this, pnDataGridWidth, pnDataGridHeight);
@@ -1017,7 +1017,7 @@ namespace LorveNia
             if (lrowTemp < pnRow) lBindingManagerBase.AddNew();
             if (DataGrid1.CurrentCell.ColumnNumber == 0)
             {
-                txtXxxNo.TextX = lpPopupDataGrid.DataGrid1[lpPopupDataGrid.DataGrid1.CurrentRowIndex, 0].ToString();
+                txtXxxNo.TextX = lpPopupDataGrid.dgList[lpPopupDataGrid.dgList.CurrentRowIndex, 0].ToString();
                 pr_GetDescription(txtXxxNo.TextX);
             }
             else
@@ -1256,7 +1256,7 @@ namespace LorveNia
 
             pvPopup.Show(DataGrid1, DataGrid1.GetCurrentCellBounds());
 
-            lpPopupDataGrid.DataGrid1.CurrentCell = new DataGridCell(0, 0);
+            lpPopupDataGrid.dgList.CurrentCell = new DataGridCell(0, 0);
 
         } // Method
 
@@ -1279,7 +1279,7 @@ namespace LorveNia
 
             pvPopup.Show(DataGrid1, DataGrid1.GetCurrentCellBounds());
 
-            lpPopupDataGrid.DataGrid1.CurrentCell = new DataGridCell(0, 0);
+            lpPopupDataGrid.dgList.CurrentCell = new DataGridCell(0, 0);
 
         } // Method
 

@@ -259,7 +259,7 @@ namespace LorveNia
 			this.tob.SuspendLayout();
 			// The lookup inside trp is initialised through its axho member, so trp's own
 			// properties and its inner lookup's properties are set separately below.
-			this.trp.axho.BeginInit();
+			this.trp.Properties.BeginInit();
 			this.toj.BeginInit();
 			this.tok.BeginInit();
 			this.toh.BeginInit();
@@ -1293,32 +1293,32 @@ namespace LorveNia
 			((Control)this.trp).Name = bv.axad(32857);
 			// Null input is allowed, so the vendor can be cleared. NullText is shown when it is
 			// empty.
-			this.trp.axho.AllowNullInput = DefaultBoolean.True;
-			this.trp.axho.AutoHeight = false;
-			this.trp.axho.Buttons.AddRange(new EditorButton[]
+			this.trp.Properties.AllowNullInput = DefaultBoolean.True;
+			this.trp.Properties.AutoHeight = false;
+			this.trp.Properties.Buttons.AddRange(new EditorButton[]
 			{
 				new EditorButton(ButtonPredefines.Combo)
 			});
-			this.trp.axho.ButtonsStyle = BorderStyles.UltraFlat;
-			this.trp.axho.Columns.AddRange(new LookUpColumnInfo[]
+			this.trp.Properties.ButtonsStyle = BorderStyles.UltraFlat;
+			this.trp.Properties.Columns.AddRange(new LookUpColumnInfo[]
 			{
 				new LookUpColumnInfo(bv.axad(18157), bv.axad(18157), 75, FormatType.None, bv.axad(4102), true, HorzAlignment.Near),
 				new LookUpColumnInfo(bv.axad(4342), bv.axad(4342), 175, FormatType.None, bv.axad(4102), true, HorzAlignment.Near, DevExpress.Data.ColumnSortOrder.Ascending)
 			});
-			this.trp.axho.DataSource = this.tok;
-			this.trp.axho.DisplayMember = bv.axad(4342);
-			this.trp.axho.DropDownRows = 10;
-			this.trp.axho.NullText = bv.axad(17385);
-			this.trp.axho.PopupWidth = 400;
+			this.trp.Properties.DataSource = this.tok;
+			this.trp.Properties.DisplayMember = bv.axad(4342);
+			this.trp.Properties.DropDownRows = 10;
+			this.trp.Properties.NullText = bv.axad(17385);
+			this.trp.Properties.PopupWidth = 400;
 			// Clicking in the text does not open the list. Only the button opens it, which leaves
 			// the text free for typing a code.
-			this.trp.axho.ShowDropDown = ShowDropDown.Never;
-			this.trp.axho.ShowFooter = false;
+			this.trp.Properties.ShowDropDown = ShowDropDown.Never;
+			this.trp.Properties.ShowFooter = false;
 			// SortColumnIndex 1 sorts the popup by its second column, matching the Ascending order
 			// set on that column.
-			this.trp.axho.SortColumnIndex = 1;
-			this.trp.axho.TextEditStyle = TextEditStyles.Standard;
-			this.trp.axho.ValueMember = bv.axad(18157);
+			this.trp.Properties.SortColumnIndex = 1;
+			this.trp.Properties.TextEditStyle = TextEditStyles.Standard;
+			this.trp.Properties.ValueMember = bv.axad(18157);
 			((Control)this.trp).Size = new Size(266, 22);
 			((Control)this.trp).TabIndex = 1;
 			// txb runs when the popup closes and txa runs on every value change, so a typed code
@@ -2081,7 +2081,7 @@ namespace LorveNia
 			this.ttv.EndInit();
 			this.tob.ResumeLayout(false);
 			this.tob.PerformLayout();
-			this.trp.axho.EndInit();
+			this.trp.Properties.EndInit();
 			this.toj.EndInit();
 			this.tok.EndInit();
 			this.toh.EndInit();

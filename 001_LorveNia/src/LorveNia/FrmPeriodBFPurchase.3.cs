@@ -80,9 +80,9 @@ namespace LorveNia
 			this.tui.Caption                    = FrmMain.GetWord(bv.axad(71377));
 			this.tle.orw.Caption                = FrmMain.GetWord("Location Code");
 			this.tle.orx.Caption                = FrmMain.GetWord("Location Desc");
-			this.trp.axho.Columns[0].Caption    = FrmMain.GetWord("Unit Code");
-			this.trp.axho.Columns[1].Caption    = FrmMain.GetWord("Unit Desc");
-		    this.trp.axho.AppearanceDropDown.Font = FrmMain.pfFont;
+			this.trp.Properties.Columns[0].Caption    = FrmMain.GetWord("Unit Code");
+			this.trp.Properties.Columns[1].Caption    = FrmMain.GetWord("Unit Desc");
+		    this.trp.Properties.AppearanceDropDown.Font = FrmMain.pfFont;
 
 			this.tsm.Columns[0].Caption    = FrmMain.GetWord("Location Code");
 			this.tsm.Columns[1].Caption    = FrmMain.GetWord("Location Desc");

@@ -355,8 +355,8 @@ namespace LorveNia
 			// The handlers are attached to the inner grid view and grid control of popupControl,
 			// not to the popup itself, so keyboard and double-click selection work inside the
 			// dropped-down grid.
-			this.popupControl.grvGridView.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gvwGridView_KeyDown);
-			this.popupControl.gcgGridControl.DoubleClick += new EventHandler(this.gvwGridView_DoubleClick);
+			this.popupControl.viewPopup.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gvwGridView_KeyDown);
+			this.popupControl.gridPopup.DoubleClick += new EventHandler(this.gvwGridView_DoubleClick);
 		}
 
 		/// <summary>

@@ -106,7 +106,7 @@ namespace LorveNia
             this.RepositoryItemLookUpEdit1View = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
             this.txtRepItemLastDate = new DevExpress.XtraEditors.Repository.RepositoryItemDateEdit();
             this.GroupBox2 = new System.Windows.Forms.GroupBox();
-            this.salesBS = new AccComboBox();
+            this.salesBS = new AccLookUpEdit();
             this.salesR = new System.Data.DataView();
             this.buyer = new System.Data.DataView();
             this.dsComboBoxTable = new dsCommon();

@@ -90,8 +90,8 @@ namespace LorveNia
 			this.BindingContext[dvDetail].PositionChanged += new EventHandler(this.dvDetail_PositionChanged);
 			// The key and double-click handlers attach to the inner view and grid control of the
 			// popup, not to popupGrid itself.
-			this.popupGrid.PopupView.KeyDown += new KeyEventHandler(this.popupGrid_KeyDown);
-			this.popupGrid.PopupGridControl.DoubleClick += new EventHandler(this.popupGrid_DoubleClick);
+			this.popupGrid.viewPopup.KeyDown += new KeyEventHandler(this.popupGrid_KeyDown);
+			this.popupGrid.gridPopup.DoubleClick += new EventHandler(this.popupGrid_DoubleClick);
 		}
 
 		/// <summary>

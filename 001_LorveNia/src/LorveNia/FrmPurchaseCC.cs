@@ -205,15 +205,15 @@ namespace LorveNia
             chartControl1.SeriesDataMember = "Series";
             chartControl1.SeriesTemplate.ArgumentDataMember = "Arguments";
             chartControl1.SeriesTemplate.ValueDataMembers.AddRange(new string[] { "Values" });
-            objPopupOdSum.gvLookUp.DisplayFormat.FormatString = FrmMain.pszNumberF0;
-            objPopupOdDtl.gvLookUp.DisplayFormat.FormatString = FrmMain.pszNumberF0;
-            objPopupOdDtl.gvLookUp2.DisplayFormat.FormatString = FrmMain.pszNumberF0;
+            objPopupOdSum.colQuantity.DisplayFormat.FormatString = FrmMain.pszNumberF0;
+            objPopupOdDtl.colQuantity.DisplayFormat.FormatString = FrmMain.pszNumberF0;
+            objPopupOdDtl.colTotalSales.DisplayFormat.FormatString = FrmMain.pszNumberF0;
             // The summary format wraps the same number format in a composite placeholder. For
             // example, if pszNumberF0 were "#,##0", the format would be "{0:#,##0}" and 1234 would
             // show as "1,234".
-            objPopupOdSum.gvLookUp.SummaryItem.DisplayFormat = "{0:" + FrmMain.pszNumberF0 + "}";
-            objPopupOdDtl.gvLookUp.SummaryItem.DisplayFormat = objPopupOdSum.gvLookUp.SummaryItem.DisplayFormat;
-            objPopupOdDtl.gvLookUp2.SummaryItem.DisplayFormat = objPopupOdSum.gvLookUp.SummaryItem.DisplayFormat;
+            objPopupOdSum.colQuantity.SummaryItem.DisplayFormat = "{0:" + FrmMain.pszNumberF0 + "}";
+            objPopupOdDtl.colQuantity.SummaryItem.DisplayFormat = objPopupOdSum.colQuantity.SummaryItem.DisplayFormat;
+            objPopupOdDtl.colTotalSales.SummaryItem.DisplayFormat = objPopupOdSum.colQuantity.SummaryItem.DisplayFormat;
             helpProvider1.HelpNamespace = FrmMain.pszHelpFile;
 
             // Register our localized message functionality.
@@ -779,13 +779,13 @@ namespace LorveNia
         /// </summary>
         private void FrmReceivePT_Load(object sender, System.EventArgs e)
         {
-            objPopupOdSum.gridControl1.DataSource = view1;
-            objPopupOdSum.gvLookUp2.Visible = false;
-            objPopupOdSum.labelAmt.Visible = false;
-            objPopupOdDtl.gridControl1.DataSource = view1;
+            objPopupOdSum.grdOrderHis.DataSource = view1;
+            objPopupOdSum.colTotalSales.Visible = false;
+            objPopupOdSum.colRevenue.Visible = false;
+            objPopupOdDtl.grdOrderHis.DataSource = view1;
             
-            FrmMain.SetGridViewFont(objPopupOdSum.gridView1);
-            FrmMain.SetGridViewFont(objPopupOdDtl.gridView1);
+            FrmMain.SetGridViewFont(objPopupOdSum.gvOrderHis);
+            FrmMain.SetGridViewFont(objPopupOdDtl.gvOrderHis);
             FrmMain.SetPivotGridFont(pivotGridControl1);
             navbarControl1.Font = FrmMain.pfFont;
             navGroupMenu.Appearance.Font = FrmMain.pfFont;
@@ -905,16 +905,16 @@ namespace LorveNia
             navbtnSaleCharacter.Caption = navBtnProfitBeanMonth.Caption + " Summary";
             navbtnDailyValue.Caption = navBtnDailyMonth.Caption + " Summary";
 
-            objPopupOdSum.labelCode.Caption = msKeyWordCustomer;
-            objPopupOdSum.gvLookUp.Caption = msKeyWordQty;
-            objPopupOdSum.labelItem.Caption = msKeyWordCashAmt;
-            objPopupOdSum.labelQty.Caption = msKeyWordCrCardAmt;
-            objPopupOdDtl.labelCode.Caption = msKeyWordDocNo;
-            objPopupOdDtl.gvLookUp.Caption = msKeyWordQty;
-            objPopupOdDtl.labelItem.Caption = msKeyWordCashAmt;
-            objPopupOdDtl.labelQty.Caption = msKeyWordCrCardAmt;
-            objPopupOdDtl.gvLookUp2.Caption = msKeyWordAmt;
-            objPopupOdDtl.labelAmt.Caption = msKeyWordTotalAmt;
+            objPopupOdSum.colProduct.Caption = msKeyWordCustomer;
+            objPopupOdSum.colQuantity.Caption = msKeyWordQty;
+            objPopupOdSum.colUnitPrice.Caption = msKeyWordCashAmt;
+            objPopupOdSum.colAmount.Caption = msKeyWordCrCardAmt;
+            objPopupOdDtl.colProduct.Caption = msKeyWordDocNo;
+            objPopupOdDtl.colQuantity.Caption = msKeyWordQty;
+            objPopupOdDtl.colUnitPrice.Caption = msKeyWordCashAmt;
+            objPopupOdDtl.colAmount.Caption = msKeyWordCrCardAmt;
+            objPopupOdDtl.colTotalSales.Caption = msKeyWordAmt;
+            objPopupOdDtl.colRevenue.Caption = msKeyWordTotalAmt;
 
             if (FrmMain.pbFontChange)
             {
@@ -2792,8 +2792,8 @@ namespace LorveNia
                 ShowDrillDownInPopup3();
                 // The detail popup's second grid and total label are hidden for these reports.
                 // Nothing shown shows them again, so they stay hidden once used.
-                objPopupOdDtl.gvLookUp2.Visible = false;
-                objPopupOdDtl.labelAmt.Visible = false;
+                objPopupOdDtl.colTotalSales.Visible = false;
+                objPopupOdDtl.colRevenue.Visible = false;
                 objPopupDrillDown.Show(pivotGridControl1, e.Bounds);
             }
         }
@@ -2803,7 +2803,7 @@ namespace LorveNia
             // The drill-down uses the focused cell, not necessarily the one whose event fired.
             // e.Bounds in the caller is used only to place the popup.
             PivotDrillDownDataSource myDrillDownDataSource = pivotGridControl1.Cells.GetFocusedCellInfo().CreateDrillDownDataSource();
-            objPopupOdSum.gridControl1.DataSource = null;
+            objPopupOdSum.grdOrderHis.DataSource = null;
             // AllowNew is opened only for the copy loop and closed again at the end, so users
             // cannot add rows in the popup grid.
             view1.AllowNew = true;
@@ -2844,7 +2844,7 @@ namespace LorveNia
                 view1[newIndex].EndEdit();
             }
             view1.AllowNew = false;
-            objPopupOdSum.gridControl1.DataSource = view1;
+            objPopupOdSum.grdOrderHis.DataSource = view1;
         }
 
         /// <summary>
@@ -2853,7 +2853,7 @@ namespace LorveNia
         private void ShowDrillDownInPopup2()
         {
             PivotDrillDownDataSource myDrillDownDataSource = pivotGridControl1.Cells.GetFocusedCellInfo().CreateDrillDownDataSource();
-            objPopupOdSum.gridControl1.DataSource = null;
+            objPopupOdSum.grdOrderHis.DataSource = null;
             view1.AllowNew = true;
             if (view1.Count > 0) { view1.Table.Clear(); }
             for (int i = 0; i < myDrillDownDataSource.RowCount; i++)
@@ -2876,7 +2876,7 @@ namespace LorveNia
                 view1[newIndex].EndEdit();
             }
             view1.AllowNew = false;
-            objPopupOdSum.gridControl1.DataSource = view1;
+            objPopupOdSum.grdOrderHis.DataSource = view1;
         }
 
         /// <summary>
@@ -2886,7 +2886,7 @@ namespace LorveNia
         private void ShowPeriodInPopup()
         {
             PivotDrillDownDataSource myDrillDownDataSource = pivotGridControl1.Cells.GetFocusedCellInfo().CreateDrillDownDataSource();
-            objPopupOdSum.gridControl1.DataSource = null;
+            objPopupOdSum.grdOrderHis.DataSource = null;
             view1.AllowNew = true;
             if (view1.Count > 0) { view1.Table.Clear(); }
             for (int i = 0; i < myDrillDownDataSource.RowCount; i++)
@@ -2907,7 +2907,7 @@ namespace LorveNia
                 view1[newIndex].EndEdit();
             }
             view1.AllowNew = false;
-            objPopupOdSum.gridControl1.DataSource = view1;
+            objPopupOdSum.grdOrderHis.DataSource = view1;
         }
 
         /// <summary>
@@ -2917,7 +2917,7 @@ namespace LorveNia
         private void ShowDrillDownInPopup3()
         {
             PivotDrillDownDataSource myDrillDownDataSource = pivotGridControl1.Cells.GetFocusedCellInfo().CreateDrillDownDataSource();
-            objPopupOdDtl.gridControl1.DataSource = null;
+            objPopupOdDtl.grdOrderHis.DataSource = null;
             view1.AllowNew = true;
             if (view1.Count > 0) { view1.Table.Clear(); }
             for (int i = 0; i < myDrillDownDataSource.RowCount; i++)
@@ -2938,7 +2938,7 @@ namespace LorveNia
                 view1[newIndex].EndEdit();
             }
             view1.AllowNew = false;
-            objPopupOdDtl.gridControl1.DataSource = view1;
+            objPopupOdDtl.grdOrderHis.DataSource = view1;
         }
 
         private void pivotGridControl1_CellClick(object sender, PivotCellEventArgs e)

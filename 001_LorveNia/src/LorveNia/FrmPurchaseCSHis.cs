@@ -851,7 +851,7 @@ namespace LorveNia
 			frmReportDesigner.iID = Int32.Parse(cbxReport.SelectedValue.ToString());
 			frmReportDesigner.szRepType = szRepType;
 
-			frmReportDesigner.xrDesignPanel1.OpenReport(rpt);
+			frmReportDesigner.xrDesignPanel.OpenReport(rpt);
 			try
 			{
 				frmReportDesigner.ShowDialog();

@@ -496,7 +496,7 @@ namespace LorveNia
             this.tabPageHeader.SuspendLayout();
             this.groupBox4.SuspendLayout();
             this.grpDelivery.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)this.lookupDelivery.axho).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.lookupDelivery.Properties).BeginInit();
             this.groupBox2.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)this.vendorView).BeginInit();
             ((System.ComponentModel.ISupportInitialize)this.dsCommon1).BeginInit();
@@ -1572,23 +1572,23 @@ namespace LorveNia
             this.lookupDelivery.Location = new System.Drawing.Point(102, 15);
             this.lookupDelivery.MinimumSize = new System.Drawing.Size(0, 24);
             this.lookupDelivery.Name = bv.axad(70919);
-            this.lookupDelivery.axho.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
-            this.lookupDelivery.axho.AutoHeight = false;
-            this.lookupDelivery.axho.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.lookupDelivery.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
+            this.lookupDelivery.Properties.AutoHeight = false;
+            this.lookupDelivery.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.lookupDelivery.axho.ButtonsStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
-            this.lookupDelivery.axho.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
+            this.lookupDelivery.Properties.ButtonsStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
+            this.lookupDelivery.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
             new DevExpress.XtraEditors.Controls.LookUpColumnInfo(bv.axad(18157), bv.axad(18157), 75, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Near),
             new DevExpress.XtraEditors.Controls.LookUpColumnInfo(bv.axad(4342), bv.axad(4342), 175, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Near, DevExpress.Data.ColumnSortOrder.Ascending)});
-            this.lookupDelivery.axho.DisplayMember = bv.axad(4342);
-            this.lookupDelivery.axho.DropDownRows = 10;
-            this.lookupDelivery.axho.NullText = "";
-            this.lookupDelivery.axho.PopupWidth = 400;
-            this.lookupDelivery.axho.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.Never;
-            this.lookupDelivery.axho.ShowFooter = false;
-            this.lookupDelivery.axho.SortColumnIndex = 1;
-            this.lookupDelivery.axho.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
-            this.lookupDelivery.axho.ValueMember = bv.axad(18157);
+            this.lookupDelivery.Properties.DisplayMember = bv.axad(4342);
+            this.lookupDelivery.Properties.DropDownRows = 10;
+            this.lookupDelivery.Properties.NullText = "";
+            this.lookupDelivery.Properties.PopupWidth = 400;
+            this.lookupDelivery.Properties.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.Never;
+            this.lookupDelivery.Properties.ShowFooter = false;
+            this.lookupDelivery.Properties.SortColumnIndex = 1;
+            this.lookupDelivery.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
+            this.lookupDelivery.Properties.ValueMember = bv.axad(18157);
             this.lookupDelivery.Size = new System.Drawing.Size(187, 24);
             this.lookupDelivery.TabIndex = 14;
             this.lookupDelivery.Visible = false;
@@ -2469,7 +2469,7 @@ namespace LorveNia
             this.groupBox4.PerformLayout();
             this.grpDelivery.ResumeLayout(false);
             this.grpDelivery.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)this.lookupDelivery.axho).EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.lookupDelivery.Properties).EndInit();
             this.groupBox2.ResumeLayout(false);
             this.groupBox2.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)this.vendorView).EndInit();

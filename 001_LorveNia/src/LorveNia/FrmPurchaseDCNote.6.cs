@@ -222,7 +222,7 @@ namespace LorveNia
             using (FrmLastNumber number = new FrmLastNumber())
             {
                 number.Text = this.czc.Text;
-                number.qqq.DataSource = list;
+                number.ListBoxLastNumber.DataSource = list;
                 number.ShowDialog(this);
                 // A picked number is put into cso only when cqc is set. A last number goes through
                 // cqa.AddNumber, while a missing number is used as it stands.
@@ -248,7 +248,7 @@ namespace LorveNia
             using (FrmLastNumber number = new FrmLastNumber())
             {
                 number.Text = this.czd.Text;
-                number.qqq.DataSource = missingList;
+                number.ListBoxLastNumber.DataSource = missingList;
                 number.ShowDialog(this);
                 if (this.cqc && !string.IsNullOrEmpty(number.szNumber))
                 {

@@ -543,7 +543,7 @@ namespace LorveNia
                 FrmLastNumber f = numberPOForm;
                 string strText = this.btnPOLastNumber.Text;
                 f.Text = strText;
-                numberPOForm.qqq.DataSource = lstNumber;
+                numberPOForm.ListBoxLastNumber.DataSource = lstNumber;
                 numberPOForm.ShowDialog(this);
                 // A picked number is used only in accMode and only when the dialog returned one.
                 // This path passes the number through AddNumber, while lookForMissingPOnumber uses
@@ -570,7 +570,7 @@ namespace LorveNia
             using (FrmLastNumber numberPOForm = new FrmLastNumber())
             {
                 numberPOForm.Text = this.txtSearchMissingNumberPO.Text;
-                numberPOForm.qqq.DataSource = lstNumber;
+                numberPOForm.ListBoxLastNumber.DataSource = lstNumber;
                 numberPOForm.ShowDialog(this);
                 if (this.accMode == true && !String.IsNullOrEmpty(numberPOForm.szNumber))
                 {
@@ -846,7 +846,7 @@ namespace LorveNia
             ReportDesigner poRepDes = new ReportDesigner();
             poRepDes.iID = int.Parse(cboPORep.SelectedValue.ToString());
             poRepDes.szRepType = this.pbRepType;
-            poRepDes.lzf.OpenReport(poReport);
+            poRepDes.xrDesignPanel.OpenReport(poReport);
             // The finally block refreshes the report list under a new name even if the designer
             // throws, and always disposes the designer.
             try

@@ -520,8 +520,8 @@ namespace LorveNia
 			this.BindingContext[dvPOSO].PositionChanged += new System.EventHandler(dvPOSO_PositionChanged);
 			// Key handlers go on the popup grid views, while double-click goes on the grid
 			// controls that host them.
-			popUM.gridView1.KeyDown += new KeyEventHandler(gridView_KeyDownPopUM);
-			popUM.gridControl1.DoubleClick += new EventHandler(gridView_DoubleClickPopUM);
+			popUM.viewPopup.KeyDown += new KeyEventHandler(gridView_KeyDownPopUM);
+			popUM.gridPopup.DoubleClick += new EventHandler(gridView_DoubleClickPopUM);
 			popPOSO.gridView1.KeyDown += new KeyEventHandler(gridView_KeyDownPopPOSO);
 			popPOSO.gridControl1.DoubleClick += new EventHandler(gridView_DoubleClickPopPOSO);
 		}

@@ -259,7 +259,7 @@ namespace LorveNia
                               szRepType = wnx
                           };
 
-            frm.lzf.OpenReport(wmz);
+            frm.xrDesignPanel.OpenReport(wmz);
             // The report list is refreshed and the form is disposed even if the dialog throws.
             try
             {

@@ -731,7 +731,7 @@ namespace LorveNia
             using (FrmLastNumber frmLastNumber = new FrmLastNumber())
             {
                 frmLastNumber.Text = acab.Text;
-                frmLastNumber.qqq.DataSource = numbers;
+                frmLastNumber.ListBoxLastNumber.DataSource = numbers;
                 frmLastNumber.ShowDialog(this);
 
                 // A number chosen here goes through AddNumber before use. The missing-number list
@@ -793,7 +793,7 @@ namespace LorveNia
             using (FrmLastNumber frmLastNumber = new FrmLastNumber())
             {
                 frmLastNumber.Text = accm.Text;
-                frmLastNumber.qqq.DataSource = numbers;
+                frmLastNumber.ListBoxLastNumber.DataSource = numbers;
                 frmLastNumber.ShowDialog(this);
 
                 if (!string.IsNullOrEmpty(frmLastNumber.szNumber))

@@ -525,7 +525,7 @@ namespace LorveNia
             ReportDesigner frm = new ReportDesigner();
             frm.iID = Int32.Parse(absd.SelectedValue.ToString());
             frm.szRepType = abnv;
-            frm.lzf.OpenReport(abhp);
+            frm.xrDesignPanel.OpenReport(abhp);
             try
             {
                 frm.ShowDialog();

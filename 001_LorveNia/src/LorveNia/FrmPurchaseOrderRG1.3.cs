@@ -191,15 +191,15 @@ namespace LorveNia
 
             // Columns[0] and Columns[1] assume the lookup has at least two columns defined. Fewer
             // would make the indexer throw and stop the whole method.
-            lookUpCurrency.LookUpProperties.Columns[0].Caption = FrmMain.GetWord("槨");
-            lookUpCurrency.LookUpProperties.Columns[1].Caption = FrmMain.GetWord("槨쨍혤");
-            lookUpCurrency.LookUpProperties.AppearanceDropDown.Font = FrmMain.pfFont;
+            lookUpCurrency.Properties.Columns[0].Caption = FrmMain.GetWord("槨");
+            lookUpCurrency.Properties.Columns[1].Caption = FrmMain.GetWord("槨쨍혤");
+            lookUpCurrency.Properties.AppearanceDropDown.Font = FrmMain.pfFont;
             // The document lookup headers repeat the colpoen captions from lines 124 to 126 and
             // assume three lookup columns.
-            lookUpDocument.LookUpProperties.Columns[0].Caption = colpoen_No.Caption;
-            lookUpDocument.LookUpProperties.Columns[1].Caption = colpoen_Date.Caption;
-            lookUpDocument.LookUpProperties.Columns[2].Caption = colpoen_IssuedQty.Caption;
-            lookUpDocument.LookUpProperties.AppearanceDropDown.Font = FrmMain.pfFont;
+            lookUpDocument.Properties.Columns[0].Caption = colpoen_No.Caption;
+            lookUpDocument.Properties.Columns[1].Caption = colpoen_Date.Caption;
+            lookUpDocument.Properties.Columns[2].Caption = colpoen_IssuedQty.Caption;
+            lookUpDocument.Properties.AppearanceDropDown.Font = FrmMain.pfFont;
 
             repositoryItemLookUpEditCrn.Columns[0].Caption = FrmMain.GetWord("구");
             repositoryItemLookUpEditCrn.Columns[1].Caption = FrmMain.GetWord("茄");
@@ -336,9 +336,9 @@ namespace LorveNia
             currencySummary.ColCurrencyName.Caption = label14.Text;
             currencySummary.ColRate.Caption = FrmMain.GetWord("쐤濂");
 
-            lookUpCurrency2.LookUpProperties.Columns[0].Caption = FrmMain.GetWord("槨");
-            lookUpCurrency2.LookUpProperties.Columns[1].Caption = FrmMain.GetWord("槨쨍혤");
-            lookUpCurrency2.LookUpProperties.AppearanceDropDown.Font = FrmMain.pfFont;
+            lookUpCurrency2.Properties.Columns[0].Caption = FrmMain.GetWord("槨");
+            lookUpCurrency2.Properties.Columns[1].Caption = FrmMain.GetWord("槨쨍혤");
+            lookUpCurrency2.Properties.AppearanceDropDown.Font = FrmMain.pfFont;
 
             // Called last, after every text above has been assigned.
             controlsHelper.ControlsSizeSave(this, groupPlank, splitContainer6);

@@ -7,7 +7,7 @@ using DevExpress.XtraEditors;
 
 namespace LorveNia
 {
-    public partial class FrmPurchaseOrderRG1 : GeneralPurpose.Controls.MDIForm
+    public partial class FrmPurchaseOrderRG1 : MDIForm
 	{
 		private DbProviderClass dbApp = new DbProviderClass();
 		private ErrorProvider error = new System.Windows.Forms.ErrorProvider();
@@ -221,20 +221,20 @@ namespace LorveNia
                 this.BindingContext[this.abkp].PositionChanged += new System.EventHandler(this.BStkTran_Position_Changed);
 
             // The unit and depo pick lists both select on F4 or on a double-click in their grids.
-            OpopUM.ory.KeyDown += new System.Windows.Forms.KeyEventHandler(this.popUpDataGridUM1_KeyDown);
-            OpopUM.orv.DoubleClick += new System.EventHandler(this.popUpDataGridUM1_DoubleClick);
+            OpopUM.viewPopup.KeyDown += new System.Windows.Forms.KeyEventHandler(this.popUpDataGridUM1_KeyDown);
+            OpopUM.gridPopup.DoubleClick += new System.EventHandler(this.popUpDataGridUM1_DoubleClick);
 
             abku = new Popup(OpopDepo);
             abku.Resizable = true;
 
-            OpopDepo.yng.KeyDown += new System.Windows.Forms.KeyEventHandler(this.popUpDataGridDepo1_KeyDown);
-            OpopDepo.ync.DoubleClick += new System.EventHandler(this.popUpDataGridDepo1_DoubleClick);
+            OpopDepo.gridViewDPD.KeyDown += new System.Windows.Forms.KeyEventHandler(this.popUpDataGridDepo1_KeyDown);
+            OpopDepo.gridControlDPD.DoubleClick += new System.EventHandler(this.popUpDataGridDepo1_DoubleClick);
             // Losing focus on the depo view also commits the edited row. Because of this, leaving
             // the popup without F4 or a double-click still calls UpdateDepo.
-            OpopDepo.yng.LostFocus += new System.EventHandler(this.View_LostFocuss);
+            OpopDepo.gridViewDPD.LostFocus += new System.EventHandler(this.View_LostFocuss);
 
-            OpopPOSO.eg.KeyDown += new System.Windows.Forms.KeyEventHandler(this.popUpDataGridDepo2_KeyDown);
-            OpopPOSO.ed.DoubleClick += new System.EventHandler(this.popUpDataGridDepo2_DoubleClick);
+            OpopPOSO.gridView1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.popUpDataGridDepo2_KeyDown);
+            OpopPOSO.gridControl1.DoubleClick += new System.EventHandler(this.popUpDataGridDepo2_DoubleClick);
             
         }
 
@@ -245,8 +245,8 @@ namespace LorveNia
             // UpdateDepo a second time.
             if (!acfa)
             {
-                OpopDepo.yng.CloseEditor();
-                OpopDepo.yng.UpdateCurrentRow();
+                OpopDepo.gridViewDPD.CloseEditor();
+                OpopDepo.gridViewDPD.UpdateCurrentRow();
                 UpdateDepo();
                 acfa = false;
             }
@@ -272,8 +272,8 @@ namespace LorveNia
             acfa = true;
             // Closing the editor and updating the current row pushes a cell still being typed into
             // the data. Without this, UpdateDepo would read the value from before the edit.
-            OpopDepo.yng.CloseEditor();
-            OpopDepo.yng.UpdateCurrentRow();
+            OpopDepo.gridViewDPD.CloseEditor();
+            OpopDepo.gridViewDPD.UpdateCurrentRow();
             abku.Close();
             UpdateDepo();
         }

@@ -273,7 +273,7 @@ namespace LorveNia
             using (FrmLastNumber pForm = new FrmLastNumber())
             {
                 pForm.Text = lcgLastNumber.Text;
-                pForm.lbNumber.DataSource = aNumber;
+                pForm.ListBoxLastNumber.DataSource = aNumber;
 
                 pForm.ShowDialog(this);
 
@@ -306,7 +306,7 @@ namespace LorveNia
             using (FrmLastNumber pForm = new FrmLastNumber())
             {
                 pForm.Text = lcgPO.Text;
-                pForm.lbNumber.DataSource = aMissing;
+                pForm.ListBoxLastNumber.DataSource = aMissing;
 
                 pForm.ShowDialog(this);
 

@@ -105,11 +105,11 @@ namespace LorveNia
 			this.advs.ynj.Caption = FrmMain.GetWord(bv.axad(97142));
 			this.advs.ynk.Caption = FrmMain.GetWord(bv.axad(47376));
 
-			this.aefc.axho.Columns[0].Caption = FrmMain.GetWord(bv.axad(47464));
-			this.aefc.axho.Columns[1].Caption = FrmMain.GetWord(bv.axad(32426));
+			this.aefc.Properties.Columns[0].Caption = FrmMain.GetWord(bv.axad(47464));
+			this.aefc.Properties.Columns[1].Caption = FrmMain.GetWord(bv.axad(32426));
 			// Look-up drop-downs use the shared FrmMain.pfFont so their lists match the rest of
 			// the form.
-			this.aefc.axho.AppearanceDropDown.Font = FrmMain.pfFont;
+			this.aefc.Properties.AppearanceDropDown.Font = FrmMain.pfFont;
 
 			this.aedi.Columns[0].Caption = FrmMain.GetWord(bv.axad(30986));
 			this.aedi.Columns[1].Caption = FrmMain.GetWord(bv.axad(30988));

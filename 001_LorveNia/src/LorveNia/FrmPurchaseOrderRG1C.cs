@@ -87,17 +87,17 @@ namespace LorveNia
             this.aeej.DisplayFormat.FormatString = FrmMain.pszNumberF0;
             
             this.BindingContext[advn].PositionChanged += new System.EventHandler(dv_PositionChanged);
-            PopUpUM.gridView2.KeyDown += new KeyEventHandler(GridView_KeyDown);
-            PopUpUM.gridControl1.DoubleClick += new EventHandler(GridControl_DoubleClick);
+            PopUpUM.viewPopup.KeyDown += new KeyEventHandler(GridView_KeyDown);
+            PopUpUM.gridPopup.DoubleClick += new EventHandler(GridControl_DoubleClick);
 
             advt = new Popup(PopDepo);
             advt.Resizable = true;
-            PopDepo.gridView1.KeyDown += new KeyEventHandler(GridView_DepoKeyDown);
-            PopDepo.gridControl2.DoubleClick += new EventHandler( GridControl_DepoDoubleClick);
-            PopDepo.gridView1.LostFocus += new EventHandler( Popup_DepoClosed);
+            PopDepo.gridViewDPD.KeyDown += new KeyEventHandler(GridView_DepoKeyDown);
+            PopDepo.gridControlDPD.DoubleClick += new EventHandler( GridControl_DepoDoubleClick);
+            PopDepo.gridViewDPD.LostFocus += new EventHandler( Popup_DepoClosed);
 
-            PopPOSO.gridView20.KeyDown += new KeyEventHandler(GridView_PO_SOKeyDown);
-            PopPOSO.gridControl12.DoubleClick += new EventHandler(GridControl_PO_SODoubleClick);
+            PopPOSO.gridView1.KeyDown += new KeyEventHandler(GridView_PO_SOKeyDown);
+            PopPOSO.gridControl1.DoubleClick += new EventHandler(GridControl_PO_SODoubleClick);
         }
 
         /// <summary>
@@ -113,8 +113,8 @@ namespace LorveNia
             {
                 // CloseEditor followed by UpdateCurrentRow pushes a half-typed cell value into the
                 // row. Without this order, Checking_PONo would read the old value.
-                PopDepo.gridView1.CloseEditor();
-                PopDepo.gridView1.UpdateCurrentRow();
+                PopDepo.gridViewDPD.CloseEditor();
+                PopDepo.gridViewDPD.UpdateCurrentRow();
                 Checking_PONo();
                 aenr = false;
             }
@@ -139,8 +139,8 @@ namespace LorveNia
             // LostFocus on the grid. Popup_DepoClosed reads the flag to tell a close caused by
             // applying apart from a plain loss of focus.
             aenr = true;
-            PopDepo.gridView1.CloseEditor();
-            PopDepo.gridView1.UpdateCurrentRow();
+            PopDepo.gridViewDPD.CloseEditor();
+            PopDepo.gridViewDPD.UpdateCurrentRow();
             advt.Close();
             Checking_PONo();
         }

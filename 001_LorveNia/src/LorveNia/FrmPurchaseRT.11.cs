@@ -771,7 +771,7 @@ namespace LorveNia
             using (FrmLastNumber f = new FrmLastNumber())
             {
                 f.Text = lblDOno.Text;
-                f.qqq.DataSource = numbers;
+                f.ListBoxLastNumber.DataSource = numbers;
                 f.ShowDialog(this);
 
                 // A picked number is applied only while the record is being edited. getNumber
@@ -802,7 +802,7 @@ namespace LorveNia
             using (FrmLastNumber f = new FrmLastNumber())
             {
                 f.Text = Label17.Text;
-                f.qqq.DataSource = nub;
+                f.ListBoxLastNumber.DataSource = nub;
                 f.ShowDialog(this);
 
                 if (mbModified && !string.IsNullOrEmpty(f.szNumber))

@@ -149,7 +149,7 @@ namespace LorveNia
 			ReportDesigner lzframe = new ReportDesigner();
 			lzframe.iID = int.Parse(aask.SelectedValue.ToString());
 			lzframe.szRepType = aaoz;
-			lzframe.lzf.OpenReport(aakl);
+			lzframe.xrDesignPanel.OpenReport(aakl);
 			// The finally block makes sure the designer is disposed and the report list refreshed
 			// even if the dialog throws.
 			try

@@ -355,7 +355,7 @@ namespace LorveNia{
 			this.aaqd.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.splitContainerControl4)).BeginInit();
 			this.splitContainerControl4.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(this.aayp.axho)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.aayp.Properties)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.aaqo)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.aaqp)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.aaqm)).BeginInit();
@@ -1109,33 +1109,33 @@ namespace LorveNia{
 			this.aayp.Name = "LEVendor";
 			// AllowNullInput lets the user clear the vendor, which writes DBNull into VendorKey
 			// through the binding at line 1054.
-			this.aayp.axho.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
-			this.aayp.axho.AutoHeight = false;
-			this.aayp.axho.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+			this.aayp.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
+			this.aayp.Properties.AutoHeight = false;
+			this.aayp.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-			this.aayp.axho.ButtonsStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
-			this.aayp.axho.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
+			this.aayp.Properties.ButtonsStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
+			this.aayp.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
             new DevExpress.XtraEditors.Controls.LookUpColumnInfo("VendorKey", "VendorKey", 75, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Near),
             new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Desc", "Desc", 175, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Near, DevExpress.Data.ColumnSortOrder.Ascending)});
-			this.aayp.axho.DataSource = this.aaqp;
+			this.aayp.Properties.DataSource = this.aaqp;
 			// DisplayMember Desc shows the vendor's name in the box, while VendorKey is the value
 			// written back.
-			this.aayp.axho.DisplayMember = "Desc";
+			this.aayp.Properties.DisplayMember = "Desc";
 			// Ten rows are shown before scrolling. The 400-pixel popup fits the 75 and 175 columns
 			// with room for the scrollbar.
-			this.aayp.axho.DropDownRows = 10;
-			this.aayp.axho.NullText = "";
-			this.aayp.axho.PopupWidth = 400;
+			this.aayp.Properties.DropDownRows = 10;
+			this.aayp.Properties.NullText = "";
+			this.aayp.Properties.PopupWidth = 400;
 			// Never stops the list opening by itself when the text box is clicked or typed into.
 			// The combo button still opens it.
-			this.aayp.axho.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.Never;
-			this.aayp.axho.ShowFooter = false;
+			this.aayp.Properties.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.Never;
+			this.aayp.Properties.ShowFooter = false;
 			// Index 1 is the second column, Desc, so the drop-down lists vendors by name even
 			// though aaqp is sorted by VendorKey. The Ascending sort in the column info at line
 			// 1066 agrees with this.
-			this.aayp.axho.SortColumnIndex = 1;
-			this.aayp.axho.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
-			this.aayp.axho.ValueMember = "VendorKey";
+			this.aayp.Properties.SortColumnIndex = 1;
+			this.aayp.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
+			this.aayp.Properties.ValueMember = "VendorKey";
 			this.aayp.Size = new System.Drawing.Size(252, 24);
 			this.aayp.TabIndex = 1;
 			this.aayp.Closed += new DevExpress.XtraEditors.Controls.ClosedEventHandler(this.abcw);
@@ -3854,7 +3854,7 @@ namespace LorveNia{
 			this.aaqd.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.splitContainerControl4)).EndInit();
 			this.splitContainerControl4.ResumeLayout(false);
-			((System.ComponentModel.ISupportInitialize)(this.aayp.axho)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.aayp.Properties)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.aaqo)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.aaqp)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.aaqm)).EndInit();

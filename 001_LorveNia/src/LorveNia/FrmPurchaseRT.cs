@@ -474,7 +474,7 @@ namespace LorveNia
         private RepositoryItemLookUpEdit repositoryItemLookUpEdit8;
         private GridColumn gridColumn51;
         private RepositoryItemLookUpEdit repositoryItemLookUpEdit9;
-        private GridHelper gridHelper1;
+        private Popup gridHelper1;
         private GridColumn gridColumn52;
         private GridColumn gridColumn53;
         private GridColumn gridColumn54;
@@ -603,8 +603,8 @@ namespace LorveNia
             BindingContext[dvQ70].PositionChanged += new EventHandler(OnpositionChangedQ70);
 
             // Keyboard and double-click selection in the popup grid are both routed to this form.
-            mscPopupContainer.GridView.KeyDown += new KeyEventHandler(mscPopupContainerQ_KeyDown);
-            mscPopupContainer.GridControl.DoubleClick += new EventHandler(mscPopupContainerQ_DoubleClick);
+            mscPopupContainer.viewPopup.KeyDown += new KeyEventHandler(mscPopupContainerQ_KeyDown);
+            mscPopupContainer.gridPopup.DoubleClick += new EventHandler(mscPopupContainerQ_DoubleClick);
         }
 
         private void OnpositionChangedQ30(Object sender, EventArgs e)

@@ -310,9 +310,9 @@ namespace LorveNia
 
             aamp.orw.Caption = FrmMain.GetWord(bv.axad(30986));
             aamp.orx.Caption = FrmMain.GetWord(bv.axad(30988));
-            aayp.axho.Columns[0].Caption = FrmMain.GetWord(bv.axad(47464));
-            aayp.axho.Columns[1].Caption = FrmMain.GetWord(bv.axad(32426));
-            aayp.axho.AppearanceDropDown.Font = (System.Drawing.Font)FrmMain.pfFont;
+            aayp.Properties.Columns[0].Caption = FrmMain.GetWord(bv.axad(47464));
+            aayp.Properties.Columns[1].Caption = FrmMain.GetWord(bv.axad(32426));
+            aayp.Properties.AppearanceDropDown.Font = (System.Drawing.Font)FrmMain.pfFont;
 
             string localString;
             localString = FrmMain.GetWord(bv.axad(30982));

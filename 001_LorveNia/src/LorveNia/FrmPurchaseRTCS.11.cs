@@ -128,7 +128,7 @@ namespace LorveNia
             using (FrmLastNumber fReplace = new FrmLastNumber())
             {
                 fReplace.Text = this.ahkz.Text;
-                fReplace.qqq.DataSource = qq;
+                fReplace.ListBoxLastNumber.DataSource = qq;
                 fReplace.ShowDialog(this);
                 // The chosen number is applied only when agya is set. An empty choice leaves ahbh
                 // unchanged.
@@ -159,7 +159,7 @@ namespace LorveNia
             using (FrmLastNumber fReplace = new FrmLastNumber())
             {
                 fReplace.Text = this.ahky.Text;
-                fReplace.qqq.DataSource = qq;
+                fReplace.ListBoxLastNumber.DataSource = qq;
                 fReplace.ShowDialog(this);
                 if (agya)
                 {
@@ -361,7 +361,7 @@ namespace LorveNia
             ReportDesigner zzz = new ReportDesigner();
             zzz.iID = int.Parse(this.ahdm.SelectedValue.ToString());
             zzz.szRepType = ahab;
-            zzz.lzf.OpenReport(agvo);
+            zzz.xrDesignPanel.OpenReport(agvo);
             try
             {
                 zzz.ShowDialog();

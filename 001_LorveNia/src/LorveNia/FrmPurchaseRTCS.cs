@@ -324,8 +324,8 @@ namespace LorveNia
 
             // PopupUM is created by its field initializer, which runs before this constructor
             // body. These handlers attach to the grid it holds at that point.
-            PopupUM.gridViewForum.KeyDown += new KeyEventHandler(grdForum_KeyDown);
-            PopupUM.grdForum.DoubleClick += new EventHandler(grdForum_DoubleClick);
+            PopupUM.viewPopup.KeyDown += new KeyEventHandler(grdForum_KeyDown);
+            PopupUM.gridPopup.DoubleClick += new EventHandler(grdForum_DoubleClick);
            
         }
 

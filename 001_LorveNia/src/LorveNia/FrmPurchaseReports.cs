@@ -581,20 +581,20 @@ namespace LorveNia
          }
          else if (tag == LorveNia.bv.axad(17580))                                     // (2) Purchase By Code Summary
          {
-            (repInventory.xrlblSDate).Text = dateTimePicker1.Value.ToLongDateString();  //Date Start & End
-            (repInventory.xrlblEDate).Text = dateTimePicker2.Value.ToLongDateString();
+            (repInventory.xrDateFrom).Text = dateTimePicker1.Value.ToLongDateString();  //Date Start & End
+            (repInventory.xrDateTo).Text = dateTimePicker2.Value.ToLongDateString();
             GetPurchaseByProduct();
          }
          else if (tag == LorveNia.bv.axad(17572))
          {
-            (repInventory.xrlblSDate).Text = dateTimePicker1.Value.ToLongDateString();  //Date Start & End
-            (repInventory.xrlblEDate).Text = dateTimePicker2.Value.ToLongDateString();
+            (repInventory.xrDateFrom).Text = dateTimePicker1.Value.ToLongDateString();  //Date Start & End
+            (repInventory.xrDateTo).Text = dateTimePicker2.Value.ToLongDateString();
             GetPurchaseList();
          }                                                                           
          else if (tag == LorveNia.bv.axad(1304821))                                   // (3) Purchase By Partner Summary
          {
-            (repInventory.xrlblSDate).Text = dateTimePicker1.Value.ToLongDateString();  //Date Start & End
-            (repInventory.xrlblEDate).Text = dateTimePicker2.Value.ToLongDateString();
+            (repInventory.xrDateFrom).Text = dateTimePicker1.Value.ToLongDateString();  //Date Start & End
+            (repInventory.xrDateTo).Text = dateTimePicker2.Value.ToLongDateString();
             GetPurchaseByPartner();
          }
 
@@ -884,7 +884,7 @@ namespace LorveNia
          RepDesign.iID = int.Parse(comboReName.SelectedValue.ToString());
          RepDesign.szRepType = szReport;
 
-         RepDesign.xrDesignPanel1.OpenReport(repInventory);
+         RepDesign.xrDesignPanel.OpenReport(repInventory);
          
          // The rename in finally runs even if the designer dialog throws.
          try

@@ -482,7 +482,7 @@ namespace LorveNia
             using (FrmLastNumber dialog = new FrmLastNumber())
             {
                 dialog.Text = this.tec.Text;
-                dialog.qqq.DataSource = numbers;
+                dialog.ListBoxLastNumber.DataSource = numbers;
                 dialog.ShowDialog(this);
                 // The chosen number is copied into tbd only when szf is set and a number was
                 // picked; cancelling leaves tbd unchanged.
@@ -511,7 +511,7 @@ namespace LorveNia
             using (FrmLastNumber dialog = new FrmLastNumber())
             {
                 dialog.Text = this.ted.Text;
-                dialog.qqq.DataSource = numbers;
+                dialog.ListBoxLastNumber.DataSource = numbers;
                 dialog.ShowDialog(this);
                 if (this.szf && !string.IsNullOrEmpty(dialog.szNumber))
                 {
@@ -681,7 +681,7 @@ namespace LorveNia
             // allows for.
             designer.iID = int.Parse(this.tca.SelectedValue.ToString());
             designer.szRepType = this.tae;
-            designer.lzf.OpenReport(this.syc);
+            designer.xrDesignPanel.OpenReport(this.syc);
             try
             {
                 designer.ShowDialog();

@@ -324,8 +324,8 @@ namespace LorveNia
 
             // These handlers are attached once per form, and popupGrid is created with the form,
             // so they are not added twice.
-            popupGrid.gridViewPopup.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FilterPopup_KeyDown);
-            popupGrid.gridControlPopup.DoubleClick += new System.EventHandler(this.FilterPopup_DoubleClick);
+            popupGrid.viewPopup.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FilterPopup_KeyDown);
+            popupGrid.gridPopup.DoubleClick += new System.EventHandler(this.FilterPopup_DoubleClick);
 
             grdDgcQtyRcv.DisplayFormat.FormatString = FrmMain.pszNumberF;
             grdDgcQtyOutStand.DisplayFormat.FormatString = FrmMain.pszNumberF;

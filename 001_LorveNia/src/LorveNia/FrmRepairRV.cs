@@ -302,7 +302,7 @@ namespace LorveNia
             ((System.ComponentModel.ISupportInitialize)(this.PCS3)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dvRepairInformation)).BeginInit();
             this.grpSet.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.RepositoryItemGotFocusLookUpEdit1.RichControlLookUpEdit1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.RepositoryItemGotFocusLookUpEdit1.Properties)).BeginInit();
             this.tabLookUp.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.spcContainer)).BeginInit();
             this.spcContainer.SuspendLayout();
@@ -812,24 +812,24 @@ namespace LorveNia
             this.RepositoryItemGotFocusLookUpEdit1.Location = new System.Drawing.Point(437, 25);
             this.RepositoryItemGotFocusLookUpEdit1.MinimumSize = new System.Drawing.Size(0, 24);
             this.RepositoryItemGotFocusLookUpEdit1.Name = "cboCUST_CODE";
-            this.RepositoryItemGotFocusLookUpEdit1.RichControlLookUpEdit1.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
-            this.RepositoryItemGotFocusLookUpEdit1.RichControlLookUpEdit1.AutoHeight = false;
-            this.RepositoryItemGotFocusLookUpEdit1.RichControlLookUpEdit1.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.RepositoryItemGotFocusLookUpEdit1.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
+            this.RepositoryItemGotFocusLookUpEdit1.Properties.AutoHeight = false;
+            this.RepositoryItemGotFocusLookUpEdit1.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.RepositoryItemGotFocusLookUpEdit1.RichControlLookUpEdit1.ButtonsStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
-            this.RepositoryItemGotFocusLookUpEdit1.RichControlLookUpEdit1.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
+            this.RepositoryItemGotFocusLookUpEdit1.Properties.ButtonsStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
+            this.RepositoryItemGotFocusLookUpEdit1.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
             new DevExpress.XtraEditors.Controls.LookUpColumnInfo("CUST_CODE", "CUST_CODE", 50, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Near),
             new DevExpress.XtraEditors.Controls.LookUpColumnInfo("CUST_NAME", "CUST_NAME", 200, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Near, DevExpress.Data.ColumnSortOrder.Ascending)});
-            this.RepositoryItemGotFocusLookUpEdit1.RichControlLookUpEdit1.DataSource = this.dvRepairLastDetailInfo;
-            this.RepositoryItemGotFocusLookUpEdit1.RichControlLookUpEdit1.DisplayMember = "CUST_NAME";
-            this.RepositoryItemGotFocusLookUpEdit1.RichControlLookUpEdit1.DropDownRows = 10;
-            this.RepositoryItemGotFocusLookUpEdit1.RichControlLookUpEdit1.NullText = "";
-            this.RepositoryItemGotFocusLookUpEdit1.RichControlLookUpEdit1.PopupWidth = 450;
-            this.RepositoryItemGotFocusLookUpEdit1.RichControlLookUpEdit1.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.Never;
-            this.RepositoryItemGotFocusLookUpEdit1.RichControlLookUpEdit1.ShowFooter = false;
-            this.RepositoryItemGotFocusLookUpEdit1.RichControlLookUpEdit1.SortColumnIndex = 1;
-            this.RepositoryItemGotFocusLookUpEdit1.RichControlLookUpEdit1.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
-            this.RepositoryItemGotFocusLookUpEdit1.RichControlLookUpEdit1.ValueMember = "CUST_CODE";
+            this.RepositoryItemGotFocusLookUpEdit1.Properties.DataSource = this.dvRepairLastDetailInfo;
+            this.RepositoryItemGotFocusLookUpEdit1.Properties.DisplayMember = "CUST_NAME";
+            this.RepositoryItemGotFocusLookUpEdit1.Properties.DropDownRows = 10;
+            this.RepositoryItemGotFocusLookUpEdit1.Properties.NullText = "";
+            this.RepositoryItemGotFocusLookUpEdit1.Properties.PopupWidth = 450;
+            this.RepositoryItemGotFocusLookUpEdit1.Properties.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.Never;
+            this.RepositoryItemGotFocusLookUpEdit1.Properties.ShowFooter = false;
+            this.RepositoryItemGotFocusLookUpEdit1.Properties.SortColumnIndex = 1;
+            this.RepositoryItemGotFocusLookUpEdit1.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
+            this.RepositoryItemGotFocusLookUpEdit1.Properties.ValueMember = "CUST_CODE";
             this.RepositoryItemGotFocusLookUpEdit1.Size = new System.Drawing.Size(197, 24);
             this.RepositoryItemGotFocusLookUpEdit1.TabIndex = 2;
             this.RepositoryItemGotFocusLookUpEdit1.Closed += new DevExpress.XtraEditors.Controls.ClosedEventHandler(this.dccVoucher_No_Closed);
@@ -1114,7 +1114,7 @@ namespace LorveNia
             ((System.ComponentModel.ISupportInitialize)(this.dvRepairInformation)).EndInit();
             this.grpSet.ResumeLayout(false);
             this.grpSet.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.RepositoryItemGotFocusLookUpEdit1.RichControlLookUpEdit1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.RepositoryItemGotFocusLookUpEdit1.Properties)).EndInit();
             this.tabLookUp.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.spcContainer)).EndInit();
             this.spcContainer.ResumeLayout(false);
@@ -1271,9 +1271,9 @@ namespace LorveNia
             this.gcolINVOICE_SEQ.Caption = FrmMain.GetWord(bv.axad(84707));
             this.gcolITEM_NO_R.Caption = this.cgcPRODUCT_CODE.Caption;
             this.gcolINVOICE_UNIQUE_R.Caption = FrmMain.GetWord(bv.axad(84673));
-            this.RepositoryItemGotFocusLookUpEdit1.RichControlLookUpEdit1.Columns[0].Caption = FrmMain.GetWord(bv.axad(47464));
-            this.RepositoryItemGotFocusLookUpEdit1.RichControlLookUpEdit1.Columns[1].Caption = FrmMain.GetWord(bv.axad(32426));
-            this.RepositoryItemGotFocusLookUpEdit1.RichControlLookUpEdit1.AppearanceDropDown.Font = FrmMain.pfFont;
+            this.RepositoryItemGotFocusLookUpEdit1.Properties.Columns[0].Caption = FrmMain.GetWord(bv.axad(47464));
+            this.RepositoryItemGotFocusLookUpEdit1.Properties.Columns[1].Caption = FrmMain.GetWord(bv.axad(32426));
+            this.RepositoryItemGotFocusLookUpEdit1.Properties.AppearanceDropDown.Font = FrmMain.pfFont;
             this.gpPurpose.ControlsSizeSave(this, this.intCurWidth, this.intCurHeight);
         }
 
@@ -2747,7 +2747,7 @@ namespace LorveNia
             ReportDesigner rdDesigner = new ReportDesigner();
             rdDesigner.iID = int.Parse(this.cboType.SelectedValue.ToString());
             rdDesigner.szRepType = this.szType;
-            rdDesigner.lzf.OpenReport(this.xrReport);
+            rdDesigner.xrDesignPanel.OpenReport(this.xrReport);
             try
             {
                 rdDesigner.ShowDialog();

@@ -850,7 +850,7 @@ namespace LorveNia
 			ReportDesigner rd = new ReportDesigner();
 			rd.iID = int.Parse(Lookup_Report.SelectedValue.ToString());
 			rd.szRepType = ComType;
-			rd.DesignPanel.OpenReport(sRep);
+			rd.xrDesignPanel.OpenReport(sRep);
 			try
 			{
 				rd.ShowDialog();
@@ -900,8 +900,8 @@ namespace LorveNia
 
 			sRep.DataSource = DtView;
 			sRep.DataMember = DtView.Table.TableName;
-			sRep.lbl_From.Text = DTm_From.Value.ToLongDateString();
-			sRep.lbl_To.Text = DTm_To.Value.ToLongDateString();
+			sRep.xrDateFrom.Text = DTm_From.Value.ToLongDateString();
+			sRep.xrDateTo.Text = DTm_To.Value.ToLongDateString();
 
 			using (ReportPrintTool printTool = new ReportPrintTool(sRep))
 			{

@@ -24,7 +24,7 @@ namespace LorveNia
             ReportDesigner frmD = new ReportDesigner();
             frmD.iID = int.Parse(zst.SelectedValue.ToString());
             frmD.szRepType = zok;
-            frmD.lzf.OpenReport(zlu);
+            frmD.xrDesignPanel.OpenReport(zlu);
             // The finally block applies a returned name and disposes the designer even if
             // ShowDialog throws.
             try
@@ -742,7 +742,7 @@ namespace LorveNia
             using (FrmLastNumber frmL = new FrmLastNumber())
             {
                 frmL.Text = zvy.Text;
-                frmL.qqq.DataSource = nList;
+                frmL.ListBoxLastNumber.DataSource = nList;
 
                 frmL.ShowDialog(this);
                 if (!string.IsNullOrEmpty(frmL.szNumber))
@@ -796,7 +796,7 @@ namespace LorveNia
             using (FrmLastNumber frmL = new FrmLastNumber())
             {
                 frmL.Text = zvz.Text;
-                frmL.qqq.DataSource = nList;
+                frmL.ListBoxLastNumber.DataSource = nList;
 
                 frmL.ShowDialog(this);
                 if (!string.IsNullOrEmpty(frmL.szNumber))

@@ -344,9 +344,9 @@ namespace LorveNia
             arlx.Caption = FrmMain.GetWord(bv.axad(71371));
             ardz.orw.Caption = FrmMain.GetWord(bv.axad(30986));
             ardz.orx.Caption = FrmMain.GetWord(bv.axad(30988));
-            arjr.axho.Columns[0].Caption = FrmMain.GetWord(bv.axad(47464));
-            arjr.axho.Columns[1].Caption = FrmMain.GetWord(bv.axad(32426));
-            arjr.axho.AppearanceDropDown.Font = FrmMain.pfFont;
+            arjr.Properties.Columns[0].Caption = FrmMain.GetWord(bv.axad(47464));
+            arjr.Properties.Columns[1].Caption = FrmMain.GetWord(bv.axad(32426));
+            arjr.Properties.AppearanceDropDown.Font = FrmMain.pfFont;
             arll.Columns[0].Caption = FrmMain.GetWord(bv.axad(30986));
             arll.Columns[1].Caption = FrmMain.GetWord(bv.axad(30988));
             arju.Caption = FrmMain.GetWord(bv.axad(32410));

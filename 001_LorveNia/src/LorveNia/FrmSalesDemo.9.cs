@@ -360,7 +360,7 @@ namespace LorveNia
             ReportDesigner designer = new ReportDesigner();
             designer.iID = int.Parse(this.arhv.SelectedValue.ToString());
             designer.szRepType = arfp;
-            designer.lzf.OpenReport(this.arbo);
+            designer.xrDesignPanel.OpenReport(this.arbo);
 
             try
             {

@@ -380,8 +380,8 @@ namespace LorveNia
             // KeyDown on the popup's view and DoubleClick on its grid are the ways a row is picked
             // from the item popup. Both handlers are attached once, in the constructor, so they
             // are not added twice.
-            popupDataGrid.PopupView.KeyDown += new KeyEventHandler(OnPopupViewKeyDown);
-            popupDataGrid.PopupGrid.DoubleClick += new EventHandler(OnPopupGridDoubleClick);
+            popupDataGrid.viewPopup.KeyDown += new KeyEventHandler(OnPopupViewKeyDown);
+            popupDataGrid.gridPopup.DoubleClick += new EventHandler(OnPopupGridDoubleClick);
         }
 
         /// <summary>

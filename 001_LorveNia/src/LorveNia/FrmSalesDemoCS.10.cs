@@ -419,7 +419,7 @@ namespace LorveNia
             using (var frm = new FrmLastNumber())
             {
                 frm.Text = pvj.Text;
-                frm.qqq.DataSource = numberList;
+                frm.ListBoxLastNumber.DataSource = numberList;
                 frm.ShowDialog(this);
                 if (pjc && !string.IsNullOrEmpty(frm.szNumber))
                 {
@@ -451,7 +451,7 @@ namespace LorveNia
             using (var frm = new FrmLastNumber())
             {
                 frm.Text = pux.Text;
-                frm.qqq.DataSource = numberList;
+                frm.ListBoxLastNumber.DataSource = numberList;
                 frm.ShowDialog(this);
                 if (pjc && !string.IsNullOrEmpty(frm.szNumber))
                 {

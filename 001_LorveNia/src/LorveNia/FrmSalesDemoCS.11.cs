@@ -47,7 +47,7 @@ namespace LorveNia
             ReportDesigner rd = new ReportDesigner();
             rd.iID = int.Parse(pot.SelectedValue.ToString());
             rd.szRepType = plm;
-            rd.lzf.OpenReport(pgm);
+            rd.xrDesignPanel.OpenReport(pgm);
 
             try
             {

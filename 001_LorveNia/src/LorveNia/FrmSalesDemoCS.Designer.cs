@@ -260,7 +260,7 @@ namespace LorveNia {
             this.pmu.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl2)).BeginInit();
             this.splitContainerControl2.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.psx.axho)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.psx.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pnb)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pnc)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pmv)).BeginInit();
@@ -691,24 +691,24 @@ namespace LorveNia {
             this.psx.Location = new System.Drawing.Point(395, 15);
             this.psx.MinimumSize = new System.Drawing.Size(0, 24);
             this.psx.Name = "survey";
-            this.psx.axho.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
-            this.psx.axho.AutoHeight = false;
-            this.psx.axho.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.psx.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
+            this.psx.Properties.AutoHeight = false;
+            this.psx.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.psx.axho.ButtonsStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
-            this.psx.axho.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
+            this.psx.Properties.ButtonsStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
+            this.psx.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
                                                                                            new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Symbol", "Symbol", 75, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Near),
                                                                                            new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Name", "Name", 175, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Near, DevExpress.Data.ColumnSortOrder.Ascending)});
-            this.psx.axho.DataSource = this.pnc;
-            this.psx.axho.DisplayMember = "Name";
-            this.psx.axho.DropDownRows = 10;
-            this.psx.axho.NullText = "";
-            this.psx.axho.PopupWidth = 400;
-            this.psx.axho.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.Never;
-            this.psx.axho.ShowFooter = false;
-            this.psx.axho.SortColumnIndex = 1;
-            this.psx.axho.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
-            this.psx.axho.ValueMember = "Symbol";
+            this.psx.Properties.DataSource = this.pnc;
+            this.psx.Properties.DisplayMember = "Name";
+            this.psx.Properties.DropDownRows = 10;
+            this.psx.Properties.NullText = "";
+            this.psx.Properties.PopupWidth = 400;
+            this.psx.Properties.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.Never;
+            this.psx.Properties.ShowFooter = false;
+            this.psx.Properties.SortColumnIndex = 1;
+            this.psx.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
+            this.psx.Properties.ValueMember = "Symbol";
             this.psx.Size = new System.Drawing.Size(253, 24);
             this.psx.TabIndex = 1;
             this.psx.Closed += new DevExpress.XtraEditors.Controls.ClosedEventHandler(this.pyp);
@@ -3134,7 +3134,7 @@ namespace LorveNia {
             this.pmu.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl2)).EndInit();
             this.splitContainerControl2.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.psx.axho)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.psx.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pnb)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pnc)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pmv)).EndInit();

@@ -172,7 +172,7 @@ namespace LorveNia
             this.jzq.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl2)).BeginInit();
             this.splitContainerControl2.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.kcp.axho)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.kcp.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.jzx)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.kbb)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.jzv)).BeginInit();
@@ -620,24 +620,24 @@ namespace LorveNia
             this.kcp.Location = new System.Drawing.Point(453, 7);
             this.kcp.MinimumSize = new System.Drawing.Size(0, 24);
             this.kcp.Name = "Employee";
-            this.kcp.axho.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
-            this.kcp.axho.AutoHeight = false;
-            this.kcp.axho.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.kcp.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
+            this.kcp.Properties.AutoHeight = false;
+            this.kcp.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.kcp.axho.ButtonsStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
-            this.kcp.axho.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
+            this.kcp.Properties.ButtonsStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
+            this.kcp.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
             new DevExpress.XtraEditors.Controls.LookUpColumnInfo("EmployeeID", "EmployeeID", 75, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Near),
             new DevExpress.XtraEditors.Controls.LookUpColumnInfo("EmployeeName", "EmployeeName", 175, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Near, DevExpress.Data.ColumnSortOrder.Ascending)});
-            this.kcp.axho.DataSource = this.kbb;
-            this.kcp.axho.DisplayMember = "EmployeeName";
-            this.kcp.axho.DropDownRows = 10;
-            this.kcp.axho.NullText = "";
-            this.kcp.axho.PopupWidth = 400;
-            this.kcp.axho.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.SingleClick;
-            this.kcp.axho.ShowFooter = false;
-            this.kcp.axho.SortColumnIndex = 1;
-            this.kcp.axho.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
-            this.kcp.axho.ValueMember = "EmployeeID";
+            this.kcp.Properties.DataSource = this.kbb;
+            this.kcp.Properties.DisplayMember = "EmployeeName";
+            this.kcp.Properties.DropDownRows = 10;
+            this.kcp.Properties.NullText = "";
+            this.kcp.Properties.PopupWidth = 400;
+            this.kcp.Properties.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.SingleClick;
+            this.kcp.Properties.ShowFooter = false;
+            this.kcp.Properties.SortColumnIndex = 1;
+            this.kcp.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
+            this.kcp.Properties.ValueMember = "EmployeeID";
             this.kcp.Size = new System.Drawing.Size(174, 24);
             this.kcp.TabIndex = 1;
             this.kcp.Closed += new DevExpress.XtraEditors.Controls.ClosedEventHandler(this.kgr);
@@ -1778,7 +1778,7 @@ namespace LorveNia
             this.jzq.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl2)).EndInit();
             this.splitContainerControl2.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.kcp.axho)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.kcp.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.jzx)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.kbb)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.jzv)).EndInit();

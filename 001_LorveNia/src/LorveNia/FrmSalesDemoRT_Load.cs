@@ -98,9 +98,9 @@ namespace LorveNia
 			this.kep.Caption = FrmMain.GetWord(bv.axad(71377));
 			this.jwz.orw.Caption = FrmMain.GetWord(bv.axad(30986));
 			this.jwz.orx.Caption = FrmMain.GetWord(bv.axad(30988));
-			this.kcp.axho.Columns[0].Caption = FrmMain.GetWord(bv.axad(47464));
-			this.kcp.axho.Columns[1].Caption = FrmMain.GetWord(bv.axad(32426));
-			((DevExpress.XtraEditors.Repository.RepositoryItemPopupBase)this.kcp.axho).AppearanceDropDown.Font = (System.Drawing.Font)FrmMain.pfFont;
+			this.kcp.Properties.Columns[0].Caption = FrmMain.GetWord(bv.axad(47464));
+			this.kcp.Properties.Columns[1].Caption = FrmMain.GetWord(bv.axad(32426));
+			((DevExpress.XtraEditors.Repository.RepositoryItemPopupBase)this.kcp.Properties).AppearanceDropDown.Font = (System.Drawing.Font)FrmMain.pfFont;
 			this.kdf.Columns[0].Caption = FrmMain.GetWord(bv.axad(30986));
 			this.kdf.Columns[1].Caption = FrmMain.GetWord(bv.axad(30988));
 			this.kcs.Caption = FrmMain.GetWord(bv.axad(32410));

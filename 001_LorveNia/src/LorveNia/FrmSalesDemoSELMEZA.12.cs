@@ -166,7 +166,7 @@ namespace LorveNia
                 string text = this.sgr.Text;
 
                 frmLastNumber.Text = text;
-                frmLastNumber.qqq.DataSource = arrayList;
+                frmLastNumber.ListBoxLastNumber.DataSource = arrayList;
                 frmLastNumber.ShowDialog(this);
                 if (this.rsh && !string.IsNullOrEmpty(frmLastNumber.szNumber))
                 {
@@ -201,7 +201,7 @@ namespace LorveNia
                 string text = this.sgq.Text;
 
                 frmLastNumber.Text = text;
-                frmLastNumber.qqq.DataSource = arrayList;
+                frmLastNumber.ListBoxLastNumber.DataSource = arrayList;
                 frmLastNumber.ShowDialog(this);
                 if (this.rsh && !string.IsNullOrEmpty(frmLastNumber.szNumber))
                 {
@@ -651,7 +651,7 @@ namespace LorveNia
             ReportDesigner reportDesigner = new ReportDesigner();
             reportDesigner.iID = int.Parse(this.rxy.SelectedValue.ToString());
             reportDesigner.szRepType = this.rum;
-            reportDesigner.lzf.OpenReport(this.rpr);
+            reportDesigner.xrDesignPanel.OpenReport(this.rpr);
             try
             {
                 reportDesigner.ShowDialog();

@@ -562,8 +562,8 @@ namespace LorveNia
 			(base.BindingContext[this.dataView9] as CurrencyManager).PositionChanged += new EventHandler(this.OnSecondaryViewPositionChanged);
 			// These handlers on popupGridUM's ory and orv are attached only here, once per form
 			// instance, so each KeyDown or DoubleClick reaches smw or smx a single time.
-			this.popupGridUM.ory.KeyDown += new KeyEventHandler(this.smw);
-			this.popupGridUM.orv.DoubleClick += new EventHandler(this.smx);
+			this.popupGridUM.viewPopup.KeyDown += new KeyEventHandler(this.smw);
+			this.popupGridUM.gridPopup.DoubleClick += new EventHandler(this.smx);
 		}
 		/// <summary>
 		/// Caches the current row index of dataView1 so other code can read it without going back

@@ -664,7 +664,7 @@ namespace LorveNia
 			using (FrmLastNumber x = new FrmLastNumber())
 			{
 				x.Text = this.lblLastNumber.Text;
-				x.qqq.DataSource = miss;
+				x.ListBoxLastNumber.DataSource = miss;
 				x.ShowDialog(this);
 				if (!string.IsNullOrEmpty(x.szNumber))
 				{
@@ -722,7 +722,7 @@ namespace LorveNia
 			using (FrmLastNumber x = new FrmLastNumber())
 			{
 				x.Text = this.lblMissingNumber.Text;
-				x.qqq.DataSource = miss;
+				x.ListBoxLastNumber.DataSource = miss;
 				x.ShowDialog(this);
 
 				// Here the chosen number is used as it is, without AddNumber.

@@ -567,7 +567,7 @@ namespace LorveNia
         var socrystalReportViewer = new ReportDesigner();
         socrystalReportViewer.iID = int.Parse(bin.SelectedValue.ToString());
         socrystalReportViewer.szRepType = bej;
-        socrystalReportViewer.lzf.OpenReport(axs);
+        socrystalReportViewer.xrDesignPanel.OpenReport(axs);
         try
         {
             socrystalReportViewer.ShowDialog();

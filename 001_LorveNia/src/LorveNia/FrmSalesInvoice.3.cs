@@ -178,9 +178,9 @@ namespace LorveNia
 			bbi.orx.Caption = FrmMain.GetWord(bv.axad(30988));
 			// Columns[0] and Columns[1] are indexed directly, so each lookup here must already
 			// have at least two columns or this throws ArgumentOutOfRangeException.
-			boc.axho.Columns[0].Caption = FrmMain.GetWord(bv.axad(47464));
-			boc.axho.Columns[1].Caption = FrmMain.GetWord(bv.axad(32426));
-			boc.axho.AppearanceDropDown.Font = FrmMain.pfFont;
+			boc.Properties.Columns[0].Caption = FrmMain.GetWord(bv.axad(47464));
+			boc.Properties.Columns[1].Caption = FrmMain.GetWord(bv.axad(32426));
+			boc.Properties.AppearanceDropDown.Font = FrmMain.pfFont;
 			bmt.Columns[0].Caption = FrmMain.GetWord(bv.axad(30986));
 			bmt.Columns[1].Caption = FrmMain.GetWord(bv.axad(30988));
 			bmt.AppearanceDropDown.Font = FrmMain.pfFont;
@@ -286,9 +286,9 @@ namespace LorveNia
 			bbo.ee.Caption = bgf.Text;
 			bbo.ef.Caption = bgi.Text;
 			bbo.eh.Caption = bgg.Text;
-			bqs.axho.Columns[0].Caption = FrmMain.GetWord(bv.axad(47464));
-			bqs.axho.Columns[1].Caption = FrmMain.GetWord(bv.axad(32426));
-			bqs.axho.AppearanceDropDown.Font = FrmMain.pfFont;
+			bqs.Properties.Columns[0].Caption = FrmMain.GetWord(bv.axad(47464));
+			bqs.Properties.Columns[1].Caption = FrmMain.GetWord(bv.axad(32426));
+			bqs.Properties.AppearanceDropDown.Font = FrmMain.pfFont;
 			// Kept last so it runs after every caption, tooltip and font above has been assigned.
 			bbq.ControlsSizeSave(this, bcq, bcp);
 		}

@@ -260,8 +260,8 @@ namespace LorveNia
             // Each PositionChanged handler only records the current row index. The grid and popup
             // handlers read bct, bcu and bcv later.
             this.BindingContext[bgr].PositionChanged += new System.EventHandler(this.Change_Row);
-            pogdSQ.gridView1.KeyDown += new KeyEventHandler(gridView6_KeyDown);
-            pogdSQ.gridControl1.DoubleClick += new EventHandler(gridView6_DoubleClick);
+            pogdSQ.Edtshort.KeyDown += new KeyEventHandler(gridView6_KeyDown);
+            pogdSQ.Edtcode.DoubleClick += new EventHandler(gridView6_DoubleClick);
             pogdSQ.KeyDown += new KeyEventHandler(gridView6_KeyDown);
 
             // Unlike the SQ, SO and depot popups, the unit popup is left at Popup's default
@@ -279,8 +279,8 @@ namespace LorveNia
             this.BindingContext[bio].PositionChanged += new System.EventHandler(Change_Row_SIDN);
             this.BindingContext[buh].PositionChanged += new System.EventHandler(Change_Row_SQ);
 
-            pogdUM.gridView1.KeyDown += new KeyEventHandler(gridViewUM_KeyDown);
-            pogdUM.gridControl1.DoubleClick += new EventHandler(gridViewUM_DoubleClick);
+            pogdUM.viewPopup.KeyDown += new KeyEventHandler(gridViewUM_KeyDown);
+            pogdUM.gridPopup.DoubleClick += new EventHandler(gridViewUM_DoubleClick);
 
             pogdSO.gridView1.KeyDown += new KeyEventHandler(gridView3_KeyDown);
             pogdSO.gridControl1.DoubleClick += new EventHandler(gridView3_DoubleClick);
@@ -288,11 +288,11 @@ namespace LorveNia
             bbn = new Popup(pogdDepo);
             bbn.Resizable = true;
 
-            pogdDepo.gridView1.KeyDown += new KeyEventHandler(gridView7_KeyDown);
-            pogdDepo.gridControl1.DoubleClick += new EventHandler(gridView7_DoubleClick);
+            pogdDepo.gridViewDPD.KeyDown += new KeyEventHandler(gridView7_KeyDown);
+            pogdDepo.gridControlDPD.DoubleClick += new EventHandler(gridView7_DoubleClick);
             // LostFocus lets the depot grid commit and refresh the BOM when the user leaves the
             // popup without choosing F4 or double-click.
-            pogdDepo.gridView1.LostFocus += new EventHandler(gridView7_LostFocus);
+            pogdDepo.gridViewDPD.LostFocus += new EventHandler(gridView7_LostFocus);
         }
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)     // For ESC button
@@ -320,8 +320,8 @@ namespace LorveNia
             {
                 // The pending cell edit must be committed before functionUpdateBOMGrid reads the
                 // depot rows, or the last change would be lost.
-                pogdDepo.gridView1.CloseEditor();
-                pogdDepo.gridView1.UpdateCurrentRow();
+                pogdDepo.gridViewDPD.CloseEditor();
+                pogdDepo.gridViewDPD.UpdateCurrentRow();
                 functionUpdateBOMGrid();
 
                 bui = false;
@@ -350,8 +350,8 @@ namespace LorveNia
             bui = true;
             // The current row is committed before the popup closes, so the refresh sees the chosen
             // depot.
-            pogdDepo.gridView1.CloseEditor();
-            pogdDepo.gridView1.UpdateCurrentRow();
+            pogdDepo.gridViewDPD.CloseEditor();
+            pogdDepo.gridViewDPD.UpdateCurrentRow();
             bbn.Close();
             functionUpdateBOMGrid();
         }

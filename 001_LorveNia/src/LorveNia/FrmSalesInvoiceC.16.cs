@@ -332,7 +332,7 @@ namespace LorveNia
 			ReportDesigner designer = new ReportDesigner();
 			designer.iID = int.Parse(this.afx.SelectedValue.ToString());
 			designer.szRepType = this.acn;
-			designer.lzf.OpenReport(this.wy);
+			designer.xrDesignPanel.OpenReport(this.wy);
 			try
 			{
 				designer.ShowDialog();
@@ -779,7 +779,7 @@ namespace LorveNia
 			using (FrmLastNumber frmLastNumber = new FrmLastNumber())
 			{
 				frmLastNumber.Text = this.alj.Text;
-				frmLastNumber.qqq.DataSource = arrayList;
+				frmLastNumber.ListBoxLastNumber.DataSource = arrayList;
 				frmLastNumber.ShowDialog(this);
 				if (!string.IsNullOrEmpty(frmLastNumber.szNumber))
 				{
@@ -832,7 +832,7 @@ namespace LorveNia
 			using (FrmLastNumber frmLastNumber = new FrmLastNumber())
 			{
 				frmLastNumber.Text = this.aoi.Text;
-				frmLastNumber.qqq.DataSource = arrayList;
+				frmLastNumber.ListBoxLastNumber.DataSource = arrayList;
 				frmLastNumber.ShowDialog(this);
 				if (!string.IsNullOrEmpty(frmLastNumber.szNumber))
 				{

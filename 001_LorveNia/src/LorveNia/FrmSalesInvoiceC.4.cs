@@ -139,8 +139,8 @@ namespace LorveNia
             #endregion
 
             #region 表格中的文字(第四块)
-            this.zw.orw.Caption = FrmMain.GetWord("36128");
-            this.zw.orx.Caption = FrmMain.GetWord("36130");
+            this.zw.colId.Caption = FrmMain.GetWord("36128");
+            this.zw.colName.Caption = FrmMain.GetWord("36130");
             #endregion
 
 
@@ -156,12 +156,12 @@ namespace LorveNia
             #region 换PopupGrid表格控件表头文字
             // Indexing Columns[0] and Columns[1] assumes each dropdown grid has at least two
             // columns defined. With fewer, this throws before the rest of the form is labelled.
-            this.akk.axho.Columns[0].Caption = FrmMain.GetWord("36189");
-            this.akk.axho.Columns[1].Caption = FrmMain.GetWord("36053");
+            this.akk.Properties.Columns[0].Caption = FrmMain.GetWord("36189");
+            this.akk.Properties.Columns[1].Caption = FrmMain.GetWord("36053");
 
             // Dropdown lists take FrmMain.pfFont so that opened lookups follow the user's chosen
             // font along with the rest of the form.
-            this.akk.axho.AppearanceDropDown.Font = FrmMain.pfFont;
+            this.akk.Properties.AppearanceDropDown.Font = FrmMain.pfFont;
             #endregion
 
             #region 换PopupGrid表格控件表头文字
@@ -236,11 +236,11 @@ namespace LorveNia
 
 
             #region 表格[海关申报日期查询]
-            this.zy.ynd.Caption = FrmMain.GetWord("64560");//海关申报日期查询
-            this.zy.yne.Caption = FrmMain.GetWord("36124");//公司别
-            this.zy.ynf.Caption = FrmMain.GetWord("24328");//合约单号
-            this.zy.ynj.Caption = FrmMain.GetWord("25947");//出口日期
-            this.zy.ynk.Caption = FrmMain.GetWord("36030");//申报日期
+            this.zy.colChk.Caption = FrmMain.GetWord("64560");//海关申报日期查询
+            this.zy.colCusName.Caption = FrmMain.GetWord("36124");//公司别
+            this.zy.colCoName.Caption = FrmMain.GetWord("24328");//合约单号
+            this.zy.colRepName.Caption = FrmMain.GetWord("25947");//出口日期
+            this.zy.colMinRemain.Caption = FrmMain.GetWord("36030");//申报日期
             #endregion
 
             #region 表格[客户发票(内外销发票合并)]

@@ -372,7 +372,7 @@ namespace LorveNia
             this.splitContainerControl3.SuspendLayout();
             this.ali.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.aek)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.akk.axho)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.akk.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ael)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.aee)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl4)).BeginInit();
@@ -958,30 +958,30 @@ namespace LorveNia
             this.akk.Location = new System.Drawing.Point(388, 8);
             this.akk.MinimumSize = new System.Drawing.Size(0, 24);
             this.akk.Name = "cmbCustomer";
-            this.akk.axho.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
-            this.akk.axho.AutoHeight = false;
-            this.akk.axho.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.akk.axho.ButtonsStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
-            this.akk.axho.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
+            this.akk.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
+            this.akk.Properties.AutoHeight = false;
+            this.akk.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.akk.Properties.ButtonsStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
+            this.akk.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
             new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Buyer", "Buyer", 75, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Near),
             new DevExpress.XtraEditors.Controls.LookUpColumnInfo("BuyerN", "Name", 175, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Near, DevExpress.Data.ColumnSortOrder.Ascending)});
             // The list comes from ael, which sorts the Buyer table by Buyer. Bound values, on the
             // other hand, reach akk through aek at its DataBindings line, and the two views keep
             // separate positions.
-            this.akk.axho.DataSource = this.ael;
-            this.akk.axho.DisplayMember = "Name";
-            this.akk.axho.DropDownRows = 10;
-            this.akk.axho.NullText = "";
-            this.akk.axho.PopupWidth = 400;
-            this.akk.axho.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.Never;
-            this.akk.axho.ShowFooter = false;
+            this.akk.Properties.DataSource = this.ael;
+            this.akk.Properties.DisplayMember = "Name";
+            this.akk.Properties.DropDownRows = 10;
+            this.akk.Properties.NullText = "";
+            this.akk.Properties.PopupWidth = 400;
+            this.akk.Properties.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.Never;
+            this.akk.Properties.ShowFooter = false;
             // Sort column index 1 is the second LookUpColumnInfo, BuyerN, which is also the column
             // marked Ascending at 840.
-            this.akk.axho.SortColumnIndex = 1;
-            this.akk.axho.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
+            this.akk.Properties.SortColumnIndex = 1;
+            this.akk.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             // ValueMember names the column of ael's rows that is matched against the value, here
             // the Buyer key.
-            this.akk.axho.ValueMember = "Buyer";
+            this.akk.Properties.ValueMember = "Buyer";
             this.akk.Size = new System.Drawing.Size(253, 24);
             this.akk.TabIndex = 1;
             // asp runs when the popup closes and aso on every change of the value. A value set
@@ -4256,7 +4256,7 @@ namespace LorveNia
             this.splitContainerControl3.ResumeLayout(false);
             this.ali.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.aek)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.akk.axho)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.akk.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ael)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.aee)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl4)).EndInit();

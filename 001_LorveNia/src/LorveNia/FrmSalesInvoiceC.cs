@@ -621,19 +621,19 @@ namespace LorveNia
 			this.BindingContext[this.afy].PositionChanged += new System.EventHandler(this.apq);
 			// Key presses and double-clicks on the unit-of-measure picker's inner controls are
 			// routed to handlers on this form, so the choice made in the popup is acted on here.
-			this.zw.ory.KeyDown += new System.Windows.Forms.KeyEventHandler(this.avr);
-			this.zw.orv.DoubleClick += new System.EventHandler(this.avs);
+			this.zw.viewPopup.KeyDown += new System.Windows.Forms.KeyEventHandler(this.avr);
+			this.zw.gridPopup.DoubleClick += new System.EventHandler(this.avs);
 			this.zz = new Popup(this.zy);
             this.zz.Resizable = true;
 			// The deposit picker is the only one that also has a LostFocus handler, in addition to
 			// its key and double-click handlers.
-			this.zy.yng.KeyDown += new System.Windows.Forms.KeyEventHandler(this.apm);
-			this.zy.ync.DoubleClick += new System.EventHandler(this.apn);
-			this.zy.yng.LostFocus += new System.EventHandler(this.apl);
+			this.zy.gridViewDPD.KeyDown += new System.Windows.Forms.KeyEventHandler(this.apm);
+			this.zy.gridControlDPD.DoubleClick += new System.EventHandler(this.apn);
+			this.zy.gridViewDPD.LostFocus += new System.EventHandler(this.apl);
 			// The order picker gets key and double-click handlers only, like the unit-of-measure
 			// picker.
-			this.aaa.eg.KeyDown += new System.Windows.Forms.KeyEventHandler(this.awv);
-			this.aaa.ed.DoubleClick += new System.EventHandler(this.aww);
+			this.aaa.gridView1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.awv);
+			this.aaa.gridControl1.DoubleClick += new System.EventHandler(this.aww);
 		}
 	}
 }

@@ -392,7 +392,7 @@ namespace LorveNia
             this.aoj.Text = this.abx;
             this.aqr();
             this.aaa.ek.Text = "";
-            FrmMain.PopupDataGridShow(this.aaa.eg, this.aab, this.aoj, text, "ac_code", bv.axad(4342));
+            FrmMain.PopupDataGridShow(this.aaa.gridView1, this.aab, this.aoj, text, "ac_code", bv.axad(4342));
         }
 
         private void CustomerPopupGrid_KeyDown(object sender, KeyEventArgs e)
@@ -436,10 +436,10 @@ namespace LorveNia
         {
             Cursor.Current = Cursors.WaitCursor;
             // Group rows carry no code; the popup still closes and focus returns to the code box.
-            bool isGroupRow = this.aaa.eg.IsGroupRow(this.aaa.eg.FocusedRowHandle);
+            bool isGroupRow = this.aaa.gridView1.IsGroupRow(this.aaa.gridView1.FocusedRowHandle);
             if (!isGroupRow)
             {
-                int num = FrmMain.GetRecordPosition(this.aek, "ac_code", this.aaa.eg.GetFocusedRowCellValue(this.aaa.ee).ToString());
+                int num = FrmMain.GetRecordPosition(this.aek, "ac_code", this.aaa.gridView1.GetFocusedRowCellValue(this.aaa.ee).ToString());
                 // The record position changes only when the code is found.
                 if (num != -1)
                 {

@@ -497,7 +497,7 @@ namespace LorveNia
             ReportDesigner frmDesigner = new ReportDesigner();
             frmDesigner.iID = int.Parse(ok.SelectedValue.ToString());
             frmDesigner.szRepType = km;
-            frmDesigner.lzf.OpenReport(jn);
+            frmDesigner.xrDesignPanel.OpenReport(jn);
             try
             {
                 frmDesigner.ShowDialog();

@@ -118,7 +118,7 @@ namespace LorveNia
             using (FrmLastNumber frmLastNumber = new FrmLastNumber())
             {
                 frmLastNumber.Text = aqwf.Text;
-                frmLastNumber.qqq.DataSource = arrayList;
+                frmLastNumber.ListBoxLastNumber.DataSource = arrayList;
                 frmLastNumber.ShowDialog(this);
                 if (!string.IsNullOrEmpty(frmLastNumber.szNumber))
                 {
@@ -149,7 +149,7 @@ namespace LorveNia
             using (FrmLastNumber frmLastNumber = new FrmLastNumber())
             {
                 frmLastNumber.Text = aqwg.Text;
-                frmLastNumber.qqq.DataSource = arrayList;
+                frmLastNumber.ListBoxLastNumber.DataSource = arrayList;
                 frmLastNumber.ShowDialog(this);
                 if (!string.IsNullOrEmpty(frmLastNumber.szNumber))
                 {
@@ -325,7 +325,7 @@ namespace LorveNia
             ReportDesigner reportDesigner = new ReportDesigner();
             reportDesigner.iID = int.Parse(aqrf.SelectedValue.ToString());
             reportDesigner.szRepType = aqnn;
-            reportDesigner.lzf.OpenReport(aqkr);
+            reportDesigner.xrDesignPanel.OpenReport(aqkr);
             // The finally block always disposes the designer, even if ShowDialog throws. A report
             // saved under a new name is then reselected in the list.
             try

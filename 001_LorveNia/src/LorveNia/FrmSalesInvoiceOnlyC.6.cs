@@ -524,7 +524,7 @@ namespace LorveNia
             using (var f = new FrmLastNumber())
             {
                 f.Text = auqt.Text;
-                f.qqq.DataSource = dataSource;
+                f.ListBoxLastNumber.DataSource = dataSource;
                 f.ShowDialog(this);
                 if (!string.IsNullOrEmpty(f.szNumber))
                 {
@@ -553,7 +553,7 @@ namespace LorveNia
             using (FrmLastNumber f = new FrmLastNumber())
             {
                 f.Text = auqu.Text;
-                f.qqq.DataSource = missing;
+                f.ListBoxLastNumber.DataSource = missing;
                 f.ShowDialog(this);
                 if (!string.IsNullOrEmpty(f.szNumber))
                 {
@@ -692,7 +692,7 @@ namespace LorveNia
             ReportDesigner fdes = new ReportDesigner();
             fdes.iID = int.Parse(aunb.SelectedValue.ToString());
             fdes.szRepType = aujk;
-            fdes.lzf.OpenReport(augy);
+            fdes.xrDesignPanel.OpenReport(augy);
             try
             {
                 fdes.ShowDialog();

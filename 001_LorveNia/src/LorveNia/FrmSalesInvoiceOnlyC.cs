@@ -66,8 +66,8 @@ namespace LorveNia
 			this.popup.Resizable = true;
 			// The key and double-click handlers are attached to eg and ed on the popup grid. They
 			// are subscribed once per form instance, and only in the constructor.
-			this.popupGrid.eg.KeyDown += new KeyEventHandler(this.PopupGridView_KeyDown);
-			this.popupGrid.ed.DoubleClick += new EventHandler(this.PopupGridControl_DoubleClick);
+			this.popupGrid.gridView1.KeyDown += new KeyEventHandler(this.PopupGridView_KeyDown);
+			this.popupGrid.gridControl1.DoubleClick += new EventHandler(this.PopupGridControl_DoubleClick);
 		}
 		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
 		{

@@ -358,7 +358,7 @@ namespace LorveNia
             using (FrmLastNumber number = new FrmLastNumber())
             {
                 number.Text = this.zag.Text;
-                number.qqq.DataSource = results;
+                number.ListBoxLastNumber.DataSource = results;
                 number.ShowDialog(this);
                 // A chosen number is applied only when yqh is set. The last-number list passes the
                 // choice through AddNumber, while the missing-number list uses it as it is.
@@ -384,7 +384,7 @@ namespace LorveNia
             using (FrmLastNumber number = new FrmLastNumber())
             {
                 number.Text = this.zda.Text;
-                number.qqq.DataSource = numbers;
+                number.ListBoxLastNumber.DataSource = numbers;
                 number.ShowDialog(this);
                 if (this.yqh && !string.IsNullOrEmpty(number.szNumber))
                 {

@@ -259,7 +259,7 @@ namespace LorveNia
             ReportDesigner dlg = new ReportDesigner();
             dlg.iID = Int32.Parse(yvp.SelectedValue.ToString());
             dlg.szRepType = ysc;
-            dlg.lzf.OpenReport(yoc);
+            dlg.xrDesignPanel.OpenReport(yoc);
             // Kept in finally so the list refresh and Dispose run even if the designer throws.
             try
             {

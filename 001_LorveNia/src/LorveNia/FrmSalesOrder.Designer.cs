@@ -332,7 +332,7 @@ namespace LorveNia
             this.splitContainerControl4.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.ytt)).BeginInit();
             this.zaf.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.yzv.axho)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.yzv.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ytu)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ytr)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.zcv)).BeginInit();
@@ -384,7 +384,7 @@ namespace LorveNia
             this.ytk.SuspendLayout();
             this.groupBox4.SuspendLayout();
             this.yua.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.zcu.axho)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.zcu.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.zcs)).BeginInit();
             this.groupBox2.SuspendLayout();
             this.yvw.SuspendLayout();
@@ -3847,7 +3847,7 @@ namespace LorveNia
             this.splitContainerControl4.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.ytt)).EndInit();
             this.zaf.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.yzv.axho)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.yzv.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ytu)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ytr)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.zcv)).EndInit();
@@ -3902,7 +3902,7 @@ namespace LorveNia
             this.groupBox4.PerformLayout();
             this.yua.ResumeLayout(false);
             this.yua.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.zcu.axho)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.zcu.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.zcs)).EndInit();
             this.groupBox2.ResumeLayout(false);
             this.groupBox2.PerformLayout();

@@ -956,8 +956,8 @@ public partial class FrmSalesOrder : MDIForm
         BindingContext[dataView3].PositionChanged += zfp;
         // The popups show their own grids, so keys and double-clicks must be handled on the inner
         // controls rather than on the Popup objects.
-        quotationPopupGrid.anhg.KeyDown += zin;
-        quotationPopupGrid.anhc.DoubleClick += zim;
+        quotationPopupGrid.Edtshort.KeyDown += zin;
+        quotationPopupGrid.Edtcode.DoubleClick += zim;
         unitPopup = new Popup(unitPopupGrid);
         orderPopup = new Popup(orderPopupGrid);
         orderPopup.Resizable = true;
@@ -971,10 +971,10 @@ public partial class FrmSalesOrder : MDIForm
         // Keeps currentPosition in step with the current row of dataView1 in this form's
         // BindingContext.
         BindingContext[dataView1].PositionChanged += DataView1_PositionChanged;
-        unitPopupGrid.ory.KeyDown += ziz;
-        unitPopupGrid.orv.DoubleClick += zja;
-        orderPopupGrid.eg.KeyDown += zkt;
-        orderPopupGrid.ed.DoubleClick += zku;
+        unitPopupGrid.viewPopup.KeyDown += ziz;
+        unitPopupGrid.gridPopup.DoubleClick += zja;
+        orderPopupGrid.gridView1.KeyDown += zkt;
+        orderPopupGrid.gridControl1.DoubleClick += zku;
     }
 
     private void DataView1_PositionChanged(object sender, EventArgs e)

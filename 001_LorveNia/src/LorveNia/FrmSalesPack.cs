@@ -212,10 +212,10 @@ using DevExpress.XtraPrinting;
             gridColumn6.DisplayFormat.FormatString = FrmMain.pszNumberF0;
             gridColumn16.DisplayFormat.FormatString = FrmMain.pszNumberF0;
             gridColumn7.DisplayFormat.FormatString = FrmMain.pszNumberF0;
-            gvF.GroupSummary[0].DisplayFormat = ResourceString._59668 + FrmMain.pszNumberF0 + ResourceString._59656;
-            gvF.GroupSummary[1].DisplayFormat = ResourceString._59668 + FrmMain.pszNumberF0 + ResourceString._59656;
-            gvF.GroupSummary[2].DisplayFormat = ResourceString._59668 + FrmMain.pszNumberF0 + ResourceString._59656;
-            gvF.GroupSummary[3].DisplayFormat = ResourceString._59668 + FrmMain.pszNumberF0 + ResourceString._59656;
+            gvF.GroupSummary[0].DisplayFormat = bv.axad(59668) + FrmMain.pszNumberF0 + bv.axad(59656);
+            gvF.GroupSummary[1].DisplayFormat = bv.axad(59668) + FrmMain.pszNumberF0 + bv.axad(59656);
+            gvF.GroupSummary[2].DisplayFormat = bv.axad(59668) + FrmMain.pszNumberF0 + bv.axad(59656);
+            gvF.GroupSummary[3].DisplayFormat = bv.axad(59668) + FrmMain.pszNumberF0 + bv.axad(59656);
 
             helpProviderSalesPLM.HelpNamespace = FrmMain.pszHelpFile;
 
@@ -392,7 +392,7 @@ using DevExpress.XtraPrinting;
             // 
             // dvSalesPackDetail
             // 
-            dvSalesPackDetail.Sort = ResourceString._36886;
+            dvSalesPackDetail.Sort = bv.axad(36886);
             dvSalesPackDetail.Table = dsI.SalesPackDetail;
             // 
             // splitContainerControl2
@@ -437,10 +437,10 @@ using DevExpress.XtraPrinting;
             // txtReference
             // 
             txtReference.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            txtReference.DataBindings.Add(new System.Windows.Forms.Binding("Text", dvSalesPack, ResourceString._33656, true));
+            txtReference.DataBindings.Add(new System.Windows.Forms.Binding("Text", dvSalesPack, bv.axad(33656), true));
             txtReference.Location = new System.Drawing.Point(155, 124);
             txtReference.Multiline = true;
-            txtReference.Name = ResourceString._18762;
+            txtReference.Name = bv.axad(18762);
             txtReference.Size = new System.Drawing.Size(323, 72);
             txtReference.TabIndex = 118;
             txtReference.KeyDown += new System.Windows.Forms.KeyEventHandler(Text_KeyDown);
@@ -482,20 +482,20 @@ using DevExpress.XtraPrinting;
             // 
             // lkeSalesOrder
             // 
-            lkeSalesOrder.DataBindings.Add(new System.Windows.Forms.Binding(ResourceString._33187, dvSalesPack, ResourceString._32867, true));
+            lkeSalesOrder.DataBindings.Add(new System.Windows.Forms.Binding(bv.axad(33187), dvSalesPack, bv.axad(32867), true));
             lkeSalesOrder.EnterMoveNextControl = true;
             lkeSalesOrder.Location = new System.Drawing.Point(651, 17);
             lkeSalesOrder.MinimumSize = new System.Drawing.Size(0, 24);
-            lkeSalesOrder.Name = ResourceString._32857;
+            lkeSalesOrder.Name = bv.axad(32857);
             lkeSalesOrder.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
             lkeSalesOrder.Properties.AutoHeight = false;
             lkeSalesOrder.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
             lkeSalesOrder.Properties.ButtonsStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
             lkeSalesOrder.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
-                new DevExpress.XtraEditors.Controls.LookUpColumnInfo(ResourceString._4345, ResourceString._4345, 75, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Near),
-                new DevExpress.XtraEditors.Controls.LookUpColumnInfo(ResourceString._4342, ResourceString._4342, 175, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Near, DevExpress.Data.ColumnSortOrder.Ascending) });
+                new DevExpress.XtraEditors.Controls.LookUpColumnInfo(bv.axad(4345), bv.axad(4345), 75, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Near),
+                new DevExpress.XtraEditors.Controls.LookUpColumnInfo(bv.axad(4342), bv.axad(4342), 175, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Near, DevExpress.Data.ColumnSortOrder.Ascending) });
             lkeSalesOrder.Properties.DataSource = dvSearch;
-            lkeSalesOrder.Properties.DisplayMember = ResourceString._4345;
+            lkeSalesOrder.Properties.DisplayMember = bv.axad(4345);
             lkeSalesOrder.Properties.DropDownRows = 10;
             lkeSalesOrder.Properties.NullText = "";
             lkeSalesOrder.Properties.PopupWidth = 400;
@@ -503,7 +503,7 @@ using DevExpress.XtraPrinting;
             lkeSalesOrder.Properties.ShowFooter = false;
             lkeSalesOrder.Properties.SortColumnIndex = 1;
             lkeSalesOrder.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
-            lkeSalesOrder.Properties.ValueMember = ResourceString._4345;
+            lkeSalesOrder.Properties.ValueMember = bv.axad(4345);
             lkeSalesOrder.Size = new System.Drawing.Size(126, 24);
             lkeSalesOrder.TabIndex = 70;
             lkeSalesOrder.Closed += new DevExpress.XtraEditors.Controls.ClosedEventHandler(lkeSalesOrder_Closed);
@@ -515,15 +515,15 @@ using DevExpress.XtraPrinting;
             // 
             // txtBuyerName
             // 
-            txtBuyerName.DataBindings.Add(new System.Windows.Forms.Binding("Text", dvSales, ResourceString._4342, true));
+            txtBuyerName.DataBindings.Add(new System.Windows.Forms.Binding("Text", dvSales, bv.axad(4342), true));
             txtBuyerName.Location = new System.Drawing.Point(651, 83);
-            txtBuyerName.Name = ResourceString._4151;
+            txtBuyerName.Name = bv.axad(4151);
             txtBuyerName.Size = new System.Drawing.Size(279, 26);
             txtBuyerName.TabIndex = 69;
             // 
             // dvSales
             // 
-            dvSales.Sort = ResourceString._4345;
+            dvSales.Sort = bv.axad(4345);
             dvSales.Table = dsI.Sales;
             // 
             // lblCode
@@ -538,22 +538,22 @@ using DevExpress.XtraPrinting;
             // lblBuyer1
             // 
             lblBuyer1.Location = new System.Drawing.Point(484, 83);
-            lblBuyer1.Name = ResourceString._59895;
+            lblBuyer1.Name = bv.axad(59895);
             lblBuyer1.Size = new System.Drawing.Size(161, 20);
             lblBuyer1.TabIndex = 47;
-            lblBuyer1.Text = ResourceString._59895;
+            lblBuyer1.Text = bv.axad(59895);
             lblBuyer1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // cmbOrderCode
             // 
             cmbOrderCode.DataSource = dvSalesPack;
-            cmbOrderCode.DisplayMember = ResourceString._108027;
+            cmbOrderCode.DisplayMember = bv.axad(108027);
             cmbOrderCode.Location = new System.Drawing.Point(155, 16);
             cmbOrderCode.MaxLength = 15;
             cmbOrderCode.Name = "cmbOrderCode";
             cmbOrderCode.Size = new System.Drawing.Size(138, 26);
             cmbOrderCode.TabIndex = 0;
-            cmbOrderCode.ValueMember = ResourceString._108027;
+            cmbOrderCode.ValueMember = bv.axad(108027);
             cmbOrderCode.SelectedIndexChanged += new System.EventHandler(cmbOrderCode_SelectedIndexChanged);
             cmbOrderCode.KeyPress += new System.Windows.Forms.KeyPressEventHandler(cmbOrderCode_KeyPress);
             cmbOrderCode.Validating += new System.ComponentModel.CancelEventHandler(cmbOrderCode_Validating);
@@ -579,7 +579,7 @@ using DevExpress.XtraPrinting;
             // txtRemarks
             // 
             txtRemarks.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            txtRemarks.DataBindings.Add(new System.Windows.Forms.Binding("Text", dvSalesPack, ResourceString._58527, true));
+            txtRemarks.DataBindings.Add(new System.Windows.Forms.Binding("Text", dvSalesPack, bv.axad(58527), true));
             txtRemarks.Location = new System.Drawing.Point(155, 48);
             txtRemarks.Multiline = true;
             txtRemarks.Name = "txtRemarks";
@@ -663,10 +663,10 @@ using DevExpress.XtraPrinting;
             // 
             // gclCode
             // 
-            gclCode.Caption = ResourceString._16396;
+            gclCode.Caption = bv.axad(16396);
             gclCode.ColumnEdit = riTextCode;
-            gclCode.FieldName = ResourceString._107641;
-            gclCode.Name = ResourceString._16396;
+            gclCode.FieldName = bv.axad(107641);
+            gclCode.Name = bv.axad(16396);
             gclCode.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
             gclCode.OptionsFilter.AllowFilter = false;
             gclCode.ShowButtonMode = DevExpress.XtraGrid.Views.Base.ShowButtonModeEnum.ShowForFocusedCell;
@@ -677,21 +677,21 @@ using DevExpress.XtraPrinting;
             // riTextCode
             // 
             riTextCode.AutoHeight = false;
-            riTextCode.Name = ResourceString._306243;
+            riTextCode.Name = bv.axad(306243);
             riTextCode.EditValueChanged += new System.EventHandler(ItemDetail_EditValueChanged);
             // 
             // gclCode1
             // 
-            gclCode1.Caption = ResourceString._16446;
+            gclCode1.Caption = bv.axad(16446);
             gclCode1.ColumnEdit = riTextQuantity;
             gclCode1.DisplayFormat.FormatString = "#,#0.00";
             gclCode1.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             gclCode1.FieldName = "Quantity";
             gclCode1.ImageAlignment = System.Drawing.StringAlignment.Far;
-            gclCode1.Name = ResourceString._16446;
+            gclCode1.Name = bv.axad(16446);
             gclCode1.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
             gclCode1.OptionsFilter.AllowFilter = false;
-            gclCode1.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] { new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "Quantity", ResourceString._19342) });
+            gclCode1.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] { new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "Quantity", bv.axad(19342)) });
             gclCode1.Visible = true;
             gclCode1.VisibleIndex = 1;
             gclCode1.Width = 129;
@@ -699,15 +699,15 @@ using DevExpress.XtraPrinting;
             // riTextQuantity
             // 
             riTextQuantity.AutoHeight = false;
-            riTextQuantity.Name = ResourceString._306283;
+            riTextQuantity.Name = bv.axad(306283);
             riTextQuantity.EditValueChanged += new System.EventHandler(ItemDetail_EditValueChanged);
             // 
             // gclCode2
             // 
-            gclCode2.Caption = ResourceString._16424;
+            gclCode2.Caption = bv.axad(16424);
             gclCode2.ColumnEdit = riTextWord;
             gclCode2.FieldName = "Description";
-            gclCode2.Name = ResourceString._16424;
+            gclCode2.Name = bv.axad(16424);
             gclCode2.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
             gclCode2.OptionsFilter.AllowFilter = false;
             gclCode2.Visible = true;
@@ -717,21 +717,21 @@ using DevExpress.XtraPrinting;
             // riTextWord
             // 
             riTextWord.AutoHeight = false;
-            riTextWord.Name = ResourceString._540743;
+            riTextWord.Name = bv.axad(540743);
             riTextWord.EditValueChanged += new System.EventHandler(ItemDetail_EditValueChanged);
             // 
             // gclCode3
             // 
-            gclCode3.Caption = ResourceString._16618;
+            gclCode3.Caption = bv.axad(16618);
             gclCode3.ColumnEdit = riTextPrice;
             gclCode3.DisplayFormat.FormatString = "#,#0.00";
             gclCode3.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             gclCode3.FieldName = "Price";
             gclCode3.ImageAlignment = System.Drawing.StringAlignment.Far;
-            gclCode3.Name = ResourceString._16618;
+            gclCode3.Name = bv.axad(16618);
             gclCode3.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
             gclCode3.OptionsFilter.AllowFilter = false;
-            gclCode3.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] { new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "Price", ResourceString._19342) });
+            gclCode3.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] { new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "Price", bv.axad(19342)) });
             gclCode3.Visible = true;
             gclCode3.VisibleIndex = 3;
             gclCode3.Width = 110;
@@ -739,21 +739,21 @@ using DevExpress.XtraPrinting;
             // riTextPrice
             // 
             riTextPrice.AutoHeight = false;
-            riTextPrice.Name = ResourceString._540783;
+            riTextPrice.Name = bv.axad(540783);
             riTextPrice.EditValueChanged += new System.EventHandler(ItemDetail_EditValueChanged);
             // 
             // gclCode4
             // 
-            gclCode4.Caption = ResourceString._16612;
+            gclCode4.Caption = bv.axad(16612);
             gclCode4.ColumnEdit = riTextDiscount;
             gclCode4.DisplayFormat.FormatString = "#,#0.00";
             gclCode4.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             gclCode4.FieldName = "DiscP";
             gclCode4.ImageAlignment = System.Drawing.StringAlignment.Far;
-            gclCode4.Name = ResourceString._16612;
+            gclCode4.Name = bv.axad(16612);
             gclCode4.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
             gclCode4.OptionsFilter.AllowFilter = false;
-            gclCode4.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] { new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "DiscP", ResourceString._19342) });
+            gclCode4.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] { new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "DiscP", bv.axad(19342)) });
             gclCode4.Visible = true;
             gclCode4.VisibleIndex = 4;
             gclCode4.Width = 128;
@@ -761,50 +761,50 @@ using DevExpress.XtraPrinting;
             // riTextDiscount
             // 
             riTextDiscount.AutoHeight = false;
-            riTextDiscount.Name = ResourceString._540695;
+            riTextDiscount.Name = bv.axad(540695);
             riTextDiscount.EditValueChanged += new System.EventHandler(ItemDetail_EditValueChanged);
             // 
             // gclCode5
             // 
-            gclCode5.Caption = ResourceString._16578;
+            gclCode5.Caption = bv.axad(16578);
             gclCode5.ColumnEdit = riTextDimension;
-            gclCode5.FieldName = ResourceString._18387;
-            gclCode5.Name = ResourceString._16578;
+            gclCode5.FieldName = bv.axad(18387);
+            gclCode5.Name = bv.axad(16578);
             gclCode5.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
             gclCode5.OptionsFilter.AllowFilter = false;
             // 
             // riTextDimension
             // 
             riTextDimension.AutoHeight = false;
-            riTextDimension.Name = ResourceString._540735;
+            riTextDimension.Name = bv.axad(540735);
             riTextDimension.EditValueChanged += new System.EventHandler(ItemDetail_EditValueChanged);
             // 
             // gclCode6
             // 
-            gclCode6.Caption = ResourceString._16534;
+            gclCode6.Caption = bv.axad(16534);
             gclCode6.ColumnEdit = riTextAmount2;
             gclCode6.DisplayFormat.FormatString = "#,#0.00";
             gclCode6.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            gclCode6.FieldName = ResourceString._107550;
-            gclCode6.Name = ResourceString._16534;
+            gclCode6.FieldName = bv.axad(107550);
+            gclCode6.Name = bv.axad(16534);
             gclCode6.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
             gclCode6.OptionsFilter.AllowFilter = false;
-            gclCode6.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] { new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, ResourceString._107550, ResourceString._19342) });
+            gclCode6.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] { new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, bv.axad(107550), bv.axad(19342)) });
             gclCode6.Visible = true;
             gclCode6.VisibleIndex = 5;
             // 
             // riTextAmount2
             // 
             riTextAmount2.AutoHeight = false;
-            riTextAmount2.Name = ResourceString._540711;
+            riTextAmount2.Name = bv.axad(540711);
             riTextAmount2.EditValueChanged += new System.EventHandler(ItemDetail_EditValueChanged);
             // 
             // gclAmount
             // 
-            gclAmount.Caption = ResourceString._16569;
+            gclAmount.Caption = bv.axad(16569);
             gclAmount.ColumnEdit = riTextCost;
-            gclAmount.FieldName = ResourceString._107638;
-            gclAmount.Name = ResourceString._16569;
+            gclAmount.FieldName = bv.axad(107638);
+            gclAmount.Name = bv.axad(16569);
             gclAmount.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
             gclAmount.OptionsFilter.AllowFilter = false;
             gclAmount.Visible = true;
@@ -813,15 +813,15 @@ using DevExpress.XtraPrinting;
             // riTextCost
             // 
             riTextCost.AutoHeight = false;
-            riTextCost.Name = ResourceString._540879;
+            riTextCost.Name = bv.axad(540879);
             riTextCost.EditValueChanged += new System.EventHandler(ItemDetail_EditValueChanged);
             // 
             // gclDimension
             // 
-            gclDimension.Caption = ResourceString._17242;
+            gclDimension.Caption = bv.axad(17242);
             gclDimension.ColumnEdit = riTextDBCost;
-            gclDimension.FieldName = ResourceString._107530;
-            gclDimension.Name = ResourceString._17242;
+            gclDimension.FieldName = bv.axad(107530);
+            gclDimension.Name = bv.axad(17242);
             gclDimension.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
             gclDimension.OptionsFilter.AllowFilter = false;
             gclDimension.Visible = true;
@@ -830,15 +830,15 @@ using DevExpress.XtraPrinting;
             // riTextDBCost
             // 
             riTextDBCost.AutoHeight = false;
-            riTextDBCost.Name = ResourceString._540919;
+            riTextDBCost.Name = bv.axad(540919);
             riTextDBCost.EditValueChanged += new System.EventHandler(ItemDetail_EditValueChanged);
             // 
             // gclSale
             // 
-            gclSale.Caption = ResourceString._17236;
+            gclSale.Caption = bv.axad(17236);
             gclSale.ColumnEdit = riTextAmount;
-            gclSale.FieldName = ResourceString._107578;
-            gclSale.Name = ResourceString._17236;
+            gclSale.FieldName = bv.axad(107578);
+            gclSale.Name = bv.axad(17236);
             gclSale.Visible = true;
             gclSale.VisibleIndex = 8;
             gclSale.Width = 95;
@@ -846,15 +846,15 @@ using DevExpress.XtraPrinting;
             // riTextAmount
             // 
             riTextAmount.AutoHeight = false;
-            riTextAmount.Name = ResourceString._540831;
+            riTextAmount.Name = bv.axad(540831);
             riTextAmount.EditValueChanged += new System.EventHandler(ItemDetail_EditValueChanged);
             // 
             // colFCost
             // 
-            colFCost.Caption = ResourceString._17264;
+            colFCost.Caption = bv.axad(17264);
             colFCost.ColumnEdit = riTextMemo;
-            colFCost.FieldName = ResourceString._107572;
-            colFCost.Name = ResourceString._17264;
+            colFCost.FieldName = bv.axad(107572);
+            colFCost.Name = bv.axad(17264);
             colFCost.Visible = true;
             colFCost.VisibleIndex = 9;
             colFCost.Width = 111;
@@ -862,27 +862,27 @@ using DevExpress.XtraPrinting;
             // riTextMemo
             // 
             riTextMemo.AutoHeight = false;
-            riTextMemo.Name = ResourceString._540804;
+            riTextMemo.Name = bv.axad(540804);
             riTextMemo.EditValueChanged += new System.EventHandler(ItemDetail_EditValueChanged);
             // 
             // gridColGW
             // 
-            gridColGW.Caption = ResourceString._17178;
+            gridColGW.Caption = bv.axad(17178);
             gridColGW.ColumnEdit = repositoryItemPanel;
-            gridColGW.FieldName = ResourceString._4542;
-            gridColGW.Name = ResourceString._17178;
+            gridColGW.FieldName = bv.axad(4542);
+            gridColGW.Name = bv.axad(17178);
             gridColGW.Visible = true;
             gridColGW.VisibleIndex = 10;
             // 
             // repositoryItemPanel
             // 
             repositoryItemPanel.AutoHeight = false;
-            repositoryItemPanel.Name = ResourceString._540845;
+            repositoryItemPanel.Name = bv.axad(540845);
             repositoryItemPanel.EditValueChanged += new System.EventHandler(ItemDetail_EditValueChanged);
             // 
             // dvBuyer
             // 
-            dvBuyer.Sort = ResourceString._18157;
+            dvBuyer.Sort = bv.axad(18157);
             dvBuyer.Table = dsCome.Buyer;
             // 
             // dsCome
@@ -916,7 +916,7 @@ using DevExpress.XtraPrinting;
             btnExit.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             btnExit.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             btnExit.ForeColor = System.Drawing.SystemColors.GradientActiveCaption;
-            btnExit.Image = ((System.Drawing.Image)(resources.GetObject(ResourceString._18729)));
+            btnExit.Image = ((System.Drawing.Image)(resources.GetObject(bv.axad(18729))));
             btnExit.Location = new System.Drawing.Point(790, 10);
             btnExit.MaximumSize = new System.Drawing.Size(29, 24);
             btnExit.MinimumSize = new System.Drawing.Size(0, 24);
@@ -938,20 +938,20 @@ using DevExpress.XtraPrinting;
             // 
             lblDateStart.BackColor = System.Drawing.Color.Transparent;
             lblDateStart.Location = new System.Drawing.Point(86, 11);
-            lblDateStart.Name = ResourceString._20022;
+            lblDateStart.Name = bv.axad(20022);
             lblDateStart.Size = new System.Drawing.Size(110, 20);
             lblDateStart.TabIndex = 0;
-            lblDateStart.Text = ResourceString._20022;
+            lblDateStart.Text = bv.axad(20022);
             lblDateStart.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // lblDateEnd
             // 
             lblDateEnd.BackColor = System.Drawing.Color.Transparent;
             lblDateEnd.Location = new System.Drawing.Point(461, 11);
-            lblDateEnd.Name = ResourceString._20030;
+            lblDateEnd.Name = bv.axad(20030);
             lblDateEnd.Size = new System.Drawing.Size(110, 20);
             lblDateEnd.TabIndex = 1;
-            lblDateEnd.Text = ResourceString._20030;
+            lblDateEnd.Text = bv.axad(20030);
             lblDateEnd.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // dtpDateStart
@@ -979,8 +979,8 @@ using DevExpress.XtraPrinting;
             // 
             // dsR
             // 
-            dsR.DataSetName = ResourceString._4993;
-            dsR.Locale = new System.Globalization.CultureInfo(ResourceString._5042);
+            dsR.DataSetName = bv.axad(4993);
+            dsR.Locale = new System.Globalization.CultureInfo(bv.axad(5042));
             dsR.SchemaSerializationMode = System.Data.SchemaSerializationMode.IncludeSchema;
             // 
             // gvF
@@ -988,46 +988,46 @@ using DevExpress.XtraPrinting;
             gvF.Columns.AddRange(new GridColumn[] { gvfNo, gridColumn1, gclDocDate, gridColumn15, gvfNo1, gridColumn6, gridColumn16, gridColumn7, gridColumn8, gridColumn17, GvFRemarks, gridColumn18, gridColumn19, gridColumn21, gridColumn24, gridColumn29, gridColumn32, gvfStatus });
             gvF.GridControl = grvF;
             gvF.GroupSummary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
-                new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Sum, ResourceString._107933, gridColumn6, ""),
+                new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Sum, bv.axad(107933), gridColumn6, ""),
                 new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Sum, "DiscP", gridColumn7, ""),
                 new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Sum, "Price", gridColumn8, ""),
-                new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Sum, ResourceString._107913, gridColumn17, "") });
+                new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Sum, bv.axad(107913), gridColumn17, "") });
             gvF.Name = "gvF";
             gvF.OptionsBehavior.ReadOnly = true;
             gvF.OptionsView.RowAutoHeight = true;
             // 
             // gvfNo
             // 
-            gvfNo.Caption = ResourceString._4482;
-            gvfNo.FieldName = ResourceString._108027;
-            gvfNo.Name = ResourceString._4482;
+            gvfNo.Caption = bv.axad(4482);
+            gvfNo.FieldName = bv.axad(108027);
+            gvfNo.Name = bv.axad(4482);
             gvfNo.Visible = true;
             gvfNo.VisibleIndex = 0;
             // 
             // gridColumn1
             // 
-            gridColumn1.Caption = ResourceString._4529;
-            gridColumn1.FieldName = ResourceString._32867;
-            gridColumn1.Name = ResourceString._4529;
+            gridColumn1.Caption = bv.axad(4529);
+            gridColumn1.FieldName = bv.axad(32867);
+            gridColumn1.Name = bv.axad(4529);
             gridColumn1.Visible = true;
             gridColumn1.VisibleIndex = 1;
             // 
             // gclDocDate
             // 
-            gclDocDate.Caption = ResourceString._4185;
-            gclDocDate.DisplayFormat.FormatString = ResourceString._4328;
+            gclDocDate.Caption = bv.axad(4185);
+            gclDocDate.DisplayFormat.FormatString = bv.axad(4328);
             gclDocDate.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-            gclDocDate.FieldName = ResourceString._36810;
-            gclDocDate.Name = ResourceString._4185;
+            gclDocDate.FieldName = bv.axad(36810);
+            gclDocDate.Name = bv.axad(4185);
             gclDocDate.Visible = true;
             gclDocDate.VisibleIndex = 2;
             // 
             // gridColumn15
             // 
-            gridColumn15.Caption = ResourceString._4212;
+            gridColumn15.Caption = bv.axad(4212);
             gridColumn15.ColumnEdit = repositoryItemLookUpEditCode;
-            gridColumn15.FieldName = ResourceString._18157;
-            gridColumn15.Name = ResourceString._4212;
+            gridColumn15.FieldName = bv.axad(18157);
+            gridColumn15.Name = bv.axad(4212);
             gridColumn15.Visible = true;
             gridColumn15.VisibleIndex = 3;
             gridColumn15.Width = 130;
@@ -1037,10 +1037,10 @@ using DevExpress.XtraPrinting;
             repositoryItemLookUpEditCode.AutoHeight = false;
             repositoryItemLookUpEditCode.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
             repositoryItemLookUpEditCode.DataSource = dvSearchBuyer;
-            repositoryItemLookUpEditCode.DisplayMember = ResourceString._4342;
-            repositoryItemLookUpEditCode.Name = ResourceString._29968;
+            repositoryItemLookUpEditCode.DisplayMember = bv.axad(4342);
+            repositoryItemLookUpEditCode.Name = bv.axad(29968);
             repositoryItemLookUpEditCode.NullText = "";
-            repositoryItemLookUpEditCode.ValueMember = ResourceString._18157;
+            repositoryItemLookUpEditCode.ValueMember = bv.axad(18157);
             // 
             // dvSearchBuyer
             // 
@@ -1048,122 +1048,122 @@ using DevExpress.XtraPrinting;
             // 
             // gvfNo1
             // 
-            gvfNo1.Caption = ResourceString._19033;
-            gvfNo1.FieldName = ResourceString._107641;
-            gvfNo1.Name = ResourceString._19033;
+            gvfNo1.Caption = bv.axad(19033);
+            gvfNo1.FieldName = bv.axad(107641);
+            gvfNo1.Name = bv.axad(19033);
             gvfNo1.Visible = true;
             gvfNo1.VisibleIndex = 4;
             // 
             // gridColumn6
             // 
-            gridColumn6.Caption = ResourceString._19029;
-            gridColumn6.DisplayFormat.FormatString = ResourceString._541514;
+            gridColumn6.Caption = bv.axad(19029);
+            gridColumn6.DisplayFormat.FormatString = bv.axad(541514);
             gridColumn6.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             gridColumn6.FieldName = "Quantity";
             gridColumn6.GroupFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             gridColumn6.ImageAlignment = System.Drawing.StringAlignment.Far;
-            gridColumn6.Name = ResourceString._19029;
+            gridColumn6.Name = bv.axad(19029);
             gridColumn6.Visible = true;
             gridColumn6.VisibleIndex = 5;
             // 
             // gridColumn16
             // 
-            gridColumn16.Caption = ResourceString._19009;
+            gridColumn16.Caption = bv.axad(19009);
             gridColumn16.FieldName = "Description";
-            gridColumn16.Name = ResourceString._19009;
+            gridColumn16.Name = bv.axad(19009);
             gridColumn16.Visible = true;
             gridColumn16.VisibleIndex = 6;
             gridColumn16.Width = 128;
             // 
             // gridColumn7
             // 
-            gridColumn7.Caption = ResourceString._19069;
-            gridColumn7.DisplayFormat.FormatString = ResourceString._541514;
+            gridColumn7.Caption = bv.axad(19069);
+            gridColumn7.DisplayFormat.FormatString = bv.axad(541514);
             gridColumn7.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             gridColumn7.FieldName = "Price";
             gridColumn7.GroupFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             gridColumn7.ImageAlignment = System.Drawing.StringAlignment.Far;
-            gridColumn7.Name = ResourceString._19069;
+            gridColumn7.Name = bv.axad(19069);
             gridColumn7.Visible = true;
             gridColumn7.VisibleIndex = 7;
             // 
             // gridColumn8
             // 
-            gridColumn8.Caption = ResourceString._19049;
-            gridColumn8.DisplayFormat.FormatString = ResourceString._541514;
+            gridColumn8.Caption = bv.axad(19049);
+            gridColumn8.DisplayFormat.FormatString = bv.axad(541514);
             gridColumn8.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             gridColumn8.FieldName = "DiscP";
             gridColumn8.GroupFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             gridColumn8.ImageAlignment = System.Drawing.StringAlignment.Far;
-            gridColumn8.Name = ResourceString._19049;
+            gridColumn8.Name = bv.axad(19049);
             gridColumn8.Visible = true;
             gridColumn8.VisibleIndex = 8;
             // 
             // gridColumn17
             // 
-            gridColumn17.Caption = ResourceString._19045;
-            gridColumn17.DisplayFormat.FormatString = ResourceString._541514;
+            gridColumn17.Caption = bv.axad(19045);
+            gridColumn17.DisplayFormat.FormatString = bv.axad(541514);
             gridColumn17.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            gridColumn17.FieldName = ResourceString._107550;
+            gridColumn17.FieldName = bv.axad(107550);
             gridColumn17.GroupFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             gridColumn17.ImageAlignment = System.Drawing.StringAlignment.Far;
-            gridColumn17.Name = ResourceString._19045;
+            gridColumn17.Name = bv.axad(19045);
             gridColumn17.Visible = true;
             gridColumn17.VisibleIndex = 9;
             // 
             // GvFRemarks
             // 
-            GvFRemarks.Caption = ResourceString._18966;
+            GvFRemarks.Caption = bv.axad(18966);
             GvFRemarks.ColumnEdit = repositoryItemMemoEdit2;
-            GvFRemarks.FieldName = ResourceString._58527;
-            GvFRemarks.Name = ResourceString._18966;
+            GvFRemarks.FieldName = bv.axad(58527);
+            GvFRemarks.Name = bv.axad(18966);
             GvFRemarks.OptionsColumn.ReadOnly = true;
             GvFRemarks.Visible = true;
             GvFRemarks.VisibleIndex = 10;
             // 
             // repositoryItemMemoEdit2
             // 
-            repositoryItemMemoEdit2.Name = ResourceString._541507;
+            repositoryItemMemoEdit2.Name = bv.axad(541507);
             repositoryItemMemoEdit2.ScrollBars = System.Windows.Forms.ScrollBars.None;
             // 
             // gridColumn18
             // 
-            gridColumn18.Caption = ResourceString._18947;
-            gridColumn18.FieldName = ResourceString._107638;
-            gridColumn18.Name = ResourceString._18947;
+            gridColumn18.Caption = bv.axad(18947);
+            gridColumn18.FieldName = bv.axad(107638);
+            gridColumn18.Name = bv.axad(18947);
             gridColumn18.Visible = true;
             gridColumn18.VisibleIndex = 11;
             // 
             // gridColumn19
             // 
-            gridColumn19.Caption = ResourceString._19004;
-            gridColumn19.FieldName = ResourceString._107530;
-            gridColumn19.Name = ResourceString._19004;
+            gridColumn19.Caption = bv.axad(19004);
+            gridColumn19.FieldName = bv.axad(107530);
+            gridColumn19.Name = bv.axad(19004);
             gridColumn19.Visible = true;
             gridColumn19.VisibleIndex = 12;
             // 
             // gridColumn21
             // 
-            gridColumn21.Caption = ResourceString._18985;
-            gridColumn21.FieldName = ResourceString._107578;
-            gridColumn21.Name = ResourceString._18985;
+            gridColumn21.Caption = bv.axad(18985);
+            gridColumn21.FieldName = bv.axad(107578);
+            gridColumn21.Name = bv.axad(18985);
             gridColumn21.Visible = true;
             gridColumn21.VisibleIndex = 13;
             // 
             // gridColumn24
             // 
-            gridColumn24.Caption = ResourceString._18160;
-            gridColumn24.FieldName = ResourceString._107572;
-            gridColumn24.Name = ResourceString._18160;
+            gridColumn24.Caption = bv.axad(18160);
+            gridColumn24.FieldName = bv.axad(107572);
+            gridColumn24.Name = bv.axad(18160);
             gridColumn24.Visible = true;
             gridColumn24.VisibleIndex = 14;
             // 
             // gridColumn29
             // 
-            gridColumn29.Caption = ResourceString._18072;
+            gridColumn29.Caption = bv.axad(18072);
             gridColumn29.ColumnEdit = repositoryItemLookUpEditUnit;
-            gridColumn29.FieldName = ResourceString._18387;
-            gridColumn29.Name = ResourceString._18072;
+            gridColumn29.FieldName = bv.axad(18387);
+            gridColumn29.Name = bv.axad(18072);
             gridColumn29.Visible = true;
             gridColumn29.VisibleIndex = 15;
             // 
@@ -1172,14 +1172,14 @@ using DevExpress.XtraPrinting;
             repositoryItemLookUpEditUnit.AutoHeight = false;
             repositoryItemLookUpEditUnit.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
             repositoryItemLookUpEditUnit.DisplayMember = "Description";
-            repositoryItemLookUpEditUnit.Name = ResourceString._30028;
+            repositoryItemLookUpEditUnit.Name = bv.axad(30028);
             repositoryItemLookUpEditUnit.NullText = "";
             repositoryItemLookUpEditUnit.ValueMember = "MasterCode";
             // 
             // gvF2
             // 
             gvF2.GridControl = grvF;
-            gvF2.Name = ResourceString._18170;
+            gvF2.Name = bv.axad(18170);
             gvF2.OptionsBehavior.Editable = false;
             // 
             // dsA
@@ -1207,7 +1207,7 @@ using DevExpress.XtraPrinting;
             // 
             // dvPackDetailR
             // 
-            dvPackDetailR.Sort = ResourceString._541547;
+            dvPackDetailR.Sort = bv.axad(541547);
             dvPackDetailR.Table = dsR.SalesPackDetailR;
             // 
             // tcMain
@@ -1253,17 +1253,17 @@ using DevExpress.XtraPrinting;
             // 
             // gridColumn32
             // 
-            gridColumn32.Caption = ResourceString._18069;
-            gridColumn32.FieldName = ResourceString._4542;
-            gridColumn32.Name = ResourceString._18069;
+            gridColumn32.Caption = bv.axad(18069);
+            gridColumn32.FieldName = bv.axad(4542);
+            gridColumn32.Name = bv.axad(18069);
             gridColumn32.Visible = true;
             gridColumn32.VisibleIndex = 16;
             // 
             // gvfStatus
             // 
-            gvfStatus.Caption = ResourceString._18054;
-            gvfStatus.FieldName = ResourceString._33656;
-            gvfStatus.Name = ResourceString._18054;
+            gvfStatus.Caption = bv.axad(18054);
+            gvfStatus.FieldName = bv.axad(33656);
+            gvfStatus.Name = bv.axad(18054);
             gvfStatus.Visible = true;
             gvfStatus.VisibleIndex = 17;
             // 
@@ -1348,8 +1348,8 @@ using DevExpress.XtraPrinting;
             FrmMain.SetGridViewFont(gvMaster);
             FrmMain.SetGridViewFont(gvF);
 
-            pGeneral.SetComboBoxRep(ResourceString._541449, pReportList);
-            pszMoveStatus = ResourceString._541449;
+            pGeneral.SetComboBoxRep(bv.axad(541449), pReportList);
+            pszMoveStatus = bv.axad(541449);
             // The copy acts as a temporary data source for InsertReport while pReportList is
             // rebuilt.
             pReportListRep = (ArrayList)pReportList.Clone();
@@ -1363,21 +1363,21 @@ using DevExpress.XtraPrinting;
 
             if (FrmMain.pbIsJob)
             {
-                pGeneral.SetComboBoxData(ResourceString._30124, pLocationList);
+                pGeneral.SetComboBoxData(bv.axad(30124), pLocationList);
             }
             else
             {
-                pGeneral.SetComboBoxData(ResourceString._30115, pLocationList);
+                pGeneral.SetComboBoxData(bv.axad(30115), pLocationList);
             }
             pLocationListPanel = (ArrayList)pLocationList.Clone();
 
-            FrmMain.SetComboBoxData(ResourceString._30117, pShipMethodList);
-            FrmMain.SetComboBoxData(ResourceString._18272, pBuyerList);
-            FrmMain.SetComboBoxData(ResourceString._4617, pTermList);
-            FrmMain.SetComboBoxData(ResourceString._29784, pCurrencyList);
+            FrmMain.SetComboBoxData(bv.axad(30117), pShipMethodList);
+            FrmMain.SetComboBoxData(bv.axad(18272), pBuyerList);
+            FrmMain.SetComboBoxData(bv.axad(4617), pTermList);
+            FrmMain.SetComboBoxData(bv.axad(29784), pCurrencyList);
             pTermListPanel = (ArrayList)pTermList.Clone();
             pTermListGrid = (ArrayList)pTermList.Clone();
-            pGeneral.SetComboBoxData(ResourceString._29780, pSaleList);
+            pGeneral.SetComboBoxData(bv.axad(29780), pSaleList);
 
             repositoryItemLookUpEditUnit.DataSource = pTermListGrid;
 
@@ -1394,7 +1394,7 @@ using DevExpress.XtraPrinting;
                 FrmMain.ConnectionStd.Open();
             }
 
-            cmGet.CommandText = ResourceString._541453 + FrmMain.pszFalse + ResourceString._541199;
+            cmGet.CommandText = bv.axad(541453) + FrmMain.pszFalse + bv.axad(541199);
             try
             {
                 // A failed load is ignored and leaves the table empty. The form then opens with no
@@ -1405,11 +1405,11 @@ using DevExpress.XtraPrinting;
             { }
 
             OdbcCommand cmSales = new OdbcCommand();
-            cmSales.CommandText = string.Concat(new string[] { ResourceString._70380, FrmMain.pszDistinctCustomer, ResourceString._541234, FrmMain.pszFalse, ResourceString._541423, FrmMain.pszFalse, ResourceString._29325 });
+            cmSales.CommandText = string.Concat(new string[] { bv.axad(70380), FrmMain.pszDistinctCustomer, bv.axad(541234), FrmMain.pszFalse, bv.axad(541423), FrmMain.pszFalse, bv.axad(29325) });
             cmSales.Connection = FrmMain.ConnectionStd;
             // Only sales orders dated within 30 days before FrmMain.pdDate are offered. An older
             // order cannot be picked on a new packing list.
-            cmSales.Parameters.Add(ResourceString._17979, OdbcType.DateTime, 0).Value = FrmMain.pdDate.AddDays(-30d);
+            cmSales.Parameters.Add(bv.axad(17979), OdbcType.DateTime, 0).Value = FrmMain.pdDate.AddDays(-30d);
             try
             {
                 dsI.Sales.Load(cmSales.ExecuteReader());
@@ -1493,8 +1493,8 @@ using DevExpress.XtraPrinting;
             lblRemarks.Text = FrmMain.GetWord("Remarks");
             lblBuyer1.Text = FrmMain.GetWord("LocationJob");
             lblWorksheetReference.Text = FrmMain.GetWord("WorksheetReference");
-            lblDateStart.Text = FrmMain.GetWord(ResourceString._4762);
-            lblDateEnd.Text = FrmMain.GetWord(ResourceString._4764);
+            lblDateStart.Text = FrmMain.GetWord(bv.axad(4762));
+            lblDateEnd.Text = FrmMain.GetWord(bv.axad(4764));
             chkConfirm.Text = FrmMain.GetWord("Confirm");
             tpDetail.Text = FrmMain.GetWord("tpDetail");
             tpFilter.Text = FrmMain.GetWord("tpFilter");
@@ -1505,12 +1505,12 @@ using DevExpress.XtraPrinting;
             gclCode2.Caption = FrmMain.GetWord("Description");
             gclCode3.Caption = FrmMain.GetWord("Price");
             gclCode4.Caption = FrmMain.GetWord("Discount");
-            gclCode5.Caption = FrmMain.GetWord(ResourceString._32422);
+            gclCode5.Caption = FrmMain.GetWord(bv.axad(32422));
             gclCode6.Caption = FrmMain.GetWord("Commission");
-            gclAmount.Caption = gclCode1.Caption + ResourceString._544071;
-            gclDimension.Caption = gclCode3.Caption + ResourceString._544071;
-            gclSale.Caption = gclCode4.Caption + ResourceString._544071;
-            colFCost.Caption = gclCode6.Caption + ResourceString._544071;
+            gclAmount.Caption = gclCode1.Caption + bv.axad(544071);
+            gclDimension.Caption = gclCode3.Caption + bv.axad(544071);
+            gclSale.Caption = gclCode4.Caption + bv.axad(544071);
+            colFCost.Caption = gclCode6.Caption + bv.axad(544071);
             gridColGW.Caption = FrmMain.GetWord("gridColGW");
 
             //============================= Grid Filter
@@ -1567,142 +1567,142 @@ using DevExpress.XtraPrinting;
             cmDetailDeleteAll.Connection = FrmMain.ConnectionStd;
             cmSourceGet.Connection = FrmMain.ConnectionStd;
 
-            cmSourceGet.CommandText = ResourceString._544122;
-            cmSourceGet.Parameters.Add(ResourceString._18031, OdbcType.NVarChar, 15);
+            cmSourceGet.CommandText = bv.axad(544122);
+            cmSourceGet.Parameters.Add(bv.axad(18031), OdbcType.NVarChar, 15);
 
-            cmDetailDeleteAll.CommandText = ResourceString._543806;
-            cmDetailDeleteAll.Parameters.Add(ResourceString._42916, OdbcType.NVarChar, 15);
+            cmDetailDeleteAll.CommandText = bv.axad(543806);
+            cmDetailDeleteAll.Parameters.Add(bv.axad(42916), OdbcType.NVarChar, 15);
 
-            cmDelete.CommandText = ResourceString._543945;
-            cmDelete.Parameters.Add(ResourceString._36886, OdbcType.Int);
+            cmDelete.CommandText = bv.axad(543945);
+            cmDelete.Parameters.Add(bv.axad(36886), OdbcType.Int);
 
-            cmRefCheck.CommandText = ResourceString._543980;
-            cmRefCheck.Parameters.Add(ResourceString._36886, OdbcType.Int);
+            cmRefCheck.CommandText = bv.axad(543980);
+            cmRefCheck.Parameters.Add(bv.axad(36886), OdbcType.Int);
 
-            cmBuyerDesc.CommandText = ResourceString._543916;
-            cmBuyerDesc.Parameters.Add(ResourceString._18157, OdbcType.NVarChar, 15);
+            cmBuyerDesc.CommandText = bv.axad(543916);
+            cmBuyerDesc.Parameters.Add(bv.axad(18157), OdbcType.NVarChar, 15);
 
-            cmHeaderId.CommandText = ResourceString._544524;
-            cmHeaderId.Parameters.Add(ResourceString._108027, OdbcType.NVarChar, 15);
-            cmHeaderId.Parameters.Add(ResourceString._36750, OdbcType.DateTime);
+            cmHeaderId.CommandText = bv.axad(544524);
+            cmHeaderId.Parameters.Add(bv.axad(108027), OdbcType.NVarChar, 15);
+            cmHeaderId.Parameters.Add(bv.axad(36750), OdbcType.DateTime);
 
-            cmDetailGet.CommandText = ResourceString._544704;
-            cmDetailGet.Parameters.Add(ResourceString._108027, OdbcType.NVarChar, 15);
+            cmDetailGet.CommandText = bv.axad(544704);
+            cmDetailGet.Parameters.Add(bv.axad(108027), OdbcType.NVarChar, 15);
 
-            cmFilter.CommandText = ResourceString._544419;
-            cmFilter.Parameters.Add(ResourceString._17551, OdbcType.DateTime, 0);
-            cmFilter.Parameters.Add(ResourceString._17541, OdbcType.DateTime, 0);
+            cmFilter.CommandText = bv.axad(544419);
+            cmFilter.Parameters.Add(bv.axad(17551), OdbcType.DateTime, 0);
+            cmFilter.Parameters.Add(bv.axad(17541), OdbcType.DateTime, 0);
 
-            cmDetailAdd.CommandText = ResourceString._543700;
-            cmDetailAdd.Parameters.Add(ResourceString._108027, OdbcType.NVarChar, 15);
-            cmDetailAdd.Parameters.Add(ResourceString._107641, OdbcType.NVarChar, 5);
-            cmDetailAdd.Parameters.Add(ResourceString._4542, OdbcType.NVarChar, 40);
+            cmDetailAdd.CommandText = bv.axad(543700);
+            cmDetailAdd.Parameters.Add(bv.axad(108027), OdbcType.NVarChar, 15);
+            cmDetailAdd.Parameters.Add(bv.axad(107641), OdbcType.NVarChar, 5);
+            cmDetailAdd.Parameters.Add(bv.axad(4542), OdbcType.NVarChar, 40);
             cmDetailAdd.Parameters.Add("Quantity", OdbcType.Double);
             cmDetailAdd.Parameters.Add("Price", OdbcType.Double);
             cmDetailAdd.Parameters.Add("DiscP", OdbcType.Double);
-            cmDetailAdd.Parameters.Add(ResourceString._107619, OdbcType.Double);
-            cmDetailAdd.Parameters.Add(ResourceString._18387, OdbcType.NVarChar, 15);
-            cmDetailAdd.Parameters.Add(ResourceString._36322, OdbcType.NVarChar, 15);
-            cmDetailAdd.Parameters.Add(ResourceString._107556, OdbcType.Double);
-            cmDetailAdd.Parameters.Add(ResourceString._107742, OdbcType.Double);
-            cmDetailAdd.Parameters.Add(ResourceString._107728, OdbcType.Double);
-            cmDetailAdd.Parameters.Add(ResourceString._107722, OdbcType.Double);
-            cmDetailAdd.Parameters.Add(ResourceString._107724, OdbcType.Double);
-            cmDetailAdd.Parameters.Add(ResourceString._107718, OdbcType.Double);
-            cmDetailAdd.Parameters.Add(ResourceString._107768, OdbcType.Double);
-            cmDetailAdd.Parameters.Add(ResourceString._107762, OdbcType.Double);
-            cmDetailAdd.Parameters.Add(ResourceString._107764, OdbcType.Double);
-            cmDetailAdd.Parameters.Add(ResourceString._107758, OdbcType.Double);
-            cmDetailAdd.Parameters.Add(ResourceString._107745, OdbcType.Double);
-            cmDetailAdd.Parameters.Add(ResourceString._107672, OdbcType.Double);
-            cmDetailAdd.Parameters.Add(ResourceString._107667, OdbcType.Double);
-            cmDetailAdd.Parameters.Add(ResourceString._107658, OdbcType.Double);
-            cmDetailAdd.Parameters.Add(ResourceString._107661, OdbcType.Double);
+            cmDetailAdd.Parameters.Add(bv.axad(107619), OdbcType.Double);
+            cmDetailAdd.Parameters.Add(bv.axad(18387), OdbcType.NVarChar, 15);
+            cmDetailAdd.Parameters.Add(bv.axad(36322), OdbcType.NVarChar, 15);
+            cmDetailAdd.Parameters.Add(bv.axad(107556), OdbcType.Double);
+            cmDetailAdd.Parameters.Add(bv.axad(107742), OdbcType.Double);
+            cmDetailAdd.Parameters.Add(bv.axad(107728), OdbcType.Double);
+            cmDetailAdd.Parameters.Add(bv.axad(107722), OdbcType.Double);
+            cmDetailAdd.Parameters.Add(bv.axad(107724), OdbcType.Double);
+            cmDetailAdd.Parameters.Add(bv.axad(107718), OdbcType.Double);
+            cmDetailAdd.Parameters.Add(bv.axad(107768), OdbcType.Double);
+            cmDetailAdd.Parameters.Add(bv.axad(107762), OdbcType.Double);
+            cmDetailAdd.Parameters.Add(bv.axad(107764), OdbcType.Double);
+            cmDetailAdd.Parameters.Add(bv.axad(107758), OdbcType.Double);
+            cmDetailAdd.Parameters.Add(bv.axad(107745), OdbcType.Double);
+            cmDetailAdd.Parameters.Add(bv.axad(107672), OdbcType.Double);
+            cmDetailAdd.Parameters.Add(bv.axad(107667), OdbcType.Double);
+            cmDetailAdd.Parameters.Add(bv.axad(107658), OdbcType.Double);
+            cmDetailAdd.Parameters.Add(bv.axad(107661), OdbcType.Double);
             cmDetailAdd.Parameters.Add("Description", OdbcType.NVarChar);
-            cmDetailAdd.Parameters.Add(ResourceString._107550, OdbcType.Double);
-            cmDetailAdd.Parameters.Add(ResourceString._107638, OdbcType.NVarChar);
-            cmDetailAdd.Parameters.Add(ResourceString._107530, OdbcType.NVarChar);
-            cmDetailAdd.Parameters.Add(ResourceString._107578, OdbcType.NVarChar);
-            cmDetailAdd.Parameters.Add(ResourceString._107572, OdbcType.NVarChar);
+            cmDetailAdd.Parameters.Add(bv.axad(107550), OdbcType.Double);
+            cmDetailAdd.Parameters.Add(bv.axad(107638), OdbcType.NVarChar);
+            cmDetailAdd.Parameters.Add(bv.axad(107530), OdbcType.NVarChar);
+            cmDetailAdd.Parameters.Add(bv.axad(107578), OdbcType.NVarChar);
+            cmDetailAdd.Parameters.Add(bv.axad(107572), OdbcType.NVarChar);
 
-            cmDetailUpdate.CommandText = ResourceString._554309;
-            cmDetailUpdate.Parameters.Add(ResourceString._108027, OdbcType.NVarChar, 15);
-            cmDetailUpdate.Parameters.Add(ResourceString._107641, OdbcType.NVarChar, 5);
-            cmDetailUpdate.Parameters.Add(ResourceString._4542, OdbcType.NVarChar, 40);
+            cmDetailUpdate.CommandText = bv.axad(554309);
+            cmDetailUpdate.Parameters.Add(bv.axad(108027), OdbcType.NVarChar, 15);
+            cmDetailUpdate.Parameters.Add(bv.axad(107641), OdbcType.NVarChar, 5);
+            cmDetailUpdate.Parameters.Add(bv.axad(4542), OdbcType.NVarChar, 40);
             cmDetailUpdate.Parameters.Add("Quantity", OdbcType.Double);
             cmDetailUpdate.Parameters.Add("Price", OdbcType.Double);
             cmDetailUpdate.Parameters.Add("DiscP", OdbcType.Double);
-            cmDetailUpdate.Parameters.Add(ResourceString._107619, OdbcType.Double);
-            cmDetailUpdate.Parameters.Add(ResourceString._18387, OdbcType.NVarChar, 15);
-            cmDetailUpdate.Parameters.Add(ResourceString._36322, OdbcType.NVarChar, 15);
-            cmDetailUpdate.Parameters.Add(ResourceString._107556, OdbcType.Double);
-            cmDetailUpdate.Parameters.Add(ResourceString._107742, OdbcType.Double);
-            cmDetailUpdate.Parameters.Add(ResourceString._107728, OdbcType.Double);
-            cmDetailUpdate.Parameters.Add(ResourceString._107722, OdbcType.Double);
-            cmDetailUpdate.Parameters.Add(ResourceString._107724, OdbcType.Double);
-            cmDetailUpdate.Parameters.Add(ResourceString._107718, OdbcType.Double);
-            cmDetailUpdate.Parameters.Add(ResourceString._107768, OdbcType.Double);
-            cmDetailUpdate.Parameters.Add(ResourceString._107762, OdbcType.Double);
-            cmDetailUpdate.Parameters.Add(ResourceString._107764, OdbcType.Double);
-            cmDetailUpdate.Parameters.Add(ResourceString._107758, OdbcType.Double);
-            cmDetailUpdate.Parameters.Add(ResourceString._107745, OdbcType.Double);
-            cmDetailUpdate.Parameters.Add(ResourceString._107672, OdbcType.Double);
-            cmDetailUpdate.Parameters.Add(ResourceString._107667, OdbcType.Double);
-            cmDetailUpdate.Parameters.Add(ResourceString._107658, OdbcType.Double);
-            cmDetailUpdate.Parameters.Add(ResourceString._107661, OdbcType.Double);
+            cmDetailUpdate.Parameters.Add(bv.axad(107619), OdbcType.Double);
+            cmDetailUpdate.Parameters.Add(bv.axad(18387), OdbcType.NVarChar, 15);
+            cmDetailUpdate.Parameters.Add(bv.axad(36322), OdbcType.NVarChar, 15);
+            cmDetailUpdate.Parameters.Add(bv.axad(107556), OdbcType.Double);
+            cmDetailUpdate.Parameters.Add(bv.axad(107742), OdbcType.Double);
+            cmDetailUpdate.Parameters.Add(bv.axad(107728), OdbcType.Double);
+            cmDetailUpdate.Parameters.Add(bv.axad(107722), OdbcType.Double);
+            cmDetailUpdate.Parameters.Add(bv.axad(107724), OdbcType.Double);
+            cmDetailUpdate.Parameters.Add(bv.axad(107718), OdbcType.Double);
+            cmDetailUpdate.Parameters.Add(bv.axad(107768), OdbcType.Double);
+            cmDetailUpdate.Parameters.Add(bv.axad(107762), OdbcType.Double);
+            cmDetailUpdate.Parameters.Add(bv.axad(107764), OdbcType.Double);
+            cmDetailUpdate.Parameters.Add(bv.axad(107758), OdbcType.Double);
+            cmDetailUpdate.Parameters.Add(bv.axad(107745), OdbcType.Double);
+            cmDetailUpdate.Parameters.Add(bv.axad(107672), OdbcType.Double);
+            cmDetailUpdate.Parameters.Add(bv.axad(107667), OdbcType.Double);
+            cmDetailUpdate.Parameters.Add(bv.axad(107658), OdbcType.Double);
+            cmDetailUpdate.Parameters.Add(bv.axad(107661), OdbcType.Double);
             cmDetailUpdate.Parameters.Add("Description", OdbcType.NVarChar);
-            cmDetailUpdate.Parameters.Add(ResourceString._107550, OdbcType.Double);
-            cmDetailUpdate.Parameters.Add(ResourceString._107638, OdbcType.NVarChar);
-            cmDetailUpdate.Parameters.Add(ResourceString._107530, OdbcType.NVarChar);
-            cmDetailUpdate.Parameters.Add(ResourceString._107578, OdbcType.NVarChar);
-            cmDetailUpdate.Parameters.Add(ResourceString._107572, OdbcType.NVarChar);
-            cmDetailUpdate.Parameters.Add(ResourceString._36886, OdbcType.Int);
+            cmDetailUpdate.Parameters.Add(bv.axad(107550), OdbcType.Double);
+            cmDetailUpdate.Parameters.Add(bv.axad(107638), OdbcType.NVarChar);
+            cmDetailUpdate.Parameters.Add(bv.axad(107530), OdbcType.NVarChar);
+            cmDetailUpdate.Parameters.Add(bv.axad(107578), OdbcType.NVarChar);
+            cmDetailUpdate.Parameters.Add(bv.axad(107572), OdbcType.NVarChar);
+            cmDetailUpdate.Parameters.Add(bv.axad(36886), OdbcType.Int);
 
-            cmDetailDelete.CommandText = ResourceString._554161;
-            cmDetailDelete.Parameters.Add(ResourceString._36886, OdbcType.Int);
+            cmDetailDelete.CommandText = bv.axad(554161);
+            cmDetailDelete.Parameters.Add(bv.axad(36886), OdbcType.Int);
 
-            cmHeaderAdd.CommandText = ResourceString._554830;
-            cmHeaderAdd.Parameters.Add(ResourceString._36834, OdbcType.NVarChar, 10);
-            cmHeaderAdd.Parameters.Add(ResourceString._57337, OdbcType.Bit);
-            cmHeaderAdd.Parameters.Add(ResourceString._18157, OdbcType.NVarChar, 13);
-            cmHeaderAdd.Parameters.Add(ResourceString._108027, OdbcType.NVarChar, 15);
-            cmHeaderAdd.Parameters.Add(ResourceString._108016, OdbcType.DateTime, 0);
-            cmHeaderAdd.Parameters.Add(ResourceString._32867, OdbcType.NVarChar, 15);
-            cmHeaderAdd.Parameters.Add(ResourceString._36810, OdbcType.DateTime, 0);
+            cmHeaderAdd.CommandText = bv.axad(554830);
+            cmHeaderAdd.Parameters.Add(bv.axad(36834), OdbcType.NVarChar, 10);
+            cmHeaderAdd.Parameters.Add(bv.axad(57337), OdbcType.Bit);
+            cmHeaderAdd.Parameters.Add(bv.axad(18157), OdbcType.NVarChar, 13);
+            cmHeaderAdd.Parameters.Add(bv.axad(108027), OdbcType.NVarChar, 15);
+            cmHeaderAdd.Parameters.Add(bv.axad(108016), OdbcType.DateTime, 0);
+            cmHeaderAdd.Parameters.Add(bv.axad(32867), OdbcType.NVarChar, 15);
+            cmHeaderAdd.Parameters.Add(bv.axad(36810), OdbcType.DateTime, 0);
             cmHeaderAdd.Parameters.Add("Price", OdbcType.Double);
             cmHeaderAdd.Parameters.Add("DiscP", OdbcType.Double);
-            cmHeaderAdd.Parameters.Add(ResourceString._58527, OdbcType.NVarChar, 5000);
-            cmHeaderAdd.Parameters.Add(ResourceString._107933, OdbcType.Double);
-            cmHeaderAdd.Parameters.Add(ResourceString._107913, OdbcType.Double);
-            cmHeaderAdd.Parameters.Add(ResourceString._107909, OdbcType.Double);
-            cmHeaderAdd.Parameters.Add(ResourceString._107953, OdbcType.Double);
-            cmHeaderAdd.Parameters.Add(ResourceString._107948, OdbcType.Double);
-            cmHeaderAdd.Parameters.Add(ResourceString._107609, OdbcType.Double);
-            cmHeaderAdd.Parameters.Add(ResourceString._107897, OdbcType.NVarChar, 2);
-            cmHeaderAdd.Parameters.Add(ResourceString._33656, OdbcType.NVarChar);
-            cmHeaderAdd.Parameters.Add(ResourceString._36750, OdbcType.DateTime);
+            cmHeaderAdd.Parameters.Add(bv.axad(58527), OdbcType.NVarChar, 5000);
+            cmHeaderAdd.Parameters.Add(bv.axad(107933), OdbcType.Double);
+            cmHeaderAdd.Parameters.Add(bv.axad(107913), OdbcType.Double);
+            cmHeaderAdd.Parameters.Add(bv.axad(107909), OdbcType.Double);
+            cmHeaderAdd.Parameters.Add(bv.axad(107953), OdbcType.Double);
+            cmHeaderAdd.Parameters.Add(bv.axad(107948), OdbcType.Double);
+            cmHeaderAdd.Parameters.Add(bv.axad(107609), OdbcType.Double);
+            cmHeaderAdd.Parameters.Add(bv.axad(107897), OdbcType.NVarChar, 2);
+            cmHeaderAdd.Parameters.Add(bv.axad(33656), OdbcType.NVarChar);
+            cmHeaderAdd.Parameters.Add(bv.axad(36750), OdbcType.DateTime);
 
-            cmHeaderUpdate.CommandText = ResourceString._554594;
-            cmHeaderUpdate.Parameters.Add(ResourceString._36834, OdbcType.NVarChar, 10);
-            cmHeaderUpdate.Parameters.Add(ResourceString._57337, OdbcType.Bit);
-            cmHeaderUpdate.Parameters.Add(ResourceString._18157, OdbcType.NVarChar, 13);
-            cmHeaderUpdate.Parameters.Add(ResourceString._108027, OdbcType.NVarChar, 15);
-            cmHeaderUpdate.Parameters.Add(ResourceString._108016, OdbcType.DateTime, 0);
-            cmHeaderUpdate.Parameters.Add(ResourceString._32867, OdbcType.NVarChar, 15);
-            cmHeaderUpdate.Parameters.Add(ResourceString._36810, OdbcType.DateTime, 0);
+            cmHeaderUpdate.CommandText = bv.axad(554594);
+            cmHeaderUpdate.Parameters.Add(bv.axad(36834), OdbcType.NVarChar, 10);
+            cmHeaderUpdate.Parameters.Add(bv.axad(57337), OdbcType.Bit);
+            cmHeaderUpdate.Parameters.Add(bv.axad(18157), OdbcType.NVarChar, 13);
+            cmHeaderUpdate.Parameters.Add(bv.axad(108027), OdbcType.NVarChar, 15);
+            cmHeaderUpdate.Parameters.Add(bv.axad(108016), OdbcType.DateTime, 0);
+            cmHeaderUpdate.Parameters.Add(bv.axad(32867), OdbcType.NVarChar, 15);
+            cmHeaderUpdate.Parameters.Add(bv.axad(36810), OdbcType.DateTime, 0);
             cmHeaderUpdate.Parameters.Add("Price", OdbcType.Double);
             cmHeaderUpdate.Parameters.Add("DiscP", OdbcType.Double);
-            cmHeaderUpdate.Parameters.Add(ResourceString._58527, OdbcType.NVarChar, 5000);
-            cmHeaderUpdate.Parameters.Add(ResourceString._107933, OdbcType.Double);
-            cmHeaderUpdate.Parameters.Add(ResourceString._107913, OdbcType.Double);
-            cmHeaderUpdate.Parameters.Add(ResourceString._107909, OdbcType.Double);
-            cmHeaderUpdate.Parameters.Add(ResourceString._107953, OdbcType.Double);
-            cmHeaderUpdate.Parameters.Add(ResourceString._107948, OdbcType.Double);
-            cmHeaderUpdate.Parameters.Add(ResourceString._107609, OdbcType.Double);
-            cmHeaderUpdate.Parameters.Add(ResourceString._107897, OdbcType.NVarChar, 2);
-            cmHeaderUpdate.Parameters.Add(ResourceString._33656, OdbcType.NVarChar);
-            cmHeaderUpdate.Parameters.Add(ResourceString._36750, OdbcType.DateTime);
-            cmHeaderUpdate.Parameters.Add(ResourceString._36886, OdbcType.Int);
+            cmHeaderUpdate.Parameters.Add(bv.axad(58527), OdbcType.NVarChar, 5000);
+            cmHeaderUpdate.Parameters.Add(bv.axad(107933), OdbcType.Double);
+            cmHeaderUpdate.Parameters.Add(bv.axad(107913), OdbcType.Double);
+            cmHeaderUpdate.Parameters.Add(bv.axad(107909), OdbcType.Double);
+            cmHeaderUpdate.Parameters.Add(bv.axad(107953), OdbcType.Double);
+            cmHeaderUpdate.Parameters.Add(bv.axad(107948), OdbcType.Double);
+            cmHeaderUpdate.Parameters.Add(bv.axad(107609), OdbcType.Double);
+            cmHeaderUpdate.Parameters.Add(bv.axad(107897), OdbcType.NVarChar, 2);
+            cmHeaderUpdate.Parameters.Add(bv.axad(33656), OdbcType.NVarChar);
+            cmHeaderUpdate.Parameters.Add(bv.axad(36750), OdbcType.DateTime);
+            cmHeaderUpdate.Parameters.Add(bv.axad(36886), OdbcType.Int);
         }
 
         #endregion
@@ -1868,7 +1868,7 @@ using DevExpress.XtraPrinting;
 
                     // The window size and position are stored only in the normal state, so
                     // maximized or minimized bounds never overwrite them.
-                    FrmMain.coConfig.SetValue(ResourceString._553427 + Name + ResourceString._553465, Width + ResourceString._553468 + Height + ResourceString._553468 + Top + ResourceString._553468 + Left);
+                    FrmMain.coConfig.SetValue(bv.axad(553427) + Name + bv.axad(553465), Width + bv.axad(553468) + Height + bv.axad(553468) + Top + bv.axad(553468) + Left);
                     break;
             }
 
@@ -1898,13 +1898,13 @@ using DevExpress.XtraPrinting;
         {
             if (Save)
             {
-                gvF.SaveLayoutToRegistry(ResourceString._36935 + this.Text + gvF.Name);
-                gvMaster.SaveLayoutToRegistry(ResourceString._36935 + this.Text + gvMaster.Name);
+                gvF.SaveLayoutToRegistry(bv.axad(36935) + this.Text + gvF.Name);
+                gvMaster.SaveLayoutToRegistry(bv.axad(36935) + this.Text + gvMaster.Name);
             }
             else
             {
-                gvF.RestoreLayoutFromRegistry(ResourceString._36935 + this.Text + gvF.Name);
-                gvMaster.RestoreLayoutFromRegistry(ResourceString._36935 + this.Text + gvMaster.Name);
+                gvF.RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + gvF.Name);
+                gvMaster.RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + gvMaster.Name);
             }
         }
 
@@ -1948,17 +1948,17 @@ using DevExpress.XtraPrinting;
             switch (tcMain.SelectedIndex)
             {
                 case 0:
-                    FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + ResourceString._4589 + dvSalesPack.Count.ToString(FrmMain.pszNumberF);
+                    FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + bv.axad(4589) + dvSalesPack.Count.ToString(FrmMain.pszNumberF);
                     break;
                 case 1:
-                    FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + ResourceString._4589 + dvF.Count.ToString(FrmMain.pszNumberF);
+                    FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + bv.axad(4589) + dvF.Count.ToString(FrmMain.pszNumberF);
                     break;
             }
         }
 
         private void RefreshToolbar(LorveNiaEnum.RefreshToolbarText Toolbar)
         {
-            pGeneral.RefreshColor(this, Toolbar, ResourceString._29791);
+            pGeneral.RefreshColor(this, Toolbar, bv.axad(29791));
         }
 
         private void FrmPackList_Shown(object sender, EventArgs e)
@@ -2137,7 +2137,7 @@ using DevExpress.XtraPrinting;
                     psLocation = Word;
                     drPack = (DataRowView)this.BindingContext[dvSalesPack].Current;
                     drPack.BeginEdit();
-                    drPack[ResourceString._108027] = Word;
+                    drPack[bv.axad(108027)] = Word;
                     drPack.EndEdit();
                     pGeneral.SaveLastNumberDep("Sales", "Sales", Word);
                     pbCodeSaved = true;
@@ -2151,7 +2151,7 @@ using DevExpress.XtraPrinting;
             // new row and the position returns to it. psLocation is cleared so a second attempt is
             // possible.
             pszFindString = pGeneral.AddNumber(pszFindString);
-            dvSalesPack[psPosition][ResourceString._108027] = pszFindString;
+            dvSalesPack[psPosition][bv.axad(108027)] = pszFindString;
             this.BindingContext[dvSalesPack].Position = psPosition;
             psLocation = string.Empty;
         }
@@ -2256,11 +2256,11 @@ using DevExpress.XtraPrinting;
             }
 
             drPack = (DataRowView)this.BindingContext[dvSalesPack].Current;
-            drPack[ResourceString._32867] = dvSales[Recorded][ResourceString._4345];
+            drPack[bv.axad(32867)] = dvSales[Recorded][bv.axad(4345)];
 
             try
             {
-                dtpDate.Value = (DateTime)dvSales[Recorded][ResourceString._36810];
+                dtpDate.Value = (DateTime)dvSales[Recorded][bv.axad(36810)];
             }
             catch
             {
@@ -2271,12 +2271,12 @@ using DevExpress.XtraPrinting;
                 FrmMain.ConnectionStd.Open();
             }
 
-            cmBuyerDesc.Parameters[ResourceString._18157].Value = dvSales[Recorded][ResourceString._18157];
+            cmBuyerDesc.Parameters[bv.axad(18157)].Value = dvSales[Recorded][bv.axad(18157)];
             try
             {
                 // If the buyer query returns no row, ExecuteScalar gives null and ToString throws.
                 // The catch leaves the remarks unchanged.
-                drPack[ResourceString._58527] = cmBuyerDesc.ExecuteScalar().ToString();
+                drPack[bv.axad(58527)] = cmBuyerDesc.ExecuteScalar().ToString();
             }
             catch
             { }
@@ -2306,7 +2306,7 @@ using DevExpress.XtraPrinting;
             {
             }
 
-            cmSourceGet.Parameters[ResourceString._18031].Value = Value;
+            cmSourceGet.Parameters[bv.axad(18031)].Value = Value;
 
             if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
             {
@@ -2323,12 +2323,12 @@ using DevExpress.XtraPrinting;
                     // when the packing list is saved.
                     this.BindingContext[dvSalesPackDetail].AddNew();
                     drPack = (DataRowView)this.BindingContext[dvSalesPackDetail].Current;
-                    drPack[ResourceString._4542] = odrMemo[ResourceString._4542];
+                    drPack[bv.axad(4542)] = odrMemo[bv.axad(4542)];
                     drPack["Description"] = odrMemo["Description"];
                     drPack["Quantity"] = odrMemo["Quantity"];
                     drPack["Price"] = odrMemo["Price"];
                     drPack["DiscP"] = odrMemo["DiscP"];
-                    drPack[ResourceString._108027] = cmbOrderCode.Text;
+                    drPack[bv.axad(108027)] = cmbOrderCode.Text;
                     drPack.EndEdit();
                 }
                 catch
@@ -2366,7 +2366,7 @@ using DevExpress.XtraPrinting;
             if (pszLastReport != cmbLocation.Text)
             {
                 pszLastReport = cmbLocation.Text;
-                pGeneral.SaveLastReport(this.Text + ResourceString._85031, cmbLocation.Text);
+                pGeneral.SaveLastReport(this.Text + bv.axad(85031), cmbLocation.Text);
                 pGeneral.CreateReport(rptMaster, int.Parse(cmbLocation.SelectedValue.ToString()));
             }
 
@@ -2374,7 +2374,7 @@ using DevExpress.XtraPrinting;
 
             pGeneral.CreateReport(rptMaster, int.Parse(cmbLocation.SelectedValue.ToString()));
             rptMaster.DataSource = dsR;
-            rptMaster.DataMember = ResourceString._553458;
+            rptMaster.DataMember = bv.axad(553458);
 
             // Create PrintTool
             ReportPrintTool printTool = new ReportPrintTool(rptMaster);
@@ -2403,14 +2403,14 @@ using DevExpress.XtraPrinting;
 
             try
             {
-                dsR.Tables[ResourceString._553454].Clear();
+                dsR.Tables[bv.axad(553454)].Clear();
             }
             catch
             {
             }
             try
             {
-                dsR.Tables[ResourceString._553458].Clear();
+                dsR.Tables[bv.axad(553458)].Clear();
             }
             catch
             {
@@ -2427,7 +2427,7 @@ using DevExpress.XtraPrinting;
 
             // The customer address is filled in only when the order's buyer is found in dvBuyer.
             // Otherwise those report fields stay at their defaults.
-            int buyerPosition = dvBuyer.Find(dvSales[salesPosition][ResourceString._18157]);
+            int buyerPosition = dvBuyer.Find(dvSales[salesPosition][bv.axad(18157)]);
             if (buyerPosition != -1)
             {
                 FrmMain.SetCustomerAddressS(dvPackR1[reportPosition].Row, dvBuyer[buyerPosition].Row);
@@ -2437,80 +2437,80 @@ using DevExpress.XtraPrinting;
             {
                 // If either field is null, the cast throws and netTotal stays 0. Each amount below
                 // is read independently, so one missing value does not stop the others.
-                netTotal = (double)dvSales[salesPosition][ResourceString._18120] - (double)dvSales[salesPosition][ResourceString._33326];
+                netTotal = (double)dvSales[salesPosition][bv.axad(18120)] - (double)dvSales[salesPosition][bv.axad(33326)];
             }
             catch
             {
             }
             try
             {
-                vatAmount = (double)dvSales[salesPosition][ResourceString._57317];
+                vatAmount = (double)dvSales[salesPosition][bv.axad(57317)];
             }
             catch
             {
             }
             try
             {
-                discountAmount = (double)dvSales[salesPosition][ResourceString._20351];
+                discountAmount = (double)dvSales[salesPosition][bv.axad(20351)];
             }
             catch
             {
             }
             try
             {
-                depositAmount = (double)dvSales[salesPosition][ResourceString._20298];
+                depositAmount = (double)dvSales[salesPosition][bv.axad(20298)];
             }
             catch
             {
             }
             try
             {
-                total = (double)dvSales[salesPosition][ResourceString._18120];
+                total = (double)dvSales[salesPosition][bv.axad(18120)];
             }
             catch
             {
             }
 
-            dvPackR1[reportPosition][ResourceString._18031] = dvSales[salesPosition][ResourceString._18031];
-            dvPackR1[reportPosition][ResourceString._18471] = dvSales[salesPosition][ResourceString._4334];
-            dvPackR1[reportPosition][ResourceString._4345] = dvSales[salesPosition][ResourceString._4345];
-            dvPackR1[reportPosition][ResourceString._4334] = dvSales[salesPosition][ResourceString._4334];
-            dvPackR1[reportPosition][ResourceString._32867] = dvSales[salesPosition][ResourceString._32867];
-            dvPackR1[reportPosition][ResourceString._36810] = dvSales[salesPosition][ResourceString._36810];
-            dvPackR1[reportPosition][ResourceString._16655] = dvSales[salesPosition][ResourceString._16655];
-            dvPackR1[reportPosition][ResourceString._18393] = FrmMain.GetDescription(dvSales[salesPosition][ResourceString._18393].ToString().Trim(), pLocationList);
+            dvPackR1[reportPosition][bv.axad(18031)] = dvSales[salesPosition][bv.axad(18031)];
+            dvPackR1[reportPosition][bv.axad(18471)] = dvSales[salesPosition][bv.axad(4334)];
+            dvPackR1[reportPosition][bv.axad(4345)] = dvSales[salesPosition][bv.axad(4345)];
+            dvPackR1[reportPosition][bv.axad(4334)] = dvSales[salesPosition][bv.axad(4334)];
+            dvPackR1[reportPosition][bv.axad(32867)] = dvSales[salesPosition][bv.axad(32867)];
+            dvPackR1[reportPosition][bv.axad(36810)] = dvSales[salesPosition][bv.axad(36810)];
+            dvPackR1[reportPosition][bv.axad(16655)] = dvSales[salesPosition][bv.axad(16655)];
+            dvPackR1[reportPosition][bv.axad(18393)] = FrmMain.GetDescription(dvSales[salesPosition][bv.axad(18393)].ToString().Trim(), pLocationList);
             FrmMain.SetShipAddress(dvPackR1[reportPosition].Row, dvSales[salesPosition].Row);
-            dvPackR1[reportPosition][ResourceString._20014] = FrmMain.GetDescription(dvSales[salesPosition][ResourceString._20014].ToString().Trim(), pSaleList);
-            dvPackR1[reportPosition][ResourceString._57317] = dvSales[salesPosition][ResourceString._57317];
-            dvPackR1[reportPosition][ResourceString._33326] = dvSales[salesPosition][ResourceString._33326];
-            dvPackR1[reportPosition][ResourceString._20298] = dvSales[salesPosition][ResourceString._20298];
-            dvPackR1[reportPosition][ResourceString._20351] = dvSales[salesPosition][ResourceString._20351];
-            dvPackR1[reportPosition][ResourceString._57232] = dvSales[salesPosition][ResourceString._57232];
+            dvPackR1[reportPosition][bv.axad(20014)] = FrmMain.GetDescription(dvSales[salesPosition][bv.axad(20014)].ToString().Trim(), pSaleList);
+            dvPackR1[reportPosition][bv.axad(57317)] = dvSales[salesPosition][bv.axad(57317)];
+            dvPackR1[reportPosition][bv.axad(33326)] = dvSales[salesPosition][bv.axad(33326)];
+            dvPackR1[reportPosition][bv.axad(20298)] = dvSales[salesPosition][bv.axad(20298)];
+            dvPackR1[reportPosition][bv.axad(20351)] = dvSales[salesPosition][bv.axad(20351)];
+            dvPackR1[reportPosition][bv.axad(57232)] = dvSales[salesPosition][bv.axad(57232)];
             // These are derived totals. For example, netTotal 100, discount 10, deposit 20 and VAT
             // 7 give 77 on this line, 70 on the next, 80 on the one after, and 100 on the last.
-            dvPackR1[reportPosition][ResourceString._58421] = netTotal - discountAmount - depositAmount + vatAmount;
-            dvPackR1[reportPosition][ResourceString._58412] = netTotal - discountAmount - depositAmount;
-            dvPackR1[reportPosition][ResourceString._58586] = netTotal - depositAmount;
-            dvPackR1[reportPosition][ResourceString._58762] = netTotal;
-            dvPackR1[reportPosition][ResourceString._18120] = dvSales[salesPosition][ResourceString._18120];
-            dvPackR1[reportPosition][ResourceString._19669] = dvSales[salesPosition][ResourceString._19669];
-            dvPackR1[reportPosition][ResourceString._20148] = dvSales[salesPosition][ResourceString._20148];
-            dvPackR1[reportPosition][ResourceString._19620] = FrmMain.GetDescription(dvSales[salesPosition][ResourceString._19620].ToString().Trim(), pShipMethodList);
-            dvPackR1[reportPosition][ResourceString._16761] = FrmMain.GetDescription(dvSales[salesPosition][ResourceString._16761].ToString().Trim(), pCurrencyList);
+            dvPackR1[reportPosition][bv.axad(58421)] = netTotal - discountAmount - depositAmount + vatAmount;
+            dvPackR1[reportPosition][bv.axad(58412)] = netTotal - discountAmount - depositAmount;
+            dvPackR1[reportPosition][bv.axad(58586)] = netTotal - depositAmount;
+            dvPackR1[reportPosition][bv.axad(58762)] = netTotal;
+            dvPackR1[reportPosition][bv.axad(18120)] = dvSales[salesPosition][bv.axad(18120)];
+            dvPackR1[reportPosition][bv.axad(19669)] = dvSales[salesPosition][bv.axad(19669)];
+            dvPackR1[reportPosition][bv.axad(20148)] = dvSales[salesPosition][bv.axad(20148)];
+            dvPackR1[reportPosition][bv.axad(19620)] = FrmMain.GetDescription(dvSales[salesPosition][bv.axad(19620)].ToString().Trim(), pShipMethodList);
+            dvPackR1[reportPosition][bv.axad(16761)] = FrmMain.GetDescription(dvSales[salesPosition][bv.axad(16761)].ToString().Trim(), pCurrencyList);
             // The amount in words is built from the order total, formatted and paired with the
             // order's currency code.
-            dvPackR1[reportPosition][ResourceString._58614] = pGeneral.StrNumber(total.ToString(ResourceString._18363), dvSales[salesPosition][ResourceString._16761]);
-            dvPackR1[reportPosition][ResourceString._18092] = dvSales[salesPosition][ResourceString._18092];
-            dvPackR1[reportPosition][ResourceString._16723] = dvSales[salesPosition][ResourceString._16723];
-            dvPackR1[reportPosition][ResourceString._20400] = dvSales[salesPosition][ResourceString._20400];
-            dvPackR1[reportPosition][ResourceString._33737] = dvSales[salesPosition][ResourceString._33737];
-            dvPackR1[reportPosition][ResourceString._57267] = dvSales[salesPosition][ResourceString._57267];
-            dvPackR1[reportPosition][ResourceString._33685] = dvSales[salesPosition][ResourceString._33685];
-            dvPackR1[reportPosition][ResourceString._57256] = dvSales[salesPosition][ResourceString._57256];
-            dvPackR1[reportPosition][ResourceString._33542] = dvSales[salesPosition][ResourceString._33542];
-            dvPackR1[reportPosition][ResourceString._58527] = dvSalesPack[packPosition][ResourceString._58527];
-            dvPackR1[reportPosition][ResourceString._33656] = dvSalesPack[packPosition][ResourceString._33656];
-            dvPackR1[reportPosition][ResourceString._108027] = dvSalesPack[packPosition][ResourceString._108027];
+            dvPackR1[reportPosition][bv.axad(58614)] = pGeneral.StrNumber(total.ToString(bv.axad(18363)), dvSales[salesPosition][bv.axad(16761)]);
+            dvPackR1[reportPosition][bv.axad(18092)] = dvSales[salesPosition][bv.axad(18092)];
+            dvPackR1[reportPosition][bv.axad(16723)] = dvSales[salesPosition][bv.axad(16723)];
+            dvPackR1[reportPosition][bv.axad(20400)] = dvSales[salesPosition][bv.axad(20400)];
+            dvPackR1[reportPosition][bv.axad(33737)] = dvSales[salesPosition][bv.axad(33737)];
+            dvPackR1[reportPosition][bv.axad(57267)] = dvSales[salesPosition][bv.axad(57267)];
+            dvPackR1[reportPosition][bv.axad(33685)] = dvSales[salesPosition][bv.axad(33685)];
+            dvPackR1[reportPosition][bv.axad(57256)] = dvSales[salesPosition][bv.axad(57256)];
+            dvPackR1[reportPosition][bv.axad(33542)] = dvSales[salesPosition][bv.axad(33542)];
+            dvPackR1[reportPosition][bv.axad(58527)] = dvSalesPack[packPosition][bv.axad(58527)];
+            dvPackR1[reportPosition][bv.axad(33656)] = dvSalesPack[packPosition][bv.axad(33656)];
+            dvPackR1[reportPosition][bv.axad(108027)] = dvSalesPack[packPosition][bv.axad(108027)];
             dvPackR1[reportPosition].EndEdit();
 
             // Lines are copied in the detail view's current sort order, and each one carries the
@@ -2519,18 +2519,18 @@ using DevExpress.XtraPrinting;
             {
                 this.BindingContext[dvPackDetailR1].AddNew();
                 reportPosition = this.BindingContext[dvPackDetailR1].Position;
-                dvPackDetailR1[reportPosition][ResourceString._108027] = dvSalesPack[packPosition][ResourceString._108027];
+                dvPackDetailR1[reportPosition][bv.axad(108027)] = dvSalesPack[packPosition][bv.axad(108027)];
                 dvPackDetailR1[reportPosition]["Description"] = dvSalesPackDetail[i]["Description"];
-                dvPackDetailR1[reportPosition][ResourceString._18387] = FrmMain.GetDescription(dvSalesPackDetail[i][ResourceString._18387].ToString().Trim(), pTermListGrid);
-                dvPackDetailR1[reportPosition][ResourceString._107641] = dvSalesPackDetail[i][ResourceString._107641];
+                dvPackDetailR1[reportPosition][bv.axad(18387)] = FrmMain.GetDescription(dvSalesPackDetail[i][bv.axad(18387)].ToString().Trim(), pTermListGrid);
+                dvPackDetailR1[reportPosition][bv.axad(107641)] = dvSalesPackDetail[i][bv.axad(107641)];
                 dvPackDetailR1[reportPosition]["Quantity"] = dvSalesPackDetail[i]["Quantity"];
                 dvPackDetailR1[reportPosition]["Price"] = dvSalesPackDetail[i]["Price"];
                 dvPackDetailR1[reportPosition]["DiscP"] = dvSalesPackDetail[i]["DiscP"];
-                dvPackDetailR1[reportPosition][ResourceString._107638] = dvSalesPackDetail[i][ResourceString._107638];
-                dvPackDetailR1[reportPosition][ResourceString._107530] = dvSalesPackDetail[i][ResourceString._107530];
-                dvPackDetailR1[reportPosition][ResourceString._107578] = dvSalesPackDetail[i][ResourceString._107578];
-                dvPackDetailR1[reportPosition][ResourceString._107572] = dvSalesPackDetail[i][ResourceString._107572];
-                dvPackDetailR1[reportPosition][ResourceString._4542] = dvSalesPackDetail[i][ResourceString._4542];
+                dvPackDetailR1[reportPosition][bv.axad(107638)] = dvSalesPackDetail[i][bv.axad(107638)];
+                dvPackDetailR1[reportPosition][bv.axad(107530)] = dvSalesPackDetail[i][bv.axad(107530)];
+                dvPackDetailR1[reportPosition][bv.axad(107578)] = dvSalesPackDetail[i][bv.axad(107578)];
+                dvPackDetailR1[reportPosition][bv.axad(107572)] = dvSalesPackDetail[i][bv.axad(107572)];
+                dvPackDetailR1[reportPosition][bv.axad(4542)] = dvSalesPackDetail[i][bv.axad(4542)];
                 dvPackDetailR1[reportPosition].EndEdit();
             }
 
@@ -2542,7 +2542,7 @@ using DevExpress.XtraPrinting;
             string LastReport = "";
             if (cmbLocation.Items.Count > 0)
             {
-                LastReport = pGeneral.GetLastReport(this.Text + ResourceString._85031);
+                LastReport = pGeneral.GetLastReport(this.Text + bv.axad(85031));
                 cmbLocation.SelectedIndex = cmbLocation.FindString(LastReport);
                 if (cmbLocation.SelectedIndex == -1)
                 {
@@ -2586,19 +2586,19 @@ using DevExpress.XtraPrinting;
 
             // The designer gets empty copies of the two report tables, related on the code column.
             // This lets fields be bound without loading real data.
-            System.Data.DataTable psTable = dsR.Tables[ResourceString._553458].Clone();
+            System.Data.DataTable psTable = dsR.Tables[bv.axad(553458)].Clone();
             DataSetPK.Tables.Add(psTable);
-            psTable = dsR.Tables[ResourceString._553454].Clone();
+            psTable = dsR.Tables[bv.axad(553454)].Clone();
             DataSetPK.Tables.Add(psTable);
 
             DataRelation relation;
-            System.Data.DataColumn keyColumn = DataSetPK.Tables[ResourceString._553458].Columns[ResourceString._108027];
-            System.Data.DataColumn foreignKeyColumn = DataSetPK.Tables[ResourceString._553454].Columns[ResourceString._108027];
-            relation = new DataRelation(ResourceString._553454, keyColumn, foreignKeyColumn);
+            System.Data.DataColumn keyColumn = DataSetPK.Tables[bv.axad(553458)].Columns[bv.axad(108027)];
+            System.Data.DataColumn foreignKeyColumn = DataSetPK.Tables[bv.axad(553454)].Columns[bv.axad(108027)];
+            relation = new DataRelation(bv.axad(553454), keyColumn, foreignKeyColumn);
             DataSetPK.Relations.Add(relation);
 
             rptMaster.DataSource = DataSetPK;
-            rptMaster.DataMember = ResourceString._553458;
+            rptMaster.DataMember = bv.axad(553458);
 
             ReportDesigner myReport = new ReportDesigner();
             myReport.iID = int.Parse(cmbLocation.SelectedValue.ToString());
@@ -2626,9 +2626,9 @@ using DevExpress.XtraPrinting;
             XRDesignPanel designPanel = e.DesignerHost.GetService(typeof(XRDesignPanel)) as XRDesignPanel;
             // When the designer loads, two report properties are switched off on the report being
             // designed.
-            PropertyDescriptor property = TypeDescriptor.GetProperties(designPanel.Report)[ResourceString._60961];
+            PropertyDescriptor property = TypeDescriptor.GetProperties(designPanel.Report)[bv.axad(60961)];
             property.SetValue(designPanel.Report, false);
-            property = TypeDescriptor.GetProperties(designPanel.Report)[ResourceString._61140];
+            property = TypeDescriptor.GetProperties(designPanel.Report)[bv.axad(61140)];
             property.SetValue(designPanel.Report, false);
         }
 
@@ -2666,11 +2666,11 @@ using DevExpress.XtraPrinting;
                 // dvSales is positioned on this packing list's sales order. The report data and
                 // the buyer used on save both read from that position, and it becomes -1 when the
                 // order is not loaded.
-                this.BindingContext[dvSales].Position = dvSales.Find(dvSalesPack[Recorded][ResourceString._32867]);
+                this.BindingContext[dvSales].Position = dvSales.Find(dvSalesPack[Recorded][bv.axad(32867)]);
 
                 try
                 {
-                    dtpDate.Value = (DateTime)dvSalesPack[Recorded][ResourceString._36810];
+                    dtpDate.Value = (DateTime)dvSalesPack[Recorded][bv.axad(36810)];
                 }
                 catch
                 {
@@ -2684,7 +2684,7 @@ using DevExpress.XtraPrinting;
                 {
                 }
 
-                cmDetailGet.Parameters[ResourceString._108027].Value = Number;
+                cmDetailGet.Parameters[bv.axad(108027)].Value = Number;
 
                 if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
                 {
@@ -2705,7 +2705,7 @@ using DevExpress.XtraPrinting;
                 // it, the next save would see them as pending changes and write them again.
                 dvSalesPackDetail.Table.AcceptChanges();
                 dvSalesPack.Table.AcceptChanges();
-                dvSalesPackDetail.Sort = ResourceString._36886;
+                dvSalesPackDetail.Sort = bv.axad(36886);
             }
 
             // The attachment icon is shown only when the current code has worksheets attached.
@@ -2779,7 +2779,7 @@ using DevExpress.XtraPrinting;
                 // Writing the code back onto the header row is wrapped in pbGridEdit false and
                 // then true. The header becomes an edited record, and GetMemo will then ask to
                 // save before the user leaves it.
-                dvSalesPack[this.BindingContext[dvSalesPack].Position][ResourceString._108027] = cmbOrderCode.Text;
+                dvSalesPack[this.BindingContext[dvSalesPack].Position][bv.axad(108027)] = cmbOrderCode.Text;
                 dvSalesPack[this.BindingContext[dvSalesPack].Position].EndEdit();
                 pbGridEdit = true;
                 pbCancel = true;
@@ -2802,8 +2802,8 @@ using DevExpress.XtraPrinting;
             FrmMain.pTransaction = FrmMain.ConnectionStd.BeginTransaction(IsolationLevel.ReadCommitted);
             cmDetailDeleteAll.Transaction = FrmMain.pTransaction;
             cmDelete.Transaction = FrmMain.pTransaction;
-            cmDetailDeleteAll.Parameters[ResourceString._42916].Value = dvSalesPack[psRow].Row[ResourceString._108027];
-            cmDelete.Parameters[ResourceString._36886].Value = dvSalesPack[psRow].Row[ResourceString._36886];
+            cmDetailDeleteAll.Parameters[bv.axad(42916)].Value = dvSalesPack[psRow].Row[bv.axad(108027)];
+            cmDelete.Parameters[bv.axad(36886)].Value = dvSalesPack[psRow].Row[bv.axad(36886)];
 
             pbSaveStatus = true;
 
@@ -3038,7 +3038,7 @@ using DevExpress.XtraPrinting;
             {
                 // The buyer is copied from the sales order row currently selected in dvSales. If
                 // no order is selected, the header keeps its existing buyer value.
-                dvSalesPack[psRow][ResourceString._18157] = dvSales[psSalesRow][ResourceString._18157];
+                dvSalesPack[psRow][bv.axad(18157)] = dvSales[psSalesRow][bv.axad(18157)];
             }
             this.BindingContext[dvSalesPack].EndCurrentEdit();
 
@@ -3087,7 +3087,7 @@ using DevExpress.XtraPrinting;
                     // The new timestamp is written into the row only after Commit succeeds. This
                     // keeps the row matching the database for the next concurrency check, and a
                     // failed save leaves the old value in place.
-                    drPack[ResourceString._36750] = FrmMain.pdTimeStamp;
+                    drPack[bv.axad(36750)] = FrmMain.pdTimeStamp;
                     drPack.EndEdit();
                 }
                 catch (Exception Err)
@@ -3164,41 +3164,41 @@ using DevExpress.XtraPrinting;
 
         private void SaveHeaderInsert()
         {
-            drPack[ResourceString._57337] = chkConfirm.Checked;
-            drPack[ResourceString._36810] = dtpDate.Value.Date;
+            drPack[bv.axad(57337)] = chkConfirm.Checked;
+            drPack[bv.axad(36810)] = dtpDate.Value.Date;
             drPack.EndEdit();
 
-            cmHeaderAdd.Parameters[ResourceString._36834].Value = FrmMain.psEmployee_id;
-            cmHeaderAdd.Parameters[ResourceString._57337].Value = drPack[ResourceString._57337];
-            cmHeaderAdd.Parameters[ResourceString._18157].Value = drPack[ResourceString._18157];
-            cmHeaderAdd.Parameters[ResourceString._108027].Value = drPack[ResourceString._108027];
-            cmHeaderAdd.Parameters[ResourceString._108016].Value = drPack[ResourceString._108016];
-            cmHeaderAdd.Parameters[ResourceString._32867].Value = drPack[ResourceString._32867];
-            cmHeaderAdd.Parameters[ResourceString._36810].Value = drPack[ResourceString._36810];
+            cmHeaderAdd.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
+            cmHeaderAdd.Parameters[bv.axad(57337)].Value = drPack[bv.axad(57337)];
+            cmHeaderAdd.Parameters[bv.axad(18157)].Value = drPack[bv.axad(18157)];
+            cmHeaderAdd.Parameters[bv.axad(108027)].Value = drPack[bv.axad(108027)];
+            cmHeaderAdd.Parameters[bv.axad(108016)].Value = drPack[bv.axad(108016)];
+            cmHeaderAdd.Parameters[bv.axad(32867)].Value = drPack[bv.axad(32867)];
+            cmHeaderAdd.Parameters[bv.axad(36810)].Value = drPack[bv.axad(36810)];
             cmHeaderAdd.Parameters["Price"].Value = drPack["Price"];
             cmHeaderAdd.Parameters["DiscP"].Value = drPack["DiscP"];
-            cmHeaderAdd.Parameters[ResourceString._58527].Value = drPack[ResourceString._58527];
-            cmHeaderAdd.Parameters[ResourceString._107933].Value = drPack[ResourceString._107933];
-            cmHeaderAdd.Parameters[ResourceString._107913].Value = drPack[ResourceString._107913];
-            cmHeaderAdd.Parameters[ResourceString._107909].Value = drPack[ResourceString._107909];
-            cmHeaderAdd.Parameters[ResourceString._107953].Value = drPack[ResourceString._107953];
-            cmHeaderAdd.Parameters[ResourceString._107948].Value = drPack[ResourceString._107948];
-            cmHeaderAdd.Parameters[ResourceString._107609].Value = drPack[ResourceString._107609];
-            cmHeaderAdd.Parameters[ResourceString._107897].Value = drPack[ResourceString._107897];
-            cmHeaderAdd.Parameters[ResourceString._33656].Value = drPack[ResourceString._33656];
-            cmHeaderAdd.Parameters[ResourceString._36750].Value = FrmMain.pdTimeStamp;
+            cmHeaderAdd.Parameters[bv.axad(58527)].Value = drPack[bv.axad(58527)];
+            cmHeaderAdd.Parameters[bv.axad(107933)].Value = drPack[bv.axad(107933)];
+            cmHeaderAdd.Parameters[bv.axad(107913)].Value = drPack[bv.axad(107913)];
+            cmHeaderAdd.Parameters[bv.axad(107909)].Value = drPack[bv.axad(107909)];
+            cmHeaderAdd.Parameters[bv.axad(107953)].Value = drPack[bv.axad(107953)];
+            cmHeaderAdd.Parameters[bv.axad(107948)].Value = drPack[bv.axad(107948)];
+            cmHeaderAdd.Parameters[bv.axad(107609)].Value = drPack[bv.axad(107609)];
+            cmHeaderAdd.Parameters[bv.axad(107897)].Value = drPack[bv.axad(107897)];
+            cmHeaderAdd.Parameters[bv.axad(33656)].Value = drPack[bv.axad(33656)];
+            cmHeaderAdd.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
 
             try
             {
                 if (pbSaveStatus)
                 {
                     cmHeaderAdd.ExecuteNonQuery();
-                    cmHeaderId.Parameters[ResourceString._108027].Value = drPack[ResourceString._108027];
-                    cmHeaderId.Parameters[ResourceString._36750].Value = FrmMain.pdTimeStamp;
+                    cmHeaderId.Parameters[bv.axad(108027)].Value = drPack[bv.axad(108027)];
+                    cmHeaderId.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
                     // The id of the inserted header is read back inside the same transaction by
                     // matching its code and the timestamp that was just written. This relies on
                     // that pair being unique.
-                    drPack[ResourceString._36886] = int.Parse(cmHeaderId.ExecuteScalar().ToString());
+                    drPack[bv.axad(36886)] = int.Parse(cmHeaderId.ExecuteScalar().ToString());
                     drPack.EndEdit();
                 }
             }
@@ -3217,16 +3217,16 @@ using DevExpress.XtraPrinting;
             string rowTimeStampText = string.Empty;
 
             cmRefCheck.Transaction = FrmMain.pTransaction;
-            cmRefCheck.Parameters[ResourceString._36886].Value = drPack[ResourceString._36886];
+            cmRefCheck.Parameters[bv.axad(36886)].Value = drPack[bv.axad(36886)];
             odrMemo = cmRefCheck.ExecuteReader();
 
             if (odrMemo.Read())
             {
                 try
                 {
-                    rowTimeStamp = (DateTime)drPack[ResourceString._36750];
+                    rowTimeStamp = (DateTime)drPack[bv.axad(36750)];
                     dbTimeStamp = odrMemo.GetDateTime(0);
-                    psUser = odrMemo[ResourceString._36834].ToString();
+                    psUser = odrMemo[bv.axad(36834)].ToString();
                 }
                 catch
                 {
@@ -3240,33 +3240,33 @@ using DevExpress.XtraPrinting;
 
             odrMemo.Close();
 
-            dbTimeStampText = dbTimeStamp.ToString(ResourceString._63509);
-            rowTimeStampText = rowTimeStamp.ToString(ResourceString._63509);
+            dbTimeStampText = dbTimeStamp.ToString(bv.axad(63509));
+            rowTimeStampText = rowTimeStamp.ToString(bv.axad(63509));
 
-            drPack[ResourceString._57337] = chkConfirm.Checked;
-            drPack[ResourceString._36810] = dtpDate.Value.Date;
+            drPack[bv.axad(57337)] = chkConfirm.Checked;
+            drPack[bv.axad(36810)] = dtpDate.Value.Date;
             drPack.EndEdit();
 
-            cmHeaderUpdate.Parameters[ResourceString._36834].Value = FrmMain.psEmployee_id;
-            cmHeaderUpdate.Parameters[ResourceString._57337].Value = drPack[ResourceString._57337];
-            cmHeaderUpdate.Parameters[ResourceString._18157].Value = drPack[ResourceString._18157];
-            cmHeaderUpdate.Parameters[ResourceString._108027].Value = drPack[ResourceString._108027];
-            cmHeaderUpdate.Parameters[ResourceString._108016].Value = drPack[ResourceString._108016];
-            cmHeaderUpdate.Parameters[ResourceString._32867].Value = drPack[ResourceString._32867];
-            cmHeaderUpdate.Parameters[ResourceString._36810].Value = drPack[ResourceString._36810];
+            cmHeaderUpdate.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
+            cmHeaderUpdate.Parameters[bv.axad(57337)].Value = drPack[bv.axad(57337)];
+            cmHeaderUpdate.Parameters[bv.axad(18157)].Value = drPack[bv.axad(18157)];
+            cmHeaderUpdate.Parameters[bv.axad(108027)].Value = drPack[bv.axad(108027)];
+            cmHeaderUpdate.Parameters[bv.axad(108016)].Value = drPack[bv.axad(108016)];
+            cmHeaderUpdate.Parameters[bv.axad(32867)].Value = drPack[bv.axad(32867)];
+            cmHeaderUpdate.Parameters[bv.axad(36810)].Value = drPack[bv.axad(36810)];
             cmHeaderUpdate.Parameters["Price"].Value = drPack["Price"];
             cmHeaderUpdate.Parameters["DiscP"].Value = drPack["DiscP"];
-            cmHeaderUpdate.Parameters[ResourceString._58527].Value = drPack[ResourceString._58527];
-            cmHeaderUpdate.Parameters[ResourceString._107933].Value = drPack[ResourceString._107933];
-            cmHeaderUpdate.Parameters[ResourceString._107913].Value = drPack[ResourceString._107913];
-            cmHeaderUpdate.Parameters[ResourceString._107909].Value = drPack[ResourceString._107909];
-            cmHeaderUpdate.Parameters[ResourceString._107953].Value = drPack[ResourceString._107953];
-            cmHeaderUpdate.Parameters[ResourceString._107948].Value = drPack[ResourceString._107948];
-            cmHeaderUpdate.Parameters[ResourceString._107609].Value = drPack[ResourceString._107609];
-            cmHeaderUpdate.Parameters[ResourceString._107897].Value = drPack[ResourceString._107897];
-            cmHeaderUpdate.Parameters[ResourceString._33656].Value = drPack[ResourceString._33656];
-            cmHeaderUpdate.Parameters[ResourceString._36750].Value = FrmMain.pdTimeStamp;
-            cmHeaderUpdate.Parameters[ResourceString._36886].Value = drPack[ResourceString._36886];
+            cmHeaderUpdate.Parameters[bv.axad(58527)].Value = drPack[bv.axad(58527)];
+            cmHeaderUpdate.Parameters[bv.axad(107933)].Value = drPack[bv.axad(107933)];
+            cmHeaderUpdate.Parameters[bv.axad(107913)].Value = drPack[bv.axad(107913)];
+            cmHeaderUpdate.Parameters[bv.axad(107909)].Value = drPack[bv.axad(107909)];
+            cmHeaderUpdate.Parameters[bv.axad(107953)].Value = drPack[bv.axad(107953)];
+            cmHeaderUpdate.Parameters[bv.axad(107948)].Value = drPack[bv.axad(107948)];
+            cmHeaderUpdate.Parameters[bv.axad(107609)].Value = drPack[bv.axad(107609)];
+            cmHeaderUpdate.Parameters[bv.axad(107897)].Value = drPack[bv.axad(107897)];
+            cmHeaderUpdate.Parameters[bv.axad(33656)].Value = drPack[bv.axad(33656)];
+            cmHeaderUpdate.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+            cmHeaderUpdate.Parameters[bv.axad(36886)].Value = drPack[bv.axad(36886)];
 
             // This is an optimistic concurrency check. The header is updated only when the stored
             // timestamp and the row's timestamp match after both are formatted with the same
@@ -3288,7 +3288,7 @@ using DevExpress.XtraPrinting;
             }
             else
             {
-                MessageBox.Show(FrmMain.GetWord(ResourceString._63548) + ResourceString._63537 + psUser, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                MessageBox.Show(FrmMain.GetWord(bv.axad(63548)) + bv.axad(63537) + psUser, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 
                 try
                 {
@@ -3322,7 +3322,7 @@ using DevExpress.XtraPrinting;
 
             for (i = 0; i < dvSalesPackDetail.Count; i++)
             {
-                cmDetailDelete.Parameters[ResourceString._36886].Value = dvSalesPackDetail[i][ResourceString._36886];
+                cmDetailDelete.Parameters[bv.axad(36886)].Value = dvSalesPackDetail[i][bv.axad(36886)];
                 try
                 {
                     if (pbSaveStatus)
@@ -3347,36 +3347,36 @@ using DevExpress.XtraPrinting;
 
             for (i = 0; i < dvSalesPackDetail.Count; i++)
             {
-                cmDetailAdd.Parameters[ResourceString._108027].Value = cmbOrderCode.Text;
-                cmDetailAdd.Parameters[ResourceString._107641].Value = dvSalesPackDetail[i][ResourceString._107641];
-                cmDetailAdd.Parameters[ResourceString._4542].Value = dvSalesPackDetail[i][ResourceString._4542];
+                cmDetailAdd.Parameters[bv.axad(108027)].Value = cmbOrderCode.Text;
+                cmDetailAdd.Parameters[bv.axad(107641)].Value = dvSalesPackDetail[i][bv.axad(107641)];
+                cmDetailAdd.Parameters[bv.axad(4542)].Value = dvSalesPackDetail[i][bv.axad(4542)];
                 cmDetailAdd.Parameters["Quantity"].Value = dvSalesPackDetail[i]["Quantity"];
                 cmDetailAdd.Parameters["Price"].Value = dvSalesPackDetail[i]["Price"];
                 cmDetailAdd.Parameters["DiscP"].Value = dvSalesPackDetail[i]["DiscP"];
-                cmDetailAdd.Parameters[ResourceString._107619].Value = dvSalesPackDetail[i][ResourceString._107619];
-                cmDetailAdd.Parameters[ResourceString._18387].Value = dvSalesPackDetail[i][ResourceString._18387];
-                cmDetailAdd.Parameters[ResourceString._36322].Value = dvSalesPackDetail[i][ResourceString._36322];
-                cmDetailAdd.Parameters[ResourceString._107556].Value = dvSalesPackDetail[i][ResourceString._107556];
-                cmDetailAdd.Parameters[ResourceString._107742].Value = dvSalesPackDetail[i][ResourceString._107742];
-                cmDetailAdd.Parameters[ResourceString._107728].Value = dvSalesPackDetail[i][ResourceString._107728];
-                cmDetailAdd.Parameters[ResourceString._107722].Value = dvSalesPackDetail[i][ResourceString._107722];
-                cmDetailAdd.Parameters[ResourceString._107724].Value = dvSalesPackDetail[i][ResourceString._107724];
-                cmDetailAdd.Parameters[ResourceString._107718].Value = dvSalesPackDetail[i][ResourceString._107718];
-                cmDetailAdd.Parameters[ResourceString._107768].Value = dvSalesPackDetail[i][ResourceString._107768];
-                cmDetailAdd.Parameters[ResourceString._107762].Value = dvSalesPackDetail[i][ResourceString._107762];
-                cmDetailAdd.Parameters[ResourceString._107764].Value = dvSalesPackDetail[i][ResourceString._107764];
-                cmDetailAdd.Parameters[ResourceString._107758].Value = dvSalesPackDetail[i][ResourceString._107758];
-                cmDetailAdd.Parameters[ResourceString._107745].Value = dvSalesPackDetail[i][ResourceString._107745];
-                cmDetailAdd.Parameters[ResourceString._107672].Value = dvSalesPackDetail[i][ResourceString._107672];
-                cmDetailAdd.Parameters[ResourceString._107667].Value = dvSalesPackDetail[i][ResourceString._107667];
-                cmDetailAdd.Parameters[ResourceString._107658].Value = dvSalesPackDetail[i][ResourceString._107658];
-                cmDetailAdd.Parameters[ResourceString._107661].Value = dvSalesPackDetail[i][ResourceString._107661];
+                cmDetailAdd.Parameters[bv.axad(107619)].Value = dvSalesPackDetail[i][bv.axad(107619)];
+                cmDetailAdd.Parameters[bv.axad(18387)].Value = dvSalesPackDetail[i][bv.axad(18387)];
+                cmDetailAdd.Parameters[bv.axad(36322)].Value = dvSalesPackDetail[i][bv.axad(36322)];
+                cmDetailAdd.Parameters[bv.axad(107556)].Value = dvSalesPackDetail[i][bv.axad(107556)];
+                cmDetailAdd.Parameters[bv.axad(107742)].Value = dvSalesPackDetail[i][bv.axad(107742)];
+                cmDetailAdd.Parameters[bv.axad(107728)].Value = dvSalesPackDetail[i][bv.axad(107728)];
+                cmDetailAdd.Parameters[bv.axad(107722)].Value = dvSalesPackDetail[i][bv.axad(107722)];
+                cmDetailAdd.Parameters[bv.axad(107724)].Value = dvSalesPackDetail[i][bv.axad(107724)];
+                cmDetailAdd.Parameters[bv.axad(107718)].Value = dvSalesPackDetail[i][bv.axad(107718)];
+                cmDetailAdd.Parameters[bv.axad(107768)].Value = dvSalesPackDetail[i][bv.axad(107768)];
+                cmDetailAdd.Parameters[bv.axad(107762)].Value = dvSalesPackDetail[i][bv.axad(107762)];
+                cmDetailAdd.Parameters[bv.axad(107764)].Value = dvSalesPackDetail[i][bv.axad(107764)];
+                cmDetailAdd.Parameters[bv.axad(107758)].Value = dvSalesPackDetail[i][bv.axad(107758)];
+                cmDetailAdd.Parameters[bv.axad(107745)].Value = dvSalesPackDetail[i][bv.axad(107745)];
+                cmDetailAdd.Parameters[bv.axad(107672)].Value = dvSalesPackDetail[i][bv.axad(107672)];
+                cmDetailAdd.Parameters[bv.axad(107667)].Value = dvSalesPackDetail[i][bv.axad(107667)];
+                cmDetailAdd.Parameters[bv.axad(107658)].Value = dvSalesPackDetail[i][bv.axad(107658)];
+                cmDetailAdd.Parameters[bv.axad(107661)].Value = dvSalesPackDetail[i][bv.axad(107661)];
                 cmDetailAdd.Parameters["Description"].Value = dvSalesPackDetail[i]["Description"];
-                cmDetailAdd.Parameters[ResourceString._107550].Value = dvSalesPackDetail[i][ResourceString._107550];
-                cmDetailAdd.Parameters[ResourceString._107638].Value = dvSalesPackDetail[i][ResourceString._107638];
-                cmDetailAdd.Parameters[ResourceString._107530].Value = dvSalesPackDetail[i][ResourceString._107530];
-                cmDetailAdd.Parameters[ResourceString._107578].Value = dvSalesPackDetail[i][ResourceString._107578];
-                cmDetailAdd.Parameters[ResourceString._107572].Value = dvSalesPackDetail[i][ResourceString._107572];
+                cmDetailAdd.Parameters[bv.axad(107550)].Value = dvSalesPackDetail[i][bv.axad(107550)];
+                cmDetailAdd.Parameters[bv.axad(107638)].Value = dvSalesPackDetail[i][bv.axad(107638)];
+                cmDetailAdd.Parameters[bv.axad(107530)].Value = dvSalesPackDetail[i][bv.axad(107530)];
+                cmDetailAdd.Parameters[bv.axad(107578)].Value = dvSalesPackDetail[i][bv.axad(107578)];
+                cmDetailAdd.Parameters[bv.axad(107572)].Value = dvSalesPackDetail[i][bv.axad(107572)];
 
                 try
                 {
@@ -3399,37 +3399,37 @@ using DevExpress.XtraPrinting;
 
             for (i = 0; i < dvSalesPackDetail.Count; i++)
             {
-                cmDetailUpdate.Parameters[ResourceString._108027].Value = dvSalesPackDetail[i][ResourceString._108027];
-                cmDetailUpdate.Parameters[ResourceString._107641].Value = dvSalesPackDetail[i][ResourceString._107641];
-                cmDetailUpdate.Parameters[ResourceString._4542].Value = dvSalesPackDetail[i][ResourceString._4542];
+                cmDetailUpdate.Parameters[bv.axad(108027)].Value = dvSalesPackDetail[i][bv.axad(108027)];
+                cmDetailUpdate.Parameters[bv.axad(107641)].Value = dvSalesPackDetail[i][bv.axad(107641)];
+                cmDetailUpdate.Parameters[bv.axad(4542)].Value = dvSalesPackDetail[i][bv.axad(4542)];
                 cmDetailUpdate.Parameters["Quantity"].Value = dvSalesPackDetail[i]["Quantity"];
                 cmDetailUpdate.Parameters["Price"].Value = dvSalesPackDetail[i]["Price"];
                 cmDetailUpdate.Parameters["DiscP"].Value = dvSalesPackDetail[i]["DiscP"];
-                cmDetailUpdate.Parameters[ResourceString._107619].Value = dvSalesPackDetail[i][ResourceString._107619];
-                cmDetailUpdate.Parameters[ResourceString._18387].Value = dvSalesPackDetail[i][ResourceString._18387];
-                cmDetailUpdate.Parameters[ResourceString._36322].Value = dvSalesPackDetail[i][ResourceString._36322];
-                cmDetailUpdate.Parameters[ResourceString._107556].Value = dvSalesPackDetail[i][ResourceString._107556];
-                cmDetailUpdate.Parameters[ResourceString._107742].Value = dvSalesPackDetail[i][ResourceString._107742];
-                cmDetailUpdate.Parameters[ResourceString._107728].Value = dvSalesPackDetail[i][ResourceString._107728];
-                cmDetailUpdate.Parameters[ResourceString._107722].Value = dvSalesPackDetail[i][ResourceString._107722];
-                cmDetailUpdate.Parameters[ResourceString._107724].Value = dvSalesPackDetail[i][ResourceString._107724];
-                cmDetailUpdate.Parameters[ResourceString._107718].Value = dvSalesPackDetail[i][ResourceString._107718];
-                cmDetailUpdate.Parameters[ResourceString._107768].Value = dvSalesPackDetail[i][ResourceString._107768];
-                cmDetailUpdate.Parameters[ResourceString._107762].Value = dvSalesPackDetail[i][ResourceString._107762];
-                cmDetailUpdate.Parameters[ResourceString._107764].Value = dvSalesPackDetail[i][ResourceString._107764];
-                cmDetailUpdate.Parameters[ResourceString._107758].Value = dvSalesPackDetail[i][ResourceString._107758];
-                cmDetailUpdate.Parameters[ResourceString._107745].Value = dvSalesPackDetail[i][ResourceString._107745];
-                cmDetailUpdate.Parameters[ResourceString._107672].Value = dvSalesPackDetail[i][ResourceString._107672];
-                cmDetailUpdate.Parameters[ResourceString._107667].Value = dvSalesPackDetail[i][ResourceString._107667];
-                cmDetailUpdate.Parameters[ResourceString._107658].Value = dvSalesPackDetail[i][ResourceString._107658];
-                cmDetailUpdate.Parameters[ResourceString._107661].Value = dvSalesPackDetail[i][ResourceString._107661];
+                cmDetailUpdate.Parameters[bv.axad(107619)].Value = dvSalesPackDetail[i][bv.axad(107619)];
+                cmDetailUpdate.Parameters[bv.axad(18387)].Value = dvSalesPackDetail[i][bv.axad(18387)];
+                cmDetailUpdate.Parameters[bv.axad(36322)].Value = dvSalesPackDetail[i][bv.axad(36322)];
+                cmDetailUpdate.Parameters[bv.axad(107556)].Value = dvSalesPackDetail[i][bv.axad(107556)];
+                cmDetailUpdate.Parameters[bv.axad(107742)].Value = dvSalesPackDetail[i][bv.axad(107742)];
+                cmDetailUpdate.Parameters[bv.axad(107728)].Value = dvSalesPackDetail[i][bv.axad(107728)];
+                cmDetailUpdate.Parameters[bv.axad(107722)].Value = dvSalesPackDetail[i][bv.axad(107722)];
+                cmDetailUpdate.Parameters[bv.axad(107724)].Value = dvSalesPackDetail[i][bv.axad(107724)];
+                cmDetailUpdate.Parameters[bv.axad(107718)].Value = dvSalesPackDetail[i][bv.axad(107718)];
+                cmDetailUpdate.Parameters[bv.axad(107768)].Value = dvSalesPackDetail[i][bv.axad(107768)];
+                cmDetailUpdate.Parameters[bv.axad(107762)].Value = dvSalesPackDetail[i][bv.axad(107762)];
+                cmDetailUpdate.Parameters[bv.axad(107764)].Value = dvSalesPackDetail[i][bv.axad(107764)];
+                cmDetailUpdate.Parameters[bv.axad(107758)].Value = dvSalesPackDetail[i][bv.axad(107758)];
+                cmDetailUpdate.Parameters[bv.axad(107745)].Value = dvSalesPackDetail[i][bv.axad(107745)];
+                cmDetailUpdate.Parameters[bv.axad(107672)].Value = dvSalesPackDetail[i][bv.axad(107672)];
+                cmDetailUpdate.Parameters[bv.axad(107667)].Value = dvSalesPackDetail[i][bv.axad(107667)];
+                cmDetailUpdate.Parameters[bv.axad(107658)].Value = dvSalesPackDetail[i][bv.axad(107658)];
+                cmDetailUpdate.Parameters[bv.axad(107661)].Value = dvSalesPackDetail[i][bv.axad(107661)];
                 cmDetailUpdate.Parameters["Description"].Value = dvSalesPackDetail[i]["Description"];
-                cmDetailUpdate.Parameters[ResourceString._107550].Value = dvSalesPackDetail[i][ResourceString._107550];
-                cmDetailUpdate.Parameters[ResourceString._107638].Value = dvSalesPackDetail[i][ResourceString._107638];
-                cmDetailUpdate.Parameters[ResourceString._107530].Value = dvSalesPackDetail[i][ResourceString._107530];
-                cmDetailUpdate.Parameters[ResourceString._107578].Value = dvSalesPackDetail[i][ResourceString._107578];
-                cmDetailUpdate.Parameters[ResourceString._107572].Value = dvSalesPackDetail[i][ResourceString._107572];
-                cmDetailUpdate.Parameters[ResourceString._36886].Value = dvSalesPackDetail[i][ResourceString._36886];
+                cmDetailUpdate.Parameters[bv.axad(107550)].Value = dvSalesPackDetail[i][bv.axad(107550)];
+                cmDetailUpdate.Parameters[bv.axad(107638)].Value = dvSalesPackDetail[i][bv.axad(107638)];
+                cmDetailUpdate.Parameters[bv.axad(107530)].Value = dvSalesPackDetail[i][bv.axad(107530)];
+                cmDetailUpdate.Parameters[bv.axad(107578)].Value = dvSalesPackDetail[i][bv.axad(107578)];
+                cmDetailUpdate.Parameters[bv.axad(107572)].Value = dvSalesPackDetail[i][bv.axad(107572)];
+                cmDetailUpdate.Parameters[bv.axad(36886)].Value = dvSalesPackDetail[i][bv.axad(36886)];
 
                 try
                 {
@@ -3496,8 +3496,8 @@ using DevExpress.XtraPrinting;
             // of the 10th becomes the 11th at 00:00, so the whole end day is covered.
             EndDate = EndDate.AddDays(1d);
 
-            cmFilter.Parameters[ResourceString._17551].Value = StartDate;
-            cmFilter.Parameters[ResourceString._17541].Value = EndDate;
+            cmFilter.Parameters[bv.axad(17551)].Value = StartDate;
+            cmFilter.Parameters[bv.axad(17541)].Value = EndDate;
 
             try
             {

@@ -610,7 +610,7 @@ namespace LorveNia
             using (FrmLastNumber frmLastNumber = new FrmLastNumber())
             {
                 frmLastNumber.Text = gjq.Text;
-                frmLastNumber.qqq.DataSource = numbers;
+                frmLastNumber.ListBoxLastNumber.DataSource = numbers;
                 frmLastNumber.ShowDialog(this);
                 if (!string.IsNullOrEmpty(frmLastNumber.szNumber))
                 {
@@ -658,7 +658,7 @@ namespace LorveNia
             using (FrmLastNumber frmLastNumber = new FrmLastNumber())
             {
                 frmLastNumber.Text = gkh.Text;
-                frmLastNumber.qqq.DataSource = numbers;
+                frmLastNumber.ListBoxLastNumber.DataSource = numbers;
                 frmLastNumber.ShowDialog(this);
                 // Closing the list without a choice leaves both numbers unchanged.
                 if (string.IsNullOrEmpty(frmLastNumber.szNumber))

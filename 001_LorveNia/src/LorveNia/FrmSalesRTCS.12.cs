@@ -49,7 +49,7 @@ namespace LorveNia
             using (FrmLastNumber dialog = new FrmLastNumber())
             {
                 dialog.Text = this.lastNumberToolStripMenuItem1.Text;
-                dialog.lbxNumber.DataSource = aValue;
+                dialog.ListBoxLastNumber.DataSource = aValue;
                 dialog.ShowDialog(this);
                 if (!string.IsNullOrEmpty(dialog.szNumber))
                 {
@@ -101,7 +101,7 @@ namespace LorveNia
             using (FrmLastNumber dialog = new FrmLastNumber())
             {
                 dialog.Text = missingNumber.Text;
-                dialog.lbxNumber.DataSource = aValue;
+                dialog.ListBoxLastNumber.DataSource = aValue;
                 dialog.ShowDialog(this);
                 if (!string.IsNullOrEmpty(dialog.szNumber))
                 {
@@ -397,7 +397,7 @@ namespace LorveNia
             rDesign.iID = int.Parse(this.tcbTemplateNo.SelectedValue.ToString());
             rDesign.szRepType = szRepType; 
        
-            rDesign.lzf.OpenReport(this.oReport);
+            rDesign.xrDesignPanel.OpenReport(this.oReport);
             try
             {
                 rDesign.ShowDialog();

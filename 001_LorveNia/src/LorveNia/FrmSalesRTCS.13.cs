@@ -286,7 +286,7 @@ namespace LorveNia
         {
             // Clears the selection before filtering so no hidden node stays selected; BeginUpdate
             // and EndUpdate repaint the tree once after all nodes are visited.
-            be function = new be(akjb.Text, 0);
+            NodeSearchOperation function = new NodeSearchOperation(akjb.Text, 0);
             akiq.Selection.Clear();
 
             akiq.BeginUpdate();

@@ -551,9 +551,9 @@ namespace LorveNia
             this.akkk.Columns[1].Caption = this.akkb.Columns[1].Caption;
             this.akhb.Columns[0].Caption = FrmMain.GetWord(bv.axad(30986));
             this.akhb.Columns[1].Caption = FrmMain.GetWord(bv.axad(30988));
-            this.akio.axho.Columns[0].Caption = FrmMain.GetWord(bv.axad(47464));
-            this.akio.axho.Columns[1].Caption = FrmMain.GetWord(bv.axad(32426));
-            this.akio.axho.AppearanceDropDown.Font = (Font)FrmMain.pfFont;
+            this.akio.Properties.Columns[0].Caption = FrmMain.GetWord(bv.axad(47464));
+            this.akio.Properties.Columns[1].Caption = FrmMain.GetWord(bv.axad(32426));
+            this.akio.Properties.AppearanceDropDown.Font = (Font)FrmMain.pfFont;
             this.akhu.Columns[0].Caption = this.akhb.Columns[0].Caption;
             this.akhu.Columns[1].Caption = this.akhb.Columns[1].Caption;
             this.akij.Columns[0].Caption = this.akhb.Columns[0].Caption;

@@ -664,38 +664,38 @@ namespace LorveNia
                 LoadReport(8);
             else if (Name == LorveNiaEnum.RepVistaCustomerReportEnum.Report_6)
             {
-                rep.eLapR6a.Text = dtpBeginDate.Value.ToLongDateString();
-                rep.eLapR6b.Text = dtpEndDate.Value.ToLongDateString();
+                rep.xrDateFrom.Text = dtpBeginDate.Value.ToLongDateString();
+                rep.xrDateTo.Text = dtpEndDate.Value.ToLongDateString();
                 LoadReport(6);
             }
             else if (Name == LorveNiaEnum.RepVistaCustomerReportEnum.Report_5)
             {
-                rep.eLapR6a.Text = dtpBeginDate.Value.ToLongDateString();
-                rep.eLapR6b.Text = dtpEndDate.Value.ToLongDateString();
+                rep.xrDateFrom.Text = dtpBeginDate.Value.ToLongDateString();
+                rep.xrDateTo.Text = dtpEndDate.Value.ToLongDateString();
                 LoadReport(5);
             }
             else if (Name == LorveNiaEnum.RepVistaCustomerReportEnum.Report_4)
             {
-                rep.eLapR6a.Text = dtpBeginDate.Value.ToLongDateString();
-                rep.eLapR6b.Text = dtpEndDate.Value.ToLongDateString();
+                rep.xrDateFrom.Text = dtpBeginDate.Value.ToLongDateString();
+                rep.xrDateTo.Text = dtpEndDate.Value.ToLongDateString();
                 LoadReport(4);
             }
             else if (Name == LorveNiaEnum.RepVistaCustomerReportEnum.Report_18)
             {
-                rep.eLapR6a.Text = dtpBeginDate.Value.ToLongDateString();
-                rep.eLapR6b.Text = dtpEndDate.Value.ToLongDateString();
+                rep.xrDateFrom.Text = dtpBeginDate.Value.ToLongDateString();
+                rep.xrDateTo.Text = dtpEndDate.Value.ToLongDateString();
                 LoadReport(18);
             }
             else if (Name == LorveNiaEnum.RepVistaCustomerReportEnum.Report_24)
             {
-                rep.eLapR6a.Text = dtpBeginDate.Value.ToLongDateString();
-                rep.eLapR6b.Text = dtpEndDate.Value.ToLongDateString();
+                rep.xrDateFrom.Text = dtpBeginDate.Value.ToLongDateString();
+                rep.xrDateTo.Text = dtpEndDate.Value.ToLongDateString();
                 LoadReport(24);
             }
             else if (Name == LorveNiaEnum.RepVistaCustomerReportEnum.Report_23)
             {
-                rep.eLapR6a.Text = dtpBeginDate.Value.ToLongDateString();
-                rep.eLapR6b.Text = dtpEndDate.Value.ToLongDateString();
+                rep.xrDateFrom.Text = dtpBeginDate.Value.ToLongDateString();
+                rep.xrDateTo.Text = dtpEndDate.Value.ToLongDateString();
                 LoadReport(23);
             }
             FrmMain.toolStripProgressBar1.Value = 70;
@@ -1062,7 +1062,7 @@ namespace LorveNia
             ReportDesigner frmRep = new ReportDesigner();
             frmRep.iID = int.Parse(cmbReport.SelectedValue.ToString());
             frmRep.szRepType = RepType;
-            frmRep.myDesigner.OpenReport(rep);
+            frmRep.xrDesignPanel.OpenReport(rep);
             try
             {
                 frmRep.ShowDialog();

@@ -144,7 +144,7 @@ namespace LorveNia
         private DevExpress.XtraEditors.SplitContainerControl splitContainerControl2;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn25;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn26;
-        private ButtonEditor buttonEdit1;
+        private DevExpress.XtraEditors.ButtonEdit buttonEdit1;
         private CheckBox checkBox4;
         private DateTimePicker dateTimePickerR1;
         private Label labelRef2;
@@ -177,10 +177,10 @@ namespace LorveNia
         /// <summary>
         /// This splash is shown in the constructor while the form loads.
         /// </summary>
-        private ProgressSplash progressSplash;
+        private FrmSplash progressSplash;
         private System.Windows.Forms.ErrorProvider errorProvider = new System.Windows.Forms.ErrorProvider();
-        private DbConnectionHelper dbConnectionHelper = new DbConnectionHelper();
-        private CommandFactory commandFactory = new CommandFactory();
+        private DbProviderClass dbConnectionHelper = new DbProviderClass();
+        private LorveNia.DbProviderClass commandFactory = new LorveNia.DbProviderClass();
         private System.Data.Odbc.OdbcCommand odbcCommand1 = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand odbcCommand2 = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand odbcCommand3 = new System.Data.Odbc.OdbcCommand();
@@ -210,7 +210,7 @@ namespace LorveNia
         /// is built.
         /// </summary>
         private RightGridHost rightGridHost = new RightGridHost();
-        private GridHelper gridHelper;
+        private Popup gridHelper;
         private AmountFormatter amountFormatter = new AmountFormatter();
         private System.Windows.Forms.HelpProvider helpProvider;
         private bool isFlag1;
@@ -291,15 +291,15 @@ namespace LorveNia
         {
             // The splash is created and shown before InitializeComponent so the user sees progress
             // while the designer-built controls, datasets and grids are constructed.
-            progressSplash = new ProgressSplash();
+            progressSplash = new FrmSplash();
             progressSplash.Show();
             // DoEvents lets the new splash window paint before the long synchronous setup below
             // blocks the UI thread; without it the splash can appear blank until loading ends.
             Application.DoEvents();
-            // Progress is set on the ProgressSplash type, not on the instance, and the instance is
+            // Progress is set on the FrmSplash type, not on the instance, and the instance is
             // then refreshed to redraw; the values rise from 5 here to 10 after layout and
             // security are applied.
-            ProgressSplash.Progress = 5;
+            FrmSplash.piProgress = 5;
             progressSplash.Refresh();
             // Every designer field (tabControl1, dsCommon1, dsInventory1, grid columns,
             // helpProvider) is null until this call, so all the lines below that touch them must
@@ -326,7 +326,7 @@ namespace LorveNia
             // above, so they record the designed size as the form is about to be shown.
             originalWidth = this.Width;
             originalHeight = this.Height;
-            ProgressSplash.Progress = 10;
+            FrmSplash.piProgress = 10;
             progressSplash.Refresh();
             // helpProvider comes from the designer, so it must not be used before
             // InitializeComponent; F1 help then points at the application-wide help file.
@@ -346,8 +346,8 @@ namespace LorveNia
             this.BindingContext[dataView2].PositionChanged += new EventHandler(DataView2_PositionChanged);
             // GridHelper is built around rightGridHost, and the Price option is turned on before
             // the host's view and grid are given their handlers.
-            gridHelper = new GridHelper(rightGridHost);
-            gridHelper.Price = true;
+            gridHelper = new Popup(rightGridHost);
+            gridHelper.Resizable = true;
             // rightGridHost.View is cast to BaseView to reach KeyDown; the cast throws if the host
             // supplies a view of another type.
             DevExpress.XtraGrid.Views.Base.BaseView view = (DevExpress.XtraGrid.Views.Base.BaseView)rightGridHost.View;

@@ -680,7 +680,8 @@ namespace LorveNia
             ReportDelete = 15,
             Excel = 0x10,
             Attach = 0x11,
-            Close = 0x12
+            Close = 0x12,
+            ClearMouse = 0x13, First = 0x14, Report = 0x15, Delete = 0x16, Insert = 0x17, InventoryWorkSheet = 0x18, SalesInvoice = 0x19
         }
     }
 }

@@ -51,9 +51,9 @@ namespace LorveNia
             object val = string.Empty;
             LoadFile(xDoc);
 
-            string nodeKey = key.Substring(0, key.LastIndexOf("/"));
             try
             {
+                string nodeKey = key.Substring(0, key.LastIndexOf("/"));
                 Node = xDoc.SelectSingleNode(nodeKey);
 
                 if (Node != null)

@@ -486,7 +486,7 @@ namespace LorveNia
             ReportDesigner rd = new ReportDesigner();
             rd.iID = int.Parse(cboRepType.SelectedValue.ToString());
             rd.szRepType = szReportType;
-            rd.designPanel.OpenReport(xrmr);
+            rd.xrDesignPanel.OpenReport(xrmr);
             try
             {
                 rd.ShowDialog();
@@ -640,7 +640,7 @@ namespace LorveNia
 			{
 				var groupBox1Text = label2.Text;
                 fln05.Text = groupBox1Text;
-                fln05.qqq.DataSource = alYYY;
+                fln05.ListBoxLastNumber.DataSource = alYYY;
                 fln05.ShowDialog(this);
                 // A picked number is used only for a new voucher, and then AddNumber is applied to
                 // it.
@@ -666,7 +666,7 @@ namespace LorveNia
             using (FrmLastNumber fln = new FrmLastNumber())
             {
                 fln.Text = rbcredit.Text;
-                fln.qqq.DataSource = alTemp;
+                fln.ListBoxLastNumber.DataSource = alTemp;
                 fln.ShowDialog(this);
                 if (blNewMode && !string.IsNullOrEmpty(fln.szNumber))
                 {

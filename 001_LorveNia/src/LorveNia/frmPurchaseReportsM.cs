@@ -20,7 +20,7 @@ using static LorveNia.LorveNiaEnum;
 
 namespace LorveNia
 {
-    public class FrmPurchaseReportsM : LorveNiaComponent.MDIForm
+    public class FrmPurchaseReportsM : MDIForm
     {
         DbProviderClass ppDbFoxPro = new DbProviderClass();
         System.Data.Common.DbCommand dbcmd;

@@ -1,0 +1,32 @@
+-- LorveNia: the tables and columns that the start (FrmMain.jbz and what it calls) reads and
+-- writes, in PostgreSQL, plus the rows of one company. Unquoted names, so the given SQL finds them.
+-- No registration key: AdminSys holds the company but no key (the licence check stays in force).
+
+CREATE TABLE IF NOT EXISTS CompInfo (STDBOpt integer);
+CREATE TABLE IF NOT EXISTS AdminSys (User_Name varchar(100), CommentS1 varchar(100), Longitude_cd varchar(200));
+CREATE TABLE IF NOT EXISTS SystemInformation (
+  Server boolean, ZeroStock boolean, Exclusive boolean, Perpetual boolean, IsParallel boolean, IsEmpty boolean, Stock boolean,
+  Decimal integer, Cost integer, ReportLine integer, CompanyID varchar(20), Company varchar(100),
+  Address1 varchar(100), Address1_1 varchar(100), Address1_2 varchar(100), Address1_3 varchar(100), Address1_4 varchar(100), Address1_5 varchar(100), Address1_6 varchar(100),
+  Address2 varchar(100), Address2_1 varchar(100), Address2_2 varchar(100), Address2_3 varchar(100), Address2_4 varchar(100), Address2_5 varchar(100), Address2_6 varchar(100),
+  Address3 varchar(100), Address3_1 varchar(100), Address3_2 varchar(100), Address3_3 varchar(100), Address3_4 varchar(100), Address3_5 varchar(100), Address3_6 varchar(100),
+  Address4 varchar(100), Address4_1 varchar(100), Address4_2 varchar(100), Address4_3 varchar(100), Address4_4 varchar(100), Address4_5 varchar(100), Address4_6 varchar(100),
+  Address5 varchar(100), Address5_1 varchar(100), Address5_2 varchar(100), Address5_3 varchar(100), Address5_4 varchar(100), Address5_5 varchar(100), Address5_6 varchar(100),
+  Fax varchar(50), Taxcode varchar(50));
+CREATE TABLE IF NOT EXISTS Item (ID varchar(25) PRIMARY KEY);
+CREATE TABLE IF NOT EXISTS ControlPara (PNoteInfo varchar(100), PText varchar(100));
+CREATE TABLE IF NOT EXISTS AccInformation (ID varchar(25), Type varchar(10), AccName varchar(100), AccNameEN varchar(100));
+CREATE TABLE IF NOT EXISTS AccPeriod (AccPeriod integer, PeriodAC integer, PeriodFrom date, PeriodTo date, DateBegin date, DateEnd date, IsLocked boolean);
+CREATE TABLE IF NOT EXISTS ControlDef (ID varchar(50), ControlName varchar(100), IsActive boolean, Type varchar(20));
+CREATE TABLE IF NOT EXISTS InventoryBarcode (Barcode varchar(25), IV_ITEM_ID varchar(25));
+CREATE TABLE IF NOT EXISTS InventoryManyUnits (ItemID varchar(25), IV_ITEM_ID varchar(25), IV_BARCODE varchar(25), IV_DESC_EN varchar(100),
+  Description varchar(100), UnitOfMeasure varchar(20), Unit varchar(20), Price numeric(18,4), ITEM_SET_QTY numeric(18,4));
+CREATE TABLE IF NOT EXISTS MiscTable (MainType varchar(5), Code varchar(25), Description varchar(100), DescriptionVie varchar(100), Value varchar(50), Code17 varchar(50));
+CREATE TABLE IF NOT EXISTS MiscGroupType (Code varchar(25), Description varchar(100));
+CREATE TABLE IF NOT EXISTS MiscGroupAlloc (AllocateCode varchar(25));
+
+-- One company. Server stays false: the licence agreement (FrmFileLicense) is shown as the code says.
+INSERT INTO CompInfo (STDBOpt) SELECT 0 WHERE NOT EXISTS (SELECT 1 FROM CompInfo);
+INSERT INTO SystemInformation (Server, ZeroStock, Exclusive, Perpetual, IsParallel, IsEmpty, Stock, Decimal, Cost, ReportLine, CompanyID, Company)
+  SELECT false, false, false, true, false, false, false, 2, 2, 17, 'C001', 'Sample Company' WHERE NOT EXISTS (SELECT 1 FROM SystemInformation);
+INSERT INTO AdminSys (User_Name) SELECT 'Sample Company' WHERE NOT EXISTS (SELECT 1 FROM AdminSys);

@@ -1,0 +1,97 @@
+using System.Collections;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraReports.UI;
+using LorveNia;
+
+/// <summary>
+/// The other version's screen helper: it tells MainForm which toolbar mode a screen is in, keeps
+/// the screen's size, layout and splitters, asks and warns, and reads the report lists, document
+/// numbers and settings. The layout, list and numbering work is LorveNia's GeneralPurpose.
+/// </summary>
+public class AmountFormatter : Component
+{
+    private readonly GeneralPurpose gp = new GeneralPurpose();
+    private DataTable commonTable, inventoryTable;
+
+    /// <summary>
+    /// Sets MainForm's toolbar mode and module, and flips the parent's BackColor so that MainForm
+    /// rebuilds its menu for them (MainForm.RefreshMenuOnActivate); the module is then cleared.
+    /// </summary>
+    public void SetToolbarState(Form form, MenuCommands.ViewMode mode, string module)
+    {
+        Color backColor = form.ParentForm.BackColor;
+        MainForm.CurrentViewMode = mode;
+        MainForm.Key = module;
+        MainForm.clickHandlingEnabled = false;
+        form.ParentForm.BackColor = Color.AliceBlue;
+        form.ParentForm.BackColor = backColor;
+        MainForm.Key = "";
+    }
+
+    /// <summary>Puts the form back at its saved size and place.</summary>
+    public void ApplyAppearance(Form form) { gp.GetFormState(form); }
+
+    /// <summary>Records the controls' layout at the form's design size (formWidth x formHeight).</summary>
+    public void ApplyLanguageLayout(Form form, int formWidth, int formHeight) { gp.ControlsSizeSave(form, formWidth, formHeight); }
+
+    /// <summary>Lays the recorded controls out again for the form's current size.</summary>
+    public void ResizeControls(Form form, int formWidth, int formHeight) { gp.ControlsSizeGet(form, formWidth, formHeight); }
+
+    public void SaveFormSize(Form form, int formWidth, int formHeight) { gp.SaveFormState(form, formWidth, formHeight); }
+
+    public void ehpz(Form form, SplitGroupPanel panel, int formWidth, int formHeight) { gp.ControlsPanelSizeSave(form, panel, formWidth, formHeight); }
+
+    public void ehpy(Form form, SplitGroupPanel panel, int formWidth, int formHeight) { gp.ControlsPanelSizeSet(form, panel, formWidth, formHeight); }
+
+    /// <summary>Saves two splitter positions under the name that ehqn reads them back from.</summary>
+    public void ehqc(string name, int position1, int position2)
+    {
+        FrmMain.coConfig.SetValue("Form." + name + ".Splitter", position1 + "," + position2);
+    }
+
+    public void ehqn(string name, SplitContainerControl splitter1, SplitContainerControl splitter2) { gp.SetSplitterLocation(name, splitter1, splitter2); }
+
+    public void ehqo(int height, SplitContainerControl splitter) { gp.SetSplitterLocationS(height, splitter); }
+
+    public void PaintBackground(object sender, PaintEventArgs e) { gp.PaintForm(sender, e); }
+
+    public DialogResult AskQuestion(MenuCommands.PromptKind kind)
+    {
+        return MessageBox.Show(FrmMain.GetWord(kind.ToString()), FrmMain.psTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+    }
+
+    public void ShowWarning(MenuCommands.WarningKind kind)
+    {
+        MessageBox.Show(FrmMain.GetWord(kind.ToString()), FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+    }
+
+    public string ReadSetting(string section, string key) { return FrmMain.coConfig.GetValue(section + "/" + key); }
+
+    public void WriteSetting(string section, string key, string value) { FrmMain.coConfig.SetValue(section + "/" + key, value); }
+
+    public void LoadReportList(string reportType, ArrayList reports) { gp.SetComboBoxRep(reportType, reports); }
+
+    /// <summary>Fills the list with the entries of one type of the miscellaneous table.</summary>
+    public void ehrf(string tableType, ArrayList entries) { gp.SetComboBoxData(tableType, entries); }
+
+    public void LoadReportLayout(XtraReport report, int reportId) { gp.CreateReport(report, reportId); }
+
+    public void DeleteReport(ArrayList reports, ArrayList reportsCopy, ComboBox comboBox, string reportName) { gp.DeleteReport(reports, reportsCopy, comboBox); }
+
+    /// <summary>True when the code already exists in the given table.</summary>
+    public bool ehra(int table, string code) { return gp.CheckExisting(table, code); }
+
+    /// <summary>The next document number of the given kind.</summary>
+    public string ehsb(string id) { return gp.GetNewNumber(id); }
+
+    /// <summary>Stores the number as the last one used for the given kind.</summary>
+    public void ehtf(string id, string number) { gp.SaveLastNumber(id, number); }
+
+    public void BindCommonTable(DataTable table) { commonTable = table; }
+
+    public void BindInventoryTable(DataTable table) { inventoryTable = table; }
+}

@@ -1,0 +1,17 @@
+namespace LorveNia
+{
+    /// <summary>
+    /// Names and texts (columns, parameters, SQL pieces, message ids) that the screens use by
+    /// name. Their values are hidden like be.axad's: by the user's rule none is written out, and
+    /// each is an empty string.
+    /// </summary>
+    public static class DataBaseAccess
+    {
+        public const string MasterNameAlias = "", UniqueIDAlias = "", VoucherDate = "",
+            VoucherNumber = "", ClearDateAlias = "", VoucherType = "", Narration = "",
+            ChequeBranchAlias = "", WriteOffAlias = "", TotalAmountAlias = "",
+            MasterUniqueIDAlias = "", MasterAddress1Alias = "", MasterAddress2Alias = "",
+            MasterAddress3Alias = "", MasterAddress4Alias = "", MasterCountryAlias = "",
+            MasterAddressPclm = "", VoucherNumberAlias = "";
+    }
+}

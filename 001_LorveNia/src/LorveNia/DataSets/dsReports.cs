@@ -1,0 +1,28 @@
+// Typed DataSet dsReports, written from its callers (no XSD): the tables the code names, with the columns
+// that it binds, sorts, filters, reads and writes; DataTable.Load(reader) adds the others. No keys,
+// relations or typed rows: the code uses none.
+using System.Data;
+
+namespace LorveNia
+{
+	public class dsReports : TypedDataSet
+	{
+		public dsReports() : base("dsReports")
+		{
+			Add(new fpslDataTable(), "fpsl");
+			Add("InventoryPivot", "Amount:d,Balance1:d,chl_ColumnHeader,Code,Credit:d,CustomerCode,Date:t,Description,DocDate:t," +
+				"DueDate:t,DueDate1:t,GroupName,InterestAmount:d,InvoiceDate:t,Name,NetAmt:d,OpenAmount:d,Payment1," +
+				"por_InitialDate:t,por_Status,por_TotalPriceHome:d,Price:d,Qty:d,ReportType,ShortName,TransID1," +
+				"VendorName1");
+			Add("ManufactureFG");
+			Add("POSOReport");
+			Add("ReportTable");
+		}
+		public fpslDataTable fpsl => (fpslDataTable)Tables["fpsl"];
+		public DataTable InventoryPivot => Tables["InventoryPivot"];
+		public DataTable ManufactureFG => Tables["ManufactureFG"];
+		public DataTable POSOReport => Tables["POSOReport"];
+		public DataTable ReportTable => Tables["ReportTable"];
+		public class fpslDataTable : DataTable { public int fpvw => Rows.Count; }
+	}
+}

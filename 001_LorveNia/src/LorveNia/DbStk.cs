@@ -1,0 +1,12 @@
+namespace LorveNia
+{
+    /// <summary>
+    /// Names and texts (columns, parameters, SQL pieces, message ids) that the screens use by
+    /// name. Their values are hidden like be.axad's: by the user's rule none is written out, and
+    /// each is an empty string.
+    /// </summary>
+    public static class DbStk
+    {
+        public const string STK_CODE = "", TYPE_NAME = "", DOC_NO = "", MOVE_DATE = "";
+    }
+}

@@ -1,0 +1,9 @@
+namespace LorveNia
+{
+    /// <summary>
+    /// The bank payment/receipt cancel screen the FileMenu handlers open with piFormNo 1 and 2 (FrmBankPayRecRTCan is the RT one). Only FrmMain opens it, and its content is in no file: a plain window.
+    /// </summary>
+    public class FrmBankPayRecCan : MDIForm
+    {
+    }
+}

@@ -1,0 +1,285 @@
+// Handlers of FrmMain.7.cs that open screens which do not compile yet, apart from that piece so that it
+// comes in without them; this piece comes in with those screens and wires its own handlers.
+using System;
+using System.Data;
+using System.Drawing;
+using DevExpress.XtraGrid.Design;
+using DevExpress.XtraReports.Design;
+using DevExpress.XtraReports.UI;
+using LorveNia;
+using System.Resources;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using Microsoft.Win32;
+
+namespace LorveNia
+{
+    public partial class FrmMain
+    {
+		partial void Wire7Screens()
+		{
+			this.iwl.ItemClick += new ItemClickEventHandler(this.BarCustomerClick);
+			this.iwm.ItemClick += new ItemClickEventHandler(this.BarEmployeeClick);
+			this.iwr.ItemClick += new ItemClickEventHandler(this.BarCustomerDefClick);
+			this.iws.ItemClick += new ItemClickEventHandler(this.BarTaxTypeClick);
+			this.iwt.ItemClick += new ItemClickEventHandler(this.BarGSTRateClick);
+			this.iwu.ItemClick += new ItemClickEventHandler(this.BarCSTRateClick);
+			this.iwv.ItemClick += new ItemClickEventHandler(this.BarAuthorityRateClick);
+			this.iww.ItemClick += new ItemClickEventHandler(this.BarZipCodeClick);
+			this.ixj.ItemClick += new ItemClickEventHandler(this.BarMiscClick);
+		}
+
+		// OpenModuleN (FrmMain.21.cs) opens a module through these names: the handlers of the same items.
+		partial void jci(object sender, ItemClickEventArgs e) { BarCustomerClick(sender, e); }
+		partial void jcn(object sender, ItemClickEventArgs e) { BarCustomerDefClick(sender, e); }
+		partial void jco(object sender, ItemClickEventArgs e) { BarTaxTypeClick(sender, e); }
+		partial void jcp(object sender, ItemClickEventArgs e) { BarGSTRateClick(sender, e); }
+		partial void jcq(object sender, ItemClickEventArgs e) { BarCSTRateClick(sender, e); }
+
+        /// <summary>
+        /// Opens the customer screen as an MDI child in a new tab of irx. Unlike the other screens,
+        /// this one sets pToolBar to Clear, and sets it after the form is constructed.
+        /// </summary>
+        private void BarCustomerClick(object sender, ItemClickEventArgs e)
+        {
+            System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
+
+            MDIForm fr = new FrmCustomer(); 
+
+            fr.Text = this.iwl.Caption;
+            fr.TabCtrl = irx;
+            fr.MdiParent = this;
+            // Setting the page's Parent adds it to irx. The form and the page are linked through
+            // TabPag, and the form's TabCtrl points at the same tab control.
+            TabPage p = new TabPage();
+            p.Parent = irx;
+            p.Text = fr.Text;
+            p.Show(); 	 
+            fr.TabPag = p;
+
+            // childCount goes up once per screen opened here.
+            childCount += 1;
+
+            pToolBar = LorveNiaEnum.TableMovementText.Clear;
+            this.irx.SelectedTab = p;
+
+            // The menu item is disabled before Show, so a second click cannot open another copy
+            // while this one is being shown.
+            this.iwl.Enabled = false;
+            fr.Show();
+
+        }
+
+        /// <summary>
+        /// pToolBar is set before the form is constructed and shown.
+        /// </summary>
+        private void BarEmployeeClick(object sender, ItemClickEventArgs e)
+        {
+            pToolBar = LorveNiaEnum.TableMovementText.First;
+            System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
+
+            MDIForm fr = new FrmEmployee(); 
+            
+            // This caption comes from GetWord rather than from the menu item's Caption, as the
+            // other screens use.
+            fr.Text = GetWord("Employee");
+            fr.TabCtrl = irx;
+            fr.MdiParent = this;
+            TabPage p = new TabPage();
+            p.Parent = irx;
+            p.Text = fr.Text;
+            p.Show(); 	 
+            fr.TabPag = p;
+
+            childCount += 1;
+            this.irx.SelectedTab = p;
+            this.iwm.Enabled = false;
+            fr.Show();
+        }
+
+        /// <summary>
+        /// Opens the customer definition screen in a new tab. Its caption comes from iwr, and iwr
+        /// is disabled before Show.
+        /// </summary>
+        private void BarCustomerDefClick(object sender, ItemClickEventArgs e)
+        {
+            pToolBar = LorveNiaEnum.TableMovementText.First;
+            System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
+
+            MDIForm fr = new FrmCustomerDef(); 
+            
+            fr.Text = this.iwr.Caption;
+            fr.TabCtrl = irx;
+            fr.MdiParent = this;
+            TabPage p = new TabPage();
+            p.Parent = irx;
+            p.Text = fr.Text;
+            p.Show(); 	 
+            fr.TabPag = p;
+
+            childCount += 1;
+            this.irx.SelectedTab = p;
+            this.iwr.Enabled = false;
+            fr.Show();
+        }
+
+        /// <summary>
+        /// All four tax-rate items open the same FrmTaxRates. Only piFormNo differs: 1 here, then
+        /// 2, 3 and 4 in the three handlers below. It is set before the form is constructed.
+        /// </summary>
+        private void BarTaxTypeClick(object sender, ItemClickEventArgs e)
+        {
+            piFormNo = 1;
+            pToolBar = LorveNiaEnum.TableMovementText.First;
+            System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
+
+            MDIForm fr = new FrmTaxRates();
+            // In the tax-rate handlers the menu item is disabled before the form's caption is
+            // copied from it.
+            this.iws.Enabled = false;
+            fr.Text = this.iws.Caption;
+            fr.TabCtrl = irx;
+            fr.MdiParent = this;
+            TabPage p = new TabPage();
+            p.Parent = irx;
+            p.Text = fr.Text;
+            p.Show(); 	 
+            fr.TabPag = p;
+
+            childCount += 1;
+            this.irx.SelectedTab = p;
+
+            fr.Show();
+        }
+
+        /// <summary>
+        /// Same as the tax type screen, but with piFormNo 2.
+        /// </summary>
+        private void BarGSTRateClick(object sender, ItemClickEventArgs e)
+        {
+            piFormNo = 2;
+            pToolBar = LorveNiaEnum.TableMovementText.First;
+            System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
+
+            MDIForm fr = new FrmTaxRates();
+            this.iwt.Enabled = false;
+            fr.Text = this.iwt.Caption;
+            fr.TabCtrl = irx;
+            fr.MdiParent = this;
+            TabPage p = new TabPage();
+            p.Parent = irx;
+            p.Text = fr.Text;
+            p.Show(); 	 
+            fr.TabPag = p;
+
+            childCount += 1;
+            this.irx.SelectedTab = p;
+
+            fr.Show();
+        }
+
+        /// <summary>
+        /// Same as the tax type screen, but with piFormNo 3.
+        /// </summary>
+        private void BarCSTRateClick(object sender, ItemClickEventArgs e)
+        {
+            piFormNo = 3;
+            pToolBar = LorveNiaEnum.TableMovementText.First;
+            System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
+
+            MDIForm fr = new FrmTaxRates();
+            this.iwu.Enabled = false;
+            fr.Text = this.iwu.Caption;
+            fr.TabCtrl = irx;
+            fr.MdiParent = this;
+            TabPage p = new TabPage();
+            p.Parent = irx;
+            p.Text = fr.Text;
+            p.Show(); 	 
+            fr.TabPag = p;
+
+            childCount += 1;
+            this.irx.SelectedTab = p;
+
+            fr.Show();
+        }
+
+        /// <summary>
+        /// Same as the tax type screen, but with piFormNo 4.
+        /// </summary>
+        private void BarAuthorityRateClick(object sender, ItemClickEventArgs e)
+        {
+            piFormNo = 4;
+            pToolBar = LorveNiaEnum.TableMovementText.First;
+            System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
+
+            MDIForm fr = new FrmTaxRates();
+            this.iwv.Enabled = false;
+            fr.Text = this.iwv.Caption;
+            fr.TabCtrl = irx;
+            fr.MdiParent = this;
+            TabPage p = new TabPage();
+            p.Parent = irx;
+            p.Text = fr.Text;
+            p.Show(); 	 
+            fr.TabPag = p;
+
+            childCount += 1;
+            this.irx.SelectedTab = p;
+
+            fr.Show();
+        }
+
+        /// <summary>
+        /// Opens the zip code screen the same way as the other master-data screens, with pToolBar
+        /// set to First.
+        /// </summary>
+        private void BarZipCodeClick(object sender, ItemClickEventArgs e)
+        {
+            pToolBar = LorveNiaEnum.TableMovementText.First;
+            System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
+
+            MDIForm fr = new FrmZipCode(); 
+            
+            fr.Text = this.iww.Caption;
+            fr.TabCtrl = irx;
+            fr.MdiParent = this;
+            TabPage p = new TabPage();
+            p.Parent = irx;
+            p.Text = fr.Text;
+            p.Show(); 	 
+            fr.TabPag = p;
+
+            childCount += 1;
+            this.irx.SelectedTab = p;
+            this.iww.Enabled = false;
+            fr.Show();
+        }
+
+        private void BarMiscClick(object sender, ItemClickEventArgs e)
+        {
+            pToolBar = LorveNiaEnum.TableMovementText.First;
+            System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
+
+            MDIForm fr = new FrmMiscellaneous();
+            // piFormNo is set to 2 after FrmMiscellaneous is constructed but before it is shown.
+            // This is the same value the GST rate screen uses.
+            piFormNo = 2;
+            fr.Text = this.ixj.Caption;
+            fr.TabCtrl = irx;
+            fr.MdiParent = this;
+            TabPage p = new TabPage();
+            p.Parent = irx;
+            p.Text = fr.Text;
+            p.Show();
+            fr.TabPag = p;
+
+            childCount += 1;
+            this.irx.SelectedTab = p;
+            this.ixj.Enabled = false;
+            fr.Show();
+        }
+    }
+}

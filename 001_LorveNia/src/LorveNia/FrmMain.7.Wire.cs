@@ -1,0 +1,15 @@
+// Wires the ItemClick handlers of FrmMain.7.cs to the items whose fields they use (see FrmMain.Items.cs).
+using DevExpress.XtraBars;
+
+namespace LorveNia
+{
+	public partial class FrmMain
+	{
+		partial void Wire7()
+		{
+			this.iwn.ItemClick += new ItemClickEventHandler(this.BarCompanyClick);
+			this.iwp.ItemClick += new ItemClickEventHandler(this.BarFontClick);
+			this.iwq.ItemClick += new ItemClickEventHandler(this.BarLabelClick);
+		}
+	}
+}

@@ -1,0 +1,46 @@
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+using LorveNia;
+
+/// <summary>
+/// The drill-down list that BalanceReportForm shows in a Popup under a pivot cell: a grid (eifj)
+/// whose view shows the rows behind the cell, with a name column (eifk) and an amount column (eifl)
+/// that the screen captions and formats.
+/// </summary>
+public class ReportGridModel : UserControl
+{
+    public GridControl eifj = new GridControl();
+    public GridView eifv = new GridView();
+    public GridColumn eifk = new GridColumn(), eifl = new GridColumn();
+
+    public ReportGridModel()
+    {
+        eifj.Dock = DockStyle.Fill;
+        eifj.MainView = eifv;
+        eifj.ViewCollection.AddRange(new BaseView[] { eifv });
+        eifv.GridControl = eifj;
+        eifv.Columns.AddRange(new GridColumn[] { eifk, eifl });
+        eifk.Visible = eifl.Visible = true;
+        eifv.OptionsBehavior.Editable = false;
+        eifv.OptionsView.ShowGroupPanel = false;
+        eifv.OptionsView.ShowFooter = true;
+        BorderStyle = BorderStyle.FixedSingle;
+        Size = new Size(500, 250);
+        MinimumSize = Size;
+        Controls.Add(eifj);
+    }
+
+    protected override void WndProc(ref Message m)
+    {
+        // Resize messages go to the hosting Popup first.
+        Popup popup = Parent as Popup;
+        if (popup == null || !popup.ProcessResizing(ref m))
+        {
+            base.WndProc(ref m);
+        }
+    }
+}
