@@ -1503,6 +1503,18 @@ public partial class ChildPage17 : BaseForm
 		layoutStream.Seek(0L, System.IO.SeekOrigin.Begin);
 	}
 
+	/// <summary>
+	/// Adds the restore-layout item to the history grid's group panel menu; other menus are left as
+	/// they are. Its caption is hidden text, so it is empty here.
+	/// </summary>
+	private void HistoryGridView_PopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e)
+	{
+		if (e.MenuType != DevExpress.XtraGrid.Views.Grid.GridMenuType.Group) return;
+		DevExpress.Utils.Menu.DXMenuItem item = new DevExpress.Utils.Menu.DXMenuItem("", new System.EventHandler(RestoreLayoutItem_Click));
+		item.Tag = e.Menu;
+		e.Menu.Items.Add(item);
+	}
+
 	private string FindLevelTwoName(string listName, string code)
 	{
 		string result = "";

@@ -3003,6 +3003,18 @@ public partial class ChildPage18 : BaseForm
         componentsGridView.SaveLayoutToRegistry(StringTable.Lookup(675431) + this.Text + componentsGridView.Name);
     }
     
+    /// <summary>
+    /// Adds the restore-layout item to the history grid's group panel menu; its Tag is the menu.
+    /// Its caption is hidden text, so it is empty here.
+    /// </summary>
+    private void deyv(object sender, PopupMenuShowingEventArgs e)
+    {
+        if (e.MenuType != GridMenuType.Group) return;
+        DevExpress.Utils.Menu.DXMenuItem item = new DevExpress.Utils.Menu.DXMenuItem("", new EventHandler(OnRestoreLayoutClick));
+        item.Tag = e.Menu;
+        e.Menu.Items.Add(item);
+    }
+
     private void OnRestoreLayoutClick(object sender, EventArgs e)
     {
         object columnTag = (sender as DevExpress.Utils.Menu.DXMenuItem).Tag;

@@ -15,7 +15,7 @@ public partial class MainForm : System.Windows.Forms.Form
     /// </summary>
     private void OnSalesReportClick(object e, DevExpress.XtraBars.ItemClickEventArgs m)
     {
-        this.BusyMode = MenuCommands.ViewMode2.FormLevel;
+        BusyMode = MenuCommands.ViewMode2.FormLevel;
         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
         BaseForm x = new SalesReportWindow();
         x.MdiParent = this;
@@ -34,7 +34,7 @@ public partial class MainForm : System.Windows.Forms.Form
     }
     private void OnStockReportClick(object e, DevExpress.XtraBars.ItemClickEventArgs m)
     {
-        this.BusyMode = MenuCommands.ViewMode2.FormLevel;
+        BusyMode = MenuCommands.ViewMode2.FormLevel;
         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
         BaseForm x = new StockReportWindow();
         x.MdiParent = this;
@@ -52,12 +52,12 @@ public partial class MainForm : System.Windows.Forms.Form
     }
     private void OnInvoiceClick(object e, DevExpress.XtraBars.ItemClickEventArgs m)
     {
-        this.BusyMode = MenuCommands.ViewMode2.FormLevel;
+        BusyMode = MenuCommands.ViewMode2.FormLevel;
         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
         BaseForm x = new InvoiceWindow();
         x.MdiParent = this;
         this.CommandButton10.Enabled = false;
-        this.LastViewKind = 22;
+        LastViewKind = 22;
         x.Text = this.CommandButton10.Caption;
         x.OwnerTabs = this.MainTabs;
         System.Windows.Forms.TabPage y = new System.Windows.Forms.TabPage();
@@ -72,12 +72,12 @@ public partial class MainForm : System.Windows.Forms.Form
     }
     private void OnInvoiceListClick(object e, DevExpress.XtraBars.ItemClickEventArgs m)
     {
-        this.BusyMode = MenuCommands.ViewMode2.FormLevel;
+        BusyMode = MenuCommands.ViewMode2.FormLevel;
         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
         BaseForm x = new InvoiceWindow();
         x.MdiParent = this;
         this.CommandButton11.Enabled = false;
-        this.LastViewKind = 23;
+        LastViewKind = 23;
         x.Text = this.CommandButton11.Caption;
         x.OwnerTabs = this.MainTabs;
         System.Windows.Forms.TabPage y = new System.Windows.Forms.TabPage();
@@ -93,7 +93,7 @@ public partial class MainForm : System.Windows.Forms.Form
 
     private void OnCustomerClick(object e, DevExpress.XtraBars.ItemClickEventArgs m)
     {
-        this.BusyMode = MenuCommands.ViewMode2.FormLevel;
+        BusyMode = MenuCommands.ViewMode2.FormLevel;
         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
         BaseForm x = new CustomerWindow();
         x.MdiParent = this;
@@ -113,7 +113,7 @@ public partial class MainForm : System.Windows.Forms.Form
     private void OnSupplierClick(object e, DevExpress.XtraBars.ItemClickEventArgs m)
     {
 
-        this.BusyMode = MenuCommands.ViewMode2.FormLevel;
+        BusyMode = MenuCommands.ViewMode2.FormLevel;
         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
         BaseForm x = new SupplierWindow();
         x.MdiParent = this;
@@ -136,7 +136,7 @@ public partial class MainForm : System.Windows.Forms.Form
         // It is not attached to a tab page.
         if (!ConfirmCloseActiveChild())
         {
-            this.BusyMode = MenuCommands.ViewMode2.FormLevel;
+            BusyMode = MenuCommands.ViewMode2.FormLevel;
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             System.Windows.Forms.Form x = new InventoryRecalcForm();
             x.MdiParent = this;
@@ -150,9 +150,9 @@ public partial class MainForm : System.Windows.Forms.Form
     {
 
         this.OrderButton.Enabled = false;
-        this.BusyMode = MenuCommands.ViewMode2.FormLevel;
+        BusyMode = MenuCommands.ViewMode2.FormLevel;
         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-        this.LastViewKind = 2;
+        LastViewKind = 2;
         BaseForm x = new ChildPage03();
         x.MdiParent = this;
         x.Text = this.OrderButton.Caption;
@@ -170,7 +170,7 @@ public partial class MainForm : System.Windows.Forms.Form
     private void OnInventoryClick(object e, DevExpress.XtraBars.ItemClickEventArgs m)
     {
 
-        this.BusyMode = MenuCommands.ViewMode2.FormLevel;
+        BusyMode = MenuCommands.ViewMode2.FormLevel;
         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
         BaseForm x = new InventoryWindow();
         x.MdiParent = this;
@@ -190,9 +190,9 @@ public partial class MainForm : System.Windows.Forms.Form
     private void OnBackupClick(object e, DevExpress.XtraBars.ItemClickEventArgs m)
     {
 
-        this.BusyMode = MenuCommands.ViewMode2.FormLevel;
+        BusyMode = MenuCommands.ViewMode2.FormLevel;
         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-        this.LastViewKind = 1;
+        LastViewKind = 1;
         BaseForm x = new BackupWindow();
         x.MdiParent = this;
         this.BackupButton.Enabled = false;
@@ -211,9 +211,9 @@ public partial class MainForm : System.Windows.Forms.Form
     private void OnPaymentReportClick(object e, DevExpress.XtraBars.ItemClickEventArgs m)
     {
 
-        this.BusyMode = MenuCommands.ViewMode2.FormLevel;
+        BusyMode = MenuCommands.ViewMode2.FormLevel;
         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-        this.LastViewKind = 2;
+        LastViewKind = 2;
         BaseForm x = new BackupWindow();
         x.MdiParent = this;
         this.PaymentReportButton.Enabled = false;
@@ -232,7 +232,7 @@ public partial class MainForm : System.Windows.Forms.Form
     private void OnPaymentClick(object e, DevExpress.XtraBars.ItemClickEventArgs m)
     {
 
-        this.BusyMode = MenuCommands.ViewMode2.FormLevel;
+        BusyMode = MenuCommands.ViewMode2.FormLevel;
         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
         BaseForm x = new PaymentWindow();
         x.MdiParent = this;
@@ -251,7 +251,7 @@ public partial class MainForm : System.Windows.Forms.Form
     }
     private void OnReceiptClick(object e, DevExpress.XtraBars.ItemClickEventArgs m)
     {
-        this.BusyMode = MenuCommands.ViewMode2.FormLevel;
+        BusyMode = MenuCommands.ViewMode2.FormLevel;
         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
         BaseForm x = new CodeEntryForm();
         x.MdiParent = this;
@@ -270,7 +270,7 @@ public partial class MainForm : System.Windows.Forms.Form
     }
     private void OnArchiveClick(object e, DevExpress.XtraBars.ItemClickEventArgs m)
     {
-        this.BusyMode = MenuCommands.ViewMode2.FormLevel;
+        BusyMode = MenuCommands.ViewMode2.FormLevel;
         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
         this.ArchiveButton.Enabled = false;
         BaseForm x = new LorveNia.ArchiveWindow();
@@ -353,7 +353,7 @@ public partial class MainForm : System.Windows.Forms.Form
     {
         // Unlike the other tab handlers, this one does not disable its button, so several profile
         // pages can be open at once.
-        this.BusyMode = MenuCommands.ViewMode2.FormLevel;
+        BusyMode = MenuCommands.ViewMode2.FormLevel;
         BaseForm x = new ProfileWindow();
         x.MdiParent = this;
         x.Text = this.ProfileButton.Caption;
@@ -384,7 +384,7 @@ public partial class MainForm : System.Windows.Forms.Form
             {
                 try
                 {
-                    this.Transaction.Rollback();
+                    Transaction.Rollback();
                 }
                 catch
                 {
@@ -403,7 +403,7 @@ public partial class MainForm : System.Windows.Forms.Form
     {
         if (this.ThemeButton0.Enabled == true)
         {
-            this.BusyMode = MenuCommands.ViewMode2.FormGroup;
+            BusyMode = MenuCommands.ViewMode2.FormGroup;
             this.ApplyBackColor(System.Drawing.Color.AliceBlue);
         }
     }
@@ -411,7 +411,7 @@ public partial class MainForm : System.Windows.Forms.Form
     {
         if (this.ThemeButton1.Enabled == true)
         {
-            this.BusyMode = MenuCommands.ViewMode2.FormDaily;
+            BusyMode = MenuCommands.ViewMode2.FormDaily;
             this.ApplyBackColor(System.Drawing.Color.AliceBlue);
         }
     }
@@ -419,7 +419,7 @@ public partial class MainForm : System.Windows.Forms.Form
     {
         if (this.ThemeButton2.Enabled == true)
         {
-            this.BusyMode = MenuCommands.ViewMode2.FormAccount;
+            BusyMode = MenuCommands.ViewMode2.FormAccount;
             this.ApplyBackColor(System.Drawing.Color.AliceBlue);
         }
     }
@@ -427,7 +427,7 @@ public partial class MainForm : System.Windows.Forms.Form
     {
         if (this.ThemeButton3.Enabled == true)
         {
-            this.BusyMode = MenuCommands.ViewMode2.FormRight;
+            BusyMode = MenuCommands.ViewMode2.FormRight;
             this.ApplyBackColor(System.Drawing.Color.AliceBlue);
         }
     }
@@ -435,7 +435,7 @@ public partial class MainForm : System.Windows.Forms.Form
     {
         if (this.ThemeButton4.Enabled == true)
         {
-            this.BusyMode = MenuCommands.ViewMode2.FormCustomer;
+            BusyMode = MenuCommands.ViewMode2.FormCustomer;
             this.ApplyBackColor(System.Drawing.Color.AliceBlue);
         }
     }
@@ -443,7 +443,7 @@ public partial class MainForm : System.Windows.Forms.Form
     {
         if (this.ThemeButton5.Enabled == true)
         {
-            this.BusyMode = MenuCommands.ViewMode2.FormSupplier;
+            BusyMode = MenuCommands.ViewMode2.FormSupplier;
             this.ApplyBackColor(System.Drawing.Color.AliceBlue);
         }
     }
@@ -451,7 +451,7 @@ public partial class MainForm : System.Windows.Forms.Form
     {
         if (this.ThemeButton6.Enabled == true)
         {
-            this.BusyMode = MenuCommands.ViewMode2.FormMaterial;
+            BusyMode = MenuCommands.ViewMode2.FormMaterial;
             this.ApplyBackColor(System.Drawing.Color.AliceBlue);
         }
     }
@@ -460,7 +460,7 @@ public partial class MainForm : System.Windows.Forms.Form
     {
         if (this.ThemeButton8.Enabled == true)
         {
-            this.BusyMode = MenuCommands.ViewMode2.FormDepartment;
+            BusyMode = MenuCommands.ViewMode2.FormDepartment;
             this.ApplyBackColor(System.Drawing.Color.AliceBlue);
         }
     }
@@ -494,10 +494,10 @@ public partial class MainForm : System.Windows.Forms.Form
         }
         // Interface settings are saved on every Exit click, including when only a child is being
         // closed.
-        this.Settings.SetValue("DefaultStyle", this.LookAndFeel.LookAndFeel.SkinName);
-        this.Settings.SetValue("CurrentTab", this.Ribbon.SelectedPage.Name);
-        this.Settings.SetValue("ToolbarLocation", this.Ribbon.ToolbarLocation.ToString());
-        this.Settings.SetValue("Minimize", this.Ribbon.Minimized.ToString());
+        Settings.SetValue("DefaultStyle", this.LookAndFeel.LookAndFeel.SkinName);
+        Settings.SetValue("CurrentTab", this.Ribbon.SelectedPage.Name);
+        Settings.SetValue("ToolbarLocation", this.Ribbon.ToolbarLocation.ToString());
+        Settings.SetValue("Minimize", this.Ribbon.Minimized.ToString());
         this.Ribbon.Toolbar.SaveLayoutToRegistry("xi.xml");
         if (x != null)
         {
@@ -514,7 +514,7 @@ public partial class MainForm : System.Windows.Forms.Form
         }
         else
         {
-            if (this.AccessLevel != 1)
+            if (AccessLevel != 1)
             {
                 this.LogUserActivity();
             }
@@ -525,9 +525,9 @@ public partial class MainForm : System.Windows.Forms.Form
             {
                 this.ConnectionSettings.Close();
             }
-            if (this.ConnectionSecondary.State == System.Data.ConnectionState.Open)
+            if (ConnectionSecondary.State == System.Data.ConnectionState.Open)
             {
-                this.ConnectionSecondary.Close();
+                ConnectionSecondary.Close();
             }
             if (this.ConnectionTertiary.State == System.Data.ConnectionState.Open)
             {
@@ -535,13 +535,13 @@ public partial class MainForm : System.Windows.Forms.Form
             }
             // The automatic backup runs only for access level 1, and only when ACD_SET_EXPORT_PATH
             // has no rows. If the count query fails, st stays "0" and the backup still runs.
-            if (this.AccessLevel == 1)
+            if (AccessLevel == 1)
             {
                 string st = "0";
                 this.Command.CommandText = "SELECT COUNT(*) FROM ACD_SET_EXPORT_PATH";
-                if (this.ConnectionPrimary.State != System.Data.ConnectionState.Open)
+                if (ConnectionPrimary.State != System.Data.ConnectionState.Open)
                 {
-                    this.ConnectionPrimary.Open();
+                    ConnectionPrimary.Open();
                 }
                 try
                 {
@@ -551,12 +551,12 @@ public partial class MainForm : System.Windows.Forms.Form
                 {
 
                 }
-                this.ConnectionPrimary.Close();
+                ConnectionPrimary.Close();
                 if (st == "0")
                 {
 
-                    this.ProgressBar.Visible = true;
-                    this.ProgressBar.Value = 30;
+                    ProgressBar.Visible = true;
+                    ProgressBar.Value = 30;
                     this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
                     // The default is yesterday so that a missing or unparsable stored date still
                     // counts as "not backed up today".
@@ -569,7 +569,7 @@ public partial class MainForm : System.Windows.Forms.Form
                     {
 
                     }
-                    this.ProgressBar.Value = 50;
+                    ProgressBar.Value = 50;
                     string dpath = "";
                     string fname = "";
 
@@ -578,9 +578,9 @@ public partial class MainForm : System.Windows.Forms.Form
                     string fullPath = "";
                     // The database path is split at its last separator. dpath keeps the trailing
                     // separator and fname is the bare file name used as the zip entry name.
-                    separatorIndex = this.DatabasePath.LastIndexOf(StringTable.Lookup(873191));
-                    dpath = this.DatabasePath.Substring(0, separatorIndex + 1);
-                    fname = this.DatabasePath.Substring(separatorIndex + 1, this.DatabasePath.Length - separatorIndex - 1);
+                    separatorIndex = DatabasePath.LastIndexOf(StringTable.Lookup(873191));
+                    dpath = DatabasePath.Substring(0, separatorIndex + 1);
+                    fname = DatabasePath.Substring(separatorIndex + 1, DatabasePath.Length - separatorIndex - 1);
                     dpath = dpath + "backup";
 
 
@@ -623,7 +623,7 @@ public partial class MainForm : System.Windows.Forms.Form
                     fullPath = dpath + StringTable.Lookup(873193) + System.DateTime.Now.Year.ToString() + sm + sd + ".zip";
 
 
-                    this.ExtraStatusLabel.Text = "Back up to : " + fullPath;
+                    ExtraStatusLabel.Text = "Back up to : " + fullPath;
 
                     // A backup is written at most once per day. It runs only when the stored
                     // last-backup date is before today. If that date was missing or could not be
@@ -646,7 +646,7 @@ public partial class MainForm : System.Windows.Forms.Form
                                 System.IO.File.Delete(myarray[i].ToString());
                             }
                         }
-                        this.ProgressBar.Value = 50;
+                        ProgressBar.Value = 50;
                         System.Windows.Forms.Application.DoEvents();
 
                         this.BackupDatabaseToZip(fullPath, fname);
@@ -655,8 +655,8 @@ public partial class MainForm : System.Windows.Forms.Form
                         // check above reads.
                         this.UpsertSetting("SBHN", "primary", fullPath);
                         this.UpsertSetting("SBHN", "2004-09-09", System.DateTime.Today.ToShortDateString());
-                        this.ProgressBar.Value = 100;
-                        this.ProgressBar.Visible = false;
+                        ProgressBar.Value = 100;
+                        ProgressBar.Visible = false;
                     }
                 }
                 // The cursor is reset whether or not a backup ran.
@@ -750,7 +750,7 @@ public partial class MainForm : System.Windows.Forms.Form
 
         if (this.ThemeButton11.Enabled == true)
         {
-            this.BusyMode = MenuCommands.ViewMode2.FormTranRefIn;
+            BusyMode = MenuCommands.ViewMode2.FormTranRefIn;
             this.ApplyBackColor(System.Drawing.Color.AliceBlue);
         }
     }
@@ -758,7 +758,7 @@ public partial class MainForm : System.Windows.Forms.Form
     {
         if (this.ThemeButton13.Enabled == true)
         {
-            this.BusyMode = MenuCommands.ViewMode2.FormFund;
+            BusyMode = MenuCommands.ViewMode2.FormFund;
             this.ApplyBackColor(System.Drawing.Color.AliceBlue);
         }
 
@@ -767,7 +767,7 @@ public partial class MainForm : System.Windows.Forms.Form
     {
         if (this.ThemeButton9.Enabled == true)
         {
-            this.BusyMode = MenuCommands.ViewMode2.FormPartial;
+            BusyMode = MenuCommands.ViewMode2.FormPartial;
             this.ApplyBackColor(System.Drawing.Color.AliceBlue);
         }
     }
@@ -775,7 +775,7 @@ public partial class MainForm : System.Windows.Forms.Form
     {
         if (this.ThemeButton10.Enabled == true)
         {
-            this.BusyMode = MenuCommands.ViewMode2.FormSection;
+            BusyMode = MenuCommands.ViewMode2.FormSection;
             this.ApplyBackColor(System.Drawing.Color.AliceBlue);
         }
     }
@@ -783,7 +783,7 @@ public partial class MainForm : System.Windows.Forms.Form
     {
         if (this.ThemeButton15.Enabled == true)
         {
-            this.BusyMode = MenuCommands.ViewMode2.FormForwarder;
+            BusyMode = MenuCommands.ViewMode2.FormForwarder;
             this.ApplyBackColor(System.Drawing.Color.AliceBlue);
         }
 
@@ -792,7 +792,7 @@ public partial class MainForm : System.Windows.Forms.Form
     {
         if (this.ThemeButton14.Enabled == true)
         {
-            this.BusyMode = MenuCommands.ViewMode2.FormTransport;
+            BusyMode = MenuCommands.ViewMode2.FormTransport;
             this.ApplyBackColor(System.Drawing.Color.AliceBlue);
         }
 
@@ -801,7 +801,7 @@ public partial class MainForm : System.Windows.Forms.Form
     {
         if (this.ThemeButton16.Enabled == true)
         {
-            this.BusyMode = MenuCommands.ViewMode2.FormEmployee;
+            BusyMode = MenuCommands.ViewMode2.FormEmployee;
             this.ApplyBackColor(System.Drawing.Color.AliceBlue);
         }
     }
@@ -809,7 +809,7 @@ public partial class MainForm : System.Windows.Forms.Form
     {
         if (this.ThemeButton17.Enabled == true)
         {
-            this.BusyMode = MenuCommands.ViewMode2.FormEmployeeLevel;
+            BusyMode = MenuCommands.ViewMode2.FormEmployeeLevel;
             this.ApplyBackColor(System.Drawing.Color.AliceBlue);
         }
     }
@@ -840,7 +840,7 @@ public partial class MainForm : System.Windows.Forms.Form
 
             }
         }
-        if (this.AccessLevel != 1)
+        if (AccessLevel != 1)
         {
             this.LogUserActivity();
         }
@@ -857,7 +857,7 @@ public partial class MainForm : System.Windows.Forms.Form
         // ApplyUserRights then hides what the new user may not use. Without this reset, items
         // hidden for the previous user would stay hidden. When IsDirty is not set the application
         // exits.
-        if (this.IsDirty == true)
+        if (IsDirty == true)
         {
 
             foreach (DevExpress.XtraBars.BarItem item in this.Ribbon.Items)
@@ -1028,7 +1028,7 @@ public partial class MainForm : System.Windows.Forms.Form
 
     private void OnOptionsClick(object e, DevExpress.XtraBars.ItemClickEventArgs m)
     {
-        this.BusyMode = MenuCommands.ViewMode2.FormLevel;
+        BusyMode = MenuCommands.ViewMode2.FormLevel;
         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
         // Registered users get the client window as an MDI child. Otherwise a modal import or
         // search dialog is shown, depending on IsPreviewOnly.
@@ -1041,7 +1041,7 @@ public partial class MainForm : System.Windows.Forms.Form
         }
         else
         {
-            if (this.IsPreviewOnly == true)
+            if (IsPreviewOnly == true)
             {
                 using (ImportDialog f = new ImportDialog())
                 {
@@ -1051,7 +1051,7 @@ public partial class MainForm : System.Windows.Forms.Form
             else
             {
                 SearchDialog f = new SearchDialog();
-                if (string.IsNullOrEmpty(this.defaultTitle))
+                if (string.IsNullOrEmpty(defaultTitle))
                 {
                     f.checkBox2.Visible = false;
                 }
@@ -1065,9 +1065,9 @@ public partial class MainForm : System.Windows.Forms.Form
     {
         // These handlers run only for access level 1 and only when WarnIfChildOpen returns false.
         // The & evaluates both sides either way.
-        if (this.WarnIfChildOpen() == false & this.AccessLevel == 1)
+        if (this.WarnIfChildOpen() == false & AccessLevel == 1)
         {
-            this.BusyMode = MenuCommands.ViewMode2.FormLevel;
+            BusyMode = MenuCommands.ViewMode2.FormLevel;
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             System.Windows.Forms.Form x = new NoteWindow();
             x.MdiParent = this;
@@ -1089,7 +1089,7 @@ public partial class MainForm : System.Windows.Forms.Form
             // The file is opened with FileShare.ReadWrite so it can still be read while other
             // connections have it open. The whole file is read into one buffer sized to its
             // length.
-            System.IO.FileStream fs = new System.IO.FileStream(this.DatabasePath, System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite, System.IO.FileShare.ReadWrite);
+            System.IO.FileStream fs = new System.IO.FileStream(DatabasePath, System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite, System.IO.FileShare.ReadWrite);
             byte[] buffer = new byte[fs.Length];
             fs.Read(buffer, 0, (int)fs.Length);
             ICSharpCode.SharpZipLib.Zip.ZipEntry entry = new ICSharpCode.SharpZipLib.Zip.ZipEntry(m);
@@ -1100,14 +1100,14 @@ public partial class MainForm : System.Windows.Forms.Form
         }
         catch (Exception x)
         {
-            System.Windows.Forms.MessageBox.Show(x.Message.ToString(), this.MessageCaption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+            System.Windows.Forms.MessageBox.Show(x.Message.ToString(), MessageCaption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
         }
     }
     private void OnContactClick(object e, DevExpress.XtraBars.ItemClickEventArgs m)
     {
-        if (this.WarnIfChildOpen() == false & this.AccessLevel == 1)
+        if (this.WarnIfChildOpen() == false & AccessLevel == 1)
         {
-            this.BusyMode = MenuCommands.ViewMode2.FormLevel;
+            BusyMode = MenuCommands.ViewMode2.FormLevel;
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             System.Windows.Forms.Form x = new ContactWindow();
             x.MdiParent = this;
@@ -1122,18 +1122,18 @@ public partial class MainForm : System.Windows.Forms.Form
     /// </summary>
     private void OnRefreshConnectionsClick(object e, DevExpress.XtraBars.ItemClickEventArgs m)
     {
-        if (this.WarnIfChildOpen() == false & this.AccessLevel == 1)
+        if (this.WarnIfChildOpen() == false & AccessLevel == 1)
         {
-            if (this.ConnectionPrimary.State == System.Data.ConnectionState.Open)
+            if (ConnectionPrimary.State == System.Data.ConnectionState.Open)
             {
-                this.ConnectionPrimary.Close();
+                ConnectionPrimary.Close();
             }
             if (this.ConnectionSettings.State == System.Data.ConnectionState.Open)
             {
                 this.ConnectionSettings.Close();
             }
             this.CompactDatabaseFile();
-            this.ConnectionPrimary.Open();
+            ConnectionPrimary.Open();
             this.ConnectionSettings.Open();
         }
     }

@@ -17,12 +17,12 @@ public partial class MainForm : Form
 	private void CompactDatabaseFile()
 	{
 		Cursor.Current = Cursors.WaitCursor;
-		if (File.Exists(this.DatabasePath))
+		if (File.Exists(DatabasePath))
 		{
 			Cursor.Current = Cursors.WaitCursor;
 		}
 		JetEngine jetEngine = new JetEngineClass();
-		string compactPath = this.DatabasePath;
+		string compactPath = DatabasePath;
 		// The compacted file sits in the same directory as the database. Its name is the part of
 		// the path before the last occurrence of the looked-up separator, plus a fixed suffix. If
 		// the separator is missing, LastIndexOf returns -1 and Substring throws before the try
@@ -32,12 +32,12 @@ public partial class MainForm : Form
 		// Both the source and the target are passed to JRO as connection strings built from the
 		// same prefix, infix, ConnectionTag and suffix, so they open with the same settings. Only
 		// the path differs.
-		compactPath = ((StringTable.Lookup(1674696) + this.DatabasePath) + StringTable.Lookup(1673785)) + this.ConnectionTag + StringTable.Lookup(869877);
-		string strPath2 = ((StringTable.Lookup(1674696) + strPath) + StringTable.Lookup(1673785)) + this.ConnectionTag + StringTable.Lookup(869877);
+		compactPath = ((StringTable.Lookup(1674696) + DatabasePath) + StringTable.Lookup(1673785)) + ConnectionTag + StringTable.Lookup(869877);
+		string strPath2 = ((StringTable.Lookup(1674696) + strPath) + StringTable.Lookup(1673785)) + ConnectionTag + StringTable.Lookup(869877);
 		// The non-short-circuit & evaluates both sides, which works here because both operands are
 		// plain bools with no side effects. Compaction runs only when a path is set and the file
 		// exists. Otherwise the method only resets the cursor.
-		if (this.DatabasePath != string.Empty & File.Exists(this.DatabasePath))
+		if (DatabasePath != string.Empty & File.Exists(DatabasePath))
 		{
 			try
 			{
@@ -48,17 +48,17 @@ public partial class MainForm : Form
 				// If the delete succeeds but the move below fails, the catch reports an error
 				// while the original is already gone and only the compacted copy at strPath
 				// remains. Keep delete and move next to each other and after the compaction.
-				File.Delete(this.DatabasePath);
+				File.Delete(DatabasePath);
 				FileInfo fileInfo = new FileInfo(strPath);
-				fileInfo.MoveTo(this.DatabasePath);
+				fileInfo.MoveTo(DatabasePath);
 				Cursor.Current = Cursors.Default;
 				// The cursor is reset before the dialog so the message does not appear with a wait
 				// cursor.
-				MessageBox.Show(this.LookupString(StringTable.Lookup(1673751)), this.MessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+				MessageBox.Show(LookupString(StringTable.Lookup(1673751)), MessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
 			}
 			catch
 			{
-				MessageBox.Show(StringTable.Lookup(1673757), this.MessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+				MessageBox.Show(StringTable.Lookup(1673757), MessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
 			}
 		}
 		// This runs on every path, including the skipped and failed ones, so the wait cursor set
@@ -71,13 +71,13 @@ public partial class MainForm : Form
 	/// </summary>
 	private void OnFormClosing(object sender, CancelEventArgs e)
 	{
-		if (MessageBox.Show(this.LookupString(StringTable.Lookup(1674559)), this.MessageCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2) == DialogResult.No)
+		if (MessageBox.Show(LookupString(StringTable.Lookup(1674559)), MessageCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2) == DialogResult.No)
 		{
 			e.Cancel = true;
 			return;
 		}
 		// The logout record is written for every access level except 1.
-		if (this.AccessLevel != 1)
+		if (AccessLevel != 1)
 		{
 			// This runs before the connections below are closed. LogUserActivity opens the primary
 			// connection itself and closes it again.
@@ -85,13 +85,13 @@ public partial class MainForm : Form
 		}
 		// Each connection is closed only if it is open, so a connection that is already closed, or
 		// broken, is left alone.
-		if (this.ConnectionPrimary.State == ConnectionState.Open)
+		if (ConnectionPrimary.State == ConnectionState.Open)
 		{
-			this.ConnectionPrimary.Close();
+			ConnectionPrimary.Close();
 		}
-		if (this.ConnectionSecondary.State == ConnectionState.Open)
+		if (ConnectionSecondary.State == ConnectionState.Open)
 		{
-			this.ConnectionSecondary.Close();
+			ConnectionSecondary.Close();
 		}
 		if (this.ConnectionTertiary.State == ConnectionState.Open)
 		{
@@ -110,18 +110,18 @@ public partial class MainForm : Form
 	private void LogUserActivity()
 	{
 		OdbcCommand odbcCommand = new OdbcCommand();
-		odbcCommand.Connection = this.ConnectionPrimary;
+		odbcCommand.Connection = ConnectionPrimary;
 		odbcCommand.CommandText = StringTable.Lookup(1673851);
 		// The parameter sizes (10 and 1 characters) limit what is sent, so a longer company code
 		// is cut to 10 characters by the provider.
-		odbcCommand.Parameters.Add(StringTable.Lookup(30458), OdbcType.NVarChar, 10).Value = this.CompanyCode;
+		odbcCommand.Parameters.Add(StringTable.Lookup(30458), OdbcType.NVarChar, 10).Value = CompanyCode;
 		odbcCommand.Parameters.Add(StringTable.Lookup(219379), OdbcType.NVarChar, 1).Value = StringTable.Lookup(1097896);
 		// GetServerTime is called before the connection is opened here, so it must not depend on
 		// ConnectionPrimary being open.
-		odbcCommand.Parameters.Add(StringTable.Lookup(30411), OdbcType.DateTime).Value = this.GetServerTime();
-		if (this.ConnectionPrimary.State == ConnectionState.Closed)
+		odbcCommand.Parameters.Add(StringTable.Lookup(30411), OdbcType.DateTime).Value = GetServerTime();
+		if (ConnectionPrimary.State == ConnectionState.Closed)
 		{
-			this.ConnectionPrimary.Open();
+			ConnectionPrimary.Open();
 		}
 		try
 		{
@@ -130,7 +130,7 @@ public partial class MainForm : Form
 		catch
 		{
 		}
-		this.ConnectionPrimary.Close();
+		ConnectionPrimary.Close();
 	}
 	/// <summary>
 	/// Switching views rebuilds the captions, stores the choice, and reloads tooltips and rates.
@@ -147,7 +147,7 @@ public partial class MainForm : Form
 		this.SaveSetting();
 		this.ViewTitle = StringTable.Lookup(1679480);
 		this.RefreshAllData();
-		this.RefreshRates();
+		RefreshRates();
 	}
 	private void SwitchToViewTwo(object sender, ItemClickEventArgs e)
 	{
@@ -158,7 +158,7 @@ public partial class MainForm : Form
 		this.SaveSetting();
 		this.ViewTitle = StringTable.Lookup(1679430);
 		this.RefreshAllData();
-		this.RefreshRates();
+		RefreshRates();
 	}
 	private void RefreshAllData()
 	{
@@ -184,13 +184,13 @@ public partial class MainForm : Form
 		{
 			if (selectionDialog.ShowDialog(this) == DialogResult.OK)
 			{
-				string text = this.Settings.GetValue(StringTable.Lookup(869482));
+				string text = Settings.GetValue(StringTable.Lookup(869482));
 				if (!string.IsNullOrEmpty(text))
 				{
 					this.ViewTwoItem.Caption = text;
-					if (this.ConnectionSecondary.State == ConnectionState.Closed)
+					if (ConnectionSecondary.State == ConnectionState.Closed)
 					{
-						this.ConnectionSecondary.Open();
+						ConnectionSecondary.Open();
 					}
 					// Single quotes are doubled because the value is concatenated into the SQL
 					// text. For example, O'Neil becomes O''Neil.
@@ -213,7 +213,7 @@ public partial class MainForm : Form
 					}
 					// This assumes the connection is not shared by an open reader elsewhere, since
 					// it is closed unconditionally.
-					this.ConnectionSecondary.Close();
+					ConnectionSecondary.Close();
 					this.ApplyLocalizedCaptions();
 					this.RefreshAllData();
 				}
@@ -222,7 +222,7 @@ public partial class MainForm : Form
 	}
 	private void SaveSetting()
 	{
-		this.Settings.SetValue(StringTable.Lookup(1105758), this.ViewSetting);
+		Settings.SetValue(StringTable.Lookup(1105758), this.ViewSetting);
 	}
 	/// <summary>
 	/// Refuses to open while any MDI child is active. The menu item is disabled only after this
@@ -235,7 +235,7 @@ public partial class MainForm : Form
 			return;
 		}
 		this.ChildItemA.Enabled = false;
-		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
 		new ChildFormA
 		{
@@ -245,7 +245,7 @@ public partial class MainForm : Form
 	}
 	private void OpenChildFormB(object sender, ItemClickEventArgs e)
 	{
-		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
 		CommandConfigForm commandConfigForm = new CommandConfigForm();
 		commandConfigForm.MdiParent = this;
@@ -260,7 +260,7 @@ public partial class MainForm : Form
 	/// </summary>
 	private void OpenTabbedFormA(object sender, ItemClickEventArgs e)
 	{
-		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
 		BaseForm baseForm = new TabbedFormA();
 		baseForm.MdiParent = this;
@@ -280,7 +280,7 @@ public partial class MainForm : Form
 	}
 	private void OpenChildFormC(object sender, ItemClickEventArgs e)
 	{
-		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
 		new ChildFormC
 		{
@@ -290,7 +290,7 @@ public partial class MainForm : Form
 	}
 	private void OpenChildFormD(object sender, ItemClickEventArgs e)
 	{
-		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
 		ChildFormD childFormD = new ChildFormD();
 		childFormD.MdiParent = this;
@@ -315,7 +315,7 @@ public partial class MainForm : Form
 		}
 		if (a != string.Empty)
 		{
-			MessageBox.Show(this.LookupString(StringTable.Lookup(1613262)), this.MessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+			MessageBox.Show(LookupString(StringTable.Lookup(1613262)), MessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
 		}
 		else
 		{
@@ -329,12 +329,12 @@ public partial class MainForm : Form
 	/// </summary>
 	private void OpenTabbedFormB(object sender, ItemClickEventArgs e)
 	{
-		if (!this.CheckNetwork())
+		if (!CheckNetwork())
 		{
 			return;
 		}
 		this.TabbedItemB.Enabled = false;
-		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
 		BaseForm baseForm = new TabbedFormB();
 		baseForm.MdiParent = this;
@@ -351,16 +351,16 @@ public partial class MainForm : Form
 	}
 	private void OpenTabbedFormC(object sender, ItemClickEventArgs e)
 	{
-		if (!this.CheckNetwork())
+		if (!CheckNetwork())
 		{
 			return;
 		}
 		this.TabbedItemC.Enabled = false;
-		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
 		// LastViewKind selects the mode for the shared report form: 1 here, 2 in OpenTabbedFormE,
 		// which opens the same AccountReportForm. It must be set before the form is created.
-		this.LastViewKind = 1;
+		LastViewKind = 1;
 		BaseForm baseForm = new AccountReportForm();
 		baseForm.MdiParent = this;
 		baseForm.Text = this.TabbedItemC.Caption;
@@ -376,14 +376,14 @@ public partial class MainForm : Form
 	}
 	private void OpenTabbedFormD(object sender, ItemClickEventArgs e)
 	{
-		if (!this.CheckNetwork())
+		if (!CheckNetwork())
 		{
 			return;
 		}
 		this.TabbedItemD.Enabled = false;
-		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
-		this.LastViewKind = 1;
+		LastViewKind = 1;
 		BaseForm baseForm = new TabbedFormD();
 		baseForm.MdiParent = this;
 		baseForm.Text = this.TabbedItemD.Caption;
@@ -399,14 +399,14 @@ public partial class MainForm : Form
 	}
 	private void OpenTabbedFormE(object sender, ItemClickEventArgs e)
 	{
-		if (!this.CheckNetwork())
+		if (!CheckNetwork())
 		{
 			return;
 		}
 		this.TabbedItemE.Enabled = false;
-		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
-		this.LastViewKind = 2;
+		LastViewKind = 2;
 		BaseForm baseForm = new AccountReportForm();
 		baseForm.MdiParent = this;
 		baseForm.Text = this.TabbedItemE.Caption;
@@ -422,14 +422,14 @@ public partial class MainForm : Form
 	}
 	private void OpenTabbedFormF(object sender, ItemClickEventArgs e)
 	{
-		if (!this.CheckNetwork())
+		if (!CheckNetwork())
 		{
 			return;
 		}
 		this.TabbedItemF.Enabled = false;
-		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
-		this.LastViewKind = 2;
+		LastViewKind = 2;
 		BaseForm baseForm = new TabbedFormD();
 		baseForm.MdiParent = this;
 		baseForm.Text = this.TabbedItemF.Caption;
@@ -445,12 +445,12 @@ public partial class MainForm : Form
 	}
 	private void OpenTabbedFormG(object sender, ItemClickEventArgs e)
 	{
-		if (!this.CheckNetwork())
+		if (!CheckNetwork())
 		{
 			return;
 		}
 		this.TabbedItemG.Enabled = false;
-		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
 		BaseForm baseForm = new TabbedFormG();
 		baseForm.MdiParent = this;
@@ -467,12 +467,12 @@ public partial class MainForm : Form
 	}
 	private void OpenTabbedFormH(object sender, ItemClickEventArgs e)
 	{
-		if (!this.CheckNetwork())
+		if (!CheckNetwork())
 		{
 			return;
 		}
 		this.TabbedItemH.Enabled = false;
-		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
 		BaseForm baseForm = new TabbedFormH();
 		baseForm.MdiParent = this;
@@ -489,12 +489,12 @@ public partial class MainForm : Form
 	}
 	private void OpenTabbedFormI(object sender, ItemClickEventArgs e)
 	{
-		if (!this.CheckNetwork())
+		if (!CheckNetwork())
 		{
 			return;
 		}
 		this.TabbedItemI.Enabled = false;
-		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
 		BaseForm baseForm = new TabbedFormI();
 		baseForm.MdiParent = this;
@@ -511,14 +511,14 @@ public partial class MainForm : Form
 	}
 	private void OpenTabbedFormJ(object sender, ItemClickEventArgs e)
 	{
-		if (!this.CheckNetwork())
+		if (!CheckNetwork())
 		{
 			return;
 		}
 		this.TabbedItemJ.Enabled = false;
-		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
-		this.LastViewKind = 1;
+		LastViewKind = 1;
 		BaseForm baseForm = new TabbedFormJ();
 		baseForm.MdiParent = this;
 		baseForm.Text = this.TabbedItemJ.Caption;
@@ -534,14 +534,14 @@ public partial class MainForm : Form
 	}
 	private void OpenTabbedFormK(object sender, ItemClickEventArgs e)
 	{
-		if (!this.CheckNetwork())
+		if (!CheckNetwork())
 		{
 			return;
 		}
 		this.TabbedItemK.Enabled = false;
-		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
-		this.LastViewKind = 1;
+		LastViewKind = 1;
 		BaseForm baseForm = new TabbedFormK();
 		baseForm.MdiParent = this;
 		baseForm.Text = this.TabbedItemK.Caption;
@@ -557,14 +557,14 @@ public partial class MainForm : Form
 	}
 	private void OpenTabbedFormL(object sender, ItemClickEventArgs e)
 	{
-		if (!this.CheckNetwork())
+		if (!CheckNetwork())
 		{
 			return;
 		}
 		this.TabbedItemL.Enabled = false;
-		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
-		this.LastViewKind = 1;
+		LastViewKind = 1;
 		BaseForm baseForm = new TabbedFormL();
 		baseForm.MdiParent = this;
 		baseForm.Text = this.TabbedItemL.Caption;
@@ -580,14 +580,14 @@ public partial class MainForm : Form
 	}
 	private void OpenTabbedFormM(object sender, ItemClickEventArgs e)
 	{
-		if (!this.CheckNetwork())
+		if (!CheckNetwork())
 		{
 			return;
 		}
 		this.TabbedItemM.Enabled = false;
-		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
-		this.LastViewKind = 2;
+		LastViewKind = 2;
 		BaseForm baseForm = new TabbedFormJ();
 		baseForm.MdiParent = this;
 		baseForm.Text = this.TabbedItemM.Caption;
@@ -603,14 +603,14 @@ public partial class MainForm : Form
 	}
 	private void OpenTabbedFormN(object sender, ItemClickEventArgs e)
 	{
-		if (!this.CheckNetwork())
+		if (!CheckNetwork())
 		{
 			return;
 		}
 		this.TabbedItemN.Enabled = false;
-		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
-		this.LastViewKind = 2;
+		LastViewKind = 2;
 		BaseForm baseForm = new TabbedFormK();
 		baseForm.MdiParent = this;
 		baseForm.Text = this.TabbedItemN.Caption;
@@ -626,14 +626,14 @@ public partial class MainForm : Form
 	}
 	private void OpenTabbedFormO(object sender, ItemClickEventArgs e)
 	{
-		if (!this.CheckNetwork())
+		if (!CheckNetwork())
 		{
 			return;
 		}
 		this.TabbedItemO.Enabled = false;
-		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
-		this.LastViewKind = 2;
+		LastViewKind = 2;
 		BaseForm baseForm = new TabbedFormL();
 		baseForm.MdiParent = this;
 		baseForm.Text = this.TabbedItemO.Caption;
@@ -649,12 +649,12 @@ public partial class MainForm : Form
 	}
 	private void OpenTabbedFormP(object sender, ItemClickEventArgs e)
 	{
-		if (!this.CheckNetwork())
+		if (!CheckNetwork())
 		{
 			return;
 		}
 		this.TabbedItemP.Enabled = false;
-		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
 		BaseForm baseForm = new TabbedFormP();
 		baseForm.MdiParent = this;
@@ -671,14 +671,14 @@ public partial class MainForm : Form
 	}
 	private void OpenTabbedFormQ(object sender, ItemClickEventArgs e)
 	{
-		if (!this.CheckNetwork())
+		if (!CheckNetwork())
 		{
 			return;
 		}
 		this.TabbedItemQ.Enabled = false;
-		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
-		this.LastViewKind = 2;
+		LastViewKind = 2;
 		BaseForm baseForm = new TabbedFormQ();
 		baseForm.MdiParent = this;
 		baseForm.Text = this.TabbedItemQ.Caption;
@@ -699,9 +699,9 @@ public partial class MainForm : Form
 	private void OpenTabbedFormR(object sender, ItemClickEventArgs e)
 	{
 		this.TabbedItemR.Enabled = false;
-		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
-		this.LastViewKind = 1;
+		LastViewKind = 1;
 		BaseForm baseForm = new TabbedFormQ();
 		baseForm.MdiParent = this;
 		baseForm.Text = this.TabbedItemR.Caption;
@@ -717,12 +717,12 @@ public partial class MainForm : Form
 	}
 	private void OpenTabbedFormS(object sender, ItemClickEventArgs e)
 	{
-		if (!this.CheckNetwork())
+		if (!CheckNetwork())
 		{
 			return;
 		}
 		this.TabbedItemS.Enabled = false;
-		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
 		BaseForm baseForm = new TabbedFormS();
 		baseForm.MdiParent = this;
@@ -739,14 +739,14 @@ public partial class MainForm : Form
 	}
 	private void OpenTabbedFormT(object sender, ItemClickEventArgs e)
 	{
-		if (!this.CheckNetwork())
+		if (!CheckNetwork())
 		{
 			return;
 		}
 		this.TabbedItemT.Enabled = false;
-		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
-		this.LastViewKind = 1;
+		LastViewKind = 1;
 		BaseForm baseForm = new TabbedFormT();
 		baseForm.MdiParent = this;
 		baseForm.Text = this.TabbedItemT.Caption;
@@ -762,14 +762,14 @@ public partial class MainForm : Form
 	}
 	private void OpenTabbedFormU(object sender, ItemClickEventArgs e)
 	{
-		if (!this.CheckNetwork())
+		if (!CheckNetwork())
 		{
 			return;
 		}
 		this.TabbedItemU.Enabled = false;
-		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
-		this.LastViewKind = 2;
+		LastViewKind = 2;
 		BaseForm baseForm = new TabbedFormT();
 		baseForm.MdiParent = this;
 		baseForm.Text = this.TabbedItemU.Caption;
@@ -785,14 +785,14 @@ public partial class MainForm : Form
 	}
 	private void OpenTabbedFormV(object sender, ItemClickEventArgs e)
 	{
-		if (!this.CheckNetwork())
+		if (!CheckNetwork())
 		{
 			return;
 		}
 		this.TabbedItemV.Enabled = false;
-		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
-		this.LastViewKind = 1;
+		LastViewKind = 1;
 		BaseForm baseForm = new TabbedFormV();
 		baseForm.MdiParent = this;
 		baseForm.Text = this.TabbedItemV.Caption;
@@ -808,14 +808,14 @@ public partial class MainForm : Form
 	}
 	private void OpenTabbedFormW(object sender, ItemClickEventArgs e)
 	{
-		if (!this.CheckNetwork())
+		if (!CheckNetwork())
 		{
 			return;
 		}
 		this.TabbedItemW.Enabled = false;
-		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
-		this.LastViewKind = 2;
+		LastViewKind = 2;
 		BaseForm baseForm = new TabbedFormV();
 		baseForm.MdiParent = this;
 		baseForm.Text = this.TabbedItemW.Caption;
@@ -831,14 +831,14 @@ public partial class MainForm : Form
 	}
 	private void OpenTabbedFormX(object sender, ItemClickEventArgs e)
 	{
-		if (!this.CheckNetwork())
+		if (!CheckNetwork())
 		{
 			return;
 		}
 		this.TabbedItemX.Enabled = false;
-		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
-		this.LastViewKind = 1;
+		LastViewKind = 1;
 		BaseForm baseForm = new TabbedFormX();
 		baseForm.MdiParent = this;
 		baseForm.Text = this.TabbedItemX.Caption;
@@ -854,14 +854,14 @@ public partial class MainForm : Form
 	}
 	private void OpenTabbedFormY(object sender, ItemClickEventArgs e)
 	{
-		if (!this.CheckNetwork())
+		if (!CheckNetwork())
 		{
 			return;
 		}
 		this.TabbedItemY.Enabled = false;
-		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
-		this.LastViewKind = 2;
+		LastViewKind = 2;
 		BaseForm baseForm = new TabbedFormX();
 		baseForm.MdiParent = this;
 		baseForm.Text = this.TabbedItemY.Caption;
@@ -877,14 +877,14 @@ public partial class MainForm : Form
 	}
 	private void OpenTabbedFormZ(object sender, ItemClickEventArgs e)
 	{
-		if (!this.CheckNetwork())
+		if (!CheckNetwork())
 		{
 			return;
 		}
 		// This screen is tied to DefaultItem rather than a TabbedItem, and that item is what gets
 		// disabled and supplies the caption.
 		this.DefaultItem.Enabled = false;
-		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
 		BaseForm baseForm = new TabbedFormZ();
 		baseForm.MdiParent = this;
@@ -901,12 +901,12 @@ public partial class MainForm : Form
 	}
 	private void OpenTabbedFormAa(object sender, ItemClickEventArgs e)
 	{
-		if (!this.CheckNetwork())
+		if (!CheckNetwork())
 		{
 			return;
 		}
 		this.TabbedItemAa.Enabled = false;
-		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
 		BaseForm baseForm = new TabbedFormAa();
 		baseForm.MdiParent = this;
@@ -923,12 +923,12 @@ public partial class MainForm : Form
 	}
 	private void OpenTabbedFormAb(object sender, ItemClickEventArgs e)
 	{
-		if (!this.CheckNetwork())
+		if (!CheckNetwork())
 		{
 			return;
 		}
 		this.TabbedItemAb.Enabled = false;
-		this.BusyMode = MenuCommands.ViewMode2.Loading;
+		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
 		BaseForm baseForm = new TabbedFormAb();
 		baseForm.MdiParent = this;

@@ -20,7 +20,7 @@ public partial class MainForm : Form
 		{
 			// The network check comes before any state change. When it fails, the button,
 			// BusyMode, cursor, tab count and tabs are left untouched.
-			if (!this.CheckNetwork())
+			if (!CheckNetwork())
 			{
 				return;
 			}
@@ -29,7 +29,7 @@ public partial class MainForm : Form
 			this.childPage01Button.Enabled = false;
 			// BusyMode is set to Loading here, but nothing in this handler resets it. The opened
 			// form or other code has to move it out of Loading.
-			this.BusyMode = MenuCommands.ViewMode2.Loading;
+			BusyMode = MenuCommands.ViewMode2.Loading;
 			// Cursor.Current only holds until Windows Forms next processes messages. The wait
 			// cursor therefore covers the synchronous work up to and including Show, and then
 			// reverts by itself.
@@ -66,18 +66,18 @@ public partial class MainForm : Form
 		}
 		private void OpenChildTab02(object sender, ItemClickEventArgs e)
 		{
-			if (!this.CheckNetwork())
+			if (!CheckNetwork())
 			{
 				return;
 			}
 			// Here the entry is disabled only after the form is constructed. If ChildPage02 throws
 			// in its constructor, the entry stays enabled.
-			this.BusyMode = MenuCommands.ViewMode2.Loading;
+			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
 			// LastViewKind is written before the form is created, so anything that reads it while
 			// the form is being built sees 1. Handlers that do not assign it leave the previous
 			// value in place.
-			this.LastViewKind = 1;
+			LastViewKind = 1;
 			BaseForm ayf = new ChildPage02();
 			ayf.MdiParent = this;
 			this.childPage02Button.Enabled = false;
@@ -94,16 +94,16 @@ public partial class MainForm : Form
 		}
 		private void OpenChildTab03(object sender, ItemClickEventArgs e)
 		{
-			if (!this.CheckNetwork())
+			if (!CheckNetwork())
 			{
 				return;
 			}
 			this.childPage03Button.Enabled = false;
-			this.BusyMode = MenuCommands.ViewMode2.Loading;
+			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
 			// Same as the other variants, LastViewKind is set to 1 ahead of construction so this
 			// module starts in that view.
-			this.LastViewKind = 1;
+			LastViewKind = 1;
 			BaseForm ayf = new ChildPage03();
 			ayf.MdiParent = this;
 			ayf.Text = this.childPage03Button.Caption;
@@ -119,14 +119,14 @@ public partial class MainForm : Form
 		}
 		private void OpenChildTab04(object sender, ItemClickEventArgs e)
 		{
-			if (!this.CheckNetwork())
+			if (!CheckNetwork())
 			{
 				return;
 			}
 			// The balance report entry is disabled so it cannot be clicked again while this
 			// instance is open.
 			this.balanceReportButton.Enabled = false;
-			this.BusyMode = MenuCommands.ViewMode2.Loading;
+			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
 			BaseForm ayf = new BalanceReportForm();
 			ayf.MdiParent = this;
@@ -143,12 +143,12 @@ public partial class MainForm : Form
 		}
 		private void OpenChildTab05(object sender, ItemClickEventArgs e)
 		{
-			if (!this.CheckNetwork())
+			if (!CheckNetwork())
 			{
 				return;
 			}
 			this.childPage05Button.Enabled = false;
-			this.BusyMode = MenuCommands.ViewMode2.Loading;
+			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
 			BaseForm ayf = new ChildPage05();
 			ayf.MdiParent = this;
@@ -165,14 +165,14 @@ public partial class MainForm : Form
 		}
 		private void OpenChildTab06(object sender, ItemClickEventArgs e)
 		{
-			if (!this.CheckNetwork())
+			if (!CheckNetwork())
 			{
 				return;
 			}
 			// The ledger allocation entry is disabled so a second allocator tab cannot be opened
 			// at the same time.
 			this.ledgerAllocatorButton.Enabled = false;
-			this.BusyMode = MenuCommands.ViewMode2.Loading;
+			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
 			BaseForm ayf = new LedgerAllocator();
 			ayf.MdiParent = this;
@@ -189,12 +189,12 @@ public partial class MainForm : Form
 		}
 		private void OpenChildTab07(object sender, ItemClickEventArgs e)
 		{
-			if (!this.CheckNetwork())
+			if (!CheckNetwork())
 			{
 				return;
 			}
 			this.childPage07Button.Enabled = false;
-			this.BusyMode = MenuCommands.ViewMode2.Loading;
+			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
 			BaseForm ayf = new ChildPage07();
 			ayf.MdiParent = this;
@@ -211,16 +211,16 @@ public partial class MainForm : Form
 		}
 		private void OpenChildTab08(object sender, ItemClickEventArgs e)
 		{
-			if (!this.CheckNetwork())
+			if (!CheckNetwork())
 			{
 				return;
 			}
 			this.inventory2Kind1Button.Enabled = false;
-			this.BusyMode = MenuCommands.ViewMode2.Loading;
+			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
 			// InventoryForm2 is shared by two menu entries. LastViewKind, 1 here and 2 in the next
 			// handler, is the only value that tells the two openings apart.
-			this.LastViewKind = 1;
+			LastViewKind = 1;
 			BaseForm ayf = new InventoryForm2();
 			ayf.MdiParent = this;
 			ayf.Text = this.inventory2Kind1Button.Caption;
@@ -236,16 +236,16 @@ public partial class MainForm : Form
 		}
 		private void OpenChildTab09(object sender, ItemClickEventArgs e)
 		{
-			if (!this.CheckNetwork())
+			if (!CheckNetwork())
 			{
 				return;
 			}
 			this.inventory2Kind2Button.Enabled = false;
-			this.BusyMode = MenuCommands.ViewMode2.Loading;
+			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
 			// This is the second entry for InventoryForm2. The value 2 must be set before the
 			// constructor runs, and each entry disables only its own button.
-			this.LastViewKind = 2;
+			LastViewKind = 2;
 			BaseForm ayf = new InventoryForm2();
 			ayf.MdiParent = this;
 			ayf.Text = this.inventory2Kind2Button.Caption;
@@ -261,12 +261,12 @@ public partial class MainForm : Form
 		}
 		private void OpenChildTab10(object sender, ItemClickEventArgs e)
 		{
-			if (!this.CheckNetwork())
+			if (!CheckNetwork())
 			{
 				return;
 			}
 			this.childPage08Button.Enabled = false;
-			this.BusyMode = MenuCommands.ViewMode2.Loading;
+			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
 			BaseForm ayf = new ChildPage08();
 			ayf.MdiParent = this;
@@ -283,12 +283,12 @@ public partial class MainForm : Form
 		}
 		private void OpenChildTab11(object sender, ItemClickEventArgs e)
 		{
-			if (!this.CheckNetwork())
+			if (!CheckNetwork())
 			{
 				return;
 			}
 			this.childPage09Button.Enabled = false;
-			this.BusyMode = MenuCommands.ViewMode2.Loading;
+			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
 			BaseForm ayf = new ChildPage09();
 			ayf.MdiParent = this;
@@ -305,12 +305,12 @@ public partial class MainForm : Form
 		}
 		private void OpenChildTab12(object sender, ItemClickEventArgs e)
 		{
-			if (!this.CheckNetwork())
+			if (!CheckNetwork())
 			{
 				return;
 			}
 			this.childPage10Button.Enabled = false;
-			this.BusyMode = MenuCommands.ViewMode2.Loading;
+			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
 			BaseForm ayf = new ChildPage10();
 			ayf.MdiParent = this;
@@ -327,12 +327,12 @@ public partial class MainForm : Form
 		}
 		private void OpenChildTab13(object sender, ItemClickEventArgs e)
 		{
-			if (!this.CheckNetwork())
+			if (!CheckNetwork())
 			{
 				return;
 			}
 			this.childPage11Button.Enabled = false;
-			this.BusyMode = MenuCommands.ViewMode2.Loading;
+			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
 			BaseForm ayf = new ChildPage11();
 			ayf.MdiParent = this;
@@ -349,12 +349,12 @@ public partial class MainForm : Form
 		}
 		private void OpenChildTab14(object sender, ItemClickEventArgs e)
 		{
-			if (!this.CheckNetwork())
+			if (!CheckNetwork())
 			{
 				return;
 			}
 			this.childPage12Button.Enabled = false;
-			this.BusyMode = MenuCommands.ViewMode2.Loading;
+			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
 			BaseForm ayf = new ChildPage12();
 			ayf.MdiParent = this;
@@ -371,12 +371,12 @@ public partial class MainForm : Form
 		}
 		private void OpenChildTab15(object sender, ItemClickEventArgs e)
 		{
-			if (!this.CheckNetwork())
+			if (!CheckNetwork())
 			{
 				return;
 			}
 			// This handler does not disable any menu entry before opening ChildPage13.
-			this.BusyMode = MenuCommands.ViewMode2.Loading;
+			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
 			BaseForm ayf = new ChildPage13();
 			ayf.MdiParent = this;
@@ -393,12 +393,12 @@ public partial class MainForm : Form
 		}
 		private void OpenChildTab16(object sender, ItemClickEventArgs e)
 		{
-			if (!this.CheckNetwork())
+			if (!CheckNetwork())
 			{
 				return;
 			}
 			this.childPage14Button.Enabled = false;
-			this.BusyMode = MenuCommands.ViewMode2.Loading;
+			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
 			BaseForm ayf = new ChildPage14();
 			ayf.MdiParent = this;
@@ -415,12 +415,12 @@ public partial class MainForm : Form
 		}
 		private void OpenChildTab17(object sender, ItemClickEventArgs e)
 		{
-			if (!this.CheckNetwork())
+			if (!CheckNetwork())
 			{
 				return;
 			}
 			this.childPage15Button.Enabled = false;
-			this.BusyMode = MenuCommands.ViewMode2.Loading;
+			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
 			BaseForm ayf = new ChildPage15();
 			ayf.MdiParent = this;
@@ -437,16 +437,16 @@ public partial class MainForm : Form
 		}
 		private void OpenChildTab18(object sender, ItemClickEventArgs e)
 		{
-			if (!this.CheckNetwork())
+			if (!CheckNetwork())
 			{
 				return;
 			}
 			this.inventoryButton.Enabled = false;
-			this.BusyMode = MenuCommands.ViewMode2.Loading;
+			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
 			// The plain inventory module also sets LastViewKind to 1 before construction, the same
 			// as the Kind1 entries.
-			this.LastViewKind = 1;
+			LastViewKind = 1;
 			BaseForm ayf = new InventoryForm();
 			ayf.MdiParent = this;
 			ayf.Text = this.inventoryButton.Caption;
@@ -462,14 +462,14 @@ public partial class MainForm : Form
 		}
 		private void OpenChildTab19(object sender, ItemClickEventArgs e)
 		{
-			if (!this.CheckNetwork())
+			if (!CheckNetwork())
 			{
 				return;
 			}
 			this.childPage17Button.Enabled = false;
-			this.BusyMode = MenuCommands.ViewMode2.Loading;
+			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
-			this.LastViewKind = 1;
+			LastViewKind = 1;
 			BaseForm ayf = new ChildPage17();
 			ayf.MdiParent = this;
 			ayf.Text = this.childPage17Button.Caption;
@@ -485,14 +485,14 @@ public partial class MainForm : Form
 		}
 		private void OpenChildTab20(object sender, ItemClickEventArgs e)
 		{
-			if (!this.CheckNetwork())
+			if (!CheckNetwork())
 			{
 				return;
 			}
 			this.childPage18Button.Enabled = false;
-			this.BusyMode = MenuCommands.ViewMode2.Loading;
+			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
-			this.LastViewKind = 1;
+			LastViewKind = 1;
 			BaseForm ayf = new ChildPage18();
 			ayf.MdiParent = this;
 			ayf.Text = this.childPage18Button.Caption;
@@ -508,11 +508,11 @@ public partial class MainForm : Form
 		}
 		private void OpenChildTab21(object sender, ItemClickEventArgs e)
 		{
-			if (!this.CheckNetwork())
+			if (!CheckNetwork())
 			{
 				return;
 			}
-			this.BusyMode = MenuCommands.ViewMode2.Loading;
+			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
 			BaseForm ayf = new ChildPage19();
 			ayf.MdiParent = this;
@@ -532,11 +532,11 @@ public partial class MainForm : Form
 		}
 		private void OpenChildTab22(object sender, ItemClickEventArgs e)
 		{
-			if (!this.CheckNetwork())
+			if (!CheckNetwork())
 			{
 				return;
 			}
-			this.BusyMode = MenuCommands.ViewMode2.Loading;
+			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
 			BaseForm ayf = new ChildPage20();
 			ayf.MdiParent = this;
@@ -554,14 +554,14 @@ public partial class MainForm : Form
 		}
 		private void OpenChildTab23(object sender, ItemClickEventArgs e)
 		{
-			if (!this.CheckNetwork())
+			if (!CheckNetwork())
 			{
 				return;
 			}
 			this.childPage21Button.Enabled = false;
-			this.BusyMode = MenuCommands.ViewMode2.Loading;
+			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
-			this.LastViewKind = 1;
+			LastViewKind = 1;
 			BaseForm ayf = new ChildPage21();
 			ayf.MdiParent = this;
 			ayf.Text = this.childPage21Button.Caption;
@@ -577,13 +577,13 @@ public partial class MainForm : Form
 		}
 		private void OpenChildTab24(object sender, ItemClickEventArgs e)
 		{
-			if (!this.CheckNetwork())
+			if (!CheckNetwork())
 			{
 				return;
 			}
-			this.BusyMode = MenuCommands.ViewMode2.Loading;
+			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
-			this.LastViewKind = 1;
+			LastViewKind = 1;
 			BaseForm ayf = new ChildPage22();
 			ayf.MdiParent = this;
 			this.childPage22Button.Enabled = false;
@@ -600,15 +600,15 @@ public partial class MainForm : Form
 		}
 		private void OpenChildTab25(object sender, ItemClickEventArgs e)
 		{
-			if (!this.CheckNetwork())
+			if (!CheckNetwork())
 			{
 				return;
 			}
-			this.BusyMode = MenuCommands.ViewMode2.Loading;
+			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
 			// The first InventoryForm3 entry uses view kind 1. The handler for the second entry
 			// passes 2 to the same form type.
-			this.LastViewKind = 1;
+			LastViewKind = 1;
 			BaseForm ayf = new InventoryForm3();
 			ayf.MdiParent = this;
 			this.inventory3Kind1Button.Enabled = false;
@@ -625,15 +625,15 @@ public partial class MainForm : Form
 		}
 		private void OpenChildTab26(object sender, ItemClickEventArgs e)
 		{
-			if (!this.CheckNetwork())
+			if (!CheckNetwork())
 			{
 				return;
 			}
-			this.BusyMode = MenuCommands.ViewMode2.Loading;
+			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
 			// ChildPage24 is opened from two entries. This one passes view kind 1 and disables
 			// only childPage24Kind1Button.
-			this.LastViewKind = 1;
+			LastViewKind = 1;
 			BaseForm ayf = new ChildPage24();
 			ayf.MdiParent = this;
 			this.childPage24Kind1Button.Enabled = false;
@@ -650,22 +650,22 @@ public partial class MainForm : Form
 		}
 		private void OpenChildTab27(object sender, ItemClickEventArgs e)
 		{
-			if (!this.CheckNetwork())
+			if (!CheckNetwork())
 			{
 				return;
 			}
-			this.BusyMode = MenuCommands.ViewMode2.Loading;
+			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
 			// The second InventoryForm3 entry uses view kind 2. It must be assigned before the
 			// form is constructed.
-			this.LastViewKind = 2;
+			LastViewKind = 2;
 			BaseForm ayf = new InventoryForm3();
 			ayf.MdiParent = this;
 			this.inventory3Kind2Button.Enabled = false;
 			// Unlike the other handlers, the title comes from the string table and not from the
 			// button caption. The tab text copies it on the next assignment, so both stay the
 			// same.
-			ayf.Text = this.LookupString(StringTable.Lookup(1677601));
+			ayf.Text = LookupString(StringTable.Lookup(1677601));
 			ayf.OwnerTabs = this.MainTabs;
 			TabPage tabPage = new TabPage();
 			tabPage.Text = ayf.Text;
@@ -678,15 +678,15 @@ public partial class MainForm : Form
 		}
 		private void OpenChildTab28(object sender, ItemClickEventArgs e)
 		{
-			if (!this.CheckNetwork())
+			if (!CheckNetwork())
 			{
 				return;
 			}
-			this.BusyMode = MenuCommands.ViewMode2.Loading;
+			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
 			// The second ChildPage24 entry uses view kind 2. The Kind1 button stays enabled, so
 			// both views can be open at the same time.
-			this.LastViewKind = 2;
+			LastViewKind = 2;
 			BaseForm ayf = new ChildPage24();
 			ayf.MdiParent = this;
 			this.childPage24Kind2Button.Enabled = false;
@@ -703,11 +703,11 @@ public partial class MainForm : Form
 		}
 		private void OpenChildTab29(object sender, ItemClickEventArgs e)
 		{
-			if (!this.CheckNetwork())
+			if (!CheckNetwork())
 			{
 				return;
 			}
-			this.BusyMode = MenuCommands.ViewMode2.Loading;
+			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
 			BaseForm ayf = new GridEditForm();
 			ayf.MdiParent = this;
@@ -725,11 +725,11 @@ public partial class MainForm : Form
 		}
 		private void OpenChildTab30(object sender, ItemClickEventArgs e)
 		{
-			if (!this.CheckNetwork())
+			if (!CheckNetwork())
 			{
 				return;
 			}
-			this.BusyMode = MenuCommands.ViewMode2.Loading;
+			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
 			BaseForm ayf = new ChildPage26();
 			ayf.MdiParent = this;
@@ -747,13 +747,13 @@ public partial class MainForm : Form
 		}
 		private void OpenChildTab31(object sender, ItemClickEventArgs e)
 		{
-			if (!this.CheckNetwork())
+			if (!CheckNetwork())
 			{
 				return;
 			}
-			this.BusyMode = MenuCommands.ViewMode2.Loading;
+			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
-			this.LastViewKind = 1;
+			LastViewKind = 1;
 			BaseForm ayf = new ChildPage27();
 			ayf.MdiParent = this;
 			// ChildPage27 is reachable from two menu entries. Both are disabled so the module
@@ -775,12 +775,12 @@ public partial class MainForm : Form
 		}
 		private void OpenChildTab32(object sender, ItemClickEventArgs e)
 		{
-			if (!this.CheckNetwork())
+			if (!CheckNetwork())
 			{
 				return;
 			}
 			this.childPage28Button.Enabled = false;
-			this.BusyMode = MenuCommands.ViewMode2.Loading;
+			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
 			BaseForm ayf = new ChildPage28();
 			ayf.MdiParent = this;
@@ -797,16 +797,16 @@ public partial class MainForm : Form
 		}
 		private void OpenChildTab33(object sender, ItemClickEventArgs e)
 		{
-			if (!this.CheckNetwork())
+			if (!CheckNetwork())
 			{
 				return;
 			}
 			this.childPage29Kind1Button.Enabled = false;
-			this.BusyMode = MenuCommands.ViewMode2.Loading;
+			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
 			// ChildPage29 serves three entries, with view kinds 1, 2 and 3. Each handler sets its
 			// own kind before construction and disables only its own button.
-			this.LastViewKind = 1;
+			LastViewKind = 1;
 			BaseForm ayf = new ChildPage29();
 			ayf.MdiParent = this;
 			ayf.Text = this.childPage29Kind1Button.Caption;
@@ -822,15 +822,15 @@ public partial class MainForm : Form
 		}
 		private void OpenChildTab34(object sender, ItemClickEventArgs e)
 		{
-			if (!this.CheckNetwork())
+			if (!CheckNetwork())
 			{
 				return;
 			}
 			this.childPage29Kind2Button.Enabled = false;
-			this.BusyMode = MenuCommands.ViewMode2.Loading;
+			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
 			// This is the second ChildPage29 entry, with view kind 2.
-			this.LastViewKind = 2;
+			LastViewKind = 2;
 			BaseForm ayf = new ChildPage29();
 			ayf.MdiParent = this;
 			ayf.Text = this.childPage29Kind2Button.Caption;
@@ -846,16 +846,16 @@ public partial class MainForm : Form
 		}
 		private void OpenChildTab35(object sender, ItemClickEventArgs e)
 		{
-			if (!this.CheckNetwork())
+			if (!CheckNetwork())
 			{
 				return;
 			}
 			this.childPage29Kind3Button.Enabled = false;
-			this.BusyMode = MenuCommands.ViewMode2.Loading;
+			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
 			// This is the third ChildPage29 entry, with view kind 3. It is the only handler here
 			// that uses the value 3.
-			this.LastViewKind = 3;
+			LastViewKind = 3;
 			BaseForm ayf = new ChildPage29();
 			ayf.MdiParent = this;
 			ayf.Text = this.childPage29Kind3Button.Caption;
@@ -871,14 +871,14 @@ public partial class MainForm : Form
 		}
 		private void OpenChildTab36(object sender, ItemClickEventArgs e)
 		{
-			if (!this.CheckNetwork())
+			if (!CheckNetwork())
 			{
 				return;
 			}
-			this.BusyMode = MenuCommands.ViewMode2.Loading;
+			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
 			// ChildPage30 has a single entry, yet it is opened with view kind 2, not 1.
-			this.LastViewKind = 2;
+			LastViewKind = 2;
 			BaseForm ayf = new ChildPage30();
 			ayf.MdiParent = this;
 			this.childPage30Button.Enabled = false;
@@ -895,11 +895,11 @@ public partial class MainForm : Form
 		}
 		private void OpenChildTab37(object sender, ItemClickEventArgs e)
 		{
-			if (!this.CheckNetwork())
+			if (!CheckNetwork())
 			{
 				return;
 			}
-			this.BusyMode = MenuCommands.ViewMode2.Loading;
+			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
 			BaseForm ayf = new StatusGridForm();
 			ayf.MdiParent = this;

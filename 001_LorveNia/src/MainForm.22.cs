@@ -165,4 +165,19 @@ public partial class MainForm : System.Windows.Forms.Form
 	public static ToolStripProgressBar ProgressBar=new ToolStripProgressBar();
 	public static ToolStripStatusLabel StatusLabel=new ToolStripStatusLabel();
 	public static ToolStripStatusLabel ExtraStatusLabel=new ToolStripStatusLabel();
+	/// <summary>
+	/// Shared settings the other screens read as MainForm.X; no file sets their values.
+	/// </summary>
+	public static string AppTitle="", ProgramTitle="", MessageCaption="", ekel="", Language="", LanguageCode="", eker="", ekey="", ekjn="", ekew="";
+	public static string ekjg="", ekjh="", ekjj="", AmountFormat="", QuantityFormat="", CountFormat="", NumberFormat="";
+	public static string DatabasePath="", DatabaseType="", ServerType="", SystemMode="", ConnectionMode="", DataSource="", UserName="", EnabledModules="";
+	public static string HelpFile="", HelpFilePath="", ekjm="", SettingsFile="", SettingsFilePath="", RegistryAppName="";
+	public static int ekic, ekid, ekil, LinesPerPage, MaxColumnIndex;
+	public static bool HasWriteAccess;
+	public static DateTime StartDate=DateTime.Today, InstallDate=DateTime.Today;
+	public static System.Data.DataView ItemView=new System.Data.DataView();
+	public static ArrayList CurrencyItems=new ArrayList(), AccountItems=new ArrayList();
+	public static OdbcConnection ekln=new OdbcConnection(), Connection=new OdbcConnection(), ConnectionThird=new OdbcConnection(), ConnectionFourth=new OdbcConnection();
+	public static MenuCommands.ExitMode ekkx, PendingExitMode, LastExitMode, ExitState, CloseMode;
+	public static MenuCommands.ViewMode ekkw, ActiveViewMode;
 }

@@ -19,16 +19,16 @@ public partial class MainForm : Form
     private void ApplyMenuPermissions()
     {
         OdbcCommand odbcCommand = new OdbcCommand();
-        odbcCommand.Connection = this.ConnectionPrimary;
+        odbcCommand.Connection = ConnectionPrimary;
         // The connection is opened only if it is closed, and this method leaves it open.
-        bool flag = this.ConnectionPrimary.State == ConnectionState.Closed;
+        bool flag = ConnectionPrimary.State == ConnectionState.Closed;
         if (flag)
         {
-            this.ConnectionPrimary.Open();
+            ConnectionPrimary.Open();
         }
         // Single quotes are doubled so the code stays inside the SQL literal, for example O'Brien
         // becomes O''Brien. A null CompanyCode is sent as an empty string.
-        odbcCommand.CommandText = StringTable.Lookup(1676513) + (this.CompanyCode ?? "").Replace("'", "''") + StringTable.Lookup(675629);
+        odbcCommand.CommandText = StringTable.Lookup(1676513) + (CompanyCode ?? "").Replace("'", "''") + StringTable.Lookup(675629);
         // The reader is kept in the Reader field, not a local, so later code that reads this field
         // sees this result set.
         this.Reader = odbcCommand.ExecuteReader();
@@ -74,7 +74,7 @@ public partial class MainForm : Form
                 // A single CompanyCode value keeps SuperTipButton21 and RibbonPageGroup02 visible
                 // whatever this column holds. SuperTipButton25 below reads the same column without
                 // that exception.
-                bool flag6 = !(bool)this.Reader[StringTable.Lookup(224209)] && this.CompanyCode != StringTable.Lookup(1674789);
+                bool flag6 = !(bool)this.Reader[StringTable.Lookup(224209)] && CompanyCode != StringTable.Lookup(1674789);
                 if (flag6)
                 {
                     this.SuperTipButton21.Visibility = BarItemVisibility.Never;
@@ -213,7 +213,7 @@ public partial class MainForm : Form
                 this.RibbonPageGroup17.Visible = (bool)this.Reader[StringTable.Lookup(223568)];
                 // The same column that hides DefaultItem and RibbonPageGroup18 below is also
                 // stored in IsValidated.
-                this.IsValidated = (bool)this.Reader[StringTable.Lookup(223429)];
+                IsValidated = (bool)this.Reader[StringTable.Lookup(223429)];
                 bool flag29 = !(bool)this.Reader[StringTable.Lookup(223429)];
                 if (flag29)
                 {

@@ -104,6 +104,12 @@ public partial class MainForm : System.Windows.Forms.Form
     public static System.Data.DataView PlanView;
     public static System.Data.DataView DetailView;
     private System.Data.Odbc.OdbcDataReader Reader;
+    private bool ekir;
+    private int OpenTabCount, openDocumentCount, ekig;
+    private bool IsEmbedded;
+    private string DataFilePath;
+    private System.Data.DataView ekle = new System.Data.DataView();
+    private System.Data.Odbc.OdbcConnection ConnectionSettings = new System.Data.Odbc.OdbcConnection();
     private LorveNia.dsCommon CommonData;
     private System.Windows.Forms.HelpProvider HelpProvider;
     private System.Windows.Forms.OpenFileDialog OpenFileDialog;

@@ -45,7 +45,7 @@ public partial class BalanceReportForm : BaseForm
 		string rangeClause4 = StringTable.Lookup(1004093) + rangeFromBox.Text + StringTable.Lookup(1004059) + rangeToBox.Text + StringTable.Lookup(737044);
 		DateTime pickedDate = dateTimePicker3.Value;
 		DateTime startDate = DateTime.Parse(pickedDate.ToShortDateString());
-		pickedDate = endDatePicker.Value;
+		pickedDate = ToDatePicker.Value;
 		pickedDate = pickedDate.AddDays(1.0);
 		DateTime endDate = DateTime.Parse(pickedDate.ToShortDateString());
 		DateTime openingDate = DateTime.Today;
@@ -110,7 +110,7 @@ public partial class BalanceReportForm : BaseForm
 		}
 		try
 		{
-			reportData.BalanceTable.Load(accountsCommand.ExecuteReader());
+			InventoryReportDataSet.BalanceTable.Load(accountsCommand.ExecuteReader());
 		}
 		catch
 		{
@@ -253,7 +253,7 @@ public partial class BalanceReportForm : BaseForm
 		}
 		try
 		{
-			reportData.BalanceTable.Load(entriesCommand.ExecuteReader());
+			InventoryReportDataSet.BalanceTable.Load(entriesCommand.ExecuteReader());
 		}
 		catch
 		{
@@ -263,7 +263,7 @@ public partial class BalanceReportForm : BaseForm
 			groupEntriesCommand.CommandText = StringTable.Lookup(1077646) + rangeClause + StringTable.Lookup(1002615) + MainForm.SelectedCode + StringTable.Lookup(936348) + groupClause3 + rangeClause4 + StringTable.Lookup(1076242);
 			try
 			{
-				reportData.BalanceTable.Load(groupEntriesCommand.ExecuteReader());
+				InventoryReportDataSet.BalanceTable.Load(groupEntriesCommand.ExecuteReader());
 			}
 			catch
 			{
@@ -273,7 +273,7 @@ public partial class BalanceReportForm : BaseForm
 		postingsCommand.CommandText = StringTable.Lookup(1076294) + rangeClause + StringTable.Lookup(1002615) + MainForm.SelectedCode + StringTable.Lookup(937210) + groupClause + rangeClause2 + StringTable.Lookup(934617);
 		try
 		{
-			reportData.BalanceTable.Load(postingsCommand.ExecuteReader());
+			InventoryReportDataSet.BalanceTable.Load(postingsCommand.ExecuteReader());
 		}
 		catch
 		{
@@ -281,7 +281,7 @@ public partial class BalanceReportForm : BaseForm
 		rangeCommand.CommandText = StringTable.Lookup(1075432) + rangeClause + StringTable.Lookup(1002615) + MainForm.SelectedCode + StringTable.Lookup(933550) + groupClause2 + rangeClause3 + StringTable.Lookup(933637);
 		try
 		{
-			reportData.BalanceTable.Load(rangeCommand.ExecuteReader());
+			InventoryReportDataSet.BalanceTable.Load(rangeCommand.ExecuteReader());
 		}
 		catch
 		{
@@ -291,7 +291,7 @@ public partial class BalanceReportForm : BaseForm
 			groupPostingsCommand.CommandText = StringTable.Lookup(1075050) + rangeClause + StringTable.Lookup(1002615) + MainForm.SelectedCode + StringTable.Lookup(936348) + groupClause4 + rangeClause4 + StringTable.Lookup(1076242);
 			try
 			{
-				reportData.BalanceTable.Load(groupPostingsCommand.ExecuteReader());
+				InventoryReportDataSet.BalanceTable.Load(groupPostingsCommand.ExecuteReader());
 			}
 			catch
 			{
@@ -602,7 +602,7 @@ public partial class BalanceReportForm : BaseForm
 			workingView[i].EndEdit();
 		}
 		DataTable openingTable = new DataTable(StringTable.Lookup(553208));
-		openingTable = reportData.Tables[StringTable.Lookup(553208)].Copy();
+		openingTable = InventoryReportDataSet.Tables[StringTable.Lookup(553208)].Copy();
 		entriesCommand.Parameters[StringTable.Lookup(28640)].Value = startDate;
 		entriesCommand.Parameters[StringTable.Lookup(28563)].Value = endDate;
 		postingsCommand.Parameters[StringTable.Lookup(28640)].Value = startDate;
@@ -626,7 +626,7 @@ public partial class BalanceReportForm : BaseForm
 		}
 		try
 		{
-			reportData.BalanceTable.Load(entriesCommand.ExecuteReader());
+			InventoryReportDataSet.BalanceTable.Load(entriesCommand.ExecuteReader());
 		}
 		catch
 		{
@@ -635,7 +635,7 @@ public partial class BalanceReportForm : BaseForm
 		{
 			try
 			{
-				reportData.BalanceTable.Load(groupEntriesCommand.ExecuteReader());
+				InventoryReportDataSet.BalanceTable.Load(groupEntriesCommand.ExecuteReader());
 			}
 			catch (SystemException ex)
 			{
@@ -644,14 +644,14 @@ public partial class BalanceReportForm : BaseForm
 		}
 		try
 		{
-			reportData.BalanceTable.Load(postingsCommand.ExecuteReader());
+			InventoryReportDataSet.BalanceTable.Load(postingsCommand.ExecuteReader());
 		}
 		catch
 		{
 		}
 		try
 		{
-			reportData.BalanceTable.Load(rangeCommand.ExecuteReader());
+			InventoryReportDataSet.BalanceTable.Load(rangeCommand.ExecuteReader());
 		}
 		catch
 		{
@@ -660,7 +660,7 @@ public partial class BalanceReportForm : BaseForm
 		{
 			try
 			{
-				reportData.BalanceTable.Load(groupPostingsCommand.ExecuteReader());
+				InventoryReportDataSet.BalanceTable.Load(groupPostingsCommand.ExecuteReader());
 			}
 			catch (SystemException ex)
 			{

@@ -215,8 +215,8 @@ namespace LorveNia
 			// 
 			// txtAc1Address5
 			// 
-			this.txtAc1Address5.DataBindings.AddRange(new System.Windows.Forms.Binding[] {
-            new System.Windows.Forms.Binding("Text", this.lcCommonDefView, "ac1address5", true)});
+			this.txtAc1Address5.DataBindings.Add(
+            new System.Windows.Forms.Binding("Text", this.lcCommonDefView, "ac1address5", true));
 			this.txtAc1Address5.Location = new System.Drawing.Point(216, 199);
 			this.txtAc1Address5.Name = "txtAc1Address5";
 			this.txtAc1Address5.Size = new System.Drawing.Size(130, 26);
@@ -228,8 +228,8 @@ namespace LorveNia
 			// 
 			// txtAc1Address4
 			// 
-			this.txtAc1Address4.DataBindings.AddRange(new System.Windows.Forms.Binding[] {
-            new System.Windows.Forms.Binding("Text", this.lcCommonDefView, "ac1address4", true)});
+			this.txtAc1Address4.DataBindings.Add(
+            new System.Windows.Forms.Binding("Text", this.lcCommonDefView, "ac1address4", true));
 			this.txtAc1Address4.Location = new System.Drawing.Point(216, 166);
 			this.txtAc1Address4.Name = "txtAc1Address4";
 			this.txtAc1Address4.Size = new System.Drawing.Size(130, 26);
@@ -241,8 +241,8 @@ namespace LorveNia
 			// 
 			// txtAc1Address3
 			// 
-			this.txtAc1Address3.DataBindings.AddRange(new System.Windows.Forms.Binding[] {
-            new System.Windows.Forms.Binding("Text", this.lcCommonDefView, "ac1address3", true)});
+			this.txtAc1Address3.DataBindings.Add(
+            new System.Windows.Forms.Binding("Text", this.lcCommonDefView, "ac1address3", true));
 			this.txtAc1Address3.Location = new System.Drawing.Point(216, 133);
 			this.txtAc1Address3.Name = "txtAc1Address3";
 			this.txtAc1Address3.Size = new System.Drawing.Size(130, 26);
@@ -255,8 +255,8 @@ namespace LorveNia
 			// 
 			// txtAc1Address2
 			// 
-			this.txtAc1Address2.DataBindings.AddRange(new System.Windows.Forms.Binding[] {
-            new System.Windows.Forms.Binding("Text", this.lcCommonDefView, "ac1address2", true)});
+			this.txtAc1Address2.DataBindings.Add(
+            new System.Windows.Forms.Binding("Text", this.lcCommonDefView, "ac1address2", true));
 			this.txtAc1Address2.Location = new System.Drawing.Point(216, 100);
 			this.txtAc1Address2.Name = "txtAc1Address2";
 			this.txtAc1Address2.Size = new System.Drawing.Size(130, 26);
@@ -268,8 +268,8 @@ namespace LorveNia
 			// 
 			// txtAc1Name1
 			// 
-			this.txtAc1Name1.DataBindings.AddRange(new System.Windows.Forms.Binding[] {
-            new System.Windows.Forms.Binding("Text", this.lcCommonDefView, "ac1name1", true)});
+			this.txtAc1Name1.DataBindings.Add(
+            new System.Windows.Forms.Binding("Text", this.lcCommonDefView, "ac1name1", true));
 			this.txtAc1Name1.Location = new System.Drawing.Point(216, 67);
 			this.txtAc1Name1.Name = "txtAc1Name1";
 			this.txtAc1Name1.Size = new System.Drawing.Size(231, 26);
@@ -280,8 +280,8 @@ namespace LorveNia
 			// 
 			// txtCustomer_id
 			// 
-			this.txtCustomer_id.DataBindings.AddRange(new System.Windows.Forms.Binding[] {
-            new System.Windows.Forms.Binding("Text", this.lcCommonDefView, "Customer_id", true)});
+			this.txtCustomer_id.DataBindings.Add(
+            new System.Windows.Forms.Binding("Text", this.lcCommonDefView, "Customer_id", true));
 			this.txtCustomer_id.Location = new System.Drawing.Point(216, 34);
 			this.txtCustomer_id.Name = "txtCustomer_id";
 			this.txtCustomer_id.Size = new System.Drawing.Size(130, 26);
@@ -294,8 +294,8 @@ namespace LorveNia
 			// 
 			// cmbSalesman_id
 			// 
-			this.cmbSalesman_id.DataBindings.AddRange(new System.Windows.Forms.Binding[] {
-            new System.Windows.Forms.Binding("SelectedValue", this.lcCommonDefView, "salesman_id", true)});
+			this.cmbSalesman_id.DataBindings.Add(
+            new System.Windows.Forms.Binding("SelectedValue", this.lcCommonDefView, "salesman_id", true));
 			this.cmbSalesman_id.DisplayMember = "title";
 			this.cmbSalesman_id.DropDownWidth = 350;
 			this.cmbSalesman_id.Location = new System.Drawing.Point(216, 301);
@@ -401,8 +401,8 @@ namespace LorveNia
 			// 
 			// cmbArea_id
 			// 
-			this.cmbArea_id.DataBindings.AddRange(new System.Windows.Forms.Binding[] {
-            new System.Windows.Forms.Binding("SelectedValue", this.lcCommonDefView, "area_id", true)});
+			this.cmbArea_id.DataBindings.Add(
+            new System.Windows.Forms.Binding("SelectedValue", this.lcCommonDefView, "area_id", true));
 			this.cmbArea_id.DisplayMember = "title";
 			this.cmbArea_id.DropDownWidth = 350;
 			this.cmbArea_id.Location = new System.Drawing.Point(216, 267);
@@ -418,8 +418,8 @@ namespace LorveNia
 			// 
 			// cmbCustomerTermsType_id
 			// 
-			this.cmbCustomerTermsType_id.DataBindings.AddRange(new System.Windows.Forms.Binding[] {
-            new System.Windows.Forms.Binding("SelectedValue", this.lcCommonDefView, "CustomerTermsType_id", true)});
+			this.cmbCustomerTermsType_id.DataBindings.Add(
+            new System.Windows.Forms.Binding("SelectedValue", this.lcCommonDefView, "CustomerTermsType_id", true));
 			this.cmbCustomerTermsType_id.DisplayMember = "title";
 			this.cmbCustomerTermsType_id.DropDownWidth = 350;
 			this.cmbCustomerTermsType_id.Location = new System.Drawing.Point(216, 232);
@@ -463,8 +463,8 @@ namespace LorveNia
 			// 
 			// txtContact_person
 			// 
-			this.txtContact_person.DataBindings.AddRange(new System.Windows.Forms.Binding[] {
-            new System.Windows.Forms.Binding("Text", this.lcCommonDefView, "ac1address5", true)});
+			this.txtContact_person.DataBindings.Add(
+            new System.Windows.Forms.Binding("Text", this.lcCommonDefView, "ac1address5", true));
 			this.txtContact_person.Location = new System.Drawing.Point(216, 199);
 			this.txtContact_person.Name = "txtContact_person";
 			this.txtContact_person.Size = new System.Drawing.Size(130, 26);
@@ -477,8 +477,8 @@ namespace LorveNia
 			// 
 			// txtCurrency_id
 			// 
-			this.txtCurrency_id.DataBindings.AddRange(new System.Windows.Forms.Binding[] {
-            new System.Windows.Forms.Binding("Text", this.lcCommonDefView, "ac1address4", true)});
+			this.txtCurrency_id.DataBindings.Add(
+            new System.Windows.Forms.Binding("Text", this.lcCommonDefView, "ac1address4", true));
 			this.txtCurrency_id.Location = new System.Drawing.Point(216, 166);
 			this.txtCurrency_id.Name = "txtCurrency_id";
 			this.txtCurrency_id.Size = new System.Drawing.Size(130, 26);
@@ -490,8 +490,8 @@ namespace LorveNia
 			// 
 			// txtPublish_price_flag
 			// 
-			this.txtPublish_price_flag.DataBindings.AddRange(new System.Windows.Forms.Binding[] {
-            new System.Windows.Forms.Binding("Text", this.lcCommonDefView, "ac1address3", true)});
+			this.txtPublish_price_flag.DataBindings.Add(
+            new System.Windows.Forms.Binding("Text", this.lcCommonDefView, "ac1address3", true));
 			this.txtPublish_price_flag.Location = new System.Drawing.Point(216, 133);
 			this.txtPublish_price_flag.Name = "txtPublish_price_flag";
 			this.txtPublish_price_flag.Size = new System.Drawing.Size(130, 26);
@@ -504,8 +504,8 @@ namespace LorveNia
 			// 
 			// txtAgents
 			// 
-			this.txtAgents.DataBindings.AddRange(new System.Windows.Forms.Binding[] {
-            new System.Windows.Forms.Binding("Text", this.lcCommonDefView, "ac1address2", true)});
+			this.txtAgents.DataBindings.Add(
+            new System.Windows.Forms.Binding("Text", this.lcCommonDefView, "ac1address2", true));
 			this.txtAgents.Location = new System.Drawing.Point(216, 100);
 			this.txtAgents.Name = "txtAgents";
 			this.txtAgents.Size = new System.Drawing.Size(130, 26);
@@ -517,8 +517,8 @@ namespace LorveNia
 			// 
 			// txtProcessing_Fee
 			// 
-			this.txtProcessing_Fee.DataBindings.AddRange(new System.Windows.Forms.Binding[] {
-            new System.Windows.Forms.Binding("Text", this.lcCommonDefView, "ac1name1", true)});
+			this.txtProcessing_Fee.DataBindings.Add(
+            new System.Windows.Forms.Binding("Text", this.lcCommonDefView, "ac1name1", true));
 			this.txtProcessing_Fee.Location = new System.Drawing.Point(216, 67);
 			this.txtProcessing_Fee.Name = "txtProcessing_Fee";
 			this.txtProcessing_Fee.Size = new System.Drawing.Size(231, 26);
@@ -529,8 +529,8 @@ namespace LorveNia
 			// 
 			// txtAc2Customer_id
 			// 
-			this.txtAc2Customer_id.DataBindings.AddRange(new System.Windows.Forms.Binding[] {
-            new System.Windows.Forms.Binding("Text", this.lcCommonDefView, "Customer_id", true)});
+			this.txtAc2Customer_id.DataBindings.Add(
+            new System.Windows.Forms.Binding("Text", this.lcCommonDefView, "Customer_id", true));
 			this.txtAc2Customer_id.Location = new System.Drawing.Point(216, 34);
 			this.txtAc2Customer_id.Name = "txtAc2Customer_id";
 			this.txtAc2Customer_id.Size = new System.Drawing.Size(130, 26);
@@ -543,8 +543,8 @@ namespace LorveNia
 			// 
 			// cmbVat_Table_id
 			// 
-			this.cmbVat_Table_id.DataBindings.AddRange(new System.Windows.Forms.Binding[] {
-            new System.Windows.Forms.Binding("SelectedValue", this.lcCommonDefView, "salesman_id", true)});
+			this.cmbVat_Table_id.DataBindings.Add(
+            new System.Windows.Forms.Binding("SelectedValue", this.lcCommonDefView, "salesman_id", true));
 			this.cmbVat_Table_id.DisplayMember = "title";
 			this.cmbVat_Table_id.DropDownWidth = 350;
 			this.cmbVat_Table_id.Location = new System.Drawing.Point(216, 301);
@@ -650,8 +650,8 @@ namespace LorveNia
 			// 
 			// cmbCustomerDiscountType_id
 			// 
-			this.cmbCustomerDiscountType_id.DataBindings.AddRange(new System.Windows.Forms.Binding[] {
-            new System.Windows.Forms.Binding("SelectedValue", this.lcCommonDefView, "CustomerTermsType_id", true)});
+			this.cmbCustomerDiscountType_id.DataBindings.Add(
+            new System.Windows.Forms.Binding("SelectedValue", this.lcCommonDefView, "CustomerTermsType_id", true));
 			this.cmbCustomerDiscountType_id.DisplayMember = "title";
 			this.cmbCustomerDiscountType_id.DropDownWidth = 350;
 			this.cmbCustomerDiscountType_id.Location = new System.Drawing.Point(216, 232);
@@ -667,8 +667,8 @@ namespace LorveNia
 			// 
 			// cmbCustomerAgent_id
 			// 
-			this.cmbCustomerAgent_id.DataBindings.AddRange(new System.Windows.Forms.Binding[] {
-            new System.Windows.Forms.Binding("SelectedValue", this.lcCommonDefView, "area_id", true)});
+			this.cmbCustomerAgent_id.DataBindings.Add(
+            new System.Windows.Forms.Binding("SelectedValue", this.lcCommonDefView, "area_id", true));
 			this.cmbCustomerAgent_id.DisplayMember = "title";
 			this.cmbCustomerAgent_id.DropDownWidth = 350;
 			this.cmbCustomerAgent_id.Location = new System.Drawing.Point(216, 267);

@@ -429,7 +429,7 @@ namespace LorveNia
 			}
 			else
 			{
-				frm = new FrmAboutR();
+				frm = new LocalizedAboutForm();
 			}
 			frm.ShowDialog();
 		}

@@ -1390,7 +1390,7 @@ public partial class FrmMain : System.Windows.Forms.Form
 						}
 						else
 						{
-							startPage = new FrmStartPageE();
+							startPage = new LocalizedAboutForm();
 						}
 						
 						startPage.ShowDialog();

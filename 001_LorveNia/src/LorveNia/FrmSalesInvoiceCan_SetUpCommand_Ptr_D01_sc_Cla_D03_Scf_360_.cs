@@ -165,9 +165,9 @@ namespace LorveNia
             this.odbcCommand4.CommandText = "";
             this.odbcCommand4.Parameters.Add("", OdbcType.NVarChar, 15);
 
-            // odbcCommand15 is registered with transactionCommands as an insert command. Its
+            // odbcCommand15 is registered with generalPurpose as an insert command. Its
             // connection is set above, but its text and parameters are not set in this method.
-            this.transactionCommands.SetInsertCommand("", this.odbcCommand15);
+            this.generalPurpose.SetInsertCommand("", this.odbcCommand15);
 
             this.odbcCommand3.CommandText = "";
             this.odbcCommand3.Parameters.Add("", OdbcType.NVarChar, 15);

@@ -459,7 +459,7 @@ namespace LorveNia
             Cursor.Current = Cursors.WaitCursor;
             RepMap xRepMap = new RepMap();
 
-            xRepMap.xrLb_Title.Text = this.Text;
+            xRepMap.titleLabel.Text = this.Text;
 
             // Tab order does not follow the picture numbers: index 0 uses pctGrafik09, 7 uses
             // pctGrafik08 and 8 uses pctGrafik07. Adding or moving a tab must update this mapping;
@@ -467,35 +467,35 @@ namespace LorveNia
             switch ((this.tbcGraph.SelectedIndex))
             {
                 case 0:
-                    xRepMap.xrPb_Design.Image = this.pctGrafik09.Image;
+                    xRepMap.mapPictureBox.Image = this.pctGrafik09.Image;
                     break;
                 case 1:
-                    xRepMap.xrPb_Design.Image = this.pctGrafik01.Image;
+                    xRepMap.mapPictureBox.Image = this.pctGrafik01.Image;
                     break;
                 case 2:
-                    xRepMap.xrPb_Design.Image = this.pctGrafik02.Image;
+                    xRepMap.mapPictureBox.Image = this.pctGrafik02.Image;
                     break;
                 case 3:
-                    xRepMap.xrPb_Design.Image = this.pctGrafik03.Image;
+                    xRepMap.mapPictureBox.Image = this.pctGrafik03.Image;
                     break;
                 case 4:
-                    xRepMap.xrPb_Design.Image = this.pctGrafik04.Image;
+                    xRepMap.mapPictureBox.Image = this.pctGrafik04.Image;
                     break;
                 case 5:
-                    xRepMap.xrPb_Design.Image = this.pctGrafik05.Image;
+                    xRepMap.mapPictureBox.Image = this.pctGrafik05.Image;
                     break;
                 case 6:
-                    xRepMap.xrPb_Design.Image = this.pctGrafik06.Image;
+                    xRepMap.mapPictureBox.Image = this.pctGrafik06.Image;
                     break;
                 case 7:
-                    xRepMap.xrPb_Design.Image = this.pctGrafik08.Image;
+                    xRepMap.mapPictureBox.Image = this.pctGrafik08.Image;
                     break;
                 case 8:
-                    xRepMap.xrPb_Design.Image = this.pctGrafik07.Image;
+                    xRepMap.mapPictureBox.Image = this.pctGrafik07.Image;
                     break;
             }
 
-            xRepMap.xrLb_Desc.Text = "";
+            xRepMap.subtitleLabel.Text = "";
 
             Cursor.Current = Cursors.Default;
 

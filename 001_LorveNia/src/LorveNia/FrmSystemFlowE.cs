@@ -327,7 +327,7 @@ namespace LorveNia
         {
             Cursor.Current = Cursors.WaitCursor;
             RepMap reportMap = new RepMap();
-            XRLabel labelReportTitle = reportMap.vwo;
+            XRLabel labelReportTitle = reportMap.titleLabel;
             string text = this.Text;
             labelReportTitle.Text = text;
             // Indexes follow the order the tabs were added in InitializeComponent; reordering tabs
@@ -335,38 +335,38 @@ namespace LorveNia
             switch (this.tabFlow.SelectedIndex)
             {
                 case 0:
-                    reportMap.vws.Image = this.pictureGrowthConstruction.Image;
+                    reportMap.mapPictureBox.Image = this.pictureGrowthConstruction.Image;
                     break;
 
                 case 1:
-                    reportMap.vws.Image = this.pictureLeaf.Image;
+                    reportMap.mapPictureBox.Image = this.pictureLeaf.Image;
                     break;
 
                 case 2:
-                    reportMap.vws.Image = this.pictureGreenGreen.Image;
+                    reportMap.mapPictureBox.Image = this.pictureGreenGreen.Image;
                     break;
 
                 case 3:
-                    reportMap.vws.Image = this.pictureLearning.Image;
+                    reportMap.mapPictureBox.Image = this.pictureLearning.Image;
                     break;
 
                 case 4:
-                    reportMap.vws.Image = this.pictureMaterialQuality.Image;
+                    reportMap.mapPictureBox.Image = this.pictureMaterialQuality.Image;
                     break;
 
                 case 5:
-                    reportMap.vws.Image = this.pictureConclusion.Image;
+                    reportMap.mapPictureBox.Image = this.pictureConclusion.Image;
                     break;
 
                 case 6:
-                    reportMap.vws.Image = this.pictureThesis.Image;
+                    reportMap.mapPictureBox.Image = this.pictureThesis.Image;
                     break;
 
                 case 7:
-                    reportMap.vws.Image = this.pictureMaterials.Image;
+                    reportMap.mapPictureBox.Image = this.pictureMaterials.Image;
                     break;
             }
-            reportMap.vwt.Text = "";
+            reportMap.subtitleLabel.Text = "";
             Cursor.Current = Cursors.Default;
             ReportPrintTool tool = new ReportPrintTool(reportMap);
             if (this.printDirectly)

@@ -8,8 +8,8 @@ using DevExpress.XtraGrid.Views.Grid;
 namespace LorveNia
 {
     /// <summary>
-    /// A list that the sales screens drop down to pick a row. It is shown in a Popup; the screen gives the grid its data and handles the view's
-    /// keys and the grid's double-click.
+    /// A list that the sales screens drop down to pick a row. It is shown in a Popup; the screen
+    /// gives the grid its data and handles the view's keys and the grid's double-click.
     /// </summary>
     public class PopupDataGrid4 : UserControl
     {

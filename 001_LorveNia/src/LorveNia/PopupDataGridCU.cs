@@ -8,14 +8,18 @@ using DevExpress.XtraGrid.Views.Grid;
 namespace LorveNia
 {
     /// <summary>
-    /// The list of transactions behind a report cell (cash flow, customer aging and history). It is shown in a Popup; the screen gives the grid its data and handles the view's
-    /// keys and the grid's double-click.
+    /// The list of transactions behind a report cell (cash flow, customer aging and history). It is
+    /// shown in a Popup; the screen gives the grid its data and handles the view's keys and the
+    /// grid's double-click.
     /// </summary>
     public class PopupDataGridCU : UserControl
     {
         internal GridControl dataGrid = new GridControl();
         internal GridView dataGridView = new GridView();
-        internal GridColumn gridColumn1 = new GridColumn(), gridColumn2 = new GridColumn(), gridColumn3 = new GridColumn(), gridColumn4 = new GridColumn(), gridColumn6 = new GridColumn(), gridColumn7 = new GridColumn(), gridColumn8 = new GridColumn();
+        internal GridColumn gridColumn1 = new GridColumn(), gridColumn2 = new GridColumn(),
+            gridColumn3 = new GridColumn(), gridColumn4 = new GridColumn(),
+            gridColumn6 = new GridColumn(), gridColumn7 = new GridColumn(),
+            gridColumn8 = new GridColumn();
 
         public PopupDataGridCU()
         {

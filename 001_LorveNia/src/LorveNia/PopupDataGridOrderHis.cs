@@ -8,14 +8,17 @@ using DevExpress.XtraGrid.Views.Grid;
 namespace LorveNia
 {
     /// <summary>
-    /// The order history behind a report cell: item, quantity, unit price and amount, with the total sales and revenue columns that some screens show. It is shown in a Popup; the screen gives the grid its data and handles the view's
-    /// keys and the grid's double-click.
+    /// The order history behind a report cell: item, quantity, unit price and amount, with the
+    /// total sales and revenue columns that some screens show. It is shown in a Popup; the screen
+    /// gives the grid its data and handles the view's keys and the grid's double-click.
     /// </summary>
     public class PopupDataGridOrderHis : UserControl
     {
         internal GridControl grdOrderHis = new GridControl();
         internal GridView gvOrderHis = new GridView();
-        internal GridColumn colProduct = new GridColumn(), colQuantity = new GridColumn(), colUnitPrice = new GridColumn(), colAmount = new GridColumn(), colTotalSales = new GridColumn(), colRevenue = new GridColumn();
+        internal GridColumn colProduct = new GridColumn(), colQuantity = new GridColumn(),
+            colUnitPrice = new GridColumn(), colAmount = new GridColumn(),
+            colTotalSales = new GridColumn(), colRevenue = new GridColumn();
 
         public PopupDataGridOrderHis()
         {

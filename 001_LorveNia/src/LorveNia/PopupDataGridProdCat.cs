@@ -8,8 +8,9 @@ using DevExpress.XtraGrid.Views.Grid;
 namespace LorveNia
 {
     /// <summary>
-    /// The list of product categories that the inventory screens drop down to pick one. It is shown in a Popup; the screen gives the grid its data and handles the view's
-    /// keys and the grid's double-click.
+    /// The list of product categories that the inventory screens drop down to pick one. It is shown
+    /// in a Popup; the screen gives the grid its data and handles the view's keys and the grid's
+    /// double-click.
     /// </summary>
     public class PopupDataGridProdCat : UserControl
     {

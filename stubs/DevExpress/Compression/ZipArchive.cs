@@ -50,7 +50,6 @@ namespace DevExpress.Compression
 		}
 		/// <summary>Adds the stream's content (read at Save).</summary>
 		public ZipItem AddStream(string name, Stream stream) { var i = new ZipItem(name, () => stream); items.Add(i); return i; }
-		public ZipItem AddFile(string path) { var i = new ZipItem(Path.GetFileName(path), () => File.OpenRead(path)); items.Add(i); return i; }
 		public void Save(string fileName) { using (var f = File.Create(fileName)) Save(f); }
 		public void Save(Stream stream)
 		{

@@ -22,11 +22,6 @@ namespace DevExpress.Data
 		public object Item { get; private set; }
 		public CustomSummaryProcess SummaryProcess { get; private set; }
 		public object TotalValue { get; set; }
-		public bool TotalValueReady { get; set; }
-		public bool IsTotalSummary { get { return true; } }
-		public bool IsGroupSummary { get { return false; } }
-		public int GroupLevel { get { return -1; } }
-		public int GroupRowHandle { get { return 0; } }
 	}
 	public delegate void CustomSummaryEventHandler(object sender, CustomSummaryEventArgs e);
 }
@@ -40,7 +35,7 @@ namespace DevExpress.Data.Filtering
 	public abstract class CriteriaOperator
 	{
 		public string LegacyToString() { return ToString(); }
-		public static string ToString(CriteriaOperator c) { return ReferenceEquals(c, null) ? string.Empty : c.ToString(); }
+		internal static string ToString(CriteriaOperator c) { return ReferenceEquals(c, null) ? string.Empty : c.ToString(); }
 		internal static string Quote(object v)
 		{
 			if (v == null || v is DBNull) return "NULL";
@@ -50,27 +45,24 @@ namespace DevExpress.Data.Filtering
 			return Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture);
 		}
 	}
-	public class OperandProperty : CriteriaOperator
+	class OperandProperty : CriteriaOperator
 	{
-		public OperandProperty(string propertyName) { PropertyName = propertyName; }
-		public string PropertyName { get; set; }
-		public override string ToString() { return "[" + PropertyName + "]"; }
+		readonly string name;
+		public OperandProperty(string propertyName) { name = propertyName; }
+		public override string ToString() { return "[" + name + "]"; }
 	}
-	public class OperandValue : CriteriaOperator
+	class OperandValue : CriteriaOperator
 	{
-		public OperandValue(object value) { Value = value; }
-		public object Value { get; set; }
-		public override string ToString() { return Quote(Value); }
+		readonly object value;
+		public OperandValue(object value) { this.value = value; }
+		public override string ToString() { return Quote(value); }
 	}
 	public class BinaryOperator : CriteriaOperator
 	{
+		readonly CriteriaOperator LeftOperand, RightOperand;
+		readonly BinaryOperatorType OperatorType;
 		public BinaryOperator(string propertyName, object value, BinaryOperatorType type)
-			: this(new OperandProperty(propertyName), new OperandValue(value), type) { }
-		public BinaryOperator(CriteriaOperator left, CriteriaOperator right, BinaryOperatorType type)
-		{ LeftOperand = left; RightOperand = right; OperatorType = type; }
-		public CriteriaOperator LeftOperand { get; set; }
-		public CriteriaOperator RightOperand { get; set; }
-		public BinaryOperatorType OperatorType { get; set; }
+		{ LeftOperand = new OperandProperty(propertyName); RightOperand = new OperandValue(value); OperatorType = type; }
 		static readonly string[] ops = { "=", "<>", ">", "<", "<=", ">=", "LIKE" };
 		public override string ToString()
 		{
@@ -82,8 +74,8 @@ namespace DevExpress.Data.Filtering
 	{
 		public GroupOperator(GroupOperatorType type, params CriteriaOperator[] operands)
 		{ OperatorType = type; Operands = new List<CriteriaOperator>(operands ?? new CriteriaOperator[0]); }
-		public GroupOperatorType OperatorType { get; set; }
-		public List<CriteriaOperator> Operands { get; private set; }
+		readonly GroupOperatorType OperatorType;
+		readonly List<CriteriaOperator> Operands;
 		public override string ToString()
 		{
 			var parts = Operands.Where(o => !ReferenceEquals(o, null)).Select(o => "(" + o + ")").ToArray();
@@ -95,7 +87,7 @@ namespace DevExpress.Data.Filtering
 // Namespaces the program names in using lines only.
 namespace DevExpress.Data.Linq { internal class NamespaceMarker { } }
 namespace DevExpress.Data.Linq.Helpers { internal class NamespaceMarker { } }
-namespace DevExpress.Data.PivotGrid { public enum PivotSummaryType { Count, Sum, Min, Max, Average, StdDev, StdDevp, Var, Varp, Custom } }
+namespace DevExpress.Data.PivotGrid { internal class NamespaceMarker { } }
 namespace DevExpress.Data.TreeList { internal class NamespaceMarker { } }
 namespace DevExpress.Data.Summary { internal class NamespaceMarker { } }
 namespace DevExpress.Data.Printing { internal class NamespaceMarker { } }

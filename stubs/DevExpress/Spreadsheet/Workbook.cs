@@ -1,8 +1,8 @@
 // Stand-in for DevExpress.Spreadsheet (not to be had here): a workbook holds worksheets and cell
 // values that the code writes and reads back (by "A1" reference or row/column), with a display
 // text through a .NET number format, a fill colour and a value search. It does not compute
-// formulas, size columns, or read or write Excel files: LoadDocument/SaveDocument use plain
-// tab-separated text (a form-feed line "\fName" starts a sheet).
+// formulas, size columns, or read Excel files: LoadDocument reads plain tab-separated text (a
+// form-feed line "\fName" starts a sheet).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -22,7 +22,6 @@ namespace DevExpress.Spreadsheet
 	{
 		public SearchBy SearchBy { get; set; }
 		public SearchIn SearchIn { get; set; }
-		public bool MatchCase { get; set; }
 		public bool MatchEntireCellContents { get; set; }
 	}
 	public class WorkbookOptions { public CultureInfo Culture { get; set; } = CultureInfo.CurrentCulture; }
@@ -34,13 +33,9 @@ namespace DevExpress.Spreadsheet
 		WorkbookOptions Options { get; }
 		void CreateNewDocument();
 		bool LoadDocument(Stream stream, DocumentFormat format);
-		bool LoadDocument(string fileName);
-		void SaveDocument(string fileName);
-		void SaveDocument(Stream stream, DocumentFormat format);
-		event EventHandler Changed;
 	}
 
-	public class Workbook : IWorkbook, IDisposable
+	public class Workbook : IWorkbook
 	{
 		public Workbook() { Worksheets = new WorksheetCollection(this); CreateNewDocument(); }
 		public WorksheetCollection Worksheets { get; }
@@ -48,7 +43,6 @@ namespace DevExpress.Spreadsheet
 		public event EventHandler Changed;
 		internal void OnChanged() { Changed?.Invoke(this, EventArgs.Empty); }
 		public void CreateNewDocument() { Worksheets.Reset(); Worksheets.Add("Sheet1"); OnChanged(); }
-		public bool LoadDocument(string fileName) { using (var s = File.OpenRead(fileName)) return LoadDocument(s, DocumentFormat.Undefined); }
 		/// <summary>Reads the whole stream (from its start when it can seek) as tab-separated text.</summary>
 		public bool LoadDocument(Stream stream, DocumentFormat format)
 		{
@@ -70,20 +64,6 @@ namespace DevExpress.Spreadsheet
 			return true;
 		}
 		object Parse(string s) => double.TryParse(s, NumberStyles.Float, Options.Culture, out double d) ? (object)d : s;
-		public void SaveDocument(string fileName) { using (var s = File.Create(fileName)) SaveDocument(s, DocumentFormat.Text); }
-		public void SaveDocument(Stream stream, DocumentFormat format)
-		{
-			var w = new StreamWriter(stream, new UTF8Encoding(false));
-			foreach (var ws in Worksheets)
-			{
-				w.WriteLine("\f" + ws.Name);
-				var used = ws.GetUsedRange();
-				for (int r = 0; r < used.RowCount; r++)
-					w.WriteLine(string.Join("\t", Enumerable.Range(0, used.ColumnCount).Select(c => ws.Cells[r, c].DisplayText.Replace("\\", "\\\\").Replace("\t", "\\t").Replace("\n", "\\n"))));
-			}
-			w.Flush();
-		}
-		public void Dispose() { }
 	}
 
 	public class WorksheetCollection : IEnumerable<Worksheet>
@@ -93,11 +73,8 @@ namespace DevExpress.Spreadsheet
 		internal void Reset() { list.Clear(); active = 0; }
 		public int Count => list.Count;
 		public Worksheet this[int index] => list[index];
-		public Worksheet this[string name] => list.FirstOrDefault(w => string.Equals(w.Name, name, StringComparison.OrdinalIgnoreCase));
 		public Worksheet ActiveWorksheet { get => list.Count == 0 ? null : list[active]; set => active = Math.Max(0, list.IndexOf(value)); }
-		public Worksheet Add() => Add("Sheet" + (list.Count + 1));
 		public Worksheet Add(string name) { var w = new Worksheet(book, name); list.Add(w); return w; }
-		public void Remove(Worksheet w) { list.Remove(w); active = 0; }
 		public IEnumerator<Worksheet> GetEnumerator() => list.GetEnumerator();
 		IEnumerator IEnumerable.GetEnumerator() => list.GetEnumerator();
 	}
@@ -115,13 +92,9 @@ namespace DevExpress.Spreadsheet
 		public int ColumnCount => RightColumnIndex - LeftColumnIndex + 1;
 		public string NumberFormat { get => Worksheet.Cells[TopRowIndex, LeftColumnIndex].NumberFormat; set { foreach (var c in this) c.NumberFormat = value; Worksheet.ColumnFormat(this, value); } }
 		public Fill Fill => Worksheet.Cells[TopRowIndex, LeftColumnIndex].Fill;
-		public Cell this[int row, int column] => Worksheet.Cells[TopRowIndex + row, LeftColumnIndex + column];
 		public string GetReferenceA1() => Worksheet.Ref(TopRowIndex, LeftColumnIndex) + (RowCount * ColumnCount > 1 ? ":" + Worksheet.Ref(BottomRowIndex, RightColumnIndex) : "");
 		/// <summary>Does nothing (no column sizing).</summary>
 		public void AutoFitColumns() { }
-		public void AutoFitRows() { }
-		public void SetValue(object value) { foreach (var c in this) c.SetValue(value); }
-		public void Clear() { foreach (var c in this.ToList()) Worksheet.Remove(c); }
 		public IEnumerator<Cell> GetEnumerator()
 		{
 			for (int r = TopRowIndex; r <= BottomRowIndex; r++) for (int c = LeftColumnIndex; c <= RightColumnIndex; c++) yield return Worksheet.Cells[r, c];
@@ -137,9 +110,8 @@ namespace DevExpress.Spreadsheet
 		public int ColumnIndex => LeftColumnIndex;
 		public new Fill Fill { get; } = new Fill();
 		public new string NumberFormat { get => numberFormat ?? Worksheet.ColumnFormat(ColumnIndex); set => numberFormat = value; }
-		public CellValue Value { get => new CellValue(value); set => SetValue(value?.Raw); }
-		public new void SetValue(object v) { value = v is CellValue cv ? cv.Raw : v; Worksheet.Workbook.OnChanged(); }
-		public string Formula { get => Convert.ToString(value); set => SetValue(value); }
+		internal object Value => value;
+		public new void SetValue(object v) { value = v; Worksheet.Workbook.OnChanged(); }
 		/// <summary>The value as text, through the number format where the value is a number or date.</summary>
 		public string DisplayText
 		{
@@ -152,21 +124,6 @@ namespace DevExpress.Spreadsheet
 			}
 		}
 	}
-	public class CellValue
-	{
-		internal CellValue(object raw) { Raw = raw; }
-		internal object Raw { get; }
-		public bool IsEmpty => Raw == null;
-		public bool IsText => Raw is string;
-		public bool IsNumeric => Raw is double || Raw is decimal || Raw is int || Raw is long || Raw is float;
-		public string TextValue => Raw as string;
-		public double NumericValue => IsNumeric ? Convert.ToDouble(Raw) : 0;
-		public DateTime DateTimeValue => Raw is DateTime d ? d : DateTime.MinValue;
-		public override string ToString() => Convert.ToString(Raw);
-		public static implicit operator CellValue(string s) => new CellValue(s);
-		public static implicit operator CellValue(double d) => new CellValue(d);
-		public static implicit operator CellValue(DateTime d) => new CellValue(d);
-	}
 
 	public class CellCollection : IEnumerable<Cell>
 	{
@@ -177,39 +134,33 @@ namespace DevExpress.Spreadsheet
 		public IEnumerator<Cell> GetEnumerator() => sheet.Stored().GetEnumerator();
 		IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
 	}
-	public class ColumnCollection { readonly Worksheet s; internal ColumnCollection(Worksheet s) { this.s = s; } public Range this[int index] => new Range(s, 0, index, 1048575, index); public Range this[string name] => this[Worksheet.Parse(name + "1").X]; }
-	public class RowCollection { readonly Worksheet s; internal RowCollection(Worksheet s) { this.s = s; } public Range this[int index] => new Range(s, index, 0, index, 16383); }
+	public class ColumnCollection { readonly Worksheet s; internal ColumnCollection(Worksheet s) { this.s = s; } public Range this[int index] => new Range(s, 0, index, 1048575, index); }
 
 	public class Worksheet
 	{
 		readonly Dictionary<long, Cell> cells = new Dictionary<long, Cell>();
 		readonly Dictionary<int, string> columnFormats = new Dictionary<int, string>();
-		internal Worksheet(Workbook book, string name) { Workbook = book; Name = name; Cells = new CellCollection(this); Columns = new ColumnCollection(this); Rows = new RowCollection(this); }
+		internal Worksheet(Workbook book, string name) { Workbook = book; Name = name; Cells = new CellCollection(this); Columns = new ColumnCollection(this); }
 		public Workbook Workbook { get; }
 		public string Name { get; set; }
 		public CellCollection Cells { get; }
 		public ColumnCollection Columns { get; }
-		public RowCollection Rows { get; }
-		public Range this[string reference] { get { var parts = reference.Split(':'); var a = Parse(parts[0]); var b = parts.Length > 1 ? Parse(parts[1]) : a; return new Range(this, a.Y, a.X, b.Y, b.X); } }
-		public Range Range(string reference) => this[reference];
 		internal Cell Get(int row, int col) { long k = (long)row << 20 | (uint)col; if (!cells.TryGetValue(k, out var c)) cells[k] = c = new Cell(this, row, col); return c; }
 		internal IEnumerable<Cell> Stored() => cells.Values.OrderBy(c => c.RowIndex).ThenBy(c => c.ColumnIndex);
-		internal void Remove(Cell c) { cells.Remove((long)c.RowIndex << 20 | (uint)c.ColumnIndex); }
 		internal string ColumnFormat(int col) => columnFormats.TryGetValue(col, out var f) ? f : null;
 		internal void ColumnFormat(Range r, string f) { if (r.RowCount > 1000) for (int c = r.LeftColumnIndex; c <= r.RightColumnIndex; c++) columnFormats[c] = f; }
 		/// <summary>From A1 to the last row and column that hold a value.</summary>
 		public Range GetUsedRange()
 		{
-			var used = cells.Values.Where(c => c.Value.Raw != null && !(c.Value.Raw is string s && s.Length == 0)).ToList();
+			var used = cells.Values.Where(c => c.Value != null && !(c.Value is string s && s.Length == 0)).ToList();
 			return used.Count == 0 ? new Range(this, 0, 0, 0, 0) : new Range(this, 0, 0, used.Max(c => c.RowIndex), used.Max(c => c.ColumnIndex));
 		}
 		public IEnumerable<Cell> Search(string text, SearchOptions options)
 		{
-			var cmp = options.MatchCase ? StringComparison.Ordinal : StringComparison.OrdinalIgnoreCase;
+			var cmp = StringComparison.OrdinalIgnoreCase;
 			var list = cells.Values.Where(c => options.MatchEntireCellContents ? string.Equals(c.DisplayText, text, cmp) : c.DisplayText.IndexOf(text, cmp) >= 0);
 			return (options.SearchBy == SearchBy.Columns ? list.OrderBy(c => c.ColumnIndex).ThenBy(c => c.RowIndex) : list.OrderBy(c => c.RowIndex).ThenBy(c => c.ColumnIndex)).ToList();
 		}
-		public IEnumerable<Cell> Search(string text) => Search(text, new SearchOptions());
 		internal static Point Parse(string a1)
 		{
 			int i = 0, col = 0;

@@ -1,8 +1,8 @@
 // Stand-in for DevExpress.XtraBars (not to be had here): bar items, their links and link lists,
 // shown as plain Windows Forms tool strip items (buttons, check buttons, drop-down sub menus,
 // labels). A click raises the item's ItemClick and then its owner's (ribbon) ItemClick with the item
-// in ItemClickEventArgs.Item; Caption, Enabled, Visibility and Checked show at once. It does not
-// draw skins, paint styles or images from image collections (only Glyph), nor customize bars.
+// in ItemClickEventArgs.Item; Caption, Enabled, Visibility and Checked show at once, a SuperTip as
+// plain tool tip text. It does not draw skins, paint styles or images, nor customize bars.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -43,7 +43,6 @@ namespace DevExpress.XtraBars
 		string caption = "";
 		bool enabled = true;
 		BarItemVisibility visibility;
-		Image glyph;
 		DevExpress.Utils.SuperToolTip superTip;
 		internal readonly List<ToolStripItem> Views = new List<ToolStripItem>();
 		/// <summary>The links to this item, in the order made.</summary>
@@ -52,16 +51,12 @@ namespace DevExpress.XtraBars
 		public string Caption { get { return caption; } set { caption = value ?? ""; Sync(); } }
 		public bool Enabled { get { return enabled; } set { enabled = value; Sync(); } }
 		public BarItemVisibility Visibility { get { return visibility; } set { visibility = value; Sync(); } }
-		public Image Glyph { get { return glyph; } set { glyph = value; Sync(); } }
-		public Image LargeGlyph { get; set; }
 		public string Name { get; set; }
 		public int Id { get; set; }
 		public int ImageIndex { get; set; } = -1;
 		public int LargeImageIndex { get; set; } = -1;
 		public int LargeImageIndexDisabled { get; set; } = -1;
-		public string Hint { get; set; }
 		public DevExpress.Utils.SuperToolTip SuperTip { get { return superTip; } set { superTip = value; Sync(); } }
-		public object Tag { get; set; }
 		public BarShortcut ItemShortcut { get; set; }
 		public BarItemPaintStyle PaintStyle { get; set; }
 		public Ribbon.RibbonItemStyles RibbonStyle { get; set; }
@@ -108,27 +103,21 @@ namespace DevExpress.XtraBars
 		internal virtual void SyncView(ToolStripItem v)
 		{
 			v.Text = caption;
-			v.ToolTipText = superTip != null ? superTip.ToString() : string.IsNullOrEmpty(Hint) ? caption : Hint;
+			v.ToolTipText = superTip != null ? superTip.ToString() : caption;
 			v.Enabled = enabled;
 			v.Visible = Shown;
-			v.Image = glyph;
 			if (Width > 0) { v.AutoSize = false; v.Width = Width; }
 			if (v.Owner is ToolStrip && !(v.Owner is ToolStripDropDown) && (RibbonStyle & Ribbon.RibbonItemStyles.Large) != 0)
 				v.TextImageRelation = TextImageRelation.ImageAboveText;
 		}
 	}
 
-	public class BarButtonItem : BarItem
-	{
-		public BarButtonItem() { }
-		public BarButtonItem(object manager, string caption) { Caption = caption; }
-	}
+	public class BarButtonItem : BarItem { }
 
 	public class BarCheckItem : BarItem
 	{
 		bool check;
-		public bool Checked { get { return check; } set { if (check == value) return; check = value; Sync(); CheckedChanged?.Invoke(this, new ItemClickEventArgs(this, null)); } }
-		public event ItemClickEventHandler CheckedChanged;
+		public bool Checked { get { return check; } set { check = value; Sync(); } }
 
 		internal override void OnClick(BarItemLink link, IBarOwner owner)
 		{
@@ -148,7 +137,6 @@ namespace DevExpress.XtraBars
 	public class BarStaticItem : BarItem
 	{
 		public StringAlignment TextAlignment { get; set; }
-		public bool AutoSize { get; set; } = true;
 
 		internal override ToolStripItem CreateView(BarItemLink link, IBarOwner owner, bool menu)
 		{

@@ -77,7 +77,6 @@ namespace DevExpress.XtraBars.Ribbon
 		public string Hint { get; set; }
 		public Image Image { get; set; }
 		public Image HoverImage { get; set; }
-		public object Tag { get; set; }
 	}
 
 	public class GalleryItemGroup
@@ -99,13 +98,11 @@ namespace DevExpress.XtraBars.Ribbon
 		ToolStrip strip;
 		internal RibbonControl Ribbon;
 
-		public RibbonPageGroup() : this("") { }
-		public RibbonPageGroup(string text)
+		public RibbonPageGroup()
 		{
-			Text = text;
 			ItemLinks.Changed += delegate { if (strip != null) ItemLinks.Show(strip.Items, Ribbon, false); };
 		}
-		public string Text { get; set; }
+		public string Text { get; set; } = "";
 		public string Name { get; set; }
 		public bool Visible { get { return visible; } set { visible = value; Ribbon?.Changed(); } }
 		public bool ShowCaptionButton { get; set; }
@@ -135,15 +132,12 @@ namespace DevExpress.XtraBars.Ribbon
 		bool visible = true;
 		RibbonControl ribbon;
 
-		public RibbonPage() : this("") { }
-		public RibbonPage(string text)
+		public RibbonPage()
 		{
-			Text = text;
 			Groups.Changed = delegate { Ribbon = ribbon; ribbon?.Changed(); };
 		}
-		public string Text { get; set; }
+		public string Text { get; set; } = "";
 		public string Name { get; set; }
-		public object Tag { get; set; }
 		public bool Visible { get { return visible; } set { visible = value; ribbon?.Changed(); } }
 		public RibbonList<RibbonPageGroup> Groups { get; } = new RibbonList<RibbonPageGroup>();
 
@@ -184,11 +178,11 @@ namespace DevExpress.XtraBars.Ribbon
 			Height = 150;
 			Controls.Add(tabs);
 			Controls.Add(qat);
+			tabs.MouseDoubleClick += delegate { Minimized = !Minimized; };
 			tabs.SelectedIndexChanged += delegate
 			{
 				if (building) return;
 				selected = tabs.SelectedTab?.Tag as RibbonPage;
-				SelectedPageChanged?.Invoke(this, EventArgs.Empty);
 			};
 		}
 
@@ -202,7 +196,6 @@ namespace DevExpress.XtraBars.Ribbon
 		public int MaxItemId { get; set; }
 		public RibbonControlStyle RibbonStyle { get; set; }
 		public event ItemClickEventHandler ItemClick;
-		public event EventHandler SelectedPageChanged;
 
 		public RibbonQuickAccessToolbarLocation ToolbarLocation
 		{
@@ -210,7 +203,7 @@ namespace DevExpress.XtraBars.Ribbon
 			set { toolbarLocation = value; qat.Dock = value == RibbonQuickAccessToolbarLocation.Below ? DockStyle.Bottom : DockStyle.Top; qat.Visible = value != RibbonQuickAccessToolbarLocation.Hidden; }
 		}
 
-		/// <summary>Minimized shows the toolbar and the page tabs only.</summary>
+		/// <summary>Minimized shows the toolbar and the page tabs only; a double click on the tabs toggles it.</summary>
 		public bool Minimized
 		{
 			get { return minimized; }
@@ -229,7 +222,6 @@ namespace DevExpress.XtraBars.Ribbon
 			{
 				selected = value;
 				foreach (TabPage t in tabs.TabPages) if (t.Tag == value) tabs.SelectedTab = t;
-				SelectedPageChanged?.Invoke(this, EventArgs.Empty);
 			}
 		}
 

@@ -17,7 +17,6 @@ namespace DevExpress.XtraCharts
 {
 	public enum ViewType { Bar, StackedBar, FullStackedBar, SideBySideStackedBar, SideBySideFullStackedBar, Pie, Doughnut, Funnel, Point, Bubble, Line, StepLine, Spline, ScatterLine, SwiftPlot, Area, StepArea, SplineArea, StackedArea, StackedSplineArea, FullStackedArea, FullStackedSplineArea, RangeArea, Stock, CandleStick, SideBySideRangeBar, RangeBar, SideBySideGantt, Gantt, PolarPoint, PolarLine, PolarArea, RadarPoint, RadarLine, RadarArea, Bar3D, StackedBar3D, FullStackedBar3D, ManhattanBar, SideBySideStackedBar3D, SideBySideFullStackedBar3D, Pie3D, Doughnut3D, Funnel3D, Line3D, StepLine3D, Area3D, StackedArea3D, FullStackedArea3D, Spline3D, SplineArea3D, StackedSplineArea3D, FullStackedSplineArea3D }
 	public enum NumericFormat { General, Scientific, FixedPoint, Currency, Percent, Number }
-	public enum ScaleType { Auto, Qualitative, Numerical, DateTime }
 
 	public abstract class ChartElement : ISupportInitialize
 	{
@@ -25,9 +24,8 @@ namespace DevExpress.XtraCharts
 		public void EndInit() { }
 	}
 	public class SeriesViewBase : ChartElement { public Color Color { get; set; } }
-	public class LineSeriesView : SeriesViewBase { public bool MarkerVisibility { get; set; } }
-	public class BarSeriesView : SeriesViewBase { public double BarWidth { get; set; } = 0.6; }
-	public class SideBySideBarSeriesView : BarSeriesView { }
+	public class LineSeriesView : SeriesViewBase { }
+	public class SideBySideBarSeriesView : SeriesViewBase { }
 	public class SideBySideBar3DSeriesView : SeriesViewBase { }
 	public class PieSeriesView : SeriesViewBase { }
 
@@ -36,7 +34,6 @@ namespace DevExpress.XtraCharts
 	{
 		public NumericOptions ValueNumericOptions { get; } = new NumericOptions();
 		public NumericOptions ArgumentNumericOptions { get; } = new NumericOptions();
-		public string Pattern { get; set; }
 	}
 	public class SeriesLabelBase : ChartElement
 	{
@@ -56,7 +53,7 @@ namespace DevExpress.XtraCharts
 		public object Argument { get; set; }
 		public object[] Values { get; set; }
 	}
-	public class SeriesPointCollection : List<SeriesPoint> { public void AddPoint(object argument, params object[] values) { Add(new SeriesPoint(argument, values)); } }
+	public class SeriesPointCollection : List<SeriesPoint> { }
 	public class ValueDataMemberCollection : List<string> { public new void AddRange(IEnumerable<string> items) { Clear(); base.AddRange(items); } }
 
 	public class SeriesBase : ChartElement
@@ -65,8 +62,6 @@ namespace DevExpress.XtraCharts
 		public ValueDataMemberCollection ValueDataMembers { get; } = new ValueDataMemberCollection();
 		public SeriesViewBase View { get; set; } = new SideBySideBarSeriesView();
 		public SeriesLabelBase Label { get; set; } = new SideBySideBarSeriesLabel();
-		public ScaleType ArgumentScaleType { get; set; }
-		public ScaleType ValueScaleType { get; set; }
 		public bool Visible { get; set; } = true;
 		public ViewType ViewType { get; private set; } = ViewType.Bar;
 		public void ChangeView(ViewType viewType)
@@ -92,7 +87,7 @@ namespace DevExpress.XtraCharts
 	public class RangeOptions { public bool SideMarginsEnabled { get; set; } public object MinValue { get; set; } public object MaxValue { get; set; } }
 	public class AxisRange : RangeOptions { public RangeOptions ScrollingRange { get; } = new RangeOptions(); }
 	public class AxisBase { public AxisRange Range { get; } = new AxisRange(); public bool Visible { get; set; } = true; }
-	public class XYDiagram : Diagram { public AxisBase AxisX { get; } = new AxisBase(); public AxisBase AxisY { get; } = new AxisBase(); public bool Rotated { get; set; } }
+	public class XYDiagram : Diagram { public AxisBase AxisX { get; } = new AxisBase(); public AxisBase AxisY { get; } = new AxisBase(); }
 	public class Diagram3D : Diagram
 	{
 		public string RotationMatrixSerializable { get; set; }
@@ -104,7 +99,7 @@ namespace DevExpress.XtraCharts
 	public class SimpleDiagram : Diagram { }
 
 	public class Legend { public string Name { get; set; } public bool Visible { get; set; } = true; }
-	public class CrosshairOptions { public Color ArgumentLineColor { get; set; } public Color ValueLineColor { get; set; } public bool ShowValueLabels { get; set; } public bool ShowValueLine { get; set; } public bool ShowArgumentLine { get; set; } }
+	public class CrosshairOptions { public Color ArgumentLineColor { get; set; } public Color ValueLineColor { get; set; } public bool ShowValueLabels { get; set; } public bool ShowValueLine { get; set; } }
 	public class ChartOptionsPrint { public Printing.PrintSizeMode SizeMode { get; set; } }
 
 	/// <summary>Holds series and points; shows them as text (see the file header).</summary>
@@ -176,7 +171,6 @@ namespace DevExpress.XtraCharts
 		/// <summary>Does nothing (no renderer).</summary>
 		public void ShowPrintPreview() { }
 		public void Print() { }
-		public void ExportToImage(string path, System.Drawing.Imaging.ImageFormat format) { }
 	}
 }
 namespace DevExpress.XtraCharts.Printing

@@ -24,7 +24,6 @@ namespace DevExpress.XtraGrid.Columns
 			}
 		}
 		void OnEditChanged(object sender, System.EventArgs e) { if (columnEdit is RepositoryItemLookUpEditBase) Changed(); }
-		public RepositoryItem RealColumnEdit { get { return columnEdit; } }
 		internal string EditDisplayText(object value, string text)
 		{
 			if (columnEdit == null || columnEdit is RepositoryItemCheckEdit || columnEdit is RepositoryItemPictureEdit) return text;
@@ -48,7 +47,6 @@ namespace DevExpress.XtraGrid
 		UserLookAndFeel lookAndFeel;
 		readonly GridControlNavigator navigator = new GridControlNavigator();
 		public RepositoryItemCollection RepositoryItems { get { return repositoryItems; } }
-		public PersistentRepository ExternalRepository { get; set; }
 		public UserLookAndFeel LookAndFeel { get { return lookAndFeel ?? (lookAndFeel = new UserLookAndFeel(this)); } }
 		public GridControlNavigator EmbeddedNavigator { get { return navigator; } }
 	}

@@ -16,7 +16,7 @@ namespace DevExpress.XtraGrid
 {
 	public partial class GridControl : UserControl, ISupportInitialize
 	{
-		public const int InvalidRowHandle = int.MinValue, NewItemRowHandle = int.MinValue + 1, AutoFilterRowHandle = int.MinValue + 2;
+		internal const int InvalidRowHandle = int.MinValue, NewItemRowHandle = int.MinValue + 1;
 		internal readonly DataGridView Grid = new DataGridView();
 		object dataSource; string dataMember = "";
 		BaseView mainView;
@@ -82,9 +82,6 @@ namespace DevExpress.XtraGrid
 		public ViewRepositoryCollection ViewCollection { get; private set; }
 		public BaseView[] Views { get { var a = new BaseView[ViewCollection.Count]; ViewCollection.CopyTo(a, 0); return a; } }
 		public GridLevelNode LevelTree { get; private set; }
-		public bool UseEmbeddedNavigator { get; set; }
-		public bool ShowOnlyPredefinedDetails { get; set; }
-		public bool IsPrintingAvailable { get { return false; } }
 
 		/// <summary>The list the views show: DataSource with DataMember resolved, as a BindingSource.</summary>
 		internal object ResolvedSource { get { return dataSource; } }
@@ -108,16 +105,13 @@ namespace DevExpress.XtraGrid
 		public void RefreshDataSource() { foreach (BaseView v in ViewCollection) v.RefreshData(); }
 		public void ForceInitialize() { if (mainView != null && mainView.Attached == false) mainView.Attach(); }
 		public void ShowPrintPreview() { }
-		public void ShowRibbonPrintPreview() { }
 		public void Print() { }
 		public void ExportToXls(string filePath) { }
 		public void ExportToXls(System.IO.Stream stream, DevExpress.XtraPrinting.XlsExportOptions options) { }
-		public void ExportToXlsx(string filePath) { }
 		public void ExportToPdf(string filePath) { }
 		public void ExportToHtml(string filePath) { }
 		public void ExportToText(string filePath) { }
 		public void ExportToRtf(string filePath) { }
-		public void ExportToCsv(string filePath) { }
 		public void ExportToMht(string filePath) { }
 		public BaseView GetViewAt(Point p) { return mainView; }
 		public new Point PointToClient(Point p) { return Grid.PointToClient(p); }
@@ -133,7 +127,6 @@ namespace DevExpress.XtraGrid
 		public BaseView LevelTemplate { get; set; }
 		public GridLevelNodeCollection Nodes { get; private set; }
 		public GridLevelNode Parent { get; internal set; }
-		public bool HasChildren { get { return Nodes.Count > 0; } }
 		internal GridControl Grid { get; set; }
 	}
 	public class GridLevelNodeCollection : CollectionBase

@@ -32,15 +32,12 @@ namespace DevExpress.XtraNavBar
 		public bool Visible { get { return visible; } set { visible = value; NavBar?.Changed(); } }
 		public string Name { get; set; }
 		public string Hint { get; set; }
-		public object Tag { get; set; }
 		public AppearanceObject Appearance { get; } = new AppearanceObject();
 		public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
 	}
 
 	public class NavBarItem : NavElement
 	{
-		public NavBarItem() { }
-		public NavBarItem(string caption) { Caption = caption; }
 		public event NavBarLinkEventHandler LinkClicked;
 		internal void OnLinkClicked(NavBarItemLink link) { LinkClicked?.Invoke(NavBar, new NavBarLinkEventArgs(link)); }
 	}
@@ -57,7 +54,6 @@ namespace DevExpress.XtraNavBar
 	{
 		bool expanded;
 		public NavBarGroup() { ItemLinks.Changed = delegate { NavBar?.Changed(); }; }
-		public NavBarGroup(string caption) : this() { Caption = caption; }
 		public NavBarList<NavBarItemLink> ItemLinks { get; } = new NavBarList<NavBarItemLink>();
 		public bool Expanded { get { return expanded; } set { expanded = value; NavBar?.Changed(); } }
 		public int SelectedLinkIndex { get; set; } = -1;

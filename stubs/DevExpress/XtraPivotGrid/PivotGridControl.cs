@@ -29,15 +29,13 @@ namespace DevExpress.XtraPivotGrid
 	public enum PivotSummaryType { Count, Sum, Min, Max, Average, StdDev, StdDevp, Var, Varp, Custom }
 	public enum PivotSortOrder { Ascending, Descending }
 	public enum PivotShowButtonModeEnum { Default, ShowAlways, ShowForFocusedRow, ShowForFocusedCell, ShowOnlyInEditor }
-	public enum PivotGridValueType { Value, Total, GrandTotal, CustomTotal }
 
-	public class PivotGridFieldOptions { public bool AllowEdit { get; set; } = true; public bool AllowDrag { get; set; } = true; public bool AllowExpand { get; set; } = true; public bool ShowButtonMode { get; set; } }
+	public class PivotGridFieldOptions { public bool AllowEdit { get; set; } = true; }
 	public class PivotGridFieldAppearances
 	{
 		public AppearanceObject Header { get; } = new AppearanceObject();
 		public AppearanceObject Value { get; } = new AppearanceObject();
 		public AppearanceObject ValueTotal { get; } = new AppearanceObject();
-		public AppearanceObject ValueGrandTotal { get; } = new AppearanceObject();
 		public AppearanceObject Cell { get; } = new AppearanceObject();
 	}
 
@@ -60,9 +58,7 @@ namespace DevExpress.XtraPivotGrid
 		public int Width { get; set; } = 100;
 		public FormatInfo CellFormat { get; } = new FormatInfo();
 		public FormatInfo TotalCellFormat { get; } = new FormatInfo();
-		public FormatInfo GrandTotalCellFormat { get; } = new FormatInfo();
 		public FormatInfo ValueFormat { get; } = new FormatInfo();
-		public FormatInfo TotalValueFormat { get; } = new FormatInfo();
 		public int Index => Owner == null ? -1 : Owner.Fields.IndexOf((PivotGridField)this);
 		internal string Key => string.IsNullOrEmpty(Name) ? FieldName : Name;
 		public override string ToString() => Caption ?? FieldName ?? Name ?? "";
@@ -124,16 +120,13 @@ namespace DevExpress.XtraPivotGrid
 		public bool ShowDataHeaders { get; set; } = true;
 		public bool ShowFilterHeaders { get; set; } = true;
 		public bool ShowColumnHeaders { get; set; } = true;
-		public bool ShowRowHeaders { get; set; } = true;
 		public bool ShowRowGrandTotals { get; set; } = true;
 		public bool ShowColumnGrandTotals { get; set; } = true;
 		public bool ShowColumnGrandTotalHeader { get; set; } = true;
-		public bool ShowRowTotals { get; set; } = true;
-		public bool ShowColumnTotals { get; set; } = true;
 		public bool GroupFieldsInCustomizationWindow { get; set; } = true;
 		public PivotShowButtonModeEnum ShowButtonMode { get; set; }
 	}
-	public class PivotGridOptionsCustomization { public bool AllowEdit { get; set; } = true; public bool AllowExpand { get; set; } = true; public bool AllowDrag { get; set; } = true; public bool AllowFilter { get; set; } = true; public bool AllowSort { get; set; } = true; }
+	public class PivotGridOptionsCustomization { public bool AllowEdit { get; set; } = true; public bool AllowExpand { get; set; } = true; public bool AllowFilter { get; set; } = true; public bool AllowSort { get; set; } = true; }
 	public class PivotGridOptionsChartDataSource : PivotGridOptionsChartDataSourceBase { }
 	public class PivotGridAppearances
 	{
@@ -143,8 +136,6 @@ namespace DevExpress.XtraPivotGrid
 		public AppearanceObject DataHeaderArea { get; } = new AppearanceObject();
 		public AppearanceObject FieldHeader { get; } = new AppearanceObject();
 		public AppearanceObject FieldValue { get; } = new AppearanceObject();
-		public AppearanceObject FieldValueTotal { get; } = new AppearanceObject();
-		public AppearanceObject FieldValueGrandTotal { get; } = new AppearanceObject();
 		public AppearanceObject GrandTotalCell { get; } = new AppearanceObject();
 		public AppearanceObject HeaderArea { get; } = new AppearanceObject();
 		public AppearanceObject RowHeaderArea { get; } = new AppearanceObject();
@@ -225,14 +216,6 @@ namespace DevExpress.XtraPivotGrid
 		internal PivotCellBaseEventArgs(PivotGridControl owner, PivotGridControl.CellData data) { Owner = owner; Data = data; }
 		public object Value => Data.Value;
 		public string DisplayText => Data.Text;
-		public int ColumnIndex => Data.Col;
-		public int RowIndex => Data.Row;
-		public PivotGridField DataField => Data.DataField;
-		public PivotGridField ColumnField => Owner.LastField(PivotArea.ColumnArea, Data.ColKey);
-		public PivotGridField RowField => Owner.LastField(PivotArea.RowArea, Data.RowKey);
-		public PivotGridValueType ColumnValueType => Data.ColKey == null ? PivotGridValueType.GrandTotal : PivotGridValueType.Value;
-		public PivotGridValueType RowValueType => Data.RowKey == null ? PivotGridValueType.GrandTotal : PivotGridValueType.Value;
-		public object GetFieldValue(PivotGridField field) => Owner.FieldValue(field, Data);
 		public PivotDrillDownDataSource CreateDrillDownDataSource() => new PivotDrillDownDataSource(Data.Rows, Owner.SourceProperties);
 	}
 	public class PivotCellEventArgs : PivotCellBaseEventArgs
@@ -248,7 +231,6 @@ namespace DevExpress.XtraPivotGrid
 		public PivotFieldValueEventArgs(PivotGridField field, object value) { Field = field; Value = value; }
 		public PivotGridField Field { get; }
 		public object Value { get; }
-		public bool IsCollapsed { get; set; }
 	}
 	public delegate void PivotFieldValueEventHandler(object sender, PivotFieldValueEventArgs e);
 
@@ -315,8 +297,6 @@ namespace DevExpress.XtraPivotGrid
 		/// <summary>Layouts are not kept (see file header).</summary>
 		public void SaveLayoutToRegistry(string path) { }
 		public void RestoreLayoutFromRegistry(string path) { }
-		public void SaveLayoutToXml(string path) { }
-		public void RestoreLayoutFromXml(string path) { }
 
 		static PivotGridField[] AreaFields(IEnumerable<PivotGridField> fields, PivotArea area) => fields.Where(f => f.Visible && f.Area == area).OrderBy(f => f.AreaIndex).ToArray();
 		sealed class KeyComparer : IComparer<object[]>, IEqualityComparer<object[]>
@@ -372,7 +352,7 @@ namespace DevExpress.XtraPivotGrid
 						var df = dataFields.Length > 0 ? dataFields[d] : null;
 						var cd = new CellData { Col = x * nd + d, Row = y, RowKey = rk2[y], ColKey = ck2[x], DataField = df, Rows = rows };
 						cd.Value = df == null ? null : Summary(df, rows);
-						var fmt = rk2[y] == null || ck2[x] == null ? (df?.GrandTotalCellFormat.IsEmpty == false ? df.GrandTotalCellFormat : df?.TotalCellFormat.IsEmpty == false ? df.TotalCellFormat : df?.CellFormat) : df?.CellFormat;
+						var fmt = (rk2[y] == null || ck2[x] == null) && df?.TotalCellFormat.IsEmpty == false ? df.TotalCellFormat : df?.CellFormat;
 						cd.Text = fmt == null ? "" : fmt.GetDisplayText(cd.Value);
 						cells[cd.Col, y] = cd;
 					}
@@ -437,20 +417,6 @@ namespace DevExpress.XtraPivotGrid
 			for (int y = r.Top; y < r.Bottom; y++) for (int x = r.Left; x < r.Right; x++) if (Cell(x, y) != null) view[x + rowFields.Length, y].Selected = true;
 			CellSelectionChanged?.Invoke(this, EventArgs.Empty);
 		}
-		internal PivotGridField LastField(PivotArea area, object[] key) { var f = area == PivotArea.RowArea ? rowFields : colFields; return key == null || f.Length == 0 ? null : f[f.Length - 1]; }
-		internal object FieldValue(PivotGridField field, CellData d)
-		{
-			int i = Array.IndexOf(rowFields, field); if (i >= 0) return d.RowKey?[i];
-			i = Array.IndexOf(colFields, field); if (i >= 0) return d.ColKey?[i];
-			return null;
-		}
-		public object GetFieldValue(PivotGridField field, int lastLevelIndex)
-		{
-			int i = Array.IndexOf(rowFields, field); if (i >= 0) return lastLevelIndex < rowKeys.Count ? rowKeys[lastLevelIndex][i] : null;
-			i = Array.IndexOf(colFields, field); if (i >= 0) return lastLevelIndex < colKeys.Count ? colKeys[lastLevelIndex][i] : null;
-			return null;
-		}
-		public object GetCellValue(int columnIndex, int rowIndex) => Cell(columnIndex, rowIndex)?.Value;
 		public PivotDrillDownDataSource CreateDrillDownDataSource() => new PivotDrillDownDataSource(source, SourceProperties);
 
 		/// <summary>One record per (row values, column values) cell: the row and column field values, then the data values.</summary>
@@ -530,10 +496,7 @@ namespace DevExpress.XtraPivotGrid
 		public void ExportToXls(Stream stream) { WriteText(stream); }
 		public void ExportToXls(string path) { using (var s = File.Create(path)) WriteText(s); }
 		public void ExportToXls(string path, XlsExportOptions options) { ExportToXls(path); }
-		public void ExportToXlsx(string path) { ExportToXls(path); }
-		public void ExportToXlsx(Stream stream) { WriteText(stream); }
 		public void ExportToText(string path) { ExportToXls(path); }
-		public void ExportToCsv(string path) { ExportToXls(path); }
 		public void ExportToHtml(string path) { WriteHtml(path); }
 		public void ExportToMht(string path) { WriteHtml(path); }
 		/// <summary>Does nothing (no renderer).</summary>

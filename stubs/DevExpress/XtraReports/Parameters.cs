@@ -21,7 +21,6 @@ namespace DevExpress.XtraReports.Parameters
 		public Type Type { get; set; } = typeof(string);
 		public object Value { get; set; }
 		public bool Visible { get; set; } = true;
-		public bool MultiValue { get; set; }
 		public LookUpSettings LookUpSettings { get; set; }
 	}
 	public class ParameterCollection : CollectionBase
@@ -30,7 +29,5 @@ namespace DevExpress.XtraReports.Parameters
 		/// <summary>The parameter of that name; null when there is none.</summary>
 		public Parameter this[string name] => List.Cast<Parameter>().FirstOrDefault(p => p.Name == name);
 		public int Add(Parameter p) => List.Add(p);
-		public void AddRange(Parameter[] items) { foreach (var p in items) List.Add(p); }
-		public void Remove(Parameter p) { List.Remove(p); }
 	}
 }

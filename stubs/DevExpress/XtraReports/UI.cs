@@ -62,7 +62,6 @@ namespace DevExpress.XtraReports.UI
 		public Size Size { get; set; }
 		public DevExpress.Utils.PointFloat LocationFloat { get => new DevExpress.Utils.PointFloat(Location.X, Location.Y); set => Location = Point.Round(new PointF(value.X, value.Y)); }
 		public SizeF SizeF { get => Size; set => Size = Size.Round(value); }
-		public RectangleF BoundsF { get => new RectangleF(Location, SizeF); set { Location = Point.Round(value.Location); SizeF = value.Size; } }
 		public Rectangle Bounds { get => new Rectangle(Location, Size); set { Location = value.Location; Size = value.Size; } }
 		public int Left { get => Location.X; set => Location = new Point(value, Location.Y); }
 		public int Top { get => Location.Y; set => Location = new Point(Location.X, value); }
@@ -70,7 +69,6 @@ namespace DevExpress.XtraReports.UI
 		public virtual int Height { get => Size.Height; set => Size = new Size(Size.Width, value); }
 		public int Right => Left + Width;
 		public int Bottom => Top + Height;
-		public float WidthF { get => Width; set => Width = (int)Math.Round(value); }
 		public float HeightF { get => Height; set => Height = (int)Math.Round(value); }
 		public Font Font { get; set; }
 		public Color ForeColor { get; set; }
@@ -82,10 +80,8 @@ namespace DevExpress.XtraReports.UI
 		public TextAlignment TextAlignment { get; set; }
 		public bool Visible { get; set; } = true;
 		public bool CanGrow { get; set; } = true;
-		public bool CanShrink { get; set; }
 		public bool WordWrap { get; set; } = true;
 		public object Tag { get; set; }
-		public string StyleName { get; set; }
 		public virtual XtraReport Report { get { XRControl c = this; while (c != null && !(c is XtraReport)) c = c.Parent; return (XtraReport)c; } }
 		public XRControl FindControl(string name, bool ignoreCase)
 		{
@@ -97,88 +93,26 @@ namespace DevExpress.XtraReports.UI
 			}
 			return null;
 		}
-		public event EventHandler BeforePrint;
-		public event EventHandler AfterPrint;
-		public event PreviewMouseEventHandler PreviewClick;
 		internal IEnumerable<XRControl> All() { yield return this; foreach (XRControl c in Controls) foreach (var d in c.All()) yield return d; }
 	}
 
-	public class PreviewMouseEventArgs : EventArgs
-	{
-		public XRControl Brick { get; set; }
-	}
-	public delegate void PreviewMouseEventHandler(object sender, PreviewMouseEventArgs e);
-
-	public class XRLabel : XRControl
-	{
-		public XRSummary Summary { get; set; } = new XRSummary();
-		public bool Multiline { get; set; }
-		public string NullValueText { get; set; }
-		public bool AutoWidth { get; set; }
-	}
-	public enum SummaryFunc { Sum, Avg, Count, Min, Max, RunningSum, Percentage, Custom }
-	public enum SummaryRunning { None, Group, Page, Report }
-	public class XRSummary
-	{
-		public SummaryFunc Func { get; set; }
-		public SummaryRunning Running { get; set; }
-		public string FormatString { get; set; }
-		public bool IgnoreNullValues { get; set; }
-	}
 	public class XRPageInfo : XRControl { public PageInfo PageInfo { get; set; } public string Format { get; set; } }
-	public class XRLine : XRControl { public int LineWidth { get; set; } = 1; }
-	public class XRPictureBox : XRControl { public Image Image { get; set; } public ImageSizeMode Sizing { get; set; } public string ImageUrl { get; set; } }
-	public class XRPanel : XRControl { }
-	public class XRCheckBox : XRControl { public bool Checked { get; set; } }
-	public class XRRichText : XRControl { }
-	public class XRSubreport : XRControl { public XtraReport ReportSource { get; set; } }
+	public class XRLabel : XRControl { }
+	public class XRLine : XRControl { }
+	public class XRPictureBox : XRControl { public Image Image { get; set; } public ImageSizeMode Sizing { get; set; } }
 	public class WinControlContainer : XRControl { public Control WinControl { get; set; } }
-	public class XRTableCell : XRControl { public float Weight { get; set; } = 1f; public XRTableRow Row => Parent as XRTableRow; }
-	public class XRTableCellCollection : XRControlCollection
-	{
-		public XRTableCellCollection(XRControl owner) : base(owner) { }
-		public new XRTableCell this[int index] => (XRTableCell)base[index];
-		public void AddRange(XRTableCell[] cells) { base.AddRange(cells); }
-	}
-	public class XRTableRow : XRControl
-	{
-		public XRTableRow() { Cells = new XRTableCellCollection(this); }
-		public XRTableCellCollection Cells { get; }
-		public float Weight { get; set; } = 1f;
-		public XRTable Table => Parent as XRTable;
-	}
-	public class XRTableRowCollection : XRControlCollection
-	{
-		public XRTableRowCollection(XRControl owner) : base(owner) { }
-		public new XRTableRow this[int index] => (XRTableRow)base[index];
-		public void AddRange(XRTableRow[] rows) { base.AddRange(rows); }
-	}
-	public class XRTable : XRControl
-	{
-		public XRTable() { Rows = new XRTableRowCollection(this); }
-		public XRTableRowCollection Rows { get; }
-		public void BeginInit() { }
-		public void EndInit() { }
-	}
-
-	public enum BandKind { Detail, PageHeader, PageFooter, ReportHeader, ReportFooter, GroupHeader, GroupFooter, TopMargin, BottomMargin, DetailReport }
+	public enum BandKind { Detail, PageHeader, PageFooter, ReportHeader, TopMargin, BottomMargin }
 	public class Band : XRControl
 	{
 		public virtual BandKind Kind => BandKind.Detail;
 		public override int Height { get; set; }
-		public bool KeepTogether { get; set; }
-		public bool PageBreak { get; set; }
 	}
 	public class DetailBand : Band { }
 	public class PageHeaderBand : Band { public override BandKind Kind => BandKind.PageHeader; }
 	public class PageFooterBand : Band { public override BandKind Kind => BandKind.PageFooter; }
 	public class ReportHeaderBand : Band { public override BandKind Kind => BandKind.ReportHeader; }
-	public class ReportFooterBand : Band { public override BandKind Kind => BandKind.ReportFooter; }
 	public class TopMarginBand : Band { public override BandKind Kind => BandKind.TopMargin; }
 	public class BottomMarginBand : Band { public override BandKind Kind => BandKind.BottomMargin; }
-	public class GroupField { public GroupField() { } public GroupField(string fieldName) { FieldName = fieldName; } public string FieldName { get; set; } }
-	public class GroupHeaderBand : Band { public override BandKind Kind => BandKind.GroupHeader; public List<GroupField> GroupFields { get; } = new List<GroupField>(); }
-	public class GroupFooterBand : Band { public override BandKind Kind => BandKind.GroupFooter; }
 
 	public class BandCollection : CollectionBase
 	{
@@ -187,7 +121,6 @@ namespace DevExpress.XtraReports.UI
 		public Band this[int index] => (Band)List[index];
 		public Band this[string name] => List.Cast<Band>().FirstOrDefault(b => b.Name == name);
 		public Band this[BandKind kind] => List.Cast<Band>().FirstOrDefault(b => b.Kind == kind);
-		public Band GetBandByType(Type t) => List.Cast<Band>().FirstOrDefault(b => t.IsInstanceOfType(b));
 		public int Add(Band b) { b.Parent = owner; return List.Add(b); }
 		public void AddRange(Band[] bands) { foreach (var b in bands) Add(b); }
 		public void Remove(Band b) { List.Remove(b); }
@@ -199,7 +132,6 @@ namespace DevExpress.XtraReports.UI
 		public BandCollection Bands { get; }
 		public object DataSource { get; set; }
 		public string DataMember { get; set; }
-		public object DataAdapter { get; set; }
 		public string FilterString { get; set; }
 	}
 
@@ -209,9 +141,7 @@ namespace DevExpress.XtraReports.UI
 		public ParameterCollection Parameters { get; } = new ParameterCollection();
 		public Margins Margins { get; set; } = new Margins(100, 100, 100, 100);
 		public PaperKind PaperKind { get; set; } = PaperKind.Letter;
-		public bool Landscape { get; set; }
 		public string Version { get; set; }
-		public string DisplayName { get; set; }
 		public bool RequestParameters { get; set; } = true;
 		public string PrinterName { get; set; }
 		public PrintingSystem PrintingSystem { get; } = new PrintingSystem();
@@ -226,14 +156,7 @@ namespace DevExpress.XtraReports.UI
 		internal IEnumerable<string> Texts() => Bands.Cast<Band>().SelectMany(b => b.All()).Select(c => c.Text).Where(t => !string.IsNullOrEmpty(t));
 		public void ShowPreview() { PlainPreview(false); }
 		public void ShowPreviewDialog() { PlainPreview(true); }
-		public void ShowRibbonPreview() { PlainPreview(false); }
-		public void ShowRibbonPreviewDialog() { PlainPreview(true); }
-		internal DialogResult PlainPreview(bool modal) => DevExpress.XtraPrinting.PlainPreview.Show(DisplayName ?? Name, Texts(), modal, this);
-		/// <summary>Shows the plain designer window (XRDesignFormEx) with this report.</summary>
-		public void ShowDesigner() { var f = new XRDesignFormEx(); f.OpenReport(this); f.Show(); }
-		public void ShowDesignerDialog() { using (var f = new XRDesignFormEx()) { f.OpenReport(this); f.ShowDialog(); } }
-		public void ShowRibbonDesigner() { ShowDesigner(); }
-		public void ShowRibbonDesignerDialog() { ShowDesignerDialog(); }
+		internal DialogResult PlainPreview(bool modal) => DevExpress.XtraPrinting.PlainPreview.Show(Name, Texts(), modal, this);
 		/// <summary>Does not print.</summary>
 		public void Print() { }
 		public void Print(string printerName) { }
@@ -242,10 +165,8 @@ namespace DevExpress.XtraReports.UI
 		public void ExportToPdf(string path) { }
 		public void ExportToPdf(Stream stream) { }
 		public void ExportToXls(string path) { }
-		public void ExportToXlsx(string path) { }
 		public void ExportToHtml(string path) { }
 		public void ExportToRtf(string path) { }
-		public void ExportToImage(string path) { }
 
 		public void SaveLayout(string fileName) { using (var s = File.Create(fileName)) SaveLayout(s); }
 		public void SaveLayout(Stream stream)
@@ -282,7 +203,6 @@ namespace DevExpress.XtraReports.UI
 			return c;
 		}
 		static string NullIfEmpty(string s) => string.IsNullOrEmpty(s) ? null : s;
-		public static XtraReport FromFile(string path, bool loadState) { var r = new XtraReport(); r.LoadLayout(path); return r; }
 	}
 
 	/// <summary>Shows a report's plain preview; prints nothing (see file header).</summary>
@@ -294,8 +214,6 @@ namespace DevExpress.XtraReports.UI
 		XtraReport R => Report as XtraReport;
 		public void ShowPreview() { R?.ShowPreview(); }
 		public void ShowPreviewDialog() { R?.ShowPreviewDialog(); }
-		public void ShowRibbonPreview() { R?.ShowPreview(); }
-		public void ShowRibbonPreviewDialog() { R?.ShowPreviewDialog(); }
 		public DialogResult PrintDialog() => DialogResult.Cancel;
 		public void Print() { }
 		public void Print(string printerName) { }

@@ -26,7 +26,6 @@ namespace DevExpress.XtraReports.UserDesigner
 			tree.AfterSelect += (s, e) => grid.SelectedObject = e.Node.Tag;
 		}
 		public XtraReport Report { get; private set; }
-		public event EventHandler ReportStateChanged;
 		public void OpenReport(XtraReport report)
 		{
 			Report = report;
@@ -37,9 +36,7 @@ namespace DevExpress.XtraReports.UserDesigner
 				tree.ExpandAll();
 				report.OnDesignerLoaded(new DesignerLoadedEventArgs(this));
 			}
-			ReportStateChanged?.Invoke(this, EventArgs.Empty);
 		}
-		public void CloseReport() { Report = null; tree.Nodes.Clear(); grid.SelectedObject = null; }
 		static TreeNode Node(XRControl c)
 		{
 			var n = new TreeNode((c.Name ?? "") + " (" + c.GetType().Name + ")") { Tag = c };
@@ -48,25 +45,5 @@ namespace DevExpress.XtraReports.UserDesigner
 			return n;
 		}
 		object IServiceProvider.GetService(Type serviceType) => serviceType.IsInstanceOfType(this) ? this : GetService(serviceType);
-	}
-
-	/// <summary>Plain designer window holding one XRDesignPanel.</summary>
-	public class XRDesignFormEx : Form
-	{
-		public XRDesignFormEx()
-		{
-			DesignPanel = new XRDesignPanel { Dock = DockStyle.Fill };
-			Controls.Add(DesignPanel);
-			Width = 900; Height = 600;
-		}
-		public XRDesignPanel DesignPanel { get; }
-		public void OpenReport(XtraReport report) { DesignPanel.OpenReport(report); Text = report?.DisplayName ?? report?.Name ?? ""; }
-	}
-	public class XRDesignForm : XRDesignFormEx { }
-
-	public class XRDesignMdiController : System.ComponentModel.Component
-	{
-		public XRDesignPanel ActiveDesignPanel { get; set; }
-		public void OpenReport(XtraReport report) { var f = new XRDesignFormEx(); f.OpenReport(report); ActiveDesignPanel = f.DesignPanel; f.Show(); }
 	}
 }

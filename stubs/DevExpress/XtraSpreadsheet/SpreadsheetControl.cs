@@ -37,9 +37,6 @@ namespace DevExpress.XtraSpreadsheet
 		public void BeginUpdate() { updating++; }
 		public void EndUpdate() { if (--updating <= 0) { updating = 0; Fill(); } }
 		public bool LoadDocument(System.IO.Stream stream, DocumentFormat format) { bool ok = document.LoadDocument(stream, format); Fill(); return ok; }
-		public bool LoadDocument(string fileName) { bool ok = document.LoadDocument(fileName); Fill(); return ok; }
-		public void SaveDocument(string fileName) { document.SaveDocument(fileName); }
-		public void CreateNewDocument() { document.CreateNewDocument(); Fill(); }
 
 		/// <summary>Shows the active sheet: at least 50 rows and 10 columns, more as used.</summary>
 		void Fill()
@@ -108,7 +105,7 @@ namespace DevExpress.XtraSpreadsheet
 		{
 			base.OnKeyDown(e);
 			if (e.KeyCode != Keys.Enter || control == null || ReadOnly == DefaultBoolean.True) return;
-			try { var c = control.ActiveWorksheet[Convert.ToString(EditValue)]; control.CurrentCell = control[c.LeftColumnIndex, c.TopRowIndex]; } catch (Exception) { }
+			try { var c = control.ActiveWorksheet.Cells[Convert.ToString(EditValue)]; control.CurrentCell = control[c.ColumnIndex, c.RowIndex]; } catch (Exception) { }
 		}
 	}
 
@@ -121,7 +118,7 @@ namespace DevExpress.XtraSpreadsheet
 			get => control;
 			set { if (control != null) control.SelectionChanged -= Update2; control = value; if (control != null) control.SelectionChanged += Update2; }
 		}
-		void Update2(object s, EventArgs e) { Text = control.ActiveCell?.Value.ToString() ?? ""; }
+		void Update2(object s, EventArgs e) { Text = control.ActiveCell?.DisplayText ?? ""; }
 		protected override void OnKeyDown(KeyEventArgs e)
 		{
 			base.OnKeyDown(e);

@@ -9,31 +9,28 @@ namespace LorveNia
 	{
 		public dsAccount() : base("dsAccount")
 		{
-			Add("AccBalance", "Account_ID,Account_Number,Balance_P:d,Balance_Y:d,Credit:d,Credit_P1:d,Credit_P10:d,Credit_P11:d," +
-				"Credit_P12:d,Credit_P2:d,Credit_P3:d,Credit_P4:d,Credit_P5:d,Credit_P6:d,Credit_P7:d,Credit_P8:d," +
-				"Credit_P9:d,Credit_Y:d,Debit:d,Debit_P1:d,Debit_P10:d,Debit_P11:d,Debit_P12:d,Debit_P2:d,Debit_P3:d," +
-				"Debit_P4:d,Debit_P5:d,Debit_P6:d,Debit_P7:d,Debit_P8:d,Debit_P9:d,Debit_Y:d,Group_Flag");
+			Add("AccBalance", "Account_ID,Account_Number,Group_Flag");
 			Add("AccInformation", "Acc_ID,Acc_Name,AccountName,AccountParentID,AccountPriority,BankAccount,BNK_BANKID,Code,CompanyID," +
 				"CompanyName,Description,GLAccID,VOUCHER,yCONTROLACC");
-			Add("AccountDate", "DateEnd:t,DateLast:t,s_Series");
+			Add("AccountDate", "DateEnd:t,DateLast:t");
 			Add("AccPeriod", "AnnBudget:d,period,quantity:d,TotalCost:d");
-			Add("BFRecords", "account_id,currency_id,description,foreign_amt:d,local_amt:d,minus_invoice_yesno,xsequence:i");
-			Add(new TypedTable(), "BFRecords1", "account_name,currency_id,foreign_amt:d,local_amt:d,xsequence:i");
+			Add("BFRecords", "account_id,currency_id,description,foreign_amt:d,local_amt:d,minus_invoice_yesno");
+			Add(new TypedTable(), "BFRecords1", "account_name,currency_id,foreign_amt:d,local_amt:d");
 			Add("elql");
 			Add("FixedAssets");
 			Add("GLMast");
 			Add("GLTran", "Credit:d,Debit:d,xINTERNALID");
 			Add("mstAcc");
-			Add("PeriodDetail", "begin_date:t,DateEnd:t,DateStart:t,end_date:t,period_year,YearPeriod");
+			Add("PeriodDetail", "DateEnd:t,DateStart:t,YearPeriod");
 			Add("PO_iPurchase_Tax", "dtDate:t,iPage,sFinal_Code");
-			Add("Recur", "Description,Journal,rcrDate:t,RecurID,Reference");
-			Add("TaxData", "ACCOUNT_ID,Account_Name,AccountID,AccountTo,AMOUNT:d,BRANCH_ID,Code,ContraAccess:b,CREATE_BY," +
-				"CREATE_DATE:t,Credit:d,CUST_CODE,CustomerCode,CustomerName,DebitAccount_Id,Description,Discount:d," +
-				"DocAmountEx:d,DocRefDate:t,DocRefNumber,DocRefTransType,DueDate:t,Employee_Id,ExtraDescription," +
-				"Interest,Item_Id,LineNo,LocalSubTotal:d,LocalTaxAmt:d,NAME,OpenAmount:d,OtherAccount_Id,PERIOD_NUMBER," +
-				"Quantity:d,Rate:d,Reg_Date:t,RowID,SalesInvoiceNo,Tax_Id,TAX_TYPE,TaxAmount:d,TaxAmt:d," +
-				"TaxBaseAmount:d,TaxCode,TaxRate:d,TaxRefNumber,TaxTxnNo,Total:d,TotalAmount:d,TotalFC:d,TranAmount:d," +
-				"TranDate:t,TranNoPGG,TxDate:t,TxRefNo,VAT_AMOUNT:d,VOUCHER,VOUCHER_DATE:t,WTaxAmount:d,WTaxRate:d");
+			Add("Recur", "Description,Journal,rcrDate:t");
+			Add("TaxData", "ACCOUNT_ID,Account_Name,AccountID,AccountTo,AMOUNT:d,BRANCH_ID,CREATE_BY,CREATE_DATE:t,Credit:d," +
+				"CUST_CODE,CustomerCode,CustomerName,DebitAccount_Id,Description,Discount:d,DocAmountEx:d,DocRefDate:t," +
+				"DocRefNumber,DocRefTransType,DueDate:t,Employee_Id,ExtraDescription,Item_Id,LineNo,LocalSubTotal:d," +
+				"LocalTaxAmt:d,NAME,OtherAccount_Id,PERIOD_NUMBER,Quantity:d,Rate:d,Reg_Date:t,RowID,SalesInvoiceNo," +
+				"Tax_Id,TAX_TYPE,TaxAmount:d,TaxAmt:d,TaxBaseAmount:d,TaxCode,TaxRate:d,TaxRefNumber,TaxTxnNo,Total:d," +
+				"TotalAmount:d,TotalFC:d,TranAmount:d,TranNoPGG,TxDate:t,TxRefNo,VAT_AMOUNT:d,VOUCHER,VOUCHER_DATE:t," +
+				"WTaxAmount:d,WTaxRate:d");
 		}
 		public DataTable AccBalance => Tables["AccBalance"];
 		public DataTable AccInformation => Tables["AccInformation"];

@@ -20,7 +20,7 @@ namespace LorveNia
 			Add("fitl");
 			Add("fitz");
 			Add("InventoryFlow");
-			Add("InventoryIM", "por_CompanyID,por_InitialDate:t");
+			Add("InventoryIM", "por_CompanyID");
 			Add("InventoryOrderDetailR", "acContraLine,acContraWhs,acLine,acNetL,acNumber,acQnty,acSerial,acStkItem,memoNet,memoQnty");
 			Add("InventoryOrderR", "acAmnt,acCurrency,acDocDate:t,acID,acNumber,acRemark,acWarehousecvDestination,acWarehousecvSource");
 			Add("InventoryTRDetailR");
@@ -47,14 +47,14 @@ namespace LorveNia
 				"inv_date:t,inv_no,memo,memo_no,NoTaxMoney:d,npTaxAmt:d,otax_risk_amt:d,pay_code,ref_no,SA_ADD1," +
 				"SA_ADD2,SA_ADD3,SA_COUNTRY,SA_POSTCODE,source,SumMoney:d,tax_amt:d,TaxID,TaxMoney:d,tel,total:d," +
 				"VatRate:d");
-			Add("PurchaseReqDetail1", "BalQty:d,Cancel:b,CanQty:d,Code,Currency,DepCode,DocKey,DocNo,EmpCode,LoginNote,Model,Price:d,Project," +
-				"Qty:d,Reason,ReqDate:t,RowNo,Unit");
+			Add("PurchaseReqDetail1", "BalQty:d,Cancel:b,CanQty:d,Code,Currency,DepCode,DocNo,EmpCode,LoginNote,Model,Price:d,Project,Qty:d," +
+				"Reason,ReqDate:t,RowNo,Unit");
 			Add("RepairDetailR", "Amount:d,ITEM_NO,ITEM_REMARK_SAGA,ITEM_SEQ,ItemCode,Measure,MODEL_NAME,Name,PRICE:d,QTY:d,QtyText," +
 				"RepairNo,TOTAL_AMT:d");
 			Add("RepairInformationR", "Address1,Address2,Address3,COMMENT_SAGA,CustomerName,Date:t,Description,Employee,Fax,INVOICE_DATE:t," +
 				"ITEM_NO,MODEL_CODE,Phone,RepairNo,Total:d");
 			Add("ReportTable");
-			Add("SaleDetail", "Bal:d,Balance:d,CalcValue,Code,Cost:d,Cost1:d,Date:t,DocNo,DType,Line_Number,Manual,Sell,Type,WHCode");
+			Add("SaleDetail", "Bal:d,Balance:d,CalcValue,Code,Cost:d,Cost1:d,Date:t,DocNo,DType,Line_Number,Manual,Sell,Type");
 			Add("Sales", "OrderType");
 			Add("SalesDetail", "Amount:d,BalanceSub:d,CostOfGoodsSold:d,Credit:d,CurrencyCode,CustomerCode,Debet:d,Description," +
 				"ExchangeRate:d,InventoryTotal:d,InvoiceDate:t,InvoiceNo,ItemCode,JobCode,JobCost:d,LocationCode," +
@@ -77,8 +77,7 @@ namespace LorveNia
 				"TaxID,Tel_no,TotalUnUsedCommison:d");
 			Add("SO_SalesHeader", "DocReportNumber");
 			Add("SODetail", "PrefDocNum");
-			Add("StockCard", "description,issue_date:t,issue_precision,issue_status,item_code,old_status,PV_Qty:d,PV_qty2:d,qty2:d," +
-				"unit_code");
+			Add("StockCard", "description,issue_date:t,issue_precision,issue_status,item_code,old_status,PV_Qty:d,PV_qty2:d,qty2:d");
 			Add("SummaryTable");
 			Add("TaxDataR");
 			Add("Temp");
@@ -119,6 +118,7 @@ namespace LorveNia
 		public DataTable StockCard => Tables["StockCard"];
 		public DataTable SummaryTable => Tables["SummaryTable"];
 		public DataTable TaxDataR => Tables["TaxDataR"];
+		// Other names that callers give to Tables.
 		public DataTableCollection AllTables => Tables;
 		public DataTableCollection ReportTables => Tables;
 		public DataTableCollection TableMap => Tables;

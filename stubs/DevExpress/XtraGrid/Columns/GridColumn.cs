@@ -43,11 +43,9 @@ namespace DevExpress.XtraGrid.Columns
 		public object Tag { get; set; }
 		public string ToolTip { get; set; }
 		public ColumnView View { get; internal set; }
-		public int AbsoluteIndex { get { return View == null ? -1 : View.Columns.IndexOf(this); } }
 		public string Caption { get { return caption; } set { caption = value ?? ""; Changed(); } }
-		public string CustomizationCaption { get; set; }
 		public string FieldName { get { return fieldName; } set { fieldName = value ?? ""; Changed(); } }
-		public string GetCaption() { return caption.Length > 0 ? caption : fieldName; }
+		internal string GetCaption() { return caption.Length > 0 ? caption : fieldName; }
 		public bool Visible
 		{
 			get { return visible; }
@@ -66,8 +64,6 @@ namespace DevExpress.XtraGrid.Columns
 			set { visibleIndex = value < 0 ? -1 : value; visible = value >= 0; Stamp = ++stamps; Changed(); }
 		}
 		public int Width { get { return width; } set { width = value; Changed(); } }
-		public int MinWidth { get; set; }
-		public int MaxWidth { get; set; }
 		public FixedStyle Fixed { get; set; }
 		public StringAlignment ImageAlignment { get; set; }
 		public int ImageIndex { get; set; } = -1;
@@ -78,8 +74,6 @@ namespace DevExpress.XtraGrid.Columns
 		public FormatInfo GroupFormat { get; private set; }
 		public AppearanceObject AppearanceCell { get; private set; }
 		public AppearanceObject AppearanceHeader { get; private set; }
-		public UnboundColumnType UnboundType { get; set; }
-		public string UnboundExpression { get; set; }
 		public int GroupIndex { get; set; } = -1;
 		public ColumnGroupInterval GroupInterval { get; set; }
 		public ColumnSortOrder SortOrder
@@ -93,15 +87,7 @@ namespace DevExpress.XtraGrid.Columns
 				if (View != null) View.ApplySortAndFilter();
 			}
 		}
-		public int SortIndex { get { return sortIndex; } set { sortIndex = value; if (value < 0) sortOrder = ColumnSortOrder.None; if (View != null) View.ApplySortAndFilter(); } }
-		public Type ColumnType
-		{
-			get
-			{
-				var p = View == null ? null : View.Source.GetItemProperties(null).Find(fieldName, true);
-				return p != null ? p.PropertyType : typeof(object);
-			}
-		}
+		internal int SortIndex { get { return sortIndex; } set { sortIndex = value; if (value < 0) sortOrder = ColumnSortOrder.None; if (View != null) View.ApplySortAndFilter(); } }
 		public GridColumnSummaryItemCollection Summary { get; private set; }
 		public GridColumnSummaryItem SummaryItem
 		{
@@ -134,8 +120,6 @@ namespace DevExpress.XtraGrid.Columns
 		public bool ShowCaption { get { return showCaption; } set { showCaption = value; col.Changed(); } }
 		public bool AllowFocus { get; set; } = true;
 		public DefaultBoolean AllowGroup { get; set; } = DefaultBoolean.Default;
-		public bool AllowMove { get; set; } = true;
-		public bool AllowSize { get; set; } = true;
 		public bool FixedWidth { get; set; }
 		public bool ShowInCustomizationForm { get; set; } = true;
 		public bool TabStop { get; set; } = true;
@@ -160,12 +144,11 @@ namespace DevExpress.XtraGrid.Columns
 			get { foreach (GridColumn c in List) if (string.Equals(c.FieldName, fieldName, StringComparison.OrdinalIgnoreCase)) return c; return null; }
 		}
 		public GridColumn ColumnByFieldName(string fieldName) { return this[fieldName]; }
-		public GridColumn ColumnByName(string name) { foreach (GridColumn c in List) if (c.Name == name) return c; return null; }
 		public GridColumn Add() { var c = new GridColumn(); Add(c); return c; }
 		public int Add(GridColumn column) { return List.Add(column); }
-		public GridColumn AddField(string fieldName) { var c = new GridColumn(fieldName); Add(c); return c; }
-		public GridColumn AddVisible(string fieldName) { var c = AddField(fieldName); c.Visible = true; return c; }
-		public GridColumn AddVisible(string fieldName, string caption) { var c = AddVisible(fieldName); c.Caption = caption; return c; }
+		internal GridColumn AddField(string fieldName) { var c = new GridColumn(fieldName); Add(c); return c; }
+		internal GridColumn AddVisible(string fieldName) { var c = AddField(fieldName); c.Visible = true; return c; }
+		internal GridColumn AddVisible(string fieldName, string caption) { var c = AddVisible(fieldName); c.Caption = caption; return c; }
 		public void AddRange(GridColumn[] columns) { view.BeginUpdate(); foreach (var c in columns) Add(c); view.EndUpdate(); }
 		public void Remove(GridColumn column) { List.Remove(column); }
 		public bool Contains(GridColumn column) { return List.Contains(column); }

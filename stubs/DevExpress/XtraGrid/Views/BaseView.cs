@@ -29,34 +29,26 @@ namespace DevExpress.XtraGrid.Views.Base
 		public string Name { get; set; }
 		public object Tag { get; set; }
 		public string ViewCaption { get; set; }
-		public string LevelName { get; set; }
 		public GridControl GridControl
 		{
 			get { return grid; }
 			set { if (grid == value) return; grid = value; if (grid != null && !grid.ViewCollection.Contains(this)) grid.ViewCollection.Add(this); OnDataSourceChanged(); }
 		}
-		public bool IsDetailView { get { return false; } }
-		public BaseView ParentView { get { return null; } }
-		public bool IsFocusedView { get { return IsMain && grid.Grid.Focused; } }
-		public bool IsLoading { get { return initCount > 0; } }
 		internal bool IsMain { get { return grid != null && grid.MainView == this; } }
 		internal DataGridView Grid { get { return grid == null ? null : grid.Grid; } }
 		protected bool Updating { get { return initCount > 0 || updateCount > 0; } }
 
-		public event EventHandler Click, DoubleClick, GotFocus, LostFocus;
-		public event KeyEventHandler KeyDown, KeyUp;
+		public event EventHandler Click, DoubleClick, LostFocus;
+		public event KeyEventHandler KeyDown;
 		public event KeyPressEventHandler KeyPress;
 		public event MouseEventHandler MouseDown, MouseUp, MouseMove;
-		public event DragEventHandler DragOver, DragDrop;
 
 		public virtual void BeginInit() { initCount++; }
 		public virtual void EndInit() { if (initCount > 0 && --initCount == 0) LayoutChanged(); }
 		public void BeginUpdate() { updateCount++; }
 		public void EndUpdate() { if (updateCount > 0 && --updateCount == 0) LayoutChanged(); }
-		public void BeginDataUpdate() { BeginUpdate(); }
-		public void EndDataUpdate() { EndUpdate(); RefreshData(); }
-		public void BeginSort() { BeginUpdate(); }
-		public void EndSort() { EndUpdate(); }
+		internal void BeginSort() { BeginUpdate(); }
+		internal void EndSort() { EndUpdate(); }
 
 		internal virtual void OnDataSourceChanged() { }
 		internal virtual void Attach()
@@ -64,9 +56,9 @@ namespace DevExpress.XtraGrid.Views.Base
 			if (Attached || grid == null) return;
 			Attached = true;
 			var g = grid.Grid;
-			g.Click += OnGridClick; g.DoubleClick += OnGridDoubleClick; g.KeyDown += OnGridKeyDown; g.KeyUp += OnGridKeyUp;
+			g.Click += OnGridClick; g.DoubleClick += OnGridDoubleClick; g.KeyDown += OnGridKeyDown;
 			g.KeyPress += OnGridKeyPress; g.MouseDown += OnGridMouseDown; g.MouseUp += OnGridMouseUp; g.MouseMove += OnGridMouseMove;
-			g.GotFocus += OnGridGotFocus; g.LostFocus += OnGridLostFocus; g.DragOver += OnGridDragOver; g.DragDrop += OnGridDragDrop;
+			g.LostFocus += OnGridLostFocus;
 			HookGrid(g, true);
 			OnDataSourceChanged();
 		}
@@ -75,42 +67,34 @@ namespace DevExpress.XtraGrid.Views.Base
 			if (!Attached) return;
 			Attached = false;
 			var g = grid.Grid;
-			g.Click -= OnGridClick; g.DoubleClick -= OnGridDoubleClick; g.KeyDown -= OnGridKeyDown; g.KeyUp -= OnGridKeyUp;
+			g.Click -= OnGridClick; g.DoubleClick -= OnGridDoubleClick; g.KeyDown -= OnGridKeyDown;
 			g.KeyPress -= OnGridKeyPress; g.MouseDown -= OnGridMouseDown; g.MouseUp -= OnGridMouseUp; g.MouseMove -= OnGridMouseMove;
-			g.GotFocus -= OnGridGotFocus; g.LostFocus -= OnGridLostFocus; g.DragOver -= OnGridDragOver; g.DragDrop -= OnGridDragDrop;
+			g.LostFocus -= OnGridLostFocus;
 			HookGrid(g, false);
 		}
 		internal virtual void HookGrid(DataGridView g, bool on) { }
 		void OnGridClick(object s, EventArgs e) { if (Click != null) Click(this, e); }
 		void OnGridDoubleClick(object s, EventArgs e) { if (DoubleClick != null) DoubleClick(this, e); }
 		void OnGridKeyDown(object s, KeyEventArgs e) { if (KeyDown != null) KeyDown(this, e); }
-		void OnGridKeyUp(object s, KeyEventArgs e) { if (KeyUp != null) KeyUp(this, e); }
 		void OnGridKeyPress(object s, KeyPressEventArgs e) { if (KeyPress != null) KeyPress(this, e); }
 		void OnGridMouseDown(object s, MouseEventArgs e) { if (MouseDown != null) MouseDown(this, e); }
 		void OnGridMouseUp(object s, MouseEventArgs e) { if (MouseUp != null) MouseUp(this, e); OnMouseUpInternal(e); }
 		void OnGridMouseMove(object s, MouseEventArgs e) { if (MouseMove != null) MouseMove(this, e); }
-		void OnGridGotFocus(object s, EventArgs e) { if (GotFocus != null) GotFocus(this, e); }
 		void OnGridLostFocus(object s, EventArgs e) { if (LostFocus != null) LostFocus(this, e); }
-		void OnGridDragOver(object s, DragEventArgs e) { if (DragOver != null) DragOver(this, e); }
-		void OnGridDragDrop(object s, DragEventArgs e) { if (DragDrop != null) DragDrop(this, e); }
 		internal virtual void OnMouseUpInternal(MouseEventArgs e) { }
 
 		public virtual void RefreshData() { }
 		public virtual void LayoutChanged() { }
-		public void Invalidate() { if (Attached) Grid.Invalidate(); }
+		internal void Invalidate() { if (Attached) Grid.Invalidate(); }
 		public void Focus() { if (IsMain) Grid.Focus(); }
 		public virtual bool PostEditor() { return true; }
 		public virtual void CloseEditor() { }
-		public virtual void ShowEditor() { }
-		public virtual void HideEditor() { }
 		public virtual bool UpdateCurrentRow() { return true; }
 		public virtual ViewInfo.BaseViewInfo GetViewInfo() { return new ViewInfo.BaseViewInfo(this); }
 
 		// Layouts: column field names with visibility, order, width and sort, one per line.
 		public virtual void SaveLayoutToStream(Stream stream) { var w = new StreamWriter(stream); w.Write(SaveLayout()); w.Flush(); }
 		public virtual void RestoreLayoutFromStream(Stream stream) { RestoreLayout(new StreamReader(stream).ReadToEnd()); }
-		public void SaveLayoutToXml(string path) { File.WriteAllText(path, SaveLayout()); }
-		public void RestoreLayoutFromXml(string path) { if (File.Exists(path)) RestoreLayout(File.ReadAllText(path)); }
 		public void SaveLayoutToRegistry(string path)
 		{
 			using (var k = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(RegPath(path))) k.SetValue("Layout", SaveLayout());
@@ -183,7 +167,7 @@ namespace DevExpress.XtraGrid.Views.Base
 			ApplySortAndFilter();
 			BuildColumns();
 		}
-		public void PopulateColumns()
+		internal void PopulateColumns()
 		{
 			autoColumns = false;
 			BeginUpdate();
@@ -245,9 +229,7 @@ namespace DevExpress.XtraGrid.Views.Base
 		// --- rows ------------------------------------------------------------------------------
 		public int RowCount { get { return Source.Count; } }
 		public int DataRowCount { get { return Source.Count; } }
-		public bool IsValidRowHandle(int rowHandle) { return rowHandle >= 0 && rowHandle < Source.Count || rowHandle == GridControl.NewItemRowHandle && NewItem != null; }
-		public bool IsDataRow(int rowHandle) { return rowHandle >= 0 && rowHandle < Source.Count; }
-		public bool IsNewItemRow(int rowHandle) { return rowHandle == GridControl.NewItemRowHandle; }
+		internal bool IsDataRow(int rowHandle) { return rowHandle >= 0 && rowHandle < Source.Count; }
 		public virtual bool IsGroupRow(int rowHandle) { return false; }
 		object NewItem { get { var v = Source.Current as DataRowView; return v != null && v.IsNew ? v : null; } }
 
@@ -273,23 +255,9 @@ namespace DevExpress.XtraGrid.Views.Base
 			return rowHandle >= 0 && rowHandle < Source.Count ? Source[rowHandle] : null;
 		}
 		public DataRow GetDataRow(int rowHandle) { var v = GetRow(rowHandle) as DataRowView; return v == null ? null : v.Row; }
-		public object GetFocusedRow() { return GetRow(FocusedRowHandle); }
 		public DataRow GetFocusedDataRow() { return GetDataRow(FocusedRowHandle); }
-		public int GetDataSourceRowIndex(int rowHandle)
-		{
-			var v = GetRow(rowHandle) as DataRowView;
-			if (v != null) return v.Row.Table.Rows.IndexOf(v.Row);
-			return IsDataRow(rowHandle) ? rowHandle : -1;
-		}
-		public int GetRowHandle(int dataSourceIndex)
-		{
-			var v = Source.Count > 0 ? Source[0] as DataRowView : null;
-			if (v == null) return dataSourceIndex;
-			var t = v.Row.Table;
-			if (dataSourceIndex < 0 || dataSourceIndex >= t.Rows.Count) return GridControl.InvalidRowHandle;
-			for (int i = 0; i < Source.Count; i++) if (((DataRowView)Source[i]).Row == t.Rows[dataSourceIndex]) return i;
-			return GridControl.InvalidRowHandle;
-		}
+
+
 		public int LocateByValue(string fieldName, object value)
 		{
 			for (int i = 0; i < Source.Count; i++) if (Equals(GetRowCellValue(i, fieldName), value)) return i;
@@ -318,9 +286,7 @@ namespace DevExpress.XtraGrid.Views.Base
 		public string GetRowCellDisplayText(int rowHandle, string fieldName) { var c = Columns[fieldName]; return c != null ? GetRowCellDisplayText(rowHandle, c) : Convert.ToString(GetRowCellValue(rowHandle, fieldName)); }
 		public string GetFocusedRowCellDisplayText(GridColumn column) { return GetRowCellDisplayText(FocusedRowHandle, column); }
 		public string GetFocusedRowCellDisplayText(string fieldName) { return GetRowCellDisplayText(FocusedRowHandle, fieldName); }
-		public string GetFocusedDisplayText() { return GetFocusedRowCellDisplayText(FocusedColumn); }
-		public object GetFocusedValue() { return GetFocusedRowCellValue(FocusedColumn); }
-		public object FocusedValue { get { return GetFocusedValue(); } }
+		internal object GetFocusedValue() { return GetFocusedRowCellValue(FocusedColumn); }
 
 		public void SetRowCellValue(int rowHandle, string fieldName, object value)
 		{
@@ -340,7 +306,6 @@ namespace DevExpress.XtraGrid.Views.Base
 		public void SetRowCellValue(int rowHandle, GridColumn column, object value) { if (column != null) SetRowCellValue(rowHandle, column.FieldName, value); }
 		public void SetFocusedRowCellValue(string fieldName, object value) { SetRowCellValue(FocusedRowHandle, fieldName, value); }
 		public void SetFocusedRowCellValue(GridColumn column, object value) { SetRowCellValue(FocusedRowHandle, column, value); }
-		public void SetFocusedValue(object value) { SetFocusedRowCellValue(FocusedColumn, value); }
 
 		// --- focus, editor ---------------------------------------------------------------------
 		public GridColumn FocusedColumn
@@ -371,53 +336,34 @@ namespace DevExpress.XtraGrid.Views.Base
 			}
 			set { if (Attached && Grid.CurrentCell != null) { Grid.BeginEdit(false); Grid.CurrentCell.Value = value; } }
 		}
-		public bool IsEditing { get { return Attached && Grid.IsCurrentCellInEditMode; } }
 		public override bool PostEditor() { if (Attached && Grid.IsCurrentCellInEditMode) return Grid.CommitEdit(DataGridViewDataErrorContexts.Commit); return true; }
 		public override void CloseEditor() { if (Attached && Grid.IsCurrentCellInEditMode) { Grid.CommitEdit(DataGridViewDataErrorContexts.Commit); Grid.EndEdit(); } }
-		public override void ShowEditor() { if (Attached) Grid.BeginEdit(true); }
-		public override void HideEditor() { if (Attached) Grid.CancelEdit(); }
 		public override bool UpdateCurrentRow()
 		{
 			CloseEditor();
 			try { Source.EndEdit(); Resync(); return true; }
 			catch (Exception ex) when (ex is DataException || ex is ArgumentException || ex is InvalidCastException) { MessageBox.Show(ex.Message); return false; }
 		}
-		public void CancelUpdateCurrentRow() { if (Attached) Grid.CancelEdit(); Source.CancelEdit(); }
 
 		// --- moving, selecting, adding, deleting -----------------------------------------------
 		public void MoveFirst() { FocusedRowHandle = 0; }
 		public void MoveLast() { FocusedRowHandle = Source.Count - 1; }
 		public void MoveNext() { if (FocusedRowHandle + 1 < Source.Count) FocusedRowHandle = FocusedRowHandle + 1; }
-		public void MovePrev() { if (FocusedRowHandle > 0) FocusedRowHandle = FocusedRowHandle - 1; }
-		public void MoveBy(int delta) { FocusedRowHandle = Math.Max(0, Math.Min(Source.Count - 1, FocusedRowHandle + delta)); }
 		public void SelectRow(int rowHandle) { if (Attached && rowHandle >= 0 && rowHandle < Grid.Rows.Count) Grid.Rows[rowHandle].Selected = true; }
-		public void UnselectRow(int rowHandle) { if (Attached && rowHandle >= 0 && rowHandle < Grid.Rows.Count) Grid.Rows[rowHandle].Selected = false; }
 		public void ClearSelection() { if (Attached) Grid.ClearSelection(); }
 		public void SelectAll() { if (Attached) Grid.SelectAll(); }
-		public int[] GetSelectedRows()
-		{
-			if (!Attached) return IsDataRow(FocusedRowHandle) ? new[] { FocusedRowHandle } : new int[0];
-			var rows = new SortedSet<int>();
-			foreach (DataGridViewRow r in Grid.SelectedRows) if (!r.IsNewRow) rows.Add(r.Index);
-			foreach (DataGridViewCell c in Grid.SelectedCells) if (!c.OwningRow.IsNewRow) rows.Add(c.RowIndex);
-			if (rows.Count == 0 && IsDataRow(FocusedRowHandle)) rows.Add(FocusedRowHandle);
-			return rows.ToArray();
-		}
-		public int SelectedRowsCount { get { return GetSelectedRows().Length; } }
+
 		public void DeleteRow(int rowHandle)
 		{
 			if (rowHandle == GridControl.NewItemRowHandle) { Source.CancelEdit(); return; }
 			if (IsDataRow(rowHandle)) { Source.RemoveAt(rowHandle); Resync(); }
 		}
-		public void DeleteSelectedRows() { foreach (int h in GetSelectedRows().Reverse()) DeleteRow(h); }
 		public void AddNewRow()
 		{
 			CloseEditor();
 			int i = Source.IndexOf(Source.AddNew());
 			if (i >= 0 && Source.Position != i) Source.Position = i;
-			if (InitNewRow != null) InitNewRow(this, new DevExpress.XtraGrid.Views.Grid.InitNewRowEventArgs(GridControl.NewItemRowHandle));
 		}
-		public event DevExpress.XtraGrid.Views.Grid.InitNewRowEventHandler InitNewRow;
 
 		// --- sort and filter -------------------------------------------------------------------
 		public string ActiveFilterString
@@ -430,9 +376,7 @@ namespace DevExpress.XtraGrid.Views.Base
 			get { return null; }
 			set { ActiveFilterString = DevExpress.Data.Filtering.CriteriaOperator.ToString(value); }
 		}
-		public bool ActiveFilterEnabled { get; set; } = true;
-		public void ClearColumnsFilter() { ActiveFilterString = ""; }
-		public void ClearSorting() { BeginUpdate(); foreach (GridColumn c in Columns) c.SortOrder = ColumnSortOrder.None; EndUpdate(); ApplySortAndFilter(); }
+		internal void ClearSorting() { BeginUpdate(); foreach (GridColumn c in Columns) c.SortOrder = ColumnSortOrder.None; EndUpdate(); ApplySortAndFilter(); }
 		internal void ApplySortAndFilter()
 		{
 			if (Updating || Source.DataSource == null) return;

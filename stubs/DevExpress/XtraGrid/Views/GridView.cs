@@ -267,12 +267,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 	}
 	public delegate void ColumnHeaderCustomDrawEventHandler(object sender, ColumnHeaderCustomDrawEventArgs e);
 
-	public class InitNewRowEventArgs : EventArgs
-	{
-		public InitNewRowEventArgs(int rowHandle) { RowHandle = rowHandle; }
-		public int RowHandle { get; private set; }
-	}
-	public delegate void InitNewRowEventHandler(object sender, InitNewRowEventArgs e);
 }
 
 namespace DevExpress.XtraGrid.Views.Base
