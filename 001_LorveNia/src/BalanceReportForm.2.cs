@@ -3327,4 +3327,11 @@ private void InitializeComponent() {
     ((System.ComponentModel.ISupportInitialize)(this.ExportView)).EndInit();
     this.ResumeLayout(false);
 }
+    private System.Data.DataView PivotView;
+    private System.Data.DataView StockViewB;
+    private System.Data.DataView RangeToView;
+    private System.Data.DataView RangeFromView;
+    private System.Windows.Forms.DateTimePicker ToDatePicker;
+    private DevExpress.XtraGrid.GridControl BalanceGrid;
+    private DevExpress.XtraGrid.Views.Grid.GridView BalanceGridView;
 }

@@ -108,7 +108,7 @@ public partial class MainForm : System.Windows.Forms.Form
     private int OpenTabCount, openDocumentCount, ekig;
     private bool IsEmbedded;
     private string DataFilePath;
-    private System.Data.DataView ekle = new System.Data.DataView();
+    private static System.Data.DataView ekle = new System.Data.DataView();
     private System.Data.Odbc.OdbcConnection ConnectionSettings = new System.Data.Odbc.OdbcConnection();
     private LorveNia.dsCommon CommonData;
     private System.Windows.Forms.HelpProvider HelpProvider;

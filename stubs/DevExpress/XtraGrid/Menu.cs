@@ -116,7 +116,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 				default: type = GridMenuType.User; menu = new GridViewMenu(this); break;
 			}
 			menu.Init(info);
-			bool allow = type == GridMenuType.Column ? OptionsMenu.EnableColumnMenu : type == GridMenuType.Group ? OptionsMenu.EnableGroupPanelMenu : true;
+			bool allow = type != GridMenuType.Group || OptionsMenu.EnableGroupPanelMenu;
 			var args = new PopupMenuShowingEventArgs(type, menu, hi, e.Location, allow);
 			if (PopupMenuShowing != null) PopupMenuShowing(this, args);
 			if (args.Allow && args.Menu != null && args.Menu.Items.Count > 0) args.Menu.ShowPopup(Grid, e.Location);

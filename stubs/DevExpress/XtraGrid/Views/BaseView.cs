@@ -219,7 +219,6 @@ namespace DevExpress.XtraGrid.Views.Base
 			var ov = OptionsView;
 			g.AllowUserToAddRows = editable && ov.NewItemRowPosition != DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.None && OptionsBehavior.AllowAddRows != DevExpress.Utils.DefaultBoolean.False;
 			g.ColumnHeadersVisible = ov.ShowColumnHeaders;
-			g.RowHeadersVisible = ov.ShowIndicator;
 			g.AutoSizeColumnsMode = ov.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
 			g.AutoSizeRowsMode = ov.RowAutoHeight ? DataGridViewAutoSizeRowsMode.AllCells : DataGridViewAutoSizeRowsMode.None;
 			g.AlternatingRowsDefaultCellStyle.BackColor = ov.EnableAppearanceEvenRow ? Color.FromArgb(240, 240, 248) : Color.Empty;
@@ -282,8 +281,8 @@ namespace DevExpress.XtraGrid.Views.Base
 		public object GetRowCellValue(int rowHandle, GridColumn column) { return column == null ? null : GetRowCellValue(rowHandle, column.FieldName); }
 		public object GetFocusedRowCellValue(string fieldName) { return GetRowCellValue(FocusedRowHandle, fieldName); }
 		public object GetFocusedRowCellValue(GridColumn column) { return GetRowCellValue(FocusedRowHandle, column); }
-		public string GetRowCellDisplayText(int rowHandle, GridColumn column) { return column == null ? "" : column.FormatDisplayText(GetRowCellValue(rowHandle, column)); }
-		public string GetRowCellDisplayText(int rowHandle, string fieldName) { var c = Columns[fieldName]; return c != null ? GetRowCellDisplayText(rowHandle, c) : Convert.ToString(GetRowCellValue(rowHandle, fieldName)); }
+		internal string GetRowCellDisplayText(int rowHandle, GridColumn column) { return column == null ? "" : column.FormatDisplayText(GetRowCellValue(rowHandle, column)); }
+		internal string GetRowCellDisplayText(int rowHandle, string fieldName) { var c = Columns[fieldName]; return c != null ? GetRowCellDisplayText(rowHandle, c) : Convert.ToString(GetRowCellValue(rowHandle, fieldName)); }
 		public string GetFocusedRowCellDisplayText(GridColumn column) { return GetRowCellDisplayText(FocusedRowHandle, column); }
 		public string GetFocusedRowCellDisplayText(string fieldName) { return GetRowCellDisplayText(FocusedRowHandle, fieldName); }
 		internal object GetFocusedValue() { return GetFocusedRowCellValue(FocusedColumn); }

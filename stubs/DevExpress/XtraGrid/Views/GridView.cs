@@ -46,7 +46,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 		public DrawFocusRectStyle FocusRectStyle { get; set; }
 		public GroupFooterShowMode GroupFooterShowMode { get; set; }
 		public int GroupCount { get { return 0; } }
-		public int RowHeight { get; set; } = -1;
 
 		public event RowCellStyleEventHandler RowCellStyle;
 		public event RowCellCustomDrawEventHandler CustomDrawCell;
@@ -67,13 +66,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 		}
 		public bool IsRowVisible(int rowHandle) { return Attached && rowHandle >= 0 && rowHandle < Grid.Rows.Count && Grid.Rows[rowHandle].Displayed; }
 		public void ExpandAllGroups() { }
-		public void CollapseAllGroups() { }
-		public void BestFitColumns() { foreach (GridColumn c in VisibleColumns) c.BestFit(); }
-		public void InvalidateRow(int rowHandle) { if (Attached && rowHandle >= 0 && rowHandle < Grid.Rows.Count) Grid.InvalidateRow(rowHandle); }
-		public void RefreshRow(int rowHandle) { InvalidateRow(rowHandle); }
-		public void InvalidateRowCell(int rowHandle, GridColumn column) { InvalidateRow(rowHandle); }
-		public void ShowCustomization() { }
-		public void HideCustomization() { }
+		internal void BestFitColumns() { foreach (GridColumn c in VisibleColumns) c.BestFit(); }
 		public override DevExpress.XtraGrid.Views.Base.ViewInfo.BaseViewInfo GetViewInfo() { return new GridViewInfo(this); }
 		public void SelectCell(int rowHandle, GridColumn column) { FocusedRowHandle = rowHandle; FocusedColumn = column; }
 		public void UpdateTotalSummary() { Invalidate(); }
@@ -128,11 +121,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 		internal override void ApplyOptions(DataGridView g)
 		{
 			base.ApplyOptions(g);
-			g.SelectionMode = OptionsSelection.MultiSelectMode == GridMultiSelectMode.CellSelect ? DataGridViewSelectionMode.CellSelect : DataGridViewSelectionMode.FullRowSelect;
 			if (!OptionsCustomization.AllowSort) foreach (DataGridViewColumn c in g.Columns) c.SortMode = DataGridViewColumnSortMode.NotSortable;
 			g.AllowUserToResizeRows = OptionsCustomization.AllowRowSizing;
-			g.AllowUserToOrderColumns = OptionsCustomization.AllowColumnMoving;
-			if (RowHeight > 0) g.RowTemplate.Height = RowHeight;
 			ApplyAppearance(g);
 		}
 
@@ -222,11 +212,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 	{
 		public AppearanceObject Row { get; } = new AppearanceObject();
 		public AppearanceObject EvenRow { get; } = new AppearanceObject();
-		public AppearanceObject OddRow { get; } = new AppearanceObject();
 		public AppearanceObject FocusedRow { get; } = new AppearanceObject();
-		public AppearanceObject FocusedCell { get; } = new AppearanceObject();
 		public AppearanceObject SelectedRow { get; } = new AppearanceObject { BackColor = SystemColors.Highlight, ForeColor = SystemColors.HighlightText };
-		public AppearanceObject HideSelectionRow { get; } = new AppearanceObject();
 		public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
 		public AppearanceObject FooterPanel { get; } = new AppearanceObject();
 		public AppearanceObject GroupPanel { get; } = new AppearanceObject();
@@ -245,7 +232,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 		public GridColumn Column { get; private set; }
 		public GridRowCellState State { get; private set; }
 		public AppearanceObject Appearance { get; private set; }
-		public object CellValue { get { var v = Column == null ? null : Column.View; return v == null ? null : v.GetRowCellValue(RowHandle, Column); } }
 	}
 	public delegate void RowCellStyleEventHandler(object sender, RowCellStyleEventArgs e);
 
@@ -260,7 +246,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 		public GridColumn Column { get; private set; }
 		public bool Handled { get; set; }
 		internal Action DefaultPaint, BackgroundPaint;
-		public void DefaultDraw() { if (DefaultPaint != null) DefaultPaint(); Handled = true; }
 		public DevExpress.XtraGrid.Drawing.GridColumnInfoArgs Info { get { return info ?? (info = new DevExpress.XtraGrid.Drawing.GridColumnInfoArgs(this)); } }
 		DevExpress.XtraGrid.Drawing.GridColumnInfoArgs info;
 		public DevExpress.XtraGrid.Drawing.ColumnHeaderPainter Painter { get { return new DevExpress.XtraGrid.Drawing.ColumnHeaderPainter(); } }
@@ -282,7 +267,6 @@ namespace DevExpress.XtraGrid.Views.Base
 		public AppearanceObject Appearance { get; private set; }
 		public int RowHandle { get; private set; }
 		public GridColumn Column { get; private set; }
-		public object CellValue { get; private set; }
 		public string DisplayText { get; set; }
 		public bool Handled { get; set; }
 		public object Cell { get { return new DevExpress.XtraGrid.Views.Grid.ViewInfo.GridCellInfo { Bounds = Bounds, RowHandle = RowHandle, Column = Column }; } }
@@ -340,13 +324,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 		internal void Set(int rowHandle, GridColumn column, GridHitTest hitTest) { RowHandle = rowHandle; Column = column; HitTest = hitTest; }
 		public bool IsValid { get { return View != null; } }
 		public bool InRow { get { return HitTest == GridHitTest.RowCell || HitTest == GridHitTest.RowIndicator || HitTest == GridHitTest.Row; } }
-		public bool InRowCell { get { return HitTest == GridHitTest.RowCell; } }
-		public bool InDataRow { get { return InRow && RowHandle >= 0; } }
 		public bool InColumn { get { return HitTest == GridHitTest.Column; } }
-		public bool InColumnPanel { get { return HitTest == GridHitTest.Column || HitTest == GridHitTest.ColumnPanel; } }
-		public bool InGroupPanel { get { return HitTest == GridHitTest.GroupPanel; } }
-		public bool InGroupRow { get { return false; } }
-		public bool InFooter { get { return HitTest == GridHitTest.Footer; } }
 	}
 
 	/// <summary>The view's layout as far as the DataGridView knows it.</summary>

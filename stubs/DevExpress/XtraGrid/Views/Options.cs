@@ -25,59 +25,37 @@ namespace DevExpress.XtraGrid.Views.Base
 		public DefaultBoolean AllowDeleteRows { get { return allowDelete; } set { Set(ref allowDelete, value); } }
 		public CacheRowValuesMode CacheValuesOnRowUpdating { get; set; }
 		public bool AllowIncrementalSearch { get; set; }
-		public bool AutoPopulateColumns { get; set; } = true;
-		public bool FocusLeaveOnTab { get; set; }
-		public bool ImmediateUpdateRowPosition { get; set; } = true;
 		public DefaultBoolean PopulateServiceColumns { get; set; }
-		public DefaultBoolean AutoExpandAllGroups { get; set; }
-		public bool AllowFixedGroups { get; set; }
-		public EditorShowMode EditorShowMode { get; set; }
 	}
-	public enum EditorShowMode { Default, MouseDown, MouseUp, Click, MouseDownFocused }
 
 	public class ColumnViewOptionsView : ViewBaseOptions
 	{
-		bool showHeaders = true, showIndicator = true, autoWidth = true, autoHeight, evenRow;
+		bool showHeaders = true, autoWidth = true, autoHeight, evenRow;
 		NewItemRowPosition newRow;
 		public ColumnViewOptionsView(ColumnView view) : base(view) { }
 		public bool ShowColumnHeaders { get { return showHeaders; } set { Set(ref showHeaders, value); } }
-		public bool ShowIndicator { get { return showIndicator; } set { Set(ref showIndicator, value); } }
 		public bool ColumnAutoWidth { get { return autoWidth; } set { Set(ref autoWidth, value); } }
 		public bool RowAutoHeight { get { return autoHeight; } set { Set(ref autoHeight, value); } }
 		public bool EnableAppearanceEvenRow { get { return evenRow; } set { Set(ref evenRow, value); } }
 		public NewItemRowPosition NewItemRowPosition { get { return newRow; } set { Set(ref newRow, value); } }
 		public bool ShowGroupPanel { get; set; } = true;
 		public bool ShowFooter { get; set; }
-		public bool ShowGroupedColumns { get; set; }
-		public bool ShowAutoFilterRow { get; set; }
-		public bool ShowDetailButtons { get; set; } = true;
-		public bool ShowHorizontalLines { get; set; } = true;
-		public bool ShowVerticalLines { get; set; } = true;
-		public bool EnableAppearanceOddRow { get; set; }
-		public bool ShowViewCaption { get; set; }
-		public bool ShowFilterPanel { get; set; }
 		public ShowButtonModeEnum ShowButtonMode { get; set; }
 		public GroupFooterShowMode GroupFooterShowMode { get; set; }
 		public bool GroupFieldsInCustomizationWindow { get; set; }
-		public ScrollVisibility ShowFilterPanelMode { get; set; }
 	}
 	public class ColumnViewOptionsSelection : ViewBaseOptions
 	{
 		bool multiSelect;
 		public ColumnViewOptionsSelection(ColumnView view) : base(view) { }
 		public bool MultiSelect { get { return multiSelect; } set { Set(ref multiSelect, value); } }
-		public GridMultiSelectMode MultiSelectMode { get; set; }
 		public bool EnableAppearanceFocusedRow { get; set; } = true;
 		public bool EnableAppearanceFocusedCell { get; set; } = true;
-		public bool EnableAppearanceHideSelection { get; set; } = true;
-		public bool InvertSelection { get; set; }
 	}
 	public class ColumnViewOptionsFilter : ViewBaseOptions
 	{
 		public ColumnViewOptionsFilter(ColumnView view) : base(view) { }
 		public bool AllowFilterEditor { get; set; } = true;
-		public bool AllowColumnMRUFilterList { get; set; } = true;
-		public bool AllowMRUFilterList { get; set; } = true;
 		public bool AllowFilter { get; set; } = true;
 		public bool ShowAllTableValuesInFilterPopup { get; set; }
 	}
@@ -88,7 +66,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 	using DevExpress.XtraGrid.Views.Base;
 	public enum NewItemRowPosition { None, Top, Bottom }
 	public enum GroupFooterShowMode { Hidden, VisibleIfExpanded, VisibleAlways }
-	public enum GridMultiSelectMode { RowSelect, CellSelect, CheckBoxRowSelect }
 	public enum DrawFocusRectStyle { None, RowFocus, CellFocus, RowFullFocus }
 
 	public class GridOptionsNavigation : ViewBaseOptions
@@ -96,8 +73,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 		public GridOptionsNavigation(ColumnView view) : base(view) { }
 		public bool EnterMoveNextColumn { get; set; }
 		public bool AutoFocusNewRow { get; set; }
-		public bool AutoMoveRowFocus { get; set; } = true;
-		public bool UseTabKey { get; set; } = true;
 	}
 	public class GridOptionsCustomization : ViewBaseOptions
 	{
@@ -106,12 +81,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 		public bool AllowGroup { get; set; } = true;
 		public bool AllowFilter { get; set; } = true;
 		public bool AllowRowSizing { get; set; }
-		public bool AllowColumnMoving { get; set; } = true;
-		public bool AllowColumnResizing { get; set; } = true;
-		public bool AllowQuickHideColumns { get; set; } = true;
-		public bool AllowChangeColumnParent { get; set; }
-		public bool AllowBandMoving { get; set; } = true;
-		public bool AllowBandResizing { get; set; } = true;
 		public bool AllowEdit { get; set; } = true;
 		public bool AllowExpand { get; set; } = true;
 	}
@@ -119,17 +88,11 @@ namespace DevExpress.XtraGrid.Views.Grid
 	{
 		public GridOptionsDetail(ColumnView view) : base(view) { }
 		public bool ShowDetailTabs { get; set; } = true;
-		public bool EnableMasterViewMode { get; set; } = true;
-		public bool AllowZoomDetail { get; set; } = true;
-		public bool SmartDetailExpand { get; set; } = true;
 	}
 	public class GridOptionsMenu : ViewBaseOptions
 	{
 		public GridOptionsMenu(ColumnView view) : base(view) { }
-		public bool EnableColumnMenu { get; set; } = true;
 		public bool EnableGroupPanelMenu { get; set; } = true;
-		public bool EnableFooterMenu { get; set; } = true;
-		public bool ShowGroupSortSummaryItems { get; set; } = true;
 	}
 	public class GridOptionsPrint : ViewBaseOptions
 	{
@@ -137,10 +100,5 @@ namespace DevExpress.XtraGrid.Views.Grid
 		public bool PrintDetails { get; set; }
 		public bool ExpandAllDetails { get; set; }
 		public bool PrintPreview { get; set; }
-		public bool AutoWidth { get; set; } = true;
-		public bool PrintHeader { get; set; } = true;
-		public bool PrintFooter { get; set; } = true;
-		public bool PrintGroupFooter { get; set; } = true;
-		public bool UsePrintStyles { get; set; }
 	}
 }
