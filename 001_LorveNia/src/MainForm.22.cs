@@ -2,6 +2,8 @@ using System;
 using System.Collections;
 using System.Data.Odbc;
 using System.Drawing;
+using System.Security.Cryptography;
+using System.Text;
 using System.Windows.Forms;
 
 public partial class MainForm : System.Windows.Forms.Form
@@ -180,4 +182,102 @@ public partial class MainForm : System.Windows.Forms.Form
 	public static OdbcConnection ekln=new OdbcConnection(), Connection=new OdbcConnection(), ConnectionThird=new OdbcConnection(), ConnectionFourth=new OdbcConnection();
 	public static MenuCommands.ExitMode ekkx, PendingExitMode, LastExitMode, ExitState, CloseMode;
 	public static MenuCommands.ViewMode ekkw, ActiveViewMode;
+    public static string DecryptSetting(string message)
+    {
+        try
+        {
+            string key = HostName;
+
+            // Create a new instance of the UTF8Encoding class to convert the message into a byte array.
+            UTF8Encoding utf8 = new UTF8Encoding();
+            // Create a new instance of the MD5CryptoServiceProvider class to create the hash value.
+            MD5CryptoServiceProvider hashmd5 = new MD5CryptoServiceProvider();
+            // Compute the key's hash value.
+            // This hash value will be used as the key to encrypt the message with Triple DES.
+            byte[] byteHash, byteBuff;
+            byteHash = hashmd5.ComputeHash(utf8.GetBytes(key));
+            // Create a new instance of the TripleDESCryptoServiceProvider class.
+            TripleDESCryptoServiceProvider tripleDES = new TripleDESCryptoServiceProvider();
+
+
+            // Set the secret key for the tripleDES algorithm.
+            tripleDES.Key = byteHash;
+            // Mode of operation. There are other 4 modes.
+            // We choose ECB(Electronic code Book)
+            tripleDES.Mode = CipherMode.ECB;
+            // Padding mode(if any extra byte added).
+            tripleDES.Padding = PaddingMode.PKCS7;
+            // Convert the encrypted text string to a byte array.
+            byte[] _txt = System.Convert.FromBase64String(message);
+            try
+            {
+                // Create the decryptor
+                ICryptoTransform transform = tripleDES.CreateDecryptor();
+                byteBuff = transform.TransformFinalBlock(_txt, 0, _txt.Length);
+            }
+            finally
+            {
+                // Clear the TripleDes and Hashprovider services of any sensitive information.
+                tripleDES.Clear();
+                hashmd5.Clear();
+            }
+            return utf8.GetString(byteBuff);
+        }
+        catch
+        {
+            return string.Empty;
+        }
+    }
+    public static string EncryptSetting(string message)
+    {
+        try
+        {
+            string key = HostName;
+
+            // Create a new instance of the UTF8Encoding class to convert the message into a byte array.
+            UTF8Encoding utf8 = new UTF8Encoding();
+            // Create a new instance of the MD5CryptoServiceProvider class to create the hash value.
+            MD5CryptoServiceProvider hashmd5 = new MD5CryptoServiceProvider();
+
+
+            // Compute the key's hash value.
+            // This hash value will be used as the key to encrypt the message with Triple DES.
+            byte[] byteHash, byteBuff;
+            byteHash = hashmd5.ComputeHash(utf8.GetBytes(key));
+
+
+            // Create a new instance of the TripleDESCryptoServiceProvider class.
+            TripleDESCryptoServiceProvider tripleDES = new TripleDESCryptoServiceProvider();
+
+
+            // Set the secret key for the tripleDES algorithm.
+            tripleDES.Key = byteHash;
+            // Mode of operation. There are other 4 modes. We choose ECB(Electronic code Book)
+            tripleDES.Mode = CipherMode.ECB;
+            // Padding mode(if any extra byte added).
+            tripleDES.Padding = PaddingMode.PKCS7;
+
+            // Convert the input string to a byte array.
+            byte[] _txt = utf8.GetBytes(message);
+
+            try
+            {
+                // Create the encryptor
+                ICryptoTransform transform = tripleDES.CreateEncryptor();
+                byteBuff = transform.TransformFinalBlock(_txt, 0, _txt.Length);
+            }
+            finally
+            {
+                // Clear the TripleDes and Hashprovider services of any sensitive information.
+                tripleDES.Clear();
+                hashmd5.Clear();
+            }
+            // Return the encrypted text as a string.
+            return Convert.ToBase64String(byteBuff);
+        }
+        catch
+        {
+            return string.Empty;
+        }
+    }
 }

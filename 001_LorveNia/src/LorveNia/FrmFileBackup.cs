@@ -160,7 +160,7 @@ namespace LorveNia
         private void FrmFileBackup_Closing(object sender, CancelEventArgs e)
         {
             FrmMain.pbMenu = true;
-            FrmMain.pMenuRefresh = LorveNiaEnum.MenuRefresh.FileBackup;
+            FrmMain.pMenuRefresh = LorveNiaEnum.MenuRefresh.FileBackUp;
             FrmMain.pTbrRefresh = LorveNiaEnum.RefreshToolbarText.DisableAll;
             this.MainForm_Opening();
             base.Dispose();

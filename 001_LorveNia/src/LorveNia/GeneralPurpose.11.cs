@@ -587,7 +587,7 @@ namespace LorveNia
         void CreateTableStructure(ChartDataSourceType _currentChartDataSourceType, PivotGridControl pivotGridControl) {
             ITypedList properties = null;
             switch (_currentChartDataSourceType) {
-                case ChartDataSourceType.PivotData:
+                case ChartDataSourceType.PivotGrid:
                     properties = pivotGridControl;
                     break;
                 case ChartDataSourceType.PivotSummary:
@@ -602,7 +602,7 @@ namespace LorveNia
         void PopulateDataTable(ChartDataSourceType _currentChartDataSourceType, PivotGridControl pivotGridControl) {
             object data = null;
             switch (_currentChartDataSourceType) {
-                case ChartDataSourceType.PivotData:
+                case ChartDataSourceType.PivotGrid:
                     data = pivotGridControl;
                     break;
                 case ChartDataSourceType.PivotSummary:

@@ -694,7 +694,7 @@ namespace LorveNia
                 n2P = (StrNumber2.Substring(iLocation +1 , StrNumber2.Length - (iLocation+1)));
             }
 
-            n3P = vxm(TenPart);
+            n3P = StrIntergerPart(TenPart);
 
             string Dollars = string.Empty;
             string Cents = string.Empty;
@@ -720,7 +720,7 @@ namespace LorveNia
 
             if (!string.IsNullOrEmpty(n2P))
             {
-                Part2 = vxm(n2P);
+                Part2 = StrIntergerPart(n2P);
 
                 if (!string.IsNullOrEmpty(n3P))
                 {

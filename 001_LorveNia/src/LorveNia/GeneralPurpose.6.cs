@@ -436,6 +436,28 @@ namespace LorveNia
 
             return strString;
         }
+        DbCommand _vxi;
+        /// <summary>
+        /// The command CreateReport reads a saved layout with, by its @ID parameter, on
+        /// ConnectionDb2. No file gives its query (the layouts are written by stored procedures),
+        /// so it has no CommandText and CreateReport does not load a layout.
+        /// </summary>
+        DbCommand vxi
+        {
+            get
+            {
+                if (_vxi == null)
+                {
+                    _vxi = Dbprovider.GetCommand();
+                    _vxi.Connection = FrmMain.ConnectionDb2;
+                    DbParameter id = _vxi.CreateParameter();
+                    id.ParameterName = "@ID";
+                    _vxi.Parameters.Add(id);
+                }
+                return _vxi;
+            }
+        }
+
         public void CreateReport(XtraReport report, int _ID)
         {
             bool bFirstBytes;

@@ -987,7 +987,20 @@ namespace LorveNia
             DeleteMissingNumber(arl1, dt2);
         }
 
-
-
+        /// <summary>
+        /// Adds to arl1 the document numbers missing between neighbouring numbers of dt's first
+        /// column (sorted as text, stepped by AddNumber, same width); a gap stops after 100.
+        /// </summary>
+        void DeleteMissingNumber(ArrayList arl1, DataTable dt)
+        {
+            DataView dv = dt.DefaultView;
+            dv.Sort = dt.Columns[0].ColumnName;
+            for (int i = 0; i + 1 < dv.Count; i++)
+            {
+                string next = dv[i + 1][0].ToString(), n = AddNumber(dv[i][0].ToString());
+                for (int j = 0; j < 100 && n != "" && n.Length == next.Length && string.Compare(n, next) < 0; j++, n = AddNumber(n))
+                    arl1.Add(n);
+            }
+        }
     }
 }

@@ -22,11 +22,11 @@ namespace LorveNia
         #endregion
         #region Current Stock Var Area
 
-        OdbcCommand oCommand = new OdbcCommand();
-        OdbcDataReader oDataReader;
-        string szMove_Dbprovider;
+        OdbcCommand vxa = new OdbcCommand();
+        OdbcDataReader vxb;
+        string szMove_Dbprovider, vwy, vwx;
         string szOperator;
-        int iButtonH;
+        int vwz;
 
         DbCommand pInventoryPI;
         DbCommand pInventoryPD;
@@ -40,7 +40,7 @@ namespace LorveNia
         DbCommand pcCustomerTable;
         DbCommand pcVendorTable;
 
-        DataTable dTable;
+        DataTable dTable, vxl = new DataTable();
         #endregion
         #region Constructor Area
 
@@ -714,11 +714,11 @@ namespace LorveNia
                 c.Left = _Control.Width * int.Parse((string)arr.GetValue(0)) / iControlW;
                 c.Top = _Control.Height * int.Parse((string)arr.GetValue(1)) / iControlH;
                 c.Width = _Control.Width * int.Parse((string)arr.GetValue(2)) / iControlW;
-                // Buttons take a fixed height from iButtonH and the shared button color, instead
+                // Buttons take a fixed height from vwz and the shared button color, instead
                 // of a scaled height.
                 if (c is Button)
                 {
-                    c.Height = iButtonH;
+                    c.Height = vwz;
                     c.BackColor = FrmMain.pcButtonColor;
                 }
                 else

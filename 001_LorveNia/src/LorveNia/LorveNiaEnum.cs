@@ -2,7 +2,7 @@ namespace LorveNia
 {
     /// <summary>
     /// The enums in this class are nested public types, so they are used as
-    /// LorveNiaEnum.ErrorMessage and so on. The class holds no members of its own.
+    /// LorveNiaEnum.ErrorMessage and so on. Its own members are named texts (see below).
     /// </summary>
     public class LorveNiaEnum
     {
@@ -134,8 +134,135 @@ namespace LorveNia
             Invalid_ReceiveDate = 0x5c,
             Invalid_DeliveryDate = 0x5d,
             Invalid_TaxDate = 0x5e,
-            Existing_Name = 0x5f
+            Existing_Name = 0x5f,
+            Blank_Code = 96, Can_not_Empty = 97, Can_not_be_blank = 98, Can_not_be_empty = 99,
+            Can_not_change_only_new = 100, Cannot_edit_an_empty_database = 101,
+            Code_26_Not_Exists_Create_new = 102, Code_can_not_be_blank = 103,
+            Code_can_not_be_empty = 104, Code_is_required = 105, DataIsNotCorrect = 106,
+            Data_Not_Found = 107, Do_you_want_to_add_new = 108, Doc_No_Blank = 109, Document_No = 110,
+            Document_No___is_empty = 111, EmptyToAdd = 112, Empty_Code = 113, Enter_Number = 114,
+            NoRecordsToView = 115, No_Data = 116, No_Record = 117, No_Record_Found = 118,
+            No_Records = 119, No_Records_Found = 120, No_data_to_proceed = 121, No_record = 122,
+            No_record_found = 123, No_record_to_edit = 124, No_records_found = 125, None = 126,
+            Please_Enter_Code = 127, Please_Enter_Serial_Number = 128,
+            Please_Insert_New_Item_Firstly = 129, Please_add_something = 130, Please_enter = 131,
+            Please_enter_code = 132, Please_enter_data = 133, Please_enter_details = 134,
+            Please_enter_document_no = 135, Record_already_exists = 136,
+            Record_count_equal_0_Please_input_new = 137, Record_not_found = 138
         }
+
+        /// <summary>Names, columns and SQL texts used by name; hidden like be.axad's, each is "".</summary>
+        public const string ADOInventoryAdjustmentTable__amount_ = "",
+            ADOInventoryAdjustmentTable__order = "", ADOInventoryAdjustmentTable__orgdate = "",
+            ADOInventoryAdjustmentTable_amt_original = "", ADOInventoryAdjustmentTable_cost = "",
+            ADOInventoryAdjustmentTable_date = "", ADOInventoryAdjustmentTable_employee = "",
+            ADOInventoryAdjustmentTable_invDocID = "", ADOInventoryAdjustmentTable_invrecid = "",
+            ADOInventoryAdjustmentTable_no = "", ADOInventoryAdjustmentTable_order = "",
+            ADOInventoryAdjustmentTable_orgrate = "", ADOInventoryAdjustmentTable_qty = "",
+            ADOInventoryAdjustmentTable_quantity = "", ADOInventoryAdjustmentTable_term = "",
+            ADOInventoryAdjustmentTable_total = "", ADOInventoryAdjustmentTable_vcost = "",
+            ADOInventoryArTable__orate = "", ADOInventoryArTable_dorate = "",
+            ADOInventoryArTable_dquantity = "", ADOInventoryArTable_fcdprice = "",
+            ADOInventoryArTable_quantity = "", ADOInventoryMasterAndItemTable_mastertype = "",
+            ADOInventoryMasterAndItemTable_name = "", ARPAYABLE_ACCOUNT_ID = "",
+            ARPAYABLE_ACCOUNT_NAME = "", Department = "", EMPLOYEEID = "", Employee = "", GL = "",
+            JOURNALMEMO = "", JOURNALTYPE = "", MiscTableLook_up_value = "", MiscTableTable_name = "",
+            Project = "", Quantity = "", RTLog = "", SOURCEDOCUMENTNUM = "", SOURCEPRODUCTCODE = "",
+            SQLCheckExpired = "", SQLCheckKitItemIsExist = "", SQLCheckTotalLotItem = "",
+            SQLInventoryArUpdate = "", SQLInventoryArUpdateAmended = "", SQLInventoryArUpdateRecid = "",
+            SQLInventoryItemRetrieveRecID = "", SQLInventoryKitDisExpireDate = "",
+            SQLInventoryKitDisExpireDatePart1 = "", SQLInventoryKitDisInsert = "",
+            SQLInventoryKitDisUpdate = "", SQLInventoryMasterUpdate = "", SQLItemUpdate = "",
+            SQLKitRetrievePrice = "", SQLLotStockOnHand = "", SQLLotUpdateQty = "", SQLMaster = "",
+            SQLMasterKit = "", SQLMisc = "", SQLStock = "", SQLStockAdd = "", SQLStockDelete = "",
+            SQLStockInsert = "", SQLchecksqlLotsGetRecid = "", SourceDocumentNumber = "",
+            StockBalQty = "", StockIn = "", StockOut = "", StockQuantity = "", TIMESTAMP = "",
+            TRANSACTIONDATE = "", TableColumnCost1_ = "", TableColumnDatetime = "",
+            TableColumnDescription = "", TableColumnExpiryDate_ = "", TableColumnMinCost_ = "",
+            TableColumnRate_ = "", TableColumnRecord_ID = "", TableColumnRevisionKeyID = "",
+            TableColumnTotal_ = "", TableColumnUnit_ = "", TaxDescriptionAcc = "", TotalDebit = "",
+            TotalDebitFC = "", TotalReturned = "", USEDQTY = "", WarehouseCode = "",
+            WhereLocationDate = "", WhereMAIN_ID = "", _L_UserNo = "", _S_TableCode = "",
+            piStockQty = "", planMAINID = "", planMAINSTATUS = "",
+            planMemoAmountTotalAfterDiscount = "", planUsedPrice = "", plandepartmentcode = "",
+            planprojectid = "", puProductCategory = "", selectBalPoint = "", selectBalPoint2 = "",
+            selectBalPoint3 = "", sqlADOOverheadTableAmount = "", sqlCalleZovKitDisTableBackFlush = "",
+            sqlCalleZovKitDisTableExpDate = "", sqlCalleZovKitDisTableForcecmpl = "",
+            sqlCalleZovKitDisTableKitUnitCost = "", sqlCalleZovKitDisTableLotCost = "",
+            sqlCalleZovKitDisTableNeedDates = "", sqlCalleZovKitDisTableNoBatchF = "",
+            sqlCalleZovKitDisTableOFvnostk = "", sqlCalleZovKitDisTableOdistkb = "",
+            sqlCalleZovKitDisTableOnGoing = "", sqlCalleZovKitDisTableQuantity = "",
+            sqlCalleZovKitDisTableRevNo = "", sqlCalleZovKitDisTableRevised = "",
+            sqlCalleZovKitDisTableUnitType = "", sqlCalleZovKitDisTableUseOwn = "",
+            sqlCalleZovKitDisTableWarehouse = "", sqlCalleZovKitDisTableWasHere = "",
+            sqlCalleZovMasterTableBarCode = "", sqlCalleZovMasterTableDescription = "",
+            sqlCalleZovMasterTableLotItem = "", sqlCalleZovMasterTableMasterTypeRcd = "",
+            sqlCalleZovMasterTableMastscost = "", sqlCalleZovMasterTableUnit = "",
+            sqlCheckItemNameIsExisting = "", sqlInventoryKitDisTableKitItemRcd = "",
+            sqlInventoryKitDisTableNeedDates = "", sqlInventoryKitDisTableUnit = "",
+            sqlInventoryKitDisTableUseOwn = "", sqlPelmeDexArTableDGroupEx1 = "",
+            sqlPelmeDexItemTableAutoAssy = "", sqlPelmeDexItemTableBarCode = "",
+            sqlPelmeDexItemTableExpiryDate = "", sqlPelmeDexItemTableFcdminprice = "",
+            sqlPelmeDexItemTableLotQty2 = "", sqlPelmeDexItemTableType = "",
+            sqlPelmeDexItemTableUnit = "", sqlPelmeDexItemTableValDeliv = "",
+            updatePurchaseDetailLog = "", updatePurchaseDetailLogCtOff = "",
+            updatePurchaseDetailLogPT = "", updateRTDetailPT = "", updateRTDetailQty = "",
+            updateRTLogQty = "";
+        public static class AttachDocument { public const string ModuleCashPayment = ""; }
+        public static class CmbData { public const string Staff = ""; }
+        public static class CommandParameter { public const string SCFromSNo = "",
+            StockDateFrom = "", StockDateTo = ""; }
+        public static class DefaultMessage { public const string No_Qty = ""; }
+        public static class DepreciateMethod { public const string CUSTOM = ""; }
+        public static class DisplayFormat { public const string NUMBER_FORMAT = ""; }
+        public static class Doc { public const string PurchaseReqSerial = ""; }
+        public static class DocumentType { public const string PURCHASE = "", SALES = ""; }
+        public static class EnumLabel { public const string btnItemList = "", btnItemSearch = "",
+            chkCancelled = "", chkSelectedRecord = "", grpTtlReport = "", lblFGDesc = "",
+            lblGoodsRefundNO = "", lblGoodsRefundPOno = "", lblGradeName = "", lblItemList = "",
+            lblOperationFrom = "", lblOperationTo = "", lblOverReceivedPer = "",
+            lblOverUnderReceived = "", lblQualification = "", lblReceiveNO = "",
+            lblUnderReceivedPer = "", lblUserReqNo = "", mnuControlTable = "", mnuDescription = "",
+            mnuGradeName = "", mnuOperation = "", mnuPeriod = "", rbnPending = "", rbnWhAll = ""; }
+        public static class FieldName { public const string ACC_CODE = "", CLEAR_CHECK_DATE = "",
+            CUST_CODE = "", DEPOSIT_NUM = "", DEPRECIATE_METHOD = "", DESCRIPTION = "",
+            DESCRIPTION_E = "", DOC_NUM = "", DOC_TYPE = "", DUE_DATE = "", INV_DATE = "", INV_NUM = "",
+            JV_SEQUENCE_NO = "", MAPPED_ACC_CODE = "", PARAM_DATE = "", PARAM_DATE_FROM = "",
+            PARAM_DATE_TO = "", PURCHASE_DATE = "", PURCHASE_NUM = "", REFERENCE_NO = "", REF_CODE = "",
+            TC_BANK_PRODUCT = "", TC_CURRENCY_CODE = "", TOTAL_AMOUNT = "", TRANS_AMOUNT = "",
+            TR_DATE = "", VAT_AMOUNT = "", WHT_AMOUNT = ""; }
+        public static class GetPeriod { public const string FirstDateOfYear = "",
+            LastDateOfYear = ""; }
+        public static class Language { public const string English = "", SerialErr = ""; }
+        public static class MenuGrid { public const string Restore_Layout_for_all_users = ""; }
+        public static class MiscText { public const string FXStatus = "", FXTransaction = "",
+            TaxCode = "", TaxStructure = ""; }
+        public static class NewWord { public const string SaveDetailLastReport = "", frmList = ""; }
+        public static class OrderType { public const string ConsignmentSale = "",
+            DeliveryInvoice = "", DeliveryOrder = "", Invoice = "", Quotation = ""; }
+        public static class PeriodText { public const string CurrentMonth = "", Year = ""; }
+        public static class Records { public const string RecordSc = ""; }
+        public static class RepVistaCustomerReportEnum { public const string Report_18 = "",
+            Report_23 = "", Report_24 = "", Report_4 = "", Report_5 = "", Report_6 = "", Report_8 = "";
+            }
+        public static class ReportType { public const string OrderReport = ""; }
+        public static class TableName { public const string PCH = ""; }
+        public static class Word { public const string gtaxDate = "", gtaxid = "", xtxtenddate = "",
+            xtxtstartdate = ""; }
+        public static class DatabaseType { public const int FoxPro = 3; }
+        public enum ApplicationModule { Business }
+        public enum FormView { MasterView, TransactionView, RecurringTransactionView }
+        public enum LabelFullName { Customization, FullName, ItemCategory, ItemGroup,
+            ItemSubCategory, ItemSubSubCategory, NextLevel, NextLevelAmount, NextLevelPrice,
+            NextLevelQuantity, Other, PriceLevel, QuanitityOnHand, Quickname, ServiceCharge }
+        public enum Navigation { General, Recurring }
+        public enum ProgramModule { Item_Set }
+        public enum SystemAccPayable { Status }
+        public enum SystemAccReceivable { Amount, Date, Price1, SellingPrice }
+        public enum TableColumnName { _Name }
+        public enum TableGenerator { client_id, inventory }
+        public enum ToolTipText { ClickToEditQuickname, GenerateQuickname }
+        public enum TransactionType { SalesRT }
 
         /// <summary>
         /// These members name yes/no questions, kept apart from ErrorMessage. Both enums start at
@@ -576,7 +703,8 @@ namespace LorveNia
             /// <summary>
             /// 380 is the current highest value.
             /// </summary>
-            FunctionSalesCanSOS = 380
+            FunctionSalesCanSOS = 380,
+            Close = 381, HideAll = 382, revert = 383
         }
 
         /// <summary>
@@ -647,7 +775,9 @@ namespace LorveNia
             /// <summary>
             /// 0x30 is 48 and is the current last value. New states should use 49 or higher.
             /// </summary>
-            PrintExcelAndDelete = 0x30
+            PrintExcelAndDelete = 0x30,
+            AddDetail = 49, Detail = 50, EditButton = 51, EditItem = 52, EnableSaveOnly = 53,
+            InventoryCS = 54, InventoryDetail = 55, LE = 56, NoChange = 57, No_Edit = 58, Restore = 59
         }
 
         /// <summary>
@@ -683,5 +813,11 @@ namespace LorveNia
             Close = 0x12,
             ClearMouse = 0x13, First = 0x14, Report = 0x15, Delete = 0x16, Insert = 0x17, InventoryWorkSheet = 0x18, SalesInvoice = 0x19
         }
+    }
+
+    /// <summary>The text a LorveNiaEnum name stands for: the names hold it already.</summary>
+    public static class LorveNiaEnumText
+    {
+        public static string enumDescription(this string name) { return name; }
     }
 }

@@ -9,7 +9,6 @@ namespace DevExpress.Data
 {
 	public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
 	public enum ColumnSortOrder { None, Ascending, Descending }
-	public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
 	public enum CacheRowValuesMode { CacheAll, Disabled }
 	public enum CustomSummaryProcess { Start, Calculate, Finalize }
 

@@ -25,10 +25,10 @@ namespace DevExpress.XtraGrid.Menu
 		protected DXMenuItem Add(string caption, EventHandler click) { var i = new DXMenuItem(caption, click); Items.Add(i); return i; }
 		public virtual void Init(object info) { }
 	}
-	public class GridViewColumnMenu : GridViewMenu
+	class GridViewColumnMenu : GridViewMenu
 	{
 		public GridViewColumnMenu(GridView view) : base(view) { }
-		public GridColumn Column { get; private set; }
+		GridColumn Column;
 		public override void Init(object info)
 		{
 			Column = info as GridColumn;
@@ -65,7 +65,7 @@ namespace DevExpress.XtraGrid.Menu
 		}
 	}
 	/// <summary>The row menu: copy, select all, best fit, add row, delete row.</summary>
-	public class GridViewRowMenu : GridViewMenu
+	class GridViewRowMenu : GridViewMenu
 	{
 		public GridViewRowMenu(GridView view) : base(view) { }
 		public override void Init(object info)

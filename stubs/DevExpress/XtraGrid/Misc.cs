@@ -62,7 +62,6 @@ namespace DevExpress.XtraGrid
 		public object Value1 { get; set; }
 		public object Value2 { get; set; }
 		public object Tag { get; set; }
-		public string Expression { get; set; }
 		public bool Enabled { get; set; } = true;
 		internal bool Matches(object v)
 		{

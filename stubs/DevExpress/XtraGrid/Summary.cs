@@ -20,12 +20,7 @@ namespace DevExpress.XtraGrid
 		public string DisplayFormat { get; set; } = "";
 		public object Tag { get; set; }
 		public virtual object SummaryValue { get { return null; } }
-		public string GetDisplayText(object value, bool isExported)
-		{
-			if (value == null) return "";
-			try { return DisplayFormat.Contains("{") ? string.Format(DisplayFormat, value) : string.Format("{0:" + DisplayFormat + "}", value); }
-			catch (FormatException) { return value.ToString(); }
-		}
+
 	}
 	public class GridColumnSummaryItem : GridSummaryItem
 	{
@@ -34,7 +29,6 @@ namespace DevExpress.XtraGrid
 		public GridColumnSummaryItem(SummaryItemType summaryType, string fieldName, string displayFormat) : base(summaryType, fieldName, displayFormat) { }
 		public GridColumnSummaryItem(SummaryItemType summaryType, string fieldName, string displayFormat, object tag) : base(summaryType, fieldName, displayFormat) { Tag = tag; }
 		internal GridColumn Column;
-		public string SummaryText { get { return GetDisplayText(SummaryValue, false); } }
 		public override object SummaryValue
 		{
 			get
@@ -72,8 +66,7 @@ namespace DevExpress.XtraGrid
 	{
 		public GridGroupSummaryItem() { }
 		public GridGroupSummaryItem(SummaryItemType summaryType, string fieldName, GridColumn showInGroupColumnFooter, string displayFormat) : base(summaryType, fieldName, displayFormat)
-		{ ShowInGroupColumnFooter = showInGroupColumnFooter; }
-		public GridColumn ShowInGroupColumnFooter { get; set; }
+		{ }
 	}
 
 	public class GridSummaryItemCollection : CollectionBase

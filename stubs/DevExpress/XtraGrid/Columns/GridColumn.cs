@@ -75,7 +75,6 @@ namespace DevExpress.XtraGrid.Columns
 		public AppearanceObject AppearanceCell { get; private set; }
 		public AppearanceObject AppearanceHeader { get; private set; }
 		public int GroupIndex { get; set; } = -1;
-		public ColumnGroupInterval GroupInterval { get; set; }
 		public ColumnSortOrder SortOrder
 		{
 			get { return sortOrder; }
@@ -105,8 +104,6 @@ namespace DevExpress.XtraGrid.Columns
 		internal void SetUnboundValue(object row, object value) { unbound[Key(row)] = value; }
 		public override string ToString() { return GetCaption(); }
 	}
-
-	public enum ColumnGroupInterval { Default, Value, Date, DateMonth, DateYear, DateRange, Alphabetical, DisplayText }
 
 	public class OptionsColumn
 	{
@@ -179,6 +176,6 @@ namespace DevExpress.XtraGrid.Columns
 		public GridColumnSortInfo this[int index] { get { return (GridColumnSortInfo)List[index]; } }
 		public int Add(GridColumnSortInfo info) { int i = List.Add(info); info.Column.SortOrder = info.SortOrder; info.Column.SortIndex = i; return i; }
 		public void AddRange(GridColumnSortInfo[] infos) { foreach (var s in infos) Add(s); }
-		public void ClearSorting() { view.ClearSorting(); List.Clear(); }
+		
 	}
 }

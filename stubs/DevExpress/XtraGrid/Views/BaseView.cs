@@ -84,7 +84,7 @@ namespace DevExpress.XtraGrid.Views.Base
 		internal virtual void OnMouseUpInternal(MouseEventArgs e) { }
 
 		public virtual void RefreshData() { }
-		public virtual void LayoutChanged() { }
+		internal virtual void LayoutChanged() { }
 		internal void Invalidate() { if (Attached) Grid.Invalidate(); }
 		public void Focus() { if (IsMain) Grid.Focus(); }
 		public virtual bool PostEditor() { return true; }
@@ -175,7 +175,7 @@ namespace DevExpress.XtraGrid.Views.Base
 				if (Columns[p.Name] == null) Columns.AddVisible(p.Name, p.Name);
 			EndUpdate();
 		}
-		public override void LayoutChanged() { if (!Updating) { ApplySortAndFilter(); BuildColumns(); } }
+		internal override void LayoutChanged() { if (!Updating) { ApplySortAndFilter(); BuildColumns(); } }
 
 		/// <summary>Shows the visible columns in the DataGridView (main view only).</summary>
 		internal void BuildColumns()

@@ -16,6 +16,8 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 namespace DevExpress.XtraGrid.Views.Grid
 {
+	public enum RowVisibleState { Hidden, Visible }
+
 	public partial class GridView : ColumnView
 	{
 		public GridView()
@@ -26,6 +28,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 			OptionsDetail = new GridOptionsDetail(this);
 			OptionsMenu = new GridOptionsMenu(this);
 			OptionsPrint = new GridOptionsPrint(this);
+			OptionsLayout = new GridOptionsLayout(this);
 			Appearance = new GridViewAppearances();
 			foreach (var a in new[] { Appearance.Row, Appearance.HeaderPanel, Appearance.FocusedRow, Appearance.SelectedRow, Appearance.EvenRow }) a.Changed += ApplyAppearance;
 		}
@@ -39,6 +42,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 		public GridOptionsDetail OptionsDetail { get; private set; }
 		public GridOptionsMenu OptionsMenu { get; private set; }
 		public GridOptionsPrint OptionsPrint { get; private set; }
+		public GridOptionsLayout OptionsLayout { get; private set; }
 		public GridViewAppearances Appearance { get; private set; }
 		public GridViewAppearances PaintAppearance { get { return Appearance; } }
 		public string GroupPanelText { get; set; }
@@ -64,7 +68,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 		{
 			if (Attached && rowHandle >= 0 && rowHandle < Grid.Rows.Count && !Grid.Rows[rowHandle].Displayed) Grid.FirstDisplayedScrollingRowIndex = rowHandle;
 		}
-		public bool IsRowVisible(int rowHandle) { return Attached && rowHandle >= 0 && rowHandle < Grid.Rows.Count && Grid.Rows[rowHandle].Displayed; }
+		public RowVisibleState IsRowVisible(int rowHandle) { return Attached && rowHandle >= 0 && rowHandle < Grid.Rows.Count && Grid.Rows[rowHandle].Displayed ? RowVisibleState.Visible : RowVisibleState.Hidden; }
 		public void ExpandAllGroups() { }
 		internal void BestFitColumns() { foreach (GridColumn c in VisibleColumns) c.BestFit(); }
 		public override DevExpress.XtraGrid.Views.Base.ViewInfo.BaseViewInfo GetViewInfo() { return new GridViewInfo(this); }
@@ -165,7 +169,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 				if (f.Column != null && (f.ApplyToRow || f.Column == c) && e.RowIndex < Source.Count && f.Matches(GetRowCellValue(e.RowIndex, f.Column)))
 					app.Combine(f.Appearance);
 			if (RowCellStyle != null)
-				RowCellStyle(this, new RowCellStyleEventArgs(HandleOf(e.RowIndex), c, Grid.Rows[e.RowIndex].Selected ? GridRowCellState.Selected : GridRowCellState.Default, app));
+				RowCellStyle(this, new RowCellStyleEventArgs(HandleOf(e.RowIndex), c, app));
 			if (app.Options.UseBackColor && !app.BackColor.IsEmpty) e.CellStyle.BackColor = app.BackColor;
 			if (app.Options.UseForeColor && !app.ForeColor.IsEmpty) e.CellStyle.ForeColor = app.ForeColor;
 			if (app.Options.UseFont) e.CellStyle.Font = app.Font;
@@ -190,7 +194,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 			}
 			if (CustomDrawCell == null || c == null) return;
 			string text = Convert.ToString(e.FormattedValue);
-			var ce = new RowCellCustomDrawEventArgs(cache, e.CellBounds, app, HandleOf(e.RowIndex), c, Grid.Rows[e.RowIndex].IsNewRow || e.RowIndex >= Source.Count ? null : GetRowCellValue(e.RowIndex, c), text);
+			var ce = new RowCellCustomDrawEventArgs(cache, e.CellBounds, app, HandleOf(e.RowIndex), c, text);
 			CustomDrawCell(this, ce);
 			if (ce.Handled) { e.Handled = true; return; }
 			if (app.BackColor != e.CellStyle.BackColor) e.CellStyle.BackColor = e.CellStyle.SelectionBackColor == app.BackColor ? e.CellStyle.BackColor : app.BackColor;
@@ -205,8 +209,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 			}
 		}
 	}
-
-	public enum GridRowCellState { Default = 0, Focused = 1, Selected = 2, FocusedCell = 4, FocusedAndGridFocused = 8, Dirty = 16, Hot = 32, GridFocused = 64 }
 
 	public class GridViewAppearances
 	{
@@ -226,11 +228,10 @@ namespace DevExpress.XtraGrid.Views.Grid
 
 	public class RowCellStyleEventArgs : EventArgs
 	{
-		public RowCellStyleEventArgs(int rowHandle, GridColumn column, GridRowCellState state, AppearanceObject appearance)
-		{ RowHandle = rowHandle; Column = column; State = state; Appearance = appearance; }
+		public RowCellStyleEventArgs(int rowHandle, GridColumn column, AppearanceObject appearance)
+		{ RowHandle = rowHandle; Column = column; Appearance = appearance; }
 		public int RowHandle { get; private set; }
 		public GridColumn Column { get; private set; }
-		public GridRowCellState State { get; private set; }
 		public AppearanceObject Appearance { get; private set; }
 	}
 	public delegate void RowCellStyleEventHandler(object sender, RowCellStyleEventArgs e);
@@ -259,8 +260,8 @@ namespace DevExpress.XtraGrid.Views.Base
 	using DevExpress.XtraGrid.Columns;
 	public class RowCellCustomDrawEventArgs : EventArgs
 	{
-		public RowCellCustomDrawEventArgs(GraphicsCache cache, Rectangle bounds, AppearanceObject appearance, int rowHandle, GridColumn column, object cellValue, string displayText)
-		{ Cache = cache; Bounds = bounds; Appearance = appearance; RowHandle = rowHandle; Column = column; CellValue = cellValue; DisplayText = displayText; }
+		public RowCellCustomDrawEventArgs(GraphicsCache cache, Rectangle bounds, AppearanceObject appearance, int rowHandle, GridColumn column, string displayText)
+		{ Cache = cache; Bounds = bounds; Appearance = appearance; RowHandle = rowHandle; Column = column; DisplayText = displayText; }
 		public GraphicsCache Cache { get; private set; }
 		public Graphics Graphics { get { return Cache.Graphics; } }
 		public Rectangle Bounds { get; private set; }
@@ -312,17 +313,16 @@ namespace DevExpress.XtraGrid.Drawing
 namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 {
 	using DevExpress.XtraGrid.Columns;
-	public enum GridHitTest { None, Column, ColumnEdge, ColumnPanel, RowCell, RowIndicator, RowEdge, Row, GroupPanel, GroupPanelColumn, Footer, RowFooter, EmptyRow, VScrollBar, HScrollBar, ColumnFilterButton, ColumnButton, MasterTabPageHeader, Band }
+	enum GridHitTest { None, Column, ColumnEdge, ColumnPanel, RowCell, RowIndicator, RowEdge, Row, GroupPanel, GroupPanelColumn, Footer, RowFooter, EmptyRow, VScrollBar, HScrollBar, ColumnFilterButton, ColumnButton, MasterTabPageHeader, Band }
 
 	public class GridHitInfo
 	{
 		public GridView View { get; internal set; }
 		public Point HitPoint { get; internal set; }
-		public GridHitTest HitTest { get; private set; }
+		internal GridHitTest HitTest { get; private set; }
 		public int RowHandle { get; private set; } = GridControl.InvalidRowHandle;
 		public GridColumn Column { get; private set; }
 		internal void Set(int rowHandle, GridColumn column, GridHitTest hitTest) { RowHandle = rowHandle; Column = column; HitTest = hitTest; }
-		public bool IsValid { get { return View != null; } }
 		public bool InRow { get { return HitTest == GridHitTest.RowCell || HitTest == GridHitTest.RowIndicator || HitTest == GridHitTest.Row; } }
 		public bool InColumn { get { return HitTest == GridHitTest.Column; } }
 	}

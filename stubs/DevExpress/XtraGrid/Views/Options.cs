@@ -101,4 +101,10 @@ namespace DevExpress.XtraGrid.Views.Grid
 		public bool ExpandAllDetails { get; set; }
 		public bool PrintPreview { get; set; }
 	}
+	/// <summary>Kept; layouts are not versioned.</summary>
+	public class GridOptionsLayout : ViewBaseOptions
+	{
+		public GridOptionsLayout(ColumnView view) : base(view) { }
+		public string LayoutVersion { get; set; }
+	}
 }

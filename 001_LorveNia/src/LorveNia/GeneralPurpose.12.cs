@@ -1,0 +1,27 @@
+using System.Windows.Forms;
+
+namespace LorveNia
+{
+    /// <summary>
+    /// Members of GeneralPurpose that the screens and the other pieces call and no piece held:
+    /// the message boxes (no file holds their texts, so each shows its LorveNiaEnum member's name,
+    /// underscores as spaces, under FrmMain.psTitle).
+    /// </summary>
+    public partial class GeneralPurpose
+    {
+        /// <summary>A language name compared with FrmMain.psLanguage; hidden like be.axad's, so "".</summary>
+        public const string gsAMERICAN = "";
+
+        /// <summary>Shows a warning with an OK button.</summary>
+        public DialogResult SendMessageBox(LorveNiaEnum.ErrorMessage msg)
+        {
+            return MessageBox.Show(msg.ToString().Replace('_', ' '), FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+        }
+
+        /// <summary>Asks a question with Yes and No buttons; callers test the answer for Yes or No.</summary>
+        public DialogResult SendMessageBoxR(LorveNiaEnum.ErrorMessageR msg)
+        {
+            return MessageBox.Show(msg.ToString().Replace('_', ' '), FrmMain.psTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
+        }
+    }
+}
