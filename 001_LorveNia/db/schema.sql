@@ -24,9 +24,20 @@ CREATE TABLE IF NOT EXISTS InventoryManyUnits (ItemID varchar(25), IV_ITEM_ID va
 CREATE TABLE IF NOT EXISTS MiscTable (MainType varchar(5), Code varchar(25), Description varchar(100), DescriptionVie varchar(100), Value varchar(50), Code17 varchar(50));
 CREATE TABLE IF NOT EXISTS MiscGroupType (Code varchar(25), Description varchar(100));
 CREATE TABLE IF NOT EXISTS MiscGroupAlloc (AllocateCode varchar(25));
+-- The login (FrmLogin, opened by rBBActLogIn): its settings, users, locations and departments.
+CREATE TABLE IF NOT EXISTS Company_Setup (Is_Central_Date boolean, Is_Department_No boolean);
+CREATE TABLE IF NOT EXISTS Employee (Employee_Id varchar(25), Employee_Password varchar(50), Position_Id varchar(25), Department_No varchar(25),
+  Is_Cost boolean, Is_Discount boolean, Is_Price boolean, Is_Hide_Price boolean);
+CREATE TABLE IF NOT EXISTS Location (Location_Id varchar(25), Location_Name varchar(100), Location_Name_Eng varchar(100));
+ALTER TABLE MiscTable ADD COLUMN IF NOT EXISTS Misc_Type varchar(25), ADD COLUMN IF NOT EXISTS Misc_Code varchar(25),
+  ADD COLUMN IF NOT EXISTS Misc_Desc varchar(100), ADD COLUMN IF NOT EXISTS Misc_Desc_Eng varchar(100);
 
 -- One company. Server stays false: the licence agreement (FrmFileLicense) is shown as the code says.
 INSERT INTO CompInfo (STDBOpt) SELECT 0 WHERE NOT EXISTS (SELECT 1 FROM CompInfo);
 INSERT INTO SystemInformation (Server, ZeroStock, Exclusive, Perpetual, IsParallel, IsEmpty, Stock, Decimal, Cost, ReportLine, CompanyID, Company)
   SELECT false, false, false, true, false, false, false, 2, 2, 17, 'C001', 'Sample Company' WHERE NOT EXISTS (SELECT 1 FROM SystemInformation);
 INSERT INTO AdminSys (User_Name) SELECT 'Sample Company' WHERE NOT EXISTS (SELECT 1 FROM AdminSys);
+-- One location and one user for the login.
+INSERT INTO Location (Location_Id, Location_Name, Location_Name_Eng) SELECT 'L01', 'Main Store', 'Main Store' WHERE NOT EXISTS (SELECT 1 FROM Location);
+INSERT INTO Employee (Employee_Id, Employee_Password, Position_Id, Is_Cost, Is_Discount, Is_Price, Is_Hide_Price)
+  SELECT 'E001', '', 'P01', true, true, true, false WHERE NOT EXISTS (SELECT 1 FROM Employee);

@@ -22,39 +22,7 @@ using JRO;
 public partial class MainForm : System.Windows.Forms.Form
 {
     private System.ComponentModel.IContainer Components;
-    /// <summary>
-    /// The static connection, transaction, company settings, views and flags below belong to the
-    /// type, not to an instance. They are shared by every form in the process and outlive any
-    /// single MainForm.
-    /// </summary>
-    public static System.Data.Common.DbProviderFactory ProviderFactory;
-    /// <summary>
-    /// A single static ODBC transaction shared across the process. Code that enlists commands in it
-    /// must use the same connection that opened it.
-    /// </summary>
-    public static System.Data.Odbc.OdbcTransaction Transaction;
     private System.Data.Common.DbCommand Command;
-    public static string CompanyCode;
-    public static int SettingValue;
-    public static string SettingText1;
-    public static string SettingText2;
-    public static string SettingText3;
-    public static AppSettings Settings;
-    public static bool Flag1;
-    public static System.DateTime ReferenceDate;
-    public static bool Flag2;
-    public static bool Flag3;
-    public static bool EnableAuditLog;
-    public static bool EnablePrinting;
-    public static bool Flag4;
-    public static bool Flag5;
-    public static bool Flag6;
-    public static bool Flag7;
-    public static System.Drawing.Color AccentColor1;
-    public static System.Drawing.Color AccentColor2;
-    public static System.Drawing.Color ControlDarkColor;
-    public static System.Drawing.Color ChromeTextColor;
-    public static System.Drawing.Color ChromeBackColor;
     private bool stateFlag1;
     private bool stateFlag2;
     private bool stateFlag3;
@@ -62,67 +30,17 @@ public partial class MainForm : System.Windows.Forms.Form
     private bool stateFlag5;
     private bool stateFlag6;
     private bool isRegistered;
-    public static int LastViewKind;
-    /// <summary>
-    /// Set only in the constructor: 4 in preview-only mode, 1 otherwise.
-    /// </summary>
-    public static int AccessLevel;
-    public static bool Flag8;
-    public static bool UseBarcodes;
-    public static bool UseTaxRounding;
-    public static bool Flag9;
-    public static string InfoText1;
-    public static string InfoText2;
-    public static string InfoText3;
-    public static string InfoText4;
-    public static string InfoText5;
-    public static string InfoText6;
-    public static string InfoText7;
-    public static string InfoText8;
-    public static string CompanyAddress;
-    public static string CompanyName;
-    public static bool ShowPrices;
-    public static System.Drawing.Font DefaultFont;
-    public static string InfoText9;
-    /// <summary>
-    /// Public static and mutable. Any form can switch click handling on or off for the whole
-    /// application.
-    /// </summary>
-    public static bool clickHandlingEnabled;
-    public static MenuCommands.ViewMode2 BusyMode;
-    public static MenuCommands.ViewMode CurrentViewMode;
-    public static MenuCommands.ExitMode CurrentExitMode;
-    public static System.Data.DataView ExtraView1;
-    public static System.Data.DataView MemberView;
-    public static System.Data.DataView ExtraView2;
-    public static System.Data.DataView PeriodRangeView;
-    public static System.Data.DataView SalesView;
-    public static System.Data.DataView CodeView;
-    public static System.Data.DataView ExtraView3;
-    public static System.Data.DataView LookupView;
-    public static System.Data.DataView BudgetView;
-    public static System.Data.DataView PlanView;
-    public static System.Data.DataView DetailView;
     private System.Data.Odbc.OdbcDataReader Reader;
     private bool ekir;
     private int OpenTabCount, openDocumentCount, ekig;
     private bool IsEmbedded;
     private string DataFilePath;
-    private static System.Data.DataView ekle = new System.Data.DataView();
     private System.Data.Odbc.OdbcConnection ConnectionSettings = new System.Data.Odbc.OdbcConnection();
     private LorveNia.dsCommon CommonData;
     private System.Windows.Forms.HelpProvider HelpProvider;
     private System.Windows.Forms.OpenFileDialog OpenFileDialog;
-    /// <summary>
-    /// Three shared connections, created from ProviderFactory elsewhere. They are static, so
-    /// closing one affects every user of it.
-    /// </summary>
-    public static System.Data.Common.DbConnection Connection1;
-    public static System.Data.Common.DbConnection Connection2;
-    public static System.Data.Common.DbConnection Connection3;
     private System.Windows.Forms.StatusStrip StatusBar;
     private System.Windows.Forms.TabControl MainTabs;
-    public static DevExpress.XtraSplashScreen.SplashScreenManager SplashManager;
     private DevExpress.Utils.ImageCollection SmallImages;
     private DevExpress.Utils.ImageCollection LargeImages;
     private DevExpress.LookAndFeel.DefaultLookAndFeel LookAndFeel;
@@ -455,11 +373,6 @@ public partial class MainForm : System.Windows.Forms.Form
         StatusBar.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { StatusLabel, ProgressBar, ExtraStatusLabel });
 
     }
-
-    /// <summary>
-    /// Static and shared by all instances. Its default is 0 until something assigns it.
-    /// </summary>
-    public static int StateValue;
 
     //Form overrides dispose to clean up the component list.
     //Required by the Windows Form Designer

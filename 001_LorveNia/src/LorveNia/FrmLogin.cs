@@ -211,13 +211,13 @@ namespace LorveNia
             // 
             // cboLocation
             // 
-            this.cboLocation.DisplayMember = "Location_Name";
+            this.cboLocation.DisplayMember = "Description";
             this.cboLocation.Location = new System.Drawing.Point(150, 87);
             this.cboLocation.Name = "cboLocation";
             this.cboLocation.Size = new System.Drawing.Size(206, 26);
             this.cboLocation.TabIndex = 2;
             this.cboLocation.Text = "cboLocation";
-            this.cboLocation.ValueMember = "Location_Id";
+            this.cboLocation.ValueMember = "Code";
             this.cboLocation.KeyDown += new System.Windows.Forms.KeyEventHandler(this.SendKeyEnter);
             // 
             // lblLocation
@@ -231,13 +231,13 @@ namespace LorveNia
             // 
             // cboDepartmentNo
             // 
-            this.cboDepartmentNo.DisplayMember = "Location_Name";
+            this.cboDepartmentNo.DisplayMember = "Description";
             this.cboDepartmentNo.Location = new System.Drawing.Point(150, 123);
             this.cboDepartmentNo.Name = "cboDepartmentNo";
             this.cboDepartmentNo.Size = new System.Drawing.Size(206, 26);
             this.cboDepartmentNo.TabIndex = 3;
             this.cboDepartmentNo.Text = "cboDepartmentNo";
-            this.cboDepartmentNo.ValueMember = "Location_Id";
+            this.cboDepartmentNo.ValueMember = "Code";
             this.cboDepartmentNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.SendKeyEnter);
             // 
             // lblDepartmentNo

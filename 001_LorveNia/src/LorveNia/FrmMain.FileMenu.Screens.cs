@@ -1,6 +1,7 @@
 // Handlers of FrmMain.FileMenu.cs that open screens which do not compile yet, apart from that piece so that it
 // comes in without them; this piece comes in with those screens and wires its own handlers.
 using System;
+using DevExpress.XtraBars;
 using System.ComponentModel;
 using System.Data;
 using System.IO;

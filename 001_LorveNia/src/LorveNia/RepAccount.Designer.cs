@@ -29,6 +29,22 @@ namespace LorveNia {
         private DevExpress.XtraReports.UI.TopMarginBand topMarginBand1;
         private DevExpress.XtraReports.UI.BottomMarginBand bottomMarginBand1;
         public DevExpress.XtraReports.UI.XRLabel LocationName;
+        public DevExpress.XtraReports.UI.XRLabel lreportheader4;
+        public DevExpress.XtraReports.UI.XRLabel lblMonth;
+        public DevExpress.XtraReports.UI.XRLabel xrlbACCNameZone;
+        public DevExpress.XtraReports.UI.XRLabel xrlbACCNameTran;
+        public DevExpress.XtraReports.UI.XRLabel aguw;
+        public DevExpress.XtraReports.UI.XRLabel agux;
+        public DevExpress.XtraReports.UI.XRLabel aguy;
+        public DevExpress.XtraReports.UI.XRLabel aguz;
+        public DevExpress.XtraReports.UI.XRLabel agva;
+        public DevExpress.XtraReports.UI.XRLabel agvb;
+        public DevExpress.XtraReports.UI.XRLabel lblFromDate;
+        public DevExpress.XtraReports.UI.XRLabel lblToDate;
+        public DevExpress.XtraReports.UI.XRLabel Summary1;
+        public DevExpress.XtraReports.UI.XRLabel Summary2;
+        public DevExpress.XtraReports.UI.XRLabel lblCustomer;
+        public DevExpress.XtraReports.UI.XRLabel lblSupplier;
         private System.ComponentModel.Container components = null;
 
         protected override void Dispose(bool disposing) {
@@ -66,6 +82,22 @@ namespace LorveNia {
             this.topMarginBand1 = new DevExpress.XtraReports.UI.TopMarginBand();
             this.bottomMarginBand1 = new DevExpress.XtraReports.UI.BottomMarginBand();
             this.LocationName = new DevExpress.XtraReports.UI.XRLabel();
+            this.lreportheader4 = new DevExpress.XtraReports.UI.XRLabel();
+            this.lblMonth = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrlbACCNameZone = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrlbACCNameTran = new DevExpress.XtraReports.UI.XRLabel();
+            this.aguw = new DevExpress.XtraReports.UI.XRLabel();
+            this.agux = new DevExpress.XtraReports.UI.XRLabel();
+            this.aguy = new DevExpress.XtraReports.UI.XRLabel();
+            this.aguz = new DevExpress.XtraReports.UI.XRLabel();
+            this.agva = new DevExpress.XtraReports.UI.XRLabel();
+            this.agvb = new DevExpress.XtraReports.UI.XRLabel();
+            this.lblFromDate = new DevExpress.XtraReports.UI.XRLabel();
+            this.lblToDate = new DevExpress.XtraReports.UI.XRLabel();
+            this.Summary1 = new DevExpress.XtraReports.UI.XRLabel();
+            this.Summary2 = new DevExpress.XtraReports.UI.XRLabel();
+            this.lblCustomer = new DevExpress.XtraReports.UI.XRLabel();
+            this.lblSupplier = new DevExpress.XtraReports.UI.XRLabel();
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             // 
             // Detail
@@ -78,6 +110,22 @@ namespace LorveNia {
             // PageHeader
             // 
             this.PageHeader.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
+                this.lreportheader4,
+                this.lblMonth,
+                this.xrlbACCNameZone,
+                this.xrlbACCNameTran,
+                this.aguw,
+                this.agux,
+                this.aguy,
+                this.aguz,
+                this.agva,
+                this.agvb,
+                this.lblFromDate,
+                this.lblToDate,
+                this.Summary1,
+                this.Summary2,
+                this.lblCustomer,
+                this.lblSupplier,
                 this.LocationName,
                 this.ZipCode,
                 this.State,
@@ -100,7 +148,7 @@ namespace LorveNia {
                 this.Year,
                 this.Month,
                 this.Day});
-            this.PageHeader.HeightF = 186F;
+            this.PageHeader.HeightF = 286F;
             this.PageHeader.Name = "PageHeader";
             this.PageHeader.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 0, 0, 100F);
             this.PageHeader.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
@@ -319,6 +367,118 @@ namespace LorveNia {
             this.LocationName.SizeF = new System.Drawing.SizeF(100F, 25F);
             this.LocationName.Text = "LocationName";
             this.LocationName.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
+            // 
+            // lreportheader4
+            // 
+            this.lreportheader4.LocationFloat = new DevExpress.Utils.PointFloat(0F, 186F);
+            this.lreportheader4.Name = "lreportheader4";
+            this.lreportheader4.SizeF = new System.Drawing.SizeF(150F, 25F);
+            this.lreportheader4.Text = "lreportheader4";
+            // 
+            // lblMonth
+            // 
+            this.lblMonth.LocationFloat = new DevExpress.Utils.PointFloat(162F, 186F);
+            this.lblMonth.Name = "lblMonth";
+            this.lblMonth.SizeF = new System.Drawing.SizeF(150F, 25F);
+            this.lblMonth.Text = "lblMonth";
+            // 
+            // xrlbACCNameZone
+            // 
+            this.xrlbACCNameZone.LocationFloat = new DevExpress.Utils.PointFloat(325F, 186F);
+            this.xrlbACCNameZone.Name = "xrlbACCNameZone";
+            this.xrlbACCNameZone.SizeF = new System.Drawing.SizeF(150F, 25F);
+            this.xrlbACCNameZone.Text = "xrlbACCNameZone";
+            // 
+            // xrlbACCNameTran
+            // 
+            this.xrlbACCNameTran.LocationFloat = new DevExpress.Utils.PointFloat(487F, 186F);
+            this.xrlbACCNameTran.Name = "xrlbACCNameTran";
+            this.xrlbACCNameTran.SizeF = new System.Drawing.SizeF(150F, 25F);
+            this.xrlbACCNameTran.Text = "xrlbACCNameTran";
+            // 
+            // aguw
+            // 
+            this.aguw.LocationFloat = new DevExpress.Utils.PointFloat(0F, 211F);
+            this.aguw.Name = "aguw";
+            this.aguw.SizeF = new System.Drawing.SizeF(150F, 25F);
+            this.aguw.Text = "aguw";
+            // 
+            // agux
+            // 
+            this.agux.LocationFloat = new DevExpress.Utils.PointFloat(162F, 211F);
+            this.agux.Name = "agux";
+            this.agux.SizeF = new System.Drawing.SizeF(150F, 25F);
+            this.agux.Text = "agux";
+            // 
+            // aguy
+            // 
+            this.aguy.LocationFloat = new DevExpress.Utils.PointFloat(325F, 211F);
+            this.aguy.Name = "aguy";
+            this.aguy.SizeF = new System.Drawing.SizeF(150F, 25F);
+            this.aguy.Text = "aguy";
+            // 
+            // aguz
+            // 
+            this.aguz.LocationFloat = new DevExpress.Utils.PointFloat(487F, 211F);
+            this.aguz.Name = "aguz";
+            this.aguz.SizeF = new System.Drawing.SizeF(150F, 25F);
+            this.aguz.Text = "aguz";
+            // 
+            // agva
+            // 
+            this.agva.LocationFloat = new DevExpress.Utils.PointFloat(0F, 236F);
+            this.agva.Name = "agva";
+            this.agva.SizeF = new System.Drawing.SizeF(150F, 25F);
+            this.agva.Text = "agva";
+            // 
+            // agvb
+            // 
+            this.agvb.LocationFloat = new DevExpress.Utils.PointFloat(162F, 236F);
+            this.agvb.Name = "agvb";
+            this.agvb.SizeF = new System.Drawing.SizeF(150F, 25F);
+            this.agvb.Text = "agvb";
+            // 
+            // lblFromDate
+            // 
+            this.lblFromDate.LocationFloat = new DevExpress.Utils.PointFloat(325F, 236F);
+            this.lblFromDate.Name = "lblFromDate";
+            this.lblFromDate.SizeF = new System.Drawing.SizeF(150F, 25F);
+            this.lblFromDate.Text = "lblFromDate";
+            // 
+            // lblToDate
+            // 
+            this.lblToDate.LocationFloat = new DevExpress.Utils.PointFloat(487F, 236F);
+            this.lblToDate.Name = "lblToDate";
+            this.lblToDate.SizeF = new System.Drawing.SizeF(150F, 25F);
+            this.lblToDate.Text = "lblToDate";
+            // 
+            // Summary1
+            // 
+            this.Summary1.LocationFloat = new DevExpress.Utils.PointFloat(0F, 261F);
+            this.Summary1.Name = "Summary1";
+            this.Summary1.SizeF = new System.Drawing.SizeF(150F, 25F);
+            this.Summary1.Text = "Summary1";
+            // 
+            // Summary2
+            // 
+            this.Summary2.LocationFloat = new DevExpress.Utils.PointFloat(162F, 261F);
+            this.Summary2.Name = "Summary2";
+            this.Summary2.SizeF = new System.Drawing.SizeF(150F, 25F);
+            this.Summary2.Text = "Summary2";
+            // 
+            // lblCustomer
+            // 
+            this.lblCustomer.LocationFloat = new DevExpress.Utils.PointFloat(325F, 261F);
+            this.lblCustomer.Name = "lblCustomer";
+            this.lblCustomer.SizeF = new System.Drawing.SizeF(150F, 25F);
+            this.lblCustomer.Text = "lblCustomer";
+            // 
+            // lblSupplier
+            // 
+            this.lblSupplier.LocationFloat = new DevExpress.Utils.PointFloat(487F, 261F);
+            this.lblSupplier.Name = "lblSupplier";
+            this.lblSupplier.SizeF = new System.Drawing.SizeF(150F, 25F);
+            this.lblSupplier.Text = "lblSupplier";
             // 
             // RepAccount
             // 

@@ -36,3 +36,6 @@ namespace LorveNia
         public string this[int id] { get { return be.axad(id); } }
     }
 }
+
+// FrmPurchaseOrderRG1.7.cs names it from the global namespace.
+public class bv : LorveNia.be { }
