@@ -1,5 +1,5 @@
-// Handlers of FrmMain.7.cs that open screens which do not compile yet, apart from that piece so that it
-// comes in without them; this piece comes in with those screens and wires its own handlers.
+// Handlers of FrmMain.7.cs that open the screens of its menu, apart from that piece (the one that
+// opens FrmCustomer stands in FrmMain.7.Customer.cs); this piece wires its own handlers.
 using System;
 using System.Data;
 using System.Drawing;
@@ -20,7 +20,6 @@ namespace LorveNia
     {
 		partial void Wire7Screens()
 		{
-			this.iwl.ItemClick += new ItemClickEventHandler(this.BarCustomerClick);
 			this.iwm.ItemClick += new ItemClickEventHandler(this.BarEmployeeClick);
 			this.iwr.ItemClick += new ItemClickEventHandler(this.BarCustomerDefClick);
 			this.iws.ItemClick += new ItemClickEventHandler(this.BarTaxTypeClick);
@@ -32,45 +31,10 @@ namespace LorveNia
 		}
 
 		// OpenModuleN (FrmMain.21.cs) opens a module through these names: the handlers of the same items.
-		partial void jci(object sender, ItemClickEventArgs e) { BarCustomerClick(sender, e); }
 		partial void jcn(object sender, ItemClickEventArgs e) { BarCustomerDefClick(sender, e); }
 		partial void jco(object sender, ItemClickEventArgs e) { BarTaxTypeClick(sender, e); }
 		partial void jcp(object sender, ItemClickEventArgs e) { BarGSTRateClick(sender, e); }
 		partial void jcq(object sender, ItemClickEventArgs e) { BarCSTRateClick(sender, e); }
-
-        /// <summary>
-        /// Opens the customer screen as an MDI child in a new tab of irx. Unlike the other screens,
-        /// this one sets pToolBar to Clear, and sets it after the form is constructed.
-        /// </summary>
-        private void BarCustomerClick(object sender, ItemClickEventArgs e)
-        {
-            System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-
-            MDIForm fr = new FrmCustomer(); 
-
-            fr.Text = this.iwl.Caption;
-            fr.TabCtrl = irx;
-            fr.MdiParent = this;
-            // Setting the page's Parent adds it to irx. The form and the page are linked through
-            // TabPag, and the form's TabCtrl points at the same tab control.
-            TabPage p = new TabPage();
-            p.Parent = irx;
-            p.Text = fr.Text;
-            p.Show(); 	 
-            fr.TabPag = p;
-
-            // childCount goes up once per screen opened here.
-            childCount += 1;
-
-            pToolBar = LorveNiaEnum.TableMovementText.Clear;
-            this.irx.SelectedTab = p;
-
-            // The menu item is disabled before Show, so a second click cannot open another copy
-            // while this one is being shown.
-            this.iwl.Enabled = false;
-            fr.Show();
-
-        }
 
         /// <summary>
         /// pToolBar is set before the form is constructed and shown.

@@ -136,6 +136,7 @@ namespace LorveNia
 		partial void Wire9();
 		partial void WireFileMenu();
 		partial void Wire7Screens();
+		partial void Wire7Customer();
 		partial void Wire9Screens();
 		partial void Wire14Screens();
 		partial void WireFileMenuScreens();
@@ -1197,6 +1198,7 @@ namespace LorveNia
 			Wire9();
 			WireFileMenu();
 			Wire7Screens();
+			Wire7Customer();
 			Wire9Screens();
 			Wire14Screens();
 			WireFileMenuScreens();

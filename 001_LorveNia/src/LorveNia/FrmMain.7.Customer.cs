@@ -1,0 +1,62 @@
+// The handler of FrmMain.7.cs that opens FrmCustomer, which does not compile yet; it comes in with that
+// screen and wires its own handler.
+using System;
+using System.Data;
+using System.Drawing;
+using DevExpress.XtraGrid.Design;
+using DevExpress.XtraReports.Design;
+using DevExpress.XtraReports.UI;
+using LorveNia;
+using System.Resources;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using Microsoft.Win32;
+
+namespace LorveNia
+{
+    public partial class FrmMain
+    {
+		partial void Wire7Customer()
+		{
+			this.iwl.ItemClick += new ItemClickEventHandler(this.BarCustomerClick);
+		}
+
+		partial void jci(object sender, ItemClickEventArgs e) { BarCustomerClick(sender, e); }
+
+        /// <summary>
+        /// Opens the customer screen as an MDI child in a new tab of irx. Unlike the other screens,
+        /// this one sets pToolBar to Clear, and sets it after the form is constructed.
+        /// </summary>
+        private void BarCustomerClick(object sender, ItemClickEventArgs e)
+        {
+            System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
+
+            MDIForm fr = new FrmCustomer(); 
+
+            fr.Text = this.iwl.Caption;
+            fr.TabCtrl = irx;
+            fr.MdiParent = this;
+            // Setting the page's Parent adds it to irx. The form and the page are linked through
+            // TabPag, and the form's TabCtrl points at the same tab control.
+            TabPage p = new TabPage();
+            p.Parent = irx;
+            p.Text = fr.Text;
+            p.Show(); 	 
+            fr.TabPag = p;
+
+            // childCount goes up once per screen opened here.
+            childCount += 1;
+
+            pToolBar = LorveNiaEnum.TableMovementText.Clear;
+            this.irx.SelectedTab = p;
+
+            // The menu item is disabled before Show, so a second click cannot open another copy
+            // while this one is being shown.
+            this.iwl.Enabled = false;
+            fr.Show();
+
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using DevExpress.XtraGrid.Views.Grid;
+
+public partial class MainForm
+{
+    /// <summary>
+    /// Puts the focus back on the row and column a grid had before its data was saved and reloaded.
+    /// </summary>
+    public static void RestoreGridFocus(GridView view, string fieldName, int focusedRowHandle)
+    {
+        view.FocusedRowHandle = focusedRowHandle;
+        view.FocusedColumn = view.Columns[fieldName];
+    }
+}
