@@ -1,18 +1,7 @@
 // The handler of FrmMain.7.cs that opens FrmCustomer, which does not compile yet; it comes in with that
 // screen and wires its own handler.
-using System;
-using System.Data;
-using System.Drawing;
-using DevExpress.XtraGrid.Design;
-using DevExpress.XtraReports.Design;
-using DevExpress.XtraReports.UI;
-using LorveNia;
-using System.Resources;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
-using DevExpress.XtraEditors;
-using DevExpress.XtraGrid;
-using Microsoft.Win32;
 
 namespace LorveNia
 {
