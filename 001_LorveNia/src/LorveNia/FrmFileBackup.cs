@@ -8,7 +8,7 @@ using ICSharpCode.SharpZipLib.Zip;
 
 namespace LorveNia
 {
-    public class FrmFileBackup : Form 
+    public class FrmFileBackup : MDIForm 
     {
         private GeneralPurpose gsbl = new GeneralPurpose();
         private LorveNiaEnum.RefreshToolbarText seRefreshButton;

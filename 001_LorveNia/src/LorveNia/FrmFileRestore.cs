@@ -8,7 +8,7 @@ using ICSharpCode.SharpZipLib.Zip;
 
 namespace LorveNia
 {
-    public class FrmFileRestore : Form 
+    public class FrmFileRestore : MDIForm 
     {
         private GeneralPurpose gsbl = new GeneralPurpose();
         private LorveNiaEnum.RefreshToolbarText seRefreshButton;

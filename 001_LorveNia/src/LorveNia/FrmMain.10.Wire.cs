@@ -9,8 +9,6 @@ namespace LorveNia
 		{
 			this.iwk.ItemClick += new ItemClickEventHandler(this.jfz);
 			this.iwe.ItemClick += new ItemClickEventHandler(this.jga);
-			this.ivz.ItemClick += new ItemClickEventHandler(this.jgb);
-			this.ivv.ItemClick += new ItemClickEventHandler(this.jgc);
 			this.jbf.ItemClick += new ItemClickEventHandler(this.jgd);
 			this.ixz.ItemClick += new ItemClickEventHandler(this.jge);
 			this.iyc.ItemClick += new ItemClickEventHandler(this.jgf);
@@ -18,18 +16,13 @@ namespace LorveNia
 			this.iyd.ItemClick += new ItemClickEventHandler(this.jgh);
 			this.iyb.ItemClick += new ItemClickEventHandler(this.jgi);
 			this.iye.ItemClick += new ItemClickEventHandler(this.jgj);
-			this.itz.ItemClick += new ItemClickEventHandler(this.jgk);
 			this.iyf.ItemClick += new ItemClickEventHandler(this.jgl);
-			this.iud.ItemClick += new ItemClickEventHandler(this.jgm);
 			this.jba.ItemClick += new ItemClickEventHandler(this.jgn);
 			this.iub.ItemClick += new ItemClickEventHandler(this.jgo);
 			this.jar.ItemClick += new ItemClickEventHandler(this.jgp);
 			this.jas.ItemClick += new ItemClickEventHandler(this.jgq);
-			this.jau.ItemClick += new ItemClickEventHandler(this.jgr);
 			this.iuc.ItemClick += new ItemClickEventHandler(this.jgs);
-			this.iuo.ItemClick += new ItemClickEventHandler(this.jgt);
 			this.iup.ItemClick += new ItemClickEventHandler(this.jgu);
-			this.iua.ItemClick += new ItemClickEventHandler(this.jgv);
 		}
 	}
 }

@@ -86,58 +86,6 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Variant 2 of the deposit screen, shown only after the connection check.
-        /// </summary>
-        private void jgb(object sender, ItemClickEventArgs e)
-        {
-            if (!ConnectionExists())
-            {
-                return;
-            }
-            this.ivz.Enabled = false;
-            pToolBar = LorveNiaEnum.TableMovementText.Insert;
-            Cursor.Current = Cursors.WaitCursor;
-            piFormNo = 2;
-            MDIForm none = new FrmBankDepositRT();
-            none.MdiParent = this;
-            none.Text = this.ivz.Caption;
-            none.TabCtrl = this.irx;
-            TabPage page = new TabPage();
-            page.Parent = this.irx;
-            page.Text = none.Text;
-            page.Show();
-            none.TabPag = page;
-            childCount++;
-            this.irx.SelectedTab = page;
-            none.Show();
-        }
-
-        /// <summary>
-        /// Variant 1 of FrmBankDepositRT for the ivv menu item.
-        /// </summary>
-        private void jgc(object sender, ItemClickEventArgs e)
-        {
-            this.ivv.Enabled = false;
-            pToolBar = LorveNiaEnum.TableMovementText.Insert;
-            Cursor.Current = Cursors.WaitCursor;
-            // Same form class as jgb, but variant 1. Only piFormNo and the menu item differ
-            // between the two handlers.
-            piFormNo = 1;
-            MDIForm none = new FrmBankDepositRT();
-            none.MdiParent = this;
-            none.Text = this.ivv.Caption;
-            none.TabCtrl = this.irx;
-            TabPage page = new TabPage();
-            page.Parent = this.irx;
-            page.Text = none.Text;
-            page.Show();
-            none.TabPag = page;
-            childCount++;
-            this.irx.SelectedTab = page;
-            none.Show();
-        }
-
-        /// <summary>
         /// Opens the due-date change screen with no piFormNo value of its own.
         /// </summary>
         private void jgd(object sender, ItemClickEventArgs e)
@@ -324,33 +272,6 @@ namespace LorveNia
             none.Show();
         }
 
-        /// <summary>
-        /// Inventory screens. Only jgo, jgp, jgq, jgr and jgs set piFormNo, and each sets it to 1.
-        /// The others keep whatever value was set before.
-        /// </summary>
-        partial void jgk(object sender, ItemClickEventArgs e)
-        {
-            if (!ConnectionExists())
-            {
-                return;
-            }
-            this.itz.Enabled = false;
-            pToolBar = LorveNiaEnum.TableMovementText.Insert;
-            Cursor.Current = Cursors.WaitCursor;
-            MDIForm none = new FrmInventory();
-            none.MdiParent = this;
-            none.Text = this.itz.Caption;
-            none.TabCtrl = this.irx;
-            TabPage page = new TabPage();
-            page.Parent = this.irx;
-            page.Text = none.Text;
-            page.Show();
-            none.TabPag = page;
-            childCount++;
-            this.irx.SelectedTab = page;
-            none.Show();
-        }
-
         private void jgl(object sender, ItemClickEventArgs e)
         {
             if (!ConnectionExists())
@@ -363,29 +284,6 @@ namespace LorveNia
             MDIForm none = new FrmInventoryEQ();
             none.MdiParent = this;
             none.Text = this.iyf.Caption;
-            none.TabCtrl = this.irx;
-            TabPage page = new TabPage();
-            page.Parent = this.irx;
-            page.Text = none.Text;
-            page.Show();
-            none.TabPag = page;
-            childCount++;
-            this.irx.SelectedTab = page;
-            none.Show();
-        }
-
-        private void jgm(object sender, ItemClickEventArgs e)
-        {
-            if (!ConnectionExists())
-            {
-                return;
-            }
-            this.iud.Enabled = false;
-            pToolBar = LorveNiaEnum.TableMovementText.Insert;
-            Cursor.Current = Cursors.WaitCursor;
-            MDIForm none = new FrmInventoryAdj();
-            none.MdiParent = this;
-            none.Text = this.iud.Caption;
             none.TabCtrl = this.irx;
             TabPage page = new TabPage();
             page.Parent = this.irx;
@@ -504,33 +402,6 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Opens FrmInventoryDis as variant 1.
-        /// </summary>
-        private void jgr(object sender, ItemClickEventArgs e)
-        {
-            if (!ConnectionExists())
-            {
-                return;
-            }
-            this.jau.Enabled = false;
-            pToolBar = LorveNiaEnum.TableMovementText.Insert;
-            Cursor.Current = Cursors.WaitCursor;
-            piFormNo = 1;
-            MDIForm none = new FrmInventoryDis();
-            none.MdiParent = this;
-            none.Text = this.jau.Caption;
-            none.TabCtrl = this.irx;
-            TabPage page = new TabPage();
-            page.Parent = this.irx;
-            page.Text = none.Text;
-            page.Show();
-            none.TabPag = page;
-            childCount++;
-            this.irx.SelectedTab = page;
-            none.Show();
-        }
-
-        /// <summary>
         /// Opens FrmInventoryBud as variant 1.
         /// </summary>
         private void jgs(object sender, ItemClickEventArgs e)
@@ -557,33 +428,6 @@ namespace LorveNia
             none.Show();
         }
 
-        /// <summary>
-        /// FrmInventoryReportsM and FrmInventoryReports (jgu) are separate classes, each with its
-        /// own menu item.
-        /// </summary>
-        private void jgt(object sender, ItemClickEventArgs e)
-        {
-            if (!ConnectionExists())
-            {
-                return;
-            }
-            this.iuo.Enabled = false;
-            pToolBar = LorveNiaEnum.TableMovementText.Insert;
-            Cursor.Current = Cursors.WaitCursor;
-            MDIForm none = new FrmInventoryReportsM();
-            none.MdiParent = this;
-            none.Text = this.iuo.Caption;
-            none.TabCtrl = this.irx;
-            TabPage page = new TabPage();
-            page.Parent = this.irx;
-            page.Text = none.Text;
-            page.Show();
-            none.TabPag = page;
-            childCount++;
-            this.irx.SelectedTab = page;
-            none.Show();
-        }
-
         private void jgu(object sender, ItemClickEventArgs e)
         {
             if (!ConnectionExists())
@@ -596,32 +440,6 @@ namespace LorveNia
             MDIForm none = new FrmInventoryReports();
             none.MdiParent = this;
             none.Text = this.iup.Caption;
-            none.TabCtrl = this.irx;
-            TabPage page = new TabPage();
-            page.Parent = this.irx;
-            page.Text = none.Text;
-            page.Show();
-            none.TabPag = page;
-            childCount++;
-            this.irx.SelectedTab = page;
-            none.Show();
-        }
-
-        /// <summary>
-        /// Opens FrmInventoryTR and leaves piFormNo unchanged.
-        /// </summary>
-        private void jgv(object sender, ItemClickEventArgs e)
-        {
-            if (!ConnectionExists())
-            {
-                return;
-            }
-            this.iua.Enabled = false;
-            pToolBar = LorveNiaEnum.TableMovementText.Insert;
-            Cursor.Current = Cursors.WaitCursor;
-            MDIForm none = new FrmInventoryTR();
-            none.MdiParent = this;
-            none.Text = this.iua.Caption;
             none.TabCtrl = this.irx;
             TabPage page = new TabPage();
             page.Parent = this.irx;

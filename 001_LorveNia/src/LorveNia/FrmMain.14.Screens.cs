@@ -33,7 +33,6 @@ namespace LorveNia
 		{
 			this.iuu.ItemClick += new ItemClickEventHandler(this.barSalesDemo_ItemClick);
 			this.iuv.ItemClick += new ItemClickEventHandler(this.barSalesDemoRT_ItemClick);
-			this.ivg.ItemClick += new ItemClickEventHandler(this.barSalesCSHis_ItemClick);
 			this.jbi.ItemClick += new ItemClickEventHandler(this.barAccTaxThai_ItemClick);
 		}
 
@@ -80,31 +79,6 @@ namespace LorveNia
             MDIForm frm = new FrmSalesDemoRT();
             frm.MdiParent = this;
             frm.Text = iuv.Caption;
-            frm.TabCtrl = irx;
-
-            TabPage tabPage = new TabPage();
-            tabPage.Parent = irx;
-            tabPage.Text = frm.Text;
-            tabPage.Show();
-            frm.TabPag = tabPage;
-
-            childCount++;
-            irx.SelectedTab = tabPage;
-            frm.Show();
-        }
-
-        private void barSalesCSHis_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
-        {
-            if (!ConnectionExists())
-                return;
-
-            ivg.Enabled = false;
-            pToolBar = LorveNiaEnum.TableMovementText.Report;
-            Cursor.Current = Cursors.WaitCursor;
-
-            MDIForm frm = new FrmSalesCSHis();
-            frm.MdiParent = this;
-            frm.Text = ivg.Caption;
             frm.TabCtrl = irx;
 
             TabPage tabPage = new TabPage();

@@ -172,6 +172,31 @@ namespace LorveNia
             return result;
         }
 
+
+        private void barSalesCSHis_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            if (!ConnectionExists())
+                return;
+
+            ivg.Enabled = false;
+            pToolBar = LorveNiaEnum.TableMovementText.Report;
+            Cursor.Current = Cursors.WaitCursor;
+
+            MDIForm frm = new FrmSalesCSHis();
+            frm.MdiParent = this;
+            frm.Text = ivg.Caption;
+            frm.TabCtrl = irx;
+
+            TabPage tabPage = new TabPage();
+            tabPage.Parent = irx;
+            tabPage.Text = frm.Text;
+            tabPage.Show();
+            frm.TabPag = tabPage;
+
+            childCount++;
+            irx.SelectedTab = tabPage;
+            frm.Show();
+        }
         #endregion
     }
 }

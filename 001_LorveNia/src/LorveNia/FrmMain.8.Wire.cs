@@ -25,12 +25,10 @@ namespace LorveNia
 			this.ixb.ItemClick += new ItemClickEventHandler(this.barButtonItem24_ItemClick);
 			this.ixm.ItemClick += new ItemClickEventHandler(this.barButtonItemiVolProdDis_ItemClick);
 			this.ixv.ItemClick += new ItemClickEventHandler(this.barButtonItemAccPeriodSetup_ItemClick);
-			this.ixt.ItemClick += new ItemClickEventHandler(this.barButtonItemYearEnd_ItemClick);
 			this.ixw.ItemClick += new ItemClickEventHandler(this.barButtonItemInvCostItemAna_ItemClick);
 			this.ixu.ItemClick += new ItemClickEventHandler(this.barButtonItemiInvComRe_ItemClick);
 			this.jaf.ItemClick += new ItemClickEventHandler(this.barButtonItemiPeriodBFCustomerC_ItemClick);
 			this.jag.ItemClick += new ItemClickEventHandler(this.barButtonItemiPeriodBFCustomerS_ItemClick);
-			this.ixx.ItemClick += new ItemClickEventHandler(this.barButtonItemiPeriodBFSales_ItemClick);
 		}
 
 		// OpenModuleN (FrmMain.21.cs) opens a module through these names: the handlers of the same items.

@@ -427,29 +427,6 @@ namespace LorveNia
             frm.Show();
         }
 
-        /// <summary>
-        /// The year-end update runs only when UserLogedIn() returns false. Otherwise the click does
-        /// nothing and gives no message.
-        /// </summary>
-        private void barButtonItemYearEnd_ItemClick(object sender, ItemClickEventArgs e)
-        {
-            bool pil = UserLogedIn();
-            if (!pil)
-            {
-                pToolBar = LorveNiaEnum.TableMovementText.Delete;
-                Cursor.Current = Cursors.WaitCursor;
-                // This form is a plain Form, not an MDIForm, so it gets no tab, is not added to
-                // childCount, and never receives TabCtrl or TabPag.
-                Form frm = new FrmAccUpdateYearEndAC();
-                frm.MdiParent = this;
-                // The menu item is disabled only when the form actually opens. A click that is
-                // refused leaves it enabled.
-                this.ixt.Enabled = false;
-                frm.Text = this.ixt.Caption;
-                frm.Show();
-            }
-        }
-
         private void barButtonItemInvCostItemAna_ItemClick(object sender, ItemClickEventArgs e)
         {
             this.ixw.Enabled = false;
@@ -525,28 +502,6 @@ namespace LorveNia
             frm.MdiParent = this;
             this.jag.Enabled = false;
             frm.Text = GetWord("lblBalanceForward") + "&" + GetWord("Supplier");
-            frm.TabCtrl = this.irx;
-            TabPage t = new TabPage();
-            t.Parent = this.irx;
-            t.Text = frm.Text;
-            t.Show();
-            frm.TabPag = t;
-            childCount++;
-            this.irx.SelectedTab = t;
-            frm.Show();
-        }
-
-        /// <summary>
-        /// This handler opens the salesperson balance-forward screen without setting piFormNo.
-        /// </summary>
-        private void barButtonItemiPeriodBFSales_ItemClick(object sender, ItemClickEventArgs e)
-        {
-            pToolBar = LorveNiaEnum.TableMovementText.Delete;
-            Cursor.Current = Cursors.WaitCursor;
-            MDIForm frm = new FrmPeriodBFSales();
-            frm.MdiParent = this;
-            this.ixx.Enabled = false;
-            frm.Text = GetWord("PeriodBFSalesPerson");
             frm.TabCtrl = this.irx;
             TabPage t = new TabPage();
             t.Parent = this.irx;

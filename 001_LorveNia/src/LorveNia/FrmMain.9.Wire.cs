@@ -30,6 +30,10 @@ namespace LorveNia
 			this.rBBComTileH.ItemClick += new ItemClickEventHandler(this.rBBComTileH_ItemClick);
 			this.rBBComTileV.ItemClick += new ItemClickEventHandler(this.rBBComTileV_ItemClick);
 			this.rBBRepair.ItemClick += new ItemClickEventHandler(this.rBBRepair_ItemClick);
+			this.isy.ItemClick += new ItemClickEventHandler(this.rBBtBackup_ItemClick);
+			this.isz.ItemClick += new ItemClickEventHandler(this.rBBRestore_ItemClick);
+			this.jbh.ItemClick += new ItemClickEventHandler(this.rBBComInAD_ItemClick);
+			this.ixo.ItemClick += new ItemClickEventHandler(this.rBBComCalcul_ItemClick);
 		}
 	}
 }

@@ -666,6 +666,80 @@ using System.IO;
             }
         }
 
+
+        private void rBBtBackup_ItemClick(Object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            // Non-short-circuit OR, so jfl() is called even when piDatabase is not 1. The screen
+            // opens only when jfl() is false and piDatabase is 1.
+            if (jfl() | piDatabase != 1)
+            {
+            }
+            else
+            {
+                pToolBar = LorveNiaEnum.TableMovementText.RecordAdd;
+                Cursor.Current = Cursors.WaitCursor;
+
+                MDIForm MdiForm;
+                MdiForm = new FrmFileBackup();
+                MdiForm.MdiParent = this;
+                isy.Enabled = false;
+                MdiForm.Text = GetWord("IDS_200");
+                MdiForm.Show();
+            }
+        }
+
+        private void rBBRestore_ItemClick(Object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            if (jfl() | piDatabase != 1)
+            {
+            }
+            else
+            {
+                pToolBar = LorveNiaEnum.TableMovementText.RecordAdd;
+                Cursor.Current = Cursors.WaitCursor;
+
+                MDIForm MdiForm;
+                MdiForm = new FrmFileRestore();
+                MdiForm.MdiParent = this;
+                isz.Enabled = false;
+                MdiForm.Text = GetWord("IDS_199");
+                MdiForm.Show();
+            }
+        }
+
+        private void rBBComInAD_ItemClick(object vsSender, DevExpress.XtraBars.ItemClickEventArgs vaEvent)
+        {
+            pToolBar = LorveNiaEnum.TableMovementText.RecordAdd;
+            Cursor.Current = Cursors.WaitCursor;
+
+            jbh.Enabled = false;
+            MDIForm MdiForm;
+            MdiForm = new FrmInventoryAdjBF();
+            MdiForm.MdiParent = this;
+            MdiForm.Text = jbh.Caption;
+            MdiForm.TabCtrl = irx;
+            TabPage tbPage = new TabPage();
+            tbPage.Parent = irx;
+            tbPage.Text = MdiForm.Text;
+            tbPage.Show();
+            MdiForm.TabPag = tbPage;
+            
+            childCount++;
+            irx.SelectedTab = tbPage;
+            MdiForm.Show();
+        }
+
+        /// <summary>
+        /// The calculator is shown without a dialog, so the item is disabled and enabled again
+        /// straight away.
+        /// </summary>
+        private void rBBComCalcul_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            Form FrmMyForm = new FrmCalculator();
+            ixo.Enabled = false;
+            FrmMyForm.Show();
+            ixo.Enabled = true;
+        }
         #endregion
 
         private void rBBRepair_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

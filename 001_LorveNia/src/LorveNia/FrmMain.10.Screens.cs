@@ -1,0 +1,203 @@
+// Handlers of FrmMain.10.cs that open screens which do not compile yet, apart from that piece so that it
+// comes in without them; they go back to it as their screens come in.
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+
+namespace LorveNia
+{
+    public partial class FrmMain
+    {
+		partial void Wire10Screens()
+		{
+			this.ivz.ItemClick += new ItemClickEventHandler(this.jgb);
+			this.ivv.ItemClick += new ItemClickEventHandler(this.jgc);
+			this.itz.ItemClick += new ItemClickEventHandler(this.jgk);
+			this.iud.ItemClick += new ItemClickEventHandler(this.jgm);
+			this.jau.ItemClick += new ItemClickEventHandler(this.jgr);
+			this.iuo.ItemClick += new ItemClickEventHandler(this.jgt);
+			this.iua.ItemClick += new ItemClickEventHandler(this.jgv);
+		}
+
+        /// <summary>
+        /// Variant 2 of the deposit screen, shown only after the connection check.
+        /// </summary>
+        private void jgb(object sender, ItemClickEventArgs e)
+        {
+            if (!ConnectionExists())
+            {
+                return;
+            }
+            this.ivz.Enabled = false;
+            pToolBar = LorveNiaEnum.TableMovementText.Insert;
+            Cursor.Current = Cursors.WaitCursor;
+            piFormNo = 2;
+            MDIForm none = new FrmBankDepositRT();
+            none.MdiParent = this;
+            none.Text = this.ivz.Caption;
+            none.TabCtrl = this.irx;
+            TabPage page = new TabPage();
+            page.Parent = this.irx;
+            page.Text = none.Text;
+            page.Show();
+            none.TabPag = page;
+            childCount++;
+            this.irx.SelectedTab = page;
+            none.Show();
+        }
+
+        /// <summary>
+        /// Variant 1 of FrmBankDepositRT for the ivv menu item.
+        /// </summary>
+        private void jgc(object sender, ItemClickEventArgs e)
+        {
+            this.ivv.Enabled = false;
+            pToolBar = LorveNiaEnum.TableMovementText.Insert;
+            Cursor.Current = Cursors.WaitCursor;
+            // Same form class as jgb, but variant 1. Only piFormNo and the menu item differ
+            // between the two handlers.
+            piFormNo = 1;
+            MDIForm none = new FrmBankDepositRT();
+            none.MdiParent = this;
+            none.Text = this.ivv.Caption;
+            none.TabCtrl = this.irx;
+            TabPage page = new TabPage();
+            page.Parent = this.irx;
+            page.Text = none.Text;
+            page.Show();
+            none.TabPag = page;
+            childCount++;
+            this.irx.SelectedTab = page;
+            none.Show();
+        }
+
+        /// <summary>
+        /// Inventory screens. Only jgo, jgp, jgq, jgr and jgs set piFormNo, and each sets it to 1.
+        /// The others keep whatever value was set before.
+        /// </summary>
+        partial void jgk(object sender, ItemClickEventArgs e)
+        {
+            if (!ConnectionExists())
+            {
+                return;
+            }
+            this.itz.Enabled = false;
+            pToolBar = LorveNiaEnum.TableMovementText.Insert;
+            Cursor.Current = Cursors.WaitCursor;
+            MDIForm none = new FrmInventory();
+            none.MdiParent = this;
+            none.Text = this.itz.Caption;
+            none.TabCtrl = this.irx;
+            TabPage page = new TabPage();
+            page.Parent = this.irx;
+            page.Text = none.Text;
+            page.Show();
+            none.TabPag = page;
+            childCount++;
+            this.irx.SelectedTab = page;
+            none.Show();
+        }
+
+        private void jgm(object sender, ItemClickEventArgs e)
+        {
+            if (!ConnectionExists())
+            {
+                return;
+            }
+            this.iud.Enabled = false;
+            pToolBar = LorveNiaEnum.TableMovementText.Insert;
+            Cursor.Current = Cursors.WaitCursor;
+            MDIForm none = new FrmInventoryAdj();
+            none.MdiParent = this;
+            none.Text = this.iud.Caption;
+            none.TabCtrl = this.irx;
+            TabPage page = new TabPage();
+            page.Parent = this.irx;
+            page.Text = none.Text;
+            page.Show();
+            none.TabPag = page;
+            childCount++;
+            this.irx.SelectedTab = page;
+            none.Show();
+        }
+
+        /// <summary>
+        /// Opens FrmInventoryDis as variant 1.
+        /// </summary>
+        private void jgr(object sender, ItemClickEventArgs e)
+        {
+            if (!ConnectionExists())
+            {
+                return;
+            }
+            this.jau.Enabled = false;
+            pToolBar = LorveNiaEnum.TableMovementText.Insert;
+            Cursor.Current = Cursors.WaitCursor;
+            piFormNo = 1;
+            MDIForm none = new FrmInventoryDis();
+            none.MdiParent = this;
+            none.Text = this.jau.Caption;
+            none.TabCtrl = this.irx;
+            TabPage page = new TabPage();
+            page.Parent = this.irx;
+            page.Text = none.Text;
+            page.Show();
+            none.TabPag = page;
+            childCount++;
+            this.irx.SelectedTab = page;
+            none.Show();
+        }
+
+        /// <summary>
+        /// FrmInventoryReportsM and FrmInventoryReports (jgu) are separate classes, each with its
+        /// own menu item.
+        /// </summary>
+        private void jgt(object sender, ItemClickEventArgs e)
+        {
+            if (!ConnectionExists())
+            {
+                return;
+            }
+            this.iuo.Enabled = false;
+            pToolBar = LorveNiaEnum.TableMovementText.Insert;
+            Cursor.Current = Cursors.WaitCursor;
+            MDIForm none = new FrmInventoryReportsM();
+            none.MdiParent = this;
+            none.Text = this.iuo.Caption;
+            none.TabCtrl = this.irx;
+            TabPage page = new TabPage();
+            page.Parent = this.irx;
+            page.Text = none.Text;
+            page.Show();
+            none.TabPag = page;
+            childCount++;
+            this.irx.SelectedTab = page;
+            none.Show();
+        }
+
+        /// <summary>
+        /// Opens FrmInventoryTR and leaves piFormNo unchanged.
+        /// </summary>
+        private void jgv(object sender, ItemClickEventArgs e)
+        {
+            if (!ConnectionExists())
+            {
+                return;
+            }
+            this.iua.Enabled = false;
+            pToolBar = LorveNiaEnum.TableMovementText.Insert;
+            Cursor.Current = Cursors.WaitCursor;
+            MDIForm none = new FrmInventoryTR();
+            none.MdiParent = this;
+            none.Text = this.iua.Caption;
+            none.TabCtrl = this.irx;
+            TabPage page = new TabPage();
+            page.Parent = this.irx;
+            page.Text = none.Text;
+            page.Show();
+            none.TabPag = page;
+            childCount++;
+            this.irx.SelectedTab = page;
+            none.Show();
+        }
+    }
+}

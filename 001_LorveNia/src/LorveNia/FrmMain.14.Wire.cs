@@ -1,0 +1,13 @@
+// Wires the ItemClick handlers of FrmMain.14.cs to the items whose fields they use (see FrmMain.Items.cs).
+using DevExpress.XtraBars;
+
+namespace LorveNia
+{
+	public partial class FrmMain
+	{
+		partial void Wire14()
+		{
+			this.ivg.ItemClick += new ItemClickEventHandler(this.barSalesCSHis_ItemClick);
+		}
+	}
+}
