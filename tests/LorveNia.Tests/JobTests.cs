@@ -51,6 +51,77 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
+        /// A ribbon command opens its screen through FrmMain's own handler: the screen is built, loads from the
+        /// database and shows as an MDI child of the main window (or as the dialog the command shows).
+        /// </summary>
+        [Theory]
+        [InlineData("iwx", "FrmMiscellaneous")]
+        [InlineData("iwz", "FrmMiscellaneousX")]
+        [InlineData("jbs", "FrmCurrency")]
+        [InlineData("ixv", "FrmAccPeriod")]
+        [InlineData("ixk", "FrmInventoryCom")]
+        [InlineData("ixw", "FrmInventoryBud")]
+        [InlineData("jaf", "FrmPeriodBFCustomer")]
+        [InlineData("jbh", "FrmInventoryAdjBF")]
+        [InlineData("iwm", "FrmEmployee")]
+        [InlineData("iwr", "FrmCustomerDef")]
+        [InlineData("iws", "FrmTaxRates")]
+        [InlineData("iww", "FrmZipCode")]
+        [InlineData("itc", "FrmFileChangeCode")]
+        [InlineData("ivp", "FrmFilePassword")]
+        [InlineData("jbd", "FrmFileUpdateDB")]
+        [InlineData("isx", "FrmFileSelectDB")]
+        [InlineData("barButtonHelpAbout", "LocalizedAboutForm")]
+        [InlineData("bbiInventoryAging", "FrmInventoryAging")]
+        [InlineData("iub", "FrmInventoryPriceG")]
+        [InlineData("iyf", "FrmInventoryEQ")]
+        [InlineData("jar", "FrmInventoryBarcode")]
+        [InlineData("bbiPurchaseReqOS", "FrmPurchaseReqOS")]
+        [InlineData("bbiRepairExpense", "FrmRepairSC")]
+        [InlineData("bbiRepairNotRepair", "FrmRepairEQ")]
+        [InlineData("itm", "FrmPurchaseReportsM")]
+        [InlineData("itu", "FrmPurchaseCSHis")]
+        [InlineData("itw", "FrmPurchaseRTCSC")]
+        [InlineData("itx", "FrmSalesInvoiceExtendDate")]
+        [InlineData("ivc", "FrmSalesReports")]
+        [InlineData("ivg", "FrmSalesCSHis")]
+        [InlineData("iwb", "FrmBankCheckRT")]
+        [InlineData("iwc", "FrmBankReportsM")]
+        [InlineData("iwe", "FrmBankCashFlow")]
+        [InlineData("jbf", "FrmBankChangeDuedate")]
+        [InlineData("ixz", "FrmCustomerHis")]
+        [InlineData("iyb", "FrmCustomerReports")]
+        [InlineData("jay", "FrmVideo")]
+        public void CommandOpensItsScreen(string item, string screen)
+        {
+            string[] opened = null;
+            RunSta(() =>
+            {
+                Connect();
+                using (FrmMain main = new FrmMain())
+                {
+                    var dialogs = new System.Collections.Generic.List<string>();
+                    EventHandler idle = (s, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                        {
+                            dialogs.Add(f.GetType().Name);
+                            f.Close();
+                        }
+                    };
+                    Application.Idle += idle;
+                    ((BarItem)Field(main, item)).PerformClick();
+                    Application.DoEvents();
+                    Application.Idle -= idle;
+                    opened = main.MdiChildren.Select(f => f.GetType().Name).Concat(dialogs).ToArray();
+                    foreach (Form child in main.MdiChildren)
+                        child.Close();
+                }
+            });
+            Assert.Contains(screen, opened);
+        }
+
+        /// <summary>
         /// The connection as jbz sets it: the values of HKCU\Software\Agape\&lt;pszApplication&gt;\Connection\&lt;pszDatabase&gt;,
         /// the shared ODBC connection string of ConnectionStringStd, and the settings file (coConfig).
         /// </summary>
@@ -67,6 +138,7 @@ namespace LorveNia.Tests
                 FrmMain.pbTrusted = key.GetValue("Trusted Connection", "") as string == "Yes";
             }
             new ConnectionStringStd().ConnectionString();
+            FrmMain.pDbfactory = new DbFactoryClass().GetDbFactory();
             Directory.CreateDirectory("Config");
             Directory.CreateDirectory("User");
             FrmMain.coConfig = new Config();

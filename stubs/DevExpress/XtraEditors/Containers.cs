@@ -48,6 +48,7 @@ namespace DevExpress.XtraEditors
 		{
 			panel1.Name = "Panel1"; panel2.Name = "Panel2";
 			Controls.Add(panel1); Controls.Add(panel2);
+			SetStyle(ControlStyles.SupportsTransparentBackColor, true);
 			appearance.Changed += (s, e) => { if (appearance.Options.UseBackColor) BackColor = appearance.BackColor; };
 		}
 		protected override Size DefaultSize { get { return new Size(400, 200); } }

@@ -55,7 +55,7 @@ namespace DevExpress.XtraTab
 	}
 	public delegate void TabPageChangingEventHandler(object sender, TabPageChangingEventArgs e);
 
-	public class XtraTabControl : TabControl
+	public class XtraTabControl : TabControl, System.ComponentModel.ISupportInitialize
 	{
 		XtraTabPage shown;
 
@@ -65,6 +65,8 @@ namespace DevExpress.XtraTab
 
 		public void BeginUpdate() { SuspendLayout(); }
 		public void EndUpdate() { ResumeLayout(); }
+		public void BeginInit() { }
+		public void EndInit() { }
 
 		public event TabPageChangingEventHandler SelectedPageChanging;
 		public event TabPageChangedEventHandler SelectedPageChanged;
