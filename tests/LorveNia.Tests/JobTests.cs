@@ -58,6 +58,7 @@ namespace LorveNia.Tests
         [InlineData("iwx", "FrmMiscellaneous")]
         [InlineData("iwz", "FrmMiscellaneousX")]
         [InlineData("jbs", "FrmCurrency")]
+        [InlineData("ixm", "FrmMiscellaneousVolDis")]
         [InlineData("ixv", "FrmAccPeriod")]
         [InlineData("ixk", "FrmInventoryCom")]
         [InlineData("ixw", "FrmInventoryBud")]
