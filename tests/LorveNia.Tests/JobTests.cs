@@ -92,6 +92,7 @@ namespace LorveNia.Tests
         [InlineData("jbf", "FrmBankChangeDuedate")]
         [InlineData("ixz", "FrmCustomerHis")]
         [InlineData("iyb", "FrmCustomerReports")]
+        [InlineData("iya", "FrmCustomerAging")]
         [InlineData("jay", "FrmVideo")]
         public void CommandOpensItsScreen(string item, string screen)
         {
@@ -138,6 +139,7 @@ namespace LorveNia.Tests
                 FrmMain.piDatabase = int.Parse(key.GetValue("Database", "") as string);
                 FrmMain.pbTrusted = key.GetValue("Trusted Connection", "") as string == "Yes";
             }
+            FrmMain.pfFont = new System.Drawing.Font("Arial Unicode MS", 9f);
             new ConnectionStringStd().ConnectionString();
             FrmMain.pDbfactory = new DbFactoryClass().GetDbFactory();
             Directory.CreateDirectory("Config");

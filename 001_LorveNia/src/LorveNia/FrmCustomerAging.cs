@@ -202,7 +202,7 @@ namespace LorveNia
             // pdsAccount
             // 
             this.pdsAccount.DataSetName = ".";
-            this.pdsAccount.Locale = new System.Globalization.CultureInfo(".");
+            this.pdsAccount.Locale = new System.Globalization.CultureInfo("");
             this.pdsAccount.SchemaSerializationMode = System.Data.SchemaSerializationMode.IncludeSchema;
             // 
             // pivotGridControl1
@@ -282,7 +282,7 @@ namespace LorveNia
             // dsInventoryReports
             // 
             this.dsInventoryReports.DataSetName = ".";
-            this.dsInventoryReports.Locale = new System.Globalization.CultureInfo(".");
+            this.dsInventoryReports.Locale = new System.Globalization.CultureInfo("");
             this.dsInventoryReports.SchemaSerializationMode = System.Data.SchemaSerializationMode.IncludeSchema;
             // 
             // gridColumn1
