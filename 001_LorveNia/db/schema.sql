@@ -29,6 +29,9 @@ CREATE TABLE IF NOT EXISTS Company_Setup (Is_Central_Date boolean, Is_Department
 CREATE TABLE IF NOT EXISTS Employee (Employee_Id varchar(25), Employee_Password varchar(50), Position_Id varchar(25), Department_No varchar(25),
   Is_Cost boolean, Is_Discount boolean, Is_Price boolean, Is_Hide_Price boolean);
 CREATE TABLE IF NOT EXISTS Location (Location_Id varchar(25), Location_Name varchar(100), Location_Name_Eng varchar(100));
+-- The period setup (FrmAccPeriod): the accounting year's row, whose start date the twelve AccPeriod rows follow.
+CREATE TABLE IF NOT EXISTS PeriodDetail (PeriodDetail_id integer, YearPeriod varchar(50), DateStart timestamp, DateEnd timestamp,
+  USERID varchar(25), TimeStamp timestamp);
 ALTER TABLE MiscTable ADD COLUMN IF NOT EXISTS Misc_Type varchar(25), ADD COLUMN IF NOT EXISTS Misc_Code varchar(25),
   ADD COLUMN IF NOT EXISTS Misc_Desc varchar(100), ADD COLUMN IF NOT EXISTS Misc_Desc_Eng varchar(100);
 
@@ -38,6 +41,8 @@ INSERT INTO SystemInformation (Server, ZeroStock, Exclusive, Perpetual, IsParall
   SELECT false, false, false, true, false, false, false, 2, 2, 17, 'C001', 'Sample Company' WHERE NOT EXISTS (SELECT 1 FROM SystemInformation);
 INSERT INTO AdminSys (User_Name) SELECT 'Sample Company' WHERE NOT EXISTS (SELECT 1 FROM AdminSys);
 -- One location and one user for the login.
+INSERT INTO PeriodDetail (PeriodDetail_id, YearPeriod, DateStart, DateEnd)
+  SELECT 1, 'Accounting Period', '2026-01-01', '2026-12-31' WHERE NOT EXISTS (SELECT 1 FROM PeriodDetail);
 INSERT INTO Location (Location_Id, Location_Name, Location_Name_Eng) SELECT 'L01', 'Main Store', 'Main Store' WHERE NOT EXISTS (SELECT 1 FROM Location);
 INSERT INTO Employee (Employee_Id, Employee_Password, Position_Id, Is_Cost, Is_Discount, Is_Price, Is_Hide_Price)
   SELECT 'E001', '', 'P01', true, true, true, false WHERE NOT EXISTS (SELECT 1 FROM Employee);

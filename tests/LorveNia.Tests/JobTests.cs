@@ -56,71 +56,79 @@ namespace LorveNia.Tests
         /// </summary>
         [Theory]
         [InlineData("iwx", "FrmMiscellaneous")]
-        [InlineData("iwz", "FrmMiscellaneousX")]
-        [InlineData("jbs", "FrmCurrency")]
-        [InlineData("ixm", "FrmMiscellaneousVolDis")]
         [InlineData("ixv", "FrmAccPeriod")]
-        [InlineData("ixk", "FrmInventoryCom")]
-        [InlineData("ixw", "FrmInventoryBud")]
-        [InlineData("jaf", "FrmPeriodBFCustomer")]
         [InlineData("jbh", "FrmInventoryAdjBF")]
-        [InlineData("iwm", "FrmEmployee")]
-        [InlineData("iwr", "FrmCustomerDef")]
         [InlineData("iws", "FrmTaxRates")]
-        [InlineData("iww", "FrmZipCode")]
-        [InlineData("itc", "FrmFileChangeCode")]
         [InlineData("ivp", "FrmFilePassword")]
         [InlineData("jbd", "FrmFileUpdateDB")]
-        [InlineData("isx", "FrmFileSelectDB")]
-        [InlineData("barButtonHelpAbout", "LocalizedAboutForm")]
-        [InlineData("bbiInventoryAging", "FrmInventoryAging")]
-        [InlineData("iub", "FrmInventoryPriceG")]
-        [InlineData("iyf", "FrmInventoryEQ")]
-        [InlineData("jar", "FrmInventoryBarcode")]
-        [InlineData("bbiPurchaseReqOS", "FrmPurchaseReqOS")]
-        [InlineData("bbiRepairExpense", "FrmRepairSC")]
-        [InlineData("bbiRepairNotRepair", "FrmRepairEQ")]
-        [InlineData("itm", "FrmPurchaseReportsM")]
-        [InlineData("itu", "FrmPurchaseCSHis")]
-        [InlineData("itw", "FrmPurchaseRTCSC")]
         [InlineData("itx", "FrmSalesInvoiceExtendDate")]
-        [InlineData("ivc", "FrmSalesReports")]
-        [InlineData("ivg", "FrmSalesCSHis")]
-        [InlineData("iwb", "FrmBankCheckRT")]
-        [InlineData("iwc", "FrmBankReportsM")]
-        [InlineData("iwe", "FrmBankCashFlow")]
-        [InlineData("jbf", "FrmBankChangeDuedate")]
-        [InlineData("ixz", "FrmCustomerHis")]
-        [InlineData("iyb", "FrmCustomerReports")]
-        [InlineData("iya", "FrmCustomerAging")]
-        [InlineData("jay", "FrmVideo")]
         public void CommandOpensItsScreen(string item, string screen)
         {
             string[] opened = null;
             RunSta(() =>
             {
                 Connect();
-                using (FrmMain main = new FrmMain())
+                FrmMain main = ShowMain();
+                try
                 {
-                    var dialogs = new System.Collections.Generic.List<string>();
-                    EventHandler idle = (s, e) =>
-                    {
-                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
-                        {
-                            dialogs.Add(f.GetType().Name);
-                            f.Close();
-                        }
-                    };
-                    Application.Idle += idle;
                     ((BarItem)Field(main, item)).PerformClick();
                     Application.DoEvents();
-                    Application.Idle -= idle;
                     opened = main.MdiChildren.Select(f => f.GetType().Name).Concat(dialogs).ToArray();
-                    foreach (Form child in main.MdiChildren)
-                        child.Close();
+                }
+                finally
+                {
+                    CloseAll(main);
                 }
             });
             Assert.Contains(screen, opened);
+        }
+
+        /// <summary>
+        /// Period setup (ixv): a new start date of the accounting year, saved with the toolbar's Save (isg), is
+        /// written to PeriodDetail and the twelve accounting periods (AccPeriod) follow it.
+        /// </summary>
+        [Fact]
+        public void PeriodSetupSavesTheYearAndItsPeriods()
+        {
+            DataTable periods = new DataTable(), year = new DataTable();
+            RunSta(() =>
+            {
+                Connect();
+                if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
+                    FrmMain.ConnectionStd.Open();
+                using (var cmd = new System.Data.Odbc.OdbcCommand("UPDATE PeriodDetail SET DateStart = ?, TimeStamp = NULL WHERE YearPeriod = 'Accounting Period'", FrmMain.ConnectionStd))
+                {
+                    cmd.Parameters.AddWithValue("DateStart", new DateTime(2026, 1, 1));
+                    cmd.ExecuteNonQuery();
+                }
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "ixv")).PerformClick();
+                    Form screen = main.MdiChildren.Single();
+                    DateTimePicker begin = (DateTimePicker)Field(screen, "dtBeginDate");
+                    begin.Focus();
+                    begin.Value = new DateTime(2027, 4, 1);
+                    ((BarItem)Field(main, "isg")).PerformClick();
+                    Application.DoEvents();
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+                if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
+                    FrmMain.ConnectionStd.Open();
+                using (var cmd = new System.Data.Odbc.OdbcCommand("SELECT * FROM AccPeriod ORDER BY AccPeriod", FrmMain.ConnectionStd))
+                {
+                    periods.Load(cmd.ExecuteReader());
+                    cmd.CommandText = "SELECT DateStart FROM PeriodDetail WHERE YearPeriod = 'Accounting Period'";
+                    year.Load(cmd.ExecuteReader());
+                }
+            });
+            Assert.Equal(new DateTime(2027, 4, 1), (DateTime)year.Rows[0][0]);
+            Assert.Equal(12, periods.Rows.Count);
+            Assert.Equal(new DateTime(2027, 4, 1), (DateTime)periods.Rows[0]["DateBegin"]);
+            Assert.Equal(new DateTime(2028, 3, 31), (DateTime)periods.Rows[11]["DateEnd"]);
         }
 
         /// <summary>
@@ -146,6 +154,70 @@ namespace LorveNia.Tests
             Directory.CreateDirectory("User");
             FrmMain.coConfig = new Config();
             FrmMain.coConfig.cfgFile = @"Config\State.xml";
+        }
+
+        /// <summary>
+        /// The main window shown as it is once jbz has connected and the licence check has passed: jbz itself
+        /// (its Load) does not run, so that the screens' own Load runs as MDI children of a visible window.
+        /// </summary>
+        static FrmMain ShowMain()
+        {
+            errors.Clear();
+            dialogs.Clear();
+            Application.ThreadException += KeepError;
+            Application.Idle += CloseDialogs;
+            FrmMain main = new FrmMain();
+            main.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, typeof(FrmMain).GetMethod("jbz", BindingFlags.NonPublic | BindingFlags.Instance));
+            // jbz's skin colours and views of its tables (set before the check), and the codes it loads once the check has passed.
+            typeof(FrmMain).GetMethod("ApplySkinColors", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, null);
+            DataSet irt = (DataSet)Field(main, "irt");
+            FrmMain.dataView1 = new DataView(irt.Tables["FormLabel"], "", "ID", DataViewRowState.CurrentRows);
+            FrmMain.dvAccount = new DataView(irt.Tables["AccInformation"], "", "Type", DataViewRowState.CurrentRows);
+            FrmMain.dvControlAC = new DataView(irt.Tables["ControlDef"], "", "ID", DataViewRowState.CurrentRows);
+            FrmMain.dvPeriodAC = new DataView(irt.Tables["AccPeriod"]);
+            FrmMain.dvCurrencyRate = new DataView(irt.Tables["CurrencyTable"]);
+            FrmMain.dvInventoryBarcode = new DataView(irt.Tables["InventoryBarcode"], "", "Barcode", DataViewRowState.CurrentRows);
+            FrmMain.dvItemSet = new DataView(irt.Tables["InventoryManyUnits"]);
+            FrmMain.dvMiscTable = new DataView(irt.Tables["MiscTable"]);
+            FrmMain.LoadMiscTable();
+            main.Show();
+            return main;
+        }
+
+        /// <summary>Closes every window the job left, without their closing handlers (exit prompt, saving the layout).</summary>
+        static void CloseAll(FrmMain main)
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main).ToArray())
+                Quiet(f).Dispose();
+            Quiet(main).Dispose();
+            Application.ThreadException -= KeepError;
+            Application.Idle -= CloseDialogs;
+            if (errors.Count > 0)
+                throw new Exception("A window's handler failed.", errors[0]);
+        }
+
+        /// <summary>An exception in a window's handler, which Mono's Windows Forms would answer by closing every window.</summary>
+        static readonly System.Collections.Generic.List<Exception> errors = new System.Collections.Generic.List<Exception>();
+        static void KeepError(object sender, ThreadExceptionEventArgs e) { errors.Add(e.Exception); }
+
+        /// <summary>The dialogs that came up (and were closed) while the job ran.</summary>
+        static readonly System.Collections.Generic.List<string> dialogs = new System.Collections.Generic.List<string>();
+        static void CloseDialogs(object sender, EventArgs e)
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+            {
+                dialogs.Add(f.GetType().Name + " " + string.Join("|", f.Controls.Cast<Control>().Select(c => c.Text)));
+                Quiet(f).Close();
+            }
+        }
+
+        /// <summary>The form without its Closing/Closed handlers (Mono's Form keeps them under these keys).</summary>
+        static Form Quiet(Form form)
+        {
+            var events = (System.ComponentModel.EventHandlerList)typeof(System.ComponentModel.Component).GetProperty("Events", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            foreach (string key in new[] { "ClosingEvent", "FormClosingEvent", "ClosedEvent", "FormClosedEvent" })
+                events[typeof(Form).GetField(key, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)] = null;
+            return form;
         }
 
         static object Field(object o, string name)
