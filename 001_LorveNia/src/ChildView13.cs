@@ -406,7 +406,7 @@ public partial class ChildView13 : BaseForm
     private ContextMenuStrip contextMenuStrip2;
     private ToolStripMenuItem toolStripMenuItem2;
     private ToolStripMenuItem MNToolStripMenuItem;
-    private ButtonEdit buttonEdit1;
+    private DevExpress.XtraEditors.ButtonEdit buttonEdit1;
     private DateTimePicker dateTimePickerR1;
     private DateTimePicker dateTimePickerR2;
     private GridColumn gridColumn78;
