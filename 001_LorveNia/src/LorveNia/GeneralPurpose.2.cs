@@ -25,11 +25,10 @@ namespace LorveNia
                 {
                     Control control = (Control)enumerator.Current;
                     control.Font = FrmMain.pfFont;
-                    // Tag is overwritten with four tab-separated integers in the order Left, Top,
-                    // Width, Height, for example "12\t40\t200\t23". Anything that reads Tag back
-                    // has to split on tab and expect exactly that order, and any earlier value
-                    // stored in Tag is lost.
-                    control.Tag = (Conversion.Int(control.Left) + "\t" + Conversion.Int(control.Top) + "\t" + Conversion.Int(control.Width) + "\t" + Conversion.Int(control.Height));
+                    // Tag is overwritten with four integers separated by ';' in the order Left, Top,
+                    // Width, Height, for example "12;40;200;23", the form ControlsSizeSave writes and
+                    // ControlsSizeSetTab reads back; any earlier value stored in Tag is lost.
+                    control.Tag = (Conversion.Int(control.Left) + ";" + Conversion.Int(control.Top) + ";" + Conversion.Int(control.Width) + ";" + Conversion.Int(control.Height));
                     // A Panel is tested before the GroupBox-or-Panel branch further down, so
                     // Panels always take this deeper path and the later Panel test never matches.
                     if (control is Panel)
@@ -39,7 +38,7 @@ namespace LorveNia
                         {
                             Control control28 = (Control)enumerator28.Current;
                             control28.Font = FrmMain.pfFont;
-                            control28.Tag = (Conversion.Int(control28.Left) + "\t" + Conversion.Int(control28.Top) + "\t" + Conversion.Int(control28.Width) + "\t" + Conversion.Int(control28.Height));
+                            control28.Tag = (Conversion.Int(control28.Left) + ";" + Conversion.Int(control28.Top) + ";" + Conversion.Int(control28.Width) + ";" + Conversion.Int(control28.Height));
                             // One level below a Panel, both GroupBox and Panel children are
                             // opened, but their own children get only font and Tag with no further
                             // descent.
@@ -50,7 +49,7 @@ namespace LorveNia
                                 {
                                     Control control29 = (Control)enumerator29.Current;
                                     control29.Font = FrmMain.pfFont;
-                                    control29.Tag = (Conversion.Int(control29.Left) + "\t" + Conversion.Int(control29.Top) + "\t" + Conversion.Int(control29.Width) + "\t" + Conversion.Int(control29.Height));
+                                    control29.Tag = (Conversion.Int(control29.Left) + ";" + Conversion.Int(control29.Top) + ";" + Conversion.Int(control29.Width) + ";" + Conversion.Int(control29.Height));
                                 }
                             }
                             else if (control28 is DevExpress.XtraEditors.SplitContainerControl)
@@ -92,7 +91,7 @@ namespace LorveNia
                                                                 // ClientRectangle.Height rather than Height, so this
                                                                 // Tag's fourth field differs in meaning from every
                                                                 // other Tag written here.
-                                                                control7.Tag = (Conversion.Int(control7.Left) + "\t" + Conversion.Int(control7.Top) + "\t" + Conversion.Int(control7.Width) + "\t" + Conversion.Int(control7.ClientRectangle.Height));
+                                                                control7.Tag = (Conversion.Int(control7.Left) + ";" + Conversion.Int(control7.Top) + ";" + Conversion.Int(control7.Width) + ";" + Conversion.Int(control7.ClientRectangle.Height));
                                                                 DevExpress.XtraTab.XtraTabControl xtraTabControl2 = (DevExpress.XtraTab.XtraTabControl)control7;
                                                                 // Every XtraTab page is walked, not only the visible
                                                                 // one, so controls on hidden pages are recorded as
@@ -106,14 +105,14 @@ namespace LorveNia
                                                                     {
                                                                         Control control8 = (Control)enumerator8.Current;
                                                                         control8.Font = FrmMain.pfFont;
-                                                                        control8.Tag = (Conversion.Int(control8.Left) + "\t" + Conversion.Int(control8.Top) + "\t" + Conversion.Int(control8.Width) + "\t" + Conversion.Int(control8.Height));
+                                                                        control8.Tag = (Conversion.Int(control8.Left) + ";" + Conversion.Int(control8.Top) + ";" + Conversion.Int(control8.Width) + ";" + Conversion.Int(control8.Height));
                                                                     }
                                                                 }
                                                             }
                                                             else
                                                             {
                                                                 control7.Font = FrmMain.pfFont;
-                                                                control7.Tag = (Conversion.Int(control7.Left) + "\t" + Conversion.Int(control7.Top) + "\t" + Conversion.Int(control7.Width) + "\t" + Conversion.Int(control7.Height));
+                                                                control7.Tag = (Conversion.Int(control7.Left) + ";" + Conversion.Int(control7.Top) + ";" + Conversion.Int(control7.Width) + ";" + Conversion.Int(control7.Height));
                                                             }
                                                         }
                                                     }
@@ -122,7 +121,7 @@ namespace LorveNia
                                             else
                                             {
                                                 control5.Font = FrmMain.pfFont;
-                                                control5.Tag = (Conversion.Int(control5.Left) + "\t" + Conversion.Int(control5.Top) + "\t" + Conversion.Int(control5.Width) + "\t" + Conversion.Int(control5.Height));
+                                                control5.Tag = (Conversion.Int(control5.Left) + ";" + Conversion.Int(control5.Top) + ";" + Conversion.Int(control5.Width) + ";" + Conversion.Int(control5.Height));
                                             }
                                         }
                                     }
@@ -137,7 +136,7 @@ namespace LorveNia
                                             {
                                                 Control control9 = (Control)enumerator9.Current;
                                                 control9.Font = FrmMain.pfFont;
-                                                control9.Tag = (Conversion.Int(control9.Left) + "\t" + Conversion.Int(control9.Top) + "\t" + Conversion.Int(control9.Width) + "\t" + Conversion.Int(control9.Height));
+                                                control9.Tag = (Conversion.Int(control9.Left) + ";" + Conversion.Int(control9.Top) + ";" + Conversion.Int(control9.Width) + ";" + Conversion.Int(control9.Height));
                                             }
                                         }
                                     }
@@ -157,7 +156,7 @@ namespace LorveNia
                                     {
                                         Control control3 = (Control)enumerator3.Current;
                                         control3.Font = FrmMain.pfFont;
-                                        control3.Tag = (Conversion.Int(control3.Left) + "\t" + Conversion.Int(control3.Top) + "\t" + Conversion.Int(control3.Width) + "\t" + Conversion.Int(control3.Height));
+                                        control3.Tag = (Conversion.Int(control3.Left) + ";" + Conversion.Int(control3.Top) + ";" + Conversion.Int(control3.Width) + ";" + Conversion.Int(control3.Height));
                                     }
                                     i2++;
                                 }
@@ -176,7 +175,7 @@ namespace LorveNia
                                     {
                                         Control control10 = (Control)enumerator10.Current;
                                         control10.Font = FrmMain.pfFont;
-                                        control10.Tag = (Conversion.Int(control10.Left) + "\t" + Conversion.Int(control10.Top) + "\t" + Conversion.Int(control10.Width) + "\t" + Conversion.Int(control10.Height));
+                                        control10.Tag = (Conversion.Int(control10.Left) + ";" + Conversion.Int(control10.Top) + ";" + Conversion.Int(control10.Width) + ";" + Conversion.Int(control10.Height));
                                         if (control10 is Panel)
                                         {
                                             IEnumerator enumerator11 = control10.Controls.GetEnumerator();
@@ -184,7 +183,7 @@ namespace LorveNia
                                             {
                                                 Control control11 = (Control)enumerator11.Current;
                                                 control11.Font = FrmMain.pfFont;
-                                                control11.Tag = (Conversion.Int(control11.Left) + "\t" + Conversion.Int(control11.Top) + "\t" + Conversion.Int(control11.Width) + "\t" + Conversion.Int(control11.Height));
+                                                control11.Tag = (Conversion.Int(control11.Left) + ";" + Conversion.Int(control11.Top) + ";" + Conversion.Int(control11.Width) + ";" + Conversion.Int(control11.Height));
                                                 // Only a GroupBox is opened here; a Panel inside a
                                                 // Panel on this path is tagged but its children are
                                                 // left as they were.
@@ -195,7 +194,7 @@ namespace LorveNia
                                                     {
                                                         Control control12 = (Control)enumerator12.Current;
                                                         control12.Font = FrmMain.pfFont;
-                                                        control12.Tag = (Conversion.Int(control12.Left) + "\t" + Conversion.Int(control12.Top) + "\t" + Conversion.Int(control12.Width) + "\t" + Conversion.Int(control12.Height));
+                                                        control12.Tag = (Conversion.Int(control12.Left) + ";" + Conversion.Int(control12.Top) + ";" + Conversion.Int(control12.Width) + ";" + Conversion.Int(control12.Height));
                                                     }
                                                 }
                                             }
@@ -207,7 +206,7 @@ namespace LorveNia
                                             {
                                                 Control control13 = (Control)enumerator13.Current;
                                                 control13.Font = FrmMain.pfFont;
-                                                control13.Tag = (Conversion.Int(control13.Left) + "\t" + Conversion.Int(control13.Top) + "\t" + Conversion.Int(control13.Width) + "\t" + Conversion.Int(control13.Height));
+                                                control13.Tag = (Conversion.Int(control13.Left) + ";" + Conversion.Int(control13.Top) + ";" + Conversion.Int(control13.Width) + ";" + Conversion.Int(control13.Height));
                                             }
                                         }
                                     }
@@ -222,7 +221,7 @@ namespace LorveNia
                         {
                             Control control2 = (Control)enumerator2.Current;
                             control2.Font = FrmMain.pfFont;
-                            control2.Tag = (Conversion.Int(control2.Left) + "\t" + Conversion.Int(control2.Top) + "\t" + Conversion.Int(control2.Width) + "\t" + Conversion.Int(control2.Height));
+                            control2.Tag = (Conversion.Int(control2.Left) + ";" + Conversion.Int(control2.Top) + ";" + Conversion.Int(control2.Width) + ";" + Conversion.Int(control2.Height));
                         }
                     }
                     else if (control is DevExpress.XtraEditors.SplitContainerControl)
@@ -256,7 +255,7 @@ namespace LorveNia
                                                     {
                                                         // As above, the XtraTabControl height is stored from
                                                         // ClientRectangle and its font is left unchanged.
-                                                        control17.Tag = (Conversion.Int(control17.Left) + "\t" + Conversion.Int(control17.Top) + "\t" + Conversion.Int(control17.Width) + "\t" + Conversion.Int(control17.ClientRectangle.Height));
+                                                        control17.Tag = (Conversion.Int(control17.Left) + ";" + Conversion.Int(control17.Top) + ";" + Conversion.Int(control17.Width) + ";" + Conversion.Int(control17.ClientRectangle.Height));
                                                         DevExpress.XtraTab.XtraTabControl xtraTabControl4 = (DevExpress.XtraTab.XtraTabControl)control17;
                                                         int count4 = xtraTabControl4.TabPages.Count;
                                                         for (int m = 0; m < count4; m++)
@@ -266,14 +265,14 @@ namespace LorveNia
                                                             {
                                                                 Control control18 = (Control)enumerator18.Current;
                                                                 control18.Font = FrmMain.pfFont;
-                                                                control18.Tag = (Conversion.Int(control18.Left) + "\t" + Conversion.Int(control18.Top) + "\t" + Conversion.Int(control18.Width) + "\t" + Conversion.Int(control18.Height));
+                                                                control18.Tag = (Conversion.Int(control18.Left) + ";" + Conversion.Int(control18.Top) + ";" + Conversion.Int(control18.Width) + ";" + Conversion.Int(control18.Height));
                                                             }
                                                         }
                                                     }
                                                     else
                                                     {
                                                         control17.Font = FrmMain.pfFont;
-                                                        control17.Tag = (Conversion.Int(control17.Left) + "\t" + Conversion.Int(control17.Top) + "\t" + Conversion.Int(control17.Width) + "\t" + Conversion.Int(control17.Height));
+                                                        control17.Tag = (Conversion.Int(control17.Left) + ";" + Conversion.Int(control17.Top) + ";" + Conversion.Int(control17.Width) + ";" + Conversion.Int(control17.Height));
                                                     }
                                                 }
                                             }
@@ -282,20 +281,20 @@ namespace LorveNia
                                     else if (control15 is Panel)
                                     {
                                         control15.Font = FrmMain.pfFont;
-                                        control15.Tag = (Conversion.Int(control15.Left) + "\t" + Conversion.Int(control15.Top) + "\t" + Conversion.Int(control15.Width) + "\t" + Conversion.Int(control15.Height));
+                                        control15.Tag = (Conversion.Int(control15.Left) + ";" + Conversion.Int(control15.Top) + ";" + Conversion.Int(control15.Width) + ";" + Conversion.Int(control15.Height));
                                         IEnumerator enumerator19 = control15.Controls.GetEnumerator();
                                         while (enumerator19.MoveNext())
                                         {
                                             Control control19 = (Control)enumerator19.Current;
                                             control19.Font = FrmMain.pfFont;
-                                            control19.Tag = (Conversion.Int(control19.Left) + "\t" + Conversion.Int(control19.Top) + "\t" + Conversion.Int(control19.Width) + "\t" + Conversion.Int(control19.Height));
+                                            control19.Tag = (Conversion.Int(control19.Left) + ";" + Conversion.Int(control19.Top) + ";" + Conversion.Int(control19.Width) + ";" + Conversion.Int(control19.Height));
                                         }
                                     }
                                     else if (control15 is DevExpress.XtraTab.XtraTabControl)
                                     {
                                         // Again this records ClientRectangle.Height for the
                                         // XtraTabControl itself and sets no font on it.
-                                        control15.Tag = (Conversion.Int(control15.Left) + "\t" + Conversion.Int(control15.Top) + "\t" + Conversion.Int(control15.Width) + "\t" + Conversion.Int(control15.ClientRectangle.Height));
+                                        control15.Tag = (Conversion.Int(control15.Left) + ";" + Conversion.Int(control15.Top) + ";" + Conversion.Int(control15.Width) + ";" + Conversion.Int(control15.ClientRectangle.Height));
                                         DevExpress.XtraTab.XtraTabControl xtraTabControl5 = (DevExpress.XtraTab.XtraTabControl)control15;
                                         int count5 = xtraTabControl5.TabPages.Count;
                                         for (int n = 0; n < count5; n++)
@@ -320,7 +319,7 @@ namespace LorveNia
                                                             {
                                                                 Control control22 = (Control)enumerator22.Current;
                                                                 control22.Font = FrmMain.pfFont;
-                                                                control22.Tag = (Conversion.Int(control22.Left) + "\t" + Conversion.Int(control22.Top) + "\t" + Conversion.Int(control22.Width) + "\t" + Conversion.Int(control22.Height));
+                                                                control22.Tag = (Conversion.Int(control22.Left) + ";" + Conversion.Int(control22.Top) + ";" + Conversion.Int(control22.Width) + ";" + Conversion.Int(control22.Height));
                                                             }
                                                         }
                                                     }
@@ -328,19 +327,19 @@ namespace LorveNia
                                                 else if (control20 is DevExpress.XtraEditors.GroupControl)
                                                 {
                                                     control20.Font = FrmMain.pfFont;
-                                                    control20.Tag = (Conversion.Int(control20.Left) + "\t" + Conversion.Int(control20.Top) + "\t" + Conversion.Int(control20.Width) + "\t" + Conversion.Int(control20.Height));
+                                                    control20.Tag = (Conversion.Int(control20.Left) + ";" + Conversion.Int(control20.Top) + ";" + Conversion.Int(control20.Width) + ";" + Conversion.Int(control20.Height));
                                                     IEnumerator enumerator23 = control20.Controls.GetEnumerator();
                                                     while (enumerator23.MoveNext())
                                                     {
                                                         Control control23 = (Control)enumerator23.Current;
                                                         control23.Font = FrmMain.pfFont;
-                                                        control23.Tag = (Conversion.Int(control23.Left) + "\t" + Conversion.Int(control23.Top) + "\t" + Conversion.Int(control23.Width) + "\t" + Conversion.Int(control23.Height));
+                                                        control23.Tag = (Conversion.Int(control23.Left) + ";" + Conversion.Int(control23.Top) + ";" + Conversion.Int(control23.Width) + ";" + Conversion.Int(control23.Height));
                                                     }
                                                 }
                                                 else
                                                 {
                                                     control20.Font = FrmMain.pfFont;
-                                                    control20.Tag = (Conversion.Int(control20.Left) + "\t" + Conversion.Int(control20.Top) + "\t" + Conversion.Int(control20.Width) + "\t" + Conversion.Int(control20.Height));
+                                                    control20.Tag = (Conversion.Int(control20.Left) + ";" + Conversion.Int(control20.Top) + ";" + Conversion.Int(control20.Width) + ";" + Conversion.Int(control20.Height));
                                                 }
                                             }
                                         }
@@ -348,7 +347,7 @@ namespace LorveNia
                                     else
                                     {
                                         control15.Font = FrmMain.pfFont;
-                                        control15.Tag = (Conversion.Int(control15.Left) + "\t" + Conversion.Int(control15.Top) + "\t" + Conversion.Int(control15.Width) + "\t" + Conversion.Int(control15.Height));
+                                        control15.Tag = (Conversion.Int(control15.Left) + ";" + Conversion.Int(control15.Top) + ";" + Conversion.Int(control15.Width) + ";" + Conversion.Int(control15.Height));
                                     }
                                 }
                             }
@@ -371,7 +370,7 @@ namespace LorveNia
                             {
                                 Control control24 = (Control)enumerator24.Current;
                                 control24.Font = FrmMain.pfFont;
-                                control24.Tag = (Conversion.Int(control24.Left) + "\t" + Conversion.Int(control24.Top) + "\t" + Conversion.Int(control24.Width) + "\t" + Conversion.Int(control24.Height));
+                                control24.Tag = (Conversion.Int(control24.Left) + ";" + Conversion.Int(control24.Top) + ";" + Conversion.Int(control24.Width) + ";" + Conversion.Int(control24.Height));
                                 if (control24 is Panel)
                                 {
                                     IEnumerator enumerator25 = control24.Controls.GetEnumerator();
@@ -379,7 +378,7 @@ namespace LorveNia
                                     {
                                         Control control25 = (Control)enumerator25.Current;
                                         control25.Font = FrmMain.pfFont;
-                                        control25.Tag = (Conversion.Int(control25.Left) + "\t" + Conversion.Int(control25.Top) + "\t" + Conversion.Int(control25.Width) + "\t" + Conversion.Int(control25.Height));
+                                        control25.Tag = (Conversion.Int(control25.Left) + ";" + Conversion.Int(control25.Top) + ";" + Conversion.Int(control25.Width) + ";" + Conversion.Int(control25.Height));
                                         // Only a GroupBox inside a Panel is opened; other
                                         // containers at this depth keep their children untouched.
                                         if (control25 is GroupBox)
@@ -389,7 +388,7 @@ namespace LorveNia
                                             {
                                                 Control control26 = (Control)enumerator26.Current;
                                                 control26.Font = FrmMain.pfFont;
-                                                control26.Tag = (Conversion.Int(control26.Left) + "\t" + Conversion.Int(control26.Top) + "\t" + Conversion.Int(control26.Width) + "\t" + Conversion.Int(control26.Height));
+                                                control26.Tag = (Conversion.Int(control26.Left) + ";" + Conversion.Int(control26.Top) + ";" + Conversion.Int(control26.Width) + ";" + Conversion.Int(control26.Height));
                                             }
                                         }
                                     }
@@ -401,7 +400,7 @@ namespace LorveNia
                                     {
                                         Control control27 = (Control)enumerator27.Current;
                                         control27.Font = FrmMain.pfFont;
-                                        control27.Tag = (Conversion.Int(control27.Left) + "\t" + Conversion.Int(control27.Top) + "\t" + Conversion.Int(control27.Width) + "\t" + Conversion.Int(control27.Height));
+                                        control27.Tag = (Conversion.Int(control27.Left) + ";" + Conversion.Int(control27.Top) + ";" + Conversion.Int(control27.Width) + ";" + Conversion.Int(control27.Height));
                                     }
                                 }
                             }
