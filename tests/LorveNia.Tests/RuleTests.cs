@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Windows.Forms;
 using Xunit;
 
 namespace LorveNia.Tests
@@ -28,6 +29,34 @@ namespace LorveNia.Tests
             Assert.Equal(3, FrmMain.GetAccountPeriod(new DateTime(2026, 3, 1)));
             Assert.Equal(0, FrmMain.GetAccountPeriod(new DateTime(2026, 2, 10)));
             Assert.Equal(0, FrmMain.GetAccountPeriod(new DateTime(2026, 4, 1)));
+        }
+    
+        /// <summary>
+        /// A screen's controls keep their places when it is sized again: ControlsSizeSave records each control's
+        /// place, on a tab page too, in the form ControlsSizeGet reads back.
+        /// </summary>
+        [Fact]
+        public void ControlsOnATabPageKeepTheirPlaces()
+        {
+            FrmMain.pfFont = new System.Drawing.Font("Arial Unicode MS", 9f);
+            FrmMain.piDatabase = 4;
+            FrmMain.pDbfactory = new DbFactoryClass().GetDbFactory();
+            using (Form form = new Form { Width = 400, Height = 300 })
+            {
+                TabControl tabs = new TabControl { Left = 0, Top = 0, Width = 380, Height = 250 };
+                TabPage page = new TabPage();
+                TextBox text = new TextBox { Left = 40, Top = 30, Width = 100 };
+                page.Controls.Add(text);
+                tabs.TabPages.Add(page);
+                form.Controls.Add(tabs);
+                GeneralPurpose purpose = new GeneralPurpose();
+
+                purpose.ControlsSizeSave(form, form.Width, form.Height);
+                purpose.ControlsSizeGet(form, form.Width, form.Height);
+
+                Assert.Equal(40, text.Left);
+                Assert.Equal(100, text.Width);
+            }
         }
     }
 }
