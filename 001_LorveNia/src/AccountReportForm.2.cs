@@ -16,7 +16,7 @@ public partial class AccountReportForm : BaseForm
     /// </summary>
     private void SaveSalesEntries(bool includeTaxRate)
     {
-        MainForm.EnsureReady(this.mainForm);
+        MainForm.PopulateInvoiceAddress(this.mainForm);
         // totalEntries counts only sales entries. Returns therefore never raise it, which matters
         // for the page-break test in the returns loop.
         int totalEntries = this.accountsView.Count;
@@ -40,7 +40,7 @@ public partial class AccountReportForm : BaseForm
         this.BindingContext[this.printView].AddNew();
         int rowPosition = this.BindingContext[this.printView].Position;
         int accountPosition = this.BindingContext[this.selectedView].Position;
-        MainForm.InitializeRow(this.printView[rowPosition].Row);
+        MainForm.CopyAddressToRow(this.printView[rowPosition].Row);
         this.printView[rowPosition][StringTable.Lookup(101702)] = this.selectedView[accountPosition][StringTable.Lookup(31788)];
         this.printView[rowPosition][StringTable.Lookup(29260)] = this.selectedView[accountPosition][StringTable.Lookup(29260)];
         this.printView[rowPosition][StringTable.Lookup(24073)] = this.selectedView[accountPosition][StringTable.Lookup(24073)];
@@ -176,7 +176,7 @@ public partial class AccountReportForm : BaseForm
                 pageNumber++;
                 this.BindingContext[this.printView].AddNew();
                 rowPosition = this.BindingContext[this.printView].Position;
-                MainForm.InitializeRow(this.printView[rowPosition].Row);
+                MainForm.CopyAddressToRow(this.printView[rowPosition].Row);
                 this.printView[rowPosition][StringTable.Lookup(101702)] = this.selectedView[accountPosition][StringTable.Lookup(31788)];
                 this.printView[rowPosition][StringTable.Lookup(29260)] = this.selectedView[accountPosition][StringTable.Lookup(29260)];
                 this.printView[rowPosition][StringTable.Lookup(24073)] = this.selectedView[accountPosition][StringTable.Lookup(24073)];
@@ -239,7 +239,7 @@ public partial class AccountReportForm : BaseForm
                     pageNumber++;
                     this.BindingContext[this.printView].AddNew();
                     rowPosition = this.BindingContext[this.printView].Position;
-                    MainForm.InitializeRow(this.printView[rowPosition].Row);
+                    MainForm.CopyAddressToRow(this.printView[rowPosition].Row);
                     this.printView[rowPosition][StringTable.Lookup(101702)] = this.selectedView[accountPosition][StringTable.Lookup(31788)];
                     this.printView[rowPosition][StringTable.Lookup(29260)] = this.selectedView[accountPosition][StringTable.Lookup(29260)];
                     this.printView[rowPosition][StringTable.Lookup(24073)] = this.selectedView[accountPosition][StringTable.Lookup(24073)];
@@ -315,7 +315,7 @@ public partial class AccountReportForm : BaseForm
     /// </summary>
     private void SaveFilteredEntries(bool includeTaxRate)
     {
-        MainForm.EnsureReady(this.mainForm);
+        MainForm.PopulateInvoiceAddress(this.mainForm);
         int itemIndex = 0;
         double totalAmount = 0.0;
         double paidAmount = 0.0;
@@ -333,7 +333,7 @@ public partial class AccountReportForm : BaseForm
         this.BindingContext[this.printView].AddNew();
         int rowPosition = this.BindingContext[this.printView].Position;
         int accountPosition = this.BindingContext[this.filteredView].Position;
-        MainForm.InitializeRow(this.printView[rowPosition].Row);
+        MainForm.CopyAddressToRow(this.printView[rowPosition].Row);
         this.printView[rowPosition][StringTable.Lookup(101702)] = this.filteredView[accountPosition][StringTable.Lookup(31788)];
         this.printView[rowPosition][StringTable.Lookup(29260)] = this.filteredView[accountPosition][StringTable.Lookup(29260)];
         this.printView[rowPosition][StringTable.Lookup(24073)] = this.filteredView[accountPosition][StringTable.Lookup(24073)];
@@ -436,7 +436,7 @@ public partial class AccountReportForm : BaseForm
                 pageNumber++;
                 this.BindingContext[this.printView].AddNew();
                 rowPosition = this.BindingContext[this.printView].Position;
-                MainForm.InitializeRow(this.printView[rowPosition].Row);
+                MainForm.CopyAddressToRow(this.printView[rowPosition].Row);
                 this.printView[rowPosition][StringTable.Lookup(101702)] = this.filteredView[accountPosition][StringTable.Lookup(31788)];
                 this.printView[rowPosition][StringTable.Lookup(29260)] = this.filteredView[accountPosition][StringTable.Lookup(29260)];
                 this.printView[rowPosition][StringTable.Lookup(24073)] = this.filteredView[accountPosition][StringTable.Lookup(24073)];

@@ -21,7 +21,7 @@ public partial class InventoryForm3 : BaseForm
     /// </summary>
     private void FillOutputRows(bool rinp)
     {
-        MainForm.ekwx(Report);
+        MainForm.PopulateInvoiceAddress(Report);
 
         string rots = MainForm.LookupString(StringTable.Lookup(910160));
         string roms = MainForm.LookupString(StringTable.Lookup(910166));
@@ -120,7 +120,7 @@ public partial class InventoryForm3 : BaseForm
             // Find returns -1 when no matching dolk row exists. Every later ekxc copy is guarded
             // on that value.
             dvfd = dolk.Find(HeaderRows[jk][StringTable.Lookup(29260)]);
-            MainForm.ekxb(dokr[nn].Row);
+            MainForm.CopyAddressToRow(dokr[nn].Row);
             dokr[nn][StringTable.Lookup(26899)] = HeaderRows[jk][StringTable.Lookup(26899)];
             dokr[nn][StringTable.Lookup(28719)] = HeaderRows[jk][StringTable.Lookup(28719)];
             dokr[nn][StringTable.Lookup(26936)] = HeaderRows[jk][StringTable.Lookup(26936)];
@@ -128,16 +128,16 @@ public partial class InventoryForm3 : BaseForm
             dokr[nn][StringTable.Lookup(350940)] = HeaderRows[jk][StringTable.Lookup(100232)];
             dokr[nn][StringTable.Lookup(29514)] = HeaderRows[jk][StringTable.Lookup(29514)];
             dokr[nn][StringTable.Lookup(29260)] = HeaderRows[jk][StringTable.Lookup(29260)];
-            dokr[nn][StringTable.Lookup(29300)] = MainForm.ekxg(HeaderRows[jk][StringTable.Lookup(29300)].ToString().Trim(), FourthLookupList);
+            dokr[nn][StringTable.Lookup(29300)] = MainForm.FindDescriptionByCode(HeaderRows[jk][StringTable.Lookup(29300)].ToString().Trim(), FourthLookupList);
             dokr[nn][StringTable.Lookup(26890)] = HeaderRows[jk][StringTable.Lookup(26890)];
             dokr[nn][StringTable.Lookup(27245)] = HeaderRows[jk][StringTable.Lookup(27245)];
             dokr[nn][StringTable.Lookup(26954)] = HeaderRows[jk][StringTable.Lookup(26954)];
             dokr[nn][StringTable.Lookup(27020)] = HeaderRows[jk][StringTable.Lookup(27601)];
-            dokr[nn][StringTable.Lookup(29191)] = MainForm.ekxg(HeaderRows[jk][StringTable.Lookup(29191)].ToString().Trim(), FirstLookupList);
+            dokr[nn][StringTable.Lookup(29191)] = MainForm.FindDescriptionByCode(HeaderRows[jk][StringTable.Lookup(29191)].ToString().Trim(), FirstLookupList);
             // int.Parse throws on an empty or non-numeric value here. It is not caught, so one bad
             // header stops the whole fill.
             dokr[nn][StringTable.Lookup(27886)] = MainForm.NormalizeDayOffset(int.Parse(HeaderRows[jk][StringTable.Lookup(27886)].ToString()));
-            dokr[nn][StringTable.Lookup(29185)] = MainForm.ekxg(HeaderRows[jk][StringTable.Lookup(29185)].ToString().Trim(), dojd);
+            dokr[nn][StringTable.Lookup(29185)] = MainForm.FindDescriptionByCode(HeaderRows[jk][StringTable.Lookup(29185)].ToString().Trim(), dojd);
             dokr[nn][StringTable.Lookup(26209)] = HeaderRows[jk][StringTable.Lookup(26209)];
             dokr[nn][StringTable.Lookup(26218)] = HeaderRows[jk][StringTable.Lookup(26218)];
             dokr[nn][StringTable.Lookup(350567)] = HeaderRows[jk][StringTable.Lookup(26176)];
@@ -145,9 +145,9 @@ public partial class InventoryForm3 : BaseForm
             dokr[nn][StringTable.Lookup(350533)] = HeaderRows[jk][StringTable.Lookup(26963)];
             if (dvfd != -1)
             {
-                MainForm.ekxc(dokr[nn].Row, dolk[dvfd].Row);
+                MainForm.CopyRowFieldsAlternate(dokr[nn].Row, dolk[dvfd].Row);
             }
-            MainForm.ekxf(dokr[nn].Row, HeaderRows[jk].Row);
+            MainForm.CopyRowFieldsSubset(dokr[nn].Row, HeaderRows[jk].Row);
 
             if (MainForm.ConnectionPrimary.State == ConnectionState.Closed)
             {
@@ -199,7 +199,7 @@ public partial class InventoryForm3 : BaseForm
                     imageColumn = StringTable.Lookup(354325) + tvcs.ToString();
                     dokr[nn][ctf] = SourceLines[ii][StringTable.Lookup(24433)];
                     dokr[nn][dvsas] = SourceLines[ii][StringTable.Lookup(28831)];
-                    rins2 = MainForm.ekxg(SourceLines[ii][StringTable.Lookup(101158)].ToString().Trim(), dojk);
+                    rins2 = MainForm.FindDescriptionByCode(SourceLines[ii][StringTable.Lookup(101158)].ToString().Trim(), dojk);
                     dokr[nn][csanf] = rins2;
                     dokr[nn][cvscd] = SourceLines[ii][StringTable.Lookup(27803)];
                     dokr[nn][cvscd4] = SourceLines[ii][StringTable.Lookup(100253)];
@@ -333,7 +333,7 @@ public partial class InventoryForm3 : BaseForm
                                 rowNumber += 1;
                                 this.BindingContext[dokr].AddNew();
                                 nn = this.BindingContext[dokr].Position;
-                                MainForm.ekxb(dokr[nn].Row);
+                                MainForm.CopyAddressToRow(dokr[nn].Row);
 
                                 dokr[nn][StringTable.Lookup(26899)] = HeaderRows[jk][StringTable.Lookup(26899)];
                                 dokr[nn][StringTable.Lookup(28719)] = HeaderRows[jk][StringTable.Lookup(28719)];
@@ -341,13 +341,13 @@ public partial class InventoryForm3 : BaseForm
                                 dokr[nn][StringTable.Lookup(219652)] = HeaderRows[jk][StringTable.Lookup(219652)];
                                 dokr[nn][StringTable.Lookup(350940)] = HeaderRows[jk][StringTable.Lookup(100232)];
                                 dokr[nn][StringTable.Lookup(29260)] = HeaderRows[jk][StringTable.Lookup(29260)];
-                                dokr[nn][StringTable.Lookup(29300)] = MainForm.ekxg(HeaderRows[jk][StringTable.Lookup(29300)].ToString().Trim(), FourthLookupList);
+                                dokr[nn][StringTable.Lookup(29300)] = MainForm.FindDescriptionByCode(HeaderRows[jk][StringTable.Lookup(29300)].ToString().Trim(), FourthLookupList);
                                 dokr[nn][StringTable.Lookup(26890)] = HeaderRows[jk][StringTable.Lookup(26890)];
                                 dokr[nn][StringTable.Lookup(27245)] = HeaderRows[jk][StringTable.Lookup(27245)];
                                 dokr[nn][StringTable.Lookup(26954)] = HeaderRows[jk][StringTable.Lookup(26954)];
-                                dokr[nn][StringTable.Lookup(29191)] = MainForm.ekxg(HeaderRows[jk][StringTable.Lookup(29191)].ToString().Trim(), FirstLookupList);
+                                dokr[nn][StringTable.Lookup(29191)] = MainForm.FindDescriptionByCode(HeaderRows[jk][StringTable.Lookup(29191)].ToString().Trim(), FirstLookupList);
                                 dokr[nn][StringTable.Lookup(27886)] = MainForm.NormalizeDayOffset(int.Parse(HeaderRows[jk][StringTable.Lookup(27886)].ToString()));
-                                dokr[nn][StringTable.Lookup(29185)] = MainForm.ekxg(HeaderRows[jk][StringTable.Lookup(29185)].ToString().Trim(), dojd);
+                                dokr[nn][StringTable.Lookup(29185)] = MainForm.FindDescriptionByCode(HeaderRows[jk][StringTable.Lookup(29185)].ToString().Trim(), dojd);
                                 dokr[nn][StringTable.Lookup(26209)] = HeaderRows[jk][StringTable.Lookup(26209)];
                                 dokr[nn][StringTable.Lookup(26218)] = HeaderRows[jk][StringTable.Lookup(26218)];
                                 dokr[nn][StringTable.Lookup(350567)] = HeaderRows[jk][StringTable.Lookup(26176)];
@@ -355,10 +355,10 @@ public partial class InventoryForm3 : BaseForm
                                 dokr[nn][StringTable.Lookup(350533)] = HeaderRows[jk][StringTable.Lookup(26963)];
                                 if (dvfd != -1)
                                 {
-                                    MainForm.ekxc(dokr[nn].Row, dolk[dvfd].Row);
+                                    MainForm.CopyRowFieldsAlternate(dokr[nn].Row, dolk[dvfd].Row);
                                 }
 
-                                MainForm.ekxf(dokr[nn].Row, HeaderRows[jk].Row);
+                                MainForm.CopyRowFieldsSubset(dokr[nn].Row, HeaderRows[jk].Row);
                                 // tvcs is reset to 1 here, while the other two rollovers set it to
                                 // 0 and then increment. Both forms leave the next write in slot 1.
                                 tvcs = 1;
@@ -399,13 +399,13 @@ public partial class InventoryForm3 : BaseForm
                             }
 
                             noteText = "";
-                            tvsec = MainForm.ekxg(lrm2[StringTable.Lookup(354218)].ToString().Trim(), doka);
+                            tvsec = MainForm.FindDescriptionByCode(lrm2[StringTable.Lookup(354218)].ToString().Trim(), doka);
                             if (!string.IsNullOrEmpty(tvsec))
                             {
                                 noteText = rots + StringTable.Lookup(845115) + tvsec;
                             }
 
-                            tvsec = MainForm.ekxg(lrm2[StringTable.Lookup(355759)].ToString().Trim(), dokb);
+                            tvsec = MainForm.FindDescriptionByCode(lrm2[StringTable.Lookup(355759)].ToString().Trim(), dokb);
                             if (!string.IsNullOrEmpty(tvsec))
                             {
                                 if (!string.IsNullOrEmpty(noteText))
@@ -429,7 +429,7 @@ public partial class InventoryForm3 : BaseForm
                                 rowNumber += 1;
                                 this.BindingContext[dokr].AddNew();
                                 nn = this.BindingContext[dokr].Position;
-                                MainForm.ekxb(dokr[nn].Row);
+                                MainForm.CopyAddressToRow(dokr[nn].Row);
 
                                 dokr[nn][StringTable.Lookup(26899)] = HeaderRows[jk][StringTable.Lookup(26899)];
                                 dokr[nn][StringTable.Lookup(28719)] = HeaderRows[jk][StringTable.Lookup(28719)];
@@ -437,13 +437,13 @@ public partial class InventoryForm3 : BaseForm
                                 dokr[nn][StringTable.Lookup(219652)] = HeaderRows[jk][StringTable.Lookup(219652)];
                                 dokr[nn][StringTable.Lookup(350940)] = HeaderRows[jk][StringTable.Lookup(100232)];
                                 dokr[nn][StringTable.Lookup(29260)] = HeaderRows[jk][StringTable.Lookup(29260)];
-                                dokr[nn][StringTable.Lookup(29300)] = MainForm.ekxg(HeaderRows[jk][StringTable.Lookup(29300)].ToString().Trim(), FourthLookupList);
+                                dokr[nn][StringTable.Lookup(29300)] = MainForm.FindDescriptionByCode(HeaderRows[jk][StringTable.Lookup(29300)].ToString().Trim(), FourthLookupList);
                                 dokr[nn][StringTable.Lookup(26890)] = HeaderRows[jk][StringTable.Lookup(26890)];
                                 dokr[nn][StringTable.Lookup(27245)] = HeaderRows[jk][StringTable.Lookup(27245)];
                                 dokr[nn][StringTable.Lookup(26954)] = HeaderRows[jk][StringTable.Lookup(26954)];
-                                dokr[nn][StringTable.Lookup(29191)] = MainForm.ekxg(HeaderRows[jk][StringTable.Lookup(29191)].ToString().Trim(), FirstLookupList);
+                                dokr[nn][StringTable.Lookup(29191)] = MainForm.FindDescriptionByCode(HeaderRows[jk][StringTable.Lookup(29191)].ToString().Trim(), FirstLookupList);
                                 dokr[nn][StringTable.Lookup(27886)] = MainForm.NormalizeDayOffset(int.Parse(HeaderRows[jk][StringTable.Lookup(27886)].ToString()));
-                                dokr[nn][StringTable.Lookup(29185)] = MainForm.ekxg(HeaderRows[jk][StringTable.Lookup(29185)].ToString().Trim(), dojd);
+                                dokr[nn][StringTable.Lookup(29185)] = MainForm.FindDescriptionByCode(HeaderRows[jk][StringTable.Lookup(29185)].ToString().Trim(), dojd);
                                 dokr[nn][StringTable.Lookup(26209)] = HeaderRows[jk][StringTable.Lookup(26209)];
                                 dokr[nn][StringTable.Lookup(26218)] = HeaderRows[jk][StringTable.Lookup(26218)];
                                 dokr[nn][StringTable.Lookup(350567)] = HeaderRows[jk][StringTable.Lookup(26176)];
@@ -451,10 +451,10 @@ public partial class InventoryForm3 : BaseForm
                                 dokr[nn][StringTable.Lookup(350533)] = HeaderRows[jk][StringTable.Lookup(26963)];
                                 if (dvfd != -1)
                                 {
-                                    MainForm.ekxc(dokr[nn].Row, dolk[dvfd].Row);
+                                    MainForm.CopyRowFieldsAlternate(dokr[nn].Row, dolk[dvfd].Row);
                                 }
 
-                                MainForm.ekxf(dokr[nn].Row, HeaderRows[jk].Row);
+                                MainForm.CopyRowFieldsSubset(dokr[nn].Row, HeaderRows[jk].Row);
                                 // tvcs is set to 0 and then incremented just below, so the next
                                 // note lands in slot 1 of the new row.
                                 tvcs = 0;
@@ -493,11 +493,11 @@ public partial class InventoryForm3 : BaseForm
                             {
                                 if (SourceLines[ii][StringTable.Lookup(101158)].ToString().Trim() == doki[detailIndex][StringTable.Lookup(101158)].ToString().Trim())
                                 {
-                                    dokr[nn][cvscd4] = dr.ToString(MainForm.ekjh) + StringTable.Lookup(675823) + MainForm.ekxg(doki[detailIndex][StringTable.Lookup(355927)].ToString().Trim(), dojk);
+                                    dokr[nn][cvscd4] = dr.ToString(MainForm.ekjh) + StringTable.Lookup(675823) + MainForm.FindDescriptionByCode(doki[detailIndex][StringTable.Lookup(355927)].ToString().Trim(), dojk);
                                 }
                                 else
                                 {
-                                    dokr[nn][cvscd4] = dr.ToString(MainForm.ekjh) + StringTable.Lookup(675823) + MainForm.ekxg(doki[detailIndex][StringTable.Lookup(101158)].ToString().Trim(), dojk);
+                                    dokr[nn][cvscd4] = dr.ToString(MainForm.ekjh) + StringTable.Lookup(675823) + MainForm.FindDescriptionByCode(doki[detailIndex][StringTable.Lookup(101158)].ToString().Trim(), dojk);
                                 }
                             }
                         }
@@ -527,7 +527,7 @@ public partial class InventoryForm3 : BaseForm
                         rowNumber += 1;
                         this.BindingContext[dokr].AddNew();
                         nn = this.BindingContext[dokr].Position;
-                        MainForm.ekxb(dokr[nn].Row);
+                        MainForm.CopyAddressToRow(dokr[nn].Row);
 
                         dokr[nn][StringTable.Lookup(26899)] = HeaderRows[jk][StringTable.Lookup(26899)];
                         dokr[nn][StringTable.Lookup(28719)] = HeaderRows[jk][StringTable.Lookup(28719)];
@@ -535,13 +535,13 @@ public partial class InventoryForm3 : BaseForm
                         dokr[nn][StringTable.Lookup(219652)] = HeaderRows[jk][StringTable.Lookup(219652)];
                         dokr[nn][StringTable.Lookup(350940)] = HeaderRows[jk][StringTable.Lookup(100232)];
                         dokr[nn][StringTable.Lookup(29260)] = HeaderRows[jk][StringTable.Lookup(29260)];
-                        dokr[nn][StringTable.Lookup(29300)] = MainForm.ekxg(HeaderRows[jk][StringTable.Lookup(29300)].ToString().Trim(), FourthLookupList);
+                        dokr[nn][StringTable.Lookup(29300)] = MainForm.FindDescriptionByCode(HeaderRows[jk][StringTable.Lookup(29300)].ToString().Trim(), FourthLookupList);
                         dokr[nn][StringTable.Lookup(26890)] = HeaderRows[jk][StringTable.Lookup(26890)];
                         dokr[nn][StringTable.Lookup(27245)] = HeaderRows[jk][StringTable.Lookup(27245)];
                         dokr[nn][StringTable.Lookup(26954)] = HeaderRows[jk][StringTable.Lookup(26954)];
-                        dokr[nn][StringTable.Lookup(29191)] = MainForm.ekxg(HeaderRows[jk][StringTable.Lookup(29191)].ToString().Trim(), FirstLookupList);
+                        dokr[nn][StringTable.Lookup(29191)] = MainForm.FindDescriptionByCode(HeaderRows[jk][StringTable.Lookup(29191)].ToString().Trim(), FirstLookupList);
                         dokr[nn][StringTable.Lookup(27886)] = MainForm.NormalizeDayOffset(int.Parse(HeaderRows[jk][StringTable.Lookup(27886)].ToString()));
-                        dokr[nn][StringTable.Lookup(29185)] = MainForm.ekxg(HeaderRows[jk][StringTable.Lookup(29185)].ToString().Trim(), dojd);
+                        dokr[nn][StringTable.Lookup(29185)] = MainForm.FindDescriptionByCode(HeaderRows[jk][StringTable.Lookup(29185)].ToString().Trim(), dojd);
                         dokr[nn][StringTable.Lookup(26209)] = HeaderRows[jk][StringTable.Lookup(26209)];
                         dokr[nn][StringTable.Lookup(26218)] = HeaderRows[jk][StringTable.Lookup(26218)];
                         dokr[nn][StringTable.Lookup(350567)] = HeaderRows[jk][StringTable.Lookup(26176)];
@@ -549,10 +549,10 @@ public partial class InventoryForm3 : BaseForm
                         dokr[nn][StringTable.Lookup(350533)] = HeaderRows[jk][StringTable.Lookup(26963)];
                         if (dvfd != -1)
                         {
-                            MainForm.ekxc(dokr[nn].Row, dolk[dvfd].Row);
+                            MainForm.CopyRowFieldsAlternate(dokr[nn].Row, dolk[dvfd].Row);
                         }
 
-                        MainForm.ekxf(dokr[nn].Row, HeaderRows[jk].Row);
+                        MainForm.CopyRowFieldsSubset(dokr[nn].Row, HeaderRows[jk].Row);
                         tvcs = 0;
                     }
 

@@ -64,11 +64,11 @@ public partial class InventoryForm3 : BaseForm
             // Fields must be written to it before EndEdit commits it.
             this.BindingContext[this.doll].AddNew();
             m = this.BindingContext[this.doll].Position;
-            MainForm.InitializeRow(this.doll[m].Row);
+            MainForm.CopyAddressToRow(this.doll[m].Row);
             x = this.dolk.Find(this.HeaderRows[j][StringTable.Lookup(29260)]);
             if (x != -1)
             {
-                MainForm.CopyAccountFields(this.doll[m].Row, this.dolk[x].Row);
+                MainForm.CopyRowFieldsAlternate(this.doll[m].Row, this.dolk[x].Row);
             }
             try
             {
@@ -106,7 +106,7 @@ public partial class InventoryForm3 : BaseForm
             this.doll[m][StringTable.Lookup(350476)] = this.dogn - this.dogr;
             this.doll[m][StringTable.Lookup(551971)] = this.dogn;
             this.doll[m][StringTable.Lookup(26813)] = this.HeaderRows[j][StringTable.Lookup(26813)];
-            this.doll[m][StringTable.Lookup(29300)] = MainForm.LookupDescription(this.HeaderRows[j][StringTable.Lookup(29300)].ToString().Trim(), FourthLookupList);
+            this.doll[m][StringTable.Lookup(29300)] = MainForm.FindDescriptionByCode(this.HeaderRows[j][StringTable.Lookup(29300)].ToString().Trim(), FourthLookupList);
             // The amounts in words are built from the unsuppressed numbers. When IsSynced is set,
             // they are blanked just below.
             this.doll[m][StringTable.Lookup(551997)] = this.dofa.AmountInWords(netAmount.ToString(StringTable.Lookup(686850)), this.HeaderRows[j][StringTable.Lookup(29300)]);
@@ -129,17 +129,17 @@ public partial class InventoryForm3 : BaseForm
                 this.doll[m][StringTable.Lookup(551943)] = "";
             }
             this.doll[m][StringTable.Lookup(29249)] = this.HeaderRows[j][StringTable.Lookup(29249)];
-            this.doll[m][StringTable.Lookup(29191)] = MainForm.LookupDescription(this.HeaderRows[j][StringTable.Lookup(29191)].ToString().Trim(), FirstLookupList);
+            this.doll[m][StringTable.Lookup(29191)] = MainForm.FindDescriptionByCode(this.HeaderRows[j][StringTable.Lookup(29191)].ToString().Trim(), FirstLookupList);
             this.doll[m][StringTable.Lookup(26209)] = this.HeaderRows[j][StringTable.Lookup(26209)];
             this.doll[m][StringTable.Lookup(26218)] = this.HeaderRows[j][StringTable.Lookup(26218)];
             this.doll[m][StringTable.Lookup(26231)] = this.HeaderRows[j][StringTable.Lookup(26231)];
             this.doll[m][StringTable.Lookup(26176)] = this.HeaderRows[j][StringTable.Lookup(26176)];
             this.doll[m][StringTable.Lookup(26187)] = this.HeaderRows[j][StringTable.Lookup(26187)];
             this.doll[m][StringTable.Lookup(26194)] = this.HeaderRows[j][StringTable.Lookup(26194)];
-            this.doll[m][StringTable.Lookup(29185)] = MainForm.LookupDescription(this.HeaderRows[j][StringTable.Lookup(29185)].ToString().Trim(), dojd);
-            this.doll[m][StringTable.Lookup(24327)] = MainForm.LookupDescription(this.HeaderRows[j][StringTable.Lookup(30458)].ToString().Trim(), doix);
+            this.doll[m][StringTable.Lookup(29185)] = MainForm.FindDescriptionByCode(this.HeaderRows[j][StringTable.Lookup(29185)].ToString().Trim(), dojd);
+            this.doll[m][StringTable.Lookup(24327)] = MainForm.FindDescriptionByCode(this.HeaderRows[j][StringTable.Lookup(30458)].ToString().Trim(), doix);
             this.doll[m][StringTable.Lookup(350533)] = HeaderRows[j][StringTable.Lookup(26963)];
-            MainForm.CopyCustomFields(this.doll[m].Row, this.HeaderRows[j].Row);
+            MainForm.CopyRowFieldsSubset(this.doll[m].Row, this.HeaderRows[j].Row);
             this.doll[m].EndEdit();
             // ctr numbers only the lines with a positive quantity. Lines that are zero, negative
             // or unparsable get no sequence number.
@@ -173,15 +173,15 @@ public partial class InventoryForm3 : BaseForm
                         {
                             if (this.SourceLines[i][StringTable.Lookup(101158)].ToString().Trim() == this.doki[y][StringTable.Lookup(101158)].ToString().Trim())
                             {
-                                this.doln[m][StringTable.Lookup(355927)] = MainForm.LookupDescription(this.doki[y][StringTable.Lookup(355927)].ToString().Trim(), dojk);
+                                this.doln[m][StringTable.Lookup(355927)] = MainForm.FindDescriptionByCode(this.doki[y][StringTable.Lookup(355927)].ToString().Trim(), dojk);
                             }
                             else
                             {
-                                this.doln[m][StringTable.Lookup(355927)] = MainForm.LookupDescription(this.doki[y][StringTable.Lookup(101158)].ToString().Trim(), dojk);
+                                this.doln[m][StringTable.Lookup(355927)] = MainForm.FindDescriptionByCode(this.doki[y][StringTable.Lookup(101158)].ToString().Trim(), dojk);
                             }
                         }
                     }
-                    description = MainForm.LookupDescription(this.SourceLines[i][StringTable.Lookup(101158)].ToString().Trim(), dojk);
+                    description = MainForm.FindDescriptionByCode(this.SourceLines[i][StringTable.Lookup(101158)].ToString().Trim(), dojk);
                     this.doln[m][StringTable.Lookup(101158)] = description;
                     this.doln[m][StringTable.Lookup(27803)] = this.SourceLines[i][StringTable.Lookup(27803)];
                     this.doln[m][StringTable.Lookup(27535)] = this.SourceLines[i][StringTable.Lookup(27535)];
@@ -350,11 +350,11 @@ public partial class InventoryForm3 : BaseForm
         this.BindingContext[this.doll].AddNew();
         m = this.BindingContext[this.doll].Position;
         j = 0;
-        MainForm.InitializeRow(this.doll[m].Row);
+        MainForm.CopyAddressToRow(this.doll[m].Row);
         x = this.dolk.Find(this.loadedHeader[j][StringTable.Lookup(29260)]);
         if (x != -1)
         {
-            MainForm.CopyAccountFields(this.doll[m].Row, this.dolk[x].Row);
+            MainForm.CopyRowFieldsAlternate(this.doll[m].Row, this.dolk[x].Row);
         }
         this.doll[m][StringTable.Lookup(26899)] = this.loadedHeader[j][StringTable.Lookup(26899)];
         this.doll[m][StringTable.Lookup(26936)] = this.loadedHeader[j][StringTable.Lookup(26936)];
@@ -376,19 +376,19 @@ public partial class InventoryForm3 : BaseForm
         this.doll[m][StringTable.Lookup(27245)] = this.loadedHeader[j][StringTable.Lookup(27245)];
         this.doll[m][StringTable.Lookup(552920)] = this.loadedHeader[j][StringTable.Lookup(26987)];
         this.doll[m][StringTable.Lookup(26813)] = this.loadedHeader[j][StringTable.Lookup(26813)];
-        this.doll[m][StringTable.Lookup(29300)] = MainForm.LookupDescription(this.loadedHeader[j][StringTable.Lookup(29300)].ToString().Trim(), FourthLookupList);
+        this.doll[m][StringTable.Lookup(29300)] = MainForm.FindDescriptionByCode(this.loadedHeader[j][StringTable.Lookup(29300)].ToString().Trim(), FourthLookupList);
         this.doll[m][StringTable.Lookup(29249)] = this.loadedHeader[j][StringTable.Lookup(29249)];
-        this.doll[m][StringTable.Lookup(29191)] = MainForm.LookupDescription(this.loadedHeader[j][StringTable.Lookup(29191)].ToString().Trim(), FirstLookupList);
+        this.doll[m][StringTable.Lookup(29191)] = MainForm.FindDescriptionByCode(this.loadedHeader[j][StringTable.Lookup(29191)].ToString().Trim(), FirstLookupList);
         this.doll[m][StringTable.Lookup(26209)] = this.loadedHeader[j][StringTable.Lookup(26209)];
         this.doll[m][StringTable.Lookup(26218)] = this.loadedHeader[j][StringTable.Lookup(26218)];
         this.doll[m][StringTable.Lookup(26231)] = this.loadedHeader[j][StringTable.Lookup(26231)];
         this.doll[m][StringTable.Lookup(26176)] = this.loadedHeader[j][StringTable.Lookup(26176)];
         this.doll[m][StringTable.Lookup(26187)] = this.loadedHeader[j][StringTable.Lookup(26187)];
         this.doll[m][StringTable.Lookup(26194)] = this.loadedHeader[j][StringTable.Lookup(26194)];
-        this.doll[m][StringTable.Lookup(29185)] = MainForm.LookupDescription(this.loadedHeader[j][StringTable.Lookup(29185)].ToString().Trim(), dojd);
-        this.doll[m][StringTable.Lookup(24327)] = MainForm.LookupDescription(this.loadedHeader[j][StringTable.Lookup(30458)].ToString().Trim(), doix);
+        this.doll[m][StringTable.Lookup(29185)] = MainForm.FindDescriptionByCode(this.loadedHeader[j][StringTable.Lookup(29185)].ToString().Trim(), dojd);
+        this.doll[m][StringTable.Lookup(24327)] = MainForm.FindDescriptionByCode(this.loadedHeader[j][StringTable.Lookup(30458)].ToString().Trim(), doix);
         this.doll[m][StringTable.Lookup(29260)] = this.loadedHeader[j][StringTable.Lookup(29260)];
-        MainForm.CopyCustomFields(this.doll[m].Row, this.loadedHeader[j].Row);
+        MainForm.CopyRowFieldsSubset(this.doll[m].Row, this.loadedHeader[j].Row);
         this.doll[m].EndEdit();
         int ctr = 1;
         // The cast throws if the field is DBNull. That happens after the header row has already
@@ -410,15 +410,15 @@ public partial class InventoryForm3 : BaseForm
                 {
                     if (this.dotl[i][StringTable.Lookup(101158)].ToString().Trim() == this.doki[y][StringTable.Lookup(101158)].ToString().Trim())
                     {
-                        this.doln[m][StringTable.Lookup(355927)] = MainForm.LookupDescription(this.doki[y][StringTable.Lookup(355927)].ToString().Trim(), dojk);
+                        this.doln[m][StringTable.Lookup(355927)] = MainForm.FindDescriptionByCode(this.doki[y][StringTable.Lookup(355927)].ToString().Trim(), dojk);
                     }
                     else
                     {
-                        this.doln[m][StringTable.Lookup(355927)] = MainForm.LookupDescription(this.doki[y][StringTable.Lookup(101158)].ToString().Trim(), dojk);
+                        this.doln[m][StringTable.Lookup(355927)] = MainForm.FindDescriptionByCode(this.doki[y][StringTable.Lookup(101158)].ToString().Trim(), dojk);
                     }
                 }
             }
-            description = MainForm.LookupDescription(this.dotl[i][StringTable.Lookup(101158)].ToString().Trim(), dojk);
+            description = MainForm.FindDescriptionByCode(this.dotl[i][StringTable.Lookup(101158)].ToString().Trim(), dojk);
             this.doln[m][StringTable.Lookup(101158)] = description;
             this.doln[m][StringTable.Lookup(27803)] = this.dotl[i][StringTable.Lookup(27803)];
             this.doln[m][StringTable.Lookup(27535)] = this.dotl[i][StringTable.Lookup(27535)];
@@ -553,11 +553,11 @@ public partial class InventoryForm3 : BaseForm
         {
             this.BindingContext[this.doll].AddNew();
             m = this.BindingContext[this.doll].Position;
-            MainForm.InitializeRow(this.doll[m].Row);
+            MainForm.CopyAddressToRow(this.doll[m].Row);
             y = this.dolk.Find(this.HeaderRows[i][StringTable.Lookup(29260)]);
             if (y != -1)
             {
-                MainForm.CopyAccountFields(this.doll[m].Row, this.dolk[y].Row);
+                MainForm.CopyRowFieldsAlternate(this.doll[m].Row, this.dolk[y].Row);
             }
             try
             {
@@ -590,22 +590,22 @@ public partial class InventoryForm3 : BaseForm
             this.doll[m][StringTable.Lookup(350476)] = netAmount;
             this.doll[m][StringTable.Lookup(551971)] = this.HeaderRows[i][StringTable.Lookup(26979)];
             this.doll[m][StringTable.Lookup(26813)] = this.HeaderRows[i][StringTable.Lookup(26813)];
-            this.doll[m][StringTable.Lookup(29300)] = MainForm.LookupDescription(this.HeaderRows[i][StringTable.Lookup(29300)].ToString().Trim(), FourthLookupList);
+            this.doll[m][StringTable.Lookup(29300)] = MainForm.FindDescriptionByCode(this.HeaderRows[i][StringTable.Lookup(29300)].ToString().Trim(), FourthLookupList);
             this.doll[m][StringTable.Lookup(551997)] = this.dofa.AmountInWords(netAmount.ToString(StringTable.Lookup(686850)), this.HeaderRows[i][StringTable.Lookup(29300)]);
             // The total in words uses the form field dogn, not this header's own total, so every
             // row gets the same words.
             this.doll[m][StringTable.Lookup(551943)] = this.dofa.AmountInWords(dogn.ToString(StringTable.Lookup(686850)), this.HeaderRows[i][StringTable.Lookup(29300)]);
             this.doll[m][StringTable.Lookup(29249)] = this.HeaderRows[i][StringTable.Lookup(29249)];
-            this.doll[m][StringTable.Lookup(29191)] = MainForm.LookupDescription(this.HeaderRows[i][StringTable.Lookup(29191)].ToString().Trim(), FirstLookupList);
+            this.doll[m][StringTable.Lookup(29191)] = MainForm.FindDescriptionByCode(this.HeaderRows[i][StringTable.Lookup(29191)].ToString().Trim(), FirstLookupList);
             this.doll[m][StringTable.Lookup(26209)] = this.HeaderRows[i][StringTable.Lookup(26209)];
             this.doll[m][StringTable.Lookup(26218)] = this.HeaderRows[i][StringTable.Lookup(26218)];
             this.doll[m][StringTable.Lookup(26231)] = this.HeaderRows[i][StringTable.Lookup(26231)];
             this.doll[m][StringTable.Lookup(26176)] = this.HeaderRows[i][StringTable.Lookup(26176)];
             this.doll[m][StringTable.Lookup(26187)] = this.HeaderRows[i][StringTable.Lookup(26187)];
             this.doll[m][StringTable.Lookup(26194)] = this.HeaderRows[i][StringTable.Lookup(26194)];
-            this.doll[m][StringTable.Lookup(29185)] = MainForm.LookupDescription(this.HeaderRows[i][StringTable.Lookup(29185)].ToString().Trim(), dojd);
-            this.doll[m][StringTable.Lookup(24327)] = MainForm.LookupDescription(this.HeaderRows[i][StringTable.Lookup(30458)].ToString().Trim(), doix);
-            MainForm.CopyCustomFields(this.doll[m].Row, this.HeaderRows[i].Row);
+            this.doll[m][StringTable.Lookup(29185)] = MainForm.FindDescriptionByCode(this.HeaderRows[i][StringTable.Lookup(29185)].ToString().Trim(), dojd);
+            this.doll[m][StringTable.Lookup(24327)] = MainForm.FindDescriptionByCode(this.HeaderRows[i][StringTable.Lookup(30458)].ToString().Trim(), doix);
+            MainForm.CopyRowFieldsSubset(this.doll[m].Row, this.HeaderRows[i].Row);
             this.doll[m].EndEdit();
             this.dody.Parameters[StringTable.Lookup(26899)].Value = this.HeaderRows[i][StringTable.Lookup(26899)];
             try
@@ -622,7 +622,7 @@ public partial class InventoryForm3 : BaseForm
         // A description that is already translated is looked up a second time.
         for (int i = 0; i < this.doln.Count; i++)
         {
-            description = MainForm.LookupDescription(this.doln[i][StringTable.Lookup(101158)].ToString().Trim(), dojk);
+            description = MainForm.FindDescriptionByCode(this.doln[i][StringTable.Lookup(101158)].ToString().Trim(), dojk);
             this.doln[i][StringTable.Lookup(101158)] = description;
             try
             {

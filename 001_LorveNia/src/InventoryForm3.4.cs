@@ -190,7 +190,7 @@ public partial class InventoryForm3
         // value is used.
         if (translateCode)
         {
-            groupCode = MainForm.ekxg(currentRow[StringTable.Lookup(29191)].ToString(), FirstLookupList);
+            groupCode = MainForm.FindDescriptionByCode(currentRow[StringTable.Lookup(29191)].ToString(), FirstLookupList);
         }
         else
         {
@@ -696,7 +696,7 @@ public partial class InventoryForm3
         string groupCode = "";
         if (translateCode)
         {
-            groupCode = MainForm.ekxg(currentRow[StringTable.Lookup(29191)].ToString(), FirstLookupList);
+            groupCode = MainForm.FindDescriptionByCode(currentRow[StringTable.Lookup(29191)].ToString(), FirstLookupList);
         }
         else
         {

@@ -117,7 +117,7 @@ public partial class MainForm : System.Windows.Forms.Form
         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
         BaseForm x = new SupplierWindow();
         x.MdiParent = this;
-        this.SupplierButton.Enabled = false;
+        this.barButtonItem262.Enabled = false;
         x.Text = LookupString("ssi 5Q");
         x.OwnerTabs = this.MainTabs;
         System.Windows.Forms.TabPage y = new System.Windows.Forms.TabPage();
@@ -140,8 +140,8 @@ public partial class MainForm : System.Windows.Forms.Form
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             System.Windows.Forms.Form x = new InventoryRecalcForm();
             x.MdiParent = this;
-            this.InventoryRecalcButton.Enabled = false;
-            x.Text = this.InventoryRecalcButton.Caption;
+            this.barButtonItem258.Enabled = false;
+            x.Text = this.barButtonItem258.Caption;
             x.Show();
         }
 
@@ -149,13 +149,13 @@ public partial class MainForm : System.Windows.Forms.Form
     private void OnOrderClick(object e, DevExpress.XtraBars.ItemClickEventArgs m)
     {
 
-        this.OrderButton.Enabled = false;
+        this.barButtonItem265.Enabled = false;
         BusyMode = MenuCommands.ViewMode2.FormLevel;
         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
         LastViewKind = 2;
         BaseForm x = new ChildPage03();
         x.MdiParent = this;
-        x.Text = this.OrderButton.Caption;
+        x.Text = this.barButtonItem265.Caption;
         x.OwnerTabs = this.MainTabs;
         System.Windows.Forms.TabPage y = new System.Windows.Forms.TabPage();
         y.Parent = this.MainTabs;
@@ -174,7 +174,7 @@ public partial class MainForm : System.Windows.Forms.Form
         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
         BaseForm x = new InventoryWindow();
         x.MdiParent = this;
-        this.InventoryButton.Enabled = false;
+        this.barButtonItem261.Enabled = false;
         x.Text = LookupString("GI 9EC");
         x.OwnerTabs = this.MainTabs;
         System.Windows.Forms.TabPage y = new System.Windows.Forms.TabPage();
@@ -195,7 +195,7 @@ public partial class MainForm : System.Windows.Forms.Form
         LastViewKind = 1;
         BaseForm x = new BackupWindow();
         x.MdiParent = this;
-        this.BackupButton.Enabled = false;
+        this.barButtonItem304.Enabled = false;
         x.Text = LookupString("IB HE") + " " + LookupString("IA");
         x.OwnerTabs = this.MainTabs;
         System.Windows.Forms.TabPage y = new System.Windows.Forms.TabPage();
@@ -216,7 +216,7 @@ public partial class MainForm : System.Windows.Forms.Form
         LastViewKind = 2;
         BaseForm x = new BackupWindow();
         x.MdiParent = this;
-        this.PaymentReportButton.Enabled = false;
+        this.barButtonItem305.Enabled = false;
         x.Text = LookupString("IB HE") + " " + LookupString("HH");
         x.OwnerTabs = this.MainTabs;
         System.Windows.Forms.TabPage y = new System.Windows.Forms.TabPage();
@@ -236,7 +236,7 @@ public partial class MainForm : System.Windows.Forms.Form
         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
         BaseForm x = new PaymentWindow();
         x.MdiParent = this;
-        this.PaymentButton.Enabled = false;
+        this.barButtonItem267.Enabled = false;
         x.Text = LookupString("NB");
         x.OwnerTabs = this.MainTabs;
         System.Windows.Forms.TabPage y = new System.Windows.Forms.TabPage();
@@ -255,7 +255,7 @@ public partial class MainForm : System.Windows.Forms.Form
         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
         BaseForm x = new CodeEntryForm();
         x.MdiParent = this;
-        this.ReceiptButton.Enabled = false;
+        this.barButtonItem269.Enabled = false;
         x.Text = LookupString("FA");
         x.OwnerTabs = this.MainTabs;
         System.Windows.Forms.TabPage y = new System.Windows.Forms.TabPage();
@@ -272,10 +272,10 @@ public partial class MainForm : System.Windows.Forms.Form
     {
         BusyMode = MenuCommands.ViewMode2.FormLevel;
         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-        this.ArchiveButton.Enabled = false;
+        this.barButtonItem328.Enabled = false;
         BaseForm x = new LorveNia.ArchiveWindow();
         x.MdiParent = this;
-        x.Text = this.ArchiveButton.Caption;
+        x.Text = this.barButtonItem328.Caption;
         x.OwnerTabs = this.MainTabs;
         System.Windows.Forms.TabPage y = new System.Windows.Forms.TabPage();
         y.Parent = this.MainTabs;
@@ -289,32 +289,32 @@ public partial class MainForm : System.Windows.Forms.Form
     private void OnCascadeClick(object e, DevExpress.XtraBars.ItemClickEventArgs m)
     {
         this.LayoutMdi(System.Windows.Forms.MdiLayout.Cascade);
-        this.CascadeButton.Checked = true;
-        this.TileHorizontalButton.Checked = false;
-        this.TileVerticalButton.Checked = false;
+        this.barCheckItem251.Checked = true;
+        this.barCheckItem252.Checked = false;
+        this.barCheckItem253.Checked = false;
     }
     private void OnTileHorizontalClick(object e, DevExpress.XtraBars.ItemClickEventArgs m)
     {
         this.LayoutMdi(System.Windows.Forms.MdiLayout.TileHorizontal);
-        this.CascadeButton.Checked = false;
-        this.TileHorizontalButton.Checked = true;
-        this.TileVerticalButton.Checked = false;
+        this.barCheckItem251.Checked = false;
+        this.barCheckItem252.Checked = true;
+        this.barCheckItem253.Checked = false;
     }
     private void OnTileVerticalClick(object e, DevExpress.XtraBars.ItemClickEventArgs m)
     {
         this.LayoutMdi(System.Windows.Forms.MdiLayout.TileVertical);
-        this.CascadeButton.Checked = false;
-        this.TileHorizontalButton.Checked = false;
-        this.TileVerticalButton.Checked = true;
+        this.barCheckItem251.Checked = false;
+        this.barCheckItem252.Checked = false;
+        this.barCheckItem253.Checked = true;
     }
     private void OnAboutClick(object e, DevExpress.XtraBars.ItemClickEventArgs m)
     {
         // The dialog is shown modeless, so the button is re-enabled at once rather than after the
         // dialog closes.
         System.Windows.Forms.Form x = new LocalizedAboutForm();
-        this.AboutButton.Enabled = false;
+        this.barButtonItem249.Enabled = false;
         x.Show();
-        this.AboutButton.Enabled = true;
+        this.barButtonItem249.Enabled = true;
     }
     private void OnWebsiteClick(object e, DevExpress.XtraBars.ItemClickEventArgs m)
     {
@@ -322,7 +322,7 @@ public partial class MainForm : System.Windows.Forms.Form
         // failure there is not caught.
         try
         {
-            System.Diagnostics.Process.Start(this.WebsiteUrl);
+            System.Diagnostics.Process.Start(ServerUrl);
         }
         catch
         {
@@ -333,7 +333,7 @@ public partial class MainForm : System.Windows.Forms.Form
     private void OnLoginClick(object e, DevExpress.XtraBars.ItemClickEventArgs m)
     {
         System.Windows.Forms.Form x;
-        if (this.IsRegistered == true)
+        if (this.isRegistered == true)
         {
             x = new LocalizedAboutForm();
         }
@@ -356,7 +356,7 @@ public partial class MainForm : System.Windows.Forms.Form
         BusyMode = MenuCommands.ViewMode2.FormLevel;
         BaseForm x = new ProfileWindow();
         x.MdiParent = this;
-        x.Text = this.ProfileButton.Caption;
+        x.Text = this.barButtonItem320.Caption;
         x.OwnerTabs = this.MainTabs;
         System.Windows.Forms.TabPage y = new System.Windows.Forms.TabPage();
         y.Text = x.Text;
@@ -401,7 +401,7 @@ public partial class MainForm : System.Windows.Forms.Form
     /// </summary>
     private void OnTheme0Click(object e, DevExpress.XtraBars.ItemClickEventArgs m)
     {
-        if (this.ThemeButton0.Enabled == true)
+        if (this.bbiExit.Enabled == true)
         {
             BusyMode = MenuCommands.ViewMode2.FormGroup;
             this.ApplyBackColor(System.Drawing.Color.AliceBlue);
@@ -409,7 +409,7 @@ public partial class MainForm : System.Windows.Forms.Form
     }
     private void OnTheme1Click(object e, DevExpress.XtraBars.ItemClickEventArgs m)
     {
-        if (this.ThemeButton1.Enabled == true)
+        if (this.bbiNewTransaction.Enabled == true)
         {
             BusyMode = MenuCommands.ViewMode2.FormDaily;
             this.ApplyBackColor(System.Drawing.Color.AliceBlue);
@@ -417,7 +417,7 @@ public partial class MainForm : System.Windows.Forms.Form
     }
     private void OnTheme2Click(object e, DevExpress.XtraBars.ItemClickEventArgs m)
     {
-        if (this.ThemeButton2.Enabled == true)
+        if (this.bbiCopyTransaction.Enabled == true)
         {
             BusyMode = MenuCommands.ViewMode2.FormAccount;
             this.ApplyBackColor(System.Drawing.Color.AliceBlue);
@@ -425,7 +425,7 @@ public partial class MainForm : System.Windows.Forms.Form
     }
     private void OnTheme3Click(object e, DevExpress.XtraBars.ItemClickEventArgs m)
     {
-        if (this.ThemeButton3.Enabled == true)
+        if (this.bbiAddNew.Enabled == true)
         {
             BusyMode = MenuCommands.ViewMode2.FormRight;
             this.ApplyBackColor(System.Drawing.Color.AliceBlue);
@@ -433,7 +433,7 @@ public partial class MainForm : System.Windows.Forms.Form
     }
     private void OnTheme4Click(object e, DevExpress.XtraBars.ItemClickEventArgs m)
     {
-        if (this.ThemeButton4.Enabled == true)
+        if (this.bbiNew.Enabled == true)
         {
             BusyMode = MenuCommands.ViewMode2.FormCustomer;
             this.ApplyBackColor(System.Drawing.Color.AliceBlue);
@@ -441,7 +441,7 @@ public partial class MainForm : System.Windows.Forms.Form
     }
     private void OnTheme5Click(object e, DevExpress.XtraBars.ItemClickEventArgs m)
     {
-        if (this.ThemeButton5.Enabled == true)
+        if (this.bbiEdit.Enabled == true)
         {
             BusyMode = MenuCommands.ViewMode2.FormSupplier;
             this.ApplyBackColor(System.Drawing.Color.AliceBlue);
@@ -449,7 +449,7 @@ public partial class MainForm : System.Windows.Forms.Form
     }
     private void OnTheme6Click(object e, DevExpress.XtraBars.ItemClickEventArgs m)
     {
-        if (this.ThemeButton6.Enabled == true)
+        if (this.bbiSave.Enabled == true)
         {
             BusyMode = MenuCommands.ViewMode2.FormMaterial;
             this.ApplyBackColor(System.Drawing.Color.AliceBlue);
@@ -458,7 +458,7 @@ public partial class MainForm : System.Windows.Forms.Form
 
     private void OnTheme8Click(object e, DevExpress.XtraBars.ItemClickEventArgs m)
     {
-        if (this.ThemeButton8.Enabled == true)
+        if (this.bbiCancel.Enabled == true)
         {
             BusyMode = MenuCommands.ViewMode2.FormDepartment;
             this.ApplyBackColor(System.Drawing.Color.AliceBlue);
@@ -529,9 +529,9 @@ public partial class MainForm : System.Windows.Forms.Form
             {
                 ConnectionSecondary.Close();
             }
-            if (this.ConnectionTertiary.State == System.Data.ConnectionState.Open)
+            if (ConnectionThird.State == System.Data.ConnectionState.Open)
             {
-                this.ConnectionTertiary.Close();
+                ConnectionThird.Close();
             }
             // The automatic backup runs only for access level 1, and only when ACD_SET_EXPORT_PATH
             // has no rows. If the count query fails, st stays "0" and the backup still runs.
@@ -748,7 +748,7 @@ public partial class MainForm : System.Windows.Forms.Form
     private void OnTheme11Click(object e, DevExpress.XtraBars.ItemClickEventArgs m)
     {
 
-        if (this.ThemeButton11.Enabled == true)
+        if (this.bbiCommonBrowserPrev.Enabled == true)
         {
             BusyMode = MenuCommands.ViewMode2.FormTranRefIn;
             this.ApplyBackColor(System.Drawing.Color.AliceBlue);
@@ -756,7 +756,7 @@ public partial class MainForm : System.Windows.Forms.Form
     }
     private void OnTheme13Click(object e, DevExpress.XtraBars.ItemClickEventArgs m)
     {
-        if (this.ThemeButton13.Enabled == true)
+        if (this.bbiCommonBrowserNext.Enabled == true)
         {
             BusyMode = MenuCommands.ViewMode2.FormFund;
             this.ApplyBackColor(System.Drawing.Color.AliceBlue);
@@ -765,7 +765,7 @@ public partial class MainForm : System.Windows.Forms.Form
     }
     private void OnTheme9Click(object e, DevExpress.XtraBars.ItemClickEventArgs m)
     {
-        if (this.ThemeButton9.Enabled == true)
+        if (this.bbiBrowseTransaction.Enabled == true)
         {
             BusyMode = MenuCommands.ViewMode2.FormPartial;
             this.ApplyBackColor(System.Drawing.Color.AliceBlue);
@@ -773,7 +773,7 @@ public partial class MainForm : System.Windows.Forms.Form
     }
     private void OnTheme10Click(object e, DevExpress.XtraBars.ItemClickEventArgs m)
     {
-        if (this.ThemeButton10.Enabled == true)
+        if (this.bbiCommonBrowserFirst.Enabled == true)
         {
             BusyMode = MenuCommands.ViewMode2.FormSection;
             this.ApplyBackColor(System.Drawing.Color.AliceBlue);
@@ -781,7 +781,7 @@ public partial class MainForm : System.Windows.Forms.Form
     }
     private void OnTheme15Click(object e, DevExpress.XtraBars.ItemClickEventArgs m)
     {
-        if (this.ThemeButton15.Enabled == true)
+        if (this.bbiDebitNote.Enabled == true)
         {
             BusyMode = MenuCommands.ViewMode2.FormForwarder;
             this.ApplyBackColor(System.Drawing.Color.AliceBlue);
@@ -790,7 +790,7 @@ public partial class MainForm : System.Windows.Forms.Form
     }
     private void OnTheme14Click(object e, DevExpress.XtraBars.ItemClickEventArgs m)
     {
-        if (this.ThemeButton14.Enabled == true)
+        if (this.bbiCommonBrowserLast.Enabled == true)
         {
             BusyMode = MenuCommands.ViewMode2.FormTransport;
             this.ApplyBackColor(System.Drawing.Color.AliceBlue);
@@ -799,7 +799,7 @@ public partial class MainForm : System.Windows.Forms.Form
     }
     private void OnTheme16Click(object e, DevExpress.XtraBars.ItemClickEventArgs m)
     {
-        if (this.ThemeButton16.Enabled == true)
+        if (this.barButtonItem323.Enabled == true)
         {
             BusyMode = MenuCommands.ViewMode2.FormEmployee;
             this.ApplyBackColor(System.Drawing.Color.AliceBlue);
@@ -807,7 +807,7 @@ public partial class MainForm : System.Windows.Forms.Form
     }
     private void OnTheme17Click(object e, DevExpress.XtraBars.ItemClickEventArgs m)
     {
-        if (this.ThemeButton17.Enabled == true)
+        if (this.barButtonItem325.Enabled == true)
         {
             BusyMode = MenuCommands.ViewMode2.FormEmployeeLevel;
             this.ApplyBackColor(System.Drawing.Color.AliceBlue);
@@ -872,7 +872,7 @@ public partial class MainForm : System.Windows.Forms.Form
                 }
                 page.Visible = true;
             }
-            ApplyUserRights();
+            ApplyMenuPermissions();
             this.Ribbon.Refresh();
         }
         else
@@ -887,11 +887,11 @@ public partial class MainForm : System.Windows.Forms.Form
         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
         // Registered users get the client window as an MDI child. Otherwise a modal import or
         // search dialog is shown, depending on IsPreviewOnly.
-        if (this.IsRegistered == true)
+        if (this.isRegistered == true)
         {
             System.Windows.Forms.Form x = new ClientWindow();
             x.MdiParent = this;
-            x.Text = this.OptionsButton.Caption;
+            x.Text = this.bbiPrevFailure.Caption;
             x.Show();
         }
         else
@@ -911,7 +911,7 @@ public partial class MainForm : System.Windows.Forms.Form
                     f.checkBox2.Visible = false;
                 }
                 f.OpenedFromMenu = true;
-                f.Text = this.OptionsButton.Caption;
+                f.Text = this.bbiPrevFailure.Caption;
                 f.ShowDialog(this);
             }
         }
@@ -926,7 +926,7 @@ public partial class MainForm : System.Windows.Forms.Form
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             System.Windows.Forms.Form x = new NoteWindow();
             x.MdiParent = this;
-            this.ReportsButton.Enabled = false;
+            this.bbiUpdDashboard.Enabled = false;
             x.Text = LookupString("IA NB");
             x.Show();
         }
@@ -966,7 +966,7 @@ public partial class MainForm : System.Windows.Forms.Form
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             System.Windows.Forms.Form x = new ContactWindow();
             x.MdiParent = this;
-            this.ContactButton.Enabled = false;
+            this.bbiOptions.Enabled = false;
             x.Text = LookupString("IA NT");
             x.Show();
         }

@@ -93,13 +93,13 @@ public partial class MainForm : Form
 		{
 			ConnectionSecondary.Close();
 		}
-		if (this.ConnectionTertiary.State == ConnectionState.Open)
+		if (ConnectionThird.State == ConnectionState.Open)
 		{
-			this.ConnectionTertiary.Close();
+			ConnectionThird.Close();
 		}
-		if (this.ConnectionQuaternary.State == ConnectionState.Open)
+		if (ConnectionFourth.State == ConnectionState.Open)
 		{
-			this.ConnectionQuaternary.Close();
+			ConnectionFourth.Close();
 		}
 	}
 	/// <summary>
@@ -140,8 +140,8 @@ public partial class MainForm : Form
 	private void SwitchToViewOne(object sender, ItemClickEventArgs e)
 	{
 		this.ViewSetting = StringTable.Lookup(681669);
-		this.ViewOneItem.Checked = true;
-		this.ViewTwoItem.Checked = false;
+		this.bbiCash.Checked = true;
+		this.bbiQues.Checked = false;
 		this.ApplyLocalizedCaptions();
 		// The setting is saved before the reload, so the choice persists even if a refresh throws.
 		this.SaveSetting();
@@ -152,8 +152,8 @@ public partial class MainForm : Form
 	private void SwitchToViewTwo(object sender, ItemClickEventArgs e)
 	{
 		this.ViewSetting = StringTable.Lookup(1097896);
-		this.ViewOneItem.Checked = false;
-		this.ViewTwoItem.Checked = true;
+		this.bbiCash.Checked = false;
+		this.bbiQues.Checked = true;
 		this.ApplyLocalizedCaptions();
 		this.SaveSetting();
 		this.ViewTitle = StringTable.Lookup(1679430);
@@ -162,16 +162,16 @@ public partial class MainForm : Form
 	}
 	private void RefreshAllData()
 	{
-		this.BuildToolTipsA();
-		this.BuildToolTipsB();
-		this.BuildToolTipsC();
+		this.InitializeToolTips();
+		this.AssignFirstToolTips();
+		this.AssignSecondToolTips();
 		this.BuildItemToolTips();
 		this.BuildSpacerToolTip();
-		this.BuildToolTipsD();
-		this.BuildToolTipsE();
-		this.BuildToolTipsF();
-		this.BuildToolTipsG();
-		this.BuildToolTipsH();
+		this.InitializeToolTips2();
+		this.InitializeToolTips3();
+		this.ConfigureFirstToolTips();
+		this.ConfigureSecondToolTips();
+		this.ConfigureThirdToolTips();
 		this.BuildGroupToolTips();
 	}
 	/// <summary>
@@ -187,7 +187,7 @@ public partial class MainForm : Form
 				string text = Settings.GetValue(StringTable.Lookup(869482));
 				if (!string.IsNullOrEmpty(text))
 				{
-					this.ViewTwoItem.Caption = text;
+					this.bbiQues.Caption = text;
 					if (ConnectionSecondary.State == ConnectionState.Closed)
 					{
 						ConnectionSecondary.Open();
@@ -234,13 +234,13 @@ public partial class MainForm : Form
 		{
 			return;
 		}
-		this.ChildItemA.Enabled = false;
+		this.bbiAppVenderInfo.Enabled = false;
 		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
 		new ChildFormA
 		{
 			MdiParent = this,
-			Text = this.ChildItemA.Caption
+			Text = this.bbiAppVenderInfo.Caption
 		}.Show();
 	}
 	private void OpenChildFormB(object sender, ItemClickEventArgs e)
@@ -249,7 +249,7 @@ public partial class MainForm : Form
 		Cursor.Current = Cursors.WaitCursor;
 		CommandConfigForm commandConfigForm = new CommandConfigForm();
 		commandConfigForm.MdiParent = this;
-		this.ChildItemB.Enabled = false;
+		this.bbiSwitchAccount.Enabled = false;
 		commandConfigForm.Show();
 	}
 	/// <summary>
@@ -264,8 +264,8 @@ public partial class MainForm : Form
 		Cursor.Current = Cursors.WaitCursor;
 		BaseForm baseForm = new TabbedFormA();
 		baseForm.MdiParent = this;
-		this.TabbedItemA.Enabled = false;
-		baseForm.Text = this.TabbedItemA.Caption;
+		this.barButtonItem312.Enabled = false;
+		baseForm.Text = this.barButtonItem312.Caption;
 		baseForm.OwnerTabs = this.MainTabs;
 		// The tab is attached and selected before baseForm.Show, so the form finds its OwnTabPage
 		// already in place when it loads.
@@ -285,7 +285,7 @@ public partial class MainForm : Form
 		new ChildFormC
 		{
 			MdiParent = this,
-			Text = this.ChildItemC.Caption
+			Text = this.barButtonItem324.Caption
 		}.Show();
 	}
 	private void OpenChildFormD(object sender, ItemClickEventArgs e)
@@ -294,7 +294,7 @@ public partial class MainForm : Form
 		Cursor.Current = Cursors.WaitCursor;
 		ChildFormD childFormD = new ChildFormD();
 		childFormD.MdiParent = this;
-		this.ChildItemD.Enabled = false;
+		this.barButtonItem139.Enabled = false;
 		childFormD.Show();
 	}
 	/// <summary>
@@ -333,12 +333,12 @@ public partial class MainForm : Form
 		{
 			return;
 		}
-		this.TabbedItemB.Enabled = false;
+		this.barButtonItem181.Enabled = false;
 		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
 		BaseForm baseForm = new TabbedFormB();
 		baseForm.MdiParent = this;
-		baseForm.Text = this.TabbedItemB.Caption;
+		baseForm.Text = this.barButtonItem181.Caption;
 		baseForm.OwnerTabs = this.MainTabs;
 		TabPage tabPage = new TabPage();
 		tabPage.Text = baseForm.Text;
@@ -355,7 +355,7 @@ public partial class MainForm : Form
 		{
 			return;
 		}
-		this.TabbedItemC.Enabled = false;
+		this.barButtonItem164.Enabled = false;
 		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
 		// LastViewKind selects the mode for the shared report form: 1 here, 2 in OpenTabbedFormE,
@@ -363,7 +363,7 @@ public partial class MainForm : Form
 		LastViewKind = 1;
 		BaseForm baseForm = new AccountReportForm();
 		baseForm.MdiParent = this;
-		baseForm.Text = this.TabbedItemC.Caption;
+		baseForm.Text = this.barButtonItem164.Caption;
 		baseForm.OwnerTabs = this.MainTabs;
 		TabPage tabPage = new TabPage();
 		tabPage.Text = baseForm.Text;
@@ -380,13 +380,13 @@ public partial class MainForm : Form
 		{
 			return;
 		}
-		this.TabbedItemD.Enabled = false;
+		this.barButtonItem165.Enabled = false;
 		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
 		LastViewKind = 1;
 		BaseForm baseForm = new TabbedFormD();
 		baseForm.MdiParent = this;
-		baseForm.Text = this.TabbedItemD.Caption;
+		baseForm.Text = this.barButtonItem165.Caption;
 		baseForm.OwnerTabs = this.MainTabs;
 		TabPage tabPage = new TabPage();
 		tabPage.Text = baseForm.Text;
@@ -403,13 +403,13 @@ public partial class MainForm : Form
 		{
 			return;
 		}
-		this.TabbedItemE.Enabled = false;
+		this.barButtonItem173.Enabled = false;
 		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
 		LastViewKind = 2;
 		BaseForm baseForm = new AccountReportForm();
 		baseForm.MdiParent = this;
-		baseForm.Text = this.TabbedItemE.Caption;
+		baseForm.Text = this.barButtonItem173.Caption;
 		baseForm.OwnerTabs = this.MainTabs;
 		TabPage tabPage = new TabPage();
 		tabPage.Text = baseForm.Text;
@@ -426,13 +426,13 @@ public partial class MainForm : Form
 		{
 			return;
 		}
-		this.TabbedItemF.Enabled = false;
+		this.barButtonItem174.Enabled = false;
 		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
 		LastViewKind = 2;
 		BaseForm baseForm = new TabbedFormD();
 		baseForm.MdiParent = this;
-		baseForm.Text = this.TabbedItemF.Caption;
+		baseForm.Text = this.barButtonItem174.Caption;
 		baseForm.OwnerTabs = this.MainTabs;
 		TabPage tabPage = new TabPage();
 		tabPage.Text = baseForm.Text;
@@ -449,12 +449,12 @@ public partial class MainForm : Form
 		{
 			return;
 		}
-		this.TabbedItemG.Enabled = false;
+		this.barButtonItem184.Enabled = false;
 		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
 		BaseForm baseForm = new TabbedFormG();
 		baseForm.MdiParent = this;
-		baseForm.Text = this.TabbedItemG.Caption;
+		baseForm.Text = this.barButtonItem184.Caption;
 		baseForm.OwnerTabs = this.MainTabs;
 		TabPage tabPage = new TabPage();
 		tabPage.Text = baseForm.Text;
@@ -471,12 +471,12 @@ public partial class MainForm : Form
 		{
 			return;
 		}
-		this.TabbedItemH.Enabled = false;
+		this.barButtonItem185.Enabled = false;
 		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
 		BaseForm baseForm = new TabbedFormH();
 		baseForm.MdiParent = this;
-		baseForm.Text = this.TabbedItemH.Caption;
+		baseForm.Text = this.barButtonItem185.Caption;
 		baseForm.OwnerTabs = this.MainTabs;
 		TabPage tabPage = new TabPage();
 		tabPage.Text = baseForm.Text;
@@ -493,12 +493,12 @@ public partial class MainForm : Form
 		{
 			return;
 		}
-		this.TabbedItemI.Enabled = false;
+		this.barButtonItem178.Enabled = false;
 		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
 		BaseForm baseForm = new TabbedFormI();
 		baseForm.MdiParent = this;
-		baseForm.Text = this.TabbedItemI.Caption;
+		baseForm.Text = this.barButtonItem178.Caption;
 		baseForm.OwnerTabs = this.MainTabs;
 		TabPage tabPage = new TabPage();
 		tabPage.Text = baseForm.Text;
@@ -515,13 +515,13 @@ public partial class MainForm : Form
 		{
 			return;
 		}
-		this.TabbedItemJ.Enabled = false;
+		this.barButtonItem187.Enabled = false;
 		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
 		LastViewKind = 1;
 		BaseForm baseForm = new TabbedFormJ();
 		baseForm.MdiParent = this;
-		baseForm.Text = this.TabbedItemJ.Caption;
+		baseForm.Text = this.barButtonItem187.Caption;
 		baseForm.OwnerTabs = this.MainTabs;
 		TabPage tabPage = new TabPage();
 		tabPage.Text = baseForm.Text;
@@ -538,13 +538,13 @@ public partial class MainForm : Form
 		{
 			return;
 		}
-		this.TabbedItemK.Enabled = false;
+		this.barButtonItem188.Enabled = false;
 		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
 		LastViewKind = 1;
 		BaseForm baseForm = new TabbedFormK();
 		baseForm.MdiParent = this;
-		baseForm.Text = this.TabbedItemK.Caption;
+		baseForm.Text = this.barButtonItem188.Caption;
 		baseForm.OwnerTabs = this.MainTabs;
 		TabPage tabPage = new TabPage();
 		tabPage.Text = baseForm.Text;
@@ -561,13 +561,13 @@ public partial class MainForm : Form
 		{
 			return;
 		}
-		this.TabbedItemL.Enabled = false;
+		this.barButtonItem190.Enabled = false;
 		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
 		LastViewKind = 1;
 		BaseForm baseForm = new TabbedFormL();
 		baseForm.MdiParent = this;
-		baseForm.Text = this.TabbedItemL.Caption;
+		baseForm.Text = this.barButtonItem190.Caption;
 		baseForm.OwnerTabs = this.MainTabs;
 		TabPage tabPage = new TabPage();
 		tabPage.Text = baseForm.Text;
@@ -584,13 +584,13 @@ public partial class MainForm : Form
 		{
 			return;
 		}
-		this.TabbedItemM.Enabled = false;
+		this.barButtonItem192.Enabled = false;
 		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
 		LastViewKind = 2;
 		BaseForm baseForm = new TabbedFormJ();
 		baseForm.MdiParent = this;
-		baseForm.Text = this.TabbedItemM.Caption;
+		baseForm.Text = this.barButtonItem192.Caption;
 		baseForm.OwnerTabs = this.MainTabs;
 		TabPage tabPage = new TabPage();
 		tabPage.Text = baseForm.Text;
@@ -607,13 +607,13 @@ public partial class MainForm : Form
 		{
 			return;
 		}
-		this.TabbedItemN.Enabled = false;
+		this.barButtonItem193.Enabled = false;
 		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
 		LastViewKind = 2;
 		BaseForm baseForm = new TabbedFormK();
 		baseForm.MdiParent = this;
-		baseForm.Text = this.TabbedItemN.Caption;
+		baseForm.Text = this.barButtonItem193.Caption;
 		baseForm.OwnerTabs = this.MainTabs;
 		TabPage tabPage = new TabPage();
 		tabPage.Text = baseForm.Text;
@@ -630,13 +630,13 @@ public partial class MainForm : Form
 		{
 			return;
 		}
-		this.TabbedItemO.Enabled = false;
+		this.barButtonItem195.Enabled = false;
 		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
 		LastViewKind = 2;
 		BaseForm baseForm = new TabbedFormL();
 		baseForm.MdiParent = this;
-		baseForm.Text = this.TabbedItemO.Caption;
+		baseForm.Text = this.barButtonItem195.Caption;
 		baseForm.OwnerTabs = this.MainTabs;
 		TabPage tabPage = new TabPage();
 		tabPage.Text = baseForm.Text;
@@ -653,12 +653,12 @@ public partial class MainForm : Form
 		{
 			return;
 		}
-		this.TabbedItemP.Enabled = false;
+		this.barButtonItem186.Enabled = false;
 		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
 		BaseForm baseForm = new TabbedFormP();
 		baseForm.MdiParent = this;
-		baseForm.Text = this.TabbedItemP.Caption;
+		baseForm.Text = this.barButtonItem186.Caption;
 		baseForm.OwnerTabs = this.MainTabs;
 		TabPage tabPage = new TabPage();
 		tabPage.Text = baseForm.Text;
@@ -675,13 +675,13 @@ public partial class MainForm : Form
 		{
 			return;
 		}
-		this.TabbedItemQ.Enabled = false;
+		this.barButtonItem177.Enabled = false;
 		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
 		LastViewKind = 2;
 		BaseForm baseForm = new TabbedFormQ();
 		baseForm.MdiParent = this;
-		baseForm.Text = this.TabbedItemQ.Caption;
+		baseForm.Text = this.barButtonItem177.Caption;
 		baseForm.OwnerTabs = this.MainTabs;
 		TabPage tabPage = new TabPage();
 		tabPage.Text = baseForm.Text;
@@ -698,13 +698,13 @@ public partial class MainForm : Form
 	/// </summary>
 	private void OpenTabbedFormR(object sender, ItemClickEventArgs e)
 	{
-		this.TabbedItemR.Enabled = false;
+		this.barButtonItem168.Enabled = false;
 		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
 		LastViewKind = 1;
 		BaseForm baseForm = new TabbedFormQ();
 		baseForm.MdiParent = this;
-		baseForm.Text = this.TabbedItemR.Caption;
+		baseForm.Text = this.barButtonItem168.Caption;
 		baseForm.OwnerTabs = this.MainTabs;
 		TabPage tabPage = new TabPage();
 		tabPage.Text = baseForm.Text;
@@ -721,12 +721,12 @@ public partial class MainForm : Form
 		{
 			return;
 		}
-		this.TabbedItemS.Enabled = false;
+		this.barButtonItem326.Enabled = false;
 		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
 		BaseForm baseForm = new TabbedFormS();
 		baseForm.MdiParent = this;
-		baseForm.Text = this.TabbedItemS.Caption;
+		baseForm.Text = this.barButtonItem326.Caption;
 		baseForm.OwnerTabs = this.MainTabs;
 		TabPage tabPage = new TabPage();
 		tabPage.Text = baseForm.Text;
@@ -743,13 +743,13 @@ public partial class MainForm : Form
 		{
 			return;
 		}
-		this.TabbedItemT.Enabled = false;
+		this.barButtonItem281.Enabled = false;
 		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
 		LastViewKind = 1;
 		BaseForm baseForm = new TabbedFormT();
 		baseForm.MdiParent = this;
-		baseForm.Text = this.TabbedItemT.Caption;
+		baseForm.Text = this.barButtonItem281.Caption;
 		baseForm.OwnerTabs = this.MainTabs;
 		TabPage tabPage = new TabPage();
 		tabPage.Text = baseForm.Text;
@@ -766,13 +766,13 @@ public partial class MainForm : Form
 		{
 			return;
 		}
-		this.TabbedItemU.Enabled = false;
+		this.barButtonItem284.Enabled = false;
 		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
 		LastViewKind = 2;
 		BaseForm baseForm = new TabbedFormT();
 		baseForm.MdiParent = this;
-		baseForm.Text = this.TabbedItemU.Caption;
+		baseForm.Text = this.barButtonItem284.Caption;
 		baseForm.OwnerTabs = this.MainTabs;
 		TabPage tabPage = new TabPage();
 		tabPage.Text = baseForm.Text;
@@ -789,13 +789,13 @@ public partial class MainForm : Form
 		{
 			return;
 		}
-		this.TabbedItemV.Enabled = false;
+		this.barButtonItem282.Enabled = false;
 		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
 		LastViewKind = 1;
 		BaseForm baseForm = new TabbedFormV();
 		baseForm.MdiParent = this;
-		baseForm.Text = this.TabbedItemV.Caption;
+		baseForm.Text = this.barButtonItem282.Caption;
 		baseForm.OwnerTabs = this.MainTabs;
 		TabPage tabPage = new TabPage();
 		tabPage.Text = baseForm.Text;
@@ -812,13 +812,13 @@ public partial class MainForm : Form
 		{
 			return;
 		}
-		this.TabbedItemW.Enabled = false;
+		this.barButtonItem285.Enabled = false;
 		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
 		LastViewKind = 2;
 		BaseForm baseForm = new TabbedFormV();
 		baseForm.MdiParent = this;
-		baseForm.Text = this.TabbedItemW.Caption;
+		baseForm.Text = this.barButtonItem285.Caption;
 		baseForm.OwnerTabs = this.MainTabs;
 		TabPage tabPage = new TabPage();
 		tabPage.Text = baseForm.Text;
@@ -835,13 +835,13 @@ public partial class MainForm : Form
 		{
 			return;
 		}
-		this.TabbedItemX.Enabled = false;
+		this.barButtonItem283.Enabled = false;
 		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
 		LastViewKind = 1;
 		BaseForm baseForm = new TabbedFormX();
 		baseForm.MdiParent = this;
-		baseForm.Text = this.TabbedItemX.Caption;
+		baseForm.Text = this.barButtonItem283.Caption;
 		baseForm.OwnerTabs = this.MainTabs;
 		TabPage tabPage = new TabPage();
 		tabPage.Text = baseForm.Text;
@@ -858,13 +858,13 @@ public partial class MainForm : Form
 		{
 			return;
 		}
-		this.TabbedItemY.Enabled = false;
+		this.barButtonItem286.Enabled = false;
 		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
 		LastViewKind = 2;
 		BaseForm baseForm = new TabbedFormX();
 		baseForm.MdiParent = this;
-		baseForm.Text = this.TabbedItemY.Caption;
+		baseForm.Text = this.barButtonItem286.Caption;
 		baseForm.OwnerTabs = this.MainTabs;
 		TabPage tabPage = new TabPage();
 		tabPage.Text = baseForm.Text;
@@ -905,12 +905,12 @@ public partial class MainForm : Form
 		{
 			return;
 		}
-		this.TabbedItemAa.Enabled = false;
+		this.barButtonItem288.Enabled = false;
 		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
 		BaseForm baseForm = new TabbedFormAa();
 		baseForm.MdiParent = this;
-		baseForm.Text = this.TabbedItemAa.Caption;
+		baseForm.Text = this.barButtonItem288.Caption;
 		baseForm.OwnerTabs = this.MainTabs;
 		TabPage tabPage = new TabPage();
 		tabPage.Text = baseForm.Text;
@@ -927,12 +927,12 @@ public partial class MainForm : Form
 		{
 			return;
 		}
-		this.TabbedItemAb.Enabled = false;
+		this.barButtonItem89.Enabled = false;
 		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
 		BaseForm baseForm = new TabbedFormAb();
 		baseForm.MdiParent = this;
-		baseForm.Text = this.TabbedItemAb.Caption;
+		baseForm.Text = this.barButtonItem89.Caption;
 		baseForm.OwnerTabs = this.MainTabs;
 		TabPage tabPage = new TabPage();
 		tabPage.Text = baseForm.Text;

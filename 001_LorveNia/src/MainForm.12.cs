@@ -26,7 +26,7 @@ public partial class MainForm : Form
 			}
 			// The entry is disabled before the form is constructed. If the constructor throws, the
 			// entry stays disabled and no tab is added.
-			this.childPage01Button.Enabled = false;
+			this.barButtonItem321.Enabled = false;
 			// BusyMode is set to Loading here, but nothing in this handler resets it. The opened
 			// form or other code has to move it out of Loading.
 			BusyMode = MenuCommands.ViewMode2.Loading;
@@ -42,7 +42,7 @@ public partial class MainForm : Form
 			ayf.MdiParent = this;
 			// The tab title is taken from the form text, so the window and its tab always carry
 			// the same caption.
-			ayf.Text = this.childPage01Button.Caption;
+			ayf.Text = this.barButtonItem321.Caption;
 			// OwnerTabs and OwnerTabPage give the child the tab control and the page that host it.
 			// Both are assigned before Show, so the form can reach its page as soon as it becomes
 			// visible.
@@ -80,8 +80,8 @@ public partial class MainForm : Form
 			LastViewKind = 1;
 			BaseForm ayf = new ChildPage02();
 			ayf.MdiParent = this;
-			this.childPage02Button.Enabled = false;
-			ayf.Text = this.childPage02Button.Caption;
+			this.barButtonItem87.Enabled = false;
+			ayf.Text = this.barButtonItem87.Caption;
 			ayf.OwnerTabs = this.MainTabs;
 			TabPage tabPage = new TabPage();
 			tabPage.Text = ayf.Text;
@@ -98,7 +98,7 @@ public partial class MainForm : Form
 			{
 				return;
 			}
-			this.childPage03Button.Enabled = false;
+			this.barButtonItem88.Enabled = false;
 			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
 			// Same as the other variants, LastViewKind is set to 1 ahead of construction so this
@@ -106,7 +106,7 @@ public partial class MainForm : Form
 			LastViewKind = 1;
 			BaseForm ayf = new ChildPage03();
 			ayf.MdiParent = this;
-			ayf.Text = this.childPage03Button.Caption;
+			ayf.Text = this.barButtonItem88.Caption;
 			ayf.OwnerTabs = this.MainTabs;
 			TabPage tabPage = new TabPage();
 			tabPage.Text = ayf.Text;
@@ -125,12 +125,12 @@ public partial class MainForm : Form
 			}
 			// The balance report entry is disabled so it cannot be clicked again while this
 			// instance is open.
-			this.balanceReportButton.Enabled = false;
+			this.barButtonItem100.Enabled = false;
 			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
 			BaseForm ayf = new BalanceReportForm();
 			ayf.MdiParent = this;
-			ayf.Text = this.balanceReportButton.Caption;
+			ayf.Text = this.barButtonItem100.Caption;
 			ayf.OwnerTabs = this.MainTabs;
 			TabPage tabPage = new TabPage();
 			tabPage.Text = ayf.Text;
@@ -147,12 +147,12 @@ public partial class MainForm : Form
 			{
 				return;
 			}
-			this.childPage05Button.Enabled = false;
+			this.barButtonItem101.Enabled = false;
 			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
 			BaseForm ayf = new ChildPage05();
 			ayf.MdiParent = this;
-			ayf.Text = this.childPage05Button.Caption;
+			ayf.Text = this.barButtonItem101.Caption;
 			ayf.OwnerTabs = this.MainTabs;
 			TabPage tabPage = new TabPage();
 			tabPage.Text = ayf.Text;
@@ -171,12 +171,12 @@ public partial class MainForm : Form
 			}
 			// The ledger allocation entry is disabled so a second allocator tab cannot be opened
 			// at the same time.
-			this.ledgerAllocatorButton.Enabled = false;
+			this.barButtonItem86.Enabled = false;
 			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
 			BaseForm ayf = new LedgerAllocator();
 			ayf.MdiParent = this;
-			ayf.Text = this.ledgerAllocatorButton.Caption;
+			ayf.Text = this.barButtonItem86.Caption;
 			ayf.OwnerTabs = this.MainTabs;
 			TabPage tabPage = new TabPage();
 			tabPage.Text = ayf.Text;
@@ -193,12 +193,12 @@ public partial class MainForm : Form
 			{
 				return;
 			}
-			this.childPage07Button.Enabled = false;
+			this.barButtonItem90.Enabled = false;
 			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
 			BaseForm ayf = new ChildPage07();
 			ayf.MdiParent = this;
-			ayf.Text = this.childPage07Button.Caption;
+			ayf.Text = this.barButtonItem90.Caption;
 			ayf.OwnerTabs = this.MainTabs;
 			TabPage tabPage = new TabPage();
 			tabPage.Text = ayf.Text;
@@ -215,7 +215,7 @@ public partial class MainForm : Form
 			{
 				return;
 			}
-			this.inventory2Kind1Button.Enabled = false;
+			this.barButtonItem91.Enabled = false;
 			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
 			// InventoryForm2 is shared by two menu entries. LastViewKind, 1 here and 2 in the next
@@ -223,7 +223,7 @@ public partial class MainForm : Form
 			LastViewKind = 1;
 			BaseForm ayf = new InventoryForm2();
 			ayf.MdiParent = this;
-			ayf.Text = this.inventory2Kind1Button.Caption;
+			ayf.Text = this.barButtonItem91.Caption;
 			ayf.OwnerTabs = this.MainTabs;
 			TabPage tabPage = new TabPage();
 			tabPage.Text = ayf.Text;
@@ -240,7 +240,7 @@ public partial class MainForm : Form
 			{
 				return;
 			}
-			this.inventory2Kind2Button.Enabled = false;
+			this.barButtonItem92.Enabled = false;
 			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
 			// This is the second entry for InventoryForm2. The value 2 must be set before the
@@ -248,7 +248,7 @@ public partial class MainForm : Form
 			LastViewKind = 2;
 			BaseForm ayf = new InventoryForm2();
 			ayf.MdiParent = this;
-			ayf.Text = this.inventory2Kind2Button.Caption;
+			ayf.Text = this.barButtonItem92.Caption;
 			ayf.OwnerTabs = this.MainTabs;
 			TabPage tabPage = new TabPage();
 			tabPage.Text = ayf.Text;
@@ -265,12 +265,12 @@ public partial class MainForm : Form
 			{
 				return;
 			}
-			this.childPage08Button.Enabled = false;
+			this.barButtonItem93.Enabled = false;
 			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
 			BaseForm ayf = new ChildPage08();
 			ayf.MdiParent = this;
-			ayf.Text = this.childPage08Button.Caption;
+			ayf.Text = this.barButtonItem93.Caption;
 			ayf.OwnerTabs = this.MainTabs;
 			TabPage tabPage = new TabPage();
 			tabPage.Text = ayf.Text;
@@ -287,12 +287,12 @@ public partial class MainForm : Form
 			{
 				return;
 			}
-			this.childPage09Button.Enabled = false;
+			this.barButtonItem94.Enabled = false;
 			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
 			BaseForm ayf = new ChildPage09();
 			ayf.MdiParent = this;
-			ayf.Text = this.childPage09Button.Caption;
+			ayf.Text = this.barButtonItem94.Caption;
 			ayf.OwnerTabs = this.MainTabs;
 			TabPage tabPage = new TabPage();
 			tabPage.Text = ayf.Text;
@@ -309,12 +309,12 @@ public partial class MainForm : Form
 			{
 				return;
 			}
-			this.childPage10Button.Enabled = false;
+			this.barButtonItem95.Enabled = false;
 			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
 			BaseForm ayf = new ChildPage10();
 			ayf.MdiParent = this;
-			ayf.Text = this.childPage10Button.Caption;
+			ayf.Text = this.barButtonItem95.Caption;
 			ayf.OwnerTabs = this.MainTabs;
 			TabPage tabPage = new TabPage();
 			tabPage.Text = ayf.Text;
@@ -331,12 +331,12 @@ public partial class MainForm : Form
 			{
 				return;
 			}
-			this.childPage11Button.Enabled = false;
+			this.barButtonItem96.Enabled = false;
 			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
 			BaseForm ayf = new ChildPage11();
 			ayf.MdiParent = this;
-			ayf.Text = this.childPage11Button.Caption;
+			ayf.Text = this.barButtonItem96.Caption;
 			ayf.OwnerTabs = this.MainTabs;
 			TabPage tabPage = new TabPage();
 			tabPage.Text = ayf.Text;
@@ -353,12 +353,12 @@ public partial class MainForm : Form
 			{
 				return;
 			}
-			this.childPage12Button.Enabled = false;
+			this.barButtonItem97.Enabled = false;
 			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
 			BaseForm ayf = new ChildPage12();
 			ayf.MdiParent = this;
-			ayf.Text = this.childPage12Button.Caption;
+			ayf.Text = this.barButtonItem97.Caption;
 			ayf.OwnerTabs = this.MainTabs;
 			TabPage tabPage = new TabPage();
 			tabPage.Text = ayf.Text;
@@ -380,7 +380,7 @@ public partial class MainForm : Form
 			Cursor.Current = Cursors.WaitCursor;
 			BaseForm ayf = new ChildPage13();
 			ayf.MdiParent = this;
-			ayf.Text = this.childPage13Button.Caption;
+			ayf.Text = this.barButtonItem99.Caption;
 			ayf.OwnerTabs = this.MainTabs;
 			TabPage tabPage = new TabPage();
 			tabPage.Text = ayf.Text;
@@ -397,12 +397,12 @@ public partial class MainForm : Form
 			{
 				return;
 			}
-			this.childPage14Button.Enabled = false;
+			this.barButtonItem98.Enabled = false;
 			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
 			BaseForm ayf = new ChildPage14();
 			ayf.MdiParent = this;
-			ayf.Text = this.childPage14Button.Caption;
+			ayf.Text = this.barButtonItem98.Caption;
 			ayf.OwnerTabs = this.MainTabs;
 			TabPage tabPage = new TabPage();
 			tabPage.Text = ayf.Text;
@@ -419,12 +419,12 @@ public partial class MainForm : Form
 			{
 				return;
 			}
-			this.childPage15Button.Enabled = false;
+			this.barButtonItem311.Enabled = false;
 			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
 			BaseForm ayf = new ChildPage15();
 			ayf.MdiParent = this;
-			ayf.Text = this.childPage15Button.Caption;
+			ayf.Text = this.barButtonItem311.Caption;
 			ayf.OwnerTabs = this.MainTabs;
 			TabPage tabPage = new TabPage();
 			tabPage.Text = ayf.Text;
@@ -441,7 +441,7 @@ public partial class MainForm : Form
 			{
 				return;
 			}
-			this.inventoryButton.Enabled = false;
+			this.barButtonItem314.Enabled = false;
 			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
 			// The plain inventory module also sets LastViewKind to 1 before construction, the same
@@ -449,7 +449,7 @@ public partial class MainForm : Form
 			LastViewKind = 1;
 			BaseForm ayf = new InventoryForm();
 			ayf.MdiParent = this;
-			ayf.Text = this.inventoryButton.Caption;
+			ayf.Text = this.barButtonItem314.Caption;
 			ayf.OwnerTabs = this.MainTabs;
 			TabPage tabPage = new TabPage();
 			tabPage.Text = ayf.Text;
@@ -466,13 +466,13 @@ public partial class MainForm : Form
 			{
 				return;
 			}
-			this.childPage17Button.Enabled = false;
+			this.barButtonItem315.Enabled = false;
 			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
 			LastViewKind = 1;
 			BaseForm ayf = new ChildPage17();
 			ayf.MdiParent = this;
-			ayf.Text = this.childPage17Button.Caption;
+			ayf.Text = this.barButtonItem315.Caption;
 			ayf.OwnerTabs = this.MainTabs;
 			TabPage tabPage = new TabPage();
 			tabPage.Text = ayf.Text;
@@ -489,13 +489,13 @@ public partial class MainForm : Form
 			{
 				return;
 			}
-			this.childPage18Button.Enabled = false;
+			this.barButtonItem317.Enabled = false;
 			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
 			LastViewKind = 1;
 			BaseForm ayf = new ChildPage18();
 			ayf.MdiParent = this;
-			ayf.Text = this.childPage18Button.Caption;
+			ayf.Text = this.barButtonItem317.Caption;
 			ayf.OwnerTabs = this.MainTabs;
 			TabPage tabPage = new TabPage();
 			tabPage.Text = ayf.Text;
@@ -518,8 +518,8 @@ public partial class MainForm : Form
 			ayf.MdiParent = this;
 			// The entry is disabled after MdiParent is set, so a failure while constructing
 			// ChildPage19 leaves it enabled.
-			this.childPage19Button.Enabled = false;
-			ayf.Text = this.childPage19Button.Caption;
+			this.barButtonItem336.Enabled = false;
+			ayf.Text = this.barButtonItem336.Caption;
 			ayf.OwnerTabs = this.MainTabs;
 			TabPage tabPage = new TabPage();
 			tabPage.Text = ayf.Text;
@@ -540,8 +540,8 @@ public partial class MainForm : Form
 			Cursor.Current = Cursors.WaitCursor;
 			BaseForm ayf = new ChildPage20();
 			ayf.MdiParent = this;
-			this.childPage20Button.Enabled = false;
-			ayf.Text = this.childPage20Button.Caption;
+			this.barButtonItem337.Enabled = false;
+			ayf.Text = this.barButtonItem337.Caption;
 			ayf.OwnerTabs = this.MainTabs;
 			TabPage tabPage = new TabPage();
 			tabPage.Text = ayf.Text;
@@ -558,13 +558,13 @@ public partial class MainForm : Form
 			{
 				return;
 			}
-			this.childPage21Button.Enabled = false;
+			this.bbiCommObjectList.Enabled = false;
 			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
 			LastViewKind = 1;
 			BaseForm ayf = new ChildPage21();
 			ayf.MdiParent = this;
-			ayf.Text = this.childPage21Button.Caption;
+			ayf.Text = this.bbiCommObjectList.Caption;
 			ayf.OwnerTabs = this.MainTabs;
 			TabPage tabPage = new TabPage();
 			tabPage.Text = ayf.Text;
@@ -586,8 +586,8 @@ public partial class MainForm : Form
 			LastViewKind = 1;
 			BaseForm ayf = new ChildPage22();
 			ayf.MdiParent = this;
-			this.childPage22Button.Enabled = false;
-			ayf.Text = this.childPage22Button.Caption;
+			this.bbi_AppRemovePassword.Enabled = false;
+			ayf.Text = this.bbi_AppRemovePassword.Caption;
 			ayf.OwnerTabs = this.MainTabs;
 			TabPage tabPage = new TabPage();
 			tabPage.Text = ayf.Text;
@@ -611,8 +611,8 @@ public partial class MainForm : Form
 			LastViewKind = 1;
 			BaseForm ayf = new InventoryForm3();
 			ayf.MdiParent = this;
-			this.inventory3Kind1Button.Enabled = false;
-			ayf.Text = this.inventory3Kind1Button.Caption;
+			this.bbiCommValueList.Enabled = false;
+			ayf.Text = this.bbiCommValueList.Caption;
 			ayf.OwnerTabs = this.MainTabs;
 			TabPage tabPage = new TabPage();
 			tabPage.Text = ayf.Text;
@@ -632,12 +632,12 @@ public partial class MainForm : Form
 			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
 			// ChildPage24 is opened from two entries. This one passes view kind 1 and disables
-			// only childPage24Kind1Button.
+			// only barButtonItem330.
 			LastViewKind = 1;
 			BaseForm ayf = new ChildPage24();
 			ayf.MdiParent = this;
-			this.childPage24Kind1Button.Enabled = false;
-			ayf.Text = this.childPage24Kind1Button.Caption;
+			this.barButtonItem330.Enabled = false;
+			ayf.Text = this.barButtonItem330.Caption;
 			ayf.OwnerTabs = this.MainTabs;
 			TabPage tabPage = new TabPage();
 			tabPage.Text = ayf.Text;
@@ -661,7 +661,7 @@ public partial class MainForm : Form
 			LastViewKind = 2;
 			BaseForm ayf = new InventoryForm3();
 			ayf.MdiParent = this;
-			this.inventory3Kind2Button.Enabled = false;
+			this.bbiCommAuditList.Enabled = false;
 			// Unlike the other handlers, the title comes from the string table and not from the
 			// button caption. The tab text copies it on the next assignment, so both stay the
 			// same.
@@ -689,8 +689,8 @@ public partial class MainForm : Form
 			LastViewKind = 2;
 			BaseForm ayf = new ChildPage24();
 			ayf.MdiParent = this;
-			this.childPage24Kind2Button.Enabled = false;
-			ayf.Text = this.childPage24Kind2Button.Caption;
+			this.barButtonItem331.Enabled = false;
+			ayf.Text = this.barButtonItem331.Caption;
 			ayf.OwnerTabs = this.MainTabs;
 			TabPage tabPage = new TabPage();
 			tabPage.Text = ayf.Text;
@@ -711,8 +711,8 @@ public partial class MainForm : Form
 			Cursor.Current = Cursors.WaitCursor;
 			BaseForm ayf = new GridEditForm();
 			ayf.MdiParent = this;
-			this.gridEditButton.Enabled = false;
-			ayf.Text = this.gridEditButton.Caption;
+			this.bbi_AppHelpContents.Enabled = false;
+			ayf.Text = this.bbi_AppHelpContents.Caption;
 			ayf.OwnerTabs = this.MainTabs;
 			TabPage tabPage = new TabPage();
 			tabPage.Text = ayf.Text;
@@ -733,8 +733,8 @@ public partial class MainForm : Form
 			Cursor.Current = Cursors.WaitCursor;
 			BaseForm ayf = new ChildPage26();
 			ayf.MdiParent = this;
-			this.childPage26Button.Enabled = false;
-			ayf.Text = this.childPage26Button.Caption;
+			this.barButtonItem332.Enabled = false;
+			ayf.Text = this.barButtonItem332.Caption;
 			ayf.OwnerTabs = this.MainTabs;
 			TabPage tabPage = new TabPage();
 			tabPage.Text = ayf.Text;
@@ -758,11 +758,11 @@ public partial class MainForm : Form
 			ayf.MdiParent = this;
 			// ChildPage27 is reachable from two menu entries. Both are disabled so the module
 			// cannot be opened twice through the other entry.
-			this.childPage27AltButton.Enabled = false;
-			this.childPage27Button.Enabled = false;
-			// The title always comes from childPage27Button, even when the alternate entry was the
+			this.barButtonItem167.Enabled = false;
+			this.barButtonItem84.Enabled = false;
+			// The title always comes from barButtonItem84, even when the alternate entry was the
 			// one clicked.
-			ayf.Text = this.childPage27Button.Caption;
+			ayf.Text = this.barButtonItem84.Caption;
 			ayf.OwnerTabs = this.MainTabs;
 			TabPage tabPage = new TabPage();
 			tabPage.Text = ayf.Text;
@@ -779,12 +779,12 @@ public partial class MainForm : Form
 			{
 				return;
 			}
-			this.childPage28Button.Enabled = false;
+			this.barButtonItem339.Enabled = false;
 			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
 			BaseForm ayf = new ChildPage28();
 			ayf.MdiParent = this;
-			ayf.Text = this.childPage28Button.Caption;
+			ayf.Text = this.barButtonItem339.Caption;
 			ayf.OwnerTabs = this.MainTabs;
 			TabPage tabPage = new TabPage();
 			tabPage.Text = ayf.Text;
@@ -801,7 +801,7 @@ public partial class MainForm : Form
 			{
 				return;
 			}
-			this.childPage29Kind1Button.Enabled = false;
+			this.barButtonItem68.Enabled = false;
 			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
 			// ChildPage29 serves three entries, with view kinds 1, 2 and 3. Each handler sets its
@@ -809,7 +809,7 @@ public partial class MainForm : Form
 			LastViewKind = 1;
 			BaseForm ayf = new ChildPage29();
 			ayf.MdiParent = this;
-			ayf.Text = this.childPage29Kind1Button.Caption;
+			ayf.Text = this.barButtonItem68.Caption;
 			ayf.OwnerTabs = this.MainTabs;
 			TabPage tabPage = new TabPage();
 			tabPage.Text = ayf.Text;
@@ -826,14 +826,14 @@ public partial class MainForm : Form
 			{
 				return;
 			}
-			this.childPage29Kind2Button.Enabled = false;
+			this.barButtonItem69.Enabled = false;
 			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
 			// This is the second ChildPage29 entry, with view kind 2.
 			LastViewKind = 2;
 			BaseForm ayf = new ChildPage29();
 			ayf.MdiParent = this;
-			ayf.Text = this.childPage29Kind2Button.Caption;
+			ayf.Text = this.barButtonItem69.Caption;
 			ayf.OwnerTabs = this.MainTabs;
 			TabPage tabPage = new TabPage();
 			tabPage.Text = ayf.Text;
@@ -850,7 +850,7 @@ public partial class MainForm : Form
 			{
 				return;
 			}
-			this.childPage29Kind3Button.Enabled = false;
+			this.barButtonItem70.Enabled = false;
 			BusyMode = MenuCommands.ViewMode2.Loading;
 			Cursor.Current = Cursors.WaitCursor;
 			// This is the third ChildPage29 entry, with view kind 3. It is the only handler here
@@ -858,7 +858,7 @@ public partial class MainForm : Form
 			LastViewKind = 3;
 			BaseForm ayf = new ChildPage29();
 			ayf.MdiParent = this;
-			ayf.Text = this.childPage29Kind3Button.Caption;
+			ayf.Text = this.barButtonItem70.Caption;
 			ayf.OwnerTabs = this.MainTabs;
 			TabPage tabPage = new TabPage();
 			tabPage.Text = ayf.Text;
@@ -881,8 +881,8 @@ public partial class MainForm : Form
 			LastViewKind = 2;
 			BaseForm ayf = new ChildPage30();
 			ayf.MdiParent = this;
-			this.childPage30Button.Enabled = false;
-			ayf.Text = this.childPage30Button.Caption;
+			this.barButtonItem83.Enabled = false;
+			ayf.Text = this.barButtonItem83.Caption;
 			ayf.OwnerTabs = this.MainTabs;
 			TabPage tabPage = new TabPage();
 			tabPage.Text = ayf.Text;
@@ -905,8 +905,8 @@ public partial class MainForm : Form
 			ayf.MdiParent = this;
 			// As in the other handlers that disable late, the status grid entry stays enabled if
 			// StatusGridForm fails to construct.
-			this.statusGridButton.Enabled = false;
-			ayf.Text = this.statusGridButton.Caption;
+			this.bbi_AppSetPassword.Enabled = false;
+			ayf.Text = this.bbi_AppSetPassword.Caption;
 			ayf.OwnerTabs = this.MainTabs;
 			TabPage tabPage = new TabPage();
 			tabPage.Text = ayf.Text;

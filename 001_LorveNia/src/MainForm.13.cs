@@ -14,11 +14,11 @@ public partial class MainForm : System.Windows.Forms.Form {
 		// cursor set through Cursor.Current lasts only until Windows Forms next processes
 		// messages, so it covers just the synchronous part of the open.
 		BusyMode = (MenuCommands.ViewMode2)12;System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-		((DevExpress.XtraBars.BarItem)eknj).Enabled = false;BaseForm view = new ChildView01();
+		((DevExpress.XtraBars.BarItem)barButtonItem64).Enabled = false;BaseForm view = new ChildView01();
 		// The screen's title is taken from the caption of the bar item that opened it. The tab
 		// copies that title a few lines further down, so the title has to be set before the tab is
 		// created.
-		view.MdiParent = (System.Windows.Forms.Form)this;view.Text = ((DevExpress.XtraBars.BarItem)eknj).Caption;
+		view.MdiParent = (System.Windows.Forms.Form)this;view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem64).Caption;
 		// The screen receives a reference to MainTabs in OwnerTabs and its own TabPage in OwnerTabPage.
 		// SyncSelectedTabChild matches on OwnerTabPage to find which screen belongs to the selected tab,
 		// so a screen opened without it would never be matched.
@@ -33,7 +33,7 @@ public partial class MainForm : System.Windows.Forms.Form {
 	}
 	private void OpenChildView02(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		BusyMode = (MenuCommands.ViewMode2)12;System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;BaseForm view = new ChildView02();
-		view.MdiParent = (System.Windows.Forms.Form)this;((DevExpress.XtraBars.BarItem)ekni).Enabled = false;
+		view.MdiParent = (System.Windows.Forms.Form)this;((DevExpress.XtraBars.BarItem)barButtonItem63).Enabled = false;
 		// Unlike the other handlers, this one takes its title from the string table rather than
 		// from the bar item's caption. The tab text therefore follows that lookup and not the menu
 		// caption.
@@ -43,86 +43,86 @@ public partial class MainForm : System.Windows.Forms.Form {
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView03(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
-		((DevExpress.XtraBars.BarItem)eknf).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
+		((DevExpress.XtraBars.BarItem)bbi_AppOpenManual).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		BaseForm view = new ChildView03();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)eknf).Caption;view.OwnerTabs = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)bbi_AppOpenManual).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView04(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
-		((DevExpress.XtraBars.BarItem)eknk).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
+		((DevExpress.XtraBars.BarItem)barButtonItem65).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		BaseForm view = new ChildView04();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)eknk).Caption;view.OwnerTabs = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem65).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView05(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
-		((DevExpress.XtraBars.BarItem)eknl).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
+		((DevExpress.XtraBars.BarItem)barButtonItem66).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		BaseForm view = new ChildView05();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)eknl).Caption;view.OwnerTabs = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem66).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView06(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
-		((DevExpress.XtraBars.BarItem)eknm).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
+		((DevExpress.XtraBars.BarItem)barButtonItem67).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		BaseForm view = new ChildView06();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)eknm).Caption;view.OwnerTabs = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem67).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView07(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
-		((DevExpress.XtraBars.BarItem)eknq).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
+		((DevExpress.XtraBars.BarItem)barButtonItem71).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		// LastViewKind is set to 3 here, before InventoryForm3 is created. Handlers that assign it
 		// do so before constructing the screen, except OpenChildView13 and OpenChildView13Second,
 		// which assign it after.
 		LastViewKind = 3;BaseForm view = new InventoryForm3();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)eknq).Caption;view.OwnerTabs = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem71).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView08(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
-		((DevExpress.XtraBars.BarItem)eknr).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
+		((DevExpress.XtraBars.BarItem)barButtonItem72).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		// ChildPage22 is opened with LastViewKind 2.
 		LastViewKind = 2;BaseForm view = new ChildPage22();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)eknr).Caption;view.OwnerTabs = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem72).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView09(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
-		((DevExpress.XtraBars.BarItem)ekns).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
+		((DevExpress.XtraBars.BarItem)barButtonItem77).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		BaseForm view = new ChildView09();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)ekns).Caption;view.OwnerTabs = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem77).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView10(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
-		((DevExpress.XtraBars.BarItem)eknt).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
+		((DevExpress.XtraBars.BarItem)barButtonItem81).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		BaseForm view = new ChildView10();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)eknt).Caption;view.OwnerTabs = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem81).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView11(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
-		((DevExpress.XtraBars.BarItem)eknu).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
+		((DevExpress.XtraBars.BarItem)barButtonItem82).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		BaseForm view = new ChildView11();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)eknu).Caption;view.OwnerTabs = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem82).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
@@ -159,89 +159,89 @@ public partial class MainForm : System.Windows.Forms.Form {
 	/// </summary>
 	private void MarkMouseDown(object e, System.Windows.Forms.MouseEventArgs m) { ekir = true;}
 	private void OpenChildView12(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
-		((DevExpress.XtraBars.BarItem)ekop).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
+		((DevExpress.XtraBars.BarItem)barButtonItem112).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		// InventoryForm4 is opened by several commands, each with its own LastViewKind: 1 here, 2
 		// in OpenChildView12Second, 3 in OpenChildView12Third, and 5 in OpenChildView26OrView12
 		// when IsRefreshing is false. Each command disables only its own bar item, so one copy of
 		// the form per command can be open at the same time.
 		LastViewKind = 1;BaseForm view = new InventoryForm4();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)ekop).Caption;view.OwnerTabs = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem112).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView12Second(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
-		((DevExpress.XtraBars.BarItem)ekoo).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
+		((DevExpress.XtraBars.BarItem)barButtonItem111).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		LastViewKind = 2;BaseForm view = new InventoryForm4();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)ekoo).Caption;view.OwnerTabs = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem111).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView13(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
-		((DevExpress.XtraBars.BarItem)ekvk).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
+		((DevExpress.XtraBars.BarItem)barButtonItem333).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		BaseForm view = new ChildView13();view.MdiParent = (System.Windows.Forms.Form)this;
 		// LastViewKind is assigned here after ChildView13 is constructed, not before.
 		// OpenChildView13Second does the same with the value 2.
-		LastViewKind = 1;view.Text = ((DevExpress.XtraBars.BarItem)ekvk).Caption;view.OwnerTabs = MainTabs;
+		LastViewKind = 1;view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem333).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView12Third(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
-		((DevExpress.XtraBars.BarItem)ekoq).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
+		((DevExpress.XtraBars.BarItem)barButtonItem113).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		LastViewKind = 3;BaseForm view = new InventoryForm4();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)ekoq).Caption;view.OwnerTabs = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem113).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView13Second(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
-		((DevExpress.XtraBars.BarItem)ekvl).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
+		((DevExpress.XtraBars.BarItem)barButtonItem334).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		BaseForm view = new ChildView13();view.MdiParent = (System.Windows.Forms.Form)this;
-		LastViewKind = 2;view.Text = ((DevExpress.XtraBars.BarItem)ekvl).Caption;view.OwnerTabs = MainTabs;
+		LastViewKind = 2;view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem334).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView14(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
-		((DevExpress.XtraBars.BarItem)ekor).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
+		((DevExpress.XtraBars.BarItem)barButtonItem114).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		BaseForm view = new ChildView14();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)ekor).Caption;view.OwnerTabs = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem114).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView15(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
-		((DevExpress.XtraBars.BarItem)ekvm).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
+		((DevExpress.XtraBars.BarItem)barButtonItem335).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		BaseForm view = new ChildView15();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)ekvm).Caption;view.OwnerTabs = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem335).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView16(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
-		((DevExpress.XtraBars.BarItem)ekox).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
+		((DevExpress.XtraBars.BarItem)barButtonItem120).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		// ChildView16 is also opened by OpenChildView27OrView16, with LastViewKind 2 in that case.
 		LastViewKind = 1;BaseForm view = new ChildView16();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)ekox).Caption;view.OwnerTabs = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem120).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView17(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
-		((DevExpress.XtraBars.BarItem)ekou).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
+		((DevExpress.XtraBars.BarItem)barButtonItem117).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		BaseForm view = new ChildView17();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)ekou).Caption;view.OwnerTabs = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem117).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
@@ -252,152 +252,152 @@ public partial class MainForm : System.Windows.Forms.Form {
 	/// </summary>
 	private void NoOpItemClick(object e, DevExpress.XtraBars.ItemClickEventArgs m) { }
 	private void OpenChildView18(object e, DevExpress.XtraBars.ItemClickEventArgs m) {
-		// Two bar items are disabled here, ekpk and ekpw. The title comes from ekpk alone.
-		if(!CheckNetwork()){return;}((DevExpress.XtraBars.BarItem)ekpk).Enabled = false;
-		((DevExpress.XtraBars.BarItem)ekpw).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
+		// Two bar items are disabled here, barButtonItem135 and barButtonItem176. The title comes from barButtonItem135 alone.
+		if(!CheckNetwork()){return;}((DevExpress.XtraBars.BarItem)barButtonItem135).Enabled = false;
+		((DevExpress.XtraBars.BarItem)barButtonItem176).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		LastViewKind = 2;BaseForm view = new ChildPage27();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)ekpk).Caption;view.OwnerTabs = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem135).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView19(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
-		((DevExpress.XtraBars.BarItem)ekvs).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
+		((DevExpress.XtraBars.BarItem)barButtonItem340).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		// This is the only handler that sets LastViewKind to 4.
 		LastViewKind = 4;BaseForm view = new ChildView19();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)ekvs).Caption;view.OwnerTabs = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem340).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView20(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
-		((DevExpress.XtraBars.BarItem)ekph).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
+		((DevExpress.XtraBars.BarItem)barButtonItem130).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		// ChildView20 is opened by three commands, which differ only in their bar item and in
 		// LastViewKind: 1 here, 2 in OpenChildView20Second, and 3 in OpenChildView20Third.
 		LastViewKind = 1;BaseForm view = new ChildView20();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)ekph).Caption;view.OwnerTabs = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem130).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView20Second(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
-		((DevExpress.XtraBars.BarItem)ekpi).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
+		((DevExpress.XtraBars.BarItem)barButtonItem131).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		LastViewKind = 2;BaseForm view = new ChildView20();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)ekpi).Caption;view.OwnerTabs = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem131).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView20Third(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
-		((DevExpress.XtraBars.BarItem)ekpj).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
+		((DevExpress.XtraBars.BarItem)barButtonItem132).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		LastViewKind = 3;BaseForm view = new ChildView20();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)ekpj).Caption;view.OwnerTabs = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem132).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView21(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
-		((DevExpress.XtraBars.BarItem)ekov).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
+		((DevExpress.XtraBars.BarItem)barButtonItem118).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		BaseForm view = new ChildView21();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)ekov).Caption;view.OwnerTabs = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem118).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView22(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
-		((DevExpress.XtraBars.BarItem)ekow).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
+		((DevExpress.XtraBars.BarItem)barButtonItem119).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		BaseForm view = new ChildView22();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)ekow).Caption;view.OwnerTabs = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem119).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView23(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
-		((DevExpress.XtraBars.BarItem)ekpl).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
+		((DevExpress.XtraBars.BarItem)barButtonItem136).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		LastViewKind = 1;BaseForm view = new ChildPage30();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)ekpl).Caption;view.OwnerTabs = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem136).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView24(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
-		((DevExpress.XtraBars.BarItem)ekpm).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
+		((DevExpress.XtraBars.BarItem)barButtonItem138).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		BaseForm view = new ChildView24();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)ekpm).Caption;view.OwnerTabs = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem138).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;
 		view.Show();
 	}
 	private void OpenChildView25(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
-		((DevExpress.XtraBars.BarItem)ekoy).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
+		((DevExpress.XtraBars.BarItem)barButtonItem121).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		BaseForm view = new ChildView25();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)ekoy).Caption;view.OwnerTabs = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem121).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView26OrView12(object e, DevExpress.XtraBars.ItemClickEventArgs m) {
-		if(!CheckNetwork()){return;}((DevExpress.XtraBars.BarItem)ekpc).Enabled = false;
+		if(!CheckNetwork()){return;}((DevExpress.XtraBars.BarItem)barButtonItem125).Enabled = false;
 		BusyMode = (MenuCommands.ViewMode2)12;System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		// The screen type depends on IsRefreshing. When it is true, ChildView26 opens and
 		// LastViewKind is left untouched. When it is false, InventoryForm4 opens with LastViewKind
 		// 5. The same bar item is disabled on both paths.
 		BaseForm view;if(IsRefreshing){view = new ChildView26();} else {LastViewKind = 5;view = new InventoryForm4();}
 		view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)ekpc).Caption;view.OwnerTabs = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem125).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView27OrView16(object e, DevExpress.XtraBars.ItemClickEventArgs m) {
-		if(!CheckNetwork()){return;}((DevExpress.XtraBars.BarItem)ekpd).Enabled = false;
+		if(!CheckNetwork()){return;}((DevExpress.XtraBars.BarItem)barButtonItem126).Enabled = false;
 		BusyMode = (MenuCommands.ViewMode2)12;System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		// When IsRefreshing is true, RecordGridForm opens with LastViewKind 1. Otherwise
 		// ChildView16 opens with LastViewKind 2.
 		BaseForm view;if(IsRefreshing){LastViewKind = 1;view = new RecordGridForm();} else {LastViewKind = 2;view = new ChildView16();}
 		view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)ekpd).Caption;view.OwnerTabs = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem126).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView27OrView28(object e, DevExpress.XtraBars.ItemClickEventArgs m) {
-		if(!CheckNetwork()){return;}((DevExpress.XtraBars.BarItem)ekpf).Enabled = false;
+		if(!CheckNetwork()){return;}((DevExpress.XtraBars.BarItem)barButtonItem128).Enabled = false;
 		BusyMode = (MenuCommands.ViewMode2)12;System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		// When IsRefreshing is true, RecordGridForm opens with LastViewKind 2. When it is false,
 		// TreeListHost opens and LastViewKind keeps whatever value an earlier command left in it.
 		BaseForm view;if(IsRefreshing){LastViewKind = 2;view = new RecordGridForm();} else {view = new AccountingIN.TreeListHost();}
 		view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)ekpf).Caption;view.OwnerTabs = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem128).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView29(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
-		((DevExpress.XtraBars.BarItem)ekoz).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
+		((DevExpress.XtraBars.BarItem)barButtonItem122).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		BaseForm view = new ChildView29();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)ekoz).Caption;view.OwnerTabs = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem122).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView30(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
-		((DevExpress.XtraBars.BarItem)ekpa).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
+		((DevExpress.XtraBars.BarItem)barButtonItem123).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		BaseForm view = new ChildView30();view.MdiParent = (System.Windows.Forms.Form)this;
-		view.Text = ((DevExpress.XtraBars.BarItem)ekpa).Caption;view.OwnerTabs = MainTabs;
+		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem123).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		ekig++;MainTabs.SelectedTab = page;view.Show();

@@ -39,14 +39,14 @@ public partial class MainForm : Form
     {
         if (!CheckNetwork())
             return;
-        ekos.Enabled = false;
+        barButtonItem115.Enabled = false;
         BusyMode = MenuCommands.ViewMode2.ViewOpen;
         Cursor.Current = Cursors.WaitCursor;
         // Only the first view records a view kind here.
         LastViewKind = 1;
         BaseForm view = new FirstViewForm();
         view.MdiParent = this;
-        view.Text = ekos.Caption;
+        view.Text = barButtonItem115.Caption;
         view.OwnerTabs = MainTabs;
         TabPage page = new TabPage();
         // view.Text is set just above, so the tab and the child window show the same caption.

@@ -238,8 +238,8 @@ public partial class MainForm
 		toolTipTitleItem20.Text = this.toolbarButton05.Caption;
 		toolTipTitleItem21.Text = this.toolbarButton16.Caption;
 		toolTipTitleItem22.Text = this.toolbarButton17.Caption;
-		toolTipTitleItem23.Text = this.ekns.Caption;
-		toolTipTitleItem24.Text = this.eknt.Caption;
+		toolTipTitleItem23.Text = this.barButtonItem77.Caption;
+		toolTipTitleItem24.Text = this.barButtonItem81.Caption;
 		toolTipTitleItem25.Text = this.toolbarButton20.Caption;
 		toolTipTitleItem26.Text = this.toolbarButton26.Caption;
 		toolTipTitleItem27.Text = this.toolbarButton27.Caption;
@@ -299,8 +299,8 @@ public partial class MainForm
 		this.toolbarButton05.SuperTip = superToolTip20;
 		this.toolbarButton16.SuperTip = superToolTip21;
 		this.toolbarButton17.SuperTip = superToolTip22;
-		this.ekns.SuperTip = superToolTip23;
-		this.eknt.SuperTip = superToolTip24;
+		this.barButtonItem77.SuperTip = superToolTip23;
+		this.barButtonItem81.SuperTip = superToolTip24;
 		this.toolbarButton20.SuperTip = superToolTip25;
 		this.toolbarButton26.SuperTip = superToolTip26;
 		this.toolbarButton27.SuperTip = superToolTip27;

@@ -2106,7 +2106,7 @@ public partial class MainForm : System.Windows.Forms.Form
         this.AutoSizeChanged += new System.EventHandler(this.OnItemClicked);
         this.Closing += new System.ComponentModel.CancelEventHandler(this.OnFormClosing);
         this.Load += new System.EventHandler(this.HandleFormLoad);
-        this.MdiChildActivate += new System.EventHandler(this.OnMdiChildActivate);
+        this.MdiChildActivate += new System.EventHandler(this.SyncTabWithActiveChild);
         this.ResizeEnd += new System.EventHandler(this.OnLayoutSpacer);
         this.BackColorChanged += new System.EventHandler(this.RefreshMenuOnActivate);
         this.Enter += new System.EventHandler(this.OnMdiChildChanged);

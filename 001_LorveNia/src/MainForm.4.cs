@@ -265,7 +265,7 @@ public partial class MainForm : Form
 
         // This path is assigned again before the resource file is read. Assigning it here means it
         // is set even when that later branch is skipped.
-        ResourceFilePath = Application.StartupPath + StringTable.Lookup(862155);
+        SettingsFilePath = Application.StartupPath + StringTable.Lookup(862155);
         // Creates a minimal XML settings file (a root element with one empty child) if none
         // exists, so AppSettings always has a file to read. The writer is closed before
         // AppSettings opens the same path.
@@ -312,43 +312,43 @@ public partial class MainForm : Form
         {
             settingValue = (string)settingText.Split(separators).GetValue(0);
         }
-        // Restores the last selected ribbon page. Unknown or missing values fall back to PosPage,
+        // Restores the last selected ribbon page. Unknown or missing values fall back to ribbonPage1,
         // the same page as one of the named cases.
         if (settingValue == StringTable.Lookup(1682216))
         {
-            Ribbon.SelectedPage = StockPage;
+            Ribbon.SelectedPage = ribbonHome;
         }
         else if (settingValue == StringTable.Lookup(1681457))
         {
-            Ribbon.SelectedPage = OrdersPage;
+            Ribbon.SelectedPage = ribbonPageBrowsers;
         }
         else if (settingValue == StringTable.Lookup(1681658))
         {
-            Ribbon.SelectedPage = PosPage;
+            Ribbon.SelectedPage = ribbonPage1;
         }
         else if (settingValue == StringTable.Lookup(1681853))
         {
-            Ribbon.SelectedPage = MrpPage;
+            Ribbon.SelectedPage = ribbonPageProcess;
         }
         else if (settingValue == StringTable.Lookup(1682340))
         {
-            Ribbon.SelectedPage = QualityPage;
+            Ribbon.SelectedPage = ribbonPageTransactions;
         }
         else if (settingValue == StringTable.Lookup(1680951))
         {
-            Ribbon.SelectedPage = AddressPage;
+            Ribbon.SelectedPage = ribbonPageTransfers;
         }
         else if (settingValue == StringTable.Lookup(1681010))
         {
-            Ribbon.SelectedPage = SystemPage;
+            Ribbon.SelectedPage = ribbonPageReports;
         }
         else if (settingValue == StringTable.Lookup(1681073))
         {
-            Ribbon.SelectedPage = ReportsPage;
+            Ribbon.SelectedPage = ribbonPageSettings;
         }
         else
         {
-            Ribbon.SelectedPage = PosPage;
+            Ribbon.SelectedPage = ribbonPage1;
         }
 
         settingKey = StringTable.Lookup(1680414);
@@ -405,33 +405,33 @@ public partial class MainForm : Form
         // useUserOverride is false, so the default patterns for the culture are used rather than
         // the user's Control Panel overrides.
         System.Globalization.DateTimeFormatInfo dateFormat = new System.Globalization.CultureInfo(System.Globalization.CultureInfo.CurrentCulture.Name, false).DateTimeFormat;
-        DateTimePattern = dateFormat.ShortDatePattern + StringTable.Lookup(675823) + dateFormat.ShortTimePattern;
+        ekjh = dateFormat.ShortDatePattern + StringTable.Lookup(675823) + dateFormat.ShortTimePattern;
 
 
         // Constructed only for its side effects. The instance is not kept.
         new DataInitializer();
-        // Per-user connection settings live under a key built from VendorKey and Note. If the key
+        // Per-user connection settings live under a key built from RegistryAppName and Note. If the key
         // is absent, the resource file next to the executable seeds them, and they are written
         // back to the registry.
-        Microsoft.Win32.RegistryKey registryKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(StringTable.Lookup(862187) + VendorKey + StringTable.Lookup(862206) + Note);
+        Microsoft.Win32.RegistryKey registryKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(StringTable.Lookup(862187) + RegistryAppName + StringTable.Lookup(862206) + Note);
         if (registryKey == null)
         {
             // Seeding only happens when Note is empty. With a non-empty Note and no key, all
             // connection fields keep their current values.
             if (string.IsNullOrEmpty(Note))
             {
-                ResourceFilePath = Application.StartupPath + StringTable.Lookup(862155);
+                SettingsFilePath = Application.StartupPath + StringTable.Lookup(862155);
                 try
                 {
                     // Every entry is checked against each known name in turn. Unknown keys are
                     // ignored, and a later entry with the same key overwrites an earlier one.
-                    System.Resources.IResourceReader resourceReader = new System.Resources.ResourceReader(ResourceFilePath);
+                    System.Resources.IResourceReader resourceReader = new System.Resources.ResourceReader(SettingsFilePath);
                     var resourceEntries = resourceReader.GetEnumerator();
                     while (resourceEntries.MoveNext())
                     {
                         if (resourceEntries.Key.ToString() == StringTable.Lookup(862172))
                         {
-                            ServerAlias = (string)resourceEntries.Value;
+                            DataSource = (string)resourceEntries.Value;
                         }
                         if (resourceEntries.Key.ToString() == StringTable.Lookup(862408))
                         {
@@ -444,7 +444,7 @@ public partial class MainForm : Form
                         }
                         if (resourceEntries.Key.ToString() == StringTable.Lookup(99168))
                         {
-                            FirmCode = (string)resourceEntries.Value;
+                            UserName = (string)resourceEntries.Value;
                         }
                         if (resourceEntries.Key.ToString() == StringTable.Lookup(874274))
                         {
@@ -456,10 +456,10 @@ public partial class MainForm : Form
                         {
                             string expiredText = (string)resourceEntries.Value;
                             AccessLevel = int.Parse(expiredText);
-                            // One particular access value also clears ServerAlias.
+                            // One particular access value also clears DataSource.
                             if (expiredText == StringTable.Lookup(687596))
                             {
-                                ServerAlias = "";
+                                DataSource = "";
                             }
                         }
                         if (resourceEntries.Key.ToString() == StringTable.Lookup(861221))
@@ -483,18 +483,18 @@ public partial class MainForm : Form
                 // file leaves no key and the seed is tried again on the next start.
                 if (!string.IsNullOrEmpty(DataFilePath))
                 {
-                    registryKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(StringTable.Lookup(862187) + VendorKey + StringTable.Lookup(862206) + Note);
+                    registryKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(StringTable.Lookup(862187) + RegistryAppName + StringTable.Lookup(862206) + Note);
                     // CreateSubKey can return null when access is denied. Access is granted and
                     // the create is tried once more. A second null would throw on SetValue.
                     if (registryKey == null)
                     {
                         GrantRegistryAccess();
-                        registryKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(StringTable.Lookup(862187) + VendorKey + StringTable.Lookup(862206) + Note);
+                        registryKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(StringTable.Lookup(862187) + RegistryAppName + StringTable.Lookup(862206) + Note);
 
                     }
-                    registryKey.SetValue(StringTable.Lookup(862172), ServerAlias);
+                    registryKey.SetValue(StringTable.Lookup(862172), DataSource);
                     registryKey.SetValue(StringTable.Lookup(862408), DataFilePath);
-                    registryKey.SetValue(StringTable.Lookup(99168), FirmCode);
+                    registryKey.SetValue(StringTable.Lookup(99168), UserName);
                     // Separator is stored encrypted in the registry and decrypted again by
                     // DecryptSetting when read.
                     registryKey.SetValue(StringTable.Lookup(874274), EncryptSetting(Separator));
@@ -516,7 +516,7 @@ public partial class MainForm : Form
         else
         {
             // The "" default with "as string" yields null if the value exists but is not a string.
-            ServerAlias = registryKey.GetValue(StringTable.Lookup(862172), "") as string;
+            DataSource = registryKey.GetValue(StringTable.Lookup(862172), "") as string;
             // Same rule as the resource path: embedded mode keeps an existing DataFilePath.
             if ((IsEmbedded & string.IsNullOrEmpty(DataFilePath)) | IsEmbedded == false)
             {
@@ -524,7 +524,7 @@ public partial class MainForm : Form
             }
             try
             {
-                FirmCode = registryKey.GetValue(StringTable.Lookup(99168), "") as string;
+                UserName = registryKey.GetValue(StringTable.Lookup(99168), "") as string;
                 // If decryption fails, the empty catch leaves Separator with its previous value.
                 if (!string.IsNullOrEmpty(registryKey.GetValue(StringTable.Lookup(874274), "").ToString()))
                 {
@@ -545,7 +545,7 @@ public partial class MainForm : Form
             AccessLevel = int.Parse(expiredText);
             if (expiredText == StringTable.Lookup(687596))
             {
-                ServerAlias = "";
+                DataSource = "";
             }
             if (registryKey.GetValue(StringTable.Lookup(861221), "") as string == StringTable.Lookup(861229))
             {
@@ -661,9 +661,9 @@ public partial class MainForm : Form
         DetailView = new System.Data.DataView();
         DetailView.Table = CommonData.DetailTable;
 
-        // The LookupView sort order depends on the user mode in force at this point. UserMode may
+        // The LookupView sort order depends on the user mode in force at this point. ViewSetting may
         // change later, but the sort does not.
-        if (UserMode == StringTable.Lookup(681669))
+        if (ViewSetting == StringTable.Lookup(681669))
         {
             LookupView.Sort = StringTable.Lookup(28831);
         }
@@ -683,13 +683,13 @@ public partial class MainForm : Form
             Form confirmDialog;
 
             // Connect loop. Each pass refreshes the connection details, tries to open
-            // ConnectionMain, and breaks on success. On failure it shows a dialog and retries, or
+            // Connection1, and breaks on success. On failure it shows a dialog and retries, or
             // exits if IsDirty was cleared. Level 1 gets one silent retry first.
             while (true)
             {
                 // For this server alias, outside level 1, the real alias and Separator are looked
-                // up in a central ODBC catalogue by FirmCode.
-                if (ServerAlias == StringTable.Lookup(684694) & AccessLevel != 1)
+                // up in a central ODBC catalogue by UserName.
+                if (DataSource == StringTable.Lookup(684694) & AccessLevel != 1)
                 {
                     try
                     {
@@ -699,9 +699,9 @@ public partial class MainForm : Form
                     {
                         MessageBox.Show(connectError.Message);
                     }
-                    // Single quotes in FirmCode are doubled so the value stays one SQL string
-                    // literal. A null FirmCode counts as empty.
-                    odbcCommand.CommandText = defaultPath + (FirmCode ?? "").Replace("'", "''") + StringTable.Lookup(675629);
+                    // Single quotes in UserName are doubled so the value stays one SQL string
+                    // literal. A null UserName counts as empty.
+                    odbcCommand.CommandText = defaultPath + (UserName ?? "").Replace("'", "''") + StringTable.Lookup(675629);
                     // Separator is reset so an empty result can be told apart from a stale value.
                     Separator = string.Empty;
                     System.Data.Odbc.OdbcDataReader odbcReader = odbcCommand.ExecuteReader();
@@ -712,7 +712,7 @@ public partial class MainForm : Form
                         try
                         {
                             Separator = odbcReader.GetString(0);
-                            ServerAlias = odbcReader.GetString(1).ToString();
+                            DataSource = odbcReader.GetString(1).ToString();
                         }
                         catch { }
                     }
@@ -745,12 +745,12 @@ public partial class MainForm : Form
                 LorveNia.DbFactoryClass reconnectFactoryHost = new LorveNia.DbFactoryClass();
                 ProviderFactory = reconnectFactoryHost.GetDbFactory();
 
-                ConnectionMain = commandFactory.GetConnection();
-                ConnectionSecondary = commandFactory.GetConnection();
-                ConnectionTertiary = commandFactory.GetConnection();
+                Connection1 = commandFactory.GetConnection();
+                Connection2 = commandFactory.GetConnection();
+                Connection3 = commandFactory.GetConnection();
 
                 Command = commandFactory.GetCommand();
-                Command.Connection = ConnectionMain;
+                Command.Connection = Connection1;
                 Command.CommandText = StringTable.Lookup(1680803);
                 recordCount = 0;
 
@@ -788,9 +788,9 @@ public partial class MainForm : Form
                 recordCount = 0;
                 try
                 {
-                    if (ConnectionMain.State == System.Data.ConnectionState.Closed)
+                    if (Connection1.State == System.Data.ConnectionState.Closed)
                     {
-                        ConnectionMain.Open();
+                        Connection1.Open();
                     }
                     // Leaving the loop is the only way to go on with startup. Any open failure
                     // falls through to the retry logic.
@@ -949,7 +949,7 @@ public partial class MainForm : Form
 
             }
 
-            if (cultureName != StringTable.Lookup(226389) && UserMode == StringTable.Lookup(681669))
+            if (cultureName != StringTable.Lookup(226389) && ViewSetting == StringTable.Lookup(681669))
             {
                 LocaleHiddenItem.Visibility = BarItemVisibility.Never;
             }
@@ -957,9 +957,9 @@ public partial class MainForm : Form
 
             // The connection may have been closed by a dialog, so it is reopened before any query.
             // An exception here is not caught.
-            if (ConnectionMain.State != System.Data.ConnectionState.Open)
+            if (Connection1.State != System.Data.ConnectionState.Open)
             {
-                ConnectionMain.Open();
+                Connection1.Open();
             }
 
             if (IsDirty == true)
@@ -1004,7 +1004,7 @@ public partial class MainForm : Form
                 {
                     UseDarkTheme = true;
                 }
-                ApplyUserRights();
+                ApplyMenuPermissions();
 
                 // Level 1 shows the three full-edition items, with small buttons. Other levels
                 // hide them, with large buttons.
@@ -1025,9 +1025,9 @@ public partial class MainForm : Form
 
                 try
                 {
-                    // Find returns -1 when the key is missing, so the indexer throws and UserMode
+                    // Find returns -1 when the key is missing, so the indexer throws and ViewSetting
                     // keeps its value.
-                    UserMode = KeyView[KeyView.Find(StringTable.Lookup(1679477))][StringTable.Lookup(226395)].ToString();
+                    ViewSetting = KeyView[KeyView.Find(StringTable.Lookup(1679477))][StringTable.Lookup(226395)].ToString();
                 }
                 catch { }
 
@@ -1045,28 +1045,28 @@ public partial class MainForm : Form
                 // A user mode stored in settings overrides the one from the database.
                 if (erpUser != "")
                 {
-                    UserMode = erpUser;
+                    ViewSetting = erpUser;
                 }
 
-                if (UserMode == StringTable.Lookup(681669))
+                if (ViewSetting == StringTable.Lookup(681669))
                 {
-                    AdminModeItem.Checked = true;
-                    UserModeItem.Checked = false;
-                    HelpFileName = StringTable.Lookup(1679480);
+                    bbiCash.Checked = true;
+                    bbiQues.Checked = false;
+                    ViewTitle = StringTable.Lookup(1679480);
                 }
                 else
                 {
-                    AdminModeItem.Checked = false;
-                    UserModeItem.Checked = true;
-                    HelpFileName = StringTable.Lookup(1679430);
+                    bbiCash.Checked = false;
+                    bbiQues.Checked = true;
+                    ViewTitle = StringTable.Lookup(1679430);
                 }
-                HelpProvider.HelpNamespace = HelpFileName;
+                HelpProvider.HelpNamespace = ViewTitle;
 
                 Phone = LookupString(StringTable.Lookup(1176940));
 
                 if (!string.IsNullOrEmpty(userCaption))
                 {
-                    UserModeItem.Caption = userCaption;
+                    bbiQues.Caption = userCaption;
                 }
 
                 string fontName = "";
@@ -1075,14 +1075,14 @@ public partial class MainForm : Form
                 {
                     // The font registry key is created with default values on first run. Later
                     // runs read name and size from it.
-                    Microsoft.Win32.RegistryKey fontKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(StringTable.Lookup(862187) + VendorKey + StringTable.Lookup(1679447));
+                    Microsoft.Win32.RegistryKey fontKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(StringTable.Lookup(862187) + RegistryAppName + StringTable.Lookup(1679447));
                     if (fontKey == null)
                     {
-                        fontKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(StringTable.Lookup(862187) + VendorKey + StringTable.Lookup(1679447));
+                        fontKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(StringTable.Lookup(862187) + RegistryAppName + StringTable.Lookup(1679447));
                         if (fontKey == null)
                         {
                             GrantRegistryAccess();
-                            fontKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(StringTable.Lookup(862187) + VendorKey + StringTable.Lookup(1679447));
+                            fontKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(StringTable.Lookup(862187) + RegistryAppName + StringTable.Lookup(1679447));
                         }
                         fontKey.SetValue(StringTable.Lookup(1679452), StringTable.Lookup(687124));
                         fontKey.SetValue(StringTable.Lookup(1679527), StringTable.Lookup(817744));
@@ -1560,17 +1560,17 @@ public partial class MainForm : Form
             {
                 ConnectionPrimary.Close();
             }
-            if (ConnectionMain.State == System.Data.ConnectionState.Open)
+            if (Connection1.State == System.Data.ConnectionState.Open)
             {
-                ConnectionMain.Close();
+                Connection1.Close();
             }
-            if (ConnectionSecondary.State == System.Data.ConnectionState.Open)
+            if (Connection2.State == System.Data.ConnectionState.Open)
             {
-                ConnectionSecondary.Close();
+                Connection2.Close();
             }
-            if (ConnectionTertiary.State == System.Data.ConnectionState.Open)
+            if (Connection3.State == System.Data.ConnectionState.Open)
             {
-                ConnectionTertiary.Close();
+                Connection3.Close();
             }
         }
         catch

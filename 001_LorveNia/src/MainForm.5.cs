@@ -203,7 +203,7 @@ public partial class MainForm : Form
         string resourceValue4 = string.Empty;
         try
         {
-            IResourceReader reader = new ResourceReader(ekex);
+            IResourceReader reader = new ResourceReader(SettingsFilePath);
             IDictionaryEnumerator enumerator = reader.GetEnumerator();
             while (enumerator.MoveNext())
             {
@@ -231,8 +231,8 @@ public partial class MainForm : Form
         }
         if (ekin)
         {
-            ekep = Application.StartupPath + StringTable.Lookup(1677981);
-            ResourceWriter writer = new ResourceWriter(ekex);
+            DatabasePath = Application.StartupPath + StringTable.Lookup(1677981);
+            ResourceWriter writer = new ResourceWriter(SettingsFilePath);
             writer.AddResource(StringTable.Lookup(862408), Application.StartupPath + StringTable.Lookup(1677981));
             writer.AddResource(StringTable.Lookup(862463), resourceValue1);
             writer.AddResource(StringTable.Lookup(862419), resourceValue2);
@@ -253,8 +253,8 @@ public partial class MainForm : Form
                 fileExt = extIndex >= 0 && extIndex + 4 <= fileExt.Length ? fileExt.Substring(extIndex, 4) : string.Empty;
                 if (OpenFileDialog.FileName != string.Empty & fileExt.ToUpper() == StringTable.Lookup(862488))
                 {
-                    ekep = OpenFileDialog.FileName;
-                    ResourceWriter writer = new ResourceWriter(ekex);
+                    DatabasePath = OpenFileDialog.FileName;
+                    ResourceWriter writer = new ResourceWriter(SettingsFilePath);
                     writer.AddResource(StringTable.Lookup(862408), OpenFileDialog.FileName);
                     writer.AddResource(StringTable.Lookup(862463), resourceValue1);
                     writer.AddResource(StringTable.Lookup(862419), resourceValue2);

@@ -28,9 +28,9 @@ public partial class MainForm : System.Windows.Forms.Form
         bool enableRecalcAdvPayForm = false;
 
         // The whole update runs only when the form's background brightness differs from
-        // inactiveBackColor's. When they match, no button is touched and every item keeps its
+        // FormBackColor's. When they match, no button is touched and every item keeps its
         // previous Enabled state, but menuRefreshPending has still been cleared above.
-        if (this.BackColor.GetBrightness() != inactiveBackColor.GetBrightness())
+        if (this.BackColor.GetBrightness() != FormBackColor.GetBrightness())
         {
             // Each case lists only the commands that mode turns on. Several modes share the same
             // set on purpose (for example Mode12 and Mode13, or Mode3 and Mode17), so a new mode
@@ -313,7 +313,7 @@ public partial class MainForm : System.Windows.Forms.Form
                 // These two items are allowed only when Key equals one of five looked-up strings
                 // and the allowSplit flag paired with that string is set. A matching Key whose own
                 // flag is false falls to the else branch and disables them.
-                if (((Key == StringTable.Lookup(225551) && allowSplitFirst) || (Key == StringTable.Lookup(914384) && allowSplitSecond) || (Key == StringTable.Lookup(812693) && allowSplitThird) || (Key == StringTable.Lookup(812694) && allowSplitFourth) || (Key == StringTable.Lookup(666400) && allowSplitFifth)))
+                if (((Key == StringTable.Lookup(225551) && AllowOption1) || (Key == StringTable.Lookup(914384) && AllowOption2) || (Key == StringTable.Lookup(812693) && AllowOption3) || (Key == StringTable.Lookup(812694) && AllowOption4) || (Key == StringTable.Lookup(666400) && AllowOption5)))
                 {
                     // Even when Key qualifies, the items can be no more enabled than Find Document
                     // is for this mode.
@@ -341,16 +341,16 @@ public partial class MainForm : System.Windows.Forms.Form
     private void RefreshMenuOnActivate(object e, EventArgs m)
     {
         // When click handling is on, the pending mode is applied first, so the menu is then built
-        // from currentMode as it stands after that call. The else branch skips that step and
-        // reuses whatever currentMode already holds.
+        // from ekkw as it stands after that call. The else branch skips that step and
+        // reuses whatever ekkw already holds.
         if ((clickHandlingEnabled))
         {
-            ApplyPendingMode(pendingMode);
-            ApplyModeMenuState(currentMode);
+            EnableBarItem(ekkx);
+            ApplyModeMenuState(ekkw);
         }
         else
         {
-            ApplyModeMenuState(currentMode);
+            ApplyModeMenuState(ekkw);
         }
     }
 
@@ -437,7 +437,7 @@ public partial class MainForm : System.Windows.Forms.Form
         {
             // If the key does not exist, OpenSubKey returns null and the GetValue call throws. The
             // empty catch then leaves x and y as empty strings.
-            z = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(StringTable.Lookup(862187) + profileName + StringTable.Lookup(1679447));
+            z = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(StringTable.Lookup(862187) + RegistryAppName + StringTable.Lookup(1679447));
             // If the value is missing, the "" default is returned. If the value is stored as
             // something other than a string, the 'as' cast yields null instead of throwing.
             x = (z.GetValue(StringTable.Lookup(1679452), "") as string);
@@ -469,14 +469,14 @@ public partial class MainForm : System.Windows.Forms.Form
 
             // This opens the key if it exists and creates it if it does not, so the first save
             // also makes the profile key that the read step above looks for.
-            z = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(StringTable.Lookup(862187) + profileName + StringTable.Lookup(1679447));
+            z = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(StringTable.Lookup(862187) + RegistryAppName + StringTable.Lookup(1679447));
 
             // A null result means the key could not be opened for writing. Access is granted and
             // the call is retried once.
             if (z == null)
             {
                 GrantRegistryAccess();
-                z = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(StringTable.Lookup(862187) + profileName + StringTable.Lookup(1679447));
+                z = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(StringTable.Lookup(862187) + RegistryAppName + StringTable.Lookup(1679447));
             }
 
             z.SetValue(StringTable.Lookup(1679452), s);
@@ -497,8 +497,8 @@ public partial class MainForm : System.Windows.Forms.Form
         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
         BaseForm e1 = new PanelDocumentForm();
         e1.MdiParent = this;
-        barButtonItem191.Enabled = false;
-        e1.Text = barButtonItem191.Caption;
+        barButtonItem210.Enabled = false;
+        e1.Text = barButtonItem210.Caption;
         e1.OwnerTabs = MainTabs;
         TabPage m = new TabPage();
         m.Parent = MainTabs;
@@ -731,7 +731,7 @@ public partial class MainForm : System.Windows.Forms.Form
     }
     private void OpenFormViewOne(object e, ItemClickEventArgs i)
     {
-        barButtonItem171.Enabled = false;
+        barButtonItem238.Enabled = false;
         BusyMode = MenuCommands.ViewMode2.Loading;
         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
         BaseForm e1 = new FormDocumentForm();
@@ -740,7 +740,7 @@ public partial class MainForm : System.Windows.Forms.Form
         // by the ViewType and InvoiceWindow handlers. The value therefore means something only
         // together with the form class that is opened.
         LastViewKind = 1;
-        e1.Text = barButtonItem171.Caption;
+        e1.Text = barButtonItem238.Caption;
         e1.OwnerTabs = MainTabs;
         TabPage m = new TabPage();
         m.Parent = MainTabs;

@@ -57,6 +57,8 @@ namespace LorveNia.Tests
         [Theory]
         [InlineData("iwx", "FrmMiscellaneous")]
         [InlineData("ixv", "FrmAccPeriod")]
+        [InlineData("jau", "FrmInventoryDis")]
+        [InlineData("iti", "FrmPurchaseOrderHis")]
         [InlineData("jbh", "FrmInventoryAdjBF")]
         [InlineData("iws", "FrmTaxRates")]
         [InlineData("ivp", "FrmFilePassword")]
@@ -180,6 +182,8 @@ namespace LorveNia.Tests
             FrmMain.dvItemSet = new DataView(irt.Tables["InventoryManyUnits"]);
             FrmMain.dvMiscTable = new DataView(irt.Tables["MiscTable"]);
             FrmMain.LoadMiscTable();
+            // The working date that the login (FrmLogin, after the check) sets from its date picker: today.
+            FrmMain.pdDate = DateTime.Today;
             main.Show();
             return main;
         }

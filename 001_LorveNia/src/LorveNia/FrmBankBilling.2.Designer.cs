@@ -177,7 +177,7 @@ namespace LorveNia
             if ((eD.KeyChar == Convert.ToChar(13)) || (eD.KeyChar == Convert.ToChar(27)))
                 return;
 
-            vgl();
+            EditRecord();
             uzv = true;
         }
 
@@ -185,7 +185,7 @@ namespace LorveNia
         {
             if (!(uzk) && !(uzj) && (uzq))
             {
-                vgl();
+                EditRecord();
             }
         }
 
@@ -196,7 +196,7 @@ namespace LorveNia
                 if (!((uzk)))
                 {
                     if (!(uzj))
-                        vgl();
+                        EditRecord();
                 }
             }
 
@@ -233,7 +233,7 @@ namespace LorveNia
                 {
                     if (!(uzj))
                     {
-                        vgl();
+                        EditRecord();
                         uzv = true;
                     }
                 }
@@ -362,7 +362,7 @@ namespace LorveNia
 
         private void vid (object senderT, System.EventArgs eD)
         {
-            vbm.ControlsSizeGet (this, uzz, uzy);
+            vbm.ControlsSizeGet (this, formWidth, formHeight);
             vbm.SetSplitterLocationS(vbd.Top + vbd.Height, vcv);
             vbm.SetSplitterLocationS(vbg.Top + vbg.Height, splitContainerControl2);
             vcs.Height = vcj.Height;
@@ -459,7 +459,7 @@ namespace LorveNia
             {
                 if (!(uzj))
                 {
-                    vgl();
+                    EditRecord();
                     uzv = true;
                 }
             }
@@ -642,13 +642,13 @@ namespace LorveNia
                         vfm = true;
                         vio();
                     }
-                    vgz();
+                    FunctionCountAmountOfTransactionDetails();
 
                     if (!(uzk))
                     {
                         if (!(uzj))
                         {
-                            vgl();
+                            EditRecord();
                             uzv = true;
                         }
                     }

@@ -43,13 +43,13 @@ namespace LorveNia
                 dataSet1.MiscTable.Load(da.ExecuteReader());
             }
             catch { }
-            PeriodList(bv.axad(63614), nCategory);
-            PeriodList(bv.axad(71445), nPlace);
-            PeriodList(bv.axad(71432), nPlace1);
-            PeriodList(bv.axad(29784), nQty);
-            PeriodList(bv.axad(29784), nQty1);
-            PeriodList(bv.axad(29784), nQty2);
-            PeriodList(bv.axad(4617), nTax);
+            vhw(bv.axad(63614), nCategory);
+            vhw(bv.axad(71445), nPlace);
+            vhw(bv.axad(71432), nPlace1);
+            vhw(bv.axad(29784), nQty);
+            vhw(bv.axad(29784), nQty1);
+            vhw(bv.axad(29784), nQty2);
+            vhw(bv.axad(4617), nTax);
             // Category and Place1 must have at least one entry, so a placeholder row with an empty
             // code is added when the period lists return nothing.
             if (nCategory.Count == 0)
@@ -153,7 +153,7 @@ namespace LorveNia
             // disabled.
             if (dvCustomer.Count > 0)
             {
-                LoadData(custSelected);
+                RefreshTransaction(custSelected);
                 cboModeFilter.SelectedIndex = 0;
                 SetModeIndexChanged();
             }
@@ -171,14 +171,14 @@ namespace LorveNia
             // The size handler is hooked after the saved form state and layouts are applied. If
             // the main form is maximized, the handler is called once by hand because no resize
             // event occurs.
-            this.SizeChanged += new System.EventHandler(LayoutM_SizeChanged);
+            this.SizeChanged += new System.EventHandler(vid);
             GX.GetFormState(this);
             SaveRestoreLayout(false);
             GX.SetCheckBox(Text, checkBox1);
             gridView1.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
             if (FrmMain.pbIsMaximized)    //when full screen
             {
-                LayoutM_SizeChanged(this, new System.EventArgs()); //perform size changed
+                vid(this, new System.EventArgs()); //perform size changed
             }
         }
         public void LoadLabel()
@@ -256,7 +256,7 @@ namespace LorveNia
             // changed width.
             if (FrmMain.pbFontChange) //if the font changed
             {
-                GX.ControlsSizeSave(this, oldHeight, oldWidth);
+                GX.ControlsSizeSave(this, formHeight, formWidth);
             }
         }
 
@@ -265,7 +265,7 @@ namespace LorveNia
         /// </summary>
         private void dtFilter_ValueChanged(object sender, System.EventArgs e)
         {
-            btnFilter_Click(sender, e);
+            RefreshBilling();
         }
 
         private void InitCommands()
@@ -401,17 +401,17 @@ namespace LorveNia
                     dlgResult = GX.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_save_changes);
                     if (dlgResult != DialogResult.No)
                     {
-                        SaveChanges();
+                        SaveBilling();
                     }
                     else
                     {
                         blSaveMode = false;
-                        CancelChanges();
+                        RestoreRecord();
                     }
                 }
                 else
                 {
-                    CancelChanges();
+                    RestoreRecord();
                 }
             }
             blDetailChanged = false;
@@ -440,7 +440,7 @@ namespace LorveNia
         /// </summary>
         private void FrmBankBilling_Closing(object sender, CancelEventArgs e)
         {
-            GX.SaveFormState(this, oldHeight, oldWidth);
+            GX.SaveFormState(this, formHeight, formWidth);
             GX.SaveCheckBox(this.Text, checkBox1);
             SaveRestoreLayout(true);
             CheckUnsavedChanges();

@@ -120,7 +120,7 @@ namespace LorveNia
                 {
                     // Loaded rows are accepted as unchanged and sorted by transaction id, so only
                     // later edits count as pending.
-                    vgz();
+                    FunctionCountAmountOfTransactionDetails();
 
                     // Save to table.
                     this.uzb.Table.AcceptChanges();
@@ -491,7 +491,7 @@ namespace LorveNia
                 this.uzv= true;
             }
 
-            vgz();
+            FunctionCountAmountOfTransactionDetails();
         }
 
         #endregion Common Loading
@@ -660,7 +660,7 @@ namespace LorveNia
             bool checkState = uzs & (uzk || uzj);
             if (checkState)
             {
-                vgz();
+                FunctionCountAmountOfTransactionDetails();
                 uzs= false;
                 uzv= true;
             }
@@ -688,21 +688,21 @@ namespace LorveNia
                 case 0:
                     if ((uzk || uzj))
                     {
-                        vft(RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+                        ChangeColor(RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
                     }
                     else
                     {
-                        vft(vag);
+                        ChangeColor(vag);
                     }
                     break;
 
                 default:
                     if (vba.SelectedIndex == 1)
                     {
-                        vft(RefreshToolbarText.PrintOnlyAndDelete);
+                        ChangeColor(RefreshToolbarText.PrintOnlyAndDelete);
                     }
                     else{
-                        vft(RefreshToolbarText.DisableAll);
+                        ChangeColor(RefreshToolbarText.DisableAll);
                     }
                     break;
             }
@@ -763,26 +763,26 @@ namespace LorveNia
             switch (FrmMain.pToolBar)
             {
                 case TableMovementText.MoveFirst: 
-                    vfs(); 
+                    CheckUnsavedChanges(); 
                     this.BindingContext[this.uzc].Position = 0; 
                     break;
 
                 case TableMovementText.MovePrevious:
-                    vfs(); 
+                    CheckUnsavedChanges(); 
                     this.BindingContext[this.uzc].Position = 
                     this.BindingContext[this.uzc].Position-1; 
                     break;
                 case TableMovementText.MoveNext: 
-                    vfs(); 
+                    CheckUnsavedChanges(); 
                     this.BindingContext[this.uzc].Position = 
                     this.BindingContext[this.uzc].Position+1; 
                     break;
                 case TableMovementText.MoveLast: 
-                    vfs(); 
+                    CheckUnsavedChanges(); 
                     this.BindingContext[this.uzc].Position =this.BindingContext[this.uzc].Count-1; 
                     break;
                 case TableMovementText.RecordAdd:
-                    vfs(); 
+                    CheckUnsavedChanges(); 
                     // Both positions are remembered before AddRecord moves the binding to the new
                     // row.
                     vab= this.BindingContext[this.uzc].Position;
@@ -807,7 +807,7 @@ namespace LorveNia
                         break;
                     }
                     System.Windows.Forms.Cursor.Current= Cursors.WaitCursor;
-                    vgq(); 
+                    SaveBilling(); 
                     System.Windows.Forms.Cursor.Current= Cursors.Default;
                     break;
                 case TableMovementText.RecordEdit:
@@ -849,12 +849,12 @@ namespace LorveNia
                     // Print and preview run only when the active tab has rows: notices on tab 0,
                     // search results on tab 1.
                     if(!((vba.SelectedIndex == 0 && uzc.Count > 0) | (vba.SelectedIndex == 1 && vce.Count > 0))) {break;}
-                    vhi();
+                    FunctionPrint();
                     break;
                 case TableMovementText.Preview: 
                     uzw= false;
                     if(!((vba.SelectedIndex == 0 && uzc.Count > 0) | (vba.SelectedIndex == 1 && vce.Count > 0))) {break;}
-                    vhi();
+                    FunctionPrint();
                     break;
                 case TableMovementText.ReportEdit: 
                     // Report editing needs tab 0 and a selected layout.
@@ -924,7 +924,7 @@ namespace LorveNia
                 }
             }
 
-            vgu(true);
+            FunctionColorWhite(true);
             uzv= false;
             uzo= true;
 
@@ -935,7 +935,7 @@ namespace LorveNia
             this.vac= this.BindingContext[this.uzc].Position;
 
             // Interface.
-            vft(RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+            ChangeColor(RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
         }
         /// <summary>
         /// Starts a new notice. The line table is emptied and a number is drawn for vbo before the
@@ -943,7 +943,7 @@ namespace LorveNia
         /// </summary>
         private void AddRecord()
         {
-            vgu(true);
+            FunctionColorWhite(true);
             uzk= true;
 
             // Clearing.
@@ -975,9 +975,9 @@ namespace LorveNia
 
             // Position -1 leaves no bank row selected for the new notice.
             this.BindingContext[this.vbw].Position= -1;
-            vgu(true);
+            FunctionColorWhite(true);
 
-            vft(RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+            ChangeColor(RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
         }
     #region save and restore
         /// <summary>
@@ -1069,17 +1069,17 @@ namespace LorveNia
 
             if(uzc.Count > 0)
             {
-                vgu(true);
+                FunctionColorWhite(true);
             }
             else
             {
-                vgu(false);
+                FunctionColorWhite(false);
             }
 
             uzo= true;
 
 
-            vft(vag);
+            ChangeColor(vag);
         }
         #endregion save and restore 
         /// <summary>
@@ -1119,7 +1119,7 @@ namespace LorveNia
                 // Ready to delete.
                 uzv= true;
                 uzo= true;
-                vgz();
+                FunctionCountAmountOfTransactionDetails();
 
                 // ClearTextBox position.
                 if (this.BindingContext[this.uzb].Count > 0)
@@ -1206,17 +1206,17 @@ namespace LorveNia
             // Empty.
             if(uzc.Count > 0)
             {
-                vgu(true);
+                FunctionColorWhite(true);
             }
             else
             {
-                vgu(false);
+                FunctionColorWhite(false);
             }
 
             uzo= true;
 
             // Active.
-            vft(vag);
+            ChangeColor(vag);
         }
         /// <summary>
         /// Deletes the selected search result and its process detail rows from the database, then

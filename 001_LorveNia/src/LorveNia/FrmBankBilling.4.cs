@@ -154,7 +154,7 @@ namespace LorveNia
             else
             {
                 uzc.Table.AcceptChanges();
-                FunctionSearchBillingInvoiceNumber(vbo.Text);
+                RefreshTransaction(vbo.Text);
             }
 
             // The form leaves new and edit mode. uzo is turned back on, so position changes start
@@ -167,7 +167,7 @@ namespace LorveNia
             uzq = false;
             this.vbo.Select();
 
-            FunctionRefreshToolbarText(vag);
+            ChangeColor(vag);
         }	
 		/// <summary>
 		/// Copies the form values into the current header row first, then builds the insert
@@ -418,7 +418,7 @@ namespace LorveNia
 		{
 			if (uzj && uzo)
 			{
-				FunctionSumTable();
+				FunctionCountAmountOfTransactionDetails();
 			}
 		}
 		/// <summary>
@@ -518,7 +518,7 @@ namespace LorveNia
 			{
 				if (uzj == false)
 				{
-					FunctionPositionControlsForEdit();
+					EditRecord();
 				}
 			}
 		}
@@ -539,7 +539,7 @@ namespace LorveNia
 			bool blnDum = (uzk == false) & (uzj == false);
 			if ((blnDum & uzr) == true)
 			{
-				FunctionPositionControlsForEdit();
+				EditRecord();
 			}
 			if (uzr)
 			{
@@ -563,7 +563,7 @@ namespace LorveNia
 					{
 						if (e.KeyChar != (char)27) 
 						{
-							FunctionPositionControlsForEdit();
+							EditRecord();
 							blnDum = true;
 						}
 					}
@@ -582,7 +582,7 @@ namespace LorveNia
 			bDummy &= e.KeyCode == Keys.Delete;
 			if (bDummy == true)
 			{
-				FunctionPositionControlsForEdit();
+				EditRecord();
 				uzv = true;
 				return;
 			}
@@ -627,7 +627,7 @@ namespace LorveNia
             }
             else if (vba.SelectedIndex == 1)
             {
-                FunctionPrintInventory();
+                FunctionListRep();
             }
 
 			uyg.DataSource = vby;

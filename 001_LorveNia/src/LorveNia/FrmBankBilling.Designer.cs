@@ -288,7 +288,7 @@ namespace LorveNia
             this.sampleMasterView.OptionsBehavior.Editable = false;
             this.sampleMasterView.OptionsDetail.ShowDetailTabs = false;
             this.sampleMasterView.OptionsView.ShowFooter = true;
-            this.sampleMasterView.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.gridView1_PopupMenuShowing);
+            this.sampleMasterView.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.gridView_PopupMenuShowing);
             // 
             // colive_date5
             // 
@@ -522,7 +522,7 @@ namespace LorveNia
             this.sampleMasterView1.OptionsBehavior.Editable = false;
             this.sampleMasterView1.OptionsDetail.ShowDetailTabs = false;
             this.sampleMasterView1.OptionsView.ShowFooter = true;
-            this.sampleMasterView1.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.gridView1_PopupMenuShowing);
+            this.sampleMasterView1.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.gridView_PopupMenuShowing);
             // 
             // colive_inbillno5
             // 
@@ -692,8 +692,8 @@ namespace LorveNia
             this.tabControl1.Size = new System.Drawing.Size(733, 462);
             this.tabControl1.TabIndex = 0;
             this.tabControl1.TabStop = false;
-            this.tabControl1.Click += new System.EventHandler(this.tabControl1_Click);
-            this.tabControl1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tabControl1_KeyDown);
+            this.tabControl1.Click += new System.EventHandler(this.FrmBankBillingTabControlSelected);
+            // (handler in no piece) this.tabControl1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tabControl1_KeyDown);
             // 
             // tabPage1
             // 
@@ -704,7 +704,7 @@ namespace LorveNia
             this.tabPage1.Size = new System.Drawing.Size(725, 431);
             this.tabPage1.TabIndex = 0;
             this.tabPage1.Text = "Payment";
-            this.tabPage1.Paint += new System.Windows.Forms.PaintEventHandler(this.tabPage1_Paint);
+            this.tabPage1.Paint += new System.Windows.Forms.PaintEventHandler(this.TabPage_Paint);
             // 
             // plView
             // 
@@ -740,7 +740,7 @@ namespace LorveNia
             this.plView.Name = "plView";
             this.plView.Size = new System.Drawing.Size(725, 431);
             this.plView.TabIndex = 30;
-            this.plView.Click += new System.EventHandler(this.tabControl1_Click);
+            this.plView.Click += new System.EventHandler(this.FrmBankBillingTabControlSelected);
             // 
             // checkBox1
             // 
@@ -773,11 +773,11 @@ namespace LorveNia
             this.dtpdcreqdate.Size = new System.Drawing.Size(167, 26);
             this.dtpdcreqdate.TabIndex = 4;
             this.dtpdcreqdate.Value = new System.DateTime(2006, 4, 27, 0, 0, 0, 0);
-            this.dtpdcreqdate.ValueChanged += new System.EventHandler(this.dtbillno_ValueChanged);
-            this.dtpdcreqdate.DropDown += new System.EventHandler(this.tp_DropDown);
-            this.dtpdcreqdate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dtbillno_KeyDown);
-            this.dtpdcreqdate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.dtbillno_KeyPress);
-            this.dtpdcreqdate.MouseDown += new System.Windows.Forms.MouseEventHandler(this.dt1_MouseDown);
+            // (handler in no piece) this.dtpdcreqdate.ValueChanged += new System.EventHandler(this.dtbillno_ValueChanged);
+            // (handler in no piece) this.dtpdcreqdate.DropDown += new System.EventHandler(this.tp_DropDown);
+            // (handler in no piece) this.dtpdcreqdate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dtbillno_KeyDown);
+            // (handler in no piece) this.dtpdcreqdate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.dtbillno_KeyPress);
+            // (handler in no piece) this.dtpdcreqdate.MouseDown += new System.Windows.Forms.MouseEventHandler(this.dt1_MouseDown);
             // 
             // gridControl3
             // 
@@ -797,7 +797,7 @@ namespace LorveNia
             this.gridControl3.TabIndex = 116;
             this.gridControl3.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.dcgridview});
-            this.gridControl3.DoubleClick += new System.EventHandler(this.gridControl3_DoubleClick);
+            // (handler in no piece) this.gridControl3.DoubleClick += new System.EventHandler(this.gridControl3_DoubleClick);
             // 
             // dcgridview
             // 
@@ -819,9 +819,9 @@ namespace LorveNia
             this.dcgridview.OptionsView.RowAutoHeight = true;
             this.dcgridview.OptionsView.ShowFooter = true;
             this.dcgridview.OptionsView.ShowGroupPanel = false;
-            this.dcgridview.CustomDrawColumnHeader += new DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventHandler(this.dcgridview_CustomDrawColumnHeader);
-            this.dcgridview.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.dcgridview_PopupMenuShowing);
-            this.dcgridview.Click += new System.EventHandler(this.dcgridview_Click);
+            // (handler in no piece) this.dcgridview.CustomDrawColumnHeader += new DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventHandler(this.dcgridview_CustomDrawColumnHeader);
+            this.dcgridview.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.gridViewGroup_PopupMenuShowing);
+            // (handler in no piece) this.dcgridview.Click += new System.EventHandler(this.dcgridview_Click);
             // 
             // dcselect
             // 
@@ -840,7 +840,7 @@ namespace LorveNia
             this.repositoryItemCheckEdit1.AutoHeight = false;
             this.repositoryItemCheckEdit1.Name = "repositoryItemCheckEdit1";
             this.repositoryItemCheckEdit1.NullStyle = DevExpress.XtraEditors.Controls.StyleIndeterminate.Unchecked;
-            this.repositoryItemCheckEdit1.EditValueChanged += new System.EventHandler(this.repositoryItemTextEdit5_EditValueChanged);
+            // (handler in no piece) this.repositoryItemCheckEdit1.EditValueChanged += new System.EventHandler(this.repositoryItemTextEdit5_EditValueChanged);
             // 
             // colive_date10
             // 
@@ -856,8 +856,8 @@ namespace LorveNia
             // 
             this.repositoryItemTextEdit5.AutoHeight = false;
             this.repositoryItemTextEdit5.Name = "repositoryItemTextEdit5";
-            this.repositoryItemTextEdit5.EditValueChanged += new System.EventHandler(this.repositoryItemTextEdit5_EditValueChanged);
-            this.repositoryItemTextEdit5.Leave += new System.EventHandler(this.repositoryItemTextEdit5_Leave);
+            // (handler in no piece) this.repositoryItemTextEdit5.EditValueChanged += new System.EventHandler(this.repositoryItemTextEdit5_EditValueChanged);
+            // (handler in no piece) this.repositoryItemTextEdit5.Leave += new System.EventHandler(this.repositoryItemTextEdit5_Leave);
             // 
             // colive_alias1
             // 
@@ -879,7 +879,7 @@ namespace LorveNia
             this.dateEdit.Name = "dateEdit";
             this.dateEdit.VistaTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
-            this.dateEdit.EditValueChanged += new System.EventHandler(this.repositoryItemTextEdit5_EditValueChanged);
+            // (handler in no piece) this.dateEdit.EditValueChanged += new System.EventHandler(this.repositoryItemTextEdit5_EditValueChanged);
             // 
             // colive_refno
             // 
@@ -900,8 +900,8 @@ namespace LorveNia
             // 
             this.repositoryItemTextEdit1.AutoHeight = false;
             this.repositoryItemTextEdit1.Name = "repositoryItemTextEdit1";
-            this.repositoryItemTextEdit1.EditValueChanged += new System.EventHandler(this.repositoryItemTextEdit5_EditValueChanged);
-            this.repositoryItemTextEdit1.Leave += new System.EventHandler(this.repositoryItemTextEdit5_Leave1);
+            // (handler in no piece) this.repositoryItemTextEdit1.EditValueChanged += new System.EventHandler(this.repositoryItemTextEdit5_EditValueChanged);
+            // (handler in no piece) this.repositoryItemTextEdit1.Leave += new System.EventHandler(this.repositoryItemTextEdit5_Leave1);
             // 
             // coldebitamount
             // 
@@ -922,8 +922,8 @@ namespace LorveNia
             // 
             this.repositoryItemTextEdit2.AutoHeight = false;
             this.repositoryItemTextEdit2.Name = "repositoryItemTextEdit2";
-            this.repositoryItemTextEdit2.EditValueChanged += new System.EventHandler(this.repositoryItemTextEdit5_EditValueChanged);
-            this.repositoryItemTextEdit2.Leave += new System.EventHandler(this.TextAmount_Leave);
+            // (handler in no piece) this.repositoryItemTextEdit2.EditValueChanged += new System.EventHandler(this.repositoryItemTextEdit5_EditValueChanged);
+            // (handler in no piece) this.repositoryItemTextEdit2.Leave += new System.EventHandler(this.TextAmount_Leave);
             // 
             // colive_narration1
             // 
@@ -944,8 +944,8 @@ namespace LorveNia
             // 
             this.TextAmount.AutoHeight = false;
             this.TextAmount.Name = "TextAmount";
-            this.TextAmount.EditValueChanged += new System.EventHandler(this.repositoryItemTextEdit5_EditValueChanged);
-            this.TextAmount.Leave += new System.EventHandler(this.repositoryItemTextEdit5_Leave);
+            // (handler in no piece) this.TextAmount.EditValueChanged += new System.EventHandler(this.repositoryItemTextEdit5_EditValueChanged);
+            // (handler in no piece) this.TextAmount.Leave += new System.EventHandler(this.repositoryItemTextEdit5_Leave);
             // 
             // colive_time
             // 
@@ -967,7 +967,7 @@ namespace LorveNia
             this.repositoryItemDateEdit1.Name = "repositoryItemDateEdit1";
             this.repositoryItemDateEdit1.VistaTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
-            this.repositoryItemDateEdit1.EditValueChanged += new System.EventHandler(this.repositoryItemTextEdit5_EditValueChanged);
+            // (handler in no piece) this.repositoryItemDateEdit1.EditValueChanged += new System.EventHandler(this.repositoryItemTextEdit5_EditValueChanged);
             // 
             // bnkDC
             // 
@@ -996,8 +996,8 @@ namespace LorveNia
             this.bnkDC.Properties.ValueMember = "AccountID";
             this.bnkDC.Size = new System.Drawing.Size(288, 24);
             this.bnkDC.TabIndex = 1;
-            this.bnkDC.Closed += new DevExpress.XtraEditors.Controls.ClosedEventHandler(this.comboBox1_Closed);
-            this.bnkDC.EditValueChanged += new System.EventHandler(this.comboBox1_EditValueChanged);
+            // (handler in no piece) this.bnkDC.Closed += new DevExpress.XtraEditors.Controls.ClosedEventHandler(this.comboBox1_Closed);
+            // (handler in no piece) this.bnkDC.EditValueChanged += new System.EventHandler(this.comboBox1_EditValueChanged);
             // 
             // DvBankR
             // 
@@ -1016,7 +1016,7 @@ namespace LorveNia
             this.btnautoconfig.Size = new System.Drawing.Size(29, 24);
             this.btnautoconfig.TabIndex = 92;
             this.btnautoconfig.UseVisualStyleBackColor = false;
-            this.btnautoconfig.Click += new System.EventHandler(this.btnautoconfig_Click);
+            // (handler in no piece) this.btnautoconfig.Click += new System.EventHandler(this.btnautoconfig_Click);
             // 
             // label32
             // 
@@ -1080,11 +1080,11 @@ namespace LorveNia
             this.dtpreqdate.Size = new System.Drawing.Size(167, 26);
             this.dtpreqdate.TabIndex = 3;
             this.dtpreqdate.Value = new System.DateTime(2006, 4, 27, 0, 0, 0, 0);
-            this.dtpreqdate.ValueChanged += new System.EventHandler(this.dtbillno_ValueChanged);
-            this.dtpreqdate.DropDown += new System.EventHandler(this.tp_DropDown);
-            this.dtpreqdate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dtbillno_KeyDown);
-            this.dtpreqdate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.dtbillno_KeyPress);
-            this.dtpreqdate.MouseDown += new System.Windows.Forms.MouseEventHandler(this.dt1_MouseDown);
+            // (handler in no piece) this.dtpreqdate.ValueChanged += new System.EventHandler(this.dtbillno_ValueChanged);
+            // (handler in no piece) this.dtpreqdate.DropDown += new System.EventHandler(this.tp_DropDown);
+            // (handler in no piece) this.dtpreqdate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dtbillno_KeyDown);
+            // (handler in no piece) this.dtpreqdate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.dtbillno_KeyPress);
+            // (handler in no piece) this.dtpreqdate.MouseDown += new System.Windows.Forms.MouseEventHandler(this.dt1_MouseDown);
             // 
             // txtJOpvRefNo
             // 
@@ -1094,8 +1094,8 @@ namespace LorveNia
             this.txtJOpvRefNo.Size = new System.Drawing.Size(288, 26);
             this.txtJOpvRefNo.TabIndex = 7;
             this.txtJOpvRefNo.Text = "System";
-            this.txtJOpvRefNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtbillno_KeyDown);
-            this.txtJOpvRefNo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtbillno_KeyPress);
+            // (handler in no piece) this.txtJOpvRefNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtbillno_KeyDown);
+            // (handler in no piece) this.txtJOpvRefNo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtbillno_KeyPress);
             // 
             // txtPvRefno
             // 
@@ -1105,8 +1105,8 @@ namespace LorveNia
             this.txtPvRefno.Size = new System.Drawing.Size(288, 26);
             this.txtPvRefno.TabIndex = 6;
             this.txtPvRefno.Text = "System";
-            this.txtPvRefno.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtbillno_KeyDown);
-            this.txtPvRefno.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtbillno_KeyPress);
+            // (handler in no piece) this.txtPvRefno.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtbillno_KeyDown);
+            // (handler in no piece) this.txtPvRefno.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtbillno_KeyPress);
             // 
             // txtJOpvalias
             // 
@@ -1116,8 +1116,8 @@ namespace LorveNia
             this.txtJOpvalias.Size = new System.Drawing.Size(288, 26);
             this.txtJOpvalias.TabIndex = 5;
             this.txtJOpvalias.Text = "System";
-            this.txtJOpvalias.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtbillno_KeyDown);
-            this.txtJOpvalias.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtbillno_KeyPress);
+            // (handler in no piece) this.txtJOpvalias.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtbillno_KeyDown);
+            // (handler in no piece) this.txtJOpvalias.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtbillno_KeyPress);
             // 
             // txtpvalias
             // 
@@ -1127,8 +1127,8 @@ namespace LorveNia
             this.txtpvalias.Size = new System.Drawing.Size(265, 26);
             this.txtpvalias.TabIndex = 5;
             this.txtpvalias.Text = "System";
-            this.txtpvalias.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtbillno_KeyDown);
-            this.txtpvalias.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtbillno_KeyPress);
+            // (handler in no piece) this.txtpvalias.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtbillno_KeyDown);
+            // (handler in no piece) this.txtpvalias.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtbillno_KeyPress);
             // 
             // label36
             // 
@@ -1153,11 +1153,11 @@ namespace LorveNia
             this.chkpvmethod.TabStop = false;
             this.chkpvmethod.Text = "Cheque";
             this.chkpvmethod.UseVisualStyleBackColor = false;
-            this.chkpvmethod.CheckedChanged += new System.EventHandler(this.chkpvmethod_CheckedChanged_1);
-            this.chkpvmethod.Enter += new System.EventHandler(this.chkpvmethod_Enter_1);
-            this.chkpvmethod.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.chkpvmethod_KeyPress);
-            this.chkpvmethod.Leave += new System.EventHandler(this.chkpvmethod_Leave_1);
-            this.chkpvmethod.MouseDown += new System.Windows.Forms.MouseEventHandler(this.chkpvmethod_MouseDown_1);
+            // (handler in no piece) this.chkpvmethod.CheckedChanged += new System.EventHandler(this.chkpvmethod_CheckedChanged_1);
+            // (handler in no piece) this.chkpvmethod.Enter += new System.EventHandler(this.chkpvmethod_Enter_1);
+            // (handler in no piece) this.chkpvmethod.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.chkpvmethod_KeyPress);
+            // (handler in no piece) this.chkpvmethod.Leave += new System.EventHandler(this.chkpvmethod_Leave_1);
+            // (handler in no piece) this.chkpvmethod.MouseDown += new System.Windows.Forms.MouseEventHandler(this.chkpvmethod_MouseDown_1);
             // 
             // lbluser
             // 
@@ -1192,10 +1192,10 @@ namespace LorveNia
             this.cbpvtype.Size = new System.Drawing.Size(167, 26);
             this.cbpvtype.TabIndex = 0;
             this.cbpvtype.ValueMember = "BankTypeID";
-            this.cbpvtype.SelectedIndexChanged += new System.EventHandler(this.cbpvtype_SelectedIndexChanged);
-            this.cbpvtype.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cbpvtype_KeyDown);
-            this.cbpvtype.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cbpvtype_KeyPress);
-            this.cbpvtype.Validating += new System.ComponentModel.CancelEventHandler(this.cbpvtype_Validating);
+            // (handler in no piece) this.cbpvtype.SelectedIndexChanged += new System.EventHandler(this.cbpvtype_SelectedIndexChanged);
+            // (handler in no piece) this.cbpvtype.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cbpvtype_KeyDown);
+            // (handler in no piece) this.cbpvtype.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cbpvtype_KeyPress);
+            // (handler in no piece) this.cbpvtype.Validating += new System.ComponentModel.CancelEventHandler(this.cbpvtype_Validating);
             // 
             // dtprqstdate
             // 
@@ -1206,11 +1206,11 @@ namespace LorveNia
             this.dtprqstdate.Size = new System.Drawing.Size(167, 26);
             this.dtprqstdate.TabIndex = 2;
             this.dtprqstdate.Value = new System.DateTime(2006, 4, 27, 0, 0, 0, 0);
-            this.dtprqstdate.ValueChanged += new System.EventHandler(this.dtbillno_ValueChanged);
-            this.dtprqstdate.DropDown += new System.EventHandler(this.tp_DropDown);
-            this.dtprqstdate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dtbillno_KeyDown);
-            this.dtprqstdate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.dtbillno_KeyPress);
-            this.dtprqstdate.MouseDown += new System.Windows.Forms.MouseEventHandler(this.dt1_MouseDown);
+            // (handler in no piece) this.dtprqstdate.ValueChanged += new System.EventHandler(this.dtbillno_ValueChanged);
+            // (handler in no piece) this.dtprqstdate.DropDown += new System.EventHandler(this.tp_DropDown);
+            // (handler in no piece) this.dtprqstdate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dtbillno_KeyDown);
+            // (handler in no piece) this.dtprqstdate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.dtbillno_KeyPress);
+            // (handler in no piece) this.dtprqstdate.MouseDown += new System.Windows.Forms.MouseEventHandler(this.dt1_MouseDown);
             // 
             // label31
             // 
@@ -1266,7 +1266,7 @@ namespace LorveNia
             this.tabPage2.Size = new System.Drawing.Size(725, 431);
             this.tabPage2.TabIndex = 1;
             this.tabPage2.Text = "Cash / Bank details";
-            this.tabPage2.Paint += new System.Windows.Forms.PaintEventHandler(this.tabPage1_Paint);
+            this.tabPage2.Paint += new System.Windows.Forms.PaintEventHandler(this.TabPage_Paint);
             // 
             // splitContainerControl1
             // 
@@ -1309,7 +1309,7 @@ namespace LorveNia
             this.btndcpView.Size = new System.Drawing.Size(29, 24);
             this.btndcpView.TabIndex = 89;
             this.btndcpView.UseVisualStyleBackColor = false;
-            this.btndcpView.Click += new System.EventHandler(this.btndcpView_Click);
+            // (handler in no piece) this.btndcpView.Click += new System.EventHandler(this.btndcpView_Click);
             // 
             // lblAsOnDate1
             // 
@@ -1356,7 +1356,7 @@ namespace LorveNia
             this.tabPage3.Size = new System.Drawing.Size(725, 431);
             this.tabPage3.TabIndex = 2;
             this.tabPage3.Text = "Job Order";
-            this.tabPage3.Paint += new System.Windows.Forms.PaintEventHandler(this.tabPage1_Paint);
+            this.tabPage3.Paint += new System.Windows.Forms.PaintEventHandler(this.TabPage_Paint);
             // 
             // splitContainerControl2
             // 
@@ -1399,7 +1399,7 @@ namespace LorveNia
             this.Jobtn.Size = new System.Drawing.Size(29, 24);
             this.Jobtn.TabIndex = 90;
             this.Jobtn.UseVisualStyleBackColor = false;
-            this.Jobtn.Click += new System.EventHandler(this.Jobtn_Click);
+            // (handler in no piece) this.Jobtn.Click += new System.EventHandler(this.Jobtn_Click);
             // 
             // dtJOAsOnDate
             // 
@@ -1503,12 +1503,12 @@ namespace LorveNia
             this.BankHelpProvider.SetShowHelp(this, true);
             this.Tag = "Admin";
             this.Text = "Purchase Request";
-            this.Activated += new System.EventHandler(this.FrmPurchaseOrder_Activated);
-            this.Closing += new System.ComponentModel.CancelEventHandler(this.FrmPurchaseOrder_Closing);
-            this.Load += new System.EventHandler(this.FrmPurchaseOrder_Load);
-            this.Shown += new System.EventHandler(this.FrmPurchaseOrder_Shown);
-            this.BackColorChanged += new System.EventHandler(this.Navigation_BackColorChanged);
-            this.Enter += new System.EventHandler(this.FrmPurchaseOrder_Activated);
+            this.Activated += new System.EventHandler(this.RibbonClick);
+            this.Closing += new System.ComponentModel.CancelEventHandler(this.FrmBankBilling_Closing);
+            this.Load += new System.EventHandler(this.FrmBankBilling_Load);
+            // (handler in no piece) this.Shown += new System.EventHandler(this.FrmPurchaseOrder_Shown);
+            // (handler in no piece) this.BackColorChanged += new System.EventHandler(this.Navigation_BackColorChanged);
+            this.Enter += new System.EventHandler(this.RibbonClick);
             ((System.ComponentModel.ISupportInitialize)(this.sampleChildView)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridControl1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.DvBillingNoticeR)).EndInit();
@@ -1565,7 +1565,7 @@ namespace LorveNia
 		DevExpress.XtraGrid.Columns.GridColumn colchkitemunitprice;
 		DevExpress.XtraGrid.Columns.GridColumn colchkitemdiscountrate;
 		DevExpress.XtraGrid.Columns.GridColumn colchkitemamount1;
-		DevExpress.XtraGrid.GridControl gridControl1;
+		// (declared in FrmBankBilling.cs) DevExpress.XtraGrid.GridControl gridControl1;
 		DevExpress.XtraGrid.Views.Grid.GridView sampleMasterView;
 		DevExpress.XtraGrid.Columns.GridColumn colive_date5;
 		DevExpress.XtraGrid.Columns.GridColumn colive_currency;
@@ -1582,9 +1582,9 @@ namespace LorveNia
         DevExpress.XtraGrid.Columns.GridColumn coli_rate;
 		DevExpress.XtraGrid.Columns.GridColumn coltaxamount;
 		DevExpress.XtraGrid.Columns.GridColumn colive_rate;
-		DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEdit2;
+		// (declared in FrmBankBilling.cs) DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEdit2;
 		DevExpress.XtraGrid.Columns.GridColumn coliveis_conversions;
-		DevExpress.XtraGrid.GridControl gridControl2;
+		// (declared in FrmBankBilling.cs) DevExpress.XtraGrid.GridControl gridControl2;
 		DevExpress.XtraGrid.Views.Grid.GridView sampleMasterView1;
         DevExpress.XtraGrid.Columns.GridColumn colive_inbillno5;
         DevExpress.XtraGrid.Columns.GridColumn colive_date8;
@@ -1597,30 +1597,30 @@ namespace LorveNia
 		DevExpress.XtraGrid.Columns.GridColumn colTotalLocalAmount;
 		DevExpress.XtraGrid.Columns.GridColumn colive_customer_name9;
 		DevExpress.XtraGrid.Columns.GridColumn colive_narration2;
-		DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEdit1;
+		// (declared in FrmBankBilling.cs) DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEdit1;
         DevExpress.XtraGrid.Columns.GridColumn coive_AccType;
         DevExpress.XtraGrid.Columns.GridColumn colive_AccName;
-		System.Windows.Forms.TabControl tabControl1;
-		System.Windows.Forms.TabPage tabPage1;
+		// (declared in FrmBankBilling.cs) System.Windows.Forms.TabControl tabControl1;
+		// (declared in FrmBankBilling.cs) System.Windows.Forms.TabPage tabPage1;
 		AccPanel plView;
 		System.Windows.Forms.Label label33;
 		System.Windows.Forms.DateTimePicker dtpdcreqdate;
-		DevExpress.XtraGrid.GridControl gridControl3;
+		// (declared in FrmBankBilling.cs) DevExpress.XtraGrid.GridControl gridControl3;
 		DevExpress.XtraGrid.Views.Grid.GridView dcgridview;
 		DevExpress.XtraGrid.Columns.GridColumn dcselect;
-		DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryItemCheckEdit1;
+		// (declared in FrmBankBilling.cs) DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryItemCheckEdit1;
 		DevExpress.XtraGrid.Columns.GridColumn colive_date10;
 		DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit5;
 		DevExpress.XtraGrid.Columns.GridColumn colive_alias1;
 		DevExpress.XtraEditors.Repository.RepositoryItemDateEdit dateEdit;
 		DevExpress.XtraGrid.Columns.GridColumn colive_refno;
-		DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit1;
+		// (declared in FrmBankBilling.cs) DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit1;
 		DevExpress.XtraGrid.Columns.GridColumn coldebitamount;
-		DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit2;
-		DevExpress.XtraEditors.Repository.RepositoryItemTextEdit TextAmount;
+		// (declared in FrmBankBilling.cs) DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit2;
+		// (declared in FrmBankBilling.cs) DevExpress.XtraEditors.Repository.RepositoryItemTextEdit TextAmount;
 		DevExpress.XtraGrid.Columns.GridColumn colive_narration1;
 		DevExpress.XtraGrid.Columns.GridColumn colive_time;
-		DevExpress.XtraEditors.Repository.RepositoryItemDateEdit repositoryItemDateEdit1;
+		// (declared in FrmBankBilling.cs) DevExpress.XtraEditors.Repository.RepositoryItemDateEdit repositoryItemDateEdit1;
 		System.Data.DataView DvBankConfigR;
 		bk bnkDC;
 		System.Data.DataView DvBankR;
@@ -1645,19 +1645,19 @@ namespace LorveNia
 		System.Windows.Forms.Label label31;
 		System.Windows.Forms.ComboBox cbpvtype;
 		System.Windows.Forms.CheckBox chkStopPayment;
-		System.Windows.Forms.TabPage tabPage2;
-		System.Windows.Forms.TabPage tabPage3;
+		// (declared in FrmBankBilling.cs) System.Windows.Forms.TabPage tabPage2;
+		// (declared in FrmBankBilling.cs) System.Windows.Forms.TabPage tabPage3;
 		System.Windows.Forms.DataGridTextBoxColumn dataGridTextBoxColumn24;
 		System.Windows.Forms.HelpProvider BankHelpProvider;
 		System.Data.DataView DvJobOrder;
 		System.Data.DataView dvPurchase;
-		DevExpress.XtraEditors.SplitContainerControl splitContainerControl1;
+		// (declared in FrmBankBilling.cs) DevExpress.XtraEditors.SplitContainerControl splitContainerControl1;
 		System.Windows.Forms.Button btndcpView;
 		System.Windows.Forms.DateTimePicker dtdcpAsOnDate;
 		System.Windows.Forms.Label lblAsOnDate1;
 		System.Windows.Forms.DateTimePicker dtdcpByDate;
 		System.Windows.Forms.Label lblbydate1;
-		DevExpress.XtraEditors.SplitContainerControl splitContainerControl2;
+		// (declared in FrmBankBilling.cs) DevExpress.XtraEditors.SplitContainerControl splitContainerControl2;
 		System.Windows.Forms.Button Jobtn;
 		System.Windows.Forms.DateTimePicker dtJOAsOnDate;
 		System.Windows.Forms.Label Lbljoason;
@@ -1669,11 +1669,11 @@ namespace LorveNia
 		System.Data.DataView dvAccount;
 		System.Data.DataView dvBillingNotice;
 		dsAccount dsAccount1;
-		dsCommon dsCommon1;
+		// (declared in FrmBankBilling.cs) dsCommon dsCommon1;
 		System.Data.DataView dvCustomer;
 		System.Data.DataView DvBillingNoticeR;
-		dsInventory dsInventory1;
+		// (declared in FrmBankBilling.cs) dsInventory dsInventory1;
 		System.Data.DataView DvSalesR;
-		System.Windows.Forms.CheckBox checkBox1;
+		// (declared in FrmBankBilling.cs) System.Windows.Forms.CheckBox checkBox1;
 	}
 }

@@ -205,6 +205,7 @@ namespace LorveNia
             // Must run first. The designer-created controls, views and columns used below are null
             // until it returns.
             InitializeComponent();
+            InitializeItems();
 
             iFormNo = FrmMain.piFormNo;
             tpSetTool = new ToolTip();
@@ -227,9 +228,9 @@ namespace LorveNia
             // source, so these handlers see every position change, including those made by bound
             // grids and controls. They are hooked after InitializeComponent because the views and
             // controls are only created there.
-            this.BindingContext[dvRow].PositionChanged += new EventHandler(BindingContext_CurrentChanged);
-            this.BindingContext[dvBankBilling].PositionChanged += new EventHandler(BindingContext_CurrentChanged1);
-            this.BindingContext[dvBankBillingDetail].PositionChanged += new EventHandler(BindingContext_CurrentChanged2);
+            this.BindingContext[dvRow].PositionChanged += new EventHandler(CustomerIDChanged);
+            this.BindingContext[dvBankBilling].PositionChanged += new EventHandler(RefreshDisplay);
+            this.BindingContext[dvBankBillingDetail].PositionChanged += new EventHandler(DataHandlerPositionChanged);
             this.BindingContext[dvLingkup].PositionChanged += new EventHandler(dvLingkup_PositionChanged);
         }
 

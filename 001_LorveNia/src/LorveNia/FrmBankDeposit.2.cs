@@ -447,17 +447,17 @@ namespace LorveNia
                         {
                             alyh = false;
 
-                            amhr();
+                            RestoreRecord();
                         }
                         else
                         {
-                            amhu();
+                            SaveRecord();
                         }
                     }
                     else
                     {
                         // When neither flag is set, amhr runs without asking anything.
-                        amhr();
+                        RestoreRecord();
                     }
                 }
             }
@@ -494,7 +494,7 @@ namespace LorveNia
             // alyj is set first, so that the calls below run with it already true.
             alyj = true;
 
-            amir();
+            PromptSaveChanges();
 
             // The size is saved before PromptSaveChanges, so it is stored even if saving the data
             // fails.
@@ -504,7 +504,7 @@ namespace LorveNia
             // the size is saved under a different key.
             amae.SaveGridSize(this.Text + "-Mst", alxa.Width, alxa.Height);
 
-            amhd(true);
+            EnableMyFromItem(true);
             
             PromptSaveChanges();
 

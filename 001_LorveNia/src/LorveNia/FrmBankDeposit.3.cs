@@ -226,7 +226,7 @@ namespace LorveNia
             FrmMain.ConnectionStd.Close();
             if (dtBankHas.Count > 0)
             {
-                fncSumRow();
+                CalculateTotal();
                 // Rows that have just been loaded are marked unchanged, so they are not treated as
                 // new rows when the deposit is saved.
                 dtBankHas.Table.AcceptChanges();
@@ -577,21 +577,21 @@ namespace LorveNia
                 // delete, so the user cannot navigate away from unsaved lines.
                 if (isCellEditedInNewEvent || isCellEditedInOldEvent)
                 {
-                    RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+                    RefreshToolbarColor(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
                 }
                 else
                 {
-                    RefreshToolbar(toolbarState);
+                    RefreshToolbarColor(toolbarState);
                 }
                 fncVisible();
             }
             else if (tabControl1.SelectedIndex == 1)
             {
-                RefreshToolbar(LorveNiaEnum.RefreshToolbarText.PrintOnlyAndExcelAttach);
+                RefreshToolbarColor(LorveNiaEnum.RefreshToolbarText.PrintOnlyAndExcelAttach);
             }
             else if (tabControl1.SelectedIndex == 2)
             {
-                RefreshToolbar(LorveNiaEnum.RefreshToolbarText.PrintOnlyAndExcel);
+                RefreshToolbarColor(LorveNiaEnum.RefreshToolbarText.PrintOnlyAndExcel);
             }
             LoadBankStmtD();
         }

@@ -151,7 +151,7 @@ namespace LorveNia
                     if (string.IsNullOrEmpty(txtVoucherNo.Text))
                         return;
 
-                    RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
+                    RefreshToolbarColor(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
                     break;
 
                 case LorveNiaEnum.TableMovementText.RecurringUse:
@@ -163,7 +163,7 @@ namespace LorveNia
                     if (!(bIsNewRecord | bIsEditing))
                         break;
 
-                    RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
+                    RefreshToolbarColor(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
                     break;
 
                 case LorveNiaEnum.TableMovementText.Print:
@@ -177,7 +177,7 @@ namespace LorveNia
                         if (chkPrintSelected.Checked)
                         {
                             if (dvSelected.Count > 0)
-                                PrintVoucher();
+                                PrintReportCmd();
 
                             break;
                         }
@@ -192,7 +192,7 @@ namespace LorveNia
                     else
                     {
                         if (dvDeposit.Count > 0)
-                            PrintVoucher();
+                            PrintReportCmd();
                     }
 
                     break;
@@ -205,7 +205,7 @@ namespace LorveNia
                         if (chkPrintSelected.Checked)
                         {
                             if (dvSelected.Count > 0)
-                                PrintVoucher();
+                                PrintReportCmd();
 
                             break;
                         }
@@ -220,7 +220,7 @@ namespace LorveNia
                     else
                     {
                         if (dvDeposit.Count > 0)
-                            PrintVoucher();
+                            PrintReportCmd();
                     }
 
                     break;
@@ -233,7 +233,7 @@ namespace LorveNia
                         if (cboReport.SelectedIndex != -1)
                         {
                             reportType = FrmMain.GetReportType(reportGroup, cboReport, "");
-                            EditReport();
+                            DesignReport();
                         }
                     }
 
@@ -349,7 +349,7 @@ namespace LorveNia
             bIsEditing = true;
 
             nCurrentPosition = BindingContext[dvDeposit].Position;
-            RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+            RefreshToolbarColor(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
         }
 
         /// <summary>
@@ -400,7 +400,7 @@ namespace LorveNia
             EnableControls(true);
             bIsReady = true;
 
-            RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
+            RefreshToolbarColor(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
         }
 
         /// <summary>
@@ -452,7 +452,7 @@ namespace LorveNia
                 sCurrentNumber = "";
             }
             else
-                LoadRecord(txtVoucherNo.Text);
+                LoadAll(txtVoucherNo.Text);
 
             gridDetail.DataSource = dvDepositDetail;
 
@@ -467,7 +467,7 @@ namespace LorveNia
                 EnableControls(false);
 
             bIsIdle = true;
-            RefreshToolbar(toolbarState);
+            RefreshToolbarColor(toolbarState);
         }
 
         private void ClearFields()
@@ -499,7 +499,7 @@ namespace LorveNia
 
                 bDetailChanged = true;
                 bIsIdle = true;
-                UpdateTotals();
+                CalculateTotal();
 
                 gvDetail.Focus();
                 if (BindingContext[dvDepositDetail].Count > 0)
@@ -533,7 +533,7 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
-                ValidateError(ex.Message);
+                ErrorMessage(ex.Message);
             }
 
             int i = dvDepositDetail.Count;
@@ -551,7 +551,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    ValidateError(ex.Message);
+                    ErrorMessage(ex.Message);
                 }
             }
 
@@ -563,7 +563,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    ValidateError(ex.Message);
+                    ErrorMessage(ex.Message);
                 }
             }
 
@@ -589,7 +589,7 @@ namespace LorveNia
                 sCurrentNumber = "";
             }
             else
-                LoadRecord(txtVoucherNo.Text);
+                LoadAll(txtVoucherNo.Text);
 
             gridDetail.DataSource = dvDepositDetail;
 
@@ -604,7 +604,7 @@ namespace LorveNia
                 EnableControls(false);
 
             bIsIdle = true;
-            RefreshToolbar(toolbarState);
+            RefreshToolbarColor(toolbarState);
         }
 
         /// <summary>
@@ -623,7 +623,7 @@ namespace LorveNia
             gvDetail.UpdateCurrentRow();
             BindingContext[dvDeposit].EndCurrentEdit();
 
-            if (bIsNewRecord && !ValidateNewNumber())
+            if (bIsNewRecord && !ValDocNo())
                 return;
 
             bTransactionOk = true;
@@ -701,7 +701,7 @@ namespace LorveNia
             }
             else
             {
-                if (FrmMain.pbIsUpdateAC == true && ValidateEntries() == false)
+                if (FrmMain.pbIsUpdateAC == true && ValidateAccounts() == false)
                 {
                     RestoreRecord();
                     return;
@@ -837,7 +837,7 @@ namespace LorveNia
                 }
 
 
-                UpdateTotals();
+                CalculateTotal();
 
                 if (bIsVoucherMode == true & comboBox12.SelectedIndex == 1)
                 {
@@ -898,12 +898,12 @@ namespace LorveNia
                 {
                     cmdInsertDeposit.Transaction = FrmMain.pTransaction;
                     cmdInsertDetail.Transaction = FrmMain.pTransaction;
-                    InsertRecord();
+                    InsertDeposit();
                 }
                 else
                 {
                     cmdUpdateDeposit.Transaction = FrmMain.pTransaction;
-                    UpdateRecord();
+                    UpdateDeposit();
                 }
 
                 // The cheque list is cleared after the header write and before the adjustment
@@ -918,11 +918,11 @@ namespace LorveNia
                 {
                     if (sOuType == "Cash Adjustment")
                     {
-                        SaveCashAdjustment();
+                        SaveCashCheques();
                     }
                     else if (sOuType == "Cheque Adjustment")
                     {
-                        SaveChequeAdjustment();
+                        SaveCheques();
                     }
 
                 }
@@ -948,7 +948,7 @@ namespace LorveNia
                     if (checkBox1.Checked & nAmount4 > 0)
                     {
                         cmdInsertCreditNote.Transaction = FrmMain.pTransaction;
-                        SaveCreditNote();
+                        InsertLedgerEntry();
                     }
                 }
 
@@ -959,7 +959,7 @@ namespace LorveNia
                     cmdDeleteCheque.Transaction = FrmMain.pTransaction;
                     SaveCheques();
                 }
-                SaveRelatedEntries();
+                SaveDepositDetails();
 
                 if (bTransactionOk == true)
                 {
@@ -975,7 +975,7 @@ namespace LorveNia
                     }
                     catch (Exception ex)
                     {
-                        ValidateError(ex.Message);
+                        ErrorMessage(ex.Message);
                         dvDeposit[BindingContext[dvDeposit].Position].Row.RejectChanges();
                     }
                 }
@@ -1023,7 +1023,7 @@ namespace LorveNia
                 // later restore.
                 dvDeposit.Table.AcceptChanges();
 
-                LoadRecord(txtVoucherNo.Text);
+                LoadAll(txtVoucherNo.Text);
                 RefreshCurrentRecord();
             }
 
@@ -1034,7 +1034,7 @@ namespace LorveNia
             bIsModified = false;
 
             txtVoucherNo.Select();
-            RefreshToolbar(toolbarState);
+            RefreshToolbarColor(toolbarState);
         }
 
         /// <summary>
@@ -1092,7 +1092,7 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
-                ValidateError(ex.Message);
+                ErrorMessage(ex.Message);
             }
 
             for (int nDtlNo = 0; nDtlNo < dvCheque.Count; nDtlNo++)
@@ -1118,7 +1118,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    ValidateError(ex.Message);
+                    ErrorMessage(ex.Message);
                 }
             }
         }
@@ -1138,7 +1138,7 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
-                ValidateError(ex.Message);
+                ErrorMessage(ex.Message);
             }
 
             for (int nDtlNo = 0; nDtlNo < dvCheque.Count; nDtlNo++)
@@ -1160,7 +1160,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    ValidateError(ex.Message);
+                    ErrorMessage(ex.Message);
                 }
 
             }

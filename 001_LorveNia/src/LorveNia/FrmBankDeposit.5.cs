@@ -80,7 +80,7 @@ namespace LorveNia
 				}
 				catch (Exception ex)
 				{
-					this.amka(ex.Message);
+					this.ErrorMessage(ex.Message);
 				}
 			}
 		}
@@ -149,7 +149,7 @@ namespace LorveNia
 			}
 			catch (Exception ex)
 			{
-				this.amka(ex.Message);
+				this.ErrorMessage(ex.Message);
 			}
 		}
 
@@ -184,7 +184,7 @@ namespace LorveNia
 				}
 				catch (Exception ex)
 				{
-					this.amka(ex.Message);
+					this.ErrorMessage(ex.Message);
 				}
 			}
 			this.alwv.RowStateFilter = DataViewRowState.Added;
@@ -242,7 +242,7 @@ namespace LorveNia
 					}
 					catch (Exception ex1)
 					{
-						this.amka(ex1.Message);
+						this.ErrorMessage(ex1.Message);
 					}
 				}
 			}
@@ -282,7 +282,7 @@ namespace LorveNia
 				}
 				catch (Exception ex2)
 				{
-					this.amka(ex2.Message);
+					this.ErrorMessage(ex2.Message);
 				}
 			}
             // Unchanged rows are also sent through the update command, so every surviving line is
@@ -328,7 +328,7 @@ namespace LorveNia
                 }
                 catch (Exception ex3)
                 {
-                    this.amka(ex3.Message);
+                    this.ErrorMessage(ex3.Message);
                 }
 
                 k = k + 1;
@@ -433,7 +433,7 @@ namespace LorveNia
 			}
 			catch (Exception ex)
 			{
-				this.amka(ex.Message);
+				this.ErrorMessage(ex.Message);
 			}
 		}
 
@@ -445,7 +445,7 @@ namespace LorveNia
 		{
 			if (!this.alyd && !this.alyc)
 			{
-				this.amhp();
+				this.CalculateTotal();
 				this.alyq = true;
 			}
 			this.alyp = true;
@@ -455,7 +455,7 @@ namespace LorveNia
 		{
 			if (!this.alyd && !this.alyc)
 			{
-				this.amhp();
+				this.CalculateTotal();
 				this.alyq = true;
 			}
 		}

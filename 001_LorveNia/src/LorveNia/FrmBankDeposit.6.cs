@@ -25,7 +25,7 @@ namespace LorveNia
             {
                 if (this.alyn)
                 {
-                    this.SaveDeposit();
+                    this.SaveRecord();
                 }
             }
 
@@ -116,7 +116,7 @@ namespace LorveNia
             {
                 if (!(this.alyd | this.alyc))
                 {
-                    this.SaveDeposit();
+                    this.SaveRecord();
                 }
                 this.alyq = true;
                 // GetNewNumber is called twice with the same key. Only the second result is shown
@@ -423,7 +423,7 @@ namespace LorveNia
                 // not save the deposit.
                 if (!((e.KeyChar == '\r') | (e.KeyChar == ((char)27))))
                 {
-                    SaveDeposit();
+                    SaveRecord();
                     this.alyq = true;
                 }
             }
@@ -439,7 +439,7 @@ namespace LorveNia
             // clear, and it returns before the arrow and Enter navigation is reached.
             if (blnCh1 | blnCh3)
             {
-                SaveDeposit();
+                SaveRecord();
                 this.alyq = true;
                 return;
             }
@@ -468,7 +468,7 @@ namespace LorveNia
             // navigation and F5 handling below.
             if (blnCh1 & blnCh3)
             {
-                SaveDeposit();
+                SaveRecord();
                 this.alyq = true;
                 return;
             }
@@ -576,11 +576,11 @@ namespace LorveNia
             {
                 if (alzs.SelectedIndex == 0)
                 {
-                    FormatReport1();
+                    FormatReport();
                 }
                 else
                 {
-                    FormatReport2();
+                    FormatReport();
                 }
                 alvp.DataSource = this.amcc;
             }

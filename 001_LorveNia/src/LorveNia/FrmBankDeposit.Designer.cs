@@ -427,7 +427,7 @@ namespace LorveNia
             this.gridViewBankR.Name = "gridViewBankR";
             this.gridViewBankR.OptionsBehavior.Editable = false;
             this.gridViewBankR.OptionsView.ShowFooter = true;
-            this.gridViewBankR.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.gridView_PopupMenuShowing);
+            this.gridViewBankR.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.GridView_PopupMenuShowing);
             // 
             // colVouNo
             // 
@@ -753,7 +753,7 @@ namespace LorveNia
             this.gridViewDNTax.OptionsBehavior.Editable = false;
             this.gridViewDNTax.OptionsDetail.ShowDetailTabs = false;
             this.gridViewDNTax.OptionsView.ShowFooter = true;
-            this.gridViewDNTax.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.gridView_PopupMenuShowing);
+            this.gridViewDNTax.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.GridView_PopupMenuShowing);
             // 
             // colTaxAccNo
             // 
@@ -993,7 +993,7 @@ namespace LorveNia
             this.gridViewDetail.OptionsBehavior.Editable = false;
             this.gridViewDetail.OptionsDetail.ShowDetailTabs = false;
             this.gridViewDetail.OptionsView.ShowFooter = true;
-            this.gridViewDetail.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.gridView_PopupMenuShowing);
+            this.gridViewDetail.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.GridView_PopupMenuShowing);
             // 
             // colDetailCode
             // 
@@ -1165,8 +1165,8 @@ namespace LorveNia
             this.tabControl1.Size = new System.Drawing.Size(760, 469);
             this.tabControl1.TabIndex = 0;
             this.tabControl1.TabStop = false;
-            this.tabControl1.Click += new System.EventHandler(this.tabControl1_Click);
-            this.tabControl1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tabControl1_KeyDown);
+            this.tabControl1.Click += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
+            // (handler in no piece) this.tabControl1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tabControl1_KeyDown);
             // 
             // tabPageEntry
             // 
@@ -1240,7 +1240,7 @@ namespace LorveNia
             this.panelEntry.Name = "panelEntry";
             this.panelEntry.Size = new System.Drawing.Size(752, 438);
             this.panelEntry.TabIndex = 30;
-            this.panelEntry.Click += new System.EventHandler(this.tabControl1_Click);
+            this.panelEntry.Click += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
             // contextMenuStrip2
             // 
@@ -1255,14 +1255,14 @@ namespace LorveNia
             this.menuItemNew.Name = "menuItemNew";
             this.menuItemNew.Size = new System.Drawing.Size(226, 24);
             this.menuItemNew.Text = "บันทึกรายการใหม่";
-            this.menuItemNew.Click += new System.EventHandler(this.menuItemNew_Click);
+            this.menuItemNew.Click += new System.EventHandler(this.NewDocument_Click);
             // 
             // menuItemUpdateDocument
             // 
             this.menuItemUpdateDocument.Name = "menuItemUpdateDocument";
             this.menuItemUpdateDocument.Size = new System.Drawing.Size(226, 24);
             this.menuItemUpdateDocument.Text = "ปรับปรุง Document";
-            this.menuItemUpdateDocument.Click += new System.EventHandler(this.menuItemUpdateDocument_Click);
+            // (handler in no piece) this.menuItemUpdateDocument.Click += new System.EventHandler(this.menuItemUpdateDocument_Click);
             // 
             // labelInTransit
             // 
@@ -1285,9 +1285,9 @@ namespace LorveNia
             this.comboInTransit.Name = "comboInTransit";
             this.comboInTransit.Size = new System.Drawing.Size(219, 26);
             this.comboInTransit.TabIndex = 142;
-            this.comboInTransit.SelectedIndexChanged += new System.EventHandler(this.Input_ValueChanged);
-            this.comboInTransit.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Combo_KeyDown);
-            this.comboInTransit.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Input_KeyPress);
+            this.comboInTransit.SelectedIndexChanged += new System.EventHandler(this.textBox5_Change);
+            this.comboInTransit.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CheckKeyInput);
+            this.comboInTransit.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox5_KeyPress);
             this.comboInTransit.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Input_MouseDown);
             // 
             // comboDebtorType
@@ -1300,9 +1300,9 @@ namespace LorveNia
             this.comboDebtorType.Name = "comboDebtorType";
             this.comboDebtorType.Size = new System.Drawing.Size(214, 26);
             this.comboDebtorType.TabIndex = 141;
-            this.comboDebtorType.SelectedIndexChanged += new System.EventHandler(this.Input_ValueChanged);
-            this.comboDebtorType.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Combo_KeyDown);
-            this.comboDebtorType.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Input_KeyPress);
+            this.comboDebtorType.SelectedIndexChanged += new System.EventHandler(this.textBox5_Change);
+            this.comboDebtorType.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CheckKeyInput);
+            this.comboDebtorType.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox5_KeyPress);
             this.comboDebtorType.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Input_MouseDown);
             // 
             // labelDebtorType
@@ -1401,9 +1401,9 @@ namespace LorveNia
             this.lookUpCurrency.Properties.ValueMember = "Code";
             this.lookUpCurrency.Size = new System.Drawing.Size(143, 24);
             this.lookUpCurrency.TabIndex = 7;
-            this.lookUpCurrency.EditValueChanged += new System.EventHandler(this.Input_ValueChanged);
-            this.lookUpCurrency.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Combo_KeyDown);
-            this.lookUpCurrency.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Input_KeyPress);
+            this.lookUpCurrency.EditValueChanged += new System.EventHandler(this.textBox5_Change);
+            this.lookUpCurrency.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CheckKeyInput);
+            this.lookUpCurrency.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox5_KeyPress);
             this.lookUpCurrency.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Input_MouseDown);
             // 
             // dvAccInformation
@@ -1437,9 +1437,9 @@ namespace LorveNia
             this.lookUpCountry.Properties.ValueMember = "Code";
             this.lookUpCountry.Size = new System.Drawing.Size(143, 24);
             this.lookUpCountry.TabIndex = 6;
-            this.lookUpCountry.EditValueChanged += new System.EventHandler(this.Input_ValueChanged);
-            this.lookUpCountry.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Combo_KeyDown);
-            this.lookUpCountry.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Input_KeyPress);
+            this.lookUpCountry.EditValueChanged += new System.EventHandler(this.textBox5_Change);
+            this.lookUpCountry.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CheckKeyInput);
+            this.lookUpCountry.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox5_KeyPress);
             this.lookUpCountry.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Input_MouseDown);
             // 
             // lookUpAccount
@@ -1464,9 +1464,9 @@ namespace LorveNia
             this.lookUpAccount.Properties.ValueMember = "Code";
             this.lookUpAccount.Size = new System.Drawing.Size(143, 24);
             this.lookUpAccount.TabIndex = 5;
-            this.lookUpAccount.EditValueChanged += new System.EventHandler(this.Input_ValueChanged);
-            this.lookUpAccount.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Combo_KeyDown);
-            this.lookUpAccount.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Input_KeyPress);
+            this.lookUpAccount.EditValueChanged += new System.EventHandler(this.textBox5_Change);
+            this.lookUpAccount.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CheckKeyInput);
+            this.lookUpAccount.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox5_KeyPress);
             this.lookUpAccount.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Input_MouseDown);
             // 
             // textShip
@@ -1479,9 +1479,9 @@ namespace LorveNia
             this.textShip.TabStop = false;
             this.textShip.Text = "0";
             this.textShip.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.textShip.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox_KeyDown);
-            this.textShip.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox_KeyPress);
-            this.textShip.Validated += new System.EventHandler(this.textShip_Validated);
+            this.textShip.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox5_KeyDown);
+            this.textShip.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.CheckNumericInput);
+            // (handler in no piece) this.textShip.Validated += new System.EventHandler(this.textShip_Validated);
             // 
             // buttonEditDocNo
             // 
@@ -1493,10 +1493,10 @@ namespace LorveNia
             this.buttonEditDocNo.Name = "buttonEditDocNo";
             this.buttonEditDocNo.Size = new System.Drawing.Size(167, 24);
             this.buttonEditDocNo.TabIndex = 0;
-            this.buttonEditDocNo.Click += new System.EventHandler(this.buttonEditDocNo_Click);
-            this.buttonEditDocNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.buttonEditDocNo_KeyDown);
-            this.buttonEditDocNo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.buttonEditDocNo_KeyPress);
-            this.buttonEditDocNo.Validating += new System.ComponentModel.CancelEventHandler(this.buttonEditDocNo_Validating);
+            // (handler in no piece) this.buttonEditDocNo.Click += new System.EventHandler(this.buttonEditDocNo_Click);
+            this.buttonEditDocNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.edtBankAcctOther_KeyDown);
+            this.buttonEditDocNo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.edtBankAcctOther_KeyPress);
+            this.buttonEditDocNo.Validating += new System.ComponentModel.CancelEventHandler(this.edtBankAcctOther_Leave);
             // 
             // textRef4
             // 
@@ -1507,9 +1507,9 @@ namespace LorveNia
             this.textRef4.TabIndex = 128;
             this.textRef4.TabStop = false;
             this.textRef4.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.textRef4.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox_KeyDown);
-            this.textRef4.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox_KeyPress);
-            this.textRef4.Validated += new System.EventHandler(this.Amount_Validated);
+            this.textRef4.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox5_KeyDown);
+            this.textRef4.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.CheckNumericInput);
+            this.textRef4.Validated += new System.EventHandler(this.ReFormat);
             // 
             // labelCurrency
             // 
@@ -1531,9 +1531,9 @@ namespace LorveNia
             this.dateReference.Size = new System.Drawing.Size(154, 26);
             this.dateReference.TabIndex = 124;
             this.dateReference.Value = new System.DateTime(2006, 4, 27, 0, 0, 0, 0);
-            this.dateReference.DropDown += new System.EventHandler(this.DatePicker_DropDown);
-            this.dateReference.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DatePicker_KeyDown);
-            this.dateReference.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Input_KeyPress);
+            this.dateReference.DropDown += new System.EventHandler(this.DateTransEntered);
+            this.dateReference.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CheckKeyInput1);
+            this.dateReference.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox5_KeyPress);
             this.dateReference.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Input_MouseDown);
             // 
             // buttonReference
@@ -1550,7 +1550,7 @@ namespace LorveNia
             this.buttonReference.TabIndex = 123;
             this.buttonReference.TabStop = false;
             this.buttonReference.UseVisualStyleBackColor = false;
-            this.buttonReference.Click += new System.EventHandler(this.buttonReference_Click);
+            // (handler in no piece) this.buttonReference.Click += new System.EventHandler(this.buttonReference_Click);
             // 
             // textReferenceNo
             // 
@@ -1560,8 +1560,8 @@ namespace LorveNia
             this.textReferenceNo.Name = "textReferenceNo";
             this.textReferenceNo.Size = new System.Drawing.Size(99, 26);
             this.textReferenceNo.TabIndex = 122;
-            this.textReferenceNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox_KeyDown);
-            this.textReferenceNo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox_KeyPress);
+            this.textReferenceNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox5_KeyDown);
+            this.textReferenceNo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.CheckNumericInput);
             // 
             // labelReferenceNo
             // 
@@ -1585,9 +1585,9 @@ namespace LorveNia
             this.comboBankCode.TabIndex = 120;
             this.comboBankCode.TabStop = false;
             this.comboBankCode.ValueMember = "Code";
-            this.comboBankCode.SelectedIndexChanged += new System.EventHandler(this.Input_ValueChanged);
-            this.comboBankCode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Combo_KeyDown);
-            this.comboBankCode.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Input_KeyPress);
+            this.comboBankCode.SelectedIndexChanged += new System.EventHandler(this.textBox5_Change);
+            this.comboBankCode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CheckKeyInput);
+            this.comboBankCode.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox5_KeyPress);
             this.comboBankCode.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Input_MouseDown);
             // 
             // gridControlEntry
@@ -1622,7 +1622,7 @@ namespace LorveNia
             this.gridViewEntry.OptionsView.RowAutoHeight = true;
             this.gridViewEntry.OptionsView.ShowFooter = true;
             this.gridViewEntry.OptionsView.ShowGroupPanel = false;
-            this.gridViewEntry.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.gridView_PopupMenuShowing);
+            this.gridViewEntry.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.GridView_PopupMenuShowing);
             // 
             // colEntryAccNo
             // 
@@ -1650,7 +1650,7 @@ namespace LorveNia
             // 
             this.repositoryItemTextDescription.AutoHeight = false;
             this.repositoryItemTextDescription.Name = "repositoryItemTextDescription";
-            this.repositoryItemTextDescription.EditValueChanged += new System.EventHandler(this.repositoryItemText_EditValueChanged);
+            this.repositoryItemTextDescription.EditValueChanged += new System.EventHandler(this.DetailCell_Changed);
             // 
             // colEntryValue
             // 
@@ -1672,7 +1672,7 @@ namespace LorveNia
             // 
             this.repositoryItemTextValue.AutoHeight = false;
             this.repositoryItemTextValue.Name = "repositoryItemTextValue";
-            this.repositoryItemTextValue.EditValueChanged += new System.EventHandler(this.repositoryItemText_EditValueChanged);
+            this.repositoryItemTextValue.EditValueChanged += new System.EventHandler(this.DetailCell_Changed);
             // 
             // colEntryCurrencyAmount
             // 
@@ -1694,8 +1694,8 @@ namespace LorveNia
             // 
             this.TextAmount.AutoHeight = false;
             this.TextAmount.Name = "TextAmount";
-            this.TextAmount.EditValueChanged += new System.EventHandler(this.TextAmount_EditValueChanged);
-            this.TextAmount.Leave += new System.EventHandler(this.TextAmount_Leave);
+            this.TextAmount.EditValueChanged += new System.EventHandler(this.Amount_EditValueChanged);
+            // (handler in no piece) this.TextAmount.Leave += new System.EventHandler(this.TextAmount_Leave);
             // 
             // labelStatus
             // 
@@ -1719,8 +1719,8 @@ namespace LorveNia
             this.comboBox12.Text = "comboBox12";
             this.comboBox12.ValueMember = "Code";
             this.comboBox12.SelectedIndexChanged += new System.EventHandler(this.comboBox12_SelectedIndexChanged);
-            this.comboBox12.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Combo_KeyDown);
-            this.comboBox12.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Input_KeyPress);
+            this.comboBox12.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CheckKeyInput);
+            this.comboBox12.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox5_KeyPress);
             this.comboBox12.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Input_MouseDown);
             // 
             // textAmtCur
@@ -1747,7 +1747,7 @@ namespace LorveNia
             this.checkBox1.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
             this.checkBox1.Enter += new System.EventHandler(this.CheckBox_Enter);
             this.checkBox1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.CheckBox_KeyPress);
-            this.checkBox1.Leave += new System.EventHandler(this.CheckBox_Leave);
+            this.checkBox1.Leave += new System.EventHandler(this.OnKeyColor);
             this.checkBox1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.CheckBox_MouseDown);
             // 
             // buttonAttachment
@@ -1764,7 +1764,7 @@ namespace LorveNia
             this.buttonAttachment.TabStop = false;
             this.buttonAttachment.UseVisualStyleBackColor = false;
             this.buttonAttachment.Visible = false;
-            this.buttonAttachment.Click += new System.EventHandler(this.buttonAttachment_Click);
+            // (handler in no piece) this.buttonAttachment.Click += new System.EventHandler(this.buttonAttachment_Click);
             // 
             // labelAddress2
             // 
@@ -1801,10 +1801,10 @@ namespace LorveNia
             this.checkRevised.TabStop = false;
             this.checkRevised.Text = "สั่งพิมพ์แล้ว";
             this.checkRevised.UseVisualStyleBackColor = false;
-            this.checkRevised.CheckedChanged += new System.EventHandler(this.checkRevised_CheckedChanged);
+            // (handler in no piece) this.checkRevised.CheckedChanged += new System.EventHandler(this.checkRevised_CheckedChanged);
             this.checkRevised.Enter += new System.EventHandler(this.CheckBox_Enter);
             this.checkRevised.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.CheckBox_KeyPress);
-            this.checkRevised.Leave += new System.EventHandler(this.CheckBox_Leave);
+            this.checkRevised.Leave += new System.EventHandler(this.OnKeyColor);
             this.checkRevised.MouseDown += new System.Windows.Forms.MouseEventHandler(this.CheckBox_MouseDown);
             // 
             // comboRef
@@ -1818,8 +1818,8 @@ namespace LorveNia
             this.comboRef.TabIndex = 0;
             this.comboRef.TabStop = false;
             this.comboRef.ValueMember = "Code";
-            this.comboRef.SelectedIndexChanged += new System.EventHandler(this.comboRef_SelectedIndexChanged);
-            this.comboRef.MouseDown += new System.Windows.Forms.MouseEventHandler(this.comboRef_MouseDown);
+            // (handler in no piece) this.comboRef.SelectedIndexChanged += new System.EventHandler(this.comboRef_SelectedIndexChanged);
+            // (handler in no piece) this.comboRef.MouseDown += new System.Windows.Forms.MouseEventHandler(this.comboRef_MouseDown);
             // 
             // labelDueDate
             // 
@@ -1841,8 +1841,8 @@ namespace LorveNia
             this.comboPaymentMethod.Size = new System.Drawing.Size(167, 26);
             this.comboPaymentMethod.TabIndex = 4;
             this.comboPaymentMethod.ValueMember = "Code";
-            this.comboPaymentMethod.SelectedIndexChanged += new System.EventHandler(this.Input_ValueChanged);
-            this.comboPaymentMethod.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Combo_KeyDown);
+            this.comboPaymentMethod.SelectedIndexChanged += new System.EventHandler(this.textBox5_Change);
+            this.comboPaymentMethod.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CheckKeyInput);
             this.comboPaymentMethod.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Input_MouseDown);
             // 
             // textAmount
@@ -1852,8 +1852,8 @@ namespace LorveNia
             this.textAmount.Name = "textAmount";
             this.textAmount.Size = new System.Drawing.Size(125, 26);
             this.textAmount.TabIndex = 8;
-            this.textAmount.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox_KeyDown);
-            this.textAmount.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox_KeyPress);
+            this.textAmount.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox5_KeyDown);
+            this.textAmount.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.CheckNumericInput);
             // 
             // labelContact
             // 
@@ -1910,7 +1910,7 @@ namespace LorveNia
             this.textBaseAmt.TabStop = false;
             this.textBaseAmt.Text = "0";
             this.textBaseAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.textBaseAmt.TextChanged += new System.EventHandler(this.textBaseAmt_TextChanged);
+            // (handler in no piece) this.textBaseAmt.TextChanged += new System.EventHandler(this.textBaseAmt_TextChanged);
             // 
             // buttonDescription
             // 
@@ -1925,7 +1925,7 @@ namespace LorveNia
             this.buttonDescription.TabStop = false;
             this.buttonDescription.UseVisualStyleBackColor = false;
             this.buttonDescription.Visible = false;
-            this.buttonDescription.Click += new System.EventHandler(this.buttonDescription_Click);
+            // (handler in no piece) this.buttonDescription.Click += new System.EventHandler(this.buttonDescription_Click);
             // 
             // dateCreated
             // 
@@ -1935,9 +1935,9 @@ namespace LorveNia
             this.dateCreated.Size = new System.Drawing.Size(186, 26);
             this.dateCreated.TabIndex = 10;
             this.dateCreated.Value = new System.DateTime(2006, 4, 27, 0, 0, 0, 0);
-            this.dateCreated.ValueChanged += new System.EventHandler(this.Input_ValueChanged);
-            this.dateCreated.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DatePicker_KeyDown);
-            this.dateCreated.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Input_KeyPress);
+            this.dateCreated.ValueChanged += new System.EventHandler(this.textBox5_Change);
+            this.dateCreated.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CheckKeyInput1);
+            this.dateCreated.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox5_KeyPress);
             this.dateCreated.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Input_MouseDown);
             // 
             // textDescription
@@ -1947,8 +1947,8 @@ namespace LorveNia
             this.textDescription.Name = "textDescription";
             this.textDescription.Size = new System.Drawing.Size(186, 26);
             this.textDescription.TabIndex = 9;
-            this.textDescription.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textDescription_KeyDown);
-            this.textDescription.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox_KeyPress);
+            // (handler in no piece) this.textDescription.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textDescription_KeyDown);
+            this.textDescription.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.CheckNumericInput);
             // 
             // labelDocNo
             // 
@@ -1980,10 +1980,10 @@ namespace LorveNia
             this.dateDocument.Size = new System.Drawing.Size(167, 26);
             this.dateDocument.TabIndex = 2;
             this.dateDocument.Value = new System.DateTime(2006, 4, 27, 0, 0, 0, 0);
-            this.dateDocument.ValueChanged += new System.EventHandler(this.Input_ValueChanged);
-            this.dateDocument.DropDown += new System.EventHandler(this.DatePicker_DropDown);
-            this.dateDocument.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DatePicker_KeyDown);
-            this.dateDocument.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Input_KeyPress);
+            this.dateDocument.ValueChanged += new System.EventHandler(this.textBox5_Change);
+            this.dateDocument.DropDown += new System.EventHandler(this.DateTransEntered);
+            this.dateDocument.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CheckKeyInput1);
+            this.dateDocument.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox5_KeyPress);
             this.dateDocument.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Input_MouseDown);
             // 
             // labelVat
@@ -2029,9 +2029,9 @@ namespace LorveNia
             this.textNetAmount.TabIndex = 0;
             this.textNetAmount.TabStop = false;
             this.textNetAmount.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.textNetAmount.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox_KeyDown);
-            this.textNetAmount.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox_KeyPress);
-            this.textNetAmount.Validated += new System.EventHandler(this.Amount_Validated);
+            this.textNetAmount.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox5_KeyDown);
+            this.textNetAmount.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.CheckNumericInput);
+            this.textNetAmount.Validated += new System.EventHandler(this.ReFormat);
             // 
             // labelNetAmount
             // 
@@ -2056,10 +2056,10 @@ namespace LorveNia
             this.comboVat.TabIndex = 11;
             this.comboVat.TabStop = false;
             this.comboVat.ValueMember = "Code";
-            this.comboVat.SelectedIndexChanged += new System.EventHandler(this.comboVat_SelectedIndexChanged);
-            this.comboVat.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Combo_KeyDown);
-            this.comboVat.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Input_KeyPress);
-            this.comboVat.MouseDown += new System.Windows.Forms.MouseEventHandler(this.comboVat_MouseDown);
+            // (handler in no piece) this.comboVat.SelectedIndexChanged += new System.EventHandler(this.comboVat_SelectedIndexChanged);
+            this.comboVat.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CheckKeyInput);
+            this.comboVat.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox5_KeyPress);
+            // (handler in no piece) this.comboVat.MouseDown += new System.Windows.Forms.MouseEventHandler(this.comboVat_MouseDown);
             // 
             // comboBank
             // 
@@ -2091,7 +2091,7 @@ namespace LorveNia
             this.textEmail.Name = "textEmail";
             this.textEmail.Size = new System.Drawing.Size(219, 26);
             this.textEmail.TabIndex = 7;
-            this.textEmail.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox_KeyDown);
+            this.textEmail.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox5_KeyDown);
             // 
             // labelEmail
             // 
@@ -2130,9 +2130,9 @@ namespace LorveNia
             this.lookUpPayee.Properties.ValueMember = "CustomerCode";
             this.lookUpPayee.Size = new System.Drawing.Size(219, 22);
             this.lookUpPayee.TabIndex = 1;
-            this.lookUpPayee.Closed += new DevExpress.XtraEditors.Controls.ClosedEventHandler(this.lookUpPayee_Closed);
-            this.lookUpPayee.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.lookUpPayee_ButtonClick);
-            this.lookUpPayee.EditValueChanged += new System.EventHandler(this.lookUpPayee_EditValueChanged);
+            // (handler in no piece) this.lookUpPayee.Closed += new DevExpress.XtraEditors.Controls.ClosedEventHandler(this.lookUpPayee_Closed);
+            // (handler in no piece) this.lookUpPayee.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.lookUpPayee_ButtonClick);
+            // (handler in no piece) this.lookUpPayee.EditValueChanged += new System.EventHandler(this.lookUpPayee_EditValueChanged);
             // 
             // dvCustomer
             // 
@@ -2148,7 +2148,7 @@ namespace LorveNia
             this.tabPageSearch.Size = new System.Drawing.Size(752, 438);
             this.tabPageSearch.TabIndex = 1;
             this.tabPageSearch.Text = "กรอบค้นหา";
-            this.tabPageSearch.Paint += new System.Windows.Forms.PaintEventHandler(this.TabPage_Paint);
+            this.tabPageSearch.Paint += new System.Windows.Forms.PaintEventHandler(this.tabDrawItem);
             // 
             // splitContainerControl1
             // 
@@ -2205,7 +2205,7 @@ namespace LorveNia
             this.buttonSearch.Size = new System.Drawing.Size(29, 24);
             this.buttonSearch.TabIndex = 90;
             this.buttonSearch.UseVisualStyleBackColor = false;
-            this.buttonSearch.Click += new System.EventHandler(this.buttonSearch_Click);
+            this.buttonSearch.Click += new System.EventHandler(this.RefreshListFirst_Click);
             // 
             // labelSearchStart
             // 
@@ -2243,7 +2243,7 @@ namespace LorveNia
             this.tabPageDetail.Size = new System.Drawing.Size(752, 438);
             this.tabPageDetail.TabIndex = 2;
             this.tabPageDetail.Text = "Detail";
-            this.tabPageDetail.Paint += new System.Windows.Forms.PaintEventHandler(this.TabPage_Paint);
+            this.tabPageDetail.Paint += new System.Windows.Forms.PaintEventHandler(this.tabDrawItem);
             // 
             // splitContainerControl2
             // 
@@ -2300,7 +2300,7 @@ namespace LorveNia
             this.buttonDetailSearch.Size = new System.Drawing.Size(29, 24);
             this.buttonDetailSearch.TabIndex = 90;
             this.buttonDetailSearch.UseVisualStyleBackColor = false;
-            this.buttonDetailSearch.Click += new System.EventHandler(this.buttonDetailSearch_Click);
+            this.buttonDetailSearch.Click += new System.EventHandler(this.RefreshListSecond_Click);
             // 
             // labelDetailEnd
             // 
@@ -2414,12 +2414,12 @@ namespace LorveNia
             this.Text = "บันทึกรับฝากธนาคาร";
             this.Activated += new System.EventHandler(this.FrmBankDeposit_Activated);
             this.Closing += new System.ComponentModel.CancelEventHandler(this.FrmBankDeposit_Closing);
-            this.Load += new System.EventHandler(this.FrmBankDeposit_Load);
-            this.Shown += new System.EventHandler(this.FrmBankDeposit_Shown);
+            this.Load += new System.EventHandler(this.amgw);
+            // (handler in no piece) this.Shown += new System.EventHandler(this.FrmBankDeposit_Shown);
             this.ResizeEnd += new System.EventHandler(this.FrmBankDeposit_ResizeEnd);
-            this.BackColorChanged += new System.EventHandler(this.FrmBankDeposit_BackColorChanged);
+            this.BackColorChanged += new System.EventHandler(this.FrmBankDeposit_RecordModified);
             this.Enter += new System.EventHandler(this.FrmBankDeposit_Activated);
-            this.Move += new System.EventHandler(this.FrmBankDeposit_Move);
+            // (handler in no piece) this.Move += new System.EventHandler(this.FrmBankDeposit_Move);
             ((System.ComponentModel.ISupportInitialize)(this.gridViewBankDetail)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridControlSearch)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dvBankR)).EndInit();

@@ -68,11 +68,11 @@ namespace LorveNia
             catch
             {
             }
-            this.amjy("CC", this.alzj);
-            this.amjy("CU", this.alzk);
-            this.amjy("CI", this.alzl);
-            this.amjy("MM", this.alzm);
-            this.amjy("Z", this.alzq);
+            this.MiscPayment("CC", this.alzj);
+            this.MiscPayment("CU", this.alzk);
+            this.MiscPayment("CI", this.alzl);
+            this.MiscPayment("MM", this.alzm);
+            this.MiscPayment("Z", this.alzq);
             // An empty list would leave its combo with nothing to bind. A single blank-coded
             // "select" entry keeps the combo usable with no selection.
             if (this.alzj.Count == 0)
@@ -295,12 +295,12 @@ namespace LorveNia
             Cursor.Current = Cursors.Default;
             if (this.alww.Count > 0)
             {
-                this.amhg(str4);
+                this.LoadAll(str4);
             }
             else
             {
-                this.amip();
-                this.amig(false);
+                this.ClearFields();
+                this.SetDetailEnabled(false);
                 this.amhs();
             }
             this.amjh();
@@ -308,17 +308,17 @@ namespace LorveNia
             this.alyy = this.BackColor;
             this.alyz = this.ambr.BackColor;
             this.alyx = LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveEditRestoreWithPrintAttach;
-            this.amha(this.alyx);
+            this.RefreshToolbarColor(this.alyx);
             this.amjb();
             // The resize handler is attached after the layout is restored. When the main window is
             // maximized it is called once by hand, because no size-change event has fired yet.
-            this.SizeChanged += new EventHandler(this.amki);
+            this.SizeChanged += new EventHandler(this.FrmBankDeposit_Resize);
             this.amae.GetFormState(this);
             this.amae.SetGridSize(this.Text + "Size", this.alxa);
-            this.amhd(false);
+            this.EnableMyFromItem(false);
             if (FrmMain.pbIsMaximized)
             {
-                this.amki(this, new EventArgs());
+                this.FrmBankDeposit_Resize(this, new EventArgs());
             }
             // alyi was set true before the record display and alyj is cleared here. Their handlers
             // are not shown, so their meaning is not stated.

@@ -470,7 +470,7 @@ namespace LorveNia
                     this.uov[position].Row["BDDT_Amount"] = text;
                     this.uov[position].EndEdit();
                 }
-                this.uwi();
+                this.CalculateTotalAmount();
                 this.uqg = false;
             }
         }
@@ -505,7 +505,7 @@ namespace LorveNia
         {
             if (this.upt && this.upz)
             {
-                this.uuv();
+                this.SaveData();
             }
         }
 

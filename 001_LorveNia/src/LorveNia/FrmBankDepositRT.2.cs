@@ -278,7 +278,7 @@ namespace LorveNia
             {
                 //Load the header combo box tag and select the latest record
                 urt.SelectedIndex = 0;
-                Retrieve(pszInvoice);
+                FrmBankDepositRT_Click(pszInvoice);
             }
             else
             {
@@ -293,13 +293,13 @@ namespace LorveNia
             uqp = this.BackColor;
             uqq = this.usy.BackColor;
             uqo = LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveEditRestoreWithPrint ;
-            RefreshToolbarText(uqo);
+            RefreshColor(uqo);
             LoadTaxGrid();
 
             SetUnloadDecimalPoint();
 
             // Add the SizeChanged Event Handler
-            this.SizeChanged += new EventHandler(FrmBankDepositRT_SizeChanged);
+            this.SizeChanged += new EventHandler(uxz);
 
             urq.GetFormState(this);
 
@@ -307,7 +307,7 @@ namespace LorveNia
             // When the main window is maximised, the resize handler is run by hand, because no
             // SizeChanged event fires for the state the form starts in.
             if (FrmMain.pbIsMaximized)
-                FrmBankDepositRT_SizeChanged(this, new System.EventArgs());
+                uxz(this, new System.EventArgs());
 
             // When the setting is off, the tax default controls are disabled.
             if (!FrmMain.pbIsUpdateAC) LoadTaxDefault();
@@ -402,7 +402,7 @@ namespace LorveNia
             // adjusted to the new font.
             if (FrmMain.pbFontChange == true)
             {
-                urq.ControlsSizeSave(this, upc, upb);
+                urq.ControlsSizeSave(this, iFormWidth, iFormHeight);
             }
         }
         #endregion

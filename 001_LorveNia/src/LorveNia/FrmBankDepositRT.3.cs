@@ -293,16 +293,16 @@ namespace LorveNia
                             {
                                 case DialogResult.No:
                                     upz = false;
-                                    CancelRecord();
+                                    RestoreRecordData();
                                     break;
                                 default:
-                                    StoringRecord();
+                                    SaveRecordData();
                                     break;
                             }
                         }
                         else
                         {
-                            CancelRecord();
+                            RestoreRecordData();
                         }
                     }
                 }
@@ -410,7 +410,7 @@ namespace LorveNia
 		/// </summary>
 		private void Function_Closing(Object sender,System.ComponentModel.CancelEventArgs e)
 		{
-			urq.SaveFormState(this, upc, upb);
+			urq.SaveFormState(this, iFormWidth, iFormHeight);
 			SaveRestoreGridLayout(true);
 			SaveData();
 

@@ -200,7 +200,7 @@ namespace LorveNia
         {
             if (this.uqa)
             {
-                this.uvd(this.urt.Text);
+                this.FrmBankDepositRT_Click(this.urt.Text);
             }
             this.uww();
         }
@@ -215,17 +215,17 @@ namespace LorveNia
             {
                 if (this.upu || this.upt)
                 {
-                    this.uuw(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+                    this.RefreshColor(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
                 }
                 else
                 {
-                    this.uuw(this.uqo);
+                    this.RefreshColor(this.uqo);
                 }
                 this.uww();
             }
             else
             {
-                this.uuw(LorveNiaEnum.RefreshToolbarText.DisableAll);
+                this.RefreshColor(LorveNiaEnum.RefreshToolbarText.DisableAll);
             }
             this.RefreshToolbarButton();
         }
@@ -278,25 +278,25 @@ namespace LorveNia
                 // Each move first calls uuv and then changes the position of the header list.
                 case LorveNiaEnum.TableMovementText.MoveFirst:
                     {
-                        this.uuv();
+                        this.SaveData();
                         this.BindingContext[this.uow].Position = 0;
                         return;
                     }
                 case LorveNiaEnum.TableMovementText.MovePrevious:
                     {
-                        this.uuv();
+                        this.SaveData();
                         this.BindingContext[this.uow].Position = this.BindingContext[this.uow].Position - 1;
                         return;
                     }
                 case LorveNiaEnum.TableMovementText.MoveNext:
                     {
-                        this.uuv();
+                        this.SaveData();
                         this.BindingContext[this.uow].Position = this.BindingContext[this.uow].Position + 1;
                         return;
                     }
                 case LorveNiaEnum.TableMovementText.MoveLast:
                     {
-                        this.uuv();
+                        this.SaveData();
                         this.BindingContext[this.uow].Position = this.BindingContext[this.uow].Count - 1;
                         return;
                     }
@@ -304,7 +304,7 @@ namespace LorveNia
                 // the message is shown and no new entry is created.
                 case LorveNiaEnum.TableMovementText.RecordAdd:
                     {
-                        this.uuv();
+                        this.SaveData();
                         this.upe = this.BindingContext[this.uow].Position;
                         try
                         {
@@ -336,7 +336,7 @@ namespace LorveNia
                         Cursor.Current = Cursors.WaitCursor;
                         this.SaveRecordData();
                         Cursor.Current = Cursors.Default;
-                        this.uwb(true);
+                        this.SetGridEnabled(true);
                         return;
                     }
                 // An empty header list has nothing to delete.
@@ -370,7 +370,7 @@ namespace LorveNia
                         {
                             return;
                         }
-                        this.uuw(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
+                        this.RefreshColor(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
                         return;
                     }
                 case LorveNiaEnum.TableMovementText.RecurringUse:
@@ -380,7 +380,7 @@ namespace LorveNia
                         {
                             return;
                         }
-                        this.uuw(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
+                        this.RefreshColor(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
                         return;
                     }
                 case LorveNiaEnum.TableMovementText.Print:
@@ -392,7 +392,7 @@ namespace LorveNia
                         {
                             return;
                         }
-                        this.uwx();
+                        this.AppxPrintReport();
                         return;
                     }
                 case LorveNiaEnum.TableMovementText.Preview:
@@ -402,7 +402,7 @@ namespace LorveNia
                         {
                             return;
                         }
-                        this.uwx();
+                        this.AppxPrintReport();
                         return;
                     }
                 case LorveNiaEnum.TableMovementText.ReportEdit:
@@ -472,12 +472,12 @@ namespace LorveNia
                 }
                 return;
             }
-            this.uwb(true);
+            this.SetGridEnabled(true);
             this.uqh = false;
             this.upz = true;
             this.upt = true;
             this.upf = this.BindingContext[this.uow].Position;
-            this.uuw(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+            this.RefreshColor(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
         }
 
         /// <summary>
@@ -486,7 +486,7 @@ namespace LorveNia
         /// </summary>
         private void SetDefaultsAsAddNew()
         {
-            this.uwb(true);
+            this.SetGridEnabled(true);
             // uqa is held false until the setup is done, so the combo's Leave handler does not
             // reload over the blank entry.
             this.uqa = false;
@@ -518,9 +518,9 @@ namespace LorveNia
             // account is picked again.
             this.BindingContext[this.usi].Position = -1;
             this.usv.Text = "";
-            this.uwb(true);
+            this.SetGridEnabled(true);
             this.uqa = true;
-            this.uuw(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
+            this.RefreshColor(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
         }
 
         /// <summary>
@@ -562,7 +562,7 @@ namespace LorveNia
             }
             else
             {
-                this.uvd(this.urt.Text);
+                this.FrmBankDepositRT_Click(this.urt.Text);
             }
             this.uty.DataSource = this.uov;
             this.upu = false;
@@ -571,14 +571,14 @@ namespace LorveNia
             this.uqb = false;
             if (this.uow.Count > 0)
             {
-                this.uwb(true);
+                this.SetGridEnabled(true);
             }
             else
             {
-                this.uwb(false);
+                this.SetGridEnabled(false);
             }
             this.upz = true;
-            this.uuw(this.uqo);
+            this.RefreshColor(this.uqo);
         }
 
         private void ClearStatus()
@@ -611,7 +611,7 @@ namespace LorveNia
                 this.BindingContext[this.uov].RemoveAt(this.BindingContext[this.uov].Position);
                 this.uqh = true;
                 this.upz = true;
-                this.uwi();
+                this.CalculateTotalAmount();
                 this.utz.Focus();
                 if (this.BindingContext[this.uov].Count <= 0)
                 {
@@ -700,7 +700,7 @@ namespace LorveNia
             }
             else
             {
-                this.uvd(this.urt.Text);
+                this.FrmBankDepositRT_Click(this.urt.Text);
             }
             this.uty.DataSource = this.uov;
             this.upu = false;
@@ -709,14 +709,14 @@ namespace LorveNia
             this.uqb = false;
             if (this.uow.Count > 0)
             {
-                this.uwb(true);
+                this.SetGridEnabled(true);
             }
             else
             {
-                this.uwb(false);
+                this.SetGridEnabled(false);
             }
             this.upz = true;
-            this.uuw(this.uqo);
+            this.RefreshColor(this.uqo);
         }
 
         /// <summary>
@@ -732,7 +732,7 @@ namespace LorveNia
             this.utz.CloseEditor();
             this.utz.UpdateCurrentRow();
             this.BindingContext[this.uow].EndCurrentEdit();
-            if (this.upu && !this.uwf())
+            if (this.upu && !this.CheckNumber())
             {
                 return;
             }
@@ -764,7 +764,7 @@ namespace LorveNia
             {
                 this.uqm = this.uow[position][clsDepositTransfer.psLocationCode].ToString();
             }
-            if (!this.uwh())
+            if (!this.CheckAccountExists())
             {
                 num1 = true;
             }
@@ -788,7 +788,7 @@ namespace LorveNia
                     }
                     else
                     {
-                        this.uwi();
+                        this.CalculateTotalAmount();
                         // The stored last number is raised only when the entered number sorts
                         // after it as a string. Example: "100" sorts before "99", so it would not
                         // be saved.
@@ -815,14 +815,14 @@ namespace LorveNia
                         {
                             this.uoj.Transaction = FrmMain.pTransaction;
                             this.uoe.Transaction = FrmMain.pTransaction;
-                            this.uvt();
-                            this.uvw();
+                            this.InsertCurrentRow();
+                            this.InsertDetailRows();
                         }
                         else
                         {
                             this.uog.Transaction = FrmMain.pTransaction;
-                            this.uvu();
-                            this.uvv();
+                            this.UpdateCurrentRow();
+                            this.SaveDetailRows();
                         }
                         try
                         {
@@ -851,7 +851,7 @@ namespace LorveNia
                                 this.uok.Transaction = FrmMain.pTransaction;
                                 this.InsertAccountTransactionsFull();
                             }
-                            this.uvy();
+                            this.UpdateBalances();
                         }
                         else if (this.upy && FrmMain.pbIsUpdateAC)
                         {
@@ -902,7 +902,7 @@ namespace LorveNia
                                 catch
                                 {
                                 }
-                                this.uwb(false);
+                                this.SetGridEnabled(false);
                                 this.ClearStatus();
                                 this.usy.Checked = false;
                             }
@@ -911,7 +911,7 @@ namespace LorveNia
                                 // The changes are accepted only after a successful commit, so a
                                 // later Restore does not undo the saved values.
                                 this.uow.Table.AcceptChanges();
-                                this.uvd(this.urt.Text);
+                                this.FrmBankDepositRT_Click(this.urt.Text);
                                 this.uww();
                             }
                             this.upu = false;
@@ -920,7 +920,7 @@ namespace LorveNia
                             this.upz = true;
                             this.uqb = false;
                             this.urt.Select();
-                            this.uuw(this.uqo);
+                            this.RefreshColor(this.uqo);
                         }
                     }
                 }

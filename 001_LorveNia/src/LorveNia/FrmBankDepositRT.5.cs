@@ -848,7 +848,7 @@ namespace LorveNia
 			// Moves the current position to the matching row; Find returns -1 when there is no
 			// match.
 			this.BindingContext[this.usi].Position = this.usi.Find(value);
-			this.uve();
+			this.FillBankDetails();
 		}
 
 		private void ABSlcBank_KeyUp(object sender, KeyEventArgs e)

@@ -53,16 +53,16 @@ namespace LorveNia
             // choice in the list is "none".
             if (curCode == "LAK" | curCode == "LCY")
             {
-                items.Add(new MiscTable(String.Empty, FrmMain.GetWord(34905)));
+                items.Add(new MiscTable(String.Empty, FrmMain.GetWord(bv.axad(34905))));
             }
             // An empty code also gets a blank first entry. Its caption comes from word 492798,
             // falling back to word 34905 when that lookup returns empty.
             if (curCode == "")
             {
-                string word = FrmMain.GetWord(492798);
+                string word = FrmMain.GetWord(bv.axad(492798));
                 if (string.IsNullOrEmpty(word))
                 {
-                    items.Add(new MiscTable(String.Empty, FrmMain.GetWord(34905)));
+                    items.Add(new MiscTable(String.Empty, FrmMain.GetWord(bv.axad(34905))));
                 }
                 else
                 {
@@ -141,7 +141,7 @@ namespace LorveNia
                     uvl();
                     this.uqh = true;
                 }
-                uwi();
+                CalculateTotalAmount();
             }
         }
 
@@ -222,7 +222,7 @@ namespace LorveNia
         {
             if (FrmMain.pbFontChange)
             {
-                urq.ControlsSizeGet(this, this.upc, this.upb);
+                urq.ControlsSizeGet(this, this.iFormWidth, this.iFormHeight);
                 int splitterTop = urm.Top + urm.Height;
                 urq.SetSplitterLocationS(splitterTop, utd);
             }
@@ -259,7 +259,7 @@ namespace LorveNia
         {
             if (this.upu || this.upt)
             {
-                uwi();
+                CalculateTotalAmount();
             }
         }
 

@@ -242,6 +242,7 @@ namespace LorveNia
 		public FrmBankDepositRT()
 		{
             InitializeComponent();
+            InitializeItems();
             toolTip1 = new ToolTip();
 
             // The form number is read from FrmMain at construction time, so it must already be set

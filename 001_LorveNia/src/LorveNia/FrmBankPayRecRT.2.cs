@@ -52,9 +52,9 @@ namespace LorveNia
             // ODBC parameters are positional, so the order of each Parameters.Add must match the
             // order of the placeholders in the command text; the names only label them.
             awif.Parameters.Add(bv.axad(36886), OdbcType.Int);
-            // awkf selects the payment or receipt form; closing maps 1 to the payment menu and
+            // iFormNo selects the payment or receipt form; closing maps 1 to the payment menu and
             // every other value to the receipt menu, so the SQL here follows the same split.
-            if (awkf == 1)
+            if (iFormNo == 1)
             {
                 // The statement for awic differs by FrmMain.piDatabase because each database
                 // engine needs its own SQL text.
@@ -269,10 +269,10 @@ namespace LorveNia
             awhu.Parameters.Add(bv.axad(51048), OdbcType.Double);
             awhu.Parameters.Add(bv.axad(36750), OdbcType.DateTime);
             awhu.Parameters.Add(bv.axad(36886), OdbcType.Int);
-            // Only awkf equal to 2 takes this branch; every other value, including 1, uses the
+            // Only iFormNo equal to 2 takes this branch; every other value, including 1, uses the
             // else branch, so awhc, awhd, awhe, awib and awia always get a statement and
             // parameters.
-            if (awkf == 2)
+            if (iFormNo == 2)
             {
                 awhc.CommandText = bv.axad(1314797) + FrmMain.pszFalse + bv.axad(92810) + FrmMain.pszFalse + bv.axad(1314547);
                 // The 13-character limit must match the text parameter used for the same key in
@@ -370,16 +370,16 @@ namespace LorveNia
                         {
                             // awjj is cleared before awss runs, so awss sees the discard state.
                             awjj = false;
-                            awss();
+                            Restore();
                         }
                         else
                         {
-                            awsv();
+                            Save();
                         }
                     }
                     else
                     {
-                        awss();
+                        Restore();
                     }
                 }
                 // awje is cleared whatever the answer, so a second pass through here does not ask
@@ -423,14 +423,14 @@ namespace LorveNia
         private void awsd(object sender, CancelEventArgs e)
         {
             // The layout is saved before the prompt, so it is kept even if the later steps fail.
-            awlu.SaveFormState(this, awke, awkd);
+            awlu.SaveFormState(this, iWidth, iHeight);
             bool isDone = true;
-            awse(isDone);
+            ManageGridLayout(isDone);
             awsa();
             // These FrmMain flags tell the main form which menu to rebuild and tell it to disable
             // all toolbar buttons once this form is gone.
             FrmMain.pbMenu = true;
-            if (awkf == 1)
+            if (iFormNo == 1)
             {
                 FrmMain.pMenuRefresh = LorveNiaEnum.MenuRefresh.FunctionBankPaymentSR;
             }

@@ -179,7 +179,7 @@ namespace LorveNia
                 {
                 }
                 // The first load passes awiq as both range parameters. The second load below uses
-                // fixed bounds chosen by awkf.
+                // fixed bounds chosen by iFormNo.
                 awhs.Parameters[bv.axad(42904)].Value = sDocNo;
                 awhs.Parameters[bv.axad(592936)].Value = awiq;
                 awhs.Parameters[bv.axad(592928)].Value = awiq;
@@ -203,7 +203,7 @@ namespace LorveNia
                 {
                 }
                 awhs.Parameters[bv.axad(42904)].Value = sDocNo;
-                if (awkf == 1)
+                if (iFormNo == 1)
                 {
                     awhs.Parameters[bv.axad(592936)].Value = bv.axad(602601);
                     awhs.Parameters[bv.axad(592928)].Value = bv.axad(602604);
@@ -257,7 +257,7 @@ namespace LorveNia
                     // data and not as user edits.
                     awii.Table.AcceptChanges();
                     awii.Sort = bv.axad(36886);
-                    awuh();
+                    ShowRecordCount();
                 }
             }
             Cursor.Current = Cursors.Default;
@@ -354,7 +354,7 @@ namespace LorveNia
             int iPos = this.BindingContext[awmr].Position;
             string sBankAC = "";
             string sDesc;
-            if (awkf == 1)
+            if (iFormNo == 1)
                 sDesc = FrmMain.GetWord(bv.axad(321785));
             else
                 sDesc = FrmMain.GetWord(bv.axad(590476));
@@ -435,7 +435,7 @@ namespace LorveNia
                 awhc.Parameters[bv.axad(63697)].Value = true;
                 awhd.Parameters[bv.axad(18157)].Value = sBankAC;
 
-                string sTitle = awkf == 1 ? FrmMain.GetWord(bv.axad(959233)) : FrmMain.GetWord(bv.axad(959291));
+                string sTitle = iFormNo == 1 ? FrmMain.GetWord(bv.axad(959233)) : FrmMain.GetWord(bv.axad(959291));
                 awnf.Text = sTitle + bv.axad(61014) + awma.Text + bv.axad(61014) + awkm;
             }
 
@@ -456,9 +456,9 @@ namespace LorveNia
 
             // awth is given true only if at least one outstanding row was added.
             if (iRow == -1)
-                awth(false);
+                EnableReferenceGrid(false);
             else
-                awth(true);
+                EnableReferenceGrid(true);
 
             // The follow-up step and the awjs flag apply only when neither awjf nor awje is set
             // and rows were added.
@@ -538,9 +538,9 @@ namespace LorveNia
             awia.Parameters[bv.axad(17551)].Value = dtFrom;
             awia.Parameters[bv.axad(17541)].Value = dtTo;
 
-            // awkf 2 fills the purchase tables and any other value fills the sales tables, and
+            // iFormNo 2 fills the purchase tables and any other value fills the sales tables, and
             // both use the same two commands.
-            if (awkf == 2)
+            if (iFormNo == 2)
             {
                 try
                 {
@@ -608,7 +608,7 @@ namespace LorveNia
             // code.
             if (awjk)
                 LoadDocument(awlx.Text);
-            awuh();
+            ShowRecordCount();
         }
 
         private void tabControl_SelectedIndexChanged(object sender, EventArgs e)
@@ -621,7 +621,7 @@ namespace LorveNia
                     awsb(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
                 else
                     awsb(awkn);
-                awuh();
+                ShowRecordCount();
             }
             else if (awli.SelectedIndex == 1)
             {

@@ -37,13 +37,13 @@ namespace LorveNia
                     {
                         // DataRowChanged runs before every position change, so work on the current
                         // row is handled before the binding manager moves away from it.
-                        DataRowChanged();
+                        awsa();
                         BindingContext[awij].Position = 0;
                         break;
                     }
                 case TableMovementText.MovePrevious:
                     {
-                        DataRowChanged();
+                        awsa();
                         // Positions outside 0..Count-1 are clamped by the CurrencyManager, so
                         // Previous on the first row and Next on the last leave the position
                         // unchanged.
@@ -52,19 +52,19 @@ namespace LorveNia
                     }
                 case TableMovementText.MoveNext:
                     {
-                        DataRowChanged();
+                        awsa();
                         BindingContext[awij].Position = BindingContext[awij].Position + 1;
                         break;
                     }
                 case TableMovementText.MoveLast:
                     {
-                        DataRowChanged();
+                        awsa();
                         BindingContext[awij].Position = BindingContext[awij].Count - 1;
                         break;
                     }
                 case TableMovementText.RecordAdd:
                     {
-                        DataRowChanged();
+                        awsa();
                         // The master position is remembered before the detail edit is committed,
                         // so the row the user was on can be found again.
                         awkg = BindingContext[awij].Position;
@@ -123,7 +123,7 @@ namespace LorveNia
                     {
                         if (string.IsNullOrEmpty(awlx.Text))
                             return;
-                        OverrideEnableDisable(RefreshToolbarText.DisableAllExceptDelete);
+                        awsb(RefreshToolbarText.DisableAllExceptDelete);
                         break;
                     }
                 case TableMovementText.RecurringUse:
@@ -132,7 +132,7 @@ namespace LorveNia
                         // edit (awje).
                         if (string.IsNullOrEmpty(awlx.Text) || !awjf && !awje)
                             return;
-                        OverrideEnableDisable(RefreshToolbarText.DisableAllExceptDelete);
+                        awsb(RefreshToolbarText.DisableAllExceptDelete);
                         break;
                     }
                 case TableMovementText.Print:
@@ -148,7 +148,7 @@ namespace LorveNia
                         else
                         {
                             if (awij.Count <= 0) return;
-                            PrintOrPreview();
+                            PrintReport();
                         }
                         break;
                     }
@@ -163,7 +163,7 @@ namespace LorveNia
                         else
                         {
                             if (awij.Count <= 0) return;
-                            PrintOrPreview();
+                            PrintReport();
                         }
                         break;
                     }
@@ -173,7 +173,7 @@ namespace LorveNia
                         {
                             if (awjt)
                                 awkq = FrmMain.GetReportType(awku, awmt, "");
-                            LoadARD();
+                            OpenReport();
                         }
                         break;
                     }
@@ -230,7 +230,7 @@ namespace LorveNia
             awje = true;
             // Records the master position that edit mode began at.
             awkh = BindingContext[awij].Position;
-            OverrideEnableDisable(RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
+            awsb(RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
         }
 
         /// <summary>
@@ -256,9 +256,9 @@ namespace LorveNia
             awjh = false;
             awjs = true;
             awkj = BindingContext[awij].Position;
-            // The number series depends on awkf: mode 1 draws from a different counter than the
+            // The number series depends on iFormNo: mode 1 draws from a different counter than the
             // other modes.
-            if (awkf == 1)
+            if (iFormNo == 1)
                 awjd = awlu.GetNewNumber(bv.axad(757378));
             else
                 awjd = awlu.GetNewNumber(bv.axad(85908));
@@ -273,7 +273,7 @@ namespace LorveNia
             // Position -1 leaves the bank combo empty, so the user has to choose a bank.
             BindingContext[awmr].Position = -1;
             awjk = true;
-            OverrideEnableDisable(RefreshToolbarText.DisableAllExceptSaveRestore);
+            awsb(RefreshToolbarText.DisableAllExceptSaveRestore);
         }
 
         /// <summary>
@@ -338,7 +338,7 @@ namespace LorveNia
             }
             else
             {
-                DetList(awlx.Text);
+                LoadDocument(awlx.Text);
             }
             awqs.DataSource = awii;
 
@@ -352,7 +352,7 @@ namespace LorveNia
             else
                 RefreshToolbar(false);
             awjj = true;
-            OverrideEnableDisable(awkn);
+            awsb(awkn);
         }
 
         /// <summary>
@@ -399,7 +399,7 @@ namespace LorveNia
                 BindingContext[awii].RemoveAt(BindingContext[awii].Position);
                 awjs = true;
                 awjj = true;
-                CalculateTotal();
+                awtp();
                 awqt.Focus();
                 if (BindingContext[awii].Count <= 0)
                     return;
@@ -431,7 +431,7 @@ namespace LorveNia
             }
             catch (Exception error)
             {
-                ErrValidate(error.Message);
+                ShowError(error.Message);
             }
 
             for (int i = 0; i < awii.Count; i++)
@@ -447,7 +447,7 @@ namespace LorveNia
                 }
                 catch (Exception error)
                 {
-                    ErrValidate(error.Message);
+                    ShowError(error.Message);
                 }
             }
 
@@ -459,7 +459,7 @@ namespace LorveNia
                 }
                 catch (Exception error)
                 {
-                    ErrValidate(error.Message);
+                    ShowError(error.Message);
                 }
             }
             // The connection is closed even on failure, and closing it drops the uncommitted
@@ -484,7 +484,7 @@ namespace LorveNia
             }
             else
             {
-                DetList(awlx.Text);
+                LoadDocument(awlx.Text);
             }
             awqs.DataSource = awii;
 
@@ -498,7 +498,7 @@ namespace LorveNia
             else
                 RefreshToolbar(false);
             awjj = true;
-            OverrideEnableDisable(awkn);
+            awsb(awkn);
         }
 
         /// <summary>
@@ -516,7 +516,7 @@ namespace LorveNia
             awqt.UpdateCurrentRow();
             BindingContext[awij].EndCurrentEdit();
 
-            if (awjf && !ValidateNewTransaction())
+            if (awjf && !IsTransactionCodeValid())
                 return;
 
             string strErrMsg;
@@ -577,7 +577,7 @@ namespace LorveNia
                 if (awmp.SelectedIndex == -1)
                     awmp.SelectedIndex = awki;
 
-                if (FrmMain.pbIsUpdateAC && !CheckChartOfAccount())
+                if (FrmMain.pbIsUpdateAC && !ValidateAccounts())
                     return;
 
                 if (string.IsNullOrEmpty(awij[BindingContext[awij].Position][bv.axad(42904)].ToString().Trim()))
@@ -587,7 +587,7 @@ namespace LorveNia
                     return;
 
                 BindingContext[awij].EndCurrentEdit();
-                GetDefaultAccount();
+                awtv();
 
                 double dAmount = 0d;
                 try
@@ -666,7 +666,7 @@ namespace LorveNia
 
                 //transaction
                 FrmMain.pTransaction = FrmMain.ConnectionStd.BeginTransaction(System.Data.IsolationLevel.ReadCommitted);
-                CalculateTotal();
+                awtp();
                 awjj = false;
 
                 // The bank's last cheque number only moves forward. It is compared as a string, so
@@ -682,12 +682,12 @@ namespace LorveNia
                 {
                     awhp.Transaction = FrmMain.pTransaction;
                     awhh.Transaction = FrmMain.pTransaction;
-                    SaveMaster();
+                    SaveMasterRow();
                 }
                 else
                 {
                     awhj.Transaction = FrmMain.pTransaction;
-                    EditMaster();
+                    UpdateMasterRow();
                 }
 
                 try
@@ -701,9 +701,9 @@ namespace LorveNia
                 if (FrmMain.pbIsUpdateAC)
                 {
                     if (awiq == bv.axad(759273))
-                        CreatePay();
+                        awty();
                     else if (awiq == bv.axad(64404))
-                        CreateDetail();
+                        awtz();
                 }
 
                 if (awnh.Checked)
@@ -715,7 +715,7 @@ namespace LorveNia
                         SaveBankDetail();
                     }
                     awhk.Transaction = FrmMain.pTransaction;
-                    EditDetail();
+                    UpdateReferenceAmounts();
                 }
                 else if (awji && FrmMain.pbIsUpdateAC)
                 {
@@ -724,7 +724,7 @@ namespace LorveNia
                     EditDetailNotFull();
                 }
 
-                SaveDetail();
+                SaveDetailRows();
 
                 if (awnh.Checked && awji)
                     OtherModDefaultTrackAc();
@@ -742,7 +742,7 @@ namespace LorveNia
                     }
                     catch (Exception error)
                     {
-                        ErrValidate(error.Message);
+                        ShowError(error.Message);
                         awij[BindingContext[awij].Position].Row.RejectChanges();
                     }
                 }
@@ -785,7 +785,7 @@ namespace LorveNia
                 // Accepting changes makes the saved state the baseline that a later Restore falls
                 // back to.
                 awij.Table.AcceptChanges();
-                DetList(awlx.Text);
+                LoadDocument(awlx.Text);
                 if (bIsNew)
                 {
                     RestartSelected();
@@ -799,7 +799,7 @@ namespace LorveNia
             awjl = false;
             awlx.Select();
 
-            OverrideEnableDisable(awkn);
+            awsb(awkn);
         }
 
         /// <summary>
@@ -862,7 +862,7 @@ namespace LorveNia
             }
             catch (Exception error)
             {
-                ErrValidate(error.Message);
+                ShowError(error.Message);
             }
 
             for (int i = 0; i < awnl.Count; i++)
@@ -888,7 +888,7 @@ namespace LorveNia
                 }
                 catch (Exception error)
                 {
-                    ErrValidate(error.Message);
+                    ShowError(error.Message);
                 }
             }
         }
@@ -911,7 +911,7 @@ namespace LorveNia
             }
             catch (Exception error)
             {
-                ErrValidate(error.Message);
+                ShowError(error.Message);
             }
 
             for (int i = 0; i < awnl.Count; i++)
@@ -933,7 +933,7 @@ namespace LorveNia
                 }
                 catch (Exception error)
                 {
-                    ErrValidate(error.Message);
+                    ShowError(error.Message);
                 }
             }
         }

@@ -38,7 +38,7 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
-                awve(ex.Message);
+                ShowError(ex.Message);
             }
         }
 
@@ -127,7 +127,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    awve(ex.Message);
+                    ShowError(ex.Message);
                 }
             }
         }
@@ -499,7 +499,7 @@ namespace LorveNia
             bool exists;
             // A value of 1 selects the first kind of check and the first last-number key; every
             // other value selects the second.
-            if (this.awkf == 1)
+            if (this.iFormNo == 1)
             {
                 exists = this.awlu.CheckExisting(18, code);
             }
@@ -519,7 +519,7 @@ namespace LorveNia
                 this.awip = code;
                 int position = this.BindingContext[this.awij].Position;
                 this.awij[position][bv.axad(42904)] = code;
-                if (this.awkf == 1)
+                if (this.iFormNo == 1)
                 {
                     this.awij[position][bv.axad(350160)] = this.awis;
                     this.awij[position][bv.axad(349989)] = this.awiv;
@@ -532,7 +532,7 @@ namespace LorveNia
                     this.awij[position][bv.axad(350159)] = this.awiz;
                 }
                 this.awij[position].EndEdit();
-                if (this.awkf == 1)
+                if (this.iFormNo == 1)
                 {
                     // The reserved code is stored as the last used number so the next voucher
                     // continues from it.
@@ -542,7 +542,7 @@ namespace LorveNia
                 {
                     this.awlu.SaveLastNumber(bv.axad(85908), code);
                 }
-                awun();
+                awtx();
                 this.awjh = true;
                 return;
             }
@@ -564,7 +564,7 @@ namespace LorveNia
         {
             string code = this.awlx.Text.Trim();
             bool exists;
-            if (this.awkf == 1)
+            if (this.iFormNo == 1)
             {
                 exists = this.awlu.CheckExisting(18, code);
             }
@@ -581,7 +581,7 @@ namespace LorveNia
                     int position = this.BindingContext[this.awij].Position;
                     this.awij[position][bv.axad(42904)] = code;
                     this.awij[position].EndEdit();
-                    if (this.awkf == 1)
+                    if (this.iFormNo == 1)
                     {
                         this.awlu.SaveLastNumber(bv.axad(757378), code);
                     }

@@ -296,7 +296,7 @@ namespace LorveNia
             }
             awmp.SelectedIndex = -1;
             awul();
-            awuh();
+            ShowRecordCount();
         }
 
         private void awtw(object sender, EventArgs e)

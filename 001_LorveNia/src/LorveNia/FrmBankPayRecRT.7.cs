@@ -775,7 +775,7 @@ namespace LorveNia
         {
             if (FrmMain.pbFontChange)
             {
-                awlu.ControlsSizeGet(this, awke, awkd);
+                awlu.ControlsSizeGet(this, iWidth, iHeight);
                 awlu.SetSplitterLocationS(awll.Top + awll.Height, awqo);
                 awlu.SetSplitterLocationS(awlo.Top + awlo.Height, splitContainerControl2);
             }
@@ -826,12 +826,12 @@ namespace LorveNia
 
         private void lblItemRow1_Click(System.Object eventSender, System.EventArgs eventArgs)
         {
-            awsk();
+            FindFrontNumber();
         }
 
         private void lblItemRow2_Click(System.Object eventSender, System.EventArgs eventArgs)
         {
-            awsl();
+            FindMissingNumber();
         }
 
         private void cmdPAY_Click(System.Object eventSender, System.EventArgs eventArgs)

@@ -222,7 +222,7 @@ namespace LorveNia
 
             try
             {
-                if (awnc.MiscTable.Count > 0)
+                if (awnc.MiscTable.Rows.Count > 0)
                     awnc.MiscTable.Clear();
                 awnc.MiscTable.Load(awie.ExecuteReader());
             }
@@ -240,7 +240,7 @@ namespace LorveNia
             {
                 case 1:
                     awkz.Clear();
-                    awvb(DMUpdateBankRecAccts.UD_CONSOLIDATEBANK_ACCT_DB, awkz);
+                    FillMiscList(DMUpdateBankRecAccts.UD_CONSOLIDATEBANK_ACCT_DB, awkz);
                     if (awkz.Count == 0)
                     {
                         // With no accounts found, one entry with an empty ID and the "All" label
@@ -250,11 +250,11 @@ namespace LorveNia
                     break;
                 case 2:
                     awla.Clear();
-                    awvb(DMUpdateBankRecAccts.UD_NATIONALBANK_ACCT_DB, awla);
+                    FillMiscList(DMUpdateBankRecAccts.UD_NATIONALBANK_ACCT_DB, awla);
                     break;
                 case 3:
                     awlb.Clear();
-                    awvb(DMUpdateBankRecAccts.UD_INTERNATIONALBANK_ACCT_DB, awlb);
+                    FillMiscList(DMUpdateBankRecAccts.UD_INTERNATIONALBANK_ACCT_DB, awlb);
                     if(awlb.Count == 0)
                     {
                         awlb.Add(new MiscTable(string.Empty, FrmMain.GetWord(Words.All)));
@@ -264,7 +264,7 @@ namespace LorveNia
                 default:
                     break;
             }
-            awun();
+            awtx();
         }
         private void AddTabImage(object sender, PaintEventArgs e)
         {

@@ -320,6 +320,7 @@ namespace LorveNia
 
         public FrmBankPayRecRT()
         {
+            InitializeComponent();
             this.LoadBusinessCategory();
             
 

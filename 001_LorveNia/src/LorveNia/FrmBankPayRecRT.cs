@@ -59,12 +59,12 @@ public partial class FrmBankPayRecRT : LorveNia.MDIForm
 		{
 			this.awnd.Sort = bv.axad(18204);
 		}
-		this.mpsCustomerMiscValueComboBoxDataSource(bv.axad(492795), this.awkv);
-		this.mpsCustomerMiscValueComboBoxDataSource(bv.axad(63614), this.awkz);
-		this.mpsCustomerMiscValueComboBoxDataSource(bv.axad(71445), this.awla);
-		this.mpsCustomerMiscValueComboBoxDataSource(bv.axad(71432), this.awlb);
-		this.mpsCustomerMiscValueComboBoxDataSource(bv.axad(29784), this.awlc);
-		this.mpsCustomerMiscValueComboBoxDataSource(bv.axad(4617), this.awlg);
+		this.FillMiscList(bv.axad(492795), this.awkv);
+		this.FillMiscList(bv.axad(63614), this.awkz);
+		this.FillMiscList(bv.axad(71445), this.awla);
+		this.FillMiscList(bv.axad(71432), this.awlb);
+		this.FillMiscList(bv.axad(29784), this.awlc);
+		this.FillMiscList(bv.axad(4617), this.awlg);
 		// Adds a placeholder with an empty key so the combo always has at least one entry to bind
 		// to when the table returned nothing for that key.
 		if (this.awkz.Count == 0)
@@ -84,10 +84,10 @@ public partial class FrmBankPayRecRT : LorveNia.MDIForm
 		this.awox.DataSource = this.awlf;
 		this.awpv.DataSource = this.awlg;
 		this.awme.BringToFront();
-		// Only modes 1 and 2 are handled. Any other awkf value leaves awjt, awio, awiq, the grid
+		// Only modes 1 and 2 are handled. Any other iFormNo value leaves awjt, awio, awiq, the grid
 		// view and the captions unchanged, and the queries below are built from whatever those
 		// already hold.
-		switch (this.awkf)
+		switch (this.iFormNo)
 		{
 		case 1:
 		{
@@ -288,7 +288,7 @@ public partial class FrmBankPayRecRT : LorveNia.MDIForm
 		{
 			// Selects the first entry so the list matches the detail loaded by mpsLoadDetail.
 			this.awlx.SelectedIndex = 0;
-			this.mpsLoadDetail(txt);
+			this.LoadDocument(txt);
 		}
 		else
 		{
@@ -301,17 +301,17 @@ public partial class FrmBankPayRecRT : LorveNia.MDIForm
 		this.awko = this.BackColor;
 		this.awkp = this.awnh.BackColor;
 		this.awkn = LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveEditRestoreWithPrint;
-		this.mpsSetRefreshToolbarText(this.awkn);
+		this.awsb(this.awkn);
 		this.TextBoxZoomSet();
 		// Attached after layout and data setup so resizing during load does not trigger it.
-		this.SizeChanged += new System.EventHandler(this.Form_SizeChanged);
+		this.SizeChanged += new System.EventHandler(this.SetControlsSize);
 		this.awlu.GetFormState(this);
 		this.mpoStateManager(false);
 		// When the form opens maximized, the size handler is called directly so the layout matches
 		// the current size.
 		if (FrmMain.pbIsMaximized)
 		{
-			this.Form_SizeChanged(this, new System.EventArgs());
+			this.SetControlsSize(this, new System.EventArgs());
 		}
 		this.awjw = false;
 		this.mpsSetTTitle();
@@ -387,7 +387,7 @@ public partial class FrmBankPayRecRT : LorveNia.MDIForm
 			this.awin.SetToolTip(this.awqq, FrmMain.GetWord(bv.axad(71169)));
 			this.awqp.Text = FrmMain.GetWord(bv.axad(531947));
 			// The awmy text depends on mode and is reused for the awos column caption below.
-			if (this.awkf == 2) {
+			if (this.iFormNo == 2) {
 				this.awmy.Text = FrmMain.GetWord(bv.axad(553038));
 			} else {
 				this.awmy.Text = FrmMain.GetWord(bv.axad(100832));
@@ -430,7 +430,7 @@ public partial class FrmBankPayRecRT : LorveNia.MDIForm
 			this.awow.Caption = FrmMain.GetWord(bv.axad(590480));
 			// Each mode fills only its own grid's captions. The other mode's columns keep their
 			// design-time captions.
-			if (this.awkf == 2) {
+			if (this.iFormNo == 2) {
 				this.awpd.Caption = FrmMain.GetWord(bv.axad(851555));
 				this.awpe.Caption = FrmMain.GetWord(bv.axad(502715));
 				this.awpf.Caption = FrmMain.GetWord(bv.axad(48700));
@@ -474,7 +474,7 @@ public partial class FrmBankPayRecRT : LorveNia.MDIForm
 			this.awqr.Properties.AppearanceDropDown.Font = FrmMain.pfFont;
 			// After a font change, control sizes are saved once the new captions are in place.
 			if (FrmMain.pbFontChange) {
-				this.awlu.ControlsSizeSave(this, this.awke, this.awkd);
+				this.awlu.ControlsSizeSave(this, this.iWidth, this.iHeight);
 			}
 		}
 		/// <summary>
@@ -482,9 +482,9 @@ public partial class FrmBankPayRecRT : LorveNia.MDIForm
 		/// set.
 		/// </summary>
 		private void FormEventHandler_LostFocus(object sender, System.EventArgs e) {
-			this.FormEventHandler_Changed(sender, e);
+			this.awtu(sender, e);
 			if (this.awjv) {
-				this.mpsCalculateSummary();
+				this.awto();
 			}
 		}
 #endregion

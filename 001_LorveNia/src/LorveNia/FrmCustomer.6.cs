@@ -189,11 +189,11 @@ namespace LorveNia
         {
             Cursor.Current = Cursors.WaitCursor;
             RepMap report = new RepMap();
-            report.vwo.Text = this.aovq.Text;
+            report.titleLabel.Text = this.aovq.Text;
             // The three address fields are trimmed and joined with single spaces. Empty parts
             // still leave their separating spaces.
-            report.vwt.Text = this.aoow.Text.Trim() + " " + this.aoox.Text.Trim() + " " + this.aooz.Text.Trim();
-            report.vws.Image = this.aovs.Image;
+            report.subtitleLabel.Text = this.aoow.Text.Trim() + " " + this.aoox.Text.Trim() + " " + this.aooz.Text.Trim();
+            report.mapPictureBox.Image = this.aovs.Image;
             ReportPrintTool tool = new ReportPrintTool(report);
             tool.Report.CreateDocument(false);
             // With aonh set the report goes to the print dialog, otherwise it opens in preview.

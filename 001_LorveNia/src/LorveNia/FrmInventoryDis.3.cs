@@ -542,8 +542,8 @@ namespace LorveNia
 					break;
 				case LorveNiaEnum.TableMovementText.RecordDelete:
 					// Deletes only on an explicit Yes. Any other answer leaves the record.
-					dialogResult = formHelper.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_delete_record);
-					if (dialogResult == DialogResult.Yes)
+					_dialogResult = formHelper.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_delete_record);
+					if (_dialogResult == DialogResult.Yes)
 						DeleteRecord();
 					break;
 				case LorveNiaEnum.TableMovementText.RecordSave:

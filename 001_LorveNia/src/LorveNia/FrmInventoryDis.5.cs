@@ -82,11 +82,11 @@ namespace LorveNia
             switch ((bool)xuh[position][bv.axad(53722)])
             {
                 case true:
-                    xzh((string)xuh[position][bv.axad(4542)]);
+                    LoadWhsArray((string)xuh[position][bv.axad(4542)]);
                     xvi.DataSource = xto;
                     break;
                 default:
-                    xzi(name);
+                    LoadInvArrayPrint(name);
                     xvi.DataSource = xtq;
                     break;
             }
@@ -398,7 +398,7 @@ namespace LorveNia
                             }
                             catch (Exception ex)
                             {
-                                xzb(ex.Message);
+                                ShowError(ex.Message);
                             }
 
                             if (affected == 0)
@@ -443,7 +443,7 @@ namespace LorveNia
                                     }
                                     catch (Exception ex)
                                     {
-                                        xzb(ex.Message);
+                                        ShowError(ex.Message);
                                     }
                                 }
                                 // When the retry path ran, cost is charged on the re-read quantity
@@ -472,7 +472,7 @@ namespace LorveNia
                         }
                         catch (Exception ex)
                         {
-                            xzb(ex.Message);
+                            ShowError(ex.Message);
                         }
                         if (affected == 0)
                         {
@@ -517,7 +517,7 @@ namespace LorveNia
                                 }
                                 catch (Exception ex)
                                 {
-                                    xzb(ex.Message);
+                                    ShowError(ex.Message);
                                 }
                             }
                         }
@@ -591,7 +591,7 @@ namespace LorveNia
                         }
                         catch (Exception ex)
                         {
-                            xzb(ex.Message);
+                            ShowError(ex.Message);
                         }
 
                         // Zero rows affected by the stock movement write is treated as an
@@ -645,7 +645,7 @@ namespace LorveNia
                             }
                             catch (Exception ex)
                             {
-                                xzb(ex.Message);
+                                ShowError(ex.Message);
                             }
 
                             if (affected == 0)
@@ -686,7 +686,7 @@ namespace LorveNia
                                     }
                                     catch (Exception ex)
                                     {
-                                        xzb(ex.Message);
+                                        ShowError(ex.Message);
                                     }
                                 }
                                 totalCost += Math.Round(available * unitCost, FrmMain.piDecimalC);
@@ -711,7 +711,7 @@ namespace LorveNia
                         }
                         catch (Exception ex)
                         {
-                            xzb(ex.Message);
+                            ShowError(ex.Message);
                         }
                         if (affected == 0)
                         {
@@ -753,7 +753,7 @@ namespace LorveNia
                                 }
                                 catch (Exception ex)
                                 {
-                                    xzb(ex.Message);
+                                    ShowError(ex.Message);
                                 }
                             }
                         }
@@ -805,7 +805,7 @@ namespace LorveNia
                         }
                         catch (Exception ex)
                         {
-                            xzb(ex.Message);
+                            ShowError(ex.Message);
                         }
 
                         if (affected == 0)
@@ -886,7 +886,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    xzb(ex.Message);
+                    ShowError(ex.Message);
                 }
                 return;
             }
@@ -908,7 +908,7 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
-                xzb(ex.Message);
+                ShowError(ex.Message);
             }
         }
     }

@@ -224,6 +224,7 @@ namespace LorveNia
             // Everything after this line relies on the designer controls existing; moving any of
             // these settings above it would dereference fields that are still null.
             InitializeComponent();
+            InitializeItems();
 
             // The help file path comes from the main form, so every form shares one help file.
             helpProvider1.HelpNamespace = FrmMain.pszHelpFile;

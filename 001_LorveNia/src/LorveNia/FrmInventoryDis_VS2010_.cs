@@ -319,18 +319,18 @@ namespace LorveNia
                     // restore stay available.
                     if (xsw | xsv) 
                     {
-                        xyk(RefreshToolbarText.DisableAllExceptSaveRestore);
+                        RefreshToolbar(RefreshToolbarText.DisableAllExceptSaveRestore);
                     }
                     else 
                     {
-                        xyk(xsp);
+                        RefreshToolbar(xsp);
                     }
                     break;
                 case 1:
-                    xyk(RefreshToolbarText.PrintOnly);
+                    RefreshToolbar(RefreshToolbarText.PrintOnly);
                     break;
                 case 2:
-                    xyk(RefreshToolbarText.EnableAllExceptSaveRestoreRecurring);
+                    RefreshToolbar(RefreshToolbarText.EnableAllExceptSaveRestoreRecurring);
                     break;
             }
             ShowToolbarStatusRecords();
@@ -640,7 +640,7 @@ namespace LorveNia
                 // before xyt runs.
                 this.BindingContext[xuh].Position = xuh.Find(xxk.EditValue);
                 xtf = xxl.Find(xxk.EditValue);
-                xyt();
+                AddKitComponent();
             }
         }
     }

@@ -375,7 +375,7 @@ namespace LorveNia
             this.txtReferenceNo.Name = "dmu";
             this.txtReferenceNo.Size = new System.Drawing.Size(126, 23);
             this.txtReferenceNo.TabIndex = 1;
-            this.txtReferenceNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dqf);
+            this.txtReferenceNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.moveText_KeyUp);
             // 
             // lblTransactionDate
             // 
@@ -395,7 +395,7 @@ namespace LorveNia
             this.dtpTransactionDate.Size = new System.Drawing.Size(189, 23);
             this.dtpTransactionDate.TabIndex = 2;
             this.dtpTransactionDate.Value = new System.DateTime(2006, 4, 27, 0, 0, 0, 0);
-            this.dtpTransactionDate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dqf);
+            this.dtpTransactionDate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.moveText_KeyUp);
             // 
             // lblReferenceNo
             // 
@@ -436,7 +436,7 @@ namespace LorveNia
             this.txtKitValue.TabIndex = 3;
             this.txtKitValue.Text = "0";
             this.txtKitValue.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtKitValue.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dqf);
+            this.txtKitValue.KeyDown += new System.Windows.Forms.KeyEventHandler(this.moveText_KeyUp);
             // 
             // txtQuantityInKit
             // 
@@ -530,7 +530,7 @@ namespace LorveNia
             this.tabControl1.Size = new System.Drawing.Size(694, 450);
             this.tabControl1.TabIndex = 4;
             this.tabControl1.TabStop = false;
-            this.tabControl1.Click += new System.EventHandler(this.drd);
+            this.tabControl1.Click += new System.EventHandler(this.CmdTab_Click);
             // 
             // tabKitItem
             // 
@@ -598,7 +598,7 @@ namespace LorveNia
             this.dot.TabIndex = 44;
             this.dot.Click += new System.EventHandler(this.drl);
             this.dot.KeyDown += new System.Windows.Forms.KeyEventHandler(this.drq);
-            this.dot.Validating += new System.ComponentModel.CancelEventHandler(this.drr);
+            this.dot.Validating += new System.ComponentModel.CancelEventHandler(this.btxtINVOICENO_Validating);
             // 
             // lblDescription
             // 
@@ -688,7 +688,7 @@ namespace LorveNia
             this.repItemLookup.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.Never;
             this.repItemLookup.ValueMember = "ITEMNO";
             this.repItemLookup.View = this.repItemLookupView;
-            this.repItemLookup.CloseUp += new DevExpress.XtraEditors.Controls.CloseUpEventHandler(this.dri);
+            this.repItemLookup.CloseUp += new DevExpress.XtraEditors.Controls.CloseUpEventHandler(this.Combo_Closeup);
             this.repItemLookup.EditValueChanged += new System.EventHandler(this.drh);
             this.repItemLookup.Leave += new System.EventHandler(this.drj);
             // 
@@ -974,7 +974,7 @@ namespace LorveNia
             this.gridViewHistory.GridControl = this.gridHistory;
             this.gridViewHistory.Name = "dnn";
             this.gridViewHistory.OptionsBehavior.Editable = false;
-            this.gridViewHistory.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.dqb);
+            this.gridViewHistory.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.gridViewitems_PopupMenuShowing);
             // 
             // colHistItemNo
             // 
@@ -1118,13 +1118,13 @@ namespace LorveNia
             this.helpProvider1.SetShowHelp(this, true);
             this.Tag = "PelmeDexDm.chm::/70_inventory/10_transaction/40_inventory_kit.htm";
             this.Text = "Inventory Kit";
-            this.Activated += new System.EventHandler(this.dpg);
-            this.Closing += new System.ComponentModel.CancelEventHandler(this.dpz);
-            this.Load += new System.EventHandler(this.dpf);
+            this.Activated += new System.EventHandler(this.FrmInventoryKit_Activated);
+            this.Closing += new System.ComponentModel.CancelEventHandler(this.frmICTran_Closing);
+            this.Load += new System.EventHandler(this.FrmInventoryKit_Load);
             this.Shown += new System.EventHandler(this.dqt);
             this.ResizeEnd += new System.EventHandler(this.dqs);
             this.BackColorChanged += new System.EventHandler(this.dpj);
-            this.Enter += new System.EventHandler(this.dpg);
+            this.Enter += new System.EventHandler(this.FrmInventoryKit_Enter);
             this.Move += new System.EventHandler(this.dqu);
             ((System.ComponentModel.ISupportInitialize)(this.dka)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dvInventoryKitItems)).EndInit();

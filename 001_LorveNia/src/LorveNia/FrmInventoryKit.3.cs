@@ -144,7 +144,7 @@ namespace LorveNia
 
         public void LoadLabel()
         {
-            TabKitItem.Text = FrmMain.GetWord(LorveNiaEnum.EnumLabel.btnItemList);
+            tabKitItem.Text = FrmMain.GetWord(LorveNiaEnum.EnumLabel.btnItemList);
             TabReport.Text = FrmMain.GetWord(LorveNiaEnum.EnumLabel.grpTtlReport);
             LblUserReqNo.Text = FrmMain.GetWord(LorveNiaEnum.EnumLabel.lblUserReqNo);
             label1.Text = FrmMain.GetWord(LorveNiaEnum.EnumLabel.lblOverReceivedPer);
@@ -561,7 +561,7 @@ namespace LorveNia
                 return;
 
             // The current position is kept so that a later restore or save can return to this row.
-            CurrentPosition = this.BindingContext[clsResultTable].Position;
+            currentPosition = this.BindingContext[clsResultTable].Position;
 
             IsInCurrent = true;
             AddRecord = false;

@@ -21,8 +21,8 @@ namespace LorveNia
             dkj = false;
             dkk = true;
             string currentInventoryId = dot.Text;
-            dnz.CloseEditor();
-            dnz.UpdateCurrentRow();
+            gridViewKit.CloseEditor();
+            gridViewKit.UpdateCurrentRow();
 
             //Check Duplicate
             int i;
@@ -34,7 +34,7 @@ namespace LorveNia
                 {
                     MessageBox.Show(FrmMain.GetWord(bv.axad(85301)) + bv.axad(59194) + currentInventoryId + bv.axad(5791), FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                     BindingContext[dma].Position = i;
-                    dny.Focus();
+                    gridKit.Focus();
                     return;
                 }
             }
@@ -44,7 +44,7 @@ namespace LorveNia
             double dblStock_Qty=0;
             try
             {
-                dblQty = double.Parse(dmo.Text);
+                dblQty = double.Parse(txtKitValue.Text);
             }
             catch
             {
@@ -65,29 +65,29 @@ namespace LorveNia
                 }
                 // A document number is required only when stock quantity is positive; an existing
                 // number is rejected in either case.
-                if (string.IsNullOrEmpty(dmu.Text) & dblStock_Qty > 0)
+                if (string.IsNullOrEmpty(txtReferenceNo.Text) & dblStock_Qty > 0)
                 {
                     string sMessage = FrmMain.GetWord(bv.axad(98781));
-                    diu.SetError(dmu, sMessage);
+                    diu.SetError(txtReferenceNo, sMessage);
                     MessageBox.Show(sMessage, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                     return;
                 }
-                else if (dke.CheckExisting(26, dmu.Text))
+                else if (dke.CheckExisting(26, txtReferenceNo.Text))
                 {
                     string sMessage = FrmMain.GetWord(bv.axad(61020));
-                    diu.SetError(dmu, sMessage);
+                    diu.SetError(txtReferenceNo, sMessage);
                     MessageBox.Show(sMessage, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
-                    dmu.Focus();
+                    txtReferenceNo.Focus();
                     return;
                 }
                 //Standard document No.
                 if (dml.Checked)
                 {
-                    dke.SaveLastNumber(bv.axad(98774), dmu.Text);
+                    dke.SaveLastNumber(bv.axad(98774), txtReferenceNo.Text);
                 }
                 else
                 {
-                    dke.SaveLastNumber(bv.axad(34870), dmu.Text);
+                    dke.SaveLastNumber(bv.axad(34870), txtReferenceNo.Text);
                 }
             }
 
@@ -109,7 +109,7 @@ namespace LorveNia
                 double actQty=0;
                 try
                 {
-                    actQty = double.Parse(this.dmo.Text);
+                    actQty = double.Parse(this.txtKitValue.Text);
                 }
                 catch
                 {
@@ -117,7 +117,7 @@ namespace LorveNia
 
                 if ((bool)dkb[bv.axad(53722)])
                 {
-                    baseRatio1 = FrmMain.GetBaseUnit((string)dkb[bv.axad(4542)], this.dnh.SelectedValue.ToString());
+                    baseRatio1 = FrmMain.GetBaseUnit((string)dkb[bv.axad(4542)], this.cboKitValueItem.SelectedValue.ToString());
                 }
                 if (baseRatio1 > 0)
                 {
@@ -192,8 +192,8 @@ namespace LorveNia
                         _RefreshStatus();
                         // Clears quantity and document number so the next entry cannot reuse the
                         // committed document.
-                        dmo.Text = bv.axad(105548);
-                        dmu.Text = "";
+                        txtKitValue.Text = bv.axad(105548);
+                        txtReferenceNo.Text = "";
                     }
                     catch (Exception ex)
                     {
@@ -426,10 +426,10 @@ namespace LorveNia
             dkb = (DataRowView)BindingContext[dmb].Current;
             djt.Transaction = FrmMain.pTransaction;
             djt.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
-            djt.Parameters[bv.axad(105632)].Value = this.dmu.Text;
+            djt.Parameters[bv.axad(105632)].Value = this.txtReferenceNo.Text;
             djt.Parameters[bv.axad(16602)].Value = this.dkv;
             djt.Parameters[bv.axad(18336)].Value = this.dkt;
-            djt.Parameters[bv.axad(106335)].Value = this.dms.Value.Date;
+            djt.Parameters[bv.axad(106335)].Value = this.dtpTransactionDate.Value.Date;
             djt.Parameters[bv.axad(105646)].Value = this.dml.Checked;
             djt.Parameters[bv.axad(4542)].Value = dkb[bv.axad(4542)];
             djt.Parameters[bv.axad(18279)].Value = dkb[bv.axad(18279)];
@@ -469,8 +469,8 @@ namespace LorveNia
             djv.Parameters[bv.axad(4542)].Value = dmb[iPosition][bv.axad(4542)];
             djv.Parameters[bv.axad(53514)].Value = dmb[iPosition][bv.axad(53514)];
             djv.Parameters[bv.axad(18279)].Value = dmb[iPosition][bv.axad(18279)];
-            djv.Parameters[bv.axad(98009)].Value = this.dms.Value.Date;
-            djv.Parameters[bv.axad(40268)].Value = this.dmu.Text;
+            djv.Parameters[bv.axad(98009)].Value = this.dtpTransactionDate.Value.Date;
+            djv.Parameters[bv.axad(40268)].Value = this.txtReferenceNo.Text;
             djv.Parameters[bv.axad(36219)].Value = true;
             djv.Parameters[bv.axad(16602)].Value = this.dkv;
             djv.Parameters[bv.axad(16636)].Value = 0;
@@ -484,7 +484,7 @@ namespace LorveNia
             }
             if (bolUnitFlag)
             {
-                djv.Parameters[bv.axad(57592)].Value = this.dkv * FrmMain.GetBaseUnit(dmb[iPosition][bv.axad(4542)].ToString(), this.dnh.SelectedValue.ToString());
+                djv.Parameters[bv.axad(57592)].Value = this.dkv * FrmMain.GetBaseUnit(dmb[iPosition][bv.axad(4542)].ToString(), this.cboKitValueItem.SelectedValue.ToString());
             }
             else
             {
@@ -498,7 +498,7 @@ namespace LorveNia
             djv.Parameters[bv.axad(17250)].Value = 0;
             djv.Parameters[bv.axad(17172)].Value = 0;
             djv.Parameters[bv.axad(49854)].Value = "";
-            djv.Parameters[bv.axad(18387)].Value = this.dnh.SelectedValue.ToString();
+            djv.Parameters[bv.axad(18387)].Value = this.cboKitValueItem.SelectedValue.ToString();
             djv.Parameters[bv.axad(53722)].Value = dmb[iPosition][bv.axad(53722)];
             djv.Parameters[bv.axad(18361)].Value = this.dkw;
             djv.Parameters[bv.axad(18393)].Value = "";
@@ -535,8 +535,8 @@ namespace LorveNia
                 djv.Parameters[bv.axad(4542)].Value = dma[i][bv.axad(85033)];
                 djv.Parameters[bv.axad(53514)].Value = dma[i][bv.axad(53514)];
                 djv.Parameters[bv.axad(18279)].Value = dma[i][bv.axad(18279)];
-                djv.Parameters[bv.axad(98009)].Value = this.dms.Value.Date;
-                djv.Parameters[bv.axad(40268)].Value = this.dmu.Text;
+                djv.Parameters[bv.axad(98009)].Value = this.dtpTransactionDate.Value.Date;
+                djv.Parameters[bv.axad(40268)].Value = this.txtReferenceNo.Text;
                 djv.Parameters[bv.axad(36219)].Value = true;
                 djv.Parameters[bv.axad(16602)].Value = dma[i][bv.axad(97805)];
                 djv.Parameters[bv.axad(16636)].Value = 0;
@@ -582,8 +582,8 @@ namespace LorveNia
             while (i < dma.Count)
             {
                 diy.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
-                diy.Parameters[bv.axad(18031)].Value = this.dmu.Text;
-                diy.Parameters[bv.axad(18471)].Value = this.dms.Value.Date;
+                diy.Parameters[bv.axad(18031)].Value = this.txtReferenceNo.Text;
+                diy.Parameters[bv.axad(18471)].Value = this.dtpTransactionDate.Value.Date;
                 diy.Parameters[bv.axad(4542)].Value = dma[i][bv.axad(85033)];
                 diy.Parameters[bv.axad(4525)].Value = this.dml.Text;
                 diy.Parameters[bv.axad(16602)].Value = dma[i][bv.axad(97805)];
@@ -625,8 +625,8 @@ namespace LorveNia
             if (dkv > 0)
             {
                 diy.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
-                diy.Parameters[bv.axad(18031)].Value = this.dmu.Text;
-                diy.Parameters[bv.axad(18471)].Value = this.dms.Value.Date;
+                diy.Parameters[bv.axad(18031)].Value = this.txtReferenceNo.Text;
+                diy.Parameters[bv.axad(18471)].Value = this.dtpTransactionDate.Value.Date;
                 diy.Parameters[bv.axad(4542)].Value = dkb[bv.axad(4542)];
                 diy.Parameters[bv.axad(4525)].Value = this.dmk.Text;
                 diy.Parameters[bv.axad(16602)].Value = this.dkv;
@@ -639,7 +639,7 @@ namespace LorveNia
                 diy.Parameters[bv.axad(36219)].Value = true;
                 diy.Parameters[bv.axad(18279)].Value = dkb[bv.axad(18279)];
                 diy.Parameters[bv.axad(53559)].Value = bv.axad(4579);
-                diy.Parameters[bv.axad(18387)].Value = this.dnh.SelectedValue.ToString();
+                diy.Parameters[bv.axad(18387)].Value = this.cboKitValueItem.SelectedValue.ToString();
                 diy.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
 
                 try
@@ -691,8 +691,8 @@ namespace LorveNia
                 {
                     _PrepareDelete();
                 }
-                dnz.Focus();
-                dnz.SelectRow(dnz.FocusedRowHandle);
+                gridViewKit.Focus();
+                gridViewKit.SelectRow(gridViewKit.FocusedRowHandle);
                 BindingContext[dma].RemoveAt(BindingContext[dma].Position);
                 dko = true;
                 dkj = true;
@@ -709,11 +709,11 @@ namespace LorveNia
                     _RefreshButton(false);
                     return;
                 }
-                dnz.Focus();
+                gridViewKit.Focus();
                 if (dma.Count > 0)
                 {
-                    dnz.SelectRow(0);
-                    dnz.CloseEditor();
+                    gridViewKit.SelectRow(0);
+                    gridViewKit.CloseEditor();
                 }
             }
         }

@@ -18,17 +18,17 @@ namespace LorveNia
         {
             if (DevXpress10_8)
             {
-                dnn.SaveLayoutToRegistry(FrmMain.gsRegistry + "\\" + this.Text + dnn.Name);
-                dnz.SaveLayoutToRegistry(FrmMain.gsRegistry + "\\" + this.Text + dnz.Name);
+                gridViewHistory.SaveLayoutToRegistry(FrmMain.gsRegistry + "\\" + this.Text + gridViewHistory.Name);
+                gridViewKit.SaveLayoutToRegistry(FrmMain.gsRegistry + "\\" + this.Text + gridViewKit.Name);
             }
             else
             {
                 // saved to a MemoryStream
                 doy.Seek(0, SeekOrigin.Begin);
-                dnn.SaveLayoutToStream(doy);
+                gridViewHistory.SaveLayoutToStream(doy);
                 doy.Seek(0, SeekOrigin.Begin);
-                dnn.RestoreLayoutFromRegistry(FrmMain.gsRegistry + "\\" + this.Text + dnn.Name);
-                dnz.RestoreLayoutFromRegistry(FrmMain.gsRegistry + "\\" + this.Text + dnz.Name);
+                gridViewHistory.RestoreLayoutFromRegistry(FrmMain.gsRegistry + "\\" + this.Text + gridViewHistory.Name);
+                gridViewKit.RestoreLayoutFromRegistry(FrmMain.gsRegistry + "\\" + this.Text + gridViewKit.Name);
             }
         }
         #endregion
@@ -48,7 +48,7 @@ namespace LorveNia
             //  The menu was stored in the Tag property when a menu item was created.
             object tag = item.Tag;
             doy.Seek(0, SeekOrigin.Begin);
-            dnn.RestoreLayoutFromStream(doy);
+            gridViewHistory.RestoreLayoutFromStream(doy);
             doy.Seek(0, SeekOrigin.Begin);
             return;
         }
@@ -73,7 +73,7 @@ namespace LorveNia
             }
 
             dky = dmb[iPos]["INVNUMBER"].ToString();
-            dnh.DataSource = dlh;
+            cboKitValueItem.DataSource = dlh;
             string sSelected = dmb[iPos]["UNITNAME"].ToString().Trim();
 
             if (string.IsNullOrEmpty(sSelected))
@@ -86,7 +86,7 @@ namespace LorveNia
             {
                 #region "Column Unit multi"
                 FrmMain.SetDataGridComboUnitSetMany(dmb[iPos]["INVNUMBER"].ToString(), dlg);
-                dnh.DataSource = dlg;
+                cboKitValueItem.DataSource = dlg;
                 #endregion
             }
             else
@@ -94,15 +94,15 @@ namespace LorveNia
                 #region "Column Unit standard"
                 dli.Clear();
                 FrmMain.SetComboBoxDataUN(sSelected, dli);
-                dnh.DataSource = dli;
+                cboKitValueItem.DataSource = dli;
                 #endregion
             }
 
-            dnh.SelectedValue = sSelected;
+            cboKitValueItem.SelectedValue = sSelected;
 
             // The grid is detached while the kit table is cleared and reloaded, so it does not
             // redraw against a half-filled table.
-            dny.DataSource = null;
+            gridKit.DataSource = null;
             try
             {
                 if (dma.Count > 0)
@@ -130,7 +130,7 @@ namespace LorveNia
             // The connection is closed on every path after the load, including when the reader
             // threw and the table stayed empty.
             FrmMain.ConnectionStd.Close();
-            dny.DataSource = dma;
+            gridKit.DataSource = dma;
 
             // Each component line is overlaid with its price-level values. The field names are
             // crossed over: ITEM_COST goes into SALESPRICE and SALESPRICE goes into
@@ -182,7 +182,7 @@ namespace LorveNia
                 Inv_Unit_UPC_Cost();
             }
             Calculate_Cost();
-            dni.Focus();
+            btnKitValueLookup.Focus();
         }
 
         /// <summary>
@@ -203,7 +203,7 @@ namespace LorveNia
             {
                 // Text that will not parse leaves the quantity at 0, which ends the method below
                 // the same way as an entered 0.
-                quantityKit = double.Parse(dmo.Text);
+                quantityKit = double.Parse(txtKitValue.Text);
             }
             catch
             {
@@ -219,9 +219,9 @@ namespace LorveNia
                 if ((double)dkb["ITEM_COST"] < quantityKit)
                 {
                     string sText = FrmMain.GetWord("MsgNoPLUnit");
-                    diu.SetError(dmo, sText);
+                    diu.SetError(txtKitValue, sText);
                     MessageBox.Show(sText, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-                    dmo.Focus();
+                    txtKitValue.Focus();
                     return;
                 }
             }

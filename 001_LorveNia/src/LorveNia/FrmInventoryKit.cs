@@ -112,13 +112,11 @@ namespace LorveNia
 		private bool isCellChanging;
 		private MemoryStream memoryStream = new MemoryStream();
 		#endregion
-		private System.Windows.Forms.HelpProvider helpProvider1;
-		private dsInventory dsInventory1;
 		private System.Data.DataView dvKit;
 		private System.Data.DataView dvKitDetail;
 		private System.Data.DataView dvProduct;
 		private System.Data.DataView dvWarehouse;
-		private System.Data.DataView dvUnit;
+		private System.Collections.ArrayList dvUnit = new System.Collections.ArrayList();
 		private System.Windows.Forms.Label label1;
 		private System.Windows.Forms.Label label2;
 		private System.Windows.Forms.Label label3;
@@ -136,8 +134,6 @@ namespace LorveNia
 		private System.Windows.Forms.Label label7;
 		private System.Windows.Forms.TextBox textBox4;
 		private System.Windows.Forms.Label label8;
-		private System.Windows.Forms.GroupBox groupBox2;
-		private System.Windows.Forms.TabControl tabControl1;
 		private System.Windows.Forms.TabPage tabPage1;
 		private System.Windows.Forms.TabPage tabPage2;
 		private System.Data.DataView dataView1;
@@ -164,8 +160,6 @@ namespace LorveNia
 		private DevExpress.XtraGrid.Columns.GridColumn gridColumn7;
 		private DevExpress.XtraGrid.Columns.GridColumn gridColumn8;
 		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEdit1;
-		private DevExpress.XtraEditors.SplitContainerControl splitContainerControl1;
-		private DevExpress.XtraEditors.SplitContainerControl splitContainerControl2;
 		private DevExpress.XtraGrid.GridControl gridControl2;
 		private DevExpress.XtraGrid.Views.Grid.GridView gridView2;
 		private DevExpress.XtraGrid.Columns.GridColumn gridColumn9;
@@ -235,6 +229,7 @@ namespace LorveNia
 			frmSplash.Refresh();
 
 			InitializeComponent();
+			InitializeItems();
 
 			// Help and colour come from static FrmMain settings, so they must be set before this
 			// form is created.

@@ -13,8 +13,6 @@ namespace LorveNia
 			this.ivv.ItemClick += new ItemClickEventHandler(this.jgc);
 			this.itz.ItemClick += new ItemClickEventHandler(this.jgk);
 			this.iud.ItemClick += new ItemClickEventHandler(this.jgm);
-			this.jau.ItemClick += new ItemClickEventHandler(this.jgr);
-			this.iuo.ItemClick += new ItemClickEventHandler(this.jgt);
 			this.iua.ItemClick += new ItemClickEventHandler(this.jgv);
 		}
 
@@ -109,60 +107,6 @@ namespace LorveNia
             MDIForm none = new FrmInventoryAdj();
             none.MdiParent = this;
             none.Text = this.iud.Caption;
-            none.TabCtrl = this.irx;
-            TabPage page = new TabPage();
-            page.Parent = this.irx;
-            page.Text = none.Text;
-            page.Show();
-            none.TabPag = page;
-            childCount++;
-            this.irx.SelectedTab = page;
-            none.Show();
-        }
-
-        /// <summary>
-        /// Opens FrmInventoryDis as variant 1.
-        /// </summary>
-        private void jgr(object sender, ItemClickEventArgs e)
-        {
-            if (!ConnectionExists())
-            {
-                return;
-            }
-            this.jau.Enabled = false;
-            pToolBar = LorveNiaEnum.TableMovementText.Insert;
-            Cursor.Current = Cursors.WaitCursor;
-            piFormNo = 1;
-            MDIForm none = new FrmInventoryDis();
-            none.MdiParent = this;
-            none.Text = this.jau.Caption;
-            none.TabCtrl = this.irx;
-            TabPage page = new TabPage();
-            page.Parent = this.irx;
-            page.Text = none.Text;
-            page.Show();
-            none.TabPag = page;
-            childCount++;
-            this.irx.SelectedTab = page;
-            none.Show();
-        }
-
-        /// <summary>
-        /// FrmInventoryReportsM and FrmInventoryReports (jgu) are separate classes, each with its
-        /// own menu item.
-        /// </summary>
-        private void jgt(object sender, ItemClickEventArgs e)
-        {
-            if (!ConnectionExists())
-            {
-                return;
-            }
-            this.iuo.Enabled = false;
-            pToolBar = LorveNiaEnum.TableMovementText.Insert;
-            Cursor.Current = Cursors.WaitCursor;
-            MDIForm none = new FrmInventoryReportsM();
-            none.MdiParent = this;
-            none.Text = this.iuo.Caption;
             none.TabCtrl = this.irx;
             TabPage page = new TabPage();
             page.Parent = this.irx;

@@ -23,6 +23,8 @@ namespace LorveNia
 			this.jas.ItemClick += new ItemClickEventHandler(this.jgq);
 			this.iuc.ItemClick += new ItemClickEventHandler(this.jgs);
 			this.iup.ItemClick += new ItemClickEventHandler(this.jgu);
+			this.jau.ItemClick += new ItemClickEventHandler(this.jgr);
+			this.iuo.ItemClick += new ItemClickEventHandler(this.jgt);
 		}
 	}
 }

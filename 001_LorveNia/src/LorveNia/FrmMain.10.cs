@@ -450,5 +450,59 @@ namespace LorveNia
             this.irx.SelectedTab = page;
             none.Show();
         }
+
+        /// <summary>
+        /// Opens FrmInventoryDis as variant 1.
+        /// </summary>
+        private void jgr(object sender, ItemClickEventArgs e)
+        {
+            if (!ConnectionExists())
+            {
+                return;
+            }
+            this.jau.Enabled = false;
+            pToolBar = LorveNiaEnum.TableMovementText.Insert;
+            Cursor.Current = Cursors.WaitCursor;
+            piFormNo = 1;
+            MDIForm none = new FrmInventoryDis();
+            none.MdiParent = this;
+            none.Text = this.jau.Caption;
+            none.TabCtrl = this.irx;
+            TabPage page = new TabPage();
+            page.Parent = this.irx;
+            page.Text = none.Text;
+            page.Show();
+            none.TabPag = page;
+            childCount++;
+            this.irx.SelectedTab = page;
+            none.Show();
+        }
+
+        /// <summary>
+        /// FrmInventoryReportsM and FrmInventoryReports (jgu) are separate classes, each with its
+        /// own menu item.
+        /// </summary>
+        private void jgt(object sender, ItemClickEventArgs e)
+        {
+            if (!ConnectionExists())
+            {
+                return;
+            }
+            this.iuo.Enabled = false;
+            pToolBar = LorveNiaEnum.TableMovementText.Insert;
+            Cursor.Current = Cursors.WaitCursor;
+            MDIForm none = new FrmInventoryReportsM();
+            none.MdiParent = this;
+            none.Text = this.iuo.Caption;
+            none.TabCtrl = this.irx;
+            TabPage page = new TabPage();
+            page.Parent = this.irx;
+            page.Text = none.Text;
+            page.Show();
+            none.TabPag = page;
+            childCount++;
+            this.irx.SelectedTab = page;
+            none.Show();
+        }
     }
 }

@@ -16,6 +16,7 @@ namespace LorveNia
 			this.bbiInventoryAging.ItemClick += new ItemClickEventHandler(this.bbiInventoryAging_ItemClick);
 			this.bbiPurchaseReqOS.ItemClick += new ItemClickEventHandler(this.bbiPurchaseReqOS_ItemClick);
 			this.bbiPurchaseCanPO.ItemClick += new ItemClickEventHandler(this.bbiPurchaseCanPO_ItemClick);
+			this.bbiInventoryKit.ItemClick += new ItemClickEventHandler(this.bbiInventoryKit_ItemClick);
 		}
 	}
 }

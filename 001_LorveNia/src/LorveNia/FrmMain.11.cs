@@ -203,5 +203,52 @@ namespace LorveNia
             tabFormControl1.SelectedTab = t;
             childForm.Show();
         }
+        // การเคลื่อนไหวของ Menu
+        // สอบถาม Inventory
+        private void bbiInventoryKit_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            // Every handler checks the connection first and returns before touching any state, so
+            // a click without a connection leaves the button enabled, the mode and form number
+            // unchanged and childCount unchanged.
+            if (!ConnectionExists()) return;
+
+            // The button is disabled before the child form is created so that a second click
+            // cannot open a second copy of this screen; it stays disabled until other code enables
+            // it again, which this handler never does.
+            bbiInventoryKit.Enabled = false;
+            // pToolBar is set before the child form is constructed, so the new form can read the
+            // current mode while it initialises. Every handler here sets the same
+            // InventoryWorkSheet value.
+            pToolBar = LorveNiaEnum.TableMovementText.InventoryWorkSheet;
+            // Cursor.Current only lasts until the next message loop pass, so the wait cursor
+            // covers the construction and showing of the form and then clears without being reset
+            // here.
+            Cursor.Current = Cursors.WaitCursor;
+            MDIForm childForm = new FrmInventoryKit();
+            // MdiParent is assigned before Show so the form opens inside this window rather than
+            // as a separate top-level window.
+            childForm.MdiParent = this;
+            childForm.Text = bbiInventoryKit.Caption;
+            // The child gets both the tab control and its own tab page, which gives it what it
+            // needs to remove or select its own tab.
+            childForm.TabCtrl = tabFormControl1;
+            TabPage t = new TabPage();
+            // Setting Parent adds the page to tabFormControl1; the page must belong to the control
+            // before it can be made the SelectedTab.
+            t.Parent = tabFormControl1;
+            // The tab caption is copied from the form caption, so the tab and the window always
+            // show the same title.
+            t.Text = childForm.Text;
+            t.Show();
+            childForm.TabPag = t;
+            // childCount goes up once for each form opened, and nothing here lowers it. Any code
+            // that lowers it on close has to match these increments one for one, or the count
+            // drifts from the number of open tabs.
+            childCount += 1;
+            // The new tab is selected before childForm.Show, so the new screen is already the
+            // active tab when it first paints.
+            tabFormControl1.SelectedTab = t;
+            childForm.Show();
+        }
     }
 }

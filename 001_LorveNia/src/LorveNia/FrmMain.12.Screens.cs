@@ -18,9 +18,7 @@ namespace LorveNia
 			this.itq.ItemClick += new ItemClickEventHandler(this.barButtonPurchaseCAN2_ItemClick);
 			this.itr.ItemClick += new ItemClickEventHandler(this.barButtonPurchaseCAN3_ItemClick);
 			this.itk.ItemClick += new ItemClickEventHandler(this.barButtonPurchaseDC_ItemClick);
-			this.iti.ItemClick += new ItemClickEventHandler(this.barButtonPurchaseOrderHis_ItemClick);
 			this.ith.ItemClick += new ItemClickEventHandler(this.barButtonPurchaseOS_ItemClick);
-			this.itl.ItemClick += new ItemClickEventHandler(this.barButtonPurchaseAdj_ItemClick);
 			this.its.ItemClick += new ItemClickEventHandler(this.barButtonPurchaseRG_ItemClick);
 			this.itt.ItemClick += new ItemClickEventHandler(this.barButtonPurchaseRT_ItemClick);
 			this.itv.ItemClick += new ItemClickEventHandler(this.barButtonPurchaseRTCS_ItemClick);
@@ -152,31 +150,6 @@ namespace LorveNia
 			frm.Show();
 			
 		}
-		private void barButtonPurchaseOrderHis_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs  e)
-		{
-			if (!ConnectionExists())
-			{
-				return;
-			}
-			
-			pToolBar = LorveNiaEnum.TableMovementText.Clear;
-			
-			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-			MDIForm frm = new FrmPurchaseOrderHis();
-			frm.MdiParent = this;
-			this.iti.Enabled = false;
-			frm.Text = this.iti.Caption;
-			frm.TabCtrl=irx;
-			TabPage oTabPag = new TabPage();
-			oTabPag.Parent=irx;
-			oTabPag.Text=frm.Text;
-			oTabPag.Show();
-			frm.TabPag=oTabPag;
-			childCount++;
-			irx.SelectedTab=oTabPag;
-			frm.Show();
-			
-		}	
 		private void barButtonPurchaseOS_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
 			if (!ConnectionExists())
@@ -201,31 +174,6 @@ namespace LorveNia
 			irx.SelectedTab=oTabPag;
 			frm.Show();
 		}
-		private void barButtonPurchaseAdj_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
-        {
-                if (!ConnectionExists())
-                {
-                        return;
-                }
-                
-                pToolBar = LorveNiaEnum.TableMovementText.Clear;
-                
-                System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-                this.itl.Enabled = false;
-                MDIForm frm = new FrmPurchaseAdj();
-                frm.MdiParent = this;
-                frm.Text = this.itl.Caption  ;
-                frm.TabCtrl=irx;
-                TabPage oTabPag = new TabPage();
-                oTabPag.Parent=irx;
-                oTabPag.Text=frm.Text;
-                oTabPag.Show();
-                frm.TabPag=oTabPag;
-                childCount++;
-                irx.SelectedTab=oTabPag;
-                frm.Show();
-                
-        }
 		
 
 		

@@ -19,6 +19,8 @@ namespace LorveNia
 			this.jay.ItemClick += new ItemClickEventHandler(this.barButtonViedo_ItemClick);
 			this.irx.Click += new System.EventHandler(this.tabControl1_Click);
 			this.irx.MouseDown += new System.Windows.Forms.MouseEventHandler(this.tabControl1_MouseDown);
+			this.iti.ItemClick += new ItemClickEventHandler(this.barButtonPurchaseOrderHis_ItemClick);
+			this.itl.ItemClick += new ItemClickEventHandler(this.barButtonPurchaseAdj_ItemClick);
 		}
 	}
 }

@@ -277,5 +277,55 @@ namespace LorveNia
 			// Marks that the click came from the mouse, so the Click handler may switch windows.
 			this.irg=true;
 		}
+		private void barButtonPurchaseOrderHis_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs  e)
+		{
+			if (!ConnectionExists())
+			{
+				return;
+			}
+			
+			pToolBar = LorveNiaEnum.TableMovementText.Clear;
+			
+			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
+			MDIForm frm = new FrmPurchaseOrderHis();
+			frm.MdiParent = this;
+			this.iti.Enabled = false;
+			frm.Text = this.iti.Caption;
+			frm.TabCtrl=irx;
+			TabPage oTabPag = new TabPage();
+			oTabPag.Parent=irx;
+			oTabPag.Text=frm.Text;
+			oTabPag.Show();
+			frm.TabPag=oTabPag;
+			childCount++;
+			irx.SelectedTab=oTabPag;
+			frm.Show();
+			
+		}	
+		private void barButtonPurchaseAdj_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+                if (!ConnectionExists())
+                {
+                        return;
+                }
+                
+                pToolBar = LorveNiaEnum.TableMovementText.Clear;
+                
+                System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
+                this.itl.Enabled = false;
+                MDIForm frm = new FrmPurchaseAdj();
+                frm.MdiParent = this;
+                frm.Text = this.itl.Caption  ;
+                frm.TabCtrl=irx;
+                TabPage oTabPag = new TabPage();
+                oTabPag.Parent=irx;
+                oTabPag.Text=frm.Text;
+                oTabPag.Show();
+                frm.TabPag=oTabPag;
+                childCount++;
+                irx.SelectedTab=oTabPag;
+                frm.Show();
+                
+        }
 	}
 }

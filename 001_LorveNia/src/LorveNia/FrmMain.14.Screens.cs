@@ -32,7 +32,6 @@ namespace LorveNia
 		partial void Wire14Screens()
 		{
 			this.iuu.ItemClick += new ItemClickEventHandler(this.barSalesDemo_ItemClick);
-			this.iuv.ItemClick += new ItemClickEventHandler(this.barSalesDemoRT_ItemClick);
 			this.jbi.ItemClick += new ItemClickEventHandler(this.barAccTaxThai_ItemClick);
 		}
 
@@ -63,31 +62,6 @@ namespace LorveNia
             // childCount counts open child windows and is raised only once the tab exists.
             childCount++;
             // The new tab is selected before the form is shown, so it opens in front.
-            irx.SelectedTab = tabPage;
-            frm.Show();
-        }
-
-        private void barSalesDemoRT_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
-        {
-            if (!ConnectionExists())
-                return;
-
-            iuv.Enabled = false;
-            pToolBar = LorveNiaEnum.TableMovementText.Report;
-            Cursor.Current = Cursors.WaitCursor;
-
-            MDIForm frm = new FrmSalesDemoRT();
-            frm.MdiParent = this;
-            frm.Text = iuv.Caption;
-            frm.TabCtrl = irx;
-
-            TabPage tabPage = new TabPage();
-            tabPage.Parent = irx;
-            tabPage.Text = frm.Text;
-            tabPage.Show();
-            frm.TabPag = tabPage;
-
-            childCount++;
             irx.SelectedTab = tabPage;
             frm.Show();
         }

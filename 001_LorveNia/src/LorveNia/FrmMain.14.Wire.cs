@@ -8,6 +8,7 @@ namespace LorveNia
 		partial void Wire14()
 		{
 			this.ivg.ItemClick += new ItemClickEventHandler(this.barSalesCSHis_ItemClick);
+			this.iuv.ItemClick += new ItemClickEventHandler(this.barSalesDemoRT_ItemClick);
 		}
 	}
 }

@@ -197,6 +197,31 @@ namespace LorveNia
             irx.SelectedTab = tabPage;
             frm.Show();
         }
+
+        private void barSalesDemoRT_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            if (!ConnectionExists())
+                return;
+
+            iuv.Enabled = false;
+            pToolBar = LorveNiaEnum.TableMovementText.Report;
+            Cursor.Current = Cursors.WaitCursor;
+
+            MDIForm frm = new FrmSalesDemoRT();
+            frm.MdiParent = this;
+            frm.Text = iuv.Caption;
+            frm.TabCtrl = irx;
+
+            TabPage tabPage = new TabPage();
+            tabPage.Parent = irx;
+            tabPage.Text = frm.Text;
+            tabPage.Show();
+            frm.TabPag = tabPage;
+
+            childCount++;
+            irx.SelectedTab = tabPage;
+            frm.Show();
+        }
         #endregion
     }
 }

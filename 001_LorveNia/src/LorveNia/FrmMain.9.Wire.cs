@@ -34,6 +34,7 @@ namespace LorveNia
 			this.isz.ItemClick += new ItemClickEventHandler(this.rBBRestore_ItemClick);
 			this.jbh.ItemClick += new ItemClickEventHandler(this.rBBComInAD_ItemClick);
 			this.ixo.ItemClick += new ItemClickEventHandler(this.rBBComCalcul_ItemClick);
+			this.ixy.ItemClick += new ItemClickEventHandler(this.rBBComIQ_ItemClick);
 		}
 	}
 }

@@ -740,6 +740,29 @@ using System.IO;
             FrmMyForm.Show();
             ixo.Enabled = true;
         }
+
+        private void rBBComIQ_ItemClick(object vsSender, DevExpress.XtraBars.ItemClickEventArgs vaEvent)
+        {
+            pToolBar = LorveNiaEnum.TableMovementText.RecordAdd;
+            Cursor.Current = Cursors.WaitCursor;
+
+            MDIForm MdiForm;
+            MdiForm = new FrmPeriodBFPurchase();
+            MdiForm.MdiParent = this;
+            ixy.Enabled = false;
+            MdiForm.Text = GetWord("IDS_494969");
+            // The child is linked to a new tab in irx and keeps a reference to it. childCount is
+            // raised for each tab added this way.
+            MdiForm.TabCtrl = irx;
+            TabPage tbPage = new TabPage();
+            tbPage.Parent = irx;
+            tbPage.Text = MdiForm.Text;
+            tbPage.Show();
+            MdiForm.TabPag = tbPage;
+            childCount++;
+            irx.SelectedTab = tbPage;
+            MdiForm.Show();
+        }
         #endregion
 
         private void rBBRepair_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

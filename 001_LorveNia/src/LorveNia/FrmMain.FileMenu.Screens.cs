@@ -13,27 +13,12 @@ namespace LorveNia
     {
 		partial void WireFileMenuScreens()
 		{
-			this.itb.ItemClick += new ItemClickEventHandler(this.UserSetting_ItemClick);
 			this.ivs.ItemClick += new ItemClickEventHandler(this.ReceiptNote_ItemClick);
 			this.ivt.ItemClick += new ItemClickEventHandler(this.ReceiptNoteRT_ItemClick);
 			this.ivw.ItemClick += new ItemClickEventHandler(this.CheckOutNote_ItemClick);
 			this.ivx.ItemClick += new ItemClickEventHandler(this.CheckOutNoteRT_ItemClick);
 			this.iwa.ItemClick += new ItemClickEventHandler(this.BillingManage_ItemClick);
 		}
-
-    private void UserSetting_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
-    {
-      pToolBar = LorveNiaEnum.TableMovementText.ClearMouse;
-
-      Cursor.Current = Cursors.WaitCursor;
-
-      Form frmFileAuthority = new FrmFileAuthority();
-      frmFileAuthority.MdiParent = this;
-
-      itb.Enabled = false;
-
-      frmFileAuthority.Show();
-    }
 
     private void ReceiptNote_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
     {

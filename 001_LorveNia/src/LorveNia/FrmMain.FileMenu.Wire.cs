@@ -24,6 +24,7 @@ namespace LorveNia
 			this.iwg.ItemClick += new ItemClickEventHandler(this.ReceiptCancelRT_ItemClick);
 			this.iwh.ItemClick += new ItemClickEventHandler(this.DepositCancel_ItemClick);
 			this.iwj.ItemClick += new ItemClickEventHandler(this.CheckOutCancelRT_ItemClick);
+			this.itb.ItemClick += new ItemClickEventHandler(this.UserSetting_ItemClick);
 		}
 	}
 }

@@ -653,6 +653,20 @@ namespace LorveNia
 
       frmFileSelectDBLocal.Show();
     }
+
+    private void UserSetting_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+    {
+      pToolBar = LorveNiaEnum.TableMovementText.ClearMouse;
+
+      Cursor.Current = Cursors.WaitCursor;
+
+      Form frmFileAuthority = new FrmFileAuthority();
+      frmFileAuthority.MdiParent = this;
+
+      itb.Enabled = false;
+
+      frmFileAuthority.Show();
+    }
     #endregion
   }
 }

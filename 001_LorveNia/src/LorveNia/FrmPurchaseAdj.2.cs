@@ -265,7 +265,7 @@ namespace LorveNia
 			this.TabControl1.Size = new System.Drawing.Size(702, 419);
 			this.TabControl1.TabIndex = 0;
 			this.TabControl1.TabStop = false;
-			this.TabControl1.Click += new System.EventHandler(this.TabControl1_Click);
+			this.TabControl1.Click += new System.EventHandler(this.TabControl_SelectedIndexChanged);
 
 			// TabPage1
 
@@ -355,7 +355,7 @@ namespace LorveNia
 			this.btnFindOrderAdj.TabIndex = 42;
 			this.btnFindOrderAdj.TabStop = false;
 			this.btnFindOrderAdj.UseVisualStyleBackColor = false;
-			this.btnFindOrderAdj.Click += new System.EventHandler(this.btnFindOrderAdj_Click);
+			this.btnFindOrderAdj.Click += new System.EventHandler(this.lblReference_DoubleClick);
 
 			// TextTerms
 
@@ -447,7 +447,7 @@ namespace LorveNia
 			this.btnFindVendor.TabIndex = 47;
 			this.btnFindVendor.TabStop = false;
 			this.btnFindVendor.UseVisualStyleBackColor = false;
-			this.btnFindVendor.Click += new System.EventHandler(this.btnFindVendor_Click);
+			this.btnFindVendor.Click += new System.EventHandler(this.lblBuyer_DoubleClick);
 
 			// Label2
 
@@ -552,7 +552,7 @@ namespace LorveNia
 			this.GridView3.OptionsView.RowAutoHeight = true;
 			this.GridView3.OptionsView.ShowFooter = true;
 			this.GridView3.OptionsView.ShowGroupPanel = false;
-			this.GridView3.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.GridView3_PopupMenuShowing);
+			this.GridView3.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.DetailGridPopupMenuShowing);
 
 			// GridColumn2
 
@@ -876,7 +876,7 @@ namespace LorveNia
 			this.GridView4.OptionsView.ColumnAutoWidth = false;
 			this.GridView4.OptionsView.RowAutoHeight = true;
 			this.GridView4.OptionsView.ShowGroupPanel = false;
-			this.GridView4.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.GridView3_PopupMenuShowing);
+			this.GridView4.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.DetailGridPopupMenuShowing);
 
 			// GridColumn20
 
@@ -1014,8 +1014,8 @@ namespace LorveNia
 			this.RepositoryItemTextEdit18.AutoHeight = false;
 			this.RepositoryItemTextEdit18.Name = "RepositoryItemTextEdit18";
 			this.RepositoryItemTextEdit18.ReadOnly = true;
-			this.RepositoryItemTextEdit18.EditValueChanged += new System.EventHandler(this.Any_KeyPress);
-			this.RepositoryItemTextEdit18.Leave += new System.EventHandler(this.Text_Expr);
+			this.RepositoryItemTextEdit18.EditValueChanged += new System.EventHandler(this.gridDetail_CellValueChanging);
+			this.RepositoryItemTextEdit18.Leave += new System.EventHandler(this.gridDetail_MouseDown);
 
 			// GridColumn27
 
@@ -1177,7 +1177,7 @@ namespace LorveNia
 			this.TabPage2.Size = new System.Drawing.Size(694, 390);
 			this.TabPage2.TabIndex = 4;
 			this.TabPage2.Text = "TabPage2";
-			this.TabPage2.Paint += new System.Windows.Forms.PaintEventHandler(this.TabPage2_Paint);
+			this.TabPage2.Paint += new System.Windows.Forms.PaintEventHandler(this.Form_Paint);
 
 			// splitContainerControl2
 
@@ -1288,7 +1288,7 @@ namespace LorveNia
 			this.GridView2.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
 			this.GridView2.OptionsView.ShowFooter = true;
 			this.GridView2.OptionsView.ShowGroupPanel = false;
-			this.GridView2.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.GridView2_PopupMenuShowing);
+			this.GridView2.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.GridPopupMenuShowing);
 
 			// GridColumn11
 
@@ -1317,7 +1317,7 @@ namespace LorveNia
 			this.RepositoryItemLookUpEdit5.NullText = "";
 			this.RepositoryItemLookUpEdit5.PopupWidth = 250;
 			this.RepositoryItemLookUpEdit5.ValueMember = "Code";
-			this.RepositoryItemLookUpEdit5.EditValueChanged += new System.EventHandler(this.CreditCode_EditValueChanged);
+			this.RepositoryItemLookUpEdit5.EditValueChanged += new System.EventHandler(this.repAccount_EditValueChanged);
 
 			// GridColumn12
 
@@ -1346,7 +1346,7 @@ namespace LorveNia
 			this.RepositoryItemLookUpEdit6.NullText = "";
 			this.RepositoryItemLookUpEdit6.PopupWidth = 250;
 			this.RepositoryItemLookUpEdit6.ValueMember = "Code";
-			this.RepositoryItemLookUpEdit6.EditValueChanged += new System.EventHandler(this.RefreshGLTran);
+			this.RepositoryItemLookUpEdit6.EditValueChanged += new System.EventHandler(this.Header_TextChanged);
 
 			// GridColumn13
 
@@ -1382,8 +1382,8 @@ namespace LorveNia
 
 			this.RepositoryItemTextEdit11.AutoHeight = false;
 			this.RepositoryItemTextEdit11.Name = "RepositoryItemTextEdit11";
-			this.RepositoryItemTextEdit11.EditValueChanged += new System.EventHandler(this.Any_KeyPress);
-			this.RepositoryItemTextEdit11.Leave += new System.EventHandler(this.Amt_Leave);
+			this.RepositoryItemTextEdit11.EditValueChanged += new System.EventHandler(this.gridDetail_CellValueChanging);
+			this.RepositoryItemTextEdit11.Leave += new System.EventHandler(this.repQuantity_EditValueChanged);
 
 			// GridColumn34
 
@@ -1403,8 +1403,8 @@ namespace LorveNia
 
 			this.RepositoryItemTextEdit21.AutoHeight = false;
 			this.RepositoryItemTextEdit21.Name = "RepositoryItemTextEdit21";
-			this.RepositoryItemTextEdit21.EditValueChanged += new System.EventHandler(this.Any_KeyPress);
-			this.RepositoryItemTextEdit21.Leave += new System.EventHandler(this.Dr_Leave);
+			this.RepositoryItemTextEdit21.EditValueChanged += new System.EventHandler(this.gridDetail_CellValueChanging);
+			this.RepositoryItemTextEdit21.Leave += new System.EventHandler(this.repPrice_EditValueChanged);
 
 			// GridColumn35
 
@@ -1428,7 +1428,7 @@ namespace LorveNia
 
 			this.TextAmount.AutoHeight = false;
 			this.TextAmount.Name = "TextAmount";
-			this.TextAmount.EditValueChanged += new System.EventHandler(this.RefreshGLTran);
+			this.TextAmount.EditValueChanged += new System.EventHandler(this.Header_TextChanged);
 
 			// GridColumn36
 
@@ -1455,8 +1455,8 @@ namespace LorveNia
 			this.RepositoryItemLookUpEdit7.NullText = "";
 			this.RepositoryItemLookUpEdit7.PopupWidth = 200;
 			this.RepositoryItemLookUpEdit7.ValueMember = "Code";
-			this.RepositoryItemLookUpEdit7.EditValueChanged += new System.EventHandler(this.Any_KeyPress);
-			this.RepositoryItemLookUpEdit7.Leave += new System.EventHandler(this.Cf_Leave);
+			this.RepositoryItemLookUpEdit7.EditValueChanged += new System.EventHandler(this.gridDetail_CellValueChanging);
+			this.RepositoryItemLookUpEdit7.Leave += new System.EventHandler(this.repCode_EditValueChanged);
 
 			// GridColumn38
 
@@ -1483,8 +1483,8 @@ namespace LorveNia
 			this.RepositoryItemLookUpEdit8.NullText = "";
 			this.RepositoryItemLookUpEdit8.PopupWidth = 200;
 			this.RepositoryItemLookUpEdit8.ValueMember = "Code";
-			this.RepositoryItemLookUpEdit8.EditValueChanged += new System.EventHandler(this.Any_KeyPress);
-			this.RepositoryItemLookUpEdit8.Leave += new System.EventHandler(this.Text_Expr);
+			this.RepositoryItemLookUpEdit8.EditValueChanged += new System.EventHandler(this.gridDetail_CellValueChanging);
+			this.RepositoryItemLookUpEdit8.Leave += new System.EventHandler(this.gridDetail_MouseDown);
 
 			// GridColumn39
 
@@ -1507,7 +1507,7 @@ namespace LorveNia
 
 			this.RepositoryItemTextEdit23.AutoHeight = false;
 			this.RepositoryItemTextEdit23.Name = "RepositoryItemTextEdit23";
-			this.RepositoryItemTextEdit23.EditValueChanged += new System.EventHandler(this.RefreshGLTran);
+			this.RepositoryItemTextEdit23.EditValueChanged += new System.EventHandler(this.Header_TextChanged);
 
 			// GridColumn40
 
@@ -1554,7 +1554,7 @@ namespace LorveNia
 			this.RepositoryItemLookUpEdit9.NullText = "";
 			this.RepositoryItemLookUpEdit9.PopupWidth = 250;
 			this.RepositoryItemLookUpEdit9.ValueMember = "Code";
-			this.RepositoryItemLookUpEdit9.EditValueChanged += new System.EventHandler(this.RefreshGLTran);
+			this.RepositoryItemLookUpEdit9.EditValueChanged += new System.EventHandler(this.Header_TextChanged);
 
 			// GridColumn42
 
@@ -1572,7 +1572,7 @@ namespace LorveNia
 
 			this.RepositoryItemTextEdit25.AutoHeight = false;
 			this.RepositoryItemTextEdit25.Name = "RepositoryItemTextEdit25";
-			this.RepositoryItemTextEdit25.EditValueChanged += new System.EventHandler(this.RefreshGLTran);
+			this.RepositoryItemTextEdit25.EditValueChanged += new System.EventHandler(this.Header_TextChanged);
 
 			// GridColumn43
 
@@ -1596,7 +1596,7 @@ namespace LorveNia
 			this.RepositoryItemDateEdit4.VistaTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
 				new DevExpress.XtraEditors.Controls.EditorButton()
 			});
-			this.RepositoryItemDateEdit4.EditValueChanged += new System.EventHandler(this.RefreshGLTran);
+			this.RepositoryItemDateEdit4.EditValueChanged += new System.EventHandler(this.Header_TextChanged);
 
 			// GridColumn44
 
@@ -1614,7 +1614,7 @@ namespace LorveNia
 			this.RepositoryItemCheckEdit1.AutoHeight = false;
 			this.RepositoryItemCheckEdit1.Name = "RepositoryItemCheckEdit1";
 			this.RepositoryItemCheckEdit1.NullStyle = DevExpress.XtraEditors.Controls.StyleIndeterminate.Unchecked;
-			this.RepositoryItemCheckEdit1.EditValueChanged += new System.EventHandler(this.RefreshGLTran);
+			this.RepositoryItemCheckEdit1.EditValueChanged += new System.EventHandler(this.Header_TextChanged);
 
 			// GridColumn45
 
@@ -1641,7 +1641,7 @@ namespace LorveNia
 			this.RepositoryItemLookUpEdit10.NullText = "";
 			this.RepositoryItemLookUpEdit10.PopupWidth = 200;
 			this.RepositoryItemLookUpEdit10.ValueMember = "Code";
-			this.RepositoryItemLookUpEdit10.EditValueChanged += new System.EventHandler(this.RefreshGLTran);
+			this.RepositoryItemLookUpEdit10.EditValueChanged += new System.EventHandler(this.Header_TextChanged);
 
 			// GridColumn46
 
@@ -1667,13 +1667,13 @@ namespace LorveNia
 			this.RepositoryItemLookUpEdit11.Name = "RepositoryItemLookUpEdit11";
 			this.RepositoryItemLookUpEdit11.NullText = "";
 			this.RepositoryItemLookUpEdit11.ValueMember = "Code";
-			this.RepositoryItemLookUpEdit11.EditValueChanged += new System.EventHandler(this.RefreshGLTran);
+			this.RepositoryItemLookUpEdit11.EditValueChanged += new System.EventHandler(this.Header_TextChanged);
 
 			// RepositoryItemTextEdit26
 
 			this.RepositoryItemTextEdit26.AutoHeight = false;
 			this.RepositoryItemTextEdit26.Name = "RepositoryItemTextEdit26";
-			this.RepositoryItemTextEdit26.EditValueChanged += new System.EventHandler(this.RefreshGLTran);
+			this.RepositoryItemTextEdit26.EditValueChanged += new System.EventHandler(this.Header_TextChanged);
 
 			// dvVend
 
@@ -1761,10 +1761,10 @@ namespace LorveNia
 			this.Tag = "AP";
 			this.Text = "Purchase Order Adjustment";
 			this.Activated += new System.EventHandler(this.FrmPurchaseAdj_Activated);
-			this.Closing += new System.ComponentModel.CancelEventHandler(this.FrmPurchaseAdj_Closing);
+			this.Closing += new System.ComponentModel.CancelEventHandler(this.MyFormClose);
 			this.Load += new System.EventHandler(this.FrmPurchaseAdj_Load);
 			this.Shown += new System.EventHandler(this.FrmPurchaseAdj_Shown);
-			this.BackColorChanged += new System.EventHandler(this.FrmPurchaseAdj_BackColorChanged);
+			this.BackColorChanged += new System.EventHandler(this.FrmPurchaseAdj_ToolbarClick);
 			this.Enter += new System.EventHandler(this.FrmPurchaseAdj_Activated);
 			((ISupportInitialize)this.dvPurchaseDetail).EndInit();
 			((ISupportInitialize)this.dsInventory1).EndInit();

@@ -62,7 +62,7 @@ namespace LorveNia
 			FrmMain.SetComboBoxData(LorveNiaStrings.QRY_AVAILABLE_PROJECT_1, comboBoxAvailableProject);
 			FrmMain.SetComboBoxData(LorveNiaStrings.QRY_AVAILABLE_JOB_1, comboAvailableJob);
 			FrmMain.SetComboBoxData(LorveNiaStrings.QRY_AVAILABLE_JOB_1, comboProject);
-			FrmMain.SetComboBoxData(LorveNiaStrings.QRY_AVAILABLE_JOB_1, comboBox1);
+			FrmMain.SetComboBoxData(LorveNiaStrings.QRY_AVAILABLE_JOB_1, comboBox1List);
 			FrmMain.SetComboBoxData("SELECT @UNIT,@UNIT,CONVERT(@UNIT,CHAR,20) AS [NO] FROM @DEPARTMENT WHERE DepartmentNo=1 ORDER BY @UNIT", comboBoxLocalDepartmentID);
 			FrmMain.SetComboBoxData("SELECT @SALEID,@SALEID,CONVERT(@SALEID,CHAR,20) AS [NO] FROM @EMPLOYEE WHERE Salesman=1 ORDER BY @SALEID", comboBoxSalesID);
 			FrmMain.SetComboBoxData("SELECT @ITEMNO,@DESCRIPTION,@ITEMNO FROM @ITEM WHERE @ITEMINACTIVE=0 AND IsParent=1 ORDER BY @ITEMNO", comboBoxItemParent);
@@ -218,7 +218,7 @@ namespace LorveNia
 			this.colorDefault = this.BackColor;
 			// The form opens with only delete and print enabled. EditRecord enables saving later.
 			this.toolBar = LorveNiaEnum.RefreshToolbarText.DisableAllExceptDeletePrint;
-			this.ActivateToolbar(this.toolBar);
+			this.SetRefreshTB(this.toolBar);
 			pnlWait.Dispose();
 			// From here on EditRecord is allowed to act.
 			this.blnShow = true;
@@ -628,7 +628,7 @@ namespace LorveNia
 			// whatever toolbar it already shows.
 			if (this.FultiViewerPosted.SelectedIndex == 0)
 			{
-				this.ActivateToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeletePrint);
+				this.SetRefreshTB(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeletePrint);
 			}
 		}
 		#endregion

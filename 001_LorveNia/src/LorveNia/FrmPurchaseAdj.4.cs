@@ -62,7 +62,7 @@ namespace LorveNia
             // The grid is detached while rows are written and reattached after the connection
             // closes.
             anna.DataSource = null;
-            ansq();
+            CreateJournal();
 
             // Values are captured once so every command in this save uses the same voucher and
             // date.
@@ -102,9 +102,9 @@ namespace LorveNia
             if (anjh)
                 InsertLNWDetail();
             if (anjh)
-                ansk();
+                PostJournalEntries();
             if (anjh && FrmMain.pbIsUpdateAC)
-                ansj();
+                UpdateAccountBalances();
 
             if (anjh)
             {
@@ -114,7 +114,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    anso(ex.Message);
+                    AbortChanges(ex.Message);
                     anmd[this.BindingContext[anmd].Position].Row.RejectChanges();
                 }
             }
@@ -138,8 +138,8 @@ namespace LorveNia
                 try { anmr.Table.Clear(); }
                 catch { }
 
-                anrx();
-                anrz(false);
+                UpdateStatus();
+                ShowColumns(false);
 
                 anje = false;
                 anjd = false;
@@ -212,7 +212,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    anso(ex.Message);
+                    AbortChanges(ex.Message);
                 }
             }
         }
@@ -295,7 +295,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    anso(ex.Message);
+                    AbortChanges(ex.Message);
                 }
             }
 
@@ -330,7 +330,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    anso(ex.Message);
+                    AbortChanges(ex.Message);
                 }
             }
         }
@@ -476,7 +476,7 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
-                anso(ex.Message);
+                AbortChanges(ex.Message);
             }
         }
 
@@ -512,7 +512,7 @@ namespace LorveNia
             }
 
             anjj = true;
-            ansa();
+            CalculateTotals();
         }
 
         #region [NewData]
@@ -529,15 +529,15 @@ namespace LorveNia
             try { anmr.Table.Clear(); }
             catch { }
 
-            anrz(false);
-            anrx();
+            ShowColumns(false);
+            UpdateStatus();
             anna.DataSource = anja;
 
             anje = false;
             anjd = false;
             anjj = false;
 
-            ansl();
+            ClearData(false);
 
             SetRefreshTB(aniy);
         }
@@ -666,7 +666,7 @@ namespace LorveNia
                         SetRefreshTB(LorveNiaEnum.RefreshToolbarText.EnableSaveOnly);
                         anpf.CloseEditor();
                         anpf.UpdateCurrentRow();
-                        ansa();
+                        CalculateTotals();
                     }
                     else
                     {

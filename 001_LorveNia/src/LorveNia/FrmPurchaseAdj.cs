@@ -333,6 +333,7 @@ namespace LorveNia
             // columns and dataView9. Moving any of those lines above it gives a
             // NullReferenceException.
             InitializeComponent();
+            InitializeItems();
             LoadLabel();
 
             this.BackColor = FrmMain.pcSkillColor;

@@ -356,7 +356,7 @@ namespace LorveNia
 			tcMain.SelectedIndex = 0;
 			if (dvProducts.Count != 0)
 			{
-			    GetInventoryExpenseDetail();
+			    GetInventoryExpenseDetail(txtRefCode.Text);
 			}
 		}
 		private void GetInventoryExpenseDetail(string sRefCode)

@@ -366,6 +366,7 @@ namespace LorveNia
 			// these assignments above this call would leave them working on controls that do not
 			// exist yet.
 			this.InitializeComponent();
+			this.H8Items();
 			this.LoadLabel();
 			this.BackColor = FrmMain.pcSkillColor;
 			// The size is recorded after InitializeComponent and LoadLabel, so it reflects the

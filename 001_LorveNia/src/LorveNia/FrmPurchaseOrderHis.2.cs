@@ -597,7 +597,7 @@ namespace LorveNia
 
                 if (qdw.Count > 0)
                 {
-                    qpz();
+                    FillFilterCombo();
                     // The combo is briefly bound to a copy of qfs while SetComboBoxItemDetail
                     // fills qfs, then rebound so it shows the refilled list.
                     ArrayList items = (ArrayList)qfs.Clone();
@@ -607,7 +607,7 @@ namespace LorveNia
                 }
 
                 qdw.Sort = "IVCDIVCDRef";
-                qpo(qgi[position]["IVCHPostID"].ToString());
+                LoadPurchaseDetails(qgi[position]["IVCHPostID"].ToString());
             }
 
             // The attachment button is updated even when no order is current.

@@ -844,7 +844,7 @@ namespace LorveNia
 			{
 				if (e.KeyChar != 13 && e.KeyChar != 27)
 				{
-					this.qnw();
+					this.BeginEdit();
 					this.qee = true;
 				}
 			}
@@ -858,7 +858,7 @@ namespace LorveNia
 		{
 			if (this.qea == false & e.KeyCode == Keys.Delete)
 			{
-				this.qnw();
+				this.BeginEdit();
 				this.qee = true;
 			}
 		}

@@ -62,13 +62,13 @@ namespace LorveNia
             {
                 qgi.Sort = bv.axad(40268);
             }
-            qol(qfz.Text);
+            LoadOrderDetail(qfz.Text);
             // The follow-up call runs only when at least one order row survived the load.
             if (qgi.Count > 0)
             {
-                qon();
+                LoadVendorInfo();
             }
-            qok();
+            ShowRecordCount();
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
         }
 
@@ -245,7 +245,7 @@ namespace LorveNia
         {
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             LoadTaxDataByDate();
-            qok();
+            ShowRecordCount();
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
         }
 
@@ -258,16 +258,16 @@ namespace LorveNia
             if (position != -1)
             {
                 LoadPurchaseByNumber(qil[position][bv.axad(63693)].ToString().Trim());
-                qol(qfz.Text);
-                qon();
+                LoadOrderDetail(qfz.Text);
+                LoadVendorInfo();
             }
             if (qea == true)
             {
-                qoa(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
+                RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
                 qoy();
             } else
             {
-                qoa(qdt);
+                RefreshToolbar(qdt);
             }
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
         }
@@ -464,7 +464,7 @@ namespace LorveNia
         private void ShowOrder_Click(object sender, System.EventArgs e)
         {
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-            qom(qfz.Text);
+            ReloadOrderDetail(qfz.Text);
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
         }
 

@@ -312,7 +312,7 @@ namespace LorveNia
             this.tabControl1.Size = new System.Drawing.Size(705, 446);
             this.tabControl1.TabIndex = 0;
             this.tabControl1.TabStop = false;
-            this.tabControl1.Click += new System.EventHandler(this.tabControl1_Click);
+            this.tabControl1.Click += new System.EventHandler(this.TabControl_SelectedIndexChanged);
             // 
             // tabPurchase
             // 
@@ -390,7 +390,7 @@ namespace LorveNia
             this.btnDN.TabIndex = 57;
             this.btnDN.TabStop = false;
             this.btnDN.UseVisualStyleBackColor = false;
-            this.btnDN.Click += new System.EventHandler(this.btnDN_Click);
+            this.btnDN.Click += new System.EventHandler(this.ShowOrder_Click);
             // 
             // dtpReference
             // 
@@ -416,7 +416,7 @@ namespace LorveNia
             this.btnRefresh.TabIndex = 56;
             this.btnRefresh.TabStop = false;
             this.btnRefresh.UseVisualStyleBackColor = false;
-            this.btnRefresh.Click += new System.EventHandler(this.btnRefresh_Click);
+            this.btnRefresh.Click += new System.EventHandler(this.QueryPurchases_Click);
             // 
             // dtpPeriod
             // 
@@ -455,7 +455,7 @@ namespace LorveNia
             this.cmbTerms.Name = "cmbTerms";
             this.cmbTerms.Size = new System.Drawing.Size(120, 26);
             this.cmbTerms.TabIndex = 54;
-            this.cmbTerms.SelectedIndexChanged += new System.EventHandler(this.cmbTerms_SelectedIndexChanged);
+            this.cmbTerms.SelectedIndexChanged += new System.EventHandler(this.Field_SelectedValueChanged);
             // 
             // dtpDocDate
             // 
@@ -477,9 +477,9 @@ namespace LorveNia
             this.cmbVendor.TabIndex = 0;
             this.cmbVendor.TabStop = false;
             this.cmbVendor.ValueMember = "VendorID";
-            this.cmbVendor.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cmbVendor_KeyDown);
-            this.cmbVendor.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.combo_KeyPress);
-            this.cmbVendor.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cmbVendor_MouseDown);
+            this.cmbVendor.KeyDown += new System.Windows.Forms.KeyEventHandler(this.HeaderField_KeyDown);
+            this.cmbVendor.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Field_KeyPress);
+            this.cmbVendor.MouseDown += new System.Windows.Forms.MouseEventHandler(this.HeaderField_MouseDown);
             // 
             // dvPurchase
             // 
@@ -539,9 +539,9 @@ namespace LorveNia
             this.cmbDocNumber.Size = new System.Drawing.Size(128, 26);
             this.cmbDocNumber.TabIndex = 0;
             this.cmbDocNumber.ValueMember = "DocNumber";
-            this.cmbDocNumber.SelectedIndexChanged += new System.EventHandler(this.cmbDocNumber_SelectedIndexChanged);
-            this.cmbDocNumber.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cmbDocNumber_KeyDown);
-            this.cmbDocNumber.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cmbDocNumber_KeyPress);
+            this.cmbDocNumber.SelectedIndexChanged += new System.EventHandler(this.DocumentNo_SelectedIndexChanged);
+            this.cmbDocNumber.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Control_KeyDown);
+            this.cmbDocNumber.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.EnterToTab_KeyPress);
             // 
             // lblReference
             // 
@@ -559,7 +559,7 @@ namespace LorveNia
             this.chkTaxInclusive.Size = new System.Drawing.Size(132, 23);
             this.chkTaxInclusive.TabIndex = 51;
             this.chkTaxInclusive.Text = "Tax Inclusive";
-            this.chkTaxInclusive.CheckedChanged += new System.EventHandler(this.chkTaxInclusive_CheckedChanged);
+            this.chkTaxInclusive.CheckedChanged += new System.EventHandler(this.Field_SelectedValueChanged);
             // 
             // lblDocNo
             // 
@@ -684,9 +684,9 @@ namespace LorveNia
             this.gvLine.OptionsView.RowAutoHeight = true;
             this.gvLine.OptionsView.ShowFooter = true;
             this.gvLine.OptionsView.ShowGroupPanel = false;
-            this.gvLine.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.gvLine_CustomDrawCell);
-            this.gvLine.TopRowChanged += new System.EventHandler(this.gvLine_TopRowChanged);
-            this.gvLine.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.gridView_PopupMenuShowing);
+            this.gvLine.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.GridView_CustomDrawCell);
+            this.gvLine.TopRowChanged += new System.EventHandler(this.GridView_TopRowChanged);
+            this.gvLine.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.ColumnMenu_PopupMenuShowing);
             // 
             // colLineAccount
             // 
@@ -917,7 +917,7 @@ namespace LorveNia
             this.gvTax.OptionsSelection.EnableAppearanceFocusedRow = false;
             this.gvTax.OptionsView.RowAutoHeight = true;
             this.gvTax.OptionsView.ShowGroupPanel = false;
-            this.gvTax.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.gridView_PopupMenuShowing);
+            this.gvTax.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.ColumnMenu_PopupMenuShowing);
             // 
             // colTaxAccount
             // 
@@ -1230,7 +1230,7 @@ namespace LorveNia
             this.tabGeneral.TabIndex = 1;
             this.tabGeneral.Text = "General";
             this.tabGeneral.UseVisualStyleBackColor = true;
-            this.tabGeneral.Paint += new System.Windows.Forms.PaintEventHandler(this.tabPage_Paint);
+            this.tabGeneral.Paint += new System.Windows.Forms.PaintEventHandler(this.TabControl_Paint);
             // 
             // lblMemo
             // 
@@ -1252,8 +1252,8 @@ namespace LorveNia
             this.txtMemo.Name = "txtMemo";
             this.txtMemo.Size = new System.Drawing.Size(499, 34);
             this.txtMemo.TabIndex = 9;
-            this.txtMemo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtMemo_KeyDown);
-            this.txtMemo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtMemo_KeyPress);
+            this.txtMemo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.qpf);
+            this.txtMemo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.qpe);
             // 
             // groupBox4
             // 
@@ -1338,10 +1338,10 @@ namespace LorveNia
             this.cmbPaymentEmployee.Size = new System.Drawing.Size(130, 26);
             this.cmbPaymentEmployee.TabIndex = 2;
             this.cmbPaymentEmployee.ValueMember = "ID";
-            this.cmbPaymentEmployee.SelectedIndexChanged += new System.EventHandler(this.combo_SelectedIndexChanged);
-            this.cmbPaymentEmployee.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cmbPaymentEmployee_KeyDown);
-            this.cmbPaymentEmployee.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.combo_KeyPress);
-            this.cmbPaymentEmployee.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cmbPaymentEmployee_MouseDown);
+            this.cmbPaymentEmployee.SelectedIndexChanged += new System.EventHandler(this.Field_SelectedValueChanged);
+            this.cmbPaymentEmployee.KeyDown += new System.Windows.Forms.KeyEventHandler(this.HeaderField_KeyDown);
+            this.cmbPaymentEmployee.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Field_KeyPress);
+            this.cmbPaymentEmployee.MouseDown += new System.Windows.Forms.MouseEventHandler(this.HeaderField_MouseDown);
             // 
             // txtDeliveryDate
             // 
@@ -1398,7 +1398,7 @@ namespace LorveNia
             this.cmbDocType.Size = new System.Drawing.Size(149, 26);
             this.cmbDocType.TabIndex = 0;
             this.cmbDocType.TabStop = false;
-            this.cmbDocType.SelectedIndexChanged += new System.EventHandler(this.cmbDocType_SelectedIndexChanged);
+            this.cmbDocType.SelectedIndexChanged += new System.EventHandler(this.FilterCombo_SelectedIndexChanged);
             // 
             // txtDocAgainstRef
             // 
@@ -1633,7 +1633,7 @@ namespace LorveNia
             this.cmbTransportType.Size = new System.Drawing.Size(130, 26);
             this.cmbTransportType.TabIndex = 7;
             this.cmbTransportType.ValueMember = "ID";
-            this.cmbTransportType.SelectedIndexChanged += new System.EventHandler(this.combo_SelectedIndexChanged);
+            this.cmbTransportType.SelectedIndexChanged += new System.EventHandler(this.Field_SelectedValueChanged);
             // 
             // cmbTradingPartner
             // 
@@ -1731,7 +1731,7 @@ namespace LorveNia
             this.tabSummary.TabIndex = 3;
             this.tabSummary.Text = "Summary";
             this.tabSummary.UseVisualStyleBackColor = true;
-            this.tabSummary.Paint += new System.Windows.Forms.PaintEventHandler(this.tabPage_Paint);
+            this.tabSummary.Paint += new System.Windows.Forms.PaintEventHandler(this.TabControl_Paint);
             // 
             // gridSummary
             // 
@@ -1801,7 +1801,7 @@ namespace LorveNia
             this.gvSummary.OptionsSelection.EnableAppearanceFocusedRow = false;
             this.gvSummary.OptionsView.ShowFooter = true;
             this.gvSummary.OptionsView.ShowGroupPanel = false;
-            this.gvSummary.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.gvSummary_PopupMenuShowing);
+            this.gvSummary.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.ColumnMenuReload_PopupMenuShowing);
             // 
             // colSumLocation
             // 
@@ -2112,7 +2112,7 @@ namespace LorveNia
             this.tabTaxData.TabIndex = 2;
             this.tabTaxData.Text = "Tax Data";
             this.tabTaxData.UseVisualStyleBackColor = true;
-            this.tabTaxData.Paint += new System.Windows.Forms.PaintEventHandler(this.tabPage_Paint);
+            this.tabTaxData.Paint += new System.Windows.Forms.PaintEventHandler(this.TabControl_Paint);
             // 
             // splitContainerControl4
             // 
@@ -2155,7 +2155,7 @@ namespace LorveNia
             this.btnSearchTaxData.TabIndex = 49;
             this.btnSearchTaxData.TabStop = false;
             this.btnSearchTaxData.UseVisualStyleBackColor = false;
-            this.btnSearchTaxData.Click += new System.EventHandler(this.btnSearchTaxData_Click);
+            this.btnSearchTaxData.Click += new System.EventHandler(this.QueryTaxData_Click);
             // 
             // dtpTaxDataTo
             // 
@@ -2204,7 +2204,7 @@ namespace LorveNia
             this.gridTaxData.TabIndex = 0;
             this.gridTaxData.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.gvTaxData});
-            this.gridTaxData.DoubleClick += new System.EventHandler(this.gridTaxData_DoubleClick);
+            this.gridTaxData.DoubleClick += new System.EventHandler(this.OpenTaxRecord_Click);
             // 
             // dvTaxData
             // 
@@ -2247,7 +2247,7 @@ namespace LorveNia
             this.gvTaxData.Name = "gvTaxData";
             this.gvTaxData.OptionsBehavior.Editable = false;
             this.gvTaxData.OptionsView.ShowFooter = true;
-            this.gvTaxData.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.gvTaxData_PopupMenuShowing);
+            this.gvTaxData.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.GroupPanelMenu_PopupMenuShowing);
             // 
             // colDocRefTransType
             // 
@@ -2462,7 +2462,7 @@ namespace LorveNia
             this.btnRefreshOwc.Text = "Refresh";
             this.btnRefreshOwc.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnRefreshOwc.UseVisualStyleBackColor = false;
-            this.btnRefreshOwc.Click += new System.EventHandler(this.btnRefreshOwc_Click);
+            this.btnRefreshOwc.Click += new System.EventHandler(this.ExportTaxData_Click);
             // 
             // dvInventory
             // 
@@ -2562,11 +2562,11 @@ namespace LorveNia
             this.Activated += new System.EventHandler(this.FrmPurchaseOrderHis_Activated);
             this.Closing += new System.ComponentModel.CancelEventHandler(this.FrmPurchaseOrderHis_Closing);
             this.Load += new System.EventHandler(this.FrmPurchaseOrderHis_Load);
-            this.Shown += new System.EventHandler(this.FrmPurchaseOrderHis_Shown);
-            this.ResizeEnd += new System.EventHandler(this.FrmPurchaseOrderHis_ResizeEnd);
-            this.BackColorChanged += new System.EventHandler(this.FrmPurchaseOrderHis_BackColorChanged);
+            this.Shown += new System.EventHandler(this.Form_ResizeAndShow);
+            this.ResizeEnd += new System.EventHandler(this.Form_ResizeEnd);
+            this.BackColorChanged += new System.EventHandler(this.FrmPurchaseOrderHis_ToolClick);
             this.Enter += new System.EventHandler(this.FrmPurchaseOrderHis_Activated);
-            this.Move += new System.EventHandler(this.FrmPurchaseOrderHis_Move);
+            this.Move += new System.EventHandler(this.Form_SizeChanged);
 
             ((System.ComponentModel.ISupportInitialize)(this.dvPurchaseDetail)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dsInventory1)).EndInit();

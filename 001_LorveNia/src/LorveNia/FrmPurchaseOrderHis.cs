@@ -326,6 +326,7 @@ namespace LorveNia
             FrmSplash.piProgress = 5;
             this.MyFrmSplash.Refresh();
             this.InitializeComponent();
+            this.InitializeItems();
             this.LoadLabel();
             // Takes its colour from a static on FrmMain, so every form built this way shares that
             // background colour.
@@ -352,11 +353,11 @@ namespace LorveNia
             // to be assigned by the time this line runs. The handler fires whenever the current
             // row of that view changes, such as when the user moves the selection in a grid bound
             // to it.
-            this.BindingContext[this.MyDataView2].PositionChanged += new EventHandler(this.MyDataView2_PositionChanged);
+            this.BindingContext[this.MyDataView2].PositionChanged += new EventHandler(this.DocumentNo_SelectedIndexChanged);
             // This line needs MyDataView3 assigned by the time it runs, just as the line above
             // needs MyDataView2. These handlers are attached only once, here, so the same view
             // objects have to stay in use for the life of the form.
-            this.BindingContext[this.MyDataView3].PositionChanged += new EventHandler(this.MyDataView3_PositionChanged);
+            this.BindingContext[this.MyDataView3].PositionChanged += new EventHandler(this.VendorPosition_Changed);
         }
     }
 }

@@ -319,7 +319,7 @@ namespace LorveNia
             this.gppSplashForm.Refresh();
             // Change Form Color;
             this.colorform = this.BackColor;
-            this.ToolbarLocation(this.updateToolbarStatus);
+            this.RefreshToolbar(this.updateToolbarStatus);
 
             // The splash form is disposed after reaching 100, so it must not be refreshed after
             // this line.
@@ -635,7 +635,7 @@ namespace LorveNia
         {
             // Index changes made during load are ignored until boolLoad is set.
             if (this.boolLoad)
-                this.FindRecord(this.cmPONo.Text);
+                this.LoadDocument(this.cmPONo.Text);
         }
 
         private void ToolbarClick(object sender, System.EventArgs e)

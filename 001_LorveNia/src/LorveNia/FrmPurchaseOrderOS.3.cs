@@ -200,7 +200,7 @@ namespace LorveNia
                 case 0: RefreshToolbar(wnj);
                     break;
                 case 1: RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
-                    wyb();
+                    CalculateTotals();
                     break;
                 case 2: RefreshToolbar(LorveNiaEnum.RefreshToolbarText.PrintOnlyAndExcel);
                     break;

@@ -447,7 +447,7 @@ namespace LorveNia {
             this.prPurchaseRView.OptionsBehavior.Editable = false;
             this.prPurchaseRView.OptionsDetail.ShowDetailTabs = false;
             this.prPurchaseRView.OptionsView.ShowFooter = true;
-            this.prPurchaseRView.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.gridViewpurchaser_PopupMenuShowing);
+            this.prPurchaseRView.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.GridView_GroupPanelMenuShowing);
             // 
             // prPurchaseR_InvoiceNo
             // 
@@ -524,7 +524,7 @@ namespace LorveNia {
             this.tabControl.Size = new System.Drawing.Size(778, 456);
             this.tabControl.TabIndex = 0;
             this.tabControl.TabStop = false;
-            this.tabControl.Click += new System.EventHandler(this.endTabControl_Click);
+            this.tabControl.Click += new System.EventHandler(this.TabControl_SelectedIndexChanged);
             // 
             // tabPageMasterTable
             // 
@@ -599,7 +599,7 @@ namespace LorveNia {
             this.cmbType.Size = new System.Drawing.Size(279, 24);
             this.cmbType.TabIndex = 50;
             this.cmbType.ValueMember = "RowID";
-            this.cmbType.SelectedIndexChanged += new System.EventHandler(this.cmbSpec_SelectedIndexChanged);
+            this.cmbType.SelectedIndexChanged += new System.EventHandler(this.cmPONo_SelectedIndexChanged);
             // 
             // DataView1
             // 
@@ -757,9 +757,9 @@ namespace LorveNia {
             this.stockView.OptionsView.RowAutoHeight = true;
             this.stockView.OptionsView.ShowFooter = true;
             this.stockView.OptionsView.ShowGroupPanel = false;
-            this.stockView.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.stockGridView_CustomDrawCell);
+            this.stockView.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.GridView_CustomDrawCell);
             this.stockView.TopRowChanged += new System.EventHandler(this.stockGridView_TopRowChanged);
-            this.stockView.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.gridViewdetail_PopupMenuShowing);
+            this.stockView.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.GridView_PopupMenuShowing);
             // 
             // sodtInventCode
             // 
@@ -908,7 +908,7 @@ namespace LorveNia {
             this.scanView.OptionsSelection.EnableAppearanceFocusedRow = false;
             this.scanView.OptionsView.RowAutoHeight = true;
             this.scanView.OptionsView.ShowGroupPanel = false;
-            this.scanView.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.gridViewdetail_PopupMenuShowing);
+            this.scanView.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.GridView_PopupMenuShowing);
             // 
             // sodtScreenCodeNo
             // 
@@ -1182,8 +1182,8 @@ namespace LorveNia {
             this.clothSizeTextBox.Size = new System.Drawing.Size(130, 26);
             this.clothSizeTextBox.TabIndex = 1;
             this.clothSizeTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.clothSizeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.EnterLeaveMap_KeyDown);
-            this.clothSizeTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ValidText1_Keypress);
+            this.clothSizeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Control_KeyDown);
+            this.clothSizeTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ReadOnly_KeyPress);
             // 
             // clothBrandTextBox
             // 
@@ -1193,8 +1193,8 @@ namespace LorveNia {
             this.clothBrandTextBox.Size = new System.Drawing.Size(130, 26);
             this.clothBrandTextBox.TabIndex = 0;
             this.clothBrandTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.clothBrandTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.EnterLeaveMap_KeyDown);
-            this.clothBrandTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ValidText1_Keypress);
+            this.clothBrandTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Control_KeyDown);
+            this.clothBrandTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ReadOnly_KeyPress);
             // 
             // groupBox1
             // 
@@ -1616,7 +1616,7 @@ namespace LorveNia {
             this.gridInvoice.MainView = this.repInvoiceViewDetailed;
             this.gridInvoice.Name = "gridInvoice";
             this.gridInvoice.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
-            this.repInvoiceView,
+            // repInvoiceView is staffGrid's view, no repository item: this.repInvoiceView,
             this.repType});
             this.gridInvoice.Size = new System.Drawing.Size(764, 248);
             this.gridInvoice.TabIndex = 1;
@@ -2167,14 +2167,14 @@ namespace LorveNia {
             this.helpProvider1.SetShowHelp(this, true);
             this.Tag = "PURCHASER";
             this.Text = "Purchaser Note";
-            this.Activated += new System.EventHandler(this.Form_Activated);
-            this.Closing += new System.ComponentModel.CancelEventHandler(this.Form_Closing);
-            this.Load += new System.EventHandler(this.Form_Load);
+            this.Activated += new System.EventHandler(this.FrmPurchaseOrderOS_Activated);
+            this.Closing += new System.ComponentModel.CancelEventHandler(this.FrmPurchaseOrderOS_Closing);
+            this.Load += new System.EventHandler(this.FrmPurchaseOrderOS_Load);
             this.Shown += new System.EventHandler(this.FormDataEntry_Load);
             this.ResizeEnd += new System.EventHandler(this.Form_ResizeEnd);
-            this.BackColorChanged += new System.EventHandler(this.FormDataEntry_BackColorChanged);
-            this.Enter += new System.EventHandler(this.Form_Activated);
-            this.Move += new System.EventHandler(this.Form_Move);
+            this.BackColorChanged += new System.EventHandler(this.ToolbarClick);
+            this.Enter += new System.EventHandler(this.FrmPurchaseOrderOS_Activated);
+            this.Move += new System.EventHandler(this.FrmPurchaseOrderOS_SizeChanged);
             ((System.ComponentModel.ISupportInitialize)(this.repInvoiceView)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.repCheck)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.staffGrid)).EndInit();

@@ -79,7 +79,7 @@ namespace LorveNia
             // and agzf 200 give a net of 1000.
             ahep[ldt_MA][FrmMain.pic_NetAmountTotal] = agzb - agzf;
             ahep[ldt_MA][FrmMain.pic_AmountTotal] = agzb;
-            ahep[ldt_MA][FrmMain.picCustomerVendorShortName] = this.FrmMain.GetDescription(ahbq[ls_Current][FrmMain.picCustomerVendorShortName].ToString().Trim(), ahao);
+            ahep[ldt_MA][FrmMain.picCustomerVendorShortName] = FrmMain.GetDescription(ahbq[ls_Current][FrmMain.picCustomerVendorShortName].ToString().Trim(), ahao);
             ahep[ldt_MA][FrmMain.picCurrencyCode] = FrmMain.GetDescription(ahbq[ls_Current][FrmMain.picCurrencyCode].ToString().Trim(), ahav);
             // The transfer-amount text is built from ld_AmountBeforeVAT, while the net-amount text
             // on the next field uses agzb.
@@ -231,7 +231,7 @@ namespace LorveNia
                 ahep[ls_Current][FrmMain.pic_ChargeTotalAmount] = ahbq[i][FrmMain.picChargeAmount];
                 ahep[ls_Current][FrmMain.pic_NetAmountTotal] = ld_AmountBeforeVAT;
                 ahep[ls_Current][FrmMain.pic_AmountTotal] = ahbq[i][FrmMain.picAmountBeforeVAT];
-                ahep[ls_Current][FrmMain.picCustomerVendorShortName] = this.FrmMain.GetDescription
+                ahep[ls_Current][FrmMain.picCustomerVendorShortName] = FrmMain.GetDescription
                     (ahbq[i][FrmMain.picCustomerVendorShortName].ToString().Trim(), ahao);
                 ahep[ls_Current][FrmMain.picCurrencyCode] = FrmMain.GetDescription
                     (ahbq[i][FrmMain.picCurrencyCode].ToString().Trim(), ahav);
@@ -323,10 +323,10 @@ namespace LorveNia
 
                         if ((bool)agxv[i][FrmMain.pic_ConvertQty] == true)
                         {
-                            double l_Rate = this.FrmMain.GetBaseUnit(agxv[i][FrmMain.pic_StockCode].ToString(), agxv[i][FrmMain.pic_UnitCode].ToString());
+                            double l_Rate = FrmMain.GetBaseUnit(agxv[i][FrmMain.pic_StockCode].ToString(), agxv[i][FrmMain.pic_UnitCode].ToString());
                             dt_TransferQty = Convert.ToDouble(Math.Round(
                                 Convert.ToDecimal(dt_TransferQty * l_Rate),
-                                0, this.FrmMain.pMRound));
+                                0, FrmMain.pMRound));
                         }
                     }
                     catch
@@ -353,7 +353,7 @@ namespace LorveNia
                     {
                         lb_Result = false;
 
-                        MessageBox.Show(this.FrmMain.GetWord("จำนวนไม่ถูกต้อง") + LorveNiaUtility.GeneralPurpose.EmptyString + dt_StockCode + "กรุณาตรวจสอบ", FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                        MessageBox.Show(FrmMain.GetWord("จำนวนไม่ถูกต้อง") + LorveNiaUtility.GeneralPurpose.EmptyString + dt_StockCode + "กรุณาตรวจสอบ", FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
 
                         continue;
                     }

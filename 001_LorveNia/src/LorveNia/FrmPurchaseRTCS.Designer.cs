@@ -531,6 +531,7 @@ namespace LorveNia
         }
 
 
+#if false // repeats FrmPurchaseRTCS_VisibleChanged of FrmPurchaseRTCS.11.cs, which is kept
         #region Visible Function
 
         private void FrmPurchaseRTCS_VisibleChanged(object sender, System.EventArgs e)
@@ -549,5 +550,6 @@ namespace LorveNia
             this.cboSalesRefNo.Select();
         }
         #endregion
+#endif
     }
 }

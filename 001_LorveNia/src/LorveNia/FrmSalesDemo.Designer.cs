@@ -21,7 +21,6 @@ namespace LorveNia
 	public partial class FrmSalesDemo : MDIForm
 	{
 		//Required by the Windows Form Designer
-		private System.ComponentModel.IContainer components;
 		[System.Diagnostics.DebuggerStepThrough()]
 		private void InitializeComponent()
 		{
@@ -1915,26 +1914,7 @@ namespace LorveNia
 			this.ResumeLayout(false);
 		}
 
-		internal DevExpress.XtraGrid.Views.Grid.GridView gridView1;
-		internal DevExpress.XtraGrid.Columns.GridColumn gridColumn1;
-		internal DevExpress.XtraGrid.Columns.GridColumn gridColumn2;
-		internal DevExpress.XtraGrid.Columns.GridColumn gridColumn4;
-		internal DevExpress.XtraGrid.Columns.GridColumn gridColumn5;
-		internal DevExpress.XtraGrid.Columns.GridColumn gridColumn7;
-		internal DevExpress.XtraGrid.Columns.GridColumn gridColumn8;
 		internal DevExpress.XtraGrid.GridControl GridControl1;
-		internal DevExpress.XtraGrid.Views.Grid.GridView gridView2;
-		internal DevExpress.XtraGrid.Columns.GridColumn gridColumn10;
-		internal DevExpress.XtraGrid.Columns.GridColumn gridColumn14;
-		internal DevExpress.XtraGrid.Columns.GridColumn gridColumn16;
-		internal DevExpress.XtraGrid.Columns.GridColumn gridColumn19;
-		internal DevExpress.XtraGrid.Columns.GridColumn gridColumn20;
-		internal DevExpress.XtraGrid.Columns.GridColumn gridColumn22;
-		internal DevExpress.XtraGrid.Columns.GridColumn gridColumn24;
-		internal DevExpress.XtraGrid.Columns.GridColumn gridColumn26;
-		internal DevExpress.XtraGrid.Columns.GridColumn gridColumn28;
-		internal DevExpress.XtraGrid.Columns.GridColumn gridColumn29;
-		internal DevExpress.XtraGrid.Columns.GridColumn gridColumn30;
 		internal DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit RepositoryItemButtonEdit6;
 		internal DevExpress.XtraEditors.Repository.RepositoryItemTextEdit RepositoryItemTextEdit6;
 		internal DevExpress.XtraEditors.Repository.RepositoryItemTextEdit RepositoryItemTextEdit7;
@@ -1969,12 +1949,9 @@ namespace LorveNia
 		internal System.Windows.Forms.Label Label38;
 		internal System.Windows.Forms.Label Label31;
 		internal System.Windows.Forms.CheckBox chkExcPaperless;
-		internal DevExpress.XtraEditors.SplitContainerControl splitContainerControl2;
 		internal AccLookUpEdit NumberTextBox;
-		internal DevExpress.XtraEditors.SplitContainerControl splitContainerControl3;
 		internal DevExpress.XtraGrid.GridControl GridControl3;
 		internal DevExpress.XtraGrid.Views.Grid.GridView GridView3;
-		internal DevExpress.XtraGrid.Columns.GridColumn gridColumn3;
 		internal RepositoryItemCustomGridLookUpEdit RepositoryItemCustomGridLookUpEdit1;
 		internal CustomGridView RepositoryItemCustomGridLookUpEdit1View;
 		internal DevExpress.XtraGrid.Columns.GridColumn RIGLUEInvNoView;
@@ -2027,7 +2004,6 @@ namespace LorveNia
         internal System.Windows.Forms.ToolStripMenuItem AddDynamicColumnToolStripMenuItem;
         internal System.Data.DataView RequisitionDetailBindingSource1;
         internal System.Windows.Forms.ComboBox cboPhoto;
-        internal System.Windows.Forms.CheckBox checkBox1;
         internal System.Windows.Forms.Button btnContinueSave;
         internal System.Windows.Forms.TextBox tboDQty;
         internal System.Data.DataView InventorySerialBindingSource;
@@ -2037,12 +2013,7 @@ namespace LorveNia
         internal DevExpress.XtraGrid.GridControl gridControl6;
         internal System.Data.DataView RequisitionDetailCSBindingSource;
         internal DevExpress.XtraGrid.Views.Grid.GridView gridView6;
-        internal DevExpress.XtraGrid.Columns.GridColumn gridColumn6;
-        internal DevExpress.XtraGrid.Columns.GridColumn gridColumn9;
-        internal DevExpress.XtraGrid.Columns.GridColumn gridColumn13;
-        internal DevExpress.XtraGrid.Columns.GridColumn gridColumn15;
         internal System.Windows.Forms.Button btnSaveComment;
-        internal DevExpress.XtraEditors.SplitContainerControl splitContainerControl1;
         internal System.Windows.Forms.DateTimePicker tDateIN;
         internal System.Windows.Forms.Label lblInvoiceM;
         internal System.Windows.Forms.DateTimePicker tDateSI;

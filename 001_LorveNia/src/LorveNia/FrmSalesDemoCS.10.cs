@@ -132,7 +132,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    pzx(ex.Message);
+                    RollBackTrans(ex.Message);
                 }
             }
             ppj.RowStateFilter = DataViewRowState.Added;
@@ -163,7 +163,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    pzx(ex.Message);
+                    RollBackTrans(ex.Message);
                 }
             }
             ppj.RowStateFilter = DataViewRowState.ModifiedCurrent;
@@ -193,7 +193,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    pzx(ex.Message);
+                    RollBackTrans(ex.Message);
                 }
             }
             // Unchanged rows go through the same update command as modified rows, so every current
@@ -226,7 +226,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    pzx(ex.Message);
+                    RollBackTrans(ex.Message);
                 }
                 i += 1;
             }
@@ -301,7 +301,7 @@ namespace LorveNia
                 // -1, so the line is rejected.
                 if (fDbSum == 0 | fDbSum - fSum < 0 | bFBSum)
                 {
-                    pzx("Not enough stock. Item: " + ppj[i]["item_code"].ToString() + ", Location: " + ppj[i]["location_code"].ToString() + ", UOM: " + ppj[i]["uom_code"].ToString() + ", Line: " + ppj[i]["doc_line_no"].ToString());
+                    RollBackTrans("Not enough stock. Item: " + ppj[i]["item_code"].ToString() + ", Location: " + ppj[i]["location_code"].ToString() + ", UOM: " + ppj[i]["uom_code"].ToString() + ", Line: " + ppj[i]["doc_line_no"].ToString());
                     continue;
                 }
                 pid.Parameters["stock_quantity"].Value = fDbSum;
@@ -316,7 +316,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    pzx(ex.Message);
+                    RollBackTrans(ex.Message);
                 }
             }
         }
@@ -686,8 +686,8 @@ namespace LorveNia
             piq.Close(); // Close the sales Head table of recurring
             if (pjl)
             {
-                pxd();
-                pyy(refNo);
+                RefreshCustomerInfo();
+                FillDataGrid(refNo);
                 pyh();
             }
             else
@@ -760,11 +760,11 @@ namespace LorveNia
             string sText = ppr.Text;
             qax();
             ppr.SelectedIndex = ppr.FindStringExact(sText);
-            pwz();
+            UpdateStatusRecordCount();
         }
 
         /// <summary>
-        /// Lets the user pick a lot for the current line and writes the serial and expiry back. pwc
+        /// Lets the user pick a lot for the current line and writes the serial and expiry back. EditRecord
         /// runs only when neither pjc nor pjb is set.
         /// </summary>
         private void qaz()
@@ -795,7 +795,7 @@ namespace LorveNia
                         }
                         else
                         {
-                            pwc();
+                            EditRecord();
                         }
                     }
                 }

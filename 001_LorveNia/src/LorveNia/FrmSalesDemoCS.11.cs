@@ -283,7 +283,7 @@ namespace LorveNia
             {
                 string sItemID = piv[iPos][bv.axad(4542)].ToString();
                 FrmMain.SetDataGridComboUnitSetMany(sItemID, pme);
-                pix.orv.DataSource = pme;
+                pix.gridPopup.DataSource = pme;
             }
             else
             {
@@ -291,13 +291,13 @@ namespace LorveNia
                 if (sType == bv.axad(64356) || sType == bv.axad(33145))
                 {
                     pyn();
-                    pix.orv.DataSource = pmd;
+                    pix.gridPopup.DataSource = pmd;
                 }
                 else
                 {
                     pmf.Clear();
                     FrmMain.SetComboBoxDataUN(piv[iPos][bv.axad(18387)].ToString(), pmf);
-                    pix.orv.DataSource = pmf;
+                    pix.gridPopup.DataSource = pmf;
                 }
             }
 
@@ -340,19 +340,19 @@ namespace LorveNia
 
         private void PopupProcess()
         {
-            string strUnit = ((ColumnView)pix.ory).GetFocusedRowCellValue(pix.orw).ToString();
+            string strUnit = ((ColumnView)pix.viewPopup).GetFocusedRowCellValue(pix.colId).ToString();
 
             int i = pqs.SelectedTabPageIndex;
             if (i == 0)
             {
-                pqu.SetFocusedRowCellValue(prj, ((ColumnView)pix.ory).GetFocusedRowCellValue(pix.orw));
+                pqu.SetFocusedRowCellValue(prj, ((ColumnView)pix.viewPopup).GetFocusedRowCellValue(pix.colId));
                 piy.Close();
                 pqu.Focus();
                 pqu.FocusedColumn = prj;
             }
             else
             {
-                prw.SetFocusedRowCellValue(psc, ((ColumnView)pix.ory).GetFocusedRowCellValue(pix.orw));
+                prw.SetFocusedRowCellValue(psc, ((ColumnView)pix.viewPopup).GetFocusedRowCellValue(pix.colId));
                 piy.Close();
                 prw.Focus();
                 prw.FocusedColumn = psc;
@@ -362,7 +362,7 @@ namespace LorveNia
 
             if (!pjc && !pjb)
             {
-                pwc();
+                EditRecord();
                 pjl = true;
             }
         }
@@ -460,7 +460,7 @@ namespace LorveNia
         {
             if (!pjc && !pjb)
             {
-                pwc();
+                EditRecord();
                 pjl = true;
             }
             pjf = true;
@@ -470,7 +470,7 @@ namespace LorveNia
         {
             if (!pjc && !pjb)
             {
-                pwc();
+                EditRecord();
                 pjl = true;
             }
         }
@@ -507,7 +507,7 @@ namespace LorveNia
             }
 
             pmr.SelectedIndex = 2;
-            pwr(LorveNiaEnum.RefreshToolbarText.DisableAll);
+            RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
             BindingContext[ppb].Position = ppb.Find(sItemID);
         }
 
@@ -649,7 +649,7 @@ namespace LorveNia
         {
             if (pju && !pjc && !pjb)
             {
-                pwc();
+                EditRecord();
             }
 
             if (!pju)
@@ -711,7 +711,7 @@ namespace LorveNia
 
                 if (!pjc && !pjb)
                 {
-                    pwc();
+                    EditRecord();
                 }
             }
 

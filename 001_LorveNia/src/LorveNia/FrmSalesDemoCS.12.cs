@@ -303,11 +303,11 @@ namespace LorveNia
             } catch {
             }
             if (lineType == "TYPE_A") {
-                pzd();
+                ShowSerialPanel();
                 return;
             }
             if (lineType == "TYPE_B") {
-                pzz();
+                ShowSerialCsPanel();
                 return;
             }
             if (lineType == "TYPE_C" || lineType == "TAXINCLUDE") {
@@ -399,12 +399,12 @@ namespace LorveNia
 
         private void grdView_DragDrop(object sender, System.Windows.Forms.DragEventArgs e)
         {
-            // After a drop, pwc runs only when neither pjc nor pjb is set, the same condition used
+            // After a drop, EditRecord runs only when neither pjc nor pjb is set, the same condition used
             // for insert and add.
             FrmMain.GridControlDragDrop(sender, e, pqu, "ItemDim");
             if (!pjc && !pjb)
             {
-                pwc();
+                EditRecord();
             }
         }
 
@@ -454,7 +454,7 @@ namespace LorveNia
             FrmMain.GridViewInsertItem(pqu, pvr, piv.Table, "ItemDim");
             if (!pjc && !pjb)
             {
-                pwc();
+                EditRecord();
             }
         }
 
@@ -500,7 +500,7 @@ namespace LorveNia
             // newPos > rPos holds only when at least one line was added, since a new row is placed
             // after the current one.
             if (newPos > rPos && !pjc && !pjb) {
-                pwc();
+                EditRecord();
             }
             FrmMain.ConnectionStd.Close();
         }

@@ -12,7 +12,7 @@ namespace LorveNia
             if (!pth.Focused && piv.Count > 0)
             {
                 if (!pjc && !pjb)
-                    pwc();
+                    EditRecord();
 
                 pqu.Focus();
 
@@ -98,7 +98,7 @@ namespace LorveNia
             }
             catch (System.Exception ex)
             {
-                pzx(ex.Message);
+                RollBackTrans(ex.Message);
             }
 
             try
@@ -108,7 +108,7 @@ namespace LorveNia
             }
             catch (System.Exception ex)
             {
-                pzx(ex.Message);
+                RollBackTrans(ex.Message);
             }
 
             try
@@ -121,7 +121,7 @@ namespace LorveNia
             }
             catch (System.Exception ex)
             {
-                pzx(ex.Message);
+                RollBackTrans(ex.Message);
             }
 
             if (pji)
@@ -132,7 +132,7 @@ namespace LorveNia
                 }
                 catch (System.Exception ex)
                 {
-                    pzx(ex.Message);
+                    RollBackTrans(ex.Message);
                 }
             }
             FrmMain.ConnectionStd.Close();
@@ -146,7 +146,7 @@ namespace LorveNia
             {
                 try { piv.Table.Clear(); }
                 catch { }
-                qbq(false);
+                SetGridEnabled(false);
                 ClearTotals();
             }
             else
@@ -198,7 +198,7 @@ namespace LorveNia
                 ptt.SelectRow(0);
 
             if (!pjc && !pjb)
-                pwc();
+                EditRecord();
 
             pjl = true;
             pjh = true;
@@ -215,13 +215,13 @@ namespace LorveNia
                         if (pln == System.Windows.Forms.DialogResult.No)
                         {
                             pjh = false;
-                            pwl();
+                            CancelChanges();
                         }
                         else
-                            pwe();
+                            SaveRecord();
                     }
                     else
-                        pwl();
+                        CancelChanges();
                 }
             pjh = false;
             pjj = true;
@@ -350,7 +350,7 @@ namespace LorveNia
 
                 case 1:
                     RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
-                    pyu();
+                    FormatTotals();
                     break;
 
                 case 2:
@@ -452,8 +452,8 @@ namespace LorveNia
                     pnb.Table.AcceptChanges();
                     piv.Sort = PelmeDexMsg.axad(36886);
 
-                    pzn(referenceNo);
-                    pzy(referenceNo);
+                    LoadWarehouseSerials(referenceNo);
+                    MakeCodeClick(referenceNo);
                 }
                 else
                 {
@@ -461,7 +461,7 @@ namespace LorveNia
                     BindingContext[piv].AddNew();
                 };
 
-                pyu();
+                FormatTotals();
 
                 pqt.DataSource = piv;
             }
@@ -669,7 +669,7 @@ namespace LorveNia
                         piw[PelmeDexMsg.axad(16723)] = 1;
                     }
                     else
-                        pyr(currency);
+                        UpdateExchangeRate(currency);
 
                     Int32 rateIndex = png.Find(pnc[customerPos][PelmeDexMsg.axad(64448)].ToString());
                     if (rateIndex != -1)

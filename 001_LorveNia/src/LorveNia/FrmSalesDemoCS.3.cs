@@ -89,13 +89,13 @@ namespace LorveNia
             switch(FrmMain.pToolBar)
             {
                 case TableMovementText.MoveFirst:
-                    pwq();
+                    PromptSaveChanges();
 
                     this.BindingContext[pnb].Position = 0;
                     break;
 
                 case TableMovementText.MovePrevious:
-                    pwq();
+                    PromptSaveChanges();
 
                     // CurrencyManager clamps Position to the range 0..Count-1. At the first or
                     // last record this step therefore leaves the position unchanged instead of
@@ -104,19 +104,19 @@ namespace LorveNia
                     break;
 
                 case TableMovementText.MoveNext:
-                    pwq();
+                    PromptSaveChanges();
 
                     this.BindingContext[pnb].Position = this.BindingContext[pnb].Position + 1;
                     break;
 
                 case TableMovementText.MoveLast:
-                    pwq();
+                    PromptSaveChanges();
 
                     this.BindingContext[pnb].Position = this.BindingContext[pnb].Count - 1;
                     break;
 
                 case TableMovementText.RecordAdd:
-                    pwq();
+                    PromptSaveChanges();
                     // The position is recorded before and after committing the detail edit. If
                     // that commit throws, the warning is shown and no new record is added.
                     pka = this.BindingContext[pnb].Position;
@@ -136,7 +136,7 @@ namespace LorveNia
 
                 case TableMovementText.RecordRestore:
                     pjh = false;
-                    pwl();
+                    CancelChanges();
                     break;
 
                 case TableMovementText.RecordSave:
@@ -167,15 +167,15 @@ namespace LorveNia
                     switch(pke)
                     {
                         case 0:
-                            pwn();
+                            DeleteCurrent();
                             break;
 
                         case 2:
-                            pwo();
+                            DeleteSubDetailRow();
                             break;
 
                         case 3:
-                            pwp();
+                            DeleteSecondGridRow();
                             break;
                     }
                     break;
@@ -221,7 +221,7 @@ namespace LorveNia
                     if(pmr.SelectedIndex == 0)
                     {
                         if(pot.SelectedIndex != -1)
-                            qbb();
+                            ProcessReport();
                     }
                     break;
 
@@ -276,11 +276,11 @@ namespace LorveNia
             // the screen is restored.
             if(pnb.Count == 0)
             {
-                piz.SendMessageBox(ErrorMessage.RecordNotExist);
+                piz.SendMessageBox(ErrorMessage.No_record_found);
                 if(piz.SendMessageBoxR(ErrorMessageR.Do_you_want_to_add_new) == DialogResult.Yes)
                     AddRecord();
                 else
-                    pwl();
+                    CancelChanges();
                 return;
             }
 
@@ -290,7 +290,7 @@ namespace LorveNia
             pkb = this.BindingContext[pnb].Position;
 
             if(pmr.SelectedIndex == 0)
-                pwr(RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
+                RefreshToolbar(RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
         }
 
         #endregion EditRecord()
@@ -299,7 +299,7 @@ namespace LorveNia
 
         private void AddRecord()
         {
-            qbq(true);
+            SetGridEnabled(true);
             pjc = true;
             pks = 1;
             // pjg is true only while the selection and enabling steps below run.
@@ -344,7 +344,7 @@ namespace LorveNia
             pqq.Text = iFalse.ToString(bv.axad(18363));
             pqp.Text = iFalse.ToString(bv.axad(18363));
 
-            pwr(RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
+            RefreshToolbar(RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
         }
 
         #endregion AddRecord()
@@ -416,13 +416,13 @@ namespace LorveNia
             // Each check below can stop the save before any transaction is opened. qag runs only
             // when ptb is checked.
             pyh();
-            if(!pyv())
+            if(!ValidateLines())
                 return;
             if(!qaf())
                 return;
             if(ptb.Checked && !qag())
                 return;
-            if(!pyz())
+            if(!GetValidBeforeSave())
                 return;
             if(!qac())
                 return;
@@ -436,7 +436,7 @@ namespace LorveNia
             this.BindingContext[piv].EndCurrentEdit();
 
             if(ptb.Checked)
-                pzp();
+                ItemTotalAmount();
 
             pnb[position][bv.axad(57317)] = pkk;
             pnb[position][bv.axad(18120)] = pkg;
@@ -471,11 +471,11 @@ namespace LorveNia
             else
             {
                 pha.Transaction = FrmMain.pTransaction;
-                pwg();
+                UpdateSalesHeader();
             }
 
             if(pji)
-                pwk();
+                SaveSerialNumbers();
 
             if(pji)
                 qad();
@@ -487,22 +487,22 @@ namespace LorveNia
                     // The return value is not used here.
                     FrmMain.StringDateOnly(ptc.Value);
                     plk = invoiceNumber;
-                    pwj();
+                    UpdateInventory();
 
                     if(pji)
                         qae();
 
                     if(pji)
-                        pwi(invoiceNumber);
+                        SaveStockLedger(invoiceNumber);
 
                     phl.Transaction = FrmMain.pTransaction;
 
                     if(pji && FrmMain.pbIsUpdateAC)
-                        pzv();
+                        FetchPayment();
                 }
                 else
                 {
-                    pwh();
+                    SaveSalesDetails();
                 }
             }
 
@@ -519,14 +519,14 @@ namespace LorveNia
                 {
                     // If the commit fails, the error is reported. For an edited invoice, the
                     // screen is also restored from the stored data.
-                    pzx(ex.Message);
+                    RollBackTrans(ex.Message);
                     if(!pjc)
-                        pwl();
+                        CancelChanges();
                 }
             }
             else if(!pjc)
             {
-                pwl();
+                CancelChanges();
             }
             
             pqt.DataSource = piv;
@@ -573,17 +573,17 @@ namespace LorveNia
                 catch
                 {
                 }
-                pxb();
-                qbq(false);
+                ClearTotals();
+                SetGridEnabled(false);
                 ptb.Checked = false;
             }
             else
             {
-                pxa(pth.Text);
-                // pwm runs only for a newly added invoice. wasRecordNew keeps that value because
+                LoadTransaction(pth.Text);
+                // DiscardCurrentEdit runs only for a newly added invoice. wasRecordNew keeps that value because
                 // pjc was already reset above.
                 if(wasRecordNew)
-                    pwm();
+                    DiscardCurrentEdit();
             }
 
             pjc = false;
@@ -595,7 +595,7 @@ namespace LorveNia
             pjo = false;
             pjj = true;
 
-            pwr(pis);
+            RefreshToolbar(pis);
             System.Windows.Forms.SendKeys.Flush();
 
             pth.Select();
@@ -663,7 +663,7 @@ namespace LorveNia
             }
             catch(Exception ex)
             {
-                pzx(ex.Message);
+                RollBackTrans(ex.Message);
             }
         }
 

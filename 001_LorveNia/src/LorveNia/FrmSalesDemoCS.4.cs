@@ -124,7 +124,7 @@ namespace LorveNia
         }
         catch (Exception ex)
         {
-          pzx(ex.Message);
+          RollBackTrans(ex.Message);
         }
         return;
       }
@@ -172,9 +172,9 @@ namespace LorveNia
         }
         catch (Exception ex)
         {
-          // A failed row is reported through pzx and the loop goes on to the next row; what
-          // happens to the transaction after that depends on pzx.
-          pzx(ex.Message);
+          // A failed row is reported through RollBackTrans and the loop goes on to the next row; what
+          // happens to the transaction after that depends on RollBackTrans.
+          RollBackTrans(ex.Message);
         }
       }
       string lineValue = "";
@@ -251,7 +251,7 @@ namespace LorveNia
         }
         catch (Exception ex)
         {
-          pzx(ex.Message);
+          RollBackTrans(ex.Message);
         }
       }
       // ModifiedCurrent returns the edited values of changed rows, and those edited values are
@@ -309,7 +309,7 @@ namespace LorveNia
         }
         catch (Exception ex)
         {
-          pzx(ex.Message);
+          RollBackTrans(ex.Message);
         }
       }
       // The view is set back to CurrentRows because the grid and the later steps read from the
@@ -387,7 +387,7 @@ namespace LorveNia
         }
         catch (Exception ex)
         {
-          pzx(ex.Message);
+          RollBackTrans(ex.Message);
         }
       }
     }
@@ -548,22 +548,22 @@ namespace LorveNia
             {
               if (pji)
               {
-                pzr(quantity, unitQuantity, itemId, itemType, batchNo);
+                UpdateStock(quantity, unitQuantity, itemId, itemType, batchNo);
               }
               if (pji)
               {
-                pzu(quantity, unitQuantity, location, itemId);
+                UpdateSerial(quantity, unitQuantity, location, itemId);
               }
             }
             else
             {
               if (pji)
               {
-                pzr(unitQuantity, quantity, itemId, itemType, batchNo);
+                UpdateStock(unitQuantity, quantity, itemId, itemType, batchNo);
               }
               if (pji)
               {
-                pzu(unitQuantity, quantity, location, itemId);
+                UpdateSerial(unitQuantity, quantity, location, itemId);
               }
             }
           }
@@ -574,27 +574,27 @@ namespace LorveNia
           {
             if (!string.IsNullOrEmpty(batchNo))
             {
-              pzs(quantity, itemId, batchNo);
+              UpdateGobalTrans(quantity, itemId, batchNo);
             }
             else
             {
-              pzt(quantity, itemId, piv[i][bv.axad(18031)].ToString());
+              UpdateGobalTransEx(quantity, itemId, piv[i][bv.axad(18031)].ToString());
             }
           }
           if (pji)
           {
-            pzu(quantity, 0d, location, itemId);
+            UpdateSerial(quantity, 0d, location, itemId);
           }
         }
         else
         {
           if (pji)
           {
-            pzr(quantity, unitQuantity, itemId, itemType, batchNo);
+            UpdateStock(quantity, unitQuantity, itemId, itemType, batchNo);
           }
           if (pji)
           {
-            pzu(quantity, unitQuantity, location, itemId);
+            UpdateSerial(quantity, unitQuantity, location, itemId);
           }
         }
         try
@@ -646,7 +646,7 @@ namespace LorveNia
         }
         catch (Exception ex)
         {
-          pzx(ex.Message);
+          RollBackTrans(ex.Message);
         }
       }
       pou.RowStateFilter = DataViewRowState.CurrentRows;
@@ -683,7 +683,7 @@ namespace LorveNia
         }
         catch (Exception ex)
         {
-          pzx(ex.Message);
+          RollBackTrans(ex.Message);
         }
       }
     }
@@ -740,12 +740,12 @@ namespace LorveNia
       {
         pnf.InventorySerial.Clear();
       }
-      if (pnf.InventoryCS.Count > 0)
+      if (pnf.InventoryCS.Rows.Count > 0)
       {
         pnf.InventoryCS.Clear();
       }
-      // When no headers remain, the lines are cleared and the form is reset through qbq and pxb;
-      // otherwise the current record is reloaded with pxa.
+      // When no headers remain, the lines are cleared and the form is reset through SetGridEnabled and ClearTotals;
+      // otherwise the current record is reloaded with LoadTransaction.
       if (pnb.Count == 0)
       {
         try
@@ -755,12 +755,12 @@ namespace LorveNia
         catch
         {
         }
-        qbq(false);
-        pxb();
+        SetGridEnabled(false);
+        ClearTotals();
       }
       else
       {
-        pxa(pth.Text);
+        LoadTransaction(pth.Text);
       }
       pqt.DataSource = piv;
       pjc = false;
@@ -771,7 +771,7 @@ namespace LorveNia
       pjn = false;
       pjo = false;
       pjj = true;
-      pwr(pis);
+      RefreshToolbar(pis);
     }
 
     /// <summary>

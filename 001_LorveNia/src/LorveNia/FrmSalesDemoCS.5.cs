@@ -147,13 +147,13 @@ namespace LorveNia
 			// pjl is false while the rows load and is set true only after pyh has run.
 			this.pyh();
 			this.pjl = true;
-			this.pxc();
+			this.ShowCustomerAddress();
 		}
 
 		private void pxf(object sender, System.EventArgs e)
 		{
 			if (this.pjj)
-				this.pxa(this.pth.Text);
+				this.LoadTransaction(this.pth.Text);
 		}
 
 		private void pxg(object sender, System.Windows.Forms.KeyPressEventArgs e)
@@ -176,7 +176,7 @@ namespace LorveNia
 		private void pxh(object sender, System.EventArgs e)
 		{
 			if ((this.pjb || this.pjc) && this.pjh)
-				this.pwq();
+				this.PromptSaveChanges();
 		}
 
 		private void pxi()
@@ -259,7 +259,7 @@ namespace LorveNia
 			{
 				if (!this.pjb && e.KeyChar != '\r' && e.KeyChar != '\x1b')
 				{
-					this.pwc();
+					this.EditRecord();
 					this.pjl = true;
 				}
 			}
@@ -287,7 +287,7 @@ namespace LorveNia
 			{
 				if (!this.pjb & this.pjn)
 				{
-					this.pwc();
+					this.EditRecord();
 					this.pjl = true;
 				}
 			}
@@ -307,7 +307,7 @@ namespace LorveNia
 			}
 			else if ((e.KeyCode == System.Windows.Forms.Keys.Down | e.KeyCode == System.Windows.Forms.Keys.Up) && !this.pjc && !this.pjb)
 			{
-				this.pwc();
+				this.EditRecord();
 				this.pjl = true;
 			}
 			this.pjm = true;
@@ -341,7 +341,7 @@ namespace LorveNia
 		{
 			if (!this.pjc && !this.pjb && e.KeyChar != '\r' && e.KeyChar != '\x1b')
 			{
-				this.pwc();
+				this.EditRecord();
 				this.pjl = true;
 			}
 			if (e.KeyChar != '\r')
@@ -354,7 +354,7 @@ namespace LorveNia
 			{
 				if (!this.pjb && e.KeyChar != '\r' && e.KeyChar != '\x1b')
 				{
-					this.pwc();
+					this.EditRecord();
 					this.pjl = true;
 				}
 			}
@@ -374,7 +374,7 @@ namespace LorveNia
 						break;
 					if (e.KeyChar != '\x1b')
 					{
-						this.pwc();
+						this.EditRecord();
 						this.pjl = true;
 						break;
 					}
@@ -389,7 +389,7 @@ namespace LorveNia
 		{
 			if (!this.pjc && !this.pjb && e.KeyCode == System.Windows.Forms.Keys.Delete)
 			{
-				this.pwc();
+				this.EditRecord();
 				this.pjl = true;
 			}
 			else if (e.KeyCode == System.Windows.Forms.Keys.Down | e.KeyCode == System.Windows.Forms.Keys.Return)
@@ -406,7 +406,7 @@ namespace LorveNia
 		{
 			if (!this.pjc && (!this.pjb & e.KeyCode == System.Windows.Forms.Keys.Delete))
 			{
-				this.pwc();
+				this.EditRecord();
 				this.pjl = true;
 			}
 		}
@@ -432,7 +432,7 @@ namespace LorveNia
 			// does not count as an edit.
 			if (!this.pjc && !this.pjb & this.pjo)
 			{
-				this.pwc();
+				this.EditRecord();
 			}
 			if (this.pjo)
 			{
@@ -445,7 +445,7 @@ namespace LorveNia
 		{
 			if (!this.pjc && !this.pjb & this.pjo)
 			{
-				this.pwc();
+				this.EditRecord();
 			}
 			this.pjl = true;
 			if (this.pjo)
@@ -730,7 +730,7 @@ namespace LorveNia
 			{
 				if (!this.pjb & this.pjm)
 				{
-					this.pwc();
+					this.EditRecord();
 					this.pjl = true;
 				}
 			}

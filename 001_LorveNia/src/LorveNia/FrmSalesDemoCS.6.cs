@@ -857,8 +857,8 @@ namespace LorveNia
 			FrmMain.SetComboBoxDataUN(secondValue, this.pmd);
 		}
 		/// <summary>
-		/// Changes are handled only while the editor has focus. pwc runs first, and only when
-		/// neither editing mode flag is set. Focus is checked again because pwc may move it.
+		/// Changes are handled only while the editor has focus. EditRecord runs first, and only when
+		/// neither editing mode flag is set. Focus is checked again because EditRecord may move it.
 		/// </summary>
 		private void pyo(object sender, EventArgs e)
 		{
@@ -866,12 +866,12 @@ namespace LorveNia
 			{
 				if (!this.pjc && !this.pjb)
 				{
-					this.pwc();
+					this.EditRecord();
 				}
 			}
 			if (this.psx.EditorContainsFocus)
 			{
-				this.pyq(this.psx.EditValue);
+				this.PositionInventoryUOM(this.psx.EditValue);
 			}
 		}
 	}

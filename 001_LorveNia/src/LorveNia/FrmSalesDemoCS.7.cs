@@ -22,7 +22,7 @@ namespace LorveNia
 			{
 				this.pxe();
 			}
-			this.pxc();
+			this.ShowCustomerAddress();
 		}
 		private void UpdateExchangeRate(string sCurr)
 		{
@@ -47,7 +47,7 @@ namespace LorveNia
 			// not already flagged by pjc or pjb.
 			if (!this.pjc && !this.pjb && this.pjn)
 			{
-				this.pwc();
+				this.EditRecord();
 				this.pjl = true;
 			}
 			// Until pjn is set, selection changes only go through the flag handling above. No
@@ -205,7 +205,7 @@ namespace LorveNia
 			}
 			if (!this.pjc && !this.pjb)
 			{
-				this.pwc();
+				this.EditRecord();
 			}
 			// pjl is cleared while the row is being rewritten and set again after EndEdit, so pjl
 			// stays false until the new price level is committed.
@@ -514,7 +514,7 @@ namespace LorveNia
 			this.LoadItemSerials(invCode);
 			this.pke = 2;
 			this.pja.pbIsEdit = false;
-			this.pwr(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
+			this.RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
 			this.ppf.BringToFront();
 			this.pkm = (double)this.piv[this.BindingContext[this.piv].Position]["Price"];
 			this.pky = this.piv[this.BindingContext[this.piv].Position]["Inventory_Code"].ToString();
@@ -672,7 +672,7 @@ namespace LorveNia
 		{
 			this.puj.PostEditor();
 			this.puj.UpdateTotalSummary();
-			this.qbu(sender, e);
+			this.Editor_BeginEdit(sender, e);
 		}
 		private void grdSerialView_RowCellStyle(object sender, DevExpress.XtraGrid.Views.Grid.RowCellStyleEventArgs e)
 		{
@@ -704,11 +704,11 @@ namespace LorveNia
 			this.pmu.BringToFront();
 			if (this.pjc | this.pjb)
 			{
-				this.pwr(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+				this.RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
 			}
 			else
 			{
-				this.pwr(this.pis);
+				this.RefreshToolbar(this.pis);
 			}
 			this.pqu.Focus();
 		}

@@ -893,10 +893,10 @@ namespace LorveNia
             pnf.InventoryCS.AcceptChanges();
         }
 
-        private void ShowSerialPanel()
+        private void ShowSerialCsPanel()
         {
             pph.BringToFront();
-            pwr(LorveNiaEnum.RefreshToolbarText.Serial);
+            RefreshToolbar(LorveNiaEnum.RefreshToolbarText.No_Edit);
             pky = piv[this.BindingContext[piv].Position][bv.axad(4542)].ToString().Trim();
             // These default values make rows added in the serial grid carry the current sale
             // line's key, document number and location.
@@ -960,7 +960,7 @@ namespace LorveNia
                 piv[iPos].EndEdit();
                 pyh();
             }
-            pzm();
+            ShowLinesPanel();
         }
 
         private bool ValidateSerialEntries()

@@ -371,7 +371,7 @@ namespace LorveNia {
             this.ppy.Name = "gridView3";
             this.ppy.OptionsBehavior.Editable = false;
             this.ppy.OptionsDetail.ShowDetailTabs = false;
-            this.ppy.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.pww);
+            this.ppy.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.GroupPanelMenuShowing);
             // 
             // ppz
             // 
@@ -609,7 +609,7 @@ namespace LorveNia {
             this.pmr.Size = new System.Drawing.Size(702, 459);
             this.pmr.TabIndex = 0;
             this.pmr.TabStop = false;
-            this.pmr.Click += new System.EventHandler(this.pwy);
+            this.pmr.Click += new System.EventHandler(this.TabSelectedIndexChanged);
             // 
             // pms
             // 
@@ -711,7 +711,7 @@ namespace LorveNia {
             this.psx.Properties.ValueMember = "Symbol";
             this.psx.Size = new System.Drawing.Size(253, 24);
             this.psx.TabIndex = 1;
-            this.psx.Closed += new DevExpress.XtraEditors.Controls.ClosedEventHandler(this.pyp);
+            this.psx.Closed += new DevExpress.XtraEditors.Controls.ClosedEventHandler(this.cboCurrency_PopupClosed);
             this.psx.EditValueChanged += new System.EventHandler(this.pyo);
             // 
             // pnb
@@ -767,7 +767,7 @@ namespace LorveNia {
             this.psy.TabIndex = 117;
             this.psy.TabStop = false;
             this.psy.UseVisualStyleBackColor = false;
-            this.psy.Click += new System.EventHandler(this.qbe);
+            this.psy.Click += new System.EventHandler(this.FrmSalesCS_Load);
             // 
             // pte
             // 
@@ -846,7 +846,7 @@ namespace LorveNia {
             this.ptc.TabIndex = 2;
             this.ptc.Value = new System.DateTime(2006, 4, 27, 0, 0, 0, 0);
             this.ptc.ValueChanged += new System.EventHandler(this.pyg);
-            this.ptc.DropDown += new System.EventHandler(this.pyt);
+            this.ptc.DropDown += new System.EventHandler(this.cboCurrency_Leave);
             this.ptc.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxq);
             this.ptc.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxl);
             this.ptc.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pxm);
@@ -865,7 +865,7 @@ namespace LorveNia {
             this.pta.TabIndex = 0;
             this.pta.TabStop = false;
             this.pta.UseVisualStyleBackColor = false;
-            this.pta.Click += new System.EventHandler(this.pzw);
+            this.pta.Click += new System.EventHandler(this.cboLocation_SelectedIndexChanged);
             // 
             // pth
             // 
@@ -1010,8 +1010,8 @@ namespace LorveNia {
             this.pqt.TabIndex = 0;
             this.pqt.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.pqu});
-            this.pqt.DragDrop += new System.Windows.Forms.DragEventHandler(this.qcv);
-            this.pqt.DragOver += new System.Windows.Forms.DragEventHandler(this.qcw);
+            this.pqt.DragDrop += new System.Windows.Forms.DragEventHandler(this.grdView_DragDrop);
+            this.pqt.DragOver += new System.Windows.Forms.DragEventHandler(this.grdView_DragOver);
             // 
             // puy
             // 
@@ -1026,14 +1026,14 @@ namespace LorveNia {
             this.puz.Name = "toolStripMenuItem2";
             this.puz.Size = new System.Drawing.Size(261, 24);
             this.puz.Text = "貼上";
-            this.puz.Click += new System.EventHandler(this.qcz);
+            this.puz.Click += new System.EventHandler(this.grdView_InsertItem);
             // 
             // pva
             // 
             this.pva.Name = "toolStripMenuItem3";
             this.pva.Size = new System.Drawing.Size(261, 24);
             this.pva.Text = "清除所有明細資料";
-            this.pva.Click += new System.EventHandler(this.qda);
+            this.pva.Click += new System.EventHandler(this.frm_AddItem_Click);
             // 
             // pqu
             // 
@@ -1066,10 +1066,10 @@ namespace LorveNia {
             this.pqu.OptionsView.ShowGroupPanel = false;
             this.pqu.SortInfo.AddRange(new DevExpress.XtraGrid.Columns.GridColumnSortInfo[] {
             new DevExpress.XtraGrid.Columns.GridColumnSortInfo(this.puu, DevExpress.Data.ColumnSortOrder.Ascending)});
-            this.pqu.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.qbr);
-            this.pqu.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.pwv);
-            this.pqu.MouseDown += new System.Windows.Forms.MouseEventHandler(this.qcx);
-            this.pqu.MouseMove += new System.Windows.Forms.MouseEventHandler(this.qcy);
+            this.pqu.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.gvEditSL_CustomDrawCell);
+            this.pqu.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.GridPopupMenuShowing);
+            this.pqu.MouseDown += new System.Windows.Forms.MouseEventHandler(this.grdView_MouseDown);
+            this.pqu.MouseMove += new System.Windows.Forms.MouseEventHandler(this.grdView_MouseMove);
             // 
             // pqv
             // 
@@ -1100,15 +1100,15 @@ namespace LorveNia {
             this.pvb.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.pvb.ValueMember = "Symbol";
             this.pvb.View = this.pvd;
-            this.pvb.ProcessNewValue += new DevExpress.XtraEditors.Controls.ProcessNewValueEventHandler(this.qce);
-            this.pvb.QueryPopUp += new System.ComponentModel.CancelEventHandler(this.qcf);
-            this.pvb.CloseUp += new DevExpress.XtraEditors.Controls.CloseUpEventHandler(this.qcb);
-            this.pvb.Popup += new System.EventHandler(this.qcd);
-            this.pvb.EditValueChanged += new System.EventHandler(this.qby);
-            this.pvb.DoubleClick += new System.EventHandler(this.qcg);
-            this.pvb.Enter += new System.EventHandler(this.qbz);
-            this.pvb.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.qcc);
-            this.pvb.Validating += new System.ComponentModel.CancelEventHandler(this.qca);
+            this.pvb.ProcessNewValue += new DevExpress.XtraEditors.Controls.ProcessNewValueEventHandler(this.lookUpItem_ProcessNewValue);
+            this.pvb.QueryPopUp += new System.ComponentModel.CancelEventHandler(this.lookUpItem_QueryPopUp);
+            this.pvb.CloseUp += new DevExpress.XtraEditors.Controls.CloseUpEventHandler(this.lookUpItem_CloseUp);
+            this.pvb.Popup += new System.EventHandler(this.lookUpItem_Click);
+            this.pvb.EditValueChanged += new System.EventHandler(this.lookUpItem_EditValueChanged);
+            this.pvb.DoubleClick += new System.EventHandler(this.lookUpItem_Popup);
+            this.pvb.Enter += new System.EventHandler(this.lookUpItem_TextChanged);
+            this.pvb.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.lookUpItem_KeyPress);
+            this.pvb.Validating += new System.ComponentModel.CancelEventHandler(this.lookUpItem_Validating);
             // 
             // pqn
             // 
@@ -1187,8 +1187,8 @@ namespace LorveNia {
             // 
             this.pqx.AutoHeight = false;
             this.pqx.Name = "repositoryItemTextEdit1";
-            this.pqx.EditValueChanged += new System.EventHandler(this.qbt);
-            this.pqx.DoubleClick += new System.EventHandler(this.qbv);
+            this.pqx.EditValueChanged += new System.EventHandler(this.Editor_Modified);
+            this.pqx.DoubleClick += new System.EventHandler(this.gvEditSL_DoubleClick);
             // 
             // pqy
             // 
@@ -1208,10 +1208,10 @@ namespace LorveNia {
             // 
             this.pqz.AutoHeight = false;
             this.pqz.Name = "repositoryItemTextEdit0";
-            this.pqz.EditValueChanged += new System.EventHandler(this.qbs);
-            this.pqz.DoubleClick += new System.EventHandler(this.qct);
-            this.pqz.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.qbw);
-            this.pqz.Leave += new System.EventHandler(this.qch);
+            this.pqz.EditValueChanged += new System.EventHandler(this.QtyEditor_EditValueChanged);
+            this.pqz.DoubleClick += new System.EventHandler(this.frm_ViewDetail_Click);
+            this.pqz.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.gvEditSL_KeyPress);
+            this.pqz.Leave += new System.EventHandler(this.repositoryItemQty_Leave);
             // 
             // pra
             // 
@@ -1231,10 +1231,10 @@ namespace LorveNia {
             // 
             this.prb.AutoHeight = false;
             this.prb.Name = "repositoryItemTextEdit1";
-            this.prb.EditValueChanged += new System.EventHandler(this.qbs);
-            this.prb.DoubleClick += new System.EventHandler(this.qbv);
-            this.prb.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.qbw);
-            this.prb.Leave += new System.EventHandler(this.qci);
+            this.prb.EditValueChanged += new System.EventHandler(this.QtyEditor_EditValueChanged);
+            this.prb.DoubleClick += new System.EventHandler(this.gvEditSL_DoubleClick);
+            this.prb.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.gvEditSL_KeyPress);
+            this.prb.Leave += new System.EventHandler(this.txtCalPrice_Validating);
             // 
             // prc
             // 
@@ -1255,10 +1255,10 @@ namespace LorveNia {
             // 
             this.prd.AutoHeight = false;
             this.prd.Name = "repositoryItemTextEdit2";
-            this.prd.EditValueChanged += new System.EventHandler(this.qbs);
-            this.prd.DoubleClick += new System.EventHandler(this.qbv);
-            this.prd.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.qbw);
-            this.prd.Leave += new System.EventHandler(this.qcj);
+            this.prd.EditValueChanged += new System.EventHandler(this.QtyEditor_EditValueChanged);
+            this.prd.DoubleClick += new System.EventHandler(this.gvEditSL_DoubleClick);
+            this.prd.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.gvEditSL_KeyPress);
+            this.prd.Leave += new System.EventHandler(this.txtDCLineText_Validating);
             // 
             // pre
             // 
@@ -1293,10 +1293,10 @@ namespace LorveNia {
             // 
             this.prg.AutoHeight = false;
             this.prg.Name = "repositoryItemTextEdit3";
-            this.prg.EditValueChanged += new System.EventHandler(this.qbs);
-            this.prg.DoubleClick += new System.EventHandler(this.qbv);
-            this.prg.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.qbw);
-            this.prg.Leave += new System.EventHandler(this.qck);
+            this.prg.EditValueChanged += new System.EventHandler(this.QtyEditor_EditValueChanged);
+            this.prg.DoubleClick += new System.EventHandler(this.gvEditSL_DoubleClick);
+            this.prg.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.gvEditSL_KeyPress);
+            this.prg.Leave += new System.EventHandler(this.gv1_privateLabel_Change);
             // 
             // prh
             // 
@@ -1314,10 +1314,10 @@ namespace LorveNia {
             // 
             this.pri.AutoHeight = false;
             this.pri.Name = "repositoryItemTextEdit4";
-            this.pri.EditValueChanged += new System.EventHandler(this.qbs);
-            this.pri.DoubleClick += new System.EventHandler(this.qbv);
-            this.pri.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.qbw);
-            this.pri.Leave += new System.EventHandler(this.qcn);
+            this.pri.EditValueChanged += new System.EventHandler(this.QtyEditor_EditValueChanged);
+            this.pri.DoubleClick += new System.EventHandler(this.gvEditSL_DoubleClick);
+            this.pri.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.gvEditSL_KeyPress);
+            this.pri.Leave += new System.EventHandler(this.gv1_commission_amount_Change);
             // 
             // prj
             // 
@@ -1335,11 +1335,11 @@ namespace LorveNia {
             this.prk.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.prk.Name = "repositoryItemButtonEdit1";
-            this.prk.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.qbi);
-            this.prk.EditValueChanged += new System.EventHandler(this.qbt);
-            this.prk.DoubleClick += new System.EventHandler(this.qbv);
-            this.prk.KeyDown += new System.Windows.Forms.KeyEventHandler(this.qbj);
-            this.prk.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.qbk);
+            this.prk.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.psxItem_ButtonClick);
+            this.prk.EditValueChanged += new System.EventHandler(this.Editor_Modified);
+            this.prk.DoubleClick += new System.EventHandler(this.gvEditSL_DoubleClick);
+            this.prk.KeyDown += new System.Windows.Forms.KeyEventHandler(this.psxItem_KeyDown);
+            this.prk.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.psxItem_KeyPress);
             // 
             // prl
             // 
@@ -1361,8 +1361,8 @@ namespace LorveNia {
             this.prm.DisplayMember = "NameC";
             this.prm.Name = "repositoryItemLookUpEdit1";
             this.prm.ValueMember = "Index";
-            this.prm.EditValueChanged += new System.EventHandler(this.qbt);
-            this.prm.DoubleClick += new System.EventHandler(this.qbv);
+            this.prm.EditValueChanged += new System.EventHandler(this.Editor_Modified);
+            this.prm.DoubleClick += new System.EventHandler(this.gvEditSL_DoubleClick);
             // 
             // prn
             // 
@@ -1380,10 +1380,10 @@ namespace LorveNia {
             // 
             this.pro.AutoHeight = false;
             this.pro.Name = "repositoryItemTextEdit5";
-            this.pro.EditValueChanged += new System.EventHandler(this.qbs);
-            this.pro.DoubleClick += new System.EventHandler(this.qbv);
-            this.pro.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.qbw);
-            this.pro.Leave += new System.EventHandler(this.qcq);
+            this.pro.EditValueChanged += new System.EventHandler(this.QtyEditor_EditValueChanged);
+            this.pro.DoubleClick += new System.EventHandler(this.gvEditSL_DoubleClick);
+            this.pro.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.gvEditSL_KeyPress);
+            this.pro.Leave += new System.EventHandler(this.gv1_fee_percentage_Change);
             // 
             // prp
             // 
@@ -1402,7 +1402,7 @@ namespace LorveNia {
             this.prq.AutoHeight = false;
             this.prq.Name = "repositoryItemTextEdit6";
             this.prq.ReadOnly = true;
-            this.prq.DoubleClick += new System.EventHandler(this.qbv);
+            this.prq.DoubleClick += new System.EventHandler(this.gvEditSL_DoubleClick);
             // 
             // prs
             // 
@@ -1417,8 +1417,8 @@ namespace LorveNia {
             // 
             this.prt.AutoHeight = false;
             this.prt.Name = "repositoryItemTextEdit7";
-            this.prt.EditValueChanged += new System.EventHandler(this.qbt);
-            this.prt.DoubleClick += new System.EventHandler(this.qbv);
+            this.prt.EditValueChanged += new System.EventHandler(this.Editor_Modified);
+            this.prt.DoubleClick += new System.EventHandler(this.gvEditSL_DoubleClick);
             // 
             // ptl
             // 
@@ -1438,8 +1438,8 @@ namespace LorveNia {
             this.prr.Name = "repositoryItemDateEdit1";
             this.prr.VistaTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
-            this.prr.EditValueChanged += new System.EventHandler(this.qbt);
-            this.prr.DoubleClick += new System.EventHandler(this.qbv);
+            this.prr.EditValueChanged += new System.EventHandler(this.Editor_Modified);
+            this.prr.DoubleClick += new System.EventHandler(this.gvEditSL_DoubleClick);
             // 
             // ptp
             // 
@@ -1529,7 +1529,7 @@ namespace LorveNia {
             this.prw.OptionsView.ShowGroupPanel = false;
             this.prw.SortInfo.AddRange(new DevExpress.XtraGrid.Columns.GridColumnSortInfo[] {
             new DevExpress.XtraGrid.Columns.GridColumnSortInfo(this.puv, DevExpress.Data.ColumnSortOrder.Ascending)});
-            this.prw.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.pwv);
+            this.prw.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.GridPopupMenuShowing);
             // 
             // prx
             // 
@@ -1562,10 +1562,10 @@ namespace LorveNia {
             // 
             this.prz.AutoHeight = false;
             this.prz.Name = "repositoryItemTextEdit011";
-            this.prz.EditValueChanged += new System.EventHandler(this.qbs);
-            this.prz.DoubleClick += new System.EventHandler(this.qbv);
-            this.prz.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.qbw);
-            this.prz.Leave += new System.EventHandler(this.qcl);
+            this.prz.EditValueChanged += new System.EventHandler(this.QtyEditor_EditValueChanged);
+            this.prz.DoubleClick += new System.EventHandler(this.gvEditSL_DoubleClick);
+            this.prz.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.gvEditSL_KeyPress);
+            this.prz.Leave += new System.EventHandler(this.gv1_privateLabel2_Change);
             // 
             // psa
             // 
@@ -1585,10 +1585,10 @@ namespace LorveNia {
             // 
             this.psb.AutoHeight = false;
             this.psb.Name = "repositoryItemTextEdit11";
-            this.psb.EditValueChanged += new System.EventHandler(this.qbs);
-            this.psb.DoubleClick += new System.EventHandler(this.qbv);
-            this.psb.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.qbw);
-            this.psb.Leave += new System.EventHandler(this.qco);
+            this.psb.EditValueChanged += new System.EventHandler(this.QtyEditor_EditValueChanged);
+            this.psb.DoubleClick += new System.EventHandler(this.gvEditSL_DoubleClick);
+            this.psb.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.gvEditSL_KeyPress);
+            this.psb.Leave += new System.EventHandler(this.gv1_commission_amount2_Change);
             // 
             // psc
             // 
@@ -1608,11 +1608,11 @@ namespace LorveNia {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.psd.ButtonsStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
             this.psd.Name = "repositoryItemButtonEdited1";
-            this.psd.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.qbi);
-            this.psd.EditValueChanged += new System.EventHandler(this.qbt);
-            this.psd.DoubleClick += new System.EventHandler(this.qbv);
-            this.psd.KeyDown += new System.Windows.Forms.KeyEventHandler(this.qbj);
-            this.psd.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.qbk);
+            this.psd.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.psxItem_ButtonClick);
+            this.psd.EditValueChanged += new System.EventHandler(this.Editor_Modified);
+            this.psd.DoubleClick += new System.EventHandler(this.gvEditSL_DoubleClick);
+            this.psd.KeyDown += new System.Windows.Forms.KeyEventHandler(this.psxItem_KeyDown);
+            this.psd.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.psxItem_KeyPress);
             // 
             // pse
             // 
@@ -1637,8 +1637,8 @@ namespace LorveNia {
             this.psf.Name = "repositoryItemLookUpEditedit1";
             this.psf.NullText = "";
             this.psf.ValueMember = "Index";
-            this.psf.EditValueChanged += new System.EventHandler(this.qbt);
-            this.psf.DoubleClick += new System.EventHandler(this.qbv);
+            this.psf.EditValueChanged += new System.EventHandler(this.Editor_Modified);
+            this.psf.DoubleClick += new System.EventHandler(this.gvEditSL_DoubleClick);
             // 
             // psg
             // 
@@ -1658,10 +1658,10 @@ namespace LorveNia {
             // 
             this.psh.AutoHeight = false;
             this.psh.Name = "repositoryItemTextEdit5";
-            this.psh.EditValueChanged += new System.EventHandler(this.qbs);
-            this.psh.DoubleClick += new System.EventHandler(this.qbv);
-            this.psh.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.qbw);
-            this.psh.Leave += new System.EventHandler(this.qcr);
+            this.psh.EditValueChanged += new System.EventHandler(this.QtyEditor_EditValueChanged);
+            this.psh.DoubleClick += new System.EventHandler(this.gvEditSL_DoubleClick);
+            this.psh.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.gvEditSL_KeyPress);
+            this.psh.Leave += new System.EventHandler(this.gv1_fee_percentage2_Change);
             // 
             // psi
             // 
@@ -1683,7 +1683,7 @@ namespace LorveNia {
             this.psj.AutoHeight = false;
             this.psj.Name = "repositoryItemTextEdit15";
             this.psj.ReadOnly = true;
-            this.psj.DoubleClick += new System.EventHandler(this.qbv);
+            this.psj.DoubleClick += new System.EventHandler(this.gvEditSL_DoubleClick);
             // 
             // psk
             // 
@@ -1702,7 +1702,7 @@ namespace LorveNia {
             // 
             this.psl.AutoHeight = false;
             this.psl.Name = "repositoryItemTextEdit4";
-            this.psl.DoubleClick += new System.EventHandler(this.qbv);
+            this.psl.DoubleClick += new System.EventHandler(this.gvEditSL_DoubleClick);
             // 
             // psm
             // 
@@ -1721,7 +1721,7 @@ namespace LorveNia {
             // 
             this.TextQuantityBac.AutoHeight = false;
             this.TextQuantityBac.Name = "repositoryItemTextEdit011";
-            this.TextQuantityBac.DoubleClick += new System.EventHandler(this.qbv);
+            this.TextQuantityBac.DoubleClick += new System.EventHandler(this.gvEditSL_DoubleClick);
             // 
             // pso
             // 
@@ -1738,8 +1738,8 @@ namespace LorveNia {
             // 
             this.psp.AutoHeight = false;
             this.psp.Name = "repositoryItemTextEdit9";
-            this.psp.EditValueChanged += new System.EventHandler(this.qbt);
-            this.psp.DoubleClick += new System.EventHandler(this.qbv);
+            this.psp.EditValueChanged += new System.EventHandler(this.Editor_Modified);
+            this.psp.DoubleClick += new System.EventHandler(this.gvEditSL_DoubleClick);
             // 
             // ptm
             // 
@@ -1760,8 +1760,8 @@ namespace LorveNia {
             this.psn.Name = "repositoryItemDateEdit11";
             this.psn.VistaTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
-            this.psn.EditValueChanged += new System.EventHandler(this.qbt);
-            this.psn.DoubleClick += new System.EventHandler(this.qbv);
+            this.psn.EditValueChanged += new System.EventHandler(this.Editor_Modified);
+            this.psn.DoubleClick += new System.EventHandler(this.gvEditSL_DoubleClick);
             // 
             // psq
             // 
@@ -1786,8 +1786,8 @@ namespace LorveNia {
             this.psr.Name = "repositoryItemLookUpEdit2";
             this.psr.NullText = "";
             this.psr.ValueMember = "Symbol";
-            this.psr.EditValueChanged += new System.EventHandler(this.qbt);
-            this.psr.DoubleClick += new System.EventHandler(this.qbv);
+            this.psr.EditValueChanged += new System.EventHandler(this.Editor_Modified);
+            this.psr.DoubleClick += new System.EventHandler(this.gvEditSL_DoubleClick);
             // 
             // pss
             // 
@@ -1812,8 +1812,8 @@ namespace LorveNia {
             this.pst.Name = "repositoryItemLookUpEdit1";
             this.pst.NullText = "";
             this.pst.ValueMember = "Symbol";
-            this.pst.EditValueChanged += new System.EventHandler(this.qbt);
-            this.pst.DoubleClick += new System.EventHandler(this.qbv);
+            this.pst.EditValueChanged += new System.EventHandler(this.Editor_Modified);
+            this.pst.DoubleClick += new System.EventHandler(this.gvEditSL_DoubleClick);
             // 
             // psu
             // 
@@ -1847,8 +1847,8 @@ namespace LorveNia {
             this.psw.Name = "repositoryItemLookUpEdit3";
             this.psw.NullText = "";
             this.psw.ValueMember = "Symbol";
-            this.psw.EditValueChanged += new System.EventHandler(this.qbt);
-            this.psw.DoubleClick += new System.EventHandler(this.qbv);
+            this.psw.EditValueChanged += new System.EventHandler(this.Editor_Modified);
+            this.psw.DoubleClick += new System.EventHandler(this.gvEditSL_DoubleClick);
             // 
             // puv
             // 
@@ -2010,7 +2010,7 @@ namespace LorveNia {
             this.pqo.WordWrap = false;
             this.pqo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
             this.pqo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxv);
-            this.pqo.Validated += new System.EventHandler(this.qbg);
+            this.pqo.Validated += new System.EventHandler(this.txtUseSAmt_EditValueChanged);
             // 
             // ppf
             // 
@@ -2035,7 +2035,7 @@ namespace LorveNia {
             this.pug.TabStop = false;
             this.pug.Text = "自序號匯入";
             this.pug.UseVisualStyleBackColor = false;
-            this.pug.Click += new System.EventHandler(this.pza);
+            this.pug.Click += new System.EventHandler(this.cmdSelectSerials_Click);
             // 
             // puh
             // 
@@ -2086,8 +2086,8 @@ namespace LorveNia {
             this.puj.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
             this.puj.OptionsView.ShowFooter = true;
             this.puj.OptionsView.ShowGroupPanel = false;
-            this.puj.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(this.pzl);
-            this.puj.CustomSummaryCalculate += new DevExpress.Data.CustomSummaryEventHandler(this.pzj);
+            this.puj.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(this.grdSerialView_RowCellStyle);
+            this.puj.CustomSummaryCalculate += new DevExpress.Data.CustomSummaryEventHandler(this.grdSerialView_CustomSummaryCalculate);
             // 
             // puk
             // 
@@ -2115,10 +2115,10 @@ namespace LorveNia {
             this.pul.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.Never;
             this.pul.ShowHeader = false;
             this.pul.ValueMember = "Symbol";
-            this.pul.Closed += new DevExpress.XtraEditors.Controls.ClosedEventHandler(this.pzf);
-            this.pul.EditValueChanged += new System.EventHandler(this.qbu);
-            this.pul.Enter += new System.EventHandler(this.pzg);
-            this.pul.Leave += new System.EventHandler(this.pze);
+            this.pul.Closed += new DevExpress.XtraEditors.Controls.ClosedEventHandler(this.grdSerialView_EditorClosed);
+            this.pul.EditValueChanged += new System.EventHandler(this.Editor_BeginEdit);
+            this.pul.Enter += new System.EventHandler(this.grdSerialView_ShownEditor);
+            this.pul.Leave += new System.EventHandler(this.grdSerialView_LostFocus);
             // 
             // ptr
             // 
@@ -2180,7 +2180,7 @@ namespace LorveNia {
             this.puq.AutoHeight = false;
             this.puq.Name = "repositoryItemCheckEdit1";
             this.puq.NullStyle = DevExpress.XtraEditors.Controls.StyleIndeterminate.Inactive;
-            this.puq.EditValueChanged += new System.EventHandler(this.pzk);
+            this.puq.EditValueChanged += new System.EventHandler(this.grdSerialView_CellValueChanged);
             // 
             // pur
             // 
@@ -2215,7 +2215,7 @@ namespace LorveNia {
             this.put.TabStop = false;
             this.put.Text = "全部重選";
             this.put.UseVisualStyleBackColor = false;
-            this.put.Click += new System.EventHandler(this.pzh);
+            this.put.Click += new System.EventHandler(this.cmdSerialOk_Click);
             // 
             // pph
             // 
@@ -2282,7 +2282,7 @@ namespace LorveNia {
             this.ptv.Name = "repositoryItemLookUpEdit1";
             this.ptv.NullText = "";
             this.ptv.ValueMember = "Symbol";
-            this.ptv.EditValueChanged += new System.EventHandler(this.qbt);
+            this.ptv.EditValueChanged += new System.EventHandler(this.Editor_Modified);
             // 
             // ptw
             // 
@@ -2305,7 +2305,7 @@ namespace LorveNia {
             this.ptx.Name = "repositoryItemLookUpEdit2";
             this.ptx.NullText = "";
             this.ptx.ValueMember = "Symbol";
-            this.ptx.EditValueChanged += new System.EventHandler(this.qbt);
+            this.ptx.EditValueChanged += new System.EventHandler(this.Editor_Modified);
             // 
             // pty
             // 
@@ -2328,7 +2328,7 @@ namespace LorveNia {
             this.ptz.Name = "repositoryItemLookUpEdit0";
             this.ptz.NullText = "";
             this.ptz.ValueMember = "Symbol";
-            this.ptz.EditValueChanged += new System.EventHandler(this.qbt);
+            this.ptz.EditValueChanged += new System.EventHandler(this.Editor_Modified);
             // 
             // pua
             // 
@@ -2345,7 +2345,7 @@ namespace LorveNia {
             // 
             this.pub.AutoHeight = false;
             this.pub.Name = "repositoryItemTextEdit1";
-            this.pub.EditValueChanged += new System.EventHandler(this.qbt);
+            this.pub.EditValueChanged += new System.EventHandler(this.Editor_Modified);
             // 
             // ppi
             // 
@@ -2358,7 +2358,7 @@ namespace LorveNia {
             this.ppi.TabStop = false;
             this.ppi.Text = "取消";
             this.ppi.UseVisualStyleBackColor = false;
-            this.ppi.Click += new System.EventHandler(this.qaa);
+            this.ppi.Click += new System.EventHandler(this.btnSerialOK_Click);
             // 
             // pmt
             // 
@@ -2373,7 +2373,7 @@ namespace LorveNia {
             this.pmt.Size = new System.Drawing.Size(694, 430);
             this.pmt.TabIndex = 1;
             this.pmt.Text = "付款細節";
-            this.pmt.Paint += new System.Windows.Forms.PaintEventHandler(this.qcu);
+            this.pmt.Paint += new System.Windows.Forms.PaintEventHandler(this.tabMain_Paint);
             // 
             // por
             // 
@@ -2554,7 +2554,7 @@ namespace LorveNia {
             this.ppc.Size = new System.Drawing.Size(149, 26);
             this.ppc.TabIndex = 0;
             this.ppc.TabStop = false;
-            this.ppc.SelectedIndexChanged += new System.EventHandler(this.pyw);
+            this.ppc.SelectedIndexChanged += new System.EventHandler(this.cboPriceLevel_SelectedIndexChanged);
             // 
             // pnx
             // 
@@ -2721,7 +2721,7 @@ namespace LorveNia {
             this.pow.Size = new System.Drawing.Size(130, 26);
             this.pow.TabIndex = 8;
             this.pow.ValueMember = "Symbol";
-            this.pow.SelectedIndexChanged += new System.EventHandler(this.pys);
+            this.pow.SelectedIndexChanged += new System.EventHandler(this.cboCurrency_SelectedIndexChanged);
             this.pow.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxn);
             this.pow.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxl);
             this.pow.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pxp);
@@ -2881,7 +2881,7 @@ namespace LorveNia {
             this.pno.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.pno.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
             this.pno.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxu);
-            this.pno.Validated += new System.EventHandler(this.qbh);
+            this.pno.Validated += new System.EventHandler(this.txtUseQty_EditValueChanged);
             // 
             // pnn
             // 
@@ -3112,13 +3112,13 @@ namespace LorveNia {
             this.pmq.SetShowHelp(this, true);
             this.Tag = "LorveNia.UI.Forms.000108.FrmSales";
             this.Text = "銷貨單";
-            this.Activated += new System.EventHandler(this.pvy);
-            this.Closing += new System.ComponentModel.CancelEventHandler(this.pwt);
-            this.Load += new System.EventHandler(this.pvw);
+            this.Activated += new System.EventHandler(this.FrmSalesDemoCS_Activated);
+            this.Closing += new System.ComponentModel.CancelEventHandler(this.FrmSalesDemoCS_Closing);
+            this.Load += new System.EventHandler(this.FrmSalesDemoCS_Load);
             this.Shown += new System.EventHandler(this.qan);
             this.ResizeEnd += new System.EventHandler(this.qam);
-            this.BackColorChanged += new System.EventHandler(this.pwb);
-            this.Enter += new System.EventHandler(this.pvy);
+            this.BackColorChanged += new System.EventHandler(this.ToolBar_ButtonClick);
+            this.Enter += new System.EventHandler(this.FrmSalesDemoCS_Activated);
             this.Move += new System.EventHandler(this.qao);
             ((System.ComponentModel.ISupportInitialize)(this.ppy)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ppu)).EndInit();

@@ -36,10 +36,10 @@ namespace LorveNia
             // remains once loading ends.
             this.periodListCopy = (System.Collections.ArrayList)this.periodList.Clone();
             FrmMain.SetGridViewFont(this.gridViewSales);
-            this.priceLevelPopup.PopupView.Appearance.HeaderPanel.Font = (System.Drawing.Font)FrmMain.pfFont;
-            this.priceLevelPopup.PopupView.Appearance.Row.Font = (System.Drawing.Font)FrmMain.pfFont;
-            this.priceLevelPopup.PopupGrid.DataSource = this.priceLevelList3;
-            FrmMain.SetGridViewFont(this.priceLevelPopup.PopupView);
+            this.priceLevelPopup.viewPopup.Appearance.HeaderPanel.Font = (System.Drawing.Font)FrmMain.pfFont;
+            this.priceLevelPopup.viewPopup.Appearance.Row.Font = (System.Drawing.Font)FrmMain.pfFont;
+            this.priceLevelPopup.gridPopup.DataSource = this.priceLevelList3;
+            FrmMain.SetGridViewFont(this.priceLevelPopup.viewPopup);
             FrmMain.SetGridViewFont(this.gridViewOrderItems);
             FrmMain.SetGridViewFont(this.gridViewShipmentItems);
             FrmMain.SetGridViewFont(this.gridViewInventory);
@@ -444,11 +444,11 @@ namespace LorveNia
             this.colVolDisItemCode.Caption = FrmMain.GetWord("ItemCode");
             this.colVolDisNumber.Caption = FrmMain.GetWord("VolumeDiscountNumber");
             this.colVolDisPrice.Caption = FrmMain.GetWord("Price");
-            this.priceLevelPopup.ColumnCode.Caption = FrmMain.GetWord("CustomerCode");
-            this.priceLevelPopup.ColumnName.Caption = FrmMain.GetWord("CustomerName");
-            this.accountSelector.LookupRepository.Columns[0].Caption = FrmMain.GetWord("AccountNo");
-            this.accountSelector.LookupRepository.Columns[1].Caption = FrmMain.GetWord("AccountName");
-            this.accountSelector.LookupRepository.AppearanceDropDown.Font = (System.Drawing.Font)FrmMain.pfFont;
+            this.priceLevelPopup.colId.Caption = FrmMain.GetWord("CustomerCode");
+            this.priceLevelPopup.colName.Caption = FrmMain.GetWord("CustomerName");
+            this.accountSelector.Properties.Columns[0].Caption = FrmMain.GetWord("AccountNo");
+            this.accountSelector.Properties.Columns[1].Caption = FrmMain.GetWord("AccountName");
+            this.accountSelector.Properties.AppearanceDropDown.Font = (System.Drawing.Font)FrmMain.pfFont;
             this.repositoryOrderDepartment.Columns[0].Caption = FrmMain.GetWord("CustomerCode");
             this.repositoryOrderDepartment.Columns[1].Caption = FrmMain.GetWord("CustomerName");
             this.repositoryOrderDepartment.AppearanceDropDown.Font = (System.Drawing.Font)FrmMain.pfFont;

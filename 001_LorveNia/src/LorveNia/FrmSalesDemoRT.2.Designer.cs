@@ -18,7 +18,7 @@ namespace LorveNia
             {
                 jur.Parameters[bv.axad(36886)].Value = jwx[i][bv.axad(36886)];
                 try { if (jxk) { jur.ExecuteNonQuery(); } }
-                catch (Exception except) { kih(except.Message); }
+                catch (Exception except) { RollbackWithMessage(except.Message); }
             }
             jwx.RowStateFilter = System.Data.DataViewRowState.Added;
             if (jwx.Count > 0)
@@ -52,7 +52,7 @@ namespace LorveNia
                 juq.Parameters[bv.axad(17979)].Value = jwx[i][bv.axad(17979)];
                 juq.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
                 try { if (jxk) { juq.ExecuteNonQuery(); } }
-                catch (Exception except) { kih(except.Message); }
+                catch (Exception except) { RollbackWithMessage(except.Message); }
             }
             jwx.RowStateFilter = System.Data.DataViewRowState.ModifiedCurrent;
             if (jwx.Count > 0)
@@ -87,7 +87,7 @@ namespace LorveNia
                 jus.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
                 jus.Parameters[bv.axad(36886)].Value = jwx[i][bv.axad(36886)];
                 try { if (jxk) { jus.ExecuteNonQuery(); } }
-                catch (Exception except) { kih(except.Message); }
+                catch (Exception except) { RollbackWithMessage(except.Message); }
             }
             view.RowStateFilter = System.Data.DataViewRowState.CurrentRows;
         }
@@ -143,22 +143,22 @@ namespace LorveNia
                             {
                                 if (jxk)
                                 {
-                                    khk(quantity, secondQuantity, amount, itemId);
+                                    UpdateStockCost(quantity, secondQuantity, amount, itemId);
                                 }
                                 if (jxk)
                                 {
-                                    khl(quantity, secondQuantity, location, itemId);
+                                    UpdateStockLocation(quantity, secondQuantity, location, itemId);
                                 }
                             }
                             else
                             {
                                 if (jxk)
                                 {
-                                    khk(secondQuantity, quantity, amount, itemId);
+                                    UpdateStockCost(secondQuantity, quantity, amount, itemId);
                                 }
                                 if (jxk)
                                 {
-                                    khl(secondQuantity, quantity, location, itemId);
+                                    UpdateStockLocation(secondQuantity, quantity, location, itemId);
                                 }
                             }
                         }
@@ -167,11 +167,11 @@ namespace LorveNia
                     {
                         if (jxk)
                         {
-                            khk(quantity, 0, amount, itemId);
+                            UpdateStockCost(quantity, 0, amount, itemId);
                         }
                         if (jxk)
                         {
-                            khl(quantity, 0, location, itemId);
+                            UpdateStockLocation(quantity, 0, location, itemId);
                         }
                     }
                 }
@@ -259,7 +259,7 @@ namespace LorveNia
                 jwl.Parameters[bv.axad(17936)].Value = jwx[i][bv.axad(17936)];
                 jwl.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
                 try { if (jxk) { jwl.ExecuteNonQuery(); } }
-                catch (Exception except) { kih(except.Message); }
+                catch (Exception except) { RollbackWithMessage(except.Message); }
             }
         }
         private void kfp()
@@ -293,7 +293,7 @@ namespace LorveNia
             {
                 kaa.InventorySerial.Clear();
             }
-            if (kaa.InventoryCS.Count > 0)
+            if (kaa.InventoryCS.Rows.Count > 0)
             {
                 kaa.InventoryCS.Clear();
             }
@@ -305,7 +305,7 @@ namespace LorveNia
             }
             else
             {
-                kgd(jzr.Text);
+                eGetRequitonRecords(jzr.Text);
             }
             kcq.DataSource = jwx; jxe = false; jxd = false; jxo = false; jxj = true; jxm = false;
             jxn = false;
@@ -337,7 +337,7 @@ namespace LorveNia
             {
                 if (!(jxd | jxe))
                 {
-                    kfh();
+                    DataEdit();
                 }
                 kcr.Focus();
                 int position = this.BindingContext[jwx].Position;
@@ -369,7 +369,7 @@ namespace LorveNia
                 }
                 jxo = true;
                 jxj = true;
-                khd();
+                Calculate_Amount();
                 kcr.Focus();
                 if (this.BindingContext[jwx].Count > 0)
                 {
@@ -410,7 +410,7 @@ namespace LorveNia
                 }
                 else
                 {
-                    kgd(jzr.Text);
+                    eGetRequitonRecords(jzr.Text);
                 }
                 kcq.DataSource = jwx; jxe = false; jxd = false; jxo = false; jxj = true; jxm = false;
                 jxn = false;
@@ -432,7 +432,7 @@ namespace LorveNia
             }
             if (!(jxe | jxd))
             {
-                kfh();
+                DataEdit();
             }
             jxo = true;
             jxj = true;
@@ -451,7 +451,7 @@ namespace LorveNia
             }
             if (!(jxe | jxd))
             {
-                kfh();
+                DataEdit();
             }
             jxo = true;
             jxj = true;
@@ -473,7 +473,7 @@ namespace LorveNia
                         }
                         else
                         {
-                            kfj();
+                            DataSave();
                         }
                     }
                     else { kfp(); }
@@ -550,7 +550,7 @@ namespace LorveNia
         {
             if (e.MenuType != DevExpress.XtraGrid.Views.Grid.GridMenuType.Group) return;
             DevExpress.XtraGrid.Menu.GridViewGroupPanelMenu gridViewHeaderPanelMenu = e.Menu as DevExpress.XtraGrid.Menu.GridViewGroupPanelMenu;
-            DevExpress.Utils.Menu.DXMenuItem menuItem = new DevExpress.Utils.Menu.DXMenuItem(bv.axad(36967), new System.EventHandler(kgb));
+            DevExpress.Utils.Menu.DXMenuItem menuItem = new DevExpress.Utils.Menu.DXMenuItem(bv.axad(36967), new System.EventHandler(OnAccept));
             menuItem.Tag = e.Menu;
             gridViewHeaderPanelMenu.Items.Add(menuItem);
         }

@@ -197,7 +197,7 @@ namespace LorveNia
                     {
                         return;
                     }
-                    this.khg();
+                    this.GetRequisitionPrint();
                     return;
 
                 case LorveNiaEnum.TableMovementText.Preview:
@@ -206,7 +206,7 @@ namespace LorveNia
                     {
                         return;
                     }
-                    this.khg();
+                    this.GetRequisitionPrint();
                     return;
 
                 case LorveNiaEnum.TableMovementText.ReportEdit:
@@ -308,8 +308,8 @@ namespace LorveNia
             this.kcr.UpdateCurrentRow();
             this.jzr.Select();
             this.BindingContext[this.jzx].EndCurrentEdit();
-            // New documents must pass kgj before any field checks run.
-            if (this.jxe && !this.kgj())
+            // New documents must pass Check_Reference before any field checks run.
+            if (this.jxe && !this.Check_Reference())
             {
                 return;
             }
@@ -351,7 +351,7 @@ namespace LorveNia
             }
             if (FrmMain.pbIsUpdateAC)
             {
-                this.kif();
+                this.SaveLocationSelected();
             }
             // When nothing is selected in kal, the first entry is used so that the saved value is
             // never missing.
@@ -367,22 +367,22 @@ namespace LorveNia
             // the rest of the save.
             this.jxk = true;
             this.BindingContext[this.jzx].EndCurrentEdit();
-            if (!this.kie())
+            if (!this.ValidateItems())
             {
                 return;
             }
-            if (!this.khm())
+            if (!this.ValidateSerialQuantity())
             {
                 return;
             }
-            if (!this.kim())
+            if (!this.ValidateSerialCsQuantity())
             {
                 return;
             }
-            // The grid is detached while khd runs. It is reattached on every path that continues,
+            // The grid is detached while Calculate_Amount runs. It is reattached on every path that continues,
             // including the zero-total exit below.
             this.kcq.DataSource = null;
-            this.khd();
+            this.Calculate_Amount();
             // A total of zero or less stops the save before any transaction is opened, so nothing
             // is written.
             if (this.jyf <= 0.0)
@@ -429,7 +429,7 @@ namespace LorveNia
             // first failure skips all later steps and the commit.
             if (this.jxk)
             {
-                this.kic();
+                this.SaveSerials();
             }
             if (this.jxk)
             {
@@ -452,7 +452,7 @@ namespace LorveNia
                 if (this.jxk && FrmMain.pbIsUpdateAC)
                 {
                     this.jvp.Transaction = FrmMain.pTransaction;
-                    this.khj();
+                    this.PostReceiptEntries();
                 }
             }
             if (this.jxk)
@@ -471,7 +471,7 @@ namespace LorveNia
                 }
                 catch (System.Exception exception)
                 {
-                    this.kih(exception.Message);
+                    this.RollbackWithMessage(exception.Message);
                     // A failed update restores the record. A failed insert is left as typed, so
                     // the user can correct it and save again.
                     if (!this.jxe)
@@ -523,7 +523,7 @@ namespace LorveNia
             }
             else
             {
-                this.kgd(this.jzr.Text);
+                this.eGetRequitonRecords(this.jzr.Text);
                 if (flag)
                 {
                     this.kfq();
@@ -573,7 +573,7 @@ namespace LorveNia
             this.jvc.Parameters[bv.axad(56926)].Value = FrmMain.psEmployee_id;
             this.jvc.Parameters[bv.axad(56918)].Value = FrmMain.pszDepartmentNo;
             this.jvc.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
-            // An exception is reported through kih, and DataSave goes on according to jxk.
+            // An exception is reported through RollbackWithMessage, and DataSave goes on according to jxk.
             try
             {
                 if (this.jxk)
@@ -590,7 +590,7 @@ namespace LorveNia
             }
             catch (System.Exception exception)
             {
-                this.kih(exception.Message);
+                this.RollbackWithMessage(exception.Message);
             }
         }
 
@@ -666,7 +666,7 @@ namespace LorveNia
                 }
                 catch (System.Exception exception)
                 {
-                    this.kih(exception.Message);
+                    this.RollbackWithMessage(exception.Message);
                 }
                 return;
             }

@@ -104,8 +104,8 @@ namespace LorveNia
 					if (BindingContext[kbb].Position != -1)
 						GetInventorySerial(kbb[BindingContext[kbb].Position]["ItemNo"]);
 
-					kia(sCode);
-					kii(sCode);
+					LoadSerialsForInvoice(sCode);
+					LoadSerialCS(sCode);
 				}
 				kcq.DataSource = jwx;
 			}
@@ -272,7 +272,7 @@ namespace LorveNia
 				return;
 			if (e.KeyChar == '\r' || e.KeyChar == (char) 27)
 				return;
-			kfh();
+			DataEdit();
 			jxo = true;
 		}
 
@@ -280,7 +280,7 @@ namespace LorveNia
 		{
 			if (!jxe && !jxd && e.KeyCode == Keys.Delete)
 			{
-				kfh();
+				DataEdit();
 				jxo = true;
 				return;
 			}
@@ -297,7 +297,7 @@ namespace LorveNia
 				return;
 			if (e.KeyChar == '\r' || e.KeyChar == (char) 27)
 				return;
-			kfh();
+			DataEdit();
 			jxo = true;
 		}
 
@@ -312,7 +312,7 @@ namespace LorveNia
 		{
 			if (!jxe && !jxd && jxm)
 			{
-				kfh();
+				DataEdit();
 				jxo = true;
 			}
 		}
@@ -320,7 +320,7 @@ namespace LorveNia
 		private void OnEditValueChanged_Lookup(object sender, System.EventArgs e)
 		{
 			if (kcp.EditorContainsFocus && !jxe && !jxd)
-				kfh();
+				DataEdit();
 
 			if (kcp.EditorContainsFocus)
 			{
@@ -369,7 +369,7 @@ namespace LorveNia
 				case Keys.Down:
 					if (!jxe && !jxd)
 					{
-						kfh();
+						DataEdit();
 						jxo = true;
 					}
 					break;
@@ -399,7 +399,7 @@ namespace LorveNia
 			// The amount total is recalculated only when the check box was actually clicked or
 			// typed into.
 			if (!jxe && !jxd && jxn)
-				kfh();
+				DataEdit();
 			jxo = true;
 			if (jxn)
 				Calculate_Amount();
@@ -600,9 +600,9 @@ namespace LorveNia
 				jxb.CreateReport(jun, Int32.Parse(kas.SelectedValue.ToString()));
 			}
 			if (checkBox1.Checked)
-				khi();
+				PrepareAllOrdersReport();
 			else
-				khh();
+				PrepareCurrentOrderReport();
 				
 			jun.DataSource = kbc;
 			jun.DataMember = "Requisition";

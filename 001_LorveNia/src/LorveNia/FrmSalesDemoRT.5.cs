@@ -547,7 +547,7 @@ namespace LorveNia
 				}
 				catch (System.Exception exception)
 				{
-					this.kih(exception.Message);
+					this.RollbackWithMessage(exception.Message);
 				}
 			}
 
@@ -573,7 +573,7 @@ namespace LorveNia
 			}
 			catch (System.Exception exception2)
 			{
-				this.kih(exception2.Message);
+				this.RollbackWithMessage(exception2.Message);
 			}
 		}
 
@@ -851,7 +851,7 @@ namespace LorveNia
 			}
 			catch (System.Exception exception)
 			{
-				this.kih(exception.Message);
+				this.RollbackWithMessage(exception.Message);
 			}
 		}
 
@@ -933,7 +933,7 @@ namespace LorveNia
 				}
 				catch (System.Exception exception)
 				{
-					this.kih(exception.Message);
+					this.RollbackWithMessage(exception.Message);
 				}
 
 				return;
@@ -961,7 +961,7 @@ namespace LorveNia
 			}
 			catch (System.Exception exception2)
 			{
-				this.kih(exception2.Message);
+				this.RollbackWithMessage(exception2.Message);
 			}
 		}
 	}

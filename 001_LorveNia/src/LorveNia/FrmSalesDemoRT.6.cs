@@ -237,7 +237,7 @@ namespace LorveNia
                 jwx[lc][bv.axad(16602)] = lnTotal;  // dTotal
                 jwx[lc].EndEdit();
 
-                khd();
+                Calculate_Amount();
             }
 
             ShowMainPanel();
@@ -360,7 +360,7 @@ namespace LorveNia
             // change just made.
             kea.UpdateTotalSummary();
 
-            kjp(sender, e);
+            button7_Click(sender, e);
         }
 
         private void SerialGrid_RowCellStyle(object sender, RowCellStyleEventArgs e)
@@ -656,7 +656,7 @@ namespace LorveNia
         private void Refresh_Click(object sender, EventArgs e)
         {
             Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-            kge();
+            GetRequisitionRecords();
             Cursor.Current = System.Windows.Forms.Cursors.Default;
         }
 
@@ -781,7 +781,7 @@ namespace LorveNia
             jwx[lc01][bv.axad(18336)] = System.Math.Round(lnTotal * ln03, FrmMain.piDecimal, FrmMain.pMRound);   // dAmount_X            
             jwx[lc01].EndEdit();
 
-            khd();
+            Calculate_Amount();
             ShowMainPanel();
         }
 

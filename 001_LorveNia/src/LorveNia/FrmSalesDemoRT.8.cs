@@ -21,7 +21,7 @@ namespace LorveNia
         {
             if (!this.jxe && !this.jxd)
             {
-                this.kfh();
+                this.DataEdit();
                 this.jxo = true;
             }
         }
@@ -90,13 +90,13 @@ namespace LorveNia
             // The item is tried as typed first, then through the alternate ID mapping, and last as
             // a code tied to a particular unit; only a lookup that succeeds in the grid's own list
             // clears notFound.
-            if (string.IsNullOrEmpty(this.khc(itemID)))
+            if (string.IsNullOrEmpty(this.GetUnitName(itemID)))
             {
                 itemText = FrmMain.GetItemID(itemID);
                 if (!string.IsNullOrEmpty(itemText))
                 {
                     itemID = itemText;
-                    if (!string.IsNullOrEmpty(this.khc(itemID)))
+                    if (!string.IsNullOrEmpty(this.GetUnitName(itemID)))
                     {
                         notFound = false;
                     }
@@ -109,7 +109,7 @@ namespace LorveNia
                     if (!string.IsNullOrEmpty(setDetail.ItemID))
                     {
                         itemID = setDetail.ItemID;
-                        if (!string.IsNullOrEmpty(this.khc(itemID)))
+                        if (!string.IsNullOrEmpty(this.GetUnitName(itemID)))
                         {
                             notFound = false;
                         }
@@ -126,8 +126,8 @@ namespace LorveNia
             }
             else
             {
-                this.khe(itemID);
-                // The unit is written after khe so the unit of the scanned code is the one that
+                this.GetItemDetail(itemID);
+                // The unit is written after GetItemDetail so the unit of the scanned code is the one that
                 // stays on the line.
                 if (!string.IsNullOrEmpty(setDetail.ItemID))
                 {
@@ -154,7 +154,7 @@ namespace LorveNia
         {
             if (this.jxs && !this.jxe && !this.jxd)
             {
-                this.kfh();
+                this.DataEdit();
             }
             // jxs is cleared at the end so this handler acts once for each opening or keystroke
             // that sets it again.
@@ -173,7 +173,7 @@ namespace LorveNia
                 this.kcr.PostEditor();
                 this.kcr.CloseEditor();
                 this.kcr.UpdateCurrentRow();
-                this.khe(text1);
+                this.GetItemDetail(text1);
                 SendKeys.Send(bv.axad(64415));
                 SendKeys.Send(bv.axad(64415));
                 this.jxs = false;
@@ -207,11 +207,11 @@ namespace LorveNia
                 this.kcr.PostEditor();
                 this.kcr.CloseEditor();
                 this.kcr.UpdateCurrentRow();
-                this.khe(text1);
+                this.GetItemDetail(text1);
                 SendKeys.Send(bv.axad(64415));
                 if (!this.jxe && !this.jxd)
                 {
-                    this.kfh();
+                    this.DataEdit();
                 }
             }
             this.jxt = false;
@@ -260,7 +260,7 @@ namespace LorveNia
             // it up here; otherwise the value goes through the full scan and ID resolution.
             if (string.IsNullOrEmpty(text1))
             {
-                if (!string.IsNullOrEmpty(this.kem.SearchText) && !string.IsNullOrEmpty(this.khc(this.kem.SearchText)))
+                if (!string.IsNullOrEmpty(this.kem.SearchText) && !string.IsNullOrEmpty(this.GetUnitName(this.kem.SearchText)))
                 {
                     this.jxs = false;
                 }
@@ -387,7 +387,7 @@ namespace LorveNia
             if (this.kcv.VisibleIndex != 0)
             {
                 this.jwx[num5].EndEdit();
-                this.khd();
+                this.Calculate_Amount();
             }
             this.jxh = false;
         }
@@ -478,7 +478,7 @@ namespace LorveNia
                 this.jwx[num5].Row[bv.axad(16636)] = 0;
             }
             this.jwx[num5].EndEdit();
-            this.khd();
+            this.Calculate_Amount();
             this.jxh = false;
         }
 
@@ -530,7 +530,7 @@ namespace LorveNia
                 this.jwx[position].Row[bv.axad(18336)] = 0;
             }
             this.jwx[position].EndEdit();
-            this.khd();
+            this.Calculate_Amount();
             this.jxh = false;
         }
 
@@ -548,12 +548,12 @@ namespace LorveNia
             // does nothing.
             if (text1 == bv.axad(18222))
             {
-                this.khq();
+                this.ShowSerialPanel();
                 return;
             }
             if (text1 == bv.axad(33090))
             {
-                this.kij();
+                this.ShowSerialCsPanel();
             }
         }
     }

@@ -550,7 +550,7 @@ namespace LorveNia
             this.jzo.Size = new System.Drawing.Size(700, 444);
             this.jzo.TabIndex = 0;
             this.jzo.TabStop = false;
-            this.jzo.Click += new System.EventHandler(this.kgc);
+            this.jzo.Click += new System.EventHandler(this.OnSelectedIndexChanged_TabControl1);
             // 
             // jzp
             // 
@@ -640,8 +640,8 @@ namespace LorveNia
             this.kcp.Properties.ValueMember = "EmployeeID";
             this.kcp.Size = new System.Drawing.Size(174, 24);
             this.kcp.TabIndex = 1;
-            this.kcp.Closed += new DevExpress.XtraEditors.Controls.ClosedEventHandler(this.kgr);
-            this.kcp.EditValueChanged += new System.EventHandler(this.kgq);
+            this.kcp.Closed += new DevExpress.XtraEditors.Controls.ClosedEventHandler(this.OnClosed_Lookup);
+            this.kcp.EditValueChanged += new System.EventHandler(this.OnEditValueChanged_Lookup);
             // 
             // jzx
             // 
@@ -677,9 +677,9 @@ namespace LorveNia
             this.jzr.Size = new System.Drawing.Size(163, 26);
             this.jzr.TabIndex = 0;
             this.jzr.ValueMember = "RefNo";
-            this.jzr.SelectedIndexChanged += new System.EventHandler(this.kgh);
-            this.jzr.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.kgg);
-            this.jzr.Validating += new System.ComponentModel.CancelEventHandler(this.kgk);
+            this.jzr.SelectedIndexChanged += new System.EventHandler(this.OnActivate_GroupBe);
+            this.jzr.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnKeyPress);
+            this.jzr.Validating += new System.ComponentModel.CancelEventHandler(this.OnValidating_Reference);
             // 
             // kal
             // 
@@ -690,10 +690,10 @@ namespace LorveNia
             this.kal.Size = new System.Drawing.Size(163, 26);
             this.kal.TabIndex = 3;
             this.kal.ValueMember = "Code";
-            this.kal.SelectedIndexChanged += new System.EventHandler(this.kgp);
-            this.kal.KeyDown += new System.Windows.Forms.KeyEventHandler(this.kgo);
-            this.kal.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.kgn);
-            this.kal.MouseDown += new System.Windows.Forms.MouseEventHandler(this.kgt);
+            this.kal.SelectedIndexChanged += new System.EventHandler(this.OnDeactivate_gridView);
+            this.kal.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyUp_gridView);
+            this.kal.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnKeyPress_Detail);
+            this.kal.MouseDown += new System.Windows.Forms.MouseEventHandler(this.gridView1_MouseUp);
             // 
             // kbg
             // 
@@ -721,10 +721,10 @@ namespace LorveNia
             this.kam.Size = new System.Drawing.Size(163, 26);
             this.kam.TabIndex = 4;
             this.kam.ValueMember = "Code";
-            this.kam.SelectedIndexChanged += new System.EventHandler(this.kgp);
-            this.kam.KeyDown += new System.Windows.Forms.KeyEventHandler(this.kgo);
-            this.kam.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.kgn);
-            this.kam.MouseDown += new System.Windows.Forms.MouseEventHandler(this.kgt);
+            this.kam.SelectedIndexChanged += new System.EventHandler(this.OnDeactivate_gridView);
+            this.kam.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyUp_gridView);
+            this.kam.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnKeyPress_Detail);
+            this.kam.MouseDown += new System.Windows.Forms.MouseEventHandler(this.gridView1_MouseUp);
             // 
             // kak
             // 
@@ -734,10 +734,10 @@ namespace LorveNia
             this.kak.Size = new System.Drawing.Size(163, 26);
             this.kak.TabIndex = 2;
             this.kak.Value = new System.DateTime(2006, 4, 27, 0, 0, 0, 0);
-            this.kak.ValueChanged += new System.EventHandler(this.kgp);
-            this.kak.DropDown += new System.EventHandler(this.kgv);
-            this.kak.KeyDown += new System.Windows.Forms.KeyEventHandler(this.kgu);
-            this.kak.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.kgn);
+            this.kak.ValueChanged += new System.EventHandler(this.OnDeactivate_gridView);
+            this.kak.DropDown += new System.EventHandler(this.gridView1_Click);
+            this.kak.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnDown_gridView);
+            this.kak.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnKeyPress_Detail);
             // 
             // kba
             // 
@@ -757,10 +757,10 @@ namespace LorveNia
             this.kan.Size = new System.Drawing.Size(210, 26);
             this.kan.TabIndex = 5;
             this.kan.ValueMember = "Code";
-            this.kan.SelectedIndexChanged += new System.EventHandler(this.kgp);
-            this.kan.KeyDown += new System.Windows.Forms.KeyEventHandler(this.kgo);
-            this.kan.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.kgn);
-            this.kan.MouseDown += new System.Windows.Forms.MouseEventHandler(this.kgt);
+            this.kan.SelectedIndexChanged += new System.EventHandler(this.OnDeactivate_gridView);
+            this.kan.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyUp_gridView);
+            this.kan.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnKeyPress_Detail);
+            this.kan.MouseDown += new System.Windows.Forms.MouseEventHandler(this.gridView1_MouseUp);
             // 
             // jzt
             // 
@@ -787,8 +787,8 @@ namespace LorveNia
             this.kau.Name = "Memo";
             this.kau.Size = new System.Drawing.Size(418, 26);
             this.kau.TabIndex = 8;
-            this.kau.KeyDown += new System.Windows.Forms.KeyEventHandler(this.kgm);
-            this.kau.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.kgl);
+            this.kau.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyUp_Qty);
+            this.kau.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnKeyPress_Header);
             // 
             // kao
             // 
@@ -799,10 +799,10 @@ namespace LorveNia
             this.kao.Size = new System.Drawing.Size(210, 26);
             this.kao.TabIndex = 6;
             this.kao.ValueMember = "Code";
-            this.kao.SelectedIndexChanged += new System.EventHandler(this.kgp);
-            this.kao.KeyDown += new System.Windows.Forms.KeyEventHandler(this.kgo);
-            this.kao.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.kgn);
-            this.kao.MouseDown += new System.Windows.Forms.MouseEventHandler(this.kgt);
+            this.kao.SelectedIndexChanged += new System.EventHandler(this.OnDeactivate_gridView);
+            this.kao.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyUp_gridView);
+            this.kao.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnKeyPress_Detail);
+            this.kao.MouseDown += new System.Windows.Forms.MouseEventHandler(this.gridView1_MouseUp);
             // 
             // jzu
             // 
@@ -840,10 +840,10 @@ namespace LorveNia
             this.kap.Size = new System.Drawing.Size(210, 26);
             this.kap.TabIndex = 7;
             this.kap.ValueMember = "Code";
-            this.kap.SelectedIndexChanged += new System.EventHandler(this.kgp);
-            this.kap.KeyDown += new System.Windows.Forms.KeyEventHandler(this.kgo);
-            this.kap.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.kgn);
-            this.kap.MouseDown += new System.Windows.Forms.MouseEventHandler(this.kgt);
+            this.kap.SelectedIndexChanged += new System.EventHandler(this.OnDeactivate_gridView);
+            this.kap.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyUp_gridView);
+            this.kap.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnKeyPress_Detail);
+            this.kap.MouseDown += new System.Windows.Forms.MouseEventHandler(this.gridView1_MouseUp);
             // 
             // kab
             // 
@@ -853,11 +853,11 @@ namespace LorveNia
             this.kab.Size = new System.Drawing.Size(163, 26);
             this.kab.TabIndex = 1;
             this.kab.Value = new System.DateTime(2006, 4, 27, 0, 0, 0, 0);
-            this.kab.ValueChanged += new System.EventHandler(this.kgp);
-            this.kab.DropDown += new System.EventHandler(this.kgv);
-            this.kab.KeyDown += new System.Windows.Forms.KeyEventHandler(this.kgu);
-            this.kab.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.kgn);
-            this.kab.MouseDown += new System.Windows.Forms.MouseEventHandler(this.kgt);
+            this.kab.ValueChanged += new System.EventHandler(this.OnDeactivate_gridView);
+            this.kab.DropDown += new System.EventHandler(this.gridView1_Click);
+            this.kab.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnDown_gridView);
+            this.kab.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnKeyPress_Detail);
+            this.kab.MouseDown += new System.Windows.Forms.MouseEventHandler(this.gridView1_MouseUp);
             // 
             // kae
             // 
@@ -896,11 +896,11 @@ namespace LorveNia
             this.kah.TabIndex = 10;
             this.kah.TabStop = false;
             this.kah.Text = "Close";
-            this.kah.CheckedChanged += new System.EventHandler(this.kgy);
-            this.kah.Enter += new System.EventHandler(this.kgz);
-            this.kah.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.kgw);
-            this.kah.Leave += new System.EventHandler(this.kha);
-            this.kah.MouseDown += new System.Windows.Forms.MouseEventHandler(this.kgx);
+            this.kah.CheckedChanged += new System.EventHandler(this.OnDeactivate_CheckBox1);
+            this.kah.Enter += new System.EventHandler(this.OnEnter_CheckBox);
+            this.kah.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.chkCheckBox1_KeyPress);
+            this.kah.Leave += new System.EventHandler(this.OnLeave_CheckBox);
+            this.kah.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnMouseUp_Chk);
             // 
             // splitContainerControl3
             // 
@@ -995,15 +995,15 @@ namespace LorveNia
             this.kel.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.kel.ValueMember = "StockCode";
             this.kel.View = this.kem;
-            this.kel.ProcessNewValue += new DevExpress.XtraEditors.Controls.ProcessNewValueEventHandler(this.kjx);
-            this.kel.QueryPopUp += new System.ComponentModel.CancelEventHandler(this.kjy);
-            this.kel.CloseUp += new DevExpress.XtraEditors.Controls.CloseUpEventHandler(this.kju);
-            this.kel.Popup += new System.EventHandler(this.kjw);
-            this.kel.EditValueChanged += new System.EventHandler(this.kjr);
-            this.kel.DoubleClick += new System.EventHandler(this.kjz);
-            this.kel.Enter += new System.EventHandler(this.kjs);
-            this.kel.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.kjv);
-            this.kel.Validating += new System.ComponentModel.CancelEventHandler(this.kjt);
+            this.kel.ProcessNewValue += new DevExpress.XtraEditors.Controls.ProcessNewValueEventHandler(this.DGLookUpItem_ProcessNewValue);
+            this.kel.QueryPopUp += new System.ComponentModel.CancelEventHandler(this.DGLookUpItem_QueryPopUp);
+            this.kel.CloseUp += new DevExpress.XtraEditors.Controls.CloseUpEventHandler(this.DGLookUpItem_CloseUp);
+            this.kel.Popup += new System.EventHandler(this.DGLookUpItem_Popup);
+            this.kel.EditValueChanged += new System.EventHandler(this.DGLookUpItem_ButtonClasses_Lookup);
+            this.kel.DoubleClick += new System.EventHandler(this.dgtxtAmount_ButtonClasses_Lookup);
+            this.kel.Enter += new System.EventHandler(this.DGLookUpItem_ButtonClasses_Visible);
+            this.kel.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.DGLookUpItem_KeyPress);
+            this.kel.Validating += new System.ComponentModel.CancelEventHandler(this.DGLookUpItem_Validating);
             // 
             // kco
             // 
@@ -1066,7 +1066,7 @@ namespace LorveNia
             // 
             this.kcu.AutoHeight = false;
             this.kcu.Name = "kcu";
-            this.kcu.EditValueChanged += new System.EventHandler(this.kjo);
+            this.kcu.EditValueChanged += new System.EventHandler(this.buttonToolStripMenuItem_CheckedChanged);
             // 
             // kcv
             // 
@@ -1089,8 +1089,8 @@ namespace LorveNia
             this.kcw.AutoHeight = false;
             this.kcw.Name = "kcw";
             this.kcw.EditValueChanged += new System.EventHandler(this.kjn);
-            this.kcw.DoubleClick += new System.EventHandler(this.kkd);
-            this.kcw.Leave += new System.EventHandler(this.kka);
+            this.kcw.DoubleClick += new System.EventHandler(this.menuButton_Click);
+            this.kcw.Leave += new System.EventHandler(this.Memo_Validating);
             // 
             // kcx
             // 
@@ -1111,7 +1111,7 @@ namespace LorveNia
             this.kcy.AutoHeight = false;
             this.kcy.Name = "kcy";
             this.kcy.EditValueChanged += new System.EventHandler(this.kjn);
-            this.kcy.Leave += new System.EventHandler(this.kkb);
+            this.kcy.Leave += new System.EventHandler(this.Memo2_Validating);
             // 
             // kcz
             // 
@@ -1133,7 +1133,7 @@ namespace LorveNia
             this.kda.AutoHeight = false;
             this.kda.Name = "kda";
             this.kda.EditValueChanged += new System.EventHandler(this.kjn);
-            this.kda.Leave += new System.EventHandler(this.kkc);
+            this.kda.Leave += new System.EventHandler(this.Memo3_Validating);
             // 
             // kdb
             // 
@@ -1169,7 +1169,7 @@ namespace LorveNia
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.kdd.Name = "kdd";
             this.kdd.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.kje);
-            this.kdd.EditValueChanged += new System.EventHandler(this.kjo);
+            this.kdd.EditValueChanged += new System.EventHandler(this.buttonToolStripMenuItem_CheckedChanged);
             this.kdd.KeyDown += new System.Windows.Forms.KeyEventHandler(this.kjf);
             this.kdd.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.kjg);
             // 
@@ -1193,7 +1193,7 @@ namespace LorveNia
             this.kdf.DisplayMember = "Description";
             this.kdf.Name = "kdf";
             this.kdf.ValueMember = "Code";
-            this.kdf.EditValueChanged += new System.EventHandler(this.kjo);
+            this.kdf.EditValueChanged += new System.EventHandler(this.buttonToolStripMenuItem_CheckedChanged);
             // 
             // kdr
             // 
@@ -1214,7 +1214,7 @@ namespace LorveNia
             this.kds.Name = "kds";
             this.kds.VistaTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
-            this.kds.EditValueChanged += new System.EventHandler(this.kjo);
+            this.kds.EditValueChanged += new System.EventHandler(this.buttonToolStripMenuItem_CheckedChanged);
             // 
             // kdt
             // 
@@ -1229,7 +1229,7 @@ namespace LorveNia
             // 
             this.kdu.AutoHeight = false;
             this.kdu.Name = "kdu";
-            this.kdu.EditValueChanged += new System.EventHandler(this.kjo);
+            this.kdu.EditValueChanged += new System.EventHandler(this.buttonToolStripMenuItem_CheckedChanged);
             // 
             // kas
             // 
@@ -1277,7 +1277,7 @@ namespace LorveNia
             this.kdx.TabStop = false;
             this.kdx.Text = "Add all to requisition";
             this.kdx.UseVisualStyleBackColor = false;
-            this.kdx.Click += new System.EventHandler(this.khn);
+            this.kdx.Click += new System.EventHandler(this.LoadAvailableSerials_Click);
             // 
             // kdy
             // 
@@ -1328,8 +1328,8 @@ namespace LorveNia
             this.kea.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
             this.kea.OptionsView.ShowFooter = true;
             this.kea.OptionsView.ShowGroupPanel = false;
-            this.kea.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(this.khy);
-            this.kea.CustomSummaryCalculate += new DevExpress.Data.CustomSummaryEventHandler(this.khw);
+            this.kea.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(this.SerialGrid_RowCellStyle);
+            this.kea.CustomSummaryCalculate += new DevExpress.Data.CustomSummaryEventHandler(this.SerialGrid_CustomSummaryCalculate);
             // 
             // keb
             // 
@@ -1357,10 +1357,10 @@ namespace LorveNia
             this.kec.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.SingleClick;
             this.kec.ShowHeader = false;
             this.kec.ValueMember = "SerialNumber";
-            this.kec.Closed += new DevExpress.XtraEditors.Controls.ClosedEventHandler(this.khs);
-            this.kec.EditValueChanged += new System.EventHandler(this.kjp);
-            this.kec.Enter += new System.EventHandler(this.kht);
-            this.kec.Leave += new System.EventHandler(this.khr);
+            this.kec.Closed += new DevExpress.XtraEditors.Controls.ClosedEventHandler(this.SerialEditor_Closed);
+            this.kec.EditValueChanged += new System.EventHandler(this.button7_Click);
+            this.kec.Enter += new System.EventHandler(this.SerialEditor_EditValueChanged);
+            this.kec.Leave += new System.EventHandler(this.SerialEditor_Changed);
             // 
             // kdq
             // 
@@ -1423,7 +1423,7 @@ namespace LorveNia
             this.keh.AutoHeight = false;
             this.keh.Name = "keh";
             this.keh.NullStyle = DevExpress.XtraEditors.Controls.StyleIndeterminate.Unchecked;
-            this.keh.EditValueChanged += new System.EventHandler(this.khx);
+            this.keh.EditValueChanged += new System.EventHandler(this.SerialCheck_EditValueChanged);
             // 
             // kei
             // 
@@ -1458,7 +1458,7 @@ namespace LorveNia
             this.kek.TabStop = false;
             this.kek.Text = "Add all";
             this.kek.UseVisualStyleBackColor = false;
-            this.kek.Click += new System.EventHandler(this.khu);
+            this.kek.Click += new System.EventHandler(this.SerialOk_Click);
             // 
             // kax
             // 
@@ -1525,7 +1525,7 @@ namespace LorveNia
             this.kdj.Name = "kdj";
             this.kdj.NullText = "";
             this.kdj.ValueMember = "Code";
-            this.kdj.EditValueChanged += new System.EventHandler(this.kjo);
+            this.kdj.EditValueChanged += new System.EventHandler(this.buttonToolStripMenuItem_CheckedChanged);
             // 
             // kdk
             // 
@@ -1548,7 +1548,7 @@ namespace LorveNia
             this.kdl.Name = "kdl";
             this.kdl.NullText = "";
             this.kdl.ValueMember = "Code";
-            this.kdl.EditValueChanged += new System.EventHandler(this.kjo);
+            this.kdl.EditValueChanged += new System.EventHandler(this.buttonToolStripMenuItem_CheckedChanged);
             // 
             // kdm
             // 
@@ -1571,7 +1571,7 @@ namespace LorveNia
             this.kdn.Name = "kdn";
             this.kdn.NullText = "";
             this.kdn.ValueMember = "Code";
-            this.kdn.EditValueChanged += new System.EventHandler(this.kjo);
+            this.kdn.EditValueChanged += new System.EventHandler(this.buttonToolStripMenuItem_CheckedChanged);
             // 
             // kdo
             // 
@@ -1588,7 +1588,7 @@ namespace LorveNia
             // 
             this.kdp.AutoHeight = false;
             this.kdp.Name = "kdp";
-            this.kdp.EditValueChanged += new System.EventHandler(this.kjo);
+            this.kdp.EditValueChanged += new System.EventHandler(this.buttonToolStripMenuItem_CheckedChanged);
             // 
             // kaz
             // 
@@ -1600,7 +1600,7 @@ namespace LorveNia
             this.kaz.TabIndex = 2;
             this.kaz.Text = "Plan all";
             this.kaz.UseVisualStyleBackColor = false;
-            this.kaz.Click += new System.EventHandler(this.kik);
+            this.kaz.Click += new System.EventHandler(this.SerialCsOk_Click);
             // 
             // kaj
             // 
@@ -1611,7 +1611,7 @@ namespace LorveNia
             this.kaj.Size = new System.Drawing.Size(692, 415);
             this.kaj.TabIndex = 1;
             this.kaj.Text = "SO";
-            this.kaj.Paint += new System.Windows.Forms.PaintEventHandler(this.kid);
+            this.kaj.Paint += new System.Windows.Forms.PaintEventHandler(this.Tab_Paint);
             // 
             // kbi
             // 
@@ -1680,7 +1680,7 @@ namespace LorveNia
             this.kbn.Size = new System.Drawing.Size(29, 24);
             this.kbn.TabIndex = 17;
             this.kbn.UseVisualStyleBackColor = false;
-            this.kbn.Click += new System.EventHandler(this.kig);
+            this.kbn.Click += new System.EventHandler(this.Refresh_Click);
             // 
             // jzw
             // 
@@ -1759,7 +1759,7 @@ namespace LorveNia
             this.Load += new System.EventHandler(this.kfc);
             this.Shown += new System.EventHandler(this.kir);
             this.ResizeEnd += new System.EventHandler(this.kiq);
-            this.BackColorChanged += new System.EventHandler(this.kfg);
+            this.BackColorChanged += new System.EventHandler(this.ToolBar_ButtonClick);
             this.Enter += new System.EventHandler(this.kfd);
             this.Move += new System.EventHandler(this.kis);
             ((System.ComponentModel.ISupportInitialize)(this.kbp)).EndInit();

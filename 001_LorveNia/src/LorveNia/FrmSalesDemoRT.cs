@@ -213,7 +213,7 @@ namespace LorveNia
             FrmSplash.piProgress = 5;
             frmSplash.Refresh();
             kfb();
-            
+            JoinDesignerNames();
             LoadLabel();
             this.BackColor = FrmMain.pcSkillColor;
             // The size is read after the setup calls above, so it holds the size the form has once
@@ -235,7 +235,7 @@ namespace LorveNia
             // BindingContext hands out one manager per data source object. The handler is tied to
             // this exact DataView instance, so if dataView2 is replaced later the handler no
             // longer fires.
-            this.BindingContext[this.dataView2].PositionChanged += new System.EventHandler(this.kgf);
+            this.BindingContext[this.dataView2].PositionChanged += new System.EventHandler(this.OnTabControl1_Click);
             // The popup wraps popupGridUM, which is created when the field is declared, so it
             // exists before this line.
             popup = new Popup(this.popupGridUM);

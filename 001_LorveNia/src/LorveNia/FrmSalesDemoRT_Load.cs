@@ -96,8 +96,8 @@ namespace LorveNia
 			this.ken.Caption = FrmMain.GetWord(bv.axad(32410));
 			this.keo.Caption = FrmMain.GetWord(bv.axad(31181));
 			this.kep.Caption = FrmMain.GetWord(bv.axad(71377));
-			this.jwz.orw.Caption = FrmMain.GetWord(bv.axad(30986));
-			this.jwz.orx.Caption = FrmMain.GetWord(bv.axad(30988));
+			this.jwz.colId.Caption = FrmMain.GetWord(bv.axad(30986));
+			this.jwz.colName.Caption = FrmMain.GetWord(bv.axad(30988));
 			this.kcp.Properties.Columns[0].Caption = FrmMain.GetWord(bv.axad(47464));
 			this.kcp.Properties.Columns[1].Caption = FrmMain.GetWord(bv.axad(32426));
 			((DevExpress.XtraEditors.Repository.RepositoryItemPopupBase)this.kcp.Properties).AppearanceDropDown.Font = (System.Drawing.Font)FrmMain.pfFont;
@@ -140,10 +140,10 @@ namespace LorveNia
 				}
 			}
 			FrmMain.SetGridViewFont(this.kem);
-			this.jwz.ory.Appearance.HeaderPanel.Font = (System.Drawing.Font)FrmMain.pfFont;
-			this.jwz.ory.Appearance.Row.Font = (System.Drawing.Font)FrmMain.pfFont;
-			this.jwz.orv.DataSource = this.jzi;
-			FrmMain.SetGridViewFont(this.jwz.ory);
+			this.jwz.viewPopup.Appearance.HeaderPanel.Font = (System.Drawing.Font)FrmMain.pfFont;
+			this.jwz.viewPopup.Appearance.Row.Font = (System.Drawing.Font)FrmMain.pfFont;
+			this.jwz.gridPopup.DataSource = this.jzi;
+			FrmMain.SetGridViewFont(this.jwz.viewPopup);
 			FrmMain.SetGridViewFont(this.kcr);
 			FrmMain.SetGridViewFont(this.kbx);
 			FrmMain.SetGridViewFont(this.kbp);
@@ -219,8 +219,8 @@ namespace LorveNia
 			((DevExpress.XtraEditors.Repository.RepositoryItemLookUpEditBase)this.kdl).DataSource = this.jzm;
 			((DevExpress.XtraEditors.Repository.RepositoryItemLookUpEditBase)this.kdn).DataSource = this.jyu;
 			((DevExpress.XtraEditors.Repository.RepositoryItemLookUpEditBase)this.kdf).DataSource = this.jyt;
-			this.kfe();
-			this.kff();
+			this.InitializeCommands();
+			this.InitializeAdditionalCommands();
 			this.jzn.SetHelpKeyword(this, bv.axad(501976));
 			this.juo.CommandText = bv.axad(501966);
 			FrmSplash.piProgress = 40;
@@ -301,11 +301,11 @@ namespace LorveNia
 			{
 				this.kjl(true);
 				this.jzr.SelectedIndex = 0;
-				this.kgd(this.jzr.Text);
+				this.eGetRequitonRecords(this.jzr.Text);
 			}
 			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
 			this.jzq.BringToFront();
-			this.khf();
+			this.LoadLastReport();
 			FrmSplash.piProgress = 100;
 			this.jum.Refresh();
 			// The original colours are stored so they can be restored after a temporary highlight.
@@ -336,12 +336,12 @@ namespace LorveNia
 		}
 
 		/// <summary>
-		/// Runs kgc first, then does the delayed resize once when the kex flag is set and the
+		/// Runs OnSelectedIndexChanged_TabControl1 first, then does the delayed resize once when the kex flag is set and the
 		/// window is not maximized, and finally makes jzo visible.
 		/// </summary>
 		private void kfd(object sender, System.EventArgs e)
 		{
-			this.kgc(sender, e);
+			this.OnSelectedIndexChanged_TabControl1(sender, e);
 			if (this.kex)
 			{
 				if (!FrmMain.pbIsMaximized)

@@ -751,11 +751,6 @@ namespace LorveNia
             }
         }
 
-        private void Refresh_Click(object sender, EventArgs e)
-        {
-            smp();
-        }
-
         private void FromDate_ValueChanged(object sender, EventArgs e)
         {
             // Each date pair mirrors in both directions, so changing either picker moves its

@@ -257,7 +257,7 @@ namespace LorveNia
             }
             this.mEditing = false;
             this.mAdding = true;
-            this.SaveRecord = true;
+            this.bSaveRecord = true;
             this.mPosition = this.BindingContext[this.PostCenter].Position;
             this.UpdateRows();
             if (this.tabControl1.SelectedIndex == 0)
@@ -351,7 +351,7 @@ namespace LorveNia
                 // path that goes on past the first checks below sets the data source again.
                 this.gridControl3.DataSource = null;
                 this.UpdateRows();
-                this.PostCenter[index]["Referenceno"] = this.NewInvoice;
+                this.PostCenter[index]["Referenceno"] = this.NewInvoice();
                 this.PostCenter[index]["DebitAmount"] = this.totalAmount;
                 this.PostCenter[index]["Amount"] = this.creditAmount;
                 int num2 = 0;
@@ -471,7 +471,7 @@ namespace LorveNia
                         {
                             this.GoToRow(this.labelControl1.Text);
                         }
-                        this.SaveRecord = false;
+                        this.bSaveRecord = false;
                         this.mEditing = false;
                         this.mAdding = true;
                         this.mPrintPreview = false;

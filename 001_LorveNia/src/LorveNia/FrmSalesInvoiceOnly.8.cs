@@ -164,7 +164,7 @@ namespace LorveNia
             }
         }
 
-        private void FrmSalesInvoiceOnly_Load(object sender, EventArgs e)
+        private void FrmSalesInvoiceOnly_Layout(object sender, EventArgs e)
         {
             // Skips the layout pass when the form was left maximized and aqlz is not set.
             // ReloadLayout calls this method again to redo the pass on demand.
@@ -208,7 +208,7 @@ namespace LorveNia
 
         private void ReloadLayout(object sender, EventArgs e)
         {
-            FrmSalesInvoiceOnly_Load(sender, e);
+            FrmSalesInvoiceOnly_Layout(sender, e);
             aqoz.Visible = true;
             aqwh.Select();
         }

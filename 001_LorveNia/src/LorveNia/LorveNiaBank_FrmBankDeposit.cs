@@ -32,10 +32,10 @@ namespace LorveNia
             System.Windows.Forms.Cursor _bWork = System.Windows.Forms.Cursors.WaitCursor;
             System.Windows.Forms.Cursor.Current = _bWork;
 
-            amhi();
+            fncDate();
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
 
-            amhm();
+            LoadBankStmtD();
         }
 
         private void RefreshListSecond_Click(object sender, System.EventArgs e)
@@ -43,10 +43,10 @@ namespace LorveNia
             System.Windows.Forms.Cursor _bWork = System.Windows.Forms.Cursors.WaitCursor;
             System.Windows.Forms.Cursor.Current = _bWork;
 
-            amhj();
+            fncDate1();
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
 
-            amhm();
+            LoadBankStmtD();
         }
 
         private void NewDocument_Click(object sender, System.EventArgs e)
@@ -304,7 +304,7 @@ namespace LorveNia
             {
                 if (!alyd && !alyc)
                 {
-                    amhp();
+                    CalculateTotal();
                 }
 
                 alyq = true;

@@ -511,9 +511,9 @@ namespace LorveNia
                 return;
 
             if (blListMode)
-                LoadListReports(false);
+                SetComboList(false);
             else
-                LoadVoucherReports(false);
+                SetComboListShort(false);
 
             cboRepType.SelectedIndex = cboRepType.FindString(szName);
         }
@@ -547,7 +547,7 @@ namespace LorveNia
             // while creating or loading are ignored.
             if (!blNewMode && !blLoading && blKeyInput)
             {
-                RecordStatus();
+                StartEditing();
                 blModified = true;
             }
             SetObjectSource();
@@ -571,11 +571,11 @@ namespace LorveNia
 
 					if (!blNewMode && !blLoading)
 					{
-						RecordStatus();
+						StartEditing();
 						blModified = true;
 					}
-                    AssignCategory();
-                    CalcSum();
+                    SetObjectSource();
+                    CalculateTotal();
 				}
 				catch
 				{
@@ -689,7 +689,7 @@ namespace LorveNia
             tabForm.Visible = false;
             if (FrmMain.pbFontChange)
             {
-                generalPurpose.ControlsSizeGet(this, ctrlWidths, ctrlHeights);
+                generalPurpose.ControlsSizeGet(this, alxe, alxd);
                 generalPurpose.SetSplitterLocationS(panelHeader.Top + panelHeader.Height, splitContainerControl1);
                 generalPurpose.SetSplitterLocationS(panelDetail.Top + panelDetail.Height, splitContainerControl2);
             }
@@ -792,11 +792,11 @@ namespace LorveNia
 		{
 			if (blFormReady)
 			{
-                AssignCategory();
-                CalcSum();
+                SetObjectSource();
+                CalculateTotal();
 				if (!blNewMode && !blLoading)
 				{
-					RecordStatus();
+					StartEditing();
 					blModified = true;
 				}
 			}
@@ -823,8 +823,8 @@ namespace LorveNia
 			// Amounts are recalculated from typed text only while creating or loading a voucher.
 			if (blNewMode || blLoading)
 			{
-				AssignCategory();
-				CalcSum();
+				SetObjectSource();
+				CalculateTotal();
 			}
 		}
 
@@ -840,7 +840,7 @@ namespace LorveNia
 			if (lueCurrency.EditorContainsFocus)
 			{
 				if (!blNewMode && !blLoading)
-					RecordStatus();
+					StartEditing();
 			}
 			if (lueCurrency.EditorContainsFocus)
 				SelectCurrency(lueCurrency.EditValue);
@@ -854,13 +854,13 @@ namespace LorveNia
 		private void Amount_EditValueChanged(object sender, EventArgs e)
 		{
 			if (!blNewMode && !blLoading && blMouseInput)
-				RecordStatus();
+				StartEditing();
 
 			// Recalculates only for changes that started with a mouse press on the amount, and
 			// clears the flag so later changes made in code do not trigger it.
 			if (blMouseInput)
 			{
-				CalcSum();
+				CalculateTotal();
 				blModified = true;
 				blMouseInput = false;
 			}
@@ -870,7 +870,7 @@ namespace LorveNia
 		{
 			if ((!blNewMode) && !blLoading && blKeyInput)
 			{
-				RecordStatus();
+				StartEditing();
 			}
         }
 
@@ -902,7 +902,7 @@ namespace LorveNia
 					{
 						if (!blNewMode && !blLoading)
 						{
-							RecordStatus();
+							StartEditing();
 							blModified = true;
 						}
 					}
@@ -927,7 +927,7 @@ namespace LorveNia
 					case (char)27:
 						break;
 					default:
-						RecordStatus();
+						StartEditing();
 						blModified = true;
 						break;
 				}

@@ -13,6 +13,8 @@ namespace LorveNia
 			Add("AgingCurrencyR");
 			Add("BankDetail", "CheckAmt:d");
 			Add("BankDetailR11");
+			Add("BankDetailR12");
+			Add("GLMastR1");
 			Add("BankR", "AccNo,BaseAmt:d,CreateDate:t,CreditTerm:d,CurAmt:d,Date_:t,ModifiedDate:t,Ref_1,Ref_2,TrAmt:d,VouNo");
 			Add("BankR1", "AccumulatedDepr_AmtHC:d,Amount_TRANBL:d,Amount_TRANBLR:d,BT_TYPEID,CreateDate:t,CUS_CUSTOMERId," +
 				"Description,TransactionDate:t,TransactionNumber,UserId");
@@ -30,6 +32,8 @@ namespace LorveNia
 		public DataTable AgingCurrencyR => Tables["AgingCurrencyR"];
 		public DataTable BankDetail => Tables["BankDetail"];
 		public DataTable BankDetailR11 => Tables["BankDetailR11"];
+		public DataTable BankDetailR12 => Tables["BankDetailR12"];
+		public DataTable GLMastR1 => Tables["GLMastR1"];
 		public DataTable BankR => Tables["BankR"];
 		public DataTable BankR1 => Tables["BankR1"];
 		public DataTable CashFlowProject => Tables["CashFlowProject"];

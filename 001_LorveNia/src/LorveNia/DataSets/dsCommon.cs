@@ -28,6 +28,7 @@ namespace LorveNia
 				"BDR_VAT_AMT_BAHT:d,BDR_VAT_RATE:d,BDR_VAT_TYPE,BKR_ID,CHR_CODE,LCB_CODE_CURRENT,PLM_CODE,PLM_COST:d");
 			Add("BillingNotice", "BankTypeID,i_AccountID,i_Narration,i_ref,ive_alias,ive_ModeOfPayment:b");
 			Add("BillingNoticeDetail", "billeffectiveamount:d,ive_amount:d,ive_date:t,ive_debit_amount:d,ive_inbillno,ive_narration,ive_time");
+			Add("BillingNoticeDetailR");
 			Add("BillingNoticeR", "ive_balance_amount:d,ive_credit_amount:d,ive_currency,ive_customer_name,ive_date:t,ive_debit_amount:d," +
 				"ive_narration,ive_nature");
 			Add("BillingReport");
@@ -41,7 +42,7 @@ namespace LorveNia
 			Add("ControlPara");
 			Add("CurrencyTable", "Code,CUR_CODE,curr_rate:d,Description,inv_curr_rate:d");
 			Add("CurrencyTable1", "curr_rate:d,effec_date:t,inv_curr_rate:d");
-			Add("Customer", "AccountID,AccountName,Code,ControlAccId,cp_name_e,CUST_CODE,CUST_NAME,CUSTOMER,CustomerCode," +
+			Add("Customer", "AccountID,AccountName,Code,ContactOnly,ControlAccId,cp_name_e,CUST_CODE,CUST_NAME,CUSTOMER,CustomerCode," +
 				"CustomerName,Description,Name,PLM_CODE,PLM_NAME,SCustomerCodeField");
 			Add("CustomerDef", "ac1address2,ac1address3,ac1address4,ac1address5,ac1name1,area_id,Customer_id,CustomerTermsType_id," +
 				"salesman_id");
@@ -79,7 +80,7 @@ namespace LorveNia
 			Add("MenuEmployee");
 			Add("MenuTemplate");
 			Add("MiscTable", "CODE,Code17,CompanyName,CostCode,CpnyID,CUSTNO,DataCondition,descr,Description,fchr1124,fchrCode," +
-				"fchrDesc1,fchrVoucherNumber,Field,FieldClassName,GLAccID,GLCOA,GroupName,ID,Inactive:b,Index,ItemNo," +
+				"fchrDesc1,fchrVoucherNumber,Field,FieldClassName,GLAccID,GLCOA,GROUPID,GroupName,ID,Inactive:b,Index,ItemNo," +
 				"ListTag,MainType,MasterCode,MasterGroup,Misc_code,Misc_name,Misc_no,misc_status,MiscCode,MiscType," +
 				"MiscTypeID,MiscValue,ModuleKey,Name,No,OrderBy,parent_code,parent_viet_name,ParentSymbol,PropID," +
 				"Register_Id,ROW,RowID,SeqNo,serial_no,Source,TableID,TableName,TaxPolicyKey,TrnMode,TrnTypeCode," +
@@ -109,7 +110,7 @@ namespace LorveNia
 				"G/L NUMBER,STOCK NO,TAX FORMULA,TAX NUMBER,TAX ROUNDING,TAX TYPE,TAX VALUE");
 			Add(new TaxReportDataTable(), "TaxReport");
 			Add("TaxTable", "ActionFlg,cCode,Code,CostCode,CpnyID,Descr,Description,ID:i,Index,No,PropID,Set_By_Program:b,tax_name," +
-				"Tax_Num,tax_rate:d,TaxCode,TaxPolicyKey,Type,yVat");
+				"Tax,Tax_Num,tax_rate:d,TaxCode,TaxPolicyKey,TaxRate,Type,yVat");
 			Add("ValuationTable");
 			Add("Vendor", "AccountName,CostPrice:d,CurrencyCode,DepartmentCode,Desc,InvoiceDate:t,LocationCode,Name,RefNo,RowID," +
 				"Ship,SlsPrice:d,TotalAmount:d,UserCode,UserName,VendID,Vendor,VendorCode,VendorID,VendorKey," +
@@ -128,6 +129,7 @@ namespace LorveNia
 		public DataTable BankR1 => Tables["BankR1"];
 		public DataTable BillingNotice => Tables["BillingNotice"];
 		public DataTable BillingNoticeDetail => Tables["BillingNoticeDetail"];
+		public DataTable BillingNoticeDetailR => Tables["BillingNoticeDetailR"];
 		public DataTable BillingNoticeR => Tables["BillingNoticeR"];
 		public DataTable BillingReport => Tables["BillingReport"];
 		public BuyerDataTable Buyer => (BuyerDataTable)Tables["Buyer"];

@@ -36,6 +36,7 @@ namespace LorveNia
 			Add("faxb");
 			Add("faxd");
 			Add("faxg");
+			Add("FGDetailR");
 			Add("FinishedGoods", "AccountID,Credit:d,Debit:d,Description,InventoryFGDetailID,LocationID");
 			Add("FOPOInventory", "posOrderNumber");
 			Add("Import");
@@ -98,6 +99,7 @@ namespace LorveNia
 			Add("InventorySerialQDetail", "Balance:d,BalQty:d,FromLocation,InventoryQty:d,IsCheck:b,Item,Modify,OrderNo,ProductNum,Qty:d," +
 				"QtyAvailable:d,Quantity:d,Reference,Selected:b,SerialCode,SerialNo,StockCode,SysTimeStamp,ToLocation," +
 				"Warehouse");
+			Add("InventoryDistinct");
 			Add("InventoryTable");
 			Add("InventoryTR");
 			Add("InventoryTRDetail", "EXPIRY_DATE:t,F_AMOUNT:d,F_QUANTITY:d,ITEM_NO,LOT_NO,WH_UNIT");
@@ -160,6 +162,7 @@ namespace LorveNia
 				"DocRefDate:t,DrCr,InvtID,IsDiscount1Inclusive:b,ItemGroupID,LineRef,Name,Packing,Posted:b,Quantity:d," +
 				"QuantityBonus:d,RefundID,TaskID,TaxAmt00:d,TaxIDSales,TranAmt:d,TranDate:t,UnitID,VendID,VendorID," +
 				"WTaxAmount:d");
+			Add("PurchaseExGL");
 			Add("PurchaseLP");
 			Add("PurchaseR", "Amount:d,com_address_1,com_mode,com_name,com_note,com_period,com_total_price:d,com_total_tax:d," +
 				"com_trn_date:t,createddate:t,Date:t,DiscAmt:d,DiscountStr,DiscRate:d,DocNbr,DriverId,FreNumber," +
@@ -331,6 +334,7 @@ namespace LorveNia
 		public DataTable faxb => Tables["faxb"];
 		public DataTable faxd => Tables["faxd"];
 		public DataTable faxg => Tables["faxg"];
+		public DataTable FGDetailR => Tables["FGDetailR"];
 		public DataTable FinishedGoods => Tables["FinishedGoods"];
 		public DataTable Import => Tables["Import"];
 		public InventoryDataTable Inventory => (InventoryDataTable)Tables["Inventory"];
@@ -358,6 +362,7 @@ namespace LorveNia
 		public DataTable InventorySerialQ => Tables["InventorySerialQ"];
 		public DataTable InventorySerialQ1 => Tables["InventorySerialQ1"];
 		public DataTable InventorySerialQDetail => Tables["InventorySerialQDetail"];
+		public DataTable InventoryDistinct => Tables["InventoryDistinct"];
 		public DataTable InventoryTable => Tables["InventoryTable"];
 		public DataTable InventoryTR => Tables["InventoryTR"];
 		public DataTable InventoryTRDetail => Tables["InventoryTRDetail"];
@@ -380,6 +385,7 @@ namespace LorveNia
 		public DataTable PurchaseDetailR => Tables["PurchaseDetailR"];
 		public DataTable PurchaseDetailRep => Tables["PurchaseDetailRep"];
 		public DataTable PurchaseEx => Tables["PurchaseEx"];
+		public DataTable PurchaseExGL => Tables["PurchaseExGL"];
 		public DataTable PurchaseLP => Tables["PurchaseLP"];
 		public DataTable PurchaseR => Tables["PurchaseR"];
 		public DataTable PurchaseReqDetail => Tables["PurchaseReqDetail"];

@@ -20,6 +20,7 @@ namespace LorveNia
 			Add("fitl");
 			Add("fitz");
 			Add("InventoryFlow");
+			Add("InventroyCard");
 			Add("InventoryIM", "por_CompanyID");
 			Add("InventoryOrderDetailR", "acContraLine,acContraWhs,acLine,acNetL,acNumber,acQnty,acSerial,acStkItem,memoNet,memoQnty");
 			Add("InventoryOrderR", "acAmnt,acCurrency,acDocDate:t,acID,acNumber,acRemark,acWarehousecvDestination,acWarehousecvSource");
@@ -89,6 +90,7 @@ namespace LorveNia
 		public DataTable fitl => Tables["fitl"];
 		public DataTable fitz => Tables["fitz"];
 		public DataTable InventoryFlow => Tables["InventoryFlow"];
+		public DataTable InventroyCard => Tables["InventroyCard"];
 		public DataTable InventoryIM => Tables["InventoryIM"];
 		public DataTable InventoryOrderDetailR => Tables["InventoryOrderDetailR"];
 		public DataTable InventoryOrderR => Tables["InventoryOrderR"];

@@ -10,7 +10,7 @@ namespace LorveNia
 		public dsReports() : base("dsReports")
 		{
 			Add(new fpslDataTable(), "fpsl");
-			Add("InventoryPivot", "Amount:d,Balance1:d,chl_ColumnHeader,Code,Credit:d,CustomerCode,Date:t,Description,DocDate:t," +
+			Add(new TypedTable(), "InventoryPivot", "PopupCategory,PopupProduct,PopupRefNo,PopupSupplier,Amount:d,Balance1:d,chl_ColumnHeader,Code,Credit:d,CustomerCode,Date:t,Description,DocDate:t," +
 				"DueDate:t,DueDate1:t,GroupName,InterestAmount:d,InvoiceDate:t,Name,NetAmt:d,OpenAmount:d,Payment1," +
 				"por_InitialDate:t,por_Status,por_TotalPriceHome:d,Price:d,Qty:d,ReportType,ShortName,TransID1," +
 				"VendorName1");
@@ -19,7 +19,7 @@ namespace LorveNia
 			Add("ReportTable");
 		}
 		public fpslDataTable fpsl => (fpslDataTable)Tables["fpsl"];
-		public DataTable InventoryPivot => Tables["InventoryPivot"];
+		public TypedTable InventoryPivot => (TypedTable)Tables["InventoryPivot"];
 		public DataTable ManufactureFG => Tables["ManufactureFG"];
 		public DataTable POSOReport => Tables["POSOReport"];
 		public DataTable ReportTable => Tables["ReportTable"];

@@ -1,0 +1,73 @@
+// Methods of FrmBankBilling that its pieces call and no piece holds, written from their callers.
+using System.Windows.Forms;
+
+namespace LorveNia
+{
+	public partial class FrmBankBilling
+	{
+		private void FunctionMsgBox(string message)
+		{
+			MessageBox.Show(message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+		}
+
+		/// <summary>A new mode filter shows the notices of the period again.</summary>
+		private void SetModeIndexChanged()
+		{
+			RefreshBilling();
+		}
+
+		/// <summary>The notice buttons work only when there are notices.</summary>
+		private void CheckingButton()
+		{
+			bool any = uzc.Count > 0;
+			btnPost.Enabled = btnVoid.Enabled = btnPrint.Enabled = btnBatchDel.Enabled = any;
+		}
+
+		private void EnabledTools(bool enabled)
+		{
+			pnlHeader.Enabled = enabled;
+			ven.Enabled = enabled;
+		}
+
+		/// <summary>Without notices only adding is left on the toolbar.</summary>
+		private void CheckEmptyMode()
+		{
+			ChangeColor(uzc.Count == 0 ? LorveNiaEnum.RefreshToolbarText.DisableAll : vag);
+		}
+
+		/// <summary>After a save the saved notice is shown with its lines.</summary>
+		private void FunctionSelectTabDetails()
+		{
+			vba.SelectedIndex = 0;
+			RefreshTransaction(vbo.Text);
+		}
+
+		/// <summary>Whether a customer is left to bill.</summary>
+		private bool FunctionSelectFirstTabDummy()
+		{
+			return dvCustomer.Count > 0;
+		}
+
+		/// <summary>The report chosen in the report list becomes the report type.</summary>
+		private void FunctionCheckReportChange()
+		{
+			if (vbx.SelectedIndex != -1) vaj = FrmMain.GetReportType(vam, vbx, "");
+		}
+
+		/// <summary>A notice's bank found: the lines follow the bank.</summary>
+		private void vgb()
+		{
+			RefreshOnBankChanged(this, System.EventArgs.Empty);
+		}
+
+		private void vgc()
+		{
+			FunctionCheckReportChange();
+		}
+
+		private void vgd()
+		{
+			RefreshBilling();
+		}
+	}
+}

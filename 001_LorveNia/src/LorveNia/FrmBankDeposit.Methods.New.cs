@@ -1,0 +1,136 @@
+// Methods of FrmBankDeposit that its pieces call and no piece holds, written from their callers.
+using System;
+using System.Windows.Forms;
+
+namespace LorveNia
+{
+	public partial class FrmBankDeposit
+	{
+		/// <summary>The entry panel and the detail grid take input only while a voucher is edited.</summary>
+		private void EnableControls(bool enabled)
+		{
+			panelEntry.Enabled = enabled;
+			SetDetailEnabled(enabled);
+		}
+
+		/// <summary>Pushes pending grid and header edits into their rows before the position moves.</summary>
+		private void EndPendingEdit()
+		{
+			gridViewEntry.CloseEditor();
+			gridViewEntry.UpdateCurrentRow();
+			BindingContext[alww].EndCurrentEdit();
+		}
+
+		/// <summary>The totals are written back before the voucher is saved.</summary>
+		private void PrepareSave()
+		{
+			CalculateTotal();
+			CalculateNetAmount();
+		}
+
+		/// <summary>The listing tabs are loaded again for their date ranges.</summary>
+		private void RefreshListing()
+		{
+			fncDate();
+			fncDate1();
+			LoadBankStmtD();
+		}
+
+		/// <summary>The saved voucher is shown again with its lines.</summary>
+		private void RefreshCurrentRecord()
+		{
+			alww.Table.AcceptChanges();
+			LoadAll(btnEdtDepositNum.Text);
+		}
+
+		/// <summary>A new transaction date takes the exchange rate of that day.</summary>
+		private void RefreshTransDate()
+		{
+			ApplyCurrency();
+		}
+
+		/// <summary>The currency under the currency cursor sets the exchange rate.</summary>
+		private void ApplyCurrency()
+		{
+			int position = BindingContext[dmcurrency].Position;
+			if (position >= 0) AssignExchangeRate(dmcurrency[position][0].ToString());
+		}
+
+		/// <summary>A depreciation percentage other than the custom method keeps the rate of 100.</summary>
+		private void verifyPercent(string method)
+		{
+			percent = string.IsNullOrEmpty(method) ? 100 : percent;
+		}
+
+		/// <summary>The in-transit controls are shown only for a payable voucher.</summary>
+		private void fncVisible()
+		{
+			comboInTransit.Visible = labelInTransit.Visible = alyr;
+		}
+
+		/// <summary>The status bar follows the record now current.</summary>
+		private void UpdateStatus()
+		{
+			LoadBankStmtD();
+		}
+
+		/// <summary>Payable mode: the payee lookups are shown.</summary>
+		private void amks(bool show)
+		{
+			lookUpPayee.Visible = show;
+		}
+
+		/// <summary>Receivable mode: the debtor type is shown.</summary>
+		private void amkt(bool show)
+		{
+			comboDebtorType.Visible = labelDebtorType.Visible = show;
+		}
+
+		/// <summary>The command texts and connections, once per form.</summary>
+		private void amgy()
+		{
+			InitializeCommands();
+		}
+
+		/// <summary>The account view follows the accounts loaded.</summary>
+		private void amiq()
+		{
+			dvAccInformation.Sort = dvAccInformation.Table != null && dvAccInformation.Table.Columns.Contains("Code") ? "Code" : "";
+		}
+
+		/// <summary>With no voucher, the toolbar allows only adding.</summary>
+		private void amhs()
+		{
+			EnableControls(false);
+		}
+
+		/// <summary>The grid layouts are kept before the user changes them.</summary>
+		private void amjh()
+		{
+			EnableMyFromItem(false);
+		}
+
+		/// <summary>The detail totals follow the record shown.</summary>
+		private void amjb()
+		{
+			CalculateTotal();
+		}
+
+		/// <summary>The window's tab shows the window's title.</summary>
+		private void amjj()
+		{
+			if (TabPag != null) TabPag.Text = Text;
+		}
+
+		private void amhl(object sender, EventArgs e)
+		{
+			FrmBankDeposit_Resize(sender, e);
+		}
+
+		/// <summary>Pending edits of the current voucher are kept before another is shown.</summary>
+		private void amgz()
+		{
+			EndPendingEdit();
+		}
+	}
+}

@@ -1,0 +1,79 @@
+// Creation and layout of the FrmBankDepositRT controls that its code uses and its designer piece
+// (another version's layout) does not create; views bound to the tables the code loads.
+using System.Data;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace LorveNia
+{
+	public partial class FrmBankDepositRT
+	{
+		private FlowLayoutPanel pnlItems = new FlowLayoutPanel();
+		private GridControl grdList = new GridControl(), grdReport = new GridControl();
+
+		private void InitializeItems()
+		{
+			BankDepositHelp = new HelpProvider();
+			tbcBankDeposit = urj;
+			cboType = urt;
+			uow.Table = uss.Bank;
+			uov.Table = uss.BankDetail;
+			ush.Table = uss.TaxTable;
+			ust.Table = uss.MiscTable;
+			usi.Table = uss.Customer;
+			usx.Table = new DataTable("LedgerLine");
+			usm.Table = usz.BankR;
+			uta.Table = usz.BankDetailR;
+			utc.Table = usz.BankR1;
+			dvwType1 = new DataView(uss.Bank);
+			getSqlStmt();
+
+			uty.MainView = utz;
+			grdList.MainView = utg;
+			grdReport.MainView = utf;
+			utz.Columns.AddRange(new GridColumn[] { uth, uti, utj, utk, utl, utm, utn, uto, utp, utq });
+			utg.Columns.AddRange(new GridColumn[] { uua, uub, uud, uuf });
+			utf.Columns.AddRange(new GridColumn[] { utt, utu, utv });
+			foreach (DevExpress.XtraEditors.LookUpEdit edit in new[] { uuk, utx })
+			{
+				edit.Properties.Columns.Add(new LookUpColumnInfo("Code", ""));
+				edit.Properties.Columns.Add(new LookUpColumnInfo("Description", ""));
+				edit.Properties.ValueMember = "Code";
+				edit.Properties.DisplayMember = "Description";
+			}
+			foreach (ComboBox list in new[] { comboBox12, uug, usr, uts, utr, uso, usk })
+			{
+				list.DisplayMember = "Description";
+				list.ValueMember = "Code";
+			}
+			uuk.Properties.DataSource = uss.Bank;
+			utx.Properties.DataSource = usi;
+
+			ContextMenuStrip menu = new ContextMenuStrip();
+			menu.Items.AddRange(new ToolStripItem[] { uul, uuj });
+			uty.ContextMenuStrip = menu;
+			uul.Click += mnuTax_Click;
+			comboBox12.SelectedIndexChanged += comboBox12_SelectedIndexChanged;
+			urj.SelectedIndexChanged += dataGridViewTabIndexChanged;
+
+			pnlItems.Dock = DockStyle.Top;
+			pnlItems.AutoSize = true;
+			pnlItems.Controls.AddRange(new Control[] { urv, urw, usd, urr, use, urt, usa, usc, utx, urx, uuk, usf, usk, uso,
+				usu, urs, uru, usr, uts, utr, uug, utw, urm, uro, urn, urp, usp, usb, usv, usn, usy, usg, urz });
+			uty.Dock = grdList.Dock = DockStyle.Fill;
+			grdReport.Dock = DockStyle.Bottom;
+			urk.Controls.Add(uty);
+			url.Controls.Add(grdList);
+			url.Controls.Add(grdReport);
+			urj.TabPages.AddRange(new TabPage[] { urk, url });
+			urj.Dock = DockStyle.Fill;
+			Controls.Add(urj);
+			Controls.Add(pnlItems);
+			urj.BringToFront();
+		}
+
+	}
+}

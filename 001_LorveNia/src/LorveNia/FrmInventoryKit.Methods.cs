@@ -1,0 +1,188 @@
+// Methods of FrmInventoryKit that its pieces call or wire but no piece holds, written from their callers,
+// and the small holders the pieces name (cmsKit, mItemPopup, mObjSP) that no file declares.
+using System;
+using System.Data;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace LorveNia
+{
+	public partial class FrmInventoryKit
+	{
+		/// <summary>The kit grid of the report tab: its grid, view, lookups and the columns LoadLabel captions.</summary>
+		private sealed class KitGrid
+		{
+			public GridControl grdKit = new GridControl();
+			public GridView gvKit = new GridView();
+			public RepositoryItemLookUpEdit rleGroup = new RepositoryItemLookUpEdit(), rleLocation = new RepositoryItemLookUpEdit();
+			public GridColumn colGradeName = new GridColumn(), colDescription = new GridColumn(), colQualification = new GridColumn(),
+				colOverReceivedPer = new GridColumn(), colUnderReceivedPer = new GridColumn();
+			public KitGrid() { grdKit.MainView = gvKit; gvKit.GridControl = grdKit; }
+		}
+
+		/// <summary>The item list that the reclass item popup shows.</summary>
+		private sealed class ItemPopup : UserControl
+		{
+			public TextBox txtBarCode = new TextBox();
+			public GridControl grid = new GridControl();
+			public GridView mView = new GridView();
+			public GridColumn colItemId = new GridColumn { FieldName = "item_id", Visible = true };
+			public ItemPopup()
+			{
+				grid.MainView = mView; mView.GridControl = grid; mView.Columns.Add(colItemId);
+				txtBarCode.Dock = DockStyle.Top; grid.Dock = DockStyle.Fill;
+				Controls.Add(grid); Controls.Add(txtBarCode);
+			}
+		}
+
+		/// <summary>
+		/// Misc table types and SQL text of the kit screen. Their text is in no file: like the hidden
+		/// strings they are empty, so the steps that need them do not do their job.
+		/// </summary>
+		private sealed class KitSql
+		{
+			public string GetGradeNameP() { return ""; }
+			public string GetGroupP() { return ""; }
+			public string GetLocationP() { return ""; }
+			public string GetTaxP() { return ""; }
+			public string GetItemKitP() { return ""; }
+			public string GetInventoryP() { return ""; }
+			public string GetPeriodSeP() { return ""; }
+			public string EditInventoryKit = "", DeleteInventoryKitLocation = "", InsertInventoryKitRecurring = "", InsertInventoryKit = "",
+				DeleteInventoryKitRecurring = "", DeleteInventoryKitRecurringEnd = "", DeleteSyncLogs = "", UpdateInventoryKitCost = "",
+				InsertSyncLogs = "", DeleteInventoryKit = "", UpdateInventoryKitItem = "", InsertInventoryKitItem = "", DeleteSyncTables = "",
+				InsertInventoryKitHistory = "", GetInventoryKitPeriod = "", InsertInventoryTrans = "", UpdateInventoryP = "";
+		}
+
+		private FrmSplash splash => frmSplash;
+		// The designed size that the constructor keeps, under the names the layout calls use.
+		private int iLayoutWidth => formWidth;
+		private int ControlCollection_Size => formWidth;
+		private int iLayoutHeight => formHeight;
+		private int FormControl_Size => formHeight;
+
+		/// <summary>Creates what the pieces use and InitializeComponent does not create.</summary>
+		private void InitializeItems()
+		{
+			cmsKit = new KitGrid();
+			PlaceFieldControls();
+			mObjSP = new KitSql();
+			frmItemPopup = new Popup(mItemPopup);
+			dvKit = new System.Data.DataView();
+			dvKitDetail = new System.Data.DataView();
+			label1 = new Label();
+			gridColumn5 = new GridColumn();
+			gridColumn13 = new GridColumn();
+			gridColumn14 = new GridColumn();
+			gridColumn18 = new GridColumn();
+		}
+
+		private void SetToolbar(LorveNiaEnum.RefreshToolbarText state) { _RefreshButton(state); }
+		private void _RefreshButton(bool enable) { _RefreshButton(enable ? LorveNiaEnum.RefreshToolbarText.EnableAll : LorveNiaEnum.RefreshToolbarText.DisableAll); }
+		private void ReportInit(LorveNiaEnum.RefreshToolbarText state) { mReportToolbar = state; SetToolbar(state); }
+
+		private void SaveRecord() { _SaveData(); }
+		private void UpdateRecord() { _SaveData(); }
+		private void RestoreRecord() { _CancelData(); }
+		private void DeleteRecord() { _DeleteData(); }
+		private void btnEdit_Click() { EditRecord(); }
+		private void EditReport() { EditRecord(); }
+
+		/// <summary>Rolls the save back and shows why.</summary>
+		private void ShowErrorBox(string message)
+		{
+			bTransactionOk = false;
+			try { FrmMain.pTransaction.Rollback(); }
+			catch { }
+			MessageBox.Show(message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+		}
+
+		private void _ShowForUpdateError(string message) { ShowErrorBox(message); }
+
+		/// <summary>Editors take input only while a record is added or edited.</summary>
+		private void DisableControl(bool editing)
+		{
+			foreach (Control c in new Control[] { txtReferenceNo, dtpTransactionDate, txtKitValue, txtQuantityInKit, cboKitValueItem, btnKitValueLookup, btnReferenceLookup })
+				c.Enabled = editing;
+		}
+
+		private void tabControlSizeChange(bool maximized) { bMaximizedLayout = maximized; }
+		private void dqv(bool state) { DisableControl(state); }
+
+		private void RefreshValue() { _RefreshStatus(); }
+
+		/// <summary>Shows the current record's position in the status item.</summary>
+		private void _RefreshStatus()
+		{
+			bsiRecord.Caption = (BindingContext[dmb].Position + 1).ToString() + " / " + dmb.Count.ToString();
+		}
+
+		private void _RefreshMenu(bool enable) { _RefreshButton(enable); }
+
+		/// <summary>The number formats of the main settings on the kit grid's quantity and value columns.</summary>
+		private void SetFormat()
+		{
+			foreach (GridColumn c in new[] { gridColumn13, gridColumn14, gridColumn18 }) c.DisplayFormat.FormatString = FrmMain.pszNumberF0;
+			gridColumn5.DisplayFormat.FormatString = FrmMain.pszNumberF;
+		}
+
+		private void FrmInventoryKit_Resize(object sender, EventArgs e) { if (FrmMain.pbFontChange) mGeneral.ControlsSizeGet(this, iLayoutWidth, iLayoutHeight); }
+		private void FrmInventoryKit_SizeChanged(object sender, EventArgs e) { FrmInventoryKit_Resize(sender, e); }
+		private void dvKitDetail_PositionChanged(object sender, EventArgs e) { _RefreshStatus(); }
+		private void popupGrid_DoubleClick(object sender, EventArgs e) { popupDataGridProdCat.Hide(); }
+		private void popupGrid_KeyDown(object sender, KeyEventArgs e) { if (e.KeyCode == Keys.Escape || e.KeyCode == Keys.Enter) popupDataGridProdCat.Hide(); }
+
+		private void PrintReport() { btnPreview_Click(); }
+
+		// The stock postings of the kit and its components go through the pieces' own costing and
+		// stock steps (ProcessKit, UpdateComponent), which run inside FrmMain.pTransaction.
+		private void _UpdateItemCost(double qty, double cost, string item) { bTransactionOk = true; ProcessKit(qty, cost, item); }
+		private void _UpdateLocationQty(double qty, string location, string item) { bTransactionOk = true; UpdateComponent(qty, location, item); }
+		private void _UpdateItemQty(double qty, string item) { dkl = true; }
+		private void _UpdateLocationCost(double qty, string location, string item) { dkl = true; }
+
+		/// <summary>Before a component line is removed, the cost and quantity it carried leave the kit's totals.</summary>
+		private void _PrepareDelete()
+		{
+			if (BindingContext[dma].Position < 0) return;
+			dkb = (DataRowView)BindingContext[dma].Current;
+		}
+
+		/// <summary>Disassembly starts from no accumulated cost.</summary>
+		private void _PrepareDisassembly() { dkt = 0; dku = 0; }
+
+		/// <summary>The kit value is the unit cost of the chosen unit times the quantity in the kit.</summary>
+		private void Inv_Unit_UPC_Cost()
+		{
+			double qty, value;
+			if (double.TryParse(txtQuantityInKit.Text, out qty) && double.TryParse(txtKitValue.Text, out value) && qty != 0)
+				dkw = value / qty;
+		}
+
+		/// <summary>A new kit starts with a fresh print list.</summary>
+		private void InsertPrintitem() { dli.Clear(); }
+
+		/// <summary>The reclass item code typed in comItem is kept for the popup.</summary>
+		private void ReclassItemCheck() { szReclassItemID = comItem.Text; }
+		private void ReclassItemPass() { if (szReclassItemID == null) szReclassItemID = ""; }
+
+		// Designer-wired handlers whose bodies are in no file pass on to the pieces' handlers of the same job.
+		private void dpj(object sender, EventArgs e) { GroupBoxColor = this.BackColor; }
+		private void dqg(object sender, EventArgs e) { cboKitValueItem.DroppedDown = true; }
+		private void dqq(object sender, EventArgs e) { SearchItem(sender, e); }
+		private void dqo(object sender, PaintEventArgs e) { }
+		private void dqp(object sender, EventArgs e) { ReportRefreshData(); }
+		private void dqs(object sender, EventArgs e) { FrmInventoryKit_Resize(sender, e); }
+		private void dqt(object sender, EventArgs e) { LoadLayoutDataGrid(); }
+		private void dqu(object sender, EventArgs e) { }
+		private void drg(object sender, EventArgs e) { calculate_Event(sender, e); }
+		private void drh(object sender, EventArgs e) { Update_gvReclass(sender, e); }
+		private void drj(object sender, EventArgs e) { ReclassItem_Closeup(sender, e); }
+		private void drl(object sender, EventArgs e) { ReclassItem_Click(sender, e); }
+		private void drq(object sender, KeyEventArgs e) { ReclassItem_KeyUp(sender, e); }
+	}
+}

@@ -1,0 +1,87 @@
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Container;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using System;
+
+namespace LorveNia
+{
+	// Fields that no piece of FrmPeriodBFPurchase declares, with the types its FrmPeriodBFPurchase.2.cs creates them as.
+	public partial class FrmPeriodBFPurchase
+	{
+		private AccPanel toa;
+		private CustomGridView tuf;
+		private DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit tsk, tte;
+		private DevExpress.XtraEditors.Repository.RepositoryItemDateEdit tss, ttp;
+		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit trn, tro, tsm, ttg, ttt, ttv;
+		private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit trw, trz, tsb, tsd, tsg, tsi, tso, tsq, tsu, tta, ttc, tti;
+		private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit ttk, ttm, ttr;
+		private DevExpress.XtraGrid.Columns.GridColumn tqz, tra, trb, trc, trd, tre, trf, trg, trh, tri, trj, trk;
+		private DevExpress.XtraGrid.Columns.GridColumn trl, trm, tru, trv, trx, tsa, tsc, tse, tsf, tsh, tsj, tsl;
+		private DevExpress.XtraGrid.Columns.GridColumn tsn, tsp, tsr, tst, tsy, tsz, ttb, ttd, ttf, tth, ttj, ttl;
+		private DevExpress.XtraGrid.Columns.GridColumn ttn, tto, ttq, tts, ttu, tug, tuh, tui;
+		private DevExpress.XtraGrid.GridControl tqw, trs, tsw;
+		private DevExpress.XtraGrid.Views.Grid.GridView tqx, tqy, trt, tsx;
+		private DevExpress.XtraTab.XtraTabControl trr;
+		private DevExpress.XtraTab.XtraTabPage tsv;
+		private RepositoryItemCustomGridLookUpEdit tue;
+		private System.Data.DataView tlc, toi, toj, tok, tol, tom, too, tqd, tqn, tqs, tqt, tqu;
+		private System.Data.DataView tqv, trq;
+		private System.Windows.Forms.Button tqk;
+		private System.Windows.Forms.CheckBox top, tqc, tqh;
+		private System.Windows.Forms.ComboBox toc, toy, toz, tpj, tpk, tqf, tqi, tqp;
+		private System.Windows.Forms.DateTimePicker tqb, tqq;
+		private System.Windows.Forms.GroupBox tob, toq;
+		private System.Windows.Forms.HelpProvider tnw;
+		private System.Windows.Forms.Label tod, toe, tof, tpm, tpn, tpo, tpp, tpq, tpr, tps, tpt, tpu;
+		private System.Windows.Forms.Label tpv, tpw, tpx, tpy, tpz, tqa, tqe, tqo, tqr, tua, tub, tuc;
+		private System.Windows.Forms.Label tud;
+		private System.Windows.Forms.ListBox tql;
+		private System.Windows.Forms.TabControl tnx;
+		private System.Windows.Forms.TabPage tny, tnz, tqm;
+		private System.Windows.Forms.TextBox tog, tor, tos, tot, tou, tov, tow, tox, tpa, tpb, tpc, tpd;
+		private System.Windows.Forms.TextBox tpe, tpf, tpg, tph, tpi, tpl, tqg, tqj, ttw, ttx, tty, ttz;
+		private bk trp;
+		private dsCommon toh;
+		private dsInventory ton;
+		private System.Data.Odbc.OdbcCommand tkh = new System.Data.Odbc.OdbcCommand(), tki = new System.Data.Odbc.OdbcCommand(), tkj = new System.Data.Odbc.OdbcCommand(), tkk = new System.Data.Odbc.OdbcCommand();
+		private System.Data.Odbc.OdbcCommand tkl = new System.Data.Odbc.OdbcCommand(), tkm = new System.Data.Odbc.OdbcCommand(), tkn = new System.Data.Odbc.OdbcCommand(), tko = new System.Data.Odbc.OdbcCommand();
+		private System.Data.Odbc.OdbcCommand tkp = new System.Data.Odbc.OdbcCommand(), tkq = new System.Data.Odbc.OdbcCommand(), tkr = new System.Data.Odbc.OdbcCommand(), tks = new System.Data.Odbc.OdbcCommand();
+		private System.Data.Odbc.OdbcCommand tkt = new System.Data.Odbc.OdbcCommand(), tku = new System.Data.Odbc.OdbcCommand(), tkv = new System.Data.Odbc.OdbcCommand(), tkw = new System.Data.Odbc.OdbcCommand();
+		private System.Data.Odbc.OdbcDataReader tkx;
+		private DataRowView tld;
+		private GeneralPurpose tlg = new GeneralPurpose();
+		private ToolTip tky = new ToolTip();
+		private ErrorProvider tkf = new ErrorProvider();
+		private FrmSplash tkg { get { return objSplash; } }
+		private Popup tlf { get { return popupContainerDataGrid; } }
+		private LocationPopup tle;
+		private System.IO.MemoryStream tul = new System.IO.MemoryStream(), tum = new System.IO.MemoryStream();
+		private System.Collections.ArrayList tna = new System.Collections.ArrayList(), tnb, tnc, tnd, tne, tnf = new System.Collections.ArrayList(), tng = new System.Collections.ArrayList(), tnh;
+		private System.Collections.ArrayList tni = new System.Collections.ArrayList(), tnj = new System.Collections.ArrayList(), tnk = new System.Collections.ArrayList(), tnl = new System.Collections.ArrayList();
+		private System.Collections.ArrayList tnm = new System.Collections.ArrayList(), tnn = new System.Collections.ArrayList(), tno = new System.Collections.ArrayList(), tnp = new System.Collections.ArrayList();
+		private System.Collections.ArrayList tnq = new System.Collections.ArrayList(), tnr, tns = new System.Collections.ArrayList(), tnt = new System.Collections.ArrayList(), tnu = new System.Collections.ArrayList();
+		private LorveNiaEnum.RefreshToolbarText tkz;
+		private DialogResult tmz;
+		private Color tla, tlb;
+		// Amounts: tmj net, tml discount, tmn tax, tmo/tmp header rebate, tmq tax rate, tmr last rate applied, tms/tmt commission and tax,
+		// tmu exchange rate, tmk posted net, tmm typed value.
+		private double tmj, tmk, tml, tmm, tmn, tmo, tmp, tmq, tmr, tms, tmt, tmu;
+		// Positions and sizes: tmg current line, tmf/tmh document positions, tmc/tmb popup size; tme/tmd are the
+		// designed form size the constructor keeps.
+		private int tmb, tmc, tmf, tmg, tmh;
+		private int tme { get { return intWidthPanel; } }
+		private int tmd { get { return intHeightPanel; } }
+		private string tmi, tmv, tmw = string.Empty, tmx = string.Empty, tmy = string.Empty;
+		// Mode and change flags: tli adding, tlh editing, tlp changed, tln writes allowed, tlo handlers may act, the rest mark user input.
+		private bool tlh, tli, tlj, tlk, tll, tlm, tln, tlo, tlp, tlq, tlr, tls, tlu, tlv, tlw, tlx, tly, tlz, tma, tuk, tun;
+	}
+}

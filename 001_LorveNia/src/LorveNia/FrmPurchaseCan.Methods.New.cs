@@ -1,0 +1,171 @@
+// Methods of FrmPurchaseCan that its pieces call and no piece holds, written from their callers.
+using System;
+using System.Data;
+using System.Windows.Forms;
+using static LorveNia.LorveNiaEnum;
+
+namespace LorveNia
+{
+    public partial class FrmPurchaseCan
+    {
+        // The splash and help provider that the constructor makes are the ones the Load code names.
+        private FrmSplash nfu { get { return this.fSplash; } }
+        private HelpProvider nkv { get { return this.helpProvider1; } }
+
+        private void Style(RefreshToolbarText t) { this.RefreshToolbar(t); }
+        private void Refreshtoolbar(RefreshToolbarText t) { this.RefreshToolbar(t); }
+        private void SetRefreshLevel(RefreshToolbarText t) { this.RefreshToolbar(t); }
+        private void nuc(RefreshToolbarText t) { this.RefreshToolbar(t); }
+
+        // The lookups show the Description of their MiscTable/AccTable lists and give back the Code.
+        private void InitLookUps()
+        {
+            foreach (DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit r in new[] { npd, npq, npy, nqa, nqm, nqo, nqq })
+            {
+                r.DisplayMember = "Description";
+                r.ValueMember = "Code";
+            }
+        }
+
+        // The main panel comes to the front with the toolbar as the last state left it.
+        private void Me()
+        {
+            this.ShowMainPanel();
+        }
+
+        private void Form5_SizeChanged(object sender, EventArgs e)
+        {
+            if (FrmMain.pbFontChange)
+            {
+                this.nic.ControlsSizeSave(this, nil, nik);
+            }
+        }
+
+        private void ShowRecords(object sender, EventArgs e)
+        {
+            this.nuh(this.nle.Text);
+            if (this.nhz.Count > 0)
+            {
+                this.ntp();
+            }
+        }
+
+        private void nvm(string message)
+        {
+            MessageBox.Show(message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+        }
+
+        private void MessageCommitTransection(string message)
+        {
+            this.Rollback_Transaction(message);
+        }
+
+        private void RollbackTransaction(string message)
+        {
+            this.IsSavingToSP = false;
+            this.Rollback_Transaction(message);
+        }
+
+        private void DisposeForm()
+        {
+            this.Close();
+        }
+
+        private void NullTransaction1()
+        {
+            this.RefreshToolbar(RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+            this.pan_pur_can.BringToFront();
+        }
+
+        private void NullTransaction2()
+        {
+            this.RefreshToolbar(RefreshToolbarText.DisableAll);
+            this.pan_pur_can.BringToFront();
+        }
+
+        private void LoadReceiptDetail(string receiptId)
+        {
+            this.Refreshs();
+            this.dvProducts.RowFilter = "receiptid = '" + receiptId.Replace("'", "''") + "'";
+        }
+    }
+}
+namespace LorveNia
+{
+    using System;
+    using System.Data;
+    using System.Data.Odbc;
+    using System.Windows.Forms;
+
+    // The look-up, load and save steps that the pieces call under their short names.
+    public partial class FrmPurchaseCan
+    {
+        private void nug(string documentNo) { this.LoadPurchase(documentNo); }
+        private void nuh(string poNo) { this.LoadPurchaseOrder(poNo); }
+        private void nwb(string documentNo) { this.ListInventory(documentNo); }
+        private void nvo(string documentNo) { this.RefreshGL(documentNo); }
+        private void nvp(string documentNo) { this.ShowMainPanel(); }
+        private void ntp() { this.ShowMainPanel(); }
+        private void nua() { this.NewTransaction(); }
+        private void ntq() { this.SaveLedger(); }
+        private void nur() { this.ShowSearchPanel(); }
+
+        // Runs cmd in the open transaction with the given values in the order of its parameters;
+        // a failure rolls the save back and stops the later steps.
+        private void RunStep(OdbcCommand cmd, params object[] values)
+        {
+            if (!this.IsSavingToSP) return;
+            try
+            {
+                cmd.Connection = FrmMain.ConnectionStd;
+                cmd.Transaction = FrmMain.pTransaction;
+                for (int i = 0; i < values.Length && i < cmd.Parameters.Count; i++) cmd.Parameters[i].Value = values[i] ?? DBNull.Value;
+                cmd.ExecuteNonQuery();
+            }
+            catch (Exception ex) { this.RollbackTransaction(ex.Message); }
+        }
+
+        // Runs cmd once for every row of view, each parameter taking the row's column of its name.
+        private void RunRows(OdbcCommand cmd, DataView view)
+        {
+            for (int i = 0; i < view.Count && this.IsSavingToSP; i++)
+            {
+                object[] values = new object[cmd.Parameters.Count];
+                for (int p = 0; p < values.Length; p++)
+                {
+                    string col = cmd.Parameters[p].ParameterName.TrimStart('@', '?');
+                    values[p] = view.Table != null && view.Table.Columns.Contains(col) ? view[i][col] : cmd.Parameters[p].Value;
+                }
+                this.RunStep(cmd, values);
+            }
+        }
+
+        private void BeginUpdate() { Cursor.Current = Cursors.WaitCursor; }
+        private void ClearLocks() { this.aCANItemsView.RowFilter = ""; this.itemSearchView.RowFilter = ""; }
+        private void Confirm_Update() { this.IsConfirming = false; }
+        private void MovingNext_First() { if (this.tCANView.Count > 0) this.BindingContext[this.tCANView].Position = 0; }
+        private void Insert_tSales_OrderItems() { this.RunRows(this.cmdInsertOrderItem, this.aCANItemsView); }
+        private void Update_Invoice() { this.RunRows(this.cmdUpdateCreditNote, this.creditNoteView); }
+        private void Update_Invoice2() { this.RunRows(this.cmdUpdateCreditNoteItem, this.creditNoteView); }
+        private void Update_stock_Card() { this.UpdateStockOut(); }
+        private void UpdateInventory(string orderId, string documentNo) { this.RunStep(this.cmdUpdateOrderItemQty, orderId, documentNo); }
+        private void UpdateInventoryEdit() { this.UpdateStockOutEdit(); }
+        private void UpdateTable_aiv_invoice() { this.RunRows(this.cmdUpdateLinkedOrder, this.linkedOrdersView); }
+        private void UpdateTable_aiv_invoice2() { this.RunRows(this.cmdCloseLinkedOrder, this.linkedOrdersView); }
+        private void Update_tSales_Order_Series() { this.RunRows(this.cmdUpdateAccountBalance, this.tCANView); }
+        private void UpdateTemp() { this.RunRows(this.UpdateCommand_Temp, this.tCANView); }
+        private void UpdateTempItems() { this.RunRows(this.UpdateCommand_Temp, this.aCANItemsView); }
+        private void UpdateStockCard(double altQuantity, double quantity, double price, string itemNo, string itemType) { this.RunStep(this.cmdStockOut, altQuantity, quantity, price, itemNo, itemType); }
+        private void UpdateStockCardEdit(double quantity, double altQuantity, double price, string itemNo) { this.RunStep(this.cmdStockIn, quantity, altQuantity, price, itemNo); }
+        private void UpdateStockCardReserved(double quantity, double altQuantity, string itemNo, string itemType, int stockId) { this.RunStep(this.cmdStockOutServing, quantity, altQuantity, itemNo, itemType, stockId); }
+        private void UpdateStockQuantity(double quantity, double altQuantity, string unit, string itemNo) { this.RunStep(this.cmdStockInInstantQty, quantity, altQuantity, unit, itemNo); }
+
+        // Deletes the current document row and writes the deletion through the temp command.
+        private void IntDel_Record()
+        {
+            if (this.tCANView.Count == 0) return;
+            this.BindingContext[this.tCANView].RemoveAt(this.BindingContext[this.tCANView].Position);
+        }
+        private void IntDelete_Record() { this.IntDel_Record(); this.MovingNext_First(); }
+    }
+}

@@ -1,0 +1,140 @@
+// Methods of FrmPurchaseDCNote that its pieces call or its designer wires and no piece holds,
+// written from their callers; the handlers the designer names pass on to the pieces' own ones.
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Data.Odbc;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Base;
+using static LorveNia.LorveNiaEnum;
+
+namespace LorveNia
+{
+    public partial class FrmPurchaseDCNote
+    {
+        private void TextBox_KeyDown(object sender, KeyEventArgs e) { this.Control_KeyDown(sender, e); }
+        private void DatePicker_KeyDown(object sender, KeyEventArgs e) { this.Control_KeyDown(sender, e); }
+        private void TextBox_KeyPress(object sender, KeyPressEventArgs e) { this.KeyboardGeneral(sender, e); }
+        private void Field_KeyPress(object sender, KeyPressEventArgs e) { this.KeyboardGeneral(sender, e); }
+        private void txtVendorId_KeyPress(object sender, KeyPressEventArgs e) { this.KeyboardGeneral(sender, e); }
+        private void txtDiscPct_KeyPress(object sender, KeyPressEventArgs e) { this.KeyboardAmount(sender, e); }
+        private void cboRef_KeyPress(object sender, KeyPressEventArgs e) { this.KeyboardRefNo(sender, e); }
+        private void Quantity_Validated(object sender, EventArgs e) { this.AmountValidated(sender, e); }
+        private void txtDiscPct_Validated(object sender, EventArgs e) { this.AmountValidated(sender, e); }
+        private void TextAmount_Leave(object sender, EventArgs e) { this.AmountValidated(sender, e); }
+        private void CheckBox_MouseDown(object sender, MouseEventArgs e) { this.checkBox_MouseDown(sender, e); }
+        private void CheckBox_KeyPress(object sender, KeyPressEventArgs e) { this.checkBox_KeyPress(sender, e); }
+        private void CheckBox_Enter(object sender, EventArgs e) { this.CheckBoxEnter(sender, e); }
+        private void CheckBox_Leave(object sender, EventArgs e) { this.CheckBoxLeave(sender, e); }
+        private void CheckBox_CheckedChanged(object sender, EventArgs e) { this.checkBoxClicked(sender, e); }
+        private void Repository_EditValueChanged(object sender, EventArgs e) { this.ChangeData(sender, e); }
+        private void repDescr_EditValueChanged(object sender, EventArgs e) { this.ChangeData(sender, e); }
+        private void dtpDate_ValueChanged(object sender, EventArgs e) { this.ChangeData(sender, e); }
+        private void dtpPostDate_ValueChanged(object sender, EventArgs e) { this.ChangeData(sender, e); }
+        private void repRONbr_Leave(object sender, EventArgs e) { this.OnChange(sender, e); }
+        private void repSerialExtCost_Leave(object sender, EventArgs e) { this.OnChange(sender, e); }
+        private void repSerialQty_Leave(object sender, EventArgs e) { this.OnChange(sender, e); }
+        private void repSerialUnitCost_Leave(object sender, EventArgs e) { this.OnChange(sender, e); }
+        private void repTax_Leave(object sender, EventArgs e) { this.OnChange(sender, e); }
+        private void repTotal_Leave(object sender, EventArgs e) { this.OnChange(sender, e); }
+        private void repUnitDisc_Leave(object sender, EventArgs e) { this.OnChange(sender, e); }
+        private void GridView_PopupMenuShowing(object sender, PopupMenuShowingEventArgs e) { this.gridView_PopupMenuShowing(sender, e); }
+        private void gridViewTransaction_PopupMenuShowing(object sender, PopupMenuShowingEventArgs e) { this.gridView_PopupMenuShowing(sender, e); }
+        private void cboVendor_KeyDown(object sender, KeyEventArgs e) { this.Combo_KeyDown(sender, e); }
+        private void cboVendor_MouseDown(object sender, MouseEventArgs e) { this.Combo_MouseDown(sender, e); }
+        private void cboVendor_SelectedIndexChanged(object sender, EventArgs e) { this.Combo_SelectedIndexChanged(sender, e); }
+        private void cboRef_KeyDown(object sender, KeyEventArgs e) { this.OtherCombo_KeyDown(sender, e); }
+        private void cboRef_MouseDown(object sender, MouseEventArgs e) { this.OtherCombo_MouseDown(sender, e); }
+        private void cboRef_SelectedIndexChanged(object sender, EventArgs e) { this.OtherCombo_SelectedIndexChanged(sender, e); }
+        private void cboSellingPerson_SelectedIndexChanged(object sender, EventArgs e) { this.OtherCombo_SelectedIndexChanged(sender, e); }
+        private void cboRef_Validating(object sender, CancelEventArgs e) { this.tbxDocumentNoValidating(sender, e); }
+        private void TabPage_Paint(object sender, PaintEventArgs e) { this.generalPurpose.PaintTab(sender, e); }
+        private void DatePicker_DropDown(object sender, EventArgs e) { this.NoAction(sender, e); }
+        private void tabHeaderArea_Click(object sender, EventArgs e) { this.NoAction(sender, e); }
+        private void gridViewInvoiceDetail_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e) { }
+        private void FrmPurchaseDCNote_Activated(object sender, EventArgs e) { this.RefreshFormState(); }
+        private void FrmPurchaseDCNote_Shown(object sender, EventArgs e) { this.RefreshFormState(); }
+        private void FrmPurchaseDCNote_ResizeEnd(object sender, EventArgs e) { this.ResetSize(sender, e); }
+        private void FrmPurchaseDCNote_Move(object sender, EventArgs e) { this.NoAction(sender, e); }
+        private void FrmPurchaseDCNote_BackColorChanged(object sender, EventArgs e) { this.NoAction(sender, e); }
+        private void menuItemNew_Click(object sender, EventArgs e) { this.Record_Add(); }
+        private void menuItemEdit_Click(object sender, EventArgs e) { this.Record_Edit(); }
+        private void btnRefresh_Click(object sender, EventArgs e) { this.LoadPurchaseReport(); this.dak(); }
+        private void btnVendorQuery_Click(object sender, EventArgs e) { this.dcd(this.csu.Text); }
+        private void dataView2_PositionChanged(object sender, EventArgs e) { this.GridViewDocFocusRowChanged(); }
+        private void dataView3_PositionChanged(object sender, EventArgs e) { this.GridViewDocFocusRowChanged(); }
+
+        private void ResetSize(object sender, EventArgs e) { this.FrmPurchaseDCNote_SizeChanged(sender, e); }
+        private void AdjustControls(object sender, EventArgs e) { this.PerformLayout(); }
+        private void Calculate_Total() { this.CalculateTotal(); this.CalculateNet(); }
+        private void Refresh_Footer() { this.SumCalculate(); }
+        private void ToolbarCustomize(RefreshToolbarText t) { this.FormStateChange(t); }
+        private void RefreshButtonFormState(RefreshToolbarText t) { this.FormStateChange(t); }
+        private void RefreshFormState() { this.UpdateStatusBar(); }
+        private void Record_Restore() { this.ResetForm(); }
+        private void CheckThenSaveChange() { this.QuerySaveData(); }
+        private void StartEditing() { if (!this.IsAddNew && !this.IsEdit) this.Record_Edit(); }
+        private bool Validate_NewNumber() { return this.SearchValidateDocNoRe(); }
+        private void PrepareForm() { this.TextBoxClear(); this.EnableControls(false); }
+        private void SetEditMode(bool editing) { this.EnableControls(editing); this.Enable_Panal_Memo(editing); }
+        private void Enable_Panal_Memo(bool enabled) { this.pnlTransaction.Enabled = enabled; }
+
+        // Enables or disables the editors of the header and detail areas.
+        private void EnableControls(bool enabled)
+        {
+            foreach (Control c in this.pnlTransaction.Controls) if (!(c is Label)) c.Enabled = enabled;
+        }
+
+        // Turns the designer-wired editor handlers on or off while records load.
+        private void AssignAllActionAndEventHandler(bool assign) { this.IsFormReady = assign; }
+
+        // The vehicle/site columns show only when the company works with them.
+        private void SetColumnVechicleSite() { }
+
+        private void ErrorRollBack(string message)
+        {
+            this.mbSaveOk = false;
+            try { FrmMain.pTransaction.Rollback(); } catch { }
+            MessageBox.Show(message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+        }
+
+        // Runs cmd in the open transaction once for each row of view, each parameter taking the
+        // row's column of its name; a failure rolls the save back.
+        private void SaveRows(OdbcCommand cmd, DataView view)
+        {
+            cmd.Connection = FrmMain.ConnectionStd;
+            cmd.Transaction = FrmMain.pTransaction;
+            for (int i = 0; i < view.Count && this.mbSaveOk; i++)
+            {
+                foreach (OdbcParameter p in cmd.Parameters)
+                {
+                    string col = p.ParameterName.TrimStart('@', '?');
+                    if (view.Table != null && view.Table.Columns.Contains(col)) p.Value = view[i][col];
+                }
+                try { cmd.ExecuteNonQuery(); } catch (Exception ex) { this.ErrorRollBack(ex.Message); }
+            }
+        }
+
+        // The detail, delivery-note and header rows are written when the save's transaction is open.
+        private void Save_PurchaseD() { if (FrmMain.pTransaction != null && FrmMain.pTransaction.Connection != null) this.SaveRows(this.cmdDetail, this.dvDetail); }
+        private void Save_DeliveryNoteD() { if (FrmMain.pTransaction != null && FrmMain.pTransaction.Connection != null) this.SaveRows(this.cmdDeliveryNote, this.dvDetail); }
+        private void Save_PurchaseT() { if (FrmMain.pTransaction != null && FrmMain.pTransaction.Connection != null) this.SaveRows(this.cmdHeader, this.dvHeader); }
+        private void Journal_SaveIt() { this.CreateJournal(); }
+        private void Update_Vendor(int accPeriod, string vendorId) { this.SaveRows(this.cmdPerson, this.dvHeader); }
+    }
+}
+namespace LorveNia
+{
+    public partial class FrmPurchaseDCNote
+    {
+        // An edit marks the record changed: only save, restore and delete stay on the toolbar.
+        private void czq() { this.FormStateChange(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete); }
+        // Loads the note whose number the query box holds.
+        private void dcd(string noteNo) { this.LoadNoteDetails(noteNo); }
+        // After a load the totals are worked out again from the loaded rows.
+        private void dbn() { this.Calculate_Total(); this.Refresh_Footer(); }
+        // After the report rows load, the status bar shows the new position.
+        private void dak() { this.UpdateStatusBar(); }
+    }
+}

@@ -1,0 +1,142 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Data.Odbc;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace LorveNia
+{
+	// Fields that the pieces of FrmSalesDemoCS use and no piece declares; types are taken from the
+	// designer's creations (InitializeComponent) or from their uses. FrmSalesDemoCS.cs and
+	// FrmSalesDemoCs.8.cs name theirs in words, the other pieces with short names.
+	public partial class FrmSalesDemoCS
+	{
+		private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit TextQuantityBac, pqx, pqz, prb, prd, prg, pri, pro, prq, prt;
+		private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit prz, psb, psh, psj, psl, psp, pub;
+		private ArrayList accountList = new ArrayList(), allocationList = new ArrayList(), batchList = new ArrayList(), carrierList = new ArrayList(), customerList = new ArrayList(), departmentList = new ArrayList(), departmentList1 = new ArrayList(), departmentList2 = new ArrayList(), departmentList3 = new ArrayList(), departmentList4 = new ArrayList();
+		private ArrayList discountList = new ArrayList(), employeeList = new ArrayList(), locationList = new ArrayList(), periodList = new ArrayList(), periodListCopy = new ArrayList(), plo = new ArrayList(), plp = new ArrayList(), plr = new ArrayList(), plx = new ArrayList(), plz = new ArrayList();
+		private ArrayList pmc = new ArrayList(), pmd = new ArrayList(), pme = new ArrayList(), pmf = new ArrayList(), pmg = new ArrayList(), pmi = new ArrayList(), pmo = new ArrayList(), pmp = new ArrayList(), priceLevelList = new ArrayList(), serialNumberList = new ArrayList();
+		private ArrayList shippingMethodList = new ArrayList(), symbolList = new ArrayList(), symbolListCopy = new ArrayList(), territoryList = new ArrayList(), unitList = new ArrayList();
+		private DevExpress.XtraEditors.LookUpEdit accountSelector;
+		private string alertQtySetting, controlAllocation, controlAmount1, controlAmountType, controlCloseDate, controlCustomer, controlTerritory, controlTransID, periodField, pkw;
+		private string pkx, pky, pld, ple, plf, plh, pli, plj, plk, pll;
+		private string plm, pvn;
+		private Button btnEdit, btnPrint, btnSelectCustomer, ppi, ppq, psy, pta, pug, put;
+		private ComboBox cboAccount, cboCarrier, cboDiscount, cboInvoiceNo, cboPaymentMethod, cboPeriod, cboPriceLevel, cboShippingMethod, cboSymbol, pnp;
+		private ComboBox pnq, poa, pob, pot, pow, poz, ppc, ppr, pps, pth;
+		private ComboBox pud;
+		private CheckBox checkBox1, chkCustomer, chkLocation, pos, ptb, ptd;
+		private Color checkBoxBackColor, formBackColor, pit, piu;
+		private GridColumn colBalance, colBalanceCustomer, colBalanceDate, colBalanceDeliveryNo, colBalanceReference, colCustomField, colDeliveryDate, colDeliveryItemCode, colDeliveryNo, colDeliveryQuantity;
+		private GridColumn colErrorCheck, colInvoiceNo, colItemCode, colItemDescription, colItemNo, colLocation, colLocationRemain, colOrderAlertQuantity, colOrderCost, colOrderDiscount;
+		private GridColumn colOrderItemCode, colOrderLocation, colOrderMemo, colOrderNo, colOrderPrice, colOrderPrinted, colOrderStockOnHand, colOrderTaxExempt, colOrderTaxable, colOrderUnit;
+		private GridColumn colPrice, colPurchaseCost, colQuantity, colQuantityRemain, colSalesCurrency, colSalesCurrency2, colShipAlertQuantity, colShipBatch, colShipDiscount, colShipEstimate;
+		private GridColumn colShipInvoiceNo, colShipLocation, colShipMemo, colShipNo, colShipOrderQuantity, colShipPrinted, colShipShippedQuantity, colShipStockOnHand, colShipTaxExempt, colShipTaxable;
+		private GridColumn colShipUnit, colTaxExempt, colTotalCost, colUnit, colVolDisItemCode, colVolDisNo, colVolDisNumber, colVolDisPrice;
+		private OdbcCommand command, pgn, pgo, pgq, pgr, pgs, pgt, pgu, pgv, pgw;
+		private OdbcCommand pgy, pgz, pha, phb, phd, phe, phf, phg, phh, phi;
+		private OdbcCommand phj, phl, phn, pho, php, phr, phs, pht, phu, phv;
+		private OdbcCommand phx, phy, phz, pia, pib, pic, pid, pie, pif, pii;
+		private OdbcCommand pij, pik, pil, pim, pin, pio, pip;
+		private dsCommon commonData, pmv;
+		private OdbcDataReader dataReader, piq;
+		private DateTimePicker dtpCurrentDate, dtpInvoiceDate, ptc, ptk;
+		private GeneralPurpose generalPurpose, piz;
+		private GridCheckMarksSR gridCheckMarks, pja;
+		private GridView gridViewDelivery, gridViewErrors, gridViewInventory, gridViewOrderItems, gridViewSales, gridViewShipmentItems, gridViewVolumeDiscount;
+		private GroupBox groupBox2, groupBox4, grpExchangeRate, pnh;
+		private HelpProvider helpProvider, pmq;
+		private dsInventory inventoryData, pnf;
+		private bool isInitialized, isLoading, needsResize, pendingRefresh, pjb, pjc, pjd, pje, pjf, pjg;
+		private bool pjh, pji, pjj, pjk, pjl, pjm, pjn, pjo, pjp, pjq;
+		private bool pjr, pjs, pjt, pju, pjv, pkt, pvk, pvq;
+		private Label lblAddress, lblAddressInfo, lblAttach, lblAttention, lblAutoPrint, lblBalance, lblCity, lblContactHeader, lblCountry, lblCreditHeader;
+		private Label lblCurrency, lblCustomer, lblCustomerHeader, lblCustomerReference, lblDate, lblEmail, lblFax, lblGrossTotal, lblGrossTotal2, lblGrossTotal3;
+		private Label lblInventoryTotal, lblInventoryTotal2, lblInvoice, lblInvoiceNo, lblInvoiceTitle, lblItemCount, lblPhone, lblPostDate, lblPrice, lblPurchaseCost;
+		private Label lblReference, lblSales, lblState, lblStatusHeader, lblSystemDate, lblTaxID, lblZipCode, pmw, pmx, pmy;
+		private Label pmz, pod, poe, pof, pog, poh, poi, poj, pok, pol;
+		private Label pom, pon, poo, pop, poq, por, pox, ppd, pte, ptf;
+		private Label ptg, ptj, ptn, puc;
+		private ErrorProvider pgk;
+		private DevExpress.XtraReports.UI.XtraReport pgm, report;
+		private LorveNiaEnum.RefreshToolbarText pis, toolbarState;
+		private DataView piv, pna, pnb, pnc, pnd, pne, png, pou, pov, ppb;
+		private DataView ppe, ppg, ppj, ppk, ppl, ppn, ppo, pqn, ptr, puw;
+		private DataView salesList, volumeDiscountView;
+		private DataRowView piw;
+		private Popup piy;
+		private int pjw, pjx, pjy, pjz, pka, pkb, pkc, pkd, pke, pkf;
+		private int pvo, savedLocations, savedSizes;
+		private DataView gridControlErrors;
+		private RepositoryItemCustomGridLookUpEdit gridControlSales;
+		private double pkp, pks, pku, taxRate;
+		private double pkg, pkh, pki, pkj, pkk, pkl, pkm, pkn, pko, pkq;
+		private double pkr, pvp;
+		private object pkv;
+		private DialogResult pln;
+		private TabControl pmr, tabMain;
+		private TabPage pms, pmt, ppa, tabPageShipment;
+		private AccPanel pmu, pnlMain, ppf, pph;
+		private TextBox pni, pnj, pnk, pnl, pnm, pnn, pno, pnr, pns, pnt;
+		private TextBox pnu, pnv, pnw, pnx, pny, pnz, poc, poy, pqo, pqp;
+		private TextBox pqq, pqr, pti, pto, puh, txtDiscount1, txtDiscount2, txtDiscount3, txtDiscount4, txtDiscount5;
+		private TextBox txtExchangeRate;
+		private dsInventoryR ppm;
+		private DevExpress.XtraEditors.SplitContainerControl ppp, splitContainerControl2, splitContainerControl3;
+		private DevExpress.XtraGrid.GridControl ppt, pqt, prv, pts, pui;
+		private DevExpress.XtraGrid.Views.Grid.GridView ppu, ppy, pqu, prw, ptt, puj;
+		private DevExpress.XtraGrid.Columns.GridColumn ppv, ppw, ppx, ppz, pqa, pqb, pqc, pqd, pqe, pqf;
+		private DevExpress.XtraGrid.Columns.GridColumn pqg, pqh, pqj, pql, pqv, pqw, pqy, pra, prc, pre;
+		private DevExpress.XtraGrid.Columns.GridColumn prf, prh, prj, prl, prn, prp, prs, prx, pry, psa;
+		private DevExpress.XtraGrid.Columns.GridColumn psc, pse, psg, psi, psk, psm, pso, psq, pss, psu;
+		private DevExpress.XtraGrid.Columns.GridColumn psv, ptl, ptm, ptp, ptu, ptw, pty, pua, puk, pum;
+		private DevExpress.XtraGrid.Columns.GridColumn puo, pup, pur, pus, puu, puv, pve, pvf, pvg, pvh;
+		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit pqi, pqk, pqm, prm, psf, psr, pst, psw, ptq, ptv;
+		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit ptx, ptz, pul, pun, repositoryAllocation, repositoryBatch, repositoryCustomer, repositoryDepartment, repositoryDepartment2, repositoryEmployee;
+		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryLocation, repositoryOrderDepartment, repositoryPopup, repositorySerialNumber, repositoryShipDepartment, repositorySymbol, repositoryTerritory, repositoryTerritory2, repositoryUnit;
+		private DevExpress.XtraTab.XtraTabControl pqs, tabDetails;
+		private DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit prk, psd;
+		private DevExpress.XtraEditors.Repository.RepositoryItemDateEdit prr, psn;
+		private DevExpress.XtraTab.XtraTabPage pru, xtraTabPage1;
+		private bk psx;
+		private ListBox psz;
+		private ContextMenuStrip pue, puy;
+		private System.ComponentModel.Container puf;
+		private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit puq, repositoryErrorCheck;
+		private ToolStripMenuItem pux, puz, pva, pvj;
+		private RepositoryItemCustomGridLookUpEdit pvb;
+		private DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit pvc;
+		private CustomGridView pvd;
+		private PictureBox pvi;
+		private System.IO.MemoryStream pvl, pvm;
+		private DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo pvr;
+		private FrmSplash splash;
+		private ToolTip toolTip;
+
+		private ArrayList priceLevelList1 = new ArrayList(), priceLevelList2 = new ArrayList(), priceLevelList3 = new ArrayList();
+
+		// FrmSalesDemoCs.8.cs (stock posting by name).
+		private CheckBox ckSales;
+		private OdbcCommand createOdbcCmd, createOdbcCmd2, createOdbcCmd4, itemOdbcCmd, stockBalanceOdbcCmd, stockMovOdbcCmd;
+		private DataView dataView2, dataView3, dataView4, viewVenderMaster;
+		private double dblDiscountAmount, dblNet, dblTax, dblTaxIncDiscount, dblTaxIncSales, dblTaxIncTax, dblTotalAmount, pdblTaxAmount;
+		private double pdblTaxableAmount;
+		private dsInventory dsInventory1;
+		private OdbcDataReader odbcDataReader1;
+		private bool pblAlwas;
+		private string pszAllocated, pszAmountBalance, pszAverageCost, pszBalanceQuantity, pszCost, pszCostMethod, pszCreateCmd16, pszCreateCmd5;
+		private string pszCreateCmd6, pszCreateCmd7, pszDeliveredQuantity, pszDiscount, pszDiscountAmount, pszDiscountRate, pszInitialFIFO, pszItemAmount;
+		private string pszItemCostAmount, pszItemQty, pszLocationInitialFIFO, pszOrderQuantity, pszParaAutoNo, pszParaBalance, pszParaBatchCode, pszParaEmployeeCode;
+		private string pszParaItemCode, pszParaLocationCode, pszParaPriceQty, pszParaSrNo, pszParaTrnDescp, pszPrice, pszQtyBalance, pszQuantity;
+		private string pszStandardCost, pszSubAmount, pszTaxAmount, pszTaxIncDiscount, pszTaxIncSales, pszTaxRate, pszTotalDelivered, pszTotalTaxIncDiscount;
+		private string pszTotalTaxIncSales, pszTransferOut, pszUnitCost;
+
+		/// <summary>The price level popup: the obfuscated pieces call it pix, FrmSalesDemoCS.cs priceLevelPopup.</summary>
+		private PopupDataGridUM pix = new PopupDataGridUM();
+		private PopupDataGridUM priceLevelPopup { get { return pix; } }
+	}
+}

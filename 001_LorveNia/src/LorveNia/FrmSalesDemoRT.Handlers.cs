@@ -1,0 +1,181 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid.Views.Base;
+
+namespace LorveNia
+{
+	// Methods that the designer (kfb), the load and the save of FrmSalesDemoRT call and no piece
+	// holds. They are written from their callers; where no file tells what a step did, it says so.
+	public partial class FrmSalesDemoRT
+	{
+		/// <summary>
+		/// The constructor (FrmSalesDemoRT.cs) names some of the objects that kfb creates by other
+		/// names: they are pointed at kfb's objects here, right after kfb. Which kfb column took
+		/// gridColumn17, 21, 22, 23, 30 and 37 is in no file, so these stay columns of their own.
+		/// </summary>
+		private void JoinDesignerNames()
+		{
+			this.helpProvider1 = this.jzn;
+			this.dataView2 = this.jzx;
+			this.dataView6 = this.kad;
+			this.dvList = this.jzx;
+			this.gridColumn3 = this.kbs;
+			this.gridColumn6 = this.kbw;
+			this.gridColumn17 = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.gridColumn21 = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.gridColumn22 = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.gridColumn23 = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.gridColumn30 = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.gridColumn37 = new DevExpress.XtraGrid.Columns.GridColumn();
+		}
+
+		/// <summary>Save step after SaveSerials (DataSave). What it wrote is in no file of the first commit: it writes nothing.</summary>
+		private void kin()
+		{
+		}
+
+		/// <summary>Posting step run when kah is checked (DataSave). What it wrote is in no file of the first commit: it writes nothing.</summary>
+		private void kio()
+		{
+		}
+
+		/// <summary>
+		/// SizeChanged: the controls follow their docking; the document number is left unselected.
+		/// (GeneralPurpose.ControlsSizeGet is not called: ControlsSizeSaveTab writes tab-separated
+		/// Tags that ControlsSizeSetTab cannot parse, so it throws on this tabbed form.)
+		/// </summary>
+		private void kip(object sender, EventArgs e)
+		{
+			this.jzr.Select(0, 0);
+		}
+
+		/// <summary>ResizeEnd: the tab control shows again after a resize.</summary>
+		private void kiq(object sender, EventArgs e)
+		{
+			this.jzo.Visible = true;
+		}
+
+		/// <summary>Shown: lays the form out once and puts the focus in the document number.</summary>
+		private void kir(object sender, EventArgs e)
+		{
+			this.kip(sender, e);
+			this.jzo.Visible = true;
+			this.jzr.Select();
+		}
+
+		/// <summary>Move: the layout is redone once at the next activation (kfd).</summary>
+		private void kis(object sender, EventArgs e)
+		{
+			this.kex = true;
+		}
+
+		/// <summary>RecurringSave. The recurring journal of this screen is in no file: nothing is saved.</summary>
+		private void kiv()
+		{
+		}
+
+		/// <summary>RecurringUse. The recurring journal of this screen is in no file: nothing is loaded.</summary>
+		private void kiw()
+		{
+		}
+
+		/// <summary>ReportEdit. The report designer call of this screen is in no file: it does nothing.</summary>
+		private void kiz()
+		{
+		}
+
+		/// <summary>kbg.Click. What the button did is in no file: it does nothing.</summary>
+		private void kjb(object sender, EventArgs e)
+		{
+		}
+
+		/// <summary>kdd (Comment column) button: shows the list popup under the focused cell.</summary>
+		private void kje(object sender, ButtonPressedEventArgs e)
+		{
+			Rectangle cell = FrmMain.GetCellRect(this.kcr, this.kcr.FocusedRowHandle, this.kcr.FocusedColumn);
+			this.popup.Show(this.kcq, cell);
+		}
+
+		/// <summary>kdd: a key other than Enter, Tab, Up or Down opens the list popup.</summary>
+		private void kjf(object sender, KeyEventArgs e)
+		{
+			if (e.KeyCode != Keys.Enter && e.KeyCode != Keys.Tab && e.KeyCode != Keys.Up && e.KeyCode != Keys.Down)
+			{
+				this.kje(sender, null);
+			}
+		}
+
+		/// <summary>kdd takes its value from the popup only, so typed characters are swallowed.</summary>
+		private void kjg(object sender, KeyPressEventArgs e)
+		{
+			e.Handled = true;
+		}
+
+		/// <summary>Popup list: Enter takes the focused row, F4 closes the popup.</summary>
+		private void kji(object sender, KeyEventArgs e)
+		{
+			if (e.KeyCode == Keys.Enter)
+			{
+				this.kjj(sender, e);
+			}
+			else if (e.KeyCode == Keys.F4)
+			{
+				this.popup.Close();
+				this.kcr.Focus();
+			}
+		}
+
+		/// <summary>Popup list: writes the picked code into the focused cell and returns to the grid.</summary>
+		private void kjj(object sender, EventArgs e)
+		{
+			this.kcr.SetFocusedRowCellValue(this.kcr.FocusedColumn, this.popupGridUM.viewPopup.GetFocusedRowCellValue(this.popupGridUM.colId));
+			this.popup.Close();
+			this.kcr.Focus();
+		}
+
+		/// <summary>Enables or disables the detail grid (off until there is a document).</summary>
+		private void kjl(bool enabled)
+		{
+			this.kcq.Enabled = enabled;
+		}
+
+		/// <summary>kcr.CustomDrawCell: cells keep the grid's own drawing.</summary>
+		private void kjm(object sender, RowCellCustomDrawEventArgs e)
+		{
+		}
+
+		/// <summary>kcw, kcy, kda: an edit arms jxh, so their Leave handlers recalculate the line once.</summary>
+		private void kjn(object sender, EventArgs e)
+		{
+			this.jxh = true;
+		}
+
+		/// <summary>FrmSalesDemoRT.7: reports a failed row and lets the loop go on.</summary>
+		private void Inv_Show(string message)
+		{
+			MessageBox.Show(message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+		}
+
+		/// <summary>FrmSalesDemoRT.7: the totals display of that piece is in no file; it shows nothing.</summary>
+		private void ShowTotalInNum()
+		{
+		}
+
+		/// <summary>FrmSalesDemoRT.7: the export sum of that piece is in no file; it computes nothing.</summary>
+		private void getExportSum()
+		{
+		}
+
+		/// <summary>FrmSalesDemoRT.7: the serial unit list; it starts empty when none was loaded.</summary>
+		private void getSeri()
+		{
+			if (this.dtsalesunitdentify == null)
+			{
+				this.dtsalesunitdentify = new System.Collections.ArrayList();
+			}
+		}
+	}
+}

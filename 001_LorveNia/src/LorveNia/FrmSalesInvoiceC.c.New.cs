@@ -1,0 +1,20 @@
+namespace LorveNia
+{
+	public partial class FrmSalesInvoiceC
+	{
+		/// <summary>
+		/// The worker aus (FrmSalesInvoiceC.16.cs) starts on its own thread after a resize: axo runs the
+		/// form's delayed show aut, telling it whether the form is maximized (axm).
+		/// </summary>
+		internal class c
+		{
+			public FrmSalesInvoiceC axn;
+			public bool axm;
+
+			public void axo()
+			{
+				axn.aut(axm);
+			}
+		}
+	}
+}

@@ -1,0 +1,386 @@
+// FrmSalesInvoiceOnlyC's InitializeComponent (no designer piece of it is in any file), the two
+// popup grids its pieces reach, and the methods and handlers its pieces call that no piece holds,
+// written from their callers. Steps whose work is in no file do nothing.
+namespace LorveNia
+{
+	using static LorveNia.LorveNiaEnum;
+	using DevExpress.XtraEditors;
+	using DevExpress.XtraEditors.Repository;
+	using DevExpress.XtraGrid;
+	using DevExpress.XtraGrid.Columns;
+	using DevExpress.XtraGrid.Views.Grid;
+	using DevExpress.XtraTab;
+	using System;
+	using System.Data;
+	using System.Windows.Forms;
+
+	public partial class FrmSalesInvoiceOnlyC
+	{
+		/// <summary>A popup grid with three columns.</summary>
+		private class DetailPopupGrid : UserControl
+		{
+			internal GridControl gridControl = new GridControl();
+			internal GridView gridView = new GridView();
+			internal GridColumn colFirst = new GridColumn(), colSecond = new GridColumn(), colThird = new GridColumn();
+
+			public DetailPopupGrid()
+			{
+				this.gridControl.Dock = DockStyle.Fill;
+				this.gridControl.MainView = this.gridView;
+				this.gridView.Columns.AddRange(new GridColumn[] { colFirst, colSecond, colThird });
+				this.Controls.Add(this.gridControl);
+			}
+		}
+
+		/// <summary>A popup grid of codes (ee, eh) with a search box (ek).</summary>
+		private class CodePopupGrid : UserControl
+		{
+			internal GridControl gridControl1 = new GridControl();
+			internal GridView eg = new GridView();
+			internal GridColumn ee = new GridColumn(), eh = new GridColumn();
+			internal TextBox ek = new TextBox();
+
+			public CodePopupGrid()
+			{
+				this.gridControl1.Dock = DockStyle.Fill;
+				this.gridControl1.MainView = this.eg;
+				this.eg.Columns.AddRange(new GridColumn[] { ee, eh });
+				this.ek.Dock = DockStyle.Top;
+				this.Controls.Add(this.gridControl1);
+				this.Controls.Add(this.ek);
+			}
+		}
+
+
+		/// <summary>Creates the controls and components the pieces declare, in a plain layout: the tab
+		/// pages in their tab controls, each grid with a view, the other controls in a scrolling panel.</summary>
+		private void InitializeComponent()
+		{
+			this.components = new System.ComponentModel.Container();
+			this.view = new DataView();
+			this.helpProvider = new HelpProvider();
+			this.tabControl = new TabControl();
+			this.tabPage1 = new TabPage();
+			this.tabPage2 = new TabPage();
+			this.accPanel = new AccPanel();
+			this.comboBox1 = new ComboBox();
+			this.label1 = new Label();
+			this.label2 = new Label();
+			this.label3 = new Label();
+			this.label4 = new Label();
+			this.textBox1 = new TextBox();
+			this.checkBox1 = new CheckBox();
+			this.dsCommon1 = new dsCommon();
+			this.dataView1 = new DataView();
+			this.dataView2 = new DataView();
+			this.dataView3 = new DataView();
+			this.dataView4 = new DataView();
+			this.dataView5 = new DataView();
+			this.dsInventory1 = new dsInventory();
+			this.dataView6 = new DataView();
+			this.checkBox2 = new CheckBox();
+			this.groupBox2 = new GroupBox();
+			this.groupBox1 = new GroupBox();
+			this.textBox2 = new TextBox();
+			this.textBox3 = new TextBox();
+			this.textBox4 = new TextBox();
+			this.textBox5 = new TextBox();
+			this.textBox6 = new TextBox();
+			this.textBox7 = new TextBox();
+			this.textBox8 = new TextBox();
+			this.comboBox2 = new ComboBox();
+			this.comboBox3 = new ComboBox();
+			this.textBox9 = new TextBox();
+			this.textBox10 = new TextBox();
+			this.textBox11 = new TextBox();
+			this.textBox12 = new TextBox();
+			this.textBox13 = new TextBox();
+			this.textBox14 = new TextBox();
+			this.textBox15 = new TextBox();
+			this.groupBox4 = new GroupBox();
+			this.textBox16 = new TextBox();
+			this.textBox17 = new TextBox();
+			this.comboBox4 = new ComboBox();
+			this.comboBox5 = new ComboBox();
+			this.textBox18 = new TextBox();
+			this.label5 = new Label();
+			this.label6 = new Label();
+			this.label7 = new Label();
+			this.label8 = new Label();
+			this.label9 = new Label();
+			this.label10 = new Label();
+			this.label11 = new Label();
+			this.label12 = new Label();
+			this.label13 = new Label();
+			this.label14 = new Label();
+			this.label15 = new Label();
+			this.label16 = new Label();
+			this.label17 = new Label();
+			this.label18 = new Label();
+			this.label19 = new Label();
+			this.dataView7 = new DataView();
+			this.comboBox6 = new ComboBox();
+			this.dataView8 = new DataView();
+			this.label20 = new Label();
+			this.textBox19 = new TextBox();
+			this.comboBox7 = new ComboBox();
+			this.comboBox8 = new ComboBox();
+			this.label21 = new Label();
+			this.listBox1 = new ListBox();
+			this.button1 = new Button();
+			this.button2 = new Button();
+			this.textBox20 = new TextBox();
+			this.dateTimePicker1 = new DateTimePicker();
+			this.dateTimePicker2 = new DateTimePicker();
+			this.dateTimePicker3 = new DateTimePicker();
+			this.label22 = new Label();
+			this.label23 = new Label();
+			this.dataView9 = new DataView();
+			this.dsInventoryR1 = new dsInventoryR();
+			this.dataView10 = new DataView();
+			this.label24 = new Label();
+			this.label25 = new Label();
+			this.label26 = new Label();
+			this.label27 = new Label();
+			this.label28 = new Label();
+			this.label29 = new Label();
+			this.label30 = new Label();
+			this.label31 = new Label();
+			this.xtraTabControl1 = new XtraTabControl();
+			this.xtraTabPage1 = new XtraTabPage();
+			this.gridControl1 = new GridControl();
+			this.gridView1 = new GridView();
+			this.gridColumn1 = new GridColumn();
+			this.gridColumn2 = new GridColumn();
+			this.gridColumn3 = new GridColumn();
+			this.gridColumn4 = new GridColumn();
+			this.gridColumn5 = new GridColumn();
+			this.gridColumn6 = new GridColumn();
+			this.gridColumn7 = new GridColumn();
+			this.gridColumn8 = new GridColumn();
+			this.gridColumn9 = new GridColumn();
+			this.gridColumn10 = new GridColumn();
+			this.repositoryItemLookUpEdit1 = new RepositoryItemLookUpEdit();
+			this.gridColumn11 = new GridColumn();
+			this.gridColumn12 = new GridColumn();
+			this.gridColumn13 = new GridColumn();
+			this.repositoryItemButtonEdit1 = new RepositoryItemButtonEdit();
+			this.repositoryItemTextEdit1 = new RepositoryItemTextEdit();
+			this.repositoryItemTextEdit2 = new RepositoryItemTextEdit();
+			this.repositoryItemTextEdit3 = new RepositoryItemTextEdit();
+			this.repositoryItemTextEdit4 = new RepositoryItemTextEdit();
+			this.repositoryItemTextEdit5 = new RepositoryItemTextEdit();
+			this.repositoryItemTextEdit6 = new RepositoryItemTextEdit();
+			this.repositoryItemTextEdit7 = new RepositoryItemTextEdit();
+			this.repositoryItemTextEdit8 = new RepositoryItemTextEdit();
+			this.repositoryItemDateEdit1 = new RepositoryItemDateEdit();
+			this.repositoryItemTextEdit9 = new RepositoryItemTextEdit();
+			this.repositoryItemButtonEdit2 = new RepositoryItemButtonEdit();
+			this.xtraTabPage2 = new XtraTabPage();
+			this.gridControl2 = new GridControl();
+			this.gridView2 = new GridView();
+			this.gridColumn14 = new GridColumn();
+			this.gridColumn15 = new GridColumn();
+			this.gridColumn16 = new GridColumn();
+			this.gridColumn17 = new GridColumn();
+			this.gridColumn18 = new GridColumn();
+			this.repositoryItemLookUpEdit2 = new RepositoryItemLookUpEdit();
+			this.gridColumn19 = new GridColumn();
+			this.gridColumn20 = new GridColumn();
+			this.gridColumn21 = new GridColumn();
+			this.gridColumn22 = new GridColumn();
+			this.gridColumn23 = new GridColumn();
+			this.gridColumn24 = new GridColumn();
+			this.repositoryItemLookUpEdit3 = new RepositoryItemLookUpEdit();
+			this.gridColumn25 = new GridColumn();
+			this.repositoryItemLookUpEdit4 = new RepositoryItemLookUpEdit();
+			this.gridColumn26 = new GridColumn();
+			this.gridColumn27 = new GridColumn();
+			this.repositoryItemLookUpEdit5 = new RepositoryItemLookUpEdit();
+			this.repositoryItemTextEdit10 = new RepositoryItemTextEdit();
+			this.repositoryItemTextEdit11 = new RepositoryItemTextEdit();
+			this.repositoryItemTextEdit12 = new RepositoryItemTextEdit();
+			this.repositoryItemTextEdit13 = new RepositoryItemTextEdit();
+			this.repositoryItemDateEdit2 = new RepositoryItemDateEdit();
+			this.repositoryItemTextEdit14 = new RepositoryItemTextEdit();
+			this.repositoryItemButtonEdit3 = new RepositoryItemButtonEdit();
+			this.repositoryItemTextEdit15 = new RepositoryItemTextEdit();
+			this.TextQuantityBac = new RepositoryItemTextEdit();
+			this.checkBox3 = new CheckBox();
+			this.gridColumn28 = new GridColumn();
+			this.label32 = new Label();
+			this.comboBox9 = new ComboBox();
+			this.textBox21 = new TextBox();
+			this.dataView11 = new DataView();
+			this.splitContainerControl1 = new SplitContainerControl();
+			this.splitContainerControl2 = new SplitContainerControl();
+			this.gridColumn29 = new GridColumn();
+			this.gridColumn30 = new GridColumn();
+			this.contextMenuStrip1 = new ContextMenuStrip(this.components);
+			this.toolStripMenuItem1 = new ToolStripMenuItem();
+			this.toolStripMenuItem2 = new ToolStripMenuItem();
+			this.buttonEdit1 = new ButtonEdit();
+			this.dateTimePicker4 = new DateTimePicker();
+			this.label33 = new Label();
+			this.textBox22 = new TextBox();
+			this.label34 = new Label();
+			this.comboBox10 = new ComboBox();
+			this.pictureBox1 = new PictureBox();
+			this.comboBox11 = new ComboBox();
+			this.SuspendLayout();
+			this.gridControl1.MainView = this.gridView1;
+			this.gridControl2.MainView = this.gridView2;
+			this.tabControl.TabPages.Add(this.tabPage1);
+			this.tabControl.TabPages.Add(this.tabPage2);
+			this.xtraTabControl1.TabPages.Add(this.xtraTabPage1);
+			this.xtraTabControl1.TabPages.Add(this.xtraTabPage2);
+			FlowLayoutPanel items = new FlowLayoutPanel();
+			items.Dock = DockStyle.Fill;
+			items.AutoScroll = true;
+			items.Controls.Add(this.accPanel);
+			items.Controls.Add(this.comboBox1);
+			items.Controls.Add(this.label1);
+			items.Controls.Add(this.label2);
+			items.Controls.Add(this.label3);
+			items.Controls.Add(this.label4);
+			items.Controls.Add(this.textBox1);
+			items.Controls.Add(this.checkBox1);
+			items.Controls.Add(this.checkBox2);
+			items.Controls.Add(this.groupBox2);
+			items.Controls.Add(this.groupBox1);
+			items.Controls.Add(this.textBox2);
+			items.Controls.Add(this.textBox3);
+			items.Controls.Add(this.textBox4);
+			items.Controls.Add(this.textBox5);
+			items.Controls.Add(this.textBox6);
+			items.Controls.Add(this.textBox7);
+			items.Controls.Add(this.textBox8);
+			items.Controls.Add(this.comboBox2);
+			items.Controls.Add(this.comboBox3);
+			items.Controls.Add(this.textBox9);
+			items.Controls.Add(this.textBox10);
+			items.Controls.Add(this.textBox11);
+			items.Controls.Add(this.textBox12);
+			items.Controls.Add(this.textBox13);
+			items.Controls.Add(this.textBox14);
+			items.Controls.Add(this.textBox15);
+			items.Controls.Add(this.groupBox4);
+			items.Controls.Add(this.textBox16);
+			items.Controls.Add(this.textBox17);
+			items.Controls.Add(this.comboBox4);
+			items.Controls.Add(this.comboBox5);
+			items.Controls.Add(this.textBox18);
+			items.Controls.Add(this.label5);
+			items.Controls.Add(this.label6);
+			items.Controls.Add(this.label7);
+			items.Controls.Add(this.label8);
+			items.Controls.Add(this.label9);
+			items.Controls.Add(this.label10);
+			items.Controls.Add(this.label11);
+			items.Controls.Add(this.label12);
+			items.Controls.Add(this.label13);
+			items.Controls.Add(this.label14);
+			items.Controls.Add(this.label15);
+			items.Controls.Add(this.label16);
+			items.Controls.Add(this.label17);
+			items.Controls.Add(this.label18);
+			items.Controls.Add(this.label19);
+			items.Controls.Add(this.comboBox6);
+			items.Controls.Add(this.label20);
+			items.Controls.Add(this.textBox19);
+			items.Controls.Add(this.comboBox7);
+			items.Controls.Add(this.comboBox8);
+			items.Controls.Add(this.label21);
+			items.Controls.Add(this.listBox1);
+			items.Controls.Add(this.button1);
+			items.Controls.Add(this.button2);
+			items.Controls.Add(this.textBox20);
+			items.Controls.Add(this.dateTimePicker1);
+			items.Controls.Add(this.dateTimePicker2);
+			items.Controls.Add(this.dateTimePicker3);
+			items.Controls.Add(this.label22);
+			items.Controls.Add(this.label23);
+			items.Controls.Add(this.label24);
+			items.Controls.Add(this.label25);
+			items.Controls.Add(this.label26);
+			items.Controls.Add(this.label27);
+			items.Controls.Add(this.label28);
+			items.Controls.Add(this.label29);
+			items.Controls.Add(this.label30);
+			items.Controls.Add(this.label31);
+			items.Controls.Add(this.checkBox3);
+			items.Controls.Add(this.label32);
+			items.Controls.Add(this.comboBox9);
+			items.Controls.Add(this.textBox21);
+			items.Controls.Add(this.splitContainerControl1);
+			items.Controls.Add(this.splitContainerControl2);
+			items.Controls.Add(this.contextMenuStrip1);
+			items.Controls.Add(this.buttonEdit1);
+			items.Controls.Add(this.dateTimePicker4);
+			items.Controls.Add(this.label33);
+			items.Controls.Add(this.textBox22);
+			items.Controls.Add(this.label34);
+			items.Controls.Add(this.comboBox10);
+			items.Controls.Add(this.pictureBox1);
+			items.Controls.Add(this.comboBox11);
+			items.Controls.Add(this.gridControl1);
+			items.Controls.Add(this.gridControl2);
+			this.tabControl.Dock = DockStyle.Fill;
+			this.tabPage1.Controls.Add(items);
+			this.Controls.Add(this.tabControl);
+			this.ClientSize = new System.Drawing.Size(900, 600);
+			this.Name = "FrmSalesInvoiceOnlyC";
+			this.ResumeLayout(false);
+			this.auhx = new Popup(this.auhw);
+			this.Load += new System.EventHandler(this.FrmSalesInvoiceOnlyC_Load);
+			this.Activated += new System.EventHandler(this.FrmSalesInvoiceOnlyC_Activated);
+			this.ResizeBegin += new System.EventHandler(this.FrmSalesInvoiceOnlyC_ResizeBegin);
+			this.checkBox1.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+			this.button2.Click += new System.EventHandler(this.button2_Click);
+		}
+
+		/// <summary>Asks FrmMain to set its toolbar to the given state.</summary>
+		private void RefreshToolbar(RefreshToolbarText value) { this.funUpdateRefreshToolbarText(value); }
+
+		private void auua(string message)
+		{
+			MessageBox.Show(message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+		}
+
+		/// <summary>The controls follow the form's size when the font has been changed.</summary>
+		private void FrmSalesInvoiceOnlyC_SizeChanged(object sender, EventArgs e)
+		{
+			if (FrmMain.pbFontChange)
+				this.formFunctions.ControlsSizeGet(this, this.savedSizes, this.savedLocations);
+		}
+
+		private void Report_DesignerLoaded(object sender, DevExpress.XtraReports.UserDesigner.DesignerLoadedEventArgs e) { }
+		private void SetEditable(bool value) { }
+		private void ShowInvoice(string number) { }
+		private void ShowDetails() { }
+		private void ApplyUserRights() { }
+		private void SetChanged(bool value) { }
+		private void UpdateFormState(object sender, EventArgs e) { }
+		private void SetReportLayout(bool value) { }
+		private void autk() { }
+		private void auum() { }
+		private void auth() { }
+		private void auti() { }
+		private void autx() { }
+		private void auty(double amount, string account) { }
+		private void aush() { }
+		private void ausg(string text) { }
+		private void autt() { }
+		private void auro() { }
+		private void autw() { }
+		private void autm() { }
+		private void autl() { }
+		private void auus(bool value) { }
+		private void aurw() { }
+
+		private void DataView2_PositionChanged(object sender, System.EventArgs e) { }
+		private void DataView3_PositionChanged(object sender, System.EventArgs e) { }
+		private void PopupGridView_KeyDown(object sender, KeyEventArgs e) { }
+		private void PopupGridControl_DoubleClick(object sender, System.EventArgs e) { }
+	}
+}
