@@ -1242,8 +1242,8 @@ namespace LorveNia
 		private bool UserLogedIn() { return IsChildWindowOpen(); }
 		private void jey() { CompactAccessFile(); }
 		private void Exit() { Close(); }
-		// FrmMain.20.cs passes a hidden string's id where the other pieces pass bv.axad(id).
-		private static string GetWord(int id) { return GetWord(bv.axad(id)); }
+		// FrmMain.20.cs and some screens pass a hidden string's id where the other pieces pass bv.axad(id).
+		public static string GetWord(int id) { return GetWord(bv.axad(id)); }
 
 		/// <summary>
 		/// The database chooser, opened as NewCompany_ItemClick opens it (the other version's load does the same
