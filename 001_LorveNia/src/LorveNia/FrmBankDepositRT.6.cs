@@ -53,16 +53,16 @@ namespace LorveNia
             // choice in the list is "none".
             if (curCode == "LAK" | curCode == "LCY")
             {
-                items.Add(new MiscTable(String.Empty, FrmMain.GetWord(bv.axad(34905))));
+                items.Add(new MiscTable(String.Empty, FrmMain.GetWord(34905)));
             }
             // An empty code also gets a blank first entry. Its caption comes from word 492798,
             // falling back to word 34905 when that lookup returns empty.
             if (curCode == "")
             {
-                string word = FrmMain.GetWord(bv.axad(492798));
+                string word = FrmMain.GetWord(492798);
                 if (string.IsNullOrEmpty(word))
                 {
-                    items.Add(new MiscTable(String.Empty, FrmMain.GetWord(bv.axad(34905))));
+                    items.Add(new MiscTable(String.Empty, FrmMain.GetWord(34905)));
                 }
                 else
                 {

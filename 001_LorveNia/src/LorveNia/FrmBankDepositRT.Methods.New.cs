@@ -37,6 +37,8 @@ namespace LorveNia
 			next.Click += (s, e) => { SaveData(); BindingContext[uow].Position++; };
 			pnlItems.Controls.Add(prev);
 			pnlItems.Controls.Add(next);
+			// Tagged with their places as ControlsSizeSave tags the others, so resizing places them too.
+			foreach (Button b in new[] { prev, next }) b.Tag = b.Left + ";" + b.Top + ";" + b.Width + ";" + b.Height;
 		}
 
 		private void clear_all()

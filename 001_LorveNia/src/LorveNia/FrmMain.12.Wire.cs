@@ -21,6 +21,10 @@ namespace LorveNia
 			this.irx.MouseDown += new System.Windows.Forms.MouseEventHandler(this.tabControl1_MouseDown);
 			this.iti.ItemClick += new ItemClickEventHandler(this.barButtonPurchaseOrderHis_ItemClick);
 			this.itl.ItemClick += new ItemClickEventHandler(this.barButtonPurchaseAdj_ItemClick);
+			this.itp.ItemClick += new ItemClickEventHandler(this.barButtonPurchaseCAN_ItemClick);
+			this.itq.ItemClick += new ItemClickEventHandler(this.barButtonPurchaseCAN2_ItemClick);
+			this.itr.ItemClick += new ItemClickEventHandler(this.barButtonPurchaseCAN3_ItemClick);
+			this.itk.ItemClick += new ItemClickEventHandler(this.barButtonPurchaseDC_ItemClick);
 		}
 	}
 }

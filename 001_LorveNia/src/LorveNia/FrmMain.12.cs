@@ -327,5 +327,128 @@ namespace LorveNia
                 frm.Show();
                 
         }
+		/// <summary>
+		/// Opens FrmPurchaseCan with piFormNo 1. The CAN2 and CAN3 handlers open the same form
+		/// class with 2 and 3, so piFormNo is what tells the instances apart.
+		/// </summary>
+		private void barButtonPurchaseCAN_ItemClick( object sender,DevExpress.XtraBars.ItemClickEventArgs e)
+		{
+			if (!ConnectionExists())
+			{
+				return;
+			}
+			// The menu item stays disabled while this window is open, so the same window cannot be
+			// opened twice from here.
+			this.itp.Enabled = false;
+			pToolBar = LorveNiaEnum.TableMovementText.Clear;
+			
+			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
+			
+			// piFormNo has to be set before the constructor runs, in case the form reads it there.
+			// The three purchase handlers, the sales invoice handlers and the RG, RT and
+			// extend-date handlers all write this shared field, so it holds whichever one ran
+			// last.
+			piFormNo = 1;//Note the forms have the same name!
+			MDIForm frm = new FrmPurchaseCan();
+			frm.MdiParent = this;
+			frm.Text = this.itp.Caption;
+			// The child keeps references to the tab control and its own tab page, so it can manage
+			// its tab after this method returns.
+			frm.TabCtrl=irx;
+			TabPage oTabPag = new TabPage();
+			// Setting Parent adds the page to irx. Its caption copies the form title, so the tab
+			// and the window show the same text.
+			oTabPag.Parent=irx;
+			oTabPag.Text=frm.Text;
+			oTabPag.Show();
+			frm.TabPag=oTabPag;
+			// childCount goes up once for every child opened here. None of the handlers checks it
+			// before opening.
+			childCount++;
+
+			// The new tab is selected before the form is shown, so the tab strip already points at
+			// the new window when it appears.
+			irx.SelectedTab=oTabPag;
+			frm.Show();
+		}
+		private void barButtonPurchaseCAN2_ItemClick( object sender,DevExpress.XtraBars.ItemClickEventArgs e)
+		{
+			if (!ConnectionExists())
+			{
+				return;
+			}
+			this.itq.Enabled = false;
+			pToolBar = LorveNiaEnum.TableMovementText.Clear;
+			
+			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
+			
+			piFormNo = 2;
+			MDIForm frm = new FrmPurchaseCan();
+			frm.MdiParent = this;
+			frm.Text = this.itq.Caption;
+			frm.TabCtrl=irx;
+			TabPage oTabPag = new TabPage();
+			oTabPag.Parent=irx;
+			oTabPag.Text=frm.Text;
+			oTabPag.Show();
+			frm.TabPag=oTabPag;
+			childCount++;
+
+			irx.SelectedTab=oTabPag;
+			frm.Show();
+		}
+		private void barButtonPurchaseCAN3_ItemClick( object sender,DevExpress.XtraBars.ItemClickEventArgs e)
+		{
+			if (!ConnectionExists())
+			{
+				return;
+			}
+			this.itr.Enabled = false;
+			pToolBar = LorveNiaEnum.TableMovementText.Clear;
+			
+			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
+			
+			piFormNo = 3;
+			MDIForm frm = new FrmPurchaseCan();
+			frm.MdiParent = this;
+			frm.Text = this.itr.Caption;
+			frm.TabCtrl=irx;
+			TabPage oTabPag = new TabPage();
+			oTabPag.Parent=irx;
+			oTabPag.Text=frm.Text;
+			oTabPag.Show();
+			frm.TabPag=oTabPag;
+			childCount++;
+
+			irx.SelectedTab=oTabPag;
+			frm.Show();
+		}
+		private void barButtonPurchaseDC_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+		{
+			if (!ConnectionExists())
+			{
+				return;
+			}
+			
+			pToolBar = LorveNiaEnum.TableMovementText.Clear;
+			
+			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
+			MDIForm frm = new FrmPurchaseDCNote();
+			frm.MdiParent = this;
+			// Here the menu item is disabled after the form is built, and the title comes from
+			// GetWord instead of the item caption.
+			this.itk.Enabled = false;
+			frm.Text = GetWord("采购退货单");
+			frm.TabCtrl=irx;
+			TabPage oTabPag = new TabPage();
+			oTabPag.Parent=irx;
+			oTabPag.Text=frm.Text;
+			oTabPag.Show();
+			frm.TabPag=oTabPag;
+			childCount++;
+			irx.SelectedTab=oTabPag;
+			frm.Show();
+			
+		}
 	}
 }

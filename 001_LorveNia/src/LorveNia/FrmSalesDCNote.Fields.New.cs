@@ -20,6 +20,8 @@ namespace LorveNia
 
 	public partial class FrmSalesDCNote
 	{
+		// Lookups the code reads columns of by index get those columns (a list item's Code and Description).
+		private static RepositoryItemLookUpEdit WithColumns(RepositoryItemLookUpEdit l, int n) { for (int i = 0; i < n; i++) l.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo(i == 0 ? "Code" : i == 1 ? "Description" : "", "")); return l; }
 		private System.Windows.Forms.TabControl zph;
 		private bool zmy;
 		private bool zmx;
@@ -308,12 +310,12 @@ namespace LorveNia
 		private ArrayList zou = new ArrayList();
 		private ArrayList zoy = new ArrayList();
 		private ArrayList zpe = new ArrayList();
-		private RepositoryItemLookUpEdit zuq = new RepositoryItemLookUpEdit();
+		private RepositoryItemLookUpEdit zuq = WithColumns(new RepositoryItemLookUpEdit(), 2);
 		private ArrayList zos = new ArrayList();
-		private RepositoryItemLookUpEdit zvj = new RepositoryItemLookUpEdit();
-		private RepositoryItemLookUpEdit zvs = new RepositoryItemLookUpEdit();
+		private RepositoryItemLookUpEdit zvj = WithColumns(new RepositoryItemLookUpEdit(), 2);
+		private RepositoryItemLookUpEdit zvs = WithColumns(new RepositoryItemLookUpEdit(), 2);
 		private ArrayList zov = new ArrayList();
-		private RepositoryItemLookUpEdit zvu = new RepositoryItemLookUpEdit();
+		private RepositoryItemLookUpEdit zvu = WithColumns(new RepositoryItemLookUpEdit(), 2);
 		private ArrayList zpd = new ArrayList();
 		private TextBox zlt = new TextBox();
 		private OdbcCommand zlv = new OdbcCommand();

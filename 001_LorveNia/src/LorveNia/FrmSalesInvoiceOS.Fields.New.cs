@@ -24,6 +24,8 @@ namespace LorveNia
 		private dsInventory DsInventory => this.dsInventory1;
 		private dsInventory me => this.dsInventory1;
 		private dsCommon DsCommon => this.DsCommon1;
+		// Lookups the code reads columns of by index get those columns (a list item's Code and Description).
+		private static RepositoryItemLookUpEdit WithColumns(RepositoryItemLookUpEdit l, int n) { for (int i = 0; i < n; i++) l.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo(i == 0 ? "Code" : i == 1 ? "Description" : "", "")); return l; }
 		private TextBox se = new TextBox();
 		private TextBox nv = new TextBox();
 		private TextBox mz = new TextBox();
@@ -355,11 +357,11 @@ namespace LorveNia
 		private BindingSource bsLocFilter = new BindingSource();
 		private BindingSource bsPriceChange = new BindingSource();
 		private BindingSource bsList1 = new BindingSource();
-		private RepositoryItemLookUpEdit repositoryItemLookUpEdit1 = new RepositoryItemLookUpEdit();
-		private RepositoryItemLookUpEdit repositoryItemLookUpEdit2 = new RepositoryItemLookUpEdit();
-		private RepositoryItemLookUpEdit repositoryItemLookUpEdit3 = new RepositoryItemLookUpEdit();
-		private RepositoryItemLookUpEdit repositoryItemLookUpEdit4 = new RepositoryItemLookUpEdit();
-		private RepositoryItemLookUpEdit repositoryItemLookUpEdit5 = new RepositoryItemLookUpEdit();
+		private RepositoryItemLookUpEdit repositoryItemLookUpEdit1 = WithColumns(new RepositoryItemLookUpEdit(), 2);
+		private RepositoryItemLookUpEdit repositoryItemLookUpEdit2 = WithColumns(new RepositoryItemLookUpEdit(), 2);
+		private RepositoryItemLookUpEdit repositoryItemLookUpEdit3 = WithColumns(new RepositoryItemLookUpEdit(), 2);
+		private RepositoryItemLookUpEdit repositoryItemLookUpEdit4 = WithColumns(new RepositoryItemLookUpEdit(), 2);
+		private RepositoryItemLookUpEdit repositoryItemLookUpEdit5 = WithColumns(new RepositoryItemLookUpEdit(), 2);
 		private RepositoryItemLookUpEdit repositoryItemLookUpEdit6 = new RepositoryItemLookUpEdit();
 		private RepositoryItemLookUpEdit repositoryItemLookUpEdit7 = new RepositoryItemLookUpEdit();
 		private RepositoryItemLookUpEdit repositoryItemLookUpEdit8 = new RepositoryItemLookUpEdit();

@@ -1,0 +1,77 @@
+// Fields of FrmPurchaseOrderRG2 that its pieces use and no piece declares.
+using System;
+using System.Collections;
+using System.Data;
+using System.Data.Odbc;
+using System.Windows.Forms;
+
+namespace LorveNia
+{
+    public partial class FrmPurchaseOrderRG2
+    {
+        private FrmSplash wbh = new FrmSplash();
+        private DbProviderClass wbi = new DbProviderClass();
+        private System.Data.Common.DbCommand wbj;
+        private OdbcCommand wbk = new OdbcCommand(), wbl = new OdbcCommand(), wbm = new OdbcCommand(), wbn = new OdbcCommand(), wbo = new OdbcCommand(), wbp = new OdbcCommand();
+        private OdbcCommand wbq = new OdbcCommand(), wbr = new OdbcCommand(), wbs = new OdbcCommand(), wbt = new OdbcCommand(), wbu = new OdbcCommand(), wbv = new OdbcCommand();
+        private OdbcDataReader wbw;
+        private ErrorProvider wbg = new ErrorProvider();
+        private ToolTip wbx = new ToolTip();
+        private LorveNiaEnum.RefreshToolbarText wby;
+        private System.Drawing.Color wbz, wca;
+        private DataRowView wcc;
+        private OrderPopup wcd = new OrderPopup();
+        private Popup wce;
+        private GeneralPurpose wcf = new GeneralPurpose();
+        private bool wcg, wch, wci, wcj, wck, wcl, wcm, wco, wcp, wcq, wjm, wjn;
+        private int wcr, wcs, wct, wcu, wcv;
+        private double wcw, wcy, wcz, wda, wdb, wdc;
+        private string wdd = "", wde, wdf, wdg, wdh, wdi, wdo;
+        private object wdj, wdk, wdl, wdm, wdn, wdp, wdq;
+        private DialogResult wdr;
+        private ArrayList wds = new ArrayList(), wdt = new ArrayList(), wdu = new ArrayList(), wdv = new ArrayList(), wdw = new ArrayList(), wdx = new ArrayList();
+        private ArrayList wdy = new ArrayList(), wdz = new ArrayList(), wea = new ArrayList(), web = new ArrayList(), wec = new ArrayList(), wed = new ArrayList();
+        private ArrayList wee = new ArrayList(), wef = new ArrayList();
+        private DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo wjo;
+
+        // Names of the piece .3 (another decompile) joined to the designer's objects.
+        private GeneralPurpose gf => wcf;
+        private DataView dtTb0 => weu;
+        private DataView dvItems => wcb;
+        private DataView dvSerial => wgp;
+        private dsInventory dsItem => wey;
+        private DevExpress.XtraGrid.Views.Grid.GridView dgView1 => whk;
+        private DevExpress.XtraGrid.Views.Grid.GridView dgView2 => wic;
+        private DevExpress.XtraGrid.Views.Grid.GridView tbgViewHeader => whk;
+        private DevExpress.XtraGrid.GridControl dgItems => whj;
+        private DevExpress.XtraGrid.GridControl gdGrid => whj;
+        private TabControl tabControl => weh;
+        private ErrorProvider dxErrorProvider1 => wbg;
+        private ListBox lbItemNote => wgw;
+        private global::System.Windows.Forms.CheckBox checkBox1, wfa, wgs, wje;
+        private global::System.Windows.Forms.GroupBox groupBox2, groupBox4, wfb;
+        private global::DevExpress.XtraEditors.SplitContainerControl splitContainerControl2, wja;
+        private global::System.Data.DataView wcb, wet, weu, wev, wew, wex, wez, wgo, wgp, wiz;
+        private global::System.Windows.Forms.HelpProvider weg;
+        private global::System.Windows.Forms.TabControl weh;
+        private global::System.Windows.Forms.TabPage wei, wej;
+        private global::LorveNia.AccPanel wek;
+        private global::System.Windows.Forms.ComboBox wel, wfj, wfk, wfu, wfv, wgt, wjj;
+        private global::System.Windows.Forms.Label wem, wen, weo, wep, weq, wfx, wfy, wfz, wga, wgb, wgc, wgd, wge, wgf, wgg, wgh, wgi, wgj, wgk, wgl, wgq, wgz, whc, whe, whf, whg, whh, wjg, wji;
+        private global::System.Windows.Forms.TextBox wer, wfc, wfd, wfe, wff, wfg, wfh, wfi, wfl, wfm, wfn, wfo, wfp, wfq, wfr, wfs, wft, wfw, wgr, wgu, wgy, wha, wit, wiu, wiv, wiw, wjh;
+        private global::LorveNia.dsCommon wes;
+        private global::LorveNia.dsInventory wey;
+        private global::System.Windows.Forms.DateTimePicker wgm, wgn, whd, wjf;
+        private global::System.Windows.Forms.Button wgv, wgx, whb;
+        private global::System.Windows.Forms.ListBox wgw;
+        private global::DevExpress.XtraTab.XtraTabControl whi;
+        private global::DevExpress.XtraGrid.GridControl whj, wib;
+        private global::DevExpress.XtraGrid.Views.Grid.GridView whk, wic;
+        private global::DevExpress.XtraGrid.Columns.GridColumn whl, whm, whn, who, whp, whq, whr, whs, wht, whu, whw, whx, why, whz, wid, wie, wif, wig, wih, wij, wik, wil, wim, win, wio, wip, wir, wix, wjb, wjc;
+        private global::DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit whv, wii, wiq, wis;
+        private global::DevExpress.XtraTab.XtraTabPage wia, xtraTabPage1;
+        private global::DevExpress.XtraEditors.Repository.RepositoryItemMemoEdit wiy;
+        private global::LorveNia.ButtonEdit wjd;
+        private global::System.Windows.Forms.PictureBox wjk;
+    }
+}
