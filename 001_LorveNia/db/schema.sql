@@ -32,6 +32,14 @@ CREATE TABLE IF NOT EXISTS Location (Location_Id varchar(25), Location_Name varc
 -- The period setup (FrmAccPeriod): the accounting year's row, whose start date the twelve AccPeriod rows follow.
 CREATE TABLE IF NOT EXISTS PeriodDetail (PeriodDetail_id integer, YearPeriod varchar(50), DateStart timestamp, DateEnd timestamp,
   USERID varchar(25), TimeStamp timestamp);
+-- The bank deposit (FrmBankDeposit): its codes, the customers' and vendors' contacts and tax ids, and the grid's columns.
+CREATE TABLE IF NOT EXISTS tbl_Misc (MiscCode varchar(25), MiscType varchar(10), Value1 varchar(100), Value2 varchar(100), Value3 varchar(100),
+  Value4 varchar(100), AsciiName varchar(100), LocalName varchar(100));
+CREATE TABLE IF NOT EXISTS tbl_Vendor (VendId varchar(25), ContactOnly varchar(100));
+CREATE TABLE IF NOT EXISTS tbl_Customer (CustId varchar(25), ContactOnly varchar(100));
+CREATE TABLE IF NOT EXISTS tbl_Purchase (VendId varchar(25), TaxId varchar(25), PINo varchar(25), PInoType varchar(10), TaxType1 varchar(25), TaxRate1 varchar(25));
+CREATE TABLE IF NOT EXISTS tbl_Sales (CustId varchar(25), TaxId varchar(25), PINo varchar(25), PInoType varchar(10), TaxType1 varchar(25), TaxRate1 varchar(25));
+CREATE TABLE IF NOT EXISTS tbl_ZGlobal (MiscCode varchar(25), ColName varchar(50), iColNum int);
 ALTER TABLE MiscTable ADD COLUMN IF NOT EXISTS Misc_Type varchar(25), ADD COLUMN IF NOT EXISTS Misc_Code varchar(25),
   ADD COLUMN IF NOT EXISTS Misc_Desc varchar(100), ADD COLUMN IF NOT EXISTS Misc_Desc_Eng varchar(100);
 

@@ -58,6 +58,8 @@ namespace LorveNia.Tests
         [InlineData("iwx", "FrmMiscellaneous")]
         [InlineData("ixv", "FrmAccPeriod")]
         [InlineData("jau", "FrmInventoryDis")]
+        [InlineData("ivz", "FrmBankDepositRT")]
+        [InlineData("bbiBankDeposit", "FrmBankDeposit")]
         [InlineData("iti", "FrmPurchaseOrderHis")]
         [InlineData("jbh", "FrmInventoryAdjBF")]
         [InlineData("iws", "FrmTaxRates")]
@@ -152,6 +154,10 @@ namespace LorveNia.Tests
             FrmMain.pfFont = new System.Drawing.Font("Arial Unicode MS", 9f);
             new ConnectionStringStd().ConnectionString();
             FrmMain.pDbfactory = new DbFactoryClass().GetDbFactory();
+            DbProviderClass provider = new DbProviderClass();
+            FrmMain.ConnectionDb = provider.GetConnection();
+            FrmMain.ConnectionDb1 = provider.GetConnection();
+            FrmMain.ConnectionDb2 = provider.GetConnection();
             Directory.CreateDirectory("Config");
             Directory.CreateDirectory("User");
             FrmMain.coConfig = new Config();

@@ -126,7 +126,7 @@ namespace LorveNia
                 FrmMain.ConnectionStd.Open();
             try
             {
-                if (asxr.MiscTable.Count > 0)
+                if (asxr.MiscTable.Rows.Count > 0)
                 {
                     asxr.MiscTable.Clear();
                 }

@@ -45,17 +45,17 @@ namespace LorveNia
 		private bool aste;
 		private DataView dtThis1 = new DataView();
 		private OdbcCommand odbcSelectCommand50 = new OdbcCommand();
-		private OdbcCommand aspk = new OdbcCommand();
+		private System.Data.Common.DbCommand aspk;
 		private string asrs;
 		private OdbcCommand odbcSelectCommand52 = new OdbcCommand();
-		private Label txtFind = new Label();
+		private ButtonEdit txtFind = new ButtonEdit();
 		private DataView dataSet3 = new DataView();
 		private ComboBox comboBox12 = new ComboBox();
-		private string astu;
+		private double astu;
 		private bool astq;
 		private ArrayList asvc = new ArrayList();
 		private ArrayList asuv = new ArrayList();
-		private Label atha = new Label();
+		private LookUpEdit atha = new LookUpEdit();
 		private ComboBox asvv = new ComboBox();
 		private OdbcCommand odbcSelectCommand42 = new OdbcCommand();
 		private ComboBox cboReport = new ComboBox();
@@ -87,7 +87,7 @@ namespace LorveNia
 		private string assm;
 		private GridView atap = new GridView();
 		private GridView atbc = new GridView();
-		private int assx;
+		private string assx;
 		private bool mbChangeNumber;
 		private Label textCheckNo = new Label();
 		private Label txt_ref = new Label();
@@ -96,7 +96,7 @@ namespace LorveNia
 		private Label aswo = new Label();
 		private ComboBox asyu = new ComboBox();
 		private GridView atbl = new GridView();
-		private Label athc = new Label();
+		private LookUpEdit athc = new LookUpEdit();
 		private OdbcCommand odbcSelectCommand40 = new OdbcCommand();
 		private OdbcCommand asqa = new OdbcCommand();
 		private double asua;
@@ -123,7 +123,7 @@ namespace LorveNia
 		private GridView atcl = new GridView();
 		private GridView atfp = new GridView();
 		private GridView atfw = new GridView();
-		private Label athd = new Label();
+		private LookUpEdit athd = new LookUpEdit();
 		private OdbcCommand odbcSelectCommand61 = new OdbcCommand();
 		private OdbcCommand odbcSelectCommand31 = new OdbcCommand();
 		private OdbcCommand odbcSelectCommand32 = new OdbcCommand();
@@ -144,7 +144,7 @@ namespace LorveNia
 		private DateTimePicker aswd = new DateTimePicker();
 		private DateTimePicker aswe = new DateTimePicker();
 		private Label asxj = new Label();
-		private Label athe = new Label();
+		private LookUpEdit athe = new LookUpEdit();
 		private Label atei = new Label();
 		private OdbcCommand odbcSelectCommand39 = new OdbcCommand();
 		private OdbcCommand odbcSelectCommand41 = new OdbcCommand();
@@ -184,7 +184,7 @@ namespace LorveNia
 		private Label asws = new Label();
 		private DialogResult diagResult;
 		private ComboBox cboReportName = new ComboBox();
-		private ArrayList epErrorProvider = new ArrayList();
+		private ErrorProvider epErrorProvider = new ErrorProvider();
 		private OdbcCommand objCommD = new OdbcCommand();
 		private DataView dtThis2 = new DataView();
 		private bool astj;
@@ -249,7 +249,7 @@ namespace LorveNia
 		private Label atgv = new Label();
 		private Label asxa = new Label();
 		private ArrayList asvq = new ArrayList();
-		private dsCommon asre = new dsCommon();
+		private dsAccount asre = new dsAccount();
 		private CheckBox asxw = new CheckBox();
 		private LorveNiaEnum.RefreshToolbarText asup;
 		private OdbcCommand odbcSelectCommand48 = new OdbcCommand();
@@ -388,7 +388,7 @@ namespace LorveNia
 		private DateTimePicker ataa = new DateTimePicker();
 		private DateTimePicker atah = new DateTimePicker();
 		private DateTimePicker atag = new DateTimePicker();
-		private string asul;
+		private int asul;
 		private ArrayList atgk = new ArrayList();
 		private ComboBox athh = new ComboBox();
 		private ComboBox athl = new ComboBox();
@@ -433,7 +433,7 @@ namespace LorveNia
 		private bool mbShowChequeRedeposit;
 		private Popup asrn;
 		private Popup asrl;
-		private DevExpress.XtraReports.UI.XtraReport asph = new DevExpress.XtraReports.UI.XtraReport();
+		private FrmSplash asph = new FrmSplash();
 		private string pszName;
 		private string pszCode;
 		private TextBox txtAmount = new TextBox();
@@ -462,7 +462,7 @@ namespace LorveNia
 		private string mszCreditNote;
 		private string msTranJournal;
 		private bool mbFilterByDate;
-		private string goodSellReturn;
+		private int goodSellReturn;
 		private DataView dtPrint1 = new DataView();
 		private ArrayList cboReportCode = new ArrayList();
 		private OdbcCommand objCommAC = new OdbcCommand();
@@ -477,7 +477,7 @@ namespace LorveNia
 		private ArrayList mArrayCheckItems = new ArrayList();
 		private ArrayList mArrayAutobankcheck = new ArrayList();
 		private DataView dvDesign = new DataView();
-		private DataView dv = new DataView();
+		private string dv;
 		private int mControlSizes;
 		private int mControlLocations;
 		private TextBox txtPayTo = new TextBox();
@@ -524,7 +524,7 @@ namespace LorveNia
 		private Label aten = new Label();
 		private Label aswu = new Label();
 		private Label asxd = new Label();
-		private GridColumn ateh = new GridColumn();
+		private Label ateh = new Label();
 		private Label asxk = new Label();
 		private GridColumn ataz = new GridColumn();
 		private GridColumn atbj = new GridColumn();
@@ -533,11 +533,13 @@ namespace LorveNia
 		private DataView atam = new DataView();
 		private DataView atan = new DataView();
 		private DataView ateq = new DataView();
-		private ContextMenuStrip popupMenu1 = new ContextMenuStrip();
+		private Popup popupMenu1;
 		private ToolStripMenuItem menuItem = new ToolStripMenuItem();
 		private DevExpress.XtraGrid.GridControl rv1 = new DevExpress.XtraGrid.GridControl();
 		private DevExpress.XtraGrid.GridControl reportViewer2 = new DevExpress.XtraGrid.GridControl();
 		private DevExpress.XtraGrid.GridControl reportViewer6 = new DevExpress.XtraGrid.GridControl();
 		private DevExpress.XtraGrid.GridControl reportViewer7 = new DevExpress.XtraGrid.GridControl();
+		private DbProviderClass aspj = new DbProviderClass();
+		private dsBank dsBank = new dsBank();
 	}
 }

@@ -637,7 +637,7 @@ namespace LorveNia
             {
                 this.aczu.InventorySerial.Clear();
             }
-            if (this.aczu.InventoryCS.Count > 0)
+            if (this.aczu.InventoryCS.Rows.Count > 0)
             {
                 this.aczu.InventoryCS.Clear();
             }

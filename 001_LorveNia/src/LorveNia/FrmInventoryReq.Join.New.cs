@@ -1,3 +1,11 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Data.Odbc;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid.Views.Grid;
+
 namespace LorveNia
 {
     // adfz (FrmInventoryReq.Designer.cs) names the form's controls with short names; they are the fields
@@ -170,6 +178,173 @@ namespace LorveNia
         private System.Windows.Forms.PictureBox adfn { get => pictureBox1; set => pictureBox1 = value; }
         private System.ComponentModel.IContainer adfo { get => components; set => components = value; }
 
+        // Fields that the other pieces name by short names, joined by their one type and use.
+        private System.Windows.Forms.ErrorProvider actr { get => _erpCheckData; set => _erpCheckData = value; }
+        private FrmSplash acts { get => _FrmSplash; set => _FrmSplash = value; }
+        private RepAccount actt { get => _objAccount; set => _objAccount = value; }
+        private System.Data.Odbc.OdbcDataReader acwi { get => _odrTable; set => _odrTable = value; }
+        private System.Windows.Forms.ToolTip acwj { get => _objToolTip; set => _objToolTip = value; }
+        private System.Drawing.Color acwl { get => _defaultStatusColor; set => _defaultStatusColor = value; }
+        private System.Drawing.Color acwm { get => _changeStatusColor; set => _changeStatusColor = value; }
+        private System.Data.DataRowView acwo { get => _drvSearchRow; set => _drvSearchRow = value; }
+        private PopupDataGridUM acwp { get => _dgwPopup; set => _dgwPopup = value; }
+        private Popup acwq { get => _rpwPopup; set => _rpwPopup = value; }
+        private GeneralPurpose acwr { get => GenPur; set => GenPur = value; }
+        private GridCheckMarksSQ acws { get => _GroupCheckQR; set => _GroupCheckQR = value; }
+        private GridCheckMarksSR acwt { get => _GroupCheckR; set => _GroupCheckR = value; }
+
+        // Fields the other pieces use by short names; those the constructor also reads join its fields
+        // (the ones it tracks positions and sizes with); the rest have their type from their use.
+        private LorveNiaEnum.RefreshToolbarText acwk { get => _enmRefreshToolbarText; set => _enmRefreshToolbarText = value; }
+        private int acxt { get => _intSelectedTab; set => _intSelectedTab = value; }
+        private int acxq { get => _intWidth; set => _intWidth = value; }
+        private int acxp { get => _intHeight; set => _intHeight = value; }
+        private int acxu { get => _intCurrentRow; set => _intCurrentRow = value; }
+        private int acxw { get => _intCurrentRowR; set => _intCurrentRowR = value; }
+        private int acxx { get => _intCurrentRowRR; set => _intCurrentRowRR = value; }
+        private System.IO.MemoryStream adfq { get => ms; set => ms = value; }
+        private System.IO.MemoryStream adfr { get => msR; set => msR = value; }
+        private OdbcCommand actu = new OdbcCommand(), actv = new OdbcCommand(), actw = new OdbcCommand(), actx = new OdbcCommand(), acty = new OdbcCommand(), actz = new OdbcCommand(), acua = new OdbcCommand(), acub = new OdbcCommand();
+        private OdbcCommand acuc = new OdbcCommand(), acuh = new OdbcCommand(), acui = new OdbcCommand(), acuj = new OdbcCommand(), acuk = new OdbcCommand(), acum = new OdbcCommand(), acun = new OdbcCommand(), acup = new OdbcCommand();
+        private OdbcCommand acur = new OdbcCommand(), acus = new OdbcCommand(), acut = new OdbcCommand(), acuu = new OdbcCommand(), acuv = new OdbcCommand(), acux = new OdbcCommand(), acva = new OdbcCommand(), acvb = new OdbcCommand();
+        private OdbcCommand acvc = new OdbcCommand(), acve = new OdbcCommand(), acvf = new OdbcCommand(), acvm = new OdbcCommand(), acvn = new OdbcCommand(), acvp = new OdbcCommand(), acvq = new OdbcCommand(), acvr = new OdbcCommand();
+        private OdbcCommand acvs = new OdbcCommand(), acvt = new OdbcCommand(), acvu = new OdbcCommand(), acvv = new OdbcCommand(), acvw = new OdbcCommand(), acvx = new OdbcCommand(), acvy = new OdbcCommand(), acvz = new OdbcCommand();
+        private OdbcCommand acwa = new OdbcCommand(), acwb = new OdbcCommand(), acwc = new OdbcCommand(), acwd = new OdbcCommand(), acwe = new OdbcCommand(), acwf = new OdbcCommand(), acwg = new OdbcCommand(), acwh = new OdbcCommand();
+        private bool acwu, acwv, acww, acwx, acwy, acwz, acxa, acxb, acxc, acxd, acxe, acxf, acxg, acxh, acxi, acxj, acxk, acxl, acxm, adfp, adfv;
+        private int acxn, acxo, acxr, acxs, acxv, acxz, adft;
+        private double acxy, acya, acyb, adfu;
+        private string acyc, acyd, acye, acyf, acyg, acyh, acyi, acyj, adfs;
+        private DialogResult acyk;
+        private System.Collections.ArrayList acyl = new System.Collections.ArrayList(), acym = new System.Collections.ArrayList(), acyn = new System.Collections.ArrayList(), acyo = new System.Collections.ArrayList(), acyp = new System.Collections.ArrayList(), acyq = new System.Collections.ArrayList(), acyr = new System.Collections.ArrayList(), acys = new System.Collections.ArrayList();
+        private System.Collections.ArrayList acyt = new System.Collections.ArrayList(), acyu = new System.Collections.ArrayList(), acyv = new System.Collections.ArrayList(), acyw = new System.Collections.ArrayList(), acyx = new System.Collections.ArrayList(), acyy = new System.Collections.ArrayList(), acyz = new System.Collections.ArrayList(), acza = new System.Collections.ArrayList();
+        private System.Collections.ArrayList aczb = new System.Collections.ArrayList(), aczc = new System.Collections.ArrayList(), aczf = new System.Collections.ArrayList(), aczg = new System.Collections.ArrayList();
+
         private void InitializeComponent() { adfz(); }
+
+        // The other pieces call methods by short names; the names follow the methods' order over the pieces
+        // (.2 to .10, FrmInventoryRequire.cs, .11, .12), as the designer's event wiring confirms.
+        private void adga(object sender, EventArgs e) => FrmInventoryReq_Load(sender, e);
+        private void adgc(object sender, EventArgs e) => FrmInventoryReq_Activated(sender, e);
+        private void adgd() => InitializeQueries();
+        private void adge() => AddParameterRequisitionMaster();
+        private void adgf(object sender, EventArgs e) => ToolBar_Click(sender, e);
+        private void adgg() => EditRecord();
+        private void adgn() => SaveRequestDetails();
+        private void adgo() => PostStockMovements();
+        private void adgp() => PostReceiptCosts();
+        private void adgq() => InsertStockLedger();
+        private void adgr() => UpdateStockLedger();
+        private void adgs() => UndoChanges();
+        private void adgt() => DeleteRecord();
+        private void adgu() => DeleteSerialLine();
+        private void adgv() => DeleteLinkedLine();
+        private void adgw() => DeleteExtraLine();
+        private void adgx() => NewRecord();
+        private void adgy(LorveNiaEnum.RefreshToolbarText pModuleRefresh) => RefreshToolbar(pModuleRefresh);
+        private void adha(object sender, System.ComponentModel.CancelEventArgs e) => FrmInventoryReq_Closed(sender, e);
+        private void adhb(bool pbSave) => SaveVuItem(pbSave);
+        private void adhc(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e) => grdvwReqI_PopupMenuShowing(sender, e);
+        private void adhd(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e) => grdvwReqI_PopupMenuShowing1(sender, e);
+        private void adhf(object eventSender, System.EventArgs eventArgs) => cmbItem_Changed(eventSender, eventArgs);
+        private void adhg() => ShowRecordCount();
+        private void adhh(string pszOldCode) => GetDataRowH(pszOldCode);
+        private void adhi() => GetDataDetail();
+        private void adhk(object eventSender, System.Windows.Forms.KeyPressEventArgs eventArgs) => grcReg_KeyPress(eventSender, eventArgs);
+        private void adhl(object sender, EventArgs e) => RecordPosition_Changed(sender, e);
+        private bool adhn() => cmbNo_ValidateData2();
+        private void adho(object eventSender, System.ComponentModel.CancelEventArgs eventArgs) => cmbNo_ValidateData(eventSender, eventArgs);
+        private void adhp(object sender, KeyEventArgs e) => txtItem_KeyDown(sender, e);
+        private void adhq(object sender, KeyPressEventArgs e) => txtItem_KeyPress(sender, e);
+        private void adhr(object sender, KeyEventArgs e) => cboItem_KeyDown(sender, e);
+        private void adhs(object sender, EventArgs e) => cboItem_SelectedIndexChanged(sender, e);
+        private void adht(object sender, MouseEventArgs e) => cboItem_MouseDown(sender, e);
+        private void adhu(object sender, KeyEventArgs e) => dtpItem_KeyDown(sender, e);
+        private void adhv(object sender, EventArgs e) => dtpItem_DropDown(sender, e);
+        private void adhw(object sender, KeyPressEventArgs e) => chkItem_KeyPress(sender, e);
+        private void adhx(object sender, MouseEventArgs e) => chkItem_MouseDown(sender, e);
+        private void adhy(object sender, EventArgs e) => chkItem_CheckedChanged(sender, e);
+        private void adhz(object sender, EventArgs e) => chkItem_Enter(sender, e);
+        private void adia(object sender, EventArgs e) => chkItem_Leave(sender, e);
+        private void adib() => GetUnitList();
+        private void adic() => CalculateTotal();
+        private void adid(string pszDocNo) => Getinventory(pszDocNo);
+        private void adie() => SetLastReport();
+        private void adif() => PrintSelectedReport();
+        private void adik() => tInsert();
+        private void adil() => tInsert2();
+        private void adim(double pQty, double pAmount, double pUnitCost, string pItemCode) => tAddInventory(pQty, pAmount, pUnitCost, pItemCode);
+        private void adin(double pQty, double pAmount, string pRefCode, string pItemCode) => tUpdateStockDetail(pQty, pAmount, pRefCode, pItemCode);
+        private void adio(double vd_Qty, double vd_CDisc, String stri_id, String struom_id, string strprice) => reqFifo(vd_Qty, vd_CDisc, stri_id, struom_id, strprice);
+        private void adip(double vd_Qty, String stri_id, String ss_id) => reqSerial(vd_Qty, stri_id, ss_id);
+        private void adiq(double qty, string productId, string docNo) => UpdateSerialCost(qty, productId, docNo);
+        private void adir(double qty, double cost, string warehouseCode, string productId) => UpdateWarehouseQty(qty, cost, warehouseCode, productId);
+        private Boolean adis() => ChkData();
+        private void adit(object sender, EventArgs e) => btnRestoreSerial_Click(sender, e);
+        private void adiw() => ShowSerialDetail();
+        private void adix(object sender, EventArgs e) => repSerial_Leave(sender, e);
+        private void adiy(object sender, DevExpress.XtraEditors.Controls.ClosedEventArgs e) => repSerial_Closed(sender, e);
+        private void adiz(object sender, EventArgs e) => repSerial_EditValueChanged(sender, e);
+        private void adja(object sender, EventArgs e) => btnSerialOK_Click(sender, e);
+        private void adjc(object sender, DevExpress.Data.CustomSummaryEventArgs e) => gvSerial_CustomSummaryCalculate(sender, e);
+        private void adjd(object sender, EventArgs e) => repCheck_CheckedChanged(sender, e);
+        private void adje(object sender, DevExpress.XtraGrid.Views.Grid.RowCellStyleEventArgs e) => gvSerial_RowCellStyle(sender, e);
+        private void adjf() => ShowDetailPanel();
+        private void adji() => SaveSerialStatus();
+        private void adjj() => writeInventoryHeader();
+        private void adjk() => updateStockBalance();
+        private void adjl() => updateStockQuantity();
+        private void adjm(string psCode, string psDocNo, DateTime pdDocDate, string psNote) => writeInventoryDetail(psCode, psDocNo, pdDocDate, psNote);
+        private void adjn(object sender, PaintEventArgs e) => tabPage_Paint(sender, e);
+        private bool adjo() => verifyInventoryBalance();
+        private void adjp() => assignTranslateAddInventoryRow();
+        private void adjq(object sender, EventArgs e) => rbInWard_CheckedChanged(sender, e);
+        private void adjs(object sender, System.Windows.Forms.MouseEventArgs e) => gridViewBrw_MouseDown(sender, e);
+        private void adjt(object sender, EventArgs e) => miCreateLot_Click(sender, e);
+        private void adju(string psMessage) => abortTransaction(psMessage);
+        private void adjw() => writeGoodsItem();
+        private void adjx(object sender, System.EventArgs e) => btnGoodsItemAdd_Click(sender, e);
+        private bool adjz() => verifyInventoryHeader();
+        private void adka() => saveGoodsItem();
+        private void adkb() => InOESubtractStock();
+        private void adkc() => InOEDeleteOldReplaceNew();
+        private void adkd(object sender, EventArgs e) => lastNumberToolStripMenuItem_Click(sender, e);
+        private void adkf(object sender, EventArgs e) => lastNumberToolStripMenuItem1_Click(sender, e);
+        private void adkh(object sender, EventArgs e) => ControlsVisible(sender, e);
+        private void adki(object sender, EventArgs e) => ControlsInVisible(sender, e);
+        private void adkj(object sender, EventArgs e) => ControlsResize(sender, e);
+        private void adkk(object sender, EventArgs e) => ControlsVisibleMaximize(sender, e);
+        private string adkn(string pw) => SearchItemID(pw);
+        private void adko() => displayReport();
+        private void adkq(object sender, ButtonPressedEventArgs e) => repositoryItemUnit_ButtonClick(sender, e);
+        private void adkr(object sender, KeyEventArgs e) => cboField1_KeyDown(sender, e);
+        private void adks(object sender, KeyPressEventArgs e) => cboField1_KeyPress(sender, e);
+        private void adkx(bool boolEnabled) => SetGridEnabled(boolEnabled);
+        private void adky(object sender, DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs e) => gridView1_CustomDrawCell(sender, e);
+        private void adkz(object sender, EventArgs e) => gridView1_CellValueChanged(sender, e);
+        private void adla(object sender, EventArgs e) => DetailChanged(sender, e);
+        private void adlb(object sender, EventArgs e) => DetailEditing(sender, e);
+        private void adlc(string szCode) => ProcessItemCode(szCode);
+        private void adld(object sender, EventArgs e) => comboBox1_EditValueChanged(sender, e);
+        private void adle(object sender, EventArgs e) => comboBox1_TextChanged(sender, e);
+        private void adlf(object sender, System.ComponentModel.CancelEventArgs e) => comboBox1_Validating(sender, e);
+        private void adlg(object sender, CloseUpEventArgs e) => comboBox1_CloseUp(sender, e);
+        private void adlh(object sender, KeyPressEventArgs e) => comboBox1_KeyPress(sender, e);
+        private void adli(object sender, EventArgs e) => comboBox1_Popup(sender, e);
+        private void adlj(object e, ProcessNewValueEventArgs g) => OnItemLookUpProcessNewValue(e, g);
+        private void adlk(object e, CancelEventArgs g) => OnItemLookUpQueryPopUp(e, g);
+        private void adll(object e, EventArgs g) => OnIgnoredEvent(e, g);
+        private void adlm(object e, EventArgs g) => OnQtyValidated(e, g);
+        private void adln(object e, EventArgs g) => OnNetWeightValidated(e, g);
+        private void adlo(object e, EventArgs g) => OnPackQtyValidated(e, g);
+        private void adlp(object e, EventArgs g) => OnSelectDetailClick(e, g);
+        private bool adlr() => ValidateLotNumbers();
+        private bool adls() => ValidateStockAvailable();
+        private void adlt(object e, EventArgs g) => ResetInputLanguage(e, g);
+        private void adlu(object e, EventArgs g) => OnBarcodeEntered(e, g);
+        private bool adlz() => ValidateSerialQuantities();
+        private void adma(object e, EventArgs g) => OnResetSerialClick(e, g);
+        private void adme(object e, EventArgs g) => OnSerialRowLeave(e, g);
+        private void admf(object e, EventArgs g) => OnSerialCellChanged(e, g);
+        private void admi(object e, EventArgs g) => OnSerialPanelClose(e, g);
     }
 }

@@ -504,5 +504,57 @@ namespace LorveNia
             this.irx.SelectedTab = page;
             none.Show();
         }
+
+        /// <summary>
+        /// Variant 2 of the deposit screen, shown only after the connection check.
+        /// </summary>
+        private void jgb(object sender, ItemClickEventArgs e)
+        {
+            if (!ConnectionExists())
+            {
+                return;
+            }
+            this.ivz.Enabled = false;
+            pToolBar = LorveNiaEnum.TableMovementText.Insert;
+            Cursor.Current = Cursors.WaitCursor;
+            piFormNo = 2;
+            MDIForm none = new FrmBankDepositRT();
+            none.MdiParent = this;
+            none.Text = this.ivz.Caption;
+            none.TabCtrl = this.irx;
+            TabPage page = new TabPage();
+            page.Parent = this.irx;
+            page.Text = none.Text;
+            page.Show();
+            none.TabPag = page;
+            childCount++;
+            this.irx.SelectedTab = page;
+            none.Show();
+        }
+
+        /// <summary>
+        /// Variant 1 of FrmBankDepositRT for the ivv menu item.
+        /// </summary>
+        private void jgc(object sender, ItemClickEventArgs e)
+        {
+            this.ivv.Enabled = false;
+            pToolBar = LorveNiaEnum.TableMovementText.Insert;
+            Cursor.Current = Cursors.WaitCursor;
+            // Same form class as jgb, but variant 1. Only piFormNo and the menu item differ
+            // between the two handlers.
+            piFormNo = 1;
+            MDIForm none = new FrmBankDepositRT();
+            none.MdiParent = this;
+            none.Text = this.ivv.Caption;
+            none.TabCtrl = this.irx;
+            TabPage page = new TabPage();
+            page.Parent = this.irx;
+            page.Text = none.Text;
+            page.Show();
+            none.TabPag = page;
+            childCount++;
+            this.irx.SelectedTab = page;
+            none.Show();
+        }
     }
 }

@@ -21,7 +21,6 @@ namespace LorveNia
 			this.bbiPurchaceRG1CM.ItemClick += new ItemClickEventHandler(this.bbiPurchaceRG1CM_ItemClick);
 			this.bbiPurchaceRG2.ItemClick += new ItemClickEventHandler(this.bbiPurchaceRG2_ItemClick);
 			this.bbiPurchaceRG2C.ItemClick += new ItemClickEventHandler(this.bbiPurchaceRG2C_ItemClick);
-			this.bbiBankDeposit.ItemClick += new ItemClickEventHandler(this.bbiBankDeposit_ItemClick);
 		}
         // สอบถาม Inventory BOM
         private void bbiInventoryReq_ItemClick(object sender, ItemClickEventArgs e)
@@ -311,35 +310,6 @@ namespace LorveNia
             MDIForm childForm = new FrmPurchaseOrderRG2C();
             childForm.MdiParent = this;
             childForm.Text = bbiPurchaceRG2C.Caption;
-            childForm.TabCtrl = tabFormControl1;
-            TabPage t = new TabPage();
-            t.Parent = tabFormControl1;
-            t.Text = childForm.Text;
-            t.Show();
-            childForm.TabPag = t;
-            childCount += 1;
-            tabFormControl1.SelectedTab = t;
-            childForm.Show();
-        }
-
-        //การเคลื่อนไหวของ Balance Sheet ฝ่าย บัญชี
-        //ทะเบียนเงินฝากธนาคาร
-        private void bbiBankDeposit_ItemClick(object sender, ItemClickEventArgs e)
-        {
-            if (!ConnectionExists()) return;
-
-            Cursor.Current = Cursors.WaitCursor;
-            // Two buttons are disabled here, bbiBankDeposit and bbiIO, so neither can open a
-            // second bank deposit screen while this one is open. Whatever re-enables them has to
-            // enable both.
-            bbiBankDeposit.Enabled = false;
-            bbiIO.Enabled = false;
-            pToolBar = LorveNiaEnum.TableMovementText.InventoryWorkSheet;
-            piFormNo = 1;
-            MDIForm childForm = new FrmBankDeposit();
-            childForm.MdiParent = this;
-            // The title comes from bbiIO's caption, not from the button that was clicked.
-            childForm.Text = bbiIO.Caption;
             childForm.TabCtrl = tabFormControl1;
             TabPage t = new TabPage();
             t.Parent = tabFormControl1;

@@ -17,6 +17,7 @@ namespace LorveNia
 			this.bbiPurchaseReqOS.ItemClick += new ItemClickEventHandler(this.bbiPurchaseReqOS_ItemClick);
 			this.bbiPurchaseCanPO.ItemClick += new ItemClickEventHandler(this.bbiPurchaseCanPO_ItemClick);
 			this.bbiInventoryKit.ItemClick += new ItemClickEventHandler(this.bbiInventoryKit_ItemClick);
+			this.bbiBankDeposit.ItemClick += new ItemClickEventHandler(this.bbiBankDeposit_ItemClick);
 		}
 	}
 }

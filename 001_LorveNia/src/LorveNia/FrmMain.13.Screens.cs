@@ -25,12 +25,10 @@ namespace LorveNia
 			this.iuz.ItemClick += new ItemClickEventHandler(this.SalesReturnButton_ItemClick);
 			this.iuw.ItemClick += new ItemClickEventHandler(this.SalesOrderButton_ItemClick);
 			this.ivi.ItemClick += new ItemClickEventHandler(this.SalesInvoicePosButton_ItemClick);
-			this.ivm.ItemClick += new ItemClickEventHandler(this.BankDepositButton_ItemClick);
 			this.ivj.ItemClick += new ItemClickEventHandler(this.SalesInvoiceCancelForm1Button_ItemClick);
 			this.ivk.ItemClick += new ItemClickEventHandler(this.SalesInvoiceCancelForm2Button_ItemClick);
 			this.ivl.ItemClick += new ItemClickEventHandler(this.SalesInvoiceCancelForm3Button_ItemClick);
 			this.iux.ItemClick += new ItemClickEventHandler(this.SalesInvoiceOSButton_ItemClick);
-			this.iuy.ItemClick += new ItemClickEventHandler(this.SalesInvoiceHistoryButton_ItemClick);
 			this.iva.ItemClick += new ItemClickEventHandler(this.SalesDCNoteButton_ItemClick);
 			this.ive.ItemClick += new ItemClickEventHandler(this.SalesDemoButton_ItemClick);
 			this.ivf.ItemClick += new ItemClickEventHandler(this.SalesDemoReturnButton_ItemClick);
@@ -185,30 +183,6 @@ private void SalesInvoicePosButton_ItemClick(object sender, ItemClickEventArgs e
 	irx.SelectedTab = tabPage;
 	mDIForm.Show();
 }
-private void BankDepositButton_ItemClick(object sender, ItemClickEventArgs e) {
-	if (!ConnectionExists()) {
-		return;
-	}
-	// Opening a bank deposit disables two buttons, ivm and ivy. The window title is still taken
-	// from ivm.
-	ivm.Enabled = false;
-	ivy.Enabled = false;
-	pToolBar = LorveNiaEnum.TableMovementText.SalesInvoice;
-	Cursor.Current = Cursors.WaitCursor;
-	piFormNo = 2;
-	MDIForm mDIForm = new FrmBankDeposit();
-	mDIForm.MdiParent = this;
-	mDIForm.Text = ivm.Caption;
-	mDIForm.TabCtrl = irx;
-	TabPage tabPage = new TabPage();
-	tabPage.Parent = irx;
-	tabPage.Text = mDIForm.Text;
-	tabPage.Show();
-	mDIForm.TabPag = tabPage;
-	childCount++;
-	irx.SelectedTab = tabPage;
-	mDIForm.Show();
-}
 private void SalesInvoiceCancelForm1Button_ItemClick(object sender, ItemClickEventArgs e) {
 	if (ConnectionExists()) {
 		ivj.Enabled = false;
@@ -283,26 +257,6 @@ private void SalesInvoiceOSButton_ItemClick(object sender, ItemClickEventArgs e)
 	MDIForm mDIForm = new FrmSalesInvoiceOS();
 	mDIForm.MdiParent = this;
 	mDIForm.Text = iux.Caption;
-	mDIForm.TabCtrl = irx;
-	TabPage tabPage = new TabPage();
-	tabPage.Parent = irx;
-	tabPage.Text = mDIForm.Text;
-	tabPage.Show();
-	mDIForm.TabPag = tabPage;
-	childCount++;
-	irx.SelectedTab = tabPage;
-	mDIForm.Show();
-}
-private void SalesInvoiceHistoryButton_ItemClick(object sender, ItemClickEventArgs e) {
-	if (!ConnectionExists()) {
-		return;
-	}
-	iuy.Enabled = false;
-	pToolBar = LorveNiaEnum.TableMovementText.SalesInvoice;
-	Cursor.Current = Cursors.WaitCursor;
-	MDIForm mDIForm = new FrmSalesInvoiceHis();
-	mDIForm.MdiParent = this;
-	mDIForm.Text = iuy.Caption;
 	mDIForm.TabCtrl = irx;
 	TabPage tabPage = new TabPage();
 	tabPage.Parent = irx;

@@ -13,6 +13,8 @@ namespace LorveNia
 			this.ivb.ItemClick += new ItemClickEventHandler(this.SalesReportsMButton_ItemClick);
 			this.ivc.ItemClick += new ItemClickEventHandler(this.SalesReportsButton_ItemClick);
 			this.ivd.ItemClick += new ItemClickEventHandler(this.SalesCCButton_ItemClick);
+			this.ivm.ItemClick += new ItemClickEventHandler(this.BankDepositButton_ItemClick);
+			this.iuy.ItemClick += new ItemClickEventHandler(this.SalesInvoiceHistoryButton_ItemClick);
 		}
 	}
 }

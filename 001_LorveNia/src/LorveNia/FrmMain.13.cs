@@ -144,5 +144,49 @@ private void SalesCCButton_ItemClick(object sender, ItemClickEventArgs e) {
 	irx.SelectedTab = tabPage;
 	mDIForm.Show();
 }
+private void BankDepositButton_ItemClick(object sender, ItemClickEventArgs e) {
+	if (!ConnectionExists()) {
+		return;
+	}
+	// Opening a bank deposit disables two buttons, ivm and ivy. The window title is still taken
+	// from ivm.
+	ivm.Enabled = false;
+	ivy.Enabled = false;
+	pToolBar = LorveNiaEnum.TableMovementText.SalesInvoice;
+	Cursor.Current = Cursors.WaitCursor;
+	piFormNo = 2;
+	MDIForm mDIForm = new FrmBankDeposit();
+	mDIForm.MdiParent = this;
+	mDIForm.Text = ivm.Caption;
+	mDIForm.TabCtrl = irx;
+	TabPage tabPage = new TabPage();
+	tabPage.Parent = irx;
+	tabPage.Text = mDIForm.Text;
+	tabPage.Show();
+	mDIForm.TabPag = tabPage;
+	childCount++;
+	irx.SelectedTab = tabPage;
+	mDIForm.Show();
+}
+private void SalesInvoiceHistoryButton_ItemClick(object sender, ItemClickEventArgs e) {
+	if (!ConnectionExists()) {
+		return;
+	}
+	iuy.Enabled = false;
+	pToolBar = LorveNiaEnum.TableMovementText.SalesInvoice;
+	Cursor.Current = Cursors.WaitCursor;
+	MDIForm mDIForm = new FrmSalesInvoiceHis();
+	mDIForm.MdiParent = this;
+	mDIForm.Text = iuy.Caption;
+	mDIForm.TabCtrl = irx;
+	TabPage tabPage = new TabPage();
+	tabPage.Parent = irx;
+	tabPage.Text = mDIForm.Text;
+	tabPage.Show();
+	mDIForm.TabPag = tabPage;
+	childCount++;
+	irx.SelectedTab = tabPage;
+	mDIForm.Show();
+}
 }
 }

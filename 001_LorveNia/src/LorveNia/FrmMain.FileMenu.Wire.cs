@@ -25,6 +25,9 @@ namespace LorveNia
 			this.iwh.ItemClick += new ItemClickEventHandler(this.DepositCancel_ItemClick);
 			this.iwj.ItemClick += new ItemClickEventHandler(this.CheckOutCancelRT_ItemClick);
 			this.itb.ItemClick += new ItemClickEventHandler(this.UserSetting_ItemClick);
+			this.ivt.ItemClick += new ItemClickEventHandler(this.ReceiptNoteRT_ItemClick);
+			this.ivx.ItemClick += new ItemClickEventHandler(this.CheckOutNoteRT_ItemClick);
+			this.iwa.ItemClick += new ItemClickEventHandler(this.BillingManage_ItemClick);
 		}
 	}
 }

@@ -667,6 +667,105 @@ namespace LorveNia
 
       frmFileAuthority.Show();
     }
+
+    private void ReceiptNoteRT_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+    {
+      if (ConnectionExists() == false)
+        return;
+
+      ivt.Enabled = false;
+
+      pToolBar = LorveNiaEnum.TableMovementText.ClearMouse;
+      
+      Cursor oldCursor = Cursors.WaitCursor;
+      Cursor.Current = oldCursor;
+
+      piFormNo = 1;
+
+      FrmBankPayRecRT frmFileSelectDBLocal = new FrmBankPayRecRT();  
+      
+      frmFileSelectDBLocal.MdiParent = this;
+      frmFileSelectDBLocal.Text = ivt.Caption;
+
+      frmFileSelectDBLocal.TabCtrl = irx;
+         
+      TabPage tpg = new TabPage();
+      tpg.Parent = irx;
+      tpg.Text = frmFileSelectDBLocal.Text;
+      tpg.Show();
+      frmFileSelectDBLocal.TabPag = tpg;
+
+      childCount++;
+
+      irx.SelectedTab = tpg;
+
+      frmFileSelectDBLocal.Show();
+    }
+
+    private void CheckOutNoteRT_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+    {
+      if (ConnectionExists() == false)
+        return;
+
+      ivx.Enabled = false;
+
+      pToolBar = LorveNiaEnum.TableMovementText.ClearMouse;
+      
+      Cursor oldCursor = Cursors.WaitCursor;
+      Cursor.Current = oldCursor;
+
+      piFormNo = 2;
+
+      FrmBankPayRecRT frmFileSelectDBLocal = new FrmBankPayRecRT();  
+      
+      frmFileSelectDBLocal.MdiParent = this;
+      frmFileSelectDBLocal.Text = ivx.Caption;
+
+      frmFileSelectDBLocal.TabCtrl = irx;
+         
+      TabPage tpg = new TabPage();
+      tpg.Parent = irx;
+      tpg.Text = frmFileSelectDBLocal.Text;
+      tpg.Show();
+      frmFileSelectDBLocal.TabPag = tpg;
+
+      childCount++;
+
+      irx.SelectedTab = tpg;
+
+      frmFileSelectDBLocal.Show();
+    }
+
+    private void BillingManage_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+    {
+      if (ConnectionExists() == false)
+        return;
+
+      iwa.Enabled = false;
+
+      pToolBar = LorveNiaEnum.TableMovementText.ClearMouse;
+
+      Cursor.Current = Cursors.WaitCursor;
+
+      MDIForm frmFileSelectDBLocal = new FrmBankBilling();  
+
+      frmFileSelectDBLocal.MdiParent = this;
+      frmFileSelectDBLocal.Text = iwa.Caption;
+
+      frmFileSelectDBLocal.TabCtrl = irx;
+
+      TabPage tpg = new TabPage();
+      tpg.Parent = irx;
+      tpg.Text = frmFileSelectDBLocal.Text;
+      tpg.Show();
+      frmFileSelectDBLocal.TabPag = tpg;
+
+      childCount++;
+
+      irx.SelectedTab = tpg;
+
+      frmFileSelectDBLocal.Show();
+    }
     #endregion
   }
 }

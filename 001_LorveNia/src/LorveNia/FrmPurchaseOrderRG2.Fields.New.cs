@@ -48,6 +48,25 @@ namespace LorveNia
         private TabControl tabControl => weh;
         private ErrorProvider dxErrorProvider1 => wbg;
         private ListBox lbItemNote => wgw;
+        private ButtonEdit cBbs => wjd;
+        private bool bAddFlag, bRefresh, bSaveFlag, bSaveOK, bTextChanged, dDel, dNew, dRestore, dSave;
+        private int dSizeH, dSizeW, fyear, dModuleFlag;
+        private double dOldTotal, dRate, dTaxAmount, dTotal;
+        private string dszAcc, sDepartmentId, sOldRef;
+        private LorveNiaEnum.RefreshToolbarText dTbrRefresh;
+        private DialogResult drResult;
+        private DataRowView drvCurrent;
+        private DataView dtTb1 = new DataView();
+        private CheckBox cbClosed = new CheckBox(), dDoc = new CheckBox();
+        private DateTimePicker dtDelivery = new DateTimePicker(), dtODate = new DateTimePicker(), dtPostDate = new DateTimePicker(), dtRequired = new DateTimePicker();
+        private TextBox txBalance = new TextBox(), txDocn = new TextBox(), txItemCode = new TextBox(), txNote = new TextBox(), txPayee = new TextBox(), txReceive = new TextBox();
+        private TextBox txRef = new TextBox(), txRemark = new TextBox(), txTotal = new TextBox(), txTotal1 = new TextBox(), txTotal2 = new TextBox();
+        private Panel pnAttachment = new Panel();
+        private DevExpress.XtraGrid.Columns.GridColumn gvDescription = new DevExpress.XtraGrid.Columns.GridColumn(), gvStatus = new DevExpress.XtraGrid.Columns.GridColumn();
+        private OdbcCommand objCommand1 = new OdbcCommand(), objCommand2 = new OdbcCommand(), objCommandDetail = new OdbcCommand(), objCommandDt = new OdbcCommand(), objCommandTerm = new OdbcCommand();
+        /// <summary>The item description editor whose grid layout SaveLayout keeps.</summary>
+        private class ItemDescriptionRepo { internal DevExpress.XtraGrid.Views.Grid.GridView grdItemDescription = new DevExpress.XtraGrid.Views.Grid.GridView(); }
+        private ItemDescriptionRepo gRepoTex1 = new ItemDescriptionRepo();
         private global::System.Windows.Forms.CheckBox checkBox1, wfa, wgs, wje;
         private global::System.Windows.Forms.GroupBox groupBox2, groupBox4, wfb;
         private global::DevExpress.XtraEditors.SplitContainerControl splitContainerControl2, wja;

@@ -37,8 +37,16 @@ namespace LorveNia
             wbh.Show();
             Application.DoEvents();
             wjp();
+            // The designer size that ControlsSizeSave/ControlsSizeGet scale the controls from.
+            wcs = Width;
+            wcr = Height;
             wce = new Popup(wcd);
+            wce.Resizable = true;
+            ((DevExpress.XtraGrid.Views.Base.BaseView)wcd.eg).KeyDown += new KeyEventHandler(pPopupDataGridKeyDown);
+            ((Control)wcd.ed).DoubleClick += new EventHandler(pPopupDataGridClick);
             LoadLabel();
+            BackColor = FrmMain.pcSkillColor;
+            weg.HelpNamespace = FrmMain.pszHelpFile;
         }
 
         private void wjq(object s, EventArgs e) { FrmPurchaseOrderRG2_Load(s, e); }
@@ -103,5 +111,15 @@ namespace LorveNia
         private void wms(object s, DragEventArgs e) { grdMain_DragOver(s, e); }
         private void wmt(object s, MouseEventArgs e) { grdMain_MouseDown(s, e); }
         private void wmu(object s, MouseEventArgs e) { grdMain_MouseMove(s, e); }
+
+        // Methods the piece .3 calls by its own names, joined to the pieces' methods.
+        private void SubTotal() { CalculateTotals(); }
+        private void SaveSubTotal() { CalculateTotals(); }
+        private void RefreshDetail() { pCalSum(); }
+        private void SaveOnHand() { CalculateLocalTotals(); }
+        private void UpdateAccount() { PostJournalEntries(); }
+        private void UpdatePayee(double amount, string accountId) { UpdateAccountBalance(amount, accountId); }
+        private void EnableToolBar(bool b) { SetGridEditable(b); }
+        private void SaveError(string s) { pDelete(s); }
     }
 }

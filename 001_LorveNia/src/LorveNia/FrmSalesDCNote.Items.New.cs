@@ -13,6 +13,9 @@ namespace LorveNia
 		public FrmSalesDCNote()
 		{
 			this.zwh();
+			// The designed size, which the sizing code scales from.
+			this.zno = this.Width;
+			this.znn = this.Height;
 			this.LoadLabel();
 		}
 

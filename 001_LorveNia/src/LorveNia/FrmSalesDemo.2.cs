@@ -22,10 +22,10 @@ namespace LorveNia
                 }
             }
             FrmMain.SetGridViewFont(arlt);
-            ardz.ory.Appearance.HeaderPanel.Font = FrmMain.pfFont;
-            ardz.ory.Appearance.Row.Font = FrmMain.pfFont;
-            ardz.orv.DataSource = argk;
-            FrmMain.SetGridViewFont(ardz.ory);
+            ardz.viewPopup.Appearance.HeaderPanel.Font = FrmMain.pfFont;
+            ardz.viewPopup.Appearance.Row.Font = FrmMain.pfFont;
+            ardz.gridPopup.DataSource = argk;
+            FrmMain.SetGridViewFont(ardz.viewPopup);
             FrmMain.SetGridViewFont(arjt);
             FrmMain.SetGridViewFont(ariq);
             FrmMain.SetGridViewFont(arir);
@@ -342,8 +342,8 @@ namespace LorveNia
             arlv.Caption = FrmMain.GetWord(bv.axad(31181));
             arlw.Caption = FrmMain.GetWord(bv.axad(71377));
             arlx.Caption = FrmMain.GetWord(bv.axad(71371));
-            ardz.orw.Caption = FrmMain.GetWord(bv.axad(30986));
-            ardz.orx.Caption = FrmMain.GetWord(bv.axad(30988));
+            ardz.colId.Caption = FrmMain.GetWord(bv.axad(30986));
+            ardz.colName.Caption = FrmMain.GetWord(bv.axad(30988));
             arjr.Properties.Columns[0].Caption = FrmMain.GetWord(bv.axad(47464));
             arjr.Properties.Columns[1].Caption = FrmMain.GetWord(bv.axad(32426));
             arjr.Properties.AppearanceDropDown.Font = FrmMain.pfFont;

@@ -707,7 +707,7 @@ namespace LorveNia
             // Serial and component tables are cleared so no rows from the cancelled edit remain.
             if (arhg.Count > 0)
                 arhd.InventorySerial.Clear();
-            if (arhd.InventoryCS.Count > 0)
+            if (arhd.InventoryCS.Rows.Count > 0)
                 arhd.InventoryCS.Clear();
             // With no headers left an empty structure is built; otherwise the lines of the invoice
             // in argu are loaded.

@@ -444,7 +444,7 @@ namespace LorveNia
                 if (this.ardx[position]["UnitOfMeasure"].ToString().Trim() == "Height*Width*Qty" || this.ardx[position]["UnitOfMeasure"].ToString().Trim() == "Height*Width")
                 {
                     this.arok();
-                    this.ardz.orv.DataSource = this.argg;
+                    this.ardz.gridPopup.DataSource = this.argg;
                 }
                 else
                 {
@@ -452,7 +452,7 @@ namespace LorveNia
 
                     FrmMain.SetComboBoxDataUN(this.ardx[position]["Wastage"].ToString(), this.argi);
 
-                    this.ardz.orv.DataSource = this.argi;
+                    this.ardz.gridPopup.DataSource = this.argi;
                 }
             }
             else
@@ -461,7 +461,7 @@ namespace LorveNia
 
                 FrmMain.SetDataGridComboUnitSetMany(itemId, this.argh);
 
-                this.ardz.orv.DataSource = this.argh;
+                this.ardz.gridPopup.DataSource = this.argh;
             }
 
             Rectangle cellRect = FrmMain.GetCellRect(arjt, ((GridView)arjt).FocusedRowHandle, ((GridView)arjt).FocusedColumn);
@@ -491,8 +491,8 @@ namespace LorveNia
 
         private void SelectUnitFromPopup()
         {
-            string unit = ((GridView)this.ardz.ory).GetFocusedRowCellValue(this.ardz.orw).ToString();
-            this.arjt.SetFocusedRowCellValue(this.arka, ((GridView)this.ardz.ory).GetFocusedRowCellValue(this.ardz.orw));
+            string unit = ((GridView)this.ardz.viewPopup).GetFocusedRowCellValue(this.ardz.colId).ToString();
+            this.arjt.SetFocusedRowCellValue(this.arka, ((GridView)this.ardz.viewPopup).GetFocusedRowCellValue(this.ardz.colId));
             this.areb.Close();
             this.arjt.Focus();
             this.arjt.FocusedColumn = this.arka;

@@ -196,7 +196,7 @@ namespace LorveNia
             this.Panel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)this.splitContainerControl2).BeginInit();
             this.splitContainerControl2.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)this.NumberTextBox.DueDatePropertiesEdit).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.NumberTextBox.Properties).BeginInit();
             ((System.ComponentModel.ISupportInitialize)this.DInvoiceDetailBindingSource).BeginInit();
             ((System.ComponentModel.ISupportInitialize)this.BuyerBindingSource).BeginInit();
             ((System.ComponentModel.ISupportInitialize)this.DsCommon1).BeginInit();
@@ -718,25 +718,25 @@ namespace LorveNia
 			this.NumberTextBox.Location = new System.Drawing.Point(441, 9);
 			this.NumberTextBox.MinimumSize = new System.Drawing.Size(0, 24);
 			this.NumberTextBox.Name = "NumberTextBox";
-			this.NumberTextBox.DueDatePropertiesEdit.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
-			this.NumberTextBox.DueDatePropertiesEdit.AutoHeight = false;
-			this.NumberTextBox.DueDatePropertiesEdit.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)
+			this.NumberTextBox.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
+			this.NumberTextBox.Properties.AutoHeight = false;
+			this.NumberTextBox.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)
 			});
-			this.NumberTextBox.DueDatePropertiesEdit.ButtonsStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
-			this.NumberTextBox.DueDatePropertiesEdit.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
+			this.NumberTextBox.Properties.ButtonsStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
+			this.NumberTextBox.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
 				new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Customer", "Customer", 75, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Near),
 				new DevExpress.XtraEditors.Controls.LookUpColumnInfo("CompName", "CompName", 175, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Near, DevExpress.Data.ColumnSortOrder.Ascending)
 			});
-			this.NumberTextBox.DueDatePropertiesEdit.DataSource = this.BuyerBindingSource;
-			this.NumberTextBox.DueDatePropertiesEdit.DisplayMember = "CompName";
-			this.NumberTextBox.DueDatePropertiesEdit.DropDownRows = 10;
-			this.NumberTextBox.DueDatePropertiesEdit.NullText = "";
-			this.NumberTextBox.DueDatePropertiesEdit.PopupWidth = 400;
-			this.NumberTextBox.DueDatePropertiesEdit.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.Never;
-			this.NumberTextBox.DueDatePropertiesEdit.ShowFooter = false;
-			this.NumberTextBox.DueDatePropertiesEdit.SortColumnIndex = 1;
-			this.NumberTextBox.DueDatePropertiesEdit.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
-			this.NumberTextBox.DueDatePropertiesEdit.ValueMember = "Customer";
+			this.NumberTextBox.Properties.DataSource = this.BuyerBindingSource;
+			this.NumberTextBox.Properties.DisplayMember = "CompName";
+			this.NumberTextBox.Properties.DropDownRows = 10;
+			this.NumberTextBox.Properties.NullText = "";
+			this.NumberTextBox.Properties.PopupWidth = 400;
+			this.NumberTextBox.Properties.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.Never;
+			this.NumberTextBox.Properties.ShowFooter = false;
+			this.NumberTextBox.Properties.SortColumnIndex = 1;
+			this.NumberTextBox.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
+			this.NumberTextBox.Properties.ValueMember = "Customer";
 			this.NumberTextBox.Size = new System.Drawing.Size(182, 24);
 			this.NumberTextBox.TabIndex = 1;
 			this.NumberTextBox.Closed += this.NumberTextBox_Closed;
@@ -1867,7 +1867,7 @@ namespace LorveNia
 			this.Panel1.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)this.splitContainerControl2).EndInit();
 			this.splitContainerControl2.ResumeLayout(false);
-			((System.ComponentModel.ISupportInitialize)this.NumberTextBox.DueDatePropertiesEdit).EndInit();
+			((System.ComponentModel.ISupportInitialize)this.NumberTextBox.Properties).EndInit();
 			((System.ComponentModel.ISupportInitialize)this.DInvoiceDetailBindingSource).EndInit();
 			((System.ComponentModel.ISupportInitialize)this.BuyerBindingSource).EndInit();
 			((System.ComponentModel.ISupportInitialize)this.DsCommon1).EndInit();

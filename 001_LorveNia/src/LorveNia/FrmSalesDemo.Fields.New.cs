@@ -13,6 +13,7 @@ namespace LorveNia
     using DevExpress.XtraReports.UI;
 
     // Fields that the obfuscated pieces of FrmSalesDemo use and no piece declares; types from their uses.
+    // Properties join a name to the designer object that plays its part (by type and role).
     public partial class FrmSalesDemo
     {
         private ErrorProvider arbm { get { return errorProvider; } set { errorProvider = value; } }
@@ -77,7 +78,7 @@ namespace LorveNia
         private LorveNiaEnum.RefreshToolbarText ardu;
         private Color ardv;
         private Color ardw;
-        private DataView ardx = new DataView();
+        private DataView ardx { get { return RequisitionDetailBindingSource; } set { RequisitionDetailBindingSource = value; } }
         private DataRowView ardy;
         private PopupDataGridUM ardz { get { return popupDataGrid; } set { popupDataGrid = value; } }
         private Popup areb { get { return popup; } set { popup = value; } }
@@ -143,27 +144,27 @@ namespace LorveNia
         private ArrayList argk = new ArrayList();
         private ArrayList argn = new ArrayList();
         private ArrayList argo = new ArrayList();
-        private HelpProvider argp = new HelpProvider();
-        private TabControl argq = new TabControl();
-        private TabPage argr = new TabPage();
-        private AccPanel argt = new AccPanel();
+        private HelpProvider argp { get { return HelpProvider1; } set { HelpProvider1 = value; } }
+        private TabControl argq { get { return TabControl1; } set { TabControl1 = value; } }
+        private TabPage argr { get { return TabPage1; } set { TabPage1 = value; } }
+        private AccPanel argt { get { return Panel1; } set { Panel1 = value; } }
         private ComboBox argu = new ComboBox();
         private Label argv = new Label();
         private Label argw = new Label();
         private Label argx = new Label();
-        private dsCommon argy = new dsCommon();
-        private DataView argz = new DataView();
-        private DataView arha = new DataView();
-        private dsInventory arhd = new dsInventory();
-        private DateTimePicker arhe = new DateTimePicker();
-        private DataView arhg = new DataView();
+        private dsCommon argy { get { return DsCommon1; } set { DsCommon1 = value; } }
+        private DataView argz { get { return InventoryBindingSource; } set { InventoryBindingSource = value; } }
+        private DataView arha { get { return DInvoiceDetailBindingSource; } set { DInvoiceDetailBindingSource = value; } }
+        private dsInventory arhd { get { return Requisition; } set { Requisition = value; } }
+        private DateTimePicker arhe { get { return DTPicker; } set { DTPicker = value; } }
+        private DataView arhg { get { return InventorySerialBindingSource; } set { InventorySerialBindingSource = value; } }
         private Label arhh = new Label();
         private DataView arhi = new DataView();
         private Label arhj = new Label();
-        private CheckBox arhk = new CheckBox();
+        private CheckBox arhk { get { return chkExcPaperless; } set { chkExcPaperless = value; } }
         private Label arhl = new Label();
         private Label arhm = new Label();
-        private DateTimePicker arhn = new DateTimePicker();
+        private DateTimePicker arhn { get { return DTDelivery; } set { DTDelivery = value; } }
         private ComboBox arho = new ComboBox();
         private ComboBox arhp = new ComboBox();
         private ComboBox arhq = new ComboBox();
@@ -178,18 +179,18 @@ namespace LorveNia
         private DateTimePicker arib = new DateTimePicker();
         private Label aric = new Label();
         private Label arid = new Label();
-        private AccPanel arie = new AccPanel();
-        private AccPanel arif = new AccPanel();
-        private DataView arig = new DataView();
+        private AccPanel arie { get { return Panel_SN; } set { Panel_SN = value; } }
+        private AccPanel arif { get { return Panel_CN; } set { Panel_CN = value; } }
+        private DataView arig { get { return RequisitionDetailCSBindingSource; } set { RequisitionDetailCSBindingSource = value; } }
         private Label arih = new Label();
         private Label arii = new Label();
         private DataView arij = new DataView();
-        private dsInventoryR arik = new dsInventoryR();
+        private dsInventoryR arik { get { return DsSalesR1; } set { DsSalesR1 = value; } }
         private DataView aril = new DataView();
         private DataView arim = new DataView();
-        private DataView arin = new DataView();
-        private GridControl arip = new GridControl();
-        private GridView ariq = new GridView();
+        private DataView arin { get { return BuyerBindingSource1; } set { BuyerBindingSource1 = value; } }
+        private GridControl arip { get { return GridControl1; } set { GridControl1 = value; } }
+        private GridView ariq { get { return gridView2; } set { gridView2 = value; } }
         private GridView arir = new GridView();
         private GridColumn aris = new GridColumn();
         private GridColumn arit = new GridColumn();
@@ -216,8 +217,8 @@ namespace LorveNia
         private Button arjp = new Button();
         private DataView arjq = new DataView();
         private LookUpEdit arjr = new LookUpEdit();
-        private GridControl arjs = new GridControl();
-        private GridView arjt = new GridView();
+        private GridControl arjs { get { return GridControl3; } set { GridControl3 = value; } }
+        private GridView arjt { get { return GridView3; } set { GridView3 = value; } }
         private GridColumn arju = new GridColumn();
         private GridColumn arjv = new GridColumn();
         private GridColumn arjw = new GridColumn();
@@ -227,8 +228,8 @@ namespace LorveNia
         private GridColumn arka = new GridColumn();
         private GridColumn arkb = new GridColumn();
         private DataView arkc = new DataView();
-        private GridControl arkd = new GridControl();
-        private GridView arke = new GridView();
+        private GridControl arkd { get { return gridControl6; } set { gridControl6 = value; } }
+        private GridView arke { get { return gridView6; } set { gridView6 = value; } }
         private GridColumn arkf = new GridColumn();
         private RepositoryItemLookUpEdit arkg = new RepositoryItemLookUpEdit();
         private GridColumn arkh = new GridColumn();
@@ -241,26 +242,26 @@ namespace LorveNia
         private GridColumn arkp = new GridColumn();
         private GridColumn arkq = new GridColumn();
         private Label arkr = new Label();
-        private GridControl arkt = new GridControl();
-        private GridView arku = new GridView();
+        private GridControl arkt { get { return sGridSerial; } set { sGridSerial = value; } }
+        private GridView arku { get { return sgvSerial; } set { sgvSerial = value; } }
         private GridColumn arkv = new GridColumn();
         private RepositoryItemLookUpEdit arkw = new RepositoryItemLookUpEdit();
         private GridColumn arkx = new GridColumn();
         private RepositoryItemLookUpEdit arky = new RepositoryItemLookUpEdit();
         private GridColumn arkz = new GridColumn();
         private GridColumn arla = new GridColumn();
-        private RepositoryItemCheckEdit arlb = new RepositoryItemCheckEdit();
+        private RepositoryItemCheckEdit arlb { get { return RepositoryItemCheckEdit1; } set { RepositoryItemCheckEdit1 = value; } }
         private GridColumn arlc = new GridColumn();
         private GridColumn arld = new GridColumn();
         private Label arle = new Label();
         private RepositoryItemLookUpEdit arll = new RepositoryItemLookUpEdit();
         private DataView arlo = new DataView();
-        private RepositoryItemCustomGridLookUpEdit arlr = new RepositoryItemCustomGridLookUpEdit();
-        private CustomGridView arlt = new CustomGridView();
-        private GridColumn arlu = new GridColumn();
-        private GridColumn arlv = new GridColumn();
-        private GridColumn arlw = new GridColumn();
-        private GridColumn arlx = new GridColumn();
+        private RepositoryItemCustomGridLookUpEdit arlr { get { return RepositoryItemCustomGridLookUpEdit1; } set { RepositoryItemCustomGridLookUpEdit1 = value; } }
+        private CustomGridView arlt { get { return RepositoryItemCustomGridLookUpEdit1View; } set { RepositoryItemCustomGridLookUpEdit1View = value; } }
+        private GridColumn arlu { get { return RIGLUEInvNoView; } set { RIGLUEInvNoView = value; } }
+        private GridColumn arlv { get { return RIGLUEDescView; } set { RIGLUEDescView = value; } }
+        private GridColumn arlw { get { return RIGLUEQTYView; } set { RIGLUEQTYView = value; } }
+        private GridColumn arlx { get { return RIGLUEPhotoView; } set { RIGLUEPhotoView = value; } }
         private bool arma;
         private string armd;
         private int arme;

@@ -341,6 +341,7 @@ namespace LorveNia
             // Every control, column and data view used below is created here, so all formatting
             // and event wiring must come after this call.
             InitializeComponent();
+            InitializeItems();
             // The form number is copied from FrmMain at construction time; a later change to
             // FrmMain.piFormNo does not reach this form.
             formNo = FrmMain.piFormNo;

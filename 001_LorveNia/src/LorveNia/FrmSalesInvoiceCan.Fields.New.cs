@@ -25,6 +25,8 @@ namespace LorveNia
 		private FrmSplash mjs => this.splash;
 		private int mmg => this.formWidth;
 		private int mmf => this.formHeight;
+		// Lookups the code reads columns of by index get those columns (a list item's Code and Description).
+		private static RepositoryItemLookUpEdit WithColumns(RepositoryItemLookUpEdit l, int n) { for (int i = 0; i < n; i++) l.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo(i == 0 ? "Code" : i == 1 ? "Description" : "", "")); return l; }
 		private ArrayList mob = new ArrayList();
 		private ArrayList mnm = new ArrayList();
 		private GeneralPurpose mlx = new GeneralPurpose();
@@ -54,13 +56,13 @@ namespace LorveNia
 		private ComboBox mqt = new ComboBox();
 		private ComboBox mqq = new ComboBox();
 		private GridControl mtu = new GridControl();
-		private RepositoryItemLookUpEdit msi = new RepositoryItemLookUpEdit();
-		private RepositoryItemLookUpEdit msu = new RepositoryItemLookUpEdit();
-		private RepositoryItemLookUpEdit mtb = new RepositoryItemLookUpEdit();
-		private RepositoryItemLookUpEdit mtd = new RepositoryItemLookUpEdit();
-		private RepositoryItemLookUpEdit mti = new RepositoryItemLookUpEdit();
-		private RepositoryItemLookUpEdit mtk = new RepositoryItemLookUpEdit();
-		private RepositoryItemLookUpEdit mtm = new RepositoryItemLookUpEdit();
+		private RepositoryItemLookUpEdit msi = WithColumns(new RepositoryItemLookUpEdit(), 2);
+		private RepositoryItemLookUpEdit msu = WithColumns(new RepositoryItemLookUpEdit(), 2);
+		private RepositoryItemLookUpEdit mtb = WithColumns(new RepositoryItemLookUpEdit(), 2);
+		private RepositoryItemLookUpEdit mtd = WithColumns(new RepositoryItemLookUpEdit(), 2);
+		private RepositoryItemLookUpEdit mti = WithColumns(new RepositoryItemLookUpEdit(), 2);
+		private RepositoryItemLookUpEdit mtk = WithColumns(new RepositoryItemLookUpEdit(), 2);
+		private RepositoryItemLookUpEdit mtm = WithColumns(new RepositoryItemLookUpEdit(), 2);
 		private DbCommand mjt = new System.Data.Odbc.OdbcCommand();
 		private DbDataReader mlq;
 		private ArrayList mnq = new ArrayList();

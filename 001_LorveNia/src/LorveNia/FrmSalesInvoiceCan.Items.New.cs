@@ -1,16 +1,207 @@
-// Methods and handlers FrmSalesInvoiceCan's pieces call that no piece holds, written from their
+// The controls FrmSalesInvoiceCan's pieces declare and its designer piece does not create
+// (CreateItems, called first in the constructor), and the methods and handlers its pieces call that no piece holds, written from their
 // callers. Steps of the save whose work is in no file (the posting steps mwq..mxj) and designer
 // handlers with no body in any piece do nothing.
 namespace LorveNia
 {
 	using static LorveNia.LorveNiaEnum;
 	using DevExpress.XtraGrid.Views.Base;
+	using DevExpress.XtraEditors;
+	using DevExpress.XtraEditors.Repository;
+	using DevExpress.XtraGrid;
+	using DevExpress.XtraGrid.Columns;
+	using DevExpress.XtraGrid.Views.Grid;
+	using DevExpress.XtraTab;
 	using System;
+	using System.Data;
 	using System.ComponentModel;
 	using System.Windows.Forms;
 
 	public partial class FrmSalesInvoiceCan
 	{
+		/// <summary>Creates the controls and components the pieces declare that the designer piece
+		/// does not create.</summary>
+		private void CreateItems()
+		{
+			this.currentView = new DataView();
+			this.helpProvider = new HelpProvider();
+			this.tabControl = new TabControl();
+			this.tabPage1 = new TabPage();
+			this.tabPage2 = new TabPage();
+			this.accPanel1 = new AccPanel();
+			this.label1 = new Label();
+			this.label2 = new Label();
+			this.label3 = new Label();
+			this.label4 = new Label();
+			this.textBox1 = new TextBox();
+			this.label5 = new Label();
+			this.label6 = new Label();
+			this.label7 = new Label();
+			this.label8 = new Label();
+			this.label9 = new Label();
+			this.label10 = new Label();
+			this.label11 = new Label();
+			this.label12 = new Label();
+			this.dataView2 = new DataView();
+			this.dataView3 = new DataView();
+			this.dataView4 = new DataView();
+			this.dataView5 = new DataView();
+			this.dataView6 = new DataView();
+			this.groupBox1 = new GroupBox();
+			this.textBox2 = new TextBox();
+			this.textBox3 = new TextBox();
+			this.textBox4 = new TextBox();
+			this.textBox5 = new TextBox();
+			this.textBox6 = new TextBox();
+			this.textBox7 = new TextBox();
+			this.textBox8 = new TextBox();
+			this.comboBox1 = new ComboBox();
+			this.comboBox2 = new ComboBox();
+			this.textBox9 = new TextBox();
+			this.textBox10 = new TextBox();
+			this.textBox11 = new TextBox();
+			this.textBox12 = new TextBox();
+			this.textBox13 = new TextBox();
+			this.textBox14 = new TextBox();
+			this.textBox15 = new TextBox();
+			this.textBox16 = new TextBox();
+			this.textBox17 = new TextBox();
+			this.comboBox3 = new ComboBox();
+			this.comboBox4 = new ComboBox();
+			this.textBox18 = new TextBox();
+			this.label13 = new Label();
+			this.label14 = new Label();
+			this.label15 = new Label();
+			this.label16 = new Label();
+			this.label17 = new Label();
+			this.label18 = new Label();
+			this.label19 = new Label();
+			this.label20 = new Label();
+			this.label21 = new Label();
+			this.label22 = new Label();
+			this.label23 = new Label();
+			this.label24 = new Label();
+			this.label25 = new Label();
+			this.label26 = new Label();
+			this.label27 = new Label();
+			this.dataView7 = new DataView();
+			this.comboBox5 = new ComboBox();
+			this.label28 = new Label();
+			this.textBox19 = new TextBox();
+			this.comboBox6 = new ComboBox();
+			this.dataView8 = new DataView();
+			this.dataView9 = new DataView();
+			this.accPanel2 = new AccPanel();
+			this.button1 = new Button();
+			this.dataView10 = new DataView();
+			this.textBox20 = new TextBox();
+			this.label29 = new Label();
+			this.comboBox7 = new ComboBox();
+			this.button2 = new Button();
+			this.checkBox2 = new CheckBox();
+			this.dataView11 = new DataView();
+			this.textBox21 = new TextBox();
+			this.textBox22 = new TextBox();
+			this.label30 = new Label();
+			this.dateTimePicker1 = new DateTimePicker();
+			this.dateTimePicker2 = new DateTimePicker();
+			this.label31 = new Label();
+			this.label32 = new Label();
+			this.textBox23 = new TextBox();
+			this.checkBox3 = new CheckBox();
+			this.dataView12 = new DataView();
+			this.accPanel3 = new AccPanel();
+			this.button3 = new Button();
+			this.dataView13 = new DataView();
+			this.dataView14 = new DataView();
+			this.xtraTabControl1 = new DevExpress.XtraTab.XtraTabControl();
+			this.gridControl1 = new DevExpress.XtraGrid.GridControl();
+			this.gridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();
+			this.gridColumn1 = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.gridColumn2 = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.gridColumn3 = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.gridColumn4 = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.gridColumn5 = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.gridColumn6 = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.gridColumn7 = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.gridColumn8 = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.gridColumn9 = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.gridColumn10 = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.repositoryItemLookUpEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+			this.gridColumn11 = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.gridColumn12 = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.gridColumn13 = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.gridControl2 = new DevExpress.XtraGrid.GridControl();
+			this.gridView2 = new DevExpress.XtraGrid.Views.Grid.GridView();
+			this.gridColumn14 = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.gridColumn15 = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.gridColumn16 = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.gridColumn17 = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.gridColumn18 = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.repositoryItemLookUpEdit2 = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+			this.gridColumn19 = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.gridColumn20 = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.gridColumn21 = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.gridColumn22 = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.gridColumn23 = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.gridColumn24 = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.repositoryItemLookUpEdit3 = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+			this.gridColumn25 = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.repositoryItemLookUpEdit4 = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+			this.repositoryItemTextEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
+			this.gridControl3 = new DevExpress.XtraGrid.GridControl();
+			this.gridView3 = new DevExpress.XtraGrid.Views.Grid.GridView();
+			this.gridColumn26 = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.repositoryItemLookUpEdit5 = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+			this.gridColumn27 = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.repositoryItemLookUpEdit6 = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+			this.gridColumn28 = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.repositoryItemLookUpEdit7 = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+			this.gridColumn29 = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.repositoryItemTextEdit2 = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
+			this.gridControl4 = new DevExpress.XtraGrid.GridControl();
+			this.gridView4 = new DevExpress.XtraGrid.Views.Grid.GridView();
+			this.gridColumn30 = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.repositoryItemTextEdit3 = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
+			this.gridColumn31 = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.repositoryItemLookUpEdit8 = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+			this.gridColumn32 = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.panel1 = new Panel();
+			this.label33 = new Label();
+			this.comboBox8 = new ComboBox();
+			this.tabPage3 = new TabPage();
+			this.splitContainerControl1 = new DevExpress.XtraEditors.SplitContainerControl();
+			this.dateTimePicker3 = new DateTimePicker();
+			this.label34 = new Label();
+			this.dateTimePicker4 = new DateTimePicker();
+			this.label35 = new Label();
+			this.button4 = new Button();
+			this.gridControl5 = new DevExpress.XtraGrid.GridControl();
+			this.gridView5 = new DevExpress.XtraGrid.Views.Grid.GridView();
+			this.gridColumn33 = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.gridColumn34 = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.gridColumn35 = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.gridColumn36 = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.gridColumn37 = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.gridColumn38 = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.gridColumn39 = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.gridColumn40 = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.gridColumn41 = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.gridColumn42 = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.dataView15 = new DataView();
+			this.accPanel4 = new AccPanel();
+			this.button5 = new Button();
+			this.gridControl6 = new DevExpress.XtraGrid.GridControl();
+			this.gridView6 = new DevExpress.XtraGrid.Views.Grid.GridView();
+			this.gridColumn43 = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.gridColumn44 = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.gridColumn45 = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.repositoryItemTextEdit4 = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
+			this.gridColumn46 = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.repositoryItemTextEdit5 = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
+			this.dataView16 = new DataView();
+		}
+
 		// The designer wires the load and activation under these names.
 		private void FrmSales_Load(object sender, EventArgs e) { this.SetValue(sender, e); }
 		private void FrmSales_Activated(object sender, EventArgs e) { this.SetStyle(sender, e); }

@@ -351,6 +351,7 @@ namespace LorveNia
 		/// </summary>
 		public FrmSalesInvoiceCan()
 		{
+			this.CreateItems();
 			// The splash is created and shown before InitializeComponent so the user sees progress
 			// while the designer code builds the many grids, views and lookups; moving it after
 			// InitializeComponent would leave the screen blank during that work.

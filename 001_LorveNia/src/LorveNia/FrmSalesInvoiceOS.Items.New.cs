@@ -15,6 +15,9 @@ namespace LorveNia
 		public FrmSalesInvoiceOS()
 		{
 			this.InitializeComponent();
+			// The designed size, which the sizing code scales from.
+			this.ControlsSizeArray = this.Width;
+			this.ControlsFontArray = this.Height;
 		}
 
 		/// <summary>Asks FrmMain to set its toolbar to the given state.</summary>

@@ -314,7 +314,6 @@ namespace LorveNia
 			items.Controls.Add(this.textBox21);
 			items.Controls.Add(this.splitContainerControl1);
 			items.Controls.Add(this.splitContainerControl2);
-			items.Controls.Add(this.contextMenuStrip1);
 			items.Controls.Add(this.buttonEdit1);
 			items.Controls.Add(this.dateTimePicker4);
 			items.Controls.Add(this.label33);

@@ -499,7 +499,7 @@ namespace LorveNia {
 			}
 
 			ajzg.SelectedIndex = 2;
-			RefreshToolbarText(LorveNiaEnum.RefreshToolbarText.DisableAll);
+			RefreshColor(LorveNiaEnum.RefreshToolbarText.DisableAll);
 			BindingContext[akbv].Position = akbv.Find(itemCode);
 		}
 

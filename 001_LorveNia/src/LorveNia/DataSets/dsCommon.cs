@@ -22,6 +22,12 @@ namespace LorveNia
 				"TrAmt:d,TransactionNumber,xINTERNALID,yIndex");
 			Add("BankDetail1");
 			Add("BankDetailR");
+			Add("BankDetail2");
+			Add("HistoryPOR");
+			Add("HistorySOR");
+			Add("POItemDetail");
+			Add("ReceiptReport");
+			Add("SOItemDetail");
 			Add("BankDetailR1");
 			Add("BankR", "Code,ConfirmedBy,fAmount:d,fRate:d,LastModified:t,RefDate:t,RefNo,Remark,Type,yVat,yWithholding:d");
 			Add("BankR1", "BBH_NAME,BDR_AMOUNT_LOCAL:d,BDR_BASE:d,BDR_DISCOUNT:d,BDR_NETEXVAT:d,BDR_NETINCVAT:d,BDR_REMARK," +
@@ -124,6 +130,12 @@ namespace LorveNia
 		public DataTable BankDetail => Tables["BankDetail"];
 		public DataTable BankDetail1 => Tables["BankDetail1"];
 		public DataTable BankDetailR => Tables["BankDetailR"];
+		public DataTable BankDetail2 => Tables["BankDetail2"];
+		public DataTable HistoryPOR => Tables["HistoryPOR"];
+		public DataTable HistorySOR => Tables["HistorySOR"];
+		public DataTable POItemDetail => Tables["POItemDetail"];
+		public DataTable ReceiptReport => Tables["ReceiptReport"];
+		public DataTable SOItemDetail => Tables["SOItemDetail"];
 		public DataTable BankDetailR1 => Tables["BankDetailR1"];
 		public DataTable BankR => Tables["BankR"];
 		public DataTable BankR1 => Tables["BankR1"];

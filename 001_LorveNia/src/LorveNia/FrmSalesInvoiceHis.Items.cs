@@ -12,7 +12,8 @@ namespace LorveNia
 		public FrmSalesInvoiceHis()
 		{
 			InitializeComponent();
-			this.StyleChanged += new EventHandler(this.FrmSalesInvoiceHis_StyleChanged);
+			gtw = base.Width;
+			gtv = base.Height;
 		}
 
 		private void hdd() { BeginEdit(); }

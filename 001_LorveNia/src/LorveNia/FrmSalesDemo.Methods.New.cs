@@ -1,0 +1,150 @@
+namespace LorveNia
+{
+    using System;
+    using System.ComponentModel;
+    using System.Windows.Forms;
+    using DevExpress.XtraEditors.Controls;
+    using DevExpress.XtraGrid.Views.Base;
+    using DevExpress.XtraGrid.Views.Grid;
+
+    // Names that one piece of FrmSalesDemo calls (or its designer wires) and another piece holds
+    // under another name: each joins the caller to the piece that does the work, paired by
+    // signature, role and declaration order.
+    public partial class FrmSalesDemo
+    {
+        // Obfuscated callers -> word-named pieces.
+        private void armn() { SetSqlCommand(); }
+        private void armp() { CalculateTotal(); }
+        private void arom() { CalculateTotal(); }
+        private void arnf(LorveNiaEnum.RefreshToolbarText t) { RefreshToolbar(t); }
+        private void arni(bool save) { SaveGridLayouts(save); }
+        private void arnm(object sender, EventArgs e) { FormActivated(sender, e); }
+        private void arnn(string code) { LoadRecord(code); }
+        private void arno() { ButtonMore(); }
+        private void arok() { ShowUnitPopup(); }
+        private string arol(string itemCode) { return GetItemDescription(itemCode); }
+        private void aron(string itemCode) { FillItemDetails(itemCode); }
+        private void aroo() { SelectLastReport(); }
+        private void arqe(object sender, EventArgs e) { HandleResize(sender, e); }
+        private void arqr() { ShowTabControlInvoked(); }
+        private void arra(bool enabled) { SetGridEnabled(enabled); }
+        private void arre(object sender, EventArgs e) { GridRowChanged(sender, e); }
+
+        // Word-named callers -> obfuscated or other word-named pieces.
+        private void ShowError(string message) { arpv(message); }
+        private void MessageBoxViewSave(string message) { arpv(message); }
+        private void SetupToolBarText(LorveNiaEnum.RefreshToolbarText t) { RefreshToolbar(t); }
+        private void FuncRefreshToobarText(LorveNiaEnum.RefreshToolbarText t) { RefreshToolbar(t); }
+        private void ExecSalesBufferQty(double qty, double altQty, string uom, string txCode, string grpCode) { arow(qty, altQty, uom, txCode, grpCode); }
+        private void ExecuteSalesQty(double qty, double altQty, string location, string uom) { arov(qty, altQty, location, uom); }
+        private void ExecuteSalesUOM(double qty, double altQty, string location, string uom) { arov(qty, altQty, location, uom); }
+        private void ExecSalesBufferUOM(double qty, double altQty, double amount, string uom) { arou(qty, altQty, amount, uom); }
+        private void ExecSalesBufferGrpQtyWithItemCode(double qty, string uom, string grpCode) { arox(qty, uom, grpCode); }
+        private void ExecSalesBufferGrpQty(double qty, string uom, string description) { aroy(qty, uom, description); }
+        private bool InventoryCheck() { return arps(); }
+        private bool CostingMethodCheck() { return arpz(); }
+        private bool SerialNoCheck() { return arqa(); }
+        private bool NegativeStockCheck() { return arpa(); }
+        private void SaveToRequisitionSerial() { arqb(); }
+        private void PostSerial() { arqd(); }
+        private void PostSerialDepartment() { arqc(); }
+        private void PrintForm() { PrintReport(); }
+        private void ReportEdit() { DesignReport(); }
+        private void UseRecurring() { LoadRecurring(); }
+        private void RecordRestore() { OperationDemoSubForm(); }
+        private void RestoreRecord() { OperationDemoSubForm(); }
+        private void EditData_Delete() { OperationDemo(); }
+        private void EditData_QuoteDelete() { OperationDemo(); }
+        private void EditData_SODelete() { OperationDemo(); }
+        private void SetEditMode(bool edit) { arra(edit); }
+
+        private void SaveRecord() { RecordSave(); }
+        private void BeginEditRecord() { ButtonMore(); }
+        private void SalesCommision() { CalculateTotal(); }
+        private void ProgressBarReload() { arpn(); }
+        private void FormReload(string code) { arnn(code); }
+        private void FormReloadListView() { LoadReportData(); }
+        private void IntialSalesMaster(string status) { arpw(status); }
+        private void IntialSalesTableStructure(bool enabled) { arra(enabled); }
+        private void ApplyDetailSettings(string code) { LoadUnitOptions(); }
+        private void UpdateDetailStatus(string code) { picAttachment.Visible = generalPurpose.CheckAttached(code, bv.axad(510265)); }
+        private void MasterRequisitionSet() { arpt(); }
+        private void FillInventorySerial() { arpo(arfk); }
+        private void SaveToRequisitionD() { InsertSalesTrans(); }
+        private void PostRequisition() { UpdateFunc(); }
+        private void PostRequisitionDepartment() { UpdateFunc(); }
+        private void PostStock() { ClientExcludeUOM(); }
+        private void PostStockDepartment() { ClientExcludeUOM(); }
+        private void SaveToGlDetail() { SaveWorkHoursJobsheet(); }
+        private void SaveToGlDetailDepartment() { SaveWorkHoursJobsheet(); }
+        // No piece holds the account check that runs before a save when FrmMain.pbIsUpdateAC is set.
+        private void ARCoaCheck() { }
+
+        // Handlers that FrmSalesDemo.Designer.cs and the constructor wire.
+        private void FrmSalesOrder_Load(object sender, EventArgs e) { FrmSalesDemo_Load(sender, e); }
+        private void FrmSalesOrder_Activated(object sender, EventArgs e) { FrmSalesDemo_Activated(sender, e); }
+        private void FrmSalesOrder_Closing(object sender, CancelEventArgs e) { FrmSalesDemo_Closing(sender, e); }
+        private void FrmSalesOrder_Shown(object sender, EventArgs e) { AdjustLayoutAndFocus(sender, e); }
+        private void FrmSalesOrder_ResizeEnd(object sender, EventArgs e) { HandleResize(sender, e); }
+        private void FrmSalesOrder_Move(object sender, EventArgs e) { HandleResize(sender, e); }
+        private void FrmSalesOrder_BackColorChanged(object sender, EventArgs e) { RefreshParentColor(); }
+        private void HeaderField_Changed(object sender, EventArgs e) { HeaderValueChanged(sender, e); }
+        private void HeaderField_KeyDown(object sender, KeyEventArgs e) { Field_KeyDown(sender, e); }
+        private void HeaderField_KeyPress(object sender, KeyPressEventArgs e) { Field_KeyPress(sender, e); }
+        private void HeaderField_MouseDown(object sender, MouseEventArgs e) { Combo_MouseDown(sender, e); }
+        private void DTPicker_KeyDown(object sender, KeyEventArgs e) { Field_KeyDown(sender, e); }
+        private void DTPicker_DropDown(object sender, EventArgs e) { HeaderEdited(sender, e); }
+        private void chkExcPaperless_CheckedChanged(object sender, EventArgs e) { CheckBox_CheckedChanged(sender, e); }
+        private void chkExcPaperless_Enter(object sender, EventArgs e) { CheckBox_Enter(sender, e); }
+        private void chkExcPaperless_KeyPress(object sender, KeyPressEventArgs e) { CheckBox_KeyPress(sender, e); }
+        private void chkExcPaperless_Leave(object sender, EventArgs e) { CheckBox_Leave(sender, e); }
+        private void chkExcPaperless_MouseDown(object sender, MouseEventArgs e) { CheckBox_MouseDown(sender, e); }
+        private void cboType_KeyPress(object sender, KeyPressEventArgs e) { TextField_KeyPress(sender, e); }
+        private void cboType_SelectedIndexChanged(object sender, EventArgs e) { Combo_SelectedIndexChanged(sender, e); }
+        private void cboType_Validating(object sender, CancelEventArgs e) { HeaderValidated(sender, e); }
+        private void tboSONo_KeyDown(object sender, KeyEventArgs e) { ComboEdit_KeyDown(sender, e); }
+        private void tboSONo_KeyPress(object sender, KeyPressEventArgs e) { TxtCode_KeyPress(sender, e); }
+        private void NumberTextBox_EditValueChanged(object sender, EventArgs e) { LookUpParty_EditValueChanged(sender, e); }
+        private void NumberTextBox_Closed(object sender, ClosedEventArgs e) { LookUp_Closed(sender, e); }
+        private void RepositoryItemCustomGridLookUpEdit1_CloseUp(object sender, CloseUpEventArgs e) { ItemLookUpCloseUp(sender, e); }
+        private void RepositoryItemCustomGridLookUpEdit1_EditValueChanged(object sender, EventArgs e) { ItemLookUpEditValueChanged(sender, e); }
+        private void RepositoryItemCustomGridLookUpEdit1_KeyPress(object sender, KeyPressEventArgs e) { ItemLookUpKeyPress(sender, e); }
+        private void RepositoryItemCustomGridLookUpEdit1_Popup(object sender, EventArgs e) { ItemLookUpPopup(sender, e); }
+        private void RepositoryItemCustomGridLookUpEdit1_ProcessNewValue(object sender, ProcessNewValueEventArgs e) { ItemLookUpProcessNewValue(sender, e); }
+        private void RepositoryItemCustomGridLookUpEdit1_QueryPopUp(object sender, CancelEventArgs e) { ItemLookUpQueryPopUp(sender, e); }
+        private void RepositoryItemCustomGridLookUpEdit1_Validating(object sender, CancelEventArgs e) { ItemLookUpValidating(sender, e); }
+        private void RepositoryItemCustomGridLookUpEdit1_Enter(object sender, EventArgs e) { ItemLookUpModified(sender, e); }
+        private void RepositoryItemCustomGridLookUpEdit1_DoubleClick(object sender, EventArgs e) { ItemLookUpPopup(sender, e); }
+        private void RepositoryItemLookUpEdit7_Closed(object sender, ClosedEventArgs e) { arpg(sender, e); }
+        private void RepositoryItemLookUpEdit7_EditValueChanged(object sender, EventArgs e) { arph(sender, e); }
+        private void RepositoryItemLookUpEdit7_Enter(object sender, EventArgs e) { arpi(sender, e); }
+        private void RepositoryItemLookUpEdit7_Leave(object sender, EventArgs e) { arpl(sender, e); }
+        private void RepositoryItemCheckEdit1_EditValueChanged(object sender, EventArgs e) { arpf(sender, e); }
+        private void sgvSerial_CustomSummaryCalculate(object sender, DevExpress.Data.CustomSummaryEventArgs e) { arpk(sender, e); }
+        private void sgvSerial_RowCellStyle(object sender, RowCellStyleEventArgs e) { arpm(sender, e); }
+        private void TabPage2_Paint(object sender, PaintEventArgs e) { arpr(sender, e); }
+        private void GridView3_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e) { GridCustomDrawCell(sender, e); }
+        private void GridView3_PopupMenuShowing(object sender, PopupMenuShowingEventArgs e) { GridView_PopupMenuShowing(sender, e); }
+        private void gridView2_PopupMenuShowing(object sender, PopupMenuShowingEventArgs e) { GridView_GroupPanelMenuShowing(sender, e); }
+        private void RepositoryItemButtonEdit8_ButtonClick(object sender, ButtonPressedEventArgs e) { UnitButtonPressed(sender, e); }
+        private void RepositoryItemButtonEdit8_KeyDown(object sender, KeyEventArgs e) { UnitKeyDown(sender, e); }
+        private void RepositoryItemButtonEdit8_KeyPress(object sender, KeyPressEventArgs e) { SuppressKeyPress(sender, e); }
+        private void RepositoryItemTextEdit7_EditValueChanged(object sender, EventArgs e) { OnQuantityChanged(sender, e); }
+        private void RepositoryItemTextEdit7_DoubleClick(object sender, EventArgs e) { GridUnitCellClick(sender, e); }
+        private void RepositoryItemTextEdit7_Leave(object sender, EventArgs e) { OnQuantityChanged(sender, e); }
+        private void RepositoryItemTextEdit8_Leave(object sender, EventArgs e) { OnWeightChanged(sender, e); }
+        private void RepositoryItemTextEdit9_Leave(object sender, EventArgs e) { OnUnitPriceChanged(sender, e); }
+        private void RequisitionDetailGridView_CellValueChanged(object sender, EventArgs e) { HeaderEdited(sender, e); }
+        private void RequisitionDetailGridView_Leave(object sender, EventArgs e) { GridRowChanged(sender, e); }
+        private void btnRefreshBuyer_Click(object sender, EventArgs e) { RefreshCustomers(); }
+        private void btnRefresh_Click(object sender, EventArgs e) { LoadReportData(); }
+        private void btnContinueSave_Click(object sender, EventArgs e) { arpy(sender, e); }
+        private void btnSaveComment_Click(object sender, EventArgs e) { arpu(sender, e); }
+        private void btnUpload_Click(object sender, EventArgs e) { OnItemTrackingClick(sender, e); }
+        private void AddDynamicColumnToolStripMenuItem_Click(object sender, EventArgs e) { OnAddItemDescriptionClick(sender, e); }
+        private void TabControl1_Click(object sender, EventArgs e) { TabControlMain_SelectedIndexChanged(sender, e); }
+        private void OnDataView3PositionChanged(object sender, EventArgs e) { HeaderView_PositionChanged(sender, e); }
+        private void OnPopupGridDoubleClick(object sender, EventArgs e) { UnitPopupDoubleClick(sender, e); }
+        private void OnPopupViewKeyDown(object sender, KeyEventArgs e) { UnitPopupKeyDown(sender, e); }
+    }
+}

@@ -1,0 +1,86 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+
+namespace LorveNia {
+    // Methods the word-named pieces (.2.Designer, .9, .10, .12) call and no piece holds. Where the
+    // obfuscated pieces hold the same job (toolbar: akme, totals: akns, edit mode: akll) they go there.
+    public partial class FrmSalesRTCS {
+        void SetButtonStatus(LorveNiaEnum.RefreshToolbarText state) => RefreshColor(state);
+        void SetToolbar(LorveNiaEnum.RefreshToolbarText state) => RefreshColor(state);
+        void EnableToolBar(LorveNiaEnum.RefreshToolbarText state) => RefreshColor(state);
+        void subCalculateTotals() => CalculateTotals();
+        void CalculateNetAmount() => CalculateTotals();
+        void CalForBalance() => CalculateTotals();
+        void BeginEditMode() => akll();
+        void SetEditMode() => akll();
+        void subShowErrorMessage(string message) => MessageBox.Show(this, message);
+        void ShowWarningDialog(string message) => MessageBox.Show(this, message, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+
+        /// <summary>Appends the message, with the time, to ErrorLog.txt beside the program.</summary>
+        void SendErrorToTextFile(string message) {
+            try { System.IO.File.AppendAllText(System.IO.Path.Combine(Application.StartupPath, "ErrorLog.txt"), DateTime.Now + " " + Name + ": " + message + Environment.NewLine); }
+            catch { }
+        }
+
+        /// <summary>Puts the item list (akbv) on the item chosen in akdm, after the list was reloaded.</summary>
+        void SeekItem() {
+            if (akdm.SelectedValue != null && !string.IsNullOrEmpty(akbv.Sort))
+                BindingContext[akbv].Position = akbv.Find(akdm.SelectedValue);
+        }
+
+        /// <summary>Shows the item typed in the line grid in the item list, as gridTrackCatalog_GotFocus does.</summary>
+        void SelectItem(string itemCode) {
+            if (string.IsNullOrEmpty(itemCode)) return;
+            if (akbv.Count == 0) GetItemFromServer();
+            if (!string.IsNullOrEmpty(akbv.Sort)) BindingContext[akbv].Position = akbv.Find(itemCode);
+        }
+
+        /// <summary>Shows the document that the search put dvSearch on.</summary>
+        void RefreshSelected() {
+            int pos = BindingContext[dvSearch].Position;
+            if (pos < 0) return;
+            int at = dvSalesMaster.Find(dvSearch[pos][dvSalesMaster.Sort.Split(' ', ',')[0]]);
+            if (at >= 0) BindingContext[dvSalesMaster].Position = at;
+        }
+
+        /// <summary>Empties the print tables before CmdEditR fills them.</summary>
+        void ResetPrintData() {
+            try { dtsSalesR.Tables["SJ_MASTER"].Clear(); } catch { }
+            try { dtsSalesR.Tables["ST_Detail"].Clear(); } catch { }
+        }
+
+        /// <summary>Counts the serials entered for the current item into the three total boxes.</summary>
+        void RefreshSerialTotals() {
+            double entered = dvSerialNo.Count;
+            txtSerialTotal1.Text = dblSerialQty.ToString(bv.axad(18363));
+            txtSerialTotal2.Text = entered.ToString(bv.axad(18363));
+            txtSerialTotal3.Text = (dblSerialQty - entered).ToString(bv.axad(18363));
+        }
+
+        /// <summary>Commits the serial grid's edits to its rows and shows the new totals.</summary>
+        void SaveSerialChanges() {
+            for (int i = 0; i < dvSerialNo.Count; i++) dvSerialNo[i].EndEdit();
+            RefreshSerialTotals();
+        }
+
+        /// <summary>Reloads the documents (dsInventory.Sales), as SaveSalesDetail does after a save.</summary>
+        void LoadDetailData() {
+            try { dsInventory.Sales.Clear(); } catch { }
+            if (FrmMain.ConnectionStd.State == ConnectionState.Closed) FrmMain.ConnectionStd.Open();
+            try { dsInventory.Sales.Load(omLoadSO.ExecuteReader()); } catch { }
+            FrmMain.ConnectionStd.Close();
+        }
+
+        void LoadReceipt(string receiptNo) => LoadSODetail(receiptNo);
+
+        /// <summary>Binds the detail grid again and, when asked, recalculates the totals.</summary>
+        void RefreshDetail(bool recalculate) {
+            dgrdSales.DataSource = null;
+            dgrdSales.DataSource = dv1;
+            if (recalculate) CalculateTotals();
+        }
+
+        void AddItem() => AddItem("", tbxRefNo.Text);
+    }
+}
