@@ -187,7 +187,17 @@ namespace LorveNia
         private System.Drawing.Color acwl { get => _defaultStatusColor; set => _defaultStatusColor = value; }
         private System.Drawing.Color acwm { get => _changeStatusColor; set => _changeStatusColor = value; }
         private System.Data.DataRowView acwo { get => _drvSearchRow; set => _drvSearchRow = value; }
-        private PopupDataGridUM acwp { get => _dgwPopup; set => _dgwPopup = value; }
+        // The pieces reach the popup grid's parts by short names (in PopupDataGridUM's field order).
+        private PopupParts acwp => new PopupParts(_dgwPopup);
+        private struct PopupParts
+        {
+            private readonly PopupDataGridUM p;
+            public PopupParts(PopupDataGridUM popup) { p = popup; }
+            public DevExpress.XtraGrid.GridControl orv => p.gridPopup;
+            public DevExpress.XtraGrid.Columns.GridColumn orw => p.colId;
+            public DevExpress.XtraGrid.Columns.GridColumn orx => p.colName;
+            public GridView ory => p.viewPopup;
+        }
         private Popup acwq { get => _rpwPopup; set => _rpwPopup = value; }
         private GeneralPurpose acwr { get => GenPur; set => GenPur = value; }
         private GridCheckMarksSQ acws { get => _GroupCheckQR; set => _GroupCheckQR = value; }

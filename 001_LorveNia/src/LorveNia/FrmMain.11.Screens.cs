@@ -19,7 +19,6 @@ namespace LorveNia
 			this.bbiPurchaceRG1C.ItemClick += new ItemClickEventHandler(this.bbiPurchaceRG1C_ItemClick);
 			this.bbiPurchaceRG1M.ItemClick += new ItemClickEventHandler(this.bbiPurchaceRG1M_ItemClick);
 			this.bbiPurchaceRG1CM.ItemClick += new ItemClickEventHandler(this.bbiPurchaceRG1CM_ItemClick);
-			this.bbiPurchaceRG2.ItemClick += new ItemClickEventHandler(this.bbiPurchaceRG2_ItemClick);
 			this.bbiPurchaceRG2C.ItemClick += new ItemClickEventHandler(this.bbiPurchaceRG2C_ItemClick);
 		}
         // สอบถาม Inventory BOM
@@ -266,29 +265,6 @@ namespace LorveNia
             MDIForm childForm = new FrmPurchaseOrderRG1C();
             childForm.MdiParent = this;
             childForm.Text = bbiPurchaceRG1CM.Caption;
-            childForm.TabCtrl = tabFormControl1;
-            TabPage t = new TabPage();
-            t.Parent = tabFormControl1;
-            t.Text = childForm.Text;
-            t.Show();
-            childForm.TabPag = t;
-            childCount += 1;
-            tabFormControl1.SelectedTab = t;
-            childForm.Show();
-        }
-        //ใบรับนอก Stock (RG2)
-        private void bbiPurchaceRG2_ItemClick(object sender, ItemClickEventArgs e)
-        {
-            // RG2 and RG2C do not set piFormNo, so their forms receive whatever value was left
-            // over from the last handler that set it.
-            if (!ConnectionExists()) return;
-
-            Cursor.Current = Cursors.WaitCursor;
-            bbiPurchaceRG2.Enabled = false;
-            pToolBar = LorveNiaEnum.TableMovementText.InventoryWorkSheet;
-            MDIForm childForm = new FrmPurchaseOrderRG2();
-            childForm.MdiParent = this;
-            childForm.Text = bbiPurchaceRG2.Caption;
             childForm.TabCtrl = tabFormControl1;
             TabPage t = new TabPage();
             t.Parent = tabFormControl1;

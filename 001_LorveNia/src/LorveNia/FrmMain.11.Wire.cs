@@ -18,6 +18,7 @@ namespace LorveNia
 			this.bbiPurchaseCanPO.ItemClick += new ItemClickEventHandler(this.bbiPurchaseCanPO_ItemClick);
 			this.bbiInventoryKit.ItemClick += new ItemClickEventHandler(this.bbiInventoryKit_ItemClick);
 			this.bbiBankDeposit.ItemClick += new ItemClickEventHandler(this.bbiBankDeposit_ItemClick);
+			this.bbiPurchaceRG2.ItemClick += new ItemClickEventHandler(this.bbiPurchaceRG2_ItemClick);
 		}
 	}
 }

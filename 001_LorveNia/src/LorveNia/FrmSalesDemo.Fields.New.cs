@@ -216,7 +216,7 @@ namespace LorveNia
         private GridColumn arjo = new GridColumn();
         private Button arjp = new Button();
         private DataView arjq = new DataView();
-        private LookUpEdit arjr = new LookUpEdit();
+        private AccLookUpEdit arjr { get { return NumberTextBox; } set { NumberTextBox = value; } }
         private GridControl arjs { get { return GridControl3; } set { GridControl3 = value; } }
         private GridView arjt { get { return GridView3; } set { GridView3 = value; } }
         private GridColumn arju = new GridColumn();
@@ -254,7 +254,7 @@ namespace LorveNia
         private GridColumn arlc = new GridColumn();
         private GridColumn arld = new GridColumn();
         private Label arle = new Label();
-        private RepositoryItemLookUpEdit arll = new RepositoryItemLookUpEdit();
+        private RepositoryItemLookUpEdit arll { get { return RepositoryItemLookUpEdit10; } set { RepositoryItemLookUpEdit10 = value; } }
         private DataView arlo = new DataView();
         private RepositoryItemCustomGridLookUpEdit arlr { get { return RepositoryItemCustomGridLookUpEdit1; } set { RepositoryItemCustomGridLookUpEdit1 = value; } }
         private CustomGridView arlt { get { return RepositoryItemCustomGridLookUpEdit1View; } set { RepositoryItemCustomGridLookUpEdit1View = value; } }

@@ -2,6 +2,8 @@ namespace LorveNia
 {
     using System.Data;
     using System.Windows.Forms;
+    using DevExpress.XtraEditors.Controls;
+    using DevExpress.XtraEditors.Repository;
     using DevExpress.XtraGrid.Columns;
 
     public partial class FrmSalesDemo
@@ -27,6 +29,13 @@ namespace LorveNia
             gridColumn23 = gridColumn23 ?? new GridColumn();
             gridColumn30 = gridColumn30 ?? new GridColumn();
             gridColumn37 = gridColumn37 ?? new GridColumn();
+            // The code/description lists (MiscTable items) that LoadLabel captions by column.
+            foreach (RepositoryItemLookUpEdit edit in new[] { arjj, arjl, arjm, arjn, arkg, arki, arkk, arkw, arky })
+            {
+                edit.Columns.AddRange(new[] { new LookUpColumnInfo("Code", "Code"), new LookUpColumnInfo("Description", "Description") });
+                edit.DisplayMember = "Description";
+                edit.ValueMember = "Code";
+            }
         }
     }
 }

@@ -87,7 +87,7 @@ namespace LorveNia
         private void FrmSalesOrder_Shown(object sender, EventArgs e) { AdjustLayoutAndFocus(sender, e); }
         private void FrmSalesOrder_ResizeEnd(object sender, EventArgs e) { HandleResize(sender, e); }
         private void FrmSalesOrder_Move(object sender, EventArgs e) { HandleResize(sender, e); }
-        private void FrmSalesOrder_BackColorChanged(object sender, EventArgs e) { RefreshParentColor(); }
+        private void FrmSalesOrder_BackColorChanged(object sender, EventArgs e) { FrmSalesDemo_ButtonClick(sender, e); }
         private void HeaderField_Changed(object sender, EventArgs e) { HeaderValueChanged(sender, e); }
         private void HeaderField_KeyDown(object sender, KeyEventArgs e) { Field_KeyDown(sender, e); }
         private void HeaderField_KeyPress(object sender, KeyPressEventArgs e) { Field_KeyPress(sender, e); }

@@ -404,7 +404,7 @@ namespace LorveNia
                 ajzx.InventorySerial.Clear();
             }
 
-            if (ajzx.InventoryCS.Count > 0)
+            if (ajzx.InventoryCS.Rows.Count > 0)
             {
                 ajzx.InventoryCS.Clear();
             }

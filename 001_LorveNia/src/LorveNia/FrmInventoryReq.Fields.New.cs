@@ -1,0 +1,69 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Data.Odbc;
+using System.Windows.Forms;
+
+namespace LorveNia
+{
+    // Names that the pieces .3, .8, .9 and .13 (written against other names of the same form) and the
+    // constructor use and no piece declares.
+    public partial class FrmInventoryReq
+    {
+        private OdbcCommand OdbcDeleteCommand1 = new OdbcCommand(), OdbcDeleteCommand15 = new OdbcCommand(), OdbcDeleteCommand9 = new OdbcCommand(), OdbcInsCommand1 = new OdbcCommand(), OdbcInsCommand3 = new OdbcCommand(), OdbcReqCommand1 = new OdbcCommand();
+        private OdbcCommand OdbcReqCommand10 = new OdbcCommand(), OdbcReqCommand11 = new OdbcCommand(), OdbcReqCommand12 = new OdbcCommand(), OdbcReqCommand13 = new OdbcCommand(), OdbcReqCommand14 = new OdbcCommand(), OdbcReqCommand15 = new OdbcCommand();
+        private OdbcCommand OdbcReqCommand16 = new OdbcCommand(), OdbcReqCommand17 = new OdbcCommand(), OdbcReqCommand18 = new OdbcCommand(), OdbcReqCommand19 = new OdbcCommand(), OdbcReqCommand2 = new OdbcCommand(), OdbcReqCommand20 = new OdbcCommand();
+        private OdbcCommand OdbcReqCommand21 = new OdbcCommand(), OdbcReqCommand22 = new OdbcCommand(), OdbcReqCommand23 = new OdbcCommand(), OdbcReqCommand24 = new OdbcCommand(), OdbcReqCommand25 = new OdbcCommand(), OdbcReqCommand26 = new OdbcCommand();
+        private OdbcCommand OdbcReqCommand3 = new OdbcCommand(), OdbcReqCommand4 = new OdbcCommand(), OdbcReqCommand5 = new OdbcCommand(), OdbcReqCommand6 = new OdbcCommand(), OdbcReqCommand7 = new OdbcCommand(), OdbcReqCommand8 = new OdbcCommand();
+        private OdbcCommand OdbcReqCommand9 = new OdbcCommand(), OdbcSelReqDelAll = new OdbcCommand(), OdbcSelReqDelDB = new OdbcCommand(), OdbcSelReqDelMain = new OdbcCommand(), OdbcSelReqDelSub = new OdbcCommand();
+        private OdbcCommand OdbcSelReqMBlank = new OdbcCommand(), OdbcSelReqMComp = new OdbcCommand(), OdbcSelReqMEst = new OdbcCommand(), OdbcSelReqMLine = new OdbcCommand(), OdbcSelReqMOldComp = new OdbcCommand(), OdbcSelReqMOldIssu = new OdbcCommand();
+        private OdbcCommand OdbcSelReqMOldOrder = new OdbcCommand(), OdbcSelReqMOldPO = new OdbcCommand(), OdbcSelReqMOldPlan = new OdbcCommand(), OdbcSelReqMOldQuot = new OdbcCommand(), OdbcSelReqMOldSO = new OdbcCommand(), OdbcSelReqMOldSubPO = new OdbcCommand();
+        private OdbcCommand OdbcSelReqMOrder = new OdbcCommand(), OdbcSelReqMPM = new OdbcCommand(), OdbcSelReqMPO = new OdbcCommand(), OdbcSelReqMPlan = new OdbcCommand(), OdbcSelReqMProd = new OdbcCommand(), OdbcSelReqMPurd = new OdbcCommand();
+        private OdbcCommand OdbcSelReqMQuot = new OdbcCommand(), OdbcSelReqMRcv = new OdbcCommand(), OdbcSelReqMSO = new OdbcCommand(), OdbcSelReqMSaleOrder = new OdbcCommand(), OdbcSelReqMSubPO = new OdbcCommand(), OdbcSelReqPP = new OdbcCommand();
+        private OdbcCommand OdbcUpdCommand3 = new OdbcCommand(), OdbcUpdCommand4 = new OdbcCommand();
+        private OdbcCommand MyCmd1 = new OdbcCommand(), MyCmd2 = new OdbcCommand(), MyCmd3 = new OdbcCommand(), MyCmd4 = new OdbcCommand(), MyCmd5 = new OdbcCommand(), MyCmd9 = new OdbcCommand();
+        private int mintQty;
+        private string cmdsqlhint23, cmdsqlhint24, vP_GLAccountName, vP_GLAccountNo;
+        private OdbcDataReader vRd;
+        private DataView vDV, AccDV, dvDet, dvRecord;
+        private DataRowView vDRV, drvRecord;
+        private double vTotalAmount;
+        private bool vIsTran, vIsHasStokcBal, blChange, IsChangeData, IsCurrencyChange, IsQtyChange, IsTaxChange, IsTermChange;
+        private ArrayList arrayList3 = new ArrayList();
+        private GeneralPurpose gp = new GeneralPurpose(), OdbcSelReqAdap = new GeneralPurpose();
+        private ComboBox cmbGLAccount = new ComboBox(), cmbTranType = new ComboBox(), lookDepartCode = new ComboBox(), lookVendorCode = new ComboBox();
+        private RadioButton rdoCredit = new RadioButton(), rdoDebit = new RadioButton();
+        private DateTimePicker txtDate = new DateTimePicker();
+
+        private void grvViewD_PositionChanged(object sender, EventArgs e)
+        {
+            _intCurrentRowD = BindingContext[_dvwSearchTableD].Position;
+        }
+
+        // The popup grid's key and double-click handlers are the two that the designer leaves unwired.
+        private void PopupMasterView_KeyDown(object sender, KeyEventArgs e) => cboField2_KeyDown(sender, e);
+        private void PopUp_DoubleClick(object sender, EventArgs e) => cboField2_KeyUp(sender, e);
+        private void SaveRecordUpdate() => SaveRecord();
+        private void SaveRecordNew() => UndoChanges();
+        private void SetItemEditing() => EditRecord();
+        private void CheckTotal() => CalculateTotal();
+        private void LoadData() => GetDataDetail();
+        private bool admj() => ValidateSerialQuantities();
+        private void CatatError(string message) => MessageBox.Show(message, Text);
+        private void ShowErrorMessage(string message) => MessageBox.Show(message, Text);
+
+        // The piece that held these (after FrmInventoryReq.12.cs in the form's order) is not in the
+        // repository: they do nothing.
+        private void ShowDocumentDetail(string code) { }
+        private void ShowDocumentStatus(string code) { }
+        private void ShowDocumentLock(string code) { }
+        private void admq() { }
+        private void adml(object sender, EventArgs e) { }
+        private void admm(object sender, DevExpress.XtraEditors.Controls.ClosedEventArgs e) { }
+        private void admn(object sender, EventArgs e) { }
+        private void admo(object sender, EventArgs e) { }
+        private void admp(object sender, EventArgs e) { }
+        private void admr(object sender, EventArgs e) { }
+        private void adms(object sender, EventArgs e) { }
+    }
+}
