@@ -222,6 +222,37 @@ namespace LorveNia
             irx.SelectedTab = tabPage;
             frm.Show();
         }
+
+        private void barSalesDemo_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            if (!ConnectionExists())
+                return;
+
+            // The menu item is disabled so a second click cannot open another copy of this window.
+            iuu.Enabled = false;
+            pToolBar = LorveNiaEnum.TableMovementText.Report;
+            Cursor.Current = Cursors.WaitCursor;
+
+            piFormNo = 1;
+            MDIForm frm = new FrmSalesDemo();
+            frm.MdiParent = this;
+            frm.Text = iuu.Caption;
+            frm.TabCtrl = irx;
+
+            // The tab page is parented to irx and handed to the form through TabPag, so the form
+            // can reach its own tab.
+            TabPage tabPage = new TabPage();
+            tabPage.Parent = irx;
+            tabPage.Text = frm.Text;
+            tabPage.Show();
+            frm.TabPag = tabPage;
+
+            // childCount counts open child windows and is raised only once the tab exists.
+            childCount++;
+            // The new tab is selected before the form is shown, so it opens in front.
+            irx.SelectedTab = tabPage;
+            frm.Show();
+        }
         #endregion
     }
 }

@@ -40,8 +40,8 @@ namespace LorveNia {
         void RefreshSelected() {
             int pos = BindingContext[dvSearch].Position;
             if (pos < 0) return;
-            int at = dvSalesMaster.Find(dvSearch[pos][dvSalesMaster.Sort.Split(' ', ',')[0]]);
-            if (at >= 0) BindingContext[dvSalesMaster].Position = at;
+            for (int i = 0; i < dvSalesMaster.Count; i++)
+                if (dvSalesMaster[i].Row == dvSearch[pos].Row) { BindingContext[dvSalesMaster].Position = i; return; }
         }
 
         /// <summary>Empties the print tables before CmdEditR fills them.</summary>
