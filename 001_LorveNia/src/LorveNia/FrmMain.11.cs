@@ -302,5 +302,59 @@ namespace LorveNia
             tabFormControl1.SelectedTab = t;
             childForm.Show();
         }
+        // สอบถาม Inventory BOM
+        private void bbiInventoryReq_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (!ConnectionExists()) return;
+
+            bbiInventoryReq.Enabled = false;
+            pToolBar = LorveNiaEnum.TableMovementText.InventoryWorkSheet;
+            Cursor.Current = Cursors.WaitCursor; 
+            // piFormNo is set before the constructor runs. That is the only difference between
+            // this handler and bbiInventoryReqMC, which opens the same FrmInventoryReq with 2, so
+            // the form has to read piFormNo while it is being built. If the order is swapped, the
+            // form sees whatever value the previous click left.
+            piFormNo = 1;
+            MDIForm childForm = new FrmInventoryReq();
+            childForm.MdiParent = this;
+            childForm.Text = bbiInventoryReq.Caption;
+            childForm.TabCtrl = tabFormControl1;
+            TabPage t = new TabPage();
+            t.Parent = tabFormControl1;
+            t.Text = childForm.Text;
+            t.Show();
+            childForm.TabPag = t;
+            childCount += 1;
+            tabFormControl1.SelectedTab = t;
+            childForm.Show();
+        }
+
+        /// <summary>
+        /// This opens the same screen as bbiInventoryReq, but with piFormNo = 2 and its own button
+        /// caption.
+        /// </summary>
+        private void bbiInventoryReqMC_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (!ConnectionExists()) return;
+
+            bbiInventoryReqMC.Enabled = false;
+            pToolBar = LorveNiaEnum.TableMovementText.InventoryWorkSheet;
+            Cursor.Current = Cursors.WaitCursor;
+            // piFormNo 2 selects the second mode of FrmInventoryReq; it is shared state, so the
+            // last handler that ran decides what the next form reads.
+            piFormNo =2;
+            MDIForm childForm = new FrmInventoryReq();
+            childForm.MdiParent = this;
+            childForm.Text = bbiInventoryReqMC.Caption;
+            childForm.TabCtrl = tabFormControl1;
+            TabPage t = new TabPage();
+            t.Parent = tabFormControl1;
+            t.Text = childForm.Text;
+            t.Show();
+            childForm.TabPag = t;
+            childCount += 1;
+            tabFormControl1.SelectedTab = t;
+            childForm.Show();
+        }
     }
 }
