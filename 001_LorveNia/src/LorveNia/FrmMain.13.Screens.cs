@@ -20,16 +20,9 @@ namespace LorveNia
 		partial void Wire13Screens()
 		{
 			this.jbn.ItemClick += new ItemClickEventHandler(this.SalesInvoiceCButton_ItemClick);
-			this.iut.ItemClick += new ItemClickEventHandler(this.SalesInvoiceOnlyButton_ItemClick);
-			this.jbo.ItemClick += new ItemClickEventHandler(this.SalesInvoiceOnlyCButton_ItemClick);
 			this.iuz.ItemClick += new ItemClickEventHandler(this.SalesReturnButton_ItemClick);
 			this.iuw.ItemClick += new ItemClickEventHandler(this.SalesOrderButton_ItemClick);
 			this.ivi.ItemClick += new ItemClickEventHandler(this.SalesInvoicePosButton_ItemClick);
-			this.ivj.ItemClick += new ItemClickEventHandler(this.SalesInvoiceCancelForm1Button_ItemClick);
-			this.ivk.ItemClick += new ItemClickEventHandler(this.SalesInvoiceCancelForm2Button_ItemClick);
-			this.ivl.ItemClick += new ItemClickEventHandler(this.SalesInvoiceCancelForm3Button_ItemClick);
-			this.iux.ItemClick += new ItemClickEventHandler(this.SalesInvoiceOSButton_ItemClick);
-			this.iva.ItemClick += new ItemClickEventHandler(this.SalesDCNoteButton_ItemClick);
 			this.ive.ItemClick += new ItemClickEventHandler(this.SalesDemoButton_ItemClick);
 			this.ivf.ItemClick += new ItemClickEventHandler(this.SalesDemoReturnButton_ItemClick);
 			this.ivh.ItemClick += new ItemClickEventHandler(this.SalesDemoReturnCSButton_ItemClick);
@@ -72,49 +65,6 @@ namespace LorveNia
 	tabPage.Show();
 	mDIForm.TabPag = tabPage;
 	// childCount goes up by one for each child opened through these handlers.
-	childCount++;
-	irx.SelectedTab = tabPage;
-	mDIForm.Show();
-}
-/// <summary>
-/// Handlers that never assign piFormNo leave whatever value the previous handler set.
-/// </summary>
-private void SalesInvoiceOnlyButton_ItemClick(object sender, ItemClickEventArgs e) {
-	if (!ConnectionExists()) {
-		return;
-	}
-	iut.Enabled = false;
-	pToolBar = LorveNiaEnum.TableMovementText.SalesInvoice;
-	Cursor.Current = Cursors.WaitCursor;
-	MDIForm mDIForm = new FrmSalesInvoiceOnly();
-	mDIForm.MdiParent = this;
-	mDIForm.Text = iut.Caption;
-	mDIForm.TabCtrl = irx;
-	TabPage tabPage = new TabPage();
-	tabPage.Parent = irx;
-	tabPage.Text = mDIForm.Text;
-	tabPage.Show();
-	mDIForm.TabPag = tabPage;
-	childCount++;
-	irx.SelectedTab = tabPage;
-	mDIForm.Show();
-}
-private void SalesInvoiceOnlyCButton_ItemClick(object sender, ItemClickEventArgs e) {
-	if (!ConnectionExists()) {
-		return;
-	}
-	jbo.Enabled = false;
-	pToolBar = LorveNiaEnum.TableMovementText.SalesInvoice;
-	Cursor.Current = Cursors.WaitCursor;
-	MDIForm mDIForm = new FrmSalesInvoiceOnlyC();
-	mDIForm.MdiParent = this;
-	mDIForm.Text = jbo.Caption;
-	mDIForm.TabCtrl = irx;
-	TabPage tabPage = new TabPage();
-	tabPage.Parent = irx;
-	tabPage.Text = mDIForm.Text;
-	tabPage.Show();
-	mDIForm.TabPag = tabPage;
 	childCount++;
 	irx.SelectedTab = tabPage;
 	mDIForm.Show();
@@ -173,110 +123,6 @@ private void SalesInvoicePosButton_ItemClick(object sender, ItemClickEventArgs e
 	MDIForm mDIForm = new FrmSalesInvoicePOS();
 	mDIForm.MdiParent = this;
 	mDIForm.Text = ivi.Caption;
-	mDIForm.TabCtrl = irx;
-	TabPage tabPage = new TabPage();
-	tabPage.Parent = irx;
-	tabPage.Text = mDIForm.Text;
-	tabPage.Show();
-	mDIForm.TabPag = tabPage;
-	childCount++;
-	irx.SelectedTab = tabPage;
-	mDIForm.Show();
-}
-private void SalesInvoiceCancelForm1Button_ItemClick(object sender, ItemClickEventArgs e) {
-	if (ConnectionExists()) {
-		ivj.Enabled = false;
-		pToolBar = LorveNiaEnum.TableMovementText.SalesInvoice;
-		Cursor.Current = Cursors.WaitCursor;
-		// The three cancel buttons all open FrmSalesInvoiceCan. Only piFormNo differs between
-		// them: 1, 2 or 3.
-		piFormNo = 1;
-		MDIForm mDIForm = new FrmSalesInvoiceCan();
-		mDIForm.MdiParent = this;
-		mDIForm.Text = ivj.Caption;
-		mDIForm.TabCtrl = irx;
-		TabPage tabPage = new TabPage();
-		tabPage.Parent = irx;
-		tabPage.Text = mDIForm.Text;
-		tabPage.Show();
-		mDIForm.TabPag = tabPage;
-		childCount++;
-		irx.SelectedTab = tabPage;
-		mDIForm.Show();
-	}
-}
-private void SalesInvoiceCancelForm2Button_ItemClick(object sender, ItemClickEventArgs e) {
-	if (ConnectionExists()) {
-		ivk.Enabled = false;
-		pToolBar = LorveNiaEnum.TableMovementText.SalesInvoice;
-		Cursor.Current = Cursors.WaitCursor;
-		// This is the second cancel variant, the same form class with piFormNo = 2.
-		piFormNo = 2;
-		MDIForm mDIForm = new FrmSalesInvoiceCan();
-		mDIForm.MdiParent = this;
-		mDIForm.Text = ivk.Caption;
-		mDIForm.TabCtrl = irx;
-		TabPage tabPage = new TabPage();
-		tabPage.Parent = irx;
-		tabPage.Text = mDIForm.Text;
-		tabPage.Show();
-		mDIForm.TabPag = tabPage;
-		childCount++;
-		irx.SelectedTab = tabPage;
-		mDIForm.Show();
-	}
-}
-private void SalesInvoiceCancelForm3Button_ItemClick(object sender, ItemClickEventArgs e) {
-	if (ConnectionExists()) {
-		ivl.Enabled = false;
-		pToolBar = LorveNiaEnum.TableMovementText.SalesInvoice;
-		Cursor.Current = Cursors.WaitCursor;
-		// This is the third cancel variant, the same form class with piFormNo = 3.
-		piFormNo = 3;
-		MDIForm mDIForm = new FrmSalesInvoiceCan();
-		mDIForm.MdiParent = this;
-		mDIForm.Text = ivl.Caption;
-		mDIForm.TabCtrl = irx;
-		TabPage tabPage = new TabPage();
-		tabPage.Parent = irx;
-		tabPage.Text = mDIForm.Text;
-		tabPage.Show();
-		mDIForm.TabPag = tabPage;
-		childCount++;
-		irx.SelectedTab = tabPage;
-		mDIForm.Show();
-	}
-}
-private void SalesInvoiceOSButton_ItemClick(object sender, ItemClickEventArgs e) {
-	if (!ConnectionExists()) {
-		return;
-	}
-	iux.Enabled = false;
-	pToolBar = LorveNiaEnum.TableMovementText.SalesInvoice;
-	Cursor.Current = Cursors.WaitCursor;
-	MDIForm mDIForm = new FrmSalesInvoiceOS();
-	mDIForm.MdiParent = this;
-	mDIForm.Text = iux.Caption;
-	mDIForm.TabCtrl = irx;
-	TabPage tabPage = new TabPage();
-	tabPage.Parent = irx;
-	tabPage.Text = mDIForm.Text;
-	tabPage.Show();
-	mDIForm.TabPag = tabPage;
-	childCount++;
-	irx.SelectedTab = tabPage;
-	mDIForm.Show();
-}
-private void SalesDCNoteButton_ItemClick(object sender, ItemClickEventArgs e) {
-	if (!ConnectionExists()) {
-		return;
-	}
-	iva.Enabled = false;
-	pToolBar = LorveNiaEnum.TableMovementText.SalesInvoice;
-	Cursor.Current = Cursors.WaitCursor;
-	MDIForm mDIForm = new FrmSalesDCNote();
-	mDIForm.MdiParent = this;
-	mDIForm.Text = iva.Caption;
 	mDIForm.TabCtrl = irx;
 	TabPage tabPage = new TabPage();
 	tabPage.Parent = irx;

@@ -15,6 +15,13 @@ namespace LorveNia
 			this.ivd.ItemClick += new ItemClickEventHandler(this.SalesCCButton_ItemClick);
 			this.ivm.ItemClick += new ItemClickEventHandler(this.BankDepositButton_ItemClick);
 			this.iuy.ItemClick += new ItemClickEventHandler(this.SalesInvoiceHistoryButton_ItemClick);
+			this.iut.ItemClick += new ItemClickEventHandler(this.SalesInvoiceOnlyButton_ItemClick);
+			this.jbo.ItemClick += new ItemClickEventHandler(this.SalesInvoiceOnlyCButton_ItemClick);
+			this.ivj.ItemClick += new ItemClickEventHandler(this.SalesInvoiceCancelForm1Button_ItemClick);
+			this.ivk.ItemClick += new ItemClickEventHandler(this.SalesInvoiceCancelForm2Button_ItemClick);
+			this.ivl.ItemClick += new ItemClickEventHandler(this.SalesInvoiceCancelForm3Button_ItemClick);
+			this.iux.ItemClick += new ItemClickEventHandler(this.SalesInvoiceOSButton_ItemClick);
+			this.iva.ItemClick += new ItemClickEventHandler(this.SalesDCNoteButton_ItemClick);
 		}
 	}
 }

@@ -188,5 +188,152 @@ private void SalesInvoiceHistoryButton_ItemClick(object sender, ItemClickEventAr
 	irx.SelectedTab = tabPage;
 	mDIForm.Show();
 }
+/// <summary>
+/// Handlers that never assign piFormNo leave whatever value the previous handler set.
+/// </summary>
+private void SalesInvoiceOnlyButton_ItemClick(object sender, ItemClickEventArgs e) {
+	if (!ConnectionExists()) {
+		return;
+	}
+	iut.Enabled = false;
+	pToolBar = LorveNiaEnum.TableMovementText.SalesInvoice;
+	Cursor.Current = Cursors.WaitCursor;
+	MDIForm mDIForm = new FrmSalesInvoiceOnly();
+	mDIForm.MdiParent = this;
+	mDIForm.Text = iut.Caption;
+	mDIForm.TabCtrl = irx;
+	TabPage tabPage = new TabPage();
+	tabPage.Parent = irx;
+	tabPage.Text = mDIForm.Text;
+	tabPage.Show();
+	mDIForm.TabPag = tabPage;
+	childCount++;
+	irx.SelectedTab = tabPage;
+	mDIForm.Show();
+}
+private void SalesInvoiceOnlyCButton_ItemClick(object sender, ItemClickEventArgs e) {
+	if (!ConnectionExists()) {
+		return;
+	}
+	jbo.Enabled = false;
+	pToolBar = LorveNiaEnum.TableMovementText.SalesInvoice;
+	Cursor.Current = Cursors.WaitCursor;
+	MDIForm mDIForm = new FrmSalesInvoiceOnlyC();
+	mDIForm.MdiParent = this;
+	mDIForm.Text = jbo.Caption;
+	mDIForm.TabCtrl = irx;
+	TabPage tabPage = new TabPage();
+	tabPage.Parent = irx;
+	tabPage.Text = mDIForm.Text;
+	tabPage.Show();
+	mDIForm.TabPag = tabPage;
+	childCount++;
+	irx.SelectedTab = tabPage;
+	mDIForm.Show();
+}
+private void SalesInvoiceCancelForm1Button_ItemClick(object sender, ItemClickEventArgs e) {
+	if (ConnectionExists()) {
+		ivj.Enabled = false;
+		pToolBar = LorveNiaEnum.TableMovementText.SalesInvoice;
+		Cursor.Current = Cursors.WaitCursor;
+		// The three cancel buttons all open FrmSalesInvoiceCan. Only piFormNo differs between
+		// them: 1, 2 or 3.
+		piFormNo = 1;
+		MDIForm mDIForm = new FrmSalesInvoiceCan();
+		mDIForm.MdiParent = this;
+		mDIForm.Text = ivj.Caption;
+		mDIForm.TabCtrl = irx;
+		TabPage tabPage = new TabPage();
+		tabPage.Parent = irx;
+		tabPage.Text = mDIForm.Text;
+		tabPage.Show();
+		mDIForm.TabPag = tabPage;
+		childCount++;
+		irx.SelectedTab = tabPage;
+		mDIForm.Show();
+	}
+}
+private void SalesInvoiceCancelForm2Button_ItemClick(object sender, ItemClickEventArgs e) {
+	if (ConnectionExists()) {
+		ivk.Enabled = false;
+		pToolBar = LorveNiaEnum.TableMovementText.SalesInvoice;
+		Cursor.Current = Cursors.WaitCursor;
+		// This is the second cancel variant, the same form class with piFormNo = 2.
+		piFormNo = 2;
+		MDIForm mDIForm = new FrmSalesInvoiceCan();
+		mDIForm.MdiParent = this;
+		mDIForm.Text = ivk.Caption;
+		mDIForm.TabCtrl = irx;
+		TabPage tabPage = new TabPage();
+		tabPage.Parent = irx;
+		tabPage.Text = mDIForm.Text;
+		tabPage.Show();
+		mDIForm.TabPag = tabPage;
+		childCount++;
+		irx.SelectedTab = tabPage;
+		mDIForm.Show();
+	}
+}
+private void SalesInvoiceCancelForm3Button_ItemClick(object sender, ItemClickEventArgs e) {
+	if (ConnectionExists()) {
+		ivl.Enabled = false;
+		pToolBar = LorveNiaEnum.TableMovementText.SalesInvoice;
+		Cursor.Current = Cursors.WaitCursor;
+		// This is the third cancel variant, the same form class with piFormNo = 3.
+		piFormNo = 3;
+		MDIForm mDIForm = new FrmSalesInvoiceCan();
+		mDIForm.MdiParent = this;
+		mDIForm.Text = ivl.Caption;
+		mDIForm.TabCtrl = irx;
+		TabPage tabPage = new TabPage();
+		tabPage.Parent = irx;
+		tabPage.Text = mDIForm.Text;
+		tabPage.Show();
+		mDIForm.TabPag = tabPage;
+		childCount++;
+		irx.SelectedTab = tabPage;
+		mDIForm.Show();
+	}
+}
+private void SalesInvoiceOSButton_ItemClick(object sender, ItemClickEventArgs e) {
+	if (!ConnectionExists()) {
+		return;
+	}
+	iux.Enabled = false;
+	pToolBar = LorveNiaEnum.TableMovementText.SalesInvoice;
+	Cursor.Current = Cursors.WaitCursor;
+	MDIForm mDIForm = new FrmSalesInvoiceOS();
+	mDIForm.MdiParent = this;
+	mDIForm.Text = iux.Caption;
+	mDIForm.TabCtrl = irx;
+	TabPage tabPage = new TabPage();
+	tabPage.Parent = irx;
+	tabPage.Text = mDIForm.Text;
+	tabPage.Show();
+	mDIForm.TabPag = tabPage;
+	childCount++;
+	irx.SelectedTab = tabPage;
+	mDIForm.Show();
+}
+private void SalesDCNoteButton_ItemClick(object sender, ItemClickEventArgs e) {
+	if (!ConnectionExists()) {
+		return;
+	}
+	iva.Enabled = false;
+	pToolBar = LorveNiaEnum.TableMovementText.SalesInvoice;
+	Cursor.Current = Cursors.WaitCursor;
+	MDIForm mDIForm = new FrmSalesDCNote();
+	mDIForm.MdiParent = this;
+	mDIForm.Text = iva.Caption;
+	mDIForm.TabCtrl = irx;
+	TabPage tabPage = new TabPage();
+	tabPage.Parent = irx;
+	tabPage.Text = mDIForm.Text;
+	tabPage.Show();
+	mDIForm.TabPag = tabPage;
+	childCount++;
+	irx.SelectedTab = tabPage;
+	mDIForm.Show();
+}
 }
 }
