@@ -14,7 +14,6 @@ namespace LorveNia
     {
 		partial void Wire12Screens()
 		{
-			this.ith.ItemClick += new ItemClickEventHandler(this.barButtonPurchaseOS_ItemClick);
 			this.its.ItemClick += new ItemClickEventHandler(this.barButtonPurchaseRG_ItemClick);
 			this.itt.ItemClick += new ItemClickEventHandler(this.barButtonPurchaseRT_ItemClick);
 			this.itv.ItemClick += new ItemClickEventHandler(this.barButtonPurchaseRTCS_ItemClick);
@@ -22,30 +21,6 @@ namespace LorveNia
 			this.iuq.ItemClick += new ItemClickEventHandler(this.barButtonSalesClosed_ItemClick);
 			this.jbm.ItemClick += new ItemClickEventHandler(this.barButtonSalesInvoiceC_ItemClick);
 			this.ius.ItemClick += new ItemClickEventHandler(this.barButtonSalesInvoice3_ItemClick);
-		}
-		private void barButtonPurchaseOS_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
-		{
-			if (!ConnectionExists())
-			{
-				return;
-			}
-			this.ith.Enabled = false;
-			
-			pToolBar = LorveNiaEnum.TableMovementText.Clear;
-			
-			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-			MDIForm frm = new FrmPurchaseOrderOS();
-			frm.MdiParent = this;
-			frm.Text = this.ith.Caption;
-			frm.TabCtrl=irx;
-			TabPage oTabPag = new TabPage();
-			oTabPag.Parent=irx;
-			oTabPag.Text=frm.Text;
-			oTabPag.Show();
-			frm.TabPag=oTabPag;
-			childCount++;
-			irx.SelectedTab=oTabPag;
-			frm.Show();
 		}
 		
 

@@ -25,6 +25,7 @@ namespace LorveNia
 			this.itq.ItemClick += new ItemClickEventHandler(this.barButtonPurchaseCAN2_ItemClick);
 			this.itr.ItemClick += new ItemClickEventHandler(this.barButtonPurchaseCAN3_ItemClick);
 			this.itk.ItemClick += new ItemClickEventHandler(this.barButtonPurchaseDC_ItemClick);
+			this.ith.ItemClick += new ItemClickEventHandler(this.barButtonPurchaseOS_ItemClick);
 		}
 	}
 }

@@ -450,5 +450,29 @@ namespace LorveNia
 			frm.Show();
 			
 		}
+		private void barButtonPurchaseOS_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+		{
+			if (!ConnectionExists())
+			{
+				return;
+			}
+			this.ith.Enabled = false;
+			
+			pToolBar = LorveNiaEnum.TableMovementText.Clear;
+			
+			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
+			MDIForm frm = new FrmPurchaseOrderOS();
+			frm.MdiParent = this;
+			frm.Text = this.ith.Caption;
+			frm.TabCtrl=irx;
+			TabPage oTabPag = new TabPage();
+			oTabPag.Parent=irx;
+			oTabPag.Text=frm.Text;
+			oTabPag.Show();
+			frm.TabPag=oTabPag;
+			childCount++;
+			irx.SelectedTab=oTabPag;
+			frm.Show();
+		}
 	}
 }
