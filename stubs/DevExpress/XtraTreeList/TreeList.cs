@@ -20,6 +20,7 @@ namespace DevExpress.XtraTreeList.Columns
 	{
 		public string Caption { get; set; } = "";
 		public string FieldName { get; set; } = "";
+		public System.Drawing.StringAlignment ImageAlignment { get; set; }
 		public string Name { get; set; }
 		public bool Visible { get; set; }
 		public int VisibleIndex { get; set; } = -1;
