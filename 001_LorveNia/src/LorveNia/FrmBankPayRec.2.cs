@@ -577,7 +577,7 @@ namespace LorveNia
             // The colours are captured after setup so later code can restore these values.
             asuq = this.BackColor;
             asur = asxw.BackColor;
-            asup = RefreshToolbarText.EnableAllExceptSaveEditRestoreWithPrintAttach;
+            asup = LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveEditRestoreWithPrintAttach;
             _RefreshToolbarText(asup);
             UpdateWindowsTitle();
             FrmSplash.piProgress = 100;

@@ -26,7 +26,7 @@ namespace LorveNia
 		private OdbcCommand odbcSelectCommand46 = new OdbcCommand();
 		private OdbcCommand aspy = new OdbcCommand();
 		private OdbcCommand asqg = new OdbcCommand();
-		private Label atgt = new Label();
+		private ButtonEdit atgt = new ButtonEdit();
 		private OdbcDataReader asrd;
 		private DataView dtThis = new DataView();
 		private dsCommon asxr = new dsCommon();
@@ -299,9 +299,9 @@ namespace LorveNia
 		private DateTimePicker aswf = new DateTimePicker();
 		private DateTimePicker aswg = new DateTimePicker();
 		private ArrayList asvr = new ArrayList();
-		private Label xtraTabPage1 = new Label();
+		private DevExpress.XtraTab.XtraTabPage xtraTabPage1 = new DevExpress.XtraTab.XtraTabPage();
 		private Color asur;
-		private Label xtraTabPage3 = new Label();
+		private DevExpress.XtraTab.XtraTabPage xtraTabPage3 = new DevExpress.XtraTab.XtraTabPage();
 		private DataView asxs = new DataView();
 		private OdbcCommand aspu = new OdbcCommand();
 		private DialogResult asut;
@@ -409,8 +409,8 @@ namespace LorveNia
 		private Label athg = new Label();
 		private Label atdz = new Label();
 		private Label atfn = new Label();
-		private Label xtraTabPage2 = new Label();
-		private Label xtraTabPage5 = new Label();
+		private DevExpress.XtraTab.XtraTabPage xtraTabPage2 = new DevExpress.XtraTab.XtraTabPage();
+		private DevExpress.XtraTab.XtraTabPage xtraTabPage5 = new DevExpress.XtraTab.XtraTabPage();
 		private string sLastNo;
 		private string sScreenText;
 		private DateTimePicker dtpDocDate = new DateTimePicker();

@@ -397,7 +397,7 @@ namespace LorveNia
             {
                 dsSales.InventorySerial.Clear();
             }
-            if (dsSales.InventoryCS.Count > 0)
+            if (dsSales.InventoryCS.Rows.Count > 0)
             {
                 dsSales.InventoryCS.Clear();
             }

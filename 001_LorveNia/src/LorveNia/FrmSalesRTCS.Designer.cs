@@ -1266,7 +1266,7 @@ namespace LorveNia {
             // 
             // ajzq
             // 
-            ajzq.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", ajzt, "SalesBuyerReferenceNo", true));
+            ajzq.DataBindings.Add(new System.Windows.Forms.Binding("Text", ajzt, "SalesBuyerReferenceNo", true));
             ajzq.Location = new System.Drawing.Point(126, 68);
             ajzq.Name = "ajzq";
             ajzq.Size = new System.Drawing.Size(99, 26);
@@ -1287,7 +1287,7 @@ namespace LorveNia {
             // 
             // akcy
             // 
-            akcy.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", ajzt, "SalesComment", true));
+            akcy.DataBindings.Add(new System.Windows.Forms.Binding("Text", ajzt, "SalesComment", true));
             akcy.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 222);
             akcy.Location = new System.Drawing.Point(384, 125);
             akcy.Multiline = true;
@@ -2495,7 +2495,7 @@ namespace LorveNia {
             // 
             // akau
             // 
-            akau.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", ajzt, "SalesSupplierCode", true));
+            akau.DataBindings.Add(new System.Windows.Forms.Binding("Text", ajzt, "SalesSupplierCode", true));
             akau.DisplayMember = "BuyerName";
             akau.ItemHeight = 18;
             akau.Location = new System.Drawing.Point(139, 110);
@@ -2510,7 +2510,7 @@ namespace LorveNia {
             // 
             // akat
             // 
-            akat.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", ajzt, "SalesCustomerCode", true));
+            akat.DataBindings.Add(new System.Windows.Forms.Binding("Text", ajzt, "SalesCustomerCode", true));
             akat.DisplayMember = "BuyerName";
             akat.ItemHeight = 18;
             akat.Location = new System.Drawing.Point(139, 79);
@@ -2525,7 +2525,7 @@ namespace LorveNia {
             // 
             // akas
             // 
-            akas.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", ajzt, "SalesCustomerNo", true));
+            akas.DataBindings.Add(new System.Windows.Forms.Binding("Text", ajzt, "SalesCustomerNo", true));
             akas.Location = new System.Drawing.Point(139, 50);
             akas.Name = "akas";
             akas.Size = new System.Drawing.Size(130, 26);
@@ -2538,7 +2538,7 @@ namespace LorveNia {
             // 
             // akar
             // 
-            akar.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", ajzt, "SalesCustomerName", true));
+            akar.DataBindings.Add(new System.Windows.Forms.Binding("Text", ajzt, "SalesCustomerName", true));
             akar.Location = new System.Drawing.Point(139, 21);
             akar.Name = "akar";
             akar.Size = new System.Drawing.Size(130, 26);
@@ -2590,7 +2590,7 @@ namespace LorveNia {
             // 
             // akaq
             // 
-            akaq.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", ajzt, "SalesExtraInfo3", true));
+            akaq.DataBindings.Add(new System.Windows.Forms.Binding("Text", ajzt, "SalesExtraInfo3", true));
             akaq.Location = new System.Drawing.Point(14, 173);
             akaq.Name = "akaq";
             akaq.Size = new System.Drawing.Size(275, 26);
@@ -2600,7 +2600,7 @@ namespace LorveNia {
             // 
             // akap
             // 
-            akap.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", ajzt, "SalesExtraInfo2", true));
+            akap.DataBindings.Add(new System.Windows.Forms.Binding("Text", ajzt, "SalesExtraInfo2", true));
             akap.Location = new System.Drawing.Point(180, 147);
             akap.Name = "akap";
             akap.Size = new System.Drawing.Size(109, 26);
@@ -2610,7 +2610,7 @@ namespace LorveNia {
             // 
             // akao
             // 
-            akao.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", ajzt, "SalesCodeOne", true));
+            akao.DataBindings.Add(new System.Windows.Forms.Binding("Text", ajzt, "SalesCodeOne", true));
             akao.Location = new System.Drawing.Point(14, 147);
             akao.Name = "akao";
             akao.Size = new System.Drawing.Size(166, 26);
@@ -2620,7 +2620,7 @@ namespace LorveNia {
             // 
             // akan
             // 
-            akan.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", ajzt, "SalesExtraInfo1", true));
+            akan.DataBindings.Add(new System.Windows.Forms.Binding("Text", ajzt, "SalesExtraInfo1", true));
             akan.Location = new System.Drawing.Point(14, 121);
             akan.Name = "akan";
             akan.Size = new System.Drawing.Size(275, 26);
@@ -2630,7 +2630,7 @@ namespace LorveNia {
             // 
             // akam
             // 
-            akam.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", ajzt, "SalesExtraInfo5", true));
+            akam.DataBindings.Add(new System.Windows.Forms.Binding("Text", ajzt, "SalesExtraInfo5", true));
             akam.Location = new System.Drawing.Point(14, 95);
             akam.Name = "akam";
             akam.Size = new System.Drawing.Size(275, 26);
@@ -2640,7 +2640,7 @@ namespace LorveNia {
             // 
             // akal
             // 
-            akal.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", ajzt, "SalesExtraInfo4", true));
+            akal.DataBindings.Add(new System.Windows.Forms.Binding("Text", ajzt, "SalesExtraInfo4", true));
             akal.Location = new System.Drawing.Point(14, 69);
             akal.Name = "akal";
             akal.Size = new System.Drawing.Size(275, 26);
@@ -2650,7 +2650,7 @@ namespace LorveNia {
             // 
             // akak
             // 
-            akak.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", ajzt, "SalesPersonVoucher", true));
+            akak.DataBindings.Add(new System.Windows.Forms.Binding("Text", ajzt, "SalesPersonVoucher", true));
             akak.Location = new System.Drawing.Point(14, 43);
             akak.Name = "akak";
             akak.Size = new System.Drawing.Size(275, 26);
@@ -2707,7 +2707,7 @@ namespace LorveNia {
             // 
             // akko
             // 
-            akko.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", ajzt, "SalesTransporterCode", true));
+            akko.DataBindings.Add(new System.Windows.Forms.Binding("Text", ajzt, "SalesTransporterCode", true));
             akko.DisplayMember = "MiscName";
             akko.Location = new System.Drawing.Point(155, 349);
             akko.Name = "akko";
@@ -2721,7 +2721,7 @@ namespace LorveNia {
             // 
             // akbs
             // 
-            akbs.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", ajzt, "SalesCustomerAuth", true));
+            akbs.DataBindings.Add(new System.Windows.Forms.Binding("Text", ajzt, "SalesCustomerAuth", true));
             akbs.Location = new System.Drawing.Point(288, 317);
             akbs.Name = "akbs";
             akbs.ReadOnly = true;
@@ -2746,7 +2746,7 @@ namespace LorveNia {
             // 
             // akbq
             // 
-            akbq.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", ajzt, "SalesCreditTerm", true));
+            akbq.DataBindings.Add(new System.Windows.Forms.Binding("Text", ajzt, "SalesCreditTerm", true));
             akbq.DisplayMember = "MiscName";
             akbq.Location = new System.Drawing.Point(155, 317);
             akbq.Name = "akbq";
@@ -2860,7 +2860,7 @@ namespace LorveNia {
             // 
             // akbt
             // 
-            akbt.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", ajzt, "SalesDistrictCode", true));
+            akbt.DataBindings.Add(new System.Windows.Forms.Binding("Text", ajzt, "SalesDistrictCode", true));
             akbt.DisplayMember = "MiscName";
             akbt.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 222);
             akbt.ItemHeight = 18;
@@ -2876,7 +2876,7 @@ namespace LorveNia {
             // 
             // akaj
             // 
-            akaj.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", ajzt, "SalesDivision", true));
+            akaj.DataBindings.Add(new System.Windows.Forms.Binding("Text", ajzt, "SalesDivision", true));
             akaj.DisplayMember = "MiscName";
             akaj.Location = new System.Drawing.Point(155, 258);
             akaj.Name = "akaj";
@@ -2890,7 +2890,7 @@ namespace LorveNia {
             // 
             // akai
             // 
-            akai.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", ajzt, "SalesCurrency", true));
+            akai.DataBindings.Add(new System.Windows.Forms.Binding("Text", ajzt, "SalesCurrency", true));
             akai.DisplayMember = "MiscName";
             akai.Location = new System.Drawing.Point(155, 228);
             akai.Name = "akai";
@@ -2904,7 +2904,7 @@ namespace LorveNia {
             // 
             // akah
             // 
-            akah.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", ajzt, "SalesGrade", true));
+            akah.DataBindings.Add(new System.Windows.Forms.Binding("Text", ajzt, "SalesGrade", true));
             akah.Location = new System.Drawing.Point(155, 197);
             akah.Name = "akah";
             akah.Size = new System.Drawing.Size(130, 26);
@@ -2917,7 +2917,7 @@ namespace LorveNia {
             // 
             // akag
             // 
-            akag.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", ajzt, "SalesCode6", true));
+            akag.DataBindings.Add(new System.Windows.Forms.Binding("Text", ajzt, "SalesCode6", true));
             akag.Location = new System.Drawing.Point(155, 166);
             akag.Name = "akag";
             akag.Size = new System.Drawing.Size(130, 26);
@@ -2931,7 +2931,7 @@ namespace LorveNia {
             // 
             // akaf
             // 
-            akaf.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", ajzt, "SalesCodeFive", true));
+            akaf.DataBindings.Add(new System.Windows.Forms.Binding("Text", ajzt, "SalesCodeFive", true));
             akaf.Location = new System.Drawing.Point(155, 138);
             akaf.Name = "akaf";
             akaf.Size = new System.Drawing.Size(130, 26);
@@ -2943,7 +2943,7 @@ namespace LorveNia {
             // 
             // akae
             // 
-            akae.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", ajzt, "SalesCode2", true));
+            akae.DataBindings.Add(new System.Windows.Forms.Binding("Text", ajzt, "SalesCode2", true));
             akae.Location = new System.Drawing.Point(155, 109);
             akae.Name = "akae";
             akae.Size = new System.Drawing.Size(130, 26);
@@ -2955,7 +2955,7 @@ namespace LorveNia {
             // 
             // akad
             // 
-            akad.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", ajzt, "SalesCode1", true));
+            akad.DataBindings.Add(new System.Windows.Forms.Binding("Text", ajzt, "SalesCode1", true));
             akad.Location = new System.Drawing.Point(155, 81);
             akad.Name = "akad";
             akad.Size = new System.Drawing.Size(130, 26);
@@ -2967,7 +2967,7 @@ namespace LorveNia {
             // 
             // akac
             // 
-            akac.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", ajzt, "SalesCode3", true));
+            akac.DataBindings.Add(new System.Windows.Forms.Binding("Text", ajzt, "SalesCode3", true));
             akac.Location = new System.Drawing.Point(155, 51);
             akac.Name = "akac";
             akac.Size = new System.Drawing.Size(184, 26);
@@ -2977,7 +2977,7 @@ namespace LorveNia {
             // 
             // akab
             // 
-            akab.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", ajzu, "BuyerReference", true));
+            akab.DataBindings.Add(new System.Windows.Forms.Binding("Text", ajzu, "BuyerReference", true));
             akab.Location = new System.Drawing.Point(155, 23);
             akab.Name = "akab";
             akab.ReadOnly = true;

@@ -44,7 +44,7 @@ namespace LorveNia
 		private GridColumn colQty = new GridColumn();
 		private bool bCellChanged;
 		private ArrayList arrFilterType = new ArrayList();
-		private ArrayList dvStockMaster = new ArrayList();
+		private DataView dvStockMaster = new DataView();
 		private ArrayList arrFilter2 = new ArrayList();
 		private GeneralPurpose libMain = new GeneralPurpose();
 		private DataView dvStockUnit = new DataView();
@@ -133,11 +133,11 @@ namespace LorveNia
 		private DataView SalesInvoice = new DataView();
 		private GridControl myDoc = new GridControl();
 		private ComboBox combReportName = new ComboBox();
-		private int psReportType;
+		private string psReportType;
 		private TextBox txPrintFile = new TextBox();
 		private bool fm_EditEntry;
 		private bool fm_NewEntry;
-		private int pExchangeRate;
+		private double pExchangeRate;
 		private bool fm_Loading;
 		private bool fm_NoAlert;
 		private CheckBox chkPosted = new CheckBox();
@@ -189,10 +189,10 @@ namespace LorveNia
 		private bool isSaveOk;
 		private OdbcCommand cmdInsertLastPrice = new OdbcCommand();
 		private DataView dvItems = new DataView();
-		private int costAmount;
+		private double costAmount;
 		private OdbcCommand cmdUpdateQuantity = new OdbcCommand();
 		private DataView dvDetail = new DataView();
-		private DataView drvInvoice = new DataView();
+		private DataRowView drvInvoice;
 		private DataView dvInvoice = new DataView();
 		private DataView dvSerial = new DataView();
 		private OdbcCommand cmdUpdateSerial = new OdbcCommand();

@@ -1,0 +1,129 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Data.Odbc;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Columns;
+
+namespace LorveNia
+{
+	// Joins: names of FrmAccTaxThai.2-.5 pointed at the objects they stand for (Design or .cs names), and
+	// the members that no piece declares.
+	public partial class FrmAccTaxThai
+	{
+		private TabControl tabControl => tabControl1;
+		private DevExpress.XtraGrid.Views.Grid.GridView GridView1 => gdAccFindGridView;
+		private DevExpress.XtraGrid.Views.Grid.GridView GridView2 => gdTaxFindGridView;
+		private DevExpress.XtraGrid.Views.Grid.GridView GridView4 => gridView2;
+		private DevExpress.XtraGrid.GridControl grdGroup4211 => gdAccFindGridControl;
+		private DevExpress.XtraGrid.GridControl grdDetail4211 => gdTaxFindGridControl;
+		private GeneralPurpose GeneralPurpose => vka;
+		private ToolTip toolTip1 => viy;
+		private int intActualW => vji;
+		private int intActualH => vjh;
+		private LorveNiaEnum.RefreshToolbarText pTbrRefresh { get => vjv; set => vjv = value; }
+		private System.Drawing.Color pbackColor { get => vjw; set => vjw = value; }
+		private DialogResult pnValue { get => vjn; set => vjn = value; }
+		private System.IO.MemoryStream inmLayoutValue2 => vqn;
+		private System.IO.MemoryStream inmLayoutValue4 => vqo;
+		private OdbcDataReader rdrTmp { get => vix; set => vix = value; }
+		private dsCommon dsC => dsCommon;
+
+		private ArrayList alTax4211 = new ArrayList(), alTax4222 = new ArrayList(), alTax4223 = new ArrayList(), alTax5605 = new ArrayList(), alTaxTemp, alTaxBook = new ArrayList(), arlTaxBook = new ArrayList();
+		private string pszTaxWhereItem;
+		private bool pbCancel, bOnLoad, bOnLoad2, boolrecordedit4211, boolrecordeditTaxBook, FirstPaint;
+		private dsCommon dsCustomer1 = new dsCommon(), dsTaxData1 = new dsCommon();
+		private OdbcCommand oleInformation = new OdbcCommand(), oleAltax = new OdbcCommand(), oleAltaxSelected = new OdbcCommand(), oleUpdTax = new OdbcCommand(), olePP30 = new OdbcCommand(), cmdTmp = new OdbcCommand(), cmd2 = new OdbcCommand();
+		private DataView dvTaxTable = new DataView(), arlClearJoinTax4211Temp = new DataView(), arlTaxTemp = new DataView();
+		private DataView vArlTax;
+		// The 4211 list is the view of the tax data that olePP30 loads.
+		private DataView arlClearJoinTax4211 => vArlTax ?? (vArlTax = new DataView(dsTaxData1.TaxData));
+		private DataView myDV = new DataView(), myDV2 = new DataView(), myBank = new DataView(), dv121 = new DataView(), tab121AV121 = new DataView();
+		private ComboBox cboLayout1, cboLayout2, cboLayout3, cboLayout4, cboTaxBook;
+		private DateTimePicker dtpDateFrom5, dtpDateTo5, dtpDateFrom4211, dtpDateTo4211, dtpDateFrom55, dtpDateTo55, dtpDateFrom6, dtpDateTo6, dtpDateFrom7, dtpDateTo7;
+		private DateTimePicker dtpDateDetail, dtpFrmDetail, dtpFrmSummary, dtpToSummary, dtpFromDetail, dtpToDetail, dateTimePicker24;
+		private TextBox txtC7Page1, txtC8Page1, txtP3P53Page1, txtP3P53P1Page1, txtC7Page2, txtC8Page2, txtP3P53Page2, txtP3P53P1Page2;
+		private TextBox txtCompanyID, txtCompanyName, txtCompanyAddress1, txtCompanyAddress2, txtCompanyAddress3, txtCompanyAddress4, txtCompanyAddress5, txtCompanyAddress6;
+		private TextBox txtDR1, txtDR2, txtCR1, txtCR2, txtDRAmount, txtCompID, txtCompName, textBox18, textBox16, textBox3, textBox4;
+		private GridColumn colTaxGroup4211, colTaxDate, colNetAmount, colWhereID, colWhereDescription, colPrice, colTaxRate, colVat, colTaxBook, colTaxForm, colPaidDate;
+		private GridColumn gridColumn6, gridColumn7, gridColumn8, gridColumn9, gridColumn10, gridColumn11, gridColumn12, gridColumn13, gridColumn14, gridColumn15, gridColumn16, gridColumn4211;
+		private TabPage tabPage5;
+		private Button btnDateFrom4211, btnDate2;
+		private Label lblProject, lblProject5, lblProject6, lblProject55;
+		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEdit5, repositoryItemLookUpEdit8;
+
+		// Methods of .2-.5 whose bodies stand under another name.
+		private void vqw(LorveNiaEnum.RefreshToolbarText eRefresh) { RefreshColorTaxThai(eRefresh); }
+		private string vry(string sKey) { return findValue(sKey); }
+		private void vrn() { setDataFilter(); }
+		private void vrd() { computeTax(); }
+		private void vsh() { vsq(); }
+		private void vsi() { loadPaymentValues(); }
+		private void vsm() { showCombo(); }
+		private void tabControl_SelectedIndexChanged(object sender, EventArgs e) { vsr(sender, e); }
+		private void print2() { showAccTaxThai(); }
+		private void print4() { showVendorGroup(); }
+		private void print5() { showASinglePayment(); }
+		private void print55() { showxOneFile1(); }
+		private void EditReport4211() { vtc(); }
+		private void EditReport() { vtd(); }
+		private void GetCompanyDetail() { GetCompanyPP30(); }
+		private void SumSummary() { Sumin(); }
+
+		// Members the 4211 pieces call that no piece holds, written from their callers.
+		private void DisReadIn() { FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + ":" + arlClearJoinTax4211.Count.ToString(FrmMain.pszNumberF); }
+		private void ProjectReadInControl() { DisReadIn(); }
+		private void InitialToolbar() { bOnLoad = false; }
+		private void RefreshGridSummary(object sender, EventArgs e) { grdGroup4211.RefreshDataSource(); grdDetail4211.RefreshDataSource(); }
+		private void TaxDetailReadIn() { arlClearJoinTax4211Temp = new DataView(arlClearJoinTax4211.Table, "", "TaxID", DataViewRowState.CurrentRows); }
+		// Writes the edited 4211 rows through oleUpdTax, then reads the list in again.
+		private void TaxDataReadIn()
+		{
+			if (arlClearJoinTax4211.Table != null)
+				foreach (DataRow r in arlClearJoinTax4211.Table.Select("", "", DataViewRowState.ModifiedCurrent))
+				{
+					foreach (OdbcParameter prm in oleUpdTax.Parameters)
+					{
+						string c = prm.ParameterName.TrimStart('@');
+						prm.Value = r.Table.Columns.Contains(c) ? r[c] : DBNull.Value;
+					}
+					try { oleUpdTax.ExecuteNonQuery(); }
+					catch (Exception err) { MessageBox.Show(err.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation); }
+				}
+			ClearJoinTax4211ReadIn();
+		}
+		private void ClickSaveRecord_TaxBook() { BindingContext[arlTaxBook].EndCurrentEdit(); }
+		private void ClickCancelRecord_TaxBook() { BindingContext[arlTaxBook].CancelCurrentEdit(); }
+		// The date text of a row as a short date; text that is no date gives an empty string.
+		private string double1(string s) { DateTime d; return DateTime.TryParse(s, out d) ? d.ToShortDateString() : ""; }
+		private void vri() { vrn(); }
+
+		// Designer handlers, paired with the pieces' handlers by event and order.
+		private void FrmAccountAR_Load(object sender, EventArgs e) { FrmMain_Load(sender, e); }
+		private void FrmAccountAR_Closing(object sender, System.ComponentModel.CancelEventArgs e) { frmSelectDataDialogue_Closing(sender, e); }
+		private void FrmAccountAR_Activated(object sender, EventArgs e) { vsr(sender, e); }
+		private void FrmAccountAR_Shown(object sender, EventArgs e) { vsy(sender, e); }
+		private void FrmAccountAR_ResizeEnd(object sender, EventArgs e) { vsz(sender, e); }
+		private void FrmAccountAR_BackColorChanged(object sender, EventArgs e) { vsx(sender, e); }
+		private void FrmAccountAR_Move(object sender, EventArgs e) { vsx(sender, e); }
+		private void tabControl1_Click(object sender, EventArgs e) { tabControl_Click(sender, e); }
+		private void tabPage_Paint(object sender, PaintEventArgs e) { TabPageAllAccount_Paint(sender, e); }
+		private void gdViewPopup(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e) { grdView_PopupMenuShowing(sender, e); }
+		private void OnChangeValue(object sender, EventArgs e) { vtf(sender, e); }
+		private void OnValueChangedFile(object sender, EventArgs e) { vsu(sender, e); }
+		private void OnChangeValueDate(object sender, EventArgs e) { vsv(sender, e); }
+		private void OnValueChangedSales(object sender, EventArgs e) { vsu(sender, e); }
+		private void OnValueChangedDates(object sender, EventArgs e) { vsv(sender, e); }
+		private void OnValueChangedACVoucherDate(object sender, EventArgs e) { vtf(sender, e); }
+		private void OnValueChangedVoucherDate(object sender, EventArgs e) { vtf(sender, e); }
+		private void bTaxGroup_SelectedChange(object sender, EventArgs e) { vrn(); }
+		private void bAccFind_Click(object sender, EventArgs e) { vrn(); }
+		private void gdView_ValueChanged(object sender, EventArgs e) { viz = true; vsr(sender, e); }
+		private void bAccSave_Click(object sender, EventArgs e) { vst(); viz = false; vsr(sender, e); }
+		private void bAddTaxTable_Click(object sender, EventArgs e) { btnCalculate_Click(sender, e); }
+		private void bPaySave_Click(object sender, EventArgs e) { savePaymentValues(); }
+		private void bSRPSave_Click(object sender, EventArgs e) { saveTaxValues(); }
+		private void tfVatKeyDown(object sender, KeyEventArgs e) { txtsCBook_Name2_KeyDown(sender, e); }
+		private void tfNumberKeyPress(object sender, KeyPressEventArgs e) { vqq(sender, e); }
+	}
+}

@@ -1,0 +1,114 @@
+// Constructor and creation/layout of the FrmBankPayRec controls (its designer piece is missing):
+// the popups' grids, a plain panel of the editors, the tab and grids docked; handlers the pieces
+// hold wired to the events their names pair them with.
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace LorveNia
+{
+	public partial class FrmBankPayRec
+	{
+		/// <summary>The cheque-number popup: its grid, view, columns and search box.</summary>
+		private class PayRecPopup
+		{
+			public readonly DevExpress.XtraGrid.GridControl ed = new DevExpress.XtraGrid.GridControl();
+			public readonly GridView eg = new GridView();
+			public readonly GridColumn ee = new GridColumn(), ef = new GridColumn(), eh = new GridColumn();
+			public readonly TextBox ek = new TextBox();
+			public PayRecPopup()
+			{
+				ed.MainView = eg;
+				eg.Columns.AddRange(new[] { ee, ef, eh });
+			}
+		}
+
+		/// <summary>The account popup: a Windows Forms grid, its table style and columns.</summary>
+		private class PayRecGrid
+		{
+			public readonly DataGrid eq = new DataGrid();
+			public readonly DataGridTableStyle er = new DataGridTableStyle();
+			public readonly DataGridTextBoxColumn es = new DataGridTextBoxColumn(), et = new DataGridTextBoxColumn(),
+				eu = new DataGridTextBoxColumn(), ev = new DataGridTextBoxColumn();
+			public PayRecGrid()
+			{
+				er.GridColumnStyles.AddRange(new DataGridColumnStyle[] { es, et, eu, ev });
+				eq.TableStyles.Add(er);
+			}
+		}
+
+		private readonly PayRecPopup asrm = new PayRecPopup();
+		private readonly PayRecGrid asrk = new PayRecGrid();
+		private FlowLayoutPanel pnlItems = new FlowLayoutPanel();
+		private Panel pnlGrids = new Panel();
+		private DevExpress.XtraTab.XtraTabPage pageEntry = new DevExpress.XtraTab.XtraTabPage();
+
+		public FrmBankPayRec()
+		{
+			InitializeComponent();
+			// 1 for receipts, 2 for payments: FrmMain sets it before constructing the form.
+			asui = FrmMain.piFormNo;
+		}
+
+		private void InitializeComponent()
+		{
+			components = new System.ComponentModel.Container();
+			ms1 = new System.IO.MemoryStream(); ms2 = new System.IO.MemoryStream(); ms3 = new System.IO.MemoryStream();
+			ms4 = new System.IO.MemoryStream(); ms5 = new System.IO.MemoryStream(); ms6 = new System.IO.MemoryStream();
+			ms7 = new System.IO.MemoryStream(); com = new System.IO.MemoryStream(); banner = new System.IO.MemoryStream();
+			asrn = new Popup(asrm.ed);
+			asrl = new Popup(asrk.eq);
+			pnlItems.Dock = DockStyle.Top;
+			pnlItems.AutoSize = true;
+			pnlItems.Controls.AddRange(new Control[] {
+				atgt, aswi, aswr, aswq, txtFind, comboBox12, atha, asvv, cboReport, asxh, asxe, cbDueJournal, asze, 
+				textCheckNo, txt_ref, aswo, asyu, athc, dtpfDate, cbReportName, dtpChequeDate, aszs, aszr, athd, aswj, 
+				tabControl2, btnSelectFile, aswm, aswd, aswe, asxj, athe, atei, atgq, cboControl, chkDoNotPost, asxo, asxv, 
+				atho, asws, cboReportName, txtRecievAVA, txtCashDiscountAVA, txtGST, aswl, ataj, athk, atfl, athb, aszv, 
+				asyd, txtCredit, txtDueAmount, atge, asxm, aswx, aswz, atgu, atgx, atgw, atgv, asxa, asxw, asxt, atfm, asyk, 
+				cboLocation, cbAccount, cbPayReportName, aszw, asxi, aswa, aswf, aswg, aszq, 
+				aszp, aszo, aszn, aszf, aszi, asyb, asyc, txtMessage, cboBank, txtCheckNo, asxg, btnLock, dtpPay, dtpPay2, 
+				checkBox1, btnReceiptNumber, btnBankCheckNo, gridControl1, lblCompanyName, cbBankName, cbTransferJournal, 
+				txtDiscountRef, cbCashJournal, txtTotal, dtpCheckFrom, dtpCheckTo, dtpRedepositFrom, dtpRedepositTo, grid1, 
+				dtpReceiptDate, atbx, atdb, atel, atfg, atfh, atfi, atgg, atdu, asyn, asyl, asyq, asyr, atab, ataa, atah, 
+				atag, athh, athl, atek, asyz, atdx, asxn, athf, athg, atdz, atfn, dtpDocDate, 
+				dtpPostListDate, dtpCheckDate, label183, lblAmount, txtReceiveFrom, txtAmount, atdy, txtPayTo, editCheckDate, 
+				editTransferDate, editRedepositDate, editReportFrom, editReportTo, editCheckFrom, txtDescription, txtRemark, 
+				cbTransferFrom, cbTransferTo, cbRedepositAccount, cbCheckAccount, cbCheckStatus, txtPayee, txtMemo, 
+				txtLastNo, cboCash, cboLocation2, atdw, aten, aswu, asxd, ateh, asxk });
+			rv1.Dock = reportViewer2.Dock = reportViewer6.Dock = reportViewer7.Dock = DockStyle.Fill;
+			xtraTabPage1.Controls.Add(rv1);
+			xtraTabPage2.Controls.Add(reportViewer2);
+			xtraTabPage3.Controls.Add(reportViewer6);
+			xtraTabPage5.Controls.Add(reportViewer7);
+			tcShow.TabPages.AddRange(new TabPage[] { xtraTabPage3, xtraTabPage5 });
+			tcShow.Dock = DockStyle.Fill;
+			pnlGrids.Dock = DockStyle.Fill;
+			pnlGrids.Controls.Add(tcShow);
+			pageEntry.Controls.Add(pnlGrids);
+			pageEntry.Controls.Add(pnlItems);
+			atdv.TabPages.AddRange(new TabPage[] { pageEntry, xtraTabPage1, xtraTabPage2 });
+			atdv.Dock = DockStyle.Fill;
+			Controls.Add(atdv);
+			ClientSize = new System.Drawing.Size(900, 600);
+			Name = "FrmBankPayRec";
+			backFormColor = BackColor;
+			Load += _INITIAL;
+			Closing += FrmBankPayRec_Closing;
+			BackColorChanged += psButtonAction;
+			SizeChanged += FrmBankPayRec_SizeChanged;
+			Resize += FrmBankPayRec_Resize;
+			VisibleChanged += FrmBankPayRec_VisibleChanged;
+			MouseMove += FrmBankPayRec_MouseMove;
+			MouseClick += FrmBankPayRec_MouseClick;
+			atdv.SelectedPageChanged += tabControl_SelectedPageChanged;
+			comboBox12.SelectedIndexChanged += comboBox12_SelectedIndexChanged;
+			cbAccount.SelectedIndexChanged += ComboAccount_SelectedIndexChanged;
+			cbAccount.MouseClick += cbAccount_MouseClick;
+			dtpCheckFrom.ValueChanged += dtpCheck_ValueChanged;
+			dtpCheckTo.ValueChanged += dtpCheck_ValueChanged;
+			dtpChequeDate.ValueChanged += dtpChequeDate_ValueChanged;
+			atgt.ButtonClick += txtNoPopup_branch;
+		}
+	}
+}

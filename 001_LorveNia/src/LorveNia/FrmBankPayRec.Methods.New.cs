@@ -1,0 +1,123 @@
+// Methods of FrmBankPayRec that its pieces call and no piece holds, written from their callers.
+// Several obfuscated names are joined to the word-named method of another piece that does the
+// same job (atks -> FillJournalEntries, atnn -> InitialTo, WhiteAfterNoon -> LoadDocument).
+// The save steps of the toolbar piece (mAdd2, mEdt2, mAC1..4, mDel) run the commands that piece
+// names; the first commit gives those commands no SQL, so they run only once one is set.
+using System;
+using System.Collections;
+using System.Data;
+using System.Data.Odbc;
+using System.Windows.Forms;
+
+namespace LorveNia
+{
+	public partial class FrmBankPayRec
+	{
+		#region Messages and toolbar
+		private void atmb(string message)
+		{
+			MessageBox.Show(message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+		}
+		private void ErrorMSG(string message) { atmb(message); }
+		private void RefreshToolbarText(LorveNiaEnum.RefreshToolbarText value) { RefreshToolbarColor(value); }
+		private void SetMdiToolbarText(LorveNiaEnum.RefreshToolbarText value) { RefreshToolbarColor(value); }
+		private void psRefreshToolbar(LorveNiaEnum.RefreshToolbarText value) { RefreshToolbarColor(value); }
+		private void _RefreshToolbarText(LorveNiaEnum.RefreshToolbarText value) { RefreshToolbarColor(value); }
+		private void RefreshMdiToolbarVisibleAndFormText(object sender, EventArgs e)
+		{
+			RefreshToolbarColor(asup);
+			UpdateWindowsTitle();
+		}
+		/// <summary>The window's tab shows the window's title.</summary>
+		private void UpdateWindowsTitle()
+		{
+			if (TabPag != null) TabPag.Text = Text;
+		}
+		private void UpdateControlDocumentStatus() { RefreshStatusBarText(); }
+		private void UpdateRefListmnuVisible() { }
+		private void _MAXIMIZED(object sender, EventArgs e)
+		{
+			if (FrmMain.pbFontChange) aswh.ControlsSizeGet(this, asuf, asue);
+		}
+		#endregion
+
+		#region Lists
+		private void _SET_COMBOBOX_DATA(string type, ArrayList list) { FrmMain.SetComboBoxData(type, list); }
+		private void atlw(string type, ArrayList list) { FrmMain.SetComboBoxData(type, list); }
+		private void WhiteAfterNoon(string documentNo) { LoadDocument(documentNo); }
+		private void atks() { FillJournalEntries(); }
+		private void atnn() { InitialTo(); }
+		private void atnd() { cbBankTender_SelectedIndexChanged(comboBox12, EventArgs.Empty); }
+		private void atiz() { RefreshCurrentTab(atdv, EventArgs.Empty); }
+		private void atii() { BindingContext[asrg].EndCurrentEdit(); }
+		private void atmz() { atke(); }
+		/// <summary>Gives the current line the currency of the current asxc row.</summary>
+		private void atir()
+		{
+			int pos = BindingContext[asxc].Position, line = BindingContext[asrg].Position;
+			if (pos == -1 || line == -1) return;
+			asrg[line]["CurCode"] = asxc[pos]["CurCode"];
+			asrg[line].EndEdit();
+			atke();
+		}
+		/// <summary>Puts the account picked in the popup into the account editor and its name label.</summary>
+		private void ativ(string code, string name)
+		{
+			atdy.EditValue = code;
+			asxv.Text = name;
+		}
+		private void ApplySearchFilter(string text)
+		{
+			asrg.RowFilter = string.IsNullOrEmpty(text) ? "" : "ChequeNo LIKE '" + text.Replace("'", "''") + "%'";
+		}
+		private void RefreshFocusChange() { BindingContext[asrg].EndCurrentEdit(); }
+		private void GetChequeNoList() { atgk.Clear(); foreach (DataRowView row in asrg) atgk.Add(row["ChequeNo"]); }
+		private void GetExchangeRateSE() { atir(); }
+		private void AddBalanceCalculationSE(bool refresh) { if (refresh) atke(); }
+		private void refreshBalanceCalcuationSE2() { atke(); }
+		private void UpdateDatagridSum() { atke(); }
+		private void UpdateGLList() { RefreshGLMast(); }
+		private void LoadDetailList() { RefreshGrid(); }
+		private void LoadHistoryList() { RefreshGrid(); }
+		private void GridColumnVisibility() { }
+		#endregion
+
+		#region Editing state (obfuscated pieces: asta = adding, astb = editing)
+		private void atjb()
+		{
+			astb = true;
+			RefreshToolbarColor(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
+		}
+		/// <summary>Drops the unsaved changes and leaves the editing state.</summary>
+		private void atjd()
+		{
+			asrf.Table.RejectChanges();
+			asrh.Table.RejectChanges();
+			asta = astb = false;
+			RefreshToolbarColor(asup);
+		}
+		/// <summary>Writes the changes in one transaction; SaveTransaction* roll back and clear aste on failure.</summary>
+		private void atjh()
+		{
+			if (!checkFields()) return;
+			if (FrmMain.ConnectionStd.State == ConnectionState.Closed) FrmMain.ConnectionStd.Open();
+			FrmMain.pTransaction = FrmMain.ConnectionStd.BeginTransaction(IsolationLevel.ReadCommitted);
+			aste = true;
+			SaveTransaction();
+			SaveTransaction1();
+			if (aste)
+			{
+				FrmMain.pTransaction.Commit();
+				asrf.Table.AcceptChanges();
+				asrh.Table.AcceptChanges();
+			}
+			FrmMain.ConnectionStd.Close();
+			asta = astb = false;
+			RefreshToolbarColor(asup);
+		}
+		private void setupAccAmount() { atke(); }
+		private void EnableMeEx(bool enabled) { SetGridEnabled(enabled); }
+		private void SetNewControl(bool shown) { }
+		#endregion
+	}
+}

@@ -1,0 +1,116 @@
+// The designer piece (FrmSalesInvoiceC.axaml.cs) and the constructor wire handlers by their short
+// names; the word-named pieces hold them under other names. Paired by event, signature and
+// declaration order (the short names follow the order of the members).
+namespace LorveNia
+{
+	using DevExpress.Data;
+	using DevExpress.XtraEditors.Controls;
+	using DevExpress.XtraGrid.Views.Base;
+	using DevExpress.XtraGrid.Views.Grid;
+	using System;
+	using System.ComponentModel;
+	using System.Windows.Forms;
+
+	public partial class FrmSalesInvoiceC
+	{
+		private void apl(object sender, EventArgs e) { this.myExitEditingPerDis(sender, e); }
+		private void apm(object sender, KeyEventArgs e) { this.FormKeyDown(sender, e); }
+		private void apn(object sender, EventArgs e) { this.ClickPerDis(sender, e); }
+		private void app(object sender, EventArgs e) { this.myField1Changed(sender, e); }
+		private void apq(object sender, EventArgs e) { this.myField2Changed(sender, e); }
+		private void apr(object sender, EventArgs e) { this.myField3Changed(sender, e); }
+		private void apt(object sender, EventArgs e) { this.FrmSalesInvoiceC_Load(sender, e); }
+		private void aqu(object sender, CancelEventArgs e) { this.FrmSalesInvoiceC_Closing(sender, e); }
+		private void aqw(object sender, PopupMenuShowingEventArgs e) { this.ColumnMenu_PopupMenuShowing(sender, e); }
+		private void aqz(object sender, PopupMenuShowingEventArgs e) { this.GroupPanelMenu_PopupMenuShowing(sender, e); }
+		private void ari(object sender, KeyPressEventArgs e) { this.gridControl1_KeyPress(sender, e); }
+		private void arj(object sender, KeyEventArgs e) { this.dtDate_KeyDown(sender, e); }
+		private void ark(object sender, EventArgs e) { this.dtDate_Enter(sender, e); }
+		private void arl(object sender, MouseEventArgs e) { this.dtDate_MouseDown(sender, e); }
+		private void arm(object sender, KeyEventArgs e) { this.dtDateTo_KeyDown(sender, e); }
+		private void arn(object sender, EventArgs e) { this.dtDateTo_ValueChanged(sender, e); }
+		private void aro(object sender, MouseEventArgs e) { this.dtDateTo_MouseDown(sender, e); }
+		private void arp(object sender, KeyEventArgs e) { this.dtDate_KeyUp(sender, e); }
+		private void arq(object sender, EventArgs e) { this.editBox_LostFocus(sender, e); }
+		private void arr(object sender, EventArgs e) { this.txtExchangeRate_Validated(sender, e); }
+		private void ars(object sender, KeyPressEventArgs e) { this.txtExchangeRate_KeyPress(sender, e); }
+		private void art(object sender, KeyPressEventArgs e) { this.tbDescription_KeyPress(sender, e); }
+		private void aru(object sender, KeyPressEventArgs e) { this.tbCurrAmount_KeyPress(sender, e); }
+		private void arv(object sender, KeyEventArgs e) { this.tbDescription_KeyUp(sender, e); }
+		private void arw(object sender, KeyEventArgs e) { this.tbGST_KeyDown(sender, e); }
+		private void arx(object sender, KeyPressEventArgs e) { this.tbGST_KeyPress(sender, e); }
+		private void ary(object sender, KeyEventArgs e) { this.tbGST_KeyUp(sender, e); }
+		private void arz(object sender, MouseEventArgs e) { this.txtCreditDay_MouseUp(sender, e); }
+		private void asa(object sender, KeyPressEventArgs e) { this.chkPrintedYes_KeyPress(sender, e); }
+		private void asb(object sender, MouseEventArgs e) { this.chkPrintedYes_MouseUp(sender, e); }
+		private void asc(object sender, EventArgs e) { this.chkPrintedYes_Click(sender, e); }
+		private void asd(object sender, EventArgs e) { this.chkPrintedYes_CheckedChanged(sender, e); }
+		private void ase(object sender, EventArgs e) { this.chkPrintedYes_MouseEnter(sender, e); }
+		private void asf(object sender, EventArgs e) { this.chkPrintedYes_MouseLeave(sender, e); }
+		private void asg(object sender, EventArgs e) { this.dtDateTo_Validating(sender, e); }
+		private void aso(object sender, EventArgs e) { this.AccountLookup_EditValueChanged(sender, e); }
+		private void asp(object sender, ClosedEventArgs e) { this.AccountLookup_Closed(sender, e); }
+		private void ass(object sender, EventArgs e) { this.CurrencyComboA_SelectedValueChanged(sender, e); }
+		private void ast(object sender, EventArgs e) { this.CurrencyComboB_SelectedValueChanged(sender, e); }
+		private void asu(object sender, EventArgs e) { this.CurrencyComboB_Activated(sender, e); }
+		private void asz(object sender, EventArgs e) { this.UpdateDisplay_Event(sender, e); }
+		private void atb(object sender, EventArgs e) { this.ShowDocTypeList(sender, e); }
+		private void avf(object sender, DevExpress.XtraReports.UserDesigner.DesignerLoadedEventArgs e) { this.ReportDesigner_DesignerLoaded(sender, e); }
+		private void avg(object sender, EventArgs e) { this.DistAmt_Changed(sender, e); }
+		private void avh(object sender, EventArgs e) { this.TaxAmt_Changed(sender, e); }
+		private void avi(object sender, EventArgs e) { this.btnBank_Click(sender, e); }
+		private void avn(object sender, ButtonPressedEventArgs e) { this.UnitButton_ButtonClick(sender, e); }
+		private void avo(object sender, KeyEventArgs e) { this.UnitEdit_KeyDown(sender, e); }
+		private void avp(object sender, KeyPressEventArgs e) { this.UnitEdit_KeyPress(sender, e); }
+		private void avr(object sender, KeyEventArgs e) { this.gvUnit_KeyDown(sender, e); }
+		private void avs(object sender, EventArgs e) { this.gvUnit_DoubleClick(sender, e); }
+		private void avv(object sender, RowCellCustomDrawEventArgs e) { this.gvDetail_CustomDrawCell(sender, e); }
+		private void avw(object sender, EventArgs e) { this.Detail_ValueChanged(sender, e); }
+		private void avx(object sender, EventArgs e) { this.Header_ValueChanged(sender, e); }
+		private void avy(object sender, EventArgs e) { this.Header_EditChanged(sender, e); }
+		private void avz(object sender, EventArgs e) { this.btnStockInfo_Click(sender, e); }
+		private void awa(object sender, KeyPressEventArgs e) { this.Qty_KeyPress(sender, e); }
+		private void awb(object sender, EventArgs e) { this.Qty_Changed(sender, e); }
+		private void awc(object sender, EventArgs e) { this.SubQty_Changed(sender, e); }
+		private void awd(object sender, EventArgs e) { this.UnitPrice_Changed(sender, e); }
+		private void awe(object sender, EventArgs e) { this.Disc_Changed(sender, e); }
+		private void awf(object sender, EventArgs e) { this.DiscC_Changed(sender, e); }
+		private void awh(object sender, EventArgs e) { this.ItemTax_Changed(sender, e); }
+		private void awi(object sender, EventArgs e) { this.DetailAmount_EditValueChanged(sender, e); }
+		private void awk(object sender, EventArgs e) { this.ItemPrice_EditValueChanged(sender, e); }
+		private void awl(object sender, EventArgs e) { this.DetailPrice_EditValueChanged(sender, e); }
+		private void awn(object sender, EventArgs e) { this.OpenDocument_Click(sender, e); }
+		private void awo(object sender, EventArgs e) { this.Detail_Changed(sender, e); }
+		private void awp(object sender, EventArgs e) { this.LoadHistory_Click(sender, e); }
+		private void awr(object sender, EventArgs e) { this.ExportHistory_Click(sender, e); }
+		private void awt(object sender, EventArgs e) { this.ShowCustomerPopup_Click(sender, e); }
+		private void awv(object sender, KeyEventArgs e) { this.CustomerPopupGrid_KeyDown(sender, e); }
+		private void aww(object sender, EventArgs e) { this.CustomerPopupGrid_DoubleClick(sender, e); }
+		private void awy(object sender, KeyEventArgs e) { this.CustomerCode_KeyDown(sender, e); }
+		private void awz(object sender, KeyPressEventArgs e) { this.CustomerCode_KeyPress(sender, e); }
+		private void axc(object sender, CancelEventArgs e) { this.CustomerCode_Validating(sender, e); }
+		private void axd(object sender, DragEventArgs e) { this.ItemGrid_DragDrop(sender, e); }
+		private void axe(object sender, DragEventArgs e) { this.ItemGrid_DragOver(sender, e); }
+		private void axf(object sender, MouseEventArgs e) { this.ItemView_MouseDown(sender, e); }
+		private void axg(object sender, MouseEventArgs e) { this.ItemView_MouseMove(sender, e); }
+		private void axh(object sender, EventArgs e) { this.InsertItem_Click(sender, e); }
+		private void axi(object sender, PaintEventArgs e) { this.Tab_Paint(sender, e); }
+		private void axj(object sender, EventArgs e) { this.ChangeNumber_Click(sender, e); }
+		private void axl(object sender, EventArgs e) { this.Value_Changed(sender, e); }
+		private void arb(object sender, EventArgs e) { this.tabControl_SelectedIndexChanged(sender, e); }
+		private void aub(object sender, EventArgs e) { this.dtpInvDt_ValueChanged(sender, e); }
+		private void atl(object sender, EventArgs e) { this.StopClearmFormErrors(sender, e); }
+		// Wired by the designer; no piece holds their work.
+		private void apy(object sender, EventArgs e) { }
+		private void arh(object sender, EventArgs e) { }
+		private void ate(object sender, EventArgs e) { }
+		private void ati(object sender, EventArgs e) { }
+		private void atj(object sender, ClosedEventArgs e) { }
+		private void atk(object sender, EventArgs e) { }
+		private void atn(object sender, CustomSummaryEventArgs e) { }
+		private void ato(object sender, EventArgs e) { }
+		private void atp(object sender, RowCellStyleEventArgs e) { }
+		private void atz(object sender, EventArgs e) { }
+		private void aue(object sender, EventArgs e) { }
+	}
+}

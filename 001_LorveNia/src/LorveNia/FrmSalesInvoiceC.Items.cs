@@ -1,0 +1,127 @@
+// More fields of FrmSalesInvoiceC that its pieces use and no piece declares, the column names its
+// detail code reads, and the small popup grids it shows; types follow from their uses.
+namespace LorveNia
+{
+	using static LorveNia.LorveNiaEnum;
+	using DevExpress.XtraGrid;
+	using DevExpress.XtraGrid.Columns;
+	using DevExpress.XtraGrid.Views.Grid;
+	using System.Collections;
+	using System.Data;
+	using System.Data.Odbc;
+	using System.IO;
+	using System.Windows.Forms;
+
+	public partial class FrmSalesInvoiceC
+	{
+		/// <summary>Column names of the sales invoice detail rows.</summary>
+		private static class edSalesInvoiceDTL
+		{
+			public const string InvoiceDtlAutoNo = nameof(InvoiceDtlAutoNo), InvoiceQty = nameof(InvoiceQty), ItemUnit = nameof(ItemUnit),
+				ItemUseUnit = nameof(ItemUseUnit), MinPrice = nameof(MinPrice), StockStatus = nameof(StockStatus), SubQty = nameof(SubQty),
+				UOM = nameof(UOM), UnitPrice = nameof(UnitPrice);
+		}
+		private static class edSalesInvoiceDTLA
+		{
+			public const string AmtBalStk = nameof(AmtBalStk), FOCQty = nameof(FOCQty), TaxAmt = nameof(TaxAmt);
+		}
+		private static class edSalesInvoice
+		{
+			public const string Amount = nameof(Amount), InvoiceNo = nameof(InvoiceNo);
+		}
+		private static class edMiscTable
+		{
+			public const string Area = nameof(Area), Zone = nameof(Zone);
+		}
+		private static class edStockMaster
+		{
+			public const string ConvRate = nameof(ConvRate);
+		}
+		private static class edBankDebitCredit
+		{
+			public const string ConvertedAmt = nameof(ConvertedAmt);
+		}
+		/// <summary>The report kinds this screen asks FrmMain for.</summary>
+		private static class enumReport1
+		{
+			public const string SalesInvoice = nameof(SalesInvoice);
+		}
+
+		/// <summary>The unit/discount list shown under a detail cell.</summary>
+		private class UnitListGrid : UserControl
+		{
+			internal GridControl gcList = new GridControl();
+			internal GridView gvList = new GridView();
+			internal GridColumn colCode = new GridColumn();
+
+			public UnitListGrid()
+			{
+				this.gcList.Dock = DockStyle.Fill;
+				this.gcList.MainView = this.gvList;
+				this.colCode.Visible = true;
+				this.gvList.Columns.Add(this.colCode);
+				this.Controls.Add(this.gcList);
+			}
+		}
+
+		/// <summary>The bank detail list shown under the bank amount.</summary>
+		private class BankDetailGrid : UserControl
+		{
+			internal GridControl gcBankDetail = new GridControl();
+			internal GridView gvBankDetail = new GridView();
+
+			public BankDetailGrid()
+			{
+				this.gcBankDetail.Dock = DockStyle.Fill;
+				this.gcBankDetail.MainView = this.gvBankDetail;
+				this.Controls.Add(this.gcBankDetail);
+			}
+		}
+
+		/// <summary>The lookup list whose layout is kept in the registry.</summary>
+		private class LookupGrid
+		{
+			internal GridView gvLookup = new GridView();
+		}
+
+		/// <summary>The deposit popup grid (zy) under the name the cell-edit piece uses.</summary>
+		private class DepositGridRef
+		{
+			internal GridView yng;
+		}
+
+		private DepositGridRef PopUpDg => new DepositGridRef { yng = this.zy.gridViewDPD };
+		private System.ComponentModel.IContainer components => this.apa;
+		private System.IDisposable swfxxx;
+		private MemoryStream ms1;
+		private dsBank dsBank = new dsBank();
+		private DataRowView drvMaster;
+		private bool bAddMode;
+		private UnitListGrid ucUnitList = new UnitListGrid();
+		private BankDetailGrid ucBankDetail = new BankDetailGrid();
+		private Popup popupUnitField, popupBankField;
+		private Popup popupUnit => this.popupUnitField ?? (this.popupUnitField = new Popup(this.ucUnitList));
+		private Popup popupBank => this.popupBankField ?? (this.popupBankField = new Popup(this.ucBankDetail));
+		private LookupGrid lookupPopup = new LookupGrid();
+		private MemoryStream msItemListLayout = new MemoryStream();
+		private MemoryStream msItemStockLayout = new MemoryStream();
+		private GridControl gridDetail = new GridControl();
+		private GridControl gcDetail = new GridControl();
+		private GridControl dgSales = new GridControl();
+		private int pInvoiceMode;
+		private double myDocTotal, mySubTotal, myTaxTotal, myRounding, nAmountTendered, pDepositAmount, pPreviousAmount, dTaxAmtOld;
+		private string invoiceNo, psReference, psInvoiceNo, sFilterType;
+		private int iDetailRow, pEditRows, pAccountPeriod, pRows, pWhich, menuMode, recordStatus, curRow, currPopupRow;
+		private int pTaxCalcType, pTaxCalcAuto = 1;
+		private RefreshToolbarText toolbarState, RecordButton;
+		private ArrayList psConnectionType = new ArrayList();
+		private ArrayList prAccessConnection = new ArrayList();
+		private ArrayList ReportTable = new ArrayList();
+		private GeneralPurpose objInsertCommandRegistry = new GeneralPurpose();
+		private OdbcCommand objStandardItemCommand = new OdbcCommand();
+		private System.Drawing.Color pbColorBackGround = FrmMain.pcSkillColor;
+		private bool pbAdd, fm_IsLocked;
+		private DataView DVTerm = new DataView();
+		private DataView DVDis = new DataView();
+	}
+}

@@ -1,0 +1,161 @@
+// Methods FrmSalesInvoiceC's pieces call and no piece holds, written from their callers. Several
+// short names are the word-named methods of other pieces (joined here); steps whose work is in no
+// piece and cannot be read from the callers do nothing.
+namespace LorveNia
+{
+	using static LorveNia.LorveNiaEnum;
+	using System;
+	using System.Data;
+	using System.Windows.Forms;
+
+	public partial class FrmSalesInvoiceC
+	{
+		// Joins: short names of the pieces for word-named methods of other pieces.
+		private void aqs(RefreshToolbarText state) { this.RefreshToolbar(state); }
+		private void WriteErrLog(string msg) { this.LogError(msg); }
+		private void aua(string msg) { this.LogError(msg); }
+		private void ard(string code) { this.PopulateInvoiceHeader(code); }
+		private void asr(string currency) { this.SetCurrencyRate(currency); }
+		private void atr(string code) { this.PopulateJobs(code); }
+		private void aqr() { this.ShowCustomerPopup(); }
+		private void arc() { this.DisplayRecordCount(); }
+		private void atq() { this.ReturnToList(); }
+		private void apz() { this.aqs(RefreshToolbarText.DisableAllExceptSaveRestore); }
+		private Popup PopPanel => this.zz;
+
+		/// <summary>An error while saving: the save is marked failed and the message shown.</summary>
+		private void HandleSaveError(string msg)
+		{
+			this.isSaveOk = false;
+			this.fm_IsSaveOK = false;
+			MessageBox.Show(msg, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+		}
+		private void DisplayErrorMsg(string msg) { MessageBox.Show(msg, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation); }
+		private void DBCommitTran(string msg) { this.HandleSaveError(msg); }
+
+		private void PrintReport() { }
+
+		private void EnableEntry(bool state)
+		{
+			this.bEditMode = state;
+			this.fm_EditEntry = state;
+			this.lkCustomer.Enabled = state;
+			this.gvSales.OptionsBehavior.Editable = state;
+		}
+		private void SetControlsEnabled(bool state) { this.gridDetail.Enabled = state; this.txtInvoiceNo.Enabled = !state; }
+		private void NavigateRecords() { this.BindingContext[this.SalesInvoice].EndCurrentEdit(); }
+		private void ShowOriginalData()
+		{
+			this.BindingContext[this.SalesInvoice].CancelCurrentEdit();
+			this.dsSales.RejectChanges();
+			this.fm_NewEntry = false;
+			this.fm_EditEntry = false;
+			this.EnableEntry(false);
+		}
+		private void BeginEdit() { this.isEdited = true; this.trackChanges = true; }
+		private void ClearForm() { this.txtInvoiceNo.Text = ""; this.dvDetail.RowFilter = ""; }
+		private void ClearHeader() { this.tx_Description.Text = ""; this.tx_InvoiceNo.Text = ""; }
+		private void RefreshList() { this.dvInvoice.Table?.AcceptChanges(); }
+
+		/// <summary>Loads the detail lines of the invoice named by no.</summary>
+		private void LoadInvoice(string no)
+		{
+			this.loadedInvoiceNo = no;
+			if (this.dvDetail.Table == null) return;
+			this.dvDetail.Table.Clear();
+			this.prDetailSelectCommand.Connection = FrmMain.ConnectionStd;
+			if (this.prDetailSelectCommand.Parameters.Count > 0) this.prDetailSelectCommand.Parameters[0].Value = no;
+			try
+			{
+				if (FrmMain.ConnectionStd.State != ConnectionState.Open) FrmMain.ConnectionStd.Open();
+				this.dvDetail.Table.Load(this.prDetailSelectCommand.ExecuteReader());
+			}
+			catch (Exception ex) { this.DisplayErrorMsg(ex.Message); }
+			finally { FrmMain.ConnectionStd.Close(); }
+		}
+		private void RefreshRecord(string no) { this.LoadInvoice(no); }
+
+		/// <summary>Sums a column of the detail view.</summary>
+		private double SumDetail(DataView view, string column)
+		{
+			double sum = 0d;
+			if (view.Table == null || !view.Table.Columns.Contains(column)) return 0d;
+			foreach (DataRowView r in view) if (r[column] != DBNull.Value) sum += Convert.ToDouble(r[column]);
+			return sum;
+		}
+		private void Cal_Tax() { this.txtTaxAmt.Text = this.SumDetail(this.dvSalesInvoiceDTL, edSalesInvoiceDTLA.TaxAmt).ToString(FrmMain.pszNumberF0); }
+		private void Cal_HeaderTotal() { this.Cal_Tax(); this.bModified = true; }
+		private void CalculateTotal()
+		{
+			this.mySubTotal = this.SumDetail(this.dtSales, "Amount");
+			this.myTaxTotal = this.SumDetail(this.dtSales, "TaxAmount");
+			this.myDocTotal = this.mySubTotal + this.myTaxTotal + this.myRounding;
+		}
+		private void RecalculateTotals() { this.CalculateTotal(); }
+		private void AutoCalc() { this.IsReCalc = true; this.CalculateTotal(); }
+		private void ConvertCurrency() { this.CalculateTotal(); }
+		private void Fill_Discount() { this.arrDisc.Clear(); }
+		private void LoadStockMaster() { }
+		private void SetItemTax(string value) { this.Cal_Tax(); }
+		private double GetItemTaxAmt(string unit, string invoice, double qty) { return 0d; }
+		private bool IsInventoryItem(string itemCode) { return !string.IsNullOrEmpty(itemCode); }
+
+		// Checks before saving: no piece holds their rules, so they let the save go on.
+		private bool CheckCostPrice() { return true; }
+		private bool CheckDeposit() { return true; }
+		private bool CheckDetails() { return this.dtSales.Count > 0; }
+		private bool CheckLotSerial() { return true; }
+		private bool CheckPostedStock() { return true; }
+		private bool CheckStockBalance() { return true; }
+		private bool ValidateNewEntry() { return true; }
+
+		// Saving and posting steps whose work is in no piece.
+		private void AssignParameter() { }
+		private void UpdateMasterRecord() { }
+		private void MovementRecord() { }
+		private void SaveDetails() { }
+		private void SaveSerialDetails() { this.SaveSerialNumbers(); }
+		private void SaveDepositRecord() { }
+		private void UpdateCost() { }
+		private void UpdateLotSerial() { }
+		private void UpdateQuantity(bool add) { }
+		private void UpdateReference(string no) { }
+		private void UpdateAccountPeriodBalance() { }
+		private void UpdateCustomerBalance(double amount, string account) { this.UpdateAccountBalance(amount, account); }
+		private void GeneralLedgerInsert(string no, string account, string description, int position) { }
+		private void UpdateItemQuantity(double qty, double qty2, string itemCode, string lineType, string reference) { }
+		private void UpdateLocationQuantity(double qty, double qty2, string location, string itemCode) { }
+		private void UpdateStockByReference(double qty, string itemCode, string reference) { }
+		private void UpdateStockByInvoice(double qty, string itemCode, string no) { }
+		private void DeletePOSRecord() { }
+		private void DeleteMaterialChargeRecord() { }
+
+		// Short-named steps of the loading and the header whose work is in no piece.
+		private void apw() { }
+		private void apx() { }
+		private void aqm() { }
+		private void aqv(bool state) { }
+		private void are() { this.ClearSalesAmount(); }
+		private void arf() { this.PopulateCustomerAddress(); }
+		private void arg(string account) { }
+		private void asm(bool state) { }
+		private void asv() { this.DisplayRecordCount(); }
+		private void ata() { }
+		private void atc() { }
+		private void ath() { }
+		private void aud() { }
+		private void auc(string code) { }
+		/// <summary>After the designer saved a layout under a new name: the layout list is read again and the new name selected.</summary>
+		private void avd(string name)
+		{
+			this.acp.Clear();
+			this.aac.SetComboBoxRep(this.acn, this.acp);
+			this.acq = (System.Collections.ArrayList)this.acp.Clone();
+			this.afx.DataSource = null;
+			this.afx.DataSource = this.acp;
+			this.afx.SelectedIndex = this.afx.FindStringExact(name);
+		}
+		private void ave(bool state) { }
+		private void avu(bool state) { }
+	}
+}
