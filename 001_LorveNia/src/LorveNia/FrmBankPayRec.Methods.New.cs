@@ -1,8 +1,6 @@
 // Methods of FrmBankPayRec that its pieces call and no piece holds, written from their callers.
 // Several obfuscated names are joined to the word-named method of another piece that does the
 // same job (atks -> FillJournalEntries, atnn -> InitialTo, WhiteAfterNoon -> LoadDocument).
-// The save steps of the toolbar piece (mAdd2, mEdt2, mAC1..4, mDel) run the commands that piece
-// names; the first commit gives those commands no SQL, so they run only once one is set.
 using System;
 using System.Collections;
 using System.Data;
@@ -56,7 +54,7 @@ namespace LorveNia
 		{
 			int pos = BindingContext[asxc].Position, line = BindingContext[asrg].Position;
 			if (pos == -1 || line == -1) return;
-			asrg[line]["CurCode"] = asxc[pos]["CurCode"];
+			asrg[line]["CurCode"] = asxc[pos]["CurrencyCode"];
 			asrg[line].EndEdit();
 			atke();
 		}
@@ -71,7 +69,8 @@ namespace LorveNia
 			asrg.RowFilter = string.IsNullOrEmpty(text) ? "" : "ChequeNo LIKE '" + text.Replace("'", "''") + "%'";
 		}
 		private void RefreshFocusChange() { BindingContext[asrg].EndCurrentEdit(); }
-		private void GetChequeNoList() { atgk.Clear(); foreach (DataRowView row in asrg) atgk.Add(row["ChequeNo"]); }
+		/// <summary>The cheque popup lists the rows of asrg (its columns hold ChequeNo and Description).</summary>
+		private void GetChequeNoList() { atgk.Clear(); foreach (DataRowView row in asrg) atgk.Add(row); }
 		private void GetExchangeRateSE() { atir(); }
 		private void AddBalanceCalculationSE(bool refresh) { if (refresh) atke(); }
 		private void refreshBalanceCalcuationSE2() { atke(); }
@@ -91,8 +90,8 @@ namespace LorveNia
 		/// <summary>Drops the unsaved changes and leaves the editing state.</summary>
 		private void atjd()
 		{
-			asrf.Table.RejectChanges();
-			asrh.Table.RejectChanges();
+			asrf.Table?.RejectChanges();
+			asrh.Table?.RejectChanges();
 			asta = astb = false;
 			RefreshToolbarColor(asup);
 		}
@@ -108,8 +107,8 @@ namespace LorveNia
 			if (aste)
 			{
 				FrmMain.pTransaction.Commit();
-				asrf.Table.AcceptChanges();
-				asrh.Table.AcceptChanges();
+				asrf.Table?.AcceptChanges();
+				asrh.Table?.AcceptChanges();
 			}
 			FrmMain.ConnectionStd.Close();
 			asta = astb = false;

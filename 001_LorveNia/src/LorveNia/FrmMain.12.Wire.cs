@@ -26,6 +26,7 @@ namespace LorveNia
 			this.itr.ItemClick += new ItemClickEventHandler(this.barButtonPurchaseCAN3_ItemClick);
 			this.itk.ItemClick += new ItemClickEventHandler(this.barButtonPurchaseDC_ItemClick);
 			this.ith.ItemClick += new ItemClickEventHandler(this.barButtonPurchaseOS_ItemClick);
+			this.jbm.ItemClick += new ItemClickEventHandler(this.barButtonSalesInvoiceC_ItemClick);
 		}
 	}
 }

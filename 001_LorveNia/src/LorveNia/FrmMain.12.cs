@@ -474,5 +474,33 @@ namespace LorveNia
 			irx.SelectedTab=oTabPag;
 			frm.Show();
 		}
+		private void barButtonSalesInvoiceC_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+		{
+			if (!ConnectionExists())
+			{
+				return;
+			}
+			this.jbm.Enabled = false;
+			
+			pToolBar = LorveNiaEnum.TableMovementText.Clear;
+			
+			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
+			MDIForm frm = new FrmSalesInvoiceC();
+			frm.MdiParent = this;
+			// Here piFormNo is set after the constructor has run. Code in the FrmSalesInvoiceC
+			// constructor sees the earlier value.
+			piFormNo = 1;
+			frm.Text = this.jbm.Caption;
+			frm.TabCtrl=irx;
+			TabPage oTabPag = new TabPage();
+			oTabPag.Parent=irx;
+			oTabPag.Text=frm.Text;
+			oTabPag.Show();
+			frm.TabPag=oTabPag;
+			childCount++;
+			irx.SelectedTab=oTabPag;
+			frm.Show();
+			
+		}
 	}
 }

@@ -19,7 +19,6 @@ namespace LorveNia
     {
 		partial void Wire13Screens()
 		{
-			this.jbn.ItemClick += new ItemClickEventHandler(this.SalesInvoiceCButton_ItemClick);
 			this.iuz.ItemClick += new ItemClickEventHandler(this.SalesReturnButton_ItemClick);
 			this.iuw.ItemClick += new ItemClickEventHandler(this.SalesOrderButton_ItemClick);
 			this.ivi.ItemClick += new ItemClickEventHandler(this.SalesInvoicePosButton_ItemClick);
@@ -27,48 +26,6 @@ namespace LorveNia
 			this.ivf.ItemClick += new ItemClickEventHandler(this.SalesDemoReturnButton_ItemClick);
 			this.ivh.ItemClick += new ItemClickEventHandler(this.SalesDemoReturnCSButton_ItemClick);
 		}
-        /// <summary>
-        /// Every handler below follows the same order. It returns early if there is no connection,
-        /// disables its own button, sets the shared fields, builds the child window, then adds a
-        /// tab for it in irx. The tab is selected before the child is shown.
-        /// </summary>
-        private void SalesInvoiceCButton_ItemClick(object sender, ItemClickEventArgs e) {
-	// Nothing is disabled or created until the connection check passes, so a failed check leaves
-	// the menu and tabs unchanged.
-	if (!ConnectionExists()) {
-		return;
-	}
-	// This button is disabled here and nothing in this method enables it again, so a second click
-	// cannot open a duplicate window while this one is up.
-	jbn.Enabled = false;
-	pToolBar = LorveNiaEnum.TableMovementText.SalesInvoice;
-	// Cursor.Current is the WinForms wait cursor. It reverts on its own once the message loop runs
-	// again, so no reset is needed here.
-	Cursor.Current = Cursors.WaitCursor;
-	MDIForm mDIForm = new FrmSalesInvoiceC();
-	// MdiParent must be set before Show, or the form opens as a separate top-level window instead
-	// of inside this frame.
-	mDIForm.MdiParent = this;
-	// Here piFormNo is assigned after the child is constructed. In the other handlers it is
-	// assigned before construction, so a constructor that reads it sees the new value.
-	piFormNo = 2;
-	mDIForm.Text = jbn.Caption;
-	// The child receives both the tab control and its own tab page, so it can reach the tab that
-	// mirrors it.
-	mDIForm.TabCtrl = irx;
-	TabPage tabPage = new TabPage();
-	// Setting Parent adds the page to irx. It must be in irx before irx.SelectedTab can point at
-	// it.
-	tabPage.Parent = irx;
-	// The tab caption is copied from the window title, which itself comes from the button caption.
-	tabPage.Text = mDIForm.Text;
-	tabPage.Show();
-	mDIForm.TabPag = tabPage;
-	// childCount goes up by one for each child opened through these handlers.
-	childCount++;
-	irx.SelectedTab = tabPage;
-	mDIForm.Show();
-}
 private void SalesReturnButton_ItemClick(object sender, ItemClickEventArgs e) {
 	if (!ConnectionExists()) {
 		return;

@@ -22,6 +22,7 @@ namespace LorveNia
 			this.ivl.ItemClick += new ItemClickEventHandler(this.SalesInvoiceCancelForm3Button_ItemClick);
 			this.iux.ItemClick += new ItemClickEventHandler(this.SalesInvoiceOSButton_ItemClick);
 			this.iva.ItemClick += new ItemClickEventHandler(this.SalesDCNoteButton_ItemClick);
+			this.jbn.ItemClick += new ItemClickEventHandler(this.SalesInvoiceCButton_ItemClick);
 		}
 	}
 }
