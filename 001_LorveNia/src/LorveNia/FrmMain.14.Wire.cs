@@ -10,6 +10,7 @@ namespace LorveNia
 			this.ivg.ItemClick += new ItemClickEventHandler(this.barSalesCSHis_ItemClick);
 			this.iuv.ItemClick += new ItemClickEventHandler(this.barSalesDemoRT_ItemClick);
 			this.iuu.ItemClick += new ItemClickEventHandler(this.barSalesDemo_ItemClick);
+			this.jbi.ItemClick += new ItemClickEventHandler(this.barAccTaxThai_ItemClick);
 		}
 	}
 }

@@ -253,6 +253,28 @@ namespace LorveNia
             irx.SelectedTab = tabPage;
             frm.Show();
         }
+
+        private void barAccTaxThai_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            pToolBar = LorveNiaEnum.TableMovementText.Report;
+            Cursor.Current = Cursors.WaitCursor;
+
+            MDIForm frm = new FrmAccTaxThai();
+            frm.MdiParent = this;
+            jbi.Enabled = false;
+            frm.Text = jbi.Caption;
+            frm.TabCtrl = irx;
+
+            TabPage tabPage = new TabPage();
+            tabPage.Parent = irx;
+            tabPage.Text = frm.Text;
+            tabPage.Show();
+            frm.TabPag = tabPage;
+
+            childCount++;
+            irx.SelectedTab = tabPage;
+            frm.Show();
+        }
         #endregion
     }
 }

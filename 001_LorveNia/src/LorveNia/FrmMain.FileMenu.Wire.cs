@@ -28,6 +28,8 @@ namespace LorveNia
 			this.ivt.ItemClick += new ItemClickEventHandler(this.ReceiptNoteRT_ItemClick);
 			this.ivx.ItemClick += new ItemClickEventHandler(this.CheckOutNoteRT_ItemClick);
 			this.iwa.ItemClick += new ItemClickEventHandler(this.BillingManage_ItemClick);
+			this.ivs.ItemClick += new ItemClickEventHandler(this.ReceiptNote_ItemClick);
+			this.ivw.ItemClick += new ItemClickEventHandler(this.CheckOutNote_ItemClick);
 		}
 	}
 }
