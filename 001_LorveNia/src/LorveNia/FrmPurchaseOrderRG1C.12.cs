@@ -282,7 +282,7 @@ namespace LorveNia
                     MessageBox.Show(FrmMain.GetWord("PurchaseOrder_deny_SN") +
                         ", " + serial, FrmMain.psTitle,
                                 MessageBoxButtons.OK,
-                                MessageBoxIcon.Halt,
+                                MessageBoxIcon.Stop,
                                 MessageBoxDefaultButton.Button1);
                     isValid = false;
                 }

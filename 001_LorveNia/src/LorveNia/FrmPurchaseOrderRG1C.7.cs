@@ -843,7 +843,7 @@ namespace LorveNia
             {
                 this.aead.InventorySerial.Clear();
             }
-            if ((this.aead.InventoryCS.Count > 0))
+            if ((this.aead.InventoryCS.Rows.Count > 0))
             {
                 this.aead.InventoryCS.Clear();
             }

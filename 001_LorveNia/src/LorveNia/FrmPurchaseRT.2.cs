@@ -569,7 +569,7 @@ namespace LorveNia{
 			this.aaug.OptionsView.ColumnAutoWidth = false;
 			// abbs is shared by the three read-only grids aaug, aauz (line 877) and aavr (line
 			// 3439). abbr serves the two purchase-line grids aawn and aaxq.
-			this.aaug.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.abbs);
+			this.aaug.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.GroupPanelMenu_PopupMenuShowing);
 			// 
 			// aauh
 			// 
@@ -908,7 +908,7 @@ namespace LorveNia{
 			this.aauz.Name = "aauz";
 			this.aauz.OptionsBehavior.Editable = false;
 			this.aauz.OptionsDetail.ShowDetailTabs = false;
-			this.aauz.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.abbs);
+			this.aauz.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.GroupPanelMenu_PopupMenuShowing);
 			// 
 			// aava
 			// 
@@ -1138,8 +1138,8 @@ namespace LorveNia{
 			this.aayp.Properties.ValueMember = "VendorKey";
 			this.aayp.Size = new System.Drawing.Size(252, 24);
 			this.aayp.TabIndex = 1;
-			this.aayp.Closed += new DevExpress.XtraEditors.Controls.ClosedEventHandler(this.abcw);
-			this.aayp.EditValueChanged += new System.EventHandler(this.abcv);
+			this.aayp.Closed += new DevExpress.XtraEditors.Controls.ClosedEventHandler(this.SupplierLookup_Closed);
+			this.aayp.EditValueChanged += new System.EventHandler(this.SupplierLookup_EditValueChanged);
 			// 
 			// aaqo
 			// 
@@ -1182,11 +1182,11 @@ namespace LorveNia{
 			// false and are reached only with the mouse.
 			this.aaqf.TabIndex = 0;
 			this.aaqf.ValueMember = "PurchaseNumber";
-			this.aaqf.SelectedIndexChanged += new System.EventHandler(this.abcd);
+			this.aaqf.SelectedIndexChanged += new System.EventHandler(this.NumberComboBox_Changed);
 			this.aaqf.KeyDown += new System.Windows.Forms.KeyEventHandler(this.abeq);
-			this.aaqf.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.abcc);
+			this.aaqf.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.NumberComboBox_KeyPress);
 			this.aaqf.MouseDown += new System.Windows.Forms.MouseEventHandler(this.abep);
-			this.aaqf.Validating += new System.ComponentModel.CancelEventHandler(this.abcg);
+			this.aaqf.Validating += new System.ComponentModel.CancelEventHandler(this.NumberComboBox_Validating);
 			// 
 			// aazf
 			// 
@@ -1222,11 +1222,11 @@ namespace LorveNia{
 			this.aaqu.Text = "Closed";
 			// aaqu, checkBox1 and aasq share abda, abdc, abcy, abdd and abcz, so these handlers
 			// serve several flags. aasl reuses the last four but has abdb for CheckedChanged.
-			this.aaqu.CheckedChanged += new System.EventHandler(this.abda);
-			this.aaqu.Enter += new System.EventHandler(this.abdc);
-			this.aaqu.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.abcy);
-			this.aaqu.Leave += new System.EventHandler(this.abdd);
-			this.aaqu.MouseDown += new System.Windows.Forms.MouseEventHandler(this.abcz);
+			this.aaqu.CheckedChanged += new System.EventHandler(this.OptionCheckBox_CheckedChanged);
+			this.aaqu.Enter += new System.EventHandler(this.CheckBox_Enter);
+			this.aaqu.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OptionCheckBox_KeyPress);
+			this.aaqu.Leave += new System.EventHandler(this.CheckBox_Leave);
+			this.aaqu.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OptionCheckBox_MouseDown);
 			// 
 			// aati
 			// 
@@ -1247,10 +1247,10 @@ namespace LorveNia{
 			this.aasg.Value = new System.DateTime(2006, 4, 27, 0, 0, 0, 0);
 			// ValueChanged is hooked after Value is set at line 1176, so the starting value does
 			// not call abdj. aath and aash follow the same order with abcq.
-			this.aasg.ValueChanged += new System.EventHandler(this.abdj);
+			this.aasg.ValueChanged += new System.EventHandler(this.DatePicker_ValueChanged);
 			this.aasg.DropDown += new System.EventHandler(this.abeo);
-			this.aasg.KeyDown += new System.Windows.Forms.KeyEventHandler(this.abcu);
-			this.aasg.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.abcp);
+			this.aasg.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DatePicker_KeyDown);
+			this.aasg.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.EditDate_KeyPress);
 			// 
 			// checkBox1
 			// 
@@ -1261,11 +1261,11 @@ namespace LorveNia{
 			this.checkBox1.TabIndex = 0;
 			this.checkBox1.TabStop = false;
 			this.checkBox1.Text = "Pay to Agent";
-			this.checkBox1.CheckedChanged += new System.EventHandler(this.abda);
-			this.checkBox1.Enter += new System.EventHandler(this.abdc);
-			this.checkBox1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.abcy);
-			this.checkBox1.Leave += new System.EventHandler(this.abdd);
-			this.checkBox1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.abcz);
+			this.checkBox1.CheckedChanged += new System.EventHandler(this.OptionCheckBox_CheckedChanged);
+			this.checkBox1.Enter += new System.EventHandler(this.CheckBox_Enter);
+			this.checkBox1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OptionCheckBox_KeyPress);
+			this.checkBox1.Leave += new System.EventHandler(this.CheckBox_Leave);
+			this.checkBox1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OptionCheckBox_MouseDown);
 			// 
 			// aath
 			// 
@@ -1279,8 +1279,8 @@ namespace LorveNia{
 			// aath and aash share abcq, so either date changing runs the same code.
 			this.aath.ValueChanged += new System.EventHandler(this.abcq);
 			this.aath.DropDown += new System.EventHandler(this.abeo);
-			this.aath.KeyDown += new System.Windows.Forms.KeyEventHandler(this.abcu);
-			this.aath.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.abcp);
+			this.aath.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DatePicker_KeyDown);
+			this.aath.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.EditDate_KeyPress);
 			// 
 			// aash
 			// 
@@ -1292,11 +1292,11 @@ namespace LorveNia{
 			this.aash.Value = new System.DateTime(2006, 4, 27, 0, 0, 0, 0);
 			this.aash.ValueChanged += new System.EventHandler(this.abcq);
 			this.aash.DropDown += new System.EventHandler(this.abeo);
-			this.aash.KeyDown += new System.Windows.Forms.KeyEventHandler(this.abcu);
-			this.aash.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.abcp);
+			this.aash.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DatePicker_KeyDown);
+			this.aash.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.EditDate_KeyPress);
 			// abdj is wired to both aasg.ValueChanged and aash.Leave. It therefore runs when the
 			// next-order date changes and also whenever focus leaves the posting date picker.
-			this.aash.Leave += new System.EventHandler(this.abdj);
+			this.aash.Leave += new System.EventHandler(this.DatePicker_ValueChanged);
 			// 
 			// aaqh
 			// 
@@ -1342,10 +1342,10 @@ namespace LorveNia{
 			this.aasl.TabStop = false;
 			this.aasl.Text = "Enable Freight";
 			this.aasl.CheckedChanged += new System.EventHandler(this.abdb);
-			this.aasl.Enter += new System.EventHandler(this.abdc);
-			this.aasl.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.abcy);
-			this.aasl.Leave += new System.EventHandler(this.abdd);
-			this.aasl.MouseDown += new System.Windows.Forms.MouseEventHandler(this.abcz);
+			this.aasl.Enter += new System.EventHandler(this.CheckBox_Enter);
+			this.aasl.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OptionCheckBox_KeyPress);
+			this.aasl.Leave += new System.EventHandler(this.CheckBox_Leave);
+			this.aasl.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OptionCheckBox_MouseDown);
 			// 
 			// aaqi
 			// 
@@ -1522,8 +1522,8 @@ namespace LorveNia{
 			this.aawn.OptionsView.RowAutoHeight = true;
 			this.aawn.OptionsView.ShowFooter = true;
 			this.aawn.OptionsView.ShowGroupPanel = false;
-			this.aawn.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.abgi);
-			this.aawn.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.abbr);
+			this.aawn.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.gvPOD_CustomDrawCell);
+			this.aawn.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.ColumnMenu_PopupMenuShowing);
 			// 
 			// aawo
 			// 
@@ -1558,15 +1558,15 @@ namespace LorveNia{
 			// and the same field is displayed, so the cell shows the item number, not its
 			// description.
 			this.aazx.View = this.aazy;
-			this.aazx.ProcessNewValue += new DevExpress.XtraEditors.Controls.ProcessNewValueEventHandler(this.abgt);
+			this.aazx.ProcessNewValue += new DevExpress.XtraEditors.Controls.ProcessNewValueEventHandler(this.itemLookUp_ProcessNewValue);
 			this.aazx.QueryCloseUp += new System.ComponentModel.CancelEventHandler(this.abgu);
-			this.aazx.CloseUp += new DevExpress.XtraEditors.Controls.CloseUpEventHandler(this.abgq);
+			this.aazx.CloseUp += new DevExpress.XtraEditors.Controls.CloseUpEventHandler(this.itemLookUp_CloseUp);
 			this.aazx.Popup += new System.EventHandler(this.abgs);
-			this.aazx.EditValueChanged += new System.EventHandler(this.abgn);
+			this.aazx.EditValueChanged += new System.EventHandler(this.itemLookUp_EditValueChanged);
 			this.aazx.DoubleClick += new System.EventHandler(this.abgv);
 			this.aazx.Enter += new System.EventHandler(this.abgo);
-			this.aazx.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.abgr);
-			this.aazx.Validating += new System.ComponentModel.CancelEventHandler(this.abgp);
+			this.aazx.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.itemLookUp_KeyPress);
+			this.aazx.Validating += new System.ComponentModel.CancelEventHandler(this.itemLookUp_Validating);
 			// 
 			// aawc
 			// 
@@ -1775,10 +1775,10 @@ namespace LorveNia{
 			this.aaxd.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
 			this.aaxd.Name = "repositoryItemPButtonEdit1";
-			this.aaxd.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.abga);
+			this.aaxd.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.unitButtonEdit_ButtonClick);
 			this.aaxd.EditValueChanged += new System.EventHandler(this.abgk);
 			this.aaxd.KeyDown += new System.Windows.Forms.KeyEventHandler(this.abgb);
-			this.aaxd.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.abgc);
+			this.aaxd.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.unitButtonEdit_KeyPress);
 			// 
 			// aaxe
 			// 
@@ -1935,7 +1935,7 @@ namespace LorveNia{
 			this.aaxq.OptionsView.ColumnAutoWidth = false;
 			this.aaxq.OptionsView.RowAutoHeight = true;
 			this.aaxq.OptionsView.ShowGroupPanel = false;
-			this.aaxq.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.abbr);
+			this.aaxq.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.ColumnMenu_PopupMenuShowing);
 			// 
 			// aaxr
 			// 
@@ -2013,10 +2013,10 @@ namespace LorveNia{
 			// items belong to different GridControls, so each grid's collection still has unique
 			// names.
 			this.aaxx.Name = "repositoryItemPButtonEdit1";
-			this.aaxx.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.abga);
+			this.aaxx.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.unitButtonEdit_ButtonClick);
 			this.aaxx.EditValueChanged += new System.EventHandler(this.abgk);
 			this.aaxx.KeyDown += new System.Windows.Forms.KeyEventHandler(this.abgb);
-			this.aaxx.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.abgc);
+			this.aaxx.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.unitButtonEdit_KeyPress);
 			// 
 			// aaxy
 			// 
@@ -2420,7 +2420,7 @@ namespace LorveNia{
 			this.aazk.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
 			this.aazk.OptionsView.ShowFooter = true;
 			this.aazk.OptionsView.ShowGroupPanel = false;
-			this.aazk.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(this.abee);
+			this.aazk.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(this.GridView_RowCellStyle);
 			this.aazk.CustomSummaryCalculate += new DevExpress.Data.CustomSummaryEventHandler(this.abec);
 			// 
 			// aazl
@@ -2828,11 +2828,11 @@ namespace LorveNia{
 			this.aarp.ValueMember = "CostCode";
 			// abcs is shared with aaro, aare, aard and aasr, so it runs for every one of these
 			// lookup combos. aaso uses aben instead (line 2904).
-			this.aarp.SelectedIndexChanged += new System.EventHandler(this.abcs);
-			this.aarp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.abcr);
+			this.aarp.SelectedIndexChanged += new System.EventHandler(this.ListCombo_SelectedIndexChanged);
+			this.aarp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ListCombo_KeyDown);
 			// abcp takes KeyPress for these combos and for the three DateTimePickers. abcr and
 			// abct cover KeyDown and MouseDown on the combos.
-			this.aarp.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.abcp);
+			this.aarp.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.EditDate_KeyPress);
 			this.aarp.MouseDown += new System.Windows.Forms.MouseEventHandler(this.abct);
 			// 
 			// aaro
@@ -2845,9 +2845,9 @@ namespace LorveNia{
 			this.aaro.Size = new System.Drawing.Size(130, 26);
 			this.aaro.TabIndex = 2;
 			this.aaro.ValueMember = "CostCode";
-			this.aaro.SelectedIndexChanged += new System.EventHandler(this.abcs);
-			this.aaro.KeyDown += new System.Windows.Forms.KeyEventHandler(this.abcr);
-			this.aaro.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.abcp);
+			this.aaro.SelectedIndexChanged += new System.EventHandler(this.ListCombo_SelectedIndexChanged);
+			this.aaro.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ListCombo_KeyDown);
+			this.aaro.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.EditDate_KeyPress);
 			this.aaro.MouseDown += new System.Windows.Forms.MouseEventHandler(this.abct);
 			// 
 			// aarn
@@ -3029,11 +3029,11 @@ namespace LorveNia{
 			this.aasq.TabIndex = 0;
 			this.aasq.TabStop = false;
 			this.aasq.Text = "Tax Inclusive";
-			this.aasq.CheckedChanged += new System.EventHandler(this.abda);
-			this.aasq.Enter += new System.EventHandler(this.abdc);
-			this.aasq.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.abcy);
-			this.aasq.Leave += new System.EventHandler(this.abdd);
-			this.aasq.MouseDown += new System.Windows.Forms.MouseEventHandler(this.abcz);
+			this.aasq.CheckedChanged += new System.EventHandler(this.OptionCheckBox_CheckedChanged);
+			this.aasq.Enter += new System.EventHandler(this.CheckBox_Enter);
+			this.aasq.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OptionCheckBox_KeyPress);
+			this.aasq.Leave += new System.EventHandler(this.CheckBox_Leave);
+			this.aasq.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OptionCheckBox_MouseDown);
 			// 
 			// aasp
 			// 
@@ -3067,8 +3067,8 @@ namespace LorveNia{
 			this.aaso.TabIndex = 8;
 			this.aaso.ValueMember = "CostCode";
 			this.aaso.SelectedIndexChanged += new System.EventHandler(this.aben);
-			this.aaso.KeyDown += new System.Windows.Forms.KeyEventHandler(this.abcr);
-			this.aaso.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.abcp);
+			this.aaso.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ListCombo_KeyDown);
+			this.aaso.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.EditDate_KeyPress);
 			this.aaso.MouseDown += new System.Windows.Forms.MouseEventHandler(this.abct);
 			// 
 			// aasn
@@ -3191,9 +3191,9 @@ namespace LorveNia{
 			this.aare.Size = new System.Drawing.Size(130, 26);
 			this.aare.TabIndex = 7;
 			this.aare.ValueMember = "CostCode";
-			this.aare.SelectedIndexChanged += new System.EventHandler(this.abcs);
-			this.aare.KeyDown += new System.Windows.Forms.KeyEventHandler(this.abcr);
-			this.aare.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.abcp);
+			this.aare.SelectedIndexChanged += new System.EventHandler(this.ListCombo_SelectedIndexChanged);
+			this.aare.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ListCombo_KeyDown);
+			this.aare.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.EditDate_KeyPress);
 			this.aare.MouseDown += new System.Windows.Forms.MouseEventHandler(this.abct);
 			// 
 			// aard
@@ -3206,9 +3206,9 @@ namespace LorveNia{
 			this.aard.Size = new System.Drawing.Size(130, 26);
 			this.aard.TabIndex = 6;
 			this.aard.ValueMember = "CostCode";
-			this.aard.SelectedIndexChanged += new System.EventHandler(this.abcs);
-			this.aard.KeyDown += new System.Windows.Forms.KeyEventHandler(this.abcr);
-			this.aard.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.abcp);
+			this.aard.SelectedIndexChanged += new System.EventHandler(this.ListCombo_SelectedIndexChanged);
+			this.aard.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ListCombo_KeyDown);
+			this.aard.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.EditDate_KeyPress);
 			this.aard.MouseDown += new System.Windows.Forms.MouseEventHandler(this.abct);
 			// 
 			// aasr
@@ -3223,9 +3223,9 @@ namespace LorveNia{
 			this.aasr.Size = new System.Drawing.Size(130, 26);
 			this.aasr.TabIndex = 5;
 			this.aasr.ValueMember = "CostCode";
-			this.aasr.SelectedIndexChanged += new System.EventHandler(this.abcs);
-			this.aasr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.abcr);
-			this.aasr.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.abcp);
+			this.aasr.SelectedIndexChanged += new System.EventHandler(this.ListCombo_SelectedIndexChanged);
+			this.aasr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ListCombo_KeyDown);
+			this.aasr.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.EditDate_KeyPress);
 			this.aasr.MouseDown += new System.Windows.Forms.MouseEventHandler(this.abct);
 			// 
 			// aarc
@@ -3614,7 +3614,7 @@ namespace LorveNia{
 			this.aavr.OptionsBehavior.Editable = false;
 			this.aavr.OptionsView.ColumnAutoWidth = false;
 			this.aavr.OptionsView.ShowFooter = true;
-			this.aavr.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.abbs);
+			this.aavr.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.GroupPanelMenu_PopupMenuShowing);
 			// 
 			// aavs
 			// 
@@ -3820,7 +3820,7 @@ namespace LorveNia{
 			// raise both, so abat may run twice in a row and should tolerate repeats.
 			this.Activated += new System.EventHandler(this.abat);
 			// Closing takes a CancelEventArgs, so abbp can keep the form open by setting Cancel.
-			this.Closing += new System.ComponentModel.CancelEventHandler(this.abbp);
+			this.Closing += new System.ComponentModel.CancelEventHandler(this.FrmPurchaseRT_Closing);
 			this.Load += new System.EventHandler(this.abar);
 			// Shown is raised once, after Load (abar, line 3629) has finished and the form is
 			// first displayed.

@@ -16,7 +16,7 @@ namespace LorveNia
         private System.Data.DataView PurchaseOrderDetailsDataView = new System.Data.DataView();
         private System.Windows.Forms.TextBox TabControl = new System.Windows.Forms.TextBox();
         private DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider aakj = new DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider();
-        private DevExpress.XtraGrid.GridControl aakl = new DevExpress.XtraGrid.GridControl();
+        private DevExpress.XtraReports.UI.XtraReport aakl = new DevExpress.XtraReports.UI.XtraReport();
         private System.Data.Odbc.OdbcCommand aakm = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand aakn = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand aako = new System.Data.Odbc.OdbcCommand();
@@ -100,7 +100,7 @@ namespace LorveNia
         private double aaob;
         private double aaoc;
         private double aaoe;
-        private int aaog;
+        private double aaog;
         private double aaoh;
         private double aaoi;
         private string aaoj;
@@ -473,7 +473,7 @@ namespace LorveNia
         private System.Data.Odbc.OdbcDataReader dr;
         private dsInventory dsInvenotry = new dsInventory();
         private System.Windows.Forms.TextBox gpbFilter = new System.Windows.Forms.TextBox();
-        private DevExpress.XtraGrid.GridControl grdVw = new DevExpress.XtraGrid.GridControl();
+        private DevExpress.XtraGrid.Views.Grid.GridView grdVw = new DevExpress.XtraGrid.Views.Grid.GridView();
         private double iSerialAmount;
         private int iSerialCounter;
         private System.Windows.Forms.Label lblDOno = new System.Windows.Forms.Label();
@@ -510,7 +510,7 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand oc_updDet = new System.Data.Odbc.OdbcCommand();
         private System.Windows.Forms.Panel panel2 = new System.Windows.Forms.Panel();
         private System.Windows.Forms.Panel pnlFilter = new System.Windows.Forms.Panel();
-        private System.Windows.Forms.Panel pnlMat = new System.Windows.Forms.Panel();
+        private AccPanel pnlMat = new AccPanel();
         private System.Windows.Forms.ComboBox psdPO = new System.Windows.Forms.ComboBox();
         private System.Collections.ArrayList rateCollection = new System.Collections.ArrayList();
         private GeneralPurpose tableAdapterManager = new GeneralPurpose();

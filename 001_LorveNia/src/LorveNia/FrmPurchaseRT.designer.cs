@@ -176,10 +176,10 @@ namespace LorveNia
             aaqa.SelectedIndex = 1; aaqa.SelectedIndex = 0;
             aawl.SelectedTabPageIndex = 1; aawl.SelectedTabPageIndex = 0;
 
-            SizeChanged += new System.EventHandler(abfj);
+            SizeChanged += new System.EventHandler(FrmPurchaseRT_Resize);
             aamr.GetFormState(this);aamr.SetCustomGridSize(Text + bv.axad(71282), aazx);
 
-            aakl.DesignerLoaded += new DevExpress.XtraReports.UserDesigner.DesignerLoadedEventHandler(abfx);
+            aakl.DesignerLoaded += new DevExpress.XtraReports.UserDesigner.DesignerLoadedEventHandler(xrxtraReport3_DesignerLoaded);
             abbq(false);
 
             if (FrmMain.pbIsMaximized) { abfj(this, new System.EventArgs()); }

@@ -216,7 +216,7 @@ namespace LorveNia
             {
                 aaqs.InventorySerial.Clear();
             }
-            if (aaqs.InventoryCS.Count > 0)
+            if (aaqs.InventoryCS.Rows.Count > 0)
             {
                 aaqs.InventoryCS.Clear();
             }
