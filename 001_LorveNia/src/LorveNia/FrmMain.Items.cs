@@ -143,9 +143,6 @@ namespace LorveNia
 		partial void Wire12Screens();
 		partial void Wire13Screens();
 		partial void Wire7Customer();
-		partial void Wire9Screens();
-		partial void Wire14Screens();
-		partial void WireFileMenuScreens();
 		// The handlers that OpenModuleN (FrmMain.21.cs) calls, in the pieces that wire them: a call does nothing
 		// while its piece is out of the build.
 		partial void jci(object sender, ItemClickEventArgs e);
@@ -1211,9 +1208,6 @@ namespace LorveNia
 			Wire12Screens();
 			Wire13Screens();
 			Wire7Customer();
-			Wire9Screens();
-			Wire14Screens();
-			WireFileMenuScreens();
 			((System.ComponentModel.ISupportInitialize)(this.isc)).EndInit();
 			this.ResumeLayout(false);
 			this.PerformLayout();
