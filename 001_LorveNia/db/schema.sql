@@ -54,3 +54,5 @@ INSERT INTO PeriodDetail (PeriodDetail_id, YearPeriod, DateStart, DateEnd)
 INSERT INTO Location (Location_Id, Location_Name, Location_Name_Eng) SELECT 'L01', 'Main Store', 'Main Store' WHERE NOT EXISTS (SELECT 1 FROM Location);
 INSERT INTO Employee (Employee_Id, Employee_Password, Position_Id, Is_Cost, Is_Discount, Is_Price, Is_Hide_Price)
   SELECT 'E001', '', 'P01', true, true, true, false WHERE NOT EXISTS (SELECT 1 FROM Employee);
+-- The year-end update (FrmAccUpdateYearEndAC) reads the periods in the order of their begin date.
+ALTER TABLE PeriodDetail ADD COLUMN IF NOT EXISTS begin_date timestamp;

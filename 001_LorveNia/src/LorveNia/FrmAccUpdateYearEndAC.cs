@@ -741,6 +741,56 @@ namespace LorveNia
             worker.ReportProgress(90);
         }
 
+        /// <summary>
+        /// Writes to InventDetail the quantity of each item that remains at the year end: the
+        /// running balance that vsbUpdateCostInvtSet leaves on the item's last stock-card row (the
+        /// row it flags with old_status), with its secondary quantity, stamped with the start of
+        /// the following year. The rows written are kept in tblRemainQty.
+        /// </summary>
+        private void vsbUpdateRemainQty()
+        {
+            // After a failed write the transaction has been rolled back, so nothing more is written.
+            if (pbContinue == false)
+                return;
+            DateTime dTimeStamp = (DateTime)dvwPeriodDetail[12]["begin_date"];
+            tblRemainQty = dsRIVT.StockCard.Clone();
+            dvwStockCard.RowFilter = "";
+            for (int I = 0; I < dvwStockCard.Count; I++)
+            {
+                object oLast = dvwStockCard[I]["old_status"];
+                if (oLast != DBNull.Value && Convert.ToBoolean(oLast))
+                    tblRemainQty.ImportRow(dvwStockCard[I].Row);
+            }
+
+            OdbcCommand cmdRemain = new OdbcCommand();
+            cmdRemain.Connection = FrmMain.ConnectionStd;
+            cmdRemain.Transaction = FrmMain.pTransaction;
+            cmdRemain.CommandText = "UPDATE InventDetail SET Qty = ?, AvgQty = ?, LastUpdate = ? WHERE item_code = ?";
+            cmdRemain.Parameters.Add("Qty", OdbcType.Double);
+            cmdRemain.Parameters.Add("AvgQty", OdbcType.Double);
+            cmdRemain.Parameters.Add("timestamp", OdbcType.DateTime);
+            cmdRemain.Parameters.Add("item_code", OdbcType.NVarChar, 20);
+            for (int I = 0; I < tblRemainQty.Rows.Count; I++)
+            {
+                double dQty = 0, dQty2 = 0;
+                try { dQty = Double.Parse(tblRemainQty.Rows[I]["issue_precision"].ToString()); }
+                catch { }
+                try { dQty2 = Double.Parse(tblRemainQty.Rows[I]["qty2"].ToString()); }
+                catch { }
+                cmdRemain.Parameters["Qty"].Value = dQty;
+                cmdRemain.Parameters["AvgQty"].Value = dQty2;
+                cmdRemain.Parameters["timestamp"].Value = dTimeStamp;
+                cmdRemain.Parameters["item_code"].Value = tblRemainQty.Rows[I]["item_code"];
+                try { cmdRemain.ExecuteNonQuery(); }
+                catch (Exception exp)
+                {
+                    // DisplayError rolls the transaction back, so the rows left are not written.
+                    DisplayError(exp.Message);
+                    break;
+                }
+            }
+        }
+
         private double FactorUOM(string key, string key2)
         {
             double iFactorUom = 0;

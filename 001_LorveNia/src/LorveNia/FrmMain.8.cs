@@ -512,6 +512,29 @@ namespace LorveNia
             this.irx.SelectedTab = t;
             frm.Show();
         }
+
+        /// <summary>
+        /// The year-end update runs only when UserLogedIn() returns false. Otherwise the click does
+        /// nothing and gives no message.
+        /// </summary>
+        private void barButtonItemYearEnd_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            bool pil = UserLogedIn();
+            if (!pil)
+            {
+                pToolBar = LorveNiaEnum.TableMovementText.Delete;
+                Cursor.Current = Cursors.WaitCursor;
+                // This form is a plain Form, not an MDIForm, so it gets no tab, is not added to
+                // childCount, and never receives TabCtrl or TabPag.
+                Form frm = new FrmAccUpdateYearEndAC();
+                frm.MdiParent = this;
+                // The menu item is disabled only when the form actually opens. A click that is
+                // refused leaves it enabled.
+                this.ixt.Enabled = false;
+                frm.Text = this.ixt.Caption;
+                frm.Show();
+            }
+        }
         #endregion -----------------------------
 
     }
