@@ -125,5 +125,8 @@ namespace LorveNia
 		public DataTableCollection ReportTables => Tables;
 		public DataTableCollection TableMap => Tables;
 		public DataTableCollection fiuv => Tables;
+		// BalanceReportForm's LoadReportData names the tables that its pivot view and detail view show.
+		public DataTable fitj => Tables["PivotTable"];
+		public DataTable fitk => Tables["DetailTable"];
 	}
 }
