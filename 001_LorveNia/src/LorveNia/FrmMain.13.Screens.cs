@@ -20,7 +20,6 @@ namespace LorveNia
 		partial void Wire13Screens()
 		{
 			this.iuz.ItemClick += new ItemClickEventHandler(this.SalesReturnButton_ItemClick);
-			this.iuw.ItemClick += new ItemClickEventHandler(this.SalesOrderButton_ItemClick);
 			this.ivi.ItemClick += new ItemClickEventHandler(this.SalesInvoicePosButton_ItemClick);
 			this.ive.ItemClick += new ItemClickEventHandler(this.SalesDemoButton_ItemClick);
 			this.ivf.ItemClick += new ItemClickEventHandler(this.SalesDemoReturnButton_ItemClick);
@@ -39,26 +38,6 @@ private void SalesReturnButton_ItemClick(object sender, ItemClickEventArgs e) {
 	MDIForm mDIForm = new FrmSalesRT();
 	mDIForm.MdiParent = this;
 	mDIForm.Text = iuz.Caption;
-	mDIForm.TabCtrl = irx;
-	TabPage tabPage = new TabPage();
-	tabPage.Parent = irx;
-	tabPage.Text = mDIForm.Text;
-	tabPage.Show();
-	mDIForm.TabPag = tabPage;
-	childCount++;
-	irx.SelectedTab = tabPage;
-	mDIForm.Show();
-}
-private void SalesOrderButton_ItemClick(object sender, ItemClickEventArgs e) {
-	if (!ConnectionExists()) {
-		return;
-	}
-	iuw.Enabled = false;
-	pToolBar = LorveNiaEnum.TableMovementText.SalesInvoice;
-	Cursor.Current = Cursors.WaitCursor;
-	MDIForm mDIForm = new FrmSalesOrder();
-	mDIForm.MdiParent = this;
-	mDIForm.Text = iuw.Caption;
 	mDIForm.TabCtrl = irx;
 	TabPage tabPage = new TabPage();
 	tabPage.Parent = irx;

@@ -377,5 +377,25 @@ private void SalesDCNoteButton_ItemClick(object sender, ItemClickEventArgs e) {
 	irx.SelectedTab = tabPage;
 	mDIForm.Show();
 }
+private void SalesOrderButton_ItemClick(object sender, ItemClickEventArgs e) {
+	if (!ConnectionExists()) {
+		return;
+	}
+	iuw.Enabled = false;
+	pToolBar = LorveNiaEnum.TableMovementText.SalesInvoice;
+	Cursor.Current = Cursors.WaitCursor;
+	MDIForm mDIForm = new FrmSalesOrder();
+	mDIForm.MdiParent = this;
+	mDIForm.Text = iuw.Caption;
+	mDIForm.TabCtrl = irx;
+	TabPage tabPage = new TabPage();
+	tabPage.Parent = irx;
+	tabPage.Text = mDIForm.Text;
+	tabPage.Show();
+	mDIForm.TabPag = tabPage;
+	childCount++;
+	irx.SelectedTab = tabPage;
+	mDIForm.Show();
+}
 }
 }

@@ -540,6 +540,9 @@ namespace LorveNia
         internal DevExpress.XtraGrid.Columns.GridColumn gcCBalanceDetail;
         internal DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit lkCAcctType;
         internal DevExpress.XtraGrid.Columns.GridColumn gcCBalanceTotal;
+        // The sales order screen names the list's view and its code column so.
+        internal DevExpress.XtraGrid.Views.Grid.GridView gridViewData { get { return Edtshort; } }
+        internal DevExpress.XtraGrid.Columns.GridColumn gridColumnItem { get { return gcAcctCode; } }
 
         private void InitializeComponent()
         {

@@ -18,6 +18,8 @@ namespace LorveNia
         internal GridView gridView1 = new GridView();
         internal GridColumn ee = new GridColumn(), ef = new GridColumn(), eh = new GridColumn();
         internal TextBox ek = new TextBox();
+        // The sales order screen names the list's view eg.
+        internal GridView eg { get { return gridView1; } }
 
         public PopupDataGridPOSO()
         {

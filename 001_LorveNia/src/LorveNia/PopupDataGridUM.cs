@@ -19,6 +19,10 @@ namespace LorveNia
         internal GridColumn colId;
         internal GridColumn colName;
         internal GridView viewPopup;
+        // The sales order screen names the grid, its view and the code column so.
+        internal GridControl gridDataControl { get { return gridPopup; } }
+        internal GridView gridViewData { get { return viewPopup; } }
+        internal GridColumn gridColumnItem { get { return colId; } }
 
         /// <summary>
         /// Size limits are taken after InitializeComponent sets the size, so the popup can grow to

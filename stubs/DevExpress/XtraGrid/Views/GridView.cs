@@ -46,6 +46,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 		public GridViewAppearances Appearance { get; private set; }
 		public GridViewAppearances PaintAppearance { get { return Appearance; } }
 		public string GroupPanelText { get; set; }
+		public ScrollVisibility VertScrollVisibility { get; set; } = ScrollVisibility.Auto;
 		public string NewItemRowText { get; set; }
 		public DrawFocusRectStyle FocusRectStyle { get; set; }
 		public GroupFooterShowMode GroupFooterShowMode { get; set; }

@@ -95,7 +95,7 @@ namespace LorveNia
         private void zin(object sender, System.Windows.Forms.KeyEventArgs e) { DataGridMenU_KeyUp(sender, e); }
         private void zip() { GetInventoy(); }
         private void ziq(object sender, System.EventArgs e) { ComboRunning_Change(sender, e); }
-        private void zir(object sender, System.EventArgs e) { Display(sender, e); }
+        private void zir(object sender, EventArgs e) { DisplayData(); }
         private void zit(object sender, System.EventArgs e) { txtTotalSumAmount_TextChanged(sender, e); }
         private void ziu(object sender, System.EventArgs e) { txtInputGrid_TextChanged(sender, e); }
         private void ziv(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e) { OpenCalculator(sender, e); }
@@ -162,5 +162,13 @@ namespace LorveNia
         private void SalesBottomSum() { SumTotal(); }
         private void EnableBtn(LorveNiaEnum.RefreshToolbarText toolbarText) { RefreshToolbar(toolbarText); }
         private void FrmSalesOrder_Activated(object sender, System.EventArgs e) { Display(sender, e); }
+        private void zgp() { loadLastReport(); }
+        private void zht(object sender, EventArgs e) { OnFormResize(sender, e); }
+        private void zhy() { ShowTabControl(); }
+        private void zff(bool bSave) { SaveRestoreLayout(bSave); }
+        private void zek(object sender, EventArgs e) { FrmSalesOrder_Load(sender, e); }
+        private void zem(object sender, EventArgs e) { FrmSalesOrder_ActivatedOrEntered(sender, e); }
+        private void zgs(bool bIsSclassAdd) { DoInventory(bIsSclassAdd); }
+        private void RefreshDisplay() { TakeOrderStatus(); }
     }
 }
