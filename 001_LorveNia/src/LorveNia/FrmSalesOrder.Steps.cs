@@ -131,8 +131,6 @@ namespace LorveNia
             groupBox2.Text = FrmMain.GetWord("Recent");
             groupBox4.Text = FrmMain.GetWord("Details");
             checkBox1.Text = FrmMain.GetWord("Locked");
-            ypy.colId.Caption = FrmMain.GetWord("PackagingUnitID");
-            ypy.colName.Caption = FrmMain.GetWord("Name");
             if (FrmMain.pbFontChange)
             {
                 yqe.ControlsSizeSave(this, yrc, yrb);
@@ -316,6 +314,8 @@ namespace LorveNia
 
         private void DisableSave()
         {
+            // yqg off (no delivery date edited) makes tab 4 show the fully disabled toolbar.
+            yqg = false;
             zfc(LorveNiaEnum.RefreshToolbarText.DisableAll);
         }
 
@@ -615,7 +615,14 @@ namespace LorveNia
                     zfc(LorveNiaEnum.RefreshToolbarText.PrintOnlyAndExcel);
                     break;
                 case 4:
-                    zfc(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
+                    if (yqg)
+                    {
+                        zfc(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
+                    }
+                    else
+                    {
+                        zfc(LorveNiaEnum.RefreshToolbarText.DisableAll);
+                    }
                     break;
             }
             Cursor.Current = Cursors.Default;
