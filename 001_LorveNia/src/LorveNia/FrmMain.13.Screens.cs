@@ -19,36 +19,12 @@ namespace LorveNia
     {
 		partial void Wire13Screens()
 		{
-			this.iuz.ItemClick += new ItemClickEventHandler(this.SalesReturnButton_ItemClick);
 			this.iuw.ItemClick += new ItemClickEventHandler(this.SalesOrderButton_ItemClick);
 			this.ivi.ItemClick += new ItemClickEventHandler(this.SalesInvoicePosButton_ItemClick);
 			this.ive.ItemClick += new ItemClickEventHandler(this.SalesDemoButton_ItemClick);
 			this.ivf.ItemClick += new ItemClickEventHandler(this.SalesDemoReturnButton_ItemClick);
 			this.ivh.ItemClick += new ItemClickEventHandler(this.SalesDemoReturnCSButton_ItemClick);
 		}
-private void SalesReturnButton_ItemClick(object sender, ItemClickEventArgs e) {
-	if (!ConnectionExists()) {
-		return;
-	}
-	iuz.Enabled = false;
-	pToolBar = LorveNiaEnum.TableMovementText.SalesInvoice;
-	Cursor.Current = Cursors.WaitCursor;
-	// piFormNo is assigned before FrmSalesRT is created. The demo-return handler also creates
-	// FrmSalesRT, but with piFormNo = 2.
-	piFormNo = 1;
-	MDIForm mDIForm = new FrmSalesRT();
-	mDIForm.MdiParent = this;
-	mDIForm.Text = iuz.Caption;
-	mDIForm.TabCtrl = irx;
-	TabPage tabPage = new TabPage();
-	tabPage.Parent = irx;
-	tabPage.Text = mDIForm.Text;
-	tabPage.Show();
-	mDIForm.TabPag = tabPage;
-	childCount++;
-	irx.SelectedTab = tabPage;
-	mDIForm.Show();
-}
 private void SalesOrderButton_ItemClick(object sender, ItemClickEventArgs e) {
 	if (!ConnectionExists()) {
 		return;

@@ -23,6 +23,7 @@ namespace LorveNia
 			this.iux.ItemClick += new ItemClickEventHandler(this.SalesInvoiceOSButton_ItemClick);
 			this.iva.ItemClick += new ItemClickEventHandler(this.SalesDCNoteButton_ItemClick);
 			this.jbn.ItemClick += new ItemClickEventHandler(this.SalesInvoiceCButton_ItemClick);
+			this.iuz.ItemClick += new ItemClickEventHandler(this.SalesReturnButton_ItemClick);
 		}
 	}
 }

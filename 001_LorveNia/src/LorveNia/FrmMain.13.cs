@@ -377,5 +377,28 @@ private void SalesDCNoteButton_ItemClick(object sender, ItemClickEventArgs e) {
 	irx.SelectedTab = tabPage;
 	mDIForm.Show();
 }
+private void SalesReturnButton_ItemClick(object sender, ItemClickEventArgs e) {
+	if (!ConnectionExists()) {
+		return;
+	}
+	iuz.Enabled = false;
+	pToolBar = LorveNiaEnum.TableMovementText.SalesInvoice;
+	Cursor.Current = Cursors.WaitCursor;
+	// piFormNo is assigned before FrmSalesRT is created. The demo-return handler also creates
+	// FrmSalesRT, but with piFormNo = 2.
+	piFormNo = 1;
+	MDIForm mDIForm = new FrmSalesRT();
+	mDIForm.MdiParent = this;
+	mDIForm.Text = iuz.Caption;
+	mDIForm.TabCtrl = irx;
+	TabPage tabPage = new TabPage();
+	tabPage.Parent = irx;
+	tabPage.Text = mDIForm.Text;
+	tabPage.Show();
+	mDIForm.TabPag = tabPage;
+	childCount++;
+	irx.SelectedTab = tabPage;
+	mDIForm.Show();
+}
 }
 }
