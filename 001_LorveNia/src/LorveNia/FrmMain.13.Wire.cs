@@ -24,6 +24,7 @@ namespace LorveNia
 			this.iva.ItemClick += new ItemClickEventHandler(this.SalesDCNoteButton_ItemClick);
 			this.jbn.ItemClick += new ItemClickEventHandler(this.SalesInvoiceCButton_ItemClick);
 			this.iuw.ItemClick += new ItemClickEventHandler(this.SalesOrderButton_ItemClick);
+			this.iuz.ItemClick += new ItemClickEventHandler(this.SalesReturnButton_ItemClick);
 		}
 	}
 }
