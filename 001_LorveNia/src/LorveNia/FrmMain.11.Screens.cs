@@ -11,7 +11,6 @@ namespace LorveNia
 		{
 			this.bbiInventoryMoveFG.ItemClick += new ItemClickEventHandler(this.bbiInventoryMoveFG_ItemClick);
 			this.bbiPurchaseReq.ItemClick += new ItemClickEventHandler(this.bbiPurchaseReq_ItemClick);
-			this.bbiPurchaseOrder.ItemClick += new ItemClickEventHandler(this.bbiPurchaseOrder_ItemClick);
 			this.bbiPurchaseRT.ItemClick += new ItemClickEventHandler(this.bbiPurchaseRT_ItemClick);
 			this.bbiPurchaceRG1.ItemClick += new ItemClickEventHandler(this.bbiPurchaceRG1_ItemClick);
 			this.bbiPurchaceRG1C.ItemClick += new ItemClickEventHandler(this.bbiPurchaceRG1C_ItemClick);
@@ -58,31 +57,6 @@ namespace LorveNia
             MDIForm childForm = new FrmPurchaseReq();
             childForm.MdiParent = this;
             childForm.Text = bbiPurchaseReq.Caption;
-            childForm.TabCtrl = tabFormControl1;
-            TabPage t = new TabPage();
-            t.Parent = tabFormControl1;
-            t.Text = childForm.Text;
-            t.Show();
-            childForm.TabPag = t;
-            childCount += 1;
-            tabFormControl1.SelectedTab = t;
-            childForm.Show();
-        }
-        //การเคลื่อนไหวของ Screen
-        // ออกเอกสาร PO
-        private void bbiPurchaseOrder_ItemClick(object sender, ItemClickEventArgs e)
-        {
-            if (!ConnectionExists()) return;
-
-            Cursor.Current = Cursors.WaitCursor;
-            bbiPurchaseOrder.Enabled = false;
-            pToolBar = LorveNiaEnum.TableMovementText.InventoryWorkSheet;
-            // piFormNo is reset to 1 here so that a value of 2 left by an earlier handler does not
-            // carry over into this form.
-            piFormNo = 1;
-            MDIForm childForm = new FrmPurchaseOrder();
-            childForm.MdiParent = this;
-            childForm.Text = bbiPurchaseOrder.Caption;
             childForm.TabCtrl = tabFormControl1;
             TabPage t = new TabPage();
             t.Parent = tabFormControl1;

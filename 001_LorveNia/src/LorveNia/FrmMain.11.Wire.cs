@@ -21,6 +21,7 @@ namespace LorveNia
 			this.bbiPurchaceRG2.ItemClick += new ItemClickEventHandler(this.bbiPurchaceRG2_ItemClick);
 			this.bbiInventoryReq.ItemClick += new ItemClickEventHandler(this.bbiInventoryReq_ItemClick);
 			this.bbiInventoryReqMC.ItemClick += new ItemClickEventHandler(this.bbiInventoryReqMC_ItemClick);
+			this.bbiPurchaseOrder.ItemClick += new ItemClickEventHandler(this.bbiPurchaseOrder_ItemClick);
 		}
 	}
 }

@@ -152,7 +152,12 @@ namespace LorveNia
 				"ReferenceDate:t,ReferenceNo,RefNbr,RefNo,Remark,ReqDate:t,RONbr,SerialNo,ShipAddrID,StkUnit,TaskID," +
 				"Tax:d,TAX_AMOUNT:d,TaxCalcLevel,TaxIDSales,Total:d,TranAmt:d,TRANS_TAX,UDF1,UDF2,UDF_C,UNCODE," +
 				"UnitCost:d,UnitCostBCR2:d,UnitCostBCR3:d,UnitDisc:d,Unknown2,VAT:d,VATRateID");
+			Add("PurchaseColR", "Address1,Address2,BalanceAmount:d,BankAccount,BonusBal:d,Col1,Col2,Col3,Col4,Col5,Col6,Col7,Col8,Col9,Col10,Company,ContactID,DepositAmt:d," +
+				"DepositBal:d,DepositBonus:d,DepositDate:t,DepositMsg1,DepositMsg2,DepositRefer,EmpID,EmpName,ExchRate:d,FOB," +
+				"MasterCurrency,MasterNum,PaidAmount:d,ShipMethod,ShipVia,TotalAmount:d,TranTerm,TransBalance:d,TransDate:t,UniReference," +
+				"VendorInvNo");
 			Add("PurchaseDetail1");
+			Add("PurchaseDetailColR", "Amount:d,BatchCode,Col1:d,Col2:d,Col3:d,Col4:d,Col5:d,Col6:d,Col7:d,Col8:d,Col9:d,Col10:d,ItemDesc,ItemID,MasterNum,OrderQty:d,Price:d,UnitSeq:i");
 			Add("PurchaseDetailLog", "LotNumber,QtyBalance:d,ReceiveDate:t");
 			Add("PurchaseDetailR", "AKModelNo,AKPartNo,AKShelfNo,AKShelfQty:d,AKStockDate:t,AKStockNo,AKTransDocNoDesc,AKTransLocation," +
 				"AKTransRemark1,AKTransSCodeTo,CVMaster.Desc,DirectCDBCR2,ItemNumber,LineAmountR2:d,OwingAmtR2:d," +
@@ -380,7 +385,9 @@ namespace LorveNia
 		public DataTable ProductTable => Tables["ProductTable"];
 		public DataTable Purchase => Tables["Purchase"];
 		public DataTable PurchaseDetail => Tables["PurchaseDetail"];
+		public DataTable PurchaseColR => Tables["PurchaseColR"];
 		public DataTable PurchaseDetail1 => Tables["PurchaseDetail1"];
+		public DataTable PurchaseDetailColR => Tables["PurchaseDetailColR"];
 		public DataTable PurchaseDetailLog => Tables["PurchaseDetailLog"];
 		public DataTable PurchaseDetailR => Tables["PurchaseDetailR"];
 		public DataTable PurchaseDetailRep => Tables["PurchaseDetailRep"];

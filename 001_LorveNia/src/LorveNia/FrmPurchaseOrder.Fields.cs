@@ -1,5 +1,5 @@
-// Fields of FrmPurchaseOrder that the code uses and no piece declares; types from their uses (not yet
-// complete: the screen's methods and the rest of its names are still missing).
+// Fields of FrmPurchaseOrder that the code uses and no piece declares; types from their uses. The word
+// names of the load piece (.2) that stand for the obfuscated fields of the other pieces are joined to them.
 namespace LorveNia
 {
     public partial class FrmPurchaseOrder
@@ -316,12 +316,12 @@ namespace LorveNia
         private DataGridNetPlus.ColumnStyles.DataGridComboBoxColumn columnStyleB = new DataGridNetPlus.ColumnStyles.DataGridComboBoxColumn();
         private DataGridNetPlus.ColumnStyles.DataGridComboBoxColumn columnStyleC = new DataGridNetPlus.ColumnStyles.DataGridComboBoxColumn();
         private DataGridNetPlus.ColumnStyles.DataGridComboBoxColumn columnStyleD = new DataGridNetPlus.ColumnStyles.DataGridComboBoxColumn();
-        private dsCommon contactData = new dsCommon();
+        private dsCommon contactData => afaj;
         private System.Windows.Forms.TextBox dataGridItems = new System.Windows.Forms.TextBox();
         private System.Data.Odbc.OdbcDataReader dataReader;
         private System.Data.DataView detailListView = new System.Data.DataView();
         private System.Data.DataTable detailTable = new System.Data.DataTable();
-        private System.Data.DataView detailView = new System.Data.DataView();
+        private System.Data.DataView detailView => aewx;
         private System.Windows.Forms.DataGridTableStyle dgcPOEntry = new System.Windows.Forms.DataGridTableStyle();
         private DevExpress.XtraGrid.GridControl dgdInventory = new DevExpress.XtraGrid.GridControl();
         private System.Windows.Forms.DataGrid dgtPOEntry = new System.Windows.Forms.DataGrid();
@@ -435,10 +435,10 @@ namespace LorveNia
         private bool poRateChanging;
         private DevExpress.XtraReports.UI.XtraReport poReport;
         private string poReportName;
-        private dsInventory purchaseData = new dsInventory();
+        private dsInventory purchaseData => afap;
         private System.Data.DataView purchaseListView = new System.Data.DataView();
         private System.Data.DataTable purchaseTable = new System.Data.DataTable();
-        private System.Data.DataView purchaseView = new System.Data.DataView();
+        private System.Data.DataView purchaseView => afal;
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repCurrency = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
         private DevExpress.XtraGrid.GridControl repDept = new DevExpress.XtraGrid.GridControl();
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repGroup1 = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
@@ -458,11 +458,11 @@ namespace LorveNia
         private DevExpress.XtraEditors.TextEdit sSearchPOSupplier = new DevExpress.XtraEditors.TextEdit();
         private FrmSplash splash;
         private DevExpress.XtraEditors.SplitContainerControl splitCsm = new DevExpress.XtraEditors.SplitContainerControl();
-        private System.Windows.Forms.TabControl tabMain = new System.Windows.Forms.TabControl();
+        private System.Windows.Forms.TabControl tabMain => afab;
         private System.Windows.Forms.ComboBox tabStrip = new System.Windows.Forms.ComboBox();
         private LorveNia.LorveNiaEnum.RefreshToolbarText toolbarState;
         private System.Windows.Forms.TextBox txtExchangeRate = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox txtOrderNo = new System.Windows.Forms.TextBox();
+        private LorveNia.ButtonEdit txtOrderNo => afia;
         private System.Windows.Forms.TextBox txtPBonus = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox txtPOKeyIn = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox txtPOQuantity = new System.Windows.Forms.TextBox();
@@ -475,6 +475,6 @@ namespace LorveNia
         private System.Windows.Forms.TextBox txtPSuppliedVatRate = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox txtSearchMissingNumberPO = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox txtsQuickSearch = new System.Windows.Forms.TextBox();
-        private DevExpress.XtraTab.XtraTabControl xtraTabControl = new DevExpress.XtraTab.XtraTabControl();
+        private DevExpress.XtraTab.XtraTabControl xtraTabControl => afeu;
     }
 }

@@ -1,0 +1,276 @@
+// Names that the pieces of FrmPurchaseOrder call under another spelling: joined to the pieces'
+// declared methods and fields (same signature, same job), and methods written from their callers.
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace LorveNia
+{
+    public partial class FrmPurchaseOrder
+    {
+        private LorveNiaEnum.RefreshToolbarText poToolbarText { get { return aewu; } set { aewu = value; } }
+        private void afmd(LorveNiaEnum.RefreshToolbarText t) { RefreshToolbar(t); }
+        private void ToolbarRefresh(LorveNiaEnum.RefreshToolbarText t) { RefreshToolbar(t); }
+        private void refreshToolbarPO(LorveNiaEnum.RefreshToolbarText t) { RefreshToolbar(t); }
+        private void afls() { CalculateTotals(); }
+        private void RefreshTotal() { CalculateTotals(); }
+        private void calcTotalPO() { CalculateTotals(); }
+        private void CreatePurchInvRpt(bool pSent) { CreatePurchInvRpt2(pSent); }
+        private void RefreshWorkbook(bool reload) { RefreshWorkbook1(); }
+        private void ShowMessageTransRollback(string message) { errorPO(message); }
+        private void CheckError(string message) { aexl = false; errorPO(message); }
+        private void afoj(string message) { aexl = false; errorPO(message); }
+        private void ProductOrderRestore() { CancelMaster(); }
+        private void ProductOrderDelete() { DeleteRecord(); }
+        /// <summary>The unit popup (popUM) under the short names of the pieces.</summary>
+        private class UMNames
+        {
+            readonly PopupDataGridUM p;
+            internal UMNames(PopupDataGridUM p) { this.p = p; }
+            internal GridControl orv { get { return p.gridPopup; } }
+            internal GridView ory { get { return p.viewPopup; } }
+            internal GridColumn orw { get { return p.colId; } }
+        }
+        /// <summary>The order popup (popPOSO) under the short names of the pieces.</summary>
+        private class POSONames
+        {
+            readonly PopupDataGridPOSO p;
+            internal POSONames(PopupDataGridPOSO p) { this.p = p; }
+            internal GridView eg { get { return p.gridView1; } }
+            internal GridColumn ee { get { return p.ee; } }
+            internal System.Windows.Forms.TextBox ek { get { return p.ek; } }
+        }
+        /// <summary>A grid with its view and first three columns, as the lookups of the .2 piece use it.</summary>
+        private class LookUpPanel
+        {
+            internal readonly GridControl Grid = new GridControl();
+            internal readonly GridView View = new GridView();
+            internal readonly GridColumn FirstColumn = new GridColumn(), SecondColumn = new GridColumn(), ThirdColumn = new GridColumn();
+            internal GridColumn CodeColumn { get { return FirstColumn; } }
+            internal GridColumn NameColumn { get { return SecondColumn; } }
+            internal LookUpPanel() { Grid.MainView = View; View.Columns.AddRange(new[] { FirstColumn, SecondColumn, ThirdColumn }); }
+        }
+        /// <summary>A lookup editor's settings, as the .2 piece reaches them.</summary>
+        private class LookUpEditor
+        {
+            internal readonly DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit Repository = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+        }
+        private UMNames aewz { get { return new UMNames(popUM); } }
+        private Popup aexa { get { return popup; } }
+        private POSONames aexb { get { return new POSONames(popPOSO); } }
+        private Popup aexc { get { return popup1; } }
+        private SpreadsheetGear.Windows.Forms.WorkbookView afkl { get { return workbookView1; } }
+        private readonly LookUpPanel lookUpPanel1 = new LookUpPanel(), lookUpPanel2 = new LookUpPanel();
+        private readonly LookUpEditor lookUpEdit1 = new LookUpEditor(), lookUpEdit2 = new LookUpEditor(), lookUpEdit3 = new LookUpEditor();
+        private DbProviderClass dbFactory = new DbProviderClass();
+        private System.Data.DataSet dsPOPreview = new System.Data.DataSet();
+        private System.Windows.Forms.DataGridTableStyle tableStyle = new System.Windows.Forms.DataGridTableStyle();
+        private System.Data.DataTable historyData = new System.Data.DataTable();
+        private Popup gridMain { get { return popup1; } }
+        private DbProviderClass aevn { get { return dbFactory; } }
+        private string afnn(string itemCode) { return GetItemCost(itemCode); }
+        private void afnp() { Calculator(); }
+        private void gridView_KeyDownPopUM(object sender, System.Windows.Forms.KeyEventArgs e) { afqc(sender, e); }
+        private void gridView_DoubleClickPopUM(object sender, EventArgs e) { afqd(sender, e); }
+        private void gridView_KeyDownPopPOSO(object sender, System.Windows.Forms.KeyEventArgs e) { NumberPopup_KeyDown(sender, e); }
+        private void gridView_DoubleClickPopPOSO(object sender, EventArgs e) { NumberPopup_DoubleClick(sender, e); }
+        private void POForm_SizeChanged(object sender, EventArgs e) { resizePOForm(sender, e); }
+        private bool loadedPO;
+        private System.Collections.ArrayList lstPORep = new System.Collections.ArrayList();
+    
+        // The word names of the toolbar piece (.4), joined to the methods of the other pieces.
+        private void ProductOrderEnable() { RefreshToolbar(aewu); }
+        private void ProductOrderEnable(LorveNiaEnum.RefreshToolbarText t) { RefreshToolbar(t); }
+        private void ProductOrderClear() { ClearTotals(); }
+        private void ProductOrderDeleteSet() { DeleteGridRow(); }
+        private void ProductOrderSaveRecurring() { SaveRecurring(); }
+        private void ProductOrderUseRecurring() { LoadRecurring(); }
+        private void ProductOrderPrintPreview() { MakeReport(); }
+        private void ProductOrderSaveDetails() { POSave(); }
+        /// <summary>The detail grid is editable while an order is shown; CancelMaster and a delete that empties the list lock it.</summary>
+        private void ProductOrderFields(bool enabled = true) { afqf(enabled); }
+        private bool TotalsForGrid() { return ValidateDetails(); }
+        private void TotalsChangeCurrency() { if (afcl.SelectedValue != null) ApplyCurrency(afcl.SelectedValue.ToString()); }
+        private void aflu() { ProductOrderSave(); }
+        private void afmc() { AskSaveChanges(); }
+        private void afmm(string docNo) { LoadDocument(docNo); }
+        private void afmn() { ClearTotals(); }
+        private void afml() { BuildWorkbook(); }
+        private void afno() { LoadUnits(); }
+        private void afny(string currency) { ApplyCurrency(currency); }
+        private void afmo() { FillSupplierDetails(); }
+        private void afpp() { CalculateTotals(); }
+        private void afpg(bool changeType) { poReadInventory(changeType); }
+        private void afoo() { SelectItem(); }
+        private void afon(string docNo) { vCode_LeaveOrder(); }
+        private void afrg(string value) { SetDetailValue(value); }
+        private void afof(int page) { afeu.SelectedTabPageIndex = page; }
+        /// <summary>The order list on the grid tab shows the rows as they stand now.</summary>
+        private void afoc() { afiz.RefreshDataSource(); }
+        /// <summary>A line dropped from the history grid: its item and price are filled into the new row.</summary>
+        private void afpx(string productNo, double amount, double quantity, DateTime orderDate, string exchangeRateNo, string serialNo)
+        {
+            aeyg = BindingContext[aewx].Position;
+            RefItemPrice(productNo, amount, quantity, orderDate, exchangeRateNo, serialNo);
+        }
+        private void CreatePurchInvRpt1() { PreparePrintData(true); }
+        private void CreatePurchInvRpt2() { CreatePurchInvRpt2(false); }
+        private void FillData() { RefreshBindSourc(); }
+        private void RefreshData() { RefreshBindSourc(); }
+        private void RefreshText() { ShowRecordCount(); }
+        private void InitializeLists() { InitializeCommands(); }
+        private void UpdateActiveForm(object sender, EventArgs e) { frmproductorder_Activated(sender, e); }
+        private void Report_DesignerLoaded(object sender, DevExpress.XtraReports.UserDesigner.DesignerLoadedEventArgs e) { ledVendor_GetReportProperty(sender, e); }
+        private void ShowOrderedByLookUp() { ShowNumberPopup(); }
+        private void ComputeOrder() { CalculateTotals(); }
+        private void SetModified(bool modified) { aexn = modified; }
+        private void SetEditMode(bool editing) { afqf(editing); }
+        private void SetupView() { SaveRestoreLayout(false); }
+        private void ClearForm() { ClearTotals(); afqf(false); }
+        /// <summary>The last report chosen on this form and the record count, once the load is done.</summary>
+        private void AfterLoad() { GetSelectedReport(); ShowRecordCount(); }
+        /// <summary>The detail columns are rebuilt from the saved layouts when a reload was flagged.</summary>
+        private void Load_Grid_Dynamic_Columns()
+        {
+            DetailReload = false;
+            SaveRestoreLayout(false);
+        }
+
+        /// <summary>Shows the order named, or the current one when the name is empty or not found, with its lines.</summary>
+        private void LoadRecord(string number)
+        {
+            int position = string.IsNullOrEmpty(number) ? -1 : FrmMain.GetRecordPosition(afal, bv.axad(40268), number);
+            if (position != -1) BindingContext[afal].Position = position;
+            position = BindingContext[afal].Position;
+            if (position == -1) return;
+            afia.Text = afal[position][bv.axad(40268)].ToString();
+            LoadDocument(afia.Text);
+        }
+
+        /// <summary>The current order moved (toolbar or list): its lines are loaded unless one is being added.</summary>
+        private void dataView1_PositionChanged(object sender, EventArgs e)
+        {
+            if (aexf || isLoading) return;
+            LoadRecord("");
+        }
+
+        /// <summary>Writes the header editors back into the current order row before the save reads it.</summary>
+        private void ProductOrderUpdateFields()
+        {
+            aewy = (System.Data.DataRowView)BindingContext[afal].Current;
+            if (aewy == null) return;
+            if (afgr.EditValue != null) aewy[bv.axad(18157)] = afgr.EditValue;
+            aewy[bv.axad(20221)] = afay.Text.Trim();
+            aewy[bv.axad(64495)] = afcn.Checked;
+            aewy.EndEdit();
+        }
+
+        /// <summary>The header row the header commands read, and every line in view before POSave filters them by state.</summary>
+        private void ProductOrderViews()
+        {
+            aewy = (System.Data.DataRowView)BindingContext[afal].Current;
+            aewx.RowFilter = "";
+        }
+
+        /// <summary>The purchase entries of the order panel, saved in the same transaction; a failure there fails the save.</summary>
+        private void ProductOrderSaveAs()
+        {
+            focusPO = aexl;
+            saveUpdatePO();
+            aexl = focusPO;
+        }
+
+        /// <summary>A new order must have lines; the totals are worked out again first.</summary>
+        private bool TotalsClear()
+        {
+            afls();
+            if (aewx.Count > 0) return true;
+            aexd.SendMessageBox(LorveNiaEnum.ErrorMessage.No_records_found);
+            return false;
+        }
+
+        /// <summary>Splits the totals into net and VAT; a VAT above the grand total is refused.</summary>
+        private bool VATTaxSplit()
+        {
+            Calculator();
+            CheckAmountLimit();
+            if (aeyl <= aeyi || aeyi <= 0) return true;
+            MessageBox.Show(FrmMain.GetWord("AmountOver") + " : " + aeyl.ToString(FrmMain.pszNumberF0), FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            return false;
+        }
+
+        /// <summary>Opens the selected report of afci in the designer, as PODesign does for the order panel.</summary>
+        private void ProductOrderChangeReportEdit()
+        {
+            if (afci.SelectedValue == null) return;
+            int id = int.Parse(afci.SelectedValue.ToString());
+            aevm = new DevExpress.XtraReports.UI.XtraReport();
+            aexd.CreateReport(aevm, id);
+            aflb = afci.Text;
+            ReportDesigner designer = new ReportDesigner();
+            designer.iID = id;
+            designer.szRepType = bv.axad(96524);
+            designer.xrDesignPanel.OpenReport(aevm);
+            try { designer.ShowDialog(); }
+            finally
+            {
+                if (!string.IsNullOrEmpty(designer.szNewName))
+                {
+                    // The list is read again so the report saved under the new name is in it.
+                    afci.DataSource = null;
+                    aeyy.Clear();
+                    aexd.SetComboBoxRep(bv.axad(96524), aeyy);
+                    afci.DataSource = aeyy;
+                    afci.SelectedIndex = afci.FindString(designer.szNewName);
+                }
+                designer.Dispose();
+            }
+        }
+
+        /// <summary>The count of the list shown in the order panel goes to the status bar.</summary>
+        private void propertyPO()
+        {
+            System.Data.DataView view = poCurrentPanel == 3 ? dvPOEntry : dvPOSupplier;
+            FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + bv.axad(4589) + view.Count.ToString(FrmMain.pszNumberF);
+        }
+
+        /// <summary>A new entry of the order panel takes the next purchase number as its key-in number.</summary>
+        private void addNewPO()
+        {
+            BindingContext[dvPOSupplier].EndCurrentEdit();
+            txtPOKeyIn.Text = FrmMain.pbDepartmentNo ? aexd.GetNewNumberDep(FrmMain.pszDepartmentNo, "PO") : aexd.GetNewNumberLo(4);
+        }
+
+        /// <summary>The order just added is saved: the number kept for it (aeyu) is released, so the next new order takes a fresh one.</summary>
+        private void ProductOrderDisable() { aeyu = string.Empty; }
+        /// <summary>Pending grid edits are ended and the totals worked out before the print tables are filled.</summary>
+        private void afnq()
+        {
+            afew.CloseEditor();
+            BindingContext[aewx].EndCurrentEdit();
+            afls();
+        }
+        // Column values of the lot check in intColSwitchLoop, and the group summary format.
+        private const string strWordKey = "PurchaseOrder";
+        private const string strLine = "{0:";
+        private const string strLineUnit = "}";
+        private int aeyh;
+        private bool afky;
+        private System.Data.DataView afcz = new System.Data.DataView();
+        private void afpw(string itemCode)
+        {
+            int row = BindingContext[aewx].Position;
+            if (row == -1) return;
+            afak.RowFilter = "";
+            int pos = afak.Find(itemCode);
+            if (pos == -1) return;
+            aewx[row][bv.axad(4542)] = afak[pos][bv.axad(4542)];
+            aewx[row][bv.axad(4525)] = afak[pos][bv.axad(4525)];
+            aewx[row][bv.axad(18387)] = afak[pos][bv.axad(18387)];
+            aewx[row].EndEdit();
+            afnp();
+        }
+    }
+}
