@@ -905,7 +905,7 @@ namespace LorveNia
             if (adrpTS.Count > 0)
                 FrmMain_dst.InventorySerial.Clear();
 
-            if (FrmMain_dst.InventoryCS.Count > 0)
+            if (FrmMain_dst.InventoryCS.Rows.Count > 0)
                 FrmMain_dst.InventoryCS.Clear();
 
 

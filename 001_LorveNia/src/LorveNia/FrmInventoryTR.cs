@@ -31,8 +31,8 @@ namespace LorveNia
 		{
 			// Fills inventoryData.Inventory before any grid or lookup is bound to it.
 			generalPurpose.GetInventoryPI(inventoryData.Inventory);
-			gridCheckMarks = new GridCheckMarksSR(gridView5, StringTable.Get(36219), gridColumnCheck, 
-				repositoryItemCheckEdit1, checkEditAll);
+			gridCheckMarks = new GridCheckMarksSR(gridView5, StringTable.Get(36219), repositoryItemCheckEdit1, 
+				gridColumnCheck, checkEditAll);
 			FrmMain.SetGridViewFont(customGridView1);
 			itemLookup.View.Appearance.HeaderPanel.Font = FrmMain.pfFont;
 			itemLookup.View.Appearance.Row.Font = FrmMain.pfFont;

@@ -11,7 +11,6 @@ namespace LorveNia
 		{
 			this.itz.ItemClick += new ItemClickEventHandler(this.jgk);
 			this.iud.ItemClick += new ItemClickEventHandler(this.jgm);
-			this.iua.ItemClick += new ItemClickEventHandler(this.jgv);
 		}
 
         /// <summary>
@@ -53,32 +52,6 @@ namespace LorveNia
             MDIForm none = new FrmInventoryAdj();
             none.MdiParent = this;
             none.Text = this.iud.Caption;
-            none.TabCtrl = this.irx;
-            TabPage page = new TabPage();
-            page.Parent = this.irx;
-            page.Text = none.Text;
-            page.Show();
-            none.TabPag = page;
-            childCount++;
-            this.irx.SelectedTab = page;
-            none.Show();
-        }
-
-        /// <summary>
-        /// Opens FrmInventoryTR and leaves piFormNo unchanged.
-        /// </summary>
-        private void jgv(object sender, ItemClickEventArgs e)
-        {
-            if (!ConnectionExists())
-            {
-                return;
-            }
-            this.iua.Enabled = false;
-            pToolBar = LorveNiaEnum.TableMovementText.Insert;
-            Cursor.Current = Cursors.WaitCursor;
-            MDIForm none = new FrmInventoryTR();
-            none.MdiParent = this;
-            none.Text = this.iua.Caption;
             none.TabCtrl = this.irx;
             TabPage page = new TabPage();
             page.Parent = this.irx;

@@ -25,6 +25,7 @@ namespace LorveNia
 			this.iup.ItemClick += new ItemClickEventHandler(this.jgu);
 			this.jau.ItemClick += new ItemClickEventHandler(this.jgr);
 			this.iuo.ItemClick += new ItemClickEventHandler(this.jgt);
+			this.iua.ItemClick += new ItemClickEventHandler(this.jgv);
 			this.ivz.ItemClick += new ItemClickEventHandler(this.jgb);
 			this.ivv.ItemClick += new ItemClickEventHandler(this.jgc);
 		}

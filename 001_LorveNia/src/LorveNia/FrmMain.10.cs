@@ -452,6 +452,32 @@ namespace LorveNia
         }
 
         /// <summary>
+        /// Opens FrmInventoryTR and leaves piFormNo unchanged.
+        /// </summary>
+        private void jgv(object sender, ItemClickEventArgs e)
+        {
+            if (!ConnectionExists())
+            {
+                return;
+            }
+            this.iua.Enabled = false;
+            pToolBar = LorveNiaEnum.TableMovementText.Insert;
+            Cursor.Current = Cursors.WaitCursor;
+            MDIForm none = new FrmInventoryTR();
+            none.MdiParent = this;
+            none.Text = this.iua.Caption;
+            none.TabCtrl = this.irx;
+            TabPage page = new TabPage();
+            page.Parent = this.irx;
+            page.Text = none.Text;
+            page.Show();
+            none.TabPag = page;
+            childCount++;
+            this.irx.SelectedTab = page;
+            none.Show();
+        }
+
+        /// <summary>
         /// Opens FrmInventoryDis as variant 1.
         /// </summary>
         private void jgr(object sender, ItemClickEventArgs e)

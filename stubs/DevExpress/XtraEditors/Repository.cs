@@ -114,6 +114,9 @@ namespace DevExpress.XtraEditors.Repository
 		protected override BaseEdit CreateEditorCore() { return new ButtonEdit(); }
 	}
 
+	/// <summary>A popup editor's settings: the drop-down appearance of RepositoryItemPopupBase.</summary>
+	public class RepositoryItemPopupEdit : RepositoryItemPopupBase { }
+
 	public class RepositoryItemPopupBase : RepositoryItemButtonEdit
 	{
 		readonly AppearanceObject appearanceDropDown = new AppearanceObject();

@@ -1,0 +1,508 @@
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Data;
+using System.Data.Odbc;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace LorveNia
+{
+    // The pieces of FrmInventoryTR name its members under several forms: aivc (FrmInventoryTR.Designer.cs)
+    // and .3 by short names, FrmInventoryTR.cs, .2 and .5 by words. The short names follow the members'
+    // order over the pieces (the methods of .2 are aivg to aivq, of .3 aivr to aiww, of .4 aiwx to aixf,
+    // of .5 aixg to aiyc, of .6 aiyd on, of .7 to ajaa), as the designer's event wiring confirms. These
+    // join the forms to one member each.
+    public partial class FrmInventoryTR
+    {
+        public FrmInventoryTR()
+        {
+            // The splash is shown before the designer code runs, as in the sibling screens; Load
+            // refreshes and disposes it.
+            splash = new FrmSplash();
+            splash.Show();
+            Application.DoEvents();
+            FrmSplash.piProgress = 5;
+            splash.Refresh();
+
+            aivc();
+            CreateJoinedControls();
+
+            // The unit picker: the popup wraps the shared popup grid, whose keys and double-clicks
+            // reach this form.
+            ainp = new Popup(popupGrid);
+            popupGrid.viewPopup.KeyDown += new KeyEventHandler(PopupUM_KeyDown);
+            popupGrid.gridPopup.DoubleClick += new EventHandler(PopupUM_DoubleClick);
+
+            LoadLabel();
+            this.BackColor = FrmMain.pcSkillColor;
+            pColor = this.BackColor;
+            aion = this.Width;
+            aiom = this.Height;
+            FrmSplash.piProgress = 10;
+            splash.Refresh();
+        }
+
+        /// <summary>
+        /// The controls and components that the word-named pieces use and aivc does not create.
+        /// </summary>
+        private void CreateJoinedControls()
+        {
+            toolTip1 = new ToolTip(aiur);
+            errpInvenTR = new ErrorProvider(aiur);
+            errpInvenTR.ContainerControl = this;
+            label9 = new Label();
+            label10 = new Label();
+            label11 = new Label();
+            label12 = new Label();
+            label13 = new Label();
+            label14 = new Label();
+            label15 = new Label();
+            label16 = new Label();
+            label17 = new Label();
+            lookUpEdit2 = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+            repositoryItemPopupEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemPopupEdit();
+        }
+
+        // Designer objects the word-named pieces use under other names.
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn1 { get => airf; set => airf = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn2 { get => airg; set => airg = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn3 { get => airh; set => airh = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn4 { get => airj; set => airj = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn5 { get => airl; set => airl = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn6 { get => airm; set => airm = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn7 { get => airn; set => airn = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn8 { get => airo; set => airo = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn9 { get => airq; set => airq = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn10 { get => airr; set => airr = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn11 { get => airs; set => airs = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn12 { get => airt; set => airt = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn13 { get => airw; set => airw = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn14 { get => airx; set => airx = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn15 { get => airy; set => airy = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn16 { get => airz; set => airz = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn17 { get => aisa; set => aisa = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn18 { get => aisb; set => aisb = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn19 { get => aisc; set => aisc = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn20 { get => aisd; set => aisd = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn21 { get => aise; set => aise = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn22 { get => aisf; set => aisf = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn23 { get => aisg; set => aisg = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn24 { get => aism; set => aism = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn25 { get => aisn; set => aisn = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn26 { get => aisp; set => aisp = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn27 { get => aisr; set => aisr = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn28 { get => aist; set => aist = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn29 { get => aisv; set => aisv = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn30 { get => aisw; set => aisw = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn31 { get => aite; set => aite = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn32 { get => aitg; set => aitg = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn33 { get => aiti; set => aiti = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn34 { get => aitk; set => aitk = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn35 { get => aitu; set => aitu = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn36 { get => aitw; set => aitw = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn37 { get => aity; set => aity = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn38 { get => aiub; set => aiub = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn39 { get => aiuc; set => aiuc = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn40 { get => aiuo; set => aiuo = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn41 { get => aiup; set => aiup = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn42 { get => aiuq; set => aiuq = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnCheck { get => aitz; set => aitz = value; }
+        private DevExpress.XtraGrid.Views.Grid.GridView gridView1 { get => aird; set => aird = value; }
+        private DevExpress.XtraGrid.Views.Grid.GridView gridView2 { get => aire; set => aire = value; }
+        private DevExpress.XtraGrid.Views.Grid.GridView gridView3 { get => airv; set => airv = value; }
+        private DevExpress.XtraGrid.Views.Grid.GridView gridView4 { get => aisl; set => aisl = value; }
+        private DevExpress.XtraGrid.Views.Grid.GridView gridView5 { get => aitt; set => aitt = value; }
+        private DevExpress.XtraGrid.Views.Grid.GridView gridView6 { get => aitd; set => aitd = value; }
+        private System.Windows.Forms.Label label1 { get => aipz; set => aipz = value; }
+        private System.Windows.Forms.Label label2 { get => aiqa; set => aiqa = value; }
+        private System.Windows.Forms.Label label3 { get => aiqn; set => aiqn = value; }
+        private System.Windows.Forms.Label label4 { get => aiqo; set => aiqo = value; }
+        private System.Windows.Forms.Label label5 { get => aiqs; set => aiqs = value; }
+        private System.Windows.Forms.Label label6 { get => aiqt; set => aiqt = value; }
+        private System.Windows.Forms.Label label7 { get => aito; set => aito = value; }
+        private System.Windows.Forms.Label label8 { get => aiug; set => aiug = value; }
+        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEdit1 { get => airi; set => airi = value; }
+        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEdit2 { get => airk; set => airk = value; }
+        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEdit3 { get => airp; set => airp = value; }
+        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEdit4 { get => aish; set => aish = value; }
+        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEdit5 { get => aisi; set => aisi = value; }
+        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEdit6 { get => aisj; set => aisj = value; }
+        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEdit7 { get => aitf; set => aitf = value; }
+        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEdit8 { get => aith; set => aith = value; }
+        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEdit9 { get => aitj; set => aitj = value; }
+        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEdit10 { get => aitv; set => aitv = value; }
+        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit lookUpEdit1 { get => aitx; set => aitx = value; }
+        // The commands, in the order InitCommands (FrmInventoryTR.cs) gives them their connection; the short
+        // names follow that order (aimd reads the transfer's lines by its code, aimf a product, aimj its serials,
+        // ainb updates a stock row by its key, aing lists the recent numbers).
+        private System.Data.Odbc.OdbcCommand aily = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand ailz = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand aima = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand aimb = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand aimc = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand aimd = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand aime = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand aimf = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand aimg = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand aimh = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand aimi = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand aimj = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand aimk = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand aiml = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand aimm = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand aimn = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand aimo = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand aimp = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand aimq = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand aimr = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand aims = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand aimt = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand aimu = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand aimv = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand aimw = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand aimx = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand aimy = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand aimz = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand aina = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand ainb = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand ainc = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand aind = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand aine = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand ainf = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand aing = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand commandLoad { get => aily; set => aily = value; }
+        private System.Data.Odbc.OdbcCommand commandRead { get => ailz; set => ailz = value; }
+        private System.Data.Odbc.OdbcCommand insertCommand { get => aima; set => aima = value; }
+        private System.Data.Odbc.OdbcCommand updateCommand { get => aimb; set => aimb = value; }
+        private System.Data.Odbc.OdbcCommand deleteCommand { get => aimc; set => aimc = value; }
+        private System.Data.Odbc.OdbcCommand odbcCommand1 { get => aimd; set => aimd = value; }
+        private System.Data.Odbc.OdbcCommand odbcCommand2 { get => aime; set => aime = value; }
+        private System.Data.Odbc.OdbcCommand odbcCommand3 { get => aimf; set => aimf = value; }
+        private System.Data.Odbc.OdbcCommand odbcCommand4 { get => aimg; set => aimg = value; }
+        private System.Data.Odbc.OdbcCommand odbcCommand5 { get => aimh; set => aimh = value; }
+        private System.Data.Odbc.OdbcCommand odbcCommand6 { get => aimi; set => aimi = value; }
+        private System.Data.Odbc.OdbcCommand odbcCommand7 { get => aimj; set => aimj = value; }
+        private System.Data.Odbc.OdbcCommand insertCommand2 { get => aimk; set => aimk = value; }
+        private System.Data.Odbc.OdbcCommand updateCommand2 { get => aiml; set => aiml = value; }
+        private System.Data.Odbc.OdbcCommand odbcCommand8 { get => aimm; set => aimm = value; }
+        private System.Data.Odbc.OdbcCommand odbcCommand9 { get => aimn; set => aimn = value; }
+        private System.Data.Odbc.OdbcCommand odbcCommand10 { get => aimo; set => aimo = value; }
+        private System.Data.Odbc.OdbcCommand odbcCommand11 { get => aimp; set => aimp = value; }
+        private System.Data.Odbc.OdbcCommand odbcCommand12 { get => aimq; set => aimq = value; }
+        private System.Data.Odbc.OdbcCommand odbcCommand13 { get => aimr; set => aimr = value; }
+        private System.Data.Odbc.OdbcCommand odbcCommand14 { get => aims; set => aims = value; }
+        private System.Data.Odbc.OdbcCommand odbcCommand15 { get => aimt; set => aimt = value; }
+        private System.Data.Odbc.OdbcCommand odbcCommand16 { get => aimu; set => aimu = value; }
+        private System.Data.Odbc.OdbcCommand odbcCommand17 { get => aimv; set => aimv = value; }
+        private System.Data.Odbc.OdbcCommand deleteCommand3 { get => aimw; set => aimw = value; }
+        private System.Data.Odbc.OdbcCommand insertCommand3 { get => aimx; set => aimx = value; }
+        private System.Data.Odbc.OdbcCommand updateCommand3 { get => aimy; set => aimy = value; }
+        private System.Data.Odbc.OdbcCommand odbcCommand18 { get => aimz; set => aimz = value; }
+        private System.Data.Odbc.OdbcCommand odbcCommand19 { get => aina; set => aina = value; }
+        private System.Data.Odbc.OdbcCommand odbcCommand20 { get => ainb; set => ainb = value; }
+        private System.Data.Odbc.OdbcCommand odbcCommand21 { get => ainc; set => ainc = value; }
+        private System.Data.Odbc.OdbcCommand odbcCommand22 { get => aind; set => aind = value; }
+        private System.Data.Odbc.OdbcCommand odbcCommand23 { get => aine; set => aine = value; }
+        private System.Data.Odbc.OdbcCommand odbcCommand24 { get => ainf; set => ainf = value; }
+        private System.Data.Odbc.OdbcCommand odbcCommand25 { get => aing; set => aing = value; }
+        // The other pieces' names for the same commands, joined by their parameters and use.
+        private System.Data.Odbc.OdbcCommand cmdInsertInventory_Child { get => aima; set => aima = value; }
+        private System.Data.Odbc.OdbcCommand cmdUpdateInventory_Child { get => aimb; set => aimb = value; }
+        private System.Data.Odbc.OdbcCommand cmdDeleteInventory_Child { get => aimc; set => aimc = value; }
+        private System.Data.Odbc.OdbcCommand cmdSelectInventory_ID { get => aime; set => aime = value; }
+        private System.Data.Odbc.OdbcCommand cmdInvenMaster { get => aimg; set => aimg = value; }
+        private System.Data.Odbc.OdbcCommand cmdInvenMasterProposed { get => aimh; set => aimh = value; }
+        private System.Data.Odbc.OdbcCommand cmdInsertInventory_Header { get => aimk; set => aimk = value; }
+        private System.Data.Odbc.OdbcCommand cmdUpdateInventory { get => aiml; set => aiml = value; }
+        private System.Data.Odbc.OdbcCommand cmdDeletePost { get => aimm; set => aimm = value; }
+        private System.Data.Odbc.OdbcCommand cmdSICheck { get => aimn; set => aimn = value; }
+        private System.Data.Odbc.OdbcCommand cmdUpdateInventory_Serial { get => aimq; set => aimq = value; }
+        private System.Data.Odbc.OdbcCommand cmdSIInsertQD { get => aimr; set => aimr = value; }
+        private System.Data.Odbc.OdbcCommand cmdSICheckQD { get => aimt; set => aimt = value; }
+        private System.Data.Odbc.OdbcCommand cmdUpdateStock { get => aimu; set => aimu = value; }
+        private System.Data.Odbc.OdbcCommand cmdUpdateStockValue { get => aimv; set => aimv = value; }
+        private System.Data.Odbc.OdbcCommand cmdSIInsert { get => aimx; set => aimx = value; }
+        private System.Data.Odbc.OdbcCommand cmdSIUpdate { get => aimy; set => aimy = value; }
+        private System.Data.Odbc.OdbcCommand cmdDeleteInventory { get => aind; set => aind = value; }
+        private System.Data.Odbc.OdbcCommand cmdSelectInventory { get => aine; set => aine = value; }
+        private System.Data.Odbc.OdbcCommand cmdDelete_PostCS { get => ainf; set => ainf = value; }
+        private System.Windows.Forms.ComboBox comboBoxRecord { get => aipy; set => aipy = value; }
+        private System.Windows.Forms.ComboBox pName { get => aipy; set => aipy = value; }
+        private System.Windows.Forms.ComboBox comboBoxItems { get => aiul; set => aiul = value; }
+        private System.Windows.Forms.ComboBox cmbInvenName { get => aiul; set => aiul = value; }
+        private System.Windows.Forms.ComboBox cmbReport { get => aiqi; set => aiqi = value; }
+        private System.Windows.Forms.ComboBox cmbCCentre { get => aiql; set => aiql = value; }
+        private System.Windows.Forms.ComboBox cmbStockFrom { get => aiql; set => aiql = value; }
+        private System.Windows.Forms.ComboBox cmbCBranch { get => aiqm; set => aiqm = value; }
+        private System.Windows.Forms.ComboBox cmbStockTo { get => aiqm; set => aiqm = value; }
+        private System.Windows.Forms.DateTimePicker pDate { get => aiqg; set => aiqg = value; }
+        private System.Windows.Forms.DateTimePicker dateEditStart { get => aiqr; set => aiqr = value; }
+        private System.Windows.Forms.DateTimePicker dtpFirstDate { get => aiqr; set => aiqr = value; }
+        private System.Windows.Forms.DateTimePicker dateEditEnd { get => aiqq; set => aiqq = value; }
+        private System.Windows.Forms.DateTimePicker dtpEndDate { get => aiqq; set => aiqq = value; }
+        private System.Windows.Forms.CheckBox pCheckPost { get => aiqj; set => aiqj = value; }
+        private System.Windows.Forms.CheckBox pCheckSpreadsheet { get => aiuk; set => aiuk = value; }
+        private System.Windows.Forms.Button buttonAction { get => aiqu; set => aiqu = value; }
+        private System.Windows.Forms.Button buttonOption { get => aiqy; set => aiqy = value; }
+        private System.Windows.Forms.TabControl xtraTabControl3 { get => aipt; set => aipt = value; }
+        private DevExpress.XtraTab.XtraTabControl xtraTabMovement { get => aiue; set => aiue = value; }
+        private DevExpress.XtraTab.XtraTabPage xtraTabPage2 { get => aiuf; set => aiuf = value; }
+        private DevExpress.XtraTab.XtraTabPage tppageChildLedger { get => aiuf; set => aiuf = value; }
+        private AccPanel panelMain { get => aipw; set => aipw = value; }
+        private AccPanel pnlDetail { get => aipx; set => aipx = value; }
+        private System.Windows.Forms.Panel pnlQuickInput { get => aitm; set => aitm = value; }
+        private DevExpress.XtraGrid.GridControl Spreadsheet1 { get => airc; set => airc = value; }
+        private DevExpress.XtraGrid.GridControl Spreadsheet4 { get => airu; set => airu = value; }
+        private DevExpress.XtraGrid.GridControl subGridControl { get => aisk; set => aisk = value; }
+        private DevExpress.XtraGrid.GridControl gcQuickDetail { get => aitc; set => aitc = value; }
+        private DevExpress.XtraGrid.GridControl gcQuickDetailSummary { get => aits; set => aits = value; }
+        private DevExpress.XtraGrid.Views.Grid.GridView xtraGridView { get => aisl; set => aisl = value; }
+        private DevExpress.XtraGrid.Views.Grid.GridView gvQuickDetail { get => aitd; set => aitd = value; }
+        private DevExpress.XtraGrid.Views.Grid.GridView gvQuickDetailSummary { get => aitt; set => aitt = value; }
+        private DevExpress.XtraGrid.Views.Grid.GridView gvQuickDetailSummaryQty { get => aitt; set => aitt = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn col_QDQty { get => aity; set => aity = value; }
+        private CustomGridView customGridView1 { get => aiun; set => aiun = value; }
+        private RepositoryItemCustomGridLookUpEdit customGridControl { get => aium; set => aium = value; }
+        private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryItemCheckEdit1 { get => aiua; set => aiua = value; }
+        private dsInventory inventoryData { get => aiqf; set => aiqf = value; }
+        private dsInventory FrmMain_dst { get => aiqf; set => aiqf = value; }
+        private dsInventory dsInven { get => aiqf; set => aiqf = value; }
+        private dsInventoryR dsInvenR { get => aiqz; set => aiqz = value; }
+        private dsCommon taxData { get => aiqb; set => aiqb = value; }
+        // The header list (InventoryTR), its lines (InventoryTRDetail), serials, products and the
+        // stock postings, under the names of the word-named pieces.
+        private System.Data.DataView MainTableAdapter { get => aiqd; set => aiqd = value; }
+        private System.Data.DataView recordList { get => aiqd; set => aiqd = value; }
+        private System.Data.DataView dvInvenDetailStock { get => aiqd; set => aiqd = value; }
+        private System.Data.DataView pChildTableAdapter { get => ainm; set => ainm = value; }
+        private System.Data.DataView dvInvenMaster { get => ainm; set => ainm = value; }
+        private System.Data.DataView dvInvenDetail { get => aitp; set => aitp = value; }
+        private System.Data.DataView adrpTS { get => aiqk; set => aiqk = value; }
+        private System.Data.DataView checkEditAll { get => aiqk; set => aiqk = value; }
+        private System.Data.DataView dvInventory { get => aiqk; set => aiqk = value; }
+        private System.Data.DataView dvStock { get => aitb; set => aitb = value; }
+        private System.Data.DataView adrpProduct { get => aiqc; set => aiqc = value; }
+        private System.Data.DataView adrpAge { get => aiqw; set => aiqw = value; }
+        private System.Data.DataView dvInvenMasterNotPosted { get => aiqw; set => aiqw = value; }
+        private System.Data.DataView Spreadsheet2 { get => aiqv; set => aiqv = value; }
+        private System.Data.DataView dvInvenMasterPosted { get => aiqv; set => aiqv = value; }
+
+        // The item lookup of the lines grid (aium, its view aiun and its code and name columns).
+        private ItemLookupParts itemLookup => new ItemLookupParts(this);
+        private struct ItemLookupParts
+        {
+            private readonly FrmInventoryTR f;
+            public ItemLookupParts(FrmInventoryTR form) { f = form; }
+            public RepositoryItemCustomGridLookUpEdit Grid => f.aium;
+            public CustomGridView View => f.aiun;
+            public DevExpress.XtraGrid.Columns.GridColumn CodeColumn => f.aiuo;
+            public DevExpress.XtraGrid.Columns.GridColumn NameColumn => f.aiup;
+        }
+
+        // The unit picker (ShowPopupUM): the popup grid and the popup that shows it.
+        private PopupDataGridUM popupGrid = new PopupDataGridUM();
+        private PopupParts aino => new PopupParts(popupGrid);
+        private struct PopupParts
+        {
+            private readonly PopupDataGridUM p;
+            public PopupParts(PopupDataGridUM popup) { p = popup; }
+            public DevExpress.XtraGrid.GridControl orv => p.gridPopup;
+            public GridView View => p.viewPopup;
+            public DevExpress.XtraGrid.Columns.GridColumn ValueMember => p.colId;
+        }
+        private Popup ainp;
+
+        private ToolTip toolTip1;
+        private ErrorProvider errpInvenTR;
+        private Label label9, label10, label11, label12, label13, label14, label15, label16, label17;
+        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit lookUpEdit2;
+        private System.Windows.Forms.ComboBox lookUpEditRep { get => aiqi; set => aiqi = value; }
+        private DevExpress.XtraEditors.Repository.RepositoryItemPopupEdit repositoryItemPopupEdit1;
+        private FrmSplash splash;
+
+        // Fields the pieces name by short names, with their word names where a word-named piece uses
+        // the same one.
+        private RepAccount ailx;
+        private OdbcDataReader ainh;
+        private OdbcDataReader dataReader { get => ainh; set => ainh = value; }
+        private OdbcDataReader drpUse { get => ainh; set => ainh = value; }
+        private OdbcDataReader odr { get => ainh; set => ainh = value; }
+        private LorveNiaEnum.RefreshToolbarText ainj = LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveEditRestoreWithPrint;
+        private LorveNiaEnum.RefreshToolbarText toolbarState { get => ainj; set => ainj = value; }
+        private LorveNiaEnum.RefreshToolbarText ExceptToken { get => ainj; set => ainj = value; }
+        private LorveNiaEnum.RefreshToolbarText gsRefreshToolbarText { get => ainj; set => ainj = value; }
+        private DataRowView ainn;
+        private DataRowView pCurrentRow { get => ainn; set => ainn = value; }
+        private GeneralPurpose ainq = new GeneralPurpose();
+        private GeneralPurpose generalPurpose { get => ainq; set => ainq = value; }
+        private GeneralPurpose oGeneralPurpose { get => ainq; set => ainq = value; }
+        private GridCheckMarksSR ainr = new GridCheckMarksSR();
+        private GridCheckMarksSR gridCheckMarks { get => ainr; set => ainr = value; }
+        private GridCheckMarksSR GridMenu { get => ainr; set => ainr = value; }
+        // ains: the record is being edited; aint: a new record is being added.
+        private bool ains, aint;
+        private bool pModify { get => ains; set => ains = value; }
+        private bool lsEdited { get => ains; set => ains = value; }
+        private bool pAdd { get => aint; set => aint = value; }
+        private bool lsActive { get => aint; set => aint = value; }
+        private bool ainw, ainx, ainy, aioa, aiob, aioc, aiof, aioh, aioi, aioj, aiuz;
+        // ainz: the save goes on (showErrorSave clears it).
+        private bool ainz;
+        private bool pSave { get => ainz; set => ainz = value; }
+        // aiod: the record has changes to save.
+        private bool aiod;
+        private bool pChanged { get => aiod; set => aiod = value; }
+        private bool lbChangedData { get => aiod; set => aiod = value; }
+        // aiog: print straight to the printer rather than preview.
+        private bool aiog;
+        private bool isPrint { get => aiog; set => aiog = value; }
+        // aion, aiom: the form's width and height; aiol, aiok: the grid's.
+        private int aion, aiom, aiol, aiok;
+        private int controlSizes { get => aion; set => aion = value; }
+        private int controlFontSizes { get => aiom; set => aiom = value; }
+        private int aioq, aios, aiot;
+        private int liModuleButtonIndex { get => aios; set => aios = value; }
+        private int pPosition { get => aiot; set => aiot = value; }
+        private double aiou, aiov;
+        private string aiow, aioy, aioz, aipa, aipb, aiuw;
+        private string lsPosting { get => aioy; set => aioy = value; }
+        private string lsInvenNoTrn { get => aioz; set => aioz = value; }
+        private string pVoucher { get => aipa; set => aipa = value; }
+        private string repKey { get => aipb; set => aipb = value; }
+        private DialogResult aipc;
+        private DialogResult pResult { get => aipc; set => aipc = value; }
+        private ArrayList aipd = new ArrayList(), aipe = new ArrayList(), aipl = new ArrayList(), aipm = new ArrayList(), aipn = new ArrayList(), aipo = new ArrayList(), aipq = new ArrayList(), aipr = new ArrayList();
+        private ArrayList repList { get => aipd; set => aipd = value; }
+        private ArrayList pReportName { get => aipd; set => aipd = value; }
+        private ArrayList repListCopy { get => aipe; set => aipe = value; }
+        private ArrayList pReportVersion { get => aipe; set => aipe = value; }
+        private ArrayList oMiscTableUNList { get => aipo; set => aipo = value; }
+        private ArrayList oMiscTableStockLocationList { get => aipq; set => aipq = value; }
+        // The layouts of the first three grid views as the designer left them (aivx).
+        private System.IO.MemoryStream aiut = new System.IO.MemoryStream(), aiuu = new System.IO.MemoryStream(), aiuv = new System.IO.MemoryStream();
+
+        // Fields only the word-named pieces use.
+        private ArrayList comboListA = new ArrayList(), comboListA1, comboListA2, comboListA3, comboListA4, comboListA5;
+        private ArrayList comboListB = new ArrayList(), comboListB1, comboListB2, comboListC = new ArrayList(), comboListD = new ArrayList();
+        private bool isReady, isLoading = true, isSubFormLoaded, isLocked, isEditTable, pRestore, pLocate, pAns, pUpdate, pCancel, pStockChecked;
+        private bool lbQDChange, lbQDPosted;
+        private int pOldPosition, nPosition, liIndex, liQuantity;
+        private int puCallFormID = (int)LorveNiaEnum.FormView.MasterView;
+        private double lmExch, lmSummaryAmt;
+        private string lsInvenNoTul, ImmediateVoucher, pDocType;
+        private object pPostStatus;
+        private Color pColor, formBackColor, buttonBackColor;
+        private ArrayList adrpTable = new ArrayList();
+
+        // Handlers aivc wires, joined to the pieces' methods in order.
+        private void aivd(object sender, EventArgs e) => FrmInventoryTR_Load(sender, e);
+        private void aivg(object sender, EventArgs e) => settingToolbar(sender, e);
+        private void aixc(object sender, EventArgs e) => SerialSelectionReset(sender, e);
+        private void aixg(object sender, EventArgs e) => gvQuickDetail_MouseDown(sender, e);
+        private void aixh(object sender, DevExpress.XtraEditors.Controls.ClosedEventArgs e) => gvQuickDetail_ValidatedRow(sender, e);
+        private void aixi(object sender, EventArgs e) => gvQuickDetail_CellValueChanged(sender, e);
+        private void aixj(object sender, EventArgs e) => gvQuickDetail_LostFocus(sender, e);
+        private void aixl(object sender, DevExpress.Data.CustomSummaryEventArgs e) => OnCustomSummaryCalculate(sender, e);
+        private void aixm(object sender, EventArgs e) => SaveRowGridForGridView(sender, e);
+        private void aixn(object sender, DevExpress.XtraGrid.Views.Grid.RowCellStyleEventArgs e) => gvQuickDetailSummary_RowStyle(sender, e);
+        private void aixv(object sender, EventArgs e) => dtpDate_ValueChanged(sender, e);
+        private void aixw(object sender, EventArgs e) => PrintReport_Click(sender, e);
+        private void aixy(object sender, PaintEventArgs e) => tabPage_Paint(sender, e);
+        private void aiyc(object sender, EventArgs e) => DetailConfirm_Click(sender, e);
+        private void aiyj(object sender, EventArgs e) => newNumberToolStripMenuItem_Click(sender, e);
+        private void aiyl(object sender, EventArgs e) => missingNumberToolStripMenuItem_Click(sender, e);
+        private void aiyo(object sender, EventArgs e) => tabControl2_Enter(sender, e);
+        private void aiyp(object sender, EventArgs e) => tabControl2_MouseEnter(sender, e);
+        private void aiyq(object sender, EventArgs e) => FrmInventoryTR_Shown(sender, e);
+        private void aiyw(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e) => repItemButtonUM_ButtonClick(sender, e);
+        private void aiyx(object sender, KeyEventArgs e) => repItemButtonUM_KeyDown(sender, e);
+        private void aiyy(object sender, KeyPressEventArgs e) => repItemButtonUM_KeyPress(sender, e);
+        private void aize(object sender, DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs e) => advancedView_CustomDrawCell(sender, e);
+        private void aizf(object sender, EventArgs e) => cGridLookUpEdit1_Enter(sender, e);
+        private void aizg(object sender, EventArgs e) => cCustomGridLookUpEdit1_Enter(sender, e);
+        private void aizh(object sender, EventArgs e) => cGridLookUpEdit1_EditValueChanged(sender, e);
+        private void aizk(object sender, EventArgs e) => cCustomGridLookUpEdit1_EditValueChanged(sender, e);
+        private void aizm(object sender, CancelEventArgs e) => cCustomGridLookUpEdit1_Validating(sender, e);
+        private void aizn(object sender, DevExpress.XtraEditors.Controls.CloseUpEventArgs e) => cCustomGridLookUpEdit1_CloseUp(sender, e);
+        private void aizo(object sender, KeyPressEventArgs e) => cCustomGridLookUpEdit1_KeyPress(sender, e);
+        private void aizp(object sender, EventArgs e) => cGridLookUpEdit1_BeforePopup(sender, e);
+        private void aizq(object sender, DevExpress.XtraEditors.Controls.ProcessNewValueEventArgs e) => cCustomGridLookUpEdit1_ProcessNewValue(sender, e);
+        private void aizr(object sender, CancelEventArgs e) => InventoryTR_Validating(sender, e);
+        private void aizs(object sender, EventArgs e) => gcDetails_Validated(sender, e);
+        private void aizt(object sender, EventArgs e) => advancedView_ShowingEditor(sender, e);
+        private void aizu(object sender, EventArgs e) => advancedView_ShowEditor(sender, e);
+        private void aizv(object sender, EventArgs e) => advancedView_ValidateRow(sender, e);
+        private void aizw(object sender, EventArgs e) => InventoryTR_Paint(sender, e);
+        private void aizx(object sender, EventArgs e) => searchControl1_TextChanged(sender, e);
+        private void ajaa(object sender, EventArgs e) => cCqItemFind1_SelectedIndexChanged(sender, e);
+        // aium.Enter: aivc wires it, no piece holds it, and nothing shows what it does.
+        private void aizl(object sender, EventArgs e) { }
+
+        // Methods the pieces call by short names.
+        private void aivh() => settingEdit();
+        private void aivj() => settingSave();
+        private void aivp() => settingRestore();
+        private void aiwx() => PrepareTransferReport();
+        private void aiwy() => PrepareTransferVoucher();
+        private void aiwz() => PrepareListedTransferReport();
+        private void aixa() => PrepareListedTransferVoucher();
+        private void aixp(string code) => LoadStockLocation(code);
+        private string aixu(string code) => GetUnitDescription(code);
+        private void aiya(string code) => LoadInventoryCS(code);
+
+        // Methods the word-named pieces call by other names.
+        private void settingRefreshToolbar(LorveNiaEnum.RefreshToolbarText state) => aivu(state);
+        private void RefreshToolbar(LorveNiaEnum.RefreshToolbarText state) => aivu(state);
+        private void RefreshToolBar(LorveNiaEnum.RefreshToolbarText state) => aivu(state);
+        private void showSaveError(string message) => showErrorSave(message);
+        private void RecordException(string message) => showErrorSave(message);
+        private void settingMovedSubForm() => aivt();
+        private void settingGridPrint() => aiww();
+        private void ShowReport() => aiww();
+        private void settingStatusToken3rd() => aiwc();
+        private void RefreshDisplay() => aiwc();
+        private void settingRefreshDetail(string code) => aiwd(code);
+        private void LoadRecord(string code) => aiwd(code);
+        private void CheckTotals() => aiwt();
+        private void ScreenDocTotal() => aiwt();
+        private void settingUpdateTotals() => aiwt();
+        private void updateT_PGrid_FormTable() => aiwt();
+        private void AddList() => aivh();
+        private void AddNewListItem(string code) => aiwu(code);
+        private void SelectPopupUM() => HideFrom();
+        private void Form_SizeChanged(object sender, EventArgs e) => FrmInventory_Resize(sender, e);
+        private void EnableRecordControls(bool enable) => EnableGrid(enable);
+        private void settingColumnToolbar(bool enable) => EnableGrid(enable);
+        private bool CheckDetail() => Check_Detail();
+        private bool checkDiscrepancy() => Check_Detail();
+        private bool tableInventory() => Validate_Data();
+        private bool checkReferenced_Qty() => Validate_PR();
+        private bool checkStock_Qty() => IsSerialCountValid();
+        private void settingPostLedger() => Save_detailog();
+        private void settingPostHistory() => Save_detailog1();
+        private void settingUpdateStock(double qty, string code) => StockSI(qty, code);
+        private void settingUpdateStockTransfer(double qty, double qty2, string code) => StockSI(qty, qty2, code);
+        private void settingDetailSave() => PrintPreview();
+        private void settingDiscard() => settingRestore();
+        private void settingDelete() => settingDeleteRecord();
+        private void ViewAfterFocusedRowChanged(object sender, EventArgs e) => gvQuickDetail_LostFocus(sender, e);
+
+        /// <summary>
+        /// Marks the record as changed or not (aiod), which aivt reads before it offers to save.
+        /// </summary>
+        private void SetChanged(bool changed)
+        {
+            aiod = changed;
+        }
+
+        /// <summary>
+        /// The action button drops down its menu (new number, missing number) under itself.
+        /// </summary>
+        private void Action_Click(object sender, EventArgs e)
+        {
+            aiuh.Show(buttonAction, new Point(0, buttonAction.Height));
+        }
+    }
+}
