@@ -728,6 +728,14 @@ namespace LorveNia {
                 new DevExpress.XtraGrid.GridGroupSummaryItem(), new DevExpress.XtraGrid.GridGroupSummaryItem(),
                 new DevExpress.XtraGrid.GridGroupSummaryItem(), new DevExpress.XtraGrid.GridGroupSummaryItem() });
 
+            foreach (RepositoryItemLookUpEdit lookup in new RepositoryItemLookUpEdit[] { this.repID, this.repPriceID, this.repProject,
+                this.repMethod, this.repSales, this.repTaxCn, this.repPeriod, this.repAlloc, this.repSoTaxCn })
+            {
+                lookup.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
+                    new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Code", ""),
+                    new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Description", "") });
+            }
+
             this.tabControl1.Controls.Add(this.tabPage1);
             this.tabControl1.Controls.Add(this.tabPage2);
             this.tabControl1.Controls.Add(this.tabPage3);
