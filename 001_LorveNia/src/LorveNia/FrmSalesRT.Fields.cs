@@ -5,7 +5,11 @@ using System.Windows.Forms;
 
 namespace LorveNia {
     // FrmSalesRT1.cs declares these objects under word names, in the order of the obfuscated names the
-    // other pieces use (fta = errorProvider, ftb.. = splash, report, odbcCommand1..56, fvh.. = dataReader, toolTip, ..., fye.. = list1..33).
+    // other pieces use (fta = errorProvider, ftb.. = splash, report, odbcCommand1..56, fvh.. = dataReader,
+    // toolTip, ..., fye = dialogResult, fyf.. = list1..33, fzm.. = helpProvider, tabControl1, ..., checkBox1).
+    // Past checkBox1 the two orders part; only the objects of a kind found once there, or in the same
+    // order, are joined (gae = dsInventory1, gdq = dsInventoryR1, gcm, gda = accPanel2, 3,
+    // gkk = customGridView1, gkr.. = memoryStream1..5).
     public partial class FrmSalesRT {
         ErrorProvider fta { get => errorProvider; set => errorProvider = value; }
         DevExpress.XtraReports.UI.XtraReport ftc { get => report; set => report = value; }
@@ -145,9 +149,19 @@ namespace LorveNia {
         System.Windows.Forms.ComboBox fzr { get => comboBox1; set => comboBox1 = value; }
         System.Windows.Forms.Label fzu { get => label3; set => label3 = value; }
         System.Windows.Forms.TextBox fzx { get => textBox1; set => textBox1 = value; }
+        dsInventory gae { get => dsInventory1; set => dsInventory1 = value; }
+        AccPanel gcm { get => accPanel2; set => accPanel2 = value; }
+        AccPanel gda { get => accPanel3; set => accPanel3 = value; }
+        dsInventoryR gdq { get => dsInventoryR1; set => dsInventoryR1 = value; }
+        CustomGridView gkk { get => customGridView1; set => customGridView1 = value; }
+        System.IO.MemoryStream gkr { get => memoryStream1; set => memoryStream1 = value; }
+        System.IO.MemoryStream gks { get => memoryStream2; set => memoryStream2 = value; }
+        System.IO.MemoryStream gkt { get => memoryStream3; set => memoryStream3 = value; }
+        System.IO.MemoryStream gku { get => memoryStream4; set => memoryStream4 = value; }
+        System.IO.MemoryStream gkv { get => memoryStream5; set => memoryStream5 = value; }
         // The Load piece (FrmSalesRT.2.cs) and the order-set piece (.15.cs) name these two by their type.
         GridCheckMarksSR GridCheckMarksSR { get => gridCheckMarks; set => gridCheckMarks = value; }
-        dsInventory dsInventory { get => gae; set => gae = value; }
+        dsInventory dsInventory { get => dsInventory1; set => dsInventory1 = value; }
     }
 
     // Fields of the controls, components and values the pieces use that no piece declares.
@@ -320,7 +334,6 @@ namespace LorveNia {
         private System.Data.DataView fzz;
         private System.Data.DataView gaa;
         private System.Data.DataView gab;
-        private dsInventory gae;
         private System.Data.DataView gaf;
         private System.Windows.Forms.CheckBox gag;
         private System.Windows.Forms.TextBox gai;
@@ -354,21 +367,18 @@ namespace LorveNia {
         private System.Windows.Forms.DateTimePicker gcj;
         private DevExpress.XtraGrid.GridControl gclInventory;
         private DevExpress.XtraGrid.GridControl gclSaleOrderDetailSet;
-        private AccPanel gcm;
         private System.Windows.Forms.TextBox gcp;
         private System.Windows.Forms.DateTimePicker gct;
         private System.Windows.Forms.DateTimePicker gcu;
         private System.Data.DataView gcv;
         private System.Windows.Forms.Button gcx;
         private System.Windows.Forms.DateTimePicker gcy;
-        private AccPanel gda;
         private System.Data.DataView gdb;
         private System.Data.DataView gde;
         private System.Windows.Forms.DateTimePicker gdi;
         private System.Windows.Forms.DateTimePicker gdl;
         private System.Data.DataView gdn;
         private System.Data.DataView gdo;
-        private dsInventoryR gdq;
         private System.Data.DataView gdr;
         private System.Data.DataView gds;
         private System.Windows.Forms.TextBox gdw;
@@ -413,13 +423,7 @@ namespace LorveNia {
         private DevExpress.XtraGrid.Views.Grid.GridView gjv;
         private DevExpress.XtraGrid.Columns.GridColumn gjw;
         private System.Windows.Forms.TextBox gkh;
-        private CustomGridView gkk;
         private bool gkq;
-        private System.IO.MemoryStream gkr = new System.IO.MemoryStream();
-        private System.IO.MemoryStream gks = new System.IO.MemoryStream();
-        private System.IO.MemoryStream gkt = new System.IO.MemoryStream();
-        private System.IO.MemoryStream gku = new System.IO.MemoryStream();
-        private System.IO.MemoryStream gkv = new System.IO.MemoryStream();
         private string gkw;
         private int gkx;
         private double gky;
