@@ -1004,6 +1004,11 @@ namespace LorveNia {
             this.Controls.Add(this.xtraTabSaleOrderDetailSet);
             this.Controls.Add(this.tabControl1);
 
+            this.gjv.CustomSummaryCalculate += new DevExpress.Data.CustomSummaryEventHandler(this.gjv_CustomSummaryCalculate);
+            this.gjv.RowCellStyle += new RowCellStyleEventHandler(this.gjv_RowCellStyle);
+            this.gvSaleOrderDetailSet.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.gvSaleOrderDetailSet_CustomDrawCell);
+            this.chkOrderSetFilter.CheckedChanged += new EventHandler(this.chkOrderSetFilter_CheckedChanged);
+
             this.Name = "FrmSalesRT";
             this.Load += new EventHandler(this.FrmSalesRT_Load);
             this.Activated += new EventHandler(this.FrmSalesRT_Activated);
