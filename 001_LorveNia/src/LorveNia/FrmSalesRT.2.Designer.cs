@@ -426,11 +426,6 @@ namespace LorveNia {
             this.dvInventory = new System.Data.DataView();
             this.dvItem = new System.Data.DataView();
             this.dvReport = new System.Data.DataView();
-            this.fzz = new System.Data.DataView();
-            this.gaa = new System.Data.DataView();
-            this.gab = new System.Data.DataView();
-            this.gaf = new System.Data.DataView();
-            this.gag = new System.Windows.Forms.CheckBox();
             this.gai = new System.Windows.Forms.TextBox();
             this.gal = new System.Windows.Forms.TextBox();
             this.gan = new System.Windows.Forms.TextBox();
@@ -446,7 +441,6 @@ namespace LorveNia {
             this.gbs = new System.Data.DataView();
             this.gbt = new System.Windows.Forms.CheckBox();
             this.gbu = new System.Windows.Forms.ComboBox();
-            this.gbv = new System.Data.DataView();
             this.gbx = new System.Windows.Forms.ComboBox();
             this.gbz = new System.Windows.Forms.TextBox();
             this.gcApprovedBy = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -723,6 +717,14 @@ namespace LorveNia {
                 new DevExpress.XtraGrid.GridGroupSummaryItem(), new DevExpress.XtraGrid.GridGroupSummaryItem(),
                 new DevExpress.XtraGrid.GridGroupSummaryItem(), new DevExpress.XtraGrid.GridGroupSummaryItem() });
 
+            this.dvInventory.Table = this.dsInventory1.InventoryR;
+            this.dvItem.Table = this.dsCD.Inventory;
+            this.dtvSales.Table = this.dsCD.Sales;
+            this.gbv.Table = this.dsInventory1.InventorySerial;
+            this.gdb.Table = this.dsInventory1.InventoryCS;
+            this.bindingSourceVolDis.DataSource = this.dsCS;
+            this.bindingSourceVolDis.DataMember = "InventoryVolDis";
+
             foreach (RepositoryItemLookUpEdit lookup in new RepositoryItemLookUpEdit[] { this.repID, this.repPriceID, this.repProject,
                 this.repMethod, this.repSales, this.repTaxCn, this.repPeriod, this.repAlloc, this.repSoTaxCn })
             {
@@ -885,7 +887,6 @@ namespace LorveNia {
             this.Controls.Add(this.dteFrom);
             this.Controls.Add(this.dteTo);
             this.Controls.Add(this.dtpDocDate);
-            this.Controls.Add(this.gag);
             this.Controls.Add(this.gai);
             this.Controls.Add(this.gal);
             this.Controls.Add(this.gan);

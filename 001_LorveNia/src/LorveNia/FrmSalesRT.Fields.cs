@@ -7,9 +7,11 @@ namespace LorveNia {
     // FrmSalesRT1.cs declares these objects under word names, in the order of the obfuscated names the
     // other pieces use (fta = errorProvider, ftb.. = splash, report, odbcCommand1..56, fvh.. = dataReader,
     // toolTip, ..., fye = dialogResult, fyf.. = list1..33, fzm.. = helpProvider, tabControl1, ..., checkBox1).
-    // Past checkBox1 the two orders part; only the objects of a kind found once there, or in the same
-    // order, are joined (gae = dsInventory1, gdq = dsInventoryR1, gcm, gda = accPanel2, 3,
-    // gkk = customGridView1, gkr.. = memoryStream1..5).
+    // Past checkBox1 the two orders part. Joined there: fzz.. = dataView2..4, gae = dsInventory1, gaf =
+    // dataView7, gag = checkBox2 (dsCommon1 declared elsewhere in the obfuscated order; dataView3 is the
+    // list whose moves reload the record, gmo, as gaa's do), gbv = dataView9 (position2 indexes gbv, as
+    // fwu does), and the objects of a kind found once, or in the same order: gdq = dsInventoryR1,
+    // gcm, gda = accPanel2, 3, gkk = customGridView1, gkr.. = memoryStream1..5.
     public partial class FrmSalesRT {
         ErrorProvider fta { get => errorProvider; set => errorProvider = value; }
         DevExpress.XtraReports.UI.XtraReport ftc { get => report; set => report = value; }
@@ -149,7 +151,13 @@ namespace LorveNia {
         System.Windows.Forms.ComboBox fzr { get => comboBox1; set => comboBox1 = value; }
         System.Windows.Forms.Label fzu { get => label3; set => label3 = value; }
         System.Windows.Forms.TextBox fzx { get => textBox1; set => textBox1 = value; }
+        DataView fzz { get => dataView2; set => dataView2 = value; }
+        DataView gaa { get => dataView3; set => dataView3 = value; }
+        DataView gab { get => dataView4; set => dataView4 = value; }
         dsInventory gae { get => dsInventory1; set => dsInventory1 = value; }
+        DataView gaf { get => dataView7; set => dataView7 = value; }
+        System.Windows.Forms.CheckBox gag { get => checkBox2; set => checkBox2 = value; }
+        DataView gbv { get => dataView9; set => dataView9 = value; }
         AccPanel gcm { get => accPanel2; set => accPanel2 = value; }
         AccPanel gda { get => accPanel3; set => accPanel3 = value; }
         dsInventoryR gdq { get => dsInventoryR1; set => dsInventoryR1 = value; }
@@ -331,11 +339,6 @@ namespace LorveNia {
         private System.Data.DataView dvInventory;
         private System.Data.DataView dvItem;
         private System.Data.DataView dvReport;
-        private System.Data.DataView fzz;
-        private System.Data.DataView gaa;
-        private System.Data.DataView gab;
-        private System.Data.DataView gaf;
-        private System.Windows.Forms.CheckBox gag;
         private System.Windows.Forms.TextBox gai;
         private System.Windows.Forms.TextBox gal;
         private System.Windows.Forms.TextBox gan;
@@ -351,7 +354,6 @@ namespace LorveNia {
         private System.Data.DataView gbs;
         private System.Windows.Forms.CheckBox gbt;
         private System.Windows.Forms.ComboBox gbu;
-        private System.Data.DataView gbv;
         private System.Windows.Forms.ComboBox gbx;
         private System.Windows.Forms.TextBox gbz;
         private DevExpress.XtraGrid.Columns.GridColumn gcApprovedBy;
