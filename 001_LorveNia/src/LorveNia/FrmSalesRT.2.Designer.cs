@@ -426,12 +426,6 @@ namespace LorveNia {
             this.dvInventory = new System.Data.DataView();
             this.dvItem = new System.Data.DataView();
             this.dvReport = new System.Data.DataView();
-            this.fzz = new System.Data.DataView();
-            this.gaa = new System.Data.DataView();
-            this.gab = new System.Data.DataView();
-            this.gae = new dsInventory();
-            this.gaf = new System.Data.DataView();
-            this.gag = new System.Windows.Forms.CheckBox();
             this.gai = new System.Windows.Forms.TextBox();
             this.gal = new System.Windows.Forms.TextBox();
             this.gan = new System.Windows.Forms.TextBox();
@@ -447,7 +441,6 @@ namespace LorveNia {
             this.gbs = new System.Data.DataView();
             this.gbt = new System.Windows.Forms.CheckBox();
             this.gbu = new System.Windows.Forms.ComboBox();
-            this.gbv = new System.Data.DataView();
             this.gbx = new System.Windows.Forms.ComboBox();
             this.gbz = new System.Windows.Forms.TextBox();
             this.gcApprovedBy = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -463,21 +456,18 @@ namespace LorveNia {
             this.gcj = new System.Windows.Forms.DateTimePicker();
             this.gclInventory = new DevExpress.XtraGrid.GridControl();
             this.gclSaleOrderDetailSet = new DevExpress.XtraGrid.GridControl();
-            this.gcm = new AccPanel();
             this.gcp = new System.Windows.Forms.TextBox();
             this.gct = new System.Windows.Forms.DateTimePicker();
             this.gcu = new System.Windows.Forms.DateTimePicker();
             this.gcv = new System.Data.DataView();
             this.gcx = new System.Windows.Forms.Button();
             this.gcy = new System.Windows.Forms.DateTimePicker();
-            this.gda = new AccPanel();
             this.gdb = new System.Data.DataView();
             this.gde = new System.Data.DataView();
             this.gdi = new System.Windows.Forms.DateTimePicker();
             this.gdl = new System.Windows.Forms.DateTimePicker();
             this.gdn = new System.Data.DataView();
             this.gdo = new System.Data.DataView();
-            this.gdq = new dsInventoryR();
             this.gdr = new System.Data.DataView();
             this.gds = new System.Data.DataView();
             this.gdw = new System.Windows.Forms.TextBox();
@@ -522,7 +512,6 @@ namespace LorveNia {
             this.gjv = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.gjw = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gkh = new System.Windows.Forms.TextBox();
-            this.gkk = new CustomGridView();
             this.gpAcc = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gpCollStatus = new DevExpress.XtraEditors.GroupControl();
             this.gpCost = new DevExpress.XtraEditors.GroupControl();
@@ -728,6 +717,22 @@ namespace LorveNia {
                 new DevExpress.XtraGrid.GridGroupSummaryItem(), new DevExpress.XtraGrid.GridGroupSummaryItem(),
                 new DevExpress.XtraGrid.GridGroupSummaryItem(), new DevExpress.XtraGrid.GridGroupSummaryItem() });
 
+            this.dvInventory.Table = this.dsInventory1.InventoryR;
+            this.dvItem.Table = this.dsCD.Inventory;
+            this.dtvSales.Table = this.dsCD.Sales;
+            this.gbv.Table = this.dsInventory1.InventorySerial;
+            this.gdb.Table = this.dsInventory1.InventoryCS;
+            this.bindingSourceVolDis.DataSource = this.dsCS;
+            this.bindingSourceVolDis.DataMember = "InventoryVolDis";
+
+            foreach (RepositoryItemLookUpEdit lookup in new RepositoryItemLookUpEdit[] { this.repID, this.repPriceID, this.repProject,
+                this.repMethod, this.repSales, this.repTaxCn, this.repPeriod, this.repAlloc, this.repSoTaxCn })
+            {
+                lookup.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
+                    new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Code", ""),
+                    new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Description", "") });
+            }
+
             this.tabControl1.Controls.Add(this.tabPage1);
             this.tabControl1.Controls.Add(this.tabPage2);
             this.tabControl1.Controls.Add(this.tabPage3);
@@ -882,7 +887,6 @@ namespace LorveNia {
             this.Controls.Add(this.dteFrom);
             this.Controls.Add(this.dteTo);
             this.Controls.Add(this.dtpDocDate);
-            this.Controls.Add(this.gag);
             this.Controls.Add(this.gai);
             this.Controls.Add(this.gal);
             this.Controls.Add(this.gan);
@@ -908,13 +912,11 @@ namespace LorveNia {
             this.Controls.Add(this.gcj);
             this.Controls.Add(this.gclInventory);
             this.Controls.Add(this.gclSaleOrderDetailSet);
-            this.Controls.Add(this.gcm);
             this.Controls.Add(this.gcp);
             this.Controls.Add(this.gct);
             this.Controls.Add(this.gcu);
             this.Controls.Add(this.gcx);
             this.Controls.Add(this.gcy);
-            this.Controls.Add(this.gda);
             this.Controls.Add(this.gdi);
             this.Controls.Add(this.gdl);
             this.Controls.Add(this.gdw);
@@ -1002,6 +1004,11 @@ namespace LorveNia {
             this.Controls.Add(this.xdTo);
             this.Controls.Add(this.xtraTabSaleOrderDetailSet);
             this.Controls.Add(this.tabControl1);
+
+            this.gjv.CustomSummaryCalculate += new DevExpress.Data.CustomSummaryEventHandler(this.gjv_CustomSummaryCalculate);
+            this.gjv.RowCellStyle += new RowCellStyleEventHandler(this.gjv_RowCellStyle);
+            this.gvSaleOrderDetailSet.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.gvSaleOrderDetailSet_CustomDrawCell);
+            this.chkOrderSetFilter.CheckedChanged += new EventHandler(this.chkOrderSetFilter_CheckedChanged);
 
             this.Name = "FrmSalesRT";
             this.Load += new EventHandler(this.FrmSalesRT_Load);

@@ -5,7 +5,13 @@ using System.Windows.Forms;
 
 namespace LorveNia {
     // FrmSalesRT1.cs declares these objects under word names, in the order of the obfuscated names the
-    // other pieces use (fta = errorProvider, ftb.. = splash, report, odbcCommand1..56, fvh.. = dataReader, toolTip, ..., fye.. = list1..33).
+    // other pieces use (fta = errorProvider, ftb.. = splash, report, odbcCommand1..56, fvh.. = dataReader,
+    // toolTip, ..., fye = dialogResult, fyf.. = list1..33, fzm.. = helpProvider, tabControl1, ..., checkBox1).
+    // Past checkBox1 the two orders part. Joined there: fzz.. = dataView2..4, gae = dsInventory1, gaf =
+    // dataView7, gag = checkBox2 (dsCommon1 declared elsewhere in the obfuscated order; dataView3 is the
+    // list whose moves reload the record, gmo, as gaa's do), gbv = dataView9 (position2 indexes gbv, as
+    // fwu does), and the objects of a kind found once, or in the same order: gdq = dsInventoryR1,
+    // gcm, gda = accPanel2, 3, gkk = customGridView1, gkr.. = memoryStream1..5.
     public partial class FrmSalesRT {
         ErrorProvider fta { get => errorProvider; set => errorProvider = value; }
         DevExpress.XtraReports.UI.XtraReport ftc { get => report; set => report = value; }
@@ -145,9 +151,25 @@ namespace LorveNia {
         System.Windows.Forms.ComboBox fzr { get => comboBox1; set => comboBox1 = value; }
         System.Windows.Forms.Label fzu { get => label3; set => label3 = value; }
         System.Windows.Forms.TextBox fzx { get => textBox1; set => textBox1 = value; }
+        DataView fzz { get => dataView2; set => dataView2 = value; }
+        DataView gaa { get => dataView3; set => dataView3 = value; }
+        DataView gab { get => dataView4; set => dataView4 = value; }
+        dsInventory gae { get => dsInventory1; set => dsInventory1 = value; }
+        DataView gaf { get => dataView7; set => dataView7 = value; }
+        System.Windows.Forms.CheckBox gag { get => checkBox2; set => checkBox2 = value; }
+        DataView gbv { get => dataView9; set => dataView9 = value; }
+        AccPanel gcm { get => accPanel2; set => accPanel2 = value; }
+        AccPanel gda { get => accPanel3; set => accPanel3 = value; }
+        dsInventoryR gdq { get => dsInventoryR1; set => dsInventoryR1 = value; }
+        CustomGridView gkk { get => customGridView1; set => customGridView1 = value; }
+        System.IO.MemoryStream gkr { get => memoryStream1; set => memoryStream1 = value; }
+        System.IO.MemoryStream gks { get => memoryStream2; set => memoryStream2 = value; }
+        System.IO.MemoryStream gkt { get => memoryStream3; set => memoryStream3 = value; }
+        System.IO.MemoryStream gku { get => memoryStream4; set => memoryStream4 = value; }
+        System.IO.MemoryStream gkv { get => memoryStream5; set => memoryStream5 = value; }
         // The Load piece (FrmSalesRT.2.cs) and the order-set piece (.15.cs) name these two by their type.
         GridCheckMarksSR GridCheckMarksSR { get => gridCheckMarks; set => gridCheckMarks = value; }
-        dsInventory dsInventory { get => gae; set => gae = value; }
+        dsInventory dsInventory { get => dsInventory1; set => dsInventory1 = value; }
     }
 
     // Fields of the controls, components and values the pieces use that no piece declares.
@@ -260,11 +282,11 @@ namespace LorveNia {
         private DevExpress.XtraGrid.Columns.GridColumn colUnitOfMeasure;
         private DevExpress.XtraGrid.Columns.GridColumn colUnitOfMeasureEdit;
         private DevExpress.XtraGrid.Columns.GridColumn colUnitPrice;
-        private string const_ItemType_Inv;
-        private string const_ItemType_Non;
-        private string const_ItemType_Oth;
-        private string const_ItemType_Ser;
-        private string const_ItemType_Txt;
+        private const string const_ItemType_Inv = "Inventory";
+        private const string const_ItemType_Non = "Non-Inventory";
+        private const string const_ItemType_Oth = "Other";
+        private const string const_ItemType_Ser = "Service";
+        private const string const_ItemType_Txt = "Text";
         private GeneralPurpose daCode_Common_Name = new GeneralPurpose();
         private const string dcAllItems = "AllItems";
         private const string dcAmount = "Amount";
@@ -317,12 +339,6 @@ namespace LorveNia {
         private System.Data.DataView dvInventory;
         private System.Data.DataView dvItem;
         private System.Data.DataView dvReport;
-        private System.Data.DataView fzz;
-        private System.Data.DataView gaa;
-        private System.Data.DataView gab;
-        private dsInventory gae;
-        private System.Data.DataView gaf;
-        private System.Windows.Forms.CheckBox gag;
         private System.Windows.Forms.TextBox gai;
         private System.Windows.Forms.TextBox gal;
         private System.Windows.Forms.TextBox gan;
@@ -338,7 +354,6 @@ namespace LorveNia {
         private System.Data.DataView gbs;
         private System.Windows.Forms.CheckBox gbt;
         private System.Windows.Forms.ComboBox gbu;
-        private System.Data.DataView gbv;
         private System.Windows.Forms.ComboBox gbx;
         private System.Windows.Forms.TextBox gbz;
         private DevExpress.XtraGrid.Columns.GridColumn gcApprovedBy;
@@ -354,21 +369,18 @@ namespace LorveNia {
         private System.Windows.Forms.DateTimePicker gcj;
         private DevExpress.XtraGrid.GridControl gclInventory;
         private DevExpress.XtraGrid.GridControl gclSaleOrderDetailSet;
-        private AccPanel gcm;
         private System.Windows.Forms.TextBox gcp;
         private System.Windows.Forms.DateTimePicker gct;
         private System.Windows.Forms.DateTimePicker gcu;
         private System.Data.DataView gcv;
         private System.Windows.Forms.Button gcx;
         private System.Windows.Forms.DateTimePicker gcy;
-        private AccPanel gda;
         private System.Data.DataView gdb;
         private System.Data.DataView gde;
         private System.Windows.Forms.DateTimePicker gdi;
         private System.Windows.Forms.DateTimePicker gdl;
         private System.Data.DataView gdn;
         private System.Data.DataView gdo;
-        private dsInventoryR gdq;
         private System.Data.DataView gdr;
         private System.Data.DataView gds;
         private System.Windows.Forms.TextBox gdw;
@@ -413,13 +425,7 @@ namespace LorveNia {
         private DevExpress.XtraGrid.Views.Grid.GridView gjv;
         private DevExpress.XtraGrid.Columns.GridColumn gjw;
         private System.Windows.Forms.TextBox gkh;
-        private CustomGridView gkk;
         private bool gkq;
-        private System.IO.MemoryStream gkr = new System.IO.MemoryStream();
-        private System.IO.MemoryStream gks = new System.IO.MemoryStream();
-        private System.IO.MemoryStream gkt = new System.IO.MemoryStream();
-        private System.IO.MemoryStream gku = new System.IO.MemoryStream();
-        private System.IO.MemoryStream gkv = new System.IO.MemoryStream();
         private string gkw;
         private int gkx;
         private double gky;
@@ -554,41 +560,41 @@ namespace LorveNia {
         private System.Windows.Forms.Panel pnlMaster;
         private string psCN;
         private string psConfig;
-        private string psCustomerFilter;
+        private const string psCustomerFilter = "CustomerID = '";
         private string psDiscount;
-        private string psEscapedQuote;
-        private string psExpireDateCulture;
-        private string psExpireDateFormat;
+        private const string psEscapedQuote = "''";
+        private const string psExpireDateCulture = "en-US";
+        private const string psExpireDateFormat = "yyMMdd";
         private string psGlobalDiscount;
-        private string psItemClose;
-        private string psItemNotFoundOpen;
-        private string psItemOpen;
-        private string psItemTypeFixed;
-        private string psItemTypeLot;
-        private string psItemTypeModifier;
-        private string psItemTypeSerial;
-        private string psItemTypeService;
-        private string psItemTypeSet;
-        private string psItemTypeText;
+        private const string psItemClose = ")";
+        private const string psItemNotFoundOpen = " '";
+        private const string psItemOpen = " (";
+        private const string psItemTypeFixed = "Fixed";
+        private const string psItemTypeLot = "Lot";
+        private const string psItemTypeModifier = "Modifier";
+        private const string psItemTypeSerial = "Serial";
+        private const string psItemTypeService = "Service";
+        private const string psItemTypeSet = "Set";
+        private const string psItemTypeText = "Text";
         private string psMethod;
-        private string psOrderSetFilter;
+        private const string psOrderSetFilter = "SetStatus = 'New'";
         private string psQuotation;
         private string psQuotationNoGst;
-        private string psQuote;
+        private const string psQuote = "'";
         private string psReportDesignName;
-        private string psReportPropertyFirst;
-        private string psReportPropertySecond;
-        private string psReportTagSet;
-        private string psReportTagSetDetail;
-        private string psReportType;
+        private const string psReportPropertyFirst = "ReportUnit";
+        private const string psReportPropertySecond = "ReportPrintOptions";
+        private const string psReportTagSet = "Set";
+        private const string psReportTagSetDetail = "SetDetail";
+        private const string psReportType = "SalesReturn";
         private string psSOUDF_1;
         private string psSOUDF_2;
         private string psSOUDF_3;
-        private string psSendKeyTab;
-        private string psSetStatusNew;
-        private string psStockNotEnough;
-        private string psTableSaleOrder;
-        private string psTableSaleOrderDetail;
+        private const string psSendKeyTab = "{TAB}";
+        private const string psSetStatusNew = "New";
+        private const string psStockNotEnough = "Stock is not enough for";
+        private const string psTableSaleOrder = "SaleOrder";
+        private const string psTableSaleOrderDetail = "SaleOrderDetail";
         private string psTypeCode;
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repAlloc;
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repAllocation;
