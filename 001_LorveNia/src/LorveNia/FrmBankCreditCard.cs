@@ -22,6 +22,9 @@ namespace LorveNia
         internal DevExpress.XtraGrid.Columns.GridColumn cChooseAccBankColumn;
         internal DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit oBankNameLookUpEdit;
         internal DevExpress.XtraGrid.Views.Grid.GridView oBankCreditCardGridView;
+        // The grid and the bank lookup under the names the sales invoice screen uses.
+        internal DevExpress.XtraGrid.GridControl hsv => this.oBankCreditCardGrid;
+        internal DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit hsx => this.oBankNameLookUpEdit;
         private DevExpress.XtraGrid.Columns.GridColumn cChooseIsCreditCard;
         private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit oBankIsCreditCardRepositoryItemCheckEdit;
 

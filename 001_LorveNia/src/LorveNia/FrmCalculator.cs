@@ -8,6 +8,8 @@ namespace LorveNia
     public class FrmCalculator : Form
     {
         internal TextBox txtInput;
+        /// <summary>The input box under the name the sales invoice screen uses.</summary>
+        internal TextBox fpo => this.txtInput;
         private Button btn7;
         private Button btn8;
         private Button btn9;

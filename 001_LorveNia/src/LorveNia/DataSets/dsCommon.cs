@@ -20,6 +20,7 @@ namespace LorveNia
 				"TransactionNumber,TransDate:t,VatID,VouNo,Xch,yVat,yWithholding:d");
 			Add("BankDetail", "AccNo,Amount_TRAN:d,Amount_TRANBL:d,BaseAmt:d,Code,Description,fAmount:d,imWithdraw,TotalCharge:d," +
 				"TrAmt:d,TransactionNumber,xINTERNALID,yIndex");
+			Add("BankCreditCardDetail");
 			Add("BankDetail1");
 			Add("BankDetailR");
 			Add("BankDetail2");
@@ -128,6 +129,7 @@ namespace LorveNia
 		public DataTable AuxTable => Tables["AuxTable"];
 		public BankDataTable Bank => (BankDataTable)Tables["Bank"];
 		public DataTable BankDetail => Tables["BankDetail"];
+		public DataTable BankCreditCardDetail => Tables["BankCreditCardDetail"];
 		public DataTable BankDetail1 => Tables["BankDetail1"];
 		public DataTable BankDetailR => Tables["BankDetailR"];
 		public DataTable BankDetail2 => Tables["BankDetail2"];

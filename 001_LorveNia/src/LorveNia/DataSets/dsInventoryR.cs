@@ -57,9 +57,11 @@ namespace LorveNia
 			Add("ReportTable");
 			Add("SaleDetail", "Bal:d,Balance:d,CalcValue,Code,Cost:d,Cost1:d,Date:t,DocNo,DType,Line_Number,Manual,Sell,Type");
 			Add("Sales", "OrderType");
+			Add("SalesColR");
 			Add("SalesDetail", "Amount:d,BalanceSub:d,CostOfGoodsSold:d,Credit:d,CurrencyCode,CustomerCode,Debet:d,Description," +
 				"ExchangeRate:d,InventoryTotal:d,InvoiceDate:t,InvoiceNo,ItemCode,JobCode,JobCost:d,LocationCode," +
 				"MaxQty:d,Name,Qty:d,SalespersonCode,ShortName,StockCategory,StockName,SubTotal:d,TaxCode,TaxPayable:d");
+			Add("SalesDetailColR");
 			Add("SalesDetailR", "Amount:d,Comment,Cost_Price:d,Cost_Price_2:d,SO_id,SO_UN_UOM_id_exc,SO_UN_UOM_id_inc,SO_Unitary_Ratio," +
 				"SO_UOM_id,stock_Doc_No,Stock_id,Stock_Variance,Tax_Amt:d");
 			Add("SalesMasterR");
@@ -109,7 +111,9 @@ namespace LorveNia
 		public DataTable ReportTable => Tables["ReportTable"];
 		public DataTable SaleDetail => Tables["SaleDetail"];
 		public DataTable Sales => Tables["Sales"];
+		public DataTable SalesColR => Tables["SalesColR"];
 		public DataTable SalesDetail => Tables["SalesDetail"];
+		public DataTable SalesDetailColR => Tables["SalesDetailColR"];
 		public DataTable SalesDetailR => Tables["SalesDetailR"];
 		public DataTable SalesPackDetail2 => Tables["SalesPackDetail2"];
 		public DataTable SalesPackDetailR => Tables["SalesPackDetailR"];
