@@ -17,9 +17,6 @@ namespace LorveNia
 			this.its.ItemClick += new ItemClickEventHandler(this.barButtonPurchaseRG_ItemClick);
 			this.itt.ItemClick += new ItemClickEventHandler(this.barButtonPurchaseRT_ItemClick);
 			this.itv.ItemClick += new ItemClickEventHandler(this.barButtonPurchaseRTCS_ItemClick);
-			this.iur.ItemClick += new ItemClickEventHandler(this.barButtonSalesInvoice_ItemClick);
-			this.iuq.ItemClick += new ItemClickEventHandler(this.barButtonSalesClosed_ItemClick);
-			this.ius.ItemClick += new ItemClickEventHandler(this.barButtonSalesInvoice3_ItemClick);
 		}
 		
 
@@ -94,80 +91,6 @@ namespace LorveNia
 			childCount++;
 			irx.SelectedTab=oTabPag;
 			frm.Show();
-		}
-		private void barButtonSalesInvoice_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
-		{
-			if (!ConnectionExists())
-			{
-				return;
-			}
-			this.iur.Enabled = false;
-			pToolBar = LorveNiaEnum.TableMovementText.Clear;
-			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-			// FrmSalesInvoice serves three menu items, told apart by piFormNo 1, 2 and 3, the same
-			// way as the purchase CAN form.
-			piFormNo = 1;
-			MDIForm frm = new FrmSalesInvoice();
-			frm.MdiParent = this;
-			frm.Text = this.iur.Caption;
-			frm.TabCtrl=irx;
-			TabPage oTabPag = new TabPage();
-			oTabPag.Parent=irx;
-			oTabPag.Text=frm.Text;
-			oTabPag.Show();
-			frm.TabPag=oTabPag;
-			childCount++;
-			irx.SelectedTab=oTabPag;
-			frm.Show();
-			
-		}
-		private void barButtonSalesClosed_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
-		{
-			if (!ConnectionExists())
-			{
-				return;
-			}
-			this.iuq.Enabled = false;
-			pToolBar = LorveNiaEnum.TableMovementText.Clear;
-			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-			piFormNo = 2;
-			MDIForm frm = new FrmSalesInvoice();
-			frm.MdiParent = this;
-			frm.Text = this.iuq.Caption;
-			frm.TabCtrl=irx;
-			TabPage oTabPag = new TabPage();
-			oTabPag.Parent=irx;
-			oTabPag.Text=frm.Text;
-			oTabPag.Show();
-			frm.TabPag=oTabPag;
-			childCount++;
-			irx.SelectedTab=oTabPag;
-			frm.Show();
-			
-		}
-		private void barButtonSalesInvoice3_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
-		{
-			if (!ConnectionExists())
-			{
-				return;
-			}
-			this.ius.Enabled = false;
-			pToolBar = LorveNiaEnum.TableMovementText.Clear;
-			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-			piFormNo = 3;
-			MDIForm frm = new FrmSalesInvoice();
-			frm.MdiParent = this;
-			frm.Text = this.ius.Caption;
-			frm.TabCtrl=irx;
-			TabPage oTabPag = new TabPage();
-			oTabPag.Parent=irx;
-			oTabPag.Text=frm.Text;
-			oTabPag.Show();
-			frm.TabPag=oTabPag;
-			childCount++;
-			irx.SelectedTab=oTabPag;
-			frm.Show();
-			
 		}
     }
 }

@@ -27,6 +27,9 @@ namespace LorveNia
 			this.itk.ItemClick += new ItemClickEventHandler(this.barButtonPurchaseDC_ItemClick);
 			this.ith.ItemClick += new ItemClickEventHandler(this.barButtonPurchaseOS_ItemClick);
 			this.jbm.ItemClick += new ItemClickEventHandler(this.barButtonSalesInvoiceC_ItemClick);
+			this.iur.ItemClick += new ItemClickEventHandler(this.barButtonSalesInvoice_ItemClick);
+			this.iuq.ItemClick += new ItemClickEventHandler(this.barButtonSalesClosed_ItemClick);
+			this.ius.ItemClick += new ItemClickEventHandler(this.barButtonSalesInvoice3_ItemClick);
 		}
 	}
 }

@@ -22,7 +22,6 @@ namespace LorveNia
 			this.iuz.ItemClick += new ItemClickEventHandler(this.SalesReturnButton_ItemClick);
 			this.iuw.ItemClick += new ItemClickEventHandler(this.SalesOrderButton_ItemClick);
 			this.ivi.ItemClick += new ItemClickEventHandler(this.SalesInvoicePosButton_ItemClick);
-			this.ive.ItemClick += new ItemClickEventHandler(this.SalesDemoButton_ItemClick);
 			this.ivf.ItemClick += new ItemClickEventHandler(this.SalesDemoReturnButton_ItemClick);
 			this.ivh.ItemClick += new ItemClickEventHandler(this.SalesDemoReturnCSButton_ItemClick);
 		}
@@ -89,36 +88,6 @@ private void SalesInvoicePosButton_ItemClick(object sender, ItemClickEventArgs e
 	childCount++;
 	irx.SelectedTab = tabPage;
 	mDIForm.Show();
-}
-private void SalesDemoButton_ItemClick(object sender, ItemClickEventArgs e) {
-	if (ConnectionExists()) {
-		ive.Enabled = false;
-		pToolBar = LorveNiaEnum.TableMovementText.SalesInvoice;
-		Cursor.Current = Cursors.WaitCursor;
-		MDIForm mDIForm;
-		// pbIsConsignmentNT picks the window class. When it is true, FrmSalesDemoCS opens and
-		// piFormNo keeps its earlier value. When it is false, FrmSalesInvoice opens with piFormNo
-		// = 5.
-		if (pbIsConsignmentNT) {
-			mDIForm = new FrmSalesDemoCS();
-		} else {
-			piFormNo = 5;
-			mDIForm = new FrmSalesInvoice();
-		}
-		// Both branches end up as an MDIForm, so the shared tab setup below applies to either
-		// class.
-		mDIForm.MdiParent = this;
-		mDIForm.Text = ive.Caption;
-		mDIForm.TabCtrl = irx;
-		TabPage tabPage = new TabPage();
-		tabPage.Parent = irx;
-		tabPage.Text = mDIForm.Text;
-		tabPage.Show();
-		mDIForm.TabPag = tabPage;
-		childCount++;
-		irx.SelectedTab = tabPage;
-		mDIForm.Show();
-	}
 }
 private void SalesDemoReturnButton_ItemClick(object sender, ItemClickEventArgs e) {
 	if (ConnectionExists()) {

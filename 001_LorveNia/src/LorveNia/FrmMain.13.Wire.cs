@@ -23,6 +23,7 @@ namespace LorveNia
 			this.iux.ItemClick += new ItemClickEventHandler(this.SalesInvoiceOSButton_ItemClick);
 			this.iva.ItemClick += new ItemClickEventHandler(this.SalesDCNoteButton_ItemClick);
 			this.jbn.ItemClick += new ItemClickEventHandler(this.SalesInvoiceCButton_ItemClick);
+			this.ive.ItemClick += new ItemClickEventHandler(this.SalesDemoButton_ItemClick);
 		}
 	}
 }

@@ -377,5 +377,35 @@ private void SalesDCNoteButton_ItemClick(object sender, ItemClickEventArgs e) {
 	irx.SelectedTab = tabPage;
 	mDIForm.Show();
 }
+private void SalesDemoButton_ItemClick(object sender, ItemClickEventArgs e) {
+	if (ConnectionExists()) {
+		ive.Enabled = false;
+		pToolBar = LorveNiaEnum.TableMovementText.SalesInvoice;
+		Cursor.Current = Cursors.WaitCursor;
+		MDIForm mDIForm;
+		// pbIsConsignmentNT picks the window class. When it is true, FrmSalesDemoCS opens and
+		// piFormNo keeps its earlier value. When it is false, FrmSalesInvoice opens with piFormNo
+		// = 5.
+		if (pbIsConsignmentNT) {
+			mDIForm = new FrmSalesDemoCS();
+		} else {
+			piFormNo = 5;
+			mDIForm = new FrmSalesInvoice();
+		}
+		// Both branches end up as an MDIForm, so the shared tab setup below applies to either
+		// class.
+		mDIForm.MdiParent = this;
+		mDIForm.Text = ive.Caption;
+		mDIForm.TabCtrl = irx;
+		TabPage tabPage = new TabPage();
+		tabPage.Parent = irx;
+		tabPage.Text = mDIForm.Text;
+		tabPage.Show();
+		mDIForm.TabPag = tabPage;
+		childCount++;
+		irx.SelectedTab = tabPage;
+		mDIForm.Show();
+	}
+}
 }
 }

@@ -338,9 +338,9 @@ namespace LorveNia
 		private Button bjp = new Button();
 		private Panel bjq = new Panel();
 		private Label bjr = new Label();
-		private Label bjs = new Label();
-		private Label bjt = new Label();
-		private Label bju = new Label();
+		private TabPage bjs = new TabPage();
+		private TabPage bjt = new TabPage();
+		private TabPage bju = new TabPage();
 		private TextBox bjv = new TextBox();
 		private TextBox bjw = new TextBox();
 		private TextBox bjx = new TextBox();
@@ -564,9 +564,9 @@ namespace LorveNia
 		private GridColumn btx = new GridColumn();
 		private Panel btz = new Panel();
 		private Label bua = new Label();
-		private Label bub = new Label();
+		private TabPage bub = new TabPage();
 		private SpreadsheetGear.Windows.Forms.WorkbookView buc = new SpreadsheetGear.Windows.Forms.WorkbookView();
-		private Label bue = new Label();
+		private TabPage bue = new TabPage();
 		private DataView buf = new DataView();
 		private DataView bug = new DataView();
 		private DataView buh = new DataView();
@@ -696,7 +696,6 @@ namespace LorveNia
 		private TextBox txtTotal1 = new TextBox();
 		private TextBox txtTotal2 = new TextBox();
 		private TextBox txtTotal3 = new TextBox();
-		private int whichToolStrip;
 		private XtraTabPage xtraTabPage1 = new XtraTabPage();
 
 		/// <summary>The unit popup grid: its view ory, the unit columns orw and orx, the grid orv.</summary>

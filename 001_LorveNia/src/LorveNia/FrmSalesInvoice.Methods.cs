@@ -1,0 +1,197 @@
+// The steps FrmSalesInvoice's pieces call under one name and hold under another (joined to the
+// holding member), and the steps no file holds, written from their callers.
+namespace LorveNia
+{
+	using System;
+	using System.Data.Odbc;
+	using System.Windows.Forms;
+
+	public partial class FrmSalesInvoice
+	{
+		// The popup grids' handlers under the names the constructor wires: the quotation list
+		// (pogdSQ in bbl), the unit list (pogdUM in bbj) and the number list (bbp).
+		private void gridView6_KeyDown(object sender, KeyEventArgs e) { this.popupInvoice_KeyDown(sender, e); }
+		private void gridView6_DoubleClick(object sender, EventArgs e) { this.popupInvoice_Click(sender, e); }
+		private void gridViewUM_KeyDown(object sender, KeyEventArgs e) { this.OnUnitPopupKeyDown(sender, e); }
+		private void gridViewUM_DoubleClick(object sender, EventArgs e) { this.OnUnitPopupClick(sender, e); }
+		private void gridView3_KeyDown(object sender, KeyEventArgs e) { this.NumberPopup_KeyDown(sender, e); }
+		private void gridView3_DoubleClick(object sender, EventArgs e) { this.NumberPopup_DoubleClick(sender, e); }
+
+		// Steps held under another name.
+		private void function_RestrictControls() { this.DisableTabButtons(); }
+		private bool bIsItemInTable(string itemId) { return this.checkItemNoExist(itemId); }
+		private void pToolBarActionSet(LorveNiaEnum.RefreshToolbarText value) { this.bwk(value); }
+		private void RefreshButtonTooltipText(LorveNiaEnum.RefreshToolbarText value) { this.bwk(value); }
+		private void needAddOrChange() { this.bvm(); }
+		private void bNothingInEntryStatus(bool enabled) { this.cct(enabled); }
+		private void RecalculateDetail() { this.bye(); }
+		private void SetBarcodeDataS() { this.bww(); }
+		private void SetControlGH02() { this.bwx(); }
+
+		/// <summary>The toolbar state of the form (bbd) under the name the line pieces use.</summary>
+		private LorveNiaEnum.RefreshToolbarText whichToolStrip => this.bbd;
+
+		/// <summary>
+		/// Navigation moves the position of bgr only; the record now current is shown, as
+		/// Form_Activated shows it. Not while a record is being added or changed.
+		/// </summary>
+		private void Change_Row(object sender, EventArgs e)
+		{
+			if (this.BindingContext[this.bgr].Position == -1 || this.bbu || this.bbt)
+			{
+				return;
+			}
+			this.bwt(this.brm.Text);
+		}
+
+		/// <summary>
+		/// A failed write: clears bClean so no later write of this save runs, rolls back the shared
+		/// transaction (an error of Rollback itself is swallowed) and shows the message.
+		/// </summary>
+		private void bCheckButton(string message)
+		{
+			this.bClean = false;
+			try
+			{
+				FrmMain.pTransaction.Rollback();
+			}
+			catch
+			{
+			}
+			MessageBox.Show(message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+		}
+
+		/// <summary>Commits the pending edit of the current invoice record.</summary>
+		private void UpdateCurrentRecordSales()
+		{
+			if (this.BindingContext[this.bgr].Position != -1)
+			{
+				this.BindingContext[this.bgr].EndCurrentEdit();
+			}
+		}
+
+		/// <summary>Sets the report's line count before it is filled, as byj does.</summary>
+		private void PrepareReport()
+		{
+			FrmMain.SetReportLines(this.axs);
+		}
+
+		/// <summary>The lines changed in the depot popup: the amounts are worked out again and the
+		/// detail grid shows them.</summary>
+		private void functionUpdateBOMGrid()
+		{
+			this.BindingContext[this.bbg].EndCurrentEdit();
+			this.bye();
+			this.bmf.RefreshDataSource();
+		}
+
+		/// <summary>Loads the allocation rows of the document number typed in txtDocNo.</summary>
+		private void LoadDocument()
+		{
+			this.isDocNoChanged = false;
+			this.Search_Proc(this.txtDocNo.Text.Trim());
+		}
+
+		/// <summary>The inventory lookup lists the items of bgq.</summary>
+		private void PrepareInventoryLookup()
+		{
+			this.frmInventoryLookup.gcLookup.DataSource = this.bgq;
+		}
+
+		/// <summary>Rebinds the allocation grid to its rows after they changed.</summary>
+		private void RefreshInventoryCS()
+		{
+			this.gcInventoryCS.DataSource = null;
+			this.gcInventoryCS.DataSource = this.dvInventoryCS;
+		}
+
+		/// <summary>Shows the header of the given reference number: the first header row whose
+		/// 18031 value is that number becomes current.</summary>
+		private void bLoadRecordForCurrentRefNo(string refNo)
+		{
+			for (int i = 0; i < this.dvSalesTable.Count; i++)
+			{
+				if (this.dvSalesTable[i][StringTable.Get(18031)].ToString().Trim() == refNo.Trim())
+				{
+					this.BindingContext[this.dvSalesTable].Position = i;
+					break;
+				}
+			}
+			this.pLocalRefNo1 = refNo;
+		}
+
+		/// <summary>Makes the first header row current, when there is one.</summary>
+		private void bMoveFirstRecordToLogisticViewer()
+		{
+			if (this.dvSalesTable.Count > 0)
+			{
+				this.BindingContext[this.dvSalesTable].Position = 0;
+			}
+		}
+
+		/// <summary>Shows the sum of the line totals (33032) of dvSales in txtTotal1.</summary>
+		private void bSubTotalLogisticViewer()
+		{
+			double total = 0;
+			for (int i = 0; i < this.dvSales.Count; i++)
+			{
+				try
+				{
+					total += (double)this.dvSales[i][StringTable.Get(33032)];
+				}
+				catch
+				{
+				}
+			}
+			this.txtTotal1.Text = total.ToString(FrmMain.pcfcu);
+		}
+
+		/// <summary>After a line is removed the stock lines follow the lines still shown.</summary>
+		private void LiveInventoryIssue()
+		{
+			this.BindingContext[this.dvStockLines].EndCurrentEdit();
+			this.gvwStockLines.RefreshData();
+		}
+
+		// The child entries of a sales line, each written through its command inside the shared
+		// transaction; a failed write goes to bCheckButton. The commands' texts are in no file.
+		private void pInsertDetailChildEntry(double firstAmount, double secondAmount, string itemId, string userType, string serialNo)
+		{
+			this.pExecuteChildEntry(this.sqlInsDetChild, firstAmount, secondAmount, itemId, userType, serialNo);
+		}
+
+		private void pInsertDetailChildEntryDim(double firstAmount, double secondAmount, string locationId, string itemId)
+		{
+			this.pExecuteChildEntry(this.sqlCMDetChild, firstAmount, secondAmount, locationId, itemId);
+		}
+
+		private void pInsertDetailSerialChildEntry(double amount, string itemId, string serialNo)
+		{
+			this.pExecuteChildEntry(this.sqlInsDetCS, amount, itemId, serialNo);
+		}
+
+		private void pInsertDetailBatchChildEntry(double amount, string itemId, string batchNo)
+		{
+			this.pExecuteChildEntry(this.sqlInsDetAdd, amount, itemId, batchNo);
+		}
+
+		/// <summary>Runs command with the values as its parameters, in order.</summary>
+		private void pExecuteChildEntry(OdbcCommand command, params object[] values)
+		{
+			command.Transaction = FrmMain.pTransaction;
+			command.Parameters.Clear();
+			for (int i = 0; i < values.Length; i++)
+			{
+				command.Parameters.AddWithValue("@p" + i, values[i]);
+			}
+			try
+			{
+				command.ExecuteNonQuery();
+			}
+			catch (Exception ex)
+			{
+				this.bCheckButton(ex.Message);
+			}
+		}
+	}
+}
