@@ -5,6 +5,7 @@
 // the entry page. The form's own events go to the handlers the pieces hold for them.
 namespace LorveNia
 {
+	using DevExpress.XtraEditors;
 	using DevExpress.XtraGrid;
 	using DevExpress.XtraGrid.Columns;
 	using DevExpress.XtraGrid.Views.Grid;
@@ -512,6 +513,40 @@ namespace LorveNia
 			this.gcInventoryCS.Dock = DockStyle.Top;
 			this.bju.AutoScroll = true;
 			this.bju.Controls.AddRange(new Control[] { this.boh, this.bqa, this.gcDetail, this.gcInventoryCS, blfGrid, booGrid, gvwSalesGrid, gvwSalesLinesGrid, gvwStockLinesGrid, gvwExtraLinesGrid, this.buc });
+			// The lookups of codes (lists of MiscTable) show a code and its description.
+			foreach (DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit lookup in new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit[] {
+				this.bmt, this.bnk, this.bnw, this.bny, this.bob, this.bom, this.boq, this.bos, this.bou, this.box, this.bqm })
+			{
+				lookup.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
+					new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Code", "Code"),
+					new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Description", 30, "Description") });
+				lookup.DisplayMember = "Description";
+				lookup.ValueMember = "Code";
+			}
+			// The customer lookups list bgs's customers by code and name.
+			foreach (LookUpEdit lookup in new LookUpEdit[] { this.boc, this.bqs })
+			{
+				lookup.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
+					new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Buyer", "Buyer", 75, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Near),
+					new DevExpress.XtraEditors.Controls.LookUpColumnInfo("BuyerN", "Name", 175, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Near) });
+				lookup.Properties.DataSource = this.bgs;
+				lookup.Properties.DisplayMember = "BuyerN";
+				lookup.Properties.ValueMember = "Buyer";
+			}
+			// The views of the datasets' tables: the invoices (bgr) and their lines (bbg), the
+			// customers (bgs, bkw, sorted on the code their Find takes) and the items (bgq).
+			this.bgr.Table = this.bgv.Sales;
+			this.bbg.Table = this.bgv.SalesDetail;
+			this.bgs.Table = this.bgl.Buyer;
+			this.bgs.Sort = "Buyer";
+			this.bkw.Table = this.bgl.Buyer;
+			this.bkw.Sort = "Buyer";
+			this.bgq.AllowNew = false;
+			this.bgq.Table = this.bgv.Inventory;
+			this.bgq.Sort = "InventoryKey";
+			this.bkz.Table = this.bgl.InventoryVolDis;
+			this.bsz.Table = this.bgl.BankCreditCardDetail;
+			this.bjf.Table = this.bgv.Sales1;
 			this.Controls.Add(this.bgb);
 			// The form.
 			this.ClientSize = new System.Drawing.Size(1000, 680);
