@@ -595,9 +595,10 @@ namespace LorveNia
 		private DataView detailView = new DataView();
 		private int docMode;
 		private DataRowView drvSalesTable;
-		private dsInventory dsInventorySerial = new dsInventory();
-		private dsInventory dsSales = new dsInventory();
-		private dsCommon ds_Sales_Inv_List = new dsCommon();
+		// The word-named pieces' names of the screen's datasets (bgv, bgl) and helper (bbq).
+		private dsInventory dsInventorySerial => this.bgv;
+		private dsInventory dsSales => this.bgv;
+		private dsCommon ds_Sales_Inv_List => this.bgl;
 		private DateTimePicker dtpIssueDate = new DateTimePicker();
 		private DataView dvClassification = new DataView();
 		private DataView dvExtraLines = new DataView();
@@ -611,7 +612,7 @@ namespace LorveNia
 		private DateTimePicker gayear_id = new DateTimePicker();
 		private GridControl gcDetail = new GridControl();
 		private GridControl gcInventoryCS = new GridControl();
-		private GeneralPurpose generalPurpose = new GeneralPurpose();
+		private GeneralPurpose generalPurpose => this.bbq;
 		private Label gnetprice = new Label();
 		private TextBox gprice1 = new TextBox();
 		private TextBox gprice2 = new TextBox();
@@ -640,7 +641,7 @@ namespace LorveNia
 		private GridColumn itemRefNo = new GridColumn();
 		private TextBox lblLastNumber = new TextBox();
 		private TextBox lblMissingNumber = new TextBox();
-		private GeneralPurpose needMinusStock = new GeneralPurpose();
+		private GeneralPurpose needMinusStock => this.bbq;
 		private OdbcDataReader odbcReader;
 		private ButtonEdit oldRefNoButtonEdit = new ButtonEdit();
 		private int originalHeight;

@@ -547,6 +547,22 @@ namespace LorveNia
 			this.bkz.Table = this.bgl.InventoryVolDis;
 			this.bsz.Table = this.bgl.BankCreditCardDetail;
 			this.bjf.Table = this.bgv.Sales1;
+			// The serials of the lines (bio), their quantities (buh), the lots with their costs (bjm)
+			// and serials (brh), the stock of the items (biv), the serial numbers (boy), the number
+			// list (bqq) and the allocation rows (dvInventoryCS): each view over the table that the
+			// piece filling it loads. The report views: headers (bku, bst) and lines (bkt, bsu).
+			this.bio.Table = this.bgv.InventorySerial;
+			this.buh.Table = this.bgv.InventorySerialQDetail;
+			this.bjm.Table = this.bgv.PurchaseDetailLog;
+			this.brh.Table = this.bgv.InventorySerial1;
+			this.biv.Table = this.bgv.InventoryR;
+			this.boy.Table = this.bgv.InventorySerial2;
+			this.bqq.Table = this.bgv.Sales;
+			this.dvInventoryCS.Table = this.bgv.InventoryCS;
+			this.bku.Table = this.bkv.SalesColR;
+			this.bst.Table = this.bkv.SalesColR;
+			this.bkt.Table = this.bkv.SalesDetailColR;
+			this.bsu.Table = this.bkv.SalesDetailColR;
 			this.Controls.Add(this.bgb);
 			// The form.
 			this.ClientSize = new System.Drawing.Size(1000, 680);

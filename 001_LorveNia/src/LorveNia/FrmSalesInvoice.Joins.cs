@@ -31,9 +31,9 @@ namespace LorveNia
 		private string bya(string TheCode) { return this.GetLineAccNo(TheCode); }
 		private void byb(string pszItemNo) { this.ProductBundle(pszItemNo); }
 		private void bye() { this.CalculateAmount(); }
-		private void byf() { this.SelectLastReport(); }
-		private void byg() { this.LoadReport(); }
-		private void byh() { this.ReCalculateAmount(); }
+		private void byf() { this.ReCalculateAmount(); }
+		private void byg() { this.SelectLastReport(); }
+		private void byh() { this.LoadReport(); }
 		private void byi(bool e) { this.CreateReportLines(e); }
 		private void byk(bool lbDetailPic, bool lbHeaderPic) { this.Generate(lbDetailPic, lbHeaderPic); }
 		private void byl() { this.GenerateData(); }
