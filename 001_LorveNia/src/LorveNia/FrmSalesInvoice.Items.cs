@@ -563,6 +563,39 @@ namespace LorveNia
 			this.bst.Table = this.bkv.SalesColR;
 			this.bkt.Table = this.bkv.SalesDetailColR;
 			this.bsu.Table = this.bkv.SalesDetailColR;
+			// The controls' events that the pieces' handlers are written for: the line grid (bmf,
+			// bmg), its item lookup (bte), the serial grid (boi) and its check box (bqw), the stock
+			// list (blj), the currency combos (biq, bps), the payment type (comboBox12) and the
+			// header check boxes (bim is the print-all box).
+			this.bmg.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.DetailView_CustomDrawCell);
+			this.bmg.KeyPress += new KeyPressEventHandler(this.DetailView_KeyPress);
+			this.bmg.DoubleClick += new System.EventHandler(this.DetailView_ShowItemDetails);
+			this.bmf.Enter += new System.EventHandler(this.DetailView_Enter);
+			this.bte.EditValueChanged += new System.EventHandler(this.ItemLookUp_EditValueChanged);
+			this.bte.Validating += new System.ComponentModel.CancelEventHandler(this.ItemLookUp_Validating);
+			this.bte.CloseUp += new DevExpress.XtraEditors.Controls.CloseUpEventHandler(this.ItemLookUp_CloseUp);
+			this.bte.Closed += new DevExpress.XtraEditors.Controls.ClosedEventHandler(this.ItemLookUp_Closed);
+			this.bte.KeyPress += new KeyPressEventHandler(this.ItemLookUp_KeyPress);
+			this.bte.Popup += new System.EventHandler(this.ItemLookUp_Popup);
+			this.bte.ProcessNewValue += new DevExpress.XtraEditors.Controls.ProcessNewValueEventHandler(this.ItemLookUp_ProcessNewValue);
+			this.bte.QueryPopUp += new System.ComponentModel.CancelEventHandler(this.ItemLookUp_QueryPopUp);
+			this.boi.CustomSummaryCalculate += new DevExpress.Data.CustomSummaryEventHandler(this.gvSerial_CustomSummaryCalculate);
+			this.boi.RowCellStyle += new RowCellStyleEventHandler(this.gvSerial_RowCellStyle);
+			this.bqw.CheckedChanged += new System.EventHandler(this.eSerialSelect_CheckedChanged);
+			this.blj.DoubleClick += new System.EventHandler(this.gridViewItems_DoubleClick);
+			this.biq.SelectedIndexChanged += new System.EventHandler(this.biq_SelectedIndexChanged);
+			this.bps.SelectedIndexChanged += new System.EventHandler(this.bps_SelectedIndexChanged);
+			this.bps.Enter += new System.EventHandler(this.bps_Enter);
+			this.comboBox12.SelectedIndexChanged += new System.EventHandler(this.cbPaymentType_SelectedIndexChanged);
+			foreach (CheckBox checkBox in new CheckBox[] { this.bgx, this.bja, this.checkBox1 })
+			{
+				checkBox.GotFocus += new System.EventHandler(this.CheckBox_GotFocus);
+				checkBox.Leave += new System.EventHandler(this.CheckBox_Leave);
+				checkBox.KeyPress += new KeyPressEventHandler(this.CheckBox_KeyPress);
+				checkBox.MouseMove += new MouseEventHandler(this.CheckBox_MouseMove);
+				checkBox.LostFocus += new System.EventHandler(this.CheckBox_LostFocus);
+			}
+			this.bim.LostFocus += new System.EventHandler(this.CheckBoxPrint_LostFocus);
 			this.Controls.Add(this.bgb);
 			// The form.
 			this.ClientSize = new System.Drawing.Size(1000, 680);
