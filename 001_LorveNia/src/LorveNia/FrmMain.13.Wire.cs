@@ -25,6 +25,7 @@ namespace LorveNia
 			this.jbn.ItemClick += new ItemClickEventHandler(this.SalesInvoiceCButton_ItemClick);
 			this.iuw.ItemClick += new ItemClickEventHandler(this.SalesOrderButton_ItemClick);
 			this.iuz.ItemClick += new ItemClickEventHandler(this.SalesReturnButton_ItemClick);
+			this.ive.ItemClick += new ItemClickEventHandler(this.SalesDemoButton_ItemClick);
 		}
 	}
 }
