@@ -88,6 +88,9 @@ public class AmountFormatter : Component
     /// <summary>The next document number of the given kind.</summary>
     public string ehsb(string id) { return gp.GetNewNumber(id); }
 
+    /// <summary>The number that follows the given one (the label codes count on by it).</summary>
+    public string ehsh(string number) { return gp.GetNextNumber(number); }
+
     /// <summary>Stores the number as the last one used for the given kind.</summary>
     public void ehtf(string id, string number) { gp.SaveLastNumber(id, number); }
 

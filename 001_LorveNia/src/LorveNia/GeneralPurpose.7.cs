@@ -221,6 +221,16 @@ namespace LorveNia
 
 
         /// <summary>
+        /// The number that follows the given one, as CheckNumber builds it ("0099" gives "0100").
+        /// </summary>
+        public string GetNextNumber(string number)
+        {
+            vwy = number;
+            CheckNumber();
+            return vwx;
+        }
+
+        /// <summary>
         /// Builds the number that follows vwy and stores it in vwx. An all-digit value is
         /// incremented and padded with zeros on the left to its old length, so "0099" gives "0100".
         /// If the new value is longer, it is kept as is, so "999" gives "1000". Otherwise the

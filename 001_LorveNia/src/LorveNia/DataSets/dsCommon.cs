@@ -66,7 +66,6 @@ namespace LorveNia
 			Add("euho", "Col_Date:t,TrnNo:i");
 			Add("euil");
 			Add("euin");
-			Add("euje");
 			Add("ExpensesHistory", "BCP_CUSTAMT:d,BKR_ID,BKR_REF_DOC,BTM_CODE,BTM_PAID,DAT_DATE:t,PLM_CODE,PLM_CODE_WHT,PLM_COST:d," +
 				"PLM_NAME,PPG_CODE,REF_DATE:t");
 			Add("FormLabel", "ID");
@@ -165,7 +164,8 @@ namespace LorveNia
 		public DataTable euho => Tables["euho"];
 		public DataTable euil => Tables["euil"];
 		public DataTable euin => Tables["euin"];
-		public DataTable euje => Tables["euje"];
+		// ChildPage05's load reads a table of it by name.
+		public DataTableCollection euje => Tables;
 		public DataTable ExpensesHistory => Tables["ExpensesHistory"];
 		public DataTable FormLabel => Tables["FormLabel"];
 		public DataTable GeneralA4 => Tables["GeneralA4"];

@@ -18,6 +18,7 @@ namespace LorveNia
 				"ItemCode,PurchaseUnitCom:d,SalesUnitCom:d,UseLimit:b");
 			Add("DataTable1");
 			Add("dtInventory");
+			Add("fauv");
 			Add("faux");
 			Add("fauy");
 			Add("fava");
@@ -316,6 +317,7 @@ namespace LorveNia
 		public DataTable ChartTable => Tables["ChartTable"];
 		public DataTable Commission => Tables["Commission"];
 		public DataTable CommissionScheme => Tables["CommissionScheme"];
+		public DataTable fauv => Tables["fauv"];
 		public DataTable faux => Tables["faux"];
 		public DataTable fauy => Tables["fauy"];
 		public DataTable fava => Tables["fava"];

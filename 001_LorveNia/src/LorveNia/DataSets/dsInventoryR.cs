@@ -18,6 +18,8 @@ namespace LorveNia
 			Add("dtInventoryR");
 			Add("dtReport");
 			Add("fitl");
+			Add("fitm");
+			Add("fitv");
 			Add("fitz");
 			Add("InventoryFlow");
 			Add("InventroyCard");
@@ -88,6 +90,8 @@ namespace LorveNia
 		public DataTable BankDetailR => Tables["BankDetailR"];
 		public DataTable DetailTable => Tables["DetailTable"];
 		public DataTable fitl => Tables["fitl"];
+		public DataTable fitm => Tables["fitm"];
+		public DataTable fitv => Tables["fitv"];
 		public DataTable fitz => Tables["fitz"];
 		public DataTable InventoryFlow => Tables["InventoryFlow"];
 		public DataTable InventroyCard => Tables["InventroyCard"];
