@@ -749,8 +749,9 @@ namespace LorveNia
         /// </summary>
         private void vsbUpdateRemainQty()
         {
-            // After a failed write the transaction has been rolled back, so nothing more is written.
-            if (pbContinue == false)
+            // After a failed write the transaction has been rolled back, and after a cancel it is not
+            // committed, so nothing more is written.
+            if (pbContinue == false || bgwWorker.CancellationPending)
                 return;
             DateTime dTimeStamp = (DateTime)dvwPeriodDetail[12]["begin_date"];
             tblRemainQty = dsRIVT.StockCard.Clone();
