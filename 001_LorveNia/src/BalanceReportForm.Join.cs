@@ -14,7 +14,8 @@ using DevExpress.XtraGrid.Views.Grid;
 public partial class BalanceReportForm : BaseForm
 {
 	// LoadReportData loads dgud.fitj and shows dgue in MainGrid and PivotGrid: the pivot view of the
-	// report data set. It loads dgud.fitk and shows ReadViewB (the data set's DetailTable).
+	// report data set. It loads dgud.fitk and shows ReadViewB (the data set's DetailTable), and
+	// dgud.fitz and shows ReportsViewB (its SummaryTable).
 	private System.Data.Common.DbCommand dgri { get => PrimaryCommand; set => PrimaryCommand = value; }
 	private LorveNia.dsInventoryR dgud { get => InventoryReportDataSet; set => InventoryReportDataSet = value; }
 	private System.Data.DataView dgue { get => PivotView; set => PivotView = value; }

@@ -20,7 +20,6 @@ namespace LorveNia
 			Add("fitl");
 			Add("fitm");
 			Add("fitv");
-			Add("fitz");
 			Add("InventoryFlow");
 			Add("InventroyCard");
 			Add("InventoryIM", "por_CompanyID");
@@ -92,7 +91,6 @@ namespace LorveNia
 		public DataTable fitl => Tables["fitl"];
 		public DataTable fitm => Tables["fitm"];
 		public DataTable fitv => Tables["fitv"];
-		public DataTable fitz => Tables["fitz"];
 		public DataTable InventoryFlow => Tables["InventoryFlow"];
 		public DataTable InventroyCard => Tables["InventroyCard"];
 		public DataTable InventoryIM => Tables["InventoryIM"];
@@ -129,8 +127,9 @@ namespace LorveNia
 		public DataTableCollection ReportTables => Tables;
 		public DataTableCollection TableMap => Tables;
 		public DataTableCollection fiuv => Tables;
-		// BalanceReportForm's LoadReportData names the tables that its pivot view and detail view show.
+		// BalanceReportForm's LoadReportData names the tables that its pivot, detail and report views show.
 		public DataTable fitj => Tables["PivotTable"];
 		public DataTable fitk => Tables["DetailTable"];
+		public DataTable fitz => Tables["SummaryTable"];
 	}
 }
