@@ -91,6 +91,9 @@ public class AmountFormatter : Component
     /// <summary>The number that follows the given one (the label codes count on by it).</summary>
     public string ehsh(string number) { return gp.GetNextNumber(number); }
 
+    /// <summary>The next document number of the given kind for the given department.</summary>
+    public string ehse(string department, string id) { return gp.GetNewNumberDep(department, id); }
+
     /// <summary>Stores the number as the last one used for the given kind.</summary>
     public void ehtf(string id, string number) { gp.SaveLastNumber(id, number); }
 
