@@ -18,7 +18,8 @@ namespace LorveNia
 			Add("dtInventoryR");
 			Add("dtReport");
 			Add("fitl");
-			Add("fitz");
+			Add("fitm");
+			Add("fitv");
 			Add("InventoryFlow");
 			Add("InventroyCard");
 			Add("InventoryIM", "por_CompanyID");
@@ -90,7 +91,8 @@ namespace LorveNia
 		public DataTable BankDetailR => Tables["BankDetailR"];
 		public DataTable DetailTable => Tables["DetailTable"];
 		public DataTable fitl => Tables["fitl"];
-		public DataTable fitz => Tables["fitz"];
+		public DataTable fitm => Tables["fitm"];
+		public DataTable fitv => Tables["fitv"];
 		public DataTable InventoryFlow => Tables["InventoryFlow"];
 		public DataTable InventroyCard => Tables["InventroyCard"];
 		public DataTable InventoryIM => Tables["InventoryIM"];
@@ -129,8 +131,9 @@ namespace LorveNia
 		public DataTableCollection ReportTables => Tables;
 		public DataTableCollection TableMap => Tables;
 		public DataTableCollection fiuv => Tables;
-		// BalanceReportForm's LoadReportData names the tables that its pivot view and detail view show.
+		// BalanceReportForm's LoadReportData names the tables that its pivot, detail and report views show.
 		public DataTable fitj => Tables["PivotTable"];
 		public DataTable fitk => Tables["DetailTable"];
+		public DataTable fitz => Tables["SummaryTable"];
 	}
 }
