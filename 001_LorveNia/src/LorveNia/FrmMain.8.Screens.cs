@@ -19,7 +19,6 @@ namespace LorveNia
 		partial void Wire8Screens()
 		{
 			this.ixt.ItemClick += new ItemClickEventHandler(this.barButtonItemYearEnd_ItemClick);
-			this.ixx.ItemClick += new ItemClickEventHandler(this.barButtonItemiPeriodBFSales_ItemClick);
 		}
 
         /// <summary>
@@ -43,28 +42,6 @@ namespace LorveNia
                 frm.Text = this.ixt.Caption;
                 frm.Show();
             }
-        }
-
-        /// <summary>
-        /// This handler opens the salesperson balance-forward screen without setting piFormNo.
-        /// </summary>
-        private void barButtonItemiPeriodBFSales_ItemClick(object sender, ItemClickEventArgs e)
-        {
-            pToolBar = LorveNiaEnum.TableMovementText.Delete;
-            Cursor.Current = Cursors.WaitCursor;
-            MDIForm frm = new FrmPeriodBFSales();
-            frm.MdiParent = this;
-            this.ixx.Enabled = false;
-            frm.Text = GetWord("PeriodBFSalesPerson");
-            frm.TabCtrl = this.irx;
-            TabPage t = new TabPage();
-            t.Parent = this.irx;
-            t.Text = frm.Text;
-            t.Show();
-            frm.TabPag = t;
-            childCount++;
-            this.irx.SelectedTab = t;
-            frm.Show();
         }
     }
 }

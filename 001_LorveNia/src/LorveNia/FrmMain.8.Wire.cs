@@ -29,6 +29,7 @@ namespace LorveNia
 			this.ixu.ItemClick += new ItemClickEventHandler(this.barButtonItemiInvComRe_ItemClick);
 			this.jaf.ItemClick += new ItemClickEventHandler(this.barButtonItemiPeriodBFCustomerC_ItemClick);
 			this.jag.ItemClick += new ItemClickEventHandler(this.barButtonItemiPeriodBFCustomerS_ItemClick);
+			this.ixx.ItemClick += new ItemClickEventHandler(this.barButtonItemiPeriodBFSales_ItemClick);
 		}
 
 		// OpenModuleN (FrmMain.21.cs) opens a module through these names: the handlers of the same items.

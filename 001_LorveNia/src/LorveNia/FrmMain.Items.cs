@@ -1238,6 +1238,7 @@ namespace LorveNia
 		private void Exit() { Close(); }
 		// FrmMain.20.cs and some screens pass a hidden string's id where the other pieces pass bv.axad(id).
 		public static string GetWord(int id) { return GetWord(bv.axad(id)); }
+		public static void SetComboBoxData(int id, System.Collections.ArrayList list) { SetComboBoxData(bv.axad(id), list); }
 
 		/// <summary>
 		/// The database chooser, opened as NewCompany_ItemClick opens it (the other version's load does the same

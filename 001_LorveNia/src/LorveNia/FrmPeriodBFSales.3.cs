@@ -510,7 +510,7 @@ namespace LorveNia
             this.taxOnTotalCheck.Checked = FrmMain.pbTaxOnTotal;
             this.entryDatePicker.Value = FrmMain.pdDate;
             this.postingDatePicker.Value = FrmMain.pdDate;
-            this.tabControl.SelectedTabPageIndex = 0;
+            this.xtraTabControl1.SelectedTabPageIndex = 0;
             // The detail lines are cleared so that lines from the previous record are not saved
             // under the new number.
             this.salesDataSet.SalesDetail.Clear();

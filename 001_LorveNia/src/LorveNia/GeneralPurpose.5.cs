@@ -440,6 +440,9 @@ namespace LorveNia
             return Result;
         }
 
+        /// <summary>Some screens pass a hidden string's id where the others pass bv.axad(id).</summary>
+        public void SetComboBoxData(int id, ArrayList list) { SetComboBoxData(bv.axad(id), list); }
+
         /// <summary>
         /// Appends lookup rows for MisType to _ArrayList without clearing it first, so calling it
         /// twice duplicates entries. Any unrecognised MisType is used as a key into a generic

@@ -181,7 +181,7 @@ namespace LorveNia
 		private Label anzi { get { return label18; } set { label18 = value; } }
 		private Label anzj { get { return label19; } set { label19 = value; } }
 		private Label anzk { get { return label20; } set { label20 = value; } }
-		private DateTimePicker anzl { get { return dateTimePicker1; } set { dateTimePicker1 = value; } }
+		private DateTimePicker anzl { get { return dtpDate; } set { dtpDate = value; } }
 		private DateTimePicker anzm { get { return dateTimePicker2; } set { dateTimePicker2 = value; } }
 		private ComboBox anzo { get { return comboBox6; } set { comboBox6 = value; } }
 		private Label anzp { get { return label21; } set { label21 = value; } }
@@ -194,7 +194,7 @@ namespace LorveNia
 		private CheckBox anzx { get { return checkBox3; } set { checkBox3 = value; } }
 		private Button anzy { get { return button1; } set { button1 = value; } }
 		private Label aoaa { get { return label24; } set { label24 = value; } }
-		private DateTimePicker aoab { get { return dateTimePicker3; } set { dateTimePicker3 = value; } }
+		private DateTimePicker aoab { get { return dateTimePicker1; } set { dateTimePicker1 = value; } }
 		private TextBox aoad { get { return textBox21; } set { textBox21 = value; } }
 		private TabPage aoae { get { return tabPage3; } set { tabPage3 = value; } }
 		private DataView aoaf { get { return dataView9; } set { dataView9 = value; } }

@@ -1,0 +1,109 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace LorveNia
+{
+	// The handlers FrmPeriodBFSales.Designer.cs and FrmPeriodBFSales.cs wire, joined to the pieces'
+	// methods that do their work. FrmPeriodBFPurchase wires the same controls to the same steps
+	// (its FrmPeriodBFPurchase.2.cs), which shows which method each handler is.
+	public partial class FrmPeriodBFSales
+	{
+		// The form
+		private void FrmPeriodBFSales_Activated(object sender, EventArgs e) { tabControl_SelectedIndexChanged(sender, e); }
+		private void FrmPeriodBFSales_Shown(object sender, EventArgs e) { aoha(sender, e); }
+		private void FrmPeriodBFSales_Move(object sender, EventArgs e) { aohb(sender, e); }
+		private void FrmPeriodBFSales_ResizeEnd(object sender, EventArgs e) { aogy(sender, e); }
+		private void ColorChanged(object sender, EventArgs e) { OnToolbarClick(sender, e); }
+		private void TabControl1_Click(object sender, EventArgs e) { tabControl_SelectedIndexChanged(sender, e); }
+		private void TabPage_Paint(object sender, PaintEventArgs e) { aohh(sender, e); }
+
+		// The header views and the unit popup
+		private void dataView2_PositionChanged(object sender, EventArgs e) { aofb(sender, e); }
+		private void dataView3_PositionChanged(object sender, EventArgs e) { aofc(sender, e); }
+		private void popupGrid_KeyDown(object sender, KeyEventArgs e) { aohm(sender, e); }
+		private void popupGrid_DoubleClick(object sender, EventArgs e) { aohn(sender, e); }
+
+		// The document number, the customer and the currency
+		private void lblSalesNo_KeyPress(object sender, KeyPressEventArgs e) { aofd(sender, e); }
+		private void lblSalesNo_SelectedIndexChanged(object sender, EventArgs e) { aofe(sender, e); }
+		private void lblSalesNo_Validating(object sender, CancelEventArgs e) { aofh(sender, e); }
+		private void salesBS_EditValueChanged(object sender, EventArgs e) { txtLookupAgent_EditValueChanged(sender, e); }
+		private void salesBS_Closed(object sender, ClosedEventArgs e) { txtLookupAgent_ItemSelected(sender, e); }
+		private void Mode11_SelectedIndexChanged(object sender, EventArgs e) { cmbCurrCode_SelectedIndexChanged(sender, e); }
+		private void PrintPageNo_SelectedIndexChanged(object sender, EventArgs e) { cmbAddrType_SelectedIndexChanged(sender, e); }
+
+		// Text boxes
+		private void RetKeyDown(object sender, KeyEventArgs e) { aofu(sender, e); }
+		private void txtRemarks3_KeyDown(object sender, KeyEventArgs e) { aofu(sender, e); }
+		private void txtSalesNo_KeyDown(object sender, KeyEventArgs e) { aofx(sender, e); }
+		private void txtCaption6_KeyPress(object sender, KeyPressEventArgs e) { aofs(sender, e); }
+		private void txtSalesNo_KeyPress(object sender, KeyPressEventArgs e) { aoft(sender, e); }
+		private void txtTotalAmt_KeyPress(object sender, KeyPressEventArgs e) { aofi(sender, e); }
+		private void txtCaption6_Validated(object sender, EventArgs e) { aofp(sender, e); }
+		private void UpdateControl(object sender, EventArgs e) { aohi(sender, e); }
+		private void RemarksInHead4_Enter(object sender, EventArgs e) { aohf(sender, e); }
+		private void RemarksInHead4_Leave(object sender, EventArgs e) { aohg(sender, e); }
+		private void RemarksInHead5_Validated(object sender, EventArgs e) { aofy(sender, e); }
+		private void RemarksInHead6_KeyPress(object sender, KeyPressEventArgs e) { aofr(sender, e); }
+		private void RemarksInHead6_Validated(object sender, EventArgs e) { aofq(sender, e); }
+		private void btnRemarks_Click(object sender, EventArgs e) { aogv(); }
+
+		// Combo boxes
+		private void cboSalesNo_KeyPress(object sender, KeyPressEventArgs e) { aofw(sender, e); }
+		private void ComboBox3_KeyDown(object sender, KeyEventArgs e) { aofl(sender, e); }
+		private void PrintMode_MouseDown(object sender, MouseEventArgs e) { aofn(sender, e); }
+		private void PrintMode_SelectedIndexChanged(object sender, EventArgs e) { aofm(sender, e); }
+
+		// Dates
+		private void dtpDate_ValueChanged(object sender, EventArgs e) { CheckPeriodDates(sender, e); }
+		private void dtpDate2_ValueChanged(object sender, EventArgs e) { aogx(sender, e); }
+		private void dtpDate_KeyDown(object sender, KeyEventArgs e) { aofo(sender, e); }
+		private void dtpDate2_KeyDown(object sender, KeyEventArgs e) { aofo(sender, e); }
+		private void DatePicker_MouseDown(object sender, MouseEventArgs e) { aofk(sender, e); }
+		private void DatePicker_DropDown(object sender, EventArgs e) { dtpDate_Enter(sender, e); }
+
+		// Check boxes
+		private void CheckBox_Enter(object sender, EventArgs e) { aogd(sender, e); }
+		private void CheckBox_Leave(object sender, EventArgs e) { aoge(sender, e); }
+		private void CheckBox_KeyPress(object sender, KeyPressEventArgs e) { aofz(sender, e); }
+		private void CheckBox_MouseDown(object sender, MouseEventArgs e) { aoga(sender, e); }
+		private void chkInclusiveTax_CheckedChanged(object sender, EventArgs e) { aogb(sender, e); }
+		private void chkInclude_CheckedChanged(object sender, EventArgs e) { aogc(sender, e); }
+
+		// The line grids
+		private void sales_PopupMenuShowing(object sender, PopupMenuShowingEventArgs e) { gridView_GroupPanelMenuShowing(sender, e); }
+		private void salesDetail_PopupMenuShowing(object sender, PopupMenuShowingEventArgs e) { gridView_PopupMenuShowing(sender, e); }
+		private void salesD_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e) { aohq(sender, e); }
+		private void RepItem_EditValueChanged(object sender, EventArgs e) { aohr(sender, e); }
+		private void RepNumber_EditValueChanged(object sender, EventArgs e) { aohs(sender, e); }
+		private void RepItemUnit_KeyDown(object sender, KeyEventArgs e) { aohj(sender, e); }
+		private void RepItemUnit_KeyPress(object sender, KeyPressEventArgs e) { aohk(sender, e); }
+		private void Quantity_Leave(object sender, EventArgs e) { aoid(sender, e); }
+		private void Discount_Leave(object sender, EventArgs e) { aoie(sender, e); }
+		private void UnitPrice_Leave(object sender, EventArgs e) { grdMaterial_CellValueChanged(sender, e); }
+		private void CostPrice_Leave(object sender, EventArgs e) { grdMaterial_CellValueChanged2(sender, e); }
+		private void CostPrice2_Leave(object sender, EventArgs e) { grdMaterial_CellValueChanged2x(sender, e); }
+		private void DiscAmt_Leave(object sender, EventArgs e) { grdMaterial_CellValueChanged3(sender, e); }
+		private void DiscAmt2_Leave(object sender, EventArgs e) { grdMaterial_CellValueChanged3x(sender, e); }
+		private void GrossMgn_Leave(object sender, EventArgs e) { grdMaterial_CellValueChanged5(sender, e); }
+		private void GrossMgn2_Leave(object sender, EventArgs e) { grdMaterial_CellValueChanged5x(sender, e); }
+
+		// The item lookup of the line grid
+		private void txtRepGrid2Inventory_ProcessNewValue(object sender, ProcessNewValueEventArgs e) { aoia(sender, e); }
+		private void txtRepGrid2Inventory_QueryPopUp(object sender, CancelEventArgs e) { aoib(sender, e); }
+		private void txtRepGrid2Inventory_CloseUp(object sender, CloseUpEventArgs e) { aohx(sender, e); }
+		private void txtRepGrid2Inventory_Popup(object sender, EventArgs e) { aohz(sender, e); }
+		private void txtRepGrid2Inventory_EditValueChanged(object sender, EventArgs e) { aohu(sender, e); }
+		private void txtRepGrid2Inventory_DoubleClick(object sender, EventArgs e) { aoic(sender, e); }
+		private void repitemno_Enter(object sender, EventArgs e) { aohv(sender, e); }
+		private void repitemno_KeyPress(object sender, KeyPressEventArgs e) { aohy(sender, e); }
+		private void repitemno_Validating(object sender, CancelEventArgs e) { aohw(sender, e); }
+
+		// The designer wires it; no piece holds a step for a double-click on the address list.
+		private void LblRemarks_MouseDoubleClick(object sender, MouseEventArgs e) { }
+	}
+}
