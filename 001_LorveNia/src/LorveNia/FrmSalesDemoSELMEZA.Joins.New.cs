@@ -306,5 +306,11 @@ namespace LorveNia
 		private void smx(object sender, EventArgs e) { PopupGrid_DoubleClick(sender, e); }
 		private void smz(bool enabled) { SetGridEnabled(enabled); }
 		private void snd(object sender, EventArgs e) { Detail_EditStarted(sender, e); }
+
+		// FrmSalesDemoSELMEZA.Designer.cs holds the totals and the print steps (the short names between .8 and .9):
+		// the totals after a line changes, their summary before the report is filled, the print/preview of the toolbar.
+		private void sju() { DocumentDiscountCalc(); }
+		private void sjv() { DocumentDiscountSummaryCalc(); }
+		private void sjy() { PrintReport(); }
 	}
 }
