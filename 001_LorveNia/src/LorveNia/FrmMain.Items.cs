@@ -137,7 +137,6 @@ namespace LorveNia
 		partial void Wire9();
 		partial void WireFileMenu();
 		partial void Wire7Screens();
-		partial void Wire8Screens();
 		partial void Wire10Screens();
 		partial void Wire11Screens();
 		partial void Wire12Screens();
@@ -1202,7 +1201,6 @@ namespace LorveNia
 			Wire9();
 			WireFileMenu();
 			Wire7Screens();
-			Wire8Screens();
 			Wire10Screens();
 			Wire11Screens();
 			Wire12Screens();
@@ -1238,6 +1236,7 @@ namespace LorveNia
 		private void Exit() { Close(); }
 		// FrmMain.20.cs and some screens pass a hidden string's id where the other pieces pass bv.axad(id).
 		public static string GetWord(int id) { return GetWord(bv.axad(id)); }
+		public static void SetComboBoxData(int id, System.Collections.ArrayList list) { SetComboBoxData(bv.axad(id), list); }
 
 		/// <summary>
 		/// The database chooser, opened as NewCompany_ItemClick opens it (the other version's load does the same
