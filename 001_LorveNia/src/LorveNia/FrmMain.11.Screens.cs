@@ -11,7 +11,6 @@ namespace LorveNia
 		{
 			this.bbiInventoryMoveFG.ItemClick += new ItemClickEventHandler(this.bbiInventoryMoveFG_ItemClick);
 			this.bbiPurchaseReq.ItemClick += new ItemClickEventHandler(this.bbiPurchaseReq_ItemClick);
-			this.bbiPurchaseRT.ItemClick += new ItemClickEventHandler(this.bbiPurchaseRT_ItemClick);
 			this.bbiPurchaceRG1.ItemClick += new ItemClickEventHandler(this.bbiPurchaceRG1_ItemClick);
 			this.bbiPurchaceRG1C.ItemClick += new ItemClickEventHandler(this.bbiPurchaceRG1C_ItemClick);
 			this.bbiPurchaceRG1M.ItemClick += new ItemClickEventHandler(this.bbiPurchaceRG1M_ItemClick);
@@ -57,30 +56,6 @@ namespace LorveNia
             MDIForm childForm = new FrmPurchaseReq();
             childForm.MdiParent = this;
             childForm.Text = bbiPurchaseReq.Caption;
-            childForm.TabCtrl = tabFormControl1;
-            TabPage t = new TabPage();
-            t.Parent = tabFormControl1;
-            t.Text = childForm.Text;
-            t.Show();
-            childForm.TabPag = t;
-            childCount += 1;
-            tabFormControl1.SelectedTab = t;
-            childForm.Show();
-        }
-        // ออกเอกสาร RT
-        private void bbiPurchaseRT_ItemClick(object sender, ItemClickEventArgs e)
-        {
-            if (!ConnectionExists()) return;
-
-            Cursor.Current = Cursors.WaitCursor;
-            bbiPurchaseRT.Enabled = false;
-            pToolBar = LorveNiaEnum.TableMovementText.InventoryWorkSheet;
-            piFormNo = 1;
-            MDIForm childForm = new FrmPurchaseRT();
-            childForm.MdiParent = this;
-            // The caption comes from GetWord with a fixed Thai key instead of the button caption,
-            // so the tab title follows that key's lookup result and not what the button shows.
-            childForm.Text = GetWord("รับเข้าจากการซ่อม");
             childForm.TabCtrl = tabFormControl1;
             TabPage t = new TabPage();
             t.Parent = tabFormControl1;

@@ -22,6 +22,7 @@ namespace LorveNia
 			this.bbiInventoryReq.ItemClick += new ItemClickEventHandler(this.bbiInventoryReq_ItemClick);
 			this.bbiInventoryReqMC.ItemClick += new ItemClickEventHandler(this.bbiInventoryReqMC_ItemClick);
 			this.bbiPurchaseOrder.ItemClick += new ItemClickEventHandler(this.bbiPurchaseOrder_ItemClick);
+			this.bbiPurchaseRT.ItemClick += new ItemClickEventHandler(this.bbiPurchaseRT_ItemClick);
 		}
 	}
 }

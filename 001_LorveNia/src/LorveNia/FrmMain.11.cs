@@ -382,5 +382,30 @@ namespace LorveNia
             tabFormControl1.SelectedTab = t;
             childForm.Show();
         }
+
+        // ออกเอกสาร RT
+        private void bbiPurchaseRT_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (!ConnectionExists()) return;
+
+            Cursor.Current = Cursors.WaitCursor;
+            bbiPurchaseRT.Enabled = false;
+            pToolBar = LorveNiaEnum.TableMovementText.InventoryWorkSheet;
+            piFormNo = 1;
+            MDIForm childForm = new FrmPurchaseRT();
+            childForm.MdiParent = this;
+            // The caption comes from GetWord with a fixed Thai key instead of the button caption,
+            // so the tab title follows that key's lookup result and not what the button shows.
+            childForm.Text = GetWord("รับเข้าจากการซ่อม");
+            childForm.TabCtrl = tabFormControl1;
+            TabPage t = new TabPage();
+            t.Parent = tabFormControl1;
+            t.Text = childForm.Text;
+            t.Show();
+            childForm.TabPag = t;
+            childCount += 1;
+            tabFormControl1.SelectedTab = t;
+            childForm.Show();
+        }
     }
 }

@@ -64,7 +64,6 @@ namespace LorveNia
         private System.Drawing.Color aamm;
         private System.Data.DataView aamn;
         private System.Data.DataRowView aamo;
-        private System.Data.Odbc.OdbcDataReader aamq;
         private LorveNia.GeneralPurpose aamr = new GeneralPurpose();
         private LorveNia.GridCheckMarksSR aams = new LorveNia.GridCheckMarksSR();
         private bool aamt;

@@ -1,0 +1,257 @@
+// Members of FrmPurchaseRT that its pieces call and no piece holds, written from their callers.
+using System.Windows.Forms;
+
+namespace LorveNia
+{
+    public partial class FrmPurchaseRT
+    {
+        // The serial-number grid (aazj / view aazk) under the word names the serial code uses.
+        private DevExpress.XtraGrid.GridControl GridControl => aazj;
+        private DevExpress.XtraGrid.Views.Grid.GridView GridView => aazk;
+        private DevExpress.XtraGrid.Columns.GridColumn Item => aazl;
+
+        /// <summary>A failed save step: later steps guarded by aana are skipped and the transaction rolled back.</summary>
+        private void LogEorro(string msg)
+        {
+            aana = false;
+            try { FrmMain.pTransaction.Rollback(); }
+            catch { }
+            MessageBox.Show(msg, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+        }
+
+        // Short names the designer-side pieces call, joined to the word-named methods of the other pieces.
+        private void abew(string msg) { LogEorro(msg); }
+        private void abbn(LorveNiaEnum.RefreshToolbarText t) { RefreshToolbar(t); }
+        private void ChangeState(LorveNiaEnum.RefreshToolbarText t) { RefreshToolbar(t); }
+        private void abbm() { PromptSaveChanges(); }
+        private void abbk() { CancelChanges(); }
+        private void abbh() { DeleteRecord(); }
+        private void abbi() { DeleteSerialRow(); }
+        private void abbj() { DeleteExtraRow(); }
+        private void abbv() { UpdateRecordCount(); }
+        private void abbw(string vouNo) { LoadVoucher(vouNo); }
+        private void abbx() { ClearTotals(); }
+        private void abaz() { SaveRecord(); }
+        private void abbb() { SaveHeader(); }
+        private void abbe() { SaveDetails(); }
+        private void abfd() { UpdateStock(); }
+        private void abbg(string memo) { InsertDetailHistory(memo); }
+        private void abbf(string reference, string account, string description) { InsertLedgerEntry(reference, account, description); }
+        private void abax() { EditRecord(); }
+        private void BeginEditMode() { EditRecord(); }
+        private void abco(object s, KeyEventArgs e) { EditField_KeyDown(s, e); }
+        private void abcm(object s, KeyPressEventArgs e) { EditField_KeyPress(s, e); }
+        private void abcn(object s, KeyPressEventArgs e) { EditCombo_KeyPress(s, e); }
+        private void abct(object s, MouseEventArgs e) { DatePicker_MouseDown(s, e); }
+        private void abeu(object s, PaintEventArgs e) { FrmAdmSalesInvoice_PaintTab(s, e); }
+        private string abde(string text) { return LookupItem(text); }
+        private void abdg() { CalculateTotals(); }
+
+        /// <summary>The unit popup's parts under the short names the designer pieces use.</summary>
+        private sealed class PopParts
+        {
+            internal DevExpress.XtraGrid.GridControl orv;
+            internal DevExpress.XtraGrid.Views.Grid.GridView ory;
+            internal DevExpress.XtraGrid.Columns.GridColumn orw, orx;
+        }
+        private PopParts _aamp;
+        private PopParts aamp => _aamp ?? (_aamp = new PopParts { orv = mscPopupContainer.gridPopup, ory = mscPopupContainer.viewPopup, orw = mscPopupContainer.colId, orx = mscPopupContainer.colName });
+        /// <summary>The splash form that Load refreshes while it fills the screen and disposes at the end.</summary>
+        private FrmSplash aakk = new FrmSplash();
+        /// <summary>Hidden strings of one decompiled piece; like bv.axad they give an empty string.</summary>
+        private static class acs { internal static string S(int id) { return bv.axad(id); } }
+        private void abgj(object s, System.EventArgs e) { qtyEdit_EditValueChanged(s, e); }
+        private void abgk(object s, System.EventArgs e) { gvPOD_CellValueChanged(s, e); }
+        private void abgw(object s, System.EventArgs e) { quantityEdit_Leave(s, e); }
+        private void abgv(object s, System.EventArgs e) { itemLookUp_Click(s, e); }
+        private void abgu(object s, System.ComponentModel.CancelEventArgs e) { itemLookUp_QueryPopUp(s, e); }
+        private void abgb(object s, KeyEventArgs e) { unitButtonEdit_KeyUp(s, e); }
+        private void abdm() { Process(); }
+        private void abfv() { designReport(); }
+        private void abgh(bool enabled) { setGridEnabled(enabled); }
+        private dsInventory mDataSet => aaqs;
+        private void abeg(string vouNo) { InventorySerial(vouNo); }
+        private void abfj(object s, System.EventArgs e) { FrmPurchaseRT_Resize(s, e); }
+    
+        // The constructor's DefineCommand is the designer piece's abaq, with the objects of FrmPurchaseRT.cs.
+        private void DefineCommand() { abaq(); CreateQueryParts(); }
+        private void abau() { InitCommands(); }
+        private void abav() { InitializeReceiptCommands(); }
+        private void abdk() { LoadLastReport(); }
+        private void abbq(bool save) { SaveGridLayouts(save); }
+        private void abby() { ShowSupplier(); }
+        private void abex(string vouNo) { Detail_Refresh(vouNo); }
+        private void abem(string currency) { GetExchangeRate(currency); }
+        private void abdf() { LoadUnitChoices(); }
+        private void abdi(string itemCode) { setItemByCode(itemCode); }
+        private void abdh() { RefreshData(); }
+        private bool abcf() { return ReserveNumber(); }
+        private bool abes() { return isInputValid(); }
+        private bool abds() { return isInputValidMas(); }
+        private bool abfc() { return isInputValidQty(); }
+        private bool abfb() { return isInputValidMat(); }
+        private void abbd() { saveParent(); }
+        private void abbc() { saveChildLS(); }
+        private void abei(double quantity, double altQuantity, string itemCode, string serial, int lineNumber) { RTLogCost(quantity, altQuantity, itemCode, serial, lineNumber); }
+        private void abej(double quantity, double altQuantity, string location, string itemCode) { RTJournal(quantity, altQuantity, location, itemCode); }
+        private void abfe() { UpdateLinkedEntries(); }
+        private void abek() { PostRT(); }
+        /// <summary>The return just added is saved: the number reserved for it (aaok) is released for the next one.</summary>
+        private void abbl() { aaok = string.Empty; }
+        private void aber() { LoadReturnLogs(); }
+        private void abft() { ShowSupplier(); }
+        private void dgvDetail_ComputeAndUpdate() { CalculateTotals(); }
+        private void dgvDetail_ItemCodeEnter() { showMeasurePopup(); }
+        private void dgvRTDetail_GoWeightScale() { showMeasurePopup(); }
+        /// <summary>The line's product details are read again from its item code.</summary>
+        private void GetProductInformation()
+        {
+            int row = BindingContext[aamn].Position;
+            if (row == -1) return;
+            setItemByCode(aamn[row][bv.axad(4542)].ToString());
+        }
+        private void UpdateDisplay() { CalculateTotals(); }
+        private void Calculation() { RefreshData(); }
+        private void RefreshTotal() { Summary(); }
+        private void EditValue() { CalculateTotals(); }
+        private void DSFull() { PrintData_Fill(); }
+        private void DSNotFull() { PrintData_Fill(); }
+        private void DSPartial() { PrintData_Fill(); }
+        private void DataFull() { DataNotFull(); }
+        private void Amend_toTable() { AmendToTable(); }
+        private void Save_Click(object sender, System.EventArgs e) { SaveRecord(); }
+        private LorveNiaEnum.RefreshToolbarText iToolbarText => aamk;
+        private int aanx => miPanel;
+        private bool mbFormLoaded => aanb;
+        private bool mbReadOnly;
+        private Popup aamq => mscPopup;
+        private string aaor => FrmMain.GetAccountName(aaon);
+        private string aaos => FrmMain.GetAccountName(aaoo);
+        private string aaot => FrmMain.GetAccountName(aaop);
+        private string aaou => FrmMain.GetAccountName(aaoq);
+        private string aaow => FrmMain.GetAccountName(aaov);
+        private void OnpositionChangedCM(object sender, System.EventArgs e) { _Pos_MName = BindingContext[dvQComp].Position; }
+        private void mscPopupContainerQ_KeyDown(object sender, KeyEventArgs e) { dataGridUMComboBox_KeyUp(sender, e); }
+        private void mscPopupContainerQ_DoubleClick(object sender, System.EventArgs e) { newItemDataGridUM_Click(sender, e); }
+
+        /// <summary>The check marks of the serial grid (column Reconcile of POSerialView).</summary>
+        private GridCheckMarksSR _sel;
+        private GridCheckMarksSR sel => _sel ?? (_sel = new GridCheckMarksSR(aazk, "Reconcile", aazr, aazq, InventorySerialDataView));
+
+        /// <summary>The edit format of the amount boxes ("A") of the .11 piece: the program's number format.</summary>
+        private sealed class EditFormat { internal string EditFormatString => FrmMain.pszNumberF0; }
+        private sealed class FormInfo
+        {
+            internal readonly System.Collections.Generic.Dictionary<string, EditFormat> Formats =
+                new System.Collections.Generic.Dictionary<string, EditFormat> { { "A", new EditFormat() } };
+        }
+        private readonly FormInfo mInfo = new FormInfo();
+
+        // The .11 piece's activation steps.
+        private void controls_gotFocus() { RefreshToolbar(aamk); }
+        private void controls_lostFocus() { BindingContext[aaqo].EndCurrentEdit(); }
+        private void permit_validating() { mbCiReady = !mbReadOnly; }
+        /// <summary>The facility code just chosen is kept on its row.</summary>
+        private void credit_validating(string code)
+        {
+            int position = BindingContext[mdsFaci].Position;
+            if (position == -1 || string.IsNullOrEmpty(code)) return;
+            mdsFaci[position].EndEdit();
+            mbDataChanged = true;
+        }
+
+        /// <summary>
+        /// Adds the amount to the account's balances for the period of the posting date, as
+        /// FrmPurchaseOrderRG2.UpdateAccountBalance does.
+        /// </summary>
+        private void abel(double amount, string accountId)
+        {
+            double yearAmount = 0d, balanceAmount = 0d, periodAmount = 0d;
+            int statusValue = 0;
+            bool found = false;
+            string periodColumn = bv.axad(93775) + FrmMain.GetAccountPeriod(aash.Value).ToString();
+            System.Data.Odbc.OdbcCommand read = new System.Data.Odbc.OdbcCommand();
+            read.Connection = FrmMain.ConnectionStd;
+            read.Transaction = FrmMain.pTransaction;
+            read.CommandText = bv.axad(93096) + periodColumn + bv.axad(92744) + (accountId ?? "").Replace("'", "''") + bv.axad(5791);
+            System.Data.Odbc.OdbcDataReader reader = read.ExecuteReader();
+            if (reader.Read())
+            {
+                try { yearAmount = (double)reader[bv.axad(93760)]; } catch { }
+                try { balanceAmount = (double)reader[bv.axad(51048)]; } catch { }
+                try { periodAmount = (double)reader[periodColumn]; } catch { }
+                try { statusValue = int.Parse(reader[bv.axad(36886)].ToString()); } catch { }
+                found = true;
+            }
+            reader.Close();
+            if (!found) return;
+            System.Data.Odbc.OdbcCommand update = new System.Data.Odbc.OdbcCommand();
+            update.Connection = FrmMain.ConnectionStd;
+            update.Transaction = FrmMain.pTransaction;
+            update.CommandText = bv.axad(92782) + periodColumn + bv.axad(92674);
+            update.Parameters.Add(bv.axad(36834), System.Data.Odbc.OdbcType.NVarChar, 10).Value = FrmMain.psEmployee_id;
+            update.Parameters.Add(bv.axad(93775), System.Data.Odbc.OdbcType.Double).Value = amount + periodAmount;
+            update.Parameters.Add(bv.axad(93760), System.Data.Odbc.OdbcType.Double).Value = amount + yearAmount;
+            update.Parameters.Add(bv.axad(51048), System.Data.Odbc.OdbcType.Double).Value = amount + balanceAmount;
+            update.Parameters.Add(bv.axad(36750), System.Data.Odbc.OdbcType.DateTime).Value = FrmMain.pdTimeStamp;
+            update.Parameters.Add(bv.axad(36886), System.Data.Odbc.OdbcType.Int).Value = statusValue;
+            try
+            {
+                if (aana) update.ExecuteNonQuery();
+            }
+            catch (System.Exception ex)
+            {
+                LogEorro(ex.Message);
+            }
+        }
+
+        // Handlers that the designer piece (.2) wires, joined to the pieces' handlers for the same controls.
+        private void abbu(object s, System.EventArgs e) { OnToolBarButtonClick(s, e); }
+        private void abeq(object s, KeyEventArgs e) { ListCombo_KeyDown(s, e); }
+        private void abep(object s, MouseEventArgs e) { DatePicker_MouseDown(s, e); }
+        private void abeo(object s, System.EventArgs e) { aanf = true; }
+        private void abcq(object s, System.EventArgs e) { DocDateChanged(s, e); }
+        private void abdb(object s, System.EventArgs e) { PrintCheckBox_CheckedChanged(s, e); }
+        private void abhi(object s, System.EventArgs e) { dgvDetail_grdAccount_TextChanged(s, e); }
+        private void abgy(object s, System.EventArgs e) { dgvDetail_grdUnit_TextChanged(s, e); }
+        private void abgz(object s, System.EventArgs e) { dgvDetail_grdUnit_TextChanged_1(s, e); }
+        private void abha(object s, System.EventArgs e) { ggvQuote_grdUnit_TextChanged(s, e); }
+        private void abhc(object s, System.EventArgs e) { dgvDetail_grdRate_TextChanged(s, e); }
+        private void abhd(object s, System.EventArgs e) { ggvQuote_grdRate_TextChanged(s, e); }
+        private void abhf(object s, System.EventArgs e) { dgvDetail_grdSdct_TextChanged(s, e); }
+        private void abhg(object s, System.EventArgs e) { ggvQuote_grdSdct_TextChanged(s, e); }
+        private void abdt(object s, System.EventArgs e) { AddNewRecord(); }
+        private void abec(object s, DevExpress.Data.CustomSummaryEventArgs e) { GridView_CustomSummary(s, e); }
+        private void abea(object s, System.EventArgs e) { ControllerPanel_Show(); }
+        private void abez(object s, System.EventArgs e) { CloseProduct(); }
+        private void abch(object s, System.EventArgs e) { AmountTextBox_Leave(s, e); }
+        private void abci(object s, KeyPressEventArgs e) { RateTextBox_KeyPress(s, e); }
+        private void abcl(object s, System.EventArgs e) { DecimalTextBox_Leave(s, e); }
+        private void abdl(object s, System.EventArgs e) { ListCombo_SelectedIndexChanged(s, e); }
+        private void aben(object s, System.EventArgs e) { ListCombo_SelectedIndexChanged(s, e); }
+        private void abfy(object s, System.EventArgs e) { cbFilter_CheckedChanged(s, e); }
+        private void abfs(object s, System.EventArgs e) { retrievingData(); }
+        private void abap(object s, System.EventArgs e) { addDetailFromPurchase(); }
+        private void abfl(object s, System.EventArgs e) { ShowTab(); }
+        private void abfk(object s, System.EventArgs e) { FrmPurchaseRT_Resize(s, e); }
+        private void abfm(object s, System.EventArgs e) { thisNumber(s, e); }
+        private void abgo(object s, System.EventArgs e) { itemLookUp_TextChanged(s, e); }
+        private void abed(object s, System.EventArgs e) { mbDataChange = true; }
+        // Wired by the designer piece, held by no file, their work shown nowhere (left empty).
+        private void abgx(object s, System.EventArgs e) { }
+        private void abff(object s, System.EventArgs e) { }
+        private void abfh(object s, System.EventArgs e) { }
+        private void abet(object s, System.EventArgs e) { }
+        private void abev(object s, System.EventArgs e) { }
+        private void abgs(object s, System.EventArgs e) { }
+        private void abdy(object s, DevExpress.XtraEditors.Controls.ClosedEventArgs e) { }
+        private void abgl(object s, System.EventArgs e) { }
+        private void abdz(object s, System.EventArgs e) { }
+        private void abdx(object s, System.EventArgs e) { }
+        private void abcj(object s, System.EventArgs e) { }
+        private void abck(object s, System.EventArgs e) { }
+        private void abfp(object s, System.EventArgs e) { }
+        private void abfq(object s, System.EventArgs e) { }
+        private void abaw(object s, System.EventArgs e) { }
+    }
+}
