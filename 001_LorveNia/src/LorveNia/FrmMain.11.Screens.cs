@@ -11,9 +11,7 @@ namespace LorveNia
 		{
 			this.bbiInventoryMoveFG.ItemClick += new ItemClickEventHandler(this.bbiInventoryMoveFG_ItemClick);
 			this.bbiPurchaseReq.ItemClick += new ItemClickEventHandler(this.bbiPurchaseReq_ItemClick);
-			this.bbiPurchaceRG1.ItemClick += new ItemClickEventHandler(this.bbiPurchaceRG1_ItemClick);
 			this.bbiPurchaceRG1C.ItemClick += new ItemClickEventHandler(this.bbiPurchaceRG1C_ItemClick);
-			this.bbiPurchaceRG1M.ItemClick += new ItemClickEventHandler(this.bbiPurchaceRG1M_ItemClick);
 			this.bbiPurchaceRG1CM.ItemClick += new ItemClickEventHandler(this.bbiPurchaceRG1CM_ItemClick);
 			this.bbiPurchaceRG2C.ItemClick += new ItemClickEventHandler(this.bbiPurchaceRG2C_ItemClick);
 		}
@@ -66,30 +64,6 @@ namespace LorveNia
             tabFormControl1.SelectedTab = t;
             childForm.Show();
         }
-        //ใบรับนอก Stock (RG1)
-        private void bbiPurchaceRG1_ItemClick(object sender, ItemClickEventArgs e)
-        {
-            if (!ConnectionExists()) return;
-
-            Cursor.Current = Cursors.WaitCursor;
-            bbiPurchaceRG1.Enabled = false;
-            pToolBar = LorveNiaEnum.TableMovementText.InventoryWorkSheet;
-            piFormNo = 1;
-            MDIForm childForm = new FrmPurchaseOrderRG1();
-            childForm.MdiParent = this;
-            // The RG1 caption is looked up by a fixed key, while RG1C uses its button caption.
-            // Both modes of RG1 therefore share the same title.
-            childForm.Text = GetWord("ใบรับนอก Stock (RG1)");
-            childForm.TabCtrl = tabFormControl1;
-            TabPage t = new TabPage();
-            t.Parent = tabFormControl1;
-            t.Text = childForm.Text;
-            t.Show();
-            childForm.TabPag = t;
-            childCount += 1;
-            tabFormControl1.SelectedTab = t;
-            childForm.Show();
-        }
 
         /// <summary>
         /// This opens FrmPurchaseOrderRG1C in mode 1; bbiPurchaceRG1CM below opens the same form in
@@ -117,31 +91,6 @@ namespace LorveNia
             childForm.Show();
         }
 
-        /// <summary>
-        /// This opens the same FrmPurchaseOrderRG1 as bbiPurchaceRG1, and only piFormNo = 2 sets it
-        /// apart. Because both tabs get the same GetWord caption, the two tabs look alike.
-        /// </summary>
-        private void bbiPurchaceRG1M_ItemClick(object sender, ItemClickEventArgs e)
-        {
-            if (!ConnectionExists()) return;
-
-            Cursor.Current = Cursors.WaitCursor;
-            bbiPurchaceRG1M.Enabled = false;
-            pToolBar = LorveNiaEnum.TableMovementText.InventoryWorkSheet;
-            piFormNo = 2;
-            MDIForm childForm = new FrmPurchaseOrderRG1();
-            childForm.MdiParent = this;
-            childForm.Text = GetWord("ใบรับนอก Stock (RG1)");
-            childForm.TabCtrl = tabFormControl1;
-            TabPage t = new TabPage();
-            t.Parent = tabFormControl1;
-            t.Text = childForm.Text;
-            t.Show();
-            childForm.TabPag = t;
-            childCount += 1;
-            tabFormControl1.SelectedTab = t;
-            childForm.Show();
-        }
 
         /// <summary>
         /// This is the mode 2 version of bbiPurchaceRG1C: same form, with piFormNo 2 set before

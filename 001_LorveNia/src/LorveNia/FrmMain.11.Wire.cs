@@ -23,6 +23,8 @@ namespace LorveNia
 			this.bbiInventoryReqMC.ItemClick += new ItemClickEventHandler(this.bbiInventoryReqMC_ItemClick);
 			this.bbiPurchaseOrder.ItemClick += new ItemClickEventHandler(this.bbiPurchaseOrder_ItemClick);
 			this.bbiPurchaseRT.ItemClick += new ItemClickEventHandler(this.bbiPurchaseRT_ItemClick);
+			this.bbiPurchaceRG1.ItemClick += new ItemClickEventHandler(this.bbiPurchaceRG1_ItemClick);
+			this.bbiPurchaceRG1M.ItemClick += new ItemClickEventHandler(this.bbiPurchaceRG1M_ItemClick);
 		}
 	}
 }

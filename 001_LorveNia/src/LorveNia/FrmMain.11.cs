@@ -407,5 +407,56 @@ namespace LorveNia
             tabFormControl1.SelectedTab = t;
             childForm.Show();
         }
+
+        //ใบรับนอก Stock (RG1)
+        private void bbiPurchaceRG1_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (!ConnectionExists()) return;
+
+            Cursor.Current = Cursors.WaitCursor;
+            bbiPurchaceRG1.Enabled = false;
+            pToolBar = LorveNiaEnum.TableMovementText.InventoryWorkSheet;
+            piFormNo = 1;
+            MDIForm childForm = new FrmPurchaseOrderRG1();
+            childForm.MdiParent = this;
+            // The RG1 caption is looked up by a fixed key, while RG1C uses its button caption.
+            // Both modes of RG1 therefore share the same title.
+            childForm.Text = GetWord("ใบรับนอก Stock (RG1)");
+            childForm.TabCtrl = tabFormControl1;
+            TabPage t = new TabPage();
+            t.Parent = tabFormControl1;
+            t.Text = childForm.Text;
+            t.Show();
+            childForm.TabPag = t;
+            childCount += 1;
+            tabFormControl1.SelectedTab = t;
+            childForm.Show();
+        }
+
+        /// <summary>
+        /// This opens the same FrmPurchaseOrderRG1 as bbiPurchaceRG1, and only piFormNo = 2 sets it
+        /// apart. Because both tabs get the same GetWord caption, the two tabs look alike.
+        /// </summary>
+        private void bbiPurchaceRG1M_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (!ConnectionExists()) return;
+
+            Cursor.Current = Cursors.WaitCursor;
+            bbiPurchaceRG1M.Enabled = false;
+            pToolBar = LorveNiaEnum.TableMovementText.InventoryWorkSheet;
+            piFormNo = 2;
+            MDIForm childForm = new FrmPurchaseOrderRG1();
+            childForm.MdiParent = this;
+            childForm.Text = GetWord("ใบรับนอก Stock (RG1)");
+            childForm.TabCtrl = tabFormControl1;
+            TabPage t = new TabPage();
+            t.Parent = tabFormControl1;
+            t.Text = childForm.Text;
+            t.Show();
+            childForm.TabPag = t;
+            childCount += 1;
+            tabFormControl1.SelectedTab = t;
+            childForm.Show();
+        }
     }
 }

@@ -14,7 +14,7 @@ namespace LorveNia
         private void afmd(LorveNiaEnum.RefreshToolbarText t) { RefreshToolbar(t); }
         private void ToolbarRefresh(LorveNiaEnum.RefreshToolbarText t) { RefreshToolbar(t); }
         private void refreshToolbarPO(LorveNiaEnum.RefreshToolbarText t) { RefreshToolbar(t); }
-        private void afls() { CalculateTotals(); }
+        private void afls() { ProductOrderAdd(); }
         private void RefreshTotal() { CalculateTotals(); }
         private void calcTotalPO() { CalculateTotals(); }
         private void CreatePurchInvRpt(bool pSent) { CreatePurchInvRpt2(pSent); }
@@ -185,7 +185,7 @@ namespace LorveNia
         /// <summary>A new order must have lines; the totals are worked out again first.</summary>
         private bool TotalsClear()
         {
-            afls();
+            CalculateTotals();
             if (aewx.Count > 0) return true;
             aexd.SendMessageBox(LorveNiaEnum.ErrorMessage.No_records_found);
             return false;
@@ -250,7 +250,7 @@ namespace LorveNia
         {
             afew.CloseEditor();
             BindingContext[aewx].EndCurrentEdit();
-            afls();
+            CalculateTotals();
         }
         // Column values of the lot check in intColSwitchLoop, and the group summary format.
         private const string strWordKey = "PurchaseOrder";

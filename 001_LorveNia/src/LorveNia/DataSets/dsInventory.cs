@@ -52,7 +52,7 @@ namespace LorveNia
 			Add("InventoryBudget", "Apr,Aug,CoAccCode,Dec,engDesc,Feb,function_code1,function_code2,Jul,Jun,kind1,kind2,Mar,May,Nov,Oct," +
 				"Sep,stock_id");
 			Add("InventoryCom", "ExtraInfo,Item_id,OptTax:b,PurchaseUnitCom:d,SalesUnitCom:d,UnitCom");
-			Add("InventoryCS", "Amount:d,Category,ComponentKey,ContractID,Courier,CSCode1,CSCode2,Description,doc_number,DocNumber," +
+			Add(new TypedTable(), "InventoryCS", "Amount:d,Category,ComponentKey,ContractID,Courier,CSCode1,CSCode2,Description,doc_number,DocNumber," +
 				"DOCode,FromBin,ID,InventoryCSAttributeCode,InventoryCSlocationCode,InventoryKey,Item,item_code," +
 				"ItemCode,ITEMID_,ItemNo,ItemNumber2,JobID,LineAmountR2:d,LocationID,MoveCode,Non,OwnerAccountID," +
 				"OwnerCS,Price:d,prod_code,prodid,product_id,Qty:d,QTYOnR:d,Quantity:d,QUANTITY_:d,Rate:d," +
@@ -347,7 +347,7 @@ namespace LorveNia
 		public DataTable InventoryBarcode => Tables["InventoryBarcode"];
 		public DataTable InventoryBudget => Tables["InventoryBudget"];
 		public DataTable InventoryCom => Tables["InventoryCom"];
-		public DataTable InventoryCS => Tables["InventoryCS"];
+		public TypedTable InventoryCS => (TypedTable)Tables["InventoryCS"];
 		public DataTable InventoryDetail => Tables["InventoryDetail"];
 		public DataTable InventoryFG => Tables["InventoryFG"];
 		public DataTable InventoryFGDetail => Tables["InventoryFGDetail"];

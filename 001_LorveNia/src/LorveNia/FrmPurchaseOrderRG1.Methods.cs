@@ -1,5 +1,4 @@
-// Members of FrmPurchaseOrderRG1 that its pieces call and no piece declares, written from their callers
-// (not yet complete).
+// Members of FrmPurchaseOrderRG1 that its pieces call and no piece declares, written from their callers.
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
@@ -70,15 +69,18 @@ namespace LorveNia
         {
             internal GridControl orv;
             internal GridView eg, ory;
-            internal GridColumn orw;
+            internal GridColumn orw, ee;
+            internal GridView yng;
             internal TextBox ek;
         }
 
-        private PopParts _abkr, _abkv;
+        private PopParts _abkr, _abkv, _abkt;
+        /// <summary>The deposit popup (OpopDepo).</summary>
+        private PopParts abkt => _abkt ?? (_abkt = new PopParts { yng = OpopDepo.gridViewDPD });
         /// <summary>The unit popup (OpopUM).</summary>
         private PopParts abkr => _abkr ?? (_abkr = new PopParts { orv = OpopUM.gridPopup, orw = OpopUM.colId, ory = OpopUM.viewPopup });
         /// <summary>The linked order popup (OpopPOSO).</summary>
-        private PopParts abkv => _abkv ?? (_abkv = new PopParts { eg = OpopPOSO.gridView1, ek = OpopPOSO.ek });
+        private PopParts abkv => _abkv ?? (_abkv = new PopParts { eg = OpopPOSO.gridView1, ee = OpopPOSO.ee, ek = OpopPOSO.ek });
         // The remarks text the insert and update commands write; nothing in the pieces sets it.
         private string abna = "";
         // The tab whose delete works on abto rows (compared with abpv.SelectedTab).
@@ -118,5 +120,74 @@ namespace LorveNia
             MessageBox.Show(message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
         private void ackr(string message) { this.ShowError(message); }
+    
+        // Names the pieces call under another spelling, joined to the pieces' methods.
+        /// <summary>Outside add and edit, a change to a field begins the edit of the current order.</summary>
+        private void acfx() { RefreshBoundManager(); }
+        private void ache() { UpdateRecordCountStatus(); }
+        private void ackm() { acio(); }
+        private void CalculateTotals() { acio(); }
+        private void ackq(int addressIndex) { LoadAddress(addressIndex); }
+        private void acjw() { RemoveSerialRow(); }
+        private bool acoe() { return ValidateItems(); }
+        private bool ackn() { return ValidateVendorReference(); }
+        private bool acjx() { return ValidateSerialQuantities(); }
+        private bool acla() { return ValidateConvertQuantity(); }
+        private bool aclc() { return ValidateAccount(); }
+        private void acjy() { RecalculateLineAmounts(); }
+        private void acga() { CopyHeader(); }
+        private void acgb() { UpdateHeader(); }
+        private void acgc() { InsertDetail(); }
+        private void aclb() { SaveConvertDetail(); }
+        private void acof(string documentNumber) { SaveAccountEntry(documentNumber); }
+        private void ackb() { SaveGLEntries(); }
+        private void ackd(double amount, string key) { UpdateProductBook(amount, key); }
+        private void acke() { UpdateWastageBooks(); }
+        private void ackc() { SaveWastageGLEntries(); }
+        private void ackx() { ShowConvertDetail(); }
+        private void acki(string currency) { SetExchangeRate(currency); }
+        private void Follow_Controls() { HideQuotationFields(); }
+        private void UpdateDepo() { SumBankDetail(); }
+        private void ShowDetail() { AddNewRecord(); }
+        private void New() { AddNewRecord(); }
+        private void EnableNew(bool enabled) { acms(enabled); }
+        private void LoadMenuItem2() { acmg(); }
+        private void LoadPurchase2() { achg(); }
+        private void LoadData() { aciz(); }
+        private void SetFormState(LorveNiaEnum.RefreshToolbarText state) { RefreshToolbar(state); }
+        private void Form_ResizeEnd(object sender, System.EventArgs e) { FormSizeChanged(sender, e); }
+        private void rpPO_DesignerLoaded(object sender, DevExpress.XtraReports.UserDesigner.DesignerLoadedEventArgs e) { acme(sender, e); }
+        private void SaveLayout(bool save) { SaveOrRestoreLayouts(save); }
+        private void SelectFirstTab() { abpv.SelectedIndex = 0; }
+        private void ChildForm_Activated(object sender, System.EventArgs e) { FrmPurchaseOrderRG1_RefreshEvent(sender, e); }
+        private void FrmPurchaseOrderRG1_Resize(object sender, System.EventArgs e) { FormResize(sender, e); }
+        private void GoToLastRecord() { if (abqh.Count > 0) BindingContext[abqh].Position = abqh.Count - 1; }
+        /// <summary>The toolbar buttons the current state allows, set again on activation.</summary>
+        private void CheckButtonAllByPersonPermission() { RefreshToolbar(abkm); }
+        /// <summary>A stale update (another user saved the order) closes the form after the rollback.</summary>
+        private void CloseForm() { Close(); }
+        private void LoadSelectedOrder() { achk(); }
+        private void RefreshView() { ache(); }
+        /// <summary>The current order moved: its lines are loaded, outside add mode.</summary>
+        private void POSummaryTable_Position_Changed(object sender, System.EventArgs e) { if (!abkz && ablh) achk(); }
+        private void popUpDataGridUM1_KeyDown(object sender, KeyEventArgs e) { acmp(sender, e); }
+        private void popUpDataGridUM1_DoubleClick(object sender, System.EventArgs e) { acmq(sender, e); }
+        private void popUpDataGridDepo2_KeyDown(object sender, KeyEventArgs e) { OnCustomerPopupKeyDown(sender, e); }
+        private void popUpDataGridDepo2_DoubleClick(object sender, System.EventArgs e) { OnCustomerPopupDoubleClick(sender, e); }
+        /// <summary>Shows the order named, or the current one, with its lines.</summary>
+        private void LocateDocument(string documentNo)
+        {
+            int position = string.IsNullOrEmpty(documentNo) ? -1 : FrmMain.GetRecordPosition(abqh, bv.axad(40268), documentNo);
+            if (position != -1) BindingContext[abqh].Position = position;
+            if (BindingContext[abqh].Position != -1) achk();
+        }
+        // The item lookup of the header, the allocation lists of abxq (department, person, job, asset and
+        // the fifth kind), the posting command, the payable account and the exchange combo's click flag.
+        private DevExpress.XtraEditors.LookUpEdit acdz = new DevExpress.XtraEditors.LookUpEdit();
+        private System.Collections.ArrayList abob = new System.Collections.ArrayList(), aboe = new System.Collections.ArrayList(),
+            abof = new System.Collections.ArrayList(), aboi = new System.Collections.ArrayList(), aboc = new System.Collections.ArrayList();
+        private System.Data.Odbc.OdbcCommand abip = new System.Data.Odbc.OdbcCommand();
+        private string abnj = "";
+        private bool ExchangePopupClick;
     }
 }
