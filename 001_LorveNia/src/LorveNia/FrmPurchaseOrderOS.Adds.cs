@@ -1,0 +1,159 @@
+// What FrmPurchaseOrderOS.4.cs (out of the build: it repeats FrmPurchaseOrderOS_Load under another meaning)
+// adds to the screen: its tab painting, maximize tracking, resize handlers, report design and report list
+// refresh, grid scroll sync and trade discount leave. Its FrmPurchaseOrderOS_Load is the layout step that
+// FrmPurchaseOrderOS.Load.cs holds as FrmPurchaseOrderOS_SizeChanged, so FrmSalesOrder_SizeChanged calls
+// that. Left out: Other_Calculation, ShowData, btnFind_Click and dtpFrom_ValueChanged, whose six amount
+// boxes and three dated commands no piece of the screen declares or gives SQL.
+using System;
+using System.Data;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraReports.UI;
+
+namespace LorveNia
+{
+    public partial class FrmPurchaseOrderOS : MDIForm
+    {
+        // The .4 piece's short names for members of the other pieces.
+        private bool wxa { get { return boolResize; } set { boolResize = value; } }
+        private void wxs() { ShowRecordCount(); }
+        private string wnx { get { return reportType; } }
+        private System.Collections.ArrayList woa { get { return cmReport; } }
+        private System.Collections.ArrayList wob { get { return alCmReport; } }
+
+        private void Tabc_DrawItem(object sender, PaintEventArgs e)
+        {
+            wnl.PaintTab(sender, e);
+        }
+
+        private void FrmSalesOrder_Resize(object sender, EventArgs e)
+        {
+            woz.Visible = true;
+        }
+
+        private void FrmSalesOrder_SizeChanged(object sender, EventArgs e)
+        {
+            FrmPurchaseOrderOS_SizeChanged(sender, e);
+            woz.Visible = true;
+        }
+
+        protected override void WndProc(ref Message m)
+        {
+            // Only message 274 with one of these two parameters updates the flag: 61488 sets it
+            // true and 61728 sets it false. Every message still goes to the base handler.
+            if ((m.Msg == 274) && ((m.WParam == (IntPtr) 61728) || (m.WParam == (IntPtr) 61488)))
+            {
+                FrmMain.pbIsMaximized = false;
+                if (m.WParam == (IntPtr) 61488)
+                    FrmMain.pbIsMaximized = true;
+            }
+            base.WndProc(ref m);
+        }
+
+        private void FrmSalesOrder_ResizeEnd(object sender, EventArgs e)
+        {
+            // A further resize is skipped while both the maximized flag and wxa are set.
+            if (FrmMain.pbIsMaximized && wxa)
+                return;
+            wxa = false;
+            var isMaximized = false;
+            if (WindowState == FormWindowState.Maximized)
+                isMaximized = true;
+            // The tab is shown from a background thread after a delay, so the UI thread is not
+            // blocked while the resize finishes.
+            var _FrmSalesOrderReziseEnd =
+                new ThreadStart(
+                    delegate { _BackKeyHandler_Invoke(isMaximized); });
+            new Thread(_FrmSalesOrderReziseEnd).Start();
+        }
+
+        private void _BackKeyHandler_Invoke(bool isMaximized)
+        {
+            var _ShowTabSleep = 200;
+            Thread.Sleep(_ShowTabSleep);
+            // wxa is set before the tab is shown, so a later Load call sees the new state.
+            wxa = isMaximized;
+            try
+            {
+                // The background thread must not touch the control directly, so the change is
+                // marshalled to the UI thread. Any exception from Invoke is ignored.
+                woz.Invoke(new MethodInvoker(_ShowTabMethodInvoker));
+            }
+            catch
+            {
+            }
+        }
+
+        private void _ShowTabMethodInvoker()
+        {
+            woz.Visible = true;
+        }
+
+        #region Print Salse
+
+        private void PrintInvoice()
+        {
+            wwz = "";
+            Cursor.Current = Cursors.WaitCursor;
+            var ds = new DataSet();
+
+            wmz = new XtraReport();
+            wnl.CreateReport(wmz, int.Parse(wrr.SelectedValue.ToString()));
+            // Clone copies only the table schema, so the designer gets the columns with no rows.
+            var dt = wpl.SalesDetail1.Clone();
+            ds.Tables.Add(dt);
+            wmz.DataSource = ds;
+            wmz.DataMember = dt.TableName;
+            var frm = new ReportDesigner
+                          {
+                              iID = int.Parse(wrr.SelectedValue.ToString()),
+                              szRepType = wnx
+                          };
+
+            frm.xrDesignPanel.OpenReport(wmz);
+            // The report list is refreshed and the form is disposed even if the dialog throws.
+            try
+            {
+                frm.ShowDialog();
+            }
+            finally
+            {
+                if (!string.IsNullOrEmpty(frm.szNewName))
+                    _ComboBoxReportSearch(frm.szNewName);
+                frm.Dispose();
+            }
+        }
+
+        #endregion
+
+        private void _ComboBoxReportSearch(string _ReportTitle)
+        {
+            // The list is rebuilt only when tab 2 is active and a report is selected.
+            int pnIndex = woz.SelectedIndex;
+            if (pnIndex != 2)
+                return;
+            int CombIndex = wrr.SelectedIndex;
+            if (CombIndex == -1)
+                return;
+            // The combo is bound to wob while woa is cleared and refilled.
+            wrr.DataSource = wob;
+            woa.Clear();
+            wnl.SetComboBoxRep(wnx, woa);
+            wrr.DataSource = woa;
+
+            // If the title is not found, FindString gives -1 and the selection is cleared.
+            wrr.SelectedIndex = wrr.FindString(_ReportTitle);
+        }
+
+        private void OUT_TimerDates_Tick(object sender, EventArgs e)
+        {
+            // This keeps wtv scrolled to the same top row as wte.
+            wtv.TopRowIndex = wte.TopRowIndex;
+        }
+
+        private void txtTradeDiscount_Leave(object sender, EventArgs e)
+        {
+            wxs();
+        }
+    }
+}
