@@ -14,8 +14,6 @@ namespace LorveNia
     {
 		partial void Wire12Screens()
 		{
-			this.its.ItemClick += new ItemClickEventHandler(this.barButtonPurchaseRG_ItemClick);
-			this.itt.ItemClick += new ItemClickEventHandler(this.barButtonPurchaseRT_ItemClick);
 			this.itv.ItemClick += new ItemClickEventHandler(this.barButtonPurchaseRTCS_ItemClick);
 			this.iur.ItemClick += new ItemClickEventHandler(this.barButtonSalesInvoice_ItemClick);
 			this.iuq.ItemClick += new ItemClickEventHandler(this.barButtonSalesClosed_ItemClick);
@@ -24,54 +22,6 @@ namespace LorveNia
 		
 
 		
-		private void barButtonPurchaseRG_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
-		{
-			if (!ConnectionExists())
-			{
-				return;
-			}
-			this.its.Enabled = false;
-			pToolBar = LorveNiaEnum.TableMovementText.Clear;
-			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-			// Sets piFormNo to 3, the same value the third purchase handler uses, for a different
-			// form class.
-			piFormNo = 3;
-			MDIForm frm = new FrmPurchaseOrderRG1();
-			frm.MdiParent = this;
-			frm.Text = this.its.Caption;
-			frm.TabCtrl=irx;
-			TabPage oTabPag = new TabPage();
-			oTabPag.Parent=irx;
-			oTabPag.Text=frm.Text;
-			oTabPag.Show();
-			frm.TabPag=oTabPag;
-			childCount++;
-			irx.SelectedTab=oTabPag;
-			frm.Show();
-		}
-		private void barButtonPurchaseRT_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
-		{
-			if (!ConnectionExists())
-			{
-				return;
-			}
-			this.itt.Enabled = false;
-			pToolBar = LorveNiaEnum.TableMovementText.Clear;
-			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-			piFormNo = 2;
-			MDIForm frm = new FrmPurchaseRT();
-			frm.MdiParent = this;
-			frm.Text = this.itt.Caption;
-			frm.TabCtrl=irx;
-			TabPage oTabPag = new TabPage();
-			oTabPag.Parent=irx;
-			oTabPag.Text=frm.Text;
-			oTabPag.Show();
-			frm.TabPag=oTabPag;
-			childCount++;
-			irx.SelectedTab=oTabPag;
-			frm.Show();
-		}
 		private void barButtonPurchaseRTCS_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
 			if (!ConnectionExists())

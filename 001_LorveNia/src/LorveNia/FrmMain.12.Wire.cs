@@ -27,6 +27,8 @@ namespace LorveNia
 			this.itk.ItemClick += new ItemClickEventHandler(this.barButtonPurchaseDC_ItemClick);
 			this.ith.ItemClick += new ItemClickEventHandler(this.barButtonPurchaseOS_ItemClick);
 			this.jbm.ItemClick += new ItemClickEventHandler(this.barButtonSalesInvoiceC_ItemClick);
+			this.its.ItemClick += new ItemClickEventHandler(this.barButtonPurchaseRG_ItemClick);
+			this.itt.ItemClick += new ItemClickEventHandler(this.barButtonPurchaseRT_ItemClick);
 		}
 	}
 }
