@@ -321,7 +321,6 @@ namespace LorveNia
             this.aewx.Table = this.afap.PurchaseDetail;
             this.afak.Table = this.afap.Inventory;
             this.afel.Table = this.afap.Inventory;
-            this.afcz.Table = this.afap.InventoryCS;
             this.afam.Table = this.afaj.Vendor;
             this.afdh.Table = this.afaj.Vendor;
             this.afaq.Table = this.afaj.TaxTable;

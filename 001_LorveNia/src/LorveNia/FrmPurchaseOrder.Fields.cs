@@ -131,7 +131,7 @@ namespace LorveNia
         private System.Windows.Forms.ComboBox afcq = new System.Windows.Forms.ComboBox();
         private System.Data.DataView afcs = new System.Data.DataView();
         private System.Data.DataView afcw = new System.Data.DataView();
-        private System.Windows.Forms.DataGrid afda = new System.Windows.Forms.DataGrid();
+        private System.Windows.Forms.DataGrid afda => dgtPOEntry;
         private System.Data.DataView afdh = new System.Data.DataView();
         private dsInventory afdk = new dsInventory();
         private System.Data.DataView afdl = new System.Data.DataView();

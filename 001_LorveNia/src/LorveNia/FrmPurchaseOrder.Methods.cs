@@ -256,9 +256,12 @@ namespace LorveNia
         private const string strWordKey = "PurchaseOrder";
         private const string strLine = "{0:";
         private const string strLineUnit = "}";
-        private int aeyh;
-        private bool afky;
-        private System.Data.DataView afcz = new System.Data.DataView();
+        // The delete command's choice: the panel shown (0 the order summary, 3 the entry panel of the set).
+        private int aeyh => poCurrentPanel;
+        // No edit begins while the form is closing.
+        private bool afky => aexh;
+        // The set grid of the order panel (dgtPOEntry over dvPOEntry) under the short names of the .5 piece.
+        private System.Data.DataView afcz => dvPOEntry;
         private void afpw(string itemCode)
         {
             int row = BindingContext[aewx].Position;
