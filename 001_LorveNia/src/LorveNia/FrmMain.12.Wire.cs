@@ -30,6 +30,8 @@ namespace LorveNia
 			this.iur.ItemClick += new ItemClickEventHandler(this.barButtonSalesInvoice_ItemClick);
 			this.iuq.ItemClick += new ItemClickEventHandler(this.barButtonSalesClosed_ItemClick);
 			this.ius.ItemClick += new ItemClickEventHandler(this.barButtonSalesInvoice3_ItemClick);
+			this.its.ItemClick += new ItemClickEventHandler(this.barButtonPurchaseRG_ItemClick);
+			this.itt.ItemClick += new ItemClickEventHandler(this.barButtonPurchaseRT_ItemClick);
 		}
 	}
 }

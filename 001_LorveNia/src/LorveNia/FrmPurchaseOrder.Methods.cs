@@ -14,7 +14,7 @@ namespace LorveNia
         private void afmd(LorveNiaEnum.RefreshToolbarText t) { RefreshToolbar(t); }
         private void ToolbarRefresh(LorveNiaEnum.RefreshToolbarText t) { RefreshToolbar(t); }
         private void refreshToolbarPO(LorveNiaEnum.RefreshToolbarText t) { RefreshToolbar(t); }
-        private void afls() { CalculateTotals(); }
+        private void afls() { ProductOrderAdd(); }
         private void RefreshTotal() { CalculateTotals(); }
         private void calcTotalPO() { CalculateTotals(); }
         private void CreatePurchInvRpt(bool pSent) { CreatePurchInvRpt2(pSent); }
@@ -185,7 +185,7 @@ namespace LorveNia
         /// <summary>A new order must have lines; the totals are worked out again first.</summary>
         private bool TotalsClear()
         {
-            afls();
+            CalculateTotals();
             if (aewx.Count > 0) return true;
             aexd.SendMessageBox(LorveNiaEnum.ErrorMessage.No_records_found);
             return false;
@@ -250,15 +250,18 @@ namespace LorveNia
         {
             afew.CloseEditor();
             BindingContext[aewx].EndCurrentEdit();
-            afls();
+            CalculateTotals();
         }
         // Column values of the lot check in intColSwitchLoop, and the group summary format.
         private const string strWordKey = "PurchaseOrder";
         private const string strLine = "{0:";
         private const string strLineUnit = "}";
-        private int aeyh;
-        private bool afky;
-        private System.Data.DataView afcz = new System.Data.DataView();
+        // The delete command's choice: the panel shown (0 the order summary, 3 the entry panel of the set).
+        private int aeyh => poCurrentPanel;
+        // No edit begins while the form is closing.
+        private bool afky => aexh;
+        // The set grid of the order panel (dgtPOEntry over dvPOEntry) under the short names of the .5 piece.
+        private System.Data.DataView afcz => dvPOEntry;
         private void afpw(string itemCode)
         {
             int row = BindingContext[aewx].Position;
