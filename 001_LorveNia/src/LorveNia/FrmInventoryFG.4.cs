@@ -29,42 +29,6 @@ namespace LorveNia
 
     public partial class FrmInventoryFG : MDIForm
     {
-        private OdbcCommand xcu;
-        private OdbcCommand xcv;
-        private OdbcCommand xcw;
-        private OdbcCommand xcx;
-        private OdbcCommand xcy;
-        private OdbcCommand xcz;
-        private OdbcCommand xda;
-        private OdbcCommand xdb;
-        private OdbcCommand xdc;
-        private OdbcCommand xdd;
-        private OdbcCommand xde;
-        private OdbcCommand xdf;
-        private OdbcCommand xdg;
-        private OdbcCommand xdh;
-        private OdbcCommand xdi;
-        private OdbcCommand xdj;
-        private OdbcCommand xdk;
-        private OdbcCommand xdl;
-        private OdbcCommand xdm;
-        private OdbcCommand xdn;
-        private OdbcCommand xdo;
-        private OdbcCommand xdp;
-        private OdbcCommand xdq;
-        private OdbcCommand xdr;
-        private OdbcCommand xds;
-        private OdbcCommand xdt;
-        private OdbcCommand xdu;
-        private OdbcCommand xdv;
-        private OdbcCommand xdw;
-        private OdbcCommand xdx;
-        private OdbcCommand xdy;
-        private OdbcCommand xdz;
-        private OdbcCommand xea;
-        private OdbcCommand xeb;
-        private OdbcCommand xec;
-        private GeneralPurpose xem;
         /// <summary>
         /// Binds every command to the shared connection and sets its SQL and parameters. The
         /// command fields must already exist when this runs, and it must run before any of them is

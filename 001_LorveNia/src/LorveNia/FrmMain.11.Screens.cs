@@ -9,7 +9,6 @@ namespace LorveNia
     {
 		partial void Wire11Screens()
 		{
-			this.bbiInventoryMoveFG.ItemClick += new ItemClickEventHandler(this.bbiInventoryMoveFG_ItemClick);
 			this.bbiPurchaseReq.ItemClick += new ItemClickEventHandler(this.bbiPurchaseReq_ItemClick);
 			this.bbiPurchaseOrder.ItemClick += new ItemClickEventHandler(this.bbiPurchaseOrder_ItemClick);
 			this.bbiPurchaseRT.ItemClick += new ItemClickEventHandler(this.bbiPurchaseRT_ItemClick);
@@ -20,30 +19,6 @@ namespace LorveNia
 			this.bbiPurchaceRG2C.ItemClick += new ItemClickEventHandler(this.bbiPurchaceRG2C_ItemClick);
 		}
 
-        /// <summary>
-        /// This opens FrmInventoryFG. Like the handlers below it, it leaves piFormNo untouched, so
-        /// the form inherits whatever value an earlier handler set.
-        /// </summary>
-        private void bbiInventoryMoveFG_ItemClick(object sender, ItemClickEventArgs e)
-        {
-            if (!ConnectionExists()) return;
-
-            bbiInventoryMoveFG.Enabled = false;
-            pToolBar = LorveNiaEnum.TableMovementText.InventoryWorkSheet;
-            Cursor.Current = Cursors.WaitCursor;
-            MDIForm childForm = new FrmInventoryFG();
-            childForm.MdiParent = this;
-            childForm.Text = bbiInventoryMoveFG.Caption;
-            childForm.TabCtrl = tabFormControl1;
-            TabPage t = new TabPage();
-            t.Parent = tabFormControl1;
-            t.Text = childForm.Text;
-            t.Show();
-            childForm.TabPag = t;
-            childCount += 1;
-            tabFormControl1.SelectedTab = t;
-            childForm.Show();
-        }
         // การเคลื่อนไหวของ Menu
         //ทะเบียน Item
         private void bbiPurchaseReq_ItemClick(object sender, ItemClickEventArgs e)

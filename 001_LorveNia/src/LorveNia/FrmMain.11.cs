@@ -159,6 +159,31 @@ namespace LorveNia
             tabFormControl1.SelectedTab = t;
             childForm.Show();
         }
+        /// <summary>
+        /// This opens FrmInventoryFG. Like the handlers below it, it leaves piFormNo untouched, so
+        /// the form inherits whatever value an earlier handler set.
+        /// </summary>
+        private void bbiInventoryMoveFG_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (!ConnectionExists()) return;
+
+            bbiInventoryMoveFG.Enabled = false;
+            pToolBar = LorveNiaEnum.TableMovementText.InventoryWorkSheet;
+            Cursor.Current = Cursors.WaitCursor;
+            MDIForm childForm = new FrmInventoryFG();
+            childForm.MdiParent = this;
+            childForm.Text = bbiInventoryMoveFG.Caption;
+            childForm.TabCtrl = tabFormControl1;
+            TabPage t = new TabPage();
+            t.Parent = tabFormControl1;
+            t.Text = childForm.Text;
+            t.Show();
+            childForm.TabPag = t;
+            childCount += 1;
+            tabFormControl1.SelectedTab = t;
+            childForm.Show();
+        }
+
         //ทะเบียน Item นอก Stock
         private void bbiPurchaseReqOS_ItemClick(object sender, ItemClickEventArgs e)
         {

@@ -1,0 +1,446 @@
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Data;
+using System.Data.Odbc;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace LorveNia
+{
+    // The pieces of FrmInventoryFG name its members under several forms: xmt (FrmInventoryFG.2.cs) by the
+    // designer's words, FrmInventoryFG.cs by its own words, .3, .4, .6 to .9 and .Method by short names, .5 and
+    // .10 by other words. The short names of the methods follow their order over the pieces (.3 xmu to xmw, .4
+    // xmx, .5 xmy to xnf, .Method xng to xnw, .6 xnx to xow, .7 xox to xpb, .8 xpc to xpw, .9 xpx to xrb, .10
+    // xrc on), as the calls with their arguments confirm; the short names of the commands follow the order
+    // FrmInventoryFG.cs declares them in (37 each). These join the forms to one member each.
+    public partial class FrmInventoryFG
+    {
+        private void InitializeComponent()
+        {
+            xmt();
+        }
+
+        // The commands, in FrmInventoryFG.cs's order.
+        private System.Data.Odbc.OdbcCommand xcs { get => pMyOdbcCommand_InventoryFG; set => pMyOdbcCommand_InventoryFG = value; }
+        private System.Data.Odbc.OdbcCommand xct { get => pMyOdbcCommand; set => pMyOdbcCommand = value; }
+        private System.Data.Odbc.OdbcCommand xcu { get => pMyOdbcCommandSum; set => pMyOdbcCommandSum = value; }
+        private System.Data.Odbc.OdbcCommand xcv { get => pMyOdbcCommandCount; set => pMyOdbcCommandCount = value; }
+        private System.Data.Odbc.OdbcCommand xcw { get => pMyOdbcCommandSave; set => pMyOdbcCommandSave = value; }
+        private System.Data.Odbc.OdbcCommand xcx { get => pMyOdbcCommand2; set => pMyOdbcCommand2 = value; }
+        private System.Data.Odbc.OdbcCommand xcy { get => pMyOdbcCommandAcc; set => pMyOdbcCommandAcc = value; }
+        private System.Data.Odbc.OdbcCommand xcz { get => pMyOdbcCommandSale; set => pMyOdbcCommandSale = value; }
+        private System.Data.Odbc.OdbcCommand xda { get => pMyOdbcCommandGet33; set => pMyOdbcCommandGet33 = value; }
+        private System.Data.Odbc.OdbcCommand xdb { get => pMyOdbcCommandGet31; set => pMyOdbcCommandGet31 = value; }
+        private System.Data.Odbc.OdbcCommand xdc { get => pMyOdbcCommandInsertLebel; set => pMyOdbcCommandInsertLebel = value; }
+        private System.Data.Odbc.OdbcCommand xdd { get => pMyOdbcCommandDeleteLebel; set => pMyOdbcCommandDeleteLebel = value; }
+        private System.Data.Odbc.OdbcCommand xde { get => pMyOdbcCommandInsertSerial; set => pMyOdbcCommandInsertSerial = value; }
+        private System.Data.Odbc.OdbcCommand xdf { get => pMyOdbcCommandDeleteSerial; set => pMyOdbcCommandDeleteSerial = value; }
+        private System.Data.Odbc.OdbcCommand xdg { get => pMyOdbcCommandCode; set => pMyOdbcCommandCode = value; }
+        private System.Data.Odbc.OdbcCommand xdh { get => pMyOdbcCommandTrackingSerial; set => pMyOdbcCommandTrackingSerial = value; }
+        private System.Data.Odbc.OdbcCommand xdi { get => pMyOdbcCommandReadSerial; set => pMyOdbcCommandReadSerial = value; }
+        private System.Data.Odbc.OdbcCommand xdj { get => pMyOdbcCommandOtherInfo; set => pMyOdbcCommandOtherInfo = value; }
+        private System.Data.Odbc.OdbcCommand xdk { get => pMyOdbcCommand3; set => pMyOdbcCommand3 = value; }
+        private System.Data.Odbc.OdbcCommand xdl { get => pMyOdbcCommandDeleteL; set => pMyOdbcCommandDeleteL = value; }
+        private System.Data.Odbc.OdbcCommand xdm { get => pMyOdbcCommandUpdateREC; set => pMyOdbcCommandUpdateREC = value; }
+        private System.Data.Odbc.OdbcCommand xdn { get => pMyOdbcCommandGetAcc; set => pMyOdbcCommandGetAcc = value; }
+        private System.Data.Odbc.OdbcCommand xdo { get => pMyOdbcCommandGetWip; set => pMyOdbcCommandGetWip = value; }
+        private System.Data.Odbc.OdbcCommand xdp { get => pMyOdbcCommandSumG; set => pMyOdbcCommandSumG = value; }
+        private System.Data.Odbc.OdbcCommand xdq { get => pMyOdbcCommandCheckProduction; set => pMyOdbcCommandCheckProduction = value; }
+        private System.Data.Odbc.OdbcCommand xdr { get => pMyOdbcCommandGetL; set => pMyOdbcCommandGetL = value; }
+        private System.Data.Odbc.OdbcCommand xds { get => pMyOdbcCommandTransInMS; set => pMyOdbcCommandTransInMS = value; }
+        private System.Data.Odbc.OdbcCommand xdt { get => pMyOdbcCommandTransCenAcc; set => pMyOdbcCommandTransCenAcc = value; }
+        private System.Data.Odbc.OdbcCommand xdu { get => pMyOdbcCommandUpdateCen; set => pMyOdbcCommandUpdateCen = value; }
+        private System.Data.Odbc.OdbcCommand xdv { get => pMyOdbcCommandUpdateInv; set => pMyOdbcCommandUpdateInv = value; }
+        private System.Data.Odbc.OdbcCommand xdw { get => pMyOdbcCommandUpdateSR; set => pMyOdbcCommandUpdateSR = value; }
+        private System.Data.Odbc.OdbcCommand xdx { get => pMyOdbcCommandSumSR; set => pMyOdbcCommandSumSR = value; }
+        private System.Data.Odbc.OdbcCommand xdy { get => pMyOdbcCommandGetCen; set => pMyOdbcCommandGetCen = value; }
+        private System.Data.Odbc.OdbcCommand xdz { get => pMyOdbcCommandSumInvCen_1; set => pMyOdbcCommandSumInvCen_1 = value; }
+        private System.Data.Odbc.OdbcCommand xea { get => pMyOdbcCommandGetTrans; set => pMyOdbcCommandGetTrans = value; }
+        private System.Data.Odbc.OdbcCommand xeb { get => pMyOdbcCommand4; set => pMyOdbcCommand4 = value; }
+        private System.Data.Odbc.OdbcCommand xec { get => pMyOdbcCommand5; set => pMyOdbcCommand5 = value; }
+
+        // The commands under the names .5 and .10 give them, joined by their parameters (xcu and xcw write the
+        // header, xdb and xdc its lines, xde to xdg the layers, xdm the perpetual journal, xdq checks a serial).
+        private OdbcCommand cmdInsertHeader { get => xcu; set => xcu = value; }
+        private OdbcCommand cmdUpdateHeader { get => xcw; set => xcw = value; }
+        private OdbcCommand cmdSelectHeaderSysid { get => xcz; set => xcz = value; }
+        private OdbcCommand cmdHeaderEdit { get => xct; set => xct = value; }
+        private OdbcCommand cmdInsertDetail { get => xdb; set => xdb = value; }
+        private OdbcCommand cmdUpdateDetail { get => xdc; set => xdc = value; }
+        private OdbcCommand cmdDeleteDetail { get => xcv; set => xcv = value; }
+        private OdbcCommand cmdInsertFifo { get => xde; set => xde = value; }
+        private OdbcCommand cmdUpdateFifo { get => xdg; set => xdg = value; }
+        private OdbcCommand cmdDeleteFifo { get => xdf; set => xdf = value; }
+        private OdbcCommand cmdPerpetual { get => xdm; set => xdm = value; }
+        private OdbcCommand cmd { get => xdq; set => xdq = value; }
+
+        // FrmInventoryFG.cs's own fields under their short names.
+        private FrmSplash xcq { get => frmSplash; set => frmSplash = value; }
+        private RepAccount xcr { get => pRep; set => pRep = value; }
+        private OdbcDataReader xed { get => myOdbcDataReader; set => myOdbcDataReader = value; }
+        private OdbcDataReader rdrHeaderEdit { get => myOdbcDataReader; set => myOdbcDataReader = value; }
+        private ToolTip xee { get => toolTip1; set => toolTip1 = value; }
+        private LorveNiaEnum.RefreshToolbarText xef { get => iRefreshToolbar_Text; set => iRefreshToolbar_Text = value; }
+        private LorveNiaEnum.RefreshToolbarText tbState { get => iRefreshToolbar_Text; set => iRefreshToolbar_Text = value; }
+        private Color xeg { get => iLeft; set => iLeft = value; }
+        private Color cFormColor { get => iLeft; set => iLeft = value; }
+        private Color xeh { get => iTop; set => iTop = value; }
+        private DataView xei { get => dvW; set => dvW = value; }
+        private DataView dvDetail { get => dvW; set => dvW = value; }
+        private DataView showdata { get => dvW; set => dvW = value; }
+        private DataRowView xej { get => dv; set => dv = value; }
+        private DataRowView drvHeader { get => dv; set => dv = value; }
+        private Popup xel { get => popup; set => popup = value; }
+        private GeneralPurpose xem { get => generalPurpose; set => generalPurpose = value; }
+        private GeneralPurpose gp { get => generalPurpose; set => generalPurpose = value; }
+        private ErrorProvider errorProvider { get => pMyErrorProvider; set => pMyErrorProvider = value; }
+        private DialogResult xfu { get => pResult; set => pResult = value; }
+        private DialogResult drResult { get => pResult; set => pResult = value; }
+        // xff, xfe: the form's width and height; xfi: the current line (dvW's position).
+        private int xff { get => iWidth; set => iWidth = value; }
+        private int xfe { get => iHeight; set => iHeight = value; }
+        private int xfi { get => liItemRow; set => liItemRow = value; }
+        // The layouts of xig and xih as the designer left them (xnr).
+        private System.IO.MemoryStream xmo { get => stream; set => stream = value; }
+        private System.IO.MemoryStream xmp { get => stream1; set => stream1 = value; }
+
+        // The unit popup's grid (popupDataGridUM) under the names the pieces give its parts.
+        private PopupParts xek => new PopupParts(popupDataGridUM);
+        private struct PopupParts
+        {
+            private readonly PopupDataGridUM p;
+            public PopupParts(PopupDataGridUM popup) { p = popup; }
+            public DevExpress.XtraGrid.GridControl orv => p.gridPopup;
+            public DevExpress.XtraGrid.GridControl dgcPDG => p.gridPopup;
+            public GridView ory => p.viewPopup;
+            public GridView gridView1 => p.viewPopup;
+            public DevExpress.XtraGrid.Columns.GridColumn orw => p.colId;
+            public DevExpress.XtraGrid.Columns.GridColumn ColumnMISCCODE => p.colId;
+            public DevExpress.XtraGrid.Columns.GridColumn ColumnMISCNAME => p.colName;
+        }
+
+        // The designer's objects under the pieces' names.
+        private TabControl xgr { get => tcInventoryFG; set => tcInventoryFG = value; }
+        private TabControl tabMain { get => tcInventoryFG; set => tcInventoryFG = value; }
+        private TabPage xgs { get => tpFGList; set => tpFGList = value; }
+        private TabPage lblTitle { get => tpFGList; set => tpFGList = value; }
+        private TabPage xhh { get => tpFGIssue; set => tpFGIssue = value; }
+        private AccPanel xgt { get => apFGList; set => apFGList = value; }
+        private AccPanel xhv { get => pbSerial; set => pbSerial = value; }
+        private AccPanel xic { get => pbSerialQ; set => pbSerialQ = value; }
+        private AccPanel mtnPanel { get => pbSerialQ; set => pbSerialQ = value; }
+        private Panel xia { get => dview; set => dview = value; }
+        private ComboBox xgu { get => cmbFGNumber; set => cmbFGNumber = value; }
+        private ComboBox cboInvoiceNo { get => cmbFGNumber; set => cmbFGNumber = value; }
+        private ComboBox xhn { get => cmbPriceLevel; set => cmbPriceLevel = value; }
+        private ComboBox xho { get => cmbAccountID; set => cmbAccountID = value; }
+        private ComboBox cboStatus { get => cmbAccountID; set => cmbAccountID = value; }
+        private ComboBox xhp { get => cmbWarehouse; set => cmbWarehouse = value; }
+        private ComboBox xhq { get => cmbDeferralAccountID; set => cmbDeferralAccountID = value; }
+        private ComboBox xhr { get => cmbPaymentMethod; set => cmbPaymentMethod = value; }
+        private ComboBox xhu { get => lkeLocationX; set => lkeLocationX = value; }
+        private ComboBox cboReport { get => lkeLocationX; set => lkeLocationX = value; }
+        private ComboBox xlk { get => cmbSerialLocation; set => cmbSerialLocation = value; }
+        private ComboBox xmf { get => cmbIncomeAccount; set => cmbIncomeAccount = value; }
+        private ComboBox cboCustomer { get => cmbIncomeAccount; set => cmbIncomeAccount = value; }
+        private CheckBox xhk { get => chkCleared; set => chkCleared = value; }
+        private CheckBox chkPosted { get => chkCleared; set => chkCleared = value; }
+        private DateTimePicker xhe { get => dtpDepositDate; set => dtpDepositDate = value; }
+        private DateTimePicker dtpDate { get => dtpDepositDate; set => dtpDepositDate = value; }
+        private DateTimePicker xhx { get => dtpListTo; set => dtpListTo = value; }
+        private DateTimePicker xhy { get => txtProjectDone; set => txtProjectDone = value; }
+        private DateTimePicker xlh { get => dtpSerial1; set => dtpSerial1 = value; }
+        private DateTimePicker xlf { get => dtpSerial2; set => dtpSerial2 = value; }
+        private DateTimePicker xli { get => dtpSerial3; set => dtpSerial3 = value; }
+        private TextBox xlp { get => txtSerialWorkOrder; set => txtSerialWorkOrder = value; }
+        private TextBox xll { get => txtSerialStatus; set => txtSerialStatus = value; }
+        private TextBox txtSerial { get => txtSerialQDocNo; set => txtSerialQDocNo = value; }
+        private TextBox txtNum { get => txtInventoryFGStatus; set => txtInventoryFGStatus = value; }
+        private TextBox txtQty { get => txtSalesAccountFixedAmount; set => txtSalesAccountFixedAmount = value; }
+        private PictureBox xml { get => pb; set => pb = value; }
+        private DevExpress.XtraEditors.SplitContainerControl xjc { get => scFGIssue; set => scFGIssue = value; }
+        private dsInventory xhd { get => dsInventory1; set => dsInventory1 = value; }
+        private dsInventoryR xjy { get => dsInventoryR1; set => dsInventoryR1 = value; }
+        private DataView xha { get => dvFinishedGoods; set => dvFinishedGoods = value; }
+        private DataView dvHeader { get => dvFinishedGoods; set => dvFinishedGoods = value; }
+        private DataView xhw { get => dvInventoryFG; set => dvInventoryFG = value; }
+        private DataView xgz { get => dvInventoryFG1; set => dvInventoryFG1 = value; }
+        private DataView xjv { get => gv1; set => gv1 = value; }
+        private DataView xhf { get => dvSOReport; set => dvSOReport = value; }
+        private DataView xhg { get => dvInventorySerial; set => dvInventorySerial = value; }
+        private DataView dvFifo { get => dvInventorySerial; set => dvInventorySerial = value; }
+        private DataView xie { get => dvInventorySerialQ; set => dvInventorySerialQ = value; }
+        private DataView ds { get => dvInventorySerialQ; set => dvInventorySerialQ = value; }
+        private DataView dvAttachment { get => dvInventorySerialQ; set => dvInventorySerialQ = value; }
+        private DataView xlc { get => dvInventorySO; set => dvInventorySO = value; }
+        private DataView dvCost { get => dvInventorySO; set => dvInventorySO = value; }
+        private DataView xjz { get => dvInventoryOrderR; set => dvInventoryOrderR = value; }
+        private DataView xka { get => dvInventoryOrderDetailR; set => dvInventoryOrderDetailR = value; }
+        private DevExpress.XtraGrid.GridControl xjd { get => gcInventoryFGDetail; set => gcInventoryFGDetail = value; }
+        private DevExpress.XtraGrid.GridControl gridDetail { get => gcInventoryFGDetail; set => gcInventoryFGDetail = value; }
+        private DevExpress.XtraGrid.GridControl gridList { get => dtgList; set => dtgList = value; }
+        private DevExpress.XtraGrid.GridControl xkb { get => gcSerialQ; set => gcSerialQ = value; }
+        private DevExpress.XtraGrid.GridControl xkw { get => dgv; set => dgv = value; }
+        private DevExpress.XtraGrid.GridControl xlt { get => gcSerial; set => gcSerial = value; }
+        private GridView xje { get => gvInventoryFGDetail; set => gvInventoryFGDetail = value; }
+        private GridView gridViewDetail { get => gvInventoryFGDetail; set => gvInventoryFGDetail = value; }
+        private GridView xig { get => gv; set => gv = value; }
+        private GridView xih { get => gridView1; set => gridView1 = value; }
+        private GridView gridViewList { get => gridView1; set => gridView1 = value; }
+        private GridView xkc { get => gvSerialQ; set => gvSerialQ = value; }
+        private GridView GridView1 { get => gvSerialQ; set => gvSerialQ = value; }
+        private GridView xkx { get => gvw; set => gvw = value; }
+        private GridView xlu { get => gvSerial; set => gvSerial = value; }
+        private CustomGridView xmh { get => (CustomGridView)gridView2; set => gridView2 = value; }
+        private RepositoryItemCustomGridLookUpEdit xmg { get => rleInventoryFGID; set => rleInventoryFGID = value; }
+        // The lookups the load fills (their lists) and captions.
+        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit xiw { get => lkeAccountID; set => lkeAccountID = value; }
+        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit xiy { get => lkeExpenseAccount; set => lkeExpenseAccount = value; }
+        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit xiz { get => lkeIncomeAccount; set => lkeIncomeAccount = value; }
+        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit xja { get => lkeLocation; set => lkeLocation = value; }
+        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit xjb { get => repositoryItemLookUpEdit1; set => repositoryItemLookUpEdit1 = value; }
+        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit xly { get => riSerialLocation; set => riSerialLocation = value; }
+        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit xke { get => repositoryItemLookUpEdit3; set => repositoryItemLookUpEdit3 = value; }
+        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit xkg { get => repositoryItemLookUpEdit4; set => repositoryItemLookUpEdit4 = value; }
+        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit xki { get => repositoryItemLookUpEdit5; set => repositoryItemLookUpEdit5 = value; }
+        // Captions: the header panel's labels and buttons, the columns of the list (gv, gridView1), of the
+        // lines (gvInventoryFGDetail), of the serials (gvSerial, gvSerialQ), of gvw and of the item lookup.
+        private Label xgv { get => label1; set => label1 = value; }
+        private Label xgw { get => label2; set => label2 = value; }
+        private Label xhj { get => txtSalesAccountPercentage; set => txtSalesAccountPercentage = value; }
+        private Label xgx { get => lblCheckNo; set => lblCheckNo = value; }
+        private Label xhl { get => lblDescription; set => lblDescription = value; }
+        private Label xhs { get => txtDepositNumber; set => txtDepositNumber = value; }
+        private Label xht { get => lblCredit; set => lblCredit = value; }
+        private Label xhm { get => lblDebit; set => lblDebit = value; }
+        private Label xib { get => lblAccountID; set => lblAccountID = value; }
+        private Label xid { get => txtDate; set => txtDate = value; }
+        private Label xlg { get => lblSerial1; set => lblSerial1 = value; }
+        private Label xlo { get => lblSerial2; set => lblSerial2 = value; }
+        private Label xlq { get => lblSerial3; set => lblSerial3 = value; }
+        private Label xlr { get => lblSerialStatus; set => lblSerialStatus = value; }
+        private Label xln { get => lblSerialWorkOrder; set => lblSerialWorkOrder = value; }
+        private Label xls { get => lblSerial4; set => lblSerial4 = value; }
+        private Label xko { get => label43; set => label43 = value; }
+        private Label xkt { get => label21; set => label21 = value; }
+        private Label xkv { get => label11; set => label11 = value; }
+        private Button xlm { get => btnSerialRefresh; set => btnSerialRefresh = value; }
+        private Button xkr { get => btnRestock; set => btnRestock = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn xii { get => colInventoryFGNumber; set => colInventoryFGNumber = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn xij { get => colInventoryFGDate; set => colInventoryFGDate = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn xik { get => colInventoryFGDocNo; set => colInventoryFGDocNo = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn xil { get => colInventoryFGStatus; set => colInventoryFGStatus = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn xim { get => colArchived; set => colArchived = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn xin { get => colWarehouseID; set => colWarehouseID = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn xio { get => colHasSerial; set => colHasSerial = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn xip { get => colNotes; set => colNotes = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn xiq { get => colInventoryFGDetailID; set => colInventoryFGDetailID = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn xir { get => colAccountID; set => colAccountID = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn xis { get => colCheckNo; set => colCheckNo = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn xit { get => colDescription; set => colDescription = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn xiu { get => colDepositID; set => colDepositID = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn xiv { get => colDebit; set => colDebit = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn xix { get => colCredit; set => colCredit = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn xjw { get => colClearedOff; set => colClearedOff = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn xjx { get => colInventoryFGID; set => colInventoryFGID = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn xjf { get => colInventoryFGID1; set => colInventoryFGID1 = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn xjg { get => colNotes1; set => colNotes1 = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn xji { get => colDescription1; set => colDescription1 = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn xjk { get => colWarehouseID1; set => colWarehouseID1 = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn xjm { get => colCheckNo1; set => colCheckNo1 = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn xjo { get => colAccountID1; set => colAccountID1 = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn xjp { get => colArchived1; set => colArchived1 = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn xjr { get => colHasSerial1; set => colHasSerial1 = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn xjt { get => colInventoryFGID2; set => colInventoryFGID2 = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn xlv { get => colSerialNo; set => colSerialNo = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn xlx { get => colSerialLocation; set => colSerialLocation = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn xlz { get => colSerialQuantity; set => colSerialQuantity = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn xma { get => colSerialDate; set => colSerialDate = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn xmc { get => colSerialExpiryDate; set => colSerialExpiryDate = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn xky { get => colSerialQNo; set => colSerialQNo = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn xkz { get => colSerialQLocation; set => colSerialQLocation = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn xla { get => colSerialQDocNo; set => colSerialQDocNo = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn xkd { get => col1; set => col1 = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn xkf { get => colInventoryFGDetailID2; set => colInventoryFGDetailID2 = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn xkh { get => colInventoryFGNumber2; set => colInventoryFGNumber2 = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn xkj { get => colInventoryFGDate2; set => colInventoryFGDate2 = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn xmi { get => colInventoryFGNumber1; set => colInventoryFGNumber1 = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn xmj { get => colInventoryFGDate1; set => colInventoryFGDate1 = value; }
+        private DevExpress.XtraGrid.Columns.GridColumn xmk { get => colInventoryFGStatus1; set => colInventoryFGStatus1 = value; }
+
+        // Fields the pieces name by short names only, and those .5 and .10 name by words, joined by their use.
+        // xeo: a new record is being added; xen: the record is being edited.
+        private bool xeo, xen;
+        private bool bNewRecord { get => xeo; set => xeo = value; }
+        private bool isNew { get => xeo; set => xeo = value; }
+        private bool bAdding { get => xen; set => xen = value; }
+        private bool isEdit { get => xen; set => xen = value; }
+        // xes: saved (nothing to offer to save); xet: the save goes on (xpp clears it).
+        private bool xes, xet;
+        private bool bSaved { get => xes; set => xes = value; }
+        private bool bTransactionOk { get => xet; set => xet = value; }
+        // xeu: the record is loaded; xev: the header changed; xew: the posted box changed; xex: the lines changed.
+        private bool xeu, xev, xew, xex;
+        private bool bRecordLoaded { get => xeu; set => xeu = value; }
+        private bool bHeaderChanged { get => xev; set => xev = value; }
+        private bool bDetailChanged { get => xew; set => xew = value; }
+        private bool bGridEdited { get => xex; set => xex = value; }
+        private bool gotChange { get => xex; set => xex = value; }
+        private bool xeq, xer, xey, xez, xfa, xfb, xmr;
+        private int xfc, xfd;
+        // xfj: the panel shown (0 the document, 2 serials, 3 materials, 4 the item's serial quantities), which
+        // the toolbar's Delete acts on.
+        private int xfj;
+        private int iDeleteMode { get => xfj; set => xfj = value; }
+        private int _iKey { get => xfj; set => xfj = value; }
+        // xfk: the position of the header row being added.
+        private int xfk;
+        private int iAddPosition { get => xfk; set => xfk = value; }
+        // xfl: the total quantity of the lines (xos).
+        private double xfl, xfm;
+        private double dTotalAmount { get => xfl; set => xfl = value; }
+        private string xfn, xfo, xfp, xfq, xfr, xft, xmq;
+        private string xfs;
+        private string sNewNumber { get => xfs; set => xfs = value; }
+        private ArrayList xfv = new ArrayList(), xfw = new ArrayList();
+        private ArrayList sReportModule { get => xfv; set => xfv = value; }
+        private ArrayList sReportName { get => xfw; set => xfw = value; }
+        private ArrayList xfx = new ArrayList(), xfy, xfz, xga, xgb = new ArrayList(), xgc = new ArrayList(), xgd = new ArrayList(), xge;
+        private ArrayList xgf = new ArrayList(), xgg, xgh = new ArrayList(), xgi = new ArrayList(), xgj = new ArrayList(), xgk = new ArrayList();
+        private ArrayList xgl = new ArrayList(), xgn = new ArrayList(), xgo = new ArrayList(), xgp = new ArrayList();
+        private bool bToolbarReady, bLoading, bRecordChanged, bDirectPrint, isDeleted;
+        private int iLastPosition, iNewPosition;
+        private double _dConvertUnit;
+        private string sLastFilter, sCode, sLocation;
+        private ComboBox cboFactor = new ComboBox(), cboSplitLine = new ComboBox();
+
+        // Handlers xmt wires, joined to the pieces' methods by their controls and events.
+        private void FrmStockCounts_Load(object sender, EventArgs e) => xmu(sender, e);
+        private void FrmFG_BackColorChanged(object sender, EventArgs e) => xmy(sender, e);
+        private void frmFG_Closing(object sender, CancelEventArgs e) => xnq(sender, e);
+        private void FrmFixedAsset_Shown(object sender, EventArgs e) => ResetComboSelections(sender, e);
+        private void tcInventoryFG_Click(object sender, EventArgs e) => xnv(sender, e);
+        private void gridView1_PopupMenuShowing(object sender, PopupMenuShowingEventArgs e) => xns(sender, e);
+        private void gvInventoryFGDetail_PopupMenuShowing(object sender, PopupMenuShowingEventArgs e) => xnt(sender, e);
+        private void gvInventoryFGDetail_CustomDrawCell(object sender, DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs e) => Grid_CustomDrawCell(sender, e);
+        private void cmbFGNumber_KeyPress(object sender, KeyPressEventArgs e) => Code_KeyPress(sender, e);
+        private void cmbFGNumber_SelectedIndexChanged(object sender, EventArgs e) => Prefix_SelectedIndexChanged(sender, e);
+        private void cmbFGNumber_Validating(object sender, CancelEventArgs e) => Code_Validating(sender, e);
+        private void aList_KeyDown(object sender, KeyEventArgs e) => cmbItem_KeyDown(sender, e);
+        private void aList_Keypress(object sender, KeyPressEventArgs e) => cmbItem_KeyPress(sender, e);
+        private void Afilter_MouseDown(object sender, MouseEventArgs e) => cmbItem_MouseDown(sender, e);
+        private void AList_Changed(object sender, EventArgs e) => cmbItem_Leave(sender, e);
+        private void mproject_InvFGStatus_Validated(object sender, EventArgs e) => NoAction(sender, e);
+        private void chkCleared_CheckedChanged(object sender, EventArgs e) => gridInventoryDetail_LostFocus(sender, e);
+        private void chkCleared_Enter(object sender, EventArgs e) => txtQuantity_Enter(sender, e);
+        private void chkCleared_Leave(object sender, EventArgs e) => txtQuantity_Leave(sender, e);
+        private void chkCleared_KeyPress(object sender, KeyPressEventArgs e) => txtQuantity_KeyPress(sender, e);
+        private void chkCleared_MouseDown(object sender, MouseEventArgs e) => txtQuantity_MouseDown(sender, e);
+        private void dtpDepositDate_DropDown(object sender, EventArgs e) => txtQuantity_TextChanged(sender, e);
+        private void dtpDepositDate_KeyDown(object sender, KeyEventArgs e) => txtQuantity_KeyDown(sender, e);
+        private void ab_KeyDown(object sender, KeyEventArgs e) => txtQuantity_KeyDown(sender, e);
+        private void cmbSerialLocation_SelectedIndexChanged(object sender, EventArgs e) => xpk(sender, e);
+        private void dtpSerial1_ValueChanged(object sender, EventArgs e) => xpl(sender, e);
+        private void dtpSerial2_ValueChanged(object sender, EventArgs e) => xpm(sender, e);
+        private void riSerialNo_Enter(object sender, EventArgs e) => xpg(sender, e);
+        private void btnSerialSearch_Click(object sender, EventArgs e) => xpj(sender, e);
+        private void btnSerialRefresh_Click(object sender, EventArgs e) => xph(sender, e);
+        private void pdlist_Click(object sender, EventArgs e) => xps(sender, e);
+        private void btnPrepare_Click(object sender, EventArgs e) => AddSerial(sender, e);
+        private void btnRefresh_Click(object sender, EventArgs e) => GridView1_Validated(sender, e);
+        private void btnSearch_Click(object sender, EventArgs e) => xpo(sender, e);
+        private void repositoryItemButtonEdit1_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e) => UnitButton_ButtonPressed(sender, e);
+        private void repositoryItemButtonEdit1_KeyDown(object sender, KeyEventArgs e) => UnitEdit_KeyDown(sender, e);
+        private void repositoryItemButtonEdit1_KeyPress(object sender, KeyPressEventArgs e) => UnitEdit_KeyPress(sender, e);
+        private void repositoryItem_EditValueChanged(object sender, EventArgs e) => Detail_Changed(sender, e);
+        private void repositoryItemTextEdit_EditValueChanged(object sender, EventArgs e) => Detail_TextChanged(sender, e);
+        private void serialQItem_EditValueChanged(object sender, EventArgs e) => Detail_ValueChanged(sender, e);
+        private void repositoryItemTextEdit2_DoubleClick(object sender, EventArgs e) => StatusAction_Click(sender, e);
+        private void repositoryItemTextEdit2_Leave(object sender, EventArgs e) => QuantityEdit_Validated(sender, e);
+        private void repositoryItemTextEdit3_Leave(object sender, EventArgs e) => SecondQuantityEdit_Validated(sender, e);
+        private void repositoryItemTextEdit4_Leave(object sender, EventArgs e) => PriceEdit_Validated(sender, e);
+        private void rleInventoryFGID_CloseUp(object sender, DevExpress.XtraEditors.Controls.CloseUpEventArgs e) => ItemLookUp_CloseUp(sender, e);
+        private void rleInventoryFGID_DoubleClick(object sender, EventArgs e) => ItemLookUp_Click(sender, e);
+        private void rleInventoryFGID_Popup(object sender, EventArgs e) => ItemLookUp_Click(sender, e);
+        private void rleInventoryFGID_EditValueChanged(object sender, EventArgs e) => ItemLookUp_EditValueChanged(sender, e);
+        private void rleInventoryFGID_Enter(object sender, EventArgs e) => ItemLookUp_Enter(sender, e);
+        private void rleInventoryFGID_KeyPress(object sender, KeyPressEventArgs e) => ItemLookUp_KeyPress(sender, e);
+        private void rleInventoryFGID_ProcessNewValue(object sender, DevExpress.XtraEditors.Controls.ProcessNewValueEventArgs e) => ItemLookUp_ProcessNewValue(sender, e);
+        private void rleInventoryFGID_QueryPopUp(object sender, CancelEventArgs e) => RefreshOnlineInventory(sender, e);
+        private void rleInventoryFGID_Validating(object sender, CancelEventArgs e) => ItemLookUp_Validating(sender, e);
+        // The unit popup's grid (FrmInventoryFG.cs wires these).
+        private void popupGridView_KeyDown(object sender, KeyEventArgs e) => UnitPopup_KeyDown(sender, e);
+        private void popupGrid_DoubleClick(object sender, EventArgs e) => UnitPopup_DoubleClick(sender, e);
+
+        // Methods the pieces call by short names, joined to the word-named ones in order.
+        private void xmu(object sender, EventArgs e) => FrmManualFG_Load(sender, e);
+        private void xmy(object sender, EventArgs e) => ToolBar_Click(sender, e);
+        private void xmz() => BeginRecordEdit();
+        private void xnb() => SaveRecord();
+        private void xnx(string transNo) => FrmInventoryFG_LoadInventory(transNo);
+        private void xny() => LoadFG();
+        private string xor(string itemNo) => FindProductDescription(itemNo);
+        private void xos() => FrmInventoryFG_UpdateQty();
+        private void xot(string itemNo) => UpDateItemToDataView(itemNo);
+        private void xox() => GenerateReport();
+        private void xoy() => GenerateDetailReport();
+        private void xoz(double tQ, double tQ2, double itemPrice, string psSerial) => ProcessConsumption(tQ, tQ2, itemPrice, psSerial);
+        private void xpa(double tQ, double tQ2, string psWH, string psSerial) => UpdateSerialStock(tQ, tQ2, psWH, psSerial);
+        private void xqi(bool enabled) => SetGridEnabled(enabled);
+        private void xrb(string search) => LoadSerials(search);
+        private void xrc() => ShowFGMasterData();
+
+        // Methods the word-named pieces call by other names.
+        private void SetupLookups() => xmx();
+        private void OpenGID(string transNo) => xnx(transNo);
+        private void LoadRecord(string transNo) => xnx(transNo);
+        private void GetTransaction() => xny();
+        private void EnableIJButtons(bool enabled) => xqi(enabled);
+        private void EnableControls(bool enabled) => xqi(enabled);
+        private void RefreshControl(bool closing) => xnr(closing);
+        private void HandleAction(object sender, EventArgs e) => StatusAction_Click(sender, e);
+        private void FormSize_SizeChanged(object sender, EventArgs e) => ResetComboSelections(sender, e);
+        private void RefreshToolbar(LorveNiaEnum.RefreshToolbarText state) => xno(state);
+        private void RefreshRecordCount() => xnw();
+        private void EndEditing() => xnn();
+        private void RestoreRecord() => xnj();
+        private void RollbackTransaction(string message) => xpp(message);
+        private void DeleteTransaction() => xnk();
+        private void DeleteDetailRow() => xnl();
+        private void DeleteFifoRow() => xnm();
+        private void DeleteCostRow() => Deleterows();
+        private void EditReport() => DesignReport();
+        private bool CheckNewNumber() => Code_VerifyNoMessageBox();
+        private bool ValidateHeader() => ValidateBatchEntries();
+        private bool ValidateDetail() => xpc();
+        private bool ValidateQuantity() => xpe();
+        private bool ValidateFifo() => CheckMasterRemains();
+        private bool ValidateCost() => xpu();
+        private void CalculateTotal() => xos();
+        private void SaveCost(string reference) => xng(reference);
+        private void SaveLedger() => xni();
+        private void PostInventory() => xnh();
+        private void PostFifo() => xpv();
+        private void PostCost() => xpw();
+        private void PostPerpetual() => ProcessPayroll();
+        private void ShowFGGrid() => xpn();
+        private void UpdateDataset() => xmz();
+        private void showdata_ListChanged() => xos();
+        private void dvInventoryFG_PositionChanged(object sender, EventArgs e) => xnw();
+
+        /// <summary>
+        /// Activated and Enter (xmt): the toolbar follows the selected tab and the edit mode again (xnv), and
+        /// the tabs, hidden while the form is resized, are shown.
+        /// </summary>
+        private void FrmFG_Activated(object sender, EventArgs e)
+        {
+            xnv(sender, e);
+            if (!xgr.Visible)
+            {
+                xgr.Visible = true;
+            }
+        }
+    }
+}
