@@ -10,7 +10,6 @@ namespace LorveNia
 		partial void Wire10Screens()
 		{
 			this.itz.ItemClick += new ItemClickEventHandler(this.jgk);
-			this.iud.ItemClick += new ItemClickEventHandler(this.jgm);
 		}
 
         /// <summary>
@@ -29,29 +28,6 @@ namespace LorveNia
             MDIForm none = new FrmInventory();
             none.MdiParent = this;
             none.Text = this.itz.Caption;
-            none.TabCtrl = this.irx;
-            TabPage page = new TabPage();
-            page.Parent = this.irx;
-            page.Text = none.Text;
-            page.Show();
-            none.TabPag = page;
-            childCount++;
-            this.irx.SelectedTab = page;
-            none.Show();
-        }
-
-        private void jgm(object sender, ItemClickEventArgs e)
-        {
-            if (!ConnectionExists())
-            {
-                return;
-            }
-            this.iud.Enabled = false;
-            pToolBar = LorveNiaEnum.TableMovementText.Insert;
-            Cursor.Current = Cursors.WaitCursor;
-            MDIForm none = new FrmInventoryAdj();
-            none.MdiParent = this;
-            none.Text = this.iud.Caption;
             none.TabCtrl = this.irx;
             TabPage page = new TabPage();
             page.Parent = this.irx;

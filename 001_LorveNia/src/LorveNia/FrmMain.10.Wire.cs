@@ -17,6 +17,7 @@ namespace LorveNia
 			this.iyb.ItemClick += new ItemClickEventHandler(this.jgi);
 			this.iye.ItemClick += new ItemClickEventHandler(this.jgj);
 			this.iyf.ItemClick += new ItemClickEventHandler(this.jgl);
+			this.iud.ItemClick += new ItemClickEventHandler(this.jgm);
 			this.jba.ItemClick += new ItemClickEventHandler(this.jgn);
 			this.iub.ItemClick += new ItemClickEventHandler(this.jgo);
 			this.jar.ItemClick += new ItemClickEventHandler(this.jgp);

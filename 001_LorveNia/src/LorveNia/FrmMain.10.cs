@@ -295,6 +295,29 @@ namespace LorveNia
             none.Show();
         }
 
+        private void jgm(object sender, ItemClickEventArgs e)
+        {
+            if (!ConnectionExists())
+            {
+                return;
+            }
+            this.iud.Enabled = false;
+            pToolBar = LorveNiaEnum.TableMovementText.Insert;
+            Cursor.Current = Cursors.WaitCursor;
+            MDIForm none = new FrmInventoryAdj();
+            none.MdiParent = this;
+            none.Text = this.iud.Caption;
+            none.TabCtrl = this.irx;
+            TabPage page = new TabPage();
+            page.Parent = this.irx;
+            page.Text = none.Text;
+            page.Show();
+            none.TabPag = page;
+            childCount++;
+            this.irx.SelectedTab = page;
+            none.Show();
+        }
+
         private void jgn(object sender, ItemClickEventArgs e)
         {
             if (!ConnectionExists())

@@ -1,0 +1,583 @@
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Data;
+using System.Data.Odbc;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace LorveNia
+{
+    // The pieces of FrmInventoryAdj name its members under several forms: InitializeComponent (FrmInventoryAdj.2.cs)
+    // by the designer's words, FrmInventoryAdj.cs by its own words, .3, .6, .7, .designer and .Adds by short names,
+    // .4 and .5 by other words. The short names of the commands follow the order FrmInventoryAdj.cs declares them in
+    // (43 each); the other short names are joined by their use (the designer's bindings, the handlers' events, the
+    // arguments of the calls). These join the forms to one member each.
+    public partial class FrmInventoryAdj
+    {
+        // The commands, in FrmInventoryAdj.cs's order.
+        private OdbcCommand arzp { get => cmdUnit; set => cmdUnit = value; }
+        private OdbcCommand arzq { get => cmdLocation; set => cmdLocation = value; }
+        private OdbcCommand arzr { get => cmdEmployee; set => cmdEmployee = value; }
+        private OdbcCommand arzs { get => cmdDepartment; set => cmdDepartment = value; }
+        private OdbcCommand arzt { get => cmdProdKeyIn; set => cmdProdKeyIn = value; }
+        private OdbcCommand arzu { get => cmdPrintDO; set => cmdPrintDO = value; }
+        private OdbcCommand arzv { get => cmdMasterInvStock; set => cmdMasterInvStock = value; }
+        private OdbcCommand arzw { get => cmdMasterProduct; set => cmdMasterProduct = value; }
+        private OdbcCommand arzx { get => cmdUpdateCategory; set => cmdUpdateCategory = value; }
+        private OdbcCommand arzy { get => cmdUpdateCategory2; set => cmdUpdateCategory2 = value; }
+        private OdbcCommand arzz { get => cmdUpdateCategory3; set => cmdUpdateCategory3 = value; }
+        private OdbcCommand asaa { get => cmdMasterInventory; set => cmdMasterInventory = value; }
+        private OdbcCommand asab { get => cmdListPriceGS; set => cmdListPriceGS = value; }
+        private OdbcCommand asac { get => cmdListPriceL; set => cmdListPriceL = value; }
+        private OdbcCommand asad { get => cmdListPriceLQP; set => cmdListPriceLQP = value; }
+        private OdbcCommand asae { get => cmdListPriceLQ; set => cmdListPriceLQ = value; }
+        private OdbcCommand asaf { get => cmdListPriceLQTP; set => cmdListPriceLQTP = value; }
+        private OdbcCommand asag { get => cmdListPriceLQT; set => cmdListPriceLQT = value; }
+        private OdbcCommand asah { get => cmdListPriceLT; set => cmdListPriceLT = value; }
+        private OdbcCommand asai { get => cmdListPriceLTP; set => cmdListPriceLTP = value; }
+        private OdbcCommand asaj { get => cmdSalesGroup; set => cmdSalesGroup = value; }
+        private OdbcCommand asak { get => cmdCommon; set => cmdCommon = value; }
+        private OdbcCommand asal { get => cmdInventoryAdj; set => cmdInventoryAdj = value; }
+        private OdbcCommand asam { get => cmdInventoryAdjDtl; set => cmdInventoryAdjDtl = value; }
+        private OdbcCommand asan { get => cmdInsertInventoryAdj; set => cmdInsertInventoryAdj = value; }
+        private OdbcCommand asao { get => cmdUpdateInventoryAdj; set => cmdUpdateInventoryAdj = value; }
+        private OdbcCommand asap { get => cmdDeleteInventoryAdj; set => cmdDeleteInventoryAdj = value; }
+        private OdbcCommand asaq { get => cmdInsertInventoryAdjDtl; set => cmdInsertInventoryAdjDtl = value; }
+        private OdbcCommand asar { get => cmdUpdateInventoryAdjDtl; set => cmdUpdateInventoryAdjDtl = value; }
+        private OdbcCommand asas { get => cmdDeleteInventoryAdjDtl; set => cmdDeleteInventoryAdjDtl = value; }
+        private OdbcCommand asat { get => cmdTransType; set => cmdTransType = value; }
+        private OdbcCommand asau { get => cmdStatus; set => cmdStatus = value; }
+        private OdbcCommand asav { get => cmdAccPeriod; set => cmdAccPeriod = value; }
+        private OdbcCommand asaw { get => cmdStockAccPeriod; set => cmdStockAccPeriod = value; }
+        private OdbcCommand asax { get => cmdReason; set => cmdReason = value; }
+        private OdbcCommand asay { get => cmdCategory; set => cmdCategory = value; }
+        private OdbcCommand asaz { get => cmdMasterCount; set => cmdMasterCount = value; }
+        private OdbcCommand asba { get => cmdMultiPage; set => cmdMultiPage = value; }
+        private OdbcCommand asbb { get => cmdPurgeData; set => cmdPurgeData = value; }
+        private OdbcCommand asbc { get => cmdMonthYear; set => cmdMonthYear = value; }
+        private OdbcCommand asbd { get => cmdAdjCount; set => cmdAdjCount = value; }
+        private OdbcCommand asbe { get => cmdGridList; set => cmdGridList = value; }
+        private OdbcCommand asbf { get => cmdUpdateInvStock; set => cmdUpdateInvStock = value; }
+
+        // FrmInventoryAdj.cs's own fields under their short names and the names .4 and .5 give them.
+        private FrmSplash arzn { get => objAccSplash; set => objAccSplash = value; }
+        private OdbcDataReader asbg { get => dtrCommon; set => dtrCommon = value; }
+        private ToolTip asbh { get => _toolPelmeDex; set => _toolPelmeDex = value; }
+        private LorveNiaEnum.RefreshToolbarText asbi { get => _RefreshToolbarText; set => _RefreshToolbarText = value; }
+        private LorveNiaEnum.RefreshToolbarText toolbarMode { get => _RefreshToolbarText; set => _RefreshToolbarText = value; }
+        private Color asbj { get => _BackgroundColor; set => _BackgroundColor = value; }
+        private Color normalBackColor { get => _BackgroundColor; set => _BackgroundColor = value; }
+        private dsCommon asbk { get => dsCommon; set => dsCommon = value; }
+        private DataRowView asbl { get => drvInventoryAdj; set => drvInventoryAdj = value; }
+        private DataRowView currentRow { get => drvInventoryAdj; set => drvInventoryAdj = value; }
+        private Popup asbn { get => poPopup; set => poPopup = value; }
+        private GeneralPurpose asbo { get => objGeneralPurpose; set => objGeneralPurpose = value; }
+        private GeneralPurpose formHelper { get => objGeneralPurpose; set => objGeneralPurpose = value; }
+        private GeneralPurpose miscTable { get => objGeneralPurpose; set => objGeneralPurpose = value; }
+        private GridCheckMarksSQ asbp { get => sqProdCheck; set => sqProdCheck = value; }
+        private ErrorProvider errorProvider { get => _errPelmeDex; set => _errPelmeDex = value; }
+        private DialogResult deleteAnswer { get => dlgResult; set => dlgResult = value; }
+        // asbr: a new record is being added; asbs: the record is being edited; asbw: it has changes; asbx: the
+        // save goes on (asni clears it); asca: the form is loading.
+        private bool asbr { get => flgNew; set => flgNew = value; }
+        private bool isAdding { get => flgNew; set => flgNew = value; }
+        private bool asbs { get => flgEdit; set => flgEdit = value; }
+        private bool isEditing { get => flgEdit; set => flgEdit = value; }
+        private bool asbw { get => flgInformation; set => flgInformation = value; }
+        private bool isDirty { get => flgInformation; set => flgInformation = value; }
+        private bool asbx { get => flgSave; set => flgSave = value; }
+        private bool isSaveOk { get => flgSave; set => flgSave = value; }
+        private bool asca { get => flgOpen; set => flgOpen = value; }
+        private DateTime ascb { get => dStartTime; set => dStartTime = value; }
+        private int ascc { get => intHeight; set => intHeight = value; }
+        private int ascd { get => intWidth; set => intWidth = value; }
+        private double asch { get => sngTotal; set => sngTotal = value; }
+        private double asci { get => sngCostTotal; set => sngCostTotal = value; }
+        private double ascj { get => sngCostAmtTotal; set => sngCostAmtTotal = value; }
+        private string ascp { get => curProdCode; set => curProdCode = value; }
+        private Color ascs { get => curColor; set => curColor = value; }
+        private ArrayList ascu { get => arrLocation; set => arrLocation = value; }
+        private System.IO.MemoryStream layoutStream { get => ms; set => ms = value; }
+
+        // The reference popup (pdgProdCat, which FrmInventoryAdj.cs wraps in poPopup): its grid and view, the
+        // columns its list shows and the lookups of its reason columns, under the pieces' names.
+        private ReferencePopupParts referencePopup;
+        private ReferencePopupParts asbm => referencePopup ?? (referencePopup = new ReferencePopupParts(pdgProdCat));
+        private sealed class ReferencePopupParts
+        {
+            public readonly DevExpress.XtraGrid.GridControl jng;
+            public readonly GridView jnk;
+            public readonly GridColumn jnh = new GridColumn(), jni = new GridColumn(), jnj = new GridColumn(), jnl = new GridColumn(), jnn = new GridColumn();
+            public readonly RepositoryItemLookUpEdit jnm = new RepositoryItemLookUpEdit(), jno = new RepositoryItemLookUpEdit();
+            public readonly TextBox jnp = new TextBox();
+            public ReferencePopupParts(PopupDataGridProdCat popup)
+            {
+                jng = popup.GrdPopupDataGrid;
+                jnk = popup.gdvPopupDataGrid;
+                jnh.FieldName = "Reference";
+                jni.FieldName = "Description";
+                jnl.ColumnEdit = jnm;
+                jnn.ColumnEdit = jno;
+                jng.RepositoryItems.AddRange(new RepositoryItem[] { jnm, jno });
+                jnk.Columns.AddRange(new GridColumn[] { jnh, jni, jnj, jnl, jnn });
+                jnh.Visible = jni.Visible = jnj.Visible = jnl.Visible = jnn.Visible = true;
+            }
+        }
+
+        // The designer's objects under the pieces' names.
+        private TabControl asdu { get => tabControl; set => tabControl = value; }
+        private TabControl tabMain { get => tabControl; set => tabControl = value; }
+        private TabPage asdv { get => tabPageH; set => tabPageH = value; }
+        private TabPage asfl { get => tabPageC; set => tabPageC = value; }
+        private TabPage lblTitle { get => tabPageC; set => tabPageC = value; }
+        private TabPage asfm { get => tabPage1; set => tabPage1 = value; }
+        private AccPanel asdy { get => panelH; set => panelH = value; }
+        private AccPanel asfn { get => panelD; set => panelD = value; }
+        private AccPanel ashj { get => panelC; set => panelC = value; }
+        private DevExpress.XtraEditors.SplitContainerControl asfz { get => splitLog; set => splitLog = value; }
+        private dsInventory asfh { get => dsInventory; set => dsInventory = value; }
+        private dsInventory inventoryDataSet { get => dsInventory; set => dsInventory = value; }
+        // The adjustments listed (their header), their purchase lines and log, serials and generated items.
+        private DataView asek { get => dvIH; set => dvIH = value; }
+        private DataView headerView { get => dvIH; set => dvIH = value; }
+        private DataView adjustView { get => dvIH; set => dvIH = value; }
+        private DataView asfa { get => dvPurchaseLog; set => dvPurchaseLog = value; }
+        private DataView asjh { get => dvPurchase; set => dvPurchase = value; }
+        private DataView asfp { get => dvSerial3; set => dvSerial3 = value; }
+        private DataView lotView { get => dvSerial3; set => dvSerial3 = value; }
+        private DataView aseg { get => dvSIL; set => dvSIL = value; }
+        private DataView ashf { get => dvSIL2; set => dvSIL2 = value; }
+        private DataView detailView { get => dvSIL2; set => dvSIL2 = value; }
+        private DataView ashi { get => dvSILQD; set => dvSILQD = value; }
+        private DataView askj { get => dvSIQ1; set => dvSIQ1 = value; }
+        private DataView asjf { get => dvMisc; set => dvMisc = value; }
+        private DevExpress.XtraGrid.GridControl asio { get => gridControl4; set => gridControl4 = value; }
+        private DevExpress.XtraGrid.GridControl gridList { get => gridControlList; set => gridControlList = value; }
+        private GridView asfs { get => gridView1; set => gridView1 = value; }
+        private GridView asgh { get => gridView4; set => gridView4 = value; }
+        private GridView lotGridView { get => gridView4; set => gridView4 = value; }
+        private GridView asgy { get => gridView2; set => gridView2 = value; }
+        private GridView detailGridView { get => gridView2; set => gridView2 = value; }
+        private GridView ashn { get => gridView8; set => gridView8 = value; }
+        private GridView asjk { get => gridViewList; set => gridViewList = value; }
+        private GridView asip { get => gridViewLog; set => gridViewLog = value; }
+        private RepositoryItemCheckEdit ashp { get => repositoryCChk; set => repositoryCChk = value; }
+        private GridColumn asho { get => colCChk; set => colCChk = value; }
+        // The header panel's editors.
+        private DateTimePicker aseq { get => dteAdjDate; set => dteAdjDate = value; }
+        private DateTimePicker adjustDateEdit { get => dteAdjDate; set => dteAdjDate = value; }
+        private DateTimePicker asgd { get => dteACDate; set => dteACDate = value; }
+        private DateTimePicker asfj { get => dteLogFrom; set => dteLogFrom = value; }
+        private DateTimePicker asfk { get => dteLogTo; set => dteLogTo = value; }
+        private DateTimePicker asia { get => dteFrom; set => dteFrom = value; }
+        private DateTimePicker asic { get => dteTo; set => dteTo = value; }
+        private DateTimePicker expireDateEdit { get => dateEdit; set => dateEdit = value; }
+        private RadioButton aser { get => rbPurChgNa; set => rbPurChgNa = value; }
+        private RadioButton increaseCheckBox { get => rbPurChgNa; set => rbPurChgNa = value; }
+        private RadioButton ases { get => rbPurChg; set => rbPurChg = value; }
+        private CheckBox asgf { get => chkADisPer; set => chkADisPer = value; }
+        private ButtonEdit asji { get => buttonEdit; set => buttonEdit = value; }
+        private ButtonEdit txtDocNo { get => buttonEdit; set => buttonEdit = value; }
+        private TextBox asjx { get => txtSearch; set => txtSearch = value; }
+        private TextBox asep { get => txtADis; set => txtADis = value; }
+        private TextBox qtyTextEdit { get => txtADis; set => txtADis = value; }
+        private TextBox asev { get => txtAmount; set => txtAmount = value; }
+        private TextBox costTextEdit { get => txtAmount; set => txtAmount = value; }
+        private TextBox asef { get => txtTotal; set => txtTotal = value; }
+        private TextBox amountTextEdit { get => txtTotal; set => txtTotal = value; }
+        private TextBox asfc { get => txtAExcRate; set => txtAExcRate = value; }
+        private TextBox newCostTextEdit { get => txtAExcRate; set => txtAExcRate = value; }
+        private TextBox asge { get => mtxtACur; set => mtxtACur = value; }
+        private TextBox transferNoTextEdit { get => mtxtACur; set => mtxtACur = value; }
+        private TextBox aseu { get => txtExcRate; set => txtExcRate = value; }
+        private TextBox documentNoTextEdit { get => txtExcRate; set => txtExcRate = value; }
+        private TextBox aset { get => txtSerialQty; set => txtSerialQty = value; }
+        private TextBox balanceTextEdit { get => txtSerialQty; set => txtSerialQty = value; }
+        private TextBox productItemEdit { get => txtSerialItem; set => txtSerialItem = value; }
+        private TextBox asga { get => txtCharge; set => txtCharge = value; }
+        private TextBox asgt { get => txtGenItemCode; set => txtGenItemCode = value; }
+        private TextBox asgs { get => txtGenQty; set => txtGenQty = value; }
+        private TextBox ashh { get => txtGenItemCr; set => txtGenItemCr = value; }
+        private Label asel { get => lblACDate; set => lblACDate = value; }
+        private Label asfb { get => lblACur; set => lblACur = value; }
+        private Label asgb { get => lblCharge; set => lblCharge = value; }
+        private Label asgc { get => label11; set => label11 = value; }
+        private ComboBox asfd { get => comboTaxCode; set => comboTaxCode = value; }
+        private RepositoryItemMRUEdit aska { get => repositoryRemark; set => repositoryRemark = value; }
+        private ComboBox documentSeriesComboBox { get => comboBox1; set => comboBox1 = value; }
+        private ComboBox aseh { get => cboWarehouse; set => cboWarehouse = value; }
+        private ComboBox locationComboBox { get => cboWarehouse; set => cboWarehouse = value; }
+        private ComboBox asei { get => comboBox2; set => comboBox2 = value; }
+        private ComboBox asej { get => cboSerialLoc; set => cboSerialLoc = value; }
+        // The lookups the load fills.
+        private RepositoryItemLookUpEdit asit { get => repositoryItemLookUpEdit3; set => repositoryItemLookUpEdit3 = value; }
+        private RepositoryItemLookUpEdit asgj { get => repositoryItemLookUpEdit1; set => repositoryItemLookUpEdit1 = value; }
+        private RepositoryItemLookUpEdit asgl { get => repositoryItemLookUpEdit2; set => repositoryItemLookUpEdit2 = value; }
+        private RepositoryItemLookUpEdit asgn { get => repositorySItem; set => repositorySItem = value; }
+        private ComboBox asif { get => comboBox1; set => comboBox1 = value; }
+        private RepositoryItemLookUpEdit asjm { get => repositoryLDept; set => repositoryLDept = value; }
+        private RepositoryItemLookUpEdit asjo { get => repositoryLClass; set => repositoryLClass = value; }
+        private Label asea { get => lblADis; set => lblADis = value; }
+        private Label aseb { get => lblExcRate; set => lblExcRate = value; }
+        private Label asec { get => lblTotalD; set => lblTotalD = value; }
+        private Label ased { get => lblTotal; set => lblTotal = value; }
+        private Label asee { get => lblQuantity; set => lblQuantity = value; }
+        private Label asew { get => lblSearch; set => lblSearch = value; }
+        private Label asjy { get => fl_txtProdName; set => fl_txtProdName = value; }
+        private Label asez { get => lblWarr; set => lblWarr = value; }
+        private Label asey { get => label5; set => label5 = value; }
+        private Label asex { get => label3; set => label3 = value; }
+        private Label asib { get => lblFrom; set => lblFrom = value; }
+        private Label asil { get => lblSerialQty; set => lblSerialQty = value; }
+        private Label asin { get => lblTo; set => lblTo = value; }
+        private Label asim { get => Label16; set => Label16 = value; }
+        private Label asii { get => lblSerialItem; set => lblSerialItem = value; }
+        private Label asij { get => Label8; set => Label8 = value; }
+        private Label asgv { get => lblGenItem; set => lblGenItem = value; }
+        private Label asgu { get => lblGenQty; set => lblGenQty = value; }
+        private Label ashg { get => lblGenCount; set => lblGenCount = value; }
+        private Label ashk { get => lblLogTo; set => lblLogTo = value; }
+        private Label ashl { get => lblLogFrom; set => lblLogFrom = value; }
+        private Button asjb { get => butTM; set => butTM = value; }
+        private Button asgw { get => btnCur; set => btnCur = value; }
+        private Button asfo { get => btnAddID; set => btnAddID = value; }
+        private Button asfg { get => btnSerialFind; set => btnSerialFind = value; }
+        private Button asen { get => btnAdd; set => btnAdd = value; }
+        private Button asjv { get => btnIToggle; set => btnIToggle = value; }
+        private GridColumn asfu { get => colItem; set => colItem = value; }
+        private GridColumn asft { get => colDescription; set => colDescription = value; }
+        private GridColumn asfv { get => colUnit; set => colUnit = value; }
+        private GridColumn asfw { get => colLoc; set => colLoc = value; }
+        private GridColumn asfx { get => colQuantity; set => colQuantity = value; }
+        private GridColumn asfy { get => colSerialNo; set => colSerialNo = value; }
+        private GridColumn asgi { get => colSLoc; set => colSLoc = value; }
+        private GridColumn asgk { get => colExpiry; set => colExpiry = value; }
+        private GridColumn asgm { get => colWarranty; set => colWarranty = value; }
+        private GridColumn asgo { get => colSIcChk; set => colSIcChk = value; }
+        private GridColumn asgz { get => colRemark; set => colRemark = value; }
+        private GridColumn asha { get => colMemo; set => colMemo = value; }
+        private GridColumn ashb { get => colNote; set => colNote = value; }
+        private GridColumn ashd { get => colONameC; set => colONameC = value; }
+        private GridColumn ashq { get => colOItemNameC; set => colOItemNameC = value; }
+        private GridColumn ashs { get => colCSerial; set => colCSerial = value; }
+        private GridColumn asht { get => colCLoc; set => colCLoc = value; }
+        private GridColumn ashv { get => colCQty; set => colCQty = value; }
+        private GridColumn asiq { get => colCBalance; set => colCBalance = value; }
+        private GridColumn asis { get => colGData; set => colGData = value; }
+        private GridColumn asiu { get => colGItemName; set => colGItemName = value; }
+        private GridColumn asiv { get => colGItemCr; set => colGItemCr = value; }
+        private GridColumn asix { get => colGItemNo; set => colGItemNo = value; }
+        private GridColumn asiz { get => colLDept; set => colLDept = value; }
+        private GridColumn asjl { get => colLClass; set => colLClass = value; }
+        private GridColumn asjn { get => colLNumber; set => colLNumber = value; }
+        private GridColumn asjp { get => colLName; set => colLName = value; }
+        private GridColumn asjq { get => colLAmount; set => colLAmount = value; }
+        private GridColumn asjr { get => colLExRate; set => colLExRate = value; }
+        private GridColumn asjs { get => colSubtotal; set => colSubtotal = value; }
+        private GridColumn asjt { get => colLTaxAdj; set => colLTaxAdj = value; }
+        private GridColumn asjw { get => colLogType; set => colLogType = value; }
+        private GridColumn asjz { get => colLogNumber; set => colLogNumber = value; }
+        private GridColumn askb { get => colLogName; set => colLogName = value; }
+        private GridColumn askd { get => colLogQty; set => colLogQty = value; }
+        private GridColumn askf { get => colLogAmount; set => colLogAmount = value; }
+        private GridColumn askh { get => colLogDate; set => colLogDate = value; }
+
+        // Fields the pieces name by short names only, and those .4 and .5 name by words, joined by their use.
+        private bool asby, asbz, asko, asbv;
+        // ascg: the panel shown (0 the adjustment, 3 its lines, 5 its serials), which the toolbar's Delete acts on.
+        private int ascg;
+        private int entryMode { get => ascg; set => ascg = value; }
+        private int ascf;
+        private double ascm, askn;
+        private string asck;
+        private string currentDocNo { get => asck; set => asck = value; }
+        private string ascn, asco, ascr;
+        private ArrayList ascv, ascw, ascx, ascy, ascz;
+        private ArrayList asda = new ArrayList(), asdb = new ArrayList(), asde = new ArrayList(), asdf = new ArrayList(), asdg = new ArrayList(), asdh = new ArrayList();
+        private ArrayList asdi = new ArrayList(), asdj = new ArrayList(), asdk = new ArrayList(), asdl = new ArrayList(), asdm, asdn, asdo = new ArrayList();
+        private ArrayList asdr = new ArrayList(), asds = new ArrayList(), asdt = new ArrayList();
+        private bool toolBarReady, isClearing, isClearBalance, isCostPosted;
+        private int currentPosition;
+        private double adjustQty, adjustCost, adjustAmount;
+        private string itemType, docType, locationCode;
+        private DataView groupItemView = new DataView(), assemblyView = new DataView();
+        // The commands of .4 (InitializeCommands gives them their SQL) and of .5.
+        private OdbcCommand cmdAddItemAdjQty = new OdbcCommand(), cmdAddItemAdjQtyPur = new OdbcCommand(), cmdAddWarehouseAdjQty = new OdbcCommand();
+        private OdbcCommand cmdClearVoucher = new OdbcCommand(), cmdDeleteAdjustmentHistory = new OdbcCommand(), cmdDeleteHistory = new OdbcCommand();
+        private OdbcCommand cmdDeleteVoucher = new OdbcCommand(), cmdDeleteVoucherById = new OdbcCommand(), cmdDeleteVoucherItem = new OdbcCommand(), cmdDeleteVoucherItems = new OdbcCommand();
+        private OdbcCommand cmdInsertHeader = new OdbcCommand(), cmdInsertHistory = new OdbcCommand(), cmdInsertHistoryCost = new OdbcCommand(), cmdInsertHistoryStatus = new OdbcCommand();
+        private OdbcCommand cmdInsertTransfer = new OdbcCommand(), cmdInsertTransferItem = new OdbcCommand(), cmdInsertVoucher = new OdbcCommand();
+        private OdbcCommand cmdInsertVoucherItem = new OdbcCommand(), cmdInsertVoucherItemFull = new OdbcCommand(), cmdLookup = new OdbcCommand();
+        private OdbcCommand cmdMoveItemAdjQty = new OdbcCommand(), cmdMoveWarehouseAdjQty = new OdbcCommand(), cmdQuery = new OdbcCommand();
+        private OdbcCommand cmdReduceItemAdjQty = new OdbcCommand(), cmdReduceWarehouseAdjQty = new OdbcCommand(), cmdReduceWarehouseAdjQtyAll = new OdbcCommand();
+        private OdbcCommand cmdResetItemAdjQty = new OdbcCommand(), cmdResetWarehouseAdjQty = new OdbcCommand(), cmdResetWarehouseIsAdjQty = new OdbcCommand();
+        private OdbcCommand cmdSelect = new OdbcCommand(), cmdSetWarehouseAdjQty = new OdbcCommand(), cmdSetWarehouseAdjQtyById = new OdbcCommand();
+        private OdbcCommand cmdUpdateItem = new OdbcCommand(), cmdUpdateItemStock = new OdbcCommand(), cmdUpdateItemSummary = new OdbcCommand();
+        private OdbcCommand cmdUpdateTransferCost = new OdbcCommand(), cmdUpdateTransferItemQty = new OdbcCommand(), cmdUpdateTransferTime = new OdbcCommand();
+        private OdbcCommand cmdUpdateTransferTotals = new OdbcCommand(), cmdUpdateVoucherQty = new OdbcCommand(), cmdUpdateWarehouseStock = new OdbcCommand();
+        private OdbcCommand increaseCommand = new OdbcCommand(), decreaseCommand = new OdbcCommand(), assemblyIncreaseCommand = new OdbcCommand(), assemblyItemCommand = new OdbcCommand();
+        private OdbcCommand costHistoryCommand = new OdbcCommand(), costInsertCommand = new OdbcCommand(), costUpdateCommand = new OdbcCommand();
+        private OdbcCommand groupItemCommand = new OdbcCommand(), itemCommand = new OdbcCommand(), journalCommand = new OdbcCommand();
+        private OdbcCommand lotCommand = new OdbcCommand(), lotCloseCommand = new OdbcCommand(), lotIncreaseCommand = new OdbcCommand(), lotSelectCommand = new OdbcCommand(), lotUpdateCommand = new OdbcCommand();
+        private OdbcCommand locationDecreaseCommand = new OdbcCommand(), locationIncreaseCommand = new OdbcCommand(), serialCommand = new OdbcCommand(), stockCardCommand = new OdbcCommand();
+
+        // Handlers InitializeComponent wires, joined to the pieces' methods by their controls and events.
+        private void FrmInv_Load(object sender, EventArgs e) => FrmInventoryAdj_Load(sender, e);
+        private void FrmInv_Activated(object sender, EventArgs e) => FrmInventoryAdj_Activated(sender, e);
+        private void FrmController_BackColorChanged(object sender, EventArgs e) => OnToolBarAction(sender, e);
+        private void FrmInv_Move(object sender, EventArgs e) => MaximizeRestore(sender, e);
+        private void FrmInv_ResizeEnd(object sender, EventArgs e) => ShowTabs(sender, e);
+        private void FrmInv_Shown(object sender, EventArgs e) => InitialLayout(sender, e);
+        private void FrmImport_Load(object sender, EventArgs e) => aslr(sender, e);
+        private void FrmImport_Activated(object sender, EventArgs e) => aslr(sender, e);
+        private void tabPage_Paint(object sender, PaintEventArgs e) => Panel_Paint(sender, e);
+        private void btnAdd_Click(object sender, EventArgs e) => NewClick(sender, e);
+        private void btnAddID_Click(object sender, EventArgs e) => ShowDetailPanel();
+        private void btnCAdd_Click(object sender, EventArgs e) => DetailOk_Click(sender, e);
+        private void btnCToggle_Click(object sender, EventArgs e) => ShowMainPanel();
+        private void btnIToggle_Click(object sender, EventArgs e) => ShowMainPanel();
+        private void btnGenAdd_Click(object sender, EventArgs e) => ProcessButton1(sender, e);
+        private void btnGenFind_Click(object sender, EventArgs e) => LoadAdjustmentDetails();
+        private void btnLogRefresh_Click(object sender, EventArgs e) => RefreshLog_Click(sender, e);
+        private void btnSerialFind_Click(object sender, EventArgs e) => SelectAllClick(sender, e);
+        private void butTM_Click(object sender, EventArgs e) => SelectLotNumber();
+        private void buttonEdit_Click(object sender, EventArgs e) => ReferenceButtonClick(sender, e);
+        private void buttonEdit_KeyDown(object sender, KeyEventArgs e) => ReferenceKeyDown(sender, e);
+        private void buttonEdit_Validating(object sender, CancelEventArgs e) => ReferenceValidating(sender, e);
+        private void chkADisPer_CheckedChanged(object sender, EventArgs e) => ReferenceCheckChanged(sender, e);
+        private void chkCharge_CheckedChanged(object sender, EventArgs e) => AutoDateChanged(sender, e);
+        private void gridControlList_DoubleClick(object sender, EventArgs e) => ListDoubleClick(sender, e);
+        private void rbPurChg_CheckedChanged(object sender, EventArgs e) => AdjustType_CheckedChanged(sender, e);
+        private void repositoryCChk_EditValueChanged(object sender, EventArgs e) => SelectedEditorChanged(sender, e);
+        private void repositoryCChk_Enter(object sender, EventArgs e) => EditorReset(sender, e);
+        private void repositoryCChk_Leave(object sender, EventArgs e) => SelectedChanged(sender, e);
+        private void repositoryCSerial_Closed(object sender, DevExpress.XtraEditors.Controls.ClosedEventArgs e) => SerialEditorClosed(sender, e);
+        private void repositoryCSerial_Enter(object sender, EventArgs e) => EditorReset(sender, e);
+        private void repositoryCSerial_Leave(object sender, EventArgs e) => SerialEditorLeave(sender, e);
+        private void repositoryItemTextEdit10_EditValueChanged(object sender, EventArgs e) => SerialEditorChanged(sender, e);
+        private void repositoryItemTextEdit10_Leave(object sender, EventArgs e) => DetailChanged(sender, e);
+        private void repositoryItemTextEdit12_EditValueChanged(object sender, EventArgs e) => SerialEditorChanged(sender, e);
+        private void repositorySerialNo_Enter(object sender, EventArgs e) => ResetInputLanguage(sender, e);
+        private void txtSearch_Enter(object sender, EventArgs e) => ResetInputLanguage(sender, e);
+        private void txtSearch_Leave(object sender, EventArgs e) => BarcodeLeave(sender, e);
+        private void txx_KeyDown(object sender, KeyEventArgs e) => Field_KeyDown(sender, e);
+        private void txx_KeyPress(object sender, KeyPressEventArgs e) => Field_KeyPress(sender, e);
+        private void ttxx_Validated(object sender, EventArgs e) => CalculateAmounts();
+        // The reference popup's grid (FrmInventoryAdj.cs wires these).
+        private void pdgProdCat_KeyPress(object sender, KeyEventArgs e) => PopupKeyDown(sender, e);
+        private void pdgProdCat_Resize(object sender, EventArgs e) => PopupDoubleClick(sender, e);
+        private void CurrencyManager_InvAdjDetailGrid(object sender, EventArgs e) => InventoryTrans_PositionChanged(sender, e);
+        // InitializeComponent wires these; no piece holds them and nothing shows what they do.
+        private void btnCur_Click(object sender, EventArgs e) { }
+        private void dteFrom_ValueChanged(object sender, EventArgs e) { }
+        private void dteTo_ValueChanged(object sender, EventArgs e) { }
+        private void gridView3_RowCellStyle(object sender, RowCellStyleEventArgs e) { }
+
+        // Methods the pieces call by short names.
+        private void asku() => InitializeCommands();
+        private void aslu() => LoadInventorySerial();
+        private void asmt() => CalculateAmounts();
+        private void asmv() => LoadTransaction();
+        private void asni(string message) => AbortTransaction(message);
+        private void asnr(object sender, EventArgs e) => AdjustLayout(sender, e);
+
+        // Methods .4 and .5 call by other names.
+        private void RefreshToolbar(LorveNiaEnum.RefreshToolbarText state) => asll(state);
+        private void BeginNavigate() => aslk();
+        private void EndNavigate() => LoadTransaction();
+        private void ShowCurrent() => LoadTransaction();
+        private void RefreshDetails() => LoadAdjustmentDetails();
+        private void RefreshStatus() => asls();
+        private void SaveRecord() => SaveAdjustment();
+        private void RestoreRecord() => RestoreEntry();
+        private void HandleError(string message) => AbortTransaction(message);
+        private void DeleteAdjustmentRecord() => DeleteDetailRow();
+        private void DeleteCountRecord() => DeleteLotRow();
+        private void DeleteTransferRecord() => InventoryTransDetailDelete();
+        private void DeleteWorksheetRecord() => InvTransSerialDelete();
+        private bool CheckDecrease() => ValidateDetailQuantity();
+        private bool CheckOptions() => ValidateLotQty();
+        private bool CheckLots(double quantity, string item) => Item_Located(quantity, item);
+        private bool CheckAssemblyIncrease(double quantity, string item) => ValidateLocationTotal(quantity, item);
+        private bool CheckAssemblyDecrease(double quantity, string item) => ValidateLocationTotal(quantity, item);
+        private void PostIncreaseDetails() => SaveDetails();
+        private void PostDecreaseDetails() => UpdateSerialQuantities();
+        private void PostCostJournal() => PostJournal();
+        private void UpdateIncreaseCost(double quantity, double oldPrice, double cost, string costGroup) => UpdateInventoryQty(quantity, oldPrice, cost, costGroup);
+        private void UpdateDecreaseCost(double quantity, double oldPrice, string costGroup, string creditAccount) => DeductStock(quantity, oldPrice, costGroup, creditAccount);
+        private void UpdateLocationIncrease(double quantity, double oldPrice, string location, string costGroup) => UpdateLocationStock(quantity, oldPrice, location, costGroup);
+        private void UpdateLocationDecrease(double quantity, double oldPrice, string location, string costGroup) => UpdateWIPQty(quantity, oldPrice, location, costGroup);
+        private void PostServiceQty(double quantity, string costGroup) => ComputeItemCost(quantity, costGroup);
+        private void PostServiceCost(double quantity, string costGroup, string creditAccount) => DeductStockByLot(quantity, costGroup, creditAccount);
+
+        /// <summary>
+        /// The toolbar for the given state, coloured for this form's module (as the sibling screens do).
+        /// </summary>
+        private void asll(LorveNiaEnum.RefreshToolbarText state)
+        {
+            asbo.RefreshColor(this, state, bv.axad(17597));
+        }
+
+        /// <summary>
+        /// Starts editing the current adjustment: its position is kept and only save, restore and delete
+        /// stay on the toolbar until it is saved or restored.
+        /// </summary>
+        private void askw()
+        {
+            if (asek.Count == 0)
+            {
+                return;
+            }
+
+            asbs = true;
+            currentPosition = this.BindingContext[asek].Position;
+            asll(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+        }
+
+        /// <summary>
+        /// Before another adjustment is shown: pending changes of the one being edited are saved or, when
+        /// the user says No, restored.
+        /// </summary>
+        private void aslk()
+        {
+            if ((asbs || asbr) && asbw)
+            {
+                if (asbo.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_save_changes) != DialogResult.No)
+                {
+                    SaveAdjustment();
+                }
+                else
+                {
+                    RestoreEntry();
+                }
+            }
+        }
+
+        /// <summary>
+        /// The toolbar follows the selected tab and the edit mode (the adjustment tab allows editing, the
+        /// list and the log only print and export), and the status bar shows that tab's record count.
+        /// </summary>
+        private void aslr(object sender, EventArgs e)
+        {
+            switch (asdu.SelectedIndex)
+            {
+                case 0:
+                    if (asbs || asbr)
+                    {
+                        asll(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
+                    }
+                    else
+                    {
+                        asll(asbi);
+                    }
+                    break;
+
+                default:
+                    asll(LorveNiaEnum.RefreshToolbarText.PrintOnlyAndExcel);
+                    break;
+            }
+
+            asls();
+        }
+
+        /// <summary>
+        /// The status bar shows the record count of the list that belongs to the selected tab.
+        /// </summary>
+        private void asls()
+        {
+            DataView shown;
+            switch (asdu.SelectedIndex)
+            {
+                case 1:
+                    shown = dvMultiPage;
+                    break;
+
+                case 2:
+                    shown = dvLog;
+                    break;
+
+                default:
+                    shown = asek;
+                    break;
+            }
+
+            FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + bv.axad(4589) + shown.Count.ToString(FrmMain.pszNumberF);
+        }
+
+        /// <summary>
+        /// With closing true, writes the layouts of the list and log views to the registry; otherwise keeps
+        /// the list view's designer layout in memory and then applies the saved ones (as the sibling screens
+        /// do with theirs).
+        /// </summary>
+        private void aslo(bool closing)
+        {
+            if (closing)
+            {
+                asjk.SaveLayoutToRegistry(bv.axad(36935) + this.Text + asjk.Name);
+                asip.SaveLayoutToRegistry(bv.axad(36935) + this.Text + asip.Name);
+            }
+            else
+            {
+                layoutStream.Seek(0, System.IO.SeekOrigin.Begin);
+                asjk.SaveLayoutToStream(layoutStream);
+                layoutStream.Seek(0, System.IO.SeekOrigin.Begin);
+                asjk.RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + asjk.Name);
+                asip.RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + asip.Name);
+            }
+        }
+
+        /// <summary>
+        /// Closing (InitializeComponent): the form's state and layouts are saved, pending changes are offered
+        /// for saving, and the main window's menu and toolbar are reset, as the sibling screens do.
+        /// </summary>
+        private void FrmInv_Closing(object sender, CancelEventArgs e)
+        {
+            asbo.SaveFormState(this, ascd, ascc);
+            aslo(true);
+            aslk();
+            FrmMain.pbMenu = true;
+            FrmMain.pTbrRefresh = LorveNiaEnum.RefreshToolbarText.DisableAll;
+        }
+
+        /// <summary>
+        /// A user change of the warehouse starts editing the adjustment (not while the form loads).
+        /// </summary>
+        private void iHWarehouseComboBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (!asca && !asbs && !asbr && asek.Count > 0)
+            {
+                askw();
+                asbw = true;
+            }
+        }
+
+        /// <summary>
+        /// Typing in an amount field marks the adjustment as changed while it is edited.
+        /// </summary>
+        private void txx_TextChanged(object sender, EventArgs e)
+        {
+            if (!asca && (asbs || asbr))
+            {
+                asbw = true;
+            }
+        }
+
+        /// <summary>
+        /// The log's column menu: its items 3 and 4 are turned off, as in the sibling screens.
+        /// </summary>
+        private void gridViewLog_PopupMenuShowing(object sender, PopupMenuShowingEventArgs e)
+        {
+            if (e.MenuType == GridMenuType.Column)
+            {
+                DevExpress.XtraGrid.Menu.GridViewMenu menu = e.Menu;
+                menu.Items[3].Enabled = false;
+                menu.Items[4].Enabled = false;
+            }
+        }
+    }
+}
