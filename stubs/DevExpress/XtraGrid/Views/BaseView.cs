@@ -301,7 +301,10 @@ namespace DevExpress.XtraGrid.Views.Base
 			else if (c != null) c.SetUnboundValue(row, value);
 			else return;
 			if (Attached) Grid.InvalidateRow(rowHandle >= 0 && rowHandle < Grid.Rows.Count ? rowHandle : Math.Max(0, Grid.Rows.Count - 1));
+			if (CellValueChanged != null) CellValueChanged(this, new CellValueChangedEventArgs(rowHandle, c, value));
 		}
+		/// <summary>Raised after a cell's value is set.</summary>
+		public event CellValueChangedEventHandler CellValueChanged;
 		public void SetRowCellValue(int rowHandle, GridColumn column, object value) { if (column != null) SetRowCellValue(rowHandle, column.FieldName, value); }
 		public void SetFocusedRowCellValue(string fieldName, object value) { SetRowCellValue(FocusedRowHandle, fieldName, value); }
 		public void SetFocusedRowCellValue(GridColumn column, object value) { SetRowCellValue(FocusedRowHandle, column, value); }

@@ -273,6 +273,14 @@ namespace DevExpress.XtraGrid.Views.Base
 		public object Cell { get { return new DevExpress.XtraGrid.Views.Grid.ViewInfo.GridCellInfo { Bounds = Bounds, RowHandle = RowHandle, Column = Column }; } }
 	}
 	public delegate void RowCellCustomDrawEventHandler(object sender, RowCellCustomDrawEventArgs e);
+	public class CellValueChangedEventArgs : EventArgs
+	{
+		public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value) { RowHandle = rowHandle; Column = column; Value = value; }
+		public int RowHandle { get; private set; }
+		public GridColumn Column { get; private set; }
+		public object Value { get; private set; }
+	}
+	public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
 }
 
 namespace DevExpress.XtraGrid.Views.Base.ViewInfo
