@@ -54,3 +54,10 @@ INSERT INTO PeriodDetail (PeriodDetail_id, YearPeriod, DateStart, DateEnd)
 INSERT INTO Location (Location_Id, Location_Name, Location_Name_Eng) SELECT 'L01', 'Main Store', 'Main Store' WHERE NOT EXISTS (SELECT 1 FROM Location);
 INSERT INTO Employee (Employee_Id, Employee_Password, Position_Id, Is_Cost, Is_Discount, Is_Price, Is_Hide_Price)
   SELECT 'E001', '', 'P01', true, true, true, false WHERE NOT EXISTS (SELECT 1 FROM Employee);
+-- The repair screen (FrmRepairEQ, LorveNiaSQL): the company's address, the customers, and the repairs with their lines
+-- (RepairNo, Date as FrmRepairSC's SQL names them; the due, receive and finish dates that its lists read).
+CREATE TABLE IF NOT EXISTS Customer (Code varchar(25), CoName varchar(100), Inactive boolean);
+CREATE TABLE IF NOT EXISTS RepairInformation (RepairNo varchar(25), Date timestamp, DueDate timestamp, RefNo varchar(25),
+  CustomerCode varchar(25), ReceiveDate timestamp, FinishDate timestamp);
+CREATE TABLE IF NOT EXISTS RepairDetail (RepairNo varchar(25), Name varchar(100), Qty numeric(18,4), Price numeric(18,4),
+  Amount numeric(18,4), DetailDate timestamp);

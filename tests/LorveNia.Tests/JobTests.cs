@@ -73,6 +73,9 @@ namespace LorveNia.Tests
         [InlineData("ivp", "FrmFilePassword")]
         [InlineData("jbd", "FrmFileUpdateDB")]
         [InlineData("itx", "FrmSalesInvoiceExtendDate")]
+        [InlineData("bbiRepairNotRepair", "FrmRepairEQ")]
+        [InlineData("ito", "FrmPurchaseCC")]
+        [InlineData("ivd", "FrmSalesCC")]
         public void CommandOpensItsScreen(string item, string screen)
         {
             string[] opened = null;

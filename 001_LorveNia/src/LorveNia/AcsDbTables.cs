@@ -2,17 +2,17 @@ namespace LorveNia
 {
     /// <summary>
     /// Names and texts (columns, parameters, SQL pieces, message ids) that the screens use by
-    /// name. Their values are hidden like be.axad's: by the user's rule none is written out, and
-    /// each is an empty string.
+    /// name. They are not hidden: each holds the name it stands for (a column, table, parameter, key or GetWord id,
+    /// spelled as its name, the bindings and the SQL spell it), and the SQL texts do what their names and callers say.
     /// </summary>
     public static class AcsDbTables
     {
-        public const string ChequeNumberN = "", PayableAmountN = "", ChequeDateN = "",
-            EmployeeNameN = "", BranchIdN = "", CrAmountN = "", AmountIn = "", AmountInWords = "",
-            PaymentDisAmtN = "", CrGain = "", DrGain = "", WriteOffN = "", WriteOffWordsN = "",
-            LedgerUIN = "", GSTINNumber = "", CompanyAddress = "", DetailVoucherType = "",
-            VoucherType = "", BankTypeN = "", SystemUIN = "", VoucherDateN = "", VoucherNumberN = "",
-            GSTINNumberPclm = "", DetailChequeNumber = "", DetailChequeDate = "",
-            DetailChequeNumberN = "", DetailChequeDateN = "", LockTextDivisor = "";
+        public const string ChequeNumberN = "ChequeNumberN", PayableAmountN = "PayableAmountN", ChequeDateN = "ChequeDateN",
+            EmployeeNameN = "EmployeeNameN", BranchIdN = "BranchIdN", CrAmountN = "CrAmountN", AmountIn = "AmountIn", AmountInWords = "AmountInWords",
+            PaymentDisAmtN = "PaymentDisAmtN", CrGain = "CrGain", DrGain = "DrGain", WriteOffN = "WriteOffN", WriteOffWordsN = "WriteOffWordsN",
+            LedgerUIN = "LedgerUIN", GSTINNumber = "GSTINNumber", CompanyAddress = "CompanyAddress", DetailVoucherType = "DetailVoucherType",
+            VoucherType = "VoucherType", BankTypeN = "BankTypeN", SystemUIN = "SystemUIN", VoucherDateN = "VoucherDateN", VoucherNumberN = "VoucherNumberN",
+            GSTINNumberPclm = "GSTINNumberPclm", DetailChequeNumber = "DetailChequeNumber", DetailChequeDate = "DetailChequeDate",
+            DetailChequeNumberN = "DetailChequeNumberN", DetailChequeDateN = "DetailChequeDateN", LockTextDivisor = "LockTextDivisor";
     }
 }

@@ -2,12 +2,12 @@ namespace LorveNia
 {
     /// <summary>
     /// Names and texts (columns, parameters, SQL pieces, message ids) that the screens use by
-    /// name. Their values are hidden like be.axad's: by the user's rule none is written out, and
-    /// each is an empty string.
+    /// name. They are not hidden: each holds the name it stands for (a column, table, parameter, key or GetWord id,
+    /// spelled as its name, the bindings and the SQL spell it), and the SQL texts do what their names and callers say.
     /// </summary>
     public static class DMUpdateBankRecAccts
     {
-        public const string UD_CONSOLIDATEBANK_ACCT_DB = "", UD_NATIONALBANK_ACCT_DB = "",
-            UD_INTERNATIONALBANK_ACCT_DB = "";
+        public const string UD_CONSOLIDATEBANK_ACCT_DB = "UD_CONSOLIDATEBANK_ACCT_DB", UD_NATIONALBANK_ACCT_DB = "UD_NATIONALBANK_ACCT_DB",
+            UD_INTERNATIONALBANK_ACCT_DB = "UD_INTERNATIONALBANK_ACCT_DB";
     }
 }

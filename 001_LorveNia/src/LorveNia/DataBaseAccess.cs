@@ -2,16 +2,16 @@ namespace LorveNia
 {
     /// <summary>
     /// Names and texts (columns, parameters, SQL pieces, message ids) that the screens use by
-    /// name. Their values are hidden like be.axad's: by the user's rule none is written out, and
-    /// each is an empty string.
+    /// name. They are not hidden: each holds the name it stands for (a column, table, parameter, key or GetWord id,
+    /// spelled as its name, the bindings and the SQL spell it), and the SQL texts do what their names and callers say.
     /// </summary>
     public static class DataBaseAccess
     {
-        public const string MasterNameAlias = "", UniqueIDAlias = "", VoucherDate = "",
-            VoucherNumber = "", ClearDateAlias = "", VoucherType = "", Narration = "",
-            ChequeBranchAlias = "", WriteOffAlias = "", TotalAmountAlias = "",
-            MasterUniqueIDAlias = "", MasterAddress1Alias = "", MasterAddress2Alias = "",
-            MasterAddress3Alias = "", MasterAddress4Alias = "", MasterCountryAlias = "",
-            MasterAddressPclm = "", VoucherNumberAlias = "";
+        public const string MasterNameAlias = "MasterNameAlias", UniqueIDAlias = "UniqueIDAlias", VoucherDate = "VoucherDate",
+            VoucherNumber = "VoucherNumber", ClearDateAlias = "ClearDateAlias", VoucherType = "VoucherType", Narration = "Narration",
+            ChequeBranchAlias = "ChequeBranchAlias", WriteOffAlias = "WriteOffAlias", TotalAmountAlias = "TotalAmountAlias",
+            MasterUniqueIDAlias = "MasterUniqueIDAlias", MasterAddress1Alias = "MasterAddress1Alias", MasterAddress2Alias = "MasterAddress2Alias",
+            MasterAddress3Alias = "MasterAddress3Alias", MasterAddress4Alias = "MasterAddress4Alias", MasterCountryAlias = "MasterCountryAlias",
+            MasterAddressPclm = "MasterAddressPclm", VoucherNumberAlias = "VoucherNumberAlias";
     }
 }

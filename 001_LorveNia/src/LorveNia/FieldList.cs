@@ -2,23 +2,23 @@ namespace LorveNia
 {
     /// <summary>
     /// Names and texts (columns, parameters, SQL pieces, message ids) that the screens use by
-    /// name. Their values are hidden like be.axad's: by the user's rule none is written out, and
-    /// each is an empty string.
+    /// name. They are not hidden: each holds the name it stands for (a column, table, parameter, key or GetWord id,
+    /// spelled as its name, the bindings and the SQL spell it), and the SQL texts do what their names and callers say.
     /// </summary>
     public static class FieldList
     {
-        public const string GradeName = "", Description = "", LastUpdate = "", UnderReceivedPer = "",
-            UnderReceivedUOMPer = "", OverReceivedPer = "", OverReceivedUOMPer = "", Quantity = "",
-            UOMQTY = "", LastUpdateSX = "", UOMCost = "", LastUpdateUX = "", SyncID = "",
-            UOMRatio = "", OldUOMCost = "", StdCost = "", UMOCost1 = "", LocationNo = "",
-            QuantityKit = "", OldCost = "", NewCost = "", AccSyncID = "", ModelSyncID = "",
-            SubstitutionKey = "", WarrantyDate = "", ModifiedValue = "", FormType = "", UnitPrice = "",
-            Action = "", AccDept = "", Posted = "", ModelDispPeriod = "", ToModel = "", UnitCost = "",
-            ItemNo = "", TransType = "", TransDate = "", IsKit = "", DateFrom = "", DateTo = "",
-            QuantityIn = "", QuantityOut = "", DocNo = "", Selected = "", DocDate = "", UserID = "",
-            TotalCost = "", Amount = "", DocType = "", Discount = "", TaxAmount = "", RefNo = "",
-            SalesRepNameP = "", Closed = "", TaxRate = "", TaxCode = "", StatusFlag = "",
-            ExchangeRate = "", ProjectNo = "", InStockLocationNo = "", ImportDocNo = "",
-            Cancelled = "", UsageRate = "";
+        public const string GradeName = "GradeName", Description = "Description", LastUpdate = "LastUpdate", UnderReceivedPer = "UnderReceivedPer",
+            UnderReceivedUOMPer = "UnderReceivedUOMPer", OverReceivedPer = "OverReceivedPer", OverReceivedUOMPer = "OverReceivedUOMPer", Quantity = "Quantity",
+            UOMQTY = "UOMQTY", LastUpdateSX = "LastUpdateSX", UOMCost = "UOMCost", LastUpdateUX = "LastUpdateUX", SyncID = "SyncID",
+            UOMRatio = "UOMRatio", OldUOMCost = "OldUOMCost", StdCost = "StdCost", UMOCost1 = "UMOCost1", LocationNo = "LocationNo",
+            QuantityKit = "QuantityKit", OldCost = "OldCost", NewCost = "NewCost", AccSyncID = "AccSyncID", ModelSyncID = "ModelSyncID",
+            SubstitutionKey = "SubstitutionKey", WarrantyDate = "WarrantyDate", ModifiedValue = "ModifiedValue", FormType = "FormType", UnitPrice = "UnitPrice",
+            Action = "Action", AccDept = "AccDept", Posted = "Posted", ModelDispPeriod = "ModelDispPeriod", ToModel = "ToModel", UnitCost = "UnitCost",
+            ItemNo = "ItemNo", TransType = "TransType", TransDate = "TransDate", IsKit = "IsKit", DateFrom = "DateFrom", DateTo = "DateTo",
+            QuantityIn = "QuantityIn", QuantityOut = "QuantityOut", DocNo = "DocNo", Selected = "Selected", DocDate = "DocDate", UserID = "UserID",
+            TotalCost = "TotalCost", Amount = "Amount", DocType = "DocType", Discount = "Discount", TaxAmount = "TaxAmount", RefNo = "RefNo",
+            SalesRepNameP = "SalesRepNameP", Closed = "Closed", TaxRate = "TaxRate", TaxCode = "TaxCode", StatusFlag = "StatusFlag",
+            ExchangeRate = "ExchangeRate", ProjectNo = "ProjectNo", InStockLocationNo = "InStockLocationNo", ImportDocNo = "ImportDocNo",
+            Cancelled = "Cancelled", UsageRate = "UsageRate";
     }
 }

@@ -1,26 +1,25 @@
 // Names that screens read through FrmMain (FrmMain.FrmTableName, FrmMain.Message, FrmMain.dsSales...) and
-// no file holds. Like the other named-constant classes, their values are in no file: each is an empty
-// string (see be.axad).
+// no file holds. Like the other named-constant classes, each holds the name it stands for.
 namespace LorveNia
 {
 	public partial class FrmMain
 	{
 		public static class FrmTableName
 		{
-			public const string cBillingNoticeD = "", cProcessDetail = "";
+			public const string cBillingNoticeD = "cBillingNoticeD", cProcessDetail = "cProcessDetail";
 		}
 
 		public static class Message
 		{
-			public const string Msg_Duplicate_barcode_is = "", Msg_Edit = "", Msg_Add_New = "", Msg_Item_Not_Found = "",
-				Msg_Zero_Price = "";
+			public const string Msg_Duplicate_barcode_is = "Msg_Duplicate_barcode_is", Msg_Edit = "Msg_Edit", Msg_Add_New = "Msg_Add_New", Msg_Item_Not_Found = "Msg_Item_Not_Found",
+				Msg_Zero_Price = "Msg_Zero_Price";
 		}
 
 		public static class dsSales
 		{
 			public static class SaleInvoiceDetail
 			{
-				public const string Col_UnitConv = "", Col_Product_ID = "", Col_UnitCode = "";
+				public const string Col_UnitConv = "Col_UnitConv", Col_Product_ID = "Col_Product_ID", Col_UnitCode = "Col_UnitCode";
 			}
 		}
 
@@ -28,7 +27,7 @@ namespace LorveNia
 		{
 			public static class InventorySerial
 			{
-				public const string Col_Product_ID = "";
+				public const string Col_Product_ID = "Col_Product_ID";
 			}
 		}
 

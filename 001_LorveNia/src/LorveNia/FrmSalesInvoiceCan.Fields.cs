@@ -180,7 +180,8 @@ namespace LorveNia
 		private TextBox moj = new TextBox();
 		private TextBox mol = new TextBox();
 		private HelpProvider moe = new HelpProvider();
-		private TabControl mof = new TabControl();
+		// mof is the designer's tcDetail (the list, detail and payment pages that SetValue and tabControl1_SelectedIndexChanged read).
+		private TabControl mof { get { return tcDetail; } }
 		private TextBox mrg = new TextBox();
 		private TextBox mrh = new TextBox();
 		private DbCommand mju = new System.Data.Odbc.OdbcCommand();

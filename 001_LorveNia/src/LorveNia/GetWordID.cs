@@ -2,16 +2,16 @@ namespace LorveNia
 {
     /// <summary>
     /// Names and texts (columns, parameters, SQL pieces, message ids) that the screens use by
-    /// name. Their values are hidden like be.axad's: by the user's rule none is written out, and
-    /// each is an empty string.
+    /// name. They are not hidden: each holds the name it stands for (a column, table, parameter, key or GetWord id,
+    /// spelled as its name, the bindings and the SQL spell it), and the SQL texts do what their names and callers say.
     /// </summary>
     public static class GetWordID
     {
-        public const string Inflow = "", Outflow = "", Pivot = "", Details = "", Summarized = "",
-            Report = "", TransID = "", DueDate = "", Amount = "", Payment = "", Balance = "",
-            CashFlow = "", Account_Name = "", PostClose = "", Check = "", Clear = "",
-            CashAccountNo = "", ExchangeRate = "", DocDate = "", RefNo = "", Description = "",
-            OSMCur = "", Currency = "", Exchange = "", NetAmount = "", AccountName = "", CheckNo = "",
-            RunningTotal = "", BroughtForward = "";
+        public const string Inflow = "Inflow", Outflow = "Outflow", Pivot = "Pivot", Details = "Details", Summarized = "Summarized",
+            Report = "Report", TransID = "TransID", DueDate = "DueDate", Amount = "Amount", Payment = "Payment", Balance = "Balance",
+            CashFlow = "CashFlow", Account_Name = "Account_Name", PostClose = "PostClose", Check = "Check", Clear = "Clear",
+            CashAccountNo = "CashAccountNo", ExchangeRate = "ExchangeRate", DocDate = "DocDate", RefNo = "RefNo", Description = "Description",
+            OSMCur = "OSMCur", Currency = "Currency", Exchange = "Exchange", NetAmount = "NetAmount", AccountName = "AccountName", CheckNo = "CheckNo",
+            RunningTotal = "RunningTotal", BroughtForward = "BroughtForward";
     }
 }

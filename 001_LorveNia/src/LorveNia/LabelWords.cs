@@ -2,12 +2,12 @@ namespace LorveNia
 {
     /// <summary>
     /// Names and texts (columns, parameters, SQL pieces, message ids) that the screens use by
-    /// name. Their values are hidden like be.axad's: by the user's rule none is written out, and
-    /// each is an empty string.
+    /// name. They are not hidden: each holds the name it stands for (a column, table, parameter, key or GetWord id,
+    /// spelled as its name, the bindings and the SQL spell it), and the SQL texts do what their names and callers say.
     /// </summary>
     public static class LabelWords
     {
-        public const string Effective_Date = "", Currency_Code = "", From = "", To = "",
-            Maintenance = "", Rate_Data = "", Currency_Rate = "", InvertedRate = "";
+        public const string Effective_Date = "Effective_Date", Currency_Code = "Currency_Code", From = "From", To = "To",
+            Maintenance = "Maintenance", Rate_Data = "Rate_Data", Currency_Rate = "Currency_Rate", InvertedRate = "InvertedRate";
     }
 }

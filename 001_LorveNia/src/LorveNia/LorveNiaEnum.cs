@@ -151,23 +151,23 @@ namespace LorveNia
             Record_count_equal_0_Please_input_new = 137, Record_not_found = 138
         }
 
-        /// <summary>Names, columns and SQL texts used by name; hidden like be.axad's, each is "".</summary>
-        public const string ADOInventoryAdjustmentTable__amount_ = "",
-            ADOInventoryAdjustmentTable__order = "", ADOInventoryAdjustmentTable__orgdate = "",
-            ADOInventoryAdjustmentTable_amt_original = "", ADOInventoryAdjustmentTable_cost = "",
-            ADOInventoryAdjustmentTable_date = "", ADOInventoryAdjustmentTable_employee = "",
-            ADOInventoryAdjustmentTable_invDocID = "", ADOInventoryAdjustmentTable_invrecid = "",
-            ADOInventoryAdjustmentTable_no = "", ADOInventoryAdjustmentTable_order = "",
-            ADOInventoryAdjustmentTable_orgrate = "", ADOInventoryAdjustmentTable_qty = "",
-            ADOInventoryAdjustmentTable_quantity = "", ADOInventoryAdjustmentTable_term = "",
-            ADOInventoryAdjustmentTable_total = "", ADOInventoryAdjustmentTable_vcost = "",
-            ADOInventoryArTable__orate = "", ADOInventoryArTable_dorate = "",
-            ADOInventoryArTable_dquantity = "", ADOInventoryArTable_fcdprice = "",
-            ADOInventoryArTable_quantity = "", ADOInventoryMasterAndItemTable_mastertype = "",
-            ADOInventoryMasterAndItemTable_name = "", ARPAYABLE_ACCOUNT_ID = "",
-            ARPAYABLE_ACCOUNT_NAME = "", Department = "", EMPLOYEEID = "", Employee = "", GL = "",
-            JOURNALMEMO = "", JOURNALTYPE = "", MiscTableLook_up_value = "", MiscTableTable_name = "",
-            Project = "", Quantity = "", RTLog = "", SOURCEDOCUMENTNUM = "", SOURCEPRODUCTCODE = "",
+        /// <summary>Names, columns and SQL texts used by name: each holds the name it stands for (ADO...Table_x the column x).</summary>
+        public const string ADOInventoryAdjustmentTable__amount_ = "_amount_",
+            ADOInventoryAdjustmentTable__order = "_order", ADOInventoryAdjustmentTable__orgdate = "_orgdate",
+            ADOInventoryAdjustmentTable_amt_original = "amt_original", ADOInventoryAdjustmentTable_cost = "cost",
+            ADOInventoryAdjustmentTable_date = "date", ADOInventoryAdjustmentTable_employee = "employee",
+            ADOInventoryAdjustmentTable_invDocID = "invDocID", ADOInventoryAdjustmentTable_invrecid = "invrecid",
+            ADOInventoryAdjustmentTable_no = "no", ADOInventoryAdjustmentTable_order = "order",
+            ADOInventoryAdjustmentTable_orgrate = "orgrate", ADOInventoryAdjustmentTable_qty = "qty",
+            ADOInventoryAdjustmentTable_quantity = "quantity", ADOInventoryAdjustmentTable_term = "term",
+            ADOInventoryAdjustmentTable_total = "total", ADOInventoryAdjustmentTable_vcost = "vcost",
+            ADOInventoryArTable__orate = "_orate", ADOInventoryArTable_dorate = "dorate",
+            ADOInventoryArTable_dquantity = "dquantity", ADOInventoryArTable_fcdprice = "fcdprice",
+            ADOInventoryArTable_quantity = "quantity", ADOInventoryMasterAndItemTable_mastertype = "mastertype",
+            ADOInventoryMasterAndItemTable_name = "name", ARPAYABLE_ACCOUNT_ID = "ARPAYABLE_ACCOUNT_ID",
+            ARPAYABLE_ACCOUNT_NAME = "ARPAYABLE_ACCOUNT_NAME", Department = "Department", EMPLOYEEID = "EMPLOYEEID", Employee = "Employee", GL = "GL",
+            JOURNALMEMO = "JOURNALMEMO", JOURNALTYPE = "JOURNALTYPE", MiscTableLook_up_value = "Look_up_value", MiscTableTable_name = "Table_name",
+            Project = "Project", Quantity = "Quantity", RTLog = "RTLog", SOURCEDOCUMENTNUM = "SOURCEDOCUMENTNUM", SOURCEPRODUCTCODE = "SOURCEPRODUCTCODE",
             SQLCheckExpired = "", SQLCheckKitItemIsExist = "", SQLCheckTotalLotItem = "",
             SQLInventoryArUpdate = "", SQLInventoryArUpdateAmended = "", SQLInventoryArUpdateRecid = "",
             SQLInventoryItemRetrieveRecID = "", SQLInventoryKitDisExpireDate = "",
@@ -175,80 +175,80 @@ namespace LorveNia
             SQLInventoryKitDisUpdate = "", SQLInventoryMasterUpdate = "", SQLItemUpdate = "",
             SQLKitRetrievePrice = "", SQLLotStockOnHand = "", SQLLotUpdateQty = "", SQLMaster = "",
             SQLMasterKit = "", SQLMisc = "", SQLStock = "", SQLStockAdd = "", SQLStockDelete = "",
-            SQLStockInsert = "", SQLchecksqlLotsGetRecid = "", SourceDocumentNumber = "",
-            StockBalQty = "", StockIn = "", StockOut = "", StockQuantity = "", TIMESTAMP = "",
-            TRANSACTIONDATE = "", TableColumnCost1_ = "", TableColumnDatetime = "",
-            TableColumnDescription = "", TableColumnExpiryDate_ = "", TableColumnMinCost_ = "",
-            TableColumnRate_ = "", TableColumnRecord_ID = "", TableColumnRevisionKeyID = "",
-            TableColumnTotal_ = "", TableColumnUnit_ = "", TaxDescriptionAcc = "", TotalDebit = "",
-            TotalDebitFC = "", TotalReturned = "", USEDQTY = "", WarehouseCode = "",
-            WhereLocationDate = "", WhereMAIN_ID = "", _L_UserNo = "", _S_TableCode = "",
-            piStockQty = "", planMAINID = "", planMAINSTATUS = "",
-            planMemoAmountTotalAfterDiscount = "", planUsedPrice = "", plandepartmentcode = "",
-            planprojectid = "", puProductCategory = "", selectBalPoint = "", selectBalPoint2 = "",
-            selectBalPoint3 = "", sqlADOOverheadTableAmount = "", sqlCalleZovKitDisTableBackFlush = "",
-            sqlCalleZovKitDisTableExpDate = "", sqlCalleZovKitDisTableForcecmpl = "",
-            sqlCalleZovKitDisTableKitUnitCost = "", sqlCalleZovKitDisTableLotCost = "",
-            sqlCalleZovKitDisTableNeedDates = "", sqlCalleZovKitDisTableNoBatchF = "",
-            sqlCalleZovKitDisTableOFvnostk = "", sqlCalleZovKitDisTableOdistkb = "",
-            sqlCalleZovKitDisTableOnGoing = "", sqlCalleZovKitDisTableQuantity = "",
-            sqlCalleZovKitDisTableRevNo = "", sqlCalleZovKitDisTableRevised = "",
-            sqlCalleZovKitDisTableUnitType = "", sqlCalleZovKitDisTableUseOwn = "",
-            sqlCalleZovKitDisTableWarehouse = "", sqlCalleZovKitDisTableWasHere = "",
-            sqlCalleZovMasterTableBarCode = "", sqlCalleZovMasterTableDescription = "",
-            sqlCalleZovMasterTableLotItem = "", sqlCalleZovMasterTableMasterTypeRcd = "",
-            sqlCalleZovMasterTableMastscost = "", sqlCalleZovMasterTableUnit = "",
-            sqlCheckItemNameIsExisting = "", sqlInventoryKitDisTableKitItemRcd = "",
-            sqlInventoryKitDisTableNeedDates = "", sqlInventoryKitDisTableUnit = "",
-            sqlInventoryKitDisTableUseOwn = "", sqlPelmeDexArTableDGroupEx1 = "",
-            sqlPelmeDexItemTableAutoAssy = "", sqlPelmeDexItemTableBarCode = "",
-            sqlPelmeDexItemTableExpiryDate = "", sqlPelmeDexItemTableFcdminprice = "",
-            sqlPelmeDexItemTableLotQty2 = "", sqlPelmeDexItemTableType = "",
-            sqlPelmeDexItemTableUnit = "", sqlPelmeDexItemTableValDeliv = "",
+            SQLStockInsert = "", SQLchecksqlLotsGetRecid = "", SourceDocumentNumber = "SourceDocumentNumber",
+            StockBalQty = "StockBalQty", StockIn = "StockIn", StockOut = "StockOut", StockQuantity = "StockQuantity", TIMESTAMP = "TIMESTAMP",
+            TRANSACTIONDATE = "TRANSACTIONDATE", TableColumnCost1_ = "TableColumnCost1_", TableColumnDatetime = "TableColumnDatetime",
+            TableColumnDescription = "TableColumnDescription", TableColumnExpiryDate_ = "TableColumnExpiryDate_", TableColumnMinCost_ = "TableColumnMinCost_",
+            TableColumnRate_ = "TableColumnRate_", TableColumnRecord_ID = "TableColumnRecord_ID", TableColumnRevisionKeyID = "TableColumnRevisionKeyID",
+            TableColumnTotal_ = "TableColumnTotal_", TableColumnUnit_ = "TableColumnUnit_", TaxDescriptionAcc = "TaxDescriptionAcc", TotalDebit = "TotalDebit",
+            TotalDebitFC = "TotalDebitFC", TotalReturned = "TotalReturned", USEDQTY = "USEDQTY", WarehouseCode = "WarehouseCode",
+            WhereLocationDate = "", WhereMAIN_ID = "", _L_UserNo = "_L_UserNo", _S_TableCode = "_S_TableCode",
+            piStockQty = "piStockQty", planMAINID = "planMAINID", planMAINSTATUS = "planMAINSTATUS",
+            planMemoAmountTotalAfterDiscount = "planMemoAmountTotalAfterDiscount", planUsedPrice = "planUsedPrice", plandepartmentcode = "plandepartmentcode",
+            planprojectid = "planprojectid", puProductCategory = "puProductCategory", selectBalPoint = "", selectBalPoint2 = "",
+            selectBalPoint3 = "", sqlADOOverheadTableAmount = "sqlADOOverheadTableAmount", sqlCalleZovKitDisTableBackFlush = "sqlCalleZovKitDisTableBackFlush",
+            sqlCalleZovKitDisTableExpDate = "sqlCalleZovKitDisTableExpDate", sqlCalleZovKitDisTableForcecmpl = "sqlCalleZovKitDisTableForcecmpl",
+            sqlCalleZovKitDisTableKitUnitCost = "sqlCalleZovKitDisTableKitUnitCost", sqlCalleZovKitDisTableLotCost = "sqlCalleZovKitDisTableLotCost",
+            sqlCalleZovKitDisTableNeedDates = "sqlCalleZovKitDisTableNeedDates", sqlCalleZovKitDisTableNoBatchF = "sqlCalleZovKitDisTableNoBatchF",
+            sqlCalleZovKitDisTableOFvnostk = "sqlCalleZovKitDisTableOFvnostk", sqlCalleZovKitDisTableOdistkb = "sqlCalleZovKitDisTableOdistkb",
+            sqlCalleZovKitDisTableOnGoing = "sqlCalleZovKitDisTableOnGoing", sqlCalleZovKitDisTableQuantity = "sqlCalleZovKitDisTableQuantity",
+            sqlCalleZovKitDisTableRevNo = "sqlCalleZovKitDisTableRevNo", sqlCalleZovKitDisTableRevised = "sqlCalleZovKitDisTableRevised",
+            sqlCalleZovKitDisTableUnitType = "sqlCalleZovKitDisTableUnitType", sqlCalleZovKitDisTableUseOwn = "sqlCalleZovKitDisTableUseOwn",
+            sqlCalleZovKitDisTableWarehouse = "sqlCalleZovKitDisTableWarehouse", sqlCalleZovKitDisTableWasHere = "sqlCalleZovKitDisTableWasHere",
+            sqlCalleZovMasterTableBarCode = "sqlCalleZovMasterTableBarCode", sqlCalleZovMasterTableDescription = "sqlCalleZovMasterTableDescription",
+            sqlCalleZovMasterTableLotItem = "sqlCalleZovMasterTableLotItem", sqlCalleZovMasterTableMasterTypeRcd = "sqlCalleZovMasterTableMasterTypeRcd",
+            sqlCalleZovMasterTableMastscost = "sqlCalleZovMasterTableMastscost", sqlCalleZovMasterTableUnit = "sqlCalleZovMasterTableUnit",
+            sqlCheckItemNameIsExisting = "", sqlInventoryKitDisTableKitItemRcd = "sqlInventoryKitDisTableKitItemRcd",
+            sqlInventoryKitDisTableNeedDates = "sqlInventoryKitDisTableNeedDates", sqlInventoryKitDisTableUnit = "sqlInventoryKitDisTableUnit",
+            sqlInventoryKitDisTableUseOwn = "sqlInventoryKitDisTableUseOwn", sqlPelmeDexArTableDGroupEx1 = "sqlPelmeDexArTableDGroupEx1",
+            sqlPelmeDexItemTableAutoAssy = "sqlPelmeDexItemTableAutoAssy", sqlPelmeDexItemTableBarCode = "sqlPelmeDexItemTableBarCode",
+            sqlPelmeDexItemTableExpiryDate = "sqlPelmeDexItemTableExpiryDate", sqlPelmeDexItemTableFcdminprice = "sqlPelmeDexItemTableFcdminprice",
+            sqlPelmeDexItemTableLotQty2 = "sqlPelmeDexItemTableLotQty2", sqlPelmeDexItemTableType = "sqlPelmeDexItemTableType",
+            sqlPelmeDexItemTableUnit = "sqlPelmeDexItemTableUnit", sqlPelmeDexItemTableValDeliv = "sqlPelmeDexItemTableValDeliv",
             updatePurchaseDetailLog = "", updatePurchaseDetailLogCtOff = "",
             updatePurchaseDetailLogPT = "", updateRTDetailPT = "", updateRTDetailQty = "",
             updateRTLogQty = "";
-        public static class AttachDocument { public const string ModuleCashPayment = ""; }
-        public static class CmbData { public const string Staff = ""; }
-        public static class CommandParameter { public const string SCFromSNo = "",
-            StockDateFrom = "", StockDateTo = ""; }
-        public static class DefaultMessage { public const string No_Qty = ""; }
-        public static class DepreciateMethod { public const string CUSTOM = ""; }
-        public static class DisplayFormat { public const string NUMBER_FORMAT = ""; }
-        public static class Doc { public const string PurchaseReqSerial = ""; }
-        public static class DocumentType { public const string PURCHASE = "", SALES = ""; }
-        public static class EnumLabel { public const string btnItemList = "", btnItemSearch = "",
-            chkCancelled = "", chkSelectedRecord = "", grpTtlReport = "", lblFGDesc = "",
-            lblGoodsRefundNO = "", lblGoodsRefundPOno = "", lblGradeName = "", lblItemList = "",
-            lblOperationFrom = "", lblOperationTo = "", lblOverReceivedPer = "",
-            lblOverUnderReceived = "", lblQualification = "", lblReceiveNO = "",
-            lblUnderReceivedPer = "", lblUserReqNo = "", mnuControlTable = "", mnuDescription = "",
-            mnuGradeName = "", mnuOperation = "", mnuPeriod = "", rbnPending = "", rbnWhAll = ""; }
-        public static class FieldName { public const string ACC_CODE = "", CLEAR_CHECK_DATE = "",
-            CUST_CODE = "", DEPOSIT_NUM = "", DEPRECIATE_METHOD = "", DESCRIPTION = "",
-            DESCRIPTION_E = "", DOC_NUM = "", DOC_TYPE = "", DUE_DATE = "", INV_DATE = "", INV_NUM = "",
-            JV_SEQUENCE_NO = "", MAPPED_ACC_CODE = "", PARAM_DATE = "", PARAM_DATE_FROM = "",
-            PARAM_DATE_TO = "", PURCHASE_DATE = "", PURCHASE_NUM = "", REFERENCE_NO = "", REF_CODE = "",
-            TC_BANK_PRODUCT = "", TC_CURRENCY_CODE = "", TOTAL_AMOUNT = "", TRANS_AMOUNT = "",
-            TR_DATE = "", VAT_AMOUNT = "", WHT_AMOUNT = ""; }
-        public static class GetPeriod { public const string FirstDateOfYear = "",
-            LastDateOfYear = ""; }
-        public static class Language { public const string English = "", SerialErr = ""; }
-        public static class MenuGrid { public const string Restore_Layout_for_all_users = ""; }
-        public static class MiscText { public const string FXStatus = "", FXTransaction = "",
-            TaxCode = "", TaxStructure = ""; }
-        public static class NewWord { public const string SaveDetailLastReport = "", frmList = ""; }
-        public static class OrderType { public const string ConsignmentSale = "",
-            DeliveryInvoice = "", DeliveryOrder = "", Invoice = "", Quotation = ""; }
-        public static class PeriodText { public const string CurrentMonth = "", Year = ""; }
-        public static class Records { public const string RecordSc = ""; }
-        public static class RepVistaCustomerReportEnum { public const string Report_18 = "",
-            Report_23 = "", Report_24 = "", Report_4 = "", Report_5 = "", Report_6 = "", Report_8 = "";
+        public static class AttachDocument { public const string ModuleCashPayment = "ModuleCashPayment"; }
+        public static class CmbData { public const string Staff = "Staff"; }
+        public static class CommandParameter { public const string SCFromSNo = "SCFromSNo",
+            StockDateFrom = "StockDateFrom", StockDateTo = "StockDateTo"; }
+        public static class DefaultMessage { public const string No_Qty = "No_Qty"; }
+        public static class DepreciateMethod { public const string CUSTOM = "CUSTOM"; }
+        public static class DisplayFormat { public const string NUMBER_FORMAT = "#,##0.00"; }
+        public static class Doc { public const string PurchaseReqSerial = "PurchaseReqSerial"; }
+        public static class DocumentType { public const string PURCHASE = "PURCHASE", SALES = "SALES"; }
+        public static class EnumLabel { public const string btnItemList = "btnItemList", btnItemSearch = "btnItemSearch",
+            chkCancelled = "chkCancelled", chkSelectedRecord = "chkSelectedRecord", grpTtlReport = "grpTtlReport", lblFGDesc = "lblFGDesc",
+            lblGoodsRefundNO = "lblGoodsRefundNO", lblGoodsRefundPOno = "lblGoodsRefundPOno", lblGradeName = "lblGradeName", lblItemList = "lblItemList",
+            lblOperationFrom = "lblOperationFrom", lblOperationTo = "lblOperationTo", lblOverReceivedPer = "lblOverReceivedPer",
+            lblOverUnderReceived = "lblOverUnderReceived", lblQualification = "lblQualification", lblReceiveNO = "lblReceiveNO",
+            lblUnderReceivedPer = "lblUnderReceivedPer", lblUserReqNo = "lblUserReqNo", mnuControlTable = "mnuControlTable", mnuDescription = "mnuDescription",
+            mnuGradeName = "mnuGradeName", mnuOperation = "mnuOperation", mnuPeriod = "mnuPeriod", rbnPending = "rbnPending", rbnWhAll = "rbnWhAll"; }
+        public static class FieldName { public const string ACC_CODE = "ACC_CODE", CLEAR_CHECK_DATE = "CLEAR_CHECK_DATE",
+            CUST_CODE = "CUST_CODE", DEPOSIT_NUM = "DEPOSIT_NUM", DEPRECIATE_METHOD = "DEPRECIATE_METHOD", DESCRIPTION = "DESCRIPTION",
+            DESCRIPTION_E = "DESCRIPTION_E", DOC_NUM = "DOC_NUM", DOC_TYPE = "DOC_TYPE", DUE_DATE = "DUE_DATE", INV_DATE = "INV_DATE", INV_NUM = "INV_NUM",
+            JV_SEQUENCE_NO = "JV_SEQUENCE_NO", MAPPED_ACC_CODE = "MAPPED_ACC_CODE", PARAM_DATE = "PARAM_DATE", PARAM_DATE_FROM = "PARAM_DATE_FROM",
+            PARAM_DATE_TO = "PARAM_DATE_TO", PURCHASE_DATE = "PURCHASE_DATE", PURCHASE_NUM = "PURCHASE_NUM", REFERENCE_NO = "REFERENCE_NO", REF_CODE = "REF_CODE",
+            TC_BANK_PRODUCT = "TC_BANK_PRODUCT", TC_CURRENCY_CODE = "TC_CURRENCY_CODE", TOTAL_AMOUNT = "TOTAL_AMOUNT", TRANS_AMOUNT = "TRANS_AMOUNT",
+            TR_DATE = "TR_DATE", VAT_AMOUNT = "VAT_AMOUNT", WHT_AMOUNT = "WHT_AMOUNT"; }
+        public static class GetPeriod { public const string FirstDateOfYear = "FirstDateOfYear",
+            LastDateOfYear = "LastDateOfYear"; }
+        public static class Language { public const string English = "English", SerialErr = "SerialErr"; }
+        public static class MenuGrid { public const string Restore_Layout_for_all_users = "Restore_Layout_for_all_users"; }
+        public static class MiscText { public const string FXStatus = "FXStatus", FXTransaction = "FXTransaction",
+            TaxCode = "TaxCode", TaxStructure = "TaxStructure"; }
+        public static class NewWord { public const string SaveDetailLastReport = "SaveDetailLastReport", frmList = "frmList"; }
+        public static class OrderType { public const string ConsignmentSale = "ConsignmentSale",
+            DeliveryInvoice = "DeliveryInvoice", DeliveryOrder = "DeliveryOrder", Invoice = "Invoice", Quotation = "Quotation"; }
+        public static class PeriodText { public const string CurrentMonth = "CurrentMonth", Year = "Year"; }
+        public static class Records { public const string RecordSc = "RecordSc"; }
+        public static class RepVistaCustomerReportEnum { public const string Report_18 = "Report_18",
+            Report_23 = "Report_23", Report_24 = "Report_24", Report_4 = "Report_4", Report_5 = "Report_5", Report_6 = "Report_6", Report_8 = "Report_8";
             }
-        public static class ReportType { public const string OrderReport = ""; }
-        public static class TableName { public const string PCH = ""; }
-        public static class Word { public const string gtaxDate = "", gtaxid = "", xtxtenddate = "",
-            xtxtstartdate = ""; }
+        public static class ReportType { public const string OrderReport = "OrderReport"; }
+        public static class TableName { public const string PCH = "PCH"; }
+        public static class Word { public const string gtaxDate = "gtaxDate", gtaxid = "gtaxid", xtxtenddate = "xtxtenddate",
+            xtxtstartdate = "xtxtstartdate"; }
         public static class DatabaseType { public const int FoxPro = 3; }
         public enum ApplicationModule { Business }
         public enum FormView { MasterView, TransactionView, RecurringTransactionView }

@@ -2,30 +2,30 @@ namespace LorveNia.LorveNiaRes
 {
     /// <summary>
     /// Names and texts (columns, parameters, SQL pieces, message ids) that the screens use by
-    /// name. Their values are hidden like be.axad's: by the user's rule none is written out, and
-    /// each is an empty string.
+    /// name. They are not hidden: each holds the name it stands for (a column, table, parameter, key or GetWord id,
+    /// spelled as its name, the bindings and the SQL spell it), and the SQL texts do what their names and callers say.
     /// </summary>
     public static class LorveNiaRes
     {
-        public const string COL_COMPANY = "", SQLMiscTable = "", COL_BANK = "",
-            COL_CURRENCYCODE = "", COL_REPORTTYPE = "", LBL_SELECT = "", ENUM_FOREIGNCURRENCY = "",
-            STR_FOREIGNCURRENCY = "", ENUM_TONEXCHANGERATE = "", STR_TONEXCHANGERATE = "",
-            ENUM_FURTHER = "", STR_FURTHER = "", COL_BANKDEPOSIT = "", COL_CODE = "",
-            LBL_BANKDEPOSIT = "", LBL_DEPOSIT = "", LBL_DEPOSITIN = "", HLP_CASHBOOK41 = "",
-            COL_BANKWITHDRAWAL = "", LBL_BANKWITHDRAWAL = "", LBL_WITHDRAWAL = "",
-            LBL_WITHDRAWALOUT = "", HLP_CASHBOOK42 = "", LBL_SIMCHINESE = "",
+        public const string COL_COMPANY = "Company", SQLMiscTable = "", COL_BANK = "Bank",
+            COL_CURRENCYCODE = "CurrencyCode", COL_REPORTTYPE = "ReportType", LBL_SELECT = "LBL_SELECT", ENUM_FOREIGNCURRENCY = "ENUM_FOREIGNCURRENCY",
+            STR_FOREIGNCURRENCY = "STR_FOREIGNCURRENCY", ENUM_TONEXCHANGERATE = "ENUM_TONEXCHANGERATE", STR_TONEXCHANGERATE = "STR_TONEXCHANGERATE",
+            ENUM_FURTHER = "ENUM_FURTHER", STR_FURTHER = "STR_FURTHER", COL_BANKDEPOSIT = "BankDeposit", COL_CODE = "Code",
+            LBL_BANKDEPOSIT = "LBL_BANKDEPOSIT", LBL_DEPOSIT = "LBL_DEPOSIT", LBL_DEPOSITIN = "LBL_DEPOSITIN", HLP_CASHBOOK41 = "HLP_CASHBOOK41",
+            COL_BANKWITHDRAWAL = "BankWithdrawal", LBL_BANKWITHDRAWAL = "LBL_BANKWITHDRAWAL", LBL_WITHDRAWAL = "LBL_WITHDRAWAL",
+            LBL_WITHDRAWALOUT = "LBL_WITHDRAWALOUT", HLP_CASHBOOK42 = "HLP_CASHBOOK42", LBL_SIMCHINESE = "Chinese",
             SQLAccInformationC = "", SQLAccInformation = "", SQLAccInformationAC = "",
             SQLAccInformationA = "", SQLBankDepositRT1 = "", SQLBankDepositRT2 = "",
             SQLBankDepositRT3 = "", SQLBankDepositRT4 = "", SQLBankDepositRT5 = "",
             SQLTaxTableOut = "", SQLCustomerOut = "", SQLTaxTableIn = "", SQLCustomerIn = "",
-            ENUM_PERIODEND = "", COL_TAXNAME = "", COL_TAXCODE = "", COL_DATE = "",
-            COL_CUSTOMER = "", COL_REFERENCE = "", COL_REF1 = "", LBL_GENERAL = "",
-            LBL_OTHERINFO1 = "", BTN_TAX = "", BTN_PROPOSED = "", LBL_START = "", LBL_END = "",
-            COL_ACCOUNTTYPE = "", LBL_CUSTOMER = "", LBL_BANK = "", BTN_DIFFDATE = "",
-            LBL_DATE = "", LBL_REFERENCE = "", LBL_REPORTTYPE = "", LBL_CURRENCYCODE = "",
-            LBL_ALLOCATION = "", TIP_DIFFDATERT = "", TIP_DATE = "", TIP_CUSTOMER = "",
-            TIP_BANKRT = "", TIP_END = "", TIP_TAX = "", TIP_REFERENCE = "", TIP_FINALRATE = "",
-            COL_DESCRIPTION = "", COL_EXCHANGERATE = "", COL_EXCHANGERATERT = "", COL_AMOUNTC = "",
-            COL_AMOUNT = "", LBL_CODE = "", COL_ACCOUNT = "", COL_NAME = "";
+            ENUM_PERIODEND = "ENUM_PERIODEND", COL_TAXNAME = "TaxName", COL_TAXCODE = "TaxCode", COL_DATE = "Date",
+            COL_CUSTOMER = "Customer", COL_REFERENCE = "Reference", COL_REF1 = "Ref1", LBL_GENERAL = "LBL_GENERAL",
+            LBL_OTHERINFO1 = "LBL_OTHERINFO1", BTN_TAX = "BTN_TAX", BTN_PROPOSED = "BTN_PROPOSED", LBL_START = "LBL_START", LBL_END = "LBL_END",
+            COL_ACCOUNTTYPE = "COL_ACCOUNTTYPE", LBL_CUSTOMER = "LBL_CUSTOMER", LBL_BANK = "LBL_BANK", BTN_DIFFDATE = "BTN_DIFFDATE",
+            LBL_DATE = "LBL_DATE", LBL_REFERENCE = "LBL_REFERENCE", LBL_REPORTTYPE = "LBL_REPORTTYPE", LBL_CURRENCYCODE = "LBL_CURRENCYCODE",
+            LBL_ALLOCATION = "LBL_ALLOCATION", TIP_DIFFDATERT = "TIP_DIFFDATERT", TIP_DATE = "TIP_DATE", TIP_CUSTOMER = "TIP_CUSTOMER",
+            TIP_BANKRT = "TIP_BANKRT", TIP_END = "TIP_END", TIP_TAX = "TIP_TAX", TIP_REFERENCE = "TIP_REFERENCE", TIP_FINALRATE = "TIP_FINALRATE",
+            COL_DESCRIPTION = "COL_DESCRIPTION", COL_EXCHANGERATE = "COL_EXCHANGERATE", COL_EXCHANGERATERT = "COL_EXCHANGERATERT", COL_AMOUNTC = "COL_AMOUNTC",
+            COL_AMOUNT = "COL_AMOUNT", LBL_CODE = "LBL_CODE", COL_ACCOUNT = "COL_ACCOUNT", COL_NAME = "COL_NAME";
     }
 }

@@ -2,21 +2,21 @@ namespace LorveNia
 {
     /// <summary>
     /// Names and texts (columns, parameters, SQL pieces, message ids) that the screens use by
-    /// name. Their values are hidden like be.axad's: by the user's rule none is written out, and
-    /// each is an empty string.
+    /// name. They are not hidden: each holds the name it stands for (a column, table, parameter, key or GetWord id,
+    /// spelled as its name, the bindings and the SQL spell it), and the SQL texts do what their names and callers say.
     /// </summary>
     public static class LorveNiaStr
     {
-        public const string FrmMain = "", Store = "", Stored = "", Staff = "", Form = "", root = "",
-            Addr = "", Expen = "", RestoreDefaultLayout = "", SO = "", No = "", DO = "", CS = "",
-            Other = "", VK = "", In = "", TermV = "", Exp = "", D = "", DODate = "", SONoV = "",
-            InvNoV = "", TimeV = "", TimeO = "", PrintedT = "", PrintedTimeS = "", RateV = "", SD = "",
-            pnVk = "", Qualty = "", RealCost = "", RealCost9 = "", S = "", GrService4 = "",
-            CurrencyF = "", Address1 = "", ColorSameAsDiscount = "", Country1 = "", State3 = "",
-            Url2 = "", City = "", Zip = "", Blog = "", VE = "", QP = "", VM = "", CreditD = "", O = "",
-            Cat = "", PriceLevel = "", AIO = "", Remixed0 = "", Remixed = "", CurrencyName = "",
-            Rate = "", Address = "", Country = "", State = "", Url = "", POBox = "", PostCode = "",
-            Remark = "", Remark1 = "", AddressSmall = "", BankName = "", BankName1 = "",
-            BankAccount = "", BankAccount1 = "", Exclusive = "", VMCode = "";
+        public const string FrmMain = "FrmMain", Store = "Store", Stored = "Stored", Staff = "Staff", Form = "Form", root = "root",
+            Addr = "Addr", Expen = "Expen", RestoreDefaultLayout = "RestoreDefaultLayout", SO = "SO", No = "No", DO = "DO", CS = "CS",
+            Other = "Other", VK = "VK", In = "In", TermV = "TermV", Exp = "Exp", D = "D", DODate = "DODate", SONoV = "SONoV",
+            InvNoV = "InvNoV", TimeV = "TimeV", TimeO = "TimeO", PrintedT = "PrintedT", PrintedTimeS = "PrintedTimeS", RateV = "RateV", SD = "SD",
+            pnVk = "pnVk", Qualty = "Qualty", RealCost = "RealCost", RealCost9 = "RealCost9", S = "S", GrService4 = "GrService4",
+            CurrencyF = "CurrencyF", Address1 = "Address1", ColorSameAsDiscount = "ColorSameAsDiscount", Country1 = "Country1", State3 = "State3",
+            Url2 = "Url2", City = "City", Zip = "Zip", Blog = "Blog", VE = "VE", QP = "QP", VM = "VM", CreditD = "CreditD", O = "O",
+            Cat = "Cat", PriceLevel = "PriceLevel", AIO = "AIO", Remixed0 = "Remixed0", Remixed = "Remixed", CurrencyName = "CurrencyName",
+            Rate = "Rate", Address = "Address", Country = "Country", State = "State", Url = "Url", POBox = "POBox", PostCode = "PostCode",
+            Remark = "Remark", Remark1 = "Remark1", AddressSmall = "AddressSmall", BankName = "BankName", BankName1 = "BankName1",
+            BankAccount = "BankAccount", BankAccount1 = "BankAccount1", Exclusive = "Exclusive", VMCode = "VMCode";
     }
 }

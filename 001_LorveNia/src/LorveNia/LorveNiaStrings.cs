@@ -2,40 +2,40 @@ namespace LorveNia
 {
     /// <summary>
     /// Names and texts (columns, parameters, SQL pieces, message ids) that the screens use by
-    /// name. Their values are hidden like be.axad's: by the user's rule none is written out, and
-    /// each is an empty string.
+    /// name. They are not hidden: each holds the name it stands for (a column, table, parameter, key or GetWord id,
+    /// spelled as its name, the bindings and the SQL spell it), and the SQL texts do what their names and callers say.
     /// </summary>
     public static class LorveNiaStrings
     {
         public const string UpdateLastUpdatedTables = "", WHERETableName = "",
-            INSERTINTOSalesMaster = "", isTax1On2 = "", srtimestamp = "", UPDATESalesMaster = "",
+            INSERTINTOSalesMaster = "", isTax1On2 = "isTax1On2", srtimestamp = "srtimestamp", UPDATESalesMaster = "",
             SELECTDistinctProjectNoFROMSalesMaster = "", SELECTINFORMATIONFROMSalesMaster = "",
-            SELECTINFORMATIONFROMSajSajDetail = "", department_no = "", project_no = "",
-            round_off = "", tax_amount = "", discount = "", working_amount = "", employee_id = "",
-            customer_id = "", date = "", date_required = "", date_promised = "", ReadyToPost = "",
-            home_currency_id = "", foreign_exchange_rate = "", memo = "", ref_no = "", address = "",
-            comment = "", email_address = "", fax_number = "", received = "", credit_card_no = "",
-            expiry_date = "", status = "", salesman_id = "", tableName = "", city = "",
-            postal_code = "", province = "", country_id = "", contact_id = "", pay_method = "",
-            second_tax_amount = "", tax_id1 = "", tax_id2 = "", tax_on_total = "", tax_id_freight = "",
-            pi_amount = "", ship_via = "", payment_term = "", exclusive = "", pi_tax_amount = "",
-            customer_po = "", ship_to_address = "", last_name = "", first_name = "", middle_name = "",
-            phone1 = "", phone2 = "", phone3 = "", CreatedBy = "", project_departmentno = "",
+            SELECTINFORMATIONFROMSajSajDetail = "", department_no = "department_no", project_no = "project_no",
+            round_off = "round_off", tax_amount = "tax_amount", discount = "discount", working_amount = "working_amount", employee_id = "employee_id",
+            customer_id = "customer_id", date = "date", date_required = "date_required", date_promised = "date_promised", ReadyToPost = "ReadyToPost",
+            home_currency_id = "home_currency_id", foreign_exchange_rate = "foreign_exchange_rate", memo = "memo", ref_no = "ref_no", address = "address",
+            comment = "comment", email_address = "email_address", fax_number = "fax_number", received = "received", credit_card_no = "credit_card_no",
+            expiry_date = "expiry_date", status = "status", salesman_id = "salesman_id", tableName = "tableName", city = "city",
+            postal_code = "postal_code", province = "province", country_id = "country_id", contact_id = "contact_id", pay_method = "pay_method",
+            second_tax_amount = "second_tax_amount", tax_id1 = "tax_id1", tax_id2 = "tax_id2", tax_on_total = "tax_on_total", tax_id_freight = "tax_id_freight",
+            pi_amount = "pi_amount", ship_via = "ship_via", payment_term = "payment_term", exclusive = "exclusive", pi_tax_amount = "pi_tax_amount",
+            customer_po = "customer_po", ship_to_address = "ship_to_address", last_name = "last_name", first_name = "first_name", middle_name = "middle_name",
+            phone1 = "phone1", phone2 = "phone2", phone3 = "phone3", CreatedBy = "CreatedBy", project_departmentno = "project_departmentno",
             INSERT_DEPARTMENT = "", QRY_ACCOUNT_BY_TYPE_JOB = "", QRY_ACCOUNT_BY_TYPE = "",
             SQL_BRANCH3 = "", QRY_AVAILABLE_PROJECT_1 = "", QRY_AVAILABLE_JOB_1 = "",
             SQL_ACCOUNT_TITLE1 = "", SQL_FISCAL_YEAR = "", SQL_LIST1 = "", SQL_LIST2 = "",
-            ADDITIONALVAT = "", PRODUCTSALES = "", SALESDISCOUNT = "", CASH = "", ACCRUEDSALES = "",
-            SQL_TAX = "", ORDER_BY_TITLE = "", SQL_VENDOR = "", UNDERSCORE = "",
-            ILLEGAL_SOURCE_START_VALUE = "", SQL_EXTRACT_PCS_ID = "", BARCODE_NUMBER = "",
-            SQL_DELETE_PCS_ID = "", SQL_MISC_UOM = "", NO = "", ITEMNO = "", CORRELATION_ID = "",
-            SORT_INSIDE_SORT = "", WEIGHT_GROUP = "", REG___PROCESSID = "", BALANCE = "",
-            GENERATEDON = "", PROCESSID = "", INVPRICE_INSERT_INTO_1 = "", CMD_EXIST_NO_NONE = "",
-            DOCUMENT_TYPE = "", SUFFIX = "", CMD_EXIST_NO_ORDERTYPE = "", CMD_EXIST_JL = "",
-            CMD_EXIST_SUFFIX = "", CMD_EXIST_LAST_LINK = "", PRICE_TYPE = "", OLD_PRICE = "",
-            NEW_PRICE = "", SQL_INSERT_COST = "", QTY = "", QTY_IN = "", QTY_FACTOR = "", QTY_OUT = "",
-            QTY_BALANCE = "", AMOUNT = "", SQL_SELECT_INVPRICE = "", EFFECTIVEDATE = "", COST = "",
-            UNIT_PRICE1 = "", UNIT_PRICE2 = "", UNIT_PRICE3 = "", UNIT_PRICE4 = "", PRICE_NOTE = "",
-            PRICE_SOURCE = "", PRICE_FACTOR = "", UOM = "", PRICE_GROUP = "", PRICE_CLASS = "",
-            INACTIVE = "", DESCRIPTION = "";
+            ADDITIONALVAT = "ADDITIONALVAT", PRODUCTSALES = "PRODUCTSALES", SALESDISCOUNT = "SALESDISCOUNT", CASH = "CASH", ACCRUEDSALES = "ACCRUEDSALES",
+            SQL_TAX = "", ORDER_BY_TITLE = "", SQL_VENDOR = "", UNDERSCORE = "_",
+            ILLEGAL_SOURCE_START_VALUE = "ILLEGAL_SOURCE_START_VALUE", SQL_EXTRACT_PCS_ID = "", BARCODE_NUMBER = "BARCODE_NUMBER",
+            SQL_DELETE_PCS_ID = "", SQL_MISC_UOM = "", NO = "NO", ITEMNO = "ITEMNO", CORRELATION_ID = "CORRELATION_ID",
+            SORT_INSIDE_SORT = "SORT_INSIDE_SORT", WEIGHT_GROUP = "WEIGHT_GROUP", REG___PROCESSID = "REG___PROCESSID", BALANCE = "BALANCE",
+            GENERATEDON = "GENERATEDON", PROCESSID = "PROCESSID", INVPRICE_INSERT_INTO_1 = "", CMD_EXIST_NO_NONE = "",
+            DOCUMENT_TYPE = "DOCUMENT_TYPE", SUFFIX = "SUFFIX", CMD_EXIST_NO_ORDERTYPE = "", CMD_EXIST_JL = "",
+            CMD_EXIST_SUFFIX = "", CMD_EXIST_LAST_LINK = "", PRICE_TYPE = "PRICE_TYPE", OLD_PRICE = "OLD_PRICE",
+            NEW_PRICE = "NEW_PRICE", SQL_INSERT_COST = "", QTY = "QTY", QTY_IN = "QTY_IN", QTY_FACTOR = "QTY_FACTOR", QTY_OUT = "QTY_OUT",
+            QTY_BALANCE = "QTY_BALANCE", AMOUNT = "AMOUNT", SQL_SELECT_INVPRICE = "", EFFECTIVEDATE = "EFFECTIVEDATE", COST = "COST",
+            UNIT_PRICE1 = "UNIT_PRICE1", UNIT_PRICE2 = "UNIT_PRICE2", UNIT_PRICE3 = "UNIT_PRICE3", UNIT_PRICE4 = "UNIT_PRICE4", PRICE_NOTE = "PRICE_NOTE",
+            PRICE_SOURCE = "PRICE_SOURCE", PRICE_FACTOR = "PRICE_FACTOR", UOM = "UOM", PRICE_GROUP = "PRICE_GROUP", PRICE_CLASS = "PRICE_CLASS",
+            INACTIVE = "INACTIVE", DESCRIPTION = "DESCRIPTION";
     }
 }

@@ -2,12 +2,12 @@ namespace LorveNia
 {
     /// <summary>
     /// Names and texts (columns, parameters, SQL pieces, message ids) that the screens use by
-    /// name. Their values are hidden like be.axad's: by the user's rule none is written out, and
-    /// each is an empty string.
+    /// name. They are not hidden: each holds the name it stands for (a column, table, parameter, key or GetWord id,
+    /// spelled as its name, the bindings and the SQL spell it), and the SQL texts do what their names and callers say.
     /// </summary>
     public static class RepEngineText
     {
-        public const string Cust = "", Job = "", Item = "", PaymentTerm = "", SalePerson = "",
-            Period = "", Status = "", Inventory = "", PI_Status = "", SO_Status = "";
+        public const string Cust = "Cust", Job = "Job", Item = "Item", PaymentTerm = "PaymentTerm", SalePerson = "SalePerson",
+            Period = "Period", Status = "Status", Inventory = "Inventory", PI_Status = "PI_Status", SO_Status = "SO_Status";
     }
 }

@@ -2,14 +2,14 @@ namespace LorveNia
 {
     /// <summary>
     /// Names and texts (columns, parameters, SQL pieces, message ids) that the screens use by
-    /// name. Their values are hidden like be.axad's: by the user's rule none is written out, and
-    /// each is an empty string.
+    /// name. They are not hidden: each holds the name it stands for (a column, table, parameter, key or GetWord id,
+    /// spelled as its name, the bindings and the SQL spell it), and the SQL texts do what their names and callers say.
     /// </summary>
     public static class TableColumn
     {
-        public const string ctlType = "", ctlAmount = "", ctlPONumber = "", ctlAccountCode = "",
-            ctlDepartmentCode = "", ctlJobCode = "", ctlID = "", ctlBankCode = "", ctlInventoryID = "",
-            ctlEditTypeRequest = "", ctlShowReportHeader = "", ctlSubTotal = "", ctlDiscPercent = "",
-            ctlDiscount = "", ctlJournalNumber = "", ctlSetMany = "", ctlUnitQty = "";
+        public const string ctlType = "ctlType", ctlAmount = "ctlAmount", ctlPONumber = "ctlPONumber", ctlAccountCode = "ctlAccountCode",
+            ctlDepartmentCode = "ctlDepartmentCode", ctlJobCode = "ctlJobCode", ctlID = "ctlID", ctlBankCode = "ctlBankCode", ctlInventoryID = "ctlInventoryID",
+            ctlEditTypeRequest = "ctlEditTypeRequest", ctlShowReportHeader = "ctlShowReportHeader", ctlSubTotal = "ctlSubTotal", ctlDiscPercent = "ctlDiscPercent",
+            ctlDiscount = "ctlDiscount", ctlJournalNumber = "ctlJournalNumber", ctlSetMany = "ctlSetMany", ctlUnitQty = "ctlUnitQty";
     }
 }

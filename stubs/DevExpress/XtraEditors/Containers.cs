@@ -55,13 +55,13 @@ namespace DevExpress.XtraEditors
 		public SplitGroupPanel Panel1 { get { return panel1; } }
 		public SplitGroupPanel Panel2 { get { return panel2; } }
 		public AppearanceObject Appearance { get { return appearance; } }
-		public bool Horizontal { get { return horizontal; } set { horizontal = value; PerformLayout(); } }
-		public SplitFixedPanel FixedPanel { get { return fixedPanel; } set { fixedPanel = value; PerformLayout(); } }
+		public bool Horizontal { get { return horizontal; } set { horizontal = value; Arrange(); } }
+		public SplitFixedPanel FixedPanel { get { return fixedPanel; } set { fixedPanel = value; Arrange(); } }
 		public SplitCollapsePanel CollapsePanel { get; set; }
-		public bool Collapsed { get { return collapsed; } set { collapsed = value; PerformLayout(); } }
+		public bool Collapsed { get { return collapsed; } set { collapsed = value; Arrange(); } }
 		public event EventHandler SplitterMoved;
 		/// <summary>Size of the fixed panel (Panel1 unless FixedPanel is Panel2).</summary>
-		public int SplitterPosition { get { return position; } set { position = value; PerformLayout(); } }
+		public int SplitterPosition { get { return position; } set { position = value; Arrange(); } }
 		public void BeginInit() { SuspendLayout(); }
 		public void EndInit() { ResumeLayout(true); }
 		int Extent { get { return horizontal ? ClientSize.Width : ClientSize.Height; } }
@@ -72,9 +72,12 @@ namespace DevExpress.XtraEditors
 				return fixedPanel == SplitFixedPanel.Panel2 ? Math.Max(0, Extent - SplitterSize - p) : p;
 			}
 		}
-		protected override void OnLayout(LayoutEventArgs e)
+		protected override void OnLayout(LayoutEventArgs e) { base.OnLayout(e); Arrange(); }
+		/// <summary>The panels follow the container's size and splitter at once, also while its layout is suspended
+		/// (designer code), as DevExpress's do: a docked child then keeps the size the designer gave it.</summary>
+		protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); Arrange(); }
+		void Arrange()
 		{
-			base.OnLayout(e);
 			Rectangle r = ClientRectangle;
 			bool hide1 = collapsed && CollapsePanel == SplitCollapsePanel.Panel1, hide2 = collapsed && CollapsePanel == SplitCollapsePanel.Panel2;
 			panel1.Visible = !hide1; panel2.Visible = !hide2;
@@ -91,7 +94,7 @@ namespace DevExpress.XtraEditors
 			Cursor = horizontal ? Cursors.VSplit : Cursors.HSplit;
 			if (dragStart < 0) return;
 			int s = Math.Max(0, Math.Min(Extent - SplitterSize, dragPos + (horizontal ? e.X : e.Y) - dragStart));
-			position = fixedPanel == SplitFixedPanel.Panel2 ? Extent - SplitterSize - s : s; PerformLayout();
+			position = fixedPanel == SplitFixedPanel.Panel2 ? Extent - SplitterSize - s : s; Arrange();
 		}
 		protected override void OnMouseDown(MouseEventArgs e) { base.OnMouseDown(e); if (e.Button == MouseButtons.Left && !collapsed) { dragStart = horizontal ? e.X : e.Y; dragPos = Panel1Size; Capture = true; } }
 		protected override void OnMouseUp(MouseEventArgs e)

@@ -48,7 +48,7 @@ namespace LorveNia
 			Add("ControlPara");
 			Add("CurrencyTable", "Code,CUR_CODE,curr_rate:d,Description,inv_curr_rate:d");
 			Add("CurrencyTable1", "curr_rate:d,effec_date:t,inv_curr_rate:d");
-			Add("Customer", "AccountID,AccountName,Code,ContactOnly,ControlAccId,cp_name_e,CUST_CODE,CUST_NAME,CUSTOMER,CustomerCode," +
+			Add("Customer", "AccountID,AccountName,Code,Company,ContactOnly,ControlAccId,cp_name_e,CUST_CODE,CUST_NAME,CUSTOMER,CustomerCode," +
 				"CustomerName,Description,Name,PLM_CODE,PLM_NAME,SCustomerCodeField");
 			Add("CustomerDef", "ac1address2,ac1address3,ac1address4,ac1address5,ac1name1,area_id,Customer_id,CustomerTermsType_id," +
 				"salesman_id");
@@ -116,7 +116,7 @@ namespace LorveNia
 				"G/L NUMBER,STOCK NO,TAX FORMULA,TAX NUMBER,TAX ROUNDING,TAX TYPE,TAX VALUE");
 			Add(new TaxReportDataTable(), "TaxReport");
 			Add("TaxTable", "ActionFlg,cCode,Code,CostCode,CpnyID,Descr,Description,ID:i,Index,No,PropID,Set_By_Program:b,tax_name," +
-				"Tax,Tax_Num,tax_rate:d,TaxCode,TaxPolicyKey,TaxRate,Type,yVat");
+				"Tax,Tax_Num,tax_rate:d,TaxCode,TaxName,TaxPolicyKey,TaxRate,Type,yVat");
 			Add("ValuationTable");
 			Add("Vendor", "AccountName,CostPrice:d,CurrencyCode,DepartmentCode,Desc,InvoiceDate:t,LocationCode,Name,RefNo,RowID," +
 				"Ship,SlsPrice:d,TotalAmount:d,UserCode,UserName,VendID,Vendor,VendorCode,VendorID,VendorKey," +
