@@ -61,3 +61,38 @@ CREATE TABLE IF NOT EXISTS RepairInformation (RepairNo varchar(25), Date timesta
   CustomerCode varchar(25), ReceiveDate timestamp, FinishDate timestamp);
 CREATE TABLE IF NOT EXISTS RepairDetail (RepairNo varchar(25), Name varchar(100), Qty numeric(18,4), Price numeric(18,4),
   Amount numeric(18,4), DetailDate timestamp);
+-- Tables and columns that the screens' plain SQL names, as a new user's commands run them.
+-- Inventory aging (FrmInventoryAging: ia1..ia4, whole days) and the customer reports (FrmCustomerReports: the backlog limits).
+CREATE TABLE IF NOT EXISTS Company (ia1 integer, ia2 integer, ia3 integer, ia4 integer, SetupCode integer,
+  PL integer, APControl integer, ARControl integer, Nondeductible integer);
+-- The customer aging (FrmCustomerAging): the age ranges of the option row AGERNG.
+CREATE TABLE IF NOT EXISTS Option (Code varchar(25), OP_1 varchar(25), OP_2 varchar(25), OP_3 varchar(25), OP_4 varchar(25));
+-- The currency screen (FrmCurrency): the currencies and their dated rates.
+CREATE TABLE IF NOT EXISTS Currency (curr_code varchar(10), curr_symbol varchar(10), curr_name varchar(100));
+CREATE TABLE IF NOT EXISTS Currency_Rate (ID serial, EmployeeID varchar(25), Code varchar(10), Description varchar(100),
+  curr_rate numeric(18,6), inv_curr_rate numeric(18,6), effec_date timestamp, TimeStamp timestamp);
+-- The customer definitions (FrmCustomerDef) and their lookups.
+CREATE TABLE IF NOT EXISTS CustomerDef (CustomerDefID serial, cust_no varchar(10), customer_id varchar(25), ac1name1 varchar(100),
+  ac1address2 varchar(100), ac1address3 varchar(100), ac1address4 varchar(100), ac1address5 varchar(100), cr_limit numeric(18,4),
+  sales_on_stop varchar(15), customertypes_id varchar(15), area_id varchar(15), CustomerTermsType_id varchar(15), taxtypes_id varchar(15),
+  customersalesmen_id varchar(15), VAT_Table_id varchar(15), first_ip varchar(50), maintain_date timestamp);
+CREATE TABLE IF NOT EXISTS CustomerTermsType (CustomerTermsType_id varchar(15), title varchar(100));
+CREATE TABLE IF NOT EXISTS Areas (area_id varchar(15), title varchar(100));
+CREATE TABLE IF NOT EXISTS TradeStaff (tradestaff_id varchar(15), title varchar(100));
+-- The zip codes (FrmZipCode): countries, states and zip codes.
+CREATE TABLE IF NOT EXISTS tlb_Country (cntname varchar(100), cntarab varchar(100));
+CREATE TABLE IF NOT EXISTS tlb_StateMaster (state_code varchar(10), ct_state varchar(100), ct_state_arab varchar(100));
+CREATE TABLE IF NOT EXISTS tlb_Zipcode (zip_id serial, zip_code varchar(10), state_code varchar(10), country_code varchar(10), zip_name varchar(100),
+  city varchar(100), ct_state varchar(100), ct_state_arab varchar(100), effect_from timestamp, emp_id varchar(10), modify_dt timestamp);
+-- The change of codes (FrmFileChangeCode): the ledger codes.
+CREATE TABLE IF NOT EXISTS t_ledgcode (code varchar(25), ledg_name varchar(100));
+-- The inventory enquiry (FrmInventoryEQ): the item accounts and the stock by location.
+CREATE TABLE IF NOT EXISTS tItemAccount (scItem varchar(25), scMark1 varchar(5), scMark3 integer);
+CREATE TABLE IF NOT EXISTS tInventory (scItem varchar(25), scLocation varchar(25), nQTY numeric(18,4));
+-- The employees (FrmEmployee): the closed flag and passport the list filters on, zip codes and departments.
+ALTER TABLE Employee ADD COLUMN IF NOT EXISTS Clsd integer DEFAULT 0, ADD COLUMN IF NOT EXISTS Passport varchar(50);
+CREATE TABLE IF NOT EXISTS Zip_Code_Info (Zip_Code varchar(10), Province_Code varchar(10));
+CREATE TABLE IF NOT EXISTS Department_Info (Serial_Number varchar(25), Department_Name_THAI varchar(100), Department_Name_ENGLISH varchar(100), Status integer);
+-- The inventory budget (FrmInventoryBud): its codes and budgets.
+CREATE TABLE IF NOT EXISTS misc_type (type varchar(25), code varchar(25), description varchar(100), description_ch varchar(100));
+CREATE TABLE IF NOT EXISTS t_taxtype (code varchar(25), ledgcode varchar(25), name varchar(100), taxcat varchar(25));

@@ -76,6 +76,13 @@ namespace LorveNia.Tests
         [InlineData("bbiRepairNotRepair", "FrmRepairEQ")]
         [InlineData("ito", "FrmPurchaseCC")]
         [InlineData("ivd", "FrmSalesCC")]
+        [InlineData("bbiInventoryAging", "FrmInventoryAging")]
+        [InlineData("itc", "FrmFileChangeCode")]
+        [InlineData("iwr", "FrmCustomerDef")]
+        [InlineData("iww", "FrmZipCode")]
+        [InlineData("iyf", "FrmInventoryEQ")]
+        [InlineData("jbs", "FrmCurrency")]
+        [InlineData("jay", "FrmVideo")]
         public void CommandOpensItsScreen(string item, string screen)
         {
             string[] opened = null;

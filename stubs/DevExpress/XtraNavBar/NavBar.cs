@@ -1,4 +1,5 @@
-// Stand-in for DevExpress.XtraNavBar (not to be had here): NavBarControl is a plain panel that shows
+// Stand-in for DevExpress.XtraNavBar (not to be had here): NavBarControl is a plain scrolling control (not a Panel:
+// the screens' resizing walks into Panels, and DevExpress's control has no child controls) that shows
 // each group as a header button followed, while the group is expanded, by its links as link labels.
 // A click on a link raises the item's and the control's LinkClicked; a click on a header makes the
 // group the active one (raising ActiveGroupChanged) and expands or collapses it. It does not draw
@@ -78,7 +79,7 @@ namespace DevExpress.XtraNavBar
 		public int ExpandedWidth { get; set; }
 	}
 
-	public class NavBarControl : Panel, System.ComponentModel.ISupportInitialize
+	public class NavBarControl : ScrollableControl, System.ComponentModel.ISupportInitialize
 	{
 		bool init, pending;
 		NavBarGroup active;
