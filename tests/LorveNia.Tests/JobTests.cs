@@ -105,6 +105,37 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
+        /// Inventory budget (iuc): the tree lists the function codes of misc_type (type 'function3'); the screen needs at
+        /// least one, as its Load expands the first node.
+        /// </summary>
+        [Fact]
+        public void InventoryBudgetListsTheFunctionCodes()
+        {
+            string[] nodes = null;
+            RunSta(() =>
+            {
+                Connect();
+                if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
+                    FrmMain.ConnectionStd.Open();
+                using (var cmd = new System.Data.Odbc.OdbcCommand("INSERT INTO misc_type (type, code, description, description_ch) SELECT 'function3', 'F1', 'Sales', 'Sales' WHERE NOT EXISTS (SELECT 1 FROM misc_type WHERE type = 'function3' AND code = 'F1')", FrmMain.ConnectionStd))
+                    cmd.ExecuteNonQuery();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "iuc")).PerformClick();
+                    Application.DoEvents();
+                    TreeView tree = (TreeView)Field(main.MdiChildren.Single(), "tvPelmeDex");
+                    nodes = tree.Nodes.Cast<TreeNode>().Select(n => n.Tag + " " + n.Text).ToArray();
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.Contains("F1 Sales", nodes);
+        }
+
+        /// <summary>
         /// Period setup (ixv): a new start date of the accounting year, saved with the toolbar's Save (isg), is
         /// written to PeriodDetail and the twelve accounting periods (AccPeriod) follow it.
         /// </summary>
