@@ -73,6 +73,16 @@ namespace LorveNia.Tests
         [InlineData("ivp", "FrmFilePassword")]
         [InlineData("jbd", "FrmFileUpdateDB")]
         [InlineData("itx", "FrmSalesInvoiceExtendDate")]
+        [InlineData("bbiRepairNotRepair", "FrmRepairEQ")]
+        [InlineData("ito", "FrmPurchaseCC")]
+        [InlineData("ivd", "FrmSalesCC")]
+        [InlineData("bbiInventoryAging", "FrmInventoryAging")]
+        [InlineData("itc", "FrmFileChangeCode")]
+        [InlineData("iwr", "FrmCustomerDef")]
+        [InlineData("iww", "FrmZipCode")]
+        [InlineData("iyf", "FrmInventoryEQ")]
+        [InlineData("jbs", "FrmCurrency")]
+        [InlineData("jay", "FrmVideo")]
         public void CommandOpensItsScreen(string item, string screen)
         {
             string[] opened = null;
@@ -92,6 +102,37 @@ namespace LorveNia.Tests
                 }
             });
             Assert.Contains(screen, opened);
+        }
+
+        /// <summary>
+        /// Inventory budget (iuc): the tree lists the function codes of misc_type (type 'function3'); the screen needs at
+        /// least one, as its Load expands the first node.
+        /// </summary>
+        [Fact]
+        public void InventoryBudgetListsTheFunctionCodes()
+        {
+            string[] nodes = null;
+            RunSta(() =>
+            {
+                Connect();
+                if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
+                    FrmMain.ConnectionStd.Open();
+                using (var cmd = new System.Data.Odbc.OdbcCommand("INSERT INTO misc_type (type, code, description, description_ch) SELECT 'function3', 'F1', 'Sales', 'Sales' WHERE NOT EXISTS (SELECT 1 FROM misc_type WHERE type = 'function3' AND code = 'F1')", FrmMain.ConnectionStd))
+                    cmd.ExecuteNonQuery();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "iuc")).PerformClick();
+                    Application.DoEvents();
+                    TreeView tree = (TreeView)Field(main.MdiChildren.Single(), "tvPelmeDex");
+                    nodes = tree.Nodes.Cast<TreeNode>().Select(n => n.Tag + " " + n.Text).ToArray();
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.Contains("F1 Sales", nodes);
         }
 
         /// <summary>
