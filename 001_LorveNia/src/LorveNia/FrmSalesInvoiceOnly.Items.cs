@@ -1,6 +1,6 @@
 // FrmSalesInvoiceOnly's constructor, the two popup grids its pieces reach, and the methods and
-// handlers its pieces call that no piece holds, written from their callers. Steps whose work is
-// in no file (the saving and posting steps, the designer's handlers) do nothing.
+// handlers its pieces call that no piece holds, written from their callers and joined to the
+// pieces' members of the same work. The designer's handlers whose work no file shows do nothing.
 namespace LorveNia
 {
 	using static LorveNia.LorveNiaEnum;
@@ -75,75 +75,433 @@ namespace LorveNia
 		{
 			MessageBox.Show(message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 		}
-		private void SaveError(string message) { this.ShowError(message); }
+		/// <summary>A failed save step: the save is marked failed (every later step is skipped) and
+		/// its message shown.</summary>
+		private void SaveError(string message) { this.mUpdateComplete = false; this.ShowError(message); }
 		private void arac(string message) { this.ShowError(message); }
 
-		// The new invoice number; the numbering rule is in no file, so the number is left empty.
-		private string NewInvoice() { return ""; }
+		/// <summary>The reference number of the posted record: the next number of the screen's own
+		/// series (the code that AddButtonClickA numbers under), per department when numbering
+		/// by department.</summary>
+		private string NewInvoice()
+		{
+			if (FrmMain.pbDepartmentNo)
+			{
+				return this.DBOperation.GetNewNumberDep(FrmMain.pszDepartmentNo, bv.axad(63589));
+			}
+			return this.DBOperation.GetNewNumber(bv.axad(63589));
+		}
 
-		// Checks before a save; they are in no file, so none fails.
-		private bool CheckAmount() { return true; }
-		private bool checkMlineJob() { return true; }
+		/// <summary>The payments to apply (recIndex, the bank lines' ApplyAmount) may not exceed the
+		/// invoice total.</summary>
+		private bool CheckAmount()
+		{
+			return Math.Round(this.recIndex, FrmMain.piDecimal) <= Math.Round(this.totalAmount, FrmMain.piDecimal);
+		}
 
-		private void Sumtax() { }
-		private void SaveRow() { }
-		private void ResetFocus() { }
-		private void Delete() { }
-		private void DoReport() { }
-		private void EditNewReportDesignerXtraRpt() { }
-		private void SaveRecord() { }
-		private void UpdateRows() { }
-		private void UpdateBankDetail() { }
-		private void SaveTransaction() { }
-		private void SaveAccountBalance() { }
-		private void SaveGLDetail(double amount, string autoNumber) { }
-		private void BtNewRow() { }
-		private void GoToRow(string text) { }
-		private void EnableMoveRecord() { }
-		private void RefreshControls() { }
-		private void FreeParticulars() { }
-		private void CalculateTotals() { }
+		/// <summary>Each line's paid part (Amount) may be neither negative nor greater than the line's
+		/// debit (DebitAmt).</summary>
+		private bool checkMlineJob()
+		{
+			for (int i = 0; i < this.mlinepostCenter.Count; i++)
+			{
+				double debit = RowDouble(this.mlinepostCenter[i], "DebitAmt");
+				double paid = RowDouble(this.mlinepostCenter[i], "Amount");
+				if ((paid < 0.0) || (Math.Round(paid, FrmMain.piDecimal) > Math.Round(debit, FrmMain.piDecimal)))
+				{
+					this.BindingContext[this.mlinepostCenter].Position = i;
+					return false;
+				}
+			}
+			return true;
+		}
+
+		/// <summary>A number column of a row; a null or missing value counts as 0.</summary>
+		private static double RowDouble(DataRowView row, string column)
+		{
+			if ((row == null) || !row.Row.Table.Columns.Contains(column) || (row[column] == DBNull.Value))
+			{
+				return 0.0;
+			}
+			return Convert.ToDouble(row[column]);
+		}
+
+		/// <summary>Sets each parameter of command from the row's column of the same name (without '@'),
+		/// where the row has that column.</summary>
+		private static void SetParametersFromRow(System.Data.Odbc.OdbcCommand command, DataRowView row)
+		{
+			foreach (System.Data.Odbc.OdbcParameter parameter in command.Parameters)
+			{
+				string column = parameter.ParameterName.TrimStart('@');
+				if ((row != null) && row.Row.Table.Columns.Contains(column))
+				{
+					parameter.Value = row[column];
+				}
+			}
+		}
+
+		/// <summary>Spreads the credit part over the open bank lines (Sumtax's own overload).</summary>
+		private void Sumtax() { this.Sumtax(this.GeneralLedger.BankDetail.DefaultView, this.creditAmount, 1.0); }
+
+		/// <summary>Before a move: the edits of the record and its lines are ended and, when the record
+		/// was changed, its totals are taken again.</summary>
+		private void SaveRow()
+		{
+			this.BindingContext[this.PostCenter].EndCurrentEdit();
+			this.BindingContext[this.mlinepostCenter].EndCurrentEdit();
+			if (this.bSaveRecord)
+			{
+				this.UpdateRows();
+			}
+		}
+
+		/// <summary>Restore: the record's and its lines' changes are dropped.</summary>
+		private void ResetFocus()
+		{
+			this.BindingContext[this.PostCenter].CancelCurrentEdit();
+			int position = this.BindingContext[this.PostCenter].Position;
+			if (position != -1)
+			{
+				this.PostCenter[position].Row.RejectChanges();
+			}
+			if (this.mlinepostCenter.Table != null)
+			{
+				this.mlinepostCenter.Table.RejectChanges();
+			}
+			this.error.Clear();
+			this.bSaveRecord = false;
+			this.mEditing = false;
+			this.UpdateRows();
+			this.labelControl1.Select();
+			this.EnableMoveRecord();
+			this.EnableIcon(this.IconExceptDeleteandPrint);
+		}
+
+		/// <summary>Deletes the current record, unless lines of the ledger (savGeneralLedgerSub or
+		/// savGeneralLedgerTrade) still name it.</summary>
+		private void Delete()
+		{
+			int position = this.BindingContext[this.PostCenter].Position;
+			if (position == -1)
+			{
+				return;
+			}
+			string autoNumber = this.PostCenter[position]["AutoNumber"].ToString();
+			if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
+			{
+				FrmMain.ConnectionStd.Open();
+			}
+			try
+			{
+				this.SQLCommand2.Parameters["@AutoNumber"].Value = autoNumber;
+				this.SQLCommand3.Parameters["@AutoNumber"].Value = autoNumber;
+				if ((this.SQLCommand2.ExecuteScalar() != null) || (this.SQLCommand3.ExecuteScalar() != null))
+				{
+					FrmMain.ConnectionStd.Close();
+					this.ShowError(FrmMain.GetWord("RECORD IS IN USE. CANNOT DELETE."));
+					return;
+				}
+				using (System.Data.Odbc.OdbcCommand command = new System.Data.Odbc.OdbcCommand("DELETE FROM savGeneralLedger WHERE AutoNumber = ?", FrmMain.ConnectionStd))
+				{
+					command.Parameters.Add("@AutoNumber", System.Data.Odbc.OdbcType.NVarChar, 15).Value = autoNumber;
+					command.ExecuteNonQuery();
+				}
+			}
+			catch (Exception exception)
+			{
+				FrmMain.ConnectionStd.Close();
+				this.ShowError(exception.Message);
+				return;
+			}
+			FrmMain.ConnectionStd.Close();
+			this.BindingContext[this.PostCenter].RemoveAt(position);
+			this.PostCenter.Table.AcceptChanges();
+			if (this.PostCenter.Count == 0)
+			{
+				this.BtNewRow();
+			}
+			this.EnableMoveRecord();
+		}
+
+		/// <summary>Print (mPrintMode) or preview: the screen's report step.</summary>
+		private void DoReport() { this.aqmf = this.mPrintMode; this.PrintInvoice(); }
+		private void EditNewReportDesignerXtraRpt() { this.DesignReport(); }
+
+		/// <summary>Saves the changed record: its detail lines are posted (AddNewRecord) in one
+		/// transaction, which is rolled back when a line fails.</summary>
+		private void SaveRecord()
+		{
+			this.BindingContext[this.pTransaction].EndCurrentEdit();
+			this.BindingContext[this.pTransactionDetail].EndCurrentEdit();
+			FrmMain.pdTimeStamp = this.pGeneral.GetTimeStamp();
+			if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
+			{
+				FrmMain.ConnectionStd.Open();
+			}
+			FrmMain.pTransaction = FrmMain.ConnectionStd.BeginTransaction(IsolationLevel.ReadCommitted);
+			try
+			{
+				this.AddNewRecord();
+				FrmMain.pTransaction.Commit();
+				if (this.pTransaction.Table != null)
+				{
+					this.pTransaction.Table.AcceptChanges();
+				}
+				this.pbAddNew = false;
+				this.pbChanged = false;
+			}
+			catch (Exception exception)
+			{
+				try
+				{
+					FrmMain.pTransaction.Rollback();
+				}
+				catch
+				{
+				}
+				this.ShowError(exception.Message);
+			}
+			FrmMain.ConnectionStd.Close();
+			this.RefreshControls();
+			this.LoadButtonStyle(this.pToolbarText);
+		}
+
+		/// <summary>The record's totals from its lines: the debit (DebitAmt) and the paid part
+		/// (Amount), and the payments to apply (the bank lines' ApplyAmount).</summary>
+		private void UpdateRows()
+		{
+			this.totalAmount = 0.0;
+			this.creditAmount = 0.0;
+			for (int i = 0; i < this.mlinepostCenter.Count; i++)
+			{
+				this.totalAmount += RowDouble(this.mlinepostCenter[i], "DebitAmt");
+				this.creditAmount += RowDouble(this.mlinepostCenter[i], "Amount");
+			}
+			this.recIndex = 0.0;
+			DataView bank = this.GeneralLedger.BankDetail.DefaultView;
+			for (int i = 0; i < bank.Count; i++)
+			{
+				this.recIndex += RowDouble(bank[i], "ApplyAmount");
+			}
+			this.totalAmount = Convert.ToDouble(Math.Round(Convert.ToDecimal(this.totalAmount), FrmMain.piDecimal, FrmMain.pMRound));
+			this.creditAmount = Convert.ToDouble(Math.Round(Convert.ToDecimal(this.creditAmount), FrmMain.piDecimal, FrmMain.pMRound));
+		}
+
+		/// <summary>Marks the bank lines that the payment applies (ApplyAmount above zero) as taken by
+		/// this document, inside the open transaction.</summary>
+		private void UpdateBankDetail()
+		{
+			DataView view = this.GeneralLedger.BankDetail.DefaultView;
+			view.RowFilter = "ApplyAmount > 0";
+			this.SQLUpdateBankDetail.Transaction = FrmMain.pTransaction;
+			for (int i = 0; (i < view.Count) && this.mUpdateComplete; i++)
+			{
+				SetParametersFromRow(this.SQLUpdateBankDetail, view[i]);
+				this.SQLUpdateBankDetail.Parameters["@EmployeeID"].Value = FrmMain.psEmployee_id;
+				this.SQLUpdateBankDetail.Parameters["@CleanCredit"].Value = true;
+				this.SQLUpdateBankDetail.Parameters["@ReferenceNo"].Value = this.DocumentNo;
+				this.SQLUpdateBankDetail.Parameters["TimeStamp"].Value = FrmMain.pdTimeStamp;
+				try
+				{
+					this.SQLUpdateBankDetail.ExecuteNonQuery();
+				}
+				catch (Exception exception)
+				{
+					this.SaveError(exception.Message);
+				}
+			}
+			view.RowFilter = "";
+		}
+
+		/// <summary>A payment type is chosen: the payment is written as a bank line of the document.</summary>
+		private void SaveTransaction()
+		{
+			int index = this.BindingContext[this.PostCenter].Position;
+			SetParametersFromRow(this.SQLInsertBankDetail, this.PostCenter[index]);
+			this.SQLInsertBankDetail.Parameters["@EmployeeID"].Value = FrmMain.psEmployee_id;
+			this.SQLInsertBankDetail.Parameters["Documentno"].Value = this.DocumentNo;
+			this.SQLInsertBankDetail.Parameters["@Description"].Value = this.txtDescription.Text;
+			this.SQLInsertBankDetail.Parameters["@DebitAmt"].Value = this.totalAmount;
+			this.SQLInsertBankDetail.Parameters["DebitAmount"].Value = this.totalAmount;
+			this.SQLInsertBankDetail.Parameters["@BankAmount"].Value = this.amount;
+			this.SQLInsertBankDetail.Parameters["TimeStamp"].Value = FrmMain.pdTimeStamp;
+			this.SQLInsertBankDetail.Transaction = FrmMain.pTransaction;
+			try
+			{
+				if (this.mUpdateComplete)
+				{
+					this.SQLInsertBankDetail.ExecuteNonQuery();
+				}
+			}
+			catch (Exception exception)
+			{
+				this.SaveError(exception.Message);
+			}
+		}
+
+		/// <summary>Updates the account balance of the posted record, inside the open transaction.</summary>
+		private void SaveAccountBalance()
+		{
+			int index = this.BindingContext[this.PostCenter].Position;
+			this.SQLUpdateAccBalance.Parameters["@AutoNumber"].Value = this.PostCenter[index]["AutoNumber"];
+			this.SQLUpdateAccBalance.Transaction = FrmMain.pTransaction;
+			try
+			{
+				this.SQLUpdateAccBalance.ExecuteNonQuery();
+			}
+			catch (Exception exception)
+			{
+				this.SaveError(exception.Message);
+			}
+		}
+
+		/// <summary>Writes the record's lines to savGeneralLedgerSub under its AutoNumber, inside the
+		/// open transaction. The lines' amounts must add up to the record's amount.</summary>
+		private void SaveGLDetail(double amount, string autoNumber)
+		{
+			double sum = 0.0;
+			for (int i = 0; i < this.mlinepostCenter.Count; i++)
+			{
+				sum += RowDouble(this.mlinepostCenter[i], "DebitAmt");
+			}
+			if (Math.Round(sum, FrmMain.piDecimal) != Math.Round(amount, FrmMain.piDecimal))
+			{
+				this.SaveError(FrmMain.GetWord("DEBIT AND CREDIT ARE NOT BALANCED."));
+				return;
+			}
+			this.SQLInsertSub.Transaction = FrmMain.pTransaction;
+			for (int i = 0; (i < this.mlinepostCenter.Count) && this.mUpdateComplete; i++)
+			{
+				SetParametersFromRow(this.SQLInsertSub, this.mlinepostCenter[i]);
+				this.SQLInsertSub.Parameters["AutoNumber"].Value = autoNumber;
+				this.SQLInsertSub.Parameters["@EmployeeID"].Value = FrmMain.psEmployee_id;
+				this.SQLInsertSub.Parameters["Documentno"].Value = this.DocumentNo;
+				this.SQLInsertSub.Parameters["DebitAmount"].Value = RowDouble(this.mlinepostCenter[i], "DebitAmt");
+				this.SQLInsertSub.Parameters["TimeStamp"].Value = FrmMain.pdTimeStamp;
+				try
+				{
+					this.SQLInsertSub.ExecuteNonQuery();
+				}
+				catch (Exception exception)
+				{
+					this.SaveError(exception.Message);
+				}
+			}
+		}
+
+		/// <summary>A new blank record at the end of the list, dated today, in the user's department.</summary>
+		private void BtNewRow()
+		{
+			if (this.PostCenter.Table == null)
+			{
+				return;
+			}
+			DataRowView row = this.PostCenter.AddNew();
+			row["DepartmentNo"] = FrmMain.pbDepartmentNo ? FrmMain.pszDepartmentNo : FrmMain.pszLocation;
+			row["DocumentDate"] = FrmMain.pdDate;
+			row.EndEdit();
+			this.BindingContext[this.PostCenter].Position = this.PostCenter.Count - 1;
+			this.edtDocumentNo.Text = "";
+			this.dtpPostingDate.Value = FrmMain.pdDate;
+			this.dtpDocumentDate.Value = FrmMain.pdDate;
+			this.mAdding = true;
+		}
+
+		/// <summary>Moves to the record whose AutoNumber is text; when it is gone, to the nearest
+		/// remaining position.</summary>
+		private void GoToRow(string text)
+		{
+			for (int i = 0; i < this.PostCenter.Count; i++)
+			{
+				if (this.PostCenter[i]["AutoNumber"].ToString() == text)
+				{
+					this.BindingContext[this.PostCenter].Position = i;
+					return;
+				}
+			}
+			this.BindingContext[this.PostCenter].Position = Math.Min(this.mPosition, this.PostCenter.Count - 1);
+		}
+
+		/// <summary>The caption shows the current record's AutoNumber; the toolbar offers moving only
+		/// when there are records.</summary>
+		private void EnableMoveRecord()
+		{
+			this.mPosition = this.BindingContext[this.PostCenter].Position;
+			this.captionData = (this.mPosition == -1) ? "" : this.PostCenter[this.mPosition]["AutoNumber"].ToString();
+			this.labelControl1.Text = this.captionData;
+			this.EnableIcon((this.PostCenter.Count > 0) ? RefreshToolbarText.EnableAllExceptSaveRestore : RefreshToolbarText.DisableAllExceptNew);
+		}
+
+		/// <summary>The toolbar state that fits the list: moving and editing when there are records,
+		/// else only New.</summary>
+		private void RefreshControls()
+		{
+			this.pToolbarText = (this.pTransaction.Count > 0) ? RefreshToolbarText.EnableAllExceptSaveRestore : RefreshToolbarText.DisableAllExceptNew;
+			this.txtCode.Enabled = !this.pbAddNew;
+		}
+		/// <summary>A field was changed: the toolbar offers only Save and Restore.</summary>
+		private void FreeParticulars()
+		{
+			this.pToolbarText = RefreshToolbarText.DisableAllExceptSaveRestore;
+			this.LoadButtonStyle(this.pToolbarText);
+		}
+		private void CalculateTotals() { this.TotalAmount(); }
 		private void AddToGoodsMovement(DataView detail, double amount, double rate) { }
 		private void AddToGoodsMovementAtRate(DataView detail, double rate) { }
 		private void ShowExtraInformation() { }
 		private void GotoMapPageDetail() { }
-		private void FillInvoice(bool value) { }
-		private void FillDetail1(bool value) { }
-		private void FillDetail2() { }
+		// The report steps of PrintInvoice: the invoice data set (aqtd) and the two line layouts (aqre).
+		private void FillInvoice(bool value) { this.DisplayData(value); }
+		private void FillDetail1(bool value) { this.FillData2(value); }
+		private void FillDetail2() { this.FillData3(); }
 		private void aqzb() { }
-		private void aqxf() { }
+		/// <summary>The record is being edited (aqlu): the toolbar offers only Save and Restore.</summary>
+		private void aqxf()
+		{
+			this.aqlu = true;
+			this.prepareToolbar(RefreshToolbarText.DisableAllExceptSaveRestore);
+		}
 		private void aqza() { }
-		private void aqxo() { }
+		/// <summary>The record lookup lists the records.</summary>
+		private void aqxo() { this.aqls.gridControl1.DataSource = this.aqpm; }
 		private void InitializeDefaults() { }
-		private void navigateTo(string text) { }
+		/// <summary>Moves to the record named text, by the key that the record lookup uses.</summary>
+		private void navigateTo(string text)
+		{
+			int num = FrmMain.GetRecordPosition(this.aqpm, VersionControlClass.GetString(4345), text);
+			if (num != -1)
+			{
+				this.BindingContext[this.aqpm].Position = num;
+			}
+		}
 		private void retListTax() { }
 		private void addClearRecord() { }
 		private void HandleToolbarLocationButton() { }
 		private void DisableGridControl(bool value) { }
-		private void AdjustLayout(object sender, EventArgs e) { }
-		private void LoadingReport(bool value) { }
+		private void AdjustLayout(object sender, EventArgs e) { this.FrmSalesInvoiceOnly_Layout(sender, e); }
+		private void LoadingReport(bool value) { this.LoadReportList(value); }
 
-		private void Report_DesignerLoaded(object sender, DevExpress.XtraReports.UserDesigner.DesignerLoadedEventArgs e) { }
-		private void tbViewSalesDetail_CustomDrawCell(object sender, DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs e) { }
-		private void tbViewSalesDetail_TopRowChanged(object sender, System.EventArgs e) { }
+		private void Report_DesignerLoaded(object sender, DevExpress.XtraReports.UserDesigner.DesignerLoadedEventArgs e) { this.ReportDesigner_DesignerLoaded(sender, e); }
+		private void tbViewSalesDetail_CustomDrawCell(object sender, DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs e) { this.DetailView_CustomDrawCell(sender, e); }
+		private void tbViewSalesDetail_TopRowChanged(object sender, System.EventArgs e) { this.DetailView_TopRowChanged(sender, e); }
 		private void tbView_PopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e) { }
-		private void tbViewSalesDetail_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e) { }
-		private void tbViewSalesDetail_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e) { }
+		private void tbViewSalesDetail_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e) { this.GridView_MouseDown(sender, e); }
+		private void tbViewSalesDetail_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e) { this.GridView_MouseMove(sender, e); }
 		private void BtRecalc_Click(object sender, System.EventArgs e) { }
-		private void ControlChk_CheckedChanged(object sender, System.EventArgs e) { }
-		private void ControlChk_Enter(object sender, System.EventArgs e) { }
-		private void ControlChk_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) { }
+		private void ControlChk_CheckedChanged(object sender, System.EventArgs e) { this.Option_CheckedChanged(sender, e); }
+		private void ControlChk_Enter(object sender, System.EventArgs e) { this.Option_Enter(sender, e); }
+		private void ControlChk_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.Option_KeyPress(sender, e); }
 		private void ControlChk_Leave(object sender, System.EventArgs e) { }
 		private void ControlChk_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e) { }
 		private void BtPayDone_Click(object sender, System.EventArgs e) { }
-		private void TextCon_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { }
-		private void TextCon_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) { }
+		private void TextCon_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.Field_KeyDown(sender, e); }
+		private void TextCon_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.Field_KeyPress(sender, e); }
 		private void PayAmount_Leave(object sender, System.EventArgs e) { }
 		private void TabPgMore_Paint(object sender, System.Windows.Forms.PaintEventArgs e) { }
 		private void PublicDate_DropDown(object sender, System.EventArgs e) { }
-		private void PublicDate_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { }
-		private void ControlCon_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) { }
-		private void ControlCon_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e) { }
+		private void PublicDate_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.asIssueDate_KeyDown(sender, e); }
+		private void ControlCon_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.Field_KeyPress(sender, e); }
+		private void ControlCon_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e) { this.Field_MouseDown(sender, e); }
 		private void ControlCombo_SelectedIndexChanged(object sender, System.EventArgs e) { }
 		private void ControlCombo_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { }
 		private void ControlCombo_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e) { }
@@ -164,17 +522,17 @@ namespace LorveNia
 		private void pasteSpecialDesc_Click(object sender, System.EventArgs e) { }
 		private void TxCrTerm_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { }
 		private void ETWarCode_SelectedIndexChanged(object sender, System.EventArgs e) { }
-		private void ControlCon_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { }
+		private void ControlCon_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.Field_KeyDown(sender, e); }
 		private void CbBuyer_SelectedIndexChanged(object sender, System.EventArgs e) { }
 		private void Bt_code_Click(object sender, System.EventArgs e) { }
 		private void Bt_last_doc_Click(object sender, System.EventArgs e) { }
 		private void ETDtDoc_ValueChanged(object sender, System.EventArgs e) { }
 		private void BtCancelM_Click(object sender, System.EventArgs e) { }
-		private void ETDebtor_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { }
-		private void ETDebtor_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) { }
-		private void ETDebtor_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e) { }
+		private void ETDebtor_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.txtCode_KeyDown(sender, e); }
+		private void ETDebtor_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.Field_KeyPress(sender, e); }
+		private void ETDebtor_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e) { this.Field_MouseDown(sender, e); }
 		private void Bt_term_Click(object sender, System.EventArgs e) { }
-		private void dgSalesDetail_DragDrop(object sender, System.Windows.Forms.DragEventArgs e) { }
-		private void dgSalesDetail_DragOver(object sender, System.Windows.Forms.DragEventArgs e) { }
+		private void dgSalesDetail_DragDrop(object sender, System.Windows.Forms.DragEventArgs e) { this.GridControl_DragDrop(sender, e); }
+		private void dgSalesDetail_DragOver(object sender, System.Windows.Forms.DragEventArgs e) { this.GridControl_DragOver(sender, e); }
 	}
 }
