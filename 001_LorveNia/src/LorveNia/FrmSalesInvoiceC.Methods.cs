@@ -1,6 +1,6 @@
 // Methods FrmSalesInvoiceC's pieces call and no piece holds, written from their callers. Several
-// short names are the word-named methods of other pieces (joined here); steps whose work is in no
-// piece and cannot be read from the callers do nothing.
+// short names are the word-named methods of other pieces (joined here). The steps still empty
+// below use commands whose text and parameters no file holds.
 namespace LorveNia
 {
 	using static LorveNia.LorveNiaEnum;
@@ -100,14 +100,147 @@ namespace LorveNia
 		private double GetItemTaxAmt(string unit, string invoice, double qty) { return 0d; }
 		private bool IsInventoryItem(string itemCode) { return !string.IsNullOrEmpty(itemCode); }
 
-		// Checks before saving: no piece holds their rules, so they let the save go on.
-		private bool CheckCostPrice() { return true; }
-		private bool CheckDeposit() { return true; }
-		private bool CheckDetails() { return this.dtSales.Count > 0; }
-		private bool CheckLotSerial() { return true; }
+		// Checks before saving.
+		/// <summary>No stock line may be sold below its cost (the line's cost and price columns, as
+		/// UpdateInventory and the last-price step read them). Each such line is reported.</summary>
+		private bool CheckCostPrice()
+		{
+			bool proceed = true;
+			for (int i = 0; i < this.dvDetail.Count; i++)
+			{
+				string itemCode = this.dvDetail[i][StringTable.Get(4542)].ToString();
+				if (!this.IsInventoryItem(itemCode))
+				{
+					continue;
+				}
+				double cost = 0d;
+				double price = 0d;
+				try
+				{
+					cost = (double)this.dvDetail[i][StringTable.Get(33032)];
+					price = (double)this.dvDetail[i][StringTable.Get(18361)];
+				}
+				catch
+				{
+					continue;
+				}
+				if (Math.Round(price, FrmMain.piDecimal) < Math.Round(cost, FrmMain.piDecimal))
+				{
+					proceed = false;
+					this.DisplayErrorMsg(FrmMain.GetWord("Price_is_below_cost") + " : " + itemCode);
+				}
+			}
+			return proceed;
+		}
+
+		/// <summary>The deposit may not exceed the document total.</summary>
+		private bool CheckDeposit()
+		{
+			return Math.Round(this.pDepositAmount, FrmMain.piDecimal) <= Math.Round(this.myDocTotal, FrmMain.piDecimal);
+		}
+
+		/// <summary>An invoice needs at least one line.</summary>
+		private bool CheckDetails()
+		{
+			if (this.dtSales.Count > 0)
+			{
+				return true;
+			}
+			this.DisplayErrorMsg(FrmMain.GetWord("Detail_is_required"));
+			return false;
+		}
+		/// <summary>The serial lines' quantity must match the serial numbers listed for them
+		/// (dvSerial's current rows; the serial line type is the one whose removal releases them).</summary>
+		private bool CheckLotSerial()
+		{
+			double quantity = 0d;
+			for (int i = 0; i < this.dvDetail.Count; i++)
+			{
+				if (this.dvDetail[i][StringTable.Get(33108)].ToString().Trim() == StringTable.Get(18222))
+				{
+					try
+					{
+						quantity += (double)this.dvDetail[i][StringTable.Get(16602)];
+					}
+					catch
+					{
+					}
+				}
+			}
+			this.dvSerial.RowStateFilter = DataViewRowState.CurrentRows;
+			if (Math.Round(quantity, FrmMain.piDecimal) == this.dvSerial.Count)
+			{
+				return true;
+			}
+			this.DisplayErrorMsg(FrmMain.GetWord("Serial_No_does_not_match_quantity"));
+			return false;
+		}
 		private bool CheckPostedStock() { return true; }
-		private bool CheckStockBalance() { return true; }
-		private bool ValidateNewEntry() { return true; }
+
+		/// <summary>Each stock line's quantity must be on hand: the item's balance for the line's
+		/// reference is read with the screen's balance command (objItemBalanceByGroupCommand: the item,
+		/// then the reference). Each short line is reported; the save stops when any is short.</summary>
+		private bool CheckStockBalance()
+		{
+			bool proceed = true;
+			if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
+			{
+				FrmMain.ConnectionStd.Open();
+			}
+			for (int i = 0; i < this.dvDetail.Count; i++)
+			{
+				string itemCode = this.dvDetail[i][StringTable.Get(4542)].ToString();
+				if (!this.IsInventoryItem(itemCode))
+				{
+					continue;
+				}
+				double quantity = 0d;
+				try
+				{
+					quantity = (double)this.dvDetail[i][StringTable.Get(16602)];
+				}
+				catch
+				{
+				}
+				if (quantity <= 0d)
+				{
+					continue;
+				}
+				double balance = 0d;
+				this.objItemBalanceByGroupCommand.Parameters[0].Value = itemCode;
+				this.objItemBalanceByGroupCommand.Parameters[1].Value = this.dvDetail[i][StringTable.Get(17936)].ToString();
+				try
+				{
+					// A null or unreadable balance counts as no stock, so the line is reported short.
+					balance = double.Parse(this.objItemBalanceByGroupCommand.ExecuteScalar().ToString());
+				}
+				catch
+				{
+					balance = 0d;
+				}
+				if (balance < quantity)
+				{
+					proceed = false;
+					this.DisplayErrorMsg(FrmMain.GetWord("Not_enough_stock") + " : " + itemCode);
+				}
+			}
+			FrmMain.ConnectionStd.Close();
+			return proceed;
+		}
+
+		/// <summary>A new entry needs its document number.</summary>
+		private bool ValidateNewEntry()
+		{
+			if (!string.IsNullOrEmpty(this.tx_DocumentNo.Text.Trim()))
+			{
+				return true;
+			}
+			string message = FrmMain.GetWord("Document_No_is_required");
+			this.errorProvider.SetError(this.tx_DocumentNo, message);
+			this.DisplayErrorMsg(message);
+			this.tx_DocumentNo.Focus();
+			return false;
+		}
 
 		// Saving and posting steps whose work is in no piece.
 		private void AssignParameter() { }
@@ -123,7 +256,27 @@ namespace LorveNia
 		private void UpdateAccountPeriodBalance() { }
 		private void UpdateCustomerBalance(double amount, string account) { this.UpdateAccountBalance(amount, account); }
 		private void GeneralLedgerInsert(string no, string account, string description, int position) { }
-		private void UpdateItemQuantity(double qty, double qty2, string itemCode, string lineType, string reference) { }
+		/// <summary>Adds a line's two quantities to the item, with the screen's item quantity command
+		/// (objUpdateItemQuantityCommand: the two quantities, then the item), inside the open
+		/// transaction.</summary>
+		private void UpdateItemQuantity(double qty, double qty2, string itemCode, string lineType, string reference)
+		{
+			this.objUpdateItemQuantityCommand.Transaction = FrmMain.pTransaction;
+			this.objUpdateItemQuantityCommand.Parameters[0].Value = qty;
+			this.objUpdateItemQuantityCommand.Parameters[1].Value = qty2;
+			this.objUpdateItemQuantityCommand.Parameters[2].Value = itemCode;
+			try
+			{
+				if (this.isSaveOk)
+				{
+					this.objUpdateItemQuantityCommand.ExecuteNonQuery();
+				}
+			}
+			catch (Exception ex)
+			{
+				this.HandleSaveError(ex.Message);
+			}
+		}
 		private void UpdateLocationQuantity(double qty, double qty2, string location, string itemCode) { }
 		private void UpdateStockByReference(double qty, string itemCode, string reference) { }
 		private void UpdateStockByInvoice(double qty, string itemCode, string no) { }
