@@ -1,11 +1,12 @@
 // FrmSalesDCNote's constructor and the methods and handlers its pieces call that no piece holds,
-// written from their callers. Its designer piece (zwh) wires handlers under names no piece holds:
-// the form's Load, Activated and Shown go to the pieces' handlers of those events; the others,
-// whose work is in no file, do nothing.
+// written from their callers or joined to the pieces' members of the same work. Its designer piece
+// (zwh) wires handlers under names no piece holds: the form's Load, Activated and Shown go to the
+// pieces' handlers of those events; the others, whose work is in no file, do nothing.
 namespace LorveNia
 {
 	using static LorveNia.LorveNiaEnum;
 	using System;
+	using System.Data.Odbc;
 	using System.Windows.Forms;
 
 	public partial class FrmSalesDCNote
@@ -32,23 +33,115 @@ namespace LorveNia
 			MessageBox.Show(message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 		}
 
-		// Checks of a new record before it is saved; the checks are in no file, so none fails.
-		private bool zxj() { return true; }
+		/// <summary>A new note's number may not exist yet (CheckChangeCode, which also keeps it as the
+		/// last number taken).</summary>
+		private bool zxj() { return this.CheckChangeCode(); }
 
-		private void zwz(bool value) { }
-		private void zzb() { }
-		private void zzr() { }
+		/// <summary>On closing: the grids' layouts are saved.</summary>
+		private void zwz(bool value) { this.SaveRestoreGridLayout(value); }
+		/// <summary>Prints (znl) or previews the current note with the report chosen in zst; the report
+		/// is made again only when another one was chosen, and the choice is kept as the last one.</summary>
+		private void zzb()
+		{
+			if (this.zst.SelectedIndex == -1)
+			{
+				return;
+			}
+			Cursor.Current = Cursors.WaitCursor;
+			if (this.zwe != this.zst.Text)
+			{
+				this.zwe = this.zst.Text;
+				this.zmw.SaveLastReport(this.Text + "ReportName", this.zst.Text);
+				this.zlu = new DevExpress.XtraReports.UI.XtraReport();
+				this.zmw.CreateReport(this.zlu, int.Parse(this.zst.SelectedValue.ToString()));
+			}
+			this.zzc();
+			this.zlu.DataSource = this.zrn;
+			DevExpress.XtraReports.UI.ReportPrintTool tool = new DevExpress.XtraReports.UI.ReportPrintTool(this.zlu);
+			tool.Report.CreateDocument(false);
+			if (this.znl)
+			{
+				Cursor.Current = Cursors.Default;
+				tool.PrintDialog();
+			}
+			else
+			{
+				tool.ShowPreviewDialog();
+			}
+			tool.Dispose();
+			Cursor.Current = Cursors.Default;
+		}
+		private void zzr() { this.OpenReport(); }
 		private void zxf() { }
-		private void zye() { }
+		/// <summary>The totals (zns, znu, znv) taken again from the lines.</summary>
+		private void zye() { this.CalculateTotal(); }
 		private void zyf() { }
 		private void zyj() { }
 		private void zyk() { }
-		private void zyl(double amount, string account) { }
+		/// <summary>Adds amount to the customer's balances: the current period's column and the two
+		/// other balances of the account's row, inside the open transaction; nothing is written when
+		/// the account has no row. The same step as FrmSalesInvoiceC.UpdateAccountBalance, with its
+		/// (hidden) statements and its update's parameters in their order.</summary>
+		private void zyl(double amount, string account)
+		{
+			double balance1 = 0.0;
+			double balance2 = 0.0;
+			double periodBalance = 0.0;
+			int logId = 0;
+			bool found = false;
+			string periodColumn = bv.axad(51013) + FrmMain.GetAccountPeriod(this.zrm.Value).ToString();
+			using (OdbcCommand select = new OdbcCommand(bv.axad(61214) + periodColumn + bv.axad(61244) + account.Replace(bv.axad(5791), bv.axad(57455)) + bv.axad(5791), FrmMain.ConnectionStd, FrmMain.pTransaction))
+			{
+				try
+				{
+					using (OdbcDataReader reader = select.ExecuteReader())
+					{
+						if (reader.Read())
+						{
+							double.TryParse(reader[bv.axad(51068)].ToString(), out balance1);
+							double.TryParse(reader[bv.axad(51048)].ToString(), out balance2);
+							double.TryParse(reader[periodColumn].ToString(), out periodBalance);
+							int.TryParse(reader[bv.axad(36886)].ToString(), out logId);
+							found = true;
+						}
+					}
+				}
+				catch (Exception ex)
+				{
+					this.znd = false;
+					this.zyu(ex.Message);
+					return;
+				}
+			}
+			if (!found)
+			{
+				return;
+			}
+			using (OdbcCommand update = new OdbcCommand(bv.axad(61405) + periodColumn + bv.axad(61424), FrmMain.ConnectionStd, FrmMain.pTransaction))
+			{
+				update.Parameters.Add(bv.axad(36834), OdbcType.NVarChar, 10).Value = FrmMain.psEmployee_id;
+				update.Parameters.Add(bv.axad(51013), OdbcType.Double).Value = amount + periodBalance;
+				update.Parameters.Add(bv.axad(51068), OdbcType.Double).Value = amount + balance1;
+				update.Parameters.Add(bv.axad(51048), OdbcType.Double).Value = amount + balance2;
+				update.Parameters.Add(bv.axad(36750), OdbcType.DateTime).Value = FrmMain.pdTimeStamp;
+				update.Parameters.Add(bv.axad(36886), OdbcType.Int).Value = logId;
+				try
+				{
+					update.ExecuteNonQuery();
+				}
+				catch (Exception ex)
+				{
+					this.znd = false;
+					this.zyu(ex.Message);
+				}
+			}
+		}
 		private void zys() { }
 		private void zwv() { }
-		private void zwn() { }
+		/// <summary>A key in browse mode: the record goes into edit mode.</summary>
+		private void zwn() { this.EditRecord(); }
 		private void zyt(int index) { }
-		private void zza() { }
+		private void zza() { this.ShowMissingNumber(); }
 		private void zyh() { }
 
 		private void zxa(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e) { }
