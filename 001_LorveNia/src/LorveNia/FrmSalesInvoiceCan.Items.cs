@@ -1,7 +1,8 @@
 // The controls FrmSalesInvoiceCan's pieces declare and its designer piece does not create
 // (CreateItems, called first in the constructor), and the methods and handlers its pieces call that no piece holds, written from their
-// callers. Steps of the save whose work is in no file (the posting steps mwq..mxj) and designer
-// handlers with no body in any piece do nothing.
+// callers or joined to the pieces' word-named steps of the same work. The save's steps still empty
+// below (mwq, mwr, mwx, mwy) use commands whose text no file holds; designer handlers with no body
+// in any piece do nothing.
 namespace LorveNia
 {
 	using static LorveNia.LorveNiaEnum;
@@ -234,20 +235,83 @@ namespace LorveNia
 
 		private void mwp(double quantity, double secondQty, string unit, string itemId) { }
 		private void mwo(double quantity, double secondQty, string itemId, string billingType) { }
-		private void mww(double amount, string account) { }
+		/// <summary>Adds amount to the customer's balances: the save's period column (mmi) and the two
+		/// other balances of the account's row, inside the open transaction; nothing is written when
+		/// the account has no row. The same step as FrmSalesInvoiceC.UpdateAccountBalance, with its
+		/// (hidden) statements and its update's parameters in their order.</summary>
+		private void mww(double amount, string account)
+		{
+			double balance1 = 0.0;
+			double balance2 = 0.0;
+			double periodBalance = 0.0;
+			int logId = 0;
+			bool found = false;
+			string periodColumn = bv.axad(51013) + this.mmi.ToString();
+			using (System.Data.Odbc.OdbcCommand select = new System.Data.Odbc.OdbcCommand(bv.axad(61214) + periodColumn + bv.axad(61244) + account.Replace(bv.axad(5791), bv.axad(57455)) + bv.axad(5791), FrmMain.ConnectionStd, FrmMain.pTransaction))
+			{
+				try
+				{
+					using (System.Data.Odbc.OdbcDataReader reader = select.ExecuteReader())
+					{
+						if (reader.Read())
+						{
+							double.TryParse(reader[bv.axad(51068)].ToString(), out balance1);
+							double.TryParse(reader[bv.axad(51048)].ToString(), out balance2);
+							double.TryParse(reader[periodColumn].ToString(), out periodBalance);
+							int.TryParse(reader[bv.axad(36886)].ToString(), out logId);
+							found = true;
+						}
+					}
+				}
+				catch (Exception ex)
+				{
+					this.mxc(ex.Message);
+					return;
+				}
+			}
+			if (!found)
+			{
+				return;
+			}
+			using (System.Data.Odbc.OdbcCommand update = new System.Data.Odbc.OdbcCommand(bv.axad(61405) + periodColumn + bv.axad(61424), FrmMain.ConnectionStd, FrmMain.pTransaction))
+			{
+				update.Parameters.Add(bv.axad(36834), System.Data.Odbc.OdbcType.NVarChar, 10).Value = FrmMain.psEmployee_id;
+				update.Parameters.Add(bv.axad(51013), System.Data.Odbc.OdbcType.Double).Value = amount + periodBalance;
+				update.Parameters.Add(bv.axad(51068), System.Data.Odbc.OdbcType.Double).Value = amount + balance1;
+				update.Parameters.Add(bv.axad(51048), System.Data.Odbc.OdbcType.Double).Value = amount + balance2;
+				update.Parameters.Add(bv.axad(36750), System.Data.Odbc.OdbcType.DateTime).Value = FrmMain.pdTimeStamp;
+				update.Parameters.Add(bv.axad(36886), System.Data.Odbc.OdbcType.Int).Value = logId;
+				try
+				{
+					if (this.mmb)
+					{
+						update.ExecuteNonQuery();
+					}
+				}
+				catch (Exception ex)
+				{
+					this.mxc(ex.Message);
+				}
+			}
+		}
 		private void mwq() { }
 		private void mwr() { }
 		private void mwx() { }
 		private void mwy() { }
-		private void mwz() { }
-		private void mxa() { }
-		private void mxb() { }
-		private void mxh() { }
-		private void mxi() { }
-		private void mxj() { }
+		// The save's steps over the document lines, held by .5 under word names: the documents' rows
+		// (mwz), or for a delivery the quantities spread over the sales lines and their stock (mxa, mxb),
+		// the lines stamped (mxh), the stock taken (mxj) or, for a return, put back (mxi).
+		private void mwz() { this.UpdateInventoryDocs(); }
+		private void mxa() { this.ApplyDeliveryQtyToSalesDetail(); }
+		private void mxb() { this.UpdateSalesDetailQty(); }
+		private void mxh() { this.StampInventoryDetails(); }
+		private void mxi() { this.RestoreStock(); }
+		private void mxj() { this.DeductStock(); }
 		private void mxe(string salesNo) { }
 		private void mxr(string salesNo) { }
-		private void mvl() { }
+		/// <summary>The document's lines came in: its stock (InventoryCS) and serial lines are loaded
+		/// with the two loaders of .5.</summary>
+		private void mvl() { this.LoadInventoryCS(this.mon.Text); this.LoadInventorySerial(this.mon.Text); }
 		private void mvu() { }
 
 		private void btRefreshAc_Click(object sender, EventArgs e) { }
