@@ -1,6 +1,7 @@
 // FrmSalesInvoiceOnlyC's InitializeComponent (no designer piece of it is in any file), the two
 // popup grids its pieces reach, and the methods and handlers its pieces call that no piece holds,
-// written from their callers. Steps whose work is in no file do nothing.
+// written from their callers or joined to the pieces' members of the same work. Steps whose work
+// is in no file do nothing (listed in the README).
 namespace LorveNia
 {
 	using static LorveNia.LorveNiaEnum;
@@ -353,7 +354,7 @@ namespace LorveNia
 				this.formFunctions.ControlsSizeGet(this, this.savedSizes, this.savedLocations);
 		}
 
-		private void Report_DesignerLoaded(object sender, DevExpress.XtraReports.UserDesigner.DesignerLoadedEventArgs e) { }
+		private void Report_DesignerLoaded(object sender, DevExpress.XtraReports.UserDesigner.DesignerLoadedEventArgs e) { this.XtraReport1_DesignerLoaded(sender, e); }
 		private void SetEditable(bool value) { }
 		private void ShowInvoice(string number) { }
 		private void ShowDetails() { }
@@ -362,24 +363,90 @@ namespace LorveNia
 		private void UpdateFormState(object sender, EventArgs e) { }
 		private void SetReportLayout(bool value) { }
 		private void autk() { }
-		private void auum() { }
-		private void auth() { }
-		private void auti() { }
-		private void autx() { }
-		private void auty(double amount, string account) { }
+		// Steps joined to the pieces' members of the same work: the report designer (auum), the totals
+		// (auth) and their home-currency amounts (auti), the ledger posting (autx), a change marking
+		// the record edited (auro), the record list behind the lookup (aurw).
+		private void auum() { this.PreviewReport(); }
+		private void auth() { this.CalcTotalAmount(); }
+		private void auti() { this.CalcTotalAmount1(); }
+		private void autx() { this.ComputeTotals(); }
+		/// <summary>Adds amount to the customer's balances: the account date's period column and the two
+		/// other balances of the account's row, inside the open transaction; nothing is written when
+		/// the account has no row. The same step as FrmSalesInvoiceC.UpdateAccountBalance, with its
+		/// (hidden) statements and its update's parameters in their order.</summary>
+		private void auty(double amount, string account)
+		{
+			double balance1 = 0.0;
+			double balance2 = 0.0;
+			double periodBalance = 0.0;
+			int logId = 0;
+			bool found = false;
+			string periodColumn = bv.axad(51013) + FrmMain.GetAccountPeriod(this.auno.Value).ToString();
+			using (System.Data.Odbc.OdbcCommand select = new System.Data.Odbc.OdbcCommand(bv.axad(61214) + periodColumn + bv.axad(61244) + account.Replace(bv.axad(5791), bv.axad(57455)) + bv.axad(5791), FrmMain.ConnectionStd, FrmMain.pTransaction))
+			{
+				try
+				{
+					using (System.Data.Odbc.OdbcDataReader reader = select.ExecuteReader())
+					{
+						if (reader.Read())
+						{
+							double.TryParse(reader[bv.axad(51068)].ToString(), out balance1);
+							double.TryParse(reader[bv.axad(51048)].ToString(), out balance2);
+							double.TryParse(reader[periodColumn].ToString(), out periodBalance);
+							int.TryParse(reader[bv.axad(36886)].ToString(), out logId);
+							found = true;
+						}
+					}
+				}
+				catch (Exception ex)
+				{
+					this.MessageError(ex.Message);
+					return;
+				}
+			}
+			if (!found)
+			{
+				return;
+			}
+			using (System.Data.Odbc.OdbcCommand update = new System.Data.Odbc.OdbcCommand(bv.axad(61405) + periodColumn + bv.axad(61424), FrmMain.ConnectionStd, FrmMain.pTransaction))
+			{
+				update.Parameters.Add(bv.axad(36834), System.Data.Odbc.OdbcType.NVarChar, 10).Value = FrmMain.psEmployee_id;
+				update.Parameters.Add(bv.axad(51013), System.Data.Odbc.OdbcType.Double).Value = amount + periodBalance;
+				update.Parameters.Add(bv.axad(51068), System.Data.Odbc.OdbcType.Double).Value = amount + balance1;
+				update.Parameters.Add(bv.axad(51048), System.Data.Odbc.OdbcType.Double).Value = amount + balance2;
+				update.Parameters.Add(bv.axad(36750), System.Data.Odbc.OdbcType.DateTime).Value = FrmMain.pdTimeStamp;
+				update.Parameters.Add(bv.axad(36886), System.Data.Odbc.OdbcType.Int).Value = logId;
+				try
+				{
+					update.ExecuteNonQuery();
+				}
+				catch (Exception ex)
+				{
+					this.MessageError(ex.Message);
+				}
+			}
+		}
 		private void aush() { }
-		private void ausg(string text) { }
+		/// <summary>Moves to the record named text, by the key the record lookup uses (GridViewOpen).</summary>
+		private void ausg(string text)
+		{
+			int position = FrmMain.GetRecordPosition(this.auli, FrmMain.strTableNameSales, text);
+			if (position != -1)
+			{
+				this.BindingContext[this.auli].Position = position;
+			}
+		}
 		private void autt() { }
-		private void auro() { }
+		private void auro() { this.DataChanged(); }
 		private void autw() { }
 		private void autm() { }
 		private void autl() { }
 		private void auus(bool value) { }
-		private void aurw() { }
+		private void aurw() { this.ListBoxLoad(false); }
 
 		private void DataView2_PositionChanged(object sender, System.EventArgs e) { }
 		private void DataView3_PositionChanged(object sender, System.EventArgs e) { }
 		private void PopupGridView_KeyDown(object sender, KeyEventArgs e) { }
-		private void PopupGridControl_DoubleClick(object sender, System.EventArgs e) { }
+		private void PopupGridControl_DoubleClick(object sender, System.EventArgs e) { this.PopupGridView_Click(sender, e); }
 	}
 }
