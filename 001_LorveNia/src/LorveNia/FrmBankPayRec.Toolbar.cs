@@ -1,7 +1,9 @@
 // Methods that the toolbar piece (FrmBankPayRec_Event.cs) and the cheque/redeposit piece
-// (FrmBankPayRec.11.cs) call and no piece holds, written from their callers. The save steps run
-// the commands the toolbar piece names (objCommAdd...); the first commit gives them no SQL, so a
-// step runs only once its command has text. Reports (mnSendMail, mnEdtiReport) are not rebuilt.
+// (FrmBankPayRec.11.cs) call and no piece holds, written from their callers. The voucher's rows are
+// written by the class's save passes (SaveTransaction, SaveTransaction1 in .7); the posting steps
+// run the commands the toolbar piece names (objCommAC...), to which no file gives SQL or
+// parameters, so such a step runs only once its command has text. Reports (mnSendMail,
+// mnEdtiReport) are not rebuilt.
 using System;
 using System.Data;
 using System.Data.Odbc;
@@ -57,9 +59,35 @@ namespace LorveNia
 				if (i != pos && Equals(dtThis[i][StringTable.Get(42904)], no)) return false;
 			return true;
 		}
-		private bool DoCheckData() { return cboBank.SelectedIndex != -1 && dtThis1.Count > 0; }
+		/// <summary>A voucher needs its bank and at least one line; what is missing is shown.</summary>
+		private bool DoCheckData()
+		{
+			if (cboBank.SelectedIndex == -1)
+			{
+				ShowCheckError(cboBank, FrmMain.GetWord("BANK SHOULD NOT BE EMPTY."));
+				return false;
+			}
+			if (dtThis1.Count == 0)
+			{
+				ShowCheckError(txtAmount, FrmMain.GetWord("DETAIL SHOULD NOT BE EMPTY."));
+				return false;
+			}
+			return true;
+		}
 		private bool DoCheckReceiveImport() { return cboLocation2.SelectedIndex != -1; }
-		private bool DoCheckControlAccount() { return cboControl.SelectedIndex != -1; }
+		/// <summary>Posting needs the control account.</summary>
+		private bool DoCheckControlAccount()
+		{
+			if (cboControl.SelectedIndex != -1) return true;
+			ShowCheckError(cboControl, FrmMain.GetWord("CONTROL ACCOUNT SHOULD NOT BE EMPTY."));
+			return false;
+		}
+		private void ShowCheckError(Control control, string message)
+		{
+			epErrorProvider.SetError(control, message);
+			MessageBox.Show(message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+			control.Focus();
+		}
 		private bool CheckGLCondition() { return dtThis1.Count > 0; }
 		private void DoKpkPkt() { BindingContext[dtThis1].EndCurrentEdit(); }
 		/// <summary>Runs one save step in the open transaction; a failure clears mbSaveOK.</summary>
@@ -74,8 +102,11 @@ namespace LorveNia
 			}
 			catch (Exception ex) { mbSaveOK = false; ErrorMSG(ex.Message); }
 		}
-		private void mAdd2() { RunSaveStep(objCommAdd); RunSaveStep(objCommDetailAdd); }
-		private void mEdt2() { RunSaveStep(objCommUpdate); }
+		/// <summary>Writes the voucher's rows: the class's save passes (SaveTransaction, SaveTransaction1),
+		/// which write the added, changed and deleted rows inside the open transaction; a failure
+		/// there fails the save.</summary>
+		private void mAdd2() { aste = mbSaveOK; SaveTransaction(); SaveTransaction1(); mbSaveOK = aste; }
+		private void mEdt2() { mAdd2(); }
 		private void mAC1() { RunSaveStep(objCommAC); }
 		private void mAC2() { RunSaveStep(objCommAC); }
 		private void mAC3() { RunSaveStep(objComm14); }
