@@ -97,8 +97,9 @@ namespace LorveNia
 
 		private void GridView3_PopupMenuShowing(object sender, PopupMenuShowingEventArgs e) { }
 		private void GridView5_PopupMenuShowing(object sender, PopupMenuShowingEventArgs e) { }
-		private void GridView3_CustomDrawFooter(object sender, RowCellCustomDrawEventArgs e) { }
-		private void GridView3_TopRowChanged(object sender, EventArgs e) { }
+		// The designer's names for the pieces' handlers of the same events.
+		private void GridView3_CustomDrawFooter(object sender, RowCellCustomDrawEventArgs e) { this.gridView2_CustomDrawCell(sender, e); }
+		private void GridView3_TopRowChanged(object sender, EventArgs e) { this.gvGrid_TopRowIndexChanged(sender, e); }
 		private void PaymentTypeAdd_KeyDown(object sender, KeyEventArgs e) { }
 		private void PaymentTypeAdd_KeyPress(object sender, KeyPressEventArgs e) { }
 		private void BtnCopyFromOS_Click(object sender, EventArgs e) { }
@@ -106,7 +107,7 @@ namespace LorveNia
 		private void TabControl1_SelectedIndexChanged(object sender, EventArgs e) { }
 		private void txtDeliveryMethod_SelectedIndexChanged(object sender, EventArgs e) { }
 		private void FrmSalesInvoiceOS_Closing(object sender, CancelEventArgs e) { }
-		private void FrmSalesInvoiceOS_EndResize(object sender, EventArgs e) { }
+		private void FrmSalesInvoiceOS_EndResize(object sender, EventArgs e) { this.SalesInvoiceFrm_Resize(sender, e); }
 		private void FrmSalesInvoiceOS_BackColorChanged(object sender, EventArgs e) { }
 		private void FrmSalesInvoiceOS_Move(object sender, EventArgs e) { }
 	}
