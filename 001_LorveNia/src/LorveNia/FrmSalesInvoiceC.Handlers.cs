@@ -100,16 +100,18 @@ namespace LorveNia
 		private void arb(object sender, EventArgs e) { this.tabControl_SelectedIndexChanged(sender, e); }
 		private void aub(object sender, EventArgs e) { this.dtpInvDt_ValueChanged(sender, e); }
 		private void atl(object sender, EventArgs e) { this.StopClearmFormErrors(sender, e); }
+		// The serial view (ana), its serial lookup (anc), its sold check (ani) and its goods-receipt
+		// serial button (amx): the handlers of .13 for them.
+		private void ate(object sender, EventArgs e) { this.FillSerialButton_Click(sender, e); }
+		private void ati(object sender, EventArgs e) { this.ItemEditor_Leave(sender, e); }
+		private void atj(object sender, ClosedEventArgs e) { this.ItemEditor_Closed(sender, e); }
+		private void atn(object sender, CustomSummaryEventArgs e) { this.SummaryCustom(sender, e); }
+		private void ato(object sender, EventArgs e) { this.CheckColumn_Click(sender, e); }
+		private void atp(object sender, RowCellStyleEventArgs e) { this.SerialView_RowCellStyle(sender, e); }
 		// Wired by the designer; no piece holds their work.
 		private void apy(object sender, EventArgs e) { }
 		private void arh(object sender, EventArgs e) { }
-		private void ate(object sender, EventArgs e) { }
-		private void ati(object sender, EventArgs e) { }
-		private void atj(object sender, ClosedEventArgs e) { }
 		private void atk(object sender, EventArgs e) { }
-		private void atn(object sender, CustomSummaryEventArgs e) { }
-		private void ato(object sender, EventArgs e) { }
-		private void atp(object sender, RowCellStyleEventArgs e) { }
 		private void atz(object sender, EventArgs e) { }
 		private void aue(object sender, EventArgs e) { }
 	}
