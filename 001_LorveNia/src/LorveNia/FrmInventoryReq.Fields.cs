@@ -52,18 +52,23 @@ namespace LorveNia
         private void CatatError(string message) => MessageBox.Show(message, Text);
         private void ShowErrorMessage(string message) => MessageBox.Show(message, Text);
 
+        // The document's serial lines come in with its lines (LoadSerialDetail, .12); on activation the
+        // department list is read again (LoadLookDepartData, .13).
+        private void ShowDocumentDetail(string code) => LoadSerialDetail(code);
+        private void admq() => LoadLookDepartData();
+        // The designer's handlers of the detail grid's check column (addt), its lookup (addv) and the
+        // vendor box (adez): the handlers of .13 for the same events, which nothing wired.
+        private void adml(object sender, EventArgs e) => ch_Wholesale_CheckedChanged(sender, e);
+        private void admm(object sender, DevExpress.XtraEditors.Controls.ClosedEventArgs e) => gridView1_HiddenEditor(sender, e);
+        private void admn(object sender, EventArgs e) => gridView1_ShowingEditor(sender, e);
+        private void admo(object sender, EventArgs e) => gridView1_LostFocus(sender, e);
+        private void admr(object sender, EventArgs e) => lookVendorCode_Validating(sender, e);
+
         // The piece that held these (after FrmInventoryReq.12.cs in the form's order) is not in the
-        // repository: they do nothing.
-        private void ShowDocumentDetail(string code) { }
+        // repository, and no sibling shows their work: they do nothing.
         private void ShowDocumentStatus(string code) { }
         private void ShowDocumentLock(string code) { }
-        private void admq() { }
-        private void adml(object sender, EventArgs e) { }
-        private void admm(object sender, DevExpress.XtraEditors.Controls.ClosedEventArgs e) { }
-        private void admn(object sender, EventArgs e) { }
-        private void admo(object sender, EventArgs e) { }
         private void admp(object sender, EventArgs e) { }
-        private void admr(object sender, EventArgs e) { }
         private void adms(object sender, EventArgs e) { }
     }
 }
