@@ -142,7 +142,8 @@ namespace LorveNia
 		// stock steps (ProcessKit, UpdateComponent), which run inside FrmMain.pTransaction.
 		private void _UpdateItemCost(double qty, double cost, string item) { bTransactionOk = true; ProcessKit(qty, cost, item); }
 		private void _UpdateLocationQty(double qty, string location, string item) { bTransactionOk = true; UpdateComponent(qty, location, item); }
-		private void _UpdateItemQty(double qty, string item) { dkl = true; }
+		// The item's quantity and cost taken down by the kit quantity: the item step of .5 (Convertitem_Reduce).
+		private void _UpdateItemQty(double qty, string item) { dkl = true; Convertitem_Reduce(qty, item); }
 		private void _UpdateLocationCost(double qty, string location, string item) { dkl = true; }
 
 		/// <summary>Before a component line is removed, the cost and quantity it carried leave the kit's totals.</summary>
@@ -174,7 +175,7 @@ namespace LorveNia
 		private void dpj(object sender, EventArgs e) { GroupBoxColor = this.BackColor; }
 		private void dqg(object sender, EventArgs e) { cboKitValueItem.DroppedDown = true; }
 		private void dqq(object sender, EventArgs e) { SearchItem(sender, e); }
-		private void dqo(object sender, PaintEventArgs e) { }
+		private void dqo(object sender, PaintEventArgs e) { GridViewPaintTab(sender, e); }
 		private void dqp(object sender, EventArgs e) { ReportRefreshData(); }
 		private void dqs(object sender, EventArgs e) { FrmInventoryKit_Resize(sender, e); }
 		private void dqt(object sender, EventArgs e) { LoadLayoutDataGrid(); }
