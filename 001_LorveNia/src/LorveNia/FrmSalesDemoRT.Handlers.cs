@@ -32,14 +32,20 @@ namespace LorveNia
 			this.gridColumn37 = new DevExpress.XtraGrid.Columns.GridColumn();
 		}
 
-		/// <summary>Save step after SaveSerials (DataSave). What it wrote is in no file of the first commit: it writes nothing.</summary>
+		/// <summary>Save step after SaveSerials (DataSave): the detail lines are written by .7's
+		/// SaveDataSalesDetail, which runs its statements while bActive (here the save's flag jxk).</summary>
 		private void kin()
 		{
+			this.bActive = this.jxk;
+			this.SaveDataSalesDetail();
 		}
 
-		/// <summary>Posting step run when kah is checked (DataSave). What it wrote is in no file of the first commit: it writes nothing.</summary>
+		/// <summary>Posting step run when kah is checked (DataSave): the stock of the lines is adjusted
+		/// by .7's SaveDataStock_Sales.</summary>
 		private void kio()
 		{
+			this.bActive = this.jxk;
+			this.SaveDataStock_Sales();
 		}
 
 		/// <summary>
