@@ -57,7 +57,8 @@ namespace LorveNia
         private void FrmPurchaseDCNote_Shown(object sender, EventArgs e) { this.RefreshFormState(); }
         private void FrmPurchaseDCNote_ResizeEnd(object sender, EventArgs e) { this.ResetSize(sender, e); }
         private void FrmPurchaseDCNote_Move(object sender, EventArgs e) { this.NoAction(sender, e); }
-        private void FrmPurchaseDCNote_BackColorChanged(object sender, EventArgs e) { this.NoAction(sender, e); }
+        // FrmMain signals a toolbar command by setting the active screen's BackColor: the toolbar handler.
+        private void FrmPurchaseDCNote_BackColorChanged(object sender, EventArgs e) { this.Toolbar_Clicked(sender, e); }
         private void menuItemNew_Click(object sender, EventArgs e) { this.Record_Add(); }
         private void menuItemEdit_Click(object sender, EventArgs e) { this.Record_Edit(); }
         private void btnRefresh_Click(object sender, EventArgs e) { this.LoadPurchaseReport(); this.dak(); }

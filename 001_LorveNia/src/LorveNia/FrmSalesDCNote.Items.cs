@@ -159,7 +159,8 @@ namespace LorveNia
 		private void zyy(object sender, System.EventArgs e) { }
 		private void zwy(object sender, System.ComponentModel.CancelEventArgs e) { }
 		private void zzm(object sender, System.EventArgs e) { }
-		private void zwm(object sender, System.EventArgs e) { }
+		// FrmMain signals a toolbar command by setting the active screen's BackColor: the toolbar handler.
+		private void zwm(object sender, System.EventArgs e) { this.ToolbarAction(sender, e); }
 		private void zzo(object sender, System.EventArgs e) { }
 		private void zxb(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e) { }
 		private void zxd(object sender, System.EventArgs e) { }

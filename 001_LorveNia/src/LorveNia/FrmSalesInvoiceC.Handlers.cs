@@ -108,8 +108,9 @@ namespace LorveNia
 		private void atn(object sender, CustomSummaryEventArgs e) { this.SummaryCustom(sender, e); }
 		private void ato(object sender, EventArgs e) { this.CheckColumn_Click(sender, e); }
 		private void atp(object sender, RowCellStyleEventArgs e) { this.SerialView_RowCellStyle(sender, e); }
+		// FrmMain signals a toolbar command by setting the active screen's BackColor: the toolbar handler.
+		private void apy(object sender, EventArgs e) { this.ts_Operator_Click(sender, e); }
 		// Wired by the designer; no piece holds their work.
-		private void apy(object sender, EventArgs e) { }
 		private void arh(object sender, EventArgs e) { }
 		private void atk(object sender, EventArgs e) { }
 		private void atz(object sender, EventArgs e) { }

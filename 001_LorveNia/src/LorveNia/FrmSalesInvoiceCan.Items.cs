@@ -329,6 +329,7 @@ namespace LorveNia
 		private void riTxtAmt_DoubleClick(object sender, EventArgs e) { }
 		private void FrmSalesInvoiceCan_Closing(object sender, CancelEventArgs e) { }
 		private void FrmSalesInvoiceCan_Shown(object sender, EventArgs e) { }
-		private void MDIForm_BackColorChanged(object sender, EventArgs e) { }
+		// FrmMain signals a toolbar command by setting the active screen's BackColor: the toolbar handler.
+		private void MDIForm_BackColorChanged(object sender, EventArgs e) { this.cpToolBar(sender, e); }
 	}
 }

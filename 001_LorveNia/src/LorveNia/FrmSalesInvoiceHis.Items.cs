@@ -66,7 +66,8 @@ namespace LorveNia
 		private void RecordSelectProcess(bool select) { }
 		private void btnSOLookup_Click(object sender, EventArgs e) { }
 		private void FrmSalesInvoiceHis_Activated(object sender, EventArgs e) { }
-		private void FrmSalesInvoiceHis_BackColorChanged(object sender, EventArgs e) { }
+		// FrmMain signals a toolbar command by setting the active screen's BackColor: the toolbar handler.
+		private void FrmSalesInvoiceHis_BackColorChanged(object sender, EventArgs e) { this.OnToolBarAction(sender, e); }
 		private void FrmSalesInvoiceHis_Move(object sender, EventArgs e) { }
 	}
 }

@@ -513,7 +513,8 @@ namespace LorveNia
 		private void FrmSalesInvoiceOnly_Activated(object sender, System.EventArgs e) { }
 		private void FrmSalesInvoiceOnly_Closing(object sender, System.ComponentModel.CancelEventArgs e) { }
 		private void FrmSalesInvoiceOnly_Shown(object sender, System.EventArgs e) { }
-		private void FrmSalesInvoiceOnly_BackColorChanged(object sender, System.EventArgs e) { }
+		// FrmMain signals a toolbar command by setting the active screen's BackColor: the toolbar handler.
+		private void FrmSalesInvoiceOnly_BackColorChanged(object sender, System.EventArgs e) { this.tbButton_Click(sender, e); }
 		private void FrmSalesInvoiceOnly_Move(object sender, System.EventArgs e) { }
 		private void TabCtrlWindow_Click(object sender, System.EventArgs e) { }
 		private void TxtBranch_Click(object sender, System.EventArgs e) { }

@@ -335,6 +335,8 @@ namespace LorveNia
 			this.Load += new System.EventHandler(this.FrmSalesInvoiceOnlyC_Load);
 			this.Activated += new System.EventHandler(this.FrmSalesInvoiceOnlyC_Activated);
 			this.ResizeBegin += new System.EventHandler(this.FrmSalesInvoiceOnlyC_ResizeBegin);
+			// FrmMain signals a toolbar command by setting the active screen's BackColor.
+			this.BackColorChanged += new System.EventHandler(this.ToolBar_Click);
 			this.checkBox1.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
 			this.button2.Click += new System.EventHandler(this.button2_Click);
 		}
