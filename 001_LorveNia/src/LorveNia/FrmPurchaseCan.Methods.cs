@@ -160,7 +160,8 @@ namespace LorveNia
         private void UpdateStockCardReserved(double quantity, double altQuantity, string itemNo, string itemType, int stockId) { this.RunStep(this.cmdStockOutServing, quantity, altQuantity, itemNo, itemType, stockId); }
         private void UpdateStockQuantity(double quantity, double altQuantity, string unit, string itemNo) { this.RunStep(this.cmdStockInInstantQty, quantity, altQuantity, unit, itemNo); }
 
-        // Deletes the current document row and writes the deletion through the temp command.
+        // Takes the current document row off the list. No file holds a statement that deletes the
+        // stored document, so the deletion is not written to the database.
         private void IntDel_Record()
         {
             if (this.tCANView.Count == 0) return;

@@ -52,7 +52,7 @@ namespace LorveNia
         private void TabPage_Paint(object sender, PaintEventArgs e) { this.generalPurpose.PaintTab(sender, e); }
         private void DatePicker_DropDown(object sender, EventArgs e) { this.NoAction(sender, e); }
         private void tabHeaderArea_Click(object sender, EventArgs e) { this.NoAction(sender, e); }
-        private void gridViewInvoiceDetail_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e) { }
+        private void gridViewInvoiceDetail_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e) { this.GridView_CustomDrawCell(sender, e); }
         private void FrmPurchaseDCNote_Activated(object sender, EventArgs e) { this.RefreshFormState(); }
         private void FrmPurchaseDCNote_Shown(object sender, EventArgs e) { this.RefreshFormState(); }
         private void FrmPurchaseDCNote_ResizeEnd(object sender, EventArgs e) { this.ResetSize(sender, e); }
