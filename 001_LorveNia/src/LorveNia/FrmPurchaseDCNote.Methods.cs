@@ -52,12 +52,13 @@ namespace LorveNia
         private void TabPage_Paint(object sender, PaintEventArgs e) { this.generalPurpose.PaintTab(sender, e); }
         private void DatePicker_DropDown(object sender, EventArgs e) { this.NoAction(sender, e); }
         private void tabHeaderArea_Click(object sender, EventArgs e) { this.NoAction(sender, e); }
-        private void gridViewInvoiceDetail_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e) { }
+        private void gridViewInvoiceDetail_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e) { this.GridView_CustomDrawCell(sender, e); }
         private void FrmPurchaseDCNote_Activated(object sender, EventArgs e) { this.RefreshFormState(); }
         private void FrmPurchaseDCNote_Shown(object sender, EventArgs e) { this.RefreshFormState(); }
         private void FrmPurchaseDCNote_ResizeEnd(object sender, EventArgs e) { this.ResetSize(sender, e); }
         private void FrmPurchaseDCNote_Move(object sender, EventArgs e) { this.NoAction(sender, e); }
-        private void FrmPurchaseDCNote_BackColorChanged(object sender, EventArgs e) { this.NoAction(sender, e); }
+        // FrmMain signals a toolbar command by setting the active screen's BackColor: the toolbar handler.
+        private void FrmPurchaseDCNote_BackColorChanged(object sender, EventArgs e) { this.Toolbar_Clicked(sender, e); }
         private void menuItemNew_Click(object sender, EventArgs e) { this.Record_Add(); }
         private void menuItemEdit_Click(object sender, EventArgs e) { this.Record_Edit(); }
         private void btnRefresh_Click(object sender, EventArgs e) { this.LoadPurchaseReport(); this.dak(); }
