@@ -86,7 +86,7 @@ namespace DevExpress.XtraGrid.Views.Base
 		public virtual void RefreshData() { }
 		internal virtual void LayoutChanged() { }
 		internal void Invalidate() { if (Attached) Grid.Invalidate(); }
-		public void Focus() { if (IsMain) Grid.Focus(); }
+		public bool Focus() { return IsMain && Grid.Focus(); }
 		public virtual bool PostEditor() { return true; }
 		public virtual void CloseEditor() { }
 		public virtual bool UpdateCurrentRow() { return true; }
