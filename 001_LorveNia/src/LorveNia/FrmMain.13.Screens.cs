@@ -19,31 +19,9 @@ namespace LorveNia
     {
 		partial void Wire13Screens()
 		{
-			this.ivi.ItemClick += new ItemClickEventHandler(this.SalesInvoicePosButton_ItemClick);
 			this.ivf.ItemClick += new ItemClickEventHandler(this.SalesDemoReturnButton_ItemClick);
 			this.ivh.ItemClick += new ItemClickEventHandler(this.SalesDemoReturnCSButton_ItemClick);
 		}
-private void SalesInvoicePosButton_ItemClick(object sender, ItemClickEventArgs e) {
-	if (!ConnectionExists()) {
-		return;
-	}
-	ivi.Enabled = false;
-	pToolBar = LorveNiaEnum.TableMovementText.SalesInvoice;
-	Cursor.Current = Cursors.WaitCursor;
-	piFormNo = 0;
-	MDIForm mDIForm = new FrmSalesInvoicePOS();
-	mDIForm.MdiParent = this;
-	mDIForm.Text = ivi.Caption;
-	mDIForm.TabCtrl = irx;
-	TabPage tabPage = new TabPage();
-	tabPage.Parent = irx;
-	tabPage.Text = mDIForm.Text;
-	tabPage.Show();
-	mDIForm.TabPag = tabPage;
-	childCount++;
-	irx.SelectedTab = tabPage;
-	mDIForm.Show();
-}
 private void SalesDemoReturnButton_ItemClick(object sender, ItemClickEventArgs e) {
 	if (ConnectionExists()) {
 		ivf.Enabled = false;

@@ -26,6 +26,7 @@ namespace LorveNia
 			this.iuw.ItemClick += new ItemClickEventHandler(this.SalesOrderButton_ItemClick);
 			this.iuz.ItemClick += new ItemClickEventHandler(this.SalesReturnButton_ItemClick);
 			this.ive.ItemClick += new ItemClickEventHandler(this.SalesDemoButton_ItemClick);
+			this.ivi.ItemClick += new ItemClickEventHandler(this.SalesInvoicePosButton_ItemClick);
 		}
 	}
 }

@@ -452,5 +452,26 @@ private void SalesDemoButton_ItemClick(object sender, ItemClickEventArgs e) {
 		mDIForm.Show();
 	}
 }
+private void SalesInvoicePosButton_ItemClick(object sender, ItemClickEventArgs e) {
+	if (!ConnectionExists()) {
+		return;
+	}
+	ivi.Enabled = false;
+	pToolBar = LorveNiaEnum.TableMovementText.SalesInvoice;
+	Cursor.Current = Cursors.WaitCursor;
+	piFormNo = 0;
+	MDIForm mDIForm = new FrmSalesInvoicePOS();
+	mDIForm.MdiParent = this;
+	mDIForm.Text = ivi.Caption;
+	mDIForm.TabCtrl = irx;
+	TabPage tabPage = new TabPage();
+	tabPage.Parent = irx;
+	tabPage.Text = mDIForm.Text;
+	tabPage.Show();
+	mDIForm.TabPag = tabPage;
+	childCount++;
+	irx.SelectedTab = tabPage;
+	mDIForm.Show();
+}
 }
 }

@@ -155,7 +155,7 @@ namespace LorveNia
 		private ArrayList atuz = new ArrayList();
 		private ArrayList atva = new ArrayList();
 		private ArrayList atvb = new ArrayList();
-		private ComboBox atvd = new ComboBox();
+		private TabControl atvd = new TabControl();
 		private TextBox atve = new TextBox();
 		private TextBox atvf = new TextBox();
 		private ComboBox atvh = new ComboBox();
@@ -268,7 +268,7 @@ namespace LorveNia
 		private bool auav;
 		private int bAddBarcode;
 		private bool blnChanges;
-		private TextBox btnCloseChange = new TextBox();
+		private Button btnCloseChange = new Button();
 		private TextBox btnListingUp = new TextBox();
 		private string cashAccountId;
 		private string cashCustSuppId;

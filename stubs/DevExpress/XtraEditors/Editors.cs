@@ -83,6 +83,7 @@ namespace DevExpress.XtraEditors
 		protected override void OnEnter(EventArgs e) { base.OnEnter(e); properties.RaiseEnter(this, e); }
 		protected override void OnLeave(EventArgs e) { base.OnLeave(e); properties.RaiseLeave(this, e); }
 		protected override void OnValidating(CancelEventArgs e) { base.OnValidating(e); properties.RaiseValidating(this, e); }
+		protected override void OnValidated(EventArgs e) { base.OnValidated(e); properties.RaiseValidated(this, e); }
 		protected override void OnClick(EventArgs e) { base.OnClick(e); properties.RaiseClick(this, e); }
 		protected override void OnDoubleClick(EventArgs e) { base.OnDoubleClick(e); properties.RaiseDoubleClick(this, e); }
 		protected override void OnKeyPress(KeyPressEventArgs e) { base.OnKeyPress(e); properties.RaiseKeyPress(this, e); }
@@ -171,6 +172,7 @@ namespace DevExpress.XtraEditors
 		public void PerformClick(EditorButton b)
 		{
 			ButtonPressedEventArgs e = new ButtonPressedEventArgs(b);
+			Properties.RaiseButtonPressed(this, e);
 			if (ButtonClick != null) ButtonClick(this, e);
 			Properties.RaiseButtonClick(this, e);
 		}

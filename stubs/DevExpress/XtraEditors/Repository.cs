@@ -38,6 +38,7 @@ namespace DevExpress.XtraEditors.Repository
 
 		public event EventHandler EditValueChanged, Enter, Leave, Click, DoubleClick;
 		public event CancelEventHandler Validating;
+		public event EventHandler Validated;
 		public event KeyEventHandler KeyDown;
 		public event KeyPressEventHandler KeyPress;
 		/// <summary>Raised when a setting that editors show changes.</summary>
@@ -49,6 +50,7 @@ namespace DevExpress.XtraEditors.Repository
 
 		internal void RaiseEditValueChanged(object sender, EventArgs e) { if (EditValueChanged != null) EditValueChanged(sender, e); }
 		internal void RaiseValidating(object sender, CancelEventArgs e) { if (Validating != null) Validating(sender, e); }
+		internal void RaiseValidated(object sender, EventArgs e) { if (Validated != null) Validated(sender, e); }
 		internal void RaiseEnter(object sender, EventArgs e) { if (Enter != null) Enter(sender, e); }
 		internal void RaiseLeave(object sender, EventArgs e) { if (Leave != null) Leave(sender, e); }
 		internal void RaiseClick(object sender, EventArgs e) { if (Click != null) Click(sender, e); }
@@ -109,8 +111,9 @@ namespace DevExpress.XtraEditors.Repository
 		public EditorButtonCollection Buttons { get { return buttons; } }
 		public TextEditStyles TextEditStyle { get { return textEditStyle; } set { textEditStyle = value; OnPropertiesChanged(); } }
 		public BorderStyles ButtonsStyle { get; set; }
-		public event ButtonPressedEventHandler ButtonClick;
+		public event ButtonPressedEventHandler ButtonClick, ButtonPressed;
 		internal void RaiseButtonClick(object sender, ButtonPressedEventArgs e) { if (ButtonClick != null) ButtonClick(sender, e); }
+		internal void RaiseButtonPressed(object sender, ButtonPressedEventArgs e) { if (ButtonPressed != null) ButtonPressed(sender, e); }
 		protected override BaseEdit CreateEditorCore() { return new ButtonEdit(); }
 	}
 
