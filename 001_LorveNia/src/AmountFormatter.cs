@@ -94,6 +94,9 @@ public class AmountFormatter : Component
     /// <summary>The next document number of the given kind for the given department.</summary>
     public string ehse(string department, string id) { return gp.GetNewNumberDep(department, id); }
 
+    /// <summary>The amount in words (GeneralPurpose.StrNumber), as the check lines print it.</summary>
+    public string ehrl(string amount) { return gp.StrNumber(amount); }
+
     /// <summary>Stores the number as the last one used for the given kind.</summary>
     public void ehtf(string id, string number) { gp.SaveLastNumber(id, number); }
 
