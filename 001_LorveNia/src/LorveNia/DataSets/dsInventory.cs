@@ -26,6 +26,7 @@ namespace LorveNia
 			Add("favi");
 			Add("favo");
 			Add("favp");
+			Add("favs");
 			Add("favw");
 			Add("favx");
 			Add("favy");
@@ -330,6 +331,7 @@ namespace LorveNia
 		public DataTable favi => Tables["favi"];
 		public DataTable favo => Tables["favo"];
 		public DataTable favp => Tables["favp"];
+		public DataTable favs => Tables["favs"];
 		public DataTable favw => Tables["favw"];
 		public DataTable favx => Tables["favx"];
 		public DataTable favy => Tables["favy"];
