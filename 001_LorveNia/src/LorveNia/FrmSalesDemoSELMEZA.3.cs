@@ -30,7 +30,7 @@ namespace LorveNia
         /// </summary>
         private void FrmSalesDemoSELMEZA_Load(object sender, EventArgs e)
         { 
-            sdMiscTable = new GridCheckMarksSR(gridView8, modFunction.sModual.GetString(36219), gridView4, gridView5, repositoryItemMemoEdit1);
+            sdMiscTable = new GridCheckMarksSR(gridView9, modFunction.sModual.GetString(36219), repositoryItemCheckEdit1, gridColumn87, dataView9);
             foreach (Label lb in new Label[] { Card, Inventory, InventoryS, Sales }) lb.BackColor = FrmMain.pcButtonColor;
             foreach (Label lb in new Label[] { Card, Inventory, InventoryS, Sales }) lb.ForeColor = FrmMain.pcForeColor;
             groupBox2.BackColor = FrmMain.pcMainBackColor;

@@ -117,6 +117,9 @@ namespace DevExpress.XtraEditors.Repository
 	/// <summary>A popup editor's settings: the drop-down appearance of RepositoryItemPopupBase.</summary>
 	public class RepositoryItemPopupEdit : RepositoryItemPopupBase { }
 
+	/// <summary>A memo that drops down its text in a popup: the drop-down appearance of RepositoryItemPopupBase.</summary>
+	public class RepositoryItemMemoExEdit : RepositoryItemPopupBase { }
+
 	public class RepositoryItemPopupBase : RepositoryItemButtonEdit
 	{
 		readonly AppearanceObject appearanceDropDown = new AppearanceObject();

@@ -312,5 +312,26 @@ namespace LorveNia
 		private void sju() { DocumentDiscountCalc(); }
 		private void sjv() { DocumentDiscountSummaryCalc(); }
 		private void sjy() { PrintReport(); }
+
+		// .8 holds the steps after .7's (sig RefreshToolbar, .. sim ResetLayout_Click), in the order of their
+		// short names: sin the tab change (FrmCustomerNew_Load), sio SetStatusBar, sip FillTable, siq
+		// ClearTotals, sir FillCustAddress, sis FillInventorySerial, sit SaveIndex, siu and siv the document
+		// number's TextChanged and Validating, siw miID, six miValid.
+		private void sio() { SetStatusBar(); }
+		private void sip(string code) { FillTable(code); }
+		private void siq() { ClearTotals(); }
+		private void sir() { FillCustAddress(); }
+		private void sit(object sender, EventArgs e) { SaveIndex(sender, e); }
+		private bool six() { return miValid(); }
+
+		// The load (.3) names these steps by other names: the toolbar (sig), the resize (sly), the
+		// report designer's load (smn), the delayed show after a size change (smb), the filter of the
+		// customer's lines (smp), the new record (shp).
+		private void ToolText(LorveNiaEnum.RefreshToolbarText toolbarText) { sig(toolbarText); }
+		private void OnFormResize(object sender, EventArgs e) { sly(sender, e); }
+		private void loadReport(object sender, DevExpress.XtraReports.UserDesigner.DesignerLoadedEventArgs e) { smn(sender, e); }
+		private void FrmSalesDemoSELMEZA_SizeChanged(object sender, EventArgs e) { smb(sender, e); }
+		private void SetColumnFilters() { smp(); }
+		private void RECORD3_Click() { shp(); }
 	}
 }
