@@ -140,7 +140,6 @@ namespace LorveNia
 		partial void Wire10Screens();
 		partial void Wire11Screens();
 		partial void Wire12Screens();
-		partial void Wire13Screens();
 		partial void Wire7Customer();
 		// The handlers that OpenModuleN (FrmMain.21.cs) calls, in the pieces that wire them: a call does nothing
 		// while its piece is out of the build.
@@ -1204,7 +1203,6 @@ namespace LorveNia
 			Wire10Screens();
 			Wire11Screens();
 			Wire12Screens();
-			Wire13Screens();
 			Wire7Customer();
 			((System.ComponentModel.ISupportInitialize)(this.isc)).EndInit();
 			this.ResumeLayout(false);
