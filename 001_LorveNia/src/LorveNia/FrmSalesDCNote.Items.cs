@@ -144,8 +144,23 @@ namespace LorveNia
 		private void zza() { this.ShowMissingNumber(); }
 		private void zyh() { }
 
-		private void zxa(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e) { }
-		private void zxq(object sender, System.Windows.Forms.KeyEventArgs e) { }
+		// The designer's handlers joined to the pieces' handlers of the same controls and events,
+		// which nothing wired (grid menus, closing, resize, the tab control, the check boxes, the date
+		// pickers' and text boxes' keys, the number combo's validation, the sales-order number button).
+		private void zxa(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e) { this.GridView_PopupMenuShowing(sender, e); }
+		private void zxb(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e) { this.GridView_GroupPanelMenuShowing(sender, e); }
+		private void zwy(object sender, System.ComponentModel.CancelEventArgs e) { this.FormClosingHandler(sender, e); }
+		private void zzm(object sender, System.EventArgs e) { this.FrmSalesDCNote_Resize(sender, e); }
+		private void zxd(object sender, System.EventArgs e) { this.RefreshButtonStatus(sender, e); }
+		private void zyc(object sender, System.EventArgs e) { this.CheckBox_GotFocus(sender, e); }
+		private void zxz(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.CheckBox_KeyPress(sender, e); }
+		private void zyd(object sender, System.EventArgs e) { this.CheckBox_Leave(sender, e); }
+		private void zya(object sender, System.Windows.Forms.MouseEventArgs e) { this.CheckBox_MouseDown(sender, e); }
+		private void zxy(object sender, System.Windows.Forms.KeyEventArgs e) { this.EnforceEnterAsTab(sender, e); }
+		private void zxq(object sender, System.Windows.Forms.KeyEventArgs e) { this.TextBoxMoveField_KeyDown(sender, e); }
+		private void zxk(object sender, System.ComponentModel.CancelEventArgs e) { this.CodeComboBox_Validating(sender, e); }
+		private void zyz(object sender, System.EventArgs e) { this.btnAdd7_Click(sender, e); }
+
 		private void zxo(object sender, System.Windows.Forms.KeyPressEventArgs e) { }
 		private void zxv(object sender, System.EventArgs e) { }
 		private void zxu(object sender, System.Windows.Forms.KeyEventArgs e) { }
@@ -157,28 +172,17 @@ namespace LorveNia
 		private void zxm(object sender, System.EventArgs e) { }
 		private void zyo(object sender, System.EventArgs e) { }
 		private void zyy(object sender, System.EventArgs e) { }
-		private void zwy(object sender, System.ComponentModel.CancelEventArgs e) { }
-		private void zzm(object sender, System.EventArgs e) { }
 		// FrmMain signals a toolbar command by setting the active screen's BackColor: the toolbar handler.
 		private void zwm(object sender, System.EventArgs e) { this.ToolbarAction(sender, e); }
 		private void zzo(object sender, System.EventArgs e) { }
-		private void zxb(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e) { }
-		private void zxd(object sender, System.EventArgs e) { }
-		private void zyz(object sender, System.EventArgs e) { }
 		private void zxh(object sender, System.EventArgs e) { }
 		private void zzh(object sender, System.EventArgs e) { }
 		private void zyr(object sender, System.Windows.Forms.KeyEventArgs e) { }
 		private void zxg(object sender, System.Windows.Forms.KeyPressEventArgs e) { }
 		private void zyq(object sender, System.Windows.Forms.MouseEventArgs e) { }
-		private void zxk(object sender, System.ComponentModel.CancelEventArgs e) { }
 		private void zyb(object sender, System.EventArgs e) { }
-		private void zyc(object sender, System.EventArgs e) { }
-		private void zxz(object sender, System.Windows.Forms.KeyPressEventArgs e) { }
-		private void zyd(object sender, System.EventArgs e) { }
-		private void zya(object sender, System.Windows.Forms.MouseEventArgs e) { }
 		private void zyg(object sender, System.EventArgs e) { }
 		private void zyp(object sender, System.EventArgs e) { }
-		private void zxy(object sender, System.Windows.Forms.KeyEventArgs e) { }
 		private void zyv(object sender, System.EventArgs e) { }
 		private void zxp(object sender, System.Windows.Forms.KeyPressEventArgs e) { }
 		private void zzg(object sender, System.Windows.Forms.KeyEventArgs e) { }
