@@ -363,8 +363,10 @@ namespace LorveNia
 		private void ApplyUserRights() { }
 		private void SetChanged(bool value) { }
 		private void UpdateFormState(object sender, EventArgs e) { }
-		private void SetReportLayout(bool value) { }
-		private void autk() { }
+		// The report steps of .4-.6: the layouts' list (SetReportLayout), print or preview (autk),
+		// and the report rows of the two kinds of layout (autl, autm).
+		private void SetReportLayout(bool value) { this.FillComboBoxReports(value); }
+		private void autk() { this.cmbReportView_SelectedIndexChanged(); }
 		// Steps joined to the pieces' members of the same work: the report designer (auum), the totals
 		// (auth) and their home-currency amounts (auti), the ledger posting (autx), a change marking
 		// the record edited (auro), the record list behind the lookup (aurw).
@@ -441,8 +443,8 @@ namespace LorveNia
 		private void autt() { }
 		private void auro() { this.DataChanged(); }
 		private void autw() { }
-		private void autm() { }
-		private void autl() { }
+		private void autm() { this.FillDescriptionFooter(); }
+		private void autl() { this.FillDescriptionRows(); }
 		private void auus(bool value) { }
 		private void aurw() { this.ListBoxLoad(false); }
 
