@@ -320,9 +320,10 @@ namespace LorveNia
 		private void btTaxSearch_Click(object sender, EventArgs e) { }
 		private void btEmp_Click(object sender, EventArgs e) { }
 		private void tabHDetail_Paint(object sender, PaintEventArgs e) { this.mlx.PaintTab(sender, e); }
-		private void cb_KeyDown(object sender, KeyEventArgs e) { }
-		private void tb_KeyPress(object sender, KeyPressEventArgs e) { }
-		private void tb_Validated(object sender, EventArgs e) { }
+		// The summary and header boxes' keys and validation: .4's handlers for them (mwf, mwe, mwd).
+		private void cb_KeyDown(object sender, KeyEventArgs e) { this.mwf(sender, e); }
+		private void tb_KeyPress(object sender, KeyPressEventArgs e) { this.mwe(sender, e); }
+		private void tb_Validated(object sender, EventArgs e) { this.mwd(sender, e); }
 		private void gcListII_DoubleClick(object sender, EventArgs e) { }
 		private void tcDetail_Click(object sender, EventArgs e) { }
 		private void gvXAcDn_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e) { }
