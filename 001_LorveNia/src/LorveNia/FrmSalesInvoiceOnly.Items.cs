@@ -484,7 +484,7 @@ namespace LorveNia
 		private void Report_DesignerLoaded(object sender, DevExpress.XtraReports.UserDesigner.DesignerLoadedEventArgs e) { this.ReportDesigner_DesignerLoaded(sender, e); }
 		private void tbViewSalesDetail_CustomDrawCell(object sender, DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs e) { this.DetailView_CustomDrawCell(sender, e); }
 		private void tbViewSalesDetail_TopRowChanged(object sender, System.EventArgs e) { this.DetailView_TopRowChanged(sender, e); }
-		private void tbView_PopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e) { }
+		private void tbView_PopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e) { this.gridViewDetail_PopupMenuShowing(sender, e); }
 		private void tbViewSalesDetail_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e) { this.GridView_MouseDown(sender, e); }
 		private void tbViewSalesDetail_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e) { this.GridView_MouseMove(sender, e); }
 		private void BtRecalc_Click(object sender, System.EventArgs e) { }
@@ -492,7 +492,7 @@ namespace LorveNia
 		private void ControlChk_Enter(object sender, System.EventArgs e) { this.Option_Enter(sender, e); }
 		private void ControlChk_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.Option_KeyPress(sender, e); }
 		private void ControlChk_Leave(object sender, System.EventArgs e) { }
-		private void ControlChk_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e) { }
+		private void ControlChk_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e) { this.Option_MouseMove(sender, e); }
 		private void BtPayDone_Click(object sender, System.EventArgs e) { }
 		private void TextCon_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.Field_KeyDown(sender, e); }
 		private void TextCon_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.Field_KeyPress(sender, e); }
@@ -502,27 +502,27 @@ namespace LorveNia
 		private void PublicDate_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.asIssueDate_KeyDown(sender, e); }
 		private void ControlCon_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.Field_KeyPress(sender, e); }
 		private void ControlCon_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e) { this.Field_MouseDown(sender, e); }
-		private void ControlCombo_SelectedIndexChanged(object sender, System.EventArgs e) { }
-		private void ControlCombo_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { }
-		private void ControlCombo_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e) { }
+		private void ControlCombo_SelectedIndexChanged(object sender, System.EventArgs e) { this.Detail_Validated(sender, e); }
+		private void ControlCombo_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.Detail_KeyDown(sender, e); }
+		private void ControlCombo_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e) { this.Detail_MouseDown(sender, e); }
 		private void Amount_Validated(object sender, System.EventArgs e) { }
 		private void CbAddrType_SelectedIndexChanged(object sender, System.EventArgs e) { }
-		private void CbCurrency_SelectedIndexChanged(object sender, System.EventArgs e) { }
-		private void Rate_Validated(object sender, System.EventArgs e) { }
+		private void CbCurrency_SelectedIndexChanged(object sender, System.EventArgs e) { this.ComboEntry(sender, e); }
+		private void Rate_Validated(object sender, System.EventArgs e) { this.Rate_Validating(sender, new System.ComponentModel.CancelEventArgs()); }
 		private void Total_TextChanged(object sender, System.EventArgs e) { }
 		private void FrmSalesInvoiceOnly_Activated(object sender, System.EventArgs e) { }
-		private void FrmSalesInvoiceOnly_Closing(object sender, System.ComponentModel.CancelEventArgs e) { }
+		private void FrmSalesInvoiceOnly_Closing(object sender, System.ComponentModel.CancelEventArgs e) { this.AD_SIV_O_FormClosing(sender, e); }
 		private void FrmSalesInvoiceOnly_Shown(object sender, System.EventArgs e) { }
 		// FrmMain signals a toolbar command by setting the active screen's BackColor: the toolbar handler.
 		private void FrmSalesInvoiceOnly_BackColorChanged(object sender, System.EventArgs e) { this.tbButton_Click(sender, e); }
 		private void FrmSalesInvoiceOnly_Move(object sender, System.EventArgs e) { }
-		private void TabCtrlWindow_Click(object sender, System.EventArgs e) { }
+		private void TabCtrlWindow_Click(object sender, System.EventArgs e) { this.tabMain_SelectedIndexChanged(sender, e); }
 		private void TxtBranch_Click(object sender, System.EventArgs e) { }
 		private void txtBranch_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { }
 		private void pasteSpecialCode_Click(object sender, System.EventArgs e) { }
 		private void pasteSpecialDesc_Click(object sender, System.EventArgs e) { }
 		private void TxCrTerm_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { }
-		private void ETWarCode_SelectedIndexChanged(object sender, System.EventArgs e) { }
+		private void ETWarCode_SelectedIndexChanged(object sender, System.EventArgs e) { this.comboBoxPaymentCode_SelectedIndexChanged(sender, e); }
 		private void ControlCon_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.Field_KeyDown(sender, e); }
 		private void CbBuyer_SelectedIndexChanged(object sender, System.EventArgs e) { }
 		private void Bt_code_Click(object sender, System.EventArgs e) { }
