@@ -464,7 +464,9 @@ namespace LorveNia
 		private void aqza() { }
 		/// <summary>The record lookup lists the records.</summary>
 		private void aqxo() { this.aqls.gridControl1.DataSource = this.aqpm; }
-		private void InitializeDefaults() { }
+		/// <summary>At load: the save's commands get their connection, statements and parameters
+		/// (InitialOdbcCommand of .2, which nothing else calls).</summary>
+		private void InitializeDefaults() { this.InitialOdbcCommand(); }
 		/// <summary>Moves to the record named text, by the key that the record lookup uses.</summary>
 		private void navigateTo(string text)
 		{
