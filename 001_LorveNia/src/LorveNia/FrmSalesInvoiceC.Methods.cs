@@ -33,7 +33,8 @@ namespace LorveNia
 		private void DisplayErrorMsg(string msg) { MessageBox.Show(msg, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation); }
 		private void DBCommitTran(string msg) { this.HandleSaveError(msg); }
 
-		private void PrintReport() { }
+		// Print or preview with the chosen layout (ask), and the layout opened in the designer (avc).
+		private void PrintReport() { this.ask(); }
 
 		private void EnableEntry(bool state)
 		{
@@ -242,20 +243,31 @@ namespace LorveNia
 			return false;
 		}
 
-		// Saving and posting steps whose work is in no piece.
-		private void AssignParameter() { }
-		private void UpdateMasterRecord() { }
+		// Saving and posting steps: those joined to the pieces' word-named steps, and those whose work
+		// is in no piece (still empty).
+		private void AssignParameter() { this.avc(); }
+		// The save's writes held by .7 under word names; they run while aal is set and clear it on a
+		// failure, so aal takes the save's flag before and gives it back after.
+		private void RunSaveStep(Action step)
+		{
+			this.aal = this.fm_IsSaveOK;
+			step();
+			if (!this.aal) this.fm_IsSaveOK = false;
+		}
+		private void UpdateMasterRecord() { this.RunSaveStep(this.UpdateInvoiceHeader); }
 		private void MovementRecord() { }
-		private void SaveDetails() { }
+		private void SaveDetails() { this.RunSaveStep(() => this.SaveInvoiceLines(this.chkPosted.Checked)); }
 		private void SaveSerialDetails() { this.SaveSerialNumbers(); }
 		private void SaveDepositRecord() { }
 		private void UpdateCost() { }
 		private void UpdateLotSerial() { }
 		private void UpdateQuantity(bool add) { }
-		private void UpdateReference(string no) { }
+		private void UpdateReference(string no) { this.RunSaveStep(this.UpdateSourceLines); }
 		private void UpdateAccountPeriodBalance() { }
 		private void UpdateCustomerBalance(double amount, string account) { this.UpdateAccountBalance(amount, account); }
-		private void GeneralLedgerInsert(string no, string account, string description, int position) { }
+		/// <summary>The customer's ledger entry of the invoice (InsertOutstandingRecord: reference, account,
+		/// remark, the row whose days set the due date).</summary>
+		private void GeneralLedgerInsert(string no, string account, string description, int position) { this.RunSaveStep(() => this.InsertOutstandingRecord(no, account, description, position)); }
 		/// <summary>Adds a line's two quantities to the item, with the screen's item quantity command
 		/// (objUpdateItemQuantityCommand: the two quantities, then the item), inside the open
 		/// transaction.</summary>
