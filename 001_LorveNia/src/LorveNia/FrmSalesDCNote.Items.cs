@@ -72,7 +72,8 @@ namespace LorveNia
 			Cursor.Current = Cursors.Default;
 		}
 		private void zzr() { this.OpenReport(); }
-		private void zxf() { }
+		/// <summary>After a new note, a cancel and the load: the totals start at zero.</summary>
+		private void zxf() { this.ClearTotals(); }
 		/// <summary>The totals (zns, znu, znv) taken again from the lines.</summary>
 		private void zye() { this.CalculateTotal(); }
 		private void zyf() { }
@@ -142,7 +143,8 @@ namespace LorveNia
 		private void zwn() { this.EditRecord(); }
 		private void zyt(int index) { }
 		private void zza() { this.ShowMissingNumber(); }
-		private void zyh() { }
+		/// <summary>At the end of the load: the report last used is selected again.</summary>
+		private void zyh() { this.SelectLastReport(); }
 
 		// The designer's handlers joined to the pieces' handlers of the same controls and events,
 		// which nothing wired (grid menus, closing, resize, the tab control, the check boxes, the date
@@ -160,6 +162,7 @@ namespace LorveNia
 		private void zxq(object sender, System.Windows.Forms.KeyEventArgs e) { this.TextBoxMoveField_KeyDown(sender, e); }
 		private void zxk(object sender, System.ComponentModel.CancelEventArgs e) { this.CodeComboBox_Validating(sender, e); }
 		private void zyz(object sender, System.EventArgs e) { this.btnAdd7_Click(sender, e); }
+		private void zxg(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.Grid_KeyPress(sender, e); }
 
 		private void zxo(object sender, System.Windows.Forms.KeyPressEventArgs e) { }
 		private void zxv(object sender, System.EventArgs e) { }
@@ -178,7 +181,6 @@ namespace LorveNia
 		private void zxh(object sender, System.EventArgs e) { }
 		private void zzh(object sender, System.EventArgs e) { }
 		private void zyr(object sender, System.Windows.Forms.KeyEventArgs e) { }
-		private void zxg(object sender, System.Windows.Forms.KeyPressEventArgs e) { }
 		private void zyq(object sender, System.Windows.Forms.MouseEventArgs e) { }
 		private void zyb(object sender, System.EventArgs e) { }
 		private void zyg(object sender, System.EventArgs e) { }
