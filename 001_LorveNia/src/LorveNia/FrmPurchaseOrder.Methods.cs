@@ -1,5 +1,8 @@
 // Names that the pieces of FrmPurchaseOrder call under another spelling: joined to the pieces'
-// declared methods and fields (same signature, same job), and methods written from their callers.
+// declared methods and fields (same signature, same job), and methods written from their callers. The
+// short names follow the declaration order of the original class: FrmPurchaseOrder_Load (.2) is aflm,
+// and the methods of .2 to .10 follow in file order (overrides and static methods keep their names),
+// which puts LoadDocument at afmm, ApplyCurrency at afny and RefItemPrice at afpx, as their callers need.
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
@@ -71,7 +74,7 @@ namespace LorveNia
         private Popup gridMain { get { return popup1; } }
         private DbProviderClass aevn { get { return dbFactory; } }
         private string afnn(string itemCode) { return GetItemCost(itemCode); }
-        private void afnp() { Calculator(); }
+        private void afnp() { CalculateTotals(); }
         private void gridView_KeyDownPopUM(object sender, System.Windows.Forms.KeyEventArgs e) { afqc(sender, e); }
         private void gridView_DoubleClickPopUM(object sender, EventArgs e) { afqd(sender, e); }
         private void gridView_KeyDownPopPOSO(object sender, System.Windows.Forms.KeyEventArgs e) { NumberPopup_KeyDown(sender, e); }
@@ -97,18 +100,17 @@ namespace LorveNia
         private void afmc() { AskSaveChanges(); }
         private void afmm(string docNo) { LoadDocument(docNo); }
         private void afmn() { ClearTotals(); }
-        private void afml() { BuildWorkbook(); }
+        private void afml() { ShowRecordCount(); }
         private void afno() { LoadUnits(); }
         private void afny(string currency) { ApplyCurrency(currency); }
         private void afmo() { FillSupplierDetails(); }
-        private void afpp() { CalculateTotals(); }
+        private void afpp() { SelectItem(); }
         private void afpg(bool changeType) { poReadInventory(changeType); }
-        private void afoo() { SelectItem(); }
-        private void afon(string docNo) { vCode_LeaveOrder(); }
+        private void afoo() { addEntryPO(); }
+        private void afon(string docNo) { FilterPOInventory(docNo); }
         private void afrg(string value) { SetDetailValue(value); }
-        private void afof(int page) { afeu.SelectedTabPageIndex = page; }
-        /// <summary>The order list on the grid tab shows the rows as they stand now.</summary>
-        private void afoc() { afiz.RefreshDataSource(); }
+        private void afof(int addressIndex) { ApplyAddress(addressIndex); }
+        private void afoc() { FormatAmountBoxes(); }
         /// <summary>A line dropped from the history grid: its item and price are filled into the new row.</summary>
         private void afpx(string productNo, double amount, double quantity, DateTime orderDate, string exchangeRateNo, string serialNo)
         {
@@ -245,13 +247,7 @@ namespace LorveNia
 
         /// <summary>The order just added is saved: the number kept for it (aeyu) is released, so the next new order takes a fresh one.</summary>
         private void ProductOrderDisable() { aeyu = string.Empty; }
-        /// <summary>Pending grid edits are ended and the totals worked out before the print tables are filled.</summary>
-        private void afnq()
-        {
-            afew.CloseEditor();
-            BindingContext[aewx].EndCurrentEdit();
-            CalculateTotals();
-        }
+        private void afnq() { Calculator(); }
         // Column values of the lot check in intColSwitchLoop, and the group summary format.
         private const string strWordKey = "PurchaseOrder";
         private const string strLine = "{0:";
@@ -262,18 +258,6 @@ namespace LorveNia
         private bool afky => aexh;
         // The set grid of the order panel (dgtPOEntry over dvPOEntry) under the short names of the .5 piece.
         private System.Data.DataView afcz => dvPOEntry;
-        private void afpw(string itemCode)
-        {
-            int row = BindingContext[aewx].Position;
-            if (row == -1) return;
-            afak.RowFilter = "";
-            int pos = afak.Find(itemCode);
-            if (pos == -1) return;
-            aewx[row][bv.axad(4542)] = afak[pos][bv.axad(4542)];
-            aewx[row][bv.axad(4525)] = afak[pos][bv.axad(4525)];
-            aewx[row][bv.axad(18387)] = afak[pos][bv.axad(18387)];
-            aewx[row].EndEdit();
-            afnp();
-        }
+        private void afpw(string itemCode) { RefItem(itemCode); }
     }
 }

@@ -1,7 +1,9 @@
 // Names the pieces of FrmPurchaseOrderRG1C call under another spelling, joined to the pieces' methods
-// (by caller, signature and the sibling order screens' same steps). Not yet complete: InitializeComponent
-// and the save steps aeou, aerv, aeru, aesm, the report edit aesy, aesh, aeup, the calculation steps of
-// aerq, Checking_PONo, the unit popup's handlers and a few fields are still missing.
+// (by the declaration order of the obfuscated names, callers and signatures). Not yet complete: its
+// InitializeComponent, the methods that no piece holds in the region aert to aesj (aert, aeru, aerv: save
+// steps; aesc: a check of the save; aese(int); aesh: the bill panel), the unit popup's handlers
+// (GridView_KeyDown, GridControl_DoubleClick), dvMaster_PositionChanged, ShowC1 and the fields aelj,
+// aenq, xtraTabPage2.
 using System;
 using System.Windows.Forms;
 
@@ -9,41 +11,54 @@ namespace LorveNia
 {
     public partial class FrmPurchaseOrderRG1C
     {
+        // The obfuscated names follow the declaration order of the original class: the pieces hold
+        // its methods file by file (4: aeok; 5: aeol to aeop; 6: aeoq to aeou; 7: aeov to aepi; 8: aepj
+        // to aeqg; 9: aeqh to aeqw; 10: aeqx to aere; 11: aerf, aerg; 12: aerh to aers; 13: to aeto;
+        // 14: aetp to aeuo; 15: aeup to aevf). The counts of 8 to 11 land exactly on 12's first name.
         private void aeok() { InitializeCommands(); }
-        private void aerc() { SelectLastReport(); }
-        private void aepk(bool save) { Gv_ChangeLayout(save); }
-        private void aesr(object sender, EventArgs e) { UpdateNewSize(sender, e); }
-        private void aeto(bool enabled) { SetDetailEnabled(enabled); }
-        private void aept() { NewDetail(); }
-        private void aepr() { StatusBarUpdate(); }
-        private void aepu() { StatusBarUpdate(); }
-        private void aere() { RunReport(); }
-        private void aepq(object sender, EventArgs e) { FrmGeneralForm_ToolBarButtonClick(sender, e); }
-        /// <summary>Outside add and edit, a change to a field begins the edit of the current order.</summary>
         private void aeom() { CmdNew_AddProcedure(); }
-        private void MarkChanged() { CmdNew_AddProcedure(); }
-        private void CheckAmount() { CmdNew_AddProcedure(); }
         private void aeoo() { CmdSave_AddProcedure(); }
-        private void CheckUse() { aepg(); }
-        private void aeqs() { calTax(); }
-        private void aeqt() { calTax2(); }
-        private void aeqy() { calMisc(); }
-        private void ValidChk() { calTax(); }
-        private void aerf() { BuildFormReportData(); }
-        private void aerg() { BuildPagedReportData(); }
-        private bool aeuy() { return !advw.CheckExisting(2, aene.Text.Trim()); }
-        private bool aesc() { return VerifyDetailDataBeforeSave(); }
-        private bool aerd() { return CheckDetailCount(); }
-        private bool aesk() { return VerifyBeforeSave(); }
-        private bool aetf() { return VerifyBankDetail(); }
         private void aeoq() { SaveHeader(); }
+        private void aeor(bool vatIncluded) { SaveDetail(vatIncluded); }
         private void aeos() { SaveSchedule(); }
         private void aeot() { UpdateLocations(); }
-        private void aesl() { SaveProductGroups(); }
-        private void aeor(bool vatIncluded) { SaveDetail(vatIncluded); }
+        private void aeou() { SaveProductGroups(); }
+        private void aepk(bool save) { Gv_ChangeLayout(save); }
+        private void aepq(object sender, EventArgs e) { pnlControl_Selecting(sender, e); }
+        private void aepr() { StatusBarUpdate(); }
+        private void aept() { NewDetail(); }
+        private void aepu() { GetVendorInfo(); }
+        private void aeqs() { calTax2(); }
+        private void aeqt() { calMoney(); }
+        private void aeqv() { checkBox1_Checked(this, EventArgs.Empty); }
+        private void aeqw() { calMisc(); }
+        private void aeqx() { GenDetailRSum(); }
+        private void aeqy() { GenDetailR(); }
+        private void aeqz() { GenDetailRQty(); }
+        private void aera() { RebuildDetailS(); }
+        private void aerc() { SelectLastReport(); }
+        private bool aerd() { return CheckDetailCount(); }
+        private void aere() { ReportCombo_Update(); }
+        private void aerf() { BuildPagedReportData(); }
+        private void aerg() { BuildFormReportData(); }
+        private bool aesk() { return VerifyDetailDataBeforeSave(); }
+        private void aesl() { SaveTrxCashJournal(); }
+        private bool aesm() { return VerifyBeforeSave(); }
+        private void aesr(object sender, EventArgs e) { UpdateNewSize(sender, e); }
+        private void aesy() { RunReport(); }
+        private bool aetf() { return VerifyBankDetail(); }
         private void aetg() { SaveBankDetail(); }
-        private void aert() { SaveTrxCashJournal(); }
-        private void aese(int page) { aeco.SelectedTabPageIndex = page; }
+        private void aeto(bool enabled) { SetDetailEnabled(enabled); }
+        private void aeup() { fosabUpdate(); }
+        private bool aeuy() { return fosAfterEnterFind(); }
+        // Word names of the other pieces for the same steps.
+        /// <summary>Outside add and edit, a change to a field begins the edit of the current order.</summary>
+        private void MarkChanged() { CmdNew_AddProcedure(); }
+        private void CheckAmount() { CmdNew_AddProcedure(); }
+        private void CheckUse() { aepg(); }
+        private void ValidChk() { calTax(); }
+        private void LoadSpecialUnit() { filterData(); }
+        private void Checking_PONo() { CountBankDetail(); }
         private void RebuildCollection(string docNumber) { RebuildDetailS(); }
         private void GetHeaderSL(string docNumber) { GetVendorInfo(); }
         private void ChkDisplayCollection(string docNumber, string refDocNumber) { getPurchaseEx(docNumber, refDocNumber); }
@@ -51,6 +66,7 @@ namespace LorveNia
         private void SetToolBarMenu(LorveNiaEnum.RefreshToolbarText state) { aeph(state); }
         private LorveNiaEnum.RefreshToolbarText ilToolBar => advk;
         private string strUserCode => FrmMain.psEmployee_id;
+        private DbProviderClass dbHelper => DbProvider;
         /// <summary>The colours kept at load (advl, advm) are put back on the form and its check box.</summary>
         private void SetControlBackColor() { BackColor = advl; checkBox1.BackColor = advm; }
         /// <summary>The buying rate of the currency on the working date (1 when none), as FrmPurchaseOrderRG1.SetExchangeRate.</summary>
@@ -58,7 +74,6 @@ namespace LorveNia
         {
             fCurrencyFormat = FrmMain.GetBuyingRate(currency, DateTime.Parse(FrmMain.pdDate.ToShortDateString()));
             if (fCurrencyFormat == 0) fCurrencyFormat = 1;
-            txtRate.Text = fCurrencyFormat.ToString();
             if (rowsHeader != null) rowsHeader["ExchangeRate"] = fCurrencyFormat;
         }
         private void GridView_PO_SOKeyDown(object sender, KeyEventArgs e) { fohpeNoEdt_KeyDown(sender, e); }

@@ -495,8 +495,8 @@ namespace LorveNia
         private System.Data.DataView mdsPD = new System.Data.DataView();
         private bool mdsRows;
         private int miCurRow;
-        private int miFormHeight;
-        private int miFormWidth;
+        private int miFormHeight => _FormHeight;
+        private int miFormWidth => _FormWidth;
         private int miPanel;
         private string msDocNo;
         private int namDBOperations;

@@ -1,4 +1,8 @@
-// Members of FrmPurchaseRT that its pieces call and no piece holds, written from their callers.
+// Members of FrmPurchaseRT that its pieces call and no piece holds, written from their callers. The short
+// names follow the declaration order of the original class: abaq (.2, the designer piece), then the pieces
+// .designer, .3, .4, .5, 2.Designer, .6, .7, .8, .9, .10, .11, .12, .13 in that order (public, static and
+// override methods keep their names); InitCommands is abau, SaveRecord abaz, LoadVoucher abbw,
+// CalculateTotals abdg, RTLogCost abei, setGridEnabled abgh, as their callers need.
 using System.Windows.Forms;
 
 namespace LorveNia
@@ -33,8 +37,8 @@ namespace LorveNia
         private void abbx() { ClearTotals(); }
         private void abaz() { SaveRecord(); }
         private void abbb() { SaveHeader(); }
-        private void abbe() { SaveDetails(); }
-        private void abfd() { UpdateStock(); }
+        private void abbe() { UpdateLinkedEntries(); }
+        private void abfd() { saveParent(); }
         private void abbg(string memo) { InsertDetailHistory(memo); }
         private void abbf(string reference, string account, string description) { InsertLedgerEntry(reference, account, description); }
         private void abax() { EditRecord(); }
@@ -63,7 +67,7 @@ namespace LorveNia
         private void abgj(object s, System.EventArgs e) { qtyEdit_EditValueChanged(s, e); }
         private void abgk(object s, System.EventArgs e) { gvPOD_CellValueChanged(s, e); }
         private void abgw(object s, System.EventArgs e) { quantityEdit_Leave(s, e); }
-        private void abgv(object s, System.EventArgs e) { itemLookUp_Click(s, e); }
+        private void abgv(object s, System.EventArgs e) { dgPurchase_Click(s, e); }
         private void abgu(object s, System.ComponentModel.CancelEventArgs e) { itemLookUp_QueryPopUp(s, e); }
         private void abgb(object s, KeyEventArgs e) { unitButtonEdit_KeyUp(s, e); }
         private void abdm() { Process(); }
@@ -80,26 +84,25 @@ namespace LorveNia
         private void abdk() { LoadLastReport(); }
         private void abbq(bool save) { SaveGridLayouts(save); }
         private void abby() { ShowSupplier(); }
-        private void abex(string vouNo) { Detail_Refresh(vouNo); }
+        private void abex(string vouNo) { GetDetail(vouNo); }
         private void abem(string currency) { GetExchangeRate(currency); }
         private void abdf() { LoadUnitChoices(); }
-        private void abdi(string itemCode) { setItemByCode(itemCode); }
+        private void abdi(string itemCode) { DefaultData(itemCode); }
         private void abdh() { RefreshData(); }
         private bool abcf() { return ReserveNumber(); }
         private bool abes() { return isInputValid(); }
-        private bool abds() { return isInputValidMas(); }
+        private bool abds() { return SaveDetail(); }
         private bool abfc() { return isInputValidQty(); }
         private bool abfb() { return isInputValidMat(); }
-        private void abbd() { saveParent(); }
-        private void abbc() { saveChildLS(); }
+        private void abbd() { UpdateStock(); }
+        private void abbc() { SaveDetails(); }
         private void abei(double quantity, double altQuantity, string itemCode, string serial, int lineNumber) { RTLogCost(quantity, altQuantity, itemCode, serial, lineNumber); }
         private void abej(double quantity, double altQuantity, string location, string itemCode) { RTJournal(quantity, altQuantity, location, itemCode); }
-        private void abfe() { UpdateLinkedEntries(); }
+        private void abfe() { saveChildLS(); }
         private void abek() { PostRT(); }
-        /// <summary>The return just added is saved: the number reserved for it (aaok) is released for the next one.</summary>
-        private void abbl() { aaok = string.Empty; }
-        private void aber() { LoadReturnLogs(); }
-        private void abft() { ShowSupplier(); }
+        private void abbl() { CancelHeaderEdit(); }
+        private void aber() { Summary(); }
+        private void abft() { retrievingData(); }
         private void dgvDetail_ComputeAndUpdate() { CalculateTotals(); }
         private void dgvDetail_ItemCodeEnter() { showMeasurePopup(); }
         private void dgvRTDetail_GoWeightScale() { showMeasurePopup(); }
@@ -160,57 +163,14 @@ namespace LorveNia
             mbDataChanged = true;
         }
 
-        /// <summary>
-        /// Adds the amount to the account's balances for the period of the posting date, as
-        /// FrmPurchaseOrderRG2.UpdateAccountBalance does.
-        /// </summary>
-        private void abel(double amount, string accountId)
-        {
-            double yearAmount = 0d, balanceAmount = 0d, periodAmount = 0d;
-            int statusValue = 0;
-            bool found = false;
-            string periodColumn = bv.axad(93775) + FrmMain.GetAccountPeriod(aash.Value).ToString();
-            System.Data.Odbc.OdbcCommand read = new System.Data.Odbc.OdbcCommand();
-            read.Connection = FrmMain.ConnectionStd;
-            read.Transaction = FrmMain.pTransaction;
-            read.CommandText = bv.axad(93096) + periodColumn + bv.axad(92744) + (accountId ?? "").Replace("'", "''") + bv.axad(5791);
-            System.Data.Odbc.OdbcDataReader reader = read.ExecuteReader();
-            if (reader.Read())
-            {
-                try { yearAmount = (double)reader[bv.axad(93760)]; } catch { }
-                try { balanceAmount = (double)reader[bv.axad(51048)]; } catch { }
-                try { periodAmount = (double)reader[periodColumn]; } catch { }
-                try { statusValue = int.Parse(reader[bv.axad(36886)].ToString()); } catch { }
-                found = true;
-            }
-            reader.Close();
-            if (!found) return;
-            System.Data.Odbc.OdbcCommand update = new System.Data.Odbc.OdbcCommand();
-            update.Connection = FrmMain.ConnectionStd;
-            update.Transaction = FrmMain.pTransaction;
-            update.CommandText = bv.axad(92782) + periodColumn + bv.axad(92674);
-            update.Parameters.Add(bv.axad(36834), System.Data.Odbc.OdbcType.NVarChar, 10).Value = FrmMain.psEmployee_id;
-            update.Parameters.Add(bv.axad(93775), System.Data.Odbc.OdbcType.Double).Value = amount + periodAmount;
-            update.Parameters.Add(bv.axad(93760), System.Data.Odbc.OdbcType.Double).Value = amount + yearAmount;
-            update.Parameters.Add(bv.axad(51048), System.Data.Odbc.OdbcType.Double).Value = amount + balanceAmount;
-            update.Parameters.Add(bv.axad(36750), System.Data.Odbc.OdbcType.DateTime).Value = FrmMain.pdTimeStamp;
-            update.Parameters.Add(bv.axad(36886), System.Data.Odbc.OdbcType.Int).Value = statusValue;
-            try
-            {
-                if (aana) update.ExecuteNonQuery();
-            }
-            catch (System.Exception ex)
-            {
-                LogEorro(ex.Message);
-            }
-        }
+        private void abel(double quantity, string productCode) { UpdateToPT(quantity, productCode); }
 
         // Handlers that the designer piece (.2) wires, joined to the pieces' handlers for the same controls.
-        private void abbu(object s, System.EventArgs e) { OnToolBarButtonClick(s, e); }
-        private void abeq(object s, KeyEventArgs e) { ListCombo_KeyDown(s, e); }
-        private void abep(object s, MouseEventArgs e) { DatePicker_MouseDown(s, e); }
-        private void abeo(object s, System.EventArgs e) { aanf = true; }
-        private void abcq(object s, System.EventArgs e) { DocDateChanged(s, e); }
+        private void abbu(object s, System.EventArgs e) { TabControl_SelectedIndexChanged(s, e); }
+        private void abeq(object s, KeyEventArgs e) { txtCi_keyDown(s, e); }
+        private void abep(object s, MouseEventArgs e) { txtCi_mouseEnter(s, e); }
+        private void abeo(object s, System.EventArgs e) { txtCi_enter(s, e); }
+        private void abcq(object s, System.EventArgs e) { ListCombo_SelectedIndexChanged(s, e); }
         private void abdb(object s, System.EventArgs e) { PrintCheckBox_CheckedChanged(s, e); }
         private void abhi(object s, System.EventArgs e) { dgvDetail_grdAccount_TextChanged(s, e); }
         private void abgy(object s, System.EventArgs e) { dgvDetail_grdUnit_TextChanged(s, e); }
@@ -223,35 +183,34 @@ namespace LorveNia
         private void abdt(object s, System.EventArgs e) { AddNewRecord(); }
         private void abec(object s, DevExpress.Data.CustomSummaryEventArgs e) { GridView_CustomSummary(s, e); }
         private void abea(object s, System.EventArgs e) { ControllerPanel_Show(); }
-        private void abez(object s, System.EventArgs e) { CloseProduct(); }
-        private void abch(object s, System.EventArgs e) { AmountTextBox_Leave(s, e); }
+        private void abez(object s, System.EventArgs e) { GridView1_CellValueChanged(s, e); }
+        private void abch(object s, System.EventArgs e) { RateTextBox_Leave(s, e); }
         private void abci(object s, KeyPressEventArgs e) { RateTextBox_KeyPress(s, e); }
-        private void abcl(object s, System.EventArgs e) { DecimalTextBox_Leave(s, e); }
-        private void abdl(object s, System.EventArgs e) { ListCombo_SelectedIndexChanged(s, e); }
-        private void aben(object s, System.EventArgs e) { ListCombo_SelectedIndexChanged(s, e); }
+        private void abcl(object s, System.EventArgs e) { AmountTextBox_Leave(s, e); }
+        private void abdl(object s, System.EventArgs e) { AddressSourceChanged(s, e); }
+        private void aben(object s, System.EventArgs e) { txtCi_edit(s, e); }
         private void abfy(object s, System.EventArgs e) { cbFilter_CheckedChanged(s, e); }
-        private void abfs(object s, System.EventArgs e) { retrievingData(); }
+        private void abfs(object s, System.EventArgs e) { FrmAdmSalesInvoice_Deactivate(s, e); }
         private void abap(object s, System.EventArgs e) { addDetailFromPurchase(); }
-        private void abfl(object s, System.EventArgs e) { ShowTab(); }
-        private void abfk(object s, System.EventArgs e) { FrmPurchaseRT_Resize(s, e); }
+        private void abfl(object s, System.EventArgs e) { TabControl_GotFocus(s, e); }
+        private void abfk(object s, System.EventArgs e) { TabControl_VisibleChanged(s, e); }
         private void abfm(object s, System.EventArgs e) { thisNumber(s, e); }
         private void abgo(object s, System.EventArgs e) { itemLookUp_TextChanged(s, e); }
-        private void abed(object s, System.EventArgs e) { mbDataChange = true; }
-        // Wired by the designer piece, held by no file, their work shown nowhere (left empty).
-        private void abgx(object s, System.EventArgs e) { }
-        private void abff(object s, System.EventArgs e) { }
-        private void abfh(object s, System.EventArgs e) { }
-        private void abet(object s, System.EventArgs e) { }
-        private void abev(object s, System.EventArgs e) { }
-        private void abgs(object s, System.EventArgs e) { }
-        private void abdy(object s, DevExpress.XtraEditors.Controls.ClosedEventArgs e) { }
-        private void abgl(object s, System.EventArgs e) { }
-        private void abdz(object s, System.EventArgs e) { }
-        private void abdx(object s, System.EventArgs e) { }
-        private void abcj(object s, System.EventArgs e) { }
-        private void abck(object s, System.EventArgs e) { }
-        private void abfp(object s, System.EventArgs e) { }
-        private void abfq(object s, System.EventArgs e) { }
-        private void abaw(object s, System.EventArgs e) { }
+        private void abed(object s, System.EventArgs e) { GridView_FocusedRowChanged(s, e); }
+        private void abgx(object s, System.EventArgs e) { convertQuantityEdit_Leave(s, e); }
+        private void abff(object s, System.EventArgs e) { btnNumber_click(s, e); }
+        private void abfh(object s, System.EventArgs e) { btnNumberGR_click(s, e); }
+        private void abet(object s, System.EventArgs e) { btnFilter_click(s, e); }
+        private void abev(object s, System.EventArgs e) { FrmAdmSalesInvoice_Activated(s, e); }
+        private void abgs(object s, System.EventArgs e) { itemLookUp_Click(s, e); }
+        private void abdy(object s, DevExpress.XtraEditors.Controls.ClosedEventArgs e) { gridView2_CloseEditor(s, e); }
+        private void abgl(object s, System.EventArgs e) { gvPOD_CellValueChanging(s, e); }
+        private void abdz(object s, System.EventArgs e) { GridView_ShowingEditor(s, e); }
+        private void abdx(object s, System.EventArgs e) { DetailQty_Validated(s, e); }
+        private void abcj(object s, System.EventArgs e) { DecimalTextBox_Leave(s, e); }
+        private void abck(object s, System.EventArgs e) { IntegerTextBox_Leave(s, e); }
+        private void abfp(object s, System.EventArgs e) { txtDisPerc1_Enter(s, e); }
+        private void abfq(object s, System.EventArgs e) { txtDisPerc1_Leave(s, e); }
+        private void abaw(object s, System.EventArgs e) { OnToolBarButtonClick(s, e); }
     }
 }
