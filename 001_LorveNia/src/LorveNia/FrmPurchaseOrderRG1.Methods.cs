@@ -101,7 +101,11 @@ namespace LorveNia
         private int bookPeriod;
         private double sTaxRate;
 
-        // Short names the pieces call for their word-named methods (paired by caller and declaration order).
+        // Short names the pieces call for their word-named methods. The short names follow the declaration
+        // order of the original class, piece by piece (4: acfw to acfz; 5: acga to acgc; 6, 7: acgd to acgn;
+        // 8: acgo to ache; 9: achf to acic; 10: acid to acir; 11: acis to acjc; 12: acjd, acje; 13: acjf to
+        // acjt; 14: acju to acka; 15: ackb to ackm; 16: ackn to aclp; 17: aclq to acmj; 18: acmk to acnm;
+        // 19: acnn to acop; 20: acoq to acpk), each run ending where the next piece's first name begins.
         private void acfz() { SaveData(); }
         private void acgo() { DeleteRecord(); }
         private void acgp() { DeleteSerialRow(); }
@@ -115,25 +119,23 @@ namespace LorveNia
         private void acje(bool e) { FillPurchaseOrderReport(e); }
         private void acgu(LorveNiaEnum.RefreshToolbarText value) { RefreshToolbar(value); }
 
-        private void ShowError(string message)
-        {
-            MessageBox.Show(message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-        }
-        private void ackr(string message) { this.ShowError(message); }
+        /// <summary>A failed posting step (the .15 piece's word name for ackr): the save is rolled back.</summary>
+        private void ShowError(string message) { RollbackTransaction(message); }
+        private void ackr(string message) { RollbackTransaction(message); }
     
         // Names the pieces call under another spelling, joined to the pieces' methods.
         /// <summary>Outside add and edit, a change to a field begins the edit of the current order.</summary>
         private void acfx() { RefreshBoundManager(); }
         private void ache() { UpdateRecordCountStatus(); }
-        private void ackm() { acio(); }
+        private void ackm() { FormatAmounts(); }
         private void CalculateTotals() { acio(); }
         private void ackq(int addressIndex) { LoadAddress(addressIndex); }
         private void acjw() { RemoveSerialRow(); }
-        private bool acoe() { return ValidateItems(); }
-        private bool ackn() { return ValidateVendorReference(); }
+        private bool acoe() { return ValidateAccount(); }
+        private bool ackn() { return ValidateItems(); }
         private bool acjx() { return ValidateSerialQuantities(); }
         private bool acla() { return ValidateConvertQuantity(); }
-        private bool aclc() { return ValidateAccount(); }
+        private bool aclc() { return ValidateVendorReference(); }
         private void acjy() { RecalculateLineAmounts(); }
         private void acga() { CopyHeader(); }
         private void acgb() { UpdateHeader(); }
