@@ -184,22 +184,15 @@ namespace LorveNia
             aexl = focusPO;
         }
 
-        /// <summary>A new order must have lines; the totals are worked out again first.</summary>
-        private bool TotalsClear()
-        {
-            CalculateTotals();
-            if (aewx.Count > 0) return true;
-            aexd.SendMessageBox(LorveNiaEnum.ErrorMessage.No_records_found);
-            return false;
-        }
+        /// <summary>A new order's number is checked and kept before the save (FrmPurchaseRT reserves its number at the same step).</summary>
+        private bool TotalsClear() { return TryAssignNumber(); }
 
-        /// <summary>Splits the totals into net and VAT; a VAT above the grand total is refused.</summary>
+        /// <summary>The totals are worked out; a zero or negative total is refused, as FrmPurchaseRT's save does.</summary>
         private bool VATTaxSplit()
         {
             Calculator();
-            CheckAmountLimit();
-            if (aeyl <= aeyi || aeyi <= 0) return true;
-            MessageBox.Show(FrmMain.GetWord("AmountOver") + " : " + aeyl.ToString(FrmMain.pszNumberF0), FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            if (aeyi > 0) return true;
+            aexd.SendMessageBox(LorveNiaEnum.ErrorMessage.Invalid_Amount);
             return false;
         }
 
@@ -245,8 +238,8 @@ namespace LorveNia
             txtPOKeyIn.Text = FrmMain.pbDepartmentNo ? aexd.GetNewNumberDep(FrmMain.pszDepartmentNo, "PO") : aexd.GetNewNumberLo(4);
         }
 
-        /// <summary>The order just added is saved: the number kept for it (aeyu) is released, so the next new order takes a fresh one.</summary>
-        private void ProductOrderDisable() { aeyu = string.Empty; }
+        /// <summary>After a new order is saved its row's pending edit is dropped, as FrmPurchaseRT does after a new return (CancelHeaderEdit).</summary>
+        private void ProductOrderDisable() { CancelMasterEdit(); }
         private void afnq() { Calculator(); }
         // Column values of the lot check in intColSwitchLoop, and the group summary format.
         private const string strWordKey = "PurchaseOrder";
