@@ -87,7 +87,7 @@ namespace LorveNia
 		private Popup atrr;
 		private UnitPopup atrs = new UnitPopup();
 		private Popup atrt;
-		private CurrencyPopup atru = new CurrencyPopup();
+		private ZipCodePopup atru = new ZipCodePopup();
 		private Popup atrv;
 		private GeneralPurpose atrx = new GeneralPurpose();
 		private bool atry;
@@ -274,7 +274,6 @@ namespace LorveNia
 		private string cashCustSuppId;
 		private CheckBox cbe3DJPEG = new CheckBox();
 		private CheckBox CbJual = new CheckBox();
-		private TextBox cbLocation = new TextBox();
 		private TextBox cboCustomer = new TextBox();
 		private ComboBox cboPaymentAccount = new ComboBox();
 		private ComboBox cboSplitCardAccount = new ComboBox();
@@ -302,7 +301,6 @@ namespace LorveNia
 		private ComboBox comboBox12 = new ComboBox();
 		private string currencyId;
 		private string currentItemId;
-		private DataRowView currentReceipt;
 		private DataGridCell currentSetItemCell;
 		private bool customerChanged;
 		private CustomerLookup customerLookup = new CustomerLookup();
@@ -311,7 +309,6 @@ namespace LorveNia
 		private double dAv_Price;
 		private string defaultTaxAccountId;
 		private string defaultTaxCustSuppId;
-		private DateTimePicker deTransDate = new DateTimePicker();
 		private TextBox dgBarcode = new TextBox();
 		private TextBox dgbTypeGroup = new TextBox();
 		private TextBox dgDetail = new TextBox();
@@ -326,34 +323,22 @@ namespace LorveNia
 		private ComboBox dgvG = new ComboBox();
 		private TextBox dgvShort = new TextBox();
 		private OdbcDataReader drd2;
-		private DataRowView drowMaster;
 		private string dsInventoryGroup;
-		private dsInventory dsSalesInvoice = new dsInventory();
-		private DataView dtlDataInvoice = new DataView();
 		private DataView dtlGarmentTypeGroup = new DataView();
 		private DataView dtlInventoryCS = new DataView();
 		private DataView dtlInventoryGroup = new DataView();
-		private DataView dtMainDataInvoice = new DataView();
-		private DateTimePicker dtpBusDocDate = new DateTimePicker();
-		private DataView dtpFilter = new DataView();
-		private DateTimePicker dtpReceiptDate = new DateTimePicker();
 		private DateTimePicker dtpSalesDate = new DateTimePicker();
 		private DateTimePicker dtpSplitReceiptDate = new DateTimePicker();
 		private string dtStr1;
 		private DataView dtv3SaleACDB = new DataView();
-		private DataView dtvInvoiceHeader = new DataView();
 		private DataView dvDiscount = new DataView();
 		private DataView dvFittingLookup = new DataView();
-		private DataView dvInvoiceLines = new DataView();
-		private DataView dvItem = new DataView();
 		private DataView dvLookup = new DataView();
 		private DataView dvOutstanding = new DataView();
 		private DataView dvPOPayType = new DataView();
-		private DataView dvSalesDetail = new DataView();
 		private DataView dvUOMList = new DataView();
 		private OdbcCommand fcmdCheckSIDtl = new OdbcCommand();
 		private OdbcCommand fcmdDeleteSalesInv = new OdbcCommand();
-		private DataRowView fdrCurrentRow;
 		private OdbcCommand flpCheckCustomer = new OdbcCommand();
 		private OdbcCommand flpCheckStockTrans = new OdbcCommand();
 		private OdbcCommand flpCustContact = new OdbcCommand();
@@ -373,12 +358,9 @@ namespace LorveNia
 		private OdbcCommand flpUpdateIssueFOC = new OdbcCommand();
 		private OdbcCommand flpUpdateIssueQty = new OdbcCommand();
 		private OdbcCommand flpUpdateQO = new OdbcCommand();
-		private GeneralPurpose formOperation = new GeneralPurpose();
 		private double fxRate;
 		private Popup glFittingPopUp;
 		private Popup glItemPopUp;
-		private GridControl grd3DJPEG = new GridControl();
-		private GridView grdSalesItem = new GridView();
 		private TextBox groupBox2 = new TextBox();
 		private TextBox groupBox4 = new TextBox();
 		private TextBox grpChange = new TextBox();
@@ -389,17 +371,12 @@ namespace LorveNia
 		private int iCurrentPanel;
 		private int iFormHeight;
 		private int iFormWidth;
-		private bool isAdd;
-		private bool isAdding;
 		private bool isBarcodeAdding;
 		private bool isChange;
 		private bool isCustomerNoChanged;
-		private bool isEdit;
-		private bool isEditing;
 		private bool isLoading;
 		private Panel LItemPanel = new Panel();
 		private bool isPaying;
-		private bool isSaveOk;
 		private DataGridCell lastCell;
 		private int lastSetItemRow;
 		private TextBox lblPayStatus = new TextBox();
@@ -409,8 +386,6 @@ namespace LorveNia
 		private PopupDataGridProd lookupForm = new PopupDataGridProd();
 		private Popup lookupPopup;
 		private DataView lookupView = new DataView();
-		private double maTtlAmt;
-		private bool oCmdNoExec;
 		private OdbcCommand oCmdPD = new OdbcCommand();
 		private OdbcCommand oCmdRD = new OdbcCommand();
 		private OdbcCommand oCmdRD1 = new OdbcCommand();
@@ -418,7 +393,6 @@ namespace LorveNia
 		private OdbcCommand oCmdSales = new OdbcCommand();
 		private OdbcCommand oCmdUD = new OdbcCommand();
 		private OdbcDataReader oDataReader;
-		private GeneralPurpose oGeneralPurpose = new GeneralPurpose();
 		private string otherAccountId;
 		private string otherCustSuppId;
 		private LookupGrid oView3 = new LookupGrid();
@@ -427,10 +401,7 @@ namespace LorveNia
 		private bool pbIsLookupClosed;
 		private bool pbIsNewEntry;
 		private bool pbIsViewMode;
-		private bool pblnAdding;
-		private bool pblnCommit;
 		private bool pblnDelete;
-		private bool pblnEditing;
 		private bool pblnFound;
 		private bool pblnNew;
 		private bool pblnRetrieving;
@@ -442,14 +413,8 @@ namespace LorveNia
 		private TextBox pnlDetail = new TextBox();
 		private TextBox pnlInvoicePAy = new TextBox();
 		private Popup popupLookup;
-		private bool postingEnabled;
 		private string puiUnqID;
 		private double receiptAmount;
-		private DataView receiptHeaderView = new DataView();
-		private dsInventory SaleAcDB = new dsInventory();
-		private DataView SaleDetail = new DataView();
-		private DataView Sales = new DataView();
-		private DataView salesLinesView = new DataView();
 		private string sCurrentItemNo;
 		private bool setItemCellEntered;
 		private int setItemRowLimit;
@@ -457,7 +422,6 @@ namespace LorveNia
 		private DataView setItemsView = new DataView();
 		private OdbcCommand SrchVEInv = new OdbcCommand();
 		private int stockColumnNo;
-		private LorveNiaEnum.RefreshToolbarText toolbarRefresh;
 		private double totalGstAmount;
 		private DataGridTableStyle tsOutstanding = new DataGridTableStyle();
 		private TextBox txtAddress = new TextBox();
@@ -505,14 +469,14 @@ namespace LorveNia
 			internal GridColumn dp { get { return colstaff_image; } }
 		}
 
-		/// <summary>The popup grid of atzx: its grid ynn and columns yno, ynp, ynq.</summary>
-		private class CurrencyPopup : UserControl
+		/// <summary>The zip code popup (atzx, the zip codes Load reads): its grid ynn and columns yno, ynp, ynq.</summary>
+		private class ZipCodePopup : UserControl
 		{
 			internal GridControl ynn = new GridControl();
 			internal GridView view = new GridView();
 			internal GridColumn yno = new GridColumn(), ynp = new GridColumn(), ynq = new GridColumn();
 
-			public CurrencyPopup()
+			public ZipCodePopup()
 			{
 				this.ynn.Dock = DockStyle.Fill;
 				this.ynn.MainView = this.view;

@@ -23,7 +23,7 @@ namespace LorveNia
 
 			InitializeComponent();
 
-			// The popups: products (atrq), units (atrs) and the list of atzx (atru); the item and
+			// The popups: products (atrq), units (atrs) and zip codes (atru, on atzx); the item and
 			// fitting lookups, the customer lookup and the batch lookup of the word-named pieces.
 			atrr = new Popup(atrq);
 			atrr.Resizable = true;
@@ -43,6 +43,22 @@ namespace LorveNia
 		private void InitializeComponent()
 		{
 			this.SuspendLayout();
+			// The views of the tables the pieces load: the open invoices (atvq) and the closed ones
+			// (atwp, the list page), the current invoice's lines (atro), the items (atvp, and atzy
+			// for the product popup), the stock layers (atwb) and serials (auat) the stock steps
+			// walk, the zip codes of the popup atru, the tax rates (atvu), the volume discounts
+			// (atzv) and the customers.
+			this.atvq.Table = this.atvt.Sales;
+			this.atwp.Table = this.atvt.Sales1;
+			this.atro.Table = this.atvt.SalesDetail;
+			this.atvp.Table = this.atvt.Inventory;
+			this.atzy.Table = this.atvt.Inventory;
+			this.atwb.Table = this.atvt.PurchaseDetailLog;
+			this.auat.Table = this.atvt.InventorySerial1;
+			this.atzx.Table = this.atvm.ZipCode;
+			this.atvu.Table = this.atvm.TaxTable;
+			this.atzv.Table = this.atvm.InventoryVolDis;
+			this.customersView.Table = this.atvm.Customer;
 			// The two pages.
 			TabPage entryPage = new TabPage();
 			entryPage.Name = "entryPage";

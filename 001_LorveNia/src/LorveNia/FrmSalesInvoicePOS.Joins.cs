@@ -7,7 +7,11 @@
 // string, double) CompileDiscount, aufj the Resize handler, augf(bool) SetInputEnabled).
 namespace LorveNia
 {
+	using DevExpress.XtraGrid;
+	using DevExpress.XtraGrid.Views.Grid;
 	using System;
+	using System.Data;
+	using System.Windows.Forms;
 
 	public partial class FrmSalesInvoicePOS
 	{
@@ -45,6 +49,49 @@ namespace LorveNia
 		private double aufs(string pstkcode, string pFittingFor, double pOrderQty) { return this.CompileDiscount(pstkcode, pFittingFor, pOrderQty); }
 		private void aufv() { this.OnclickedForeignInv(); }
 		private void augf(bool enabled) { this.SetInputEnabled(enabled); }
+
+		// The word-named pieces' names of the form's own fields and controls: the save's go-on flag
+		// (atsj, which every failed step clears and every write checks), the add and edit flags
+		// (atrz, atry), the toolbar state (atrl), the open invoices' header view (atvq, on atvt's
+		// Sales) and its current row (atrp), the detail lines (atro) with their grid (auaa, auab),
+		// the number box (atvh), the invoice date (atvv), the item list (atvp), the helper (atrx),
+		// the sales data set (atvt) and the invoice total (atte).
+		private bool isSaveOk { get { return this.atsj; } set { this.atsj = value; } }
+		private bool pblnCommit { get { return this.atsj; } set { this.atsj = value; } }
+		private bool postingEnabled => this.atsj;
+		private bool oCmdNoExec => this.atsj;
+		private bool isAdd => this.atrz;
+		private bool isAdding => this.atrz;
+		private bool pblnAdding { get { return this.atrz; } set { this.atrz = value; } }
+		private bool isEdit => this.atry;
+		private bool isEditing => this.atry;
+		private bool pblnEditing { get { return this.atry; } set { this.atry = value; } }
+		private LorveNiaEnum.RefreshToolbarText toolbarRefresh => this.atrl;
+		private DataView dtpFilter => this.atvq;
+		private DataView dtvInvoiceHeader => this.atvq;
+		private DataView dtMainDataInvoice => this.atvq;
+		private DataView receiptHeaderView => this.atvq;
+		private DataView Sales => this.atvq;
+		private dsInventory SaleAcDB => this.atvt;
+		private dsInventory dsSalesInvoice => this.atvt;
+		private DataView dvSalesDetail => this.atro;
+		private DataView dtlDataInvoice => this.atro;
+		private DataView salesLinesView => this.atro;
+		private DataView dvInvoiceLines => this.atro;
+		private DataView SaleDetail => this.atro;
+		private DataRowView drowMaster { get { return this.atrp; } set { this.atrp = value; } }
+		private DataRowView currentReceipt { get { return this.atrp; } set { this.atrp = value; } }
+		private DataRowView fdrCurrentRow { get { return this.atrp; } set { this.atrp = value; } }
+		private GridControl grd3DJPEG => this.auaa;
+		private GridView grdSalesItem => this.auab;
+		private ComboBox cbLocation => this.atvh;
+		private DateTimePicker deTransDate => this.atvv;
+		private DateTimePicker dtpBusDocDate => this.atvv;
+		private DateTimePicker dtpReceiptDate => this.atvv;
+		private DataView dvItem => this.atvp;
+		private GeneralPurpose formOperation => this.atrx;
+		private GeneralPurpose oGeneralPurpose => this.atrx;
+		private double maTtlAmt => this.atte;
 
 		// The word-named pieces call the same steps under their own names.
 		private void EnableToolBarButton(LorveNiaEnum.RefreshToolbarText value) { this.aubs(value); }
