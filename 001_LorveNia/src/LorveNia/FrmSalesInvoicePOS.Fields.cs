@@ -286,11 +286,8 @@ namespace LorveNia
 		private OdbcCommand cmdCustomer = new OdbcCommand();
 		private OdbcCommand cmdInventoryCS = new OdbcCommand();
 		private OdbcCommand cmdInvSerial = new OdbcCommand();
-		private OdbcCommand cmdJournalLine = new OdbcCommand();
 		private OdbcCommand cmdLedgerQuery = new OdbcCommand();
 		private OdbcCommand cmdLedgerUpdate = new OdbcCommand();
-		private OdbcCommand cmdReceiptDetail = new OdbcCommand();
-		private OdbcCommand cmdReceiptHeader = new OdbcCommand();
 		private GridColumn colInvoiceCode = new GridColumn();
 		private GridColumn colInvoiceDescription = new GridColumn();
 		private GridColumn colOutstandingCode = new GridColumn();
@@ -343,12 +340,8 @@ namespace LorveNia
 		private OdbcCommand flpCheckStockTrans = new OdbcCommand();
 		private OdbcCommand flpCustContact = new OdbcCommand();
 		private OdbcCommand flpCustomer = new OdbcCommand();
-		private OdbcCommand flpDelDetail = new OdbcCommand();
 		private OdbcCommand flpDeleteStockTrans = new OdbcCommand();
-		private OdbcCommand flpEditDetail = new OdbcCommand();
-		private OdbcCommand flpNewDetail = new OdbcCommand();
 		private OdbcCommand flpNewMemo = new OdbcCommand();
-		private OdbcCommand flpNewSalesDetail = new OdbcCommand();
 		private OdbcCommand flpNewStockTrans = new OdbcCommand();
 		private OdbcCommand flpStockBalance = new OdbcCommand();
 		private OdbcCommand flpStockMast = new OdbcCommand();

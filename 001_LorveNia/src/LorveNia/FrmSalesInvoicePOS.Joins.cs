@@ -93,6 +93,18 @@ namespace LorveNia
 		private GeneralPurpose oGeneralPurpose => this.atrx;
 		private double maTtlAmt => this.atte;
 
+		// The commands the word-named save steps fill under their own names, paired with the
+		// commands .2 sets up by the number of parameters each is given (28 new line, 1 line
+		// delete, 29 line update, 26 new sales line; 25 receipt header, 9 receipt line, 12 journal
+		// line) and by the order of the steps that use them.
+		private System.Data.Odbc.OdbcCommand flpNewDetail => this.atpk;
+		private System.Data.Odbc.OdbcCommand flpDelDetail => this.atpl;
+		private System.Data.Odbc.OdbcCommand flpEditDetail => this.atpm;
+		private System.Data.Odbc.OdbcCommand flpNewSalesDetail => this.atqx;
+		private System.Data.Odbc.OdbcCommand cmdReceiptHeader => this.atqq;
+		private System.Data.Odbc.OdbcCommand cmdReceiptDetail => this.atqr;
+		private System.Data.Odbc.OdbcCommand cmdJournalLine => this.atqt;
+
 		// The word-named pieces call the same steps under their own names.
 		private void EnableToolBarButton(LorveNiaEnum.RefreshToolbarText value) { this.aubs(value); }
 		private void DeleteRecord() { this.deleteRecord(); }
