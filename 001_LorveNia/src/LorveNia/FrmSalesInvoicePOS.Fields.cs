@@ -269,12 +269,12 @@ namespace LorveNia
 		private int bAddBarcode;
 		private bool blnChanges;
 		private Button btnCloseChange = new Button();
-		private TextBox btnListingUp = new TextBox();
+		private Button btnListingUp = new Button();
 		private string cashAccountId;
 		private string cashCustSuppId;
 		private CheckBox cbe3DJPEG = new CheckBox();
 		private CheckBox CbJual = new CheckBox();
-		private TextBox cboCustomer = new TextBox();
+		private ComboBox cboCustomer = new ComboBox();
 		private ComboBox cboPaymentAccount = new ComboBox();
 		private ComboBox cboSplitCardAccount = new ComboBox();
 		private ComboBox cboSplitVoucherAccount = new ComboBox();
@@ -306,9 +306,9 @@ namespace LorveNia
 		private double dAv_Price;
 		private string defaultTaxAccountId;
 		private string defaultTaxCustSuppId;
-		private TextBox dgBarcode = new TextBox();
+		private DataGrid dgBarcode = new DataGrid();
 		private TextBox dgbTypeGroup = new TextBox();
-		private TextBox dgDetail = new TextBox();
+		private DataGrid dgDetail = new DataGrid();
 		private DataGridNetPlus.DataGridNetPlus dgInventoryCS = new DataGridNetPlus.DataGridNetPlus();
 		private DataGrid dgInvoice = new DataGrid();
 		private DataGrid dgItem = new DataGrid();
@@ -400,7 +400,6 @@ namespace LorveNia
 		private bool pblnRetrieving;
 		private bool pblnStockError;
 		private bool pblnUpdating;
-		private int pdCost;
 		private double pdTaxRate;
 		private double pdTotAmt;
 		private Panel pnlDetail = new Panel();

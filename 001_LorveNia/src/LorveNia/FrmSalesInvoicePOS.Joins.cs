@@ -91,6 +91,8 @@ namespace LorveNia
 		private DataView dvItem => this.atvp;
 		private GeneralPurpose formOperation => this.atrx;
 		private GeneralPurpose oGeneralPurpose => this.atrx;
+		// The cost of sale the stock steps of .8 leave (attj), as updateStockQty reads it.
+		private double pdCost { get { return this.attj; } set { this.attj = value; } }
 		private double maTtlAmt => this.atte;
 
 		// The commands the word-named save steps fill under their own names, paired with the
