@@ -300,6 +300,18 @@ namespace LorveNia
 			this.atvh.KeyPress += new KeyPressEventHandler(this.auce);
 			this.atvh.Validating += new System.ComponentModel.CancelEventHandler(this.auch);
 			this.comboBox12.KeyDown += new KeyEventHandler(this.aucm);
+			// Typing in an input box of the header starts editing the invoice (auci); Delete does too,
+			// and Down, Up and Return move between the boxes (aucj).
+			foreach (TextBox input in new TextBox[] { this.atvl, this.atwc, this.atwm, this.atwn, this.atwl, this.atwk, this.atwj, this.atwu, this.atww, this.atyb, this.atwz, this.atyk, this.atyl, this.atzc })
+			{
+				input.KeyPress += new KeyPressEventHandler(this.auci);
+				input.KeyDown += new KeyEventHandler(this.aucj);
+			}
+			// The invoice date: a key or a click marks it touched (aucp, auco), and a change of a
+			// touched date starts editing (aucn).
+			this.atvv.KeyDown += new KeyEventHandler(this.aucp);
+			this.atvv.MouseDown += new MouseEventHandler(this.auco);
+			this.atvv.ValueChanged += new EventHandler(this.aucn);
 			this.comboBox12.SelectedIndexChanged += new EventHandler(this.comboBox12_SelectedIndexChanged);
 			foreach (CheckBox checkBox in new CheckBox[] { this.checkBox1, this.atwg })
 			{
