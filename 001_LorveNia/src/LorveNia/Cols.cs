@@ -1,19 +1,48 @@
 namespace LorveNia
 {
     /// <summary>
-    /// Names and texts (columns, parameters, SQL pieces, message ids) that the screens use by
-    /// name. Their values are hidden like be.axad's: by the user's rule none is written out, and
-    /// each is an empty string.
+    /// The column and table names the point-of-sale pieces (FrmSalesInvoicePOS.11) build their SQL,
+    /// filters and row reads from: each constant holds its own name.
     /// </summary>
     public static class Cols
     {
-        public const string LocalOrderQty = "", ForeignOrderQty = "", IC_NO = "", SALE_CODE = "",
-            StkControlByBarcode = "", EditStkControlByBarcode = "", STK_CODE = "",
-            SALESREVENUE_SSM = "", DOCKEY = "", BRANCH_CODE = "", BR_ID = "", QTY = "",
-            DATE_TIME_MOD_STAMP = "", BAL_QTY = "", USED_QTY = "", CLOSING = "", T_SALES = "",
-            VOID = "", DEBTOR_CODE = "", IS_PERCENT = "", IS_MULTIPLE = "", IS_ALL = "", AMOUNT = "",
-            FITTING_FOR = "", FITTING_DESC = "", LKP_DESC = "", FITTING_TYPE = "", LKP_TYPE = "",
-            FITTING_SIZE = "", LKP_SIZE = "", FITTING_COLOR = "", LKP_COLOR = "", FITTING_MODEL = "",
-            LKP_MODEL = "", FITTING_PRICE = "", LKP_PRICE = "", DESCRIPTION = "";
+        public const string
+            LocalOrderQty = "LocalOrderQty",
+            ForeignOrderQty = "ForeignOrderQty",
+            IC_NO = "IC_NO",
+            SALE_CODE = "SALE_CODE",
+            StkControlByBarcode = "StkControlByBarcode",
+            EditStkControlByBarcode = "EditStkControlByBarcode",
+            STK_CODE = "STK_CODE",
+            SALESREVENUE_SSM = "SALESREVENUE_SSM",
+            DOCKEY = "DOCKEY",
+            BRANCH_CODE = "BRANCH_CODE",
+            BR_ID = "BR_ID",
+            QTY = "QTY",
+            DATE_TIME_MOD_STAMP = "DATE_TIME_MOD_STAMP",
+            BAL_QTY = "BAL_QTY",
+            USED_QTY = "USED_QTY",
+            CLOSING = "CLOSING",
+            T_SALES = "T_SALES",
+            VOID = "VOID",
+            DEBTOR_CODE = "DEBTOR_CODE",
+            IS_PERCENT = "IS_PERCENT",
+            IS_MULTIPLE = "IS_MULTIPLE",
+            IS_ALL = "IS_ALL",
+            AMOUNT = "AMOUNT",
+            FITTING_FOR = "FITTING_FOR",
+            FITTING_DESC = "FITTING_DESC",
+            LKP_DESC = "LKP_DESC",
+            FITTING_TYPE = "FITTING_TYPE",
+            LKP_TYPE = "LKP_TYPE",
+            FITTING_SIZE = "FITTING_SIZE",
+            LKP_SIZE = "LKP_SIZE",
+            FITTING_COLOR = "FITTING_COLOR",
+            LKP_COLOR = "LKP_COLOR",
+            FITTING_MODEL = "FITTING_MODEL",
+            LKP_MODEL = "LKP_MODEL",
+            FITTING_PRICE = "FITTING_PRICE",
+            LKP_PRICE = "LKP_PRICE",
+            DESCRIPTION = "DESCRIPTION";
     }
 }

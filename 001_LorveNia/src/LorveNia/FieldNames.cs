@@ -1,18 +1,48 @@
 namespace LorveNia
 {
     /// <summary>
-    /// Names and texts (columns, parameters, SQL pieces, message ids) that the screens use by
-    /// name. Their values are hidden like be.axad's: by the user's rule none is written out, and
-    /// each is an empty string.
+    /// The names and pieces the point-of-sale pieces (FrmSalesInvoicePOS.10) use: column and
+    /// parameter names (each holding its own name), the amount format and the zero it shows, the
+    /// lookup filters (a code or description starting with the typed text), the separators of
+    /// their messages, and the item type of a service ("SV", as the line checks of
+    /// FrmSalesInvoicePOS.12 name it).
     /// </summary>
     public static class FieldNames
     {
-        public const string Amount = "", Qty = "", BarcodeNo = "", Space = "", BarcodeOk = "",
-            InvoiceNo = "", ItemNo = "", LineNo = "", Description = "", CustomerNo = "",
-            CustomerName = "", Name = "", Address1 = "", Addr1 = "", Address2 = "", Addr2 = "",
-            Address3 = "", Addr3 = "", Tel = "", Phone = "", ZeroAmount = "", FilterByCustomerNo = "",
-            FilterEnd = "", DescA = "", FilterByDescA = "", MsgItemSeparator = "", MsgEnd = "",
-            ItemType = "", ServiceType = "", Price = "", MsgPriceSeparator = "", SerialItem = "",
-            Format = "", TranNo = "";
+        public const string
+            Amount = "Amount",
+            Qty = "Qty",
+            BarcodeNo = "BarcodeNo",
+            Space = " ",
+            BarcodeOk = "BarcodeOk",
+            InvoiceNo = "InvoiceNo",
+            ItemNo = "ItemNo",
+            LineNo = "LineNo",
+            Description = "Description",
+            CustomerNo = "CustomerNo",
+            CustomerName = "CustomerName",
+            Name = "Name",
+            Address1 = "Address1",
+            Addr1 = "Addr1",
+            Address2 = "Address2",
+            Addr2 = "Addr2",
+            Address3 = "Address3",
+            Addr3 = "Addr3",
+            Tel = "Tel",
+            Phone = "Phone",
+            ZeroAmount = "0.00",
+            FilterByCustomerNo = "CustomerNo LIKE '",
+            FilterEnd = "%'",
+            DescA = "DescA",
+            FilterByDescA = "DescA LIKE '",
+            MsgItemSeparator = " : ",
+            MsgEnd = ".",
+            ItemType = "ItemType",
+            ServiceType = "SV",
+            Price = "Price",
+            MsgPriceSeparator = " : ",
+            SerialItem = "SerialItem",
+            Format = "#,##0.00",
+            TranNo = "TranNo";
     }
 }

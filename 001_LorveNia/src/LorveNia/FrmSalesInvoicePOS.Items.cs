@@ -59,6 +59,7 @@ namespace LorveNia
 			this.atvu.Table = this.atvm.TaxTable;
 			this.atzv.Table = this.atvm.InventoryVolDis;
 			this.customersView.Table = this.atvm.Customer;
+			this.customersView.Sort = "CustomerCode";
 			// The two pages.
 			TabPage entryPage = new TabPage();
 			entryPage.Name = "entryPage";

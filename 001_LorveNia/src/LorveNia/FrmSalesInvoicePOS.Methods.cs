@@ -66,21 +66,14 @@ namespace LorveNia
 		}
 
 		/// <summary>
-		/// Shows the debtor: its code, and the name and address from the customer list (sorted by
-		/// customer code) when the code is found there.
+		/// Shows the debtor: its code, and its name from the customer list (sorted by customer code)
+		/// when the code is found there.
 		/// </summary>
 		private void LoadDebtor(string debtorCode)
 		{
 			txtDebtorCode.Text = debtorCode;
 			int idx = customersView.Find(debtorCode);
-			if (idx == -1)
-			{
-				txtDebtorName.Text = "";
-				txtAddress.Text = "";
-				return;
-			}
-			txtDebtorName.Text = customersView[idx][FieldNames.CustomerName].ToString().Trim();
-			txtAddress.Text = customersView[idx][FieldNames.Address1].ToString().Trim();
+			txtDebtorName.Text = idx == -1 ? "" : customersView[idx][FieldNames.CustomerName].ToString().Trim();
 		}
 
 		/// <summary>
