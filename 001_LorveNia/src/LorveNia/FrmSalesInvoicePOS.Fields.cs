@@ -321,6 +321,7 @@ namespace LorveNia
 		private TextBox dgvShort = new TextBox();
 		private OdbcDataReader drd2;
 		private string dsInventoryGroup;
+		private DataView dtlDataInvoice = new DataView();
 		private DataView dtlGarmentTypeGroup = new DataView();
 		private DataView dtlInventoryCS = new DataView();
 		private DataView dtlInventoryGroup = new DataView();

@@ -69,13 +69,12 @@ namespace LorveNia
 		private LorveNiaEnum.RefreshToolbarText toolbarRefresh => this.atrl;
 		private DataView dtpFilter => this.atvq;
 		private DataView dtvInvoiceHeader => this.atvq;
-		private DataView dtMainDataInvoice => this.atvq;
 		private DataView receiptHeaderView => this.atvq;
 		private DataView Sales => this.atvq;
 		private dsInventory SaleAcDB => this.atvt;
 		private dsInventory dsSalesInvoice => this.atvt;
 		private DataView dvSalesDetail => this.atro;
-		private DataView dtlDataInvoice => this.atro;
+		private DataView dtMainDataInvoice => this.atro;
 		private DataView salesLinesView => this.atro;
 		private DataView dvInvoiceLines => this.atro;
 		private DataView SaleDetail => this.atro;
