@@ -23,7 +23,7 @@ namespace LorveNia
 
 			InitializeComponent();
 
-			// The popups: products (atrq), units (atrs) and the list of atzx (atru); the item and
+			// The popups: products (atrq), units (atrs) and zip codes (atru, on atzx); the item and
 			// fitting lookups, the customer lookup and the batch lookup of the word-named pieces.
 			atrr = new Popup(atrq);
 			atrr.Resizable = true;
@@ -43,6 +43,23 @@ namespace LorveNia
 		private void InitializeComponent()
 		{
 			this.SuspendLayout();
+			// The views of the tables the pieces load: the open invoices (atvq) and the closed ones
+			// (atwp, the list page), the current invoice's lines (atro), the items (atvp, and atzy
+			// for the product popup), the stock layers (atwb) and serials (auat) the stock steps
+			// walk, the zip codes of the popup atru, the tax rates (atvu), the volume discounts
+			// (atzv) and the customers.
+			this.atvq.Table = this.atvt.Sales;
+			this.atwp.Table = this.atvt.Sales1;
+			this.atro.Table = this.atvt.SalesDetail;
+			this.atvp.Table = this.atvt.Inventory;
+			this.atzy.Table = this.atvt.Inventory;
+			this.atwb.Table = this.atvt.PurchaseDetailLog;
+			this.auat.Table = this.atvt.InventorySerial1;
+			this.atzx.Table = this.atvm.ZipCode;
+			this.atvu.Table = this.atvm.TaxTable;
+			this.atzv.Table = this.atvm.InventoryVolDis;
+			this.customersView.Table = this.atvm.Customer;
+			this.customersView.Sort = "CustomerCode";
 			// The two pages.
 			TabPage entryPage = new TabPage();
 			entryPage.Name = "entryPage";
@@ -284,6 +301,18 @@ namespace LorveNia
 			this.atvh.KeyPress += new KeyPressEventHandler(this.auce);
 			this.atvh.Validating += new System.ComponentModel.CancelEventHandler(this.auch);
 			this.comboBox12.KeyDown += new KeyEventHandler(this.aucm);
+			// Typing in an input box of the header starts editing the invoice (auci); Delete does too,
+			// and Down, Up and Return move between the boxes (aucj).
+			foreach (TextBox input in new TextBox[] { this.atvl, this.atwc, this.atwm, this.atwn, this.atwl, this.atwk, this.atwj, this.atwu, this.atww, this.atyb, this.atwz, this.atyk, this.atyl, this.atzc })
+			{
+				input.KeyPress += new KeyPressEventHandler(this.auci);
+				input.KeyDown += new KeyEventHandler(this.aucj);
+			}
+			// The invoice date: a key or a click marks it touched (aucp, auco), and a change of a
+			// touched date starts editing (aucn).
+			this.atvv.KeyDown += new KeyEventHandler(this.aucp);
+			this.atvv.MouseDown += new MouseEventHandler(this.auco);
+			this.atvv.ValueChanged += new EventHandler(this.aucn);
 			this.comboBox12.SelectedIndexChanged += new EventHandler(this.comboBox12_SelectedIndexChanged);
 			foreach (CheckBox checkBox in new CheckBox[] { this.checkBox1, this.atwg })
 			{
