@@ -96,3 +96,15 @@ CREATE TABLE IF NOT EXISTS Department_Info (Serial_Number varchar(25), Departmen
 -- The inventory budget (FrmInventoryBud): its codes and budgets.
 CREATE TABLE IF NOT EXISTS misc_type (type varchar(25), code varchar(25), description varchar(100), description_ch varchar(100));
 CREATE TABLE IF NOT EXISTS t_taxtype (code varchar(25), ledgcode varchar(25), name varchar(100), taxcat varchar(25));
+-- The bank deposit return (FrmBankDepositRT, LorveNiaRes' SQL): the deposit and withdrawal lines (BDDT_), taxes and suppliers.
+CREATE TABLE IF NOT EXISTS BankDepositDetail (BDDT_No varchar(25), BDDT_Number varchar(25), BDDT_Bank varchar(25), BDDT_BranchCode varchar(25),
+  BDDT_AccNumber varchar(50), BDDT_AccName varchar(100), BDDT_AccType varchar(25), BDDT_BankRef varchar(50), BDDT_ChqNumber varchar(50),
+  BDDT_Type varchar(25), BDDT_CashType varchar(25), BDDT_BankProv varchar(50), BDDT_SourceType varchar(25), BDDT_MRTRef varchar(50),
+  BDDT_MRTRefID integer, BDDT_Sequence varchar(10), BDDT_BankBookID varchar(25), BDDT_CurrencyRate numeric(18,6), BDDT_Currency varchar(10),
+  BDDT_ChqDate timestamp, BDDT_DbDate timestamp, BDDT_ExportTime timestamp, BDDT_Status varchar(10), BDDT_Link varchar(50),
+  BDDT_Remark varchar(50), BDDT_Exp varchar(50), BDDT_GLFrom varchar(25), BDDT_GLTo varchar(25), BDDT_DocType varchar(25),
+  BDDT_ReconcileOnly boolean, BDDT_BDDTRef varchar(50), BDDT_BDDTRefID integer, BDDT_Printed boolean, BDDT_SourceTranType varchar(25),
+  BDDT_SourceTranTypeID integer, BDDT_CreatedBy varchar(25), BDDT_POSID varchar(25), BDDT_UsrID integer, BDDT_Amount numeric(18,4));
+CREATE TABLE IF NOT EXISTS TaxTable (TaxCode varchar(25));
+ALTER TABLE TaxTable ADD COLUMN IF NOT EXISTS TaxName varchar(100), ADD COLUMN IF NOT EXISTS TaxRate numeric(18,4), ADD COLUMN IF NOT EXISTS Type varchar(10);
+CREATE TABLE IF NOT EXISTS Supplier (Code varchar(25), CoName varchar(100), Inactive boolean);

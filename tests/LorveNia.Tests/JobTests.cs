@@ -105,6 +105,50 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
+        /// Repairs not yet repaired (bbiRepairNotRepair): the screen lists the repair lines due in the period that are still in
+        /// the shop (LorveNiaSQL.gsSqlSelect1, _REFTYPE 'W').
+        /// </summary>
+        [Fact]
+        public void RepairListShowsTheRepairsDueAndNotFinished()
+        {
+            DataRow[] rows = null;
+            RunSta(() =>
+            {
+                Connect();
+                if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
+                    FrmMain.ConnectionStd.Open();
+                using (var cmd = new System.Data.Odbc.OdbcCommand("DELETE FROM RepairDetail WHERE RepairNo = 'T-R1'", FrmMain.ConnectionStd))
+                {
+                    cmd.ExecuteNonQuery();
+                    cmd.CommandText = "DELETE FROM RepairInformation WHERE RepairNo = 'T-R1'";
+                    cmd.ExecuteNonQuery();
+                    cmd.CommandText = "INSERT INTO RepairInformation (RepairNo, Date, DueDate, CustomerCode) VALUES ('T-R1', ?, ?, 'C01')";
+                    cmd.Parameters.AddWithValue("Date", DateTime.Today.AddDays(-3));
+                    cmd.Parameters.AddWithValue("DueDate", DateTime.Today.AddHours(12));
+                    cmd.ExecuteNonQuery();
+                    cmd.Parameters.Clear();
+                    cmd.CommandText = "INSERT INTO RepairDetail (RepairNo, Name, Qty, Price, Amount) VALUES ('T-R1', 'Pump', 1, 50, 50)";
+                    cmd.ExecuteNonQuery();
+                }
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "bbiRepairNotRepair")).PerformClick();
+                    Application.DoEvents();
+                    DataSet repairs = (DataSet)Field(main.MdiChildren.Single(), "dsSEInventory");
+                    rows = repairs.Tables["RepairDetail"].Select("SOrderNoField = 'T-R1'");
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.Single(rows);
+            Assert.Equal("W", rows[0]["_REFTYPE"].ToString());
+            Assert.Equal("Pump", rows[0]["SampCodeField"].ToString());
+        }
+
+        /// <summary>
         /// Inventory budget (iuc): the tree lists the function codes of misc_type (type 'function3'); the screen needs at
         /// least one, as its Load expands the first node.
         /// </summary>
