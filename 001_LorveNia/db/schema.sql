@@ -108,3 +108,10 @@ CREATE TABLE IF NOT EXISTS BankDepositDetail (BDDT_No varchar(25), BDDT_Number v
 CREATE TABLE IF NOT EXISTS TaxTable (TaxCode varchar(25));
 ALTER TABLE TaxTable ADD COLUMN IF NOT EXISTS TaxName varchar(100), ADD COLUMN IF NOT EXISTS TaxRate numeric(18,4), ADD COLUMN IF NOT EXISTS Type varchar(10);
 CREATE TABLE IF NOT EXISTS Supplier (Code varchar(25), CoName varchar(100), Inactive boolean);
+-- The purchase history (FrmPurchaseCSHis, CommandSQL): the history lines by store and the closed lines (AK columns as its grid binds them).
+CREATE TABLE IF NOT EXISTS SCHis (AKSCFromSNo varchar(20), Department integer, AKStockNo varchar(25), AKStockDate timestamp, AKShelfNo varchar(25),
+  AKShelfQty numeric(18,4), AKModelNo varchar(50), AKPartNo varchar(50), AKTransDocNoDesc varchar(100), AKTransLocation varchar(25),
+  AKTransRemark1 varchar(100), AKTransSCodeTo varchar(25));
+CREATE TABLE IF NOT EXISTS SCS (AKClosed boolean, AKDepartment integer, AKStockNo varchar(25), AKStockDate timestamp, AKShelfNo varchar(25),
+  AKShelfQty numeric(18,4), AKModelNo varchar(50), AKPartNo varchar(50), AKTransDocNoDesc varchar(100), AKTransLocation varchar(25),
+  AKTransRemark1 varchar(100), AKTransSCodeTo varchar(25));
