@@ -115,3 +115,5 @@ CREATE TABLE IF NOT EXISTS SCHis (AKSCFromSNo varchar(20), Department integer, A
 CREATE TABLE IF NOT EXISTS SCS (AKClosed boolean, AKDepartment integer, AKStockNo varchar(25), AKStockDate timestamp, AKShelfNo varchar(25),
   AKShelfQty numeric(18,4), AKModelNo varchar(50), AKPartNo varchar(50), AKTransDocNoDesc varchar(100), AKTransLocation varchar(25),
   AKTransRemark1 varchar(100), AKTransSCodeTo varchar(25));
+-- The purchase adjustment (FrmPurchaseAdj, LorveNiaStrings.SQL_VENDOR): the vendors, as the purchase screens' SQL reads them.
+CREATE TABLE IF NOT EXISTS VendorTable (AccountID varchar(25), AccountName varchar(100), InActive boolean, Department varchar(25));
