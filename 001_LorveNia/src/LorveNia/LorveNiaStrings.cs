@@ -4,13 +4,16 @@ namespace LorveNia
     /// Names and texts (columns, parameters, SQL pieces, message ids) that the screens use by
     /// name. They are not hidden: each holds the name it stands for (a column, table, parameter, key or GetWord id,
     /// spelled as its name, the bindings and the SQL spell it), and the SQL texts do what their names and callers say.
+    /// The SalesMaster SQL (FrmSalesDemoSELMEZA) takes its parameters in the order the screen adds them (employee,
+    /// customer, department, project, type code, table name, tax on tax, pricing, time stamp; srid last);
+    /// UpdateLastUpdatedTables + FrmMain.pszFalse + WHERETableName clears a table's updated flag.
     /// </summary>
     public static class LorveNiaStrings
     {
-        public const string UpdateLastUpdatedTables = "", WHERETableName = "",
-            INSERTINTOSalesMaster = "", isTax1On2 = "isTax1On2", srtimestamp = "srtimestamp", UPDATESalesMaster = "",
-            SELECTDistinctProjectNoFROMSalesMaster = "", SELECTINFORMATIONFROMSalesMaster = "",
-            SELECTINFORMATIONFROMSajSajDetail = "", department_no = "department_no", project_no = "project_no",
+        public const string UpdateLastUpdatedTables = "UPDATE LastUpdatedTables SET Updated = ", WHERETableName = " WHERE tableName = ?",
+            INSERTINTOSalesMaster = "INSERT INTO SalesMaster (employee_id, customer_id, department_no, project_no, type_code_1, tableName, isTax1On2, pricing, timestamp) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?)", isTax1On2 = "isTax1On2", srtimestamp = "srtimestamp", UPDATESalesMaster = "UPDATE SalesMaster SET employee_id = ?, customer_id = ?, department_no = ?, project_no = ?, type_code_1 = ?, tableName = ?, isTax1On2 = ?, pricing = ?, timestamp = ? WHERE srid = ?",
+            SELECTDistinctProjectNoFROMSalesMaster = "SELECT DISTINCT project_no FROM SalesMaster WHERE srid = ?", SELECTINFORMATIONFROMSalesMaster = "SELECT * FROM SalesMaster WHERE customer_id = ? AND department_no = ? AND project_no = ? AND type_code_1 = ?",
+            SELECTINFORMATIONFROMSajSajDetail = "SELECT Saj.*, SajDetail.* FROM Saj INNER JOIN SajDetail ON SajDetail.srid = Saj.srid WHERE Saj.tbadj = ? AND Saj.tsaj = ? AND Saj.srid = ?", department_no = "department_no", project_no = "project_no",
             round_off = "round_off", tax_amount = "tax_amount", discount = "discount", working_amount = "working_amount", employee_id = "employee_id",
             customer_id = "customer_id", date = "date", date_required = "date_required", date_promised = "date_promised", ReadyToPost = "ReadyToPost",
             home_currency_id = "home_currency_id", foreign_exchange_rate = "foreign_exchange_rate", memo = "memo", ref_no = "ref_no", address = "address",
