@@ -9,8 +9,8 @@ namespace LorveNia
     /// </summary>
     public partial class GeneralPurpose
     {
-        /// <summary>A language name compared with FrmMain.psLanguage; hidden like be.axad's, so "".</summary>
-        public const string gsAMERICAN = "";
+        /// <summary>The English language as FrmMain.psLanguage holds it (LanguageEnglish_ItemClick sets "ENG").</summary>
+        public const string gsAMERICAN = "ENG";
 
         /// <summary>Shows a warning with an OK button.</summary>
         public DialogResult SendMessageBox(LorveNiaEnum.ErrorMessage msg)

@@ -16,7 +16,7 @@ namespace LorveNia.LorveNiaRes
             ENUM_FURTHER = "ENUM_FURTHER", STR_FURTHER = "STR_FURTHER", COL_BANKDEPOSIT = "BankDeposit", COL_CODE = "Code",
             LBL_BANKDEPOSIT = "LBL_BANKDEPOSIT", LBL_DEPOSIT = "LBL_DEPOSIT", LBL_DEPOSITIN = "LBL_DEPOSITIN", HLP_CASHBOOK41 = "HLP_CASHBOOK41",
             COL_BANKWITHDRAWAL = "BankWithdrawal", LBL_BANKWITHDRAWAL = "LBL_BANKWITHDRAWAL", LBL_WITHDRAWAL = "LBL_WITHDRAWAL",
-            LBL_WITHDRAWALOUT = "LBL_WITHDRAWALOUT", HLP_CASHBOOK42 = "HLP_CASHBOOK42", LBL_SIMCHINESE = "Chinese",
+            LBL_WITHDRAWALOUT = "LBL_WITHDRAWALOUT", HLP_CASHBOOK42 = "HLP_CASHBOOK42", LBL_SIMCHINESE = "CHS",
             SQLAccInformationC = "SELECT ID, Type, AccName FROM AccInformation ORDER BY ID", SQLAccInformation = "SELECT ID, Type, AccNameEN AS AccName FROM AccInformation ORDER BY ID", SQLAccInformationAC = "SELECT ID, Type, AccName FROM AccInformation ORDER BY ID",
             SQLAccInformationA = "SELECT ID, Type, AccNameEN AS AccName FROM AccInformation ORDER BY ID", SQLBankDepositRT1 = "SELECT BankDepositDetail.*, BDDT_Number AS Ref1 FROM BankDepositDetail WHERE BDDT_Remark = '", SQLBankDepositRT2 = "' AND BDDT_GLFrom = '",
             SQLBankDepositRT3 = "' AND BDDT_ReconcileOnly = ", SQLBankDepositRT4 = " AND BDDT_Printed = ", SQLBankDepositRT5 = " ORDER BY BDDT_Number",
