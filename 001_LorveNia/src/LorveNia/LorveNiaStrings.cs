@@ -4,13 +4,16 @@ namespace LorveNia
     /// Names and texts (columns, parameters, SQL pieces, message ids) that the screens use by
     /// name. They are not hidden: each holds the name it stands for (a column, table, parameter, key or GetWord id,
     /// spelled as its name, the bindings and the SQL spell it), and the SQL texts do what their names and callers say.
+    /// The SalesMaster SQL (FrmSalesDemoSELMEZA) takes its parameters in the order the screen adds them (employee,
+    /// customer, department, project, type code, table name, tax on tax, pricing, time stamp; srid last);
+    /// UpdateLastUpdatedTables + FrmMain.pszFalse + WHERETableName clears a table's updated flag.
     /// </summary>
     public static class LorveNiaStrings
     {
-        public const string UpdateLastUpdatedTables = "", WHERETableName = "",
-            INSERTINTOSalesMaster = "", isTax1On2 = "isTax1On2", srtimestamp = "srtimestamp", UPDATESalesMaster = "",
-            SELECTDistinctProjectNoFROMSalesMaster = "", SELECTINFORMATIONFROMSalesMaster = "",
-            SELECTINFORMATIONFROMSajSajDetail = "", department_no = "department_no", project_no = "project_no",
+        public const string UpdateLastUpdatedTables = "UPDATE LastUpdatedTables SET Updated = ", WHERETableName = " WHERE tableName = ?",
+            INSERTINTOSalesMaster = "INSERT INTO SalesMaster (employee_id, customer_id, department_no, project_no, type_code_1, tableName, isTax1On2, pricing, timestamp) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?)", isTax1On2 = "isTax1On2", srtimestamp = "srtimestamp", UPDATESalesMaster = "UPDATE SalesMaster SET employee_id = ?, customer_id = ?, department_no = ?, project_no = ?, type_code_1 = ?, tableName = ?, isTax1On2 = ?, pricing = ?, timestamp = ? WHERE srid = ?",
+            SELECTDistinctProjectNoFROMSalesMaster = "SELECT DISTINCT project_no FROM SalesMaster WHERE srid = ?", SELECTINFORMATIONFROMSalesMaster = "SELECT * FROM SalesMaster WHERE customer_id = ? AND department_no = ? AND project_no = ? AND type_code_1 = ?",
+            SELECTINFORMATIONFROMSajSajDetail = "SELECT Saj.*, SajDetail.* FROM Saj INNER JOIN SajDetail ON SajDetail.srid = Saj.srid WHERE Saj.tbadj = ? AND Saj.tsaj = ? AND Saj.srid = ?", department_no = "department_no", project_no = "project_no",
             round_off = "round_off", tax_amount = "tax_amount", discount = "discount", working_amount = "working_amount", employee_id = "employee_id",
             customer_id = "customer_id", date = "date", date_required = "date_required", date_promised = "date_promised", ReadyToPost = "ReadyToPost",
             home_currency_id = "home_currency_id", foreign_exchange_rate = "foreign_exchange_rate", memo = "memo", ref_no = "ref_no", address = "address",
@@ -21,15 +24,15 @@ namespace LorveNia
             pi_amount = "pi_amount", ship_via = "ship_via", payment_term = "payment_term", exclusive = "exclusive", pi_tax_amount = "pi_tax_amount",
             customer_po = "customer_po", ship_to_address = "ship_to_address", last_name = "last_name", first_name = "first_name", middle_name = "middle_name",
             phone1 = "phone1", phone2 = "phone2", phone3 = "phone3", CreatedBy = "CreatedBy", project_departmentno = "project_departmentno",
-            INSERT_DEPARTMENT = "", QRY_ACCOUNT_BY_TYPE_JOB = "", QRY_ACCOUNT_BY_TYPE = "",
-            SQL_BRANCH3 = "", QRY_AVAILABLE_PROJECT_1 = "", QRY_AVAILABLE_JOB_1 = "",
-            SQL_ACCOUNT_TITLE1 = "", SQL_FISCAL_YEAR = "", SQL_LIST1 = "", SQL_LIST2 = "",
+            INSERT_DEPARTMENT = "INSERT_DEPARTMENT", QRY_ACCOUNT_BY_TYPE_JOB = "QRY_ACCOUNT_BY_TYPE_JOB", QRY_ACCOUNT_BY_TYPE = "QRY_ACCOUNT_BY_TYPE",
+            SQL_BRANCH3 = "SQL_BRANCH3", QRY_AVAILABLE_PROJECT_1 = "QRY_AVAILABLE_PROJECT_1", QRY_AVAILABLE_JOB_1 = "QRY_AVAILABLE_JOB_1",
+            SQL_ACCOUNT_TITLE1 = "SQL_ACCOUNT_TITLE1", SQL_FISCAL_YEAR = "SQL_FISCAL_YEAR", SQL_LIST1 = "SQL_LIST1", SQL_LIST2 = "SQL_LIST2",
             ADDITIONALVAT = "ADDITIONALVAT", PRODUCTSALES = "PRODUCTSALES", SALESDISCOUNT = "SALESDISCOUNT", CASH = "CASH", ACCRUEDSALES = "ACCRUEDSALES",
-            SQL_TAX = "", ORDER_BY_TITLE = "", SQL_VENDOR = "", UNDERSCORE = "_",
+            SQL_TAX = "SELECT * FROM TaxTable", ORDER_BY_TITLE = " ORDER BY TITLE", SQL_VENDOR = "SELECT AccountID, AccountName FROM VendorTable WHERE InActive=", UNDERSCORE = "_",
             ILLEGAL_SOURCE_START_VALUE = "ILLEGAL_SOURCE_START_VALUE", SQL_EXTRACT_PCS_ID = "", BARCODE_NUMBER = "BARCODE_NUMBER",
-            SQL_DELETE_PCS_ID = "", SQL_MISC_UOM = "", NO = "NO", ITEMNO = "ITEMNO", CORRELATION_ID = "CORRELATION_ID",
+            SQL_DELETE_PCS_ID = "SQL_DELETE_PCS_ID", SQL_MISC_UOM = "", NO = "NO", ITEMNO = "ITEMNO", CORRELATION_ID = "CORRELATION_ID",
             SORT_INSIDE_SORT = "SORT_INSIDE_SORT", WEIGHT_GROUP = "WEIGHT_GROUP", REG___PROCESSID = "REG___PROCESSID", BALANCE = "BALANCE",
-            GENERATEDON = "GENERATEDON", PROCESSID = "PROCESSID", INVPRICE_INSERT_INTO_1 = "", CMD_EXIST_NO_NONE = "",
+            GENERATEDON = "GENERATEDON", PROCESSID = "PROCESSID", INVPRICE_INSERT_INTO_1 = "INVPRICE_INSERT_INTO_1", CMD_EXIST_NO_NONE = "",
             DOCUMENT_TYPE = "DOCUMENT_TYPE", SUFFIX = "SUFFIX", CMD_EXIST_NO_ORDERTYPE = "", CMD_EXIST_JL = "",
             CMD_EXIST_SUFFIX = "", CMD_EXIST_LAST_LINK = "", PRICE_TYPE = "PRICE_TYPE", OLD_PRICE = "OLD_PRICE",
             NEW_PRICE = "NEW_PRICE", SQL_INSERT_COST = "", QTY = "QTY", QTY_IN = "QTY_IN", QTY_FACTOR = "QTY_FACTOR", QTY_OUT = "QTY_OUT",
