@@ -16,6 +16,7 @@ namespace LorveNia
 			this.iyd.ItemClick += new ItemClickEventHandler(this.jgh);
 			this.iyb.ItemClick += new ItemClickEventHandler(this.jgi);
 			this.iye.ItemClick += new ItemClickEventHandler(this.jgj);
+			this.itz.ItemClick += new ItemClickEventHandler(this.jgk);
 			this.iyf.ItemClick += new ItemClickEventHandler(this.jgl);
 			this.iud.ItemClick += new ItemClickEventHandler(this.jgm);
 			this.jba.ItemClick += new ItemClickEventHandler(this.jgn);

@@ -272,6 +272,33 @@ namespace LorveNia
             none.Show();
         }
 
+        /// <summary>
+        /// Inventory screens. Only jgo, jgp, jgq, jgr and jgs set piFormNo, and each sets it to 1.
+        /// The others keep whatever value was set before.
+        /// </summary>
+        partial void jgk(object sender, ItemClickEventArgs e)
+        {
+            if (!ConnectionExists())
+            {
+                return;
+            }
+            this.itz.Enabled = false;
+            pToolBar = LorveNiaEnum.TableMovementText.Insert;
+            Cursor.Current = Cursors.WaitCursor;
+            MDIForm none = new FrmInventory();
+            none.MdiParent = this;
+            none.Text = this.itz.Caption;
+            none.TabCtrl = this.irx;
+            TabPage page = new TabPage();
+            page.Parent = this.irx;
+            page.Text = none.Text;
+            page.Show();
+            none.TabPag = page;
+            childCount++;
+            this.irx.SelectedTab = page;
+            none.Show();
+        }
+
         private void jgl(object sender, ItemClickEventArgs e)
         {
             if (!ConnectionExists())

@@ -72,11 +72,13 @@ namespace LorveNia
 			Add(new TypedTable(), "InventoryLocationR");
 			Add("InventoryLotnumber", "bClosed:b,dDueDate:t,scItem,szName");
 			Add("InventoryManyUnits");
+			Add("InventoryManyUnits1");
 			Add("InventoryPart", "ITEMID_");
 			Add("InventoryPriceAdj", "AdjustedUnitCost:d,CompanyID,CurrencyID,InventoryControl:b,InventoryLocationID,InventoryQuantity:d," +
 				"NewAverageUnitCost:d,NewQuantity:d,NewUnitCost:d,SalesTypeID,UnitCost:d");
 			Add("InventoryPriceAdj1", "AdjustedUnitCost:d,CompanyID,EffectivePeriodFrom:t,InventoryItemID,InventoryLocationID," +
 				"NewAverageUnitCost:d,NewUnitCost:d,SalesTypeID");
+			Add("InventoryPriceLevel");
 			Add("InventoryPrint");
 			Add(new TypedTable(), "InventoryR", "Amount:d,AmountPerQty:d,CategoryCode,CostCode,CostID,Desc,Description,DetailRemark,DirectCD,FreightRD," +
 				"GrossP,ID,InventoryKey,ItemCode,ItemNo,ItemNumber,ItemNumber2,LineAmountR2:d,Location,LocationCode," +
@@ -362,6 +364,8 @@ namespace LorveNia
 		public TypedTable InventoryLocationR => (TypedTable)Tables["InventoryLocationR"];
 		public DataTable InventoryLotnumber => Tables["InventoryLotnumber"];
 		public DataTable InventoryManyUnits => Tables["InventoryManyUnits"];
+		public DataTable InventoryManyUnits1 => Tables["InventoryManyUnits1"];
+		public DataTable InventoryPriceLevel => Tables["InventoryPriceLevel"];
 		public DataTable InventoryPriceAdj => Tables["InventoryPriceAdj"];
 		public DataTable InventoryPriceAdj1 => Tables["InventoryPriceAdj1"];
 		public TypedTable InventoryR => (TypedTable)Tables["InventoryR"];

@@ -698,6 +698,7 @@ namespace LorveNia
             this.algv.GroupSummary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] { new DevExpress.XtraGrid.GridGroupSummaryItem(), new DevExpress.XtraGrid.GridGroupSummaryItem() });
             this.alhl.GroupSummary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] { new DevExpress.XtraGrid.GridGroupSummaryItem() });
             this.alhz.GroupSummary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] { new DevExpress.XtraGrid.GridGroupSummaryItem(), new DevExpress.XtraGrid.GridGroupSummaryItem(), new DevExpress.XtraGrid.GridGroupSummaryItem() });
+            this.InitializeWordComponents();
             this.Controls.Add(this.alan);
             this.alan.Dock = System.Windows.Forms.DockStyle.Fill;
             this.alan.Click += new System.EventHandler(this.alpr);

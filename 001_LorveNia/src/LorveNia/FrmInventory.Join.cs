@@ -89,6 +89,10 @@ namespace LorveNia
             public readonly GridColumn jnh = new GridColumn(), jni = new GridColumn(), jnj = new GridColumn(), jnl = new GridColumn(), jnn = new GridColumn();
             public readonly RepositoryItemLookUpEdit jnm = new RepositoryItemLookUpEdit(), jno = new RepositoryItemLookUpEdit();
             public readonly TextBox jnp = new TextBox();
+            // The item search (FrmInventory.Adds.cs) names the popup's view, code column and search box by words.
+            public GridView viewItems => jnk;
+            public GridColumn colItemCode => jnh;
+            public TextBox txtSearch => jnp;
             public ProductCategoryParts(PopupDataGridProdCat popup)
             {
                 jng = popup.GrdPopupDataGrid;
@@ -102,6 +106,7 @@ namespace LorveNia
                 jnh.Visible = jni.Visible = jnj.Visible = jnl.Visible = jnn.Visible = true;
             }
         }
+        private ProductCategoryParts popupItemSearch => akxe;
         private UnitPopupParts akxi => new UnitPopupParts(unitOfMeasureGrid);
         private struct UnitPopupParts
         {
@@ -110,6 +115,7 @@ namespace LorveNia
             public DevExpress.XtraGrid.GridControl orv => p.gridPopup;
             public GridView ory => p.viewPopup;
             public GridColumn orw => p.colId;
+            public GridColumn orx => p.colName;
         }
 
         // Methods the pieces call by short names.

@@ -314,7 +314,7 @@ namespace LorveNia
             }
             try
             {
-                if (dsMisc.MiscTable.Count > 0)
+                if (dsMisc.MiscTable.Rows.Count > 0)
                 {
                     dsMisc.MiscTable.Clear();
                 }
@@ -804,7 +804,7 @@ namespace LorveNia
             using (FrmLastNumber frmLastNumber = new FrmLastNumber())
             {
                 frmLastNumber.Text = lblItemCode.Text;
-                frmLastNumber.queryID.DataSource = arrayList;
+                frmLastNumber.ListBoxLastNumber.DataSource = arrayList;
                 frmLastNumber.ShowDialog(this);
                 // A chosen number is used only when adding; it is passed through AddNumber before
                 // becoming the new item code.

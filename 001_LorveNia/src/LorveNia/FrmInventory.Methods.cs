@@ -1,0 +1,272 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace LorveNia
+{
+    // The steps the pieces call that no piece holds, written from their callers and the same steps of the sibling
+    // screens. The word names of .8 and .Adds that are the short-named steps are joined to them.
+    public partial class FrmInventory
+    {
+        /// <summary>A line of the lookup combo boxes (.Adds binds them by "itemtype" and "pkey").</summary>
+        private sealed class LookupItem
+        {
+            public LookupItem(string pkey, string itemtype) { this.pkey = pkey; this.itemtype = itemtype; }
+            public string pkey { get; }
+            public string itemtype { get; }
+        }
+
+        // The first change of a field in view mode starts editing as the Edit command does.
+        private void BeginEdit() => AssignEditRecord();
+        private void RefreshToolbar(LorveNiaEnum.RefreshToolbarText state) => alpm(state);
+        // Leaving the shown item through the search popup asks to save pending changes, as the other steps do.
+        private void RestoreItemFields() => alpl();
+        private void BrowseImage() => SelectPicture();
+
+        /// <summary>The fields of the item page are editable only while a record is added or edited.</summary>
+        private void SetControlState()
+        {
+            bool editing = bNew | bEdit;
+            grvDet9.OptionsBehavior.Editable = editing;
+            viewUnits.OptionsBehavior.Editable = editing;
+            txtInvAddress1.ReadOnly = !editing;
+            txtInvAddress2.ReadOnly = !editing;
+            txtWCAddress2.ReadOnly = !editing;
+            cboUnit.Enabled = editing;
+            chkAllLocation.Enabled = true;
+            btnAutoGen.Enabled = editing && btnAutoGen.Enabled;
+        }
+
+        /// <summary>The detail pages show the rows just loaded for the item, and the location summary follows them.</summary>
+        private void RefreshDetailTabs()
+        {
+            gridControl11.RefreshDataSource();
+            ldatagrid5.RefreshDataSource();
+            CalculateLocationSummary();
+        }
+
+        /// <summary>The location view reads the item's location rows that LoadCurrentInventory loaded into dsFixed.</summary>
+        private void FillInventoryLocation()
+        {
+            if (dv22.Table != dsFixed.InventoryLocation)
+                dv22.Table = dsFixed.InventoryLocation;
+            if (myInventLocation.Table != dsFixed.InventoryLocation)
+                myInventLocation.Table = dsFixed.InventoryLocation;
+            txtNoOfLocation.Text = dsFixed.InventoryLocation.Rows.Count.ToString(FrmMain.pszNumberF0);
+        }
+
+        /// <summary>The purchase rows just read are shown with their totals (the grid's summaries over the rows).</summary>
+        private void CalculateTotals()
+        {
+            double quantity = 0.0;
+            double amount = 0.0;
+            DataTable table = dsFixed.PurchaseDetail1;
+            foreach (DataRow row in table.Rows)
+            {
+                if (row.RowState == DataRowState.Deleted)
+                    continue;
+                if (table.Columns.Contains("Quantity") && row["Quantity"] != DBNull.Value)
+                    quantity += Convert.ToDouble(row["Quantity"]);
+                if (table.Columns.Contains("Amount") && row["Amount"] != DBNull.Value)
+                    amount += Convert.ToDouble(row["Amount"]);
+            }
+            txtRegQty.Text = quantity.ToString(FrmMain.pszNumberF);
+            txtAvgQty.Text = amount.ToString(FrmMain.pszNumberF);
+            txtRecord.Text = table.Rows.Count.ToString(FrmMain.pszNumberF0);
+        }
+
+        /// <summary>The purchase report's grid recomputes its rows and summaries after a reload.</summary>
+        private void RefreshSummary()
+        {
+            gridPurchaseDetail.RefreshDataSource();
+        }
+
+        /// <summary>Fills a lookup list with the MiscTable rows of the given kind (its TableName).</summary>
+        private void FillLookupList(string kind, ArrayList list)
+        {
+            foreach (DataRow row in dsMisc.MiscTable.Rows)
+            {
+                if (row.RowState == DataRowState.Deleted)
+                    continue;
+                if (string.Equals(row["TableName"].ToString().Trim(), kind, StringComparison.OrdinalIgnoreCase))
+                    list.Add(new LookupItem(row["Code"].ToString().Trim(), row["Description"].ToString().Trim()));
+            }
+        }
+
+        /// <summary>Reads the item list again with the given command and goes back to the item shown before.</summary>
+        private void LoadItemList(System.Data.Odbc.OdbcCommand command)
+        {
+            if (dvInventory.Count > 0)
+                szCurrentItemCode = dvInventory[BindingContext[dvInventory].Position]["itemcode"].ToString();
+            if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
+                FrmMain.ConnectionStd.Open();
+            try
+            {
+                dvInventory.Table.Clear();
+                dvInventory.Table.Load(command.ExecuteReader());
+            }
+            catch
+            { }
+            FrmMain.ConnectionStd.Close();
+            RestoreItemPosition();
+        }
+
+        /// <summary>Applies the stock list's text filter that was typed (a pending change).</summary>
+        private void RefreshStockList()
+        {
+            bFilterChanged = false;
+            string text = txtStockFilter.Text.Replace("'", "''");
+            if (string.IsNullOrEmpty(text))
+            {
+                dvStockList.RowFilter = chkStockFilter.Checked ? "str2 like '%%'" : "";
+                return;
+            }
+            // The option matches the start of the name; otherwise any part of it.
+            dvStockList.RowFilter = chkStockOption.Checked ? "str2 like '" + text + "%'" : "str2 like '%" + text + "%'";
+        }
+
+        /// <summary>Shows the stored picture of the item shown again.</summary>
+        private void ReloadImage()
+        {
+            if (dvInventory.Count == 0)
+                return;
+            DataRowView row = (DataRowView)BindingContext[dvInventory].Current;
+            LoadPicture((int)row[StringTable.Get(36886)]);
+        }
+
+        /// <summary>A unit option changed in view mode: the units grid's pending edit is posted to its rows.</summary>
+        private void UpdateUnitSettings()
+        {
+            viewUnits.CloseEditor();
+            viewUnits.UpdateCurrentRow();
+            BindingContext[dvManyUnits].EndCurrentEdit();
+        }
+
+        /// <summary>A new item's number must not be taken by another item in the list.</summary>
+        private bool alub()
+        {
+            string code = almy.Text.Trim();
+            int position = BindingContext[alda].Position;
+            for (int i = 0; i < alda.Count; i++)
+            {
+                if (i == position)
+                    continue;
+                if (alda[i][bv.axad(4542)].ToString().Trim() == code)
+                {
+                    string psError = FrmMain.GetWord("Data Sudah Ada");
+                    akvh.SetError(almy, psError);
+                    MessageBox.Show(psError, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                    almy.Select();
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        /// <summary>Recurring save: the item is offered as a template, as the purchase order saves its recurring orders.</summary>
+        private void alut()
+        {
+            if (alda.Count == 0)
+                return;
+            using (FrmRecurring objRecurring = new FrmRecurring())
+            {
+                objRecurring.LoadData("FrmIN_Inventory");
+                objRecurring.AddRecord(almy.Text, Text, "FrmIN_Inventory");
+                objRecurring.bSave = true;
+                objRecurring.ShowDialog(this);
+            }
+        }
+
+        /// <summary>Recurring use: the chosen template item's fields are copied into the item being added.</summary>
+        private void aluu()
+        {
+            string szReference = "";
+            using (FrmRecurring objRecurring = new FrmRecurring())
+            {
+                objRecurring.LoadData("FrmIN_Inventory");
+                objRecurring.ShowDialog(this);
+                szReference = objRecurring.szReference;
+            }
+            if (string.IsNullOrEmpty(szReference))
+                return;
+            string codeColumn = bv.axad(4542);
+            int position = BindingContext[alda].Position;
+            for (int i = 0; i < alda.Count; i++)
+            {
+                if (i == position || alda[i][codeColumn].ToString().Trim() != szReference.Trim())
+                    continue;
+                // Every field but the new item's own number is taken from the template.
+                foreach (DataColumn column in alda.Table.Columns)
+                {
+                    if (column.ColumnName != codeColumn && !column.ReadOnly && !column.AutoIncrement)
+                        alda[position][column.ColumnName] = alda[i][column.ColumnName];
+                }
+                akxw = true;
+                break;
+            }
+        }
+
+        // The unit popup: Enter, F3 or a double-click takes the focused unit, F4 or F6 closes it (as the item popup).
+        private void alul(object sender, KeyEventArgs e)
+        {
+            switch (e.KeyCode)
+            {
+                case Keys.Enter:
+                case Keys.F3:
+                    SelectUnitFromPopup();
+                    break;
+                case Keys.F4:
+                case Keys.F6:
+                    akxj.Close();
+                    cboUnit.Focus();
+                    break;
+            }
+        }
+
+        private void alum(object sender, EventArgs e) => SelectUnitFromPopup();
+
+        private void SelectUnitFromPopup()
+        {
+            GridView view = akxi.ory;
+            if (view.FocusedRowHandle >= 0 && !view.IsGroupRow(view.FocusedRowHandle))
+                cboUnit.SelectedValue = view.GetFocusedRowCellValue(akxi.orw).ToString();
+            akxj.Close();
+            cboUnit.Focus();
+        }
+
+        // The second category popup picks an item as the first one does.
+        private void alvc(object sender, KeyEventArgs e)
+        {
+            switch (e.KeyCode)
+            {
+                case Keys.Enter:
+                case Keys.F3:
+                    SelectSecondPopupItem();
+                    break;
+                case Keys.F4:
+                case Keys.F6:
+                    akxh.Close();
+                    txtItemCode.Focus();
+                    break;
+            }
+        }
+
+        private void alvd(object sender, EventArgs e) => SelectSecondPopupItem();
+
+        private void SelectSecondPopupItem()
+        {
+            Cursor.Current = Cursors.WaitCursor;
+            if (!akxg.jnk.IsGroupRow(akxg.jnk.FocusedRowHandle))
+            {
+                int recordPosition = FrmMain.GetRecordPosition(dvInventory, "itemcode", akxg.jnk.GetFocusedRowCellValue(akxg.jnh).ToString());
+                if (recordPosition != -1)
+                    BindingContext[dvInventory].Position = recordPosition;
+            }
+            akxh.Close();
+            txtItemCode.Focus();
+            Cursor.Current = Cursors.Default;
+        }
+    }
+}
