@@ -405,6 +405,7 @@ namespace LorveNia
             this.alcl = new System.Windows.Forms.TextBox();
             this.alcm = new dsInventory();
             this.alcn = new System.Data.DataView();
+            this.alco = new System.Data.Odbc.OdbcCommand();
             this.alcp = new System.Windows.Forms.ComboBox();
             this.alcq = new System.Windows.Forms.ComboBox();
             this.alcr = new System.Windows.Forms.ComboBox();
