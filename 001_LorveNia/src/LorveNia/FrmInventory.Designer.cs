@@ -405,6 +405,7 @@ namespace LorveNia
             this.alcl = new System.Windows.Forms.TextBox();
             this.alcm = new dsInventory();
             this.alcn = new System.Data.DataView();
+            this.alco = new System.Data.Odbc.OdbcCommand();
             this.alcp = new System.Windows.Forms.ComboBox();
             this.alcq = new System.Windows.Forms.ComboBox();
             this.alcr = new System.Windows.Forms.ComboBox();
@@ -698,6 +699,7 @@ namespace LorveNia
             this.algv.GroupSummary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] { new DevExpress.XtraGrid.GridGroupSummaryItem(), new DevExpress.XtraGrid.GridGroupSummaryItem() });
             this.alhl.GroupSummary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] { new DevExpress.XtraGrid.GridGroupSummaryItem() });
             this.alhz.GroupSummary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] { new DevExpress.XtraGrid.GridGroupSummaryItem(), new DevExpress.XtraGrid.GridGroupSummaryItem(), new DevExpress.XtraGrid.GridGroupSummaryItem() });
+            this.InitializeWordComponents();
             this.Controls.Add(this.alan);
             this.alan.Dock = System.Windows.Forms.DockStyle.Fill;
             this.alan.Click += new System.EventHandler(this.alpr);
