@@ -1097,11 +1097,22 @@ namespace LorveNia
 			this.repositoryItemButtonEdit2.ButtonClick += new ButtonPressedEventHandler(this.sms);
 			this.repositoryItemButtonEdit2.KeyDown += new KeyEventHandler(this.smt);
 			this.repositoryItemButtonEdit2.KeyPress += new KeyPressEventHandler(this.smu);
+			// The column and group panel menus of the views whose layouts GridLayouts keeps offer the reset of the layout.
+			foreach (GridView view in new GridView[] { this.gridView1, this.gridView2, this.gridView3, this.gridView4, this.gridView5, this.gridView6, this.gridView7, this.gridView9 })
+			{
+				view.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.GridView_PopupMenuShowing);
+				view.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.GridView_GroupPanelMenuShowing);
+			}
 
 			// The form.
 			this.ClientSize = new Size(1000, 650);
 			this.Controls.Add(this.tabControl1);
 			this.Name = "FrmSalesDemoSELMEZA";
+			// As on the sibling screens: FrmMain's toolbar reaches the screen through its BackColor (shn), and
+			// activating the screen sets the toolbar for its current page (sin).
+			this.Activated += new EventHandler(this.FrmCustomerNew_Load);
+			this.Enter += new EventHandler(this.FrmCustomerNew_Load);
+			this.BackColorChanged += new EventHandler(this.shn);
 			this.Closing += new System.ComponentModel.CancelEventHandler(this.FrmSalesDemoSELMEZA_Closing);
 			this.Load += new EventHandler(this.FrmSalesDemoSELMEZA_Load);
 			this.Resize += new EventHandler(this.FrmSalesDemoSELMEZA_Resize);
