@@ -1,0 +1,59 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Data.Odbc;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace LorveNia
+{
+    // Names that the pieces .2 to .6 use and no piece declares: the commands, lists, flags and
+    // positions of the requisition screen, typed from their uses.
+    public partial class FrmPurchaseReq
+    {
+        // Commands of the header, the lines and the serial rows (.2 InitializeCommands, .3 saves).
+        private OdbcCommand cmdQuery = new OdbcCommand(), cmdQuery2 = new OdbcCommand(), cmdCheck = new OdbcCommand(), cmdDelete = new OdbcCommand();
+        private OdbcCommand cmdInsert = new OdbcCommand(), cmdUpdate = new OdbcCommand(), cmdInsertDetail = new OdbcCommand(), cmdUpdateDetail = new OdbcCommand();
+        private OdbcCommand cmdDetail = new OdbcCommand(), cmdDetailDelete = new OdbcCommand(), cmd4Update = new OdbcCommand(), cmdHeader = new OdbcCommand();
+        private OdbcCommand cmdHeader4Insert = new OdbcCommand(), cmdHeader4Update = new OdbcCommand(), cmdHeaderKey = new OdbcCommand(), cmdSavedStamp = new OdbcCommand();
+        private OdbcCommand cmdSNQ = new OdbcCommand(), cmdSelectByCode = new OdbcCommand(), cmdSelectById = new OdbcCommand(), cmdSelectByNo = new OdbcCommand();
+        private OdbcCommand cmdSelectList = new OdbcCommand(), cmdSelectPeriod1 = new OdbcCommand(), cmdSelectPeriod2 = new OdbcCommand(), cmdSelectPeriod3 = new OdbcCommand();
+        private OdbcCommand cmdSelectRecent = new OdbcCommand(), cmdUpdateFlag = new OdbcCommand();
+        // Commands of the report and search pieces (.4, .5).
+        private OdbcCommand syi = new OdbcCommand(), syl = new OdbcCommand(), syo = new OdbcCommand(), syp = new OdbcCommand(), syq = new OdbcCommand(), sys = new OdbcCommand();
+        private OdbcDataReader reader, syu, SqlReaderStamp;
+
+        private GeneralPurpose gpOC = new GeneralPurpose(), szc = new GeneralPurpose();
+        private RepAccount syc = new RepAccount();
+        private DataRowView drHeader, syz;
+        private DialogResult dr;
+        private Hashtable htAdd = new Hashtable();
+
+        // Lookup lists: each grid editor and lookup gets its own list (.2 Load).
+        private ArrayList formatList = new ArrayList(), formatListCopy = new ArrayList(), projectList = new ArrayList(), projectListDetail = new ArrayList();
+        private ArrayList unitList = new ArrayList(), unitListA = new ArrayList(), unitListB = new ArrayList(), unitListSearch = new ArrayList();
+        private ArrayList categoryList = new ArrayList(), categoryListDetail = new ArrayList(), categoryListSearch = new ArrayList(), categoryListApproval = new ArrayList();
+        private ArrayList locationList = new ArrayList(), locationListDetail = new ArrayList(), statusList = new ArrayList(), priorityList = new ArrayList();
+        private ArrayList requesterList = new ArrayList(), requesterListDetail = new ArrayList(), psFormName = new ArrayList(), psMenuFile = new ArrayList();
+        private ArrayList tag = new ArrayList(), tah = new ArrayList(), tai = new ArrayList(), tao = new ArrayList(), tap = new ArrayList(), taq = new ArrayList();
+        private ArrayList tas = new ArrayList(), tat = new ArrayList(), tau = new ArrayList(), taw = new ArrayList();
+
+        // Layout streams of the grids (.4 SaveLayoutNow).
+        private System.IO.MemoryStream tgc = new System.IO.MemoryStream(), tgd = new System.IO.MemoryStream();
+
+        // State of the record and of the form.
+        private bool bFirstTime, bIsReportThere, DoTransaction, hasChanges, isLoading = true, loaded, ptDirty, ptNextDay, ptSerialDirty, resizePending;
+        private bool Stage, StatusEdit, StatusModify, StatusNew, StatusNormal;
+        private bool szd, sze, szf, szh, szi, szj, szk, szl, szm, szn, szo, szp, szq, szr, szs, tgf;
+        private int iCurrentPosition, iHeaderPosition, iNewPosition, savedWidth, savedHeight, szt, szu, szv, szw, szz, taa;
+        private string edtNumber2Retrieve, FindDocNo, formatKey, tab, tac, tad, tae, tge;
+        private Color approveBackColor, clrBack, formBackColor, syy;
+        private LorveNiaEnum.RefreshToolbarText toolbarState, syw, eDefaultToolbar;
+
+        // The toolbar of the requisition takes the shared colour step of .3 (RefreshColor).
+        private void RefreshToolbar(LorveNiaEnum.RefreshToolbarText toolbarText) { RefreshColor(toolbarText); }
+        private void tgx(LorveNiaEnum.RefreshToolbarText toolbarText) { RefreshColor(toolbarText); }
+        // Report editing is the designer of .5 (DesignReport).
+        private void ReportEdit() { DesignReport(); }
+    }
+}
