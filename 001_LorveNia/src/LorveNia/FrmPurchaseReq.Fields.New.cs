@@ -42,13 +42,54 @@ namespace LorveNia
         private System.IO.MemoryStream tgc = new System.IO.MemoryStream(), tgd = new System.IO.MemoryStream();
 
         // State of the record and of the form.
-        private bool bFirstTime, bIsReportThere, DoTransaction, hasChanges, isLoading = true, loaded, ptDirty, ptNextDay, ptSerialDirty, resizePending;
+        private bool bFirstTime, bIsReportThere, hasChanges, isLoading = true, loaded, ptDirty, ptNextDay, ptSerialDirty, resizePending;
         private bool Stage, StatusEdit, StatusModify, StatusNew, StatusNormal;
-        private bool szd, sze, szf, szh, szi, szj, szk, szl, szm, szn, szo, szp, szq, szr, szs, tgf;
+        private bool szh, szi, szj, szk, szl, szm, szn, szo, szp, szq, szr, szs, tgf;
         private int iCurrentPosition, iHeaderPosition, iNewPosition, savedWidth, savedHeight, szt, szu, szv, szw, szz, taa;
         private string edtNumber2Retrieve, FindDocNo, formatKey, tab, tac, tad, tae, tge;
         private Color approveBackColor, clrBack, formBackColor, syy;
         private LorveNiaEnum.RefreshToolbarText toolbarState, syw, eDefaultToolbar;
+
+
+        // The pieces .4 to .6 name the record's states szf (new), szd (modify), sze (serial rows
+        // changed) and szk (the transaction goes on); .3 names them StatusNew, StatusModify,
+        // ptSerialDirty and DoTransaction.
+        private bool szf { get => StatusNew; set => StatusNew = value; }
+        private bool szd { get => StatusModify; set => StatusModify = value; }
+        private bool sze { get => ptSerialDirty; set => ptSerialDirty = value; }
+        private bool DoTransaction { get => szk; set => szk = value; }
+
+        // The unit popup (popupGrid, shown through popup) under the short names of .6.
+        private class UMNames
+        {
+            readonly PopupDataGridUM p;
+            internal UMNames(PopupDataGridUM p) { this.p = p; }
+            internal DevExpress.XtraGrid.GridControl orv { get { return p.gridPopup; } }
+            internal DevExpress.XtraGrid.Views.Grid.GridView ory { get { return p.viewPopup; } }
+            internal DevExpress.XtraGrid.Columns.GridColumn orw { get { return p.colId; } }
+        }
+        private UMNames sza { get { return new UMNames(popupGrid); } }
+        private Popup szb { get { return popup; } }
+        private void FilterPopup_KeyDown(object sender, KeyEventArgs e) { goOnUnitPopupKeyDown(sender, e); }
+        private void FilterPopup_DoubleClick(object sender, EventArgs e) { goOnUnitPopupClick(sender, e); }
+
+        // Steps that the pieces call under two names: joined to the piece that holds the work.
+        private void tgm() { Edit(); }                                   // .3 Edit: the record goes into modify mode
+        private void Error(string message) { RollbackWithMessage(message); } // .5: stops the transaction
+        private void LoadRequest(string pszRef) { LoadDataRequiement(pszRef); } // .4: the lines of one requisition
+        private void thh() { LoadDataResults(); }                        // .4: the search page's lists
+        private void tgn() { LoadDataResults(); }
+        private void thf() { ShowStatus(); }                             // .4: the record count of the page shown
+        private void tia() { RefreshMiscCombo(); }                       // .4: fills tas for the current line
+        private string tiv(string code) { return FindDescription(code); } // .5: the item's description, empty if none
+        private void tif() { FillDesignDataFromDatabase(); }             // .5: report data, parent/child layout, entry page
+        private void tih() { FillDesignDataFromList(); }                 // .5: the same from the search page's list
+        private void tie() { LoadReportRowsFromDatabase(); }             // .5: report rows, flat layout, entry page
+        private void tig() { LoadReportRowsFromList(); }                 // .5: the same from the search page's list
+        private void tjb() { PrintReport(); }                            // .4: prints or previews the chosen report
+        private void reportItem_Click() { PrintReport(); }
+        private void FrmPurchaseReq_SizeChanged(object sender, EventArgs e) { ResizeAndFocus(sender, e); } // .5
+        private void OnFormActivated(object sender, EventArgs e) { StartDelayedShow(sender, e); }        // .5
 
         // The toolbar of the requisition takes the shared colour step of .3 (RefreshColor).
         private void RefreshToolbar(LorveNiaEnum.RefreshToolbarText toolbarText) { RefreshColor(toolbarText); }

@@ -175,6 +175,7 @@ namespace LorveNia
 				"com_trn_date:t,createddate:t,Date:t,DiscAmt:d,DiscountStr,DiscRate:d,DocNbr,DriverId,FreNumber," +
 				"InvoiceNbr,LastEditby,PLName,PPName,qty_request:d,RefCode,RefNo,Status,SubTotal:d,TaxAmount:d," +
 				"TaxAmt00:d,TaxDate:t,Total:d,total_transport:d,TotalAmount:d,UserCode,VendorId,VendorName");
+			Add("PurchaseReq");
 			Add("PurchaseReqDetail");
 			Add("PurchaseView", "CheckBy,CurrencyCode,DepartmentCode,InvoiceDate:t,LocationCode,ProjectCode,ReceivedDate:t,RefNo," +
 				"Status,Subtotal:d,Tax:d,TaxCurrency,TaxStatus,Term,TotalAmount:d,UserCode,VendorName");
@@ -399,6 +400,7 @@ namespace LorveNia
 		public DataTable PurchaseExGL => Tables["PurchaseExGL"];
 		public DataTable PurchaseLP => Tables["PurchaseLP"];
 		public DataTable PurchaseR => Tables["PurchaseR"];
+		public DataTable PurchaseReq => Tables["PurchaseReq"];
 		public DataTable PurchaseReqDetail => Tables["PurchaseReqDetail"];
 		public DataTable PurchaseView => Tables["PurchaseView"];
 		public DataTable RepairDetail => Tables["RepairDetail"];
