@@ -87,8 +87,8 @@ namespace LorveNia
         private string aeyu;
         private string aeyv;
         private System.Windows.Forms.DialogResult aeyx;
-        private System.Collections.ArrayList aeyy = new System.Collections.ArrayList();
-        private System.Collections.ArrayList aeyz = new System.Collections.ArrayList();
+        private System.Collections.ArrayList aeyy => pbCom;
+        private System.Collections.ArrayList aeyz => lstPORep;
         private System.Collections.ArrayList aeze = new System.Collections.ArrayList();
         private System.Collections.ArrayList aezf = new System.Collections.ArrayList();
         private System.Collections.ArrayList aezj = new System.Collections.ArrayList();
@@ -122,7 +122,7 @@ namespace LorveNia
         private System.Windows.Forms.DateTimePicker afcf = new System.Windows.Forms.DateTimePicker();
         private System.Data.DataView afcg = new System.Data.DataView();
         private System.Windows.Forms.CheckBox afch = new System.Windows.Forms.CheckBox();
-        private System.Windows.Forms.ComboBox afci = new System.Windows.Forms.ComboBox();
+        private System.Windows.Forms.ComboBox afci => cboPORep;
         private System.Windows.Forms.CheckBox afcj = new System.Windows.Forms.CheckBox();
         private System.Windows.Forms.ComboBox afcl = new System.Windows.Forms.ComboBox();
         private System.Windows.Forms.TextBox afcm = new System.Windows.Forms.TextBox();
@@ -423,7 +423,7 @@ namespace LorveNia
         private System.Windows.Forms.Panel panelPOEntry = new System.Windows.Forms.Panel();
         private System.Windows.Forms.Panel panelPOSummary = new System.Windows.Forms.Panel();
         private System.Collections.ArrayList pbCom = new System.Collections.ArrayList();
-        private string pbRepType;
+        private string pbRepType => bv.axad(96524);
         private bool pendingResize;
         private bool poAddNew;
         private int poControlFont;

@@ -196,33 +196,7 @@ namespace LorveNia
             return false;
         }
 
-        /// <summary>Opens the selected report of afci in the designer, as PODesign does for the order panel.</summary>
-        private void ProductOrderChangeReportEdit()
-        {
-            if (afci.SelectedValue == null) return;
-            int id = int.Parse(afci.SelectedValue.ToString());
-            aevm = new DevExpress.XtraReports.UI.XtraReport();
-            aexd.CreateReport(aevm, id);
-            aflb = afci.Text;
-            ReportDesigner designer = new ReportDesigner();
-            designer.iID = id;
-            designer.szRepType = bv.axad(96524);
-            designer.xrDesignPanel.OpenReport(aevm);
-            try { designer.ShowDialog(); }
-            finally
-            {
-                if (!string.IsNullOrEmpty(designer.szNewName))
-                {
-                    // The list is read again so the report saved under the new name is in it.
-                    afci.DataSource = null;
-                    aeyy.Clear();
-                    aexd.SetComboBoxRep(bv.axad(96524), aeyy);
-                    afci.DataSource = aeyy;
-                    afci.SelectedIndex = afci.FindString(designer.szNewName);
-                }
-                designer.Dispose();
-            }
-        }
+        private void ProductOrderChangeReportEdit() { PODesign(); }
 
         /// <summary>The count of the list shown in the order panel goes to the status bar.</summary>
         private void propertyPO()
