@@ -137,7 +137,6 @@ namespace LorveNia
 		partial void Wire9();
 		partial void WireFileMenu();
 		partial void Wire7Screens();
-		partial void Wire10Screens();
 		partial void Wire11Screens();
 		partial void Wire12Screens();
 		partial void Wire7Customer();
@@ -1200,7 +1199,6 @@ namespace LorveNia
 			Wire9();
 			WireFileMenu();
 			Wire7Screens();
-			Wire10Screens();
 			Wire11Screens();
 			Wire12Screens();
 			Wire7Customer();
