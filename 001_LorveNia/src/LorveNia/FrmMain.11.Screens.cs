@@ -9,36 +9,10 @@ namespace LorveNia
     {
 		partial void Wire11Screens()
 		{
-			this.bbiPurchaseReq.ItemClick += new ItemClickEventHandler(this.bbiPurchaseReq_ItemClick);
 			this.bbiPurchaceRG1C.ItemClick += new ItemClickEventHandler(this.bbiPurchaceRG1C_ItemClick);
 			this.bbiPurchaceRG1CM.ItemClick += new ItemClickEventHandler(this.bbiPurchaceRG1CM_ItemClick);
 			this.bbiPurchaceRG2C.ItemClick += new ItemClickEventHandler(this.bbiPurchaceRG2C_ItemClick);
 		}
-
-        // การเคลื่อนไหวของ Menu
-        //ทะเบียน Item
-        private void bbiPurchaseReq_ItemClick(object sender, ItemClickEventArgs e)
-        {
-            // In the purchase handlers the cursor is changed before the button is disabled; the
-            // order of these two lines makes no difference to the outcome.
-            if (!ConnectionExists()) return;
-
-            Cursor.Current = Cursors.WaitCursor;
-            bbiPurchaseReq.Enabled = false;
-            pToolBar = LorveNiaEnum.TableMovementText.InventoryWorkSheet;
-            MDIForm childForm = new FrmPurchaseReq();
-            childForm.MdiParent = this;
-            childForm.Text = bbiPurchaseReq.Caption;
-            childForm.TabCtrl = tabFormControl1;
-            TabPage t = new TabPage();
-            t.Parent = tabFormControl1;
-            t.Text = childForm.Text;
-            t.Show();
-            childForm.TabPag = t;
-            childCount += 1;
-            tabFormControl1.SelectedTab = t;
-            childForm.Show();
-        }
 
         /// <summary>
         /// This opens FrmPurchaseOrderRG1C in mode 1; bbiPurchaceRG1CM below opens the same form in

@@ -15,6 +15,7 @@ namespace LorveNia
 			this.bbiRepairCheckEQ.ItemClick += new ItemClickEventHandler(this.bbiRepairCheckEQ_ItemClick);
 			this.bbiInventoryAging.ItemClick += new ItemClickEventHandler(this.bbiInventoryAging_ItemClick);
 			this.bbiInventoryMoveFG.ItemClick += new ItemClickEventHandler(this.bbiInventoryMoveFG_ItemClick);
+			this.bbiPurchaseReq.ItemClick += new ItemClickEventHandler(this.bbiPurchaseReq_ItemClick);
 			this.bbiPurchaseReqOS.ItemClick += new ItemClickEventHandler(this.bbiPurchaseReqOS_ItemClick);
 			this.bbiPurchaseCanPO.ItemClick += new ItemClickEventHandler(this.bbiPurchaseCanPO_ItemClick);
 			this.bbiInventoryKit.ItemClick += new ItemClickEventHandler(this.bbiInventoryKit_ItemClick);

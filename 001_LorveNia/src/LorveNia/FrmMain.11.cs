@@ -184,6 +184,31 @@ namespace LorveNia
             childForm.Show();
         }
 
+        // การเคลื่อนไหวของ Menu
+        //ทะเบียน Item
+        private void bbiPurchaseReq_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            // In the purchase handlers the cursor is changed before the button is disabled; the
+            // order of these two lines makes no difference to the outcome.
+            if (!ConnectionExists()) return;
+
+            Cursor.Current = Cursors.WaitCursor;
+            bbiPurchaseReq.Enabled = false;
+            pToolBar = LorveNiaEnum.TableMovementText.InventoryWorkSheet;
+            MDIForm childForm = new FrmPurchaseReq();
+            childForm.MdiParent = this;
+            childForm.Text = bbiPurchaseReq.Caption;
+            childForm.TabCtrl = tabFormControl1;
+            TabPage t = new TabPage();
+            t.Parent = tabFormControl1;
+            t.Text = childForm.Text;
+            t.Show();
+            childForm.TabPag = t;
+            childCount += 1;
+            tabFormControl1.SelectedTab = t;
+            childForm.Show();
+        }
+
         //ทะเบียน Item นอก Stock
         private void bbiPurchaseReqOS_ItemClick(object sender, ItemClickEventArgs e)
         {

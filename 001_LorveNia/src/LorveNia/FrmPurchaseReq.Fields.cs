@@ -34,8 +34,8 @@ namespace LorveNia
         private ArrayList unitList = new ArrayList(), unitListA = new ArrayList(), unitListB = new ArrayList(), unitListSearch = new ArrayList();
         private ArrayList categoryList = new ArrayList(), categoryListDetail = new ArrayList(), categoryListSearch = new ArrayList(), categoryListApproval = new ArrayList();
         private ArrayList locationList = new ArrayList(), locationListDetail = new ArrayList(), statusList = new ArrayList(), priorityList = new ArrayList();
-        private ArrayList requesterList = new ArrayList(), requesterListDetail = new ArrayList(), psFormName = new ArrayList(), psMenuFile = new ArrayList();
-        private ArrayList tag = new ArrayList(), tah = new ArrayList(), tai = new ArrayList(), tao = new ArrayList(), tap = new ArrayList(), taq = new ArrayList();
+        private ArrayList requesterList = new ArrayList(), requesterListDetail = new ArrayList();
+        private ArrayList tai = new ArrayList(), tao = new ArrayList(), tap = new ArrayList(), taq = new ArrayList();
         private ArrayList tas = new ArrayList(), tat = new ArrayList(), tau = new ArrayList(), taw = new ArrayList();
 
         // Layout streams of the grids (.4 SaveLayoutNow).
@@ -45,9 +45,11 @@ namespace LorveNia
         private bool bFirstTime, bIsReportThere, hasChanges, isLoading = true, loaded, ptDirty, ptNextDay, ptSerialDirty, resizePending;
         private bool Stage, StatusEdit, StatusModify, StatusNew, StatusNormal;
         private bool szh, szi, szj, szk, szl, szm, szn, szo, szp, szq, szr, szs, tgf;
-        private int iCurrentPosition, iHeaderPosition, iNewPosition, savedWidth, savedHeight, szt, szu, szv, szw, szz, taa;
-        private string edtNumber2Retrieve, FindDocNo, formatKey, tab, tac, tad, tae, tge;
-        private Color approveBackColor, clrBack, formBackColor, syy;
+        private int iCurrentPosition, iHeaderPosition, iNewPosition, savedWidth, savedHeight, szt, szu, szv, szw, taa;
+        private string edtNumber2Retrieve, FindDocNo, formatKey, tab, tac, tad, tge;
+        private Color approveBackColor, formBackColor, syy;
+        // The form's colour taken once the Load is done (.2), put back by each toolbar action (.3).
+        private Color clrBack { get => formBackColor; set => formBackColor = value; }
         private LorveNiaEnum.RefreshToolbarText toolbarState, syw, eDefaultToolbar;
 
 
@@ -90,6 +92,145 @@ namespace LorveNia
         private void reportItem_Click() { PrintReport(); }
         private void FrmPurchaseReq_SizeChanged(object sender, EventArgs e) { ResizeAndFocus(sender, e); } // .5
         private void OnFormActivated(object sender, EventArgs e) { StartDelayedShow(sender, e); }        // .5
+
+
+        // The report list of the format combo (.2 formatList, .5 tag), the copy it is pointed at
+        // while the list is refilled (formatListCopy, tah), and the report type key (formatKey,
+        // tae); .3 passes the two lists to DeleteReport as psFormName and psMenuFile.
+        private ArrayList tag { get => formatList; set => formatList = value; }
+        private ArrayList tah { get => formatListCopy; set => formatListCopy = value; }
+        private ArrayList psFormName { get => formatList; set => formatList = value; }
+        private ArrayList psMenuFile { get => formatListCopy; set => formatListCopy = value; }
+        private string tae { get => formatKey; set => formatKey = value; }
+
+        // The item search of the .2 piece: its grid view, its unit lookup and its code and name columns.
+        private class ItemSearchPanel
+        {
+            internal readonly DevExpress.XtraGrid.Views.Grid.GridView ItemView = new DevExpress.XtraGrid.Views.Grid.GridView();
+            internal readonly DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit UnitLookup = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+            internal readonly DevExpress.XtraGrid.Columns.GridColumn CodeColumn = new DevExpress.XtraGrid.Columns.GridColumn(), NameColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+            internal ItemSearchPanel() { ItemView.Columns.AddRange(new[] { CodeColumn, NameColumn }); }
+        }
+        private readonly ItemSearchPanel itemSearch = new ItemSearchPanel();
+
+        /// <summary>Keeps taa, the position in the requisitions that .4 writes back to, equal to dvLookUP's.</summary>
+        private void dvLookUP_PositionChanged(object sender, EventArgs e)
+        {
+            this.taa = this.BindingContext[dvLookUP].Position;
+        }
+
+        // A form that is still loading takes no edit: the grid and field handlers that put the
+        // record into modify mode (Edit, tgm) fire while the lists are filled.
+        private bool IsLocked => isLoading;
+
+        // Before leaving (closing) a record with unsaved lines, the question of .3 RecordMove.
+        private void tgw() { RecordMove(); }
+        // A new number is checked (and taken) before the first save (.4 UpdateVoucherNumber).
+        private bool Verify() { return UpdateVoucherNumber(); }
+        // After a restore or a delete the lines of the number shown are read again.
+        private void CheckEditNumber(string number) { LoadRequest(number); }
+        // The record count in the status bar follows the change at once (.4 ShowStatus).
+        private void TmrRefresh_Tick() { ShowStatus(); }
+        private void SetModified(bool modified) { ptDirty = modified; }
+
+        /// <summary>Moving through the requisitions is possible only when the list has rows.</summary>
+        private void SetNavigationEnabled(bool enabled)
+        {
+            cboRequestNo.Enabled = enabled;
+        }
+
+        /// <summary>The approve button acts on a requisition that is shown and not being edited.</summary>
+        private void UpdateButtons()
+        {
+            btnApprove.Enabled = tblHeader.Count > 0 && !StatusNew && !StatusModify;
+        }
+
+        /// <summary>Opens or closes the requisition's entry: the lines grid and the header's fields.</summary>
+        private void SetEnable(bool enable)
+        {
+            goEnableGrid(enable);
+            dtpDate.Enabled = enable;
+            dateTimePicker1.Enabled = enable;
+            cboProject.Enabled = enable;
+            cboUserName.Enabled = enable;
+            lookupLocation.Enabled = enable;
+            lookupCategory.Enabled = enable;
+            cboExtra1.Enabled = enable;
+            cboExtra2.Enabled = enable;
+            chkGenSerial.Enabled = enable;
+            btnApprove.Enabled = !enable;
+        }
+
+        /// <summary>
+        /// Fills the current line (szz) from the item read by cmdSelectByCode, as the inventory
+        /// requisition fills its line (FrmInventoryReq Getinventory): code, description, unit,
+        /// quantity 1, location, type, set flag and price.
+        /// </summary>
+        private void tib(string sItemID)
+        {
+            double price = 0;
+            if (this.szz == -1)
+                return;
+            DataRow row = this.teq[this.szz].Row;
+            row[bv.axad(4542)] = sItemID;
+            if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
+            {
+                FrmMain.ConnectionStd.Open();
+            }
+            cmdSelectByCode.Parameters[bv.axad(4542)].Value = sItemID;
+            OdbcDataReader item = cmdSelectByCode.ExecuteReader();
+            while (item.Read())
+            {
+                try
+                {
+                    if (FrmMain.pbIsEngThai && FrmMain.psLanguage == bv.axad(4583))
+                    {
+                        row[bv.axad(4525)] = item[bv.axad(58531)];
+                    }
+                    else
+                    {
+                        row[bv.axad(4525)] = item[bv.axad(59208)];
+                    }
+                    row[bv.axad(16602)] = 1;
+                    row[bv.axad(18279)] = FrmMain.pszLocation;
+                    row[bv.axad(33108)] = item[bv.axad(33108)];
+                    try
+                    {
+                        row[bv.axad(18387)] = item[bv.axad(58779)].ToString();
+                    }
+                    catch
+                    {
+                        row[bv.axad(18387)] = ((MiscTable)unitList[0]).Code;
+                    }
+                    try
+                    {
+                        price = double.Parse(item[bv.axad(33032)].ToString());
+                    }
+                    catch
+                    {
+                        price = 0;
+                    }
+                    try
+                    {
+                        row[bv.axad(53722)] = (bool)item[bv.axad(53722)];
+                    }
+                    catch
+                    {
+                        row[bv.axad(53722)] = false;
+                    }
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                }
+            }
+            item.Close();
+            row[bv.axad(84158)] = price;
+            row[bv.axad(18336)] = price;
+            this.teq[this.szz].EndEdit();
+            FrmMain.ConnectionStd.Close();
+            this.tdf.RefreshDataSource();
+        }
 
         // The toolbar of the requisition takes the shared colour step of .3 (RefreshColor).
         private void RefreshToolbar(LorveNiaEnum.RefreshToolbarText toolbarText) { RefreshColor(toolbarText); }
