@@ -44,13 +44,26 @@ namespace LorveNia
         // State of the record and of the form.
         private bool bFirstTime, bIsReportThere, hasChanges, isLoading = true, loaded, ptDirty, ptNextDay, ptSerialDirty, resizePending;
         private bool Stage, StatusEdit, StatusModify, StatusNew, StatusNormal;
-        private bool szh, szi, szj, szk, szl, szm, szn, szo, szp, szq, szr, szs, tgf;
-        private int iCurrentPosition, iHeaderPosition, iNewPosition, savedWidth, savedHeight, szt, szu, szv, szw, taa;
+        private bool szh, szi, szj, szk, szm, szn, szo, szp, szq, szr, szs, tgf;
+        private int iCurrentPosition, iHeaderPosition, iNewPosition, szt, szu, taa;
         private string edtNumber2Retrieve, FindDocNo, formatKey, tab, tac, tad, tge;
         private Color approveBackColor, formBackColor, syy;
         // The form's colour taken once the Load is done (.2), put back by each toolbar action (.3).
         private Color clrBack { get => formBackColor; set => formBackColor = value; }
-        private LorveNiaEnum.RefreshToolbarText toolbarState, syw, eDefaultToolbar;
+        private LorveNiaEnum.RefreshToolbarText toolbarState;
+        // The toolbar state the Load sets (.2 toolbarState), which a save, a restore (.3) and the
+        // entry page (.4) go back to.
+        private LorveNiaEnum.RefreshToolbarText eDefaultToolbar { get => toolbarState; set => toolbarState = value; }
+        private LorveNiaEnum.RefreshToolbarText syw { get => toolbarState; set => toolbarState = value; }
+        // The list is loaded (.2 loaded); .4 checks it as szl before reading the lines of the
+        // requisition chosen in the list.
+        private bool szl { get => loaded; set => loaded = value; }
+        // The form's size as the designer gave it (FrmPurchaseReq.cs originalWidth and
+        // originalHeight), which .2 (savedWidth, savedHeight) and .4, .5 (szw, szv) save and read.
+        private int savedWidth { get => originalWidth; set => originalWidth = value; }
+        private int savedHeight { get => originalHeight; set => originalHeight = value; }
+        private int szw { get => originalWidth; set => originalWidth = value; }
+        private int szv { get => originalHeight; set => originalHeight = value; }
 
 
         // The pieces .4 to .6 name the record's states szf (new), szd (modify), sze (serial rows
@@ -158,7 +171,6 @@ namespace LorveNia
             cboExtra1.Enabled = enable;
             cboExtra2.Enabled = enable;
             chkGenSerial.Enabled = enable;
-            btnApprove.Enabled = !enable;
         }
 
         /// <summary>
