@@ -1,0 +1,253 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Data.Odbc;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace LorveNia
+{
+    // Names that the pieces .2 to .6 use and no piece declares: the commands, lists, flags and
+    // positions of the requisition screen, typed from their uses.
+    public partial class FrmPurchaseReq
+    {
+        // Commands of the header, the lines and the serial rows (.2 InitializeCommands, .3 saves).
+        private OdbcCommand cmdQuery = new OdbcCommand(), cmdQuery2 = new OdbcCommand(), cmdCheck = new OdbcCommand(), cmdDelete = new OdbcCommand();
+        private OdbcCommand cmdInsert = new OdbcCommand(), cmdUpdate = new OdbcCommand(), cmdInsertDetail = new OdbcCommand(), cmdUpdateDetail = new OdbcCommand();
+        private OdbcCommand cmdDetail = new OdbcCommand(), cmdDetailDelete = new OdbcCommand(), cmd4Update = new OdbcCommand(), cmdHeader = new OdbcCommand();
+        private OdbcCommand cmdHeader4Insert = new OdbcCommand(), cmdHeader4Update = new OdbcCommand(), cmdHeaderKey = new OdbcCommand(), cmdSavedStamp = new OdbcCommand();
+        private OdbcCommand cmdSNQ = new OdbcCommand(), cmdSelectByCode = new OdbcCommand(), cmdSelectById = new OdbcCommand(), cmdSelectByNo = new OdbcCommand();
+        private OdbcCommand cmdSelectList = new OdbcCommand(), cmdSelectPeriod1 = new OdbcCommand(), cmdSelectPeriod2 = new OdbcCommand(), cmdSelectPeriod3 = new OdbcCommand();
+        private OdbcCommand cmdSelectRecent = new OdbcCommand(), cmdUpdateFlag = new OdbcCommand();
+        // Commands of the report and search pieces (.4, .5).
+        private OdbcCommand syi = new OdbcCommand(), syl = new OdbcCommand(), syo = new OdbcCommand(), syp = new OdbcCommand(), syq = new OdbcCommand(), sys = new OdbcCommand();
+        private OdbcDataReader reader, syu, SqlReaderStamp;
+
+        private GeneralPurpose gpOC = new GeneralPurpose(), szc = new GeneralPurpose();
+        private RepAccount syc = new RepAccount();
+        private DataRowView drHeader, syz;
+        private DialogResult dr;
+        private Hashtable htAdd = new Hashtable();
+
+        // Lookup lists: each grid editor and lookup gets its own list (.2 Load).
+        private ArrayList formatList = new ArrayList(), formatListCopy = new ArrayList(), projectList = new ArrayList(), projectListDetail = new ArrayList();
+        private ArrayList unitList = new ArrayList(), unitListA = new ArrayList(), unitListB = new ArrayList(), unitListSearch = new ArrayList();
+        private ArrayList categoryList = new ArrayList(), categoryListDetail = new ArrayList(), categoryListSearch = new ArrayList(), categoryListApproval = new ArrayList();
+        private ArrayList locationList = new ArrayList(), locationListDetail = new ArrayList(), statusList = new ArrayList(), priorityList = new ArrayList();
+        private ArrayList requesterList = new ArrayList(), requesterListDetail = new ArrayList();
+        private ArrayList tai = new ArrayList(), tao = new ArrayList(), tap = new ArrayList(), taq = new ArrayList();
+        private ArrayList tas = new ArrayList(), tat = new ArrayList(), tau = new ArrayList(), taw = new ArrayList();
+
+        // Layout streams of the grids (.4 SaveLayoutNow).
+        private System.IO.MemoryStream tgc = new System.IO.MemoryStream(), tgd = new System.IO.MemoryStream();
+
+        // State of the record and of the form.
+        private bool bFirstTime, bIsReportThere, hasChanges, isLoading = true, loaded, ptDirty, ptNextDay, ptSerialDirty, resizePending;
+        private bool Stage, StatusEdit, StatusModify, StatusNew, StatusNormal;
+        private bool szh, szi, szj, szk, szm, szn, szo, szp, szq, szr, szs, tgf;
+        private int iCurrentPosition, iHeaderPosition, iNewPosition, szt, szu, taa;
+        private string edtNumber2Retrieve, FindDocNo, formatKey, tab, tac, tad, tge;
+        private Color approveBackColor, formBackColor, syy;
+        // The form's colour taken once the Load is done (.2), put back by each toolbar action (.3).
+        private Color clrBack { get => formBackColor; set => formBackColor = value; }
+        private LorveNiaEnum.RefreshToolbarText toolbarState;
+        // The toolbar state the Load sets (.2 toolbarState), which a save, a restore (.3) and the
+        // entry page (.4) go back to.
+        private LorveNiaEnum.RefreshToolbarText eDefaultToolbar { get => toolbarState; set => toolbarState = value; }
+        private LorveNiaEnum.RefreshToolbarText syw { get => toolbarState; set => toolbarState = value; }
+        // The list is loaded (.2 loaded); .4 checks it as szl before reading the lines of the
+        // requisition chosen in the list.
+        private bool szl { get => loaded; set => loaded = value; }
+        // The form's size as the designer gave it (FrmPurchaseReq.cs originalWidth and
+        // originalHeight), which .2 (savedWidth, savedHeight) and .4, .5 (szw, szv) save and read.
+        private int savedWidth { get => originalWidth; set => originalWidth = value; }
+        private int savedHeight { get => originalHeight; set => originalHeight = value; }
+        private int szw { get => originalWidth; set => originalWidth = value; }
+        private int szv { get => originalHeight; set => originalHeight = value; }
+
+
+        // The pieces .4 to .6 name the record's states szf (new), szd (modify), sze (serial rows
+        // changed) and szk (the transaction goes on); .3 names them StatusNew, StatusModify,
+        // ptSerialDirty and DoTransaction.
+        private bool szf { get => StatusNew; set => StatusNew = value; }
+        private bool szd { get => StatusModify; set => StatusModify = value; }
+        private bool sze { get => ptSerialDirty; set => ptSerialDirty = value; }
+        private bool DoTransaction { get => szk; set => szk = value; }
+
+        // The unit popup (popupGrid, shown through popup) under the short names of .6.
+        private class UMNames
+        {
+            readonly PopupDataGridUM p;
+            internal UMNames(PopupDataGridUM p) { this.p = p; }
+            internal DevExpress.XtraGrid.GridControl orv { get { return p.gridPopup; } }
+            internal DevExpress.XtraGrid.Views.Grid.GridView ory { get { return p.viewPopup; } }
+            internal DevExpress.XtraGrid.Columns.GridColumn orw { get { return p.colId; } }
+        }
+        private UMNames sza { get { return new UMNames(popupGrid); } }
+        private Popup szb { get { return popup; } }
+        private void FilterPopup_KeyDown(object sender, KeyEventArgs e) { goOnUnitPopupKeyDown(sender, e); }
+        private void FilterPopup_DoubleClick(object sender, EventArgs e) { goOnUnitPopupClick(sender, e); }
+
+        // Steps that the pieces call under two names: joined to the piece that holds the work.
+        private void tgm() { Edit(); }                                   // .3 Edit: the record goes into modify mode
+        private void Error(string message) { RollbackWithMessage(message); } // .5: stops the transaction
+        private void LoadRequest(string pszRef) { LoadDataRequiement(pszRef); } // .4: the lines of one requisition
+        private void thh() { LoadDataResults(); }                        // .4: the search page's lists
+        private void tgn() { LoadDataResults(); }
+        private void thf() { ShowStatus(); }                             // .4: the record count of the page shown
+        private void tia() { RefreshMiscCombo(); }                       // .4: fills tas for the current line
+        private string tiv(string code) { return FindDescription(code); } // .5: the item's description, empty if none
+        private void tif() { FillDesignDataFromDatabase(); }             // .5: report data, parent/child layout, entry page
+        private void tih() { FillDesignDataFromList(); }                 // .5: the same from the search page's list
+        private void tie() { LoadReportRowsFromDatabase(); }             // .5: report rows, flat layout, entry page
+        private void tig() { LoadReportRowsFromList(); }                 // .5: the same from the search page's list
+        private void tjb() { PrintReport(); }                            // .4: prints or previews the chosen report
+        private void reportItem_Click() { PrintReport(); }
+        private void FrmPurchaseReq_SizeChanged(object sender, EventArgs e) { ResizeAndFocus(sender, e); } // .5
+        private void OnFormActivated(object sender, EventArgs e) { StartDelayedShow(sender, e); }        // .5
+
+
+        // The report list of the format combo (.2 formatList, .5 tag), the copy it is pointed at
+        // while the list is refilled (formatListCopy, tah), and the report type key (formatKey,
+        // tae); .3 passes the two lists to DeleteReport as psFormName and psMenuFile.
+        private ArrayList tag { get => formatList; set => formatList = value; }
+        private ArrayList tah { get => formatListCopy; set => formatListCopy = value; }
+        private ArrayList psFormName { get => formatList; set => formatList = value; }
+        private ArrayList psMenuFile { get => formatListCopy; set => formatListCopy = value; }
+        private string tae { get => formatKey; set => formatKey = value; }
+
+        // The item search of the .2 piece: its grid view, its unit lookup and its code and name columns.
+        private class ItemSearchPanel
+        {
+            internal readonly DevExpress.XtraGrid.Views.Grid.GridView ItemView = new DevExpress.XtraGrid.Views.Grid.GridView();
+            internal readonly DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit UnitLookup = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+            internal readonly DevExpress.XtraGrid.Columns.GridColumn CodeColumn = new DevExpress.XtraGrid.Columns.GridColumn(), NameColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+            internal ItemSearchPanel() { ItemView.Columns.AddRange(new[] { CodeColumn, NameColumn }); }
+        }
+        private readonly ItemSearchPanel itemSearch = new ItemSearchPanel();
+
+        /// <summary>Keeps taa, the position in the requisitions that .4 writes back to, equal to dvLookUP's.</summary>
+        private void dvLookUP_PositionChanged(object sender, EventArgs e)
+        {
+            this.taa = this.BindingContext[dvLookUP].Position;
+        }
+
+        // A form that is still loading takes no edit: the grid and field handlers that put the
+        // record into modify mode (Edit, tgm) fire while the lists are filled.
+        private bool IsLocked => isLoading;
+
+        // Before leaving (closing) a record with unsaved lines, the question of .3 RecordMove.
+        private void tgw() { RecordMove(); }
+        // A new number is checked (and taken) before the first save (.4 UpdateVoucherNumber).
+        private bool Verify() { return UpdateVoucherNumber(); }
+        // After a restore or a delete the lines of the number shown are read again.
+        private void CheckEditNumber(string number) { LoadRequest(number); }
+        // The record count in the status bar follows the change at once (.4 ShowStatus).
+        private void TmrRefresh_Tick() { ShowStatus(); }
+        private void SetModified(bool modified) { ptDirty = modified; }
+
+        /// <summary>Moving through the requisitions is possible only when the list has rows.</summary>
+        private void SetNavigationEnabled(bool enabled)
+        {
+            cboRequestNo.Enabled = enabled;
+        }
+
+        /// <summary>The approve button acts on a requisition that is shown and not being edited.</summary>
+        private void UpdateButtons()
+        {
+            btnApprove.Enabled = tblHeader.Count > 0 && !StatusNew && !StatusModify;
+        }
+
+        /// <summary>Opens or closes the requisition's entry: the lines grid and the header's fields.</summary>
+        private void SetEnable(bool enable)
+        {
+            goEnableGrid(enable);
+            dtpDate.Enabled = enable;
+            dateTimePicker1.Enabled = enable;
+            cboProject.Enabled = enable;
+            cboUserName.Enabled = enable;
+            lookupLocation.Enabled = enable;
+            lookupCategory.Enabled = enable;
+            cboExtra1.Enabled = enable;
+            cboExtra2.Enabled = enable;
+            chkGenSerial.Enabled = enable;
+        }
+
+        /// <summary>
+        /// Fills the current line (szz) from the item read by cmdSelectByCode, as the inventory
+        /// requisition fills its line (FrmInventoryReq Getinventory): code, description, unit,
+        /// quantity 1, location, type, set flag and price.
+        /// </summary>
+        private void tib(string sItemID)
+        {
+            double price = 0;
+            if (this.szz == -1)
+                return;
+            DataRow row = this.teq[this.szz].Row;
+            row[bv.axad(4542)] = sItemID;
+            if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
+            {
+                FrmMain.ConnectionStd.Open();
+            }
+            cmdSelectByCode.Parameters[bv.axad(4542)].Value = sItemID;
+            OdbcDataReader item = cmdSelectByCode.ExecuteReader();
+            while (item.Read())
+            {
+                try
+                {
+                    if (FrmMain.pbIsEngThai && FrmMain.psLanguage == bv.axad(4583))
+                    {
+                        row[bv.axad(4525)] = item[bv.axad(58531)];
+                    }
+                    else
+                    {
+                        row[bv.axad(4525)] = item[bv.axad(59208)];
+                    }
+                    row[bv.axad(16602)] = 1;
+                    row[bv.axad(18279)] = FrmMain.pszLocation;
+                    row[bv.axad(33108)] = item[bv.axad(33108)];
+                    try
+                    {
+                        row[bv.axad(18387)] = item[bv.axad(58779)].ToString();
+                    }
+                    catch
+                    {
+                        row[bv.axad(18387)] = ((MiscTable)unitList[0]).Code;
+                    }
+                    try
+                    {
+                        price = double.Parse(item[bv.axad(33032)].ToString());
+                    }
+                    catch
+                    {
+                        price = 0;
+                    }
+                    try
+                    {
+                        row[bv.axad(53722)] = (bool)item[bv.axad(53722)];
+                    }
+                    catch
+                    {
+                        row[bv.axad(53722)] = false;
+                    }
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                }
+            }
+            item.Close();
+            row[bv.axad(84158)] = price;
+            row[bv.axad(18336)] = price;
+            this.teq[this.szz].EndEdit();
+            FrmMain.ConnectionStd.Close();
+            this.tdf.RefreshDataSource();
+        }
+
+        // The toolbar of the requisition takes the shared colour step of .3 (RefreshColor).
+        private void RefreshToolbar(LorveNiaEnum.RefreshToolbarText toolbarText) { RefreshColor(toolbarText); }
+        private void tgx(LorveNiaEnum.RefreshToolbarText toolbarText) { RefreshColor(toolbarText); }
+        // Report editing is the designer of .5 (DesignReport).
+        private void ReportEdit() { DesignReport(); }
+    }
+}
