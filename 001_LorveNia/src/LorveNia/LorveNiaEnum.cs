@@ -151,7 +151,8 @@ namespace LorveNia
             Record_count_equal_0_Please_input_new = 137, Record_not_found = 138
         }
 
-        /// <summary>Names, columns and SQL texts used by name: each holds the name it stands for (ADO...Table_x the column x).</summary>
+        /// <summary>Names, columns and SQL texts used by name: each holds the name it stands for (ADO...Table_x the column x,
+        /// MiscTableTable_name and MiscTableLook_up_value the MiscTable's code and description).</summary>
         public const string ADOInventoryAdjustmentTable__amount_ = "_amount_",
             ADOInventoryAdjustmentTable__order = "_order", ADOInventoryAdjustmentTable__orgdate = "_orgdate",
             ADOInventoryAdjustmentTable_amt_original = "amt_original", ADOInventoryAdjustmentTable_cost = "cost",
@@ -166,7 +167,7 @@ namespace LorveNia
             ADOInventoryArTable_quantity = "quantity", ADOInventoryMasterAndItemTable_mastertype = "mastertype",
             ADOInventoryMasterAndItemTable_name = "name", ARPAYABLE_ACCOUNT_ID = "ARPAYABLE_ACCOUNT_ID",
             ARPAYABLE_ACCOUNT_NAME = "ARPAYABLE_ACCOUNT_NAME", Department = "Department", EMPLOYEEID = "EMPLOYEEID", Employee = "Employee", GL = "GL",
-            JOURNALMEMO = "JOURNALMEMO", JOURNALTYPE = "JOURNALTYPE", MiscTableLook_up_value = "Look_up_value", MiscTableTable_name = "Table_name",
+            JOURNALMEMO = "JOURNALMEMO", JOURNALTYPE = "JOURNALTYPE", MiscTableLook_up_value = "Description", MiscTableTable_name = "Code",
             Project = "Project", Quantity = "Quantity", RTLog = "RTLog", SOURCEDOCUMENTNUM = "SOURCEDOCUMENTNUM", SOURCEPRODUCTCODE = "SOURCEPRODUCTCODE",
             SQLCheckExpired = "", SQLCheckKitItemIsExist = "", SQLCheckTotalLotItem = "",
             SQLInventoryArUpdate = "", SQLInventoryArUpdateAmended = "", SQLInventoryArUpdateRecid = "",
@@ -174,7 +175,7 @@ namespace LorveNia
             SQLInventoryKitDisExpireDatePart1 = "", SQLInventoryKitDisInsert = "",
             SQLInventoryKitDisUpdate = "", SQLInventoryMasterUpdate = "", SQLItemUpdate = "",
             SQLKitRetrievePrice = "", SQLLotStockOnHand = "", SQLLotUpdateQty = "", SQLMaster = "",
-            SQLMasterKit = "", SQLMisc = "", SQLStock = "", SQLStockAdd = "", SQLStockDelete = "",
+            SQLMasterKit = "", SQLMisc = "SELECT * FROM MiscTable ORDER BY MainType, Code", SQLStock = "", SQLStockAdd = "", SQLStockDelete = "",
             SQLStockInsert = "", SQLchecksqlLotsGetRecid = "", SourceDocumentNumber = "SourceDocumentNumber",
             StockBalQty = "StockBalQty", StockIn = "StockIn", StockOut = "StockOut", StockQuantity = "StockQuantity", TIMESTAMP = "TIMESTAMP",
             TRANSACTIONDATE = "TRANSACTIONDATE", TableColumnCost1_ = "TableColumnCost1_", TableColumnDatetime = "TableColumnDatetime",
