@@ -148,6 +148,34 @@ namespace LorveNia.Tests
             Assert.Equal("Pump", rows[0]["SampCodeField"].ToString());
         }
 
+        /// <summary>Currency (jbs): the currency list shows the currencies of the table currency.</summary>
+        [Fact]
+        public void CurrencyListsTheCurrencies()
+        {
+            string[] codes = null;
+            RunSta(() =>
+            {
+                Connect();
+                if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
+                    FrmMain.ConnectionStd.Open();
+                using (var cmd = new System.Data.Odbc.OdbcCommand("INSERT INTO currency (curr_code, curr_symbol, curr_name) SELECT 'THB', 'B', 'Thai Baht' WHERE NOT EXISTS (SELECT 1 FROM currency WHERE curr_code = 'THB')", FrmMain.ConnectionStd))
+                    cmd.ExecuteNonQuery();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "jbs")).PerformClick();
+                    Application.DoEvents();
+                    ComboBox currencies = (ComboBox)Field(main.MdiChildren.Single(), "cboCurrency");
+                    codes = ((System.Collections.IEnumerable)currencies.DataSource).Cast<MiscTable>().Select(c => c.Code + " " + c.Description).ToArray();
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.Contains("THB Thai Baht", codes);
+        }
+
         /// <summary>
         /// Inventory budget (iuc): the tree lists the function codes of misc_type (type 'function3'); the screen needs at
         /// least one, as its Load expands the first node.
