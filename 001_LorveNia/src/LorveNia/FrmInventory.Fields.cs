@@ -34,6 +34,10 @@ namespace LorveNia
         private bool bEdit { get => akxo; set => akxo = value; }
         private Popup frmItemPopup { get => akxf; set => akxf = value; }
         private DevExpress.XtraEditors.PictureEdit picImage { get => picInventory; set => picInventory = value; }
+        private System.Windows.Forms.TextBox txtDetailItem { get => alnh; set => alnh = value; }
+        private string szDetailItemCode { get => akyz; set => akyz = value; }
+        private bool bReloadLookups { get => akxv; set => akxv = value; }
+        private bool bTreeReady { get => akyh; set => akyh = value; }
         private System.Data.Odbc.OdbcCommand OdbcAggiuntaCatSconto;
         private System.Data.Odbc.OdbcCommand OdbcAggiuntaEAN;
         private System.Data.Odbc.OdbcCommand OdbcCmdDictionaryUpdate;
@@ -187,7 +191,6 @@ namespace LorveNia
         private System.Windows.Forms.TextBox txtStockCode;
         private System.Windows.Forms.TextBox txtStockName;
         private System.Windows.Forms.TextBox txtWCAddress2;
-        private System.Windows.Forms.TextBox txtDetailItem;
         private System.Windows.Forms.TextBox txtSalesOrder;
         private System.Windows.Forms.TextBox txtStockFilter;
         private LorveNia.ButtonEdit txtItemCode;
@@ -236,8 +239,6 @@ namespace LorveNia
         private bool bItemTypeChanged;
         private bool bLookupChanged;
         private bool bRecordChanged;
-        private bool bReloadLookups;
-        private bool bTreeReady;
         private bool bUnitSettingsChanged;
         private bool bVarietiesChanged;
         private int nb;
@@ -248,7 +249,6 @@ namespace LorveNia
         private string sInventoryCode1;
         private string sInventoryCode2;
         private string szCurrentItemCode;
-        private string szDetailItemCode;
         private string szOriginalItemCode;
         private string szSavedItemCode;
 
@@ -407,7 +407,6 @@ namespace LorveNia
             this.txtStockCode = new System.Windows.Forms.TextBox();
             this.txtStockName = new System.Windows.Forms.TextBox();
             this.txtWCAddress2 = new System.Windows.Forms.TextBox();
-            this.txtDetailItem = new System.Windows.Forms.TextBox();
             this.txtSalesOrder = new System.Windows.Forms.TextBox();
             this.txtStockFilter = new System.Windows.Forms.TextBox();
             this.txtItemCode = new LorveNia.ButtonEdit();
@@ -431,6 +430,29 @@ namespace LorveNia
             this.listItemType = new ArrayList();
             this.listSubClass = new ArrayList();
             this.listVarieties = new ArrayList();
+            // The detail views over the tables LoadCurrentInventory and the report steps load into dsFixed/dsReport.
+            this.dv11.Table = this.dsFixed.InventoryKit;
+            this.dv5.Table = this.dsFixed.InventoryCS;
+            this.dv22.Table = this.dsFixed.InventoryLocation;
+            this.myInventLocation.Table = this.dsFixed.InventoryLocation;
+            this.dvManyUnits.Table = this.dsFixed.InventoryManyUnits;
+            this.dvPurchaseDetail.Table = this.dsReport.PurchaseDetail;
+            this.requisitionSource.DataSource = this.dsReport;
+            this.requisitionSource.DataMember = "RequisitionDetail";
+            // The units grid shows the item's units (its view is viewUnits), the lot grid's view grvDet9.
+            this.gridUnits.MainView = this.viewUnits;
+            this.gridUnits.DataSource = this.dvManyUnits;
+            this.viewUnits.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colUnitFactor, this.colUnitSelect });
+            this.grvDet9.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colItemCode9, this.colLotNo9 });
+            this.viewUnits.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.UnitView_CellValueChanged);
+            this.txtInvAddress1.Leave += new EventHandler(this.txtInvAddress1_Leave);
+            this.txtSelectDate.ValueChanged += new EventHandler(this.txtSelectDate_ValueChanged);
+            this.txtItemCode.KeyDown += new KeyEventHandler(this.ItemCode_KeyDown);
+            this.txtItemCode.KeyPress += new KeyPressEventHandler(this.ItemCode_KeyPress);
+            this.chkStockFilter.CheckedChanged += new EventHandler(this.StockFilter_CheckedChanged);
+            this.alan.Selected += new TabControlEventHandler(this.tabMain_Selected);
+            // The tree timer that FillTree starts shows the tree once FillTreeNodes has built it.
+            this.alle.Tick += new EventHandler(this.TreeTimer_Tick);
         }
     }
 }

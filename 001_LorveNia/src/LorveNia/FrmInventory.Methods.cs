@@ -25,7 +25,7 @@ namespace LorveNia
         private void RestoreItemFields() => alpl();
         private void BrowseImage() => SelectPicture();
 
-        /// <summary>The fields of the item page are editable only while a record is added or edited.</summary>
+        /// <summary>The item's detail grids and fields are editable only while a record is added or edited.</summary>
         private void SetControlState()
         {
             bool editing = bNew | bEdit;
@@ -35,8 +35,6 @@ namespace LorveNia
             txtInvAddress2.ReadOnly = !editing;
             txtWCAddress2.ReadOnly = !editing;
             cboUnit.Enabled = editing;
-            chkAllLocation.Enabled = true;
-            btnAutoGen.Enabled = editing && btnAutoGen.Enabled;
         }
 
         /// <summary>The detail pages show the rows just loaded for the item, and the location summary follows them.</summary>
@@ -44,44 +42,35 @@ namespace LorveNia
         {
             gridControl11.RefreshDataSource();
             ldatagrid5.RefreshDataSource();
+            gridUnits.RefreshDataSource();
             CalculateLocationSummary();
         }
 
-        /// <summary>The location view reads the item's location rows that LoadCurrentInventory loaded into dsFixed.</summary>
+        /// <summary>The number of locations of the item: its location rows that LoadCurrentInventory loaded into dsFixed.</summary>
         private void FillInventoryLocation()
         {
-            if (dv22.Table != dsFixed.InventoryLocation)
-                dv22.Table = dsFixed.InventoryLocation;
-            if (myInventLocation.Table != dsFixed.InventoryLocation)
-                myInventLocation.Table = dsFixed.InventoryLocation;
-            txtNoOfLocation.Text = dsFixed.InventoryLocation.Rows.Count.ToString(FrmMain.pszNumberF0);
+            int count = 0;
+            foreach (DataRow row in dsFixed.InventoryLocation.Rows)
+            {
+                if (row.RowState != DataRowState.Deleted)
+                    count++;
+            }
+            txtNoOfLocation.Text = count.ToString(FrmMain.pszNumberF0);
         }
 
-        /// <summary>The purchase rows just read are shown with their totals (the grid's summaries over the rows).</summary>
+        /// <summary>
+        /// The purchase rows just read are totalled by the purchase grid: its data is read again and its footer
+        /// summaries are computed over the rows.
+        /// </summary>
         private void CalculateTotals()
         {
-            double quantity = 0.0;
-            double amount = 0.0;
-            DataTable table = dsFixed.PurchaseDetail1;
-            foreach (DataRow row in table.Rows)
-            {
-                if (row.RowState == DataRowState.Deleted)
-                    continue;
-                if (table.Columns.Contains("Quantity") && row["Quantity"] != DBNull.Value)
-                    quantity += Convert.ToDouble(row["Quantity"]);
-                if (table.Columns.Contains("Amount") && row["Amount"] != DBNull.Value)
-                    amount += Convert.ToDouble(row["Amount"]);
-            }
-            txtRegQty.Text = quantity.ToString(FrmMain.pszNumberF);
-            txtAvgQty.Text = amount.ToString(FrmMain.pszNumberF);
-            txtRecord.Text = table.Rows.Count.ToString(FrmMain.pszNumberF0);
+            gridPurchaseDetail.RefreshDataSource();
+            GridView view = gridPurchaseDetail.MainView as GridView;
+            if (view != null)
+                view.UpdateTotalSummary();
         }
 
-        /// <summary>The purchase report's grid recomputes its rows and summaries after a reload.</summary>
-        private void RefreshSummary()
-        {
-            gridPurchaseDetail.RefreshDataSource();
-        }
+        private void RefreshSummary() => CalculateTotals();
 
         /// <summary>Fills a lookup list with the MiscTable rows of the given kind (its TableName).</summary>
         private void FillLookupList(string kind, ArrayList list)
