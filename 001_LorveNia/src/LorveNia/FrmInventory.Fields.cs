@@ -453,6 +453,21 @@ namespace LorveNia
             this.alan.Selected += new TabControlEventHandler(this.tabMain_Selected);
             // The tree timer that FillTree starts shows the tree once FillTreeNodes has built it.
             this.alle.Tick += new EventHandler(this.TreeTimer_Tick);
+            // The report, lookup and list commands of FrmInventory.Adds.cs run on the shared connection that their
+            // steps open, with the parameters those steps set by name.
+            foreach (System.Data.Odbc.OdbcCommand command in new[] { this.cmdItemList, this.cmdLastNumber, this.cmdMisc, this.cmdPurchaseDetail, this.cmdRequisitionDetail, this.cmdSalesDetail })
+                command.Connection = FrmMain.ConnectionStd;
+            this.cmdSalesDetail.Parameters.Add("@start", System.Data.Odbc.OdbcType.DateTime);
+            this.cmdSalesDetail.Parameters.Add("@end", System.Data.Odbc.OdbcType.DateTime);
+            this.cmdSalesDetail.Parameters.Add("@customer", System.Data.Odbc.OdbcType.NVarChar, 40);
+            this.cmdPurchaseDetail.Parameters.Add("@end", System.Data.Odbc.OdbcType.DateTime);
+            this.cmdPurchaseDetail.Parameters.Add("@mtr_end", System.Data.Odbc.OdbcType.DateTime);
+            this.cmdPurchaseDetail.Parameters.Add("@start", System.Data.Odbc.OdbcType.DateTime);
+            this.cmdPurchaseDetail.Parameters.Add("@mtr_start", System.Data.Odbc.OdbcType.DateTime);
+            this.cmdPurchaseDetail.Parameters.Add("@customer", System.Data.Odbc.OdbcType.NVarChar, 40);
+            this.cmdPurchaseDetail.Parameters.Add("@mtr_customer", System.Data.Odbc.OdbcType.NVarChar, 40);
+            this.cmdRequisitionDetail.Parameters.Add("@start", System.Data.Odbc.OdbcType.DateTime);
+            this.cmdRequisitionDetail.Parameters.Add("@end", System.Data.Odbc.OdbcType.DateTime);
         }
     }
 }
