@@ -38,6 +38,7 @@ namespace LorveNia
         private string szDetailItemCode { get => akyz; set => akyz = value; }
         private bool bReloadLookups { get => akxv; set => akxv = value; }
         private bool bTreeReady { get => akyh; set => akyh = value; }
+        private string szOriginalItemCode { get => akyt; set => akyt = value; }
         private System.Data.Odbc.OdbcCommand OdbcAggiuntaCatSconto;
         private System.Data.Odbc.OdbcCommand OdbcAggiuntaEAN;
         private System.Data.Odbc.OdbcCommand OdbcCmdDictionaryUpdate;
@@ -249,7 +250,6 @@ namespace LorveNia
         private string sInventoryCode1;
         private string sInventoryCode2;
         private string szCurrentItemCode;
-        private string szOriginalItemCode;
         private string szSavedItemCode;
 
         private void InitializeWordComponents()

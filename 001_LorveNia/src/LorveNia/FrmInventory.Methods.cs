@@ -133,25 +133,27 @@ namespace LorveNia
             BindingContext[dvManyUnits].EndCurrentEdit();
         }
 
-        /// <summary>A new item's number must not be taken by another item in the list.</summary>
+        /// <summary>
+        /// A new item's number is checked before it is saved, as the sibling screens check a new code: a number that
+        /// another item holds is refused; a free one is kept as the item's own (once a record) and saved as the last
+        /// number of the series it was drawn from.
+        /// </summary>
         private bool alub()
         {
             string code = almy.Text.Trim();
-            int position = BindingContext[alda].Position;
-            for (int i = 0; i < alda.Count; i++)
+            if (!akxd.CheckExisting(30, code))
             {
-                if (i == position)
-                    continue;
-                if (alda[i][bv.axad(4542)].ToString().Trim() == code)
+                if (string.IsNullOrEmpty(szOriginalItemCode))
                 {
-                    string psError = FrmMain.GetWord("Data Sudah Ada");
-                    akvh.SetError(almy, psError);
-                    MessageBox.Show(psError, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
-                    almy.Select();
-                    return false;
+                    szOriginalItemCode = code;
+                    akxd.SaveLastNumber("FrmIN_Inventory", code);
                 }
+                return true;
             }
-            return true;
+            akxd.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
+            almy.Select();
+            szOriginalItemCode = string.Empty;
+            return false;
         }
 
         /// <summary>Recurring save: the item is offered as a template, as the purchase order saves its recurring orders.</summary>
