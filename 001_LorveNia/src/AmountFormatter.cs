@@ -100,6 +100,35 @@ public class AmountFormatter : Component
     /// <summary>Stores the number as the last one used for the given kind.</summary>
     public void ehtf(string id, string number) { gp.SaveLastNumber(id, number); }
 
+    // The names under which the account report screen (AccountReportForm) calls these helpers.
+
+    /// <summary>Reads a setting saved under the key.</summary>
+    public string ReadSetting(string key) { return FrmMain.coConfig.GetValue(key); }
+
+    /// <summary>The number that follows the chosen last number (ehsh).</summary>
+    public string FormatAccountCode(string number) { return ehsh(number); }
+
+    /// <summary>Lists the numbers missing in a journal of a book (GeneralPurpose.GetMissingNumberGL).</summary>
+    public void FillBatchItems(ArrayList items, string journal, string bookId) { gp.GetMissingNumberGL(items, journal, bookId); }
+
+    /// <summary>Lays the controls out again for the form's size (ResizeControls).</summary>
+    public void ApplyFormSize(Form form, int formWidth, int formHeight) { ResizeControls(form, formWidth, formHeight); }
+
+    /// <summary>Puts the splitter's top under the given height (ehqo).</summary>
+    public void AlignBelow(int height, SplitContainerControl splitter) { ehqo(height, splitter); }
+
+    /// <summary>The amount in words in the currency (GeneralPurpose.StrNumber).</summary>
+    public string AmountInWords(string amount, object currency) { return gp.StrNumber(amount, currency); }
+
+    /// <summary>Fills the list with the codes of a kind (ehrf).</summary>
+    public void FillFromSetting(string tableType, ArrayList entries) { ehrf(tableType, entries); }
+
+    /// <summary>Puts the form back at its saved size and place (ApplyAppearance).</summary>
+    public void RestoreFormState(Form form) { ApplyAppearance(form); }
+
+    /// <summary>Gives a drop-down list its saved size (GeneralPurpose.SetGridSize).</summary>
+    public void RestoreGridState(string name, Popup popup) { gp.SetGridSize(name, popup); }
+
     public void BindCommonTable(DataTable table) { commonTable = table; }
 
     public void BindInventoryTable(DataTable table) { inventoryTable = table; }
