@@ -129,6 +129,12 @@ public class AmountFormatter : Component
     /// <summary>Gives a drop-down list its saved size (GeneralPurpose.SetGridSize).</summary>
     public void RestoreGridState(string name, Popup popup) { gp.SetGridSize(name, popup); }
 
+    /// <summary>Whether a file of the kind is attached to the document (GeneralPurpose.CheckAttached).</summary>
+    public bool ehre(string document, string kind) { return gp.CheckAttached(document, kind); }
+
+    /// <summary>InventoryForm3's name for AmountInWords.</summary>
+    public string ehrk(string amount, object currency) { return AmountInWords(amount, currency); }
+
     public void BindCommonTable(DataTable table) { commonTable = table; }
 
     public void BindInventoryTable(DataTable table) { inventoryTable = table; }

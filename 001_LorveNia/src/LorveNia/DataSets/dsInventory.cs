@@ -23,6 +23,7 @@ namespace LorveNia
 			Add("fauy");
 			Add("fava");
 			Add("favb");
+			Add("favc");
 			Add("favi");
 			Add("favo");
 			Add("favp");
@@ -35,6 +36,8 @@ namespace LorveNia
 			Add("fawb");
 			Add("fawc");
 			Add("fawh");
+			Add("fawn");
+			Add("fawp");
 			Add("faxb");
 			Add("faxd");
 			Add("faxg");
@@ -328,6 +331,7 @@ namespace LorveNia
 		public DataTable fauy => Tables["fauy"];
 		public DataTable fava => Tables["fava"];
 		public DataTable favb => Tables["favb"];
+		public DataTable favc => Tables["favc"];
 		public DataTable favi => Tables["favi"];
 		public DataTable favo => Tables["favo"];
 		public DataTable favp => Tables["favp"];
@@ -340,6 +344,8 @@ namespace LorveNia
 		public DataTable fawb => Tables["fawb"];
 		public DataTable fawc => Tables["fawc"];
 		public DataTable fawh => Tables["fawh"];
+		public DataTable fawn => Tables["fawn"];
+		public DataTable fawp => Tables["fawp"];
 		public DataTable faxb => Tables["faxb"];
 		public DataTable faxd => Tables["faxd"];
 		public DataTable faxg => Tables["faxg"];
