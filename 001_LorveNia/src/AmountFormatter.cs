@@ -135,6 +135,17 @@ public class AmountFormatter : Component
     /// <summary>InventoryForm3's name for AmountInWords.</summary>
     public string ehrk(string amount, object currency) { return AmountInWords(amount, currency); }
 
+    // The names under which the items screen (MainForm2) calls these helpers.
+
+    /// <summary>Records the controls' layout for the form's designed size (ApplyLanguageLayout).</summary>
+    public void ApplyTheme(Form form, int formWidth, int formHeight) { ApplyLanguageLayout(form, formWidth, formHeight); }
+
+    /// <summary>The form's background is painted as the other screens' Paint handlers paint it (PaintBackground).</summary>
+    public void Attach(Form form) { form.Paint += PaintBackground; }
+
+    /// <summary>Gives a drop-down list its saved size (RestoreGridState).</summary>
+    public void LoadLayout(string name, Popup popup) { RestoreGridState(name, popup); }
+
     public void BindCommonTable(DataTable table) { commonTable = table; }
 
     public void BindInventoryTable(DataTable table) { inventoryTable = table; }
