@@ -26,6 +26,8 @@ namespace LorveNia
 			this.bbiPurchaseRT.ItemClick += new ItemClickEventHandler(this.bbiPurchaseRT_ItemClick);
 			this.bbiPurchaceRG1.ItemClick += new ItemClickEventHandler(this.bbiPurchaceRG1_ItemClick);
 			this.bbiPurchaceRG1M.ItemClick += new ItemClickEventHandler(this.bbiPurchaceRG1M_ItemClick);
+			this.bbiPurchaceRG1C.ItemClick += new ItemClickEventHandler(this.bbiPurchaceRG1C_ItemClick);
+			this.bbiPurchaceRG1CM.ItemClick += new ItemClickEventHandler(this.bbiPurchaceRG1CM_ItemClick);
 		}
 	}
 }

@@ -86,10 +86,22 @@ namespace LorveNia
         private System.Collections.ArrayList adzo, adzm, aUnitSpecial = new System.Collections.ArrayList(), aReportTypeTemp = new System.Collections.ArrayList();
         private bool bEditData, bCloseWindow;
 
-        /// <summary>A failed command's message, shown to the user; the caller goes on.</summary>
+        /// <summary>
+        /// A failed command (RG1's ackr, RollbackTransaction): adwf is cleared first, so the later save
+        /// steps skip their statements and the save is not committed; the transaction is rolled back
+        /// (a failing rollback is ignored) and the message shown.
+        /// </summary>
         private void aesf(string message)
         {
-            MessageBox.Show(message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            this.adwf = false;
+            try
+            {
+                FrmMain.pTransaction.Rollback();
+            }
+            catch
+            {
+            }
+            MessageBox.Show(message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
         }
         private void ShowDatabaseError(string message) { aesf(message); }
         private void ErrWriter(string message) { aesf(message); }

@@ -1,5 +1,4 @@
-// Fields of FrmPurchaseOrderRG1C that the code uses and no piece declares; types from their uses (not yet
-// complete: the screen's methods and the rest of its names are still missing).
+// Fields of FrmPurchaseOrderRG1C that the code uses and no piece declares; types from their uses.
 namespace LorveNia
 {
     public partial class FrmPurchaseOrderRG1C
@@ -155,7 +154,7 @@ namespace LorveNia
         private System.Windows.Forms.HelpProvider adzt = new System.Windows.Forms.HelpProvider();
         private System.Windows.Forms.TabControl adzu = new System.Windows.Forms.TabControl();
         private System.Windows.Forms.TextBox adzv = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox adzw = new System.Windows.Forms.TextBox();
+        private System.Windows.Forms.Panel adzw = new System.Windows.Forms.Panel();
         private dsCommon adzx = new dsCommon();
         private System.Data.DataView adzy = new System.Data.DataView();
         private System.Data.DataView adzz = new System.Data.DataView();
@@ -206,7 +205,7 @@ namespace LorveNia
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit aecj = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit aeck = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit aecl = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
-        private System.Windows.Forms.TextBox aecn = new System.Windows.Forms.TextBox();
+        private System.Windows.Forms.Panel aecn = new System.Windows.Forms.Panel();
         private DevExpress.XtraTab.XtraTabControl aeco = new DevExpress.XtraTab.XtraTabControl();
         private DevExpress.XtraGrid.GridControl aecp = new DevExpress.XtraGrid.GridControl();
         private DevExpress.XtraGrid.Views.Grid.GridView aecq = new DevExpress.XtraGrid.Views.Grid.GridView();

@@ -1,9 +1,6 @@
 // Names the pieces of FrmPurchaseOrderRG1C call under another spelling, joined to the pieces' methods
-// (by the declaration order of the obfuscated names, callers and signatures). Not yet complete: its
-// InitializeComponent, the methods that no piece holds in the region aert to aesj (aert, aeru, aerv: save
-// steps; aesc: a check of the save; aese(int); aesh: the bill panel), the unit popup's handlers
-// (GridView_KeyDown, GridControl_DoubleClick), dvMaster_PositionChanged, ShowC1 and the fields aelj,
-// aenq, xtraTabPage2.
+// (by the declaration order of the obfuscated names, callers and signatures). The steps no piece holds
+// (aert to aesj) are in FrmPurchaseOrderRG1C.Steps.cs, InitializeComponent in FrmPurchaseOrderRG1C.Designer.cs.
 using System;
 using System.Windows.Forms;
 
