@@ -706,7 +706,7 @@ namespace LorveNia
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEdit22 = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEdit23 = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
         private DevExpress.XtraGrid.Columns.GridColumn runToolStripMenuItem = new DevExpress.XtraGrid.Columns.GridColumn();
-        private bool saveSucceeded;
+        // saveSucceeded (the word pieces' name of agyg) is joined in FrmPurchaseRTCS.Joins.cs.
         private int savedHeight;
         private int savedWidth;
         private bool serialChanged;
