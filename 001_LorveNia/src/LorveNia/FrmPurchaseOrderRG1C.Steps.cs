@@ -353,8 +353,9 @@ namespace LorveNia
 
         /// <summary>
         /// Copies the chosen address into the current order (RG1's LoadAddress): outside add and edit
-        /// the change begins the edit; the handlers' flag (adwh) is held off while GetAddress fills the
-        /// row and the edit is committed, then the totals are worked out again.
+        /// the change begins the edit and marks the order changed (adwh), as the pieces' change
+        /// handlers do; their flag (adwi) is held off while GetAddress fills the row and the edit is
+        /// committed (and put back as it was), then the totals are worked out again.
         /// </summary>
         private void aese(int addressIndex)
         {
@@ -365,12 +366,14 @@ namespace LorveNia
             if (!this.advy && !this.advx)
             {
                 this.aeom();
+                this.adwh = true;
             }
-            this.adwh = false;
+            bool handlersOn = this.adwi;
+            this.adwi = false;
             this.advo = (DataRowView)this.BindingContext[this.adzz].Current;
             this.advw.GetAddress(addressIndex, this.advo);
             this.advo.EndEdit();
-            this.adwh = true;
+            this.adwi = handlersOn;
             this.aeqs();
         }
 
