@@ -32,88 +32,32 @@ namespace LorveNia
         private void ShowErrorMessage(string message) { ahpp(message); }
         private void MessageStore(string message) { ahpp(message); }
 
-        // The designer's shared handlers of the header editors, as the sibling FrmSalesRTCS holds them:
-        // outside add (agya) and edit (agxz) a user's key, selection or check begins the edit (ahlt) and
-        // marks the record changed (agyi); Enter and Down move to the next control, Up to the previous.
-        // A selection or check counts as the user's only after a key or click on it set its flag.
-        private bool comboBoxTouched, checkBoxTouched;
-
-        private void TextBox_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            if (!agya && !agxz && e.KeyChar != 27 && e.KeyChar != '\r')
-            {
-                ahlt();
-                agyi = true;
-            }
-        }
-
-        private void TextBox_KeyDown(object sender, KeyEventArgs e)
-        {
-            if (!agya && !agxz && e.KeyCode == Keys.Delete)
-            {
-                ahlt();
-                agyi = true;
-                return;
-            }
-            if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Down)
-            {
-                this.ProcessTabKey(true);
-                return;
-            }
-            if (e.KeyCode == Keys.Up)
-            {
-                this.ProcessTabKey(false);
-            }
-        }
-
-        private void ComboBox_KeyDown(object sender, KeyEventArgs e)
-        {
-            if (e.KeyCode == Keys.Return)
-            {
-                this.ProcessTabKey(true);
-            }
-            comboBoxTouched = true;
-        }
-
-        private void ComboBox_MouseDown(object sender, MouseEventArgs e)
-        {
-            comboBoxTouched = true;
-        }
-
-        private void ComboBox_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            if (!agya && !agxz && comboBoxTouched)
-            {
-                ahlt();
-                agyi = true;
-            }
-        }
-
-        private void CheckBox_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            if (e.KeyChar == '\r')
-            {
-                this.ProcessTabKey(true);
-            }
-            checkBoxTouched = true;
-        }
-
-        private void CheckBox_MouseDown(object sender, MouseEventArgs e)
-        {
-            checkBoxTouched = true;
-        }
-
-        private void CheckBox_CheckedChanged(object sender, EventArgs e)
-        {
-            if (!agya && !agxz && checkBoxTouched)
-            {
-                ahlt();
-            }
-            agyi = true;
-            if (checkBoxTouched)
-            {
-                ahob();
-            }
-        }
+        // The designer's shared handlers, joined to the pieces' handlers that do the same work (the
+        // sibling FrmSalesRTCS holds the same shared handlers with these bodies): outside add (agya) and
+        // edit (agxz) a user's key, choice or check begins the edit (ahlt) and marks the record changed
+        // (agyi); Enter and Down move to the next control, Up to the previous; a choice or check counts as
+        // the user's only after a key or click on it set its flag (agyl for lists, agym for check boxes,
+        // agyj for dates).
+        private void TextBox_KeyPress(object sender, KeyPressEventArgs e) { tbKeyPress(sender, e); }
+        private void TextBox_KeyDown(object sender, KeyEventArgs e) { iInvDetailKeyDown(sender, e); }
+        private void Input_KeyPress(object sender, KeyPressEventArgs e) { iInvDetailKeyPressed(sender, e); }
+        private void ComboBox_KeyDown(object sender, KeyEventArgs e) { cbAccount_KeyDown(sender, e); }
+        private void ComboBox_MouseDown(object sender, MouseEventArgs e) { cbAccount_MouseClick(sender, e); }
+        private void ComboBox_SelectedIndexChanged(object sender, EventArgs e) { cbAccount_Leave(sender, e); }
+        private void CheckBox_KeyPress(object sender, KeyPressEventArgs e) { cbTaxIn_KeyPress(sender, e); }
+        private void CheckBox_MouseDown(object sender, MouseEventArgs e) { cbTaxIn_MouseClick(sender, e); }
+        private void CheckBox_CheckedChanged(object sender, EventArgs e) { cbTaxIn_Leave(sender, e); }
+        private void DatePicker_KeyDown(object sender, KeyEventArgs e) { iLocation_KeyDown(sender, e); }
+        /// <summary>Opening a date's calendar counts as the user's touch of the date, as its keys do.</summary>
+        private void DatePicker_DropDown(object sender, EventArgs e) { agyj = true; }
+        private void Date_Changed(object sender, EventArgs e) { iLocationLeave(sender, e); }
+        private void dtpDate_ValueChanged(object sender, EventArgs e) { DocDate_ValueChanged(sender, e); }
+        private void SaveCurrentEdit() { NewRecord(); }
+        private void Amount_Validated(object sender, EventArgs e) { DecimalFormat_Validated(sender, e); }
+        private void TabPage_Paint(object sender, PaintEventArgs e) { agxx.PaintTab(sender, e); }
+        private void gvDetail_PopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e) { DetailView_PopupMenuShowing(sender, e); }
+        private void ReportView_PopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e) { ListView_PopupMenuShowing(sender, e); }
+        /// <summary>The form's activation (and entry) handler of the designer is the pieces' LoadEvent.</summary>
+        private void FrmPurchaseRTCS_Activated(object sender, EventArgs e) { FrmPurchaseRTCS_LoadEvent(sender, e); }
 }
 }
