@@ -59,5 +59,11 @@ namespace LorveNia
         private void ReportView_PopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e) { ListView_PopupMenuShowing(sender, e); }
         /// <summary>The form's activation (and entry) handler of the designer is the pieces' LoadEvent.</summary>
         private void FrmPurchaseRTCS_Activated(object sender, EventArgs e) { FrmPurchaseRTCS_LoadEvent(sender, e); }
+        // Word names of the Designer.cs and -Code.cs pieces for the other pieces' members.
+        private void SetToolbarState(LorveNiaEnum.RefreshToolbarText state) { ChangeRefreshText(state); }
+        /// <summary>Restore: the pending edit is cancelled and the stored record shown again.</summary>
+        private void RefreshDataInScreen() { CancelChanges(); }
+        /// <summary>The splash the constructor shows (newFrm), which the load refreshes as it goes.</summary>
+        private FrmSplash wait => newFrm;
 }
 }
