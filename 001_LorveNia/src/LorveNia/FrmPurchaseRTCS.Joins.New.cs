@@ -65,5 +65,14 @@ namespace LorveNia
         private void RefreshDataInScreen() { CancelChanges(); }
         /// <summary>The splash the constructor shows (newFrm), which the load refreshes as it goes.</summary>
         private FrmSplash wait => newFrm;
+        // The designer's handlers of the order number list, the serial grid and the line grid, joined to
+        // the pieces' handlers of the same controls' work.
+        private void cboPurchaseNo_SelectedIndexChanged(object sender, EventArgs e) { cbInvoices_Changed(sender, e); }
+        private void cboPurchaseNo_KeyPress(object sender, KeyPressEventArgs e) { cbInvoices_KeyPress(sender, e); }
+        private void cboPurchaseNo_Validating(object sender, System.ComponentModel.CancelEventArgs e) { cbInvoices_Validating(sender, e); }
+        private void gvSerial_RowCellStyle(object sender, DevExpress.XtraGrid.Views.Grid.RowCellStyleEventArgs e) { gridViewS_CustomRowCellStyle(sender, e); }
+        private void gvSerial_CustomSummaryCalculate(object sender, DevExpress.Data.CustomSummaryEventArgs e) { gridViewS_CustomSummaryCalculate(sender, e); }
+        private void repoSerialCheck_EditValueChanged(object sender, EventArgs e) { chk_CheckedChanged(sender, e); }
+        private void gvDetail_CustomDrawCell(object sender, DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs e) { gdvItemDetail_CustomDrawCell(sender, e); }
 }
 }
