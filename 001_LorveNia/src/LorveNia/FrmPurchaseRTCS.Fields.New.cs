@@ -1,5 +1,5 @@
 // Fields of FrmPurchaseRTCS that the code uses and no piece declares; types from their uses (not yet
-// complete: the screen's methods and the rest of its names are still missing).
+// complete: with FrmPurchaseRTCS.Joins.New.cs the screen still misses 141 names, 272 errors).
 namespace LorveNia
 {
     public partial class FrmPurchaseRTCS
@@ -706,7 +706,7 @@ namespace LorveNia
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEdit22 = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEdit23 = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
         private DevExpress.XtraGrid.Columns.GridColumn runToolStripMenuItem = new DevExpress.XtraGrid.Columns.GridColumn();
-        private bool saveSucceeded;
+        // saveSucceeded (the word pieces' name of agyg) is joined in FrmPurchaseRTCS.Joins.cs.
         private int savedHeight;
         private int savedWidth;
         private bool serialChanged;

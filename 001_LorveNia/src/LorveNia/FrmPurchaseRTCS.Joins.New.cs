@@ -1,0 +1,78 @@
+// Names the pieces of FrmPurchaseRTCS call under another spelling, joined to the pieces' methods. The
+// obfuscated names follow the declaration order of the original class, piece by piece (3: ahlw; 4: ahlx to
+// ahmd; 5: ahme to ahmu; 6: ahmv to ahob; 7: ahoc to ahoh; 8: ahoi to ahoz; 9: ahpa to ahpd; 10: ahpe to
+// ahpx; 11 and 12 from ahpy, WndProc keeping its name; Events: ahrv, ahrw). Not yet complete: see the
+// report of the purchase branch for what the screen still misses.
+using System;
+using System.Windows.Forms;
+
+namespace LorveNia
+{
+    public partial class FrmPurchaseRTCS
+    {
+        /// <summary>Outside add and edit, a change to a field begins the edit of the current record.</summary>
+        private void ahlt() { NewRecord(); }
+        private void Transaction_Edit() { NewRecord(); }
+        private void ahmj() { RestoreRecord(); }
+        private void ahmk(LorveNiaEnum.RefreshToolbarText state) { ChangeRefreshText(state); }
+        private void ahmt(string tableNumber) { LoadPurchaseDetail(tableNumber); }
+        private void ahob() { SubTotal(); }
+        private void ahoc() { SetAmounts(); }
+        private void ahoo() { ShowSerialDetail(); }
+        private void ahox() { RemoveBlankSerial(); }
+        private void ahql() { SelectLotNumber(); }
+        private void ahri(object sender, EventArgs e) { Control_SetEdit(sender, e); }
+            /// <summary>The save's running success flag under the word pieces' name.</summary>
+        private bool saveSucceeded { get { return agyg; } set { agyg = value; } }
+        // A failed statement of the save, under the word pieces' names: ahpp clears agyg, rolls back and
+        // shows the message (as the sibling screens join their WriteErrLog to the same step).
+        private void LogMessage(string message) { ahpp(message); }
+        private void InsertErrorLog(string message) { ahpp(message); }
+        private void WriteErrLog(string message) { ahpp(message); }
+        private void ShowErrorMessage(string message) { ahpp(message); }
+        private void MessageStore(string message) { ahpp(message); }
+
+        // The designer's shared handlers, joined to the pieces' handlers that do the same work (the
+        // sibling FrmSalesRTCS holds the same shared handlers with these bodies): outside add (agya) and
+        // edit (agxz) a user's key, choice or check begins the edit (ahlt) and marks the record changed
+        // (agyi); Enter and Down move to the next control, Up to the previous; a choice or check counts as
+        // the user's only after a key or click on it set its flag (agyl for lists, agym for check boxes,
+        // agyj for dates).
+        private void TextBox_KeyPress(object sender, KeyPressEventArgs e) { tbKeyPress(sender, e); }
+        private void TextBox_KeyDown(object sender, KeyEventArgs e) { iInvDetailKeyDown(sender, e); }
+        private void Input_KeyPress(object sender, KeyPressEventArgs e) { iInvDetailKeyPressed(sender, e); }
+        private void ComboBox_KeyDown(object sender, KeyEventArgs e) { cbAccount_KeyDown(sender, e); }
+        private void ComboBox_MouseDown(object sender, MouseEventArgs e) { cbAccount_MouseClick(sender, e); }
+        private void ComboBox_SelectedIndexChanged(object sender, EventArgs e) { cbAccount_Leave(sender, e); }
+        private void CheckBox_KeyPress(object sender, KeyPressEventArgs e) { cbTaxIn_KeyPress(sender, e); }
+        private void CheckBox_MouseDown(object sender, MouseEventArgs e) { cbTaxIn_MouseClick(sender, e); }
+        private void CheckBox_CheckedChanged(object sender, EventArgs e) { cbTaxIn_Leave(sender, e); }
+        private void DatePicker_KeyDown(object sender, KeyEventArgs e) { iLocation_KeyDown(sender, e); }
+        /// <summary>Opening a date's calendar counts as the user's touch of the date, as its keys do.</summary>
+        private void DatePicker_DropDown(object sender, EventArgs e) { agyj = true; }
+        private void Date_Changed(object sender, EventArgs e) { iLocationLeave(sender, e); }
+        private void dtpDate_ValueChanged(object sender, EventArgs e) { DocDate_ValueChanged(sender, e); }
+        private void SaveCurrentEdit() { NewRecord(); }
+        private void Amount_Validated(object sender, EventArgs e) { DecimalFormat_Validated(sender, e); }
+        private void TabPage_Paint(object sender, PaintEventArgs e) { agxx.PaintTab(sender, e); }
+        private void gvDetail_PopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e) { DetailView_PopupMenuShowing(sender, e); }
+        private void ReportView_PopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e) { ListView_PopupMenuShowing(sender, e); }
+        /// <summary>The form's activation (and entry) handler of the designer is the pieces' LoadEvent.</summary>
+        private void FrmPurchaseRTCS_Activated(object sender, EventArgs e) { FrmPurchaseRTCS_LoadEvent(sender, e); }
+        // Word names of the Designer.cs and -Code.cs pieces for the other pieces' members.
+        private void SetToolbarState(LorveNiaEnum.RefreshToolbarText state) { ChangeRefreshText(state); }
+        /// <summary>Restore: the pending edit is cancelled and the stored record shown again.</summary>
+        private void RefreshDataInScreen() { CancelChanges(); }
+        /// <summary>The splash the constructor shows (newFrm), which the load refreshes as it goes.</summary>
+        private FrmSplash wait => newFrm;
+        // The designer's handlers of the order number list, the serial grid and the line grid, joined to
+        // the pieces' handlers of the same controls' work.
+        private void cboPurchaseNo_SelectedIndexChanged(object sender, EventArgs e) { cbInvoices_Changed(sender, e); }
+        private void cboPurchaseNo_KeyPress(object sender, KeyPressEventArgs e) { cbInvoices_KeyPress(sender, e); }
+        private void cboPurchaseNo_Validating(object sender, System.ComponentModel.CancelEventArgs e) { cbInvoices_Validating(sender, e); }
+        private void gvSerial_RowCellStyle(object sender, DevExpress.XtraGrid.Views.Grid.RowCellStyleEventArgs e) { gridViewS_CustomRowCellStyle(sender, e); }
+        private void gvSerial_CustomSummaryCalculate(object sender, DevExpress.Data.CustomSummaryEventArgs e) { gridViewS_CustomSummaryCalculate(sender, e); }
+        private void repoSerialCheck_EditValueChanged(object sender, EventArgs e) { chk_CheckedChanged(sender, e); }
+        private void gvDetail_CustomDrawCell(object sender, DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs e) { gdvItemDetail_CustomDrawCell(sender, e); }
+}
+}
