@@ -24,8 +24,8 @@ namespace LorveNia
         private void txtDocNo_Click(object s, EventArgs e) { InquiryColumnLoad(s, e); }
         private void txtDocNo_KeyDown(object s, KeyEventArgs e) { OnKeyDown_DepartmentNo(s, e); }
         private void chkOption_CheckedChanged(object s, EventArgs e) { cbListShow_CheckedChanged(s, e); }
-        private void btnVendorInfo_Click(object s, EventArgs e) { OnClick_NoteSwitch(s, e); }
-        private void btnFindVendor_Click(object s, EventArgs e) { OnClick_NewNumber(s, e); }
+        private void btnVendorInfo_Click(object s, EventArgs e) { OnClick_NewNumber(s, e); }
+        private void btnFindVendor_Click(object s, EventArgs e) { OnClick_NoteSwitch(s, e); }
         private void txtAdjustment_Validated(object s, EventArgs e) { OnClick_Action(s, e); }
         private void ExchangeRate_Validated(object s, EventArgs e) { result_Validated(s, e); }
         private void ExchangeRate_KeyPress(object s, KeyPressEventArgs e) { ngTextBox1_KeyPress1(s, e); }
