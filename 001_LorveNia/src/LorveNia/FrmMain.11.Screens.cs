@@ -11,7 +11,6 @@ namespace LorveNia
 		{
 			this.bbiPurchaceRG1C.ItemClick += new ItemClickEventHandler(this.bbiPurchaceRG1C_ItemClick);
 			this.bbiPurchaceRG1CM.ItemClick += new ItemClickEventHandler(this.bbiPurchaceRG1CM_ItemClick);
-			this.bbiPurchaceRG2C.ItemClick += new ItemClickEventHandler(this.bbiPurchaceRG2C_ItemClick);
 		}
 
         /// <summary>
@@ -56,27 +55,6 @@ namespace LorveNia
             MDIForm childForm = new FrmPurchaseOrderRG1C();
             childForm.MdiParent = this;
             childForm.Text = bbiPurchaceRG1CM.Caption;
-            childForm.TabCtrl = tabFormControl1;
-            TabPage t = new TabPage();
-            t.Parent = tabFormControl1;
-            t.Text = childForm.Text;
-            t.Show();
-            childForm.TabPag = t;
-            childCount += 1;
-            tabFormControl1.SelectedTab = t;
-            childForm.Show();
-        }
-
-        private void bbiPurchaceRG2C_ItemClick(object sender, ItemClickEventArgs e)
-        {
-            if (!ConnectionExists()) return;
-
-            Cursor.Current = Cursors.WaitCursor;
-            bbiPurchaceRG2C.Enabled = false;
-            pToolBar = LorveNiaEnum.TableMovementText.InventoryWorkSheet;
-            MDIForm childForm = new FrmPurchaseOrderRG2C();
-            childForm.MdiParent = this;
-            childForm.Text = bbiPurchaceRG2C.Caption;
             childForm.TabCtrl = tabFormControl1;
             TabPage t = new TabPage();
             t.Parent = tabFormControl1;

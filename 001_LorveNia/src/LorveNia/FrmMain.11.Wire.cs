@@ -21,6 +21,7 @@ namespace LorveNia
 			this.bbiInventoryKit.ItemClick += new ItemClickEventHandler(this.bbiInventoryKit_ItemClick);
 			this.bbiBankDeposit.ItemClick += new ItemClickEventHandler(this.bbiBankDeposit_ItemClick);
 			this.bbiPurchaceRG2.ItemClick += new ItemClickEventHandler(this.bbiPurchaceRG2_ItemClick);
+			this.bbiPurchaceRG2C.ItemClick += new ItemClickEventHandler(this.bbiPurchaceRG2C_ItemClick);
 			this.bbiInventoryReq.ItemClick += new ItemClickEventHandler(this.bbiInventoryReq_ItemClick);
 			this.bbiInventoryReqMC.ItemClick += new ItemClickEventHandler(this.bbiInventoryReqMC_ItemClick);
 			this.bbiPurchaseOrder.ItemClick += new ItemClickEventHandler(this.bbiPurchaseOrder_ItemClick);

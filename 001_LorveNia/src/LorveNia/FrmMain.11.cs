@@ -352,6 +352,27 @@ namespace LorveNia
             tabFormControl1.SelectedTab = t;
             childForm.Show();
         }
+
+        private void bbiPurchaceRG2C_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (!ConnectionExists()) return;
+
+            Cursor.Current = Cursors.WaitCursor;
+            bbiPurchaceRG2C.Enabled = false;
+            pToolBar = LorveNiaEnum.TableMovementText.InventoryWorkSheet;
+            MDIForm childForm = new FrmPurchaseOrderRG2C();
+            childForm.MdiParent = this;
+            childForm.Text = bbiPurchaceRG2C.Caption;
+            childForm.TabCtrl = tabFormControl1;
+            TabPage t = new TabPage();
+            t.Parent = tabFormControl1;
+            t.Text = childForm.Text;
+            t.Show();
+            childForm.TabPag = t;
+            childCount += 1;
+            tabFormControl1.SelectedTab = t;
+            childForm.Show();
+        }
         // สอบถาม Inventory BOM
         private void bbiInventoryReq_ItemClick(object sender, ItemClickEventArgs e)
         {

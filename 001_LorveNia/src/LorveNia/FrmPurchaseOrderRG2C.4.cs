@@ -705,7 +705,7 @@ namespace LorveNia
             _EditMode = false;
             _Save = false;
             FrmMain.pbMenu = true;
-            FrmMain.pMenuRefresh = FrmMain.MenuRefresh.FunctionPurchaseRGInv1;
+            FrmMain.pMenuRefresh = LorveNiaEnum.MenuRefresh.FunctionPurchaseRGInv1;
 
             FrmMain.pTbrRefresh = RefreshToolbarText.DisableAll;
             RefreshParentColor();

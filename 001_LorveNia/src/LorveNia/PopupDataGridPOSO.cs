@@ -18,8 +18,9 @@ namespace LorveNia
         internal GridView gridView1 = new GridView();
         internal GridColumn ee = new GridColumn(), ef = new GridColumn(), eh = new GridColumn();
         internal TextBox ek = new TextBox();
-        // The sales order screen names the list's view eg.
+        // The sales order screen names the list's view eg, and FrmPurchaseOrderRG2C its grid ed.
         internal GridView eg { get { return gridView1; } }
+        internal GridControl ed { get { return gridControl1; } }
 
         public PopupDataGridPOSO()
         {
