@@ -8,6 +8,10 @@ using System.Windows.Forms;
 using System.Xml;
 using Xunit;
 
+// One test at a time: Mono crashed (SIGSEGV in mono_assembly_load_reference) when the start's
+// AppDomain loaded the program's assemblies while another collection's test was being compiled.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace LorveNia.Tests
 {
     /// <summary>
