@@ -45,17 +45,38 @@ namespace LorveNia
 		/// </summary>
 		private sealed class KitSql
 		{
-			public string GetGradeNameP() { return ""; }
-			public string GetGroupP() { return ""; }
-			public string GetLocationP() { return ""; }
-			public string GetTaxP() { return ""; }
-			public string GetItemKitP() { return ""; }
-			public string GetInventoryP() { return ""; }
-			public string GetPeriodSeP() { return ""; }
-			public string EditInventoryKit = "", DeleteInventoryKitLocation = "", InsertInventoryKitRecurring = "", InsertInventoryKit = "",
-				DeleteInventoryKitRecurring = "", DeleteInventoryKitRecurringEnd = "", DeleteSyncLogs = "", UpdateInventoryKitCost = "",
-				InsertSyncLogs = "", DeleteInventoryKit = "", UpdateInventoryKitItem = "", InsertInventoryKitItem = "", DeleteSyncTables = "",
-				InsertInventoryKitHistory = "", GetInventoryKitPeriod = "", InsertInventoryTrans = "", UpdateInventoryP = "";
+			// The misc table types of the lookups (MiscTable.MainType, the report type of the kit names), the period key
+			// of GetPeriodSE, and the SQL texts of the kit's steps (parameters in the order the steps add them).
+			public string GetGradeNameP() { return "GradeName"; }
+			public string GetGroupP() { return "GROUP"; }
+			public string GetLocationP() { return "LOCATION"; }
+			public string GetTaxP() { return "TAX"; }
+			public string GetItemKitP() { return "ItemKit"; }
+			public string GetInventoryP() { return "SELECT * FROM Inventory ORDER BY ItemNo"; }
+			public string GetPeriodSeP() { return "Current"; }
+			public string EditInventoryKit = "SELECT * FROM InventoryKit WHERE GradeName = ?",
+				DeleteInventoryKitLocation = "DELETE FROM InventoryKit WHERE GradeName = ? AND LocationNo = ?",
+				InsertInventoryKitRecurring = "INSERT INTO InventoryKitRecurring (GradeName, LocationNo, Quantity) VALUES (?, ?, ?)",
+				InsertInventoryKit = "INSERT INTO InventoryKit (GradeName, LocationNo, UMOCost1, QuantityKit, SyncID) VALUES (?, ?, ?, ?, ?)",
+				DeleteInventoryKitRecurring = "DELETE FROM InventoryKitRecurring WHERE Closed = ",
+				DeleteInventoryKitRecurringEnd = " AND GradeName = ?",
+				DeleteSyncLogs = "DELETE FROM SyncLogs WHERE SyncID = ?",
+				UpdateInventoryKitCost = "UPDATE InventoryKit SET OldCost = ?, NewCost = ? WHERE SyncID = ?",
+				InsertSyncLogs = "INSERT INTO SyncLogs (LastUpdate, AccSyncID, ModelSyncID, SubstitutionKey, WarrantyDate, ModifiedValue, FormType, " +
+					"UnitPrice, Action, AccDept, Posted, ModelDispPeriod, ToModel, LastUpdateUX) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)",
+				DeleteInventoryKit = "DELETE FROM InventoryKit WHERE GradeName = ?",
+				UpdateInventoryKitItem = "UPDATE InventoryKitItem SET LastUpdate = ?, UnitCost = ? WHERE GradeName = ? AND ItemNo = ? AND LocationNo = ? AND LastUpdateUX = ?",
+				InsertInventoryKitItem = "INSERT INTO InventoryKitItem (LastUpdate, UnitCost, GradeName, ItemNo, LocationNo, LastUpdateUX, SyncID) VALUES (?, ?, ?, ?, ?, ?, ?)",
+				DeleteSyncTables = "DELETE FROM SyncTables WHERE SyncID = ?",
+				InsertInventoryKitHistory = "INSERT INTO InventoryKitHistory (LastUpdate, GradeName, TransType, TransDate, IsKit, UnitCost, UnitPrice, LocationNo, LastUpdateUX) " +
+					"VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?)",
+				GetInventoryKitPeriod = "SELECT * FROM InventoryKitHistory WHERE TransDate BETWEEN ? AND ? ORDER BY TransDate",
+				InsertInventoryTrans = "INSERT INTO InventoryTrans (LastUpdate, UnitPrice, UOMRatio, Description, QuantityIn, QuantityOut, DocNo, GradeName, Selected, " +
+					"LocationNo, DocDate, UserID, ToModel, UnitCost, TotalCost, Amount, DocType, Discount, TaxAmount, RefNo, SalesRepNameP, Closed, TaxRate, TaxCode, " +
+					"StatusFlag, ExchangeRate, ProjectNo, Posted, LastUpdateUX) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)",
+				UpdateInventoryP = "UPDATE Inventory SET LastUpdate = ?, InStockLocationNo = ?, ImportDocNo = ?, GradeName = ?, Description = ?, UnitCost = ?, " +
+					"TotalCost = ?, UnitPrice = ?, UOMRatio = ?, Cancelled = ?, Posted = ?, StatusFlag = ?, ToModel = ?, LocationNo = ?, UsageRate = ?, SalesRepNameP = ? " +
+					"WHERE LastUpdateUX = ?";
 		}
 
 		private FrmSplash splash => frmSplash;
