@@ -119,3 +119,8 @@ CREATE TABLE IF NOT EXISTS SCS (AKClosed boolean, AKDepartment integer, AKStockN
   AKTransRemark1 varchar(100), AKTransSCodeTo varchar(25));
 -- The purchase adjustment (FrmPurchaseAdj, LorveNiaStrings.SQL_VENDOR): the vendors, as the purchase screens' SQL reads them.
 CREATE TABLE IF NOT EXISTS VendorTable (AccountID varchar(25), AccountName varchar(100), InActive boolean, Department varchar(25));
+-- The kit disassembly's loads (FrmInventoryDis, LorveNiaEnum.SQLStock, SQLMaster, SQLMasterKit): the item sets, the inventory sorted by name
+-- and the kits, with the columns dsInventory names for them.
+CREATE TABLE IF NOT EXISTS ItemSet (item_code varchar(25), LngID varchar(10));
+CREATE TABLE IF NOT EXISTS Inventory (Name varchar(20));
+CREATE TABLE IF NOT EXISTS InventoryKitDis (RefNo varchar(25), Name varchar(20), Qty numeric(18,4), LngID varchar(10));

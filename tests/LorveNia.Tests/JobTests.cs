@@ -177,6 +177,38 @@ namespace LorveNia.Tests
             Assert.Equal("Pump", rows[0]["SampCodeField"].ToString());
         }
 
+        /// <summary>
+        /// Kit disassembly (jau): its Load reads the kits (LorveNiaEnum.SQLMasterKit), the inventory and the item sets into its
+        /// data set.
+        /// </summary>
+        [Fact]
+        public void KitDisassemblyLoadsTheKits()
+        {
+            DataRow[] rows = null;
+            RunSta(() =>
+            {
+                Connect();
+                if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
+                    FrmMain.ConnectionStd.Open();
+                using (var cmd = new System.Data.Odbc.OdbcCommand("INSERT INTO InventoryKitDis (RefNo, Name, Qty) SELECT 'T-K1', 'Gift box', 2 WHERE NOT EXISTS (SELECT 1 FROM InventoryKitDis WHERE RefNo = 'T-K1')", FrmMain.ConnectionStd))
+                    cmd.ExecuteNonQuery();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "jau")).PerformClick();
+                    Application.DoEvents();
+                    DataSet inventory = (DataSet)Field(main.MdiChildren.Single(), "dataSetInventory");
+                    rows = inventory.Tables["InventoryKitDis"].Select("RefNo = 'T-K1'");
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.Single(rows);
+            Assert.Equal("Gift box", rows[0]["Name"].ToString());
+        }
+
         /// <summary>Currency (jbs): the currency list shows the currencies of the table currency.</summary>
         [Fact]
         public void CurrencyListsTheCurrencies()

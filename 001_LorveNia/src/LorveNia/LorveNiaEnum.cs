@@ -169,25 +169,19 @@ namespace LorveNia
             ARPAYABLE_ACCOUNT_NAME = "ARPAYABLE_ACCOUNT_NAME", Department = "Department", EMPLOYEEID = "EMPLOYEEID", Employee = "Employee", GL = "GL",
             JOURNALMEMO = "JOURNALMEMO", JOURNALTYPE = "JOURNALTYPE", MiscTableLook_up_value = "Description", MiscTableTable_name = "Code",
             Project = "Project", Quantity = "Quantity", RTLog = "RTLog", SOURCEDOCUMENTNUM = "SOURCEDOCUMENTNUM", SOURCEPRODUCTCODE = "SOURCEPRODUCTCODE",
-            SQLCheckExpired = "", SQLCheckKitItemIsExist = "", SQLCheckTotalLotItem = "",
-            SQLInventoryArUpdate = "", SQLInventoryArUpdateAmended = "", SQLInventoryArUpdateRecid = "",
-            SQLInventoryItemRetrieveRecID = "", SQLInventoryKitDisExpireDate = "",
-            SQLInventoryKitDisExpireDatePart1 = "", SQLInventoryKitDisInsert = "",
-            SQLInventoryKitDisUpdate = "", SQLInventoryMasterUpdate = "", SQLItemUpdate = "",
-            SQLKitRetrievePrice = "", SQLLotStockOnHand = "", SQLLotUpdateQty = "", SQLMaster = "",
-            SQLMasterKit = "", SQLMisc = "SELECT * FROM MiscTable ORDER BY MainType, Code", SQLStock = "", SQLStockAdd = "", SQLStockDelete = "",
-            SQLStockInsert = "", SQLchecksqlLotsGetRecid = "", SourceDocumentNumber = "SourceDocumentNumber",
+            SQLMisc = "SELECT * FROM MiscTable ORDER BY MainType, Code",
+            SourceDocumentNumber = "SourceDocumentNumber",
             StockBalQty = "StockBalQty", StockIn = "StockIn", StockOut = "StockOut", StockQuantity = "StockQuantity", TIMESTAMP = "TIMESTAMP",
             TRANSACTIONDATE = "TRANSACTIONDATE", TableColumnCost1_ = "TableColumnCost1_", TableColumnDatetime = "TableColumnDatetime",
             TableColumnDescription = "TableColumnDescription", TableColumnExpiryDate_ = "TableColumnExpiryDate_", TableColumnMinCost_ = "TableColumnMinCost_",
             TableColumnRate_ = "TableColumnRate_", TableColumnRecord_ID = "TableColumnRecord_ID", TableColumnRevisionKeyID = "TableColumnRevisionKeyID",
             TableColumnTotal_ = "TableColumnTotal_", TableColumnUnit_ = "TableColumnUnit_", TaxDescriptionAcc = "TaxDescriptionAcc", TotalDebit = "TotalDebit",
             TotalDebitFC = "TotalDebitFC", TotalReturned = "TotalReturned", USEDQTY = "USEDQTY", WarehouseCode = "WarehouseCode",
-            WhereLocationDate = "", WhereMAIN_ID = "", _L_UserNo = "_L_UserNo", _S_TableCode = "_S_TableCode",
+            _L_UserNo = "_L_UserNo", _S_TableCode = "_S_TableCode",
             piStockQty = "piStockQty", planMAINID = "planMAINID", planMAINSTATUS = "planMAINSTATUS",
             planMemoAmountTotalAfterDiscount = "planMemoAmountTotalAfterDiscount", planUsedPrice = "planUsedPrice", plandepartmentcode = "plandepartmentcode",
-            planprojectid = "planprojectid", puProductCategory = "puProductCategory", selectBalPoint = "", selectBalPoint2 = "",
-            selectBalPoint3 = "", sqlADOOverheadTableAmount = "sqlADOOverheadTableAmount", sqlCalleZovKitDisTableBackFlush = "sqlCalleZovKitDisTableBackFlush",
+            planprojectid = "planprojectid", puProductCategory = "puProductCategory",
+            sqlADOOverheadTableAmount = "sqlADOOverheadTableAmount", sqlCalleZovKitDisTableBackFlush = "sqlCalleZovKitDisTableBackFlush",
             sqlCalleZovKitDisTableExpDate = "sqlCalleZovKitDisTableExpDate", sqlCalleZovKitDisTableForcecmpl = "sqlCalleZovKitDisTableForcecmpl",
             sqlCalleZovKitDisTableKitUnitCost = "sqlCalleZovKitDisTableKitUnitCost", sqlCalleZovKitDisTableLotCost = "sqlCalleZovKitDisTableLotCost",
             sqlCalleZovKitDisTableNeedDates = "sqlCalleZovKitDisTableNeedDates", sqlCalleZovKitDisTableNoBatchF = "sqlCalleZovKitDisTableNoBatchF",
@@ -199,16 +193,61 @@ namespace LorveNia
             sqlCalleZovMasterTableBarCode = "sqlCalleZovMasterTableBarCode", sqlCalleZovMasterTableDescription = "sqlCalleZovMasterTableDescription",
             sqlCalleZovMasterTableLotItem = "sqlCalleZovMasterTableLotItem", sqlCalleZovMasterTableMasterTypeRcd = "sqlCalleZovMasterTableMasterTypeRcd",
             sqlCalleZovMasterTableMastscost = "sqlCalleZovMasterTableMastscost", sqlCalleZovMasterTableUnit = "sqlCalleZovMasterTableUnit",
-            sqlCheckItemNameIsExisting = "", sqlInventoryKitDisTableKitItemRcd = "sqlInventoryKitDisTableKitItemRcd",
+            sqlInventoryKitDisTableKitItemRcd = "sqlInventoryKitDisTableKitItemRcd",
             sqlInventoryKitDisTableNeedDates = "sqlInventoryKitDisTableNeedDates", sqlInventoryKitDisTableUnit = "sqlInventoryKitDisTableUnit",
             sqlInventoryKitDisTableUseOwn = "sqlInventoryKitDisTableUseOwn", sqlPelmeDexArTableDGroupEx1 = "sqlPelmeDexArTableDGroupEx1",
             sqlPelmeDexItemTableAutoAssy = "sqlPelmeDexItemTableAutoAssy", sqlPelmeDexItemTableBarCode = "sqlPelmeDexItemTableBarCode",
             sqlPelmeDexItemTableExpiryDate = "sqlPelmeDexItemTableExpiryDate", sqlPelmeDexItemTableFcdminprice = "sqlPelmeDexItemTableFcdminprice",
             sqlPelmeDexItemTableLotQty2 = "sqlPelmeDexItemTableLotQty2", sqlPelmeDexItemTableType = "sqlPelmeDexItemTableType",
-            sqlPelmeDexItemTableUnit = "sqlPelmeDexItemTableUnit", sqlPelmeDexItemTableValDeliv = "sqlPelmeDexItemTableValDeliv",
-            updatePurchaseDetailLog = "", updatePurchaseDetailLogCtOff = "",
-            updatePurchaseDetailLogPT = "", updateRTDetailPT = "", updateRTDetailQty = "",
-            updateRTLogQty = "";
+            sqlPelmeDexItemTableUnit = "sqlPelmeDexItemTableUnit", sqlPelmeDexItemTableValDeliv = "sqlPelmeDexItemTableValDeliv";
+        /// <summary>FrmInventoryDis's commands: its loads (the item sets, the inventory and the kits), the adjustment, item, lot, inventory, price (Ar) and kit
+        /// steps (parameters in the order FrmInventoryDis_CreateSQLCommand adds them; pszFalse goes between the two pieces of a split text).</summary>
+        public const string
+            SQLMaster = "SELECT * FROM Inventory ORDER BY Name",
+            SQLMasterKit = "SELECT * FROM InventoryKitDis ORDER BY RefNo",
+            SQLStock = "SELECT * FROM ItemSet ORDER BY item_code",
+            SQLStockAdd = "INSERT INTO InventoryAdjustment (no, Name, Description, qty, employee, Unit, date) VALUES (?, ?, ?, ?, ?, ?, ?)",
+            SQLStockInsert = "INSERT INTO InventoryAdjustment (no, Name, Description, qty, employee, Unit, date, Record_ID) VALUES (?, ?, ?, ?, ?, ?, ?, ?)",
+            SQLStockDelete = "DELETE FROM InventoryAdjustment WHERE Record_ID = ?",
+            sqlCheckItemNameIsExisting = "SELECT COUNT(*) FROM Item WHERE Name = ?",
+            SQLCheckKitItemIsExist = "SELECT COUNT(*) FROM InventoryKitDis WHERE Name = ? AND Unit = ?",
+            SQLKitRetrievePrice = "SELECT fcdprice FROM InventoryAr WHERE Name = ? AND Unit = ? AND quantity <= ? ORDER BY quantity DESC",
+            SQLCheckExpired = "SELECT ExpiryDate FROM Item WHERE Name = ? AND Unit = ? AND MinCost = ? AND fcdminprice = ? AND Record_ID = ?",
+            SQLchecksqlLotsGetRecid = "SELECT Record_ID, LotQty2 FROM Lots WHERE Closed = ",
+            SQLLotStockOnHand = " AND Name = ? AND LotQty2 > 0 ORDER BY Record_ID",
+            SQLCheckTotalLotItem = "SELECT SUM(LotQty2) FROM Lots WHERE Record_ID = ?",
+            SQLLotUpdateQty = "UPDATE Lots SET LotQty2 = ?, Amount = ? WHERE Record_ID = ?",
+            SQLInventoryMasterUpdate = "UPDATE Inventory SET Unit = ?, mastertype = ?, MasterTypeRcd = ?, BarCode = ?, ExpiryDate = ?, Description = ?, Employee = ?, " +
+                "cost = ?, WarehouseCode = ?, Project = ?, Department = ?, Mastscost = ?, LotItem = ? WHERE TIMESTAMP = ?",
+            SQLInventoryItemRetrieveRecID = "SELECT Record_ID FROM InventoryAr WHERE Name = ?",
+            SQLInventoryArUpdate = "UPDATE InventoryAr SET Unit = ?, _orate = ? WHERE Name = ? AND DGroupEx1 = ? AND invrecid = ? AND TIMESTAMP = ?",
+            SQLInventoryArUpdateAmended = "UPDATE InventoryAr SET Unit = ?, _orate = ?, Name = ?, DGroupEx1 = ?, invrecid = ?, TIMESTAMP = ? WHERE Record_ID = ?",
+            SQLInventoryArUpdateRecid = "UPDATE InventoryAr SET invrecid = Record_ID WHERE Record_ID = ?",
+            SQLInventoryKitDisUpdate = "UPDATE InventoryKitDis SET Unit = ?, Name = ?, KitItemRcd = ?, NeedDates = ?, UseOwn = ?, Qty = ?, cost = ? WHERE invrecid = ? AND TIMESTAMP = ?",
+            SQLInventoryKitDisExpireDate = "UPDATE InventoryKitDis SET ExpDate = ? WHERE Expired = ",
+            SQLInventoryKitDisExpireDatePart1 = " AND NeedDates < ?",
+            SQLInventoryKitDisInsert = "INSERT INTO InventoryKitDis (Unit, Quantity, \"order\", Description, KitUnitCost, Cost1, Warehouse, Name, UseOwn, ItemUnit, Datetime, " +
+                "WasHere, Revised, term, dorate, OFvnostk, Forcecmpl, Odistkb, OnGoing, invDocID, employee, NoBatchF, RevNo, RevisionKeyID, BackFlush, LotCost, " +
+                "UnitType, Department, TIMESTAMP) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)",
+            SQLItemUpdate = "UPDATE Item SET Unit = ?, BarCode = ?, ExpiryDate = ?, Name = ?, Description = ?, quantity = ?, dorate = ?, cost = ?, \"order\" = ?, " +
+                "AutoAssy = ?, Department = ?, BackFlush = ?, ValDeliv = ?, ItemUnit = ?, Type = ?, employee = ? WHERE TIMESTAMP = ?";
+        /// <summary>FrmPurchaseRT's cost layers (PurchaseDetailLog) and return lines (RTLog, RTDetail), with the values in the order the return's
+        /// step sets them; the balance row's column named as the RTLog table of the screen (RTLog + form no) goes between the pieces.</summary>
+        public const string
+            updatePurchaseDetailLog = "UPDATE PurchaseDetailLog SET UsedQty = ? WHERE UsedQty = 0 AND Quantity >= ? AND planMAINID = ?",
+            updatePurchaseDetailLogCtOff = "UPDATE PurchaseDetailLog SET UsedQty = UsedQty + ? WHERE Quantity - UsedQty >= ? AND planMAINID = ?",
+            updateRTLogQty = "UPDATE RTLog SET StockIn = ?, StockQuantity = ?, StockBalQty = ?, EMPLOYEEID = ?, planUsedPrice = ?, " +
+                "planMemoAmountTotalAfterDiscount = ?, piStockQty = ?, StockOut = ?, TIMESTAMP = ? WHERE LocationDate = '",
+            WhereLocationDate = "' AND SOURCEPRODUCTCODE = ?",
+            updateRTDetailPT = "UPDATE RTDetail SET StockIn = ?, StockQuantity = ?, StockBalQty = ?, EMPLOYEEID = ?, planUsedPrice = ?, " +
+                "planMemoAmountTotalAfterDiscount = ?, piStockQty = ?, StockOut = ?, TIMESTAMP = ? WHERE SOURCEPRODUCTCODE = ?",
+            updateRTDetailQty = "UPDATE RTDetail SET StockIn = ?, StockQuantity = ?, StockBalQty = ?, EMPLOYEEID = ?, planUsedPrice = ?, " +
+                "planMemoAmountTotalAfterDiscount = ?, piStockQty = ?, StockOut = ?, TIMESTAMP = ? WHERE SOURCEPRODUCTCODE = ?",
+            selectBalPoint = "SELECT planMAINID, TotalDebit, StockIn, ",
+            selectBalPoint2 = " FROM PurchaseDetailLog WHERE SOURCEPRODUCTCODE = '",
+            selectBalPoint3 = "' ORDER BY planMAINID DESC",
+            updatePurchaseDetailLogPT = "UPDATE PurchaseDetailLog SET EMPLOYEEID = ?, ",
+            WhereMAIN_ID = " = ?, TotalDebit = ?, StockIn = ?, TIMESTAMP = ? WHERE planMAINID = ?";
         public static class AttachDocument { public const string ModuleCashPayment = "ModuleCashPayment"; }
         public static class CmbData { public const string Staff = "Staff"; }
         public static class CommandParameter { public const string SCFromSNo = "SCFromSNo",
