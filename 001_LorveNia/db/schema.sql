@@ -124,3 +124,5 @@ CREATE TABLE IF NOT EXISTS VendorTable (AccountID varchar(25), AccountName varch
 CREATE TABLE IF NOT EXISTS ItemSet (item_code varchar(25), LngID varchar(10));
 CREATE TABLE IF NOT EXISTS Inventory (Name varchar(20));
 CREATE TABLE IF NOT EXISTS InventoryKitDis (RefNo varchar(25), Name varchar(20), Qty numeric(18,4), LngID varchar(10));
+-- The deposit return's lines by their number (FrmBankDepositRT, clsDepositTransfer.psPrimaryKeyName, its status update).
+ALTER TABLE BankDepositDetail ADD COLUMN IF NOT EXISTS BankPaymentRTNo integer;

@@ -204,7 +204,7 @@ namespace LorveNia
 			psCurrencyCode = "CurrencyCode", psDebitAmount = "DebitAmount", psEmployeeId = "EmployeeId", psEventType = "DEP_RT",
 			psJournalDescription = "JournalDescription", psLastNumberKey = "BankDeposit", psLocationCode = "LocationCode",
 			psPrimaryKeyName = "BankPaymentRTNo", psPrimaryKeyNameChildOne = "BDDT_Number", psReferenceNo = "ReferenceNo",
-			psSQLUpdateStatus = "", psSQLWherePrimaryKey = "", psSourceCode = "SourceCode", psTableName = "CustomerCode",
+			psSQLUpdateStatus = "UPDATE BankDepositDetail SET BDDT_Printed = ", psSQLWherePrimaryKey = " WHERE BankPaymentRTNo = ", psSourceCode = "SourceCode", psTableName = "CustomerCode",
 			psTimeStamp = "TimeStamp";
 	}
 
