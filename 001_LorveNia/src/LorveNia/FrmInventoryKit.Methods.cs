@@ -52,7 +52,7 @@ namespace LorveNia
 			public string GetLocationP() { return "LOCATION"; }
 			public string GetTaxP() { return "TAX"; }
 			public string GetItemKitP() { return "ItemKit"; }
-			public string GetInventoryP() { return "SELECT * FROM Inventory ORDER BY ItemNo"; }
+			public string GetInventoryP() { return "SELECT * FROM Inventory ORDER BY Name"; }
 			public string GetPeriodSeP() { return "Current"; }
 			public string EditInventoryKit = "SELECT * FROM InventoryKit WHERE GradeName = ?",
 				DeleteInventoryKitLocation = "DELETE FROM InventoryKit WHERE GradeName = ? AND LocationNo = ?",
