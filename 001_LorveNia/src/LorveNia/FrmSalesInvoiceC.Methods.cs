@@ -1,6 +1,7 @@
 // Methods FrmSalesInvoiceC's pieces call and no piece holds, written from their callers. Several
 // short names are the word-named methods of other pieces (joined here). The steps still empty
-// below use commands whose text and parameters no file holds.
+// below are named by no piece or sibling screen with their work, and the commands they would run
+// carry only hidden parameter names.
 namespace LorveNia
 {
 	using static LorveNia.LorveNiaEnum;
@@ -98,7 +99,25 @@ namespace LorveNia
 		private void Fill_Discount() { this.arrDisc.Clear(); }
 		private void LoadStockMaster() { }
 		private void SetItemTax(string value) { this.Cal_Tax(); }
-		private double GetItemTaxAmt(string unit, string invoice, double qty) { return 0d; }
+		/// <summary>The line tax of qty units of the detail line whose item unit is unit, as the sibling
+		/// invoice screen computes line tax (FrmSalesInvoice.CalculateInvoiceTotals): the amount
+		/// (quantity times the line's unit price) and the tax at the company's tax rate
+		/// (FrmMain.pdTaxRate), each rounded with the screen's decimals and rounding mode. invoice
+		/// names the document the line belongs to (the rate is the company's for every invoice).</summary>
+		private double GetItemTaxAmt(string unit, string invoice, double qty)
+		{
+			double price = 0d;
+			for (int i = 0; i < this.dvSalesInvoiceDTL.Count; i++)
+			{
+				if (this.dvSalesInvoiceDTL[i].Row[edSalesInvoiceDTL.ItemUnit].ToString() != unit) continue;
+				try { price = (double)this.dvSalesInvoiceDTL[i].Row[edSalesInvoiceDTL.UnitPrice]; }
+				catch { price = 0d; }
+				break;
+			}
+			double amount = Convert.ToDouble(Math.Round(Convert.ToDecimal(qty * price), FrmMain.piDecimal, FrmMain.pMRound));
+			if (amount == 0d || FrmMain.pdTaxRate == 0d) return 0d;
+			return Convert.ToDouble(Math.Round(Convert.ToDecimal(amount * FrmMain.pdTaxRate / 100.0), FrmMain.piDecimal, FrmMain.pMRound));
+		}
 		private bool IsInventoryItem(string itemCode) { return !string.IsNullOrEmpty(itemCode); }
 
 		// Checks before saving.
@@ -176,7 +195,80 @@ namespace LorveNia
 			this.DisplayErrorMsg(FrmMain.GetWord("Serial_No_does_not_match_quantity"));
 			return false;
 		}
-		private bool CheckPostedStock() { return true; }
+		/// <summary>A posted invoice takes its lines out of the stock of their locations
+		/// (UpdateInventory): the lines of one item at one location together may not exceed the
+		/// item's stock on hand there, read with the screen's location stock command
+		/// (objStockByLocationCommand: the item, then the location; a line without a location is the
+		/// user's, FrmMain.pszLocation, as UpdateInventory takes it). Each short item is reported; the
+		/// save stops when any is short.</summary>
+		private bool CheckPostedStock()
+		{
+			System.Collections.Generic.Dictionary<string, double> wanted = new System.Collections.Generic.Dictionary<string, double>();
+			System.Collections.Generic.List<string[]> keys = new System.Collections.Generic.List<string[]>();
+			for (int i = 0; i < this.dvDetail.Count; i++)
+			{
+				string itemCode = this.dvDetail[i][StringTable.Get(4542)].ToString();
+				if (!this.IsInventoryItem(itemCode))
+				{
+					continue;
+				}
+				double quantity = 0d;
+				try
+				{
+					quantity = (double)this.dvDetail[i][StringTable.Get(16602)];
+				}
+				catch
+				{
+				}
+				if (quantity <= 0d)
+				{
+					continue;
+				}
+				string location = this.dvDetail[i][StringTable.Get(18279)].ToString();
+				if (string.IsNullOrEmpty(location))
+				{
+					location = FrmMain.pszLocation;
+				}
+				string key = itemCode + "\t" + location;
+				if (!wanted.ContainsKey(key))
+				{
+					wanted[key] = 0d;
+					keys.Add(new string[] { key, itemCode, location });
+				}
+				wanted[key] += quantity;
+			}
+			if (keys.Count == 0)
+			{
+				return true;
+			}
+			bool proceed = true;
+			if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
+			{
+				FrmMain.ConnectionStd.Open();
+			}
+			foreach (string[] k in keys)
+			{
+				double balance = 0d;
+				this.objStockByLocationCommand.Parameters[0].Value = k[1];
+				this.objStockByLocationCommand.Parameters[1].Value = k[2];
+				try
+				{
+					// A null or unreadable balance counts as no stock, so the item is reported short.
+					balance = double.Parse(this.objStockByLocationCommand.ExecuteScalar().ToString());
+				}
+				catch
+				{
+					balance = 0d;
+				}
+				if (Math.Round(balance, FrmMain.piDecimal) < Math.Round(wanted[k[0]], FrmMain.piDecimal))
+				{
+					proceed = false;
+					this.DisplayErrorMsg(FrmMain.GetWord("Not_enough_stock") + " : " + k[1] + " (" + k[2] + ")");
+				}
+			}
+			FrmMain.ConnectionStd.Close();
+			return proceed;
+		}
 
 		/// <summary>Each stock line's quantity must be on hand: the item's balance for the line's
 		/// reference is read with the screen's balance command (objItemBalanceByGroupCommand: the item,
