@@ -129,7 +129,15 @@ namespace LorveNia
 		private void RefreshGrid() { foreach (Control c in pnlGrids.Controls) c.Refresh(); }
 		private void LoadCheckList() { FilterCheckList(); }
 		private void LoadRedepositList() { FilterRedepositList(); }
-		private void SetcbReceiptNumber() { }
+		/// <summary>The cheque number of a voucher being entered follows its bank account: the account's
+		/// next cheque number (GeneralPurpose.GetNewNumberCheck), as the designer piece's step of the
+		/// same work (atkr) and FrmBankPayRecRT's (awtx) set it; nothing when no voucher or no account.</summary>
+		private void SetcbReceiptNumber()
+		{
+			if (dtThis.Count <= 0 || cbAccount.SelectedIndex == -1 || cbAccount.SelectedValue == null) return;
+			textCheckNo.Text = mGeneralPurpose.GetNewNumberCheck(cbAccount.SelectedValue.ToString());
+			textCheckNo.Refresh();
+		}
 		private void DataTableClear(string account)
 		{
 			if (dvCheck.Table != null) dvCheck.Table.Clear();

@@ -398,7 +398,8 @@ namespace LorveNia
 		private void asm(bool state) { }
 		private void asv() { this.DisplayRecordCount(); }
 		private void ata() { }
-		private void atc() { }
+		/// <summary>F5 on the header presses the reload button (agl, "cmdSelectSO") when it shows: its Click step.</summary>
+		private void atc() { this.atb(this.agl, EventArgs.Empty); }
 		private void ath() { }
 		private void aud() { }
 		private void auc(string code) { }
