@@ -144,7 +144,54 @@ namespace LorveNia
 		private void _UpdateLocationQty(double qty, string location, string item) { bTransactionOk = true; UpdateComponent(qty, location, item); }
 		// The item's quantity and cost taken down by the kit quantity: the item step of .5 (Convertitem_Reduce).
 		private void _UpdateItemQty(double qty, string item) { dkl = true; Convertitem_Reduce(qty, item); }
-		private void _UpdateLocationCost(double qty, string location, string item) { dkl = true; }
+		/// <summary>The other way of UpdateComponent (.6): qty of item comes into stock at location (the
+		/// built kit on assembly, each component on disassembly), with the screen's component stock
+		/// commands inside FrmMain.pTransaction: the location's stock row is read (mCommComponent); an
+		/// existing row gets qty added (mCommComponentU, its on-hand value and the row's quantity
+		/// type as UpdateComponent passes them), else a row is inserted with qty (mCommComponentI).
+		/// The writes run only while bTransactionOk is still true; a failure ends the posting.</summary>
+		private void _UpdateLocationCost(double qty, string location, string item)
+		{
+			dkl = true;
+			double onHand = 0;
+			int qtyType = 0;
+			bool noRow = true;
+			try
+			{
+				mCommComponent.Parameters["@prm_item_id"].Value = item;
+				mCommComponent.Parameters["@prm_loc_id"].Value = location;
+				mReader = mCommComponent.ExecuteReader();
+				if (mReader.Read())
+				{
+					double.TryParse(mReader["item_on_hand"].ToString(), out onHand);
+					int.TryParse(mReader["item_qty_type"].ToString(), out qtyType);
+					noRow = false;
+				}
+				mReader.Close();
+				if (!bTransactionOk) return;
+				if (!noRow)
+				{
+					mCommComponentU.Parameters["@item_on_hand"].Value = onHand;
+					mCommComponentU.Parameters["@prm_qty"].Value = qty;
+					mCommComponentU.Parameters["@prm_item_id"].Value = item;
+					mCommComponentU.Parameters["@prm_loc_id"].Value = location;
+					mCommComponentU.Parameters["@prm_child_time_stamp"].Value = qtyType;
+					mCommComponentU.ExecuteNonQuery();
+					return;
+				}
+				if (!bComponentITransaction) mCommComponentI.Transaction = FrmMain.pTransaction;
+				bComponentITransaction = true;
+				mCommComponentI.Parameters["@item_on_hand"].Value = qty;
+				mCommComponentI.Parameters["@prm_item_id"].Value = item;
+				mCommComponentI.Parameters["@prm_loc_id"].Value = location;
+				mCommComponentI.ExecuteNonQuery();
+			}
+			catch (Exception err)
+			{
+				if (mReader != null && !mReader.IsClosed) mReader.Close();
+				ExitSystem(err.Message);
+			}
+		}
 
 		/// <summary>Before a component line is removed, the cost and quantity it carried leave the kit's totals.</summary>
 		private void _PrepareDelete()
