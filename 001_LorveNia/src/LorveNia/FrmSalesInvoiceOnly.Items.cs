@@ -446,8 +446,62 @@ namespace LorveNia
 			this.LoadButtonStyle(this.pToolbarText);
 		}
 		private void CalculateTotals() { this.TotalAmount(); }
-		private void AddToGoodsMovement(DataView detail, double amount, double rate) { }
-		private void AddToGoodsMovementAtRate(DataView detail, double rate) { }
+		/// <summary>The line values the save's insert (cSalesInv) reads (column 52465), as
+		/// FrmSalesInvoiceC's same steps set them (DistributeAmount, ApplyRate, called there the same
+		/// way: the record's amount 20351 spread when the balance is positive, else the rate only).
+		/// amount is spread over the lines passing the filter in proportion to each line's net (the
+		/// first value less the second), the last line taking what is left so the shares add up to
+		/// amount; each line stores (share + net) * rate. Lines whose net is not positive keep their
+		/// value; the filter is cleared at the end.</summary>
+		private void AddToGoodsMovement(DataView detail, double amount, double rate)
+		{
+			double total = 0;
+			for (int i = 0; i < detail.Count; i++)
+			{
+				double tr = 0, a = 0;
+				try { tr = (double)detail[i][StringTable.Get(18336)]; } catch { }
+				try { a = (double)detail[i][StringTable.Get(16555)]; } catch { }
+				total += tr - a;
+			}
+			double run = 0;
+			detail.RowFilter = StringTable.Get(63715);
+			for (int g = 0; g < detail.Count; g++)
+			{
+				double x = 0, a = 0;
+				try { x = (double)detail[g][StringTable.Get(18336)]; } catch { }
+				try { a = (double)detail[g][StringTable.Get(16555)]; } catch { }
+				x -= a;
+				if (x > 0)
+				{
+					double b = g == detail.Count - 1
+						? Convert.ToDouble(Math.Round(Convert.ToDecimal(amount - run), FrmMain.piDecimal, FrmMain.pMRound))
+						: Convert.ToDouble(Math.Round(Convert.ToDecimal(amount * x / total), FrmMain.piDecimal, FrmMain.pMRound));
+					run += b;
+					detail[g][StringTable.Get(52465)] = Convert.ToDouble(Math.Round(Convert.ToDecimal((b + x) * rate), FrmMain.piDecimal, FrmMain.pMRound));
+					detail[g].EndEdit();
+				}
+			}
+			detail.RowFilter = "";
+		}
+		/// <summary>Each line passing the filter stores its net times rate (FrmSalesInvoiceC.ApplyRate);
+		/// lines whose net is not positive keep their value.</summary>
+		private void AddToGoodsMovementAtRate(DataView detail, double rate)
+		{
+			detail.RowFilter = StringTable.Get(63715);
+			for (int h = 0; h < detail.Count; h++)
+			{
+				double x = 0, b = 0;
+				try { x = (double)detail[h][StringTable.Get(18336)]; } catch { }
+				try { b = (double)detail[h][StringTable.Get(16555)]; } catch { }
+				x -= b;
+				if (x > 0)
+				{
+					detail[h][StringTable.Get(52465)] = Convert.ToDouble(Math.Round(Convert.ToDecimal(x * rate), FrmMain.piDecimal, FrmMain.pMRound));
+					detail[h].EndEdit();
+				}
+			}
+			detail.RowFilter = "";
+		}
 		private void ShowExtraInformation() { }
 		private void GotoMapPageDetail() { }
 		// The report steps of PrintInvoice: the invoice data set (aqtd) and the two line layouts (aqre).
