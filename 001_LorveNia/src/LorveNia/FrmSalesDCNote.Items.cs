@@ -137,7 +137,19 @@ namespace LorveNia
 				}
 			}
 		}
-		private void zys() { }
+		/// <summary>After a save and on the list page: the four total boxes (ztp, zto, ztn, ztm) shown
+		/// again in the screen's number format (as ClearTotals writes them); a box that does not
+		/// parse shows 0. The same step as FrmSalesInvoiceHis.hen and FrmSalesInvoiceCan.mwh, which
+		/// those screens run at the same places.</summary>
+		private void zys()
+		{
+			foreach (Control box in new Control[] { this.ztp, this.zto, this.ztn, this.ztm })
+			{
+				double value;
+				if (!double.TryParse(box.Text, out value)) value = 0d;
+				box.Text = value.ToString(FrmMain.pszNumberF);
+			}
+		}
 		private void zwv() { }
 		/// <summary>A key in browse mode: the record goes into edit mode.</summary>
 		private void zwn() { this.EditRecord(); }
