@@ -440,7 +440,20 @@ namespace LorveNia
 				this.BindingContext[this.auli].Position = position;
 			}
 		}
-		private void autt() { }
+		/// <summary>After a save, a restore and on the list page: the four total boxes (aunx, aunw, aunv,
+		/// aunu) shown again in the currency format the totals are written in (ClearDetail,
+		/// CalcTotalAmount); a box that does not parse shows 0. The same step as
+		/// FrmSalesInvoiceHis.hen and FrmSalesInvoiceCan.mwh, which those screens run at the same
+		/// places.</summary>
+		private void autt()
+		{
+			foreach (Control box in new Control[] { this.aunx, this.aunw, this.aunv, this.aunu })
+			{
+				double value;
+				if (!double.TryParse(box.Text, out value)) value = 0d;
+				box.Text = value.ToString(FrmMain.strCurrFormat);
+			}
+		}
 		private void auro() { this.DataChanged(); }
 		private void autw() { }
 		private void autm() { this.FillDescriptionFooter(); }
