@@ -413,7 +413,16 @@ namespace LorveNia
 			this.afx.DataSource = this.acp;
 			this.afx.SelectedIndex = this.afx.FindStringExact(name);
 		}
-		private void ave(bool state) { }
+		/// <summary>The date and entry controls that form number 1 keeps and any other form number
+		/// disables at load (aed, agl, afv, agt, ags: the load's other branch turns the same five off).</summary>
+		private void ave(bool state)
+		{
+			this.aed.Enabled = state;
+			this.agl.Enabled = state;
+			this.afv.Enabled = state;
+			this.agt.Enabled = state;
+			this.ags.Enabled = state;
+		}
 		private void avu(bool state) { }
 	}
 }
