@@ -44,7 +44,9 @@ namespace LorveNia
 		private GridColumn colQty = new GridColumn();
 		private bool bCellChanged;
 		private ArrayList arrFilterType = new ArrayList();
-		private DataView dvStockMaster = new DataView();
+		// The stock list of the inventory page (agf, over InventoryR, sorted by item) under the name the
+		// stock-information button uses.
+		private DataView dvStockMaster => this.agf;
 		private ArrayList arrFilter2 = new ArrayList();
 		private GeneralPurpose libMain = new GeneralPurpose();
 		private DataView dvStockUnit = new DataView();

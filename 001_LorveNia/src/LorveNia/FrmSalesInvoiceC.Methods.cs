@@ -97,7 +97,9 @@ namespace LorveNia
 		private void AutoCalc() { this.IsReCalc = true; this.CalculateTotal(); }
 		private void ConvertCurrency() { this.CalculateTotal(); }
 		private void Fill_Discount() { this.arrDisc.Clear(); }
-		private void LoadStockMaster() { }
+		/// <summary>The stock list is read the first time it is needed: the inventory page's loader (auy),
+		/// which the page and the detail's document button call for the same list.</summary>
+		private void LoadStockMaster() { this.auy(); }
 		private void SetItemTax(string value) { this.Cal_Tax(); }
 		/// <summary>The line tax of qty units of the detail line whose item unit is unit, as the sibling
 		/// invoice screen computes line tax (FrmSalesInvoice.CalculateInvoiceTotals): the amount
