@@ -392,7 +392,10 @@ namespace LorveNia
 		// Short-named steps of the loading and the header whose work is in no piece.
 		private void apw() { }
 		private void apx() { }
-		private void aqm() { }
+		/// <summary>After the header's save met a record changed by another user (rolled back): the
+		/// record is restored (the toolbar's Restore step), as the sibling screens restore theirs
+		/// at the same place (FrmPurchaseOrder.ProductOrderRestore, FrmSalesDemoRT).</summary>
+		private void aqm() { this.ShowOriginalData(); }
 		private void aqv(bool state) { }
 		private void are() { this.ClearSalesAmount(); }
 		private void arf() { this.PopulateCustomerAddress(); }
