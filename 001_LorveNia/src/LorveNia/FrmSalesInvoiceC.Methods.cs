@@ -396,7 +396,10 @@ namespace LorveNia
 		/// record is restored (the toolbar's Restore step), as the sibling screens restore theirs
 		/// at the same place (FrmPurchaseOrder.ProductOrderRestore, FrmSalesDemoRT).</summary>
 		private void aqm() { this.ShowOriginalData(); }
-		private void aqv(bool state) { }
+		/// <summary>The grids' layouts: saved (true) or, at the end of the load, restored from the
+		/// registry (false); the closing handler's step (SaveOrRestoreGridLayouts), called at the
+		/// load's end as the sibling screens call theirs (FrmSalesInvoice, FrmSalesInvoicePOS).</summary>
+		private void aqv(bool state) { this.SaveOrRestoreGridLayouts(state); }
 		private void are() { this.ClearSalesAmount(); }
 		private void arf() { this.PopulateCustomerAddress(); }
 		private void arg(string account) { }
