@@ -63,7 +63,10 @@ namespace LorveNia
 			finally { FrmMain.ConnectionDb.Close(); }
 		}
 
-		private void RecordSelectProcess(bool select) { }
+		/// <summary>At the end of the load the grids' layouts are restored from the registry (false) and at
+		/// closing saved (true): the closing handler's step SaveOrRestoreLayout, called at the load's
+		/// end as the sibling screens call theirs (FrmSalesInvoice, FrmSalesInvoicePOS).</summary>
+		private void RecordSelectProcess(bool select) { SaveOrRestoreLayout(select); }
 		private void btnSOLookup_Click(object sender, EventArgs e) { }
 		private void FrmSalesInvoiceHis_Activated(object sender, EventArgs e) { }
 		// FrmMain signals a toolbar command by setting the active screen's BackColor: the toolbar handler.
