@@ -252,8 +252,7 @@ namespace LorveNia
             this.SizeChanged += new EventHandler(this.FrmSalesInvoiceOnlyC_SizeChanged);
             this.formFunctions.GetFormState(this);
             this.formFunctions.SetGridSize(this.Text + StringStore.Get(48660), this.gridViewMain);
-            // The dirty flag is cleared last among the setup steps, so the edits made while
-            // loading do not count as user changes.
+            // The grids' layouts saved at closing are restored last among the setup steps.
             this.SetChanged(false);
             if (FrmMain.pbIsMaximized)
             {

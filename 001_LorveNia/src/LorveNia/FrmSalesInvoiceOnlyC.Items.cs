@@ -361,7 +361,10 @@ namespace LorveNia
 		private void ShowInvoice(string number) { }
 		private void ShowDetails() { }
 		private void ApplyUserRights() { }
-		private void SetChanged(bool value) { }
+		/// <summary>At the end of the load the grids' layouts are restored from the registry (false) and at
+		/// closing saved (true): the closing handler's step ApplyFormStates, called at the load's end as
+		/// the sibling screens call theirs (FrmSalesInvoice, FrmSalesInvoicePOS).</summary>
+		private void SetChanged(bool value) { this.ApplyFormStates(value); }
 		private void UpdateFormState(object sender, EventArgs e) { }
 		// The report steps of .4-.6: the layouts' list (SetReportLayout), print or preview (autk),
 		// and the report rows of the two kinds of layout (autl, autm).
