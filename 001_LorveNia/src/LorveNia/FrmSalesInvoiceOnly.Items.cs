@@ -533,7 +533,10 @@ namespace LorveNia
 		private void retListTax() { }
 		private void addClearRecord() { }
 		private void HandleToolbarLocationButton() { }
-		private void DisableGridControl(bool value) { }
+		/// <summary>At the end of the load the grids' layouts are restored from the registry (false) and at
+		/// closing saved (true): the closing handler's step FormClose, called at the load's end as the
+		/// sibling screens call theirs (FrmSalesInvoice, FrmSalesInvoicePOS).</summary>
+		private void DisableGridControl(bool value) { this.FormClose(value); }
 		private void AdjustLayout(object sender, EventArgs e) { this.FrmSalesInvoiceOnly_Layout(sender, e); }
 		private void LoadingReport(bool value) { this.LoadReportList(value); }
 
