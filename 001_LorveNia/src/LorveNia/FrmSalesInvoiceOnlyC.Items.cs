@@ -360,7 +360,10 @@ namespace LorveNia
 		private void SetEditable(bool value) { }
 		private void ShowInvoice(string number) { }
 		private void ShowDetails() { }
-		private void ApplyUserRights() { }
+		/// <summary>At the load's end the report last used on this form is selected again (FillReportView
+		/// of .4, which nothing else calls), as FrmSalesInvoice (byg) and FrmSalesDCNote (zyh) do at the
+		/// same place.</summary>
+		private void ApplyUserRights() { this.FillReportView(); }
 		/// <summary>At the end of the load the grids' layouts are restored from the registry (false) and at
 		/// closing saved (true): the closing handler's step ApplyFormStates, called at the load's end as
 		/// the sibling screens call theirs (FrmSalesInvoice, FrmSalesInvoicePOS).</summary>
