@@ -532,7 +532,10 @@ namespace LorveNia
 		}
 		private void retListTax() { }
 		private void addClearRecord() { }
-		private void HandleToolbarLocationButton() { }
+		/// <summary>At the load's end the report last used on this form is selected again (CheckingCb of
+		/// .4, which nothing else calls), as FrmSalesInvoice (byg) and FrmSalesDCNote (zyh) do at the
+		/// same place.</summary>
+		private void HandleToolbarLocationButton() { this.CheckingCb(); }
 		/// <summary>At the end of the load the grids' layouts are restored from the registry (false) and at
 		/// closing saved (true): the closing handler's step FormClose, called at the load's end as the
 		/// sibling screens call theirs (FrmSalesInvoice, FrmSalesInvoicePOS).</summary>
