@@ -431,6 +431,9 @@ namespace LorveNia
 			this.agt.Enabled = state;
 			this.ags.Enabled = state;
 		}
-		private void avu(bool state) { }
+		/// <summary>The detail grid takes input only when the list has a record (the load turns it off,
+		/// then on when records exist): .17's SetDetailGridEnabled, which FrmSalesInvoice calls at the
+		/// same place (cct).</summary>
+		private void avu(bool state) { this.SetDetailGridEnabled(state); }
 	}
 }
