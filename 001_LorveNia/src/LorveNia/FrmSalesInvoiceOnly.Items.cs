@@ -508,14 +508,20 @@ namespace LorveNia
 		private void FillInvoice(bool value) { this.DisplayData(value); }
 		private void FillDetail1(bool value) { this.FillData2(value); }
 		private void FillDetail2() { this.FillData3(); }
-		private void aqzb() { }
+		/// <summary>Before a report is built: the totals in the home currency (.4's TotalAmount, scaled by
+		/// the rate, nothing written back), as FrmSalesInvoiceOnlyC's report steps start with its
+		/// home-currency totals (auti, CalcTotalAmount1).</summary>
+		private void aqzb() { this.TotalAmount(); }
 		/// <summary>The record is being edited (aqlu): the toolbar offers only Save and Restore.</summary>
 		private void aqxf()
 		{
 			this.aqlu = true;
 			this.prepareToolbar(RefreshToolbarText.DisableAllExceptSaveRestore);
 		}
-		private void aqza() { }
+		/// <summary>After the lines' filter or the bank amount changed: the totals taken again from the
+		/// lines in view and written to the record and the labels (.4's CalculateAmount, which nothing
+		/// else calls), as FrmSalesInvoiceOnlyC recomputes its totals after a change (auth).</summary>
+		private void aqza() { this.CalculateAmount(); }
 		/// <summary>The record lookup lists the records.</summary>
 		private void aqxo() { this.aqls.gridControl1.DataSource = this.aqpm; }
 		/// <summary>At load: the save's commands get their connection, statements and parameters
@@ -531,7 +537,9 @@ namespace LorveNia
 			}
 		}
 		private void retListTax() { }
-		private void addClearRecord() { }
+		/// <summary>At the load with no record: the totals start at zero (.3's ClearTotals), as
+		/// FrmSalesInvoice (bwv) and FrmSalesDCNote (zxf) clear theirs at the same place.</summary>
+		private void addClearRecord() { this.ClearTotals(); }
 		/// <summary>At the load's end the report last used on this form is selected again (CheckingCb of
 		/// .4, which nothing else calls), as FrmSalesInvoice (byg) and FrmSalesDCNote (zyh) do at the
 		/// same place.</summary>
