@@ -358,8 +358,12 @@ namespace LorveNia
 
 		private void Report_DesignerLoaded(object sender, DevExpress.XtraReports.UserDesigner.DesignerLoadedEventArgs e) { this.XtraReport1_DesignerLoaded(sender, e); }
 		private void SetEditable(bool value) { }
-		private void ShowInvoice(string number) { }
-		private void ShowDetails() { }
+		/// <summary>At the load with records: the record named number is shown (ausg, the move by the
+		/// record lookup's key), as FrmSalesInvoiceOnly (navigateTo) and FrmSalesInvoiceC (ard) do there.</summary>
+		private void ShowInvoice(string number) { this.ausg(number); }
+		/// <summary>The shown record's lines and totals are read (.4's DisplayDetail for the number in the
+		/// number box, as its validation handler reads them).</summary>
+		private void ShowDetails() { this.DisplayDetail(this.auqv.Text); }
 		/// <summary>At the load's end the report last used on this form is selected again (FillReportView
 		/// of .4, which nothing else calls), as FrmSalesInvoice (byg) and FrmSalesDCNote (zyh) do at the
 		/// same place.</summary>
