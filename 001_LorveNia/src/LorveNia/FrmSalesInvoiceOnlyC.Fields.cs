@@ -125,7 +125,8 @@ namespace LorveNia
 		private string auiw;
 		private bool auih;
 		private bool auii;
-		private RefreshToolbarText auhr;
+		// The screen's toolbar state (set by the load) under the name the save and list steps use.
+		private RefreshToolbarText auhr => this.toolbarState;
 		private DateTimePicker aunn = new DateTimePicker();
 		private TextBox auqy = new TextBox();
 		private DataRowView auhv;

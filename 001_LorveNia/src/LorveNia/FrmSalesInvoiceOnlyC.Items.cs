@@ -372,7 +372,16 @@ namespace LorveNia
 		/// closing saved (true): the closing handler's step ApplyFormStates, called at the load's end as
 		/// the sibling screens call theirs (FrmSalesInvoice, FrmSalesInvoicePOS).</summary>
 		private void SetChanged(bool value) { this.ApplyFormStates(value); }
-		private void UpdateFormState(object sender, EventArgs e) { }
+		/// <summary>On activation FrmMain's toolbar takes this screen's state: Save and Restore while the
+		/// record is being changed (auhz), else the screen's toolbar state, as FrmSalesInvoiceCan's
+		/// activation step (mwl) does.</summary>
+		private void UpdateFormState(object sender, EventArgs e)
+		{
+			if (this.auhz)
+				this.RefreshToolbar(RefreshToolbarText.DisableAllExceptSaveRestore);
+			else
+				this.RefreshToolbar(this.toolbarState);
+		}
 		// The report steps of .4-.6: the layouts' list (SetReportLayout), print or preview (autk),
 		// and the report rows of the two kinds of layout (autl, autm).
 		private void SetReportLayout(bool value) { this.FillComboBoxReports(value); }
