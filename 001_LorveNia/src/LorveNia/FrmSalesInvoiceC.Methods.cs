@@ -390,8 +390,13 @@ namespace LorveNia
 		private void DeleteMaterialChargeRecord() { }
 
 		// Short-named steps of the loading and the header whose work is in no piece.
-		private void apw() { }
-		private void apx() { }
+		/// <summary>At the load, after the lookups are bound: the commands get their connection, text and
+		/// parameters (.5's ConfigureOleDb, which nothing else calls; it must run once), as
+		/// FrmSalesInvoice's load prepares its commands at the same place (bvj).</summary>
+		private void apw() { this.ConfigureOleDb(); }
+		/// <summary>Then the detail and serial commands of .6 (InitializeAdapter, which nothing else calls),
+		/// as FrmSalesInvoice's load sets up its second set at the same place (bvk).</summary>
+		private void apx() { this.InitializeAdapter(); }
 		/// <summary>After the header's save met a record changed by another user (rolled back): the
 		/// record is restored (the toolbar's Restore step), as the sibling screens restore theirs
 		/// at the same place (FrmPurchaseOrder.ProductOrderRestore, FrmSalesDemoRT).</summary>
