@@ -2,8 +2,8 @@
 // (FrmBankPayRec.11.cs) call and no piece holds, written from their callers. The voucher's rows are
 // written by the class's save passes (SaveTransaction, SaveTransaction1 in .7); the posting steps
 // run the commands the toolbar piece names (objCommAC...), to which no file gives SQL or
-// parameters, so such a step runs only once its command has text. Reports (mnSendMail,
-// mnEdtiReport) are not rebuilt.
+// parameters, so such a step runs only once its command has text. Print/preview and the report
+// designer (mnSendMail, mnEdtiReport) are the steps of .10 and .11 that nothing else called.
 using System;
 using System.Data;
 using System.Data.Odbc;
@@ -36,8 +36,12 @@ namespace LorveNia
 			catch { }
 		}
 		private void LastData() { BindingContext[dtThis].Position = BindingContext[dtThis].Count - 1; }
-		private void mnSendMail() { }
-		private void mnEdtiReport() { }
+		/// <summary>Print (mbPrint2Screen) or preview of the chosen voucher layout: .10's print step
+		/// (atlc, which nothing else calls), whose astr chooses print over preview.</summary>
+		private void mnSendMail() { astr = mbPrint2Screen; atlc(); }
+		/// <summary>The chosen layout opened in the report designer with the report type the toolbar
+		/// read (sRptType): .11's step that opens it (PrintReport, which nothing else calls).</summary>
+		private void mnEdtiReport() { msRepType = sRptType; PrintReport(); }
 		private void mnUpdateDetail() { BindingContext[dtThis1].EndCurrentEdit(); }
 		/// <summary>Totals the amount column of the detail lines.</summary>
 		private void mnCalTotal()
