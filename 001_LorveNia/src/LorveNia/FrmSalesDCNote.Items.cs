@@ -76,7 +76,11 @@ namespace LorveNia
 		private void zxf() { this.ClearTotals(); }
 		/// <summary>The totals (zns, znu, znv) taken again from the lines.</summary>
 		private void zye() { this.CalculateTotal(); }
-		private void zyf() { }
+		/// <summary>At the save, once the note's total is kept (znt) and the rate made non-zero: the totals
+		/// taken again in the home currency (.3's ReCalculateTotal, converted by zny, which nothing else
+		/// calls), as FrmSalesInvoiceC converts its amounts at the same place (ConvertCurrency) and
+		/// FrmSalesDemoSELMEZA multiplies its totals by the rate there.</summary>
+		private void zyf() { this.ReCalculateTotal(); }
 		private void zyj() { }
 		private void zyk() { }
 		/// <summary>Adds amount to the customer's balances: the current period's column and the two
