@@ -389,7 +389,9 @@ namespace LorveNia
 		private void DeletePOSRecord() { }
 		private void DeleteMaterialChargeRecord() { }
 
-		// Short-named steps of the loading and the header whose work is in no piece.
+		// Short-named steps of the loading and the header: those joined to the pieces' steps that the
+		// sibling screens call at the same places, and those whose work no piece or sibling shows
+		// (still empty).
 		/// <summary>At the load, after the lookups are bound: the commands get their connection, text and
 		/// parameters (.5's ConfigureOleDb, which nothing else calls; it must run once), as
 		/// FrmSalesInvoice's load prepares its commands at the same place (bvj).</summary>
