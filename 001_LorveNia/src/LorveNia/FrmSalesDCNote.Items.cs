@@ -76,7 +76,11 @@ namespace LorveNia
 		private void zxf() { this.ClearTotals(); }
 		/// <summary>The totals (zns, znu, znv) taken again from the lines.</summary>
 		private void zye() { this.CalculateTotal(); }
-		private void zyf() { }
+		/// <summary>At the save, once the note's total is kept (znt) and the rate made non-zero: the totals
+		/// taken again in the home currency (.3's ReCalculateTotal, converted by zny, which nothing else
+		/// calls), as FrmSalesInvoiceC converts its amounts at the same place (ConvertCurrency) and
+		/// FrmSalesDemoSELMEZA multiplies its totals by the rate there.</summary>
+		private void zyf() { this.ReCalculateTotal(); }
 		private void zyj() { }
 		private void zyk() { }
 		/// <summary>Adds amount to the customer's balances: the current period's column and the two
@@ -137,7 +141,19 @@ namespace LorveNia
 				}
 			}
 		}
-		private void zys() { }
+		/// <summary>After a save and on the list page: the four total boxes (ztp, zto, ztn, ztm) shown
+		/// again in the screen's number format (as ClearTotals writes them); a box that does not
+		/// parse shows 0. The same step as FrmSalesInvoiceHis.hen and FrmSalesInvoiceCan.mwh, which
+		/// those screens run at the same places.</summary>
+		private void zys()
+		{
+			foreach (Control box in new Control[] { this.ztp, this.zto, this.ztn, this.ztm })
+			{
+				double value;
+				if (!double.TryParse(box.Text, out value)) value = 0d;
+				box.Text = value.ToString(FrmMain.pszNumberF);
+			}
+		}
 		private void zwv() { }
 		/// <summary>A key in browse mode: the record goes into edit mode.</summary>
 		private void zwn() { this.EditRecord(); }

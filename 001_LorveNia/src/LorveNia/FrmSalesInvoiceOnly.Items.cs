@@ -446,22 +446,82 @@ namespace LorveNia
 			this.LoadButtonStyle(this.pToolbarText);
 		}
 		private void CalculateTotals() { this.TotalAmount(); }
-		private void AddToGoodsMovement(DataView detail, double amount, double rate) { }
-		private void AddToGoodsMovementAtRate(DataView detail, double rate) { }
+		/// <summary>The line values the save's insert (cSalesInv) reads (column 52465), as
+		/// FrmSalesInvoiceC's same steps set them (DistributeAmount, ApplyRate, called there the same
+		/// way: the record's amount 20351 spread when the balance is positive, else the rate only).
+		/// amount is spread over the lines passing the filter in proportion to each line's net (the
+		/// first value less the second), the last line taking what is left so the shares add up to
+		/// amount; each line stores (share + net) * rate. Lines whose net is not positive keep their
+		/// value; the filter is cleared at the end.</summary>
+		private void AddToGoodsMovement(DataView detail, double amount, double rate)
+		{
+			double total = 0;
+			for (int i = 0; i < detail.Count; i++)
+			{
+				double tr = 0, a = 0;
+				try { tr = (double)detail[i][StringTable.Get(18336)]; } catch { }
+				try { a = (double)detail[i][StringTable.Get(16555)]; } catch { }
+				total += tr - a;
+			}
+			double run = 0;
+			detail.RowFilter = StringTable.Get(63715);
+			for (int g = 0; g < detail.Count; g++)
+			{
+				double x = 0, a = 0;
+				try { x = (double)detail[g][StringTable.Get(18336)]; } catch { }
+				try { a = (double)detail[g][StringTable.Get(16555)]; } catch { }
+				x -= a;
+				if (x > 0)
+				{
+					double b = g == detail.Count - 1
+						? Convert.ToDouble(Math.Round(Convert.ToDecimal(amount - run), FrmMain.piDecimal, FrmMain.pMRound))
+						: Convert.ToDouble(Math.Round(Convert.ToDecimal(amount * x / total), FrmMain.piDecimal, FrmMain.pMRound));
+					run += b;
+					detail[g][StringTable.Get(52465)] = Convert.ToDouble(Math.Round(Convert.ToDecimal((b + x) * rate), FrmMain.piDecimal, FrmMain.pMRound));
+					detail[g].EndEdit();
+				}
+			}
+			detail.RowFilter = "";
+		}
+		/// <summary>Each line passing the filter stores its net times rate (FrmSalesInvoiceC.ApplyRate);
+		/// lines whose net is not positive keep their value.</summary>
+		private void AddToGoodsMovementAtRate(DataView detail, double rate)
+		{
+			detail.RowFilter = StringTable.Get(63715);
+			for (int h = 0; h < detail.Count; h++)
+			{
+				double x = 0, b = 0;
+				try { x = (double)detail[h][StringTable.Get(18336)]; } catch { }
+				try { b = (double)detail[h][StringTable.Get(16555)]; } catch { }
+				x -= b;
+				if (x > 0)
+				{
+					detail[h][StringTable.Get(52465)] = Convert.ToDouble(Math.Round(Convert.ToDecimal(x * rate), FrmMain.piDecimal, FrmMain.pMRound));
+					detail[h].EndEdit();
+				}
+			}
+			detail.RowFilter = "";
+		}
 		private void ShowExtraInformation() { }
 		private void GotoMapPageDetail() { }
 		// The report steps of PrintInvoice: the invoice data set (aqtd) and the two line layouts (aqre).
 		private void FillInvoice(bool value) { this.DisplayData(value); }
 		private void FillDetail1(bool value) { this.FillData2(value); }
 		private void FillDetail2() { this.FillData3(); }
-		private void aqzb() { }
+		/// <summary>Before a report is built: the totals in the home currency (.4's TotalAmount, scaled by
+		/// the rate, nothing written back), as FrmSalesInvoiceOnlyC's report steps start with its
+		/// home-currency totals (auti, CalcTotalAmount1).</summary>
+		private void aqzb() { this.TotalAmount(); }
 		/// <summary>The record is being edited (aqlu): the toolbar offers only Save and Restore.</summary>
 		private void aqxf()
 		{
 			this.aqlu = true;
 			this.prepareToolbar(RefreshToolbarText.DisableAllExceptSaveRestore);
 		}
-		private void aqza() { }
+		/// <summary>After the lines' filter or the bank amount changed: the totals taken again from the
+		/// lines in view and written to the record and the labels (.4's CalculateAmount, which nothing
+		/// else calls), as FrmSalesInvoiceOnlyC recomputes its totals after a change (auth).</summary>
+		private void aqza() { this.CalculateAmount(); }
 		/// <summary>The record lookup lists the records.</summary>
 		private void aqxo() { this.aqls.gridControl1.DataSource = this.aqpm; }
 		/// <summary>At load: the save's commands get their connection, statements and parameters
@@ -477,9 +537,17 @@ namespace LorveNia
 			}
 		}
 		private void retListTax() { }
-		private void addClearRecord() { }
-		private void HandleToolbarLocationButton() { }
-		private void DisableGridControl(bool value) { }
+		/// <summary>At the load with no record: the totals start at zero (.3's ClearTotals), as
+		/// FrmSalesInvoice (bwv) and FrmSalesDCNote (zxf) clear theirs at the same place.</summary>
+		private void addClearRecord() { this.ClearTotals(); }
+		/// <summary>At the load's end the report last used on this form is selected again (CheckingCb of
+		/// .4, which nothing else calls), as FrmSalesInvoice (byg) and FrmSalesDCNote (zyh) do at the
+		/// same place.</summary>
+		private void HandleToolbarLocationButton() { this.CheckingCb(); }
+		/// <summary>At the end of the load the grids' layouts are restored from the registry (false) and at
+		/// closing saved (true): the closing handler's step FormClose, called at the load's end as the
+		/// sibling screens call theirs (FrmSalesInvoice, FrmSalesInvoicePOS).</summary>
+		private void DisableGridControl(bool value) { this.FormClose(value); }
 		private void AdjustLayout(object sender, EventArgs e) { this.FrmSalesInvoiceOnly_Layout(sender, e); }
 		private void LoadingReport(bool value) { this.LoadReportList(value); }
 

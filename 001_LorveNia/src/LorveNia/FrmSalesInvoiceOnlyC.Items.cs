@@ -358,11 +358,30 @@ namespace LorveNia
 
 		private void Report_DesignerLoaded(object sender, DevExpress.XtraReports.UserDesigner.DesignerLoadedEventArgs e) { this.XtraReport1_DesignerLoaded(sender, e); }
 		private void SetEditable(bool value) { }
-		private void ShowInvoice(string number) { }
-		private void ShowDetails() { }
-		private void ApplyUserRights() { }
-		private void SetChanged(bool value) { }
-		private void UpdateFormState(object sender, EventArgs e) { }
+		/// <summary>At the load with records: the record named number is shown (ausg, the move by the
+		/// record lookup's key), as FrmSalesInvoiceOnly (navigateTo) and FrmSalesInvoiceC (ard) do there.</summary>
+		private void ShowInvoice(string number) { this.ausg(number); }
+		/// <summary>The shown record's lines and totals are read (.4's DisplayDetail for the number in the
+		/// number box, as its validation handler reads them).</summary>
+		private void ShowDetails() { this.DisplayDetail(this.auqv.Text); }
+		/// <summary>At the load's end the report last used on this form is selected again (FillReportView
+		/// of .4, which nothing else calls), as FrmSalesInvoice (byg) and FrmSalesDCNote (zyh) do at the
+		/// same place.</summary>
+		private void ApplyUserRights() { this.FillReportView(); }
+		/// <summary>At the end of the load the grids' layouts are restored from the registry (false) and at
+		/// closing saved (true): the closing handler's step ApplyFormStates, called at the load's end as
+		/// the sibling screens call theirs (FrmSalesInvoice, FrmSalesInvoicePOS).</summary>
+		private void SetChanged(bool value) { this.ApplyFormStates(value); }
+		/// <summary>On activation FrmMain's toolbar takes this screen's state: Save and Restore while the
+		/// record is being changed (auhz), else the screen's toolbar state, as FrmSalesInvoiceCan's
+		/// activation step (mwl) does.</summary>
+		private void UpdateFormState(object sender, EventArgs e)
+		{
+			if (this.auhz)
+				this.RefreshToolbar(RefreshToolbarText.DisableAllExceptSaveRestore);
+			else
+				this.RefreshToolbar(this.toolbarState);
+		}
 		// The report steps of .4-.6: the layouts' list (SetReportLayout), print or preview (autk),
 		// and the report rows of the two kinds of layout (autl, autm).
 		private void SetReportLayout(bool value) { this.FillComboBoxReports(value); }
@@ -440,7 +459,20 @@ namespace LorveNia
 				this.BindingContext[this.auli].Position = position;
 			}
 		}
-		private void autt() { }
+		/// <summary>After a save, a restore and on the list page: the four total boxes (aunx, aunw, aunv,
+		/// aunu) shown again in the currency format the totals are written in (ClearDetail,
+		/// CalcTotalAmount); a box that does not parse shows 0. The same step as
+		/// FrmSalesInvoiceHis.hen and FrmSalesInvoiceCan.mwh, which those screens run at the same
+		/// places.</summary>
+		private void autt()
+		{
+			foreach (Control box in new Control[] { this.aunx, this.aunw, this.aunv, this.aunu })
+			{
+				double value;
+				if (!double.TryParse(box.Text, out value)) value = 0d;
+				box.Text = value.ToString(FrmMain.strCurrFormat);
+			}
+		}
 		private void auro() { this.DataChanged(); }
 		private void autw() { }
 		private void autm() { this.FillDescriptionFooter(); }
