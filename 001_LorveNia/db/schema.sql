@@ -126,3 +126,5 @@ CREATE TABLE IF NOT EXISTS Inventory (Name varchar(20));
 CREATE TABLE IF NOT EXISTS InventoryKitDis (RefNo varchar(25), Name varchar(20), Qty numeric(18,4), LngID varchar(10));
 -- The deposit return's lines by their number (FrmBankDepositRT, clsDepositTransfer.psPrimaryKeyName, its status update).
 ALTER TABLE BankDepositDetail ADD COLUMN IF NOT EXISTS BankPaymentRTNo integer;
+-- The year-end update's periods (FrmAccUpdateYearEndAC): each period's end date and its year, as it writes them to InventoryCost.
+ALTER TABLE PeriodDetail ADD COLUMN IF NOT EXISTS end_date timestamp, ADD COLUMN IF NOT EXISTS period_year integer;

@@ -317,6 +317,58 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
+        /// Year-end update (ixt): its Load reads the periods of PeriodDetail in the order of their begin date and takes the first
+        /// period's begin date as the year's start and the thirteenth's as the next year's.
+        /// </summary>
+        [Fact]
+        public void YearEndLoadsTheYearsPeriods()
+        {
+            int count = 0;
+            DateTime start = DateTime.MinValue, finish = DateTime.MinValue;
+            RunSta(() =>
+            {
+                Connect();
+                if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
+                    FrmMain.ConnectionStd.Open();
+                using (var cmd = new System.Data.Odbc.OdbcCommand("INSERT INTO PeriodDetail (YearPeriod, begin_date, end_date, period_year) VALUES ('T-YE', ?, ?, ?)", FrmMain.ConnectionStd))
+                {
+                    for (int i = 0; i < 13; i++)
+                    {
+                        DateTime begin = new DateTime(2031, 1, 1).AddMonths(i);
+                        cmd.Parameters.Clear();
+                        cmd.Parameters.AddWithValue("begin_date", begin);
+                        cmd.Parameters.AddWithValue("end_date", begin.AddMonths(1).AddDays(-1));
+                        cmd.Parameters.AddWithValue("period_year", begin.Year);
+                        cmd.ExecuteNonQuery();
+                    }
+                }
+                FrmMain main = null;
+                try
+                {
+                    main = ShowMain();
+                    ((BarItem)Field(main, "ixt")).PerformClick();
+                    Application.DoEvents();
+                    Form screen = main.MdiChildren.Single();
+                    count = ((DataView)Field(screen, "dvwPeriodDetail")).Cast<DataRowView>().Count(r => r["YearPeriod"].ToString() == "T-YE");
+                    start = (DateTime)Field(screen, "pdStart");
+                    finish = (DateTime)Field(screen, "pdFinish");
+                }
+                finally
+                {
+                    if (main != null)
+                        CloseAll(main);
+                    if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
+                        FrmMain.ConnectionStd.Open();
+                    using (var cmd = new System.Data.Odbc.OdbcCommand("DELETE FROM PeriodDetail WHERE YearPeriod = 'T-YE'", FrmMain.ConnectionStd))
+                        cmd.ExecuteNonQuery();
+                }
+            });
+            Assert.Equal(13, count);
+            Assert.Equal(new DateTime(2031, 1, 1), start);
+            Assert.Equal(new DateTime(2032, 1, 1), finish);
+        }
+
+        /// <summary>
         /// The connection as jbz sets it: the values of HKCU\Software\Agape\&lt;pszApplication&gt;\Connection\&lt;pszDatabase&gt;,
         /// the shared ODBC connection string of ConnectionStringStd, and the settings file (coConfig).
         /// </summary>
