@@ -7,7 +7,7 @@ namespace LorveNia
         private System.Collections.ArrayList adsUnitCode = new System.Collections.ArrayList();
         private System.Collections.ArrayList adsUnitCodeUN = new System.Collections.ArrayList();
         private DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider agvm = new DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider();
-        private DevExpress.XtraGrid.GridControl agvo = new DevExpress.XtraGrid.GridControl();
+        private DevExpress.XtraReports.UI.XtraReport agvo = new DevExpress.XtraReports.UI.XtraReport();
         private System.Data.Odbc.OdbcCommand agvq = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand agvr = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand agvs = new System.Data.Odbc.OdbcCommand();
@@ -155,13 +155,16 @@ namespace LorveNia
         private System.Windows.Forms.TextBox ahhl = new System.Windows.Forms.TextBox();
         private DevExpress.XtraTab.XtraTabControl ahhq = new DevExpress.XtraTab.XtraTabControl();
         private DevExpress.XtraGrid.GridControl ahhr = new DevExpress.XtraGrid.GridControl();
-        private System.Windows.Forms.TextBox ahhs = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox ahjv = new System.Windows.Forms.TextBox();
+        /// <summary>The line grid's view (the designer's gvDetail).</summary>
+        private DevExpress.XtraGrid.Views.Grid.GridView ahhs => gvDetail;
+        /// <summary>The vendor (creditor) list (the designer's lookUpVendor).</summary>
+        private AccLookUpEdit ahjv => lookUpVendor;
         private System.Data.DataView ahjw = new System.Data.DataView();
         private DevExpress.XtraGrid.GridControl ahjx = new DevExpress.XtraGrid.GridControl();
         private DevExpress.XtraGrid.Views.Grid.GridView ahjy = new DevExpress.XtraGrid.Views.Grid.GridView();
-        private DevExpress.XtraGrid.GridControl ahkl = new DevExpress.XtraGrid.GridControl();
-        private DevExpress.XtraGrid.Views.Grid.GridView ahkm = new DevExpress.XtraGrid.Views.Grid.GridView();
+        /// <summary>The serial grid and its view (the designer's gridSerial, gvSerial).</summary>
+        private DevExpress.XtraGrid.GridControl ahkl => gridSerial;
+        private DevExpress.XtraGrid.Views.Grid.GridView ahkm => gvSerial;
         private DevExpress.XtraGrid.Columns.GridColumn ahkn = new DevExpress.XtraGrid.Columns.GridColumn();
         private System.Windows.Forms.TextBox ahky = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox ahkz = new System.Windows.Forms.TextBox();
@@ -414,12 +417,13 @@ namespace LorveNia
         private DevExpress.XtraGrid.Columns.GridColumn gcmQtySR = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraGrid.Columns.GridColumn gcmQtyShowSR = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraGrid.Columns.GridColumn gcmUnit = new DevExpress.XtraGrid.Columns.GridColumn();
-        private string gcmUnitEvenCountSR;
+        private DevExpress.XtraGrid.Columns.GridColumn gcmUnitEvenCountSR = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraGrid.Columns.GridColumn gcmVatEvenCountSR = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraGrid.Columns.GridColumn gcmVatSR = new DevExpress.XtraGrid.Columns.GridColumn();
-        private System.Windows.Forms.TextBox gdcItemDetailSR = new System.Windows.Forms.TextBox();
-        private DevExpress.XtraGrid.Views.Grid.GridView gdvDetailEvenCountSR = new DevExpress.XtraGrid.Views.Grid.GridView();
-        private DevExpress.XtraGrid.Views.Grid.GridView gdvItemDetailSR = new DevExpress.XtraGrid.Views.Grid.GridView();
+        // The two line grids, their views and the tab control that holds them, under the word pieces' names.
+        private DevExpress.XtraGrid.GridControl gdcItemDetailSR => gridDetail;
+        private DevExpress.XtraGrid.Views.Grid.GridView gdvDetailEvenCountSR => gvDetail2;
+        private DevExpress.XtraGrid.Views.Grid.GridView gdvItemDetailSR => gvDetail;
         private GeneralPurpose general = new GeneralPurpose();
         private DevExpress.XtraGrid.GridControl gridCS;
         private LorveNia.GridCheckMarksSR gridCheckMarksSelection1;
@@ -654,7 +658,10 @@ namespace LorveNia
         private System.Drawing.Color pcChkColor;
         private int piCurrentRow;
         private DevExpress.XtraGrid.Columns.GridColumn pivotGridField17 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private System.Data.Odbc.OdbcDataReader popupUnit;
+        /// <summary>The unit picker: a grid of units (popupContainerControlUnit) in a drop-down (popupUnit).</summary>
+        private UnitPopupGrid popupContainerControlUnit = new UnitPopupGrid();
+        private Popup _popupUnit;
+        private Popup popupUnit => _popupUnit ?? (_popupUnit = CreateUnitPopup());
         private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit printToolStripMenuItem = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
         private string psMessage;
         private System.Data.Odbc.OdbcDataReader readerSales;
@@ -715,7 +722,7 @@ namespace LorveNia
         private string strAppCode;
         private System.Windows.Forms.TabControl tabControl;
         private System.Windows.Forms.TabControl tabControl1 = new System.Windows.Forms.TabControl();
-        private DevExpress.XtraTab.XtraTabControl tabItemDetailSR = new DevExpress.XtraTab.XtraTabControl();
+        private DevExpress.XtraTab.XtraTabControl tabItemDetailSR => xtraTabControlDetail;
         private System.Windows.Forms.TextBox tabPage1 = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TabPage tabPageDetails;
         private System.Windows.Forms.TabPage tabPageHistory;
@@ -751,5 +758,26 @@ namespace LorveNia
         private System.Windows.Forms.TextBox txtSerialCount;
         private System.Windows.Forms.TextBox txtTaxRate;
         private DevExpress.XtraTab.XtraTabControl xtraTabControlDetail;
+
+        /// <summary>The toolbar state the screen returns to outside add and edit (the word pieces' toolbarState).</summary>
+        private LorveNia.LorveNiaEnum.RefreshToolbarText agxs { get { return toolbarState; } set { toolbarState = value; } }
+        /// <summary>Lets FrmPurchaseRTCS_VisibleChanged reset the layout while ahlj is set.</summary>
+        private bool agyr;
+        /// <summary>The check marks of the serial grid (gvSerial's select column over ahdo), as FrmPurchaseRT builds its own.</summary>
+        private LorveNia.GridCheckMarksSR _agxy;
+        private LorveNia.GridCheckMarksSR agxy => _agxy ?? (_agxy = new LorveNia.GridCheckMarksSR(gvSerial, colSerialSelect.FieldName, repoSerialCheck, colSerialSelect, ahdo));
+        // The ledger's fall-back accounts (id and name) of the postings of pieces 9 and 10.
+        private string agzo;
+        private string agzp;
+        private string agzq;
+        private string agzr;
+        private string agzs;
+        private string agzt;
+        private string agzu;
+        private string agzv;
+        private string agzw;
+        private string agzx;
+        /// <summary>The designer's dsCommonData under the name the Designer.cs piece uses.</summary>
+        private dsCommon dsCommon => dsCommonData;
     }
 }
