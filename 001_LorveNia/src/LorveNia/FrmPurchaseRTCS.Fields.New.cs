@@ -111,7 +111,9 @@ namespace LorveNia
         private System.Data.DataView ahbp = new System.Data.DataView();
         private System.Data.DataView ahbq = new System.Data.DataView();
         private System.Data.DataView ahbr = new System.Data.DataView();
-        private dsInventory ahbu = new dsInventory();
+        /// <summary>The designer's dsInventoryData, under the names the pieces use (ahbu, dsPurchase).</summary>
+        private dsInventory ahbu => dsInventoryData;
+        private dsInventory dsPurchase => dsInventoryData;
         private System.Data.DataView ahbv = new System.Data.DataView();
         private System.Windows.Forms.CheckBox ahbw = new System.Windows.Forms.CheckBox();
         private System.Windows.Forms.TextBox ahby = new System.Windows.Forms.TextBox();
@@ -126,7 +128,8 @@ namespace LorveNia
         private System.Windows.Forms.CheckBox ahdl = new System.Windows.Forms.CheckBox();
         private System.Windows.Forms.ComboBox ahdm = new System.Windows.Forms.ComboBox();
         private System.Windows.Forms.CheckBox ahdn = new System.Windows.Forms.CheckBox();
-        private System.Data.DataView ahdo = new System.Data.DataView();
+        /// <summary>The serial grid's rows (the designer's dvInventorySerial), under the names the pieces use.</summary>
+        private System.Data.DataView ahdo => dvInventorySerial;
         private System.Windows.Forms.ComboBox ahdq = new System.Windows.Forms.ComboBox();
         private System.Windows.Forms.TextBox ahdr = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.CheckBox ahds = new System.Windows.Forms.CheckBox();
@@ -398,7 +401,7 @@ namespace LorveNia
         private System.Data.DataView dvPurchaseDetailR;
         private System.Data.DataView dvReportPurchaseDetailR;
         private System.Data.DataView dvReportPurchaseR;
-        private System.Data.DataView dvSerial = new System.Data.DataView();
+        private System.Data.DataView dvSerial => dvInventorySerial;
         private System.Data.DataView dvStore = new System.Data.DataView();
         private System.Data.DataView dvSummary = new System.Data.DataView();
         private System.Data.DataView dvTaxCode = new System.Data.DataView();
