@@ -735,7 +735,6 @@ namespace LorveNia
         private System.Windows.Forms.TabPage tabPageTax;
         private DevExpress.XtraTab.XtraTabControl tabStrip1 = new DevExpress.XtraTab.XtraTabControl();
         private System.Windows.Forms.ToolTip toolTip1 = new System.Windows.Forms.ToolTip();
-        private LorveNia.LorveNiaEnum.RefreshToolbarText toolbarState;
         private bool trackChanges;
         private System.Windows.Forms.TextBox txtAddress1;
         private System.Windows.Forms.TextBox txtAddress2;
@@ -762,8 +761,10 @@ namespace LorveNia
         private System.Windows.Forms.TextBox txtTaxRate;
         private DevExpress.XtraTab.XtraTabControl xtraTabControlDetail;
 
-        /// <summary>The toolbar state the screen returns to outside add and edit (the word pieces' toolbarState).</summary>
-        private LorveNia.LorveNiaEnum.RefreshToolbarText agxs { get { return toolbarState; } set { toolbarState = value; } }
+        // The toolbar state the screen returns to outside add and edit, which the load sets (journalStatus),
+        // under the other pieces' names.
+        private LorveNia.LorveNiaEnum.RefreshToolbarText agxs { get { return journalStatus; } set { journalStatus = value; } }
+        private LorveNia.LorveNiaEnum.RefreshToolbarText toolbarState { get { return journalStatus; } set { journalStatus = value; } }
         /// <summary>Lets FrmPurchaseRTCS_VisibleChanged reset the layout while ahlj is set.</summary>
         private bool agyr;
         /// <summary>The check marks of the serial grid (gvSerial's select column over ahdo), as FrmPurchaseRT builds its own.</summary>

@@ -21,7 +21,7 @@ namespace LorveNia
                     ahac = agxx.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_save_changes);
                     if (ahac == DialogResult.No)
                     {
-                        agyi = false;
+                        agyf = false;
                         CancelChanges();
                     }
                     else
@@ -34,7 +34,7 @@ namespace LorveNia
                     CancelChanges();
                 }
             }
-            agyi = false;
+            agyf = false;
             agyh = true;
         }
 
@@ -53,5 +53,22 @@ namespace LorveNia
         private void Catch(string message) { ahpp(message); }
         /// <summary>The totals of the lines after a rate change or a reload.</summary>
         private void SumValue() { SubTotal(); }
+
+        // The steps of the load and of add and edit under the Designer.cs and -Code.cs pieces' names, as
+        // FrmPurchaseRT's load and AddRecord call theirs (abgh, abbw, abby, abbx, abdk, abbn, abbq, abfj).
+        /// <summary>The line grid is enabled while a record is shown, disabled with none.</summary>
+        private void RecordView(bool enabled) { SetItemDetailEnabled(enabled); }
+        private void ViewIsEnable(bool enabled) { SetItemDetailEnabled(enabled); }
+        private void SetEditState(bool enabled) { SetItemDetailEnabled(enabled); }
+        private void ClearRecordScreen() { ClearTotals(); }
+        private void function_default() { ClearTotals(); }
+        private void function_location(string tableNumber) { LoadPurchaseDetail(tableNumber); }
+        private void function_load_data() { ShowSourceDocument(); }
+        private void LoadSearchData() { SelectLastReport(); }
+        private void MenuToolbarState(LorveNiaEnum.RefreshToolbarText state) { ChangeRefreshText(state); }
+        private void MenuButtonSetFalse(bool toRegistry) { SaveGridLayouts(toRegistry); }
+        private void ReportDesignerLoaded(object sender, DevExpress.XtraReports.UserDesigner.DesignerLoadedEventArgs e) { rtReportDesigner_DesignerLoaded(sender, e); }
+        /// <summary>A resize lays the controls out again, as the screen's VisibleChanged does.</summary>
+        private void FormSizeChanged(object sender, System.EventArgs e) { FrmPurchaseRTCS_VisibleChanged(sender, e); }
     }
 }
