@@ -70,5 +70,15 @@ namespace LorveNia
         private void ReportDesignerLoaded(object sender, DevExpress.XtraReports.UserDesigner.DesignerLoadedEventArgs e) { rtReportDesigner_DesignerLoaded(sender, e); }
         /// <summary>A resize lays the controls out again, as the screen's VisibleChanged does.</summary>
         private void FormSizeChanged(object sender, System.EventArgs e) { FrmPurchaseRTCS_VisibleChanged(sender, e); }
+
+        // The save's steps under the -Code.cs piece's names, as FrmPurchaseRT's SaveRecord calls its own
+        // (abcf ReserveNumber, abdg CalculateTotals, abdh RefreshData, abbb SaveHeader): the number is
+        // checked for a new record, the totals and amounts are worked out again, the header is updated
+        // through agwa and the pending line changes are written.
+        private bool CheckAddBill() { return CheckChangeDocNo(); }
+        private void ChangeNumberUsed() { SubTotal(); }
+        private void CalRecordDiscount() { SetAmounts(); }
+        private void UpdateRecord() { InsertHeader(); }
+        private void SaveRecordDetail() { InsertDetail(); }
     }
 }
