@@ -103,10 +103,12 @@ namespace LorveNia
         private System.Collections.ArrayList ahav = new System.Collections.ArrayList();
         private System.Collections.ArrayList ahaz = new System.Collections.ArrayList();
         private System.Collections.ArrayList ahba = new System.Collections.ArrayList();
-        private System.Windows.Forms.ComboBox ahbc = new System.Windows.Forms.ComboBox();
+        /// <summary>The screen's tabs (the designer's tabControl).</summary>
+        private System.Windows.Forms.TabControl ahbc => tabControl;
         private System.Windows.Forms.TextBox ahbf = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox ahbg = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.ComboBox ahbh = new System.Windows.Forms.ComboBox();
+        /// <summary>The purchase return number list (the designer's cboPurchaseNo).</summary>
+        private System.Windows.Forms.ComboBox ahbh => cboPurchaseNo;
         private System.Windows.Forms.TextBox ahbn = new System.Windows.Forms.TextBox();
         private System.Data.DataView ahbp = new System.Data.DataView();
         private System.Data.DataView ahbq = new System.Data.DataView();

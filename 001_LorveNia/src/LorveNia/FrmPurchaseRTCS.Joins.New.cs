@@ -57,8 +57,30 @@ namespace LorveNia
         private void TabPage_Paint(object sender, PaintEventArgs e) { agxx.PaintTab(sender, e); }
         private void gvDetail_PopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e) { DetailView_PopupMenuShowing(sender, e); }
         private void ReportView_PopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e) { ListView_PopupMenuShowing(sender, e); }
-        /// <summary>The form's activation (and entry) handler of the designer is the pieces' LoadEvent.</summary>
-        private void FrmPurchaseRTCS_Activated(object sender, EventArgs e) { FrmPurchaseRTCS_LoadEvent(sender, e); }
+        /// <summary>The toolbar's signal: FrmMain changes the active screen's BackColor (twice) for a
+        /// toolbar button, and the LoadEvent acts on FrmMain.pToolBar, as FrmPurchaseRT wires its
+        /// OnToolBarButtonClick to BackColorChanged.</summary>
+        private void FrmPurchaseRTCS_BackColorChanged(object sender, EventArgs e) { FrmPurchaseRTCS_LoadEvent(sender, e); }
+        /// <summary>Activation and entry show the tabs again and put the cursor in the number box, as
+        /// FrmPurchaseRT's activation handler does.</summary>
+        private void FrmPurchaseRTCS_Activated(object sender, EventArgs e)
+        {
+            if (ahbc.Visible == false)
+                ahbc.Visible = true;
+            ahbh.Select();
+        }
+        /// <summary>First shown: the controls are laid out for the form's size, the tabs shown, the number box selected.</summary>
+        private void FrmPurchaseRTCS_Shown(object sender, EventArgs e)
+        {
+            FormSizeChanged(sender, e);
+            ahbc.Visible = true;
+            ahbh.Select();
+        }
+        /// <summary>The layout hides the tabs while it resizes; the end of a resize shows them again.</summary>
+        private void FrmPurchaseRTCS_ResizeEnd(object sender, EventArgs e) { ahbc.Visible = true; }
+        // The number box's key and mouse set agyk, which lets its Enter restore the record (cbInvoices_Enter).
+        private void cboPurchaseNo_KeyDown(object sender, KeyEventArgs e) { ahpk(sender, e); }
+        private void cboPurchaseNo_MouseDown(object sender, MouseEventArgs e) { ahpj(sender, e); }
         // Word names of the Designer.cs and -Code.cs pieces for the other pieces' members.
         private void SetToolbarState(LorveNiaEnum.RefreshToolbarText state) { ChangeRefreshText(state); }
         /// <summary>Restore: the pending edit is cancelled and the stored record shown again.</summary>

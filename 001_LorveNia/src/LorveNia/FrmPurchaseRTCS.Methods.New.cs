@@ -80,5 +80,8 @@ namespace LorveNia
         private void CalRecordDiscount() { SetAmounts(); }
         private void UpdateRecord() { InsertHeader(); }
         private void SaveRecordDetail() { InsertDetail(); }
+        /// <summary>The bill's amount comes off its account's balances (ahpf), in the place of
+        /// FrmPurchaseRT's UpdateToPT(amount, code) in its save.</summary>
+        private void UpdateBillAmount(double amount, string account) { ahpf(amount, account); }
     }
 }
