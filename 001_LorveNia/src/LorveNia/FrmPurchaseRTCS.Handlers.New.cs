@@ -33,5 +33,28 @@ namespace LorveNia
         // moves on to the next field.
         private void lookUpVendor_EditValueChanged(object sender, EventArgs e) { SourceEdit_EditValueChanged(sender, e); }
         private void lookUpVendor_Closed(object sender, DevExpress.XtraEditors.Controls.ClosedEventArgs e) { SourceEdit_Closed(sender, e); }
+
+        // The header's controls, joined to the pieces' handlers in the places where FrmPurchaseRT's
+        // designer wires its same controls (its handlers in brackets): the amount and number boxes are
+        // formatted (DecimalTextBox_Leave, IntegerTextBox_Leave), the rate box's keys and validation
+        // (RateTextBox_*), the rate of the lines (txtDisPerc1_*), the address source (AddressSourceChanged),
+        // the tax list (txtCi_edit), the address/description switch (btnFilter_click), the cost grid's
+        // close (GridView1_CellValueChanged).
+        private void Amount_TextChanged(object sender, EventArgs e) { DoubleFormat_Leave(sender, e); }
+        private void Number_TextChanged(object sender, EventArgs e) { IntegerFormat_Leave(sender, e); }
+        private void txtTaxRate_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) { tbCurrencyRate_KeyPress(sender, e); }
+        private void txtTaxRate_Validated(object sender, EventArgs e) { tbCurrencyRate_Validated(sender, e); }
+        private void txtInfo06_Enter(object sender, EventArgs e) { ExchangeRate_Enter(sender, e); }
+        private void txtInfo06_Leave(object sender, EventArgs e) { ExchangeRate_Leave(sender, e); }
+        private void cboAddressSelect_SelectedIndexChanged(object sender, EventArgs e) { FrmPurchaseRTCS_AfterFind(sender, e); }
+        private void cboTax_SelectedIndexChanged(object sender, EventArgs e) { ahph(sender, e); }
+        private void btnVendorInfo_Click(object sender, EventArgs e) { ahpn(sender, e); }
+        private void btnCSClose_Click(object sender, EventArgs e) { ahps(sender, e); }
+        // The serial grid's editor and panel (gridView2_CloseEditor, GridView_ShowingEditor,
+        // DetailQty_Validated, ControllerPanel_Show).
+        private void repoSerialLookUp_Closed(object sender, DevExpress.XtraEditors.Controls.ClosedEventArgs e) { gridViewS_EditFormClosed(sender, e); }
+        private void repoSerialLookUp_Enter(object sender, EventArgs e) { gridViewS_FormEditorClosing(sender, e); }
+        private void repoSerialLookUp_Leave(object sender, EventArgs e) { gridViewS_MouseUp(sender, e); }
+        private void btnSerialClose_Click(object sender, EventArgs e) { ControlPanel(); }
     }
 }

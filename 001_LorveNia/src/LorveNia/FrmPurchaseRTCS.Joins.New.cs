@@ -69,15 +69,11 @@ namespace LorveNia
                 ahbc.Visible = true;
             ahbh.Select();
         }
-        /// <summary>First shown: the controls are laid out for the form's size, the tabs shown, the number box selected.</summary>
-        private void FrmPurchaseRTCS_Shown(object sender, EventArgs e)
-        {
-            FormSizeChanged(sender, e);
-            ahbc.Visible = true;
-            ahbh.Select();
-        }
-        /// <summary>The layout hides the tabs while it resizes; the end of a resize shows them again.</summary>
-        private void FrmPurchaseRTCS_ResizeEnd(object sender, EventArgs e) { ahbc.Visible = true; }
+        // The form's Shown, ResizeEnd and Move, joined to piece 11's handlers that FrmPurchaseRT wires to
+        // the same events (TabControl_GotFocus, TabControl_VisibleChanged, thisNumber).
+        private void FrmPurchaseRTCS_Shown(object sender, EventArgs e) { tbReport_Click(sender, e); }
+        private void FrmPurchaseRTCS_ResizeEnd(object sender, EventArgs e) { tbReport_MouseHover(sender, e); }
+        private void FrmPurchaseRTCS_Move(object sender, EventArgs e) { FrmPurchaseRTCS_MouseEnter(sender, e); }
         // The number box's key and mouse set agyk, which lets its Enter restore the record (cbInvoices_Enter).
         private void cboPurchaseNo_KeyDown(object sender, KeyEventArgs e) { ahpk(sender, e); }
         private void cboPurchaseNo_MouseDown(object sender, MouseEventArgs e) { ahpj(sender, e); }

@@ -83,5 +83,9 @@ namespace LorveNia
         /// <summary>The bill's amount comes off its account's balances (ahpf), in the place of
         /// FrmPurchaseRT's UpdateToPT(amount, code) in its save.</summary>
         private void UpdateBillAmount(double amount, string account) { ahpf(amount, account); }
+        /// <summary>The amount boxes are shown again in the amount format after the save (FrmPurchaseRT's Summary).</summary>
+        private void InquiryRecord() { ahpl(); }
+        /// <summary>The save's first check of the lines (FrmPurchaseRT's isInputValid).</summary>
+        private bool CheckCreditor() { return ahpm(); }
     }
 }
