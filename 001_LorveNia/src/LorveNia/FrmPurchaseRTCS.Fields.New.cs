@@ -47,9 +47,12 @@ namespace LorveNia
         private System.Data.Odbc.OdbcDataReader agxo;
         private System.Drawing.Color agxt;
         private System.Drawing.Color agxu;
-        private System.Data.DataView agxv = new System.Data.DataView();
+        // The purchase returns and their lines (the designer's dvPurchase, dvPurchaseDetail) and the vendors
+        // (dvVendor, the vendor list's rows), under the pieces' names.
+        private System.Data.DataView agxv => dvPurchaseDetail;
         private System.Data.DataRowView agxw;
         private GeneralPurpose agxx = new GeneralPurpose();
+        private GeneralPurpose general => agxx;
         private bool agxz;
         private bool agya;
         private bool agyb;
@@ -64,6 +67,17 @@ namespace LorveNia
         private bool agyk;
         private bool agyl;
         private bool agym;
+        // Piece 5's flags under the other pieces' names (FrmPurchaseRT uses one set for both): adding, editing,
+        // changed, events handled, the header/detail/serial/cost touched, idle.
+        private bool isAdding { get { return agya; } set { agya = value; } }
+        private bool isEditing { get { return agxz; } set { agxz = value; } }
+        private bool trackChanges { get { return agyi; } set { agyi = value; } }
+        private bool handleEvents { get { return agyf; } set { agyf = value; } }
+        private bool headerChanged { get { return agyj; } set { agyj = value; } }
+        private bool detailChanged { get { return agyk; } set { agyk = value; } }
+        private bool serialChanged { get { return agyl; } set { agyl = value; } }
+        private bool costChanged { get { return agym; } set { agym = value; } }
+        private bool isIdle { get { return agyh; } set { agyh = value; } }
         private bool agyn;
         private bool agyo;
         private bool agyp;
@@ -111,8 +125,8 @@ namespace LorveNia
         private System.Windows.Forms.ComboBox ahbh => cboPurchaseNo;
         private System.Windows.Forms.TextBox ahbn = new System.Windows.Forms.TextBox();
         private System.Data.DataView ahbp = new System.Data.DataView();
-        private System.Data.DataView ahbq = new System.Data.DataView();
-        private System.Data.DataView ahbr = new System.Data.DataView();
+        private System.Data.DataView ahbq => dvPurchase;
+        private System.Data.DataView ahbr => dvVendor;
         /// <summary>The designer's dsInventoryData, under the names the pieces use (ahbu, dsPurchase).</summary>
         private dsInventory ahbu => dsInventoryData;
         private dsInventory dsPurchase => dsInventoryData;
@@ -358,7 +372,6 @@ namespace LorveNia
         private System.Windows.Forms.ContextMenuStrip contextMenuPurchase;
         private int controlPositionList;
         private int controlSizeList;
-        private bool costChanged;
         private System.Windows.Forms.DateTimePicker dateDue = new System.Windows.Forms.DateTimePicker();
         private System.Windows.Forms.DateTimePicker dateEdit1 = new System.Windows.Forms.DateTimePicker();
         private System.Windows.Forms.DateTimePicker dateEdit2 = new System.Windows.Forms.DateTimePicker();
@@ -367,8 +380,7 @@ namespace LorveNia
         private System.Windows.Forms.DateTimePicker dateShippingDate = new System.Windows.Forms.DateTimePicker();
         private System.Windows.Forms.DateTimePicker dateTransaction = new System.Windows.Forms.DateTimePicker();
         private System.Data.DataView deleteToolStripMenuItem1 = new System.Data.DataView();
-        private bool detailChanged;
-        private System.Windows.Forms.DialogResult dialogResult;
+        private System.Windows.Forms.DialogResult dialogResult { get { return ahac; } set { ahac = value; } }
         private System.Windows.Forms.DateTimePicker dptSRTDate = new System.Windows.Forms.DateTimePicker();
         private dsInventory ds = new dsInventory();
         private dsCommon dsCommonData;
@@ -429,7 +441,6 @@ namespace LorveNia
         private DevExpress.XtraGrid.GridControl gdcItemDetailSR => gridDetail;
         private DevExpress.XtraGrid.Views.Grid.GridView gdvDetailEvenCountSR => gvDetail2;
         private DevExpress.XtraGrid.Views.Grid.GridView gdvItemDetailSR => gvDetail;
-        private GeneralPurpose general = new GeneralPurpose();
         private DevExpress.XtraGrid.GridControl gridCS;
         private LorveNia.GridCheckMarksSR gridCheckMarksSelection1;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn153 = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -538,8 +549,6 @@ namespace LorveNia
         private DevExpress.XtraGrid.Views.Grid.GridView gvSerial;
         private DevExpress.XtraGrid.Views.Grid.GridView gvTaxData;
         private DevExpress.XtraGrid.Views.Grid.GridView gvTaxDetail;
-        private bool handleEvents;
-        private bool headerChanged;
         private System.Windows.Forms.HelpProvider helpProvider;
         private System.Collections.ArrayList htAdjCode = new System.Collections.ArrayList();
         private System.Collections.ArrayList htAllocation = new System.Collections.ArrayList();
@@ -565,9 +574,6 @@ namespace LorveNia
         private System.Collections.ArrayList htTransactionData = new System.Collections.ArrayList();
         private System.Collections.ArrayList htTransactionDataIMP = new System.Collections.ArrayList();
         private System.Collections.ArrayList htWorksheetLocation = new System.Collections.ArrayList();
-        private bool isAdding;
-        private bool isEditing;
-        private bool isIdle;
         private GeneralPurpose journalSaver = new GeneralPurpose();
         private LorveNia.LorveNiaEnum.RefreshToolbarText journalStatus;
         private System.Windows.Forms.Label label36 = new System.Windows.Forms.Label();
@@ -649,7 +655,7 @@ namespace LorveNia
         private System.Windows.Forms.ComboBox lstSerial = new System.Windows.Forms.ComboBox();
         private System.Windows.Forms.ListBox lstVendorAddress;
         private GeneralPurpose oGeneralPurpose = new GeneralPurpose();
-        private System.Data.DataView ods = new System.Data.DataView();
+        private System.Data.DataView ods => dvPurchaseDetail;
         private AccPanel panelCS;
         private AccPanel panelMain;
         private AccPanel panelSerial;
@@ -721,7 +727,6 @@ namespace LorveNia
         // saveSucceeded (the word pieces' name of agyg) is joined in FrmPurchaseRTCS.Joins.cs.
         private int savedHeight;
         private int savedWidth;
-        private bool serialChanged;
         private DevExpress.XtraEditors.SplitContainerControl splitContainerDetail;
         private DevExpress.XtraEditors.SplitContainerControl splitContainerInventoryR;
         private string strAppCode;
@@ -737,7 +742,6 @@ namespace LorveNia
         private System.Windows.Forms.TabPage tabPageTax;
         private DevExpress.XtraTab.XtraTabControl tabStrip1 = new DevExpress.XtraTab.XtraTabControl();
         private System.Windows.Forms.ToolTip toolTip1 = new System.Windows.Forms.ToolTip();
-        private bool trackChanges;
         private System.Windows.Forms.TextBox txtAddress1;
         private System.Windows.Forms.TextBox txtAddress2;
         private System.Windows.Forms.TextBox txtAddress3;

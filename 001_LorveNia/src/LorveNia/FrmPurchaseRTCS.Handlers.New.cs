@@ -56,5 +56,8 @@ namespace LorveNia
         private void repoSerialLookUp_Enter(object sender, EventArgs e) { gridViewS_FormEditorClosing(sender, e); }
         private void repoSerialLookUp_Leave(object sender, EventArgs e) { gridViewS_MouseUp(sender, e); }
         private void btnSerialClose_Click(object sender, EventArgs e) { ControlPanel(); }
+        // The void check box (OptionCheckBox_CheckedChanged) and the tabs' click (TabControl_SelectedIndexChanged).
+        private void chkVoid_CheckedChanged(object sender, EventArgs e) { cbTaxIn_Leave(sender, e); }
+        private void tabControl_Click(object sender, EventArgs e) { tabMain_SelectedIndexChanged(sender, e); }
     }
 }

@@ -7,36 +7,9 @@ namespace LorveNia
 {
     public partial class FrmPurchaseRTCS
     {
-        /// <summary>
-        /// Before the toolbar moves to another record: a pending change of the record being added or
-        /// edited is saved or dropped as the user answers, as FrmPurchaseRT's PromptSaveChanges does;
-        /// a change outside add and edit is dropped.
-        /// </summary>
-        private void StopEvent()
-        {
-            if (agyi && this.BindingContext[ahbq].Count != 0)
-            {
-                if (agya || agxz)
-                {
-                    ahac = agxx.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_save_changes);
-                    if (ahac == DialogResult.No)
-                    {
-                        agyf = false;
-                        CancelChanges();
-                    }
-                    else
-                    {
-                        SaveRecord();
-                    }
-                }
-                else
-                {
-                    CancelChanges();
-                }
-            }
-            agyf = false;
-            agyh = true;
-        }
+        /// <summary>Before the toolbar moves to another record, a pending change is saved or dropped as
+        /// the user answers (piece 5's RestoreRecord, FrmPurchaseRT's PromptSaveChanges).</summary>
+        private void StopEvent() { RestoreRecord(); }
 
         /// <summary>The record count in the status bar after an add or a delete.</summary>
         private void GetExitText() { CheckRecordCount(); }
@@ -87,5 +60,11 @@ namespace LorveNia
         private void InquiryRecord() { ahpl(); }
         /// <summary>The save's first check of the lines (FrmPurchaseRT's isInputValid).</summary>
         private bool CheckCreditor() { return ahpm(); }
+        // Piece 5's steps, as FrmPurchaseRT's same steps call theirs: a line or serial deletion outside add
+        // and edit begins the edit (abax EditRecord); the tab change works the totals out again (abdg) and
+        // shows the amounts (aber Summary).
+        private void AddReconClearRow() { NewRecord(); }
+        private void CalcAmount() { SubTotal(); }
+        private void FirstTextData() { ahpl(); }
     }
 }

@@ -175,7 +175,7 @@ namespace LorveNia
             memoryStream5 = new MemoryStream();
 
         System.Windows.Forms.HelpProvider helpProvider1;
-        System.Windows.Forms.TabControl tabMain;
+        System.Windows.Forms.TabControl tabMain => tabControl;
         System.Windows.Forms.TabPage tabSearch, tabRequisition, tabPurchase, tabSummary, tabReport;
         AccPanel panelSearch, panelRequisition, panelPurchase;
         System.Windows.Forms.ComboBox cboSearch, comboBox1, comboBox2, comboBox3, comboBox4,
