@@ -66,5 +66,11 @@ namespace LorveNia
         private void AddReconClearRow() { NewRecord(); }
         private void CalcAmount() { SubTotal(); }
         private void FirstTextData() { ahpl(); }
+        // Piece 12's steps: a cell change works the totals out again (FrmPurchaseRT's cell handlers call
+        // CalculateTotals); the toolbar state; the unit list of an item (LoadUnitChoices fills ahap).
+        private void CalculateSummary() { SubTotal(); }
+        private void RefreshToolbar(LorveNiaEnum.RefreshToolbarText state) { ChangeRefreshText(state); }
+        private void LoadUnitCodeSet() { FillUnitList(); }
+        private System.Collections.ArrayList adsUnitCodeSet => ahap;
     }
 }
