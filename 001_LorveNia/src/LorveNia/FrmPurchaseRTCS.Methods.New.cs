@@ -45,14 +45,25 @@ namespace LorveNia
         private void FormSizeChanged(object sender, System.EventArgs e) { FrmPurchaseRTCS_VisibleChanged(sender, e); }
 
         // The save's steps under the -Code.cs piece's names, as FrmPurchaseRT's SaveRecord calls its own
-        // (abcf ReserveNumber, abdg CalculateTotals, abdh RefreshData, abbb SaveHeader): the number is
-        // checked for a new record, the totals and amounts are worked out again, the header is updated
-        // through agwa and the pending line changes are written.
+        // (abcf ReserveNumber, abdg CalculateTotals, abdh RefreshData, abbb SaveHeader, abbe
+        // UpdateLinkedEntries, abfd saveParent, abbf InsertLedgerEntry, abbg InsertDetailHistory, abek
+        // PostRT, abbc SaveDetails): the number is checked for a new record, the totals and amounts are
+        // worked out again, the header is updated through agwa, the referenced documents are written,
+        // the serial/cost rows are written by state, the contra and main book entries (agwt), the
+        // return's journal, and the pending line changes.
         private bool CheckAddBill() { return CheckChangeDocNo(); }
         private void ChangeNumberUsed() { SubTotal(); }
         private void CalRecordDiscount() { SetAmounts(); }
         private void UpdateRecord() { InsertHeader(); }
-        private void SaveRecordDetail() { InsertDetail(); }
+        private void SaveRecordDetail() { InsertEqPaymentM(); }
+        private void DeleteFinanceRecords() { ahpx(); }
+        private void CreateTransactionBillDetail(string key, string book, string reference) { InsertContraEntry(key, book, reference); }
+        private void InsertTransactionBillTotal(string key) { InsertBookEntry(key); }
+        private void UpdateAccount() { PostJournal(); }
+        private void SaveRecordExtra() { InsertDetail(); }
+        // The load's command set-up (FrmPurchaseRT's InitCommands, InitializeReceiptCommands).
+        private void function_next() { InitializeCommands(); }
+        private void LoadLookupData() { InitializeBillCommands(); }
         /// <summary>The bill's amount comes off its account's balances (ahpf), in the place of
         /// FrmPurchaseRT's UpdateToPT(amount, code) in its save.</summary>
         private void UpdateBillAmount(double amount, string account) { ahpf(amount, account); }
