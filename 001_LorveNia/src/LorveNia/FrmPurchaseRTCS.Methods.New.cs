@@ -83,5 +83,17 @@ namespace LorveNia
         private void RefreshToolbar(LorveNiaEnum.RefreshToolbarText state) { ChangeRefreshText(state); }
         private void LoadUnitCodeSet() { FillUnitList(); }
         private System.Collections.ArrayList adsUnitCodeSet => ahap;
+        // The save's checks of the lines, as FrmPurchaseRT's SaveRecord makes its own after isInputValid:
+        // the serial rows against the quantities (SaveDetail), the returned amounts against the order
+        // (isInputValidQty), the order number of every PO or NS line (isInputValidMat).
+        private bool CheckAll() { return ahpw(); }
+        private bool CheckCreditorAccountDebit() { return ahpv(); }
+        private bool CheckAllTaInvoice() { return ahpu(); }
+        // The record's serial rows and cost rows, loaded after its lines, as FrmPurchaseRT's LoadVoucher
+        // loads them (InventorySerial, GetDetail).
+        private void FindVoucherAndSetTitle(string documentNo) { LoadInventorySerial(documentNo); }
+        private void LoadSerialData(string documentNo) { ahpq(documentNo); }
+        /// <summary>The toolbar returns to its state after the list is reloaded.</summary>
+        private void MReports(LorveNiaEnum.RefreshToolbarText state) { ChangeRefreshText(state); }
     }
 }
