@@ -95,5 +95,37 @@ namespace LorveNia
         private void LoadSerialData(string documentNo) { ahpq(documentNo); }
         /// <summary>The toolbar returns to its state after the list is reloaded.</summary>
         private void MReports(LorveNiaEnum.RefreshToolbarText state) { ChangeRefreshText(state); }
+
+        /// <summary>
+        /// Stores the VAT rate typed in a line's VAT cell (VatRate, which CalculateTotalPurchase reads),
+        /// as UpdateDiscountPercent stores the discount percent: only during add or edit and after a
+        /// cell change, and the totals follow.
+        /// </summary>
+        void UpdateVat(string sValue)
+        {
+            bool bParse = true;
+            double dVatRate = 0;
+
+            if ((pbAddNew == false && pbEdit == false) || pbCellChanged == false) return;
+
+            int pi = this.BindingContext[ods].Position;
+            try { double.TryParse(sValue, out dVatRate); } catch { bParse = false; }
+
+            if (bParse)
+            {
+                ods[pi].Row["VatRate"] = dVatRate;
+                ods[pi].EndEdit();
+                CalculateSummary();
+            }
+            pbCellChanged = false;
+        }
+
+        // A lot chosen outside add and edit begins the edit (FrmPurchaseRT's getLotNumber calls EditRecord);
+        // the address copied from its source is followed by the totals (its UpdateDisplay); a header
+        // whose stored timestamp changed drops the pending edit after the rollback (its SaveHeader
+        // calls CancelChanges).
+        private void RunNumber() { NewRecord(); }
+        private void RefreshAmounts() { SubTotal(); }
+        private void clear_Details() { CancelChanges(); }
     }
 }
