@@ -416,7 +416,9 @@ namespace LorveNia
         private System.Data.DataView dvReportPurchaseDetailR;
         private System.Data.DataView dvReportPurchaseR;
         private System.Data.DataView dvSerial => dvInventorySerial;
-        private System.Data.DataView dvStore = new System.Data.DataView();
+        // Piece 5's names for the vendor rows and list (FrmPurchaseRT's LoadVoucher finds the vendor the same way).
+        private System.Data.DataView dvStore => dvVendor;
+        private AccLookUpEdit lueStore => lookUpVendor;
         private System.Data.DataView dvSummary = new System.Data.DataView();
         private System.Data.DataView dvTaxCode = new System.Data.DataView();
         private System.Data.DataView dvTaxDataR;

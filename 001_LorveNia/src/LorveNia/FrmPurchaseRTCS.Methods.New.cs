@@ -127,5 +127,11 @@ namespace LorveNia
         private void RunNumber() { NewRecord(); }
         private void RefreshAmounts() { SubTotal(); }
         private void clear_Details() { CancelChanges(); }
+
+        // Piece 5's steps as FrmPurchaseRT's LoadVoucher and tab change call theirs: the vendor's
+        // addresses are shown (ShowSupplier); the report tab loads the returns of the chosen dates
+        // (retrievingData).
+        private void SelectDept() { ShowSourceDocument(); }
+        private void CollectItemInDepartment() { GetDataByDate(); }
     }
 }
