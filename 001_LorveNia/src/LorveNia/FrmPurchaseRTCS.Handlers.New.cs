@@ -59,5 +59,13 @@ namespace LorveNia
         // The void check box (OptionCheckBox_CheckedChanged) and the tabs' click (TabControl_SelectedIndexChanged).
         private void chkVoid_CheckedChanged(object sender, EventArgs e) { cbTaxIn_Leave(sender, e); }
         private void tabControl_Click(object sender, EventArgs e) { tabMain_SelectedIndexChanged(sender, e); }
+        // The list's menu items (btnNumber_click, btnNumberGR_click), the serial button (AddNewRecord, which
+        // opens the serial panel of the line), the quantity cell's double click (the line's serial or
+        // lot detail, FrmPurchaseRT's last piece handler) and the serial list's change (gvPOD_CellValueChanging).
+        private void toolStripMenuItem1_Click(object sender, EventArgs e) { tbSaveAS_Click(sender, e); }
+        private void toolStripMenuItem2_Click(object sender, EventArgs e) { tbSearch_Click(sender, e); }
+        private void btnSerialAction_Click(object sender, EventArgs e) { ShowSerialDetail(); }
+        private void repoDetailText03_DoubleClick(object sender, EventArgs e) { ahrw(sender, e); }
+        private void repoSerialLookUp_EditValueChanged(object sender, EventArgs e) { gdvItemDetail_CellValueChanging(sender, e); }
     }
 }

@@ -48,13 +48,14 @@ namespace LorveNia
         private void CheckBox_MouseDown(object sender, MouseEventArgs e) { cbTaxIn_MouseClick(sender, e); }
         private void CheckBox_CheckedChanged(object sender, EventArgs e) { cbTaxIn_Leave(sender, e); }
         private void DatePicker_KeyDown(object sender, KeyEventArgs e) { iLocation_KeyDown(sender, e); }
-        /// <summary>Opening a date's calendar counts as the user's touch of the date, as its keys do.</summary>
-        private void DatePicker_DropDown(object sender, EventArgs e) { agyj = true; }
+        /// <summary>Opening a date's calendar counts as the user's touch of the date, as its keys do
+        /// (ahpi, which FrmPurchaseRT wires to its dates' DropDown as txtCi_enter).</summary>
+        private void DatePicker_DropDown(object sender, EventArgs e) { ahpi(sender, e); }
         private void Date_Changed(object sender, EventArgs e) { iLocationLeave(sender, e); }
         private void dtpDate_ValueChanged(object sender, EventArgs e) { DocDate_ValueChanged(sender, e); }
         private void SaveCurrentEdit() { NewRecord(); }
         private void Amount_Validated(object sender, EventArgs e) { DecimalFormat_Validated(sender, e); }
-        private void TabPage_Paint(object sender, PaintEventArgs e) { agxx.PaintTab(sender, e); }
+        private void TabPage_Paint(object sender, PaintEventArgs e) { ahpo(sender, e); }
         private void gvDetail_PopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e) { DetailView_PopupMenuShowing(sender, e); }
         private void ReportView_PopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e) { ListView_PopupMenuShowing(sender, e); }
         /// <summary>The toolbar's signal: FrmMain changes the active screen's BackColor (twice) for a
