@@ -133,5 +133,14 @@ namespace LorveNia
         // (retrievingData).
         private void SelectDept() { ShowSourceDocument(); }
         private void CollectItemInDepartment() { GetDataByDate(); }
+
+        // The stock steps of the save, in the places of FrmPurchaseRT's UpdateStock and the two steps it
+        // calls per line (RTLogCost, RTJournal; pieces 9 and 10 keep FrmPurchaseRT's order: UpdateDT,
+        // UpdateDTBySeq, SetCost, PostJournal, ahpf, ahpg as RTLogCost, RTJournal, PostRT, UpdateToPT,
+        // GetExchangeRate): each line's quantity comes off its receipt rows and its cost is recorded.
+        private void InsertTransactionBill() { InsertGLPosting(); }
+        private void ProcessGLPosting(double quantity, double altQuantity, string stockCode, string transaction, int sequence) { UpdateDT(quantity, altQuantity, stockCode, transaction, sequence); }
+        private void ProcessGLControl(double quantity, string stockCode, int sequence) { UpdateDTBySeq(quantity, stockCode, sequence); }
+        private void UpdateBalanceTable(double amount, double vat, string transaction, string stockCode) { SetCost(amount, vat, transaction, stockCode); }
     }
 }
