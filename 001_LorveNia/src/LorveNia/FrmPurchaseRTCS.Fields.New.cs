@@ -1,5 +1,5 @@
 // Fields of FrmPurchaseRTCS that the code uses and no piece declares; types from their uses (not yet
-// complete: with FrmPurchaseRTCS.Joins.New.cs the screen still misses 141 names, 272 errors).
+// complete: with the other *.New.cs pieces of FrmPurchaseRTCS the screen still has 30 errors).
 namespace LorveNia
 {
     public partial class FrmPurchaseRTCS
