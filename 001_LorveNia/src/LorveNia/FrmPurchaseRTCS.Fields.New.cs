@@ -1,5 +1,5 @@
 // Fields of FrmPurchaseRTCS that the code uses and no piece declares; types from their uses (not yet
-// complete: with FrmPurchaseRTCS.Joins.New.cs the screen still misses 141 names, 272 errors).
+// complete: with the other *.New.cs pieces of FrmPurchaseRTCS the screen still has 30 errors).
 namespace LorveNia
 {
     public partial class FrmPurchaseRTCS
@@ -7,7 +7,7 @@ namespace LorveNia
         private System.Collections.ArrayList adsUnitCode = new System.Collections.ArrayList();
         private System.Collections.ArrayList adsUnitCodeUN = new System.Collections.ArrayList();
         private DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider agvm = new DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider();
-        private DevExpress.XtraGrid.GridControl agvo = new DevExpress.XtraGrid.GridControl();
+        private DevExpress.XtraReports.UI.XtraReport agvo = new DevExpress.XtraReports.UI.XtraReport();
         private System.Data.Odbc.OdbcCommand agvq = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand agvr = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand agvs = new System.Data.Odbc.OdbcCommand();
@@ -47,9 +47,12 @@ namespace LorveNia
         private System.Data.Odbc.OdbcDataReader agxo;
         private System.Drawing.Color agxt;
         private System.Drawing.Color agxu;
-        private System.Data.DataView agxv = new System.Data.DataView();
+        // The purchase returns and their lines (the designer's dvPurchase, dvPurchaseDetail) and the vendors
+        // (dvVendor, the vendor list's rows), under the pieces' names.
+        private System.Data.DataView agxv => dvPurchaseDetail;
         private System.Data.DataRowView agxw;
         private GeneralPurpose agxx = new GeneralPurpose();
+        private GeneralPurpose general => agxx;
         private bool agxz;
         private bool agya;
         private bool agyb;
@@ -64,6 +67,17 @@ namespace LorveNia
         private bool agyk;
         private bool agyl;
         private bool agym;
+        // Piece 5's flags under the other pieces' names (FrmPurchaseRT uses one set for both): adding, editing,
+        // changed, events handled, the header/detail/serial/cost touched, idle.
+        private bool isAdding { get { return agya; } set { agya = value; } }
+        private bool isEditing { get { return agxz; } set { agxz = value; } }
+        private bool trackChanges { get { return agyi; } set { agyi = value; } }
+        private bool handleEvents { get { return agyf; } set { agyf = value; } }
+        private bool headerChanged { get { return agyj; } set { agyj = value; } }
+        private bool detailChanged { get { return agyk; } set { agyk = value; } }
+        private bool serialChanged { get { return agyl; } set { agyl = value; } }
+        private bool costChanged { get { return agym; } set { agym = value; } }
+        private bool isIdle { get { return agyh; } set { agyh = value; } }
         private bool agyn;
         private bool agyo;
         private bool agyp;
@@ -103,15 +117,19 @@ namespace LorveNia
         private System.Collections.ArrayList ahav = new System.Collections.ArrayList();
         private System.Collections.ArrayList ahaz = new System.Collections.ArrayList();
         private System.Collections.ArrayList ahba = new System.Collections.ArrayList();
-        private System.Windows.Forms.ComboBox ahbc = new System.Windows.Forms.ComboBox();
+        /// <summary>The screen's tabs (the designer's tabControl).</summary>
+        private System.Windows.Forms.TabControl ahbc => tabControl;
         private System.Windows.Forms.TextBox ahbf = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox ahbg = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.ComboBox ahbh = new System.Windows.Forms.ComboBox();
+        /// <summary>The purchase return number list (the designer's cboPurchaseNo).</summary>
+        private System.Windows.Forms.ComboBox ahbh => cboPurchaseNo;
         private System.Windows.Forms.TextBox ahbn = new System.Windows.Forms.TextBox();
         private System.Data.DataView ahbp = new System.Data.DataView();
-        private System.Data.DataView ahbq = new System.Data.DataView();
-        private System.Data.DataView ahbr = new System.Data.DataView();
-        private dsInventory ahbu = new dsInventory();
+        private System.Data.DataView ahbq => dvPurchase;
+        private System.Data.DataView ahbr => dvVendor;
+        /// <summary>The designer's dsInventoryData, under the names the pieces use (ahbu, dsPurchase).</summary>
+        private dsInventory ahbu => dsInventoryData;
+        private dsInventory dsPurchase => dsInventoryData;
         private System.Data.DataView ahbv = new System.Data.DataView();
         private System.Windows.Forms.CheckBox ahbw = new System.Windows.Forms.CheckBox();
         private System.Windows.Forms.TextBox ahby = new System.Windows.Forms.TextBox();
@@ -126,7 +144,8 @@ namespace LorveNia
         private System.Windows.Forms.CheckBox ahdl = new System.Windows.Forms.CheckBox();
         private System.Windows.Forms.ComboBox ahdm = new System.Windows.Forms.ComboBox();
         private System.Windows.Forms.CheckBox ahdn = new System.Windows.Forms.CheckBox();
-        private System.Data.DataView ahdo = new System.Data.DataView();
+        /// <summary>The serial grid's rows (the designer's dvInventorySerial), under the names the pieces use.</summary>
+        private System.Data.DataView ahdo => dvInventorySerial;
         private System.Windows.Forms.ComboBox ahdq = new System.Windows.Forms.ComboBox();
         private System.Windows.Forms.TextBox ahdr = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.CheckBox ahds = new System.Windows.Forms.CheckBox();
@@ -155,13 +174,16 @@ namespace LorveNia
         private System.Windows.Forms.TextBox ahhl = new System.Windows.Forms.TextBox();
         private DevExpress.XtraTab.XtraTabControl ahhq = new DevExpress.XtraTab.XtraTabControl();
         private DevExpress.XtraGrid.GridControl ahhr = new DevExpress.XtraGrid.GridControl();
-        private System.Windows.Forms.TextBox ahhs = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox ahjv = new System.Windows.Forms.TextBox();
+        /// <summary>The line grid's view (the designer's gvDetail).</summary>
+        private DevExpress.XtraGrid.Views.Grid.GridView ahhs => gvDetail;
+        /// <summary>The vendor (creditor) list (the designer's lookUpVendor).</summary>
+        private AccLookUpEdit ahjv => lookUpVendor;
         private System.Data.DataView ahjw = new System.Data.DataView();
         private DevExpress.XtraGrid.GridControl ahjx = new DevExpress.XtraGrid.GridControl();
         private DevExpress.XtraGrid.Views.Grid.GridView ahjy = new DevExpress.XtraGrid.Views.Grid.GridView();
-        private DevExpress.XtraGrid.GridControl ahkl = new DevExpress.XtraGrid.GridControl();
-        private DevExpress.XtraGrid.Views.Grid.GridView ahkm = new DevExpress.XtraGrid.Views.Grid.GridView();
+        /// <summary>The serial grid and its view (the designer's gridSerial, gvSerial).</summary>
+        private DevExpress.XtraGrid.GridControl ahkl => gridSerial;
+        private DevExpress.XtraGrid.Views.Grid.GridView ahkm => gvSerial;
         private DevExpress.XtraGrid.Columns.GridColumn ahkn = new DevExpress.XtraGrid.Columns.GridColumn();
         private System.Windows.Forms.TextBox ahky = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox ahkz = new System.Windows.Forms.TextBox();
@@ -350,7 +372,6 @@ namespace LorveNia
         private System.Windows.Forms.ContextMenuStrip contextMenuPurchase;
         private int controlPositionList;
         private int controlSizeList;
-        private bool costChanged;
         private System.Windows.Forms.DateTimePicker dateDue = new System.Windows.Forms.DateTimePicker();
         private System.Windows.Forms.DateTimePicker dateEdit1 = new System.Windows.Forms.DateTimePicker();
         private System.Windows.Forms.DateTimePicker dateEdit2 = new System.Windows.Forms.DateTimePicker();
@@ -359,8 +380,7 @@ namespace LorveNia
         private System.Windows.Forms.DateTimePicker dateShippingDate = new System.Windows.Forms.DateTimePicker();
         private System.Windows.Forms.DateTimePicker dateTransaction = new System.Windows.Forms.DateTimePicker();
         private System.Data.DataView deleteToolStripMenuItem1 = new System.Data.DataView();
-        private bool detailChanged;
-        private System.Windows.Forms.DialogResult dialogResult;
+        private System.Windows.Forms.DialogResult dialogResult { get { return ahac; } set { ahac = value; } }
         private System.Windows.Forms.DateTimePicker dptSRTDate = new System.Windows.Forms.DateTimePicker();
         private dsInventory ds = new dsInventory();
         private dsCommon dsCommonData;
@@ -395,8 +415,10 @@ namespace LorveNia
         private System.Data.DataView dvPurchaseDetailR;
         private System.Data.DataView dvReportPurchaseDetailR;
         private System.Data.DataView dvReportPurchaseR;
-        private System.Data.DataView dvSerial = new System.Data.DataView();
-        private System.Data.DataView dvStore = new System.Data.DataView();
+        private System.Data.DataView dvSerial => dvInventorySerial;
+        // Piece 5's names for the vendor rows and list (FrmPurchaseRT's LoadVoucher finds the vendor the same way).
+        private System.Data.DataView dvStore => dvVendor;
+        private AccLookUpEdit lueStore => lookUpVendor;
         private System.Data.DataView dvSummary = new System.Data.DataView();
         private System.Data.DataView dvTaxCode = new System.Data.DataView();
         private System.Data.DataView dvTaxDataR;
@@ -414,13 +436,13 @@ namespace LorveNia
         private DevExpress.XtraGrid.Columns.GridColumn gcmQtySR = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraGrid.Columns.GridColumn gcmQtyShowSR = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraGrid.Columns.GridColumn gcmUnit = new DevExpress.XtraGrid.Columns.GridColumn();
-        private string gcmUnitEvenCountSR;
+        private DevExpress.XtraGrid.Columns.GridColumn gcmUnitEvenCountSR = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraGrid.Columns.GridColumn gcmVatEvenCountSR = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraGrid.Columns.GridColumn gcmVatSR = new DevExpress.XtraGrid.Columns.GridColumn();
-        private System.Windows.Forms.TextBox gdcItemDetailSR = new System.Windows.Forms.TextBox();
-        private DevExpress.XtraGrid.Views.Grid.GridView gdvDetailEvenCountSR = new DevExpress.XtraGrid.Views.Grid.GridView();
-        private DevExpress.XtraGrid.Views.Grid.GridView gdvItemDetailSR = new DevExpress.XtraGrid.Views.Grid.GridView();
-        private GeneralPurpose general = new GeneralPurpose();
+        // The two line grids, their views and the tab control that holds them, under the word pieces' names.
+        private DevExpress.XtraGrid.GridControl gdcItemDetailSR => gridDetail;
+        private DevExpress.XtraGrid.Views.Grid.GridView gdvDetailEvenCountSR => gvDetail2;
+        private DevExpress.XtraGrid.Views.Grid.GridView gdvItemDetailSR => gvDetail;
         private DevExpress.XtraGrid.GridControl gridCS;
         private LorveNia.GridCheckMarksSR gridCheckMarksSelection1;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn153 = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -529,8 +551,6 @@ namespace LorveNia
         private DevExpress.XtraGrid.Views.Grid.GridView gvSerial;
         private DevExpress.XtraGrid.Views.Grid.GridView gvTaxData;
         private DevExpress.XtraGrid.Views.Grid.GridView gvTaxDetail;
-        private bool handleEvents;
-        private bool headerChanged;
         private System.Windows.Forms.HelpProvider helpProvider;
         private System.Collections.ArrayList htAdjCode = new System.Collections.ArrayList();
         private System.Collections.ArrayList htAllocation = new System.Collections.ArrayList();
@@ -556,9 +576,6 @@ namespace LorveNia
         private System.Collections.ArrayList htTransactionData = new System.Collections.ArrayList();
         private System.Collections.ArrayList htTransactionDataIMP = new System.Collections.ArrayList();
         private System.Collections.ArrayList htWorksheetLocation = new System.Collections.ArrayList();
-        private bool isAdding;
-        private bool isEditing;
-        private bool isIdle;
         private GeneralPurpose journalSaver = new GeneralPurpose();
         private LorveNia.LorveNiaEnum.RefreshToolbarText journalStatus;
         private System.Windows.Forms.Label label36 = new System.Windows.Forms.Label();
@@ -640,7 +657,7 @@ namespace LorveNia
         private System.Windows.Forms.ComboBox lstSerial = new System.Windows.Forms.ComboBox();
         private System.Windows.Forms.ListBox lstVendorAddress;
         private GeneralPurpose oGeneralPurpose = new GeneralPurpose();
-        private System.Data.DataView ods = new System.Data.DataView();
+        private System.Data.DataView ods => dvPurchaseDetail;
         private AccPanel panelCS;
         private AccPanel panelMain;
         private AccPanel panelSerial;
@@ -654,7 +671,10 @@ namespace LorveNia
         private System.Drawing.Color pcChkColor;
         private int piCurrentRow;
         private DevExpress.XtraGrid.Columns.GridColumn pivotGridField17 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private System.Data.Odbc.OdbcDataReader popupUnit;
+        /// <summary>The unit picker: a grid of units (popupContainerControlUnit) in a drop-down (popupUnit).</summary>
+        private UnitPopupGrid popupContainerControlUnit = new UnitPopupGrid();
+        private Popup _popupUnit;
+        private Popup popupUnit => _popupUnit ?? (_popupUnit = CreateUnitPopup());
         private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit printToolStripMenuItem = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
         private string psMessage;
         private System.Data.Odbc.OdbcDataReader readerSales;
@@ -709,13 +729,12 @@ namespace LorveNia
         // saveSucceeded (the word pieces' name of agyg) is joined in FrmPurchaseRTCS.Joins.cs.
         private int savedHeight;
         private int savedWidth;
-        private bool serialChanged;
         private DevExpress.XtraEditors.SplitContainerControl splitContainerDetail;
         private DevExpress.XtraEditors.SplitContainerControl splitContainerInventoryR;
         private string strAppCode;
         private System.Windows.Forms.TabControl tabControl;
         private System.Windows.Forms.TabControl tabControl1 = new System.Windows.Forms.TabControl();
-        private DevExpress.XtraTab.XtraTabControl tabItemDetailSR = new DevExpress.XtraTab.XtraTabControl();
+        private DevExpress.XtraTab.XtraTabControl tabItemDetailSR => xtraTabControlDetail;
         private System.Windows.Forms.TextBox tabPage1 = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TabPage tabPageDetails;
         private System.Windows.Forms.TabPage tabPageHistory;
@@ -725,8 +744,6 @@ namespace LorveNia
         private System.Windows.Forms.TabPage tabPageTax;
         private DevExpress.XtraTab.XtraTabControl tabStrip1 = new DevExpress.XtraTab.XtraTabControl();
         private System.Windows.Forms.ToolTip toolTip1 = new System.Windows.Forms.ToolTip();
-        private LorveNia.LorveNiaEnum.RefreshToolbarText toolbarState;
-        private bool trackChanges;
         private System.Windows.Forms.TextBox txtAddress1;
         private System.Windows.Forms.TextBox txtAddress2;
         private System.Windows.Forms.TextBox txtAddress3;
@@ -751,5 +768,28 @@ namespace LorveNia
         private System.Windows.Forms.TextBox txtSerialCount;
         private System.Windows.Forms.TextBox txtTaxRate;
         private DevExpress.XtraTab.XtraTabControl xtraTabControlDetail;
+
+        // The toolbar state the screen returns to outside add and edit, which the load sets (journalStatus),
+        // under the other pieces' names.
+        private LorveNia.LorveNiaEnum.RefreshToolbarText agxs { get { return journalStatus; } set { journalStatus = value; } }
+        private LorveNia.LorveNiaEnum.RefreshToolbarText toolbarState { get { return journalStatus; } set { journalStatus = value; } }
+        /// <summary>Lets FrmPurchaseRTCS_VisibleChanged reset the layout while ahlj is set.</summary>
+        private bool agyr;
+        /// <summary>The check marks of the serial grid (gvSerial's select column over ahdo), as FrmPurchaseRT builds its own.</summary>
+        private LorveNia.GridCheckMarksSR _agxy;
+        private LorveNia.GridCheckMarksSR agxy => _agxy ?? (_agxy = new LorveNia.GridCheckMarksSR(gvSerial, colSerialSelect.FieldName, repoSerialCheck, colSerialSelect, ahdo));
+        // The ledger's fall-back accounts (id and name) of the postings of pieces 9 and 10.
+        private string agzo;
+        private string agzp;
+        private string agzq;
+        private string agzr;
+        private string agzs;
+        private string agzt;
+        private string agzu;
+        private string agzv;
+        private string agzw;
+        private string agzx;
+        /// <summary>The designer's dsCommonData under the name the Designer.cs piece uses.</summary>
+        private dsCommon dsCommon => dsCommonData;
     }
 }

@@ -48,17 +48,36 @@ namespace LorveNia
         private void CheckBox_MouseDown(object sender, MouseEventArgs e) { cbTaxIn_MouseClick(sender, e); }
         private void CheckBox_CheckedChanged(object sender, EventArgs e) { cbTaxIn_Leave(sender, e); }
         private void DatePicker_KeyDown(object sender, KeyEventArgs e) { iLocation_KeyDown(sender, e); }
-        /// <summary>Opening a date's calendar counts as the user's touch of the date, as its keys do.</summary>
-        private void DatePicker_DropDown(object sender, EventArgs e) { agyj = true; }
+        /// <summary>Opening a date's calendar counts as the user's touch of the date, as its keys do
+        /// (ahpi, which FrmPurchaseRT wires to its dates' DropDown as txtCi_enter).</summary>
+        private void DatePicker_DropDown(object sender, EventArgs e) { ahpi(sender, e); }
         private void Date_Changed(object sender, EventArgs e) { iLocationLeave(sender, e); }
         private void dtpDate_ValueChanged(object sender, EventArgs e) { DocDate_ValueChanged(sender, e); }
         private void SaveCurrentEdit() { NewRecord(); }
         private void Amount_Validated(object sender, EventArgs e) { DecimalFormat_Validated(sender, e); }
-        private void TabPage_Paint(object sender, PaintEventArgs e) { agxx.PaintTab(sender, e); }
+        private void TabPage_Paint(object sender, PaintEventArgs e) { ahpo(sender, e); }
         private void gvDetail_PopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e) { DetailView_PopupMenuShowing(sender, e); }
         private void ReportView_PopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e) { ListView_PopupMenuShowing(sender, e); }
-        /// <summary>The form's activation (and entry) handler of the designer is the pieces' LoadEvent.</summary>
-        private void FrmPurchaseRTCS_Activated(object sender, EventArgs e) { FrmPurchaseRTCS_LoadEvent(sender, e); }
+        /// <summary>The toolbar's signal: FrmMain changes the active screen's BackColor (twice) for a
+        /// toolbar button, and the LoadEvent acts on FrmMain.pToolBar, as FrmPurchaseRT wires its
+        /// OnToolBarButtonClick to BackColorChanged.</summary>
+        private void FrmPurchaseRTCS_BackColorChanged(object sender, EventArgs e) { FrmPurchaseRTCS_LoadEvent(sender, e); }
+        /// <summary>Activation and entry show the tabs again and put the cursor in the number box, as
+        /// FrmPurchaseRT's activation handler does.</summary>
+        private void FrmPurchaseRTCS_Activated(object sender, EventArgs e)
+        {
+            if (ahbc.Visible == false)
+                ahbc.Visible = true;
+            ahbh.Select();
+        }
+        // The form's Shown, ResizeEnd and Move, joined to piece 11's handlers that FrmPurchaseRT wires to
+        // the same events (TabControl_GotFocus, TabControl_VisibleChanged, thisNumber).
+        private void FrmPurchaseRTCS_Shown(object sender, EventArgs e) { tbReport_Click(sender, e); }
+        private void FrmPurchaseRTCS_ResizeEnd(object sender, EventArgs e) { tbReport_MouseHover(sender, e); }
+        private void FrmPurchaseRTCS_Move(object sender, EventArgs e) { FrmPurchaseRTCS_MouseEnter(sender, e); }
+        // The number box's key and mouse set agyk, which lets its Enter restore the record (cbInvoices_Enter).
+        private void cboPurchaseNo_KeyDown(object sender, KeyEventArgs e) { ahpk(sender, e); }
+        private void cboPurchaseNo_MouseDown(object sender, MouseEventArgs e) { ahpj(sender, e); }
         // Word names of the Designer.cs and -Code.cs pieces for the other pieces' members.
         private void SetToolbarState(LorveNiaEnum.RefreshToolbarText state) { ChangeRefreshText(state); }
         /// <summary>Restore: the pending edit is cancelled and the stored record shown again.</summary>

@@ -1,0 +1,71 @@
+// The handlers that the designer (FrmPurchaseRTCS.2.cs) wires to the line grids' editors, joined to the
+// pieces' handlers of the same work (piece 12 holds them unwired).
+using System;
+
+namespace LorveNia
+{
+    public partial class FrmPurchaseRTCS
+    {
+        // A text, list, date or button cell of the line grids: outside add and edit its change begins
+        // the edit and marks the document changed.
+        private void RepositoryItem_EditValueChanged(object sender, EventArgs e) { Control_Changed(sender, e); }
+        // A number cell's change also sets pbCellChanged, which the cell's Leave handler below acts on.
+        private void RepositoryNumber_EditValueChanged(object sender, EventArgs e) { gdvItemDetail_CellValueChanging(sender, e); }
+        // A double click on a line shows its item on the inventory tab.
+        private void RepositoryItem_DoubleClick(object sender, EventArgs e) { ShowInventoryItem_Click(sender, e); }
+        // The lot/serial button of a line.
+        private void repoDetailButton_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e) { btnTXLotSR_Click(sender, e); }
+
+        // The number cells' Leave handlers, in the column order of the designer: the first line grid's
+        // quantity, shown quantity, cost, discount percent, discount amount and VAT; the second grid
+        // (even count) shares the discount percent, discount amount and VAT fields of the first.
+        private void repoDetailText03_Leave(object sender, EventArgs e) { Qty_Changed(sender, e); }
+        private void repoDetailText04_Leave(object sender, EventArgs e) { QtyShow_Changed(sender, e); }
+        private void repoDetailText05_Leave(object sender, EventArgs e) { Cost_Changed(sender, e); }
+        private void repoDetailText06_Leave(object sender, EventArgs e) { DiscountPercent_Changed(sender, e); }
+        private void repoDetailText07_Leave(object sender, EventArgs e) { DiscountAmount_Changed(sender, e); }
+        private void repoDetailText08_Leave(object sender, EventArgs e) { Vat_Changed(sender, e); }
+        private void repoDetail2Text01_Leave(object sender, EventArgs e) { DiscountPercentEvenCount_Changed(sender, e); }
+        private void repoDetail2Text02_Leave(object sender, EventArgs e) { DiscountAmountEvenCount_Changed(sender, e); }
+        private void repoDetail2Text03_Leave(object sender, EventArgs e) { VatEvenCount_Changed(sender, e); }
+
+        // The vendor list: its change begins the edit and copies the vendor's header fields; closing it
+        // moves on to the next field.
+        private void lookUpVendor_EditValueChanged(object sender, EventArgs e) { SourceEdit_EditValueChanged(sender, e); }
+        private void lookUpVendor_Closed(object sender, DevExpress.XtraEditors.Controls.ClosedEventArgs e) { SourceEdit_Closed(sender, e); }
+
+        // The header's controls, joined to the pieces' handlers in the places where FrmPurchaseRT's
+        // designer wires its same controls (its handlers in brackets): the amount and number boxes are
+        // formatted (DecimalTextBox_Leave, IntegerTextBox_Leave), the rate box's keys and validation
+        // (RateTextBox_*), the rate of the lines (txtDisPerc1_*), the address source (AddressSourceChanged),
+        // the tax list (txtCi_edit), the address/description switch (btnFilter_click), the cost grid's
+        // close (GridView1_CellValueChanged).
+        private void Amount_TextChanged(object sender, EventArgs e) { DoubleFormat_Leave(sender, e); }
+        private void Number_TextChanged(object sender, EventArgs e) { IntegerFormat_Leave(sender, e); }
+        private void txtTaxRate_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) { tbCurrencyRate_KeyPress(sender, e); }
+        private void txtTaxRate_Validated(object sender, EventArgs e) { tbCurrencyRate_Validated(sender, e); }
+        private void txtInfo06_Enter(object sender, EventArgs e) { ExchangeRate_Enter(sender, e); }
+        private void txtInfo06_Leave(object sender, EventArgs e) { ExchangeRate_Leave(sender, e); }
+        private void cboAddressSelect_SelectedIndexChanged(object sender, EventArgs e) { FrmPurchaseRTCS_AfterFind(sender, e); }
+        private void cboTax_SelectedIndexChanged(object sender, EventArgs e) { ahph(sender, e); }
+        private void btnVendorInfo_Click(object sender, EventArgs e) { ahpn(sender, e); }
+        private void btnCSClose_Click(object sender, EventArgs e) { ahps(sender, e); }
+        // The serial grid's editor and panel (gridView2_CloseEditor, GridView_ShowingEditor,
+        // DetailQty_Validated, ControllerPanel_Show).
+        private void repoSerialLookUp_Closed(object sender, DevExpress.XtraEditors.Controls.ClosedEventArgs e) { gridViewS_EditFormClosed(sender, e); }
+        private void repoSerialLookUp_Enter(object sender, EventArgs e) { gridViewS_FormEditorClosing(sender, e); }
+        private void repoSerialLookUp_Leave(object sender, EventArgs e) { gridViewS_MouseUp(sender, e); }
+        private void btnSerialClose_Click(object sender, EventArgs e) { ControlPanel(); }
+        // The void check box (OptionCheckBox_CheckedChanged) and the tabs' click (TabControl_SelectedIndexChanged).
+        private void chkVoid_CheckedChanged(object sender, EventArgs e) { cbTaxIn_Leave(sender, e); }
+        private void tabControl_Click(object sender, EventArgs e) { tabMain_SelectedIndexChanged(sender, e); }
+        // The list's menu items (btnNumber_click, btnNumberGR_click), the serial button (AddNewRecord, which
+        // opens the serial panel of the line), the quantity cell's double click (the line's serial or
+        // lot detail, FrmPurchaseRT's last piece handler) and the serial list's change (gvPOD_CellValueChanging).
+        private void toolStripMenuItem1_Click(object sender, EventArgs e) { tbSaveAS_Click(sender, e); }
+        private void toolStripMenuItem2_Click(object sender, EventArgs e) { tbSearch_Click(sender, e); }
+        private void btnSerialAction_Click(object sender, EventArgs e) { ShowSerialDetail(); }
+        private void repoDetailText03_DoubleClick(object sender, EventArgs e) { ahrw(sender, e); }
+        private void repoSerialLookUp_EditValueChanged(object sender, EventArgs e) { gdvItemDetail_CellValueChanging(sender, e); }
+    }
+}

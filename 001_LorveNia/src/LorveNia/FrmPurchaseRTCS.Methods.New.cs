@@ -1,0 +1,146 @@
+// Steps the toolbar handler (FrmPurchaseRTCS_LoadEvent) and the other pieces call under names no piece
+// holds, joined to the pieces' members of the same work, in the order FrmPurchaseRT's handler calls its
+// own (abbm, abbv, abbh, abbi, abbj, abdm, abfv).
+using System.Windows.Forms;
+
+namespace LorveNia
+{
+    public partial class FrmPurchaseRTCS
+    {
+        /// <summary>Before the toolbar moves to another record, a pending change is saved or dropped as
+        /// the user answers (piece 5's RestoreRecord, FrmPurchaseRT's PromptSaveChanges).</summary>
+        private void StopEvent() { RestoreRecord(); }
+
+        /// <summary>The record count in the status bar after an add or a delete.</summary>
+        private void GetExitText() { CheckRecordCount(); }
+        // The delete choices of the toolbar's delete (agyy 0, 2, 3): the record, the serial row, the
+        // cost row.
+        private void DeleteBill() { DeleteRecord(); }
+        private void DeleteTaxInvoice() { DeleteSerialRow(); }
+        private void DeleteFixedAsset() { DeleteInventoryCsRow(); }
+        /// <summary>Print (agyq set) or preview of the selected report.</summary>
+        private void PrintPreviewRecord() { ShowReport(); }
+        /// <summary>Opens the report designer on the selected report.</summary>
+        private void CreateUserReport() { tbCreate_Click_Processing(); }
+        /// <summary>A failed statement of the save, reported as ahpp reports the save's others.</summary>
+        private void Catch(string message) { ahpp(message); }
+        /// <summary>The totals of the lines after a rate change or a reload.</summary>
+        private void SumValue() { SubTotal(); }
+
+        // The steps of the load and of add and edit under the Designer.cs and -Code.cs pieces' names, as
+        // FrmPurchaseRT's load and AddRecord call theirs (abgh, abbw, abby, abbx, abdk, abbn, abbq, abfj).
+        /// <summary>The line grid is enabled while a record is shown, disabled with none.</summary>
+        private void RecordView(bool enabled) { SetItemDetailEnabled(enabled); }
+        private void ViewIsEnable(bool enabled) { SetItemDetailEnabled(enabled); }
+        private void SetEditState(bool enabled) { SetItemDetailEnabled(enabled); }
+        private void ClearRecordScreen() { ClearTotals(); }
+        private void function_default() { ClearTotals(); }
+        private void function_location(string tableNumber) { LoadPurchaseDetail(tableNumber); }
+        private void function_load_data() { ShowSourceDocument(); }
+        private void LoadSearchData() { SelectLastReport(); }
+        private void MenuToolbarState(LorveNiaEnum.RefreshToolbarText state) { ChangeRefreshText(state); }
+        private void MenuButtonSetFalse(bool toRegistry) { SaveGridLayouts(toRegistry); }
+        private void ReportDesignerLoaded(object sender, DevExpress.XtraReports.UserDesigner.DesignerLoadedEventArgs e) { rtReportDesigner_DesignerLoaded(sender, e); }
+        /// <summary>A resize lays the controls out again, as the screen's VisibleChanged does.</summary>
+        private void FormSizeChanged(object sender, System.EventArgs e) { FrmPurchaseRTCS_VisibleChanged(sender, e); }
+
+        // The save's steps under the -Code.cs piece's names, as FrmPurchaseRT's SaveRecord calls its own
+        // (abcf ReserveNumber, abdg CalculateTotals, abdh RefreshData, abbb SaveHeader, abbe
+        // UpdateLinkedEntries, abfd saveParent, abbf InsertLedgerEntry, abbg InsertDetailHistory, abek
+        // PostRT, abbc SaveDetails): the number is checked for a new record, the totals and amounts are
+        // worked out again, the header is updated through agwa, the referenced documents are written,
+        // the serial/cost rows are written by state, the contra and main book entries (agwt), the
+        // return's journal, and the pending line changes.
+        private bool CheckAddBill() { return CheckChangeDocNo(); }
+        private void ChangeNumberUsed() { SubTotal(); }
+        private void CalRecordDiscount() { SetAmounts(); }
+        private void UpdateRecord() { InsertHeader(); }
+        private void SaveRecordDetail() { InsertEqPaymentM(); }
+        private void DeleteFinanceRecords() { ahpx(); }
+        private void CreateTransactionBillDetail(string key, string book, string reference) { InsertContraEntry(key, book, reference); }
+        private void InsertTransactionBillTotal(string key) { InsertBookEntry(key); }
+        private void UpdateAccount() { PostJournal(); }
+        private void SaveRecordExtra() { InsertDetail(); }
+        // The load's command set-up (FrmPurchaseRT's InitCommands, InitializeReceiptCommands).
+        private void function_next() { InitializeCommands(); }
+        private void LoadLookupData() { InitializeBillCommands(); }
+        /// <summary>The bill's amount comes off its account's balances (ahpf), in the place of
+        /// FrmPurchaseRT's UpdateToPT(amount, code) in its save.</summary>
+        private void UpdateBillAmount(double amount, string account) { ahpf(amount, account); }
+        /// <summary>The amount boxes are shown again in the amount format after the save (FrmPurchaseRT's Summary).</summary>
+        private void InquiryRecord() { ahpl(); }
+        /// <summary>The save's first check of the lines (FrmPurchaseRT's isInputValid).</summary>
+        private bool CheckCreditor() { return ahpm(); }
+        // Piece 5's steps, as FrmPurchaseRT's same steps call theirs: a line or serial deletion outside add
+        // and edit begins the edit (abax EditRecord); the tab change works the totals out again (abdg) and
+        // shows the amounts (aber Summary).
+        private void AddReconClearRow() { NewRecord(); }
+        private void CalcAmount() { SubTotal(); }
+        private void FirstTextData() { ahpl(); }
+        // Piece 12's steps: a cell change works the totals out again (FrmPurchaseRT's cell handlers call
+        // CalculateTotals); the toolbar state; the unit list of an item (LoadUnitChoices fills ahap).
+        private void CalculateSummary() { SubTotal(); }
+        private void RefreshToolbar(LorveNiaEnum.RefreshToolbarText state) { ChangeRefreshText(state); }
+        private void LoadUnitCodeSet() { FillUnitList(); }
+        private System.Collections.ArrayList adsUnitCodeSet => ahap;
+        // The save's checks of the lines, as FrmPurchaseRT's SaveRecord makes its own after isInputValid:
+        // the serial rows against the quantities (SaveDetail), the returned amounts against the order
+        // (isInputValidQty), the order number of every PO or NS line (isInputValidMat).
+        private bool CheckAll() { return ahpw(); }
+        private bool CheckCreditorAccountDebit() { return ahpv(); }
+        private bool CheckAllTaInvoice() { return ahpu(); }
+        // The record's serial rows and cost rows, loaded after its lines, as FrmPurchaseRT's LoadVoucher
+        // loads them (InventorySerial, GetDetail).
+        private void FindVoucherAndSetTitle(string documentNo) { LoadInventorySerial(documentNo); }
+        private void LoadSerialData(string documentNo) { ahpq(documentNo); }
+        /// <summary>The toolbar returns to its state after the list is reloaded.</summary>
+        private void MReports(LorveNiaEnum.RefreshToolbarText state) { ChangeRefreshText(state); }
+
+        /// <summary>
+        /// Stores the VAT rate typed in a line's VAT cell (VatRate, which CalculateTotalPurchase reads),
+        /// as UpdateDiscountPercent stores the discount percent: only during add or edit and after a
+        /// cell change, and the totals follow.
+        /// </summary>
+        void UpdateVat(string sValue)
+        {
+            bool bParse = true;
+            double dVatRate = 0;
+
+            if ((pbAddNew == false && pbEdit == false) || pbCellChanged == false) return;
+
+            int pi = this.BindingContext[ods].Position;
+            try { double.TryParse(sValue, out dVatRate); } catch { bParse = false; }
+
+            if (bParse)
+            {
+                ods[pi].Row["VatRate"] = dVatRate;
+                ods[pi].EndEdit();
+                CalculateSummary();
+            }
+            pbCellChanged = false;
+        }
+
+        // A lot chosen outside add and edit begins the edit (FrmPurchaseRT's getLotNumber calls EditRecord);
+        // the address copied from its source is followed by the totals (its UpdateDisplay); a header
+        // whose stored timestamp changed drops the pending edit after the rollback (its SaveHeader
+        // calls CancelChanges).
+        private void RunNumber() { NewRecord(); }
+        private void RefreshAmounts() { SubTotal(); }
+        private void clear_Details() { CancelChanges(); }
+
+        // Piece 5's steps as FrmPurchaseRT's LoadVoucher and tab change call theirs: the vendor's
+        // addresses are shown (ShowSupplier); the report tab loads the returns of the chosen dates
+        // (retrievingData).
+        private void SelectDept() { ShowSourceDocument(); }
+        private void CollectItemInDepartment() { GetDataByDate(); }
+
+        // The stock steps of the save, in the places of FrmPurchaseRT's UpdateStock and the two steps it
+        // calls per line (RTLogCost, RTJournal; pieces 9 and 10 keep FrmPurchaseRT's order: UpdateDT,
+        // UpdateDTBySeq, SetCost, PostJournal, ahpf, ahpg as RTLogCost, RTJournal, PostRT, UpdateToPT,
+        // GetExchangeRate): each line's quantity comes off its receipt rows and its cost is recorded.
+        private void InsertTransactionBill() { InsertGLPosting(); }
+        private void ProcessGLPosting(double quantity, double altQuantity, string stockCode, string transaction, int sequence) { UpdateDT(quantity, altQuantity, stockCode, transaction, sequence); }
+        private void ProcessGLControl(double quantity, string stockCode, int sequence) { UpdateDTBySeq(quantity, stockCode, sequence); }
+        private void UpdateBalanceTable(double amount, double vat, string transaction, string stockCode) { SetCost(amount, vat, transaction, stockCode); }
+    }
+}
