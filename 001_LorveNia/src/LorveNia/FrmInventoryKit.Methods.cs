@@ -40,8 +40,7 @@ namespace LorveNia
 		}
 
 		/// <summary>
-		/// Misc table types and SQL text of the kit screen. Their text is in no file: like the hidden
-		/// strings they are empty, so the steps that need them do not do their job.
+		/// Misc table types and SQL text of the kit screen, written from their names and the steps' parameters.
 		/// </summary>
 		private sealed class KitSql
 		{
