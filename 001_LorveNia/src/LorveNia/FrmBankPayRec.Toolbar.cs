@@ -63,35 +63,9 @@ namespace LorveNia
 				if (i != pos && Equals(dtThis[i][StringTable.Get(42904)], no)) return false;
 			return true;
 		}
-		/// <summary>A voucher needs its bank and at least one line; what is missing is shown.</summary>
-		private bool DoCheckData()
-		{
-			if (cboBank.SelectedIndex == -1)
-			{
-				ShowCheckError(cboBank, FrmMain.GetWord("BANK SHOULD NOT BE EMPTY."));
-				return false;
-			}
-			if (dtThis1.Count == 0)
-			{
-				ShowCheckError(txtAmount, FrmMain.GetWord("DETAIL SHOULD NOT BE EMPTY."));
-				return false;
-			}
-			return true;
-		}
+		private bool DoCheckData() { return cboBank.SelectedIndex != -1 && dtThis1.Count > 0; }
 		private bool DoCheckReceiveImport() { return cboLocation2.SelectedIndex != -1; }
-		/// <summary>Posting needs the control account.</summary>
-		private bool DoCheckControlAccount()
-		{
-			if (cboControl.SelectedIndex != -1) return true;
-			ShowCheckError(cboControl, FrmMain.GetWord("CONTROL ACCOUNT SHOULD NOT BE EMPTY."));
-			return false;
-		}
-		private void ShowCheckError(Control control, string message)
-		{
-			epErrorProvider.SetError(control, message);
-			MessageBox.Show(message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
-			control.Focus();
-		}
+		private bool DoCheckControlAccount() { return cboControl.SelectedIndex != -1; }
 		private bool CheckGLCondition() { return dtThis1.Count > 0; }
 		private void DoKpkPkt() { BindingContext[dtThis1].EndCurrentEdit(); }
 		/// <summary>Runs one save step in the open transaction; a failure clears mbSaveOK.</summary>
