@@ -265,7 +265,7 @@ namespace LorveNia
 				if (Math.Round(balance, FrmMain.piDecimal) < Math.Round(wanted[k[0]], FrmMain.piDecimal))
 				{
 					proceed = false;
-					this.DisplayErrorMsg(FrmMain.GetWord("Not_enough_stock") + " : " + k[1] + " (" + k[2] + ")");
+					this.DisplayErrorMsg(FrmMain.GetWord("Insufficient_stock_balance") + " : " + k[1] + " (" + k[2] + ")");
 				}
 			}
 			FrmMain.ConnectionStd.Close();
@@ -316,7 +316,7 @@ namespace LorveNia
 				if (balance < quantity)
 				{
 					proceed = false;
-					this.DisplayErrorMsg(FrmMain.GetWord("Not_enough_stock") + " : " + itemCode);
+					this.DisplayErrorMsg(FrmMain.GetWord("Insufficient_stock_balance") + " : " + itemCode);
 				}
 			}
 			FrmMain.ConnectionStd.Close();
