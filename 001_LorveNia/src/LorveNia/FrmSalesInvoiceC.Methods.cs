@@ -171,32 +171,9 @@ namespace LorveNia
 			this.DisplayErrorMsg(FrmMain.GetWord("Detail_is_required"));
 			return false;
 		}
-		/// <summary>The serial lines' quantity must match the serial numbers listed for them
-		/// (dvSerial's current rows; the serial line type is the one whose removal releases them).</summary>
-		private bool CheckLotSerial()
-		{
-			double quantity = 0d;
-			for (int i = 0; i < this.dvDetail.Count; i++)
-			{
-				if (this.dvDetail[i][StringTable.Get(33108)].ToString().Trim() == StringTable.Get(18222))
-				{
-					try
-					{
-						quantity += (double)this.dvDetail[i][StringTable.Get(16602)];
-					}
-					catch
-					{
-					}
-				}
-			}
-			this.dvSerial.RowStateFilter = DataViewRowState.CurrentRows;
-			if (Math.Round(quantity, FrmMain.piDecimal) == this.dvSerial.Count)
-			{
-				return true;
-			}
-			this.DisplayErrorMsg(FrmMain.GetWord("Serial_No_does_not_match_quantity"));
-			return false;
-		}
+		/// <summary>The serial lines' quantity must match the serial numbers listed for them: .13's
+		/// CheckSerialCount, which nothing else calls.</summary>
+		private bool CheckLotSerial() { return this.CheckSerialCount(); }
 		/// <summary>A posted invoice takes its lines out of the stock of their locations
 		/// (UpdateInventory): the lines of one item at one location together may not exceed the
 		/// item's stock on hand there, read with the screen's location stock command
