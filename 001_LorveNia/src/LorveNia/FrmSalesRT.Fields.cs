@@ -592,7 +592,7 @@ namespace LorveNia {
         private string psSOUDF_3;
         private const string psSendKeyTab = "{TAB}";
         private const string psSetStatusNew = "New";
-        private const string psStockNotEnough = "Stock is not enough for";
+        private const string psStockNotEnough = "";
         private const string psTableSaleOrder = "SaleOrder";
         private const string psTableSaleOrderDetail = "SaleOrderDetail";
         private string psTypeCode;
