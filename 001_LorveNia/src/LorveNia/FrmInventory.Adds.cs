@@ -1,5 +1,5 @@
-// What FrmInventory.9.cs adds to the class (that piece stays out of the build: it repeats the name LoadPurchaseDetail of
-// FrmInventory.8.cs): its members, with its own LoadPurchaseDetail (the purchase report's, which converts the
+// The piece that was FrmInventory.9.cs (it repeated the name LoadPurchaseDetail of FrmInventory.8.cs):
+// its members, with its own LoadPurchaseDetail (the purchase report's, which converts the
 // quantities to base units) named LoadPurchaseReport so that it stands beside FrmInventory.8.cs's one.
 using System;
 using System.Collections;

@@ -1,5 +1,5 @@
-// What FrmInventoryAdj.8.cs adds to the class (that piece repeats ValidateDetails of FrmInventoryAdj.7.cs and stays
-// out of the build): its members, with its own ValidateDetails (the serial grid's) named ValidateSerialDetails so
+// The piece that was FrmInventoryAdj.8.cs (it repeated ValidateDetails of FrmInventoryAdj.7.cs):
+// its members, with its own ValidateDetails (the serial grid's) named ValidateSerialDetails so
 // that it stands beside the detail grid's one of FrmInventoryAdj.7.cs.
 using System;
 using System.ComponentModel;
