@@ -132,7 +132,9 @@ namespace LorveNia
 		private DialogResult pResult;
 		private GeneralPurpose m_var = new GeneralPurpose();
 		private bool fm_IsPreview;
-		private DataView SalesInvoice = new DataView();
+		// The header view of .6's save and navigation: the designer's aek (the Sales rows every header
+		// field binds through; .6's save passes its position to .7's steps as the row of aek).
+		private DataView SalesInvoice => this.aek;
 		private GridControl myDoc = new GridControl();
 		private ComboBox combReportName = new ComboBox();
 		private string psReportType;
@@ -153,7 +155,8 @@ namespace LorveNia
 		private DateTimePicker dtDelivery = new DateTimePicker();
 		private DateTimePicker dtPosting = new DateTimePicker();
 		private XtraTabControl tb_Details = new XtraTabControl();
-		private dsInventory dsSales = new dsInventory();
+		// The form's dsInventory: the designer's aeo (the table of dvSerial is its InventorySerial).
+		private dsInventory dsSales => this.aeo;
 		private TextBox tx_SubTotal = new TextBox();
 		private TextBox tx_TaxTotal = new TextBox();
 		private TextBox tx_DiscountTotal = new TextBox();
@@ -175,7 +178,9 @@ namespace LorveNia
 		private TextBox tx_Deposit = new TextBox();
 		private bool fm_AcceptClick;
 		private bool fm_click;
-		private DataView dtSales = new DataView();
+		// The invoice lines of .6 (the lines' grid source, cleared when no header is left): the
+		// designer's zt, the SalesDetail rows the item grids show and .7's SaveInvoiceLines writes.
+		private DataView dtSales => this.zt;
 		private DateTimePicker dtOrder = new DateTimePicker();
 		private DateTimePicker dtDueDate = new DateTimePicker();
 		private OdbcCommand prMasterInsertCommand = new OdbcCommand();
@@ -193,10 +198,16 @@ namespace LorveNia
 		private DataView dvItems = new DataView();
 		private double costAmount;
 		private OdbcCommand cmdUpdateQuantity = new OdbcCommand();
-		private DataView dvDetail = new DataView();
+		// The invoice lines of .8 (UpdateInventory, the checks): zt, whose line columns .7 and .12
+		// read under the same ids (item, quantity, location, price, cost, line type, reference).
+		private DataView dvDetail => this.zt;
 		private DataRowView drvInvoice;
-		private DataView dvInvoice = new DataView();
-		private DataView dvSerial = new DataView();
+		// The header view of .8: aek, whose columns .7 and .12 read under the same ids (invoice key,
+		// number, line id).
+		private DataView dvInvoice => this.aek;
+		// The serial lines of .8 (released or stamped by the save, their table dsSales.InventorySerial):
+		// the designer's afy, the InventorySerial rows .13 fills and deletes.
+		private DataView dvSerial => this.afy;
 		private OdbcCommand cmdUpdateSerial = new OdbcCommand();
 		private CheckBox chkSerialDate = new CheckBox();
 		private DateTimePicker dtpSerialDate = new DateTimePicker();

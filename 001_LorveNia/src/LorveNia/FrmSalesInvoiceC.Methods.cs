@@ -59,18 +59,20 @@ namespace LorveNia
 		private void ClearHeader() { this.tx_Description.Text = ""; this.tx_InvoiceNo.Text = ""; }
 		private void RefreshList() { this.dvInvoice.Table?.AcceptChanges(); }
 
-		/// <summary>Loads the detail lines of the invoice named by no.</summary>
+		/// <summary>Reads again the serial rows of the invoice named by no: prDetailSelectCommand selects
+		/// InventorySerial rows, so they go to the serial view (dvSerial), whose table the cancel has
+		/// just cleared, not to the invoice lines.</summary>
 		private void LoadInvoice(string no)
 		{
 			this.loadedInvoiceNo = no;
-			if (this.dvDetail.Table == null) return;
-			this.dvDetail.Table.Clear();
+			if (this.dvSerial.Table == null) return;
+			this.dvSerial.Table.Clear();
 			this.prDetailSelectCommand.Connection = FrmMain.ConnectionStd;
 			if (this.prDetailSelectCommand.Parameters.Count > 0) this.prDetailSelectCommand.Parameters[0].Value = no;
 			try
 			{
 				if (FrmMain.ConnectionStd.State != ConnectionState.Open) FrmMain.ConnectionStd.Open();
-				this.dvDetail.Table.Load(this.prDetailSelectCommand.ExecuteReader());
+				this.dvSerial.Table.Load(this.prDetailSelectCommand.ExecuteReader());
 			}
 			catch (Exception ex) { this.DisplayErrorMsg(ex.Message); }
 			finally { FrmMain.ConnectionStd.Close(); }
