@@ -791,5 +791,36 @@ namespace LorveNia
         private string agzx;
         /// <summary>The designer's dsCommonData under the name the Designer.cs piece uses.</summary>
         private dsCommon dsCommon => dsCommonData;
+        /// <summary>The search list of codes, its code and description columns (LoadLabel captions them),
+        /// as FrmPurchaseOrder's lookUpPanel1.</summary>
+        private class SearchLookupPanel
+        {
+            internal readonly DevExpress.XtraGrid.GridControl Grid = new DevExpress.XtraGrid.GridControl();
+            internal readonly DevExpress.XtraGrid.Views.Grid.GridView View = new DevExpress.XtraGrid.Views.Grid.GridView();
+            internal readonly DevExpress.XtraGrid.Columns.GridColumn CodeColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+            internal readonly DevExpress.XtraGrid.Columns.GridColumn DescriptionColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+            internal SearchLookupPanel()
+            {
+                Grid.MainView = View;
+                CodeColumn.FieldName = "Code";
+                CodeColumn.Visible = true;
+                DescriptionColumn.FieldName = "Description";
+                DescriptionColumn.Visible = true;
+                View.Columns.AddRange(new[] { CodeColumn, DescriptionColumn });
+            }
+        }
+        /// <summary>The item lookup editor: its list of items, code and name (LoadLabel captions both
+        /// columns and sets the drop-down font), as FrmPurchaseOrder's lookUpEdit1.</summary>
+        private class ItemLookUpEditor
+        {
+            internal readonly DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit Repository = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+            internal ItemLookUpEditor()
+            {
+                Repository.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Code", ""));
+                Repository.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Description", ""));
+            }
+        }
+        private readonly SearchLookupPanel searchLookup = new SearchLookupPanel();
+        private readonly ItemLookUpEditor itemLookUp = new ItemLookUpEditor();
     }
 }

@@ -67,5 +67,18 @@ namespace LorveNia
         private void btnSerialAction_Click(object sender, EventArgs e) { ShowSerialDetail(); }
         private void repoDetailText03_DoubleClick(object sender, EventArgs e) { ahrw(sender, e); }
         private void repoSerialLookUp_EditValueChanged(object sender, EventArgs e) { gdvItemDetail_CellValueChanging(sender, e); }
+    // The reference box: a key begins the edit as the header's other text boxes do (FrmPurchaseRT
+        // wires its reference box, txtCompanyRef, in the same place to its text boxes' KeyPress).
+        private void txtReference_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) { TextBox_KeyPress(sender, e); }
+        // The constructor's wiring: viewGroup's current row is kept as FrmPurchaseRT keeps its list's
+        // (OnpositionChangedCM); the unit list's keys and double click take the focused unit as the unit
+        // picker's do (FrmPurchaseRT's mscPopupContainerQ_KeyDown and _DoubleClick).
+        private void M_OnChangeEx(object sender, EventArgs e) { gnUMPosition = this.BindingContext[viewGroup].Position; }
+        private void grdForum_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { gridView1_KeyDown(sender, e); }
+        private void grdForum_DoubleClick(object sender, EventArgs e) { button1_Click(sender, e); }
+        // The first-commit designer wires the reference and vendor find buttons; no file holds their
+        // handlers and neither FrmPurchaseRT nor the pieces show their work: they stay empty.
+        private void btnReference_Click(object sender, EventArgs e) { }
+        private void btnVendorFind_Click(object sender, EventArgs e) { }
     }
 }

@@ -142,5 +142,10 @@ namespace LorveNia
         private void ProcessGLPosting(double quantity, double altQuantity, string stockCode, string transaction, int sequence) { UpdateDT(quantity, altQuantity, stockCode, transaction, sequence); }
         private void ProcessGLControl(double quantity, string stockCode, int sequence) { UpdateDTBySeq(quantity, stockCode, sequence); }
         private void UpdateBalanceTable(double amount, double vat, string transaction, string stockCode) { SetCost(amount, vat, transaction, stockCode); }
+        // The detail report's amounts: after tax, the current record with its lines and the total
+        // amount (SumStdInventoryR); before tax, every listed record by its amount before VAT
+        // (SumStdInventoryH).
+        private void SetReportWithAmountAfterTax() { SumStdInventoryR(); }
+        private void SetReportWithAmountBfTax() { SumStdInventoryH(); }
     }
 }
