@@ -12,6 +12,7 @@ namespace LorveNia
 			this.itn.ItemClick += new ItemClickEventHandler(this.barButtonPurchaseReports_ItemClick);
 			this.itu.ItemClick += new ItemClickEventHandler(this.barButtonPurchaseCSHis_ItemClick);
 			this.itw.ItemClick += new ItemClickEventHandler(this.barButtonPurchaseRTCSC_ItemClick);
+			this.itv.ItemClick += new ItemClickEventHandler(this.barButtonPurchaseRTCS_ItemClick);
 			this.barButtonHelpContent.ItemClick += new ItemClickEventHandler(this.barButtonHelpContent_ItemClick);
 			this.barButtonHelpAbout.ItemClick += new ItemClickEventHandler(this.barButtonHelpAbout_ItemClick);
 			this.barButtonExit.ItemClick += new ItemClickEventHandler(this.barButtonExit_ItemClick);
