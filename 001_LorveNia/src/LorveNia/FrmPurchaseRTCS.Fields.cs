@@ -1,5 +1,4 @@
-// Fields of FrmPurchaseRTCS that the code uses and no piece declares; types from their uses (not yet
-// complete: with the other *.New.cs pieces of FrmPurchaseRTCS the screen still has 30 errors).
+// Fields of FrmPurchaseRTCS that the code uses and no piece declares; types from their uses.
 namespace LorveNia
 {
     public partial class FrmPurchaseRTCS

@@ -1,8 +1,7 @@
 // Names the pieces of FrmPurchaseRTCS call under another spelling, joined to the pieces' methods. The
 // obfuscated names follow the declaration order of the original class, piece by piece (3: ahlw; 4: ahlx to
 // ahmd; 5: ahme to ahmu; 6: ahmv to ahob; 7: ahoc to ahoh; 8: ahoi to ahoz; 9: ahpa to ahpd; 10: ahpe to
-// ahpx; 11 and 12 from ahpy, WndProc keeping its name; Events: ahrv, ahrw). Not yet complete: see the
-// report of the purchase branch for what the screen still misses.
+// ahpx; 11 and 12 from ahpy, WndProc keeping its name; Events: ahrv, ahrw).
 using System;
 using System.Windows.Forms;
 
