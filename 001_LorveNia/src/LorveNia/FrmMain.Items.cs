@@ -137,7 +137,6 @@ namespace LorveNia
 		partial void Wire9();
 		partial void WireFileMenu();
 		partial void Wire7Screens();
-		partial void Wire12Screens();
 		partial void Wire7Customer();
 		// The handlers that OpenModuleN (FrmMain.21.cs) calls, in the pieces that wire them: a call does nothing
 		// while its piece is out of the build.
@@ -1198,7 +1197,6 @@ namespace LorveNia
 			Wire9();
 			WireFileMenu();
 			Wire7Screens();
-			Wire12Screens();
 			Wire7Customer();
 			((System.ComponentModel.ISupportInitialize)(this.isc)).EndInit();
 			this.ResumeLayout(false);
