@@ -331,8 +331,94 @@ namespace LorveNia
 		private void MovementRecord() { }
 		private void SaveDetails() { this.RunSaveStep(() => this.SaveInvoiceLines(this.chkPosted.Checked)); }
 		private void SaveSerialDetails() { this.SaveSerialNumbers(); }
-		private void SaveDepositRecord() { }
-		private void UpdateCost() { }
+		/// <summary>The deposit of a posted invoice: the bank rows ticked against it are written back
+		/// (.17's SavePayment, which its comment allows only after SavePaymentTotalMatched); when the
+		/// ticked bank rows do not match the stored amounts the save fails.</summary>
+		private void SaveDepositRecord()
+		{
+			if (!this.SavePaymentTotalMatched())
+			{
+				this.HandleSaveError(FrmMain.GetWord("Deposit_amount_does_not_match_bank"));
+				return;
+			}
+			this.SavePayment();
+		}
+		/// <summary>The cost of a posted invoice's stock lines, after their quantities are taken out
+		/// (UpdateInventory) and the sources updated: each line's quantity is costed against the
+		/// item's stock lots with .14's CalculateCost (one item a call: the quantity, the line's amount,
+		/// the item, and the line's reference as the lot filter), the lot and cost commands it runs
+		/// enlisted in the save's transaction first, as UpdateInventory enlists its own; the cost it
+		/// returns (abn) is the line's cost amount, the column UpdateInventory writes. The loop runs as
+		/// a save step (RunSaveStep): a shortfall (CalculateCost rolls back) or an error stops it and
+		/// fails the save.</summary>
+		private void UpdateCost()
+		{
+			this.RunSaveStep(this.CostInvoiceLines);
+		}
+		private void CostInvoiceLines()
+		{
+			foreach (System.Data.Odbc.OdbcCommand command in new System.Data.Odbc.OdbcCommand[] { this.xt, this.xu, this.yc, this.yd, this.yg, this.yh })
+			{
+				command.Connection = FrmMain.ConnectionStd;
+				command.Transaction = FrmMain.pTransaction;
+			}
+			this.dvDetail.RowFilter = StringTable.Get(63617);
+			this.dvDetail.RowStateFilter = DataViewRowState.CurrentRows;
+			int count = this.BindingContext[this.dvDetail].Count;
+			for (int index = 0; index < count && this.aal; index++)
+			{
+				DataRowView row = this.dvDetail[index];
+				string itemCode = row[StringTable.Get(4542)].ToString();
+				string lineType = row[StringTable.Get(33108)].ToString().Trim();
+				double quantity = 0d;
+				double amount = 0d;
+				try
+				{
+					quantity = (double)row[StringTable.Get(16602)];
+				}
+				catch
+				{
+					quantity = 0d;
+				}
+				// Lines that post no stock (no quantity, the non-stock line type, not an inventory
+				// item) are not costed, as UpdateInventory takes no stock for them.
+				if (quantity <= 0d || lineType == StringTable.Get(18216) || !this.IsInventoryItem(itemCode))
+				{
+					continue;
+				}
+				try
+				{
+					amount = (double)row[StringTable.Get(18336)];
+				}
+				catch
+				{
+					amount = 0d;
+				}
+				try
+				{
+					this.abn = 0d;
+					this.CalculateCost(quantity, amount, itemCode, "", row[StringTable.Get(17936)].ToString());
+				}
+				catch (Exception ex)
+				{
+					if (this.zo != null && !this.zo.IsClosed)
+					{
+						this.zo.Close();
+					}
+					this.aal = false;
+					this.HandleSaveError(ex.Message);
+					break;
+				}
+				if (!this.aal)
+				{
+					break;
+				}
+				this.costAmount = this.abn;
+				row[StringTable.Get(63631)] = Convert.ToDouble(Math.Round(Convert.ToDecimal(this.abn), FrmMain.piDecimal, FrmMain.pMRound));
+				row.EndEdit();
+			}
+			this.dvDetail.RowFilter = "";
+		}
 		private void UpdateLotSerial() { }
 		private void UpdateQuantity(bool add) { }
 		private void UpdateReference(string no) { this.RunSaveStep(this.UpdateSourceLines); }
@@ -362,7 +448,41 @@ namespace LorveNia
 				this.HandleSaveError(ex.Message);
 			}
 		}
-		private void UpdateLocationQuantity(double qty, double qty2, string location, string itemCode) { }
+		/// <summary>Takes a posted line's quantity (in the item's stock unit: the callers pass the
+		/// quantities swapped when the line's unit is the second one) out of the item's stock at the
+		/// line's location, as the sibling steps update a location's stock row (FrmInventoryKit's
+		/// UpdateComponent: the item and location's row is updated, or inserted when it has none). The
+		/// screen's location stock commands (objUpdateStockBalanceCommand/objInsertStockBalanceCommand)
+		/// need the stock row's LineID and amounts whose hidden names say nothing, so the row is
+		/// written with its own SQL on the stock-by-location table (tInventory: item, location,
+		/// quantity), inside the open transaction. The location stock has one quantity, so qty2 (the
+		/// line's second-unit quantity) is not kept there. An error fails the save.</summary>
+		private void UpdateLocationQuantity(double qty, double qty2, string location, string itemCode)
+		{
+			if (!this.isSaveOk)
+			{
+				return;
+			}
+			System.Data.Odbc.OdbcCommand update = new System.Data.Odbc.OdbcCommand("UPDATE tInventory SET nQTY = COALESCE(nQTY, 0) - ? WHERE scItem = ? AND scLocation = ?", FrmMain.ConnectionStd, FrmMain.pTransaction);
+			update.Parameters.Add("@nQTY", System.Data.Odbc.OdbcType.Double).Value = qty;
+			update.Parameters.Add("@scItem", System.Data.Odbc.OdbcType.NVarChar, 25).Value = itemCode;
+			update.Parameters.Add("@scLocation", System.Data.Odbc.OdbcType.NVarChar, 25).Value = location;
+			try
+			{
+				if (update.ExecuteNonQuery() == 0)
+				{
+					System.Data.Odbc.OdbcCommand insert = new System.Data.Odbc.OdbcCommand("INSERT INTO tInventory (scItem, scLocation, nQTY) VALUES (?, ?, ?)", FrmMain.ConnectionStd, FrmMain.pTransaction);
+					insert.Parameters.Add("@scItem", System.Data.Odbc.OdbcType.NVarChar, 25).Value = itemCode;
+					insert.Parameters.Add("@scLocation", System.Data.Odbc.OdbcType.NVarChar, 25).Value = location;
+					insert.Parameters.Add("@nQTY", System.Data.Odbc.OdbcType.Double).Value = -qty;
+					insert.ExecuteNonQuery();
+				}
+			}
+			catch (Exception ex)
+			{
+				this.HandleSaveError(ex.Message);
+			}
+		}
 		private void UpdateStockByReference(double qty, string itemCode, string reference) { }
 		private void UpdateStockByInvoice(double qty, string itemCode, string no) { }
 		private void DeletePOSRecord() { }
@@ -391,7 +511,10 @@ namespace LorveNia
 		private void arg(string account) { }
 		private void asm(bool state) { }
 		private void asv() { this.DisplayRecordCount(); }
-		private void ata() { }
+		/// <summary>The delivery source combo (agg, its SelectedIndexChanged handler): the header's
+		/// delivery fields are filled again from the chosen source (.13's FillDeliveryFromSource,
+		/// which nothing else calls; it switches on agg's index).</summary>
+		private void ata() { this.FillDeliveryFromSource(); }
 		/// <summary>F5 on the header presses the reload button (agl, "cmdSelectSO") when it shows: its Click step.</summary>
 		private void atc() { this.atb(this.agl, EventArgs.Empty); }
 		private void ath() { }
