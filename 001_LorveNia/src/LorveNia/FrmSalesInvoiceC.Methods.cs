@@ -1,7 +1,7 @@
 // Methods FrmSalesInvoiceC's pieces call and no piece holds, written from their callers. Several
 // short names are the word-named methods of other pieces (joined here). The steps still empty
-// below are named by no piece or sibling screen with their work, and the commands they would run
-// carry only hidden parameter names.
+// below have work that no piece, sibling, command or table shows: what they would keep is named
+// only by hidden text (see each one's comment).
 namespace LorveNia
 {
 	using static LorveNia.LorveNiaEnum;
@@ -328,7 +328,9 @@ namespace LorveNia
 			if (!this.aal) this.fm_IsSaveOK = false;
 		}
 		private void UpdateMasterRecord() { this.RunSaveStep(this.UpdateInvoiceHeader); }
-		private void MovementRecord() { }
+		/// <summary>After a new record is saved and read again: the status bar's record count (the
+		/// list has one more), as FrmPeriodBFCustomer's Record_Movement shows its count.</summary>
+		private void MovementRecord() { this.DisplayRecordCount(); }
 		private void SaveDetails() { this.RunSaveStep(() => this.SaveInvoiceLines(this.chkPosted.Checked)); }
 		private void SaveSerialDetails() { this.SaveSerialNumbers(); }
 		/// <summary>The deposit of a posted invoice: the bank rows ticked against it are written back
@@ -419,9 +421,32 @@ namespace LorveNia
 			}
 			this.dvDetail.RowFilter = "";
 		}
-		private void UpdateLotSerial() { }
+		/// <summary>A posted invoice's lot split (the rows of agw, filled on the cost page by
+		/// Cost_SC_Calculate: item, warehouse, location, lot reference, amount): the split rows are
+		/// written (.16's auh) and each is taken out of its lot's stock (.16's aui, which checks the
+		/// lot's stock first); neither is called elsewhere. The serial numbers are written by
+		/// SaveSerialDetails before. A row that fails or whose lot is short is logged (aua) and the
+		/// others go on, as auh and aui do; neither runs a write once the save has failed (aal).</summary>
+		private void UpdateLotSerial()
+		{
+			this.RunSaveStep(() =>
+			{
+				this.auh();
+				if (this.aal)
+				{
+					this.aui();
+				}
+			});
+		}
+		// Still empty: the quantity it keeps, posted or not, is shown nowhere. The posted lines' stock
+		// is taken by UpdateInventory (item and location) and the source lines by UpdateReference;
+		// the item commands that could hold another quantity (objUpdateItemQuantityCommand,
+		// cmdUpdateQuantity) have hidden text and parameter names, and no table has a column for it.
 		private void UpdateQuantity(bool add) { }
 		private void UpdateReference(string no) { this.RunSaveStep(this.UpdateSourceLines); }
+		// Still empty: the customer's period balance is UpdateCustomerBalance's (UpdateAccountBalance
+		// writes the period column); which other accounts and amounts this step posts is named only by
+		// the ledger commands' hidden text (prARCommand has no text or parameters in any piece).
 		private void UpdateAccountPeriodBalance() { }
 		private void UpdateCustomerBalance(double amount, string account) { this.UpdateAccountBalance(amount, account); }
 		/// <summary>The customer's ledger entry of the invoice (InsertOutstandingRecord: reference, account,
@@ -483,8 +508,15 @@ namespace LorveNia
 				this.HandleSaveError(ex.Message);
 			}
 		}
+		// Still empty: the stock of items kept by reference (type "4") is a per-reference stock that
+		// only hidden SQL names (objItemBalanceByGroupCommand reads it); the screen's stock commands
+		// (objUpdateStockCommand, objInsertStockCommand) take a stock row's LineID and five to seven
+		// amounts whose names are hidden, and no table in the schema or plain SQL holds stock by
+		// reference or by invoice.
 		private void UpdateStockByReference(double qty, string itemCode, string reference) { }
 		private void UpdateStockByInvoice(double qty, string itemCode, string no) { }
+		// Still empty: the toolbar's delete runs these for pWhich 2 and 3, which nothing sets; no piece,
+		// view, command or table of the screen holds a POS or material-charge record.
 		private void DeletePOSRecord() { }
 		private void DeleteMaterialChargeRecord() { }
 
@@ -508,7 +540,12 @@ namespace LorveNia
 		private void aqv(bool state) { this.SaveOrRestoreGridLayouts(state); }
 		private void are() { this.ClearSalesAmount(); }
 		private void arf() { this.PopulateCustomerAddress(); }
+		// Still empty: after an account is chosen (SelectAccount, after its address, arf), with the
+		// account; the customer commands that could serve it (objCustomerBalanceCommand,
+		// objCustomerCreditCommand) have no text or parameters and no control shows their result.
 		private void arg(string account) { }
+		// Still empty: fills the report's "AddressSales" member of agz (layout tags 5/3 and 11), a
+		// table dsInventoryR does not have and no piece or sibling fills.
 		private void asm(bool state) { }
 		private void asv() { this.DisplayRecordCount(); }
 		/// <summary>The delivery source combo (agg, its SelectedIndexChanged handler): the header's
@@ -519,6 +556,8 @@ namespace LorveNia
 		private void atc() { this.atb(this.agl, EventArgs.Empty); }
 		private void ath() { }
 		private void aud() { }
+		// Still empty: at an invoice's load, after its jobs (atr), with the invoice; no uncalled piece
+		// step or sibling shows what it loads.
 		private void auc(string code) { }
 		/// <summary>After the designer saved a layout under a new name: the layout list is read again and the new name selected.</summary>
 		private void avd(string name)
