@@ -340,7 +340,7 @@ namespace LorveNia
 		{
 			if (!this.SavePaymentTotalMatched())
 			{
-				this.HandleSaveError(FrmMain.GetWord("Deposit_amount_does_not_match_bank"));
+				this.HandleSaveError(FrmMain.GetWord("Invalid_deposit_amount"));
 				return;
 			}
 			this.SavePayment();
