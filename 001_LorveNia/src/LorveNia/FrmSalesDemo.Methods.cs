@@ -77,8 +77,21 @@ namespace LorveNia
         private void PostStockDepartment() { ClientExcludeUOM(); }
         private void SaveToGlDetail() { SaveWorkHoursJobsheet(); }
         private void SaveToGlDetailDepartment() { SaveWorkHoursJobsheet(); }
-        // No piece holds the account check that runs before a save when FrmMain.pbIsUpdateAC is set.
-        private void ARCoaCheck() { }
+        /// <summary>Before a save when FrmMain.pbIsUpdateAC is set: the document's receivable account
+        /// (the header's debtor) must be in the chart of accounts (GeneralPurpose.CheckAccount, as
+        /// FrmBankDeposit checks its accounts); otherwise the account is marked, the message shown
+        /// and the save stops, as RecordSave's other checks stop it.</summary>
+        private bool ARCoaCheck()
+        {
+            string account = arha[BindingContext[arha].Position]["debtor_id"].ToString().Trim();
+            if (generalPurpose.CheckAccount(account))
+                return true;
+            string warning = FrmMain.GetWord(bv.axad(98884));
+            arbm.SetError(arjr, warning);
+            MessageBox.Show(string.Concat(warning, bv.axad(59194), account, bv.axad(5791)), FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+            arjr.Focus();
+            return false;
+        }
 
         // Handlers that FrmSalesDemo.Designer.cs and the constructor wire.
         private void FrmSalesOrder_Load(object sender, EventArgs e) { FrmSalesDemo_Load(sender, e); }

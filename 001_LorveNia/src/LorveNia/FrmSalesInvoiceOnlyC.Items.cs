@@ -357,7 +357,14 @@ namespace LorveNia
 		}
 
 		private void Report_DesignerLoaded(object sender, DevExpress.XtraReports.UserDesigner.DesignerLoadedEventArgs e) { this.XtraReport1_DesignerLoaded(sender, e); }
-		private void SetEditable(bool value) { }
+		/// <summary>At load: the two grids (auoe, auph) take value as their cells' editability; this
+		/// screen only shows invoices, so the load makes them read-only, as FrmSalesInvoiceOnly makes
+		/// its detail views (tbViewSalesDetail, tbViewSalesDetailExt) read-only.</summary>
+		private void SetEditable(bool value)
+		{
+			this.auoe.OptionsBehavior.Editable = value;
+			this.auph.OptionsBehavior.Editable = value;
+		}
 		/// <summary>At the load with records: the record named number is shown (ausg, the move by the
 		/// record lookup's key), as FrmSalesInvoiceOnly (navigateTo) and FrmSalesInvoiceC (ard) do there.</summary>
 		private void ShowInvoice(string number) { this.ausg(number); }
@@ -449,7 +456,9 @@ namespace LorveNia
 				}
 			}
 		}
-		private void aush() { }
+		/// <summary>The last record was deleted: the shown record's totals and lines are cleared
+		/// (.4's ClearDetail), as a move to a record (ausg) shows them when records remain.</summary>
+		private void aush() { this.ClearDetail(); }
 		/// <summary>Moves to the record named text, by the key the record lookup uses (GridViewOpen).</summary>
 		private void ausg(string text)
 		{
@@ -477,7 +486,9 @@ namespace LorveNia
 		private void autw() { }
 		private void autm() { this.FillDescriptionFooter(); }
 		private void autl() { this.FillDescriptionRows(); }
-		private void auus(bool value) { }
+		/// <summary>The option box (auqi, value) picks which of the two commands loads the lines
+		/// (.4's DisplayDetail): the shown record's lines are loaded again with it.</summary>
+		private void auus(bool value) { this.DisplayDetail(this.auqv.Text); }
 		private void aurw() { this.ListBoxLoad(false); }
 
 		private void DataView2_PositionChanged(object sender, System.EventArgs e) { }

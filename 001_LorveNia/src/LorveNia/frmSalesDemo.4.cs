@@ -431,8 +431,8 @@ namespace LorveNia
                 return;
             }
 
-            if (FrmMain.pbIsUpdateAC)
-                ARCoaCheck();
+            if (FrmMain.pbIsUpdateAC && !ARCoaCheck())
+                return;
 
             // One timestamp is taken for the whole save. It is stored in the header, the insert
             // parameters and the concurrency field, so all of them agree.
