@@ -128,3 +128,5 @@ CREATE TABLE IF NOT EXISTS InventoryKitDis (RefNo varchar(25), Name varchar(20),
 ALTER TABLE BankDepositDetail ADD COLUMN IF NOT EXISTS BankPaymentRTNo integer;
 -- The year-end update's periods (FrmAccUpdateYearEndAC): each period's end date and its year, as it writes them to InventoryCost.
 ALTER TABLE PeriodDetail ADD COLUMN IF NOT EXISTS end_date timestamp, ADD COLUMN IF NOT EXISTS period_year integer;
+-- The item's quantity (LorveNiaEnum.SQLItemUpdate's quantity; FrmSalesInvoiceCan.mwo puts a returned quantity back on it).
+ALTER TABLE Item ADD COLUMN IF NOT EXISTS quantity numeric(18,4);

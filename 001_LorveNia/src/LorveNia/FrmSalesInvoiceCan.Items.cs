@@ -233,8 +233,58 @@ namespace LorveNia
 		// A failed step of the save: the transaction is rolled back and the message shown.
 		private void mxc(string message) { this.RollbackWithMessage(message); }
 
-		private void mwp(double quantity, double secondQty, string unit, string itemId) { }
-		private void mwo(double quantity, double secondQty, string itemId, string billingType) { }
+		/// <summary>The line's quantity leaves its location's stock (tInventory: item, location, quantity)
+		/// inside the open transaction: a sale takes it out, the return's negated quantities put it
+		/// back; a location with no row of the item gets one. The same step as
+		/// FrmSalesInvoiceC.UpdateLocationQuantity (quantities, location, item); the stock table holds
+		/// one quantity, so the second quantity is not written.</summary>
+		private void mwp(double quantity, double secondQty, string location, string itemId)
+		{
+			using (System.Data.Odbc.OdbcCommand update = new System.Data.Odbc.OdbcCommand("UPDATE tInventory SET nQTY = COALESCE(nQTY, 0) - ? WHERE scItem = ? AND scLocation = ?", FrmMain.ConnectionStd, FrmMain.pTransaction))
+			using (System.Data.Odbc.OdbcCommand insert = new System.Data.Odbc.OdbcCommand("INSERT INTO tInventory (scItem, scLocation, nQTY) VALUES (?, ?, ?)", FrmMain.ConnectionStd, FrmMain.pTransaction))
+			{
+				update.Parameters.Add("nQTY", System.Data.Odbc.OdbcType.Double).Value = quantity;
+				update.Parameters.Add("scItem", System.Data.Odbc.OdbcType.NVarChar, 25).Value = itemId;
+				update.Parameters.Add("scLocation", System.Data.Odbc.OdbcType.NVarChar, 25).Value = location;
+				insert.Parameters.Add("scItem", System.Data.Odbc.OdbcType.NVarChar, 25).Value = itemId;
+				insert.Parameters.Add("scLocation", System.Data.Odbc.OdbcType.NVarChar, 25).Value = location;
+				insert.Parameters.Add("nQTY", System.Data.Odbc.OdbcType.Double).Value = -quantity;
+				try
+				{
+					if (this.mmb && update.ExecuteNonQuery() == 0)
+					{
+						insert.ExecuteNonQuery();
+					}
+				}
+				catch (Exception ex)
+				{
+					this.mxc(ex.Message);
+				}
+			}
+		}
+		/// <summary>A returned line's quantity goes back to the item (Item.quantity) inside the open
+		/// transaction. The same step as FrmSalesInvoiceC.UpdateItemQuantity (quantities, then the
+		/// item), whose command text no file holds; the item row holds one quantity, so the second
+		/// quantity and the line type are not written.</summary>
+		private void mwo(double quantity, double secondQty, string itemId, string billingType)
+		{
+			using (System.Data.Odbc.OdbcCommand update = new System.Data.Odbc.OdbcCommand("UPDATE Item SET quantity = COALESCE(quantity, 0) + ? WHERE ID = ?", FrmMain.ConnectionStd, FrmMain.pTransaction))
+			{
+				update.Parameters.Add("quantity", System.Data.Odbc.OdbcType.Double).Value = quantity;
+				update.Parameters.Add("ID", System.Data.Odbc.OdbcType.NVarChar, 25).Value = itemId;
+				try
+				{
+					if (this.mmb)
+					{
+						update.ExecuteNonQuery();
+					}
+				}
+				catch (Exception ex)
+				{
+					this.mxc(ex.Message);
+				}
+			}
+		}
 		/// <summary>Adds amount to the customer's balances: the save's period column (mmi) and the two
 		/// other balances of the account's row, inside the open transaction; nothing is written when
 		/// the account has no row. The same step as FrmSalesInvoiceC.UpdateAccountBalance, with its
