@@ -81,6 +81,9 @@ namespace LorveNia
 		/// calls), as FrmSalesInvoiceC converts its amounts at the same place (ConvertCurrency) and
 		/// FrmSalesDemoSELMEZA multiplies its totals by the rate there.</summary>
 		private void zyf() { this.ReCalculateTotal(); }
+		// zyj (the save's step before the transaction) and zyk (its ledger step when FrmMain.pbIsUpdateAC
+		// is set): no piece or sibling shows their work, and the siblings' ledger steps use hidden
+		// commands (FrmSalesInvoiceC.UpdateAccountPeriodBalance, FrmSalesInvoiceCan.mwq); they do nothing.
 		private void zyj() { }
 		private void zyk() { }
 		/// <summary>Adds amount to the customer's balances: the current period's column and the two

@@ -357,6 +357,9 @@ namespace LorveNia
 		private void mxh() { this.StampInventoryDetails(); }
 		private void mxi() { this.RestoreStock(); }
 		private void mxj() { this.DeductStock(); }
+		// The loads that follow the bank details' clearing at a document's load: the bank detail
+		// command's text is hidden in every sibling (FrmSalesInvoiceC.cmdBankDetail, FrmSalesInvoice's
+		// bag/bah/bai) and this screen has none; they do nothing.
 		private void mxe(string salesNo) { }
 		private void mxr(string salesNo) { }
 		/// <summary>The document's lines came in: its stock (InventoryCS) and serial lines are loaded
