@@ -493,7 +493,14 @@ namespace LorveNia
 
 		private void DataView2_PositionChanged(object sender, System.EventArgs e) { }
 		private void DataView3_PositionChanged(object sender, System.EventArgs e) { }
-		private void PopupGridView_KeyDown(object sender, KeyEventArgs e) { }
+		/// <summary>The popup list: Enter takes the focused row as a double click does, F4 closes the popup (as the other screens' popup lists).</summary>
+		private void PopupGridView_KeyDown(object sender, KeyEventArgs e)
+		{
+			if (e.KeyCode == Keys.Enter)
+				this.GridViewOpen();
+			else if (e.KeyCode == Keys.F4)
+				this.popup.Close();
+		}
 		private void PopupGridControl_DoubleClick(object sender, System.EventArgs e) { this.PopupGridView_Click(sender, e); }
 	}
 }
