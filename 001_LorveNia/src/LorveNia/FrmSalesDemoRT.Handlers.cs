@@ -78,19 +78,82 @@ namespace LorveNia
 			this.kex = true;
 		}
 
-		/// <summary>RecurringSave. The recurring journal of this screen is in no file: nothing is saved.</summary>
+		/// <summary>
+		/// RecurringSave, as NewInvSub (.7) and the sibling screens save it: while the document has
+		/// lines, its number and memo are offered to the recurring list under this screen's journal.
+		/// </summary>
 		private void kiv()
 		{
+			if (this.jwx.Count > 0)
+			{
+				using (FrmRecurring frmRecurring = new FrmRecurring())
+				{
+					frmRecurring.LoadData(RecurringJournal);
+					frmRecurring.AddRecord(this.jzr.Text, this.kau.Text, RecurringJournal);
+					frmRecurring.bSave = true;
+					frmRecurring.ShowDialog(this);
+				}
+			}
 		}
+
+		/// <summary>The recurring journal of this screen (NewInvSub and GetNewReference in .7).</summary>
+		private const string RecurringJournal = "p.no LIKE '@%'";
 
 		/// <summary>RecurringUse. The recurring journal of this screen is in no file: nothing is loaded.</summary>
 		private void kiw()
 		{
 		}
 
-		/// <summary>ReportEdit. The report designer call of this screen is in no file: it does nothing.</summary>
+		/// <summary>
+		/// ReportEdit, as DesignReport (.7) and the sibling screens do it: the chosen layout (kas) is
+		/// opened in the report designer over an empty copy of the print's data set (kbc, member
+		/// Requisition, as GetRequisitionPrint binds it). A layout saved under a new name is reselected.
+		/// </summary>
 		private void kiz()
 		{
+			// keu holds the layout the print built last; clearing it makes the print rebuild the edited one.
+			this.keu = "";
+			Cursor.Current = Cursors.WaitCursor;
+			int id = int.Parse(this.kas.SelectedValue.ToString());
+			DevExpress.XtraReports.UI.XtraReport report = new DevExpress.XtraReports.UI.XtraReport();
+			this.jxb.CreateReport(report, id);
+			report.DataSource = this.kbc.Clone();
+			report.DataMember = "Requisition";
+
+			ReportDesigner frmDesigner = new ReportDesigner();
+			frmDesigner.iID = id;
+			frmDesigner.szRepType = this.jyn;
+			frmDesigner.xrDesignPanel.OpenReport(report);
+			try
+			{
+				frmDesigner.ShowDialog();
+			}
+			finally
+			{
+				if (!string.IsNullOrEmpty(frmDesigner.szNewName))
+				{
+					this.kja(frmDesigner.szNewName);
+				}
+				frmDesigner.Dispose();
+			}
+		}
+
+		/// <summary>
+		/// Refills the report list (as RefreshReportList in .7): the combo is pointed at an empty list
+		/// while jyq is refilled, jyr is copied again for DeleteReport, and the new name is selected.
+		/// </summary>
+		private void kja(string szName)
+		{
+			if (this.jzo.SelectedIndex != 0 || this.kas.SelectedIndex == -1)
+			{
+				return;
+			}
+			this.kas.DataSource = this.arEmptyList;
+			this.jyq.Clear();
+			this.jxb.SetComboBoxRep(this.jyn, this.jyq);
+			this.jyr = (System.Collections.ArrayList)this.jyq.Clone();
+			this.kas.DataSource = this.jyq;
+			this.kas.SelectedIndex = this.kas.FindString(szName);
 		}
 
 		/// <summary>kbg.Click. What the button did is in no file: it does nothing.</summary>
@@ -165,14 +228,55 @@ namespace LorveNia
 			MessageBox.Show(message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 		}
 
-		/// <summary>FrmSalesDemoRT.7: the totals display of that piece is in no file; it shows nothing.</summary>
+		/// <summary>
+		/// FrmSalesDemoRT.7: the document total in numbers, the sum of the lines' amount, shown in
+		/// txtAmount (the total box that .7's load leaves unselected).
+		/// </summary>
 		private void ShowTotalInNum()
 		{
+			double dTotal_ = 0;
+			for (int iRow = 0; iRow < dvpurchasedetailsinv.Count; iRow++)
+			{
+				try
+				{
+					dTotal_ += Convert.ToDouble(dvpurchasedetailsinv[iRow]["amount"]);
+				}
+				catch
+				{
+				}
+			}
+			txtAmount.Text = dTotal_.ToString(FrmMain.pszNumberF);
 		}
 
-		/// <summary>FrmSalesDemoRT.7: the export sum of that piece is in no file; it computes nothing.</summary>
+		/// <summary>
+		/// FrmSalesDemoRT.7: after a line is edited (value, unit) the lines' amount is worked out again
+		/// as CopyRequisitionDetail does (quantity times price, rounded with the global decimals and
+		/// mode) and the total is shown again.
+		/// </summary>
 		private void getExportSum()
 		{
+			for (int iRow = 0; iRow < dvpurchasedetailsinv.Count; iRow++)
+			{
+				double dQty_ = 0;
+				double dPrice_ = 0;
+				try
+				{
+					dQty_ = Convert.ToDouble(dvpurchasedetailsinv[iRow]["qty_balance"]);
+				}
+				catch
+				{
+				}
+				try
+				{
+					dPrice_ = Convert.ToDouble(dvpurchasedetailsinv[iRow]["unit_price"]);
+				}
+				catch
+				{
+				}
+				dvpurchasedetailsinv[iRow]["amount"] = Convert.ToDouble(Math.Round(Convert.ToDecimal(dQty_ * dPrice_), FrmMain.piDecimal, FrmMain.pMRound));
+				dvpurchasedetailsinv[iRow].EndEdit();
+			}
+			ShowTotalInNum();
 		}
 
 		/// <summary>FrmSalesDemoRT.7: the serial unit list; it starts empty when none was loaded.</summary>
