@@ -99,9 +99,43 @@ namespace LorveNia
 		/// <summary>The recurring journal of this screen (NewInvSub and GetNewReference in .7).</summary>
 		private const string RecurringJournal = "p.no LIKE '@%'";
 
-		/// <summary>RecurringUse. The recurring journal of this screen is in no file: nothing is loaded.</summary>
+		/// <summary>
+		/// RecurringUse, as GetNewReference (.7) and the sibling screens use it: the user picks a saved
+		/// document of this screen's journal; its lines are read as the screen reads a document's lines
+		/// (eGetRequitonRecords) and become new lines of the document being added (its number, rows
+		/// marked added so the save writes them).
+		/// </summary>
 		private void kiw()
 		{
+			this.kab.Focus();
+			string szDocs = "";
+			using (FrmRecurring frmRecurring = new FrmRecurring())
+			{
+				frmRecurring.LoadData(RecurringJournal);
+				frmRecurring.ShowDialog(this);
+				szDocs = frmRecurring.szReference;
+			}
+			if (string.IsNullOrEmpty(szDocs))
+			{
+				return;
+			}
+			string szNo = this.jzr.Text.Trim();
+			this.eGetRequitonRecords(szDocs.Trim());
+			// The rows are taken first: jwx is sorted by DocNo, so setting it may move them in the view.
+			System.Collections.Generic.List<System.Data.DataRow> rows = new System.Collections.Generic.List<System.Data.DataRow>();
+			for (int iRow = 0; iRow < this.jwx.Count; iRow++)
+			{
+				rows.Add(this.jwx[iRow].Row);
+			}
+			foreach (System.Data.DataRow row in rows)
+			{
+				if (row.RowState == System.Data.DataRowState.Unchanged)
+				{
+					row.SetAdded();
+				}
+				row["DocNo"] = szNo;
+			}
+			this.Calculate_Amount();
 		}
 
 		/// <summary>
