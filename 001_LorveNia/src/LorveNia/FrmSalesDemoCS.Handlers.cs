@@ -51,12 +51,20 @@ namespace LorveNia
 			this.SaveRestoreLayout(save);
 		}
 
-		/// <summary>The order grid's setup at load is in no file: the designer's columns stay as they are.</summary>
+		/// <summary>
+		/// The order grid's setup at load. Left without work: gridViewOrderItems and its colOrder*
+		/// columns are only declared (no designer piece creates them, no view or table of order lines
+		/// exists in any piece, no sibling holds such a step), so there is nothing to set them from.
+		/// </summary>
 		private void SetupOrderGrid()
 		{
 		}
 
-		/// <summary>The shipment grid's setup at load is in no file: the designer's columns stay as they are.</summary>
+		/// <summary>
+		/// The shipment grid's setup at load. Left without work for the same reason as SetupOrderGrid:
+		/// gridViewShipmentItems and its colShip* columns are only declared, with no view of shipment
+		/// lines in any piece and no sibling step.
+		/// </summary>
 		private void SetupShipmentGrid()
 		{
 		}
