@@ -32,7 +32,10 @@ namespace LorveNia
 			if (TabPag != null) TabPag.Text = Text;
 		}
 		private void UpdateControlDocumentStatus() { RefreshStatusBarText(); }
-		private void UpdateRefListmnuVisible() { }
+		/// <summary>BindDetail zeroes the allocation totals and filters the two reference lists (asrh, asyi)
+		/// before this runs; the totals of the filtered lists are then taken again (atkg), as .4's
+		/// LoadDocument does at the same point after filtering the same lists.</summary>
+		private void UpdateRefListmnuVisible() { atkg(); }
 		private void _MAXIMIZED(object sender, EventArgs e)
 		{
 			if (FrmMain.pbFontChange) aswh.ControlsSizeGet(this, asuf, asue);
@@ -78,6 +81,10 @@ namespace LorveNia
 		private void UpdateGLList() { RefreshGLMast(); }
 		private void LoadDetailList() { RefreshGrid(); }
 		private void LoadHistoryList() { RefreshGrid(); }
+		// Left without work: the screen's grid views (atap, atbc, atbl, ... atea) are created without
+		// columns (no piece adds any; ataz, atbj, ateg and atee are declared only and added to no view),
+		// so there is no column whose visibility could be set; the one grid with columns, the cheque
+		// popup (asrm), has them set up in _INITIAL. No sibling's load holds such a step.
 		private void GridColumnVisibility() { }
 		#endregion
 
@@ -116,7 +123,11 @@ namespace LorveNia
 		}
 		private void setupAccAmount() { atke(); }
 		private void EnableMeEx(bool enabled) { SetGridEnabled(enabled); }
-		private void SetNewControl(bool shown) { }
+		/// <summary>_INITIAL calls this with false right after GetFormState, where the sibling screens load
+		/// their grid layouts (FrmBankBilling SaveRestoreLayout(false), FrmBankCheckTR GridLayoutState(false),
+		/// FrmBankDepositCan SaveLayout(false)): .4's SaveOrRestoreGridLayouts, whose save half the
+		/// closing runs and whose restore half nothing else called.</summary>
+		private void SetNewControl(bool save) { SaveOrRestoreGridLayouts(save); }
 		#endregion
 	}
 }

@@ -1,9 +1,14 @@
 // Methods that the toolbar piece (FrmBankPayRec_Event.cs) and the cheque/redeposit piece
-// (FrmBankPayRec.11.cs) call and no piece holds, written from their callers. The voucher's rows are
-// written by the class's save passes (SaveTransaction, SaveTransaction1 in .7); the posting steps
-// run the commands the toolbar piece names (objCommAC...), to which no file gives SQL or
-// parameters, so such a step runs only once its command has text. Print/preview and the report
-// designer (mnSendMail, mnEdtiReport) are the steps of .10 and .11 that nothing else called.
+// (FrmBankPayRec.11.cs) call and no piece holds, written from their callers. The toolbar's save
+// (mnSave) runs the steps of FrmBankPayRecRT's save in the same order and under the same
+// conditions; each save step is the step of .6/.7 that does the same work as the sibling's step at
+// that point and that nothing else called: header insert/update (mAdd2, mEdt2 ~ SaveMasterRow,
+// UpdateMasterRow), bank detail rows (mAC3, mAC4 ~ SaveBankDetail, EditDetailNotFull), referenced
+// documents' amounts (mDel ~ UpdateReferenceAmounts), detail lines (mPar1, mPar2 ~ SaveDetailRows),
+// customer balance (mPar7 ~ UpdateBankBalance). The posting steps (mAC1, mAC2) run the command the
+// toolbar piece names (objCommAC), to which no file gives SQL or parameters, so they run only once
+// it has text. Print/preview and the report designer (mnSendMail, mnEdtiReport) are the steps of
+// .10 and .11 that nothing else called.
 using System;
 using System.Data;
 using System.Data.Odbc;
@@ -80,20 +85,56 @@ namespace LorveNia
 			}
 			catch (Exception ex) { mbSaveOK = false; ErrorMSG(ex.Message); }
 		}
-		/// <summary>Writes the voucher's rows: the class's save passes (SaveTransaction, SaveTransaction1),
-		/// which write the added, changed and deleted rows inside the open transaction; a failure
-		/// there fails the save.</summary>
-		private void mAdd2() { aste = mbSaveOK; SaveTransaction(); SaveTransaction1(); mbSaveOK = aste; }
-		private void mEdt2() { mAdd2(); }
+		/// <summary>Runs one save step of .6/.7 in the open transaction. Those steps send their commands
+		/// only while aste is set and clear it when a failure must stop the save, which then fails
+		/// (mbSaveOK).</summary>
+		private void RunSaveStep(Action step)
+		{
+			aste = mbSaveOK;
+			step();
+			mbSaveOK = aste;
+		}
+		/// <summary>A new voucher's header row is inserted and its key read back (UpdateBankPayRec_Master).</summary>
+		private void mAdd2()
+		{
+			asqg.Transaction = FrmMain.pTransaction;
+			asqw.Transaction = FrmMain.pTransaction;
+			RunSaveStep(UpdateBankPayRec_Master);
+		}
+		/// <summary>An edited voucher's header row is updated (UpdateBankPayRec_Master_Swag).</summary>
+		private void mEdt2()
+		{
+			aspy.Transaction = FrmMain.pTransaction;
+			RunSaveStep(UpdateBankPayRec_Master_Swag);
+		}
 		private void mAC1() { RunSaveStep(objCommAC); }
 		private void mAC2() { RunSaveStep(objCommAC); }
-		private void mAC3() { RunSaveStep(objComm14); }
-		private void mAC4() { RunSaveStep(objComm13); }
-		private void mDel() { RunSaveStep(objCommDelete); }
+		/// <summary>The voucher's bank detail rows are cleared and written again (UpdateBankPayRec_Detail).</summary>
+		private void mAC3()
+		{
+			asqi.Transaction = FrmMain.pTransaction;
+			asqc.Transaction = FrmMain.pTransaction;
+			RunSaveStep(UpdateBankPayRec_Detail);
+		}
+		/// <summary>The same without employee, location and timestamp (UpdateBankPayRec_Detail_New).</summary>
+		private void mAC4()
+		{
+			asqi.Transaction = FrmMain.pTransaction;
+			asqd.Transaction = FrmMain.pTransaction;
+			RunSaveStep(UpdateBankPayRec_Detail_New);
+		}
+		/// <summary>The paid amounts of the documents the lines refer to (SaveTransaction1).</summary>
+		private void mDel() { RunSaveStep(SaveTransaction1); }
+		// Left without work: it runs only when sCheckBook is set, and no piece, binding or designer
+		// sets sCheckBook; FrmBankPayRecRT's save, which this save follows step for step, has no
+		// such step, and schema.sql holds no table of cheque books.
 		private void mDelCheck(string checkBook) { }
-		private void mPar1() { }
-		private void mPar2() { }
-		private void mPar7() { }
+		/// <summary>The detail lines of asrf: deleted, added and modified rows (UpdateBankRec_Detail).</summary>
+		private void mPar1() { RunSaveStep(UpdateBankRec_Detail); }
+		/// <summary>The lines of the second list, asrh, through the same commands (SaveTransaction).</summary>
+		private void mPar2() { RunSaveStep(SaveTransaction); }
+		/// <summary>The customer's balance takes the voucher's total (UpdatePaymentTotal).</summary>
+		private void mPar7() { RunSaveStep(UpdatePaymentTotal); }
 		#endregion
 
 		#region Cheque and redeposit piece

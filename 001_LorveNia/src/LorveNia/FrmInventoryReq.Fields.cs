@@ -64,10 +64,16 @@ namespace LorveNia
         private void admo(object sender, EventArgs e) => gridView1_LostFocus(sender, e);
         private void admr(object sender, EventArgs e) => lookVendorCode_Validating(sender, e);
 
-        // The piece that held these (after FrmInventoryReq.12.cs in the form's order) is not in the
-        // repository, and no sibling shows their work: they do nothing.
-        private void ShowDocumentStatus(string code) { }
-        private void ShowDocumentLock(string code) { }
+        // After a document's lines are loaded, FrmInventoryFG (its GetDataRowH) loads the document's
+        // serials (InventorySerial), its serial list (InventorySerialQ) and its materials
+        // (InventoryCS), each by the document number. This screen's loaders of the two not yet
+        // loaded here, which nothing called: CheckSerial (.10) and loadInventoryCS (FrmInventoryRequire).
+        private void ShowDocumentStatus(string code) => CheckSerial(code);
+        private void ShowDocumentLock(string code) => loadInventoryCS(code);
+        // Designer handlers left without work: ades is an image button beside the number whose
+        // tooltip (71169) the sibling screens give to buttons with no Click handler in any file
+        // (FrmPurchaseOrder btnDetails, FrmSalesDemo arjp, FrmSalesInvoice bly), and adfh is the check
+        // editor of the requisition list's Component column, whose change no piece or sibling acts on.
         private void admp(object sender, EventArgs e) { }
         private void adms(object sender, EventArgs e) { }
     }

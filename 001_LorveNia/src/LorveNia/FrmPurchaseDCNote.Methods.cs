@@ -90,7 +90,10 @@ namespace LorveNia
         // Turns the designer-wired editor handlers on or off while records load.
         private void AssignAllActionAndEventHandler(bool assign) { this.IsFormReady = assign; }
 
-        // The vehicle/site columns show only when the company works with them.
+        // Left without work: no grid of this screen has a vehicle or site column (the colDetail*
+        // columns are only captioned, in no view), PurchaseDetail has no such field, FrmMain keeps
+        // no setting for them, and no sibling (FrmSalesDCNote, FrmPurchaseRT*, FrmPurchaseOrder*)
+        // has such a step (FrmSalesDCNote's designer always shows its SiteId columns).
         private void SetColumnVechicleSite() { }
 
         private void ErrorRollBack(string message)

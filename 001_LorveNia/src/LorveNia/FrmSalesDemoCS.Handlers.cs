@@ -52,19 +52,27 @@ namespace LorveNia
 		}
 
 		/// <summary>
-		/// The order grid's setup at load. Left without work: gridViewOrderItems and its colOrder*
-		/// columns are only declared (no designer piece creates them, no view or table of order lines
-		/// exists in any piece, no sibling holds such a step), so there is nothing to set them from.
+		/// FrmSalesDemo's load runs its command set-up (armm: every command on the shared connection,
+		/// then their text and parameters) at this point, between the lookups' data sources and
+		/// progress 40. This screen's set-up is .3's InitializeCommands, which nothing called; the
+		/// commands it prepares get their connection here, as armm gives it, since no piece gives it.
 		/// </summary>
 		private void SetupOrderGrid()
 		{
+			this.pic.Connection = FrmMain.ConnectionStd;
+			this.pia.Connection = FrmMain.ConnectionStd;
+			this.pib.Connection = FrmMain.ConnectionStd;
+			this.phz.Connection = FrmMain.ConnectionStd;
+			this.pie.Connection = FrmMain.ConnectionStd;
+			this.pid.Connection = FrmMain.ConnectionStd;
+			this.InitializeCommands();
 		}
 
-		/// <summary>
-		/// The shipment grid's setup at load. Left without work for the same reason as SetupOrderGrid:
-		/// gridViewShipmentItems and its colShip* columns are only declared, with no view of shipment
-		/// lines in any piece and no sibling step.
-		/// </summary>
+		// Left without work: at this point FrmSalesDemo runs its second set-up (SetSqlCommand: its header
+		// insert and update procedures). No piece of this screen holds a second set-up (the other
+		// InitializeCommands, in FrmSalesDemoCS.2.cs, is the left-out repeat whose commands no built
+		// piece uses), and the header commands its save runs (pha, ...) have no text and only hidden
+		// parameter names in any file.
 		private void SetupShipmentGrid()
 		{
 		}
@@ -92,7 +100,9 @@ namespace LorveNia
 			this.RollBackTrans(message);
 		}
 
-		/// <summary>ppt.DoubleClick. What the double click did is in no file: it does nothing.</summary>
+		// ppt.DoubleClick, the inventory-by-location grid's. Left without work: no piece acts on a double
+		// click of that grid, and no sibling's grid of the same list (FrmSalesDemoSELMEZA's gridControl1
+		// on InventoryR) has a double-click handler.
 		private void pvu(object sender, EventArgs e)
 		{
 		}
