@@ -593,9 +593,13 @@ namespace LorveNia
             Control ctlGrid = sender as Control;
             GridHitInfo hitInfo = muh.CalcHitInfo(ctlGrid.PointToClient(Control.MousePosition));
 
-            // A click outside any row gives an invalid handle; in that case drRow may be null and
-            // reading DocNo throws.
+            // A click outside any row gives no row and is ignored, as in the purchase cancellation's
+            // list (ViewClickHandle).
             DataRow drRow = muh.GetDataRow(hitInfo.RowHandle);
+            if (drRow == null)
+            {
+                return;
+            }
 
             mon.Text = drRow["DocNo"].ToString();
             mrn.Text = "";

@@ -1,8 +1,8 @@
 // The controls FrmSalesInvoiceCan's pieces declare and its designer piece does not create
 // (CreateItems, called first in the constructor), and the methods and handlers its pieces call that no piece holds, written from their
-// callers or joined to the pieces' word-named steps of the same work. The save's steps still empty
-// below (mwq, mwr, mwx, mwy) use commands whose text no file holds; designer handlers with no body
-// in any piece do nothing.
+// callers or joined to the pieces' word-named steps of the same work. The steps still empty below
+// say why above them; the designer's handlers take the pieces' handlers of the same role (the
+// purchase cancellation, FrmPurchaseCan and FrmPurchaseCanPO, shows the roles).
 namespace LorveNia
 {
 	using static LorveNia.LorveNiaEnum;
@@ -220,8 +220,18 @@ namespace LorveNia
 			this.BackColor = FrmMain.pcSkillColor;
 		}
 
-		/// <summary>The grid lookups of the detail grid take the lists loaded just before.</summary>
-		private void LoadGridLookups() { }
+		/// <summary>The grids' lookups take the lists SetValue loads just before and gives no other
+		/// control: the two copies of the project list (mnh, mnj) the detail's Code1 and Code2
+		/// lookups, the three warehouse lists (mns, mnt, mnv) the stock grid's CSCode1, CSCode2 and
+		/// stock lookups; their items' Code and Description are the lookups' value and display.</summary>
+		private void LoadGridLookups()
+		{
+			this.riLkCode1.DataSource = this.mnh;
+			this.riLkCode2.DataSource = this.mnj;
+			this.riLkCs1.DataSource = this.mns;
+			this.riLkCs2.DataSource = this.mnt;
+			this.riLkCsStock.DataSource = this.mnv;
+		}
 
 		/// <summary>The controls follow the form's size when the font has been changed.</summary>
 		private void FrmSizeChanged(object sender, EventArgs e)
@@ -344,6 +354,15 @@ namespace LorveNia
 				}
 			}
 		}
+		// Still empty: the save's steps after the stock steps and the stock-ledger rows (mwq under
+		// FrmMain.pbIsUpdateAC, mwr and mwx in an invoice's or a return's cancellation; mwy in every
+		// kind). The commands they would run are those SalesSummaryAccountAdd and SalesReturnAccountAdd
+		// enlist in the transaction and no piece runs (mkf, mkh, mkl, mko, mkn): no file gives them text
+		// or parameters. The purchase cancellation's counterparts, which no save there calls
+		// (FrmPurchaseCan.7's SaveLedger, UpdateCancelTransaction, UpdateCoreLcation: the ledger, the
+		// cancelled document, its lines), run commands of their own with plain parameter names that
+		// this screen's commands have not; and the schema has no ledger or document table for new
+		// statements to write.
 		private void mwq() { }
 		private void mwr() { }
 		private void mwx() { }
@@ -357,31 +376,58 @@ namespace LorveNia
 		private void mxh() { this.StampInventoryDetails(); }
 		private void mxi() { this.RestoreStock(); }
 		private void mxj() { this.DeductStock(); }
-		// The loads that follow the bank details' clearing at a document's load: the bank detail
-		// command's text is hidden in every sibling (FrmSalesInvoiceC.cmdBankDetail, FrmSalesInvoice's
-		// bag/bah/bai) and this screen has none; they do nothing.
+		// Still empty: at a document's load (mwa, mwb), after its serial lines (mwm) and, in mwa, its
+		// stock lines (mxr). The purchase cancellation's load has the same step at the same place
+		// (FrmPurchaseCan's RefreshGL, after ListInventory): it loads the document's expense and ledger
+		// rows (PurchaseEx, PurchaseExGL) with commands no file gives text; this screen's data sets have
+		// no such table and none of its grids shows one.
 		private void mxe(string salesNo) { }
-		private void mxr(string salesNo) { }
+		/// <summary>At an invoice's load, after its serial lines: its stock lines (InventoryCS), with
+		/// .5's LoadInventoryCS, as the purchase cancellation's load lists its stock lines
+		/// (ListInventory, the same step) at the same place.</summary>
+		private void mxr(string salesNo) { this.LoadInventoryCS(salesNo); }
 		/// <summary>The document's lines came in: its stock (InventoryCS) and serial lines are loaded
 		/// with the two loaders of .5.</summary>
 		private void mvl() { this.LoadInventoryCS(this.mon.Text); this.LoadInventorySerial(this.mon.Text); }
+		// Still empty: an invoice whose number is found but has no lines to cancel. The purchase
+		// cancellation does the same there (BtnPODChange's nua, FrmPurchaseCan's NewTransaction): it
+		// writes a new transaction row with a command no file gives text, and this screen has no such
+		// command nor the schema a table for it.
 		private void mvu() { }
 
-		private void btRefreshAc_Click(object sender, EventArgs e) { }
-		private void btNextSerial_Click(object sender, EventArgs e) { }
-		private void btRefreshHes_Click(object sender, EventArgs e) { }
-		private void btTaxSearch_Click(object sender, EventArgs e) { }
-		private void btEmp_Click(object sender, EventArgs e) { }
+		// The Refresh buttons of the stock, serial and serial-detail pages load their grid's lines of
+		// the shown document again, with the loaders the document's load uses (as the purchase
+		// cancellation's Refresh buttons load their lists again).
+		private void btRefreshAc_Click(object sender, EventArgs e) { this.LoadInventoryCS(this.mon.Text); }
+		private void btNextSerial_Click(object sender, EventArgs e)
+		{
+			if (this.mlu.Count > 0)
+				this.mwm(this.mlu[this.BindingContext[this.mlu].Position][FrmMain.pszANo].ToString());
+		}
+		private void btRefreshHes_Click(object sender, EventArgs e) { this.LoadInventorySerial(this.mon.Text); }
+		// The search button beside the date range loads the list of documents (.5's ButtonEdit1_Click,
+		// as FrmPurchaseCanPO's btnRefresh_Click loads its list); the button beside the number box
+		// looks the number up (.5's bInvoice_Click, as FrmPurchaseCanPO's btnFind_Click).
+		private void btTaxSearch_Click(object sender, EventArgs e) { this.ButtonEdit1_Click(sender, e); }
+		private void btEmp_Click(object sender, EventArgs e) { this.bInvoice_Click(sender, e); }
 		private void tabHDetail_Paint(object sender, PaintEventArgs e) { this.mlx.PaintTab(sender, e); }
 		// The summary and header boxes' keys and validation: .4's handlers for them (mwf, mwe, mwd).
 		private void cb_KeyDown(object sender, KeyEventArgs e) { this.mwf(sender, e); }
 		private void tb_KeyPress(object sender, KeyPressEventArgs e) { this.mwe(sender, e); }
 		private void tb_Validated(object sender, EventArgs e) { this.mwd(sender, e); }
-		private void gcListII_DoubleClick(object sender, EventArgs e) { }
-		private void tcDetail_Click(object sender, EventArgs e) { }
-		private void gvXAcDn_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e) { }
-		private void riTxtAmt_DoubleClick(object sender, EventArgs e) { }
-		private void FrmSalesInvoiceCan_Closing(object sender, CancelEventArgs e) { }
+		// The pieces' handlers of the same role, which nothing wired: a document picked from the list
+		// is loaded (.5's muh_MouseDown, as FrmPurchaseCanPO's gridHistory_DoubleClick), a tab's change
+		// sets the toolbar (.3's tabControl1_SelectedIndexChanged, as FrmPurchaseCanPO's
+		// tabControl_Click), the detail grid's cells are coloured (.5's muh_CustomDrawCell) and a
+		// double-clicked line shows its source (.5's muh_DoubleClick), the closing asks to save and
+		// sets FrmMain's menu (.3's form, as FrmPurchaseCan_Closing).
+		private void gcListII_DoubleClick(object sender, EventArgs e) { this.muh_MouseDown(sender, e); }
+		private void tcDetail_Click(object sender, EventArgs e) { this.tabControl1_SelectedIndexChanged(sender, e); }
+		private void gvXAcDn_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e) { this.muh_CustomDrawCell(sender, e); }
+		private void riTxtAmt_DoubleClick(object sender, EventArgs e) { this.muh_DoubleClick(sender, e); }
+		private void FrmSalesInvoiceCan_Closing(object sender, CancelEventArgs e) { this.form(sender, e); }
+		// Left empty: what FrmPurchaseCanPO's Shown does (sizing, selecting the number box) this
+		// screen's Load already does (SetValue).
 		private void FrmSalesInvoiceCan_Shown(object sender, EventArgs e) { }
 		// FrmMain signals a toolbar command by setting the active screen's BackColor: the toolbar handler.
 		private void MDIForm_BackColorChanged(object sender, EventArgs e) { this.cpToolBar(sender, e); }

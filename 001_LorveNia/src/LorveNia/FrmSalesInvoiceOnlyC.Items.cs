@@ -483,7 +483,10 @@ namespace LorveNia
 			}
 		}
 		private void auro() { this.DataChanged(); }
-		private void autw() { }
+		/// <summary>F5 in the remark box while the number panel (aunj) shows: a new invoice number, with
+		/// .5's NewInvoice (the step of the new-number button, OnNewClick), as the bank screens' F5
+		/// fetches a new number there (FrmBankPayRecRT's awtx, FrmBankDeposit's GetAllAutoNumbers).</summary>
+		private void autw() { this.NewInvoice(); }
 		private void autm() { this.FillDescriptionFooter(); }
 		private void autl() { this.FillDescriptionRows(); }
 		/// <summary>The option box (auqi, value) picks which of the two commands loads the lines
@@ -491,6 +494,8 @@ namespace LorveNia
 		private void auus(bool value) { this.DisplayDetail(this.auqv.Text); }
 		private void aurw() { this.ListBoxLoad(false); }
 
+		// Left empty: dataView2 and dataView3 are views CreateItems makes with no table, which nothing
+		// binds or moves; no piece or sibling shows a step for their position.
 		private void DataView2_PositionChanged(object sender, System.EventArgs e) { }
 		private void DataView3_PositionChanged(object sender, System.EventArgs e) { }
 		/// <summary>The popup list: Enter takes the focused row as a double click does, F4 closes the popup (as the other screens' popup lists).</summary>
