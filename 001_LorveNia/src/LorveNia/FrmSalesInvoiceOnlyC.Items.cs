@@ -483,10 +483,12 @@ namespace LorveNia
 			}
 		}
 		private void auro() { this.DataChanged(); }
-		/// <summary>F5 in the remark box while the number panel (aunj) shows: a new invoice number, with
-		/// .5's NewInvoice (the step of the new-number button, OnNewClick), as the bank screens' F5
-		/// fetches a new number there (FrmBankPayRecRT's awtx, FrmBankDeposit's GetAllAutoNumbers).</summary>
-		private void autw() { this.NewInvoice(); }
+		// Still empty: F5 in the remark box while the panel aunj shows. FrmSalesInvoiceOnly's key handler
+		// of the same shape (fnCode_KeyDown) goes there to its map page (GotoMapPageDetail, while pnlMap
+		// shows), which no file holds either; the new number is a button's step in both screens
+		// (AddButtonClick there, OnNewClick and NewInvoice here). This screen has no map page: aunj is an
+		// empty panel.
+		private void autw() { }
 		private void autm() { this.FillDescriptionFooter(); }
 		private void autl() { this.FillDescriptionRows(); }
 		/// <summary>The option box (auqi, value) picks which of the two commands loads the lines
