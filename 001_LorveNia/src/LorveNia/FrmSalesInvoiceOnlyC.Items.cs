@@ -483,6 +483,11 @@ namespace LorveNia
 			}
 		}
 		private void auro() { this.DataChanged(); }
+		// Still empty: F5 in the remark box while the panel aunj shows. FrmSalesInvoiceOnly's key handler
+		// of the same shape (fnCode_KeyDown) goes there to its map page (GotoMapPageDetail, while pnlMap
+		// shows), which no file holds either; the new number is a button's step in both screens
+		// (AddButtonClick there, OnNewClick and NewInvoice here). This screen has no map page: aunj is an
+		// empty panel.
 		private void autw() { }
 		private void autm() { this.FillDescriptionFooter(); }
 		private void autl() { this.FillDescriptionRows(); }
@@ -491,6 +496,8 @@ namespace LorveNia
 		private void auus(bool value) { this.DisplayDetail(this.auqv.Text); }
 		private void aurw() { this.ListBoxLoad(false); }
 
+		// Left empty: dataView2 and dataView3 are views CreateItems makes with no table, which nothing
+		// binds or moves; no piece or sibling shows a step for their position.
 		private void DataView2_PositionChanged(object sender, System.EventArgs e) { }
 		private void DataView3_PositionChanged(object sender, System.EventArgs e) { }
 		/// <summary>The popup list: Enter takes the focused row as a double click does, F4 closes the popup (as the other screens' popup lists).</summary>
