@@ -64,6 +64,10 @@ namespace LorveNia
 			this.InitializeComponent();
 			this.aqlt = new Popup(this.aqls);
 			this.aqlr = new Popup(this.aqlq);
+			// The record list's keys and double click pick the record (.8's LookupGrid_KeyDown,
+			// LookupGrid_DoubleClick), as FrmSalesInvoiceOnlyC's constructor hooks its popup list's.
+			this.aqls.gridView1.KeyDown += new KeyEventHandler(this.LookupGrid_KeyDown);
+			this.aqls.gridControl1.DoubleClick += new EventHandler(this.LookupGrid_DoubleClick);
 			this.LoadLabel();
 		}
 
@@ -502,8 +506,14 @@ namespace LorveNia
 			}
 			detail.RowFilter = "";
 		}
-		private void ShowExtraInformation() { }
-		private void GotoMapPageDetail() { }
+		/// <summary>At the end of a record's show (.3's ShowDetail): the status bar's record count for the
+		/// page in view (.3's ShowRecordCount), as FrmSalesInvoiceC's show step ends with its record
+		/// count (asv, DisplayRecordCount) at the same place.</summary>
+		private void ShowExtraInformation() { this.ShowRecordCount(); }
+		/// <summary>F5 in the code box while the number panel shows: a new number for the record (.6's
+		/// AddButtonClickA, which nothing else calls), as FrmSalesInvoice's same key gives its new
+		/// number (bzo, _New: the same steps).</summary>
+		private void GotoMapPageDetail() { this.AddButtonClickA(); }
 		// The report steps of PrintInvoice: the invoice data set (aqtd) and the two line layouts (aqre).
 		private void FillInvoice(bool value) { this.DisplayData(value); }
 		private void FillDetail1(bool value) { this.FillData2(value); }
@@ -536,7 +546,10 @@ namespace LorveNia
 				this.BindingContext[this.aqpm].Position = num;
 			}
 		}
-		private void retListTax() { }
+		/// <summary>At the load with records, after the move to the record: its lines and totals are
+		/// read (.3's ShowDetail for the record's code, as .3 calls it after a move), as
+		/// FrmSalesInvoiceOnlyC reads them at the same place (ShowDetails, DisplayDetail).</summary>
+		private void retListTax() { this.ShowDetail(this.txtCode.Text); }
 		/// <summary>At the load with no record: the totals start at zero (.3's ClearTotals), as
 		/// FrmSalesInvoice (bwv) and FrmSalesDCNote (zxf) clear theirs at the same place.</summary>
 		private void addClearRecord() { this.ClearTotals(); }
@@ -561,34 +574,46 @@ namespace LorveNia
 		private void ControlChk_CheckedChanged(object sender, System.EventArgs e) { this.Option_CheckedChanged(sender, e); }
 		private void ControlChk_Enter(object sender, System.EventArgs e) { this.Option_Enter(sender, e); }
 		private void ControlChk_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.Option_KeyPress(sender, e); }
-		private void ControlChk_Leave(object sender, System.EventArgs e) { }
+		// Leaving a check box gives back the colour the load kept (aqlm) after Enter marked it
+		// (Option_Enter), as FrmSalesDCNote (CheckBox_Leave) and FrmPurchaseOrderRG2C (chkField_Leave) do.
+		private void ControlChk_Leave(object sender, System.EventArgs e) { ((System.Windows.Forms.CheckBox)sender).BackColor = this.aqlm; }
 		private void ControlChk_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e) { this.Option_MouseMove(sender, e); }
 		private void BtPayDone_Click(object sender, System.EventArgs e) { }
 		private void TextCon_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.Field_KeyDown(sender, e); }
 		private void TextCon_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.Field_KeyPress(sender, e); }
 		private void PayAmount_Leave(object sender, System.EventArgs e) { }
-		private void TabPgMore_Paint(object sender, System.Windows.Forms.PaintEventArgs e) { }
-		private void PublicDate_DropDown(object sender, System.EventArgs e) { }
+		private void TabPgMore_Paint(object sender, System.Windows.Forms.PaintEventArgs e) { this.PaintTab(sender, e); }
+		// A date's list was opened: its change counts as the user's (SelectCredit sets aqmc, which
+		// InvoiceDate_ValueChanged and TextEntry read), as FrmPurchaseOrderRG2C's DatePicker_DropDown.
+		private void PublicDate_DropDown(object sender, System.EventArgs e) { this.SelectCredit(sender, e); }
 		private void PublicDate_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.asIssueDate_KeyDown(sender, e); }
 		private void ControlCon_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.Field_KeyPress(sender, e); }
 		private void ControlCon_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e) { this.Field_MouseDown(sender, e); }
 		private void ControlCombo_SelectedIndexChanged(object sender, System.EventArgs e) { this.Detail_Validated(sender, e); }
 		private void ControlCombo_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.Detail_KeyDown(sender, e); }
 		private void ControlCombo_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e) { this.Detail_MouseDown(sender, e); }
-		private void Amount_Validated(object sender, System.EventArgs e) { }
-		private void CbAddrType_SelectedIndexChanged(object sender, System.EventArgs e) { }
+		// The amount boxes' and totals' formats (.3's Decimal_TextChanged, Number_TextChanged), as
+		// FrmPurchaseOrderRG2C's designer handlers of these names (txtDecimal_Leave, txtInteger_Leave).
+		private void Amount_Validated(object sender, System.EventArgs e) { this.Decimal_TextChanged(sender, e); }
+		// The address source was chosen: the record's address is taken from it (.6's ButtonEditClick,
+		// by aqrk's index), as FrmSalesInvoiceC's source combo does (ata, FillDeliveryFromSource).
+		private void CbAddrType_SelectedIndexChanged(object sender, System.EventArgs e) { this.ButtonEditClick(sender, e); }
 		private void CbCurrency_SelectedIndexChanged(object sender, System.EventArgs e) { this.ComboEntry(sender, e); }
 		private void Rate_Validated(object sender, System.EventArgs e) { this.Rate_Validating(sender, new System.ComponentModel.CancelEventArgs()); }
-		private void Total_TextChanged(object sender, System.EventArgs e) { }
+		private void Total_TextChanged(object sender, System.EventArgs e) { this.Number_TextChanged(sender, e); }
 		private void FrmSalesInvoiceOnly_Activated(object sender, System.EventArgs e) { }
 		private void FrmSalesInvoiceOnly_Closing(object sender, System.ComponentModel.CancelEventArgs e) { this.AD_SIV_O_FormClosing(sender, e); }
-		private void FrmSalesInvoiceOnly_Shown(object sender, System.EventArgs e) { }
+		// Shown: the layout pass, the tabs shown and the number box selected (.8's ReloadLayout), as
+		// FrmSalesDCNote's Shown (FrmInvoice_Shown) and FrmPurchaseOrderRG2C's (InquiryResize).
+		private void FrmSalesInvoiceOnly_Shown(object sender, System.EventArgs e) { this.ReloadLayout(sender, e); }
 		// FrmMain signals a toolbar command by setting the active screen's BackColor: the toolbar handler.
 		private void FrmSalesInvoiceOnly_BackColorChanged(object sender, System.EventArgs e) { this.tbButton_Click(sender, e); }
 		private void FrmSalesInvoiceOnly_Move(object sender, System.EventArgs e) { }
 		private void TabCtrlWindow_Click(object sender, System.EventArgs e) { this.tabMain_SelectedIndexChanged(sender, e); }
-		private void TxtBranch_Click(object sender, System.EventArgs e) { }
-		private void txtBranch_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { }
+		// The record box's lookup: a click, or F4/Down, opens the record list (.8's LookupEdit_ButtonClick,
+		// LookupEdit_KeyDown), as FrmPurchaseOrderRG2C's number box (InquiryColumnLoad, OnKeyDown_DepartmentNo).
+		private void TxtBranch_Click(object sender, System.EventArgs e) { this.LookupEdit_ButtonClick(sender, e); }
+		private void txtBranch_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.LookupEdit_KeyDown(sender, e); }
 		private void pasteSpecialCode_Click(object sender, System.EventArgs e) { }
 		private void pasteSpecialDesc_Click(object sender, System.EventArgs e) { }
 		private void TxCrTerm_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { }
@@ -596,8 +621,11 @@ namespace LorveNia
 		private void ControlCon_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.Field_KeyDown(sender, e); }
 		private void CbBuyer_SelectedIndexChanged(object sender, System.EventArgs e) { }
 		private void Bt_code_Click(object sender, System.EventArgs e) { }
-		private void Bt_last_doc_Click(object sender, System.EventArgs e) { }
-		private void ETDtDoc_ValueChanged(object sender, System.EventArgs e) { }
+		// The button beside the number: the last numbers to pick from (.8's LastNumberMenu_Click).
+		private void Bt_last_doc_Click(object sender, System.EventArgs e) { this.LastNumberMenu_Click(sender, e); }
+		// The document date: editing starts and the due date follows the terms (.8's InvoiceDate_ValueChanged),
+		// as FrmPurchaseOrderRG2C's dtpDocDate_ValueChanged (OnValueChanged_Date).
+		private void ETDtDoc_ValueChanged(object sender, System.EventArgs e) { this.InvoiceDate_ValueChanged(sender, e); }
 		private void BtCancelM_Click(object sender, System.EventArgs e) { }
 		private void ETDebtor_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.txtCode_KeyDown(sender, e); }
 		private void ETDebtor_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.Field_KeyPress(sender, e); }
