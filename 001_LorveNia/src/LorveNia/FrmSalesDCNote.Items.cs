@@ -1,7 +1,8 @@
 // FrmSalesDCNote's constructor and the methods and handlers its pieces call that no piece holds,
 // written from their callers or joined to the pieces' members of the same work. Its designer piece
 // (zwh) wires handlers under names no piece holds: the form's Load, Activated and Shown go to the
-// pieces' handlers of those events; the others, whose work is in no file, do nothing.
+// pieces' handlers of those events, others to the pieces' handlers that stand in their place in the
+// declaration order; the rest, whose work is in no file, do nothing.
 namespace LorveNia
 {
 	using static LorveNia.LorveNiaEnum;
@@ -81,11 +82,129 @@ namespace LorveNia
 		/// calls), as FrmSalesInvoiceC converts its amounts at the same place (ConvertCurrency) and
 		/// FrmSalesDemoSELMEZA multiplies its totals by the rate there.</summary>
 		private void zyf() { this.ReCalculateTotal(); }
-		// zyj (the save's step before the transaction) and zyk (its ledger step when FrmMain.pbIsUpdateAC
-		// is set): no piece or sibling shows their work, and the siblings' ledger steps use hidden
-		// commands (FrmSalesInvoiceC.UpdateAccountPeriodBalance, FrmSalesInvoiceCan.mwq); they do nothing.
-		private void zyj() { }
-		private void zyk() { }
+		/// <summary>The note's ledger lines that zyj builds and zyk writes: account, its name, debit, credit.</summary>
+		private System.Data.DataTable journalLines;
+		/// <summary>At the save, once the totals are in the home currency (zyf) and before the transaction:
+		/// the note's ledger lines, as FrmPurchaseDCNote builds its note's (CreateJournal, which precedes
+		/// its SaveJournal and UpdateAccountBalance as zyj precedes zyk and zyl). The lines' net amounts
+		/// (r less U, times the rate zny) are summed per line account (19815; a line without one goes to
+		/// the default sales account zod), and the first account takes the gap to the note's net (zns
+		/// less znv, which holds the additional amounts) so the lines balance; the VAT (znv) goes to the
+		/// tax account (zoe) and the total (zns) to the note's account (20189, which the save has set,
+		/// else zof): the defaults FrmSalesInvoiceC posts with (aby, abz, aca, read from the same
+		/// controls). The note posts on the other side of an invoice: the customer is credited and the
+		/// sales and VAT debited; a negative total swaps the sides.</summary>
+		private void zyj()
+		{
+			this.journalLines = new System.Data.DataTable();
+			this.journalLines.Columns.Add("Account", typeof(string));
+			this.journalLines.Columns.Add("AccountName", typeof(string));
+			this.journalLines.Columns.Add("Debit", typeof(double));
+			this.journalLines.Columns.Add("Credit", typeof(double));
+			int position = this.BindingContext[this.zpu].Position;
+			if (position == -1)
+			{
+				return;
+			}
+			System.Collections.Generic.List<string> accounts = new System.Collections.Generic.List<string>();
+			System.Collections.Generic.List<double> amounts = new System.Collections.Generic.List<double>();
+			double sum = 0.0;
+			for (int i = 0; i < this.zmu.Count; i++)
+			{
+				double amount = 0.0;
+				double discount = 0.0;
+				try { amount = (double)this.zmu[i]["r"]; } catch { }
+				try { discount = (double)this.zmu[i]["U"]; } catch { }
+				double net = Convert.ToDouble(Math.Round(Convert.ToDecimal((amount - discount) * this.zny), FrmMain.piDecimal, FrmMain.pMRound));
+				string account = this.zmu[i][bv.axad(19815)].ToString().Trim();
+				if (string.IsNullOrEmpty(account))
+				{
+					account = this.zod;
+				}
+				int index = accounts.IndexOf(account);
+				if (index == -1)
+				{
+					accounts.Add(account);
+					amounts.Add(net);
+				}
+				else
+				{
+					amounts[index] += net;
+				}
+				sum += net;
+			}
+			if (accounts.Count == 0)
+			{
+				accounts.Add(this.zod);
+				amounts.Add(0.0);
+			}
+			amounts[0] = Convert.ToDouble(Math.Round(Convert.ToDecimal(amounts[0] + (this.zns - this.znv) - sum), FrmMain.piDecimal, FrmMain.pMRound));
+			string customer = this.zpu[position][bv.axad(20189)].ToString().Trim();
+			if (string.IsNullOrEmpty(customer))
+			{
+				customer = this.zof;
+			}
+			for (int i = 0; i < accounts.Count; i++)
+			{
+				this.AddJournalLine(accounts[i], amounts[i], 0.0);
+			}
+			if (this.znv != 0.0)
+			{
+				this.AddJournalLine(this.zoe, this.znv, 0.0);
+			}
+			this.AddJournalLine(customer, 0.0, this.zns);
+		}
+		/// <summary>One ledger line; a negative amount goes to the other side.</summary>
+		private void AddJournalLine(string account, double debit, double credit)
+		{
+			if (debit < 0.0 || credit < 0.0)
+			{
+				double swap = -debit;
+				debit = -credit;
+				credit = swap;
+			}
+			this.journalLines.Rows.Add(account, FrmMain.GetAccountName(account), debit, credit);
+		}
+		/// <summary>When accounts are updated (FrmMain.pbIsUpdateAC), inside the open transaction: the
+		/// ledger lines that zyj built are written through zmf, the ledger insert command (SetInsertCommand)
+		/// that the save gives the transaction beside zmh and that no other step runs, with the columns
+		/// FrmPurchaseDCNote's SaveJournal and FrmSalesInvoiceC's posting (DocAmtAndDocCur) write: the form's
+		/// code, the account date, the account and its name, the remark, debit and credit, the note's number
+		/// (zoj, as UpdateMember writes it), and the note's two codes (20400, 18393). A failed line stops
+		/// the save (znd).</summary>
+		private void zyk()
+		{
+			int position = this.BindingContext[this.zpu].Position;
+			if ((this.journalLines == null) || (position == -1))
+			{
+				return;
+			}
+			for (int i = 0; (i < this.journalLines.Rows.Count) && this.znd; i++)
+			{
+				System.Data.DataRow line = this.journalLines.Rows[i];
+				try
+				{
+					this.zmf.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
+					this.zmf.Parameters[bv.axad(61266)].Value = bv.axad(29791);
+					this.zmf.Parameters[bv.axad(49763)].Value = this.zrm.Value.Date;
+					this.zmf.Parameters[bv.axad(61259)].Value = line["Account"];
+					this.zmf.Parameters[bv.axad(61249)].Value = line["AccountName"];
+					this.zmf.Parameters[bv.axad(61311)].Value = this.zrt.Text;
+					this.zmf.Parameters[bv.axad(61281)].Value = line["Debit"];
+					this.zmf.Parameters[bv.axad(61289)].Value = line["Credit"];
+					this.zmf.Parameters[bv.axad(42904)].Value = this.zoj;
+					this.zmf.Parameters[bv.axad(20400)].Value = this.zpu[position][bv.axad(20400)];
+					this.zmf.Parameters[bv.axad(18393)].Value = this.zpu[position][bv.axad(18393)];
+					this.zmf.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+					this.zmf.ExecuteNonQuery();
+				}
+				catch (Exception ex)
+				{
+					this.znd = false;
+					this.zyu(ex.Message);
+				}
+			}
+		}
 		/// <summary>Adds amount to the customer's balances: the current period's column and the two
 		/// other balances of the account's row, inside the open transaction; nothing is written when
 		/// the account has no row. The same step as FrmSalesInvoiceC.UpdateAccountBalance, with its
@@ -157,10 +276,78 @@ namespace LorveNia
 				box.Text = value.ToString(FrmMain.pszNumberF);
 			}
 		}
-		private void zwv() { }
+		/// <summary>The note's number was changed while the note is being added or edited: its changes are
+		/// saved or dropped first (CheckPendingChanges, the .2 member between CancelRecord, zwu, and
+		/// RefreshToolbar, zww, in the declaration order the short names follow).</summary>
+		private void zwv() { this.CheckPendingChanges(); }
 		/// <summary>A key in browse mode: the record goes into edit mode.</summary>
 		private void zwn() { this.EditRecord(); }
-		private void zyt(int index) { }
+		/// <summary>The address source chosen in zrv (ReportNameSelectedIndexChanged; the load gives it the
+		/// same five entries as FrmSalesInvoiceOnly's aqrk): the note's address and contact columns are
+		/// taken from it, as FrmSalesInvoiceOnly's step for its source combo (ButtonEditClick) and
+		/// FrmPurchaseRT's do: 0 copies the chosen customer's row (zpv, the customer combo's list), 1 to 4
+		/// read the customer's row of the source with those screens' (hidden) statements. A note in browse
+		/// mode goes into edit mode first.</summary>
+		private void zyt(int index)
+		{
+			int customer = this.BindingContext[this.zpv].Position;
+			if ((customer == -1) || (this.BindingContext[this.zpu].Position == -1) || (index < 0) || (index > 4))
+			{
+				return;
+			}
+			if (!this.zmy && !this.zmx)
+			{
+				this.zwn();
+			}
+			int[] targets = { 20372, 20449, 20466, 20431, 20443, 20277, 20225 };
+			int[][] sources =
+			{
+				new int[] { 64258, 64318, 64308, 64290, 64292, 64464, 64452 },
+				new int[] { 59306, 59308, 58970, 58960, 58954, 58957, 59002 },
+				new int[] { 59072, 59130, 59120, 59118, 59104, 59035, 59024 },
+				new int[] { 57630, 57616, 57614, 57604, 57662, 57649, 57646 },
+				new int[] { 57780, 57774, 57764, 57426, 57428, 57423, 57412 },
+			};
+			int[] statements = { 0, 637945, 637521, 637481, 637569 };
+			System.Data.DataRowView note = (System.Data.DataRowView)this.BindingContext[this.zpu].Current;
+			if (index == 0)
+			{
+				for (int i = 0; i < targets.Length; i++)
+				{
+					note[bv.axad(targets[i])] = this.zpv[customer][bv.axad(sources[0][i])];
+				}
+			}
+			else
+			{
+				if (FrmMain.ConnectionStd.State == System.Data.ConnectionState.Closed)
+				{
+					FrmMain.ConnectionStd.Open();
+				}
+				using (OdbcCommand command = new OdbcCommand(bv.axad(statements[index]) + this.zpv[customer][bv.axad(18157)].ToString().Trim().Replace("'", "''") + bv.axad(5791), FrmMain.ConnectionStd))
+				{
+					try
+					{
+						using (OdbcDataReader reader = command.ExecuteReader())
+						{
+							if (reader.Read())
+							{
+								for (int i = 0; i < targets.Length; i++)
+								{
+									note[bv.axad(targets[i])] = reader[bv.axad(sources[index][i])];
+								}
+							}
+						}
+					}
+					catch (Exception ex)
+					{
+						this.zyu(ex.Message);
+					}
+				}
+				FrmMain.ConnectionStd.Close();
+			}
+			note.EndEdit();
+			this.znf = true;
+		}
 		private void zza() { this.ShowMissingNumber(); }
 		/// <summary>At the end of the load: the report last used is selected again.</summary>
 		private void zyh() { this.SelectLastReport(); }
@@ -183,35 +370,42 @@ namespace LorveNia
 		private void zyz(object sender, System.EventArgs e) { this.btnAdd7_Click(sender, e); }
 		private void zxg(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.Grid_KeyPress(sender, e); }
 
-		private void zxo(object sender, System.Windows.Forms.KeyPressEventArgs e) { }
-		private void zxv(object sender, System.EventArgs e) { }
-		private void zxu(object sender, System.Windows.Forms.KeyEventArgs e) { }
-		private void zxr(object sender, System.Windows.Forms.KeyPressEventArgs e) { }
-		private void zxw(object sender, System.Windows.Forms.MouseEventArgs e) { }
-		private void zxl(object sender, System.EventArgs e) { }
-		private void zyi(object sender, System.EventArgs e) { }
-		private void zxn(object sender, System.Windows.Forms.KeyPressEventArgs e) { }
-		private void zxm(object sender, System.EventArgs e) { }
+		// The designer's handlers whose short names stand, in the declaration order the short names
+		// follow, where .3's uncalled handlers stand (zxh CodeComboBox_Validated ... zyi
+		// ReportNameSelectedIndexChanged, between the joins zxg Grid_KeyPress, zxk CodeComboBox_Validating,
+		// zxq TextBoxMoveField_KeyDown, zxz..zyd the check box handlers, zye, zyf, zyh), each with the
+		// signature its event needs; zzl is the size handler the load hooks and the activation calls
+		// again (FrmSalesDCNote_Resize, as FrmSalesInvoiceOnly's load and ResizeEnd use its SizeChanged
+		// handler), and zzg the number box's keys (EnforceEnterAsTab: F5 gives its missing numbers).
+		private void zxo(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.AmountTextBox_KeyPress(sender, e); }
+		private void zxv(object sender, System.EventArgs e) { this.TotalGrid_LostFocus(sender, e); }
+		private void zxu(object sender, System.Windows.Forms.KeyEventArgs e) { this.TotalGrid_KeyDown(sender, e); }
+		private void zxr(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.MoneyTextBox_KeyPress(sender, e); }
+		private void zxw(object sender, System.Windows.Forms.MouseEventArgs e) { this.TotalGrid_MouseDown(sender, e); }
+		private void zxl(object sender, System.EventArgs e) { this.NumberTextBox_Leave(sender, e); }
+		private void zyi(object sender, System.EventArgs e) { this.ReportNameSelectedIndexChanged(sender, e); }
+		private void zxn(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.ExchangeRateTextBox_KeyPress(sender, e); }
+		private void zxm(object sender, System.EventArgs e) { this.ExchangeRateTextBox_Enter(sender, e); }
 		private void zyo(object sender, System.EventArgs e) { }
 		private void zyy(object sender, System.EventArgs e) { }
 		// FrmMain signals a toolbar command by setting the active screen's BackColor: the toolbar handler.
 		private void zwm(object sender, System.EventArgs e) { this.ToolbarAction(sender, e); }
 		private void zzo(object sender, System.EventArgs e) { }
-		private void zxh(object sender, System.EventArgs e) { }
+		private void zxh(object sender, System.EventArgs e) { this.CodeComboBox_Validated(sender, e); }
 		private void zzh(object sender, System.EventArgs e) { }
 		private void zyr(object sender, System.Windows.Forms.KeyEventArgs e) { }
 		private void zyq(object sender, System.Windows.Forms.MouseEventArgs e) { }
-		private void zyb(object sender, System.EventArgs e) { }
-		private void zyg(object sender, System.EventArgs e) { }
+		private void zyb(object sender, System.EventArgs e) { this.CheckBox_LostFocus(sender, e); }
+		private void zyg(object sender, System.EventArgs e) { this.DetailGridText_LostFocus(sender, e); }
 		private void zyp(object sender, System.EventArgs e) { }
 		private void zyv(object sender, System.EventArgs e) { }
-		private void zxp(object sender, System.Windows.Forms.KeyPressEventArgs e) { }
-		private void zzg(object sender, System.Windows.Forms.KeyEventArgs e) { }
+		private void zxp(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.PercentTextBox_KeyPress(sender, e); }
+		private void zzg(object sender, System.Windows.Forms.KeyEventArgs e) { this.EnforceEnterAsTab(sender, e); }
 		private void zzj(object sender, System.EventArgs e) { }
-		private void zxt(object sender, System.EventArgs e) { }
+		private void zxt(object sender, System.EventArgs e) { this.DetailGrid_LostFocus(sender, e); }
 		private void zym(object sender, System.EventArgs e) { }
-		private void zxs(object sender, System.Windows.Forms.KeyEventArgs e) { }
-		private void zxx(object sender, System.Windows.Forms.MouseEventArgs e) { }
-		private void zzl(object sender, System.EventArgs e) { }
+		private void zxs(object sender, System.Windows.Forms.KeyEventArgs e) { this.DetailGrid_KeyDown(sender, e); }
+		private void zxx(object sender, System.Windows.Forms.MouseEventArgs e) { this.DetailGrid_MouseDown(sender, e); }
+		private void zzl(object sender, System.EventArgs e) { this.FrmSalesDCNote_Resize(sender, e); }
 	}
 }
