@@ -601,7 +601,24 @@ namespace LorveNia
 		private void CbCurrency_SelectedIndexChanged(object sender, System.EventArgs e) { this.ComboEntry(sender, e); }
 		private void Rate_Validated(object sender, System.EventArgs e) { this.Rate_Validating(sender, new System.ComponentModel.CancelEventArgs()); }
 		private void Total_TextChanged(object sender, System.EventArgs e) { this.Number_TextChanged(sender, e); }
-		private void FrmSalesInvoiceOnly_Activated(object sender, System.EventArgs e) { }
+		/// <summary>Activation (and Enter): the toolbar and the status bar for the page in view (.3's
+		/// tabMain_SelectedIndexChanged), a resize left pending while the main window was maximized
+		/// (aqwt, as the ResizeEnd handler takes it), and the tabs shown, as FrmSalesDCNote's Activated
+		/// (its tab handler RefreshButtonStatus, the pending resize, the tabs) and FrmPurchaseOrderRG2C's
+		/// (aiak) do.</summary>
+		private void FrmSalesInvoiceOnly_Activated(object sender, System.EventArgs e)
+		{
+			this.tabMain_SelectedIndexChanged(sender, e);
+			if (this.aqwt && !FrmMain.pbIsMaximized)
+			{
+				this.aqwt = false;
+				this.FrmSalesInvoiceOnly_SizeChanged(sender, e);
+			}
+			if (!this.aqoz.Visible)
+			{
+				this.aqoz.Visible = true;
+			}
+		}
 		private void FrmSalesInvoiceOnly_Closing(object sender, System.ComponentModel.CancelEventArgs e) { this.AD_SIV_O_FormClosing(sender, e); }
 		// Shown: the layout pass, the tabs shown and the number box selected (.8's ReloadLayout), as
 		// FrmSalesDCNote's Shown (FrmInvoice_Shown) and FrmPurchaseOrderRG2C's (InquiryResize).
