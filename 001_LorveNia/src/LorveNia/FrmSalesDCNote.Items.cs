@@ -386,24 +386,56 @@ namespace LorveNia
 		private void zyi(object sender, System.EventArgs e) { this.ReportNameSelectedIndexChanged(sender, e); }
 		private void zxn(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.ExchangeRateTextBox_KeyPress(sender, e); }
 		private void zxm(object sender, System.EventArgs e) { this.ExchangeRateTextBox_Enter(sender, e); }
-		private void zyo(object sender, System.EventArgs e) { }
+		/// <summary>The currency was chosen by the user (the combo has the focus): a note in browse mode goes
+		/// into edit mode, and the rate (zny) is the currency's selling rate on the working date, 1 when it
+		/// has none, shown in the rate box beside the combo (txtId, which ExchangeRateTextBox_Enter reads
+		/// back), as FrmSalesInvoiceOnly's currency step (ComboEntry, ComboEntryA) and FrmPurchaseDCNote's
+		/// (ComboCurrencyOnSelectedIndexChanged, GetCurrencyRate) do.</summary>
+		private void zyo(object sender, System.EventArgs e)
+		{
+			if (!this.zne || !this.cboCurrencyId.Focused || (this.cboCurrencyId.SelectedValue == null))
+			{
+				return;
+			}
+			if (!this.zmy && !this.zmx)
+			{
+				this.zwn();
+			}
+			this.znf = true;
+			this.zny = FrmMain.GetSellingRate(this.cboCurrencyId.SelectedValue.ToString(), DateTime.Parse(FrmMain.pdDate.ToShortDateString()));
+			if (this.zny == 0)
+			{
+				this.zny = 1;
+			}
+			this.txtId.Text = this.zny.ToString();
+		}
 		private void zyy(object sender, System.EventArgs e) { }
 		// FrmMain signals a toolbar command by setting the active screen's BackColor: the toolbar handler.
 		private void zwm(object sender, System.EventArgs e) { this.ToolbarAction(sender, e); }
 		private void zzo(object sender, System.EventArgs e) { }
 		private void zxh(object sender, System.EventArgs e) { this.CodeComboBox_Validated(sender, e); }
 		private void zzh(object sender, System.EventArgs e) { }
-		private void zyr(object sender, System.Windows.Forms.KeyEventArgs e) { }
-		private void zyq(object sender, System.Windows.Forms.MouseEventArgs e) { }
+		// A key or a click in the number combo marks it touched by the user (znh), which its change
+		// (zxh, CodeComboBox_Validated) reads and validation and page changes clear, as
+		// FrmPurchaseDCNote's combos mark theirs (Combo_KeyDown, Combo_MouseDown) and .3's grid and
+		// total handlers theirs (zng, zni).
+		private void zyr(object sender, System.Windows.Forms.KeyEventArgs e) { this.znh = true; }
+		private void zyq(object sender, System.Windows.Forms.MouseEventArgs e) { this.znh = true; }
 		private void zyb(object sender, System.EventArgs e) { this.CheckBox_LostFocus(sender, e); }
 		private void zyg(object sender, System.EventArgs e) { this.DetailGridText_LostFocus(sender, e); }
-		private void zyp(object sender, System.EventArgs e) { }
+		// A date's list was opened: the date is touched by the user (zng), which its change (zyg, zxt)
+		// reads, as FrmSalesInvoiceOnly's PublicDate_DropDown (SelectCredit) and FrmPurchaseOrderRG2C's
+		// DatePicker_DropDown set the flag their date changes read.
+		private void zyp(object sender, System.EventArgs e) { this.zng = true; }
 		private void zyv(object sender, System.EventArgs e) { }
 		private void zxp(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.PercentTextBox_KeyPress(sender, e); }
 		private void zzg(object sender, System.Windows.Forms.KeyEventArgs e) { this.EnforceEnterAsTab(sender, e); }
 		private void zzj(object sender, System.EventArgs e) { }
 		private void zxt(object sender, System.EventArgs e) { this.DetailGrid_LostFocus(sender, e); }
-		private void zym(object sender, System.EventArgs e) { }
+		// The customer combo's change: a change the user made (zng, set by its keys and mouse, zxs and
+		// zxx) puts a note in browse mode into edit mode (.3's DetailGrid_LostFocus), as
+		// FrmPurchaseDCNote's vendor combo (Combo_SelectedIndexChanged).
+		private void zym(object sender, System.EventArgs e) { this.DetailGrid_LostFocus(sender, e); }
 		private void zxs(object sender, System.Windows.Forms.KeyEventArgs e) { this.DetailGrid_KeyDown(sender, e); }
 		private void zxx(object sender, System.Windows.Forms.MouseEventArgs e) { this.DetailGrid_MouseDown(sender, e); }
 		private void zzl(object sender, System.EventArgs e) { this.FrmSalesDCNote_Resize(sender, e); }
