@@ -574,9 +574,9 @@ namespace LorveNia
 		private void ControlChk_CheckedChanged(object sender, System.EventArgs e) { this.Option_CheckedChanged(sender, e); }
 		private void ControlChk_Enter(object sender, System.EventArgs e) { this.Option_Enter(sender, e); }
 		private void ControlChk_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.Option_KeyPress(sender, e); }
-		// Leaving a check box gives back the colour the load kept (aqlm) after Enter marked it
-		// (Option_Enter), as FrmSalesDCNote (CheckBox_Leave) and FrmPurchaseOrderRG2C (chkField_Leave) do.
-		private void ControlChk_Leave(object sender, System.EventArgs e) { ((System.Windows.Forms.CheckBox)sender).BackColor = this.aqlm; }
+		// Leaving a check box gives back the colour the load kept (aqlm) after Enter marked it (.4's
+		// TextSelect), as FrmSalesDCNote (CheckBox_Leave) and FrmPurchaseOrderRG2C (chkField_Leave) do.
+		private void ControlChk_Leave(object sender, System.EventArgs e) { this.TextSelect(sender, e); }
 		private void ControlChk_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e) { this.Option_MouseMove(sender, e); }
 		private void BtPayDone_Click(object sender, System.EventArgs e) { }
 		private void TextCon_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.Field_KeyDown(sender, e); }
@@ -633,7 +633,9 @@ namespace LorveNia
 		private void txtBranch_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.LookupEdit_KeyDown(sender, e); }
 		private void pasteSpecialCode_Click(object sender, System.EventArgs e) { }
 		private void pasteSpecialDesc_Click(object sender, System.EventArgs e) { }
-		private void TxCrTerm_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { }
+		// The terms box's keys: Delete marks the record changed, Enter, Down and Up move on (.3's
+		// uncalled text box handler asSIV_KeyDown).
+		private void TxCrTerm_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.asSIV_KeyDown(sender, e); }
 		private void ETWarCode_SelectedIndexChanged(object sender, System.EventArgs e) { this.comboBoxPaymentCode_SelectedIndexChanged(sender, e); }
 		private void ControlCon_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.Field_KeyDown(sender, e); }
 		private void CbBuyer_SelectedIndexChanged(object sender, System.EventArgs e) { }
