@@ -92,8 +92,9 @@ namespace LorveNia
 		/// less znv, which holds the additional amounts) so the lines balance; the VAT (znv) goes to the
 		/// tax account (zoe) and the total (zns) to the note's account (20189, which the save has set,
 		/// else zof): the defaults FrmSalesInvoiceC posts with (aby, abz, aca, read from the same
-		/// controls). The note posts on the other side of an invoice: the customer is credited and the
-		/// sales and VAT debited; a negative total swaps the sides.</summary>
+		/// controls). The customer's line goes on the credit side (61289) and the sales and VAT lines on
+		/// the debit side (61281), as FrmSalesInvoiceC's posting places them and the mirror of
+		/// FrmPurchaseDCNote's note (vendor debited, goods credited); a negative amount swaps the sides.</summary>
 		private void zyj()
 		{
 			this.journalLines = new System.Data.DataTable();
