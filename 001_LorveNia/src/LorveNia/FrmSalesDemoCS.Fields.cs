@@ -32,7 +32,7 @@ namespace LorveNia
 		private CheckBox checkBox1, chkCustomer, chkLocation, pos, ptb, ptd;
 		private Color checkBoxBackColor, formBackColor, pit, piu;
 		private GridColumn colBalance, colBalanceCustomer, colBalanceDate, colBalanceDeliveryNo, colBalanceReference, colCustomField, colDeliveryDate, colDeliveryItemCode, colDeliveryNo, colDeliveryQuantity;
-		private GridColumn colErrorCheck, colInvoiceNo, colItemCode, colItemDescription, colItemNo, colLocation, colLocationRemain, colOrderAlertQuantity, colOrderCost, colOrderDiscount;
+		private GridColumn colInvoiceNo, colItemCode, colItemDescription, colItemNo, colLocation, colLocationRemain, colOrderAlertQuantity, colOrderCost, colOrderDiscount;
 		private GridColumn colOrderItemCode, colOrderLocation, colOrderMemo, colOrderNo, colOrderPrice, colOrderPrinted, colOrderStockOnHand, colOrderTaxExempt, colOrderTaxable, colOrderUnit;
 		private GridColumn colPrice, colPurchaseCost, colQuantity, colQuantityRemain, colSalesCurrency, colSalesCurrency2, colShipAlertQuantity, colShipBatch, colShipDiscount, colShipEstimate;
 		private GridColumn colShipInvoiceNo, colShipLocation, colShipMemo, colShipNo, colShipOrderQuantity, colShipPrinted, colShipShippedQuantity, colShipStockOnHand, colShipTaxExempt, colShipTaxable;
@@ -42,27 +42,27 @@ namespace LorveNia
 		private OdbcCommand phj, phl, phn, pho, php, phr, phs, pht, phu, phv;
 		private OdbcCommand phx, phy, phz, pia, pib, pic, pid, pie, pif, pii;
 		private OdbcCommand pij, pik, pil, pim, pin, pio, pip;
-		private dsCommon commonData, pmv;
-		private OdbcDataReader dataReader, piq;
+		private dsCommon pmv;
+		private OdbcDataReader piq;
 		private DateTimePicker dtpCurrentDate, dtpInvoiceDate, ptc, ptk;
-		private GeneralPurpose generalPurpose, piz;
-		private GridCheckMarksSR gridCheckMarks, pja;
-		private GridView gridViewDelivery, gridViewErrors, gridViewInventory, gridViewOrderItems, gridViewSales, gridViewShipmentItems, gridViewVolumeDiscount;
-		private GroupBox groupBox2, groupBox4, grpExchangeRate, pnh;
-		private HelpProvider helpProvider, pmq;
-		private dsInventory inventoryData, pnf;
+		private GeneralPurpose piz = new GeneralPurpose();
+		private GridCheckMarksSR pja;
+		private GridView gridViewDelivery, gridViewInventory, gridViewOrderItems, gridViewSales, gridViewShipmentItems, gridViewVolumeDiscount;
+		private GroupBox groupBox2, groupBox4, pnh;
+		private HelpProvider pmq;
+		private dsInventory pnf;
 		private bool isInitialized, isLoading, needsResize, pendingRefresh, pjb, pjc, pjd, pje, pjf, pjg;
 		private bool pjh, pji, pjj, pjk, pjl, pjm, pjn, pjo, pjp, pjq;
 		private bool pjr, pjs, pjt, pju, pjv, pkt, pvk, pvq;
-		private Label lblAddress, lblAddressInfo, lblAttach, lblAttention, lblAutoPrint, lblBalance, lblCity, lblContactHeader, lblCountry, lblCreditHeader;
-		private Label lblCurrency, lblCustomer, lblCustomerHeader, lblCustomerReference, lblDate, lblEmail, lblFax, lblGrossTotal, lblGrossTotal2, lblGrossTotal3;
+		private Label lblAddress, lblAddressInfo, lblAttach, lblAttention, lblAutoPrint, lblBalance, lblCity, lblCountry;
+		private Label lblCurrency, lblCustomer, lblCustomerReference, lblDate, lblEmail, lblFax, lblGrossTotal, lblGrossTotal2, lblGrossTotal3;
 		private Label lblInventoryTotal, lblInventoryTotal2, lblInvoice, lblInvoiceNo, lblInvoiceTitle, lblItemCount, lblPhone, lblPostDate, lblPrice, lblPurchaseCost;
-		private Label lblReference, lblSales, lblState, lblStatusHeader, lblSystemDate, lblTaxID, lblZipCode, pmw, pmx, pmy;
+		private Label lblReference, lblSales, lblState, lblSystemDate, lblTaxID, lblZipCode, pmw, pmx, pmy;
 		private Label pmz, pod, poe, pof, pog, poh, poi, poj, pok, pol;
 		private Label pom, pon, poo, pop, poq, por, pox, ppd, pte, ptf;
 		private Label ptg, ptj, ptn, puc;
 		private ErrorProvider pgk;
-		private DevExpress.XtraReports.UI.XtraReport pgm, report;
+		private DevExpress.XtraReports.UI.XtraReport pgm;
 		private LorveNiaEnum.RefreshToolbarText pis, toolbarState;
 		private DataView piv, pna, pnb, pnc, pnd, pne, png, pou, pov, ppb;
 		private DataView ppe, ppg, ppj, ppk, ppl, ppn, ppo, pqn, ptr, puw;
@@ -70,15 +70,14 @@ namespace LorveNia
 		private DataRowView piw;
 		private Popup piy;
 		private int pjw, pjx, pjy, pjz, pka, pkb, pkc, pkd, pke, pkf;
-		private int pvo, savedLocations, savedSizes;
-		private DataView gridControlErrors;
+		private int pvo;
 		private RepositoryItemCustomGridLookUpEdit gridControlSales;
 		private double pkp, pks, pku, taxRate;
 		private double pkg, pkh, pki, pkj, pkk, pkl, pkm, pkn, pko, pkq;
 		private double pkr, pvp;
 		private object pkv;
 		private DialogResult pln;
-		private TabControl pmr, tabMain;
+		private TabControl pmr;
 		private TabPage pms, pmt, ppa, tabPageShipment;
 		private AccPanel pmu, pnlMain, ppf, pph;
 		private TextBox pni, pnj, pnk, pnl, pnm, pnn, pno, pnr, pns, pnt;
@@ -98,7 +97,7 @@ namespace LorveNia
 		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit pqi, pqk, pqm, prm, psf, psr, pst, psw, ptq, ptv;
 		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit ptx, ptz, pul, pun, repositoryAllocation, repositoryBatch, repositoryCustomer, repositoryDepartment, repositoryDepartment2, repositoryEmployee;
 		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryLocation, repositoryOrderDepartment, repositoryPopup, repositorySerialNumber, repositoryShipDepartment, repositorySymbol, repositoryTerritory, repositoryTerritory2, repositoryUnit;
-		private DevExpress.XtraTab.XtraTabControl pqs, tabDetails;
+		private DevExpress.XtraTab.XtraTabControl pqs;
 		private DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit prk, psd;
 		private DevExpress.XtraEditors.Repository.RepositoryItemDateEdit prr, psn;
 		private DevExpress.XtraTab.XtraTabPage pru, xtraTabPage1;
@@ -106,7 +105,7 @@ namespace LorveNia
 		private ListBox psz;
 		private ContextMenuStrip pue, puy;
 		private System.ComponentModel.Container puf;
-		private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit puq, repositoryErrorCheck;
+		private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit puq;
 		private ToolStripMenuItem pux, puz, pva, pvj;
 		private RepositoryItemCustomGridLookUpEdit pvb;
 		private DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit pvc;
@@ -138,5 +137,44 @@ namespace LorveNia
 		/// <summary>The price level popup: the obfuscated pieces call it pix, FrmSalesDemoCS.cs priceLevelPopup.</summary>
 		private PopupDataGridUM pix = new PopupDataGridUM();
 		private PopupDataGridUM priceLevelPopup { get { return pix; } }
+
+		// FrmSalesDemoCS.cs (the load and LoadLabel, named in words) names the designer's objects in words;
+		// each word name is the short-named object that plays its part (by type, DataSet and wiring).
+		/// <summary>The screen's one GeneralPurpose (piz), which qal and the load both use.</summary>
+		private GeneralPurpose generalPurpose { get { return piz; } }
+		/// <summary>The designer's only dsCommon and dsInventory.</summary>
+		private dsCommon commonData { get { return pmv; } }
+		private dsInventory inventoryData { get { return pnf; } }
+		/// <summary>
+		/// The error list's check marks (GridCheckMarksSR(view, field, check editor, column, view's rows)):
+		/// the designer's only check editor puq is the edit of column pup ("Check") of view puj, the
+		/// view of grid pui, whose rows are pou; pja is the marks object that .7 clears and sets.
+		/// </summary>
+		private GridCheckMarksSR gridCheckMarks { get { return pja; } set { pja = value; } }
+		private GridView gridViewErrors { get { return puj; } }
+		private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryErrorCheck { get { return puq; } }
+		private GridColumn colErrorCheck { get { return pup; } }
+		private DataView gridControlErrors { get { return pou; } }
+		/// <summary>
+		/// The four column-head labels over the item entry (pmw, pmx, pmy, pmz: the designer's only labels
+		/// drawn as heads, in Highlight with a border) that the load colours as buttons; taken in the
+		/// order both name them (weaker evidence: the load treats the four alike).
+		/// </summary>
+		private Label lblCustomerHeader { get { return pmw; } }
+		private Label lblCreditHeader { get { return pmx; } }
+		private Label lblContactHeader { get { return pmy; } }
+		private Label lblStatusHeader { get { return pmz; } }
+		/// <summary>The third group box of the payment page, beside groupBox2 and groupBox4.</summary>
+		private GroupBox grpExchangeRate { get { return pnh; } }
+		/// <summary>The screen's report (pgm, which .6 and .11 create too).</summary>
+		private DevExpress.XtraReports.UI.XtraReport report { get { return pgm; } set { pgm = value; } }
+		/// <summary>The designer's only HelpProvider, TabControl and XtraTabControl; the screen's one reader.</summary>
+		private HelpProvider helpProvider { get { return pmq; } }
+		private TabControl tabMain { get { return pmr; } }
+		private DevExpress.XtraTab.XtraTabControl tabDetails { get { return pqs; } }
+		private OdbcDataReader dataReader { get { return piq; } set { piq = value; } }
+		/// <summary>LoadLabel's ControlsSizeSave(this, width, height): the form's design width and height pjz, pjy.</summary>
+		private int savedSizes { get { return pjz; } }
+		private int savedLocations { get { return pjy; } }
 	}
 }

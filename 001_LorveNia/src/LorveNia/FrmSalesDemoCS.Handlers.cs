@@ -8,6 +8,26 @@ namespace LorveNia
 	// own name (paired by the order the pieces declare them in), the call goes there.
 	public partial class FrmSalesDemoCS
 	{
+		/// <summary>
+		/// As FrmSalesDemo's: the splash shows while the designer's controls are made (the load moves
+		/// its progress on and disposes it), then InitializeComponent creates them. (FrmSalesDemo's
+		/// constructor also runs its LoadLabel; this screen's LoadLabel names labels that its designer
+		/// has no counterpart for, and nothing calls it.)
+		/// </summary>
+		public FrmSalesDemoCS()
+		{
+			splash = new FrmSplash();
+			splash.Show();
+			Application.DoEvents();
+			FrmSplash.piProgress = 5;
+			splash.Refresh();
+			InitializeComponent();
+			// As FrmSalesDemo records its size after InitializeComponent: the designer's width and height,
+			// from which qal (ControlsSizeGet) scales the layout and the closing (SaveFormState) saves it.
+			pjz = this.Width;
+			pjy = this.Height;
+		}
+
 		/// <summary>Editing follows whether there is an invoice to show (SetGridEnabled).</summary>
 		private void EnableEditing(bool enabled)
 		{
