@@ -18,15 +18,14 @@ namespace LorveNia
 		private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit TextQuantityBac, pqx, pqz, prb, prd, prg, pri, pro, prq, prt;
 		private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit prz, psb, psh, psj, psl, psp, pub;
 		private ArrayList accountList = new ArrayList(), allocationList = new ArrayList(), batchList = new ArrayList(), carrierList = new ArrayList(), customerList = new ArrayList(), departmentList = new ArrayList(), departmentList1 = new ArrayList(), departmentList2 = new ArrayList(), departmentList3 = new ArrayList(), departmentList4 = new ArrayList();
-		private ArrayList discountList = new ArrayList(), employeeList = new ArrayList(), locationList = new ArrayList(), periodList = new ArrayList(), periodListCopy = new ArrayList(), plo = new ArrayList(), plp = new ArrayList(), plr = new ArrayList(), plx = new ArrayList(), plz = new ArrayList();
+		private ArrayList discountList = new ArrayList(), employeeList = new ArrayList(), locationList = new ArrayList(), plo = new ArrayList(), plp = new ArrayList(), plr = new ArrayList(), plx = new ArrayList(), plz = new ArrayList();
 		private ArrayList pmc = new ArrayList(), pmd = new ArrayList(), pme = new ArrayList(), pmf = new ArrayList(), pmg = new ArrayList(), pmi = new ArrayList(), pmo = new ArrayList(), pmp = new ArrayList(), priceLevelList = new ArrayList(), serialNumberList = new ArrayList();
 		private ArrayList shippingMethodList = new ArrayList(), symbolList = new ArrayList(), symbolListCopy = new ArrayList(), territoryList = new ArrayList(), unitList = new ArrayList();
-		private DevExpress.XtraEditors.LookUpEdit accountSelector;
-		private string alertQtySetting, controlAllocation, controlAmount1, controlAmountType, controlCloseDate, controlCustomer, controlTerritory, controlTransID, periodField, pkw;
+		private string alertQtySetting, controlAllocation, controlAmount1, controlAmountType, controlCloseDate, controlCustomer, controlTerritory, controlTransID, pkw;
 		private string pkx, pky, pld, ple, plf, plh, pli, plj, plk, pll;
 		private string plm, pvn;
 		private Button btnEdit, btnPrint, btnSelectCustomer, ppi, ppq, psy, pta, pug, put;
-		private ComboBox cboAccount, cboCarrier, cboDiscount, cboInvoiceNo, cboPaymentMethod, cboPeriod, cboPriceLevel, cboShippingMethod, cboSymbol, pnp;
+		private ComboBox cboAccount, cboCarrier, cboDiscount, cboPaymentMethod, cboPriceLevel, cboShippingMethod, cboSymbol, pnp;
 		private ComboBox pnq, poa, pob, pot, pow, poz, ppc, ppr, pps, pth;
 		private ComboBox pud;
 		private CheckBox checkBox1, chkCustomer, chkLocation, pos, ptb, ptd;
@@ -37,17 +36,17 @@ namespace LorveNia
 		private GridColumn colPrice, colPurchaseCost, colQuantity, colQuantityRemain, colSalesCurrency, colSalesCurrency2, colShipAlertQuantity, colShipBatch, colShipDiscount, colShipEstimate;
 		private GridColumn colShipInvoiceNo, colShipLocation, colShipMemo, colShipNo, colShipOrderQuantity, colShipPrinted, colShipShippedQuantity, colShipStockOnHand, colShipTaxExempt, colShipTaxable;
 		private GridColumn colShipUnit, colTaxExempt, colTotalCost, colUnit, colVolDisItemCode, colVolDisNo, colVolDisNumber, colVolDisPrice;
-		private OdbcCommand command, pgn, pgo, pgq, pgr, pgs, pgt, pgu, pgv, pgw;
-		private OdbcCommand pgy, pgz, pha, phb, phd, phe, phf, phg, phh, phi;
-		private OdbcCommand phj, phl, phn, pho, php, phr, phs, pht, phu, phv;
-		private OdbcCommand phx, phy, phz, pia, pib, pic, pid, pie, pif, pii;
-		private OdbcCommand pij, pik, pil, pim, pin, pio, pip;
+		// No piece creates the commands: they are created here, as FrmSalesDemo.Fields creates its own.
+		private OdbcCommand pgn = new OdbcCommand(), pgo = new OdbcCommand(), pgq = new OdbcCommand(), pgr = new OdbcCommand(), pgs = new OdbcCommand(), pgt = new OdbcCommand(), pgu = new OdbcCommand(), pgv = new OdbcCommand(), pgw = new OdbcCommand();
+		private OdbcCommand pgy = new OdbcCommand(), pgz = new OdbcCommand(), pha = new OdbcCommand(), phb = new OdbcCommand(), phd = new OdbcCommand(), phe = new OdbcCommand(), phf = new OdbcCommand(), phg = new OdbcCommand(), phh = new OdbcCommand(), phi = new OdbcCommand();
+		private OdbcCommand phj = new OdbcCommand(), phl = new OdbcCommand(), phn = new OdbcCommand(), pho = new OdbcCommand(), php = new OdbcCommand(), phr = new OdbcCommand(), phs = new OdbcCommand(), pht = new OdbcCommand(), phu = new OdbcCommand(), phv = new OdbcCommand();
+		private OdbcCommand phx = new OdbcCommand(), phy = new OdbcCommand(), phz = new OdbcCommand(), pia = new OdbcCommand(), pib = new OdbcCommand(), pic = new OdbcCommand(), pid = new OdbcCommand(), pie = new OdbcCommand(), pif = new OdbcCommand(), pii = new OdbcCommand();
+		private OdbcCommand pij = new OdbcCommand(), pik = new OdbcCommand(), pil = new OdbcCommand(), pim = new OdbcCommand(), pin = new OdbcCommand(), pio = new OdbcCommand(), pip = new OdbcCommand();
 		private dsCommon pmv;
 		private OdbcDataReader piq;
-		private DateTimePicker dtpCurrentDate, dtpInvoiceDate, ptc, ptk;
+		private DateTimePicker ptc, ptk;
 		private GeneralPurpose piz = new GeneralPurpose();
 		private GridCheckMarksSR pja;
-		private GridView gridViewDelivery, gridViewInventory, gridViewOrderItems, gridViewSales, gridViewShipmentItems, gridViewVolumeDiscount;
 		private GroupBox groupBox2, groupBox4, pnh;
 		private HelpProvider pmq;
 		private dsInventory pnf;
@@ -63,22 +62,20 @@ namespace LorveNia
 		private Label ptg, ptj, ptn, puc;
 		private ErrorProvider pgk;
 		private DevExpress.XtraReports.UI.XtraReport pgm;
-		private LorveNiaEnum.RefreshToolbarText pis, toolbarState;
+		private LorveNiaEnum.RefreshToolbarText pis;
 		private DataView piv, pna, pnb, pnc, pnd, pne, png, pou, pov, ppb;
 		private DataView ppe, ppg, ppj, ppk, ppl, ppn, ppo, pqn, ptr, puw;
-		private DataView salesList, volumeDiscountView;
 		private DataRowView piw;
 		private Popup piy;
 		private int pjw, pjx, pjy, pjz, pka, pkb, pkc, pkd, pke, pkf;
 		private int pvo;
-		private RepositoryItemCustomGridLookUpEdit gridControlSales;
 		private double pkp, pks, pku, taxRate;
 		private double pkg, pkh, pki, pkj, pkk, pkl, pkm, pkn, pko, pkq;
 		private double pkr, pvp;
 		private object pkv;
 		private DialogResult pln;
 		private TabControl pmr;
-		private TabPage pms, pmt, ppa, tabPageShipment;
+		private TabPage pms, pmt, ppa;
 		private AccPanel pmu, pnlMain, ppf, pph;
 		private TextBox pni, pnj, pnk, pnl, pnm, pnn, pno, pnr, pns, pnt;
 		private TextBox pnu, pnv, pnw, pnx, pny, pnz, poc, poy, pqo, pqp;
@@ -114,7 +111,7 @@ namespace LorveNia
 		private System.IO.MemoryStream pvl, pvm;
 		private DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo pvr;
 		private FrmSplash splash;
-		private ToolTip toolTip;
+		private ToolTip toolTip = new ToolTip();
 
 		private ArrayList priceLevelList1 = new ArrayList(), priceLevelList2 = new ArrayList(), priceLevelList3 = new ArrayList();
 
@@ -176,5 +173,42 @@ namespace LorveNia
 		/// <summary>LoadLabel's ControlsSizeSave(this, width, height): the form's design width and height pjz, pjy.</summary>
 		private int savedSizes { get { return pjz; } }
 		private int savedLocations { get { return pjy; } }
+		/// <summary>
+		/// The report list: .11 fills plo by SetComboBoxRep(plm, plo) and binds pot to it, .3 deletes a
+		/// report from plo, its copy plp and pot, as the load fills periodList by its field name, copies
+		/// it and binds cboPeriod.
+		/// </summary>
+		private ArrayList periodList { get { return plo; } set { plo = value; } }
+		private ArrayList periodListCopy { get { return plp; } set { plp = value; } }
+		private string periodField { get { return plm; } set { plm = value; } }
+		private ComboBox cboPeriod { get { return pot; } }
+		/// <summary>The document list: the number box pth is bound to pnb (dsInventory.Sales) by "No".</summary>
+		private DataView salesList { get { return pnb; } }
+		private ComboBox cboInvoiceNo { get { return pth; } }
+		/// <summary>The document's two dates: .3 sets ptc, then ptk, to the working date when there is no document, as the load sets dtpInvoiceDate, then dtpCurrentDate.</summary>
+		private DateTimePicker dtpInvoiceDate { get { return ptc; } }
+		private DateTimePicker dtpCurrentDate { get { return ptk; } }
+		/// <summary>The designer's only lookup editor (psx, a bk), which the load enables when there is no document.</summary>
+		private DevExpress.XtraEditors.LookUpEdit accountSelector { get { return psx; } }
+		/// <summary>The designer's only volume-discount view (ppo, on dsCommon.InventoryVolDis), which the load sorts.</summary>
+		private DataView volumeDiscountView { get { return ppo; } }
+		/// <summary>The toolbar state that the pieces pass to RefreshToolbar (pis).</summary>
+		private LorveNiaEnum.RefreshToolbarText toolbarState { get { return pis; } set { pis = value; } }
+		/// <summary>The read command: qaw reads through pgn on the connection that the load gives it.</summary>
+		private OdbcCommand command { get { return pgn; } }
+		/// <summary>
+		/// The grids' views: the item lookup pvb (the designer's only RepositoryItemCustomGridLookUpEdit)
+		/// and its view pvd; the two pages of tabDetails (pqs), xtraTabPage1 with the order lines'
+		/// view pqu and pru with the shipment's view prw (both on the lines piv); the inventory page's
+		/// grid ppt with its views ppy and ppu; pts's view ptt, whose last column is the price.
+		/// </summary>
+		private RepositoryItemCustomGridLookUpEdit gridControlSales { get { return pvb; } }
+		private GridView gridViewSales { get { return pvd; } }
+		private GridView gridViewOrderItems { get { return pqu; } }
+		private GridView gridViewShipmentItems { get { return prw; } }
+		private DevExpress.XtraTab.XtraTabPage tabPageShipment { get { return pru; } }
+		private GridView gridViewInventory { get { return ppy; } }
+		private GridView gridViewDelivery { get { return ppu; } }
+		private GridView gridViewVolumeDiscount { get { return ptt; } }
 	}
 }
