@@ -29,13 +29,13 @@ namespace LorveNia
 		private ComboBox pnq, poa, pob, pot, pow, poz, ppc, ppr, pps, pth;
 		private ComboBox pud;
 		private CheckBox checkBox1, chkCustomer, chkLocation, pos, ptb, ptd;
-		private Color checkBoxBackColor, formBackColor, pit, piu;
+		private Color pit, piu;
 		private GridColumn colBalance, colBalanceCustomer, colBalanceDate, colBalanceDeliveryNo, colBalanceReference, colCustomField, colDeliveryDate, colDeliveryItemCode, colDeliveryNo, colDeliveryQuantity;
 		private GridColumn colInvoiceNo, colItemCode, colItemDescription, colItemNo, colLocation, colLocationRemain, colOrderAlertQuantity, colOrderCost, colOrderDiscount;
-		private GridColumn colOrderItemCode, colOrderLocation, colOrderMemo, colOrderNo, colOrderPrice, colOrderPrinted, colOrderStockOnHand, colOrderTaxExempt, colOrderTaxable, colOrderUnit;
+		private GridColumn colOrderItemCode, colOrderLocation, colOrderMemo, colOrderNo, colOrderPrinted, colOrderStockOnHand, colOrderTaxExempt, colOrderTaxable, colOrderUnit;
 		private GridColumn colPrice, colPurchaseCost, colQuantity, colQuantityRemain, colSalesCurrency, colSalesCurrency2, colShipAlertQuantity, colShipBatch, colShipDiscount, colShipEstimate;
 		private GridColumn colShipInvoiceNo, colShipLocation, colShipMemo, colShipNo, colShipOrderQuantity, colShipPrinted, colShipShippedQuantity, colShipStockOnHand, colShipTaxExempt, colShipTaxable;
-		private GridColumn colShipUnit, colTaxExempt, colTotalCost, colUnit, colVolDisItemCode, colVolDisNo, colVolDisNumber, colVolDisPrice;
+		private GridColumn colShipUnit, colTaxExempt, colTotalCost, colUnit;
 		// No piece creates the commands: they are created here, as FrmSalesDemo.Fields creates its own.
 		private OdbcCommand pgn = new OdbcCommand(), pgo = new OdbcCommand(), pgq = new OdbcCommand(), pgr = new OdbcCommand(), pgs = new OdbcCommand(), pgt = new OdbcCommand(), pgu = new OdbcCommand(), pgv = new OdbcCommand(), pgw = new OdbcCommand();
 		private OdbcCommand pgy = new OdbcCommand(), pgz = new OdbcCommand(), pha = new OdbcCommand(), phb = new OdbcCommand(), phd = new OdbcCommand(), phe = new OdbcCommand(), phf = new OdbcCommand(), phg = new OdbcCommand(), phh = new OdbcCommand(), phi = new OdbcCommand();
@@ -50,9 +50,9 @@ namespace LorveNia
 		private GroupBox groupBox2, groupBox4, pnh;
 		private HelpProvider pmq;
 		private dsInventory pnf;
-		private bool isInitialized, isLoading, needsResize, pendingRefresh, pjb, pjc, pjd, pje, pjf, pjg;
+		private bool isInitialized, needsResize, pendingRefresh, pjb, pjc, pjd, pje, pjf, pjg;
 		private bool pjh, pji, pjj, pjk, pjl, pjm, pjn, pjo, pjp, pjq;
-		private bool pjr, pjs, pjt, pju, pjv, pkt, pvk, pvq;
+		private bool pjr, pjs, pjt = true, pju, pjv, pkt, pvk, pvq;
 		private Label lblAddress, lblAddressInfo, lblAttach, lblAttention, lblAutoPrint, lblBalance, lblCity, lblCountry;
 		private Label lblCurrency, lblCustomer, lblCustomerReference, lblDate, lblEmail, lblFax, lblGrossTotal, lblGrossTotal2, lblGrossTotal3;
 		private Label lblInventoryTotal, lblInventoryTotal2, lblInvoice, lblInvoiceNo, lblInvoiceTitle, lblItemCount, lblPhone, lblPostDate, lblPrice, lblPurchaseCost;
@@ -200,7 +200,8 @@ namespace LorveNia
 		/// The grids' views: the item lookup pvb (the designer's only RepositoryItemCustomGridLookUpEdit)
 		/// and its view pvd; the two pages of tabDetails (pqs), xtraTabPage1 with the order lines'
 		/// view pqu and pru with the shipment's view prw (both on the lines piv); the inventory page's
-		/// grid ppt with its views ppy and ppu; pts's view ptt, whose last column is the price.
+		/// grid ppt with its views ppy and ppu; and, the one left, pts's view ptt. (As FrmSalesDemo's load
+		/// sets the font of its item lookup's view first, and its photo column is that view's.)
 		/// </summary>
 		private RepositoryItemCustomGridLookUpEdit gridControlSales { get { return pvb; } }
 		private GridView gridViewSales { get { return pvd; } }
@@ -210,5 +211,24 @@ namespace LorveNia
 		private GridView gridViewInventory { get { return ppy; } }
 		private GridView gridViewDelivery { get { return ppu; } }
 		private GridView gridViewVolumeDiscount { get { return ptt; } }
+		/// <summary>
+		/// The item lookup view's columns (pvd: pve, pvf, pvg, and the picture column pvh, which the load
+		/// shows when pictures are on, as FrmSalesDemo's load shows its lookup's photo column), in order.
+		/// </summary>
+		private GridColumn colVolDisNo { get { return pve; } }
+		private GridColumn colVolDisItemCode { get { return pvf; } }
+		private GridColumn colVolDisNumber { get { return pvg; } }
+		private GridColumn colVolDisPrice { get { return pvh; } }
+		/// <summary>The order lines' price column (pra, "Price"), not editable without the price right.</summary>
+		private GridColumn colOrderPrice { get { return pra; } }
+		/// <summary>
+		/// The pieces are declared in FrmSalesDemo's order (reader, toolbar state, two colours, lines
+		/// view, row, popup, GeneralPurpose, check marks, ...): FrmSalesDemo's load keeps the form's and
+		/// checkBox1's colours (ardv, ardw) as this one does, which .3 and .5 put back (pit, piu); its
+		/// last step clears the flag that its layout step waits for (aret, initially set), here pjt, which qal waits for.
+		/// </summary>
+		private Color formBackColor { get { return pit; } set { pit = value; } }
+		private Color checkBoxBackColor { get { return piu; } set { piu = value; } }
+		private bool isLoading { get { return pjt; } set { pjt = value; } }
 	}
 }
