@@ -76,7 +76,7 @@ namespace LorveNia
 		private DialogResult pln;
 		private TabControl pmr;
 		private TabPage pms, pmt, ppa;
-		private AccPanel pmu, pnlMain, ppf, pph;
+		private AccPanel pmu, ppf, pph;
 		private TextBox pni, pnj, pnk, pnl, pnm, pnn, pno, pnr, pns, pnt;
 		private TextBox pnu, pnv, pnw, pnx, pny, pnz, poc, poy, pqo, pqp;
 		private TextBox pqq, pqr, pti, pto, puh, txtDiscount1, txtDiscount2, txtDiscount3, txtDiscount4, txtDiscount5;
@@ -230,5 +230,7 @@ namespace LorveNia
 		private Color formBackColor { get { return pit; } set { pit = value; } }
 		private Color checkBoxBackColor { get { return piu; } set { piu = value; } }
 		private bool isLoading { get { return pjt; } set { pjt = value; } }
+		/// <summary>The first page's panel (pmu), which the load brings to the front, as FrmSalesDemo's load brings its Panel1.</summary>
+		private AccPanel pnlMain { get { return pmu; } }
 	}
 }
