@@ -193,7 +193,8 @@ namespace LorveNia
 		private bool fm_AddNew;
 		private bool fm_AddNewParent;
 		private OdbcCommand cmdUpdateLastPrice = new OdbcCommand();
-		private bool isSaveOk;
+		// The save's flag under .8's name: .6's fm_IsSaveOK (SaveRecord sets it, HandleSaveError clears it).
+		private bool isSaveOk { get => this.fm_IsSaveOK; set => this.fm_IsSaveOK = value; }
 		private OdbcCommand cmdInsertLastPrice = new OdbcCommand();
 		private DataView dvItems = new DataView();
 		private double costAmount;
@@ -238,9 +239,11 @@ namespace LorveNia
 		private OdbcCommand cmdDeleteRelated = new OdbcCommand();
 		private OdbcCommand cmdGetLastPrice = new OdbcCommand();
 		private bool postingFlag;
-		private GridView gvSerial = new GridView();
-		private GridView gvSubDetail = new GridView();
-		private ArrayList dvSubDetail = new ArrayList();
+		// The serial panel's grid view (ana) and the compound panel's view and rows (akq, agw), under
+		// .8's names (its delete steps of those panels).
+		private GridView gvSerial => this.ana;
+		private GridView gvSubDetail => this.akq;
+		private DataView dvSubDetail => this.agw;
 		private DialogResult dialogResult;
 		private bool isClosing;
 		private int savedWidth;

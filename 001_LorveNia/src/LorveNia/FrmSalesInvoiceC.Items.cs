@@ -111,7 +111,10 @@ namespace LorveNia
 		private int pInvoiceMode;
 		private double myDocTotal, mySubTotal, myTaxTotal, myRounding, nAmountTendered, pDepositAmount, pPreviousAmount, dTaxAmtOld;
 		private string invoiceNo, psReference, psInvoiceNo, sFilterType;
-		private int iDetailRow, pEditRows, pAccountPeriod, pRows, pWhich, menuMode, recordStatus, curRow, currPopupRow;
+		private int iDetailRow, pEditRows, pAccountPeriod, pRows, menuMode, recordStatus, curRow, currPopupRow;
+		// The panel shown, which the toolbar's delete acts on (.6's name for abd: 0 the list, 2 the
+		// serial panel, 3 the compound panel).
+		private int pWhich => this.abd;
 		private int pTaxCalcType, pTaxCalcAuto = 1;
 		private RefreshToolbarText toolbarState, RecordButton;
 		private ArrayList psConnectionType = new ArrayList();

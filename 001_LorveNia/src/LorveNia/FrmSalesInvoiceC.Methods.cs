@@ -1,7 +1,7 @@
 // Methods FrmSalesInvoiceC's pieces call and no piece holds, written from their callers. Several
-// short names are the word-named methods of other pieces (joined here). The steps still empty
-// below have work that no piece, sibling, command or table shows: what they would keep is named
-// only by hidden text (see each one's comment).
+// short names are the word-named methods of other pieces (joined here; the short names follow the
+// order of the members piece by piece: .9 from arb, .10 from ash, .13 from ata, .14 from att, .16
+// from auf).
 namespace LorveNia
 {
 	using static LorveNia.LorveNiaEnum;
@@ -17,7 +17,6 @@ namespace LorveNia
 		private void aua(string msg) { this.LogError(msg); }
 		private void ard(string code) { this.PopulateInvoiceHeader(code); }
 		private void asr(string currency) { this.SetCurrencyRate(currency); }
-		private void atr(string code) { this.PopulateJobs(code); }
 		private void aqr() { this.ShowCustomerPopup(); }
 		private void arc() { this.DisplayRecordCount(); }
 		private void atq() { this.ReturnToList(); }
@@ -316,8 +315,7 @@ namespace LorveNia
 			return false;
 		}
 
-		// Saving and posting steps: those joined to the pieces' word-named steps, and those whose work
-		// is in no piece (still empty).
+		// Saving and posting steps, joined to the pieces' word-named steps.
 		private void AssignParameter() { this.avc(); }
 		// The save's writes held by .7 under word names; they run while aal is set and clear it on a
 		// failure, so aal takes the save's flag before and gives it back after.
@@ -331,7 +329,11 @@ namespace LorveNia
 		/// <summary>After a new record is saved and read again: the status bar's record count (the
 		/// list has one more), as FrmPeriodBFCustomer's Record_Movement shows its count.</summary>
 		private void MovementRecord() { this.DisplayRecordCount(); }
-		private void SaveDetails() { this.RunSaveStep(() => this.SaveInvoiceLines(this.chkPosted.Checked)); }
+		/// <summary>Before the serials and the postings: the job or order lines that the invoice's
+		/// lines were taken from (their link column) get those lines' quantities (.7's
+		/// UpdateSourceLines), as FrmSalesInvoice settles its sales order (DeleteSO) at the same
+		/// place. The invoice's own lines are written after the stock steps, by UpdateQuantity.</summary>
+		private void SaveDetails() { this.RunSaveStep(this.UpdateSourceLines); }
 		private void SaveSerialDetails() { this.SaveSerialNumbers(); }
 		/// <summary>The deposit of a posted invoice: the bank rows ticked against it are written back
 		/// (.17's SavePayment, which its comment allows only after SavePaymentTotalMatched); when the
@@ -346,13 +348,13 @@ namespace LorveNia
 			this.SavePayment();
 		}
 		/// <summary>The cost of a posted invoice's stock lines, after their quantities are taken out
-		/// (UpdateInventory) and the sources updated: each line's quantity is costed against the
+		/// (UpdateInventory): each line's quantity is costed against the
 		/// item's stock lots with .14's CalculateCost (one item a call: the quantity, the line's amount,
 		/// the item, and the line's reference as the lot filter), the lot and cost commands it runs
 		/// enlisted in the save's transaction first, as UpdateInventory enlists its own; the cost it
 		/// returns (abn) is the line's cost amount, the column UpdateInventory writes. The loop runs as
 		/// a save step (RunSaveStep): a shortfall (CalculateCost rolls back) or an error stops it and
-		/// fails the save.</summary>
+		/// fails the save. Lines of items costed by lot are costed in UpdateInventory.</summary>
 		private void UpdateCost()
 		{
 			this.RunSaveStep(this.CostInvoiceLines);
@@ -383,8 +385,10 @@ namespace LorveNia
 					quantity = 0d;
 				}
 				// Lines that post no stock (no quantity, the non-stock line type, not an inventory
-				// item) are not costed, as UpdateInventory takes no stock for them.
-				if (quantity <= 0d || lineType == StringTable.Get(18216) || !this.IsInventoryItem(itemCode))
+				// item) are not costed, as UpdateInventory takes no stock for them; nor are the lines
+				// of items costed by lot, which UpdateInventory has costed (not the two-unit types).
+				if (quantity <= 0d || lineType == StringTable.Get(18216) || !this.IsInventoryItem(itemCode)
+					|| (lineType != StringTable.Get(64356) && lineType != StringTable.Get(33145) && this.IsCostedByLot(itemCode)))
 				{
 					continue;
 				}
@@ -438,16 +442,27 @@ namespace LorveNia
 				}
 			});
 		}
-		// Still empty: the quantity it keeps, posted or not, is shown nowhere. The posted lines' stock
-		// is taken by UpdateInventory (item and location) and the source lines by UpdateReference;
-		// the item commands that could hold another quantity (objUpdateItemQuantityCommand,
-		// cmdUpdateQuantity) have hidden text and parameter names, and no table has a column for it.
-		private void UpdateQuantity(bool add) { }
-		private void UpdateReference(string no) { this.RunSaveStep(this.UpdateSourceLines); }
-		// Still empty: the customer's period balance is UpdateCustomerBalance's (UpdateAccountBalance
-		// writes the period column); which other accounts and amounts this step posts is named only by
-		// the ledger commands' hidden text (prARCommand has no text or parameters in any piece).
-		private void UpdateAccountPeriodBalance() { }
+		/// <summary>The invoice's lines are written (deleted, added and changed rows, .7's
+		/// SaveInvoiceLines) with the posted flag add: after the stock and cost steps for a posted
+		/// invoice, so the lines keep their cost, or alone for an unposted one. The purchase mirror
+		/// does the same at the same places (FrmPurchaseOrderRG1C's SaveDetail(true/false)), as does
+		/// FrmSalesInvoice (SaveBackOrderDetails when posted, SaveInvoiceLines/Details when not).</summary>
+		private void UpdateQuantity(bool add) { this.RunSaveStep(() => this.SaveInvoiceLines(add)); }
+		/// <summary>The stock transaction lines of a posted invoice, tagged with its number (.7's
+		/// InsertTransactionLines: the header charges spread over the lines, then one line each),
+		/// as FrmSalesInvoice writes its lines with the number at the same place (SaveSalesDetails).</summary>
+		private void UpdateReference(string no) { this.RunSaveStep(() => this.InsertTransactionLines(no)); }
+		/// <summary>The ledger posting of a posted invoice (.15's DocAmtAndDocCur, which nothing else
+		/// calls: the document line, the revenue groups, the discount and tax lines and, with perpetual
+		/// stock, the cost lines), its command (ya) enlisted in the save's transaction first; the other
+		/// sales and purchase screens post their ledger at this place under pbIsUpdateAC
+		/// (FrmSalesInvoice's cam, FrmSalesInvoicePOS's PostGeneralLedger).</summary>
+		private void UpdateAccountPeriodBalance()
+		{
+			this.ya.Connection = FrmMain.ConnectionStd;
+			this.ya.Transaction = FrmMain.pTransaction;
+			this.RunSaveStep(this.DocAmtAndDocCur);
+		}
 		private void UpdateCustomerBalance(double amount, string account) { this.UpdateAccountBalance(amount, account); }
 		/// <summary>The customer's ledger entry of the invoice (InsertOutstandingRecord: reference, account,
 		/// remark, the row whose days set the due date).</summary>
@@ -508,21 +523,54 @@ namespace LorveNia
 				this.HandleSaveError(ex.Message);
 			}
 		}
-		// Still empty: the stock of items kept by reference (type "4") is a per-reference stock that
-		// only hidden SQL names (objItemBalanceByGroupCommand reads it); the screen's stock commands
-		// (objUpdateStockCommand, objInsertStockCommand) take a stock row's LineID and five to seven
-		// amounts whose names are hidden, and no table in the schema or plain SQL holds stock by
-		// reference or by invoice.
-		private void UpdateStockByReference(double qty, string itemCode, string reference) { }
-		private void UpdateStockByInvoice(double qty, string itemCode, string no) { }
-		// Still empty: the toolbar's delete runs these for pWhich 2 and 3, which nothing sets; no piece,
-		// view, command or table of the screen holds a POS or material-charge record.
-		private void DeletePOSRecord() { }
-		private void DeleteMaterialChargeRecord() { }
+		/// <summary>A line of an item costed by lot (cost method "4") with a lot reference: its
+		/// quantity is drawn from that lot's stock and costed at the lot's own cost (.14's
+		/// CalculateCost2, which nothing else calls), as FrmInventoryReq takes such an item at the same
+		/// place (reqSerial); by invoice (no reference), from the serials of the line's document (.15's
+		/// Calc, as FrmInventoryReq's UpdateSerialCost). Their commands are enlisted in the save's
+		/// transaction first; the cost they return (abn) is the line's cost amount, which
+		/// UpdateInventory writes. A shortfall (they roll back) or an error fails the save.</summary>
+		private void UpdateStockByReference(double qty, string itemCode, string reference) { this.RunStockStep(() => this.CalculateCost2(qty, itemCode, reference)); }
+		private void UpdateStockByInvoice(double qty, string itemCode, string no) { this.RunStockStep(() => this.Calc(qty, itemCode, no)); }
+		private void RunStockStep(Action step)
+		{
+			foreach (System.Data.Odbc.OdbcCommand command in new System.Data.Odbc.OdbcCommand[] { this.xt, this.xp, this.xv, this.yc, this.yd, this.yg, this.yh })
+			{
+				command.Connection = FrmMain.ConnectionStd;
+				command.Transaction = FrmMain.pTransaction;
+			}
+			this.abn = 0d;
+			try
+			{
+				this.RunSaveStep(step);
+			}
+			catch (Exception ex)
+			{
+				if (this.zo != null && !this.zo.IsClosed)
+				{
+					this.zo.Close();
+				}
+				this.HandleSaveError(ex.Message);
+			}
+			this.costAmount = this.abn;
+		}
+		/// <summary>The item is costed by lot (cost method "4", the column UpdateInventory tests),
+		/// so UpdateInventory has already costed its line (UpdateStockByReference/ByInvoice).</summary>
+		private bool IsCostedByLot(string itemCode)
+		{
+			int itemIndex = this.dvItems.Find(itemCode);
+			return itemIndex != -1 && this.dvItems[itemIndex][StringTable.Get(64282)].ToString() == "4";
+		}
+		/// <summary>The toolbar's delete on the serial panel (pWhich 2, the panel ListToDetail shows):
+		/// the focused serial row is removed (.8's DeleteSerialRow), as FrmSalesDemoRT's delete does
+		/// for its serial panel (kfs).</summary>
+		private void DeletePOSRecord() { this.DeleteSerialRow(); }
+		/// <summary>On the compound panel (pWhich 3, Cost_SC_Calculate's): its focused row is removed
+		/// (.8's DeleteSubDetailRow), as FrmSalesDemoRT's kft does.</summary>
+		private void DeleteMaterialChargeRecord() { this.DeleteSubDetailRow(); }
 
 		// Short-named steps of the loading and the header: those joined to the pieces' steps that the
-		// sibling screens call at the same places, and those whose work no piece or sibling shows
-		// (still empty).
+		// sibling screens call at the same places.
 		/// <summary>At the load, after the lookups are bound: the commands get their connection, text and
 		/// parameters (.5's ConfigureOleDb, which nothing else calls; it must run once), as
 		/// FrmSalesInvoice's load prepares its commands at the same place (bvj).</summary>
@@ -540,25 +588,33 @@ namespace LorveNia
 		private void aqv(bool state) { this.SaveOrRestoreGridLayouts(state); }
 		private void are() { this.ClearSalesAmount(); }
 		private void arf() { this.PopulateCustomerAddress(); }
-		// Still empty: after an account is chosen (SelectAccount, after its address, arf), with the
-		// account; the customer commands that could serve it (objCustomerBalanceCommand,
-		// objCustomerCreditCommand) have no text or parameters and no control shows their result.
-		private void arg(string account) { }
-		// Still empty: fills the report's "AddressSales" member of agz (layout tags 5/3 and 11), a
-		// table dsInventoryR does not have and no piece or sibling fills.
-		private void asm(bool state) { }
+		/// <summary>After an account is chosen (SelectAccount, after its address, arf): the lines
+		/// are filled from the account's jobs (.9's PopulateJobs, the member after
+		/// PopulateCustomerAddress).</summary>
+		private void arg(string account) { this.PopulateJobs(account); }
+		/// <summary>The print data of layouts 5/3 (false) and 11 (true): .12's SaveExtraInformation
+		/// (its first member, after .11's asl) fills agz's header and line tables for the current
+		/// invoice.</summary>
+		private void asm(bool state) { this.SaveExtraInformation(state); }
 		private void asv() { this.DisplayRecordCount(); }
 		/// <summary>The delivery source combo (agg, its SelectedIndexChanged handler): the header's
 		/// delivery fields are filled again from the chosen source (.13's FillDeliveryFromSource,
 		/// which nothing else calls; it switches on agg's index).</summary>
 		private void ata() { this.FillDeliveryFromSource(); }
-		/// <summary>F5 on the header presses the reload button (agl, "cmdSelectSO") when it shows: its Click step.</summary>
-		private void atc() { this.atb(this.agl, EventArgs.Empty); }
-		private void ath() { }
-		private void aud() { }
-		// Still empty: at an invoice's load, after its jobs (atr), with the invoice; no uncalled piece
-		// step or sibling shows what it loads.
-		private void auc(string code) { }
+		/// <summary>F5 on the header, when the number button (agl) shows: a new number (.13's
+		/// AddNewDocument, which that button's Click runs).</summary>
+		private void atc() { this.AddNewDocument(); }
+		/// <summary>The document button on a serial line: the serial panel for the line's item (.13's
+		/// ListToDetail), as FrmSalesDemoRT's ShowSerialPanel.</summary>
+		private void ath() { this.ListToDetail(); }
+		/// <summary>On a compound line: the compound panel (.15's Cost_SC_Calculate), as
+		/// FrmSalesDemoRT's ShowSerialCsPanel.</summary>
+		private void aud() { this.Cost_SC_Calculate(); }
+		/// <summary>At an invoice's load: its serial rows (.13's SearchSerialByDocKey, the member after
+		/// ReturnToList, atq) and its compound rows (.15's LoadInventoryCS), as FrmSalesDemoCS loads
+		/// both at the same place (LoadWarehouseSerials, MakeCodeClick).</summary>
+		private void atr(string code) { this.SearchSerialByDocKey(code); }
+		private void auc(string code) { this.LoadInventoryCS(code); }
 		/// <summary>After the designer saved a layout under a new name: the layout list is read again and the new name selected.</summary>
 		private void avd(string name)
 		{
