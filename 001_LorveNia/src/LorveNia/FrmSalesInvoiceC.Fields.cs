@@ -196,7 +196,9 @@ namespace LorveNia
 		// The save's flag under .8's name: .6's fm_IsSaveOK (SaveRecord sets it, HandleSaveError clears it).
 		private bool isSaveOk { get => this.fm_IsSaveOK; set => this.fm_IsSaveOK = value; }
 		private OdbcCommand cmdInsertLastPrice = new OdbcCommand();
-		private DataView dvItems = new DataView();
+		// The item list of .8 (UpdateInventory finds a line's item in it for its unit and cost
+		// method): the designer's aej, the Inventory rows sorted by item, which .12 and .14 search.
+		private DataView dvItems => this.aej;
 		private double costAmount;
 		private OdbcCommand cmdUpdateQuantity = new OdbcCommand();
 		// The invoice lines of .8 (UpdateInventory, the checks): zt, whose line columns .7 and .12
