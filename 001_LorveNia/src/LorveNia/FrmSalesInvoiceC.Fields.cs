@@ -193,9 +193,12 @@ namespace LorveNia
 		private bool fm_AddNew;
 		private bool fm_AddNewParent;
 		private OdbcCommand cmdUpdateLastPrice = new OdbcCommand();
-		private bool isSaveOk;
+		// The save's flag under .8's name: .6's fm_IsSaveOK (SaveRecord sets it, HandleSaveError clears it).
+		private bool isSaveOk { get => this.fm_IsSaveOK; set => this.fm_IsSaveOK = value; }
 		private OdbcCommand cmdInsertLastPrice = new OdbcCommand();
-		private DataView dvItems = new DataView();
+		// The item list of .8 (UpdateInventory finds a line's item in it for its unit and cost
+		// method): the designer's aej, the Inventory rows sorted by item, which .12 and .14 search.
+		private DataView dvItems => this.aej;
 		private double costAmount;
 		private OdbcCommand cmdUpdateQuantity = new OdbcCommand();
 		// The invoice lines of .8 (UpdateInventory, the checks): zt, whose line columns .7 and .12
@@ -238,9 +241,11 @@ namespace LorveNia
 		private OdbcCommand cmdDeleteRelated = new OdbcCommand();
 		private OdbcCommand cmdGetLastPrice = new OdbcCommand();
 		private bool postingFlag;
-		private GridView gvSerial = new GridView();
-		private GridView gvSubDetail = new GridView();
-		private ArrayList dvSubDetail = new ArrayList();
+		// The serial panel's grid view (ana) and the compound panel's view and rows (akq, agw), under
+		// .8's names (its delete steps of those panels).
+		private GridView gvSerial => this.ana;
+		private GridView gvSubDetail => this.akq;
+		private DataView dvSubDetail => this.agw;
 		private DialogResult dialogResult;
 		private bool isClosing;
 		private int savedWidth;
