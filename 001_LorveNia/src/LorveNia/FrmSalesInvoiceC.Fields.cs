@@ -199,7 +199,11 @@ namespace LorveNia
 		// The item list of .8 (UpdateInventory finds a line's item in it for its unit and cost
 		// method): the designer's aej, the Inventory rows sorted by item, which .12 and .14 search.
 		private DataView dvItems => this.aej;
-		private double costAmount;
+		// The line cost of .8 (UpdateInventory resets it before its loop and writes it to each line
+		// after the line's stock steps): abn, which those steps (.14's CalculateCost and
+		// CalculateCost2, .15's Calc) set, as FrmInventoryReq's loop reads acyb and
+		// FrmSalesInvoicePOS's pdCost is its sb_ByValue's attj.
+		private double costAmount { get => this.abn; set => this.abn = value; }
 		private OdbcCommand cmdUpdateQuantity = new OdbcCommand();
 		// The invoice lines of .8 (UpdateInventory, the checks): zt, whose line columns .7 and .12
 		// read under the same ids (item, quantity, location, price, cost, line type, reference).
@@ -224,23 +228,32 @@ namespace LorveNia
 		private bool stateFlag2;
 		private bool stateFlag3;
 		private bool canNavigate;
-		private OdbcCommand cmdSave1 = new OdbcCommand();
-		private OdbcCommand cmdSave2 = new OdbcCommand();
-		private OdbcCommand cmdSave3 = new OdbcCommand();
-		private OdbcCommand cmdSave4 = new OdbcCommand();
-		private OdbcCommand cmdSave5 = new OdbcCommand();
-		private OdbcCommand cmdSave6 = new OdbcCommand();
-		private OdbcCommand cmdSave7 = new OdbcCommand();
+		// The ten commands .8 enlists before its stock steps: the ten that .14's CalculateCost and
+		// CalculateCost2 and .15's Calc and CreateSC run, in the order FrmInventoryReq enlists its
+		// same ten at the same place (acup, acut, acuv, acur, acus, acuk, acva, acvb, acvf, acve:
+		// the item's balance, the location row read and update, the item update, the balance row's
+		// write, the document's serials, the lots, the lots of a reference, a lot read again, a lot
+		// update).
+		private OdbcCommand cmdSave1 => this.xt;
+		private OdbcCommand cmdSave2 => this.xw;
+		private OdbcCommand cmdSave3 => this.xy;
+		private OdbcCommand cmdSave4 => this.xu;
+		private OdbcCommand cmdSave5 => this.xv;
+		private OdbcCommand cmdSave6 => this.xp;
+		private OdbcCommand cmdSave7 => this.yc;
 		private OdbcCommand cmdCheckRecords = new OdbcCommand();
-		private OdbcCommand cmdSave8 = new OdbcCommand();
+		private OdbcCommand cmdSave8 => this.yd;
 		private GeneralPurpose generalPurpose = new GeneralPurpose();
-		private OdbcCommand cmdSave9 = new OdbcCommand();
+		private OdbcCommand cmdSave9 => this.yh;
 		private OdbcCommand cmdDeleteDetails = new OdbcCommand();
-		private OdbcCommand cmdSave10 = new OdbcCommand();
+		private OdbcCommand cmdSave10 => this.yg;
 		private OdbcCommand cmdDeleteInvoice = new OdbcCommand();
 		private OdbcCommand cmdDeleteRelated = new OdbcCommand();
 		private OdbcCommand cmdGetLastPrice = new OdbcCommand();
-		private bool postingFlag;
+		// .8's flag cleared before the stock steps: abr, CreateSC's mark that its insert command (xx)
+		// has the save's transaction, as FrmInventoryReq clears acxh at the same place for
+		// UpdateWarehouseQty.
+		private bool postingFlag { get => this.abr; set => this.abr = value; }
 		// The serial panel's grid view (ana) and the compound panel's view and rows (akq, agw), under
 		// .8's names (its delete steps of those panels).
 		private GridView gvSerial => this.ana;

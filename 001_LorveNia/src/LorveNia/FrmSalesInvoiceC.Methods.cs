@@ -347,83 +347,17 @@ namespace LorveNia
 			}
 			this.SavePayment();
 		}
-		/// <summary>The cost of a posted invoice's stock lines, after their quantities are taken out
-		/// (UpdateInventory): each line's quantity is costed against the
-		/// item's stock lots with .14's CalculateCost (one item a call: the quantity, the line's amount,
-		/// the item, and the line's reference as the lot filter), the lot and cost commands it runs
-		/// enlisted in the save's transaction first, as UpdateInventory enlists its own; the cost it
-		/// returns (abn) is the line's cost amount, the column UpdateInventory writes. The loop runs as
-		/// a save step (RunSaveStep): a shortfall (CalculateCost rolls back) or an error stops it and
-		/// fails the save. Lines of items costed by lot are costed in UpdateInventory.</summary>
+		/// <summary>After the stock transaction lines: no step of the pieces is left for this place. The
+		/// posted lines are costed in UpdateInventory, line by line as their stock is taken
+		/// (UpdateItemQuantity: .14's CalculateCost; UpdateStockByReference/ByInvoice for items costed
+		/// by lot), before the lines (UpdateQuantity) and the stock transaction lines (UpdateReference,
+		/// which sends each line's cost) are written, as FrmInventoryReq's PostStockMovements and
+		/// FrmSalesInvoicePOS's updateStockQty cost in their stock loop, with no cost step after it.
+		/// FrmSalesInvoice's step at this place (bwa, pUpdateStock: the used quantity of its stock
+		/// lines) has nothing to work on here: this screen has no stock-line rows or command. Costing
+		/// the lines again here would take their stock twice, so it stays empty.</summary>
 		private void UpdateCost()
 		{
-			this.RunSaveStep(this.CostInvoiceLines);
-		}
-		private void CostInvoiceLines()
-		{
-			foreach (System.Data.Odbc.OdbcCommand command in new System.Data.Odbc.OdbcCommand[] { this.xt, this.xu, this.yc, this.yd, this.yg, this.yh })
-			{
-				command.Connection = FrmMain.ConnectionStd;
-				command.Transaction = FrmMain.pTransaction;
-			}
-			this.dvDetail.RowFilter = StringTable.Get(63617);
-			this.dvDetail.RowStateFilter = DataViewRowState.CurrentRows;
-			int count = this.BindingContext[this.dvDetail].Count;
-			for (int index = 0; index < count && this.aal; index++)
-			{
-				DataRowView row = this.dvDetail[index];
-				string itemCode = row[StringTable.Get(4542)].ToString();
-				string lineType = row[StringTable.Get(33108)].ToString().Trim();
-				double quantity = 0d;
-				double amount = 0d;
-				try
-				{
-					quantity = (double)row[StringTable.Get(16602)];
-				}
-				catch
-				{
-					quantity = 0d;
-				}
-				// Lines that post no stock (no quantity, the non-stock line type, not an inventory
-				// item) are not costed, as UpdateInventory takes no stock for them; nor are the lines
-				// of items costed by lot, which UpdateInventory has costed (not the two-unit types).
-				if (quantity <= 0d || lineType == StringTable.Get(18216) || !this.IsInventoryItem(itemCode)
-					|| (lineType != StringTable.Get(64356) && lineType != StringTable.Get(33145) && this.IsCostedByLot(itemCode)))
-				{
-					continue;
-				}
-				try
-				{
-					amount = (double)row[StringTable.Get(18336)];
-				}
-				catch
-				{
-					amount = 0d;
-				}
-				try
-				{
-					this.abn = 0d;
-					this.CalculateCost(quantity, amount, itemCode, "", row[StringTable.Get(17936)].ToString());
-				}
-				catch (Exception ex)
-				{
-					if (this.zo != null && !this.zo.IsClosed)
-					{
-						this.zo.Close();
-					}
-					this.aal = false;
-					this.HandleSaveError(ex.Message);
-					break;
-				}
-				if (!this.aal)
-				{
-					break;
-				}
-				this.costAmount = this.abn;
-				row[StringTable.Get(63631)] = Convert.ToDouble(Math.Round(Convert.ToDecimal(this.abn), FrmMain.piDecimal, FrmMain.pMRound));
-				row.EndEdit();
-			}
-			this.dvDetail.RowFilter = "";
 		}
 		/// <summary>A posted invoice's lot split (the rows of agw, filled on the cost page by
 		/// Cost_SC_Calculate: item, warehouse, location, lot reference, amount): the split rows are
@@ -467,79 +401,38 @@ namespace LorveNia
 		/// <summary>The customer's ledger entry of the invoice (InsertOutstandingRecord: reference, account,
 		/// remark, the row whose days set the due date).</summary>
 		private void GeneralLedgerInsert(string no, string account, string description, int position) { this.RunSaveStep(() => this.InsertOutstandingRecord(no, account, description, position)); }
-		/// <summary>Adds a line's two quantities to the item, with the screen's item quantity command
-		/// (objUpdateItemQuantityCommand: the two quantities, then the item), inside the open
-		/// transaction.</summary>
-		private void UpdateItemQuantity(double qty, double qty2, string itemCode, string lineType, string reference)
-		{
-			this.objUpdateItemQuantityCommand.Transaction = FrmMain.pTransaction;
-			this.objUpdateItemQuantityCommand.Parameters[0].Value = qty;
-			this.objUpdateItemQuantityCommand.Parameters[1].Value = qty2;
-			this.objUpdateItemQuantityCommand.Parameters[2].Value = itemCode;
-			try
-			{
-				if (this.isSaveOk)
-				{
-					this.objUpdateItemQuantityCommand.ExecuteNonQuery();
-				}
-			}
-			catch (Exception ex)
-			{
-				this.HandleSaveError(ex.Message);
-			}
-		}
-		/// <summary>Takes a posted line's quantity (in the item's stock unit: the callers pass the
-		/// quantities swapped when the line's unit is the second one) out of the item's stock at the
-		/// line's location, as the sibling steps update a location's stock row (FrmInventoryKit's
-		/// UpdateComponent: the item and location's row is updated, or inserted when it has none). The
-		/// screen's location stock commands (objUpdateStockBalanceCommand/objInsertStockBalanceCommand)
-		/// need the stock row's LineID and amounts whose hidden names say nothing, so the row is
-		/// written with its own SQL on the stock-by-location table (tInventory: item, location,
-		/// quantity), inside the open transaction. The location stock has one quantity, so qty2 (the
-		/// line's second-unit quantity) is not kept there. An error fails the save.</summary>
-		private void UpdateLocationQuantity(double qty, double qty2, string location, string itemCode)
-		{
-			if (!this.isSaveOk)
-			{
-				return;
-			}
-			System.Data.Odbc.OdbcCommand update = new System.Data.Odbc.OdbcCommand("UPDATE tInventory SET nQTY = COALESCE(nQTY, 0) - ? WHERE scItem = ? AND scLocation = ?", FrmMain.ConnectionStd, FrmMain.pTransaction);
-			update.Parameters.Add("@nQTY", System.Data.Odbc.OdbcType.Double).Value = qty;
-			update.Parameters.Add("@scItem", System.Data.Odbc.OdbcType.NVarChar, 25).Value = itemCode;
-			update.Parameters.Add("@scLocation", System.Data.Odbc.OdbcType.NVarChar, 25).Value = location;
-			try
-			{
-				if (update.ExecuteNonQuery() == 0)
-				{
-					System.Data.Odbc.OdbcCommand insert = new System.Data.Odbc.OdbcCommand("INSERT INTO tInventory (scItem, scLocation, nQTY) VALUES (?, ?, ?)", FrmMain.ConnectionStd, FrmMain.pTransaction);
-					insert.Parameters.Add("@scItem", System.Data.Odbc.OdbcType.NVarChar, 25).Value = itemCode;
-					insert.Parameters.Add("@scLocation", System.Data.Odbc.OdbcType.NVarChar, 25).Value = location;
-					insert.Parameters.Add("@nQTY", System.Data.Odbc.OdbcType.Double).Value = -qty;
-					insert.ExecuteNonQuery();
-				}
-			}
-			catch (Exception ex)
-			{
-				this.HandleSaveError(ex.Message);
-			}
-		}
+		/// <summary>A posted line's quantity taken out of the item's stock and costed (.14's
+		/// CalculateCost, the member the pieces hold for it: the quantity, the second quantity, the
+		/// item, the line type, and the line's reference as the lot filter; the cost it returns in abn
+		/// is costAmount, which UpdateInventory writes to the line), as FrmInventoryReq takes its lines
+		/// at the same place (adio, reqFifo) and FrmSalesInvoicePOS (updateIssueQty, sb_ByValue).
+		/// A shortfall (it rolls back) or an error fails the save.</summary>
+		private void UpdateItemQuantity(double qty, double qty2, string itemCode, string lineType, string reference) { this.RunStockStep(() => this.CalculateCost(qty, qty2, itemCode, lineType, reference)); }
+		/// <summary>A posted line's quantities taken out of the item's stock row at the line's location
+		/// (.15's CreateSC, the member the pieces hold for it: the quantities, the location, the item;
+		/// it updates the row, or inserts it with the quantities negated), as FrmInventoryReq at the
+		/// same place (adir, UpdateWarehouseQty) and FrmSalesInvoicePOS (updateStockTrans,
+		/// sb_SaveSummary). An error fails the save.</summary>
+		private void UpdateLocationQuantity(double qty, double qty2, string location, string itemCode) { this.RunStockStep(() => this.CreateSC(qty, qty2, location, itemCode)); }
 		/// <summary>A line of an item costed by lot (cost method "4") with a lot reference: its
 		/// quantity is drawn from that lot's stock and costed at the lot's own cost (.14's
 		/// CalculateCost2, which nothing else calls), as FrmInventoryReq takes such an item at the same
 		/// place (reqSerial); by invoice (no reference), from the serials of the line's document (.15's
-		/// Calc, as FrmInventoryReq's UpdateSerialCost). Their commands are enlisted in the save's
-		/// transaction first; the cost they return (abn) is the line's cost amount, which
-		/// UpdateInventory writes. A shortfall (they roll back) or an error fails the save.</summary>
+		/// Calc, as FrmInventoryReq's UpdateSerialCost). The cost they return (abn, costAmount) is the
+		/// line's cost amount, which UpdateInventory writes. A shortfall (they roll back) or an error
+		/// fails the save.</summary>
 		private void UpdateStockByReference(double qty, string itemCode, string reference) { this.RunStockStep(() => this.CalculateCost2(qty, itemCode, reference)); }
 		private void UpdateStockByInvoice(double qty, string itemCode, string no) { this.RunStockStep(() => this.Calc(qty, itemCode, no)); }
+		/// <summary>Runs a stock step of .14/.15 as a save step (RunSaveStep). The stock commands
+		/// (UpdateInventory enlists them in the save's transaction under its names cmdSave1..10; CreateSC
+		/// attaches xx itself) get the save's connection, which no piece gives them. A step that throws
+		/// closes its reader and fails the save.</summary>
 		private void RunStockStep(Action step)
 		{
-			foreach (System.Data.Odbc.OdbcCommand command in new System.Data.Odbc.OdbcCommand[] { this.xt, this.xp, this.xv, this.yc, this.yd, this.yg, this.yh })
+			foreach (System.Data.Odbc.OdbcCommand command in new System.Data.Odbc.OdbcCommand[] { this.xt, this.xw, this.xy, this.xu, this.xv, this.xp, this.yc, this.yd, this.yh, this.yg, this.xx })
 			{
 				command.Connection = FrmMain.ConnectionStd;
-				command.Transaction = FrmMain.pTransaction;
 			}
-			this.abn = 0d;
 			try
 			{
 				this.RunSaveStep(step);
@@ -552,14 +445,6 @@ namespace LorveNia
 				}
 				this.HandleSaveError(ex.Message);
 			}
-			this.costAmount = this.abn;
-		}
-		/// <summary>The item is costed by lot (cost method "4", the column UpdateInventory tests),
-		/// so UpdateInventory has already costed its line (UpdateStockByReference/ByInvoice).</summary>
-		private bool IsCostedByLot(string itemCode)
-		{
-			int itemIndex = this.dvItems.Find(itemCode);
-			return itemIndex != -1 && this.dvItems[itemIndex][StringTable.Get(64282)].ToString() == "4";
 		}
 		/// <summary>The toolbar's delete on the serial panel (pWhich 2, the panel ListToDetail shows):
 		/// the focused serial row is removed (.8's DeleteSerialRow), as FrmSalesDemoRT's delete does
