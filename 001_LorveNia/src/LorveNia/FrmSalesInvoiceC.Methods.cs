@@ -124,37 +124,11 @@ namespace LorveNia
 		private bool IsInventoryItem(string itemCode) { return !string.IsNullOrEmpty(itemCode); }
 
 		// Checks before saving.
-		/// <summary>No stock line may be sold below its cost (the line's cost and price columns, as
-		/// UpdateInventory and the last-price step read them). Each such line is reported.</summary>
-		private bool CheckCostPrice()
-		{
-			bool proceed = true;
-			for (int i = 0; i < this.dvDetail.Count; i++)
-			{
-				string itemCode = this.dvDetail[i][StringTable.Get(4542)].ToString();
-				if (!this.IsInventoryItem(itemCode))
-				{
-					continue;
-				}
-				double cost = 0d;
-				double price = 0d;
-				try
-				{
-					cost = (double)this.dvDetail[i][StringTable.Get(33032)];
-					price = (double)this.dvDetail[i][StringTable.Get(18361)];
-				}
-				catch
-				{
-					continue;
-				}
-				if (Math.Round(price, FrmMain.piDecimal) < Math.Round(cost, FrmMain.piDecimal))
-				{
-					proceed = false;
-					this.DisplayErrorMsg(FrmMain.GetWord("Price_is_below_cost") + " : " + itemCode);
-				}
-			}
-			return proceed;
-		}
+		/// <summary>The last check outside invoice mode 1: the lines' amounts against their split rows
+		/// (agw, the compound panel's rows), split rows of items no longer listed dropped (.16's aug,
+		/// which nothing else calls), as FrmSalesInvoice ends the same block of checks with IfMasterOk
+		/// (cba), aug's twin, after its serial checks.</summary>
+		private bool CheckCostPrice() { return this.aug(); }
 
 		/// <summary>The deposit may not exceed the document total.</summary>
 		private bool CheckDeposit()
@@ -175,131 +149,15 @@ namespace LorveNia
 		/// <summary>The serial lines' quantity must match the serial numbers listed for them: .13's
 		/// CheckSerialCount, which nothing else calls.</summary>
 		private bool CheckLotSerial() { return this.CheckSerialCount(); }
-		/// <summary>A posted invoice takes its lines out of the stock of their locations
-		/// (UpdateInventory): the lines of one item at one location together may not exceed the
-		/// item's stock on hand there, read with the screen's location stock command
-		/// (objStockByLocationCommand: the item, then the location; a line without a location is the
-		/// user's, FrmMain.pszLocation, as UpdateInventory takes it). Each short item is reported; the
-		/// save stops when any is short.</summary>
-		private bool CheckPostedStock()
-		{
-			System.Collections.Generic.Dictionary<string, double> wanted = new System.Collections.Generic.Dictionary<string, double>();
-			System.Collections.Generic.List<string[]> keys = new System.Collections.Generic.List<string[]>();
-			for (int i = 0; i < this.dvDetail.Count; i++)
-			{
-				string itemCode = this.dvDetail[i][StringTable.Get(4542)].ToString();
-				if (!this.IsInventoryItem(itemCode))
-				{
-					continue;
-				}
-				double quantity = 0d;
-				try
-				{
-					quantity = (double)this.dvDetail[i][StringTable.Get(16602)];
-				}
-				catch
-				{
-				}
-				if (quantity <= 0d)
-				{
-					continue;
-				}
-				string location = this.dvDetail[i][StringTable.Get(18279)].ToString();
-				if (string.IsNullOrEmpty(location))
-				{
-					location = FrmMain.pszLocation;
-				}
-				string key = itemCode + "\t" + location;
-				if (!wanted.ContainsKey(key))
-				{
-					wanted[key] = 0d;
-					keys.Add(new string[] { key, itemCode, location });
-				}
-				wanted[key] += quantity;
-			}
-			if (keys.Count == 0)
-			{
-				return true;
-			}
-			bool proceed = true;
-			if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
-			{
-				FrmMain.ConnectionStd.Open();
-			}
-			foreach (string[] k in keys)
-			{
-				double balance = 0d;
-				this.objStockByLocationCommand.Parameters[0].Value = k[1];
-				this.objStockByLocationCommand.Parameters[1].Value = k[2];
-				try
-				{
-					// A null or unreadable balance counts as no stock, so the item is reported short.
-					balance = double.Parse(this.objStockByLocationCommand.ExecuteScalar().ToString());
-				}
-				catch
-				{
-					balance = 0d;
-				}
-				if (Math.Round(balance, FrmMain.piDecimal) < Math.Round(wanted[k[0]], FrmMain.piDecimal))
-				{
-					proceed = false;
-					this.DisplayErrorMsg(FrmMain.GetWord("Insufficient_stock_balance") + " : " + k[1] + " (" + k[2] + ")");
-				}
-			}
-			FrmMain.ConnectionStd.Close();
-			return proceed;
-		}
+		/// <summary>For a posted invoice, outside invoice mode 1: each lot line's quantity may not exceed
+		/// the stock of its lot reference (.16's auk, which nothing else calls), as FrmSalesInvoice checks
+		/// a posted invoice at the same place, second in the block (cbe, IfRefQtyOk, auk's twin).</summary>
+		private bool CheckPostedStock() { return this.auk(); }
 
-		/// <summary>Each stock line's quantity must be on hand: the item's balance for the line's
-		/// reference is read with the screen's balance command (objItemBalanceByGroupCommand: the item,
-		/// then the reference). Each short line is reported; the save stops when any is short.</summary>
-		private bool CheckStockBalance()
-		{
-			bool proceed = true;
-			if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
-			{
-				FrmMain.ConnectionStd.Open();
-			}
-			for (int i = 0; i < this.dvDetail.Count; i++)
-			{
-				string itemCode = this.dvDetail[i][StringTable.Get(4542)].ToString();
-				if (!this.IsInventoryItem(itemCode))
-				{
-					continue;
-				}
-				double quantity = 0d;
-				try
-				{
-					quantity = (double)this.dvDetail[i][StringTable.Get(16602)];
-				}
-				catch
-				{
-				}
-				if (quantity <= 0d)
-				{
-					continue;
-				}
-				double balance = 0d;
-				this.objItemBalanceByGroupCommand.Parameters[0].Value = itemCode;
-				this.objItemBalanceByGroupCommand.Parameters[1].Value = this.dvDetail[i][StringTable.Get(17936)].ToString();
-				try
-				{
-					// A null or unreadable balance counts as no stock, so the line is reported short.
-					balance = double.Parse(this.objItemBalanceByGroupCommand.ExecuteScalar().ToString());
-				}
-				catch
-				{
-					balance = 0d;
-				}
-				if (balance < quantity)
-				{
-					proceed = false;
-					this.DisplayErrorMsg(FrmMain.GetWord("Insufficient_stock_balance") + " : " + itemCode);
-				}
-			}
-			FrmMain.ConnectionStd.Close();
-			return proceed;
-		}
+		/// <summary>The first check outside invoice mode 1: each lot line needs its lot reference (.16's
+		/// auj, which nothing else calls), as FrmSalesInvoice's first check of the same block (cbd,
+		/// IfRefNoOk, auj's twin), before the posted invoice's lot stock (CheckPostedStock).</summary>
+		private bool CheckStockBalance() { return this.auj(); }
 
 		/// <summary>A new entry needs its document number.</summary>
 		private bool ValidateNewEntry()
