@@ -121,7 +121,10 @@ namespace LorveNia
 			if (amount == 0d || FrmMain.pdTaxRate == 0d) return 0d;
 			return Convert.ToDouble(Math.Round(Convert.ToDecimal(amount * FrmMain.pdTaxRate / 100.0), FrmMain.piDecimal, FrmMain.pMRound));
 		}
-		private bool IsInventoryItem(string itemCode) { return !string.IsNullOrEmpty(itemCode); }
+		/// <summary>The item is listed and flagged as a stock item (.12's IsItemFlagSet, which nothing
+		/// else calls), as FrmSalesInvoice tests an additional-cost line's item at the same place of its
+		/// stock loop (bIsItemInTable, checkItemNoExist: IsItemFlagSet's twin).</summary>
+		private bool IsInventoryItem(string itemCode) { return this.IsItemFlagSet(itemCode); }
 
 		// Checks before saving.
 		/// <summary>The last check outside invoice mode 1: the lines' amounts against their split rows
@@ -136,16 +139,11 @@ namespace LorveNia
 			return Math.Round(this.pDepositAmount, FrmMain.piDecimal) <= Math.Round(this.myDocTotal, FrmMain.piDecimal);
 		}
 
-		/// <summary>An invoice needs at least one line.</summary>
-		private bool CheckDetails()
-		{
-			if (this.dtSales.Count > 0)
-			{
-				return true;
-			}
-			this.DisplayErrorMsg(FrmMain.GetWord("Detail_is_required"));
-			return false;
-		}
+		/// <summary>Before the checks outside invoice mode 1: each line's item must be listed, the
+		/// two-unit lines need their second quantity, and empty lines are dropped (.12's
+		/// ValidateItemRows, which nothing else calls), as FrmSalesInvoice checks its lines at the same
+		/// place (byv, checkItemNoEmpty: ValidateItemRows' twin).</summary>
+		private bool CheckDetails() { return this.ValidateItemRows(); }
 		/// <summary>The serial lines' quantity must match the serial numbers listed for them: .13's
 		/// CheckSerialCount, which nothing else calls.</summary>
 		private bool CheckLotSerial() { return this.CheckSerialCount(); }
