@@ -121,7 +121,7 @@ namespace LorveNia
         /// Runs at most one pass, since every branch breaks or returns. An empty _Text clears the
         /// filter and just shows the popup.
         /// </summary>
-        public static void PopupDataGridShow(GridView view, Popup _Popup, ButtonEdit _ButtonEdit, string _Text, string _Field, string _Field1)
+        public static void PopupDataGridShow(GridView view, Popup _Popup, DevExpress.XtraEditors.ButtonEdit _ButtonEdit, string _Text, string _Field, string _Field1)
         {
              string tmpFilterString;
              int rowHandle=0;

@@ -41,6 +41,8 @@ namespace LorveNia
 			internal TextBox ek = new TextBox();
 			internal GridView eg => this.gridView1;
 			internal GridColumn ee => this.gridColumn1;
+			// The grid whose layout .3's FormClose keeps (pFindList.GridView).
+			internal GridView GridView => this.gridView1;
 
 			public ListPopupGrid()
 			{
@@ -53,15 +55,15 @@ namespace LorveNia
 			}
 		}
 
-		/// <summary>The find list's grid.</summary>
-		private class FindListGrid
-		{
-			internal GridView GridView = new GridView();
-		}
-
 		public FrmSalesInvoiceOnly()
 		{
 			this.InitializeComponent();
+			// The design size that the font-size steps scale from (LoadLabel's ControlsSizeSave, the
+			// layout's ControlsSizeGet) and that closing saves the form state with (.3's piFormWidth,
+			// piFormHeight), as FrmSalesDCNote's (zno, znn) and FrmSalesInvoiceHis's (gtw, gtv)
+			// constructors take it.
+			this.aqmh = this.Width;
+			this.aqmg = this.Height;
 			this.aqlt = new Popup(this.aqls);
 			this.aqlr = new Popup(this.aqlq);
 			// The record list's keys and double click pick the record (.8's LookupGrid_KeyDown,

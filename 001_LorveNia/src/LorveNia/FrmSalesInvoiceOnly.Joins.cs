@@ -1,0 +1,186 @@
+// Joins: the names under which FrmSalesInvoiceOnly's pieces reach the objects that its designer
+// (InitializeComponent in FrmSalesInvoiceOnly.cs) creates. The pieces name them in four sets that
+// were never joined: .3's (pTransaction, txtCode, gridViewDetail, ...), .2's (PostCenter,
+// GeneralLedger, tabControl1, ...), the short aq* names (the Load in .Designer.cs, .4-.8) and the
+// designer's own. Each name below is the designer's member (or one member the pieces fill).
+namespace LorveNia
+{
+	using DevExpress.XtraEditors;
+	using DevExpress.XtraEditors.Repository;
+	using DevExpress.XtraGrid;
+	using DevExpress.XtraGrid.Columns;
+	using DevExpress.XtraGrid.Views.Grid;
+	using DevExpress.XtraTab;
+	using System.Collections;
+	using System.Data;
+	using System.Windows.Forms;
+
+	public partial class FrmSalesInvoiceOnly
+	{
+		// The data sets. The Load fills aqpq.Sales, .Inventory and .LastPrice, and .3's ShowDetail
+		// loads pySpecial.SalesDetail: the designer's dvSales, dvSalesDetail and dvInventory are views
+		// of dsInventory1's Sales, SalesDetail and Inventory. The Load fills aqpk.Buyer, .Employee and
+		// .TaxTable, the designer's dvBuyer, dvEmployee and dvTaxTable views of dsCommon1; the bank popup
+		// shows aqpk.BankDetail, which .2 and the save steps read as GeneralLedger.BankDetail.
+		// FrmSalesInvoiceOnlyC's Load fills the same tables of its dsInventory and dsSales.
+		private dsInventory aqpq => this.dsInventory1;
+		private dsInventory pySpecial => this.dsInventory1;
+		private dsCommon aqpk => this.dsCommon1;
+		private dsCommon GeneralLedger => this.dsCommon1;
+		// The report data set whose two tables DisplayData clears and the report binds with a data
+		// member: the designer's dsInventoryR1, as FrmSalesInvoiceHis's same step clears its
+		// dsInventoryR (gyk) tables of the same ids.
+		private dsInventoryR aqtd => this.dsInventoryR1;
+
+		// The record list: the Load sorts aqpm by the record key (4345), moves to the record named in
+		// the record box and shows its lines when it has rows (FrmSalesInvoiceOnlyC: dvInvoice), and
+		// .3's ShowDetail reads the current record of pTransaction (key 4345, customer 18157, rate,
+		// terms) at the position that the header controls follow: dvSales, to which the designer binds
+		// every header field. dvSalesNav (a second view of Sales, "moving through it does not move the
+		// header controls") is not it. .2's PostCenter is the list that the toolbar's moves, print
+		// and delete act on (tbButton_Click, the toolbar handler this screen's BackColorChanged
+		// reaches): the same record list (weaker: .2 names no column of its own sales table).
+		private DataView aqpm => this.dvSales;
+		private DataView pTransaction => this.dvSales;
+		private DataView PostCenter => this.dvSales;
+		// The record's lines: .3's ShowDetail loads SalesDetail and reads pTransactionDetail, whose
+		// grid gridDetail is (CancelTransaction); .4's totals run over aqln and then refresh the two
+		// detail grids. The designer's dgSalesDetail and dgSalesDetailExt both show dvSalesDetail.
+		// .2's mlinepostCenter is the lines' view that its save shows in gridControl3 and posts
+		// (weaker: by its place in .2's save, beside PostCenter).
+		private DataView aqln => this.dvSalesDetail;
+		private DataView pTransactionDetail => this.dvSalesDetail;
+		private DataView mlinepostCenter => this.dvSalesDetail;
+		// The customers: aqpn and .3's CompanyAddress are searched for the record's customer code
+		// (18157), the designer's dvBuyer (sorted by BuyerNo), as FrmSalesInvoiceHis's gyl (dvBuyer).
+		private DataView aqpn => this.dvBuyer;
+		private DataView CompanyAddress => this.dvBuyer;
+		// The items: aqpl is searched for a line's item code (4542), the designer's dvInventory (sorted
+		// by ItemNo, of the Inventory table the Load fills through GetInventorySI).
+		private DataView aqpl => this.dvInventory;
+		// The report rows, as FrmSalesInvoiceHis's same steps name them (weaker: the ids of the tables
+		// are hidden): DisplayData's header rows (aqtc) are dvSOReport (His gym), its line rows (aqte)
+		// dvSalesDetailR (His gyn), and the line layouts' rows of FillData2/FillData3 (aqre) dvSalesR
+		// (His gxk).
+		private DataView aqtc => this.dvSOReport;
+		private DataView aqte => this.dvSalesDetailR;
+		private DataView aqre => this.dvSalesR;
+
+		// The tabs: aqoz is the window's tab control whose third page the Load drops without inventory
+		// and which it turns to page 1 and back (FrmSalesInvoiceOnlyC: tabControl1); .3's tabMain is
+		// the tab control whose page change tabMain_SelectedIndexChanged handles, which the designer's
+		// TabCtrlWindow_Click calls; .2's tabControl1 is the same control (page 0 for save and report
+		// steps). aqtn is the detail tab control (XtraTabControl, FrmSalesInvoiceOnlyC's
+		// xtraTabControl1); aquq is its second page, whose caption LoadLabel sets after xtraTabPage1's.
+		private TabControl aqoz => this.TabCtrlWindow;
+		private TabControl tabMain => this.TabCtrlWindow;
+		private TabControl tabControl1 => this.TabCtrlWindow;
+		private XtraTabControl aqtn => this.TabCtrlDetail;
+		private XtraTabPage aquq => this.xtraTabPage2;
+
+		// The two detail grids and their views: gridDetail shows pTransactionDetail, gridControl3
+		// (.2) mlinepostCenter, aqto and aqur are refreshed after the lines' totals; gridViewDetail's
+		// column menu is the designer's tbView_PopupMenuShowing. .3's FormClose keeps the layouts of
+		// the two views and of the record list's popup grid (pFindList), as FrmSalesInvoiceOnlyC's
+		// same step keeps its two grid views' (auoe, auph) and its popup list's.
+		private GridControl aqto => this.dgSalesDetail;
+		private GridControl gridDetail => this.dgSalesDetail;
+		private GridControl gridControl3 => this.dgSalesDetail;
+		private GridView aqtp => this.tbViewSalesDetail;
+		private GridView gridViewDetail => this.tbViewSalesDetail;
+		private GridControl aqur => this.dgSalesDetailExt;
+		private GridView aqus => this.tbViewSalesDetailExt;
+		private GridView gridViewList => this.tbViewSalesDetailExt;
+		private ListPopupGrid pFindList => this.aqls;
+		// The record list's popup: its size is kept under the form's text and 48660 (.3's closing
+		// saves gridMain's, the Load restores aqlt's under the same key).
+		private Popup gridMain => this.aqlt;
+		// .3's sort menu sets both sort columns ascending: the two grids are sorted by SeqNo
+		// ascending (the designer's sort infos of colSeqNo and colSeqNoExt).
+		private GridColumn colSortFirst => this.colSeqNo;
+		private GridColumn colSortSecond => this.colSeqNoExt;
+
+		// The detail grids' columns and lookups. The short names follow the original class's
+		// declaration order through the grid section (aqtn, aqto, aqtp, then the columns), and
+		// LoadLabel's captions pair the second grid's columns with the first's (aqut takes aqtq's,
+		// aquu aqtw's, ...), as the designer's *Ext columns repeat the first grid's. The lookups'
+		// lists agree with FrmSalesInvoiceOnlyC's (both warehouse lookups one list; the project and
+		// department lookups the 17597 and 30118 lists).
+		private GridColumn aqtq => this.colItemNo;
+		private GridColumn aqtr => this.colDescription;
+		private GridColumn aqts => this.colQty;
+		private GridColumn aqtt => this.colFreeQty;
+		private GridColumn aqtu => this.colPrice;
+		private GridColumn aqtv => this.colAmount;
+		private GridColumn aqtw => this.colDiscount;
+		private GridColumn aqtx => this.colDiscAmt;
+		private GridColumn aqty => this.colUnit;
+		private GridColumn aqtz => this.colWarehouse;
+		private RepositoryItemLookUpEdit aqua => this.repositoryItemLookUpEdit1;
+		private GridColumn aqub => this.colCost;
+		private GridColumn aquc => this.colTotalCost;
+		private GridColumn aqud => this.colRemark;
+		private GridColumn aqut => this.colItemNoExt;
+		private GridColumn aquu => this.colDiscountExt;
+		private GridColumn aquv => this.colDiscAmtExt;
+		private GridColumn aquw => this.colUnitExt;
+		private GridColumn aqux => this.colWarehouseExt;
+		private RepositoryItemLookUpEdit aquy => this.repositoryItemLookUpEdit2;
+		private GridColumn aquz => this.colCostExt;
+		private GridColumn aqva => this.colTotalCostExt;
+		private GridColumn aqvb => this.colTaxAmt;
+		private GridColumn aqvc => this.colNetAmt;
+		private GridColumn aqvd => this.colRemarkExt;
+		private GridColumn aqve => this.colTaxCode;
+		private RepositoryItemLookUpEdit aqvf => this.repositoryItemLookUpEdit3;
+		private GridColumn aqvg => this.colProject;
+		private RepositoryItemLookUpEdit aqvh => this.repositoryItemLookUpEdit4;
+		private GridColumn aqvi => this.colSerialNo;
+		private GridColumn aqvj => this.colDept;
+		private RepositoryItemLookUpEdit aqvk => this.repositoryItemLookUpEdit5;
+
+		// The record box: aqwh is the ButtonEdit that the record list's popup fills
+		// (FrmMain.PopupDataGridShow takes a ButtonEdit) and whose text the Load moves to
+		// (FrmSalesInvoiceOnlyC: txtInvoiceNo); .3 reads the record's code from txtCode (ShowDetail,
+		// CancelTransaction). The designer's only ButtonEdit is TxtBranch, the first header box, whose
+		// click and keys the designer wires to the record lookup's handlers (weaker: the designer binds
+		// it to BranchNo).
+		private DevExpress.XtraEditors.ButtonEdit aqwh => this.TxtBranch;
+		private DevExpress.XtraEditors.ButtonEdit txtCode => this.TxtBranch;
+		// The exchange rate: made editable with currencies and given the rate (aqms) by FormatAmounts,
+		// FrmSalesInvoiceOnlyC's txtExchangeRate; the designer's ETExcRate (bound to ExcRate).
+		private TextBox aqri => this.ETExcRate;
+		// The report chooser: .4/.8 list the report layouts in aqrf and print the chosen one; .2's
+		// report edit and delete act on comboBox17. The designer's CbPrintForm (Description/No).
+		private ComboBox aqrf => this.CbPrintForm;
+		private ComboBox comboBox17 => this.CbPrintForm;
+		// .2's report lists, by FrmMain.GetReportType (the list of report types) and
+		// GeneralPurpose.DeleteReport (the chooser's list and its copy), as FrmSalesInvoice passes its
+		// own (beo; bem, ben): the lists that LoadReportList fills (aqnr the types, aqnp the chooser's
+		// list, aqnq its copy).
+		private ArrayList ReportData => this.aqnr;
+		private ArrayList FieldReport => this.aqnp;
+		private ArrayList AddInReport => this.aqnq;
+		// The address lines that .3 lists for the customer: the designer's LstAddress.
+		private ListBox lstAddress => this.LstAddress;
+		// The attachment flag that ShowDetail shows when the record has attachments: the designer's only
+		// picture box, PcFlag, hidden by default.
+		private PictureBox picAttached => this.PcFlag;
+		// The totals that .4 writes (the tax aqmm, the discounts aqml, the net total aqmj, as it writes
+		// them back to the record) are the designer's total labels of those names (weaker: by the
+		// values). .3's ClearTotals zeroes four totals, the designer's four (the order of lblTotal1-4
+		// is not shown; all four take the same zero).
+		private Label aqti => this.LbTotTax;
+		private Label aqth => this.LbTotDisc;
+		private Label aqtf => this.LbTotAmt;
+		private Label lblTotal1 => this.LbTotQty;
+		private Label lblTotal2 => this.LbTotAmt;
+		private Label lblTotal3 => this.LbTotDisc;
+		private Label lblTotal4 => this.LbTotTax;
+		// The form's design size: .3's closing saves the form state with piFormWidth/piFormHeight, the
+		// font-size steps pass aqmh/aqmg (width, height: GeneralPurpose's iFormW, iFormH), as
+		// FrmSalesInvoiceCan passes one pair (mmg, mmf) to SaveFormState and ControlsSizeGet.
+		private int piFormWidth => this.aqmh;
+		private int piFormHeight => this.aqmg;
+	}
+}
