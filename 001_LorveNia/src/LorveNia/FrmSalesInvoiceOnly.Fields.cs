@@ -25,8 +25,8 @@ namespace LorveNia
 		private bool mToolBarClicked;
 		private OdbcCommand SQLCommand1 = new OdbcCommand();
 		private bool mPrintPreview;
-		private System.Drawing.Color lightGreen = new System.Drawing.Color();
-		private ErrorProvider error;
+		// The error marks that .2's save sets and its toolbar step clears (FrmSalesDCNote's zls).
+		private ErrorProvider error = new ErrorProvider();
 		private TextBox labelControl1 = new TextBox();
 		private string captionData;
 		private OdbcCommand SQLCommand2 = new OdbcCommand();
@@ -37,7 +37,6 @@ namespace LorveNia
 		private DialogResult result;
 		private OdbcCommand SQLUpdate = new OdbcCommand();
 		private OdbcCommand SQLInsertSub = new OdbcCommand();
-		private GeneralPurpose DBOperation = new GeneralPurpose();
 		private OdbcCommand SQLInsertBankDetail = new OdbcCommand();
 		private bool mPrintMode;
 		private OdbcCommand SQLInsert = new OdbcCommand();
@@ -69,7 +68,6 @@ namespace LorveNia
 		private TextBox txtDescription = new TextBox();
 		private bool mPrinting;
 		private bool mPrinted;
-		private RefreshToolbarText IconExceptDeleteandPrint;
 		private DateTimePicker dtpCreditdate = new DateTimePicker();
 		private TextBox txtRemark = new TextBox();
 		private bool pbAddNew;
@@ -78,9 +76,7 @@ namespace LorveNia
 		private bool pbKeyTouched;
 		private bool pbDetailTouched;
 		private bool pbOptionTouched;
-		private RefreshToolbarText pToolbarText;
 		private DialogResult pDialogResult;
-		private GeneralPurpose pGeneral = new GeneralPurpose();
 		private bool pbShowOnMove;
 		private DataRowView csCurrRecord;
 		private double pdBalance;

@@ -70,6 +70,11 @@ namespace LorveNia
 			// LookupGrid_DoubleClick), as FrmSalesInvoiceOnlyC's constructor hooks its popup list's.
 			this.aqls.gridView1.KeyDown += new KeyEventHandler(this.LookupGrid_KeyDown);
 			this.aqls.gridControl1.DoubleClick += new EventHandler(this.LookupGrid_DoubleClick);
+			// A move in the record list shows the record's lines, a move in the customers its address
+			// (.3's RecordPositionChanged and CARecordPositionChanged, which ShowDetail's move of the
+			// customers raises), as FrmSalesInvoiceOnlyC's constructor hooks its two views' moves.
+			this.BindingContext[this.pTransaction].PositionChanged += new EventHandler(this.RecordPositionChanged);
+			this.BindingContext[this.CompanyAddress].PositionChanged += new EventHandler(this.CARecordPositionChanged);
 			this.LoadLabel();
 		}
 

@@ -14,6 +14,7 @@ namespace LorveNia
 	using System.Collections;
 	using System.Data;
 	using System.Windows.Forms;
+	using static LorveNia.LorveNiaEnum;
 
 	public partial class FrmSalesInvoiceOnly
 	{
@@ -182,5 +183,21 @@ namespace LorveNia
 		// FrmSalesInvoiceCan passes one pair (mmg, mmf) to SaveFormState and ControlsSizeGet.
 		private int piFormWidth => this.aqmh;
 		private int piFormHeight => this.aqmg;
+		// The form's own colour, kept at the Load's end (aqll), which .2's toolbar step gives back
+		// after FrmMain's signal (lightGreen), as FrmSalesDCNote's toolbar step gives back the colour
+		// its Load keeps (zms).
+		private System.Drawing.Color lightGreen => this.aqll;
+		// The screen's one GeneralPurpose helper: .2's DBOperation and .3's pGeneral do its work
+		// beside aqlp (.3's closing saves the form state and grid size that the Load restores through
+		// aqlp), as the siblings keep one (FrmSalesInvoiceCan's mlx, FrmSalesInvoiceOnlyC's
+		// formFunctions).
+		private GeneralPurpose DBOperation => this.aqlp;
+		private GeneralPurpose pGeneral => this.aqlp;
+		// The screen's toolbar state: the Load sets it (DisableAllExceptDeletePrintAttach) and shows it
+		// (aqlk); .3 shows it as the page's normal toolbar and sets it (pToolbarText), as
+		// FrmSalesInvoiceOnlyC keeps one (toolbarState); .2's restore shows it under the name of the
+		// Load's state (IconExceptDeleteandPrint, which nothing else sets).
+		private RefreshToolbarText pToolbarText { get => this.aqlk; set => this.aqlk = value; }
+		private RefreshToolbarText IconExceptDeleteandPrint => this.aqlk;
 	}
 }
