@@ -93,9 +93,7 @@ namespace LorveNia
 		private TextBox lblAddress = new TextBox();
 		private string lsCountry;
 		private bool pbRec;
-		private DataView CurrencyExchange = new DataView();
 		private ComboBox cboAddress = new ComboBox();
-		private TextBox txtTerms = new TextBox();
 		private bool pbRateTyped;
 		private Panel pnlMap = new Panel();
 		private System.Drawing.Color aqlm = new System.Drawing.Color();
@@ -125,7 +123,6 @@ namespace LorveNia
 		private TextBox aqsv = new TextBox();
 		private ArrayList aqns = new ArrayList();
 		private bool aqlw;
-		private DataView aqvz = new DataView();
 		private ArrayList aqoa = new ArrayList();
 		private ArrayList aqoj = new ArrayList();
 		private bool aqmc;
@@ -231,13 +228,9 @@ namespace LorveNia
 		private TextBox aqpe = new TextBox();
 		private TextBox aqpf = new TextBox();
 		private TextBox aqpg = new TextBox();
-		private TextBox aqtm = new TextBox();
 		private TextBox aqph = new TextBox();
 		private TextBox aqrn = new TextBox();
 		private TextBox aqpi = new TextBox();
-		private TextBox aqtl = new TextBox();
-		private TextBox aqtk = new TextBox();
-		private TextBox aqtj = new TextBox();
 		private TextBox aqqp = new TextBox();
 		private TextBox aqqq = new TextBox();
 		private TextBox aqqr = new TextBox();
@@ -270,7 +263,6 @@ namespace LorveNia
 		private TextBox aqsa = new TextBox();
 		private TextBox aqpa = new TextBox();
 		private TextBox aqpb = new TextBox();
-		private TextBox aqpt = new TextBox();
 		private TextBox aqsb = new TextBox();
 		private ToolTip aqlj = new ToolTip();
 		private TextBox aqsx = new TextBox();

@@ -59,6 +59,16 @@ namespace LorveNia
 		// The items: aqpl is searched for a line's item code (4542), the designer's dvInventory (sorted
 		// by ItemNo, of the Inventory table the Load fills through GetInventorySI).
 		private DataView aqpl => this.dvInventory;
+		// The employees: the Load fills aqpk.Employee (dvEmployee's table) and nothing else reads it;
+		// aqvz is the view that the Load lists as code and name and that the report searches for the
+		// record's salesman (20014), the id FrmSalesInvoiceHis searches on a view sorted by
+		// Employee_Id (weaker: the columns' ids are hidden).
+		private DataView aqvz => this.dvEmployee;
+		// The rate that .3 copies to a new record from the row found for the customer's code
+		// (64448) is the column .4 takes as the tax rate of the record and its lines (17250): the
+		// designer's dvTaxTable, the view (sorted by No) of the TaxTable the Load fills (weaker: .3
+		// names the view CurrencyExchange).
+		private DataView CurrencyExchange => this.dvTaxTable;
 		// The report rows, as FrmSalesInvoiceHis's same steps name them (weaker: the ids of the tables
 		// are hidden): DisplayData's header rows (aqtc) are dvSOReport (His gym), its line rows (aqte)
 		// dvSalesDetailR (His gyn), and the line layouts' rows of FillData2/FillData3 (aqre) dvSalesR
@@ -162,6 +172,9 @@ namespace LorveNia
 		private ArrayList ReportData => this.aqnr;
 		private ArrayList FieldReport => this.aqnp;
 		private ArrayList AddInReport => this.aqnq;
+		// The terms box, which .3's number format tells apart by its name: the designer's ETTerms
+		// (bound to Terms; weaker: TxCrTerm, unbound, is the other terms box).
+		private TextBox txtTerms => this.ETTerms;
 		// The address lines that .3 lists for the customer: the designer's LstAddress.
 		private ListBox lstAddress => this.LstAddress;
 		// The attachment flag that ShowDetail shows when the record has attachments: the designer's only
@@ -174,6 +187,17 @@ namespace LorveNia
 		private Label aqti => this.LbTotTax;
 		private Label aqth => this.LbTotDisc;
 		private Label aqtf => this.LbTotAmt;
+		// The four totals' titles, which the Load colours as buttons and LoadLabel names (hidden
+		// words), as FrmSalesInvoiceOnlyC's label29-label32: the designer's four highlighted title
+		// labels, in the order both declare them (weaker: which title is which is not shown).
+		private Label aqtj => this.LbTotQtyTitle;
+		private Label aqtk => this.LbTotTaxTitle;
+		private Label aqtl => this.LbTotDiscTitle;
+		private Label aqtm => this.LbTotAmtTitle;
+		// The group that the Load colours and LoadLabel names between groupBox2 and groupBox4
+		// (FrmSalesInvoiceOnlyC: groupBox3): the third group of the page that holds those two, the
+		// designer's GrpAddress.
+		private GroupBox aqpt => this.GrpAddress;
 		private Label lblTotal1 => this.LbTotQty;
 		private Label lblTotal2 => this.LbTotAmt;
 		private Label lblTotal3 => this.LbTotDisc;
