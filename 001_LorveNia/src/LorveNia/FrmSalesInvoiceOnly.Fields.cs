@@ -38,14 +38,12 @@ namespace LorveNia
 		private OdbcCommand SQLUpdate = new OdbcCommand();
 		private OdbcCommand SQLInsertSub = new OdbcCommand();
 		private OdbcCommand SQLInsertBankDetail = new OdbcCommand();
-		private bool mPrintMode;
 		private OdbcCommand SQLInsert = new OdbcCommand();
 		private string TableReportStyle;
 		private OdbcCommand SQLSelect = new OdbcCommand();
 		private OdbcCommand SQLSelect2 = new OdbcCommand();
 		private OdbcCommand SQLInsertPayment = new OdbcCommand();
 		private OdbcCommand SQLUpdateAccBalance = new OdbcCommand();
-		private bool mLoading;
 		private bool mEditing;
 		private bool bSaveRecord;
 		private int mPosition;

@@ -235,7 +235,7 @@ namespace LorveNia
 		}
 
 		/// <summary>Print (mPrintMode) or preview: the screen's report step.</summary>
-		private void DoReport() { this.aqmf = this.mPrintMode; this.PrintInvoice(); }
+		private void DoReport() { this.PrintInvoice(); }
 		private void EditNewReportDesignerXtraRpt() { this.DesignReport(); }
 
 		/// <summary>Saves the changed record: its detail lines are posted (AddNewRecord) in one

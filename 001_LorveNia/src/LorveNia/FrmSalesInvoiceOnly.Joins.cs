@@ -223,5 +223,11 @@ namespace LorveNia
 		// Load's state (IconExceptDeleteandPrint, which nothing else sets).
 		private RefreshToolbarText pToolbarText { get => this.aqlk; set => this.aqlk = value; }
 		private RefreshToolbarText IconExceptDeleteandPrint => this.aqlk;
+		// Print or preview: .2's toolbar step sets mPrintMode (true to print, false to preview) and .4's
+		// PrintInvoice reads aqmf to print or preview.
+		private bool mPrintMode { get => this.aqmf; set => this.aqmf = value; }
+		// The loading flag: .2's RecordChanged and .6's DisplayPaymentAmount do nothing while it holds,
+		// the Load clears it at its end (aqlz; FrmSalesInvoiceOnlyC's isLoading).
+		private bool mLoading => this.aqlz;
 	}
 }
