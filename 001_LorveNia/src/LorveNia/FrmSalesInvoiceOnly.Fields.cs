@@ -83,7 +83,6 @@ namespace LorveNia
 		private DateTimePicker arSealDate = new DateTimePicker();
 		private DateTimePicker asIssueDate = new DateTimePicker();
 		private DateTimePicker asTerms = new DateTimePicker();
-		private DateTimePicker atLastPrintDate = new DateTimePicker();
 		private OdbcCommand cmdSalesDetail = new OdbcCommand();
 		private OdbcCommand cSalesInv = new OdbcCommand();
 		private TextBox asStxContractCurrency = new TextBox();
@@ -117,7 +116,6 @@ namespace LorveNia
 		private ArrayList aqoh = new ArrayList();
 		private OdbcCommand aqlh = new OdbcCommand();
 		private TextBox aqpj = new TextBox();
-		private DateTimePicker aqrw = new DateTimePicker();
 		private TextBox aqsv = new TextBox();
 		private ArrayList aqns = new ArrayList();
 		private bool aqlw;
@@ -193,7 +191,6 @@ namespace LorveNia
 		private ListPopupGrid aqls = new ListPopupGrid();
 		private Popup aqlt;
 		private GridHitInfo aqwu;
-		private DateTimePicker aqsy = new DateTimePicker();
 		private DateTimePicker aqsz = new DateTimePicker();
 		private ArrayList aqok = new ArrayList();
 		private ArrayList aqol = new ArrayList();

@@ -175,6 +175,15 @@ namespace LorveNia
 		// The terms box, which .3's number format tells apart by its name: the designer's ETTerms
 		// (bound to Terms; weaker: TxCrTerm, unbound, is the other terms box).
 		private TextBox txtTerms => this.ETTerms;
+		// The document date and the due date: the designer wires ETDtDoc's change to .8's
+		// InvoiceDate_ValueChanged (through ETDtDoc_ValueChanged) and its list to the step that sets
+		// aqmc, which that handler reads; the handler takes the changed date as aqrw and sets the due
+		// date aqsy (aqrw plus the record's terms). The due date is the designer's payment date
+		// ETDtPay (weaker: by its label LbPayDT). .3's ShowDetail computes the same due date (a date
+		// plus the record's terms, 20122) as atLastPrintDate (weaker: by the computation).
+		private DateTimePicker aqrw => this.ETDtDoc;
+		private DateTimePicker aqsy => this.ETDtPay;
+		private DateTimePicker atLastPrintDate => this.ETDtPay;
 		// The address lines that .3 lists for the customer: the designer's LstAddress.
 		private ListBox lstAddress => this.LstAddress;
 		// The attachment flag that ShowDetail shows when the record has attachments: the designer's only
