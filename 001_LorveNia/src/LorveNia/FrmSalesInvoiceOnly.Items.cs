@@ -41,6 +41,8 @@ namespace LorveNia
 			internal TextBox ek = new TextBox();
 			internal GridView eg => this.gridView1;
 			internal GridColumn ee => this.gridColumn1;
+			// The grid whose layout .3's FormClose keeps (pFindList.GridView).
+			internal GridView GridView => this.gridView1;
 
 			public ListPopupGrid()
 			{
@@ -53,21 +55,26 @@ namespace LorveNia
 			}
 		}
 
-		/// <summary>The find list's grid.</summary>
-		private class FindListGrid
-		{
-			internal GridView GridView = new GridView();
-		}
-
 		public FrmSalesInvoiceOnly()
 		{
 			this.InitializeComponent();
+			// The design size that the font-size steps scale from (LoadLabel's ControlsSizeSave, the
+			// layout's ControlsSizeGet) and that closing saves the form state with (.3's piFormWidth,
+			// piFormHeight), as FrmSalesDCNote's (zno, znn) and FrmSalesInvoiceHis's (gtw, gtv)
+			// constructors take it.
+			this.aqmh = this.Width;
+			this.aqmg = this.Height;
 			this.aqlt = new Popup(this.aqls);
 			this.aqlr = new Popup(this.aqlq);
 			// The record list's keys and double click pick the record (.8's LookupGrid_KeyDown,
 			// LookupGrid_DoubleClick), as FrmSalesInvoiceOnlyC's constructor hooks its popup list's.
 			this.aqls.gridView1.KeyDown += new KeyEventHandler(this.LookupGrid_KeyDown);
 			this.aqls.gridControl1.DoubleClick += new EventHandler(this.LookupGrid_DoubleClick);
+			// A move in the record list shows the record's lines, a move in the customers its address
+			// (.3's RecordPositionChanged and CARecordPositionChanged, which ShowDetail's move of the
+			// customers raises), as FrmSalesInvoiceOnlyC's constructor hooks its two views' moves.
+			this.BindingContext[this.pTransaction].PositionChanged += new EventHandler(this.RecordPositionChanged);
+			this.BindingContext[this.CompanyAddress].PositionChanged += new EventHandler(this.CARecordPositionChanged);
 			this.LoadLabel();
 		}
 
@@ -228,7 +235,7 @@ namespace LorveNia
 		}
 
 		/// <summary>Print (mPrintMode) or preview: the screen's report step.</summary>
-		private void DoReport() { this.aqmf = this.mPrintMode; this.PrintInvoice(); }
+		private void DoReport() { this.PrintInvoice(); }
 		private void EditNewReportDesignerXtraRpt() { this.DesignReport(); }
 
 		/// <summary>Saves the changed record: its detail lines are posted (AddNewRecord) in one
