@@ -25,8 +25,6 @@ namespace LorveNia
 		private FrmSplash mjs => this.splash;
 		private int mmg => this.formWidth;
 		private int mmf => this.formHeight;
-		// Lookups the code reads columns of by index get those columns (a list item's Code and Description).
-		private static RepositoryItemLookUpEdit WithColumns(RepositoryItemLookUpEdit l, int n) { for (int i = 0; i < n; i++) l.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo(i == 0 ? "Code" : i == 1 ? "Description" : "", "")); return l; }
 		private ArrayList mob = new ArrayList();
 		private ArrayList mnm = new ArrayList();
 		private GeneralPurpose mlx = new GeneralPurpose();
@@ -55,14 +53,14 @@ namespace LorveNia
 		private ComboBox mpx = new ComboBox();
 		private ComboBox mqt = new ComboBox();
 		private ComboBox mqq = new ComboBox();
-		private GridControl mtu = new GridControl();
-		private RepositoryItemLookUpEdit msi = WithColumns(new RepositoryItemLookUpEdit(), 2);
-		private RepositoryItemLookUpEdit msu = WithColumns(new RepositoryItemLookUpEdit(), 2);
-		private RepositoryItemLookUpEdit mtb = WithColumns(new RepositoryItemLookUpEdit(), 2);
-		private RepositoryItemLookUpEdit mtd = WithColumns(new RepositoryItemLookUpEdit(), 2);
-		private RepositoryItemLookUpEdit mti = WithColumns(new RepositoryItemLookUpEdit(), 2);
-		private RepositoryItemLookUpEdit mtk = WithColumns(new RepositoryItemLookUpEdit(), 2);
-		private RepositoryItemLookUpEdit mtm = WithColumns(new RepositoryItemLookUpEdit(), 2);
+		private RepositoryItemLookUpEdit mtu { get { return this.riLkSerialInvId; } }
+		private RepositoryItemLookUpEdit msi { get { return this.riLkUpNoteId; } }
+		private RepositoryItemLookUpEdit msu { get { return this.riLkTax; } }
+		private RepositoryItemLookUpEdit mtb { get { return this.riLkCode1; } }
+		private RepositoryItemLookUpEdit mtd { get { return this.riLkCode2; } }
+		private RepositoryItemLookUpEdit mti { get { return this.riLkCs1; } }
+		private RepositoryItemLookUpEdit mtk { get { return this.riLkCs2; } }
+		private RepositoryItemLookUpEdit mtm { get { return this.riLkCsStock; } }
 		private DbCommand mjt = new System.Data.Odbc.OdbcCommand();
 		private DbDataReader mlq;
 		private ArrayList mnq = new ArrayList();
@@ -76,18 +74,18 @@ namespace LorveNia
 		private string mna;
 		private ComboBox mpm = new ComboBox();
 		private ComboBox mpy = new ComboBox();
-		private dsCommon moo = new dsCommon();
-		private dsCommon mre = new dsCommon();
-		private dsInventory mpc = new dsInventory();
-		private DataView mus = new DataView();
+		private dsCommon moo { get { return this.dsCommon1; } }
+		private dsAccount mre { get { return this.dsAccount1; } }
+		private dsInventory mpc { get { return this.dsInventory1; } }
+		private DataView mus { get { return this.dvTaxList; } }
 		private RefreshToolbarText mls;
 		private DataTable mlw = new DataTable();
-		private TextBox moi = new TextBox();
+		private AccPanel moi { get { return this.apTextBoxes1; } }
 		private System.Drawing.Color mlt = new System.Drawing.Color();
 		private TextBox mop = new TextBox();
 		private TextBox moq = new TextBox();
 		private TextBox mon = new TextBox();
-		private GridColumn mtc = new GridColumn();
+		private GridColumn mtc { get { return this.ACode2Column; } }
 		private TextBox mor = new TextBox();
 		private TextBox mrm = new TextBox();
 		private Label mom = new Label();
@@ -114,85 +112,85 @@ namespace LorveNia
 		private TextBox mtx = new TextBox();
 		private TextBox mqx = new TextBox();
 		private CheckBox mrd = new CheckBox();
-		private TextBox mog = new TextBox();
-		private TextBox moh = new TextBox();
-		private TextBox mtz = new TextBox();
-		private TextBox mpe = new TextBox();
+		private TabPage mog { get { return this.tpListHeader; } }
+		private TabPage moh { get { return this.tabHDetail; } }
+		private TabPage mtz { get { return this.tpPayMethod; } }
+		private GroupBox mpe { get { return this.gbAddress; } }
 		private TextBox mok = new TextBox();
 		private ToolTip mlr = new ToolTip();
 		private TextBox mrc = new TextBox();
-		private GridColumn mtr = new GridColumn();
-		private GridColumn mtt = new GridColumn();
-		private GridColumn mtv = new GridColumn();
+		private GridColumn mtr { get { return this.SUSeSeriaNoEdit; } }
+		private GridColumn mtt { get { return this.StSeBatNoColumn; } }
+		private GridColumn mtv { get { return this.SeSeInvIdColumn; } }
 		private TextBox mrr = new TextBox();
-		private GridColumn mth = new GridColumn();
-		private GridColumn mtj = new GridColumn();
-		private GridColumn mtl = new GridColumn();
-		private GridColumn mtn = new GridColumn();
+		private GridColumn mth { get { return this.ICsCode1Column; } }
+		private GridColumn mtj { get { return this.ICsCode2Column; } }
+		private GridColumn mtl { get { return this.ICsStockColumn; } }
+		private GridColumn mtn { get { return this.ICsQtyColumn; } }
 		private TextBox msm = new TextBox();
 		private CheckBox mro = new CheckBox();
-		private GridColumn mrx = new GridColumn();
-		private GridColumn mry = new GridColumn();
-		private GridView mrw = new GridView();
-		private GridColumn mrz = new GridColumn();
-		private GridColumn msb = new GridColumn();
-		private GridColumn msc = new GridColumn();
-		private GridColumn msa = new GridColumn();
-		private GridColumn msd = new GridColumn();
-		private GridColumn mse = new GridColumn();
-		private GridColumn msf = new GridColumn();
-		private GridColumn msh = new GridColumn();
-		private GridColumn msj = new GridColumn();
-		private GridColumn msk = new GridColumn();
-		private GridView mso = new GridView();
-		private GridColumn msl = new GridColumn();
-		private GridColumn msp = new GridColumn();
-		private GridColumn msq = new GridColumn();
-		private GridColumn msr = new GridColumn();
-		private GridColumn mss = new GridColumn();
-		private GridColumn mst = new GridColumn();
-		private GridColumn msv = new GridColumn();
-		private GridColumn msw = new GridColumn();
-		private GridView mtq = new GridView();
-		private GridColumn msz = new GridColumn();
-		private GridColumn mta = new GridColumn();
-		private GridColumn msx = new GridColumn();
-		private GridColumn msy = new GridColumn();
-		private TextBox mue = new TextBox();
-		private TextBox muc = new TextBox();
-		private GridColumn mui = new GridColumn();
-		private GridView mtg = new GridView();
-		private GridColumn muj = new GridColumn();
-		private GridColumn muk = new GridColumn();
-		private GridColumn mul = new GridColumn();
-		private GridColumn mum = new GridColumn();
-		private GridColumn mun = new GridColumn();
-		private GridColumn muo = new GridColumn();
-		private GridColumn mup = new GridColumn();
-		private GridColumn muq = new GridColumn();
-		private GridColumn mur = new GridColumn();
-		private GridView muh = new GridView();
-		private DateTimePicker mrj = new DateTimePicker();
-		private DateTimePicker mrk = new DateTimePicker();
-		private DateTimePicker mud = new DateTimePicker();
-		private DateTimePicker mub = new DateTimePicker();
+		private GridColumn mrx { get { return this.IisNo11; } }
+		private GridColumn mry { get { return this.IdescCol; } }
+		private GridView mrw { get { return this.gvGridItemDesc; } }
+		private GridColumn mrz { get { return this.IDescQtyColumn; } }
+		private GridColumn msb { get { return this.IDescUintPriceColumn; } }
+		private GridColumn msc { get { return this.IDescAmtColumn; } }
+		private GridColumn msa { get { return this.IDescUomColumn; } }
+		private GridColumn msd { get { return this.IInvRemarkCol; } }
+		private GridColumn mse { get { return this.IDescRefNoColumn; } }
+		private GridColumn msf { get { return this.IdescDetailColumn; } }
+		private GridColumn msh { get { return this.IDescNoteNoColumn; } }
+		private GridColumn msj { get { return this.IDescNoteIdColumn; } }
+		private GridColumn msk { get { return this.IDescAccNoColumn; } }
+		private GridView mso { get { return this.gvGridCOA; } }
+		private GridColumn msl { get { return this.IDescRemarkColumn; } }
+		private GridColumn msp { get { return this.AcdnColumn; } }
+		private GridColumn msq { get { return this.AViaRefNo; } }
+		private GridColumn msr { get { return this.AValueColumn; } }
+		private GridColumn mss { get { return this.AAcColumn; } }
+		private GridColumn mst { get { return this.AAcdnIdColumn; } }
+		private GridColumn msv { get { return this.AAcdnIdColumn1; } }
+		private GridColumn msw { get { return this.AAcNoIdColumn; } }
+		private GridView mtq { get { return this.gvGridHes; } }
+		private GridColumn msz { get { return this.ARemarkColumn; } }
+		private GridColumn mta { get { return this.ACode1Column; } }
+		private GridColumn msx { get { return this.AAmtEditColumn; } }
+		private GridColumn msy { get { return this.AAcCurrColumn; } }
+		private Label mue { get { return this.lbFromDate; } }
+		private Label muc { get { return this.lbToDate; } }
+		private GridColumn mui { get { return this.tlColumn1; } }
+		private GridView mtg { get { return this.gvInventoryCS; } }
+		private GridColumn muj { get { return this.tlColumn2; } }
+		private GridColumn muk { get { return this.tlColumn3; } }
+		private GridColumn mul { get { return this.tlColumn4; } }
+		private GridColumn mum { get { return this.tlColumn5; } }
+		private GridColumn mun { get { return this.tlColumn6; } }
+		private GridColumn muo { get { return this.tlColumn7; } }
+		private GridColumn mup { get { return this.tlColumn8; } }
+		private GridColumn muq { get { return this.tlColumn9; } }
+		private GridColumn mur { get { return this.tlColumn10; } }
+		private GridView muh { get { return this.gvTaxList; } }
+		private DateTimePicker mrj { get { return this.dtpTxDate; } }
+		private DateTimePicker mrk { get { return this.dtpDueDate; } }
+		private DateTimePicker mud { get { return this.dtpFromDate; } }
+		private DateTimePicker mub { get { return this.dtpToDate; } }
 		private int mmh;
 		private TextBox moj = new TextBox();
 		private TextBox mol = new TextBox();
-		private HelpProvider moe = new HelpProvider();
+		private HelpProvider moe { get { return this.hlpTxnCanvas; } }
 		// mof is the designer's tcDetail (the list, detail and payment pages that SetValue and tabControl1_SelectedIndexChanged read).
 		private TabControl mof { get { return tcDetail; } }
 		private TextBox mrg = new TextBox();
 		private TextBox mrh = new TextBox();
 		private DbCommand mju = new System.Data.Odbc.OdbcCommand();
 		private ComboBox mrb = new ComboBox();
-		private GridControl mrv = new GridControl();
-		private DataView mlu = new DataView();
+		private GridControl mrv { get { return this.gcGridItemDesc; } }
+		private DataView mlu { get { return this.dvMaster; } }
 		private bool mlz;
 		private bool mly;
 		private bool mmc;
 		private DialogResult mne;
-		private DataView mox = new DataView();
+		private DataView mox { get { return this.dvStockLog; } }
 		private bool mmb;
 		private string mnd;
 		private bool mma;
@@ -202,7 +200,7 @@ namespace LorveNia
 		private int mms;
 		private string mmu;
 		private DbCommand mlj = new System.Data.Odbc.OdbcCommand();
-		private DataView moy = new DataView();
+		private DataView moy { get { return this.dataView1; } }
 		private int mmq;
 		private DbCommand mkf = new System.Data.Odbc.OdbcCommand();
 		private DbCommand mkh = new System.Data.Odbc.OdbcCommand();
@@ -218,19 +216,19 @@ namespace LorveNia
 		private DataRowView mlv;
 		private DbCommand mlg = new System.Data.Odbc.OdbcCommand();
 		private bool mmd;
-		private DataView mqp = new DataView();
+		private DataView mqp { get { return this.dvInventorySerial; } }
 		private DbCommand mkc = new System.Data.Odbc.OdbcCommand();
-		private DataView mvd = new DataView();
+		private DataView mvd { get { return this.dvInventS; } }
 		private DbCommand mln = new System.Data.Odbc.OdbcCommand();
 		private DbCommand mlo = new System.Data.Odbc.OdbcCommand();
 		private DbCommand mkw = new System.Data.Odbc.OdbcCommand();
-		private DataView mrp = new DataView();
+		private DataView mrp { get { return this.dvAccCate; } }
 		private TextBox mqz = new TextBox();
 		private TextBox mrn = new TextBox();
-		private DataView mrf = new DataView();
+		private DataView mrf { get { return this.dvTax; } }
 		private DbCommand mkt = new System.Data.Odbc.OdbcCommand();
 		private DbCommand mku = new System.Data.Odbc.OdbcCommand();
-		private DataView moz = new DataView();
+		private DataView moz { get { return this.dvBuyer; } }
 		private TextBox mot = new TextBox();
 		private TextBox mou = new TextBox();
 		private TextBox mov = new TextBox();
@@ -245,25 +243,25 @@ namespace LorveNia
 		private TextBox mpl = new TextBox();
 		private TextBox mpv = new TextBox();
 		private TextBox mpw = new TextBox();
-		private TextBox mqw = new TextBox();
-		private GridControl mtp = new GridControl();
+		private AccPanel mqw { get { return this.apTextBoxes2; } }
+		private GridControl mtp { get { return this.gcGridHes; } }
 		private DbCommand mjz = new System.Data.Odbc.OdbcCommand();
 		private DbCommand mkz = new System.Data.Odbc.OdbcCommand();
 		private DbCommand mjy = new System.Data.Odbc.OdbcCommand();
-		private DataView mrt = new DataView();
+		private DataView mrt { get { return this.dvSalesDetail2; } }
 		private DbCommand mli = new System.Data.Odbc.OdbcCommand();
 		private DbCommand mjx = new System.Data.Odbc.OdbcCommand();
-		private GridControl mtf = new GridControl();
+		private GridControl mtf { get { return this.gcInventoryCS; } }
 		private DbCommand mlb = new System.Data.Odbc.OdbcCommand();
-		private TextBox mrq = new TextBox();
+		private AccPanel mrq { get { return this.apInventoryCS; } }
 		private DbCommand mla = new System.Data.Odbc.OdbcCommand();
 		private DbCommand mld = new System.Data.Odbc.OdbcCommand();
 		private DbCommand mlc = new System.Data.Odbc.OdbcCommand();
-		private SplitContainerControl mua;
+		private SplitContainerControl mua { get { return this.scTaxList; } }
 		private DbCommand mll = new System.Data.Odbc.OdbcCommand();
-		private GridControl muv = new GridControl();
+		private GridControl muv { get { return this.gcListVoucher; } }
 		private DbCommand mlm = new System.Data.Odbc.OdbcCommand();
-		private TextBox mut = new TextBox();
+		private AccPanel mut { get { return this.apButtonPanel1; } }
 		private System.Windows.Forms.HelpProvider hlpTxnCanvas;
 		private DevExpress.XtraGrid.Columns.GridColumn StSeBatNoColumn;
 		private DevExpress.XtraGrid.Columns.GridColumn AAcNoIdColumn;

@@ -220,17 +220,18 @@ namespace LorveNia
 			this.BackColor = FrmMain.pcSkillColor;
 		}
 
-		/// <summary>The grids' lookups take the lists SetValue loads just before and gives no other
-		/// control: the two copies of the project list (mnh, mnj) the detail's Code1 and Code2
-		/// lookups, the three warehouse lists (mns, mnt, mnv) the stock grid's CSCode1, CSCode2 and
-		/// stock lookups; their items' Code and Description are the lookups' value and display.</summary>
+		/// <summary>The grids' lookups take the lists SetValue gives them just before (msi, msu, mtb,
+		/// mtd, mti, mtk, mtm, mtu, the designer's riLk* lookups): lists of MiscTable/AccTable items.
+		/// As the purchase cancellation's InitLookUps does for its lookups, each shows its items'
+		/// Description and gives back their Code (the designer's note and serial lookups name the
+		/// columns of other lists).</summary>
 		private void LoadGridLookups()
 		{
-			this.riLkCode1.DataSource = this.mnh;
-			this.riLkCode2.DataSource = this.mnj;
-			this.riLkCs1.DataSource = this.mns;
-			this.riLkCs2.DataSource = this.mnt;
-			this.riLkCsStock.DataSource = this.mnv;
+			foreach (RepositoryItemLookUpEdit lookup in new[] { this.msi, this.msu, this.mtb, this.mtd, this.mti, this.mtk, this.mtm, this.mtu })
+			{
+				lookup.DisplayMember = "Description";
+				lookup.ValueMember = "Code";
+			}
 		}
 
 		/// <summary>The controls follow the form's size when the font has been changed.</summary>
