@@ -1,6 +1,7 @@
 // Fields of FrmSalesInvoiceCan that its pieces use and no piece declares (its designer piece declares none).
-// Types follow from each name's creation in InitializeComponent or from its uses; names the
-// designer does not create are created here.
+// Types follow from each name's creation in InitializeComponent or from its uses. A short name of
+// a member the designer creates returns that member (below, with the evidence for each join); the
+// other names are created here.
 namespace LorveNia
 {
 	using static LorveNia.LorveNiaEnum;
@@ -25,6 +26,132 @@ namespace LorveNia
 		private FrmSplash mjs => this.splash;
 		private int mmg => this.formWidth;
 		private int mmf => this.formHeight;
+		// The pieces' short names of the designer's members (InitializeComponent creates each once;
+		// the pieces read and write it under the short name). The evidence for each join:
+		// Data sets: mpc loads SalesDetail, Sales, InventoryCS, InventorySerial, InventorySerialQDetail,
+		// SalesDetail1, Inventory, the tables the designer's views of dsInventory1 show; moo loads
+		// TaxTable and BankDetail (dsCommon1, the designer's one dsCommon); mre loads TaxData that mrf
+		// then reads, and the designer's TaxData views are on dsAccount1 (the purchase twin's nnn holds
+		// TaxData and GLTran the same way).
+		private dsInventory mpc { get { return this.dsInventory1; } }
+		private dsCommon moo { get { return this.dsCommon1; } }
+		private dsAccount mre { get { return this.dsAccount1; } }
+		// Views, each the designer's one view of the table its piece loads: mlu the document's lines
+		// (SalesDetail; both detail grids show dvMaster and the save puts mlu back on mrv), moy the
+		// header row (Sales, the header boxes' bindings), mrf the looked-up tax row (TaxData, read by
+		// position right after mre.TaxData loads; the boxes bound to dvTax), mus the list page's view
+		// (SetValue gives it the list's table; gcTaxList shows dvTaxList), mqp the serial lines
+		// (InventorySerial, put on mtp), mrp the stock lines (InventoryCS, put on mtf), mvd the serial
+		// detail (InventorySerialQDetail, put on muv), mrt the sales lines of a delivery (SalesDetail1).
+		private DataView mlu { get { return this.dvMaster; } }
+		private DataView moy { get { return this.dataView1; } }
+		private DataView mrf { get { return this.dvTax; } }
+		private DataView mus { get { return this.dvTaxList; } }
+		private DataView mqp { get { return this.dvInventorySerial; } }
+		private DataView mrp { get { return this.dvAccCate; } }
+		private DataView mvd { get { return this.dvInventS; } }
+		private DataView mrt { get { return this.dvSalesDetail2; } }
+		// Weaker: mox is searched by item (Find) for the item's cost method, average cost, unit and
+		// apply flag: the items SetValue loads into Inventory, whose only view is dvStockLog (sorted by
+		// StockCode); moz is searched by the header's account for the customer's abbreviation: the
+		// customer view, dvBuyer (Buyer, sorted by BuyerCode).
+		private DataView mox { get { return this.dvStockLog; } }
+		private DataView moz { get { return this.dvBuyer; } }
+		// Grids and their views: mrv takes mlu (dvMaster) back after the save; mtf/mtg the stock lines
+		// (mrp, dvAccCate, gcInventoryCS), mtp/mtq the serial lines (mqp, dvInventorySerial, gcGridHes),
+		// muv the serial detail (mvd, dvInventS, gcListVoucher), muh the list whose rows carry the
+		// document number (gcTaxList); mso is the other view SetValue sets the font of (gvGridCOA).
+		private GridControl mrv { get { return this.gcGridItemDesc; } }
+		private GridView mrw { get { return this.gvGridItemDesc; } }
+		private GridView mso { get { return this.gvGridCOA; } }
+		private GridControl mtf { get { return this.gcInventoryCS; } }
+		private GridView mtg { get { return this.gvInventoryCS; } }
+		private GridControl mtp { get { return this.gcGridHes; } }
+		private GridView mtq { get { return this.gvGridHes; } }
+		private GridControl muv { get { return this.gcListVoucher; } }
+		private GridView muh { get { return this.gvTaxList; } }
+		// The columns and lookups of each view, in the order the pieces' names run and the designer
+		// creates them (the same pattern of columns and lookups in each view: 10 columns, a lookup, 3
+		// columns in the item grid; 5, a lookup, 6, a lookup, 1, a lookup in the COA grid; column and
+		// lookup pairs in the stock grid; column, text editor, column, lookup, column in the serial grid;
+		// the list's 10 columns). mrz and mtn take the same caption (the two Qty columns), msh and mtl
+		// another (the two DOCode columns), and the cell drawing the designer wires to the item grid
+		// colours mrz.
+		private GridColumn mrx { get { return this.IisNo11; } }
+		private GridColumn mry { get { return this.IdescCol; } }
+		private GridColumn mrz { get { return this.IDescQtyColumn; } }
+		private GridColumn msa { get { return this.IDescUomColumn; } }
+		private GridColumn msb { get { return this.IDescUintPriceColumn; } }
+		private GridColumn msc { get { return this.IDescAmtColumn; } }
+		private GridColumn msd { get { return this.IInvRemarkCol; } }
+		private GridColumn mse { get { return this.IDescRefNoColumn; } }
+		private GridColumn msf { get { return this.IdescDetailColumn; } }
+		private GridColumn msh { get { return this.IDescNoteNoColumn; } }
+		private RepositoryItemLookUpEdit msi { get { return this.riLkUpNoteId; } }
+		private GridColumn msj { get { return this.IDescNoteIdColumn; } }
+		private GridColumn msk { get { return this.IDescAccNoColumn; } }
+		private GridColumn msl { get { return this.IDescRemarkColumn; } }
+		private GridColumn msp { get { return this.AcdnColumn; } }
+		private GridColumn msq { get { return this.AViaRefNo; } }
+		private GridColumn msr { get { return this.AValueColumn; } }
+		private GridColumn mss { get { return this.AAcColumn; } }
+		private GridColumn mst { get { return this.AAcdnIdColumn; } }
+		private RepositoryItemLookUpEdit msu { get { return this.riLkTax; } }
+		private GridColumn msv { get { return this.AAcdnIdColumn1; } }
+		private GridColumn msw { get { return this.AAcNoIdColumn; } }
+		private GridColumn msx { get { return this.AAmtEditColumn; } }
+		private GridColumn msy { get { return this.AAcCurrColumn; } }
+		private GridColumn msz { get { return this.ARemarkColumn; } }
+		private GridColumn mta { get { return this.ACode1Column; } }
+		private RepositoryItemLookUpEdit mtb { get { return this.riLkCode1; } }
+		private GridColumn mtc { get { return this.ACode2Column; } }
+		private RepositoryItemLookUpEdit mtd { get { return this.riLkCode2; } }
+		private GridColumn mth { get { return this.ICsCode1Column; } }
+		private RepositoryItemLookUpEdit mti { get { return this.riLkCs1; } }
+		private GridColumn mtj { get { return this.ICsCode2Column; } }
+		private RepositoryItemLookUpEdit mtk { get { return this.riLkCs2; } }
+		private GridColumn mtl { get { return this.ICsStockColumn; } }
+		private RepositoryItemLookUpEdit mtm { get { return this.riLkCsStock; } }
+		private GridColumn mtn { get { return this.ICsQtyColumn; } }
+		private GridColumn mtr { get { return this.SUSeSeriaNoEdit; } }
+		private GridColumn mtt { get { return this.StSeBatNoColumn; } }
+		private RepositoryItemLookUpEdit mtu { get { return this.riLkSerialInvId; } }
+		private GridColumn mtv { get { return this.SeSeInvIdColumn; } }
+		private GridColumn mui { get { return this.tlColumn1; } }
+		private GridColumn muj { get { return this.tlColumn2; } }
+		private GridColumn muk { get { return this.tlColumn3; } }
+		private GridColumn mul { get { return this.tlColumn4; } }
+		private GridColumn mum { get { return this.tlColumn5; } }
+		private GridColumn mun { get { return this.tlColumn6; } }
+		private GridColumn muo { get { return this.tlColumn7; } }
+		private GridColumn mup { get { return this.tlColumn8; } }
+		private GridColumn muq { get { return this.tlColumn9; } }
+		private GridColumn mur { get { return this.tlColumn10; } }
+		// The list page: its split container (sized from mue's bottom), its from and to dates (SetValue
+		// puts the from date three months back) and their labels.
+		private SplitContainerControl mua { get { return this.scTaxList; } }
+		private DateTimePicker mud { get { return this.dtpFromDate; } }
+		private DateTimePicker mub { get { return this.dtpToDate; } }
+		private Label mue { get { return this.lbFromDate; } }
+		private Label muc { get { return this.lbToDate; } }
+		// The form's help provider, the tab control's three pages (mtz is the page SetValue removes in
+		// the deposit layout), and the four panels of the first page: moi the main one (mwl brings it
+		// front), mrq the stock lines' (its Delete removes mrp's rows through mtg), mut the serial
+		// detail's (it holds muv); mqw, by elimination, the serial lines' panel.
+		private HelpProvider moe { get { return this.hlpTxnCanvas; } }
+		private TabPage mog { get { return this.tpListHeader; } }
+		private TabPage moh { get { return this.tabHDetail; } }
+		private TabPage mtz { get { return this.tpPayMethod; } }
+		private AccPanel moi { get { return this.apTextBoxes1; } }
+		private AccPanel mrq { get { return this.apInventoryCS; } }
+		private AccPanel mut { get { return this.apButtonPanel1; } }
+		private AccPanel mqw { get { return this.apTextBoxes2; } }
+		// Weaker: the designer's third group box, beside the two the pieces name (groupBox2, groupBox4).
+		private GroupBox mpe { get { return this.gbAddress; } }
+		// Weaker: the two header dates: mrj the transaction date the save takes the accounting period
+		// from, mrk the document's date it follows (the designer's dtpTxDate and dtpDueDate, in that order).
+		private DateTimePicker mrj { get { return this.dtpTxDate; } }
+		private DateTimePicker mrk { get { return this.dtpDueDate; } }
 		private ArrayList mob = new ArrayList();
 		private ArrayList mnm = new ArrayList();
 		private GeneralPurpose mlx = new GeneralPurpose();
@@ -53,14 +180,6 @@ namespace LorveNia
 		private ComboBox mpx = new ComboBox();
 		private ComboBox mqt = new ComboBox();
 		private ComboBox mqq = new ComboBox();
-		private RepositoryItemLookUpEdit mtu { get { return this.riLkSerialInvId; } }
-		private RepositoryItemLookUpEdit msi { get { return this.riLkUpNoteId; } }
-		private RepositoryItemLookUpEdit msu { get { return this.riLkTax; } }
-		private RepositoryItemLookUpEdit mtb { get { return this.riLkCode1; } }
-		private RepositoryItemLookUpEdit mtd { get { return this.riLkCode2; } }
-		private RepositoryItemLookUpEdit mti { get { return this.riLkCs1; } }
-		private RepositoryItemLookUpEdit mtk { get { return this.riLkCs2; } }
-		private RepositoryItemLookUpEdit mtm { get { return this.riLkCsStock; } }
 		private DbCommand mjt = new System.Data.Odbc.OdbcCommand();
 		private DbDataReader mlq;
 		private ArrayList mnq = new ArrayList();
@@ -74,18 +193,12 @@ namespace LorveNia
 		private string mna;
 		private ComboBox mpm = new ComboBox();
 		private ComboBox mpy = new ComboBox();
-		private dsCommon moo { get { return this.dsCommon1; } }
-		private dsAccount mre { get { return this.dsAccount1; } }
-		private dsInventory mpc { get { return this.dsInventory1; } }
-		private DataView mus { get { return this.dvTaxList; } }
 		private RefreshToolbarText mls;
 		private DataTable mlw = new DataTable();
-		private AccPanel moi { get { return this.apTextBoxes1; } }
 		private System.Drawing.Color mlt = new System.Drawing.Color();
 		private TextBox mop = new TextBox();
 		private TextBox moq = new TextBox();
 		private TextBox mon = new TextBox();
-		private GridColumn mtc { get { return this.ACode2Column; } }
 		private TextBox mor = new TextBox();
 		private TextBox mrm = new TextBox();
 		private Label mom = new Label();
@@ -112,85 +225,25 @@ namespace LorveNia
 		private TextBox mtx = new TextBox();
 		private TextBox mqx = new TextBox();
 		private CheckBox mrd = new CheckBox();
-		private TabPage mog { get { return this.tpListHeader; } }
-		private TabPage moh { get { return this.tabHDetail; } }
-		private TabPage mtz { get { return this.tpPayMethod; } }
-		private GroupBox mpe { get { return this.gbAddress; } }
 		private TextBox mok = new TextBox();
 		private ToolTip mlr = new ToolTip();
 		private TextBox mrc = new TextBox();
-		private GridColumn mtr { get { return this.SUSeSeriaNoEdit; } }
-		private GridColumn mtt { get { return this.StSeBatNoColumn; } }
-		private GridColumn mtv { get { return this.SeSeInvIdColumn; } }
 		private TextBox mrr = new TextBox();
-		private GridColumn mth { get { return this.ICsCode1Column; } }
-		private GridColumn mtj { get { return this.ICsCode2Column; } }
-		private GridColumn mtl { get { return this.ICsStockColumn; } }
-		private GridColumn mtn { get { return this.ICsQtyColumn; } }
 		private TextBox msm = new TextBox();
 		private CheckBox mro = new CheckBox();
-		private GridColumn mrx { get { return this.IisNo11; } }
-		private GridColumn mry { get { return this.IdescCol; } }
-		private GridView mrw { get { return this.gvGridItemDesc; } }
-		private GridColumn mrz { get { return this.IDescQtyColumn; } }
-		private GridColumn msb { get { return this.IDescUintPriceColumn; } }
-		private GridColumn msc { get { return this.IDescAmtColumn; } }
-		private GridColumn msa { get { return this.IDescUomColumn; } }
-		private GridColumn msd { get { return this.IInvRemarkCol; } }
-		private GridColumn mse { get { return this.IDescRefNoColumn; } }
-		private GridColumn msf { get { return this.IdescDetailColumn; } }
-		private GridColumn msh { get { return this.IDescNoteNoColumn; } }
-		private GridColumn msj { get { return this.IDescNoteIdColumn; } }
-		private GridColumn msk { get { return this.IDescAccNoColumn; } }
-		private GridView mso { get { return this.gvGridCOA; } }
-		private GridColumn msl { get { return this.IDescRemarkColumn; } }
-		private GridColumn msp { get { return this.AcdnColumn; } }
-		private GridColumn msq { get { return this.AViaRefNo; } }
-		private GridColumn msr { get { return this.AValueColumn; } }
-		private GridColumn mss { get { return this.AAcColumn; } }
-		private GridColumn mst { get { return this.AAcdnIdColumn; } }
-		private GridColumn msv { get { return this.AAcdnIdColumn1; } }
-		private GridColumn msw { get { return this.AAcNoIdColumn; } }
-		private GridView mtq { get { return this.gvGridHes; } }
-		private GridColumn msz { get { return this.ARemarkColumn; } }
-		private GridColumn mta { get { return this.ACode1Column; } }
-		private GridColumn msx { get { return this.AAmtEditColumn; } }
-		private GridColumn msy { get { return this.AAcCurrColumn; } }
-		private Label mue { get { return this.lbFromDate; } }
-		private Label muc { get { return this.lbToDate; } }
-		private GridColumn mui { get { return this.tlColumn1; } }
-		private GridView mtg { get { return this.gvInventoryCS; } }
-		private GridColumn muj { get { return this.tlColumn2; } }
-		private GridColumn muk { get { return this.tlColumn3; } }
-		private GridColumn mul { get { return this.tlColumn4; } }
-		private GridColumn mum { get { return this.tlColumn5; } }
-		private GridColumn mun { get { return this.tlColumn6; } }
-		private GridColumn muo { get { return this.tlColumn7; } }
-		private GridColumn mup { get { return this.tlColumn8; } }
-		private GridColumn muq { get { return this.tlColumn9; } }
-		private GridColumn mur { get { return this.tlColumn10; } }
-		private GridView muh { get { return this.gvTaxList; } }
-		private DateTimePicker mrj { get { return this.dtpTxDate; } }
-		private DateTimePicker mrk { get { return this.dtpDueDate; } }
-		private DateTimePicker mud { get { return this.dtpFromDate; } }
-		private DateTimePicker mub { get { return this.dtpToDate; } }
 		private int mmh;
 		private TextBox moj = new TextBox();
 		private TextBox mol = new TextBox();
-		private HelpProvider moe { get { return this.hlpTxnCanvas; } }
 		// mof is the designer's tcDetail (the list, detail and payment pages that SetValue and tabControl1_SelectedIndexChanged read).
 		private TabControl mof { get { return tcDetail; } }
 		private TextBox mrg = new TextBox();
 		private TextBox mrh = new TextBox();
 		private DbCommand mju = new System.Data.Odbc.OdbcCommand();
 		private ComboBox mrb = new ComboBox();
-		private GridControl mrv { get { return this.gcGridItemDesc; } }
-		private DataView mlu { get { return this.dvMaster; } }
 		private bool mlz;
 		private bool mly;
 		private bool mmc;
 		private DialogResult mne;
-		private DataView mox { get { return this.dvStockLog; } }
 		private bool mmb;
 		private string mnd;
 		private bool mma;
@@ -200,7 +253,6 @@ namespace LorveNia
 		private int mms;
 		private string mmu;
 		private DbCommand mlj = new System.Data.Odbc.OdbcCommand();
-		private DataView moy { get { return this.dataView1; } }
 		private int mmq;
 		private DbCommand mkf = new System.Data.Odbc.OdbcCommand();
 		private DbCommand mkh = new System.Data.Odbc.OdbcCommand();
@@ -216,19 +268,14 @@ namespace LorveNia
 		private DataRowView mlv;
 		private DbCommand mlg = new System.Data.Odbc.OdbcCommand();
 		private bool mmd;
-		private DataView mqp { get { return this.dvInventorySerial; } }
 		private DbCommand mkc = new System.Data.Odbc.OdbcCommand();
-		private DataView mvd { get { return this.dvInventS; } }
 		private DbCommand mln = new System.Data.Odbc.OdbcCommand();
 		private DbCommand mlo = new System.Data.Odbc.OdbcCommand();
 		private DbCommand mkw = new System.Data.Odbc.OdbcCommand();
-		private DataView mrp { get { return this.dvAccCate; } }
 		private TextBox mqz = new TextBox();
 		private TextBox mrn = new TextBox();
-		private DataView mrf { get { return this.dvTax; } }
 		private DbCommand mkt = new System.Data.Odbc.OdbcCommand();
 		private DbCommand mku = new System.Data.Odbc.OdbcCommand();
-		private DataView moz { get { return this.dvBuyer; } }
 		private TextBox mot = new TextBox();
 		private TextBox mou = new TextBox();
 		private TextBox mov = new TextBox();
@@ -243,25 +290,17 @@ namespace LorveNia
 		private TextBox mpl = new TextBox();
 		private TextBox mpv = new TextBox();
 		private TextBox mpw = new TextBox();
-		private AccPanel mqw { get { return this.apTextBoxes2; } }
-		private GridControl mtp { get { return this.gcGridHes; } }
 		private DbCommand mjz = new System.Data.Odbc.OdbcCommand();
 		private DbCommand mkz = new System.Data.Odbc.OdbcCommand();
 		private DbCommand mjy = new System.Data.Odbc.OdbcCommand();
-		private DataView mrt { get { return this.dvSalesDetail2; } }
 		private DbCommand mli = new System.Data.Odbc.OdbcCommand();
 		private DbCommand mjx = new System.Data.Odbc.OdbcCommand();
-		private GridControl mtf { get { return this.gcInventoryCS; } }
 		private DbCommand mlb = new System.Data.Odbc.OdbcCommand();
-		private AccPanel mrq { get { return this.apInventoryCS; } }
 		private DbCommand mla = new System.Data.Odbc.OdbcCommand();
 		private DbCommand mld = new System.Data.Odbc.OdbcCommand();
 		private DbCommand mlc = new System.Data.Odbc.OdbcCommand();
-		private SplitContainerControl mua { get { return this.scTaxList; } }
 		private DbCommand mll = new System.Data.Odbc.OdbcCommand();
-		private GridControl muv { get { return this.gcListVoucher; } }
 		private DbCommand mlm = new System.Data.Odbc.OdbcCommand();
-		private AccPanel mut { get { return this.apButtonPanel1; } }
 		private System.Windows.Forms.HelpProvider hlpTxnCanvas;
 		private DevExpress.XtraGrid.Columns.GridColumn StSeBatNoColumn;
 		private DevExpress.XtraGrid.Columns.GridColumn AAcNoIdColumn;
