@@ -152,6 +152,11 @@ namespace LorveNia
 		// from, mrk the document's date it follows (the designer's dtpTxDate and dtpDueDate, in that order).
 		private DateTimePicker mrj { get { return this.dtpTxDate; } }
 		private DateTimePicker mrk { get { return this.dtpDueDate; } }
+		// Weaker: the document number box (mon, the one the number lookup reads and the save takes the
+		// document number from): the designer's first text box, cbTbTax2, beside the TxRefNo label and
+		// the button whose Click the designer wires to the number lookup (btEmp_Click); the lookup is
+		// by invoice or tax reference number (mwa's @ATax).
+		private TextBox mon { get { return this.cbTbTax2; } }
 		private ArrayList mob = new ArrayList();
 		private ArrayList mnm = new ArrayList();
 		private GeneralPurpose mlx = new GeneralPurpose();
@@ -198,7 +203,6 @@ namespace LorveNia
 		private System.Drawing.Color mlt = new System.Drawing.Color();
 		private TextBox mop = new TextBox();
 		private TextBox moq = new TextBox();
-		private TextBox mon = new TextBox();
 		private TextBox mor = new TextBox();
 		private TextBox mrm = new TextBox();
 		private Label mom = new Label();

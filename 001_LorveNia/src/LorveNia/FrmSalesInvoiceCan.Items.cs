@@ -27,7 +27,6 @@ namespace LorveNia
 		private void CreateItems()
 		{
 			this.currentView = new DataView();
-			this.helpProvider = new HelpProvider();
 			this.tabControl = new TabControl();
 			this.tabPage1 = new TabPage();
 			this.tabPage2 = new TabPage();
@@ -122,9 +121,6 @@ namespace LorveNia
 			this.gridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();
 			this.gridColumn1 = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.gridColumn2 = new DevExpress.XtraGrid.Columns.GridColumn();
-			this.gridColumn3 = new DevExpress.XtraGrid.Columns.GridColumn();
-			this.gridColumn4 = new DevExpress.XtraGrid.Columns.GridColumn();
-			this.gridColumn5 = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.gridColumn6 = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.gridColumn7 = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.gridColumn8 = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -144,8 +140,6 @@ namespace LorveNia
 			this.repositoryItemLookUpEdit2 = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
 			this.gridColumn19 = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.gridColumn20 = new DevExpress.XtraGrid.Columns.GridColumn();
-			this.gridColumn21 = new DevExpress.XtraGrid.Columns.GridColumn();
-			this.gridColumn22 = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.gridColumn23 = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.gridColumn24 = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.repositoryItemLookUpEdit3 = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();

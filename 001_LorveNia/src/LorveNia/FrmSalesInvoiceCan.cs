@@ -156,7 +156,8 @@ namespace LorveNia
 		private System.Collections.ArrayList list23 = new System.Collections.ArrayList();
 		private System.Collections.ArrayList list24 = new System.Collections.ArrayList();
 		private System.Collections.ArrayList list25 = new System.Collections.ArrayList();
-		private HelpProvider helpProvider;
+		// The constructor's help file goes to the designer's help provider (hlpTxnCanvas, the pieces' moe).
+		private HelpProvider helpProvider { get { return this.hlpTxnCanvas; } }
 		private TabControl tabControl;
 		private TabPage tabPage1;
 		private TabPage tabPage2;
@@ -259,9 +260,12 @@ namespace LorveNia
 		private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
 		private DevExpress.XtraGrid.Columns.GridColumn gridColumn1;
 		private DevExpress.XtraGrid.Columns.GridColumn gridColumn2;
-		private DevExpress.XtraGrid.Columns.GridColumn gridColumn3;
-		private DevExpress.XtraGrid.Columns.GridColumn gridColumn4;
-		private DevExpress.XtraGrid.Columns.GridColumn gridColumn5;
+		// The columns the constructor formats are the designer's: the item grid's third to fifth and the
+		// COA grid's eighth and ninth columns (the pieces' mrz, msa, msb, msx, msy), named in the
+		// designer's order of each grid's columns.
+		private DevExpress.XtraGrid.Columns.GridColumn gridColumn3 { get { return this.IDescQtyColumn; } }
+		private DevExpress.XtraGrid.Columns.GridColumn gridColumn4 { get { return this.IDescUomColumn; } }
+		private DevExpress.XtraGrid.Columns.GridColumn gridColumn5 { get { return this.IDescUintPriceColumn; } }
 		private DevExpress.XtraGrid.Columns.GridColumn gridColumn6;
 		private DevExpress.XtraGrid.Columns.GridColumn gridColumn7;
 		private DevExpress.XtraGrid.Columns.GridColumn gridColumn8;
@@ -282,8 +286,8 @@ namespace LorveNia
 		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEdit2;
 		private DevExpress.XtraGrid.Columns.GridColumn gridColumn19;
 		private DevExpress.XtraGrid.Columns.GridColumn gridColumn20;
-		private DevExpress.XtraGrid.Columns.GridColumn gridColumn21;
-		private DevExpress.XtraGrid.Columns.GridColumn gridColumn22;
+		private DevExpress.XtraGrid.Columns.GridColumn gridColumn21 { get { return this.AAmtEditColumn; } }
+		private DevExpress.XtraGrid.Columns.GridColumn gridColumn22 { get { return this.AAcCurrColumn; } }
 		private DevExpress.XtraGrid.Columns.GridColumn gridColumn23;
 		private DevExpress.XtraGrid.Columns.GridColumn gridColumn24;
 		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEdit3;
