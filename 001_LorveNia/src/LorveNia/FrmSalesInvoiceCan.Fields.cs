@@ -157,6 +157,12 @@ namespace LorveNia
 		// the button whose Click the designer wires to the number lookup (btEmp_Click); the lookup is
 		// by invoice or tax reference number (mwa's @ATax).
 		private TextBox mon { get { return this.cbTbTax2; } }
+		// Two of the amounts mwh shows formatted when the second page is chosen (mpv, mpw, declared
+		// next after the summary group): the summary group's two amount boxes, bound to SummaryAmt1
+		// and SummaryAmt2, whose validation the designer wires to the same formatting (tb_Validated).
+		// Weaker: which of the two is which (the designer's numbering).
+		private TextBox mpv { get { return this.tbSummary1; } }
+		private TextBox mpw { get { return this.tbSummary2; } }
 		private ArrayList mob = new ArrayList();
 		private ArrayList mnm = new ArrayList();
 		private GeneralPurpose mlx = new GeneralPurpose();
@@ -292,8 +298,6 @@ namespace LorveNia
 		private TextBox mpi = new TextBox();
 		private TextBox mpk = new TextBox();
 		private TextBox mpl = new TextBox();
-		private TextBox mpv = new TextBox();
-		private TextBox mpw = new TextBox();
 		private DbCommand mjz = new System.Data.Odbc.OdbcCommand();
 		private DbCommand mkz = new System.Data.Odbc.OdbcCommand();
 		private DbCommand mjy = new System.Data.Odbc.OdbcCommand();

@@ -418,15 +418,19 @@ namespace LorveNia
 				}
 			}
 		}
-		// Still empty: the save's steps after the stock steps and the stock-ledger rows (mwq under
-		// FrmMain.pbIsUpdateAC, mwr and mwx in an invoice's or a return's cancellation; mwy in every
-		// kind). The commands they would run are those SalesSummaryAccountAdd and SalesReturnAccountAdd
-		// enlist in the transaction and no piece runs (mkf, mkh, mkl, mko, mkn): no file gives them text
-		// or parameters. The purchase cancellation's counterparts, which no save there calls
-		// (FrmPurchaseCan.7's SaveLedger, UpdateCancelTransaction, UpdateCoreLcation: the ledger, the
-		// cancelled document, its lines), run commands of their own with plain parameter names that
-		// this screen's commands have not; and the schema has no ledger or document table for new
-		// statements to write.
+		// Still empty: the save's steps after the stock steps (mwq under FrmMain.pbIsUpdateAC, mwr and
+		// mwx in an invoice's or a return's cancellation; mwy in every kind). The joins give them data
+		// to act on: the ledger rows' table (mre is dsAccount1, whose GLTran the designer's dvGLTran
+		// shows, as the purchase cancellation's SaveLedger reverses its GLTran rows through nod) and
+		// the document's header and lines (moy, mlu, as its UpdateCancelTransaction and
+		// UpdateCoreLcation stamp nno's current row and nhz's rows). But no command of this screen
+		// can do the work: the five the save enlists and no piece runs (mkf, mkh, mkl, mko, mkn) have
+		// no text and no parameters in any file, SetUpCommand's odbcCommand35 and odbcCommand36 take
+		// the twin's ledger loaders' parameters (a document number, a date range) but their text is
+		// hidden and no piece names them, and the twin's steps run commands of their own (nhi, nhj,
+		// ngl, nhu, ngx, ngz) whose text no file gives either. The schema has no ledger or sales
+		// document table for new statements to write. Written with those commands, the ledger step
+		// would only report that it found no rows, and each writing step would roll the save back.
 		private void mwq() { }
 		private void mwr() { }
 		private void mwx() { }
@@ -442,9 +446,10 @@ namespace LorveNia
 		private void mxj() { this.DeductStock(); }
 		// Still empty: at a document's load (mwa, mwb), after its serial lines (mwm) and, in mwa, its
 		// stock lines (mxr). The purchase cancellation's load has the same step at the same place
-		// (FrmPurchaseCan's RefreshGL, after ListInventory): it loads the document's expense and ledger
-		// rows (PurchaseEx, PurchaseExGL) with commands no file gives text; this screen's data sets have
-		// no such table and none of its grids shows one.
+		// (RefreshGL, after ListInventory): it loads the document's expense rows (PurchaseEx,
+		// PurchaseExGL) with two commands (nhf, nhg) no file gives text. This screen's dsInventory1
+		// (mpc) has those tables, but none of the designer's views or grids shows them, and no
+		// command of this screen loads them.
 		private void mxe(string salesNo) { }
 		/// <summary>At an invoice's load, after its serial lines: its stock lines (InventoryCS), with
 		/// .5's LoadInventoryCS, as the purchase cancellation's load lists its stock lines
@@ -454,9 +459,9 @@ namespace LorveNia
 		/// with the two loaders of .5.</summary>
 		private void mvl() { this.LoadInventoryCS(this.mon.Text); this.LoadInventorySerial(this.mon.Text); }
 		// Still empty: an invoice whose number is found but has no lines to cancel. The purchase
-		// cancellation does the same there (BtnPODChange's nua, FrmPurchaseCan's NewTransaction): it
-		// writes a new transaction row with a command no file gives text, and this screen has no such
-		// command nor the schema a table for it.
+		// cancellation does the same there (BtnPODChange's nua, NewTransaction): it writes a new
+		// transaction row for the looked-up header (nno's current row; here moy's) with a command
+		// (nho) no file gives text; this screen has no such command, nor the schema a table for it.
 		private void mvu() { }
 
 		// The Refresh buttons of the stock, serial and serial-detail pages load their grid's lines of
