@@ -163,6 +163,39 @@ namespace LorveNia
 		// Weaker: which of the two is which (the designer's numbering).
 		private TextBox mpv { get { return this.tbSummary1; } }
 		private TextBox mpw { get { return this.tbSummary2; } }
+		// The main panel's totals row: four caption labels (SetValue gives mop to mos the button
+		// colours; the designer's lbTxnNo, lbDueDate, lbOutlet, lbTxDate, in Highlight colours) over
+		// four value labels (mwc and mwg write the surcharge, discount, tax and grand total into mot
+		// to mow; the designer's right-aligned lbBillNoCC, lbTermCD, lbAreaCD and the black and green
+		// "00000" lbAddrTo), each caption over its value. Weaker: the four pairs taken left to right.
+		private Label mop { get { return this.lbTxnNo; } }
+		private Label moq { get { return this.lbDueDate; } }
+		private Label mor { get { return this.lbOutlet; } }
+		private Label mos { get { return this.lbTxDate; } }
+		private Label mot { get { return this.lbBillNoCC; } }
+		private Label mou { get { return this.lbTermCD; } }
+		private Label mov { get { return this.lbAreaCD; } }
+		private Label mow { get { return this.lbAddrTo; } }
+		// Weaker: the amount box and its caption that end the totals row (mrh, reformatted as an
+		// amount after a document's load, and mrl, both hidden in the deposit layout): the designer's
+		// right-aligned tbTxRefNo and its label lbSalesRepCD.
+		private TextBox mrh { get { return this.tbTxRefNo; } }
+		private Label mrl { get { return this.lbSalesRepCD; } }
+		// The first panel's rows of caption and box: moj the document number's caption (the list's
+		// number word, beside mon), mok and mrn the customer's (mok takes the list's customer code
+		// word; mrn is the account the lookup filters by and shows the buyer), mol the date's (the
+		// list's date word, beside mrj).
+		private Label moj { get { return this.lbTxRefNo; } }
+		private Label mok { get { return this.lbOutletCode; } }
+		private TextBox mrn { get { return this.tbOutletCode; } }
+		private Label mol { get { return this.lbCREDITAMOUNTTAXFOREIGN11; } }
+		// The box bound to the looked-up tax row (mrf, dvTax) whose binding the deposit layout clears
+		// to show the customer's abbreviation instead (mwb): tbRateChg, the one such box there.
+		private TextBox mrg { get { return this.tbRateChg; } }
+		// Weaker: mrd puts one surcharge on the whole invoice in place of the lines' surcharges: the
+		// designer's "COMBINE ALL" check box (the other two are checkBox1, which the pieces name, and
+		// chkIsTaxTran).
+		private CheckBox mrd { get { return this.cbCombinePO; } }
 		private ArrayList mob = new ArrayList();
 		private ArrayList mnm = new ArrayList();
 		private GeneralPurpose mlx = new GeneralPurpose();
@@ -207,14 +240,9 @@ namespace LorveNia
 		private RefreshToolbarText mls;
 		private DataTable mlw = new DataTable();
 		private System.Drawing.Color mlt = new System.Drawing.Color();
-		private TextBox mop = new TextBox();
-		private TextBox moq = new TextBox();
-		private TextBox mor = new TextBox();
 		private TextBox mrm = new TextBox();
 		private Label mom = new Label();
 		private TextBox mri = new TextBox();
-		private TextBox mrl = new TextBox();
-		private TextBox mos = new TextBox();
 		private TextBox mqa = new TextBox();
 		private TextBox mqb = new TextBox();
 		private TextBox mqc = new TextBox();
@@ -234,20 +262,14 @@ namespace LorveNia
 		private TextBox mra = new TextBox();
 		private TextBox mtx = new TextBox();
 		private TextBox mqx = new TextBox();
-		private CheckBox mrd = new CheckBox();
-		private TextBox mok = new TextBox();
 		private ToolTip mlr = new ToolTip();
 		private TextBox mrc = new TextBox();
 		private TextBox mrr = new TextBox();
 		private TextBox msm = new TextBox();
 		private CheckBox mro = new CheckBox();
 		private int mmh;
-		private TextBox moj = new TextBox();
-		private TextBox mol = new TextBox();
 		// mof is the designer's tcDetail (the list, detail and payment pages that SetValue and tabControl1_SelectedIndexChanged read).
 		private TabControl mof { get { return tcDetail; } }
-		private TextBox mrg = new TextBox();
-		private TextBox mrh = new TextBox();
 		private DbCommand mju = new System.Data.Odbc.OdbcCommand();
 		private ComboBox mrb = new ComboBox();
 		private bool mlz;
@@ -283,13 +305,8 @@ namespace LorveNia
 		private DbCommand mlo = new System.Data.Odbc.OdbcCommand();
 		private DbCommand mkw = new System.Data.Odbc.OdbcCommand();
 		private TextBox mqz = new TextBox();
-		private TextBox mrn = new TextBox();
 		private DbCommand mkt = new System.Data.Odbc.OdbcCommand();
 		private DbCommand mku = new System.Data.Odbc.OdbcCommand();
-		private TextBox mot = new TextBox();
-		private TextBox mou = new TextBox();
-		private TextBox mov = new TextBox();
-		private TextBox mow = new TextBox();
 		private double mmm;
 		private double mmn;
 		private double mmo;
