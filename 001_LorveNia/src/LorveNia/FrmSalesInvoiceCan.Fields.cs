@@ -196,6 +196,15 @@ namespace LorveNia
 		// designer's "COMBINE ALL" check box (the other two are checkBox1, which the pieces name, and
 		// chkIsTaxTran).
 		private CheckBox mrd { get { return this.cbCombinePO; } }
+		// The panels' Refresh buttons, which LoadLabel gives one caption: mqx is declared right after
+		// the serial lines' panel (mqw) and mrr right after the stock lines' panel (mrq), each panel
+		// followed by its button; mrc, the button with no caption but a tool tip, is the small button
+		// beside the number box (cbDueDays).
+		private Button mqx { get { return this.btNextSerial; } }
+		private Button mrr { get { return this.btRefreshAc; } }
+		private Button mrc { get { return this.cbDueDays; } }
+		// Weaker, by elimination: the third check box (mro, hidden in the deposit layout).
+		private CheckBox mro { get { return this.chkIsTaxTran; } }
 		private ArrayList mob = new ArrayList();
 		private ArrayList mnm = new ArrayList();
 		private GeneralPurpose mlx = new GeneralPurpose();
@@ -261,12 +270,8 @@ namespace LorveNia
 		private TextBox mqr = new TextBox();
 		private TextBox mra = new TextBox();
 		private TextBox mtx = new TextBox();
-		private TextBox mqx = new TextBox();
 		private ToolTip mlr = new ToolTip();
-		private TextBox mrc = new TextBox();
-		private TextBox mrr = new TextBox();
 		private TextBox msm = new TextBox();
-		private CheckBox mro = new CheckBox();
 		private int mmh;
 		// mof is the designer's tcDetail (the list, detail and payment pages that SetValue and tabControl1_SelectedIndexChanged read).
 		private TabControl mof { get { return tcDetail; } }
