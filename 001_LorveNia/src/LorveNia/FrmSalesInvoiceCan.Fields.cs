@@ -1,6 +1,7 @@
 // Fields of FrmSalesInvoiceCan that its pieces use and no piece declares (its designer piece declares none).
-// Types follow from each name's creation in InitializeComponent or from its uses; names the
-// designer does not create are created here.
+// Types follow from each name's creation in InitializeComponent or from its uses. A short name of
+// a member the designer creates returns that member (below, with the evidence for each join); the
+// other names are created here.
 namespace LorveNia
 {
 	using static LorveNia.LorveNiaEnum;
@@ -25,8 +26,185 @@ namespace LorveNia
 		private FrmSplash mjs => this.splash;
 		private int mmg => this.formWidth;
 		private int mmf => this.formHeight;
-		// Lookups the code reads columns of by index get those columns (a list item's Code and Description).
-		private static RepositoryItemLookUpEdit WithColumns(RepositoryItemLookUpEdit l, int n) { for (int i = 0; i < n; i++) l.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo(i == 0 ? "Code" : i == 1 ? "Description" : "", "")); return l; }
+		// The pieces' short names of the designer's members (InitializeComponent creates each once;
+		// the pieces read and write it under the short name). The evidence for each join:
+		// Data sets: mpc loads SalesDetail, Sales, InventoryCS, InventorySerial, InventorySerialQDetail,
+		// SalesDetail1, Inventory, the tables the designer's views of dsInventory1 show; moo loads
+		// TaxTable and BankDetail (dsCommon1, the designer's one dsCommon); mre loads TaxData that mrf
+		// then reads, and the designer's TaxData views are on dsAccount1 (the purchase twin's nnn holds
+		// TaxData and GLTran the same way).
+		private dsInventory mpc { get { return this.dsInventory1; } }
+		private dsCommon moo { get { return this.dsCommon1; } }
+		private dsAccount mre { get { return this.dsAccount1; } }
+		// Views, each the designer's one view of the table its piece loads: mlu the document's lines
+		// (SalesDetail; both detail grids show dvMaster and the save puts mlu back on mrv), moy the
+		// header row (Sales, the header boxes' bindings), mrf the looked-up tax row (TaxData, read by
+		// position right after mre.TaxData loads; the boxes bound to dvTax), mus the list page's view
+		// (SetValue gives it the list's table; gcTaxList shows dvTaxList), mqp the serial lines
+		// (InventorySerial, put on mtp), mrp the stock lines (InventoryCS, put on mtf), mvd the serial
+		// detail (InventorySerialQDetail, put on muv), mrt the sales lines of a delivery (SalesDetail1).
+		private DataView mlu { get { return this.dvMaster; } }
+		private DataView moy { get { return this.dataView1; } }
+		private DataView mrf { get { return this.dvTax; } }
+		private DataView mus { get { return this.dvTaxList; } }
+		private DataView mqp { get { return this.dvInventorySerial; } }
+		private DataView mrp { get { return this.dvAccCate; } }
+		private DataView mvd { get { return this.dvInventS; } }
+		private DataView mrt { get { return this.dvSalesDetail2; } }
+		// Weaker: mox is searched by item (Find) for the item's cost method, average cost, unit and
+		// apply flag: the items SetValue loads into Inventory, whose only view is dvStockLog (sorted by
+		// StockCode); moz is searched by the header's account for the customer's abbreviation: the
+		// customer view, dvBuyer (Buyer, sorted by BuyerCode).
+		private DataView mox { get { return this.dvStockLog; } }
+		private DataView moz { get { return this.dvBuyer; } }
+		// Grids and their views: mrv takes mlu (dvMaster) back after the save; mtf/mtg the stock lines
+		// (mrp, dvAccCate, gcInventoryCS), mtp/mtq the serial lines (mqp, dvInventorySerial, gcGridHes),
+		// muv the serial detail (mvd, dvInventS, gcListVoucher), muh the list whose rows carry the
+		// document number (gcTaxList); mso is the other view SetValue sets the font of (gvGridCOA).
+		private GridControl mrv { get { return this.gcGridItemDesc; } }
+		private GridView mrw { get { return this.gvGridItemDesc; } }
+		private GridView mso { get { return this.gvGridCOA; } }
+		private GridControl mtf { get { return this.gcInventoryCS; } }
+		private GridView mtg { get { return this.gvInventoryCS; } }
+		private GridControl mtp { get { return this.gcGridHes; } }
+		private GridView mtq { get { return this.gvGridHes; } }
+		private GridControl muv { get { return this.gcListVoucher; } }
+		private GridView muh { get { return this.gvTaxList; } }
+		// The columns and lookups of each view, in the order the pieces' names run and the designer
+		// creates them (the same pattern of columns and lookups in each view: 10 columns, a lookup, 3
+		// columns in the item grid; 5, a lookup, 6, a lookup, 1, a lookup in the COA grid; column and
+		// lookup pairs in the stock grid; column, text editor, column, lookup, column in the serial grid;
+		// the list's 10 columns). mrz and mtn take the same caption (the two Qty columns), msh and mtl
+		// another (the two DOCode columns), and the cell drawing the designer wires to the item grid
+		// colours mrz.
+		private GridColumn mrx { get { return this.IisNo11; } }
+		private GridColumn mry { get { return this.IdescCol; } }
+		private GridColumn mrz { get { return this.IDescQtyColumn; } }
+		private GridColumn msa { get { return this.IDescUomColumn; } }
+		private GridColumn msb { get { return this.IDescUintPriceColumn; } }
+		private GridColumn msc { get { return this.IDescAmtColumn; } }
+		private GridColumn msd { get { return this.IInvRemarkCol; } }
+		private GridColumn mse { get { return this.IDescRefNoColumn; } }
+		private GridColumn msf { get { return this.IdescDetailColumn; } }
+		private GridColumn msh { get { return this.IDescNoteNoColumn; } }
+		private RepositoryItemLookUpEdit msi { get { return this.riLkUpNoteId; } }
+		private GridColumn msj { get { return this.IDescNoteIdColumn; } }
+		private GridColumn msk { get { return this.IDescAccNoColumn; } }
+		private GridColumn msl { get { return this.IDescRemarkColumn; } }
+		private GridColumn msp { get { return this.AcdnColumn; } }
+		private GridColumn msq { get { return this.AViaRefNo; } }
+		private GridColumn msr { get { return this.AValueColumn; } }
+		private GridColumn mss { get { return this.AAcColumn; } }
+		private GridColumn mst { get { return this.AAcdnIdColumn; } }
+		private RepositoryItemLookUpEdit msu { get { return this.riLkTax; } }
+		private GridColumn msv { get { return this.AAcdnIdColumn1; } }
+		private GridColumn msw { get { return this.AAcNoIdColumn; } }
+		private GridColumn msx { get { return this.AAmtEditColumn; } }
+		private GridColumn msy { get { return this.AAcCurrColumn; } }
+		private GridColumn msz { get { return this.ARemarkColumn; } }
+		private GridColumn mta { get { return this.ACode1Column; } }
+		private RepositoryItemLookUpEdit mtb { get { return this.riLkCode1; } }
+		private GridColumn mtc { get { return this.ACode2Column; } }
+		private RepositoryItemLookUpEdit mtd { get { return this.riLkCode2; } }
+		private GridColumn mth { get { return this.ICsCode1Column; } }
+		private RepositoryItemLookUpEdit mti { get { return this.riLkCs1; } }
+		private GridColumn mtj { get { return this.ICsCode2Column; } }
+		private RepositoryItemLookUpEdit mtk { get { return this.riLkCs2; } }
+		private GridColumn mtl { get { return this.ICsStockColumn; } }
+		private RepositoryItemLookUpEdit mtm { get { return this.riLkCsStock; } }
+		private GridColumn mtn { get { return this.ICsQtyColumn; } }
+		private GridColumn mtr { get { return this.SUSeSeriaNoEdit; } }
+		private GridColumn mtt { get { return this.StSeBatNoColumn; } }
+		private RepositoryItemLookUpEdit mtu { get { return this.riLkSerialInvId; } }
+		private GridColumn mtv { get { return this.SeSeInvIdColumn; } }
+		private GridColumn mui { get { return this.tlColumn1; } }
+		private GridColumn muj { get { return this.tlColumn2; } }
+		private GridColumn muk { get { return this.tlColumn3; } }
+		private GridColumn mul { get { return this.tlColumn4; } }
+		private GridColumn mum { get { return this.tlColumn5; } }
+		private GridColumn mun { get { return this.tlColumn6; } }
+		private GridColumn muo { get { return this.tlColumn7; } }
+		private GridColumn mup { get { return this.tlColumn8; } }
+		private GridColumn muq { get { return this.tlColumn9; } }
+		private GridColumn mur { get { return this.tlColumn10; } }
+		// The list page: its split container (sized from mue's bottom), its from and to dates (SetValue
+		// puts the from date three months back) and their labels.
+		private SplitContainerControl mua { get { return this.scTaxList; } }
+		private DateTimePicker mud { get { return this.dtpFromDate; } }
+		private DateTimePicker mub { get { return this.dtpToDate; } }
+		private Label mue { get { return this.lbFromDate; } }
+		private Label muc { get { return this.lbToDate; } }
+		// The form's help provider, the tab control's three pages (mtz is the page SetValue removes in
+		// the deposit layout), and the four panels of the first page: moi the main one (mwl brings it
+		// front), mrq the stock lines' (its Delete removes mrp's rows through mtg), mut the serial
+		// detail's (it holds muv); mqw, by elimination, the serial lines' panel.
+		private HelpProvider moe { get { return this.hlpTxnCanvas; } }
+		private TabPage mog { get { return this.tpListHeader; } }
+		private TabPage moh { get { return this.tabHDetail; } }
+		private TabPage mtz { get { return this.tpPayMethod; } }
+		private AccPanel moi { get { return this.apTextBoxes1; } }
+		private AccPanel mrq { get { return this.apInventoryCS; } }
+		private AccPanel mut { get { return this.apButtonPanel1; } }
+		private AccPanel mqw { get { return this.apTextBoxes2; } }
+		// Weaker: the designer's third group box, beside the two the pieces name (groupBox2, groupBox4).
+		private GroupBox mpe { get { return this.gbAddress; } }
+		// Weaker: the two header dates: mrj the transaction date the save takes the accounting period
+		// from, mrk the document's date it follows (the designer's dtpTxDate and dtpDueDate, in that order).
+		private DateTimePicker mrj { get { return this.dtpTxDate; } }
+		private DateTimePicker mrk { get { return this.dtpDueDate; } }
+		// Weaker: the document number box (mon, the one the number lookup reads and the save takes the
+		// document number from): the designer's first text box, cbTbTax2, beside the TxRefNo label and
+		// the button whose Click the designer wires to the number lookup (btEmp_Click); the lookup is
+		// by invoice or tax reference number (mwa's @ATax).
+		private TextBox mon { get { return this.cbTbTax2; } }
+		// Two of the amounts mwh shows formatted when the second page is chosen (mpv, mpw, declared
+		// next after the summary group): the summary group's two amount boxes, bound to SummaryAmt1
+		// and SummaryAmt2, whose validation the designer wires to the same formatting (tb_Validated).
+		// Weaker: which of the two is which (the designer's numbering).
+		private TextBox mpv { get { return this.tbSummary1; } }
+		private TextBox mpw { get { return this.tbSummary2; } }
+		// The main panel's totals row: four caption labels (SetValue gives mop to mos the button
+		// colours; the designer's lbTxnNo, lbDueDate, lbOutlet, lbTxDate, in Highlight colours) over
+		// four value labels (mwc and mwg write the surcharge, discount, tax and grand total into mot
+		// to mow; the designer's right-aligned lbBillNoCC, lbTermCD, lbAreaCD and the black and green
+		// "00000" lbAddrTo), each caption over its value. Weaker: the four pairs taken left to right.
+		private Label mop { get { return this.lbTxnNo; } }
+		private Label moq { get { return this.lbDueDate; } }
+		private Label mor { get { return this.lbOutlet; } }
+		private Label mos { get { return this.lbTxDate; } }
+		private Label mot { get { return this.lbBillNoCC; } }
+		private Label mou { get { return this.lbTermCD; } }
+		private Label mov { get { return this.lbAreaCD; } }
+		private Label mow { get { return this.lbAddrTo; } }
+		// Weaker: the amount box and its caption that end the totals row (mrh, reformatted as an
+		// amount after a document's load, and mrl, both hidden in the deposit layout): the designer's
+		// right-aligned tbTxRefNo and its label lbSalesRepCD.
+		private TextBox mrh { get { return this.tbTxRefNo; } }
+		private Label mrl { get { return this.lbSalesRepCD; } }
+		// The first panel's rows of caption and box: moj the document number's caption (the list's
+		// number word, beside mon), mok and mrn the customer's (mok takes the list's customer code
+		// word; mrn is the account the lookup filters by and shows the buyer), mol the date's (the
+		// list's date word, beside mrj).
+		private Label moj { get { return this.lbTxRefNo; } }
+		private Label mok { get { return this.lbOutletCode; } }
+		private TextBox mrn { get { return this.tbOutletCode; } }
+		private Label mol { get { return this.lbCREDITAMOUNTTAXFOREIGN11; } }
+		// The box bound to the looked-up tax row (mrf, dvTax) whose binding the deposit layout clears
+		// to show the customer's abbreviation instead (mwb): tbRateChg, the one such box there.
+		private TextBox mrg { get { return this.tbRateChg; } }
+		// Weaker: mrd puts one surcharge on the whole invoice in place of the lines' surcharges: the
+		// designer's "COMBINE ALL" check box (the other two are checkBox1, which the pieces name, and
+		// chkIsTaxTran).
+		private CheckBox mrd { get { return this.cbCombinePO; } }
+		// The panels' Refresh buttons, which LoadLabel gives one caption: mqx is declared right after
+		// the serial lines' panel (mqw) and mrr right after the stock lines' panel (mrq), each panel
+		// followed by its button; mrc, the button with no caption but a tool tip, is the small button
+		// beside the number box (cbDueDays).
+		private Button mqx { get { return this.btNextSerial; } }
+		private Button mrr { get { return this.btRefreshAc; } }
+		private Button mrc { get { return this.cbDueDays; } }
+		// Weaker, by elimination: the third check box (mro, hidden in the deposit layout).
+		private CheckBox mro { get { return this.chkIsTaxTran; } }
 		private ArrayList mob = new ArrayList();
 		private ArrayList mnm = new ArrayList();
 		private GeneralPurpose mlx = new GeneralPurpose();
@@ -55,14 +233,6 @@ namespace LorveNia
 		private ComboBox mpx = new ComboBox();
 		private ComboBox mqt = new ComboBox();
 		private ComboBox mqq = new ComboBox();
-		private GridControl mtu = new GridControl();
-		private RepositoryItemLookUpEdit msi = WithColumns(new RepositoryItemLookUpEdit(), 2);
-		private RepositoryItemLookUpEdit msu = WithColumns(new RepositoryItemLookUpEdit(), 2);
-		private RepositoryItemLookUpEdit mtb = WithColumns(new RepositoryItemLookUpEdit(), 2);
-		private RepositoryItemLookUpEdit mtd = WithColumns(new RepositoryItemLookUpEdit(), 2);
-		private RepositoryItemLookUpEdit mti = WithColumns(new RepositoryItemLookUpEdit(), 2);
-		private RepositoryItemLookUpEdit mtk = WithColumns(new RepositoryItemLookUpEdit(), 2);
-		private RepositoryItemLookUpEdit mtm = WithColumns(new RepositoryItemLookUpEdit(), 2);
 		private DbCommand mjt = new System.Data.Odbc.OdbcCommand();
 		private DbDataReader mlq;
 		private ArrayList mnq = new ArrayList();
@@ -76,24 +246,12 @@ namespace LorveNia
 		private string mna;
 		private ComboBox mpm = new ComboBox();
 		private ComboBox mpy = new ComboBox();
-		private dsCommon moo = new dsCommon();
-		private dsCommon mre = new dsCommon();
-		private dsInventory mpc = new dsInventory();
-		private DataView mus = new DataView();
 		private RefreshToolbarText mls;
 		private DataTable mlw = new DataTable();
-		private TextBox moi = new TextBox();
 		private System.Drawing.Color mlt = new System.Drawing.Color();
-		private TextBox mop = new TextBox();
-		private TextBox moq = new TextBox();
-		private TextBox mon = new TextBox();
-		private GridColumn mtc = new GridColumn();
-		private TextBox mor = new TextBox();
 		private TextBox mrm = new TextBox();
 		private Label mom = new Label();
 		private TextBox mri = new TextBox();
-		private TextBox mrl = new TextBox();
-		private TextBox mos = new TextBox();
 		private TextBox mqa = new TextBox();
 		private TextBox mqb = new TextBox();
 		private TextBox mqc = new TextBox();
@@ -112,87 +270,17 @@ namespace LorveNia
 		private TextBox mqr = new TextBox();
 		private TextBox mra = new TextBox();
 		private TextBox mtx = new TextBox();
-		private TextBox mqx = new TextBox();
-		private CheckBox mrd = new CheckBox();
-		private TextBox mog = new TextBox();
-		private TextBox moh = new TextBox();
-		private TextBox mtz = new TextBox();
-		private TextBox mpe = new TextBox();
-		private TextBox mok = new TextBox();
 		private ToolTip mlr = new ToolTip();
-		private TextBox mrc = new TextBox();
-		private GridColumn mtr = new GridColumn();
-		private GridColumn mtt = new GridColumn();
-		private GridColumn mtv = new GridColumn();
-		private TextBox mrr = new TextBox();
-		private GridColumn mth = new GridColumn();
-		private GridColumn mtj = new GridColumn();
-		private GridColumn mtl = new GridColumn();
-		private GridColumn mtn = new GridColumn();
 		private TextBox msm = new TextBox();
-		private CheckBox mro = new CheckBox();
-		private GridColumn mrx = new GridColumn();
-		private GridColumn mry = new GridColumn();
-		private GridView mrw = new GridView();
-		private GridColumn mrz = new GridColumn();
-		private GridColumn msb = new GridColumn();
-		private GridColumn msc = new GridColumn();
-		private GridColumn msa = new GridColumn();
-		private GridColumn msd = new GridColumn();
-		private GridColumn mse = new GridColumn();
-		private GridColumn msf = new GridColumn();
-		private GridColumn msh = new GridColumn();
-		private GridColumn msj = new GridColumn();
-		private GridColumn msk = new GridColumn();
-		private GridView mso = new GridView();
-		private GridColumn msl = new GridColumn();
-		private GridColumn msp = new GridColumn();
-		private GridColumn msq = new GridColumn();
-		private GridColumn msr = new GridColumn();
-		private GridColumn mss = new GridColumn();
-		private GridColumn mst = new GridColumn();
-		private GridColumn msv = new GridColumn();
-		private GridColumn msw = new GridColumn();
-		private GridView mtq = new GridView();
-		private GridColumn msz = new GridColumn();
-		private GridColumn mta = new GridColumn();
-		private GridColumn msx = new GridColumn();
-		private GridColumn msy = new GridColumn();
-		private TextBox mue = new TextBox();
-		private TextBox muc = new TextBox();
-		private GridColumn mui = new GridColumn();
-		private GridView mtg = new GridView();
-		private GridColumn muj = new GridColumn();
-		private GridColumn muk = new GridColumn();
-		private GridColumn mul = new GridColumn();
-		private GridColumn mum = new GridColumn();
-		private GridColumn mun = new GridColumn();
-		private GridColumn muo = new GridColumn();
-		private GridColumn mup = new GridColumn();
-		private GridColumn muq = new GridColumn();
-		private GridColumn mur = new GridColumn();
-		private GridView muh = new GridView();
-		private DateTimePicker mrj = new DateTimePicker();
-		private DateTimePicker mrk = new DateTimePicker();
-		private DateTimePicker mud = new DateTimePicker();
-		private DateTimePicker mub = new DateTimePicker();
 		private int mmh;
-		private TextBox moj = new TextBox();
-		private TextBox mol = new TextBox();
-		private HelpProvider moe = new HelpProvider();
 		// mof is the designer's tcDetail (the list, detail and payment pages that SetValue and tabControl1_SelectedIndexChanged read).
 		private TabControl mof { get { return tcDetail; } }
-		private TextBox mrg = new TextBox();
-		private TextBox mrh = new TextBox();
 		private DbCommand mju = new System.Data.Odbc.OdbcCommand();
 		private ComboBox mrb = new ComboBox();
-		private GridControl mrv = new GridControl();
-		private DataView mlu = new DataView();
 		private bool mlz;
 		private bool mly;
 		private bool mmc;
 		private DialogResult mne;
-		private DataView mox = new DataView();
 		private bool mmb;
 		private string mnd;
 		private bool mma;
@@ -202,7 +290,6 @@ namespace LorveNia
 		private int mms;
 		private string mmu;
 		private DbCommand mlj = new System.Data.Odbc.OdbcCommand();
-		private DataView moy = new DataView();
 		private int mmq;
 		private DbCommand mkf = new System.Data.Odbc.OdbcCommand();
 		private DbCommand mkh = new System.Data.Odbc.OdbcCommand();
@@ -218,23 +305,13 @@ namespace LorveNia
 		private DataRowView mlv;
 		private DbCommand mlg = new System.Data.Odbc.OdbcCommand();
 		private bool mmd;
-		private DataView mqp = new DataView();
 		private DbCommand mkc = new System.Data.Odbc.OdbcCommand();
-		private DataView mvd = new DataView();
 		private DbCommand mln = new System.Data.Odbc.OdbcCommand();
 		private DbCommand mlo = new System.Data.Odbc.OdbcCommand();
 		private DbCommand mkw = new System.Data.Odbc.OdbcCommand();
-		private DataView mrp = new DataView();
 		private TextBox mqz = new TextBox();
-		private TextBox mrn = new TextBox();
-		private DataView mrf = new DataView();
 		private DbCommand mkt = new System.Data.Odbc.OdbcCommand();
 		private DbCommand mku = new System.Data.Odbc.OdbcCommand();
-		private DataView moz = new DataView();
-		private TextBox mot = new TextBox();
-		private TextBox mou = new TextBox();
-		private TextBox mov = new TextBox();
-		private TextBox mow = new TextBox();
 		private double mmm;
 		private double mmn;
 		private double mmo;
@@ -243,27 +320,17 @@ namespace LorveNia
 		private TextBox mpi = new TextBox();
 		private TextBox mpk = new TextBox();
 		private TextBox mpl = new TextBox();
-		private TextBox mpv = new TextBox();
-		private TextBox mpw = new TextBox();
-		private TextBox mqw = new TextBox();
-		private GridControl mtp = new GridControl();
 		private DbCommand mjz = new System.Data.Odbc.OdbcCommand();
 		private DbCommand mkz = new System.Data.Odbc.OdbcCommand();
 		private DbCommand mjy = new System.Data.Odbc.OdbcCommand();
-		private DataView mrt = new DataView();
 		private DbCommand mli = new System.Data.Odbc.OdbcCommand();
 		private DbCommand mjx = new System.Data.Odbc.OdbcCommand();
-		private GridControl mtf = new GridControl();
 		private DbCommand mlb = new System.Data.Odbc.OdbcCommand();
-		private TextBox mrq = new TextBox();
 		private DbCommand mla = new System.Data.Odbc.OdbcCommand();
 		private DbCommand mld = new System.Data.Odbc.OdbcCommand();
 		private DbCommand mlc = new System.Data.Odbc.OdbcCommand();
-		private SplitContainerControl mua;
 		private DbCommand mll = new System.Data.Odbc.OdbcCommand();
-		private GridControl muv = new GridControl();
 		private DbCommand mlm = new System.Data.Odbc.OdbcCommand();
-		private TextBox mut = new TextBox();
 		private System.Windows.Forms.HelpProvider hlpTxnCanvas;
 		private DevExpress.XtraGrid.Columns.GridColumn StSeBatNoColumn;
 		private DevExpress.XtraGrid.Columns.GridColumn AAcNoIdColumn;

@@ -15,6 +15,8 @@ namespace LorveNia
 	using DevExpress.XtraTab;
 	using System;
 	using System.Data;
+	using System.Data.Common;
+	using System.Data.Odbc;
 	using System.ComponentModel;
 	using System.Windows.Forms;
 
@@ -25,7 +27,6 @@ namespace LorveNia
 		private void CreateItems()
 		{
 			this.currentView = new DataView();
-			this.helpProvider = new HelpProvider();
 			this.tabControl = new TabControl();
 			this.tabPage1 = new TabPage();
 			this.tabPage2 = new TabPage();
@@ -120,9 +121,6 @@ namespace LorveNia
 			this.gridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();
 			this.gridColumn1 = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.gridColumn2 = new DevExpress.XtraGrid.Columns.GridColumn();
-			this.gridColumn3 = new DevExpress.XtraGrid.Columns.GridColumn();
-			this.gridColumn4 = new DevExpress.XtraGrid.Columns.GridColumn();
-			this.gridColumn5 = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.gridColumn6 = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.gridColumn7 = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.gridColumn8 = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -142,8 +140,6 @@ namespace LorveNia
 			this.repositoryItemLookUpEdit2 = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
 			this.gridColumn19 = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.gridColumn20 = new DevExpress.XtraGrid.Columns.GridColumn();
-			this.gridColumn21 = new DevExpress.XtraGrid.Columns.GridColumn();
-			this.gridColumn22 = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.gridColumn23 = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.gridColumn24 = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.repositoryItemLookUpEdit3 = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
@@ -201,6 +197,73 @@ namespace LorveNia
 			this.gridColumn46 = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.repositoryItemTextEdit5 = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
 			this.dataView16 = new DataView();
+			this.SetUpPieceCommands();
+		}
+
+		/// <summary>The pieces' commands whose parameters they set by plain names get the shared
+		/// connection and those parameters, in the order the pieces set them and typed from the values
+		/// they take (sizes as SetUpCommand gives a document number, an item, a location, an employee).
+		/// The purchase cancellation's steps of the same work read the same shapes of parameters
+		/// (FrmPurchaseCan's cmDOPrintList dates, nhc and cmSelectIESub the document, cmSiO the stock
+		/// key, cmUpDO the new quantity and key, nha, nhb and nhm values then key). No file gives
+		/// these commands' text, so they run no statement; the commands whose parameter names are
+		/// hidden (mkc, mkv, mkw, mlg, mln, mlo, mlj's save parameters) and mke, whose statements
+		/// differ in their markers from case to case, are left as they are.</summary>
+		private void SetUpPieceCommands()
+		{
+			foreach (DbCommand command in new DbCommand[] { this.mjx, this.mjy, this.mjz, this.mkd, this.mkt, this.mku, this.mkz, this.mla, this.mlb, this.mlc, this.mld, this.mli, this.mlj, this.mll, this.mlm })
+			{
+				command.Connection = FrmMain.ConnectionStd;
+			}
+			// The document list between two dates (LoadDocumentList).
+			OdbcParameterCollection p = ((OdbcCommand)this.mll).Parameters;
+			p.Add("@DateFrom", OdbcType.DateTime);
+			p.Add("@DateTo", OdbcType.DateTime);
+			// A document's lines: by tax number and account (mwa) or by index (mwb); its header (mku);
+			// its serial lines (mjz); its stock lines (mlb); its serial detail (mlm).
+			p = ((OdbcCommand)this.mkt).Parameters;
+			p.Add("@ATax", OdbcType.NVarChar, 15);
+			p.Add("@ANo", OdbcType.NVarChar, 15);
+			p.Add("@AIndex", OdbcType.NVarChar, 15);
+			((OdbcCommand)this.mku).Parameters.Add("@APC", OdbcType.NVarChar, 15);
+			((OdbcCommand)this.mjz).Parameters.Add("@ANo", OdbcType.NVarChar, 15);
+			((OdbcCommand)this.mlb).Parameters.Add("@InventoryID", OdbcType.NVarChar, 15);
+			((OdbcCommand)this.mlm).Parameters.Add("@InventoryID", OdbcType.NVarChar, 15);
+			// An item's stock row (mwn).
+			((OdbcCommand)this.mkd).Parameters.Add("@ASI", OdbcType.NVarChar, 40);
+			// A delivery's sales lines: of a location and item (mjx), of a location (mjy); a sales
+			// line's balance, invoiced and delivered quantities (mkz) and its stock quantities (mli).
+			p = ((OdbcCommand)this.mjx).Parameters;
+			p.Add("LocationID", OdbcType.NVarChar, 15);
+			p.Add("InventoryID", OdbcType.NVarChar, 40);
+			((OdbcCommand)this.mjy).Parameters.Add("LocationID", OdbcType.NVarChar, 15);
+			p = ((OdbcCommand)this.mkz).Parameters;
+			p.Add("BalanceQty", OdbcType.Double);
+			p.Add("InvoiceQty", OdbcType.Double);
+			p.Add("InventoryDocQty", OdbcType.Double);
+			p.Add("TimeStamp", OdbcType.DateTime);
+			p.Add("InventoryDocDetailID", OdbcType.Int);
+			p = ((OdbcCommand)this.mli).Parameters;
+			p.Add("InventoryDocQty", OdbcType.Double);
+			p.Add("@StockQty4", OdbcType.Double);
+			p.Add("@StockQtyUnit", OdbcType.Double);
+			p.Add("@StockStockQty", OdbcType.Double);
+			p.Add("InventoryDocDetailID", OdbcType.Int);
+			// A document's rows (mlj in UpdateInventoryDocs), its stock lines stamped (mla), a stock
+			// line's quantity looked up (mld) and written (mlc).
+			((OdbcCommand)this.mlj).Parameters.Add("@InventoryDocID", OdbcType.NVarChar, 15);
+			p = ((OdbcCommand)this.mla).Parameters;
+			p.Add("EmployeeID", OdbcType.NVarChar, 10);
+			p.Add("TimeStamp", OdbcType.DateTime);
+			p.Add("InventoryDocDetailID", OdbcType.Int);
+			p = ((OdbcCommand)this.mld).Parameters;
+			p.Add("InventoryID", OdbcType.NVarChar, 40);
+			p.Add("WarehouseID", OdbcType.NVarChar, 15);
+			p.Add("BatchNo", OdbcType.NVarChar, 15);
+			p.Add("UnitID", OdbcType.NVarChar, 15);
+			p = ((OdbcCommand)this.mlc).Parameters;
+			p.Add("@NewStockQty", OdbcType.Double);
+			p.Add("InventoryDocDetailID", OdbcType.Int);
 		}
 
 		// The designer wires the load and activation under these names.
@@ -220,17 +283,18 @@ namespace LorveNia
 			this.BackColor = FrmMain.pcSkillColor;
 		}
 
-		/// <summary>The grids' lookups take the lists SetValue loads just before and gives no other
-		/// control: the two copies of the project list (mnh, mnj) the detail's Code1 and Code2
-		/// lookups, the three warehouse lists (mns, mnt, mnv) the stock grid's CSCode1, CSCode2 and
-		/// stock lookups; their items' Code and Description are the lookups' value and display.</summary>
+		/// <summary>The grids' lookups take the lists SetValue gives them just before (msi, msu, mtb,
+		/// mtd, mti, mtk, mtm, mtu, the designer's riLk* lookups): lists of MiscTable/AccTable items.
+		/// As the purchase cancellation's InitLookUps does for its lookups, each shows its items'
+		/// Description and gives back their Code (the designer's note and serial lookups name the
+		/// columns of other lists).</summary>
 		private void LoadGridLookups()
 		{
-			this.riLkCode1.DataSource = this.mnh;
-			this.riLkCode2.DataSource = this.mnj;
-			this.riLkCs1.DataSource = this.mns;
-			this.riLkCs2.DataSource = this.mnt;
-			this.riLkCsStock.DataSource = this.mnv;
+			foreach (RepositoryItemLookUpEdit lookup in new[] { this.msi, this.msu, this.mtb, this.mtd, this.mti, this.mtk, this.mtm, this.mtu })
+			{
+				lookup.DisplayMember = "Description";
+				lookup.ValueMember = "Code";
+			}
 		}
 
 		/// <summary>The controls follow the form's size when the font has been changed.</summary>
@@ -354,15 +418,19 @@ namespace LorveNia
 				}
 			}
 		}
-		// Still empty: the save's steps after the stock steps and the stock-ledger rows (mwq under
-		// FrmMain.pbIsUpdateAC, mwr and mwx in an invoice's or a return's cancellation; mwy in every
-		// kind). The commands they would run are those SalesSummaryAccountAdd and SalesReturnAccountAdd
-		// enlist in the transaction and no piece runs (mkf, mkh, mkl, mko, mkn): no file gives them text
-		// or parameters. The purchase cancellation's counterparts, which no save there calls
-		// (FrmPurchaseCan.7's SaveLedger, UpdateCancelTransaction, UpdateCoreLcation: the ledger, the
-		// cancelled document, its lines), run commands of their own with plain parameter names that
-		// this screen's commands have not; and the schema has no ledger or document table for new
-		// statements to write.
+		// Still empty: the save's steps after the stock steps (mwq under FrmMain.pbIsUpdateAC, mwr and
+		// mwx in an invoice's or a return's cancellation; mwy in every kind). The joins give them data
+		// to act on: the ledger rows' table (mre is dsAccount1, whose GLTran the designer's dvGLTran
+		// shows, as the purchase cancellation's SaveLedger reverses its GLTran rows through nod) and
+		// the document's header and lines (moy, mlu, as its UpdateCancelTransaction and
+		// UpdateCoreLcation stamp nno's current row and nhz's rows). But no command of this screen
+		// can do the work: the five the save enlists and no piece runs (mkf, mkh, mkl, mko, mkn) have
+		// no text and no parameters in any file, SetUpCommand's odbcCommand35 and odbcCommand36 take
+		// the twin's ledger loaders' parameters (a document number, a date range) but their text is
+		// hidden and no piece names them, and the twin's steps run commands of their own (nhi, nhj,
+		// ngl, nhu, ngx, ngz) whose text no file gives either. The schema has no ledger or sales
+		// document table for new statements to write. Written with those commands, the ledger step
+		// would only report that it found no rows, and each writing step would roll the save back.
 		private void mwq() { }
 		private void mwr() { }
 		private void mwx() { }
@@ -378,9 +446,10 @@ namespace LorveNia
 		private void mxj() { this.DeductStock(); }
 		// Still empty: at a document's load (mwa, mwb), after its serial lines (mwm) and, in mwa, its
 		// stock lines (mxr). The purchase cancellation's load has the same step at the same place
-		// (FrmPurchaseCan's RefreshGL, after ListInventory): it loads the document's expense and ledger
-		// rows (PurchaseEx, PurchaseExGL) with commands no file gives text; this screen's data sets have
-		// no such table and none of its grids shows one.
+		// (RefreshGL, after ListInventory): it loads the document's expense rows (PurchaseEx,
+		// PurchaseExGL) with two commands (nhf, nhg) no file gives text. This screen's dsInventory1
+		// (mpc) has those tables, but none of the designer's views or grids shows them, and no
+		// command of this screen loads them.
 		private void mxe(string salesNo) { }
 		/// <summary>At an invoice's load, after its serial lines: its stock lines (InventoryCS), with
 		/// .5's LoadInventoryCS, as the purchase cancellation's load lists its stock lines
@@ -390,9 +459,9 @@ namespace LorveNia
 		/// with the two loaders of .5.</summary>
 		private void mvl() { this.LoadInventoryCS(this.mon.Text); this.LoadInventorySerial(this.mon.Text); }
 		// Still empty: an invoice whose number is found but has no lines to cancel. The purchase
-		// cancellation does the same there (BtnPODChange's nua, FrmPurchaseCan's NewTransaction): it
-		// writes a new transaction row with a command no file gives text, and this screen has no such
-		// command nor the schema a table for it.
+		// cancellation does the same there (BtnPODChange's nua, NewTransaction): it writes a new
+		// transaction row for the looked-up header (nno's current row; here moy's) with a command
+		// (nho) no file gives text; this screen has no such command, nor the schema a table for it.
 		private void mvu() { }
 
 		// The Refresh buttons of the stock, serial and serial-detail pages load their grid's lines of
