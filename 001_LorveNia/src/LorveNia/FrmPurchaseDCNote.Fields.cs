@@ -69,14 +69,24 @@ namespace LorveNia
         private DevExpress.XtraGrid.GridControl cmbSaleType = new DevExpress.XtraGrid.GridControl();
         private System.Windows.Forms.ComboBox cmbStatus = new System.Windows.Forms.ComboBox();
         private DevExpress.XtraGrid.GridControl cmbSubJob = new DevExpress.XtraGrid.GridControl();
-        private System.Data.Odbc.OdbcCommand cmdDeliveryNote = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand cmdDetail = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand cmdHeader = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand cmdItemCost = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand cmdItemRead = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand cmdItemUpdate = new System.Data.Odbc.OdbcCommand();
+        // The save's commands (.3, .5) are the commands .2's showCombo gives the connection, text and
+        // parameters: each takes there exactly the parameters its step fills. cmdDetail (SaveAdvT) is
+        // odbcCommand1, cmdDeliveryNote (Update_Outstanding) odbcCommand3, cmdItemRead (Save_ItemCost's
+        // reader, the item key alone) odbcCommandLoadVatCode, cmdItemCost odbcCommand4, cph/cpi/cpj
+        // (UpdateAccountBalance's read, SaveJournal's insert, UpdateAccountBalance's update)
+        // odbcCommand5/6/7, cmdPerson (Save_Person) odbcCommand8 and cmdHeader (SaveSettings)
+        // odbcCommandLoadCustomer. The two insert commands take their text from SetInsertCommand as
+        // FrmSalesDCNote's do: the ledger's (42904) is odbcCommand6, the one the save gives the
+        // transaction with cmdPerson right before Journal_SaveIt (cmdItemUpdate), as FrmSalesDCNote's
+        // save gives its ledger insert zmf the transaction with zmh (97040, here odbcCommand8).
+        private System.Data.Odbc.OdbcCommand cmdDeliveryNote { get => odbcCommand3; set => odbcCommand3 = value; }
+        private System.Data.Odbc.OdbcCommand cmdDetail { get => odbcCommand1; set => odbcCommand1 = value; }
+        private System.Data.Odbc.OdbcCommand cmdHeader { get => odbcCommandLoadCustomer; set => odbcCommandLoadCustomer = value; }
+        private System.Data.Odbc.OdbcCommand cmdItemCost { get => odbcCommand4; set => odbcCommand4 = value; }
+        private System.Data.Odbc.OdbcCommand cmdItemRead { get => odbcCommandLoadVatCode; set => odbcCommandLoadVatCode = value; }
+        private System.Data.Odbc.OdbcCommand cmdItemUpdate { get => odbcCommand6; set => odbcCommand6 = value; }
         private System.Data.Odbc.OdbcCommand cmdLog = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand cmdPerson = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand cmdPerson { get => odbcCommand8; set => odbcCommand8 = value; }
         private DevExpress.XtraGrid.Columns.GridColumn colAmount;
         private DevExpress.XtraGrid.Columns.GridColumn colAssignedQty;
         private DevExpress.XtraGrid.Columns.GridColumn colCode;
@@ -162,9 +172,9 @@ namespace LorveNia
         private DevExpress.XtraGrid.Columns.GridColumn colUnitDisc;
         private DevExpress.XtraGrid.Columns.GridColumn colUom;
         private System.Windows.Forms.ContextMenuStrip contextMenuRef;
-        private System.Data.Odbc.OdbcCommand cph = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand cpi = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand cpj = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand cph { get => odbcCommand5; set => odbcCommand5 = value; }
+        private System.Data.Odbc.OdbcCommand cpi { get => odbcCommand6; set => odbcCommand6 = value; }
+        private System.Data.Odbc.OdbcCommand cpj { get => odbcCommand7; set => odbcCommand7 = value; }
         private System.Data.Odbc.OdbcCommand cpo = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand cpp = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand cpq = new System.Data.Odbc.OdbcCommand();
@@ -177,7 +187,9 @@ namespace LorveNia
         private bool cqb;
         private bool cqc;
         private bool cqe;
-        private bool cqh;
+        // .5's save flag: cleared by SaveLog on a failed write and tested before each of .5's writes,
+        // as .3's mbSaveOk is by ErrorRollBack and .3's writes.
+        private bool cqh { get => mbSaveOk; set => mbSaveOk = value; }
         private bool cqj;
         private bool cqk;
         private bool cql;
@@ -186,7 +198,9 @@ namespace LorveNia
         private int cqq;
         private int cqr;
         private int cqt;
-        private int cqv;
+        // The account period of the note's date, whose balance column .5's UpdateAccountBalance
+        // updates: the period .3's save reads for the date (miPeriodCheck) and checks before writing.
+        private int cqv { get => miPeriodCheck; set => miPeriodCheck = value; }
         private double cqw;
         private int cqy;
         private double cqz;
@@ -233,7 +247,9 @@ namespace LorveNia
         private System.Windows.Forms.TextBox cvi = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.DateTimePicker cvq = new System.Windows.Forms.DateTimePicker();
         private System.Windows.Forms.DateTimePicker cvr = new System.Windows.Forms.DateTimePicker();
-        private System.Data.DataView cvt = new System.Data.DataView();
+        // The note's ledger lines that .5's CreateJournal adds and SaveJournal writes: the designer's
+        // view of dsAccount1.GLTran, which nothing else uses.
+        private System.Data.DataView cvt { get => dvGLTran; set => dvGLTran = value; }
         private System.Windows.Forms.TextBox cwz = new System.Windows.Forms.TextBox();
         private DevExpress.XtraGrid.Views.Grid.GridView cxa = new DevExpress.XtraGrid.Views.Grid.GridView();
         private System.Windows.Forms.TextBox cxf = new System.Windows.Forms.TextBox();
@@ -411,9 +427,13 @@ namespace LorveNia
         private bool mbShowError;
         private bool mbToolbarActive;
         private System.Drawing.Color mcBackColor;
-        private int mdAccPeriod;
-        private int mdExchangeRate;
-        private int mdLastAccPeriod;
+        // .3's names for .5's note total (cqw) and exchange rate (crc). The save refuses a zero total,
+        // writes it to the header and the party row, keeps it (mdLastAccPeriod) and passes it to the
+        // vendor's balance (Update_Vendor), and keeps the rate non-zero, at the places where
+        // FrmSalesDCNote's save does the same with its total (zns, kept as znt; zyl) and rate (zny).
+        private double mdAccPeriod { get => cqw; set => cqw = value; }
+        private double mdExchangeRate { get => crc; set => crc = value; }
+        private double mdLastAccPeriod;
         private System.Windows.Forms.DialogResult mdrResult;
         private System.Windows.Forms.ToolStripMenuItem menuItemEdit;
         private System.Windows.Forms.ToolStripMenuItem menuItemNew;

@@ -96,12 +96,8 @@ namespace LorveNia
         // has such a step (FrmSalesDCNote's designer always shows its SiteId columns).
         private void SetColumnVechicleSite() { }
 
-        private void ErrorRollBack(string message)
-        {
-            this.mbSaveOk = false;
-            try { FrmMain.pTransaction.Rollback(); } catch { }
-            MessageBox.Show(message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-        }
+        // .3's name for .5's SaveLog: the save flag cleared, the transaction rolled back, the error shown.
+        private void ErrorRollBack(string message) { this.SaveLog(message); }
 
         // Runs cmd in the open transaction once for each row of view, each parameter taking the
         // row's column of its name; a failure rolls the save back.
@@ -124,8 +120,12 @@ namespace LorveNia
         private void Save_PurchaseD() { if (FrmMain.pTransaction != null && FrmMain.pTransaction.Connection != null) this.SaveRows(this.cmdDetail, this.dvDetail); }
         private void Save_DeliveryNoteD() { if (FrmMain.pTransaction != null && FrmMain.pTransaction.Connection != null) this.SaveRows(this.cmdDeliveryNote, this.dvDetail); }
         private void Save_PurchaseT() { if (FrmMain.pTransaction != null && FrmMain.pTransaction.Connection != null) this.SaveRows(this.cmdHeader, this.dvHeader); }
-        private void Journal_SaveIt() { this.CreateJournal(); }
-        private void Update_Vendor(int accPeriod, string vendorId) { this.SaveRows(this.cmdPerson, this.dvHeader); }
+        // The note's ledger lines built (CreateJournal) and written in the open transaction (SaveJournal),
+        // as FrmSalesDCNote's save builds (zyj) and writes (zyk) its note's.
+        private void Journal_SaveIt() { this.CreateJournal(); this.SaveJournal(); }
+        // The note's total added to the vendor's balance of the note's period, as FrmSalesDCNote's save
+        // adds its total to the customer's (zyl) after the ledger lines.
+        private void Update_Vendor(double amount, string vendorId) { this.UpdateAccountBalance(amount, vendorId); }
     }
 }
 namespace LorveNia
