@@ -421,7 +421,9 @@ namespace LorveNia
 		private int miPositionOld;
 		private Label lblAmount = new Label();
 		private string sSearchText;
-		private DataView dtThis6 = new DataView();
+		// The voucher's ledger lines, which the toolbar's save empties before the posting steps fill
+		// them (mAC1, mAC2) and mAC3/mAC4 write them: asxz, as FrmBankPayRecRT's save empties awnl.
+		private DataView dtThis6 { get => asxz; set => asxz = value; }
 		private Label txtReceiveFrom = new Label();
 		private GeneralPurpose aswh = new GeneralPurpose();
 		private GeneralPurpose objCls = new GeneralPurpose();
@@ -444,8 +446,11 @@ namespace LorveNia
 		private DataView dtCheck = new DataView();
 		private bool mbAddOrEdit;
 		private LorveNiaEnum.RefreshToolbarText iRecordActions;
-		private string sRefreshToolbarName;
-		private bool mbOD;
+		// The toolbar piece's names for the voucher kind (asrs) and the payment mode (astq) that the
+		// load sets (.2's mode switch) and the save compares with the same values, as
+		// FrmBankPayRecRT's save compares its awiq and awjt, set by its load's switch.
+		private string sRefreshToolbarName { get => asrs; set => asrs = value; }
+		private bool mbOD { get => astq; set => astq = value; }
 		private bool mbLoadFinished;
 		private Panel panelAccount = new Panel();
 		private Panel panelTransfer = new Panel();
@@ -465,13 +470,18 @@ namespace LorveNia
 		private int goodSellReturn;
 		private DataView dtPrint1 = new DataView();
 		private ArrayList cboReportCode = new ArrayList();
-		private OdbcCommand objCommAC = new OdbcCommand();
+		// The commands the toolbar's save gives the transaction before mAC3 (objComm14, objCommAC)
+		// and mAC4 (objComm13, objCommAC): the ones their steps run, UpdateBankPayRec_Detail (asqi,
+		// asqc) and UpdateBankPayRec_Detail_New (asqi, asqd); objCommAC, common to both, is the
+		// delete of the voucher's ledger lines by its number (asqi), as FrmBankPayRecRT's awhr is in
+		// SaveBankDetail and EditDetailNotFull.
+		private OdbcCommand objCommAC { get => asqi; set => asqi = value; }
 		private OdbcCommand objCommAdd = new OdbcCommand();
 		private OdbcCommand objCommDetailAdd = new OdbcCommand();
 		private OdbcCommand objCommUpdate = new OdbcCommand();
-		private OdbcCommand objComm14 = new OdbcCommand();
+		private OdbcCommand objComm14 { get => asqc; set => asqc = value; }
 		private OdbcCommand objCommDelete = new OdbcCommand();
-		private OdbcCommand objComm13 = new OdbcCommand();
+		private OdbcCommand objComm13 { get => asqd; set => asqd = value; }
 		private string sCheckBook;
 		private bool astr;
 		private ArrayList mArrayCheckItems = new ArrayList();

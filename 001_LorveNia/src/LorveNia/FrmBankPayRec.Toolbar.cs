@@ -5,9 +5,9 @@
 // that point and that nothing else called: header insert/update (mAdd2, mEdt2 ~ SaveMasterRow,
 // UpdateMasterRow), bank detail rows (mAC3, mAC4 ~ SaveBankDetail, EditDetailNotFull), referenced
 // documents' amounts (mDel ~ UpdateReferenceAmounts), detail lines (mPar1, mPar2 ~ SaveDetailRows),
-// customer balance (mPar7 ~ UpdateBankBalance). The posting steps (mAC1, mAC2) run the command the
-// toolbar piece names (objCommAC), to which no file gives SQL or parameters, so they run only once
-// it has text. Print/preview and the report designer (mnSendMail, mnEdtiReport) are the steps of
+// customer balance (mPar7 ~ UpdateBankBalance). The posting steps (mAC1, mAC2 ~ awty, awtz) build the
+// voucher's ledger lines for a payment or a receipt (atks, atkt, declared in the order of awty and
+// awtz between the cheque number step atkr ~ awtx and the lines' reload atku ~ awua). Print/preview and the report designer (mnSendMail, mnEdtiReport) are the steps of
 // .10 and .11 that nothing else called.
 using System;
 using System.Data;
@@ -73,18 +73,6 @@ namespace LorveNia
 		private bool DoCheckControlAccount() { return cboControl.SelectedIndex != -1; }
 		private bool CheckGLCondition() { return dtThis1.Count > 0; }
 		private void DoKpkPkt() { BindingContext[dtThis1].EndCurrentEdit(); }
-		/// <summary>Runs one save step in the open transaction; a failure clears mbSaveOK.</summary>
-		private void RunSaveStep(OdbcCommand command)
-		{
-			if (!mbSaveOK || string.IsNullOrEmpty(command.CommandText)) return;
-			try
-			{
-				command.Connection = FrmMain.ConnectionStd;
-				command.Transaction = FrmMain.pTransaction;
-				command.ExecuteNonQuery();
-			}
-			catch (Exception ex) { mbSaveOK = false; ErrorMSG(ex.Message); }
-		}
 		/// <summary>Runs one save step of .6/.7 in the open transaction. Those steps send their commands
 		/// only while aste is set and clear it when a failure must stop the save, which then fails
 		/// (mbSaveOK).</summary>
@@ -107,8 +95,10 @@ namespace LorveNia
 			aspy.Transaction = FrmMain.pTransaction;
 			RunSaveStep(UpdateBankPayRec_Master_Swag);
 		}
-		private void mAC1() { RunSaveStep(objCommAC); }
-		private void mAC2() { RunSaveStep(objCommAC); }
+		/// <summary>A payment's ledger lines (asxz) built from the voucher (atks).</summary>
+		private void mAC1() { atks(); }
+		/// <summary>A receipt's ledger lines (asxz) built from the voucher (atkt).</summary>
+		private void mAC2() { atkt(); }
 		/// <summary>The voucher's bank detail rows are cleared and written again (UpdateBankPayRec_Detail).</summary>
 		private void mAC3()
 		{
