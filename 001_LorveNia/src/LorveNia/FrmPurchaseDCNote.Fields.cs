@@ -202,7 +202,7 @@ namespace LorveNia
         // updates: the period .3's save reads for the date (miPeriodCheck) and checks before writing.
         private int cqv { get => miPeriodCheck; set => miPeriodCheck = value; }
         private double cqw;
-        private int cqy;
+        private double cqy;
         private double cqz;
         private double cra;
         private double crb;
@@ -414,8 +414,11 @@ namespace LorveNia
         private System.Windows.Forms.Label lblVendor;
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit locationRepositoryItemLookUpEdit = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
         private GeneralPurpose mGeneral = new GeneralPurpose();
-        private string mRecNo;
-        private string mTransNo;
+        // .3's names for .5's discount (cqy) and tax (cqz) totals: the save writes them to the header
+        // beside the total and the tax to the party row (17172), where FrmSalesDCNote's save writes its
+        // discount (znu) and VAT (znv), which its totals step zeroes with the total as .5's does.
+        private double mRecNo { get => cqz; set => cqz = value; }
+        private double mTransNo { get => cqy; set => cqy = value; }
         private bool mbDetailChanged;
         private bool mbEditRecord;
         private bool mbLoading;
