@@ -68,7 +68,7 @@ namespace LorveNia
 
         private void ResetSize(object sender, EventArgs e) { this.FrmPurchaseDCNote_SizeChanged(sender, e); }
         private void AdjustControls(object sender, EventArgs e) { this.PerformLayout(); }
-        private void Calculate_Total() { this.CalculateTotal(); this.CalculateNet(); }
+        private void Calculate_Total() { this.CalculateTotal(); }
         private void Refresh_Footer() { this.SumCalculate(); }
         private void ToolbarCustomize(RefreshToolbarText t) { this.FormStateChange(t); }
         private void RefreshButtonFormState(RefreshToolbarText t) { this.FormStateChange(t); }
@@ -116,8 +116,12 @@ namespace LorveNia
             }
         }
 
-        // The detail, delivery-note and header rows are written when the save's transaction is open.
-        private void Save_PurchaseD() { if (FrmMain.pTransaction != null && FrmMain.pTransaction.Connection != null) this.SaveRows(this.cmdDetail, this.dvDetail); }
+        // Once per save, right after the rate is made non-zero: the lines' net amounts, contra amounts and
+        // costs in the home currency (.5's CalculateNet, which adds to each line's cost and so runs once),
+        // which the ledger lines (CreateJournal) post; FrmSalesDCNote's save converts its totals by its
+        // rate at the same place (zyf).
+        private void Save_PurchaseD() { this.CalculateNet(); }
+        // The delivery-note and header rows are written when a transaction is open.
         private void Save_DeliveryNoteD() { if (FrmMain.pTransaction != null && FrmMain.pTransaction.Connection != null) this.SaveRows(this.cmdDeliveryNote, this.dvDetail); }
         private void Save_PurchaseT() { if (FrmMain.pTransaction != null && FrmMain.pTransaction.Connection != null) this.SaveRows(this.cmdHeader, this.dvHeader); }
         // The note's ledger lines built (CreateJournal) and written in the open transaction (SaveJournal),
