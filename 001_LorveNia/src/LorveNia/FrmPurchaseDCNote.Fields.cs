@@ -181,7 +181,10 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand cpr = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand cps = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcDataReader cpt;
-        private System.Data.DataView cpy = new System.Data.DataView();
+        // .5's note lines and header are .3's: the ledger lines (CreateJournal) read the line account
+        // (19815) that SaveAdvT writes from dvDetail, and the header's account, department and location
+        // (97968, 20400, 18393) that the save sets and writes on dvHeader.
+        private System.Data.DataView cpy { get => dvDetail; set => dvDetail = value; }
         private System.Data.DataRowView cpz;
         private GeneralPurpose cqa = new GeneralPurpose();
         private bool cqb;
@@ -222,7 +225,7 @@ namespace LorveNia
         private System.Windows.Forms.TextBox cso = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox csp = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox csu = new System.Windows.Forms.TextBox();
-        private System.Data.DataView csx = new System.Data.DataView();
+        private System.Data.DataView csx { get => dvHeader; set => dvHeader = value; }
         private System.Data.DataView csy = new System.Data.DataView();
         private dsInventory ctb = new dsInventory();
         private System.Windows.Forms.CheckBox ctd = new System.Windows.Forms.CheckBox();
