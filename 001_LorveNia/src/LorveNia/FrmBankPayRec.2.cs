@@ -253,6 +253,9 @@ namespace LorveNia
             }
             atgw.Text = aswx.Text;
             atgv.Text = aswz.Text;
+            // The commands get their connection, text and parameters before the data loads, as
+            // FrmBankBilling's load runs InitCommands.
+            BuildConnection();
             FrmSplash.piProgress = 40;
             asph.Refresh();
 

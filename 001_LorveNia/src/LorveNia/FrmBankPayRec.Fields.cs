@@ -22,20 +22,27 @@ namespace LorveNia
 		private DataView asxz = new DataView();
 		private DataView asyx = new DataView();
 		private DataView asrh = new DataView();
+		// The save's commands are the ones .3's BuildConnection gives their connection, text and
+		// parameters: the short names follow its numbering (aspy = odbcSelectCommand38, aspz = 39, ...,
+		// asqy = 64), and each command takes there exactly the parameters its step fills (the header's
+		// insert asqg = 46 and update aspy = 38, the ledger lines' asqc = 42 and asqd = 43, the balance
+		// rows' asqm = 52, asqk = 50 and asql = 51, ...); asqi = 48 has the text and parameter of
+		// FrmBankPayRecRT's delete of a voucher's ledger lines (awhr). Joined only where the uses'
+		// parameters agree (asqj and aspu, used with other names, are left).
 		private OdbcCommand odbcSelectCommand38 = new OdbcCommand();
 		private OdbcCommand odbcSelectCommand46 = new OdbcCommand();
-		private OdbcCommand aspy = new OdbcCommand();
-		private OdbcCommand asqg = new OdbcCommand();
+		private OdbcCommand aspy { get => odbcSelectCommand38; set => odbcSelectCommand38 = value; }
+		private OdbcCommand asqg { get => odbcSelectCommand46; set => odbcSelectCommand46 = value; }
 		private ButtonEdit atgt = new ButtonEdit();
 		private OdbcDataReader asrd;
 		private DataView dtThis = new DataView();
 		private dsCommon asxr = new dsCommon();
 		private DateTimePicker aswi = new DateTimePicker();
 		private string asrq;
-		private OdbcCommand asqk = new OdbcCommand();
+		private OdbcCommand asqk { get => odbcSelectCommand50; set => odbcSelectCommand50 = value; }
 		private DateTimePicker aswr = new DateTimePicker();
 		private Label aswq = new Label();
-		private OdbcCommand asqm = new OdbcCommand();
+		private OdbcCommand asqm { get => odbcSelectCommand52; set => odbcSelectCommand52 = value; }
 		private DataView asyi = new DataView();
 		private DataView asxf = new DataView();
 		private bool asta;
@@ -63,7 +70,7 @@ namespace LorveNia
 		private DataView asxb = new DataView();
 		private ComboBox asxh = new ComboBox();
 		private DataView atai = new DataView();
-		private OdbcCommand asqc = new OdbcCommand();
+		private OdbcCommand asqc { get => odbcSelectCommand42; set => odbcSelectCommand42 = value; }
 		private ComboBox asxe = new ComboBox();
 		private ComboBox cbDueJournal = new ComboBox();
 		private GridView atea = new GridView();
@@ -78,8 +85,8 @@ namespace LorveNia
 		private OdbcCommand odbcSelectCommand43 = new OdbcCommand();
 		private double astv;
 		private bool mbSaveOK;
-		private OdbcCommand asqd = new OdbcCommand();
-		private OdbcCommand aspz = new OdbcCommand();
+		private OdbcCommand asqd { get => odbcSelectCommand43; set => odbcSelectCommand43 = value; }
+		private OdbcCommand aspz { get => odbcSelectCommand39; set => odbcSelectCommand39 = value; }
 		private bool asth;
 		private ArrayList asvg = new ArrayList();
 		private string assf;
@@ -98,7 +105,7 @@ namespace LorveNia
 		private GridView atbl = new GridView();
 		private LookUpEdit athc = new LookUpEdit();
 		private OdbcCommand odbcSelectCommand40 = new OdbcCommand();
-		private OdbcCommand asqa = new OdbcCommand();
+		private OdbcCommand asqa { get => odbcSelectCommand40; set => odbcSelectCommand40 = value; }
 		private double asua;
 		private double asud;
 		private double asty;
@@ -159,8 +166,8 @@ namespace LorveNia
 		private MemoryStream athy = new MemoryStream();
 		private MemoryStream athz = new MemoryStream();
 		private Label atgq = new Label();
-		private OdbcCommand asqn = new OdbcCommand();
-		private OdbcCommand asqb = new OdbcCommand();
+		private OdbcCommand asqn { get => odbcSelectCommand53; set => odbcSelectCommand53 = value; }
+		private OdbcCommand asqb { get => odbcSelectCommand41; set => odbcSelectCommand41 = value; }
 		private double asuc;
 		private bool mbClone;
 		private ComboBox cboControl = new ComboBox();
@@ -180,7 +187,7 @@ namespace LorveNia
 		private bool asti;
 		private string assr;
 		private Label atho = new Label();
-		private OdbcCommand asql = new OdbcCommand();
+		private OdbcCommand asql { get => odbcSelectCommand51; set => odbcSelectCommand51 = value; }
 		private Label asws = new Label();
 		private DialogResult diagResult;
 		private ComboBox cboReportName = new ComboBox();
@@ -211,8 +218,8 @@ namespace LorveNia
 		private OdbcCommand odbcSelectCommand55 = new OdbcCommand();
 		private OdbcCommand odbcSelectCommand56 = new OdbcCommand();
 		private OdbcCommand odbcSelectCommand60 = new OdbcCommand();
-		private OdbcCommand asqu = new OdbcCommand();
-		private OdbcCommand asqi = new OdbcCommand();
+		private OdbcCommand asqu { get => odbcSelectCommand60; set => odbcSelectCommand60 = value; }
+		private OdbcCommand asqi { get => odbcSelectCommand48; set => odbcSelectCommand48 = value; }
 		private string assp;
 		private string assn;
 		private bool astm;
@@ -260,7 +267,7 @@ namespace LorveNia
 		private OdbcCommand odbcSelectCommand68 = new OdbcCommand();
 		private OdbcCommand aspm = new OdbcCommand();
 		private OdbcCommand aspn = new OdbcCommand();
-		private OdbcCommand asqw = new OdbcCommand();
+		private OdbcCommand asqw { get => odbcSelectCommand62; set => odbcSelectCommand62 = value; }
 		private Label asxt = new Label();
 		private Label atfm = new Label();
 		private Label asyk = new Label();
@@ -305,7 +312,7 @@ namespace LorveNia
 		private DataView asxs = new DataView();
 		private OdbcCommand aspu = new OdbcCommand();
 		private DialogResult asut;
-		private OdbcCommand asqy = new OdbcCommand();
+		private OdbcCommand asqy { get => odbcSelectCommand64; set => odbcSelectCommand64 = value; }
 		private double asub;
 		private Label aszq = new Label();
 		private Label aszp = new Label();
