@@ -483,9 +483,11 @@ namespace LorveNia
 		// delete of the voucher's ledger lines by its number (asqi), as FrmBankPayRecRT's awhr is in
 		// SaveBankDetail and EditDetailNotFull.
 		private OdbcCommand objCommAC { get => asqi; set => asqi = value; }
-		private OdbcCommand objCommAdd = new OdbcCommand();
-		private OdbcCommand objCommDetailAdd = new OdbcCommand();
-		private OdbcCommand objCommUpdate = new OdbcCommand();
+		// The commands the toolbar's save gives the transaction before mAdd2 and mEdt2: the ones their
+		// steps run, the header's insert and key read-back (asqg, asqw) and update (aspy).
+		private OdbcCommand objCommAdd { get => asqg; set => asqg = value; }
+		private OdbcCommand objCommDetailAdd { get => asqw; set => asqw = value; }
+		private OdbcCommand objCommUpdate { get => aspy; set => aspy = value; }
 		private OdbcCommand objComm14 { get => asqc; set => asqc = value; }
 		private OdbcCommand objCommDelete = new OdbcCommand();
 		private OdbcCommand objComm13 { get => asqd; set => asqd = value; }
