@@ -38,6 +38,9 @@ public partial class FrmBankPayRecRT : LorveNia.MDIForm
 		this.awgz.Connection = FrmMain.ConnectionStd;
 		this.awie.Connection = FrmMain.ConnectionStd;
 		this.awie.CommandText = bv.axad(597957);
+		// The save's commands get their connection, text and parameters (.2's awry) before the
+		// data loads, as FrmBankPayRec's load runs BuildConnection.
+		this.awry();
 		// Opened only when closed, so a connection already opened elsewhere is reused rather than
 		// reopened.
 		if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
