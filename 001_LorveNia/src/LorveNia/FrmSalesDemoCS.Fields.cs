@@ -17,24 +17,24 @@ namespace LorveNia
 	{
 		private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit TextQuantityBac, pqx, pqz, prb, prd, prg, pri, pro, prq, prt;
 		private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit prz, psb, psh, psj, psl, psp, pub;
-		private ArrayList accountList = new ArrayList(), allocationList = new ArrayList(), batchList = new ArrayList(), carrierList = new ArrayList(), customerList = new ArrayList(), departmentList = new ArrayList(), departmentList1 = new ArrayList(), departmentList2 = new ArrayList(), departmentList3 = new ArrayList(), departmentList4 = new ArrayList();
-		private ArrayList discountList = new ArrayList(), employeeList = new ArrayList(), locationList = new ArrayList(), plo = new ArrayList(), plp = new ArrayList(), plr = new ArrayList(), plx = new ArrayList(), plz = new ArrayList();
-		private ArrayList pmc = new ArrayList(), pmd = new ArrayList(), pme = new ArrayList(), pmf = new ArrayList(), pmg = new ArrayList(), pmi = new ArrayList(), pmo = new ArrayList(), pmp = new ArrayList(), priceLevelList = new ArrayList(), serialNumberList = new ArrayList();
-		private ArrayList shippingMethodList = new ArrayList(), symbolList = new ArrayList(), symbolListCopy = new ArrayList(), territoryList = new ArrayList(), unitList = new ArrayList();
+		private ArrayList accountList = new ArrayList(), batchList = new ArrayList(), carrierList = new ArrayList(), customerList = new ArrayList(), departmentList = new ArrayList(), departmentList1 = new ArrayList(), departmentList2 = new ArrayList(), departmentList3 = new ArrayList(), departmentList4 = new ArrayList();
+		private ArrayList discountList = new ArrayList(), locationList = new ArrayList(), plo = new ArrayList(), plp = new ArrayList(), plr = new ArrayList(), plx = new ArrayList(), plz = new ArrayList();
+		private ArrayList pmc = new ArrayList(), pmd = new ArrayList(), pme = new ArrayList(), pmf = new ArrayList(), pmg = new ArrayList(), pmi = new ArrayList(), pmo = new ArrayList(), pmp = new ArrayList(), priceLevelList = new ArrayList();
+		private ArrayList shippingMethodList = new ArrayList(), symbolListCopy = new ArrayList(), territoryList = new ArrayList(), unitList = new ArrayList();
 		private string alertQtySetting, controlAllocation, controlAmount1, controlAmountType, controlCloseDate, controlCustomer, controlTerritory, controlTransID, pkw;
 		private string pkx, pky, pld, ple, plf, plh, pli, plj, plk, pll;
 		private string plm, pvn;
-		private Button btnEdit, btnPrint, btnSelectCustomer, ppi, ppq, psy, pta, pug, put;
-		private ComboBox cboAccount, cboCarrier, cboDiscount, cboPaymentMethod, cboPriceLevel, cboShippingMethod, cboSymbol, pnp;
+		private Button btnEdit, btnPrint, ppi, ppq, psy, pta, pug, put;
+		private ComboBox cboAccount, cboCarrier, cboDiscount, cboPriceLevel, cboShippingMethod, cboSymbol, pnp;
 		private ComboBox pnq, poa, pob, pot, pow, poz, ppc, ppr, pps, pth;
 		private ComboBox pud;
-		private CheckBox checkBox1, chkCustomer, chkLocation, pos, ptb, ptd;
+		private CheckBox checkBox1, pos, ptb, ptd;
 		private Color pit, piu;
 		private GridColumn colBalance, colBalanceCustomer, colBalanceDate, colBalanceDeliveryNo, colBalanceReference, colCustomField, colDeliveryDate, colDeliveryItemCode, colDeliveryNo, colDeliveryQuantity;
-		private GridColumn colInvoiceNo, colItemCode, colItemDescription, colItemNo, colLocation, colLocationRemain, colOrderAlertQuantity, colOrderCost, colOrderDiscount;
-		private GridColumn colOrderItemCode, colOrderLocation, colOrderMemo, colOrderNo, colOrderPrinted, colOrderStockOnHand, colOrderTaxExempt, colOrderTaxable, colOrderUnit;
+		private GridColumn colInvoiceNo, colLocation, colLocationRemain, colOrderAlertQuantity, colOrderDiscount;
+		private GridColumn colOrderLocation, colOrderPrinted, colOrderStockOnHand, colOrderTaxExempt, colOrderTaxable, colOrderUnit;
 		private GridColumn colPrice, colPurchaseCost, colQuantity, colQuantityRemain, colSalesCurrency, colSalesCurrency2, colShipAlertQuantity, colShipBatch, colShipDiscount, colShipEstimate;
-		private GridColumn colShipInvoiceNo, colShipLocation, colShipMemo, colShipNo, colShipOrderQuantity, colShipPrinted, colShipShippedQuantity, colShipStockOnHand, colShipTaxExempt, colShipTaxable;
+		private GridColumn colShipInvoiceNo, colShipLocation, colShipOrderQuantity, colShipPrinted, colShipShippedQuantity, colShipStockOnHand, colShipTaxExempt, colShipTaxable;
 		private GridColumn colShipUnit, colTaxExempt, colTotalCost, colUnit;
 		// No piece creates the commands: they are created here, as FrmSalesDemo.Fields creates its own.
 		private OdbcCommand pgn = new OdbcCommand(), pgo = new OdbcCommand(), pgq = new OdbcCommand(), pgr = new OdbcCommand(), pgs = new OdbcCommand(), pgt = new OdbcCommand(), pgu = new OdbcCommand(), pgv = new OdbcCommand(), pgw = new OdbcCommand();
@@ -53,10 +53,10 @@ namespace LorveNia
 		private bool isInitialized, needsResize, pendingRefresh, pjb, pjc, pjd, pje, pjf, pjg;
 		private bool pjh, pji, pjj, pjk, pjl, pjm, pjn, pjo, pjp, pjq;
 		private bool pjr, pjs, pjt = true, pju, pjv, pkt, pvk, pvq;
-		private Label lblAddress, lblAddressInfo, lblAttach, lblAttention, lblAutoPrint, lblBalance, lblCity, lblCountry;
-		private Label lblCurrency, lblCustomer, lblCustomerReference, lblDate, lblEmail, lblFax, lblGrossTotal, lblGrossTotal2, lblGrossTotal3;
-		private Label lblInventoryTotal, lblInventoryTotal2, lblInvoice, lblInvoiceNo, lblInvoiceTitle, lblItemCount, lblPhone, lblPostDate, lblPrice, lblPurchaseCost;
-		private Label lblReference, lblSales, lblState, lblSystemDate, lblTaxID, lblZipCode, pmw, pmx, pmy;
+		private Label lblAddress, lblAddressInfo, lblAttach, lblAttention, lblAutoPrint, lblCity, lblCountry;
+		private Label lblCustomerReference, lblDate, lblEmail, lblFax, lblGrossTotal, lblGrossTotal2, lblGrossTotal3;
+		private Label lblInventoryTotal, lblInventoryTotal2, lblInvoice, lblInvoiceTitle, lblItemCount, lblPhone, lblPostDate, lblPrice;
+		private Label lblReference, lblSales, lblState, lblTaxID, lblZipCode, pmw, pmx, pmy;
 		private Label pmz, pod, poe, pof, pog, poh, poi, poj, pok, pol;
 		private Label pom, pon, poo, pop, poq, por, pox, ppd, pte, ptf;
 		private Label ptg, ptj, ptn, puc;
@@ -118,11 +118,8 @@ namespace LorveNia
 		// FrmSalesDemoCs.8.cs (stock posting by name).
 		private CheckBox ckSales;
 		private OdbcCommand createOdbcCmd, createOdbcCmd2, createOdbcCmd4, itemOdbcCmd, stockBalanceOdbcCmd, stockMovOdbcCmd;
-		private DataView dataView2, dataView3, dataView4, viewVenderMaster;
 		private double dblDiscountAmount, dblNet, dblTax, dblTaxIncDiscount, dblTaxIncSales, dblTaxIncTax, dblTotalAmount, pdblTaxAmount;
 		private double pdblTaxableAmount;
-		private dsInventory dsInventory1;
-		private OdbcDataReader odbcDataReader1;
 		private bool pblAlwas;
 		private string pszAllocated, pszAmountBalance, pszAverageCost, pszBalanceQuantity, pszCost, pszCostMethod, pszCreateCmd16, pszCreateCmd5;
 		private string pszCreateCmd6, pszCreateCmd7, pszDeliveredQuantity, pszDiscount, pszDiscountAmount, pszDiscountRate, pszInitialFIFO, pszItemAmount;
@@ -232,5 +229,106 @@ namespace LorveNia
 		private bool isLoading { get { return pjt; } set { pjt = value; } }
 		/// <summary>The first page's panel (pmu), which the load brings to the front, as FrmSalesDemo's load brings its Panel1.</summary>
 		private AccPanel pnlMain { get { return pmu; } }
+			/// <summary>
+		/// The description lists that .6 reads (FrmMain.GetDescription) when it builds the report rows,
+		/// and that only the load fills, under its own names:
+		/// the allocation list (the load's clone of FrmMain.parlAllocation) is plr, which .6 reads for the
+		/// header's allocation column (axad 20400), as FrmPurchaseOrderRG1C's load clones parlAllocation
+		/// into adyr and its report rows read adyr for that column;
+		/// the load's GeneralPurpose.SetComboBoxData list with its copy (symbolList, symbolListCopy) is
+		/// plx, which .6 reads for the header's column axad 18393, as FrmSalesDemo fills arfz (and its
+		/// copy argc) and FrmSalesInvoiceOnly fills aqny (and aqnz) by GeneralPurpose.SetComboBoxData,
+		/// and FrmSalesInvoiceOnly's report rows read aqny for that column (weaker evidence: the order
+		/// and the kind of call, not a name);
+		/// the last two FrmMain.SetComboBoxData lists before the allocation clone (serialNumberList,
+		/// employeeList) are pmo and pmp, which .6 reads for a variant's two attributes (axad 36322,
+		/// 36280, under the words axad 47438 and 47424): FrmSalesDemo's load fills its last two lists
+		/// before the allocation clone (argn, argo) for the lookups arkg and arki, each declared after
+		/// the column that its LoadLabel heads with one of those two words (arkf, arkh), and whose
+		/// captions its LoadLabel copies from the first lookup, as this LoadLabel does for
+		/// repositorySerialNumber and repositoryEmployee; FrmPurchaseOrderRG1C reads the same two
+		/// attributes through the lists filled by the same two calls (adzp, adzq).
+		/// </summary>
+		private ArrayList allocationList { get { return plr; } set { plr = value; } }
+		private ArrayList symbolList { get { return plx; } }
+		private ArrayList serialNumberList { get { return pmo; } }
+		private ArrayList employeeList { get { return pmp; } }
+		/// <summary>
+		/// The five-entry combo that the load fills with fixed items and sets to its first entry is ppc,
+		/// the designer's only combo without a data source, display or value member, whose index (0 to 4)
+		/// the designer's handler (cboPriceLevel_SelectedIndexChanged, UpdateRow) switches on: index 0
+		/// takes the values of the customer row already loaded (pnc), 1 to 4 read a table by the
+		/// customer's code, as FrmSalesInvoiceOnly's five-entry combo aqrk (filled the same way, the
+		/// same five items) picks its address source. The load's word name (and its word list
+		/// cboPriceLevel, bound to a MiscTable list) stay apart: the designer names ppc's handler for a
+		/// price level, and no other designer combo is left for either.
+		/// </summary>
+		private ComboBox cboPaymentMethod { get { return ppc; } }
+		/// <summary>
+		/// The small button beside the customer lookup psx (both in the header row at y 14): its click
+		/// (FrmSalesCS_Load) opens the customer list when psx is enabled, which LoadLabel's tooltip for
+		/// btnSelectCustomer describes.
+		/// </summary>
+		private Button btnSelectCustomer { get { return psy; } }
+		/// <summary>
+		/// The header's three check boxes (checkBox1, ptd, ptb: one row, the same Enter, KeyPress, Leave
+		/// and MouseDown handlers) are those LoadLabel captions together (checkBox1, chkLocation,
+		/// chkCustomer); the two word names are taken in the designer's order (weak: nothing else
+		/// tells ptd from ptb for them).
+		/// </summary>
+		private CheckBox chkLocation { get { return ptd; } }
+		private CheckBox chkCustomer { get { return ptb; } }
+		/// <summary>
+		/// Labels that LoadLabel names, each the designer's label of the control it pairs with:
+		/// lblInvoiceNo is ptg, beside the number combo pth (cboInvoiceNo); lblCustomer is pte, beside
+		/// the customer lookup psx; lblSystemDate is ptj, beside the second date ptk (dtpCurrentDate),
+		/// which LoadLabel gives the same tooltip as lblSystemDate; lblPurchaseCost is ptn ("purchase
+		/// cost" by its designer text); lblBalance is pox, beside the balance box poy (bound to Balance);
+		/// lblCurrency is pod, the first label of the payment page's amounts, whose designer text is
+		/// "currency".
+		/// </summary>
+		private Label lblInvoiceNo { get { return ptg; } }
+		private Label lblCustomer { get { return pte; } }
+		private Label lblSystemDate { get { return ptj; } }
+		private Label lblPurchaseCost { get { return ptn; } }
+		private Label lblBalance { get { return pox; } }
+		private Label lblCurrency { get { return pod; } }
+		/// <summary>
+		/// FrmSalesDemoCs.8.cs's views and data set: the header view whose current row it totals
+		/// (dataView2) is pnb (Sales), which .3's save has just ended editing before it calls
+		/// ItemTotalAmount; the lines (dataView4) are piv (SalesDetail), which the save ends editing
+		/// next; the purchase lots (dataView3), which UpdateStock reloads into
+		/// dsInventory1.PurchaseDetailLog, are ppg, the designer's view of pnf.PurchaseDetailLog, and
+		/// dsInventory1 is pnf; the item list it finds an item's cost method in (viewVenderMaster) is
+		/// pna, the Inventory view sorted by code, which .4 finds the same item in (pna.Find) before it
+		/// calls UpdateStock; its reader (odbcDataReader1) is the screen's one reader piq.
+		/// </summary>
+		private DataView dataView2 { get { return pnb; } }
+		private DataView dataView4 { get { return piv; } }
+		private DataView dataView3 { get { return ppg; } }
+		private dsInventory dsInventory1 { get { return pnf; } }
+		private DataView viewVenderMaster { get { return pna; } }
+		private OdbcDataReader odbcDataReader1 { get { return piq; } set { piq = value; } }
+			/// <summary>
+		/// Columns that LoadLabel captions, by the field each designer column shows:
+		/// the order lines' view pqu and the shipment's view prw both begin with the document line's
+		/// code (Symbol: pqv, prx) and both have the memo (Memo: prs, pso), and LoadLabel gives the
+		/// shipment's number and memo columns the order's captions: colOrderNo, colShipNo and
+		/// colOrderMemo, colShipMemo are those; the order's item code (colOrderItemCode) is pqw
+		/// (ItemNo), next after the code, and its cost (colOrderCost, captioned "Cost") is prf (Cost).
+		/// The inventory page's view ppy (gridViewInventory) begins with the code, item number and name
+		/// (Symbol, ItemNo, NameC), which LoadLabel's first list of columns begins with (colItemNo,
+		/// colItemCode, colItemDescription); weaker evidence: that list's other columns have no
+		/// counterpart in ppy.
+		/// </summary>
+		private GridColumn colOrderNo { get { return pqv; } }
+		private GridColumn colOrderItemCode { get { return pqw; } }
+		private GridColumn colOrderCost { get { return prf; } }
+		private GridColumn colOrderMemo { get { return prs; } }
+		private GridColumn colShipNo { get { return prx; } }
+		private GridColumn colShipMemo { get { return pso; } }
+		private GridColumn colItemNo { get { return ppz; } }
+		private GridColumn colItemCode { get { return pqa; } }
+		private GridColumn colItemDescription { get { return pqb; } }
 	}
 }

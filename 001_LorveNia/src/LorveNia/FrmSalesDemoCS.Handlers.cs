@@ -11,8 +11,13 @@ namespace LorveNia
 		/// <summary>
 		/// As FrmSalesDemo's: the splash shows while the designer's controls are made (the load moves
 		/// its progress on and disposes it), then InitializeComponent creates them. (FrmSalesDemo's
-		/// constructor also runs its LoadLabel; this screen's LoadLabel names labels that its designer
-		/// has no counterpart for, and nothing calls it.)
+		/// constructor also runs its LoadLabel, whose ControlsSizeSave writes the layout Tags that qal's
+		/// ControlsSizeGet reads. This screen's LoadLabel is not run here: its first statement already
+		/// names a label that the designer has no counterpart for (lblAttach), and so do 26 more of its
+		/// labels (the address block, the totals, the titles), its two buttons btnPrint and btnEdit and
+		/// most of its columns and lookups, while the designer's labels left over are 16, all on the
+		/// payment page, and nothing ties them one to one to those word names. The joined ones are in
+		/// Fields.cs.)
 		/// </summary>
 		public FrmSalesDemoCS()
 		{
@@ -92,7 +97,10 @@ namespace LorveNia
 		// insert and update procedures). No piece of this screen holds a second set-up (the other
 		// InitializeCommands, in FrmSalesDemoCS.2.cs, is the left-out repeat whose commands no built
 		// piece uses), and the header commands its save runs (pha, ...) have no text and only hidden
-		// parameter names in any file.
+		// parameter names in any file. With FrmSalesDemoCs.8.cs's views joined, its stock commands
+		// (itemOdbcCmd, stockMovOdbcCmd, stockBalanceOdbcCmd, createOdbcCmd...) are the only other
+		// commands without a set-up: no file gives their text, and their parameter and column names
+		// (pszPara*, psz*) are set nowhere either.
 		private void SetupShipmentGrid()
 		{
 		}
