@@ -25,17 +25,15 @@ namespace LorveNia
 		private string pkx, pky, pld, ple, plf, plh, pli, plj, plk, pll;
 		private string plm, pvn;
 		private Button btnEdit, btnPrint, ppi, ppq, psy, pta, pug, put;
-		private ComboBox cboAccount, cboCarrier, cboDiscount, cboPriceLevel, cboShippingMethod, cboSymbol, pnp;
+		private ComboBox pnp;
 		private ComboBox pnq, poa, pob, pot, pow, poz, ppc, ppr, pps, pth;
 		private ComboBox pud;
 		private CheckBox checkBox1, pos, ptb, ptd;
 		private Color pit, piu;
-		private GridColumn colBalance, colBalanceCustomer, colBalanceDate, colBalanceDeliveryNo, colBalanceReference, colCustomField, colDeliveryDate, colDeliveryItemCode, colDeliveryNo, colDeliveryQuantity;
-		private GridColumn colInvoiceNo, colLocation, colLocationRemain, colOrderAlertQuantity, colOrderDiscount;
-		private GridColumn colOrderLocation, colOrderPrinted, colOrderStockOnHand, colOrderTaxExempt, colOrderTaxable, colOrderUnit;
-		private GridColumn colPrice, colPurchaseCost, colQuantity, colQuantityRemain, colSalesCurrency, colSalesCurrency2, colShipAlertQuantity, colShipBatch, colShipDiscount, colShipEstimate;
-		private GridColumn colShipInvoiceNo, colShipLocation, colShipOrderQuantity, colShipPrinted, colShipShippedQuantity, colShipStockOnHand, colShipTaxExempt, colShipTaxable;
-		private GridColumn colShipUnit, colTaxExempt, colTotalCost, colUnit;
+		private GridColumn colCustomField;
+		private GridColumn colInvoiceNo, colOrderAlertQuantity;
+		private GridColumn colOrderPrinted, colOrderTaxable;
+		private GridColumn colOrderDiscount, colOrderMemo, colOrderStockOnHand;
 		// No piece creates the commands: they are created here, as FrmSalesDemo.Fields creates its own.
 		private OdbcCommand pgn = new OdbcCommand(), pgo = new OdbcCommand(), pgq = new OdbcCommand(), pgr = new OdbcCommand(), pgs = new OdbcCommand(), pgt = new OdbcCommand(), pgu = new OdbcCommand(), pgv = new OdbcCommand(), pgw = new OdbcCommand();
 		private OdbcCommand pgy = new OdbcCommand(), pgz = new OdbcCommand(), pha = new OdbcCommand(), phb = new OdbcCommand(), phd = new OdbcCommand(), phe = new OdbcCommand(), phf = new OdbcCommand(), phg = new OdbcCommand(), phh = new OdbcCommand(), phi = new OdbcCommand();
@@ -53,10 +51,9 @@ namespace LorveNia
 		private bool isInitialized, needsResize, pendingRefresh, pjb, pjc, pjd, pje, pjf, pjg;
 		private bool pjh, pji, pjj, pjk, pjl, pjm, pjn, pjo, pjp, pjq;
 		private bool pjr, pjs, pjt = true, pju, pjv, pkt, pvk, pvq;
-		private Label lblAddress, lblAddressInfo, lblAttach, lblAttention, lblAutoPrint, lblCity, lblCountry;
-		private Label lblCustomerReference, lblDate, lblEmail, lblFax, lblGrossTotal, lblGrossTotal2, lblGrossTotal3;
-		private Label lblInventoryTotal, lblInventoryTotal2, lblInvoice, lblInvoiceTitle, lblItemCount, lblPhone, lblPostDate, lblPrice;
-		private Label lblReference, lblSales, lblState, lblTaxID, lblZipCode, pmw, pmx, pmy;
+		private Label lblDate, lblGrossTotal, lblGrossTotal2, lblGrossTotal3;
+		private Label lblBalance, lblInvoiceNo, lblInventoryTotal, lblInventoryTotal2, lblInvoice, lblInvoiceTitle, lblItemCount, lblPostDate;
+		private Label pmw, pmx, pmy;
 		private Label pmz, pod, poe, pof, pog, poh, poi, poj, pok, pol;
 		private Label pom, pon, poo, pop, poq, por, pox, ppd, pte, ptf;
 		private Label ptg, ptj, ptn, puc;
@@ -79,8 +76,7 @@ namespace LorveNia
 		private AccPanel pmu, ppf, pph;
 		private TextBox pni, pnj, pnk, pnl, pnm, pnn, pno, pnr, pns, pnt;
 		private TextBox pnu, pnv, pnw, pnx, pny, pnz, poc, poy, pqo, pqp;
-		private TextBox pqq, pqr, pti, pto, puh, txtDiscount1, txtDiscount2, txtDiscount3, txtDiscount4, txtDiscount5;
-		private TextBox txtExchangeRate;
+		private TextBox pqq, pqr, pti, pto, puh;
 		private dsInventoryR ppm;
 		private DevExpress.XtraEditors.SplitContainerControl ppp, splitContainerControl2, splitContainerControl3;
 		private DevExpress.XtraGrid.GridControl ppt, pqt, prv, pts, pui;
@@ -92,8 +88,7 @@ namespace LorveNia
 		private DevExpress.XtraGrid.Columns.GridColumn psv, ptl, ptm, ptp, ptu, ptw, pty, pua, puk, pum;
 		private DevExpress.XtraGrid.Columns.GridColumn puo, pup, pur, pus, puu, puv, pve, pvf, pvg, pvh;
 		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit pqi, pqk, pqm, prm, psf, psr, pst, psw, ptq, ptv;
-		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit ptx, ptz, pul, pun, repositoryAllocation, repositoryBatch, repositoryCustomer, repositoryDepartment, repositoryDepartment2, repositoryEmployee;
-		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryLocation, repositoryOrderDepartment, repositoryPopup, repositorySerialNumber, repositoryShipDepartment, repositorySymbol, repositoryTerritory, repositoryTerritory2, repositoryUnit;
+		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit ptx, ptz, pul, pun;
 		private DevExpress.XtraTab.XtraTabControl pqs;
 		private DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit prk, psd;
 		private DevExpress.XtraEditors.Repository.RepositoryItemDateEdit prr, psn;
@@ -253,46 +248,224 @@ namespace LorveNia
 		private ArrayList symbolList { get { return plx; } }
 		private ArrayList serialNumberList { get { return pmo; } }
 		private ArrayList employeeList { get { return pmp; } }
+		// FrmSalesRTCS is this screen's twin: its first-commit designer lays its second page out as this
+		// designer lays the payment page (groupBox2, groupBox4 and the third group box hold controls of
+		// the same types at the same places), its obfuscated load runs the statements of this load in
+		// the same order (the same colours, the five fixed entries, the same list calls and clones, the
+		// same rights), and its LoadLabel sets the captions in the order this LoadLabel does. Each join
+		// below pairs a word name with the control that the twin's statement at the same place names,
+		// and that control with this designer's control at the same place.
 		/// <summary>
-		/// The five-entry combo that the load fills with fixed items and sets to its first entry is ppc,
-		/// the designer's only combo without a data source, display or value member, whose index (0 to 4)
-		/// the designer's handler (cboPriceLevel_SelectedIndexChanged, UpdateRow) switches on: index 0
-		/// takes the values of the customer row already loaded (pnc), 1 to 4 read a table by the
-		/// customer's code, as FrmSalesInvoiceOnly's five-entry combo aqrk (filled the same way, the
-		/// same five items) picks its address source. The load's word name (and its word list
-		/// cboPriceLevel, bound to a MiscTable list) stay apart: the designer names ppc's handler for a
-		/// price level, and no other designer combo is left for either.
+		/// The five-entry combo (fixed items, first entry selected) is the twin's akbw at (141, 14) in
+		/// its third group box, here ppc at the same place in pnh: the designer's only combo without a
+		/// data source, display or value member, whose index (0 to 4) its handler (named
+		/// cboPriceLevel_SelectedIndexChanged: UpdateRow) switches on, index 0 taking the values of the
+		/// customer row already loaded (pnc) and 1 to 4 reading a table by the customer's code, as
+		/// FrmSalesInvoiceOnly's five-entry combo aqrk picks its address source.
 		/// </summary>
 		private ComboBox cboPaymentMethod { get { return ppc; } }
 		/// <summary>
-		/// The small button beside the customer lookup psx (both in the header row at y 14): its click
-		/// (FrmSalesCS_Load) opens the customer list when psx is enabled, which LoadLabel's tooltip for
-		/// btnSelectCustomer describes.
+		/// The combos the load binds, in the twin's order: its job/department list (akaj, at (155, 258)
+		/// in groupBox2) is pnq; its third FrmMain list (akat, (139, 79) in groupBox4) is poa; its second
+		/// GeneralPurpose list (akbt, (155, 287)) is poz; the list after the unit lists (akbq, (155, 317),
+		/// the currency list, as pow's handler cboCurrency_SelectedIndexChanged takes it) is pow; the
+		/// allocation clone (akko, a combo at (155, 349)) is pud. The two that the update right disables
+		/// (akai at (155, 228) and akau at (139, 110) in groupBox4, which the twin disables in
+		/// DisableAccountControls) are pnp and pob.
 		/// </summary>
-		private Button btnSelectCustomer { get { return psy; } }
+		private ComboBox cboSymbol { get { return pnq; } }
+		private ComboBox cboCarrier { get { return poa; } }
+		private ComboBox cboPriceLevel { get { return poz; } }
+		private ComboBox cboShippingMethod { get { return pow; } }
+		private ComboBox repositoryAllocation { get { return pud; } }
+		private ComboBox cboDiscount { get { return pnp; } }
+		private ComboBox cboAccount { get { return pob; } }
 		/// <summary>
-		/// The header's three check boxes (checkBox1, ptd, ptb: one row, the same Enter, KeyPress, Leave
-		/// and MouseDown handlers) are those LoadLabel captions together (checkBox1, chkLocation,
-		/// chkCustomer); the two word names are taken in the designer's order (weak: nothing else
-		/// tells ptd from ptb for them).
+		/// The box the currency right opens (the twin's akbs at (288, 317) in groupBox2) is poy, which the
+		/// designer makes read-only; the five boxes the discount right closes (akac to akag, (155, 51) to
+		/// (155, 166)) are pnj to pnn.
+		/// </summary>
+		private TextBox txtExchangeRate { get { return poy; } }
+		private TextBox txtDiscount1 { get { return pnj; } }
+		private TextBox txtDiscount2 { get { return pnk; } }
+		private TextBox txtDiscount3 { get { return pnl; } }
+		private TextBox txtDiscount4 { get { return pnm; } }
+		private TextBox txtDiscount5 { get { return pnn; } }
+		/// <summary>
+		/// The small button whose tooltip LoadLabel sets after the report list's (the twin's akcm at
+		/// (635, 38) in the header, whose click shows and hides the address list) is pta at (654, 43),
+		/// whose click (cboLocation_SelectedIndexChanged) does the same with psz and pti.
+		/// </summary>
+		private Button btnSelectCustomer { get { return pta; } }
+		/// <summary>
+		/// The check boxes LoadLabel captions after checkBox1: the twin's ajzz (413, 101) and akbz
+		/// (556, 101) in the header are ptd (436, 78) and ptb (556, 78), whose tooltips LoadLabel sets
+		/// with checkBox1's as the twin does; the one it captions between them (the twin's akbm, the
+		/// check box of the item entry panel, at (433, 14)) is pos (440, 36), a check box here too,
+		/// though the load's word name calls it a label.
 		/// </summary>
 		private CheckBox chkLocation { get { return ptd; } }
 		private CheckBox chkCustomer { get { return ptb; } }
+		private CheckBox lblCurrency { get { return pos; } }
 		/// <summary>
-		/// Labels that LoadLabel names, each the designer's label of the control it pairs with:
-		/// lblInvoiceNo is ptg, beside the number combo pth (cboInvoiceNo); lblCustomer is pte, beside
-		/// the customer lookup psx; lblSystemDate is ptj, beside the second date ptk (dtpCurrentDate),
-		/// which LoadLabel gives the same tooltip as lblSystemDate; lblPurchaseCost is ptn ("purchase
-		/// cost" by its designer text); lblBalance is pox, beside the balance box poy (bound to Balance);
-		/// lblCurrency is pod, the first label of the payment page's amounts, whose designer text is
-		/// "currency".
+		/// The labels LoadLabel captions first: the twin's ajzl and ajzm, the first two labels of the
+		/// header's left column, are ptg and ptf; its fourth, ajzo (289, 8), at the right of the first
+		/// row and captioned with the same word as FrmSalesDemo's fourth (arii), is pte (271, 15). (The
+		/// third, lblInvoiceTitle, stays apart: the header has one more label, ptj, and LoadLabel gives
+		/// lblSystemDate the tooltip of the date beside ptj.) lblSystemDate is ptj, beside the second
+		/// date ptk (dtpCurrentDate), which LoadLabel gives the same tooltip.
 		/// </summary>
-		private Label lblInvoiceNo { get { return ptg; } }
-		private Label lblCustomer { get { return pte; } }
+		private Label lblAttach { get { return ptg; } }
+		private Label lblAutoPrint { get { return ptf; } }
+		private Label lblAddressInfo { get { return pte; } }
 		private Label lblSystemDate { get { return ptj; } }
-		private Label lblPurchaseCost { get { return ptn; } }
-		private Label lblBalance { get { return pox; } }
-		private Label lblCurrency { get { return pod; } }
+		/// <summary>
+		/// The payment page's labels: the ten that LoadLabel captions after the four heads are the
+		/// twin's akav to akbe, groupBox2's labels from (10, 21) down to (10, 286), here pod to pom at the
+		/// same places; the next four are the twin's akbf to akbi in groupBox4 ((9, 21) to (9, 110)),
+		/// here pon to poq (the second is captioned with the first's word and a suffix, as the twin's
+		/// akbg is with akbf's); the next, the twin's remark label akcx, is por, the remark label
+		/// beside the page's note box.
+		/// </summary>
+		private Label lblAttention { get { return pod; } }
+		private Label lblAddress { get { return poe; } }
+		private Label lblCity { get { return pof; } }
+		private Label lblState { get { return pog; } }
+		private Label lblCountry { get { return poh; } }
+		private Label lblZipCode { get { return poi; } }
+		private Label lblPhone { get { return poj; } }
+		private Label lblFax { get { return pok; } }
+		private Label lblEmail { get { return pol; } }
+		private Label lblTaxID { get { return pom; } }
+		private Label lblCustomer { get { return pon; } }
+		private Label lblCustomerReference { get { return poo; } }
+		private Label lblReference { get { return pop; } }
+		private Label lblSales { get { return poq; } }
+		private Label lblPrice { get { return por; } }
+		/// <summary>
+		/// The button LoadLabel captions after the inventory page's columns (the twin's akcu at (505, 22)
+		/// on the panel of its four-column grid, as FrmSalesDemo's arih.Text, with the same word) is
+		/// ppi at (512, 19) on pph, the panel of this designer's four-column grid pts.
+		/// </summary>
+		private Button lblPurchaseCost { get { return ppi; } }
+		/// <summary>
+		/// Columns. The inventory page's grid ppt has the twin's two views, one of 11 columns (ppy) and
+		/// one of 3 (ppu), and LoadLabel captions 14 columns there as the twin does, so each is the
+		/// column at its place: the first three (colItemNo, colItemCode, colItemDescription) are ppy's
+		/// first three, the three with lookups (colQuantity, colPrice, colSalesCurrency, 9th to 11th,
+		/// whose lookups the load fills as the twin fills aked, akef, akeh) are pqh, pqj, pql, and the
+		/// last three are ppu's. Of ppy's 4th to 8th, the two the cost right hides (colTotalCost,
+		/// colQuantityRemain) are its 6th and 7th, pqe and pqf, as the twin hides its 6th and 7th
+		/// (akdz, akea); colPurchaseCost and colLocation, 4th and 8th, are pqc and pqg; colUnit is the
+		/// one left, pqd (weaker: LoadLabel lists it 7th, after the two cost columns).
+		/// </summary>
+		private GridColumn colItemNo { get { return ppz; } }
+		private GridColumn colItemCode { get { return pqa; } }
+		private GridColumn colItemDescription { get { return pqb; } }
+		private GridColumn colQuantity { get { return pqh; } }
+		private GridColumn colPrice { get { return pqj; } }
+		private GridColumn colSalesCurrency { get { return pql; } }
+		private GridColumn colLocationRemain { get { return ppv; } }
+		private GridColumn colSalesCurrency2 { get { return ppw; } }
+		private GridColumn colTaxExempt { get { return ppx; } }
+		private GridColumn colPurchaseCost { get { return pqc; } }
+		private GridColumn colUnit { get { return pqd; } }
+		private GridColumn colTotalCost { get { return pqe; } }
+		private GridColumn colQuantityRemain { get { return pqf; } }
+		private GridColumn colLocation { get { return pqg; } }
+		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryBatch { get { return pqi; } }
+		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryUnit { get { return pqk; } }
+		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryLocation { get { return pqm; } }
+		/// <summary>
+		/// The four columns LoadLabel captions next (the twin's akkf, akkh, akkj, akkl, the columns of its
+		/// four-column view, FrmSalesDemo's arkf to arkl with the same words) are ptt's ptu, ptw, pty, pua;
+		/// the lookups of the first three (the twin's akkg, akki, akkk, which its load fills with the
+		/// variant-attribute lists and the fifth department copy, as this load fills repositorySerialNumber,
+		/// repositoryEmployee and repositoryDepartment2) are ptv, ptx, ptz.
+		/// </summary>
+		private GridColumn colDeliveryItemCode { get { return ptu; } }
+		private GridColumn colDeliveryNo { get { return ptw; } }
+		private GridColumn colDeliveryDate { get { return pty; } }
+		private GridColumn colDeliveryQuantity { get { return pua; } }
+		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositorySerialNumber { get { return ptv; } }
+		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryEmployee { get { return ptx; } }
+		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryDepartment2 { get { return ptz; } }
+		/// <summary>
+		/// The five columns LoadLabel captions after those four (FrmSalesDemo's arkv, arkx, arkz, arlc,
+		/// arld, with the same words for the first three as the twin's serial view akjy, akka, akkc) are
+		/// the serial view puj's columns other than the check column: FrmSalesDemo declares its serial
+		/// view as column, lookup, column, lookup, column, check column, check editor, column, column
+		/// (arkv to arld), and this designer declares puj's the same way (puk, pul, pum, pun, puo, pup,
+		/// puq, pur, pus), so colBalance to colBalanceReference are puk, pum, puo, pur, pus.
+		/// </summary>
+		private GridColumn colBalance { get { return puk; } }
+		private GridColumn colBalanceDate { get { return pum; } }
+		private GridColumn colBalanceDeliveryNo { get { return puo; } }
+		private GridColumn colBalanceCustomer { get { return pur; } }
+		private GridColumn colBalanceReference { get { return pus; } }
+		/// <summary>
+		/// The lookup whose font the load sets after the grids' (the twin's akjz, the first column's
+		/// lookup of its serial view) is pul, the first column's lookup of the serial view puj.
+		/// </summary>
+		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryPopup { get { return pul; } }
+		/// <summary>
+		/// The order lines' view pqu: LoadLabel's first five columns (the twin's item code, description,
+		/// quantity, unit price and total) are pqv, pqw, pqy, pra and pre (code, name, quantity, price,
+		/// subtotal: the first three and the sixth, the first column without an editor, stand where the
+		/// twin's stand, and the price is the column the price right closes in both loads); the
+		/// discount column that the discount right closes (the twin's akgu, "Disc %") is prc
+		/// ("discount (%)"); the lookup column (the twin's akha, its view's only lookup, tenth in both
+		/// views) is prl.
+		/// </summary>
+		private GridColumn colOrderNo { get { return pqv; } }
+		private GridColumn colOrderItemCode { get { return pqw; } }
+		private GridColumn colOrderUnit { get { return pqy; } }
+		private GridColumn colOrderCost { get { return pre; } }
+		private GridColumn colOrderTaxExempt { get { return prc; } }
+		private GridColumn colOrderLocation { get { return prl; } }
+		/// <summary>
+		/// The shipment's view prw is the twin's akhl column for column (both give the ninth column the
+		/// editor TextQuantityBac, and the fifth, twelfth, thirteenth and fifteenth a lookup), so each
+		/// column LoadLabel captions is the one at the twin's column's place: the nine that take the
+		/// order's captions are the twin's akhm, akhn, akhp, akhr, akht, akhv, akhx, akie (prx, pry, psa,
+		/// psc, pse, psg, psi, ptm), the next six the twin's akig, akhz, akib, akii, akik, akil (psq, psk,
+		/// psm, pss, psu, psv); the two the update right hides are the twin's akii and akil in both
+		/// loads. The ninth that takes an order caption (colShipTaxable, the order's fourteenth, which the
+		/// twin lacks) is pso, the one column of the fifteen left at the place of the twin's own extra
+		/// column (akic, tenth) (weaker: by elimination).
+		/// </summary>
+		private GridColumn colShipNo { get { return prx; } }
+		private GridColumn colShipTaxExempt { get { return pry; } }
+		private GridColumn colShipAlertQuantity { get { return psa; } }
+		private GridColumn colShipStockOnHand { get { return psc; } }
+		private GridColumn colShipLocation { get { return pse; } }
+		private GridColumn colShipDiscount { get { return psg; } }
+		private GridColumn colShipMemo { get { return psi; } }
+		private GridColumn colShipPrinted { get { return ptm; } }
+		private GridColumn colShipBatch { get { return psq; } }
+		private GridColumn colShipOrderQuantity { get { return psk; } }
+		private GridColumn colShipShippedQuantity { get { return psm; } }
+		private GridColumn colShipUnit { get { return pss; } }
+		private GridColumn colShipEstimate { get { return psu; } }
+		private GridColumn colShipInvoiceNo { get { return psv; } }
+		private GridColumn colShipTaxable { get { return pso; } }
+		/// <summary>
+		/// The lookups the load binds after the inventory page's: the one list it gives both line views
+		/// (departmentList2, the twin's ajyd for akhb and akhu) goes to the lookups of the column the two
+		/// views share at the twin's place (prl's prm, pse's psf); the job/department copy, the customer
+		/// and territory lists (the twin's akih, akij, akim) to the lookups of prw's twelfth, thirteenth
+		/// and fifteenth columns (psr, pst, psw); the third department copy (the twin's ajye for akkb,
+		/// the serial view's second lookup) to pun, the serial view's second lookup. Weaker: the second
+		/// territory lookup is ptq, the lookup of the order view's column that matches prw's fifteenth
+		/// (both "PO number"), as repositoryTerritory is that column's in prw.
+		/// </summary>
+		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryOrderDepartment { get { return prm; } }
+		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryShipDepartment { get { return psf; } }
+		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositorySymbol { get { return psr; } }
+		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryCustomer { get { return pst; } }
+		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryTerritory { get { return psw; } }
+		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryTerritory2 { get { return ptq; } }
+		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryDepartment { get { return pun; } }
 		/// <summary>
 		/// FrmSalesDemoCs.8.cs's views and data set: the header view whose current row it totals
 		/// (dataView2) is pnb (Sales), which .3's save has just ended editing before it calls
@@ -309,26 +482,5 @@ namespace LorveNia
 		private dsInventory dsInventory1 { get { return pnf; } }
 		private DataView viewVenderMaster { get { return pna; } }
 		private OdbcDataReader odbcDataReader1 { get { return piq; } set { piq = value; } }
-			/// <summary>
-		/// Columns that LoadLabel captions, by the field each designer column shows:
-		/// the order lines' view pqu and the shipment's view prw both begin with the document line's
-		/// code (Symbol: pqv, prx) and both have the memo (Memo: prs, pso), and LoadLabel gives the
-		/// shipment's number and memo columns the order's captions: colOrderNo, colShipNo and
-		/// colOrderMemo, colShipMemo are those; the order's item code (colOrderItemCode) is pqw
-		/// (ItemNo), next after the code, and its cost (colOrderCost, captioned "Cost") is prf (Cost).
-		/// The inventory page's view ppy (gridViewInventory) begins with the code, item number and name
-		/// (Symbol, ItemNo, NameC), which LoadLabel's first list of columns begins with (colItemNo,
-		/// colItemCode, colItemDescription); weaker evidence: that list's other columns have no
-		/// counterpart in ppy.
-		/// </summary>
-		private GridColumn colOrderNo { get { return pqv; } }
-		private GridColumn colOrderItemCode { get { return pqw; } }
-		private GridColumn colOrderCost { get { return prf; } }
-		private GridColumn colOrderMemo { get { return prs; } }
-		private GridColumn colShipNo { get { return prx; } }
-		private GridColumn colShipMemo { get { return pso; } }
-		private GridColumn colItemNo { get { return ppz; } }
-		private GridColumn colItemCode { get { return pqa; } }
-		private GridColumn colItemDescription { get { return pqb; } }
 	}
 }

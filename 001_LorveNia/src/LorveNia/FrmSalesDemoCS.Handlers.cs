@@ -12,12 +12,13 @@ namespace LorveNia
 		/// As FrmSalesDemo's: the splash shows while the designer's controls are made (the load moves
 		/// its progress on and disposes it), then InitializeComponent creates them. (FrmSalesDemo's
 		/// constructor also runs its LoadLabel, whose ControlsSizeSave writes the layout Tags that qal's
-		/// ControlsSizeGet reads. This screen's LoadLabel is not run here: its first statement already
-		/// names a label that the designer has no counterpart for (lblAttach), and so do 26 more of its
-		/// labels (the address block, the totals, the titles), its two buttons btnPrint and btnEdit and
-		/// most of its columns and lookups, while the designer's labels left over are 16, all on the
-		/// payment page, and nothing ties them one to one to those word names. The joined ones are in
-		/// Fields.cs.)
+		/// ControlsSizeGet reads. This screen's LoadLabel is not run here: with the joins of Fields.cs
+		/// (made by its twin FrmSalesRTCS's LoadLabel and designer) it still names controls that the
+		/// designer has no counterpart for, from its third statement on: lblInvoiceTitle; the buttons
+		/// btnPrint and btnEdit and nine labels between the remark label and the group boxes, where the
+		/// twin's statements and this one's no longer pair one to one; lblItemCount and lblBalance;
+		/// seven of the order lines' columns, whose places in the designer's order view the twin does
+		/// not show; and colInvoiceNo.)
 		/// </summary>
 		public FrmSalesDemoCS()
 		{
