@@ -17,10 +17,10 @@ namespace LorveNia
 	{
 		private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit TextQuantityBac, pqx, pqz, prb, prd, prg, pri, pro, prq, prt;
 		private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit prz, psb, psh, psj, psl, psp, pub;
-		private ArrayList accountList = new ArrayList(), batchList = new ArrayList(), carrierList = new ArrayList(), customerList = new ArrayList(), departmentList = new ArrayList(), departmentList1 = new ArrayList(), departmentList2 = new ArrayList(), departmentList3 = new ArrayList(), departmentList4 = new ArrayList();
+		private ArrayList accountList = new ArrayList(), batchList = new ArrayList(), customerList = new ArrayList(), departmentList = new ArrayList(), departmentList1 = new ArrayList(), departmentList2 = new ArrayList(), departmentList3 = new ArrayList(), departmentList4 = new ArrayList();
 		private ArrayList discountList = new ArrayList(), locationList = new ArrayList(), plo = new ArrayList(), plp = new ArrayList(), plr = new ArrayList(), plx = new ArrayList(), plz = new ArrayList();
 		private ArrayList pmc = new ArrayList(), pmd = new ArrayList(), pme = new ArrayList(), pmf = new ArrayList(), pmg = new ArrayList(), pmi = new ArrayList(), pmo = new ArrayList(), pmp = new ArrayList(), priceLevelList = new ArrayList();
-		private ArrayList shippingMethodList = new ArrayList(), symbolListCopy = new ArrayList(), territoryList = new ArrayList(), unitList = new ArrayList();
+		private ArrayList symbolListCopy = new ArrayList(), territoryList = new ArrayList(), unitList = new ArrayList();
 		private string alertQtySetting, controlAllocation, controlAmount1, controlAmountType, controlCloseDate, controlCustomer, controlTerritory, controlTransID, pkw;
 		private string pkx, pky, pld, ple, plf, plh, pli, plj, plk, pll;
 		private string plm, pvn;
@@ -108,7 +108,7 @@ namespace LorveNia
 		private FrmSplash splash;
 		private ToolTip toolTip = new ToolTip();
 
-		private ArrayList priceLevelList1 = new ArrayList(), priceLevelList2 = new ArrayList(), priceLevelList3 = new ArrayList();
+		private ArrayList priceLevelList1 = new ArrayList(), priceLevelList2 = new ArrayList();
 
 		// FrmSalesDemoCs.8.cs (stock posting by name).
 		private CheckBox ckSales;
@@ -146,8 +146,10 @@ namespace LorveNia
 		private DataView gridControlErrors { get { return pou; } }
 		/// <summary>
 		/// The four column-head labels over the item entry (pmw, pmx, pmy, pmz: the designer's only labels
-		/// drawn as heads, in Highlight with a border) that the load colours as buttons; taken in the
-		/// order both name them (weaker evidence: the load treats the four alike).
+		/// drawn as heads, in Highlight with a border) that the load colours as buttons. The twin
+		/// FrmSalesRTCS (below) colours and captions its four heads in the same order (akgf, akge, akgd,
+		/// akgc, at (203, 7), (13, 7), (108, 7), (298, 7) over its item entry), which are pmw (211, 13),
+		/// pmx (21, 13), pmy (116, 13) and pmz (306, 13) here.
 		/// </summary>
 		private Label lblCustomerHeader { get { return pmw; } }
 		private Label lblCreditHeader { get { return pmx; } }
@@ -233,8 +235,19 @@ namespace LorveNia
 		/// the load's GeneralPurpose.SetComboBoxData list with its copy (symbolList, symbolListCopy) is
 		/// plx, which .6 reads for the header's column axad 18393, as FrmSalesDemo fills arfz (and its
 		/// copy argc) and FrmSalesInvoiceOnly fills aqny (and aqnz) by GeneralPurpose.SetComboBoxData,
-		/// and FrmSalesInvoiceOnly's report rows read aqny for that column (weaker evidence: the order
-		/// and the kind of call, not a name);
+		/// and FrmSalesInvoiceOnly's report rows read aqny for that column, and as the twin FrmSalesRTCS
+		/// (below) fills its job/department list (ajyh, by axad 30124 or 30115) and its copy at this
+		/// place of its load;
+		/// the twin's load then fills its FrmMain lists in the load's order (its third, by axad 30117,
+		/// where this load fills carrierList; the one after its unit lists, by axad 29784, where this
+		/// load fills shippingMethodList; the unit lists by axad 4617, where this load fills
+		/// priceLevelList1 to 3): carrierList is pmc, which .6 reads for the header's column axad
+		/// 19620, as FrmSalesInvoiceOnly reads its list by axad 30117 (aqod) for that column;
+		/// shippingMethodList is pmi, which .6 reads for the currency (axad 16761), as
+		/// FrmSalesInvoiceOnly (aqoj) and FrmPurchaseOrderRG1C (adzc) read their lists by axad 29784;
+		/// the last unit list (priceLevelList3, also the unit popup's list at the load's start, as
+		/// FrmSalesDemo's last unit list argk) is pmg, which .6 reads for the unit (axad 18387), as the
+		/// twin reads its last unit list ajyr and FrmPurchaseOrderRG1C its last, adza;
 		/// the last two FrmMain.SetComboBoxData lists before the allocation clone (serialNumberList,
 		/// employeeList) are pmo and pmp, which .6 reads for a variant's two attributes (axad 36322,
 		/// 36280, under the words axad 47438 and 47424): FrmSalesDemo's load fills its last two lists
@@ -248,6 +261,9 @@ namespace LorveNia
 		private ArrayList symbolList { get { return plx; } }
 		private ArrayList serialNumberList { get { return pmo; } }
 		private ArrayList employeeList { get { return pmp; } }
+		private ArrayList carrierList { get { return pmc; } }
+		private ArrayList shippingMethodList { get { return pmi; } }
+		private ArrayList priceLevelList3 { get { return pmg; } }
 		// FrmSalesRTCS is this screen's twin: its first-commit designer lays its second page out as this
 		// designer lays the payment page (groupBox2, groupBox4 and the third group box hold controls of
 		// the same types at the same places), its obfuscated load runs the statements of this load in
