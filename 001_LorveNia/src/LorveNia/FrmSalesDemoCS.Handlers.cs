@@ -95,13 +95,14 @@ namespace LorveNia
 		}
 
 		// Left without work: at this point FrmSalesDemo runs its second set-up (SetSqlCommand: its header
-		// insert and update procedures). No piece of this screen holds a second set-up (the other
-		// InitializeCommands, in FrmSalesDemoCS.2.cs, is the left-out repeat whose commands no built
-		// piece uses), and the header commands its save runs (pha, ...) have no text and only hidden
-		// parameter names in any file. With FrmSalesDemoCs.8.cs's views joined, its stock commands
-		// (itemOdbcCmd, stockMovOdbcCmd, stockBalanceOdbcCmd, createOdbcCmd...) are the only other
-		// commands without a set-up: no file gives their text, and their parameter and column names
-		// (pszPara*, psz*) are set nowhere either.
+		// insert and update procedures), and the twin FrmSalesRTCS its aklj (the insert, update, delete
+		// and reads of its own table, Sales_RTCS, which this screen's save does not write). No piece of
+		// this screen holds a second set-up (the other InitializeCommands, in FrmSalesDemoCS.2.cs, is
+		// the left-out repeat whose commands no built piece uses), and the header commands its save runs
+		// (pha, ...) have no text and only hidden parameter names in any file (.4). FrmSalesDemoCs.8.cs's
+		// stock commands (itemOdbcCmd, stockMovOdbcCmd, stockBalanceOdbcCmd, createOdbcCmd, ...) have
+		// no set-up either: no file gives their text, and their parameter and column names (pszPara*,
+		// psz*) are set nowhere.
 		private void SetupShipmentGrid()
 		{
 		}
