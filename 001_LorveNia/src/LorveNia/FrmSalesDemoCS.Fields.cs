@@ -57,7 +57,9 @@ namespace LorveNia
 		private Label pmz, pod, poe, pof, pog, poh, poi, poj, pok, pol;
 		private Label pom, pon, poo, pop, poq, por, pox, ppd, pte, ptf;
 		private Label ptg, ptj, ptn, puc;
-		private ErrorProvider pgk;
+		// Created here, as FrmSalesDemo and FrmSalesDemoRT create theirs: no piece creates it, and .3's
+		// checks set and clear its errors.
+		private ErrorProvider pgk = new ErrorProvider();
 		private DevExpress.XtraReports.UI.XtraReport pgm;
 		private LorveNiaEnum.RefreshToolbarText pis;
 		private DataView piv, pna, pnb, pnc, pnd, pne, png, pou, pov, ppb;

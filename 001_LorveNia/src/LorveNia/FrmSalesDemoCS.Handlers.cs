@@ -32,6 +32,12 @@ namespace LorveNia
 			// from which qal (ControlsSizeGet) scales the layout and the closing (SaveFormState) saves it.
 			pjz = this.Width;
 			pjy = this.Height;
+			// As FrmSalesDemo's and FrmSalesDemoRT's constructors: the unit popup (piy, which .11 shows
+			// over the lines and closes) wraps the popup grid pix, and a row is picked from it by Enter
+			// on its view or a double click on its grid (.11's gvUM_KeyDown and gcUM_DoubleClick).
+			piy = new Popup(pix);
+			pix.viewPopup.KeyDown += new KeyEventHandler(this.gvUM_KeyDown);
+			pix.gridPopup.DoubleClick += new EventHandler(this.gcUM_DoubleClick);
 		}
 
 		/// <summary>Editing follows whether there is an invoice to show (SetGridEnabled).</summary>
