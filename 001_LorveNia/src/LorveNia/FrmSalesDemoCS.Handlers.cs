@@ -11,8 +11,14 @@ namespace LorveNia
 		/// <summary>
 		/// As FrmSalesDemo's: the splash shows while the designer's controls are made (the load moves
 		/// its progress on and disposes it), then InitializeComponent creates them. (FrmSalesDemo's
-		/// constructor also runs its LoadLabel; this screen's LoadLabel names labels that its designer
-		/// has no counterpart for, and nothing calls it.)
+		/// constructor also runs its LoadLabel, whose ControlsSizeSave writes the layout Tags that qal's
+		/// ControlsSizeGet reads. This screen's LoadLabel is not run here: with the joins of Fields.cs
+		/// (made by its twin FrmSalesRTCS's LoadLabel and designer) it still names controls that the
+		/// designer has no counterpart for, from its third statement on: lblInvoiceTitle; the buttons
+		/// btnPrint and btnEdit and nine labels between the remark label and the group boxes, where the
+		/// twin's statements and this one's no longer pair one to one; lblItemCount and lblBalance;
+		/// seven of the order lines' columns, whose places in the designer's order view the twin does
+		/// not show; and colInvoiceNo.)
 		/// </summary>
 		public FrmSalesDemoCS()
 		{
@@ -26,6 +32,12 @@ namespace LorveNia
 			// from which qal (ControlsSizeGet) scales the layout and the closing (SaveFormState) saves it.
 			pjz = this.Width;
 			pjy = this.Height;
+			// As FrmSalesDemo's and FrmSalesDemoRT's constructors: the unit popup (piy, which .11 shows
+			// over the lines and closes) wraps the popup grid pix, and a row is picked from it by Enter
+			// on its view or a double click on its grid (.11's gvUM_KeyDown and gcUM_DoubleClick).
+			piy = new Popup(pix);
+			pix.viewPopup.KeyDown += new KeyEventHandler(this.gvUM_KeyDown);
+			pix.gridPopup.DoubleClick += new EventHandler(this.gcUM_DoubleClick);
 		}
 
 		/// <summary>Editing follows whether there is an invoice to show (SetGridEnabled).</summary>
@@ -89,10 +101,14 @@ namespace LorveNia
 		}
 
 		// Left without work: at this point FrmSalesDemo runs its second set-up (SetSqlCommand: its header
-		// insert and update procedures). No piece of this screen holds a second set-up (the other
-		// InitializeCommands, in FrmSalesDemoCS.2.cs, is the left-out repeat whose commands no built
-		// piece uses), and the header commands its save runs (pha, ...) have no text and only hidden
-		// parameter names in any file.
+		// insert and update procedures), and the twin FrmSalesRTCS its aklj (the insert, update, delete
+		// and reads of its own table, Sales_RTCS, which this screen's save does not write). No piece of
+		// this screen holds a second set-up (the other InitializeCommands, in FrmSalesDemoCS.2.cs, is
+		// the left-out repeat whose commands no built piece uses), and the header commands its save runs
+		// (pha, ...) have no text and only hidden parameter names in any file (.4). FrmSalesDemoCs.8.cs's
+		// stock commands (itemOdbcCmd, stockMovOdbcCmd, stockBalanceOdbcCmd, createOdbcCmd, ...) have
+		// no set-up either: no file gives their text, and their parameter and column names (pszPara*,
+		// psz*) are set nowhere.
 		private void SetupShipmentGrid()
 		{
 		}
