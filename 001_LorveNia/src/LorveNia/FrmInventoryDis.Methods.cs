@@ -77,12 +77,17 @@ namespace LorveNia
 			return rate > 0 ? rate : 1;
 		}
 
-		// The stock postings share the issue and location updates of the other pieces, which run on
-		// xsz; saveOk carries the result back.
-		private void UpdateIssueQuantity(double qty, double rate, string product) { xsz = saveOk; IssueStock(qty, product); saveOk = xsz; }
-		private void UpdateIssueStock(double qty, string uom, string product) { xsz = saveOk; UpdateLocationStock(qty, uom, product); saveOk = xsz; }
-		private void UpdateReceiveQuantity(double qty, string product) { totalCost = qty == 0 ? 0 : totalCost; }
-		private void UpdateReceiveStock(double qty, string uom, string product) { xsz = saveOk; UpdateLocationStock(-qty, uom, product); saveOk = xsz; }
+		// PostStock's four stock steps, joined to the pieces' postings by signature and by the cost they
+		// pass on: the kit's step takes it out of stock through .5's IssueStock, whose summed lot cost
+		// (xth) is the totalCost that PostStock then spreads over the components as their unit rate, and
+		// through .5's UpdateLocationStock; each component's step takes its quantity and unit rate into
+		// stock through the VS2010 piece's ProcessListTransferWhs (moving average cost) and
+		// ProcessListTransferLoc (the location's row, UpdateLocationStock's receiving twin: the same
+		// commands with the quantity the other way). They run on xsz; saveOk carries the result back.
+		private void UpdateIssueQuantity(double qty, double rate, string product) { xsz = saveOk; ProcessListTransferWhs(qty, rate, product); saveOk = xsz; }
+		private void UpdateIssueStock(double qty, string uom, string product) { xsz = saveOk; ProcessListTransferLoc(qty, uom, product); saveOk = xsz; }
+		private void UpdateReceiveQuantity(double qty, string product) { xsz = saveOk; IssueStock(qty, product); totalCost = xth; saveOk = xsz; }
+		private void UpdateReceiveStock(double qty, string uom, string product) { xsz = saveOk; UpdateLocationStock(qty, uom, product); saveOk = xsz; }
 
 		/// <summary>Rebuilds the component grid from the current kit.</summary>
 		private void xxx() { AddKitComponent(); }

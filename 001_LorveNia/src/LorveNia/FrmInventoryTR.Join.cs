@@ -223,8 +223,12 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand cmdSICheckQD { get => aimt; set => aimt = value; }
         private System.Data.Odbc.OdbcCommand cmdUpdateStock { get => aimu; set => aimu = value; }
         private System.Data.Odbc.OdbcCommand cmdUpdateStockValue { get => aimv; set => aimv = value; }
-        private System.Data.Odbc.OdbcCommand cmdSIInsert { get => aimx; set => aimx = value; }
-        private System.Data.Odbc.OdbcCommand cmdSIUpdate { get => aimy; set => aimy = value; }
+        // StockSI's two stock writers are the commands settingPostStock puts in the transaction before
+        // it calls StockSI (which gives cmdSIInsert none of its own): cmdSIInsert's seven values and
+        // cmdSIUpdate's four are odbcCommand17's and odbcCommand16's parameter lists in InitCommands.
+        // insertCommand3 and updateCommand3 (aimx, aimy) are .6's Save_Detail's, whose values are theirs.
+        private System.Data.Odbc.OdbcCommand cmdSIInsert { get => aimv; set => aimv = value; }
+        private System.Data.Odbc.OdbcCommand cmdSIUpdate { get => aimu; set => aimu = value; }
         private System.Data.Odbc.OdbcCommand cmdDeleteInventory { get => aind; set => aind = value; }
         private System.Data.Odbc.OdbcCommand cmdSelectInventory { get => aine; set => aine = value; }
         private System.Data.Odbc.OdbcCommand cmdDelete_PostCS { get => ainf; set => ainf = value; }
