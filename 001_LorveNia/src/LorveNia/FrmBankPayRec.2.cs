@@ -256,6 +256,11 @@ namespace LorveNia
             // The commands get their connection, text and parameters before the data loads, as
             // FrmBankBilling's load runs InitCommands.
             BuildConnection();
+            // The balance command the save's mPar7 runs (aspl) and its two companions get their
+            // connection, text and parameters from .4's InitAllocationCommands, whose text follows
+            // the mode (astq) set above, as FrmBankPayRecRT's load runs .2's awrz for awgv, awgw
+            // and awgx (same four parameters, same types and widths, in the same order).
+            InitAllocationCommands();
             FrmSplash.piProgress = 40;
             asph.Refresh();
 

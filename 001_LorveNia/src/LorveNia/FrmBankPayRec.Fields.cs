@@ -226,8 +226,12 @@ namespace LorveNia
 		private Label aszv = new Label();
 		private Label asyd = new Label();
 		private string msNoOld;
-		private OdbcCommand asqt = new OdbcCommand();
-		private OdbcCommand asqs = new OdbcCommand();
+		// RefreshPO's header and line commands are the two that .3's BuildConnection sets up with the
+		// from and to dates (17551, 17541) beside the outstanding-document commands, by the numbering
+		// above (asqs = 58, asqt = 59), as FrmBankPayRecRT's awry sets up awib and awia for its
+		// LoadInvoiceReport.
+		private OdbcCommand asqt { get => odbcSelectCommand59; set => odbcSelectCommand59 = value; }
+		private OdbcCommand asqs { get => odbcSelectCommand58; set => odbcSelectCommand58 = value; }
 		private bool mbEnabled;
 		private Label txtCredit = new Label();
 		private Label txtDueAmount = new Label();

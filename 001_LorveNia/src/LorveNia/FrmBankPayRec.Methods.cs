@@ -79,7 +79,10 @@ namespace LorveNia
 		private void refreshBalanceCalcuationSE2() { atke(); }
 		private void UpdateDatagridSum() { atke(); }
 		private void UpdateGLList() { RefreshGLMast(); }
-		private void LoadDetailList() { RefreshGrid(); }
+		/// <summary>The second report tab's lists: the purchase or sales orders and their lines in the
+		/// tab's date range (.5's RefreshPO), as FrmBankPayRecRT's second report tab has its
+		/// LoadInvoiceReport, whose body RefreshPO repeats on this screen's commands and dates.</summary>
+		private void LoadDetailList() { RefreshPO(); }
 		private void LoadHistoryList() { RefreshGrid(); }
 		// Left without work: the screen's grid views (atap, atbc, atbl, ... atea) are created without
 		// columns (no piece adds any; ataz, atbj, ateg and atee are declared only and added to no view),

@@ -123,6 +123,10 @@ public partial class FrmBankPayRecRT : LorveNia.MDIForm
 				break;
 		}
 		}
+		// The balance command of the save (awgv, which UpdateBankBalance runs) and its two
+		// companions are set up by .2's awrz, whose text depends on awiq, so it runs once the mode
+		// switch has set awiq, as FrmBankPayRec's load runs its twin InitAllocationCommands.
+		this.awrz();
 		// Mode 1 shows awmo, and shows awnu only for one specific culture name. Mode 2 always
 		// hides both.
 		if (this.awjt)
