@@ -627,7 +627,7 @@ namespace LorveNia
             }
             else if (vba.SelectedIndex == 1)
             {
-                FunctionListRep();
+                FunctionPrintInventory();
             }
 
 			uyg.DataSource = vby;
