@@ -310,13 +310,6 @@ namespace LorveNia
 			gridView6.OptionsView.ColumnAutoWidth = true;
 		}
 
-		/// <summary>The serial and split lists start unfiltered; a line's serials or splits filter them when it is opened.</summary>
-		private void SetColumnFilters1()
-		{
-			rxz.RowFilter = "";
-			ryx.RowFilter = "";
-		}
-
 		/// <summary>A pending resize of the inventory list runs once at the next resize (FrmSalesDemoSELMEZA_Resize).</summary>
 		private void SetResizeInventory(bool resize)
 		{

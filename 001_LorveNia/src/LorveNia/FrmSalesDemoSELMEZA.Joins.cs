@@ -325,13 +325,16 @@ namespace LorveNia
 		private bool six() { return miValid(); }
 
 		// The load (.3) names these steps by other names: the toolbar (sig), the resize (sly), the
-		// report designer's load (smn), the delayed show after a size change (smb), the filter of the
-		// customer's lines (smp), the new record (shp).
+		// report designer's load (smn), the delayed show after a size change (smb), the two command
+		// set-ups (.4's shl, .5's shm), the new record (shp). The set-ups: .3 calls its pair where
+		// FrmSalesDemo's load calls armm and armn (its .3 and .4 set-ups, in the same order), once
+		// the lists are bound and before the progress reaches 40.
 		private void ToolText(LorveNiaEnum.RefreshToolbarText toolbarText) { sig(toolbarText); }
 		private void OnFormResize(object sender, EventArgs e) { sly(sender, e); }
 		private void loadReport(object sender, DevExpress.XtraReports.UserDesigner.DesignerLoadedEventArgs e) { smn(sender, e); }
 		private void FrmSalesDemoSELMEZA_SizeChanged(object sender, EventArgs e) { smb(sender, e); }
-		private void SetColumnFilters() { smp(); }
+		private void SetColumnFilters() { shl(); }
+		private void SetColumnFilters1() { shm(); }
 		private void RECORD3_Click() { shp(); }
 	}
 }
