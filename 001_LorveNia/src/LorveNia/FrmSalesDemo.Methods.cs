@@ -36,7 +36,10 @@ namespace LorveNia
         private void SetupToolBarText(LorveNiaEnum.RefreshToolbarText t) { RefreshToolbar(t); }
         private void FuncRefreshToobarText(LorveNiaEnum.RefreshToolbarText t) { RefreshToolbar(t); }
         private void ExecSalesBufferQty(double qty, double altQty, string uom, string txCode, string grpCode) { arow(qty, altQty, uom, txCode, grpCode); }
-        private void ExecuteSalesQty(double qty, double altQty, string location, string uom) { arov(qty, altQty, location, uom); }
+        // The stock writers follow the short names' order: arou/arov the UOM pair (ClientExcludeUOM),
+        // arow, arox, aroy the buffer steps of UpdateFunc, and .7's aroz its stock step (the same
+        // body as arov, a new row starting at the negated quantity as a sale out of stock).
+        private void ExecuteSalesQty(double qty, double altQty, string location, string uom) { aroz(qty, altQty, location, uom); }
         private void ExecuteSalesUOM(double qty, double altQty, string location, string uom) { arov(qty, altQty, location, uom); }
         private void ExecSalesBufferUOM(double qty, double altQty, double amount, string uom) { arou(qty, altQty, amount, uom); }
         private void ExecSalesBufferGrpQtyWithItemCode(double qty, string uom, string grpCode) { arox(qty, uom, grpCode); }
@@ -45,7 +48,11 @@ namespace LorveNia
         private bool CostingMethodCheck() { return arpz(); }
         private bool SerialNoCheck() { return arqa(); }
         private bool NegativeStockCheck() { return arpa(); }
-        private void SaveToRequisitionSerial() { arqb(); }
+        // As FrmSalesDemoCS's save runs SaveSerialNumbers (the serials' reference, date and flag)
+        // and then qad (the detail lines by row state) after the header: .8's arpq writes the
+        // serials (arhg) with arch, arqb the requisition detail lines (arig).
+        private void SaveToRequisitionSerial() { arpq(); }
+        private void SaveToRequisitionD() { arqb(); }
         private void PostSerial() { arqd(); }
         private void PostSerialDepartment() { arqc(); }
         private void PrintForm() { PrintReport(); }
@@ -70,7 +77,6 @@ namespace LorveNia
         private void UpdateDetailStatus(string code) { picAttachment.Visible = generalPurpose.CheckAttached(code, bv.axad(510265)); }
         private void MasterRequisitionSet() { arpt(); }
         private void FillInventorySerial() { arpo(arfk); }
-        private void SaveToRequisitionD() { InsertSalesTrans(); }
         private void PostRequisition() { UpdateFunc(); }
         private void PostRequisitionDepartment() { UpdateFunc(); }
         private void PostStock() { ClientExcludeUOM(); }
