@@ -90,7 +90,10 @@ namespace LorveNia
 		private OdbcCommand azx = new OdbcCommand();
 		private OdbcCommand azy = new OdbcCommand();
 		private OdbcCommand azz = new OdbcCommand();
-		private bool bClean;
+		// The save's success flag under .8's name (bClean) and .20's (isSaveOk, which Error_Proc, cau,
+		// clears): bca, which the save (bvo) sets and every posting step reads, as the comments of
+		// .17/.18 say their failures go to cau and stop the later writes of bca's save.
+		private bool bClean { get => this.bca; set => this.bca = value; }
 		private bool bDDOEvent;
 		private bool bIdle;
 		private bool bNoDetailLines;
@@ -637,7 +640,7 @@ namespace LorveNia
 		private bool isEdit;
 		private bool isInventoryShown;
 		private bool isResizeAllowed;
-		private bool isSaveOk;
+		private bool isSaveOk { get => this.bca; set => this.bca = value; }
 		private GridColumn itemRefNo = new GridColumn();
 		private TextBox lblLastNumber = new TextBox();
 		private TextBox lblMissingNumber = new TextBox();
@@ -654,26 +657,33 @@ namespace LorveNia
 		private Popup popupInventory;
 		private string pszRefNo;
 		private SplitContainerControl splitContainerControl2 = new SplitContainerControl();
-		private OdbcCommand sqlCMDet = new OdbcCommand();
-		private OdbcCommand sqlCMDetChild = new OdbcCommand();
+		// The ten commands .8's pCreateTickSalesTable enlists before its stock steps (their one use
+		// there): the ten that those steps, .17's LocalStockOut and LocalStockIn and .18's
+		// CalculateCost and ExecuteDiscountCommand, run (ayt enlists itself), named in the order
+		// FrmInventoryReq enlists its same ten at the same place (the item's balance, the location
+		// row read and update, the item update, the balance row's write, the document's serials,
+		// the lots, the lots of a reference, a lot read again, a lot update), as FrmSalesInvoiceC's
+		// cmdSave1-10 (weaker: which name is which rests on that order; all ten are enlisted alike).
+		private OdbcCommand sqlCMDet => this.ayp;
+		private OdbcCommand sqlCMDetChild => this.ays;
+		private OdbcCommand sqlDelDetChild => this.ayu;
+		private OdbcCommand sqlDelDetSer => this.ayr;
+		private OdbcCommand sqlDelDetCS => this.ayq;
+		private OdbcCommand sqlDelDetAdd => this.aym;
+		private OdbcCommand sqlInsDetCS => this.ayy;
+		private OdbcCommand sqlInsDetChild => this.ayz;
+		private OdbcCommand sqlInsDetAdd => this.azd;
+		private OdbcCommand sqlUpdDetAdd => this.azc;
 		private OdbcCommand sqlCheck = new OdbcCommand();
 		private OdbcCommand sqlDelBankDetail = new OdbcCommand();
-		private OdbcCommand sqlDelDetAdd = new OdbcCommand();
-		private OdbcCommand sqlDelDetCS = new OdbcCommand();
-		private OdbcCommand sqlDelDetChild = new OdbcCommand();
-		private OdbcCommand sqlDelDetSer = new OdbcCommand();
 		private OdbcCommand sqlDelStockLine = new OdbcCommand();
 		private OdbcCommand sqlGetRate = new OdbcCommand();
-		private OdbcCommand sqlInsDetAdd = new OdbcCommand();
-		private OdbcCommand sqlInsDetCS = new OdbcCommand();
-		private OdbcCommand sqlInsDetChild = new OdbcCommand();
 		private OdbcCommand sqlInsDetRate = new OdbcCommand();
 		private OdbcCommand sqlInsStockLine = new OdbcCommand();
 		private OdbcCommand sqlTickDetailChild = new OdbcCommand();
 		private OdbcCommand sqlTickSales = new OdbcCommand();
 		private OdbcCommand sqlTickSalesOrder = new OdbcCommand();
 		private OdbcCommand sqlUpdAdditionalCost = new OdbcCommand();
-		private OdbcCommand sqlUpdDetAdd = new OdbcCommand();
 		private OdbcCommand sqlUpdDetRate = new OdbcCommand();
 		private OdbcCommand sqlUpdInventSerial = new OdbcCommand();
 		private OdbcCommand sqlUpdStock = new OdbcCommand();

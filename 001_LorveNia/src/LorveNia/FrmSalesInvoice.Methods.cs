@@ -3,7 +3,6 @@
 namespace LorveNia
 {
 	using System;
-	using System.Data.Odbc;
 	using System.Windows.Forms;
 
 	public partial class FrmSalesInvoice
@@ -153,45 +152,17 @@ namespace LorveNia
 			this.gvwStockLines.RefreshData();
 		}
 
-		// The child entries of a sales line, each written through its command inside the shared
-		// transaction; a failed write goes to bCheckButton. The commands' texts are in no file.
-		private void pInsertDetailChildEntry(double firstAmount, double secondAmount, string itemId, string userType, string serialNo)
-		{
-			this.pExecuteChildEntry(this.sqlInsDetChild, firstAmount, secondAmount, itemId, userType, serialNo);
-		}
-
-		private void pInsertDetailChildEntryDim(double firstAmount, double secondAmount, string locationId, string itemId)
-		{
-			this.pExecuteChildEntry(this.sqlCMDetChild, firstAmount, secondAmount, locationId, itemId);
-		}
-
-		private void pInsertDetailSerialChildEntry(double amount, string itemId, string serialNo)
-		{
-			this.pExecuteChildEntry(this.sqlInsDetCS, amount, itemId, serialNo);
-		}
-
-		private void pInsertDetailBatchChildEntry(double amount, string itemId, string batchNo)
-		{
-			this.pExecuteChildEntry(this.sqlInsDetAdd, amount, itemId, batchNo);
-		}
-
-		/// <summary>Runs command with the values as its parameters, in order.</summary>
-		private void pExecuteChildEntry(OdbcCommand command, params object[] values)
-		{
-			command.Transaction = FrmMain.pTransaction;
-			command.Parameters.Clear();
-			for (int i = 0; i < values.Length; i++)
-			{
-				command.Parameters.AddWithValue("@p" + i, values[i]);
-			}
-			try
-			{
-				command.ExecuteNonQuery();
-			}
-			catch (Exception ex)
-			{
-				this.bCheckButton(ex.Message);
-			}
-		}
+		// The stock steps of a sales line that .8's pCreateTickSalesTable runs, under its names: the
+		// pieces hold them in .17 and .18, in the short-name order (cah-cak) beside .16's cag and
+		// .18's cal, with the same arguments and the same hidden ids (item 4542, location 18279,
+		// the 17936 value, the 18031 reference), as FrmSalesInvoiceC's save runs its twins
+		// (CalculateCost, CreateSC, CalculateCost2, Calc): the quantities taken out of the item's
+		// lots and costed (LocalStockOut), out of the item's location row (ExecuteDiscountCommand),
+		// out of the lots of the line's 17936 value (LocalStockIn) or by the serials of the line's
+		// document (CalculateCost).
+		private void pInsertDetailChildEntry(double firstAmount, double secondAmount, string itemId, string userType, string serialNo) { this.LocalStockOut(firstAmount, secondAmount, itemId, userType, serialNo); }
+		private void pInsertDetailChildEntryDim(double firstAmount, double secondAmount, string locationId, string itemId) { this.ExecuteDiscountCommand(firstAmount, secondAmount, locationId, itemId); }
+		private void pInsertDetailSerialChildEntry(double amount, string itemId, string serialNo) { this.LocalStockIn(amount, itemId, serialNo); }
+		private void pInsertDetailBatchChildEntry(double amount, string itemId, string batchNo) { this.CalculateCost(amount, itemId, batchNo); }
 	}
 }
