@@ -195,8 +195,13 @@ namespace LorveNia
 		private string aujh;
 		private string auje;
 		private string aujf;
-		private OdbcCommand auhh = new OdbcCommand();
-		private DbCommand auhj = new System.Data.Odbc.OdbcCommand();
+		// .6's AddMiscellaneous (auty) reads the balance row through auhh and writes it through auhj,
+		// giving both their text: the commands InitializeCommands leaves without text, odbcCommand5
+		// (a connection only; auhh gets its parameters there too) and odbcCommand7 (its six
+		// parameters, the employee, the period, two amounts, the time stamp and the int key, in the
+		// order auhj's six are filled; "its CommandText has to be set elsewhere before it runs").
+		private OdbcCommand auhh => this.odbcCommand5;
+		private DbCommand auhj => this.odbcCommand7;
 		private DbCommand auho = new System.Data.Odbc.OdbcCommand();
 		private TextBox auqt = new TextBox();
 		private TextBox auqu = new TextBox();

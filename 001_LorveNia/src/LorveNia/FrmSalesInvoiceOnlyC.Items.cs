@@ -344,10 +344,11 @@ namespace LorveNia
 		/// <summary>Asks FrmMain to set its toolbar to the given state.</summary>
 		private void RefreshToolbar(RefreshToolbarText value) { this.funUpdateRefreshToolbarText(value); }
 
-		private void auua(string message)
-		{
-			MessageBox.Show(message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-		}
+		/// <summary>A failed write of the save: .6's MessageError (the short names follow .6's member
+		/// order: autx ComputeTotals, auty AddMiscellaneous, autz checkBox1_CheckedChanged, auua
+		/// MessageError ... auum PreviewReport), which rolls back and clears auic, as .3's save expects
+		/// of the steps it gates on auic.</summary>
+		private void auua(string message) { this.MessageError(message); }
 
 		/// <summary>The controls follow the form's size when the font has been changed.</summary>
 		private void FrmSalesInvoiceOnlyC_SizeChanged(object sender, EventArgs e)
@@ -400,62 +401,10 @@ namespace LorveNia
 		private void auth() { this.CalcTotalAmount(); }
 		private void auti() { this.CalcTotalAmount1(); }
 		private void autx() { this.ComputeTotals(); }
-		/// <summary>Adds amount to the customer's balances: the account date's period column and the two
-		/// other balances of the account's row, inside the open transaction; nothing is written when
-		/// the account has no row. The same step as FrmSalesInvoiceC.UpdateAccountBalance, with its
-		/// (hidden) statements and its update's parameters in their order.</summary>
-		private void auty(double amount, string account)
-		{
-			double balance1 = 0.0;
-			double balance2 = 0.0;
-			double periodBalance = 0.0;
-			int logId = 0;
-			bool found = false;
-			string periodColumn = bv.axad(51013) + FrmMain.GetAccountPeriod(this.auno.Value).ToString();
-			using (System.Data.Odbc.OdbcCommand select = new System.Data.Odbc.OdbcCommand(bv.axad(61214) + periodColumn + bv.axad(61244) + account.Replace(bv.axad(5791), bv.axad(57455)) + bv.axad(5791), FrmMain.ConnectionStd, FrmMain.pTransaction))
-			{
-				try
-				{
-					using (System.Data.Odbc.OdbcDataReader reader = select.ExecuteReader())
-					{
-						if (reader.Read())
-						{
-							double.TryParse(reader[bv.axad(51068)].ToString(), out balance1);
-							double.TryParse(reader[bv.axad(51048)].ToString(), out balance2);
-							double.TryParse(reader[periodColumn].ToString(), out periodBalance);
-							int.TryParse(reader[bv.axad(36886)].ToString(), out logId);
-							found = true;
-						}
-					}
-				}
-				catch (Exception ex)
-				{
-					this.MessageError(ex.Message);
-					return;
-				}
-			}
-			if (!found)
-			{
-				return;
-			}
-			using (System.Data.Odbc.OdbcCommand update = new System.Data.Odbc.OdbcCommand(bv.axad(61405) + periodColumn + bv.axad(61424), FrmMain.ConnectionStd, FrmMain.pTransaction))
-			{
-				update.Parameters.Add(bv.axad(36834), System.Data.Odbc.OdbcType.NVarChar, 10).Value = FrmMain.psEmployee_id;
-				update.Parameters.Add(bv.axad(51013), System.Data.Odbc.OdbcType.Double).Value = amount + periodBalance;
-				update.Parameters.Add(bv.axad(51068), System.Data.Odbc.OdbcType.Double).Value = amount + balance1;
-				update.Parameters.Add(bv.axad(51048), System.Data.Odbc.OdbcType.Double).Value = amount + balance2;
-				update.Parameters.Add(bv.axad(36750), System.Data.Odbc.OdbcType.DateTime).Value = FrmMain.pdTimeStamp;
-				update.Parameters.Add(bv.axad(36886), System.Data.Odbc.OdbcType.Int).Value = logId;
-				try
-				{
-					update.ExecuteNonQuery();
-				}
-				catch (Exception ex)
-				{
-					this.MessageError(ex.Message);
-				}
-			}
-		}
+		/// <summary>The save's balance step: .6's AddMiscellaneous (the period column of the account
+		/// year and the Withholding and Iva of the account's TransBalance row, inside the open
+		/// transaction), the member after ComputeTotals (autx) in .6's order.</summary>
+		private void auty(double amount, string account) { this.AddMiscellaneous(amount, account); }
 		/// <summary>The last record was deleted: the shown record's totals and lines are cleared
 		/// (.4's ClearDetail), as a move to a record (ausg) shows them when records remain.</summary>
 		private void aush() { this.ClearDetail(); }
