@@ -96,7 +96,10 @@ namespace LorveNia
 		private bool bClean { get => this.bca; set => this.bca = value; }
 		private bool bDDOEvent;
 		private bool bIdle;
-		private bool bNoDetailLines;
+		// .8's flag cleared when it enlists the stock steps' commands: bdm, ExecuteDiscountCommand's
+		// mark that its insert command (ayt) has the save's transaction, as FrmInventoryReq clears
+		// acxh at the same place and FrmSalesInvoiceC its abr.
+		private bool bNoDetailLines { get => this.bdm; set => this.bdm = value; }
 		private bool bRefresh;
 		private bool bRefreshEvent;
 		private bool bRefreshRef;
