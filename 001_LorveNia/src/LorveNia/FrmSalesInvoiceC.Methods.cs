@@ -185,11 +185,13 @@ namespace LorveNia
 		/// <summary>After a new record is saved and read again: the status bar's record count (the
 		/// list has one more), as FrmPeriodBFCustomer's Record_Movement shows its count.</summary>
 		private void MovementRecord() { this.DisplayRecordCount(); }
-		/// <summary>Before the serials and the postings: the job or order lines that the invoice's
-		/// lines were taken from (their link column) get those lines' quantities (.7's
-		/// UpdateSourceLines), as FrmSalesInvoice settles its sales order (DeleteSO) at the same
-		/// place. The invoice's own lines are written after the stock steps, by UpdateQuantity.</summary>
-		private void SaveDetails() { this.RunSaveStep(this.UpdateSourceLines); }
+		/// <summary>After the header, for every invoice: the split rows of the compound panel (agw:
+		/// item, warehouse, location, lot reference, amount) are written, deleted, added, changed and
+		/// unchanged rows, each with the posted flag (.16's auh), as FrmSalesInvoice writes its
+		/// allocation rows (dvInventoryCS, with its posted flag) at the same place for every invoice
+		/// (cbb, DeleteSO: auh's twin) and the purchase mirror its compound rows right after the
+		/// header (FrmPurchaseOrderRG1C's SaveProductGroups).</summary>
+		private void SaveDetails() { this.RunSaveStep(this.auh); }
 		private void SaveSerialDetails() { this.SaveSerialNumbers(); }
 		/// <summary>The deposit of a posted invoice: the bank rows ticked against it are written back
 		/// (.17's SavePayment, which its comment allows only after SavePaymentTotalMatched); when the
@@ -203,35 +205,19 @@ namespace LorveNia
 			}
 			this.SavePayment();
 		}
-		/// <summary>After the stock transaction lines: no step of the pieces is left for this place. The
-		/// posted lines are costed in UpdateInventory, line by line as their stock is taken
-		/// (UpdateItemQuantity: .14's CalculateCost; UpdateStockByReference/ByInvoice for items costed
-		/// by lot), before the lines (UpdateQuantity) and the stock transaction lines (UpdateReference,
-		/// which sends each line's cost) are written, as FrmInventoryReq's PostStockMovements and
-		/// FrmSalesInvoicePOS's updateStockQty cost in their stock loop, with no cost step after it.
-		/// FrmSalesInvoice's step at this place (bwa, pUpdateStock: the used quantity of its stock
-		/// lines) has nothing to work on here: this screen has no stock-line rows or command. Costing
-		/// the lines again here would take their stock twice, so it stays empty.</summary>
-		private void UpdateCost()
-		{
-		}
-		/// <summary>A posted invoice's lot split (the rows of agw, filled on the cost page by
-		/// Cost_SC_Calculate: item, warehouse, location, lot reference, amount): the split rows are
-		/// written (.16's auh) and each is taken out of its lot's stock (.16's aui, which checks the
-		/// lot's stock first); neither is called elsewhere. The serial numbers are written by
-		/// SaveSerialDetails before. A row that fails or whose lot is short is logged (aua) and the
-		/// others go on, as auh and aui do; neither runs a write once the save has failed (aal).</summary>
-		private void UpdateLotSerial()
-		{
-			this.RunSaveStep(() =>
-			{
-				this.auh();
-				if (this.aal)
-				{
-					this.aui();
-				}
-			});
-		}
+		/// <summary>Last of a posted invoice's stock steps, after its lines and stock transaction lines:
+		/// the job or order lines the invoice's lines were taken from (their link column) get those
+		/// lines' quantities (.7's UpdateSourceLines), as FrmSalesInvoice's step at this place (bwa,
+		/// pUpdateStock: the linked stock lines' used quantity, keyed by the link) and the purchase
+		/// mirror's (FrmPurchaseOrderRG1C's aeoz, UpdateSourceLines' twin, run only for a posted
+		/// order after its lines).</summary>
+		private void UpdateCost() { this.RunSaveStep(this.UpdateSourceLines); }
+		/// <summary>A posted invoice's lot split: each split row (written by SaveDetails) is taken out
+		/// of its lot's stock, which is checked first (.16's aui), as FrmSalesInvoice takes its
+		/// allocation rows out of stock at the same place, right after its stock loop (cbc,
+		/// UpdateSOInventoryBuf: aui's twin). A row whose lot is short is logged (aua) and the
+		/// others go on, as aui does; it runs no write once the save has failed (aal).</summary>
+		private void UpdateLotSerial() { this.RunSaveStep(this.aui); }
 		/// <summary>The invoice's lines are written (deleted, added and changed rows, .7's
 		/// SaveInvoiceLines) with the posted flag add: after the stock and cost steps for a posted
 		/// invoice, so the lines keep their cost, or alone for an unposted one. The purchase mirror
