@@ -62,70 +62,83 @@ namespace LorveNia
 		private ComboBox tabControl1 = new ComboBox();
 		private bool AmountIsReCalc;
 		private TextBox txtPerDis = new TextBox();
-		private OdbcCommand objInsertDocumentCommand = new OdbcCommand();
-		private OdbcCommand objUpdateCostCommand = new OdbcCommand();
-		private OdbcCommand objItemCostCommand = new OdbcCommand();
-		private OdbcCommand objItemCostByGroupCommand = new OdbcCommand();
-		private OdbcCommand objItemBalanceByGroupCommand = new OdbcCommand();
-		private OdbcCommand objItemBalanceCommand = new OdbcCommand();
-		private OdbcCommand objUpdateAmountCommand = new OdbcCommand();
-		private OdbcCommand objDeleteAmountCommand = new OdbcCommand();
-		private OdbcCommand objInsertLedgerCommand = new OdbcCommand();
-		private OdbcCommand objInsertLedgerLineCommand = new OdbcCommand();
-		private OdbcCommand objItemSerialCommand = new OdbcCommand();
-		private OdbcCommand objSelectQuotationCommand = new OdbcCommand();
-		private OdbcCommand objInsertDocumentLineCommand = new OdbcCommand();
-		private OdbcCommand objInsertDeliveryLineCommand = new OdbcCommand();
-		private OdbcCommand objUpdateItemQuantityCommand = new OdbcCommand();
-		private OdbcCommand objInsertCustomerPriceCommand = new OdbcCommand();
-		private OdbcCommand objUpdateCustomerPriceCommand = new OdbcCommand();
-		private OdbcCommand objCustomerPriceCommand = new OdbcCommand();
-		private OdbcCommand objCustomerBalanceCommand = new OdbcCommand();
-		private OdbcCommand objCustomerCreditCommand = new OdbcCommand();
-		private OdbcCommand objCurrencyComboCommand = new OdbcCommand();
-		private OdbcCommand objEmployeeLookupCommand = new OdbcCommand();
-		private OdbcCommand objGetLocationCommand = new OdbcCommand();
-		private OdbcCommand objGetInvoiceFromNoSeriesCommand = new OdbcCommand();
-		private OdbcCommand objGetNoSeriesDateCommand = new OdbcCommand();
-		private OdbcCommand objDeleteDeliveryLineCommand = new OdbcCommand();
-		private OdbcCommand objUpdateEmployeeNoSeriesLineCommand = new OdbcCommand();
-		private OdbcCommand objSalesInformationCommand4 = new OdbcCommand();
-		private OdbcCommand objCheckExistingSalesInformationCommand = new OdbcCommand();
-		private OdbcCommand objSelectSalesOrderDateCommand = new OdbcCommand();
-		private OdbcCommand objCompanyLookupCommand = new OdbcCommand();
-		private OdbcCommand objSalesInformationCommand2 = new OdbcCommand();
-		private OdbcCommand objSalesInformationCommand3 = new OdbcCommand();
-		private OdbcCommand objSelectSalesOrderCommand = new OdbcCommand();
-		private OdbcCommand objCheckSalesInformationCommook = new OdbcCommand();
-		private OdbcCommand objItemInformationCommand = new OdbcCommand();
+		// The commands .5's ConfigureOleDb sets up (connection, text, parameters) are the short-named
+		// commands the pieces run (xc..zn, declared in the original's order): .5 gives them their
+		// connections in that order, from objQuotationSalesCommand (xh) to objInvoiceStatusCommand (xr)
+		// and from objItemUnitCommand (xt) to objItemInformationCommand (zj) and objItemTxLookupCommand
+		// (zn), and the parameters agree where both sides show them (the line insert xc and update xf,
+		// the line delete xe, the header update xo, the source lines zj, the stock rows xv..xy, the
+		// balance update yb, the amounts yg, the lot balance ye, the transaction lines yn, the header
+		// read zc, the document lookup zn). .8's word names for the serial (xq), last price (xk, yp,
+		// yq), quantity (yo) and detail delete (zb) commands take the same parameters as those; .6
+		// enlists the header's (xn, xo), the customer entry's (ym) and the ledger's (ya) commands under
+		// its names right before the steps that run them, as FrmSalesInvoice enlists ayk/ayl, azi and
+		// ayw. Left apart: xd, xg (its piece's parameter is not .5's), zk, zl, zm (zl's two date
+		// parameters are not CustomerDetail's one).
+		private OdbcCommand objInsertDocumentCommand => this.ya;
+		private OdbcCommand objUpdateCostCommand => this.yb;
+		private OdbcCommand objItemCostCommand => this.yc;
+		private OdbcCommand objItemCostByGroupCommand => this.yd;
+		private OdbcCommand objItemBalanceByGroupCommand => this.ye;
+		private OdbcCommand objItemBalanceCommand => this.yf;
+		private OdbcCommand objUpdateAmountCommand => this.yg;
+		private OdbcCommand objDeleteAmountCommand => this.yh;
+		private OdbcCommand objInsertLedgerCommand => this.yi;
+		private OdbcCommand objInsertLedgerLineCommand => this.yj;
+		private OdbcCommand objItemSerialCommand => this.yk;
+		private OdbcCommand objSelectQuotationCommand => this.yl;
+		private OdbcCommand objInsertDocumentLineCommand => this.ym;
+		private OdbcCommand objInsertDeliveryLineCommand => this.yn;
+		private OdbcCommand objUpdateItemQuantityCommand => this.yo;
+		private OdbcCommand objInsertCustomerPriceCommand => this.yp;
+		private OdbcCommand objUpdateCustomerPriceCommand => this.yq;
+		private OdbcCommand objCustomerPriceCommand => this.yr;
+		private OdbcCommand objCustomerBalanceCommand => this.ys;
+		private OdbcCommand objCustomerCreditCommand => this.yt;
+		private OdbcCommand objCurrencyComboCommand => this.yu;
+		private OdbcCommand objEmployeeLookupCommand => this.yv;
+		private OdbcCommand objGetLocationCommand => this.yw;
+		private OdbcCommand objGetInvoiceFromNoSeriesCommand => this.yx;
+		private OdbcCommand objGetNoSeriesDateCommand => this.yy;
+		private OdbcCommand objDeleteDeliveryLineCommand => this.yz;
+		private OdbcCommand objUpdateEmployeeNoSeriesLineCommand => this.za;
+		private OdbcCommand objSalesInformationCommand4 => this.zb;
+		private OdbcCommand objCheckExistingSalesInformationCommand => this.zc;
+		private OdbcCommand objSelectSalesOrderDateCommand => this.zd;
+		private OdbcCommand objCompanyLookupCommand => this.ze;
+		private OdbcCommand objSalesInformationCommand2 => this.zf;
+		private OdbcCommand objSalesInformationCommand3 => this.zg;
+		private OdbcCommand objSelectSalesOrderCommand => this.zh;
+		private OdbcCommand objCheckSalesInformationCommook => this.zi;
+		private OdbcCommand objItemInformationCommand => this.zj;
 		private OdbcCommand objInvoiceReferenceCommand = new OdbcCommand();
 		private OdbcCommand objCustomerDetailCommand = new OdbcCommand();
 		private OdbcCommand objDepartmentLookupCommand = new OdbcCommand();
-		private OdbcCommand objItemTxLookupCommand = new OdbcCommand();
-		private OdbcCommand objQuotationSalesCommand = new OdbcCommand();
-		private OdbcCommand objSelectStandardItemCommand = new OdbcCommand();
+		private OdbcCommand objItemTxLookupCommand => this.zn;
+		private OdbcCommand objQuotationSalesCommand => this.xh;
+		private OdbcCommand objSelectStandardItemCommand => this.xc;
 		private OdbcCommand objCheckSalesOrderCommand = new OdbcCommand();
 		private DbProviderClass objParameterHelper = new DbProviderClass();
 		private OdbcCommand objSelectQuotationSalesCommand = new OdbcCommand();
-		private OdbcCommand objItemLookupCommand = new OdbcCommand();
-		private OdbcCommand objItemPriceCommand = new OdbcCommand();
-		private OdbcCommand objItemCustomerPriceCommand = new OdbcCommand();
-		private OdbcCommand objItemInvoiceCommand = new OdbcCommand();
-		private OdbcCommand objItemDetailCommand = new OdbcCommand();
-		private OdbcCommand objItemUnitCommand = new OdbcCommand();
-		private OdbcCommand objSelectEmployeeInformationCommand = new OdbcCommand();
-		private OdbcCommand objDeleteInvoiceLineCommand = new OdbcCommand();
-		private OdbcCommand objInsertInvoiceHeaderCommand = new OdbcCommand();
-		private OdbcCommand objUpdateInvoiceHeaderCommand = new OdbcCommand();
-		private OdbcCommand objInvoiceByNoCommand = new OdbcCommand();
-		private OdbcCommand objUpdateInvoiceStatusCommand = new OdbcCommand();
-		private OdbcCommand objInsertStockCommand = new OdbcCommand();
-		private OdbcCommand objUpdateStockCommand = new OdbcCommand();
-		private OdbcCommand objStockByLocationCommand = new OdbcCommand();
-		private OdbcCommand objInsertStockBalanceCommand = new OdbcCommand();
-		private OdbcCommand objUpdateStockBalanceCommand = new OdbcCommand();
-		private OdbcCommand objInvoiceStatusCommand = new OdbcCommand();
-		private OdbcCommand objStockBalanceCommand = new OdbcCommand();
+		private OdbcCommand objItemLookupCommand => this.xi;
+		private OdbcCommand objItemPriceCommand => this.xj;
+		private OdbcCommand objItemCustomerPriceCommand => this.xk;
+		private OdbcCommand objItemInvoiceCommand => this.xl;
+		private OdbcCommand objItemDetailCommand => this.xm;
+		private OdbcCommand objItemUnitCommand => this.xt;
+		private OdbcCommand objSelectEmployeeInformationCommand => this.xf;
+		private OdbcCommand objDeleteInvoiceLineCommand => this.xe;
+		private OdbcCommand objInsertInvoiceHeaderCommand => this.xn;
+		private OdbcCommand objUpdateInvoiceHeaderCommand => this.xo;
+		private OdbcCommand objInvoiceByNoCommand => this.xp;
+		private OdbcCommand objUpdateInvoiceStatusCommand => this.xq;
+		private OdbcCommand objInsertStockCommand => this.xu;
+		private OdbcCommand objUpdateStockCommand => this.xv;
+		private OdbcCommand objStockByLocationCommand => this.xw;
+		private OdbcCommand objInsertStockBalanceCommand => this.xx;
+		private OdbcCommand objUpdateStockBalanceCommand => this.xy;
+		private OdbcCommand objInvoiceStatusCommand => this.xr;
+		private OdbcCommand objStockBalanceCommand => this.xz;
 		private TextBox tx_DocumentNo = new TextBox();
 		private bool fm_IsDataUpdated;
 		private ComboBox tb_SalesInvoice = new ComboBox();
@@ -183,19 +196,19 @@ namespace LorveNia
 		private DataView dtSales => this.zt;
 		private DateTimePicker dtOrder = new DateTimePicker();
 		private DateTimePicker dtDueDate = new DateTimePicker();
-		private OdbcCommand prMasterInsertCommand = new OdbcCommand();
+		private OdbcCommand prMasterInsertCommand => this.xn;
 		private OdbcCommand prMasterIDCommand = new OdbcCommand();
-		private OdbcCommand prMasterUpdateCommand = new OdbcCommand();
+		private OdbcCommand prMasterUpdateCommand => this.xo;
 		private TextBox tx_Description = new TextBox();
-		private OdbcCommand prGLCommand = new OdbcCommand();
+		private OdbcCommand prGLCommand => this.ym;
 		private string pszDocumentNo;
-		private OdbcCommand prARCommand = new OdbcCommand();
+		private OdbcCommand prARCommand => this.ya;
 		private bool fm_AddNew;
 		private bool fm_AddNewParent;
-		private OdbcCommand cmdUpdateLastPrice = new OdbcCommand();
+		private OdbcCommand cmdUpdateLastPrice => this.yq;
 		// The save's flag under .8's name: .6's fm_IsSaveOK (SaveRecord sets it, HandleSaveError clears it).
 		private bool isSaveOk { get => this.fm_IsSaveOK; set => this.fm_IsSaveOK = value; }
-		private OdbcCommand cmdInsertLastPrice = new OdbcCommand();
+		private OdbcCommand cmdInsertLastPrice => this.yp;
 		// The item list of .8 (UpdateInventory finds a line's item in it for its unit and cost
 		// method): the designer's aej, the Inventory rows sorted by item, which .12 and .14 search.
 		private DataView dvItems => this.aej;
@@ -204,7 +217,7 @@ namespace LorveNia
 		// CalculateCost2, .15's Calc) set, as FrmInventoryReq's loop reads acyb and
 		// FrmSalesInvoicePOS's pdCost is its sb_ByValue's attj.
 		private double costAmount { get => this.abn; set => this.abn = value; }
-		private OdbcCommand cmdUpdateQuantity = new OdbcCommand();
+		private OdbcCommand cmdUpdateQuantity => this.yo;
 		// The invoice lines of .8 (UpdateInventory, the checks): zt, whose line columns .7 and .12
 		// read under the same ids (item, quantity, location, price, cost, line type, reference).
 		private DataView dvDetail => this.zt;
@@ -215,7 +228,7 @@ namespace LorveNia
 		// The serial lines of .8 (released or stamped by the save, their table dsSales.InventorySerial):
 		// the designer's afy, the InventorySerial rows .13 fills and deletes.
 		private DataView dvSerial => this.afy;
-		private OdbcCommand cmdUpdateSerial = new OdbcCommand();
+		private OdbcCommand cmdUpdateSerial => this.xq;
 		private CheckBox chkSerialDate = new CheckBox();
 		private DateTimePicker dtpSerialDate = new DateTimePicker();
 		private bool trackChanges;
@@ -245,11 +258,11 @@ namespace LorveNia
 		private OdbcCommand cmdSave8 => this.yd;
 		private GeneralPurpose generalPurpose = new GeneralPurpose();
 		private OdbcCommand cmdSave9 => this.yh;
-		private OdbcCommand cmdDeleteDetails = new OdbcCommand();
+		private OdbcCommand cmdDeleteDetails => this.zb;
 		private OdbcCommand cmdSave10 => this.yg;
 		private OdbcCommand cmdDeleteInvoice = new OdbcCommand();
 		private OdbcCommand cmdDeleteRelated = new OdbcCommand();
-		private OdbcCommand cmdGetLastPrice = new OdbcCommand();
+		private OdbcCommand cmdGetLastPrice => this.xk;
 		// .8's flag cleared before the stock steps: abr, CreateSC's mark that its insert command (xx)
 		// has the save's transaction, as FrmInventoryReq clears acxh at the same place for
 		// UpdateWarehouseQty.

@@ -230,15 +230,10 @@ namespace LorveNia
 		private void UpdateReference(string no) { this.RunSaveStep(() => this.InsertTransactionLines(no)); }
 		/// <summary>The ledger posting of a posted invoice (.15's DocAmtAndDocCur, which nothing else
 		/// calls: the document line, the revenue groups, the discount and tax lines and, with perpetual
-		/// stock, the cost lines), its command (ya) enlisted in the save's transaction first; the other
-		/// sales and purchase screens post their ledger at this place under pbIsUpdateAC
-		/// (FrmSalesInvoice's cam, FrmSalesInvoicePOS's PostGeneralLedger).</summary>
-		private void UpdateAccountPeriodBalance()
-		{
-			this.ya.Connection = FrmMain.ConnectionStd;
-			this.ya.Transaction = FrmMain.pTransaction;
-			this.RunSaveStep(this.DocAmtAndDocCur);
-		}
+		/// stock, the cost lines), its command (ya) enlisted in the save's transaction by .6 under its
+		/// name prARCommand just before; the other sales and purchase screens post their ledger at this
+		/// place under pbIsUpdateAC (FrmSalesInvoice's cam, FrmSalesInvoicePOS's PostGeneralLedger).</summary>
+		private void UpdateAccountPeriodBalance() { this.RunSaveStep(this.DocAmtAndDocCur); }
 		private void UpdateCustomerBalance(double amount, string account) { this.UpdateAccountBalance(amount, account); }
 		/// <summary>The customer's ledger entry of the invoice (InsertOutstandingRecord: reference, account,
 		/// remark, the row whose days set the due date).</summary>
@@ -265,16 +260,12 @@ namespace LorveNia
 		/// fails the save.</summary>
 		private void UpdateStockByReference(double qty, string itemCode, string reference) { this.RunStockStep(() => this.CalculateCost2(qty, itemCode, reference)); }
 		private void UpdateStockByInvoice(double qty, string itemCode, string no) { this.RunStockStep(() => this.Calc(qty, itemCode, no)); }
-		/// <summary>Runs a stock step of .14/.15 as a save step (RunSaveStep). The stock commands
-		/// (UpdateInventory enlists them in the save's transaction under its names cmdSave1..10; CreateSC
-		/// attaches xx itself) get the save's connection, which no piece gives them. A step that throws
-		/// closes its reader and fails the save.</summary>
+		/// <summary>Runs a stock step of .14/.15 as a save step (RunSaveStep). The stock commands have
+		/// their connection from the load (.5's ConfigureOleDb) and are enlisted by UpdateInventory
+		/// (cmdSave1..10; CreateSC attaches xx itself). A step that throws closes its reader and fails
+		/// the save.</summary>
 		private void RunStockStep(Action step)
 		{
-			foreach (System.Data.Odbc.OdbcCommand command in new System.Data.Odbc.OdbcCommand[] { this.xt, this.xw, this.xy, this.xu, this.xv, this.xp, this.yc, this.yd, this.yh, this.yg, this.xx })
-			{
-				command.Connection = FrmMain.ConnectionStd;
-			}
 			try
 			{
 				this.RunSaveStep(step);
