@@ -154,7 +154,10 @@ namespace LorveNia
 		private TextBox txPrintFile = new TextBox();
 		private bool fm_EditEntry;
 		private bool fm_NewEntry;
-		private double pExchangeRate;
+		// .6's exchange rate: abq, the rate the pieces take from the currency (.12), the header's rate
+		// column (.9) and the rate box, and .7's header update writes into that column where .6's
+		// insert writes its ExchangeRate; .6 sets it to 1 for a new entry as .9 resets abq to 1.
+		private double pExchangeRate { get => this.abq; set => this.abq = value; }
 		private bool fm_Loading;
 		private bool fm_NoAlert;
 		private CheckBox chkPosted = new CheckBox();

@@ -109,7 +109,12 @@ namespace LorveNia
 		private GridControl gcDetail = new GridControl();
 		private GridControl dgSales = new GridControl();
 		private int pInvoiceMode;
-		private double myDocTotal, mySubTotal, myTaxTotal, myRounding, nAmountTendered, pDepositAmount, pPreviousAmount, dTaxAmtOld;
+		private double mySubTotal, myRounding, nAmountTendered, pDepositAmount, pPreviousAmount, dTaxAmtOld;
+		// .6's document total and tax: the totals .10's ash computes (abe, the invoice total shown in aic;
+		// abj, its tax shown in aid), which .7's customer entry sends as the invoice's amount and tax,
+		// as .6 sends its total to the customer's balance.
+		private double myDocTotal { get => this.abe; set => this.abe = value; }
+		private double myTaxTotal { get => this.abj; set => this.abj = value; }
 		private string invoiceNo, psReference, psInvoiceNo, sFilterType;
 		private int iDetailRow, pEditRows, pAccountPeriod, pRows, menuMode, recordStatus, curRow, currPopupRow;
 		// The panel shown, which the toolbar's delete acts on (.6's name for abd: 0 the list, 2 the

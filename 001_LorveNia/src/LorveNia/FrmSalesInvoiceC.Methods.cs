@@ -88,15 +88,24 @@ namespace LorveNia
 		}
 		private void Cal_Tax() { this.txtTaxAmt.Text = this.SumDetail(this.dvSalesInvoiceDTL, edSalesInvoiceDTLA.TaxAmt).ToString(FrmMain.pszNumberF0); }
 		private void Cal_HeaderTotal() { this.Cal_Tax(); this.bModified = true; }
+		/// <summary>The save's totals before its checks: .10's ash (the invoice total abe and its tax
+		/// abj, myDocTotal and myTaxTotal), as FrmSalesInvoice's save runs its twin (bye,
+		/// CalculateAmount) at the same place; the subtotal is the total less its tax and rounding,
+		/// which NetAmount adds back.</summary>
 		private void CalculateTotal()
 		{
-			this.mySubTotal = this.SumDetail(this.dtSales, "Amount");
-			this.myTaxTotal = this.SumDetail(this.dtSales, "TaxAmount");
-			this.myDocTotal = this.mySubTotal + this.myTaxTotal + this.myRounding;
+			this.ash();
+			this.mySubTotal = this.myDocTotal - this.myTaxTotal - this.myRounding;
 		}
 		private void RecalculateTotals() { this.CalculateTotal(); }
-		private void AutoCalc() { this.IsReCalc = true; this.CalculateTotal(); }
-		private void ConvertCurrency() { this.CalculateTotal(); }
+		/// <summary>After a line's discount is edited in the discount popup: the totals again (.10's
+		/// ash), as the pieces run ash after a line's discount amount is edited (FrmSalesInvoiceC_A).</summary>
+		private void AutoCalc() { this.ash(); }
+		/// <summary>When the rate is not 1, after the header row takes the totals: the totals converted
+		/// by the rate (.10's asi, the member after ash), which the postings then send, as
+		/// FrmSalesInvoice's save runs its twin (byf, ReCalculateAmount, after bye) at the same place
+		/// when its rate is not 1.</summary>
+		private void ConvertCurrency() { this.asi(); }
 		private void Fill_Discount() { this.arrDisc.Clear(); }
 		/// <summary>The stock list is read the first time it is needed: the inventory page's loader (auy),
 		/// which the page and the detail's document button call for the same list.</summary>
