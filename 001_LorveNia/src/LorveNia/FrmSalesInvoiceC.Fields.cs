@@ -152,8 +152,11 @@ namespace LorveNia
 		private ComboBox combReportName = new ComboBox();
 		private string psReportType;
 		private TextBox txPrintFile = new TextBox();
-		private bool fm_EditEntry;
-		private bool fm_NewEntry;
+		// .6's add and edit flags: the pieces' aaf (a new entry: the number is replaced only while it
+		// is set) and aae (an edit), which the pieces test before they begin an edit (apz) as .6's
+		// RecordAdded and RecordEdited set them and its save clears them.
+		private bool fm_EditEntry { get => this.aae; set => this.aae = value; }
+		private bool fm_NewEntry { get => this.aaf; set => this.aaf = value; }
 		// .6's exchange rate: abq, the rate the pieces take from the currency (.12), the header's rate
 		// column (.9) and the rate box, and .7's header update writes into that column where .6's
 		// insert writes its ExchangeRate; .6 sets it to 1 for a new entry as .9 resets abq to 1.
@@ -237,10 +240,11 @@ namespace LorveNia
 		private bool trackChanges;
 		private bool stateFlag1;
 		private TextBox txtInvoiceNo = new TextBox();
-		private bool isNew;
+		// .8's names for the same two flags (its delete begins an edit unless one is set, as the pieces do).
+		private bool isNew { get => this.aaf; set => this.aaf = value; }
 		private LookUpEdit lookupInvoice = new LookUpEdit();
 		private string loadedInvoiceNo;
-		private bool isEdited;
+		private bool isEdited { get => this.aae; set => this.aae = value; }
 		private bool stateFlag2;
 		private bool stateFlag3;
 		private bool canNavigate;

@@ -20,7 +20,10 @@ namespace LorveNia
 		private void aqr() { this.ShowCustomerPopup(); }
 		private void arc() { this.DisplayRecordCount(); }
 		private void atq() { this.ReturnToList(); }
-		private void apz() { this.aqs(RefreshToolbarText.DisableAllExceptSaveRestore); }
+		/// <summary>A change while neither adding nor editing begins the edit of the current invoice:
+		/// .6's RecordEdited (the member after the toolbar handler apy; it sets the edit flag aae and
+		/// leaves save and restore on the toolbar), which nothing else calls.</summary>
+		private void apz() { this.RecordEdited(); }
 		private Popup PopPanel => this.zz;
 
 		/// <summary>An error while saving: the save is marked failed and the message shown.</summary>
@@ -53,7 +56,8 @@ namespace LorveNia
 			this.fm_EditEntry = false;
 			this.EnableEntry(false);
 		}
-		private void BeginEdit() { this.isEdited = true; this.trackChanges = true; }
+		/// <summary>.8's delete of a line outside add and edit begins the edit as the pieces do (apz).</summary>
+		private void BeginEdit() { this.apz(); }
 		private void ClearForm() { this.txtInvoiceNo.Text = ""; this.dvDetail.RowFilter = ""; }
 		private void ClearHeader() { this.tx_Description.Text = ""; this.tx_InvoiceNo.Text = ""; }
 		private void RefreshList() { this.dvInvoice.Table?.AcceptChanges(); }
@@ -323,7 +327,13 @@ namespace LorveNia
 		/// (its first member, after .11's asl) fills agz's header and line tables for the current
 		/// invoice.</summary>
 		private void asm(bool state) { this.SaveExtraInformation(state); }
-		private void asv() { this.DisplayRecordCount(); }
+		/// <summary>After the load, an invoice's or the delivery fields' fill and on the second tab: the
+		/// amount boxes are formatted again (.12's FormatAmountTextBoxes). asv is one of .12's members
+		/// (asn..asz: SetCurrencyRate is asr, its handlers aso, asp, ass..asu, asz), and of them only
+		/// FormatAmountTextBoxes and LoadItemUnitList take no argument and return nothing;
+		/// LoadItemUnitList needs a current line, which the end of the load may not have. The record
+		/// count is .9's arc (DisplayRecordCount), which tab 1 shows besides.</summary>
+		private void asv() { this.FormatAmountTextBoxes(); }
 		/// <summary>The delivery source combo (agg, its SelectedIndexChanged handler): the header's
 		/// delivery fields are filled again from the chosen source (.13's FillDeliveryFromSource,
 		/// which nothing else calls; it switches on agg's index).</summary>
