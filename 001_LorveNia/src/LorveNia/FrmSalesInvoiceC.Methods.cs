@@ -48,38 +48,22 @@ namespace LorveNia
 		}
 		private void SetControlsEnabled(bool state) { this.gridDetail.Enabled = state; this.txtInvoiceNo.Enabled = !state; }
 		private void NavigateRecords() { this.BindingContext[this.SalesInvoice].EndCurrentEdit(); }
-		private void ShowOriginalData()
-		{
-			this.BindingContext[this.SalesInvoice].CancelCurrentEdit();
-			this.dsSales.RejectChanges();
-			this.fm_NewEntry = false;
-			this.fm_EditEntry = false;
-			this.EnableEntry(false);
-		}
+		/// <summary>Restore, a declined add, a failed save or commit: the edits are dropped and the
+		/// invoice read again (.8's CancelChanges), as FrmSalesInvoice runs its twin at the same places
+		/// (bwd, Clean_bnClean, the member before daClean as CancelChanges is before
+		/// RejectCurrentEdit).</summary>
+		private void ShowOriginalData() { this.CancelChanges(); }
 		/// <summary>.8's delete of a line outside add and edit begins the edit as the pieces do (apz).</summary>
 		private void BeginEdit() { this.apz(); }
 		private void ClearForm() { this.txtInvoiceNo.Text = ""; this.dvDetail.RowFilter = ""; }
 		private void ClearHeader() { this.tx_Description.Text = ""; this.tx_InvoiceNo.Text = ""; }
 		private void RefreshList() { this.dvInvoice.Table?.AcceptChanges(); }
 
-		/// <summary>Reads again the serial rows of the invoice named by no: prDetailSelectCommand selects
-		/// InventorySerial rows, so they go to the serial view (dvSerial), whose table the cancel has
-		/// just cleared, not to the invoice lines.</summary>
-		private void LoadInvoice(string no)
-		{
-			this.loadedInvoiceNo = no;
-			if (this.dvSerial.Table == null) return;
-			this.dvSerial.Table.Clear();
-			this.prDetailSelectCommand.Connection = FrmMain.ConnectionStd;
-			if (this.prDetailSelectCommand.Parameters.Count > 0) this.prDetailSelectCommand.Parameters[0].Value = no;
-			try
-			{
-				if (FrmMain.ConnectionStd.State != ConnectionState.Open) FrmMain.ConnectionStd.Open();
-				this.dvSerial.Table.Load(this.prDetailSelectCommand.ExecuteReader());
-			}
-			catch (Exception ex) { this.DisplayErrorMsg(ex.Message); }
-			finally { FrmMain.ConnectionStd.Close(); }
-		}
+		/// <summary>After a save, a cancel or a line's delete, the current invoice is read again into
+		/// the header and its lines, serial and compound rows (.9's PopulateInvoiceHeader, ard), as
+		/// FrmSalesInvoice's save reads its record again at the same place (bwt, PopulateInvoiceHeader's
+		/// twin: with no current row only the attachment mark is set).</summary>
+		private void LoadInvoice(string no) { this.ard(no); }
 		private void RefreshRecord(string no) { this.LoadInvoice(no); }
 
 		/// <summary>Sums a column of the detail view.</summary>
@@ -195,9 +179,11 @@ namespace LorveNia
 			if (!this.aal) this.fm_IsSaveOK = false;
 		}
 		private void UpdateMasterRecord() { this.RunSaveStep(this.UpdateInvoiceHeader); }
-		/// <summary>After a new record is saved and read again: the status bar's record count (the
-		/// list has one more), as FrmPeriodBFCustomer's Record_Movement shows its count.</summary>
-		private void MovementRecord() { this.DisplayRecordCount(); }
+		/// <summary>After a new record is saved and its invoice read again: the header's pending edit is
+		/// cancelled and its row's changes rejected (.8's RejectCurrentEdit), as FrmSalesInvoice's save
+		/// runs its twin at the same place under the same condition (bwe, daClean, after bwt when the
+		/// saved record was new).</summary>
+		private void MovementRecord() { this.RejectCurrentEdit(); }
 		/// <summary>After the header, for every invoice: the split rows of the compound panel (agw:
 		/// item, warehouse, location, lot reference, amount) are written, deleted, added, changed and
 		/// unchanged rows, each with the posted flag (.16's auh), as FrmSalesInvoice writes its
