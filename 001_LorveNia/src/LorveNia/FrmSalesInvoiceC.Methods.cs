@@ -154,19 +154,11 @@ namespace LorveNia
 		/// IfRefNoOk, auj's twin), before the posted invoice's lot stock (CheckPostedStock).</summary>
 		private bool CheckStockBalance() { return this.auj(); }
 
-		/// <summary>A new entry needs its document number.</summary>
-		private bool ValidateNewEntry()
-		{
-			if (!string.IsNullOrEmpty(this.tx_DocumentNo.Text.Trim()))
-			{
-				return true;
-			}
-			string message = FrmMain.GetWord("Document_No_is_required");
-			this.errorProvider.SetError(this.tx_DocumentNo, message);
-			this.DisplayErrorMsg(message);
-			this.tx_DocumentNo.Focus();
-			return false;
-		}
+		/// <summary>A new entry, before anything else of the save: its number may not be taken; a free
+		/// one is given to the record and kept as the last number (FrmSalesInvoiceC_A's
+		/// TryCreateCustomerCode, which nothing else calls), as FrmSalesInvoice's save starts a new
+		/// record with its twin (cfa, ValidateNewNumber) and FrmSalesDemoCS's with pxj.</summary>
+		private bool ValidateNewEntry() { return this.TryCreateCustomerCode(); }
 
 		// Saving and posting steps, joined to the pieces' word-named steps.
 		private void AssignParameter() { this.avc(); }
