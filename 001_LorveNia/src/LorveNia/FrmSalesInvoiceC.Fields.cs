@@ -23,7 +23,9 @@ namespace LorveNia
 		private bool bDistAmtChanged;
 		private TextBox txtDistAmt = new TextBox();
 		private DataView dvSalesInvoiceDTL = new DataView();
-		private bool bEditMode;
+		// .17's add and edit flags (its first header edit sets the edit flag, as the pieces begin an
+		// edit outside aaf and aae): the pieces' aae and, in FrmSalesInvoiceC.Items.cs, aaf.
+		private bool bEditMode { get => this.aae; set => this.aae = value; }
 		private TextBox txtTaxAmt = new TextBox();
 		private TextBox txtBankAmt = new TextBox();
 		private DataView dvSalesInvoice = new DataView();

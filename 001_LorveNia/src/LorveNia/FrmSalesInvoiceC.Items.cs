@@ -96,7 +96,7 @@ namespace LorveNia
 		private MemoryStream ms1;
 		private dsBank dsBank = new dsBank();
 		private DataRowView drvMaster;
-		private bool bAddMode;
+		private bool bAddMode { get => this.aaf; set => this.aaf = value; }
 		private UnitListGrid ucUnitList = new UnitListGrid();
 		private BankDetailGrid ucBankDetail = new BankDetailGrid();
 		private Popup popupUnitField, popupBankField;

@@ -39,14 +39,11 @@ namespace LorveNia
 		// Print or preview with the chosen layout (ask), and the layout opened in the designer (avc).
 		private void PrintReport() { this.ask(); }
 
-		private void EnableEntry(bool state)
-		{
-			this.bEditMode = state;
-			this.fm_EditEntry = state;
-			this.lkCustomer.Enabled = state;
-			this.gvSales.OptionsBehavior.Editable = state;
-		}
-		private void SetControlsEnabled(bool state) { this.gridDetail.Enabled = state; this.txtInvoiceNo.Enabled = !state; }
+		/// <summary>Entry on (a new record) or off (no record left): the detail grid (.17's
+		/// SetDetailGridEnabled, avu), as FrmSalesInvoice runs its twin at the same places (cct: its
+		/// add bvn starts with cct(true), its save's empty list ends with cct(false)).</summary>
+		private void EnableEntry(bool state) { this.avu(state); }
+		private void SetControlsEnabled(bool state) { this.avu(state); }
 		private void NavigateRecords() { this.BindingContext[this.SalesInvoice].EndCurrentEdit(); }
 		/// <summary>Restore, a declined add, a failed save or commit: the edits are dropped and the
 		/// invoice read again (.8's CancelChanges), as FrmSalesInvoice runs its twin at the same places
@@ -55,8 +52,11 @@ namespace LorveNia
 		private void ShowOriginalData() { this.CancelChanges(); }
 		/// <summary>.8's delete of a line outside add and edit begins the edit as the pieces do (apz).</summary>
 		private void BeginEdit() { this.apz(); }
-		private void ClearForm() { this.txtInvoiceNo.Text = ""; this.dvDetail.RowFilter = ""; }
-		private void ClearHeader() { this.tx_Description.Text = ""; this.tx_InvoiceNo.Text = ""; }
+		/// <summary>No record left after a save, a delete or a cancel: the totals zeroed, the name list
+		/// and the number emptied (.9's ClearSalesAmount, are), as FrmSalesInvoice's save runs its twin
+		/// at the same place (bwv, before cct(false)).</summary>
+		private void ClearHeader() { this.are(); }
+		private void ClearForm() { this.are(); }
 		private void RefreshList() { this.dvInvoice.Table?.AcceptChanges(); }
 
 		/// <summary>After a save, a cancel or a line's delete, the current invoice is read again into
