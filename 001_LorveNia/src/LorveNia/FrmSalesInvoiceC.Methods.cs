@@ -44,7 +44,10 @@ namespace LorveNia
 		/// add bvn starts with cct(true), its save's empty list ends with cct(false)).</summary>
 		private void EnableEntry(bool state) { this.avu(state); }
 		private void SetControlsEnabled(bool state) { this.avu(state); }
-		private void NavigateRecords() { this.BindingContext[this.SalesInvoice].EndCurrentEdit(); }
+		/// <summary>Before the toolbar moves or adds: pending changes of a new or edited invoice with
+		/// lines are saved or, if the user says No, dropped (.8's ConfirmPendingChanges), as
+		/// FrmSalesInvoice's toolbar runs its twin at the same places (bwj).</summary>
+		private void NavigateRecords() { this.ConfirmPendingChanges(); }
 		/// <summary>Restore, a declined add, a failed save or commit: the edits are dropped and the
 		/// invoice read again (.8's CancelChanges), as FrmSalesInvoice runs its twin at the same places
 		/// (bwd, Clean_bnClean, the member before daClean as CancelChanges is before
