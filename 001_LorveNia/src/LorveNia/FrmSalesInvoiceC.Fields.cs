@@ -141,7 +141,12 @@ namespace LorveNia
 		private OdbcCommand objUpdateStockBalanceCommand => this.xy;
 		private OdbcCommand objInvoiceStatusCommand => this.xr;
 		private OdbcCommand objStockBalanceCommand => this.xz;
-		private TextBox tx_DocumentNo = new TextBox();
+		// .6's document number box and the number it keeps: the pieces' number box aoj and abx, the
+		// current record's number (.9's PopulateInvoiceHeader sets it, the number box is put back to
+		// it), as FrmSalesInvoice's toolbar puts its kept number (bdo, set by its record load bwt) back
+		// into its number box (brm) at the same place; .8's txtInvoiceNo is the same box (its delete
+		// takes the line or the invoice by the box's focus, as .6's delete asks by tx_DocumentNo's).
+		private LorveNia.ButtonEdit tx_DocumentNo => this.aoj;
 		private bool fm_IsDataUpdated;
 		private ComboBox tb_SalesInvoice = new ComboBox();
 		private DialogResult pResult;
@@ -209,7 +214,7 @@ namespace LorveNia
 		private OdbcCommand prMasterUpdateCommand => this.xo;
 		private TextBox tx_Description = new TextBox();
 		private OdbcCommand prGLCommand => this.ym;
-		private string pszDocumentNo;
+		private string pszDocumentNo { get => this.abx; set => this.abx = value; }
 		private OdbcCommand prARCommand => this.ya;
 		private bool fm_AddNew;
 		private bool fm_AddNewParent;
@@ -241,7 +246,7 @@ namespace LorveNia
 		private DateTimePicker dtpSerialDate = new DateTimePicker();
 		private bool trackChanges;
 		private bool stateFlag1;
-		private TextBox txtInvoiceNo = new TextBox();
+		private LorveNia.ButtonEdit txtInvoiceNo => this.aoj;
 		// .8's names for the same two flags (its delete begins an edit unless one is set, as the pieces do).
 		private bool isNew { get => this.aaf; set => this.aaf = value; }
 		private LookUpEdit lookupInvoice = new LookUpEdit();
