@@ -170,8 +170,14 @@ namespace LorveNia
 		private double pExchangeRate { get => this.abq; set => this.abq = value; }
 		private bool fm_Loading;
 		private bool fm_NoAlert;
-		private CheckBox chkPosted = new CheckBox();
-		private LookUpEdit lkCustomer = new LookUpEdit();
+		// .6's posted box: the pieces' agj, whose state .7's header update and .16's split rows write as
+		// the posted flag and .9's invoice load clears, as FrmSalesInvoice's record load clears its
+		// posted box (bja) that its save branches on at the same places.
+		private CheckBox chkPosted => this.agj;
+		// .6's customer lookup: the pieces' akk (.9's invoice load moves the customer list to its value),
+		// as FrmSalesInvoice's save requires its customer lookup (boc) for a new record at the same
+		// place and its record load moves its customer list to boc's value.
+		private LookUpEdit lkCustomer => this.akk;
 		private string psOldInvoiceNo;
 		private string psNewNumber;
 		private ComboBox ts_Prefix = new ComboBox();
