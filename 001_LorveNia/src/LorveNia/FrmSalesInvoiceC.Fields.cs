@@ -182,10 +182,15 @@ namespace LorveNia
 		private string psNewNumber;
 		private ComboBox ts_Prefix = new ComboBox();
 		private CheckBox chkTaxOnTotal = new CheckBox();
-		private DateTimePicker dtSI = new DateTimePicker();
-		private DateTimePicker dtPayment = new DateTimePicker();
-		private DateTimePicker dtDelivery = new DateTimePicker();
-		private DateTimePicker dtPosting = new DateTimePicker();
+		// .6's date boxes: the pieces' pickers. .6's new header takes its dates in the order .7's header
+		// update takes the pickers, column for column: the invoice, post and document dates (afu), the
+		// payment date (afv), the delivery date (agt) and the posting date (ags), between them the rate
+		// (pExchangeRate, abq), the description copy, the invoice flag, then the reference (psReference,
+		// abt) and the posted flag (chkPosted, agj).
+		private DateTimePicker dtSI => this.afu;
+		private DateTimePicker dtPayment => this.afv;
+		private DateTimePicker dtDelivery => this.agt;
+		private DateTimePicker dtPosting => this.ags;
 		private XtraTabControl tb_Details = new XtraTabControl();
 		// The form's dsInventory: the designer's aeo (the table of dvSerial is its InventorySerial).
 		private dsInventory dsSales => this.aeo;

@@ -115,7 +115,9 @@ namespace LorveNia
 		// as .6 sends its total to the customer's balance.
 		private double myDocTotal { get => this.abe; set => this.abe = value; }
 		private double myTaxTotal { get => this.abj; set => this.abj = value; }
-		private string invoiceNo, psReference, psInvoiceNo, sFilterType;
+		private string invoiceNo, psInvoiceNo, sFilterType;
+		// .6's reference, written with the new header where .7's header update writes abt (FrmSalesInvoiceC.Fields.cs).
+		private string psReference { get => this.abt; set => this.abt = value; }
 		private int iDetailRow, pEditRows, pAccountPeriod, pRows, menuMode, recordStatus, curRow, currPopupRow;
 		// The panel shown, which the toolbar's delete acts on (.6's name for abd: 0 the list, 2 the
 		// serial panel, 3 the compound panel).
