@@ -37,7 +37,10 @@ namespace LorveNia
 		private ArrayList arrDisc = new ArrayList();
 		private ArrayList arrUnit = new ArrayList();
 		private XtraTabControl tabDetail = new XtraTabControl();
-		private GridView gvDetail = new GridView();
+		// The lines' view under .8's and .17's name: the designer's aih (the view of aig, over zt), on
+		// which the designer wires .17's gvDetail_CustomDrawCell (avv); .6's gvSales is the same view (its
+		// save closes the view's editor first, as FrmSalesInvoice's save closes its lines' view bmg).
+		private GridView gvDetail => this.aih;
 		private ComboBox cboSearch = new ComboBox();
 		private GridView gvDetailC = new GridView();
 		private ArrayList arrFilter = new ArrayList();
@@ -204,7 +207,7 @@ namespace LorveNia
 		private OdbcCommand prInsertIDCommand = new OdbcCommand();
 		private OdbcCommand prIDCommand = new OdbcCommand();
 		private OdbcCommand prIDInsertByColCommand = new OdbcCommand();
-		private GridView gvSales = new GridView();
+		private GridView gvSales => this.aih;
 		private DataView SalesDetailView = new DataView();
 		private bool fm_IsSaveOK;
 		private TextBox tx_InvoiceNo = new TextBox();

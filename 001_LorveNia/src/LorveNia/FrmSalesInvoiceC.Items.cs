@@ -105,9 +105,13 @@ namespace LorveNia
 		private LookupGrid lookupPopup = new LookupGrid();
 		private MemoryStream msItemListLayout = new MemoryStream();
 		private MemoryStream msItemStockLayout = new MemoryStream();
-		private GridControl gridDetail = new GridControl();
-		private GridControl gcDetail = new GridControl();
-		private GridControl dgSales = new GridControl();
+		// The lines' grid under .6's, .8's and .17's names: the designer's aig (over zt), which .9's invoice
+		// load unbinds and binds again as .6's save and .8's delete do, and whose enabling is .17's
+		// SetDetailGridEnabled, as FrmSalesInvoice's save, record load and SetDetailGridEnabled use
+		// its lines' grid bmf.
+		private GridControl gridDetail => this.aig;
+		private GridControl gcDetail => this.aig;
+		private GridControl dgSales => this.aig;
 		private int pInvoiceMode;
 		private double mySubTotal, myRounding, nAmountTendered, pDepositAmount, pPreviousAmount, dTaxAmtOld;
 		// .6's document total and tax: the totals .10's ash computes (abe, the invoice total shown in aic;
