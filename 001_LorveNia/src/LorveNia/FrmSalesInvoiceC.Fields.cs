@@ -151,7 +151,9 @@ namespace LorveNia
 		// takes the line or the invoice by the box's focus, as .6's delete asks by tx_DocumentNo's).
 		private LorveNia.ButtonEdit tx_DocumentNo => this.aoj;
 		private bool fm_IsDataUpdated;
-		private ComboBox tb_SalesInvoice = new ComboBox();
+		// .6's page selector: the pieces' tab control adu (.9's page change switches on its index), as
+		// FrmSalesInvoice's toolbar returns its tab control (bgb) to the first page at the same place.
+		private System.Windows.Forms.TabControl tb_SalesInvoice => this.adu;
 		private DialogResult pResult;
 		private GeneralPurpose m_var = new GeneralPurpose();
 		private bool fm_IsPreview;
@@ -212,7 +214,9 @@ namespace LorveNia
 		private bool fm_IsSaveOK;
 		private TextBox tx_InvoiceNo = new TextBox();
 		private ComboBox combPrefix = new ComboBox();
-		private ErrorProvider errorProvider;
+		// .6's error marks: the form's error provider ww, which no other piece uses, as FrmSalesInvoice's
+		// toolbar clears its error provider (axq) at the same place.
+		private ErrorProvider errorProvider => this.ww;
 		private TextBox tx_ExchangeRate = new TextBox();
 		private string psAccountID;
 		private TextBox tx_Deposit = new TextBox();
