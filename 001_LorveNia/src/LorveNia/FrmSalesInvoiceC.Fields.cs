@@ -217,7 +217,10 @@ namespace LorveNia
 		// .6's error marks: the form's error provider ww, which no other piece uses, as FrmSalesInvoice's
 		// toolbar clears its error provider (axq) at the same place.
 		private ErrorProvider errorProvider => this.ww;
-		private TextBox tx_ExchangeRate = new TextBox();
+		// .6's rate box, marked when a currency has rate 1: the pieces' agc, whose Validated handler
+		// (.9's txtExchangeRate_Validated, arr) takes the rate into abq (pExchangeRate) and which
+		// .12's SetCurrencyRate fills.
+		private TextBox tx_ExchangeRate => this.agc;
 		private string psAccountID;
 		private TextBox tx_Deposit = new TextBox();
 		private bool fm_AcceptClick;
