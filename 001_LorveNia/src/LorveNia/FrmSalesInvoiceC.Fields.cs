@@ -23,7 +23,9 @@ namespace LorveNia
 		private bool bDistAmtChanged;
 		private TextBox txtDistAmt = new TextBox();
 		private DataView dvSalesInvoiceDTL = new DataView();
-		private bool bEditMode;
+		// .17's add and edit flags (its first header edit sets the edit flag, as the pieces begin an
+		// edit outside aaf and aae): the pieces' aae and, in FrmSalesInvoiceC.Items.cs, aaf.
+		private bool bEditMode { get => this.aae; set => this.aae = value; }
 		private TextBox txtTaxAmt = new TextBox();
 		private TextBox txtBankAmt = new TextBox();
 		private DataView dvSalesInvoice = new DataView();
@@ -35,7 +37,10 @@ namespace LorveNia
 		private ArrayList arrDisc = new ArrayList();
 		private ArrayList arrUnit = new ArrayList();
 		private XtraTabControl tabDetail = new XtraTabControl();
-		private GridView gvDetail = new GridView();
+		// The lines' view under .8's and .17's name: the designer's aih (the view of aig, over zt), on
+		// which the designer wires .17's gvDetail_CustomDrawCell (avv); .6's gvSales is the same view (its
+		// save closes the view's editor first, as FrmSalesInvoice's save closes its lines' view bmg).
+		private GridView gvDetail => this.aih;
 		private ComboBox cboSearch = new ComboBox();
 		private GridView gvDetailC = new GridView();
 		private ArrayList arrFilter = new ArrayList();
@@ -62,73 +67,93 @@ namespace LorveNia
 		private ComboBox tabControl1 = new ComboBox();
 		private bool AmountIsReCalc;
 		private TextBox txtPerDis = new TextBox();
-		private OdbcCommand objInsertDocumentCommand = new OdbcCommand();
-		private OdbcCommand objUpdateCostCommand = new OdbcCommand();
-		private OdbcCommand objItemCostCommand = new OdbcCommand();
-		private OdbcCommand objItemCostByGroupCommand = new OdbcCommand();
-		private OdbcCommand objItemBalanceByGroupCommand = new OdbcCommand();
-		private OdbcCommand objItemBalanceCommand = new OdbcCommand();
-		private OdbcCommand objUpdateAmountCommand = new OdbcCommand();
-		private OdbcCommand objDeleteAmountCommand = new OdbcCommand();
-		private OdbcCommand objInsertLedgerCommand = new OdbcCommand();
-		private OdbcCommand objInsertLedgerLineCommand = new OdbcCommand();
-		private OdbcCommand objItemSerialCommand = new OdbcCommand();
-		private OdbcCommand objSelectQuotationCommand = new OdbcCommand();
-		private OdbcCommand objInsertDocumentLineCommand = new OdbcCommand();
-		private OdbcCommand objInsertDeliveryLineCommand = new OdbcCommand();
-		private OdbcCommand objUpdateItemQuantityCommand = new OdbcCommand();
-		private OdbcCommand objInsertCustomerPriceCommand = new OdbcCommand();
-		private OdbcCommand objUpdateCustomerPriceCommand = new OdbcCommand();
-		private OdbcCommand objCustomerPriceCommand = new OdbcCommand();
-		private OdbcCommand objCustomerBalanceCommand = new OdbcCommand();
-		private OdbcCommand objCustomerCreditCommand = new OdbcCommand();
-		private OdbcCommand objCurrencyComboCommand = new OdbcCommand();
-		private OdbcCommand objEmployeeLookupCommand = new OdbcCommand();
-		private OdbcCommand objGetLocationCommand = new OdbcCommand();
-		private OdbcCommand objGetInvoiceFromNoSeriesCommand = new OdbcCommand();
-		private OdbcCommand objGetNoSeriesDateCommand = new OdbcCommand();
-		private OdbcCommand objDeleteDeliveryLineCommand = new OdbcCommand();
-		private OdbcCommand objUpdateEmployeeNoSeriesLineCommand = new OdbcCommand();
-		private OdbcCommand objSalesInformationCommand4 = new OdbcCommand();
-		private OdbcCommand objCheckExistingSalesInformationCommand = new OdbcCommand();
-		private OdbcCommand objSelectSalesOrderDateCommand = new OdbcCommand();
-		private OdbcCommand objCompanyLookupCommand = new OdbcCommand();
-		private OdbcCommand objSalesInformationCommand2 = new OdbcCommand();
-		private OdbcCommand objSalesInformationCommand3 = new OdbcCommand();
-		private OdbcCommand objSelectSalesOrderCommand = new OdbcCommand();
-		private OdbcCommand objCheckSalesInformationCommook = new OdbcCommand();
-		private OdbcCommand objItemInformationCommand = new OdbcCommand();
+		// The commands .5's ConfigureOleDb sets up (connection, text, parameters) are the short-named
+		// commands the pieces run (xc..zn, declared in the original's order): .5 gives them their
+		// connections in that order, from objQuotationSalesCommand (xh) to objInvoiceStatusCommand (xr)
+		// and from objItemUnitCommand (xt) to objItemInformationCommand (zj) and objItemTxLookupCommand
+		// (zn), and the parameters agree where both sides show them (the line insert xc and update xf,
+		// the line delete xe, the header update xo, the source lines zj, the stock rows xv..xy, the
+		// balance update yb, the amounts yg, the lot balance ye, the transaction lines yn, the header
+		// read zc, the document lookup zn). .8's word names for the serial (xq), last price (xk, yp,
+		// yq), quantity (yo) and detail delete (zb) commands take the same parameters as those; .6
+		// enlists the header's (xn, xo), the customer entry's (ym) and the ledger's (ya) commands under
+		// its names right before the steps that run them, as FrmSalesInvoice enlists ayk/ayl, azi and
+		// ayw. Left apart: xd, xg (its piece's parameter is not .5's), zk, zl, zm (zl's two date
+		// parameters are not CustomerDetail's one).
+		private OdbcCommand objInsertDocumentCommand => this.ya;
+		private OdbcCommand objUpdateCostCommand => this.yb;
+		private OdbcCommand objItemCostCommand => this.yc;
+		private OdbcCommand objItemCostByGroupCommand => this.yd;
+		private OdbcCommand objItemBalanceByGroupCommand => this.ye;
+		private OdbcCommand objItemBalanceCommand => this.yf;
+		private OdbcCommand objUpdateAmountCommand => this.yg;
+		private OdbcCommand objDeleteAmountCommand => this.yh;
+		private OdbcCommand objInsertLedgerCommand => this.yi;
+		private OdbcCommand objInsertLedgerLineCommand => this.yj;
+		private OdbcCommand objItemSerialCommand => this.yk;
+		private OdbcCommand objSelectQuotationCommand => this.yl;
+		private OdbcCommand objInsertDocumentLineCommand => this.ym;
+		private OdbcCommand objInsertDeliveryLineCommand => this.yn;
+		private OdbcCommand objUpdateItemQuantityCommand => this.yo;
+		private OdbcCommand objInsertCustomerPriceCommand => this.yp;
+		private OdbcCommand objUpdateCustomerPriceCommand => this.yq;
+		private OdbcCommand objCustomerPriceCommand => this.yr;
+		private OdbcCommand objCustomerBalanceCommand => this.ys;
+		private OdbcCommand objCustomerCreditCommand => this.yt;
+		private OdbcCommand objCurrencyComboCommand => this.yu;
+		private OdbcCommand objEmployeeLookupCommand => this.yv;
+		private OdbcCommand objGetLocationCommand => this.yw;
+		private OdbcCommand objGetInvoiceFromNoSeriesCommand => this.yx;
+		private OdbcCommand objGetNoSeriesDateCommand => this.yy;
+		private OdbcCommand objDeleteDeliveryLineCommand => this.yz;
+		private OdbcCommand objUpdateEmployeeNoSeriesLineCommand => this.za;
+		private OdbcCommand objSalesInformationCommand4 => this.zb;
+		private OdbcCommand objCheckExistingSalesInformationCommand => this.zc;
+		private OdbcCommand objSelectSalesOrderDateCommand => this.zd;
+		private OdbcCommand objCompanyLookupCommand => this.ze;
+		private OdbcCommand objSalesInformationCommand2 => this.zf;
+		private OdbcCommand objSalesInformationCommand3 => this.zg;
+		private OdbcCommand objSelectSalesOrderCommand => this.zh;
+		private OdbcCommand objCheckSalesInformationCommook => this.zi;
+		private OdbcCommand objItemInformationCommand => this.zj;
 		private OdbcCommand objInvoiceReferenceCommand = new OdbcCommand();
 		private OdbcCommand objCustomerDetailCommand = new OdbcCommand();
 		private OdbcCommand objDepartmentLookupCommand = new OdbcCommand();
-		private OdbcCommand objItemTxLookupCommand = new OdbcCommand();
-		private OdbcCommand objQuotationSalesCommand = new OdbcCommand();
-		private OdbcCommand objSelectStandardItemCommand = new OdbcCommand();
+		private OdbcCommand objItemTxLookupCommand => this.zn;
+		private OdbcCommand objQuotationSalesCommand => this.xh;
+		private OdbcCommand objSelectStandardItemCommand => this.xc;
 		private OdbcCommand objCheckSalesOrderCommand = new OdbcCommand();
 		private DbProviderClass objParameterHelper = new DbProviderClass();
 		private OdbcCommand objSelectQuotationSalesCommand = new OdbcCommand();
-		private OdbcCommand objItemLookupCommand = new OdbcCommand();
-		private OdbcCommand objItemPriceCommand = new OdbcCommand();
-		private OdbcCommand objItemCustomerPriceCommand = new OdbcCommand();
-		private OdbcCommand objItemInvoiceCommand = new OdbcCommand();
-		private OdbcCommand objItemDetailCommand = new OdbcCommand();
-		private OdbcCommand objItemUnitCommand = new OdbcCommand();
-		private OdbcCommand objSelectEmployeeInformationCommand = new OdbcCommand();
-		private OdbcCommand objDeleteInvoiceLineCommand = new OdbcCommand();
-		private OdbcCommand objInsertInvoiceHeaderCommand = new OdbcCommand();
-		private OdbcCommand objUpdateInvoiceHeaderCommand = new OdbcCommand();
-		private OdbcCommand objInvoiceByNoCommand = new OdbcCommand();
-		private OdbcCommand objUpdateInvoiceStatusCommand = new OdbcCommand();
-		private OdbcCommand objInsertStockCommand = new OdbcCommand();
-		private OdbcCommand objUpdateStockCommand = new OdbcCommand();
-		private OdbcCommand objStockByLocationCommand = new OdbcCommand();
-		private OdbcCommand objInsertStockBalanceCommand = new OdbcCommand();
-		private OdbcCommand objUpdateStockBalanceCommand = new OdbcCommand();
-		private OdbcCommand objInvoiceStatusCommand = new OdbcCommand();
-		private OdbcCommand objStockBalanceCommand = new OdbcCommand();
-		private TextBox tx_DocumentNo = new TextBox();
+		private OdbcCommand objItemLookupCommand => this.xi;
+		private OdbcCommand objItemPriceCommand => this.xj;
+		private OdbcCommand objItemCustomerPriceCommand => this.xk;
+		private OdbcCommand objItemInvoiceCommand => this.xl;
+		private OdbcCommand objItemDetailCommand => this.xm;
+		private OdbcCommand objItemUnitCommand => this.xt;
+		private OdbcCommand objSelectEmployeeInformationCommand => this.xf;
+		private OdbcCommand objDeleteInvoiceLineCommand => this.xe;
+		private OdbcCommand objInsertInvoiceHeaderCommand => this.xn;
+		private OdbcCommand objUpdateInvoiceHeaderCommand => this.xo;
+		private OdbcCommand objInvoiceByNoCommand => this.xp;
+		private OdbcCommand objUpdateInvoiceStatusCommand => this.xq;
+		private OdbcCommand objInsertStockCommand => this.xu;
+		private OdbcCommand objUpdateStockCommand => this.xv;
+		private OdbcCommand objStockByLocationCommand => this.xw;
+		private OdbcCommand objInsertStockBalanceCommand => this.xx;
+		private OdbcCommand objUpdateStockBalanceCommand => this.xy;
+		private OdbcCommand objInvoiceStatusCommand => this.xr;
+		private OdbcCommand objStockBalanceCommand => this.xz;
+		// .6's document number box and the number it keeps: the pieces' number box aoj and abx, the
+		// current record's number (.9's PopulateInvoiceHeader sets it, the number box is put back to
+		// it), as FrmSalesInvoice's toolbar puts its kept number (bdo, set by its record load bwt) back
+		// into its number box (brm) at the same place; .8's txtInvoiceNo is the same box (its delete
+		// takes the line or the invoice by the box's focus, as .6's delete asks by tx_DocumentNo's).
+		private LorveNia.ButtonEdit tx_DocumentNo => this.aoj;
 		private bool fm_IsDataUpdated;
-		private ComboBox tb_SalesInvoice = new ComboBox();
+		// .6's page selector: the pieces' tab control adu (.9's page change switches on its index), as
+		// FrmSalesInvoice's toolbar returns its tab control (bgb) to the first page at the same place.
+		private System.Windows.Forms.TabControl tb_SalesInvoice => this.adu;
 		private DialogResult pResult;
 		private GeneralPurpose m_var = new GeneralPurpose();
 		private bool fm_IsPreview;
@@ -139,21 +164,38 @@ namespace LorveNia
 		private ComboBox combReportName = new ComboBox();
 		private string psReportType;
 		private TextBox txPrintFile = new TextBox();
-		private bool fm_EditEntry;
-		private bool fm_NewEntry;
-		private double pExchangeRate;
+		// .6's add and edit flags: the pieces' aaf (a new entry: the number is replaced only while it
+		// is set) and aae (an edit), which the pieces test before they begin an edit (apz) as .6's
+		// RecordAdded and RecordEdited set them and its save clears them.
+		private bool fm_EditEntry { get => this.aae; set => this.aae = value; }
+		private bool fm_NewEntry { get => this.aaf; set => this.aaf = value; }
+		// .6's exchange rate: abq, the rate the pieces take from the currency (.12), the header's rate
+		// column (.9) and the rate box, and .7's header update writes into that column where .6's
+		// insert writes its ExchangeRate; .6 sets it to 1 for a new entry as .9 resets abq to 1.
+		private double pExchangeRate { get => this.abq; set => this.abq = value; }
 		private bool fm_Loading;
 		private bool fm_NoAlert;
-		private CheckBox chkPosted = new CheckBox();
-		private LookUpEdit lkCustomer = new LookUpEdit();
+		// .6's posted box: the pieces' agj, whose state .7's header update and .16's split rows write as
+		// the posted flag and .9's invoice load clears, as FrmSalesInvoice's record load clears its
+		// posted box (bja) that its save branches on at the same places.
+		private CheckBox chkPosted => this.agj;
+		// .6's customer lookup: the pieces' akk (.9's invoice load moves the customer list to its value),
+		// as FrmSalesInvoice's save requires its customer lookup (boc) for a new record at the same
+		// place and its record load moves its customer list to boc's value.
+		private LookUpEdit lkCustomer => this.akk;
 		private string psOldInvoiceNo;
 		private string psNewNumber;
 		private ComboBox ts_Prefix = new ComboBox();
 		private CheckBox chkTaxOnTotal = new CheckBox();
-		private DateTimePicker dtSI = new DateTimePicker();
-		private DateTimePicker dtPayment = new DateTimePicker();
-		private DateTimePicker dtDelivery = new DateTimePicker();
-		private DateTimePicker dtPosting = new DateTimePicker();
+		// .6's date boxes: the pieces' pickers. .6's new header takes its dates in the order .7's header
+		// update takes the pickers, column for column: the invoice, post and document dates (afu), the
+		// payment date (afv), the delivery date (agt) and the posting date (ags), between them the rate
+		// (pExchangeRate, abq), the description copy, the invoice flag, then the reference (psReference,
+		// abt) and the posted flag (chkPosted, agj).
+		private DateTimePicker dtSI => this.afu;
+		private DateTimePicker dtPayment => this.afv;
+		private DateTimePicker dtDelivery => this.agt;
+		private DateTimePicker dtPosting => this.ags;
 		private XtraTabControl tb_Details = new XtraTabControl();
 		// The form's dsInventory: the designer's aeo (the table of dvSerial is its InventorySerial).
 		private dsInventory dsSales => this.aeo;
@@ -167,13 +209,18 @@ namespace LorveNia
 		private OdbcCommand prInsertIDCommand = new OdbcCommand();
 		private OdbcCommand prIDCommand = new OdbcCommand();
 		private OdbcCommand prIDInsertByColCommand = new OdbcCommand();
-		private GridView gvSales = new GridView();
+		private GridView gvSales => this.aih;
 		private DataView SalesDetailView = new DataView();
 		private bool fm_IsSaveOK;
 		private TextBox tx_InvoiceNo = new TextBox();
 		private ComboBox combPrefix = new ComboBox();
-		private ErrorProvider errorProvider;
-		private TextBox tx_ExchangeRate = new TextBox();
+		// .6's error marks: the form's error provider ww, which no other piece uses, as FrmSalesInvoice's
+		// toolbar clears its error provider (axq) at the same place.
+		private ErrorProvider errorProvider => this.ww;
+		// .6's rate box, marked when a currency has rate 1: the pieces' agc, whose Validated handler
+		// (.9's txtExchangeRate_Validated, arr) takes the rate into abq (pExchangeRate) and which
+		// .12's SetCurrencyRate fills.
+		private TextBox tx_ExchangeRate => this.agc;
 		private string psAccountID;
 		private TextBox tx_Deposit = new TextBox();
 		private bool fm_AcceptClick;
@@ -183,19 +230,19 @@ namespace LorveNia
 		private DataView dtSales => this.zt;
 		private DateTimePicker dtOrder = new DateTimePicker();
 		private DateTimePicker dtDueDate = new DateTimePicker();
-		private OdbcCommand prMasterInsertCommand = new OdbcCommand();
+		private OdbcCommand prMasterInsertCommand => this.xn;
 		private OdbcCommand prMasterIDCommand = new OdbcCommand();
-		private OdbcCommand prMasterUpdateCommand = new OdbcCommand();
+		private OdbcCommand prMasterUpdateCommand => this.xo;
 		private TextBox tx_Description = new TextBox();
-		private OdbcCommand prGLCommand = new OdbcCommand();
-		private string pszDocumentNo;
-		private OdbcCommand prARCommand = new OdbcCommand();
+		private OdbcCommand prGLCommand => this.ym;
+		private string pszDocumentNo { get => this.abx; set => this.abx = value; }
+		private OdbcCommand prARCommand => this.ya;
 		private bool fm_AddNew;
 		private bool fm_AddNewParent;
-		private OdbcCommand cmdUpdateLastPrice = new OdbcCommand();
+		private OdbcCommand cmdUpdateLastPrice => this.yq;
 		// The save's flag under .8's name: .6's fm_IsSaveOK (SaveRecord sets it, HandleSaveError clears it).
 		private bool isSaveOk { get => this.fm_IsSaveOK; set => this.fm_IsSaveOK = value; }
-		private OdbcCommand cmdInsertLastPrice = new OdbcCommand();
+		private OdbcCommand cmdInsertLastPrice => this.yp;
 		// The item list of .8 (UpdateInventory finds a line's item in it for its unit and cost
 		// method): the designer's aej, the Inventory rows sorted by item, which .12 and .14 search.
 		private DataView dvItems => this.aej;
@@ -204,7 +251,7 @@ namespace LorveNia
 		// CalculateCost2, .15's Calc) set, as FrmInventoryReq's loop reads acyb and
 		// FrmSalesInvoicePOS's pdCost is its sb_ByValue's attj.
 		private double costAmount { get => this.abn; set => this.abn = value; }
-		private OdbcCommand cmdUpdateQuantity = new OdbcCommand();
+		private OdbcCommand cmdUpdateQuantity => this.yo;
 		// The invoice lines of .8 (UpdateInventory, the checks): zt, whose line columns .7 and .12
 		// read under the same ids (item, quantity, location, price, cost, line type, reference).
 		private DataView dvDetail => this.zt;
@@ -215,16 +262,17 @@ namespace LorveNia
 		// The serial lines of .8 (released or stamped by the save, their table dsSales.InventorySerial):
 		// the designer's afy, the InventorySerial rows .13 fills and deletes.
 		private DataView dvSerial => this.afy;
-		private OdbcCommand cmdUpdateSerial = new OdbcCommand();
+		private OdbcCommand cmdUpdateSerial => this.xq;
 		private CheckBox chkSerialDate = new CheckBox();
 		private DateTimePicker dtpSerialDate = new DateTimePicker();
 		private bool trackChanges;
 		private bool stateFlag1;
-		private TextBox txtInvoiceNo = new TextBox();
-		private bool isNew;
+		private LorveNia.ButtonEdit txtInvoiceNo => this.aoj;
+		// .8's names for the same two flags (its delete begins an edit unless one is set, as the pieces do).
+		private bool isNew { get => this.aaf; set => this.aaf = value; }
 		private LookUpEdit lookupInvoice = new LookUpEdit();
 		private string loadedInvoiceNo;
-		private bool isEdited;
+		private bool isEdited { get => this.aae; set => this.aae = value; }
 		private bool stateFlag2;
 		private bool stateFlag3;
 		private bool canNavigate;
@@ -245,11 +293,11 @@ namespace LorveNia
 		private OdbcCommand cmdSave8 => this.yd;
 		private GeneralPurpose generalPurpose = new GeneralPurpose();
 		private OdbcCommand cmdSave9 => this.yh;
-		private OdbcCommand cmdDeleteDetails = new OdbcCommand();
+		private OdbcCommand cmdDeleteDetails => this.zb;
 		private OdbcCommand cmdSave10 => this.yg;
 		private OdbcCommand cmdDeleteInvoice = new OdbcCommand();
 		private OdbcCommand cmdDeleteRelated = new OdbcCommand();
-		private OdbcCommand cmdGetLastPrice = new OdbcCommand();
+		private OdbcCommand cmdGetLastPrice => this.xk;
 		// .8's flag cleared before the stock steps: abr, CreateSC's mark that its insert command (xx)
 		// has the save's transaction, as FrmInventoryReq clears acxh at the same place for
 		// UpdateWarehouseQty.

@@ -96,7 +96,7 @@ namespace LorveNia
 		private MemoryStream ms1;
 		private dsBank dsBank = new dsBank();
 		private DataRowView drvMaster;
-		private bool bAddMode;
+		private bool bAddMode { get => this.aaf; set => this.aaf = value; }
 		private UnitListGrid ucUnitList = new UnitListGrid();
 		private BankDetailGrid ucBankDetail = new BankDetailGrid();
 		private Popup popupUnitField, popupBankField;
@@ -105,12 +105,23 @@ namespace LorveNia
 		private LookupGrid lookupPopup = new LookupGrid();
 		private MemoryStream msItemListLayout = new MemoryStream();
 		private MemoryStream msItemStockLayout = new MemoryStream();
-		private GridControl gridDetail = new GridControl();
-		private GridControl gcDetail = new GridControl();
-		private GridControl dgSales = new GridControl();
+		// The lines' grid under .6's, .8's and .17's names: the designer's aig (over zt), which .9's invoice
+		// load unbinds and binds again as .6's save and .8's delete do, and whose enabling is .17's
+		// SetDetailGridEnabled, as FrmSalesInvoice's save, record load and SetDetailGridEnabled use
+		// its lines' grid bmf.
+		private GridControl gridDetail => this.aig;
+		private GridControl gcDetail => this.aig;
+		private GridControl dgSales => this.aig;
 		private int pInvoiceMode;
-		private double myDocTotal, mySubTotal, myTaxTotal, myRounding, nAmountTendered, pDepositAmount, pPreviousAmount, dTaxAmtOld;
-		private string invoiceNo, psReference, psInvoiceNo, sFilterType;
+		private double mySubTotal, myRounding, nAmountTendered, pDepositAmount, pPreviousAmount, dTaxAmtOld;
+		// .6's document total and tax: the totals .10's ash computes (abe, the invoice total shown in aic;
+		// abj, its tax shown in aid), which .7's customer entry sends as the invoice's amount and tax,
+		// as .6 sends its total to the customer's balance.
+		private double myDocTotal { get => this.abe; set => this.abe = value; }
+		private double myTaxTotal { get => this.abj; set => this.abj = value; }
+		private string invoiceNo, psInvoiceNo, sFilterType;
+		// .6's reference, written with the new header where .7's header update writes abt (FrmSalesInvoiceC.Fields.cs).
+		private string psReference { get => this.abt; set => this.abt = value; }
 		private int iDetailRow, pEditRows, pAccountPeriod, pRows, menuMode, recordStatus, curRow, currPopupRow;
 		// The panel shown, which the toolbar's delete acts on (.6's name for abd: 0 the list, 2 the
 		// serial panel, 3 the compound panel).

@@ -20,7 +20,10 @@ namespace LorveNia
 		private void aqr() { this.ShowCustomerPopup(); }
 		private void arc() { this.DisplayRecordCount(); }
 		private void atq() { this.ReturnToList(); }
-		private void apz() { this.aqs(RefreshToolbarText.DisableAllExceptSaveRestore); }
+		/// <summary>A change while neither adding nor editing begins the edit of the current invoice:
+		/// .6's RecordEdited (the member after the toolbar handler apy; it sets the edit flag aae and
+		/// leaves save and restore on the toolbar), which nothing else calls.</summary>
+		private void apz() { this.RecordEdited(); }
 		private Popup PopPanel => this.zz;
 
 		/// <summary>An error while saving: the save is marked failed and the message shown.</summary>
@@ -36,46 +39,34 @@ namespace LorveNia
 		// Print or preview with the chosen layout (ask), and the layout opened in the designer (avc).
 		private void PrintReport() { this.ask(); }
 
-		private void EnableEntry(bool state)
-		{
-			this.bEditMode = state;
-			this.fm_EditEntry = state;
-			this.lkCustomer.Enabled = state;
-			this.gvSales.OptionsBehavior.Editable = state;
-		}
-		private void SetControlsEnabled(bool state) { this.gridDetail.Enabled = state; this.txtInvoiceNo.Enabled = !state; }
-		private void NavigateRecords() { this.BindingContext[this.SalesInvoice].EndCurrentEdit(); }
-		private void ShowOriginalData()
-		{
-			this.BindingContext[this.SalesInvoice].CancelCurrentEdit();
-			this.dsSales.RejectChanges();
-			this.fm_NewEntry = false;
-			this.fm_EditEntry = false;
-			this.EnableEntry(false);
-		}
-		private void BeginEdit() { this.isEdited = true; this.trackChanges = true; }
-		private void ClearForm() { this.txtInvoiceNo.Text = ""; this.dvDetail.RowFilter = ""; }
-		private void ClearHeader() { this.tx_Description.Text = ""; this.tx_InvoiceNo.Text = ""; }
+		/// <summary>Entry on (a new record) or off (no record left): the detail grid (.17's
+		/// SetDetailGridEnabled, avu), as FrmSalesInvoice runs its twin at the same places (cct: its
+		/// add bvn starts with cct(true), its save's empty list ends with cct(false)).</summary>
+		private void EnableEntry(bool state) { this.avu(state); }
+		private void SetControlsEnabled(bool state) { this.avu(state); }
+		/// <summary>Before the toolbar moves or adds: pending changes of a new or edited invoice with
+		/// lines are saved or, if the user says No, dropped (.8's ConfirmPendingChanges), as
+		/// FrmSalesInvoice's toolbar runs its twin at the same places (bwj).</summary>
+		private void NavigateRecords() { this.ConfirmPendingChanges(); }
+		/// <summary>Restore, a declined add, a failed save or commit: the edits are dropped and the
+		/// invoice read again (.8's CancelChanges), as FrmSalesInvoice runs its twin at the same places
+		/// (bwd, Clean_bnClean, the member before daClean as CancelChanges is before
+		/// RejectCurrentEdit).</summary>
+		private void ShowOriginalData() { this.CancelChanges(); }
+		/// <summary>.8's delete of a line outside add and edit begins the edit as the pieces do (apz).</summary>
+		private void BeginEdit() { this.apz(); }
+		/// <summary>No record left after a save, a delete or a cancel: the totals zeroed, the name list
+		/// and the number emptied (.9's ClearSalesAmount, are), as FrmSalesInvoice's save runs its twin
+		/// at the same place (bwv, before cct(false)).</summary>
+		private void ClearHeader() { this.are(); }
+		private void ClearForm() { this.are(); }
 		private void RefreshList() { this.dvInvoice.Table?.AcceptChanges(); }
 
-		/// <summary>Reads again the serial rows of the invoice named by no: prDetailSelectCommand selects
-		/// InventorySerial rows, so they go to the serial view (dvSerial), whose table the cancel has
-		/// just cleared, not to the invoice lines.</summary>
-		private void LoadInvoice(string no)
-		{
-			this.loadedInvoiceNo = no;
-			if (this.dvSerial.Table == null) return;
-			this.dvSerial.Table.Clear();
-			this.prDetailSelectCommand.Connection = FrmMain.ConnectionStd;
-			if (this.prDetailSelectCommand.Parameters.Count > 0) this.prDetailSelectCommand.Parameters[0].Value = no;
-			try
-			{
-				if (FrmMain.ConnectionStd.State != ConnectionState.Open) FrmMain.ConnectionStd.Open();
-				this.dvSerial.Table.Load(this.prDetailSelectCommand.ExecuteReader());
-			}
-			catch (Exception ex) { this.DisplayErrorMsg(ex.Message); }
-			finally { FrmMain.ConnectionStd.Close(); }
-		}
+		/// <summary>After a save, a cancel or a line's delete, the current invoice is read again into
+		/// the header and its lines, serial and compound rows (.9's PopulateInvoiceHeader, ard), as
+		/// FrmSalesInvoice's save reads its record again at the same place (bwt, PopulateInvoiceHeader's
+		/// twin: with no current row only the attachment mark is set).</summary>
+		private void LoadInvoice(string no) { this.ard(no); }
 		private void RefreshRecord(string no) { this.LoadInvoice(no); }
 
 		/// <summary>Sums a column of the detail view.</summary>
@@ -88,15 +79,24 @@ namespace LorveNia
 		}
 		private void Cal_Tax() { this.txtTaxAmt.Text = this.SumDetail(this.dvSalesInvoiceDTL, edSalesInvoiceDTLA.TaxAmt).ToString(FrmMain.pszNumberF0); }
 		private void Cal_HeaderTotal() { this.Cal_Tax(); this.bModified = true; }
+		/// <summary>The save's totals before its checks: .10's ash (the invoice total abe and its tax
+		/// abj, myDocTotal and myTaxTotal), as FrmSalesInvoice's save runs its twin (bye,
+		/// CalculateAmount) at the same place; the subtotal is the total less its tax and rounding,
+		/// which NetAmount adds back.</summary>
 		private void CalculateTotal()
 		{
-			this.mySubTotal = this.SumDetail(this.dtSales, "Amount");
-			this.myTaxTotal = this.SumDetail(this.dtSales, "TaxAmount");
-			this.myDocTotal = this.mySubTotal + this.myTaxTotal + this.myRounding;
+			this.ash();
+			this.mySubTotal = this.myDocTotal - this.myTaxTotal - this.myRounding;
 		}
 		private void RecalculateTotals() { this.CalculateTotal(); }
-		private void AutoCalc() { this.IsReCalc = true; this.CalculateTotal(); }
-		private void ConvertCurrency() { this.CalculateTotal(); }
+		/// <summary>After a line's discount is edited in the discount popup: the totals again (.10's
+		/// ash), as the pieces run ash after a line's discount amount is edited (FrmSalesInvoiceC_A).</summary>
+		private void AutoCalc() { this.ash(); }
+		/// <summary>When the rate is not 1, after the header row takes the totals: the totals converted
+		/// by the rate (.10's asi, the member after ash), which the postings then send, as
+		/// FrmSalesInvoice's save runs its twin (byf, ReCalculateAmount, after bye) at the same place
+		/// when its rate is not 1.</summary>
+		private void ConvertCurrency() { this.asi(); }
 		private void Fill_Discount() { this.arrDisc.Clear(); }
 		/// <summary>The stock list is read the first time it is needed: the inventory page's loader (auy),
 		/// which the page and the detail's document button call for the same list.</summary>
@@ -157,19 +157,11 @@ namespace LorveNia
 		/// IfRefNoOk, auj's twin), before the posted invoice's lot stock (CheckPostedStock).</summary>
 		private bool CheckStockBalance() { return this.auj(); }
 
-		/// <summary>A new entry needs its document number.</summary>
-		private bool ValidateNewEntry()
-		{
-			if (!string.IsNullOrEmpty(this.tx_DocumentNo.Text.Trim()))
-			{
-				return true;
-			}
-			string message = FrmMain.GetWord("Document_No_is_required");
-			this.errorProvider.SetError(this.tx_DocumentNo, message);
-			this.DisplayErrorMsg(message);
-			this.tx_DocumentNo.Focus();
-			return false;
-		}
+		/// <summary>A new entry, before anything else of the save: its number may not be taken; a free
+		/// one is given to the record and kept as the last number (FrmSalesInvoiceC_A's
+		/// TryCreateCustomerCode, which nothing else calls), as FrmSalesInvoice's save starts a new
+		/// record with its twin (cfa, ValidateNewNumber) and FrmSalesDemoCS's with pxj.</summary>
+		private bool ValidateNewEntry() { return this.TryCreateCustomerCode(); }
 
 		// Saving and posting steps, joined to the pieces' word-named steps.
 		private void AssignParameter() { this.avc(); }
@@ -182,14 +174,18 @@ namespace LorveNia
 			if (!this.aal) this.fm_IsSaveOK = false;
 		}
 		private void UpdateMasterRecord() { this.RunSaveStep(this.UpdateInvoiceHeader); }
-		/// <summary>After a new record is saved and read again: the status bar's record count (the
-		/// list has one more), as FrmPeriodBFCustomer's Record_Movement shows its count.</summary>
-		private void MovementRecord() { this.DisplayRecordCount(); }
-		/// <summary>Before the serials and the postings: the job or order lines that the invoice's
-		/// lines were taken from (their link column) get those lines' quantities (.7's
-		/// UpdateSourceLines), as FrmSalesInvoice settles its sales order (DeleteSO) at the same
-		/// place. The invoice's own lines are written after the stock steps, by UpdateQuantity.</summary>
-		private void SaveDetails() { this.RunSaveStep(this.UpdateSourceLines); }
+		/// <summary>After a new record is saved and its invoice read again: the header's pending edit is
+		/// cancelled and its row's changes rejected (.8's RejectCurrentEdit), as FrmSalesInvoice's save
+		/// runs its twin at the same place under the same condition (bwe, daClean, after bwt when the
+		/// saved record was new).</summary>
+		private void MovementRecord() { this.RejectCurrentEdit(); }
+		/// <summary>After the header, for every invoice: the split rows of the compound panel (agw:
+		/// item, warehouse, location, lot reference, amount) are written, deleted, added, changed and
+		/// unchanged rows, each with the posted flag (.16's auh), as FrmSalesInvoice writes its
+		/// allocation rows (dvInventoryCS, with its posted flag) at the same place for every invoice
+		/// (cbb, DeleteSO: auh's twin) and the purchase mirror its compound rows right after the
+		/// header (FrmPurchaseOrderRG1C's SaveProductGroups).</summary>
+		private void SaveDetails() { this.RunSaveStep(this.auh); }
 		private void SaveSerialDetails() { this.SaveSerialNumbers(); }
 		/// <summary>The deposit of a posted invoice: the bank rows ticked against it are written back
 		/// (.17's SavePayment, which its comment allows only after SavePaymentTotalMatched); when the
@@ -203,35 +199,19 @@ namespace LorveNia
 			}
 			this.SavePayment();
 		}
-		/// <summary>After the stock transaction lines: no step of the pieces is left for this place. The
-		/// posted lines are costed in UpdateInventory, line by line as their stock is taken
-		/// (UpdateItemQuantity: .14's CalculateCost; UpdateStockByReference/ByInvoice for items costed
-		/// by lot), before the lines (UpdateQuantity) and the stock transaction lines (UpdateReference,
-		/// which sends each line's cost) are written, as FrmInventoryReq's PostStockMovements and
-		/// FrmSalesInvoicePOS's updateStockQty cost in their stock loop, with no cost step after it.
-		/// FrmSalesInvoice's step at this place (bwa, pUpdateStock: the used quantity of its stock
-		/// lines) has nothing to work on here: this screen has no stock-line rows or command. Costing
-		/// the lines again here would take their stock twice, so it stays empty.</summary>
-		private void UpdateCost()
-		{
-		}
-		/// <summary>A posted invoice's lot split (the rows of agw, filled on the cost page by
-		/// Cost_SC_Calculate: item, warehouse, location, lot reference, amount): the split rows are
-		/// written (.16's auh) and each is taken out of its lot's stock (.16's aui, which checks the
-		/// lot's stock first); neither is called elsewhere. The serial numbers are written by
-		/// SaveSerialDetails before. A row that fails or whose lot is short is logged (aua) and the
-		/// others go on, as auh and aui do; neither runs a write once the save has failed (aal).</summary>
-		private void UpdateLotSerial()
-		{
-			this.RunSaveStep(() =>
-			{
-				this.auh();
-				if (this.aal)
-				{
-					this.aui();
-				}
-			});
-		}
+		/// <summary>Last of a posted invoice's stock steps, after its lines and stock transaction lines:
+		/// the job or order lines the invoice's lines were taken from (their link column) get those
+		/// lines' quantities (.7's UpdateSourceLines), as FrmSalesInvoice's step at this place (bwa,
+		/// pUpdateStock: the linked stock lines' used quantity, keyed by the link) and the purchase
+		/// mirror's (FrmPurchaseOrderRG1C's aeoz, UpdateSourceLines' twin, run only for a posted
+		/// order after its lines).</summary>
+		private void UpdateCost() { this.RunSaveStep(this.UpdateSourceLines); }
+		/// <summary>A posted invoice's lot split: each split row (written by SaveDetails) is taken out
+		/// of its lot's stock, which is checked first (.16's aui), as FrmSalesInvoice takes its
+		/// allocation rows out of stock at the same place, right after its stock loop (cbc,
+		/// UpdateSOInventoryBuf: aui's twin). A row whose lot is short is logged (aua) and the
+		/// others go on, as aui does; it runs no write once the save has failed (aal).</summary>
+		private void UpdateLotSerial() { this.RunSaveStep(this.aui); }
 		/// <summary>The invoice's lines are written (deleted, added and changed rows, .7's
 		/// SaveInvoiceLines) with the posted flag add: after the stock and cost steps for a posted
 		/// invoice, so the lines keep their cost, or alone for an unposted one. The purchase mirror
@@ -244,15 +224,10 @@ namespace LorveNia
 		private void UpdateReference(string no) { this.RunSaveStep(() => this.InsertTransactionLines(no)); }
 		/// <summary>The ledger posting of a posted invoice (.15's DocAmtAndDocCur, which nothing else
 		/// calls: the document line, the revenue groups, the discount and tax lines and, with perpetual
-		/// stock, the cost lines), its command (ya) enlisted in the save's transaction first; the other
-		/// sales and purchase screens post their ledger at this place under pbIsUpdateAC
-		/// (FrmSalesInvoice's cam, FrmSalesInvoicePOS's PostGeneralLedger).</summary>
-		private void UpdateAccountPeriodBalance()
-		{
-			this.ya.Connection = FrmMain.ConnectionStd;
-			this.ya.Transaction = FrmMain.pTransaction;
-			this.RunSaveStep(this.DocAmtAndDocCur);
-		}
+		/// stock, the cost lines), its command (ya) enlisted in the save's transaction by .6 under its
+		/// name prARCommand just before; the other sales and purchase screens post their ledger at this
+		/// place under pbIsUpdateAC (FrmSalesInvoice's cam, FrmSalesInvoicePOS's PostGeneralLedger).</summary>
+		private void UpdateAccountPeriodBalance() { this.RunSaveStep(this.DocAmtAndDocCur); }
 		private void UpdateCustomerBalance(double amount, string account) { this.UpdateAccountBalance(amount, account); }
 		/// <summary>The customer's ledger entry of the invoice (InsertOutstandingRecord: reference, account,
 		/// remark, the row whose days set the due date).</summary>
@@ -279,16 +254,12 @@ namespace LorveNia
 		/// fails the save.</summary>
 		private void UpdateStockByReference(double qty, string itemCode, string reference) { this.RunStockStep(() => this.CalculateCost2(qty, itemCode, reference)); }
 		private void UpdateStockByInvoice(double qty, string itemCode, string no) { this.RunStockStep(() => this.Calc(qty, itemCode, no)); }
-		/// <summary>Runs a stock step of .14/.15 as a save step (RunSaveStep). The stock commands
-		/// (UpdateInventory enlists them in the save's transaction under its names cmdSave1..10; CreateSC
-		/// attaches xx itself) get the save's connection, which no piece gives them. A step that throws
-		/// closes its reader and fails the save.</summary>
+		/// <summary>Runs a stock step of .14/.15 as a save step (RunSaveStep). The stock commands have
+		/// their connection from the load (.5's ConfigureOleDb) and are enlisted by UpdateInventory
+		/// (cmdSave1..10; CreateSC attaches xx itself). A step that throws closes its reader and fails
+		/// the save.</summary>
 		private void RunStockStep(Action step)
 		{
-			foreach (System.Data.Odbc.OdbcCommand command in new System.Data.Odbc.OdbcCommand[] { this.xt, this.xw, this.xy, this.xu, this.xv, this.xp, this.yc, this.yd, this.yh, this.yg, this.xx })
-			{
-				command.Connection = FrmMain.ConnectionStd;
-			}
 			try
 			{
 				this.RunSaveStep(step);
@@ -337,7 +308,13 @@ namespace LorveNia
 		/// (its first member, after .11's asl) fills agz's header and line tables for the current
 		/// invoice.</summary>
 		private void asm(bool state) { this.SaveExtraInformation(state); }
-		private void asv() { this.DisplayRecordCount(); }
+		/// <summary>After the load, an invoice's or the delivery fields' fill and on the second tab: the
+		/// amount boxes are formatted again (.12's FormatAmountTextBoxes). asv is one of .12's members
+		/// (asn..asz: SetCurrencyRate is asr, its handlers aso, asp, ass..asu, asz), and of them only
+		/// FormatAmountTextBoxes and LoadItemUnitList take no argument and return nothing;
+		/// LoadItemUnitList needs a current line, which the end of the load may not have. The record
+		/// count is .9's arc (DisplayRecordCount), which tab 1 shows besides.</summary>
+		private void asv() { this.FormatAmountTextBoxes(); }
 		/// <summary>The delivery source combo (agg, its SelectedIndexChanged handler): the header's
 		/// delivery fields are filled again from the chosen source (.13's FillDeliveryFromSource,
 		/// which nothing else calls; it switches on agg's index).</summary>
