@@ -97,7 +97,13 @@ namespace LorveNia
 		/// FrmSalesInvoice's save runs its twin (byf, ReCalculateAmount, after bye) at the same place
 		/// when its rate is not 1.</summary>
 		private void ConvertCurrency() { this.asi(); }
-		private void Fill_Discount() { this.arrDisc.Clear(); }
+		/// <summary>A discount line's popup shows the sales discounts: the misc list FrmSalesDemoCS's
+		/// Load reads for its discount combo ("stSalesDiscountName").</summary>
+		private void Fill_Discount()
+		{
+			this.arrDisc.Clear();
+			FrmMain.SetComboBoxData("stSalesDiscountName", this.arrDisc);
+		}
 		/// <summary>The stock list is read the first time it is needed: the inventory page's loader (auy),
 		/// which the page and the detail's document button call for the same list.</summary>
 		private void LoadStockMaster() { this.auy(); }
