@@ -94,16 +94,10 @@ namespace LorveNia
 		// clears): bca, which the save (bvo) sets and every posting step reads, as the comments of
 		// .17/.18 say their failures go to cau and stop the later writes of bca's save.
 		private bool bClean { get => this.bca; set => this.bca = value; }
-		private bool bDDOEvent;
-		private bool bIdle;
 		// .8's flag cleared when it enlists the stock steps' commands: bdm, ExecuteDiscountCommand's
 		// mark that its insert command (ayt) has the save's transaction, as FrmInventoryReq clears
 		// acxh at the same place and FrmSalesInvoiceC its abr.
 		private bool bNoDetailLines { get => this.bdm; set => this.bdm = value; }
-		private bool bRefresh;
-		private bool bRefreshEvent;
-		private bool bRefreshRef;
-		private bool bShowAll;
 		private OdbcCommand baa = new OdbcCommand();
 		private OdbcCommand bab = new OdbcCommand();
 		private OdbcCommand bac = new OdbcCommand();
@@ -201,7 +195,6 @@ namespace LorveNia
 		private string bdq;
 		private string bdr;
 		private string bds;
-		private BindingSource bdsSales = new BindingSource();
 		private string bdt;
 		private string bdu;
 		private string bdv;
@@ -555,9 +548,7 @@ namespace LorveNia
 		private TextBox btl = new TextBox();
 		private Button btm = new Button();
 		private Button btn = new Button();
-		private bool btnDelete;
 		private Button btnInventory = new Button();
-		private TextBox btnLocalRefNo = new TextBox();
 		private GridColumn bto = new GridColumn();
 		private GridColumn btp = new GridColumn();
 		private GridColumn btq = new GridColumn();
@@ -597,22 +588,15 @@ namespace LorveNia
 		private ComboBox comboBox12 = new ComboBox();
 		private string currentDocNo;
 		private DataView customerView = new DataView();
-		private double dBaseNetAmt;
 		private DataView detailView = new DataView();
 		private int docMode;
-		private DataRowView drvSalesTable;
 		// The word-named pieces' names of the screen's datasets (bgv, bgl) and helper (bbq).
 		private dsInventory dsInventorySerial => this.bgv;
 		private dsInventory dsSales => this.bgv;
 		private dsCommon ds_Sales_Inv_List => this.bgl;
 		private DateTimePicker dtpIssueDate = new DateTimePicker();
-		private DataView dvClassification = new DataView();
 		private DataView dvExtraLines = new DataView();
 		private DataView dvInventoryCS = new DataView();
-		private DataView dvSales = new DataView();
-		private DataView dvSalesLines = new DataView();
-		private DataView dvSalesTable = new DataView();
-		private DataView dvStockLines = new DataView();
 		private int formState;
 		private InventoryLookupGrid frmInventoryLookup = new InventoryLookupGrid();
 		private DateTimePicker gayear_id = new DateTimePicker();
@@ -634,9 +618,6 @@ namespace LorveNia
 		private DateTimePicker gtax1_date = new DateTimePicker();
 		private GridView gvInventoryCS = new GridView();
 		private GridView gvwExtraLines = new GridView();
-		private GridView gvwSales = new GridView();
-		private GridView gvwSalesLines = new GridView();
-		private GridView gvwStockLines = new GridView();
 		private bool isAdd;
 		private bool isDocLoaded;
 		private bool isDocNoChanged;
@@ -649,16 +630,13 @@ namespace LorveNia
 		private TextBox lblMissingNumber = new TextBox();
 		private GeneralPurpose needMinusStock => this.bbq;
 		private OdbcDataReader odbcReader;
-		private ButtonEdit oldRefNoButtonEdit = new ButtonEdit();
 		private int originalHeight;
 		private int originalWidth;
 		private int pFormMode;
-		private string pLocalRefNo1;
 		private int pWhoAmI;
 		private Panel pnlInventoryCS = new Panel();
 		private Panel pnlSummary = new Panel();
 		private Popup popupInventory;
-		private string pszRefNo;
 		private SplitContainerControl splitContainerControl2 = new SplitContainerControl();
 		// The ten commands .8's pCreateTickSalesTable enlists before its stock steps (their one use
 		// there): the ten that those steps, .17's LocalStockOut and LocalStockIn and .18's

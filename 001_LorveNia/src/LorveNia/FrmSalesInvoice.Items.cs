@@ -54,15 +54,6 @@ namespace LorveNia
 			GridControl booGrid = new GridControl();
 			booGrid.MainView = this.boo;
 			booGrid.Dock = DockStyle.Top;
-			GridControl gvwSalesGrid = new GridControl();
-			gvwSalesGrid.MainView = this.gvwSales;
-			gvwSalesGrid.Dock = DockStyle.Top;
-			GridControl gvwSalesLinesGrid = new GridControl();
-			gvwSalesLinesGrid.MainView = this.gvwSalesLines;
-			gvwSalesLinesGrid.Dock = DockStyle.Top;
-			GridControl gvwStockLinesGrid = new GridControl();
-			gvwStockLinesGrid.MainView = this.gvwStockLines;
-			gvwStockLinesGrid.Dock = DockStyle.Top;
 			GridControl gvwExtraLinesGrid = new GridControl();
 			gvwExtraLinesGrid.MainView = this.gvwExtraLines;
 			gvwExtraLinesGrid.Dock = DockStyle.Top;
@@ -82,8 +73,6 @@ namespace LorveNia
 			this.bqb.Columns.AddRange(new GridColumn[] { this.bqc, this.bqd, this.bqe, this.bqg, this.bqi, this.bqu, this.bqv });
 			this.brz.Name = "brz";
 			this.brz.Columns.AddRange(new GridColumn[] { this.bsa, this.bsb, this.bsc, this.bsd, this.bse, this.bsf, this.bsh, this.bsi, this.bsj, this.bsk, this.bsl, this.bsm, this.bsn, this.bso, this.bsq, this.bsr, this.bsv, this.bsx, this.bth, this.bti, this.btj, this.btk, this.bto, this.btp, this.btq, this.btr, this.bts, this.btt, this.btv, this.btx });
-			this.gvwSales.Name = "gvwSales";
-			this.gvwSales.Columns.AddRange(new GridColumn[] { this.itemRefNo });
 			this.blg.Name = "blg";
 			this.blg.Visible = true;
 			this.blh.Name = "blh";
@@ -422,7 +411,6 @@ namespace LorveNia
 			this.btm.Name = "btm";
 			this.btn.Name = "btn";
 			this.btnInventory.Name = "btnInventory";
-			this.btnLocalRefNo.Name = "btnLocalRefNo";
 			this.btu.Name = "btu";
 			this.btw.Name = "btw";
 			this.btz.Name = "btz";
@@ -448,7 +436,6 @@ namespace LorveNia
 			this.gtax1_date.Name = "gtax1_date";
 			this.lblLastNumber.Name = "lblLastNumber";
 			this.lblMissingNumber.Name = "lblMissingNumber";
-			this.oldRefNoButtonEdit.Name = "oldRefNoButtonEdit";
 			this.pnlInventoryCS.Name = "pnlInventoryCS";
 			this.pnlSummary.Name = "pnlSummary";
 			this.txtDocNo.Name = "txtDocNo";
@@ -488,10 +475,10 @@ namespace LorveNia
 				this.bqs, this.bqx, this.bqz, this.bra, this.brb, this.brc, this.brg, this.bri,
 				this.brj, this.brl, this.brm, this.brn, this.bro, this.brp, this.brq, this.brs,
 				this.brt, this.bru, this.brv, this.brw, this.bsg, this.bsp, this.btb, this.btd,
-				this.btl, this.btm, this.btn, this.btnInventory, this.btnLocalRefNo, this.btu, this.btw, this.btz,
+				this.btl, this.btm, this.btn, this.btnInventory, this.btu, this.btw, this.btz,
 				this.bua, this.checkBox1, this.chkInventory, this.chkIssueDate, this.comboBox12, this.dtpIssueDate, this.gayear_id, this.gnetprice,
 				this.gprice1, this.gprice2, this.gprice3, this.gprice4, this.gprice5, this.grcvdate, this.groupBox2, this.groupBox4,
-				this.gsheet1, this.gsheet2, this.gsheet3, this.gtax1_date, this.lblLastNumber, this.lblMissingNumber, this.oldRefNoButtonEdit, this.pnlInventoryCS,
+				this.gsheet1, this.gsheet2, this.gsheet3, this.gtax1_date, this.lblLastNumber, this.lblMissingNumber, this.pnlInventoryCS,
 				this.pnlSummary, this.txtDocNo, this.txtInfo1, this.txtInfo10, this.txtInfo11, this.txtInfo12, this.txtInfo13, this.txtInfo2,
 				this.txtInfo3, this.txtInfo4, this.txtInfo5, this.txtInfo6, this.txtInfo7, this.txtInfo8, this.txtInfo9, this.txtRefDocNo,
 				this.txtTotal1, this.txtTotal2, this.txtTotal3,
@@ -512,7 +499,7 @@ namespace LorveNia
 			this.gcDetail.Dock = DockStyle.Top;
 			this.gcInventoryCS.Dock = DockStyle.Top;
 			this.bju.AutoScroll = true;
-			this.bju.Controls.AddRange(new Control[] { this.boh, this.bqa, this.gcDetail, this.gcInventoryCS, blfGrid, booGrid, gvwSalesGrid, gvwSalesLinesGrid, gvwStockLinesGrid, gvwExtraLinesGrid, this.buc });
+			this.bju.Controls.AddRange(new Control[] { this.boh, this.bqa, this.gcDetail, this.gcInventoryCS, blfGrid, booGrid, gvwExtraLinesGrid, this.buc });
 			// The lookups of codes (lists of MiscTable) show a code and its description.
 			foreach (DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit lookup in new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit[] {
 				this.bmt, this.bnk, this.bnw, this.bny, this.bob, this.bom, this.boq, this.bos, this.bou, this.box, this.bqm })

@@ -85,3 +85,72 @@ namespace LorveNia
 		private void cgi() { this.SetWorksheetTitles(); }
 	}
 }
+
+// .8's names of the form's members (its views, grids, number box and flags), joined to the members
+// the designer piece creates and the Load fills, by the type, the table, the columns each reads, and
+// the order of use in .5's save and .9's bwt and in FrmSalesInvoicePOS's same steps (cancelEdit,
+// deleteRecord: the lines' grid detached while the tables change and reattached to the lines, the
+// list emptied or the shown record loaded again by the number box's text).
+namespace LorveNia
+{
+	using DevExpress.XtraEditors;
+	using DevExpress.XtraGrid;
+	using DevExpress.XtraGrid.Views.Grid;
+	using System.Data;
+
+	public partial class FrmSalesInvoice
+	{
+		// The invoices (bgr, on Sales, whose position the toolbar moves) and their lines (bbg, on
+		// SalesDetail, which bwt loads): .8's empty branch (lines cleared, cct(false), number
+		// reset) is .5's save's after the last record goes, and its lines carry the item (4542),
+		// unit (18387), user type (33108) and 53722 values that .10 copies into bbg's rows.
+		private DataView dvSalesTable => this.bgr;
+		private DataView dvSales => this.bbg;
+		// The items (bgq, on Inventory, sorted on the key its Find takes): .17's stock step finds
+		// the line's item in bgq, and .25 reads 18387 from bgq's row as .8 does.
+		private DataView dvClassification => this.bgq;
+		// The serials (bio, on InventorySerial, shown by boh/boi; bcy 2 opens them and makes bwg,
+		// pRemoveSalesLine, the delete step) and the serial quantities (buh, on
+		// InventorySerialQDetail, shown by bqa/bqb; bcy 4 opens them for bwh, pRemoveStockLine):
+		// buh's rows carry the 33428 and 82847 values pUpdateStock reads, and the 4542, 18279 and
+		// 36750 defaults that pSetStockLineParameters writes.
+		private DataView dvSalesLines => this.bio;
+		private GridView gvwSalesLines => this.boi;
+		private DataView dvStockLines => this.buh;
+		private GridView gvwStockLines => this.bqb;
+		// The lines' view and grid: .5's save closes bmg's editor first, and detaches bmf from bbg
+		// while rows are written and binds it to bbg again, where .8 sets bdsSales's DataSource to
+		// null and to dvSales (weaker: named as a binding source; no binding source is in any
+		// piece, and bdsSales's only use is that data source).
+		private GridView gvwSales => this.bmg;
+		private GridControl bdsSales => this.bmf;
+		// The number box (brm): .5 asks about set transactions when it has the focus where .8
+		// removes a line only when it has not, and selects it after a save; the shown number
+		// (bdo), which .5's save empties where .8 empties pLocalRefNo1. oldRefNoButtonEdit takes the
+		// previous invoice's number when an added invoice is restored away (weaker: only that use
+		// and its ButtonEdit type tie it to brm).
+		private ButtonEdit btnLocalRefNo => this.brm;
+		private ButtonEdit oldRefNoButtonEdit => this.brm;
+		private string pLocalRefNo1 { get => this.bdo; set => this.bdo = value; }
+		// The current invoice row that .5's save takes (bbh) before it runs the steps, the cost
+		// .17/.18's stock steps leave (bdi, which .19 resets and sums the same way), and the
+		// reference .5 sets (beh) just before bvy runs, which .18/.19's steps of the same save
+		// pass as their reference (weaker: by that order only).
+		private DataRowView drvSalesTable { get => this.bbh; set => this.bbh = value; }
+		private double dBaseNetAmt { get => this.bdi; set => this.bdi = value; }
+		private string pszRefNo { get => this.beh; set => this.beh = value; }
+		// The form's flags, in the order .8's restore and delete reset them and .5's save resets
+		// its own (bbu, bbt, bcd, bce, bcf, bcg false; bcb true): adding (bbu) and editing (bbt),
+		// as .8's delete calls needAddOrChange (bvm) unless either is set, as .24 does, and a
+		// removed line sets editing as bvm does; the idle flag (bcb) that a save and .8's delete
+		// clear at their start. bDDOEvent, bRefreshRef, bRefreshEvent and btnDelete are joined to
+		// bcd, bce, bcf and bcg by that order only (weaker).
+		private bool bShowAll { get => this.bbu; set => this.bbu = value; }
+		private bool bRefresh { get => this.bbt; set => this.bbt = value; }
+		private bool bDDOEvent { get => this.bcd; set => this.bcd = value; }
+		private bool bRefreshRef { get => this.bce; set => this.bce = value; }
+		private bool bRefreshEvent { get => this.bcf; set => this.bcf = value; }
+		private bool btnDelete { get => this.bcg; set => this.bcg = value; }
+		private bool bIdle { get => this.bcb; set => this.bcb = value; }
+	}
+}

@@ -104,29 +104,13 @@ namespace LorveNia
 			this.gcInventoryCS.DataSource = this.dvInventoryCS;
 		}
 
-		/// <summary>Shows the header of the given reference number: the first header row whose
-		/// 18031 value is that number becomes current.</summary>
-		private void bLoadRecordForCurrentRefNo(string refNo)
-		{
-			for (int i = 0; i < this.dvSalesTable.Count; i++)
-			{
-				if (this.dvSalesTable[i][StringTable.Get(18031)].ToString().Trim() == refNo.Trim())
-				{
-					this.BindingContext[this.dvSalesTable].Position = i;
-					break;
-				}
-			}
-			this.pLocalRefNo1 = refNo;
-		}
-
-		/// <summary>Makes the first header row current, when there is one.</summary>
-		private void bMoveFirstRecordToLogisticViewer()
-		{
-			if (this.dvSalesTable.Count > 0)
-			{
-				this.BindingContext[this.dvSalesTable].Position = 0;
-			}
-		}
+		// The restore and delete steps of .8 show the record again by the number box's text where
+		// .5's save does with bwt (which loads the current invoice's lines, serials and allocation
+		// rows by that number), and, when no invoice is left, zero the shown totals where .5's save
+		// runs bwv after clearing the lines (weaker: by that place only), as FrmSalesInvoicePOS's
+		// cancelEdit loads the shown number again (retrieve) or clears the screen.
+		private void bLoadRecordForCurrentRefNo(string refNo) { this.bwt(refNo); }
+		private void bMoveFirstRecordToLogisticViewer() { this.bwv(); }
 
 		/// <summary>Shows the sum of the line totals (33032) of dvSales in txtTotal1.</summary>
 		private void bSubTotalLogisticViewer()
