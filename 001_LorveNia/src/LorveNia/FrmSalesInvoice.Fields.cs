@@ -632,10 +632,8 @@ namespace LorveNia
 		private OdbcDataReader odbcReader;
 		private int originalHeight;
 		private int originalWidth;
-		private int pFormMode;
 		private int pWhoAmI;
 		private Panel pnlInventoryCS = new Panel();
-		private Panel pnlSummary = new Panel();
 		private Popup popupInventory;
 		private SplitContainerControl splitContainerControl2 = new SplitContainerControl();
 		// The ten commands .8's pCreateTickSalesTable enlists before its stock steps (their one use

@@ -437,7 +437,6 @@ namespace LorveNia
 			this.lblLastNumber.Name = "lblLastNumber";
 			this.lblMissingNumber.Name = "lblMissingNumber";
 			this.pnlInventoryCS.Name = "pnlInventoryCS";
-			this.pnlSummary.Name = "pnlSummary";
 			this.txtDocNo.Name = "txtDocNo";
 			this.txtInfo1.Name = "txtInfo1";
 			this.txtInfo10.Name = "txtInfo10";
@@ -479,7 +478,7 @@ namespace LorveNia
 				this.bua, this.checkBox1, this.chkInventory, this.chkIssueDate, this.comboBox12, this.dtpIssueDate, this.gayear_id, this.gnetprice,
 				this.gprice1, this.gprice2, this.gprice3, this.gprice4, this.gprice5, this.grcvdate, this.groupBox2, this.groupBox4,
 				this.gsheet1, this.gsheet2, this.gsheet3, this.gtax1_date, this.lblLastNumber, this.lblMissingNumber, this.pnlInventoryCS,
-				this.pnlSummary, this.txtDocNo, this.txtInfo1, this.txtInfo10, this.txtInfo11, this.txtInfo12, this.txtInfo13, this.txtInfo2,
+				this.txtDocNo, this.txtInfo1, this.txtInfo10, this.txtInfo11, this.txtInfo12, this.txtInfo13, this.txtInfo2,
 				this.txtInfo3, this.txtInfo4, this.txtInfo5, this.txtInfo6, this.txtInfo7, this.txtInfo8, this.txtInfo9, this.txtRefDocNo,
 				this.txtTotal1, this.txtTotal2, this.txtTotal3,
 				this.bme, this.tabControlDetail, this.splitContainerControl2 });

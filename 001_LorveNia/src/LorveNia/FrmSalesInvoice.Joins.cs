@@ -126,19 +126,25 @@ namespace LorveNia
 		private GridControl bdsSales => this.bmf;
 		// The number box (brm): .5 asks about set transactions when it has the focus where .8
 		// removes a line only when it has not, and selects it after a save; the shown number
-		// (bdo), which .5's save empties where .8 empties pLocalRefNo1. oldRefNoButtonEdit takes the
-		// previous invoice's number when an added invoice is restored away (weaker: only that use
-		// and its ButtonEdit type tie it to brm).
+		// (bdo), which .5's save empties where .8 empties pLocalRefNo1.
 		private ButtonEdit btnLocalRefNo => this.brm;
-		private ButtonEdit oldRefNoButtonEdit => this.brm;
 		private string pLocalRefNo1 { get => this.bdo; set => this.bdo = value; }
+		// The document type (bcw), the customer lookup (boc) and the panel beside it (bjk): .5's
+		// save ends with "if bcw is 2, boc disabled and bjk hidden" where .8's restore and delete
+		// end with "if pFormMode is 2, oldRefNoButtonEdit disabled and pnlSummary hidden"; the
+		// restore puts the previous invoice's 18157 value, the customer (.13 finds it in the
+		// customers, .6 and .18 pass bdr under that id), into oldRefNoButtonEdit.
+		private int pFormMode { get => this.bcw; set => this.bcw = value; }
+		private LookUpEdit oldRefNoButtonEdit => this.boc;
+		private System.Windows.Forms.Panel pnlSummary => this.bjk;
 		// The current invoice row that .5's save takes (bbh) before it runs the steps, the cost
 		// .17/.18's stock steps leave (bdi, which .19 resets and sums the same way), and the
-		// reference .5 sets (beh) just before bvy runs, which .18/.19's steps of the same save
-		// pass as their reference (weaker: by that order only).
+		// customer that .5's save takes from the invoice (bdr), which .6's and .18's writes pass
+		// under the same id (18157) as .8's rate commands take pszRefNo, and which .10's price
+		// read (ayh, sqlGetRate below) takes from the invoice's 18157 value.
 		private DataRowView drvSalesTable { get => this.bbh; set => this.bbh = value; }
 		private double dBaseNetAmt { get => this.bdi; set => this.bdi = value; }
-		private string pszRefNo { get => this.beh; set => this.beh = value; }
+		private string pszRefNo { get => this.bdr; set => this.bdr = value; }
 		// The form's flags, in the order .8's restore and delete reset them and .5's save resets
 		// its own (bbu, bbt, bcd, bce, bcf, bcg false; bcb true): adding (bbu) and editing (bbt),
 		// as .8's delete calls needAddOrChange (bvm) unless either is set, as .24 does, and a
