@@ -158,5 +158,28 @@ namespace LorveNia
 		private bool bRefreshEvent { get => this.bcf; set => this.bcf = value; }
 		private bool btnDelete { get => this.bcg; set => this.bcg = value; }
 		private bool bIdle { get => this.bcb; set => this.bcb = value; }
+
+		// The commands .8's steps fill, joined to the commands .4's PrepareCommands (run by the
+		// Load through bvj) sets up with the same parameter ids in the same order, which no other
+		// piece runs: the item's price for the customer (ayh: 4542, 18157, as .10 reads it), its
+		// insert (azl: 18361, 4542, 18157, 36750) and update (azm: 18361, 36750, then the keys
+		// 4542, 18157; which of the two is the insert rests on that order, weaker), the
+		// additional cost (azk: 53073, 53068, 4542), the serials (ayo: 36834, 18031, 50454, 50447,
+		// 36750, 36886), the stock lines' insert (bao: the fourteen ids pSetStockLineParameters
+		// fills) and update (ban: the same and 36886), the stock update (bap: 70930, 85361, 36886)
+		// and, set up with them, the stock lines' delete (bam: 36886), and the delete of the sales
+		// order (azy: the one command with 42916). sqlCheck, sqlTickSales, sqlTickDetailChild and
+		// sqlDelBankDetail stay unjoined: several commands take their one id (18031 or 36886)
+		// and nothing tells which.
+		private System.Data.Odbc.OdbcCommand sqlGetRate => this.ayh;
+		private System.Data.Odbc.OdbcCommand sqlInsDetRate => this.azl;
+		private System.Data.Odbc.OdbcCommand sqlUpdDetRate => this.azm;
+		private System.Data.Odbc.OdbcCommand sqlUpdAdditionalCost => this.azk;
+		private System.Data.Odbc.OdbcCommand sqlUpdInventSerial => this.ayo;
+		private System.Data.Odbc.OdbcCommand sqlInsStockLine => this.bao;
+		private System.Data.Odbc.OdbcCommand sqlUpdStockLine => this.ban;
+		private System.Data.Odbc.OdbcCommand sqlUpdStock => this.bap;
+		private System.Data.Odbc.OdbcCommand sqlDelStockLine => this.bam;
+		private System.Data.Odbc.OdbcCommand sqlTickSalesOrder => this.azy;
 	}
 }
