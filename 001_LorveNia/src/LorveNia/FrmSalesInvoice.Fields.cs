@@ -588,7 +588,6 @@ namespace LorveNia
 		private ComboBox comboBox12 = new ComboBox();
 		private string currentDocNo;
 		private DataView customerView = new DataView();
-		private DataView detailView = new DataView();
 		private int docMode;
 		// The word-named pieces' names of the screen's datasets (bgv, bgl) and helper (bbq).
 		private dsInventory dsInventorySerial => this.bgv;
@@ -600,7 +599,6 @@ namespace LorveNia
 		private int formState;
 		private InventoryLookupGrid frmInventoryLookup = new InventoryLookupGrid();
 		private DateTimePicker gayear_id = new DateTimePicker();
-		private GridControl gcDetail = new GridControl();
 		private GridControl gcInventoryCS = new GridControl();
 		private GeneralPurpose generalPurpose => this.bbq;
 		private Label gnetprice = new Label();

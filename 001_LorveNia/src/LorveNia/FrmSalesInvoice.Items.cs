@@ -495,10 +495,9 @@ namespace LorveNia
 			this.buc.Dock = DockStyle.Top;
 			this.boh.Dock = DockStyle.Top;
 			this.bqa.Dock = DockStyle.Top;
-			this.gcDetail.Dock = DockStyle.Top;
 			this.gcInventoryCS.Dock = DockStyle.Top;
 			this.bju.AutoScroll = true;
-			this.bju.Controls.AddRange(new Control[] { this.boh, this.bqa, this.gcDetail, this.gcInventoryCS, blfGrid, booGrid, gvwExtraLinesGrid, this.buc });
+			this.bju.Controls.AddRange(new Control[] { this.boh, this.bqa, this.gcInventoryCS, blfGrid, booGrid, gvwExtraLinesGrid, this.buc });
 			// The lookups of codes (lists of MiscTable) show a code and its description.
 			foreach (DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit lookup in new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit[] {
 				this.bmt, this.bnk, this.bnw, this.bny, this.bob, this.bom, this.boq, this.bos, this.bou, this.box, this.bqm })

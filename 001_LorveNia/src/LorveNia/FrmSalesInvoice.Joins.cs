@@ -124,6 +124,15 @@ namespace LorveNia
 		// piece, and bdsSales's only use is that data source).
 		private GridView gvwSales => this.bmg;
 		private GridControl bdsSales => this.bmf;
+		// .20's name of the lines (detailView) and their grid (gcDetail): its save checks (cba,
+		// cbd, cbe, which .5's save runs) walk the lines by the user type (33108) and the 17936
+		// value with .8's user types (33088, 33145), and its allocation step writes the summed
+		// quantity back into the current line and works the amounts out again (bye, over bbg),
+		// and rebinds gcDetail as .9's bwt rebinds bmf (weaker: .20's other columns are named in
+		// plain words no other piece uses, and the lines' table it finds rows in is named by a
+		// hidden id).
+		private DataView detailView => this.bbg;
+		private GridControl gcDetail => this.bmf;
 		// The number box (brm): .5 asks about set transactions when it has the focus where .8
 		// removes a line only when it has not, and selects it after a save; the shown number
 		// (bdo), which .5's save empties where .8 empties pLocalRefNo1.
