@@ -117,6 +117,11 @@ namespace LorveNia
 		private DateTimePicker auqw = new DateTimePicker();
 		private string aujj;
 		private double auip;
+		// auhm (.3's InsertDocMaster, 23 named values) and auhi (.6's ledger rows, 12) match no list
+		// InitializeCommands sets up (odbcCommand8 has 26, odbcCommand9 nine). The member order
+		// would make them odbcCommand10 and odbcCommand6, whose parameters GeneralPurpose's
+		// SetInsertCommand adds for a file whose name is hidden; none of its plain files has 23
+		// parameters or these names. They stay their own commands, without parameters.
 		private DbCommand auhm = new System.Data.Odbc.OdbcCommand();
 		private bool auig;
 		private TextBox aunl = new TextBox();
@@ -131,7 +136,12 @@ namespace LorveNia
 		private TextBox auqy = new TextBox();
 		private DataRowView auhv;
 		private double auis;
-		private DbCommand auhn = new System.Data.Odbc.OdbcCommand();
+		// .3's line writer (UpdateItemText) fills auhn's seven parameters: the employee, Posted, the
+		// document number, the type "t", TotalPrice, Amt and the time stamp. odbcCommand11 is the one
+		// command InitializeCommands gives seven: the employee (the id odbcCommand7's first takes, which
+		// auhj fills with the employee too), a one-character text, a bit, a text, a double, the time
+		// stamp (odbcCommand7's id again) and an int; by the member order too (auhn is odbcCommand11).
+		private DbCommand auhn => this.odbcCommand11;
 		private GridView auoe = new GridView();
 		private int auim;
 		private int auil;
@@ -157,8 +167,11 @@ namespace LorveNia
 		private double auiu;
 		private dsInventory aulm = new dsInventory();
 		private CheckBox aulo = new CheckBox();
-		private DbCommand auhd = new System.Data.Odbc.OdbcCommand();
-		private DbCommand auhe = new System.Data.Odbc.OdbcCommand();
+		// .4's DisplayDetail fills one key of both auhd and auhe and reads the lines on ConnectionStd:
+		// odbcCommand1 and odbcCommand2, the first two commands InitializeCommands sets up, each with
+		// text and one parameter of the same id (a text of 15).
+		private DbCommand auhd => this.odbcCommand1;
+		private DbCommand auhe => this.odbcCommand2;
 		private CheckBox auqi = new CheckBox();
 		private double auit;
 		private string aure;
@@ -202,7 +215,10 @@ namespace LorveNia
 		// order auhj's six are filled; "its CommandText has to be set elsewhere before it runs").
 		private OdbcCommand auhh => this.odbcCommand5;
 		private DbCommand auhj => this.odbcCommand7;
-		private DbCommand auho = new System.Data.Odbc.OdbcCommand();
+		// .6's ShowLastNumbers reads a list of numbers through auho on ConnectionStd and fills no
+		// parameter: odbcCommand12, the last command InitializeCommands sets up, whose one parameter
+		// (a date a year back) it fills itself.
+		private DbCommand auho => this.odbcCommand12;
 		private TextBox auqt = new TextBox();
 		private TextBox auqu = new TextBox();
 		private bool aurg;
@@ -215,7 +231,12 @@ namespace LorveNia
 		private TextBox auoh = new TextBox();
 		private GridHitInfo aurh;
 		private TextBox aulb = new TextBox();
-		private DbCommand auhb = new System.Data.Odbc.OdbcCommand();
-		private DbCommand auhc = new System.Data.Odbc.OdbcCommand();
+		// .7's ListBoxLoad reads the record list through auhb (edit) or auhc on ConnectionDb and fills
+		// no parameter: the Load's generic commands on ConnectionDb, created after cmdSelect in this
+		// order and given their text without parameters by InitializeCommands. In the short names'
+		// order auha..auhc (the Load's three, the first piece's dbCommand1..3) come just before
+		// auhd..auho (odbcCommand1..12) and auhp (the reader).
+		private DbCommand auhb => this.cmdCustomer;
+		private DbCommand auhc => this.cmdCustomerList;
 	}
 }
