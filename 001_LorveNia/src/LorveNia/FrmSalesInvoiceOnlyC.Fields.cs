@@ -106,7 +106,10 @@ namespace LorveNia
 		private DateTimePicker auno = new DateTimePicker();
 		private bool auid;
 		private DataView auhu = new DataView();
-		private double auiv;
+		// The short names follow the first piece's member order: flag1..flag12 are auhz..auik,
+		// formHeight, formWidth, index auil..auin, amount1..7 auio..auiu, factor auiv, text1 auiw.
+		// The exchange rate auiv is the first piece's factor, which starts at 1.
+		private double auiv { get { return this.factor; } set { this.factor = value; } }
 		private TextBox auqm = new TextBox();
 		private bool auia;
 		private GridControl auod = new GridControl();
@@ -143,8 +146,9 @@ namespace LorveNia
 		// stamp (odbcCommand7's id again) and an int; by the member order too (auhn is odbcCommand11).
 		private DbCommand auhn => this.odbcCommand11;
 		private GridView auoe = new GridView();
-		private int auim;
-		private int auil;
+		// The form's design size, which the constructor keeps as formWidth and formHeight.
+		private int auim => this.formWidth;
+		private int auil => this.formHeight;
 		private Popup auhx;
 		private GridView auph = new GridView();
 		private CodePopupGrid auhw = new CodePopupGrid();
@@ -222,7 +226,8 @@ namespace LorveNia
 		private TextBox auqt = new TextBox();
 		private TextBox auqu = new TextBox();
 		private bool aurg;
-		private bool auik;
+		// The Enter handler's forced layout reset: the first piece's flag12, which starts true.
+		private bool auik => this.flag12;
 		private TextBox aula = new TextBox();
 		private TextBox auly = new TextBox();
 		private TextBox auql = new TextBox();
