@@ -94,7 +94,10 @@ namespace LorveNia
 		private ArrayList aujm = new ArrayList();
 		private ArrayList aujn = new ArrayList();
 		private ButtonEdit auqv = new ButtonEdit();
-		private bool aurd;
+		// DataChanged's guard: the first piece's isEscaping, which ProcessCmdKey raises while Escape
+		// moves the focus (in the member order comboBox10, pictureBox1, comboBox11, isEscaping are
+		// aura, aurb, aurc, aurd).
+		private bool aurd => this.isEscaping;
 		private bool auif;
 		private bool auib;
 		private bool auhz;
