@@ -27,8 +27,9 @@ namespace LorveNia
 		// asqy = 64), and each command takes there exactly the parameters its step fills (the header's
 		// insert asqg = 46 and update aspy = 38, the ledger lines' asqc = 42 and asqd = 43, the balance
 		// rows' asqm = 52, asqk = 50 and asql = 51, ...); asqi = 48 has the text and parameter of
-		// FrmBankPayRecRT's delete of a voucher's ledger lines (awhr). Joined only where the uses'
-		// parameters agree (asqj and aspu, used with other names, are left).
+		// FrmBankPayRecRT's delete of a voucher's ledger lines (awhr). Joined where the uses'
+		// parameters agree in number and kind (asqj and aspu below, whose steps fill them under other
+		// names).
 		private OdbcCommand odbcSelectCommand38 = new OdbcCommand();
 		private OdbcCommand odbcSelectCommand46 = new OdbcCommand();
 		private OdbcCommand aspy { get => odbcSelectCommand38; set => odbcSelectCommand38 = value; }
@@ -63,7 +64,10 @@ namespace LorveNia
 		private ArrayList asvc = new ArrayList();
 		private ArrayList asuv = new ArrayList();
 		private LookUpEdit atha = new LookUpEdit();
-		private ComboBox asvv = new ComboBox();
+		// The screen's main tab control: its index picks the toolbar colour, the status count, the grid
+		// layouts and the print data of the shown tab (.4, .5, .10), and it is the first control after
+		// the lists in the member order, where FrmBankPayRecRT's main TabControl awli is.
+		private TabControl asvv = new TabControl();
 		private OdbcCommand odbcSelectCommand42 = new OdbcCommand();
 		private ComboBox cboReport = new ComboBox();
 		private DataRowView drThis;
@@ -76,7 +80,11 @@ namespace LorveNia
 		private GridView atea = new GridView();
 		private OdbcCommand aspl = new OdbcCommand();
 		private bool mbAdd;
-		private OdbcCommand asqj = new OdbcCommand();
+		// The bank-detail load by document number and the two voucher types: 49 by the numbering, with
+		// the same three parameters (42904, 592936, 592928) as FrmBankPayRecRT's awhs, which its
+		// LoadDocument fills the same way (number, type, type) for BankDetail and BankDetail1; .4 and
+		// .10 fill them under another version's names, where BuildConnection names them by hidden ids.
+		private OdbcCommand asqj { get => odbcSelectCommand49; set => odbcSelectCommand49 = value; }
 		private ArrayList asuu = new ArrayList();
 		private bool asto;
 		private ComboBox asze = new ComboBox();
@@ -282,11 +290,16 @@ namespace LorveNia
 		private string sControlCode;
 		private string sImportExport;
 		private OdbcCommand asqh = new OdbcCommand();
-		private OdbcCommand asqr = new OdbcCommand();
-		private OdbcCommand asqo = new OdbcCommand();
-		private OdbcCommand asqp = new OdbcCommand();
-		private OdbcCommand asqq = new OdbcCommand();
-		private OdbcCommand asrb = new OdbcCommand();
+		// RefreshGLMast's five commands are the ones .3's BuildConnection sets up with the from and to
+		// dates (17551, 17541) alone, by the numbering (asqo = 54, asqp = 55, asqq = 56, asqr = 57,
+		// asrb = 67): the header, detail and ledger loads follow FrmBankPayRecRT's LoadBankReport
+		// (awhz, awhx, awhy: BankR, BankDetailR, GLMastR), and 55 and 56, which both load GLMastR,
+		// share their text but for one column.
+		private OdbcCommand asqr { get => odbcSelectCommand57; set => odbcSelectCommand57 = value; }
+		private OdbcCommand asqo { get => odbcSelectCommand54; set => odbcSelectCommand54 = value; }
+		private OdbcCommand asqp { get => odbcSelectCommand55; set => odbcSelectCommand55 = value; }
+		private OdbcCommand asqq { get => odbcSelectCommand56; set => odbcSelectCommand56 = value; }
+		private OdbcCommand asrb { get => odbcSelectCommand67; set => odbcSelectCommand67 = value; }
 		private string atia;
 		private ComboBox cbAccount = new ComboBox();
 		private ComboBox cbPayReportName = new ComboBox();
@@ -314,7 +327,9 @@ namespace LorveNia
 		private Color asur;
 		private DevExpress.XtraTab.XtraTabPage xtraTabPage3 = new DevExpress.XtraTab.XtraTabPage();
 		private DataView asxs = new DataView();
-		private OdbcCommand aspu = new OdbcCommand();
+		// The payer's name by its code: 34 by the numbering, whose one NVarChar(15) parameter (42904)
+		// is the one value .4 fills (under another version's name) before reading the name.
+		private OdbcCommand aspu { get => odbcSelectCommand34; set => odbcSelectCommand34 = value; }
 		private DialogResult asut;
 		private OdbcCommand asqy { get => odbcSelectCommand64; set => odbcSelectCommand64 = value; }
 		private double asub;

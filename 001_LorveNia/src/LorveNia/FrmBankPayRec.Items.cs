@@ -42,6 +42,11 @@ namespace LorveNia
 		private FlowLayoutPanel pnlItems = new FlowLayoutPanel();
 		private Panel pnlGrids = new Panel();
 		private DevExpress.XtraTab.XtraTabPage pageEntry = new DevExpress.XtraTab.XtraTabPage();
+		// atdv is the voucher tab's inner tab control: the check of the voucher (checkFields) and the
+		// load of a document (.4) switch between its first two pages; no file gives the second page's
+		// controls.
+		private DevExpress.XtraTab.XtraTabPage pageEntry2 = new DevExpress.XtraTab.XtraTabPage();
+		private TabPage pageVoucher = new TabPage();
 
 		public FrmBankPayRec()
 		{
@@ -64,7 +69,7 @@ namespace LorveNia
 			pnlItems.Dock = DockStyle.Top;
 			pnlItems.AutoSize = true;
 			pnlItems.Controls.AddRange(new Control[] {
-				atgt, aswi, aswr, aswq, txtFind, comboBox12, atha, asvv, cboReport, asxh, asxe, cbDueJournal, asze, 
+				atgt, aswi, aswr, aswq, txtFind, comboBox12, atha, cboReport, asxh, asxe, cbDueJournal, asze, 
 				textCheckNo, txt_ref, aswo, asyu, athc, dtpfDate, cbReportName, dtpChequeDate, aszs, aszr, athd, aswj, 
 				tabControl2, btnSelectFile, aswm, aswd, aswe, asxj, athe, atei, atgq, cboControl, chkDoNotPost, asxo, asxv, 
 				atho, asws, cboReportName, txtRecievAVA, txtCashDiscountAVA, txtGST, aswl, ataj, athk, atfl, athb, aszv, 
@@ -90,9 +95,14 @@ namespace LorveNia
 			pnlGrids.Controls.Add(tcShow);
 			pageEntry.Controls.Add(pnlGrids);
 			pageEntry.Controls.Add(pnlItems);
-			atdv.TabPages.AddRange(new TabPage[] { pageEntry, xtraTabPage1, xtraTabPage2 });
+			atdv.TabPages.AddRange(new TabPage[] { pageEntry, pageEntry2 });
 			atdv.Dock = DockStyle.Fill;
-			Controls.Add(atdv);
+			pageVoucher.Controls.Add(atdv);
+			// The main tabs: the voucher, then the two report tabs whose viewers the toolbar's Excel step
+			// exports as tabs 1 and 2 (xtraTabPage1's rv1, xtraTabPage2's reportViewer2).
+			asvv.TabPages.AddRange(new TabPage[] { pageVoucher, xtraTabPage1, xtraTabPage2 });
+			asvv.Dock = DockStyle.Fill;
+			Controls.Add(asvv);
 			ClientSize = new System.Drawing.Size(900, 600);
 			Name = "FrmBankPayRec";
 			backFormColor = BackColor;
@@ -105,6 +115,11 @@ namespace LorveNia
 			MouseMove += FrmBankPayRec_MouseMove;
 			MouseClick += FrmBankPayRec_MouseClick;
 			atdv.SelectedPageChanged += tabControl_SelectedPageChanged;
+			// A change of the main tab sets the toolbar and status count of the shown tab (RefreshTabControl,
+			// as FrmBankPayRecRT's awli runs its tabControl_SelectedIndexChanged) and loads the report
+			// tab's lists (RefreshCurrentTab, which reads the main tab's index).
+			asvv.SelectedIndexChanged += RefreshTabControl;
+			asvv.SelectedIndexChanged += RefreshCurrentTab;
 			comboBox12.SelectedIndexChanged += comboBox12_SelectedIndexChanged;
 			cbAccount.SelectedIndexChanged += ComboAccount_SelectedIndexChanged;
 			cbAccount.MouseClick += cbAccount_MouseClick;

@@ -78,12 +78,21 @@ namespace LorveNia
 		private void AddBalanceCalculationSE(bool refresh) { if (refresh) atke(); }
 		private void refreshBalanceCalcuationSE2() { atke(); }
 		private void UpdateDatagridSum() { atke(); }
-		private void UpdateGLList() { RefreshGLMast(); }
+		/// <summary>LoadBatch ends by updating the voucher's ledger-line list: atku's reload of GLTran into
+		/// asxz for the current voucher of asxx, the list whose vouchers carry the id LoadBatch takes. Not
+		/// RefreshGLMast, the first report tab's date-range load that .5 itself names (LoadHistoryList).
+		/// atku sits in .9's order where FrmBankPayRecRT's awua, its voucher's GLTran reload, sits
+		/// (after the ledger-line builders atks/atkt ~ awty/awtz, before the amount formatter atkv ~ awub).</summary>
+		private void UpdateGLList() { atku(); }
 		/// <summary>The second report tab's lists: the purchase or sales orders and their lines in the
 		/// tab's date range (.5's RefreshPO), as FrmBankPayRecRT's second report tab has its
 		/// LoadInvoiceReport, whose body RefreshPO repeats on this screen's commands and dates.</summary>
 		private void LoadDetailList() { RefreshPO(); }
-		private void LoadHistoryList() { RefreshGrid(); }
+		/// <summary>The first report tab's lists: the bank vouchers, their details and ledger rows in the
+		/// tab's date range (.5's RefreshGLMast), as FrmBankPayRecRT's first report tab has its
+		/// LoadBankReport (BankR, BankDetailR, GLMastR on the from and to dates), which RefreshGLMast
+		/// repeats beside RefreshPO as LoadBankReport stands beside LoadInvoiceReport.</summary>
+		private void LoadHistoryList() { RefreshGLMast(); }
 		// Left without work: the screen's grid views (atap, atbc, atbl, ... atea) are created without
 		// columns (no piece adds any; ataz, atbj, ateg and atee are declared only and added to no view),
 		// so there is no column whose visibility could be set; the one grid with columns, the cheque
