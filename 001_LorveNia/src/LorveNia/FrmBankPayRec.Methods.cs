@@ -78,11 +78,12 @@ namespace LorveNia
 		private void AddBalanceCalculationSE(bool refresh) { if (refresh) atke(); }
 		private void refreshBalanceCalcuationSE2() { atke(); }
 		private void UpdateDatagridSum() { atke(); }
-		/// <summary>LoadBatch ends by updating the voucher's ledger-line list: atku's reload of GLTran into
-		/// asxz for the current voucher of asxx, the list whose vouchers carry the id LoadBatch takes. Not
-		/// RefreshGLMast, the first report tab's date-range load that .5 itself names (LoadHistoryList).
-		/// atku sits in .9's order where FrmBankPayRecRT's awua, its voucher's GLTran reload, sits
-		/// (after the ledger-line builders atks/atkt ~ awty/awtz, before the amount formatter atkv ~ awub).</summary>
+		/// <summary>LoadBatch (which nothing calls) ends by updating the GL list: taken as atku, the reload of
+		/// the ledger lines (GLTran, shown by asxz) of the current voucher of asxx. atku sits in .9's order
+		/// where FrmBankPayRecRT's awua, its voucher's GLTran reload, sits (after the ledger-line builders
+		/// atks/atkt ~ awty/awtz, before the amount formatter atkv ~ awub). Not RefreshGLMast, the first
+		/// report tab's date-range load of the report tables (LoadHistoryList), which loads nothing of a
+		/// voucher. A weaker join: atku keys on asxx's current row, not on LoadBatch's voucher id.</summary>
 		private void UpdateGLList() { atku(); }
 		/// <summary>The second report tab's lists: the purchase or sales orders and their lines in the
 		/// tab's date range (.5's RefreshPO), as FrmBankPayRecRT's second report tab has its
