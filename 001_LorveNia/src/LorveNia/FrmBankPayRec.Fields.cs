@@ -69,7 +69,10 @@ namespace LorveNia
 		// the lists in the member order, where FrmBankPayRecRT's main TabControl awli is.
 		private TabControl asvv = new TabControl();
 		private OdbcCommand odbcSelectCommand42 = new OdbcCommand();
-		private ComboBox cboReport = new ComboBox();
+		// The toolbar piece (_Event) picks its print, preview, Excel and attach by this index: 0 the
+		// voucher (when it has lines), 1 and 2 the report viewers of xtraTabPage1 and xtraTabPage2, 3 the
+		// viewers of tcShow, as .10's print step picks by asvv's index 0 and 3: the main tab control.
+		private TabControl cboReport { get => asvv; set => asvv = value; }
 		private DataRowView drThis;
 		private DataView asxb = new DataView();
 		private ComboBox asxh = new ComboBox();
@@ -148,7 +151,10 @@ namespace LorveNia
 		private bool gbValidate;
 		private OdbcCommand asps = new OdbcCommand();
 		private Label aswj = new Label();
-		private ComboBox tabControl2 = new ComboBox();
+		// The main tab control under the name FrmBankPayRecRT's first-commit designer gives its own
+		// (a TabControl tabControl2): .11 hides it while the window is resized and reads its index as
+		// the shown tab.
+		private TabControl tabControl2 { get => asvv; set => asvv = value; }
 		private Label btnSelectFile = new Label();
 		private ArrayList asve = new ArrayList();
 		private ArrayList asuw = new ArrayList();

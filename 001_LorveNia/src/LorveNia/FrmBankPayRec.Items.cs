@@ -69,9 +69,9 @@ namespace LorveNia
 			pnlItems.Dock = DockStyle.Top;
 			pnlItems.AutoSize = true;
 			pnlItems.Controls.AddRange(new Control[] {
-				atgt, aswi, aswr, aswq, txtFind, comboBox12, atha, cboReport, asxh, asxe, cbDueJournal, asze, 
+				atgt, aswi, aswr, aswq, txtFind, comboBox12, atha, asxh, asxe, cbDueJournal, asze, 
 				textCheckNo, txt_ref, aswo, asyu, athc, dtpfDate, cbReportName, dtpChequeDate, aszs, aszr, athd, aswj, 
-				tabControl2, btnSelectFile, aswm, aswd, aswe, asxj, athe, atei, atgq, cboControl, chkDoNotPost, asxo, asxv, 
+				btnSelectFile, aswm, aswd, aswe, asxj, athe, atei, atgq, cboControl, chkDoNotPost, asxo, asxv, 
 				atho, asws, cboReportName, txtRecievAVA, txtCashDiscountAVA, txtGST, aswl, ataj, athk, atfl, athb, aszv, 
 				asyd, txtCredit, txtDueAmount, atge, asxm, aswx, aswz, atgu, atgx, atgw, atgv, asxa, asxw, asxt, atfm, asyk, 
 				cboLocation, cbAccount, cbPayReportName, aszw, asxi, aswa, aswf, aswg, aszq, 
