@@ -78,12 +78,22 @@ namespace LorveNia
 		private void AddBalanceCalculationSE(bool refresh) { if (refresh) atke(); }
 		private void refreshBalanceCalcuationSE2() { atke(); }
 		private void UpdateDatagridSum() { atke(); }
-		private void UpdateGLList() { RefreshGLMast(); }
+		/// <summary>LoadBatch (which nothing calls) ends by updating the GL list: taken as atku, the reload of
+		/// the ledger lines (GLTran, shown by asxz) of the current voucher of asxx. atku sits in .9's order
+		/// where FrmBankPayRecRT's awua, its voucher's GLTran reload, sits (after the ledger-line builders
+		/// atks/atkt ~ awty/awtz, before the amount formatter atkv ~ awub). Not RefreshGLMast, the first
+		/// report tab's date-range load of the report tables (LoadHistoryList), which loads nothing of a
+		/// voucher. A weaker join: atku keys on asxx's current row, not on LoadBatch's voucher id.</summary>
+		private void UpdateGLList() { atku(); }
 		/// <summary>The second report tab's lists: the purchase or sales orders and their lines in the
 		/// tab's date range (.5's RefreshPO), as FrmBankPayRecRT's second report tab has its
 		/// LoadInvoiceReport, whose body RefreshPO repeats on this screen's commands and dates.</summary>
 		private void LoadDetailList() { RefreshPO(); }
-		private void LoadHistoryList() { RefreshGrid(); }
+		/// <summary>The first report tab's lists: the bank vouchers, their details and ledger rows in the
+		/// tab's date range (.5's RefreshGLMast), as FrmBankPayRecRT's first report tab has its
+		/// LoadBankReport (BankR, BankDetailR, GLMastR on the from and to dates), which RefreshGLMast
+		/// repeats beside RefreshPO as LoadBankReport stands beside LoadInvoiceReport.</summary>
+		private void LoadHistoryList() { RefreshGLMast(); }
 		// Left without work: the screen's grid views (atap, atbc, atbl, ... atea) are created without
 		// columns (no piece adds any; ataz, atbj, ateg and atee are declared only and added to no view),
 		// so there is no column whose visibility could be set; the one grid with columns, the cheque
