@@ -356,8 +356,8 @@ namespace LorveNia
             }
             catch (Exception x)
             {
-                // Errors are shown through nvm and not rethrown. The caller carries on unless nig
-                // was cleared elsewhere.
+                // Errors go to nvm (Rollback_Transaction), which clears nig, rolls back and shows
+                // them; they are not rethrown.
                 nvm(x.Message);
             }
         }

@@ -12,7 +12,8 @@ namespace LorveNia
         private bool IsCanceled;
         private bool IsConfirming;
         private bool IsFirst;
-        private bool IsSavingToSP;
+        // The .4 piece's name of the save's go-on flag, which the other pieces call nig.
+        private bool IsSavingToSP { get { return this.nig; } set { this.nig = value; } }
         private bool IsViewOnly;
         private GeneralPurpose LorveNiaMessageBox = new GeneralPurpose();
         private System.Data.Odbc.OdbcCommand OdbcCommand1 = new System.Data.Odbc.OdbcCommand();
@@ -90,14 +91,16 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand cmdCloseLinkedOrder = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand cmdInsertOrderItem = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand cmdSelectAccountBalance = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand cmdSelectItemsLocal = new System.Data.Odbc.OdbcCommand();
+        // The seven commands .4's stock steps enlist in the save's transaction are the seven that
+        // .6's Stock/FirstCostDiff and .7's UpdatePO run without enlisting them (UpdatePO enlists ngi).
+        private System.Data.Odbc.OdbcCommand cmdSelectItemsLocal { get { return this.ngf; } }
         private System.Data.Odbc.OdbcCommand cmdSelectOrderItemQty = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand cmdSelectStockCard = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand cmdStockIn = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand cmdStockInInstantQty = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand cmdStockInServing = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand cmdStockOut = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand cmdStockOutServing = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand cmdSelectStockCard { get { return this.ngh; } }
+        private System.Data.Odbc.OdbcCommand cmdStockIn { get { return this.ngn; } }
+        private System.Data.Odbc.OdbcCommand cmdStockInInstantQty { get { return this.ngj; } }
+        private System.Data.Odbc.OdbcCommand cmdStockInServing { get { return this.ngq; } }
+        private System.Data.Odbc.OdbcCommand cmdStockOut { get { return this.ngg; } }
+        private System.Data.Odbc.OdbcCommand cmdStockOutServing { get { return this.ngp; } }
         private System.Data.Odbc.OdbcCommand cmdUpdateAccountBalance = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand cmdUpdateCondition = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand cmdUpdateCreditNote = new System.Data.Odbc.OdbcCommand();
@@ -128,35 +131,38 @@ namespace LorveNia
         private int md_Width;
         private System.Data.Odbc.OdbcCommand nfx = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand nfy = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand nfz = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand nga = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand ngb = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand ngf = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand ngg = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand ngh = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand ngi = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand ngj = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand ngk = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand ngl = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand ngm = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand ngn = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand ngp = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand ngq = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand ngu = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand ngv = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand ngx = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand ngz = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand nha = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand nhb = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand nhc = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand nhf = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand nhg = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand nhi = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand nhj = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand nhm = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand nhn = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand nho = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand nhu = new System.Data.Odbc.OdbcCommand();
+        // The short command names of .5, .6 and .7 are the OdbcCommandN that .3's ntn sets up, in their
+        // declaration order (nfz = OdbcCommand5, ...): each step fills the parameters ntn gives the
+        // command (ngg the type-dependent list of OdbcCommand12, nhi/nhj the three of 40/41, ...).
+        private System.Data.Odbc.OdbcCommand nfz { get { return this.OdbcCommand5; } }
+        private System.Data.Odbc.OdbcCommand nga { get { return this.OdbcCommand6; } }
+        private System.Data.Odbc.OdbcCommand ngb { get { return this.OdbcCommand7; } }
+        private System.Data.Odbc.OdbcCommand ngf { get { return this.OdbcCommand11; } }
+        private System.Data.Odbc.OdbcCommand ngg { get { return this.OdbcCommand12; } }
+        private System.Data.Odbc.OdbcCommand ngh { get { return this.OdbcCommand13; } }
+        private System.Data.Odbc.OdbcCommand ngi { get { return this.OdbcCommand14; } }
+        private System.Data.Odbc.OdbcCommand ngj { get { return this.OdbcCommand15; } }
+        private System.Data.Odbc.OdbcCommand ngk { get { return this.OdbcCommand16; } }
+        private System.Data.Odbc.OdbcCommand ngl { get { return this.OdbcCommand17; } }
+        private System.Data.Odbc.OdbcCommand ngm { get { return this.OdbcCommand18; } }
+        private System.Data.Odbc.OdbcCommand ngn { get { return this.OdbcCommand19; } }
+        private System.Data.Odbc.OdbcCommand ngp { get { return this.OdbcCommand21; } }
+        private System.Data.Odbc.OdbcCommand ngq { get { return this.OdbcCommand22; } }
+        private System.Data.Odbc.OdbcCommand ngu { get { return this.OdbcCommand26; } }
+        private System.Data.Odbc.OdbcCommand ngv { get { return this.OdbcCommand27; } }
+        private System.Data.Odbc.OdbcCommand ngx { get { return this.OdbcCommand29; } }
+        private System.Data.Odbc.OdbcCommand ngz { get { return this.OdbcCommand31; } }
+        private System.Data.Odbc.OdbcCommand nha { get { return this.OdbcCommand32; } }
+        private System.Data.Odbc.OdbcCommand nhb { get { return this.OdbcCommand33; } }
+        private System.Data.Odbc.OdbcCommand nhc { get { return this.OdbcCommand34; } }
+        private System.Data.Odbc.OdbcCommand nhf { get { return this.OdbcCommand37; } }
+        private System.Data.Odbc.OdbcCommand nhg { get { return this.OdbcCommand38; } }
+        private System.Data.Odbc.OdbcCommand nhi { get { return this.OdbcCommand40; } }
+        private System.Data.Odbc.OdbcCommand nhj { get { return this.OdbcCommand41; } }
+        private System.Data.Odbc.OdbcCommand nhm { get { return this.OdbcCommand44; } }
+        private System.Data.Odbc.OdbcCommand nhn { get { return this.OdbcCommand45; } }
+        private System.Data.Odbc.OdbcCommand nho { get { return this.OdbcCommand46; } }
+        private System.Data.Odbc.OdbcCommand nhu { get { return this.OdbcCommand52; } }
         private System.Data.Odbc.OdbcDataReader nhv;
         private System.Windows.Forms.ToolTip nhw = new System.Windows.Forms.ToolTip();
         private LorveNia.LorveNiaEnum.RefreshToolbarText nhx;

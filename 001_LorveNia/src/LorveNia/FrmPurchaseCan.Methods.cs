@@ -50,10 +50,9 @@ namespace LorveNia
             }
         }
 
-        private void nvm(string message)
-        {
-            MessageBox.Show(message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-        }
+        // nvm is .7's Rollback_Transaction (the short names follow the pieces' member order: nty is
+        // .5's first method, nut .6's first, nvm the seventeenth of .7), which .6's catches call.
+        private void nvm(string message) { this.Rollback_Transaction(message); }
 
         private void MessageCommitTransection(string message)
         {
@@ -107,7 +106,9 @@ namespace LorveNia
         private void nvp(string documentNo) { this.ShowMainPanel(); }
         private void ntp() { this.ShowMainPanel(); }
         private void nua() { this.NewTransaction(); }
-        private void ntq() { this.SaveLedger(); }
+        // ntq is FrmPurchaseCAN.4's FormUpdate, the save (.4's ten methods are nto..ntx, between .3's ntn
+        // and .5's nty), as FrmSalesInvoiceCan's CheckSaveChanges saves through multibatchsave.
+        private void ntq() { this.FormUpdate(); }
         private void nur() { this.ShowSearchPanel(); }
 
         // Runs cmd in the open transaction with the given values in the order of its parameters;
@@ -145,20 +146,29 @@ namespace LorveNia
         private void Confirm_Update() { this.IsConfirming = false; }
         private void MovingNext_First() { if (this.tCANView.Count > 0) this.BindingContext[this.tCANView].Position = 0; }
         private void Insert_tSales_OrderItems() { this.RunRows(this.cmdInsertOrderItem, this.aCANItemsView); }
-        private void Update_Invoice() { this.RunRows(this.cmdUpdateCreditNote, this.creditNoteView); }
-        private void Update_Invoice2() { this.RunRows(this.cmdUpdateCreditNoteItem, this.creditNoteView); }
-        private void Update_stock_Card() { this.UpdateStockOut(); }
+        // The save's accounting step (run when FrmMain.pbIsUpdateAC), on the new path and on the edit
+        // path: .7's ledger reversal, over the document's orders and over the one document.
+        private void Update_Invoice() { this.SaveLedger(); }
+        private void Update_Invoice2() { this.SaveLedger1(); }
+        // The stock-card steps of the new and the edit path (FormUpdate has already run UpdateStockOut or
+        // UpdateStockOutEdit before them) are .8's stock-out by serial: with the balance check on the new path,
+        // with only the serial's presence checked on the edit path (nvt and nvu, which no piece calls by those names).
+        private void Update_stock_Card() { this.UpdateDataOut(); }
         private void UpdateInventory(string orderId, string documentNo) { this.RunStep(this.cmdUpdateOrderItemQty, orderId, documentNo); }
-        private void UpdateInventoryEdit() { this.UpdateStockOutEdit(); }
+        private void UpdateInventoryEdit() { this.UpdateDataOut_Back(); }
         private void UpdateTable_aiv_invoice() { this.RunRows(this.cmdUpdateLinkedOrder, this.linkedOrdersView); }
         private void UpdateTable_aiv_invoice2() { this.RunRows(this.cmdCloseLinkedOrder, this.linkedOrdersView); }
         private void Update_tSales_Order_Series() { this.RunRows(this.cmdUpdateAccountBalance, this.tCANView); }
         private void UpdateTemp() { this.RunRows(this.UpdateCommand_Temp, this.tCANView); }
         private void UpdateTempItems() { this.RunRows(this.UpdateCommand_Temp, this.aCANItemsView); }
-        private void UpdateStockCard(double altQuantity, double quantity, double price, string itemNo, string itemType) { this.RunStep(this.cmdStockOut, altQuantity, quantity, price, itemNo, itemType); }
-        private void UpdateStockCardEdit(double quantity, double altQuantity, double price, string itemNo) { this.RunStep(this.cmdStockIn, quantity, altQuantity, price, itemNo); }
-        private void UpdateStockCardReserved(double quantity, double altQuantity, string itemNo, string itemType, int stockId) { this.RunStep(this.cmdStockOutServing, quantity, altQuantity, itemNo, itemType, stockId); }
-        private void UpdateStockQuantity(double quantity, double altQuantity, string unit, string itemNo) { this.RunStep(this.cmdStockInInstantQty, quantity, altQuantity, unit, itemNo); }
+        // .4's stock steps are .6's and .7's under their word names (same parameter lists): the new
+        // path's FirstCostDiff and lot Stock fill OdbcCommand12's list that ntn gives for every type but
+        // 2, the edit path's Stock the one it gives for type 2; UpdatePO reads OdbcCommand13 by item
+        // and location, as UpdateStockOut passes them.
+        private void UpdateStockCard(double quantity, double altQuantity, double price, string itemNo, string itemType) { this.FirstCostDiff(quantity, altQuantity, price, itemNo, itemType); }
+        private void UpdateStockCardEdit(double quantity, double altQuantity, double price, string itemNo) { this.Stock(quantity, altQuantity, price, itemNo); }
+        private void UpdateStockCardReserved(double quantity, double altQuantity, string itemNo, string itemType, int stockId) { this.Stock(quantity, altQuantity, itemNo, itemType, stockId); }
+        private void UpdateStockQuantity(double quantity, double altQuantity, string location, string itemNo) { this.UpdatePO(quantity, altQuantity, location, itemNo); }
 
         // Takes the current document row off the list. No file holds a statement that deletes the
         // stored document, so the deletion is not written to the database.
