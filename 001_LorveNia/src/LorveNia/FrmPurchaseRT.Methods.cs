@@ -117,10 +117,15 @@ namespace LorveNia
         private void Calculation() { RefreshData(); }
         private void RefreshTotal() { Summary(); }
         private void EditValue() { CalculateTotals(); }
+        // Process's print data by tab and choice: DSFull (tab 0, every document) .9's PrintData_Fill; DSNotFull
+        // (tab 0, the document on screen) .8's Query_Trn_Current; DSPartial (another tab, the document chosen
+        // in aatg) .8's Query_Trn_Detail; the two fill aatv's PurchaseR/PurchaseDetailR, which Process hands
+        // to the report. DataFull (another tab, report on aasi) is .8's SendDocument, which fills aasi for the
+        // document chosen in aatg, as DataNotFull does for tab 0's documents.
         private void DSFull() { PrintData_Fill(); }
-        private void DSNotFull() { PrintData_Fill(); }
-        private void DSPartial() { PrintData_Fill(); }
-        private void DataFull() { DataNotFull(); }
+        private void DSNotFull() { Query_Trn_Current(); }
+        private void DSPartial() { Query_Trn_Detail(); }
+        private void DataFull() { SendDocument(); }
         private void Amend_toTable() { AmendToTable(); }
         private void Save_Click(object sender, System.EventArgs e) { SaveRecord(); }
         private LorveNiaEnum.RefreshToolbarText iToolbarText => aamk;
