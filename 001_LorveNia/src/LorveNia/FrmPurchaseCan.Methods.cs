@@ -101,15 +101,17 @@ namespace LorveNia
     {
         private void nug(string documentNo) { this.LoadPurchase(documentNo); }
         private void nuh(string poNo) { this.LoadPurchaseOrder(poNo); }
-        private void nwb(string documentNo) { this.ListInventory(documentNo); }
-        private void nvo(string documentNo) { this.RefreshGL(documentNo); }
-        private void nvp(string documentNo) { this.ShowMainPanel(); }
-        private void ntp() { this.ShowMainPanel(); }
-        private void nua() { this.NewTransaction(); }
+        // By the same member order: nwb is .8's GetInventoryExpenseDetail, nvo .7's ListInventory, nvp .7's
+        // RefreshGL, ntp .4's Confirm, nua .5's ClearForm, nur .5's ShowMainPanel.
+        private void nwb(string documentNo) { this.GetInventoryExpenseDetail(documentNo); }
+        private void nvo(string documentNo) { this.ListInventory(documentNo); }
+        private void nvp(string documentNo) { this.RefreshGL(documentNo); }
+        private void ntp() { this.Confirm(); }
+        private void nua() { this.ClearForm(); }
         // ntq is FrmPurchaseCAN.4's FormUpdate, the save (.4's ten methods are nto..ntx, between .3's ntn
         // and .5's nty), as FrmSalesInvoiceCan's CheckSaveChanges saves through multibatchsave.
         private void ntq() { this.FormUpdate(); }
-        private void nur() { this.ShowSearchPanel(); }
+        private void nur() { this.ShowMainPanel(); }
 
         // Runs cmd in the open transaction with the given values in the order of its parameters;
         // a failure rolls the save back and stops the later steps.
