@@ -85,8 +85,11 @@ namespace LorveNia
         private System.Windows.Forms.TextBox cbUnit2 = new System.Windows.Forms.TextBox();
         private System.Data.Odbc.OdbcCommand cmDOPrintList = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand cmSelectIESub = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand cmSiO = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand cmUpDO = new System.Data.Odbc.OdbcCommand();
+        // .8's serial balance read and stock-out update are the two commands ntn sets up one after the other
+        // and no other piece runs: OdbcCommand36 (item first, then three codes) and OdbcCommand35 (two
+        // quantities and the row's number, its text chosen by the document type as .8's new and edit steps).
+        private System.Data.Odbc.OdbcCommand cmSiO { get { return this.OdbcCommand36; } }
+        private System.Data.Odbc.OdbcCommand cmUpDO { get { return this.OdbcCommand35; } }
         private System.Windows.Forms.ComboBox cmbStatus = new System.Windows.Forms.ComboBox();
         private System.Data.Odbc.OdbcCommand cmdCloseLinkedOrder = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand cmdInsertOrderItem = new System.Data.Odbc.OdbcCommand();
@@ -123,7 +126,8 @@ namespace LorveNia
         private System.Data.DataView dvViewExp = new System.Data.DataView();
         private DevExpress.XtraGrid.GridControl grIESub = new DevExpress.XtraGrid.GridControl();
         private DevExpress.XtraGrid.GridControl grdItems = new DevExpress.XtraGrid.GridControl();
-        private bool iAdd;
+        // .8's name of the save's go-on flag (nig): its writes run only while it is set, its failures clear it.
+        private bool iAdd { get { return this.nig; } set { this.nig = value; } }
         private System.Data.DataView itemSearchView = new System.Data.DataView();
         private System.Windows.Forms.TextBox lbStock = new System.Windows.Forms.TextBox();
         private System.Data.DataView linkedOrdersView = new System.Data.DataView();
