@@ -3,7 +3,9 @@ namespace LorveNia
 {
     public partial class FrmPurchaseCan
     {
-        private int AccountPeriod;
+        // .4's name of the save's period number, which .7's UpdateTransactionAmount reads as nin (its dQty column),
+        // as FrmSalesInvoiceCan's save keeps GetAccountPeriod in mmi for its balance column.
+        private int AccountPeriod { get { return this.nin; } set { this.nin = value; } }
         private System.Windows.Forms.Label ConfirmText = new System.Windows.Forms.Label();
         private GeneralPurpose GP = new GeneralPurpose();
         private System.Data.Odbc.OdbcCommand InUpdateCommand = new System.Data.Odbc.OdbcCommand();
@@ -68,14 +70,16 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand OdbcCommand9 = new System.Data.Odbc.OdbcCommand();
         private GeneralPurpose OdbcCommandGroup = new GeneralPurpose();
         private System.Data.Odbc.OdbcDataReader OdbcReader;
-        private string OrderID;
+        // The document amount FormUpdate stores in the header's column 97854, a Double in ntn's OdbcCommand2.
+        private double OrderID;
         private LorveNia.LorveNiaEnum.RefreshToolbarText RefreshText;
         private System.Windows.Forms.DialogResult ResDel;
         private System.Windows.Forms.TextBox TxtBCRate = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.DateTimePicker TxtOrderDate = new System.Windows.Forms.DateTimePicker();
         private System.Windows.Forms.TextBox TxtOrderNo = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.DateTimePicker TxtReceiveDate = new System.Windows.Forms.DateTimePicker();
-        private System.Data.Odbc.OdbcCommand UpdateCommand_Temp = new System.Data.Odbc.OdbcCommand();
+        // FormUpdate fills 17979, 49854 and 40268 of it: ntn's OdbcCommand45 (nhn), which .7's UpdatePurchaseOrderMain runs.
+        private System.Data.Odbc.OdbcCommand UpdateCommand_Temp { get { return this.nhn; } }
         private System.Data.DataView aCANItemsView = new System.Data.DataView();
         private System.Windows.Forms.TextBox cbCodec = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox cbCodec2 = new System.Windows.Forms.TextBox();
@@ -425,7 +429,7 @@ namespace LorveNia
         private double pdPassedBaseQty;
         private string pddesCAN;
         private int pnCommandType;
-        private string pszLastOrderID;
+        private double pszLastOrderID;
         private string pszRecordedBy;
         private string pszReferenceNo;
         private DevExpress.XtraEditors.SplitContainerControl spcContainer = new DevExpress.XtraEditors.SplitContainerControl();

@@ -156,13 +156,18 @@ namespace LorveNia
         // UpdateStockOutEdit before them) are .8's stock-out by serial: with the balance check on the new path,
         // with only the serial's presence checked on the edit path (nvt and nvu, which no piece calls by those names).
         private void Update_stock_Card() { this.UpdateDataOut(); }
-        private void UpdateInventory(string orderId, string documentNo) { this.RunStep(this.cmdUpdateOrderItemQty, orderId, documentNo); }
+        // The supplier's balance by the document amount: .7's UpdateTransactionAmount, at the place and with the
+        // shape of FrmSalesInvoiceCan's mww(amount, account) (three balances, the period's column, by voucher id).
+        private void UpdateInventory(double amount, string account) { this.UpdateTransactionAmount(amount, account); }
         private void UpdateInventoryEdit() { this.UpdateDataOut_Back(); }
         private void UpdateTable_aiv_invoice() { this.RunRows(this.cmdUpdateLinkedOrder, this.linkedOrdersView); }
-        private void UpdateTable_aiv_invoice2() { this.RunRows(this.cmdCloseLinkedOrder, this.linkedOrdersView); }
+        // FrmSalesInvoiceCan's save runs here UpdateInventoryDocs, or ApplyDeliveryQtyToSalesDetail and
+        // UpdateSalesDetailQty, before its mlj: their twins in .7 are UpdatePurchaseOrderMain, DeletePOSub and
+        // UpdateRetunedQty, before UpdateCommand_Temp.
+        private void UpdateTable_aiv_invoice2() { this.UpdatePurchaseOrderMain(); }
         private void Update_tSales_Order_Series() { this.RunRows(this.cmdUpdateAccountBalance, this.tCANView); }
-        private void UpdateTemp() { this.RunRows(this.UpdateCommand_Temp, this.tCANView); }
-        private void UpdateTempItems() { this.RunRows(this.UpdateCommand_Temp, this.aCANItemsView); }
+        private void UpdateTemp() { this.DeletePOSub(); }
+        private void UpdateTempItems() { this.UpdateRetunedQty(); }
         // .4's stock steps are .6's and .7's under their word names (same parameter lists): the new
         // path's FirstCostDiff and lot Stock fill OdbcCommand12's list that ntn gives for every type but
         // 2, the edit path's Stock the one it gives for type 2; UpdatePO reads OdbcCommand13 by item
