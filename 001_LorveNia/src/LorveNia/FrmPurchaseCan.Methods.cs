@@ -113,59 +113,33 @@ namespace LorveNia
         private void ntq() { this.FormUpdate(); }
         private void nur() { this.ShowMainPanel(); }
 
-        // Runs cmd in the open transaction with the given values in the order of its parameters;
-        // a failure rolls the save back and stops the later steps.
-        private void RunStep(OdbcCommand cmd, params object[] values)
-        {
-            if (!this.IsSavingToSP) return;
-            try
-            {
-                cmd.Connection = FrmMain.ConnectionStd;
-                cmd.Transaction = FrmMain.pTransaction;
-                for (int i = 0; i < values.Length && i < cmd.Parameters.Count; i++) cmd.Parameters[i].Value = values[i] ?? DBNull.Value;
-                cmd.ExecuteNonQuery();
-            }
-            catch (Exception ex) { this.RollbackTransaction(ex.Message); }
-        }
-
-        // Runs cmd once for every row of view, each parameter taking the row's column of its name.
-        private void RunRows(OdbcCommand cmd, DataView view)
-        {
-            for (int i = 0; i < view.Count && this.IsSavingToSP; i++)
-            {
-                object[] values = new object[cmd.Parameters.Count];
-                for (int p = 0; p < values.Length; p++)
-                {
-                    string col = cmd.Parameters[p].ParameterName.TrimStart('@', '?');
-                    values[p] = view.Table != null && view.Table.Columns.Contains(col) ? view[i][col] : cmd.Parameters[p].Value;
-                }
-                this.RunStep(cmd, values);
-            }
-        }
-
         private void BeginUpdate() { Cursor.Current = Cursors.WaitCursor; }
         private void ClearLocks() { this.aCANItemsView.RowFilter = ""; this.itemSearchView.RowFilter = ""; }
         private void Confirm_Update() { this.IsConfirming = false; }
         private void MovingNext_First() { if (this.tCANView.Count > 0) this.BindingContext[this.tCANView].Position = 0; }
-        private void Insert_tSales_OrderItems() { this.RunRows(this.cmdInsertOrderItem, this.aCANItemsView); }
+        // .8's stock-out by serial is FrmSalesInvoiceCan's DeductStock (the balance check, the message, the
+        // update by the row's number) and its _Back RestoreStock (only the row's presence checked); the twin's
+        // save runs them at these places: third step of the new path and second of the third, second of the edit path.
+        private void Insert_tSales_OrderItems() { this.UpdateDataOut(); }
         // The save's accounting step (run when FrmMain.pbIsUpdateAC), on the new path and on the edit
         // path: .7's ledger reversal, over the document's orders and over the one document.
         private void Update_Invoice() { this.SaveLedger(); }
         private void Update_Invoice2() { this.SaveLedger1(); }
-        // The stock-card steps of the new and the edit path (FormUpdate has already run UpdateStockOut or
-        // UpdateStockOutEdit before them) are .8's stock-out by serial: with the balance check on the new path,
-        // with only the serial's presence checked on the edit path (nvt and nvu, which no piece calls by those names).
-        private void Update_stock_Card() { this.UpdateDataOut(); }
+        // The stock card of the document (the InventoryCS rows ListInventory loads into nnz) is stamped by .7's
+        // UpdateSerialNo; FormUpdate has already moved the stock itself (UpdateStockOut) before this step.
+        private void Update_stock_Card() { this.UpdateSerialNo(); }
         // The supplier's balance by the document amount: .7's UpdateTransactionAmount, at the place and with the
         // shape of FrmSalesInvoiceCan's mww(amount, account) (three balances, the period's column, by voucher id).
         private void UpdateInventory(double amount, string account) { this.UpdateTransactionAmount(amount, account); }
         private void UpdateInventoryEdit() { this.UpdateDataOut_Back(); }
-        private void UpdateTable_aiv_invoice() { this.RunRows(this.cmdUpdateLinkedOrder, this.linkedOrdersView); }
+        // After the balance step the twin runs mwx and mwy, declared right after mww as .7 declares
+        // UpdateCancelTransaction and UpdateCoreLcation right after UpdateTransactionAmount.
+        private void UpdateTable_aiv_invoice() { this.UpdateCancelTransaction(); }
         // FrmSalesInvoiceCan's save runs here UpdateInventoryDocs, or ApplyDeliveryQtyToSalesDetail and
         // UpdateSalesDetailQty, before its mlj: their twins in .7 are UpdatePurchaseOrderMain, DeletePOSub and
         // UpdateRetunedQty, before UpdateCommand_Temp.
         private void UpdateTable_aiv_invoice2() { this.UpdatePurchaseOrderMain(); }
-        private void Update_tSales_Order_Series() { this.RunRows(this.cmdUpdateAccountBalance, this.tCANView); }
+        private void Update_tSales_Order_Series() { this.UpdateCoreLcation(); }
         private void UpdateTemp() { this.DeletePOSub(); }
         private void UpdateTempItems() { this.UpdateRetunedQty(); }
         // .4's stock steps are .6's and .7's under their word names (same parameter lists): the new
