@@ -50,10 +50,9 @@ namespace LorveNia
             }
         }
 
-        private void nvm(string message)
-        {
-            MessageBox.Show(message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-        }
+        // nvm is .7's Rollback_Transaction (the short names follow the pieces' member order: nty is
+        // .5's first method, nut .6's first, nvm the seventeenth of .7), which .6's catches call.
+        private void nvm(string message) { this.Rollback_Transaction(message); }
 
         private void MessageCommitTransection(string message)
         {
@@ -102,63 +101,55 @@ namespace LorveNia
     {
         private void nug(string documentNo) { this.LoadPurchase(documentNo); }
         private void nuh(string poNo) { this.LoadPurchaseOrder(poNo); }
-        private void nwb(string documentNo) { this.ListInventory(documentNo); }
-        private void nvo(string documentNo) { this.RefreshGL(documentNo); }
-        private void nvp(string documentNo) { this.ShowMainPanel(); }
-        private void ntp() { this.ShowMainPanel(); }
-        private void nua() { this.NewTransaction(); }
-        private void ntq() { this.SaveLedger(); }
-        private void nur() { this.ShowSearchPanel(); }
-
-        // Runs cmd in the open transaction with the given values in the order of its parameters;
-        // a failure rolls the save back and stops the later steps.
-        private void RunStep(OdbcCommand cmd, params object[] values)
-        {
-            if (!this.IsSavingToSP) return;
-            try
-            {
-                cmd.Connection = FrmMain.ConnectionStd;
-                cmd.Transaction = FrmMain.pTransaction;
-                for (int i = 0; i < values.Length && i < cmd.Parameters.Count; i++) cmd.Parameters[i].Value = values[i] ?? DBNull.Value;
-                cmd.ExecuteNonQuery();
-            }
-            catch (Exception ex) { this.RollbackTransaction(ex.Message); }
-        }
-
-        // Runs cmd once for every row of view, each parameter taking the row's column of its name.
-        private void RunRows(OdbcCommand cmd, DataView view)
-        {
-            for (int i = 0; i < view.Count && this.IsSavingToSP; i++)
-            {
-                object[] values = new object[cmd.Parameters.Count];
-                for (int p = 0; p < values.Length; p++)
-                {
-                    string col = cmd.Parameters[p].ParameterName.TrimStart('@', '?');
-                    values[p] = view.Table != null && view.Table.Columns.Contains(col) ? view[i][col] : cmd.Parameters[p].Value;
-                }
-                this.RunStep(cmd, values);
-            }
-        }
+        // By the same member order: nwb is .8's GetInventoryExpenseDetail, nvo .7's ListInventory, nvp .7's
+        // RefreshGL, ntp .4's Confirm, nua .5's ClearForm, nur .5's ShowMainPanel.
+        private void nwb(string documentNo) { this.GetInventoryExpenseDetail(documentNo); }
+        private void nvo(string documentNo) { this.ListInventory(documentNo); }
+        private void nvp(string documentNo) { this.RefreshGL(documentNo); }
+        private void ntp() { this.Confirm(); }
+        private void nua() { this.ClearForm(); }
+        // ntq is FrmPurchaseCAN.4's FormUpdate, the save (.4's ten methods are nto..ntx, between .3's ntn
+        // and .5's nty), as FrmSalesInvoiceCan's CheckSaveChanges saves through multibatchsave.
+        private void ntq() { this.FormUpdate(); }
+        private void nur() { this.ShowMainPanel(); }
 
         private void BeginUpdate() { Cursor.Current = Cursors.WaitCursor; }
         private void ClearLocks() { this.aCANItemsView.RowFilter = ""; this.itemSearchView.RowFilter = ""; }
         private void Confirm_Update() { this.IsConfirming = false; }
         private void MovingNext_First() { if (this.tCANView.Count > 0) this.BindingContext[this.tCANView].Position = 0; }
-        private void Insert_tSales_OrderItems() { this.RunRows(this.cmdInsertOrderItem, this.aCANItemsView); }
-        private void Update_Invoice() { this.RunRows(this.cmdUpdateCreditNote, this.creditNoteView); }
-        private void Update_Invoice2() { this.RunRows(this.cmdUpdateCreditNoteItem, this.creditNoteView); }
-        private void Update_stock_Card() { this.UpdateStockOut(); }
-        private void UpdateInventory(string orderId, string documentNo) { this.RunStep(this.cmdUpdateOrderItemQty, orderId, documentNo); }
-        private void UpdateInventoryEdit() { this.UpdateStockOutEdit(); }
-        private void UpdateTable_aiv_invoice() { this.RunRows(this.cmdUpdateLinkedOrder, this.linkedOrdersView); }
-        private void UpdateTable_aiv_invoice2() { this.RunRows(this.cmdCloseLinkedOrder, this.linkedOrdersView); }
-        private void Update_tSales_Order_Series() { this.RunRows(this.cmdUpdateAccountBalance, this.tCANView); }
-        private void UpdateTemp() { this.RunRows(this.UpdateCommand_Temp, this.tCANView); }
-        private void UpdateTempItems() { this.RunRows(this.UpdateCommand_Temp, this.aCANItemsView); }
-        private void UpdateStockCard(double altQuantity, double quantity, double price, string itemNo, string itemType) { this.RunStep(this.cmdStockOut, altQuantity, quantity, price, itemNo, itemType); }
-        private void UpdateStockCardEdit(double quantity, double altQuantity, double price, string itemNo) { this.RunStep(this.cmdStockIn, quantity, altQuantity, price, itemNo); }
-        private void UpdateStockCardReserved(double quantity, double altQuantity, string itemNo, string itemType, int stockId) { this.RunStep(this.cmdStockOutServing, quantity, altQuantity, itemNo, itemType, stockId); }
-        private void UpdateStockQuantity(double quantity, double altQuantity, string unit, string itemNo) { this.RunStep(this.cmdStockInInstantQty, quantity, altQuantity, unit, itemNo); }
+        // .8's stock-out by serial is FrmSalesInvoiceCan's DeductStock (the balance check, the message, the
+        // update by the row's number) and its _Back RestoreStock (only the row's presence checked); the twin's
+        // save runs them at these places: third step of the new path and second of the third, second of the edit path.
+        private void Insert_tSales_OrderItems() { this.UpdateDataOut(); }
+        // The save's accounting step (run when FrmMain.pbIsUpdateAC), on the new path and on the edit
+        // path: .7's ledger reversal, over the document's orders and over the one document.
+        private void Update_Invoice() { this.SaveLedger(); }
+        private void Update_Invoice2() { this.SaveLedger1(); }
+        // The stock card of the document (the InventoryCS rows ListInventory loads into nnz) is stamped by .7's
+        // UpdateSerialNo; FormUpdate has already moved the stock itself (UpdateStockOut) before this step.
+        private void Update_stock_Card() { this.UpdateSerialNo(); }
+        // The supplier's balance by the document amount: .7's UpdateTransactionAmount, at the place and with the
+        // shape of FrmSalesInvoiceCan's mww(amount, account) (three balances, the period's column, by voucher id).
+        private void UpdateInventory(double amount, string account) { this.UpdateTransactionAmount(amount, account); }
+        private void UpdateInventoryEdit() { this.UpdateDataOut_Back(); }
+        // After the balance step the twin runs mwx and mwy, declared right after mww as .7 declares
+        // UpdateCancelTransaction and UpdateCoreLcation right after UpdateTransactionAmount.
+        private void UpdateTable_aiv_invoice() { this.UpdateCancelTransaction(); }
+        // FrmSalesInvoiceCan's save runs here UpdateInventoryDocs, or ApplyDeliveryQtyToSalesDetail and
+        // UpdateSalesDetailQty, before its mlj: their twins in .7 are UpdatePurchaseOrderMain, DeletePOSub and
+        // UpdateRetunedQty, before UpdateCommand_Temp.
+        private void UpdateTable_aiv_invoice2() { this.UpdatePurchaseOrderMain(); }
+        private void Update_tSales_Order_Series() { this.UpdateCoreLcation(); }
+        private void UpdateTemp() { this.DeletePOSub(); }
+        private void UpdateTempItems() { this.UpdateRetunedQty(); }
+        // .4's stock steps are .6's and .7's under their word names (same parameter lists): the new
+        // path's FirstCostDiff and lot Stock fill OdbcCommand12's list that ntn gives for every type but
+        // 2, the edit path's Stock the one it gives for type 2; UpdatePO reads OdbcCommand13 by item
+        // and location, as UpdateStockOut passes them.
+        private void UpdateStockCard(double quantity, double altQuantity, double price, string itemNo, string itemType) { this.FirstCostDiff(quantity, altQuantity, price, itemNo, itemType); }
+        private void UpdateStockCardEdit(double quantity, double altQuantity, double price, string itemNo) { this.Stock(quantity, altQuantity, price, itemNo); }
+        private void UpdateStockCardReserved(double quantity, double altQuantity, string itemNo, string itemType, int stockId) { this.Stock(quantity, altQuantity, itemNo, itemType, stockId); }
+        private void UpdateStockQuantity(double quantity, double altQuantity, string location, string itemNo) { this.UpdatePO(quantity, altQuantity, location, itemNo); }
 
         // Takes the current document row off the list. No file holds a statement that deletes the
         // stored document, so the deletion is not written to the database.
