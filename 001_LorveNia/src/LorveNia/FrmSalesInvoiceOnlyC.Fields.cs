@@ -20,6 +20,23 @@ namespace LorveNia
 
 	public partial class FrmSalesInvoiceOnlyC
 	{
+		// The short-named controls, views and data sets are the first piece's members at the same place
+		// in its member order (type checked at each step): auhu view, auhw popupGrid (its ee, eh, eg, ek),
+		// auhx popup, auhy generalPurpose; aukw tabControl (Escape's tab), aula comboBox1, aulb label1 (the
+		// number caption 48654, as .2 sets it), aulf textBox1; aulh..aulj, auln dataView1..3, dataView6
+		// around aulm dsInventory1 (dataView2 and dataView3, whose positions the constructor follows, are
+		// the record list and the customer list); aulo checkBox2. The eleven boxes .6's Enter step
+		// deselects (aula, aulx, auly, aumi, aumj, aunb, aunf, aung, auql, aura, aurc) are comboBox1..11 in
+		// order; between them one group box has no short name (the text boxes aulq..aulw are textBox2..8,
+		// aumg, aumh textBox16, 17; a text box in a group box's place would make aulq or aumg a group box).
+		// aumj comboBox5 (.2 gives it the accounts), auna..aunb dataView7, comboBox6, aune textBox19,
+		// aunf, aung comboBox7, 8, auni listBox1, aunj button1, aunl textBox20, aunm..auno
+		// dateTimePicker1..3, aunr..aunt dataView9, dsInventoryR1, dataView10. auod, auoe gridControl1,
+		// gridView1, auoh its gridColumn3, auph gridView2; auqi checkBox3, auql comboBox9, auqm textBox21;
+		// back from auqv buttonEdit1: auqp, auqq gridColumn29, 30, auqt, auqu toolStripMenuItem1, 2 (the
+		// last-number and missing-number lists take their text as title); auqw dateTimePicker4, auqy
+		// textBox22, aura comboBox10, aurb pictureBox1, aurc comboBox11. Not joined: aunu..aunx, the total
+		// boxes, fall on label24..28, which .2 gives captions: order and type disagree there.
 		// The main popup of the list is the one the constructor builds.
 		private Popup gridViewMain => this.popup;
 		private ArrayList arlList2 = new ArrayList();
@@ -83,17 +100,17 @@ namespace LorveNia
 		private bool resizePending;
 		private ArrayList detailList = new ArrayList();
 		private TextBox txtExchangeRate = new TextBox();
-		private DataView auli = new DataView();
+		private DataView auli => this.dataView2;
 		private bool auij;
-		private ComboBox aukw = new ComboBox();
-		private ComboBox aunb = new ComboBox();
+		private TabControl aukw => this.tabControl;
+		private ComboBox aunb => this.comboBox6;
 		private ArrayList aujo = new ArrayList();
 		private string aujk;
-		private GeneralPurpose auhy = new GeneralPurpose();
+		private GeneralPurpose auhy => this.generalPurpose;
 		private DialogResult aujl;
 		private ArrayList aujm = new ArrayList();
 		private ArrayList aujn = new ArrayList();
-		private ButtonEdit auqv = new ButtonEdit();
+		private ButtonEdit auqv => this.buttonEdit1;
 		// DataChanged's guard: the first piece's isEscaping, which ProcessCmdKey raises while Escape
 		// moves the focus (in the member order comboBox10, pictureBox1, comboBox11, isEscaping are
 		// aura, aurb, aurc, aurd).
@@ -103,24 +120,24 @@ namespace LorveNia
 		private bool auhz;
 		private int auin;
 		private bool auic;
-		private TextBox aulf = new TextBox();
+		private TextBox aulf => this.textBox1;
 		private ErrorProvider augw;
-		private ComboBox aulx = new ComboBox();
-		private DateTimePicker auno = new DateTimePicker();
+		private ComboBox aulx => this.comboBox2;
+		private DateTimePicker auno => this.dateTimePicker3;
 		private bool auid;
-		private DataView auhu = new DataView();
+		private DataView auhu => this.view;
 		// The short names follow the first piece's member order: flag1..flag12 are auhz..auik,
 		// formHeight, formWidth, index auil..auin, amount1..7 auio..auiu, factor auiv, text1 auiw.
 		// The exchange rate auiv is the first piece's factor, which starts at 1.
 		private double auiv { get { return this.factor; } set { this.factor = value; } }
-		private TextBox auqm = new TextBox();
+		private TextBox auqm => this.textBox21;
 		private bool auia;
-		private GridControl auod = new GridControl();
+		private GridControl auod => this.gridControl1;
 		private double auiq;
 		private double auio;
 		private double auir;
-		private DateTimePicker aunm = new DateTimePicker();
-		private DateTimePicker auqw = new DateTimePicker();
+		private DateTimePicker aunm => this.dateTimePicker1;
+		private DateTimePicker auqw => this.dateTimePicker4;
 		private string aujj;
 		private double auip;
 		// auhm (.3's InsertDocMaster, 23 named values) and auhi (.6's ledger rows, 12) match no list
@@ -130,7 +147,7 @@ namespace LorveNia
 		// parameters or these names. They stay their own commands, without parameters.
 		private DbCommand auhm = new System.Data.Odbc.OdbcCommand();
 		private bool auig;
-		private TextBox aunl = new TextBox();
+		private TextBox aunl => this.textBox20;
 		private System.Drawing.Color auhs = new System.Drawing.Color();
 		private DbCommand auhi = new System.Data.Odbc.OdbcCommand();
 		private string auiw;
@@ -138,8 +155,8 @@ namespace LorveNia
 		private bool auii;
 		// The screen's toolbar state (set by the load) under the name the save and list steps use.
 		private RefreshToolbarText auhr => this.toolbarState;
-		private DateTimePicker aunn = new DateTimePicker();
-		private TextBox auqy = new TextBox();
+		private DateTimePicker aunn => this.dateTimePicker2;
+		private TextBox auqy => this.textBox22;
 		private DataRowView auhv;
 		private double auis;
 		// .3's line writer (UpdateItemText) fills auhn's seven parameters: the employee, Posted, the
@@ -148,67 +165,67 @@ namespace LorveNia
 		// auhj fills with the employee too), a one-character text, a bit, a text, a double, the time
 		// stamp (odbcCommand7's id again) and an int; by the member order too (auhn is odbcCommand11).
 		private DbCommand auhn => this.odbcCommand11;
-		private GridView auoe = new GridView();
+		private GridView auoe => this.gridView1;
 		// The form's design size, which the constructor keeps as formWidth and formHeight.
 		private int auim => this.formWidth;
 		private int auil => this.formHeight;
-		private Popup auhx;
-		private GridView auph = new GridView();
-		private CodePopupGrid auhw = new CodePopupGrid();
-		private GridColumn auqp = new GridColumn();
-		private GridColumn auqq = new GridColumn();
-		private PictureBox aurb;
+		private Popup auhx => this.popup;
+		private GridView auph => this.gridView2;
+		private PopupDataGridPOSO auhw => this.popupGrid;
+		private GridColumn auqp => this.gridColumn29;
+		private GridColumn auqq => this.gridColumn30;
+		private PictureBox aurb => this.pictureBox1;
 		private TextBox aunx = new TextBox();
 		private TextBox aunw = new TextBox();
 		private TextBox aunv = new TextBox();
 		private TextBox aunu = new TextBox();
-		private ComboBox auni = new ComboBox();
-		private DataView aulj = new DataView();
+		private ListBox auni => this.listBox1;
+		private DataView aulj => this.dataView3;
 		private string auji;
-		private DataView auln = new DataView();
-		private ComboBox aung = new ComboBox();
-		private TextBox aulq = new TextBox();
+		private DataView auln => this.dataView6;
+		private ComboBox aung => this.comboBox8;
+		private TextBox aulq => this.textBox2;
 		private bool auie;
-		private Panel aunj = new Panel();
+		private Button aunj => this.button1;
 		private System.Drawing.Color auht = new System.Drawing.Color();
 		private double auiu;
-		private dsInventory aulm = new dsInventory();
-		private CheckBox aulo = new CheckBox();
+		private dsInventory aulm => this.dsInventory1;
+		private CheckBox aulo => this.checkBox2;
 		// .4's DisplayDetail fills one key of both auhd and auhe and reads the lines on ConnectionStd:
 		// odbcCommand1 and odbcCommand2, the first two commands InitializeCommands sets up, each with
 		// text and one parameter of the same id (a text of 15).
 		private DbCommand auhd => this.odbcCommand1;
 		private DbCommand auhe => this.odbcCommand2;
-		private CheckBox auqi = new CheckBox();
+		private CheckBox auqi => this.checkBox3;
 		private double auit;
 		private string aure;
 		private XtraReport augy;
-		private DataSet auns;
-		private DataView auna = new DataView();
+		private DataSet auns => this.dsInventoryR1;
+		private DataView auna => this.dataView7;
 		private ArrayList auke = new ArrayList();
-		private DataView aulh = new DataView();
+		private DataView aulh => this.dataView1;
 		private ArrayList aujp = new ArrayList();
 		private ArrayList aujx = new ArrayList();
-		private DataView aunr = new DataView();
+		private DataView aunr => this.dataView9;
 		private ArrayList auka = new ArrayList();
 		private ArrayList aukg = new ArrayList();
-		private DataView aunt = new DataView();
+		private DataView aunt => this.dataView10;
 		private bool aurf;
-		private ComboBox aura = new ComboBox();
-		private ComboBox aurc = new ComboBox();
-		private TextBox aune = new TextBox();
-		private TextBox ault = new TextBox();
-		private TextBox aulv = new TextBox();
-		private TextBox aulw = new TextBox();
-		private TextBox aumg = new TextBox();
-		private TextBox aumh = new TextBox();
+		private ComboBox aura => this.comboBox10;
+		private ComboBox aurc => this.comboBox11;
+		private TextBox aune => this.textBox19;
+		private TextBox ault => this.textBox5;
+		private TextBox aulv => this.textBox7;
+		private TextBox aulw => this.textBox8;
+		private TextBox aumg => this.textBox16;
+		private TextBox aumh => this.textBox17;
 		private DbDataReader auhp;
 		private string auix;
 		private string auiz;
 		private string aujc;
 		private string auja;
 		private string aujd;
-		private TextBox aumj = new TextBox();
+		private ComboBox aumj => this.comboBox5;
 		private string auiy;
 		private string aujb;
 		private string aujg;
@@ -226,19 +243,19 @@ namespace LorveNia
 		// parameter: odbcCommand12, the last command InitializeCommands sets up, whose one parameter
 		// (a date a year back) it fills itself.
 		private DbCommand auho => this.odbcCommand12;
-		private TextBox auqt = new TextBox();
-		private TextBox auqu = new TextBox();
+		private ToolStripMenuItem auqt => this.toolStripMenuItem1;
+		private ToolStripMenuItem auqu => this.toolStripMenuItem2;
 		private bool aurg;
 		// The Enter handler's forced layout reset: the first piece's flag12, which starts true.
 		private bool auik => this.flag12;
-		private TextBox aula = new TextBox();
-		private TextBox auly = new TextBox();
-		private TextBox auql = new TextBox();
-		private TextBox aunf = new TextBox();
-		private TextBox aumi = new TextBox();
-		private TextBox auoh = new TextBox();
+		private ComboBox aula => this.comboBox1;
+		private ComboBox auly => this.comboBox3;
+		private ComboBox auql => this.comboBox9;
+		private ComboBox aunf => this.comboBox7;
+		private ComboBox aumi => this.comboBox4;
+		private GridColumn auoh => this.gridColumn3;
 		private GridHitInfo aurh;
-		private TextBox aulb = new TextBox();
+		private Label aulb => this.label1;
 		// .7's ListBoxLoad reads the record list through auhb (edit) or auhc on ConnectionDb and fills
 		// no parameter: the Load's generic commands on ConnectionDb, created after cmdSelect in this
 		// order and given their text without parameters by InitializeCommands. In the short names'

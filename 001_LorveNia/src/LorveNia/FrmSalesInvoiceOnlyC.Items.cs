@@ -1,5 +1,5 @@
-// FrmSalesInvoiceOnlyC's InitializeComponent (no designer piece of it is in any file), the two
-// popup grids its pieces reach, and the methods and handlers its pieces call that no piece holds,
+// FrmSalesInvoiceOnlyC's InitializeComponent (no designer piece of it is in any file), the detail
+// popup grid its pieces reach, and the methods and handlers its pieces call that no piece holds,
 // written from their callers or joined to the pieces' members of the same work. Steps whose work
 // is in no file do nothing (listed in the README).
 namespace LorveNia
@@ -32,26 +32,6 @@ namespace LorveNia
 				this.Controls.Add(this.gridControl);
 			}
 		}
-
-		/// <summary>A popup grid of codes (ee, eh) with a search box (ek).</summary>
-		private class CodePopupGrid : UserControl
-		{
-			internal GridControl gridControl1 = new GridControl();
-			internal GridView eg = new GridView();
-			internal GridColumn ee = new GridColumn(), eh = new GridColumn();
-			internal TextBox ek = new TextBox();
-
-			public CodePopupGrid()
-			{
-				this.gridControl1.Dock = DockStyle.Fill;
-				this.gridControl1.MainView = this.eg;
-				this.eg.Columns.AddRange(new GridColumn[] { ee, eh });
-				this.ek.Dock = DockStyle.Top;
-				this.Controls.Add(this.gridControl1);
-				this.Controls.Add(this.ek);
-			}
-		}
-
 
 		/// <summary>Creates the controls and components the pieces declare, in a plain layout: the tab
 		/// pages in their tab controls, each grid with a view, the other controls in a scrolling panel.</summary>
@@ -331,7 +311,6 @@ namespace LorveNia
 			this.ClientSize = new System.Drawing.Size(900, 600);
 			this.Name = "FrmSalesInvoiceOnlyC";
 			this.ResumeLayout(false);
-			this.auhx = new Popup(this.auhw);
 			this.Load += new System.EventHandler(this.FrmSalesInvoiceOnlyC_Load);
 			this.Activated += new System.EventHandler(this.FrmSalesInvoiceOnlyC_Activated);
 			this.ResizeBegin += new System.EventHandler(this.FrmSalesInvoiceOnlyC_ResizeBegin);
