@@ -411,11 +411,9 @@ namespace LorveNia
 			}
 		}
 		private void auro() { this.DataChanged(); }
-		// Still empty: F5 in the remark box while the panel aunj shows. FrmSalesInvoiceOnly's key handler
-		// of the same shape (fnCode_KeyDown) goes there to its map page (GotoMapPageDetail, while pnlMap
-		// shows), which no file holds either; the new number is a button's step in both screens
-		// (AddButtonClick there, OnNewClick and NewInvoice here). This screen has no map page: aunj is an
-		// empty panel.
+		// Still empty: F5 in the remark box while aunj (the first piece's button1) shows.
+		// FrmSalesInvoiceOnly's key handler of the same shape (fnCode_KeyDown) goes there to its map page
+		// (GotoMapPageDetail, while pnlMap shows), which no file holds either.
 		private void autw() { }
 		private void autm() { this.FillDescriptionFooter(); }
 		private void autl() { this.FillDescriptionRows(); }
@@ -424,10 +422,12 @@ namespace LorveNia
 		private void auus(bool value) { this.DisplayDetail(this.auqv.Text); }
 		private void aurw() { this.ListBoxLoad(false); }
 
-		// Left empty: dataView2 and dataView3 are views CreateItems makes with no table, which nothing
-		// binds or moves; no piece or sibling shows a step for their position.
-		private void DataView2_PositionChanged(object sender, System.EventArgs e) { }
-		private void DataView3_PositionChanged(object sender, System.EventArgs e) { }
+		// The constructor follows the positions of dataView2, the record list (auli), and dataView3, the
+		// customer list (aulj): a move shows the record's lines (.4's txtSCode_Validated) and the
+		// customer's details (txtCCode_Validated), each while auid allows it, as FrmSalesInvoiceOnly's
+		// RecordPositionChanged and CARecordPositionChanged do on its record and address lists.
+		private void DataView2_PositionChanged(object sender, System.EventArgs e) { this.txtSCode_Validated(sender, e); }
+		private void DataView3_PositionChanged(object sender, System.EventArgs e) { this.txtCCode_Validated(sender, e); }
 		/// <summary>The popup list: Enter takes the focused row as a double click does, F4 closes the popup (as the other screens' popup lists).</summary>
 		private void PopupGridView_KeyDown(object sender, KeyEventArgs e)
 		{
