@@ -75,15 +75,22 @@ namespace LorveNia
 		private string lookupControl4;
 		private string lookupControl5;
 		private string lookupControl6;
-		private dsCommon dsSales = new dsCommon();
-		private dsInventory dsInventory = new dsInventory();
-		private DataView dvInvoice = new DataView();
+		// The load (.2) fills the tax, last-price, item and customer tables into the data sets the steps
+		// read: the first piece has one dsCommon (dsCommon1) and one dsInventory (dsInventory1, aulm), and
+		// the invoice view whose count the load checks before it moves to a record (ShowInvoice, ausg) is
+		// the record list the move uses (auli, dataView2).
+		private dsCommon dsSales => this.dsCommon1;
+		private dsInventory dsInventory => this.dsInventory1;
+		private DataView dvInvoice => this.dataView2;
 		private RefreshToolbarText toolbarState;
 		private bool isLoaded;
 		private TextBox txtInvoiceNo = new TextBox();
 		private TextBox pnlCover = new TextBox();
-		private System.Drawing.Color formBackColor = new System.Drawing.Color();
-		private System.Drawing.Color checkBoxBackColor = new System.Drawing.Color();
+		// The colours the load keeps (.2: the form's and checkBox1's BackColor) are the first piece's
+		// color1 and color2, which the toolbar step (auhs, .3) and a check box's Leave (auht, .4) put
+		// back: in the member order color1, color2 are auhs, auht.
+		private System.Drawing.Color formBackColor { get { return this.color1; } set { this.color1 = value; } }
+		private System.Drawing.Color checkBoxBackColor { get { return this.color2; } set { this.color2 = value; } }
 		private TabControl tabControl1 = new TabControl();
 		private bool isLoading;
 		private TextBox groupBox3 = new TextBox();
@@ -148,7 +155,7 @@ namespace LorveNia
 		private DbCommand auhm = new System.Data.Odbc.OdbcCommand();
 		private bool auig;
 		private TextBox aunl => this.textBox20;
-		private System.Drawing.Color auhs = new System.Drawing.Color();
+		private System.Drawing.Color auhs => this.color1;
 		private DbCommand auhi = new System.Data.Odbc.OdbcCommand();
 		private string auiw;
 		private bool auih;
@@ -187,7 +194,7 @@ namespace LorveNia
 		private TextBox aulq => this.textBox2;
 		private bool auie;
 		private Button aunj => this.button1;
-		private System.Drawing.Color auht = new System.Drawing.Color();
+		private System.Drawing.Color auht => this.color2;
 		private double auiu;
 		private dsInventory aulm => this.dsInventory1;
 		private CheckBox aulo => this.checkBox2;
