@@ -91,7 +91,9 @@ namespace LorveNia
 		// back: in the member order color1, color2 are auhs, auht.
 		private System.Drawing.Color formBackColor { get { return this.color1; } set { this.color1 = value; } }
 		private System.Drawing.Color checkBoxBackColor { get { return this.color2; } set { this.color2 = value; } }
-		private TabControl tabControl1 = new TabControl();
+		// The load's tab control (.2 turns its pages, and Activated shows it again) is the first piece's
+		// tabControl, aukw, which the resize steps hide and show (.6's Enter, ResizeBegin, unShade).
+		private TabControl tabControl1 => this.tabControl;
 		private bool isLoading;
 		private TextBox groupBox3 = new TextBox();
 		private ToolTip toolTip1 = new ToolTip();
