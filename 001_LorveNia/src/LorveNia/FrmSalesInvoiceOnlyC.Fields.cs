@@ -77,7 +77,7 @@ namespace LorveNia
 		private string lookupControl6;
 		// The load (.2) fills the tax, last-price, item and customer tables into the data sets the steps
 		// read: the first piece has one dsCommon (dsCommon1) and one dsInventory (dsInventory1, aulm), and
-		// the invoice view whose count the load checks before it moves to a record (ShowInvoice, ausg) is
+		// the invoice view whose count the load checks before it moves to a record (ShowInvoice) is
 		// the record list the move uses (auli, dataView2).
 		private dsCommon dsSales => this.dsCommon1;
 		private dsInventory dsInventory => this.dsInventory1;

@@ -337,17 +337,21 @@ namespace LorveNia
 		}
 
 		private void Report_DesignerLoaded(object sender, DevExpress.XtraReports.UserDesigner.DesignerLoadedEventArgs e) { this.XtraReport1_DesignerLoaded(sender, e); }
-		/// <summary>At load: the two grids (auoe, auph) take value as their cells' editability; this
-		/// screen only shows invoices, so the load makes them read-only, as FrmSalesInvoiceOnly makes
-		/// its detail views (tbViewSalesDetail, tbViewSalesDetailExt) read-only.</summary>
-		private void SetEditable(bool value)
+		/// <summary>At load, after the reference tables and before the count of the record list is
+		/// checked: the record list is read (.7's ListBoxLoad, auus in the short names' order, which
+		/// opens and closes ConnectionDb itself, as it must here after the load has closed it), where
+		/// FrmSalesInvoiceOnly's Load reads its Sales list.</summary>
+		private void SetEditable(bool value) { this.ListBoxLoad(value); }
+		/// <summary>At the load with records: moves to the record named number, by the key the record
+		/// lookup uses (GridViewOpen), as FrmSalesInvoiceOnly (navigateTo) and FrmSalesInvoiceC (ard) do there.</summary>
+		private void ShowInvoice(string number)
 		{
-			this.auoe.OptionsBehavior.Editable = value;
-			this.auph.OptionsBehavior.Editable = value;
+			int position = FrmMain.GetRecordPosition(this.auli, FrmMain.strTableNameSales, number);
+			if (position != -1)
+			{
+				this.BindingContext[this.auli].Position = position;
+			}
 		}
-		/// <summary>At the load with records: the record named number is shown (ausg, the move by the
-		/// record lookup's key), as FrmSalesInvoiceOnly (navigateTo) and FrmSalesInvoiceC (ard) do there.</summary>
-		private void ShowInvoice(string number) { this.ausg(number); }
 		/// <summary>The shown record's lines and totals are read (.4's DisplayDetail for the number in the
 		/// number box, as its validation handler reads them).</summary>
 		private void ShowDetails() { this.DisplayDetail(this.auqv.Text); }
@@ -375,7 +379,7 @@ namespace LorveNia
 		private void autk() { this.cmbReportView_SelectedIndexChanged(); }
 		// Steps joined to the pieces' members of the same work: the report designer (auum), the totals
 		// (auth) and their home-currency amounts (auti), the ledger posting (autx), a change marking
-		// the record edited (auro), the record list behind the lookup (aurw).
+		// the record edited (auro).
 		private void auum() { this.PreviewReport(); }
 		private void auth() { this.CalcTotalAmount(); }
 		private void auti() { this.CalcTotalAmount1(); }
@@ -384,43 +388,29 @@ namespace LorveNia
 		/// year and the Withholding and Iva of the account's TransBalance row, inside the open
 		/// transaction), the member after ComputeTotals (autx) in .6's order.</summary>
 		private void auty(double amount, string account) { this.AddMiscellaneous(amount, account); }
+		// The short names follow the pieces' member order: .3 aurn ToolBar_Click .. aurw
+		// CheckSaveChanges .. ausf RefreshMessage; .4 ausg DisplayDetail, aush ClearDetail .. autk;
+		// .5 autl FillDescriptionRows .. autt FormatAmounts, autu OnShipToChanged, autv OnNewClick,
+		// autw NewInvoice; .6 autx .. auur; .7 auus ListBoxLoad(bool) .. auvc.
 		/// <summary>The last record was deleted: the shown record's totals and lines are cleared
-		/// (.4's ClearDetail), as a move to a record (ausg) shows them when records remain.</summary>
+		/// (.4's ClearDetail), as the shown record's lines are read (ausg) when records remain.</summary>
 		private void aush() { this.ClearDetail(); }
-		/// <summary>Moves to the record named text, by the key the record lookup uses (GridViewOpen).</summary>
-		private void ausg(string text)
-		{
-			int position = FrmMain.GetRecordPosition(this.auli, FrmMain.strTableNameSales, text);
-			if (position != -1)
-			{
-				this.BindingContext[this.auli].Position = position;
-			}
-		}
-		/// <summary>After a save, a restore and on the list page: the four total boxes (aunx, aunw, aunv,
-		/// aunu) shown again in the currency format the totals are written in (ClearDetail,
-		/// CalcTotalAmount); a box that does not parse shows 0. The same step as
-		/// FrmSalesInvoiceHis.hen and FrmSalesInvoiceCan.mwh, which those screens run at the same
-		/// places.</summary>
-		private void autt()
-		{
-			foreach (Control box in new Control[] { this.aunx, this.aunw, this.aunv, this.aunu })
-			{
-				double value;
-				if (!double.TryParse(box.Text, out value)) value = 0d;
-				box.Text = value.ToString(FrmMain.strCurrFormat);
-			}
-		}
+		/// <summary>The lines and totals of the record named text are read (.4's DisplayDetail).</summary>
+		private void ausg(string text) { this.DisplayDetail(text); }
+		/// <summary>After a save, a restore and on the list page: the amount boxes shown again in their
+		/// number form (.5's FormatAmounts).</summary>
+		private void autt() { this.FormatAmounts(); }
 		private void auro() { this.DataChanged(); }
-		// Still empty: F5 in the remark box while aunj (the first piece's button1) shows.
-		// FrmSalesInvoiceOnly's key handler of the same shape (fnCode_KeyDown) goes there to its map page
-		// (GotoMapPageDetail, while pnlMap shows), which no file holds either.
-		private void autw() { }
+		/// <summary>F5 in the remark box while aunj (button1) shows: a new number (.5's NewInvoice).</summary>
+		private void autw() { this.NewInvoice(); }
 		private void autm() { this.FillDescriptionFooter(); }
 		private void autl() { this.FillDescriptionRows(); }
-		/// <summary>The option box (auqi, value) picks which of the two commands loads the lines
-		/// (.4's DisplayDetail): the shown record's lines are loaded again with it.</summary>
-		private void auus(bool value) { this.DisplayDetail(this.auqv.Text); }
-		private void aurw() { this.ListBoxLoad(false); }
+		/// <summary>The option box (auqi, value) picks which of the two commands reads the record list
+		/// (.7's ListBoxLoad); the option handler then reads the shown record's lines (ausg).</summary>
+		private void auus(bool value) { this.ListBoxLoad(value); }
+		/// <summary>Before the record lookup shows: a changed record is saved or restored after asking
+		/// (.3's CheckSaveChanges), as the toolbar's moves and the closing do.</summary>
+		private void aurw() { this.CheckSaveChanges(); }
 
 		// The constructor follows the positions of dataView2, the record list (auli), and dataView3, the
 		// customer list (aulj): a move shows the record's lines (.4's txtSCode_Validated) and the
