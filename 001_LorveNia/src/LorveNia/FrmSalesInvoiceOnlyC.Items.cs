@@ -211,6 +211,11 @@ namespace LorveNia
 			this.SuspendLayout();
 			this.gridControl1.MainView = this.gridView1;
 			this.gridControl2.MainView = this.gridView2;
+			// The record list (auli) is the table .7's ListBoxLoad clears through it and fills
+			// (dsInventory1.Sales); the lines view (auhu) the one .4's DisplayDetail fills and reads
+			// through it (dsInventory1.SalesDetail), as FrmSalesInvoiceOnly's dvSales, dvSalesDetail.
+			this.dataView2.Table = this.dsInventory1.Sales;
+			this.view.Table = this.dsInventory1.SalesDetail;
 			this.tabControl.TabPages.Add(this.tabPage1);
 			this.tabControl.TabPages.Add(this.tabPage2);
 			this.xtraTabControl1.TabPages.Add(this.xtraTabPage1);
