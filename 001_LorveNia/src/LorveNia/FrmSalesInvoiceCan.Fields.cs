@@ -289,29 +289,19 @@ namespace LorveNia
 		private double mmk;
 		private int mms;
 		private string mmu;
-		private DbCommand mlj = new System.Data.Odbc.OdbcCommand();
 		private int mmq;
 		private DbCommand mkf = new System.Data.Odbc.OdbcCommand();
 		private DbCommand mkh = new System.Data.Odbc.OdbcCommand();
 		private DbCommand mke = new System.Data.Odbc.OdbcCommand();
-		private DbCommand mkd = new System.Data.Odbc.OdbcCommand();
 		private DbCommand mkl = new System.Data.Odbc.OdbcCommand();
 		private DbCommand mko = new System.Data.Odbc.OdbcCommand();
 		private DbCommand mkn = new System.Data.Odbc.OdbcCommand();
 		private bool mmt;
 		private double mmr;
 		private int mmj;
-		private DbCommand mkv = new System.Data.Odbc.OdbcCommand();
 		private DataRowView mlv;
-		private DbCommand mlg = new System.Data.Odbc.OdbcCommand();
 		private bool mmd;
-		private DbCommand mkc = new System.Data.Odbc.OdbcCommand();
-		private DbCommand mln = new System.Data.Odbc.OdbcCommand();
-		private DbCommand mlo = new System.Data.Odbc.OdbcCommand();
-		private DbCommand mkw = new System.Data.Odbc.OdbcCommand();
 		private TextBox mqz = new TextBox();
-		private DbCommand mkt = new System.Data.Odbc.OdbcCommand();
-		private DbCommand mku = new System.Data.Odbc.OdbcCommand();
 		private double mmm;
 		private double mmn;
 		private double mmo;
@@ -320,17 +310,44 @@ namespace LorveNia
 		private TextBox mpi = new TextBox();
 		private TextBox mpk = new TextBox();
 		private TextBox mpl = new TextBox();
-		private DbCommand mjz = new System.Data.Odbc.OdbcCommand();
-		private DbCommand mkz = new System.Data.Odbc.OdbcCommand();
-		private DbCommand mjy = new System.Data.Odbc.OdbcCommand();
-		private DbCommand mli = new System.Data.Odbc.OdbcCommand();
-		private DbCommand mjx = new System.Data.Odbc.OdbcCommand();
-		private DbCommand mlb = new System.Data.Odbc.OdbcCommand();
-		private DbCommand mla = new System.Data.Odbc.OdbcCommand();
-		private DbCommand mld = new System.Data.Odbc.OdbcCommand();
-		private DbCommand mlc = new System.Data.Odbc.OdbcCommand();
-		private DbCommand mll = new System.Data.Odbc.OdbcCommand();
-		private DbCommand mlm = new System.Data.Odbc.OdbcCommand();
+		// The short command names are SetUpCommand's odbcCommandN in the original declaration order
+		// (mjt and mju, then odbcCommand1 = mjv ... odbcCommand10 = mke; one more name between mke and
+		// mkt; odbcCommand24 = mkt ... odbcCommand46 = mlp): each piece fills the parameter list
+		// SetUpCommand gives the command (mjx the location and item of odbcCommand3, mkc the six of 8,
+		// mkt the two or, for type 3, one of 24, mkw the 22 of 27, mkz the three amounts, date and id
+		// of 30, mld the item and three codes of 34, mli the four amounts and id of 39, mll the two
+		// dates of 42, mlj the date SetUpCommand presets on 40 and its key, ...).
+		private DbCommand mjx { get { return this.odbcCommand3; } }
+		private DbCommand mjy { get { return this.odbcCommand4; } }
+		private DbCommand mjz { get { return this.odbcCommand5; } }
+		private DbCommand mkc { get { return this.odbcCommand8; } }
+		private DbCommand mkd { get { return this.odbcCommand9; } }
+		private DbCommand mkt { get { return this.odbcCommand24; } }
+		private DbCommand mku { get { return this.odbcCommand25; } }
+		private DbCommand mkv { get { return this.odbcCommand26; } }
+		private DbCommand mkw { get { return this.odbcCommand27; } }
+		private DbCommand mkz { get { return this.odbcCommand30; } }
+		private DbCommand mla { get { return this.odbcCommand31; } }
+		private DbCommand mlb { get { return this.odbcCommand32; } }
+		private DbCommand mlc { get { return this.odbcCommand33; } }
+		private DbCommand mld { get { return this.odbcCommand34; } }
+		private DbCommand mlg { get { return this.odbcCommand37; } }
+		private DbCommand mli { get { return this.odbcCommand39; } }
+		private DbCommand mlj { get { return this.odbcCommand40; } }
+		private DbCommand mll { get { return this.odbcCommand42; } }
+		private DbCommand mlm { get { return this.odbcCommand43; } }
+		private DbCommand mln { get { return this.odbcCommand44; } }
+		private DbCommand mlo { get { return this.odbcCommand45; } }
+		// Commands the save's steps run that no piece names: odbcCommand28 (mkx: flag, date, id) and 29
+		// (mky: date, id), the shapes of the purchase twin's OdbcCommand29 and 31 (UpdateCancelTransaction,
+		// UpdateCoreLcation); 35 and 36 (mle, mlf: number and two dates), the twin's ledger loaders 40 and
+		// 41 (AddNewLedger); 41 (mlk: employee, flag, date, two codes), the twin's OdbcCommand46
+		// (NewTransaction).
+		private DbCommand mkx { get { return this.odbcCommand28; } }
+		private DbCommand mky { get { return this.odbcCommand29; } }
+		private DbCommand mle { get { return this.odbcCommand35; } }
+		private DbCommand mlf { get { return this.odbcCommand36; } }
+		private DbCommand mlk { get { return this.odbcCommand41; } }
 		private System.Windows.Forms.HelpProvider hlpTxnCanvas;
 		private DevExpress.XtraGrid.Columns.GridColumn StSeBatNoColumn;
 		private DevExpress.XtraGrid.Columns.GridColumn AAcNoIdColumn;
@@ -508,6 +525,8 @@ namespace LorveNia
 		private DevExpress.XtraGrid.Columns.GridColumn AAcColumn;
 		private DevExpress.XtraGrid.Columns.GridColumn AAcdnIdColumn;
 		private DevExpress.XtraGrid.Columns.GridColumn AAcdnIdColumn1;
-		private int iFormType;
+		// SetUpCommand's form type is the screen's mmh (FrmMain.piFormNo, set in SetValue): type 3 looks a
+		// number up by one index (mwb, odbcCommand24's one parameter), types 1 and 2 by two (mwa).
+		private int iFormType { get { return this.mmh; } }
 	}
 }

@@ -197,73 +197,45 @@ namespace LorveNia
 			this.gridColumn46 = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.repositoryItemTextEdit5 = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
 			this.dataView16 = new DataView();
-			this.SetUpPieceCommands();
 		}
 
-		/// <summary>The pieces' commands whose parameters they set by plain names get the shared
-		/// connection and those parameters, in the order the pieces set them and typed from the values
-		/// they take (sizes as SetUpCommand gives a document number, an item, a location, an employee).
-		/// The purchase cancellation's steps of the same work read the same shapes of parameters
-		/// (FrmPurchaseCan's cmDOPrintList dates, nhc and cmSelectIESub the document, cmSiO the stock
-		/// key, cmUpDO the new quantity and key, nha, nhb and nhm values then key). No file gives
-		/// these commands' text, so they run no statement; the commands whose parameter names are
-		/// hidden (mkc, mkv, mkw, mlg, mln, mlo, mlj's save parameters) and mke, whose statements
-		/// differ in their markers from case to case, are left as they are.</summary>
-		private void SetUpPieceCommands()
+		/// <summary>SetUpCommand (run by SetValue where it sets up its commands, as FrmPurchaseCan's set-up
+		/// runs ntn) adds its parameters with no names or other names, while .4 and .5 fill them by
+		/// plain names: each such parameter takes the name its caller fills it by, at the position and
+		/// of the type SetUpCommand gives it (ODBC binds by position; the names only find the
+		/// parameter). The parameters the pieces fill by hidden names (bv.axad: mkc, mkv, mkw, mlg, mlj,
+		/// mln, mlo) keep SetUpCommand's names.</summary>
+		private void LabelPieceParameters()
 		{
-			foreach (DbCommand command in new DbCommand[] { this.mjx, this.mjy, this.mjz, this.mkd, this.mkt, this.mku, this.mkz, this.mla, this.mlb, this.mlc, this.mld, this.mli, this.mlj, this.mll, this.mlm })
+			this.LabelParameters(this.mjx, "LocationID", "InventoryID");
+			this.LabelParameters(this.mjy, "LocationID");
+			this.LabelParameters(this.mjz, "@ANo");
+			this.LabelParameters(this.mkd, "@ASI");
+			// mwb (type 3) looks a number up by one index, mwa (types 1 and 2) by tax number and account.
+			if (this.iFormType == 3)
+				this.LabelParameters(this.mkt, "@AIndex");
+			else
+				this.LabelParameters(this.mkt, "@ATax", "@ANo");
+			this.LabelParameters(this.mku, "@APC");
+			this.LabelParameters(this.mkz, "BalanceQty", "InvoiceQty", "InventoryDocQty", "TimeStamp", "InventoryDocDetailID");
+			// StampInventoryDetails fills no amount (the second parameter).
+			this.LabelParameters(this.mla, "EmployeeID", null, "TimeStamp", "InventoryDocDetailID");
+			this.LabelParameters(this.mlb, "@InventoryID");
+			this.LabelParameters(this.mlc, "@NewStockQty", "InventoryDocDetailID");
+			this.LabelParameters(this.mld, "InventoryID", "WarehouseID", "BatchNo", "UnitID");
+			this.LabelParameters(this.mli, "InventoryDocQty", "@StockQty4", "@StockQtyUnit", "@StockStockQty", "InventoryDocDetailID");
+			this.LabelParameters(this.mll, "@DateFrom", "@DateTo");
+			this.LabelParameters(this.mlm, "@InventoryID");
+		}
+
+		/// <summary>Names the command's parameters in order (null keeps a parameter's name).</summary>
+		private void LabelParameters(DbCommand command, params string[] names)
+		{
+			for (int i = 0; i < names.Length && i < command.Parameters.Count; i++)
 			{
-				command.Connection = FrmMain.ConnectionStd;
+				if (names[i] != null)
+					command.Parameters[i].ParameterName = names[i];
 			}
-			// The document list between two dates (LoadDocumentList).
-			OdbcParameterCollection p = ((OdbcCommand)this.mll).Parameters;
-			p.Add("@DateFrom", OdbcType.DateTime);
-			p.Add("@DateTo", OdbcType.DateTime);
-			// A document's lines: by tax number and account (mwa) or by index (mwb); its header (mku);
-			// its serial lines (mjz); its stock lines (mlb); its serial detail (mlm).
-			p = ((OdbcCommand)this.mkt).Parameters;
-			p.Add("@ATax", OdbcType.NVarChar, 15);
-			p.Add("@ANo", OdbcType.NVarChar, 15);
-			p.Add("@AIndex", OdbcType.NVarChar, 15);
-			((OdbcCommand)this.mku).Parameters.Add("@APC", OdbcType.NVarChar, 15);
-			((OdbcCommand)this.mjz).Parameters.Add("@ANo", OdbcType.NVarChar, 15);
-			((OdbcCommand)this.mlb).Parameters.Add("@InventoryID", OdbcType.NVarChar, 15);
-			((OdbcCommand)this.mlm).Parameters.Add("@InventoryID", OdbcType.NVarChar, 15);
-			// An item's stock row (mwn).
-			((OdbcCommand)this.mkd).Parameters.Add("@ASI", OdbcType.NVarChar, 40);
-			// A delivery's sales lines: of a location and item (mjx), of a location (mjy); a sales
-			// line's balance, invoiced and delivered quantities (mkz) and its stock quantities (mli).
-			p = ((OdbcCommand)this.mjx).Parameters;
-			p.Add("LocationID", OdbcType.NVarChar, 15);
-			p.Add("InventoryID", OdbcType.NVarChar, 40);
-			((OdbcCommand)this.mjy).Parameters.Add("LocationID", OdbcType.NVarChar, 15);
-			p = ((OdbcCommand)this.mkz).Parameters;
-			p.Add("BalanceQty", OdbcType.Double);
-			p.Add("InvoiceQty", OdbcType.Double);
-			p.Add("InventoryDocQty", OdbcType.Double);
-			p.Add("TimeStamp", OdbcType.DateTime);
-			p.Add("InventoryDocDetailID", OdbcType.Int);
-			p = ((OdbcCommand)this.mli).Parameters;
-			p.Add("InventoryDocQty", OdbcType.Double);
-			p.Add("@StockQty4", OdbcType.Double);
-			p.Add("@StockQtyUnit", OdbcType.Double);
-			p.Add("@StockStockQty", OdbcType.Double);
-			p.Add("InventoryDocDetailID", OdbcType.Int);
-			// A document's rows (mlj in UpdateInventoryDocs), its stock lines stamped (mla), a stock
-			// line's quantity looked up (mld) and written (mlc).
-			((OdbcCommand)this.mlj).Parameters.Add("@InventoryDocID", OdbcType.NVarChar, 15);
-			p = ((OdbcCommand)this.mla).Parameters;
-			p.Add("EmployeeID", OdbcType.NVarChar, 10);
-			p.Add("TimeStamp", OdbcType.DateTime);
-			p.Add("InventoryDocDetailID", OdbcType.Int);
-			p = ((OdbcCommand)this.mld).Parameters;
-			p.Add("InventoryID", OdbcType.NVarChar, 40);
-			p.Add("WarehouseID", OdbcType.NVarChar, 15);
-			p.Add("BatchNo", OdbcType.NVarChar, 15);
-			p.Add("UnitID", OdbcType.NVarChar, 15);
-			p = ((OdbcCommand)this.mlc).Parameters;
-			p.Add("@NewStockQty", OdbcType.Double);
-			p.Add("InventoryDocDetailID", OdbcType.Int);
 		}
 
 		// The designer wires the load and activation under these names.
