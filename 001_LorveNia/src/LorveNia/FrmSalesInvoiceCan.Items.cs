@@ -390,23 +390,95 @@ namespace LorveNia
 				}
 			}
 		}
-		// Still empty: the save's steps after the stock steps (mwq under FrmMain.pbIsUpdateAC, mwr and
-		// mwx in an invoice's or a return's cancellation; mwy in every kind). The joins give them data
-		// to act on: the ledger rows' table (mre is dsAccount1, whose GLTran the designer's dvGLTran
-		// shows, as the purchase cancellation's SaveLedger reverses its GLTran rows through nod) and
-		// the document's header and lines (moy, mlu, as its UpdateCancelTransaction and
-		// UpdateCoreLcation stamp nno's current row and nhz's rows). But no command of this screen
-		// can do the work: the five the save enlists and no piece runs (mkf, mkh, mkl, mko, mkn) have
-		// no text and no parameters in any file, SetUpCommand's odbcCommand35 and odbcCommand36 take
-		// the twin's ledger loaders' parameters (a document number, a date range) but their text is
-		// hidden and no piece names them, and the twin's steps run commands of their own (nhi, nhj,
-		// ngl, nhu, ngx, ngz) whose text no file gives either. The schema has no ledger or sales
-		// document table for new statements to write. Written with those commands, the ledger step
-		// would only report that it found no rows, and each writing step would roll the save back.
+		// Still empty: the save's ledger step (mwq, under FrmMain.pbIsUpdateAC), the purchase twin's SaveLedger
+		// (by the short-name order mwq..mwv are SaveLedger, NewTransaction, AddNewLedger, GainLoss, InsertGL,
+		// UpdateGL, without the twin's edit-path copies). Its loaders are SetUpCommand's odbcCommand35 and 36
+		// (mle, mlf: number and two dates, the twin's OdbcCommand40 and 41) into mre's GLTran, but the
+		// reversed rows are written by odbcCommand15, which SetUpCommand gives generalPurpose's insert set-up
+		// under a hidden name (no text, no parameters), and the rows' columns for it are named in no file;
+		// the update by voucher id (the twin's one-Int OdbcCommand52) can't be told among odbcCommand38, 44
+		// and 46. Loaded and reversed rows that no command writes would change nothing.
 		private void mwq() { }
-		private void mwr() { }
-		private void mwx() { }
-		private void mwy() { }
+		/// <summary>After the ledger step the cancellation writes a new transaction row flagged as the
+		/// latest version for the document: the purchase twin's NewTransaction (declared next after
+		/// SaveLedger as mwr after mwq), with SetUpCommand's odbcCommand41 (mlk), whose list is the twin's
+		/// OdbcCommand46's (employee, flag, date, two numbers; the hidden names by the twin's set-up ids).
+		/// The header's number (moy's current row, as the twin reads nno's), else the number box (mon, the
+		/// twin's nle).</summary>
+		private void mwr()
+		{
+			int position = this.BindingContext[this.moy].Position;
+			if (position == -1)
+			{
+				this.mlk.Parameters[bv.axad(42904)].Value = this.mon.Text;
+			}
+			else
+			{
+				this.mlk.Parameters[bv.axad(42904)].Value = this.moy[position][FrmMain.pszANo];
+			}
+			this.mlk.Transaction = FrmMain.pTransaction;
+			this.mlk.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
+			this.mlk.Parameters[bv.axad(305216)].Value = true;
+			this.mlk.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+			this.mlk.Parameters[bv.axad(50172)].Value = this.mon.Text;
+			try
+			{
+				if (this.mmb)
+				{
+					this.mlk.ExecuteNonQuery();
+				}
+			}
+			catch (Exception ex)
+			{
+				this.mxc(ex.Message);
+			}
+		}
+		/// <summary>The document's header row (moy's current row, kept in mlv as SalesMasterAddParaSetting
+		/// keeps it) is flagged and stamped by its voucher id: the purchase twin's UpdateCancelTransaction
+		/// (declared right after its balance step, as mwx after mww), with SetUpCommand's odbcCommand28
+		/// (mkx: flag, date, id; the twin's OdbcCommand29).</summary>
+		private void mwx()
+		{
+			this.mlv = (DataRowView)this.BindingContext[this.moy].Current;
+			this.mkx.Transaction = FrmMain.pTransaction;
+			this.mkx.Parameters[bv.axad(305216)].Value = true;
+			this.mkx.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+			this.mkx.Parameters[bv.axad(36886)].Value = this.mlv[bv.axad(36886)];
+			try
+			{
+				if (this.mmb)
+				{
+					this.mkx.ExecuteNonQuery();
+				}
+			}
+			catch (Exception ex)
+			{
+				this.mxc(ex.Message);
+			}
+		}
+		/// <summary>Each line of the document (mlu) is stamped by its voucher id: the purchase twin's
+		/// UpdateCoreLcation over its lines (nhz), with SetUpCommand's odbcCommand29 (mky: date, id; the
+		/// twin's OdbcCommand31).</summary>
+		private void mwy()
+		{
+			this.mky.Transaction = FrmMain.pTransaction;
+			for (int i = 0; i < this.mlu.Count; i++)
+			{
+				this.mky.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+				this.mky.Parameters[bv.axad(36886)].Value = this.mlu[i][bv.axad(36886)];
+				try
+				{
+					if (this.mmb)
+					{
+						this.mky.ExecuteNonQuery();
+					}
+				}
+				catch (Exception ex)
+				{
+					this.mxc(ex.Message);
+				}
+			}
+		}
 		// The save's steps over the document lines, held by .5 under word names: the documents' rows
 		// (mwz), or for a delivery the quantities spread over the sales lines and their stock (mxa, mxb),
 		// the lines stamped (mxh), the stock taken (mxj) or, for a return, put back (mxi).
