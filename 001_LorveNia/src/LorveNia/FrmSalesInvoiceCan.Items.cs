@@ -502,11 +502,10 @@ namespace LorveNia
 		/// <summary>The document's lines came in: its stock (InventoryCS) and serial lines are loaded
 		/// with the two loaders of .5.</summary>
 		private void mvl() { this.LoadInventoryCS(this.mon.Text); this.LoadInventorySerial(this.mon.Text); }
-		// Still empty: an invoice whose number is found but has no lines to cancel. The purchase
-		// cancellation does the same there (BtnPODChange's nua, NewTransaction): it writes a new
-		// transaction row for the looked-up header (nno's current row; here moy's) with a command
-		// (nho) no file gives text; this screen has no such command, nor the schema a table for it.
-		private void mvu() { }
+		// An invoice whose number is found but has no lines to cancel: the form is cleared (.3's ResetForm),
+		// as the purchase cancellation's number lookup clears its form there (BtnPODChange's nua, ClearForm,
+		// the same body: flag, grid, number box, texts, lines, totals, toolbar).
+		private void mvu() { this.ResetForm(); }
 
 		// The Refresh buttons of the stock, serial and serial-detail pages load their grid's lines of
 		// the shown document again, with the loaders the document's load uses (as the purchase
