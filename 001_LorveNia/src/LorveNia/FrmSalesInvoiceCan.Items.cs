@@ -197,73 +197,45 @@ namespace LorveNia
 			this.gridColumn46 = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.repositoryItemTextEdit5 = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
 			this.dataView16 = new DataView();
-			this.SetUpPieceCommands();
 		}
 
-		/// <summary>The pieces' commands whose parameters they set by plain names get the shared
-		/// connection and those parameters, in the order the pieces set them and typed from the values
-		/// they take (sizes as SetUpCommand gives a document number, an item, a location, an employee).
-		/// The purchase cancellation's steps of the same work read the same shapes of parameters
-		/// (FrmPurchaseCan's cmDOPrintList dates, nhc and cmSelectIESub the document, cmSiO the stock
-		/// key, cmUpDO the new quantity and key, nha, nhb and nhm values then key). No file gives
-		/// these commands' text, so they run no statement; the commands whose parameter names are
-		/// hidden (mkc, mkv, mkw, mlg, mln, mlo, mlj's save parameters) and mke, whose statements
-		/// differ in their markers from case to case, are left as they are.</summary>
-		private void SetUpPieceCommands()
+		/// <summary>SetUpCommand (run by SetValue where it sets up its commands, as FrmPurchaseCan's set-up
+		/// runs ntn) adds its parameters with no names or other names, while .4 and .5 fill them by
+		/// plain names: each such parameter takes the name its caller fills it by, at the position and
+		/// of the type SetUpCommand gives it (ODBC binds by position; the names only find the
+		/// parameter). The parameters the pieces fill by hidden names (bv.axad: mkc, mkv, mkw, mlg, mlj,
+		/// mln, mlo) keep SetUpCommand's names.</summary>
+		private void LabelPieceParameters()
 		{
-			foreach (DbCommand command in new DbCommand[] { this.mjx, this.mjy, this.mjz, this.mkd, this.mkt, this.mku, this.mkz, this.mla, this.mlb, this.mlc, this.mld, this.mli, this.mlj, this.mll, this.mlm })
+			this.LabelParameters(this.mjx, "LocationID", "InventoryID");
+			this.LabelParameters(this.mjy, "LocationID");
+			this.LabelParameters(this.mjz, "@ANo");
+			this.LabelParameters(this.mkd, "@ASI");
+			// mwb (type 3) looks a number up by one index, mwa (types 1 and 2) by tax number and account.
+			if (this.iFormType == 3)
+				this.LabelParameters(this.mkt, "@AIndex");
+			else
+				this.LabelParameters(this.mkt, "@ATax", "@ANo");
+			this.LabelParameters(this.mku, "@APC");
+			this.LabelParameters(this.mkz, "BalanceQty", "InvoiceQty", "InventoryDocQty", "TimeStamp", "InventoryDocDetailID");
+			// StampInventoryDetails fills no amount (the second parameter).
+			this.LabelParameters(this.mla, "EmployeeID", null, "TimeStamp", "InventoryDocDetailID");
+			this.LabelParameters(this.mlb, "@InventoryID");
+			this.LabelParameters(this.mlc, "@NewStockQty", "InventoryDocDetailID");
+			this.LabelParameters(this.mld, "InventoryID", "WarehouseID", "BatchNo", "UnitID");
+			this.LabelParameters(this.mli, "InventoryDocQty", "@StockQty4", "@StockQtyUnit", "@StockStockQty", "InventoryDocDetailID");
+			this.LabelParameters(this.mll, "@DateFrom", "@DateTo");
+			this.LabelParameters(this.mlm, "@InventoryID");
+		}
+
+		/// <summary>Names the command's parameters in order (null keeps a parameter's name).</summary>
+		private void LabelParameters(DbCommand command, params string[] names)
+		{
+			for (int i = 0; i < names.Length && i < command.Parameters.Count; i++)
 			{
-				command.Connection = FrmMain.ConnectionStd;
+				if (names[i] != null)
+					command.Parameters[i].ParameterName = names[i];
 			}
-			// The document list between two dates (LoadDocumentList).
-			OdbcParameterCollection p = ((OdbcCommand)this.mll).Parameters;
-			p.Add("@DateFrom", OdbcType.DateTime);
-			p.Add("@DateTo", OdbcType.DateTime);
-			// A document's lines: by tax number and account (mwa) or by index (mwb); its header (mku);
-			// its serial lines (mjz); its stock lines (mlb); its serial detail (mlm).
-			p = ((OdbcCommand)this.mkt).Parameters;
-			p.Add("@ATax", OdbcType.NVarChar, 15);
-			p.Add("@ANo", OdbcType.NVarChar, 15);
-			p.Add("@AIndex", OdbcType.NVarChar, 15);
-			((OdbcCommand)this.mku).Parameters.Add("@APC", OdbcType.NVarChar, 15);
-			((OdbcCommand)this.mjz).Parameters.Add("@ANo", OdbcType.NVarChar, 15);
-			((OdbcCommand)this.mlb).Parameters.Add("@InventoryID", OdbcType.NVarChar, 15);
-			((OdbcCommand)this.mlm).Parameters.Add("@InventoryID", OdbcType.NVarChar, 15);
-			// An item's stock row (mwn).
-			((OdbcCommand)this.mkd).Parameters.Add("@ASI", OdbcType.NVarChar, 40);
-			// A delivery's sales lines: of a location and item (mjx), of a location (mjy); a sales
-			// line's balance, invoiced and delivered quantities (mkz) and its stock quantities (mli).
-			p = ((OdbcCommand)this.mjx).Parameters;
-			p.Add("LocationID", OdbcType.NVarChar, 15);
-			p.Add("InventoryID", OdbcType.NVarChar, 40);
-			((OdbcCommand)this.mjy).Parameters.Add("LocationID", OdbcType.NVarChar, 15);
-			p = ((OdbcCommand)this.mkz).Parameters;
-			p.Add("BalanceQty", OdbcType.Double);
-			p.Add("InvoiceQty", OdbcType.Double);
-			p.Add("InventoryDocQty", OdbcType.Double);
-			p.Add("TimeStamp", OdbcType.DateTime);
-			p.Add("InventoryDocDetailID", OdbcType.Int);
-			p = ((OdbcCommand)this.mli).Parameters;
-			p.Add("InventoryDocQty", OdbcType.Double);
-			p.Add("@StockQty4", OdbcType.Double);
-			p.Add("@StockQtyUnit", OdbcType.Double);
-			p.Add("@StockStockQty", OdbcType.Double);
-			p.Add("InventoryDocDetailID", OdbcType.Int);
-			// A document's rows (mlj in UpdateInventoryDocs), its stock lines stamped (mla), a stock
-			// line's quantity looked up (mld) and written (mlc).
-			((OdbcCommand)this.mlj).Parameters.Add("@InventoryDocID", OdbcType.NVarChar, 15);
-			p = ((OdbcCommand)this.mla).Parameters;
-			p.Add("EmployeeID", OdbcType.NVarChar, 10);
-			p.Add("TimeStamp", OdbcType.DateTime);
-			p.Add("InventoryDocDetailID", OdbcType.Int);
-			p = ((OdbcCommand)this.mld).Parameters;
-			p.Add("InventoryID", OdbcType.NVarChar, 40);
-			p.Add("WarehouseID", OdbcType.NVarChar, 15);
-			p.Add("BatchNo", OdbcType.NVarChar, 15);
-			p.Add("UnitID", OdbcType.NVarChar, 15);
-			p = ((OdbcCommand)this.mlc).Parameters;
-			p.Add("@NewStockQty", OdbcType.Double);
-			p.Add("InventoryDocDetailID", OdbcType.Int);
 		}
 
 		// The designer wires the load and activation under these names.
@@ -418,23 +390,95 @@ namespace LorveNia
 				}
 			}
 		}
-		// Still empty: the save's steps after the stock steps (mwq under FrmMain.pbIsUpdateAC, mwr and
-		// mwx in an invoice's or a return's cancellation; mwy in every kind). The joins give them data
-		// to act on: the ledger rows' table (mre is dsAccount1, whose GLTran the designer's dvGLTran
-		// shows, as the purchase cancellation's SaveLedger reverses its GLTran rows through nod) and
-		// the document's header and lines (moy, mlu, as its UpdateCancelTransaction and
-		// UpdateCoreLcation stamp nno's current row and nhz's rows). But no command of this screen
-		// can do the work: the five the save enlists and no piece runs (mkf, mkh, mkl, mko, mkn) have
-		// no text and no parameters in any file, SetUpCommand's odbcCommand35 and odbcCommand36 take
-		// the twin's ledger loaders' parameters (a document number, a date range) but their text is
-		// hidden and no piece names them, and the twin's steps run commands of their own (nhi, nhj,
-		// ngl, nhu, ngx, ngz) whose text no file gives either. The schema has no ledger or sales
-		// document table for new statements to write. Written with those commands, the ledger step
-		// would only report that it found no rows, and each writing step would roll the save back.
+		// Still empty: the save's ledger step (mwq, under FrmMain.pbIsUpdateAC), the purchase twin's SaveLedger
+		// (by the short-name order mwq..mwv are SaveLedger, NewTransaction, AddNewLedger, GainLoss, InsertGL,
+		// UpdateGL, without the twin's edit-path copies). Its loaders are SetUpCommand's odbcCommand35 and 36
+		// (mle, mlf: number and two dates, the twin's OdbcCommand40 and 41) into mre's GLTran, but the
+		// reversed rows are written by odbcCommand15, which SetUpCommand gives generalPurpose's insert set-up
+		// under a hidden name (no text, no parameters), and the rows' columns for it are named in no file;
+		// the update by voucher id (the twin's one-Int OdbcCommand52) can't be told among odbcCommand38, 44
+		// and 46. Loaded and reversed rows that no command writes would change nothing.
 		private void mwq() { }
-		private void mwr() { }
-		private void mwx() { }
-		private void mwy() { }
+		/// <summary>After the ledger step the cancellation writes a new transaction row flagged as the
+		/// latest version for the document: the purchase twin's NewTransaction (declared next after
+		/// SaveLedger as mwr after mwq), with SetUpCommand's odbcCommand41 (mlk), whose list is the twin's
+		/// OdbcCommand46's (employee, flag, date, two numbers; the hidden names by the twin's set-up ids).
+		/// The header's number (moy's current row, as the twin reads nno's), else the number box (mon, the
+		/// twin's nle).</summary>
+		private void mwr()
+		{
+			int position = this.BindingContext[this.moy].Position;
+			if (position == -1)
+			{
+				this.mlk.Parameters[bv.axad(42904)].Value = this.mon.Text;
+			}
+			else
+			{
+				this.mlk.Parameters[bv.axad(42904)].Value = this.moy[position][FrmMain.pszANo];
+			}
+			this.mlk.Transaction = FrmMain.pTransaction;
+			this.mlk.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
+			this.mlk.Parameters[bv.axad(305216)].Value = true;
+			this.mlk.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+			this.mlk.Parameters[bv.axad(50172)].Value = this.mon.Text;
+			try
+			{
+				if (this.mmb)
+				{
+					this.mlk.ExecuteNonQuery();
+				}
+			}
+			catch (Exception ex)
+			{
+				this.mxc(ex.Message);
+			}
+		}
+		/// <summary>The document's header row (moy's current row, kept in mlv as SalesMasterAddParaSetting
+		/// keeps it) is flagged and stamped by its voucher id: the purchase twin's UpdateCancelTransaction
+		/// (declared right after its balance step, as mwx after mww), with SetUpCommand's odbcCommand28
+		/// (mkx: flag, date, id; the twin's OdbcCommand29).</summary>
+		private void mwx()
+		{
+			this.mlv = (DataRowView)this.BindingContext[this.moy].Current;
+			this.mkx.Transaction = FrmMain.pTransaction;
+			this.mkx.Parameters[bv.axad(305216)].Value = true;
+			this.mkx.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+			this.mkx.Parameters[bv.axad(36886)].Value = this.mlv[bv.axad(36886)];
+			try
+			{
+				if (this.mmb)
+				{
+					this.mkx.ExecuteNonQuery();
+				}
+			}
+			catch (Exception ex)
+			{
+				this.mxc(ex.Message);
+			}
+		}
+		/// <summary>Each line of the document (mlu) is stamped by its voucher id: the purchase twin's
+		/// UpdateCoreLcation over its lines (nhz), with SetUpCommand's odbcCommand29 (mky: date, id; the
+		/// twin's OdbcCommand31).</summary>
+		private void mwy()
+		{
+			this.mky.Transaction = FrmMain.pTransaction;
+			for (int i = 0; i < this.mlu.Count; i++)
+			{
+				this.mky.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+				this.mky.Parameters[bv.axad(36886)].Value = this.mlu[i][bv.axad(36886)];
+				try
+				{
+					if (this.mmb)
+					{
+						this.mky.ExecuteNonQuery();
+					}
+				}
+				catch (Exception ex)
+				{
+					this.mxc(ex.Message);
+				}
+			}
+		}
 		// The save's steps over the document lines, held by .5 under word names: the documents' rows
 		// (mwz), or for a delivery the quantities spread over the sales lines and their stock (mxa, mxb),
 		// the lines stamped (mxh), the stock taken (mxj) or, for a return, put back (mxi).
@@ -458,11 +502,10 @@ namespace LorveNia
 		/// <summary>The document's lines came in: its stock (InventoryCS) and serial lines are loaded
 		/// with the two loaders of .5.</summary>
 		private void mvl() { this.LoadInventoryCS(this.mon.Text); this.LoadInventorySerial(this.mon.Text); }
-		// Still empty: an invoice whose number is found but has no lines to cancel. The purchase
-		// cancellation does the same there (BtnPODChange's nua, NewTransaction): it writes a new
-		// transaction row for the looked-up header (nno's current row; here moy's) with a command
-		// (nho) no file gives text; this screen has no such command, nor the schema a table for it.
-		private void mvu() { }
+		// An invoice whose number is found but has no lines to cancel: the form is cleared (.3's ResetForm),
+		// as the purchase cancellation's number lookup clears its form there (BtnPODChange's nua, ClearForm,
+		// the same body: flag, grid, number box, texts, lines, totals, toolbar).
+		private void mvu() { this.ResetForm(); }
 
 		// The Refresh buttons of the stock, serial and serial-detail pages load their grid's lines of
 		// the shown document again, with the loaders the document's load uses (as the purchase
