@@ -20,8 +20,13 @@ namespace LorveNia
         private void afls() { ProductOrderAdd(); }
         private void RefreshTotal() { CalculateTotals(); }
         private void calcTotalPO() { CalculateTotals(); }
-        private void CreatePurchInvRpt(bool pSent) { CreatePurchInvRpt2(pSent); }
-        private void RefreshWorkbook(bool reload) { RefreshWorkbook1(); }
+        // The report builders of MakeReport are .8's bodies by member order (.7's MakeReport afnt, CreatePurchInvRpt2(bool)
+        // afnu, then .8's three afnv-afnx before ApplyCurrency at afny), as FrmPurchaseOrderRG1's report step runs acje
+        // (the current order, with pictures when asked), acjf (every order, when all are checked) and acjg (the size matrix).
+        private void CreatePurchInvRpt(bool pSent) { PreparePrintData(pSent); }
+        // After a sheet is saved the view gets a new template sheet (.12's BuildWorkbook: the captions in the cells whose
+        // text ImportFromWorkbook checks and blanks); RefreshWorkbook1 already ran for the totals before the save.
+        private void RefreshWorkbook(bool reload) { BuildWorkbook(); }
         private void ShowMessageTransRollback(string message) { errorPO(message); }
         private void CheckError(string message) { aexl = false; errorPO(message); }
         private void afoj(string message) { aexl = false; errorPO(message); }
@@ -117,15 +122,17 @@ namespace LorveNia
             aeyg = BindingContext[aewx].Position;
             RefItemPrice(productNo, amount, quantity, orderDate, exchangeRateNo, serialNo);
         }
-        private void CreatePurchInvRpt1() { PreparePrintData(true); }
-        private void CreatePurchInvRpt2() { CreatePurchInvRpt2(false); }
+        private void CreatePurchInvRpt1() { PrepareBatchPrintData(); }
+        private void CreatePurchInvRpt2() { PrepareColumnPrintData(); }
         private void FillData() { RefreshBindSourc(); }
         private void RefreshData() { RefreshBindSourc(); }
         private void RefreshText() { ShowRecordCount(); }
         private void InitializeLists() { InitializeCommands(); }
         private void UpdateActiveForm(object sender, EventArgs e) { frmproductorder_Activated(sender, e); }
         private void Report_DesignerLoaded(object sender, DevExpress.XtraReports.UserDesigner.DesignerLoadedEventArgs e) { ledVendor_GetReportProperty(sender, e); }
-        private void ShowOrderedByLookUp() { ShowNumberPopup(); }
+        // .10's last three handlers (button, key-up, key-press: afpy-afqa after RefItemPrice at afpx) open .11's afqb, the
+        // unit popup, as FrmPurchaseOrderRG1's acml/acmm/acmn open acmo and FrmPurchaseRT's unitButtonEdit_* showMeasurePopup.
+        private void ShowOrderedByLookUp() { afqb(); }
         private void ComputeOrder() { CalculateTotals(); }
         private void SetModified(bool modified) { aexn = modified; }
         private void SetEditMode(bool editing) { afqf(editing); }
