@@ -550,7 +550,6 @@ namespace LorveNia
             this.cboForm.DisplayMember = "Description";
             this.cboForm.ValueMember = "Code";
             this.cboForm.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cboForm.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ReportCombo_KeyDown);
             this.cboForm.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ReadOnlyCombo_KeyPress);
             this.lblAttach.Location = new System.Drawing.Point(880, 108);
             this.cboAttach.Location = new System.Drawing.Point(940, 105);

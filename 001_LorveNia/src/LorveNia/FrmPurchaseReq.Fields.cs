@@ -101,7 +101,10 @@ namespace LorveNia
         private void tih() { FillDesignDataFromList(); }                 // .5: the same from the search page's list
         private void tie() { LoadReportRowsFromDatabase(); }             // .5: report rows, flat layout, entry page
         private void tig() { LoadReportRowsFromList(); }                 // .5: the same from the search page's list
-        private void tjb() { PrintReport(); }                            // .4: prints or previews the chosen report
+        // .6: the unit popup. The short names follow the member order (tia RefreshMiscCombo, tid PrintReport, tie-tih .5's
+        // report rows, tiv FindDescription, tiy-tja .5's button/key/key-press handlers, tjb .6's first method), and
+        // the handlers open it as FrmPurchaseOrderRG1's acml/acmm open acmo and FrmPurchaseRT's unitButtonEdit_* showMeasurePopup.
+        private void tjb() { goShowUnitPopup(); }
         private void reportItem_Click() { PrintReport(); }
         private void FrmPurchaseReq_SizeChanged(object sender, EventArgs e) { ResizeAndFocus(sender, e); } // .5
         private void OnFormActivated(object sender, EventArgs e) { StartDelayedShow(sender, e); }        // .5
@@ -173,76 +176,10 @@ namespace LorveNia
             chkGenSerial.Enabled = enable;
         }
 
-        /// <summary>
-        /// Fills the current line (szz) from the item read by cmdSelectByCode, as the inventory
-        /// requisition fills its line (FrmInventoryReq Getinventory): code, description, unit,
-        /// quantity 1, location, type, set flag and price.
-        /// </summary>
-        private void tib(string sItemID)
-        {
-            double price = 0;
-            if (this.szz == -1)
-                return;
-            DataRow row = this.teq[this.szz].Row;
-            row[bv.axad(4542)] = sItemID;
-            if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
-            {
-                FrmMain.ConnectionStd.Open();
-            }
-            cmdSelectByCode.Parameters[bv.axad(4542)].Value = sItemID;
-            OdbcDataReader item = cmdSelectByCode.ExecuteReader();
-            while (item.Read())
-            {
-                try
-                {
-                    if (FrmMain.pbIsEngThai && FrmMain.psLanguage == bv.axad(4583))
-                    {
-                        row[bv.axad(4525)] = item[bv.axad(58531)];
-                    }
-                    else
-                    {
-                        row[bv.axad(4525)] = item[bv.axad(59208)];
-                    }
-                    row[bv.axad(16602)] = 1;
-                    row[bv.axad(18279)] = FrmMain.pszLocation;
-                    row[bv.axad(33108)] = item[bv.axad(33108)];
-                    try
-                    {
-                        row[bv.axad(18387)] = item[bv.axad(58779)].ToString();
-                    }
-                    catch
-                    {
-                        row[bv.axad(18387)] = ((MiscTable)unitList[0]).Code;
-                    }
-                    try
-                    {
-                        price = double.Parse(item[bv.axad(33032)].ToString());
-                    }
-                    catch
-                    {
-                        price = 0;
-                    }
-                    try
-                    {
-                        row[bv.axad(53722)] = (bool)item[bv.axad(53722)];
-                    }
-                    catch
-                    {
-                        row[bv.axad(53722)] = false;
-                    }
-                }
-                catch (Exception ex)
-                {
-                    MessageBox.Show(ex.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-                }
-            }
-            item.Close();
-            row[bv.axad(84158)] = price;
-            row[bv.axad(18336)] = price;
-            this.teq[this.szz].EndEdit();
-            FrmMain.ConnectionStd.Close();
-            this.tdf.RefreshDataSource();
-        }
+        // .4's AddDocument: tib by member order (tia RefreshMiscCombo, tib AddDocument), the same signature and the
+        // same step (the current line filled from the code typed or scanned; RefreshMiscCombo reads that line's
+        // DocNo). It reads through .4's syl, whose set-up no file gives, as .4's LoadDataRequiement reads syi.
+        private void tib(string sItemID) { AddDocument(sItemID); }
 
         // The toolbar of the requisition takes the shared colour step of .3 (RefreshColor).
         private void RefreshToolbar(LorveNiaEnum.RefreshToolbarText toolbarText) { RefreshColor(toolbarText); }
