@@ -56,8 +56,10 @@ namespace LorveNia
         private void ValidChk() { calTax(); }
         private void LoadSpecialUnit() { filterData(); }
         private void Checking_PONo() { CountBankDetail(); }
-        private void RebuildCollection(string docNumber) { RebuildDetailS(); }
-        private void GetHeaderSL(string docNumber) { GetVendorInfo(); }
+        // The document load reloads the order's serials, bills and extras (.9's getSerial, getGroup, getPurchaseEx:
+        // aeqn-aeqp, in that order), as FrmPurchaseOrderRG1's load runs acik, acil and acim with the order number.
+        private void RebuildCollection(string docNumber) { getSerial(docNumber); }
+        private void GetHeaderSL(string docNumber) { getGroup(docNumber); }
         private void ChkDisplayCollection(string docNumber, string refDocNumber) { getPurchaseEx(docNumber, refDocNumber); }
         private void SetToolBarMenu() { aeph(advk); }
         private void SetToolBarMenu(LorveNiaEnum.RefreshToolbarText state) { aeph(state); }
