@@ -61,8 +61,11 @@ namespace LorveNia
         private void RecordRestore() { OperationDemoSubForm(); }
         private void RestoreRecord() { OperationDemoSubForm(); }
         private void EditData_Delete() { OperationDemo(); }
-        private void EditData_QuoteDelete() { OperationDemo(); }
-        private void EditData_SODelete() { OperationDemo(); }
+        // The toolbar's delete cases 2 and 3 (arfd 2 is set when .7's arpe brings the serial panel up)
+        // remove a serial row and a component row, as FrmSalesDemoCS's (DeleteSubDetailRow on
+        // InventorySerial, DeleteSecondGridRow on InventoryCS) and FrmSalesDemoSELMEZA's (sid, sie).
+        private void EditData_QuoteDelete() { DeleteSerialRow(); }
+        private void EditData_SODelete() { DeleteCSRow(); }
         private void SetEditMode(bool edit) { arra(edit); }
 
         private void SaveRecord() { RecordSave(); }
@@ -70,7 +73,10 @@ namespace LorveNia
         private void SalesCommision() { CalculateTotal(); }
         private void ProgressBarReload() { arpn(); }
         private void FormReload(string code) { arnn(code); }
-        private void FormReloadListView() { LoadReportData(); }
+        // After a new record is saved and reloaded: the header's pending edit is dropped, as the
+        // siblings' saves run the same body there (FrmSalesDemoCS DiscardCurrentEdit, FrmSalesDemoRT
+        // kfq, FrmSalesDemoSELMEZA sib/CancelEdit).
+        private void FormReloadListView() { OperationDemoMainFrom(); }
         private void IntialSalesMaster(string status) { arpw(status); }
         private void IntialSalesTableStructure(bool enabled) { arra(enabled); }
         private void ApplyDetailSettings(string code) { LoadUnitOptions(); }
