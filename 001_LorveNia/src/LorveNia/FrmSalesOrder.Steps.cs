@@ -160,16 +160,15 @@ namespace LorveNia
             }
         }
 
+        /// <summary>
+        /// A line taken from a sales order offers the units of its product: yst refilled from the
+        /// product master by _Selection's RefreshDescriptionList, the one first-commit body that fills
+        /// yst (with FrmMain.SetComboBoxDataUN, the unit field's list), as FrmPeriodBFSales refills
+        /// its unit list with the item's two units at the same step (LoadItemUnits).
+        /// </summary>
         private void SetDataUM()
         {
-            // A line taken from a sales order offers the units of its item.
-            int position = this.BindingContext[ypu].Position;
-            yst.Clear();
-            if (position == -1)
-            {
-                return;
-            }
-            FrmMain.SetDataGridComboUnitSetMany(ypu[position]["IM_ITEM"].ToString(), yst);
+            RefreshDescriptionList();
         }
 
         /// <summary>
