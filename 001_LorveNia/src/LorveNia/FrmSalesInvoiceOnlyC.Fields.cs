@@ -84,7 +84,10 @@ namespace LorveNia
 		private DataView dvInvoice => this.dataView2;
 		private RefreshToolbarText toolbarState;
 		private bool isLoaded;
-		private TextBox txtInvoiceNo = new TextBox();
+		// The number the load moves to when there are records (ShowInvoice) is the record lookup's box,
+		// buttonEdit1 (auqv), whose text the lookup (ReceiveData) and ShowDetails read, as
+		// FrmSalesInvoiceOnly's load moves to its lookup box's text (navigateTo(aqwh.Text)).
+		private ButtonEdit txtInvoiceNo => this.buttonEdit1;
 		private TextBox pnlCover = new TextBox();
 		// The colours the load keeps (.2: the form's and checkBox1's BackColor) are the first piece's
 		// color1 and color2, which the toolbar step (auhs, .3) and a check box's Leave (auht, .4) put

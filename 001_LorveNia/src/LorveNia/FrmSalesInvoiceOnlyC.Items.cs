@@ -216,6 +216,19 @@ namespace LorveNia
 			// through it (dsInventory1.SalesDetail), as FrmSalesInvoiceOnly's dvSales, dvSalesDetail.
 			this.dataView2.Table = this.dsInventory1.Sales;
 			this.view.Table = this.dsInventory1.SalesDetail;
+			// The customer list (aulj) is the Buyer table the load fills (GetCustomerTable into dsSales),
+			// the item list (aulh) the Inventory table it fills (GetInventorySI), the tax list (auln, whose
+			// VatClass a customer's line takes) the TaxTable it fills; each is searched by Find, so each
+			// takes the sort key of FrmSalesInvoiceOnly's dvBuyer, dvInventory and dvTaxTable.
+			this.dataView3.Table = this.dsCommon1.Buyer;
+			this.dataView3.Sort = "BuyerNo";
+			this.dataView1.Table = this.dsInventory1.Inventory;
+			this.dataView1.Sort = "ItemNo";
+			this.dataView6.Table = this.dsCommon1.TaxTable;
+			this.dataView6.Sort = "No";
+			// The record lookup (popupGrid) lists the records, as FrmSalesInvoiceOnly's aqxo gives its
+			// lookup grid its record list; GridViewOpen finds the picked number in auli.
+			this.popupGrid.gridControl1.DataSource = this.dataView2;
 			this.tabControl.TabPages.Add(this.tabPage1);
 			this.tabControl.TabPages.Add(this.tabPage2);
 			this.xtraTabControl1.TabPages.Add(this.xtraTabPage1);
