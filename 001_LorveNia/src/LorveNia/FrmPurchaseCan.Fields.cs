@@ -80,7 +80,12 @@ namespace LorveNia
         private System.Windows.Forms.DateTimePicker TxtReceiveDate = new System.Windows.Forms.DateTimePicker();
         // FormUpdate fills 17979, 49854 and 40268 of it: ntn's OdbcCommand45 (nhn), which .7's UpdatePurchaseOrderMain runs.
         private System.Data.Odbc.OdbcCommand UpdateCommand_Temp { get { return this.nhn; } }
-        private System.Data.DataView aCANItemsView = new System.Data.DataView();
+        // .4's names of the save's views and grid: the header row it reads at the binding position is nlh
+        // (Purchase, read so by .5), as the twin FrmSalesInvoiceCan's save reads moy (Sales); the lines
+        // it walks and unbinds from grdItems during the save are nhz (PurchaseDetail), which ClearForm
+        // likewise unbinds from noq and puts back; .7's nno, read at the binding position for the
+        // document's number and date, is the same header (the twin's NewTransaction reads moy there).
+        private System.Data.DataView aCANItemsView { get { return this.nhz; } }
         private System.Windows.Forms.TextBox cbCodec = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox cbCodec2 = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox cbDepartment = new System.Windows.Forms.TextBox();
@@ -95,25 +100,38 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand cmSiO { get { return this.OdbcCommand36; } }
         private System.Data.Odbc.OdbcCommand cmUpDO { get { return this.OdbcCommand35; } }
         private System.Windows.Forms.ComboBox cmbStatus = new System.Windows.Forms.ComboBox();
-        private System.Data.Odbc.OdbcCommand cmdCloseLinkedOrder = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand cmdInsertOrderItem = new System.Data.Odbc.OdbcCommand();
+        // Weak: .4's linked-order close fills only the row number; of ntn's three commands with that one
+        // parameter (39, 42, 49), OdbcCommand49 is the one set up right before OdbcCommand50, which the same
+        // step runs next (cmdUpdateLinkedOrder).
+        private System.Data.Odbc.OdbcCommand cmdCloseLinkedOrder { get { return this.OdbcCommand49; } }
+        // The commands only .4 runs are ntn's that no other piece runs, each by the parameter list its step
+        // fills: OdbcCommand28 the order line insert (the same twenty-one), OdbcCommand43 the quantity update
+        // (50447 and the row number), OdbcCommand10 the condition update (employee, 110836, date, row number;
+        // its 36219 preset), OdbcCommand50 the linked order update (employee, date, row number; 36219 preset),
+        // OdbcCommand30 the credit-note line update (305216, date, 63693, 53548).
+        private System.Data.Odbc.OdbcCommand cmdInsertOrderItem { get { return this.OdbcCommand28; } }
         private System.Data.Odbc.OdbcCommand cmdSelectAccountBalance = new System.Data.Odbc.OdbcCommand();
         // The seven commands .4's stock steps enlist in the save's transaction are the seven that
         // .6's Stock/FirstCostDiff and .7's UpdatePO run without enlisting them (UpdatePO enlists ngi).
         private System.Data.Odbc.OdbcCommand cmdSelectItemsLocal { get { return this.ngf; } }
-        private System.Data.Odbc.OdbcCommand cmdSelectOrderItemQty = new System.Data.Odbc.OdbcCommand();
+        // Weak: the open quantity read fills only the row number before OdbcCommand43 updates it; ntn sets
+        // OdbcCommand42 up right after OdbcCommand43.
+        private System.Data.Odbc.OdbcCommand cmdSelectOrderItemQty { get { return this.OdbcCommand42; } }
         private System.Data.Odbc.OdbcCommand cmdSelectStockCard { get { return this.ngh; } }
         private System.Data.Odbc.OdbcCommand cmdStockIn { get { return this.ngn; } }
         private System.Data.Odbc.OdbcCommand cmdStockInInstantQty { get { return this.ngj; } }
         private System.Data.Odbc.OdbcCommand cmdStockInServing { get { return this.ngq; } }
         private System.Data.Odbc.OdbcCommand cmdStockOut { get { return this.ngg; } }
         private System.Data.Odbc.OdbcCommand cmdStockOutServing { get { return this.ngp; } }
-        private System.Data.Odbc.OdbcCommand cmdUpdateAccountBalance = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand cmdUpdateCondition = new System.Data.Odbc.OdbcCommand();
+        // The balance update whose text .4 builds from the period column: ntn's OdbcCommand18 (ngm), the one
+        // command with that list (employee, period, total, year balances, date, row number) and no text,
+        // which .7's UpdateTransactionAmount likewise gives its text before running it.
+        private System.Data.Odbc.OdbcCommand cmdUpdateAccountBalance { get { return this.ngm; } }
+        private System.Data.Odbc.OdbcCommand cmdUpdateCondition { get { return this.OdbcCommand10; } }
         private System.Data.Odbc.OdbcCommand cmdUpdateCreditNote = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand cmdUpdateCreditNoteItem = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand cmdUpdateLinkedOrder = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand cmdUpdateOrderItemQty = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand cmdUpdateCreditNoteItem { get { return this.OdbcCommand30; } }
+        private System.Data.Odbc.OdbcCommand cmdUpdateLinkedOrder { get { return this.OdbcCommand50; } }
+        private System.Data.Odbc.OdbcCommand cmdUpdateOrderItemQty { get { return this.OdbcCommand43; } }
         private System.Windows.Forms.TextBox colColLightBlue = new System.Windows.Forms.TextBox();
         private System.Data.DataView conditionView = new System.Data.DataView();
         private System.Data.DataView creditNoteHeaderView = new System.Data.DataView();
@@ -129,7 +147,7 @@ namespace LorveNia
         private System.Data.DataView dvProducts = new System.Data.DataView();
         private System.Data.DataView dvViewExp = new System.Data.DataView();
         private DevExpress.XtraGrid.GridControl grIESub = new DevExpress.XtraGrid.GridControl();
-        private DevExpress.XtraGrid.GridControl grdItems = new DevExpress.XtraGrid.GridControl();
+        private DevExpress.XtraGrid.GridControl grdItems { get { return this.noq; } }
         // .8's name of the save's go-on flag (nig): its writes run only while it is set, its failures clear it.
         private bool iAdd { get { return this.nig; } set { this.nig = value; } }
         private System.Data.DataView itemSearchView = new System.Data.DataView();
@@ -298,7 +316,7 @@ namespace LorveNia
         private System.Windows.Forms.Button nnl = new System.Windows.Forms.Button();
         private System.Windows.Forms.CheckBox nnm = new System.Windows.Forms.CheckBox();
         private dsAccount nnn = new dsAccount();
-        private System.Data.DataView nno = new System.Data.DataView();
+        private System.Data.DataView nno { get { return this.nlh; } }
         private System.Windows.Forms.TextBox nnp = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox nnq = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox nnr = new System.Windows.Forms.TextBox();
@@ -433,7 +451,7 @@ namespace LorveNia
         private string pszRecordedBy;
         private string pszReferenceNo;
         private DevExpress.XtraEditors.SplitContainerControl spcContainer = new DevExpress.XtraEditors.SplitContainerControl();
-        private System.Data.DataView tCANView = new System.Data.DataView();
+        private System.Data.DataView tCANView { get { return this.nlh; } }
         private System.Windows.Forms.ComboBox tcMain = new System.Windows.Forms.ComboBox();
         private System.Drawing.Color tmpColor;
         private System.Windows.Forms.TextBox txtCur = new System.Windows.Forms.TextBox();
