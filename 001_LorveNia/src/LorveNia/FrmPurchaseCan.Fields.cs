@@ -69,7 +69,7 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand OdbcCommand8 = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand OdbcCommand9 = new System.Data.Odbc.OdbcCommand();
         private GeneralPurpose OdbcCommandGroup = new GeneralPurpose();
-        private System.Data.Odbc.OdbcDataReader OdbcReader;
+        private System.Data.Odbc.OdbcDataReader OdbcReader { get { return this.nhv; } set { this.nhv = value; } }
         // The document amount FormUpdate stores in the header's column 97854, a Double in ntn's OdbcCommand2.
         private double OrderID;
         private LorveNia.LorveNiaEnum.RefreshToolbarText RefreshText;
@@ -110,7 +110,10 @@ namespace LorveNia
         // its 36219 preset), OdbcCommand50 the linked order update (employee, date, row number; 36219 preset),
         // OdbcCommand30 the credit-note line update (305216, date, 63693, 53548).
         private System.Data.Odbc.OdbcCommand cmdInsertOrderItem { get { return this.OdbcCommand28; } }
-        private System.Data.Odbc.OdbcCommand cmdSelectAccountBalance = new System.Data.Odbc.OdbcCommand();
+        // .4's balance read and write are the pair .7's UpdateTransactionAmount runs the same way (the read's
+        // text built with the period column, no parameters; then the write): ngk (OdbcCommand16, no text nor
+        // parameters in ntn) and ngm; the reader .4 reads it with is .7's nhv.
+        private System.Data.Odbc.OdbcCommand cmdSelectAccountBalance { get { return this.ngk; } }
         // The seven commands .4's stock steps enlist in the save's transaction are the seven that
         // .6's Stock/FirstCostDiff and .7's UpdatePO run without enlisting them (UpdatePO enlists ngi).
         private System.Data.Odbc.OdbcCommand cmdSelectItemsLocal { get { return this.ngf; } }
@@ -128,7 +131,9 @@ namespace LorveNia
         // which .7's UpdateTransactionAmount likewise gives its text before running it.
         private System.Data.Odbc.OdbcCommand cmdUpdateAccountBalance { get { return this.ngm; } }
         private System.Data.Odbc.OdbcCommand cmdUpdateCondition { get { return this.OdbcCommand10; } }
-        private System.Data.Odbc.OdbcCommand cmdUpdateCreditNote = new System.Data.Odbc.OdbcCommand();
+        // Weak: the credit-note header update fills only the row number; OdbcCommand39 is the one of ntn's
+        // commands with that single parameter that no other step runs (42 and 49 above).
+        private System.Data.Odbc.OdbcCommand cmdUpdateCreditNote { get { return this.OdbcCommand39; } }
         private System.Data.Odbc.OdbcCommand cmdUpdateCreditNoteItem { get { return this.OdbcCommand30; } }
         private System.Data.Odbc.OdbcCommand cmdUpdateLinkedOrder { get { return this.OdbcCommand50; } }
         private System.Data.Odbc.OdbcCommand cmdUpdateOrderItemQty { get { return this.OdbcCommand43; } }
