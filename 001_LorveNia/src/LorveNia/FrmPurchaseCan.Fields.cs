@@ -460,7 +460,9 @@ namespace LorveNia
         private System.Windows.Forms.ComboBox tcMain = new System.Windows.Forms.ComboBox();
         private System.Drawing.Color tmpColor;
         private System.Windows.Forms.TextBox txtCur = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox txtDONo = new System.Windows.Forms.TextBox();
+        // .4's document number box (the save runs only when it holds a number, and writes it) is the number
+        // box the user fills and the lookup and .7's save steps read: nle.
+        private System.Windows.Forms.TextBox txtDONo { get { return this.nle; } }
         private System.Windows.Forms.TextBox txtRefCode = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox txtRefName = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox txtTaxRate = new System.Windows.Forms.TextBox();
