@@ -96,8 +96,10 @@ namespace LorveNia
 		private void LoadHistoryList() { RefreshGLMast(); }
 		// Left without work: the screen's grid views (atap, atbc, atbl, ... atea) are created without
 		// columns (no piece adds any; ataz, atbj, ateg and atee are declared only and added to no view),
-		// so there is no column whose visibility could be set; the one grid with columns, the cheque
-		// popup (asrm), has them set up in _INITIAL. No sibling's load holds such a step.
+		// so there is no column whose visibility could be set; the two popups with columns, the
+		// cheque popup (asrm: ee, ef, eh) and the account popup (asrk: es, et, eu, ev), have them set
+		// up in _INITIAL on hidden field names. No sibling's load (FrmBankPayRecRT*, FrmBankDeposit*)
+		// holds such a step, and no FrmMain setting drives a column of these screens.
 		private void GridColumnVisibility() { }
 		#endregion
 

@@ -116,8 +116,10 @@ namespace LorveNia
 		/// <summary>The paid amounts of the documents the lines refer to (SaveTransaction1).</summary>
 		private void mDel() { RunSaveStep(SaveTransaction1); }
 		// Left without work: it runs only when sCheckBook is set, and no piece, binding or designer
-		// sets sCheckBook; FrmBankPayRecRT's save, which this save follows step for step, has no
-		// such step, and schema.sql holds no table of cheque books.
+		// sets sCheckBook (it is only declared); no control, command or dataset of this screen names
+		// a cheque book; FrmBankPayRecRT's save, which this save follows step for step, has no such
+		// step; FrmBankDeposit's cmdDeleteCheque deletes a voucher's cheques, not a cheque book's; and
+		// schema.sql holds no table of cheque books.
 		private void mDelCheck(string checkBook) { }
 		/// <summary>The detail lines of asrf: deleted, added and modified rows (UpdateBankRec_Detail).</summary>
 		private void mPar1() { RunSaveStep(UpdateBankRec_Detail); }

@@ -91,8 +91,9 @@ namespace LorveNia
         private void AssignAllActionAndEventHandler(bool assign) { this.IsFormReady = assign; }
 
         // Left without work: no grid of this screen has a vehicle or site column (the colDetail*
-        // columns are only captioned, in no view), PurchaseDetail has no such field, FrmMain keeps
-        // no setting for them, and no sibling (FrmSalesDCNote, FrmPurchaseRT*, FrmPurchaseOrder*)
+        // columns are only captioned, in no view), no table its views take has such a field (SiteId
+        // and VehicleNo are only in dsInventory's Sales, SalesDetail and SalesR and dsCommon's Buyer),
+        // FrmMain keeps no setting for them, and no sibling (FrmSalesDCNote, FrmPurchaseRT*, FrmPurchaseOrder*)
         // has such a step (FrmSalesDCNote's designer always shows its SiteId columns).
         private void SetColumnVechicleSite() { }
 
