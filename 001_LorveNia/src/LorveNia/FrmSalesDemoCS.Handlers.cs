@@ -100,17 +100,18 @@ namespace LorveNia
 			this.InitializeCommands();
 		}
 
-		// Left without work: at this point FrmSalesDemo runs its second set-up (SetSqlCommand: its header
-		// insert and update procedures), and the twin FrmSalesRTCS its aklj (the insert, update, delete
-		// and reads of its own table, Sales_RTCS, which this screen's save does not write). No piece of
-		// this screen holds a second set-up (the other InitializeCommands, in FrmSalesDemoCS.2.cs, is
-		// the left-out repeat whose commands no built piece uses), and the header commands its save runs
-		// (pha, ...) have no text and only hidden parameter names in any file (.4). FrmSalesDemoCs.8.cs's
-		// stock commands (itemOdbcCmd, stockMovOdbcCmd, stockBalanceOdbcCmd, createOdbcCmd, ...) have
-		// no set-up either: no file gives their text, and their parameter and column names (pszPara*,
-		// psz*) are set nowhere.
+		/// <summary>
+		/// No piece holds a second command set-up (FrmSalesDemo's SetSqlCommand, the twin FrmSalesRTCS's
+		/// aklj for its own table Sales_RTCS): the header commands this screen's save runs (pha, ...) have
+		/// no text and only hidden parameter names in any file, and FrmSalesDemoCS.2.cs's InitializeCommands
+		/// is the left-out repeat. The step sets up the shipment view prw as the twin's load sets its
+		/// shipment view akhl: the two numeric columns at the twin's akhz and akib places (psk, psm, the
+		/// eighth and ninth) take the program's number format, as the twin's take it.
+		/// </summary>
 		private void SetupShipmentGrid()
 		{
+			this.colShipOrderQuantity.DisplayFormat.FormatString = FrmMain.pszNumberF0;
+			this.colShipShippedQuantity.DisplayFormat.FormatString = FrmMain.pszNumberF0;
 		}
 
 		/// <summary>Activation first runs the tab change (TabSelectedIndexChanged).</summary>
