@@ -390,15 +390,104 @@ namespace LorveNia
 				}
 			}
 		}
-		// Still empty: the save's ledger step (mwq, under FrmMain.pbIsUpdateAC), the purchase twin's SaveLedger
-		// (by the short-name order mwq..mwv are SaveLedger, NewTransaction, AddNewLedger, GainLoss, InsertGL,
-		// UpdateGL, without the twin's edit-path copies). Its loaders are SetUpCommand's odbcCommand35 and 36
-		// (mle, mlf: number and two dates, the twin's OdbcCommand40 and 41) into mre's GLTran, but the
-		// reversed rows are written by odbcCommand15, which SetUpCommand gives generalPurpose's insert set-up
-		// under a hidden name (no text, no parameters), and the rows' columns for it are named in no file;
-		// the update by voucher id (the twin's one-Int OdbcCommand52) can't be told among odbcCommand38, 44
-		// and 46. Loaded and reversed rows that no command writes would change nothing.
-		private void mwq() { }
+		/// <summary>The save's ledger step (under FrmMain.pbIsUpdateAC): the purchase twin's SaveLedger
+		/// (by the short-name order mwq..mwv are SaveLedger, NewTransaction, AddNewLedger, GainLoss,
+		/// InsertGL, UpdateGL). The document's ledger rows are loaded into mre's GLTran (dvGLTran) with
+		/// SetUpCommand's odbcCommand35, else 36 (mle, mlf: number and the document's date window, the
+		/// twin's OdbcCommand40 and 41, filled by the twin's set-up ids), for the header's number (moy's
+		/// current row, else the number box mon) and the document's date (mrk). Rows that only the second
+		/// loader finds are reversed (the twin's GainLoss: the number marked " [CN]", debit and credit
+		/// swapped) and written through the ledger insert command odbcCommand15 on the cancellation's date
+		/// (mrj), its parameters by the twin's names (by the twin's set-up ids where it has them). Rows
+		/// the first loader finds the twin updates by voucher id with its one-Int OdbcCommand52, which
+		/// can't be told among this screen's odbcCommand38 and 46: those rows are left as they are. A
+		/// failed row fails the save (mxc).</summary>
+		private void mwq()
+		{
+			try
+			{
+				this.mre.GLTran.Clear();
+			}
+			catch
+			{
+			}
+			string salesNo = this.mon.Text;
+			int position = this.BindingContext[this.moy].Position;
+			if (position != -1)
+			{
+				salesNo = this.moy[position][FrmMain.pszANo].ToString().Trim();
+			}
+			DateTime date = this.mrk.Value.Date;
+			this.mle.Transaction = FrmMain.pTransaction;
+			this.mlf.Transaction = FrmMain.pTransaction;
+			this.mle.Parameters[bv.axad(42904)].Value = salesNo;
+			this.mle.Parameters[bv.axad(49763)].Value = date;
+			this.mle.Parameters[bv.axad(351024)].Value = date.AddDays(1);
+			try
+			{
+				this.mre.GLTran.Load(this.mle.ExecuteReader());
+			}
+			catch
+			{
+			}
+			bool reverse = false;
+			if (this.dvGLTran.Count == 0)
+			{
+				this.mlf.Parameters[bv.axad(42904)].Value = salesNo;
+				this.mlf.Parameters[bv.axad(49763)].Value = date;
+				this.mlf.Parameters[bv.axad(351024)].Value = date.AddDays(1);
+				try
+				{
+					this.mre.GLTran.Load(this.mlf.ExecuteReader());
+					reverse = true;
+				}
+				catch
+				{
+				}
+			}
+			if (this.dvGLTran.Count == 0)
+			{
+				MessageBox.Show(@"No SubItem Balance !", FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+				return;
+			}
+			if (!reverse)
+			{
+				return;
+			}
+			this.odbcCommand15.Transaction = FrmMain.pTransaction;
+			for (int i = 0; i < this.dvGLTran.Count && this.mmb; i++)
+			{
+				DataRowView row = this.dvGLTran[i];
+				try
+				{
+					double debit = 0.0;
+					double credit = 0.0;
+					double.TryParse(row[@"mAmt1"].ToString(), out debit);
+					double.TryParse(row[@"mAmt"].ToString(), out credit);
+					row[@"sPONo"] = row[@"sPONo"].ToString().Trim() + @" [CN]";
+					row[@"mAmt1"] = credit;
+					row[@"mAmt"] = debit;
+					row.EndEdit();
+					this.odbcCommand15.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
+					this.odbcCommand15.Parameters[@"siItem_ID"].Value = row.Row[@"siItem_ID"];
+					this.odbcCommand15.Parameters[bv.axad(49763)].Value = this.mrj.Value.Date;
+					this.odbcCommand15.Parameters[@"lLocation_ID"].Value = row.Row[@"lLocation_ID"];
+					this.odbcCommand15.Parameters[@"mLocalAmt"].Value = row.Row[@"mLocalAmt"];
+					this.odbcCommand15.Parameters[@"siCurrFxRate"].Value = row.Row[@"siCurrFxRate"];
+					this.odbcCommand15.Parameters[@"mAmt"].Value = row.Row[@"mAmt"];
+					this.odbcCommand15.Parameters[@"mAmt1"].Value = row.Row[@"mAmt1"];
+					this.odbcCommand15.Parameters[bv.axad(42904)].Value = row.Row[@"sPONo"];
+					this.odbcCommand15.Parameters[@"dBCAmt"].Value = row.Row[@"dBCAmt"];
+					this.odbcCommand15.Parameters[@"sParentItemCodeId"].Value = row.Row[@"sParentItemCodeId"];
+					this.odbcCommand15.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+					this.odbcCommand15.ExecuteNonQuery();
+				}
+				catch (Exception ex)
+				{
+					this.mxc(ex.Message);
+				}
+			}
+		}
 		/// <summary>After the ledger step the cancellation writes a new transaction row flagged as the
 		/// latest version for the document: the purchase twin's NewTransaction (declared next after
 		/// SaveLedger as mwr after mwq), with SetUpCommand's odbcCommand41 (mlk), whose list is the twin's
