@@ -579,10 +579,15 @@ namespace LorveNia
 		private void mxj() { this.DeductStock(); }
 		// Still empty: at a document's load (mwa, mwb), after its serial lines (mwm) and, in mwa, its
 		// stock lines (mxr). The purchase cancellation's load has the same step at the same place
-		// (RefreshGL, after ListInventory): it loads the document's expense rows (PurchaseEx,
-		// PurchaseExGL) with two commands (nhf, nhg) no file gives text. This screen's dsInventory1
-		// (mpc) has those tables, but none of the designer's views or grids shows them, and no
-		// command of this screen loads them.
+		// (RefreshGL, after ListInventory): it loads the document's rows by its number with two
+		// commands of one text parameter each (nhf, nhg, the twin's OdbcCommand37 and 38). This
+		// screen's ledger rows would go into mre's GLTran (dvGLTran), but no command of it fits that
+		// list: its commands of one 15-character text parameter, the document number's size, each load
+		// something else (mjz the serial lines, mku the header, mlb and mlm by item); the two that no
+		// piece runs, odbcCommand17 and 23, take a 40-character key, the item id's size (mkd's @ASI,
+		// mjx's InventoryID); and mle and mlf, which load GLTran, take a number and a date window, the
+		// list of the twin's AddNewLedger loaders (OdbcCommand40 and 41), not RefreshGL's (the save's
+		// ledger step mwq runs them).
 		private void mxe(string salesNo) { }
 		/// <summary>At an invoice's load, after its serial lines: its stock lines (InventoryCS), with
 		/// .5's LoadInventoryCS, as the purchase cancellation's load lists its stock lines
