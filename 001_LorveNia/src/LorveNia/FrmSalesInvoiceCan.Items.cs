@@ -577,18 +577,33 @@ namespace LorveNia
 		private void mxh() { this.StampInventoryDetails(); }
 		private void mxi() { this.RestoreStock(); }
 		private void mxj() { this.DeductStock(); }
-		// Still empty: at a document's load (mwa, mwb), after its serial lines (mwm) and, in mwa, its
-		// stock lines (mxr). The purchase cancellation's load has the same step at the same place
-		// (RefreshGL, after ListInventory): it loads the document's rows by its number with two
-		// commands of one text parameter each (nhf, nhg, the twin's OdbcCommand37 and 38). This
-		// screen's ledger rows would go into mre's GLTran (dvGLTran), but no command of it fits that
-		// list: its commands of one 15-character text parameter, the document number's size, each load
-		// something else (mjz the serial lines, mku the header, mlb and mlm by item); the two that no
-		// piece runs, odbcCommand17 and 23, take a 40-character key, the item id's size (mkd's @ASI,
-		// mjx's InventoryID); and mle and mlf, which load GLTran, take a number and a date window, the
-		// list of the twin's AddNewLedger loaders (OdbcCommand40 and 41), not RefreshGL's (the save's
-		// ledger step mwq runs them).
-		private void mxe(string salesNo) { }
+		/// <summary>At a document's load (mwa, mwb), after its serial lines (mwm) and, in mwa, its stock
+		/// lines (mxr): the document's ledger rows, as the purchase cancellation's load runs RefreshGL at
+		/// the same place (its document's rows cleared and loaded again by its number). This screen's
+		/// ledger rows are mre's GLTran (dvGLTran), loaded with the loader the save's ledger step mwq runs
+		/// first (mle), by the set-up's parameter order: the number, then the document's day (mrk, which
+		/// mwa and mwb have just set) and the next day. The connection is the caller's, as for mwm.</summary>
+		private void mxe(string salesNo)
+		{
+			try
+			{
+				this.mre.GLTran.Clear();
+			}
+			catch
+			{
+			}
+			this.mle.Parameters[0].Value = salesNo;
+			this.mle.Parameters[1].Value = this.mrk.Value.Date;
+			this.mle.Parameters[2].Value = this.mrk.Value.Date.AddDays(1);
+			try
+			{
+				this.mre.GLTran.Load(this.mle.ExecuteReader());
+			}
+			catch
+			{
+			}
+			this.mre.GLTran.AcceptChanges();
+		}
 		/// <summary>At an invoice's load, after its serial lines: its stock lines (InventoryCS), with
 		/// .5's LoadInventoryCS, as the purchase cancellation's load lists its stock lines
 		/// (ListInventory, the same step) at the same place.</summary>

@@ -95,7 +95,19 @@ namespace LorveNia
 			this.mytabcontrol_Paint(sender, e);
 		}
 
-		private void GridView3_PopupMenuShowing(object sender, PopupMenuShowingEventArgs e) { }
+		// The column menu of GridView3 (and GridView2_1, which the designer gives the same handler) with
+		// its grouping items 3 and 4 turned off, as the siblings' column menu handlers do it
+		// (FrmSalesDemo's GridView_PopupMenuShowing, FrmSalesInvoiceC's ColumnMenu_PopupMenuShowing).
+		// GridView5's stays empty: the siblings' other handler adds a restore-default-layout item, and
+		// this screen keeps no default layout to restore.
+		private void GridView3_PopupMenuShowing(object sender, PopupMenuShowingEventArgs e)
+		{
+			if (e.MenuType == GridMenuType.Column)
+			{
+				e.Menu.Items[3].Enabled = false;
+				e.Menu.Items[4].Enabled = false;
+			}
+		}
 		private void GridView5_PopupMenuShowing(object sender, PopupMenuShowingEventArgs e) { }
 		// The designer's names for the pieces' handlers of the same events.
 		private void GridView3_CustomDrawFooter(object sender, RowCellCustomDrawEventArgs e) { this.gridView2_CustomDrawCell(sender, e); }
