@@ -516,7 +516,10 @@ namespace LorveNia
 		private OdbcCommand objComm14 { get => asqc; set => asqc = value; }
 		private OdbcCommand objCommDelete = new OdbcCommand();
 		private OdbcCommand objComm13 { get => asqd; set => asqd = value; }
-		private string sCheckBook;
+		// The toolbar save's cheque reference of the voucher, which mDelCheck passes as reference 59886:
+		// assr, the voucher's cheque number (FCHEQUENO, taken by .4's LoadDocument), which the header
+		// writers put in the header's 59886 (UpdateBankPayRec_Master, _Swag) for commands 46 and 38.
+		private string sCheckBook { get => assr; set => assr = value; }
 		private bool astr;
 		private ArrayList mArrayCheckItems = new ArrayList();
 		private ArrayList mArrayAutobankcheck = new ArrayList();

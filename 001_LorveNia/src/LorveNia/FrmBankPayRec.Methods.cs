@@ -94,12 +94,17 @@ namespace LorveNia
 		/// LoadBankReport (BankR, BankDetailR, GLMastR on the from and to dates), which RefreshGLMast
 		/// repeats beside RefreshPO as LoadBankReport stands beside LoadInvoiceReport.</summary>
 		private void LoadHistoryList() { RefreshGLMast(); }
-		// Left without work: the screen's grid views (atap, atbc, atbl, ... atea) are created without
-		// columns (no piece adds any; ataz, atbj, ateg and atee are declared only and added to no view),
-		// so there is no column whose visibility could be set; the two popups with columns, the
-		// cheque popup (asrm: ee, ef, eh) and the account popup (asrk: es, et, eu, ev), have them set
-		// up in _INITIAL on hidden field names. No sibling's load (FrmBankPayRecRT*, FrmBankDeposit*)
-		// holds such a step, and no FrmMain setting drives a column of these screens.
+		// Left without work: no file shows which columns it would show or hide. The screen's views
+		// (atap, atbc, atbl, ... atea, gvDetail) are the main view of no grid control and have no data
+		// source, so they get no columns (the stand-in fills a main view's columns from its grid's data
+		// source only); the GridColumns of the pieces (ataz, atbj, atee, ateg) are in no view; the
+		// popups' columns (asrm: ee, ef, eh; asrk: es, et, eu, ev) are set up in _INITIAL on hidden
+		// field names. No piece holds an uncalled column step: .2's HideControl hides and moves controls
+		// (among them atgu, atgx and their labels, which the load sets up for payments), so it is no
+		// step that runs at every load's end; it is the twin of FrmBankPayRecRT's ArrangeBankControls,
+		// run from that load's receipt branch. No sibling's load (FrmBankPayRecRT*, FrmBankDeposit*,
+		// FrmBankDepositRT, FrmBankBilling) ends with a column step, and none of their loads sets a
+		// column's visibility by a FrmMain setting or by the mode (the mode picks a grid's view).
 		private void GridColumnVisibility() { }
 		#endregion
 

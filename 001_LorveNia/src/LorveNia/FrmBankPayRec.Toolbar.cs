@@ -5,7 +5,8 @@
 // that point and that nothing else called: header insert/update (mAdd2, mEdt2 ~ SaveMasterRow,
 // UpdateMasterRow), bank detail rows (mAC3, mAC4 ~ SaveBankDetail, EditDetailNotFull), referenced
 // documents' amounts (mDel ~ UpdateReferenceAmounts), detail lines (mPar1, mPar2 ~ SaveDetailRows),
-// customer balance (mPar7 ~ UpdateBankBalance). The posting steps (mAC1, mAC2 ~ awty, awtz) build the
+// customer balance (mPar7 ~ UpdateBankBalance); a receipt's cheque (mDelCheck, a step the sibling's
+// save lacks) is .6's SetBankReceive_StatusYes. The posting steps (mAC1, mAC2 ~ awty, awtz) build the
 // voucher's ledger lines for a payment or a receipt (atks, atkt, declared in the order of awty and
 // awtz between the cheque number step atkr ~ awtx and the lines' reload atku ~ awua). Print/preview and the report designer (mnSendMail, mnEdtiReport) are the steps of
 // .10 and .11 that nothing else called.
@@ -115,12 +116,12 @@ namespace LorveNia
 		}
 		/// <summary>The paid amounts of the documents the lines refer to (SaveTransaction1).</summary>
 		private void mDel() { RunSaveStep(SaveTransaction1); }
-		// Left without work: it runs only when sCheckBook is set, and no piece, binding or designer
-		// sets sCheckBook (it is only declared); no control, command or dataset of this screen names
-		// a cheque book; FrmBankPayRecRT's save, which this save follows step for step, has no such
-		// step; FrmBankDeposit's cmdDeleteCheque deletes a voucher's cheques, not a cheque book's; and
-		// schema.sql holds no table of cheque books.
-		private void mDelCheck(string checkBook) { }
+		/// <summary>A receipt's cheque leaves the open cheques (.6's SetBankReceive_StatusYes, which nothing
+		/// else called): the one save writer of .6/.7 that no step ran, for the one step left. It takes one
+		/// reference in the save's transaction and sets the bank receipt's status flag on it (command 60,
+		/// set up by .3's BuildConnection with the flag and the NVarChar(15) reference 59886), and the save
+		/// runs it for receipts only (!mbOD), with the voucher's cheque reference (sCheckBook).</summary>
+		private void mDelCheck(string checkBook) { RunSaveStep(() => SetBankReceive_StatusYes(checkBook)); }
 		/// <summary>The detail lines of asrf: deleted, added and modified rows (UpdateBankRec_Detail).</summary>
 		private void mPar1() { RunSaveStep(UpdateBankRec_Detail); }
 		/// <summary>The lines of the second list, asrh, through the same commands (SaveTransaction).</summary>
