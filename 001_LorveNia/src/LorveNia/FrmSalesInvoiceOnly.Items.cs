@@ -577,7 +577,11 @@ namespace LorveNia
 		private void tbView_PopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e) { this.gridViewDetail_PopupMenuShowing(sender, e); }
 		private void tbViewSalesDetail_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e) { this.GridView_MouseDown(sender, e); }
 		private void tbViewSalesDetail_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e) { this.GridView_MouseMove(sender, e); }
-		private void BtRecalc_Click(object sender, System.EventArgs e) { }
+		// The totals bar's one button, beside the read-only document amount: the record's bank lines in
+		// their popup (.8's BankAmount_ButtonClick, which nothing else calls), as FrmSalesInvoiceC's
+		// button beside its read-only amount (cmdEdit, avi) runs btnBank_Click, the same steps, which
+		// its members' order places, as .8 places this one, after the report designer's DesignerLoaded.
+		private void BtRecalc_Click(object sender, System.EventArgs e) { this.BankAmount_ButtonClick(sender, e); }
 		private void ControlChk_CheckedChanged(object sender, System.EventArgs e) { this.Option_CheckedChanged(sender, e); }
 		private void ControlChk_Enter(object sender, System.EventArgs e) { this.Option_Enter(sender, e); }
 		private void ControlChk_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.Option_KeyPress(sender, e); }
@@ -588,7 +592,11 @@ namespace LorveNia
 		private void BtPayDone_Click(object sender, System.EventArgs e) { }
 		private void TextCon_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.Field_KeyDown(sender, e); }
 		private void TextCon_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.Field_KeyPress(sender, e); }
-		private void PayAmount_Leave(object sender, System.EventArgs e) { }
+		// Leaving a payment amount box formats its amount (.3's Amount_TextChanged, which the other amount
+		// boxes run on a change), as FrmSalesInvoiceOnlyC's amount box Leave handler (txtAmount_Leave), the
+		// same body at the same place of its members (before txtNumber_Leave and txtDecimal_Leave, as .3's
+		// Number_TextChanged and Decimal_TextChanged follow Amount_TextChanged).
+		private void PayAmount_Leave(object sender, System.EventArgs e) { this.Amount_TextChanged(sender, e); }
 		private void TabPgMore_Paint(object sender, System.Windows.Forms.PaintEventArgs e) { this.PaintTab(sender, e); }
 		// A date's list was opened: its change counts as the user's (SelectCredit sets aqmc, which
 		// InvoiceDate_ValueChanged and TextEntry read), as FrmPurchaseOrderRG2C's DatePicker_DropDown.
@@ -632,21 +640,31 @@ namespace LorveNia
 		private void FrmSalesInvoiceOnly_Shown(object sender, System.EventArgs e) { this.ReloadLayout(sender, e); }
 		// FrmMain signals a toolbar command by setting the active screen's BackColor: the toolbar handler.
 		private void FrmSalesInvoiceOnly_BackColorChanged(object sender, System.EventArgs e) { this.tbButton_Click(sender, e); }
-		private void FrmSalesInvoiceOnly_Move(object sender, System.EventArgs e) { }
+		// A move: the delayed show of the tabs and the maximized flag (.8's FrmSalesInvoiceOnly_SizeChanged),
+		// as FrmSalesInvoiceC's Move handler (aus) runs the same steps, the member that follows its
+		// Shown handler (aur) as this one follows .8's ReloadLayout.
+		private void FrmSalesInvoiceOnly_Move(object sender, System.EventArgs e) { this.FrmSalesInvoiceOnly_SizeChanged(sender, e); }
 		private void TabCtrlWindow_Click(object sender, System.EventArgs e) { this.tabMain_SelectedIndexChanged(sender, e); }
 		// The record box's lookup: a click, or F4/Down, opens the record list (.8's LookupEdit_ButtonClick,
 		// LookupEdit_KeyDown), as FrmPurchaseOrderRG2C's number box (InquiryColumnLoad, OnKeyDown_DepartmentNo).
 		private void TxtBranch_Click(object sender, System.EventArgs e) { this.LookupEdit_ButtonClick(sender, e); }
 		private void txtBranch_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.LookupEdit_KeyDown(sender, e); }
-		private void pasteSpecialCode_Click(object sender, System.EventArgs e) { }
-		private void pasteSpecialDesc_Click(object sender, System.EventArgs e) { }
+		// The record and code boxes' context menu: its first item lists the last numbers (.8's
+		// LastNumberMenu_Click), its second the missing tax numbers (.8's MissingTaxNumberMenu_Click,
+		// which nothing else calls), as FrmSalesInvoiceC's menu of the same two boxes (Menu1 aul, Menu2
+		// aun: the same steps, in the same member order as .8's).
+		private void pasteSpecialCode_Click(object sender, System.EventArgs e) { this.LastNumberMenu_Click(sender, e); }
+		private void pasteSpecialDesc_Click(object sender, System.EventArgs e) { this.MissingTaxNumberMenu_Click(sender, e); }
 		// The terms box's keys: Delete marks the record changed, Enter, Down and Up move on (.3's
 		// uncalled text box handler asSIV_KeyDown).
 		private void TxCrTerm_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.asSIV_KeyDown(sender, e); }
 		private void ETWarCode_SelectedIndexChanged(object sender, System.EventArgs e) { this.comboBoxPaymentCode_SelectedIndexChanged(sender, e); }
 		private void ControlCon_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.Field_KeyDown(sender, e); }
 		private void CbBuyer_SelectedIndexChanged(object sender, System.EventArgs e) { }
-		private void Bt_code_Click(object sender, System.EventArgs e) { }
+		// The button beside the code box: a new number for the record (.6's AddButtonClick, which nothing
+		// else calls), as FrmSalesInvoiceC's button at the same place beside its box (cmdSelectSO, atb)
+		// runs AddButton_Click, the same steps.
+		private void Bt_code_Click(object sender, System.EventArgs e) { this.AddButtonClick(sender, e); }
 		// The button beside the number: the last numbers to pick from (.8's LastNumberMenu_Click).
 		private void Bt_last_doc_Click(object sender, System.EventArgs e) { this.LastNumberMenu_Click(sender, e); }
 		// The document date: editing starts and the due date follows the terms (.8's InvoiceDate_ValueChanged),
