@@ -372,11 +372,34 @@ namespace LorveNia
         private void pdgProdCat_KeyPress(object sender, KeyEventArgs e) => PopupKeyDown(sender, e);
         private void pdgProdCat_Resize(object sender, EventArgs e) => PopupDoubleClick(sender, e);
         private void CurrencyManager_InvAdjDetailGrid(object sender, EventArgs e) => InventoryTrans_PositionChanged(sender, e);
-        // InitializeComponent wires these; no piece holds them and nothing shows what they do.
+        // InitializeComponent wires these; no piece holds them and nothing shows what they do: the hidden
+        // currency button, and the serial panel's date range, whose values nothing reads.
         private void btnCur_Click(object sender, EventArgs e) { }
         private void dteFrom_ValueChanged(object sender, EventArgs e) { }
         private void dteTo_ValueChanged(object sender, EventArgs e) { }
-        private void gridView3_RowCellStyle(object sender, RowCellStyleEventArgs e) { }
+        // The serial grid (gridView4): a serial whose expiry date is past is greyed and struck out, as the
+        // serial grids of the sibling screens do (FrmInventoryReq gvSerial_RowCellStyle, FrmSalesInvoice,
+        // FrmSalesRT, FrmPurchaseRTCS). A row with no date keeps its look.
+        private void gridView3_RowCellStyle(object sender, RowCellStyleEventArgs e)
+        {
+            GridView view = (GridView)sender;
+            if (view.GetRowCellValue(e.RowHandle, colExpiry) == null)
+            {
+                return;
+            }
+            try
+            {
+                DateTime expiry = (DateTime)view.GetRowCellValue(e.RowHandle, colExpiry);
+                if (DateTime.Compare(expiry, DateTime.Today) < 0)
+                {
+                    e.Appearance.ForeColor = SystemColors.ControlDark;
+                    e.Appearance.Font = new Font(e.Appearance.Font, FontStyle.Strikeout);
+                }
+            }
+            catch
+            {
+            }
+        }
 
         // Methods the pieces call by short names.
         private void asku() => InitializeCommands();

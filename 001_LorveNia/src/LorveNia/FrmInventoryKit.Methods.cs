@@ -246,7 +246,9 @@ namespace LorveNia
 		private void dqp(object sender, EventArgs e) { ReportRefreshData(); }
 		private void dqs(object sender, EventArgs e) { FrmInventoryKit_Resize(sender, e); }
 		private void dqt(object sender, EventArgs e) { LoadLayoutDataGrid(); }
-		private void dqu(object sender, EventArgs e) { }
+		// The form's Move: .6's ThreadCtrl, which nothing called (the move's delayed layout that WndProc
+		// records the maximize for), as FrmInventoryAdj's Move runs its MaximizeRestore.
+		private void dqu(object sender, EventArgs e) { ThreadCtrl(sender, e); }
 		private void drg(object sender, EventArgs e) { calculate_Event(sender, e); }
 		private void drh(object sender, EventArgs e) { Update_gvReclass(sender, e); }
 		private void drj(object sender, EventArgs e) { ReclassItem_Closeup(sender, e); }

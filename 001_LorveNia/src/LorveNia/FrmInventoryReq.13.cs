@@ -186,8 +186,8 @@ namespace LorveNia
 
         private void FrmInventoryReq_Paint(object sender, EventArgs e)
         {
-            // Reloads on every repaint until IsChangeData is set, so data the user is editing is
-            // not overwritten.
+            // Reloads the list each time it runs (adms) until IsChangeData is set, so data the user
+            // is editing is not overwritten.
             if (!IsChangeData)
             {
                 LoadData();

@@ -70,11 +70,13 @@ namespace LorveNia
         // loaded here, which nothing called: CheckSerial (.10) and loadInventoryCS (FrmInventoryRequire).
         private void ShowDocumentStatus(string code) => CheckSerial(code);
         private void ShowDocumentLock(string code) => loadInventoryCS(code);
-        // Designer handlers left without work: ades is an image button beside the number whose
-        // tooltip (71169) the sibling screens give to buttons with no Click handler in any file
-        // (FrmPurchaseOrder btnDetails, FrmSalesDemo arjp, FrmSalesInvoice bly), and adfh is the check
-        // editor of the requisition list's Component column, whose change no piece or sibling acts on.
-        private void admp(object sender, EventArgs e) { }
-        private void adms(object sender, EventArgs e) { }
+        // .13's methods after the handlers above (adml to admo) come in the short names' order:
+        // lookTermType_EditValueChanged (admp), LoadLookDepartData (admq), lookVendorCode_Validating (admr)
+        // and FrmInventoryReq_Paint (adms), the two that nothing called being the designer's admp and adms.
+        // admp is the image button beside the currency (ades): it asks the main window for the list's module
+        // as FrmCustomer's buttons beside its lists do (RefreshJobTitle_Click, ...); adms is the check editor
+        // of the requisition list's Component column (adfh): it reads the list again.
+        private void admp(object sender, EventArgs e) => lookTermType_EditValueChanged(sender, e);
+        private void adms(object sender, EventArgs e) => FrmInventoryReq_Paint(sender, e);
     }
 }

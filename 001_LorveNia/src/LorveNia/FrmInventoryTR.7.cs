@@ -231,8 +231,8 @@ namespace LorveNia
 
         private void cCustomGridLookUpEdit1_Validated(object sender, EventArgs e)
         {
-            // aioi marks that the user actually typed in or opened the lookup; without it leaving
-            // the editor adds nothing.
+            // aioi marks that the user actually typed in or opened the lookup; without it a change
+            // of the value adds nothing.
             if (aioi && !aint && !ains)
             {
                 AddList();
@@ -270,8 +270,8 @@ namespace LorveNia
 
         private void cCustomGridLookUpEdit1_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            // aioj is set only by EditValueChanged, so tabbing through without changing the value
-            // adds no line.
+            // aioj is set when the lookup is entered (aizl) and cleared once the change has filled
+            // the line (aizk), so leaving it fills the line only when no change has done so.
             if (!aioj) return;
 
             CustomGridLookUpEdit gridlookupeditK = sender as CustomGridLookUpEdit;

@@ -427,7 +427,12 @@ namespace LorveNia
         private void aizf(object sender, EventArgs e) => cGridLookUpEdit1_Enter(sender, e);
         private void aizg(object sender, EventArgs e) => cCustomGridLookUpEdit1_Enter(sender, e);
         private void aizh(object sender, EventArgs e) => cGridLookUpEdit1_EditValueChanged(sender, e);
-        private void aizk(object sender, EventArgs e) => cCustomGridLookUpEdit1_EditValueChanged(sender, e);
+        // The item lookup (aium): aizi to aizl are .7's GetBarcode, AddNewRow, cCustomGridLookUpEdit1_Validated
+        // and cCustomGridLookUpEdit1_EditValueChanged in their order, as aize to aizh and aizm to ajaa are the
+        // methods around them (FindGoBarcode and AddBarcode being aizy and aizz): its change runs the
+        // Validated piece and its Enter sets aioj, which its Validating (aizm) reads.
+        private void aizk(object sender, EventArgs e) => cCustomGridLookUpEdit1_Validated(sender, e);
+        private void aizl(object sender, EventArgs e) => cCustomGridLookUpEdit1_EditValueChanged(sender, e);
         private void aizm(object sender, CancelEventArgs e) => cCustomGridLookUpEdit1_Validating(sender, e);
         private void aizn(object sender, DevExpress.XtraEditors.Controls.CloseUpEventArgs e) => cCustomGridLookUpEdit1_CloseUp(sender, e);
         private void aizo(object sender, KeyPressEventArgs e) => cCustomGridLookUpEdit1_KeyPress(sender, e);
@@ -441,8 +446,6 @@ namespace LorveNia
         private void aizw(object sender, EventArgs e) => InventoryTR_Paint(sender, e);
         private void aizx(object sender, EventArgs e) => searchControl1_TextChanged(sender, e);
         private void ajaa(object sender, EventArgs e) => cCqItemFind1_SelectedIndexChanged(sender, e);
-        // aium.Enter: aivc wires it, no piece holds it, and nothing shows what it does.
-        private void aizl(object sender, EventArgs e) { }
 
         // Methods the pieces call by short names.
         private void aivh() => settingEdit();

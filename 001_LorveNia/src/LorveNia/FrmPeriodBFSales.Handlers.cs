@@ -103,7 +103,8 @@ namespace LorveNia
 		private void repitemno_KeyPress(object sender, KeyPressEventArgs e) { aohy(sender, e); }
 		private void repitemno_Validating(object sender, CancelEventArgs e) { aohw(sender, e); }
 
-		// The designer wires it; no piece holds a step for a double-click on the address list.
-		private void LblRemarks_MouseDoubleClick(object sender, MouseEventArgs e) { }
+		// A double-click on the address list enables the customer lookup (aode; .8's aohe), as the address
+		// lists of FrmSalesInvoiceC (auv) and FrmSalesDemoCS (qar) do.
+		private void LblRemarks_MouseDoubleClick(object sender, MouseEventArgs e) { aohe(sender, e); }
 	}
 }

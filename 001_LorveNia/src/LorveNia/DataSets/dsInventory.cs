@@ -92,7 +92,7 @@ namespace LorveNia
 				"TotalAmount:d,UnitCost:d,UOMCode,UserName,Warehouse,WarehouseID");
 			Add("InventorySerial", "@Whs,__ISVALID:b,AllowModify,Attached:b,AvgPrice:d,bClosed:b,Check:b,Checked:b,CheckTimes,ClearDate:t," +
 				"Cost:d,Courier,dDueDate:t,deliveredqty:d,DelNumberQty:d,Description,DocKey,DocRef,DueDate:t," +
-				"ExpectDate:t,Expiry,ExpiryDate:t,FromLocation,Inventory_Code,InventoryKey,InventorySerialNumber," +
+				"ExpectDate:t,Expiry:t,ExpiryDate:t,FromLocation,Inventory_Code,InventoryKey,InventorySerialNumber," +
 				"IsCheck:b,Item,ItemCode,ItemNumber,JobID,Loc,LocationID,Lot_No,Memo,Note,NumberOfSPPrints,NumbR2," +
 				"OItemName,OName,Order,OrderNo,Print:b,ProductNum,ProTime,QCState,Qty:d,QualityReason,Quantity:d," +
 				"Reconcile,Reference,Released:b,Remark,Remarks,SalesDetailItemCode,SalesDetailSRnumber,SalesQty:d," +
