@@ -77,7 +77,9 @@ namespace LorveNia
         private void grdForum_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { gridView1_KeyDown(sender, e); }
         private void grdForum_DoubleClick(object sender, EventArgs e) { button1_Click(sender, e); }
         // The first-commit designer wires the reference and vendor find buttons; no file holds their
-        // handlers and neither FrmPurchaseRT nor the pieces show their work: they stay empty.
+        // handlers and neither FrmPurchaseRT nor the pieces show their work: they stay empty (FrmPurchaseRT
+        // has no button beside its reference box, and its one image button by the vendor, cmdRepeat, is the
+        // address/description switch that btnVendorInfo runs here; no piece method nothing calls fits).
         private void btnReference_Click(object sender, EventArgs e) { }
         private void btnVendorFind_Click(object sender, EventArgs e) { }
     }
