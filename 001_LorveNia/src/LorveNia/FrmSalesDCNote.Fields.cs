@@ -114,8 +114,10 @@ namespace LorveNia
 		private DbDataReader zmp;
 		private OdbcCommand zmn = new OdbcCommand();
 		private OdbcCommand zmo = new OdbcCommand();
-		private TextBox zvy = new TextBox();
-		private TextBox zvz = new TextBox();
+		// The two items of the number box's menu, whose texts LoadLabel sets (words 48842, 48844, as
+		// FrmSalesRTCS's LoadLabel sets its menu items') and whose dialogs take them as titles.
+		private ToolStripMenuItem zvy => this.pasteToolStripMenuItem;
+		private ToolStripMenuItem zvz => this.copyToolStripMenuItem;
 		private bool zwf;
 		private bool znm;
 		private ComboBox zrs = new ComboBox();

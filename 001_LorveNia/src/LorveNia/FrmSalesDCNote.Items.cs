@@ -2,7 +2,7 @@
 // written from their callers or joined to the pieces' members of the same work. Its designer piece
 // (zwh) wires handlers under names no piece holds: the form's Load, Activated and Shown go to the
 // pieces' handlers of those events, others to the pieces' handlers that stand in their place in the
-// declaration order; the rest, whose work is in no file, do nothing.
+// declaration order; the one whose work is in no file (zyv) does nothing.
 namespace LorveNia
 {
 	using static LorveNia.LorveNiaEnum;
@@ -359,7 +359,9 @@ namespace LorveNia
 		private void zxa(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e) { this.GridView_PopupMenuShowing(sender, e); }
 		private void zxb(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e) { this.GridView_GroupPanelMenuShowing(sender, e); }
 		private void zwy(object sender, System.ComponentModel.CancelEventArgs e) { this.FormClosingHandler(sender, e); }
-		private void zzm(object sender, System.EventArgs e) { this.FrmSalesDCNote_Resize(sender, e); }
+		// ResizeEnd: the tab control shows again (.5's FrmInvoice_Load), as FrmSalesInvoiceC's ResizeEnd
+		// (auq) and FrmSalesDemoRT.7's FormResize do after the size handler hid it.
+		private void zzm(object sender, System.EventArgs e) { this.FrmInvoice_Load(sender, e); }
 		private void zxd(object sender, System.EventArgs e) { this.RefreshButtonStatus(sender, e); }
 		private void zyc(object sender, System.EventArgs e) { this.CheckBox_GotFocus(sender, e); }
 		private void zxz(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.CheckBox_KeyPress(sender, e); }
@@ -375,9 +377,8 @@ namespace LorveNia
 		// follow, where .3's uncalled handlers stand (zxh CodeComboBox_Validated ... zyi
 		// ReportNameSelectedIndexChanged, between the joins zxg Grid_KeyPress, zxk CodeComboBox_Validating,
 		// zxq TextBoxMoveField_KeyDown, zxz..zyd the check box handlers, zye, zyf, zyh), each with the
-		// signature its event needs; zzl is the size handler the load hooks and the activation calls
-		// again (FrmSalesDCNote_Resize, as FrmSalesInvoiceOnly's load and ResizeEnd use its SizeChanged
-		// handler), and zzg the number box's keys (EnforceEnterAsTab: F5 gives its missing numbers).
+		// signature its event needs; zzg is the number box's keys (EnforceEnterAsTab: F5 gives its
+		// missing numbers).
 		private void zxo(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.AmountTextBox_KeyPress(sender, e); }
 		private void zxv(object sender, System.EventArgs e) { this.TotalGrid_LostFocus(sender, e); }
 		private void zxu(object sender, System.Windows.Forms.KeyEventArgs e) { this.TotalGrid_KeyDown(sender, e); }
@@ -410,12 +411,68 @@ namespace LorveNia
 			}
 			this.txtId.Text = this.zny.ToString();
 		}
-		private void zyy(object sender, System.EventArgs e) { }
+		/// <summary>bRefresh, on the list page (zse) beside its date range (dtpTranFromDate,
+		/// dtpTranToDate): the list is read again for the range, as FrmSalesInvoice's button of the same
+		/// name (bRefresh_Click, RefreshGridView) does with the same two date parameters (17551, 17541;
+		/// both days cut to midnight, the end one day later so the whole last day is in). The commands
+		/// are the two that the load sets up with those parameters (zmm, zml, InitCommands) and that no
+		/// other step runs: the first gives the list's rows (zsi's table SalesR, its text ending as the
+		/// twin FrmSalesRTCS's header load ends), the second their lines (SalesDetailR), as
+		/// FrmBankPayRecRT loads its SalesR and SalesDetailR pair for a date range. The record count is
+		/// shown again (ChangeLabelText), as FrmSalesInvoice's refresh ends with its count (bws).</summary>
+		private void zyy(object sender, System.EventArgs e)
+		{
+			Cursor.Current = Cursors.WaitCursor;
+			DateTime fromDate = DateTime.Parse(this.dtpTranFromDate.Value.ToShortDateString());
+			DateTime toDate = DateTime.Parse(this.dtpTranToDate.Value.ToShortDateString()).AddDays(1);
+			this.zmm.Parameters[bv.axad(17551)].Value = fromDate;
+			this.zmm.Parameters[bv.axad(17541)].Value = toDate;
+			this.zml.Parameters[bv.axad(17551)].Value = fromDate;
+			this.zml.Parameters[bv.axad(17541)].Value = toDate;
+			try
+			{
+				if (this.zpy.SalesDetailR.Rows.Count > 0) this.zpy.SalesDetailR.Clear();
+				if (this.zpy.SalesR.Rows.Count > 0) this.zpy.SalesR.Clear();
+			}
+			catch
+			{
+			}
+			if (FrmMain.ConnectionStd.State == System.Data.ConnectionState.Closed)
+			{
+				FrmMain.ConnectionStd.Open();
+			}
+			try
+			{
+				this.zpy.SalesR.Load(this.zmm.ExecuteReader());
+			}
+			catch
+			{
+			}
+			try
+			{
+				this.zpy.SalesDetailR.Load(this.zml.ExecuteReader());
+			}
+			catch
+			{
+			}
+			FrmMain.ConnectionStd.Close();
+			this.ChangeLabelText();
+			Cursor.Current = Cursors.Default;
+		}
 		// FrmMain signals a toolbar command by setting the active screen's BackColor: the toolbar handler.
 		private void zwm(object sender, System.EventArgs e) { this.ToolbarAction(sender, e); }
-		private void zzo(object sender, System.EventArgs e) { }
+		// Move: the delayed show of the tab control (.5's FrmSalesDCNote_Resize, whose thread sets the
+		// maximized flag zwf and shows zph after 200 ms), as FrmSalesInvoiceC's designer wires its Move
+		// (aus) to the same body and FrmSalesDemoRT.7's FormResizeEnd holds it at the same place.
+		private void zzo(object sender, System.EventArgs e) { this.FrmSalesDCNote_Resize(sender, e); }
 		private void zxh(object sender, System.EventArgs e) { this.CodeComboBox_Validated(sender, e); }
-		private void zzh(object sender, System.EventArgs e) { }
+		// The number box's menu (contextMenuStrip1 on zsp) and the number combo's click: its first item
+		// lists the numbers used last (.5's btnAdd7_Click, EnforceEnterAsSpace, whose dialog takes the
+		// item's text zvy), its second the missing numbers (zzj: btnAddDel_Click, ShowMissingNumber, titled
+		// zvz), as FrmSalesRTCS's designer wires the two items of the same words (48842, 48844) to its
+		// last- and missing-number steps and FrmSalesInvoiceC's its number boxes' menu (aul, aun); .5
+		// declares the four in the order of zzh-zzk.
+		private void zzh(object sender, System.EventArgs e) { this.btnAdd7_Click(sender, e); }
 		// A key or a click in the number combo marks it touched by the user (znh), which its change
 		// (zxh, CodeComboBox_Validated) reads and validation and page changes clear, as
 		// FrmPurchaseDCNote's combos mark theirs (Combo_KeyDown, Combo_MouseDown) and .3's grid and
@@ -428,10 +485,12 @@ namespace LorveNia
 		// reads, as FrmSalesInvoiceOnly's PublicDate_DropDown (SelectCredit) and FrmPurchaseOrderRG2C's
 		// DatePicker_DropDown set the flag their date changes read.
 		private void zyp(object sender, System.EventArgs e) { this.zng = true; }
+		// btnCancel ("btnTranDateChange", the image button beside the description box zpr): left without
+		// work; no piece has a click step for it and no sibling screen has that button.
 		private void zyv(object sender, System.EventArgs e) { }
 		private void zxp(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.PercentTextBox_KeyPress(sender, e); }
 		private void zzg(object sender, System.Windows.Forms.KeyEventArgs e) { this.EnforceEnterAsTab(sender, e); }
-		private void zzj(object sender, System.EventArgs e) { }
+		private void zzj(object sender, System.EventArgs e) { this.btnAddDel_Click(sender, e); }
 		private void zxt(object sender, System.EventArgs e) { this.DetailGrid_LostFocus(sender, e); }
 		// The customer combo's change: a change the user made (zng, set by its keys and mouse, zxs and
 		// zxx) puts a note in browse mode into edit mode (.3's DetailGrid_LostFocus), as
@@ -439,6 +498,10 @@ namespace LorveNia
 		private void zym(object sender, System.EventArgs e) { this.DetailGrid_LostFocus(sender, e); }
 		private void zxs(object sender, System.Windows.Forms.KeyEventArgs e) { this.DetailGrid_KeyDown(sender, e); }
 		private void zxx(object sender, System.Windows.Forms.MouseEventArgs e) { this.DetailGrid_MouseDown(sender, e); }
-		private void zzl(object sender, System.EventArgs e) { this.FrmSalesDCNote_Resize(sender, e); }
+		// SizeChanged (hooked by the load, run again by the activation): .5's setWidth, which hides the tab
+		// control and sizes the controls, as FrmSalesInvoiceC's load hooks and its activation reruns aup,
+		// the same body, and FrmSalesDemoRT.7's xFormLoad holds it; ResizeEnd (zzm), Move (zzo) and Shown
+		// (zzn) show the tab control again.
+		private void zzl(object sender, System.EventArgs e) { this.setWidth(sender, e); }
 	}
 }

@@ -30,6 +30,12 @@ namespace LorveNia
 			this.gridColumn23 = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.gridColumn30 = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.gridColumn37 = new DevExpress.XtraGrid.Columns.GridColumn();
+			// .7's names for the lines: its lines view is the one the detail grid shows (jwx, as .7 binds
+			// grdDetails to dvpurchasedetailsinv), and the unit column its cell drawing (OnRowCellDraw, kjm)
+			// colours is kcr's Unit column (kcx). The lines (RequisitionDetail) have no rtype column, so
+			// the drawing finds no type and colours nothing.
+			this.dvpurchasedetailsinv = this.jwx;
+			this.tcCHUnit = this.kcx;
 		}
 
 		/// <summary>Save step after SaveSerials (DataSave): the detail lines are written by .7's
@@ -190,7 +196,14 @@ namespace LorveNia
 			this.kas.SelectedIndex = this.kas.FindString(szName);
 		}
 
-		/// <summary>kbg.Click. What the button did is in no file: it does nothing.</summary>
+		/// <summary>
+		/// kbg.Click. Left without work: by the order the pieces declare their members (.7's
+		/// DesignReport, RefreshReportList, then HeaderPositionChanged, LoadRequisitionDetail,
+		/// CopyRequisitionDetail, UpdateTransaction stand where kiz, kja, kjb, kjc, kjd, kje stand), this is
+		/// .7's HeaderPositionChanged, which rebuilds the lines from the requisition that the header's
+		/// rtype names, read by cmdRequisitionDetail into RequisitionDetail1; this screen's header
+		/// (Requisition) has no rtype, and that command has no text or parameters in any file.
+		/// </summary>
 		private void kjb(object sender, EventArgs e)
 		{
 		}
@@ -245,9 +258,15 @@ namespace LorveNia
 			this.kcq.Enabled = enabled;
 		}
 
-		/// <summary>kcr.CustomDrawCell: cells keep the grid's own drawing.</summary>
+		/// <summary>
+		/// kcr.CustomDrawCell: .7's OnRowCellDraw, which stands where kjm stands in the order the pieces
+		/// declare their members (between SetDetailsEnabled, kjl, and DetailValueChanged, kjn): the
+		/// focused row's unit cell is coloured by the current line's type, as FrmSalesDemo's lines view
+		/// (GridCustomDrawCell) colours its own. Its names are joined in JoinDesignerNames.
+		/// </summary>
 		private void kjm(object sender, RowCellCustomDrawEventArgs e)
 		{
+			this.OnRowCellDraw(sender, e);
 		}
 
 		/// <summary>kcw, kcy, kda: an edit arms jxh, so their Leave handlers recalculate the line once.</summary>
