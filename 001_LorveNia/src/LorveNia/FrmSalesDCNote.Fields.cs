@@ -27,7 +27,10 @@ namespace LorveNia
 		private bool zmx;
 		private bool znf;
 		private bool znc;
-		private TextBox zpl = new TextBox();
+		// The note's number: the designer's number combo (txt_refnbr, "cboRefNbr", bound to the notes'
+		// ReferenceNbr), whose Validating and SelectedIndexChanged run the pieces' CodeComboBox handlers
+		// that read this name, and whose Click runs the last-number step that asks whether it is focused.
+		private ComboBox zpl => this.txt_refnbr;
 		private DialogResult zom;
 		private GeneralPurpose zmw = new GeneralPurpose();
 		private bool znl;

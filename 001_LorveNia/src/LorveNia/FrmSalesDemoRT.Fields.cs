@@ -17,7 +17,7 @@ namespace LorveNia
 		private GeneralPurpose FrmFormat;
 		private ArrayList arEmptyList = new ArrayList(), arReportList = new ArrayList(), dtsalesunitcombomany = new ArrayList(), dtsalesunitdentify = new ArrayList(), jyq = new ArrayList(), jyr = new ArrayList(), jys = new ArrayList(), jyt = new ArrayList(), jyu = new ArrayList(), jyv = new ArrayList(), jyw = new ArrayList(), jyx = new ArrayList();
 		private ArrayList jyy = new ArrayList(), jyz = new ArrayList(), jza = new ArrayList(), jzb = new ArrayList(), jzc = new ArrayList(), jze = new ArrayList(), jzf = new ArrayList(), jzh = new ArrayList(), jzi = new ArrayList(), jzl = new ArrayList(), jzm = new ArrayList(), stockInfo = new ArrayList();
-		private bool bActive, bDataChanged, bFlagCopy, bLoaded, bMenuFormLoad, bNewData_, bOrderMode, bPOSMode, jxd, jxe, jxf, jxg;
+		private bool bActive, bDataChanged, bFlagCopy, bLoaded, bNewData_, bOrderMode, bPOSMode, jxd, jxe, jxf, jxg;
 		private bool jxh, jxi, jxj, jxk, jxl, jxm, jxn, jxo, jxp, jxq, jxr, jxs;
 		private bool jxt, ker, kex;
 		private ComboBox cboReport, jzr, kal, kam, kan, kao, kap, kas;
@@ -58,7 +58,12 @@ namespace LorveNia
 		private string jyh, jyi, jyj, jyk, jyl, jym, jyn, jyo, keu, szRepType, szReportName;
 		private DialogResult jyp;
 		private HelpProvider jzn;
-		private TabControl jzo, tbsales;
+		private TabControl jzo;
+		// .7's names for the designer's tab control (jzo) and for the flag that its move step
+		// (FormResizeEnd, DelayVisible) leaves set when the form was maximized and that the activation
+		// (kfd) reads (kex), as FrmSalesDCNote's move step sets zwf for its activation.
+		private TabControl tbsales => jzo;
+		private bool bMenuFormLoad { get => kex; set => kex = value; }
 		private TabPage jzp, kaj;
 		private AccPanel jzq, kaw, kax;
 		private Label jzs, jzt, jzu, kae, kag, kai, kaq, kar, kat, kba, kbk, kbm;

@@ -78,10 +78,16 @@ namespace LorveNia
 			this.jzr.Select();
 		}
 
-		/// <summary>Move: the layout is redone once at the next activation (kfd).</summary>
+		/// <summary>
+		/// Move: .7's FormResizeEnd, which stands where kis stands in the order the pieces declare their
+		/// members (.7's xFormLoad, FormResize, FormResizeBegin, FormResizeEnd, DelayVisible, VisibleTrue,
+		/// NewInvSub where kip-kiv stand): after 200 ms a thread leaves kex set to whether the form is
+		/// maximized (which the activation, kfd, reads) and shows the tab control again, as
+		/// FrmSalesInvoiceC's Move (aus) and FrmSalesDCNote's (zzo) do.
+		/// </summary>
 		private void kis(object sender, EventArgs e)
 		{
-			this.kex = true;
+			this.FormResizeEnd(sender, e);
 		}
 
 		/// <summary>
