@@ -27,7 +27,10 @@ namespace LorveNia
 		private bool zmx;
 		private bool znf;
 		private bool znc;
-		private TextBox zpl = new TextBox();
+		// The note's number: the designer's number combo (txt_refnbr, "cboRefNbr", bound to the notes'
+		// ReferenceNbr), whose Validating and SelectedIndexChanged run the pieces' CodeComboBox handlers
+		// that read this name, and whose Click runs the last-number step that asks whether it is focused.
+		private ComboBox zpl => this.txt_refnbr;
 		private DialogResult zom;
 		private GeneralPurpose zmw = new GeneralPurpose();
 		private bool znl;
@@ -114,8 +117,10 @@ namespace LorveNia
 		private DbDataReader zmp;
 		private OdbcCommand zmn = new OdbcCommand();
 		private OdbcCommand zmo = new OdbcCommand();
-		private TextBox zvy = new TextBox();
-		private TextBox zvz = new TextBox();
+		// The two items of the number box's menu, whose texts LoadLabel sets (words 48842, 48844, as
+		// FrmSalesRTCS's LoadLabel sets its menu items') and whose dialogs take them as titles.
+		private ToolStripMenuItem zvy => this.pasteToolStripMenuItem;
+		private ToolStripMenuItem zvz => this.copyToolStripMenuItem;
 		private bool zwf;
 		private bool znm;
 		private ComboBox zrs = new ComboBox();
