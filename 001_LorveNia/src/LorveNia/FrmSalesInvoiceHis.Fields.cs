@@ -136,7 +136,9 @@ namespace LorveNia
 			alLevel5 = new ArrayList(), alLocation = new ArrayList(), alPayment = new ArrayList(), alSalesman, alTrade = new ArrayList();
 		private DevExpress.XtraReports.UI.XtraReport rptReport;
 		private LorveNiaEnum.RefreshToolbarText meTabPageRefresh;
-		private bool boInitial = true, boRefresh, boNoneMaximized;
+		private bool boInitial = true, boRefresh;
+		// .2's activation reads the flag the move's delayed step sets (.6's hcu), as the twins' activations do.
+		private bool boNoneMaximized { get { return hcu; } set { hcu = value; } }
 		private Color pcBackColor, pcBackColor2;
 		private int dxValue1, dyValue1;
 		private ToolTip toolTipController1 = new ToolTip();

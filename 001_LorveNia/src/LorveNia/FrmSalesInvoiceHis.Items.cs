@@ -1,6 +1,5 @@
 // FrmSalesInvoiceHis's constructor, and the handlers the designer wires and the short-named methods
 // the pieces call, joined to the pieces' word-named methods by event, signature and declaration order.
-// Handlers whose work is in no piece do nothing.
 namespace LorveNia
 {
 	using System;
@@ -32,7 +31,9 @@ namespace LorveNia
 		private void cboLocation_KeyPress(object sender, KeyPressEventArgs e) { Control_KeyPressTab(sender, e); }
 		private void ReadOnly_MouseDown(object sender, MouseEventArgs e) { Control_MouseDown(sender, e); }
 		private void cboDriver_MouseDown(object sender, MouseEventArgs e) { ComboBox_MouseDown(sender, e); }
-		private void chkNtrPo_CheckedChanged(object sender, EventArgs e) { heq(sender, e); }
+		// The sort box re-sorts the invoice list (.6's SortSales, which reads it); the reload by date is the
+		// button beside it (btnSOLookup_Click).
+		private void chkNtrPo_CheckedChanged(object sender, EventArgs e) { SortSales(sender, e); }
 		private void checkBox1_CheckedChanged(object sender, EventArgs e) { RefreshSales(sender, e); }
 		private void cboLocation_SelectedIndexChanged(object sender, EventArgs e) { InvoiceNumber_Changed(sender, e); }
 		private void AccountCombo_SelectedIndexChanged(object sender, EventArgs e) { ComboBox_SelectedIndexChanged(sender, e); }
@@ -47,10 +48,15 @@ namespace LorveNia
 		private void gridTax_DoubleClick(object sender, EventArgs e) { ShowSelectedDetail(sender, e); }
 		private void btnSONumber_Click(object sender, EventArgs e) { ExportNumberFormat(sender, e); }
 		private void btnPrint_Click(object sender, EventArgs e) { ConvertNumberFormat(sender, e); }
+		// The form's size steps are .6's bodies as the purchase twin FrmPurchaseOrderHis wires its own (and
+		// FrmRepairRV, FrmPurchaseCanPO): SizeChanged lays the controls out with the tabs hidden (ResetLayout,
+		// the twin's Form_Resize), ResizeEnd shows the tabs (ShowTabControl), Move waits for the move to settle
+		// (FormResized). The activation (.2's FrmSalesInvoiceHis_StyleChanged) first sets the toolbar of the
+		// shown tab, as the twins' activations run their tab control's handler.
 		private void FrmSalesInvoiceHis_Shown(object sender, EventArgs e) { ShowTabControl(sender, e); }
-		private void Form_StyleChanged(object sender, EventArgs e) { ResetLayoutAndShow(sender, e); }
-		private void FrmSalesInvoiceHis_ResizeEnd(object sender, EventArgs e) { FormResized(sender, e); }
-		private void Form_Resize(object sender, EventArgs e) { FormResized(sender, e); }
+		private void Form_StyleChanged(object sender, EventArgs e) { TabControl_SelectedIndexChanged(sender, e); }
+		private void FrmSalesInvoiceHis_ResizeEnd(object sender, EventArgs e) { ShowTabControl(sender, e); }
+		private void Form_Resize(object sender, EventArgs e) { ResetLayout(sender, e); }
 		/// <summary>Loads the invoices of the dEditFromDate..dEditToDate range (cmdNormalSql) behind dvOrder.</summary>
 		private void UpdateGridView()
 		{
@@ -67,10 +73,15 @@ namespace LorveNia
 		/// closing saved (true): the closing handler's step SaveOrRestoreLayout, called at the load's
 		/// end as the sibling screens call theirs (FrmSalesInvoice, FrmSalesInvoicePOS).</summary>
 		private void RecordSelectProcess(bool select) { SaveOrRestoreLayout(select); }
-		private void btnSOLookup_Click(object sender, EventArgs e) { }
-		private void FrmSalesInvoiceHis_Activated(object sender, EventArgs e) { }
+		// The button beside the dates reloads the invoices of the range, sorted as the box says, with the
+		// current invoice's lines, address and count (.5's heq), as the purchase twin's button at the same
+		// place (FrmPurchaseOrderHis's btnRefresh, QueryPurchases_Click).
+		private void btnSOLookup_Click(object sender, EventArgs e) { heq(sender, e); }
+		// .2's FrmSalesInvoiceHis_StyleChanged is the activation's body (toolbar, a size change left while
+		// maximized, the tabs shown), as FrmSalesInvoiceOS_Activated and FrmRepairRV_Activated.
+		private void FrmSalesInvoiceHis_Activated(object sender, EventArgs e) { FrmSalesInvoiceHis_StyleChanged(sender, e); }
 		// FrmMain signals a toolbar command by setting the active screen's BackColor: the toolbar handler.
 		private void FrmSalesInvoiceHis_BackColorChanged(object sender, EventArgs e) { this.OnToolBarAction(sender, e); }
-		private void FrmSalesInvoiceHis_Move(object sender, EventArgs e) { }
+		private void FrmSalesInvoiceHis_Move(object sender, EventArgs e) { FormResized(sender, e); }
 	}
 }
