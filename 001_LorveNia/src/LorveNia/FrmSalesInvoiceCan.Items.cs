@@ -269,11 +269,12 @@ namespace LorveNia
 			}
 		}
 
-		/// <summary>The controls follow the form's size when the font has been changed.</summary>
+		/// <summary>The controls follow the form's size: .5's bInvoice_Validated, nothing else's handler, is
+		/// the size step (sizes when the font has been changed, the list's splitter under its dates, the
+		/// boxes' text unselected), as FrmPurchaseCanPO_SizeChanged.</summary>
 		private void FrmSizeChanged(object sender, EventArgs e)
 		{
-			if (FrmMain.pbFontChange)
-				this.mlx.ControlsSizeGet(this, this.mmg, this.mmf);
+			this.bInvoice_Validated(sender, e);
 		}
 
 		// A failed step of the save: the transaction is rolled back and the message shown.
@@ -647,9 +648,9 @@ namespace LorveNia
 		private void gvXAcDn_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e) { this.muh_CustomDrawCell(sender, e); }
 		private void riTxtAmt_DoubleClick(object sender, EventArgs e) { this.muh_DoubleClick(sender, e); }
 		private void FrmSalesInvoiceCan_Closing(object sender, CancelEventArgs e) { this.form(sender, e); }
-		// Left empty: what FrmPurchaseCanPO's Shown does (sizing, selecting the number box) this
-		// screen's Load already does (SetValue).
-		private void FrmSalesInvoiceCan_Shown(object sender, EventArgs e) { }
+		// At the first show the controls take the form's size (the Load sizes only a maximized form and
+		// selects the number box), as FrmPurchaseCanPO_Shown runs its size step.
+		private void FrmSalesInvoiceCan_Shown(object sender, EventArgs e) { this.FrmSizeChanged(sender, e); }
 		// FrmMain signals a toolbar command by setting the active screen's BackColor: the toolbar handler.
 		private void MDIForm_BackColorChanged(object sender, EventArgs e) { this.cpToolBar(sender, e); }
 	}
