@@ -58,13 +58,16 @@ namespace LorveNia
 		private TextBox mn = new TextBox();
 		private TextBox mx = new TextBox();
 		private TextBox my = new TextBox();
-		private DateTimePicker oq = new DateTimePicker();
-		private DateTimePicker op = new DateTimePicker();
-		private DbCommand jt;
-		private DbCommand js;
+		// LoadPeriodData's range is the Grid View page's From and To dates (the Load sets them as daStart,
+		// daEnd), and its three date-range commands are the three PrepareCommands gives the two date
+		// parameters: js, jt, ju in declaration order Command4, Command5, Command6.
+		private DateTimePicker oq => this.DateTimePicker4;
+		private DateTimePicker op => this.DateTimePicker5;
+		private DbCommand jt => this.Command5;
+		private DbCommand js => this.Command4;
 		private bool vc;
 		private DataTable jv = new DataTable();
-		private DbCommand ju;
+		private DbCommand ju => this.Command6;
 		private bool kc;
 		private string km;
 		private ArrayList kp = new ArrayList();
@@ -327,7 +330,9 @@ namespace LorveNia
 		private DevExpress.XtraGrid.Columns.GridColumn colReturnQuantity;
 		private DevExpress.XtraGrid.Columns.GridColumn QuantityBalance;
 		private RefreshToolbarText x_strCurToolbarTxt;
-		private ComboBox cmbLocFilter = new ComboBox();
+		// The filter combo of the Detail page, whose change cmbLocFilter_SelectedIndexChanged answers (the
+		// purchase twin FrmPurchaseOrderOS's combo at the same place, cmbType, loads by its text the same way).
+		private ComboBox cmbLocFilter => this.txtDeliveryMethod;
 		private bool pbResizePending;
 		private int ControlsSizeArray;
 		private int ControlsFontArray;
@@ -387,6 +392,8 @@ namespace LorveNia
 		private bool _FormLoaded;
 		private TextBox panel9 = new TextBox();
 		private System.Drawing.Color x_clrDefault = new System.Drawing.Color();
+		// The toolbar handler acts on every second BackColor change (FrmSalesInvoiceOS_BackColorChanged).
+		private bool x_bToolbarCalled;
 		private XtraTabControl xtraTabControl1 = new XtraTabControl();
 		private bool pbChanged;
 		private GridColumn colDiscountAm = new GridColumn();
@@ -528,8 +535,8 @@ namespace LorveNia
 		private Panel panelContent = new Panel();
 		private DataTable _BindingTmp;
 		private DataView bindingSource1 = new DataView();
-		private DateTimePicker daStart = new DateTimePicker();
-		private DateTimePicker daEnd = new DateTimePicker();
+		private DateTimePicker daStart => this.DateTimePicker4;
+		private DateTimePicker daEnd => this.DateTimePicker5;
 		private XtraReport dTableFilter;
 		private ArrayList ReportName = new ArrayList();
 		private string strMemoKey;

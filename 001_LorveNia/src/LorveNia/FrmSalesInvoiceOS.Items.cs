@@ -1,6 +1,7 @@
 // FrmSalesInvoiceOS's constructor and the methods and handlers its pieces call that no piece holds,
-// written from their callers and names. Handlers its designer piece wires whose work is in no file
-// do nothing.
+// written from their callers and names. The designer's handlers follow the purchase twin
+// FrmPurchaseOrderOS (the same design, its controls renamed) and FrmSalesInvoiceHis where they hold
+// the handler of the same control; GridView5's column menu stays empty (below).
 namespace LorveNia
 {
 	using static LorveNia.LorveNiaEnum;
@@ -112,15 +113,160 @@ namespace LorveNia
 		// The designer's names for the pieces' handlers of the same events.
 		private void GridView3_CustomDrawFooter(object sender, RowCellCustomDrawEventArgs e) { this.gridView2_CustomDrawCell(sender, e); }
 		private void GridView3_TopRowChanged(object sender, EventArgs e) { this.gvGrid_TopRowIndexChanged(sender, e); }
-		private void PaymentTypeAdd_KeyDown(object sender, KeyEventArgs e) { }
-		private void PaymentTypeAdd_KeyPress(object sender, KeyPressEventArgs e) { }
-		private void BtnCopyFromOS_Click(object sender, EventArgs e) { }
-		private void Tabcontrol3_SelectedIndexChanged(object sender, EventArgs e) { }
-		private void TabControl1_SelectedIndexChanged(object sender, EventArgs e) { }
-		private void txtDeliveryMethod_SelectedIndexChanged(object sender, EventArgs e) { }
-		private void FrmSalesInvoiceOS_Closing(object sender, CancelEventArgs e) { }
-		private void FrmSalesInvoiceOS_EndResize(object sender, EventArgs e) { this.SalesInvoiceFrm_Resize(sender, e); }
-		private void FrmSalesInvoiceOS_BackColorChanged(object sender, EventArgs e) { }
-		private void FrmSalesInvoiceOS_Move(object sender, EventArgs e) { }
+
+		// The two amount boxes of the Other page show the document's values: Enter and Down go to the
+		// next box, Up to the one before, and typing changes nothing (FrmPurchaseOrderOS's Control_KeyDown
+		// and ReadOnly_KeyPress, which its designer gives the two boxes at the same place).
+		private void PaymentTypeAdd_KeyDown(object sender, KeyEventArgs e)
+		{
+			if (e.KeyCode == Keys.Down | e.KeyCode == Keys.Return)
+				this.ProcessTabKey(true);
+			if (e.KeyCode == Keys.Up)
+				this.ProcessTabKey(false);
+		}
+
+		private void PaymentTypeAdd_KeyPress(object sender, KeyPressEventArgs e)
+		{
+			e.Handled = true;
+		}
+
+		// The button beside the Grid View page's From and To dates loads the invoices of that range
+		// (.2's LoadPeriodData), as FrmSalesInvoiceHis's button beside its tax dates (QueryTaxDateRange).
+		private void BtnCopyFromOS_Click(object sender, EventArgs e)
+		{
+			Cursor.Current = Cursors.WaitCursor;
+			this.LoadPeriodData();
+			this.ShowRecordCount();
+			Cursor.Current = Cursors.Default;
+		}
+
+		// The Grid View page's inner tabs (invoices, credit notes) each count their own rows, as
+		// FrmPurchaseOrderOS's ShowRecordCount counts the shown page of its inner tab control.
+		private void Tabcontrol3_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			this.ShowRecordCount();
+		}
+
+		// A page of the main tab control sets FrmMain's toolbar, as FrmPurchaseOrderOS's
+		// TabControl_SelectedIndexChanged: the Detail page the screen's state, the Other page none with
+		// its totals made again (CalculateDetail, and CheckAmount's formats as FrmSalesInvoiceHis's page 1
+		// formats its boxes), the list pages print and export; then the page's row count.
+		private void TabControl1_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			switch (this.TabControl1.SelectedIndex)
+			{
+				case 0:
+					this.SetDefaultToolbarButton(this.x_strCurToolbarTxt);
+					break;
+				case 1:
+					this.SetDefaultToolbarButton(RefreshToolbarText.DisableAll);
+					this.CalculateDetail();
+					this.CheckAmount();
+					break;
+				case 2:
+				case 3:
+					this.SetDefaultToolbarButton(RefreshToolbarText.PrintOnlyAndExcel);
+					break;
+			}
+			this.ShowRecordCount();
+		}
+
+		/// <summary>The rows of the shown page in FrmMain's status bar, as FrmPurchaseOrderOS's
+		/// ShowRecordCount: the invoices (DataView1) on the Detail and Other pages, the outstanding lines
+		/// (DataView6) on the Invoice Outstanding page, and on the Grid View page those of its shown inner
+		/// tab (the invoices of DataView5, the credit notes of DataView16).</summary>
+		private void ShowRecordCount()
+		{
+			switch (this.TabControl1.SelectedIndex)
+			{
+				case 0:
+				case 1:
+					FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + ": " + this.DataView1.Count.ToString(FrmMain.pszNumberF);
+					break;
+				case 2:
+					FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + ": " + this.DataView6.Count.ToString(FrmMain.pszNumberF);
+					break;
+				case 3:
+					if (this.Tabcontrol3.SelectedTabPageIndex == 0)
+						FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + ": " + this.DataView5.Count.ToString(FrmMain.pszNumberF);
+					else
+						FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + ": " + this.DataView16.Count.ToString(FrmMain.pszNumberF);
+					break;
+			}
+		}
+
+		// The Detail page's combo filters the list by its text once the form has loaded (.cs's
+		// cmbLocFilter_SelectedIndexChanged), as FrmPurchaseOrderOS's combo at the same place loads by its text.
+		private void txtDeliveryMethod_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			this.cmbLocFilter_SelectedIndexChanged(sender, e);
+		}
+
+		// Closing keeps the form's size (the Load reads it with GetFormState) and gives FrmMain back its
+		// menu item and an empty toolbar, as FrmPurchaseOrderOS_Closing (FunctionSalesOS is this screen's
+		// menu entry) and the sales invoice screens' closings.
+		private void FrmSalesInvoiceOS_Closing(object sender, CancelEventArgs e)
+		{
+			this.GP.SaveFormState(this, this.ControlsSizeArray, this.ControlsFontArray);
+			FrmMain.pMenuRefresh = LorveNiaEnum.MenuRefresh.FunctionSalesOS;
+			FrmMain.pbMenu = true;
+			FrmMain.pTbrRefresh = RefreshToolbarText.DisableAll;
+			// The parent's colour is changed and put back, so it sees a change and refreshes.
+			System.Drawing.Color backColor = this.ParentForm.BackColor;
+			this.ParentForm.BackColor = System.Drawing.Color.AliceBlue;
+			this.ParentForm.BackColor = backColor;
+			base.Dispose();
+		}
+
+		// The siblings' size steps: ResizeEnd shows the tabs again (.2's SalesInvoiceFrm_Shown), a move
+		// waits for the move to settle before it does (.2's SalesInvoiceFrm_Resize), as the purchase
+		// twins' Move and ResizeEnd (FrmPurchaseOrderHis, FrmPurchaseCanPO).
+		private void FrmSalesInvoiceOS_EndResize(object sender, EventArgs e) { this.SalesInvoiceFrm_Shown(sender, e); }
+
+		// FrmMain signals a toolbar command by setting the active screen's BackColor (twice: the command
+		// runs on the second change, which puts the colour back), as FrmPurchaseOrderOS's ToolbarClick:
+		// the navigator moves through the invoices (DataView1), Print and Preview run the report
+		// (.2's FrmPreview, which prints when kd is set), Report Edit opens the chosen report in the
+		// designer (.2's ReportDesign). The twin's other commands work on controls no piece of this
+		// screen names (its view modes, report deletion list, attach number).
+		private void FrmSalesInvoiceOS_BackColorChanged(object sender, EventArgs e)
+		{
+			if (!this.x_bToolbarCalled)
+			{
+				this.x_bToolbarCalled = true;
+				return;
+			}
+			this.x_bToolbarCalled = false;
+			this.BackColor = this.x_clrDefault;
+			switch (FrmMain.pToolBar)
+			{
+				case TableMovementText.MoveFirst:
+					this.BindingContext[this.DataView1].Position = 0;
+					break;
+				case TableMovementText.MovePrevious:
+					this.BindingContext[this.DataView1].Position = this.BindingContext[this.DataView1].Position - 1;
+					break;
+				case TableMovementText.MoveNext:
+					this.BindingContext[this.DataView1].Position = this.BindingContext[this.DataView1].Position + 1;
+					break;
+				case TableMovementText.MoveLast:
+					this.BindingContext[this.DataView1].Position = this.BindingContext[this.DataView1].Count - 1;
+					break;
+				case TableMovementText.Print:
+					this.kd = true;
+					this.FrmPreview();
+					break;
+				case TableMovementText.Preview:
+					this.kd = false;
+					this.FrmPreview();
+					break;
+				case TableMovementText.ReportEdit:
+					if (this.ok.SelectedIndex != -1)
+						this.ReportDesign();
+					break;
+			}
+		}
+
+		private void FrmSalesInvoiceOS_Move(object sender, EventArgs e) { this.SalesInvoiceFrm_Resize(sender, e); }
 	}
 }
