@@ -27,10 +27,12 @@ namespace LorveNia
 			this.funUpdateRefreshToolbarText(value);
 		}
 
-		/// <summary>On activation FrmMain's toolbar takes this screen's state again.</summary>
+		/// <summary>On activation FrmMain's toolbar takes the shown page's state again, with its record
+		/// count: the main tab control's handler, as the siblings' activations run theirs (FrmRepairSC,
+		/// FrmPurchaseCanPO; FrmPurchaseOrderOS's FormActivate).</summary>
 		private void RefreshOnActivate(object sender, EventArgs e)
 		{
-			this.SetDefaultToolbarButton(this.x_strCurToolbarTxt);
+			this.TabControl1_SelectedIndexChanged(sender, e);
 		}
 
 		/// <summary>Edit mode lets the detail grids take input; view mode (false) locks them.</summary>
