@@ -52,7 +52,8 @@ namespace LorveNia
 		// FrmRepairRV, FrmPurchaseCanPO): SizeChanged lays the controls out with the tabs hidden (ResetLayout,
 		// the twin's Form_Resize), ResizeEnd shows the tabs (ShowTabControl), Move waits for the move to settle
 		// (FormResized). The activation (.2's FrmSalesInvoiceHis_StyleChanged) first sets the toolbar of the
-		// shown tab, as the twins' activations run their tab control's handler.
+		// shown tab, as the twins' activations run their tab control's handler. Shown only shows the tabs:
+		// the twin's Shown also lays out (ResetLayoutAndShow), which needs the sizes the Load keeps at its end.
 		private void FrmSalesInvoiceHis_Shown(object sender, EventArgs e) { ShowTabControl(sender, e); }
 		private void Form_StyleChanged(object sender, EventArgs e) { TabControl_SelectedIndexChanged(sender, e); }
 		private void FrmSalesInvoiceHis_ResizeEnd(object sender, EventArgs e) { ShowTabControl(sender, e); }
