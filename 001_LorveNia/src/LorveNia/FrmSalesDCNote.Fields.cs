@@ -51,9 +51,19 @@ namespace LorveNia
 		private string zol;
 		private ComboBox zpm = new ComboBox();
 		private CheckBox zqa = new CheckBox();
-		private DateTimePicker zrm = new DateTimePicker();
-		private DateTimePicker zsk = new DateTimePicker();
-		private DateTimePicker zsq = new DateTimePicker();
+		// The header's four dates (the designer's pickers). zsq, which the party posting passes as its
+		// due date (32655, the id FrmPurchaseDCNote fills from its dtpDueDate), is dtpDueDate, beside
+		// the label LoadLabel names "due date" (zsj, word 48700). zsk, the document date of the
+		// ledger rows (DocDate, staDate) and of the posting (41169), is dtpTranDate, beside the label
+		// LoadLabel names "document date" (zsb, word 48698, the word of FrmBankDepositCan's
+		// lblDocumentDate). zsa, the posting's 57223 (FrmSalesInvoiceC's posting date ags), is
+		// dtpPerPost ("ddPerPost"). zrm, the note's date that the save checks against the account
+		// periods and writes to the header, is dtpDocDate: the first date (TabIndex 1) at the place
+		// of FrmPurchaseDCNote's dtpDate, which that twin checks and writes the same way, with the
+		// same ValueChanged and DropDown steps.
+		private DateTimePicker zrm => this.dtpDocDate;
+		private DateTimePicker zsk => this.dtpTranDate;
+		private DateTimePicker zsq => this.dtpDueDate;
 		private XtraTabControl ztu = new XtraTabControl();
 		private string zob;
 		private System.Windows.Forms.TextBox zsp;
@@ -78,7 +88,7 @@ namespace LorveNia
 		private System.Drawing.Color zms = new System.Drawing.Color();
 		private TextBox zrt = new TextBox();
 		private OdbcCommand zlx = new OdbcCommand();
-		private DateTimePicker zsa = new DateTimePicker();
+		private DateTimePicker zsa => this.dtpPerPost;
 		private GridView ztw = new GridView();
 		private bool znh;
 		private bool zni;
@@ -356,7 +366,9 @@ namespace LorveNia
 		private TextBox zrl = new TextBox();
 		private TextBox zrp = new TextBox();
 		private TextBox zru = new TextBox();
-		private TextBox zsg = new TextBox();
+		// The list page's "to" label (word 4764, after zsf's "Date Range" 4762, as FrmPurchaseReq's
+		// lblFrom/lblTo take them): lblCOSTo ("To Date"), between the range's two pickers.
+		private System.Windows.Forms.Label zsg => this.lblCOSTo;
 		private TextBox zsr = new TextBox();
 		private TextBox zvv = new TextBox();
 		private ToolTip zmq = new ToolTip();
@@ -407,8 +419,11 @@ namespace LorveNia
 		private OdbcCommand zml = new OdbcCommand();
 		private OdbcCommand zmm = new OdbcCommand();
 		private OdbcCommand zlw = new OdbcCommand();
-		private DateTimePicker zsm = new DateTimePicker();
-		private DateTimePicker zsl = new DateTimePicker();
+		// The list page's date range, which the load sets to the 30 days ending on the working date
+		// (as FrmPurchaseDCNote's dtpDateFrom/dtpDateTo) and bRefresh (zyy) reads: zsm the start
+		// (dtpTranFromDate), zsl the end (dtpTranToDate).
+		private DateTimePicker zsm => this.dtpTranFromDate;
+		private DateTimePicker zsl => this.dtpTranToDate;
 		private ArrayList zoq = new ArrayList();
 		private ArrayList zoz = new ArrayList();
 		private ArrayList zpa = new ArrayList();

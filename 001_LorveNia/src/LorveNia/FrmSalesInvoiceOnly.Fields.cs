@@ -166,9 +166,6 @@ namespace LorveNia
 		private DateTimePicker aqsi = new DateTimePicker();
 		private OdbcCommand aqlb = new OdbcCommand();
 		private TextBox aqrv = new TextBox();
-		private OdbcCommand aqle = new OdbcCommand();
-		private TextBox aqwf = new TextBox();
-		private TextBox aqwg = new TextBox();
 		private bool aqwt;
 		private int aqmh;
 		private int aqmg;
@@ -184,9 +181,7 @@ namespace LorveNia
 		private ArrayList aqnr = new ArrayList();
 		private ArrayList aqnq = new ArrayList();
 		private Popup aqlr;
-		private TextBox aqvx = new TextBox();
 		private BankPopupGrid aqlq = new BankPopupGrid();
-		private OdbcCommand aqlf = new OdbcCommand();
 		private string aqmt;
 		private ListPopupGrid aqls = new ListPopupGrid();
 		private Popup aqlt;

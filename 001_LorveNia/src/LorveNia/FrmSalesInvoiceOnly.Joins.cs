@@ -158,6 +158,30 @@ namespace LorveNia
 		// it to BranchNo).
 		private DevExpress.XtraEditors.ButtonEdit aqwh => this.TxtBranch;
 		private DevExpress.XtraEditors.ButtonEdit txtCode => this.TxtBranch;
+		// The record box's menu (contextMenuStrip, on TxtBranch and ETCode): .8's number dialogs take
+		// the texts of the items that open them (LoadLabel's words 48842, 48844) as their titles, as
+		// FrmSalesInvoiceC's (Menu1, Menu2), FrmSalesInvoiceOnlyC's (toolStripMenuItem1, 2) and
+		// FrmSalesDCNote's (zvy, zvz) do: aqwf the last numbers' item pasteSpecialCode, aqwg the
+		// missing numbers' item pasteSpecialDesc (the short names come just before aqwh, TxtBranch).
+		private ToolStripMenuItem aqwf => this.pasteSpecialCode;
+		private ToolStripMenuItem aqwg => this.pasteSpecialDesc;
+		// The last numbers that .8's ShowLastNumbers lists (aqle, no parameter filled): .2's SQLSelect,
+		// which the load's set-up (InitialOdbcCommand) gives the text and the one date parameter (a
+		// year before the working date) of FrmSalesInvoiceOnlyC's last-number command (odbcCommand12)
+		// and FrmSalesInvoiceC's (objGetNoSeriesDateCommand): two pszFalse, the same piDatabase == 1
+		// branch; nothing else runs it.
+		private System.Data.Odbc.OdbcCommand aqle => this.SQLSelect;
+		// The record's bank lines that .8's LoadBankDetail and IsBankDetailBalanced read (aqlf, one
+		// parameter, the record's 18157): .2's SQLSelect2, which the set-up gives one document number
+		// parameter (NVarChar 13, the size other screens give 18157) and which reads back the unposted
+		// savPayment rows that .2's Savepayment writes from the same BankDetail lines; nothing else
+		// runs it. (Its parameter's name and 18157's are not shown to match: the hidden name stops it.)
+		private System.Data.Odbc.OdbcCommand aqlf => this.SQLSelect2;
+		// The bank total's box, at which the bank popup opens and into which UpdateBankTotal writes the
+		// total: TxDocTotAmt, the read-only amount box beside the bank button BtRecalc, as
+		// FrmSalesInvoiceC opens its bank popup at the read-only amount box beside its bank button
+		// (txtAmount, bound to the column its total is written to; weaker: the column 33350 is hidden).
+		private TextBox aqvx => this.TxDocTotAmt;
 		// The exchange rate: made editable with currencies and given the rate (aqms) by FormatAmounts,
 		// FrmSalesInvoiceOnlyC's txtExchangeRate; the designer's ETExcRate (bound to ExcRate).
 		private TextBox aqri => this.ETExcRate;
