@@ -113,7 +113,7 @@ namespace LorveNia
 
         private void SalesInvoiceFrm_Leave(object sender, EventArgs e)
         {
-            // Leaving the form runs the layout reset and then shows lr again.
+            // Runs the layout reset and then shows lr again (the first display, FrmSalesInvoiceOS_Shown).
             SalesInvoiceFrm_Layout(sender, e);
             SalesInvoiceFrm_Shown(sender, e);
         }

@@ -30,16 +30,21 @@ namespace LorveNia
 		private TextBox nv = new TextBox();
 		private TextBox mz = new TextBox();
 		private TextBox na = new TextBox();
-		private ComboBox ok = new ComboBox();
+		// The report combo of the Invoice Outstanding page (ID/description), which the Load gives the report list
+		// as DCNote and FrmSalesOrder give theirs right after SetComboBoxRep.
+		private ComboBox ok => this.ComboBox1;
 		private TextBox nz = new TextBox();
 		private TextBox ns = new TextBox();
-		private TabControl lr = new TabControl();
+		// The main tab control: the layout hides it, ResizeEnd and the activation show it again (DCNote's zph).
+		private TabControl lr => this.TabControl1;
 		private double kh;
 		private double ki;
 		private double kj;
-		private DataView jz = new DataView();
+		// The detail lines (SalesDetail) and the invoice header (Sales), as the twin's CalculateTotals reads
+		// its detail view and its header view DataView1.
+		private DataView jz => this.DataView2;
 		private System.Windows.Forms.CheckBox checkBox1;
-		private DataView ma = new DataView();
+		private DataView ma => this.DataView1;
 		private double kk;
 		private double kl;
 		private CheckBox oa = new CheckBox();
@@ -60,24 +65,32 @@ namespace LorveNia
 		private TextBox my = new TextBox();
 		// LoadPeriodData's range is the Grid View page's From and To dates (the Load sets them as daStart,
 		// daEnd), and its three date-range commands are the three PrepareCommands gives the two date
-		// parameters: js, jt, ju in declaration order Command4, Command5, Command6.
+		// parameters: js, jt, ju in declaration order Command4, Command5, Command6. By use: jt fills the header
+		// list SalesR, and Command5's text ends as the Load's Sales header query does (word 28776 after
+		// pszSalesAuthority); js fills the lines SalesDetailR; ju is the outstanding query, as the twin's
+		// ShowData fills PurchaseR, PurchaseDetailR and the outstanding table from wnf, wne, wng.
 		private DateTimePicker oq => this.DateTimePicker4;
 		private DateTimePicker op => this.DateTimePicker5;
 		private DbCommand jt => this.Command5;
 		private DbCommand js => this.Command4;
-		private bool vc;
+		// The maximized-layout flag that the Move thread sets and the activation clears (DCNote's zwf).
+		private bool vc { get { return this.pbResizePending; } set { this.pbResizePending = value; } }
 		private DataTable jv = new DataTable();
 		private DbCommand ju => this.Command6;
 		private bool kc;
-		private string km;
-		private ArrayList kp = new ArrayList();
-		private ArrayList ko = new ArrayList();
+		// The report type, list and its copy that the Load fills (DCNote's zok, zon, zoo; the twin's reportType,
+		// cmReport, alCmReport).
+		private string km => this.strMemoKey;
+		private ArrayList kp => this.ReportNameBack;
+		private ArrayList ko => this.ReportName;
 		private GridColumn qc = new GridColumn();
 		private GridView rc = new GridView();
 		private GridView pz = new GridView();
-		private bool ke;
-		private int kg;
-		private int kf;
+		// The flag the Load clears as its last step, at the place DCNote clears znm.
+		private bool ke => this.pbChanged;
+		// The designed width and height that ControlsSizeGet scales from (the SizeChanged and Load's ControlsSizeSave).
+		private int kg => this.ControlsSizeArray;
+		private int kf => this.ControlsFontArray;
 		private TextBox oe = new TextBox();
 		private TextBox of = new TextBox();
 		private TextBox mo = new TextBox();
@@ -532,7 +545,8 @@ namespace LorveNia
 		private GridColumn gridColumn194 = new GridColumn();
 		private GridView gridView10 = new GridView();
 		private GridView gridView6 = new GridView();
-		private Panel panelContent = new Panel();
+		// The activation's re-shown control is the tab control the layout hides (DCNote's Activated shows zph).
+		private Control panelContent => this.TabControl1;
 		private DataTable _BindingTmp;
 		private DataView bindingSource1 = new DataView();
 		private DateTimePicker daStart => this.DateTimePicker4;
@@ -541,7 +555,7 @@ namespace LorveNia
 		private ArrayList ReportName = new ArrayList();
 		private string strMemoKey;
 		private ArrayList ReportNameBack;
-		private BindingSource zFilterAllBinding = new BindingSource();
+		private ComboBox zFilterAllBinding => this.ComboBox1;
 		private ComboBox comboBoxEdit1 = new ComboBox();
 	}
 }

@@ -19,6 +19,9 @@ namespace LorveNia
 			// The designed size, which the sizing code scales from.
 			this.ControlsSizeArray = this.Width;
 			this.ControlsFontArray = this.Height;
+			// The captions, then the designed sizes the layout scales from (ControlsSizeSave at its end), as
+			// the siblings' constructors run their LoadLabel (FrmSalesDCNote, FrmBankDeposit).
+			this.LoadLabel();
 		}
 
 		/// <summary>Asks FrmMain to set its toolbar to the given state.</summary>
@@ -65,15 +68,11 @@ namespace LorveNia
 			this.DsInventory.Sales.DefaultView.RowFilter = "";
 		}
 
-		/// <summary>A size change while maximized waits for the next activation; else the controls
-		/// take the new size at once.</summary>
+		/// <summary>The size change the Load hooks runs .2's layout step (SalesInvoiceFrm_Layout), as
+		/// FrmSalesDCNote's Load hooks its setWidth; a maximized layout already settled (vc) is kept.</summary>
 		private void FrmSalesInvoiceOS_SizeChanged(object sender, EventArgs e)
 		{
-			if (!FrmMain.pbFontChange) return;
-			if (FrmMain.pbIsMaximized && Form.ActiveForm != this.MdiParent)
-				this.pbResizePending = true;
-			else
-				this.ka.ControlsSizeGet(this, this.ControlsSizeArray, this.ControlsFontArray);
+			this.SalesInvoiceFrm_Layout(sender, e);
 		}
 
 		// The totals follow the tax check boxes.
@@ -88,9 +87,11 @@ namespace LorveNia
 			this.LoadPeriodData();
 		}
 
+		// The first display lays the form out and shows the tabs (.2's SalesInvoiceFrm_Leave), as
+		// FrmSalesDCNote's Shown runs its setWidth and then shows its tab control.
 		private void FrmSalesInvoiceOS_Shown(object sender, EventArgs e)
 		{
-			this.SalesInvoiceFrm_Shown(sender, e);
+			this.SalesInvoiceFrm_Leave(sender, e);
 		}
 
 		private void TabPage2_Paint(object sender, PaintEventArgs e)
