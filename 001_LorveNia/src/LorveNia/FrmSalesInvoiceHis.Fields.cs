@@ -114,7 +114,10 @@ namespace LorveNia
 		private DialogResult gue;
 		private MemoryStream hcs = new MemoryStream();
 		private string hct = "";
-		private bool gtm, gtn, gto, gtp, gtq, gtr, gts, gtt, gtu, hcu;
+		private bool gtm, gtn, gto, gtp, gtq, gtr, gts, gtt, hcu;
+		// The layout's loading flag is the one the Load clears as its last step (.2's boInitial), as FrmSalesDCNote's
+		// setWidth reads the flag its Load clears last (znm).
+		private bool gtu => boInitial;
 		private int gtv, gtw, gtx;
 		private double gty, gtz, gua, gub, guc, gud;
 
@@ -140,20 +143,29 @@ namespace LorveNia
 		// .2's activation reads the flag the move's delayed step sets (.6's hcu), as the twins' activations do.
 		private bool boNoneMaximized { get { return hcu; } set { hcu = value; } }
 		private Color pcBackColor, pcBackColor2;
-		private int dxValue1, dyValue1;
+		// The designed width and height the constructor keeps (.6's gtw, gtv), which .2's ControlsSizeSave takes
+		// in the places ControlsSizeGet and SaveFormState take gtw, gtv.
+		private int dxValue1 => gtw;
+		private int dyValue1 => gtv;
 		private ToolTip toolTipController1 = new ToolTip();
 		private TabPage tabPage3 = new TabPage();
 		private TabControl tcMain = new TabControl();
 		private DevExpress.XtraTab.XtraTabControl xtraTabControl1 = new DevExpress.XtraTab.XtraTabControl();
-		private GroupBox groupBox3 = new GroupBox(), groupControl1 = new GroupBox();
+		private GroupBox groupControl1 = new GroupBox();
+		// The activation shows again the tab control the layout hides (.6's gve), as FrmSalesDCNote's activation
+		// shows the tab control its setWidth hides.
+		private Control groupBox3 => gve;
 		private DateTimePicker dEditFromDate = new DateTimePicker(), dEditToDate = new DateTimePicker(), dEditFromDate2 = new DateTimePicker(), dEditToDate2 = new DateTimePicker();
 		private ComboBox comboBoxEdit1 = new ComboBox(), comboBoxEdit2 = new ComboBox(), comboBoxEdit3 = new ComboBox(), comboBoxEdit4 = new ComboBox(),
 			comboBoxEdit5 = new ComboBox(), comboBoxEdit6 = new ComboBox(), comboBoxEdit7 = new ComboBox();
 		private TextBox memoEdit1 = new TextBox(), memoEdit2 = new TextBox(), memoEdit3 = new TextBox(), memoEdit4 = new TextBox(), memoEdit5 = new TextBox();
 		private GridView gridView1 = new GridView(), gridView2 = new GridView(), gridView3 = new GridView();
-		private RepositoryItemLookUpEdit repositoryItemLookUpEdit1 = new RepositoryItemLookUpEdit(), repositoryItemLookUpEdit3 = new RepositoryItemLookUpEdit(),
-			repositoryItemLookUpEdit4 = new RepositoryItemLookUpEdit(), repositoryItemLookUpEdit5 = new RepositoryItemLookUpEdit(),
-			repositoryItemLookUpEdit7 = new RepositoryItemLookUpEdit(), repositoryItemLookUpEdit8 = new RepositoryItemLookUpEdit(),
+		// The lookups whose two columns LoadLabel captions list MiscTable items (Code, Description), as
+		// FrmSalesInvoiceOS's lookups of the same lists.
+		private static RepositoryItemLookUpEdit WithColumns(RepositoryItemLookUpEdit l) { l.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Code", "")); l.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Description", "")); return l; }
+		private RepositoryItemLookUpEdit repositoryItemLookUpEdit1 = new RepositoryItemLookUpEdit(), repositoryItemLookUpEdit3 = WithColumns(new RepositoryItemLookUpEdit()),
+			repositoryItemLookUpEdit4 = WithColumns(new RepositoryItemLookUpEdit()), repositoryItemLookUpEdit5 = WithColumns(new RepositoryItemLookUpEdit()),
+			repositoryItemLookUpEdit7 = WithColumns(new RepositoryItemLookUpEdit()), repositoryItemLookUpEdit8 = WithColumns(new RepositoryItemLookUpEdit()),
 			repositoryItemMemoEdit2 = new RepositoryItemLookUpEdit(), searchLookUpEdit3 = new RepositoryItemLookUpEdit();
 		private Label simpleLabelItem1 = new Label(), simpleLabelItem2 = new Label(), labelControl1 = new Label(), labelControl2 = new Label(),
 			labelControl3 = new Label(), labelControl20 = new Label(), labelControl21 = new Label()

@@ -13,6 +13,9 @@ namespace LorveNia
 			InitializeComponent();
 			gtw = base.Width;
 			gtv = base.Height;
+			// The captions, then the designed sizes the layout scales from (.2's LoadLabel, ControlsSizeSave at
+			// its end), as the twin FrmPurchaseOrderHis's constructor runs its LoadLabel.
+			LoadLabel();
 		}
 
 		private void hdd() { BeginEdit(); }
@@ -52,9 +55,9 @@ namespace LorveNia
 		// FrmRepairRV, FrmPurchaseCanPO): SizeChanged lays the controls out with the tabs hidden (ResetLayout,
 		// the twin's Form_Resize), ResizeEnd shows the tabs (ShowTabControl), Move waits for the move to settle
 		// (FormResized). The activation (.2's FrmSalesInvoiceHis_StyleChanged) first sets the toolbar of the
-		// shown tab, as the twins' activations run their tab control's handler. Shown only shows the tabs:
-		// the twin's Shown also lays out (ResetLayoutAndShow), which needs the sizes the Load keeps at its end.
-		private void FrmSalesInvoiceHis_Shown(object sender, EventArgs e) { ShowTabControl(sender, e); }
+		// shown tab, as the twins' activations run their tab control's handler. Shown lays out and shows the
+		// tabs (ResetLayoutAndShow), as the twin's Shown (Form_ResizeAndShow), with the sizes LoadLabel keeps.
+		private void FrmSalesInvoiceHis_Shown(object sender, EventArgs e) { ResetLayoutAndShow(sender, e); }
 		private void Form_StyleChanged(object sender, EventArgs e) { TabControl_SelectedIndexChanged(sender, e); }
 		private void FrmSalesInvoiceHis_ResizeEnd(object sender, EventArgs e) { ShowTabControl(sender, e); }
 		private void Form_Resize(object sender, EventArgs e) { ResetLayout(sender, e); }
