@@ -135,14 +135,15 @@ namespace LorveNia
 		private System.Data.DataView dng = new System.Data.DataView();
 		private System.IO.MemoryStream doy = new System.IO.MemoryStream();
 		private dsInventory ds = new dsInventory();
-		private dsInventory dsInventoryKit = new dsInventory();
-		private System.Windows.Forms.DateTimePicker dtpLogFrom = new System.Windows.Forms.DateTimePicker();
-		private System.Windows.Forms.DateTimePicker dtpLogTo = new System.Windows.Forms.DateTimePicker();
+		// .6's history load (SearchItem) reads the history tab's dates and fills the table the history grid shows.
+		private dsInventory dsInventoryKit => dsInventory1;
+		private System.Windows.Forms.DateTimePicker dtpLogFrom => dtpStartDate;
+		private System.Windows.Forms.DateTimePicker dtpLogTo => dtpEndDate;
 		private System.Windows.Forms.DateTimePicker dtpOperation3 = new System.Windows.Forms.DateTimePicker();
 		private System.Windows.Forms.DateTimePicker dtpOperationFrom3 = new System.Windows.Forms.DateTimePicker();
 		private System.Windows.Forms.DateTimePicker dtpOperationTo3 = new System.Windows.Forms.DateTimePicker();
 		private System.Data.DataView dvComponent = new System.Data.DataView();
-		private System.Data.DataView dvKitLog = new System.Data.DataView();
+		private System.Data.DataView dvKitLog => dvInventoryKitLog;
 		private System.Windows.Forms.ErrorProvider errProvider = new System.Windows.Forms.ErrorProvider();
 		private Popup frmItemPopup;
 		private DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit gleControlTableRep = new DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit();
@@ -202,12 +203,14 @@ namespace LorveNia
 		private string szReclassItemID;
 		private string szReportType;
 		private System.Windows.Forms.DateTimePicker tDate = new System.Windows.Forms.DateTimePicker();
-		private System.Windows.Forms.ComboBox tViewer = new System.Windows.Forms.ComboBox();
+		// The tab control: the designer wires its Click to CmdTab_Click, which reads tViewer's tab (0 kit, 1 history).
+		private System.Windows.Forms.TabControl tViewer => tabControl1;
 		private bool tabControlResized;
 		private System.Windows.Forms.ToolTip toolTip1 = new System.Windows.Forms.ToolTip();
 		private System.Windows.Forms.TextBox txtKitItem = new System.Windows.Forms.TextBox();
 		private System.Windows.Forms.TextBox txtKitQty = new System.Windows.Forms.TextBox();
-		private System.Windows.Forms.TextBox txtNumber = new System.Windows.Forms.TextBox();
+		// The reference number that the save draws and stores as the last number (.4), as CmdSave_Click does.
+		private System.Windows.Forms.TextBox txtNumber => txtReferenceNo;
 		private System.Data.Odbc.OdbcCommand updateCmd = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand updateCostCmd = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand updateItemCmd = new System.Data.Odbc.OdbcCommand();
@@ -220,7 +223,7 @@ namespace LorveNia
 		private void PlaceFieldControls()
 		{
 			System.Windows.Forms.FlowLayoutPanel panel = new System.Windows.Forms.FlowLayoutPanel { Dock = System.Windows.Forms.DockStyle.Bottom, AutoScroll = true, Height = 120 };
-			panel.Controls.AddRange(new System.Windows.Forms.Control[] { ChkCancelled, LblDepartment, LblGoodsRefundNO, LblPONo, LblReceiveNo, LblUserReqNo, btnWhItemSearch2, chkPrintSelectedRecord, comAdjustment, comDate, comNumber, comViewerFind, dmk, dml, dtpLogFrom, dtpLogTo, dtpOperation3, dtpOperationFrom3, dtpOperationTo3, glkGradeName, gridReclass, lblOperationFrom3, lblOperationTo3, luleDescription, mRepoComm, rbnPending, rbnWhAll, tDate, tViewer, txtKitItem, txtKitQty, txtNumber, GridView2 });
+			panel.Controls.AddRange(new System.Windows.Forms.Control[] { ChkCancelled, LblDepartment, LblGoodsRefundNO, LblPONo, LblReceiveNo, LblUserReqNo, btnWhItemSearch2, chkPrintSelectedRecord, comAdjustment, comDate, comNumber, comViewerFind, dmk, dml, dtpOperation3, dtpOperationFrom3, dtpOperationTo3, glkGradeName, gridReclass, lblOperationFrom3, lblOperationTo3, luleDescription, mRepoComm, rbnPending, rbnWhAll, tDate, txtKitItem, txtKitQty, GridView2 });
 			Controls.Add(panel);
 		}
 	}

@@ -93,6 +93,9 @@ namespace LorveNia
 			mObjSP = new KitSql();
 			frmItemPopup = new Popup(mItemPopup);
 			dvKit = new System.Data.DataView();
+			// SearchItem's two dates; no file gives the log command's text.
+			comPmsAdjList.Parameters.Add("@adj_dt_to", System.Data.Odbc.OdbcType.DateTime);
+			comPmsAdjList.Parameters.Add("@adj_dt_fr", System.Data.Odbc.OdbcType.DateTime);
 			dvKitDetail = new System.Data.DataView();
 			label1 = new Label();
 			gridColumn5 = new GridColumn();
@@ -241,11 +244,15 @@ namespace LorveNia
 		// Designer-wired handlers whose bodies are in no file pass on to the pieces' handlers of the same job.
 		private void dpj(object sender, EventArgs e) { GroupBoxColor = this.BackColor; }
 		private void dqg(object sender, EventArgs e) { cboKitValueItem.DroppedDown = true; }
-		private void dqq(object sender, EventArgs e) { SearchItem(sender, e); }
+		// dqo to dqu are .6's handlers in its member order (GridViewPaintTab, SearchItem, CmdSave_Click,
+		// ControlSizing, ShowViewer, _KeyPress, ThreadCtrl): the history button beside the history tab's
+		// dates loads the kit log, the button beside the reference number draws the next number, and
+		// ResizeEnd and Shown show the tab control again as FrmInventory's and FrmInventoryAdj's do.
 		private void dqo(object sender, PaintEventArgs e) { GridViewPaintTab(sender, e); }
-		private void dqp(object sender, EventArgs e) { ReportRefreshData(); }
-		private void dqs(object sender, EventArgs e) { FrmInventoryKit_Resize(sender, e); }
-		private void dqt(object sender, EventArgs e) { LoadLayoutDataGrid(); }
+		private void dqp(object sender, EventArgs e) { SearchItem(sender, e); }
+		private void dqq(object sender, EventArgs e) { CmdSave_Click(sender, e); }
+		private void dqs(object sender, EventArgs e) { ShowViewer(sender, e); }
+		private void dqt(object sender, EventArgs e) { _KeyPress(sender, e); }
 		// The form's Move: .6's ThreadCtrl, which nothing called (the move's delayed layout that WndProc
 		// records the maximize for), as FrmInventoryAdj's Move runs its MaximizeRestore.
 		private void dqu(object sender, EventArgs e) { ThreadCtrl(sender, e); }
