@@ -28,10 +28,18 @@ namespace LorveNia
         private DataView vDV, AccDV, dvDet, dvRecord;
         private DataRowView vDRV, drvRecord;
         private double vTotalAmount;
-        private bool vIsTran, vIsHasStokcBal, blChange, IsChangeData, IsCurrencyChange, IsQtyChange, IsTaxChange, IsTermChange;
+        private bool vIsTran, vIsHasStokcBal, blChange, IsChangeData, IsQtyChange, IsTaxChange;
+        // The list refresh on activation, as FrmCustomer's: the button beside the list (admp) asks the main
+        // window for the list's module and sets the flag, Activated reloads the list while acxj is set, and
+        // the reload (admq) clears it.
+        private bool IsTermChange { get => acxj; set => acxj = value; }
+        private bool IsCurrencyChange { get => acxj; set => acxj = value; }
         private ArrayList arrayList3 = new ArrayList();
         private GeneralPurpose gp = new GeneralPurpose(), OdbcSelReqAdap = new GeneralPurpose();
-        private ComboBox cmbGLAccount = new ComboBox(), cmbTranType = new ComboBox(), lookDepartCode = new ComboBox(), lookVendorCode = new ComboBox();
+        private ComboBox cmbGLAccount = new ComboBox(), cmbTranType = new ComboBox(), lookDepartCode = new ComboBox();
+        // The designer wires adez's Validated to admr (.13's lookVendorCode_Validating), and adez is the one
+        // combo the Load fills through its Items, which that handler adds the typed text to.
+        private ComboBox lookVendorCode => adez;
         private RadioButton rdoCredit = new RadioButton(), rdoDebit = new RadioButton();
         private DateTimePicker txtDate = new DateTimePicker();
 
