@@ -149,8 +149,10 @@ namespace LorveNia
         private System.Windows.Forms.TextBox ahdr = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.CheckBox ahds = new System.Windows.Forms.CheckBox();
         private System.Windows.Forms.ComboBox ahdt = new System.Windows.Forms.ComboBox();
-        private System.Windows.Forms.TextBox ahdu = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.ComboBox ahdw = new System.Windows.Forms.ComboBox();
+        /// <summary>The vendor info button (ahpn) shows one of the two at the vendor's place: the designer's
+        /// hidden text box (the document's description, ahdu) or the vendor's address list (ahdw).</summary>
+        private System.Windows.Forms.TextBox ahdu => txtHidden;
+        private System.Windows.Forms.ListBox ahdw => lstVendorAddress;
         private System.Windows.Forms.ComboBox ahea = new System.Windows.Forms.ComboBox();
         private System.Data.DataView ahec = new System.Data.DataView();
         private System.Windows.Forms.DateTimePicker ahee = new System.Windows.Forms.DateTimePicker();
