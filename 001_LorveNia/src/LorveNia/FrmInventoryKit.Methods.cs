@@ -247,12 +247,14 @@ namespace LorveNia
 		// dqo to dqu are .6's handlers in its member order (GridViewPaintTab, SearchItem, CmdSave_Click,
 		// ControlSizing, ShowViewer, _KeyPress, ThreadCtrl): the history button beside the history tab's
 		// dates loads the kit log, the button beside the reference number draws the next number, and
-		// ResizeEnd and Shown show the tab control again as FrmInventory's and FrmInventoryAdj's do.
+		// ResizeEnd shows the tab control again as FrmInventory's and FrmInventoryAdj's do. Shown (dqt) would
+		// be _KeyPress, whose layout step sets the kit tab's splitter from the report combo comViewerFind,
+		// which no control of this designer is (it cut the kit header to 97 px): Shown keeps the layout save.
 		private void dqo(object sender, PaintEventArgs e) { GridViewPaintTab(sender, e); }
 		private void dqp(object sender, EventArgs e) { SearchItem(sender, e); }
 		private void dqq(object sender, EventArgs e) { CmdSave_Click(sender, e); }
 		private void dqs(object sender, EventArgs e) { ShowViewer(sender, e); }
-		private void dqt(object sender, EventArgs e) { _KeyPress(sender, e); }
+		private void dqt(object sender, EventArgs e) { LoadLayoutDataGrid(); }
 		// The form's Move: .6's ThreadCtrl, which nothing called (the move's delayed layout that WndProc
 		// records the maximize for), as FrmInventoryAdj's Move runs its MaximizeRestore.
 		private void dqu(object sender, EventArgs e) { ThreadCtrl(sender, e); }
