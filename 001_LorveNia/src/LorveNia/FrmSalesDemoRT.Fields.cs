@@ -55,7 +55,7 @@ namespace LorveNia
 		private PopupDataGridUM jwz { get { return popupGridUM; } }
 		private GridCheckMarksSR jxc;
 		private double jyd, jyf, jyg;
-		private string jyh, jyi, jyj, jyk, jyl, jym, jyn, jyo, keu, szRepType, szReportName;
+		private string jyh, jyi, jyj, jyk, jyl, jym, jyn, jyo, keu, szReportName;
 		private DialogResult jyp;
 		private HelpProvider jzn;
 		private TabControl jzo;
@@ -68,7 +68,7 @@ namespace LorveNia
 		private AccPanel jzq, kaw, kax;
 		private Label jzs, jzt, jzu, kae, kag, kai, kaq, kar, kat, kba, kbk, kbm;
 		private dsCommon jzv;
-		private TextBox kau, kdy, txtAmount, txtDescription, txtDocsRef, txtLng_Main, txtTerm, txtTitle;
+		private TextBox kau, kdy, txtAmount, txtDescription, txtDocsRef, txtLng_Main, txtTerm;
 		private Button kaz, kbg, kbn, kdx, kek;
 		private dsInventoryR kbc;
 		private DevExpress.XtraEditors.SplitContainerControl kbi;
@@ -86,7 +86,13 @@ namespace LorveNia
 		private RepositoryItemCustomGridLookUpEdit kel;
 		private CustomGridView kem;
 		private System.IO.MemoryStream kes, ket;
-		private Popup popMenu;
+		// .7's names for the document number box (NewInvSub adds txtTitle's text to the recurring list
+		// where kiv adds jzr's), the report type that the load sets (jyn, which kja passes where
+		// RefreshReportList passes szRepType) and the unit popup (popup, which kje and kjj show and
+		// close where popUP and poppuMenu show and close popMenu).
+		private ComboBox txtTitle => jzr;
+		private string szRepType => jyn;
+		private Popup popMenu => popup;
 		private GridColumn tcCHUnit, tcSalesUnit;
 
 		/// <summary>The unit list that FrmSalesDemoRT.7 pops up over the detail grid.</summary>

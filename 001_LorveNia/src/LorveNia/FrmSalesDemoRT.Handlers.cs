@@ -36,6 +36,85 @@ namespace LorveNia
 			// the drawing finds no type and colours nothing.
 			this.dvpurchasedetailsinv = this.jwx;
 			this.tcCHUnit = this.kcx;
+			// The save's detail step (kin, .7's SaveDataSalesDetail) writes each line with the state
+			// of the stock check box: kfm writes the same lines by row state with kah's state at that
+			// place, and kio (.7's stock step) runs only while kah is checked. Its lines view (read by
+			// row state for the columns that .7 writes into dvpurchasedetailsinv's rows) is the
+			// designer's only view of the lines, jwx.
+			this.chkStock = this.kah;
+			this.dvsalesdetdelete = this.jwx;
+			// .7's other steps name the same objects as kfb's pieces: the detail grid and its view
+			// (SetDetailsEnabled and popUP as kjl and kje), the data set whose RequisitionDetail1 the
+			// requisition lines are read into (the designer's only dsInventory, kaa) and its only view
+			// of that table (kbh), the report list and its GeneralPurpose (RefreshReportList as kja),
+			// the date (GetNewReference as kiw) and the memo box (NewInvSub as kiv).
+			this.grdDetails = this.kcq;
+			this.grdView1 = this.kcr;
+			this.dsRequisition = this.kaa;
+			this.dvRequisitionDetail = this.kbh;
+			this.cboReport = this.kas;
+			this.arReportList = this.jyq;
+			this.FrmFormat = this.jxb;
+			this.dtpDate = this.kab;
+			this.txtDescription = this.kau;
+			// The short-named pieces use 56 commands (juo to jwr) that nothing creates, and this
+			// constructor's piece creates 56 (odbcCommand1 to 56) that nothing uses: declared in the
+			// same order, they are the same commands (jvf, the 18th, no piece uses).
+			this.juo = this.odbcCommand1;
+			this.jup = this.odbcCommand2;
+			this.juq = this.odbcCommand3;
+			this.jur = this.odbcCommand4;
+			this.jus = this.odbcCommand5;
+			this.jut = this.odbcCommand6;
+			this.juu = this.odbcCommand7;
+			this.juv = this.odbcCommand8;
+			this.juw = this.odbcCommand9;
+			this.jux = this.odbcCommand10;
+			this.juy = this.odbcCommand11;
+			this.juz = this.odbcCommand12;
+			this.jva = this.odbcCommand13;
+			this.jvb = this.odbcCommand14;
+			this.jvc = this.odbcCommand15;
+			this.jvd = this.odbcCommand16;
+			this.jve = this.odbcCommand17;
+			this.jvg = this.odbcCommand19;
+			this.jvh = this.odbcCommand20;
+			this.jvi = this.odbcCommand21;
+			this.jvj = this.odbcCommand22;
+			this.jvk = this.odbcCommand23;
+			this.jvl = this.odbcCommand24;
+			this.jvm = this.odbcCommand25;
+			this.jvn = this.odbcCommand26;
+			this.jvo = this.odbcCommand27;
+			this.jvp = this.odbcCommand28;
+			this.jvq = this.odbcCommand29;
+			this.jvr = this.odbcCommand30;
+			this.jvs = this.odbcCommand31;
+			this.jvt = this.odbcCommand32;
+			this.jvu = this.odbcCommand33;
+			this.jvv = this.odbcCommand34;
+			this.jvw = this.odbcCommand35;
+			this.jvx = this.odbcCommand36;
+			this.jvy = this.odbcCommand37;
+			this.jvz = this.odbcCommand38;
+			this.jwa = this.odbcCommand39;
+			this.jwb = this.odbcCommand40;
+			this.jwc = this.odbcCommand41;
+			this.jwd = this.odbcCommand42;
+			this.jwe = this.odbcCommand43;
+			this.jwf = this.odbcCommand44;
+			this.jwg = this.odbcCommand45;
+			this.jwh = this.odbcCommand46;
+			this.jwi = this.odbcCommand47;
+			this.jwj = this.odbcCommand48;
+			this.jwk = this.odbcCommand49;
+			this.jwl = this.odbcCommand50;
+			this.jwm = this.odbcCommand51;
+			this.jwn = this.odbcCommand52;
+			this.jwo = this.odbcCommand53;
+			this.jwp = this.odbcCommand54;
+			this.jwq = this.odbcCommand55;
+			this.jwr = this.odbcCommand56;
 		}
 
 		/// <summary>Save step after SaveSerials (DataSave): the detail lines are written by .7's
