@@ -24,16 +24,12 @@ namespace LorveNia
 		private string alertQtySetting, controlAllocation, controlAmount1, controlAmountType, controlCloseDate, controlCustomer, controlTerritory, controlTransID, pkw;
 		private string pkx, pky, pld, ple, plf, plh, pli, plj, plk, pll;
 		private string plm, pvn;
-		private Button btnEdit, btnPrint, ppi, ppq, psy, pta, pug, put;
+		private Button ppi, ppq, psy, pta, pug, put;
 		private ComboBox pnp;
 		private ComboBox pnq, poa, pob, pot, pow, poz, ppc, ppr, pps, pth;
 		private ComboBox pud;
 		private CheckBox checkBox1, pos, ptb, ptd;
 		private Color pit, piu;
-		private GridColumn colCustomField;
-		private GridColumn colInvoiceNo, colOrderAlertQuantity;
-		private GridColumn colOrderPrinted, colOrderTaxable;
-		private GridColumn colOrderDiscount, colOrderMemo, colOrderStockOnHand;
 		// No piece creates the commands: they are created here, as FrmSalesDemo.Fields creates its own.
 		private OdbcCommand pgn = new OdbcCommand(), pgo = new OdbcCommand(), pgq = new OdbcCommand(), pgr = new OdbcCommand(), pgs = new OdbcCommand(), pgt = new OdbcCommand(), pgu = new OdbcCommand(), pgv = new OdbcCommand(), pgw = new OdbcCommand();
 		private OdbcCommand pgy = new OdbcCommand(), pgz = new OdbcCommand(), pha = new OdbcCommand(), phb = new OdbcCommand(), phd = new OdbcCommand(), phe = new OdbcCommand(), phf = new OdbcCommand(), phg = new OdbcCommand(), phh = new OdbcCommand(), phi = new OdbcCommand();
@@ -51,8 +47,6 @@ namespace LorveNia
 		private bool isInitialized, needsResize, pendingRefresh, pjb, pjc, pjd, pje, pjf, pjg;
 		private bool pjh, pji, pjj, pjk, pjl, pjm, pjn, pjo, pjp, pjq;
 		private bool pjr, pjs, pjt = true, pju, pjv, pkt, pvk, pvq;
-		private Label lblDate, lblGrossTotal, lblGrossTotal2, lblGrossTotal3;
-		private Label lblBalance, lblInvoiceNo, lblInventoryTotal, lblInventoryTotal2, lblInvoice, lblInvoiceTitle, lblItemCount, lblPostDate;
 		private Label pmw, pmx, pmy;
 		private Label pmz, pod, poe, pof, pog, poh, poi, poj, pok, pol;
 		private Label pom, pon, poo, pop, poq, por, pox, ppd, pte, ptf;
@@ -467,6 +461,35 @@ namespace LorveNia
 		private GridColumn colShipEstimate { get { return psu; } }
 		private GridColumn colShipInvoiceNo { get { return psv; } }
 		private GridColumn colShipTaxable { get { return pso; } }
+		/// <summary>
+		/// The order view's columns whose captions LoadLabel gives on to the shipment's columns
+		/// (colShipAlertQuantity ... colShipPrinted, colShipTaxable, and colShipInvoiceNo's to
+		/// colInvoiceNo): each is the one column of pqu bound to the field of its shipment column
+		/// (Cost, ProTime, Receipt, Cost1, Serial, Memo, PurchaseID), five of them under the same
+		/// designer caption as that column (psa and prf, psc and prj, ptm and ptl, pso and prs, psv
+		/// and ptp), as colShipNo and colShipLocation take the captions of pqu's columns of their
+		/// fields (pqv, prl).
+		/// </summary>
+		private GridColumn colOrderAlertQuantity { get { return prf; } }
+		private GridColumn colOrderStockOnHand { get { return prj; } }
+		private GridColumn colOrderDiscount { get { return prn; } }
+		private GridColumn colOrderMemo { get { return prh; } }
+		private GridColumn colOrderPrinted { get { return ptl; } }
+		private GridColumn colOrderTaxable { get { return prs; } }
+		private GridColumn colInvoiceNo { get { return ptp; } }
+		/// <summary>
+		/// Names of LoadLabel that no control of the designer is shown to be: twelve labels and two
+		/// buttons (the designer has four labels and four buttons left, ppd, pox, ptn, puc and ppq,
+		/// psy, pug, put, and neither the twin's LoadLabel, whose statements stop pairing with this
+		/// one's after the remark label, nor their places tell which, if any, these are), and the
+		/// order column LoadLabel captions between colOrderCost and colOrderTaxExempt (pqu has two
+		/// columns left, prp and puu). They are plain controls on no form, so LoadLabel runs whole.
+		/// </summary>
+		private Label lblDate = new Label(), lblGrossTotal = new Label(), lblGrossTotal2 = new Label(), lblGrossTotal3 = new Label();
+		private Label lblBalance = new Label(), lblInvoiceNo = new Label(), lblInventoryTotal = new Label(), lblInventoryTotal2 = new Label();
+		private Label lblInvoice = new Label(), lblInvoiceTitle = new Label(), lblItemCount = new Label(), lblPostDate = new Label();
+		private Button btnEdit = new Button(), btnPrint = new Button();
+		private GridColumn colCustomField = new GridColumn();
 		/// <summary>
 		/// The lookups the load binds after the inventory page's: the one list it gives both line views
 		/// (departmentList2, the twin's ajyd for akhb and akhu) goes to the lookups of the column the two

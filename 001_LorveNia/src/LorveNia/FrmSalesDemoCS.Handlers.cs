@@ -9,16 +9,10 @@ namespace LorveNia
 	public partial class FrmSalesDemoCS
 	{
 		/// <summary>
-		/// As FrmSalesDemo's: the splash shows while the designer's controls are made (the load moves
-		/// its progress on and disposes it), then InitializeComponent creates them. (FrmSalesDemo's
-		/// constructor also runs its LoadLabel, whose ControlsSizeSave writes the layout Tags that qal's
-		/// ControlsSizeGet reads. This screen's LoadLabel is not run here: with the joins of Fields.cs
-		/// (made by its twin FrmSalesRTCS's LoadLabel and designer) it still names controls that the
-		/// designer has no counterpart for, from its third statement on: lblInvoiceTitle; the buttons
-		/// btnPrint and btnEdit and nine labels between the remark label and the group boxes, where the
-		/// twin's statements and this one's no longer pair one to one; lblItemCount and lblBalance;
-		/// seven of the order lines' columns, whose places in the designer's order view the twin does
-		/// not show; and colInvoiceNo.)
+		/// As FrmSalesDemo's and the twin FrmSalesRTCS's: the splash shows while the designer's controls
+		/// are made (the load moves its progress on and disposes it), InitializeComponent creates them,
+		/// and LoadLabel captions them; its ControlsSizeSave writes the layout Tags that the Shown
+		/// step's ControlsSizeGet (qal) reads.
 		/// </summary>
 		public FrmSalesDemoCS()
 		{
@@ -28,6 +22,7 @@ namespace LorveNia
 			FrmSplash.piProgress = 5;
 			splash.Refresh();
 			InitializeComponent();
+			LoadLabel();
 			// As FrmSalesDemo records its size after InitializeComponent: the designer's width and height,
 			// from which qal (ControlsSizeGet) scales the layout and the closing (SaveFormState) saves it.
 			pjz = this.Width;
