@@ -37,7 +37,12 @@ namespace LorveNia
 		private GridControl grdDetails;
 		private FrmTypeGrid grdFrmType;
 		private DevExpress.XtraGrid.Views.Grid.GridView grdView1, kbp, kbx, kcr, kdh, kea;
-		private int iDefaultthis_Height, iDefaultthis_Width, jxu, jxv, jxy, jxz, jya, jyb, jyc, jye;
+		private int jxu, jxv, jxy, jxz, jya, jyb, jyc, jye;
+		// .7's design size of the form, which its xFormLoad hands to ControlsSizeGet: the size that
+		// LoadLabel hands to ControlsSizeSave (jxx, jxw), as FrmSalesDemoCS's qal and LoadLabel hand both
+		// the same pjz, pjy.
+		private int iDefaultthis_Width => jxx;
+		private int iDefaultthis_Height => jxw;
 		private int kev, rwHandle;
 		private double kew;
 						private DevExpress.XtraReports.UI.XtraReport jun, xtraReport;

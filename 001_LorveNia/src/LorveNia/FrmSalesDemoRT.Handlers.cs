@@ -118,7 +118,10 @@ namespace LorveNia
 		}
 
 		/// <summary>Save step after SaveSerials (DataSave): the detail lines are written by .7's
-		/// SaveDataSalesDetail, which runs its statements while bActive (here the save's flag jxk).</summary>
+		/// SaveDataSalesDetail, which runs its statements while bActive (here the save's flag jxk).
+		/// Its commands (cmdSalesDet_Delete, _Insert, _Update) are created and set up in no file, and no
+		/// command has their parameters (@id, @product_id, ...), so a document with lines stops at the
+		/// first of them. (kfm writes the same lines by row state with jur, juq and jus.)</summary>
 		private void kin()
 		{
 			this.bActive = this.jxk;
@@ -126,7 +129,8 @@ namespace LorveNia
 		}
 
 		/// <summary>Posting step run when kah is checked (DataSave): the stock of the lines is adjusted
-		/// by .7's SaveDataStock_Sales.</summary>
+		/// by .7's SaveDataStock_Sales. Its commands (cmdRUnit, cmdsalestock, cmdStock_SalesInsert) are,
+		/// like kin's, set up in no file, so it stops at cmdRUnit when the document has lines.</summary>
 		private void kio()
 		{
 			this.bActive = this.jxk;
