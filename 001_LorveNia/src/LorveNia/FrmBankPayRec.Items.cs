@@ -84,6 +84,20 @@ namespace LorveNia
 				editTransferDate, editRedepositDate, editReportFrom, editReportTo, editCheckFrom, txtDescription, txtRemark, 
 				cbTransferFrom, cbTransferTo, cbRedepositAccount, cbCheckAccount, cbCheckStatus, txtPayee, txtMemo, 
 				txtLastNo, cboCash, cboLocation2, atdw, aten, aswu, asxd, ateh, asxk });
+			// The report grids show the views that go with their tabs: the layout menu of the main tab's
+			// index 1 restores atbc and of index 2 atap (.4's RestoreLayoutMenuItem_Click), whose grids the
+			// toolbar prints and exports at the same indexes (rv1, reportViewer2); the toolbar's attach
+			// reads the focused row of gwOther on tcShow's page 0 and of gwCollection on page 1, the
+			// pages whose grids its Excel step exports (reportViewer6, reportViewer7). The columns the
+			// pieces name are those views' columns: ataz and atbj are the default group columns of atap
+			// and atbc (.4), atee and ateg the columns whose focused cells .7 reads from atea.
+			rv1.MainView = atbc;
+			reportViewer2.MainView = atap;
+			reportViewer6.MainView = gwOther;
+			reportViewer7.MainView = gwCollection;
+			atap.Columns.Add(ataz);
+			atbc.Columns.Add(atbj);
+			atea.Columns.AddRange(new[] { atee, ateg });
 			rv1.Dock = reportViewer2.Dock = reportViewer6.Dock = reportViewer7.Dock = DockStyle.Fill;
 			xtraTabPage1.Controls.Add(rv1);
 			xtraTabPage2.Controls.Add(reportViewer2);

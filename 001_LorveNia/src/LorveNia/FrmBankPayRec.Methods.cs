@@ -94,17 +94,20 @@ namespace LorveNia
 		/// LoadBankReport (BankR, BankDetailR, GLMastR on the from and to dates), which RefreshGLMast
 		/// repeats beside RefreshPO as LoadBankReport stands beside LoadInvoiceReport.</summary>
 		private void LoadHistoryList() { RefreshGLMast(); }
-		// Left without work: no file shows which columns it would show or hide. The screen's views
-		// (atap, atbc, atbl, ... atea, gvDetail) are the main view of no grid control and have no data
-		// source, so they get no columns (the stand-in fills a main view's columns from its grid's data
-		// source only); the GridColumns of the pieces (ataz, atbj, atee, ateg) are in no view; the
-		// popups' columns (asrm: ee, ef, eh; asrk: es, et, eu, ev) are set up in _INITIAL on hidden
-		// field names. No piece holds an uncalled column step: .2's HideControl hides and moves controls
-		// (among them atgu, atgx and their labels, which the load sets up for payments), so it is no
-		// step that runs at every load's end; it is the twin of FrmBankPayRecRT's ArrangeBankControls,
-		// run from that load's receipt branch. No sibling's load (FrmBankPayRecRT*, FrmBankDeposit*,
-		// FrmBankDepositRT, FrmBankBilling) ends with a column step, and none of their loads sets a
-		// column's visibility by a FrmMain setting or by the mode (the mode picks a grid's view).
+		// Left without work: no file shows which columns it would show or hide. The report grids now
+		// show their views (Items.cs: rv1 atbc, reportViewer2 atap, reportViewer6 gwOther, reportViewer7
+		// gwCollection), and atap, atbc and atea hold the columns the pieces name (ataz, atbj; atee,
+		// ateg), but no piece gives those grids a data source or those columns a field (the lists
+		// their tabs count, atac and atai, have no table), and no setting or mode is shown to pick
+		// any of them; the other views (atbl, atby, atcd, atcj, atck, atdc, atcl, atep, atfp, atfw,
+		// gvDetail) are on no grid of this screen. The popups' columns (asrm: ee, ef, eh; asrk: es, et,
+		// eu, ev) are set up in _INITIAL on hidden field names. No piece holds an uncalled column step:
+		// .2's HideControl hides and moves controls (among them atgu, atgx and their labels, which the
+		// load sets up for payments), so it is no step that runs at every load's end; it is the twin
+		// of FrmBankPayRecRT's ArrangeBankControls, run from that load's receipt branch. No sibling's
+		// load (FrmBankPayRecRT*, FrmBankDeposit*, FrmBankDepositRT, FrmBankBilling) ends with a column
+		// step, and none of their pieces sets a grid column's visibility by a FrmMain setting or by the
+		// mode (the mode picks a grid's view).
 		private void GridColumnVisibility() { }
 		#endregion
 

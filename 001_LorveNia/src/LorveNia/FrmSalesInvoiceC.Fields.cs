@@ -27,8 +27,15 @@ namespace LorveNia
 		// edit outside aaf and aae): the pieces' aae and, in FrmSalesInvoiceC.Items.cs, aaf.
 		private bool bEditMode { get => this.aae; set => this.aae = value; }
 		private TextBox txtTaxAmt = new TextBox();
-		private TextBox txtBankAmt = new TextBox();
+		// The bank amount box, at which .17's btnBank_Click opens the bank popup and into which its
+		// SetBankPaid writes the paid total that it also writes to the header's Amount: the designer's
+		// alh (txtAmount), the read-only box bound to aek's Amount right beside the bank button alg
+		// (cmdEdit, whose Click avi runs btnBank_Click); .3 hides the two together.
+		private TextBox txtBankAmt => this.alh;
 		private DataView dvSalesInvoice = new DataView();
+		// Left alone: .5's set-up gives one invoice-number parameter (18031) to five commands that no
+		// step runs (zf, zh, objSelectQuotationSalesCommand, objInvoiceReferenceCommand,
+		// objCheckSalesOrderCommand), their texts hidden; nothing points at one of them.
 		private OdbcCommand cmdBankDetail = new OdbcCommand();
 		private bool bModified;
 		private OdbcCommand cmdBankUpdate = new OdbcCommand();
