@@ -149,9 +149,13 @@ namespace LorveNia
 		private int dyValue1 => gtv;
 		private ToolTip toolTipController1 = new ToolTip();
 		private TabPage tabPage3 = new TabPage();
-		private TabControl tcMain = new TabControl();
+		// The first page's panel, which the Load brings to the front at the place where the siblings' Loads
+		// bring theirs (FrmRepairRV's pnlPanel1, FrmRepairSC's accPanel1, FrmSalesInvoiceCan's moi).
+		private AccPanel tcMain => panelInvoice;
 		private DevExpress.XtraTab.XtraTabControl xtraTabControl1 = new DevExpress.XtraTab.XtraTabControl();
-		private GroupBox groupControl1 = new GroupBox();
+		// The Additional page's third group box (the colours), beside the two the Load and LoadLabel name
+		// with it (groupBox2, groupBox4).
+		private GroupBox groupControl1 => grpColour;
 		// The activation shows again the tab control the layout hides (.6's gve), as FrmSalesDCNote's activation
 		// shows the tab control its setWidth hides.
 		private Control groupBox3 => gve;

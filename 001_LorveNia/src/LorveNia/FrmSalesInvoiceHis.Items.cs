@@ -27,8 +27,13 @@ namespace LorveNia
 		private void her() { LoadSales(); }
 
 		private void tabControl_Click(object sender, EventArgs e) { TabControl_SelectedIndexChanged(sender, e); }
-		private void cboSalesMan_KeyDown(object sender, KeyEventArgs e) { ComboBox_KeyDown(sender, e); }
-		private void cboLocation_KeyDown(object sender, KeyEventArgs e) { ComboBox_KeyDown(sender, e); }
+		// The three combos' key handlers are three methods (the designer names each its own): by the purchase
+		// twin's wiring of the combos at the same places, cboSalesMan's is Control_KeyDown (cmbVendor's
+		// HeaderField_KeyDown, with the mouse handler of the same flag, as cboSalesMan's ReadOnly_MouseDown),
+		// cboLocation's the empty hep (cmbDocNumber's Control_KeyDown, .4's and .5's order: paint, key,
+		// lookup; its Enter already tabs by KeyPress), cboDriver's ComboBox_KeyDown (its mouse handler's flag).
+		private void cboSalesMan_KeyDown(object sender, KeyEventArgs e) { Control_KeyDown(sender, e); }
+		private void cboLocation_KeyDown(object sender, KeyEventArgs e) { hep(sender, e); }
 		private void cboDriver_KeyDown(object sender, KeyEventArgs e) { ComboBox_KeyDown(sender, e); }
 		private void ComboBox_KeyPress(object sender, KeyPressEventArgs e) { Control_KeyPressEdit(sender, e); }
 		private void cboLocation_KeyPress(object sender, KeyPressEventArgs e) { Control_KeyPressTab(sender, e); }

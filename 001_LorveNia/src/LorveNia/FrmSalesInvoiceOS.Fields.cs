@@ -397,13 +397,20 @@ namespace LorveNia
 		private BindingSource tableEdit = new BindingSource();
 		private BindingSource tableGrid = new BindingSource();
 		private DbProviderClass oDBConnectionPelmeDex = new DbProviderClass();
-		private TextBox labelControl8 = new TextBox();
-		private TextBox labelControl3 = new TextBox();
-		private TextBox labelControl2 = new TextBox();
+		// The totals row's four captions, which the Load gives the button colours and hides with the prices
+		// (the designer's Highlight labels over the four amounts). Which is which: FrmSalesInvoiceC builds the
+		// same row (captions created in the same order, at the same places, the last one wider) and colours
+		// and captions them in the same order as here, aef, aeg, aeh, aei: its third, first, second and
+		// fourth caption from the left.
+		private Label labelControl8 => this.ReturnFinalAmount;
+		private Label labelControl3 => this.Text62;
+		private Label labelControl2 => this.ReturnDeposit;
 		private ArrayList ccoLocation = new ArrayList();
-		private TextBox labelControl1 = new TextBox();
+		private Label labelControl1 => this.Tax;
 		private bool _FormLoaded;
-		private TextBox panel9 = new TextBox();
+		// The first page's panel, which the Load brings to the front at the place where the siblings' Loads
+		// bring theirs (FrmRepairSC's accPanel1, FrmSalesDemoRT's jzq, FrmSalesInvoiceCan's moi).
+		private Control panel9 => this.PanelDetail;
 		private System.Drawing.Color x_clrDefault = new System.Drawing.Color();
 		// The toolbar handler acts on every second BackColor change (FrmSalesInvoiceOS_BackColorChanged).
 		private bool x_bToolbarCalled;
@@ -423,7 +430,9 @@ namespace LorveNia
 		private GridColumn sefDiscountAm = new GridColumn();
 		private GridColumn sefRevSoFc = new GridColumn();
 		private GridColumn sefSalesAm = new GridColumn();
-		private TextBox groupBox3 = new TextBox();
+		// The Other page's third group box, beside the two the Load and LoadLabel name with it (groupBox2,
+		// groupBox4), as FrmSalesInvoiceHis's groupControl1 in the same layout.
+		private GroupBox groupBox3 => this.GroupBox5;
 		private TextEdit amountControl1 = new TextEdit();
 		private TextEdit amountControl2 = new TextEdit();
 		private TextEdit amountControl3 = new TextEdit();

@@ -75,13 +75,15 @@ namespace LorveNia
 			this.SalesInvoiceFrm_Layout(sender, e);
 		}
 
-		// The totals follow the tax check boxes.
+		// .2's record count, which its handlers run after a load or a page change: the purchase twin's .4 piece
+		// holds the same handlers in the same order (btnFind_Click, dtpFrom_ValueChanged, txtTradeDiscount_Leave)
+		// and ends them with wxs, its ShowRecordCount.
 		private void vt()
 		{
-			this.CalculateDetail();
+			this.ShowRecordCount();
 		}
 
-		// Reloads the chosen period before the totals are made again.
+		// Reloads the chosen period (checkBox1_CheckedChanged, which nothing wires).
 		private void vw()
 		{
 			this.LoadPeriodData();
@@ -133,21 +135,22 @@ namespace LorveNia
 			e.Handled = true;
 		}
 
-		// The button beside the Grid View page's From and To dates loads the invoices of that range
-		// (.2's LoadPeriodData), as FrmSalesInvoiceHis's button beside its tax dates (QueryTaxDateRange).
+		// The button beside the Grid View page's From and To dates loads the invoices of that range and
+		// counts them: .2's sdtpTrans_ValueChanged (LoadPeriodData, vt), the twin .4's btnFind_Click at the
+		// same place, as FrmSalesInvoiceHis's button beside its tax dates (QueryTaxDateRange).
 		private void BtnCopyFromOS_Click(object sender, EventArgs e)
 		{
 			Cursor.Current = Cursors.WaitCursor;
-			this.LoadPeriodData();
-			this.ShowRecordCount();
+			this.sdtpTrans_ValueChanged(sender, e);
 			Cursor.Current = Cursors.Default;
 		}
 
 		// The Grid View page's inner tabs (invoices, credit notes) each count their own rows, as
-		// FrmPurchaseOrderOS's ShowRecordCount counts the shown page of its inner tab control.
+		// FrmPurchaseOrderOS's ShowRecordCount counts the shown page of its inner tab control: .2's
+		// checkBox2_CheckedChanged (vt), the twin .4's last handler txtTradeDiscount_Leave (wxs).
 		private void Tabcontrol3_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			this.ShowRecordCount();
+			this.checkBox2_CheckedChanged(sender, e);
 		}
 
 		// A page of the main tab control sets FrmMain's toolbar, as FrmPurchaseOrderOS's
