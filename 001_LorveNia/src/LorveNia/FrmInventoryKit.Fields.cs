@@ -77,7 +77,9 @@ namespace LorveNia
 		private System.Windows.Forms.ComboBox comDate = new System.Windows.Forms.ComboBox();
 		private System.Windows.Forms.ComboBox comNumber = new System.Windows.Forms.ComboBox();
 		private System.Data.Odbc.OdbcCommand comPmsAdjList = new System.Data.Odbc.OdbcCommand();
-		private System.Windows.Forms.ComboBox comViewerFind = new System.Windows.Forms.ComboBox();
+		// The report combo: ControlSizing sets the kit tab's splitter at its bottom; the designer's blue combo with the
+		// 250-wide list (the siblings' report combo style) is the lowest control of the kit header.
+		private System.Windows.Forms.ComboBox comViewerFind => cboKitItem;
 		private System.Data.Odbc.OdbcCommand deleteCmd = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand deleteLogCmd = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand deleteLogCmd1 = new System.Data.Odbc.OdbcCommand();
@@ -125,7 +127,8 @@ namespace LorveNia
 		private System.Collections.ArrayList dli = new System.Collections.ArrayList();
 		private dsInventory dlz = new dsInventory();
 		private System.Data.DataView dma = new System.Data.DataView();
-		private System.Data.DataView dmb = new System.Data.DataView();
+		// The kit item list the header binds: .7 moves it to the item typed in dot (bound to its ITEMNO), .4 finds the saved item in it.
+		private System.Data.DataView dmb => dvInventoryKitItems;
 		private System.Data.DataView dmc = new System.Data.DataView();
 		private System.Data.DataView dmd;
 		private System.Data.DataView dme;
@@ -154,7 +157,8 @@ namespace LorveNia
 		private DevExpress.XtraGrid.Views.Grid.GridView grdData1 = new DevExpress.XtraGrid.Views.Grid.GridView();
 		private DevExpress.XtraGrid.Views.Grid.GridView grdData2 = new DevExpress.XtraGrid.Views.Grid.GridView();
 		private DevExpress.XtraGrid.Views.Grid.GridView grdReport = new DevExpress.XtraGrid.Views.Grid.GridView();
-		private DevExpress.XtraGrid.GridControl gridReclass = new DevExpress.XtraGrid.GridControl();
+		// The kit grid: the handlers of its item lookup (repItemLookup) post and update the row of gridReclass's view.
+		private DevExpress.XtraGrid.GridControl gridReclass => gridKit;
 		private int iReclassRow;
 		private System.Data.Odbc.OdbcCommand insertCmd = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand insertCmd1 = new System.Data.Odbc.OdbcCommand();
@@ -223,7 +227,7 @@ namespace LorveNia
 		private void PlaceFieldControls()
 		{
 			System.Windows.Forms.FlowLayoutPanel panel = new System.Windows.Forms.FlowLayoutPanel { Dock = System.Windows.Forms.DockStyle.Bottom, AutoScroll = true, Height = 120 };
-			panel.Controls.AddRange(new System.Windows.Forms.Control[] { ChkCancelled, LblDepartment, LblGoodsRefundNO, LblPONo, LblReceiveNo, LblUserReqNo, btnWhItemSearch2, chkPrintSelectedRecord, comAdjustment, comDate, comNumber, comViewerFind, dmk, dml, dtpOperation3, dtpOperationFrom3, dtpOperationTo3, glkGradeName, gridReclass, lblOperationFrom3, lblOperationTo3, luleDescription, mRepoComm, rbnPending, rbnWhAll, tDate, txtKitItem, txtKitQty, GridView2 });
+			panel.Controls.AddRange(new System.Windows.Forms.Control[] { ChkCancelled, LblDepartment, LblGoodsRefundNO, LblPONo, LblReceiveNo, LblUserReqNo, btnWhItemSearch2, chkPrintSelectedRecord, comAdjustment, comDate, comNumber, dmk, dml, dtpOperation3, dtpOperationFrom3, dtpOperationTo3, glkGradeName, lblOperationFrom3, lblOperationTo3, luleDescription, mRepoComm, rbnPending, rbnWhAll, tDate, txtKitItem, txtKitQty, GridView2 });
 			Controls.Add(panel);
 		}
 	}

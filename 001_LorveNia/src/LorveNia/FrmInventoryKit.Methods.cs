@@ -92,7 +92,8 @@ namespace LorveNia
 			PlaceFieldControls();
 			mObjSP = new KitSql();
 			frmItemPopup = new Popup(mItemPopup);
-			dvKit = new System.Data.DataView();
+			// .6's kit list (record count, the item popup's position) is the header's kit item list, dmb.
+			dvKit = dvInventoryKitItems;
 			// SearchItem's two dates; no file gives the log command's text.
 			comPmsAdjList.Parameters.Add("@adj_dt_to", System.Data.Odbc.OdbcType.DateTime);
 			comPmsAdjList.Parameters.Add("@adj_dt_fr", System.Data.Odbc.OdbcType.DateTime);
@@ -133,7 +134,10 @@ namespace LorveNia
 				c.Enabled = editing;
 		}
 
-		private void tabControlSizeChange(bool maximized) { bMaximizedLayout = maximized; }
+		// Load (false) and Closing (true) call the layout step under these names, where FrmInventoryAdj's and
+		// FrmInventoryComRec's Load and Closing call theirs: false keeps the designer layout for "Layout Default"
+		// (resetLayout_Click) and applies the saved one, true saves the layouts.
+		private void tabControlSizeChange(bool save) { LoadLayoutDataGrid(save); }
 		private void dqv(bool state) { DisableControl(state); }
 
 		private void RefreshValue() { _RefreshStatus(); }
@@ -144,7 +148,7 @@ namespace LorveNia
 			bsiRecord.Caption = (BindingContext[dmb].Position + 1).ToString() + " / " + dmb.Count.ToString();
 		}
 
-		private void _RefreshMenu(bool enable) { _RefreshButton(enable); }
+		private void _RefreshMenu(bool save) { LoadLayoutDataGrid(save); }
 
 		/// <summary>The number formats of the main settings on the kit grid's quantity and value columns.</summary>
 		private void SetFormat()
@@ -246,22 +250,26 @@ namespace LorveNia
 		private void dqg(object sender, EventArgs e) { cboKitValueItem.DroppedDown = true; }
 		// dqo to dqu are .6's handlers in its member order (GridViewPaintTab, SearchItem, CmdSave_Click,
 		// ControlSizing, ShowViewer, _KeyPress, ThreadCtrl): the history button beside the history tab's
-		// dates loads the kit log, the button beside the reference number draws the next number, and
-		// ResizeEnd shows the tab control again as FrmInventory's and FrmInventoryAdj's do. Shown (dqt) would
-		// be _KeyPress, whose layout step sets the kit tab's splitter from the report combo comViewerFind,
-		// which no control of this designer is (it cut the kit header to 97 px): Shown keeps the layout save.
+		// dates loads the kit log, the button beside the reference number draws the next number, ResizeEnd
+		// shows the tab control again as FrmInventory's and FrmInventoryAdj's do, and Shown lays out the kit
+		// header down to the report combo (comViewerFind) as FrmInventoryAdj's Shown does.
 		private void dqo(object sender, PaintEventArgs e) { GridViewPaintTab(sender, e); }
 		private void dqp(object sender, EventArgs e) { SearchItem(sender, e); }
 		private void dqq(object sender, EventArgs e) { CmdSave_Click(sender, e); }
 		private void dqs(object sender, EventArgs e) { ShowViewer(sender, e); }
-		private void dqt(object sender, EventArgs e) { LoadLayoutDataGrid(); }
+		private void dqt(object sender, EventArgs e) { _KeyPress(sender, e); }
 		// The form's Move: .6's ThreadCtrl, which nothing called (the move's delayed layout that WndProc
 		// records the maximize for), as FrmInventoryAdj's Move runs its MaximizeRestore.
 		private void dqu(object sender, EventArgs e) { ThreadCtrl(sender, e); }
-		private void drg(object sender, EventArgs e) { calculate_Event(sender, e); }
-		private void drh(object sender, EventArgs e) { Update_gvReclass(sender, e); }
-		private void drj(object sender, EventArgs e) { ReclassItem_Closeup(sender, e); }
+		// drg to drq follow on in .6's member order (after TRXAssemblyEnable, drf; drl is ReclassItem_Click,
+		// ReclassItemDown drq): a change in the kit grid's value cell marks the reclass change (drg,
+		// ReclassItem_KeyDown), its item lookup posts its value as it changes (drh, ItemChanger_KeyDown) and
+		// updates the row on leaving (drj, Update_gvReclass); the kit code box opens the item list on a click
+		// (drl) and on F4 or Down, and moves on with Enter (drq, ReclassItemDown).
+		private void drg(object sender, EventArgs e) { ReclassItem_KeyDown(sender, e); }
+		private void drh(object sender, EventArgs e) { ItemChanger_KeyDown(sender, e); }
+		private void drj(object sender, EventArgs e) { Update_gvReclass(sender, e); }
 		private void drl(object sender, EventArgs e) { ReclassItem_Click(sender, e); }
-		private void drq(object sender, KeyEventArgs e) { ReclassItem_KeyUp(sender, e); }
+		private void drq(object sender, KeyEventArgs e) { ReclassItemDown(sender, e); }
 	}
 }
