@@ -125,8 +125,10 @@ namespace LorveNia
 		private System.Collections.ArrayList dlg = new System.Collections.ArrayList();
 		private System.Collections.ArrayList dlh = new System.Collections.ArrayList();
 		private System.Collections.ArrayList dli = new System.Collections.ArrayList();
-		private dsInventory dlz = new dsInventory();
-		private System.Data.DataView dma = new System.Data.DataView();
+		// The designer's dataset and the kit grid's lines: .5 loads dlz.InventoryKit and sets the kit grid's source to dma,
+		// .4 reloads dlz.Inventory and finds the saved item in dmb.
+		private dsInventory dlz => dsInventory1;
+		private System.Data.DataView dma => dvInventoryKit;
 		// The kit item list the header binds: .7 moves it to the item typed in dot (bound to its ITEMNO), .4 finds the saved item in it.
 		private System.Data.DataView dmb => dvInventoryKitItems;
 		private System.Data.DataView dmc = new System.Data.DataView();
@@ -136,8 +138,10 @@ namespace LorveNia
 		private System.Windows.Forms.CheckBox dml = new System.Windows.Forms.CheckBox();
 		private System.Data.DataView dne;
 		private System.Data.DataView dng = new System.Data.DataView();
-		private System.IO.MemoryStream doy = new System.IO.MemoryStream();
-		private dsInventory ds = new dsInventory();
+		// The designer layout that the Load's layout step keeps for "Layout Default": the form's one stream, which Dispose disposes.
+		private System.IO.MemoryStream doy => memoryStream;
+		// The Load fills the inventory that the header's kit list (dmb) and the kit lookup (dne) show.
+		private dsInventory ds => dsInventory1;
 		// .6's history load (SearchItem) reads the history tab's dates and fills the table the history grid shows.
 		private dsInventory dsInventoryKit => dsInventory1;
 		private System.Windows.Forms.DateTimePicker dtpLogFrom => dtpStartDate;

@@ -97,7 +97,8 @@ namespace LorveNia
 			// SearchItem's two dates; no file gives the log command's text.
 			comPmsAdjList.Parameters.Add("@adj_dt_to", System.Data.Odbc.OdbcType.DateTime);
 			comPmsAdjList.Parameters.Add("@adj_dt_fr", System.Data.Odbc.OdbcType.DateTime);
-			dvKitDetail = new System.Data.DataView();
+			// .6's kit lines: the rows of gridReclass (the kit grid) that its item lookup updates.
+			dvKitDetail = dvInventoryKit;
 			label1 = new Label();
 			gridColumn5 = new GridColumn();
 			gridColumn13 = new GridColumn();
