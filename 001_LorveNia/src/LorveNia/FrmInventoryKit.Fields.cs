@@ -4,7 +4,9 @@ namespace LorveNia
 {
 	public partial class FrmInventoryKit
 	{
-		private ButtonEdit comItem = new ButtonEdit();
+		// The kit code box: its Click (drl) and KeyDown (drq) open the item list under comItem, as FrmInventoryAdj's
+		// number box (asji) does with its reference list.
+		private ButtonEdit comItem => dot;
 		private LorveNia.ButtonEdit dot;
 		private bool AddRecord;
 		private System.Windows.Forms.CheckBox ChkCancelled = new System.Windows.Forms.CheckBox();
@@ -152,7 +154,8 @@ namespace LorveNia
 		private System.Data.DataView dvComponent = new System.Data.DataView();
 		private System.Data.DataView dvKitLog => dvInventoryKitLog;
 		private System.Windows.Forms.ErrorProvider errProvider = new System.Windows.Forms.ErrorProvider();
-		private Popup frmItemPopup;
+		// The form's one popup (the constructor wraps popupDataGridProdCat in it and wires its keys and double-click).
+		private Popup frmItemPopup => popupProdCat;
 		private DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit gleControlTableRep = new DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit();
 		private DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit gleItemRep = new DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit();
 		private DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit gleLocationRep = new DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit();
@@ -186,13 +189,14 @@ namespace LorveNia
 		private System.Data.Odbc.OdbcCommand mCommU = new System.Data.Odbc.OdbcCommand();
 		private GeneralPurpose mGeneral = new GeneralPurpose();
 		private System.Data.DataView mItemCbt = new System.Data.DataView();
-		private ItemPopup mItemPopup = new ItemPopup();
+		private ItemPopup mItemPopup;
 		private KitSql mObjSP;
 		private System.Data.Odbc.OdbcDataReader mReader;
 		private System.Windows.Forms.CheckBox mRepoComm = new System.Windows.Forms.CheckBox();
 		private System.Data.DataView mRepoDataTable = new System.Data.DataView();
 		private LorveNiaEnum.RefreshToolbarText mReportToolbar;
-		private System.Windows.Forms.Panel pGeneral = new System.Windows.Forms.Panel();
+		// The box beside the kit code box in its row (same top and height), whose height Shown's layout gives the code box.
+		private System.Windows.Forms.Label pGeneral => lblDescription;
 		private System.Windows.Forms.Panel panelAdj = new System.Windows.Forms.Panel();
 		private DevExpress.XtraEditors.SplitContainerControl panelViewNFind = new DevExpress.XtraEditors.SplitContainerControl();
 		private string pszGradeName;
@@ -208,7 +212,9 @@ namespace LorveNia
 		private System.Data.Odbc.OdbcCommand selectPeriodCmd = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand selectToolsCmd = new System.Data.Odbc.OdbcCommand();
 		private string szLastReport;
-		private string szReclassItemID;
+		// The current kit's code that the code box gets back before the popup (.6) and after a lookup (.7, dky), as
+		// FrmInventoryAdj's number box gets asck back.
+		private string szReclassItemID { get => dky; set => dky = value; }
 		private string szReportType;
 		private System.Windows.Forms.DateTimePicker tDate = new System.Windows.Forms.DateTimePicker();
 		// The tab control: the designer wires its Click to CmdTab_Click, which reads tViewer's tab (0 kit, 1 history).

@@ -24,18 +24,17 @@ namespace LorveNia
 			public KitGrid() { grdKit.MainView = gvKit; gvKit.GridControl = grdKit; }
 		}
 
-		/// <summary>The item list that the reclass item popup shows.</summary>
-		private sealed class ItemPopup : UserControl
+		/// <summary>.6's names for the item popup's parts: the view of the form's popup grid (popupDataGridProdCat),
+		/// the item column it reads, and the barcode box the popup clears (as FrmInventoryAdj's ReferencePopupParts).</summary>
+		private sealed class ItemPopup
 		{
 			public TextBox txtBarCode = new TextBox();
-			public GridControl grid = new GridControl();
-			public GridView mView = new GridView();
+			public readonly GridView mView;
 			public GridColumn colItemId = new GridColumn { FieldName = "item_id", Visible = true };
-			public ItemPopup()
+			public ItemPopup(PopupDataGridProdCat popup)
 			{
-				grid.MainView = mView; mView.GridControl = grid; mView.Columns.Add(colItemId);
-				txtBarCode.Dock = DockStyle.Top; grid.Dock = DockStyle.Fill;
-				Controls.Add(grid); Controls.Add(txtBarCode);
+				mView = popup.gdvPopupDataGrid;
+				mView.Columns.Add(colItemId);
 			}
 		}
 
@@ -91,7 +90,7 @@ namespace LorveNia
 			cmsKit = new KitGrid();
 			PlaceFieldControls();
 			mObjSP = new KitSql();
-			frmItemPopup = new Popup(mItemPopup);
+			mItemPopup = new ItemPopup(popupDataGridProdCat);
 			// .6's kit list (record count, the item popup's position) is the header's kit item list, dmb.
 			dvKit = dvInventoryKitItems;
 			// SearchItem's two dates; no file gives the log command's text.
@@ -161,8 +160,10 @@ namespace LorveNia
 		private void FrmInventoryKit_Resize(object sender, EventArgs e) { if (FrmMain.pbFontChange) mGeneral.ControlsSizeGet(this, iLayoutWidth, iLayoutHeight); }
 		private void FrmInventoryKit_SizeChanged(object sender, EventArgs e) { FrmInventoryKit_Resize(sender, e); }
 		private void dvKitDetail_PositionChanged(object sender, EventArgs e) { _RefreshStatus(); }
-		private void popupGrid_DoubleClick(object sender, EventArgs e) { popupDataGridProdCat.Hide(); }
-		private void popupGrid_KeyDown(object sender, KeyEventArgs e) { if (e.KeyCode == Keys.Escape || e.KeyCode == Keys.Enter) popupDataGridProdCat.Hide(); }
+		// The popup grid's keys and double-click (the constructor wires them) are .6's popup steps, as FrmInventoryAdj's
+		// PopupKeyDown and PopupDoubleClick: Enter or F3 takes the focused item, F4 or F6 closes the list.
+		private void popupGrid_DoubleClick(object sender, EventArgs e) { ReclassItem_Closeup(sender, e); }
+		private void popupGrid_KeyDown(object sender, KeyEventArgs e) { ReclassItem_KeyUp(sender, e); }
 
 		private void PrintReport() { btnPreview_Click(); }
 
@@ -242,9 +243,11 @@ namespace LorveNia
 		/// <summary>A new kit starts with a fresh print list.</summary>
 		private void InsertPrintitem() { dli.Clear(); }
 
-		/// <summary>The reclass item code typed in comItem is kept for the popup.</summary>
-		private void ReclassItemCheck() { szReclassItemID = comItem.Text; }
-		private void ReclassItemPass() { if (szReclassItemID == null) szReclassItemID = ""; }
+		// .6's steps under the names of the ones FrmInventoryAdj runs at the same places: a change outside add or
+		// edit first enters edit mode (askw there, EditRecord here), and the item popup first settles pending
+		// changes (aslk there, _BeforeAction here).
+		private void ReclassItemCheck() { EditRecord(); }
+		private void ReclassItemPass() { _BeforeAction(); }
 
 		// Designer-wired handlers whose bodies are in no file pass on to the pieces' handlers of the same job.
 		private void dpj(object sender, EventArgs e) { GroupBoxColor = this.BackColor; }
