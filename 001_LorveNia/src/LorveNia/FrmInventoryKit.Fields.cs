@@ -4,7 +4,9 @@ namespace LorveNia
 {
 	public partial class FrmInventoryKit
 	{
-		private ButtonEdit comItem = new ButtonEdit();
+		// The kit code box: its Click (drl) and KeyDown (drq) open the item list under comItem, as FrmInventoryAdj's
+		// number box (asji) does with its reference list.
+		private ButtonEdit comItem => dot;
 		private LorveNia.ButtonEdit dot;
 		private bool AddRecord;
 		private System.Windows.Forms.CheckBox ChkCancelled = new System.Windows.Forms.CheckBox();
@@ -77,7 +79,9 @@ namespace LorveNia
 		private System.Windows.Forms.ComboBox comDate = new System.Windows.Forms.ComboBox();
 		private System.Windows.Forms.ComboBox comNumber = new System.Windows.Forms.ComboBox();
 		private System.Data.Odbc.OdbcCommand comPmsAdjList = new System.Data.Odbc.OdbcCommand();
-		private System.Windows.Forms.ComboBox comViewerFind = new System.Windows.Forms.ComboBox();
+		// The report combo: ControlSizing sets the kit tab's splitter at its bottom; the designer's blue combo with the
+		// 250-wide list (the siblings' report combo style) is the lowest control of the kit header.
+		private System.Windows.Forms.ComboBox comViewerFind => cboKitItem;
 		private System.Data.Odbc.OdbcCommand deleteCmd = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand deleteLogCmd = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand deleteLogCmd1 = new System.Data.Odbc.OdbcCommand();
@@ -123,9 +127,12 @@ namespace LorveNia
 		private System.Collections.ArrayList dlg = new System.Collections.ArrayList();
 		private System.Collections.ArrayList dlh = new System.Collections.ArrayList();
 		private System.Collections.ArrayList dli = new System.Collections.ArrayList();
-		private dsInventory dlz = new dsInventory();
-		private System.Data.DataView dma = new System.Data.DataView();
-		private System.Data.DataView dmb = new System.Data.DataView();
+		// The designer's dataset and the kit grid's lines: .5 loads dlz.InventoryKit and sets the kit grid's source to dma,
+		// .4 reloads dlz.Inventory and finds the saved item in dmb.
+		private dsInventory dlz => dsInventory1;
+		private System.Data.DataView dma => dvInventoryKit;
+		// The kit item list the header binds: .7 moves it to the item typed in dot (bound to its ITEMNO), .4 finds the saved item in it.
+		private System.Data.DataView dmb => dvInventoryKitItems;
 		private System.Data.DataView dmc = new System.Data.DataView();
 		private System.Data.DataView dmd;
 		private System.Data.DataView dme;
@@ -133,8 +140,10 @@ namespace LorveNia
 		private System.Windows.Forms.CheckBox dml = new System.Windows.Forms.CheckBox();
 		private System.Data.DataView dne;
 		private System.Data.DataView dng = new System.Data.DataView();
-		private System.IO.MemoryStream doy = new System.IO.MemoryStream();
-		private dsInventory ds = new dsInventory();
+		// The designer layout that the Load's layout step keeps for "Layout Default": the form's one stream, which Dispose disposes.
+		private System.IO.MemoryStream doy => memoryStream;
+		// The Load fills the inventory that the header's kit list (dmb) and the kit lookup (dne) show.
+		private dsInventory ds => dsInventory1;
 		// .6's history load (SearchItem) reads the history tab's dates and fills the table the history grid shows.
 		private dsInventory dsInventoryKit => dsInventory1;
 		private System.Windows.Forms.DateTimePicker dtpLogFrom => dtpStartDate;
@@ -145,7 +154,8 @@ namespace LorveNia
 		private System.Data.DataView dvComponent = new System.Data.DataView();
 		private System.Data.DataView dvKitLog => dvInventoryKitLog;
 		private System.Windows.Forms.ErrorProvider errProvider = new System.Windows.Forms.ErrorProvider();
-		private Popup frmItemPopup;
+		// The form's one popup (the constructor wraps popupDataGridProdCat in it and wires its keys and double-click).
+		private Popup frmItemPopup => popupProdCat;
 		private DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit gleControlTableRep = new DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit();
 		private DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit gleItemRep = new DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit();
 		private DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit gleLocationRep = new DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit();
@@ -154,7 +164,8 @@ namespace LorveNia
 		private DevExpress.XtraGrid.Views.Grid.GridView grdData1 = new DevExpress.XtraGrid.Views.Grid.GridView();
 		private DevExpress.XtraGrid.Views.Grid.GridView grdData2 = new DevExpress.XtraGrid.Views.Grid.GridView();
 		private DevExpress.XtraGrid.Views.Grid.GridView grdReport = new DevExpress.XtraGrid.Views.Grid.GridView();
-		private DevExpress.XtraGrid.GridControl gridReclass = new DevExpress.XtraGrid.GridControl();
+		// The kit grid: the handlers of its item lookup (repItemLookup) post and update the row of gridReclass's view.
+		private DevExpress.XtraGrid.GridControl gridReclass => gridKit;
 		private int iReclassRow;
 		private System.Data.Odbc.OdbcCommand insertCmd = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand insertCmd1 = new System.Data.Odbc.OdbcCommand();
@@ -178,13 +189,14 @@ namespace LorveNia
 		private System.Data.Odbc.OdbcCommand mCommU = new System.Data.Odbc.OdbcCommand();
 		private GeneralPurpose mGeneral = new GeneralPurpose();
 		private System.Data.DataView mItemCbt = new System.Data.DataView();
-		private ItemPopup mItemPopup = new ItemPopup();
+		private ItemPopup mItemPopup;
 		private KitSql mObjSP;
 		private System.Data.Odbc.OdbcDataReader mReader;
 		private System.Windows.Forms.CheckBox mRepoComm = new System.Windows.Forms.CheckBox();
 		private System.Data.DataView mRepoDataTable = new System.Data.DataView();
 		private LorveNiaEnum.RefreshToolbarText mReportToolbar;
-		private System.Windows.Forms.Panel pGeneral = new System.Windows.Forms.Panel();
+		// The box beside the kit code box in its row (same top and height), whose height Shown's layout gives the code box.
+		private System.Windows.Forms.Label pGeneral => lblDescription;
 		private System.Windows.Forms.Panel panelAdj = new System.Windows.Forms.Panel();
 		private DevExpress.XtraEditors.SplitContainerControl panelViewNFind = new DevExpress.XtraEditors.SplitContainerControl();
 		private string pszGradeName;
@@ -200,7 +212,9 @@ namespace LorveNia
 		private System.Data.Odbc.OdbcCommand selectPeriodCmd = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand selectToolsCmd = new System.Data.Odbc.OdbcCommand();
 		private string szLastReport;
-		private string szReclassItemID;
+		// The current kit's code that the code box gets back before the popup (.6) and after a lookup (.7, dky), as
+		// FrmInventoryAdj's number box gets asck back.
+		private string szReclassItemID { get => dky; set => dky = value; }
 		private string szReportType;
 		private System.Windows.Forms.DateTimePicker tDate = new System.Windows.Forms.DateTimePicker();
 		// The tab control: the designer wires its Click to CmdTab_Click, which reads tViewer's tab (0 kit, 1 history).
@@ -223,7 +237,7 @@ namespace LorveNia
 		private void PlaceFieldControls()
 		{
 			System.Windows.Forms.FlowLayoutPanel panel = new System.Windows.Forms.FlowLayoutPanel { Dock = System.Windows.Forms.DockStyle.Bottom, AutoScroll = true, Height = 120 };
-			panel.Controls.AddRange(new System.Windows.Forms.Control[] { ChkCancelled, LblDepartment, LblGoodsRefundNO, LblPONo, LblReceiveNo, LblUserReqNo, btnWhItemSearch2, chkPrintSelectedRecord, comAdjustment, comDate, comNumber, comViewerFind, dmk, dml, dtpOperation3, dtpOperationFrom3, dtpOperationTo3, glkGradeName, gridReclass, lblOperationFrom3, lblOperationTo3, luleDescription, mRepoComm, rbnPending, rbnWhAll, tDate, txtKitItem, txtKitQty, GridView2 });
+			panel.Controls.AddRange(new System.Windows.Forms.Control[] { ChkCancelled, LblDepartment, LblGoodsRefundNO, LblPONo, LblReceiveNo, LblUserReqNo, btnWhItemSearch2, chkPrintSelectedRecord, comAdjustment, comDate, comNumber, dmk, dml, dtpOperation3, dtpOperationFrom3, dtpOperationTo3, glkGradeName, lblOperationFrom3, lblOperationTo3, luleDescription, mRepoComm, rbnPending, rbnWhAll, tDate, txtKitItem, txtKitQty, GridView2 });
 			Controls.Add(panel);
 		}
 	}

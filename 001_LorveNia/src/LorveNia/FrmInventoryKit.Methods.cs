@@ -24,18 +24,17 @@ namespace LorveNia
 			public KitGrid() { grdKit.MainView = gvKit; gvKit.GridControl = grdKit; }
 		}
 
-		/// <summary>The item list that the reclass item popup shows.</summary>
-		private sealed class ItemPopup : UserControl
+		/// <summary>.6's names for the item popup's parts: the view of the form's popup grid (popupDataGridProdCat),
+		/// the item column it reads, and the barcode box the popup clears (as FrmInventoryAdj's ReferencePopupParts).</summary>
+		private sealed class ItemPopup
 		{
 			public TextBox txtBarCode = new TextBox();
-			public GridControl grid = new GridControl();
-			public GridView mView = new GridView();
+			public readonly GridView mView;
 			public GridColumn colItemId = new GridColumn { FieldName = "item_id", Visible = true };
-			public ItemPopup()
+			public ItemPopup(PopupDataGridProdCat popup)
 			{
-				grid.MainView = mView; mView.GridControl = grid; mView.Columns.Add(colItemId);
-				txtBarCode.Dock = DockStyle.Top; grid.Dock = DockStyle.Fill;
-				Controls.Add(grid); Controls.Add(txtBarCode);
+				mView = popup.gdvPopupDataGrid;
+				mView.Columns.Add(colItemId);
 			}
 		}
 
@@ -91,12 +90,14 @@ namespace LorveNia
 			cmsKit = new KitGrid();
 			PlaceFieldControls();
 			mObjSP = new KitSql();
-			frmItemPopup = new Popup(mItemPopup);
-			dvKit = new System.Data.DataView();
+			mItemPopup = new ItemPopup(popupDataGridProdCat);
+			// .6's kit list (record count, the item popup's position) is the header's kit item list, dmb.
+			dvKit = dvInventoryKitItems;
 			// SearchItem's two dates; no file gives the log command's text.
 			comPmsAdjList.Parameters.Add("@adj_dt_to", System.Data.Odbc.OdbcType.DateTime);
 			comPmsAdjList.Parameters.Add("@adj_dt_fr", System.Data.Odbc.OdbcType.DateTime);
-			dvKitDetail = new System.Data.DataView();
+			// .6's kit lines: the rows of gridReclass (the kit grid) that its item lookup updates.
+			dvKitDetail = dvInventoryKit;
 			label1 = new Label();
 			gridColumn5 = new GridColumn();
 			gridColumn13 = new GridColumn();
@@ -133,7 +134,10 @@ namespace LorveNia
 				c.Enabled = editing;
 		}
 
-		private void tabControlSizeChange(bool maximized) { bMaximizedLayout = maximized; }
+		// Load (false) and Closing (true) call the layout step under these names, where FrmInventoryAdj's and
+		// FrmInventoryComRec's Load and Closing call theirs: false keeps the designer layout for "Layout Default"
+		// (resetLayout_Click) and applies the saved one, true saves the layouts.
+		private void tabControlSizeChange(bool save) { LoadLayoutDataGrid(save); }
 		private void dqv(bool state) { DisableControl(state); }
 
 		private void RefreshValue() { _RefreshStatus(); }
@@ -144,7 +148,7 @@ namespace LorveNia
 			bsiRecord.Caption = (BindingContext[dmb].Position + 1).ToString() + " / " + dmb.Count.ToString();
 		}
 
-		private void _RefreshMenu(bool enable) { _RefreshButton(enable); }
+		private void _RefreshMenu(bool save) { LoadLayoutDataGrid(save); }
 
 		/// <summary>The number formats of the main settings on the kit grid's quantity and value columns.</summary>
 		private void SetFormat()
@@ -156,8 +160,10 @@ namespace LorveNia
 		private void FrmInventoryKit_Resize(object sender, EventArgs e) { if (FrmMain.pbFontChange) mGeneral.ControlsSizeGet(this, iLayoutWidth, iLayoutHeight); }
 		private void FrmInventoryKit_SizeChanged(object sender, EventArgs e) { FrmInventoryKit_Resize(sender, e); }
 		private void dvKitDetail_PositionChanged(object sender, EventArgs e) { _RefreshStatus(); }
-		private void popupGrid_DoubleClick(object sender, EventArgs e) { popupDataGridProdCat.Hide(); }
-		private void popupGrid_KeyDown(object sender, KeyEventArgs e) { if (e.KeyCode == Keys.Escape || e.KeyCode == Keys.Enter) popupDataGridProdCat.Hide(); }
+		// The popup grid's keys and double-click (the constructor wires them) are .6's popup steps, as FrmInventoryAdj's
+		// PopupKeyDown and PopupDoubleClick: Enter or F3 takes the focused item, F4 or F6 closes the list.
+		private void popupGrid_DoubleClick(object sender, EventArgs e) { ReclassItem_Closeup(sender, e); }
+		private void popupGrid_KeyDown(object sender, KeyEventArgs e) { ReclassItem_KeyUp(sender, e); }
 
 		private void PrintReport() { btnPreview_Click(); }
 
@@ -237,31 +243,37 @@ namespace LorveNia
 		/// <summary>A new kit starts with a fresh print list.</summary>
 		private void InsertPrintitem() { dli.Clear(); }
 
-		/// <summary>The reclass item code typed in comItem is kept for the popup.</summary>
-		private void ReclassItemCheck() { szReclassItemID = comItem.Text; }
-		private void ReclassItemPass() { if (szReclassItemID == null) szReclassItemID = ""; }
+		// .6's steps under the names of the ones FrmInventoryAdj runs at the same places: a change outside add or
+		// edit first enters edit mode (askw there, EditRecord here), and the item popup first settles pending
+		// changes (aslk there, _BeforeAction here).
+		private void ReclassItemCheck() { EditRecord(); }
+		private void ReclassItemPass() { _BeforeAction(); }
 
 		// Designer-wired handlers whose bodies are in no file pass on to the pieces' handlers of the same job.
 		private void dpj(object sender, EventArgs e) { GroupBoxColor = this.BackColor; }
 		private void dqg(object sender, EventArgs e) { cboKitValueItem.DroppedDown = true; }
 		// dqo to dqu are .6's handlers in its member order (GridViewPaintTab, SearchItem, CmdSave_Click,
 		// ControlSizing, ShowViewer, _KeyPress, ThreadCtrl): the history button beside the history tab's
-		// dates loads the kit log, the button beside the reference number draws the next number, and
-		// ResizeEnd shows the tab control again as FrmInventory's and FrmInventoryAdj's do. Shown (dqt) would
-		// be _KeyPress, whose layout step sets the kit tab's splitter from the report combo comViewerFind,
-		// which no control of this designer is (it cut the kit header to 97 px): Shown keeps the layout save.
+		// dates loads the kit log, the button beside the reference number draws the next number, ResizeEnd
+		// shows the tab control again as FrmInventory's and FrmInventoryAdj's do, and Shown lays out the kit
+		// header down to the report combo (comViewerFind) as FrmInventoryAdj's Shown does.
 		private void dqo(object sender, PaintEventArgs e) { GridViewPaintTab(sender, e); }
 		private void dqp(object sender, EventArgs e) { SearchItem(sender, e); }
 		private void dqq(object sender, EventArgs e) { CmdSave_Click(sender, e); }
 		private void dqs(object sender, EventArgs e) { ShowViewer(sender, e); }
-		private void dqt(object sender, EventArgs e) { LoadLayoutDataGrid(); }
+		private void dqt(object sender, EventArgs e) { _KeyPress(sender, e); }
 		// The form's Move: .6's ThreadCtrl, which nothing called (the move's delayed layout that WndProc
 		// records the maximize for), as FrmInventoryAdj's Move runs its MaximizeRestore.
 		private void dqu(object sender, EventArgs e) { ThreadCtrl(sender, e); }
-		private void drg(object sender, EventArgs e) { calculate_Event(sender, e); }
-		private void drh(object sender, EventArgs e) { Update_gvReclass(sender, e); }
-		private void drj(object sender, EventArgs e) { ReclassItem_Closeup(sender, e); }
+		// drg to drq follow on in .6's member order (after TRXAssemblyEnable, drf; drl is ReclassItem_Click,
+		// ReclassItemDown drq): a change in the kit grid's value cell marks the reclass change (drg,
+		// ReclassItem_KeyDown), its item lookup posts its value as it changes (drh, ItemChanger_KeyDown) and
+		// updates the row on leaving (drj, Update_gvReclass); the kit code box opens the item list on a click
+		// (drl) and on F4 or Down, and moves on with Enter (drq, ReclassItemDown).
+		private void drg(object sender, EventArgs e) { ReclassItem_KeyDown(sender, e); }
+		private void drh(object sender, EventArgs e) { ItemChanger_KeyDown(sender, e); }
+		private void drj(object sender, EventArgs e) { Update_gvReclass(sender, e); }
 		private void drl(object sender, EventArgs e) { ReclassItem_Click(sender, e); }
-		private void drq(object sender, KeyEventArgs e) { ReclassItem_KeyUp(sender, e); }
+		private void drq(object sender, KeyEventArgs e) { ReclassItemDown(sender, e); }
 	}
 }
