@@ -91,36 +91,41 @@ namespace LorveNia
         private DevExpress.XtraGrid.Columns.GridColumn colAssignedQty;
         private DevExpress.XtraGrid.Columns.GridColumn colCode;
         private DevExpress.XtraGrid.Columns.GridColumn colDescr;
-        private DevExpress.XtraGrid.Columns.GridColumn colDetail1 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colDetail10 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colDetail11 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colDetail12 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colDetail13 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colDetail14 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colDetail15 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colDetail2 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colDetail3 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colDetail4 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colDetail5 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colDetail6 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colDetail7 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colDetail8 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colDetail9 = new DevExpress.XtraGrid.Columns.GridColumn();
+        // LoadLabel's detail columns are the designer's line grid (gridViewInvoiceDetail), all 15 in its
+        // column order; its journal columns 1-9 are the serial grid's (gridViewSerial) columns bound to the
+        // same fields as the detail columns whose captions they copy (InventoryCode, TaxCalcLevel, Total,
+        // DocDesc, Counted, RONbr, RcvdQty, OrderDate, ItemRef1; the last two with the same designer
+        // caption): colJournal1 takes colDetail1's, colJournal2-9 colDetail8-15's.
+        private DevExpress.XtraGrid.Columns.GridColumn colDetail1 => this.colCode;
+        private DevExpress.XtraGrid.Columns.GridColumn colDetail10 => this.colDocDesc;
+        private DevExpress.XtraGrid.Columns.GridColumn colDetail11 => this.colModule;
+        private DevExpress.XtraGrid.Columns.GridColumn colDetail12 => this.colRONbr;
+        private DevExpress.XtraGrid.Columns.GridColumn colDetail13 => this.colAssignedQty;
+        private DevExpress.XtraGrid.Columns.GridColumn colDetail14 => this.colOrderDate;
+        private DevExpress.XtraGrid.Columns.GridColumn colDetail15 => this.colItemRef;
+        private DevExpress.XtraGrid.Columns.GridColumn colDetail2 => this.colDescr;
+        private DevExpress.XtraGrid.Columns.GridColumn colDetail3 => this.colUom;
+        private DevExpress.XtraGrid.Columns.GridColumn colDetail4 => this.colQty;
+        private DevExpress.XtraGrid.Columns.GridColumn colDetail5 => this.colUnitCost;
+        private DevExpress.XtraGrid.Columns.GridColumn colDetail6 => this.colUnitDisc;
+        private DevExpress.XtraGrid.Columns.GridColumn colDetail7 => this.colAmount;
+        private DevExpress.XtraGrid.Columns.GridColumn colDetail8 => this.colTax;
+        private DevExpress.XtraGrid.Columns.GridColumn colDetail9 => this.colTotal;
         private DevExpress.XtraGrid.Columns.GridColumn colDocDesc;
         private DevExpress.XtraGrid.Columns.GridColumn colItemRef;
-        private DevExpress.XtraGrid.Columns.GridColumn colJournal1 = new DevExpress.XtraGrid.Columns.GridColumn();
+        private DevExpress.XtraGrid.Columns.GridColumn colJournal1 => this.colSerialInventory;
         private DevExpress.XtraGrid.Columns.GridColumn colJournal10 = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraGrid.Columns.GridColumn colJournal11 = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraGrid.Columns.GridColumn colJournal12 = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraGrid.Columns.GridColumn colJournal13 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colJournal2 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colJournal3 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colJournal4 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colJournal5 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colJournal6 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colJournal7 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colJournal8 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colJournal9 = new DevExpress.XtraGrid.Columns.GridColumn();
+        private DevExpress.XtraGrid.Columns.GridColumn colJournal2 => this.colSerialQty;
+        private DevExpress.XtraGrid.Columns.GridColumn colJournal3 => this.colSerialUnitCost;
+        private DevExpress.XtraGrid.Columns.GridColumn colJournal4 => this.colSerialUom;
+        private DevExpress.XtraGrid.Columns.GridColumn colJournal5 => this.colSerialCounted;
+        private DevExpress.XtraGrid.Columns.GridColumn colJournal6 => this.colSerialExtCost;
+        private DevExpress.XtraGrid.Columns.GridColumn colJournal7 => this.colSerialExtraCost;
+        private DevExpress.XtraGrid.Columns.GridColumn colJournal8 => this.colSerialDescription;
+        private DevExpress.XtraGrid.Columns.GridColumn colJournal9 => this.colSerialItemRef;
         private DevExpress.XtraGrid.Columns.GridColumn colList1 = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraGrid.Columns.GridColumn colList10 = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraGrid.Columns.GridColumn colList11 = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -221,7 +226,10 @@ namespace LorveNia
         private string crn;
         private string cro;
         private string crp;
-        private System.Windows.Forms.TextBox csk = new System.Windows.Forms.TextBox();
+        // .6's resize steps hide csk while the size changes and show it again after (ResizeEnd, Activated, the
+        // delayed ShowTabs of a move), as FrmPurchaseRT's do with its tab control: the designer's form-filling
+        // tab control.
+        private System.Windows.Forms.TabControl csk => this.tabHeaderArea;
         private System.Windows.Forms.TextBox cso = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox csp = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox csu = new System.Windows.Forms.TextBox();
@@ -248,8 +256,8 @@ namespace LorveNia
         private System.Windows.Forms.TextBox cuz = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.DateTimePicker cve = new System.Windows.Forms.DateTimePicker();
         private System.Windows.Forms.TextBox cvi = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.DateTimePicker cvq = new System.Windows.Forms.DateTimePicker();
-        private System.Windows.Forms.DateTimePicker cvr = new System.Windows.Forms.DateTimePicker();
+        private System.Windows.Forms.DateTimePicker cvq => this.dtpEndDate;
+        private System.Windows.Forms.DateTimePicker cvr => this.dtpStartDate;
         // The note's ledger lines that .5's CreateJournal adds and SaveJournal writes: the designer's
         // view of dsAccount1.GLTran, which nothing else uses.
         private System.Data.DataView cvt { get => dvGLTran; set => dvGLTran = value; }
@@ -280,10 +288,16 @@ namespace LorveNia
         private dsInventory dsPurchase = new dsInventory();
         private System.Data.DataView dsTax = new System.Data.DataView();
         private System.Windows.Forms.DateTimePicker dtpDate;
-        private System.Windows.Forms.DateTimePicker dtpDateFrom = new System.Windows.Forms.DateTimePicker();
-        private System.Windows.Forms.DateTimePicker dtpDateTo = new System.Windows.Forms.DateTimePicker();
-        private System.Windows.Forms.DateTimePicker dtpDeliveryDate = new System.Windows.Forms.DateTimePicker();
-        private System.Windows.Forms.DateTimePicker dtpDocumentDate = new System.Windows.Forms.DateTimePicker();
+        // The document page's date range (Start Date, End Date beside its refresh button), which the Load
+        // sets to the 30 days ending on the working date and LoadPurchaseReport reads as cvr and cvq, as
+        // FrmSalesDCNote's list range (zsm, zsl) is its designer's pickers.
+        private System.Windows.Forms.DateTimePicker dtpDateFrom => this.dtpStartDate;
+        private System.Windows.Forms.DateTimePicker dtpDateTo => this.dtpEndDate;
+        private System.Windows.Forms.DateTimePicker dtpDeliveryDate => this.dtpTranAmt;
+        // The posting's document date (41169) and its 57223 are the header's two other pickers, at the places
+        // of the pickers FrmSalesDCNote's save fills the same ids from (zsk, dtpTranDate, above the due date
+        // picker; zsa, dtpPerPost, left of it): dtpPostDate and dtpTranAmt, which no piece reads otherwise.
+        private System.Windows.Forms.DateTimePicker dtpDocumentDate => this.dtpPostDate;
         private System.Windows.Forms.DateTimePicker dtpDueDate;
         private System.Windows.Forms.DateTimePicker dtpEndDate;
         private System.Windows.Forms.DateTimePicker dtpPostDate;

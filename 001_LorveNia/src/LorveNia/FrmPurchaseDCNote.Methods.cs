@@ -56,7 +56,9 @@ namespace LorveNia
         private void FrmPurchaseDCNote_Activated(object sender, EventArgs e) { this.RefreshFormState(); }
         private void FrmPurchaseDCNote_Shown(object sender, EventArgs e) { this.RefreshFormState(); }
         private void FrmPurchaseDCNote_ResizeEnd(object sender, EventArgs e) { this.ResetSize(sender, e); }
-        private void FrmPurchaseDCNote_Move(object sender, EventArgs e) { this.NoAction(sender, e); }
+        // .6's Form_SizeChanged is the Move step of the twins: FrmPurchaseOrderHis's designer wires its same-bodied
+        // Form_SizeChanged to Move, FrmPurchaseRT's Move runs thisNumber (the same delayed show of the tabs).
+        private void FrmPurchaseDCNote_Move(object sender, EventArgs e) { this.Form_SizeChanged(sender, e); }
         // FrmMain signals a toolbar command by setting the active screen's BackColor: the toolbar handler.
         private void FrmPurchaseDCNote_BackColorChanged(object sender, EventArgs e) { this.Toolbar_Clicked(sender, e); }
         private void menuItemNew_Click(object sender, EventArgs e) { this.Record_Add(); }
@@ -90,8 +92,9 @@ namespace LorveNia
         // Turns the designer-wired editor handlers on or off while records load.
         private void AssignAllActionAndEventHandler(bool assign) { this.IsFormReady = assign; }
 
-        // Left without work: no grid of this screen has a vehicle or site column (the colDetail*
-        // columns are only captioned, in no view), no table its views take has such a field (SiteId
+        // Left without work: no grid of this screen has a vehicle or site column (the colDetail* and
+        // colJournal* columns are the line and serial grids' columns, bound to item, quantity, cost, tax,
+        // description, order and reference fields), no table its views take has such a field (SiteId
         // and VehicleNo are only in dsInventory's Sales, SalesDetail and SalesR and dsCommon's Buyer),
         // FrmMain keeps no setting for them, and no sibling (FrmSalesDCNote, FrmPurchaseRT*, FrmPurchaseOrder*)
         // has such a step (FrmSalesDCNote's designer always shows its SiteId columns).

@@ -14,7 +14,9 @@ namespace LorveNia
         private System.Data.DataView PurchaseDetailDataView = new System.Data.DataView();
         private System.Data.DataView PurchaseOrderDataView = new System.Data.DataView();
         private System.Data.DataView PurchaseOrderDetailsDataView = new System.Data.DataView();
-        private System.Windows.Forms.TextBox TabControl = new System.Windows.Forms.TextBox();
+        /// <summary>The tab control that Resize hides and ResizeEnd, Shown and Move (thisNumber) show again: the
+        /// designer's form-filling tab control aaqa, as FrmPurchaseOrderHis shows its tabs after a move.</summary>
+        private System.Windows.Forms.TabControl TabControl => aaqa;
         private DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider aakj = new DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider();
         private DevExpress.XtraReports.UI.XtraReport aakl = new DevExpress.XtraReports.UI.XtraReport();
         private System.Data.Odbc.OdbcCommand aakm = new System.Data.Odbc.OdbcCommand();
@@ -471,7 +473,10 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand cusCommand9 = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcDataReader dr;
         private dsInventory dsInvenotry = new dsInventory();
-        private System.Windows.Forms.TextBox gpbFilter = new System.Windows.Forms.TextBox();
+        /// <summary>The button beside the vendor (aast, btnFilter_click) shows one of the two at the same place: the
+        /// designer's hidden description box (aass) or the vendor's address list (aasu), as FrmPurchaseRTCS's
+        /// vendor info button shows its ahdu and ahdw.</summary>
+        private System.Windows.Forms.TextBox gpbFilter => aass;
         private DevExpress.XtraGrid.Views.Grid.GridView grdVw = new DevExpress.XtraGrid.Views.Grid.GridView();
         private double iSerialAmount;
         private int iSerialCounter;
@@ -508,7 +513,7 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand oc_updBal = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand oc_updDet = new System.Data.Odbc.OdbcCommand();
         private System.Windows.Forms.Panel panel2 = new System.Windows.Forms.Panel();
-        private System.Windows.Forms.Panel pnlFilter = new System.Windows.Forms.Panel();
+        private System.Windows.Forms.ListBox pnlFilter => aasu;
         private AccPanel pnlMat = new AccPanel();
         private System.Windows.Forms.ComboBox psdPO = new System.Windows.Forms.ComboBox();
         private System.Collections.ArrayList rateCollection = new System.Collections.ArrayList();
