@@ -10,7 +10,7 @@ namespace LorveNia
         private System.Data.DataView AmendDetailDataView = new System.Data.DataView();
         private System.Windows.Forms.TextBox ControllerPanel = new System.Windows.Forms.TextBox();
         private System.Data.DataView InventorySerialDataView = new System.Data.DataView();
-        private System.Windows.Forms.TextBox Label17 = new System.Windows.Forms.TextBox();
+        private System.Windows.Forms.ToolStripMenuItem Label17 => aazw;
         private System.Data.DataView PurchaseDetailDataView = new System.Data.DataView();
         private System.Data.DataView PurchaseOrderDataView = new System.Data.DataView();
         private System.Data.DataView PurchaseOrderDetailsDataView = new System.Data.DataView();
@@ -480,7 +480,10 @@ namespace LorveNia
         private DevExpress.XtraGrid.Views.Grid.GridView grdVw = new DevExpress.XtraGrid.Views.Grid.GridView();
         private double iSerialAmount;
         private int iSerialCounter;
-        private System.Windows.Forms.Label lblDOno = new System.Windows.Forms.Label();
+        // The number dialogs of the number combo's menu (aazf on aaqf) take their item's text as title (words
+        // 48842, 48844, as FrmSalesDCNote's zvy and zvz): lblDOno the first item's (abac, getNumber), Label17
+        // the second's (aazw, getNumberGR).
+        private System.Windows.Forms.ToolStripMenuItem lblDOno => abac;
         private GeneralPurpose mMF = new GeneralPurpose();
         private bool mbAmend;
         private bool mbCiReady;
@@ -519,7 +522,10 @@ namespace LorveNia
         private System.Collections.ArrayList rateCollection = new System.Collections.ArrayList();
         private GeneralPurpose tableAdapterManager = new GeneralPurpose();
         private string temp_po_no;
-        private System.Windows.Forms.TextBox txtDWno = new System.Windows.Forms.TextBox();
+        // The number box that the number menu's dialogs write the chosen number into, that Resize and Shown
+        // select: the number combo aaqf, which the menu opens from (FrmPurchaseRTCS's same steps write ahbh,
+        // its number combo cboPurchaseNo).
+        private System.Windows.Forms.ComboBox txtDWno => aaqf;
         private System.Windows.Forms.TextBox txtDisComp = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox txtDisCompRM = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox txtDisPerc1 = new System.Windows.Forms.TextBox();
