@@ -126,20 +126,25 @@ namespace LorveNia
         private DevExpress.XtraGrid.Columns.GridColumn colJournal7 => this.colSerialExtraCost;
         private DevExpress.XtraGrid.Columns.GridColumn colJournal8 => this.colSerialDescription;
         private DevExpress.XtraGrid.Columns.GridColumn colJournal9 => this.colSerialItemRef;
-        private DevExpress.XtraGrid.Columns.GridColumn colList1 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colList10 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colList11 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colList12 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colList13 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colList14 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colList2 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colList3 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colList4 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colList5 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colList6 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colList7 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colList8 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colList9 = new DevExpress.XtraGrid.Columns.GridColumn();
+        // LoadLabel's list columns, 8 captioned from header labels and 6 from the words of the first six
+        // detail columns, are the document page's two list grids as FrmSalesDCNote's designer has them (8
+        // and 6): colList1-8 the transaction grid's (gridViewTransaction; the first, on RefNo, takes the
+        // "Ref. No." label's word), colList9-14 the return grid's (gridViewReturnDetail, whose first three
+        // fields are the first three detail columns' InventoryCode, Descr, StkUnit), in column order.
+        private DevExpress.XtraGrid.Columns.GridColumn colList1 => this.colTranDate;
+        private DevExpress.XtraGrid.Columns.GridColumn colList10 => this.colReturnVendor;
+        private DevExpress.XtraGrid.Columns.GridColumn colList11 => this.colReturnAmount;
+        private DevExpress.XtraGrid.Columns.GridColumn colList12 => this.colReturnTax;
+        private DevExpress.XtraGrid.Columns.GridColumn colList13 => this.colReturnTotal;
+        private DevExpress.XtraGrid.Columns.GridColumn colList14 => this.colReturnStatus;
+        private DevExpress.XtraGrid.Columns.GridColumn colList2 => this.colTranAmount;
+        private DevExpress.XtraGrid.Columns.GridColumn colList3 => this.colTranReference;
+        private DevExpress.XtraGrid.Columns.GridColumn colList4 => this.colTranInvoice;
+        private DevExpress.XtraGrid.Columns.GridColumn colList5 => this.colTranSubtotal;
+        private DevExpress.XtraGrid.Columns.GridColumn colList6 => this.colTranTax;
+        private DevExpress.XtraGrid.Columns.GridColumn colList7 => this.colTranTotal;
+        private DevExpress.XtraGrid.Columns.GridColumn colList8 => this.colTranDescription;
+        private DevExpress.XtraGrid.Columns.GridColumn colList9 => this.colReturnRefNo;
         private DevExpress.XtraGrid.Columns.GridColumn colModule;
         private DevExpress.XtraGrid.Columns.GridColumn colOrderDate;
         private DevExpress.XtraGrid.Columns.GridColumn colQty;
