@@ -535,7 +535,7 @@ namespace LorveNia
         private System.Windows.Forms.TabPage tabHeader;
         private System.Windows.Forms.TabControl tabHeaderArea;
         private DevExpress.XtraTab.XtraTabPage tabInvoiceDetailSerial;
-        private DevExpress.XtraTab.XtraTabControl tabMain = new DevExpress.XtraTab.XtraTabControl();
+        private DevExpress.XtraTab.XtraTabControl tabMain => this.invoiceItemTab;
         private System.Windows.Forms.TextBox tbxContactName = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox tbxRefNo = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox tbxRemark = new System.Windows.Forms.TextBox();

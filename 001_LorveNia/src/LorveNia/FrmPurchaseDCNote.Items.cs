@@ -76,7 +76,10 @@ namespace LorveNia
             this.label29 = new Label(); this.label30 = new Label(); this.label31 = new Label();
             this.label32 = new Label(); this.label33 = new Label(); this.label34 = new Label();
             this.label35 = new Label(); this.label36 = new Label();
-            this.xtraTabControl1 = new DevExpress.XtraTab.XtraTabControl();
+            // The Load's and the new record's tab control (xtraTabControl1, tabMain) and LoadLabel's second tab page
+            // are the designer's line tab control (invoiceItemTab, its only XtraTabControl) and its second page,
+            // beside its first page xtraTabPage1, which LoadLabel captions just before.
+            this.xtraTabControl1 = this.invoiceItemTab;
             this.gridControl2 = new DevExpress.XtraGrid.GridControl();
             this.gridView3 = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.gridColumn15 = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -106,7 +109,7 @@ namespace LorveNia
             this.repositoryItemDateEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemDateEdit();
             this.gridColumn28 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.repositoryItemTextEdit9 = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
-            this.xtraTabPage2 = new DevExpress.XtraTab.XtraTabPage();
+            this.xtraTabPage2 = this.tabInvoiceDetailSerial;
             this.gridControl3 = new DevExpress.XtraGrid.GridControl();
             this.gridView4 = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.gridColumn29 = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -137,7 +140,6 @@ namespace LorveNia
             this.tabControl.TabPages.Add(this.tabPage1);
             this.tabControl.TabPages.Add(this.tabPage2);
             this.tabControl.TabPages.Add(this.tabPage3);
-            this.tabMain.TabPages.Add(this.xtraTabPage2);
             foreach (DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit r in new[] { locationRepositoryItemLookUpEdit, projectRepositoryItemLookUpEdit, subJobRepositoryItemLookUpEdit, vatRepositoryItemLookUpEdit, vatRepositoryItemLookUpEdit1, repositoryItemLookUpEdit1, repositoryItemLookUpEdit2, repositoryItemLookUpEdit3, repositoryItemLookUpEdit4, repositoryItemLookUpEdit5 })
                 if (r.Columns.Count == 0) r.Columns.AddRange(new[] { new LookUpColumnInfo("Code", ""), new LookUpColumnInfo("Description", "") });
             this.cmbAccount.MainView = this.cxa;
@@ -173,7 +175,7 @@ namespace LorveNia
                 this.lblField4, this.lblField5, this.lblField6, this.lblField7, this.lblField8,
                 this.lblField9, this.lblNetAmount, this.lblOther, this.lblPreparing, this.lblPrinting,
                 this.lblSubTotal, this.lblTAX, this.lblTaxAmount, this.lblTitle, this.panel9,
-                this.pnlTransaction, this.tabControl1, this.tabMain, this.tbxContactName, this.tbxRefNo,
+                this.pnlTransaction, this.tabControl1, this.tbxContactName, this.tbxRefNo,
                 this.tbxRemark, this.textBoxExchangeRate, this.txtNoteNo, this.txtRemark, this.txtVendor,
                 this.tabControl, this.comboBox1, this.comboBox2, this.label1, this.label2, this.label3,
                 this.label4, this.textBox1, this.checkBox2, this.groupBox1, this.textBox2, this.textBox3,
@@ -189,7 +191,7 @@ namespace LorveNia
                 this.label26, this.button2, this.label27, this.dateTimePicker3, this.dateTimePicker4,
                 this.dateTimePicker5, this.textBox22, this.dateTimePicker6, this.label28,
                 this.splitContainerControl1, this.gridControl1, this.label29, this.label30, this.label31,
-                this.label32, this.label33, this.label34, this.label35, this.label36, this.xtraTabControl1,
+                this.label32, this.label33, this.label34, this.label35, this.label36,
                 this.gridControl2, this.gridControl3,
             });
             this.Controls.Add(more);
