@@ -486,7 +486,9 @@ namespace LorveNia
         private System.Windows.Forms.Panel panel9 = new System.Windows.Forms.Panel();
         private System.Windows.Forms.Panel panelHeader;
         private bool pbShowBox;
-        private FrmSplash pnlSplash;
+        // The splash whose progress the Load carries on (30 to 100) and then disposes: the one the constructor
+        // shows and takes to 10 before the Load runs, as FrmSalesDCNote's Load ends with its constructor's (zlt).
+        private FrmSplash pnlSplash => this.splash;
         private System.Windows.Forms.Panel pnlTransaction = new System.Windows.Forms.Panel();
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit projectRepositoryItemLookUpEdit = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
         private string pszAccount76;

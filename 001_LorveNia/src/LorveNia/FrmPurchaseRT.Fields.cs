@@ -8,7 +8,10 @@ namespace LorveNia
         private System.Data.DataView ARPaymentView = new System.Data.DataView();
         private System.Data.DataView Amend = new System.Data.DataView();
         private System.Data.DataView AmendDetailDataView = new System.Data.DataView();
-        private System.Windows.Forms.TextBox ControllerPanel = new System.Windows.Forms.TextBox();
+        // The three panels filling the first page (aaqd header, aaqe batch with the serial grid aazj, aatj tax):
+        // ControllerPanel_Show (miPanel 0, the record) brings the header panel to the front as the Load does,
+        // AddNewRecord (miPanel 2, the serial rows it loads into aazj) the batch panel (panel2).
+        private AccPanel ControllerPanel => aaqd;
         private System.Data.DataView InventorySerialDataView = new System.Data.DataView();
         private System.Windows.Forms.ToolStripMenuItem Label17 => aazw;
         private System.Data.DataView PurchaseDetailDataView = new System.Data.DataView();
@@ -515,7 +518,7 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand oc_trx = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand oc_updBal = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand oc_updDet = new System.Data.Odbc.OdbcCommand();
-        private System.Windows.Forms.Panel panel2 = new System.Windows.Forms.Panel();
+        private AccPanel panel2 => aaqe;
         private System.Windows.Forms.ListBox pnlFilter => aasu;
         private AccPanel pnlMat = new AccPanel();
         private System.Windows.Forms.ComboBox psdPO = new System.Windows.Forms.ComboBox();
