@@ -235,7 +235,11 @@ namespace LorveNia
         // delayed ShowTabs of a move), as FrmPurchaseRT's do with its tab control: the designer's form-filling
         // tab control.
         private System.Windows.Forms.TabControl csk => this.tabHeaderArea;
-        private System.Windows.Forms.TextBox cso = new System.Windows.Forms.TextBox();
+        // The number combo's menu (contextMenuRef on cboRef) has the two items that FrmPurchaseRT's and
+        // FrmSalesDCNote's number menus have, captioned with the same words (48842, 48844: lblField32 and
+        // lblField33 in LoadLabel); .6's last- and missing-number dialogs take their titles from them (czc,
+        // czd) and write the chosen number into the number combo (cso).
+        private System.Windows.Forms.ComboBox cso => this.cboRef;
         private System.Windows.Forms.TextBox csp = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox csu = new System.Windows.Forms.TextBox();
         private System.Data.DataView csx { get => dvHeader; set => dvHeader = value; }
@@ -278,8 +282,8 @@ namespace LorveNia
         private DevExpress.XtraGrid.Columns.GridColumn cyi = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraGrid.Columns.GridColumn cyn = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraGrid.Columns.GridColumn cyz = new DevExpress.XtraGrid.Columns.GridColumn();
-        private System.Windows.Forms.TextBox czc = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox czd = new System.Windows.Forms.TextBox();
+        private System.Windows.Forms.ToolStripMenuItem czc => this.menuItemEdit;
+        private System.Windows.Forms.ToolStripMenuItem czd => this.menuItemNew;
         private bool czi;
         private double dTotalAmount;
         private double dTotalDiscount;
@@ -390,8 +394,8 @@ namespace LorveNia
         private System.Windows.Forms.Label lblField3 = new System.Windows.Forms.Label();
         private System.Windows.Forms.Label lblField30 = new System.Windows.Forms.Label();
         private System.Windows.Forms.Label lblField31 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label lblField32 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label lblField33 = new System.Windows.Forms.Label();
+        private System.Windows.Forms.ToolStripMenuItem lblField32 => this.menuItemEdit;
+        private System.Windows.Forms.ToolStripMenuItem lblField33 => this.menuItemNew;
         private System.Windows.Forms.Label lblField4 = new System.Windows.Forms.Label();
         private System.Windows.Forms.Label lblField5 = new System.Windows.Forms.Label();
         private System.Windows.Forms.Label lblField6 = new System.Windows.Forms.Label();
