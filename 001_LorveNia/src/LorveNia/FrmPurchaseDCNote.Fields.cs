@@ -369,7 +369,12 @@ namespace LorveNia
         private System.Windows.Forms.Label lblDiscountValue;
         private System.Windows.Forms.Label lblDocDesc;
         private System.Windows.Forms.Label lblEndDate;
-        private System.Windows.Forms.Label lblField1 = new System.Windows.Forms.Label();
+        // LoadLabel's labels that have the words of FrmSalesDCNote's designer labels at the same places: the
+        // number's (96392, zpn, top left beside the number combo) lblReferenceNo; the list range's (4762, 4764,
+        // zsf and its "to" label, left of and between the range pickers) lblStartDate and lblEndDate; the due
+        // date's (48700, zsj, beside the due date picker) lblState and the document date's (48698, zsb, beside
+        // the picker above it) lblPostDate.
+        private System.Windows.Forms.Label lblField1 => this.lblReferenceNo;
         private System.Windows.Forms.Label lblField10 = new System.Windows.Forms.Label();
         private System.Windows.Forms.Label lblField11 = new System.Windows.Forms.Label();
         private System.Windows.Forms.Label lblField12 = new System.Windows.Forms.Label();
@@ -385,11 +390,11 @@ namespace LorveNia
         private System.Windows.Forms.Label lblField21 = new System.Windows.Forms.Label();
         private System.Windows.Forms.Label lblField22 = new System.Windows.Forms.Label();
         private System.Windows.Forms.Label lblField23 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label lblField24 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label lblField25 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label lblField26 = new System.Windows.Forms.Label();
+        private System.Windows.Forms.Label lblField24 => this.lblStartDate;
+        private System.Windows.Forms.Label lblField25 => this.lblEndDate;
+        private System.Windows.Forms.Label lblField26 => this.lblState;
         private System.Windows.Forms.Label lblField27 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label lblField28 = new System.Windows.Forms.Label();
+        private System.Windows.Forms.Label lblField28 => this.lblPostDate;
         private System.Windows.Forms.Label lblField29 = new System.Windows.Forms.Label();
         private System.Windows.Forms.Label lblField3 = new System.Windows.Forms.Label();
         private System.Windows.Forms.Label lblField30 = new System.Windows.Forms.Label();
