@@ -91,50 +91,60 @@ namespace LorveNia
         private DevExpress.XtraGrid.Columns.GridColumn colAssignedQty;
         private DevExpress.XtraGrid.Columns.GridColumn colCode;
         private DevExpress.XtraGrid.Columns.GridColumn colDescr;
-        private DevExpress.XtraGrid.Columns.GridColumn colDetail1 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colDetail10 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colDetail11 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colDetail12 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colDetail13 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colDetail14 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colDetail15 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colDetail2 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colDetail3 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colDetail4 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colDetail5 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colDetail6 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colDetail7 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colDetail8 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colDetail9 = new DevExpress.XtraGrid.Columns.GridColumn();
+        // LoadLabel's detail columns are the designer's line grid (gridViewInvoiceDetail), all 15 in its
+        // column order; its journal columns 1-9 are the serial grid's (gridViewSerial) columns bound to the
+        // same fields as the detail columns whose captions they copy (InventoryCode, TaxCalcLevel, Total,
+        // DocDesc, Counted, RONbr, RcvdQty, OrderDate, ItemRef1; the last two with the same designer
+        // caption): colJournal1 takes colDetail1's, colJournal2-9 colDetail8-15's.
+        private DevExpress.XtraGrid.Columns.GridColumn colDetail1 => this.colCode;
+        private DevExpress.XtraGrid.Columns.GridColumn colDetail10 => this.colDocDesc;
+        private DevExpress.XtraGrid.Columns.GridColumn colDetail11 => this.colModule;
+        private DevExpress.XtraGrid.Columns.GridColumn colDetail12 => this.colRONbr;
+        private DevExpress.XtraGrid.Columns.GridColumn colDetail13 => this.colAssignedQty;
+        private DevExpress.XtraGrid.Columns.GridColumn colDetail14 => this.colOrderDate;
+        private DevExpress.XtraGrid.Columns.GridColumn colDetail15 => this.colItemRef;
+        private DevExpress.XtraGrid.Columns.GridColumn colDetail2 => this.colDescr;
+        private DevExpress.XtraGrid.Columns.GridColumn colDetail3 => this.colUom;
+        private DevExpress.XtraGrid.Columns.GridColumn colDetail4 => this.colQty;
+        private DevExpress.XtraGrid.Columns.GridColumn colDetail5 => this.colUnitCost;
+        private DevExpress.XtraGrid.Columns.GridColumn colDetail6 => this.colUnitDisc;
+        private DevExpress.XtraGrid.Columns.GridColumn colDetail7 => this.colAmount;
+        private DevExpress.XtraGrid.Columns.GridColumn colDetail8 => this.colTax;
+        private DevExpress.XtraGrid.Columns.GridColumn colDetail9 => this.colTotal;
         private DevExpress.XtraGrid.Columns.GridColumn colDocDesc;
         private DevExpress.XtraGrid.Columns.GridColumn colItemRef;
-        private DevExpress.XtraGrid.Columns.GridColumn colJournal1 = new DevExpress.XtraGrid.Columns.GridColumn();
+        private DevExpress.XtraGrid.Columns.GridColumn colJournal1 => this.colSerialInventory;
         private DevExpress.XtraGrid.Columns.GridColumn colJournal10 = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraGrid.Columns.GridColumn colJournal11 = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraGrid.Columns.GridColumn colJournal12 = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraGrid.Columns.GridColumn colJournal13 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colJournal2 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colJournal3 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colJournal4 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colJournal5 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colJournal6 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colJournal7 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colJournal8 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colJournal9 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colList1 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colList10 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colList11 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colList12 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colList13 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colList14 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colList2 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colList3 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colList4 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colList5 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colList6 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colList7 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colList8 = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.Columns.GridColumn colList9 = new DevExpress.XtraGrid.Columns.GridColumn();
+        private DevExpress.XtraGrid.Columns.GridColumn colJournal2 => this.colSerialQty;
+        private DevExpress.XtraGrid.Columns.GridColumn colJournal3 => this.colSerialUnitCost;
+        private DevExpress.XtraGrid.Columns.GridColumn colJournal4 => this.colSerialUom;
+        private DevExpress.XtraGrid.Columns.GridColumn colJournal5 => this.colSerialCounted;
+        private DevExpress.XtraGrid.Columns.GridColumn colJournal6 => this.colSerialExtCost;
+        private DevExpress.XtraGrid.Columns.GridColumn colJournal7 => this.colSerialExtraCost;
+        private DevExpress.XtraGrid.Columns.GridColumn colJournal8 => this.colSerialDescription;
+        private DevExpress.XtraGrid.Columns.GridColumn colJournal9 => this.colSerialItemRef;
+        // LoadLabel's list columns, 8 captioned from header labels and 6 from the words of the first six
+        // detail columns, are the document page's two list grids as FrmSalesDCNote's designer has them (8
+        // and 6): colList1-8 the transaction grid's (gridViewTransaction; the first, on RefNo, takes the
+        // "Ref. No." label's word), colList9-14 the return grid's (gridViewReturnDetail, whose first three
+        // fields are the first three detail columns' InventoryCode, Descr, StkUnit), in column order.
+        private DevExpress.XtraGrid.Columns.GridColumn colList1 => this.colTranDate;
+        private DevExpress.XtraGrid.Columns.GridColumn colList10 => this.colReturnVendor;
+        private DevExpress.XtraGrid.Columns.GridColumn colList11 => this.colReturnAmount;
+        private DevExpress.XtraGrid.Columns.GridColumn colList12 => this.colReturnTax;
+        private DevExpress.XtraGrid.Columns.GridColumn colList13 => this.colReturnTotal;
+        private DevExpress.XtraGrid.Columns.GridColumn colList14 => this.colReturnStatus;
+        private DevExpress.XtraGrid.Columns.GridColumn colList2 => this.colTranAmount;
+        private DevExpress.XtraGrid.Columns.GridColumn colList3 => this.colTranReference;
+        private DevExpress.XtraGrid.Columns.GridColumn colList4 => this.colTranInvoice;
+        private DevExpress.XtraGrid.Columns.GridColumn colList5 => this.colTranSubtotal;
+        private DevExpress.XtraGrid.Columns.GridColumn colList6 => this.colTranTax;
+        private DevExpress.XtraGrid.Columns.GridColumn colList7 => this.colTranTotal;
+        private DevExpress.XtraGrid.Columns.GridColumn colList8 => this.colTranDescription;
+        private DevExpress.XtraGrid.Columns.GridColumn colList9 => this.colReturnRefNo;
         private DevExpress.XtraGrid.Columns.GridColumn colModule;
         private DevExpress.XtraGrid.Columns.GridColumn colOrderDate;
         private DevExpress.XtraGrid.Columns.GridColumn colQty;
@@ -221,8 +231,15 @@ namespace LorveNia
         private string crn;
         private string cro;
         private string crp;
-        private System.Windows.Forms.TextBox csk = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox cso = new System.Windows.Forms.TextBox();
+        // .6's resize steps hide csk while the size changes and show it again after (ResizeEnd, Activated, the
+        // delayed ShowTabs of a move), as FrmPurchaseRT's do with its tab control: the designer's form-filling
+        // tab control.
+        private System.Windows.Forms.TabControl csk => this.tabHeaderArea;
+        // The number combo's menu (contextMenuRef on cboRef) has the two items that FrmPurchaseRT's and
+        // FrmSalesDCNote's number menus have, captioned with the same words (48842, 48844: lblField32 and
+        // lblField33 in LoadLabel); .6's last- and missing-number dialogs take their titles from them (czc,
+        // czd) and write the chosen number into the number combo (cso).
+        private System.Windows.Forms.ComboBox cso => this.cboRef;
         private System.Windows.Forms.TextBox csp = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox csu = new System.Windows.Forms.TextBox();
         private System.Data.DataView csx { get => dvHeader; set => dvHeader = value; }
@@ -248,8 +265,8 @@ namespace LorveNia
         private System.Windows.Forms.TextBox cuz = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.DateTimePicker cve = new System.Windows.Forms.DateTimePicker();
         private System.Windows.Forms.TextBox cvi = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.DateTimePicker cvq = new System.Windows.Forms.DateTimePicker();
-        private System.Windows.Forms.DateTimePicker cvr = new System.Windows.Forms.DateTimePicker();
+        private System.Windows.Forms.DateTimePicker cvq => this.dtpEndDate;
+        private System.Windows.Forms.DateTimePicker cvr => this.dtpStartDate;
         // The note's ledger lines that .5's CreateJournal adds and SaveJournal writes: the designer's
         // view of dsAccount1.GLTran, which nothing else uses.
         private System.Data.DataView cvt { get => dvGLTran; set => dvGLTran = value; }
@@ -265,8 +282,8 @@ namespace LorveNia
         private DevExpress.XtraGrid.Columns.GridColumn cyi = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraGrid.Columns.GridColumn cyn = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraGrid.Columns.GridColumn cyz = new DevExpress.XtraGrid.Columns.GridColumn();
-        private System.Windows.Forms.TextBox czc = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox czd = new System.Windows.Forms.TextBox();
+        private System.Windows.Forms.ToolStripMenuItem czc => this.menuItemEdit;
+        private System.Windows.Forms.ToolStripMenuItem czd => this.menuItemNew;
         private bool czi;
         private double dTotalAmount;
         private double dTotalDiscount;
@@ -280,10 +297,16 @@ namespace LorveNia
         private dsInventory dsPurchase = new dsInventory();
         private System.Data.DataView dsTax = new System.Data.DataView();
         private System.Windows.Forms.DateTimePicker dtpDate;
-        private System.Windows.Forms.DateTimePicker dtpDateFrom = new System.Windows.Forms.DateTimePicker();
-        private System.Windows.Forms.DateTimePicker dtpDateTo = new System.Windows.Forms.DateTimePicker();
-        private System.Windows.Forms.DateTimePicker dtpDeliveryDate = new System.Windows.Forms.DateTimePicker();
-        private System.Windows.Forms.DateTimePicker dtpDocumentDate = new System.Windows.Forms.DateTimePicker();
+        // The document page's date range (Start Date, End Date beside its refresh button), which the Load
+        // sets to the 30 days ending on the working date and LoadPurchaseReport reads as cvr and cvq, as
+        // FrmSalesDCNote's list range (zsm, zsl) is its designer's pickers.
+        private System.Windows.Forms.DateTimePicker dtpDateFrom => this.dtpStartDate;
+        private System.Windows.Forms.DateTimePicker dtpDateTo => this.dtpEndDate;
+        private System.Windows.Forms.DateTimePicker dtpDeliveryDate => this.dtpTranAmt;
+        // The posting's document date (41169) and its 57223 are the header's two other pickers, at the places
+        // of the pickers FrmSalesDCNote's save fills the same ids from (zsk, dtpTranDate, above the due date
+        // picker; zsa, dtpPerPost, left of it): dtpPostDate and dtpTranAmt, which no piece reads otherwise.
+        private System.Windows.Forms.DateTimePicker dtpDocumentDate => this.dtpPostDate;
         private System.Windows.Forms.DateTimePicker dtpDueDate;
         private System.Windows.Forms.DateTimePicker dtpEndDate;
         private System.Windows.Forms.DateTimePicker dtpPostDate;
@@ -346,7 +369,12 @@ namespace LorveNia
         private System.Windows.Forms.Label lblDiscountValue;
         private System.Windows.Forms.Label lblDocDesc;
         private System.Windows.Forms.Label lblEndDate;
-        private System.Windows.Forms.Label lblField1 = new System.Windows.Forms.Label();
+        // LoadLabel's labels that have the words of FrmSalesDCNote's designer labels at the same places: the
+        // number's (96392, zpn, top left beside the number combo) lblReferenceNo; the list range's (4762, 4764,
+        // zsf and its "to" label, left of and between the range pickers) lblStartDate and lblEndDate; the due
+        // date's (48700, zsj, beside the due date picker) lblState and the document date's (48698, zsb, beside
+        // the picker above it) lblPostDate.
+        private System.Windows.Forms.Label lblField1 => this.lblReferenceNo;
         private System.Windows.Forms.Label lblField10 = new System.Windows.Forms.Label();
         private System.Windows.Forms.Label lblField11 = new System.Windows.Forms.Label();
         private System.Windows.Forms.Label lblField12 = new System.Windows.Forms.Label();
@@ -362,17 +390,17 @@ namespace LorveNia
         private System.Windows.Forms.Label lblField21 = new System.Windows.Forms.Label();
         private System.Windows.Forms.Label lblField22 = new System.Windows.Forms.Label();
         private System.Windows.Forms.Label lblField23 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label lblField24 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label lblField25 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label lblField26 = new System.Windows.Forms.Label();
+        private System.Windows.Forms.Label lblField24 => this.lblStartDate;
+        private System.Windows.Forms.Label lblField25 => this.lblEndDate;
+        private System.Windows.Forms.Label lblField26 => this.lblState;
         private System.Windows.Forms.Label lblField27 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label lblField28 = new System.Windows.Forms.Label();
+        private System.Windows.Forms.Label lblField28 => this.lblPostDate;
         private System.Windows.Forms.Label lblField29 = new System.Windows.Forms.Label();
         private System.Windows.Forms.Label lblField3 = new System.Windows.Forms.Label();
         private System.Windows.Forms.Label lblField30 = new System.Windows.Forms.Label();
         private System.Windows.Forms.Label lblField31 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label lblField32 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label lblField33 = new System.Windows.Forms.Label();
+        private System.Windows.Forms.ToolStripMenuItem lblField32 => this.menuItemEdit;
+        private System.Windows.Forms.ToolStripMenuItem lblField33 => this.menuItemNew;
         private System.Windows.Forms.Label lblField4 = new System.Windows.Forms.Label();
         private System.Windows.Forms.Label lblField5 = new System.Windows.Forms.Label();
         private System.Windows.Forms.Label lblField6 = new System.Windows.Forms.Label();
@@ -467,7 +495,9 @@ namespace LorveNia
         private System.Windows.Forms.Panel panel9 = new System.Windows.Forms.Panel();
         private System.Windows.Forms.Panel panelHeader;
         private bool pbShowBox;
-        private FrmSplash pnlSplash;
+        // The splash whose progress the Load carries on (30 to 100) and then disposes: the one the constructor
+        // shows and takes to 10 before the Load runs, as FrmSalesDCNote's Load ends with its constructor's (zlt).
+        private FrmSplash pnlSplash => this.splash;
         private System.Windows.Forms.Panel pnlTransaction = new System.Windows.Forms.Panel();
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit projectRepositoryItemLookUpEdit = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
         private string pszAccount76;
@@ -516,7 +546,7 @@ namespace LorveNia
         private System.Windows.Forms.TabPage tabHeader;
         private System.Windows.Forms.TabControl tabHeaderArea;
         private DevExpress.XtraTab.XtraTabPage tabInvoiceDetailSerial;
-        private DevExpress.XtraTab.XtraTabControl tabMain = new DevExpress.XtraTab.XtraTabControl();
+        private DevExpress.XtraTab.XtraTabControl tabMain => this.invoiceItemTab;
         private System.Windows.Forms.TextBox tbxContactName = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox tbxRefNo = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox tbxRemark = new System.Windows.Forms.TextBox();

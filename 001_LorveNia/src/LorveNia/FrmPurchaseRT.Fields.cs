@@ -8,13 +8,18 @@ namespace LorveNia
         private System.Data.DataView ARPaymentView = new System.Data.DataView();
         private System.Data.DataView Amend = new System.Data.DataView();
         private System.Data.DataView AmendDetailDataView = new System.Data.DataView();
-        private System.Windows.Forms.TextBox ControllerPanel = new System.Windows.Forms.TextBox();
+        // The three panels filling the first page (aaqd header, aaqe batch with the serial grid aazj, aatj tax):
+        // ControllerPanel_Show (miPanel 0, the record) brings the header panel to the front as the Load does,
+        // AddNewRecord (miPanel 2, the serial rows it loads into aazj) the batch panel (panel2).
+        private AccPanel ControllerPanel => aaqd;
         private System.Data.DataView InventorySerialDataView = new System.Data.DataView();
-        private System.Windows.Forms.TextBox Label17 = new System.Windows.Forms.TextBox();
+        private System.Windows.Forms.ToolStripMenuItem Label17 => aazw;
         private System.Data.DataView PurchaseDetailDataView = new System.Data.DataView();
         private System.Data.DataView PurchaseOrderDataView = new System.Data.DataView();
         private System.Data.DataView PurchaseOrderDetailsDataView = new System.Data.DataView();
-        private System.Windows.Forms.TextBox TabControl = new System.Windows.Forms.TextBox();
+        /// <summary>The tab control that Resize hides and ResizeEnd, Shown and Move (thisNumber) show again: the
+        /// designer's form-filling tab control aaqa, as FrmPurchaseOrderHis shows its tabs after a move.</summary>
+        private System.Windows.Forms.TabControl TabControl => aaqa;
         private DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider aakj = new DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider();
         private DevExpress.XtraReports.UI.XtraReport aakl = new DevExpress.XtraReports.UI.XtraReport();
         private System.Data.Odbc.OdbcCommand aakm = new System.Data.Odbc.OdbcCommand();
@@ -471,11 +476,17 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand cusCommand9 = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcDataReader dr;
         private dsInventory dsInvenotry = new dsInventory();
-        private System.Windows.Forms.TextBox gpbFilter = new System.Windows.Forms.TextBox();
+        /// <summary>The button beside the vendor (aast, btnFilter_click) shows one of the two at the same place: the
+        /// designer's hidden description box (aass) or the vendor's address list (aasu), as FrmPurchaseRTCS's
+        /// vendor info button shows its ahdu and ahdw.</summary>
+        private System.Windows.Forms.TextBox gpbFilter => aass;
         private DevExpress.XtraGrid.Views.Grid.GridView grdVw = new DevExpress.XtraGrid.Views.Grid.GridView();
         private double iSerialAmount;
         private int iSerialCounter;
-        private System.Windows.Forms.Label lblDOno = new System.Windows.Forms.Label();
+        // The number dialogs of the number combo's menu (aazf on aaqf) take their item's text as title (words
+        // 48842, 48844, as FrmSalesDCNote's zvy and zvz): lblDOno the first item's (abac, getNumber), Label17
+        // the second's (aazw, getNumberGR).
+        private System.Windows.Forms.ToolStripMenuItem lblDOno => abac;
         private GeneralPurpose mMF = new GeneralPurpose();
         private bool mbAmend;
         private bool mbCiReady;
@@ -507,14 +518,17 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand oc_trx = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand oc_updBal = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand oc_updDet = new System.Data.Odbc.OdbcCommand();
-        private System.Windows.Forms.Panel panel2 = new System.Windows.Forms.Panel();
-        private System.Windows.Forms.Panel pnlFilter = new System.Windows.Forms.Panel();
+        private AccPanel panel2 => aaqe;
+        private System.Windows.Forms.ListBox pnlFilter => aasu;
         private AccPanel pnlMat = new AccPanel();
         private System.Windows.Forms.ComboBox psdPO = new System.Windows.Forms.ComboBox();
         private System.Collections.ArrayList rateCollection = new System.Collections.ArrayList();
         private GeneralPurpose tableAdapterManager = new GeneralPurpose();
         private string temp_po_no;
-        private System.Windows.Forms.TextBox txtDWno = new System.Windows.Forms.TextBox();
+        // The number box that the number menu's dialogs write the chosen number into, that Resize and Shown
+        // select: the number combo aaqf, which the menu opens from (FrmPurchaseRTCS's same steps write ahbh,
+        // its number combo cboPurchaseNo).
+        private System.Windows.Forms.ComboBox txtDWno => aaqf;
         private System.Windows.Forms.TextBox txtDisComp = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox txtDisCompRM = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox txtDisPerc1 = new System.Windows.Forms.TextBox();
