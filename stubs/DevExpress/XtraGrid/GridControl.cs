@@ -92,6 +92,8 @@ namespace DevExpress.XtraGrid
 			foreach (BaseView v in ViewCollection) v.OnDataSourceChanged();
 		}
 		public void BeginInit() { initCount++; }
+		/// <summary>Between BeginInit and EndInit the views bind once, at EndInit, to the columns the designer gave them.</summary>
+		internal bool Initializing { get { return initCount > 0; } }
 		public void EndInit()
 		{
 			if (initCount > 0 && --initCount == 0)

@@ -32,7 +32,7 @@ namespace DevExpress.XtraGrid.Views.Base
 		public GridControl GridControl
 		{
 			get { return grid; }
-			set { if (grid == value) return; grid = value; if (grid != null && !grid.ViewCollection.Contains(this)) grid.ViewCollection.Add(this); OnDataSourceChanged(); }
+			set { if (grid == value) return; grid = value; if (grid != null && !grid.ViewCollection.Contains(this)) grid.ViewCollection.Add(this); if (grid == null || !grid.Initializing) OnDataSourceChanged(); }
 		}
 		internal bool IsMain { get { return grid != null && grid.MainView == this; } }
 		internal DataGridView Grid { get { return grid == null ? null : grid.Grid; } }
@@ -219,7 +219,9 @@ namespace DevExpress.XtraGrid.Views.Base
 			var ov = OptionsView;
 			g.AllowUserToAddRows = editable && ov.NewItemRowPosition != DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.None && OptionsBehavior.AllowAddRows != DevExpress.Utils.DefaultBoolean.False;
 			g.ColumnHeadersVisible = ov.ShowColumnHeaders;
-			g.AutoSizeColumnsMode = ov.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+			// A DataGridView refuses to fill its width while a column is frozen (a fixed column).
+			bool frozen = g.Columns.Cast<DataGridViewColumn>().Any(c => c.Visible && c.Frozen);
+			g.AutoSizeColumnsMode = ov.ColumnAutoWidth && !frozen ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
 			g.AutoSizeRowsMode = ov.RowAutoHeight ? DataGridViewAutoSizeRowsMode.AllCells : DataGridViewAutoSizeRowsMode.None;
 			g.AlternatingRowsDefaultCellStyle.BackColor = ov.EnableAppearanceEvenRow ? Color.FromArgb(240, 240, 248) : Color.Empty;
 		}
