@@ -104,13 +104,13 @@ namespace LorveNia
         private bool arev;
         private int arew;
         private int arex;
-        private int arey;
-        private int arez;
+        private int arey { get { return initialHeight; } set { initialHeight = value; } }
+        private int arez { get { return initialWidth; } set { initialWidth = value; } }
         private int arfa;
-        private int arfb;
-        private int arfc;
+        private int arfb { get { return formNo; } set { formNo = value; } }
+        private int arfc { get { return dataView1Position; } set { dataView1Position = value; } }
         private int arfd;
-        private int arfe;
+        private int arfe { get { return dataView7Position; } set { dataView7Position = value; } }
         private double arff;
         private int arfg;
         private double arfh;

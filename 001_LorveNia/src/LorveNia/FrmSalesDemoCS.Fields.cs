@@ -99,7 +99,9 @@ namespace LorveNia
 		private DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit pvc;
 		private CustomGridView pvd;
 		private PictureBox pvi;
-		private System.IO.MemoryStream pvl, pvm;
+		// The grids' default layouts, kept by SaveRestoreLayout and read back by RestoreDefaultLayoutClick
+		// (as FrmSalesDemoRT.cs creates its memoryStream1, memoryStream2).
+		private System.IO.MemoryStream pvl = new System.IO.MemoryStream(), pvm = new System.IO.MemoryStream();
 		private DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo pvr;
 		private FrmSplash splash;
 		private ToolTip toolTip = new ToolTip();

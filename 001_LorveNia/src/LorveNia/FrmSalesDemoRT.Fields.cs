@@ -90,7 +90,9 @@ namespace LorveNia
 		private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit keh;
 		private RepositoryItemCustomGridLookUpEdit kel;
 		private CustomGridView kem;
-		private System.IO.MemoryStream kes, ket;
+		// The layout streams that FrmSalesDemoRT.cs creates and disposes (memoryStream1, memoryStream2).
+		private System.IO.MemoryStream kes { get { return memoryStream1; } }
+		private System.IO.MemoryStream ket { get { return memoryStream2; } }
 		// .7's names for the document number box (NewInvSub adds txtTitle's text to the recurring list
 		// where kiv adds jzr's), the report type that the load sets (jyn, which kja passes where
 		// RefreshReportList passes szRepType) and the unit popup (popup, which kje and kjj show and

@@ -103,7 +103,9 @@ namespace LorveNia
 		private bool bFinishLoading;
 		private bool bFocus;
 		private bool bResizeInventory;
-		private int siOrderType;
+		// The order type that .3's load and LoadLabel test: the form number that the constructor copies
+		// from FrmMain.piFormNo just before LoadLabel (formNumber, also rsx).
+		private int siOrderType { get { return formNumber; } set { formNumber = value; } }
 		private string siOut;
 		private string siStock;
 		private string siInPrice;
