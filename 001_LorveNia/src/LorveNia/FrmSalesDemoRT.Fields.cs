@@ -37,7 +37,11 @@ namespace LorveNia
 		private GridControl grdDetails;
 		private FrmTypeGrid grdFrmType;
 		private DevExpress.XtraGrid.Views.Grid.GridView grdView1, kbp, kbx, kcr, kdh, kea;
-		private int jxu, jxv, jxy, jxz, jya, jyb, jyc, jye;
+		private int jxu, jxv, jxy, jxz, jyb, jye;
+		// The current rows of the lines (jwx) and of the serials (kad), which the constructor keeps as their
+		// positions change (PosList, PosDetail), as FrmSalesDemo keeps arfc and arfe.
+		private int jya { get { return PosList; } set { PosList = value; } }
+		private int jyc { get { return PosDetail; } set { PosDetail = value; } }
 		// .7's design size of the form, which its xFormLoad hands to ControlsSizeGet: the size that
 		// LoadLabel hands to ControlsSizeSave (jxx, jxw), as FrmSalesDemoCS's qal and LoadLabel hand both
 		// the same pjz, pjy.

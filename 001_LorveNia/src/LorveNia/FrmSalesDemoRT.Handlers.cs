@@ -21,7 +21,9 @@ namespace LorveNia
 			this.helpProvider1 = this.jzn;
 			this.dataView2 = this.jzx;
 			this.dataView6 = this.kad;
-			this.dvList = this.jzx;
+			// The constructor tracks the header (dataView2), the lines (dvList) and the serials (dataView6),
+			// as FrmSalesDemo's tracks dataView3, dataView1 (its lines) and dataView7.
+			this.dvList = this.jwx;
 			this.gridColumn3 = this.kbs;
 			this.gridColumn6 = this.kbw;
 			this.gridColumn17 = new DevExpress.XtraGrid.Columns.GridColumn();

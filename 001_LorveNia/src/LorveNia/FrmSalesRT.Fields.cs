@@ -455,8 +455,10 @@ namespace LorveNia {
         private DevExpress.XtraGrid.Views.Grid.GridView gvSaleOrderDetailSetEdit;
         private DevExpress.XtraGrid.Views.Grid.GridView gvSales;
         private int iSalesType;
-        private int intCbHeight;
-        private int intCtHeight;
+        // LoadLabel's ControlsSizeSave(this, width, height): the design size that the constructor keeps
+        // (formWidth, formHeight) and that .14's ControlsSizeGet reads as fwq, fwp.
+        private int intCbHeight { get => formWidth; set => formWidth = value; }
+        private int intCtHeight { get => formHeight; set => formHeight = value; }
         private System.Windows.Forms.Label lAmount;
         private System.Windows.Forms.Label lApprovedBy;
         private System.Windows.Forms.Label lBalanceCollAmt;
