@@ -60,10 +60,17 @@ namespace LorveNia
 		private DataView ppe, ppg, ppj, ppk, ppl, ppn, ppo, pqn, ptr, puw;
 		private DataRowView piw;
 		private Popup piy;
-		private int pjw, pjx, pjy, pjz, pka, pkb, pkc, pkd, pke, pkf;
+		private int pjw, pjx, pjy, pjz, pka, pkb, pke, pkf;
+		// The current line (piv) and serial (pou) rows: the positions that FrmSalesDemo's and FrmSalesDemoRT's
+		// constructors keep from the same views (arfc/arfe, jya/jyc); no piece keeps them here.
+		private int pkc { get { return this.BindingContext[piv].Position; } }
+		private int pkd { get { return this.BindingContext[pou].Position; } }
 		private int pvo;
 		private double pkp, pks, pku, taxRate;
-		private double pkg, pkh, pki, pkj, pkk, pkl, pkm, pkn, pko, pkq;
+		private double pkg, pkh, pki, pkj, pkk, pkl, pkm, pkn, pko;
+		// The tax rate of the deduction step (pyh, pyi): the load's taxRate (FrmMain.pdTaxRate), as
+		// FrmSalesInvoice's same step reads bdj.
+		private double pkq { get { return taxRate; } set { taxRate = value; } }
 		private double pkr, pvp;
 		private object pkv;
 		private DialogResult pln;
