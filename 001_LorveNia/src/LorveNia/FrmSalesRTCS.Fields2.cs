@@ -110,7 +110,10 @@ namespace LorveNia {
         private System.Drawing.Color ajvm, ajvn;
         private DataRowView ajvp;
         private bool ajvr, ajvs, ajvt, ajvv, ajvw, ajvx, ajvy, ajvz, ajwa, ajwb, ajwc, ajwd, ajwe, ajwf, ajwg, ajwi, ajwj, ajxf, akkv, aklc;
-        private int ajwk, ajwl, ajwm, ajwn, ajwo, ajwp, ajwq, ajwr, ajws, ajwt;
+        private int ajwk, ajwl, ajwm, ajwn, ajwp, ajwq, ajwr, ajws, ajwt;
+        // The current line of ajvo, which the cell handlers and RowKeyPress index: its binding position,
+        // as the constructor keeps the serials' (ajwp) and the twin screens keep their lines' (arfc, jya).
+        int ajwo => this.BindingContext[ajvo].Position;
         private double ajwu, ajwv, ajww, ajwy, ajwz, ajxa, ajxb, ajxc, ajxd, ajxe;
         private string ajxg, ajxh, ajxi, ajxj, ajxk, ajxl, ajxm, ajxn, ajxo, ajxp, ajxq, ajxr, ajxs, ajxt, ajxu, ajxv, ajxw, aklb;
         private DialogResult ajxx;

@@ -29,7 +29,14 @@ namespace LorveNia {
         private OdbcCommand cmdSales1 = new OdbcCommand(), cmdSalesDetailLogR = new OdbcCommand(), cmdSalesDetailR = new OdbcCommand(), cmdTaxDataR = new OdbcCommand();
         private OdbcCommand omDetailLoadSO = new OdbcCommand(), omDetailROLoad = new OdbcCommand(), omLoadSO = new OdbcCommand(), omSOSignatureGet = new OdbcCommand();
         private OdbcDataReader odr;
-        private DataView dv, dv1, dvCustomer, dvReport, dvSO, dvSalesDetail, dvSalesMaster, dvSearch, dvSerialNo, dvSerialNoEntry, dvStockItems, tblSalesMasterR, tblSalesDetailR;
+        private DataView dv, dv1, dvCustomer, dvReport, dvSO, dvSalesMaster, dvSearch, dvStockItems, tblSalesMasterR, tblSalesDetailR;
+        // The save's serial check (akol) and the serial entry (akom) read the lines (ajvo, the SalesDetail
+        // lines the obfuscated pieces index by BindingContext[ajvo].Position), the serials entered for
+        // them (akbo, InventorySerial, the serial grid's source) and the serial list they are picked from
+        // (akjv, InventorySerial1).
+        DataView dvSalesDetail => ajvo;
+        DataView dvSerialNo => akbo;
+        DataView dvSerialNoEntry => akjv;
         private BindingSource bsSales1 = new BindingSource();
         private DevExpress.XtraGrid.GridControl dgrdItem = new DevExpress.XtraGrid.GridControl(), dgrdSales = new DevExpress.XtraGrid.GridControl(), grdSales1 = new DevExpress.XtraGrid.GridControl();
         private DevExpress.XtraGrid.Views.Grid.GridView gvSerialNo = new DevExpress.XtraGrid.Views.Grid.GridView();
