@@ -268,26 +268,50 @@ namespace LorveNia
         private double armf;
         private bool armg;
         // Word-named fields of the other decompiled pieces.
-        private string acceptedCode, currentItemCode, documentPrefix, nextCode;
+        private string acceptedCode, currentItemCode, nextCode;
         private ComboBox cboReport = new ComboBox();
         private OdbcCommand cmdDetail = new OdbcCommand(), cmdItem = new OdbcCommand(), cmdReportDetail = new OdbcCommand(), cmdReportHeader = new OdbcCommand();
-        private int detailIndex, documentType, formStateX, formStateY, gridSizeHeight, gridSizeWidth, lastPosition;
+        private int lastPosition;
         private System.IO.MemoryStream detailLayoutStream = new System.IO.MemoryStream(), headerLayoutStream = new System.IO.MemoryStream();
-        private DataView detailView = new DataView(), headerView = new DataView(), itemView = new DataView(), partyView = new DataView();
+        private DataView itemView = new DataView(), partyView = new DataView();
         private dsInventory dsRequisition = new dsInventory();
         private DateTimePicker dtpDate = new DateTimePicker(), dtpDueDate = new DateTimePicker(), dtpReportFrom = new DateTimePicker(), dtpReportTo = new DateTimePicker();
         private GridControl gridDetail = new GridControl();
         private GridView gridViewDetail = new GridView(), gridViewHeader = new GridView(), gridViewList = new GridView(), gridViewReportDetail = new GridView(), gridViewReportHeader = new GridView();
-        private bool isCheckTouched, isCodeAccepted, isComboTouched, isDirty, isEditMode, isLoaded, isNewRecord, promptOnLeave;
+        private bool isCheckTouched, isCodeAccepted, isComboTouched, isDirty, isLoaded, promptOnLeave;
         private OdbcDataReader itemReader;
         private LookUpEdit lookUpParty = new LookUpEdit();
-        private Color normalBackColor;
         private PictureBox picAttachment = new PictureBox();
         private DialogResult saveAnswer;
         private TabControl tabControlMain = new TabControl();
-        private LorveNiaEnum.RefreshToolbarText toolbarState;
         private double totalAmount;
         private TextBox txtCode = new TextBox();
         private ArrayList unitList = new ArrayList();
+        // The word-named pieces (FrmSalesDemo_Event.cs) read the objects and values the other pieces keep
+        // under other names, as the twin screens show the same steps:
+        // - the header and lines views: HeaderView_PositionChanged is hooked on dataView3 (arha), and
+        //   FillItemDetails writes the current line as FrmSalesDemoRT's GetItemDetail writes jwx[jya]
+        //   (dataView1, ardx, at its position arfc);
+        private DataView headerView { get { return dataView3; } }
+        private DataView detailView { get { return dataView1; } }
+        private int detailIndex { get { return dataView1Position; } }
+        // - the form number (arfb; its 1 picks the same 71447/85031 pair as .2's load), the design size
+        //   that the closing saves (as FrmSalesRT's SaveFormState(this, fwq, fwp)) and the popup size that
+        //   ItemLookUpCloseUp keeps for SaveGridSize (arex, arew, as FrmSalesDemoCS's pjx, pjw);
+        private int documentType { get { return formNo; } }
+        private int formStateX { get { return initialWidth; } }
+        private int formStateY { get { return initialHeight; } }
+        private int gridSizeWidth { get { return arex; } }
+        private int gridSizeHeight { get { return arew; } }
+        // - the check box colour the load keeps (ardw, as FrmSalesDemoCS's leave restores piu), the toolbar
+        //   state the load sets (ardu, as FrmSalesDemoRT's tab change restores jwu), the adding and editing
+        //   flags (aref, aree: arpn keeps the toolbar at save/restore/delete while either is set, and a row
+        //   edit raises aree only when aref is not set) and the number the load reads with
+        //   GetLastNumberDep (arfn, which FrmSalesDemoRT writes to the same header column as jyl).
+        private Color normalBackColor { get { return ardw; } }
+        private LorveNiaEnum.RefreshToolbarText toolbarState { get { return ardu; } }
+        private bool isNewRecord { get { return aref; } set { aref = value; } }
+        private bool isEditMode { get { return aree; } set { aree = value; } }
+        private string documentPrefix { get { return arfn; } }
     }
 }

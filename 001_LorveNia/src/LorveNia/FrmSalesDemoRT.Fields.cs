@@ -47,7 +47,10 @@ namespace LorveNia
 		// the same pjz, pjy.
 		private int iDefaultthis_Width => jxx;
 		private int iDefaultthis_Height => jxw;
-		private int kev, rwHandle;
+		private int kev;
+		// .7's cell drawing (OnRowCellDraw) reads the current line at rwHandle, as FrmSalesDemo's reads ardx[arfc]
+		// and FrmSalesDemoCS's piv[pkc]: the lines' position (jya).
+		private int rwHandle { get { return PosList; } set { PosList = value; } }
 		private double kew;
 						private DevExpress.XtraReports.UI.XtraReport jun, xtraReport;
 		private OdbcDataReader jws, myReader;
