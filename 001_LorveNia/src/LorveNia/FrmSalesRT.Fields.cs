@@ -557,7 +557,9 @@ namespace LorveNia {
         private bool pbSaving;
         private System.Drawing.Color pcCheckBackColor;
         private System.Drawing.Color pcFormBackColor;
-        private int piCurrentRow;
+        // The order-set line that .15's steps (ScanItem, the cell drawing) work on: the current row of
+        // tSaleOrderDetailSet, which its other steps read as BindingContext[tSaleOrderDetailSet].Position.
+        private int piCurrentRow => this.BindingContext[tSaleOrderDetailSet].Position;
         private int piFormNo;
         private System.Windows.Forms.Panel pnlMaster;
         private string psCN;

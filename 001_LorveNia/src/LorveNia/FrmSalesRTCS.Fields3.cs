@@ -16,7 +16,8 @@ namespace LorveNia {
         private dsInventory dtsReport = new dsInventory();
         private dsInventoryR dtsSalesR = new dsInventoryR();
         private DevExpress.XtraReports.UI.XtraReport oReport = new DevExpress.XtraReports.UI.XtraReport();
-        private LorveNiaEnum.RefreshToolbarText _eActiveToolbar;
+        // The toolbar state that the load sets and the steps restore (ajvl, the only one of its kind).
+        LorveNiaEnum.RefreshToolbarText _eActiveToolbar => ajvl;
         private bool bCalcSize, LoadGrid, bNoItemMaster, deleting, blnFormReady, blnSerialEdited, BeginTransTemp, saveAndNew, updateAmtChanges;
         private bool blnCurrencyChanged, blnDataChanged, blnDetailEditable, blnLoading, blnRefreshing;
         private double GSTAmt, GSTDiscAmt, dblFCRate, dblSerialQty, oldValue;
