@@ -19,7 +19,11 @@ namespace LorveNia
 		private ArrayList jyy = new ArrayList(), jyz = new ArrayList(), jza = new ArrayList(), jzb = new ArrayList(), jzc = new ArrayList(), jze = new ArrayList(), jzf = new ArrayList(), jzh = new ArrayList(), jzi = new ArrayList(), jzl = new ArrayList(), jzm = new ArrayList(), stockInfo = new ArrayList();
 		private bool bActive, bDataChanged, bFlagCopy, bLoaded, bNewData_, bOrderMode, bPOSMode, jxd, jxe, jxf, jxg;
 		private bool jxh, jxi, jxj, jxk, jxl, jxm, jxn, jxo, jxp, jxq, jxr, jxs;
-		private bool jxt, ker, kex;
+		private bool jxt, kex;
+		// DataEdit does not start editing while Escape moves the focus to the document number: ker is
+		// pbEscapeLeave (FrmSalesDemoRT.cs), declared as the first of the same run bool, string, int, double,
+		// bool (ker, keu, kev, kew, kex) beside the layout streams.
+		private bool ker { get { return pbEscapeLeave; } }
 		private ComboBox cboReport, jzr, kal, kam, kan, kao, kap, kas;
 		private CheckBox chkStock, kah;
 		private OdbcCommand cmdFetch, cmdRUnit, cmdRequisitionDetail, cmdSalesDet_Delete, cmdSalesDet_Insert, cmdSalesDet_Update, cmdSrvDet, cmdStock_SalesInsert, cmdsalestock, juo, jup, juq;
