@@ -19,7 +19,11 @@ namespace LorveNia
 		private ArrayList jyy = new ArrayList(), jyz = new ArrayList(), jza = new ArrayList(), jzb = new ArrayList(), jzc = new ArrayList(), jze = new ArrayList(), jzf = new ArrayList(), jzh = new ArrayList(), jzi = new ArrayList(), jzl = new ArrayList(), jzm = new ArrayList(), stockInfo = new ArrayList();
 		private bool bActive, bDataChanged, bFlagCopy, bLoaded, bNewData_, bOrderMode, bPOSMode, jxd, jxe, jxf, jxg;
 		private bool jxh, jxi, jxj, jxk, jxl, jxm, jxn, jxo, jxp, jxq, jxr, jxs;
-		private bool jxt, ker, kex;
+		private bool jxt, kex;
+		// DataEdit does not start editing while Escape moves the focus to the document number: ker is
+		// pbEscapeLeave (FrmSalesDemoRT.cs), declared as the first of the same run bool, string, int, double,
+		// bool (ker, keu, kev, kew, kex) beside the layout streams.
+		private bool ker { get { return pbEscapeLeave; } }
 		private ComboBox cboReport, jzr, kal, kam, kan, kao, kap, kas;
 		private CheckBox chkStock, kah;
 		private OdbcCommand cmdFetch, cmdRUnit, cmdRequisitionDetail, cmdSalesDet_Delete, cmdSalesDet_Insert, cmdSalesDet_Update, cmdSrvDet, cmdStock_SalesInsert, cmdsalestock, juo, jup, juq;
@@ -37,13 +41,20 @@ namespace LorveNia
 		private GridControl grdDetails;
 		private FrmTypeGrid grdFrmType;
 		private DevExpress.XtraGrid.Views.Grid.GridView grdView1, kbp, kbx, kcr, kdh, kea;
-		private int jxu, jxv, jxy, jxz, jya, jyb, jyc, jye;
+		private int jxu, jxv, jxy, jxz, jyb, jye;
+		// The current rows of the lines (jwx) and of the serials (kad), which the constructor keeps as their
+		// positions change (PosList, PosDetail), as FrmSalesDemo keeps arfc and arfe.
+		private int jya { get { return PosList; } set { PosList = value; } }
+		private int jyc { get { return PosDetail; } set { PosDetail = value; } }
 		// .7's design size of the form, which its xFormLoad hands to ControlsSizeGet: the size that
 		// LoadLabel hands to ControlsSizeSave (jxx, jxw), as FrmSalesDemoCS's qal and LoadLabel hand both
 		// the same pjz, pjy.
 		private int iDefaultthis_Width => jxx;
 		private int iDefaultthis_Height => jxw;
-		private int kev, rwHandle;
+		private int kev;
+		// .7's cell drawing (OnRowCellDraw) reads the current line at rwHandle, as FrmSalesDemo's reads ardx[arfc]
+		// and FrmSalesDemoCS's piv[pkc]: the lines' position (jya).
+		private int rwHandle { get { return PosList; } set { PosList = value; } }
 		private double kew;
 						private DevExpress.XtraReports.UI.XtraReport jun, xtraReport;
 		private OdbcDataReader jws, myReader;
@@ -90,7 +101,9 @@ namespace LorveNia
 		private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit keh;
 		private RepositoryItemCustomGridLookUpEdit kel;
 		private CustomGridView kem;
-		private System.IO.MemoryStream kes, ket;
+		// The layout streams that FrmSalesDemoRT.cs creates and disposes (memoryStream1, memoryStream2).
+		private System.IO.MemoryStream kes { get { return memoryStream1; } }
+		private System.IO.MemoryStream ket { get { return memoryStream2; } }
 		// .7's names for the document number box (NewInvSub adds txtTitle's text to the recurring list
 		// where kiv adds jzr's), the report type that the load sets (jyn, which kja passes where
 		// RefreshReportList passes szRepType) and the unit popup (popup, which kje and kjj show and

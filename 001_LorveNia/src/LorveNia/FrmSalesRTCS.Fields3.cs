@@ -16,7 +16,8 @@ namespace LorveNia {
         private dsInventory dtsReport = new dsInventory();
         private dsInventoryR dtsSalesR = new dsInventoryR();
         private DevExpress.XtraReports.UI.XtraReport oReport = new DevExpress.XtraReports.UI.XtraReport();
-        private LorveNiaEnum.RefreshToolbarText _eActiveToolbar;
+        // The toolbar state that the load sets and the steps restore (ajvl, the only one of its kind).
+        LorveNiaEnum.RefreshToolbarText _eActiveToolbar => ajvl;
         private bool bCalcSize, LoadGrid, bNoItemMaster, deleting, blnFormReady, blnSerialEdited, BeginTransTemp, saveAndNew, updateAmtChanges;
         private bool blnCurrencyChanged, blnDataChanged, blnDetailEditable, blnLoading, blnRefreshing;
         private double GSTAmt, GSTDiscAmt, dblFCRate, dblSerialQty, oldValue;
@@ -29,7 +30,14 @@ namespace LorveNia {
         private OdbcCommand cmdSales1 = new OdbcCommand(), cmdSalesDetailLogR = new OdbcCommand(), cmdSalesDetailR = new OdbcCommand(), cmdTaxDataR = new OdbcCommand();
         private OdbcCommand omDetailLoadSO = new OdbcCommand(), omDetailROLoad = new OdbcCommand(), omLoadSO = new OdbcCommand(), omSOSignatureGet = new OdbcCommand();
         private OdbcDataReader odr;
-        private DataView dv, dv1, dvCustomer, dvReport, dvSO, dvSalesDetail, dvSalesMaster, dvSearch, dvSerialNo, dvSerialNoEntry, dvStockItems, tblSalesMasterR, tblSalesDetailR;
+        private DataView dv, dv1, dvCustomer, dvReport, dvSO, dvSalesMaster, dvSearch, dvStockItems, tblSalesMasterR, tblSalesDetailR;
+        // The save's serial check (akol) and the serial entry (akom) read the lines (ajvo, the SalesDetail
+        // lines the obfuscated pieces index by BindingContext[ajvo].Position), the serials entered for
+        // them (akbo, InventorySerial, the serial grid's source) and the serial list they are picked from
+        // (akjv, InventorySerial1).
+        DataView dvSalesDetail => ajvo;
+        DataView dvSerialNo => akbo;
+        DataView dvSerialNoEntry => akjv;
         private BindingSource bsSales1 = new BindingSource();
         private DevExpress.XtraGrid.GridControl dgrdItem = new DevExpress.XtraGrid.GridControl(), dgrdSales = new DevExpress.XtraGrid.GridControl(), grdSales1 = new DevExpress.XtraGrid.GridControl();
         private DevExpress.XtraGrid.Views.Grid.GridView gvSerialNo = new DevExpress.XtraGrid.Views.Grid.GridView();
