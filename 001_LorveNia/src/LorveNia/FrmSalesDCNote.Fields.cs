@@ -70,7 +70,8 @@ namespace LorveNia
 		private bool znd;
 		private System.Data.DataView zpt;
 		private System.Data.DataView zmu;
-		private ErrorProvider zls;
+		// The designer creates no error provider: the save's checks mark their fields on this one.
+		private ErrorProvider zls = new ErrorProvider();
 		private double zns;
 		private bool zmz;
 		private GridControl ztv = new GridControl();
@@ -96,9 +97,10 @@ namespace LorveNia
 		private RefreshToolbarText zmr;
 		private int zno;
 		private int znn;
-		private System.IO.MemoryStream zwc;
+		// The default layouts of zsx and zsw, kept at the load and restored by the reset item.
+		private System.IO.MemoryStream zwc = new System.IO.MemoryStream();
 		private GridView zsx = new GridView();
-		private System.IO.MemoryStream zwd;
+		private System.IO.MemoryStream zwd = new System.IO.MemoryStream();
 		private GridView zsw = new GridView();
 		private System.Data.DataView zsi;
 		private TextBox ztp = new TextBox();

@@ -628,8 +628,9 @@ namespace LorveNia
 		private TextBox lblMissingNumber = new TextBox();
 		private GeneralPurpose needMinusStock => this.bbq;
 		private OdbcDataReader odbcReader;
-		private int originalHeight;
-		private int originalWidth;
+		// The size the load keeps (bcq, bcp) and the labels' step saves the controls' sizes at.
+		private int originalHeight => this.bcp;
+		private int originalWidth => this.bcq;
 		private int pWhoAmI;
 		private Panel pnlInventoryCS = new Panel();
 		private Popup popupInventory;

@@ -316,8 +316,9 @@ namespace LorveNia
 		private DataView dvSubDetail => this.agw;
 		private DialogResult dialogResult;
 		private bool isClosing;
-		private int savedWidth;
-		private int savedHeight;
+		// The size the load keeps (aaw, aav) and the labels' step saves the controls' sizes at.
+		private int savedWidth => this.aaw;
+		private int savedHeight => this.aav;
 		private TextBox pnlHeader = new TextBox();
 		private TextBox pnlDetail = new TextBox();
 		private ComboBox tabMain = new ComboBox();

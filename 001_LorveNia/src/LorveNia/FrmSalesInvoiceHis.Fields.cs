@@ -109,8 +109,10 @@ namespace LorveNia
 		private GeneralPurpose gtl = new GeneralPurpose();
 		private ArrayList gug = new ArrayList(), gur = new ArrayList(), guv = new ArrayList(), gux = new ArrayList(),
 			gva = new ArrayList(), gvb = new ArrayList(), gvc = new ArrayList();
-		private LorveNiaEnum.RefreshToolbarText gtf;
-		private Color gtg;
+		// The toolbar state and form colour the load keeps (.2's meTabPageRefresh, pcBackColor), as
+		// FrmSalesDCNote's load keeps zmr and zms, which its restore and toolbar action read.
+		private LorveNiaEnum.RefreshToolbarText gtf => this.meTabPageRefresh;
+		private Color gtg => this.pcBackColor;
 		private DialogResult gue;
 		private MemoryStream hcs = new MemoryStream();
 		private string hct = "";

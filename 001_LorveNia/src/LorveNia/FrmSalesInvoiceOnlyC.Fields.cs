@@ -133,7 +133,8 @@ namespace LorveNia
 		private int auin;
 		private bool auic;
 		private TextBox aulf => this.textBox1;
-		private ErrorProvider augw;
+		// The first piece's errorProvider, the class's only one.
+		private ErrorProvider augw => this.errorProvider;
 		private ComboBox aulx => this.comboBox2;
 		private DateTimePicker auno => this.dateTimePicker3;
 		private bool auid;
@@ -232,18 +233,20 @@ namespace LorveNia
 		private TextBox aumg => this.textBox16;
 		private TextBox aumh => this.textBox17;
 		private DbDataReader auhp;
-		private string auix;
-		private string auiz;
-		private string aujc;
-		private string auja;
-		private string aujd;
+		// text2..text12 of the first piece (text1 is auiw, text13..15 auji..aujk, dialogResult aujl;
+		// the account ids text6, 7, 8, 10, 12 start empty as their pairs' second ids do).
+		private string auix { get { return this.text2; } set { this.text2 = value; } }
+		private string auiz { get { return this.text4; } set { this.text4 = value; } }
+		private string aujc { get { return this.text7; } set { this.text7 = value; } }
+		private string auja { get { return this.text5; } set { this.text5 = value; } }
+		private string aujd { get { return this.text8; } set { this.text8 = value; } }
 		private ComboBox aumj => this.comboBox5;
-		private string auiy;
-		private string aujb;
-		private string aujg;
-		private string aujh;
-		private string auje;
-		private string aujf;
+		private string auiy { get { return this.text3; } set { this.text3 = value; } }
+		private string aujb { get { return this.text6; } set { this.text6 = value; } }
+		private string aujg { get { return this.text11; } set { this.text11 = value; } }
+		private string aujh { get { return this.text12; } set { this.text12 = value; } }
+		private string auje { get { return this.text9; } set { this.text9 = value; } }
+		private string aujf { get { return this.text10; } set { this.text10 = value; } }
 		// .6's AddMiscellaneous (auty) reads the balance row through auhh and writes it through auhj,
 		// giving both their text: the commands InitializeCommands leaves without text, odbcCommand5
 		// (a connection only; auhh gets its parameters there too) and odbcCommand7 (its six
