@@ -122,12 +122,18 @@ namespace LorveNia
 		private string invoiceNo, psInvoiceNo, sFilterType;
 		// .6's reference, written with the new header where .7's header update writes abt (FrmSalesInvoiceC.Fields.cs).
 		private string psReference { get => this.abt; set => this.abt = value; }
-		private int iDetailRow, pEditRows, pAccountPeriod, pRows, menuMode, recordStatus, curRow, currPopupRow;
+		private int iDetailRow, pEditRows, pAccountPeriod, pRows, menuMode, curRow, currPopupRow;
+		// .8's name for the panel shown (abd): after a cancel, the list (0) gets the screen's toolbar
+		// state and a detail panel only Delete, as ReturnToList and ListToDetail set them.
+		private int recordStatus => this.abd;
 		// The panel shown, which the toolbar's delete acts on (.6's name for abd: 0 the list, 2 the
 		// serial panel, 3 the compound panel).
 		private int pWhich => this.abd;
 		private int pTaxCalcType, pTaxCalcAuto = 1;
-		private RefreshToolbarText toolbarState, RecordButton;
+		// The screen's toolbar state that the load sets (zq) and the pieces give back after a cancel,
+		// under .8's name (its cancel and delete) and .6's (its save).
+		private RefreshToolbarText toolbarState => this.zq;
+		private RefreshToolbarText RecordButton => this.zq;
 		private ArrayList psConnectionType = new ArrayList();
 		private ArrayList prAccessConnection = new ArrayList();
 		private ArrayList ReportTable = new ArrayList();
