@@ -631,7 +631,9 @@ namespace LorveNia
 		// The size the load keeps (bcq, bcp) and the labels' step saves the controls' sizes at.
 		private int originalHeight => this.bcp;
 		private int originalWidth => this.bcq;
-		private int pWhoAmI;
+		// .8's name for the panel shown (bcy): its restore gives the list (0) the screen's toolbar
+		// state and a serial panel only Delete, as CloseSerialPanel and ShowSerialPanel set them.
+		private int pWhoAmI => this.bcy;
 		private Panel pnlInventoryCS = new Panel();
 		private Popup popupInventory;
 		private SplitContainerControl splitContainerControl2 = new SplitContainerControl();

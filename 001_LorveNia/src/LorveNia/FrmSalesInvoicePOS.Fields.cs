@@ -115,7 +115,10 @@ namespace LorveNia
 		private int atsy;
 		private int atsz;
 		private int attb;
-		private int attc;
+		// The panel shown, on which the delete's routine turns: .10's iCurrentPanel, which its return
+		// to the detail panel sets to 0 as FrmSalesInvoice's CloseSerialPanel sets bcy, the panel its
+		// delete turns on.
+		private int attc { get { return this.iCurrentPanel; } set { this.iCurrentPanel = value; } }
 		private int attd;
 		private double atte;
 		private double attf;
@@ -363,12 +366,15 @@ namespace LorveNia
 		private int gvMaster_lsPosition;
 		private int iAddBarcode;
 		private int iCurrentPanel;
-		private int iFormHeight;
-		private int iFormWidth;
+		// The designed size under .11's name (its resize's ControlsSizeGet): atsw, atsv, which the load
+		// passes to ControlsSizeSave, as FrmSalesInvoice's load and resize pass bcq, bcp.
+		private int iFormHeight => this.atsv;
+		private int iFormWidth => this.atsw;
 		private bool isBarcodeAdding;
 		private bool isChange;
 		private bool isCustomerNoChanged;
-		private bool isLoading;
+		// The flag the Load clears as its last step (atsk), under .10's name.
+		private bool isLoading => this.atsk;
 		private Panel LItemPanel = new Panel();
 		private bool isPaying;
 		private DataGridCell lastCell;
