@@ -107,8 +107,10 @@ namespace LorveNia
 		private DbCommand cmdCustomer = new System.Data.Odbc.OdbcCommand();
 		private DetailPopupGrid detailGrid = new DetailPopupGrid();
 		private DbCommand cmdCustomerList = new System.Data.Odbc.OdbcCommand();
-		private int savedSizes;
-		private int savedLocations;
+		// The designed width and height under .2's names (its LoadLabel's ControlsSizeSave and the
+		// SizeChanged's ControlsSizeGet), which .6's resize and .3's close pass as auim, auil.
+		private int savedSizes => this.auim;
+		private int savedLocations => this.auil;
 		private bool resizePending;
 		private ArrayList detailList = new ArrayList();
 		private TextBox txtExchangeRate = new TextBox();
