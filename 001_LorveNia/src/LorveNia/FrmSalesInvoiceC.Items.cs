@@ -112,7 +112,9 @@ namespace LorveNia
 		private GridControl gridDetail => this.aig;
 		private GridControl gcDetail => this.aig;
 		private GridControl dgSales => this.aig;
-		private int pInvoiceMode;
+		// The form's mode, which the load takes from FrmMain.piFormNo (abb; 1 the invoice, whose
+		// number, dates and postings the pieces handle under abb == 1), under .6's name (its save).
+		private int pInvoiceMode => this.abb;
 		private double mySubTotal, myRounding, nAmountTendered, pDepositAmount, pPreviousAmount, dTaxAmtOld;
 		// .6's document total and tax: the totals .10's ash computes (abe, the invoice total shown in aic;
 		// abj, its tax shown in aid), which .7's customer entry sends as the invoice's amount and tax,
