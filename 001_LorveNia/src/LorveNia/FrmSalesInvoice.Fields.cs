@@ -628,9 +628,12 @@ namespace LorveNia
 		private TextBox lblMissingNumber = new TextBox();
 		private GeneralPurpose needMinusStock => this.bbq;
 		private OdbcDataReader odbcReader;
-		private int originalHeight;
-		private int originalWidth;
-		private int pWhoAmI;
+		// The size the load keeps (bcq, bcp) and the labels' step saves the controls' sizes at.
+		private int originalHeight => this.bcp;
+		private int originalWidth => this.bcq;
+		// .8's name for the panel shown (bcy): its restore gives the list (0) the screen's toolbar
+		// state and a serial panel only Delete, as CloseSerialPanel and ShowSerialPanel set them.
+		private int pWhoAmI => this.bcy;
 		private Panel pnlInventoryCS = new Panel();
 		private Popup popupInventory;
 		private SplitContainerControl splitContainerControl2 = new SplitContainerControl();
