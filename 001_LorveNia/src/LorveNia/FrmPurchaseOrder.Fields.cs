@@ -4,8 +4,8 @@ namespace LorveNia
 {
     public partial class FrmPurchaseOrder
     {
-        private int ControlArray;
-        private int ControlArrayLocation;
+        private int ControlArray => intFormWidth;
+        private int ControlArrayLocation => intFormHeight;
         private bool DetailReload;
         private bool accMode;
         private bool accVoid;
@@ -41,8 +41,8 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand aewp = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcDataReader aews;
         private LorveNia.LorveNiaEnum.RefreshToolbarText aewu;
-        private System.Drawing.Color aewv;
-        private System.Drawing.Color aeww;
+        private System.Drawing.Color aewv => originalBackColor;
+        private System.Drawing.Color aeww => originalCheckBackColor;
         private System.Data.DataView aewx = new System.Data.DataView();
         private System.Data.DataRowView aewy;
         private GeneralPurpose aexd = new GeneralPurpose();
@@ -68,8 +68,8 @@ namespace LorveNia
         private bool aexz;
         private int aeya;
         private int aeyb;
-        private int aeyc;
-        private int aeyd;
+        private int aeyc => intFormHeight;
+        private int aeyd => intFormWidth;
         private int aeye;
         private int aeyf;
         private int aeyg;
@@ -456,7 +456,7 @@ namespace LorveNia
         private DevExpress.XtraReports.UI.XtraReport report = new DevExpress.XtraReports.UI.XtraReport();
         private string reportKey;
         private DevExpress.XtraEditors.TextEdit sSearchPOSupplier = new DevExpress.XtraEditors.TextEdit();
-        private FrmSplash splash;
+        private FrmSplash splash => oFrmSplash;
         private DevExpress.XtraEditors.SplitContainerControl splitCsm = new DevExpress.XtraEditors.SplitContainerControl();
         private System.Windows.Forms.TabControl tabMain => afab;
         private System.Windows.Forms.ComboBox tabStrip = new System.Windows.Forms.ComboBox();
