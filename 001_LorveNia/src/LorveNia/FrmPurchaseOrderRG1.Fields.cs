@@ -76,9 +76,9 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand abki = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abkj = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcDataReader abkk;
-        private LorveNia.LorveNiaEnum.RefreshToolbarText abkm;
-        private System.Drawing.Color abkn;
-        private System.Drawing.Color abko;
+        private LorveNia.LorveNiaEnum.RefreshToolbarText abkm => eRefreshToolbarText;
+        private System.Drawing.Color abkn => sBackColor;
+        private System.Drawing.Color abko => sBackColor1;
         private System.Data.DataView abkp = new System.Data.DataView();
         private System.Data.DataRowView abkq;
         private LorveNia.Popup abks;
@@ -522,7 +522,7 @@ namespace LorveNia
         private System.Data.DataView dvOrderSearch = new System.Data.DataView();
         private System.Data.DataView dvSales = new System.Data.DataView();
         private LorveNia.LorveNiaEnum.RefreshToolbarText eRefreshToolbarText;
-        private System.Data.DataRowView editGLFrom;
+        private System.Data.DataRowView editGLFrom => abkq;
         private double exchRate;
         private DevExpress.XtraGrid.Columns.GridColumn gcLocalNetAmount = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraGrid.Columns.GridColumn gcLocalTaxAmount = new DevExpress.XtraGrid.Columns.GridColumn();
