@@ -158,8 +158,8 @@ namespace LorveNia
         private System.Data.DataView itemSearchView = new System.Data.DataView();
         private System.Windows.Forms.TextBox lbStock = new System.Windows.Forms.TextBox();
         private System.Data.DataView linkedOrdersView = new System.Data.DataView();
-        private int md_Height;
-        private int md_Width;
+        private int md_Height { get { return this.Iheight; } }
+        private int md_Width { get { return this.Iwidth; } }
         private System.Data.Odbc.OdbcCommand nfx = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand nfy = new System.Data.Odbc.OdbcCommand();
         // The short command names of .5, .6 and .7 are the OdbcCommandN that .3's ntn sets up, in their
@@ -208,8 +208,8 @@ namespace LorveNia
         private bool nih;
         private bool nii;
         private bool nij;
-        private int nik;
-        private int nil;
+        private int nik { get { return this.Iheight; } }
+        private int nil { get { return this.Iwidth; } }
         private int nim;
         private int nin;
         private int nio;
@@ -451,7 +451,7 @@ namespace LorveNia
         private double pdExtraAmount;
         private double pdPassedBaseQty;
         private string pddesCAN;
-        private int pnCommandType;
+        private int pnCommandType { get { return FrmMain.piFormNo; } }
         private double pszLastOrderID;
         private string pszRecordedBy;
         private string pszReferenceNo;

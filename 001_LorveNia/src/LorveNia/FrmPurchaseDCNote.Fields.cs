@@ -16,8 +16,8 @@ namespace LorveNia
         private bool IsQuerySave;
         private dsCommon accDataSet = new dsCommon();
         private dsInventory accInventoryDataSet = new dsInventory();
-        private int alControlLocation;
-        private int alControlSize;
+        private int alControlLocation => initialHeight;
+        private int alControlSize => initialWidth;
         private System.Collections.ArrayList alCurrency = new System.Collections.ArrayList();
         private System.Collections.ArrayList alItem = new System.Collections.ArrayList();
         private System.Collections.ArrayList alLocation = new System.Collections.ArrayList();
@@ -353,8 +353,8 @@ namespace LorveNia
         private System.Windows.Forms.GroupBox groupBoxMailingAddress;
         private DevExpress.XtraGrid.Views.Grid.GridView gvDetail = new DevExpress.XtraGrid.Views.Grid.GridView();
         private System.Windows.Forms.HelpProvider helpProvider1;
-        private int iFormHeight;
-        private int iFormWidth;
+        private int iFormHeight => initialHeight;
+        private int iFormWidth => initialWidth;
         private int iNewRowIndex;
         private DevExpress.XtraTab.XtraTabControl invoiceItemTab;
         private bool isSaveLastNumberCalled;

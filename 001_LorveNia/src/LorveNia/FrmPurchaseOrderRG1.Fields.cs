@@ -114,7 +114,7 @@ namespace LorveNia
         private int ably;
         private int ablz;
         private int abma;
-        private int abmb;
+        private int abmb => piFormNo;
         private int abmc;
         private int abmd;
         private int abme;
@@ -595,7 +595,7 @@ namespace LorveNia
         private DevExpress.XtraGrid.Views.Grid.GridView gridView9 = new DevExpress.XtraGrid.Views.Grid.GridView();
         private System.Windows.Forms.TextBox groupBox2 = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox groupBox4 = new System.Windows.Forms.TextBox();
-        private int groupPlank;
+        private int groupPlank => ablz;
         private LorveNia.RepositoryItemCustomGridLookUpEdit gvCustomField = new LorveNia.RepositoryItemCustomGridLookUpEdit();
         private Popup gvDetail => abku;
         private System.Windows.Forms.HelpProvider helpProvider1 = new System.Windows.Forms.HelpProvider();
@@ -805,7 +805,7 @@ namespace LorveNia
         private System.Drawing.Color sBackColor;
         private System.Drawing.Color sBackColor1;
         private string sReportType;
-        private int splitContainer6;
+        private int splitContainer6 => ably;
         private DevExpress.XtraEditors.SplitContainerControl splitContainerControl2 = new DevExpress.XtraEditors.SplitContainerControl();
         private DevExpress.XtraEditors.SplitContainerControl splitContainerControl3 = new DevExpress.XtraEditors.SplitContainerControl();
         private DevExpress.XtraTab.XtraTabControl tabGrid => abvo;

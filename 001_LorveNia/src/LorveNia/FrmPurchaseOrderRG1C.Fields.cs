@@ -6,7 +6,7 @@ namespace LorveNia
         private System.Collections.ArrayList _ItemCollection = new System.Collections.ArrayList();
         private dsInventory _dsDetail = new dsInventory();
         private System.IO.MemoryStream _streamDD = new System.IO.MemoryStream();
-        private int aSizeOfControl;
+        private int aSizeOfControl => adwo;
         private System.Collections.ArrayList aUnit = new System.Collections.ArrayList();
         private System.Collections.ArrayList aUnitSetMany = new System.Collections.ArrayList();
         private System.Windows.Forms.ErrorProvider adsy = new System.Windows.Forms.ErrorProvider();
@@ -483,9 +483,9 @@ namespace LorveNia
         private DevExpress.XtraGrid.Views.Grid.GridView gvwSummary = new DevExpress.XtraGrid.Views.Grid.GridView();
         private GeneralPurpose historyLogger = new GeneralPurpose();
         private int iFormPDSType;
-        private int iNoOfControl;
-        private int intX;
-        private int intY;
+        private int iNoOfControl => adwp;
+        private int intX => adwp;
+        private int intY => adwo;
         private System.Windows.Forms.Label lblTaxPeriod = new System.Windows.Forms.Label();
         private System.Windows.Forms.TextBox lcgLastNumber = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox lcgPO = new System.Windows.Forms.TextBox();

@@ -371,8 +371,8 @@ namespace LorveNia
         private DevExpress.XtraGrid.Columns.GridColumn colTaxDetail6;
         private DevExpress.XtraGrid.Columns.GridColumn colTaxDetail7;
         private System.Windows.Forms.ContextMenuStrip contextMenuPurchase;
-        private int controlPositionList;
-        private int controlSizeList;
+        private int controlPositionList => gnHeight;
+        private int controlSizeList => gnWidth;
         private System.Windows.Forms.DateTimePicker dateDue = new System.Windows.Forms.DateTimePicker();
         private System.Windows.Forms.DateTimePicker dateEdit1 = new System.Windows.Forms.DateTimePicker();
         private System.Windows.Forms.DateTimePicker dateEdit2 = new System.Windows.Forms.DateTimePicker();
@@ -728,8 +728,8 @@ namespace LorveNia
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEdit23 = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
         private DevExpress.XtraGrid.Columns.GridColumn runToolStripMenuItem = new DevExpress.XtraGrid.Columns.GridColumn();
         // saveSucceeded (the word pieces' name of agyg) is joined in FrmPurchaseRTCS.Joins.cs.
-        private int savedHeight;
-        private int savedWidth;
+        private int savedHeight => gnHeight;
+        private int savedWidth => gnWidth;
         private DevExpress.XtraEditors.SplitContainerControl splitContainerDetail;
         private DevExpress.XtraEditors.SplitContainerControl splitContainerInventoryR;
         private string strAppCode;
