@@ -201,10 +201,12 @@ namespace LorveNia
 		private Button accDLCN = new Button(), accFlag = new Button(), accDLG = new Button(), accTax = new Button(), accDLCI = new Button(), accSelect = new Button(), accDLSel = new Button(), accDLCSO = new Button(), wvu = new Button();
 		private Label lblHeader1 = new Label(), lblDocument = new Label(), lblHeader2 = new Label(), lblTitle = new Label(), lblHeader3 = new Label(), label2 = new Label(), label4 = new Label(), label9 = new Label(), label10 = new Label(), label11 = new Label(), label12 = new Label(), label13 = new Label(), label20 = new Label(), label21 = new Label();
 		private GroupBox groupBox3 = new GroupBox();
-		private bool boolToolbar, boolLoad, boolResize, boolPrint, boolLookUp, wno;
+		private bool boolToolbar, boolLoad, boolResize, boolPrint, boolLookUp;
+		private bool wno { get { return this.boolPrint; } }
 		private GridControl gridReport = new GridControl(), gridData1 = new GridControl(), gridData2 = new GridControl();
 		private XtraTabControl tabPivot = new XtraTabControl(), tabGrd = new XtraTabControl();
-		private LorveNiaEnum.RefreshToolbarText updateToolbarStatus, wnj;
+		private LorveNiaEnum.RefreshToolbarText updateToolbarStatus;
+		private LorveNiaEnum.RefreshToolbarText wnj { get { return this.updateToolbarStatus; } }
 		private Color colorform;
 		private DataTable dtDetail = new DataTable();
 		private TextBox wsx = new TextBox(), wsw = new TextBox(), wsv = new TextBox(), wsu = new TextBox();
