@@ -39,7 +39,7 @@ namespace LorveNia
         private System.Windows.Forms.Button btnRefresh;
         private System.Windows.Forms.Button btnVendorQuery;
         private System.Drawing.Color cBackColor;
-        private System.Drawing.Color cDefaultBackColor;
+        private System.Drawing.Color cDefaultBackColor => checkboxColor;
         private GeneralPurpose cGenPur = new GeneralPurpose();
         private System.Windows.Forms.ComboBox cboDocNo = new System.Windows.Forms.ComboBox();
         private System.Windows.Forms.ComboBox cboMode = new System.Windows.Forms.ComboBox();
@@ -208,8 +208,8 @@ namespace LorveNia
         private bool cql;
         private bool cqm;
         private bool cqp;
-        private int cqq;
-        private int cqr;
+        private int cqq => initialHeight;
+        private int cqr => initialWidth;
         private int cqt;
         // The account period of the note's date, whose balance column .5's UpdateAccountBalance
         // updates: the period .3's save reads for the date (miPeriodCheck) and checks before writing.
@@ -288,7 +288,7 @@ namespace LorveNia
         private double dTotalAmount;
         private double dTotalDiscount;
         private double dTotalTax;
-        private LorveNia.LorveNiaEnum.RefreshToolbarText defaultToolbarText;
+        private LorveNia.LorveNiaEnum.RefreshToolbarText defaultToolbarText => sRefreshButtonText;
         private System.Data.DataRowView drvCurrent;
         private System.Data.DataRowView drvHeader;
         private System.Data.DataView dsData = new System.Data.DataView();
@@ -460,7 +460,7 @@ namespace LorveNia
         private bool mbSaveOk;
         private bool mbShowError;
         private bool mbToolbarActive;
-        private System.Drawing.Color mcBackColor;
+        private System.Drawing.Color mcBackColor => cBackColor;
         // .3's names for .5's note total (cqw) and exchange rate (crc). The save refuses a zero total,
         // writes it to the header and the party row, keeps it (mdLastAccPeriod) and passes it to the
         // vendor's balance (Update_Vendor), and keeps the rate non-zero, at the places where
