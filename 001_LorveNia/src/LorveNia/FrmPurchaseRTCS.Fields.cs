@@ -44,8 +44,8 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand agxj = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand agxk = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcDataReader agxo;
-        private System.Drawing.Color agxt;
-        private System.Drawing.Color agxu;
+        private System.Drawing.Color agxt => pcBackColor;
+        private System.Drawing.Color agxu => pcChkColor;
         // The purchase returns and their lines (the designer's dvPurchase, dvPurchaseDetail) and the vendors
         // (dvVendor, the vendor list's rows), under the pieces' names.
         private System.Data.DataView agxv => dvPurchaseDetail;
@@ -81,8 +81,8 @@ namespace LorveNia
         private bool agyo;
         private bool agyp;
         private bool agyq;
-        private int agys;
-        private int agyt;
+        private int agys => gnHeight;
+        private int agyt => gnWidth;
         private int agyu;
         private int agyv;
         private int agyx;
@@ -662,7 +662,7 @@ namespace LorveNia
         private AccPanel panelCS;
         private AccPanel panelMain;
         private AccPanel panelSerial;
-        private bool pbAddNew;
+        private bool pbAddNew { get { return agya; } }
         private bool pbCellChanged;
         private bool pbCreate;
         private bool pbDataChanged;
