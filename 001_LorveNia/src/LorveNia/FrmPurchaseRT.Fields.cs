@@ -93,8 +93,8 @@ namespace LorveNia
         private int aano;
         private int aanp;
         private int aanq;
-        private int aanr;
-        private int aans;
+        private int aanr => _FormHeight;
+        private int aans => _FormWidth;
         private int aant;
         private int aanu;
         private int aanv;
