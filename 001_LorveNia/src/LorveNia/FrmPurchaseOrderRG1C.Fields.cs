@@ -482,7 +482,7 @@ namespace LorveNia
         private DevExpress.XtraGrid.Views.Grid.GridView gvwJob = new DevExpress.XtraGrid.Views.Grid.GridView();
         private DevExpress.XtraGrid.Views.Grid.GridView gvwSummary = new DevExpress.XtraGrid.Views.Grid.GridView();
         private GeneralPurpose historyLogger = new GeneralPurpose();
-        private int iFormPDSType;
+        private int iFormPDSType => adwr;
         private int iNoOfControl => adwp;
         private int intX => adwp;
         private int intY => adwo;

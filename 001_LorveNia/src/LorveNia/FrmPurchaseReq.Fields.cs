@@ -47,7 +47,8 @@ namespace LorveNia
         private bool szh, szi, szj, szk, szm, szn, szo, szp, szq, szr, szs, tgf;
         private int iCurrentPosition, iHeaderPosition, iNewPosition, szt, szu, taa;
         private string edtNumber2Retrieve, FindDocNo, formatKey, tab, tac, tad, tge;
-        private Color approveBackColor, formBackColor, syy;
+        private Color approveBackColor, formBackColor;
+        private Color syy { get => approveBackColor; }
         // The form's colour taken once the Load is done (.2), put back by each toolbar action (.3).
         private Color clrBack { get => formBackColor; set => formBackColor = value; }
         private LorveNiaEnum.RefreshToolbarText toolbarState;
