@@ -98,7 +98,7 @@ namespace LorveNia
         private string vatAccountId = "", vatAccountName = "";
         private string storageLossAccountId = "", storageLossAccountName = "";
         private string receivableAccountId = "", receivableAccountName = "";
-        private int bookPeriod;
+        private int bookPeriod => abmf;
         private double sTaxRate;
 
         // Short names the pieces call for their word-named methods. The short names follow the declaration
