@@ -146,7 +146,7 @@ namespace LorveNia
         private string abnf;
         private string abns;
         private string abnu;
-        private string abnv;
+        private string abnv => dsReport;
         private string abnw;
         private string abnx;
         private string abny;

@@ -510,7 +510,7 @@ namespace LorveNia
         private DevExpress.XtraEditors.SplitContainerControl splitContainerControl2 = new DevExpress.XtraEditors.SplitContainerControl();
         private string strDocNum;
         private string szReportName;
-        private string szTableRep;
+        private string szTableRep => adyi;
         private DevExpress.XtraTab.XtraTabControl tabDetail = new DevExpress.XtraTab.XtraTabControl();
         private System.Windows.Forms.ComboBox tctDetails = new System.Windows.Forms.ComboBox();
         private System.Windows.Forms.TextBox teNote = new System.Windows.Forms.TextBox();
