@@ -105,7 +105,7 @@ namespace LorveNia
         private string agzy;
         private string agzz;
         private string ahaa;
-        private string ahab;
+        private string ahab => strAppCode;
         private System.Windows.Forms.DialogResult ahac;
         private System.Collections.ArrayList ahad = new System.Collections.ArrayList();
         private System.Collections.ArrayList ahae = new System.Collections.ArrayList();
@@ -780,16 +780,16 @@ namespace LorveNia
         private LorveNia.GridCheckMarksSR _agxy;
         private LorveNia.GridCheckMarksSR agxy => _agxy ?? (_agxy = new LorveNia.GridCheckMarksSR(gvSerial, colSerialSelect.FieldName, repoSerialCheck, colSerialSelect, ahdo));
         // The ledger's fall-back accounts (id and name) of the postings of pieces 9 and 10.
-        private string agzo;
-        private string agzp;
-        private string agzq;
-        private string agzr;
-        private string agzs;
-        private string agzt;
-        private string agzu;
-        private string agzv;
-        private string agzw;
-        private string agzx;
+        private string agzo => cnPurchaseRTC;
+        private string agzp => cbExchangeRate;
+        private string agzq => cbZone;
+        private string agzr => cnTerm;
+        private string agzs => FrmMain.GetAccountName(agzo);
+        private string agzt => FrmMain.GetAccountName(agzp);
+        private string agzu => FrmMain.GetAccountName(agzq);
+        private string agzv => FrmMain.GetAccountName(agzr);
+        private string agzw => cnFreight;
+        private string agzx => FrmMain.GetAccountName(agzw);
         /// <summary>The designer's dsCommonData under the name the Designer.cs piece uses.</summary>
         private dsCommon dsCommon => dsCommonData;
         /// <summary>The search list of codes, its code and description columns (LoadLabel captions them),
