@@ -222,12 +222,12 @@ namespace LorveNia
         private double crc;
         private string crf;
         private string crg;
-        private string crh;
+        private string crh => pszAccountEDI;
         private string cri;
         private string crj;
-        private string crk;
-        private string crl;
-        private string crm;
+        private string crk => pszAccountEDIDesc;
+        private string crl => pszAccountBankCharge;
+        private string crm => pszAccountBankDesc;
         private string crn;
         private string cro;
         private string crp;
@@ -475,7 +475,7 @@ namespace LorveNia
         private int miNewPosition;
         private int miPeriodCheck;
         private System.IO.MemoryStream msDataLayout = new System.IO.MemoryStream();
-        private string msDefaultAccount;
+        private string msDefaultAccount => pszAccountEDI;
         private string msDetailKey;
         private System.IO.MemoryStream msDocumentLayout = new System.IO.MemoryStream();
         private string msNewNumber;
