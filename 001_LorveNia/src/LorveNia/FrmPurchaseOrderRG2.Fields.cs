@@ -27,7 +27,14 @@ namespace LorveNia
         private int wcr, wcs, wct, wcu, wcv;
         private double wcw, wcy, wcz, wda, wdb, wdc;
         private string wdd = "", wde, wdf, wdg, wdh, wdi, wdo;
-        private object wdj, wdk, wdl, wdm, wdn, wdp, wdq;
+        private object wdq;
+        // The names of the fall-back accounts that PostJournalLine posts beside them.
+        private object wdj => FrmMain.GetAccountName(wde);
+        private object wdk => FrmMain.GetAccountName(wdf);
+        private object wdl => FrmMain.GetAccountName(wdg);
+        private object wdm => FrmMain.GetAccountName(wdh);
+        private object wdn => FrmMain.GetAccountName(wdi);
+        private object wdp => FrmMain.GetAccountName(wdo);
         private DialogResult wdr;
         private ArrayList wds = new ArrayList(), wdt = new ArrayList(), wdu = new ArrayList(), wdv = new ArrayList(), wdw = new ArrayList(), wdx = new ArrayList();
         private ArrayList wdy = new ArrayList(), wdz = new ArrayList(), wea = new ArrayList(), web = new ArrayList(), wec = new ArrayList(), wed = new ArrayList();
