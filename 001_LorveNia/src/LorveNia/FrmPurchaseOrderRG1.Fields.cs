@@ -526,7 +526,7 @@ namespace LorveNia
         private double exchRate;
         private DevExpress.XtraGrid.Columns.GridColumn gcLocalNetAmount = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraGrid.Columns.GridColumn gcLocalTaxAmount = new DevExpress.XtraGrid.Columns.GridColumn();
-        private int gliFormMode;
+        private int gliFormMode => FrmMain.piFormNo;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn1 = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn10 = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn11 = new DevExpress.XtraGrid.Columns.GridColumn();
