@@ -77,7 +77,8 @@ namespace LorveNia
 		private double tmj, tmk, tml, tmm, tmn, tmo, tmp, tmq, tmr, tms, tmt, tmu;
 		// Positions and sizes: tmg current line, tmf/tmh document positions, tmc/tmb popup size; tme/tmd are the
 		// designed form size the constructor keeps.
-		private int tmb, tmc, tmf, tmg, tmh;
+		private int tmb, tmc, tmf, tmh;
+		private int tmg { get { return this.BindingContext[this.tlc].Position; } }
 		private int tme { get { return intWidthPanel; } }
 		private int tmd { get { return intHeightPanel; } }
 		private string tmi, tmv, tmw = string.Empty, tmx = string.Empty, tmy = string.Empty;

@@ -210,7 +210,7 @@ namespace LorveNia
         private bool cqp;
         private int cqq => initialHeight;
         private int cqr => initialWidth;
-        private int cqt;
+        private int cqt => this.BindingContext[this.cpy].Position;
         // The account period of the note's date, whose balance column .5's UpdateAccountBalance
         // updates: the period .3's save reads for the date (miPeriodCheck) and checks before writing.
         private int cqv { get => miPeriodCheck; set => miPeriodCheck = value; }

@@ -97,7 +97,7 @@ namespace LorveNia
         private int aans => _FormWidth;
         private int aant;
         private int aanu;
-        private int aanv;
+        private int aanv => this.BindingContext[this.aamn].Position;
         private int aany;
         private int aanz;
         private double aaoa;

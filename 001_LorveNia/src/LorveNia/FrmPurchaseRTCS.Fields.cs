@@ -85,7 +85,7 @@ namespace LorveNia
         private int agyt => gnWidth;
         private int agyu;
         private int agyv;
-        private int agyx;
+        private int agyx => this.BindingContext[this.ahdo].Position;
         private int agyy;
         private int agyz;
         private int agza;
@@ -670,7 +670,7 @@ namespace LorveNia
         private bool pbLoad;
         private System.Drawing.Color pcBackColor;
         private System.Drawing.Color pcChkColor;
-        private int piCurrentRow;
+        private int piCurrentRow => this.BindingContext[this.ods].Position;
         private DevExpress.XtraGrid.Columns.GridColumn pivotGridField17 = new DevExpress.XtraGrid.Columns.GridColumn();
         /// <summary>The unit picker: a grid of units (popupContainerControlUnit) in a drop-down (popupUnit).</summary>
         private UnitPopupGrid popupContainerControlUnit = new UnitPopupGrid();
