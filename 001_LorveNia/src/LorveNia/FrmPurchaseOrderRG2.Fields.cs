@@ -24,7 +24,8 @@ namespace LorveNia
         private Popup wce;
         private GeneralPurpose wcf = new GeneralPurpose();
         private bool wcg, wch, wci, wcj, wck, wcl, wcm, wco, wcp, wcq, wjm, wjn;
-        private int wcr, wcs, wct, wcu, wcv;
+        private int wcr, wcs, wct, wcu;
+        private int wcv => fyear;
         private double wcw, wcy, wcz, wda, wdb, wdc;
         private string wdd = "", wde, wdf, wdg, wdh, wdi, wdo;
         private object wdq;
