@@ -16,8 +16,8 @@ namespace LorveNia
         private bool IsQuerySave;
         private dsCommon accDataSet = new dsCommon();
         private dsInventory accInventoryDataSet = new dsInventory();
-        private int alControlLocation;
-        private int alControlSize;
+        private int alControlLocation => initialHeight;
+        private int alControlSize => initialWidth;
         private System.Collections.ArrayList alCurrency = new System.Collections.ArrayList();
         private System.Collections.ArrayList alItem = new System.Collections.ArrayList();
         private System.Collections.ArrayList alLocation = new System.Collections.ArrayList();
@@ -39,7 +39,7 @@ namespace LorveNia
         private System.Windows.Forms.Button btnRefresh;
         private System.Windows.Forms.Button btnVendorQuery;
         private System.Drawing.Color cBackColor;
-        private System.Drawing.Color cDefaultBackColor;
+        private System.Drawing.Color cDefaultBackColor => checkboxColor;
         private GeneralPurpose cGenPur = new GeneralPurpose();
         private System.Windows.Forms.ComboBox cboDocNo = new System.Windows.Forms.ComboBox();
         private System.Windows.Forms.ComboBox cboMode = new System.Windows.Forms.ComboBox();
@@ -208,9 +208,9 @@ namespace LorveNia
         private bool cql;
         private bool cqm;
         private bool cqp;
-        private int cqq;
-        private int cqr;
-        private int cqt;
+        private int cqq => initialHeight;
+        private int cqr => initialWidth;
+        private int cqt => this.BindingContext[this.cpy].Position;
         // The account period of the note's date, whose balance column .5's UpdateAccountBalance
         // updates: the period .3's save reads for the date (miPeriodCheck) and checks before writing.
         private int cqv { get => miPeriodCheck; set => miPeriodCheck = value; }
@@ -222,12 +222,12 @@ namespace LorveNia
         private double crc;
         private string crf;
         private string crg;
-        private string crh;
+        private string crh => pszAccountEDI;
         private string cri;
         private string crj;
-        private string crk;
-        private string crl;
-        private string crm;
+        private string crk => pszAccountEDIDesc;
+        private string crl => pszAccountBankCharge;
+        private string crm => pszAccountBankDesc;
         private string crn;
         private string cro;
         private string crp;
@@ -288,7 +288,7 @@ namespace LorveNia
         private double dTotalAmount;
         private double dTotalDiscount;
         private double dTotalTax;
-        private LorveNia.LorveNiaEnum.RefreshToolbarText defaultToolbarText;
+        private LorveNia.LorveNiaEnum.RefreshToolbarText defaultToolbarText => sRefreshButtonText;
         private System.Data.DataRowView drvCurrent;
         private System.Data.DataRowView drvHeader;
         private System.Data.DataView dsData = new System.Data.DataView();
@@ -353,8 +353,8 @@ namespace LorveNia
         private System.Windows.Forms.GroupBox groupBoxMailingAddress;
         private DevExpress.XtraGrid.Views.Grid.GridView gvDetail = new DevExpress.XtraGrid.Views.Grid.GridView();
         private System.Windows.Forms.HelpProvider helpProvider1;
-        private int iFormHeight;
-        private int iFormWidth;
+        private int iFormHeight => initialHeight;
+        private int iFormWidth => initialWidth;
         private int iNewRowIndex;
         private DevExpress.XtraTab.XtraTabControl invoiceItemTab;
         private bool isSaveLastNumberCalled;
@@ -460,7 +460,7 @@ namespace LorveNia
         private bool mbSaveOk;
         private bool mbShowError;
         private bool mbToolbarActive;
-        private System.Drawing.Color mcBackColor;
+        private System.Drawing.Color mcBackColor => cBackColor;
         // .3's names for .5's note total (cqw) and exchange rate (crc). The save refuses a zero total,
         // writes it to the header and the party row, keeps it (mdLastAccPeriod) and passes it to the
         // vendor's balance (Update_Vendor), and keeps the rate non-zero, at the places where
@@ -475,7 +475,7 @@ namespace LorveNia
         private int miNewPosition;
         private int miPeriodCheck;
         private System.IO.MemoryStream msDataLayout = new System.IO.MemoryStream();
-        private string msDefaultAccount;
+        private string msDefaultAccount => pszAccountEDI;
         private string msDetailKey;
         private System.IO.MemoryStream msDocumentLayout = new System.IO.MemoryStream();
         private string msNewNumber;

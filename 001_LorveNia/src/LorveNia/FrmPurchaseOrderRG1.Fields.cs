@@ -76,9 +76,9 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand abki = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abkj = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcDataReader abkk;
-        private LorveNia.LorveNiaEnum.RefreshToolbarText abkm;
-        private System.Drawing.Color abkn;
-        private System.Drawing.Color abko;
+        private LorveNia.LorveNiaEnum.RefreshToolbarText abkm => eRefreshToolbarText;
+        private System.Drawing.Color abkn => sBackColor;
+        private System.Drawing.Color abko => sBackColor1;
         private System.Data.DataView abkp = new System.Data.DataView();
         private System.Data.DataRowView abkq;
         private LorveNia.Popup abks;
@@ -114,7 +114,7 @@ namespace LorveNia
         private int ably;
         private int ablz;
         private int abma;
-        private int abmb;
+        private int abmb => piFormNo;
         private int abmc;
         private int abmd;
         private int abme;
@@ -146,7 +146,7 @@ namespace LorveNia
         private string abnf;
         private string abns;
         private string abnu;
-        private string abnv;
+        private string abnv => dsReport;
         private string abnw;
         private string abnx;
         private string abny;
@@ -522,11 +522,11 @@ namespace LorveNia
         private System.Data.DataView dvOrderSearch = new System.Data.DataView();
         private System.Data.DataView dvSales = new System.Data.DataView();
         private LorveNia.LorveNiaEnum.RefreshToolbarText eRefreshToolbarText;
-        private System.Data.DataRowView editGLFrom;
+        private System.Data.DataRowView editGLFrom => abkq;
         private double exchRate;
         private DevExpress.XtraGrid.Columns.GridColumn gcLocalNetAmount = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraGrid.Columns.GridColumn gcLocalTaxAmount = new DevExpress.XtraGrid.Columns.GridColumn();
-        private int gliFormMode;
+        private int gliFormMode => FrmMain.piFormNo;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn1 = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn10 = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn11 = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -595,7 +595,7 @@ namespace LorveNia
         private DevExpress.XtraGrid.Views.Grid.GridView gridView9 = new DevExpress.XtraGrid.Views.Grid.GridView();
         private System.Windows.Forms.TextBox groupBox2 = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox groupBox4 = new System.Windows.Forms.TextBox();
-        private int groupPlank;
+        private int groupPlank => ablz;
         private LorveNia.RepositoryItemCustomGridLookUpEdit gvCustomField = new LorveNia.RepositoryItemCustomGridLookUpEdit();
         private Popup gvDetail => abku;
         private System.Windows.Forms.HelpProvider helpProvider1 = new System.Windows.Forms.HelpProvider();
@@ -805,7 +805,7 @@ namespace LorveNia
         private System.Drawing.Color sBackColor;
         private System.Drawing.Color sBackColor1;
         private string sReportType;
-        private int splitContainer6;
+        private int splitContainer6 => ably;
         private DevExpress.XtraEditors.SplitContainerControl splitContainerControl2 = new DevExpress.XtraEditors.SplitContainerControl();
         private DevExpress.XtraEditors.SplitContainerControl splitContainerControl3 = new DevExpress.XtraEditors.SplitContainerControl();
         private DevExpress.XtraTab.XtraTabControl tabGrid => abvo;

@@ -6,7 +6,7 @@ namespace LorveNia
         private System.Collections.ArrayList _ItemCollection = new System.Collections.ArrayList();
         private dsInventory _dsDetail = new dsInventory();
         private System.IO.MemoryStream _streamDD = new System.IO.MemoryStream();
-        private int aSizeOfControl;
+        private int aSizeOfControl => adwo;
         private System.Collections.ArrayList aUnit = new System.Collections.ArrayList();
         private System.Collections.ArrayList aUnitSetMany = new System.Collections.ArrayList();
         private System.Windows.Forms.ErrorProvider adsy = new System.Windows.Forms.ErrorProvider();
@@ -482,10 +482,10 @@ namespace LorveNia
         private DevExpress.XtraGrid.Views.Grid.GridView gvwJob = new DevExpress.XtraGrid.Views.Grid.GridView();
         private DevExpress.XtraGrid.Views.Grid.GridView gvwSummary = new DevExpress.XtraGrid.Views.Grid.GridView();
         private GeneralPurpose historyLogger = new GeneralPurpose();
-        private int iFormPDSType;
-        private int iNoOfControl;
-        private int intX;
-        private int intY;
+        private int iFormPDSType => adwr;
+        private int iNoOfControl => adwp;
+        private int intX => adwp;
+        private int intY => adwo;
         private System.Windows.Forms.Label lblTaxPeriod = new System.Windows.Forms.Label();
         private System.Windows.Forms.TextBox lcgLastNumber = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox lcgPO = new System.Windows.Forms.TextBox();
@@ -510,7 +510,7 @@ namespace LorveNia
         private DevExpress.XtraEditors.SplitContainerControl splitContainerControl2 = new DevExpress.XtraEditors.SplitContainerControl();
         private string strDocNum;
         private string szReportName;
-        private string szTableRep;
+        private string szTableRep => adyi;
         private DevExpress.XtraTab.XtraTabControl tabDetail = new DevExpress.XtraTab.XtraTabControl();
         private System.Windows.Forms.ComboBox tctDetails = new System.Windows.Forms.ComboBox();
         private System.Windows.Forms.TextBox teNote = new System.Windows.Forms.TextBox();

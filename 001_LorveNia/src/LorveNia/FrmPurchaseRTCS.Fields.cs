@@ -44,8 +44,8 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand agxj = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand agxk = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcDataReader agxo;
-        private System.Drawing.Color agxt;
-        private System.Drawing.Color agxu;
+        private System.Drawing.Color agxt => pcBackColor;
+        private System.Drawing.Color agxu => pcChkColor;
         // The purchase returns and their lines (the designer's dvPurchase, dvPurchaseDetail) and the vendors
         // (dvVendor, the vendor list's rows), under the pieces' names.
         private System.Data.DataView agxv => dvPurchaseDetail;
@@ -81,11 +81,11 @@ namespace LorveNia
         private bool agyo;
         private bool agyp;
         private bool agyq;
-        private int agys;
-        private int agyt;
+        private int agys => gnHeight;
+        private int agyt => gnWidth;
         private int agyu;
         private int agyv;
-        private int agyx;
+        private int agyx => this.BindingContext[this.ahdo].Position;
         private int agyy;
         private int agyz;
         private int agza;
@@ -105,7 +105,7 @@ namespace LorveNia
         private string agzy;
         private string agzz;
         private string ahaa;
-        private string ahab;
+        private string ahab => strAppCode;
         private System.Windows.Forms.DialogResult ahac;
         private System.Collections.ArrayList ahad = new System.Collections.ArrayList();
         private System.Collections.ArrayList ahae = new System.Collections.ArrayList();
@@ -371,8 +371,8 @@ namespace LorveNia
         private DevExpress.XtraGrid.Columns.GridColumn colTaxDetail6;
         private DevExpress.XtraGrid.Columns.GridColumn colTaxDetail7;
         private System.Windows.Forms.ContextMenuStrip contextMenuPurchase;
-        private int controlPositionList;
-        private int controlSizeList;
+        private int controlPositionList => gnHeight;
+        private int controlSizeList => gnWidth;
         private System.Windows.Forms.DateTimePicker dateDue = new System.Windows.Forms.DateTimePicker();
         private System.Windows.Forms.DateTimePicker dateEdit1 = new System.Windows.Forms.DateTimePicker();
         private System.Windows.Forms.DateTimePicker dateEdit2 = new System.Windows.Forms.DateTimePicker();
@@ -662,7 +662,7 @@ namespace LorveNia
         private AccPanel panelCS;
         private AccPanel panelMain;
         private AccPanel panelSerial;
-        private bool pbAddNew;
+        private bool pbAddNew { get { return agya; } }
         private bool pbCellChanged;
         private bool pbCreate;
         private bool pbDataChanged;
@@ -670,7 +670,7 @@ namespace LorveNia
         private bool pbLoad;
         private System.Drawing.Color pcBackColor;
         private System.Drawing.Color pcChkColor;
-        private int piCurrentRow;
+        private int piCurrentRow => this.BindingContext[this.ods].Position;
         private DevExpress.XtraGrid.Columns.GridColumn pivotGridField17 = new DevExpress.XtraGrid.Columns.GridColumn();
         /// <summary>The unit picker: a grid of units (popupContainerControlUnit) in a drop-down (popupUnit).</summary>
         private UnitPopupGrid popupContainerControlUnit = new UnitPopupGrid();
@@ -728,8 +728,8 @@ namespace LorveNia
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEdit23 = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
         private DevExpress.XtraGrid.Columns.GridColumn runToolStripMenuItem = new DevExpress.XtraGrid.Columns.GridColumn();
         // saveSucceeded (the word pieces' name of agyg) is joined in FrmPurchaseRTCS.Joins.cs.
-        private int savedHeight;
-        private int savedWidth;
+        private int savedHeight => gnHeight;
+        private int savedWidth => gnWidth;
         private DevExpress.XtraEditors.SplitContainerControl splitContainerDetail;
         private DevExpress.XtraEditors.SplitContainerControl splitContainerInventoryR;
         private string strAppCode;
@@ -780,16 +780,16 @@ namespace LorveNia
         private LorveNia.GridCheckMarksSR _agxy;
         private LorveNia.GridCheckMarksSR agxy => _agxy ?? (_agxy = new LorveNia.GridCheckMarksSR(gvSerial, colSerialSelect.FieldName, repoSerialCheck, colSerialSelect, ahdo));
         // The ledger's fall-back accounts (id and name) of the postings of pieces 9 and 10.
-        private string agzo;
-        private string agzp;
-        private string agzq;
-        private string agzr;
-        private string agzs;
-        private string agzt;
-        private string agzu;
-        private string agzv;
-        private string agzw;
-        private string agzx;
+        private string agzo => cnPurchaseRTC;
+        private string agzp => cbExchangeRate;
+        private string agzq => cbZone;
+        private string agzr => cnTerm;
+        private string agzs => FrmMain.GetAccountName(agzo);
+        private string agzt => FrmMain.GetAccountName(agzp);
+        private string agzu => FrmMain.GetAccountName(agzq);
+        private string agzv => FrmMain.GetAccountName(agzr);
+        private string agzw => cnFreight;
+        private string agzx => FrmMain.GetAccountName(agzw);
         /// <summary>The designer's dsCommonData under the name the Designer.cs piece uses.</summary>
         private dsCommon dsCommon => dsCommonData;
         /// <summary>The search list of codes, its code and description columns (LoadLabel captions them),
