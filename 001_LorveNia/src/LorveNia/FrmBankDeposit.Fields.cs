@@ -627,7 +627,8 @@ namespace LorveNia
 		private ComboBox cboBank = new ComboBox();
 		private ComboBox cboFilter1 = new ComboBox();
 		private ComboBox cboFilter2 = new ComboBox();
-		private LorveNiaEnum.RefreshToolbarText toolbarState;
+		// The browse state the Load sets (alyx, FrmBankDeposit.cs) that a save, restore or delete returns to.
+		private LorveNiaEnum.RefreshToolbarText toolbarState { get => alyx; set => alyx = value; }
 		private DevExpress.XtraGrid.GridControl gridListing = new DevExpress.XtraGrid.GridControl();
 		private DevExpress.XtraGrid.GridControl gridHistory = new DevExpress.XtraGrid.GridControl();
 		private ErrorProvider alvo = new ErrorProvider();

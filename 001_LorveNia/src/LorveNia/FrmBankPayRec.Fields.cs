@@ -544,7 +544,8 @@ namespace LorveNia
 		private TextBox txtPayee = new TextBox();
 		private TextBox txtMemo = new TextBox();
 		private string msRepType;
-		private LorveNiaEnum.RefreshToolbarText msRefreshToolbarText;
+		// The browse state the Load sets (asup, .2) that showing the lines returns to.
+		private LorveNiaEnum.RefreshToolbarText msRefreshToolbarText { get => asup; set => asup = value; }
 		private ArrayList asvn = new ArrayList();
 		private string pszColumn1;
 		private string pszColumn2;

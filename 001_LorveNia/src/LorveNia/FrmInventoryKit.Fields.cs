@@ -106,7 +106,8 @@ namespace LorveNia
 		private System.Data.Odbc.OdbcCommand djt = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand djv = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcDataReader djw;
-		private LorveNiaEnum.RefreshToolbarText djy;
+		// The browse state the Load sets (RefreshToolbar, .3) that a save or cancel returns to.
+		private LorveNiaEnum.RefreshToolbarText djy { get => RefreshToolbar; set => RefreshToolbar = value; }
 		private dsCommon dka;
 		private System.Data.DataRowView dkb;
 		private GeneralPurpose dke = new GeneralPurpose();
