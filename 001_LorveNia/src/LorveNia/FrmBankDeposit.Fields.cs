@@ -224,7 +224,8 @@ namespace LorveNia
 		private string alxj;
 		private bool alyq;
 		private OdbcCommand cmdInsertCashCheque = new OdbcCommand();
-		private bool alyc;
+		// The edit and add flags (StartEditing and AddNewRecord, .4), as FrmBankDepositRT's upt and upu.
+		private bool alyc { get => bIsEditing; set => bIsEditing = value; }
 		private DateTimePicker amaf = new DateTimePicker();
 		private ArrayList alzd = new ArrayList();
 		private DataView dtOutstanding = new DataView();
@@ -565,7 +566,7 @@ namespace LorveNia
 		private string szLastReport;
 		private DataView dvReportList = new DataView();
 		private DataView dvReports = new DataView();
-		private bool blSaveOk;
+		private bool blSaveOk { get => bTransactionOk; set => bTransactionOk = value; }
 		private OdbcCommand cmdUsedNumbers = new OdbcCommand();
 		private Label label2 = new Label();
 		private Label rbcredit = new Label();
@@ -574,10 +575,12 @@ namespace LorveNia
 		private GeneralPurpose generalPurpose = new GeneralPurpose();
 		private GeneralPurpose O_ = new GeneralPurpose();
 		private DepositPopup alwz = new DepositPopup();
-		private bool alyd;
+		private bool alyd { get => bIsNewRecord; set => bIsNewRecord = value; }
 		private bool blNewMode;
 		private bool blLoading;
-		private bool alyg;
+		// The save's success flag, as FrmBankDepositRT's upy: SaveRecord (.4) sets it, the writes of .5 check
+		// it and ErrorMessage (frmBankDeposit.7) clears it.
+		private bool alyg { get => bTransactionOk; set => bTransactionOk = value; }
 		private bool isCellEditedInNewEvent;
 		private bool isCellEditedInOldEvent;
 		private bool bIsVoucherMode;
