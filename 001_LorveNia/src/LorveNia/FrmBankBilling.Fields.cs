@@ -108,7 +108,10 @@ namespace LorveNia
 		private GridColumn gridColumn3 = new GridColumn();
 		private GridColumn gridColumn4 = new GridColumn();
 		private GridColumn gridColumn5 = new GridColumn();
-		private bool blDetailChanged;
+		// CheckUnsavedChanges (.2) asks for the add and edit flags (AddRecord's uzk, EditRecord's uzj) under
+		// the gate of the change flag uzv, which no other piece reads, as FrmBankDepositRT's SaveData asks
+		// upu | upt under uqh.
+		private bool blDetailChanged { get => uzj; set => uzj = value; }
 		private ArrayList nQty2 = new ArrayList();
 		private ArrayList nTax = new ArrayList();
 		private OdbcCommand uyr = new OdbcCommand();
@@ -211,15 +214,16 @@ namespace LorveNia
 		private GridColumn ves = new GridColumn();
 		private bool uzp;
 		private OdbcCommand cmdMisc = new OdbcCommand();
-		private bool blEditMode;
-		private bool blDataChanged;
+		private bool blEditMode { get => uzv; set => uzv = value; }
+		private bool blDataChanged { get => uzk; set => uzk = value; }
 		private BindingSource bsHeader = new BindingSource();
 		private ArrayList nPlace = new ArrayList();
 		private ArrayList nQty = new ArrayList();
 		private ArrayList nQty1 = new ArrayList();
 		private DataView vcf = new DataView();
-		private Color vah;
-		private Color vai;
+		// The colours the Load saves (oldColor, oldColor1: the form's and a button's) that are put back.
+		private Color vah { get => oldColor; set => oldColor = value; }
+		private Color vai { get => oldColor1; set => oldColor1 = value; }
 		private bool vfg;
 			private LorveNiaEnum.RefreshToolbarText vag = LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveEditRestoreWithPrint;
 		/// <summary>The account lookup whose list columns LoadLabel captions.</summary>

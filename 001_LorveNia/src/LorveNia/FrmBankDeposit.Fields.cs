@@ -655,7 +655,8 @@ namespace LorveNia
 		private OdbcCommand cmdInsertDetail = new OdbcCommand();
 		private OdbcCommand cmdUpdateDeposit = new OdbcCommand();
 		private OdbcCommand cmdInsertCreditNote = new OdbcCommand();
-		private Color formBackColor;
+		// The back colour the Load saves (alyy, FrmBankDeposit.cs) that a toolbar action puts back, as FrmBankDepositRT's uqp.
+		private Color formBackColor { get => alyy; set => alyy = value; }
 		private ArrayList alzk = new ArrayList();
 		private dsCommon dsCommon = new dsCommon();
 	
