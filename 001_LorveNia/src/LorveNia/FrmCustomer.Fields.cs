@@ -117,7 +117,10 @@ namespace LorveNia
 		private TextBox tVendor_TaxNumberTxt = new TextBox(), tVendor_TelNumber2Txt = new TextBox(), tVendor_TelNumberTxt = new TextBox();
 		private ToolTip aomw = new ToolTip();
 		private bool aomy, aomz, aona, aonb, aonc, aond, aone, aonf, aong, aonh, aoni, aonj;
-		private bool aonk, aonl, aonm, aonn, aono, aonp, aonq, aoyu, aoyv, is_Adding, is_Changed, is_Editing;
+		private bool aonk, aonl, aonm, aonn, aono, aonp, aonq, aoyu, aoyv, is_Changed;
+		// The add and edit flags that Add and StartEdit (.3) set (aomz, aomy), read by .5's combo and text handlers.
+		private bool is_Adding { get => aomz; set => aomz = value; }
+		private bool is_Editing { get => aomy; set => aomy = value; }
 		private bool is_Loaded, is_SizeEnabled, mouseDown;
 		private dsCommon aopn = new dsCommon();
 		private int alControlsSize, aonr, aons, aont, aonu, fFontSize;
