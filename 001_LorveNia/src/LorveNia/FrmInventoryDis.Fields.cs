@@ -248,8 +248,10 @@ namespace LorveNia
 		private LorveNiaEnum.RefreshToolbarText xsp;
 		private System.Data.DataRowView xss;
 		private GeneralPurpose xst = new GeneralPurpose();
-		private bool xsv;
-		private bool xsw;
+		// The two mode flags of .5 (edit and add, as FrmBankDepositRT's upt, upu): those .4 sets when a record is
+		// edited or added.
+		private bool xsv { get => isEditing; set => isEditing = value; }
+		private bool xsw { get => isAdding; set => isAdding = value; }
 		private bool xsz;
 		private bool xta;
 		private bool xtb;
