@@ -477,7 +477,8 @@ namespace LorveNia
 		private ErrorProvider errorProvider1 = new ErrorProvider();
 		private DataView dtCheck = new DataView();
 		private bool mbAddOrEdit;
-		private LorveNiaEnum.RefreshToolbarText iRecordActions;
+		// The browse state the Load sets (asup, .2) that FrmBankPayRec_Event's restore returns to.
+		private LorveNiaEnum.RefreshToolbarText iRecordActions { get => asup; set => asup = value; }
 		// The toolbar piece's names for the voucher kind (asrs) and the payment mode (astq) that the
 		// load sets (.2's mode switch) and the save compares with the same values, as
 		// FrmBankPayRecRT's save compares its awiq and awjt, set by its load's switch.
@@ -558,7 +559,8 @@ namespace LorveNia
 		private ArrayList sReportType = new ArrayList();
 		private bool mbViewed;
 		private Color backFormColor;
-		private int inttype;
+		// The form's kind (asui: 1 receipts, 2 payments), which picks the number series as .12 does.
+		private int inttype { get => asui; set => asui = value; }
 		private LookUpEdit txtLastNo = new LookUpEdit();
 		private string msAllocationKey;
 		private ComboBox cboCash = new ComboBox();
