@@ -591,12 +591,13 @@ namespace LorveNia
 		private bool alyo;
 		private bool alys;
 		private bool blFormReady;
-		private bool isPurchase;
+		// The mode the Load picks (FrmBankDeposit.cs): alxf 1 is the purchase (payable) deposit, which sets alyr.
+		private bool isPurchase { get => alyr; set => alyr = value; }
 		private dsInventory inventory = new dsInventory();
 		private dsInventory ambp = new dsInventory();
 		private dsBank bank = new dsBank();
 		private int alxf;
-		private int refPrefix;
+		private int refPrefix { get => alxf; set => alxf = value; }
 		private int nNumberingType;
 		private DataView dvReceiptFilter = new DataView();
 		private DataView dvTransactionType = new DataView();
