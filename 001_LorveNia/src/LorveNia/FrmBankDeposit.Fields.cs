@@ -581,8 +581,9 @@ namespace LorveNia
 		// The save's success flag, as FrmBankDepositRT's upy: SaveRecord (.4) sets it, the writes of .5 check
 		// it and ErrorMessage (frmBankDeposit.7) clears it.
 		private bool alyg { get => bTransactionOk; set => bTransactionOk = value; }
-		private bool isCellEditedInNewEvent;
-		private bool isCellEditedInOldEvent;
+		// The add and edit flags again, as FrmBankDepositRT's tab handler asks upu || upt where .3's asks these.
+		private bool isCellEditedInNewEvent { get => bIsNewRecord; set => bIsNewRecord = value; }
+		private bool isCellEditedInOldEvent { get => bIsEditing; set => bIsEditing = value; }
 		private bool bIsVoucherMode;
 		private bool blListMode;
 		private bool blBusy;
