@@ -590,7 +590,8 @@ namespace LorveNia
 		private bool isFormLoaded;
 		private bool bIsReadOnly;
 		private bool alyo;
-		private bool alys;
+		// Print or preview: the toolbar's Print sets bDirectPrint, its Preview clears it, before PrintReportCmd (.6).
+		private bool alys { get => bDirectPrint; set => bDirectPrint = value; }
 		private bool blFormReady;
 		// The mode the Load picks (FrmBankDeposit.cs): alxf 1 is the purchase (payable) deposit, which sets alyr.
 		private bool isPurchase { get => alyr; set => alyr = value; }
