@@ -288,7 +288,9 @@ namespace LorveNia
         private bool bDetailChanged { get => xew; set => xew = value; }
         private bool bGridEdited { get => xex; set => xex = value; }
         private bool gotChange { get => xex; set => xex = value; }
-        private bool xeq, xer, xey, xez, xfa, xfb, xmr;
+        private bool xeq, xer, xey, xfa, xfb, xmr;
+        // Print or preview (PrintReport, .6): the flag the toolbar's Print and Preview set (.5), as FrmBankDeposit's.
+        private bool xez { get => bDirectPrint; set => bDirectPrint = value; }
         private int xfc, xfd;
         // xfj: the panel shown (0 the document, 2 serials, 3 materials, 4 the item's serial quantities), which
         // the toolbar's Delete acts on.
