@@ -43,7 +43,8 @@ namespace LorveNia
 		private bool bAddMode;
 		private bool bComponentITransaction;
 		private bool bEditMode;
-		private bool bImmediatePrint;
+		// Print or preview (btnPreview_Click, .6): the flag the toolbar's Print and Preview set (PrintAll, .3).
+		private bool bImmediatePrint { get => PrintAll; set => PrintAll = value; }
 		private bool bMaximizedLayout;
 		private bool bPosting;
 		private bool bReclassChanged;
