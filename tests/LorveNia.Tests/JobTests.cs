@@ -368,65 +368,6 @@ namespace LorveNia.Tests
             Assert.Equal(new DateTime(2032, 1, 1), finish);
         }
 
-        [Fact]
-        public void ProbeU5()
-        {
-            var log = new System.Text.StringBuilder();
-            foreach (string spec in (Environment.GetEnvironmentVariable("PROBE") ?? "").Split(';'))
-            {
-                if (spec.Length == 0) continue;
-                string[] parts = spec.Split(':');
-                try
-                {
-                RunSta(() =>
-                {
-                    Connect();
-                    FrmMain main = ShowMain();
-                    try
-                    {
-                        ((BarItem)Field(main, parts[0])).PerformClick();
-                        Application.DoEvents();
-                        log.AppendLine("== " + parts[0] + " opened: " + string.Join(",", main.MdiChildren.Select(f => f.GetType().Name)) + " errors " + errors.Count + " dialogs: " + string.Join(" / ", dialogs));
-                        foreach (var ex in errors) log.AppendLine("  ERR " + ex.ToString().Split('\n').Take(8).Aggregate((a, b) => a + "\n" + b));
-                        errors.Clear(); dialogs.Clear();
-                        Form screen = main.MdiChildren.FirstOrDefault();
-                        for (int k = 1; k < parts.Length && screen != null; k++)
-                        {
-                            string m = parts[k];
-                            try
-                            {
-                                if (m.StartsWith("?"))
-                                {
-                                    var fi = screen.GetType().GetField(m.Substring(1), BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-                                    object v = fi != null ? fi.GetValue(screen) : screen.GetType().GetProperty(m.Substring(1), BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(screen);
-                                    log.AppendLine("  " + m + " = " + v);
-                                }
-                                else
-                                {
-                                    var mi = screen.GetType().GetMethod(m, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-                                    object[] args = mi.GetParameters().Length == 2 ? new object[] { screen, EventArgs.Empty } : null;
-                                    mi.Invoke(screen, args);
-                                    Application.DoEvents();
-                                    log.AppendLine("  called " + m + " errors " + errors.Count + " dialogs: " + string.Join(" / ", dialogs));
-                                }
-                            }
-                            catch (Exception ex) { log.AppendLine("  " + m + " threw " + (ex.InnerException ?? ex).ToString().Split('\n').Take(6).Aggregate((a, b) => a + "\n" + b)); }
-                            foreach (var ex in errors) log.AppendLine("  ERR " + ex.ToString().Split('\n').Take(8).Aggregate((a, b) => a + "\n" + b));
-                            errors.Clear(); dialogs.Clear();
-                        }
-                    }
-                    finally
-                    {
-                        errors.Clear();
-                        CloseAll(main);
-                    }
-                });
-                }
-                catch (Exception ex) { log.AppendLine("  job " + ex); }
-            }
-            File.WriteAllText("/tmp/u5/probe.txt", log.ToString());
-        }
-
         /// <summary>
         /// The connection as jbz sets it: the values of HKCU\Software\Agape\&lt;pszApplication&gt;\Connection\&lt;pszDatabase&gt;,
         /// the shared ODBC connection string of ConnectionStringStd, and the settings file (coConfig).
