@@ -369,6 +369,40 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
+        /// Bank deposit (bbiBankDeposit): a new deposit taken back with the toolbar's Restore (isf) asks the main window for
+        /// the toolbar state that the screen's Load set, not for one with every button disabled.
+        /// </summary>
+        [Fact]
+        public void BankDepositRestoreGivesBackTheToolbar()
+        {
+            LorveNiaEnum.RefreshToolbarText loaded = LorveNiaEnum.RefreshToolbarText.DisableAll, adding = loaded, restored = loaded;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "bbiBankDeposit")).PerformClick();
+                    Application.DoEvents();
+                    loaded = FrmMain.pTbrRefresh;
+                    ((BarItem)Field(main, "ise")).PerformClick();
+                    Application.DoEvents();
+                    adding = FrmMain.pTbrRefresh;
+                    ((BarItem)Field(main, "isf")).PerformClick();
+                    Application.DoEvents();
+                    restored = FrmMain.pTbrRefresh;
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.Equal(LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveEditRestoreWithPrintAttach, loaded);
+            Assert.Equal(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore, adding);
+            Assert.Equal(loaded, restored);
+        }
+
+        /// <summary>
         /// The connection as jbz sets it: the values of HKCU\Software\Agape\&lt;pszApplication&gt;\Connection\&lt;pszDatabase&gt;,
         /// the shared ODBC connection string of ConnectionStringStd, and the settings file (coConfig).
         /// </summary>
