@@ -245,7 +245,8 @@ namespace LorveNia
 		private System.Data.Odbc.OdbcCommand xsf = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand xsi = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcDataReader xsn;
-		private LorveNiaEnum.RefreshToolbarText xsp;
+		// The browse state the Load sets (toolbarState, .3 and Methods) that the entry tab returns to.
+		private LorveNiaEnum.RefreshToolbarText xsp { get => toolbarState; set => toolbarState = value; }
 		private System.Data.DataRowView xss;
 		private GeneralPurpose xst = new GeneralPurpose();
 		// The two mode flags of .5 (edit and add, as FrmBankDepositRT's upt, upu): those .4 sets when a record is
