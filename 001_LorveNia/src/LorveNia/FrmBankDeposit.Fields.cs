@@ -224,7 +224,8 @@ namespace LorveNia
 		private string alxj;
 		private bool alyq;
 		private OdbcCommand cmdInsertCashCheque = new OdbcCommand();
-		private bool alyc;
+		// The edit and add flags (StartEditing and AddNewRecord, .4), as FrmBankDepositRT's upt and upu.
+		private bool alyc { get => bIsEditing; set => bIsEditing = value; }
 		private DateTimePicker amaf = new DateTimePicker();
 		private ArrayList alzd = new ArrayList();
 		private DataView dtOutstanding = new DataView();
@@ -565,7 +566,7 @@ namespace LorveNia
 		private string szLastReport;
 		private DataView dvReportList = new DataView();
 		private DataView dvReports = new DataView();
-		private bool blSaveOk;
+		private bool blSaveOk { get => bTransactionOk; set => bTransactionOk = value; }
 		private OdbcCommand cmdUsedNumbers = new OdbcCommand();
 		private Label label2 = new Label();
 		private Label rbcredit = new Label();
@@ -574,26 +575,31 @@ namespace LorveNia
 		private GeneralPurpose generalPurpose = new GeneralPurpose();
 		private GeneralPurpose O_ = new GeneralPurpose();
 		private DepositPopup alwz = new DepositPopup();
-		private bool alyd;
+		private bool alyd { get => bIsNewRecord; set => bIsNewRecord = value; }
 		private bool blNewMode;
 		private bool blLoading;
-		private bool alyg;
-		private bool isCellEditedInNewEvent;
-		private bool isCellEditedInOldEvent;
+		// The save's success flag, as FrmBankDepositRT's upy: SaveRecord (.4) sets it, the writes of .5 check
+		// it and ErrorMessage (frmBankDeposit.7) clears it.
+		private bool alyg { get => bTransactionOk; set => bTransactionOk = value; }
+		// The add and edit flags again, as FrmBankDepositRT's tab handler asks upu || upt where .3's asks these.
+		private bool isCellEditedInNewEvent { get => bIsNewRecord; set => bIsNewRecord = value; }
+		private bool isCellEditedInOldEvent { get => bIsEditing; set => bIsEditing = value; }
 		private bool bIsVoucherMode;
 		private bool blListMode;
 		private bool blBusy;
 		private bool isFormLoaded;
 		private bool bIsReadOnly;
 		private bool alyo;
-		private bool alys;
+		// Print or preview: the toolbar's Print sets bDirectPrint, its Preview clears it, before PrintReportCmd (.6).
+		private bool alys { get => bDirectPrint; set => bDirectPrint = value; }
 		private bool blFormReady;
-		private bool isPurchase;
+		// The mode the Load picks (FrmBankDeposit.cs): alxf 1 is the purchase (payable) deposit, which sets alyr.
+		private bool isPurchase { get => alyr; set => alyr = value; }
 		private dsInventory inventory = new dsInventory();
 		private dsInventory ambp = new dsInventory();
 		private dsBank bank = new dsBank();
 		private int alxf;
-		private int refPrefix;
+		private int refPrefix { get => alxf; set => alxf = value; }
 		private int nNumberingType;
 		private DataView dvReceiptFilter = new DataView();
 		private DataView dvTransactionType = new DataView();
@@ -627,7 +633,8 @@ namespace LorveNia
 		private ComboBox cboBank = new ComboBox();
 		private ComboBox cboFilter1 = new ComboBox();
 		private ComboBox cboFilter2 = new ComboBox();
-		private LorveNiaEnum.RefreshToolbarText toolbarState;
+		// The browse state the Load sets (alyx, FrmBankDeposit.cs) that a save, restore or delete returns to.
+		private LorveNiaEnum.RefreshToolbarText toolbarState { get => alyx; set => alyx = value; }
 		private DevExpress.XtraGrid.GridControl gridListing = new DevExpress.XtraGrid.GridControl();
 		private DevExpress.XtraGrid.GridControl gridHistory = new DevExpress.XtraGrid.GridControl();
 		private ErrorProvider alvo = new ErrorProvider();
@@ -651,7 +658,8 @@ namespace LorveNia
 		private OdbcCommand cmdInsertDetail = new OdbcCommand();
 		private OdbcCommand cmdUpdateDeposit = new OdbcCommand();
 		private OdbcCommand cmdInsertCreditNote = new OdbcCommand();
-		private Color formBackColor;
+		// The back colour the Load saves (alyy, FrmBankDeposit.cs) that a toolbar action puts back, as FrmBankDepositRT's uqp.
+		private Color formBackColor { get => alyy; set => alyy = value; }
 		private ArrayList alzk = new ArrayList();
 		private dsCommon dsCommon = new dsCommon();
 	

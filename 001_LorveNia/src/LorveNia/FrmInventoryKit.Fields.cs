@@ -43,7 +43,8 @@ namespace LorveNia
 		private bool bAddMode;
 		private bool bComponentITransaction;
 		private bool bEditMode;
-		private bool bImmediatePrint;
+		// Print or preview (btnPreview_Click, .6): the flag the toolbar's Print and Preview set (PrintAll, .3).
+		private bool bImmediatePrint { get => PrintAll; set => PrintAll = value; }
 		private bool bMaximizedLayout;
 		private bool bPosting;
 		private bool bReclassChanged;
@@ -106,7 +107,8 @@ namespace LorveNia
 		private System.Data.Odbc.OdbcCommand djt = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand djv = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcDataReader djw;
-		private LorveNiaEnum.RefreshToolbarText djy;
+		// The browse state the Load sets (RefreshToolbar, .3) that a save or cancel returns to.
+		private LorveNiaEnum.RefreshToolbarText djy { get => RefreshToolbar; set => RefreshToolbar = value; }
 		private dsCommon dka;
 		private System.Data.DataRowView dkb;
 		private GeneralPurpose dke = new GeneralPurpose();
