@@ -130,9 +130,9 @@ namespace LorveNia
                         break;
 
                     case LorveNiaEnum.TableMovementText.Print:
-                        // Both print and preview go through PrintReport on the first tab, and
-                        // bDirectPrint is cleared for both of them.
-                        bDirectPrint = false;
+                        // Both print and preview go through PrintReport on the first tab; Print sets
+                        // bDirectPrint so the report goes to the print dialog, not the preview.
+                        bDirectPrint = true;
                         // The first tab prints the report for the current transaction and needs at
                         // least one header row. Other tabs print the list grid as it is shown.
                         if (tabMain.SelectedIndex == 0)
