@@ -73,6 +73,8 @@ namespace LorveNia
 			pszTSqlCommon_4x_5x_6x, pszTSqlGetStockSerial_4x_5x_6x, pszTSqlWith, pszUseOtherDeposit, pszVendorList,
 			pszXCD, ptd_StkD, ptd_StkH, remoteKeyPath, SO1EncryptTime, SODEncryptSOD, SONumberSO, strCurrFormat,
 			strTableCodeSales, strTableName, strTableNameSales, szRegistryKey, TAXEncryptSO, WHEncryptWHD;
-		public static string[] pcFormID, pszAddress1, pszAddress2, pszAddress3, pszAddress4, pszAddress5;
+		// The company's five addresses: LoadInformation writes entries 0-6 of each, GeneralPurpose reads 0-7.
+		public static string[] pcFormID, pszAddress1 = new string[8], pszAddress2 = new string[8], pszAddress3 = new string[8],
+			pszAddress4 = new string[8], pszAddress5 = new string[8];
 	}
 }
