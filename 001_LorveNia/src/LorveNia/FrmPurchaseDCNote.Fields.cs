@@ -198,7 +198,9 @@ namespace LorveNia
         private System.Data.DataRowView cpz;
         private GeneralPurpose cqa = new GeneralPurpose();
         private bool cqb;
-        private bool cqc;
+        // The new-record flag (.6's number dialogs, .5/.6's edit steps): Record_Add's mbNewRecord, as
+        // FrmSalesDCNote's zmy (set by its add, read by its number dialogs and beside zmx in the same steps).
+        private bool cqc => mbNewRecord;
         private bool cqe;
         // .5's save flag: cleared by SaveLog on a failed write and tested before each of .5's writes,
         // as .3's mbSaveOk is by ErrorRollBack and .3's writes.

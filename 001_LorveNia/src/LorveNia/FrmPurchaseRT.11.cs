@@ -774,7 +774,7 @@ namespace LorveNia
                 f.ListBoxLastNumber.DataSource = numbers;
                 f.ShowDialog(this);
 
-                // A picked number is applied only while the record is being edited. getNumber
+                // A picked number is applied only while a new record is being added. getNumber
                 // passes it through mMF.AddNumber; getNumberGR uses it as chosen.
                 if (mbModified && !string.IsNullOrEmpty(f.szNumber))
                 {

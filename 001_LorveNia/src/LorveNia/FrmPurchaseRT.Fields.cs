@@ -495,7 +495,9 @@ namespace LorveNia
         private bool mbDisPercEdit;
         private bool mbFocus;
         private bool mbIsRunning;
-        private bool mbModified;
+        // The new-record flag the number dialogs (getNumber, getNumberGR) and the edit steps read: aamu, which
+        // AddRecord sets and the save/restore clears (FrmPurchaseRTCS's same steps read agya, its isAdding).
+        private bool mbModified => aamu;
         private bool mbTransSucceed;
         private double mdDisPercOld;
         private double mdExchangeRate;
