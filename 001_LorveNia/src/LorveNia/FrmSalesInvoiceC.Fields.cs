@@ -22,7 +22,9 @@ namespace LorveNia
 	{
 		private bool bDistAmtChanged;
 		private TextBox txtDistAmt = new TextBox();
-		private DataView dvSalesInvoiceDTL = new DataView();
+		// .17's lines view: the designer's zt (SalesDetail, the lines grid aih's view, dvDetail): its unit
+		// popup takes the line at this view's position and anchors at gvDetail's (aih's) focused cell.
+		private DataView dvSalesInvoiceDTL => this.zt;
 		// .17's add and edit flags (its first header edit sets the edit flag, as the pieces begin an
 		// edit outside aaf and aae): the pieces' aae and, in FrmSalesInvoiceC.Items.cs, aaf.
 		private bool bEditMode { get => this.aae; set => this.aae = value; }
@@ -32,7 +34,9 @@ namespace LorveNia
 		// alh (txtAmount), the read-only box bound to aek's Amount right beside the bank button alg
 		// (cmdEdit, whose Click avi runs btnBank_Click); .3 hides the two together.
 		private TextBox txtBankAmt => this.alh;
-		private DataView dvSalesInvoice = new DataView();
+		// .17's header view: the designer's aek (Sales, dvInvoice): SetBankPaid writes the paid total to
+		// this view's Amount and to txtBankAmt (alh), the box bound to aek's Amount.
+		private DataView dvSalesInvoice => this.aek;
 		// Left alone: .5's set-up gives one invoice-number parameter (18031) to five commands that no
 		// step runs (zf, zh, objSelectQuotationSalesCommand, objInvoiceReferenceCommand,
 		// objCheckSalesOrderCommand), their texts hidden; nothing points at one of them.

@@ -30,7 +30,7 @@ namespace LorveNia {
         private OdbcCommand cmdSales1 = new OdbcCommand(), cmdSalesDetailLogR = new OdbcCommand(), cmdSalesDetailR = new OdbcCommand(), cmdTaxDataR = new OdbcCommand();
         private OdbcCommand omDetailLoadSO = new OdbcCommand(), omDetailROLoad = new OdbcCommand(), omLoadSO = new OdbcCommand(), omSOSignatureGet = new OdbcCommand();
         private OdbcDataReader odr;
-        private DataView dv, dv1, dvCustomer, dvReport, dvSO, dvSalesMaster, dvSearch, dvStockItems, tblSalesMasterR, tblSalesDetailR;
+        private DataView dv, dvCustomer, dvReport, dvSO, dvSalesMaster, dvSearch, dvStockItems, tblSalesMasterR, tblSalesDetailR;
         // The save's serial check (akol) and the serial entry (akom) read the lines (ajvo, the SalesDetail
         // lines the obfuscated pieces index by BindingContext[ajvo].Position), the serials entered for
         // them (akbo, InventorySerial, the serial grid's source) and the serial list they are picked from
@@ -44,7 +44,13 @@ namespace LorveNia {
         private DevExpress.XtraEditors.LookUpEdit lkupSearch = new DevExpress.XtraEditors.LookUpEdit();
         private ComboBox cboCurrency = new ComboBox(), tcbCategory = new ComboBox(), tcbDetailDeleveryPoint = new ComboBox(), tcbPOStatus = new ComboBox(), tcbPayTo = new ComboBox();
         private ComboBox tcbReceiptNo = new ComboBox(), tcbRepNo = new ComboBox(), tcbSaleType = new ComboBox(), tcbShipTo = new ComboBox(), tcbTemplateNo = new ComboBox(), tcbTerms = new ComboBox(), tcbWarehouse = new ComboBox();
-        private CheckBox cbxSingleReceipt = new CheckBox(), cbxlvOnlyDeliveryNote = new CheckBox();
+        private CheckBox cbxSingleReceipt = new CheckBox();
+        // .12's OnlyShowDeliveryNoteChange is the designer's akqh (the run akqe..akqk = ReportGenerate..
+        // LoadSODetail in .12), wired on akfh's CheckedChanged: the check box it reads is akfh, and the
+        // view it filters is akdb (SalesDetail1, which .12's LoadSODetail loads before AddItem filters and
+        // copies dv1), the source of the grid akfm right under akfh (splitContainerControl3).
+        CheckBox cbxlvOnlyDeliveryNote => akfh;
+        DataView dv1 => akdb;
         private DateTimePicker dtpReportFrom = new DateTimePicker(), dtpReportTo = new DateTimePicker(), dtpSalesFrom = new DateTimePicker(), dtpSalesTo = new DateTimePicker();
         private DateTimePicker tdpFrom = new DateTimePicker(), tdpTo = new DateTimePicker(), tdpReceiptDate = new DateTimePicker();
         private TextBox tbxDetailLineAmt = new TextBox(), tbxRefNo = new TextBox(), txtFCRate = new TextBox(), txtSerialNo = new TextBox();
