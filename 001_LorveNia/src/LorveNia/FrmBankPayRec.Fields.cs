@@ -526,8 +526,10 @@ namespace LorveNia
 		private ArrayList mArrayAutobankcheck = new ArrayList();
 		private DataView dvDesign = new DataView();
 		private string dv;
-		private int mControlSizes;
-		private int mControlLocations;
+		// The SizeChanged handler's designed width and height: asuf/asue, which _MAXIMIZED passes to
+		// ControlsSizeGet in the same places and the closing saves with the form state.
+		private int mControlSizes { get => asuf; set => asuf = value; }
+		private int mControlLocations { get => asue; set => asue = value; }
 		private TextBox txtPayTo = new TextBox();
 		private DateTimePicker editCheckDate = new DateTimePicker();
 		private DateTimePicker editTransferDate = new DateTimePicker();

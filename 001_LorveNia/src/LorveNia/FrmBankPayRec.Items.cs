@@ -53,6 +53,12 @@ namespace LorveNia
 			InitializeComponent();
 			// 1 for receipts, 2 for payments: FrmMain sets it before constructing the form.
 			asui = FrmMain.piFormNo;
+			// The designed size that the resize (_MAXIMIZED, SizeChanged) scales from and the closing saves
+			// with the form state, and the controls' places tagged, as FrmBankPayRecRT's constructor keeps
+			// iWidth/iHeight and its LoadLabel ends with ControlsSizeSave (this screen has no LoadLabel).
+			asuf = Width;
+			asue = Height;
+			if (FrmMain.pbFontChange) aswh.ControlsSizeSave(this, asuf, asue);
 		}
 
 		private void InitializeComponent()
