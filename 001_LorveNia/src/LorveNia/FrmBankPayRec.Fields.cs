@@ -82,7 +82,11 @@ namespace LorveNia
 		private ComboBox cbDueJournal = new ComboBox();
 		private GridView atea = new GridView();
 		private OdbcCommand aspl = new OdbcCommand();
-		private bool mbAdd;
+		// The toolbar's new voucher (RecordAdd, the add answer of mnAdd) is the pieces' adding flag astb, and
+		// its edit (mnAdd, mbClone) their editing flag asta: .5's LoadDocument clears the lines under astb and
+		// removes them under asta, the same body where FrmBankPayRecRT clears under awjf (set by NewRecord)
+		// and removes under awje (set by its edit step, with the toolbar mnAdd sets).
+		private bool mbAdd { get => astb; set => astb = value; }
 		// The bank-detail load by document number and the two voucher types: 49 by the numbering, with
 		// the same three parameters (42904, 592936, 592928) as FrmBankPayRecRT's awhs, which its
 		// LoadDocument fills the same way (number, type, type) for BankDetail and BankDetail1; .4 and
@@ -183,7 +187,7 @@ namespace LorveNia
 		private OdbcCommand asqn { get => odbcSelectCommand53; set => odbcSelectCommand53 = value; }
 		private OdbcCommand asqb { get => odbcSelectCommand41; set => odbcSelectCommand41 = value; }
 		private double asuc;
-		private bool mbClone;
+		private bool mbClone { get => asta; set => asta = value; }
 		private ComboBox cboControl = new ComboBox();
 		private CheckBox chkDoNotPost = new CheckBox();
 		private Label asxo = new Label();

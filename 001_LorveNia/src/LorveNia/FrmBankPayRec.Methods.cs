@@ -111,10 +111,10 @@ namespace LorveNia
 		private void GridColumnVisibility() { }
 		#endregion
 
-		#region Editing state (obfuscated pieces: asta = adding, astb = editing)
+		#region Editing state (obfuscated pieces: asta = editing, astb = adding)
 		private void atjb()
 		{
-			astb = true;
+			asta = true;
 			RefreshToolbarColor(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
 		}
 		/// <summary>Drops the unsaved changes and leaves the editing state.</summary>
