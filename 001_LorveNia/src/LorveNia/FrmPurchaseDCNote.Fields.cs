@@ -197,7 +197,8 @@ namespace LorveNia
         private System.Data.DataView cpy { get => dvDetail; set => dvDetail = value; }
         private System.Data.DataRowView cpz;
         private GeneralPurpose cqa = new GeneralPurpose();
-        private bool cqb;
+        // The editing flag read beside cqc (.5/.6's edit steps): Record_Edit's mbEditRecord, as FrmSalesDCNote's zmx.
+        private bool cqb => mbEditRecord;
         // The new-record flag (.6's number dialogs, .5/.6's edit steps): Record_Add's mbNewRecord, as
         // FrmSalesDCNote's zmy (set by its add, read by its number dialogs and beside zmx in the same steps).
         private bool cqc => mbNewRecord;

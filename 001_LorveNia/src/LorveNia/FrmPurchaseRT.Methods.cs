@@ -131,7 +131,9 @@ namespace LorveNia
         private LorveNiaEnum.RefreshToolbarText iToolbarText => aamk;
         private int aanx => miPanel;
         private bool mbFormLoaded => aanb;
-        private bool mbReadOnly;
+        // The editing flag read beside mbModified (aamu): aamt, which the first edit sets and the save clears, as
+        // FrmPurchaseRTCS's same steps read agxz beside agya.
+        private bool mbReadOnly => aamt;
         private Popup aamq => mscPopup;
         private string aaor => FrmMain.GetAccountName(aaon);
         private string aaos => FrmMain.GetAccountName(aaoo);
