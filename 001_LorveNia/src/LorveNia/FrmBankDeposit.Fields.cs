@@ -355,7 +355,9 @@ namespace LorveNia
 		private Label ambm = new Label();
 		private DateTimePicker amfq = new DateTimePicker();
 		private bool alyp;
-		private GridView amfd = new GridView();
+		// The entry grid's view: DetailCell_Changed, which the designer wires to the editors of gridViewEntry's
+		// description and value columns, reads the edited value from amfd.
+		private GridView amfd => gridViewEntry;
 		private double alxi;
 		private Label ambn = new Label();
 		private bool alyn;
@@ -605,7 +607,9 @@ namespace LorveNia
 		private DataView dvTransactionType = new DataView();
 		private DataView dvSelected = new DataView();
 		private DataView amay = new DataView();
-		private DataView dtBankUnset = new DataView();
+		// The status count of tabControl1's page 1 (LoadBankStmtD) is of the rows that page's grid shows
+		// (gridControlSearch on tabPageSearch shows dvBankR), as page 0 counts the vouchers of dtBank.
+		private DataView dtBankUnset => dvBankR;
 		private DataView dtPurchase = new DataView();
 		private DataView dtSales = new DataView();
 		private double alyu;
