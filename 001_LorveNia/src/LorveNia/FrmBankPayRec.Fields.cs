@@ -36,7 +36,10 @@ namespace LorveNia
 		private OdbcCommand asqg { get => odbcSelectCommand46; set => odbcSelectCommand46 = value; }
 		private ButtonEdit atgt = new ButtonEdit();
 		private OdbcDataReader asrd;
-		private DataView dtThis = new DataView();
+		// The toolbar's voucher list: the pieces' asrg, the list whose rows the status bar counts on the
+		// voucher tab, that moves to a voucher by its number (GetRecordPosition on ChequeNo, 42904, as mDoShow1
+		// on dtThis) and whose current row the header writers read (asrj; 349989, which mnSave sets on dtThis).
+		private DataView dtThis => asrg;
 		private dsCommon asxr = new dsCommon();
 		private DateTimePicker aswi = new DateTimePicker();
 		private string asrq;
@@ -211,7 +214,9 @@ namespace LorveNia
 		private ComboBox cboReportName = new ComboBox();
 		private ErrorProvider epErrorProvider = new ErrorProvider();
 		private OdbcCommand objCommD = new OdbcCommand();
-		private DataView dtThis2 = new DataView();
+		// The allocation lines of the voucher's account: mnDelete filters dtThis2 by 1274341 + key + 5791, the
+		// filter .7's SaveTransaction1 sets back on asrh with asrt.
+		private DataView dtThis2 => asrh;
 		private bool astj;
 		private OdbcDataReader dr;
 		private bool mbResizeDone;
@@ -479,7 +484,9 @@ namespace LorveNia
 		private LookUpEdit atdy = new LookUpEdit();
 		private ErrorProvider aspg = new ErrorProvider();
 		private ErrorProvider errorProvider1 = new ErrorProvider();
-		private DataView dtCheck = new DataView();
+		// The save picks the number series by the 339020 flag of the current dtCheck row, where FrmBankPayRecRT's
+		// save reads it from its customer view awmr; this screen's SetFields reads it from asxc's current row.
+		private DataView dtCheck => asxc;
 		private bool mbAddOrEdit;
 		// The browse state the Load sets (asup, .2) that FrmBankPayRec_Event's restore returns to.
 		private LorveNiaEnum.RefreshToolbarText iRecordActions { get => asup; set => asup = value; }
@@ -505,7 +512,9 @@ namespace LorveNia
 		private string msTranJournal;
 		private bool mbFilterByDate;
 		private int goodSellReturn;
-		private DataView dtPrint1 = new DataView();
+		// The toolbar prints report 3 only when dtPrint1 has rows; its print step (atlc) asks the same of asxx
+		// on that tab.
+		private DataView dtPrint1 => asxx;
 		private ArrayList cboReportCode = new ArrayList();
 		// The commands the toolbar's save gives the transaction before mAC3 (objComm14, objCommAC)
 		// and mAC4 (objComm13, objCommAC): the ones their steps run, UpdateBankPayRec_Detail (asqi,
@@ -568,7 +577,8 @@ namespace LorveNia
 		// The form's kind (asui: 1 receipts, 2 payments), which picks the number series as .12 does.
 		private int inttype { get => asui; set => asui = value; }
 		private LookUpEdit txtLastNo = new LookUpEdit();
-		private string msAllocationKey;
+		// The key of dtThis2's (asrh's) filter, as .7 sets it with asrt.
+		private string msAllocationKey => asrt;
 		private ComboBox cboCash = new ComboBox();
 		private int iCashBank;
 		private ComboBox cboLocation2 = new ComboBox();
