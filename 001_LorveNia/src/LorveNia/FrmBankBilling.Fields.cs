@@ -216,7 +216,9 @@ namespace LorveNia
 		private OdbcCommand cmdMisc = new OdbcCommand();
 		private bool blEditMode { get => uzv; set => uzv = value; }
 		private bool blDataChanged { get => uzk; set => uzk = value; }
-		private BindingSource bsHeader = new BindingSource();
+		// The billing headers whose current row CheckUnsavedChanges asks for: uzc, the list the toolbar moves
+		// through right after that check (.3) and whose rows the status bar counts on the header tab.
+		private DataView bsHeader => uzc;
 		private ArrayList nPlace = new ArrayList();
 		private ArrayList nQty = new ArrayList();
 		private ArrayList nQty1 = new ArrayList();
