@@ -72,6 +72,18 @@ namespace LorveNia
 			// The voucher's ledger lines are the rows of asre's GLTran, which atku loads for a voucher and
 			// the posting steps rebuild, as FrmBankPayRecRT's awnl shows awih.GLTran.
 			asxz.Table = asre.GLTran;
+			// The vouchers, their lines, their customers and their reference lines are the tables the Load and
+			// LoadDocument fill, as FrmBankPayRecRT binds its twins: asrg is the list whose first row's number
+			// picks the voucher right after asxr.Bank is loaded (the twin's awij, awnc.Bank); asrf the lines
+			// the print step asks rows of on the voucher tab (the twin's awii, awnc.BankDetail); asxc the
+			// customers LoadDocument finds the voucher's account in (the twin's awmr, awnc.Customer); asrh and
+			// asyi the reference lines LoadDocument loads into asxr.BankDetail1 for asrt and asru and then
+			// filters by them.
+			asrg.Table = asxr.Bank;
+			asrf.Table = asxr.BankDetail;
+			asxc.Table = asxr.Customer;
+			asrh.Table = asxr.BankDetail1;
+			asyi.Table = asxr.BankDetail1;
 			pnlItems.Dock = DockStyle.Top;
 			pnlItems.AutoSize = true;
 			pnlItems.Controls.AddRange(new Control[] {
