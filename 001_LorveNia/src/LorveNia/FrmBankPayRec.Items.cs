@@ -84,6 +84,11 @@ namespace LorveNia
 			asxc.Table = asxr.Customer;
 			asrh.Table = asxr.BankDetail1;
 			asyi.Table = asxr.BankDetail1;
+			// The tax codes the Load sorts and walks right after loading asxr.TaxTable, whose rate (17250) atkf
+			// finds by the tax combo as the twin finds it on awmq (awnc.TaxTable); the misc codes the Load sorts
+			// by the language right after loading asxr.MiscTable, as the twin sorts awnd (awnc.MiscTable).
+			asxb.Table = asxr.TaxTable;
+			asxs.Table = asxr.MiscTable;
 			pnlItems.Dock = DockStyle.Top;
 			pnlItems.AutoSize = true;
 			pnlItems.Controls.AddRange(new Control[] {
