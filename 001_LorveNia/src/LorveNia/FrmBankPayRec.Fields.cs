@@ -404,7 +404,10 @@ namespace LorveNia
 		private Label grid1 = new Label();
 		private DateTimePicker dtpReceiptDate = new DateTimePicker();
 		private string msPrintSelect;
-		private DataView dvBankPayRec = new DataView();
+		// The ledger lines the voucher report shows: the report designer (.11's PrintReport) gives the first
+		// report kind the columns of dvBankPayRec, where the print step (atlc) binds the BankPayRec report to
+		// asxz; FrmBankPayRecRT's designer and print steps both use awnl (GLTran) for that kind.
+		private DataView dvBankPayRec => asxz;
 		private DataView dataSet3s = new DataView();
 		private DataView dvReportList = new DataView();
 		private bool asts;
