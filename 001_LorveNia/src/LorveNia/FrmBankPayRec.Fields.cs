@@ -54,7 +54,10 @@ namespace LorveNia
 		private bool astp;
 		private dsCommon asyv = new dsCommon();
 		private bool aste;
-		private DataView dtThis1 = new DataView();
+		// The voucher's lines: mnDelete deletes dtThis1's rows by their 36886 id, as .6's detail writer deletes
+		// asrf's deleted rows, and mnCal reads the 18336 and 57328 amounts that asrf's rows carry; the print
+		// step (atlc) asks asrf for rows on the voucher tab.
+		private DataView dtThis1 => asrf;
 		private OdbcCommand odbcSelectCommand50 = new OdbcCommand();
 		private System.Data.Common.DbCommand aspk;
 		private string asrs;
