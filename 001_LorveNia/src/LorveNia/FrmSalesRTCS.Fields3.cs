@@ -13,8 +13,11 @@ namespace LorveNia {
         int intHeight => ajwk;
         dsInventory dsInventory => ajzx;
         dsInventoryR dsInventoryR => akdd;
-        private dsInventory dtsReport = new dsInventory();
-        private dsInventoryR dtsSalesR = new dsInventoryR();
+        // LoadTaxData and LoadSales1 load TaxDataR and Sales1, which the designer's grids beside their
+        // buttons show (aken over akcp, akiq over akca, both of ajzx); the print builder loads
+        // SalesDetailR into the dataset it walks through tblSalesDetailR (akdf, of akdd).
+        dsInventory dtsReport => ajzx;
+        dsInventoryR dtsSalesR => akdd;
         private DevExpress.XtraReports.UI.XtraReport oReport = new DevExpress.XtraReports.UI.XtraReport();
         // The toolbar state that the load sets and the steps restore (ajvl, the only one of its kind).
         LorveNiaEnum.RefreshToolbarText _eActiveToolbar => ajvl;
@@ -30,7 +33,28 @@ namespace LorveNia {
         private OdbcCommand cmdSales1 = new OdbcCommand(), cmdSalesDetailLogR = new OdbcCommand(), cmdSalesDetailR = new OdbcCommand(), cmdTaxDataR = new OdbcCommand();
         private OdbcCommand omDetailLoadSO = new OdbcCommand(), omDetailROLoad = new OdbcCommand(), omLoadSO = new OdbcCommand(), omSOSignatureGet = new OdbcCommand();
         private OdbcDataReader odr;
-        private DataView dv, dvCustomer, dvReport, dvSO, dvSalesMaster, dvSearch, dvStockItems, tblSalesMasterR, tblSalesDetailR;
+        // tbxReceiptNo_Leave (akdi.Click) and AddItem build the receipt's lines (ajvo, SalesDetail, the
+        // lines the save's SaveSalesDetail writes) from dv1 and rebind them to akgh, as .4 and .6 do;
+        // dgrdSales is akfm, the grid whose source is dv1 (akdb). The order whose lines are loaded is
+        // the current row of ajzt (Sales, which omLoadSO fills and tcbReceiptNo lists).
+        DataView dv => ajvo;
+        DevExpress.XtraGrid.GridControl dgrdItem => akgh;
+        DevExpress.XtraGrid.GridControl dgrdSales => akfm;
+        DataView dvSO => ajzt;
+        // .9's print builder is .8's FillInvoiceReport with the other name set: the document (ajzt[..]),
+        // the customer found by its code in akcw, the items in ajzs; its print tables are the designer's
+        // views of akdd's SalesR and SalesDetailR. ReportGenerate's plain layouts take the schema of
+        // the view that PrintReport prints them from (akbl, SOReport).
+        DataView dvSalesMaster => ajzt;
+        DataView dvCustomer => akcw;
+        DataView dvStockItems => ajzs;
+        DataView tblSalesMasterR => akde;
+        DataView tblSalesDetailR => akdf;
+        DataView dvReport => akbl;
+        // lkupSearch_EditValueChanged and Lookup_Closed are wired on akio (akoa, akob): the search
+        // lookup is akio, and the view it searches is its list ajzu (as .7 finds akio's value in ajzu).
+        DevExpress.XtraEditors.LookUpEdit lkupSearch => akio;
+        DataView dvSearch => ajzu;
         // The save's serial check (akol) and the serial entry (akom) read the lines (ajvo, the SalesDetail
         // lines the obfuscated pieces index by BindingContext[ajvo].Position), the serials entered for
         // them (akbo, InventorySerial, the serial grid's source) and the serial list they are picked from
@@ -39,9 +63,10 @@ namespace LorveNia {
         DataView dvSerialNo => akbo;
         DataView dvSerialNoEntry => akjv;
         private BindingSource bsSales1 = new BindingSource();
-        private DevExpress.XtraGrid.GridControl dgrdItem = new DevExpress.XtraGrid.GridControl(), dgrdSales = new DevExpress.XtraGrid.GridControl(), grdSales1 = new DevExpress.XtraGrid.GridControl();
-        private DevExpress.XtraGrid.Views.Grid.GridView gvSerialNo = new DevExpress.XtraGrid.Views.Grid.GridView();
-        private DevExpress.XtraEditors.LookUpEdit lkupSearch = new DevExpress.XtraEditors.LookUpEdit();
+        private DevExpress.XtraGrid.GridControl grdSales1 = new DevExpress.XtraGrid.GridControl();
+        // gvSerialNo_LostFocus/_CellValueChanged are wired on the serial column's editor akjz (akon,
+        // akoo): the view is akjx, the serial grid akjw's view (over akbo, dvSerialNo).
+        DevExpress.XtraGrid.Views.Grid.GridView gvSerialNo => akjx;
         private ComboBox cboCurrency = new ComboBox(), tcbCategory = new ComboBox(), tcbDetailDeleveryPoint = new ComboBox(), tcbPOStatus = new ComboBox(), tcbPayTo = new ComboBox();
         private ComboBox tcbReceiptNo = new ComboBox(), tcbRepNo = new ComboBox(), tcbSaleType = new ComboBox(), tcbShipTo = new ComboBox(), tcbTemplateNo = new ComboBox(), tcbTerms = new ComboBox(), tcbWarehouse = new ComboBox();
         private CheckBox cbxSingleReceipt = new CheckBox();
@@ -51,9 +76,19 @@ namespace LorveNia {
         // copies dv1), the source of the grid akfm right under akfh (splitContainerControl3).
         CheckBox cbxlvOnlyDeliveryNote => akfh;
         DataView dv1 => akdb;
-        private DateTimePicker dtpReportFrom = new DateTimePicker(), dtpReportTo = new DateTimePicker(), dtpSalesFrom = new DateTimePicker(), dtpSalesTo = new DateTimePicker();
-        private DateTimePicker tdpFrom = new DateTimePicker(), tdpTo = new DateTimePicker(), tdpReceiptDate = new DateTimePicker();
-        private TextBox tbxDetailLineAmt = new TextBox(), tbxRefNo = new TextBox(), txtFCRate = new TextBox(), txtSerialNo = new TextBox();
+        // The date pairs beside the buttons that run the loads reading them: akej (ShowLocation_Click ->
+        // LoadTaxData) beside akem/akei ("SO Start/End Date"), akix (RunAction -> LoadSales1) beside
+        // akiy/akiv, akfj (tdpReceiptDate_ValueChanged -> LoadSalesData) beside akfk/akfg ("Start/End Date").
+        DateTimePicker dtpReportFrom => akem;
+        DateTimePicker dtpReportTo => akei;
+        DateTimePicker dtpSalesFrom => akiy;
+        DateTimePicker dtpSalesTo => akiv;
+        DateTimePicker tdpFrom => akfk;
+        DateTimePicker tdpTo => akfg;
+        private DateTimePicker tdpReceiptDate = new DateTimePicker();
+        // DetailFieldsGetFocus/LostFocus are wired on akag's Enter/Leave (akpz, akqa).
+        TextBox tbxDetailLineAmt => akag;
+        private TextBox tbxRefNo = new TextBox(), txtFCRate = new TextBox(), txtSerialNo = new TextBox();
         private TextBox txtAmount1 = new TextBox(), txtAmount2 = new TextBox(), txtAmount3 = new TextBox(), txtAmount4 = new TextBox(), txtAmount5 = new TextBox(), txtAmount6 = new TextBox();
         private TextBox txtSerialTotal1 = new TextBox(), txtSerialTotal2 = new TextBox(), txtSerialTotal3 = new TextBox();
         private ToolStripMenuItem lastNumberToolStripMenuItem1 = new ToolStripMenuItem(), missingNumber = new ToolStripMenuItem();
