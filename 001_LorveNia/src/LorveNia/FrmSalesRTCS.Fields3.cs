@@ -85,7 +85,9 @@ namespace LorveNia {
         DateTimePicker dtpSalesTo => akiv;
         DateTimePicker tdpFrom => akfk;
         DateTimePicker tdpTo => akfg;
-        private DateTimePicker tdpReceiptDate = new DateTimePicker();
+        // The lines AddItem copies take the receipt's date: the document date akbj (the date the save
+        // writes as DocDate and posts under, set to the working date on a new receipt).
+        DateTimePicker tdpReceiptDate => akbj;
         // DetailFieldsGetFocus/LostFocus are wired on akag's Enter/Leave (akpz, akqa).
         TextBox tbxDetailLineAmt => akag;
         private TextBox tbxRefNo = new TextBox(), txtFCRate = new TextBox(), txtSerialNo = new TextBox();
