@@ -282,7 +282,9 @@ namespace LorveNia
 		private System.Windows.Forms.ComboBox xvi = new System.Windows.Forms.ComboBox();
 		private System.Data.DataView xvj = new System.Data.DataView();
 		private System.Windows.Forms.TextBox xvk = new System.Windows.Forms.TextBox();
-		private DevExpress.XtraGrid.Views.Grid.GridView xvn = new DevExpress.XtraGrid.Views.Grid.GridView();
+		// .5's OnResetGridLayout is the item that OnGridPopupMenuShowing adds to the group panel menu, which
+		// only GvDetail's PopupMenuShowing (GvDetail_PopupMenuShowing) shows: the view it resets is GvDetail.
+		private DevExpress.XtraGrid.Views.Grid.GridView xvn => GvDetail;
 		private DevExpress.XtraGrid.GridControl xvz = new DevExpress.XtraGrid.GridControl();
 		private System.Windows.Forms.ComboBox xwq = new System.Windows.Forms.ComboBox();
 		private System.Windows.Forms.ComboBox xwt = new System.Windows.Forms.ComboBox();
