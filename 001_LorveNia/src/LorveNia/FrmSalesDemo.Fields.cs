@@ -191,7 +191,9 @@ namespace LorveNia
         private DataView arin { get { return BuyerBindingSource1; } set { BuyerBindingSource1 = value; } }
         private GridControl arip { get { return GridControl1; } set { GridControl1 = value; } }
         private GridView ariq { get { return gridView2; } set { gridView2 = value; } }
-        private GridView arir = new GridView();
+        // The view after ariq (GridControl1's gridView2) in the load's font run: GridControl1's other view,
+        // gridView1, the one designer view no short name stood for.
+        private GridView arir { get { return gridView1; } set { gridView1 = value; } }
         private GridColumn aris = new GridColumn();
         private GridColumn arit = new GridColumn();
         private GridColumn ariu = new GridColumn();
@@ -227,7 +229,9 @@ namespace LorveNia
         private GridColumn arjz = new GridColumn();
         private GridColumn arka = new GridColumn();
         private GridColumn arkb = new GridColumn();
-        private DataView arkc = new DataView();
+        // arpd copies the product's serials that arpc loads into arhd.InventorySerial1: the view over it
+        // created last before arkd's gridControl6 (InventorySerial1BindingSource, sorted by serial).
+        private DataView arkc { get { return InventorySerial1BindingSource; } set { InventorySerial1BindingSource = value; } }
         private GridControl arkd { get { return gridControl6; } set { gridControl6 = value; } }
         private GridView arke { get { return gridView6; } set { gridView6 = value; } }
         private GridColumn arkf = new GridColumn();
