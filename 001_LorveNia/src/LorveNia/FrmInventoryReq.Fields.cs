@@ -25,7 +25,12 @@ namespace LorveNia
         private int mintQty;
         private string cmdsqlhint23, cmdsqlhint24, vP_GLAccountName, vP_GLAccountNo;
         private OdbcDataReader vRd;
-        private DataView vDV, AccDV, dvDet, dvRecord;
+        private DataView dvDet, dvRecord;
+        // .8's GL posting (tInsert, tInsert2: adik, adil of the save) sums the document's lines, acwn (the
+        // RequisitionDetail lines of the line grid adca), and its stock step (tAddInventory, adim) finds the
+        // item's costing in aczq, the inventory view sorted by item number that .11 finds item codes in.
+        private DataView vDV => acwn;
+        private DataView AccDV => aczq;
         private DataRowView vDRV, drvRecord;
         private double vTotalAmount;
         private bool vIsTran, vIsHasStokcBal, blChange, IsChangeData, IsQtyChange, IsTaxChange;
@@ -41,7 +46,8 @@ namespace LorveNia
         // combo the Load fills through its Items, which that handler adds the typed text to.
         private ComboBox lookVendorCode => adez;
         private RadioButton rdoCredit = new RadioButton(), rdoDebit = new RadioButton();
-        private DateTimePicker txtDate = new DateTimePicker();
+        // The posting's date: the document date aczv, which the save checks the account period of.
+        private DateTimePicker txtDate => aczv;
 
         private void grvViewD_PositionChanged(object sender, EventArgs e)
         {
