@@ -110,12 +110,17 @@ namespace LorveNia
 		private System.Data.Odbc.OdbcCommand cmdUpdateItem = new System.Data.Odbc.OdbcCommand();
 		private System.Windows.Forms.TextBox ctlItemCode = new System.Windows.Forms.TextBox();
 		private System.Data.DataRowView currentRow;
-		private dsInventory dataSetInventory = new dsInventory();
-		private dsCommon dataSetMisc = new dsCommon();
+		// The Load fills the kits, items and inventory (SQLMasterKit, SQLStock, SQLMaster) and the misc table
+		// into the datasets whose tables the designer's views show (.2: DvInventoryKitDis, DvItemSet,
+		// DvInventory over dsInventory1, DvMiscTable over dsCommon1), which nothing else fills.
+		private dsInventory dataSetInventory => dsInventory1;
+		private dsCommon dataSetMisc => dsCommon1;
 		private System.Windows.Forms.DateTimePicker dateTimePickerDate = new System.Windows.Forms.DateTimePicker();
 		private System.Windows.Forms.DateTimePicker dateTimePickerEnd = new System.Windows.Forms.DateTimePicker();
 		private System.Windows.Forms.DateTimePicker dateTimePickerStart = new System.Windows.Forms.DateTimePicker();
-		private DevExpress.XtraGrid.Views.Grid.GridView detailGridView = new DevExpress.XtraGrid.Views.Grid.GridView();
+		// DeleteRecord's kit lines (detailView, InventoryKit) are the rows of GcGeneral's view; the kit header
+		// whose layout the closing keeps (headerView, InventoryKitDis) is GcOrderPolicy's.
+		private DevExpress.XtraGrid.Views.Grid.GridView detailGridView => GvGeneral;
 		private System.Data.DataView detailView = new System.Data.DataView();
 		private dsCommon dsCommon1;
 		private System.Windows.Forms.DateTimePicker dtpDocDate = new System.Windows.Forms.DateTimePicker();
@@ -146,7 +151,7 @@ namespace LorveNia
 		private DevExpress.XtraGrid.Columns.GridColumn gridColumnQuantityOnHand = new DevExpress.XtraGrid.Columns.GridColumn();
 		private DevExpress.XtraGrid.GridControl gridControlItemSet = new DevExpress.XtraGrid.GridControl();
 		private bool hasChanges;
-		private DevExpress.XtraGrid.Views.Grid.GridView headerGridView = new DevExpress.XtraGrid.Views.Grid.GridView();
+		private DevExpress.XtraGrid.Views.Grid.GridView headerGridView => GvOrderPolicy;
 		private System.Data.DataView headerView = new System.Data.DataView();
 		private System.Windows.Forms.HelpProvider helpProvider;
 		private System.Data.DataView inventoryView = new System.Data.DataView();
