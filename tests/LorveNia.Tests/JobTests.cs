@@ -178,8 +178,8 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Kit disassembly (jau): its Load reads the kits (LorveNiaEnum.SQLMasterKit), the inventory and the item sets into its
-        /// data set.
+        /// Kit disassembly (jau): its Load reads the kits (LorveNiaEnum.SQLMasterKit), the inventory and the item sets into the
+        /// data set that its kit lookup and grids show (dsInventory1).
         /// </summary>
         [Fact]
         public void KitDisassemblyLoadsTheKits()
@@ -197,7 +197,7 @@ namespace LorveNia.Tests
                 {
                     ((BarItem)Field(main, "jau")).PerformClick();
                     Application.DoEvents();
-                    DataSet inventory = (DataSet)Field(main.MdiChildren.Single(), "dataSetInventory");
+                    DataSet inventory = (DataSet)Field(main.MdiChildren.Single(), "dsInventory1");
                     rows = inventory.Tables["InventoryKitDis"].Select("RefNo = 'T-K1'");
                 }
                 finally
