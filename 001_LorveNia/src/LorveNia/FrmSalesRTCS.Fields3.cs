@@ -36,7 +36,7 @@ namespace LorveNia {
         // tbxReceiptNo_Leave (akdi.Click) and AddItem build the receipt's lines (ajvo, SalesDetail, the
         // lines the save's SaveSalesDetail writes) from dv1 and rebind them to akgh, as .4 and .6 do;
         // dgrdSales is akfm, the grid whose source is dv1 (akdb). The order whose lines are loaded is
-        // the current row of ajzt (Sales, which omLoadSO fills and tcbReceiptNo lists).
+        // the current row of ajzt (Sales, the orders omLoadSO loads, which SaveSalesDetail reloads).
         DataView dv => ajvo;
         DevExpress.XtraGrid.GridControl dgrdItem => akgh;
         DevExpress.XtraGrid.GridControl dgrdSales => akfm;
