@@ -67,9 +67,15 @@ namespace LorveNia {
         // gvSerialNo_LostFocus/_CellValueChanged are wired on the serial column's editor akjz (akon,
         // akoo): the view is akjx, the serial grid akjw's view (over akbo, dvSerialNo).
         DevExpress.XtraGrid.Views.Grid.GridView gvSerialNo => akjx;
-        private ComboBox cboCurrency = new ComboBox(), tcbCategory = new ComboBox(), tcbDetailDeleveryPoint = new ComboBox(), tcbPOStatus = new ComboBox(), tcbPayTo = new ComboBox();
+        // cboCurrency_SelectedIndexChanged is akoe, wired on akbq's SelectedIndexChanged; akbq is the currency
+        // combo that .7's LoadCustomer puts on its first entry when the customer has no currency.
+        ComboBox cboCurrency => akbq;
+        private ComboBox tcbCategory = new ComboBox(), tcbDetailDeleveryPoint = new ComboBox(), tcbPOStatus = new ComboBox(), tcbPayTo = new ComboBox();
         private ComboBox tcbReceiptNo = new ComboBox(), tcbRepNo = new ComboBox(), tcbSaleType = new ComboBox(), tcbShipTo = new ComboBox(), tcbTemplateNo = new ComboBox(), tcbTerms = new ComboBox(), tcbWarehouse = new ComboBox();
-        private CheckBox cbxSingleReceipt = new CheckBox();
+        // The box in the row under the order lookup akio and its load button akdi (whose Click is
+        // tbxReceiptNo_Leave, the one reader of cbxSingleReceipt): akdh, checked by design, the one
+        // designer check box no code reads.
+        CheckBox cbxSingleReceipt => akdh;
         // .12's OnlyShowDeliveryNoteChange is the designer's akqh (the run akqe..akqk = ReportGenerate..
         // LoadSODetail in .12), wired on akfh's CheckedChanged: the check box it reads is akfh, and the
         // view it filters is akdb (SalesDetail1, which .12's LoadSODetail loads before AddItem filters and
