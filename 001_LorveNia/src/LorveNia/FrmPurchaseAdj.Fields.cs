@@ -192,7 +192,9 @@ namespace LorveNia
 		private DialogResult dlgResult, ankl;
 		private string ankj, ankk, txtInventory, txtVAT, txtOutputSales, txtSalesDiscount, txtCash, txtADS, txtTotalTitle, txtSalesDepartmentTitle, txtOutputSalesTitle, txtADSTitle, txtSalesDiscountTitle, txtCashTitle, ankf, ankg, ankh, anki, anjx, anka, anjy, ankb, ankc, ankd, anjz, anke;
 		private MemoryStream anqv = new MemoryStream();
-		private DataView arlTerm = new DataView(), arlTaxCode = new DataView(), anqt = new DataView(), dvPosted = new DataView(), anmh = new DataView();
+		private DataView arlTerm = new DataView(), arlTaxCode = new DataView(), anqt = new DataView(), anmh = new DataView();
+		// The list the toolbar's delete counts before DeleteRecord removes its current row (DeleteMasterRow removes it from anja).
+		private DataView dvPosted { get { return anja; } }
 		private ComboBox cboLocalDepartmentID = new ComboBox(), FultiViewerPosted = new ComboBox(), anqr = new ComboBox();
 		// The toolbar state the Load sets (toolBar) and the steps go back to after a save, a new record, the first tab.
 		private LorveNiaEnum.RefreshToolbarText aniy { get { return toolBar; } }

@@ -294,8 +294,11 @@ namespace LorveNia
         private LorveNia.LorveNiaEnum.RefreshToolbarText defaultToolbarText => sRefreshButtonText;
         private System.Data.DataRowView drvCurrent;
         private System.Data.DataRowView drvHeader;
-        private System.Data.DataView dsData = new System.Data.DataView();
-        private System.Data.DataView dsDocument = new System.Data.DataView();
+        // .4's note lines and header (ResetForm clears them, QuerySaveData counts the lines, SumCalculate and the
+        // number steps write their amount, discount, tax and number columns 18336, 16512, 17250, 16555, 17172,
+        // 40268, 18157) are .3's dvDetail and dvHeader, which read and write the same columns.
+        private System.Data.DataView dsData => this.dvDetail;
+        private System.Data.DataView dsDocument => this.dvHeader;
         private System.Data.DataView dsLookup = new System.Data.DataView();
         private dsInventory dsPurchase = new dsInventory();
         private System.Data.DataView dsTax = new System.Data.DataView();
@@ -322,7 +325,9 @@ namespace LorveNia
         private System.Data.DataView dvInventoryByDescr;
         private System.Data.DataView dvInventorySerial;
         private System.Data.DataView dvInvoiceNbrCodes;
-        private System.Data.DataView dvItem = new System.Data.DataView();
+        // The item view that Save_ItemCost finds by item code and reads the cost method (64282) from: the
+        // designer's dvInventory (Inventory sorted on InventoryCode), as FrmPurchaseAdj's anmc (dvVend).
+        private System.Data.DataView dvItem => this.dvInventory;
         private System.Data.DataView dvPOReport;
         private System.Data.DataView dvPrint = new System.Data.DataView();
         private System.Data.DataView dvPurchase;
