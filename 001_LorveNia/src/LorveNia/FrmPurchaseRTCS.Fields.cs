@@ -123,13 +123,17 @@ namespace LorveNia
         /// <summary>The purchase return number list (the designer's cboPurchaseNo).</summary>
         private System.Windows.Forms.ComboBox ahbh => cboPurchaseNo;
         private System.Windows.Forms.TextBox ahbn = new System.Windows.Forms.TextBox();
-        private System.Data.DataView ahbp = new System.Data.DataView();
+        /// <summary>The item view the line, posting and print steps find by item code (the designer's dvInventory,
+        /// Inventory sorted on the code; FrmPurchaseRT's twin steps use aaqn, its view at the same place).</summary>
+        private System.Data.DataView ahbp => dvInventory;
         private System.Data.DataView ahbq => dvPurchase;
         private System.Data.DataView ahbr => dvVendor;
         /// <summary>The designer's dsInventoryData, under the names the pieces use (ahbu, dsPurchase).</summary>
         private dsInventory ahbu => dsInventoryData;
         private dsInventory dsPurchase => dsInventoryData;
-        private System.Data.DataView ahbv = new System.Data.DataView();
+        /// <summary>The tax codes the vendor's tax code (64448) is found in (the designer's dvTaxTable, as FrmPurchaseRT's
+        /// aaqt in its twin step).</summary>
+        private System.Data.DataView ahbv => dvTaxTable;
         private System.Windows.Forms.CheckBox ahbw = new System.Windows.Forms.CheckBox();
         private System.Windows.Forms.TextBox ahby = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox ahcb = new System.Windows.Forms.TextBox();
@@ -139,9 +143,12 @@ namespace LorveNia
         private System.Windows.Forms.TextBox ahcp = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.DateTimePicker ahdi = new System.Windows.Forms.DateTimePicker();
         private System.Windows.Forms.DateTimePicker ahdj = new System.Windows.Forms.DateTimePicker();
-        private System.Data.DataView ahdk = new System.Data.DataView();
-        private System.Windows.Forms.CheckBox ahdl = new System.Windows.Forms.CheckBox();
-        private System.Windows.Forms.ComboBox ahdm = new System.Windows.Forms.ComboBox();
+        // The print step's rows, its print-all box and its layout list: FrmPurchaseRT's twin step (.7) fills aasi
+        // (POReport), reads aasj and aask, which sit in the detail splitter's second panel as the designer's
+        // chkDetailOption and cboDetailOption sit here (third and fifth control, same sizes).
+        private System.Data.DataView ahdk => dvPOReport;
+        private System.Windows.Forms.CheckBox ahdl => chkDetailOption;
+        private System.Windows.Forms.ComboBox ahdm => cboDetailOption;
         private System.Windows.Forms.CheckBox ahdn = new System.Windows.Forms.CheckBox();
         /// <summary>The serial grid's rows (the designer's dvInventorySerial), under the names the pieces use.</summary>
         private System.Data.DataView ahdo => dvInventorySerial;
@@ -158,16 +165,21 @@ namespace LorveNia
         private System.Windows.Forms.DateTimePicker ahee = new System.Windows.Forms.DateTimePicker();
         private System.Windows.Forms.TextBox aheg = new System.Windows.Forms.TextBox();
         private System.Data.DataView aheh = new System.Data.DataView();
-        private System.Data.DataView ahej = new System.Data.DataView();
+        /// <summary>The vendors the print steps take the address from (the designer's dvVendor2, as FrmPurchaseRT's aatm).</summary>
+        private System.Data.DataView ahej => dvVendor2;
         private System.Data.DataView ahem = new System.Data.DataView();
         private dsInventory ahen = new dsInventory();
-        private System.Data.DataView aheo = new System.Data.DataView();
-        private System.Data.DataView ahep = new System.Data.DataView();
+        /// <summary>The printed return's lines and header (the designer's dvReportPurchaseDetailR and dvReportPurchaseR over
+        /// dsInventoryRData, as FrmPurchaseRT's aatw and aatx in its twin step).</summary>
+        private System.Data.DataView aheo => dvReportPurchaseDetailR;
+        private System.Data.DataView ahep => dvReportPurchaseR;
         private System.Windows.Forms.CheckBox aher = new System.Windows.Forms.CheckBox();
         private System.Windows.Forms.CheckBox ahes = new System.Windows.Forms.CheckBox();
         private System.Windows.Forms.TextBox ahev = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.DateTimePicker ahgq = new System.Windows.Forms.DateTimePicker();
-        private System.Windows.Forms.DateTimePicker ahgu = new System.Windows.Forms.DateTimePicker();
+        // The dates GetDataByDate (the History tab's step, CollectItemInDepartment) loads PurchaseDetailR between:
+        // the History tab's from (left) and to pickers.
+        private System.Windows.Forms.DateTimePicker ahgq => dtpHistoryTo;
+        private System.Windows.Forms.DateTimePicker ahgu => dtpHistoryFrom;
         private DevExpress.XtraGrid.GridControl ahgw = new DevExpress.XtraGrid.GridControl();
         private System.Windows.Forms.TextBox ahhi = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox ahhj = new System.Windows.Forms.TextBox();
@@ -179,15 +191,19 @@ namespace LorveNia
         private DevExpress.XtraGrid.Views.Grid.GridView ahhs => gvDetail;
         /// <summary>The vendor (creditor) list (the designer's lookUpVendor).</summary>
         private AccLookUpEdit ahjv => lookUpVendor;
-        private System.Data.DataView ahjw = new System.Data.DataView();
+        /// <summary>The vendor's serials that LoadInventorySerialR loads into InventorySerial1 (the designer's dvInventorySerial1).</summary>
+        private System.Data.DataView ahjw => dvInventorySerial1;
         private DevExpress.XtraGrid.GridControl ahjx = new DevExpress.XtraGrid.GridControl();
         private DevExpress.XtraGrid.Views.Grid.GridView ahjy = new DevExpress.XtraGrid.Views.Grid.GridView();
         /// <summary>The serial grid and its view (the designer's gridSerial, gvSerial).</summary>
         private DevExpress.XtraGrid.GridControl ahkl => gridSerial;
         private DevExpress.XtraGrid.Views.Grid.GridView ahkm => gvSerial;
         private DevExpress.XtraGrid.Columns.GridColumn ahkn = new DevExpress.XtraGrid.Columns.GridColumn();
-        private System.Windows.Forms.TextBox ahky = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox ahkz = new System.Windows.Forms.TextBox();
+        // The last- and missing-number dialogs take their titles from the number menu's items that open them
+        // (toolStripMenuItem1 -> tbSaveAS, toolStripMenuItem2 -> tbSearch), as FrmSalesRTCS's dialog takes its
+        // title from lastNumberToolStripMenuItem1.
+        private System.Windows.Forms.ToolStripMenuItem ahky => toolStripMenuItem2;
+        private System.Windows.Forms.ToolStripMenuItem ahkz => toolStripMenuItem1;
         private bool ahla;
         private string ahlg;
         private int ahlh;
@@ -220,7 +236,8 @@ namespace LorveNia
         private System.Windows.Forms.ComboBox cboSalesRefNo = new System.Windows.Forms.ComboBox();
         private DevExpress.XtraGrid.GridControl cboSalesRep = new DevExpress.XtraGrid.GridControl();
         private DevExpress.XtraGrid.GridControl cboSalesVendor = new DevExpress.XtraGrid.GridControl();
-        private System.Windows.Forms.ComboBox cboTableNumber = new System.Windows.Forms.ComboBox();
+        /// <summary>The number list whose text LoadPurchaseDetail reloads (.6 calls it with ahbh, the designer's cboPurchaseNo).</summary>
+        private System.Windows.Forms.ComboBox cboTableNumber => cboPurchaseNo;
         private System.Windows.Forms.ComboBox cboTax;
         private System.Windows.Forms.CheckBox chkDetailOption;
         private System.Windows.Forms.CheckBox chkDiscountAfterVat = new System.Windows.Forms.CheckBox();
@@ -396,17 +413,20 @@ namespace LorveNia
         private System.Windows.Forms.DateTimePicker dtpReceiveDate;
         private System.Windows.Forms.DateTimePicker dtpTaxFrom;
         private System.Windows.Forms.DateTimePicker dtpTaxTo;
-        private System.Data.DataView dvDepartment = new System.Data.DataView();
-        private System.Data.DataView dvDepartmentItem = new System.Data.DataView();
+        // The History tab (index 4): its step finds the current vendor's 4342 value in the designer's view sorted
+        // on 4342 (dvVendorSorted), then loads PurchaseDetailR (GetDataByDate), whose view (dvPurchaseDetailR, the
+        // history grid's) the status bar counts for that tab.
+        private System.Data.DataView dvDepartment => dvVendorSorted;
+        private System.Data.DataView dvDepartmentItem => dvPurchaseDetailR;
         private System.Data.DataView dvHistory = new System.Data.DataView();
         private System.Data.DataView dvInventory;
         private System.Data.DataView dvInventoryCS;
-        private System.Data.DataView dvInventoryCs = new System.Data.DataView();
+        private System.Data.DataView dvInventoryCs => dvInventoryCS;
         private System.Data.DataView dvInventoryR;
         private System.Data.DataView dvInventorySerial;
         private System.Data.DataView dvInventorySerial1;
         private System.Data.DataView dvInventoryUnit = new System.Data.DataView();
-        private System.Data.DataView dvItem = new System.Data.DataView();
+        private System.Data.DataView dvItem => dvInventory;
         private System.Data.DataView dvMisc1;
         private System.Data.DataView dvMisc2;
         private System.Data.DataView dvPOReport;
@@ -545,10 +565,11 @@ namespace LorveNia
         private DevExpress.XtraGrid.Views.Grid.GridView gvDetail;
         private DevExpress.XtraGrid.Views.Grid.GridView gvDetail2;
         private DevExpress.XtraGrid.Views.Grid.GridView gvHistory;
-        private DevExpress.XtraGrid.Views.Grid.GridView gvInventoryCs = new DevExpress.XtraGrid.Views.Grid.GridView();
+        private DevExpress.XtraGrid.Views.Grid.GridView gvInventoryCs => gvCS;
         private DevExpress.XtraGrid.Views.Grid.GridView gvInventoryR;
         private DevExpress.XtraGrid.Views.Grid.GridView gvInventoryRDetail;
-        private DevExpress.XtraGrid.Views.Grid.GridView gvPurchaseDetail = new DevExpress.XtraGrid.Views.Grid.GridView();
+        /// <summary>The line grid's view that the delete and layout steps use (the designer's gvDetail on dvPurchaseDetail).</summary>
+        private DevExpress.XtraGrid.Views.Grid.GridView gvPurchaseDetail => gvDetail;
         private DevExpress.XtraGrid.Views.Grid.GridView gvSerial;
         private DevExpress.XtraGrid.Views.Grid.GridView gvTaxData;
         private DevExpress.XtraGrid.Views.Grid.GridView gvTaxDetail;
