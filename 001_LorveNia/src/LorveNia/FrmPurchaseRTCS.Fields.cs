@@ -122,7 +122,9 @@ namespace LorveNia
         private System.Windows.Forms.TextBox ahbg = new System.Windows.Forms.TextBox();
         /// <summary>The purchase return number list (the designer's cboPurchaseNo).</summary>
         private System.Windows.Forms.ComboBox ahbh => cboPurchaseNo;
-        private System.Windows.Forms.TextBox ahbn = new System.Windows.Forms.TextBox();
+        /// <summary>The bill (reference) number box beside the number list: the designer's txtReference, where FrmSalesRTCS's
+        /// save checks its reference number box ajzq (same place and size) under the same CheckExisting guard.</summary>
+        private System.Windows.Forms.TextBox ahbn => txtReference;
         /// <summary>The item view the line, posting and print steps find by item code (the designer's dvInventory,
         /// Inventory sorted on the code; FrmPurchaseRT's twin steps use aaqn, its view at the same place).</summary>
         private System.Data.DataView ahbp => dvInventory;
@@ -164,7 +166,9 @@ namespace LorveNia
         private System.Data.DataView ahec = new System.Data.DataView();
         private System.Windows.Forms.DateTimePicker ahee = new System.Windows.Forms.DateTimePicker();
         private System.Windows.Forms.TextBox aheg = new System.Windows.Forms.TextBox();
-        private System.Data.DataView aheh = new System.Data.DataView();
+        /// <summary>The cost rows that ahpq loads into InventoryCS and shows in ahjx (the designer's dvInventoryCS on gridCS,
+        /// whose view ahps commits when btnCSClose closes the panel).</summary>
+        private System.Data.DataView aheh => dvInventoryCS;
         /// <summary>The vendors the print steps take the address from (the designer's dvVendor2, as FrmPurchaseRT's aatm).</summary>
         private System.Data.DataView ahej => dvVendor2;
         private System.Data.DataView ahem = new System.Data.DataView();
@@ -174,7 +178,9 @@ namespace LorveNia
         private System.Data.DataView aheo => dvReportPurchaseDetailR;
         private System.Data.DataView ahep => dvReportPurchaseR;
         private System.Windows.Forms.CheckBox aher = new System.Windows.Forms.CheckBox();
-        private System.Windows.Forms.CheckBox ahes = new System.Windows.Forms.CheckBox();
+        /// <summary>The header box whose caption joins the document description and which, checked, skips the account
+        /// lines: FrmSalesRTCS's akdg (same statements), at the place of the designer's chkOption2.</summary>
+        private System.Windows.Forms.CheckBox ahes => chkOption2;
         private System.Windows.Forms.TextBox ahev = new System.Windows.Forms.TextBox();
         // The dates GetDataByDate (the History tab's step, CollectItemInDepartment) loads PurchaseDetailR between:
         // the History tab's from (left) and to pickers.
@@ -193,8 +199,8 @@ namespace LorveNia
         private AccLookUpEdit ahjv => lookUpVendor;
         /// <summary>The vendor's serials that LoadInventorySerialR loads into InventorySerial1 (the designer's dvInventorySerial1).</summary>
         private System.Data.DataView ahjw => dvInventorySerial1;
-        private DevExpress.XtraGrid.GridControl ahjx = new DevExpress.XtraGrid.GridControl();
-        private DevExpress.XtraGrid.Views.Grid.GridView ahjy = new DevExpress.XtraGrid.Views.Grid.GridView();
+        private DevExpress.XtraGrid.GridControl ahjx => gridCS;
+        private DevExpress.XtraGrid.Views.Grid.GridView ahjy => gvCS;
         /// <summary>The serial grid and its view (the designer's gridSerial, gvSerial).</summary>
         private DevExpress.XtraGrid.GridControl ahkl => gridSerial;
         private DevExpress.XtraGrid.Views.Grid.GridView ahkm => gvSerial;
