@@ -4,19 +4,25 @@ namespace LorveNia
 {
     public partial class FrmPurchaseRT
     {
-        private System.Data.DataView ARPayment = new System.Data.DataView();
-        private System.Data.DataView ARPaymentView = new System.Data.DataView();
-        private System.Data.DataView Amend = new System.Data.DataView();
-        private System.Data.DataView AmendDetailDataView = new System.Data.DataView();
+        // .9's print step (PrintData_Fill, DSFull) is .8's Query_Trn_Current over every document: it adds the print
+        // headers to aatx (PurchaseR of aatv, which it clears as dsInventoryR1) for the documents (aaqo) with the
+        // vendor's address (aatm), then walks the printed lines (aatw, aatv's PurchaseDetailR) and finds their item
+        // in aaqn. .9's serial steps are FrmPurchaseRTCS's ShowSerialDetail and SetSerialAppendRow: the current
+        // document's vendor (aaqo), the current line (aamn), the vendor's serials InventoryDataView loads into
+        // InventorySerial1 (aayu) and the batch grid's serials (aasm).
+        private System.Data.DataView ARPayment => aaqn;
+        private System.Data.DataView ARPaymentView => aaqo;
+        private System.Data.DataView Amend => aayu;
+        private System.Data.DataView AmendDetailDataView => aamn;
         // The three panels filling the first page (aaqd header, aaqe batch with the serial grid aazj, aatj tax):
         // ControllerPanel_Show (miPanel 0, the record) brings the header panel to the front as the Load does,
         // AddNewRecord (miPanel 2, the serial rows it loads into aazj) the batch panel (panel2).
         private AccPanel ControllerPanel => aaqd;
-        private System.Data.DataView InventorySerialDataView = new System.Data.DataView();
+        private System.Data.DataView InventorySerialDataView => aasm;
         private System.Windows.Forms.ToolStripMenuItem Label17 => aazw;
-        private System.Data.DataView PurchaseDetailDataView = new System.Data.DataView();
-        private System.Data.DataView PurchaseOrderDataView = new System.Data.DataView();
-        private System.Data.DataView PurchaseOrderDetailsDataView = new System.Data.DataView();
+        private System.Data.DataView PurchaseDetailDataView => aatx;
+        private System.Data.DataView PurchaseOrderDataView => aatm;
+        private System.Data.DataView PurchaseOrderDetailsDataView => aatw;
         /// <summary>The tab control that Resize hides and ResizeEnd, Shown and Move (thisNumber) show again: the
         /// designer's form-filling tab control aaqa, as FrmPurchaseOrderHis shows its tabs after a move.</summary>
         private System.Windows.Forms.TabControl TabControl => aaqa;
@@ -475,7 +481,9 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand cusCommand8 = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand cusCommand9 = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcDataReader dr;
-        private dsInventory dsInvenotry = new dsInventory();
+        /// <summary>The data set .9's serial steps load (InventorySerial, InventorySerial1): the designer's aaqs, whose
+        /// views aasm and aayu they read, as FrmPurchaseRTCS's twin steps load ahbu (dsInventoryData).</summary>
+        private dsInventory dsInvenotry => aaqs;
         /// <summary>The button beside the vendor (aast, btnFilter_click) shows one of the two at the same place: the
         /// designer's hidden description box (aass) or the vendor's address list (aasu), as FrmPurchaseRTCS's
         /// vendor info button shows its ahdu and ahdw.</summary>
