@@ -488,7 +488,9 @@ namespace LorveNia
         /// designer's hidden description box (aass) or the vendor's address list (aasu), as FrmPurchaseRTCS's
         /// vendor info button shows its ahdu and ahdw.</summary>
         private System.Windows.Forms.TextBox gpbFilter => aass;
-        private DevExpress.XtraGrid.Views.Grid.GridView grdVw = new DevExpress.XtraGrid.Views.Grid.GridView();
+        /// <summary>The view the tax panel's Close (aatl -> abez -> GridView1_CellValueChanged) commits: its grid aayv's view
+        /// aayw, as FrmPurchaseRTCS's twin step (ahps, on btnCSClose) commits gvCS.</summary>
+        private DevExpress.XtraGrid.Views.Grid.GridView grdVw => aayw;
         private double iSerialAmount;
         private int iSerialCounter;
         // The number dialogs of the number combo's menu (aazf on aaqf) take their item's text as title (words
@@ -510,10 +512,13 @@ namespace LorveNia
         private double mdDisPercOld;
         private double mdExchangeRate;
         private bool mdbEditFinish;
-        private System.Data.DataView mdsDetx = new System.Data.DataView();
+        // Piece 11's panel rows, document lines and item view, as FrmPurchaseRTCS's twin steps (ahps, ahpr, ahpx,
+        // the save's check) read aheh (InventoryCS), agxv (the lines) and ahbp (the items): aatk (the panel grid's
+        // InventoryCS), aamn and aaqn.
+        private System.Data.DataView mdsDetx => aatk;
         private System.Data.DataView mdsFaci = new System.Data.DataView();
-        private System.Data.DataView mdsMas = new System.Data.DataView();
-        private System.Data.DataView mdsPD = new System.Data.DataView();
+        private System.Data.DataView mdsMas => aamn;
+        private System.Data.DataView mdsPD => aaqn;
         private bool mdsRows;
         private int miCurRow;
         private int miFormHeight => _FormHeight;
