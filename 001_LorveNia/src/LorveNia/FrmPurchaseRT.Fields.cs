@@ -536,7 +536,8 @@ namespace LorveNia
         private AccPanel panel2 => aaqe;
         private System.Windows.Forms.ListBox pnlFilter => aasu;
         private AccPanel pnlMat = new AccPanel();
-        private System.Windows.Forms.ComboBox psdPO = new System.Windows.Forms.ComboBox();
+        /// <summary>The list whose choice txtCi_edit reads: the combo that raises it (aaso's SelectedIndexChanged -> aben).</summary>
+        private System.Windows.Forms.ComboBox psdPO => aaso;
         private System.Collections.ArrayList rateCollection = new System.Collections.ArrayList();
         private GeneralPurpose tableAdapterManager = new GeneralPurpose();
         private string temp_po_no;
