@@ -4,19 +4,25 @@ namespace LorveNia
 {
     public partial class FrmPurchaseRT
     {
-        private System.Data.DataView ARPayment = new System.Data.DataView();
-        private System.Data.DataView ARPaymentView = new System.Data.DataView();
-        private System.Data.DataView Amend = new System.Data.DataView();
-        private System.Data.DataView AmendDetailDataView = new System.Data.DataView();
+        // .9's print step (PrintData_Fill, DSFull) is .8's Query_Trn_Current over every document: it adds the print
+        // headers to aatx (PurchaseR of aatv, which it clears as dsInventoryR1) for the documents (aaqo) with the
+        // vendor's address (aatm), then walks the printed lines (aatw, aatv's PurchaseDetailR) and finds their item
+        // in aaqn. .9's serial steps are FrmPurchaseRTCS's ShowSerialDetail and SetSerialAppendRow: the current
+        // document's vendor (aaqo), the current line (aamn), the vendor's serials InventoryDataView loads into
+        // InventorySerial1 (aayu) and the batch grid's serials (aasm).
+        private System.Data.DataView ARPayment => aaqn;
+        private System.Data.DataView ARPaymentView => aaqo;
+        private System.Data.DataView Amend => aayu;
+        private System.Data.DataView AmendDetailDataView => aamn;
         // The three panels filling the first page (aaqd header, aaqe batch with the serial grid aazj, aatj tax):
         // ControllerPanel_Show (miPanel 0, the record) brings the header panel to the front as the Load does,
         // AddNewRecord (miPanel 2, the serial rows it loads into aazj) the batch panel (panel2).
         private AccPanel ControllerPanel => aaqd;
-        private System.Data.DataView InventorySerialDataView = new System.Data.DataView();
+        private System.Data.DataView InventorySerialDataView => aasm;
         private System.Windows.Forms.ToolStripMenuItem Label17 => aazw;
-        private System.Data.DataView PurchaseDetailDataView = new System.Data.DataView();
-        private System.Data.DataView PurchaseOrderDataView = new System.Data.DataView();
-        private System.Data.DataView PurchaseOrderDetailsDataView = new System.Data.DataView();
+        private System.Data.DataView PurchaseDetailDataView => aatx;
+        private System.Data.DataView PurchaseOrderDataView => aatm;
+        private System.Data.DataView PurchaseOrderDetailsDataView => aatw;
         /// <summary>The tab control that Resize hides and ResizeEnd, Shown and Move (thisNumber) show again: the
         /// designer's form-filling tab control aaqa, as FrmPurchaseOrderHis shows its tabs after a move.</summary>
         private System.Windows.Forms.TabControl TabControl => aaqa;
@@ -475,12 +481,16 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand cusCommand8 = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand cusCommand9 = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcDataReader dr;
-        private dsInventory dsInvenotry = new dsInventory();
+        /// <summary>The data set .9's serial steps load (InventorySerial, InventorySerial1): the designer's aaqs, whose
+        /// views aasm and aayu they read, as FrmPurchaseRTCS's twin steps load ahbu (dsInventoryData).</summary>
+        private dsInventory dsInvenotry => aaqs;
         /// <summary>The button beside the vendor (aast, btnFilter_click) shows one of the two at the same place: the
         /// designer's hidden description box (aass) or the vendor's address list (aasu), as FrmPurchaseRTCS's
         /// vendor info button shows its ahdu and ahdw.</summary>
         private System.Windows.Forms.TextBox gpbFilter => aass;
-        private DevExpress.XtraGrid.Views.Grid.GridView grdVw = new DevExpress.XtraGrid.Views.Grid.GridView();
+        /// <summary>The view the tax panel's Close (aatl -> abez -> GridView1_CellValueChanged) commits: its grid aayv's view
+        /// aayw, as FrmPurchaseRTCS's twin step (ahps, on btnCSClose) commits gvCS.</summary>
+        private DevExpress.XtraGrid.Views.Grid.GridView grdVw => aayw;
         private double iSerialAmount;
         private int iSerialCounter;
         // The number dialogs of the number combo's menu (aazf on aaqf) take their item's text as title (words
@@ -502,10 +512,13 @@ namespace LorveNia
         private double mdDisPercOld;
         private double mdExchangeRate;
         private bool mdbEditFinish;
-        private System.Data.DataView mdsDetx = new System.Data.DataView();
+        // Piece 11's panel rows, document lines and item view, as FrmPurchaseRTCS's twin steps (ahps, ahpr, ahpx,
+        // the save's check) read aheh (InventoryCS), agxv (the lines) and ahbp (the items): aatk (the panel grid's
+        // InventoryCS), aamn and aaqn.
+        private System.Data.DataView mdsDetx => aatk;
         private System.Data.DataView mdsFaci = new System.Data.DataView();
-        private System.Data.DataView mdsMas = new System.Data.DataView();
-        private System.Data.DataView mdsPD = new System.Data.DataView();
+        private System.Data.DataView mdsMas => aamn;
+        private System.Data.DataView mdsPD => aaqn;
         private bool mdsRows;
         private int miCurRow;
         private int miFormHeight => _FormHeight;
@@ -523,7 +536,8 @@ namespace LorveNia
         private AccPanel panel2 => aaqe;
         private System.Windows.Forms.ListBox pnlFilter => aasu;
         private AccPanel pnlMat = new AccPanel();
-        private System.Windows.Forms.ComboBox psdPO = new System.Windows.Forms.ComboBox();
+        /// <summary>The list whose choice txtCi_edit reads: the combo that raises it (aaso's SelectedIndexChanged -> aben).</summary>
+        private System.Windows.Forms.ComboBox psdPO => aaso;
         private System.Collections.ArrayList rateCollection = new System.Collections.ArrayList();
         private GeneralPurpose tableAdapterManager = new GeneralPurpose();
         private string temp_po_no;
