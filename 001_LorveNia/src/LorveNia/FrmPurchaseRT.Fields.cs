@@ -512,13 +512,14 @@ namespace LorveNia
         private double mdDisPercOld;
         private double mdExchangeRate;
         private bool mdbEditFinish;
-        // Piece 11's panel rows, document lines and item view, as FrmPurchaseRTCS's twin steps (ahps, ahpr, ahpx,
-        // the save's check) read aheh (InventoryCS), agxv (the lines) and ahbp (the items): aatk (the panel grid's
-        // InventoryCS), aamn and aaqn.
-        private System.Data.DataView mdsDetx => aatk;
+        // Piece 11's order list, its lines and its order view stay its own: its steps read another model's columns
+        // (po_no, cn_type, tax_rate, qty_rcv, comp_cd, branch_cd) that none of this screen's tables has, and its
+        // line check (the save's abes) removes every row without a po_no, so on the screen's lines (aamn) a save
+        // would drop them all.
+        private System.Data.DataView mdsDetx = new System.Data.DataView();
         private System.Data.DataView mdsFaci = new System.Data.DataView();
-        private System.Data.DataView mdsMas => aamn;
-        private System.Data.DataView mdsPD => aaqn;
+        private System.Data.DataView mdsMas = new System.Data.DataView();
+        private System.Data.DataView mdsPD = new System.Data.DataView();
         private bool mdsRows;
         private int miCurRow;
         private int miFormHeight => _FormHeight;
