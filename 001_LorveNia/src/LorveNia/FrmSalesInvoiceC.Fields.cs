@@ -47,17 +47,23 @@ namespace LorveNia
 		private ComboBox cboSearchType = new ComboBox();
 		private ArrayList arrDisc = new ArrayList();
 		private ArrayList arrUnit = new ArrayList();
-		private XtraTabControl tabDetail = new XtraTabControl();
+		// The item tabs (aif): its first page holds the lines' grid aig (view aih), its second (ajh) the
+		// second lines' grid aji (view ajj, over zt). The unit popup and the discount step act on the view
+		// of the page shown: gvDetailC is ajj, whose unit editor (ajq, column ajp) opens the popup and
+		// whose discount editor (ajm, column ajl) runs DiscC_Changed, as aih's unit editor (aix, column
+		// aiw) and discount editor (ait, column ais) do for gvDetail; .17's other line steps read the
+		// column whose editor runs them (aim's ail, aio's ain, aiq's aip, aiv's aiu).
+		private XtraTabControl tabDetail => this.aif;
 		// The lines' view under .8's and .17's name: the designer's aih (the view of aig, over zt), on
 		// which the designer wires .17's gvDetail_CustomDrawCell (avv); .6's gvSales is the same view (its
 		// save closes the view's editor first, as FrmSalesInvoice's save closes its lines' view bmg).
 		private GridView gvDetail => this.aih;
 		private ComboBox cboSearch = new ComboBox();
-		private GridView gvDetailC = new GridView();
+		private GridView gvDetailC => this.ajj;
 		private ArrayList arrFilter = new ArrayList();
-		private GridColumn colUnit = new GridColumn();
-		private GridColumn colUnitC = new GridColumn();
-		private GridColumn colQty = new GridColumn();
+		private GridColumn colUnit => this.aiw;
+		private GridColumn colUnitC => this.ajp;
+		private GridColumn colQty => this.ail;
 		private bool bCellChanged;
 		private ArrayList arrFilterType = new ArrayList();
 		// The stock list of the inventory page (agf, over InventoryR, sorted by item) under the name the
@@ -66,12 +72,12 @@ namespace LorveNia
 		private ArrayList arrFilter2 = new ArrayList();
 		private GeneralPurpose libMain = new GeneralPurpose();
 		private DataView dvStockUnit = new DataView();
-		private GridColumn colSubQty = new GridColumn();
-		private GridColumn colUnitPrice = new GridColumn();
+		private GridColumn colSubQty => this.ain;
+		private GridColumn colUnitPrice => this.aip;
 		private bool bPriceChanged;
-		private GridColumn colDisc = new GridColumn();
-		private GridColumn colDiscC = new GridColumn();
-		private GridColumn colItemTax = new GridColumn();
+		private GridColumn colDisc => this.ais;
+		private GridColumn colDiscC => this.ajl;
+		private GridColumn colItemTax => this.aiu;
 		private bool IsReCalc;
 		private DataView DVItems = new DataView();
 		private GridView grdViewItem = new GridView();
@@ -171,8 +177,12 @@ namespace LorveNia
 		// The header view of .6's save and navigation: the designer's aek (the Sales rows every header
 		// field binds through; .6's save passes its position to .7's steps as the row of aek).
 		private DataView SalesInvoice => this.aek;
-		private GridControl myDoc = new GridControl();
-		private ComboBox combReportName = new ComboBox();
+		// .6's print, layout and export steps: the layout combo afx (bound to the layout list acp, which
+		// the load fills and copies to acq) and the grid of the tab control's fourth page (alr on alk, the
+		// history page), as FrmSalesInvoice's toolbar passes its combo bin with its lists bem and ben and
+		// prints and exports brx, the grid of its fourth page (bjs).
+		private GridControl myDoc => this.alr;
+		private ComboBox combReportName => this.afx;
 		private string psReportType;
 		private TextBox txPrintFile = new TextBox();
 		// .6's add and edit flags: the pieces' aaf (a new entry: the number is replaced only while it
@@ -221,7 +231,8 @@ namespace LorveNia
 		private OdbcCommand prIDCommand = new OdbcCommand();
 		private OdbcCommand prIDInsertByColCommand = new OdbcCommand();
 		private GridView gvSales => this.aih;
-		private DataView SalesDetailView = new DataView();
+		// The lines view whose filter the save clears so its checks and line save see every line: zt.
+		private DataView SalesDetailView => this.zt;
 		private bool fm_IsSaveOK;
 		private TextBox tx_InvoiceNo = new TextBox();
 		private ComboBox combPrefix = new ComboBox();
@@ -240,7 +251,8 @@ namespace LorveNia
 		// designer's zt, the SalesDetail rows the item grids show and .7's SaveInvoiceLines writes.
 		private DataView dtSales => this.zt;
 		private DateTimePicker dtOrder = new DateTimePicker();
-		private DateTimePicker dtDueDate = new DateTimePicker();
+		// The due date the save writes: aol ("dtmSalesDue"), the picker the invoice load fills from the header.
+		private DateTimePicker dtDueDate => this.aol;
 		private OdbcCommand prMasterInsertCommand => this.xn;
 		private OdbcCommand prMasterIDCommand = new OdbcCommand();
 		private OdbcCommand prMasterUpdateCommand => this.xo;
@@ -326,9 +338,12 @@ namespace LorveNia
 		private TextBox pnlHeader = new TextBox();
 		private TextBox pnlDetail = new TextBox();
 		private ComboBox tabMain = new ComboBox();
-		private GridView gvItemList = new GridView();
-		private GridView gvItemStock = new GridView();
-		private GridView gvHistory = new GridView();
+		// The layouts .8 saves and restores: the item grid ahg's main view ahl (InventoryR, on which the
+		// group-panel menu's reset item is added) and its level view ahh (SalesDetailR), as FrmSalesDemoRT
+		// saves its grid's main view kbx and level view kbp in that order; the history grid's view als.
+		private GridView gvItemList => this.ahl;
+		private GridView gvItemStock => this.ahh;
+		private GridView gvHistory => this.als;
 		private GridColumn colSortPrimary = new GridColumn();
 		private GridColumn colSortSecondary = new GridColumn();
 		private GridColumn colCost = new GridColumn();

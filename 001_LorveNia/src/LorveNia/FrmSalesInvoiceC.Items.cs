@@ -137,8 +137,8 @@ namespace LorveNia
 		private RefreshToolbarText toolbarState => this.zq;
 		private RefreshToolbarText RecordButton => this.zq;
 		private ArrayList psConnectionType = new ArrayList();
-		private ArrayList prAccessConnection = new ArrayList();
-		private ArrayList ReportTable = new ArrayList();
+		private ArrayList prAccessConnection => this.acp;
+		private ArrayList ReportTable => this.acq;
 		private GeneralPurpose objInsertCommandRegistry = new GeneralPurpose();
 		private OdbcCommand objStandardItemCommand = new OdbcCommand();
 		private System.Drawing.Color pbColorBackGround = FrmMain.pcSkillColor;
