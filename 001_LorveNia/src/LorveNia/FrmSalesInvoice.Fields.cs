@@ -594,9 +594,14 @@ namespace LorveNia
 		private dsInventory dsSales => this.bgv;
 		private dsCommon ds_Sales_Inv_List => this.bgl;
 		private DateTimePicker dtpIssueDate = new DateTimePicker();
-		private DataView dvExtraLines = new DataView();
+		// The compound panel's rows (.20's dvInventoryCS, shown by gcInventoryCS/gvInventoryCS): .20's
+		// StartState brings that panel up as panel 3 (formState, the panel shown: bcy, which
+		// ShowSerialPanel sets to 2 and OpenSerialEntry to 4 as they bring up theirs), and the
+		// toolbar's delete in panel 3 runs bwi, .8's pRemoveExtraLine, on these rows, as
+		// FrmSalesInvoiceC's toolbar deletes the compound panel's row in its panel 3.
+		private DataView dvExtraLines => this.dvInventoryCS;
 		private DataView dvInventoryCS = new DataView();
-		private int formState;
+		private int formState { get => this.bcy; set => this.bcy = value; }
 		private InventoryLookupGrid frmInventoryLookup = new InventoryLookupGrid();
 		private DateTimePicker gayear_id = new DateTimePicker();
 		private GridControl gcInventoryCS = new GridControl();
@@ -615,7 +620,7 @@ namespace LorveNia
 		private Label gsheet3 = new Label();
 		private DateTimePicker gtax1_date = new DateTimePicker();
 		private GridView gvInventoryCS = new GridView();
-		private GridView gvwExtraLines = new GridView();
+		private GridView gvwExtraLines => this.gvInventoryCS;
 		private bool isAdd;
 		private bool isDocLoaded;
 		private bool isDocNoChanged;

@@ -54,9 +54,6 @@ namespace LorveNia
 			GridControl booGrid = new GridControl();
 			booGrid.MainView = this.boo;
 			booGrid.Dock = DockStyle.Top;
-			GridControl gvwExtraLinesGrid = new GridControl();
-			gvwExtraLinesGrid.MainView = this.gvwExtraLines;
-			gvwExtraLinesGrid.Dock = DockStyle.Top;
 			this.blf.Name = "blf";
 			this.blf.Columns.AddRange(new GridColumn[] { this.blg, this.blh, this.bli });
 			this.blj.Name = "blj";
@@ -497,7 +494,7 @@ namespace LorveNia
 			this.bqa.Dock = DockStyle.Top;
 			this.gcInventoryCS.Dock = DockStyle.Top;
 			this.bju.AutoScroll = true;
-			this.bju.Controls.AddRange(new Control[] { this.boh, this.bqa, this.gcInventoryCS, blfGrid, booGrid, gvwExtraLinesGrid, this.buc });
+			this.bju.Controls.AddRange(new Control[] { this.boh, this.bqa, this.gcInventoryCS, blfGrid, booGrid, this.buc });
 			// The lookups of codes (lists of MiscTable) show a code and its description.
 			foreach (DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit lookup in new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit[] {
 				this.bmt, this.bnk, this.bnw, this.bny, this.bob, this.bom, this.boq, this.bos, this.bou, this.box, this.bqm })
@@ -530,6 +527,11 @@ namespace LorveNia
 			this.bgq.Table = this.bgv.Inventory;
 			this.bgq.Sort = "InventoryKey";
 			this.bkz.Table = this.bgl.InventoryVolDis;
+			// The tax rates the Load reads into bgl's TaxTable (axu): the customer and line steps find
+			// a tax code in bgw and take its rate, as FrmSalesInvoiceC finds the customer's code in its
+			// TaxTable view aep, sorted on TaxPolicyKey.
+			this.bgw.Table = this.bgl.TaxTable;
+			this.bgw.Sort = "TaxPolicyKey";
 			this.bsz.Table = this.bgl.BankCreditCardDetail;
 			this.bjf.Table = this.bgv.Sales1;
 			// The serials of the lines (bio), their quantities (buh), the lots with their costs (bjm)
