@@ -35,7 +35,9 @@ namespace LorveNia
 		private GeneralPurpose zmw = new GeneralPurpose();
 		private bool znl;
 		private System.Data.DataView zpu;
-		private GridControl zsv = new GridControl();
+		// The list page's grid (detailGridControl, on zse, over zsi), which the toolbar prints and exports
+		// under the list page's caption on any page but the entry page.
+		private GridControl zsv => this.detailGridControl;
 		private ComboBox zst = new ComboBox();
 		private ArrayList zon = new ArrayList();
 		private ArrayList zoo = new ArrayList();
@@ -74,7 +76,11 @@ namespace LorveNia
 		private ErrorProvider zls = new ErrorProvider();
 		private double zns;
 		private bool zmz;
-		private GridControl ztv = new GridControl();
+		// The lines' grids: the entry page's lines (DetailGridControl, View_DCDetail) and the S/O page's
+		// (DetailSOGridControl, view_SODetail), both over zmu: ztw's amount steps (zzw, zzx, zzy, aaab,
+		// aaae) are the Leave handlers of View_DCDetail's editors and read their columns (zuh, zuj, zuk,
+		// zum, zur), zvb's (zzz, aaac, aaaf) those of view_SODetail's editors and columns (zvd, zvf, zvk).
+		private GridControl ztv => this.DetailGridControl;
 		private string zof;
 		private double znu;
 		private double znv;
@@ -90,7 +96,7 @@ namespace LorveNia
 		private TextBox zrt = new TextBox();
 		private OdbcCommand zlx = new OdbcCommand();
 		private DateTimePicker zsa => this.dtpPerPost;
-		private GridView ztw = new GridView();
+		private GridView ztw => this.View_DCDetail;
 		private bool znh;
 		private bool zni;
 		private bool znj;
@@ -99,9 +105,12 @@ namespace LorveNia
 		private int znn;
 		// The default layouts of zsx and zsw, kept at the load and restored by the reset item.
 		private System.IO.MemoryStream zwc = new System.IO.MemoryStream();
-		private GridView zsx = new GridView();
+		// They are the list grid's views: its main view detailGridView (on which the reset item is
+		// added) and its level view masterGridView, kept in that order as FrmSalesDemoRT keeps its
+		// grid's main view and level view.
+		private GridView zsx => this.detailGridView;
 		private System.IO.MemoryStream zwd = new System.IO.MemoryStream();
-		private GridView zsw = new GridView();
+		private GridView zsw => this.masterGridView;
 		private System.Data.DataView zsi;
 		private TextBox ztp = new TextBox();
 		private TextBox zto = new TextBox();
@@ -109,10 +118,10 @@ namespace LorveNia
 		private TextBox ztm = new TextBox();
 		private TextBox ReportSetting = new TextBox();
 		private bool znk;
-		private GridView zvb = new GridView();
+		private GridView zvb => this.view_SODetail;
 		private System.Drawing.Color zmt = new System.Drawing.Color();
 		private System.Windows.Forms.CheckBox checkBox1;
-		private GridControl zva = new GridControl();
+		private GridControl zva => this.DetailSOGridControl;
 		private double znx;
 		private double znw;
 		private ComboBox zrv = new ComboBox();
@@ -143,14 +152,14 @@ namespace LorveNia
 		private ComboBox zqv = new ComboBox();
 		private ComboBox zrq = new ComboBox();
 		private bool zna;
-		private GridColumn zuj = new GridColumn();
-		private GridColumn zuk = new GridColumn();
-		private GridColumn zvd = new GridColumn();
-		private GridColumn zum = new GridColumn();
-		private GridColumn zvf = new GridColumn();
-		private GridColumn zur = new GridColumn();
-		private GridColumn zvk = new GridColumn();
-		private GridColumn zuh = new GridColumn();
+		private GridColumn zuj => this.gridColumn2;
+		private GridColumn zuk => this.col_curyTotalAmount;
+		private GridColumn zvd => this.gridColumn11;
+		private GridColumn zum => this.col_curyUnitCost;
+		private GridColumn zvf => this.gridColumn13;
+		private GridColumn zur => this.gridColumn3;
+		private GridColumn zvk => this.gridColumn19;
+		private GridColumn zuh => this.col_baseQTY;
 		private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit3;
 		private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit9;
 		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEdit2;
