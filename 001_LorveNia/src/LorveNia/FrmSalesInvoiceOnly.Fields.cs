@@ -66,7 +66,9 @@ namespace LorveNia
 		private TextBox txtDescription = new TextBox();
 		private bool mPrinting;
 		private bool mPrinted;
-		private DateTimePicker dtpCreditdate = new DateTimePicker();
+		// The due date .2's header save writes (DueDate): the screen's due date ETDtPay, which .8's date
+		// step sets as aqsy and .3's ShowDetail computes as atLastPrintDate (FrmSalesInvoiceOnly.Joins.cs).
+		private DateTimePicker dtpCreditdate => this.ETDtPay;
 		private TextBox txtRemark = new TextBox();
 		private bool pbAddNew;
 		private bool pbChanged;
