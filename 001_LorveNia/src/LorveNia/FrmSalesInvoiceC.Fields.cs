@@ -20,8 +20,11 @@ namespace LorveNia
 
 	public partial class FrmSalesInvoiceC
 	{
-		private bool bDistAmtChanged;
-		private TextBox txtDistAmt = new TextBox();
+		// The amount .17's DistAmt_Changed spreads over the lines: the box aib, whose Validated runs that
+		// step (avg) and whose key press (aru, .9's tbCurrAmount_KeyPress, wired on aib alone) sets aat on
+		// every key, the flag the step waits for and clears.
+		private bool bDistAmtChanged { get => this.aat; set => this.aat = value; }
+		private TextBox txtDistAmt => this.aib;
 		// .17's lines view: the designer's zt (SalesDetail, the lines grid aih's view, dvDetail): its unit
 		// popup takes the line at this view's position and anchors at gvDetail's (aih's) focused cell.
 		private DataView dvSalesInvoiceDTL => this.zt;
