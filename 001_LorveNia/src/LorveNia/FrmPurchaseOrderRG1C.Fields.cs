@@ -457,13 +457,16 @@ namespace LorveNia
         private System.Windows.Forms.DateTimePicker dtpTaxDate = new System.Windows.Forms.DateTimePicker();
         private System.Data.DataView dvData = new System.Data.DataView();
         private System.Data.DataView dvDetail = new System.Data.DataView();
-        private System.Data.DataView dvHeader = new System.Data.DataView();
+        // .8's order, vendor and tax views are the designer's: the order view the pieces position (adzz; aelj is
+        // only the order popup's list), the one vendor view (aeas, found by vendor as .11 and .12 find it) and the
+        // one tax view (aeae, found by tax code as .14 finds it).
+        private System.Data.DataView dvHeader => adzz;
         private System.Data.DataView dvInvoiceDetail = new System.Data.DataView();
         private System.Data.DataView dvPOHeader = new System.Data.DataView();
-        private System.Data.DataView dvTaxStatus = new System.Data.DataView();
+        private System.Data.DataView dvTaxStatus => aeae;
         private System.Data.DataView dvTextSingleRow = new System.Data.DataView();
         private System.Data.DataView dvTrxCash = new System.Data.DataView();
-        private System.Data.DataView dvVendor = new System.Data.DataView();
+        private System.Data.DataView dvVendor => aeas;
         private double fCurrencyFormat;
         private System.Windows.Forms.TextBox gcInvoiceDetail = new System.Windows.Forms.TextBox();
         private DevExpress.XtraGrid.Columns.GridColumn gcolUnit = new DevExpress.XtraGrid.Columns.GridColumn();
