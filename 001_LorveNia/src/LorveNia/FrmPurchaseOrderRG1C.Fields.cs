@@ -462,7 +462,8 @@ namespace LorveNia
         // one tax view (aeae, found by tax code as .14 finds it).
         private System.Data.DataView dvHeader => adzz;
         private System.Data.DataView dvInvoiceDetail = new System.Data.DataView();
-        private System.Data.DataView dvPOHeader = new System.Data.DataView();
+        // .13's order header (the bank detail's journal number and total, read at the form's position) is the same order view.
+        private System.Data.DataView dvPOHeader => adzz;
         private System.Data.DataView dvTaxStatus => aeae;
         private System.Data.DataView dvTextSingleRow = new System.Data.DataView();
         private System.Data.DataView dvTrxCash = new System.Data.DataView();
