@@ -130,7 +130,9 @@ namespace LorveNia
         private System.Windows.Forms.ComboBox afcp = new System.Windows.Forms.ComboBox();
         private System.Windows.Forms.ComboBox afcq = new System.Windows.Forms.ComboBox();
         private System.Data.DataView afcs = new System.Data.DataView();
-        private System.Data.DataView afcw = new System.Data.DataView();
+        // The third tab's count is the last-price view's (FrmPurchaseOrderRG1's count reads abth, which its twin of .9's
+        // price step clears before loading POLastPrice, where .9 clears dvPOLastPrice).
+        private System.Data.DataView afcw => dvPOLastPrice;
         private System.Windows.Forms.DataGrid afda => dgtPOEntry;
         private System.Data.DataView afdh = new System.Data.DataView();
         private dsInventory afdk = new dsInventory();
@@ -426,8 +428,9 @@ namespace LorveNia
         private string pbRepType => bv.axad(96524);
         private bool pendingResize;
         private bool poAddNew;
-        private int poControlFont;
-        private int poControlSize;
+        // .9's design size for ControlsSizeGet is the form size the constructor keeps, as .2's call passes it.
+        private int poControlFont => intFormHeight;
+        private int poControlSize => intFormWidth;
         private string poCurOrderNumber;
         private int poCurrentPanel;
         private bool poLayoutMaximized;
@@ -459,7 +462,8 @@ namespace LorveNia
         private FrmSplash splash => oFrmSplash;
         private DevExpress.XtraEditors.SplitContainerControl splitCsm = new DevExpress.XtraEditors.SplitContainerControl();
         private System.Windows.Forms.TabControl tabMain => afab;
-        private System.Windows.Forms.ComboBox tabStrip = new System.Windows.Forms.ComboBox();
+        // .9's panel steps hide and show the main tab control (FrmPurchaseOrderRG1's twin steps: abpv).
+        private System.Windows.Forms.TabControl tabStrip => afab;
         private LorveNia.LorveNiaEnum.RefreshToolbarText toolbarState;
         private System.Windows.Forms.TextBox txtExchangeRate = new System.Windows.Forms.TextBox();
         private LorveNia.ButtonEdit txtOrderNo => afia;
