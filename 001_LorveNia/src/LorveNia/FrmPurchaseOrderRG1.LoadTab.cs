@@ -33,7 +33,15 @@ namespace LorveNia
             this.abqh.Table = this.abql.Purchase;
             this.abkp.Table = this.abql.PurchaseDetail;
             this.abta.Table = this.abql.InventoryR;
-            this.abto.Table = this.abql.InventoryCS;
+            // The document load's steps empty and reload a table around the view they show (acik: InventorySerial
+            // around absq, acjq: InventorySerialQ around acap, acil: InventoryCS around abtv, acim: PurchaseEx
+            // around abto, as FrmPurchaseOrderRG1C's getPurchaseEx loads the extras); LoadLastPrice empties abth's
+            // table before it loads POLastPrice (FrmPurchaseOrder's twin step: dvPOLastPrice).
+            this.absq.Table = this.abql.InventorySerial;
+            this.acap.Table = this.abql.InventorySerialQ;
+            this.abtv.Table = this.abql.InventoryCS;
+            this.abto.Table = this.abql.PurchaseEx;
+            this.abth.Table = this.abql.POLastPrice;
             this.abqi.Table = this.abqf.Vendor;
             this.abqm.Table = this.abqf.TaxTable;
             this.arrPurchaseOrder.Table = this.dsInventory1.Purchase;
