@@ -75,7 +75,8 @@ namespace LorveNia
             this.abzf.MainView = this.abzg; this.abzf.DataSource = this.abub.PurchaseDetail; this.abzf.Dock = DockStyle.Fill;
             this.abxr.MainView = this.abyp; this.abxr.DataSource = this.abqh; this.abxr.Dock = DockStyle.Fill;
             this.acak.MainView = this.acal; this.acak.Dock = DockStyle.Fill;
-            this.accy.DataSource = this.abto; this.accy.Dock = DockStyle.Fill;
+            // accz is accy's view: it follows its grid in the declaration order as abvq, abwo, abzg, acal and acbo follow theirs.
+            this.accy.MainView = this.accz; this.accy.DataSource = this.abto; this.accy.Dock = DockStyle.Fill;
             this.acci.Dock = DockStyle.Fill;
 
             // The header editors flow above the lines; the lines' two views are the pages of abvo.
