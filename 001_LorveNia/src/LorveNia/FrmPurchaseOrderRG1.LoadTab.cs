@@ -42,6 +42,11 @@ namespace LorveNia
             this.abtv.Table = this.abql.InventoryCS;
             this.abto.Table = this.abql.PurchaseEx;
             this.abth.Table = this.abql.POLastPrice;
+            // The item view that acij finds a product in (FrmPurchaseOrder's twin GetItemCost: afak, the Inventory view;
+            // abqg stands where afak does in the declaration order) and the vendor view the print steps find the
+            // order's vendor in for its address (FrmPurchaseOrder's afdh, FrmPurchaseOrderRG1C's aeas).
+            this.abqg.Table = this.abql.Inventory;
+            this.abtz.Table = this.abqf.Vendor;
             this.abqi.Table = this.abqf.Vendor;
             this.abqm.Table = this.abqf.TaxTable;
             this.arrPurchaseOrder.Table = this.dsInventory1.Purchase;
