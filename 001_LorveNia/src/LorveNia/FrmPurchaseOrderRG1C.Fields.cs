@@ -516,7 +516,9 @@ namespace LorveNia
         private string szReportName;
         private string szTableRep => adyi;
         private DevExpress.XtraTab.XtraTabControl tabDetail = new DevExpress.XtraTab.XtraTabControl();
-        private System.Windows.Forms.ComboBox tctDetails = new System.Windows.Forms.ComboBox();
+        // .13's layout steps hide and show the main tab control and its report list refresh asks for its first tab, as
+        // FrmPurchaseOrder's twin steps do with afab and FrmPurchaseOrderRG1's with abpv.
+        private System.Windows.Forms.TabControl tctDetails => adzu;
         private System.Windows.Forms.TextBox teNote = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox teNumber = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox teSubTotal = new System.Windows.Forms.TextBox();
