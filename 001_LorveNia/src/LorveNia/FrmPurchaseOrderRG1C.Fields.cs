@@ -505,7 +505,8 @@ namespace LorveNia
         private System.Windows.Forms.TextBox pctInformations = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox pctLower = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox pctSearch = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.ComboBox pnlControl = new System.Windows.Forms.ComboBox();
+        // .8's pnlControl, whose Selecting handler sets the toolbar for the chosen tab, is the same main tab control.
+        private System.Windows.Forms.TabControl pnlControl => adzu;
         private System.Windows.Forms.TextBox refTerbilang = new System.Windows.Forms.TextBox();
         private DevExpress.XtraGrid.GridControl rleItemCode = new DevExpress.XtraGrid.GridControl();
         private System.Data.DataRowView rowsHeader;
