@@ -33,7 +33,20 @@ namespace LorveNia
             this.abqh.Table = this.abql.Purchase;
             this.abkp.Table = this.abql.PurchaseDetail;
             this.abta.Table = this.abql.InventoryR;
-            this.abto.Table = this.abql.InventoryCS;
+            // The document load's steps empty and reload a table around the view they show (acik: InventorySerial
+            // around absq, acjq: InventorySerialQ around acap, acil: InventoryCS around abtv, acim: PurchaseEx
+            // around abto, as FrmPurchaseOrderRG1C's getPurchaseEx loads the extras); LoadLastPrice empties abth's
+            // table before it loads POLastPrice (FrmPurchaseOrder's twin step: dvPOLastPrice).
+            this.absq.Table = this.abql.InventorySerial;
+            this.acap.Table = this.abql.InventorySerialQ;
+            this.abtv.Table = this.abql.InventoryCS;
+            this.abto.Table = this.abql.PurchaseEx;
+            this.abth.Table = this.abql.POLastPrice;
+            // The item view that acij finds a product in (FrmPurchaseOrder's twin GetItemCost: afak, the Inventory view;
+            // abqg stands where afak does in the declaration order) and the vendor view the print steps find the
+            // order's vendor in for its address (FrmPurchaseOrder's afdh, FrmPurchaseOrderRG1C's aeas).
+            this.abqg.Table = this.abql.Inventory;
+            this.abtz.Table = this.abqf.Vendor;
             this.abqi.Table = this.abqf.Vendor;
             this.abqm.Table = this.abqf.TaxTable;
             this.arrPurchaseOrder.Table = this.dsInventory1.Purchase;
@@ -67,7 +80,8 @@ namespace LorveNia
             this.abzf.MainView = this.abzg; this.abzf.DataSource = this.abub.PurchaseDetail; this.abzf.Dock = DockStyle.Fill;
             this.abxr.MainView = this.abyp; this.abxr.DataSource = this.abqh; this.abxr.Dock = DockStyle.Fill;
             this.acak.MainView = this.acal; this.acak.Dock = DockStyle.Fill;
-            this.accy.DataSource = this.abto; this.accy.Dock = DockStyle.Fill;
+            // accz is accy's view: it follows its grid in the declaration order as abvq, abwo, abzg, acal and acbo follow theirs.
+            this.accy.MainView = this.accz; this.accy.DataSource = this.abto; this.accy.Dock = DockStyle.Fill;
             this.acci.Dock = DockStyle.Fill;
 
             // The header editors flow above the lines; the lines' two views are the pages of abvo.
