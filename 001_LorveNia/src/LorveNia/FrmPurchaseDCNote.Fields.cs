@@ -14,8 +14,10 @@ namespace LorveNia
         private bool IsFormReady;
         private bool IsOtherComboTouched;
         private bool IsQuerySave;
-        private dsCommon accDataSet = new dsCommon();
-        private dsInventory accInventoryDataSet = new dsInventory();
+        // The Load's tax, vendor and item tables are those the designer's views show (dvTaxTable, dvVendor of
+        // cboVendor, dvInventory), as FrmSalesDCNote's Load fills its designer's data sets (zps, zpy).
+        private dsCommon accDataSet => this.dsCommon1;
+        private dsInventory accInventoryDataSet => this.dsInventory1;
         private int alControlLocation => initialHeight;
         private int alControlSize => initialWidth;
         private System.Collections.ArrayList alCurrency = new System.Collections.ArrayList();
@@ -247,6 +249,8 @@ namespace LorveNia
         private System.Windows.Forms.TextBox csu = new System.Windows.Forms.TextBox();
         private System.Data.DataView csx { get => dvHeader; set => dvHeader = value; }
         private System.Data.DataView csy = new System.Data.DataView();
+        // Left its own: .6's steps that fill it read the other model's tables and columns (PURCHASE_2,
+        // PURCHASEDETAIL_2, PNU, UN) and clear the lines before that query, which finds nothing here.
         private dsInventory ctb = new dsInventory();
         private System.Windows.Forms.CheckBox ctd = new System.Windows.Forms.CheckBox();
         private System.Windows.Forms.TextBox ctf = new System.Windows.Forms.TextBox();
@@ -300,7 +304,9 @@ namespace LorveNia
         private System.Data.DataView dsData => this.dvDetail;
         private System.Data.DataView dsDocument => this.dvHeader;
         private System.Data.DataView dsLookup = new System.Data.DataView();
-        private dsInventory dsPurchase = new dsInventory();
+        // The new note's lines cleared before its header is added: the designer's, as FrmSalesDCNote's add clears
+        // its designer's zpy.PurchaseDetail before adding to zpu.
+        private dsInventory dsPurchase => this.dsInventory1;
         private System.Data.DataView dsTax = new System.Data.DataView();
         private System.Windows.Forms.DateTimePicker dtpDate;
         // The document page's date range (Start Date, End Date beside its refresh button), which the Load
@@ -318,9 +324,11 @@ namespace LorveNia
         private System.Windows.Forms.DateTimePicker dtpPostDate;
         private System.Windows.Forms.DateTimePicker dtpStartDate;
         private System.Windows.Forms.DateTimePicker dtpTranAmt;
-        private System.Data.DataView dvDetail = new System.Data.DataView();
+        // The note's lines and header are the designer's lines view (grdInvoiceDetail's dvPurchaseDetail) and the
+        // header view its editors bind and the number combo lists (dvPurchase), as FrmSalesDCNote's zmu and zpu.
+        private System.Data.DataView dvDetail { get => this.dvPurchaseDetail; set => this.dvPurchaseDetail = value; }
         private System.Data.DataView dvGLTran;
-        private System.Data.DataView dvHeader = new System.Data.DataView();
+        private System.Data.DataView dvHeader { get => this.dvPurchase; set => this.dvPurchase = value; }
         private System.Data.DataView dvInventory;
         private System.Data.DataView dvInventoryByDescr;
         private System.Data.DataView dvInventorySerial;
