@@ -155,7 +155,9 @@ namespace LorveNia
         private DevExpress.XtraGrid.GridControl grdItems { get { return this.noq; } }
         // .8's name of the save's go-on flag (nig): its writes run only while it is set, its failures clear it.
         private bool iAdd { get { return this.nig; } set { this.nig = value; } }
-        private System.Data.DataView itemSearchView = new System.Data.DataView();
+        // .4's save searches it by the line's item (4542) for the item's unit, as the twin's save searches mox,
+        // the one item view its cost steps also search: .6's nlg.
+        private System.Data.DataView itemSearchView { get { return this.nlg; } }
         private System.Windows.Forms.TextBox lbStock = new System.Windows.Forms.TextBox();
         private System.Data.DataView linkedOrdersView = new System.Data.DataView();
         private int md_Height { get { return this.Iheight; } }
@@ -276,11 +278,17 @@ namespace LorveNia
         private System.Windows.Forms.TextBox nlc = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox nld = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox nle = new System.Windows.Forms.TextBox();
-        private dsCommon nlf = new dsCommon();
+        // The data sets the pieces load under short names are the ones the class declares (dsCommon1,
+        // dsInventory1, dsAccount1: nlf, nll and nnn stand at their places in the member order), as the twin
+        // FrmSalesInvoiceCan's moo, mpc and mre are its designer's.
+        private dsCommon nlf => this.dsCommon1;
+        // The item view that .6's cost steps search by item (as the twin's mox, dvStockLog on Inventory): its
+        // table would be nll.Inventory, but nothing names the key it is sorted on (the Load reads only iCode,
+        // which the data set's Inventory lacks), so it stays without a table.
         private System.Data.DataView nlg = new System.Data.DataView();
         private System.Data.DataView nlh = new System.Data.DataView();
         private System.Data.DataView nli = new System.Data.DataView();
-        private dsInventory nll = new dsInventory();
+        private dsInventory nll => this.dsInventory1;
         private System.Data.DataView nlm = new System.Data.DataView();
         private System.Windows.Forms.TextBox nln = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox nlo = new System.Windows.Forms.TextBox();
@@ -320,7 +328,7 @@ namespace LorveNia
         private System.Windows.Forms.ComboBox nnk = new System.Windows.Forms.ComboBox();
         private System.Windows.Forms.Button nnl = new System.Windows.Forms.Button();
         private System.Windows.Forms.CheckBox nnm = new System.Windows.Forms.CheckBox();
-        private dsAccount nnn = new dsAccount();
+        private dsAccount nnn => this.dsAccount1;
         private System.Data.DataView nno { get { return this.nlh; } }
         private System.Windows.Forms.TextBox nnp = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox nnq = new System.Windows.Forms.TextBox();
@@ -335,7 +343,10 @@ namespace LorveNia
         private System.Data.DataView nnz = new System.Data.DataView();
         private System.Windows.Forms.TextBox noa = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox nob = new System.Windows.Forms.TextBox();
-        private System.Data.DataView noc = new System.Data.DataView();
+        // ClearForm empties the lines' table and then noc's: the header (nlh, Purchase), as the sibling
+        // FrmPurchaseCanPO's RestoreRecord clears PurchaseDetail and then Purchase; .7 runs it when a loaded
+        // header has no lines.
+        private System.Data.DataView noc { get { return this.nlh; } }
         private System.Data.DataView nod = new System.Data.DataView();
         private System.Data.DataView noe = new System.Data.DataView();
         private System.Windows.Forms.TextBox nof = new System.Windows.Forms.TextBox();
