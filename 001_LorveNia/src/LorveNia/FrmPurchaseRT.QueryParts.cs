@@ -30,13 +30,15 @@ namespace LorveNia
             this.label4 = new Label();
             this.label5 = new Label();
             this.textBox1 = new TextBox();
-            this.dsCommon1 = new dsCommon();
+            // FrmPurchaseRT.cs's data set members (beside textBox1 and the data views, as FrmPurchaseDCNote.cs's, which
+            // its designer creates and fills) are the designer piece's aaqm and aaqs, which abaq has just created.
+            this.dsCommon1 = this.aaqm;
             this.dataView1 = new DataView();
             this.dvQComp = new DataView();
             this.dataView2 = new DataView();
             this.dataView3 = new DataView();
             this.dataView4 = new DataView();
-            this.dsInventory1 = new dsInventory();
+            this.dsInventory1 = this.aaqs;
             this.dataView5 = new DataView();
             this.checkBox2 = new CheckBox();
             this.groupBox3 = new GroupBox();
@@ -215,6 +217,8 @@ namespace LorveNia
             this.gridColumn40 = new GridColumn();
             this.repositoryItemTextEdit9 = new RepositoryItemTextEdit();
             this.xtraTabPage2 = new DevExpress.XtraTab.XtraTabPage();
+            // GetDetail's grid (piece 11) is likely the tax panel's aayv (it reloads mDataSet.InventoryCS, aatk's table),
+            // but it binds it to piece 11's own mdsDetx, which stays loose: on aayv it would take the panel's rows off.
             this.gridControl5 = new GridControl();
             this.gridView6 = new GridView();
             this.gridColumn41 = new GridColumn();
