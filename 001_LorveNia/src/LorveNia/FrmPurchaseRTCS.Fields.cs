@@ -151,7 +151,10 @@ namespace LorveNia
         private System.Data.DataView ahdk => dvPOReport;
         private System.Windows.Forms.CheckBox ahdl => chkDetailOption;
         private System.Windows.Forms.ComboBox ahdm => cboDetailOption;
-        private System.Windows.Forms.CheckBox ahdn = new System.Windows.Forms.CheckBox();
+        /// <summary>The bill flag the save reads (bill number required, 57337, lcrdcard, the saved bill leaving the list):
+        /// the designer's red chkVoid, at the place, size and colour of FrmPurchaseRT's aasl, which its twin save reads
+        /// the same way (FrmSalesRTCS's akbz); LoadLabel captions it as labelControl42 with aasl's words (48888, 48882).</summary>
+        private System.Windows.Forms.CheckBox ahdn => chkVoid;
         /// <summary>The serial grid's rows (the designer's dvInventorySerial), under the names the pieces use.</summary>
         private System.Data.DataView ahdo => dvInventorySerial;
         private System.Windows.Forms.ComboBox ahdq = new System.Windows.Forms.ComboBox();
@@ -172,7 +175,10 @@ namespace LorveNia
         /// <summary>The vendors the print steps take the address from (the designer's dvVendor2, as FrmPurchaseRT's aatm).</summary>
         private System.Data.DataView ahej => dvVendor2;
         private System.Data.DataView ahem = new System.Data.DataView();
-        private dsInventory ahen = new dsInventory();
+        /// <summary>The print's data set: .8 loads its PurchaseDetailR and walks the rows as aheo (dsInventoryRData's
+        /// PurchaseDetailR), beside the header rows it adds to ahep, and .7 gives it to the report, as FrmPurchaseRT's
+        /// print gives its designer's dsInventoryR (aatv): the designer's dsInventoryRData.</summary>
+        private dsInventoryR ahen => dsInventoryRData;
         /// <summary>The printed return's lines and header (the designer's dvReportPurchaseDetailR and dvReportPurchaseR over
         /// dsInventoryRData, as FrmPurchaseRT's aatw and aatx in its twin step).</summary>
         private System.Data.DataView aheo => dvReportPurchaseDetailR;
@@ -406,7 +412,9 @@ namespace LorveNia
         private System.Data.DataView deleteToolStripMenuItem1 = new System.Data.DataView();
         private System.Windows.Forms.DialogResult dialogResult { get { return ahac; } set { ahac = value; } }
         private System.Windows.Forms.DateTimePicker dptSRTDate = new System.Windows.Forms.DateTimePicker();
-        private dsInventory ds = new dsInventory();
+        /// <summary>The Load's items, stock, locations and documents: the designer's dsInventoryData, whose dvInventory,
+        /// dvInventoryR and dvPurchase show them (as dsCommon is its dsCommonData).</summary>
+        private dsInventory ds => dsInventoryData;
         private dsCommon dsCommonData;
         private dsInventory dsInventoryData;
         private dsInventoryR dsInventoryRData;
@@ -630,7 +638,7 @@ namespace LorveNia
         private System.Windows.Forms.Label labelControl36 = new System.Windows.Forms.Label();
         private System.Windows.Forms.Label labelControl39 = new System.Windows.Forms.Label();
         private System.Windows.Forms.Label labelControl40 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label labelControl42 = new System.Windows.Forms.Label();
+        private System.Windows.Forms.CheckBox labelControl42 => chkVoid;
         private System.Windows.Forms.Label labelControl43 = new System.Windows.Forms.Label();
         private System.Windows.Forms.Control labelControl44 = new System.Windows.Forms.Control();
         private System.Windows.Forms.Label labelControl45 = new System.Windows.Forms.Label();
