@@ -144,6 +144,7 @@ namespace LorveNia
         private System.Data.DataRowView currentHeader;
         private System.Data.Odbc.OdbcDataReader dbrReader;
         private DevExpress.XtraGrid.Views.Grid.GridView dgvProductList = new DevExpress.XtraGrid.Views.Grid.GridView();
+        // .8's own set for the expense serials: GetInventoryExpenseDetail alone fills it and shows it (dvIESub on grIESub).
         private dsInventory dsingexp = new dsInventory();
         private System.Data.DataTable dtDOListTransection = new System.Data.DataTable();
         private System.Windows.Forms.DateTimePicker dtpDateFrom1 = new System.Windows.Forms.DateTimePicker();
