@@ -52,7 +52,11 @@ namespace LorveNia
 		private ArrayList vam = new ArrayList();
 		private OdbcCommand uyl = new OdbcCommand();
 		private bool vfm;
-		private dsCommon dataSet1 = new dsCommon();
+		// The Load's lookups (.2: MiscTable, BillingNotice, TaxTable, Customer) go into the designer's dsCommon1,
+		// whose TaxTable view dvCustomer the Load reads right after; the notice lines and report tables (.3, .4)
+		// too (the designer's dvBillingNotice, DvBillingNoticeR, DvJobOrder), and the invoices into dsInventory1
+		// (DvSalesR); vcb and vcg follow the designer's dsCommon1 and dsInventory1 in the declaration order.
+		private dsCommon dataSet1 => dsCommon1;
 		private OdbcCommand cmdSource1 = new OdbcCommand();
 		private OdbcCommand cmdSourceDate = new OdbcCommand();
 		private OdbcCommand cmdHeaderUpdate = new OdbcCommand();
@@ -128,6 +132,8 @@ namespace LorveNia
 		private DateTimePicker dtBillingDate = new DateTimePicker();
 		private DateTimePicker dtOrderDate = new DateTimePicker();
 		private DateTimePicker dtSerFilter = new DateTimePicker();
+		// Its AccInformation (the Load's second lookup) is viewed by vbw only; the designer's view of an
+		// AccInformation is dvAccount, over dsAccount1 (another data set), not dsCommon1.
 		private dsCommon dataSet2 = new dsCommon();
 		private ComboBox cboModeFilter = new ComboBox();
 		private Color oldColor;
@@ -191,8 +197,10 @@ namespace LorveNia
 		private CheckBox vcp = new CheckBox();
 		private GeneralPurpose vbm = new GeneralPurpose();
 		private GeneralPurpose GX = new GeneralPurpose();
-		private dsCommon vcb = new dsCommon();
-		private dsInventory vcg = new dsInventory();
+		private dsCommon vcb => dsCommon1;
+		private dsInventory vcg => dsInventory1;
+		// Only cleared (.3's TaxData), shown by no view; in the declaration order it is FrmBankBilling.cs's `ds`
+		// (a dsAccount), not the designer's dsCommon1.
 		private dsCommon uza = new dsCommon();
 		private LookUpEdit vem = new LookUpEdit();
 		private DataView vcc = new DataView();
