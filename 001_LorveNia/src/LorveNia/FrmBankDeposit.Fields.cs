@@ -211,7 +211,8 @@ namespace LorveNia
 		private DataRowView drvCurrent;
 		private DataView ambq = new DataView();
 		private DataView ambc = new DataView();
-		private DataView dtBankHas = new DataView();
+		// .3's lines view (LoadAll loads dsCommon.BankDetail and counts, sorts and accepts it): the entry grid's.
+		private DataView dtBankHas => dvBankDetail;
 		private OdbcCommand alwc = new OdbcCommand();
 		private Label txtVoucherNo = new Label();
 		private string alxl;
@@ -245,9 +246,14 @@ namespace LorveNia
 		private ComboBox cboRepType = new ComboBox();
 		private DataView dtAccountStd = new DataView();
 		private TabControl tabMain = new TabControl();
+		// The print's own set (.6 PrintReportCmd clears and loads BankR1, BankDetailR1 and hands BankR1 to the
+		// report grid); the designer's dsCommon1 has no view of them.
 		private dsCommon amca = new dsCommon();
 		private DataView amax = new DataView();
-		private dsCommon ambj = new dsCommon();
+		// The Load fills Bank, Customer, TaxTable and MiscTable, whose views the designer has over dsCommon1 (dvBank
+		// under the entry tab's boxes, dvCustomer under the payee lookup, dvTaxTable, dvMiscTable), which nothing
+		// else fills; its BankDetail is the entry grid's (dvBankDetail).
+		private dsCommon ambj => dsCommon1;
 		private DataView dvReceiptDetail = new DataView();
 		private bool bIsEditing;
 		private bool bIsIdle;
@@ -480,6 +486,8 @@ namespace LorveNia
 		private Label ambz = new Label();
 		private DateTimePicker amac = new DateTimePicker();
 		private DateTimePicker amad = new DateTimePicker();
+		// The company details the Load reads (AccInformation): the designer has no view of them over dsCommon1
+		// (its AccInformation view, dvAccInformation, is over dsAccount1).
 		private dsCommon alwu = new dsCommon();
 		private ComboBox amgf = new ComboBox();
 		private ComboBox amgi = new ComboBox();
@@ -597,9 +605,14 @@ namespace LorveNia
 		private bool blFormReady;
 		// The mode the Load picks (FrmBankDeposit.cs): alxf 1 is the purchase (payable) deposit, which sets alyr.
 		private bool isPurchase { get => alyr; set => alyr = value; }
-		private dsInventory inventory = new dsInventory();
-		private dsInventory ambp = new dsInventory();
-		private dsBank bank = new dsBank();
+		// The outstanding documents (.3's Newly loads inventory.Purchase or Sales by the mode, as the Load points
+		// alwx at ambp.Purchase or Sales) and the listing tab's PurchaseR/SalesR (.3 fncDate1): the designer's
+		// dvPurchase, dvPurchaseR and dvSalesR are over dsInventory1, its one inventory set.
+		private dsInventory inventory => dsInventory1;
+		private dsInventory ambp => dsInventory1;
+		// .3 fncDate loads the period's deposits into BankR (and BankDetailR11), whose rows the search tab's grid
+		// shows and LoadBankStmtD counts (dvBankR, dvBankDetailR11 over dsBank1).
+		private dsBank bank => dsBank1;
 		private int alxf;
 		private int refPrefix { get => alxf; set => alxf = value; }
 		private int nNumberingType;
@@ -610,8 +623,9 @@ namespace LorveNia
 		// The status count of tabControl1's page 1 (LoadBankStmtD) is of the rows that page's grid shows
 		// (gridControlSearch on tabPageSearch shows dvBankR), as page 0 counts the vouchers of dtBank.
 		private DataView dtBankUnset => dvBankR;
-		private DataView dtPurchase = new DataView();
-		private DataView dtSales = new DataView();
+		// Page 2's count (LoadBankStmtD) is of the PurchaseR or SalesR rows that fncDate1 loads by the mode.
+		private DataView dtPurchase => dvPurchaseR;
+		private DataView dtSales => dvSalesR;
 		private double alyu;
 		private Popup alxa;
 		private string sOuType;
@@ -665,7 +679,8 @@ namespace LorveNia
 		// The back colour the Load saves (alyy, FrmBankDeposit.cs) that a toolbar action puts back, as FrmBankDepositRT's uqp.
 		private Color formBackColor { get => alyy; set => alyy = value; }
 		private ArrayList alzk = new ArrayList();
-		private dsCommon dsCommon = new dsCommon();
+		// .3 (written with the designer's word names) loads the voucher's lines into its BankDetail: dsCommon1's.
+		private dsCommon dsCommon => dsCommon1;
 	
 		/// <summary>The account popup of the entry grid: its grid, view, columns and search box.</summary>
 		private class DepositPopup
