@@ -119,6 +119,8 @@ namespace LorveNia
 		private OdbcCommand uoi = new OdbcCommand();
 		private DataView usi = new DataView();
 		private double uql;
+		// The print's own set (.4 and .5 fill BankR, BankR1, BankDetailR1 for the report grid uny); the
+		// designer's dsCommon has no view of them.
 		private dsCommon usz = new dsCommon();
 		private ArrayList uqt = new ArrayList();
 		private GridView utz = new GridView();
@@ -131,7 +133,10 @@ namespace LorveNia
 		private string upj;
 		private DateTimePicker urr = new DateTimePicker();
 		private OdbcCommand uos = new OdbcCommand();
-		private dsCommon uss = new dsCommon();
+		// The Load fills MiscTable, TaxTable, Bank and Customer and .3/.4 the voucher's BankDetail: the tables of
+		// the designer's dsCommon views (dvMiscTable, dvTaxTable, dvBank under the entry boxes, dvCustomer and
+		// dvBankSetup, dvBankRTD under TranGrid), which nothing else fills; FrmBankDeposit's ambj is its twin.
+		private dsCommon uss => dsCommon;
 		private bool uqb;
 		private OdbcCommand uoo = new OdbcCommand();
 		private OdbcCommand unz = new OdbcCommand();
@@ -224,6 +229,7 @@ namespace LorveNia
 		private Label urz = new Label();
 		private GridColumn uto = new GridColumn();
 		private ArrayList uri = new ArrayList();
+		// The company details the Load reads (AccInformation), which no view of the designer's dsCommon shows.
 		private dsCommon uou = new dsCommon();
 		private string upo;
 		private TabPage urk = new TabPage();
