@@ -52,6 +52,7 @@ namespace LorveNia
 		private bool asta;
 		private DataView asxx = new DataView();
 		private bool astp;
+		// The print's own set (.10 fills BankR1, BankDetailR1 and ReceiptReport for the report grid aspi).
 		private dsCommon asyv = new dsCommon();
 		private bool aste;
 		// The voucher's lines: mnDelete deletes dtThis1's rows by their 36886 id, as .6's detail writer deletes
@@ -612,6 +613,8 @@ namespace LorveNia
 		private DevExpress.XtraGrid.GridControl reportViewer6 = new DevExpress.XtraGrid.GridControl();
 		private DevExpress.XtraGrid.GridControl reportViewer7 = new DevExpress.XtraGrid.GridControl();
 		private DbProviderClass aspj = new DbProviderClass();
-		private dsBank dsBank = new dsBank();
+		// The toolbar's add (mdDateClone) clears the voucher's lines before it adds the blank line to dtThis1
+		// (asrf, asxr.BankDetail), as FrmBankPayRecRT's NewRecord clears awnc.BankDetail before awii's AddNew.
+		private dsCommon dsBank => asxr;
 	}
 }
