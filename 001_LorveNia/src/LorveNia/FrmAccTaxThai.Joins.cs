@@ -32,9 +32,16 @@ namespace LorveNia
 		private ArrayList alTax4211 = new ArrayList(), alTax4222 = new ArrayList(), alTax4223 = new ArrayList(), alTax5605 = new ArrayList(), alTaxTemp, alTaxBook = new ArrayList(), arlTaxBook = new ArrayList();
 		private string pszTaxWhereItem;
 		private bool pbCancel, bOnLoad, bOnLoad2, boolrecordedit4211, boolrecordeditTaxBook, FirstPaint;
-		private dsCommon dsCustomer1 = new dsCommon(), dsTaxData1 = new dsCommon();
+		// .2's Load fills Customer and TaxTable, whose views the designer has over dsCommon (Customer, which .3's
+		// findValue reads as voq, and TaxTable) and which nothing else fills. dsTaxData1 stays .2's own: its
+		// TaxData is the 4211 list's (arlClearJoinTax4211) and the designer's AccInformation view is over dsAccount.
+		private dsCommon dsCustomer1 => dsCommon;
+		private dsCommon dsTaxData1 = new dsCommon();
 		private OdbcCommand oleInformation = new OdbcCommand(), oleAltax = new OdbcCommand(), oleAltaxSelected = new OdbcCommand(), oleUpdTax = new OdbcCommand(), olePP30 = new OdbcCommand(), cmdTmp = new OdbcCommand(), cmd2 = new OdbcCommand();
-		private DataView dvTaxTable = new DataView(), arlClearJoinTax4211Temp = new DataView(), arlTaxTemp = new DataView();
+		// The view of the TaxTable the Load has just filled, whose sort it clears: the designer's TaxTable view.
+		private DataView dvTaxTable => TaxTable;
+		// arlTaxTemp stays loose: its Find on TaxID needs a view sorted on TaxID, and no view of the class is.
+		private DataView arlClearJoinTax4211Temp = new DataView(), arlTaxTemp = new DataView();
 		private DataView vArlTax;
 		// The 4211 list is the view of the tax data that olePP30 loads.
 		private DataView arlClearJoinTax4211 => vArlTax ?? (vArlTax = new DataView(dsTaxData1.TaxData));
