@@ -415,8 +415,6 @@ namespace LorveNia {
             this.dfTabT = new DevExpress.XtraTab.XtraTabControl();
             this.drawOrderSetMem = new System.Data.DataView();
             this.drawSaleOrderDetail = new System.Data.DataView();
-            this.dsCD = new dsInventory();
-            this.dsCS = new dsCommon();
             this.dsSaleOrderSet = new System.Data.DataSet();
             this.dteFrom = new System.Windows.Forms.DateTimePicker();
             this.dteTo = new System.Windows.Forms.DateTimePicker();

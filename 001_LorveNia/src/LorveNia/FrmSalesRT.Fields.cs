@@ -328,8 +328,10 @@ namespace LorveNia {
         private System.Data.DataView drawOrderSetMem;
         private System.Data.DataView drawSaleOrderDetail;
         private System.Data.DataRowView drvSaleOrderDetailSet;
-        private dsInventory dsCD;
-        private dsCommon dsCS;
+        // The Load piece's names for the designer's two data sets (FrmSalesRT1.cs declares one of each):
+        // it loads the inventory that .16's online refresh reloads in gae and .15's LoadInventory counts.
+        private dsInventory dsCD => dsInventory1;
+        private dsCommon dsCS => dsCommon1;
         private System.Data.DataSet dsSaleOrderSet;
         private System.Windows.Forms.DateTimePicker dteFrom;
         private System.Windows.Forms.DateTimePicker dteTo;
