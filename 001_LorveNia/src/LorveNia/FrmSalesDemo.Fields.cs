@@ -278,7 +278,9 @@ namespace LorveNia
         private int lastPosition;
         private System.IO.MemoryStream detailLayoutStream = new System.IO.MemoryStream(), headerLayoutStream = new System.IO.MemoryStream();
         private DataView itemView = new DataView(), partyView = new DataView();
-        private dsInventory dsRequisition = new dsInventory();
+        // LoadRecord (arnn) loads the lines that detailView (ardx, Requisition.RequisitionDetail) then counts and shows,
+        // and the report refresh loads the RequisitionR that GridControl1's view shows: the designer's set.
+        private dsInventory dsRequisition { get { return Requisition; } }
         private DateTimePicker dtpDate = new DateTimePicker(), dtpDueDate = new DateTimePicker(), dtpReportFrom = new DateTimePicker(), dtpReportTo = new DateTimePicker();
         private GridControl gridDetail = new GridControl();
         private GridView gridViewDetail = new GridView(), gridViewHeader = new GridView(), gridViewList = new GridView(), gridViewReportDetail = new GridView(), gridViewReportHeader = new GridView();
