@@ -270,7 +270,10 @@ namespace LorveNia
 		private System.Collections.ArrayList xtp = new System.Collections.ArrayList();
 		private System.Collections.ArrayList xtq = new System.Collections.ArrayList();
 		private System.Data.DataView xud = new System.Data.DataView();
-		private dsInventory xuf = new dsInventory();
+		// The designer's one dsInventory: every table the pieces use on xuf has a designer view over dsInventory1
+		// (the refresh buttons load the kit log GcDetail shows, DvInventoryKitLog; IssueStock the lots of
+		// DvPurchaseDetailLog; AddKitComponent the kit lines of DvInventoryKit).
+		private dsInventory xuf => dsInventory1;
 		private System.Data.DataView xug = new System.Data.DataView();
 		private System.Data.DataView xuh = new System.Data.DataView();
 		private System.Data.DataView xui = new System.Data.DataView();
