@@ -277,7 +277,11 @@ namespace LorveNia
         private OdbcCommand cmdDetail = new OdbcCommand(), cmdItem = new OdbcCommand(), cmdReportDetail = new OdbcCommand(), cmdReportHeader = new OdbcCommand();
         private int lastPosition;
         private System.IO.MemoryStream detailLayoutStream = new System.IO.MemoryStream(), headerLayoutStream = new System.IO.MemoryStream();
-        private DataView itemView = new DataView(), partyView = new DataView();
+        private DataView itemView = new DataView();
+        // The customer lookup whose EditValueChanged the designer wires to LookUpParty_EditValueChanged
+        // (NumberTextBox, arjr), and the customer view that LoadRecord and that handler Find its value
+        // (Customer) in: the one sorted by Customer (BuyerBindingSource1, arin, which .6 finds debtors in).
+        private DataView partyView { get { return BuyerBindingSource1; } }
         // LoadRecord (arnn) loads the lines that detailView (ardx, Requisition.RequisitionDetail) then counts and shows,
         // and the report refresh loads the RequisitionR that GridControl1's view shows: the designer's set.
         private dsInventory dsRequisition { get { return Requisition; } }
@@ -286,7 +290,7 @@ namespace LorveNia
         private GridView gridViewDetail = new GridView(), gridViewHeader = new GridView(), gridViewList = new GridView(), gridViewReportDetail = new GridView(), gridViewReportHeader = new GridView();
         private bool isCheckTouched, isCodeAccepted, isComboTouched, isDirty, isLoaded, promptOnLeave;
         private OdbcDataReader itemReader;
-        private LookUpEdit lookUpParty = new LookUpEdit();
+        private LookUpEdit lookUpParty { get { return NumberTextBox; } }
         private PictureBox picAttachment = new PictureBox();
         private DialogResult saveAnswer;
         private TabControl tabControlMain = new TabControl();
