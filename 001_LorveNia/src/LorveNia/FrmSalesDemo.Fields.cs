@@ -159,7 +159,8 @@ namespace LorveNia
         private DateTimePicker arhe { get { return DTPicker; } set { DTPicker = value; } }
         private DataView arhg { get { return InventorySerialBindingSource; } set { InventorySerialBindingSource = value; } }
         private Label arhh = new Label();
-        private DataView arhi = new DataView();
+        // The purchase lots arow loads into arhd.PurchaseDetailLog (clearing it when arhi has rows) and then walks.
+        private DataView arhi { get { return PurchaseDetailLogBindingSource; } set { PurchaseDetailLogBindingSource = value; } }
         private Label arhj = new Label();
         private CheckBox arhk { get { return chkExcPaperless; } set { chkExcPaperless = value; } }
         private Label arhl = new Label();
@@ -217,7 +218,9 @@ namespace LorveNia
         private RepositoryItemLookUpEdit arjn = new RepositoryItemLookUpEdit();
         private GridColumn arjo = new GridColumn();
         private Button arjp = new Button();
-        private DataView arjq = new DataView();
+        // The items of the line's item lookup (RepositoryItemCustomGridLookUpEdit1's source), whose filter
+        // ProcessItemCode clears and whose price and ItemID it and ApplyUnitPrice read.
+        private DataView arjq { get { return RequisitionDetailBindingSource1; } set { RequisitionDetailBindingSource1 = value; } }
         private AccLookUpEdit arjr { get { return NumberTextBox; } set { NumberTextBox = value; } }
         private GridControl arjs { get { return GridControl3; } set { GridControl3 = value; } }
         private GridView arjt { get { return GridView3; } set { GridView3 = value; } }
@@ -259,7 +262,9 @@ namespace LorveNia
         private GridColumn arld = new GridColumn();
         private Label arle = new Label();
         private RepositoryItemLookUpEdit arll { get { return RepositoryItemLookUpEdit10; } set { RepositoryItemLookUpEdit10 = value; } }
-        private DataView arlo = new DataView();
+        // The serials aroy loads into arhd.InventorySerial1 and filters by product: the designer's second view of
+        // that table (the first, arkc, is the serial lookup's source).
+        private DataView arlo { get { return InventorySerial2BindingSource1; } set { InventorySerial2BindingSource1 = value; } }
         private RepositoryItemCustomGridLookUpEdit arlr { get { return RepositoryItemCustomGridLookUpEdit1; } set { RepositoryItemCustomGridLookUpEdit1 = value; } }
         private CustomGridView arlt { get { return RepositoryItemCustomGridLookUpEdit1View; } set { RepositoryItemCustomGridLookUpEdit1View = value; } }
         private GridColumn arlu { get { return RIGLUEInvNoView; } set { RIGLUEInvNoView = value; } }
