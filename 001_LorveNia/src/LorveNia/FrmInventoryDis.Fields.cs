@@ -274,10 +274,13 @@ namespace LorveNia
 		// (the refresh buttons load the kit log GcDetail shows, DvInventoryKitLog; IssueStock the lots of
 		// DvPurchaseDetailLog; AddKitComponent the kit lines of DvInventoryKit).
 		private dsInventory xuf => dsInventory1;
+		// Not joined to DvInventoryKit: AddKitComponent (the Delete key's xxx) would clear the kit's lines and then stop
+		// at xxl, which no view is shown to be, and the VS2010 BindingIndex writes transfer columns into its rows.
 		private System.Data.DataView xug = new System.Data.DataView();
 		private System.Data.DataView xuh = new System.Data.DataView();
 		private System.Data.DataView xui = new System.Data.DataView();
-		private System.Data.DataView xuk = new System.Data.DataView();
+		// The purchase lots IssueStock loads into xuf.PurchaseDetailLog (clearing it when xuk has rows) and then walks.
+		private System.Data.DataView xuk => DvPurchaseDetailLog;
 		private System.Windows.Forms.TextBox xun = new System.Windows.Forms.TextBox();
 		private System.Windows.Forms.TextBox xuq = new System.Windows.Forms.TextBox();
 		private System.Windows.Forms.DateTimePicker xuu = new System.Windows.Forms.DateTimePicker();
