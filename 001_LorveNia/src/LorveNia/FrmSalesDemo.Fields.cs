@@ -282,7 +282,10 @@ namespace LorveNia
         private OdbcCommand cmdDetail = new OdbcCommand(), cmdItem = new OdbcCommand(), cmdReportDetail = new OdbcCommand(), cmdReportHeader = new OdbcCommand();
         private int lastPosition;
         private System.IO.MemoryStream detailLayoutStream = new System.IO.MemoryStream(), headerLayoutStream = new System.IO.MemoryStream();
-        private DataView itemView = new DataView();
+        // The item view that GetItemDescription (arol, from the item lookup's ProcessNewValue) and LoadUnitOptions
+        // Find item codes in: the sorted Inventory view (InventoryBindingSource, argz, in which .9 finds item IDs),
+        // as the twins' steps use theirs (FrmSalesDemoCS's pna, FrmSalesDemoRT's jzw).
+        private DataView itemView { get { return InventoryBindingSource; } }
         // The customer lookup whose EditValueChanged the designer wires to LookUpParty_EditValueChanged
         // (NumberTextBox, arjr), and the customer view that LoadRecord and that handler Find its value
         // (Customer) in: the one sorted by Customer (BuyerBindingSource1, arin, which .6 finds debtors in).
