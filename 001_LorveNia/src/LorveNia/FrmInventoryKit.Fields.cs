@@ -89,7 +89,9 @@ namespace LorveNia
 		private System.Data.Odbc.OdbcCommand deleteRecurringCmd = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand deleteRecurringCmd1 = new System.Data.Odbc.OdbcCommand();
 		private System.Windows.Forms.ErrorProvider diu = new System.Windows.Forms.ErrorProvider();
-		private System.Data.Odbc.OdbcCommand dix = new System.Data.Odbc.OdbcCommand();
+		// The save's reload of the inventory after the commit (.4, dlz.Inventory): the Load's inventory command (.3 loads
+		// ds.Inventory, the same table, from selectToolsCmd, which also takes no parameters).
+		private System.Data.Odbc.OdbcCommand dix => selectToolsCmd;
 		private System.Data.Odbc.OdbcCommand diy = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand djb = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand djc = new System.Data.Odbc.OdbcCommand();
