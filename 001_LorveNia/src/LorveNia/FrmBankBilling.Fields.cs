@@ -28,27 +28,31 @@ namespace LorveNia
 		private bool uzv;
 		private DataView vbw = new DataView();
 		private GridView veo = new GridView();
-		private OdbcCommand uyo = new OdbcCommand();
+		// The steps' commands are .2's InitCommands set-ups (text and parameter names hidden), matched by their
+		// parameters: the header insert/update take 14 values (update + ID), the detail insert/update 10 (update +
+		// ID), the detail delete ID alone; the source lists the number and credit flag (uyj), the number, customer
+		// and flag (uyk), the number and date (uym), the number alone (uyn).
+		private OdbcCommand uyo => cmdHeaderUpdate;
 		private OdbcCommand uyi = new OdbcCommand();
-		private OdbcCommand uyp = new OdbcCommand();
+		private OdbcCommand uyp => cmdHeaderInsert;
 		private TabControl vba = new TabControl();
-		private OdbcCommand uys = new OdbcCommand();
-		private OdbcCommand uyt = new OdbcCommand();
+		private OdbcCommand uys => cmdDetailUpdate;
+		private OdbcCommand uyt => cmdDetailInsert;
 		private bool uzq;
 		private OdbcCommand da = new OdbcCommand();
 		private bool uzo;
 		private bool uzn;
 		private DevExpress.XtraGrid.GridControl ven = new DevExpress.XtraGrid.GridControl();
 		private DialogResult vak;
-		private OdbcCommand uyk = new OdbcCommand();
+		private OdbcCommand uyk => cmdSource2;
 		private bool uzu;
 		private OdbcCommand cmdSource2 = new OdbcCommand();
 		private GridView vcx = new GridView();
-		private OdbcCommand uyj = new OdbcCommand();
+		private OdbcCommand uyj => cmdSource1;
 		private bool uzr;
 		private string uzh;
 		private string vaf;
-		private OdbcCommand uyu = new OdbcCommand();
+		private OdbcCommand uyu => cmdDetailDelete;
 		private ArrayList vam = new ArrayList();
 		private OdbcCommand uyl = new OdbcCommand();
 		private bool vfm;
@@ -87,7 +91,7 @@ namespace LorveNia
 		private ArrayList nPlace1 = new ArrayList();
 		private TextBox vcl = new TextBox();
 		private TextBox vcm = new TextBox();
-		private OdbcCommand uym = new OdbcCommand();
+		private OdbcCommand uym => cmdSourceDate;
 		private OdbcCommand uyw = new OdbcCommand();
 		private OdbcCommand uyv = new OdbcCommand();
 		private OdbcCommand uyy = new OdbcCommand();
@@ -120,7 +124,7 @@ namespace LorveNia
 		private ArrayList nTax = new ArrayList();
 		private OdbcCommand uyr = new OdbcCommand();
 		private TextBox vck = new TextBox();
-		private OdbcCommand uyn = new OdbcCommand();
+		private OdbcCommand uyn => cmdSource3;
 		private bool uzs;
 		private int vac;
 		private DateTimePicker vcq = new DateTimePicker();
