@@ -29,9 +29,20 @@ namespace LorveNia {
         private ArrayList szTemplateNo = new ArrayList(), szSOList = new ArrayList();
         private ArrayList drCurrency = new ArrayList(), drDepartment = new ArrayList(), drGauge = new ArrayList(), drLength = new ArrayList();
         private ArrayList drPaymentMethod = new ArrayList(), drTermType = new ArrayList(), drUOM = new ArrayList();
-        private OdbcCommand cmd = new OdbcCommand(), cmdBalanceAvailable = new OdbcCommand(), cmdItemOnHand = new OdbcCommand(), cmdSO = new OdbcCommand();
+        private OdbcCommand cmd = new OdbcCommand(), cmdItemOnHand = new OdbcCommand(), cmdSO = new OdbcCommand();
+        // The save's stock check asks the balance of one item id (the one Int parameter 36886): ajvh, the only
+        // command of .3's set-up with that one parameter that no obfuscated step runs (ajux, ajuv, ajtj are
+        // .5/.6's stamp read, update and delete).
+        OdbcCommand cmdBalanceAvailable => ajvh;
         private OdbcCommand cmdSales1 = new OdbcCommand(), cmdSalesDetailLogR = new OdbcCommand(), cmdSalesDetailR = new OdbcCommand(), cmdTaxDataR = new OdbcCommand();
-        private OdbcCommand omDetailLoadSO = new OdbcCommand(), omDetailROLoad = new OdbcCommand(), omLoadSO = new OdbcCommand(), omSOSignatureGet = new OdbcCommand();
+        private OdbcCommand omSOSignatureGet = new OdbcCommand();
+        // The order steps' commands are the ones .3 sets up together and no obfuscated step runs: the order
+        // lines (SalesDetail1) by date range (17551, 17541) and by number (18157) are ajuy and ajuz, built
+        // with the same authority or department split; the orders (Sales, no parameter) ajvd, built with the
+        // same split as the Load's Sales command ajva.
+        OdbcCommand omDetailLoadSO => ajuy;
+        OdbcCommand omDetailROLoad => ajuz;
+        OdbcCommand omLoadSO => ajvd;
         private OdbcDataReader odr;
         // tbxReceiptNo_Leave (akdi.Click) and AddItem build the receipt's lines (ajvo, SalesDetail, the
         // lines the save's SaveSalesDetail writes) from dv1 and rebind them to akgh, as .4 and .6 do;
