@@ -279,7 +279,13 @@ namespace LorveNia
         // Word-named fields of the other decompiled pieces.
         private string acceptedCode, currentItemCode, nextCode;
         private ComboBox cboReport = new ComboBox();
-        private OdbcCommand cmdDetail = new OdbcCommand(), cmdItem = new OdbcCommand(), cmdReportDetail = new OdbcCommand(), cmdReportHeader = new OdbcCommand();
+        private OdbcCommand cmdDetail = new OdbcCommand(), cmdItem = new OdbcCommand();
+        // The report tab's requisition list (RequisitionR) and its lines (RequisitionDetailR) by date range: .3's
+        // two commands with the date pair (17551, 17541) that no obfuscated step runs, built as FrmSalesDemoRT's
+        // jwc and jwb are (the same rights split; the lines' text goes on after the authority piece, the list's
+        // ends with it).
+        private OdbcCommand cmdReportHeader => ardf;
+        private OdbcCommand cmdReportDetail => arde;
         private int lastPosition;
         private System.IO.MemoryStream detailLayoutStream = new System.IO.MemoryStream(), headerLayoutStream = new System.IO.MemoryStream();
         // The item view that GetItemDescription (arol, from the item lookup's ProcessNewValue) and LoadUnitOptions
