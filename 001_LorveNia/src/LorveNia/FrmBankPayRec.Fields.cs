@@ -369,10 +369,14 @@ namespace LorveNia
 		private bool mbAddingRow;
 		private Label txtMessage = new Label();
 		private string sLocation;
-		private OdbcCommand objCommDup = new OdbcCommand();
+		// The toolbar save's fully-distributed check (one 42904 value, a bool scalar, as FrmBankPayRecRT's save asks
+		// awid) is BuildConnection's command 65, the only one with that one parameter that no step runs.
+		private OdbcCommand objCommDup => odbcSelectCommand65;
 		private ComboBox cboBank = new ComboBox();
 		private Label txtCheckNo = new Label();
-		private OdbcCommand objCommCompareDateTime = new OdbcCommand();
+		// The time-stamp check is BuildConnection's command 68: the text and parameter of FrmBankPayRecRT's awif,
+		// which its CheckTime (mnCheckTimeStamp's twin) runs.
+		private OdbcCommand objCommCompareDateTime => odbcSelectCommand68;
 		private OdbcCommand aspt = new OdbcCommand();
 		private OdbcCommand aspw = new OdbcCommand();
 		private CheckBox asxg = new CheckBox();
