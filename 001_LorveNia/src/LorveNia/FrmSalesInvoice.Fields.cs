@@ -660,9 +660,6 @@ namespace LorveNia
 		private OdbcCommand sqlInsDetAdd => this.azd;
 		private OdbcCommand sqlUpdDetAdd => this.azc;
 		private OdbcCommand sqlCheck = new OdbcCommand();
-		private OdbcCommand sqlDelBankDetail = new OdbcCommand();
-		private OdbcCommand sqlTickDetailChild = new OdbcCommand();
-		private OdbcCommand sqlTickSales = new OdbcCommand();
 		private XtraTabControl tabControlDetail = new XtraTabControl();
 		private TextBox txtDocNo = new TextBox();
 		private TextBox txtInfo1 = new TextBox();

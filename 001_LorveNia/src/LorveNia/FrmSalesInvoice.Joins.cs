@@ -177,9 +177,17 @@ namespace LorveNia
 		// 36750, 36886), the stock lines' insert (bao: the fourteen ids pSetStockLineParameters
 		// fills) and update (ban: the same and 36886), the stock update (bap: 70930, 85361, 36886)
 		// and, set up with them, the stock lines' delete (bam: 36886), and the delete of the sales
-		// order (azy: the one command with 42916). sqlCheck, sqlTickSales, sqlTickDetailChild and
-		// sqlDelBankDetail stay unjoined: several commands take their one id (18031 or 36886)
-		// and nothing tells which.
+		// order (azy: the one command with 42916). The same delete's other two steps are the
+		// commands that take the same text ids in the twins' delete steps: the header's (azx:
+		// 42591 with 36886, the header delete after the 42894 one in FrmSalesDemoSELMEZA's and
+		// FrmSalesRTCS's whole-document deletes) and the document's other rows' (baq: 50432 with
+		// 18031, the delete by document number in FrmInventoryTR's three-step voucher delete; the
+		// one 18031 command that FrmSalesInvoiceC's set-up also holds and no step runs). The
+		// save's delete of the removed bank lines (sqlDelBankDetail, one 36886 a line) is azw
+		// (53135 with 36886: the set-up's one 36886 command left that no step runs, and the text
+		// FrmPurchaseOrderRG1's designer gives its delete command odbcDeleteCommand5, beside the
+		// same bank-line delete step, acgm). sqlCheck stays unjoined: several commands take its
+		// one id (18031) and nothing tells which.
 		private System.Data.Odbc.OdbcCommand sqlGetRate => this.ayh;
 		private System.Data.Odbc.OdbcCommand sqlInsDetRate => this.azl;
 		private System.Data.Odbc.OdbcCommand sqlUpdDetRate => this.azm;
@@ -190,5 +198,8 @@ namespace LorveNia
 		private System.Data.Odbc.OdbcCommand sqlUpdStock => this.bap;
 		private System.Data.Odbc.OdbcCommand sqlDelStockLine => this.bam;
 		private System.Data.Odbc.OdbcCommand sqlTickSalesOrder => this.azy;
+		private System.Data.Odbc.OdbcCommand sqlTickSales => this.azx;
+		private System.Data.Odbc.OdbcCommand sqlTickDetailChild => this.baq;
+		private System.Data.Odbc.OdbcCommand sqlDelBankDetail => this.azw;
 	}
 }
