@@ -40,9 +40,9 @@ namespace LorveNia
 		// .17's header view: the designer's aek (Sales, dvInvoice): SetBankPaid writes the paid total to
 		// this view's Amount and to txtBankAmt (alh), the box bound to aek's Amount.
 		private DataView dvSalesInvoice => this.aek;
-		// Left alone: .5's set-up gives one invoice-number parameter (18031) to five commands that no
-		// step runs (zf, zh, objSelectQuotationSalesCommand, objInvoiceReferenceCommand,
-		// objCheckSalesOrderCommand), their texts hidden; nothing points at one of them.
+		// Left alone: .5's set-up gives one invoice-number parameter (18031) to four commands that no
+		// step runs (zf, zh, objSelectQuotationSalesCommand, objCheckSalesOrderCommand), their texts
+		// hidden; nothing points at one of them (the delete's check, cmdCheckRecords, stays apart).
 		private OdbcCommand cmdBankDetail = new OdbcCommand();
 		private bool bModified;
 		private OdbcCommand cmdBankUpdate = new OdbcCommand();
@@ -321,8 +321,13 @@ namespace LorveNia
 		private OdbcCommand cmdSave9 => this.yh;
 		private OdbcCommand cmdDeleteDetails => this.zb;
 		private OdbcCommand cmdSave10 => this.yg;
-		private OdbcCommand cmdDeleteInvoice = new OdbcCommand();
-		private OdbcCommand cmdDeleteRelated = new OdbcCommand();
+		// The delete's header and other-rows steps: the commands with the text ids that the twins'
+		// whole-document deletes run there (za: 42591 with 36886, the header delete after the 42894
+		// one, zb, in FrmSalesDemoSELMEZA and FrmSalesRTCS; objInvoiceReferenceCommand: 50432 with
+		// 18031, the delete by document number in FrmInventoryTR's voucher delete), as
+		// FrmSalesInvoice's same delete runs its azx and baq.
+		private OdbcCommand cmdDeleteInvoice => this.za;
+		private OdbcCommand cmdDeleteRelated => this.objInvoiceReferenceCommand;
 		private OdbcCommand cmdGetLastPrice => this.xk;
 		// .8's flag cleared before the stock steps: abr, CreateSC's mark that its insert command (xx)
 		// has the save's transaction, as FrmInventoryReq clears acxh at the same place for
