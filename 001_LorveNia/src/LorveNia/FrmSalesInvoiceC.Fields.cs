@@ -257,7 +257,10 @@ namespace LorveNia
 		// The due date the save writes: aol ("dtmSalesDue"), the picker the invoice load fills from the header.
 		private DateTimePicker dtDueDate => this.aol;
 		private OdbcCommand prMasterInsertCommand => this.xn;
-		private OdbcCommand prMasterIDCommand = new OdbcCommand();
+		// The new header's id read right after its insert: yl (text 41184 with the invoice number
+		// 18031 and the time stamp 36750, which no other step runs), the command FrmSalesInvoice's
+		// same step runs there (azg, 41184 with 18031 and 36750, its scalar the header's 36886).
+		private OdbcCommand prMasterIDCommand => this.yl;
 		private OdbcCommand prMasterUpdateCommand => this.xo;
 		private TextBox tx_Description = new TextBox();
 		private OdbcCommand prGLCommand => this.ym;
