@@ -287,8 +287,6 @@ namespace LorveNia
 		private CheckBox chkCashDrawer = new CheckBox();
 		private CheckBox chkSkipPrint = new CheckBox();
 		private OdbcCommand cmdCustomer = new OdbcCommand();
-		private OdbcCommand cmdInventoryCS = new OdbcCommand();
-		private OdbcCommand cmdInvSerial = new OdbcCommand();
 		private OdbcCommand cmdLedgerQuery = new OdbcCommand();
 		private OdbcCommand cmdLedgerUpdate = new OdbcCommand();
 		private GridColumn colInvoiceCode = new GridColumn();

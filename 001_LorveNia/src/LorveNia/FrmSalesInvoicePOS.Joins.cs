@@ -105,6 +105,15 @@ namespace LorveNia
 		private System.Data.Odbc.OdbcCommand cmdReceiptHeader => this.atqq;
 		private System.Data.Odbc.OdbcCommand cmdReceiptDetail => this.atqr;
 		private System.Data.Odbc.OdbcCommand cmdJournalLine => this.atqt;
+		// The record load's (aucb) compound and serial lines, read by .10's LoadInventoryCS and
+		// PutInvDetailToCs: the compound lines are atrd (the text 65331 + pszFalse + 65452 with its
+		// one 19073, which the twins' compound-line loads run: FrmSalesRT's fuq, FrmSalesDemoCS's pic,
+		// FrmSalesDemo's ardk, each into InventoryCS), the serials atpx (the set-up's one command
+		// besides the lines' atpn that takes the invoice number 18031 alone; .8 reads an invoice's
+		// serials with it, as FrmSalesInvoice's aym and FrmSalesInvoiceC's xp read an invoice's
+		// serials into InventorySerial and InventorySerial1 alike).
+		private System.Data.Odbc.OdbcCommand cmdInventoryCS => this.atrd;
+		private System.Data.Odbc.OdbcCommand cmdInvSerial => this.atpx;
 
 		// The word-named pieces call the same steps under their own names.
 		private void EnableToolBarButton(LorveNiaEnum.RefreshToolbarText value) { this.aubs(value); }
