@@ -29,30 +29,40 @@ namespace LorveNia
         private DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider aakj = new DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider();
         private DevExpress.XtraReports.UI.XtraReport aakl = new DevExpress.XtraReports.UI.XtraReport();
         private System.Data.Odbc.OdbcCommand aakm = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aakn = new System.Data.Odbc.OdbcCommand();
+        // The save's and the cost steps' commands are InitCommands' (abau, run by the Load) under the short names:
+        // the parameters each step fills (the hidden ids' types, in the order the sibling set-ups with those ids
+        // add them: FrmPurchaseDCNote's showCombo, FrmPeriodBFPurchase's pSetupDB) are the set-up's list, and the
+        // short names follow InitCommands' connection order (17, 16, .., 1, .., 4, 5, 6, .., 36, .., 9, 10, 11, 12,
+        // .., 20, 22, 23, 32, 24, .., 18): aakn the line insert (32), aakp the line update by id (33), aakv and aakx
+        // the header insert and update (53, 55), aakw the stock line (31), aalb the flags update by id (7), aakr the
+        // item read by code (the one-code set-up between 16 and 4); .10's cost steps: aald (10), aale/aalf/aalg the
+        // return log read, insert and update (2, 4, 7), aalj (6), aalk/aall/aalm/aaln the PurchaseDetailLog reads by
+        // product, product and document, and id (the four in a row), aalo (3). Their parameter names are hidden
+        // (blank in InitCommands), so the steps stop at their first parameter.
+        private System.Data.Odbc.OdbcCommand aakn => cusCommand17;
         private System.Data.Odbc.OdbcCommand aako = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aakp = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand aakp => cusCommand16;
         private System.Data.Odbc.OdbcCommand aakq = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aakr = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand aakr => cusCommand1;
         private System.Data.Odbc.OdbcCommand aaks = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand aaku = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aakv = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aakw = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aakx = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aalb = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand aakv => cusCommand4;
+        private System.Data.Odbc.OdbcCommand aakw => cusCommand5;
+        private System.Data.Odbc.OdbcCommand aakx => cusCommand6;
+        private System.Data.Odbc.OdbcCommand aalb => cusCommand36;
         private System.Data.Odbc.OdbcCommand aalc = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aald = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aale = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aalf = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aalg = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand aald => cusCommand9;
+        private System.Data.Odbc.OdbcCommand aale => cusCommand10;
+        private System.Data.Odbc.OdbcCommand aalf => cusCommand11;
+        private System.Data.Odbc.OdbcCommand aalg => cusCommand12;
         private System.Data.Odbc.OdbcCommand aalh = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand aali = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aalj = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aalk = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aall = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aalm = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aaln = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aalo = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand aalj => cusCommand18;
+        private System.Data.Odbc.OdbcCommand aalk => cusCommand20;
+        private System.Data.Odbc.OdbcCommand aall => cusCommand22;
+        private System.Data.Odbc.OdbcCommand aalm => cusCommand23;
+        private System.Data.Odbc.OdbcCommand aaln => cusCommand24;
+        private System.Data.Odbc.OdbcCommand aalo => cusCommand32;
         private System.Data.Odbc.OdbcCommand aalq = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand aals = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand aalt = new System.Data.Odbc.OdbcCommand();
