@@ -38,7 +38,10 @@ namespace LorveNia
         // item read by code (the one-code set-up between 16 and 4); .10's cost steps: aald (10), aale/aalf/aalg the
         // return log read, insert and update (2, 4, 7), aalj (6), aalk/aall/aalm/aaln the PurchaseDetailLog reads by
         // product, product and document, and id (the four in a row), aalo (3). Their parameter names are hidden
-        // (blank in InitCommands), so the steps stop at their first parameter.
+        // (blank in InitCommands), so the steps stop at their first parameter. At the end of that order: aalq the
+        // ledger line (14, built by SetInsertCommand as FrmPeriodBFPurchase's same step's tkq is; it gets nothing for
+        // the name given), aamd the lines by id (40, one Int), aame the report lines between two dates (15), aamg
+        // the Load's InventoryR by date (46, one date).
         private System.Data.Odbc.OdbcCommand aakn => cusCommand17;
         private System.Data.Odbc.OdbcCommand aako = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand aakp => cusCommand16;
@@ -63,7 +66,7 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand aalm => cusCommand23;
         private System.Data.Odbc.OdbcCommand aaln => cusCommand24;
         private System.Data.Odbc.OdbcCommand aalo => cusCommand32;
-        private System.Data.Odbc.OdbcCommand aalq = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand aalq => cusCommand14;
         private System.Data.Odbc.OdbcCommand aals = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand aalt = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand aalu = new System.Data.Odbc.OdbcCommand();
@@ -74,9 +77,9 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand aalz = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand aamb = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand aamc = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aamd = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aame = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aamg = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand aamd => cusCommand40;
+        private System.Data.Odbc.OdbcCommand aame => cusCommand15;
+        private System.Data.Odbc.OdbcCommand aamg => cusCommand46;
         private System.Data.Odbc.OdbcCommand aamh = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcDataReader aami;
         private System.Windows.Forms.ToolTip aamj = new System.Windows.Forms.ToolTip();
