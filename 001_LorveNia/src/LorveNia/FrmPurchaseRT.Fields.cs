@@ -447,7 +447,11 @@ namespace LorveNia
         private GeneralPurpose clsGeneralPurpose = new GeneralPurpose();
         private System.Data.Odbc.OdbcCommand comInventory = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand comTaxSumary = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand comVendor = new System.Data.Odbc.OdbcCommand();
+        // The batch button's vendor serials (AddNewRecord -> InventoryDataView, into InventorySerial1) are read by
+        // vendor code as FrmPurchaseRTCS's twin step reads them through agvv (18157, the 13-character vendor code):
+        // the short names of the two screens run in the same order (agvq-agwa are aakn-aakx), and agvv's place is
+        // aaks's, InitCommands' cusCommand27 (the one set-up between 1 and 4, one 13-character parameter).
+        private System.Data.Odbc.OdbcCommand comVendor => cusCommand27;
         private System.Collections.ArrayList companyAddressCollection = new System.Collections.ArrayList();
         private System.Data.Odbc.OdbcCommand cusCommand1 = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand cusCommand10 = new System.Data.Odbc.OdbcCommand();
