@@ -30,23 +30,26 @@ namespace LorveNia
         private DevExpress.XtraReports.UI.XtraReport aakl = new DevExpress.XtraReports.UI.XtraReport();
         private System.Data.Odbc.OdbcCommand aakm = new System.Data.Odbc.OdbcCommand();
         // The save's, cost and print steps' commands are InitCommands' (abau, run by the Load) under the short names:
-        // each step fills the set-up's parameter list (the hidden ids' types, in the order the sibling set-ups with
+        // each step fills that set-up's parameter list (the hidden ids' types, in the order the sibling set-ups with
         // those ids add them: FrmPurchaseDCNote's showCombo, FrmPeriodBFPurchase's pSetupDB), and the short names
-        // follow InitCommands' connection order (17, 16, 21, 2, 1, 27, 4, 5, 6, .., 36, 8, 19, 9, 10, 11, 12, 13, 20,
-        // 22, 23, 32, 24, 14, 18, .., 38, 39, 40, 15, 45, 46, 37): aakn the line insert (32 parameters), aakp the line
-        // update by id (33), aakq the document's lines by number (the one text parameter of 21 and 2; weaker: its
-        // readers fill it under another model's name, memo_no), aakr the item read by code (1), aakv and aakx the
-        // header insert and update (53, 55), aakw the stock line (31), aalb the flags update by id (7); .10's cost
-        // steps: aalc the item's cost read (19), aald (10), aale/aalf/aalg the return log read, insert and update
-        // (2, 4, 7), aalk/aall/aalm/aaln the PurchaseDetailLog reads by product, product and document, and id, aalo
-        // (3), aalj (6); aalq the ledger line (14, built by SetInsertCommand as FrmPeriodBFPurchase's same step's tkq
-        // is; it gets nothing for the name given), aamd the lines by id (40), aame the report lines between two dates
-        // (15), aamg the Load's InventoryR by date (46). Some of these set-ups carry another table's text (16, 36,
-        // 1, 2, 19, 32, 40, 15), left as given. Their parameter names are hidden (blank or Column names in
-        // InitCommands), so the steps stop at their first parameter. aako (one id, no set-up in its place) and aaku
-        // (its one same-shaped set-up, 55, lies elsewhere in the order) stay without a set-up.
+        // follow InitCommands' connection order (cusCommand17, 16, 21, 2, 1, 27, 4, 5, 6, .., 36, 8, 19, 9, 10, 11,
+        // 12, 13, 20, 22, 23, 32, 24, 14, 18, .., 38, 39, 40, 15, 45, 46, 37), as FrmPurchaseRTCS's twin steps run
+        // their short names in the same order (agvq-agwa are aakn-aakx, agwe-agwt aalb-aalq). aakn the line insert
+        // (17, 32 parameters), aako the lines' delete by id (21, the one-id set-up beside 17 and 16; weaker), aakp the
+        // line update by id (16, 33), aakq the document's lines by number (2, the one text parameter between 16 and
+        // 1; weaker: its readers fill it under another model's name, memo_no), aakr the item read by code (1), aakv
+        // and aakx the header insert and update (4, 6: 53, 55), aakw the stock line (5, 31), aalb the flags update
+        // by id (36, 7); .10's cost steps: aalc the item's cost read (19), aald (9, 10), aale/aalf/aalg the return
+        // log read, insert and update (10, 11, 12), aalk/aall/aalm/aaln the PurchaseDetailLog reads by product,
+        // product and document, and id (20, 22, 23, 24), aalo (32), aalj (18); aalq the ledger line (14, built by
+        // SetInsertCommand as FrmPeriodBFPurchase's same step's tkq is; it gets nothing for the name given), aamd
+        // the lines by id (40), aame the report lines between two dates (15), aamg the Load's InventoryR by date
+        // (46). Some of these set-ups carry another table's text (16, 36, 1, 2, 19, 21, 32, 40, 15), left as given.
+        // Their parameter names are hidden (blank, or Column names, in InitCommands), so the steps stop at their
+        // first parameter. aaku (its one same-shaped set-up, 55, lies elsewhere in the order) and aali (no
+        // twelve-parameter set-up) stay without a set-up.
         private System.Data.Odbc.OdbcCommand aakn => cusCommand17;
-        private System.Data.Odbc.OdbcCommand aako = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand aako => cusCommand21;
         private System.Data.Odbc.OdbcCommand aakp => cusCommand16;
         private System.Data.Odbc.OdbcCommand aakq => cusCommand2;
         private System.Data.Odbc.OdbcCommand aakr => cusCommand1;
