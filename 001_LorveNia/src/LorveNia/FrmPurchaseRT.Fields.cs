@@ -35,7 +35,7 @@ namespace LorveNia
         // follow InitCommands' connection order (cusCommand17, 16, 21, 2, 1, 27, 4, 5, 6, .., 36, 8, 19, 9, 10, 11,
         // 12, 13, 20, 22, 23, 32, 24, 14, 18, .., 38, 39, 40, 15, 45, 46, 37), as FrmPurchaseRTCS's twin steps run
         // their short names in the same order (agvq-agwa are aakn-aakx, agwe-agwt aalb-aalq). aakn the line insert
-        // (17, 32 parameters), aako the lines' delete by id (21, the one-id set-up beside 17 and 16; weaker), aakp the
+        // (17, 32 parameters), aakp the
         // line update by id (16, 33), aakq the document's lines by number (2, the one text parameter between 16 and
         // 1; weaker: its readers fill it under another model's name, memo_no), aakr the item read by code (1), aakv
         // and aakx the header insert and update (4, 6: 53, 55), aakw the stock line (5, 31), aalb the flags update
@@ -44,12 +44,14 @@ namespace LorveNia
         // product and document, and id (20, 22, 23, 24), aalo (32), aalj (18); aalq the ledger line (14, built by
         // SetInsertCommand as FrmPeriodBFPurchase's same step's tkq is; it gets nothing for the name given), aamd
         // the lines by id (40), aame the report lines between two dates (15), aamg the Load's InventoryR by date
-        // (46). Some of these set-ups carry another table's text (16, 36, 1, 2, 19, 21, 32, 40, 15), left as given.
-        // Their parameter names are hidden (blank, or Column names, in InitCommands), so the steps stop at their
-        // first parameter. aaku (its one same-shaped set-up, 55, lies elsewhere in the order) and aali (no
-        // twelve-parameter set-up) stay without a set-up.
+        // (46). Some of these set-ups carry another table's text (16, 36, 1, 2, 19, 32, 40, 15: the same kind of
+        // statement as the step's), left as given. Their parameter names are hidden (blank, or Column names, in
+        // InitCommands), so the steps stop at their first parameter. Left without a set-up: aaku (its one
+        // same-shaped set-up, 55, lies elsewhere in the order), aali (no twelve-parameter set-up), aako (the lines'
+        // delete; the one-id set-up beside 17 and 16, 21, is a read) and comVendor (the batch button's vendor serial
+        // read, in the twin's agvv's place, aaks's, is 27, an insert).
         private System.Data.Odbc.OdbcCommand aakn => cusCommand17;
-        private System.Data.Odbc.OdbcCommand aako => cusCommand21;
+        private System.Data.Odbc.OdbcCommand aako = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand aakp => cusCommand16;
         private System.Data.Odbc.OdbcCommand aakq => cusCommand2;
         private System.Data.Odbc.OdbcCommand aakr => cusCommand1;
@@ -450,11 +452,7 @@ namespace LorveNia
         private GeneralPurpose clsGeneralPurpose = new GeneralPurpose();
         private System.Data.Odbc.OdbcCommand comInventory = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand comTaxSumary = new System.Data.Odbc.OdbcCommand();
-        // The batch button's vendor serials (AddNewRecord -> InventoryDataView, into InventorySerial1) are read by
-        // vendor code as FrmPurchaseRTCS's twin step reads them through agvv (18157, the 13-character vendor code):
-        // the short names of the two screens run in the same order (agvq-agwa are aakn-aakx), and agvv's place is
-        // aaks's, InitCommands' cusCommand27 (the one set-up between 1 and 4, one 13-character parameter).
-        private System.Data.Odbc.OdbcCommand comVendor => cusCommand27;
+        private System.Data.Odbc.OdbcCommand comVendor = new System.Data.Odbc.OdbcCommand();
         private System.Collections.ArrayList companyAddressCollection = new System.Collections.ArrayList();
         private System.Data.Odbc.OdbcCommand cusCommand1 = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand cusCommand10 = new System.Data.Odbc.OdbcCommand();
