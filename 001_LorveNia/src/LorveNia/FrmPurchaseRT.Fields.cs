@@ -35,8 +35,7 @@ namespace LorveNia
         // follow InitCommands' connection order (cusCommand17, 16, 21, 2, 1, 27, 4, 5, 6, .., 36, 8, 19, 9, 10, 11,
         // 12, 13, 20, 22, 23, 32, 24, 14, 18, .., 38, 39, 40, 15, 45, 46, 37), as FrmPurchaseRTCS's twin steps run
         // their short names in the same order (agvq-agwa are aakn-aakx, agwe-agwt aalb-aalq). aakn the line insert
-        // (17, 32 parameters), aakp the
-        // line update by id (16, 33), aakq the document's lines by number (2, the one text parameter between 16 and
+        // (17, 32 parameters), aakp the line update by id (16, 33), aakq the document's lines by number (2, the one text parameter between 16 and
         // 1; weaker: its readers fill it under another model's name, memo_no), aakr the item read by code (1), aakv
         // and aakx the header insert and update (4, 6: 53, 55), aakw the stock line (5, 31), aalb the flags update
         // by id (36, 7); .10's cost steps: aalc the item's cost read (19), aald (9, 10), aale/aalf/aalg the return
