@@ -29,31 +29,51 @@ namespace LorveNia
         private DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider aakj = new DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider();
         private DevExpress.XtraReports.UI.XtraReport aakl = new DevExpress.XtraReports.UI.XtraReport();
         private System.Data.Odbc.OdbcCommand aakm = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aakn = new System.Data.Odbc.OdbcCommand();
+        // The save's, cost and print steps' commands are InitCommands' (abau, run by the Load) under the short names:
+        // each step fills that set-up's parameter list (the hidden ids' types, in the order the sibling set-ups with
+        // those ids add them: FrmPurchaseDCNote's showCombo, FrmPeriodBFPurchase's pSetupDB), and the short names
+        // follow InitCommands' connection order (cusCommand17, 16, 21, 2, 1, 27, 4, 5, 6, .., 36, 8, 19, 9, 10, 11,
+        // 12, 13, 20, 22, 23, 32, 24, 14, 18, .., 38, 39, 40, 15, 45, 46, 37), as FrmPurchaseRTCS's twin steps run
+        // their short names in the same order (agvq-agwa are aakn-aakx, agwe-agwt aalb-aalq). aakn the line insert
+        // (17, 32 parameters), aakp the line update by id (16, 33), aakq the document's lines by number (2, the one text parameter between 16 and
+        // 1; weaker: its readers fill it under another model's name, memo_no), aakr the item read by code (1), aakv
+        // and aakx the header insert and update (4, 6: 53, 55), aakw the stock line (5, 31), aalb the flags update
+        // by id (36, 7); .10's cost steps: aalc the item's cost read (19), aald (9, 10), aale/aalf/aalg the return
+        // log read, insert and update (10, 11, 12), aalk/aall/aalm/aaln the PurchaseDetailLog reads by product,
+        // product and document, and id (20, 22, 23, 24), aalo (32), aalj (18); aalq the ledger line (14, built by
+        // SetInsertCommand as FrmPeriodBFPurchase's same step's tkq is; it gets nothing for the name given), aamd
+        // the lines by id (40), aame the report lines between two dates (15), aamg the Load's InventoryR by date
+        // (46). Some of these set-ups carry another table's text (16, 36, 1, 2, 19, 32, 40, 15: the same kind of
+        // statement as the step's), left as given. Their parameter names are hidden (blank, or Column names, in
+        // InitCommands), so the steps stop at their first parameter. Left without a set-up: aaku (its one
+        // same-shaped set-up, 55, lies elsewhere in the order), aali (no twelve-parameter set-up), aako (the lines'
+        // delete; the one-id set-up beside 17 and 16, 21, is a read) and comVendor (the batch button's vendor serial
+        // read, in the twin's agvv's place, aaks's, is 27, an insert).
+        private System.Data.Odbc.OdbcCommand aakn => cusCommand17;
         private System.Data.Odbc.OdbcCommand aako = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aakp = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aakq = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aakr = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand aakp => cusCommand16;
+        private System.Data.Odbc.OdbcCommand aakq => cusCommand2;
+        private System.Data.Odbc.OdbcCommand aakr => cusCommand1;
         private System.Data.Odbc.OdbcCommand aaks = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand aaku = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aakv = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aakw = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aakx = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aalb = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aalc = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aald = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aale = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aalf = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aalg = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand aakv => cusCommand4;
+        private System.Data.Odbc.OdbcCommand aakw => cusCommand5;
+        private System.Data.Odbc.OdbcCommand aakx => cusCommand6;
+        private System.Data.Odbc.OdbcCommand aalb => cusCommand36;
+        private System.Data.Odbc.OdbcCommand aalc => cusCommand19;
+        private System.Data.Odbc.OdbcCommand aald => cusCommand9;
+        private System.Data.Odbc.OdbcCommand aale => cusCommand10;
+        private System.Data.Odbc.OdbcCommand aalf => cusCommand11;
+        private System.Data.Odbc.OdbcCommand aalg => cusCommand12;
         private System.Data.Odbc.OdbcCommand aalh = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand aali = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aalj = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aalk = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aall = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aalm = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aaln = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aalo = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aalq = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand aalj => cusCommand18;
+        private System.Data.Odbc.OdbcCommand aalk => cusCommand20;
+        private System.Data.Odbc.OdbcCommand aall => cusCommand22;
+        private System.Data.Odbc.OdbcCommand aalm => cusCommand23;
+        private System.Data.Odbc.OdbcCommand aaln => cusCommand24;
+        private System.Data.Odbc.OdbcCommand aalo => cusCommand32;
+        private System.Data.Odbc.OdbcCommand aalq => cusCommand14;
         private System.Data.Odbc.OdbcCommand aals = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand aalt = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand aalu = new System.Data.Odbc.OdbcCommand();
@@ -64,9 +84,9 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand aalz = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand aamb = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand aamc = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aamd = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aame = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aamg = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand aamd => cusCommand40;
+        private System.Data.Odbc.OdbcCommand aame => cusCommand15;
+        private System.Data.Odbc.OdbcCommand aamg => cusCommand46;
         private System.Data.Odbc.OdbcCommand aamh = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcDataReader aami;
         private System.Windows.Forms.ToolTip aamj = new System.Windows.Forms.ToolTip();
