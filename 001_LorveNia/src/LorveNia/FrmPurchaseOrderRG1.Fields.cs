@@ -11,19 +11,27 @@ namespace LorveNia
         private DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider abhn = new DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider();
         private LorveNia.FrmSplash abho = new LorveNia.FrmSplash();
         private DevExpress.XtraReports.UI.XtraReport abhp;
+        // The short command names are acfv's designer commands under the other name set: both follow the original
+        // declaration order (abic, abid, abie, abif, abig take Ins2, Ins3, Upd2, Sel4, Ins4 with 61, 37, 60, 1 and 17
+        // parameters; from abjc to abkb each name is the command two places on in acfv, abjj and abjk filling the
+        // very parameters of Sel16 and Del5). The texts agree where a sibling shows them: abjc's 65331 is FrmPurchaseRTCS's
+        // InventoryCS load (agxa, the same group parameter 19073 that FrmPurchaseOrderRG1C's getGroup fills), abiy's
+        // two parameters are those getPurchaseEx fills, abhz's 738744 is FrmPeriodBFPurchase's item line look-up (tkm),
+        // abji's 96836 and abjm/abjl's 847243/847269 are FrmPurchaseOrder's key read-back (aewa) and delete (aewi, aewh),
+        // abjx/abjy/abjz are the vendor, all and group forms of one bank-detail text, abkj's 70482 the picture (aewp).
         private System.Data.Odbc.OdbcCommand abhr = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abhs = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abhu = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abhw = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abhx = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abhy = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand abhz = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand abhz => this.odbcSelectCommand1;
         private System.Data.Odbc.OdbcCommand abia = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abib = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abic = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abid = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abie = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand abif = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand abif => this.odbcSelectCommand4;
         private System.Data.Odbc.OdbcCommand abig = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abih = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abii = new System.Data.Odbc.OdbcCommand();
@@ -33,40 +41,40 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand abim = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abin = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abis = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand abiu = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand abiu => this.odbcSelectCommand10;
         private System.Data.Odbc.OdbcCommand abiv = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abiw = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abix = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand abiy = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand abiy => this.odbcSelectCommand11;
         private System.Data.Odbc.OdbcCommand abiz = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abja = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abjb = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand abjc = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand abjd = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand abje = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand abjf = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand abjg = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand abjh = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand abji = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand abjc => this.odbcSelectCommand12;
+        private System.Data.Odbc.OdbcCommand abjd => this.odbcCommand12;
+        private System.Data.Odbc.OdbcCommand abje => this.odbcUpdateCommand9;
+        private System.Data.Odbc.OdbcCommand abjf => this.odbcSelectCommand13;
+        private System.Data.Odbc.OdbcCommand abjg => this.odbcSelectCommand14;
+        private System.Data.Odbc.OdbcCommand abjh => this.odbcSelectCommand15;
+        private System.Data.Odbc.OdbcCommand abji => this.odbcCommand2;
         private System.Data.Odbc.OdbcCommand abjj = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abjk = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand abjl = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand abjm = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand abjn = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand abjo = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand abjp = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand abjq = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand abjr = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand abjl => this.odbcCommand3;
+        private System.Data.Odbc.OdbcCommand abjm => this.odbcCommand4;
+        private System.Data.Odbc.OdbcCommand abjn => this.odbcCommand5;
+        private System.Data.Odbc.OdbcCommand abjo => this.odbcCommand6;
+        private System.Data.Odbc.OdbcCommand abjp => this.odbcSelectCommand17;
+        private System.Data.Odbc.OdbcCommand abjq => this.odbcSelectCommand18;
+        private System.Data.Odbc.OdbcCommand abjr => this.odbcCommand7;
         private System.Data.Odbc.OdbcCommand abjs = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abjt = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abju = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand abjv = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand abjw = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand abjx = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand abjy = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand abjz = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand abka = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand abkb = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand abjv => this.odbcSelectCommand19;
+        private System.Data.Odbc.OdbcCommand abjw => this.odbcSelectCommand20;
+        private System.Data.Odbc.OdbcCommand abjx => this.odbcSelectCommand21;
+        private System.Data.Odbc.OdbcCommand abjy => this.odbcSelectCommand22;
+        private System.Data.Odbc.OdbcCommand abjz => this.odbcSelectCommand23;
+        private System.Data.Odbc.OdbcCommand abka => this.odbcSelectCommand24;
+        private System.Data.Odbc.OdbcCommand abkb => this.odbcSelectCommand25;
         private System.Data.Odbc.OdbcCommand abkc = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abkd = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abke = new System.Data.Odbc.OdbcCommand();
@@ -74,7 +82,7 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand abkg = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abkh = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abki = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand abkj = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand abkj => this.odbcSelectCommand28;
         private System.Data.Odbc.OdbcDataReader abkk;
         private LorveNia.LorveNiaEnum.RefreshToolbarText abkm => eRefreshToolbarText;
         private System.Drawing.Color abkn => sBackColor;
