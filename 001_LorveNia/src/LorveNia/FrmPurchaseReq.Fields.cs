@@ -15,8 +15,15 @@ namespace LorveNia
         private OdbcCommand cmdQuery = new OdbcCommand(), cmdQuery2 = new OdbcCommand(), cmdCheck = new OdbcCommand(), cmdDelete = new OdbcCommand();
         private OdbcCommand cmdInsert = new OdbcCommand(), cmdUpdate = new OdbcCommand(), cmdInsertDetail = new OdbcCommand(), cmdUpdateDetail = new OdbcCommand();
         private OdbcCommand cmdDetail = new OdbcCommand(), cmdDetailDelete = new OdbcCommand(), cmd4Update = new OdbcCommand(), cmdHeader = new OdbcCommand();
-        private OdbcCommand cmdHeader4Insert = new OdbcCommand(), cmdHeader4Update = new OdbcCommand(), cmdHeaderKey = new OdbcCommand(), cmdSavedStamp = new OdbcCommand();
-        private OdbcCommand cmdSNQ = new OdbcCommand(), cmdSelectByCode = new OdbcCommand(), cmdSelectById = new OdbcCommand(), cmdSelectByNo = new OdbcCommand();
+        private OdbcCommand cmdHeader4Insert = new OdbcCommand(), cmdHeader4Update = new OdbcCommand();
+        private OdbcCommand cmdSelectByCode = new OdbcCommand(), cmdSelectById = new OdbcCommand(), cmdSelectByNo = new OdbcCommand();
+        // .3's save reads the new header's key back by its number and save stamp (cmdCheck's two parameters, as
+        // FrmPurchaseOrder's save reads aewa back by number and stamp), reads the stored stamp and user by the
+        // header's id (the one id command that no step runs, as FrmPurchaseOrder's stamp check runs aewj), and
+        // writes a serial row's status flag and id (cmdUpdateFlag, flag first and id second).
+        private OdbcCommand cmdHeaderKey => cmdCheck;
+        private OdbcCommand cmdSavedStamp => cmdSelectById;
+        private OdbcCommand cmdSNQ => cmdUpdateFlag;
         private OdbcCommand cmdSelectList = new OdbcCommand(), cmdSelectPeriod1 = new OdbcCommand(), cmdSelectPeriod2 = new OdbcCommand(), cmdSelectPeriod3 = new OdbcCommand();
         private OdbcCommand cmdSelectRecent = new OdbcCommand(), cmdUpdateFlag = new OdbcCommand();
         // Commands of the report and search pieces (.4, .5).
