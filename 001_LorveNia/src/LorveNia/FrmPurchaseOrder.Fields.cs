@@ -224,10 +224,14 @@ namespace LorveNia
         private System.Windows.Forms.CheckBox chkApproved = new System.Windows.Forms.CheckBox();
         private System.Windows.Forms.CheckBox chkPOExpire = new System.Windows.Forms.CheckBox();
         private System.Data.Odbc.OdbcCommand cmPO = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand cmPOCS = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand cmPOInventory = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand cmPOInventory1 = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand cmPOInventory2 = new System.Data.Odbc.OdbcCommand();
+        // The order panel's set lines (.9's FilterPOInventory: InventoryCS loaded, then its deleted, added and changed
+        // rows written) go through InitializeCommands' InventoryCS commands, which no other step runs: aewf the select
+        // (65331, as FrmPurchaseRTCS's agxa loads InventoryCS), aewc the delete by id, aewd the insert (user first;
+        // order number, flag, quantity and stamp last, as the step fills them) and aewe the update with the id last.
+        private System.Data.Odbc.OdbcCommand cmPOCS => this.aewf;
+        private System.Data.Odbc.OdbcCommand cmPOInventory => this.aewc;
+        private System.Data.Odbc.OdbcCommand cmPOInventory1 => this.aewd;
+        private System.Data.Odbc.OdbcCommand cmPOInventory2 => this.aewe;
         private System.Data.Odbc.OdbcCommand cmPOOrderNumber = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand cmPOReadInventory = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand cmPOReadLocation = new System.Data.Odbc.OdbcCommand();
