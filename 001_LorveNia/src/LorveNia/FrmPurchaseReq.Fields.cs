@@ -27,7 +27,13 @@ namespace LorveNia
         private OdbcCommand cmdSelectList = new OdbcCommand(), cmdSelectPeriod1 = new OdbcCommand(), cmdSelectPeriod2 = new OdbcCommand(), cmdSelectPeriod3 = new OdbcCommand();
         private OdbcCommand cmdSelectRecent = new OdbcCommand(), cmdUpdateFlag = new OdbcCommand();
         // Commands of the report and search pieces (.4, .5).
-        private OdbcCommand syi = new OdbcCommand(), syl = new OdbcCommand(), syo = new OdbcCommand(), syp = new OdbcCommand(), syq = new OdbcCommand(), sys = new OdbcCommand();
+        private OdbcCommand syo = new OdbcCommand(), syp = new OdbcCommand(), sys = new OdbcCommand();
+        // The requisition's lines by its number (.5 fills the one number parameter 19073, cmdSelectByNo's), a line's
+        // descriptions by the code typed (the one code command, 4542), and the last-numbers picker (the recent list,
+        // whose date the set-up gives, as FrmPurchaseOrderRG1's ShowLastNumber reads its recent-date selects).
+        private OdbcCommand syi => cmdSelectByNo;
+        private OdbcCommand syl => cmdSelectByCode;
+        private OdbcCommand syq => cmdSelectRecent;
         private OdbcDataReader reader, syu, SqlReaderStamp;
 
         private GeneralPurpose gpOC = new GeneralPurpose(), szc = new GeneralPurpose();
