@@ -16,16 +16,16 @@ namespace LorveNia
         // parameters; from abjc to abkb each name is the command two places on in acfv, abjj and abjk filling the
         // very parameters of Sel16 and Del5). The texts agree where a sibling shows them: abjc's 65331 is FrmPurchaseRTCS's
         // InventoryCS load (agxa, the same group parameter 19073 that FrmPurchaseOrderRG1C's getGroup fills), abiy's
-        // two parameters are those getPurchaseEx fills, abhz's 738744 is FrmPeriodBFPurchase's item line look-up (tkm),
-        // abji's 96836 and abjm/abjl's 847243/847269 are FrmPurchaseOrder's key read-back (aewa) and delete (aewi, aewh),
-        // abjx/abjy/abjz are the vendor, all and group forms of one bank-detail text, abkj's 70482 the picture (aewp).
+        // two parameters are those getPurchaseEx fills, abji's 96836 and abjm/abjl's 847243/847269 are FrmPurchaseOrder's
+        // key read-back (aewa) and delete (aewi, aewh), abjx/abjy/abjz are the vendor, all and group forms of one
+        // bank-detail text, abkj's 70482 the picture (aewp). Names whose steps nothing runs stay as they were.
         private System.Data.Odbc.OdbcCommand abhr = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abhs = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abhu = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abhw = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abhx = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abhy = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand abhz => this.odbcSelectCommand1;
+        private System.Data.Odbc.OdbcCommand abhz = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abia = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abib = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abic = new System.Data.Odbc.OdbcCommand();
@@ -41,7 +41,7 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand abim = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abin = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abis = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand abiu => this.odbcSelectCommand10;
+        private System.Data.Odbc.OdbcCommand abiu = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abiv = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abiw = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abix = new System.Data.Odbc.OdbcCommand();
@@ -53,8 +53,8 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand abjd => this.odbcCommand12;
         private System.Data.Odbc.OdbcCommand abje => this.odbcUpdateCommand9;
         private System.Data.Odbc.OdbcCommand abjf => this.odbcSelectCommand13;
-        private System.Data.Odbc.OdbcCommand abjg => this.odbcSelectCommand14;
-        private System.Data.Odbc.OdbcCommand abjh => this.odbcSelectCommand15;
+        private System.Data.Odbc.OdbcCommand abjg = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand abjh = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abji => this.odbcCommand2;
         private System.Data.Odbc.OdbcCommand abjj = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abjk = new System.Data.Odbc.OdbcCommand();
@@ -64,7 +64,7 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand abjo => this.odbcCommand6;
         private System.Data.Odbc.OdbcCommand abjp => this.odbcSelectCommand17;
         private System.Data.Odbc.OdbcCommand abjq => this.odbcSelectCommand18;
-        private System.Data.Odbc.OdbcCommand abjr => this.odbcCommand7;
+        private System.Data.Odbc.OdbcCommand abjr = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abjs = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abjt = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abju = new System.Data.Odbc.OdbcCommand();
@@ -73,7 +73,7 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand abjx => this.odbcSelectCommand21;
         private System.Data.Odbc.OdbcCommand abjy => this.odbcSelectCommand22;
         private System.Data.Odbc.OdbcCommand abjz => this.odbcSelectCommand23;
-        private System.Data.Odbc.OdbcCommand abka => this.odbcSelectCommand24;
+        private System.Data.Odbc.OdbcCommand abka = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abkb => this.odbcSelectCommand25;
         private System.Data.Odbc.OdbcCommand abkc = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abkd = new System.Data.Odbc.OdbcCommand();
