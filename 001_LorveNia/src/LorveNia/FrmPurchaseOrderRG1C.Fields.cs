@@ -47,9 +47,7 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand aduw = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand adva = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand advc = new System.Data.Odbc.OdbcCommand();
-        // The period list's command (aeum) is InitializeCommands' only one with the from and to dates (17551, 17541),
-        // the pair FrmPurchaseOrderRG1's twin period step (acpf) fills on its period command.
-        private System.Data.Odbc.OdbcCommand advd => this.cmdSelectPurchaseOrderPeriod;
+        private System.Data.Odbc.OdbcCommand advd = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand advg = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcDataReader advi;
         private System.Windows.Forms.ToolTip advj = new System.Windows.Forms.ToolTip();
