@@ -233,8 +233,11 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand cmPOInventory1 => this.aewd;
         private System.Data.Odbc.OdbcCommand cmPOInventory2 => this.aewe;
         private System.Data.Odbc.OdbcCommand cmPOOrderNumber = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand cmPOReadInventory = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand cmPOReadLocation = new System.Data.Odbc.OdbcCommand();
+        // .9's poReadInventory loads InventoryR by the working date and InventoryLocationR, as FrmPurchaseOrderRG1's aclx
+        // does through its designer's 884358 (one date) and 877615 (no parameter) selects: here aewk and aewl, which no
+        // other step runs.
+        private System.Data.Odbc.OdbcCommand cmPOReadInventory => this.aewk;
+        private System.Data.Odbc.OdbcCommand cmPOReadLocation => this.aewl;
         private System.Data.Common.DbCommand cmdExtra1;
         private System.Data.Common.DbCommand cmdExtra2;
         private System.Data.Common.DbCommand cmdMain;
