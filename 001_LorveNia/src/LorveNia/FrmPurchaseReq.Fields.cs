@@ -15,12 +15,25 @@ namespace LorveNia
         private OdbcCommand cmdQuery = new OdbcCommand(), cmdQuery2 = new OdbcCommand(), cmdCheck = new OdbcCommand(), cmdDelete = new OdbcCommand();
         private OdbcCommand cmdInsert = new OdbcCommand(), cmdUpdate = new OdbcCommand(), cmdInsertDetail = new OdbcCommand(), cmdUpdateDetail = new OdbcCommand();
         private OdbcCommand cmdDetail = new OdbcCommand(), cmdDetailDelete = new OdbcCommand(), cmd4Update = new OdbcCommand(), cmdHeader = new OdbcCommand();
-        private OdbcCommand cmdHeader4Insert = new OdbcCommand(), cmdHeader4Update = new OdbcCommand(), cmdHeaderKey = new OdbcCommand(), cmdSavedStamp = new OdbcCommand();
-        private OdbcCommand cmdSNQ = new OdbcCommand(), cmdSelectByCode = new OdbcCommand(), cmdSelectById = new OdbcCommand(), cmdSelectByNo = new OdbcCommand();
+        private OdbcCommand cmdHeader4Insert = new OdbcCommand(), cmdHeader4Update = new OdbcCommand();
+        private OdbcCommand cmdSelectByCode = new OdbcCommand(), cmdSelectById = new OdbcCommand(), cmdSelectByNo = new OdbcCommand();
+        // .3's save reads the new header's key back by its number and save stamp (cmdCheck's two parameters, as
+        // FrmPurchaseOrder's save reads aewa back by number and stamp), reads the stored stamp and user by the
+        // header's id (the one id command that no step runs, as FrmPurchaseOrder's stamp check runs aewj), and
+        // writes a serial row's status flag and id (cmdUpdateFlag, flag first and id second).
+        private OdbcCommand cmdHeaderKey => cmdCheck;
+        private OdbcCommand cmdSavedStamp => cmdSelectById;
+        private OdbcCommand cmdSNQ => cmdUpdateFlag;
         private OdbcCommand cmdSelectList = new OdbcCommand(), cmdSelectPeriod1 = new OdbcCommand(), cmdSelectPeriod2 = new OdbcCommand(), cmdSelectPeriod3 = new OdbcCommand();
         private OdbcCommand cmdSelectRecent = new OdbcCommand(), cmdUpdateFlag = new OdbcCommand();
         // Commands of the report and search pieces (.4, .5).
-        private OdbcCommand syi = new OdbcCommand(), syl = new OdbcCommand(), syo = new OdbcCommand(), syp = new OdbcCommand(), syq = new OdbcCommand(), sys = new OdbcCommand();
+        private OdbcCommand syo = new OdbcCommand(), syp = new OdbcCommand(), sys = new OdbcCommand();
+        // The requisition's lines by its number (.5 fills the one number parameter 19073, cmdSelectByNo's), a line's
+        // descriptions by the code typed (the one code command, 4542), and the last-numbers picker (the recent list,
+        // whose date the set-up gives, as FrmPurchaseOrderRG1's ShowLastNumber reads its recent-date selects).
+        private OdbcCommand syi => cmdSelectByNo;
+        private OdbcCommand syl => cmdSelectByCode;
+        private OdbcCommand syq => cmdSelectRecent;
         private OdbcDataReader reader, syu, SqlReaderStamp;
 
         private GeneralPurpose gpOC = new GeneralPurpose(), szc = new GeneralPurpose();
