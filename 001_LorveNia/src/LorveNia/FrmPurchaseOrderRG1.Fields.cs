@@ -18,21 +18,23 @@ namespace LorveNia
         // InventoryCS load (agxa, the same group parameter 19073 that FrmPurchaseOrderRG1C's getGroup fills), abiy's
         // two parameters are those getPurchaseEx fills, abji's 96836 and abjm/abjl's 847243/847269 are FrmPurchaseOrder's
         // key read-back (aewa) and delete (aewi, aewh), abjx/abjy/abjz are the vendor, all and group forms of one
-        // bank-detail text, abkj's 70482 the picture (aewp). Names whose steps nothing runs stay as they were.
+        // bank-detail text, abkj's 70482 the picture (aewp). The same order gives abhw/abhx/abhy Ins1/Del1/Upd1, abjs/abjt
+        // Ins11/Ins12, abju Upd10, abkg Upd12, abki Cmd8, whose steps name their parameters by hidden strings. Names whose
+        // steps nothing runs stay as they were.
         private System.Data.Odbc.OdbcCommand abhr = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abhs = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abhu = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand abhw = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand abhx = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand abhy = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand abhw => this.odbcInsertCommand1;
+        private System.Data.Odbc.OdbcCommand abhx => this.odbcDeleteCommand1;
+        private System.Data.Odbc.OdbcCommand abhy => this.odbcUpdateCommand1;
         private System.Data.Odbc.OdbcCommand abhz = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abia = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abib = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand abic = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand abid = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand abie = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand abic => this.odbcInsertCommand2;
+        private System.Data.Odbc.OdbcCommand abid => this.odbcInsertCommand3;
+        private System.Data.Odbc.OdbcCommand abie => this.odbcUpdateCommand2;
         private System.Data.Odbc.OdbcCommand abif => this.odbcSelectCommand4;
-        private System.Data.Odbc.OdbcCommand abig = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand abig => this.odbcInsertCommand4;
         private System.Data.Odbc.OdbcCommand abih = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abii = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abij = new System.Data.Odbc.OdbcCommand();
@@ -56,8 +58,8 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand abjg = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abjh = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abji => this.odbcCommand2;
-        private System.Data.Odbc.OdbcCommand abjj = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand abjk = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand abjj => this.odbcSelectCommand16;
+        private System.Data.Odbc.OdbcCommand abjk => this.odbcDeleteCommand5;
         private System.Data.Odbc.OdbcCommand abjl => this.odbcCommand3;
         private System.Data.Odbc.OdbcCommand abjm => this.odbcCommand4;
         private System.Data.Odbc.OdbcCommand abjn => this.odbcCommand5;
@@ -65,9 +67,9 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand abjp => this.odbcSelectCommand17;
         private System.Data.Odbc.OdbcCommand abjq => this.odbcSelectCommand18;
         private System.Data.Odbc.OdbcCommand abjr = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand abjs = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand abjt = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand abju = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand abjs => this.odbcInsertCommand11;
+        private System.Data.Odbc.OdbcCommand abjt => this.odbcInsertCommand12;
+        private System.Data.Odbc.OdbcCommand abju => this.odbcUpdateCommand10;
         private System.Data.Odbc.OdbcCommand abjv => this.odbcSelectCommand19;
         private System.Data.Odbc.OdbcCommand abjw => this.odbcSelectCommand20;
         private System.Data.Odbc.OdbcCommand abjx => this.odbcSelectCommand21;
@@ -79,9 +81,9 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand abkd = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abke = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abkf = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand abkg = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand abkg => this.odbcUpdateCommand12;
         private System.Data.Odbc.OdbcCommand abkh = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand abki = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand abki => this.odbcCommand8;
         private System.Data.Odbc.OdbcCommand abkj => this.odbcSelectCommand28;
         private System.Data.Odbc.OdbcDataReader abkk;
         private LorveNia.LorveNiaEnum.RefreshToolbarText abkm => eRefreshToolbarText;
