@@ -169,9 +169,10 @@ namespace LorveNia
         private System.Data.DataView ahec = new System.Data.DataView();
         private System.Windows.Forms.DateTimePicker ahee = new System.Windows.Forms.DateTimePicker();
         private System.Windows.Forms.TextBox aheg = new System.Windows.Forms.TextBox();
-        /// <summary>The cost rows that ahpq loads into InventoryCS and shows in ahjx (the designer's dvInventoryCS on gridCS,
-        /// whose view ahps commits when btnCSClose closes the panel).</summary>
-        private System.Data.DataView aheh => dvInventoryCS;
+        // .10's cost rows stay its own: its steps read another model's columns (f_DefaultCost, f_Account_id, f_ItemNumber,
+        // f_Serial) that InventoryCS lacks, and btnCSClose's check (ahps -> ahpt) removes every row whose f_DefaultCost it
+        // can't read, so on the cost grid's rows (dvInventoryCS) closing the panel would drop them all.
+        private System.Data.DataView aheh = new System.Data.DataView();
         /// <summary>The vendors the print steps take the address from (the designer's dvVendor2, as FrmPurchaseRT's aatm).</summary>
         private System.Data.DataView ahej => dvVendor2;
         private System.Data.DataView ahem = new System.Data.DataView();
@@ -205,7 +206,8 @@ namespace LorveNia
         private AccLookUpEdit ahjv => lookUpVendor;
         /// <summary>The vendor's serials that LoadInventorySerialR loads into InventorySerial1 (the designer's dvInventorySerial1).</summary>
         private System.Data.DataView ahjw => dvInventorySerial1;
-        private DevExpress.XtraGrid.GridControl ahjx => gridCS;
+        // ahpq unbinds ahjx and binds it to aheh (above, its own): the cost grid gridCS would lose dvInventoryCS.
+        private DevExpress.XtraGrid.GridControl ahjx = new DevExpress.XtraGrid.GridControl();
         private DevExpress.XtraGrid.Views.Grid.GridView ahjy => gvCS;
         /// <summary>The serial grid and its view (the designer's gridSerial, gvSerial).</summary>
         private DevExpress.XtraGrid.GridControl ahkl => gridSerial;
