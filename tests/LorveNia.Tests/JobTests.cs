@@ -17,7 +17,7 @@ namespace LorveNia.Tests
     /// check: the connection is set up as jbz sets it. Under Xvfb (xvfb-run -a dotnet test).
     /// </summary>
     [Collection("WinForms")]
-    public class JobTests
+    public partial class JobTests
     {
         /// <summary>Log In (rBBActLogIn): the login dialog lists the users and shows the locations of the database.</summary>
         [Fact]
