@@ -130,3 +130,33 @@ ALTER TABLE BankDepositDetail ADD COLUMN IF NOT EXISTS BankPaymentRTNo integer;
 ALTER TABLE PeriodDetail ADD COLUMN IF NOT EXISTS end_date timestamp, ADD COLUMN IF NOT EXISTS period_year integer;
 -- The item's quantity (LorveNiaEnum.SQLItemUpdate's quantity; FrmSalesInvoiceCan.mwo puts a returned quantity back on it).
 ALTER TABLE Item ADD COLUMN IF NOT EXISTS quantity numeric(18,4);
+-- Sales and purchase screens
+-- IfNull as the given SQL calls it (FrmPurchaseRTCSC: IfNull(RT.VoidAc, False)).
+CREATE OR REPLACE FUNCTION ifnull(anyelement, anyelement) RETURNS anyelement LANGUAGE sql IMMUTABLE AS 'SELECT COALESCE($1, $2)';
+-- The customer and vendor history (FrmCustomerHis): the invoices of the period, not voided, with their lines (the pivot's
+-- name and total, the drill-down's type, amount and code, the detail grids' columns).
+CREATE TABLE IF NOT EXISTS Sales (InvoiceNo varchar(25));
+ALTER TABLE Sales ADD COLUMN IF NOT EXISTS InvoiceDate timestamp, ADD COLUMN IF NOT EXISTS Void boolean DEFAULT false,
+  ADD COLUMN IF NOT EXISTS CustomerCode varchar(25), ADD COLUMN IF NOT EXISTS ShortName varchar(100), ADD COLUMN IF NOT EXISTS Total numeric(18,4),
+  ADD COLUMN IF NOT EXISTS Amount numeric(18,4), ADD COLUMN IF NOT EXISTS TransType varchar(10);
+CREATE TABLE IF NOT EXISTS SalesDetail (InvoiceNo varchar(25));
+ALTER TABLE SalesDetail ADD COLUMN IF NOT EXISTS Void boolean DEFAULT false, ADD COLUMN IF NOT EXISTS ItemCode varchar(25),
+  ADD COLUMN IF NOT EXISTS Description varchar(100), ADD COLUMN IF NOT EXISTS LocationCode varchar(25), ADD COLUMN IF NOT EXISTS Qty numeric(18,4),
+  ADD COLUMN IF NOT EXISTS SubTotal numeric(18,4);
+CREATE TABLE IF NOT EXISTS Purchase (InvoiceNo varchar(25));
+ALTER TABLE Purchase ADD COLUMN IF NOT EXISTS InvoiceDate timestamp, ADD COLUMN IF NOT EXISTS Void boolean DEFAULT false,
+  ADD COLUMN IF NOT EXISTS VendorCode varchar(25), ADD COLUMN IF NOT EXISTS ShortName varchar(100), ADD COLUMN IF NOT EXISTS Total numeric(18,4),
+  ADD COLUMN IF NOT EXISTS Amount numeric(18,4), ADD COLUMN IF NOT EXISTS TransType varchar(10);
+CREATE TABLE IF NOT EXISTS PurchaseDetail (InvoiceNo varchar(25));
+ALTER TABLE PurchaseDetail ADD COLUMN IF NOT EXISTS Void boolean DEFAULT false, ADD COLUMN IF NOT EXISTS ItemCode varchar(25),
+  ADD COLUMN IF NOT EXISTS Description varchar(100), ADD COLUMN IF NOT EXISTS LocationCode varchar(25), ADD COLUMN IF NOT EXISTS Qty numeric(18,4),
+  ADD COLUMN IF NOT EXISTS SubTotal numeric(18,4);
+-- The purchase return cost changes (FrmPurchaseRTCSC): the cost-change lines (TaxTypeId 'TC') by date with their item, and the
+-- lines its Delete buttons remove by user and number.
+CREATE TABLE IF NOT EXISTS PurchaseRetCS (InventoryId varchar(25), UserIdentity varchar(25), TaxDate timestamp, TaxTypeId varchar(10),
+  VoidAc boolean DEFAULT false, DiscRate numeric(18,4), SalesID varchar(25), PurchaseAmount numeric(18,4), TaxAmount numeric(18,4),
+  TaxType varchar(10), LastEditby varchar(25), QtyOut numeric(18,4), InventoryUnit varchar(20), ExcTax numeric(18,4),
+  WarehouseId varchar(25), AmountB numeric(18,4), DiscountStr numeric(18,4));
+CREATE TABLE IF NOT EXISTS PurchaseRetCSCDetail (InventoryIdR varchar(25), UserIdentity varchar(25));
+ALTER TABLE Inventory ADD COLUMN IF NOT EXISTS InventoryId varchar(25), ADD COLUMN IF NOT EXISTS GroupInventory varchar(25),
+  ADD COLUMN IF NOT EXISTS Description varchar(100);

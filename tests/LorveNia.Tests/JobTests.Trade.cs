@@ -1,0 +1,173 @@
+using System;
+using System.Data;
+using System.Data.Odbc;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using Xunit;
+
+namespace LorveNia.Tests
+{
+    /// <summary>The sales and purchase screens that open cleanly, used through their own controls.</summary>
+    public partial class JobTests
+    {
+        /// <summary>Runs statements on the shared ODBC connection, each with its parameters in order.</summary>
+        static void Sql(string text, params object[] values)
+        {
+            if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
+                FrmMain.ConnectionStd.Open();
+            using (var cmd = new OdbcCommand(text, FrmMain.ConnectionStd))
+            {
+                foreach (object v in values)
+                    cmd.Parameters.AddWithValue("p" + cmd.Parameters.Count, v);
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        static DataTable Query(string text)
+        {
+            if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
+                FrmMain.ConnectionStd.Open();
+            DataTable table = new DataTable();
+            using (var cmd = new OdbcCommand(text, FrmMain.ConnectionStd))
+                table.Load(cmd.ExecuteReader());
+            return table;
+        }
+
+        /// <summary>
+        /// Customer history (ixz) and vendor history (iyc): the search lists the invoices of the picked period in the pivot's
+        /// view, and their lines that are not voided in the detail grid; a voided sales invoice and one outside the period
+        /// are not listed.
+        /// </summary>
+        [Fact]
+        public void CustomerHistoryListsTheInvoicesOfThePeriod()
+        {
+            string[] sales = null, salesLines = null, purchases = null, purchaseLines = null;
+            object pivotSource = null, salesView = null;
+            DateTime day = new DateTime(2031, 3, 10);
+            RunSta(() =>
+            {
+                Connect();
+                try
+                {
+                    Sql("INSERT INTO Sales (InvoiceNo, InvoiceDate, Void, CustomerCode, ShortName, Total) VALUES ('T-S1', ?, false, 'T-C1', 'T Customer', 100)", day.AddHours(15));
+                    Sql("INSERT INTO Sales (InvoiceNo, InvoiceDate, Void, CustomerCode, ShortName, Total) VALUES ('T-S2', ?, true, 'T-C1', 'T Customer', 50)", day);
+                    Sql("INSERT INTO Sales (InvoiceNo, InvoiceDate, Void, CustomerCode, ShortName, Total) VALUES ('T-S3', ?, false, 'T-C1', 'T Customer', 70)", day.AddDays(1));
+                    Sql("INSERT INTO SalesDetail (InvoiceNo, Void, ItemCode, Qty) VALUES ('T-S1', false, 'T-I1', 2)");
+                    Sql("INSERT INTO SalesDetail (InvoiceNo, Void, ItemCode, Qty) VALUES ('T-S1', true, 'T-I2', 3)");
+                    Sql("INSERT INTO Purchase (InvoiceNo, InvoiceDate, Void, VendorCode, ShortName, Total) VALUES ('T-P1', ?, false, 'T-V1', 'T Vendor', 80)", day);
+                    Sql("INSERT INTO PurchaseDetail (InvoiceNo, Void, ItemCode, Qty) VALUES ('T-P1', false, 'T-I1', 4)");
+                    foreach (string item in new[] { "ixz", "iyc" })
+                    {
+                        FrmMain main = ShowMain();
+                        try
+                        {
+                            ((BarItem)Field(main, item)).PerformClick();
+                            Application.DoEvents();
+                            Form screen = main.MdiChildren.Single();
+                            ((DateTimePicker)Field(screen, "dateTimePickerFrom")).Value = day;
+                            ((DateTimePicker)Field(screen, "dateTimePickerTo")).Value = day;
+                            ((Button)Field(screen, "buttonRefresh")).PerformClick();
+                            Application.DoEvents();
+                            DataView headers = (DataView)Field(screen, "salesViewRprt");
+                            string[] numbers = headers.Cast<DataRowView>().Select(r => r["InvoiceNo"].ToString()).Where(n => n.StartsWith("T-")).OrderBy(n => n).ToArray();
+                            pivotSource = ((Control)Field(screen, "pivotGridControl1")).GetType().GetProperty("DataSource").GetValue(Field(screen, "pivotGridControl1"));
+                            salesView = headers;
+                            if (item == "ixz")
+                            {
+                                sales = numbers;
+                                salesLines = ((DataView)Field(screen, "salesPurchaseDetail2")).Cast<DataRowView>().Where(r => r["InvoiceNo"].ToString() == "T-S1").Select(r => r["ItemCode"].ToString()).ToArray();
+                            }
+                            else
+                            {
+                                purchases = numbers;
+                                purchaseLines = ((DataView)Field(screen, "purchaseSalesDetail2")).Cast<DataRowView>().Where(r => r["InvoiceNo"].ToString() == "T-P1").Select(r => r["ItemCode"].ToString()).ToArray();
+                            }
+                        }
+                        finally
+                        {
+                            CloseAll(main);
+                        }
+                    }
+                }
+                finally
+                {
+                    Sql("DELETE FROM SalesDetail WHERE InvoiceNo LIKE 'T-%'");
+                    Sql("DELETE FROM Sales WHERE InvoiceNo LIKE 'T-%'");
+                    Sql("DELETE FROM PurchaseDetail WHERE InvoiceNo LIKE 'T-%'");
+                    Sql("DELETE FROM Purchase WHERE InvoiceNo LIKE 'T-%'");
+                }
+            });
+            Assert.Equal(new[] { "T-S1" }, sales);
+            Assert.Equal(new[] { "T-I1" }, salesLines);
+            Assert.Equal(new[] { "T-P1" }, purchases);
+            Assert.Equal(new[] { "T-I1" }, purchaseLines);
+            Assert.Same(salesView, pivotSource);
+        }
+
+        /// <summary>
+        /// Purchase return cost changes (itw): Refresh lists the cost-change lines (TaxTypeId 'TC', not voided) of the picked
+        /// dates on both tabs; the first tab's Delete, once confirmed, removes the lines of the typed number and user, and
+        /// leaves another user's.
+        /// </summary>
+        [Fact]
+        public void CostChangesListAndDeleteByNumberAndUser()
+        {
+            string[] listed = null, listedC = null;
+            DataTable left = null;
+            DateTime day = new DateTime(2031, 5, 20);
+            RunSta(() =>
+            {
+                Connect();
+                try
+                {
+                    string insert = "INSERT INTO PurchaseRetCS (InventoryId, UserIdentity, TaxDate, TaxTypeId, VoidAc, SalesID, PurchaseAmount, TaxAmount) VALUES (?, ?, ?, ?, ?, ?, 10, 1)";
+                    Sql(insert, "T-N1", "T-U1", day.AddHours(9), "TC", false, "T-A");
+                    Sql(insert, "T-N1", "T-U2", day, "TC", false, "T-B");
+                    Sql(insert, "T-N2", "T-U1", day, "TC", true, "T-C");
+                    Sql(insert, "T-N2", "T-U1", day, "XX", false, "T-D");
+                    Sql(insert, "T-N2", "T-U1", day.AddDays(1).AddHours(10), "TC", false, "T-E");
+                    Sql("INSERT INTO PurchaseRetCSCDetail (InventoryIdR, UserIdentity) VALUES ('T-N1', 'T-U1'), ('T-N1', 'T-U2')");
+                    FrmMain main = ShowMain();
+                    EventHandler yes = (s, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                            f.DialogResult = DialogResult.Yes;
+                    };
+                    try
+                    {
+                        ((BarItem)Field(main, "itw")).PerformClick();
+                        Application.DoEvents();
+                        Form screen = main.MdiChildren.Single();
+                        ((DateTimePicker)Field(screen, "dtpStartDate")).Value = day;
+                        ((DateTimePicker)Field(screen, "dtpEndDate")).Value = day;
+                        ((Button)Field(screen, "btnRefresh")).PerformClick();
+                        Application.DoEvents();
+                        listed = ((DataView)Field(screen, "dvTaxDataR")).Cast<DataRowView>().Select(r => r["InventoryId"].ToString()).Where(n => n.StartsWith("T-")).OrderBy(n => n).ToArray();
+                        listedC = ((DataView)Field(screen, "dvPurchaseR")).Cast<DataRowView>().Select(r => r["DriverId"].ToString()).Where(n => n.StartsWith("T-")).OrderBy(n => n).ToArray();
+                        ((TextBox)Field(screen, "txtNumberCS")).Text = "T-N1";
+                        ((TextBox)Field(screen, "txtUserCS")).Text = "T-U1";
+                        Application.Idle -= CloseDialogs;
+                        Application.Idle += yes;
+                        ((Button)Field(screen, "btnDeleteCS")).PerformClick();
+                        Application.DoEvents();
+                    }
+                    finally
+                    {
+                        Application.Idle -= yes;
+                        CloseAll(main);
+                    }
+                    left = Query("SELECT InventoryId || '/' || UserIdentity FROM PurchaseRetCS WHERE InventoryId = 'T-N1' UNION ALL SELECT 'D ' || InventoryIdR || '/' || UserIdentity FROM PurchaseRetCSCDetail WHERE InventoryIdR = 'T-N1' ORDER BY 1");
+                }
+                finally
+                {
+                    Sql("DELETE FROM PurchaseRetCS WHERE InventoryId LIKE 'T-%'");
+                    Sql("DELETE FROM PurchaseRetCSCDetail WHERE InventoryIdR LIKE 'T-%'");
+                }
+            });
+            Assert.Equal(new[] { "T-A", "T-B" }, listed);
+            Assert.Equal(new[] { "T-A", "T-B" }, listedC);
+            Assert.Equal(new[] { "D T-N1/T-U2", "T-N1/T-U2" }, left.Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
+        }
+    }
+}
