@@ -37,12 +37,12 @@ namespace LorveNia.Tests
         /// <summary>
         /// Customer history (ixz) and vendor history (iyc): the search lists the invoices of the picked period in the pivot's
         /// view, and their lines that are not voided in the detail grid; a voided sales invoice and one outside the period
-        /// are not listed.
+        /// are not listed. A double click on a customer's cell of the pivot lists that cell's invoices in the popup.
         /// </summary>
         [Fact]
         public void CustomerHistoryListsTheInvoicesOfThePeriod()
         {
-            string[] sales = null, salesLines = null, purchases = null, purchaseLines = null;
+            string[] sales = null, salesLines = null, purchases = null, purchaseLines = null, drilled = null;
             object pivotSource = null, salesView = null;
             DateTime day = new DateTime(2031, 3, 10);
             RunSta(() =>
@@ -77,6 +77,21 @@ namespace LorveNia.Tests
                             {
                                 sales = numbers;
                                 salesLines = ((DataView)Field(screen, "salesPurchaseDetail2")).Cast<DataRowView>().Where(r => r["InvoiceNo"].ToString() == "T-S1").Select(r => r["ItemCode"].ToString()).ToArray();
+                                // A double click on the customer's cell (focused first) drills down to its invoices in the popup.
+                                var pivot = (DevExpress.XtraPivotGrid.PivotGridControl)Field(screen, "pivotGridControl1");
+                                for (int r = 0; r < pivot.Cells.RowCount; r++)
+                                    for (int c = 0; c < pivot.Cells.ColumnCount; c++)
+                                    {
+                                        var cell = pivot.Cells.GetCellInfo(c, r);
+                                        if (cell == null || cell.CreateDrillDownDataSource().RowCount != 1 || cell.CreateDrillDownDataSource().GetValue(0, "InvoiceNo").ToString() != "T-S1" || drilled != null)
+                                            continue;
+                                        pivot.Cells.FocusedCell = new System.Drawing.Point(c, r);
+                                        DataGridView grid = pivot.Controls.OfType<DataGridView>().Single();
+                                        typeof(DataGridView).GetMethod("OnCellDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                                            .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, grid.CurrentCell.RowIndex) });
+                                        Application.DoEvents();
+                                        drilled = ((DataView)Field(screen, "reportViewRprt")).Cast<DataRowView>().Select(v => v["CustomerCode"] + " " + v["Name"] + " " + Convert.ToDecimal(v["Credit"]).ToString("0")).ToArray();
+                                    }
                             }
                             else
                             {
@@ -100,6 +115,7 @@ namespace LorveNia.Tests
             });
             Assert.Equal(new[] { "T-S1" }, sales);
             Assert.Equal(new[] { "T-I1" }, salesLines);
+            Assert.Equal(new[] { "T-C1 T Customer 100" }, drilled);
             Assert.Equal(new[] { "T-P1" }, purchases);
             Assert.Equal(new[] { "T-I1" }, purchaseLines);
             Assert.Same(salesView, pivotSource);

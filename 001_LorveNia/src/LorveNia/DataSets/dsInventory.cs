@@ -219,7 +219,7 @@ namespace LorveNia
 				"Code,Code1,Commercial,Contact,contact_person,Cost:d,cost_estimate_amount:d,cost_from:d,CostCentreID," +
 				"CountryKey,CountryKey2,CountryKey3,CreateUID,credit_mth:d,credit_period:d,CreditCardId,Currency0," +
 				"Currency0Rate:d,Currency1,Currency2,currency_code,CurrencyId,CurrencyKey,CurrencyName,CurrencyNo," +
-				"CurrencyRate:d,customer_code,customer_name,DebtorNo,DelMan_Id,department_id,DepartmentKey," +
+				"CurrencyRate:d,customer_code,customer_name,CustomerCode,DebtorNo,DelMan_Id,department_id,DepartmentKey," +
 				"DepositAmount:d,DestinationNo,dim1_code,dim2_code,dim3_code,dim4_code,dim5_code,disc_percent_amt:d," +
 				"Discount:d,discount_method:d,discount_rate:d,DiscountAccount_Id,DiscountApplied:d," +
 				"Doc_SalesOrderNumber,DocAmt:d,DocNo,DocNoCom,DocumentNo,DONo,DOQuantity:d,Driver_Id,DriverMobile," +
@@ -228,7 +228,7 @@ namespace LorveNia
 				"Footer5,FreightAmount:d,FreightType_Id,FreightUOM,FrontSideColour,GrossAmt:d,HeaderCode1,HeaderCode3," +
 				"HeaderCode4,HeaderCode5,HeaderValue2,HeaderValue3,HeaderValue5,HeaderValue6,HeaderValue8,Hold:b,Id," +
 				"inclusive_tax,InclusiveTax:b,InvAddress1,InvAddress2,InvAddress3,InvAddress4,InvCountry,InvFax1," +
-				"InvoiceAmount:d,InvoiceNbr,InvPhone1,InvPostalCode,InvState,Is_TaxInclusive:b,Is_ThermalPrint:b,J," +
+				"InvoiceAmount:d,InvoiceDate:t,InvoiceNbr,InvPhone1,InvPostalCode,InvState,Is_TaxInclusive:b,Is_ThermalPrint:b,J," +
 				"LoadType,Location_Id,LocationID,LocationTo_Id,LotNbr,mailing_address,mailing_city,mailing_country," +
 				"mailing_postal,mailing_state,ManualRemark,ManualRemark2,max_credit:d,Mobile,Narration,Net,NetAmount:d," +
 				"NetAmount_NoTax:d,No,Note,NoussrRefNbr,o,OldInvNo2,Open_Sales_RTCS,OrderNumber,OthCharge,Paid_Amt:d," +
@@ -243,12 +243,12 @@ namespace LorveNia
 				"SalesExtraInfo3,SalesExtraInfo4,SalesExtraInfo5,SalesGrade,SalesKey,SalesNo,SalesNumber," +
 				"SalesOrdTypeId,SalesPersonVoucher,salesrep_id,SalesSupplierCode,SalesTax:b,SalesTransporterCode," +
 				"SalesUseRate:d,SaleTypeID,SDiscPercent:d,Seller,ShipAmt:d,ShipCost:d,ShipID,ShipNo,Shipped:b," +
-				"ShippingAgent,ShipVia,SignBoardSideColour,SignBoardTopColour,SiteId,SONumber,SpecialColour," +
+				"ShippingAgent,ShipVia,ShortName,SignBoardSideColour,SignBoardTopColour,SiteId,SONumber,SpecialColour," +
 				"SpecialPrint_Id,sub_id,SubTotal:d,Summary1,Summary2,SummaryAmt1:d,SummaryAmt2:d,Tax:d,Tax1," +
 				"Tax_Amount:d,TaxAmount:d,TaxApply,TaxCode,TaxEnable:b,TaxID2,TaxID3,TaxID4,taxinc,taxinc_id," +
 				"TaxInclusive:b,TaxNumber,TaxPrice:d,TaxSum:d,TaxType,TCS,telephone,TermID,TermOfPayment,Terms," +
-				"Total_Amount:d,Total_Cost:d,Total_Quantity:d,TotalTransAmt:d,Totalwithtax:d,Tran_Date:t,Tran_id," +
-				"Tran_Total:d,TranDesc,TransTax,TxRec1,UnitPrice:d,user_code,UserField_1,UserField_2,UserField_3," +
+				"Total:d,Total_Amount:d,Total_Cost:d,Total_Quantity:d,TotalTransAmt:d,Totalwithtax:d,Tran_Date:t,Tran_id," +
+				"Tran_Total:d,TranDesc,TransTax,TransType,TxRec1,UnitPrice:d,user_code,UserField_1,UserField_2,UserField_3," +
 				"UserField_4,UserField_5,UserField_6,UserField_7,UserField_8,UserFlg2,UserFlg6,UserName,value:d," +
 				"VehicleNo,w,WHTRefNbr");
 			Add("Sales1", "BalanceAmount:d,DeliveryDate:t,ExchangeRate:d,InvAddress1,NameC,SalesCode1,SalesCustomerCode," +
