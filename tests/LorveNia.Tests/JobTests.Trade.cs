@@ -123,13 +123,14 @@ namespace LorveNia.Tests
 
         /// <summary>
         /// Purchase return cost changes (itw): Refresh lists the cost-change lines (TaxTypeId 'TC', not voided) of the picked
-        /// dates on both tabs; the first tab's Delete, once confirmed, removes the lines of the typed number and user, and
+        /// dates on both tabs; the first tab's Delete, once confirmed (and not when declined), removes the lines of the typed number and user, and
         /// leaves another user's.
         /// </summary>
         [Fact]
         public void CostChangesListAndDeleteByNumberAndUser()
         {
             string[] listed = null, listedC = null;
+            string keptOnNo = null;
             DataTable left = null;
             DateTime day = new DateTime(2031, 5, 20);
             RunSta(() =>
@@ -163,6 +164,10 @@ namespace LorveNia.Tests
                         listedC = ((DataView)Field(screen, "dvPurchaseR")).Cast<DataRowView>().Select(r => r["DriverId"].ToString()).Where(n => n.StartsWith("T-")).OrderBy(n => n).ToArray();
                         ((TextBox)Field(screen, "txtNumberCS")).Text = "T-N1";
                         ((TextBox)Field(screen, "txtUserCS")).Text = "T-U1";
+                        // Declined (the dialog closed without Yes): nothing is removed.
+                        ((Button)Field(screen, "btnDeleteCS")).PerformClick();
+                        Application.DoEvents();
+                        keptOnNo = Query("SELECT count(*) FROM PurchaseRetCS WHERE InventoryId = 'T-N1'").Rows[0][0].ToString();
                         Application.Idle -= CloseDialogs;
                         Application.Idle += yes;
                         ((Button)Field(screen, "btnDeleteCS")).PerformClick();
@@ -183,6 +188,7 @@ namespace LorveNia.Tests
             });
             Assert.Equal(new[] { "T-A", "T-B" }, listed);
             Assert.Equal(new[] { "T-A", "T-B" }, listedC);
+            Assert.Equal("2", keptOnNo);
             Assert.Equal(new[] { "D T-N1/T-U2", "T-N1/T-U2" }, left.Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
         }
     }
