@@ -130,3 +130,12 @@ ALTER TABLE BankDepositDetail ADD COLUMN IF NOT EXISTS BankPaymentRTNo integer;
 ALTER TABLE PeriodDetail ADD COLUMN IF NOT EXISTS end_date timestamp, ADD COLUMN IF NOT EXISTS period_year integer;
 -- The item's quantity (LorveNiaEnum.SQLItemUpdate's quantity; FrmSalesInvoiceCan.mwo puts a returned quantity back on it).
 ALTER TABLE Item ADD COLUMN IF NOT EXISTS quantity numeric(18,4);
+-- File screens
+-- The document-number series (GeneralPurpose.GetNewNumber*, SaveLastNumber*): the last numbers LOCATION keeps by OnCode (and Code for a
+-- department), and the last numbers saved to tblConfig (FIELD1 the series, FIELD2 the number, FIELD3 the location or code).
+ALTER TABLE Location ADD COLUMN IF NOT EXISTS OnCode varchar(25), ADD COLUMN IF NOT EXISTS Code varchar(25), ADD COLUMN IF NOT EXISTS FirstNo varchar(25),
+  ADD COLUMN IF NOT EXISTS FirstBOM varchar(25), ADD COLUMN IF NOT EXISTS FirstALC varchar(25), ADD COLUMN IF NOT EXISTS FirstPRC varchar(25),
+  ADD COLUMN IF NOT EXISTS FirstLoN varchar(25), ADD COLUMN IF NOT EXISTS FirstCont varchar(25), ADD COLUMN IF NOT EXISTS FirstRent varchar(25),
+  ADD COLUMN IF NOT EXISTS FirstTran varchar(25), ADD COLUMN IF NOT EXISTS RFI varchar(25), ADD COLUMN IF NOT EXISTS FirstCheck varchar(25);
+CREATE TABLE IF NOT EXISTS tblConfig (FIELD1 varchar(50));
+ALTER TABLE tblConfig ADD COLUMN IF NOT EXISTS FIELD2 varchar(50), ADD COLUMN IF NOT EXISTS FIELD3 varchar(50);

@@ -1,0 +1,198 @@
+using System;
+using System.Data;
+using System.Data.Odbc;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using Xunit;
+
+namespace LorveNia.Tests
+{
+    /// <summary>The File menu's and the company screens' jobs, and the document-number rules of GeneralPurpose.</summary>
+    // [Collection("WinForms")] is on the class in JobTests.cs (a partial class takes the attribute once).
+    public partial class JobTests
+    {
+        /// <summary>Runs each statement on the shared connection, the values taken as its parameters in order.</summary>
+        static void Sql(string text, params object[] values)
+        {
+            if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
+                FrmMain.ConnectionStd.Open();
+            using (OdbcCommand cmd = new OdbcCommand(text, FrmMain.ConnectionStd))
+            {
+                foreach (object v in values)
+                    cmd.Parameters.AddWithValue("p" + cmd.Parameters.Count, v);
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>The first column of each row the query gives.</summary>
+        static string[] Rows(string text, params object[] values)
+        {
+            if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
+                FrmMain.ConnectionStd.Open();
+            DataTable table = new DataTable();
+            using (OdbcCommand cmd = new OdbcCommand(text, FrmMain.ConnectionStd))
+            {
+                foreach (object v in values)
+                    cmd.Parameters.AddWithValue("p" + cmd.Parameters.Count, v);
+                table.Load(cmd.ExecuteReader());
+            }
+            return table.Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
+        }
+
+        /// <summary>The text of a message box (Mono's MessageBoxForm paints it from its field msgbox_text).</summary>
+        static string MessageText(Form box)
+        {
+            System.Reflection.FieldInfo text = box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            return text == null ? box.Text : (string)text.GetValue(box);
+        }
+
+        /// <summary>
+        /// Log In (rBBActLogIn): a user whose password is not the one stored (EncryptDecrypt) is refused with a message and
+        /// the dialog stays; the right password logs the user in (psEmployee_id, pbOK) at the location picked.
+        /// </summary>
+        [Fact]
+        public void LogInRefusesAWrongPasswordAndTakesTheRightOne()
+        {
+            string refused = null, user = null, location = null;
+            bool stayed = false, ok = false;
+            RunSta(() =>
+            {
+                Connect();
+                Sql("DELETE FROM Employee WHERE Employee_Id = 'T-U1'");
+                Sql("INSERT INTO Employee (Employee_Id, Employee_Password, Position_Id, Is_Cost, Is_Discount, Is_Price, Is_Hide_Price) VALUES ('T-U1', ?, 'P01', true, false, true, false)",
+                    new EncryptDecrypt().Encrypt("t-secret"));
+                string psTitle = FrmMain.psTitle;
+                try
+                {
+                    using (FrmMain main = new FrmMain())
+                    {
+                        int step = 0;
+                        EventHandler idle = null;
+                        idle = (s, e) =>
+                        {
+                            Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && !(f is FrmLogin));
+                            if (box != null)
+                            {
+                                refused = MessageText(box);
+                                box.Close();
+                                return;
+                            }
+                            FrmLogin login = Application.OpenForms.OfType<FrmLogin>().FirstOrDefault(f => f.Visible);
+                            if (login == null || step > 0)
+                                return;
+                            step = 1;
+                            ((TextBox)Field(login, "txtComputer")).Text = "T-U1";
+                            ((TextBox)Field(login, "txtPassword")).Text = "wrong";
+                            ((Button)Field(login, "btnOK")).PerformClick();
+                            stayed = !login.IsDisposed;
+                            ((TextBox)Field(login, "txtPassword")).Text = "t-secret";
+                            ((Button)Field(login, "btnOK")).PerformClick();
+                            Application.Idle -= idle;
+                        };
+                        Application.Idle += idle;
+                        FrmMain.pbOK = false;
+                        try
+                        {
+                            ((BarItem)Field(main, "rBBActLogIn")).PerformClick();
+                        }
+                        catch (OdbcException)
+                        {
+                            // After the login, the user's rights (GetFormRole) are read with the given "Exec
+                            // S_Func_StarNet_GetEmpRole ?", which PostgreSQL does not run.
+                        }
+                        ok = FrmMain.pbOK;
+                        user = FrmMain.psEmployee_id;
+                        location = FrmMain.pszLocation;
+                    }
+                }
+                finally
+                {
+                    FrmMain.psTitle = psTitle;
+                    Sql("DELETE FROM Employee WHERE Employee_Id = 'T-U1'");
+                }
+            });
+            Assert.Contains("Exceed Login", refused);
+            Assert.True(stayed);
+            Assert.True(ok);
+            Assert.Equal("T-U1", user);
+            Assert.Equal("L01", location);
+        }
+
+        /// <summary>
+        /// GetNewNumber, GetNewNumberBOM, GetNewNumberLo, GetNewNumberDep and GetNewNumberCheck: the new document number is the
+        /// one after the last one that LOCATION keeps for the series (by OnCode, the current location's for "ADJ" and the
+        /// Lo kinds, by OnCode and Code for a department); a series with no row gives "".
+        /// </summary>
+        [Fact]
+        public void NewDocumentNumberFollowsTheLocationsLastOne()
+        {
+            string[] got = null;
+            RunSta(() =>
+            {
+                Connect();
+                string location = FrmMain.pszLocation;
+                try
+                {
+                    Sql("DELETE FROM LOCATION WHERE OnCode LIKE 'T-%'");
+                    Sql("INSERT INTO LOCATION (OnCode, Code, FirstNo, FirstBOM, FirstALC, FirstCheck) VALUES ('T-N1', 'C1', 'IV0099', 'BM009', 'AL7', 'CQ0999')");
+                    Sql("INSERT INTO LOCATION (OnCode, Code, FirstNo) VALUES ('T-N1', 'C2', 'DP0041')");
+                    FrmMain.pszLocation = "T-N1";
+                    GeneralPurpose purpose = new GeneralPurpose();
+                    got = new[]
+                    {
+                        purpose.GetNewNumber("T-N9"), purpose.GetNewNumber("ADJ"), purpose.GetNewNumberBOM("T-N1"),
+                        purpose.GetNewNumberLo(1), purpose.GetNewNumberDep("T-N1", "C2"), purpose.GetNewNumberCheck("T-N1")
+                    };
+                }
+                finally
+                {
+                    FrmMain.pszLocation = location;
+                    Sql("DELETE FROM LOCATION WHERE OnCode LIKE 'T-%'");
+                }
+            });
+            Assert.Equal(new[] { "", "IV0100", "BM010", "AL8", "DP0042", "CQ1000" }, got);
+        }
+
+        /// <summary>
+        /// SaveLastNumber and SaveLastNumberDep: a saved document number is kept in tblConfig as the series' last number
+        /// unless it would move the series back (same prefix, not longer, lower than the next number); a number that
+        /// does not end in a digit is not kept; a department's series gets its row when it has none.
+        /// </summary>
+        [Fact]
+        public void SavedDocumentNumberMovesTheSeriesOnOnly()
+        {
+            string[] back = null, on = null, letter = null, dep = null;
+            RunSta(() =>
+            {
+                Connect();
+                try
+                {
+                    Sql("DELETE FROM LOCATION WHERE OnCode LIKE 'T-%'");
+                    Sql("DELETE FROM tblConfig WHERE FIELD1 LIKE 'T-%'");
+                    Sql("INSERT INTO LOCATION (OnCode, FirstNo) VALUES ('T-S1', 'AB0100')");
+                    Sql("INSERT INTO tblConfig (FIELD1, FIELD2) VALUES ('T-S1', 'AB0100')");
+                    GeneralPurpose purpose = new GeneralPurpose();
+                    purpose.SaveLastNumber("T-S1", "AB0099");
+                    back = Rows("SELECT FIELD2 FROM tblConfig WHERE FIELD1 = 'T-S1'");
+                    purpose.SaveLastNumber("T-S1", "AB0102");
+                    on = Rows("SELECT FIELD2 FROM tblConfig WHERE FIELD1 = 'T-S1'");
+                    purpose.SaveLastNumber("T-S1", "AB0103X");
+                    letter = Rows("SELECT FIELD2 FROM tblConfig WHERE FIELD1 = 'T-S1'");
+                    purpose.SaveLastNumberDep("T-D1", "C1", "DP0007");
+                    purpose.SaveLastNumberDep("T-D1", "C1", "DP0008");
+                    dep = Rows("SELECT FIELD2 FROM tblConfig WHERE FIELD1 = 'T-D1' AND FIELD3 = 'C1'");
+                }
+                finally
+                {
+                    Sql("DELETE FROM LOCATION WHERE OnCode LIKE 'T-%'");
+                    Sql("DELETE FROM tblConfig WHERE FIELD1 LIKE 'T-%'");
+                }
+            });
+            Assert.Equal(new[] { "AB0100" }, back);
+            Assert.Equal(new[] { "AB0102" }, on);
+            Assert.Equal(new[] { "AB0102" }, letter);
+            Assert.Equal(new[] { "DP0008" }, dep);
+        }
+    }
+}
