@@ -139,3 +139,18 @@ ALTER TABLE Location ADD COLUMN IF NOT EXISTS OnCode varchar(25), ADD COLUMN IF 
   ADD COLUMN IF NOT EXISTS FirstTran varchar(25), ADD COLUMN IF NOT EXISTS RFI varchar(25), ADD COLUMN IF NOT EXISTS FirstCheck varchar(25);
 CREATE TABLE IF NOT EXISTS tblConfig (FIELD1 varchar(50));
 ALTER TABLE tblConfig ADD COLUMN IF NOT EXISTS FIELD2 varchar(50), ADD COLUMN IF NOT EXISTS FIELD3 varchar(50);
+-- The change of a ledger code to a new one (FrmFileChangeCode.codechange_newcode): the tables whose code columns it renames.
+CREATE TABLE IF NOT EXISTS voucher (cust_code varchar(25)); ALTER TABLE voucher ADD COLUMN IF NOT EXISTS cust_code varchar(25);
+CREATE TABLE IF NOT EXISTS invoice (cust_code varchar(25)); ALTER TABLE invoice ADD COLUMN IF NOT EXISTS cust_code varchar(25);
+CREATE TABLE IF NOT EXISTS ledgcode (code varchar(25)); ALTER TABLE ledgcode ADD COLUMN IF NOT EXISTS code varchar(25);
+CREATE TABLE IF NOT EXISTS trans (ledg_code varchar(25)); ALTER TABLE trans ADD COLUMN IF NOT EXISTS ledg_code varchar(25);
+CREATE TABLE IF NOT EXISTS inv4 (cust_code varchar(25)); ALTER TABLE inv4 ADD COLUMN IF NOT EXISTS cust_code varchar(25);
+CREATE TABLE IF NOT EXISTS inv5 (cust_code varchar(25)); ALTER TABLE inv5 ADD COLUMN IF NOT EXISTS cust_code varchar(25);
+CREATE TABLE IF NOT EXISTS endana (ledg_code varchar(25)); ALTER TABLE endana ADD COLUMN IF NOT EXISTS ledg_code varchar(25);
+CREATE TABLE IF NOT EXISTS open_b (ledg_code varchar(25)); ALTER TABLE open_b ADD COLUMN IF NOT EXISTS ledg_code varchar(25);
+CREATE TABLE IF NOT EXISTS aspay (ledg_code varchar(25)); ALTER TABLE aspay ADD COLUMN IF NOT EXISTS ledg_code varchar(25);
+CREATE TABLE IF NOT EXISTS aspay0 (ledg_code varchar(25)); ALTER TABLE aspay0 ADD COLUMN IF NOT EXISTS ledg_code varchar(25);
+CREATE TABLE IF NOT EXISTS asrec0 (ledg_code varchar(25)); ALTER TABLE asrec0 ADD COLUMN IF NOT EXISTS ledg_code varchar(25);
+CREATE TABLE IF NOT EXISTS stock (ledg_code varchar(25)); ALTER TABLE stock ADD COLUMN IF NOT EXISTS ledg_code varchar(25);
+CREATE TABLE IF NOT EXISTS stockout (ledg_code varchar(25)); ALTER TABLE stockout ADD COLUMN IF NOT EXISTS ledg_code varchar(25);
+CREATE TABLE IF NOT EXISTS stockin (ledg_code varchar(25)); ALTER TABLE stockin ADD COLUMN IF NOT EXISTS ledg_code varchar(25);

@@ -194,5 +194,84 @@ namespace LorveNia.Tests
             Assert.Equal(new[] { "AB0102" }, letter);
             Assert.Equal(new[] { "DP0008" }, dep);
         }
+            /// <summary>Closes each message box that comes up while the job runs and keeps its text (subscribe before ShowMain).</summary>
+        static EventHandler KeepMessages(System.Collections.Generic.List<string> into)
+        {
+            return (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name == "MessageBoxForm").ToArray())
+                {
+                    into.Add(MessageText(box));
+                    box.Close();
+                }
+            };
+        }
+
+        /// <summary>
+        /// Tables whose code codechange_newcode renames (table, the column it changes, the column it finds the old code in).
+        /// </summary>
+        static readonly string[][] ChangedCodes =
+        {
+            new[] { "t_taxtype", "code", "ledgcode" }, new[] { "voucher", "cust_code", "cust_code" }, new[] { "ledgcode", "code", "code" },
+            new[] { "trans", "ledg_code", "ledg_code" }, new[] { "customer", "code", "code" }, new[] { "stockin", "ledg_code", "ledg_code" }
+        };
+
+        /// <summary>
+        /// Change code (itc): a ledger code changed to a new one with the screen's button (BtnGroup, "new ledger", checked)
+        /// is renamed in the tables that hold it; a new code that t_ledgcode already holds is refused ("Existing Code")
+        /// and nothing is renamed.
+        /// </summary>
+        [Fact]
+        public void ChangeCodeRenamesTheCodeAndRefusesAnExistingOne()
+        {
+            var messages = new System.Collections.Generic.List<string>();
+            string[] refused = null, renamed = null, refusedMessages = null;
+            RunSta(() =>
+            {
+                Connect();
+                Action clean = () =>
+                {
+                    Sql("DELETE FROM t_ledgcode WHERE code LIKE 'T-%'");
+                    foreach (string[] t in ChangedCodes)
+                        Sql("DELETE FROM " + t[0] + " WHERE " + t[2] + " LIKE 'T-%'");
+                };
+                clean();
+                Sql("INSERT INTO t_ledgcode (code, ledg_name) VALUES ('T-A1', 'T ledger'), ('T-A3', 'T other ledger')");
+                foreach (string[] t in ChangedCodes)
+                    Sql("INSERT INTO " + t[0] + " (" + string.Join(", ", t.Skip(1).Distinct()) + ") VALUES (" + (t[1] == t[2] ? "'T-A1'" : "'T-A1', 'T-A1'") + ")");
+                Func<string, string[]> holders = code => ChangedCodes.Where(t => Rows("SELECT COUNT(*) FROM " + t[0] + " WHERE " + t[1] + " = ?", code)[0] == "1").Select(t => t[0]).ToArray();
+                EventHandler keep = KeepMessages(messages);
+                Application.Idle += keep;
+                FrmMain main = null;
+                try
+                {
+                    main = ShowMain();
+                    ((BarItem)Field(main, "itc")).PerformClick();
+                    Application.DoEvents();
+                    Form screen = main.MdiChildren.Single();
+                    ((RadioButton)Field(screen, "RadNew")).Checked = true;
+                    ((DevExpress.XtraEditors.BaseEdit)Field(screen, "grdlupLedgCode")).EditValue = "T-A1";
+                    TextBox newCode = (TextBox)Field(screen, "TxtLedgName");
+                    Button change = (Button)Field(screen, "BtnGroup");
+                    newCode.Text = "T-A3";
+                    change.PerformClick();
+                    refused = holders("T-A1");
+                    refusedMessages = messages.ToArray();
+                    newCode.Text = "T-A2";
+                    change.PerformClick();
+                    renamed = holders("T-A2");
+                }
+                finally
+                {
+                    Application.Idle -= keep;
+                    if (main != null)
+                        CloseAll(main);
+                    clean();
+                }
+            });
+            Assert.Equal(new[] { "Existing Code" }, refusedMessages);
+            Assert.Equal(ChangedCodes.Select(t => t[0]), refused);
+            Assert.Equal(ChangedCodes.Select(t => t[0]), renamed);
+        }
     }
 }
