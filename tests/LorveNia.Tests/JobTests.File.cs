@@ -273,5 +273,43 @@ namespace LorveNia.Tests
             Assert.Equal(ChangedCodes.Select(t => t[0]), refused);
             Assert.Equal(ChangedCodes.Select(t => t[0]), renamed);
         }
+            /// <summary>
+        /// Period setup (ixv): a start date changed and taken back with the toolbar's Restore (isf) shows the loaded date
+        /// again and is not written to PeriodDetail.
+        /// </summary>
+        [Fact]
+        public void PeriodSetupRestoreTakesBackAChangedDate()
+        {
+            DateTime shown = DateTime.MinValue, kept = DateTime.MinValue, loaded = DateTime.MinValue;
+            RunSta(() =>
+            {
+                Connect();
+                string before = Rows("SELECT DateStart FROM PeriodDetail WHERE YearPeriod = 'Accounting Period'")[0];
+                FrmMain main = null;
+                try
+                {
+                    main = ShowMain();
+                    ((BarItem)Field(main, "ixv")).PerformClick();
+                    Form screen = main.MdiChildren.Single();
+                    DateTimePicker begin = (DateTimePicker)Field(screen, "dtBeginDate");
+                    loaded = begin.Value;
+                    begin.Focus();
+                    begin.Value = loaded.AddMonths(3);
+                    ((BarItem)Field(main, "isf")).PerformClick();
+                    Application.DoEvents();
+                    shown = begin.Value;
+                }
+                finally
+                {
+                    if (main != null)
+                        CloseAll(main);
+                    kept = DateTime.Parse(Rows("SELECT DateStart FROM PeriodDetail WHERE YearPeriod = 'Accounting Period'")[0]);
+                    if (kept.ToString() != before)
+                        Sql("UPDATE PeriodDetail SET DateStart = ? WHERE YearPeriod = 'Accounting Period'", DateTime.Parse(before));
+                }
+            });
+            Assert.Equal(loaded, shown);
+            Assert.Equal(loaded.Date, kept.Date);
+        }
     }
 }
