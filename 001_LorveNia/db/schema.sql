@@ -154,3 +154,7 @@ CREATE TABLE IF NOT EXISTS asrec0 (ledg_code varchar(25)); ALTER TABLE asrec0 AD
 CREATE TABLE IF NOT EXISTS stock (ledg_code varchar(25)); ALTER TABLE stock ADD COLUMN IF NOT EXISTS ledg_code varchar(25);
 CREATE TABLE IF NOT EXISTS stockout (ledg_code varchar(25)); ALTER TABLE stockout ADD COLUMN IF NOT EXISTS ledg_code varchar(25);
 CREATE TABLE IF NOT EXISTS stockin (ledg_code varchar(25)); ALTER TABLE stockin ADD COLUMN IF NOT EXISTS ledg_code varchar(25);
+-- The change of password (FrmFilePassword): the user found by code in Employee (select *), the stored password it checks (Passworde)
+-- and the id by which its plain SQL writes the new one to u03.
+ALTER TABLE Employee ADD COLUMN IF NOT EXISTS code varchar(25), ADD COLUMN IF NOT EXISTS Passworde varchar(100), ADD COLUMN IF NOT EXISTS id integer;
+CREATE TABLE IF NOT EXISTS u03 (employee_id integer); ALTER TABLE u03 ADD COLUMN IF NOT EXISTS password varchar(100);

@@ -311,5 +311,68 @@ namespace LorveNia.Tests
             Assert.Equal(loaded, shown);
             Assert.Equal(loaded.Date, kept.Date);
         }
+            /// <summary>
+        /// Change password (ivp): the logged-in user's new password is written (encrypted) to u03 once the current one
+        /// is given right and the new one is confirmed; a confirmation that differs, or a wrong current password, is
+        /// refused with its message and changes nothing.
+        /// </summary>
+        [Fact]
+        public void ChangePasswordWritesTheConfirmedNewOne()
+        {
+            var messages = new System.Collections.Generic.List<string>();
+            string[] refusedMessages = null;
+            string refusedPassword = null, newPassword = null;
+            RunSta(() =>
+            {
+                Connect();
+                EncryptDecrypt cipher = new EncryptDecrypt();
+                Action clean = () =>
+                {
+                    Sql("DELETE FROM Employee WHERE Employee_Id = 'T-U2'");
+                    Sql("DELETE FROM u03 WHERE employee_id = 990001");
+                };
+                clean();
+                Sql("INSERT INTO Employee (Employee_Id, code, Passworde, id) VALUES ('T-U2', 'T-U2', ?, 990001)", cipher.Encrypt("t-old"));
+                Sql("INSERT INTO u03 (employee_id, password) VALUES (990001, ?)", cipher.Encrypt("t-old"));
+                string user = FrmMain.psEmployee_id;
+                EventHandler keep = KeepMessages(messages);
+                Application.Idle += keep;
+                FrmMain main = null;
+                try
+                {
+                    FrmMain.psEmployee_id = "T-U2";
+                    main = ShowMain();
+                    ((BarItem)Field(main, "ivp")).PerformClick();
+                    Application.DoEvents();
+                    Form screen = main.MdiChildren.OfType<FrmFilePassword>().Single();
+                    TextBox current = (TextBox)Field(screen, "txtID"), changed = (TextBox)Field(screen, "txtNewPassword"),
+                        confirmed = (TextBox)Field(screen, "txtConfirmNewPassword");
+                    Button ok = (Button)Field(screen, "btnOk");
+                    current.Text = "t-old";
+                    changed.Text = "t-new";
+                    confirmed.Text = "t-nwe";
+                    ok.PerformClick();
+                    current.Text = "t-wrong";
+                    confirmed.Text = "t-new";
+                    ok.PerformClick();
+                    refusedMessages = messages.ToArray();
+                    refusedPassword = cipher.Decrypt(Rows("SELECT password FROM u03 WHERE employee_id = 990001")[0]);
+                    current.Text = "t-old";
+                    ok.PerformClick();
+                    newPassword = cipher.Decrypt(Rows("SELECT password FROM u03 WHERE employee_id = 990001")[0]);
+                }
+                finally
+                {
+                    Application.Idle -= keep;
+                    FrmMain.psEmployee_id = user;
+                    if (main != null)
+                        CloseAll(main);
+                    clean();
+                }
+            });
+            Assert.Equal(new[] { "New Request Confirm Password", "User ID Not Found" }, refusedMessages);
+            Assert.Equal("t-old", refusedPassword);
+            Assert.Equal("t-new", newPassword);
+        }
     }
 }
