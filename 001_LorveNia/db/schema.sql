@@ -158,3 +158,20 @@ CREATE TABLE IF NOT EXISTS stockin (ledg_code varchar(25)); ALTER TABLE stockin 
 -- and the id by which its plain SQL writes the new one to u03.
 ALTER TABLE Employee ADD COLUMN IF NOT EXISTS code varchar(25), ADD COLUMN IF NOT EXISTS Passworde varchar(100), ADD COLUMN IF NOT EXISTS id integer;
 CREATE TABLE IF NOT EXISTS u03 (employee_id integer); ALTER TABLE u03 ADD COLUMN IF NOT EXISTS password varchar(100);
+-- The change of a code to an existing ledger's (FrmFileChangeCode.codechange_avcode, up to its ProEditor-only tables): the further tables it renames in.
+CREATE TABLE IF NOT EXISTS emp_master (tax_name varchar(25)); ALTER TABLE emp_master ADD COLUMN IF NOT EXISTS tax_name varchar(25);
+CREATE TABLE IF NOT EXISTS specialItem (ledg_code varchar(25)); ALTER TABLE specialItem ADD COLUMN IF NOT EXISTS ledg_code varchar(25);
+CREATE TABLE IF NOT EXISTS tk1 (cust_code varchar(25)); ALTER TABLE tk1 ADD COLUMN IF NOT EXISTS cust_code varchar(25);
+CREATE TABLE IF NOT EXISTS rec (customer varchar(25)); ALTER TABLE rec ADD COLUMN IF NOT EXISTS customer varchar(25);
+CREATE TABLE IF NOT EXISTS rec0 (customer varchar(25)); ALTER TABLE rec0 ADD COLUMN IF NOT EXISTS customer varchar(25);
+CREATE TABLE IF NOT EXISTS b1 (cust_code varchar(25)); ALTER TABLE b1 ADD COLUMN IF NOT EXISTS cust_code varchar(25);
+CREATE TABLE IF NOT EXISTS b2 (cust_code varchar(25)); ALTER TABLE b2 ADD COLUMN IF NOT EXISTS cust_code varchar(25);
+CREATE TABLE IF NOT EXISTS b3 (cust_code varchar(25)); ALTER TABLE b3 ADD COLUMN IF NOT EXISTS cust_code varchar(25);
+CREATE TABLE IF NOT EXISTS tax (cust_code varchar(25)); ALTER TABLE tax ADD COLUMN IF NOT EXISTS cust_code varchar(25);
+CREATE TABLE IF NOT EXISTS apsetto (ledg_code varchar(25)); ALTER TABLE apsetto ADD COLUMN IF NOT EXISTS ledg_code varchar(25);
+CREATE TABLE IF NOT EXISTS aptax (ledg_code varchar(25)); ALTER TABLE aptax ADD COLUMN IF NOT EXISTS ledg_code varchar(25);
+CREATE TABLE IF NOT EXISTS aptax0 (ledg_code varchar(25)); ALTER TABLE aptax0 ADD COLUMN IF NOT EXISTS ledg_code varchar(25);
+CREATE TABLE IF NOT EXISTS arrec (ledg_code varchar(25)); ALTER TABLE arrec ADD COLUMN IF NOT EXISTS ledg_code varchar(25);
+CREATE TABLE IF NOT EXISTS arsetto (ledg_code varchar(25)); ALTER TABLE arsetto ADD COLUMN IF NOT EXISTS ledg_code varchar(25);
+CREATE TABLE IF NOT EXISTS artax (ledg_code varchar(25)); ALTER TABLE artax ADD COLUMN IF NOT EXISTS ledg_code varchar(25);
+CREATE TABLE IF NOT EXISTS artax0 (ledg_code varchar(25)); ALTER TABLE artax0 ADD COLUMN IF NOT EXISTS ledg_code varchar(25);

@@ -216,16 +216,24 @@ namespace LorveNia.Tests
             new[] { "trans", "ledg_code", "ledg_code" }, new[] { "customer", "code", "code" }, new[] { "stockin", "ledg_code", "ledg_code" }
         };
 
+        /// <summary>Tables whose code codechange_avcode renames (table, column), besides those it shares with codechange_newcode.</summary>
+        static readonly string[][] ExistingLedgerCodes =
+        {
+            new[] { "emp_master", "tax_name" }, new[] { "rec", "customer" }, new[] { "b1", "cust_code" }, new[] { "tax", "cust_code" },
+            new[] { "artax", "ledg_code" }
+        };
+
         /// <summary>
         /// Change code (itc): a ledger code changed to a new one with the screen's button (BtnGroup, "new ledger", checked)
         /// is renamed in the tables that hold it; a new code that t_ledgcode already holds is refused ("Existing Code")
-        /// and nothing is renamed.
+        /// and nothing is renamed; a code changed as an existing ledger's is renamed in the ledger tables, and outside
+        /// ProEditor not in the customers.
         /// </summary>
         [Fact]
         public void ChangeCodeRenamesTheCodeAndRefusesAnExistingOne()
         {
             var messages = new System.Collections.Generic.List<string>();
-            string[] refused = null, renamed = null, refusedMessages = null;
+            string[] refused = null, renamed = null, refusedMessages = null, renamedExisting = null, customers = null;
             RunSta(() =>
             {
                 Connect();
@@ -234,6 +242,8 @@ namespace LorveNia.Tests
                     Sql("DELETE FROM t_ledgcode WHERE code LIKE 'T-%'");
                     foreach (string[] t in ChangedCodes)
                         Sql("DELETE FROM " + t[0] + " WHERE " + t[2] + " LIKE 'T-%'");
+                    foreach (string[] t in ExistingLedgerCodes)
+                        Sql("DELETE FROM " + t[0] + " WHERE " + t[1] + " LIKE 'T-%'");
                 };
                 clean();
                 Sql("INSERT INTO t_ledgcode (code, ledg_name) VALUES ('T-A1', 'T ledger'), ('T-A3', 'T other ledger')");
@@ -260,6 +270,15 @@ namespace LorveNia.Tests
                     newCode.Text = "T-A2";
                     change.PerformClick();
                     renamed = holders("T-A2");
+                    foreach (string[] t in ExistingLedgerCodes)
+                        Sql("INSERT INTO " + t[0] + " (" + t[1] + ") VALUES ('T-A2')");
+                    ((RadioButton)Field(screen, "RadExist")).Checked = true;
+                    ((DevExpress.XtraEditors.BaseEdit)Field(screen, "grdlupLedgCode")).EditValue = "T-A2";
+                    newCode.Text = "T-A4";
+                    change.PerformClick();
+                    renamedExisting = ExistingLedgerCodes.Concat(ChangedCodes.Where(t => t[0] == "voucher" || t[0] == "trans"))
+                        .Where(t => Rows("SELECT COUNT(*) FROM " + t[0] + " WHERE " + t[1] + " = 'T-A4'")[0] == "1").Select(t => t[0]).ToArray();
+                    customers = Rows("SELECT code FROM customer WHERE code LIKE 'T-%'");
                 }
                 finally
                 {
@@ -272,6 +291,8 @@ namespace LorveNia.Tests
             Assert.Equal(new[] { "Existing Code" }, refusedMessages);
             Assert.Equal(ChangedCodes.Select(t => t[0]), refused);
             Assert.Equal(ChangedCodes.Select(t => t[0]), renamed);
+            Assert.Equal(new[] { "emp_master", "rec", "b1", "tax", "artax", "voucher", "trans" }, renamedExisting);
+            Assert.Equal(new[] { "T-A2" }, customers);
         }
             /// <summary>
         /// Period setup (ixv): a start date changed and taken back with the toolbar's Restore (isf) shows the loaded date
