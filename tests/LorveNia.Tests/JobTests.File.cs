@@ -155,23 +155,27 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// SaveLastNumber and SaveLastNumberDep: a saved document number is kept in tblConfig as the series' last number
-        /// unless it would move the series back (same prefix, not longer, lower than the next number); a number that
-        /// does not end in a digit is not kept; a department's series gets its row when it has none.
+        /// SaveLastNumber, SaveLastNumberBOM, SaveLastNumberLo, SaveLastNumberCheck and SaveLastNumberDep: a saved document
+        /// number is kept in tblConfig as the series' last number unless it would move the series back (same prefix, not
+        /// longer, lower than the number after LOCATION's last one of the series: by ID, the BOM's too, and by the current
+        /// location for the Lo kinds); a number that does not end in a digit is not kept; a cheque number is kept even
+        /// backwards; a department's series gets its row when it has none.
         /// </summary>
         [Fact]
         public void SavedDocumentNumberMovesTheSeriesOnOnly()
         {
-            string[] back = null, on = null, letter = null, dep = null;
+            string[] back = null, on = null, letter = null, dep = null, bom = null, lo = null, check = null;
             RunSta(() =>
             {
                 Connect();
+                string location = FrmMain.pszLocation;
                 try
                 {
                     Sql("DELETE FROM LOCATION WHERE OnCode LIKE 'T-%'");
-                    Sql("DELETE FROM tblConfig WHERE FIELD1 LIKE 'T-%'");
-                    Sql("INSERT INTO LOCATION (OnCode, FirstNo) VALUES ('T-S1', 'AB0100')");
-                    Sql("INSERT INTO tblConfig (FIELD1, FIELD2) VALUES ('T-S1', 'AB0100')");
+                    Sql("DELETE FROM tblConfig WHERE FIELD1 LIKE 'T-%' OR FIELD3 LIKE 'T-%'");
+                    Sql("INSERT INTO LOCATION (OnCode, FirstNo, FirstBOM, FirstALC) VALUES ('T-S1', 'AB0100', 'BM0100', 'AL0100')");
+                    Sql("INSERT INTO tblConfig (FIELD1, FIELD2, FIELD3) VALUES ('T-S1', 'AB0100', 'BM0100'), ('LBL-COMBOCUSTOMERLOCODE', 'AL0100', 'T-S1'), ('T-C1', 'CQ0100', NULL)");
+                    FrmMain.pszLocation = "T-S1";
                     GeneralPurpose purpose = new GeneralPurpose();
                     purpose.SaveLastNumber("T-S1", "AB0099");
                     back = Rows("SELECT FIELD2 FROM tblConfig WHERE FIELD1 = 'T-S1'");
@@ -182,17 +186,33 @@ namespace LorveNia.Tests
                     purpose.SaveLastNumberDep("T-D1", "C1", "DP0007");
                     purpose.SaveLastNumberDep("T-D1", "C1", "DP0008");
                     dep = Rows("SELECT FIELD2 FROM tblConfig WHERE FIELD1 = 'T-D1' AND FIELD3 = 'C1'");
+                    purpose.SaveLastNumberBOM("T-S1", "BM0099");
+                    purpose.SaveLastNumberLo(1, "AL0099");
+                    purpose.SaveLastNumberCheck("T-C1", "CQ0001");
+                    purpose.SaveLastNumberBOM("T-S1", "BM0105");
+                    purpose.SaveLastNumberLo(1, "AL0105");
+                    bom = Rows("SELECT FIELD3 FROM tblConfig WHERE FIELD1 = 'T-S1'");
+                    lo = Rows("SELECT FIELD2 FROM tblConfig WHERE FIELD1 = 'LBL-COMBOCUSTOMERLOCODE' AND FIELD3 = 'T-S1'");
+                    check = Rows("SELECT FIELD2 FROM tblConfig WHERE FIELD1 = 'T-C1'");
+                    purpose.SaveLastNumberBOM("T-S1", "BM0099");
+                    purpose.SaveLastNumberLo(1, "AL0099");
+                    bom = bom.Concat(Rows("SELECT FIELD3 FROM tblConfig WHERE FIELD1 = 'T-S1'")).ToArray();
+                    lo = lo.Concat(Rows("SELECT FIELD2 FROM tblConfig WHERE FIELD1 = 'LBL-COMBOCUSTOMERLOCODE' AND FIELD3 = 'T-S1'")).ToArray();
                 }
                 finally
                 {
+                    FrmMain.pszLocation = location;
                     Sql("DELETE FROM LOCATION WHERE OnCode LIKE 'T-%'");
-                    Sql("DELETE FROM tblConfig WHERE FIELD1 LIKE 'T-%'");
+                    Sql("DELETE FROM tblConfig WHERE FIELD1 LIKE 'T-%' OR FIELD3 LIKE 'T-%'");
                 }
             });
             Assert.Equal(new[] { "AB0100" }, back);
             Assert.Equal(new[] { "AB0102" }, on);
             Assert.Equal(new[] { "AB0102" }, letter);
             Assert.Equal(new[] { "DP0008" }, dep);
+            Assert.Equal(new[] { "BM0105", "BM0105" }, bom);
+            Assert.Equal(new[] { "AL0105", "AL0105" }, lo);
+            Assert.Equal(new[] { "CQ0001" }, check);
         }
             /// <summary>Closes each message box that comes up while the job runs and keeps its text (subscribe before ShowMain).</summary>
         static EventHandler KeepMessages(System.Collections.Generic.List<string> into)

@@ -396,8 +396,7 @@ namespace LorveNia
 			{
 				return;
 			}
-			// The lookup takes saveNumber as its argument, while the write below is keyed by ID.
-			string lastNumberBOM = this.GetNewNumberBOM(saveNumber);
+			string lastNumberBOM = this.GetNewNumberBOM(ID);
 			if (lastNumberBOM.Length >= 3)
 			{
 				bool notBehind = lastNumberBOM.Substring(0, 2) == saveNumber.Substring(0, 2) && string.Compare(lastNumberBOM, saveNumber) <= 0;
