@@ -48,13 +48,14 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Log In (rBBActLogIn): a user whose password is not the one stored (EncryptDecrypt) is refused with a message and
-        /// the dialog stays; the right password logs the user in (psEmployee_id, pbOK) at the location picked.
+        /// Log In (rBBActLogIn): a user not in Employee, or whose password is not the one stored (EncryptDecrypt), is refused
+        /// with a message and the dialog stays; the right password logs the user in (psEmployee_id, pbOK) at the location picked.
         /// </summary>
         [Fact]
         public void LogInRefusesAWrongPasswordAndTakesTheRightOne()
         {
-            string refused = null, user = null, location = null;
+            var refused = new System.Collections.Generic.List<string>();
+            string user = null, location = null;
             bool stayed = false, ok = false;
             RunSta(() =>
             {
@@ -74,7 +75,7 @@ namespace LorveNia.Tests
                             Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && !(f is FrmLogin));
                             if (box != null)
                             {
-                                refused = MessageText(box);
+                                refused.Add(MessageText(box));
                                 box.Close();
                                 return;
                             }
@@ -82,6 +83,9 @@ namespace LorveNia.Tests
                             if (login == null || step > 0)
                                 return;
                             step = 1;
+                            ((TextBox)Field(login, "txtComputer")).Text = "T-NOBODY";
+                            ((TextBox)Field(login, "txtPassword")).Text = "t-secret";
+                            ((Button)Field(login, "btnOK")).PerformClick();
                             ((TextBox)Field(login, "txtComputer")).Text = "T-U1";
                             ((TextBox)Field(login, "txtPassword")).Text = "wrong";
                             ((Button)Field(login, "btnOK")).PerformClick();
@@ -112,7 +116,7 @@ namespace LorveNia.Tests
                     Sql("DELETE FROM Employee WHERE Employee_Id = 'T-U1'");
                 }
             });
-            Assert.Contains("Exceed Login", refused);
+            Assert.Equal(new[] { "User Not Found", "Exceed Login" }, refused);
             Assert.True(stayed);
             Assert.True(ok);
             Assert.Equal("T-U1", user);
