@@ -60,8 +60,8 @@ namespace LorveNia.Tests
             RunSta(() =>
             {
                 Connect();
-                Sql("DELETE FROM Employee WHERE Employee_Id = 'T-U1'");
-                Sql("INSERT INTO Employee (Employee_Id, Employee_Password, Position_Id, Is_Cost, Is_Discount, Is_Price, Is_Hide_Price) VALUES ('T-U1', ?, 'P01', true, false, true, false)",
+                Sql("DELETE FROM Employee WHERE Employee_Id = 'T-FU1'");
+                Sql("INSERT INTO Employee (Employee_Id, Employee_Password, Position_Id, Is_Cost, Is_Discount, Is_Price, Is_Hide_Price) VALUES ('T-FU1', ?, 'P01', true, false, true, false)",
                     new EncryptDecrypt().Encrypt("t-secret"));
                 string psTitle = FrmMain.psTitle;
                 try
@@ -86,7 +86,7 @@ namespace LorveNia.Tests
                             ((TextBox)Field(login, "txtComputer")).Text = "T-NOBODY";
                             ((TextBox)Field(login, "txtPassword")).Text = "t-secret";
                             ((Button)Field(login, "btnOK")).PerformClick();
-                            ((TextBox)Field(login, "txtComputer")).Text = "T-U1";
+                            ((TextBox)Field(login, "txtComputer")).Text = "T-FU1";
                             ((TextBox)Field(login, "txtPassword")).Text = "wrong";
                             ((Button)Field(login, "btnOK")).PerformClick();
                             stayed = !login.IsDisposed;
@@ -113,13 +113,13 @@ namespace LorveNia.Tests
                 finally
                 {
                     FrmMain.psTitle = psTitle;
-                    Sql("DELETE FROM Employee WHERE Employee_Id = 'T-U1'");
+                    Sql("DELETE FROM Employee WHERE Employee_Id = 'T-FU1'");
                 }
             });
             Assert.Equal(new[] { "User Not Found", "Exceed Login" }, refused);
             Assert.True(stayed);
             Assert.True(ok);
-            Assert.Equal("T-U1", user);
+            Assert.Equal("T-FU1", user);
             Assert.Equal("L01", location);
         }
 
@@ -138,7 +138,7 @@ namespace LorveNia.Tests
                 string location = FrmMain.pszLocation;
                 try
                 {
-                    Sql("DELETE FROM LOCATION WHERE OnCode LIKE 'T-%'");
+                    Sql("DELETE FROM LOCATION WHERE OnCode = 'T-N1'");
                     Sql("INSERT INTO LOCATION (OnCode, Code, FirstNo, FirstBOM, FirstALC, FirstCheck) VALUES ('T-N1', 'C1', 'IV0099', 'BM009', 'AL7', 'CQ0999')");
                     Sql("INSERT INTO LOCATION (OnCode, Code, FirstNo) VALUES ('T-N1', 'C2', 'DP0041')");
                     FrmMain.pszLocation = "T-N1";
@@ -152,7 +152,7 @@ namespace LorveNia.Tests
                 finally
                 {
                     FrmMain.pszLocation = location;
-                    Sql("DELETE FROM LOCATION WHERE OnCode LIKE 'T-%'");
+                    Sql("DELETE FROM LOCATION WHERE OnCode = 'T-N1'");
                 }
             });
             Assert.Equal(new[] { "", "IV0100", "BM010", "AL8", "DP0042", "CQ1000" }, got);
@@ -175,8 +175,8 @@ namespace LorveNia.Tests
                 string location = FrmMain.pszLocation;
                 try
                 {
-                    Sql("DELETE FROM LOCATION WHERE OnCode LIKE 'T-%'");
-                    Sql("DELETE FROM tblConfig WHERE FIELD1 LIKE 'T-%' OR FIELD3 LIKE 'T-%'");
+                    Sql("DELETE FROM LOCATION WHERE OnCode = 'T-S1'");
+                    Sql("DELETE FROM tblConfig WHERE FIELD1 IN ('T-S1', 'T-D1', 'T-C1') OR (FIELD1 = 'LBL-COMBOCUSTOMERLOCODE' AND FIELD3 = 'T-S1')");
                     Sql("INSERT INTO LOCATION (OnCode, FirstNo, FirstBOM, FirstALC) VALUES ('T-S1', 'AB0100', 'BM0100', 'AL0100')");
                     Sql("INSERT INTO tblConfig (FIELD1, FIELD2, FIELD3) VALUES ('T-S1', 'AB0100', 'BM0100'), ('LBL-COMBOCUSTOMERLOCODE', 'AL0100', 'T-S1'), ('T-C1', 'CQ0100', NULL)");
                     FrmMain.pszLocation = "T-S1";
@@ -206,8 +206,8 @@ namespace LorveNia.Tests
                 finally
                 {
                     FrmMain.pszLocation = location;
-                    Sql("DELETE FROM LOCATION WHERE OnCode LIKE 'T-%'");
-                    Sql("DELETE FROM tblConfig WHERE FIELD1 LIKE 'T-%' OR FIELD3 LIKE 'T-%'");
+                    Sql("DELETE FROM LOCATION WHERE OnCode = 'T-S1'");
+                    Sql("DELETE FROM tblConfig WHERE FIELD1 IN ('T-S1', 'T-D1', 'T-C1') OR (FIELD1 = 'LBL-COMBOCUSTOMERLOCODE' AND FIELD3 = 'T-S1')");
                 }
             });
             Assert.Equal(new[] { "AB0100" }, back);
@@ -263,16 +263,16 @@ namespace LorveNia.Tests
                 Connect();
                 Action clean = () =>
                 {
-                    Sql("DELETE FROM t_ledgcode WHERE code LIKE 'T-%'");
+                    Sql("DELETE FROM t_ledgcode WHERE code IN ('T-FC1', 'T-FC2', 'T-FC3', 'T-FC4')");
                     foreach (string[] t in ChangedCodes)
-                        Sql("DELETE FROM " + t[0] + " WHERE " + t[2] + " LIKE 'T-%'");
+                        Sql("DELETE FROM " + t[0] + " WHERE " + t[2] + " IN ('T-FC1', 'T-FC2', 'T-FC3', 'T-FC4')");
                     foreach (string[] t in ExistingLedgerCodes)
-                        Sql("DELETE FROM " + t[0] + " WHERE " + t[1] + " LIKE 'T-%'");
+                        Sql("DELETE FROM " + t[0] + " WHERE " + t[1] + " IN ('T-FC1', 'T-FC2', 'T-FC3', 'T-FC4')");
                 };
                 clean();
-                Sql("INSERT INTO t_ledgcode (code, ledg_name) VALUES ('T-A1', 'T ledger'), ('T-A3', 'T other ledger')");
+                Sql("INSERT INTO t_ledgcode (code, ledg_name) VALUES ('T-FC1', 'T ledger'), ('T-FC3', 'T other ledger')");
                 foreach (string[] t in ChangedCodes)
-                    Sql("INSERT INTO " + t[0] + " (" + string.Join(", ", t.Skip(1).Distinct()) + ") VALUES (" + (t[1] == t[2] ? "'T-A1'" : "'T-A1', 'T-A1'") + ")");
+                    Sql("INSERT INTO " + t[0] + " (" + string.Join(", ", t.Skip(1).Distinct()) + ") VALUES (" + (t[1] == t[2] ? "'T-FC1'" : "'T-FC1', 'T-FC1'") + ")");
                 Func<string, string[]> holders = code => ChangedCodes.Where(t => Rows("SELECT COUNT(*) FROM " + t[0] + " WHERE " + t[1] + " = ?", code)[0] == "1").Select(t => t[0]).ToArray();
                 EventHandler keep = KeepMessages(messages);
                 Application.Idle += keep;
@@ -284,25 +284,25 @@ namespace LorveNia.Tests
                     Application.DoEvents();
                     Form screen = main.MdiChildren.Single();
                     ((RadioButton)Field(screen, "RadNew")).Checked = true;
-                    ((DevExpress.XtraEditors.BaseEdit)Field(screen, "grdlupLedgCode")).EditValue = "T-A1";
+                    ((DevExpress.XtraEditors.BaseEdit)Field(screen, "grdlupLedgCode")).EditValue = "T-FC1";
                     TextBox newCode = (TextBox)Field(screen, "TxtLedgName");
                     Button change = (Button)Field(screen, "BtnGroup");
-                    newCode.Text = "T-A3";
+                    newCode.Text = "T-FC3";
                     change.PerformClick();
-                    refused = holders("T-A1");
+                    refused = holders("T-FC1");
                     refusedMessages = messages.ToArray();
-                    newCode.Text = "T-A2";
+                    newCode.Text = "T-FC2";
                     change.PerformClick();
-                    renamed = holders("T-A2");
+                    renamed = holders("T-FC2");
                     foreach (string[] t in ExistingLedgerCodes)
-                        Sql("INSERT INTO " + t[0] + " (" + t[1] + ") VALUES ('T-A2')");
+                        Sql("INSERT INTO " + t[0] + " (" + t[1] + ") VALUES ('T-FC2')");
                     ((RadioButton)Field(screen, "RadExist")).Checked = true;
-                    ((DevExpress.XtraEditors.BaseEdit)Field(screen, "grdlupLedgCode")).EditValue = "T-A2";
-                    newCode.Text = "T-A4";
+                    ((DevExpress.XtraEditors.BaseEdit)Field(screen, "grdlupLedgCode")).EditValue = "T-FC2";
+                    newCode.Text = "T-FC4";
                     change.PerformClick();
                     renamedExisting = ExistingLedgerCodes.Concat(ChangedCodes.Where(t => t[0] == "voucher" || t[0] == "trans"))
-                        .Where(t => Rows("SELECT COUNT(*) FROM " + t[0] + " WHERE " + t[1] + " = 'T-A4'")[0] == "1").Select(t => t[0]).ToArray();
-                    customers = Rows("SELECT code FROM customer WHERE code LIKE 'T-%'");
+                        .Where(t => Rows("SELECT COUNT(*) FROM " + t[0] + " WHERE " + t[1] + " = 'T-FC4'")[0] == "1").Select(t => t[0]).ToArray();
+                    customers = Rows("SELECT code FROM customer WHERE code IN ('T-FC1', 'T-FC2', 'T-FC3', 'T-FC4')");
                 }
                 finally
                 {
@@ -316,7 +316,7 @@ namespace LorveNia.Tests
             Assert.Equal(ChangedCodes.Select(t => t[0]), refused);
             Assert.Equal(ChangedCodes.Select(t => t[0]), renamed);
             Assert.Equal(new[] { "emp_master", "rec", "b1", "tax", "artax", "voucher", "trans" }, renamedExisting);
-            Assert.Equal(new[] { "T-A2" }, customers);
+            Assert.Equal(new[] { "T-FC2" }, customers);
         }
             /// <summary>
         /// Period setup (ixv): a start date changed and taken back with the toolbar's Restore (isf) shows the loaded date
@@ -373,11 +373,11 @@ namespace LorveNia.Tests
                 EncryptDecrypt cipher = new EncryptDecrypt();
                 Action clean = () =>
                 {
-                    Sql("DELETE FROM Employee WHERE Employee_Id = 'T-U2'");
+                    Sql("DELETE FROM Employee WHERE Employee_Id = 'T-FU2'");
                     Sql("DELETE FROM u03 WHERE employee_id = 990001");
                 };
                 clean();
-                Sql("INSERT INTO Employee (Employee_Id, code, Passworde, id) VALUES ('T-U2', 'T-U2', ?, 990001)", cipher.Encrypt("t-old"));
+                Sql("INSERT INTO Employee (Employee_Id, code, Passworde, id) VALUES ('T-FU2', 'T-FU2', ?, 990001)", cipher.Encrypt("t-old"));
                 Sql("INSERT INTO u03 (employee_id, password) VALUES (990001, ?)", cipher.Encrypt("t-old"));
                 string user = FrmMain.psEmployee_id;
                 EventHandler keep = KeepMessages(messages);
@@ -385,7 +385,7 @@ namespace LorveNia.Tests
                 FrmMain main = null;
                 try
                 {
-                    FrmMain.psEmployee_id = "T-U2";
+                    FrmMain.psEmployee_id = "T-FU2";
                     main = ShowMain();
                     ((BarItem)Field(main, "ivp")).PerformClick();
                     Application.DoEvents();
