@@ -160,3 +160,48 @@ CREATE TABLE IF NOT EXISTS PurchaseRetCS (InventoryId varchar(25), UserIdentity 
 CREATE TABLE IF NOT EXISTS PurchaseRetCSCDetail (InventoryIdR varchar(25), UserIdentity varchar(25));
 ALTER TABLE Inventory ADD COLUMN IF NOT EXISTS InventoryId varchar(25), ADD COLUMN IF NOT EXISTS GroupInventory varchar(25),
   ADD COLUMN IF NOT EXISTS Description varchar(100);
+-- File screens
+-- The document-number series (GeneralPurpose.GetNewNumber*, SaveLastNumber*): the last numbers LOCATION keeps by OnCode (and Code for a
+-- department), and the last numbers saved to tblConfig (FIELD1 the series, FIELD2 the number, FIELD3 the location or code).
+ALTER TABLE Location ADD COLUMN IF NOT EXISTS OnCode varchar(25), ADD COLUMN IF NOT EXISTS Code varchar(25), ADD COLUMN IF NOT EXISTS FirstNo varchar(25),
+  ADD COLUMN IF NOT EXISTS FirstBOM varchar(25), ADD COLUMN IF NOT EXISTS FirstALC varchar(25), ADD COLUMN IF NOT EXISTS FirstPRC varchar(25),
+  ADD COLUMN IF NOT EXISTS FirstLoN varchar(25), ADD COLUMN IF NOT EXISTS FirstCont varchar(25), ADD COLUMN IF NOT EXISTS FirstRent varchar(25),
+  ADD COLUMN IF NOT EXISTS FirstTran varchar(25), ADD COLUMN IF NOT EXISTS RFI varchar(25), ADD COLUMN IF NOT EXISTS FirstCheck varchar(25);
+CREATE TABLE IF NOT EXISTS tblConfig (FIELD1 varchar(50));
+ALTER TABLE tblConfig ADD COLUMN IF NOT EXISTS FIELD2 varchar(50), ADD COLUMN IF NOT EXISTS FIELD3 varchar(50);
+-- The change of a ledger code to a new one (FrmFileChangeCode.codechange_newcode): the tables whose code columns it renames.
+CREATE TABLE IF NOT EXISTS voucher (cust_code varchar(25)); ALTER TABLE voucher ADD COLUMN IF NOT EXISTS cust_code varchar(25);
+CREATE TABLE IF NOT EXISTS invoice (cust_code varchar(25)); ALTER TABLE invoice ADD COLUMN IF NOT EXISTS cust_code varchar(25);
+CREATE TABLE IF NOT EXISTS ledgcode (code varchar(25)); ALTER TABLE ledgcode ADD COLUMN IF NOT EXISTS code varchar(25);
+CREATE TABLE IF NOT EXISTS trans (ledg_code varchar(25)); ALTER TABLE trans ADD COLUMN IF NOT EXISTS ledg_code varchar(25);
+CREATE TABLE IF NOT EXISTS inv4 (cust_code varchar(25)); ALTER TABLE inv4 ADD COLUMN IF NOT EXISTS cust_code varchar(25);
+CREATE TABLE IF NOT EXISTS inv5 (cust_code varchar(25)); ALTER TABLE inv5 ADD COLUMN IF NOT EXISTS cust_code varchar(25);
+CREATE TABLE IF NOT EXISTS endana (ledg_code varchar(25)); ALTER TABLE endana ADD COLUMN IF NOT EXISTS ledg_code varchar(25);
+CREATE TABLE IF NOT EXISTS open_b (ledg_code varchar(25)); ALTER TABLE open_b ADD COLUMN IF NOT EXISTS ledg_code varchar(25);
+CREATE TABLE IF NOT EXISTS aspay (ledg_code varchar(25)); ALTER TABLE aspay ADD COLUMN IF NOT EXISTS ledg_code varchar(25);
+CREATE TABLE IF NOT EXISTS aspay0 (ledg_code varchar(25)); ALTER TABLE aspay0 ADD COLUMN IF NOT EXISTS ledg_code varchar(25);
+CREATE TABLE IF NOT EXISTS asrec0 (ledg_code varchar(25)); ALTER TABLE asrec0 ADD COLUMN IF NOT EXISTS ledg_code varchar(25);
+CREATE TABLE IF NOT EXISTS stock (ledg_code varchar(25)); ALTER TABLE stock ADD COLUMN IF NOT EXISTS ledg_code varchar(25);
+CREATE TABLE IF NOT EXISTS stockout (ledg_code varchar(25)); ALTER TABLE stockout ADD COLUMN IF NOT EXISTS ledg_code varchar(25);
+CREATE TABLE IF NOT EXISTS stockin (ledg_code varchar(25)); ALTER TABLE stockin ADD COLUMN IF NOT EXISTS ledg_code varchar(25);
+-- The change of password (FrmFilePassword): the user found by code in Employee (select *), the stored password it checks (Passworde)
+-- and the id by which its plain SQL writes the new one to u03.
+ALTER TABLE Employee ADD COLUMN IF NOT EXISTS code varchar(25), ADD COLUMN IF NOT EXISTS Passworde varchar(100), ADD COLUMN IF NOT EXISTS id integer;
+CREATE TABLE IF NOT EXISTS u03 (employee_id integer); ALTER TABLE u03 ADD COLUMN IF NOT EXISTS password varchar(100);
+-- The change of a code to an existing ledger's (FrmFileChangeCode.codechange_avcode, up to its ProEditor-only tables): the further tables it renames in.
+CREATE TABLE IF NOT EXISTS emp_master (tax_name varchar(25)); ALTER TABLE emp_master ADD COLUMN IF NOT EXISTS tax_name varchar(25);
+CREATE TABLE IF NOT EXISTS specialItem (ledg_code varchar(25)); ALTER TABLE specialItem ADD COLUMN IF NOT EXISTS ledg_code varchar(25);
+CREATE TABLE IF NOT EXISTS tk1 (cust_code varchar(25)); ALTER TABLE tk1 ADD COLUMN IF NOT EXISTS cust_code varchar(25);
+CREATE TABLE IF NOT EXISTS rec (customer varchar(25)); ALTER TABLE rec ADD COLUMN IF NOT EXISTS customer varchar(25);
+CREATE TABLE IF NOT EXISTS rec0 (customer varchar(25)); ALTER TABLE rec0 ADD COLUMN IF NOT EXISTS customer varchar(25);
+CREATE TABLE IF NOT EXISTS b1 (cust_code varchar(25)); ALTER TABLE b1 ADD COLUMN IF NOT EXISTS cust_code varchar(25);
+CREATE TABLE IF NOT EXISTS b2 (cust_code varchar(25)); ALTER TABLE b2 ADD COLUMN IF NOT EXISTS cust_code varchar(25);
+CREATE TABLE IF NOT EXISTS b3 (cust_code varchar(25)); ALTER TABLE b3 ADD COLUMN IF NOT EXISTS cust_code varchar(25);
+CREATE TABLE IF NOT EXISTS tax (cust_code varchar(25)); ALTER TABLE tax ADD COLUMN IF NOT EXISTS cust_code varchar(25);
+CREATE TABLE IF NOT EXISTS apsetto (ledg_code varchar(25)); ALTER TABLE apsetto ADD COLUMN IF NOT EXISTS ledg_code varchar(25);
+CREATE TABLE IF NOT EXISTS aptax (ledg_code varchar(25)); ALTER TABLE aptax ADD COLUMN IF NOT EXISTS ledg_code varchar(25);
+CREATE TABLE IF NOT EXISTS aptax0 (ledg_code varchar(25)); ALTER TABLE aptax0 ADD COLUMN IF NOT EXISTS ledg_code varchar(25);
+CREATE TABLE IF NOT EXISTS arrec (ledg_code varchar(25)); ALTER TABLE arrec ADD COLUMN IF NOT EXISTS ledg_code varchar(25);
+CREATE TABLE IF NOT EXISTS arsetto (ledg_code varchar(25)); ALTER TABLE arsetto ADD COLUMN IF NOT EXISTS ledg_code varchar(25);
+CREATE TABLE IF NOT EXISTS artax (ledg_code varchar(25)); ALTER TABLE artax ADD COLUMN IF NOT EXISTS ledg_code varchar(25);
+CREATE TABLE IF NOT EXISTS artax0 (ledg_code varchar(25)); ALTER TABLE artax0 ADD COLUMN IF NOT EXISTS ledg_code varchar(25);

@@ -1,0 +1,423 @@
+using System;
+using System.Data;
+using System.Data.Odbc;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using Xunit;
+
+namespace LorveNia.Tests
+{
+    /// <summary>The File menu's and the company screens' jobs, and the document-number rules of GeneralPurpose.</summary>
+    // [Collection("WinForms")] is on the class in JobTests.cs (a partial class takes the attribute once).
+    public partial class JobTests
+    {
+        /// <summary>Runs each statement on the shared connection, the values taken as its parameters in order.</summary>
+        static void Sql(string text, params object[] values)
+        {
+            if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
+                FrmMain.ConnectionStd.Open();
+            using (OdbcCommand cmd = new OdbcCommand(text, FrmMain.ConnectionStd))
+            {
+                foreach (object v in values)
+                    cmd.Parameters.AddWithValue("p" + cmd.Parameters.Count, v);
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>The first column of each row the query gives.</summary>
+        static string[] Rows(string text, params object[] values)
+        {
+            if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
+                FrmMain.ConnectionStd.Open();
+            DataTable table = new DataTable();
+            using (OdbcCommand cmd = new OdbcCommand(text, FrmMain.ConnectionStd))
+            {
+                foreach (object v in values)
+                    cmd.Parameters.AddWithValue("p" + cmd.Parameters.Count, v);
+                table.Load(cmd.ExecuteReader());
+            }
+            return table.Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
+        }
+
+        /// <summary>The text of a message box (Mono's MessageBoxForm paints it from its field msgbox_text).</summary>
+        static string MessageText(Form box)
+        {
+            System.Reflection.FieldInfo text = box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            return text == null ? box.Text : (string)text.GetValue(box);
+        }
+
+        /// <summary>
+        /// Log In (rBBActLogIn): a user not in Employee, or whose password is not the one stored (EncryptDecrypt), is refused
+        /// with a message and the dialog stays; the right password logs the user in (psEmployee_id, pbOK) at the location picked.
+        /// </summary>
+        [Fact]
+        public void LogInRefusesAWrongPasswordAndTakesTheRightOne()
+        {
+            var refused = new System.Collections.Generic.List<string>();
+            string user = null, location = null;
+            bool stayed = false, ok = false;
+            RunSta(() =>
+            {
+                Connect();
+                Sql("DELETE FROM Employee WHERE Employee_Id = 'T-FU1'");
+                Sql("INSERT INTO Employee (Employee_Id, Employee_Password, Position_Id, Is_Cost, Is_Discount, Is_Price, Is_Hide_Price) VALUES ('T-FU1', ?, 'P01', true, false, true, false)",
+                    new EncryptDecrypt().Encrypt("t-secret"));
+                string psTitle = FrmMain.psTitle;
+                try
+                {
+                    using (FrmMain main = new FrmMain())
+                    {
+                        int step = 0;
+                        EventHandler idle = null;
+                        idle = (s, e) =>
+                        {
+                            Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && !(f is FrmLogin));
+                            if (box != null)
+                            {
+                                refused.Add(MessageText(box));
+                                box.Close();
+                                return;
+                            }
+                            FrmLogin login = Application.OpenForms.OfType<FrmLogin>().FirstOrDefault(f => f.Visible);
+                            if (login == null || step > 0)
+                                return;
+                            step = 1;
+                            ((TextBox)Field(login, "txtComputer")).Text = "T-NOBODY";
+                            ((TextBox)Field(login, "txtPassword")).Text = "t-secret";
+                            ((Button)Field(login, "btnOK")).PerformClick();
+                            ((TextBox)Field(login, "txtComputer")).Text = "T-FU1";
+                            ((TextBox)Field(login, "txtPassword")).Text = "wrong";
+                            ((Button)Field(login, "btnOK")).PerformClick();
+                            stayed = !login.IsDisposed;
+                            ((TextBox)Field(login, "txtPassword")).Text = "t-secret";
+                            ((Button)Field(login, "btnOK")).PerformClick();
+                            Application.Idle -= idle;
+                        };
+                        Application.Idle += idle;
+                        FrmMain.pbOK = false;
+                        try
+                        {
+                            ((BarItem)Field(main, "rBBActLogIn")).PerformClick();
+                        }
+                        catch (OdbcException)
+                        {
+                            // After the login, the user's rights (GetFormRole) are read with the given "Exec
+                            // S_Func_StarNet_GetEmpRole ?", which PostgreSQL does not run.
+                        }
+                        ok = FrmMain.pbOK;
+                        user = FrmMain.psEmployee_id;
+                        location = FrmMain.pszLocation;
+                    }
+                }
+                finally
+                {
+                    FrmMain.psTitle = psTitle;
+                    Sql("DELETE FROM Employee WHERE Employee_Id = 'T-FU1'");
+                }
+            });
+            Assert.Equal(new[] { "User Not Found", "Exceed Login" }, refused);
+            Assert.True(stayed);
+            Assert.True(ok);
+            Assert.Equal("T-FU1", user);
+            Assert.Equal("L01", location);
+        }
+
+        /// <summary>
+        /// GetNewNumber, GetNewNumberBOM, GetNewNumberLo, GetNewNumberDep and GetNewNumberCheck: the new document number is the
+        /// one after the last one that LOCATION keeps for the series (by OnCode, the current location's for "ADJ" and the
+        /// Lo kinds, by OnCode and Code for a department); a series with no row gives "".
+        /// </summary>
+        [Fact]
+        public void NewDocumentNumberFollowsTheLocationsLastOne()
+        {
+            string[] got = null;
+            RunSta(() =>
+            {
+                Connect();
+                string location = FrmMain.pszLocation;
+                try
+                {
+                    Sql("DELETE FROM LOCATION WHERE OnCode = 'T-N1'");
+                    Sql("INSERT INTO LOCATION (OnCode, Code, FirstNo, FirstBOM, FirstALC, FirstCheck) VALUES ('T-N1', 'C1', 'IV0099', 'BM009', 'AL7', 'CQ0999')");
+                    Sql("INSERT INTO LOCATION (OnCode, Code, FirstNo) VALUES ('T-N1', 'C2', 'DP0041')");
+                    FrmMain.pszLocation = "T-N1";
+                    GeneralPurpose purpose = new GeneralPurpose();
+                    got = new[]
+                    {
+                        purpose.GetNewNumber("T-N9"), purpose.GetNewNumber("ADJ"), purpose.GetNewNumberBOM("T-N1"),
+                        purpose.GetNewNumberLo(1), purpose.GetNewNumberDep("T-N1", "C2"), purpose.GetNewNumberCheck("T-N1")
+                    };
+                }
+                finally
+                {
+                    FrmMain.pszLocation = location;
+                    Sql("DELETE FROM LOCATION WHERE OnCode = 'T-N1'");
+                }
+            });
+            Assert.Equal(new[] { "", "IV0100", "BM010", "AL8", "DP0042", "CQ1000" }, got);
+        }
+
+        /// <summary>
+        /// SaveLastNumber, SaveLastNumberBOM, SaveLastNumberLo, SaveLastNumberCheck and SaveLastNumberDep: a saved document
+        /// number is kept in tblConfig as the series' last number unless it would move the series back (same prefix, not
+        /// longer, lower than the number after LOCATION's last one of the series: by ID, the BOM's too, and by the current
+        /// location for the Lo kinds); a number that does not end in a digit is not kept; a cheque number is kept even
+        /// backwards; a department's series gets its row when it has none.
+        /// </summary>
+        [Fact]
+        public void SavedDocumentNumberMovesTheSeriesOnOnly()
+        {
+            string[] back = null, on = null, letter = null, dep = null, bom = null, lo = null, check = null;
+            RunSta(() =>
+            {
+                Connect();
+                string location = FrmMain.pszLocation;
+                try
+                {
+                    Sql("DELETE FROM LOCATION WHERE OnCode = 'T-S1'");
+                    Sql("DELETE FROM tblConfig WHERE FIELD1 IN ('T-S1', 'T-D1', 'T-C1') OR (FIELD1 = 'LBL-COMBOCUSTOMERLOCODE' AND FIELD3 = 'T-S1')");
+                    Sql("INSERT INTO LOCATION (OnCode, FirstNo, FirstBOM, FirstALC) VALUES ('T-S1', 'AB0100', 'BM0100', 'AL0100')");
+                    Sql("INSERT INTO tblConfig (FIELD1, FIELD2, FIELD3) VALUES ('T-S1', 'AB0100', 'BM0100'), ('LBL-COMBOCUSTOMERLOCODE', 'AL0100', 'T-S1'), ('T-C1', 'CQ0100', NULL)");
+                    FrmMain.pszLocation = "T-S1";
+                    GeneralPurpose purpose = new GeneralPurpose();
+                    purpose.SaveLastNumber("T-S1", "AB0099");
+                    back = Rows("SELECT FIELD2 FROM tblConfig WHERE FIELD1 = 'T-S1'");
+                    purpose.SaveLastNumber("T-S1", "AB0102");
+                    on = Rows("SELECT FIELD2 FROM tblConfig WHERE FIELD1 = 'T-S1'");
+                    purpose.SaveLastNumber("T-S1", "AB0103X");
+                    letter = Rows("SELECT FIELD2 FROM tblConfig WHERE FIELD1 = 'T-S1'");
+                    purpose.SaveLastNumberDep("T-D1", "C1", "DP0007");
+                    purpose.SaveLastNumberDep("T-D1", "C1", "DP0008");
+                    dep = Rows("SELECT FIELD2 FROM tblConfig WHERE FIELD1 = 'T-D1' AND FIELD3 = 'C1'");
+                    purpose.SaveLastNumberBOM("T-S1", "BM0099");
+                    purpose.SaveLastNumberLo(1, "AL0099");
+                    purpose.SaveLastNumberCheck("T-C1", "CQ0001");
+                    purpose.SaveLastNumberBOM("T-S1", "BM0105");
+                    purpose.SaveLastNumberLo(1, "AL0105");
+                    bom = Rows("SELECT FIELD3 FROM tblConfig WHERE FIELD1 = 'T-S1'");
+                    lo = Rows("SELECT FIELD2 FROM tblConfig WHERE FIELD1 = 'LBL-COMBOCUSTOMERLOCODE' AND FIELD3 = 'T-S1'");
+                    check = Rows("SELECT FIELD2 FROM tblConfig WHERE FIELD1 = 'T-C1'");
+                    purpose.SaveLastNumberBOM("T-S1", "BM0099");
+                    purpose.SaveLastNumberLo(1, "AL0099");
+                    bom = bom.Concat(Rows("SELECT FIELD3 FROM tblConfig WHERE FIELD1 = 'T-S1'")).ToArray();
+                    lo = lo.Concat(Rows("SELECT FIELD2 FROM tblConfig WHERE FIELD1 = 'LBL-COMBOCUSTOMERLOCODE' AND FIELD3 = 'T-S1'")).ToArray();
+                }
+                finally
+                {
+                    FrmMain.pszLocation = location;
+                    Sql("DELETE FROM LOCATION WHERE OnCode = 'T-S1'");
+                    Sql("DELETE FROM tblConfig WHERE FIELD1 IN ('T-S1', 'T-D1', 'T-C1') OR (FIELD1 = 'LBL-COMBOCUSTOMERLOCODE' AND FIELD3 = 'T-S1')");
+                }
+            });
+            Assert.Equal(new[] { "AB0100" }, back);
+            Assert.Equal(new[] { "AB0102" }, on);
+            Assert.Equal(new[] { "AB0102" }, letter);
+            Assert.Equal(new[] { "DP0008" }, dep);
+            Assert.Equal(new[] { "BM0105", "BM0105" }, bom);
+            Assert.Equal(new[] { "AL0105", "AL0105" }, lo);
+            Assert.Equal(new[] { "CQ0001" }, check);
+        }
+            /// <summary>Closes each message box that comes up while the job runs and keeps its text (subscribe before ShowMain).</summary>
+        static EventHandler KeepMessages(System.Collections.Generic.List<string> into)
+        {
+            return (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name == "MessageBoxForm").ToArray())
+                {
+                    into.Add(MessageText(box));
+                    box.Close();
+                }
+            };
+        }
+
+        /// <summary>
+        /// Tables whose code codechange_newcode renames (table, the column it changes, the column it finds the old code in).
+        /// </summary>
+        static readonly string[][] ChangedCodes =
+        {
+            new[] { "t_taxtype", "code", "ledgcode" }, new[] { "voucher", "cust_code", "cust_code" }, new[] { "ledgcode", "code", "code" },
+            new[] { "trans", "ledg_code", "ledg_code" }, new[] { "customer", "code", "code" }, new[] { "stockin", "ledg_code", "ledg_code" }
+        };
+
+        /// <summary>Tables whose code codechange_avcode renames (table, column), besides those it shares with codechange_newcode.</summary>
+        static readonly string[][] ExistingLedgerCodes =
+        {
+            new[] { "emp_master", "tax_name" }, new[] { "rec", "customer" }, new[] { "b1", "cust_code" }, new[] { "tax", "cust_code" },
+            new[] { "artax", "ledg_code" }
+        };
+
+        /// <summary>
+        /// Change code (itc): a ledger code changed to a new one with the screen's button (BtnGroup, "new ledger", checked)
+        /// is renamed in the tables that hold it; a new code that t_ledgcode already holds is refused ("Existing Code")
+        /// and nothing is renamed; a code changed as an existing ledger's is renamed in the ledger tables, and outside
+        /// ProEditor not in the customers.
+        /// </summary>
+        [Fact]
+        public void ChangeCodeRenamesTheCodeAndRefusesAnExistingOne()
+        {
+            var messages = new System.Collections.Generic.List<string>();
+            string[] refused = null, renamed = null, refusedMessages = null, renamedExisting = null, customers = null;
+            RunSta(() =>
+            {
+                Connect();
+                Action clean = () =>
+                {
+                    Sql("DELETE FROM t_ledgcode WHERE code IN ('T-FC1', 'T-FC2', 'T-FC3', 'T-FC4')");
+                    foreach (string[] t in ChangedCodes)
+                        Sql("DELETE FROM " + t[0] + " WHERE " + t[2] + " IN ('T-FC1', 'T-FC2', 'T-FC3', 'T-FC4')");
+                    foreach (string[] t in ExistingLedgerCodes)
+                        Sql("DELETE FROM " + t[0] + " WHERE " + t[1] + " IN ('T-FC1', 'T-FC2', 'T-FC3', 'T-FC4')");
+                };
+                clean();
+                Sql("INSERT INTO t_ledgcode (code, ledg_name) VALUES ('T-FC1', 'T ledger'), ('T-FC3', 'T other ledger')");
+                foreach (string[] t in ChangedCodes)
+                    Sql("INSERT INTO " + t[0] + " (" + string.Join(", ", t.Skip(1).Distinct()) + ") VALUES (" + (t[1] == t[2] ? "'T-FC1'" : "'T-FC1', 'T-FC1'") + ")");
+                Func<string, string[]> holders = code => ChangedCodes.Where(t => Rows("SELECT COUNT(*) FROM " + t[0] + " WHERE " + t[1] + " = ?", code)[0] == "1").Select(t => t[0]).ToArray();
+                EventHandler keep = KeepMessages(messages);
+                Application.Idle += keep;
+                FrmMain main = null;
+                try
+                {
+                    main = ShowMain();
+                    ((BarItem)Field(main, "itc")).PerformClick();
+                    Application.DoEvents();
+                    Form screen = main.MdiChildren.Single();
+                    ((RadioButton)Field(screen, "RadNew")).Checked = true;
+                    ((DevExpress.XtraEditors.BaseEdit)Field(screen, "grdlupLedgCode")).EditValue = "T-FC1";
+                    TextBox newCode = (TextBox)Field(screen, "TxtLedgName");
+                    Button change = (Button)Field(screen, "BtnGroup");
+                    newCode.Text = "T-FC3";
+                    change.PerformClick();
+                    refused = holders("T-FC1");
+                    refusedMessages = messages.ToArray();
+                    newCode.Text = "T-FC2";
+                    change.PerformClick();
+                    renamed = holders("T-FC2");
+                    foreach (string[] t in ExistingLedgerCodes)
+                        Sql("INSERT INTO " + t[0] + " (" + t[1] + ") VALUES ('T-FC2')");
+                    ((RadioButton)Field(screen, "RadExist")).Checked = true;
+                    ((DevExpress.XtraEditors.BaseEdit)Field(screen, "grdlupLedgCode")).EditValue = "T-FC2";
+                    newCode.Text = "T-FC4";
+                    change.PerformClick();
+                    renamedExisting = ExistingLedgerCodes.Concat(ChangedCodes.Where(t => t[0] == "voucher" || t[0] == "trans"))
+                        .Where(t => Rows("SELECT COUNT(*) FROM " + t[0] + " WHERE " + t[1] + " = 'T-FC4'")[0] == "1").Select(t => t[0]).ToArray();
+                    customers = Rows("SELECT code FROM customer WHERE code IN ('T-FC1', 'T-FC2', 'T-FC3', 'T-FC4')");
+                }
+                finally
+                {
+                    Application.Idle -= keep;
+                    if (main != null)
+                        CloseAll(main);
+                    clean();
+                }
+            });
+            Assert.Equal(new[] { "Existing Code" }, refusedMessages);
+            Assert.Equal(ChangedCodes.Select(t => t[0]), refused);
+            Assert.Equal(ChangedCodes.Select(t => t[0]), renamed);
+            Assert.Equal(new[] { "emp_master", "rec", "b1", "tax", "artax", "voucher", "trans" }, renamedExisting);
+            Assert.Equal(new[] { "T-FC2" }, customers);
+        }
+            /// <summary>
+        /// Period setup (ixv): a start date changed and taken back with the toolbar's Restore (isf) shows the loaded date
+        /// again and is not written to PeriodDetail.
+        /// </summary>
+        [Fact]
+        public void PeriodSetupRestoreTakesBackAChangedDate()
+        {
+            DateTime shown = DateTime.MinValue, kept = DateTime.MinValue, loaded = DateTime.MinValue;
+            RunSta(() =>
+            {
+                Connect();
+                string before = Rows("SELECT DateStart FROM PeriodDetail WHERE YearPeriod = 'Accounting Period'")[0];
+                FrmMain main = null;
+                try
+                {
+                    main = ShowMain();
+                    ((BarItem)Field(main, "ixv")).PerformClick();
+                    Form screen = main.MdiChildren.Single();
+                    DateTimePicker begin = (DateTimePicker)Field(screen, "dtBeginDate");
+                    loaded = begin.Value;
+                    begin.Focus();
+                    begin.Value = loaded.AddMonths(3);
+                    ((BarItem)Field(main, "isf")).PerformClick();
+                    Application.DoEvents();
+                    shown = begin.Value;
+                }
+                finally
+                {
+                    if (main != null)
+                        CloseAll(main);
+                    kept = DateTime.Parse(Rows("SELECT DateStart FROM PeriodDetail WHERE YearPeriod = 'Accounting Period'")[0]);
+                    if (kept.ToString() != before)
+                        Sql("UPDATE PeriodDetail SET DateStart = ? WHERE YearPeriod = 'Accounting Period'", DateTime.Parse(before));
+                }
+            });
+            Assert.Equal(loaded, shown);
+            Assert.Equal(loaded.Date, kept.Date);
+        }
+            /// <summary>
+        /// Change password (ivp): the logged-in user's new password is written (encrypted) to u03 once the current one
+        /// is given right and the new one is confirmed; a confirmation that differs, or a wrong current password, is
+        /// refused with its message and changes nothing.
+        /// </summary>
+        [Fact]
+        public void ChangePasswordWritesTheConfirmedNewOne()
+        {
+            var messages = new System.Collections.Generic.List<string>();
+            string[] refusedMessages = null;
+            string refusedPassword = null, newPassword = null;
+            RunSta(() =>
+            {
+                Connect();
+                EncryptDecrypt cipher = new EncryptDecrypt();
+                Action clean = () =>
+                {
+                    Sql("DELETE FROM Employee WHERE Employee_Id = 'T-FU2'");
+                    Sql("DELETE FROM u03 WHERE employee_id = 990001");
+                };
+                clean();
+                Sql("INSERT INTO Employee (Employee_Id, code, Passworde, id) VALUES ('T-FU2', 'T-FU2', ?, 990001)", cipher.Encrypt("t-old"));
+                Sql("INSERT INTO u03 (employee_id, password) VALUES (990001, ?)", cipher.Encrypt("t-old"));
+                string user = FrmMain.psEmployee_id;
+                EventHandler keep = KeepMessages(messages);
+                Application.Idle += keep;
+                FrmMain main = null;
+                try
+                {
+                    FrmMain.psEmployee_id = "T-FU2";
+                    main = ShowMain();
+                    ((BarItem)Field(main, "ivp")).PerformClick();
+                    Application.DoEvents();
+                    Form screen = main.MdiChildren.OfType<FrmFilePassword>().Single();
+                    TextBox current = (TextBox)Field(screen, "txtID"), changed = (TextBox)Field(screen, "txtNewPassword"),
+                        confirmed = (TextBox)Field(screen, "txtConfirmNewPassword");
+                    Button ok = (Button)Field(screen, "btnOk");
+                    current.Text = "t-old";
+                    changed.Text = "t-new";
+                    confirmed.Text = "t-nwe";
+                    ok.PerformClick();
+                    current.Text = "t-wrong";
+                    confirmed.Text = "t-new";
+                    ok.PerformClick();
+                    refusedMessages = messages.ToArray();
+                    refusedPassword = cipher.Decrypt(Rows("SELECT password FROM u03 WHERE employee_id = 990001")[0]);
+                    current.Text = "t-old";
+                    ok.PerformClick();
+                    newPassword = cipher.Decrypt(Rows("SELECT password FROM u03 WHERE employee_id = 990001")[0]);
+                }
+                finally
+                {
+                    Application.Idle -= keep;
+                    FrmMain.psEmployee_id = user;
+                    if (main != null)
+                        CloseAll(main);
+                    clean();
+                }
+            });
+            Assert.Equal(new[] { "New Request Confirm Password", "User ID Not Found" }, refusedMessages);
+            Assert.Equal("t-old", refusedPassword);
+            Assert.Equal("t-new", newPassword);
+        }
+    }
+}
