@@ -130,3 +130,7 @@ ALTER TABLE BankDepositDetail ADD COLUMN IF NOT EXISTS BankPaymentRTNo integer;
 ALTER TABLE PeriodDetail ADD COLUMN IF NOT EXISTS end_date timestamp, ADD COLUMN IF NOT EXISTS period_year integer;
 -- The item's quantity (LorveNiaEnum.SQLItemUpdate's quantity; FrmSalesInvoiceCan.mwo puts a returned quantity back on it).
 ALTER TABLE Item ADD COLUMN IF NOT EXISTS quantity numeric(18,4);
+-- Setup screens
+-- The miscellaneous codes (FrmMiscellaneous): the codes of each type (Misc_type), their creator, editor and time stamp.
+CREATE TABLE IF NOT EXISTS Misc_data_tb_acc (Misc_id serial, Creator_id varchar(10), Editor_id varchar(10), Misc_no varchar(15),
+  Misc_name varchar(100), Misc_code varchar(100), Misc_type varchar(15), Timestamp timestamp);
