@@ -80,6 +80,120 @@ namespace LorveNia.Tests
             Assert.Equal(new[] { "2031-06-01 3" }, listed);
         }
 
+        /// <summary>
+        /// Miscellaneous codes, categories (iwx): the screen lists the codes of its type (Misc_data_tb_acc, Misc_type
+        /// 'Category'); the code chosen in the code box and deleted with the toolbar (ish, answered Yes) is removed from the
+        /// table and from the list.
+        /// </summary>
+        [Fact]
+        public void MiscellaneousCodesAreListedAndDeleted()
+        {
+            string[] listed = null, left = null, stored = null;
+            RunSta(() =>
+            {
+                Connect();
+                SetupSql("DELETE FROM Misc_data_tb_acc WHERE Misc_no LIKE 'T-%'");
+                SetupSql("INSERT INTO Misc_data_tb_acc (Misc_no, Misc_name, Misc_type) VALUES ('T-M1', 'Tools', 'Category'), ('T-M2', 'Toys', 'Category'), ('T-M3', 'Red', 'Color')");
+                FrmMain main = null;
+                Application.Idle += AnswerYes;
+                try
+                {
+                    main = ShowMain();
+                    ((BarItem)Field(main, "iwx")).PerformClick();
+                    Application.DoEvents();
+                    Form screen = main.MdiChildren.Single();
+                    DataView codes = (DataView)Field(screen, "miscView");
+                    listed = codes.Cast<DataRowView>().Select(r => r["Misc_no"] + " " + r["Misc_name"]).Where(c => c.StartsWith("T-")).ToArray();
+                    ComboBox code = (ComboBox)Field(screen, "txtMiscNo");
+                    code.SelectedIndex = code.FindStringExact("T-M2");
+                    ((BarItem)Field(main, "ish")).PerformClick();
+                    Application.DoEvents();
+                    left = codes.Cast<DataRowView>().Select(r => r["Misc_no"].ToString()).Where(c => c.StartsWith("T-")).ToArray();
+                    DataTable rows = new DataTable();
+                    rows.Load(SetupReader("SELECT Misc_no FROM Misc_data_tb_acc WHERE Misc_no LIKE 'T-%' ORDER BY Misc_no"));
+                    stored = rows.Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
+                }
+                finally
+                {
+                    Application.Idle -= AnswerYes;
+                    if (main != null)
+                        CloseAll(main);
+                    SetupSql("DELETE FROM Misc_data_tb_acc WHERE Misc_no LIKE 'T-%'");
+                }
+            });
+            Assert.Equal(new[] { "T-M1 Tools", "T-M2 Toys" }, listed);
+            Assert.Equal(new[] { "T-M1" }, left);
+            Assert.Equal(new[] { "T-M1", "T-M3" }, stored);
+        }
+
+        /// <summary>
+        /// Miscellaneous codes, the checks of a record: a new code that the type already holds is refused (its entry is
+        /// cleared), and the last unit (ixc) can't be deleted, only changed: it stays in the table.
+        /// </summary>
+        [Fact]
+        public void MiscellaneousRefusesAnExistingCodeAndKeepsTheLastUnit()
+        {
+            string entry = null;
+            int units = 0;
+            bool refusedDuplicate = false, refusedDelete = false;
+            RunSta(() =>
+            {
+                Connect();
+                SetupSql("DELETE FROM Misc_data_tb_acc WHERE Misc_no LIKE 'T-%'");
+                SetupSql("INSERT INTO Misc_data_tb_acc (Misc_no, Misc_name, Misc_type) VALUES ('T-U1', 'Piece', 'Unit')");
+                FrmMain main = null;
+                Application.Idle += AnswerYes;
+                try
+                {
+                    main = ShowMain();
+                    ((BarItem)Field(main, "ixc")).PerformClick();
+                    Application.DoEvents();
+                    Form screen = main.MdiChildren.Single();
+                    ComboBox code = (ComboBox)Field(screen, "txtMiscNo");
+                    ((BarItem)Field(main, "ise")).PerformClick();
+                    code.Text = "T-U1";
+                    ((TextBox)Field(screen, "txtMiscName")).Focus();
+                    Application.DoEvents();
+                    entry = code.Text;
+                    refusedDuplicate = dialogs.Count == 1;
+                    ((BarItem)Field(main, "isf")).PerformClick();
+                    dialogs.Clear();
+                    answered = false;
+                    code.SelectedIndex = code.FindStringExact("T-U1");
+                    ((BarItem)Field(main, "ish")).PerformClick();
+                    Application.DoEvents();
+                    refusedDelete = dialogs.Count == 1 && !answered;
+                    DataTable rows = new DataTable();
+                    rows.Load(SetupReader("SELECT Misc_no FROM Misc_data_tb_acc WHERE Misc_no = 'T-U1'"));
+                    units = rows.Rows.Count;
+                }
+                finally
+                {
+                    Application.Idle -= AnswerYes;
+                    if (main != null)
+                        CloseAll(main);
+                    SetupSql("DELETE FROM Misc_data_tb_acc WHERE Misc_no LIKE 'T-%'");
+                }
+            });
+            Assert.Equal("", entry);
+            Assert.True(refusedDuplicate, "No message refused the existing code.");
+            Assert.True(refusedDelete, "The delete of the last unit was not refused before its question.");
+            Assert.Equal(1, units);
+        }
+
+        /// <summary>Whether AnswerYes answered a question (a Yes/No message box) since the job began.</summary>
+        static bool answered;
+
+        /// <summary>Answers Yes to a question (a message box with a Yes button), before CloseDialogs closes it.</summary>
+        static void AnswerYes(object sender, EventArgs e)
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Controls.OfType<Button>().Any(b => b.Text == "Yes")).ToArray())
+            {
+                answered = true;
+                f.DialogResult = DialogResult.Yes;
+            }
+        }
+
         static int SetupSql(string sql)
         {
             if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
