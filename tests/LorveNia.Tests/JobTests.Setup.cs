@@ -181,6 +181,50 @@ namespace LorveNia.Tests
             Assert.Equal(1, units);
         }
 
+        /// <summary>
+        /// Customer definitions (iwr): the screen shows the first definition of CustomerDef (by name); a name typed over it
+        /// puts the screen in edit, and Restore (isf) takes the typed name back and shows the amounts formatted.
+        /// </summary>
+        [Fact]
+        public void CustomerDefinitionRestoreTakesBackATypedChange()
+        {
+            string shown = null, typed = null, restored = null, amount = null;
+            RunSta(() =>
+            {
+                Connect();
+                SetupSql("DELETE FROM CustomerDef WHERE cust_no LIKE 'T-%'");
+                SetupSql("INSERT INTO CustomerDef (cust_no, customer_id, ac1name1, ac1address2) VALUES ('T-D1', '1234.5', '0 T-Definition', 'Street 1')");
+                FrmMain main = null;
+                try
+                {
+                    main = ShowMain();
+                    ((BarItem)Field(main, "iwr")).PerformClick();
+                    Application.DoEvents();
+                    Form screen = main.MdiChildren.Single();
+                    TextBox name = (TextBox)Field(screen, "txtAc1Name1");
+                    shown = name.Text;
+                    name.Focus();
+                    typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(name, new object[] { new KeyPressEventArgs('X') });
+                    name.Text = "X";
+                    typed = name.Text + " " + FrmMain.pTbrRefresh;
+                    ((BarItem)Field(main, "isf")).PerformClick();
+                    restored = name.Text;
+                    amount = ((TextBox)Field(screen, "txtCustomer_id")).Text;
+                }
+                finally
+                {
+                    if (main != null)
+                        CloseAll(main);
+                    SetupSql("DELETE FROM CustomerDef WHERE cust_no LIKE 'T-%'");
+                }
+            });
+            Assert.Equal("0 T-Definition", shown);
+            Assert.Equal("X DisableAllExceptSaveRestore", typed);
+            Assert.Equal("0 T-Definition", restored);
+            Assert.Equal(1234.5.ToString("##,##0.00"), amount);
+        }
+
         /// <summary>Whether AnswerYes answered a question (a Yes/No message box) since the job began.</summary>
         static bool answered;
 
