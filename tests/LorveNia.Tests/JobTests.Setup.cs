@@ -81,14 +81,66 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Miscellaneous codes, categories (iwx): the screen lists the codes of its type (Misc_data_tb_acc, Misc_type
-        /// 'Category'); the code chosen in the code box and deleted with the toolbar (ish, answered Yes) is removed from the
-        /// table and from the list.
+        /// Currency (jbs): rates typed after New and taken back with Restore (isf) are not written, the grid shows the
+        /// stored rates of the date again (none), and the date can be changed again.
         /// </summary>
         [Fact]
-        public void MiscellaneousCodesAreListedAndDeleted()
+        public void CurrencyRestoreDropsTheTypedRates()
+        {
+            int typedRows = 0, shownRows = -1;
+            long stored = -1;
+            bool dateEnabled = false;
+            RunSta(() =>
+            {
+                Connect();
+                SetupSql("INSERT INTO currency (curr_code, curr_symbol, curr_name) SELECT 'T-C2', 'T', 'Test coin 2' WHERE NOT EXISTS (SELECT 1 FROM currency WHERE curr_code = 'T-C2')");
+                FrmMain main = null;
+                try
+                {
+                    main = ShowMain();
+                    ((BarItem)Field(main, "jbs")).PerformClick();
+                    Application.DoEvents();
+                    Form screen = main.MdiChildren.Single();
+                    DateTimePicker date = (DateTimePicker)Field(screen, "dtpDate");
+                    date.Value = new DateTime(2031, 7, 1);
+                    ((BarItem)Field(main, "ise")).PerformClick();
+                    DataView rates = (DataView)Field(screen, "dvCurrency");
+                    GridView grid = (GridView)Field(screen, "gvCurrencyData");
+                    int row = rates.Cast<DataRowView>().ToList().FindIndex(r => r["Code"].ToString() == "T-C2");
+                    grid.FocusedRowHandle = row;
+                    grid.SetRowCellValue(row, "curr_rate", 9m);
+                    typedRows = rates.Count;
+                    ((BarItem)Field(main, "isf")).PerformClick();
+                    shownRows = rates.Count;
+                    dateEnabled = date.Enabled;
+                    DataTable count = new DataTable();
+                    count.Load(SetupReader("SELECT COUNT(*) FROM currency_rate WHERE effec_date = '2031-07-01'"));
+                    stored = Convert.ToInt64(count.Rows[0][0]);
+                }
+                finally
+                {
+                    if (main != null)
+                        CloseAll(main);
+                    SetupSql("DELETE FROM currency_rate WHERE effec_date = '2031-07-01'");
+                    SetupSql("DELETE FROM currency WHERE curr_code = 'T-C2'");
+                }
+            });
+            Assert.True(typedRows > 0);
+            Assert.Equal(0, shownRows);
+            Assert.True(dateEnabled);
+            Assert.Equal(0, stored);
+        }
+
+        /// <summary>
+        /// Miscellaneous codes, categories (iwx): the screen lists the codes of its type (Misc_data_tb_acc, Misc_type
+        /// 'Category'); the toolbar's Next (isl) moves from the code chosen in the code box to the next one, and the code
+        /// deleted with the toolbar (ish, answered Yes) is removed from the table and from the list.
+        /// </summary>
+        [Fact]
+        public void MiscellaneousCodesAreListedBrowsedAndDeleted()
         {
             string[] listed = null, left = null, stored = null;
+            string moved = null;
             RunSta(() =>
             {
                 Connect();
@@ -105,7 +157,9 @@ namespace LorveNia.Tests
                     DataView codes = (DataView)Field(screen, "miscView");
                     listed = codes.Cast<DataRowView>().Select(r => r["Misc_no"] + " " + r["Misc_name"]).Where(c => c.StartsWith("T-")).ToArray();
                     ComboBox code = (ComboBox)Field(screen, "txtMiscNo");
-                    code.SelectedIndex = code.FindStringExact("T-M2");
+                    code.SelectedIndex = code.FindStringExact("T-M1");
+                    ((BarItem)Field(main, "isl")).PerformClick();
+                    moved = code.Text + " " + ((TextBox)Field(screen, "txtMiscName")).Text;
                     ((BarItem)Field(main, "ish")).PerformClick();
                     Application.DoEvents();
                     left = codes.Cast<DataRowView>().Select(r => r["Misc_no"].ToString()).Where(c => c.StartsWith("T-")).ToArray();
@@ -122,6 +176,7 @@ namespace LorveNia.Tests
                 }
             });
             Assert.Equal(new[] { "T-M1 Tools", "T-M2 Toys" }, listed);
+            Assert.Equal("T-M2 Toys", moved);
             Assert.Equal(new[] { "T-M1" }, left);
             Assert.Equal(new[] { "T-M1", "T-M3" }, stored);
         }
