@@ -205,3 +205,7 @@ CREATE TABLE IF NOT EXISTS arrec (ledg_code varchar(25)); ALTER TABLE arrec ADD 
 CREATE TABLE IF NOT EXISTS arsetto (ledg_code varchar(25)); ALTER TABLE arsetto ADD COLUMN IF NOT EXISTS ledg_code varchar(25);
 CREATE TABLE IF NOT EXISTS artax (ledg_code varchar(25)); ALTER TABLE artax ADD COLUMN IF NOT EXISTS ledg_code varchar(25);
 CREATE TABLE IF NOT EXISTS artax0 (ledg_code varchar(25)); ALTER TABLE artax0 ADD COLUMN IF NOT EXISTS ledg_code varchar(25);
+-- Setup screens
+-- The miscellaneous codes (FrmMiscellaneous): the codes of each type (Misc_type), their creator, editor and time stamp.
+CREATE TABLE IF NOT EXISTS Misc_data_tb_acc (Misc_id serial, Creator_id varchar(10), Editor_id varchar(10), Misc_no varchar(15),
+  Misc_name varchar(100), Misc_code varchar(100), Misc_type varchar(15), Timestamp timestamp);

@@ -1,0 +1,311 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+
+namespace LorveNia.Tests
+{
+    /// <summary>The setup screens' jobs (code tables, currency rates), run from the main window's ribbon and toolbar.</summary>
+    // [Collection("WinForms")] stands on the class in JobTests.cs (a second one on a piece is a duplicate).
+    public partial class JobTests
+    {
+        /// <summary>
+        /// Currency (jbs): New (ise) on a date without rates gives one row for each currency; the rates typed in the grid
+        /// and saved with the toolbar (isg) are written to currency_rate; New on the same date reads them back, a changed
+        /// rate saved again updates its row, and the rate list (btnList) shows the currency's rates of the period.
+        /// </summary>
+        [Fact]
+        public void CurrencyRatesAreSavedEditedAndListed()
+        {
+            DateTime day = new DateTime(2031, 6, 1);
+            DataTable saved = new DataTable(), edited = new DataTable();
+            string[] newRows = null, listed = null;
+            RunSta(() =>
+            {
+                Connect();
+                SetupSql("INSERT INTO currency (curr_code, curr_symbol, curr_name) SELECT 'T-C1', 'T', 'Test coin' WHERE NOT EXISTS (SELECT 1 FROM currency WHERE curr_code = 'T-C1')");
+                FrmMain main = null;
+                try
+                {
+                    main = ShowMain();
+                    ((BarItem)Field(main, "jbs")).PerformClick();
+                    Application.DoEvents();
+                    Form screen = main.MdiChildren.Single();
+                    ((DateTimePicker)Field(screen, "dtpDate")).Value = day;
+                    ((BarItem)Field(main, "ise")).PerformClick();
+                    DataView rates = (DataView)Field(screen, "dvCurrency");
+                    GridView grid = (GridView)Field(screen, "gvCurrencyData");
+                    newRows = rates.Cast<DataRowView>().Select(r => r["Code"] + " " + r["Description"]).ToArray();
+                    int row = Array.IndexOf(newRows, "T-C1 Test coin");
+                    grid.FocusedRowHandle = row;
+                    grid.SetRowCellValue(row, "curr_rate", 2.5m);
+                    grid.SetRowCellValue(row, "inv_curr_rate", 0.4m);
+                    ((BarItem)Field(main, "isg")).PerformClick();
+                    saved.Load(SetupReader("SELECT curr_rate, inv_curr_rate FROM currency_rate WHERE code = 'T-C1' AND effec_date = '2031-06-01'"));
+
+                    ((BarItem)Field(main, "ise")).PerformClick();
+                    row = rates.Cast<DataRowView>().ToList().FindIndex(r => r["Code"].ToString() == "T-C1");
+                    grid.FocusedRowHandle = row;
+                    grid.SetRowCellValue(row, "curr_rate", 3m);
+                    grid.SetRowCellValue(row, "inv_curr_rate", 0.3333m);
+                    ((BarItem)Field(main, "isg")).PerformClick();
+                    edited.Load(SetupReader("SELECT curr_rate, inv_curr_rate FROM currency_rate WHERE code = 'T-C1' AND effec_date = '2031-06-01'"));
+
+                    ((TabControl)Field(screen, "tbcMaintenance")).SelectedIndex = 1;
+                    ComboBox currency = (ComboBox)Field(screen, "cboCurrency");
+                    currency.SelectedValue = "T-C1";
+                    ((DateTimePicker)Field(screen, "dtpFrom")).Value = day.AddDays(-1);
+                    ((DateTimePicker)Field(screen, "dtpTo")).Value = day.AddDays(1);
+                    ((Button)Field(screen, "btnList")).PerformClick();
+                    listed = ((DataView)Field(screen, "dvCurrencyList")).Cast<DataRowView>()
+                        .Select(r => ((DateTime)r["effec_date"]).ToString("yyyy-MM-dd") + " " + Convert.ToDecimal(r["curr_rate"])).ToArray();
+                }
+                finally
+                {
+                    if (main != null)
+                        CloseAll(main);
+                    SetupSql("DELETE FROM currency_rate WHERE effec_date = '2031-06-01'");
+                    SetupSql("DELETE FROM currency WHERE curr_code = 'T-C1'");
+                }
+            });
+            Assert.Contains("T-C1 Test coin", newRows);
+            Assert.Single(saved.Rows);
+            Assert.Equal(2.5m, Convert.ToDecimal(saved.Rows[0]["curr_rate"]));
+            Assert.Equal(0.4m, Convert.ToDecimal(saved.Rows[0]["inv_curr_rate"]));
+            Assert.Single(edited.Rows);
+            Assert.Equal(3m, Convert.ToDecimal(edited.Rows[0]["curr_rate"]));
+            Assert.Equal(new[] { "2031-06-01 3" }, listed);
+        }
+
+        /// <summary>
+        /// Currency (jbs): rates typed after New and taken back with Restore (isf) are not written, the grid shows the
+        /// stored rates of the date again (none), and the date can be changed again.
+        /// </summary>
+        [Fact]
+        public void CurrencyRestoreDropsTheTypedRates()
+        {
+            int typedRows = 0, shownRows = -1;
+            long stored = -1;
+            bool dateEnabled = false;
+            RunSta(() =>
+            {
+                Connect();
+                SetupSql("INSERT INTO currency (curr_code, curr_symbol, curr_name) SELECT 'T-C2', 'T', 'Test coin 2' WHERE NOT EXISTS (SELECT 1 FROM currency WHERE curr_code = 'T-C2')");
+                FrmMain main = null;
+                try
+                {
+                    main = ShowMain();
+                    ((BarItem)Field(main, "jbs")).PerformClick();
+                    Application.DoEvents();
+                    Form screen = main.MdiChildren.Single();
+                    DateTimePicker date = (DateTimePicker)Field(screen, "dtpDate");
+                    date.Value = new DateTime(2031, 7, 1);
+                    ((BarItem)Field(main, "ise")).PerformClick();
+                    DataView rates = (DataView)Field(screen, "dvCurrency");
+                    GridView grid = (GridView)Field(screen, "gvCurrencyData");
+                    int row = rates.Cast<DataRowView>().ToList().FindIndex(r => r["Code"].ToString() == "T-C2");
+                    grid.FocusedRowHandle = row;
+                    grid.SetRowCellValue(row, "curr_rate", 9m);
+                    typedRows = rates.Count;
+                    ((BarItem)Field(main, "isf")).PerformClick();
+                    shownRows = rates.Count;
+                    dateEnabled = date.Enabled;
+                    DataTable count = new DataTable();
+                    count.Load(SetupReader("SELECT COUNT(*) FROM currency_rate WHERE effec_date = '2031-07-01'"));
+                    stored = Convert.ToInt64(count.Rows[0][0]);
+                }
+                finally
+                {
+                    if (main != null)
+                        CloseAll(main);
+                    SetupSql("DELETE FROM currency_rate WHERE effec_date = '2031-07-01'");
+                    SetupSql("DELETE FROM currency WHERE curr_code = 'T-C2'");
+                }
+            });
+            Assert.True(typedRows > 0);
+            Assert.Equal(0, shownRows);
+            Assert.True(dateEnabled);
+            Assert.Equal(0, stored);
+        }
+
+        /// <summary>
+        /// Miscellaneous codes, categories (iwx): the screen lists the codes of its type (Misc_data_tb_acc, Misc_type
+        /// 'Category'); the toolbar's Next (isl) moves from the code chosen in the code box to the next one, and the code
+        /// deleted with the toolbar (ish, answered Yes) is removed from the table and from the list.
+        /// </summary>
+        [Fact]
+        public void MiscellaneousCodesAreListedBrowsedAndDeleted()
+        {
+            string[] listed = null, left = null, stored = null;
+            string moved = null;
+            RunSta(() =>
+            {
+                Connect();
+                SetupSql("DELETE FROM Misc_data_tb_acc WHERE Misc_no LIKE 'T-%'");
+                SetupSql("INSERT INTO Misc_data_tb_acc (Misc_no, Misc_name, Misc_type) VALUES ('T-M1', 'Tools', 'Category'), ('T-M2', 'Toys', 'Category'), ('T-M3', 'Red', 'Color')");
+                FrmMain main = null;
+                Application.Idle += AnswerYes;
+                try
+                {
+                    main = ShowMain();
+                    ((BarItem)Field(main, "iwx")).PerformClick();
+                    Application.DoEvents();
+                    Form screen = main.MdiChildren.Single();
+                    DataView codes = (DataView)Field(screen, "miscView");
+                    listed = codes.Cast<DataRowView>().Select(r => r["Misc_no"] + " " + r["Misc_name"]).Where(c => c.StartsWith("T-")).ToArray();
+                    ComboBox code = (ComboBox)Field(screen, "txtMiscNo");
+                    code.SelectedIndex = code.FindStringExact("T-M1");
+                    ((BarItem)Field(main, "isl")).PerformClick();
+                    moved = code.Text + " " + ((TextBox)Field(screen, "txtMiscName")).Text;
+                    ((BarItem)Field(main, "ish")).PerformClick();
+                    Application.DoEvents();
+                    left = codes.Cast<DataRowView>().Select(r => r["Misc_no"].ToString()).Where(c => c.StartsWith("T-")).ToArray();
+                    DataTable rows = new DataTable();
+                    rows.Load(SetupReader("SELECT Misc_no FROM Misc_data_tb_acc WHERE Misc_no LIKE 'T-%' ORDER BY Misc_no"));
+                    stored = rows.Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
+                }
+                finally
+                {
+                    Application.Idle -= AnswerYes;
+                    if (main != null)
+                        CloseAll(main);
+                    SetupSql("DELETE FROM Misc_data_tb_acc WHERE Misc_no LIKE 'T-%'");
+                }
+            });
+            Assert.Equal(new[] { "T-M1 Tools", "T-M2 Toys" }, listed);
+            Assert.Equal("T-M2 Toys", moved);
+            Assert.Equal(new[] { "T-M1" }, left);
+            Assert.Equal(new[] { "T-M1", "T-M3" }, stored);
+        }
+
+        /// <summary>
+        /// Miscellaneous codes, the checks of a record: a new code that the type already holds is refused (its entry is
+        /// cleared), and the last unit (ixc) can't be deleted, only changed: it stays in the table.
+        /// </summary>
+        [Fact]
+        public void MiscellaneousRefusesAnExistingCodeAndKeepsTheLastUnit()
+        {
+            string entry = null;
+            int units = 0;
+            bool refusedDuplicate = false, refusedDelete = false;
+            RunSta(() =>
+            {
+                Connect();
+                SetupSql("DELETE FROM Misc_data_tb_acc WHERE Misc_no LIKE 'T-%'");
+                SetupSql("INSERT INTO Misc_data_tb_acc (Misc_no, Misc_name, Misc_type) VALUES ('T-U1', 'Piece', 'Unit')");
+                FrmMain main = null;
+                Application.Idle += AnswerYes;
+                try
+                {
+                    main = ShowMain();
+                    ((BarItem)Field(main, "ixc")).PerformClick();
+                    Application.DoEvents();
+                    Form screen = main.MdiChildren.Single();
+                    ComboBox code = (ComboBox)Field(screen, "txtMiscNo");
+                    ((BarItem)Field(main, "ise")).PerformClick();
+                    code.Text = "T-U1";
+                    ((TextBox)Field(screen, "txtMiscName")).Focus();
+                    Application.DoEvents();
+                    entry = code.Text;
+                    refusedDuplicate = dialogs.Count == 1;
+                    ((BarItem)Field(main, "isf")).PerformClick();
+                    dialogs.Clear();
+                    answered = false;
+                    code.SelectedIndex = code.FindStringExact("T-U1");
+                    ((BarItem)Field(main, "ish")).PerformClick();
+                    Application.DoEvents();
+                    refusedDelete = dialogs.Count == 1 && !answered;
+                    DataTable rows = new DataTable();
+                    rows.Load(SetupReader("SELECT Misc_no FROM Misc_data_tb_acc WHERE Misc_no = 'T-U1'"));
+                    units = rows.Rows.Count;
+                }
+                finally
+                {
+                    Application.Idle -= AnswerYes;
+                    if (main != null)
+                        CloseAll(main);
+                    SetupSql("DELETE FROM Misc_data_tb_acc WHERE Misc_no LIKE 'T-%'");
+                }
+            });
+            Assert.Equal("", entry);
+            Assert.True(refusedDuplicate, "No message refused the existing code.");
+            Assert.True(refusedDelete, "The delete of the last unit was not refused before its question.");
+            Assert.Equal(1, units);
+        }
+
+        /// <summary>
+        /// Customer definitions (iwr): the screen shows the first definition of CustomerDef (by name); a name typed over it
+        /// puts the screen in edit, and Restore (isf) takes the typed name back and shows the amounts formatted.
+        /// </summary>
+        [Fact]
+        public void CustomerDefinitionRestoreTakesBackATypedChange()
+        {
+            string shown = null, typed = null, restored = null, amount = null;
+            RunSta(() =>
+            {
+                Connect();
+                SetupSql("DELETE FROM CustomerDef WHERE cust_no LIKE 'T-%'");
+                SetupSql("INSERT INTO CustomerDef (cust_no, customer_id, ac1name1, ac1address2) VALUES ('T-D1', '1234.5', '0 T-Definition', 'Street 1')");
+                FrmMain main = null;
+                try
+                {
+                    main = ShowMain();
+                    ((BarItem)Field(main, "iwr")).PerformClick();
+                    Application.DoEvents();
+                    Form screen = main.MdiChildren.Single();
+                    TextBox name = (TextBox)Field(screen, "txtAc1Name1");
+                    shown = name.Text;
+                    name.Focus();
+                    typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(name, new object[] { new KeyPressEventArgs('X') });
+                    name.Text = "X";
+                    typed = name.Text + " " + FrmMain.pTbrRefresh;
+                    ((BarItem)Field(main, "isf")).PerformClick();
+                    restored = name.Text;
+                    amount = ((TextBox)Field(screen, "txtCustomer_id")).Text;
+                }
+                finally
+                {
+                    if (main != null)
+                        CloseAll(main);
+                    SetupSql("DELETE FROM CustomerDef WHERE cust_no LIKE 'T-%'");
+                }
+            });
+            Assert.Equal("0 T-Definition", shown);
+            Assert.Equal("X DisableAllExceptSaveRestore", typed);
+            Assert.Equal("0 T-Definition", restored);
+            Assert.Equal(1234.5.ToString("##,##0.00"), amount);
+        }
+
+        /// <summary>Whether AnswerYes answered a question (a Yes/No message box) since the job began.</summary>
+        static bool answered;
+
+        /// <summary>Answers Yes to a question (a message box with a Yes button), before CloseDialogs closes it.</summary>
+        static void AnswerYes(object sender, EventArgs e)
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Controls.OfType<Button>().Any(b => b.Text == "Yes")).ToArray())
+            {
+                answered = true;
+                f.DialogResult = DialogResult.Yes;
+            }
+        }
+
+        static int SetupSql(string sql)
+        {
+            if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
+                FrmMain.ConnectionStd.Open();
+            using (var cmd = new System.Data.Odbc.OdbcCommand(sql, FrmMain.ConnectionStd))
+                return cmd.ExecuteNonQuery();
+        }
+
+        static IDataReader SetupReader(string sql)
+        {
+            if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
+                FrmMain.ConnectionStd.Open();
+            return new System.Data.Odbc.OdbcCommand(sql, FrmMain.ConnectionStd).ExecuteReader();
+        }
+    }
+}
