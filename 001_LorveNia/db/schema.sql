@@ -130,3 +130,21 @@ ALTER TABLE BankDepositDetail ADD COLUMN IF NOT EXISTS BankPaymentRTNo integer;
 ALTER TABLE PeriodDetail ADD COLUMN IF NOT EXISTS end_date timestamp, ADD COLUMN IF NOT EXISTS period_year integer;
 -- The item's quantity (LorveNiaEnum.SQLItemUpdate's quantity; FrmSalesInvoiceCan.mwo puts a returned quantity back on it).
 ALTER TABLE Item ADD COLUMN IF NOT EXISTS quantity numeric(18,4);
+-- Inventory screens
+-- The price adjustment (FrmInventoryPriceG): its control value, the adjustments (a new one unposted) and the stock at each location.
+CREATE TABLE IF NOT EXISTS tblControl (ControlID varchar(50), ControlValue varchar(100));
+CREATE TABLE IF NOT EXISTS tblInventoryAdj (ItemAdjustmentID serial, RevisionBy varchar(10), CompanyID varchar(15), InventoryLocationID varchar(15),
+  InventoryItemID varchar(15), InventoryQuantity double precision, UnitCost double precision, NewUnitCost double precision,
+  NewQuantity double precision, NewAverageUnitCost double precision, AdjustedUnitCost double precision, SalesTypeID varchar(15),
+  EffectivePeriodFrom timestamp, EffectivePeriodTo timestamp, CurrencyID varchar(15), InventoryControl boolean, RevisionDate timestamp,
+  PostedFlag boolean DEFAULT false, Date timestamp, Account varchar(25));
+CREATE TABLE IF NOT EXISTS tblStockAtLocation (CompanyID varchar(15), InventoryLocationID varchar(15), InventoryItemID varchar(15),
+  Description varchar(100), Description2 varchar(100), QuantityOnHand double precision, AverageUnitCost double precision, SalesPrice double precision);
+-- The commission scheme (FrmInventoryCom): its bands (FirstMoney, FirstMoney1..9) and their rates, the limits, by scheme code (ItemCode);
+-- its flags as 0/1 (the ODBC driver gives a PostgreSQL boolean as the text '1', which the data set's Boolean columns refuse).
+CREATE TABLE IF NOT EXISTS CommissionScheme (uuid serial, ItemCode varchar(1), Checked smallint, Fixed smallint,
+  FirstMoney double precision, FirstMoney1 double precision, FirstMoney2 double precision, FirstMoney3 double precision, FirstMoney4 double precision,
+  FirstMoney5 double precision, FirstMoney6 double precision, FirstMoney7 double precision, FirstMoney8 double precision, FirstMoney9 double precision,
+  FirstRate double precision, FirstRate1 double precision, FirstRate2 double precision, FirstRate3 double precision, FirstRate4 double precision,
+  FirstRate5 double precision, FirstRate6 double precision, FirstRate7 double precision, FirstRate8 double precision, FirstRate9 double precision,
+  SalesUnitCom double precision, PurchaseUnitCom double precision, UseLimit smallint, Timestamp timestamp);

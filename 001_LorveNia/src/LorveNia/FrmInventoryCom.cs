@@ -1021,13 +1021,13 @@ namespace LorveNia
 			// cmbOptTax
 			// 
 			this.cmbOptTax.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.dvCommissionScheme, "ItemCode", true));
-			this.cmbOptTax.DisplayMember = "ExtraInfo";
+			this.cmbOptTax.DisplayMember = "Description";
 			this.cmbOptTax.Location = new System.Drawing.Point(144, 12);
 			this.cmbOptTax.Name = "cmbOptTax";
 			this.cmbOptTax.Size = new System.Drawing.Size(140, 26);
 			this.cmbOptTax.TabIndex = 0;
 			this.cmbOptTax.Text = "cmbOptTax";
-			this.cmbOptTax.ValueMember = "ItemID";
+			this.cmbOptTax.ValueMember = "Code";
 			this.cmbOptTax.SelectedIndexChanged += new System.EventHandler(this.CommissionScheme_ItemChanged);
 			this.cmbOptTax.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cmbOptTax_KeyDown);
 			this.cmbOptTax.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cmbOptTax_KeyPress);
@@ -2129,12 +2129,12 @@ namespace LorveNia
 			{
 				// A missing or non-double value becomes 0, and a zero amount ends the table in
 				// both modes.
-				try { amounts[i] = (double)dvCommissionScheme[0]["FirstMoney" + (i + 1).ToString()]; }
+				try { amounts[i] = (double)dvCommissionScheme[0]["FirstMoney" + (i == 0 ? "" : i.ToString())]; }
 				catch { amounts[i] = 0; }
 			}
 			for (int i = 0; i < 10; i++)
 			{
-				try { rates[i] = (double)dvCommissionScheme[0]["FirstRate" + (i + 1).ToString()]; }
+				try { rates[i] = (double)dvCommissionScheme[0]["FirstRate" + (i == 0 ? "" : i.ToString())]; }
 				catch { rates[i] = 0; }
 			}
 			try { lowerLimit = (double)dvCommissionScheme[0]["SalesUnitCom"]; }
