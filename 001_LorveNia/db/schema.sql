@@ -148,3 +148,8 @@ CREATE TABLE IF NOT EXISTS CommissionScheme (uuid serial, ItemCode varchar(1), C
   FirstRate double precision, FirstRate1 double precision, FirstRate2 double precision, FirstRate3 double precision, FirstRate4 double precision,
   FirstRate5 double precision, FirstRate6 double precision, FirstRate7 double precision, FirstRate8 double precision, FirstRate9 double precision,
   SalesUnitCom double precision, PurchaseUnitCom double precision, UseLimit smallint, Timestamp timestamp);
+-- The inventory aging (FrmInventoryAging): the stock lines it ages by their initial date (por_CompanyID, which its summary compares
+-- with 1, takes the age range), and the requisition lines its search lists by date.
+CREATE TABLE IF NOT EXISTS InventoryIMView (ITE_CIN integer, POR_Status boolean, POR_Surplus boolean, POR_Shortage boolean, por_CompanyID integer,
+  por_Number varchar(25), por_TotalPriceHome double precision, por_InitialDate timestamp);
+CREATE TABLE IF NOT EXISTS requisitiondetail (ren_CIN integer, ren_Date timestamp, ren_Number varchar(25));

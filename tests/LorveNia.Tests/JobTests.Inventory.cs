@@ -58,5 +58,77 @@ namespace LorveNia.Tests
             Assert.Equal("90.00", commissions["3000"]);
             Assert.Equal("270.00", commissions["9000"]);
         }
+
+        /// <summary>
+        /// Inventory aging (bbiInventoryAging): the stock lines of InventoryIMView are put in the age range of their initial
+        /// date, counted back from the working date by the company's days (ia1..ia3): under 30 days, 30-59, 60-89, 90 and more.
+        /// </summary>
+        [Fact]
+        public void InventoryAgingPutsTheLinesInTheirAgeRange()
+        {
+            DataRow[] rows = null;
+            RunSta(() =>
+            {
+                Connect();
+                InventorySql("DELETE FROM InventoryIMView WHERE por_Number LIKE 'T-A%'");
+                InventorySql("INSERT INTO Company (ia1, ia2, ia3, ia4) SELECT 30, 60, 90, -1 WHERE NOT EXISTS (SELECT 1 FROM Company WHERE ia4 = -1)");
+                foreach (int days in new[] { 10, 45, 75, 200 })
+                    InventorySql("INSERT INTO InventoryIMView (ITE_CIN, POR_Status, POR_Surplus, POR_Shortage, por_Number, por_TotalPriceHome, por_InitialDate) VALUES (1, false, false, false, 'T-A" + days + "', 100, CURRENT_DATE - " + days + ")");
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "bbiInventoryAging")).PerformClick();
+                    Application.DoEvents();
+                    DataView stock = (DataView)Field(main.MdiChildren.Single(), "dvInventory");
+                    rows = stock.Table.Select("por_Number LIKE 'T-A%'", "por_Number");
+                }
+                finally
+                {
+                    CloseAll(main);
+                    InventorySql("DELETE FROM InventoryIMView WHERE por_Number LIKE 'T-A%'");
+                    InventorySql("DELETE FROM Company WHERE ia4 = -1");
+                }
+            });
+            Assert.Equal(new[] { "T-A10", "T-A200", "T-A45", "T-A75" }, rows.Select(r => r["por_Number"].ToString()).ToArray());
+            Assert.StartsWith("(0-29 ", rows[0]["por_CompanyID"].ToString());
+            Assert.StartsWith("(90 ", rows[1]["por_CompanyID"].ToString());
+            Assert.StartsWith("(30-59 ", rows[2]["por_CompanyID"].ToString());
+            Assert.StartsWith("(60-89 ", rows[3]["por_CompanyID"].ToString());
+        }
+
+        /// <summary>
+        /// Inventory aging (bbiInventoryAging), requisitions page: the search lists the requisition lines dated from the first
+        /// date to the end of the last day, and none outside.
+        /// </summary>
+        [Fact]
+        public void InventoryAgingSearchListsTheRequisitionsOfThePeriod()
+        {
+            string[] numbers = null;
+            RunSta(() =>
+            {
+                Connect();
+                InventorySql("DELETE FROM requisitiondetail WHERE ren_Number LIKE 'T-Q%'");
+                InventorySql("INSERT INTO requisitiondetail (ren_CIN, ren_Date, ren_Number) VALUES (1, '2031-03-01 00:00', 'T-Q1'), (1, '2031-03-31 18:00', 'T-Q2'), (1, '2031-02-28 23:00', 'T-Q3'), (1, '2031-04-01 00:30', 'T-Q4')");
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "bbiInventoryAging")).PerformClick();
+                    Application.DoEvents();
+                    Form screen = main.MdiChildren.Single();
+                    ((TabControl)Field(screen, "tabControl1")).SelectedIndex = 2;
+                    Application.DoEvents();
+                    ((DateTimePicker)Field(screen, "rdtSDYearsInit")).Value = new DateTime(2031, 3, 1);
+                    ((DateTimePicker)Field(screen, "rdtSDYearEnd")).Value = new DateTime(2031, 3, 31);
+                    ((Button)Field(screen, "btnSMove")).PerformClick();
+                    numbers = ((DataView)Field(screen, "dvRequisition")).Cast<DataRowView>().Select(r => r["ren_Number"].ToString()).Where(n => n.StartsWith("T-Q")).OrderBy(n => n).ToArray();
+                }
+                finally
+                {
+                    CloseAll(main);
+                    InventorySql("DELETE FROM requisitiondetail WHERE ren_Number LIKE 'T-Q%'");
+                }
+            });
+            Assert.Equal(new[] { "T-Q1", "T-Q2" }, numbers);
+        }
     }
 }
