@@ -130,5 +130,47 @@ namespace LorveNia.Tests
             });
             Assert.Equal(new[] { "T-Q1", "T-Q2" }, numbers);
         }
+
+        /// <summary>
+        /// Repairs (bbiRepairNotRepair): Modify lists the repairs due in the chosen range, to the end of its last day: one still
+        /// in the shop under the repairs not finished (_REFTYPE 'W'), one finished under those returned ('C'), none due outside.
+        /// </summary>
+        [Fact]
+        public void RepairListFollowsTheChosenDueDates()
+        {
+            DataRow[] listed = null, waiting = null, returned = null;
+            RunSta(() =>
+            {
+                Connect();
+                InventorySql("DELETE FROM RepairDetail WHERE RepairNo LIKE 'T-RM%'");
+                InventorySql("DELETE FROM RepairInformation WHERE RepairNo LIKE 'T-RM%'");
+                InventorySql("INSERT INTO RepairInformation (RepairNo, Date, DueDate, CustomerCode, FinishDate) VALUES " +
+                    "('T-RM1', '2031-05-01', '2031-05-10 16:00', 'C01', NULL), ('T-RM2', '2031-05-01', '2031-05-20', 'C01', '2031-05-18'), " +
+                    "('T-RM3', '2031-05-01', '2031-05-21 09:00', 'C01', NULL)");
+                InventorySql("INSERT INTO RepairDetail (RepairNo, Name, Qty, Price, Amount) VALUES ('T-RM1', 'Pump', 1, 50, 50), ('T-RM2', 'Fan', 2, 10, 20), ('T-RM3', 'Valve', 1, 5, 5)");
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "bbiRepairNotRepair")).PerformClick();
+                    Application.DoEvents();
+                    Form screen = main.MdiChildren.Single();
+                    ((DateTimePicker)Field(screen, "dtpDueDateFrom")).Value = new DateTime(2031, 5, 10);
+                    ((DateTimePicker)Field(screen, "dtpDueDateTo")).Value = new DateTime(2031, 5, 20);
+                    ((Button)Field(screen, "btnModify")).PerformClick();
+                    listed = ((DataSet)Field(screen, "dsSEInventory")).Tables["RepairDetail"].Select("SOrderNoField LIKE 'T-RM%'", "SOrderNoField");
+                    waiting = ((DataView)Field(screen, "RepairDetailAX")).Cast<DataRowView>().Select(r => r.Row).Where(r => r["SOrderNoField"].ToString().StartsWith("T-RM")).ToArray();
+                    returned = ((DataView)Field(screen, "RepairReceive")).Cast<DataRowView>().Select(r => r.Row).Where(r => r["SOrderNoField"].ToString().StartsWith("T-RM")).ToArray();
+                }
+                finally
+                {
+                    CloseAll(main);
+                    InventorySql("DELETE FROM RepairDetail WHERE RepairNo LIKE 'T-RM%'");
+                    InventorySql("DELETE FROM RepairInformation WHERE RepairNo LIKE 'T-RM%'");
+                }
+            });
+            Assert.Equal(new[] { "T-RM1", "T-RM2" }, listed.Select(r => r["SOrderNoField"].ToString()).ToArray());
+            Assert.Equal("Pump", Assert.Single(waiting)["SampCodeField"].ToString());
+            Assert.Equal("Fan", Assert.Single(returned)["SampCodeField"].ToString());
+        }
     }
 }

@@ -155,6 +155,11 @@ namespace DevExpress.XtraGrid.Views.Base
 		{
 			var g = GridControl;
 			object ds = g == null ? null : g.DataSource;
+			// The grid shows a DataView's rows under the view's own RowFilter, which Mono's BindingSource clears when it
+			// takes the view: a view still in its designer's init phase is taken once it has ended it, and its filter is kept.
+			var view = ds as DataView;
+			if (view != null && !view.IsInitialized) { view.Initialized += (s, e) => OnDataSourceChanged(); return; }
+			string viewFilter = view == null ? null : view.RowFilter;
 			try
 			{
 				Source.DataMember = "";
@@ -162,6 +167,7 @@ namespace DevExpress.XtraGrid.Views.Base
 				if (!string.IsNullOrEmpty(g.DataMember)) Source.DataMember = g.DataMember;
 			}
 			catch (ArgumentException) { }
+			if (view != null && view.RowFilter != viewFilter) view.RowFilter = viewFilter;
 			if (autoColumns) { BeginUpdate(); Columns.Clear(); EndUpdate(); }
 			if (ds != null && Columns.Count == 0 && IsMain) { PopulateColumns(); autoColumns = true; }
 			ApplySortAndFilter();
