@@ -172,5 +172,41 @@ namespace LorveNia.Tests
             Assert.Equal("Pump", Assert.Single(waiting)["SampCodeField"].ToString());
             Assert.Equal("Fan", Assert.Single(returned)["SampCodeField"].ToString());
         }
+
+        /// <summary>
+        /// Price adjustments (iub), list page: the search (btAutomaticEntry) lists the adjustments that take effect from the
+        /// first date to the end of the last day, and none outside.
+        /// </summary>
+        [Fact]
+        public void PriceAdjustmentSearchListsTheAdjustmentsOfThePeriod()
+        {
+            string[] items = null;
+            RunSta(() =>
+            {
+                Connect();
+                InventorySql("DELETE FROM tblInventoryAdj WHERE InventoryItemID LIKE 'T-PA%'");
+                InventorySql("INSERT INTO tblInventoryAdj (CompanyID, InventoryLocationID, InventoryItemID, AdjustedUnitCost, EffectivePeriodFrom) VALUES " +
+                    "('ALL', 'ALL', 'T-PA1', 6.5, '2031-06-01'), ('ALL', 'ALL', 'T-PA2', 7, '2031-06-30 15:00'), ('ALL', 'ALL', 'T-PA3', 8, '2031-05-31'), ('ALL', 'ALL', 'T-PA4', 9, '2031-07-01')");
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "iub")).PerformClick();
+                    Application.DoEvents();
+                    Form screen = main.MdiChildren.Single();
+                    ((TabControl)Field(screen, "tabControl1")).SelectedIndex = 1;
+                    Application.DoEvents();
+                    ((DateTimePicker)Field(screen, "dtpEffectivePeriodFrom")).Value = new DateTime(2031, 6, 1);
+                    ((DateTimePicker)Field(screen, "dtpEffectivePeriodTo")).Value = new DateTime(2031, 6, 30);
+                    ((Button)Field(screen, "btAutomaticEntry")).PerformClick();
+                    items = ((DataView)Field(screen, "dvInventoryAdj1")).Cast<DataRowView>().Select(r => r["InventoryItemID"].ToString()).Where(i => i.StartsWith("T-PA")).OrderBy(i => i).ToArray();
+                }
+                finally
+                {
+                    CloseAll(main);
+                    InventorySql("DELETE FROM tblInventoryAdj WHERE InventoryItemID LIKE 'T-PA%'");
+                }
+            });
+            Assert.Equal(new[] { "T-PA1", "T-PA2" }, items);
+        }
     }
 }
