@@ -131,12 +131,13 @@ ALTER TABLE PeriodDetail ADD COLUMN IF NOT EXISTS end_date timestamp, ADD COLUMN
 -- The item's quantity (LorveNiaEnum.SQLItemUpdate's quantity; FrmSalesInvoiceCan.mwo puts a returned quantity back on it).
 ALTER TABLE Item ADD COLUMN IF NOT EXISTS quantity numeric(18,4);
 -- Inventory screens
--- The price adjustment (FrmInventoryPriceG): its control value, the adjustments (a new one unposted) and the stock at each location.
+-- The price adjustment (FrmInventoryPriceG): its control value, the adjustments (a new one unposted; InventoryControl, which the data set
+-- takes as a Boolean, as 0/1, since the ODBC driver gives a PostgreSQL boolean as the text '1') and the stock at each location.
 CREATE TABLE IF NOT EXISTS tblControl (ControlID varchar(50), ControlValue varchar(100));
 CREATE TABLE IF NOT EXISTS tblInventoryAdj (ItemAdjustmentID serial, RevisionBy varchar(10), CompanyID varchar(15), InventoryLocationID varchar(15),
   InventoryItemID varchar(15), InventoryQuantity double precision, UnitCost double precision, NewUnitCost double precision,
   NewQuantity double precision, NewAverageUnitCost double precision, AdjustedUnitCost double precision, SalesTypeID varchar(15),
-  EffectivePeriodFrom timestamp, EffectivePeriodTo timestamp, CurrencyID varchar(15), InventoryControl boolean, RevisionDate timestamp,
+  EffectivePeriodFrom timestamp, EffectivePeriodTo timestamp, CurrencyID varchar(15), InventoryControl smallint, RevisionDate timestamp,
   PostedFlag boolean DEFAULT false, Date timestamp, Account varchar(25));
 CREATE TABLE IF NOT EXISTS tblStockAtLocation (CompanyID varchar(15), InventoryLocationID varchar(15), InventoryItemID varchar(15),
   Description varchar(100), Description2 varchar(100), QuantityOnHand double precision, AverageUnitCost double precision, SalesPrice double precision);

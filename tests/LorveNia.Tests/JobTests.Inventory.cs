@@ -208,5 +208,47 @@ namespace LorveNia.Tests
             });
             Assert.Equal(new[] { "T-PA1", "T-PA2" }, items);
         }
+
+        /// <summary>
+        /// Price adjustments (iub): on a listed adjustment, Get stock (btGetStock) reads the item's quantity and unit cost at
+        /// its company and location (tblStockAtLocation), and the new average unit cost and the difference follow the typed new
+        /// quantity, new unit cost and adjusted cost: 10 at 5.00 and 5 at 8.00 give 6.00, and 6.50 is 0.50 above it.
+        /// </summary>
+        [Fact]
+        public void PriceAdjustmentWorksOutTheNewAverageCost()
+        {
+            double[] values = null;
+            RunSta(() =>
+            {
+                Connect();
+                InventorySql("DELETE FROM tblStockAtLocation WHERE InventoryItemID = 'T-PG1'");
+                InventorySql("DELETE FROM tblInventoryAdj WHERE InventoryItemID = 'T-PG1'");
+                InventorySql("INSERT INTO tblStockAtLocation (CompanyID, InventoryLocationID, InventoryItemID, Description, Description2, QuantityOnHand, AverageUnitCost) VALUES ('ALL', 'ALL', 'T-PG1', 'Test item', 'Test item', 10, 5)");
+                InventorySql("INSERT INTO tblInventoryAdj (CompanyID, InventoryLocationID, InventoryItemID, InventoryControl, SalesTypeID, EffectivePeriodFrom, EffectivePeriodTo, Date) VALUES ('ALL', 'ALL', 'T-PG1', 0, '', CURRENT_DATE, CURRENT_DATE + 3650, CURRENT_DATE + 7300)");
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "iub")).PerformClick();
+                    Application.DoEvents();
+                    Form screen = main.MdiChildren.Single();
+                    ((Button)Field(screen, "btGetStock")).PerformClick();
+                    foreach (var typed in new[] { new[] { "tbNewQuantity", "5" }, new[] { "tbNewUnitCost", "8" }, new[] { "tbAdjustedUnitCost", "6.5" } })
+                    {
+                        TextBox box = (TextBox)Field(screen, typed[0]);
+                        box.Focus();
+                        box.Text = typed[1];
+                        typeof(Control).GetMethod("OnValidated", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
+                    }
+                    values = new[] { "tbInventoryQuantity", "tbUnitCost", "tbNewAverageUnitCost", "tbDifference" }.Select(n => double.Parse(((TextBox)Field(screen, n)).Text)).ToArray();
+                }
+                finally
+                {
+                    CloseAll(main);
+                    InventorySql("DELETE FROM tblStockAtLocation WHERE InventoryItemID = 'T-PG1'");
+                    InventorySql("DELETE FROM tblInventoryAdj WHERE InventoryItemID = 'T-PG1'");
+                }
+            });
+            Assert.Equal(new[] { 10.0, 5.0, 6.0, 0.5 }, values);
+        }
     }
 }
