@@ -250,5 +250,53 @@ namespace LorveNia.Tests
             });
             Assert.Equal(new[] { 10.0, 5.0, 6.0, 0.5 }, values);
         }
+
+        /// <summary>
+        /// Commission (ixk), the scheme's limits: with UseLimit on they bound the sale amount (under the lower limit earns
+        /// nothing, over the upper one counts as the upper one); with it off they bound the commission (under the lower limit
+        /// nothing, over the upper one cut to it).
+        /// </summary>
+        [Fact]
+        public void CommissionTryKeepsToTheSchemesLimits()
+        {
+            var commissions = new System.Collections.Generic.List<string>();
+            RunSta(() =>
+            {
+                Connect();
+                try
+                {
+                    foreach (string limits in new[] { "UseLimit = 1, SalesUnitCom = 1000, PurchaseUnitCom = 5000", "UseLimit = 0, SalesUnitCom = 20, PurchaseUnitCom = 100" })
+                    {
+                        InventorySql("DELETE FROM CommissionScheme WHERE ItemCode = 'T'");
+                        InventorySql("INSERT INTO CommissionScheme (ItemCode, Checked, Fixed, FirstMoney, FirstRate, FirstMoney1, FirstRate1) VALUES ('T', 1, 1, 1000, 2, 5000, 3)");
+                        InventorySql("UPDATE CommissionScheme SET " + limits + " WHERE ItemCode = 'T'");
+                        FrmMain main = ShowMain();
+                        try
+                        {
+                            ((BarItem)Field(main, "ixk")).PerformClick();
+                            Application.DoEvents();
+                            Form screen = main.MdiChildren.Single();
+                            ((TabControl)Field(screen, "tabInventoryCom")).SelectedIndex = 1;
+                            Application.DoEvents();
+                            foreach (string amount in new[] { "500", "9000" })
+                            {
+                                ((TextBox)Field(screen, "txtTryAmount")).Text = amount;
+                                ((Button)Field(screen, "btnTry")).PerformClick();
+                                commissions.Add(((TextBox)Field(screen, "txtTryCommission")).Text);
+                            }
+                        }
+                        finally
+                        {
+                            CloseAll(main);
+                        }
+                    }
+                }
+                finally
+                {
+                    InventorySql("DELETE FROM CommissionScheme WHERE ItemCode = 'T'");
+                }
+            });
+            Assert.Equal(new[] { "0.00", "150.00", "0.00", "100.00" }, commissions);
+        }
     }
 }
