@@ -298,5 +298,48 @@ namespace LorveNia.Tests
             });
             Assert.Equal(new[] { "0.00", "150.00", "0.00", "100.00" }, commissions);
         }
+
+        /// <summary>
+        /// Commission (ixk), the scheme's save: a band typed below the band before it (FirstMoney1 under FirstMoney) is
+        /// refused with a message, and the scheme stays in its edit (the toolbar keeps Save and Restore).
+        /// </summary>
+        [Fact]
+        public void CommissionSchemeSaveRefusesBandsOutOfOrder()
+        {
+            int shown = 0;
+            LorveNiaEnum.RefreshToolbarText editing = LorveNiaEnum.RefreshToolbarText.DisableAll, saved = editing;
+            RunSta(() =>
+            {
+                Connect();
+                InventorySql("DELETE FROM CommissionScheme WHERE ItemCode = 'T'");
+                InventorySql("INSERT INTO CommissionScheme (ItemCode, Checked, Fixed, UseLimit, FirstMoney, FirstRate, FirstMoney1, FirstRate1) VALUES ('T', 1, 1, 0, 1000, 2, 5000, 3)");
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "ixk")).PerformClick();
+                    Application.DoEvents();
+                    Form screen = main.MdiChildren.Single();
+                    ((TabControl)Field(screen, "tabInventoryCom")).SelectedIndex = 1;
+                    Application.DoEvents();
+                    TextBox band = (TextBox)Field(screen, "txtDefaultFixFirstMoney1");
+                    band.Focus();
+                    typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(band, new object[] { new KeyPressEventArgs('5') });
+                    band.Text = "500";
+                    editing = FrmMain.pTbrRefresh;
+                    ((BarItem)Field(main, "isg")).PerformClick();
+                    Application.DoEvents();
+                    saved = FrmMain.pTbrRefresh;
+                    shown = dialogs.Count;
+                }
+                finally
+                {
+                    CloseAll(main);
+                    InventorySql("DELETE FROM CommissionScheme WHERE ItemCode = 'T'");
+                }
+            });
+            Assert.Equal(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveEditRestore, editing);
+            Assert.Equal(1, shown);
+            Assert.Equal(editing, saved);
+        }
     }
 }
