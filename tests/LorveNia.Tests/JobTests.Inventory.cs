@@ -61,18 +61,19 @@ namespace LorveNia.Tests
 
         /// <summary>
         /// Inventory aging (bbiInventoryAging): the stock lines of InventoryIMView are put in the age range of their initial
-        /// date, counted back from the working date by the company's days (ia1..ia3): under 30 days, 30-59, 60-89, 90 and more.
+        /// date, counted back from the working date by the company's days (ia1..ia3): under 30 days, 30-59, 60-89, 90 and more;
+        /// the summary page lists each document once (two lines of T-A10), in the same range.
         /// </summary>
         [Fact]
         public void InventoryAgingPutsTheLinesInTheirAgeRange()
         {
-            DataRow[] rows = null;
+            DataRow[] rows = null, summary = null;
             RunSta(() =>
             {
                 Connect();
                 InventorySql("DELETE FROM InventoryIMView WHERE por_Number LIKE 'T-A%'");
                 InventorySql("INSERT INTO Company (ia1, ia2, ia3, ia4) SELECT 30, 60, 90, -1 WHERE NOT EXISTS (SELECT 1 FROM Company WHERE ia4 = -1)");
-                foreach (int days in new[] { 10, 45, 75, 200 })
+                foreach (int days in new[] { 10, 10, 45, 75, 200 })
                     InventorySql("INSERT INTO InventoryIMView (ITE_CIN, POR_Status, POR_Surplus, POR_Shortage, por_Number, por_TotalPriceHome, por_InitialDate) VALUES (1, false, false, false, 'T-A" + days + "', 100, CURRENT_DATE - " + days + ")");
                 FrmMain main = ShowMain();
                 try
@@ -81,6 +82,7 @@ namespace LorveNia.Tests
                     Application.DoEvents();
                     DataView stock = (DataView)Field(main.MdiChildren.Single(), "dvInventory");
                     rows = stock.Table.Select("por_Number LIKE 'T-A%'", "por_Number");
+                    summary = ((DataView)Field(main.MdiChildren.Single(), "dvSummary")).Table.Select("por_Number LIKE 'T-A%'", "por_Number");
                 }
                 finally
                 {
@@ -89,11 +91,15 @@ namespace LorveNia.Tests
                     InventorySql("DELETE FROM Company WHERE ia4 = -1");
                 }
             });
-            Assert.Equal(new[] { "T-A10", "T-A200", "T-A45", "T-A75" }, rows.Select(r => r["por_Number"].ToString()).ToArray());
-            Assert.StartsWith("(0-29 ", rows[0]["por_CompanyID"].ToString());
-            Assert.StartsWith("(90 ", rows[1]["por_CompanyID"].ToString());
-            Assert.StartsWith("(30-59 ", rows[2]["por_CompanyID"].ToString());
-            Assert.StartsWith("(60-89 ", rows[3]["por_CompanyID"].ToString());
+            Assert.Equal(new[] { "T-A10", "T-A10", "T-A200", "T-A45", "T-A75" }, rows.Select(r => r["por_Number"].ToString()).ToArray());
+            Assert.Equal(new[] { "T-A10", "T-A200", "T-A45", "T-A75" }, summary.Select(r => r["por_Number"].ToString()).ToArray());
+            foreach (DataRow[] lines in new[] { rows.Skip(1).ToArray(), summary })
+            {
+                Assert.StartsWith("(0-29 ", lines[0]["por_CompanyID"].ToString());
+                Assert.StartsWith("(90 ", lines[1]["por_CompanyID"].ToString());
+                Assert.StartsWith("(30-59 ", lines[2]["por_CompanyID"].ToString());
+                Assert.StartsWith("(60-89 ", lines[3]["por_CompanyID"].ToString());
+            }
         }
 
         /// <summary>
