@@ -62,12 +62,14 @@ namespace LorveNia.Tests
         /// <summary>
         /// Inventory aging (bbiInventoryAging): the stock lines of InventoryIMView are put in the age range of their initial
         /// date, counted back from the working date by the company's days (ia1..ia3): under 30 days, 30-59, 60-89, 90 and more;
-        /// the summary page lists each document once (two lines of T-A10), in the same range.
+        /// the summary page lists each document once (two lines of T-A10), in the same range; a double click on a document's
+        /// total under a range shows the stock lines behind it.
         /// </summary>
         [Fact]
         public void InventoryAgingPutsTheLinesInTheirAgeRange()
         {
             DataRow[] rows = null, summary = null;
+            double[] drilled = null;
             RunSta(() =>
             {
                 Connect();
@@ -83,6 +85,12 @@ namespace LorveNia.Tests
                     DataView stock = (DataView)Field(main.MdiChildren.Single(), "dvInventory");
                     rows = stock.Table.Select("por_Number LIKE 'T-A%'", "por_Number");
                     summary = ((DataView)Field(main.MdiChildren.Single(), "dvSummary")).Table.Select("por_Number LIKE 'T-A%'", "por_Number");
+                    DataGridView pivot = ((Control)Field(main.MdiChildren.Single(), "pivotGridControl1")).Controls.OfType<DataGridView>().Single();
+                    int row = pivot.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[1].FormattedValue.ToString() == "T-A10").Index;
+                    int column = pivot.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText.StartsWith("(0-29 ")).Index;
+                    pivot.CurrentCell = pivot[column, row];
+                    typeof(DataGridView).GetMethod("OnCellDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(pivot, new object[] { new DataGridViewCellEventArgs(column, row) });
+                    drilled = ((DataView)Field(main.MdiChildren.Single(), "dvDrillDown")).Cast<DataRowView>().Select(r => (double)r["por_TotalPriceHome"]).ToArray();
                 }
                 finally
                 {
@@ -93,6 +101,7 @@ namespace LorveNia.Tests
             });
             Assert.Equal(new[] { "T-A10", "T-A10", "T-A200", "T-A45", "T-A75" }, rows.Select(r => r["por_Number"].ToString()).ToArray());
             Assert.Equal(new[] { "T-A10", "T-A200", "T-A45", "T-A75" }, summary.Select(r => r["por_Number"].ToString()).ToArray());
+            Assert.Equal(new[] { 100.0, 100.0 }, drilled);
             foreach (DataRow[] lines in new[] { rows.Skip(1).ToArray(), summary })
             {
                 Assert.StartsWith("(0-29 ", lines[0]["por_CompanyID"].ToString());

@@ -22,7 +22,7 @@ namespace LorveNia
 			Add("fitv");
 			Add("InventoryFlow");
 			Add("InventroyCard");
-			Add("InventoryIM", "por_CompanyID");
+			Add("InventoryIM", "por_CompanyID,por_InitialDate:t,por_Number,por_Status,por_TotalPriceHome:d");
 			Add("InventoryOrderDetailR", "acContraLine,acContraWhs,acLine,acNetL,acNumber,acQnty,acSerial,acStkItem,memoNet,memoQnty");
 			Add("InventoryOrderR", "acAmnt,acCurrency,acDocDate:t,acID,acNumber,acRemark,acWarehousecvDestination,acWarehousecvSource");
 			Add("InventoryTRDetailR");
