@@ -209,3 +209,27 @@ CREATE TABLE IF NOT EXISTS artax0 (ledg_code varchar(25)); ALTER TABLE artax0 AD
 -- The miscellaneous codes (FrmMiscellaneous): the codes of each type (Misc_type), their creator, editor and time stamp.
 CREATE TABLE IF NOT EXISTS Misc_data_tb_acc (Misc_id serial, Creator_id varchar(10), Editor_id varchar(10), Misc_no varchar(15),
   Misc_name varchar(100), Misc_code varchar(100), Misc_type varchar(15), Timestamp timestamp);
+-- Inventory screens
+-- The price adjustment (FrmInventoryPriceG): its control value, the adjustments (a new one unposted; InventoryControl, which the data set
+-- takes as a Boolean, as 0/1, since the ODBC driver gives a PostgreSQL boolean as the text '1') and the stock at each location.
+CREATE TABLE IF NOT EXISTS tblControl (ControlID varchar(50), ControlValue varchar(100));
+CREATE TABLE IF NOT EXISTS tblInventoryAdj (ItemAdjustmentID serial, RevisionBy varchar(10), CompanyID varchar(15), InventoryLocationID varchar(15),
+  InventoryItemID varchar(15), InventoryQuantity double precision, UnitCost double precision, NewUnitCost double precision,
+  NewQuantity double precision, NewAverageUnitCost double precision, AdjustedUnitCost double precision, SalesTypeID varchar(15),
+  EffectivePeriodFrom timestamp, EffectivePeriodTo timestamp, CurrencyID varchar(15), InventoryControl smallint, RevisionDate timestamp,
+  PostedFlag boolean DEFAULT false, Date timestamp, Account varchar(25));
+CREATE TABLE IF NOT EXISTS tblStockAtLocation (CompanyID varchar(15), InventoryLocationID varchar(15), InventoryItemID varchar(15),
+  Description varchar(100), Description2 varchar(100), QuantityOnHand double precision, AverageUnitCost double precision, SalesPrice double precision);
+-- The commission scheme (FrmInventoryCom): its bands (FirstMoney, FirstMoney1..9) and their rates, the limits, by scheme code (ItemCode);
+-- its flags as 0/1 (the ODBC driver gives a PostgreSQL boolean as the text '1', which the data set's Boolean columns refuse).
+CREATE TABLE IF NOT EXISTS CommissionScheme (uuid serial, ItemCode varchar(1), Checked smallint, Fixed smallint,
+  FirstMoney double precision, FirstMoney1 double precision, FirstMoney2 double precision, FirstMoney3 double precision, FirstMoney4 double precision,
+  FirstMoney5 double precision, FirstMoney6 double precision, FirstMoney7 double precision, FirstMoney8 double precision, FirstMoney9 double precision,
+  FirstRate double precision, FirstRate1 double precision, FirstRate2 double precision, FirstRate3 double precision, FirstRate4 double precision,
+  FirstRate5 double precision, FirstRate6 double precision, FirstRate7 double precision, FirstRate8 double precision, FirstRate9 double precision,
+  SalesUnitCom double precision, PurchaseUnitCom double precision, UseLimit smallint, Timestamp timestamp);
+-- The inventory aging (FrmInventoryAging): the stock lines it ages by their initial date (por_CompanyID, which its summary compares
+-- with 1, takes the age range), and the requisition lines its search lists by date.
+CREATE TABLE IF NOT EXISTS InventoryIMView (ITE_CIN integer, POR_Status boolean, POR_Surplus boolean, POR_Shortage boolean, por_CompanyID integer,
+  por_Number varchar(25), por_TotalPriceHome double precision, por_InitialDate timestamp);
+CREATE TABLE IF NOT EXISTS requisitiondetail (ren_CIN integer, ren_Date timestamp, ren_Number varchar(25));

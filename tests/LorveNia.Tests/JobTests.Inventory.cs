@@ -1,0 +1,360 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using Xunit;
+
+namespace LorveNia.Tests
+{
+    /// <summary>The inventory screens' jobs, run through FrmMain's ribbon and the screens' own controls.</summary>
+    public partial class JobTests
+    {
+        /// <summary>Runs SQL on the shared ODBC connection (test rows with T keys).</summary>
+        static void InventorySql(string sql)
+        {
+            if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
+                FrmMain.ConnectionStd.Open();
+            using (var cmd = new System.Data.Odbc.OdbcCommand(sql, FrmMain.ConnectionStd))
+                cmd.ExecuteNonQuery();
+        }
+
+        /// <summary>
+        /// Commission (ixk): on the default commission page, Try works out the commission of a sample amount from the scheme's
+        /// bands (FirstMoney, FirstMoney1, ...) and their rates; with a fixed rate the first band that reaches the amount
+        /// gives the rate of the whole amount, and above the last band its rate goes on.
+        /// </summary>
+        [Fact]
+        public void CommissionTryUsesTheSchemesBands()
+        {
+            var commissions = new System.Collections.Generic.Dictionary<string, string>();
+            RunSta(() =>
+            {
+                Connect();
+                InventorySql("DELETE FROM CommissionScheme WHERE ItemCode = 'T'");
+                InventorySql("INSERT INTO CommissionScheme (ItemCode, Checked, Fixed, UseLimit, FirstMoney, FirstRate, FirstMoney1, FirstRate1, SalesUnitCom, PurchaseUnitCom) VALUES ('T', 1, 1, 0, 1000, 2, 5000, 3, 0, 0)");
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "ixk")).PerformClick();
+                    Application.DoEvents();
+                    Form screen = main.MdiChildren.Single();
+                    ((TabControl)Field(screen, "tabInventoryCom")).SelectedIndex = 1;
+                    Application.DoEvents();
+                    foreach (string amount in new[] { "500", "3000", "9000" })
+                    {
+                        ((TextBox)Field(screen, "txtTryAmount")).Text = amount;
+                        ((Button)Field(screen, "btnTry")).PerformClick();
+                        commissions[amount] = ((TextBox)Field(screen, "txtTryCommission")).Text;
+                    }
+                }
+                finally
+                {
+                    CloseAll(main);
+                    InventorySql("DELETE FROM CommissionScheme WHERE ItemCode = 'T'");
+                }
+            });
+            Assert.Equal("10.00", commissions["500"]);
+            Assert.Equal("90.00", commissions["3000"]);
+            Assert.Equal("270.00", commissions["9000"]);
+        }
+
+        /// <summary>
+        /// Inventory aging (bbiInventoryAging): the stock lines of InventoryIMView are put in the age range of their initial
+        /// date, counted back from the working date by the company's days (ia1..ia3): under 30 days, 30-59, 60-89, 90 and more;
+        /// the summary page lists each document once (two lines of T-A10), in the same range; a double click on a document's
+        /// total under a range shows the stock lines behind it.
+        /// </summary>
+        [Fact]
+        public void InventoryAgingPutsTheLinesInTheirAgeRange()
+        {
+            DataRow[] rows = null, summary = null;
+            double[] drilled = null;
+            RunSta(() =>
+            {
+                Connect();
+                InventorySql("DELETE FROM InventoryIMView WHERE por_Number LIKE 'T-A%'");
+                InventorySql("INSERT INTO Company (ia1, ia2, ia3, ia4) SELECT 30, 60, 90, -1 WHERE NOT EXISTS (SELECT 1 FROM Company WHERE ia4 = -1)");
+                foreach (int days in new[] { 10, 10, 45, 75, 200 })
+                    InventorySql("INSERT INTO InventoryIMView (ITE_CIN, POR_Status, POR_Surplus, POR_Shortage, por_Number, por_TotalPriceHome, por_InitialDate) VALUES (1, false, false, false, 'T-A" + days + "', 100, CURRENT_DATE - " + days + ")");
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "bbiInventoryAging")).PerformClick();
+                    Application.DoEvents();
+                    DataView stock = (DataView)Field(main.MdiChildren.Single(), "dvInventory");
+                    rows = stock.Table.Select("por_Number LIKE 'T-A%'", "por_Number");
+                    summary = ((DataView)Field(main.MdiChildren.Single(), "dvSummary")).Table.Select("por_Number LIKE 'T-A%'", "por_Number");
+                    DataGridView pivot = ((Control)Field(main.MdiChildren.Single(), "pivotGridControl1")).Controls.OfType<DataGridView>().Single();
+                    int row = pivot.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[1].FormattedValue.ToString() == "T-A10").Index;
+                    int column = pivot.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText.StartsWith("(0-29 ")).Index;
+                    pivot.CurrentCell = pivot[column, row];
+                    typeof(DataGridView).GetMethod("OnCellDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(pivot, new object[] { new DataGridViewCellEventArgs(column, row) });
+                    drilled = ((DataView)Field(main.MdiChildren.Single(), "dvDrillDown")).Cast<DataRowView>().Select(r => (double)r["por_TotalPriceHome"]).ToArray();
+                }
+                finally
+                {
+                    CloseAll(main);
+                    InventorySql("DELETE FROM InventoryIMView WHERE por_Number LIKE 'T-A%'");
+                    InventorySql("DELETE FROM Company WHERE ia4 = -1");
+                }
+            });
+            Assert.Equal(new[] { "T-A10", "T-A10", "T-A200", "T-A45", "T-A75" }, rows.Select(r => r["por_Number"].ToString()).ToArray());
+            Assert.Equal(new[] { "T-A10", "T-A200", "T-A45", "T-A75" }, summary.Select(r => r["por_Number"].ToString()).ToArray());
+            Assert.Equal(new[] { 100.0, 100.0 }, drilled);
+            foreach (DataRow[] lines in new[] { rows.Skip(1).ToArray(), summary })
+            {
+                Assert.StartsWith("(0-29 ", lines[0]["por_CompanyID"].ToString());
+                Assert.StartsWith("(90 ", lines[1]["por_CompanyID"].ToString());
+                Assert.StartsWith("(30-59 ", lines[2]["por_CompanyID"].ToString());
+                Assert.StartsWith("(60-89 ", lines[3]["por_CompanyID"].ToString());
+            }
+        }
+
+        /// <summary>
+        /// Inventory aging (bbiInventoryAging), requisitions page: the search lists the requisition lines dated from the first
+        /// date to the end of the last day, and none outside.
+        /// </summary>
+        [Fact]
+        public void InventoryAgingSearchListsTheRequisitionsOfThePeriod()
+        {
+            string[] numbers = null;
+            RunSta(() =>
+            {
+                Connect();
+                InventorySql("DELETE FROM requisitiondetail WHERE ren_Number LIKE 'T-Q%'");
+                InventorySql("INSERT INTO requisitiondetail (ren_CIN, ren_Date, ren_Number) VALUES (1, '2031-03-01 00:00', 'T-Q1'), (1, '2031-03-31 18:00', 'T-Q2'), (1, '2031-02-28 23:00', 'T-Q3'), (1, '2031-04-01 00:30', 'T-Q4')");
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "bbiInventoryAging")).PerformClick();
+                    Application.DoEvents();
+                    Form screen = main.MdiChildren.Single();
+                    ((TabControl)Field(screen, "tabControl1")).SelectedIndex = 2;
+                    Application.DoEvents();
+                    ((DateTimePicker)Field(screen, "rdtSDYearsInit")).Value = new DateTime(2031, 3, 1);
+                    ((DateTimePicker)Field(screen, "rdtSDYearEnd")).Value = new DateTime(2031, 3, 31);
+                    ((Button)Field(screen, "btnSMove")).PerformClick();
+                    numbers = ((DataView)Field(screen, "dvRequisition")).Cast<DataRowView>().Select(r => r["ren_Number"].ToString()).Where(n => n.StartsWith("T-Q")).OrderBy(n => n).ToArray();
+                }
+                finally
+                {
+                    CloseAll(main);
+                    InventorySql("DELETE FROM requisitiondetail WHERE ren_Number LIKE 'T-Q%'");
+                }
+            });
+            Assert.Equal(new[] { "T-Q1", "T-Q2" }, numbers);
+        }
+
+        /// <summary>
+        /// Repairs (bbiRepairNotRepair): Modify lists the repairs due in the chosen range, to the end of its last day: one still
+        /// in the shop under the repairs not finished (_REFTYPE 'W'), one finished under those returned ('C'), none due outside.
+        /// </summary>
+        [Fact]
+        public void RepairListFollowsTheChosenDueDates()
+        {
+            DataRow[] listed = null, waiting = null, returned = null;
+            RunSta(() =>
+            {
+                Connect();
+                InventorySql("DELETE FROM RepairDetail WHERE RepairNo LIKE 'T-RM%'");
+                InventorySql("DELETE FROM RepairInformation WHERE RepairNo LIKE 'T-RM%'");
+                InventorySql("INSERT INTO RepairInformation (RepairNo, Date, DueDate, CustomerCode, FinishDate) VALUES " +
+                    "('T-RM1', '2031-05-01', '2031-05-10 16:00', 'C01', NULL), ('T-RM2', '2031-05-01', '2031-05-20', 'C01', '2031-05-18'), " +
+                    "('T-RM3', '2031-05-01', '2031-05-21 09:00', 'C01', NULL)");
+                InventorySql("INSERT INTO RepairDetail (RepairNo, Name, Qty, Price, Amount) VALUES ('T-RM1', 'Pump', 1, 50, 50), ('T-RM2', 'Fan', 2, 10, 20), ('T-RM3', 'Valve', 1, 5, 5)");
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "bbiRepairNotRepair")).PerformClick();
+                    Application.DoEvents();
+                    Form screen = main.MdiChildren.Single();
+                    ((DateTimePicker)Field(screen, "dtpDueDateFrom")).Value = new DateTime(2031, 5, 10);
+                    ((DateTimePicker)Field(screen, "dtpDueDateTo")).Value = new DateTime(2031, 5, 20);
+                    ((Button)Field(screen, "btnModify")).PerformClick();
+                    listed = ((DataSet)Field(screen, "dsSEInventory")).Tables["RepairDetail"].Select("SOrderNoField LIKE 'T-RM%'", "SOrderNoField");
+                    waiting = ((DataView)Field(screen, "RepairDetailAX")).Cast<DataRowView>().Select(r => r.Row).Where(r => r["SOrderNoField"].ToString().StartsWith("T-RM")).ToArray();
+                    returned = ((DataView)Field(screen, "RepairReceive")).Cast<DataRowView>().Select(r => r.Row).Where(r => r["SOrderNoField"].ToString().StartsWith("T-RM")).ToArray();
+                }
+                finally
+                {
+                    CloseAll(main);
+                    InventorySql("DELETE FROM RepairDetail WHERE RepairNo LIKE 'T-RM%'");
+                    InventorySql("DELETE FROM RepairInformation WHERE RepairNo LIKE 'T-RM%'");
+                }
+            });
+            Assert.Equal(new[] { "T-RM1", "T-RM2" }, listed.Select(r => r["SOrderNoField"].ToString()).ToArray());
+            Assert.Equal("Pump", Assert.Single(waiting)["SampCodeField"].ToString());
+            Assert.Equal("Fan", Assert.Single(returned)["SampCodeField"].ToString());
+        }
+
+        /// <summary>
+        /// Price adjustments (iub), list page: the search (btAutomaticEntry) lists the adjustments that take effect from the
+        /// first date to the end of the last day, and none outside.
+        /// </summary>
+        [Fact]
+        public void PriceAdjustmentSearchListsTheAdjustmentsOfThePeriod()
+        {
+            string[] items = null;
+            RunSta(() =>
+            {
+                Connect();
+                InventorySql("DELETE FROM tblInventoryAdj WHERE InventoryItemID LIKE 'T-PA%'");
+                InventorySql("INSERT INTO tblInventoryAdj (CompanyID, InventoryLocationID, InventoryItemID, AdjustedUnitCost, EffectivePeriodFrom) VALUES " +
+                    "('ALL', 'ALL', 'T-PA1', 6.5, '2031-06-01'), ('ALL', 'ALL', 'T-PA2', 7, '2031-06-30 15:00'), ('ALL', 'ALL', 'T-PA3', 8, '2031-05-31'), ('ALL', 'ALL', 'T-PA4', 9, '2031-07-01')");
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "iub")).PerformClick();
+                    Application.DoEvents();
+                    Form screen = main.MdiChildren.Single();
+                    ((TabControl)Field(screen, "tabControl1")).SelectedIndex = 1;
+                    Application.DoEvents();
+                    ((DateTimePicker)Field(screen, "dtpEffectivePeriodFrom")).Value = new DateTime(2031, 6, 1);
+                    ((DateTimePicker)Field(screen, "dtpEffectivePeriodTo")).Value = new DateTime(2031, 6, 30);
+                    ((Button)Field(screen, "btAutomaticEntry")).PerformClick();
+                    items = ((DataView)Field(screen, "dvInventoryAdj1")).Cast<DataRowView>().Select(r => r["InventoryItemID"].ToString()).Where(i => i.StartsWith("T-PA")).OrderBy(i => i).ToArray();
+                }
+                finally
+                {
+                    CloseAll(main);
+                    InventorySql("DELETE FROM tblInventoryAdj WHERE InventoryItemID LIKE 'T-PA%'");
+                }
+            });
+            Assert.Equal(new[] { "T-PA1", "T-PA2" }, items);
+        }
+
+        /// <summary>
+        /// Price adjustments (iub): on a listed adjustment, Get stock (btGetStock) reads the item's quantity and unit cost at
+        /// its company and location (tblStockAtLocation), and the new average unit cost and the difference follow the typed new
+        /// quantity, new unit cost and adjusted cost: 10 at 5.00 and 5 at 8.00 give 6.00, and 6.50 is 0.50 above it.
+        /// </summary>
+        [Fact]
+        public void PriceAdjustmentWorksOutTheNewAverageCost()
+        {
+            double[] values = null;
+            RunSta(() =>
+            {
+                Connect();
+                InventorySql("DELETE FROM tblStockAtLocation WHERE InventoryItemID = 'T-PG1'");
+                InventorySql("DELETE FROM tblInventoryAdj WHERE InventoryItemID = 'T-PG1'");
+                InventorySql("INSERT INTO tblStockAtLocation (CompanyID, InventoryLocationID, InventoryItemID, Description, Description2, QuantityOnHand, AverageUnitCost) VALUES ('ALL', 'ALL', 'T-PG1', 'Test item', 'Test item', 10, 5)");
+                InventorySql("INSERT INTO tblInventoryAdj (CompanyID, InventoryLocationID, InventoryItemID, InventoryControl, SalesTypeID, EffectivePeriodFrom, EffectivePeriodTo, Date) VALUES ('ALL', 'ALL', 'T-PG1', 0, '', CURRENT_DATE, CURRENT_DATE + 3650, CURRENT_DATE + 7300)");
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "iub")).PerformClick();
+                    Application.DoEvents();
+                    Form screen = main.MdiChildren.Single();
+                    ((Button)Field(screen, "btGetStock")).PerformClick();
+                    foreach (var typed in new[] { new[] { "tbNewQuantity", "5" }, new[] { "tbNewUnitCost", "8" }, new[] { "tbAdjustedUnitCost", "6.5" } })
+                    {
+                        TextBox box = (TextBox)Field(screen, typed[0]);
+                        box.Focus();
+                        box.Text = typed[1];
+                        typeof(Control).GetMethod("OnValidated", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
+                    }
+                    values = new[] { "tbInventoryQuantity", "tbUnitCost", "tbNewAverageUnitCost", "tbDifference" }.Select(n => double.Parse(((TextBox)Field(screen, n)).Text)).ToArray();
+                }
+                finally
+                {
+                    CloseAll(main);
+                    InventorySql("DELETE FROM tblStockAtLocation WHERE InventoryItemID = 'T-PG1'");
+                    InventorySql("DELETE FROM tblInventoryAdj WHERE InventoryItemID = 'T-PG1'");
+                }
+            });
+            Assert.Equal(new[] { 10.0, 5.0, 6.0, 0.5 }, values);
+        }
+
+        /// <summary>
+        /// Commission (ixk), the scheme's limits: with UseLimit on they bound the sale amount (under the lower limit earns
+        /// nothing, over the upper one counts as the upper one); with it off they bound the commission (under the lower limit
+        /// nothing, over the upper one cut to it).
+        /// </summary>
+        [Fact]
+        public void CommissionTryKeepsToTheSchemesLimits()
+        {
+            var commissions = new System.Collections.Generic.List<string>();
+            RunSta(() =>
+            {
+                Connect();
+                try
+                {
+                    foreach (string limits in new[] { "UseLimit = 1, SalesUnitCom = 1000, PurchaseUnitCom = 5000", "UseLimit = 0, SalesUnitCom = 20, PurchaseUnitCom = 100" })
+                    {
+                        InventorySql("DELETE FROM CommissionScheme WHERE ItemCode = 'T'");
+                        InventorySql("INSERT INTO CommissionScheme (ItemCode, Checked, Fixed, FirstMoney, FirstRate, FirstMoney1, FirstRate1) VALUES ('T', 1, 1, 1000, 2, 5000, 3)");
+                        InventorySql("UPDATE CommissionScheme SET " + limits + " WHERE ItemCode = 'T'");
+                        FrmMain main = ShowMain();
+                        try
+                        {
+                            ((BarItem)Field(main, "ixk")).PerformClick();
+                            Application.DoEvents();
+                            Form screen = main.MdiChildren.Single();
+                            ((TabControl)Field(screen, "tabInventoryCom")).SelectedIndex = 1;
+                            Application.DoEvents();
+                            foreach (string amount in new[] { "500", "9000" })
+                            {
+                                ((TextBox)Field(screen, "txtTryAmount")).Text = amount;
+                                ((Button)Field(screen, "btnTry")).PerformClick();
+                                commissions.Add(((TextBox)Field(screen, "txtTryCommission")).Text);
+                            }
+                        }
+                        finally
+                        {
+                            CloseAll(main);
+                        }
+                    }
+                }
+                finally
+                {
+                    InventorySql("DELETE FROM CommissionScheme WHERE ItemCode = 'T'");
+                }
+            });
+            Assert.Equal(new[] { "0.00", "150.00", "0.00", "100.00" }, commissions);
+        }
+
+        /// <summary>
+        /// Commission (ixk), the scheme's save: a band typed below the band before it (FirstMoney1 under FirstMoney) is
+        /// refused with a message, and the scheme stays in its edit (the toolbar keeps Save and Restore).
+        /// </summary>
+        [Fact]
+        public void CommissionSchemeSaveRefusesBandsOutOfOrder()
+        {
+            int shown = 0;
+            LorveNiaEnum.RefreshToolbarText editing = LorveNiaEnum.RefreshToolbarText.DisableAll, saved = editing;
+            RunSta(() =>
+            {
+                Connect();
+                InventorySql("DELETE FROM CommissionScheme WHERE ItemCode = 'T'");
+                InventorySql("INSERT INTO CommissionScheme (ItemCode, Checked, Fixed, UseLimit, FirstMoney, FirstRate, FirstMoney1, FirstRate1) VALUES ('T', 1, 1, 0, 1000, 2, 5000, 3)");
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "ixk")).PerformClick();
+                    Application.DoEvents();
+                    Form screen = main.MdiChildren.Single();
+                    ((TabControl)Field(screen, "tabInventoryCom")).SelectedIndex = 1;
+                    Application.DoEvents();
+                    TextBox band = (TextBox)Field(screen, "txtDefaultFixFirstMoney1");
+                    band.Focus();
+                    typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(band, new object[] { new KeyPressEventArgs('5') });
+                    band.Text = "500";
+                    editing = FrmMain.pTbrRefresh;
+                    ((BarItem)Field(main, "isg")).PerformClick();
+                    Application.DoEvents();
+                    saved = FrmMain.pTbrRefresh;
+                    shown = dialogs.Count;
+                }
+                finally
+                {
+                    CloseAll(main);
+                    InventorySql("DELETE FROM CommissionScheme WHERE ItemCode = 'T'");
+                }
+            });
+            Assert.Equal(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveEditRestore, editing);
+            Assert.Equal(1, shown);
+            Assert.Equal(editing, saved);
+        }
+    }
+}
