@@ -130,3 +130,11 @@ ALTER TABLE BankDepositDetail ADD COLUMN IF NOT EXISTS BankPaymentRTNo integer;
 ALTER TABLE PeriodDetail ADD COLUMN IF NOT EXISTS end_date timestamp, ADD COLUMN IF NOT EXISTS period_year integer;
 -- The item's quantity (LorveNiaEnum.SQLItemUpdate's quantity; FrmSalesInvoiceCan.mwo puts a returned quantity back on it).
 ALTER TABLE Item ADD COLUMN IF NOT EXISTS quantity numeric(18,4);
+-- Bank screens
+-- The bank reports (FrmBankReportsM, pLoadBank): the bank books' amounts and their lines by process type, posted and dated.
+CREATE TABLE IF NOT EXISTS BANK_R1 (BKR_ID varchar(25), CHR_CODE varchar(25), BBH_NAME varchar(100), PLM_COST numeric(18,4),
+  BKR_PROCTYPE varchar(5), BKR_ACTIVE boolean, BKR_POST boolean, BKR_INAC boolean, DAT_DATE timestamp, DAT_MK_DATE timestamp);
+CREATE TABLE IF NOT EXISTS BANK_DETAIL_R1 (BKR_ID varchar(25), BDR_DESC varchar(100), BDR_SEQ integer, BDR_AMOUNT_LOCAL numeric(18,4),
+  BDR_VAT_TYPE varchar(25), BDR_VAT_RATE numeric(18,4), BDR_REMARK varchar(100), BDR_BASE numeric(18,4), BDR_DISCOUNT numeric(18,4),
+  BDR_NETEXVAT numeric(18,4), BDR_VAT_AMT_BAHT numeric(18,4), BDR_NETINCVAT numeric(18,4), LCB_CODE_CURRENT varchar(10),
+  BKR_PROCTYPE varchar(5), BKR_ACTIVE boolean, BKR_POST boolean, BKR_INAC boolean, DAT_DATE timestamp, DAT_MK_DATE timestamp);

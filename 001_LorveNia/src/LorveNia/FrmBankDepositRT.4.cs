@@ -260,10 +260,10 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Only every second activation is handled: the first one sets the flag and returns, the
+        /// Only every second colour change is handled: the first one sets the flag and returns, the
         /// next clears it and runs the toolbar command.
         /// </summary>
-        private void FrmBankDepositRT_Activated(object sender, EventArgs e)
+        private void FrmBankDepositRT_BackColorChanged(object sender, EventArgs e)
         {
             if (!this.upv)
             {

@@ -1110,7 +1110,7 @@ namespace LorveNia
             this.Closing += new System.ComponentModel.CancelEventHandler(this.Function_Closing);
             this.Load += new System.EventHandler(this.FrmBankDepositRT_Load);
             // (handler in no piece) this.Shown += new System.EventHandler(this.FrmBankDepositRT_Shown);
-            // (handler in no piece) this.BackColorChanged += new System.EventHandler(this.FrmBankDepositRT_BackColorChanged);
+            this.BackColorChanged += new System.EventHandler(this.FrmBankDepositRT_BackColorChanged);
             this.Enter += new System.EventHandler(this.FrmBankDepositRT_Activated);
             ((System.ComponentModel.ISupportInitialize)(this.BankRGV)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.BankGrid)).EndInit();

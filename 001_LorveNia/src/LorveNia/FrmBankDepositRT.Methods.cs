@@ -98,6 +98,15 @@ namespace LorveNia
 			if (!blnFirstFormLoad && urt.Text.Length > 0) FrmBankDepositRT_Click(urt.Text);
 		}
 
+		/// <summary>
+		/// Activation (and Enter) gives the main window this screen's toolbar and record count for the shown tab, as the
+		/// siblings' Activated handlers run their tab step (FrmBankDepositCan, FrmBankPayRecRTCan: TabControl_Click).
+		/// </summary>
+		private void FrmBankDepositRT_Activated(object sender, EventArgs e)
+		{
+			dataGridViewTabIndexChanged(sender, e);
+		}
+
 		/// <summary>Takes the detail rows of the record into the detail grid.</summary>
 		private void UpdateCheckDetailGV()
 		{

@@ -113,8 +113,11 @@ namespace DevExpress.XtraGrid.Views.Base
 	{
 		internal readonly BindingSource Source = new BindingSource();
 		string filter = "";
-		bool building, autoColumns, resyncPosted;
-		/// <summary>Mono's DataGridView can miss a row change of a DataView; rebind when its row count is off.</summary>
+		bool building, autoColumns, resyncPosted, resyncing;
+		/// <summary>
+		/// Mono's DataGridView can miss a row change of a DataView; rebind when its row count is off. The rebind's own
+		/// reset posts no further resync (a list with a row pending from AddNew keeps the count off, and it looped).
+		/// </summary>
 		void Resync()
 		{
 			resyncPosted = false;
@@ -122,7 +125,9 @@ namespace DevExpress.XtraGrid.Views.Base
 			int rows = Grid.Rows.Count - (Grid.AllowUserToAddRows ? 1 : 0);
 			if (rows == Source.Count) return;
 			int pos = Source.Position;
-			Source.ResetBindings(false);
+			resyncing = true;
+			try { Source.ResetBindings(false); }
+			finally { resyncing = false; }
 			if (pos >= 0 && pos < Source.Count) Source.Position = pos;
 		}
 
@@ -137,7 +142,7 @@ namespace DevExpress.XtraGrid.Views.Base
 			Source.ListChanged += (s, e) =>
 			{
 				if (e.ListChangedType == ListChangedType.PropertyDescriptorChanged || e.ListChangedType == ListChangedType.Reset && Columns.Count == 0) BuildColumns();
-				else if (Attached && !resyncPosted && Grid.IsHandleCreated) { resyncPosted = true; Grid.BeginInvoke((MethodInvoker)Resync); }
+				else if (Attached && !resyncPosted && !resyncing && Grid.IsHandleCreated) { resyncPosted = true; Grid.BeginInvoke((MethodInvoker)Resync); }
 			};
 		}
 		internal virtual ColumnViewOptionsView CreateOptionsView() { return new ColumnViewOptionsView(this); }

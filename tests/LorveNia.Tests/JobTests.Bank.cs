@@ -1,0 +1,108 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+
+namespace LorveNia.Tests
+{
+    /// <summary>The bank screens' jobs (deposit return, bank reports), run from the ribbon as JobTests does.</summary>
+    public partial class JobTests
+    {
+        /// <summary>
+        /// Bank deposit return (ivz): the toolbar's Add (ise) starts a new entry (a new header row, the toolbar for
+        /// Save and Restore), and its Restore (isf) drops that row and gives back the toolbar the Load set.
+        /// </summary>
+        [Fact]
+        public void BankDepositReturnAddsAndRestoresThroughTheToolbar()
+        {
+            LorveNiaEnum.RefreshToolbarText loaded = LorveNiaEnum.RefreshToolbarText.DisableAll, adding = loaded, restored = loaded;
+            int before = -1, added = -1, after = -1;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "ivz")).PerformClick();
+                    Application.DoEvents();
+                    Form screen = main.MdiChildren.Single();
+                    DataView headers = (DataView)Field(screen, "uow");
+                    loaded = FrmMain.pTbrRefresh;
+                    before = headers.Count;
+                    ((BarItem)Field(main, "ise")).PerformClick();
+                    Application.DoEvents();
+                    adding = FrmMain.pTbrRefresh;
+                    added = headers.Count;
+                    ((BarItem)Field(main, "isf")).PerformClick();
+                    Application.DoEvents();
+                    restored = FrmMain.pTbrRefresh;
+                    after = headers.Count;
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.Equal(LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveEditRestoreWithPrint, loaded);
+            Assert.Equal(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore, adding);
+            Assert.Equal(before + 1, added);
+            Assert.Equal(loaded, restored);
+            Assert.Equal(before, after);
+        }
+
+        /// <summary>
+        /// Bank reports (iwc): the report by bank process type (cbType 4, process type '0') lists the bank books of BANK_R1
+        /// that are posted, active and of that type, dated from the start date to the whole end date.
+        /// </summary>
+        [Fact]
+        public void BankReportListsThePostedBankBooksOfTheType()
+        {
+            string[] listed = null;
+            RunSta(() =>
+            {
+                Connect();
+                // jbz's false literal for PostgreSQL (piDatabase 4), which the report's SQL puts in its text.
+                FrmMain.pszFalse = "False";
+                ExecuteBank("DELETE FROM BANK_R1 WHERE BKR_ID LIKE 'T-%'");
+                ExecuteBank("INSERT INTO BANK_R1 (BKR_ID, CHR_CODE, BBH_NAME, PLM_COST, BKR_PROCTYPE, BKR_ACTIVE, BKR_POST, BKR_INAC, DAT_DATE) VALUES " +
+                    "('T-B1', 'CH1', 'Main branch', 120.5, '0', false, true, false, '2031-03-31 17:45'), " +
+                    "('T-B2', 'CH1', 'Main branch', 80, '0', false, false, false, '2031-03-10'), " +
+                    "('T-B3', 'CH1', 'Main branch', 70, '1', false, true, false, '2031-03-10'), " +
+                    "('T-B4', 'CH1', 'Main branch', 60, '0', false, true, false, '2031-04-01')");
+                FrmMain main = null;
+                try
+                {
+                    main = ShowMain();
+                    ((BarItem)Field(main, "iwc")).PerformClick();
+                    Application.DoEvents();
+                    Form screen = main.MdiChildren.Single();
+                    ((DateTimePicker)Field(screen, "dpStartDate")).Value = new DateTime(2031, 3, 1);
+                    ((DateTimePicker)Field(screen, "dpEndDate")).Value = new DateTime(2031, 3, 31);
+                    ((ComboBox)Field(screen, "cbType")).SelectedIndex = 4;
+                    Application.DoEvents();
+                    GridView view = (GridView)((DevExpress.XtraGrid.GridControl)Field(screen, "gcMain")).MainView;
+                    listed = Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, "BKR_ID") + " " + view.GetRowCellValue(i, "BBH_NAME") + " " +
+                        Convert.ToDecimal(view.GetRowCellValue(i, "PLM_COST")).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+                }
+                finally
+                {
+                    if (main != null)
+                        CloseAll(main);
+                    ExecuteBank("DELETE FROM BANK_R1 WHERE BKR_ID LIKE 'T-%'");
+                }
+            });
+            Assert.Equal(new[] { "T-B1 Main branch 120.50" }, listed);
+        }
+
+        static void ExecuteBank(string sql)
+        {
+            if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
+                FrmMain.ConnectionStd.Open();
+            using (var cmd = new System.Data.Odbc.OdbcCommand(sql, FrmMain.ConnectionStd))
+                cmd.ExecuteNonQuery();
+        }
+    }
+}
