@@ -138,3 +138,10 @@ CREATE TABLE IF NOT EXISTS BANK_DETAIL_R1 (BKR_ID varchar(25), BDR_DESC varchar(
   BDR_VAT_TYPE varchar(25), BDR_VAT_RATE numeric(18,4), BDR_REMARK varchar(100), BDR_BASE numeric(18,4), BDR_DISCOUNT numeric(18,4),
   BDR_NETEXVAT numeric(18,4), BDR_VAT_AMT_BAHT numeric(18,4), BDR_NETINCVAT numeric(18,4), LCB_CODE_CURRENT varchar(10),
   BKR_PROCTYPE varchar(5), BKR_ACTIVE boolean, BKR_POST boolean, BKR_INAC boolean, DAT_DATE timestamp, DAT_MK_DATE timestamp);
+-- The bank reports by date, customer and area (FrmBankReportsM, pSetChangeDsource 0-3): the debtors' receipts and payments, the
+-- customers' codes and flags, and the codes of MISC_TABLE they name.
+CREATE TABLE IF NOT EXISTS DEBTOR (CST_CODE varchar(25), PLM_CODE varchar(25), DEA_PERIOD varchar(10), PLM_SUEB numeric(18,4),
+  PLM_COST numeric(18,4), DEA_TYPE varchar(5), DEA_ACTIVE boolean, DEA_POST boolean, DAT_DATE timestamp, DAT_MK_DATE timestamp);
+ALTER TABLE Customer ADD COLUMN IF NOT EXISTS CST_CODE varchar(25), ADD COLUMN IF NOT EXISTS CST_NAME varchar(100),
+  ADD COLUMN IF NOT EXISTS CST_INAC boolean, ADD COLUMN IF NOT EXISTS CST_ACTIVE boolean, ADD COLUMN IF NOT EXISTS BCP_CODE varchar(25);
+CREATE TABLE IF NOT EXISTS MISC_TABLE (PLM_CODE varchar(25), PLM_NAME varchar(100), PLM_INAC boolean);

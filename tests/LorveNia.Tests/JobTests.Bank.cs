@@ -97,6 +97,63 @@ namespace LorveNia.Tests
             Assert.Equal(new[] { "T-B1 Main branch 120.50" }, listed);
         }
 
+        /// <summary>
+        /// Bank reports (iwc): the report by entry date (cbType 0) lists the period's posted receipts of active customers
+        /// (DEBTOR type '0') with the name of their code (MISC_TABLE), in the order of their period; the payments (type '1')
+        /// go to the report's other table.
+        /// </summary>
+        [Fact]
+        public void BankReportByDateListsThePeriodsReceipts()
+        {
+            string[] receipts = null, payments = null;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain.pszFalse = "False";
+                CleanDebtors();
+                ExecuteBank("INSERT INTO Customer (CST_CODE, CST_NAME, CST_INAC, CST_ACTIVE) VALUES ('T-C1', 'Test customer', false, true)");
+                ExecuteBank("INSERT INTO MISC_TABLE (PLM_CODE, PLM_NAME, PLM_INAC) VALUES ('T-P1', 'Transfer', false), ('T-P2', 'Cash', false)");
+                ExecuteBank("INSERT INTO DEBTOR (CST_CODE, PLM_CODE, DEA_PERIOD, PLM_SUEB, PLM_COST, DEA_TYPE, DEA_ACTIVE, DEA_POST, DAT_DATE) VALUES " +
+                    "('T-C1', 'T-P1', '2031-03', 300, 0, '0', false, true, '2031-03-20'), " +
+                    "('T-C1', 'T-P2', '2031-02', 200, 0, '0', false, true, '2031-03-02'), " +
+                    "('T-C1', 'T-P1', '2031-03', 100, 0, '0', false, false, '2031-03-21'), " +
+                    "('T-C1', 'T-P1', '2031-04', 400, 0, '0', false, true, '2031-04-02'), " +
+                    "('T-C1', 'T-P2', '2031-03', 0, 50, '1', false, true, '2031-03-22')");
+                FrmMain main = null;
+                try
+                {
+                    main = ShowMain();
+                    ((BarItem)Field(main, "iwc")).PerformClick();
+                    Application.DoEvents();
+                    Form screen = main.MdiChildren.Single();
+                    ((DateTimePicker)Field(screen, "dpStartDate")).Value = new DateTime(2031, 3, 1);
+                    ((DateTimePicker)Field(screen, "dpEndDate")).Value = new DateTime(2031, 3, 31);
+                    ((ComboBox)Field(screen, "cbType")).SelectedIndex = 0;
+                    Application.DoEvents();
+                    GridView view = (GridView)((DevExpress.XtraGrid.GridControl)Field(screen, "gcMain")).MainView;
+                    receipts = Enumerable.Range(0, view.RowCount).Where(i => view.GetRowCellValue(i, "CST_CODE").ToString() == "T-C1")
+                        .Select(i => view.GetRowCellValue(i, "DEA_PERIOD") + " " + view.GetRowCellValue(i, "PLM_NAME") + " " + Convert.ToDecimal(view.GetRowCellValue(i, "PLM_SUEB")).ToString("0", System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+                    DataTable other = ((dsCommon)Field(screen, "commonData")).TaxData;
+                    payments = other.Select("CST_CODE = 'T-C1'").Select(r => r["PLM_NAME"] + " " + Convert.ToDecimal(r["PLM_COST"]).ToString("0", System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+                }
+                finally
+                {
+                    if (main != null)
+                        CloseAll(main);
+                    CleanDebtors();
+                }
+            });
+            Assert.Equal(new[] { "2031-02 Cash 200", "2031-03 Transfer 300" }, receipts);
+            Assert.Equal(new[] { "Cash 50" }, payments);
+        }
+
+        static void CleanDebtors()
+        {
+            ExecuteBank("DELETE FROM DEBTOR WHERE CST_CODE LIKE 'T-%'");
+            ExecuteBank("DELETE FROM MISC_TABLE WHERE PLM_CODE LIKE 'T-%'");
+            ExecuteBank("DELETE FROM Customer WHERE CST_CODE LIKE 'T-%'");
+        }
+
         static void ExecuteBank(string sql)
         {
             if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
