@@ -145,3 +145,5 @@ CREATE TABLE IF NOT EXISTS DEBTOR (CST_CODE varchar(25), PLM_CODE varchar(25), D
 ALTER TABLE Customer ADD COLUMN IF NOT EXISTS CST_CODE varchar(25), ADD COLUMN IF NOT EXISTS CST_NAME varchar(100),
   ADD COLUMN IF NOT EXISTS CST_INAC boolean, ADD COLUMN IF NOT EXISTS CST_ACTIVE boolean, ADD COLUMN IF NOT EXISTS BCP_CODE varchar(25);
 CREATE TABLE IF NOT EXISTS MISC_TABLE (PLM_CODE varchar(25), PLM_NAME varchar(100), PLM_INAC boolean);
+-- The deposit return's entry text (FrmBankDepositRT_Click reads Details from the row its query reads, BankDepositDetail.*).
+ALTER TABLE BankDepositDetail ADD COLUMN IF NOT EXISTS Details varchar(100);

@@ -49,8 +49,14 @@ namespace LorveNia
 				list.DisplayMember = "Description";
 				list.ValueMember = "Code";
 			}
+			// The number combo lists the loaded entries by their number (the Load's query gives BDDT_Number as Ref1, selects
+			// index 0 to show the first entry, and FrmBankDepositRT_Click shows the entry at uow's position).
+			urt.DisplayMember = LorveNiaRes.LorveNiaRes.COL_REF1;
+			urt.DataSource = uow;
 			uuk.Properties.DataSource = uss.Bank;
 			utx.Properties.DataSource = usi;
+			// FrmBankDepositRT_Click finds the customer of the lookup's value (its Code) in this view.
+			usi.Sort = "Code";
 
 			ContextMenuStrip menu = new ContextMenuStrip();
 			menu.Items.AddRange(new ToolStripItem[] { uul, uuj });
