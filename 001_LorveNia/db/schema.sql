@@ -147,3 +147,9 @@ ALTER TABLE Customer ADD COLUMN IF NOT EXISTS CST_CODE varchar(25), ADD COLUMN I
 CREATE TABLE IF NOT EXISTS MISC_TABLE (PLM_CODE varchar(25), PLM_NAME varchar(100), PLM_INAC boolean);
 -- The deposit return's entry text (FrmBankDepositRT_Click reads Details from the row its query reads, BankDepositDetail.*).
 ALTER TABLE BankDepositDetail ADD COLUMN IF NOT EXISTS Details varchar(100);
+-- The bank reports' expense summary (FrmBankReportsM, case 14): the customers' posted invoices (their flags compared with 0 and 1)
+-- and credit notes (compared with FrmMain.pszFalse).
+CREATE TABLE IF NOT EXISTS INVOICE (CST_CODE varchar(25));
+ALTER TABLE INVOICE ADD COLUMN IF NOT EXISTS CST_CODE varchar(25), ADD COLUMN IF NOT EXISTS PLM_COST numeric(18,4),
+  ADD COLUMN IF NOT EXISTS INV_ACTIVE integer, ADD COLUMN IF NOT EXISTS INV_POST integer, ADD COLUMN IF NOT EXISTS DAT_DATE timestamp;
+CREATE TABLE IF NOT EXISTS CREDIT_NOTE (CST_CODE varchar(25), PLM_COST numeric(18,4), CTN_ACTIVE boolean, CTN_POST boolean, DAT_DATE timestamp);

@@ -147,10 +147,55 @@ namespace LorveNia.Tests
             Assert.Equal(new[] { "Cash 50" }, payments);
         }
 
+        /// <summary>
+        /// Bank reports (iwc): the expense summary (cbType 14) lists each customer's posted invoices of the period as one
+        /// total (RefType 1) and each posted credit note as a negative amount (RefType 3).
+        /// </summary>
+        [Fact]
+        public void BankExpenseSummaryTotalsTheInvoicesAndCreditNotes()
+        {
+            string[] listed = null;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain.pszFalse = "False";
+                CleanDebtors();
+                ExecuteBank("INSERT INTO Customer (CST_CODE, CST_NAME, CST_INAC, CST_ACTIVE) VALUES ('T-C1', 'Test customer', false, true)");
+                ExecuteBank("INSERT INTO INVOICE (CST_CODE, PLM_COST, INV_ACTIVE, INV_POST, DAT_DATE) VALUES " +
+                    "('T-C1', 100, 0, 1, '2031-03-05'), ('T-C1', 40, 0, 1, '2031-03-31 09:00'), ('T-C1', 500, 0, 0, '2031-03-06'), ('T-C1', 700, 0, 1, '2031-04-01')");
+                ExecuteBank("INSERT INTO CREDIT_NOTE (CST_CODE, PLM_COST, CTN_ACTIVE, CTN_POST, DAT_DATE) VALUES " +
+                    "('T-C1', 15, false, true, '2031-03-10'), ('T-C1', 90, false, false, '2031-03-11')");
+                FrmMain main = null;
+                try
+                {
+                    main = ShowMain();
+                    ((BarItem)Field(main, "iwc")).PerformClick();
+                    Application.DoEvents();
+                    Form screen = main.MdiChildren.Single();
+                    ((DateTimePicker)Field(screen, "dpStartDate")).Value = new DateTime(2031, 3, 1);
+                    ((DateTimePicker)Field(screen, "dpEndDate")).Value = new DateTime(2031, 3, 31);
+                    ((ComboBox)Field(screen, "cbType")).SelectedIndex = 14;
+                    Application.DoEvents();
+                    GridView view = (GridView)((DevExpress.XtraGrid.GridControl)Field(screen, "gcMain")).MainView;
+                    listed = Enumerable.Range(0, view.RowCount).Where(i => view.GetRowCellValue(i, "CST_CODE").ToString() == "T-C1")
+                        .Select(i => view.GetRowCellValue(i, "RefType") + " " + view.GetRowCellValue(i, "CST_NAME") + " " + Convert.ToDecimal(view.GetRowCellValue(i, "PLM_COST")).ToString("0", System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+                }
+                finally
+                {
+                    if (main != null)
+                        CloseAll(main);
+                    CleanDebtors();
+                }
+            });
+            Assert.Equal(new[] { "1 Test customer 140", "3 Test customer -15" }, listed);
+        }
+
         static void CleanDebtors()
         {
             ExecuteBank("DELETE FROM DEBTOR WHERE CST_CODE LIKE 'T-%'");
             ExecuteBank("DELETE FROM MISC_TABLE WHERE PLM_CODE LIKE 'T-%'");
+            ExecuteBank("DELETE FROM INVOICE WHERE CST_CODE LIKE 'T-%'");
+            ExecuteBank("DELETE FROM CREDIT_NOTE WHERE CST_CODE LIKE 'T-%'");
             ExecuteBank("DELETE FROM Customer WHERE CST_CODE LIKE 'T-%'");
         }
 
