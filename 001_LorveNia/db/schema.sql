@@ -153,3 +153,8 @@ CREATE TABLE IF NOT EXISTS INVOICE (CST_CODE varchar(25));
 ALTER TABLE INVOICE ADD COLUMN IF NOT EXISTS CST_CODE varchar(25), ADD COLUMN IF NOT EXISTS PLM_COST numeric(18,4),
   ADD COLUMN IF NOT EXISTS INV_ACTIVE integer, ADD COLUMN IF NOT EXISTS INV_POST integer, ADD COLUMN IF NOT EXISTS DAT_DATE timestamp;
 CREATE TABLE IF NOT EXISTS CREDIT_NOTE (CST_CODE varchar(25), PLM_COST numeric(18,4), CTN_ACTIVE boolean, CTN_POST boolean, DAT_DATE timestamp);
+-- The deposit return's code lists (FrmBankDepositRT's Load: MiscTable rows of main type CurrencyCode, ReportType, PBSTTax,
+-- ServiceTax) need main types longer than five characters.
+ALTER TABLE MiscTable ALTER COLUMN MainType TYPE varchar(25);
+-- The deposit return's save writes the entry's location (clsDepositTransfer.psLocationCode) into the row its query reads.
+ALTER TABLE BankDepositDetail ADD COLUMN IF NOT EXISTS LocationCode varchar(25);

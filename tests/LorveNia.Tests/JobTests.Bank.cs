@@ -54,6 +54,39 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
+        /// Bank deposit return (ivz): its Load fills the tax and currency lists from MiscTable's rows of their main types
+        /// (PBSTTax, CurrencyCode), so the tax combo offers the tax codes.
+        /// </summary>
+        [Fact]
+        public void BankDepositReturnListsTheTaxCodes()
+        {
+            string[] taxes = null;
+            RunSta(() =>
+            {
+                Connect();
+                ExecuteBank("DELETE FROM MiscTable WHERE Code LIKE 'T-%'");
+                ExecuteBank("INSERT INTO MiscTable (MainType, Code, Description) VALUES ('PBSTTax', 'T-TX', 'Test tax'), ('CurrencyCode', 'T-CU', 'Test currency')");
+                FrmMain main = null;
+                try
+                {
+                    main = ShowMain();
+                    ((BarItem)Field(main, "ivz")).PerformClick();
+                    Application.DoEvents();
+                    ComboBox tax = (ComboBox)Field(main.MdiChildren.Single(), "usr");
+                    taxes = tax.Items.Cast<object>().Select(i => tax.GetItemText(i)).ToArray();
+                }
+                finally
+                {
+                    if (main != null)
+                        CloseAll(main);
+                    ExecuteBank("DELETE FROM MiscTable WHERE Code LIKE 'T-%'");
+                }
+            });
+            Assert.Contains("Test tax", taxes);
+            Assert.DoesNotContain("Test currency", taxes);
+        }
+
+        /// <summary>
         /// Bank reports (iwc): the report by bank process type (cbType 4, process type '0') lists the bank books of BANK_R1
         /// that are posted, active and of that type, dated from the start date to the whole end date.
         /// </summary>
