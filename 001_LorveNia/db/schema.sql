@@ -233,3 +233,31 @@ CREATE TABLE IF NOT EXISTS CommissionScheme (uuid serial, ItemCode varchar(1), C
 CREATE TABLE IF NOT EXISTS InventoryIMView (ITE_CIN integer, POR_Status boolean, POR_Surplus boolean, POR_Shortage boolean, por_CompanyID integer,
   por_Number varchar(25), por_TotalPriceHome double precision, por_InitialDate timestamp);
 CREATE TABLE IF NOT EXISTS requisitiondetail (ren_CIN integer, ren_Date timestamp, ren_Number varchar(25));
+-- Bank screens
+-- The bank reports (FrmBankReportsM, pLoadBank): the bank books' amounts and their lines by process type, posted and dated.
+CREATE TABLE IF NOT EXISTS BANK_R1 (BKR_ID varchar(25), CHR_CODE varchar(25), BBH_NAME varchar(100), PLM_COST numeric(18,4),
+  BKR_PROCTYPE varchar(5), BKR_ACTIVE boolean, BKR_POST boolean, BKR_INAC boolean, DAT_DATE timestamp, DAT_MK_DATE timestamp);
+CREATE TABLE IF NOT EXISTS BANK_DETAIL_R1 (BKR_ID varchar(25), BDR_DESC varchar(100), BDR_SEQ integer, BDR_AMOUNT_LOCAL numeric(18,4),
+  BDR_VAT_TYPE varchar(25), BDR_VAT_RATE numeric(18,4), BDR_REMARK varchar(100), BDR_BASE numeric(18,4), BDR_DISCOUNT numeric(18,4),
+  BDR_NETEXVAT numeric(18,4), BDR_VAT_AMT_BAHT numeric(18,4), BDR_NETINCVAT numeric(18,4), LCB_CODE_CURRENT varchar(10),
+  BKR_PROCTYPE varchar(5), BKR_ACTIVE boolean, BKR_POST boolean, BKR_INAC boolean, DAT_DATE timestamp, DAT_MK_DATE timestamp);
+-- The bank reports by date, customer and area (FrmBankReportsM, pSetChangeDsource 0-3): the debtors' receipts and payments, the
+-- customers' codes and flags, and the codes of MISC_TABLE they name.
+CREATE TABLE IF NOT EXISTS DEBTOR (CST_CODE varchar(25), PLM_CODE varchar(25), DEA_PERIOD varchar(10), PLM_SUEB numeric(18,4),
+  PLM_COST numeric(18,4), DEA_TYPE varchar(5), DEA_ACTIVE boolean, DEA_POST boolean, DAT_DATE timestamp, DAT_MK_DATE timestamp);
+ALTER TABLE Customer ADD COLUMN IF NOT EXISTS CST_CODE varchar(25), ADD COLUMN IF NOT EXISTS CST_NAME varchar(100),
+  ADD COLUMN IF NOT EXISTS CST_INAC boolean, ADD COLUMN IF NOT EXISTS CST_ACTIVE boolean, ADD COLUMN IF NOT EXISTS BCP_CODE varchar(25);
+CREATE TABLE IF NOT EXISTS MISC_TABLE (PLM_CODE varchar(25), PLM_NAME varchar(100), PLM_INAC boolean);
+-- The deposit return's entry text (FrmBankDepositRT_Click reads Details from the row its query reads, BankDepositDetail.*).
+ALTER TABLE BankDepositDetail ADD COLUMN IF NOT EXISTS Details varchar(100);
+-- The bank reports' expense summary (FrmBankReportsM, case 14): the customers' posted invoices (their flags compared with 0 and 1)
+-- and credit notes (compared with FrmMain.pszFalse).
+CREATE TABLE IF NOT EXISTS INVOICE (CST_CODE varchar(25));
+ALTER TABLE INVOICE ADD COLUMN IF NOT EXISTS CST_CODE varchar(25), ADD COLUMN IF NOT EXISTS PLM_COST numeric(18,4),
+  ADD COLUMN IF NOT EXISTS INV_ACTIVE integer, ADD COLUMN IF NOT EXISTS INV_POST integer, ADD COLUMN IF NOT EXISTS DAT_DATE timestamp;
+CREATE TABLE IF NOT EXISTS CREDIT_NOTE (CST_CODE varchar(25), PLM_COST numeric(18,4), CTN_ACTIVE boolean, CTN_POST boolean, DAT_DATE timestamp);
+-- The deposit return's code lists (FrmBankDepositRT's Load: MiscTable rows of main type CurrencyCode, ReportType, PBSTTax,
+-- ServiceTax) need main types longer than five characters.
+ALTER TABLE MiscTable ALTER COLUMN MainType TYPE varchar(25);
+-- The deposit return's save writes the entry's location (clsDepositTransfer.psLocationCode) into the row its query reads.
+ALTER TABLE BankDepositDetail ADD COLUMN IF NOT EXISTS LocationCode varchar(25);

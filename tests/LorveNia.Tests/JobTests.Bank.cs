@@ -1,0 +1,243 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+
+namespace LorveNia.Tests
+{
+    /// <summary>The bank screens' jobs (deposit return, bank reports), run from the ribbon as JobTests does.</summary>
+    public partial class JobTests
+    {
+        /// <summary>
+        /// Bank deposit return (ivz): the toolbar's Add (ise) starts a new entry (a new header row, the toolbar for
+        /// Save and Restore), and its Restore (isf) drops that row and gives back the toolbar the Load set.
+        /// </summary>
+        [Fact]
+        public void BankDepositReturnAddsAndRestoresThroughTheToolbar()
+        {
+            LorveNiaEnum.RefreshToolbarText loaded = LorveNiaEnum.RefreshToolbarText.DisableAll, adding = loaded, restored = loaded;
+            int before = -1, added = -1, after = -1;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "ivz")).PerformClick();
+                    Application.DoEvents();
+                    Form screen = main.MdiChildren.Single();
+                    DataView headers = (DataView)Field(screen, "uow");
+                    loaded = FrmMain.pTbrRefresh;
+                    before = headers.Count;
+                    ((BarItem)Field(main, "ise")).PerformClick();
+                    Application.DoEvents();
+                    adding = FrmMain.pTbrRefresh;
+                    added = headers.Count;
+                    ((BarItem)Field(main, "isf")).PerformClick();
+                    Application.DoEvents();
+                    restored = FrmMain.pTbrRefresh;
+                    after = headers.Count;
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.Equal(LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveEditRestoreWithPrint, loaded);
+            Assert.Equal(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore, adding);
+            Assert.Equal(before + 1, added);
+            Assert.Equal(loaded, restored);
+            Assert.Equal(before, after);
+        }
+
+        /// <summary>
+        /// Bank deposit return (ivz): its Load fills the tax and currency lists from MiscTable's rows of their main types
+        /// (PBSTTax, CurrencyCode), so the tax combo offers the tax codes.
+        /// </summary>
+        [Fact]
+        public void BankDepositReturnListsTheTaxCodes()
+        {
+            string[] taxes = null;
+            RunSta(() =>
+            {
+                Connect();
+                ExecuteBank("DELETE FROM MiscTable WHERE Code LIKE 'T-%'");
+                ExecuteBank("INSERT INTO MiscTable (MainType, Code, Description) VALUES ('PBSTTax', 'T-TX', 'Test tax'), ('CurrencyCode', 'T-CU', 'Test currency')");
+                FrmMain main = null;
+                try
+                {
+                    main = ShowMain();
+                    ((BarItem)Field(main, "ivz")).PerformClick();
+                    Application.DoEvents();
+                    ComboBox tax = (ComboBox)Field(main.MdiChildren.Single(), "usr");
+                    taxes = tax.Items.Cast<object>().Select(i => tax.GetItemText(i)).ToArray();
+                }
+                finally
+                {
+                    if (main != null)
+                        CloseAll(main);
+                    ExecuteBank("DELETE FROM MiscTable WHERE Code LIKE 'T-%'");
+                }
+            });
+            Assert.Contains("Test tax", taxes);
+            Assert.DoesNotContain("Test currency", taxes);
+        }
+
+        /// <summary>
+        /// Bank reports (iwc): the report by bank process type (cbType 4, process type '0') lists the bank books of BANK_R1
+        /// that are posted, active and of that type, dated from the start date to the whole end date.
+        /// </summary>
+        [Fact]
+        public void BankReportListsThePostedBankBooksOfTheType()
+        {
+            string[] listed = null;
+            RunSta(() =>
+            {
+                Connect();
+                // jbz's false literal for PostgreSQL (piDatabase 4), which the report's SQL puts in its text.
+                FrmMain.pszFalse = "False";
+                ExecuteBank("DELETE FROM BANK_R1 WHERE BKR_ID LIKE 'T-%'");
+                ExecuteBank("INSERT INTO BANK_R1 (BKR_ID, CHR_CODE, BBH_NAME, PLM_COST, BKR_PROCTYPE, BKR_ACTIVE, BKR_POST, BKR_INAC, DAT_DATE) VALUES " +
+                    "('T-B1', 'CH1', 'Main branch', 120.5, '0', false, true, false, '2031-03-31 17:45'), " +
+                    "('T-B2', 'CH1', 'Main branch', 80, '0', false, false, false, '2031-03-10'), " +
+                    "('T-B3', 'CH1', 'Main branch', 70, '1', false, true, false, '2031-03-10'), " +
+                    "('T-B4', 'CH1', 'Main branch', 60, '0', false, true, false, '2031-04-01')");
+                FrmMain main = null;
+                try
+                {
+                    main = ShowMain();
+                    ((BarItem)Field(main, "iwc")).PerformClick();
+                    Application.DoEvents();
+                    Form screen = main.MdiChildren.Single();
+                    ((DateTimePicker)Field(screen, "dpStartDate")).Value = new DateTime(2031, 3, 1);
+                    ((DateTimePicker)Field(screen, "dpEndDate")).Value = new DateTime(2031, 3, 31);
+                    ((ComboBox)Field(screen, "cbType")).SelectedIndex = 4;
+                    Application.DoEvents();
+                    GridView view = (GridView)((DevExpress.XtraGrid.GridControl)Field(screen, "gcMain")).MainView;
+                    listed = Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, "BKR_ID") + " " + view.GetRowCellValue(i, "BBH_NAME") + " " +
+                        Convert.ToDecimal(view.GetRowCellValue(i, "PLM_COST")).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+                }
+                finally
+                {
+                    if (main != null)
+                        CloseAll(main);
+                    ExecuteBank("DELETE FROM BANK_R1 WHERE BKR_ID LIKE 'T-%'");
+                }
+            });
+            Assert.Equal(new[] { "T-B1 Main branch 120.50" }, listed);
+        }
+
+        /// <summary>
+        /// Bank reports (iwc): the report by entry date (cbType 0) lists the period's posted receipts of active customers
+        /// (DEBTOR type '0') with the name of their code (MISC_TABLE), in the order of their period; the payments (type '1')
+        /// go to the report's other table.
+        /// </summary>
+        [Fact]
+        public void BankReportByDateListsThePeriodsReceipts()
+        {
+            string[] receipts = null, payments = null;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain.pszFalse = "False";
+                CleanDebtors();
+                ExecuteBank("INSERT INTO Customer (CST_CODE, CST_NAME, CST_INAC, CST_ACTIVE) VALUES ('T-C1', 'Test customer', false, true)");
+                ExecuteBank("INSERT INTO MISC_TABLE (PLM_CODE, PLM_NAME, PLM_INAC) VALUES ('T-P1', 'Transfer', false), ('T-P2', 'Cash', false)");
+                ExecuteBank("INSERT INTO DEBTOR (CST_CODE, PLM_CODE, DEA_PERIOD, PLM_SUEB, PLM_COST, DEA_TYPE, DEA_ACTIVE, DEA_POST, DAT_DATE) VALUES " +
+                    "('T-C1', 'T-P1', '2031-03', 300, 0, '0', false, true, '2031-03-20'), " +
+                    "('T-C1', 'T-P2', '2031-02', 200, 0, '0', false, true, '2031-03-02'), " +
+                    "('T-C1', 'T-P1', '2031-03', 100, 0, '0', false, false, '2031-03-21'), " +
+                    "('T-C1', 'T-P1', '2031-04', 400, 0, '0', false, true, '2031-04-02'), " +
+                    "('T-C1', 'T-P2', '2031-03', 0, 50, '1', false, true, '2031-03-22')");
+                FrmMain main = null;
+                try
+                {
+                    main = ShowMain();
+                    ((BarItem)Field(main, "iwc")).PerformClick();
+                    Application.DoEvents();
+                    Form screen = main.MdiChildren.Single();
+                    ((DateTimePicker)Field(screen, "dpStartDate")).Value = new DateTime(2031, 3, 1);
+                    ((DateTimePicker)Field(screen, "dpEndDate")).Value = new DateTime(2031, 3, 31);
+                    ((ComboBox)Field(screen, "cbType")).SelectedIndex = 0;
+                    Application.DoEvents();
+                    GridView view = (GridView)((DevExpress.XtraGrid.GridControl)Field(screen, "gcMain")).MainView;
+                    receipts = Enumerable.Range(0, view.RowCount).Where(i => view.GetRowCellValue(i, "CST_CODE").ToString() == "T-C1")
+                        .Select(i => view.GetRowCellValue(i, "DEA_PERIOD") + " " + view.GetRowCellValue(i, "PLM_NAME") + " " + Convert.ToDecimal(view.GetRowCellValue(i, "PLM_SUEB")).ToString("0", System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+                    DataTable other = ((dsCommon)Field(screen, "commonData")).TaxData;
+                    payments = other.Select("CST_CODE = 'T-C1'").Select(r => r["PLM_NAME"] + " " + Convert.ToDecimal(r["PLM_COST"]).ToString("0", System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+                }
+                finally
+                {
+                    if (main != null)
+                        CloseAll(main);
+                    CleanDebtors();
+                }
+            });
+            Assert.Equal(new[] { "2031-02 Cash 200", "2031-03 Transfer 300" }, receipts);
+            Assert.Equal(new[] { "Cash 50" }, payments);
+        }
+
+        /// <summary>
+        /// Bank reports (iwc): the expense summary (cbType 14) lists each customer's posted invoices of the period as one
+        /// total (RefType 1) and each posted credit note as a negative amount (RefType 3).
+        /// </summary>
+        [Fact]
+        public void BankExpenseSummaryTotalsTheInvoicesAndCreditNotes()
+        {
+            string[] listed = null;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain.pszFalse = "False";
+                CleanDebtors();
+                ExecuteBank("INSERT INTO Customer (CST_CODE, CST_NAME, CST_INAC, CST_ACTIVE) VALUES ('T-C1', 'Test customer', false, true)");
+                ExecuteBank("INSERT INTO INVOICE (CST_CODE, PLM_COST, INV_ACTIVE, INV_POST, DAT_DATE) VALUES " +
+                    "('T-C1', 100, 0, 1, '2031-03-05'), ('T-C1', 40, 0, 1, '2031-03-31 09:00'), ('T-C1', 500, 0, 0, '2031-03-06'), ('T-C1', 700, 0, 1, '2031-04-01')");
+                ExecuteBank("INSERT INTO CREDIT_NOTE (CST_CODE, PLM_COST, CTN_ACTIVE, CTN_POST, DAT_DATE) VALUES " +
+                    "('T-C1', 15, false, true, '2031-03-10'), ('T-C1', 90, false, false, '2031-03-11')");
+                FrmMain main = null;
+                try
+                {
+                    main = ShowMain();
+                    ((BarItem)Field(main, "iwc")).PerformClick();
+                    Application.DoEvents();
+                    Form screen = main.MdiChildren.Single();
+                    ((DateTimePicker)Field(screen, "dpStartDate")).Value = new DateTime(2031, 3, 1);
+                    ((DateTimePicker)Field(screen, "dpEndDate")).Value = new DateTime(2031, 3, 31);
+                    ((ComboBox)Field(screen, "cbType")).SelectedIndex = 14;
+                    Application.DoEvents();
+                    GridView view = (GridView)((DevExpress.XtraGrid.GridControl)Field(screen, "gcMain")).MainView;
+                    listed = Enumerable.Range(0, view.RowCount).Where(i => view.GetRowCellValue(i, "CST_CODE").ToString() == "T-C1")
+                        .Select(i => view.GetRowCellValue(i, "RefType") + " " + view.GetRowCellValue(i, "CST_NAME") + " " + Convert.ToDecimal(view.GetRowCellValue(i, "PLM_COST")).ToString("0", System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+                }
+                finally
+                {
+                    if (main != null)
+                        CloseAll(main);
+                    CleanDebtors();
+                }
+            });
+            Assert.Equal(new[] { "1 Test customer 140", "3 Test customer -15" }, listed);
+        }
+
+        static void CleanDebtors()
+        {
+            ExecuteBank("DELETE FROM DEBTOR WHERE CST_CODE LIKE 'T-%'");
+            ExecuteBank("DELETE FROM MISC_TABLE WHERE PLM_CODE LIKE 'T-%'");
+            ExecuteBank("DELETE FROM INVOICE WHERE CST_CODE LIKE 'T-%'");
+            ExecuteBank("DELETE FROM CREDIT_NOTE WHERE CST_CODE LIKE 'T-%'");
+            ExecuteBank("DELETE FROM Customer WHERE CST_CODE LIKE 'T-%'");
+        }
+
+        static void ExecuteBank(string sql)
+        {
+            if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
+                FrmMain.ConnectionStd.Open();
+            using (var cmd = new System.Data.Odbc.OdbcCommand(sql, FrmMain.ConnectionStd))
+                cmd.ExecuteNonQuery();
+        }
+    }
+}
