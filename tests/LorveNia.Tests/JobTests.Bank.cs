@@ -64,8 +64,8 @@ namespace LorveNia.Tests
             RunSta(() =>
             {
                 Connect();
-                ExecuteBank("DELETE FROM MiscTable WHERE Code LIKE 'T-%'");
-                ExecuteBank("INSERT INTO MiscTable (MainType, Code, Description) VALUES ('PBSTTax', 'T-TX', 'Test tax'), ('CurrencyCode', 'T-CU', 'Test currency')");
+                Sql("DELETE FROM MiscTable WHERE Code LIKE 'T-%'");
+                Sql("INSERT INTO MiscTable (MainType, Code, Description) VALUES ('PBSTTax', 'T-TX', 'Test tax'), ('CurrencyCode', 'T-CU', 'Test currency')");
                 FrmMain main = null;
                 try
                 {
@@ -79,7 +79,7 @@ namespace LorveNia.Tests
                 {
                     if (main != null)
                         CloseAll(main);
-                    ExecuteBank("DELETE FROM MiscTable WHERE Code LIKE 'T-%'");
+                    Sql("DELETE FROM MiscTable WHERE Code LIKE 'T-%'");
                 }
             });
             Assert.Contains("Test tax", taxes);
@@ -99,8 +99,8 @@ namespace LorveNia.Tests
                 Connect();
                 // jbz's false literal for PostgreSQL (piDatabase 4), which the report's SQL puts in its text.
                 FrmMain.pszFalse = "False";
-                ExecuteBank("DELETE FROM BANK_R1 WHERE BKR_ID LIKE 'T-%'");
-                ExecuteBank("INSERT INTO BANK_R1 (BKR_ID, CHR_CODE, BBH_NAME, PLM_COST, BKR_PROCTYPE, BKR_ACTIVE, BKR_POST, BKR_INAC, DAT_DATE) VALUES " +
+                Sql("DELETE FROM BANK_R1 WHERE BKR_ID LIKE 'T-%'");
+                Sql("INSERT INTO BANK_R1 (BKR_ID, CHR_CODE, BBH_NAME, PLM_COST, BKR_PROCTYPE, BKR_ACTIVE, BKR_POST, BKR_INAC, DAT_DATE) VALUES " +
                     "('T-B1', 'CH1', 'Main branch', 120.5, '0', false, true, false, '2031-03-31 17:45'), " +
                     "('T-B2', 'CH1', 'Main branch', 80, '0', false, false, false, '2031-03-10'), " +
                     "('T-B3', 'CH1', 'Main branch', 70, '1', false, true, false, '2031-03-10'), " +
@@ -124,7 +124,7 @@ namespace LorveNia.Tests
                 {
                     if (main != null)
                         CloseAll(main);
-                    ExecuteBank("DELETE FROM BANK_R1 WHERE BKR_ID LIKE 'T-%'");
+                    Sql("DELETE FROM BANK_R1 WHERE BKR_ID LIKE 'T-%'");
                 }
             });
             Assert.Equal(new[] { "T-B1 Main branch 120.50" }, listed);
@@ -144,9 +144,9 @@ namespace LorveNia.Tests
                 Connect();
                 FrmMain.pszFalse = "False";
                 CleanDebtors();
-                ExecuteBank("INSERT INTO Customer (CST_CODE, CST_NAME, CST_INAC, CST_ACTIVE) VALUES ('T-C1', 'Test customer', false, true)");
-                ExecuteBank("INSERT INTO MISC_TABLE (PLM_CODE, PLM_NAME, PLM_INAC) VALUES ('T-P1', 'Transfer', false), ('T-P2', 'Cash', false)");
-                ExecuteBank("INSERT INTO DEBTOR (CST_CODE, PLM_CODE, DEA_PERIOD, PLM_SUEB, PLM_COST, DEA_TYPE, DEA_ACTIVE, DEA_POST, DAT_DATE) VALUES " +
+                Sql("INSERT INTO Customer (CST_CODE, CST_NAME, CST_INAC, CST_ACTIVE) VALUES ('T-C1', 'Test customer', false, true)");
+                Sql("INSERT INTO MISC_TABLE (PLM_CODE, PLM_NAME, PLM_INAC) VALUES ('T-P1', 'Transfer', false), ('T-P2', 'Cash', false)");
+                Sql("INSERT INTO DEBTOR (CST_CODE, PLM_CODE, DEA_PERIOD, PLM_SUEB, PLM_COST, DEA_TYPE, DEA_ACTIVE, DEA_POST, DAT_DATE) VALUES " +
                     "('T-C1', 'T-P1', '2031-03', 300, 0, '0', false, true, '2031-03-20'), " +
                     "('T-C1', 'T-P2', '2031-02', 200, 0, '0', false, true, '2031-03-02'), " +
                     "('T-C1', 'T-P1', '2031-03', 100, 0, '0', false, false, '2031-03-21'), " +
@@ -193,10 +193,10 @@ namespace LorveNia.Tests
                 Connect();
                 FrmMain.pszFalse = "False";
                 CleanDebtors();
-                ExecuteBank("INSERT INTO Customer (CST_CODE, CST_NAME, CST_INAC, CST_ACTIVE) VALUES ('T-C1', 'Test customer', false, true)");
-                ExecuteBank("INSERT INTO INVOICE (CST_CODE, PLM_COST, INV_ACTIVE, INV_POST, DAT_DATE) VALUES " +
+                Sql("INSERT INTO Customer (CST_CODE, CST_NAME, CST_INAC, CST_ACTIVE) VALUES ('T-C1', 'Test customer', false, true)");
+                Sql("INSERT INTO INVOICE (CST_CODE, PLM_COST, INV_ACTIVE, INV_POST, DAT_DATE) VALUES " +
                     "('T-C1', 100, 0, 1, '2031-03-05'), ('T-C1', 40, 0, 1, '2031-03-31 09:00'), ('T-C1', 500, 0, 0, '2031-03-06'), ('T-C1', 700, 0, 1, '2031-04-01')");
-                ExecuteBank("INSERT INTO CREDIT_NOTE (CST_CODE, PLM_COST, CTN_ACTIVE, CTN_POST, DAT_DATE) VALUES " +
+                Sql("INSERT INTO CREDIT_NOTE (CST_CODE, PLM_COST, CTN_ACTIVE, CTN_POST, DAT_DATE) VALUES " +
                     "('T-C1', 15, false, true, '2031-03-10'), ('T-C1', 90, false, false, '2031-03-11')");
                 FrmMain main = null;
                 try
@@ -225,19 +225,11 @@ namespace LorveNia.Tests
 
         static void CleanDebtors()
         {
-            ExecuteBank("DELETE FROM DEBTOR WHERE CST_CODE LIKE 'T-%'");
-            ExecuteBank("DELETE FROM MISC_TABLE WHERE PLM_CODE LIKE 'T-%'");
-            ExecuteBank("DELETE FROM INVOICE WHERE CST_CODE LIKE 'T-%'");
-            ExecuteBank("DELETE FROM CREDIT_NOTE WHERE CST_CODE LIKE 'T-%'");
-            ExecuteBank("DELETE FROM Customer WHERE CST_CODE LIKE 'T-%'");
-        }
-
-        static void ExecuteBank(string sql)
-        {
-            if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
-                FrmMain.ConnectionStd.Open();
-            using (var cmd = new System.Data.Odbc.OdbcCommand(sql, FrmMain.ConnectionStd))
-                cmd.ExecuteNonQuery();
+            Sql("DELETE FROM DEBTOR WHERE CST_CODE LIKE 'T-%'");
+            Sql("DELETE FROM MISC_TABLE WHERE PLM_CODE LIKE 'T-%'");
+            Sql("DELETE FROM INVOICE WHERE CST_CODE LIKE 'T-%'");
+            Sql("DELETE FROM CREDIT_NOTE WHERE CST_CODE LIKE 'T-%'");
+            Sql("DELETE FROM Customer WHERE CST_CODE LIKE 'T-%'");
         }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.Odbc;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
@@ -12,32 +11,10 @@ namespace LorveNia.Tests
     // [Collection("WinForms")] is on the class in JobTests.cs (a partial class takes the attribute once).
     public partial class JobTests
     {
-        /// <summary>Runs each statement on the shared connection, the values taken as its parameters in order.</summary>
-        static void Sql(string text, params object[] values)
-        {
-            if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
-                FrmMain.ConnectionStd.Open();
-            using (OdbcCommand cmd = new OdbcCommand(text, FrmMain.ConnectionStd))
-            {
-                foreach (object v in values)
-                    cmd.Parameters.AddWithValue("p" + cmd.Parameters.Count, v);
-                cmd.ExecuteNonQuery();
-            }
-        }
-
         /// <summary>The first column of each row the query gives.</summary>
         static string[] Rows(string text, params object[] values)
         {
-            if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
-                FrmMain.ConnectionStd.Open();
-            DataTable table = new DataTable();
-            using (OdbcCommand cmd = new OdbcCommand(text, FrmMain.ConnectionStd))
-            {
-                foreach (object v in values)
-                    cmd.Parameters.AddWithValue("p" + cmd.Parameters.Count, v);
-                table.Load(cmd.ExecuteReader());
-            }
-            return table.Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
+            return Query(text, values).Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
         }
 
         /// <summary>The text of a message box (Mono's MessageBoxForm paints it from its field msgbox_text).</summary>

@@ -10,15 +10,6 @@ namespace LorveNia.Tests
     /// <summary>The inventory screens' jobs, run through FrmMain's ribbon and the screens' own controls.</summary>
     public partial class JobTests
     {
-        /// <summary>Runs SQL on the shared ODBC connection (test rows with T keys).</summary>
-        static void InventorySql(string sql)
-        {
-            if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
-                FrmMain.ConnectionStd.Open();
-            using (var cmd = new System.Data.Odbc.OdbcCommand(sql, FrmMain.ConnectionStd))
-                cmd.ExecuteNonQuery();
-        }
-
         /// <summary>
         /// Commission (ixk): on the default commission page, Try works out the commission of a sample amount from the scheme's
         /// bands (FirstMoney, FirstMoney1, ...) and their rates; with a fixed rate the first band that reaches the amount
@@ -31,8 +22,8 @@ namespace LorveNia.Tests
             RunSta(() =>
             {
                 Connect();
-                InventorySql("DELETE FROM CommissionScheme WHERE ItemCode = 'T'");
-                InventorySql("INSERT INTO CommissionScheme (ItemCode, Checked, Fixed, UseLimit, FirstMoney, FirstRate, FirstMoney1, FirstRate1, SalesUnitCom, PurchaseUnitCom) VALUES ('T', 1, 1, 0, 1000, 2, 5000, 3, 0, 0)");
+                Sql("DELETE FROM CommissionScheme WHERE ItemCode = 'T'");
+                Sql("INSERT INTO CommissionScheme (ItemCode, Checked, Fixed, UseLimit, FirstMoney, FirstRate, FirstMoney1, FirstRate1, SalesUnitCom, PurchaseUnitCom) VALUES ('T', 1, 1, 0, 1000, 2, 5000, 3, 0, 0)");
                 FrmMain main = ShowMain();
                 try
                 {
@@ -51,7 +42,7 @@ namespace LorveNia.Tests
                 finally
                 {
                     CloseAll(main);
-                    InventorySql("DELETE FROM CommissionScheme WHERE ItemCode = 'T'");
+                    Sql("DELETE FROM CommissionScheme WHERE ItemCode = 'T'");
                 }
             });
             Assert.Equal("10.00", commissions["500"]);
@@ -73,10 +64,10 @@ namespace LorveNia.Tests
             RunSta(() =>
             {
                 Connect();
-                InventorySql("DELETE FROM InventoryIMView WHERE por_Number LIKE 'T-A%'");
-                InventorySql("INSERT INTO Company (ia1, ia2, ia3, ia4) SELECT 30, 60, 90, -1 WHERE NOT EXISTS (SELECT 1 FROM Company WHERE ia4 = -1)");
+                Sql("DELETE FROM InventoryIMView WHERE por_Number LIKE 'T-A%'");
+                Sql("INSERT INTO Company (ia1, ia2, ia3, ia4) SELECT 30, 60, 90, -1 WHERE NOT EXISTS (SELECT 1 FROM Company WHERE ia4 = -1)");
                 foreach (int days in new[] { 10, 10, 45, 75, 200 })
-                    InventorySql("INSERT INTO InventoryIMView (ITE_CIN, POR_Status, POR_Surplus, POR_Shortage, por_Number, por_TotalPriceHome, por_InitialDate) VALUES (1, false, false, false, 'T-A" + days + "', 100, CURRENT_DATE - " + days + ")");
+                    Sql("INSERT INTO InventoryIMView (ITE_CIN, POR_Status, POR_Surplus, POR_Shortage, por_Number, por_TotalPriceHome, por_InitialDate) VALUES (1, false, false, false, 'T-A" + days + "', 100, CURRENT_DATE - " + days + ")");
                 FrmMain main = ShowMain();
                 try
                 {
@@ -95,8 +86,8 @@ namespace LorveNia.Tests
                 finally
                 {
                     CloseAll(main);
-                    InventorySql("DELETE FROM InventoryIMView WHERE por_Number LIKE 'T-A%'");
-                    InventorySql("DELETE FROM Company WHERE ia4 = -1");
+                    Sql("DELETE FROM InventoryIMView WHERE por_Number LIKE 'T-A%'");
+                    Sql("DELETE FROM Company WHERE ia4 = -1");
                 }
             });
             Assert.Equal(new[] { "T-A10", "T-A10", "T-A200", "T-A45", "T-A75" }, rows.Select(r => r["por_Number"].ToString()).ToArray());
@@ -122,8 +113,8 @@ namespace LorveNia.Tests
             RunSta(() =>
             {
                 Connect();
-                InventorySql("DELETE FROM requisitiondetail WHERE ren_Number LIKE 'T-Q%'");
-                InventorySql("INSERT INTO requisitiondetail (ren_CIN, ren_Date, ren_Number) VALUES (1, '2031-03-01 00:00', 'T-Q1'), (1, '2031-03-31 18:00', 'T-Q2'), (1, '2031-02-28 23:00', 'T-Q3'), (1, '2031-04-01 00:30', 'T-Q4')");
+                Sql("DELETE FROM requisitiondetail WHERE ren_Number LIKE 'T-Q%'");
+                Sql("INSERT INTO requisitiondetail (ren_CIN, ren_Date, ren_Number) VALUES (1, '2031-03-01 00:00', 'T-Q1'), (1, '2031-03-31 18:00', 'T-Q2'), (1, '2031-02-28 23:00', 'T-Q3'), (1, '2031-04-01 00:30', 'T-Q4')");
                 FrmMain main = ShowMain();
                 try
                 {
@@ -140,7 +131,7 @@ namespace LorveNia.Tests
                 finally
                 {
                     CloseAll(main);
-                    InventorySql("DELETE FROM requisitiondetail WHERE ren_Number LIKE 'T-Q%'");
+                    Sql("DELETE FROM requisitiondetail WHERE ren_Number LIKE 'T-Q%'");
                 }
             });
             Assert.Equal(new[] { "T-Q1", "T-Q2" }, numbers);
@@ -157,12 +148,12 @@ namespace LorveNia.Tests
             RunSta(() =>
             {
                 Connect();
-                InventorySql("DELETE FROM RepairDetail WHERE RepairNo LIKE 'T-RM%'");
-                InventorySql("DELETE FROM RepairInformation WHERE RepairNo LIKE 'T-RM%'");
-                InventorySql("INSERT INTO RepairInformation (RepairNo, Date, DueDate, CustomerCode, FinishDate) VALUES " +
+                Sql("DELETE FROM RepairDetail WHERE RepairNo LIKE 'T-RM%'");
+                Sql("DELETE FROM RepairInformation WHERE RepairNo LIKE 'T-RM%'");
+                Sql("INSERT INTO RepairInformation (RepairNo, Date, DueDate, CustomerCode, FinishDate) VALUES " +
                     "('T-RM1', '2031-05-01', '2031-05-10 16:00', 'C01', NULL), ('T-RM2', '2031-05-01', '2031-05-20', 'C01', '2031-05-18'), " +
                     "('T-RM3', '2031-05-01', '2031-05-21 09:00', 'C01', NULL)");
-                InventorySql("INSERT INTO RepairDetail (RepairNo, Name, Qty, Price, Amount) VALUES ('T-RM1', 'Pump', 1, 50, 50), ('T-RM2', 'Fan', 2, 10, 20), ('T-RM3', 'Valve', 1, 5, 5)");
+                Sql("INSERT INTO RepairDetail (RepairNo, Name, Qty, Price, Amount) VALUES ('T-RM1', 'Pump', 1, 50, 50), ('T-RM2', 'Fan', 2, 10, 20), ('T-RM3', 'Valve', 1, 5, 5)");
                 FrmMain main = ShowMain();
                 try
                 {
@@ -179,8 +170,8 @@ namespace LorveNia.Tests
                 finally
                 {
                     CloseAll(main);
-                    InventorySql("DELETE FROM RepairDetail WHERE RepairNo LIKE 'T-RM%'");
-                    InventorySql("DELETE FROM RepairInformation WHERE RepairNo LIKE 'T-RM%'");
+                    Sql("DELETE FROM RepairDetail WHERE RepairNo LIKE 'T-RM%'");
+                    Sql("DELETE FROM RepairInformation WHERE RepairNo LIKE 'T-RM%'");
                 }
             });
             Assert.Equal(new[] { "T-RM1", "T-RM2" }, listed.Select(r => r["SOrderNoField"].ToString()).ToArray());
@@ -199,8 +190,8 @@ namespace LorveNia.Tests
             RunSta(() =>
             {
                 Connect();
-                InventorySql("DELETE FROM tblInventoryAdj WHERE InventoryItemID LIKE 'T-PA%'");
-                InventorySql("INSERT INTO tblInventoryAdj (CompanyID, InventoryLocationID, InventoryItemID, AdjustedUnitCost, EffectivePeriodFrom) VALUES " +
+                Sql("DELETE FROM tblInventoryAdj WHERE InventoryItemID LIKE 'T-PA%'");
+                Sql("INSERT INTO tblInventoryAdj (CompanyID, InventoryLocationID, InventoryItemID, AdjustedUnitCost, EffectivePeriodFrom) VALUES " +
                     "('ALL', 'ALL', 'T-PA1', 6.5, '2031-06-01'), ('ALL', 'ALL', 'T-PA2', 7, '2031-06-30 15:00'), ('ALL', 'ALL', 'T-PA3', 8, '2031-05-31'), ('ALL', 'ALL', 'T-PA4', 9, '2031-07-01')");
                 FrmMain main = ShowMain();
                 try
@@ -218,7 +209,7 @@ namespace LorveNia.Tests
                 finally
                 {
                     CloseAll(main);
-                    InventorySql("DELETE FROM tblInventoryAdj WHERE InventoryItemID LIKE 'T-PA%'");
+                    Sql("DELETE FROM tblInventoryAdj WHERE InventoryItemID LIKE 'T-PA%'");
                 }
             });
             Assert.Equal(new[] { "T-PA1", "T-PA2" }, items);
@@ -236,10 +227,10 @@ namespace LorveNia.Tests
             RunSta(() =>
             {
                 Connect();
-                InventorySql("DELETE FROM tblStockAtLocation WHERE InventoryItemID = 'T-PG1'");
-                InventorySql("DELETE FROM tblInventoryAdj WHERE InventoryItemID = 'T-PG1'");
-                InventorySql("INSERT INTO tblStockAtLocation (CompanyID, InventoryLocationID, InventoryItemID, Description, Description2, QuantityOnHand, AverageUnitCost) VALUES ('ALL', 'ALL', 'T-PG1', 'Test item', 'Test item', 10, 5)");
-                InventorySql("INSERT INTO tblInventoryAdj (CompanyID, InventoryLocationID, InventoryItemID, InventoryControl, SalesTypeID, EffectivePeriodFrom, EffectivePeriodTo, Date) VALUES ('ALL', 'ALL', 'T-PG1', 0, '', CURRENT_DATE, CURRENT_DATE + 3650, CURRENT_DATE + 7300)");
+                Sql("DELETE FROM tblStockAtLocation WHERE InventoryItemID = 'T-PG1'");
+                Sql("DELETE FROM tblInventoryAdj WHERE InventoryItemID = 'T-PG1'");
+                Sql("INSERT INTO tblStockAtLocation (CompanyID, InventoryLocationID, InventoryItemID, Description, Description2, QuantityOnHand, AverageUnitCost) VALUES ('ALL', 'ALL', 'T-PG1', 'Test item', 'Test item', 10, 5)");
+                Sql("INSERT INTO tblInventoryAdj (CompanyID, InventoryLocationID, InventoryItemID, InventoryControl, SalesTypeID, EffectivePeriodFrom, EffectivePeriodTo, Date) VALUES ('ALL', 'ALL', 'T-PG1', 0, '', CURRENT_DATE, CURRENT_DATE + 3650, CURRENT_DATE + 7300)");
                 FrmMain main = ShowMain();
                 try
                 {
@@ -259,8 +250,8 @@ namespace LorveNia.Tests
                 finally
                 {
                     CloseAll(main);
-                    InventorySql("DELETE FROM tblStockAtLocation WHERE InventoryItemID = 'T-PG1'");
-                    InventorySql("DELETE FROM tblInventoryAdj WHERE InventoryItemID = 'T-PG1'");
+                    Sql("DELETE FROM tblStockAtLocation WHERE InventoryItemID = 'T-PG1'");
+                    Sql("DELETE FROM tblInventoryAdj WHERE InventoryItemID = 'T-PG1'");
                 }
             });
             Assert.Equal(new[] { 10.0, 5.0, 6.0, 0.5 }, values);
@@ -282,9 +273,9 @@ namespace LorveNia.Tests
                 {
                     foreach (string limits in new[] { "UseLimit = 1, SalesUnitCom = 1000, PurchaseUnitCom = 5000", "UseLimit = 0, SalesUnitCom = 20, PurchaseUnitCom = 100" })
                     {
-                        InventorySql("DELETE FROM CommissionScheme WHERE ItemCode = 'T'");
-                        InventorySql("INSERT INTO CommissionScheme (ItemCode, Checked, Fixed, FirstMoney, FirstRate, FirstMoney1, FirstRate1) VALUES ('T', 1, 1, 1000, 2, 5000, 3)");
-                        InventorySql("UPDATE CommissionScheme SET " + limits + " WHERE ItemCode = 'T'");
+                        Sql("DELETE FROM CommissionScheme WHERE ItemCode = 'T'");
+                        Sql("INSERT INTO CommissionScheme (ItemCode, Checked, Fixed, FirstMoney, FirstRate, FirstMoney1, FirstRate1) VALUES ('T', 1, 1, 1000, 2, 5000, 3)");
+                        Sql("UPDATE CommissionScheme SET " + limits + " WHERE ItemCode = 'T'");
                         FrmMain main = ShowMain();
                         try
                         {
@@ -308,7 +299,7 @@ namespace LorveNia.Tests
                 }
                 finally
                 {
-                    InventorySql("DELETE FROM CommissionScheme WHERE ItemCode = 'T'");
+                    Sql("DELETE FROM CommissionScheme WHERE ItemCode = 'T'");
                 }
             });
             Assert.Equal(new[] { "0.00", "150.00", "0.00", "100.00" }, commissions);
@@ -326,8 +317,8 @@ namespace LorveNia.Tests
             RunSta(() =>
             {
                 Connect();
-                InventorySql("DELETE FROM CommissionScheme WHERE ItemCode = 'T'");
-                InventorySql("INSERT INTO CommissionScheme (ItemCode, Checked, Fixed, UseLimit, FirstMoney, FirstRate, FirstMoney1, FirstRate1) VALUES ('T', 1, 1, 0, 1000, 2, 5000, 3)");
+                Sql("DELETE FROM CommissionScheme WHERE ItemCode = 'T'");
+                Sql("INSERT INTO CommissionScheme (ItemCode, Checked, Fixed, UseLimit, FirstMoney, FirstRate, FirstMoney1, FirstRate1) VALUES ('T', 1, 1, 0, 1000, 2, 5000, 3)");
                 FrmMain main = ShowMain();
                 try
                 {
@@ -349,7 +340,7 @@ namespace LorveNia.Tests
                 finally
                 {
                     CloseAll(main);
-                    InventorySql("DELETE FROM CommissionScheme WHERE ItemCode = 'T'");
+                    Sql("DELETE FROM CommissionScheme WHERE ItemCode = 'T'");
                 }
             });
             Assert.Equal(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveEditRestore, editing);

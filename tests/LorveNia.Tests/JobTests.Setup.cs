@@ -26,7 +26,7 @@ namespace LorveNia.Tests
             RunSta(() =>
             {
                 Connect();
-                SetupSql("INSERT INTO currency (curr_code, curr_symbol, curr_name) SELECT 'T-C1', 'T', 'Test coin' WHERE NOT EXISTS (SELECT 1 FROM currency WHERE curr_code = 'T-C1')");
+                Sql("INSERT INTO currency (curr_code, curr_symbol, curr_name) SELECT 'T-C1', 'T', 'Test coin' WHERE NOT EXISTS (SELECT 1 FROM currency WHERE curr_code = 'T-C1')");
                 FrmMain main = null;
                 try
                 {
@@ -44,7 +44,7 @@ namespace LorveNia.Tests
                     grid.SetRowCellValue(row, "curr_rate", 2.5m);
                     grid.SetRowCellValue(row, "inv_curr_rate", 0.4m);
                     ((BarItem)Field(main, "isg")).PerformClick();
-                    saved.Load(SetupReader("SELECT curr_rate, inv_curr_rate FROM currency_rate WHERE code = 'T-C1' AND effec_date = '2031-06-01'"));
+                    saved.Merge(Query("SELECT curr_rate, inv_curr_rate FROM currency_rate WHERE code = 'T-C1' AND effec_date = '2031-06-01'"));
 
                     ((BarItem)Field(main, "ise")).PerformClick();
                     row = rates.Cast<DataRowView>().ToList().FindIndex(r => r["Code"].ToString() == "T-C1");
@@ -52,7 +52,7 @@ namespace LorveNia.Tests
                     grid.SetRowCellValue(row, "curr_rate", 3m);
                     grid.SetRowCellValue(row, "inv_curr_rate", 0.3333m);
                     ((BarItem)Field(main, "isg")).PerformClick();
-                    edited.Load(SetupReader("SELECT curr_rate, inv_curr_rate FROM currency_rate WHERE code = 'T-C1' AND effec_date = '2031-06-01'"));
+                    edited.Merge(Query("SELECT curr_rate, inv_curr_rate FROM currency_rate WHERE code = 'T-C1' AND effec_date = '2031-06-01'"));
 
                     ((TabControl)Field(screen, "tbcMaintenance")).SelectedIndex = 1;
                     ComboBox currency = (ComboBox)Field(screen, "cboCurrency");
@@ -67,8 +67,8 @@ namespace LorveNia.Tests
                 {
                     if (main != null)
                         CloseAll(main);
-                    SetupSql("DELETE FROM currency_rate WHERE effec_date = '2031-06-01'");
-                    SetupSql("DELETE FROM currency WHERE curr_code = 'T-C1'");
+                    Sql("DELETE FROM currency_rate WHERE effec_date = '2031-06-01'");
+                    Sql("DELETE FROM currency WHERE curr_code = 'T-C1'");
                 }
             });
             Assert.Contains("T-C1 Test coin", newRows);
@@ -93,7 +93,7 @@ namespace LorveNia.Tests
             RunSta(() =>
             {
                 Connect();
-                SetupSql("INSERT INTO currency (curr_code, curr_symbol, curr_name) SELECT 'T-C2', 'T', 'Test coin 2' WHERE NOT EXISTS (SELECT 1 FROM currency WHERE curr_code = 'T-C2')");
+                Sql("INSERT INTO currency (curr_code, curr_symbol, curr_name) SELECT 'T-C2', 'T', 'Test coin 2' WHERE NOT EXISTS (SELECT 1 FROM currency WHERE curr_code = 'T-C2')");
                 FrmMain main = null;
                 try
                 {
@@ -114,15 +114,15 @@ namespace LorveNia.Tests
                     shownRows = rates.Count;
                     dateEnabled = date.Enabled;
                     DataTable count = new DataTable();
-                    count.Load(SetupReader("SELECT COUNT(*) FROM currency_rate WHERE effec_date = '2031-07-01'"));
+                    count.Merge(Query("SELECT COUNT(*) FROM currency_rate WHERE effec_date = '2031-07-01'"));
                     stored = Convert.ToInt64(count.Rows[0][0]);
                 }
                 finally
                 {
                     if (main != null)
                         CloseAll(main);
-                    SetupSql("DELETE FROM currency_rate WHERE effec_date = '2031-07-01'");
-                    SetupSql("DELETE FROM currency WHERE curr_code = 'T-C2'");
+                    Sql("DELETE FROM currency_rate WHERE effec_date = '2031-07-01'");
+                    Sql("DELETE FROM currency WHERE curr_code = 'T-C2'");
                 }
             });
             Assert.True(typedRows > 0);
@@ -144,8 +144,8 @@ namespace LorveNia.Tests
             RunSta(() =>
             {
                 Connect();
-                SetupSql("DELETE FROM Misc_data_tb_acc WHERE Misc_no LIKE 'T-%'");
-                SetupSql("INSERT INTO Misc_data_tb_acc (Misc_no, Misc_name, Misc_type) VALUES ('T-M1', 'Tools', 'Category'), ('T-M2', 'Toys', 'Category'), ('T-M3', 'Red', 'Color')");
+                Sql("DELETE FROM Misc_data_tb_acc WHERE Misc_no LIKE 'T-%'");
+                Sql("INSERT INTO Misc_data_tb_acc (Misc_no, Misc_name, Misc_type) VALUES ('T-M1', 'Tools', 'Category'), ('T-M2', 'Toys', 'Category'), ('T-M3', 'Red', 'Color')");
                 FrmMain main = null;
                 Application.Idle += AnswerYes;
                 try
@@ -164,7 +164,7 @@ namespace LorveNia.Tests
                     Application.DoEvents();
                     left = codes.Cast<DataRowView>().Select(r => r["Misc_no"].ToString()).Where(c => c.StartsWith("T-")).ToArray();
                     DataTable rows = new DataTable();
-                    rows.Load(SetupReader("SELECT Misc_no FROM Misc_data_tb_acc WHERE Misc_no LIKE 'T-%' ORDER BY Misc_no"));
+                    rows.Merge(Query("SELECT Misc_no FROM Misc_data_tb_acc WHERE Misc_no LIKE 'T-%' ORDER BY Misc_no"));
                     stored = rows.Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
                 }
                 finally
@@ -172,7 +172,7 @@ namespace LorveNia.Tests
                     Application.Idle -= AnswerYes;
                     if (main != null)
                         CloseAll(main);
-                    SetupSql("DELETE FROM Misc_data_tb_acc WHERE Misc_no LIKE 'T-%'");
+                    Sql("DELETE FROM Misc_data_tb_acc WHERE Misc_no LIKE 'T-%'");
                 }
             });
             Assert.Equal(new[] { "T-M1 Tools", "T-M2 Toys" }, listed);
@@ -194,8 +194,8 @@ namespace LorveNia.Tests
             RunSta(() =>
             {
                 Connect();
-                SetupSql("DELETE FROM Misc_data_tb_acc WHERE Misc_no LIKE 'T-%'");
-                SetupSql("INSERT INTO Misc_data_tb_acc (Misc_no, Misc_name, Misc_type) VALUES ('T-U1', 'Piece', 'Unit')");
+                Sql("DELETE FROM Misc_data_tb_acc WHERE Misc_no LIKE 'T-%'");
+                Sql("INSERT INTO Misc_data_tb_acc (Misc_no, Misc_name, Misc_type) VALUES ('T-U1', 'Piece', 'Unit')");
                 FrmMain main = null;
                 Application.Idle += AnswerYes;
                 try
@@ -219,7 +219,7 @@ namespace LorveNia.Tests
                     Application.DoEvents();
                     refusedDelete = dialogs.Count == 1 && !answered;
                     DataTable rows = new DataTable();
-                    rows.Load(SetupReader("SELECT Misc_no FROM Misc_data_tb_acc WHERE Misc_no = 'T-U1'"));
+                    rows.Merge(Query("SELECT Misc_no FROM Misc_data_tb_acc WHERE Misc_no = 'T-U1'"));
                     units = rows.Rows.Count;
                 }
                 finally
@@ -227,7 +227,7 @@ namespace LorveNia.Tests
                     Application.Idle -= AnswerYes;
                     if (main != null)
                         CloseAll(main);
-                    SetupSql("DELETE FROM Misc_data_tb_acc WHERE Misc_no LIKE 'T-%'");
+                    Sql("DELETE FROM Misc_data_tb_acc WHERE Misc_no LIKE 'T-%'");
                 }
             });
             Assert.Equal("", entry);
@@ -247,8 +247,8 @@ namespace LorveNia.Tests
             RunSta(() =>
             {
                 Connect();
-                SetupSql("DELETE FROM CustomerDef WHERE cust_no LIKE 'T-%'");
-                SetupSql("INSERT INTO CustomerDef (cust_no, customer_id, ac1name1, ac1address2) VALUES ('T-D1', '1234.5', '0 T-Definition', 'Street 1')");
+                Sql("DELETE FROM CustomerDef WHERE cust_no LIKE 'T-%'");
+                Sql("INSERT INTO CustomerDef (cust_no, customer_id, ac1name1, ac1address2) VALUES ('T-D1', '1234.5', '0 T-Definition', 'Street 1')");
                 FrmMain main = null;
                 try
                 {
@@ -271,7 +271,7 @@ namespace LorveNia.Tests
                 {
                     if (main != null)
                         CloseAll(main);
-                    SetupSql("DELETE FROM CustomerDef WHERE cust_no LIKE 'T-%'");
+                    Sql("DELETE FROM CustomerDef WHERE cust_no LIKE 'T-%'");
                 }
             });
             Assert.Equal("0 T-Definition", shown);
@@ -291,21 +291,6 @@ namespace LorveNia.Tests
                 answered = true;
                 f.DialogResult = DialogResult.Yes;
             }
-        }
-
-        static int SetupSql(string sql)
-        {
-            if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
-                FrmMain.ConnectionStd.Open();
-            using (var cmd = new System.Data.Odbc.OdbcCommand(sql, FrmMain.ConnectionStd))
-                return cmd.ExecuteNonQuery();
-        }
-
-        static IDataReader SetupReader(string sql)
-        {
-            if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
-                FrmMain.ConnectionStd.Open();
-            return new System.Data.Odbc.OdbcCommand(sql, FrmMain.ConnectionStd).ExecuteReader();
         }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.Odbc;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
@@ -11,29 +10,6 @@ namespace LorveNia.Tests
     /// <summary>The sales and purchase screens that open cleanly, used through their own controls.</summary>
     public partial class JobTests
     {
-        /// <summary>Runs statements on the shared ODBC connection, each with its parameters in order.</summary>
-        static void TradeSql(string text, params object[] values)
-        {
-            if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
-                FrmMain.ConnectionStd.Open();
-            using (var cmd = new OdbcCommand(text, FrmMain.ConnectionStd))
-            {
-                foreach (object v in values)
-                    cmd.Parameters.AddWithValue("p" + cmd.Parameters.Count, v);
-                cmd.ExecuteNonQuery();
-            }
-        }
-
-        static DataTable TradeQuery(string text)
-        {
-            if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
-                FrmMain.ConnectionStd.Open();
-            DataTable table = new DataTable();
-            using (var cmd = new OdbcCommand(text, FrmMain.ConnectionStd))
-                table.Load(cmd.ExecuteReader());
-            return table;
-        }
-
         /// <summary>
         /// Customer history (ixz) and vendor history (iyc): the search lists the invoices of the picked period in the pivot's
         /// view, and their lines that are not voided in the detail grid; a voided sales invoice and one outside the period
@@ -50,13 +26,13 @@ namespace LorveNia.Tests
                 Connect();
                 try
                 {
-                    TradeSql("INSERT INTO Sales (InvoiceNo, InvoiceDate, Void, CustomerCode, ShortName, Total) VALUES ('T-S1', ?, false, 'T-C1', 'T Customer', 100)", day.AddHours(15));
-                    TradeSql("INSERT INTO Sales (InvoiceNo, InvoiceDate, Void, CustomerCode, ShortName, Total) VALUES ('T-S2', ?, true, 'T-C1', 'T Customer', 50)", day);
-                    TradeSql("INSERT INTO Sales (InvoiceNo, InvoiceDate, Void, CustomerCode, ShortName, Total) VALUES ('T-S3', ?, false, 'T-C1', 'T Customer', 70)", day.AddDays(1));
-                    TradeSql("INSERT INTO SalesDetail (InvoiceNo, Void, ItemCode, Qty) VALUES ('T-S1', false, 'T-I1', 2)");
-                    TradeSql("INSERT INTO SalesDetail (InvoiceNo, Void, ItemCode, Qty) VALUES ('T-S1', true, 'T-I2', 3)");
-                    TradeSql("INSERT INTO Purchase (InvoiceNo, InvoiceDate, Void, VendorCode, ShortName, Total) VALUES ('T-P1', ?, false, 'T-V1', 'T Vendor', 80)", day);
-                    TradeSql("INSERT INTO PurchaseDetail (InvoiceNo, Void, ItemCode, Qty) VALUES ('T-P1', false, 'T-I1', 4)");
+                    Sql("INSERT INTO Sales (InvoiceNo, InvoiceDate, Void, CustomerCode, ShortName, Total) VALUES ('T-S1', ?, false, 'T-C1', 'T Customer', 100)", day.AddHours(15));
+                    Sql("INSERT INTO Sales (InvoiceNo, InvoiceDate, Void, CustomerCode, ShortName, Total) VALUES ('T-S2', ?, true, 'T-C1', 'T Customer', 50)", day);
+                    Sql("INSERT INTO Sales (InvoiceNo, InvoiceDate, Void, CustomerCode, ShortName, Total) VALUES ('T-S3', ?, false, 'T-C1', 'T Customer', 70)", day.AddDays(1));
+                    Sql("INSERT INTO SalesDetail (InvoiceNo, Void, ItemCode, Qty) VALUES ('T-S1', false, 'T-I1', 2)");
+                    Sql("INSERT INTO SalesDetail (InvoiceNo, Void, ItemCode, Qty) VALUES ('T-S1', true, 'T-I2', 3)");
+                    Sql("INSERT INTO Purchase (InvoiceNo, InvoiceDate, Void, VendorCode, ShortName, Total) VALUES ('T-P1', ?, false, 'T-V1', 'T Vendor', 80)", day);
+                    Sql("INSERT INTO PurchaseDetail (InvoiceNo, Void, ItemCode, Qty) VALUES ('T-P1', false, 'T-I1', 4)");
                     foreach (string item in new[] { "ixz", "iyc" })
                     {
                         FrmMain main = ShowMain();
@@ -107,10 +83,10 @@ namespace LorveNia.Tests
                 }
                 finally
                 {
-                    TradeSql("DELETE FROM SalesDetail WHERE InvoiceNo LIKE 'T-%'");
-                    TradeSql("DELETE FROM Sales WHERE InvoiceNo LIKE 'T-%'");
-                    TradeSql("DELETE FROM PurchaseDetail WHERE InvoiceNo LIKE 'T-%'");
-                    TradeSql("DELETE FROM Purchase WHERE InvoiceNo LIKE 'T-%'");
+                    Sql("DELETE FROM SalesDetail WHERE InvoiceNo LIKE 'T-%'");
+                    Sql("DELETE FROM Sales WHERE InvoiceNo LIKE 'T-%'");
+                    Sql("DELETE FROM PurchaseDetail WHERE InvoiceNo LIKE 'T-%'");
+                    Sql("DELETE FROM Purchase WHERE InvoiceNo LIKE 'T-%'");
                 }
             });
             Assert.Equal(new[] { "T-S1" }, sales);
@@ -139,12 +115,12 @@ namespace LorveNia.Tests
                 try
                 {
                     string insert = "INSERT INTO PurchaseRetCS (InventoryId, UserIdentity, TaxDate, TaxTypeId, VoidAc, SalesID, PurchaseAmount, TaxAmount) VALUES (?, ?, ?, ?, ?, ?, 10, 1)";
-                    TradeSql(insert, "T-N1", "T-U1", day.AddHours(9), "TC", false, "T-A");
-                    TradeSql(insert, "T-N1", "T-U2", day, "TC", false, "T-B");
-                    TradeSql(insert, "T-N2", "T-U1", day, "TC", true, "T-C");
-                    TradeSql(insert, "T-N2", "T-U1", day, "XX", false, "T-D");
-                    TradeSql(insert, "T-N2", "T-U1", day.AddDays(1).AddHours(10), "TC", false, "T-E");
-                    TradeSql("INSERT INTO PurchaseRetCSCDetail (InventoryIdR, UserIdentity) VALUES ('T-N1', 'T-U1'), ('T-N1', 'T-U2')");
+                    Sql(insert, "T-N1", "T-U1", day.AddHours(9), "TC", false, "T-A");
+                    Sql(insert, "T-N1", "T-U2", day, "TC", false, "T-B");
+                    Sql(insert, "T-N2", "T-U1", day, "TC", true, "T-C");
+                    Sql(insert, "T-N2", "T-U1", day, "XX", false, "T-D");
+                    Sql(insert, "T-N2", "T-U1", day.AddDays(1).AddHours(10), "TC", false, "T-E");
+                    Sql("INSERT INTO PurchaseRetCSCDetail (InventoryIdR, UserIdentity) VALUES ('T-N1', 'T-U1'), ('T-N1', 'T-U2')");
                     FrmMain main = ShowMain();
                     EventHandler yes = (s, e) =>
                     {
@@ -167,7 +143,7 @@ namespace LorveNia.Tests
                         // Declined (the dialog closed without Yes): nothing is removed.
                         ((Button)Field(screen, "btnDeleteCS")).PerformClick();
                         Application.DoEvents();
-                        keptOnNo = TradeQuery("SELECT count(*) FROM PurchaseRetCS WHERE InventoryId = 'T-N1'").Rows[0][0].ToString();
+                        keptOnNo = Query("SELECT count(*) FROM PurchaseRetCS WHERE InventoryId = 'T-N1'").Rows[0][0].ToString();
                         Application.Idle -= CloseDialogs;
                         Application.Idle += yes;
                         ((Button)Field(screen, "btnDeleteCS")).PerformClick();
@@ -178,12 +154,12 @@ namespace LorveNia.Tests
                         Application.Idle -= yes;
                         CloseAll(main);
                     }
-                    left = TradeQuery("SELECT InventoryId || '/' || UserIdentity FROM PurchaseRetCS WHERE InventoryId = 'T-N1' UNION ALL SELECT 'D ' || InventoryIdR || '/' || UserIdentity FROM PurchaseRetCSCDetail WHERE InventoryIdR = 'T-N1' ORDER BY 1");
+                    left = Query("SELECT InventoryId || '/' || UserIdentity FROM PurchaseRetCS WHERE InventoryId = 'T-N1' UNION ALL SELECT 'D ' || InventoryIdR || '/' || UserIdentity FROM PurchaseRetCSCDetail WHERE InventoryIdR = 'T-N1' ORDER BY 1");
                 }
                 finally
                 {
-                    TradeSql("DELETE FROM PurchaseRetCS WHERE InventoryId LIKE 'T-%'");
-                    TradeSql("DELETE FROM PurchaseRetCSCDetail WHERE InventoryIdR LIKE 'T-%'");
+                    Sql("DELETE FROM PurchaseRetCS WHERE InventoryId LIKE 'T-%'");
+                    Sql("DELETE FROM PurchaseRetCSCDetail WHERE InventoryIdR LIKE 'T-%'");
                 }
             });
             Assert.Equal(new[] { "T-A", "T-B" }, listed);

@@ -431,6 +431,34 @@ namespace LorveNia.Tests
             FrmMain.coConfig.cfgFile = @"Config\State.xml";
         }
 
+        /// <summary>Runs a statement on the shared connection, the values taken as its parameters in order.</summary>
+        static void Sql(string text, params object[] values)
+        {
+            if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
+                FrmMain.ConnectionStd.Open();
+            using (var cmd = new System.Data.Odbc.OdbcCommand(text, FrmMain.ConnectionStd))
+            {
+                foreach (object v in values)
+                    cmd.Parameters.AddWithValue("p" + cmd.Parameters.Count, v);
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>The rows a query gives on the shared connection, the values taken as its parameters in order.</summary>
+        static DataTable Query(string text, params object[] values)
+        {
+            if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
+                FrmMain.ConnectionStd.Open();
+            DataTable table = new DataTable();
+            using (var cmd = new System.Data.Odbc.OdbcCommand(text, FrmMain.ConnectionStd))
+            {
+                foreach (object v in values)
+                    cmd.Parameters.AddWithValue("p" + cmd.Parameters.Count, v);
+                table.Load(cmd.ExecuteReader());
+            }
+            return table;
+        }
+
         /// <summary>
         /// The main window shown as it is once jbz has connected and the licence check has passed: jbz itself
         /// (its Load) does not run, so that the screens' own Load runs as MDI children of a visible window.
