@@ -103,11 +103,12 @@ namespace LorveNia
 		// gvDetail) are on no grid of this screen. The popups' columns (asrm: ee, ef, eh; asrk: es, et,
 		// eu, ev) are set up in _INITIAL on hidden field names. No piece holds an uncalled column step:
 		// .2's HideControl hides and moves controls (among them atgu, atgx and their labels, which the
-		// load sets up for payments), so it is no step that runs at every load's end; it is the twin
-		// of FrmBankPayRecRT's ArrangeBankControls, run from that load's receipt branch. No sibling's
-		// load (FrmBankPayRecRT*, FrmBankDeposit*, FrmBankDepositRT, FrmBankBilling) ends with a column
-		// step, and none of their pieces sets a grid column's visibility by a FrmMain setting or by the
-		// mode (the mode picks a grid's view).
+		// load sets up for payments), so it is no step that runs at every load's end (the other
+		// version's copy of this class, AccountReportForm, holds its twin, ArrangeDetailLayout, apart
+		// from the same last step, which it calls RefreshTotals and no first-commit file holds). No
+		// sibling's load (FrmBankPayRecRT*, FrmBankDeposit*, FrmBankDepositRT, FrmBankBilling) ends with
+		// a column step, and none of their pieces sets a grid column's visibility by a FrmMain setting or
+		// by the mode (the mode picks a grid's view).
 		private void GridColumnVisibility() { }
 		#endregion
 

@@ -92,13 +92,10 @@ namespace LorveNia
         // Turns the designer-wired editor handlers on or off while records load.
         private void AssignAllActionAndEventHandler(bool assign) { this.IsFormReady = assign; }
 
-        // Left without work: no grid of this screen has a vehicle or site column (the colDetail* and
-        // colJournal* columns are the line and serial grids' columns, bound to item, quantity, cost, tax,
-        // description, order and reference fields), no table its views take has such a field (SiteId
-        // and VehicleNo are only in dsInventory's Sales, SalesDetail and SalesR and dsCommon's Buyer),
-        // FrmMain keeps no setting for them, and no sibling (FrmSalesDCNote, FrmPurchaseRT*, FrmPurchaseOrder*)
-        // has such a step (FrmSalesDCNote's designer always shows its SiteId columns).
-        private void SetColumnVechicleSite() { }
+        // .3's name, in the New step, for .4's TextBoxClear: FrmSalesDCNote's add step, the same step
+        // line for line, clears its totals (zxf, ClearTotals) right after enabling its lines (zzu), as
+        // .4's ResetForm runs TextBoxClear after EnableControls.
+        private void SetColumnVechicleSite() { this.TextBoxClear(); }
 
         // .3's name for .5's SaveLog: the save flag cleared, the transaction rolled back, the error shown.
         private void ErrorRollBack(string message) { this.SaveLog(message); }
