@@ -167,5 +167,45 @@ namespace LorveNia.Tests
             Assert.Equal("2", keptOnNo);
             Assert.Equal(new[] { "D T-N1/T-U2", "T-N1/T-U2" }, left.Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
         }
+
+        /// <summary>
+        /// Purchase debit/credit note (itk): the toolbar's Restore takes the lines grid out of use and clears the note's remark
+        /// (ResetForm), and New puts the lines grid back in use (Record_Add), as FrmSalesDCNote's cancel and add switch its
+        /// lines grid. (The Load first stops at a hidden string; the window stays and its toolbar still acts on it.)
+        /// </summary>
+        [Fact]
+        public void PurchaseNoteRestoreLocksTheLinesAndNewOpensThem()
+        {
+            bool afterRestore = true, afterNew = false;
+            string remark = null;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "itk")).PerformClick();
+                    Application.DoEvents();
+                    errors.Clear();
+                    Form screen = main.MdiChildren.Single();
+                    Control lines = (Control)Field(screen, "grdInvoiceDetail");
+                    ((TextBox)Field(screen, "tbxRemark")).Text = "T-remark";
+                    ((BarItem)Field(main, "isf")).PerformClick();
+                    Application.DoEvents();
+                    afterRestore = lines.Enabled;
+                    remark = ((TextBox)Field(screen, "tbxRemark")).Text;
+                    ((BarItem)Field(main, "ise")).PerformClick();
+                    Application.DoEvents();
+                    afterNew = lines.Enabled;
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.False(afterRestore);
+            Assert.Equal("", remark);
+            Assert.True(afterNew);
+        }
     }
 }

@@ -281,7 +281,9 @@ namespace LorveNia
         // The note's ledger lines that .5's CreateJournal adds and SaveJournal writes: the designer's
         // view of dsAccount1.GLTran, which nothing else uses.
         private System.Data.DataView cvt { get => dvGLTran; set => dvGLTran = value; }
-        private System.Windows.Forms.TextBox cwz = new System.Windows.Forms.TextBox();
+        // The grid .6's SetGridEnabled turns on and off: the designer's lines grid, as FrmSalesDCNote's zzu
+        // turns its lines grid (ztv, DetailGridControl) on and off.
+        private DevExpress.XtraGrid.GridControl cwz => this.grdInvoiceDetail;
         private DevExpress.XtraGrid.Views.Grid.GridView cxa = new DevExpress.XtraGrid.Views.Grid.GridView();
         private System.Windows.Forms.TextBox cxf = new System.Windows.Forms.TextBox();
         private DevExpress.XtraGrid.Columns.GridColumn cxl = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -518,7 +520,8 @@ namespace LorveNia
         // The splash whose progress the Load carries on (30 to 100) and then disposes: the one the constructor
         // shows and takes to 10 before the Load runs, as FrmSalesDCNote's Load ends with its constructor's (zlt).
         private FrmSplash pnlSplash => this.splash;
-        private System.Windows.Forms.Panel pnlTransaction = new System.Windows.Forms.Panel();
+        // The panel the Load brings to the front: the designer's header panel, FrmSalesDCNote's zpk.
+        private System.Windows.Forms.Panel pnlTransaction => this.panelHeader;
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit projectRepositoryItemLookUpEdit = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
         private string pszAccount76;
         private string pszAccount76Desc;

@@ -79,15 +79,13 @@ namespace LorveNia
         private void CheckThenSaveChange() { this.QuerySaveData(); }
         private void StartEditing() { if (!this.IsAddNew && !this.IsEdit) this.Record_Edit(); }
         private bool Validate_NewNumber() { return this.SearchValidateDocNoRe(); }
-        private void PrepareForm() { this.TextBoxClear(); this.EnableControls(false); }
-        private void SetEditMode(bool editing) { this.EnableControls(editing); this.Enable_Panal_Memo(editing); }
-        private void Enable_Panal_Memo(bool enabled) { this.pnlTransaction.Enabled = enabled; }
-
-        // Enables or disables the editors of the header and detail areas.
-        private void EnableControls(bool enabled)
-        {
-            foreach (Control c in this.pnlTransaction.Controls) if (!(c is Label)) c.Enabled = enabled;
-        }
+        // The pieces' names for .4's TextBoxClear and .6's SetGridEnabled, as FrmSalesDCNote runs its ClearTotals
+        // (zxf) and its lines grid's switch (zzu) in the same places: the Load (zxf, zzu(false)), edit and
+        // add (zzu(true)) and the cancel (zzu(false), zxf).
+        private void PrepareForm() { this.TextBoxClear(); }
+        private void SetEditMode(bool editing) { this.SetGridEnabled(editing); }
+        private void Enable_Panal_Memo(bool enabled) { this.SetGridEnabled(enabled); }
+        private void EnableControls(bool enabled) { this.SetGridEnabled(enabled); }
 
         // Turns the designer-wired editor handlers on or off while records load.
         private void AssignAllActionAndEventHandler(bool assign) { this.IsFormReady = assign; }
