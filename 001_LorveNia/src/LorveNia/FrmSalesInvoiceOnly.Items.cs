@@ -660,7 +660,14 @@ namespace LorveNia
 		private void TxCrTerm_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.asSIV_KeyDown(sender, e); }
 		private void ETWarCode_SelectedIndexChanged(object sender, System.EventArgs e) { this.comboBoxPaymentCode_SelectedIndexChanged(sender, e); }
 		private void ControlCon_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.Field_KeyDown(sender, e); }
-		private void CbBuyer_SelectedIndexChanged(object sender, System.EventArgs e) { }
+		// The customer combo (CbBuyer, on dvBuyer) changed: a change the user started (aqmc) starts
+		// the edit and marks the record changed (.6's TextEntry, which nothing else calls). TextEntry
+		// is the first half of InvoiceDate_ValueChanged, the change step of ETDtDoc, which shares
+		// CbBuyer's key and mouse handlers (ControlCon_*); and .6's members TextEntry, ComboEntry,
+		// ComboEntryA, SelectCredit, FormatAmounts stand in the order of FrmSalesInvoiceOnlyC .5's
+		// OnAccountChanged, OnCurrencyChanged, ApplyCurrency, OnAccountEnter, FormatAmounts, where
+		// TextEntry's place holds the step on the customer list's current row (aulj, its Buyer view).
+		private void CbBuyer_SelectedIndexChanged(object sender, System.EventArgs e) { this.TextEntry(sender, e); }
 		// The button beside the code box: a new number for the record (.6's AddButtonClick, which nothing
 		// else calls), as FrmSalesInvoiceC's button at the same place beside its box (cmdSelectSO, atb)
 		// runs AddButton_Click, the same steps.
