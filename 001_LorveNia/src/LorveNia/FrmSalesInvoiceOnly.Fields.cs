@@ -117,7 +117,6 @@ namespace LorveNia
 		private ArrayList aqod = new ArrayList();
 		private ArrayList aqoh = new ArrayList();
 		private OdbcCommand aqlh = new OdbcCommand();
-		private TextBox aqpj = new TextBox();
 		private TextBox aqsv = new TextBox();
 		private ArrayList aqns = new ArrayList();
 		private bool aqlw;
@@ -125,7 +124,6 @@ namespace LorveNia
 		private ArrayList aqoj = new ArrayList();
 		private bool aqmc;
 		private bool aqmb;
-		private ComboBox aqwn = new ComboBox();
 		private bool aqmd;
 		private TextBox aqpu = new TextBox();
 		private TextBox aqpx = new TextBox();
@@ -213,7 +211,6 @@ namespace LorveNia
 		private string aqnb;
 		private string aqnd;
 		private RefreshToolbarText aqlk;
-		private TextBox aqpc = new TextBox();
 		private System.Drawing.Color aqll = new System.Drawing.Color();
 		private Label aqry = new Label();
 		private TextBox aqtb = new TextBox();

@@ -84,6 +84,11 @@ namespace LorveNia
 		// steps). aqtn is the detail tab control (XtraTabControl, FrmSalesInvoiceOnlyC's
 		// xtraTabControl1); aquq is its second page, whose caption LoadLabel sets after xtraTabPage1's.
 		private TabControl aqoz => this.TabCtrlWindow;
+		// The panel that the Load brings to the front after the record is shown (FrmSalesInvoiceOnly
+		// .Designer.cs:253): PnlTop, the AccPanel docked Fill on the list page over PnlBottom, as
+		// FrmSalesInvoiceC's Load brings its topPanel adx (.3.cs:433) and FrmSalesInvoiceOnlyC's its
+		// pnlCover (.2.cs:236) to the front at the same place.
+		private AccPanel aqpc => this.PnlTop;
 		private TabControl tabMain => this.TabCtrlWindow;
 		private TabControl tabControl1 => this.TabCtrlWindow;
 		private XtraTabControl aqtn => this.TabCtrlDetail;
@@ -165,6 +170,13 @@ namespace LorveNia
 		// missing numbers' item pasteSpecialDesc (the short names come just before aqwh, TxtBranch).
 		private ToolStripMenuItem aqwf => this.pasteSpecialCode;
 		private ToolStripMenuItem aqwg => this.pasteSpecialDesc;
+		// The number box: the number button's step (.6's AddButtonClickA) and the number menu's (.8's
+		// ShowLastNumbers, ShowMissingTaxNumbers) write the new number into aqpj and focus it, and the
+		// layout gives the record box aqpj's height, as FrmSalesInvoiceC writes and focuses aed
+		// (FrmSalesInvoiceC.13.cs:150, .16.cs:796, 849) and gives aoj aed's height (.16.cs:878): aed is the
+		// box at (130, 69) beside the number button agl (232, 69), sharing the record box's menu; here
+		// ETCode at (129, 67), beside Bt_code (231, 67), with contextMenuStrip as TxtBranch.
+		private TextBox aqpj => this.ETCode;
 		// The last numbers that .8's ShowLastNumbers lists (aqle, no parameter filled): .2's SQLSelect,
 		// which the load's set-up (InitialOdbcCommand) gives the text and the one date parameter (a
 		// year before the working date) of FrmSalesInvoiceOnlyC's last-number command (odbcCommand12)
@@ -185,6 +197,11 @@ namespace LorveNia
 		// The exchange rate: made editable with currencies and given the rate (aqms) by FormatAmounts,
 		// FrmSalesInvoiceOnlyC's txtExchangeRate; the designer's ETExcRate (bound to ExcRate).
 		private TextBox aqri => this.ETExcRate;
+		// The currency combo: the Load gives aqwn the list 29784 (FrmSalesInvoiceC's currency list adk,
+		// .11.cs:136), and .6's ComboEntry, the change step of the designer's CbCurrency, takes the
+		// selling rate of aqwn's value when aqwn has the focus, as FrmSalesInvoice's same step
+		// (biq_SelectedIndexChanged, .15.cs:29) reads the combo whose change it handles: CbCurrency.
+		private ComboBox aqwn => this.CbCurrency;
 		// The report chooser: .4/.8 list the report layouts in aqrf and print the chosen one; .2's
 		// report edit and delete act on comboBox17. The designer's CbPrintForm (Description/No).
 		private ComboBox aqrf => this.CbPrintForm;
