@@ -122,7 +122,14 @@ namespace LorveNia
 		private bool aqlw;
 		private ArrayList aqoa = new ArrayList();
 		private ArrayList aqoj = new ArrayList();
-		private bool aqmc;
+		// The user's touch of the header, set by a date's list (.6's SelectCredit) and read by the date's
+		// and the customer combo's change steps (.8's InvoiceDate_ValueChanged, .6's TextEntry): .3's
+		// pbKeyTouched, which the header's keys and mouse set and the tab change and cancel clear.
+		// FrmSalesInvoiceOnlyC keeps the one flag auig for all of these: its cmbBranch_KeyDown/MouseDown
+		// (.4.cs:324, 333) are .3's Field_KeyDown/MouseDown, its OnAccountEnter (.5.cs:587) .6's
+		// SelectCredit, its Date_ValueChanged (.6.cs:468) .8's InvoiceDate_ValueChanged, its
+		// tabControl1_SelectionChanged (.3.cs:799) .3's tabMain_SelectedIndexChanged.
+		private bool aqmc { get => this.pbKeyTouched; set => this.pbKeyTouched = value; }
 		private bool aqmb;
 		private bool aqmd;
 		private TextBox aqpu = new TextBox();
