@@ -589,6 +589,11 @@ namespace LorveNia
 		// TextSelect), as FrmSalesDCNote (CheckBox_Leave) and FrmPurchaseOrderRG2C (chkField_Leave) do.
 		private void ControlChk_Leave(object sender, System.EventArgs e) { this.TextSelect(sender, e); }
 		private void ControlChk_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e) { this.Option_MouseMove(sender, e); }
+		// The split payment panel's button (PnlBottom, under PnlTop). FrmSalesInvoice's panel of the same
+		// five amounts has its show and done steps (.19.cs:957 caq, 891 cap: the amounts against the
+		// amount received, then back to the main panel); no piece of this class holds either, nothing
+		// here brings PnlBottom up, and its own check CheckCustomerReceipt is FrmSalesInvoice's save
+		// check validatePaymentTypeTotal (.15.cs:302), whose save this class lacks.
 		private void BtPayDone_Click(object sender, System.EventArgs e) { }
 		private void TextCon_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.Field_KeyDown(sender, e); }
 		private void TextCon_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.Field_KeyPress(sender, e); }
@@ -677,6 +682,10 @@ namespace LorveNia
 		// The document date: editing starts and the due date follows the terms (.8's InvoiceDate_ValueChanged),
 		// as FrmPurchaseOrderRG2C's dtpDocDate_ValueChanged (OnValueChanged_Date).
 		private void ETDtDoc_ValueChanged(object sender, System.EventArgs e) { this.InvoiceDate_ValueChanged(sender, e); }
+		// The button beside the customer combo: no piece of this class has a click step for it.
+		// FrmSalesInvoiceC's button beside its name list (cmdEditBuyer, .15.cs:825 ShowDocTypeList)
+		// swaps the list and the hidden text box over it, a pair this designer also has (LstAddress,
+		// TxDocNoLink), but its button stands at the list, not at the combo.
 		private void BtCancelM_Click(object sender, System.EventArgs e) { }
 		private void ETDebtor_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.txtCode_KeyDown(sender, e); }
 		private void ETDebtor_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.Field_KeyPress(sender, e); }
