@@ -175,7 +175,9 @@ namespace LorveNia
         private System.Data.DataView aheh = new System.Data.DataView();
         /// <summary>The vendors the print steps take the address from (the designer's dvVendor2, as FrmPurchaseRT's aatm).</summary>
         private System.Data.DataView ahej => dvVendor2;
-        private System.Data.DataView ahem = new System.Data.DataView();
+        /// <summary>The lines GetData_Processing loads (PurchaseDetailR) that tbRefresh_Click and AddSelect copy and show in
+        /// ahgw: the designer's dvPurchaseDetailR, as FrmSalesRTCS's twin step copies akdb (SalesDetail1) shown in akfm.</summary>
+        private System.Data.DataView ahem => dvPurchaseDetailR;
         /// <summary>The print's data set: .8 loads its PurchaseDetailR and walks the rows as aheo (dsInventoryRData's
         /// PurchaseDetailR), beside the header rows it adds to ahep, and .7 gives it to the report, as FrmPurchaseRT's
         /// print gives its designer's dsInventoryR (aatv): the designer's dsInventoryRData.</summary>
@@ -184,7 +186,9 @@ namespace LorveNia
         /// dsInventoryRData, as FrmPurchaseRT's aatw and aatx in its twin step).</summary>
         private System.Data.DataView aheo => dvReportPurchaseDetailR;
         private System.Data.DataView ahep => dvReportPurchaseR;
-        private System.Windows.Forms.CheckBox aher = new System.Windows.Forms.CheckBox();
+        /// <summary>The check box tbRefresh_Click reads (checked, the lines go under the current number): the designer's
+        /// chkOption1, checked by design and read nowhere else, in the place of FrmSalesRTCS's akdh in its twin step.</summary>
+        private System.Windows.Forms.CheckBox aher => chkOption1;
         /// <summary>The header box whose caption joins the document description and which, checked, skips the account
         /// lines: FrmSalesRTCS's akdg (same statements), at the place of the designer's chkOption2.</summary>
         private System.Windows.Forms.CheckBox ahes => chkOption2;
@@ -193,13 +197,15 @@ namespace LorveNia
         // the History tab's from (left) and to pickers.
         private System.Windows.Forms.DateTimePicker ahgq => dtpHistoryTo;
         private System.Windows.Forms.DateTimePicker ahgu => dtpHistoryFrom;
-        private DevExpress.XtraGrid.GridControl ahgw = new DevExpress.XtraGrid.GridControl();
+        private DevExpress.XtraGrid.GridControl ahgw => gridHistory;
         private System.Windows.Forms.TextBox ahhi = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox ahhj = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox ahhk = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox ahhl = new System.Windows.Forms.TextBox();
         private DevExpress.XtraTab.XtraTabControl ahhq = new DevExpress.XtraTab.XtraTabControl();
-        private DevExpress.XtraGrid.GridControl ahhr = new DevExpress.XtraGrid.GridControl();
+        /// <summary>The lines grid the save and tbRefresh_Click detach and rebind (the designer's gridDetail, the first grid
+        /// over dvPurchaseDetail, as FrmSalesRTCS's twin steps do with akgh).</summary>
+        private DevExpress.XtraGrid.GridControl ahhr => gridDetail;
         /// <summary>The line grid's view (the designer's gvDetail).</summary>
         private DevExpress.XtraGrid.Views.Grid.GridView ahhs => gvDetail;
         /// <summary>The vendor (creditor) list (the designer's lookUpVendor).</summary>
@@ -789,7 +795,9 @@ namespace LorveNia
         private System.Windows.Forms.TextBox txtAddress5;
         private System.Windows.Forms.TextBox txtAddress6;
         private System.Windows.Forms.TextBox txtAddress7;
-        private System.Windows.Forms.TextBox txtDocNoSR = new System.Windows.Forms.TextBox();
+        /// <summary>The box btnGetNewNumber_Click puts a new number in: the reference box (FrmSalesRTCS's NewDocument, its
+        /// twin, puts it in ajzq).</summary>
+        private System.Windows.Forms.TextBox txtDocNoSR => txtReference;
         private System.Windows.Forms.TextBox txtExchangeRate = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox txtHidden;
         private System.Windows.Forms.TextBox txtInfo01;

@@ -76,11 +76,11 @@ namespace LorveNia
         private void M_OnChangeEx(object sender, EventArgs e) { gnUMPosition = this.BindingContext[viewGroup].Position; }
         private void grdForum_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { gridView1_KeyDown(sender, e); }
         private void grdForum_DoubleClick(object sender, EventArgs e) { button1_Click(sender, e); }
-        // The first-commit designer wires the reference and vendor find buttons; no file holds their
-        // handlers and neither FrmPurchaseRT nor the pieces show their work: they stay empty (FrmPurchaseRT
-        // has no button beside its reference box, and its one image button by the vendor, cmdRepeat, is the
-        // address/description switch that btnVendorInfo runs here; no piece method nothing calls fits).
-        private void btnReference_Click(object sender, EventArgs e) { }
-        private void btnVendorFind_Click(object sender, EventArgs e) { }
+        // The buttons beside the reference box and the vendor list, in the places of FrmSalesRTCS's akcv and
+        // akdi (its designer wires akpn, NewDocument_Click, and akqj, tbxReceiptNo_Leave): piece 12's
+        // btnGetNewNumber_Click (the reference box gets a new number) and piece 11's tbRefresh_Click (the
+        // lines of the current document are loaded), the same steps line for line.
+        private void btnReference_Click(object sender, EventArgs e) { btnGetNewNumber_Click(sender, e); }
+        private void btnVendorFind_Click(object sender, EventArgs e) { tbRefresh_Click(sender, e); }
     }
 }
