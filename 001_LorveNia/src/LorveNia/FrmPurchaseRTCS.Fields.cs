@@ -136,7 +136,9 @@ namespace LorveNia
         /// <summary>The tax codes the vendor's tax code (64448) is found in (the designer's dvTaxTable, as FrmPurchaseRT's
         /// aaqt in its twin step).</summary>
         private System.Data.DataView ahbv => dvTaxTable;
-        private System.Windows.Forms.CheckBox ahbw = new System.Windows.Forms.CheckBox();
+        /// <summary>The tax-on-total box that a new return takes from FrmMain.pbTaxOnTotal and the totals read: the designer's
+        /// chkFlag2, where FrmPurchaseRT's AddNew and totals use its chkClosed (aaqu, same place and size).</summary>
+        private System.Windows.Forms.CheckBox ahbw => chkFlag2;
         private System.Windows.Forms.TextBox ahby = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox ahcb = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox ahcd = new System.Windows.Forms.TextBox();
@@ -202,7 +204,9 @@ namespace LorveNia
         private System.Windows.Forms.TextBox ahhj = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox ahhk = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox ahhl = new System.Windows.Forms.TextBox();
-        private DevExpress.XtraTab.XtraTabControl ahhq = new DevExpress.XtraTab.XtraTabControl();
+        /// <summary>The lines' tabs a new return turns to the first page of (FrmPurchaseRT's aawl): the designer's
+        /// xtraTabControlDetail.</summary>
+        private DevExpress.XtraTab.XtraTabControl ahhq => xtraTabControlDetail;
         /// <summary>The lines grid the save and tbRefresh_Click detach and rebind (the designer's gridDetail, the first grid
         /// over dvPurchaseDetail, as FrmSalesRTCS's twin steps do with akgh).</summary>
         private DevExpress.XtraGrid.GridControl ahhr => gridDetail;
