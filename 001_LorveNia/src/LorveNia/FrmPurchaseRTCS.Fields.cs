@@ -141,7 +141,10 @@ namespace LorveNia
         private System.Windows.Forms.CheckBox ahbw => chkFlag2;
         private System.Windows.Forms.TextBox ahby = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox ahcb = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox ahcd = new System.Windows.Forms.TextBox();
+        // The vendor step's boxes are the designer's where FrmPurchaseRT's same step (ShowSupplier) sets its own (txtPostingDate
+        // aarb, cboPaymentTerm aaso, chkTaxIncl aasq, comboBox1 aasy), same places, sizes and bound columns; the handlers the
+        // designer wires on them read them under these names (ExchangeRate_Enter/Leave ahcd, ahph ahdq, AfterFind ahea).
+        private System.Windows.Forms.TextBox ahcd => txtInfo06;
         private System.Windows.Forms.TextBox ahce = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox ahco = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox ahcp = new System.Windows.Forms.TextBox();
@@ -159,15 +162,17 @@ namespace LorveNia
         private System.Windows.Forms.CheckBox ahdn => chkVoid;
         /// <summary>The serial grid's rows (the designer's dvInventorySerial), under the names the pieces use.</summary>
         private System.Data.DataView ahdo => dvInventorySerial;
-        private System.Windows.Forms.ComboBox ahdq = new System.Windows.Forms.ComboBox();
+        private System.Windows.Forms.ComboBox ahdq => cboTax;
         private System.Windows.Forms.TextBox ahdr = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.CheckBox ahds = new System.Windows.Forms.CheckBox();
-        private System.Windows.Forms.ComboBox ahdt = new System.Windows.Forms.ComboBox();
+        private System.Windows.Forms.CheckBox ahds => chkTaxOption;
+        /// <summary>The list the save puts on its first entry when none is chosen (FrmPurchaseRT's cboCurrencyCode aasr, same
+        /// step): the designer's cboInfo08, at its place and size.</summary>
+        private System.Windows.Forms.ComboBox ahdt => cboInfo08;
         /// <summary>The vendor info button (ahpn) shows one of the two at the vendor's place: the designer's
         /// hidden text box (the document's description, ahdu) or the vendor's address list (ahdw).</summary>
         private System.Windows.Forms.TextBox ahdu => txtHidden;
         private System.Windows.Forms.ListBox ahdw => lstVendorAddress;
-        private System.Windows.Forms.ComboBox ahea = new System.Windows.Forms.ComboBox();
+        private System.Windows.Forms.ComboBox ahea => cboAddressSelect;
         private System.Data.DataView ahec = new System.Data.DataView();
         private System.Windows.Forms.DateTimePicker ahee = new System.Windows.Forms.DateTimePicker();
         private System.Windows.Forms.TextBox aheg = new System.Windows.Forms.TextBox();
