@@ -251,7 +251,12 @@ namespace LorveNia
         private System.Windows.Forms.Button btnVendorInfo;
         private string cbExchangeRate;
         private string cbZone;
-        private DevExpress.XtraGrid.GridControl cboAccLinkSales = new DevExpress.XtraGrid.GridControl();
+        // The Load (FrmPurchaseRTCS.Designer.cs) is FrmPurchaseRT's (FrmPurchaseRT.designer.cs abar) line for line; the
+        // names it gives the controls FrmPurchaseRT's Load sets are the designer's controls at their places and sizes:
+        // aasr, aasy, aaqf, aarp, aask (cboAccLinkSales, cboPeriod, cboSalesRefNo, cboSalesRep, cboSalesVendor), aata,
+        // aatb, aato, aats (dateEdit3, 1, 4, 2), aaqv (groupControl4), aaqo (htBillRefTo), aaqa (tabControl1), aaqd
+        // (tabPageSearch), aawl (tabStrip1), aasp (txtExchangeRate).
+        private System.Windows.Forms.ComboBox cboAccLinkSales => cboInfo08;
         private System.Windows.Forms.ComboBox cboAddressSelect;
         private System.Windows.Forms.ComboBox cboDetailOption;
         private System.Windows.Forms.ComboBox cboInfo08;
@@ -260,11 +265,11 @@ namespace LorveNia
         private System.Windows.Forms.ComboBox cboInvRDescription;
         private System.Windows.Forms.ComboBox cboPayment3;
         private System.Windows.Forms.ComboBox cboPayment4;
-        private System.Windows.Forms.ComboBox cboPeriod = new System.Windows.Forms.ComboBox();
+        private System.Windows.Forms.ComboBox cboPeriod => cboAddressSelect;
         private System.Windows.Forms.ComboBox cboPurchaseNo;
-        private System.Windows.Forms.ComboBox cboSalesRefNo = new System.Windows.Forms.ComboBox();
-        private DevExpress.XtraGrid.GridControl cboSalesRep = new DevExpress.XtraGrid.GridControl();
-        private DevExpress.XtraGrid.GridControl cboSalesVendor = new DevExpress.XtraGrid.GridControl();
+        private System.Windows.Forms.ComboBox cboSalesRefNo => cboPurchaseNo;
+        private System.Windows.Forms.ComboBox cboSalesRep => cboPayment4;
+        private System.Windows.Forms.ComboBox cboSalesVendor => cboDetailOption;
         /// <summary>The number list whose text LoadPurchaseDetail reloads (.6 calls it with ahbh, the designer's cboPurchaseNo).</summary>
         private System.Windows.Forms.ComboBox cboTableNumber => cboPurchaseNo;
         private System.Windows.Forms.ComboBox cboTax;
@@ -420,10 +425,10 @@ namespace LorveNia
         private int controlPositionList => gnHeight;
         private int controlSizeList => gnWidth;
         private System.Windows.Forms.DateTimePicker dateDue = new System.Windows.Forms.DateTimePicker();
-        private System.Windows.Forms.DateTimePicker dateEdit1 = new System.Windows.Forms.DateTimePicker();
-        private System.Windows.Forms.DateTimePicker dateEdit2 = new System.Windows.Forms.DateTimePicker();
-        private System.Windows.Forms.DateTimePicker dateEdit3 = new System.Windows.Forms.DateTimePicker();
-        private System.Windows.Forms.DateTimePicker dateEdit4 = new System.Windows.Forms.DateTimePicker();
+        private System.Windows.Forms.DateTimePicker dateEdit1 => dtpTaxTo;
+        private System.Windows.Forms.DateTimePicker dateEdit2 => dtpHistoryTo;
+        private System.Windows.Forms.DateTimePicker dateEdit3 => dtpTaxFrom;
+        private System.Windows.Forms.DateTimePicker dateEdit4 => dtpHistoryFrom;
         private System.Windows.Forms.DateTimePicker dateShippingDate = new System.Windows.Forms.DateTimePicker();
         private System.Windows.Forms.DateTimePicker dateTransaction = new System.Windows.Forms.DateTimePicker();
         private System.Data.DataView deleteToolStripMenuItem1 = new System.Data.DataView();
@@ -585,7 +590,7 @@ namespace LorveNia
         private DevExpress.XtraGrid.Views.Grid.GridView gridView21 = new DevExpress.XtraGrid.Views.Grid.GridView();
         private DevExpress.XtraGrid.Views.Grid.GridView gridView22 = new DevExpress.XtraGrid.Views.Grid.GridView();
         private DevExpress.XtraGrid.Views.Grid.GridView gridView33 = new DevExpress.XtraGrid.Views.Grid.GridView();
-        private System.Windows.Forms.TextBox groupControl4 = new System.Windows.Forms.TextBox();
+        private System.Windows.Forms.GroupBox groupControl4 => grpAddress;
         private System.Windows.Forms.GroupBox grpAddress;
         private DevExpress.XtraGrid.Views.Grid.GridView gvBrowse = new DevExpress.XtraGrid.Views.Grid.GridView();
         private DevExpress.XtraGrid.Views.Grid.GridView gvBrowseDetail = new DevExpress.XtraGrid.Views.Grid.GridView();
@@ -610,7 +615,7 @@ namespace LorveNia
         private System.Collections.ArrayList htAttentionTo = new System.Collections.ArrayList();
         private System.Collections.ArrayList htBatchRef = new System.Collections.ArrayList();
         private System.Collections.ArrayList htBatchRef2 = new System.Collections.ArrayList();
-        private System.Data.DataView htBillRefTo = new System.Data.DataView();
+        private System.Data.DataView htBillRefTo => dvPurchase;
         private System.Collections.ArrayList htCurrency = new System.Collections.ArrayList();
         private System.Collections.ArrayList htDepartment = new System.Collections.ArrayList();
         private System.Collections.ArrayList htDepartmentR = new System.Collections.ArrayList();
@@ -786,16 +791,16 @@ namespace LorveNia
         private DevExpress.XtraEditors.SplitContainerControl splitContainerInventoryR;
         private string strAppCode;
         private System.Windows.Forms.TabControl tabControl;
-        private System.Windows.Forms.TabControl tabControl1 = new System.Windows.Forms.TabControl();
+        private System.Windows.Forms.TabControl tabControl1 => tabControl;
         private DevExpress.XtraTab.XtraTabControl tabItemDetailSR => xtraTabControlDetail;
         private System.Windows.Forms.TextBox tabPage1 = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TabPage tabPageDetails;
         private System.Windows.Forms.TabPage tabPageHistory;
         private System.Windows.Forms.TabPage tabPageInventoryR;
         private System.Windows.Forms.TabPage tabPageMain;
-        private System.Windows.Forms.TextBox tabPageSearch = new System.Windows.Forms.TextBox();
+        private AccPanel tabPageSearch => panelMain;
         private System.Windows.Forms.TabPage tabPageTax;
-        private DevExpress.XtraTab.XtraTabControl tabStrip1 = new DevExpress.XtraTab.XtraTabControl();
+        private DevExpress.XtraTab.XtraTabControl tabStrip1 => xtraTabControlDetail;
         private System.Windows.Forms.ToolTip toolTip1 = new System.Windows.Forms.ToolTip();
         private System.Windows.Forms.TextBox txtAddress1;
         private System.Windows.Forms.TextBox txtAddress2;
@@ -807,7 +812,7 @@ namespace LorveNia
         /// <summary>The box btnGetNewNumber_Click puts a new number in: the reference box (FrmSalesRTCS's NewDocument, its
         /// twin, puts it in ajzq).</summary>
         private System.Windows.Forms.TextBox txtDocNoSR => txtReference;
-        private System.Windows.Forms.TextBox txtExchangeRate = new System.Windows.Forms.TextBox();
+        private System.Windows.Forms.TextBox txtExchangeRate => txtTaxRate;
         private System.Windows.Forms.TextBox txtHidden;
         private System.Windows.Forms.TextBox txtInfo01;
         private System.Windows.Forms.TextBox txtInfo02;
