@@ -136,10 +136,15 @@ namespace LorveNia
         /// <summary>The tax codes the vendor's tax code (64448) is found in (the designer's dvTaxTable, as FrmPurchaseRT's
         /// aaqt in its twin step).</summary>
         private System.Data.DataView ahbv => dvTaxTable;
-        private System.Windows.Forms.CheckBox ahbw = new System.Windows.Forms.CheckBox();
+        /// <summary>The tax-on-total box that a new return takes from FrmMain.pbTaxOnTotal and the totals read: the designer's
+        /// chkFlag2, where FrmPurchaseRT's AddNew and totals use its chkClosed (aaqu, same place and size).</summary>
+        private System.Windows.Forms.CheckBox ahbw => chkFlag2;
         private System.Windows.Forms.TextBox ahby = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox ahcb = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox ahcd = new System.Windows.Forms.TextBox();
+        // The vendor step's boxes are the designer's where FrmPurchaseRT's same step (ShowSupplier) sets its own (txtPostingDate
+        // aarb, cboPaymentTerm aaso, chkTaxIncl aasq, comboBox1 aasy), same places, sizes and bound columns; the handlers the
+        // designer wires on them read them under these names (ExchangeRate_Enter/Leave ahcd, ahph ahdq, AfterFind ahea).
+        private System.Windows.Forms.TextBox ahcd => txtInfo06;
         private System.Windows.Forms.TextBox ahce = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox ahco = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox ahcp = new System.Windows.Forms.TextBox();
@@ -157,15 +162,17 @@ namespace LorveNia
         private System.Windows.Forms.CheckBox ahdn => chkVoid;
         /// <summary>The serial grid's rows (the designer's dvInventorySerial), under the names the pieces use.</summary>
         private System.Data.DataView ahdo => dvInventorySerial;
-        private System.Windows.Forms.ComboBox ahdq = new System.Windows.Forms.ComboBox();
+        private System.Windows.Forms.ComboBox ahdq => cboTax;
         private System.Windows.Forms.TextBox ahdr = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.CheckBox ahds = new System.Windows.Forms.CheckBox();
-        private System.Windows.Forms.ComboBox ahdt = new System.Windows.Forms.ComboBox();
+        private System.Windows.Forms.CheckBox ahds => chkTaxOption;
+        /// <summary>The list the save puts on its first entry when none is chosen (FrmPurchaseRT's cboCurrencyCode aasr, same
+        /// step): the designer's cboInfo08, at its place and size.</summary>
+        private System.Windows.Forms.ComboBox ahdt => cboInfo08;
         /// <summary>The vendor info button (ahpn) shows one of the two at the vendor's place: the designer's
         /// hidden text box (the document's description, ahdu) or the vendor's address list (ahdw).</summary>
         private System.Windows.Forms.TextBox ahdu => txtHidden;
         private System.Windows.Forms.ListBox ahdw => lstVendorAddress;
-        private System.Windows.Forms.ComboBox ahea = new System.Windows.Forms.ComboBox();
+        private System.Windows.Forms.ComboBox ahea => cboAddressSelect;
         private System.Data.DataView ahec = new System.Data.DataView();
         private System.Windows.Forms.DateTimePicker ahee = new System.Windows.Forms.DateTimePicker();
         private System.Windows.Forms.TextBox aheg = new System.Windows.Forms.TextBox();
@@ -175,7 +182,9 @@ namespace LorveNia
         private System.Data.DataView aheh = new System.Data.DataView();
         /// <summary>The vendors the print steps take the address from (the designer's dvVendor2, as FrmPurchaseRT's aatm).</summary>
         private System.Data.DataView ahej => dvVendor2;
-        private System.Data.DataView ahem = new System.Data.DataView();
+        /// <summary>The lines GetData_Processing loads (PurchaseDetailR) that tbRefresh_Click and AddSelect copy and show in
+        /// ahgw: the designer's dvPurchaseDetailR, as FrmSalesRTCS's twin step copies akdb (SalesDetail1) shown in akfm.</summary>
+        private System.Data.DataView ahem => dvPurchaseDetailR;
         /// <summary>The print's data set: .8 loads its PurchaseDetailR and walks the rows as aheo (dsInventoryRData's
         /// PurchaseDetailR), beside the header rows it adds to ahep, and .7 gives it to the report, as FrmPurchaseRT's
         /// print gives its designer's dsInventoryR (aatv): the designer's dsInventoryRData.</summary>
@@ -184,7 +193,9 @@ namespace LorveNia
         /// dsInventoryRData, as FrmPurchaseRT's aatw and aatx in its twin step).</summary>
         private System.Data.DataView aheo => dvReportPurchaseDetailR;
         private System.Data.DataView ahep => dvReportPurchaseR;
-        private System.Windows.Forms.CheckBox aher = new System.Windows.Forms.CheckBox();
+        /// <summary>The check box tbRefresh_Click reads (checked, the lines go under the current number): the designer's
+        /// chkOption1, checked by design and read nowhere else, in the place of FrmSalesRTCS's akdh in its twin step.</summary>
+        private System.Windows.Forms.CheckBox aher => chkOption1;
         /// <summary>The header box whose caption joins the document description and which, checked, skips the account
         /// lines: FrmSalesRTCS's akdg (same statements), at the place of the designer's chkOption2.</summary>
         private System.Windows.Forms.CheckBox ahes => chkOption2;
@@ -193,13 +204,17 @@ namespace LorveNia
         // the History tab's from (left) and to pickers.
         private System.Windows.Forms.DateTimePicker ahgq => dtpHistoryTo;
         private System.Windows.Forms.DateTimePicker ahgu => dtpHistoryFrom;
-        private DevExpress.XtraGrid.GridControl ahgw = new DevExpress.XtraGrid.GridControl();
+        private DevExpress.XtraGrid.GridControl ahgw => gridHistory;
         private System.Windows.Forms.TextBox ahhi = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox ahhj = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox ahhk = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox ahhl = new System.Windows.Forms.TextBox();
-        private DevExpress.XtraTab.XtraTabControl ahhq = new DevExpress.XtraTab.XtraTabControl();
-        private DevExpress.XtraGrid.GridControl ahhr = new DevExpress.XtraGrid.GridControl();
+        /// <summary>The lines' tabs a new return turns to the first page of (FrmPurchaseRT's aawl): the designer's
+        /// xtraTabControlDetail.</summary>
+        private DevExpress.XtraTab.XtraTabControl ahhq => xtraTabControlDetail;
+        /// <summary>The lines grid the save and tbRefresh_Click detach and rebind (the designer's gridDetail, the first grid
+        /// over dvPurchaseDetail, as FrmSalesRTCS's twin steps do with akgh).</summary>
+        private DevExpress.XtraGrid.GridControl ahhr => gridDetail;
         /// <summary>The line grid's view (the designer's gvDetail).</summary>
         private DevExpress.XtraGrid.Views.Grid.GridView ahhs => gvDetail;
         /// <summary>The vendor (creditor) list (the designer's lookUpVendor).</summary>
@@ -236,7 +251,12 @@ namespace LorveNia
         private System.Windows.Forms.Button btnVendorInfo;
         private string cbExchangeRate;
         private string cbZone;
-        private DevExpress.XtraGrid.GridControl cboAccLinkSales = new DevExpress.XtraGrid.GridControl();
+        // The Load (FrmPurchaseRTCS.Designer.cs) is FrmPurchaseRT's (FrmPurchaseRT.designer.cs abar) line for line; the
+        // names it gives the controls FrmPurchaseRT's Load sets are the designer's controls at their places and sizes:
+        // aasr, aasy, aaqf, aarp, aask (cboAccLinkSales, cboPeriod, cboSalesRefNo, cboSalesRep, cboSalesVendor), aata,
+        // aatb, aato, aats (dateEdit3, 1, 4, 2), aaqv (groupControl4), aaqo (htBillRefTo), aaqa (tabControl1), aaqd
+        // (tabPageSearch), aawl (tabStrip1), aasp (txtExchangeRate).
+        private System.Windows.Forms.ComboBox cboAccLinkSales => cboInfo08;
         private System.Windows.Forms.ComboBox cboAddressSelect;
         private System.Windows.Forms.ComboBox cboDetailOption;
         private System.Windows.Forms.ComboBox cboInfo08;
@@ -245,11 +265,11 @@ namespace LorveNia
         private System.Windows.Forms.ComboBox cboInvRDescription;
         private System.Windows.Forms.ComboBox cboPayment3;
         private System.Windows.Forms.ComboBox cboPayment4;
-        private System.Windows.Forms.ComboBox cboPeriod = new System.Windows.Forms.ComboBox();
+        private System.Windows.Forms.ComboBox cboPeriod => cboAddressSelect;
         private System.Windows.Forms.ComboBox cboPurchaseNo;
-        private System.Windows.Forms.ComboBox cboSalesRefNo = new System.Windows.Forms.ComboBox();
-        private DevExpress.XtraGrid.GridControl cboSalesRep = new DevExpress.XtraGrid.GridControl();
-        private DevExpress.XtraGrid.GridControl cboSalesVendor = new DevExpress.XtraGrid.GridControl();
+        private System.Windows.Forms.ComboBox cboSalesRefNo => cboPurchaseNo;
+        private System.Windows.Forms.ComboBox cboSalesRep => cboPayment4;
+        private System.Windows.Forms.ComboBox cboSalesVendor => cboDetailOption;
         /// <summary>The number list whose text LoadPurchaseDetail reloads (.6 calls it with ahbh, the designer's cboPurchaseNo).</summary>
         private System.Windows.Forms.ComboBox cboTableNumber => cboPurchaseNo;
         private System.Windows.Forms.ComboBox cboTax;
@@ -405,10 +425,10 @@ namespace LorveNia
         private int controlPositionList => gnHeight;
         private int controlSizeList => gnWidth;
         private System.Windows.Forms.DateTimePicker dateDue = new System.Windows.Forms.DateTimePicker();
-        private System.Windows.Forms.DateTimePicker dateEdit1 = new System.Windows.Forms.DateTimePicker();
-        private System.Windows.Forms.DateTimePicker dateEdit2 = new System.Windows.Forms.DateTimePicker();
-        private System.Windows.Forms.DateTimePicker dateEdit3 = new System.Windows.Forms.DateTimePicker();
-        private System.Windows.Forms.DateTimePicker dateEdit4 = new System.Windows.Forms.DateTimePicker();
+        private System.Windows.Forms.DateTimePicker dateEdit1 => dtpTaxTo;
+        private System.Windows.Forms.DateTimePicker dateEdit2 => dtpHistoryTo;
+        private System.Windows.Forms.DateTimePicker dateEdit3 => dtpTaxFrom;
+        private System.Windows.Forms.DateTimePicker dateEdit4 => dtpHistoryFrom;
         private System.Windows.Forms.DateTimePicker dateShippingDate = new System.Windows.Forms.DateTimePicker();
         private System.Windows.Forms.DateTimePicker dateTransaction = new System.Windows.Forms.DateTimePicker();
         private System.Data.DataView deleteToolStripMenuItem1 = new System.Data.DataView();
@@ -570,7 +590,7 @@ namespace LorveNia
         private DevExpress.XtraGrid.Views.Grid.GridView gridView21 = new DevExpress.XtraGrid.Views.Grid.GridView();
         private DevExpress.XtraGrid.Views.Grid.GridView gridView22 = new DevExpress.XtraGrid.Views.Grid.GridView();
         private DevExpress.XtraGrid.Views.Grid.GridView gridView33 = new DevExpress.XtraGrid.Views.Grid.GridView();
-        private System.Windows.Forms.TextBox groupControl4 = new System.Windows.Forms.TextBox();
+        private System.Windows.Forms.GroupBox groupControl4 => grpAddress;
         private System.Windows.Forms.GroupBox grpAddress;
         private DevExpress.XtraGrid.Views.Grid.GridView gvBrowse = new DevExpress.XtraGrid.Views.Grid.GridView();
         private DevExpress.XtraGrid.Views.Grid.GridView gvBrowseDetail = new DevExpress.XtraGrid.Views.Grid.GridView();
@@ -595,7 +615,7 @@ namespace LorveNia
         private System.Collections.ArrayList htAttentionTo = new System.Collections.ArrayList();
         private System.Collections.ArrayList htBatchRef = new System.Collections.ArrayList();
         private System.Collections.ArrayList htBatchRef2 = new System.Collections.ArrayList();
-        private System.Data.DataView htBillRefTo = new System.Data.DataView();
+        private System.Data.DataView htBillRefTo => dvPurchase;
         private System.Collections.ArrayList htCurrency = new System.Collections.ArrayList();
         private System.Collections.ArrayList htDepartment = new System.Collections.ArrayList();
         private System.Collections.ArrayList htDepartmentR = new System.Collections.ArrayList();
@@ -771,16 +791,16 @@ namespace LorveNia
         private DevExpress.XtraEditors.SplitContainerControl splitContainerInventoryR;
         private string strAppCode;
         private System.Windows.Forms.TabControl tabControl;
-        private System.Windows.Forms.TabControl tabControl1 = new System.Windows.Forms.TabControl();
+        private System.Windows.Forms.TabControl tabControl1 => tabControl;
         private DevExpress.XtraTab.XtraTabControl tabItemDetailSR => xtraTabControlDetail;
         private System.Windows.Forms.TextBox tabPage1 = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TabPage tabPageDetails;
         private System.Windows.Forms.TabPage tabPageHistory;
         private System.Windows.Forms.TabPage tabPageInventoryR;
         private System.Windows.Forms.TabPage tabPageMain;
-        private System.Windows.Forms.TextBox tabPageSearch = new System.Windows.Forms.TextBox();
+        private AccPanel tabPageSearch => panelMain;
         private System.Windows.Forms.TabPage tabPageTax;
-        private DevExpress.XtraTab.XtraTabControl tabStrip1 = new DevExpress.XtraTab.XtraTabControl();
+        private DevExpress.XtraTab.XtraTabControl tabStrip1 => xtraTabControlDetail;
         private System.Windows.Forms.ToolTip toolTip1 = new System.Windows.Forms.ToolTip();
         private System.Windows.Forms.TextBox txtAddress1;
         private System.Windows.Forms.TextBox txtAddress2;
@@ -789,8 +809,10 @@ namespace LorveNia
         private System.Windows.Forms.TextBox txtAddress5;
         private System.Windows.Forms.TextBox txtAddress6;
         private System.Windows.Forms.TextBox txtAddress7;
-        private System.Windows.Forms.TextBox txtDocNoSR = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox txtExchangeRate = new System.Windows.Forms.TextBox();
+        /// <summary>The box btnGetNewNumber_Click puts a new number in: the reference box (FrmSalesRTCS's NewDocument, its
+        /// twin, puts it in ajzq).</summary>
+        private System.Windows.Forms.TextBox txtDocNoSR => txtReference;
+        private System.Windows.Forms.TextBox txtExchangeRate => txtTaxRate;
         private System.Windows.Forms.TextBox txtHidden;
         private System.Windows.Forms.TextBox txtInfo01;
         private System.Windows.Forms.TextBox txtInfo02;
