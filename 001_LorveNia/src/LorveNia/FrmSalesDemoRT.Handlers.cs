@@ -288,16 +288,15 @@ namespace LorveNia
 		}
 
 		/// <summary>
-		/// kbg.Click. Left without work: by the order the pieces declare their members (.7's
-		/// DesignReport, RefreshReportList, then HeaderPositionChanged, LoadRequisitionDetail,
-		/// CopyRequisitionDetail, UpdateTransaction stand where kiz, kja, kjb, kjc, kjd, kje stand), this is
-		/// .7's HeaderPositionChanged, which rebuilds the lines from the requisition that the header's
-		/// rtype names, read by cmdRequisitionDetail into RequisitionDetail1; this screen's header
-		/// (Requisition) has no rtype, and that command has no text or parameters in any file.
+		/// kbg.Click: .7's HeaderPositionChanged, which stands where kjb stands in the order the pieces
+		/// declare their members (.7's DesignReport, RefreshReportList, HeaderPositionChanged,
+		/// LoadRequisitionDetail, CopyRequisitionDetail, UpdateTransaction where kiz, kja, kjb, kjc, kjd,
+		/// kje stand; kje is kdd's ButtonClick, kjf/kjg its keys, kjm kcr's CustomDrawCell, as the designer
+		/// wires them): the lines are rebuilt from the requisition that the header list's rtype names. No
+		/// file makes that header list (dvpurchaseheader) and no table here has rtype, so the step stops
+		/// at its first statement, before it touches the lines.
 		/// </summary>
-		private void kjb(object sender, EventArgs e)
-		{
-		}
+		private void kjb(object sender, EventArgs e) { this.HeaderPositionChanged(sender, e); }
 
 		/// <summary>kdd (Comment column) button: shows the list popup under the focused cell.</summary>
 		private void kje(object sender, ButtonPressedEventArgs e)
