@@ -485,8 +485,11 @@ namespace LorveNia
 		// reads, as FrmSalesInvoiceOnly's PublicDate_DropDown (SelectCredit) and FrmPurchaseOrderRG2C's
 		// DatePicker_DropDown set the flag their date changes read.
 		private void zyp(object sender, System.EventArgs e) { this.zng = true; }
-		// btnCancel ("btnTranDateChange", the image button beside the description box zpr): left without
-		// work; no piece has a click step for it and no sibling screen has that button.
+		// btnCancel ("btnTranDateChange", the image button beside zpr): FrmPurchaseDCNote has its button at
+		// the same place (btnVendorQuery, TabIndex 3 beside its TabIndex 2 box), whose click step is .5's
+		// ctlButtonOK_Click, declared after SaveLog as zyv is after zyu: unless its query box is blank, the
+		// note is loaded by that text through the member declared next (.6's LoadNoteDetails), where zyw
+		// stands here. No file holds zyw or names the box, so the button is left without work.
 		private void zyv(object sender, System.EventArgs e) { }
 		private void zxp(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.PercentTextBox_KeyPress(sender, e); }
 		private void zzg(object sender, System.Windows.Forms.KeyEventArgs e) { this.EnforceEnterAsTab(sender, e); }

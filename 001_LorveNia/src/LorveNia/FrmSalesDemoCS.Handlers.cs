@@ -132,9 +132,12 @@ namespace LorveNia
 			this.RollBackTrans(message);
 		}
 
-		// ppt.DoubleClick, the inventory-by-location grid's. Left without work: no piece acts on a double
-		// click of that grid, and no sibling's grid of the same list (FrmSalesDemoSELMEZA's gridControl1
-		// on InventoryR) has a double-click handler.
+		// ppt.DoubleClick, the inventory grid's (gridControl2 on InventoryR). Left without work: no piece
+		// acts on a double click of that grid; the twins' inventory grids (FrmSalesRTCS's akdo,
+		// FrmPurchaseRTCS's gridInventoryR) have no double-click handler, and the members that stand where
+		// pvu stands, just before the designer step and the load (FrmSalesRTCS's akld before akle, aklf;
+		// FrmSalesDemoRT's kfa before kfb, kfc), are in no file. (FrmSalesInvoiceC's and FrmSalesOrder's
+		// inventory grids open a lot dialog on a double click; no piece here has such a step for that row.)
 		private void pvu(object sender, EventArgs e)
 		{
 		}
