@@ -66,7 +66,10 @@ namespace LorveNia
 		private DateTimePicker zrm => this.dtpDocDate;
 		private DateTimePicker zsk => this.dtpTranDate;
 		private DateTimePicker zsq => this.dtpDueDate;
-		private XtraTabControl ztu = new XtraTabControl();
+		// The lines' tab control (xtraTabControl2: the entry lines' and the S/O lines' pages), which the
+		// load and the add step turn to its first page where FrmPurchaseDCNote's load and Record_Add,
+		// the same steps line for line, turn its invoiceItemTab (xtraTabControl1, tabMain).
+		private XtraTabControl ztu => this.xtraTabControl2;
 		private string zob;
 		private System.Windows.Forms.TextBox zsp;
 		private bool znd;
