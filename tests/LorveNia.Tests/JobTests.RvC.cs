@@ -10,14 +10,16 @@ namespace LorveNia.Tests
     public partial class JobTests
     {
         /// <summary>
-        /// Sales debit/credit note (iva): New (ise) turns the lines' tab control back to its first page, the note's lines, as
-        /// FrmPurchaseDCNote's New turns its own. (The Load first stops at a hidden string, before its colour steps; the
-        /// toolbar's handler acts on every second change of the window's colour, so the test changes it once first.)
+        /// Sales debit/credit note (iva): New (ise) turns the lines' tab control back to its first page, the note's lines,
+        /// and clears the totals under the lines (the tax shows 0), as FrmPurchaseDCNote's New does. (The Load first stops
+        /// at a hidden string, before its colour steps; the toolbar's handler acts on every second change of the window's
+        /// colour, so the test changes it once first.)
         /// </summary>
         [Fact]
-        public void SalesNoteNewTurnsTheLinesTabToTheFirstPage()
+        public void SalesNoteNewShowsTheFirstLinesPageAndClearsTheTotals()
         {
             int page = -1;
+            string tax = null;
             RunSta(() =>
             {
                 Connect();
@@ -30,10 +32,12 @@ namespace LorveNia.Tests
                     Form screen = main.MdiChildren.Single();
                     XtraTabControl tabs = (XtraTabControl)Field(screen, "xtraTabControl2");
                     tabs.SelectedTabPageIndex = 1;
+                    ((Label)Field(screen, "lblTotalValue3")).Text = "T-9";
                     screen.BackColor = Color.White;
                     ((BarItem)Field(main, "ise")).PerformClick();
                     Application.DoEvents();
                     page = tabs.SelectedTabPageIndex;
+                    tax = ((Label)Field(screen, "lblTotalValue3")).Text;
                 }
                 finally
                 {
@@ -41,6 +45,7 @@ namespace LorveNia.Tests
                 }
             });
             Assert.Equal(0, page);
+            Assert.Equal(0.ToString(FrmMain.pszNumberF), tax);
         }
     }
 }

@@ -115,10 +115,15 @@ namespace LorveNia
 		private System.IO.MemoryStream zwd = new System.IO.MemoryStream();
 		private GridView zsw => this.masterGridView;
 		private System.Data.DataView zsi;
-		private TextBox ztp = new TextBox();
-		private TextBox zto = new TextBox();
-		private TextBox ztn = new TextBox();
-		private TextBox ztm = new TextBox();
+		// The four totals that ClearTotals and CalculateTotal write (the tax znv, the discount znu, the
+		// subtotal, the total zns) are the designer's value labels under the totals' captions: ClearTotals
+		// writes them in the order that FrmPurchaseDCNote's TextBoxClear writes its tax, discount,
+		// subtotal and net amount, and that twin's designer places its lblSubtotalValue, lblDiscountValue,
+		// lblTaxValue and lblTotalValue ("0.00") at the places of lblTotalValue1 to 4 ("0.00") here.
+		private Label ztp => this.lblTotalValue3;
+		private Label zto => this.lblTotalValue2;
+		private Label ztn => this.lblTotalValue1;
+		private Label ztm => this.lblTotalValue4;
 		private TextBox ReportSetting = new TextBox();
 		private bool znk;
 		private GridView zvb => this.view_SODetail;

@@ -264,7 +264,7 @@ namespace LorveNia
 				}
 			}
 		}
-		/// <summary>After a save and on the list page: the four total boxes (ztp, zto, ztn, ztm) shown
+		/// <summary>After a save and on the list page: the four totals (ztp, zto, ztn, ztm) shown
 		/// again in the screen's number format (as ClearTotals writes them); a box that does not
 		/// parse shows 0. The same step as FrmSalesInvoiceHis.hen and FrmSalesInvoiceCan.mwh, which
 		/// those screens run at the same places.</summary>
