@@ -118,7 +118,9 @@ namespace LorveNia
 		private GridView atbc = new GridView();
 		private string assx;
 		private bool mbChangeNumber;
-		private Label textCheckNo = new Label();
+		// The voucher's number box atgt: .11's textCheckNo stands where the other version's buttonEdit1 does
+		// (AccountReportForm.2.cs:641 OnEscapeKeyDown, whose twin .10's atls selects atgt; :877, :919, :938, :984).
+		private ButtonEdit textCheckNo => atgt;
 		private Label txt_ref = new Label();
 		private string asrr;
 		private ArrayList asvk = new ArrayList();
@@ -236,7 +238,7 @@ namespace LorveNia
 		private DateTimePicker athk = new DateTimePicker();
 		private ComboBox atfl = new ComboBox();
 		private bool astg;
-		private Label athb = new Label();
+		private LookUpEdit athb = new LookUpEdit();
 		private OdbcCommand odbcSelectCommand65 = new OdbcCommand();
 		private OdbcCommand odbcSelectCommand62 = new OdbcCommand();
 		private OdbcCommand odbcSelectCommand47 = new OdbcCommand();
@@ -380,8 +382,11 @@ namespace LorveNia
 		private OdbcCommand aspt = new OdbcCommand();
 		private OdbcCommand aspw = new OdbcCommand();
 		private CheckBox asxg = new CheckBox();
-		private bool mbLockEnabled;
-		private CheckBox btnLock = new CheckBox();
+		// .11's ShowErrorMessage (atmb) clears the save's go-on flag and unticks the box whose colour the load keeps:
+		// aste and asxw, as FrmBankPayRecRT's ShowError clears awji and unticks awnh (the other version's
+		// isSaving and checkBoxClose, AccountReportForm.2.cs:775 and AccountReportForm.cs:578).
+		private bool mbLockEnabled { get => aste; set => aste = value; }
+		private CheckBox btnLock => asxw;
 		private DateTimePicker dtpPay = new DateTimePicker();
 		private DateTimePicker dtpPay2 = new DateTimePicker();
 		private CheckBox checkBox1 = new CheckBox();
@@ -427,7 +432,10 @@ namespace LorveNia
 		private ComboBox atfh = new ComboBox();
 		private ComboBox atfi = new ComboBox();
 		private ComboBox atgg = new ComboBox();
-		private Label atdu = new Label();
+		// The load brings atdu to the front where the other version brings splitContainer, the panel its
+		// ShowMainPanel and ArrangeLayout name where .11's twins name splitContainerControl1 (AccountReportForm.cs:156,
+		// .2.cs:755, :946).
+		private SplitContainerControl atdu => splitContainerControl1;
 		private string asrw;
 		private string assh;
 		private string assc;
@@ -445,7 +453,9 @@ namespace LorveNia
 		private ComboBox athh = new ComboBox();
 		private ComboBox athl = new ComboBox();
 		private Color asuq;
-		private Label atek = new Label();
+		// The load's last step hides atek for receipts where the other version hides its detailColumn, a grid
+		// column (AccountReportForm.cs:612); no first-commit file names its view, caption or field.
+		private GridColumn atek = new GridColumn();
 		private Label asyz = new Label();
 		private Label atdx = new Label();
 		private OdbcCommand aspo = new OdbcCommand();
@@ -483,14 +493,19 @@ namespace LorveNia
 		private bool astb;
 		private DataView asxc = new DataView();
 		private int asui;
-		private bool mbShowBankCheck;
-		private bool mbShowChequeRedeposit;
+		// .11's adding and editing flags (the other version's isAdding and hasPendingChanges in the same
+		// steps, AccountReportForm.2.cs:753, :792, :877): astb, which also lets a picked number into the
+		// number box, and asta.
+		private bool mbShowBankCheck => astb;
+		private bool mbShowChequeRedeposit => asta;
 		private Popup asrn;
 		private Popup asrl;
 		private FrmSplash asph = new FrmSplash();
 		private string pszName;
 		private string pszCode;
-		private TextBox txtAmount = new TextBox();
+		// The resize sizes the editors after atge (AccountReportForm.2.cs:951-958, comboBox2, which the load
+		// binds where this load binds atge, AccountReportForm.cs:152).
+		private ComboBox txtAmount => atge;
 		private dsInventory asxy = new dsInventory();
 		private LookUpEdit atdy = new LookUpEdit();
 		private ErrorProvider aspg = new ErrorProvider();
@@ -498,7 +513,9 @@ namespace LorveNia
 		// The save picks the number series by the 339020 flag of the current dtCheck row, where FrmBankPayRecRT's
 		// save reads it from its customer view awmr; this screen's SetFields reads it from asxc's current row.
 		private DataView dtCheck => asxc;
-		private bool mbAddOrEdit;
+		// The third flag of that guard, set by the editors' key and mouse handlers: asth (.10's atlj,
+		// AccountReportForm.2.cs:525's inputTouched).
+		private bool mbAddOrEdit => asth;
 		// The browse state the Load sets (asup, .2) that FrmBankPayRec_Event's restore returns to.
 		private LorveNiaEnum.RefreshToolbarText iRecordActions { get => asup; set => asup = value; }
 		// The toolbar piece's names for the voucher kind (asrs) and the payment mode (astq) that the
@@ -507,7 +524,8 @@ namespace LorveNia
 		private string sRefreshToolbarName { get => asrs; set => asrs = value; }
 		private bool mbOD { get => astq; set => astq = value; }
 		private bool mbLoadFinished;
-		private Panel panelAccount = new Panel();
+		// The splitter below atdu follows aswu (AccountReportForm.2.cs:946 and AccountReportForm.cs:628: label13).
+		private Label panelAccount => aswu;
 		private Panel panelTransfer = new Panel();
 		private Panel panelReport = new Panel();
 		private Panel panelCheck = new Panel();
@@ -550,17 +568,20 @@ namespace LorveNia
 		private ArrayList mArrayAutobankcheck = new ArrayList();
 		private DataView dvDesign = new DataView();
 		private string dv;
-		// The SizeChanged handler's designed width and height: asuf/asue, which _MAXIMIZED passes to
-		// ControlsSizeGet in the same places and the closing saves with the form state.
+		// The resize step's designed width and height: asuf/asue, which the closing saves with the form
+		// state (the other version's ArrangeLayout sizes the form by savedWidth/savedHeight there).
 		private int mControlSizes { get => asuf; set => asuf = value; }
 		private int mControlLocations { get => asue; set => asue = value; }
 		private TextBox txtPayTo = new TextBox();
-		private DateTimePicker editCheckDate = new DateTimePicker();
-		private DateTimePicker editTransferDate = new DateTimePicker();
-		private DateTimePicker editRedepositDate = new DateTimePicker();
-		private DateTimePicker editReportFrom = new DateTimePicker();
-		private DateTimePicker editReportTo = new DateTimePicker();
-		private DateTimePicker editCheckFrom = new DateTimePicker();
+		// The account editors the resize sizes: customerLookup and filterControlA, E, D, C, B in the other
+		// version's ArrangeLayout (AccountReportForm.2.cs:952-957), which are atdy (its atll, :555) and the
+		// editors its ArrangeDetailLayout hides where HideControl hides atha, athe, athd, athc, athb (AccountReportForm.cs:636-640).
+		private LookUpEdit editCheckDate => atdy;
+		private LookUpEdit editTransferDate => atha;
+		private LookUpEdit editRedepositDate => athe;
+		private LookUpEdit editReportFrom => athd;
+		private LookUpEdit editReportTo => athc;
+		private LookUpEdit editCheckFrom => athb;
 		private TextBox txtDescription = new TextBox();
 		private TextBox txtRemark = new TextBox();
 		private ComboBox cbTransferFrom = new ComboBox();
@@ -597,7 +618,9 @@ namespace LorveNia
 		private DevExpress.XtraTab.XtraTabControl atem = new DevExpress.XtraTab.XtraTabControl();
 		private DevExpress.XtraTab.XtraTabControl atdv = new DevExpress.XtraTab.XtraTabControl();
 		private DevExpress.XtraTab.XtraTabControl tcShow = new DevExpress.XtraTab.XtraTabControl();
-		private Label atdw = new Label();
+		// The load sets the fonts of xtraTabPage1, atdw and xtraTabPage3 where the other version sets those of
+		// its first tab, xtraTabPage2 and its third (AccountReportForm.cs:57-59).
+		private DevExpress.XtraTab.XtraTabPage atdw => xtraTabPage2;
 		private Label aten = new Label();
 		private Label aswu = new Label();
 		private Label asxd = new Label();

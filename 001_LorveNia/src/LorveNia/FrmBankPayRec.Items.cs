@@ -93,20 +93,20 @@ namespace LorveNia
 			pnlItems.AutoSize = true;
 			pnlItems.Controls.AddRange(new Control[] {
 				atgt, aswi, aswr, aswq, txtFind, comboBox12, atha, asxh, asxe, cbDueJournal, asze, 
-				textCheckNo, txt_ref, aswo, asyu, athc, dtpfDate, cbReportName, dtpChequeDate, aszs, aszr, athd, aswj, 
+				txt_ref, aswo, asyu, athc, dtpfDate, cbReportName, dtpChequeDate, aszs, aszr, athd, aswj, 
 				btnSelectFile, aswm, aswd, aswe, asxj, athe, atei, atgq, cboControl, chkDoNotPost, asxo, asxv, 
 				atho, asws, cboReportName, txtRecievAVA, txtCashDiscountAVA, txtGST, aswl, ataj, athk, atfl, athb, aszv, 
 				asyd, txtCredit, txtDueAmount, atge, asxm, aswx, aswz, atgu, atgx, atgw, atgv, asxa, asxw, asxt, atfm, asyk, 
 				cboLocation, cbAccount, cbPayReportName, aszw, asxi, aswa, aswf, aswg, aszq, 
-				aszp, aszo, aszn, aszf, aszi, asyb, asyc, txtMessage, cboBank, txtCheckNo, asxg, btnLock, dtpPay, dtpPay2, 
+				aszp, aszo, aszn, aszf, aszi, asyb, asyc, txtMessage, cboBank, txtCheckNo, asxg, dtpPay, dtpPay2, 
 				checkBox1, btnReceiptNumber, btnBankCheckNo, gridControl1, lblCompanyName, cbBankName, cbTransferJournal, 
 				txtDiscountRef, cbCashJournal, txtTotal, dtpCheckFrom, dtpCheckTo, dtpRedepositFrom, dtpRedepositTo, grid1, 
-				dtpReceiptDate, atbx, atdb, atel, atfg, atfh, atfi, atgg, atdu, asyn, asyl, asyq, asyr, atab, ataa, atah, 
-				atag, athh, athl, atek, asyz, atdx, asxn, athf, athg, atdz, atfn, dtpDocDate, 
-				dtpPostListDate, dtpCheckDate, label183, lblAmount, txtReceiveFrom, txtAmount, atdy, txtPayTo, editCheckDate, 
-				editTransferDate, editRedepositDate, editReportFrom, editReportTo, editCheckFrom, txtDescription, txtRemark, 
+				dtpReceiptDate, atbx, atdb, atel, atfg, atfh, atfi, atgg, asyn, asyl, asyq, asyr, atab, ataa, atah, 
+				atag, athh, athl, asyz, atdx, asxn, athf, athg, atdz, atfn, dtpDocDate, 
+				dtpPostListDate, dtpCheckDate, label183, lblAmount, txtReceiveFrom, atdy, txtPayTo, 
+				txtDescription, txtRemark, 
 				cbTransferFrom, cbTransferTo, cbRedepositAccount, cbCheckAccount, cbCheckStatus, txtPayee, txtMemo, 
-				txtLastNo, cboCash, cboLocation2, atdw, aten, aswu, asxd, ateh, asxk });
+				txtLastNo, cboCash, cboLocation2, aten, aswu, asxd, ateh, asxk });
 			// The report grids show the views that go with their tabs: the layout menu of the main tab's
 			// index 1 restores atbc and of index 2 atap (.4's RestoreLayoutMenuItem_Click), whose grids the
 			// toolbar prints and exports at the same indexes (rv1, reportViewer2); the toolbar's attach
@@ -146,7 +146,7 @@ namespace LorveNia
 			Load += _INITIAL;
 			Closing += FrmBankPayRec_Closing;
 			BackColorChanged += psButtonAction;
-			SizeChanged += FrmBankPayRec_SizeChanged;
+			// No SizeChanged wiring here: the Load hooks the resize step (_MAXIMIZED) once it is done.
 			Resize += FrmBankPayRec_Resize;
 			VisibleChanged += FrmBankPayRec_VisibleChanged;
 			MouseMove += FrmBankPayRec_MouseMove;

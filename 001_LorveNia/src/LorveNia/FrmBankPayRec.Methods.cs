@@ -1,6 +1,7 @@
 // Methods of FrmBankPayRec that its pieces call and no piece holds, written from their callers.
 // Several obfuscated names are joined to the word-named method of another piece that does the
-// same job (atks -> FillJournalEntries, atnn -> InitialTo, WhiteAfterNoon -> LoadDocument).
+// same job (atks -> FillJournalEntries, atnn -> InitialTo, WhiteAfterNoon -> LoadDocument, atmb ->
+// ShowErrorMessage, _MAXIMIZED -> FrmBankPayRec_SizeChanged).
 using System;
 using System.Collections;
 using System.Data;
@@ -12,10 +13,11 @@ namespace LorveNia
 	public partial class FrmBankPayRec
 	{
 		#region Messages and toolbar
-		private void atmb(string message)
-		{
-			MessageBox.Show(message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-		}
+		/// <summary>A save step's failure: .11's ShowErrorMessage (ends the save, unticks asxw, rolls back, shows the
+		/// message). By member order atmb is the other version's ShowTransactionError (AccountReportForm.2.cs:775,
+		/// after atlv ~ ApplyExchangeRate :664 and atlw ~ FillLookupItems :693), whose body ShowErrorMessage is;
+		/// FrmBankPayRecRT's save steps call their ShowError, the same body, in the same catch blocks.</summary>
+		private void atmb(string message) { ShowErrorMessage(message); }
 		private void ErrorMSG(string message) { atmb(message); }
 		private void RefreshToolbarText(LorveNiaEnum.RefreshToolbarText value) { RefreshToolbarColor(value); }
 		private void SetMdiToolbarText(LorveNiaEnum.RefreshToolbarText value) { RefreshToolbarColor(value); }
@@ -31,19 +33,22 @@ namespace LorveNia
 		{
 			if (TabPag != null) TabPag.Text = Text;
 		}
-		private void UpdateControlDocumentStatus() { RefreshStatusBarText(); }
+		/// <summary>The load's step after the document (AccountReportForm.cs:576 calls SelectDefaultComboItem there,
+		/// AccountReportForm.2.cs:494, whose body is .10's atlh): the last voucher layout of the kind.</summary>
+		private void UpdateControlDocumentStatus() { atlh(); }
 		/// <summary>BindDetail zeroes the allocation totals and filters the two reference lists (asrh, asyi)
 		/// before this runs; the totals of the filtered lists are then taken again (atkg), as .4's
 		/// LoadDocument does at the same point after filtering the same lists.</summary>
 		private void UpdateRefListmnuVisible() { atkg(); }
-		private void _MAXIMIZED(object sender, EventArgs e)
-		{
-			if (FrmMain.pbFontChange) aswh.ControlsSizeGet(this, asuf, asue);
-		}
+		/// <summary>The resize step the load hooks (AccountReportForm.cs:586 hooks ArrangeLayout there and runs it
+		/// when maximized): ArrangeLayout (AccountReportForm.2.cs:938, atml by member order) is .11's
+		/// FrmBankPayRec_SizeChanged line for line.</summary>
+		private void _MAXIMIZED(object sender, EventArgs e) { FrmBankPayRec_SizeChanged(sender, e); }
 		#endregion
 
 		#region Lists
-		private void _SET_COMBOBOX_DATA(string type, ArrayList list) { FrmMain.SetComboBoxData(type, list); }
+		// The load's list step is atlw, the other version's FillLookupItems (AccountReportForm.cs:102-110, .2.cs:693).
+		private void _SET_COMBOBOX_DATA(string type, ArrayList list) { atlw(type, list); }
 		private void atlw(string type, ArrayList list) { FrmMain.SetComboBoxData(type, list); }
 		private void WhiteAfterNoon(string documentNo) { LoadDocument(documentNo); }
 		private void atks() { FillJournalEntries(); }

@@ -132,30 +132,23 @@ namespace LorveNia
 
 		#region Cheque and redeposit piece
 		private void ShowTable() { grid1.SendToBack(); }
-		private void AddData()
-		{
-			if (mbShowBankCheck) LoadCheckList();
-			else if (mbShowChequeRedeposit) LoadRedepositList();
-			RefreshGrid();
-		}
+		// .11's ShowControlCaption and ComboAccount_SelectedIndexChanged are the other version's ShowMainPanel and
+		// OnCategorySelected (AccountReportForm.2.cs:753, :792; atlz, atmc by member order): AddData stands where
+		// they run UpdateSummary, which OnEditFocusLeave (:533) runs where its twin .10's atlk runs atkf, the
+		// totals; SetcbReceiptNumber where they run BeginEditing (.10's atli/atlj: atjb); DataTableClear(string)
+		// where OnCategorySelected runs ApplyExchangeRate (:664), which is .10's atlv line for line.
+		private void AddData() { atkf(); }
 		private void RefreshGrid() { foreach (Control c in pnlGrids.Controls) c.Refresh(); }
 		private void LoadCheckList() { FilterCheckList(); }
 		private void LoadRedepositList() { FilterRedepositList(); }
-		/// <summary>The cheque number of a voucher being entered follows its bank account: the account's
-		/// next cheque number (GeneralPurpose.GetNewNumberCheck), as the designer piece's step of the
-		/// same work (atkr) and FrmBankPayRecRT's (awtx) set it; nothing when no voucher or no account.</summary>
-		private void SetcbReceiptNumber()
-		{
-			if (dtThis.Count <= 0 || cbAccount.SelectedIndex == -1 || cbAccount.SelectedValue == null) return;
-			textCheckNo.Text = mGeneralPurpose.GetNewNumberCheck(cbAccount.SelectedValue.ToString());
-			textCheckNo.Refresh();
-		}
-		private void DataTableClear(string account)
+		private void SetcbReceiptNumber() { atjb(); }
+		private void DataTableClear(string account) { atlv(account); }
+		private void DataTableClear(bool all)
 		{
 			if (dvCheck.Table != null) dvCheck.Table.Clear();
 			if (dvRedeposit.Table != null) dvRedeposit.Table.Clear();
+			if (all && dataSet3.Table != null) dataSet3.Table.Clear();
 		}
-		private void DataTableClear(bool all) { DataTableClear(""); if (all && dataSet3.Table != null) dataSet3.Table.Clear(); }
 		#endregion
 	}
 }
