@@ -64,7 +64,10 @@ namespace LorveNia
 		private string asrs;
 		private OdbcCommand odbcSelectCommand52 = new OdbcCommand();
 		private ButtonEdit txtFind = new ButtonEdit();
-		private DataView dataSet3 = new DataView();
+		// .11's AddCheck and CellsClearByCheck are the other version's ApplyDateFilter and RemoveBlankRows
+		// (atmg, atlx by member order; AccountReportForm.2.cs:836, :732), whose view is the one the load keeps
+		// from new rows where this load does asrf (AccountReportForm.cs:62) and the print counts (:22, .10's atlf).
+		private DataView dataSet3 => asrf;
 		private ComboBox comboBox12 = new ComboBox();
 		private double astu;
 		private bool astq;
@@ -387,7 +390,9 @@ namespace LorveNia
 		// isSaving and checkBoxClose, AccountReportForm.2.cs:775 and AccountReportForm.cs:578).
 		private bool mbLockEnabled { get => aste; set => aste = value; }
 		private CheckBox btnLock => asxw;
-		private DateTimePicker dtpPay = new DateTimePicker();
+		// ApplyDateFilter's from date is the other version's dateTimePicker6, set by its load where this load sets
+		// asyq (AccountReportForm.2.cs:838, AccountReportForm.cs:312).
+		private DateTimePicker dtpPay => asyq;
 		private DateTimePicker dtpPay2 = new DateTimePicker();
 		private CheckBox checkBox1 = new CheckBox();
 		private OdbcCommand comm1 = new OdbcCommand();

@@ -98,7 +98,7 @@ namespace LorveNia
 				atho, asws, cboReportName, txtRecievAVA, txtCashDiscountAVA, txtGST, aswl, ataj, athk, atfl, athb, aszv, 
 				asyd, txtCredit, txtDueAmount, atge, asxm, aswx, aswz, atgu, atgx, atgw, atgv, asxa, asxw, asxt, atfm, asyk, 
 				cboLocation, cbAccount, cbPayReportName, aszw, asxi, aswa, aswf, aswg, aszq, 
-				aszp, aszo, aszn, aszf, aszi, asyb, asyc, txtMessage, cboBank, txtCheckNo, asxg, dtpPay, dtpPay2, 
+				aszp, aszo, aszn, aszf, aszi, asyb, asyc, txtMessage, cboBank, txtCheckNo, asxg, dtpPay2, 
 				checkBox1, btnReceiptNumber, btnBankCheckNo, gridControl1, lblCompanyName, cbBankName, cbTransferJournal, 
 				txtDiscountRef, cbCashJournal, txtTotal, dtpCheckFrom, dtpCheckTo, dtpRedepositFrom, dtpRedepositTo, grid1, 
 				dtpReceiptDate, atbx, atdb, atel, atfg, atfh, atfi, atgg, asyn, asyl, asyq, asyr, atab, ataa, atah, 
