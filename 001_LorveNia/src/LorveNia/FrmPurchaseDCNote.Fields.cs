@@ -43,8 +43,17 @@ namespace LorveNia
         private System.Drawing.Color cBackColor;
         private System.Drawing.Color cDefaultBackColor => checkboxColor;
         private GeneralPurpose cGenPur = new GeneralPurpose();
-        private System.Windows.Forms.ComboBox cboDocNo = new System.Windows.Forms.ComboBox();
-        private System.Windows.Forms.ComboBox cboMode = new System.Windows.Forms.ComboBox();
+        // .3's and .4's number box (txtNoteNo, cboDocNo) is the designer's number combo cboRef, where FrmSalesDCNote's
+        // same steps read its zpl (txt_refnbr, "cboRefNbr" at the same place): the toolbar's save and delete (.2:112, 122),
+        // the add (.2:300-304), the save (.2:337, 473, 562), the cancel (.2:881, 907), AutoGenNumber and CheckChangeCode
+        // (.3:232, 292).
+        private System.Windows.Forms.ComboBox cboDocNo => this.cboRef;
+        // .3's edit, .4's tab and status steps and .2's Load and resize read the form's tab control under four names
+        // (cboMode, tabControl1, cmbPrintStyle, csk): the designer's tabHeaderArea, where FrmSalesDCNote's same steps
+        // read its zph (Name "tabControl1", the same three-page tab control): EditRecord (.2:251), the closing (.2:1007),
+        // RefreshButtonStatus and ChangeLabelText (.3:135, 165), the Load's 1-then-0 toggle before its line tabs'
+        // (.cs:213) and the resize's showing it again (.cs:402, .5:858).
+        private System.Windows.Forms.TabControl cboMode => this.tabHeaderArea;
         private System.Windows.Forms.ComboBox cboRef;
         private System.Windows.Forms.ComboBox cboSellingPerson;
         private System.Windows.Forms.ComboBox cboShopAddress;
@@ -67,7 +76,7 @@ namespace LorveNia
         private DevExpress.XtraGrid.GridControl cmbBankAccount = new DevExpress.XtraGrid.GridControl();
         private DevExpress.XtraGrid.GridControl cmbCurrency = new DevExpress.XtraGrid.GridControl();
         private DevExpress.XtraGrid.GridControl cmbItem = new DevExpress.XtraGrid.GridControl();
-        private System.Windows.Forms.ComboBox cmbPrintStyle = new System.Windows.Forms.ComboBox();
+        private System.Windows.Forms.TabControl cmbPrintStyle => this.tabHeaderArea;
         private DevExpress.XtraGrid.GridControl cmbSaleType = new DevExpress.XtraGrid.GridControl();
         private System.Windows.Forms.ComboBox cmbStatus = new System.Windows.Forms.ComboBox();
         private DevExpress.XtraGrid.GridControl cmbSubJob = new DevExpress.XtraGrid.GridControl();
@@ -256,7 +265,10 @@ namespace LorveNia
         // Left its own: .6's steps that fill it read the other model's tables and columns (PURCHASE_2,
         // PURCHASEDETAIL_2, PNU, UN) and clear the lines before that query, which finds nothing here.
         private dsInventory ctb = new dsInventory();
-        private System.Windows.Forms.CheckBox ctd = new System.Windows.Forms.CheckBox();
+        // One check box under three names: .5's ctd and .2's lblAddNewCusomer are .3/.4's chkTaxOnTotal, as
+        // FrmSalesDCNote's zqa stands in all three places (ReCalculateTotal .3:848, LoadLabel .cs:302/305, AddNewRecord
+        // .2:309, CalculateTotal .3:678).
+        private System.Windows.Forms.CheckBox ctd => this.chkTaxOnTotal;
         private System.Windows.Forms.TextBox ctf = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox cti = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox ctk = new System.Windows.Forms.TextBox();
@@ -354,26 +366,33 @@ namespace LorveNia
         private System.Data.DataView dvVendorList;
         private DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider errProvider = new DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider();
         private GeneralPurpose formHelper = new GeneralPurpose();
-        private DevExpress.XtraGrid.GridControl grdDetail = new DevExpress.XtraGrid.GridControl();
+        // The lines grid (.3's save, .4's reset and totals), the second line page's grid and the list grid (the
+        // toolbar's print, preview and sheet), where FrmSalesDCNote's same steps use ztv (DetailGridControl: SaveRecord
+        // .2:435/555, CancelRecord .2:883/909, CalculateTotal .3:719), zva (DetailSOGridControl, .3:720) and zsv
+        // (detailGridControl, under the list page zse's caption, .2:153, 169, 197).
+        private DevExpress.XtraGrid.GridControl grdDetail => this.grdInvoiceDetail;
         private DevExpress.XtraGrid.GridControl grdInvoiceDetail;
         private DevExpress.XtraGrid.GridControl grdInvoiceDetailSerial;
-        private DevExpress.XtraGrid.GridControl grdList = new DevExpress.XtraGrid.GridControl();
+        private DevExpress.XtraGrid.GridControl grdList => this.grdTransaction;
         private DevExpress.XtraGrid.GridControl grdTransaction;
-        private DevExpress.XtraGrid.GridControl gridControlDetail = new DevExpress.XtraGrid.GridControl();
-        private DevExpress.XtraGrid.GridControl gridControlSummary = new DevExpress.XtraGrid.GridControl();
+        private DevExpress.XtraGrid.GridControl gridControlDetail => this.grdInvoiceDetail;
+        private DevExpress.XtraGrid.GridControl gridControlSummary => this.grdInvoiceDetailSerial;
         private DevExpress.XtraGrid.Views.Grid.GridView gridView8 = new DevExpress.XtraGrid.Views.Grid.GridView();
         private DevExpress.XtraGrid.Views.Grid.GridView gridView9 = new DevExpress.XtraGrid.Views.Grid.GridView();
-        private DevExpress.XtraGrid.Views.Grid.GridView gridViewData = new DevExpress.XtraGrid.Views.Grid.GridView();
-        private DevExpress.XtraGrid.Views.Grid.GridView gridViewDetail = new DevExpress.XtraGrid.Views.Grid.GridView();
-        private DevExpress.XtraGrid.Views.Grid.GridView gridViewDocument = new DevExpress.XtraGrid.Views.Grid.GridView();
+        // .4's layout step is FrmSalesDCNote's SaveRestoreGridLayout line for line (.3:35-60: zsx, zsw, ztw, zvb, the
+        // first two kept as defaults): the list grid's main and level views, the lines view and the second page's view.
+        // The save's and delete's lines view (gvDetail) is the delete's ztw (.2:847-857).
+        private DevExpress.XtraGrid.Views.Grid.GridView gridViewData => this.gridViewReturnDetail;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridViewDetail => this.gridViewInvoiceDetail;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridViewDocument => this.gridViewTransaction;
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewInvoiceDetail;
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewReturnDetail;
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewSerial;
-        private DevExpress.XtraGrid.Views.Grid.GridView gridViewSummary = new DevExpress.XtraGrid.Views.Grid.GridView();
+        private DevExpress.XtraGrid.Views.Grid.GridView gridViewSummary => this.gridViewSerial;
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewTrans = new DevExpress.XtraGrid.Views.Grid.GridView();
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewTransaction;
         private System.Windows.Forms.GroupBox groupBoxMailingAddress;
-        private DevExpress.XtraGrid.Views.Grid.GridView gvDetail = new DevExpress.XtraGrid.Views.Grid.GridView();
+        private DevExpress.XtraGrid.Views.Grid.GridView gvDetail => this.gridViewInvoiceDetail;
         private System.Windows.Forms.HelpProvider helpProvider1;
         private int iFormHeight => initialHeight;
         private int iFormWidth => initialWidth;
@@ -381,11 +400,14 @@ namespace LorveNia
         private DevExpress.XtraTab.XtraTabControl invoiceItemTab;
         private bool isSaveLastNumberCalled;
         private System.Windows.Forms.Label labelControlBalance = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label lblAddNewCusomer = new System.Windows.Forms.Label();
+        private System.Windows.Forms.CheckBox lblAddNewCusomer => this.chkTaxOnTotal;
         private System.Windows.Forms.Label lblAddressId;
         private System.Windows.Forms.Label lblCity;
         private System.Windows.Forms.Label lblDescription;
-        private System.Windows.Forms.Label lblDiscountAmount = new System.Windows.Forms.Label();
+        // .4's totals (TextBoxClear, SumCalculate; FrmSalesDCNote's ClearTotals and CalculateTotal write its ztp, zto, ztn,
+        // ztm at the same places, .3:189-192, 704-718) are the designer's total strip: the value labels under the
+        // captions Tax, Discount, Subtotal and Total.
+        private System.Windows.Forms.Label lblDiscountAmount => this.lblDiscountValue;
         private System.Windows.Forms.Label lblDiscountCaption;
         private System.Windows.Forms.Label lblDiscountCategory;
         private System.Windows.Forms.Label lblDiscountValue;
@@ -417,21 +439,26 @@ namespace LorveNia
         private System.Windows.Forms.Label lblField26 => this.lblState;
         private System.Windows.Forms.Label lblField27 = new System.Windows.Forms.Label();
         private System.Windows.Forms.Label lblField28 => this.lblPostDate;
-        private System.Windows.Forms.Label lblField29 = new System.Windows.Forms.Label();
+        // LoadLabel's tab captions (32290, 32292, 32464) are the designer's three tab pages, as FrmSalesDCNote's LoadLabel
+        // gives those words to its tab pages zpi, zpj, zse (.cs:292-294); the toolbar's sheet takes the list page's caption
+        // (lblTitle) where the twin takes zse's (.2:197).
+        private System.Windows.Forms.TabPage lblField29 => this.tabHeader;
         private System.Windows.Forms.Label lblField3 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label lblField30 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label lblField31 = new System.Windows.Forms.Label();
+        private System.Windows.Forms.TabPage lblField30 => this.tabDetail;
+        private System.Windows.Forms.TabPage lblField31 => this.tabDocument;
         private System.Windows.Forms.ToolStripMenuItem lblField32 => this.menuItemEdit;
         private System.Windows.Forms.ToolStripMenuItem lblField33 => this.menuItemNew;
-        private System.Windows.Forms.Label lblField4 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label lblField5 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label lblField6 = new System.Windows.Forms.Label();
+        // LoadLabel's fourth to sixth labels are the designer's at the places of FrmSalesDCNote's zpp, zpq, zrw (.cs:259-261;
+        // zpq and zrw with the same words 96432, 35135): lblVendor beside cboVendor, lblInvoiceNbr and lblRefNbr.
+        private System.Windows.Forms.Label lblField4 => this.lblVendor;
+        private System.Windows.Forms.Label lblField5 => this.lblInvoiceNbr;
+        private System.Windows.Forms.Label lblField6 => this.lblRefNbr;
         private System.Windows.Forms.Label lblField7 = new System.Windows.Forms.Label();
         private System.Windows.Forms.Label lblField8 = new System.Windows.Forms.Label();
         private System.Windows.Forms.Label lblField9 = new System.Windows.Forms.Label();
         private System.Windows.Forms.Label lblInvoiceNbr;
         private System.Windows.Forms.Label lblInvoiceReference;
-        private System.Windows.Forms.Label lblNetAmount = new System.Windows.Forms.Label();
+        private System.Windows.Forms.Label lblNetAmount => this.lblTotalValue;
         private System.Windows.Forms.Label lblOther = new System.Windows.Forms.Label();
         private System.Windows.Forms.Label lblPostDate;
         private System.Windows.Forms.Label lblPreparing = new System.Windows.Forms.Label();
@@ -443,12 +470,12 @@ namespace LorveNia
         private System.Windows.Forms.Label lblStartDate;
         private System.Windows.Forms.Label lblState;
         private System.Windows.Forms.Label lblStockUnit;
-        private System.Windows.Forms.Label lblSubTotal = new System.Windows.Forms.Label();
+        private System.Windows.Forms.Label lblSubTotal => this.lblSubtotalValue;
         private System.Windows.Forms.Label lblSubtotalCaption;
         private System.Windows.Forms.Label lblSubtotalValue;
         private System.Windows.Forms.Label lblSumOfUnits;
         private System.Windows.Forms.Label lblTAX = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label lblTaxAmount = new System.Windows.Forms.Label();
+        private System.Windows.Forms.Label lblTaxAmount => this.lblTaxValue;
         private System.Windows.Forms.Label lblTaxAssembly;
         private System.Windows.Forms.Label lblTaxCaption;
         private System.Windows.Forms.Label lblTaxCategory;
@@ -458,7 +485,7 @@ namespace LorveNia
         private System.Windows.Forms.Label lblTaxOption3;
         private System.Windows.Forms.Label lblTaxOption4;
         private System.Windows.Forms.Label lblTaxValue;
-        private System.Windows.Forms.Label lblTitle = new System.Windows.Forms.Label();
+        private System.Windows.Forms.TabPage lblTitle => this.tabDocument;
         private System.Windows.Forms.Label lblTotalCaption;
         private System.Windows.Forms.Label lblTotalValue;
         private System.Windows.Forms.Label lblTranAmt;
@@ -563,7 +590,7 @@ namespace LorveNia
         private DevExpress.XtraEditors.SplitContainerControl splitContainerControl4;
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit subJobRepositoryItemLookUpEdit = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
         private System.Windows.Forms.ToolTip tTip = new System.Windows.Forms.ToolTip();
-        private System.Windows.Forms.ComboBox tabControl1 = new System.Windows.Forms.ComboBox();
+        private System.Windows.Forms.TabControl tabControl1 => this.tabHeaderArea;
         private System.Windows.Forms.TabPage tabDetail;
         private System.Windows.Forms.TabPage tabDocument;
         private System.Windows.Forms.TabPage tabHeader;
@@ -580,10 +607,12 @@ namespace LorveNia
         private System.Windows.Forms.TextBox txtDocDesc;
         private System.Windows.Forms.TextBox txtInvoice;
         private System.Windows.Forms.TextBox txtInvoiceReference;
-        private System.Windows.Forms.TextBox txtNoteNo = new System.Windows.Forms.TextBox();
+        private System.Windows.Forms.ComboBox txtNoteNo => this.cboRef;
         private System.Windows.Forms.TextBox txtPriceClassId;
         private System.Windows.Forms.TextBox txtRefNbr;
-        private System.Windows.Forms.TextBox txtRemark = new System.Windows.Forms.TextBox();
+        // .3's remark (the header's and the party row's) is .4's tbxRemark, which TextBoxClear empties: FrmSalesDCNote's zrt
+        // in the same three places (UpdateMovement .2:619, UpdateMember .2:790, ClearTotals .3:195).
+        private System.Windows.Forms.TextBox txtRemark => this.tbxRemark;
         private System.Windows.Forms.TextBox txtShipAddr;
         private System.Windows.Forms.TextBox txtShipAddr3;
         private System.Windows.Forms.TextBox txtShipContact;
@@ -597,7 +626,10 @@ namespace LorveNia
         private System.Windows.Forms.TextBox txtTaxCatId;
         private System.Windows.Forms.TextBox txtTaxOption4;
         private System.Windows.Forms.TextBox txtTotalQty;
-        private System.Windows.Forms.TextBox txtVendor = new System.Windows.Forms.TextBox();
+        // The reference the save requires (63587) and passes to the party row (53548): FrmSalesDCNote's SaveRecord reads
+        // its zsp there (.2:350, 376-379, 515), the designer's text box at (117, 97) beside its label zpq (96432); here the
+        // box at that place beside lblInvoiceNbr (lblField5, 96432), txtInvoice.
+        private System.Windows.Forms.TextBox txtVendor => this.txtInvoice;
         private System.Windows.Forms.TextBox txtVendorId;
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit vatRepositoryItemLookUpEdit = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit vatRepositoryItemLookUpEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();

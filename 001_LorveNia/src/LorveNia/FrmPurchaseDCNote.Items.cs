@@ -146,37 +146,30 @@ namespace LorveNia
             this.cmbBankAccount.MainView = this.cye;
             this.cmbCurrency.MainView = this.gridView8;
             this.cmbItem.MainView = this.gridView9;
-            this.cmbSaleType.MainView = this.gridViewData;
-            this.cmbSubJob.MainView = this.gridViewDetail;
-            this.grdDetail.MainView = this.gridViewDocument;
-            this.grdList.MainView = this.gridViewSummary;
-            this.gridControlDetail.MainView = this.gridViewTrans;
-            this.gridControlSummary.MainView = this.gvDetail;
             this.gridControl1.MainView = this.gridView1;
             this.gridControl2.MainView = this.gridView2;
             this.gridControl3.MainView = this.gridView3;
             FlowLayoutPanel more = new FlowLayoutPanel { Dock = DockStyle.Bottom, AutoSize = true };
             more.Controls.AddRange(new Control[] {
-                this.cboDocNo, this.cboMode, this.cboType, this.chkTaxFirst, this.chkTaxOnTotal,
+                this.cboType, this.chkTaxFirst, this.chkTaxOnTotal,
                 this.cldBillDate2, this.cldDeliveryDate, this.cldDueDate, this.cmbAccount,
-                this.cmbBankAccount, this.cmbCurrency, this.cmbItem, this.cmbPrintStyle, this.cmbSaleType,
-                this.cmbStatus, this.cmbSubJob, this.csp, this.csu, this.ctd, this.ctf,
+                this.cmbBankAccount, this.cmbCurrency, this.cmbItem, this.cmbSaleType,
+                this.cmbStatus, this.cmbSubJob, this.csp, this.csu, this.ctf,
                 this.cti, this.ctk, this.ctl, this.ctm, this.ctn, this.ctv, this.ctw, this.ctx, this.cty,
                 this.cut, this.cuu, this.cuw, this.cux, this.cuz, this.cve, this.cvi,
                 this.cxf,
-                this.grdDetail, this.grdList,
-                this.gridControlDetail, this.gridControlSummary, this.labelControlBalance,
-                this.lblAddNewCusomer, this.lblDiscountAmount, this.lblField10,
+                this.labelControlBalance,
+                this.lblField10,
                 this.lblField11, this.lblField12, this.lblField13, this.lblField14, this.lblField15,
                 this.lblField16, this.lblField17, this.lblField18, this.lblField19, this.lblField2,
                 this.lblField20, this.lblField21, this.lblField22, this.lblField23,
-                this.lblField27, this.lblField29,
-                this.lblField3, this.lblField30, this.lblField31,
-                this.lblField4, this.lblField5, this.lblField6, this.lblField7, this.lblField8,
-                this.lblField9, this.lblNetAmount, this.lblOther, this.lblPreparing, this.lblPrinting,
-                this.lblSubTotal, this.lblTAX, this.lblTaxAmount, this.lblTitle, this.panel9,
-                this.tabControl1, this.tbxContactName, this.tbxRefNo,
-                this.tbxRemark, this.textBoxExchangeRate, this.txtNoteNo, this.txtRemark, this.txtVendor,
+                this.lblField27,
+                this.lblField3,
+                this.lblField7, this.lblField8,
+                this.lblField9, this.lblOther, this.lblPreparing, this.lblPrinting,
+                this.lblTAX, this.panel9,
+                this.tbxContactName, this.tbxRefNo,
+                this.tbxRemark, this.textBoxExchangeRate,
                 this.tabControl, this.comboBox1, this.comboBox2, this.label1, this.label2, this.label3,
                 this.label4, this.textBox1, this.checkBox2, this.groupBox1, this.textBox2, this.textBox3,
                 this.textBox4, this.textBox5, this.textBox6, this.textBox7, this.textBox8, this.comboBox3,
