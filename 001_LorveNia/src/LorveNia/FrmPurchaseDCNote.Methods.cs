@@ -51,7 +51,10 @@ namespace LorveNia
         private void cboRef_Validating(object sender, CancelEventArgs e) { this.tbxDocumentNoValidating(sender, e); }
         private void TabPage_Paint(object sender, PaintEventArgs e) { this.generalPurpose.PaintTab(sender, e); }
         private void DatePicker_DropDown(object sender, EventArgs e) { this.NoAction(sender, e); }
-        private void tabHeaderArea_Click(object sender, EventArgs e) { this.NoAction(sender, e); }
+        // The tab control's Click runs .4's tab step (tabControl1_SelectedIndexChanged), as FrmSalesDCNote's designer wires
+        // its zph's Click to zxd, .3's RefreshButtonStatus by the declaration order (zwz, zxa, zxb, zxc, zxd, zxe, zxf =
+        // SaveRestoreGridLayout ... ClearTotals), the same step line for line.
+        private void tabHeaderArea_Click(object sender, EventArgs e) { this.tabControl1_SelectedIndexChanged(sender, e); }
         private void gridViewInvoiceDetail_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e) { this.GridView_CustomDrawCell(sender, e); }
         private void FrmPurchaseDCNote_Activated(object sender, EventArgs e) { this.RefreshFormState(); }
         private void FrmPurchaseDCNote_Shown(object sender, EventArgs e) { this.RefreshFormState(); }
