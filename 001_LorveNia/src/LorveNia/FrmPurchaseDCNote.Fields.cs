@@ -399,7 +399,7 @@ namespace LorveNia
         private int iNewRowIndex;
         private DevExpress.XtraTab.XtraTabControl invoiceItemTab;
         private bool isSaveLastNumberCalled;
-        private System.Windows.Forms.Label labelControlBalance = new System.Windows.Forms.Label();
+        private System.Windows.Forms.CheckBox labelControlBalance => this.chkTax1;
         private System.Windows.Forms.CheckBox lblAddNewCusomer => this.chkTaxOnTotal;
         private System.Windows.Forms.Label lblAddressId;
         private System.Windows.Forms.Label lblCity;
@@ -419,21 +419,25 @@ namespace LorveNia
         // date's (48700, zsj, beside the due date picker) lblState and the document date's (48698, zsb, beside
         // the picker above it) lblPostDate.
         private System.Windows.Forms.Label lblField1 => this.lblReferenceNo;
-        private System.Windows.Forms.Label lblField10 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label lblField11 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label lblField12 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label lblField13 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label lblField14 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label lblField15 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label lblField16 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label lblField17 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label lblField18 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label lblField19 = new System.Windows.Forms.Label();
+        // .2's Load and LoadLabel are FrmPurchaseCanPO's line for line (its Load .cs:2502-2512, LoadLabel .cs:2703-2743, the
+        // same words in the same order), whose designer lays out the same pages: its lblHeader1-11 in groupBox2, lblOther1-4
+        // in groupBox4, lblRemark on the page, lblDelivery in grpDelivery, the total captions lblSummary1-4, grpDelivery
+        // and chkHeader are at the places of the designer's labels, captions, group box and check box that these are.
+        private System.Windows.Forms.Label lblField10 => this.lblTaxCategory;
+        private System.Windows.Forms.Label lblField11 => this.lblTaxAssembly;
+        private System.Windows.Forms.Label lblField12 => this.lblTaxOption4;
+        private System.Windows.Forms.Label lblField13 => this.lblInvoiceReference;
+        private System.Windows.Forms.Label lblField14 => this.lblTaxOption1;
+        private System.Windows.Forms.Label lblField15 => this.lblTaxOption2;
+        private System.Windows.Forms.Label lblField16 => this.lblTaxOption3;
+        private System.Windows.Forms.Label lblField17 => this.lblStockUnit;
+        private System.Windows.Forms.Label lblField18 => this.lblSumOfUnits;
+        private System.Windows.Forms.Label lblField19 => this.lblTranCount;
         private System.Windows.Forms.Label lblField2 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label lblField20 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label lblField21 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label lblField22 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label lblField23 = new System.Windows.Forms.Label();
+        private System.Windows.Forms.Label lblField20 => this.lblTranAmt;
+        private System.Windows.Forms.Label lblField21 => this.lblDocDesc;
+        private System.Windows.Forms.Label lblField22 => this.lblSellingPerson;
+        private System.Windows.Forms.Label lblField23 => this.lblAddressId;
         private System.Windows.Forms.Label lblField24 => this.lblStartDate;
         private System.Windows.Forms.Label lblField25 => this.lblEndDate;
         private System.Windows.Forms.Label lblField26 => this.lblState;
@@ -453,17 +457,17 @@ namespace LorveNia
         private System.Windows.Forms.Label lblField4 => this.lblVendor;
         private System.Windows.Forms.Label lblField5 => this.lblInvoiceNbr;
         private System.Windows.Forms.Label lblField6 => this.lblRefNbr;
-        private System.Windows.Forms.Label lblField7 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label lblField8 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label lblField9 = new System.Windows.Forms.Label();
+        private System.Windows.Forms.Label lblField7 => this.lblPriceClassId;
+        private System.Windows.Forms.Label lblField8 => this.lblDiscountCategory;
+        private System.Windows.Forms.Label lblField9 => this.lblTaxClass;
         private System.Windows.Forms.Label lblInvoiceNbr;
         private System.Windows.Forms.Label lblInvoiceReference;
         private System.Windows.Forms.Label lblNetAmount => this.lblTotalValue;
-        private System.Windows.Forms.Label lblOther = new System.Windows.Forms.Label();
+        private System.Windows.Forms.Label lblOther => this.lblSubtotalCaption;
         private System.Windows.Forms.Label lblPostDate;
-        private System.Windows.Forms.Label lblPreparing = new System.Windows.Forms.Label();
+        private System.Windows.Forms.Label lblPreparing => this.lblDiscountCaption;
         private System.Windows.Forms.Label lblPriceClassId;
-        private System.Windows.Forms.Label lblPrinting = new System.Windows.Forms.Label();
+        private System.Windows.Forms.Label lblPrinting => this.lblTaxCaption;
         private System.Windows.Forms.Label lblRefNbr;
         private System.Windows.Forms.Label lblReferenceNo;
         private System.Windows.Forms.Label lblSellingPerson;
@@ -474,7 +478,7 @@ namespace LorveNia
         private System.Windows.Forms.Label lblSubtotalCaption;
         private System.Windows.Forms.Label lblSubtotalValue;
         private System.Windows.Forms.Label lblSumOfUnits;
-        private System.Windows.Forms.Label lblTAX = new System.Windows.Forms.Label();
+        private System.Windows.Forms.Label lblTAX => this.lblTotalCaption;
         private System.Windows.Forms.Label lblTaxAmount => this.lblTaxValue;
         private System.Windows.Forms.Label lblTaxAssembly;
         private System.Windows.Forms.Label lblTaxCaption;
@@ -541,7 +545,7 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand odbcCommandLoadPaymentChannel = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand odbcCommandLoadVatCode = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcDataReader odbcReaderCombo;
-        private System.Windows.Forms.Panel panel9 = new System.Windows.Forms.Panel();
+        private System.Windows.Forms.GroupBox panel9 => this.groupBoxMailingAddress;
         private System.Windows.Forms.Panel panelHeader;
         private bool pbShowBox;
         // The splash whose progress the Load carries on (30 to 100) and then disposes: the one the constructor
