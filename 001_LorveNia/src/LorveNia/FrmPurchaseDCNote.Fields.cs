@@ -72,14 +72,19 @@ namespace LorveNia
         private System.Windows.Forms.DateTimePicker cldBillDate2 = new System.Windows.Forms.DateTimePicker();
         private System.Windows.Forms.DateTimePicker cldDeliveryDate = new System.Windows.Forms.DateTimePicker();
         private System.Windows.Forms.DateTimePicker cldDueDate = new System.Windows.Forms.DateTimePicker();
-        private DevExpress.XtraGrid.GridControl cmbAccount = new DevExpress.XtraGrid.GridControl();
-        private DevExpress.XtraGrid.GridControl cmbBankAccount = new DevExpress.XtraGrid.GridControl();
-        private DevExpress.XtraGrid.GridControl cmbCurrency = new DevExpress.XtraGrid.GridControl();
-        private DevExpress.XtraGrid.GridControl cmbItem = new DevExpress.XtraGrid.GridControl();
+        // .2's Load fills these as FrmPurchaseCanPO's Load fills its designer's combos and rate box at the same places
+        // (FrmPurchaseCanPO.cs:2534, 2544-2549, 2567-2570, 2611-2612, 2691-2692): cboHeader1-4 in groupBox2 with the
+        // currency 96524, allocation, sub-job 30124 and item 29784 lists, cboOther1-2 in groupBox4 with the sale type
+        // 30117 and bank account lists, cboDelivery's five statuses in grpDelivery, txtHeader8 (editable with currencies,
+        // bound to the rate 16723).
+        private System.Windows.Forms.ComboBox cmbAccount => this.cboTaxOption2;
+        private System.Windows.Forms.ComboBox cmbBankAccount => this.cboUnitDescr;
+        private System.Windows.Forms.ComboBox cmbCurrency => this.cboTaxOption1;
+        private System.Windows.Forms.ComboBox cmbItem => this.cboSellingPerson;
         private System.Windows.Forms.TabControl cmbPrintStyle => this.tabHeaderArea;
-        private DevExpress.XtraGrid.GridControl cmbSaleType = new DevExpress.XtraGrid.GridControl();
-        private System.Windows.Forms.ComboBox cmbStatus = new System.Windows.Forms.ComboBox();
-        private DevExpress.XtraGrid.GridControl cmbSubJob = new DevExpress.XtraGrid.GridControl();
+        private System.Windows.Forms.ComboBox cmbSaleType => this.cboTotalUnit;
+        private System.Windows.Forms.ComboBox cmbStatus => this.cboShopAddress;
+        private System.Windows.Forms.ComboBox cmbSubJob => this.cboTaxOption3;
         // The save's commands (.3, .5) are the commands .2's showCombo gives the connection, text and
         // parameters: each takes there exactly the parameters its step fills. cmdDetail (SaveAdvT) is
         // odbcCommand1, cmdDeliveryNote (Update_Outstanding) odbcCommand3, cmdItemRead (Save_ItemCost's
@@ -419,7 +424,7 @@ namespace LorveNia
         // date's (48700, zsj, beside the due date picker) lblState and the document date's (48698, zsb, beside
         // the picker above it) lblPostDate.
         private System.Windows.Forms.Label lblField1 => this.lblReferenceNo;
-        // .2's Load and LoadLabel are FrmPurchaseCanPO's line for line (its Load .cs:2502-2512, LoadLabel .cs:2703-2743, the
+        // .2's Load and LoadLabel are FrmPurchaseCanPO's line for line (FrmPurchaseCanPO.cs:2502-2512, 2698-2743, the
         // same words in the same order), whose designer lays out the same pages: its lblHeader1-11 in groupBox2, lblOther1-4
         // in groupBox4, lblRemark on the page, lblDelivery in grpDelivery, the total captions lblSummary1-4, grpDelivery
         // and chkHeader are at the places of the designer's labels, captions, group box and check box that these are.
@@ -604,7 +609,8 @@ namespace LorveNia
         private System.Windows.Forms.TextBox tbxContactName = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox tbxRefNo = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox tbxRemark = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox textBoxExchangeRate = new System.Windows.Forms.TextBox();
+        // FrmPurchaseCanPO's rate box txtHeader8 (groupBox2, 287,304) at the same place (see cmbAccount).
+        private System.Windows.Forms.TextBox textBoxExchangeRate => this.txtDiscPct;
         private System.Windows.Forms.TextBox txtDesc;
         private System.Windows.Forms.TextBox txtDiscPct;
         private System.Windows.Forms.TextBox txtDiscountId;

@@ -142,19 +142,14 @@ namespace LorveNia
             this.tabControl.TabPages.Add(this.tabPage3);
             foreach (DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit r in new[] { locationRepositoryItemLookUpEdit, projectRepositoryItemLookUpEdit, subJobRepositoryItemLookUpEdit, vatRepositoryItemLookUpEdit, vatRepositoryItemLookUpEdit1, repositoryItemLookUpEdit1, repositoryItemLookUpEdit2, repositoryItemLookUpEdit3, repositoryItemLookUpEdit4, repositoryItemLookUpEdit5 })
                 if (r.Columns.Count == 0) r.Columns.AddRange(new[] { new LookUpColumnInfo("Code", ""), new LookUpColumnInfo("Description", "") });
-            this.cmbAccount.MainView = this.cxa;
-            this.cmbBankAccount.MainView = this.cye;
-            this.cmbCurrency.MainView = this.gridView8;
-            this.cmbItem.MainView = this.gridView9;
             this.gridControl1.MainView = this.gridView1;
             this.gridControl2.MainView = this.gridView2;
             this.gridControl3.MainView = this.gridView3;
             FlowLayoutPanel more = new FlowLayoutPanel { Dock = DockStyle.Bottom, AutoSize = true };
             more.Controls.AddRange(new Control[] {
                 this.cboType, this.chkTaxFirst, this.chkTaxOnTotal,
-                this.cldBillDate2, this.cldDeliveryDate, this.cldDueDate, this.cmbAccount,
-                this.cmbBankAccount, this.cmbCurrency, this.cmbItem, this.cmbSaleType,
-                this.cmbStatus, this.cmbSubJob, this.csp, this.csu, this.ctf,
+                this.cldBillDate2, this.cldDeliveryDate, this.cldDueDate,
+                this.csp, this.csu, this.ctf,
                 this.cti, this.ctk, this.ctl, this.ctm, this.ctn, this.ctv, this.ctw, this.ctx, this.cty,
                 this.cut, this.cuu, this.cuw, this.cux, this.cuz, this.cve, this.cvi,
                 this.cxf,
@@ -162,7 +157,7 @@ namespace LorveNia
                 this.lblField27,
                 this.lblField3,
                 this.tbxContactName, this.tbxRefNo,
-                this.tbxRemark, this.textBoxExchangeRate,
+                this.tbxRemark,
                 this.tabControl, this.comboBox1, this.comboBox2, this.label1, this.label2, this.label3,
                 this.label4, this.textBox1, this.checkBox2, this.groupBox1, this.textBox2, this.textBox3,
                 this.textBox4, this.textBox5, this.textBox6, this.textBox7, this.textBox8, this.comboBox3,
