@@ -1,13 +1,16 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
+using DevExpress.XtraTab;
 using Xunit;
 
 namespace LorveNia.Tests
 {
-    /// <summary>The sales and purchase screens that open cleanly, used through their own controls.</summary>
+    /// <summary>The sales and purchase screens, used through their own controls.</summary>
     public partial class JobTests
     {
         /// <summary>
@@ -169,13 +172,16 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Purchase debit/credit note (itk): the toolbar's Restore takes the lines grid out of use and clears the note's remark
-        /// (ResetForm), and New puts the lines grid back in use (Record_Add), as FrmSalesDCNote's cancel and add switch its
-        /// lines grid. (The Load first stops at a hidden string; the window stays and its toolbar still acts on it.)
+        /// Purchase debit/credit note (itk): the toolbar's Restore takes the lines grid out of use, clears the note's remark and
+        /// zeroes the designer's total strip (ResetForm), and New puts the lines grid back in use (Record_Add), as
+        /// FrmSalesDCNote's cancel and add do. (The Load first stops at a hidden string; the window stays and its toolbar still
+        /// acts on it.)
         /// </summary>
         [Fact]
         public void PurchaseNoteRestoreLocksTheLinesAndNewOpensThem()
         {
+            string[] totals = { "lblSubtotalValue", "lblDiscountValue", "lblTaxValue", "lblTotalValue" };
+            string[] shown = null;
             bool afterRestore = true, afterNew = false;
             string remark = null;
             RunSta(() =>
@@ -190,10 +196,12 @@ namespace LorveNia.Tests
                     Form screen = main.MdiChildren.Single();
                     Control lines = (Control)Field(screen, "grdInvoiceDetail");
                     ((TextBox)Field(screen, "tbxRemark")).Text = "T-remark";
+                    foreach (string n in totals) ((Label)Field(screen, n)).Text = "T-12.50";
                     ((BarItem)Field(main, "isf")).PerformClick();
                     Application.DoEvents();
                     afterRestore = lines.Enabled;
                     remark = ((TextBox)Field(screen, "tbxRemark")).Text;
+                    shown = totals.Select(n => ((Label)Field(screen, n)).Text).ToArray();
                     ((BarItem)Field(main, "ise")).PerformClick();
                     Application.DoEvents();
                     afterNew = lines.Enabled;
@@ -205,7 +213,93 @@ namespace LorveNia.Tests
             });
             Assert.False(afterRestore);
             Assert.Equal("", remark);
+            Assert.Equal(new[] { "0", "0", "0", "0" }, shown);
             Assert.True(afterNew);
+        }
+
+        /// <summary>
+        /// Sales invoice only (iut): a change of the customer combo starts the edit of the record once the user has touched
+        /// the header (the document date's list opened), and not before. (The Load first stops at a hidden string; the
+        /// window stays and its controls still act.)
+        /// </summary>
+        [Fact]
+        public void InvoiceOnlyCustomerChangeStartsTheEditAfterTheUsersTouch()
+        {
+            bool beforeTouch = true, afterTouch = false;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "iut")).PerformClick();
+                    Application.DoEvents();
+                    errors.Clear();
+                    Form screen = main.MdiChildren.Single();
+                    DataTable buyers = ((dsCommon)Field(screen, "dsCommon1")).Buyer;
+                    foreach (string no in new[] { "T-B1", "T-B2", "T-B3" })
+                    {
+                        DataRow row = buyers.NewRow();
+                        row["BuyerNo"] = no;
+                        row["Name"] = "T " + no;
+                        buyers.Rows.Add(row);
+                    }
+                    ComboBox buyer = (ComboBox)Field(screen, "CbBuyer");
+                    buyer.SelectedIndex = 1;
+                    Application.DoEvents();
+                    beforeTouch = (bool)Field(screen, "aqlu");
+                    typeof(DateTimePicker).GetMethod("OnDropDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(Field(screen, "ETDtDoc"), new object[] { EventArgs.Empty });
+                    buyer.SelectedIndex = 2;
+                    Application.DoEvents();
+                    afterTouch = (bool)Field(screen, "aqlu");
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.False(beforeTouch);
+            Assert.True(afterTouch);
+        }
+
+        /// <summary>
+        /// Sales debit/credit note (iva): New (ise) turns the lines' tab control back to its first page, the note's lines,
+        /// and clears the totals under the lines (the tax shows 0), as FrmPurchaseDCNote's New does. (The Load first stops
+        /// at a hidden string, before its colour steps; the toolbar's handler acts on every second change of the window's
+        /// colour, so the test changes it once first.)
+        /// </summary>
+        [Fact]
+        public void SalesNoteNewShowsTheFirstLinesPageAndClearsTheTotals()
+        {
+            int page = -1;
+            string tax = null;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "iva")).PerformClick();
+                    Application.DoEvents();
+                    errors.Clear();
+                    Form screen = main.MdiChildren.Single();
+                    XtraTabControl tabs = (XtraTabControl)Field(screen, "xtraTabControl2");
+                    tabs.SelectedTabPageIndex = 1;
+                    ((Label)Field(screen, "lblTotalValue3")).Text = "T-9";
+                    screen.BackColor = Color.White;
+                    ((BarItem)Field(main, "ise")).PerformClick();
+                    Application.DoEvents();
+                    page = tabs.SelectedTabPageIndex;
+                    tax = ((Label)Field(screen, "lblTotalValue3")).Text;
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.Equal(0, page);
+            Assert.Equal(0.ToString(FrmMain.pszNumberF), tax);
         }
     }
 }

@@ -67,7 +67,8 @@ namespace LorveNia
         private void menuItemNew_Click(object sender, EventArgs e) { this.Record_Add(); }
         private void menuItemEdit_Click(object sender, EventArgs e) { this.Record_Edit(); }
         private void btnRefresh_Click(object sender, EventArgs e) { this.LoadPurchaseReport(); this.dak(); }
-        private void btnVendorQuery_Click(object sender, EventArgs e) { this.dcd(this.csu.Text); }
+        // .5's click step of the query button (declared after SaveLog, as FrmSalesDCNote's zyv follows zyu).
+        private void btnVendorQuery_Click(object sender, EventArgs e) { this.ctlButtonOK_Click(sender, e); }
         private void dataView2_PositionChanged(object sender, EventArgs e) { this.GridViewDocFocusRowChanged(); }
         private void dataView3_PositionChanged(object sender, EventArgs e) { this.GridViewDocFocusRowChanged(); }
 
