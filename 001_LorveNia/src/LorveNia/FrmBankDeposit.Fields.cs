@@ -16,7 +16,12 @@ namespace LorveNia
 	{
 		private AccPanel panelEntry;
 		private LorveNia.ButtonEdit buttonEditDocNo;
-		private LorveNia.ButtonEdit amfv = new LorveNia.ButtonEdit();
+		// The voucher number box under its three names: the designer's one ButtonEdit, bound to VouNo beside "document
+		// number", whose KeyDown/KeyPress/Validating run the steps that read and reset amfv; .3 and RestoreRecord load the
+		// lines of its number (btnEdtDepositNum, txtVoucherNo), as FrmBankDepositRT.4 SetDefaultsAsAddNew and
+		// RestoreRecordData (487-523, 530-567) write and read their number box urt where .4 AddNewRecord and RestoreRecord
+		// use txtVoucherNo.
+		private LorveNia.ButtonEdit amfv => buttonEditDocNo;
 		private LorveNia.AccLookUpEdit lookUpPayee;
 		private System.Data.DataView dvBank;
 		private LorveNia.AccLookUpEdit lookUpCurrency;
@@ -202,9 +207,16 @@ namespace LorveNia
 		private DataRowView alwy;
 		private OdbcCommand alvw = new OdbcCommand();
 		private OdbcCommand alwb = new OdbcCommand();
-		private DataView alww = new DataView();
+		// The header view (alww, dtBank): the designer's one view of dsCommon1.Bank, which the header boxes are bound to; the
+		// number box's Validating step moves alww to the typed number, and LoadAll reads the deposit at dtBank's position.
+		// .4's dvDeposit is the same view (its navigation, 65-82, moves it as FrmBankDepositRT.4, 282-300, moves uow), but
+		// AddNewRecord's AddNew on it gives the bound check box Revised a DBNull, which Mono's Binding cannot push into
+		// Checked: it stays apart until Bank's Revised has a default.
+		private DataView alww => dvBank;
 		private DataView dtmreps = new DataView();
-		private DataView alwv = new DataView();
+		// The lines view: the entry grid's dvBankDetail. .5's save filters alwv by row state as FrmBankDepositRT.2.Designer.cs
+		// (155-311) filters its lines view uov, and DetailCell_Changed writes the grid's edited cell into alwv's current row.
+		private DataView alwv => dvBankDetail;
 		private DataView dvDeposit = new DataView();
 		private OdbcCommand alwf = new OdbcCommand();
 		private OdbcCommand alwg = new OdbcCommand();
@@ -214,7 +226,7 @@ namespace LorveNia
 		// .3's lines view (LoadAll loads dsCommon.BankDetail and counts, sorts and accepts it): the entry grid's.
 		private DataView dtBankHas => dvBankDetail;
 		private OdbcCommand alwc = new OdbcCommand();
-		private Label txtVoucherNo = new Label();
+		private LorveNia.ButtonEdit txtVoucherNo => buttonEditDocNo;
 		private string alxl;
 		private DataView dvDepositDetail = new DataView();
 		private ArrayList alzc = new ArrayList();
@@ -238,14 +250,17 @@ namespace LorveNia
 		private LookUpEdit amfy = new LookUpEdit();
 		private Label amao = new Label();
 		private OdbcCommand alvy = new OdbcCommand();
-		private DataView dtBank = new DataView();
+		private DataView dtBank => dvBank;
 		private OdbcCommand cmdInsertCheque = new OdbcCommand();
 		private DateTimePicker amap = new DateTimePicker();
 		private ComboBox amba = new ComboBox();
 		private ToolTip alxc = new ToolTip();
 		private ComboBox cboRepType = new ComboBox();
 		private DataView dtAccountStd = new DataView();
-		private TabControl tabMain = new TabControl();
+		// The form's tabs (tabMain of .4, tabForm of frmBankDeposit.7's resize): tabControl1. .3 enables Excel on its pages 1
+		// and 2 and Attach on page 1 only; .4's Excel exports page 1's and page 2's grids and its Attach reads page 1's
+		// focused row: gridControlSearch (tabPageSearch, view gridViewBankR) and gridControlDetail (tabPageDetail).
+		private TabControl tabMain => tabControl1;
 		// The print's own set (.6 PrintReportCmd clears and loads BankR1, BankDetailR1 and hands BankR1 to the
 		// report grid); the designer's dsCommon1 has no view of them.
 		private dsCommon amca = new dsCommon();
@@ -257,7 +272,10 @@ namespace LorveNia
 		private DataView dvReceiptDetail = new DataView();
 		private bool bIsEditing;
 		private bool bIsIdle;
-		private GridView gvDetail = new GridView();
+		// The lines grid's view: .4 SaveRecord (621-623) closes gvDetail's editor as FrmBankDepositRT.4 (732-733) closes its
+		// lines view utz's; FrmBankDepositCan's designer has gridDetail on panelEntry at (25, 216), 707 wide, over the
+		// BankDetail view, where this designer has gridControlEntry at (20, 219), 707 wide, over dvBankDetail.
+		private GridView gvDetail => gridViewEntry;
 		private Label ambg = new Label();
 		private OdbcDataReader alwt;
 		private string alxk;
@@ -293,6 +311,10 @@ namespace LorveNia
 		private OdbcCommand odcCmdJvCode = new OdbcCommand();
 		private OdbcDataReader rdTimeStamp;
 		private OdbcCommand cmdDeleteCheque = new OdbcCommand();
+		// gridDetail and dvDepositDetail are that grid and its view by the same evidence (and .4 RestoreRecord 441/457 takes
+		// the grid off and back onto dvDepositDetail as FrmBankDepositRT.4 551/567 does with uty and uov), but AddNewRecord's
+		// AddNew on the grid's own view, while its only row is the new-item row, throws inside the grid stand-in's
+		// DataGridView (Mono): they stay apart until the stand-in takes that add.
 		private DevExpress.XtraGrid.GridControl gridDetail = new DevExpress.XtraGrid.GridControl();
 		private CheckBox ambr = new CheckBox();
 		private LookUpEdit amfz = new LookUpEdit();
@@ -300,7 +322,7 @@ namespace LorveNia
 		private DataView dvReceiptLines = new DataView();
 		private double dblExRate;
 		private DataView dvRecType = new DataView();
-		private TabControl tabForm = new TabControl();
+		private TabControl tabForm => tabControl1;
 		private bool blModified;
 		private OdbcCommand alwe = new OdbcCommand();
 		private bool bIsModified;
@@ -398,7 +420,7 @@ namespace LorveNia
 		private bool bDirectPrint;
 		private CheckBox chkPrintSelected = new CheckBox();
 		private string reportType;
-		private GridView gvAttachment = new GridView();
+		private GridView gvAttachment => gridViewBankR;
 		private bool bIsReady;
 		private DateTimePicker dtpPostDate = new DateTimePicker();
 		private DateTimePicker dtpDocumentDate = new DateTimePicker();
@@ -418,9 +440,14 @@ namespace LorveNia
 		private Label amaj = new Label();
 		private Label amav = new Label();
 		private Label alzx = new Label();
-		private HelpProvider amam = new HelpProvider();
-		private DateTimePicker amaa = new DateTimePicker();
-		private DateTimePicker amab = new DateTimePicker();
+		// The Load sets the form's help keyword on amam: the designer's one HelpProvider.
+		private HelpProvider amam => helpProvider1;
+		// The two listing pages' date ranges: fncDate (buttonSearch) reads BillingDate1A/2A and loads the rows of
+		// tabPageSearch's grid, fncDate1 (buttonDetailSearch) billingDate1B/2B for tabPageDetail; the Load sets two
+		// start/end pairs (amaa/amab, amac/amad) to the fiscal year, as FrmBankDepositRT.2 (201-203) sets its list
+		// range uro/urp that its list step (FrmBankDepositRT.4, 142-146) reads.
+		private DateTimePicker amaa => dateSearchStart;
+		private DateTimePicker amab => dateSearchEnd;
 		private ArrayList alzr = new ArrayList();
 		private LorveNiaEnum.RefreshToolbarText alyx;
 		private Label alzy = new Label();
@@ -460,13 +487,13 @@ namespace LorveNia
 		private double percent;
 		private Label Total_64 = new Label();
 		private Label Total_60 = new Label();
-		private DateTimePicker BillingDate1A = new DateTimePicker();
-		private DateTimePicker BillingDate2A = new DateTimePicker();
-		private DateTimePicker billingDate1B = new DateTimePicker();
-		private DateTimePicker billingDate2B = new DateTimePicker();
-		private Label btnEdtDepositNum = new Label();
-		private TabPage tabListing = new TabPage();
-		private TabPage tabHistory = new TabPage();
+		private DateTimePicker BillingDate1A => dateSearchStart;
+		private DateTimePicker BillingDate2A => dateSearchEnd;
+		private DateTimePicker billingDate1B => dateDetailStart;
+		private DateTimePicker billingDate2B => dateDetailEnd;
+		private LorveNia.ButtonEdit btnEdtDepositNum => buttonEditDocNo;
+		private TabPage tabListing => tabPageSearch;
+		private TabPage tabHistory => tabPageDetail;
 		private bool bIsVerified;
 		private string sDetailKey;
 		private string sLastValue;
@@ -476,7 +503,9 @@ namespace LorveNia
 		private ComboBox cboDebitAccount = new ComboBox();
 		private int nPreviousPosition;
 		private Label txtCreditAmount = new Label();
-		private Label amfc = new Label();
+		// SetDetailEnabled (.5) enables amfc where FrmBankDepositRT.2.Designer.cs (478-481) SetGridEnabled enables its lines
+		// grid uty: the lines grid.
+		private DevExpress.XtraGrid.GridControl amfc => gridControlEntry;
 		private Label amcb = new Label();
 		private ComboBox alzs = new ComboBox();
 		private ArrayList amcc = new ArrayList();
@@ -484,8 +513,8 @@ namespace LorveNia
 		private Label amfp = new Label();
 		private ArrayList ambs = new ArrayList();
 		private Label ambz = new Label();
-		private DateTimePicker amac = new DateTimePicker();
-		private DateTimePicker amad = new DateTimePicker();
+		private DateTimePicker amac => dateDetailStart;
+		private DateTimePicker amad => dateDetailEnd;
 		// The company details the Load reads (AccInformation): the designer has no view of them over dsCommon1
 		// (its AccInformation view, dvAccInformation, is over dsAccount1).
 		private dsCommon alwu = new dsCommon();
@@ -653,8 +682,8 @@ namespace LorveNia
 		private ComboBox cboFilter2 = new ComboBox();
 		// The browse state the Load sets (alyx, FrmBankDeposit.cs) that a save, restore or delete returns to.
 		private LorveNiaEnum.RefreshToolbarText toolbarState { get => alyx; set => alyx = value; }
-		private DevExpress.XtraGrid.GridControl gridListing = new DevExpress.XtraGrid.GridControl();
-		private DevExpress.XtraGrid.GridControl gridHistory = new DevExpress.XtraGrid.GridControl();
+		private DevExpress.XtraGrid.GridControl gridListing => gridControlSearch;
+		private DevExpress.XtraGrid.GridControl gridHistory => gridControlDetail;
 		private ErrorProvider alvo = new ErrorProvider();
 		private LookUpEdit amfb = new LookUpEdit();
 		private int alxe;

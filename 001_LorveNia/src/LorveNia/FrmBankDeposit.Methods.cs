@@ -6,11 +6,13 @@ namespace LorveNia
 {
 	public partial class FrmBankDeposit
 	{
-		/// <summary>The entry panel and the detail grid take input only while a voucher is edited.</summary>
+		/// <summary>
+		/// The lines grid takes input only while there is a voucher: .5's SetDetailEnabled, as FrmBankDepositRT.4 calls
+		/// SetGridEnabled in each slot where .4 calls this (339/128, 489/361, 521/400, 574-578/465-467, 712-716/602-604).
+		/// </summary>
 		private void EnableControls(bool enabled)
 		{
-			panelEntry.Enabled = enabled;
-			SetDetailEnabled(enabled);
+			this.SetDetailEnabled(enabled);
 		}
 
 		/// <summary>Pushes pending grid and header edits into their rows before the position moves.</summary>
