@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using Xunit;
@@ -50,6 +51,45 @@ namespace LorveNia.Tests
             Assert.Equal(DateTime.Today, searchEnd.Date);
             Assert.Equal(begin, detailStart);
             Assert.Equal(DateTime.Today, detailEnd);
+        }
+
+        /// <summary>
+        /// Bank deposit (bbiBankDeposit): a key typed into the document date while a new deposit is added (ise) leaves it in
+        /// adding, with the toolbar for Save and Restore; it does not start editing the deposit as it does while browsing.
+        /// </summary>
+        [Fact]
+        public void BankDepositKeyInTheDateWhileAddingKeepsAdding()
+        {
+            LorveNiaEnum.RefreshToolbarText adding = LorveNiaEnum.RefreshToolbarText.DisableAll, typed = adding;
+            bool editing = true;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "bbiBankDeposit")).PerformClick();
+                    Application.DoEvents();
+                    Form screen = main.MdiChildren.Single();
+                    ((BarItem)Field(main, "ise")).PerformClick();
+                    Application.DoEvents();
+                    adding = FrmMain.pTbrRefresh;
+                    Control date = (Control)Field(screen, "dateDocument");
+                    typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(date, new object[] { new KeyPressEventArgs('1') });
+                    Application.DoEvents();
+                    typed = FrmMain.pTbrRefresh;
+                    editing = (bool)Field(screen, "bIsEditing");
+                    ((BarItem)Field(main, "isf")).PerformClick();
+                    Application.DoEvents();
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.Equal(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore, adding);
+            Assert.Equal(adding, typed);
+            Assert.False(editing);
         }
     }
 }

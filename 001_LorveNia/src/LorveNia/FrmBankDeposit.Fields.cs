@@ -615,8 +615,10 @@ namespace LorveNia
 		private GeneralPurpose O_ = new GeneralPurpose();
 		private DepositPopup alwz = new DepositPopup();
 		private bool alyd { get => bIsNewRecord; set => bIsNewRecord = value; }
-		private bool blNewMode;
-		private bool blLoading;
+		// The add and edit flags once more: frmBankDeposit.7's key, change and amount handlers on the designer's boxes start
+		// editing only when neither is set, where FrmBankDepositRT.5 (288-298, 800-810) returns on upu || upt.
+		private bool blNewMode { get => bIsNewRecord; set => bIsNewRecord = value; }
+		private bool blLoading { get => bIsEditing; set => bIsEditing = value; }
 		// The save's success flag, as FrmBankDepositRT's upy: SaveRecord (.4) sets it, the writes of .5 check
 		// it and ErrorMessage (frmBankDeposit.7) clears it.
 		private bool alyg { get => bTransactionOk; set => bTransactionOk = value; }
