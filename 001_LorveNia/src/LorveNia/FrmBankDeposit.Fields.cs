@@ -428,7 +428,9 @@ namespace LorveNia
 		private ComboBox cboCurrency = new ComboBox();
 		private double nExchangeRate;
 		private Label txtAmount = new Label();
-		private ComboBox cboLocation = new ComboBox();
+		// The save's location list (.4 SaveRecord 663) is the allocation list the Load gives amfk, as FrmBankDepositRT's Load
+		// gives uug the allocation copy and its SaveRecordData (FrmBankDepositRT.4, 755-765) checks uug in that slot.
+		private ComboBox cboLocation => amfk;
 		private OdbcCommand cmdCheckLock = new OdbcCommand();
 		private Label txtInvoiceNo = new Label();
 		private Label amfw = new Label();
@@ -482,7 +484,9 @@ namespace LorveNia
 		private DateTimePicker dtpDueDate = new DateTimePicker();
 		private DateTimePicker dtpClearCheckDate = new DateTimePicker();
 		private DateTimePicker dtpTrDate = new DateTimePicker();
-		private Label pictureBox1 = new Label();
+		// LoadAll shows pictureBox1 when the voucher has an attachment (CheckAttached), as the other screens show their
+		// attachment picture: the designer's one PictureBox, pictureAttachment, hidden until then.
+		private PictureBox pictureBox1 => pictureAttachment;
 		private ComboBox comboBox1 = new ComboBox();
 		private double percent;
 		private Label Total_64 = new Label();
