@@ -105,7 +105,6 @@ namespace LorveNia
 		private OdbcCommand uoj = new OdbcCommand();
 		private GeneralPurpose urq = new GeneralPurpose();
 		private OdbcCommand uon = new OdbcCommand();
-		private ComboBox urt = new ComboBox();
 		private OdbcCommand uom = new OdbcCommand();
 		private bool upu;
 		private OdbcCommand uoh = new OdbcCommand();
@@ -123,7 +122,6 @@ namespace LorveNia
 		// designer's dsCommon has no view of them.
 		private dsCommon usz = new dsCommon();
 		private ArrayList uqt = new ArrayList();
-		private GridView utz = new GridView();
 		private LookUpEdit uuk = new LookUpEdit();
 		private ArrayList uqu = new ArrayList();
 		private bool upz;
@@ -131,7 +129,6 @@ namespace LorveNia
 		private bool uqi;
 		private TextBox usv = new TextBox();
 		private string upj;
-		private DateTimePicker urr = new DateTimePicker();
 		private OdbcCommand uos = new OdbcCommand();
 		// The Load fills MiscTable, TaxTable, Bank and Customer and .3/.4 the voucher's BankDetail: the tables of
 		// the designer's dsCommon views (dvMiscTable, dvTaxTable, dvBank under the entry boxes, dvCustomer and
@@ -146,15 +143,11 @@ namespace LorveNia
 		private OdbcCommand uok = new OdbcCommand();
 		private ArrayList uqv = new ArrayList();
 		private string upr;
-		private DateTimePicker usb = new DateTimePicker();
 		private string upi;
 		private OdbcCommand uoe = new OdbcCommand();
 		private OdbcDataReader uot;
-		private DevExpress.XtraGrid.GridControl uty = new DevExpress.XtraGrid.GridControl();
 		private Button usg = new Button();
 		private DataView ush = new DataView();
-		private GridView utg = new GridView();
-		private GridView utf = new GridView();
 		private LookUpEdit utx = new LookUpEdit();
 		private OdbcCommand uol = new OdbcCommand();
 		private OdbcCommand uop = new OdbcCommand();
@@ -166,8 +159,6 @@ namespace LorveNia
 		private string upq;
 		private CheckBox usy = new CheckBox();
 		private LorveNiaEnum.RefreshToolbarText uqo;
-		private TextBox urs = new TextBox();
-		private ComboBox usr = new ComboBox();
 		private OdbcCommand uoc = new OdbcCommand();
 		private MemoryStream uun = new MemoryStream();
 		private MemoryStream uuo = new MemoryStream();
@@ -178,10 +169,8 @@ namespace LorveNia
 		private ComboBox uug = new ComboBox();
 		private OdbcCommand uod = new OdbcCommand();
 		private string upp;
-		private TabControl urj = new TabControl();
 		private string uqr;
 		private string upk;
-		private Label urm = new Label();
 		private Label usd = new Label();
 		private OdbcCommand uoa = new OdbcCommand();
 		private ArrayList ura = new ArrayList();
@@ -203,8 +192,6 @@ namespace LorveNia
 		private Label urv = new Label();
 		private Label urw = new Label();
 		private HelpProvider ury = new HelpProvider();
-		private DateTimePicker uro = new DateTimePicker();
-		private DateTimePicker urp = new DateTimePicker();
 		private string upm;
 		private string upn;
 		private Color uqp;
@@ -212,12 +199,10 @@ namespace LorveNia
 		private bool upw;
 		private ToolStripMenuItem uul = new ToolStripMenuItem();
 		private ToolStripMenuItem uuj = new ToolStripMenuItem();
-		private Label urn = new Label();
 		private Label urx = new Label();
 		private CheckBox usn = new CheckBox();
 		private Label use = new Label();
 		private Label usf = new Label();
-		private Label usu = new Label();
 		private GridColumn uub = new GridColumn();
 		private ArrayList urb = new ArrayList();
 		private ArrayList urd = new ArrayList();
@@ -226,14 +211,11 @@ namespace LorveNia
 		private int upf;
 		private string uqn;
 		private DataSet usw = new DataSet();
-		private Label urz = new Label();
 		private GridColumn uto = new GridColumn();
 		private ArrayList uri = new ArrayList();
 		// The company details the Load reads (AccInformation), which no view of the designer's dsCommon shows.
 		private dsCommon uou = new dsCommon();
 		private string upo;
-		private TabPage urk = new TabPage();
-		private TabPage url = new TabPage();
 		private Label utw = new Label();
 		private GridColumn uua = new GridColumn();
 		private GridColumn uud = new GridColumn();
@@ -257,7 +239,49 @@ namespace LorveNia
 		private OdbcCommand uof = new OdbcCommand();
 		private DataView utc = new DataView();
 		private int upe;
-		private SplitContainerControl utd = new SplitContainerControl();
 		private bool uum;
+		// Controls of the steps that are the designer's (FrmBankDepositRT.Designer.cs), not controls of their own on no
+		// form. FrmBankDepositCan's designer is this screen's layout, and its Load is this Load statement for
+		// statement: its list page's split (splitContainer: dtpEndDate, btnRefresh, lblStartDate, lblEndDate,
+		// dtpStartDate, gridList) is this designer's SplitContainerControl1 (enddt, btnSearch, TermEntLabel29,
+		// TermEntLabel30, StartDate, BankGrid) in the same order and at the same places; its Load sets dtpStartDate
+		// and dtpEndDate from the period where this Load sets uro and urp, and its LoadLabel captions lblStartDate
+		// and lblEndDate as this LoadLabel captions urm (start) and urn (end); uxz sets the split below urm as
+		// FrmBankBilling's vid (FrmBankBilling.2.Designer.cs:366-367) sets its designer's splitContainerControl2
+		// below its label. The tab step (dataGridViewTabIndexChanged) counts uow on tab 0 and utc (BankR1) on
+		// tab 1: TabControl1's first page "General" (LoadLabel: LBL_GENERAL) holds the entry panel and its second
+		// BankGrid over dsBankTemp's BankR1. The Load brings urz to the front where FrmBankDepositCan's Load brings
+		// its entry panel panelEntry, the AccPanel of its entry page (AccPanel1 here). uty, the grid the steps
+		// give the lines (uov, BankDetail), is TranGrid over dvBankRTD (dsCommon's BankDetail), at the place of
+		// FrmBankDepositCan's lines grid gridDetail; utz its view. SaveRestoreGridLayout keeps the layouts of the
+		// screen's three views utz, utg, utf: the other two are BankGrid's BankGV and BankRGV (utf first, as
+		// BankRGV is made first). urt, the number combo the steps list and select by uow's position, is the
+		// top-left combo over the header view dvBank, first in the tab order, 15 characters as the number's
+		// parameter, as FrmBankBilling's cbpvtype at the same place over its header view DvReport. urr and usb are
+		// the page's two date pickers: FrmBankDepositCan's Load sets dtpDocumentDate, at urr's place (146,37), first.
+		// usr, which the Load gives the first of its three same-kind lists (urd), is cboTransactionType, at the
+		// place of FrmBankDepositCan's cboFunds (461,399), which its Load gives the first of its three same-kind
+		// lists (fundsList); urs, where uxp writes the rate of usr's item, TextBox1 at the place of its rate box
+		// txtFundsRate (623,399); usu the label TermEntLabel36 at the place of its lblFunds (353,400).
+		private TabControl urj => TabControl1;
+		private TabPage urk => TabPage1;
+		private TabPage url => TabPage2;
+		private SplitContainerControl utd => SplitContainerControl1;
+		private Label urm => TermEntLabel29;
+		private Label urn => TermEntLabel30;
+		private DateTimePicker uro => StartDate;
+		private DateTimePicker urp => enddt;
+		private DevExpress.XtraGrid.GridControl uty => TranGrid;
+		private GridView utz => Rbank_tran;
+		private GridView utg => BankGV;
+		private GridView utf => BankRGV;
+		private ComboBox urt => cboBRC_BRANCHID;
+		private AccPanel urz => AccPanel1;
+		private DateTimePicker urr => dtBNK_DATE;
+		private DateTimePicker usb => txtTransactionDate;
+		// usr stays a field (the bank tests read it as one), set to cboTransactionType by InitializeItems.
+		private ComboBox usr;
+		private TextBox urs => TextBox1;
+		private Label usu => TermEntLabel36;
 	}
 }

@@ -12,10 +12,10 @@ namespace LorveNia
 	public partial class FrmBankDepositRT
 	{
 		private FlowLayoutPanel pnlItems = new FlowLayoutPanel();
-		private GridControl grdList = new GridControl(), grdReport = new GridControl();
 
 		private void InitializeItems()
 		{
+			usr = cboTransactionType;
 			BankDepositHelp = new HelpProvider();
 			tbcBankDeposit = urj;
 			cboType = urt;
@@ -31,12 +31,6 @@ namespace LorveNia
 			dvwType1 = new DataView(uss.Bank);
 			getSqlStmt();
 
-			uty.MainView = utz;
-			grdList.MainView = utg;
-			grdReport.MainView = utf;
-			utz.Columns.AddRange(new GridColumn[] { uth, uti, utj, utk, utl, utm, utn, uto, utp, utq });
-			utg.Columns.AddRange(new GridColumn[] { uua, uub, uud, uuf });
-			utf.Columns.AddRange(new GridColumn[] { utt, utu, utv });
 			foreach (DevExpress.XtraEditors.LookUpEdit edit in new[] { uuk, utx })
 			{
 				edit.Properties.Columns.Add(new LookUpColumnInfo("Code", ""));
@@ -65,18 +59,12 @@ namespace LorveNia
 			comboBox12.SelectedIndexChanged += comboBox12_SelectedIndexChanged;
 			urj.SelectedIndexChanged += dataGridViewTabIndexChanged;
 
+			// The controls that are not the designer's (Fields.cs joins the others to it) stay in a plain panel above
+			// the designer's tab control.
 			pnlItems.Dock = DockStyle.Top;
 			pnlItems.AutoSize = true;
-			pnlItems.Controls.AddRange(new Control[] { urv, urw, usd, urr, use, urt, usa, usc, utx, urx, uuk, usf, usk, uso,
-				usu, urs, uru, usr, uts, utr, uug, utw, urm, uro, urn, urp, usp, usb, usv, usn, usy, usg, urz });
-			uty.Dock = grdList.Dock = DockStyle.Fill;
-			grdReport.Dock = DockStyle.Bottom;
-			urk.Controls.Add(uty);
-			url.Controls.Add(grdList);
-			url.Controls.Add(grdReport);
-			urj.TabPages.AddRange(new TabPage[] { urk, url });
-			urj.Dock = DockStyle.Fill;
-			Controls.Add(urj);
+			pnlItems.Controls.AddRange(new Control[] { urv, urw, usd, use, usa, usc, utx, urx, uuk, usf, usk, uso,
+				uru, uts, utr, uug, utw, usp, usv, usn, usy, usg });
 			Controls.Add(pnlItems);
 			urj.BringToFront();
 		}
