@@ -14,6 +14,36 @@ namespace LorveNia
 {
 	public partial class FrmBankBilling
 	{
+		// Controls of the steps that are the designer's (FrmBankBilling.Designer.cs), not controls of their own on no
+		// form. vba is tabControl1: the designer wires its Click to .3's FrmBankBillingTabControlSelected
+		// (FrmBankBilling.3.cs:683), which switches on vba's page; the constructor's key step reads tabControl1's
+		// first page where the twin FrmBankDepositRT reads its tab control, and RefreshRecord counts vce
+		// (BillingNoticeR) on page 1 and vcf (SalesR) on page 2, the tables of tabPage2's gridControl1
+		// (DvBillingNoticeR) and tabPage3's gridControl2 (DvSalesR). The Load brings pnlHeader to the front where
+		// FrmBankDepositCan's Load brings its entry page's AccPanel panelEntry (FrmBankDepositCan.cs:1473): plView,
+		// tabPage1's AccPanel. ven, the grid the steps give the notice lines (uzb, BillingNoticeDetail), is that
+		// page's gridControl3 over dvBillingNotice (dsCommon1's BillingNoticeDetail), at the place of
+		// FrmBankDepositRT's TranGrid and FrmBankDepositCan's gridDetail; veo its view dcgridview. vcx, the view
+		// whose row DeleteRecordSearch removes from vce, is gridControl1's view sampleMasterView. vid
+		// (FrmBankBilling.2.Designer.cs:366-367) sets vcv's splitter below vbd and splitContainerControl2's below
+		// vbg: vcv is the other split, splitContainerControl1, and vbd and vbg the labels at the left of the two
+		// splits' first panels (lblbydate1, lbljoby), as FrmBankDepositRT's uxz sets its split below its start
+		// label, at the left of FrmBankDepositCan's and its split. RestoreLayout_Click (.2.cs:546) restores
+		// gridViewIn and gridView4 on page 2, gridControl2's two views (gridView4 its main view, as gridView3 of
+		// page 1; which of a grid's two views takes which name changes nothing, the steps treat them alike).
+		// vbo, the number combo whose index follows uzc's (BillingNotice) position, is cbpvtype, the top-left
+		// 15-character combo over DvReport (dsCommon1's BillingNotice), first in the tab order, at the place of
+		// FrmBankDepositRT's number combo cboBRC_BRANCHID over its header view.
+		private TabControl vba => tabControl1;
+		private Panel pnlHeader => plView;
+		private DevExpress.XtraGrid.GridControl ven => gridControl3;
+		private GridView veo => dcgridview;
+		private GridView vcx => sampleMasterView;
+		private SplitContainerControl vcv => splitContainerControl1;
+		private Label vbd => lblbydate1;
+		private Label vbg => lbljoby;
+		private GridView gridViewIn => sampleChildView2;
+		private ComboBox vbo => cbpvtype;
 		private RepAccount uyg;
 		private DataView uzb = new DataView();
 		private DataView vby = new DataView();
@@ -23,11 +53,9 @@ namespace LorveNia
 		private DataView vce = new DataView();
 		private bool uzk;
 		private bool uzj;
-		private ComboBox vbo = new ComboBox();
 		private ComboBox vbx = new ComboBox();
 		private bool uzv;
 		private DataView vbw = new DataView();
-		private GridView veo = new GridView();
 		// The steps' commands are .2's InitCommands set-ups (text and parameter names hidden), matched by their
 		// parameters: the header insert/update take 14 values (update + ID), the detail insert/update 10 (update +
 		// ID), the detail delete ID alone; the source lists the number and credit flag (uyj), the number, customer
@@ -35,19 +63,16 @@ namespace LorveNia
 		private OdbcCommand uyo => cmdHeaderUpdate;
 		private OdbcCommand uyi = new OdbcCommand();
 		private OdbcCommand uyp => cmdHeaderInsert;
-		private TabControl vba = new TabControl();
 		private OdbcCommand uys => cmdDetailUpdate;
 		private OdbcCommand uyt => cmdDetailInsert;
 		private bool uzq;
 		private OdbcCommand da = new OdbcCommand();
 		private bool uzo;
 		private bool uzn;
-		private DevExpress.XtraGrid.GridControl ven = new DevExpress.XtraGrid.GridControl();
 		private DialogResult vak;
 		private OdbcCommand uyk => cmdSource2;
 		private bool uzu;
 		private OdbcCommand cmdSource2 = new OdbcCommand();
-		private GridView vcx = new GridView();
 		private OdbcCommand uyj => cmdSource1;
 		private bool uzr;
 		private string uzh;
@@ -190,7 +215,6 @@ namespace LorveNia
 		private ComboBox cboRefSearch = new ComboBox();
 		private OdbcCommand da2 = new OdbcCommand();
 		private bool blSaveMode;
-		private Panel pnlHeader = new Panel();
 		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repItemLookUpEditSO = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
 		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEditTax = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
 		private DateTimePicker vbi = new DateTimePicker();
@@ -208,17 +232,13 @@ namespace LorveNia
 		private dsCommon uza = new dsCommon();
 		private LookUpEdit vem = new LookUpEdit();
 		private DataView vcc = new DataView();
-		private GridView gridViewIn = new GridView();
 		private MemoryStream msView2 = new MemoryStream();
 		private MemoryStream msView3 = new MemoryStream();
 		private MemoryStream msView4 = new MemoryStream();
 		private MemoryStream msViewIn = new MemoryStream();
 		private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit vfe = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
 		private AccountLookUp uctAccount = new AccountLookUp();
-		private Label vbd = new Label();
-		private Label vbg = new Label();
 		private Label vcs = new Label();
-		private SplitContainerControl vcv = new SplitContainerControl();
 		private string vaj;
 		private int vae;
 		private GridColumn vfd = new GridColumn();

@@ -10,20 +10,20 @@ namespace LorveNia
 	public partial class FrmBankBilling
 	{
 		private FlowLayoutPanel pnlItems = new FlowLayoutPanel();
-		private GridControl grdList = new GridControl(), grdSearch = new GridControl(), grdInvoice = new GridControl();
 
 		private void InitializeItems()
 		{
 			components = new System.ComponentModel.Container();
-			cboBankBilling = new ComboBox();
+			cboBankBilling = vbo;
 			hpLorveNia = new HelpProvider();
 			col55 = new GridColumn();
-			gridView1 = new GridView();
-			gridView2 = new GridView();
-			gridView3 = new GridView();
-			gridView4 = new GridView();
-			veo = gridView1;
-			vcx = gridView3;
+			// The word-named views are the designer's (Fields.cs gives the evidence): gridView1 the notice lines' view
+			// (the Load gives it the new-line row at the bottom; it has no kept copy), gridView2 and gridView3 page 1's,
+			// gridView4 (with gridViewIn) page 2's.
+			gridView1 = veo;
+			gridView2 = sampleChildView;
+			gridView3 = vcx;
+			gridView4 = sampleMasterView1;
 			uzc.Table = dataSet1.BillingNotice;
 			uzb.Table = vcb.BillingNoticeDetail;
 			vce.Table = vcb.BillingNoticeR;
@@ -36,44 +36,25 @@ namespace LorveNia
 			dvBankBilling = new System.Data.DataView(dataSet1.BillingNotice);
 			dvBankBillingDetail = new System.Data.DataView(vcb.BillingNoticeDetail);
 
-			ven.MainView = gridView1;
 			ven.DataSource = uzb;
-			gridView1.Columns.Add(col55);
-			grdList.MainView = gridView2;
-			grdList.DataSource = uzc;
-			grdSearch.MainView = gridView3;
-			grdSearch.DataSource = vce;
-			grdInvoice.MainView = gridView4;
-			grdInvoice.DataSource = vcf;
 			foreach (ComboBox list in new[] { vbx, cboModeFilter, cboRefSearch })
 			{
 				list.DisplayMember = "Description";
 				list.ValueMember = "Code";
 			}
 
+			// The controls that are not the designer's stay in plain panels above the designer's tab control.
 			pnlItems.Dock = DockStyle.Top;
 			pnlItems.AutoSize = true;
-			pnlItems.Controls.AddRange(new Control[] { vcj, vbo, vck, vcl, vcm, vbn, vcn, vbi, vbj, vbk, vbl, vfb, vcq, vcu, dtBillingDate, dtOrderDate,
-				txtID, label26, vcd, vcp, vem, vbx, cboBankBilling, btnPost, btnVoid, btnStay, btnCancel, btnPrint });
-			pnlHeader.Dock = DockStyle.Fill;
-			pnlHeader.Controls.Add(ven);
-			ven.Dock = DockStyle.Fill;
-			tabPageH.Controls.Add(pnlHeader);
-			tabPageH.Controls.Add(pnlItems);
+			pnlItems.Controls.AddRange(new Control[] { vcj, vck, vcl, vcm, vbn, vcn, vbi, vbj, vbk, vbl, vfb, vcq, vcu, dtBillingDate, dtOrderDate,
+				txtID, label26, vcd, vcp, vem, vbx, btnPost, btnVoid, btnStay, btnCancel, btnPrint });
 			FlowLayoutPanel filter = new FlowLayoutPanel();
 			filter.Dock = DockStyle.Top;
 			filter.AutoSize = true;
-			filter.Controls.AddRange(new Control[] { vbd, dtFrom, dtTo, dtFromFilter, dtToFilter, dtFromDate, dtToDate, dtSerFilter, cboModeFilter,
-				cboRefSearch, btnFilter, btnBatch, btnBatchCancel, btnBatchDel, vbg, vcs });
-			grdList.Dock = DockStyle.Fill;
-			tabPageD.Controls.Add(grdList);
-			tabPageD.Controls.Add(filter);
-			grdSearch.Dock = grdInvoice.Dock = DockStyle.Fill;
-			tabFilterD.Controls.Add(grdSearch);
-			tabFilterM.Controls.Add(grdInvoice);
-			vba.TabPages.AddRange(new TabPage[] { tabPageH, tabPageD, tabFilterD, tabFilterM });
-			vba.Dock = DockStyle.Fill;
-			Controls.Add(vba);
+			filter.Controls.AddRange(new Control[] { dtFrom, dtTo, dtFromFilter, dtToFilter, dtFromDate, dtToDate, dtSerFilter, cboModeFilter,
+				cboRefSearch, btnFilter, btnBatch, btnBatchCancel, btnBatchDel, vcs });
+			Controls.Add(filter);
+			Controls.Add(pnlItems);
 			vba.BringToFront();
 		}
 	}

@@ -241,8 +241,8 @@ namespace LorveNia
 		private int upe;
 		private bool uum;
 		// Controls of the steps that are the designer's (FrmBankDepositRT.Designer.cs), not controls of their own on no
-		// form. FrmBankDepositCan's designer is this screen's layout, and its Load is this Load statement for
-		// statement: its list page's split (splitContainer: dtpEndDate, btnRefresh, lblStartDate, lblEndDate,
+		// form. FrmBankDepositCan's designer is this screen's layout, and its Load runs this Load's steps in the
+		// same order: its list page's split (splitContainer: dtpEndDate, btnRefresh, lblStartDate, lblEndDate,
 		// dtpStartDate, gridList) is this designer's SplitContainerControl1 (enddt, btnSearch, TermEntLabel29,
 		// TermEntLabel30, StartDate, BankGrid) in the same order and at the same places; its Load sets dtpStartDate
 		// and dtpEndDate from the period where this Load sets uro and urp, and its LoadLabel captions lblStartDate
