@@ -116,13 +116,11 @@ namespace LorveNia
 		private bool upy;
 		private bool uqh;
 		private OdbcCommand uoi = new OdbcCommand();
-		private DataView usi = new DataView();
 		private double uql;
 		// The print's own set (.4 and .5 fill BankR, BankR1, BankDetailR1 for the report grid uny); the
 		// designer's dsCommon has no view of them.
 		private dsCommon usz = new dsCommon();
 		private ArrayList uqt = new ArrayList();
-		private LookUpEdit uuk = new LookUpEdit();
 		private ArrayList uqu = new ArrayList();
 		private bool upz;
 		private string uph;
@@ -148,7 +146,6 @@ namespace LorveNia
 		private OdbcDataReader uot;
 		private Button usg = new Button();
 		private DataView ush = new DataView();
-		private LookUpEdit utx = new LookUpEdit();
 		private OdbcCommand uol = new OdbcCommand();
 		private OdbcCommand uop = new OdbcCommand();
 		private OdbcCommand uoq = new OdbcCommand();
@@ -213,8 +210,6 @@ namespace LorveNia
 		private DataSet usw = new DataSet();
 		private GridColumn uto = new GridColumn();
 		private ArrayList uri = new ArrayList();
-		// The company details the Load reads (AccInformation), which no view of the designer's dsCommon shows.
-		private dsCommon uou = new dsCommon();
 		private string upo;
 		private Label utw = new Label();
 		private GridColumn uua = new GridColumn();
@@ -283,5 +278,18 @@ namespace LorveNia
 		private ComboBox usr;
 		private TextBox urs => TextBox1;
 		private Label usu => TermEntLabel36;
+		// The designer's two lookups are the steps' two: ITaxAuth, over dsCommon's Customer (dvBankSetup, sorted by its
+		// value ControlAccId), with the columns ControlAccId and Name that LoadLabel captions account and name for utx,
+		// whose value FrmBankDepositRT_Click finds in usi, the customers' view sorted by that value; and
+		// glAccID_TranNoEdit, over the bank accounts of dsAcc's AccInformation (dvBankMaster), with GLAccID and
+		// Description that LoadLabel captions code and description for uuk, the account the steps check
+		// (CheckAccount(uuk.Text)) and post the bank's ledger line to. uou, into which the Load reads the accounts
+		// (AccInformation, by the query the database and language choose), is dsAcc: FrmBankDepositCan's Load reads
+		// the same query into its dsAccount accountDataSet at the same step (FrmBankDepositCan.cs:1583), and its
+		// lookUpCustomer (507,6) over customerView (dsCommon's Customer) is at ITaxAuth's place (501,11).
+		private LookUpEdit utx => ITaxAuth;
+		private DataView usi => dvBankSetup;
+		private LookUpEdit uuk => glAccID_TranNoEdit;
+		private dsAccount uou => dsAcc;
 	}
 }

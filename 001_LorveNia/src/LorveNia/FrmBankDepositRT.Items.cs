@@ -2,7 +2,6 @@
 // (another version's layout) does not create; views bound to the tables the code loads.
 using System.Data;
 using System.Windows.Forms;
-using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
@@ -23,7 +22,6 @@ namespace LorveNia
 			uov.Table = uss.BankDetail;
 			ush.Table = uss.TaxTable;
 			ust.Table = uss.MiscTable;
-			usi.Table = uss.Customer;
 			usx.Table = new DataTable("LedgerLine");
 			usm.Table = usz.BankR;
 			uta.Table = usz.BankDetailR;
@@ -31,13 +29,6 @@ namespace LorveNia
 			dvwType1 = new DataView(uss.Bank);
 			getSqlStmt();
 
-			foreach (DevExpress.XtraEditors.LookUpEdit edit in new[] { uuk, utx })
-			{
-				edit.Properties.Columns.Add(new LookUpColumnInfo("Code", ""));
-				edit.Properties.Columns.Add(new LookUpColumnInfo("Description", ""));
-				edit.Properties.ValueMember = "Code";
-				edit.Properties.DisplayMember = "Description";
-			}
 			foreach (ComboBox list in new[] { comboBox12, uug, usr, uts, utr, uso, usk })
 			{
 				list.DisplayMember = "Description";
@@ -47,10 +38,6 @@ namespace LorveNia
 			// index 0 to show the first entry, and FrmBankDepositRT_Click shows the entry at uow's position).
 			urt.DisplayMember = LorveNiaRes.LorveNiaRes.COL_REF1;
 			urt.DataSource = uow;
-			uuk.Properties.DataSource = uss.Bank;
-			utx.Properties.DataSource = usi;
-			// FrmBankDepositRT_Click finds the customer of the lookup's value (its Code) in this view.
-			usi.Sort = "Code";
 
 			ContextMenuStrip menu = new ContextMenuStrip();
 			menu.Items.AddRange(new ToolStripItem[] { uul, uuj });
@@ -63,7 +50,7 @@ namespace LorveNia
 			// the designer's tab control.
 			pnlItems.Dock = DockStyle.Top;
 			pnlItems.AutoSize = true;
-			pnlItems.Controls.AddRange(new Control[] { urv, urw, usd, use, usa, usc, utx, urx, uuk, usf, usk, uso,
+			pnlItems.Controls.AddRange(new Control[] { urv, urw, usd, use, usa, usc, urx, usf, usk, uso,
 				uru, uts, utr, uug, utw, usp, usv, usn, usy, usg });
 			Controls.Add(pnlItems);
 			urj.BringToFront();
