@@ -44,6 +44,11 @@ namespace LorveNia
 		private Label vbg => lbljoby;
 		private GridView gridViewIn => sampleChildView2;
 		private ComboBox vbo => cbpvtype;
+		// vbx, the report list of the print and report steps, is dtpinvdate, the designer's one blue combo with the
+		// 250-wide list out of the tab order, under the lines at the bottom left, as the first-commit designers draw their
+		// report lists (FrmInventoryTR.Designer.cs:915-923 aiqi; FrmBankCheckTR.cs:1516-1524 cboReportEdit) and as
+		// FrmBankDepositRT's report list usk is its designer's txtVoucherNo_PAYMNT at the same place.
+		private ComboBox vbx => dtpinvdate;
 		private RepAccount uyg;
 		private DataView uzb = new DataView();
 		private DataView vby = new DataView();
@@ -53,7 +58,6 @@ namespace LorveNia
 		private DataView vce = new DataView();
 		private bool uzk;
 		private bool uzj;
-		private ComboBox vbx = new ComboBox();
 		private bool uzv;
 		private DataView vbw = new DataView();
 		// The steps' commands are .2's InitCommands set-ups (text and parameter names hidden), matched by their

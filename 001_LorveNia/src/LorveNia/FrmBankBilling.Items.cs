@@ -47,7 +47,7 @@ namespace LorveNia
 			pnlItems.Dock = DockStyle.Top;
 			pnlItems.AutoSize = true;
 			pnlItems.Controls.AddRange(new Control[] { vcj, vck, vcl, vcm, vbn, vcn, vbi, vbj, vbk, vbl, vfb, vcq, vcu, dtBillingDate, dtOrderDate,
-				txtID, label26, vcd, vcp, vem, vbx, btnPost, btnVoid, btnStay, btnCancel, btnPrint });
+				txtID, label26, vcd, vcp, vem, btnPost, btnVoid, btnStay, btnCancel, btnPrint });
 			FlowLayoutPanel filter = new FlowLayoutPanel();
 			filter.Dock = DockStyle.Top;
 			filter.AutoSize = true;

@@ -110,7 +110,6 @@ namespace LorveNia
 		private OdbcCommand uoh = new OdbcCommand();
 		private bool upt;
 		private DataView usx = new DataView();
-		private ComboBox usk = new ComboBox();
 		private DataView uta = new DataView();
 		private DataView usm = new DataView();
 		private bool upy;
@@ -291,5 +290,11 @@ namespace LorveNia
 		private DataView usi => dvBankSetup;
 		private LookUpEdit uuk => glAccID_TranNoEdit;
 		private dsAccount uou => dsAcc;
+		// usk, the report list of the print and report steps (SaveLastReport(usk.Text), CreateReport(..., usk.SelectedValue)),
+		// is txtVoucherNo_PAYMNT, the designer's one blue combo with the 250-wide list out of the tab order, under the
+		// lines at the bottom left: the report lists of the first-commit designers are drawn so (FrmInventoryTR.Designer.cs:
+		// 915-923 aiqi, whose text and value FrmInventoryTR.3.cs:753-755 saves and prints by; FrmBankCheckTR.cs:1516-1524
+		// cboReportEdit), as FrmBankBilling's report list vbx is its designer's dtpinvdate at the same place.
+		private ComboBox usk => txtVoucherNo_PAYMNT;
 	}
 }

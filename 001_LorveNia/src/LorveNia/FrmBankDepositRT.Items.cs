@@ -50,7 +50,7 @@ namespace LorveNia
 			// the designer's tab control.
 			pnlItems.Dock = DockStyle.Top;
 			pnlItems.AutoSize = true;
-			pnlItems.Controls.AddRange(new Control[] { urv, urw, usd, use, usa, usc, urx, usf, usk, uso,
+			pnlItems.Controls.AddRange(new Control[] { urv, urw, usd, use, usa, usc, urx, usf, uso,
 				uru, uts, utr, uug, utw, usp, usv, usn, usy, usg });
 			Controls.Add(pnlItems);
 			urj.BringToFront();
