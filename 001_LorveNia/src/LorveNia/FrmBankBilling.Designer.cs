@@ -1309,7 +1309,7 @@ namespace LorveNia
             this.btndcpView.Size = new System.Drawing.Size(29, 24);
             this.btndcpView.TabIndex = 89;
             this.btndcpView.UseVisualStyleBackColor = false;
-            // (handler in no piece) this.btndcpView.Click += new System.EventHandler(this.btndcpView_Click);
+            this.btndcpView.Click += new System.EventHandler(this.btndcpView_Click);
             // 
             // lblAsOnDate1
             // 
@@ -1399,7 +1399,7 @@ namespace LorveNia
             this.Jobtn.Size = new System.Drawing.Size(29, 24);
             this.Jobtn.TabIndex = 90;
             this.Jobtn.UseVisualStyleBackColor = false;
-            // (handler in no piece) this.Jobtn.Click += new System.EventHandler(this.Jobtn_Click);
+            this.Jobtn.Click += new System.EventHandler(this.Jobtn_Click);
             // 
             // dtJOAsOnDate
             // 

@@ -49,6 +49,16 @@ namespace LorveNia
 		// report lists (FrmInventoryTR.Designer.cs:915-923 aiqi; FrmBankCheckTR.cs:1516-1524 cboReportEdit) and as
 		// FrmBankDepositRT's report list usk is its designer's txtVoucherNo_PAYMNT at the same place.
 		private ComboBox vbx => dtpinvdate;
+		// RefreshBilling (.3.cs:505) loads page 1's list (BillingNoticeR and its lines) for the days from vbi to vbj, and
+		// RefreshInvoice (.3.cs:579) page 2's (SalesR and its lines) from vbk to vbl, each line for line
+		// FrmBankDepositCan's LoadReport (FrmBankDepositCan.cs:2105), which reads dtpStartDate and dtpEndDate, the
+		// pickers of its list page's split (:1215), and FrmBankDepositRT's AddDataSearch (StartDate, enddt): the
+		// pickers of the two list pages' splits at those places, from the left (lblbydate1 "From date" dtdcpByDate,
+		// lblAsOnDate1 "To date" dtdcpAsOnDate; lbljoby dtjoby, Lbljoason dtJOAsOnDate).
+		private DateTimePicker vbi => dtdcpByDate;
+		private DateTimePicker vbj => dtdcpAsOnDate;
+		private DateTimePicker vbk => dtjoby;
+		private DateTimePicker vbl => dtJOAsOnDate;
 		private RepAccount uyg;
 		private DataView uzb = new DataView();
 		private DataView vby = new DataView();
@@ -165,9 +175,11 @@ namespace LorveNia
 		private DateTimePicker dtBillingDate = new DateTimePicker();
 		private DateTimePicker dtOrderDate = new DateTimePicker();
 		private DateTimePicker dtSerFilter = new DateTimePicker();
-		// Its AccInformation (the Load's second lookup) is viewed by vbw only; the designer's view of an
-		// AccInformation is dvAccount, over dsAccount1 (another data set), not dsCommon1.
-		private dsCommon dataSet2 = new dsCommon();
+		// The Load reads the accounts (AccInformation, by the query the database and language choose: bv.axad 596797,
+		// 596668, 590885, 591782) into dataSet2, as FrmBankDepositCan's Load reads that same query into its dsAccount
+		// accountDataSet (FrmBankDepositCan.cs:1583): the designer's one dsAccount, dsAccount1 (whose AccInformation
+		// dvAccount shows), as FrmBankDepositRT's uou is its dsAcc. vbw stays the steps' own view of it.
+		private dsAccount dataSet2 => dsAccount1;
 		private ComboBox cboModeFilter = new ComboBox();
 		private Color oldColor;
 		private Color oldColor1;
@@ -221,10 +233,6 @@ namespace LorveNia
 		private bool blSaveMode;
 		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repItemLookUpEditSO = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
 		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEditTax = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
-		private DateTimePicker vbi = new DateTimePicker();
-		private DateTimePicker vbj = new DateTimePicker();
-		private DateTimePicker vbk = new DateTimePicker();
-		private DateTimePicker vbl = new DateTimePicker();
 		private int vab;
 		private CheckBox vcp = new CheckBox();
 		private GeneralPurpose vbm = new GeneralPurpose();

@@ -74,6 +74,21 @@ namespace LorveNia
 			FunctionCheckReportChange();
 		}
 
+		/// <summary>
+		/// The list pages' buttons (btndcpView, Jobtn, at the right of their splits' dates) load their lists for the
+		/// days picked, as FrmBankDepositCan's button at the same place of its list split (btnRefresh,
+		/// FrmBankDepositCan.cs:1248) runs LoadReport (:2105), which RefreshBilling and RefreshInvoice are line for line.
+		/// </summary>
+		private void btndcpView_Click(object sender, System.EventArgs e)
+		{
+			RefreshBilling();
+		}
+
+		private void Jobtn_Click(object sender, System.EventArgs e)
+		{
+			RefreshInvoice();
+		}
+
 		private void vgd()
 		{
 			RefreshBilling();

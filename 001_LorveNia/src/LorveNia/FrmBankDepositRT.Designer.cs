@@ -1004,7 +1004,7 @@ namespace LorveNia
             this.btnSearch.Size = new System.Drawing.Size(29, 24);
             this.btnSearch.TabIndex = 89;
             this.btnSearch.UseVisualStyleBackColor = false;
-            // (handler in no piece) this.btnSearch.Click += new System.EventHandler(this.btnSearch_Click);
+            this.btnSearch.Click += new System.EventHandler(this.btnSearch_Click);
             // 
             // TermEntLabel29
             // 

@@ -120,6 +120,18 @@ namespace LorveNia
 			if (usg.Visible) urj.SelectedIndex = urj.TabCount > 1 ? 1 : 0;
 		}
 
+		/// <summary>
+		/// The list page's search button (the designer's btnSearch in SplitContainerControl1) loads the list of the days
+		/// from StartDate to enddt and shows its count, as FrmBankDepositCan's button at the same place of its list split
+		/// (btnRefresh, FrmBankDepositCan.cs:1248) runs LoadReport (:2105, the same range load as AddDataSearch) and
+		/// ShowStatus (the list's count, as RefreshToolbarButton on that page).
+		/// </summary>
+		private void btnSearch_Click(object sender, EventArgs e)
+		{
+			AddDataSearch();
+			RefreshToolbarButton();
+		}
+
 		/// <summary>Shows the record of the reference in the header box.</summary>
 		private void uvl()
 		{
