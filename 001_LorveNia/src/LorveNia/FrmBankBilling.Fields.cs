@@ -59,6 +59,11 @@ namespace LorveNia
 		private DateTimePicker vbj => dtdcpAsOnDate;
 		private DateTimePicker vbk => dtjoby;
 		private DateTimePicker vbl => dtJOAsOnDate;
+		// AddRecord (.3.cs:944) sets vbn and then vcn to the working date, as FrmBankDepositRT's SetDefaultsAsAddNew sets
+		// urr and then usb: urr is the picker under that screen's number combo (dtBNK_DATE, 146,37, under
+		// cboBRC_BRANCHID), as FrmBankDepositCan's first date dtpDocumentDate (155,37) under its number box; vbn is the
+		// picker under this number combo cbpvtype (129,13): dtprqstdate (129,39).
+		private DateTimePicker vbn => dtprqstdate;
 		private RepAccount uyg;
 		private DataView uzb = new DataView();
 		private DataView vby = new DataView();
@@ -105,7 +110,6 @@ namespace LorveNia
 		private OdbcCommand cmdHeaderUpdate = new OdbcCommand();
 		private OdbcCommand cmdDetailUpdate = new OdbcCommand();
 		private string uzi;
-		private DateTimePicker vbn = new DateTimePicker();
 		private DateTimePicker vcn = new DateTimePicker();
 		private bool uzm;
 		private Label vcj = new Label();

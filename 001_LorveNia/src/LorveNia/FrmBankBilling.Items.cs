@@ -46,7 +46,7 @@ namespace LorveNia
 			// The controls that are not the designer's stay in plain panels above the designer's tab control.
 			pnlItems.Dock = DockStyle.Top;
 			pnlItems.AutoSize = true;
-			pnlItems.Controls.AddRange(new Control[] { vcj, vck, vcl, vcm, vbn, vcn, vfb, vcq, vcu, dtBillingDate, dtOrderDate,
+			pnlItems.Controls.AddRange(new Control[] { vcj, vck, vcl, vcm, vcn, vfb, vcq, vcu, dtBillingDate, dtOrderDate,
 				txtID, label26, vcd, vcp, vem, btnPost, btnVoid, btnStay, btnCancel, btnPrint });
 			FlowLayoutPanel filter = new FlowLayoutPanel();
 			filter.Dock = DockStyle.Top;
