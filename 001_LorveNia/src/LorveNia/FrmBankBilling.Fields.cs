@@ -59,6 +59,11 @@ namespace LorveNia
 		private DateTimePicker vbj => dtdcpAsOnDate;
 		private DateTimePicker vbk => dtjoby;
 		private DateTimePicker vbl => dtJOAsOnDate;
+		// The Load sets dtFrom and dtTo from the period (.2.cs:101-103) where FrmBankDepositCan's Load sets its list
+		// split's dtpStartDate and dtpEndDate (FrmBankDepositCan.cs:1566) and FrmBankDepositRT's sets uro and urp
+		// (StartDate, enddt): the first list page's pickers, which RefreshBilling reads as vbi and vbj.
+		private DateTimePicker dtFrom => dtdcpByDate;
+		private DateTimePicker dtTo => dtdcpAsOnDate;
 		// AddRecord (.3.cs:944) sets vbn and then vcn to the working date, as FrmBankDepositRT's SetDefaultsAsAddNew sets
 		// urr and then usb: urr is the picker under that screen's number combo (dtBNK_DATE, 146,37, under
 		// cboBRC_BRANCHID), as FrmBankDepositCan's first date dtpDocumentDate (155,37) under its number box; vbn is the
@@ -114,8 +119,6 @@ namespace LorveNia
 		private bool uzm;
 		private Label vcj = new Label();
 		private string vfl;
-		private DateTimePicker dtFrom = new DateTimePicker();
-		private DateTimePicker dtTo = new DateTimePicker();
 		private Button btnCancel = new Button();
 		private Button btnBatchDel = new Button();
 		private Button btnPost = new Button();

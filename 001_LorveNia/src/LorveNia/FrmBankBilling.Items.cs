@@ -51,7 +51,7 @@ namespace LorveNia
 			FlowLayoutPanel filter = new FlowLayoutPanel();
 			filter.Dock = DockStyle.Top;
 			filter.AutoSize = true;
-			filter.Controls.AddRange(new Control[] { dtFrom, dtTo, dtFromFilter, dtToFilter, dtFromDate, dtToDate, dtSerFilter, cboModeFilter,
+			filter.Controls.AddRange(new Control[] { dtFromFilter, dtToFilter, dtFromDate, dtToDate, dtSerFilter, cboModeFilter,
 				cboRefSearch, btnFilter, btnBatch, btnBatchCancel, btnBatchDel, vcs });
 			Controls.Add(filter);
 			Controls.Add(pnlItems);
