@@ -1,5 +1,5 @@
-// Fields of FrmBankDepositRT that its pieces use and no piece declares (its designer piece is missing):
-// types as the uses imply them.
+// Fields of FrmBankDepositRT that its pieces use and no piece declares: types as the uses imply them. The steps'
+// short names that are the designer's controls (its layout names them otherwise) are joined to them below.
 using System.Collections;
 using System.Data;
 using System.Data.Odbc;

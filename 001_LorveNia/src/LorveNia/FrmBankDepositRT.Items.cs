@@ -1,5 +1,5 @@
-// Creation and layout of the FrmBankDepositRT controls that its code uses and its designer piece
-// (another version's layout) does not create; views bound to the tables the code loads.
+// Creation and layout of the FrmBankDepositRT controls that its code uses and that are not shown to be its designer's
+// controls (Fields.cs joins those); views bound to the tables the code loads.
 using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
