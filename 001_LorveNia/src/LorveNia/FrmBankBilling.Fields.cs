@@ -1,5 +1,5 @@
-// Fields of FrmBankBilling that its pieces use and no piece declares (its designer piece is missing):
-// types as the uses imply them.
+// Fields of FrmBankBilling that its pieces use and no piece declares: types as the uses imply them. The steps'
+// short names that are the designer's controls (its layout names them otherwise) are joined to them below.
 using System.Collections;
 using System.Data;
 using System.Data.Odbc;
@@ -14,6 +14,61 @@ namespace LorveNia
 {
 	public partial class FrmBankBilling
 	{
+		// Controls of the steps that are the designer's (FrmBankBilling.Designer.cs), not controls of their own on no
+		// form. vba is tabControl1: the designer wires its Click to .3's FrmBankBillingTabControlSelected
+		// (FrmBankBilling.3.cs:683), which switches on vba's page; the constructor's key step reads tabControl1's
+		// first page where the twin FrmBankDepositRT reads its tab control, and RefreshRecord counts vce
+		// (BillingNoticeR) on page 1 and vcf (SalesR) on page 2, the tables of tabPage2's gridControl1
+		// (DvBillingNoticeR) and tabPage3's gridControl2 (DvSalesR). The Load brings pnlHeader to the front where
+		// FrmBankDepositCan's Load brings its entry page's AccPanel panelEntry (FrmBankDepositCan.cs:1473): plView,
+		// tabPage1's AccPanel. ven, the grid the steps give the notice lines (uzb, BillingNoticeDetail), is that
+		// page's gridControl3 over dvBillingNotice (dsCommon1's BillingNoticeDetail), at the place of
+		// FrmBankDepositRT's TranGrid and FrmBankDepositCan's gridDetail; veo its view dcgridview. vcx, the view
+		// whose row DeleteRecordSearch removes from vce, is gridControl1's view sampleMasterView. vid
+		// (FrmBankBilling.2.Designer.cs:366-367) sets vcv's splitter below vbd and splitContainerControl2's below
+		// vbg: vcv is the other split, splitContainerControl1, and vbd and vbg the labels at the left of the two
+		// splits' first panels (lblbydate1, lbljoby), as FrmBankDepositRT's uxz sets its split below its start
+		// label, at the left of FrmBankDepositCan's and its split. RestoreLayout_Click (.2.cs:546) restores
+		// gridViewIn and gridView4 on page 2, gridControl2's two views (gridView4 its main view, as gridView3 of
+		// page 1; which of a grid's two views takes which name changes nothing, the steps treat them alike).
+		// vbo, the number combo whose index follows uzc's (BillingNotice) position, is cbpvtype, the top-left
+		// 15-character combo over DvReport (dsCommon1's BillingNotice), first in the tab order, at the place of
+		// FrmBankDepositRT's number combo cboBRC_BRANCHID over its header view.
+		private TabControl vba => tabControl1;
+		private Panel pnlHeader => plView;
+		private DevExpress.XtraGrid.GridControl ven => gridControl3;
+		private GridView veo => dcgridview;
+		private GridView vcx => sampleMasterView;
+		private SplitContainerControl vcv => splitContainerControl1;
+		private Label vbd => lblbydate1;
+		private Label vbg => lbljoby;
+		private GridView gridViewIn => sampleChildView2;
+		private ComboBox vbo => cbpvtype;
+		// vbx, the report list of the print and report steps, is dtpinvdate, the designer's one blue combo with the
+		// 250-wide list out of the tab order, under the lines at the bottom left, as the first-commit designers draw their
+		// report lists (FrmInventoryTR.Designer.cs:915-923 aiqi; FrmBankCheckTR.cs:1516-1524 cboReportEdit) and as
+		// FrmBankDepositRT's report list usk is its designer's txtVoucherNo_PAYMNT at the same place.
+		private ComboBox vbx => dtpinvdate;
+		// RefreshBilling (.3.cs:505) loads page 1's list (BillingNoticeR and its lines) for the days from vbi to vbj, and
+		// RefreshInvoice (.3.cs:579) page 2's (SalesR and its lines) from vbk to vbl, each line for line
+		// FrmBankDepositCan's LoadReport (FrmBankDepositCan.cs:2105), which reads dtpStartDate and dtpEndDate, the
+		// pickers of its list page's split (:1215), and FrmBankDepositRT's AddDataSearch (StartDate, enddt): the
+		// pickers of the two list pages' splits at those places, from the left (lblbydate1 "From date" dtdcpByDate,
+		// lblAsOnDate1 "To date" dtdcpAsOnDate; lbljoby dtjoby, Lbljoason dtJOAsOnDate).
+		private DateTimePicker vbi => dtdcpByDate;
+		private DateTimePicker vbj => dtdcpAsOnDate;
+		private DateTimePicker vbk => dtjoby;
+		private DateTimePicker vbl => dtJOAsOnDate;
+		// The Load sets dtFrom and dtTo from the period (.2.cs:101-103) where FrmBankDepositCan's Load sets its list
+		// split's dtpStartDate and dtpEndDate (FrmBankDepositCan.cs:1566) and FrmBankDepositRT's sets uro and urp
+		// (StartDate, enddt): the first list page's pickers, which RefreshBilling reads as vbi and vbj.
+		private DateTimePicker dtFrom => dtdcpByDate;
+		private DateTimePicker dtTo => dtdcpAsOnDate;
+		// AddRecord (.3.cs:944) sets vbn and then vcn to the working date, as FrmBankDepositRT's SetDefaultsAsAddNew sets
+		// urr and then usb: urr is the picker under that screen's number combo (dtBNK_DATE, 146,37, under
+		// cboBRC_BRANCHID), as FrmBankDepositCan's first date dtpDocumentDate (155,37) under its number box; vbn is the
+		// picker under this number combo cbpvtype (129,13): dtprqstdate (129,39).
+		private DateTimePicker vbn => dtprqstdate;
 		private RepAccount uyg;
 		private DataView uzb = new DataView();
 		private DataView vby = new DataView();
@@ -23,11 +78,8 @@ namespace LorveNia
 		private DataView vce = new DataView();
 		private bool uzk;
 		private bool uzj;
-		private ComboBox vbo = new ComboBox();
-		private ComboBox vbx = new ComboBox();
 		private bool uzv;
 		private DataView vbw = new DataView();
-		private GridView veo = new GridView();
 		// The steps' commands are .2's InitCommands set-ups (text and parameter names hidden), matched by their
 		// parameters: the header insert/update take 14 values (update + ID), the detail insert/update 10 (update +
 		// ID), the detail delete ID alone; the source lists the number and credit flag (uyj), the number, customer
@@ -35,19 +87,16 @@ namespace LorveNia
 		private OdbcCommand uyo => cmdHeaderUpdate;
 		private OdbcCommand uyi = new OdbcCommand();
 		private OdbcCommand uyp => cmdHeaderInsert;
-		private TabControl vba = new TabControl();
 		private OdbcCommand uys => cmdDetailUpdate;
 		private OdbcCommand uyt => cmdDetailInsert;
 		private bool uzq;
 		private OdbcCommand da = new OdbcCommand();
 		private bool uzo;
 		private bool uzn;
-		private DevExpress.XtraGrid.GridControl ven = new DevExpress.XtraGrid.GridControl();
 		private DialogResult vak;
 		private OdbcCommand uyk => cmdSource2;
 		private bool uzu;
 		private OdbcCommand cmdSource2 = new OdbcCommand();
-		private GridView vcx = new GridView();
 		private OdbcCommand uyj => cmdSource1;
 		private bool uzr;
 		private string uzh;
@@ -66,13 +115,10 @@ namespace LorveNia
 		private OdbcCommand cmdHeaderUpdate = new OdbcCommand();
 		private OdbcCommand cmdDetailUpdate = new OdbcCommand();
 		private string uzi;
-		private DateTimePicker vbn = new DateTimePicker();
 		private DateTimePicker vcn = new DateTimePicker();
 		private bool uzm;
 		private Label vcj = new Label();
 		private string vfl;
-		private DateTimePicker dtFrom = new DateTimePicker();
-		private DateTimePicker dtTo = new DateTimePicker();
 		private Button btnCancel = new Button();
 		private Button btnBatchDel = new Button();
 		private Button btnPost = new Button();
@@ -136,9 +182,11 @@ namespace LorveNia
 		private DateTimePicker dtBillingDate = new DateTimePicker();
 		private DateTimePicker dtOrderDate = new DateTimePicker();
 		private DateTimePicker dtSerFilter = new DateTimePicker();
-		// Its AccInformation (the Load's second lookup) is viewed by vbw only; the designer's view of an
-		// AccInformation is dvAccount, over dsAccount1 (another data set), not dsCommon1.
-		private dsCommon dataSet2 = new dsCommon();
+		// The Load reads the accounts (AccInformation, by the query the database and language choose: bv.axad 596797,
+		// 596668, 590885, 591782) into dataSet2, as FrmBankDepositCan's Load reads that same query into its dsAccount
+		// accountDataSet (FrmBankDepositCan.cs:1583): the designer's one dsAccount, dsAccount1 (whose AccInformation
+		// dvAccount shows), as FrmBankDepositRT's uou is its dsAcc. vbw stays the steps' own view of it.
+		private dsAccount dataSet2 => dsAccount1;
 		private ComboBox cboModeFilter = new ComboBox();
 		private Color oldColor;
 		private Color oldColor1;
@@ -190,13 +238,8 @@ namespace LorveNia
 		private ComboBox cboRefSearch = new ComboBox();
 		private OdbcCommand da2 = new OdbcCommand();
 		private bool blSaveMode;
-		private Panel pnlHeader = new Panel();
 		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repItemLookUpEditSO = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
 		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEditTax = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
-		private DateTimePicker vbi = new DateTimePicker();
-		private DateTimePicker vbj = new DateTimePicker();
-		private DateTimePicker vbk = new DateTimePicker();
-		private DateTimePicker vbl = new DateTimePicker();
 		private int vab;
 		private CheckBox vcp = new CheckBox();
 		private GeneralPurpose vbm = new GeneralPurpose();
@@ -208,17 +251,13 @@ namespace LorveNia
 		private dsCommon uza = new dsCommon();
 		private LookUpEdit vem = new LookUpEdit();
 		private DataView vcc = new DataView();
-		private GridView gridViewIn = new GridView();
 		private MemoryStream msView2 = new MemoryStream();
 		private MemoryStream msView3 = new MemoryStream();
 		private MemoryStream msView4 = new MemoryStream();
 		private MemoryStream msViewIn = new MemoryStream();
 		private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit vfe = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
 		private AccountLookUp uctAccount = new AccountLookUp();
-		private Label vbd = new Label();
-		private Label vbg = new Label();
 		private Label vcs = new Label();
-		private SplitContainerControl vcv = new SplitContainerControl();
 		private string vaj;
 		private int vae;
 		private GridColumn vfd = new GridColumn();

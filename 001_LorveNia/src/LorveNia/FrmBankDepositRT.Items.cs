@@ -1,8 +1,7 @@
-// Creation and layout of the FrmBankDepositRT controls that its code uses and its designer piece
-// (another version's layout) does not create; views bound to the tables the code loads.
+// Creation and layout of the FrmBankDepositRT controls that its code uses and that are not shown to be its designer's
+// controls (Fields.cs joins those); views bound to the tables the code loads.
 using System.Data;
 using System.Windows.Forms;
-using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
@@ -12,10 +11,10 @@ namespace LorveNia
 	public partial class FrmBankDepositRT
 	{
 		private FlowLayoutPanel pnlItems = new FlowLayoutPanel();
-		private GridControl grdList = new GridControl(), grdReport = new GridControl();
 
 		private void InitializeItems()
 		{
+			usr = cboTransactionType;
 			BankDepositHelp = new HelpProvider();
 			tbcBankDeposit = urj;
 			cboType = urt;
@@ -23,7 +22,6 @@ namespace LorveNia
 			uov.Table = uss.BankDetail;
 			ush.Table = uss.TaxTable;
 			ust.Table = uss.MiscTable;
-			usi.Table = uss.Customer;
 			usx.Table = new DataTable("LedgerLine");
 			usm.Table = usz.BankR;
 			uta.Table = usz.BankDetailR;
@@ -31,19 +29,6 @@ namespace LorveNia
 			dvwType1 = new DataView(uss.Bank);
 			getSqlStmt();
 
-			uty.MainView = utz;
-			grdList.MainView = utg;
-			grdReport.MainView = utf;
-			utz.Columns.AddRange(new GridColumn[] { uth, uti, utj, utk, utl, utm, utn, uto, utp, utq });
-			utg.Columns.AddRange(new GridColumn[] { uua, uub, uud, uuf });
-			utf.Columns.AddRange(new GridColumn[] { utt, utu, utv });
-			foreach (DevExpress.XtraEditors.LookUpEdit edit in new[] { uuk, utx })
-			{
-				edit.Properties.Columns.Add(new LookUpColumnInfo("Code", ""));
-				edit.Properties.Columns.Add(new LookUpColumnInfo("Description", ""));
-				edit.Properties.ValueMember = "Code";
-				edit.Properties.DisplayMember = "Description";
-			}
 			foreach (ComboBox list in new[] { comboBox12, uug, usr, uts, utr, uso, usk })
 			{
 				list.DisplayMember = "Description";
@@ -53,10 +38,6 @@ namespace LorveNia
 			// index 0 to show the first entry, and FrmBankDepositRT_Click shows the entry at uow's position).
 			urt.DisplayMember = LorveNiaRes.LorveNiaRes.COL_REF1;
 			urt.DataSource = uow;
-			uuk.Properties.DataSource = uss.Bank;
-			utx.Properties.DataSource = usi;
-			// FrmBankDepositRT_Click finds the customer of the lookup's value (its Code) in this view.
-			usi.Sort = "Code";
 
 			ContextMenuStrip menu = new ContextMenuStrip();
 			menu.Items.AddRange(new ToolStripItem[] { uul, uuj });
@@ -65,18 +46,12 @@ namespace LorveNia
 			comboBox12.SelectedIndexChanged += comboBox12_SelectedIndexChanged;
 			urj.SelectedIndexChanged += dataGridViewTabIndexChanged;
 
+			// The controls that are not the designer's (Fields.cs joins the others to it) stay in a plain panel above
+			// the designer's tab control.
 			pnlItems.Dock = DockStyle.Top;
 			pnlItems.AutoSize = true;
-			pnlItems.Controls.AddRange(new Control[] { urv, urw, usd, urr, use, urt, usa, usc, utx, urx, uuk, usf, usk, uso,
-				usu, urs, uru, usr, uts, utr, uug, utw, urm, uro, urn, urp, usp, usb, usv, usn, usy, usg, urz });
-			uty.Dock = grdList.Dock = DockStyle.Fill;
-			grdReport.Dock = DockStyle.Bottom;
-			urk.Controls.Add(uty);
-			url.Controls.Add(grdList);
-			url.Controls.Add(grdReport);
-			urj.TabPages.AddRange(new TabPage[] { urk, url });
-			urj.Dock = DockStyle.Fill;
-			Controls.Add(urj);
+			pnlItems.Controls.AddRange(new Control[] { urv, urw, usd, use, usa, usc, urx, usf, uso,
+				uru, uts, utr, uug, utw, usp, usv, usn, usy, usg });
 			Controls.Add(pnlItems);
 			urj.BringToFront();
 		}
