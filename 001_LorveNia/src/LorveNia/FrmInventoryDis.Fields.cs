@@ -90,7 +90,10 @@ namespace LorveNia
 		private System.Windows.Forms.TabPage XtpGeneral2;
 		private System.Windows.Forms.TabPage XtpSummary;
 		private System.Windows.Forms.Button buttonGenerateQuickname = new System.Windows.Forms.Button();
-		private System.Windows.Forms.ComboBox cboUnit = new System.Windows.Forms.ComboBox();
+		// The unit combo that the save reads (.4) is the designer's CboWarehouse: FrmInventoryKit's save reads cboKitValueItem
+		// in the same statement (FrmInventoryKit.4.cs:120), the combo at the same place of its header (CboWarehouse 535,115,
+		// cboKitValueItem 525,131), which its .5 fills with the kit's units as SelectCurrentKit fills xvi (FrmInventoryKit.5.cs:76-97).
+		private System.Windows.Forms.ComboBox cboUnit => CboWarehouse;
 		private System.Data.Odbc.OdbcCommand cmdDeleteDetail = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand cmdDeleteItem = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand cmdInsertDetail = new System.Data.Odbc.OdbcCommand();
@@ -115,15 +118,20 @@ namespace LorveNia
 		// DvInventory over dsInventory1, DvMiscTable over dsCommon1), which nothing else fills.
 		private dsInventory dataSetInventory => dsInventory1;
 		private dsCommon dataSetMisc => dsCommon1;
-		private System.Windows.Forms.DateTimePicker dateTimePickerDate = new System.Windows.Forms.DateTimePicker();
-		private System.Windows.Forms.DateTimePicker dateTimePickerEnd = new System.Windows.Forms.DateTimePicker();
-		private System.Windows.Forms.DateTimePicker dateTimePickerStart = new System.Windows.Forms.DateTimePicker();
+		// The Load's three dates (.3:125-128) are FrmInventoryAdj's (FrmInventoryAdj.3.cs:195-198: the period start and now
+		// in the log dates its RefreshLog_Click reads, the working date in the document date): the log tab's DtpYearEndTrn and
+		// DtpOpenTime (FrmInventoryKit's dtpStartDate 125,10 and dtpEndDate 385,10 at the same places) and DtpTrnDate.
+		private System.Windows.Forms.DateTimePicker dateTimePickerDate => DtpTrnDate;
+		private System.Windows.Forms.DateTimePicker dateTimePickerEnd => DtpOpenTime;
+		private System.Windows.Forms.DateTimePicker dateTimePickerStart => DtpYearEndTrn;
 		// DeleteRecord's kit lines (detailView, InventoryKit) are the rows of GcGeneral's view; the kit header
 		// whose layout the closing keeps (headerView, InventoryKitDis) is GcOrderPolicy's.
 		private DevExpress.XtraGrid.Views.Grid.GridView detailGridView => GvGeneral;
 		private System.Data.DataView detailView = new System.Data.DataView();
 		private dsCommon dsCommon1;
-		private System.Windows.Forms.DateTimePicker dtpDocDate = new System.Windows.Forms.DateTimePicker();
+		// The document date of the save's header (.4:392) is FrmInventoryKit's dtpTransactionDate in the same statement
+		// (FrmInventoryKit.4.cs:432), DtpTrnDate here (473,84; 463,102 there).
+		private System.Windows.Forms.DateTimePicker dtpDocDate => DtpTrnDate;
 		private int editPosition;
 		private System.Drawing.Color formBackColor;
 		private GeneralPurpose formHelper = new GeneralPurpose();
@@ -149,7 +157,9 @@ namespace LorveNia
 		private DevExpress.XtraGrid.Columns.GridColumn gridColumnPriceLevelQuantityOnHand = new DevExpress.XtraGrid.Columns.GridColumn();
 		private DevExpress.XtraGrid.Columns.GridColumn gridColumnPriceLevelQuickname = new DevExpress.XtraGrid.Columns.GridColumn();
 		private DevExpress.XtraGrid.Columns.GridColumn gridColumnQuantityOnHand = new DevExpress.XtraGrid.Columns.GridColumn();
-		private DevExpress.XtraGrid.GridControl gridControlItemSet = new DevExpress.XtraGrid.GridControl();
+		// Print and Preview of the second tab print its grid (.3:565), as FrmInventoryKit's toolbar does on its second tab
+		// (FrmInventoryKit.3.cs:502); the designer's second tab (XtpGeneral2) holds the one grid GcDetail.
+		private DevExpress.XtraGrid.GridControl gridControlItemSet => GcDetail;
 		private bool hasChanges;
 		private DevExpress.XtraGrid.Views.Grid.GridView headerGridView => GvOrderPolicy;
 		private System.Data.DataView headerView = new System.Data.DataView();
@@ -209,7 +219,9 @@ namespace LorveNia
 		private System.Data.Odbc.OdbcCommand odbcCommandStockAdd = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand odbcCommandStockDelete = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand odbcCommandStockInsert = new System.Data.Odbc.OdbcCommand();
-		private bool postedFlag;
+		// PostStock clears it where FrmInventoryKit's _SaveMTDISASSY clears dkl (FrmInventoryKit.4.cs:296), the flag that its
+		// InsertPrintPrice (FrmInventoryKit.5.cs:1034) reads as UpdateLocationStock reads xta (.5:896).
+		private bool postedFlag { get => xta; set => xta = value; }
 		private System.Collections.ArrayList priceLevelView = new System.Collections.ArrayList();
 		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemFXStatus = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
 		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemFXTransaction = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
@@ -220,8 +232,10 @@ namespace LorveNia
 		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemTaxStructure2 = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
 		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemTaxStructure3 = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
 		private bool saveOk;
-		private System.Windows.Forms.TabControl tabControlMain = new System.Windows.Forms.TabControl();
-		private System.Windows.Forms.TabControl tabMain = new System.Windows.Forms.TabControl();
+		// The tab that the toolbar, restore and delete ask for (.3:552, .4:590, .4:617) is the designer's one tab control,
+		// as FrmInventoryKit's toolbar asks tabControl1 in the same cases (FrmInventoryKit.3.cs:495).
+		private System.Windows.Forms.TabControl tabControlMain => XtcFrom;
+		private System.Windows.Forms.TabControl tabMain => XtcFrom;
 		private System.Windows.Forms.TabPage tabPageGeneral = new System.Windows.Forms.TabPage();
 		private System.Windows.Forms.TabPage tabPageOther = new System.Windows.Forms.TabPage();
 		private System.Windows.Forms.TabPage tabPageRecurring = new System.Windows.Forms.TabPage();
@@ -236,8 +250,12 @@ namespace LorveNia
 		private bool toolbarToggle;
 		private double totalCost;
 		private System.Windows.Forms.TextBox txtAmount = new System.Windows.Forms.TextBox();
-		private System.Windows.Forms.TextBox txtPostingNo = new System.Windows.Forms.TextBox();
-		private System.Windows.Forms.TextBox txtQuantity = new System.Windows.Forms.TextBox();
+		// The save's posting number (.4:72-87, 389) is FrmInventoryKit's txtReferenceNo in the same statements
+		// (FrmInventoryKit.4.cs:68-91, 429), the box at the same place (TxtDescription 473,54; txtReferenceNo 463,73).
+		private System.Windows.Forms.TextBox txtPostingNo => TxtDescription;
+		// The kit quantity the save reads (.4:111): FrmInventoryKit's txtKitValue in the same statement (FrmInventoryKit.4.cs:112),
+		// TxtCashMethod here (473,115; 463,131 there).
+		private System.Windows.Forms.TextBox txtQuantity => TxtCashMethod;
 		private System.Windows.Forms.ErrorProvider xrj = new System.Windows.Forms.ErrorProvider();
 		private System.Data.Odbc.OdbcCommand xrp = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand xrr = new System.Data.Odbc.OdbcCommand();
@@ -282,26 +300,40 @@ namespace LorveNia
 		// The purchase lots IssueStock loads into xuf.PurchaseDetailLog (clearing it when xuk has rows) and then walks.
 		private System.Data.DataView xuk => DvPurchaseDetailLog;
 		private System.Windows.Forms.TextBox xun = new System.Windows.Forms.TextBox();
-		private System.Windows.Forms.TextBox xuq = new System.Windows.Forms.TextBox();
-		private System.Windows.Forms.DateTimePicker xuu = new System.Windows.Forms.DateTimePicker();
-		private System.Windows.Forms.TextBox xuw = new System.Windows.Forms.TextBox();
-		private System.Windows.Forms.ComboBox xuy = new System.Windows.Forms.ComboBox();
+		// UpdateComponentQuantities' kit quantity and OnQtyLeave's next control: FrmInventoryKit's Calculate_Cost and
+		// calculate_Event read txtKitValue and focus btnKitValueLookup in the same statements (FrmInventoryKit.5.cs:185, 205-222).
+		private System.Windows.Forms.TextBox xuq => TxtCashMethod;
+		// The date of the component postings: the save's document date (dtpDocDate).
+		private System.Windows.Forms.DateTimePicker xuu => DtpTrnDate;
+		// OnTransferNumber_Click draws the number into the box FrmInventoryKit's CmdSave_Click fills in the same statement
+		// (txtNumber, its txtReferenceNo; FrmInventoryKit.6.cs:379): the posting number box.
+		private System.Windows.Forms.TextBox xuw => TxtDescription;
+		// OnTabCommon_Selected is FrmInventoryTR's aiwb (FrmInventoryTR.3.cs:245), which its designer wires to the Click of its
+		// tab control aipt (FrmInventoryTR.Designer.cs:448), as this designer wires XtcFrom's Click.
+		private System.Windows.Forms.TabControl xuy => XtcFrom;
 		private System.Collections.ArrayList xvb = new System.Collections.ArrayList();
-		private System.Windows.Forms.DateTimePicker xvc = new System.Windows.Forms.DateTimePicker();
-		private System.Windows.Forms.DateTimePicker xvd = new System.Windows.Forms.DateTimePicker();
+		// The log dates of OnRefresh_Click (from, to), as dateTimePickerStart and dateTimePickerEnd.
+		private System.Windows.Forms.DateTimePicker xvc => DtpYearEndTrn;
+		private System.Windows.Forms.DateTimePicker xvd => DtpOpenTime;
 		private System.Data.DataView xvg = new System.Data.DataView();
-		private System.Windows.Forms.ComboBox xvi = new System.Windows.Forms.ComboBox();
+		// SelectCurrentKit fills the unit combo as FrmInventoryKit's Invnumberbox fills cboKitValueItem (FrmInventoryKit.5.cs:76-97).
+		private System.Windows.Forms.ComboBox xvi => CboWarehouse;
 		private System.Data.DataView xvj = new System.Data.DataView();
-		private System.Windows.Forms.TextBox xvk = new System.Windows.Forms.TextBox();
+		// OnQtyLeave's next control: btnKitValueLookup's place (BtnWarehouse 637,115; 627,131 there), see xuq.
+		private System.Windows.Forms.Button xvk => BtnWarehouse;
 		// .5's OnResetGridLayout is the item that OnGridPopupMenuShowing adds to the group panel menu, which
 		// only GvDetail's PopupMenuShowing (GvDetail_PopupMenuShowing) shows: the view it resets is GvDetail.
 		private DevExpress.XtraGrid.Views.Grid.GridView xvn => GvDetail;
-		private DevExpress.XtraGrid.GridControl xvz = new DevExpress.XtraGrid.GridControl();
+		// AddKitComponent's grid: FrmInventoryKit's Invnumberbox detaches and reattaches gridKit in the same statements
+		// (FrmInventoryKit.5.cs:105, 133), the lines grid, GcGeneral here.
+		private DevExpress.XtraGrid.GridControl xvz => GcGeneral;
 		private System.Windows.Forms.ComboBox xwq = new System.Windows.Forms.ComboBox();
 		private System.Windows.Forms.ComboBox xwt = new System.Windows.Forms.ComboBox();
 		private System.Data.DataView xwz = new System.Data.DataView();
 		private System.Data.DataView xxa = new System.Data.DataView();
-		private DevExpress.XtraEditors.TextEdit xxk = new DevExpress.XtraEditors.TextEdit();
+		// OnBar_Transfer finds the kit chosen in the header's kit lookup (the lookup over DvInventoryKitDis, at the place of
+		// FrmInventoryKit's kit code box dot).
+		private DevExpress.XtraEditors.LookUpEdit xxk => GdlCboKitTrnNo;
 		private System.Data.DataView xxl = new System.Data.DataView();
 		private System.IO.MemoryStream xxn = new System.IO.MemoryStream();
 		private bool xxo;
@@ -311,7 +343,7 @@ namespace LorveNia
 		private void PlaceFieldControls()
 		{
 			System.Windows.Forms.FlowLayoutPanel panel = new System.Windows.Forms.FlowLayoutPanel { Dock = System.Windows.Forms.DockStyle.Bottom, AutoScroll = true, Height = 120 };
-			panel.Controls.AddRange(new System.Windows.Forms.Control[] { buttonGenerateQuickname, cboUnit, ctlItemCode, dateTimePickerDate, dateTimePickerEnd, dateTimePickerStart, dtpDocDate, gridControlItemSet, labelCustomization, labelFullName, labelItemCategory, labelItemGroup, labelItemSubCategory, labelItemSubSubCategory, labelPrice1, labelPriceLevel, labelQuantityOnHand, labelQuantityOnHand2, labelQuickname, labelQuickname2, labelSellingPrice, labelServiceCharge, lookUpEditItem1, lookUpEditItem2, lookUpEditPriceLevel, txtAmount, txtPostingNo, txtQuantity, xun, xuq, xuu, xuw, xuy, xvc, xvd, xvi, xvk, xvz, xwq, xwt, xxk });
+			panel.Controls.AddRange(new System.Windows.Forms.Control[] { buttonGenerateQuickname, ctlItemCode, labelCustomization, labelFullName, labelItemCategory, labelItemGroup, labelItemSubCategory, labelItemSubSubCategory, labelPrice1, labelPriceLevel, labelQuantityOnHand, labelQuantityOnHand2, labelQuickname, labelQuickname2, labelSellingPrice, labelServiceCharge, lookUpEditItem1, lookUpEditItem2, lookUpEditPriceLevel, txtAmount, xun, xwq, xwt });
 			Controls.Add(panel);
 		}
 	}

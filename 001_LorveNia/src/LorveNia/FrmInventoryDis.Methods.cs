@@ -96,7 +96,10 @@ namespace LorveNia
 		private void Control_KeyDown(object sender, KeyEventArgs e) { OnEditKeyDown(sender, e); }
 		private void FrmInventoryDis_Activated(object sender, EventArgs e) { OnActivated_Common(sender, e); }
 		private void FrmInventoryDis_Shown(object sender, EventArgs e) { OnRefreshKitSelection(sender, e); }
-		private void FrmInventoryDis_BackColorChanged(object sender, EventArgs e) { formBackColor = this.BackColor; }
+		// The main window's toolbar reaches the screen only by setting its BackColor (FrmMain.9.cs:650): the BackColorChanged
+		// handler is the toolbar step, ToolBarButtonClick (.3), which nothing else calls and which puts the Load's colour back
+		// (arming itself for the next click), as FrmInventoryTR's designer wires BackColorChanged to aivg (FrmInventoryTR.Designer.cs:1592).
+		private void FrmInventoryDis_BackColorChanged(object sender, EventArgs e) { ToolBarButtonClick(sender, e); }
 		private void FrmInventoryDis_SizeChanged(object sender, EventArgs e) { if (FrmMain.pbFontChange) formHelper.ControlsSizeGet(this, formWidth, formHeight); }
 		private void XtcFrom_Click(object sender, EventArgs e) { OnTabCommon_Selected(sender, e); }
 		private void GvDetail_PopupMenuShowing(object sender, PopupMenuShowingEventArgs e) { OnGridPopupMenuShowing(sender, e); }

@@ -140,8 +140,13 @@ namespace LorveNia
 		private System.Data.DataView dmc = new System.Data.DataView();
 		private System.Data.DataView dmd;
 		private System.Data.DataView dme;
-		private System.Windows.Forms.CheckBox dmk = new System.Windows.Forms.CheckBox();
-		private System.Windows.Forms.CheckBox dml = new System.Windows.Forms.CheckBox();
+		// The kind of posting: the save takes the kit route (_SaveMTKIT, the kit tag's number) when dml is checked and the
+		// disassembly route (FrmInventoryDis's number tag, 34870) otherwise, and writes dml.Checked where FrmInventoryDis's same
+		// header statement writes false (FrmInventoryKit.4.cs:433, FrmInventoryDis.4.cs:393); dmk is checked for disassembly
+		// (Calculate_Cost's kit stock check, as FrmInventoryDis.5.cs:203). The designer's two radio buttons, the first
+		// checked by default on the kit (assembly) screen.
+		private System.Windows.Forms.RadioButton dmk => rdoNonStockKit;
+		private System.Windows.Forms.RadioButton dml => rdoStockKit;
 		private System.Data.DataView dne;
 		private System.Data.DataView dng = new System.Data.DataView();
 		// The designer layout that the Load's layout step keeps for "Layout Default": the form's one stream, which Dispose disposes.
@@ -152,9 +157,11 @@ namespace LorveNia
 		private dsInventory dsInventoryKit => dsInventory1;
 		private System.Windows.Forms.DateTimePicker dtpLogFrom => dtpStartDate;
 		private System.Windows.Forms.DateTimePicker dtpLogTo => dtpEndDate;
-		private System.Windows.Forms.DateTimePicker dtpOperation3 = new System.Windows.Forms.DateTimePicker();
-		private System.Windows.Forms.DateTimePicker dtpOperationFrom3 = new System.Windows.Forms.DateTimePicker();
-		private System.Windows.Forms.DateTimePicker dtpOperationTo3 = new System.Windows.Forms.DateTimePicker();
+		// The Load's three dates (.3:113-115) are FrmInventoryAdj's (FrmInventoryAdj.3.cs:195-198): the period start and today
+		// in the history dates (dtpLogFrom, dtpLogTo), the working date in the document date.
+		private System.Windows.Forms.DateTimePicker dtpOperation3 => dtpTransactionDate;
+		private System.Windows.Forms.DateTimePicker dtpOperationFrom3 => dtpStartDate;
+		private System.Windows.Forms.DateTimePicker dtpOperationTo3 => dtpEndDate;
 		private System.Data.DataView dvComponent = new System.Data.DataView();
 		private System.Data.DataView dvKitLog => dvInventoryKitLog;
 		private System.Windows.Forms.ErrorProvider errProvider = new System.Windows.Forms.ErrorProvider();
@@ -220,7 +227,9 @@ namespace LorveNia
 		// FrmInventoryAdj's number box gets asck back.
 		private string szReclassItemID { get => dky; set => dky = value; }
 		private string szReportType;
-		private System.Windows.Forms.DateTimePicker tDate = new System.Windows.Forms.DateTimePicker();
+		// The date of UpdateComponent's posting: the save's document date (FrmInventoryDis's twin ProcessListTransferLoc
+		// posts with its document date box too).
+		private System.Windows.Forms.DateTimePicker tDate => dtpTransactionDate;
 		// The tab control: the designer wires its Click to CmdTab_Click, which reads tViewer's tab (0 kit, 1 history).
 		private System.Windows.Forms.TabControl tViewer => tabControl1;
 		private bool tabControlResized;
@@ -235,13 +244,15 @@ namespace LorveNia
 		private System.Data.Odbc.OdbcCommand updateLogCmd = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand updateRecurringCmd = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand updateRecurringCmd1 = new System.Data.Odbc.OdbcCommand();
-		private DevExpress.XtraGrid.GridControl GridView2 = new DevExpress.XtraGrid.GridControl();
+		// Print, Preview and Excel on the second tab print its grid (.3:502), as FrmInventoryDis's toolbar prints its second
+		// tab's grid (FrmInventoryDis.3.cs:565): the history tab's one grid.
+		private DevExpress.XtraGrid.GridControl GridView2 => gridHistory;
 
 		/// <summary>Puts the controls created above, which no layout holds, in a plain panel at the foot of the form.</summary>
 		private void PlaceFieldControls()
 		{
 			System.Windows.Forms.FlowLayoutPanel panel = new System.Windows.Forms.FlowLayoutPanel { Dock = System.Windows.Forms.DockStyle.Bottom, AutoScroll = true, Height = 120 };
-			panel.Controls.AddRange(new System.Windows.Forms.Control[] { ChkCancelled, LblDepartment, LblGoodsRefundNO, LblPONo, LblReceiveNo, LblUserReqNo, btnWhItemSearch2, chkPrintSelectedRecord, comAdjustment, comDate, comNumber, dmk, dml, dtpOperation3, dtpOperationFrom3, dtpOperationTo3, glkGradeName, lblOperationFrom3, lblOperationTo3, luleDescription, mRepoComm, rbnPending, rbnWhAll, tDate, txtKitItem, txtKitQty, GridView2 });
+			panel.Controls.AddRange(new System.Windows.Forms.Control[] { ChkCancelled, LblDepartment, LblGoodsRefundNO, LblPONo, LblReceiveNo, LblUserReqNo, btnWhItemSearch2, chkPrintSelectedRecord, comAdjustment, comDate, comNumber, glkGradeName, lblOperationFrom3, lblOperationTo3, luleDescription, mRepoComm, rbnPending, rbnWhAll, txtKitItem, txtKitQty });
 			Controls.Add(panel);
 		}
 	}

@@ -116,14 +116,10 @@ namespace LorveNia
 		private void btnEdit_Click() { EditRecord(); }
 		private void EditReport() { EditRecord(); }
 
-		/// <summary>Rolls the save back and shows why.</summary>
-		private void ShowErrorBox(string message)
-		{
-			bTransactionOk = false;
-			try { FrmMain.pTransaction.Rollback(); }
-			catch { }
-			MessageBox.Show(message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-		}
+		// The catch of .4's and .5's steps: FrmInventoryDis's twin steps (.5's IssueStock and UpdateLocationStock, line for
+		// line .5's Convertitem_Reduce and InsertPrintPrice here) call ShowError there, whose body is .6's ExitSystem but
+		// clears the flag their own steps check (xsz there, dkk here).
+		private void ShowErrorBox(string message) { ExitSystem(message); dkk = false; }
 
 		private void _ShowForUpdateError(string message) { ShowErrorBox(message); }
 
@@ -167,70 +163,24 @@ namespace LorveNia
 
 		private void PrintReport() { btnPreview_Click(); }
 
-		// The stock postings of the kit and its components go through the pieces' own costing and
-		// stock steps (ProcessKit, UpdateComponent), which run inside FrmMain.pTransaction.
-		private void _UpdateItemCost(double qty, double cost, string item) { bTransactionOk = true; ProcessKit(qty, cost, item); }
-		private void _UpdateLocationQty(double qty, string location, string item) { bTransactionOk = true; UpdateComponent(qty, location, item); }
-		// The item's quantity and cost taken down by the kit quantity: the item step of .5 (Convertitem_Reduce).
-		private void _UpdateItemQty(double qty, string item) { dkl = true; Convertitem_Reduce(qty, item); }
-		/// <summary>The other way of UpdateComponent (.6): qty of item comes into stock at location (the
-		/// built kit on assembly, each component on disassembly), with the screen's component stock
-		/// commands inside FrmMain.pTransaction: the location's stock row is read (mCommComponent); an
-		/// existing row gets qty added (mCommComponentU, its on-hand value and the row's quantity
-		/// type as UpdateComponent passes them), else a row is inserted with qty (mCommComponentI).
-		/// The writes run only while bTransactionOk is still true; a failure ends the posting.</summary>
-		private void _UpdateLocationCost(double qty, string location, string item)
-		{
-			dkl = true;
-			double onHand = 0;
-			int qtyType = 0;
-			bool noRow = true;
-			try
-			{
-				mCommComponent.Parameters["@prm_item_id"].Value = item;
-				mCommComponent.Parameters["@prm_loc_id"].Value = location;
-				mReader = mCommComponent.ExecuteReader();
-				if (mReader.Read())
-				{
-					double.TryParse(mReader["item_on_hand"].ToString(), out onHand);
-					int.TryParse(mReader["item_qty_type"].ToString(), out qtyType);
-					noRow = false;
-				}
-				mReader.Close();
-				if (!bTransactionOk) return;
-				if (!noRow)
-				{
-					mCommComponentU.Parameters["@item_on_hand"].Value = onHand;
-					mCommComponentU.Parameters["@prm_qty"].Value = qty;
-					mCommComponentU.Parameters["@prm_item_id"].Value = item;
-					mCommComponentU.Parameters["@prm_loc_id"].Value = location;
-					mCommComponentU.Parameters["@prm_child_time_stamp"].Value = qtyType;
-					mCommComponentU.ExecuteNonQuery();
-					return;
-				}
-				if (!bComponentITransaction) mCommComponentI.Transaction = FrmMain.pTransaction;
-				bComponentITransaction = true;
-				mCommComponentI.Parameters["@item_on_hand"].Value = qty;
-				mCommComponentI.Parameters["@prm_item_id"].Value = item;
-				mCommComponentI.Parameters["@prm_loc_id"].Value = location;
-				mCommComponentI.ExecuteNonQuery();
-			}
-			catch (Exception err)
-			{
-				if (mReader != null && !mReader.IsClosed) mReader.Close();
-				ExitSystem(err.Message);
-			}
-		}
+		// The stock postings of the save (.4's _SaveMTKIT, _SaveMTDISASSY), as FrmInventoryDis's PostStock runs its twins: a
+		// quantity taken out of stock goes through .5's Convertitem_Reduce and InsertPrintPrice (line for line FrmInventoryDis.5's
+		// IssueStock and UpdateLocationStock, which its PostStock runs in the same place, FrmInventoryDis.4.cs:251-258); a quantity
+		// taken in with its cost through .6's ProcessKit and UpdateComponent (line for line FrmInventoryDis_VS2010_'s
+		// ProcessListTransferWhs and ProcessListTransferLoc, FrmInventoryDis.4.cs:295-300). .6 checks bTransactionOk, .4 and .5 dkk.
+		private void _UpdateItemQty(double qty, string item) { Convertitem_Reduce(qty, item); }
+		private void _UpdateLocationQty(double qty, string location, string item) { InsertPrintPrice(qty, location, item); }
+		private void _UpdateItemCost(double qty, double cost, string item) { bTransactionOk = dkk; ProcessKit(qty, cost, item); dkk = bTransactionOk; }
+		private void _UpdateLocationCost(double qty, string location, string item) { bTransactionOk = dkk; UpdateComponent(qty, location, item); dkk = bTransactionOk; }
 
-		/// <summary>Before a component line is removed, the cost and quantity it carried leave the kit's totals.</summary>
-		private void _PrepareDelete()
-		{
-			if (BindingContext[dma].Position < 0) return;
-			dkb = (DataRowView)BindingContext[dma].Current;
-		}
+		// A line is deleted as FrmInventoryDis's DeleteRecord deletes one, which enters edit mode in this place
+		// (FrmInventoryDis.4.cs:627-628).
+		private void _PrepareDelete() { EditRecord(); }
 
-		/// <summary>Disassembly starts from no accumulated cost.</summary>
-		private void _PrepareDisassembly() { dkt = 0; dku = 0; }
+		// After the kit's issue has summed its cost in dkt (Convertitem_Reduce), .5's Calculate_Grid, which nothing else calls,
+		// spreads it over the lines, as FrmInventoryDis's PostStock spreads the kit's cost over its line in this place
+		// (FrmInventoryDis.4.cs:261-286); dkt stays the cost that _SaveTRTR2 writes, as FrmInventoryDis's InsertHeader writes totalCost.
+		private void _PrepareDisassembly() { Calculate_Grid(); }
 
 		/// <summary>The kit value is the unit cost of the chosen unit times the quantity in the kit.</summary>
 		private void Inv_Unit_UPC_Cost()
@@ -250,7 +200,10 @@ namespace LorveNia
 		private void ReclassItemPass() { _BeforeAction(); }
 
 		// Designer-wired handlers whose bodies are in no file pass on to the pieces' handlers of the same job.
-		private void dpj(object sender, EventArgs e) { GroupBoxColor = this.BackColor; }
+		// BackColorChanged: the main window's toolbar reaches the screen by setting its BackColor (FrmMain.9.cs:650); the toolbar
+		// step is FrmInventoryKit_Enter, which puts the Load's colour back, as FrmInventoryDis's and FrmInventoryTR's designers
+		// wire BackColorChanged to their toolbar steps (FrmInventoryTR.Designer.cs:1592).
+		private void dpj(object sender, EventArgs e) { FrmInventoryKit_Enter(sender, e); }
 		private void dqg(object sender, EventArgs e) { cboKitValueItem.DroppedDown = true; }
 		// dqo to dqu are .6's handlers in its member order (GridViewPaintTab, SearchItem, CmdSave_Click,
 		// ControlSizing, ShowViewer, _KeyPress, ThreadCtrl): the history button beside the history tab's
