@@ -104,7 +104,11 @@ namespace LorveNia
 		private void XtcFrom_Click(object sender, EventArgs e) { OnTabCommon_Selected(sender, e); }
 		private void GvDetail_PopupMenuShowing(object sender, PopupMenuShowingEventArgs e) { OnGridPopupMenuShowing(sender, e); }
 		private void GrlCboItemCode_CloseUp(object sender, CloseUpEventArgs e) { OnCloseUp_CommonComboBox(sender, e); }
-		private void GrlCboItemCode_EditValueChanged(object sender, EventArgs e) { hasChanges = true; }
+		// The lines grid's item editor: FrmInventoryKit's designer wires the same editor's CloseUp, EditValueChanged and Leave
+		// (repItemLookup, FrmInventoryKit.2.cs:691-693) to Combo_Closeup, drh and drj (.6's ItemChanger_KeyDown and
+		// Update_gvReclass by member order), line for line the VS2010 piece's
+		// OnCloseUp_CommonComboBox, OnFormClosing_Common (which nothing else calls) and OnClosed_Common.
+		private void GrlCboItemCode_EditValueChanged(object sender, EventArgs e) { OnFormClosing_Common(sender, e); }
 		private void GrlCboItemCode_Leave(object sender, EventArgs e) { OnClosed_Common(sender, e); }
 		private void GrlQty_EditValueChanged(object sender, EventArgs e) { OnQtyLeave(sender, e); }
 		private void GdlCboKitTrnNo_EditValueChanged(object sender, EventArgs e) { OnBar_Transfer(sender, e); }
