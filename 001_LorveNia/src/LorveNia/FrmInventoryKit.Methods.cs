@@ -109,7 +109,10 @@ namespace LorveNia
 		private void _RefreshButton(bool enable) { _RefreshButton(enable ? LorveNiaEnum.RefreshToolbarText.EnableAll : LorveNiaEnum.RefreshToolbarText.DisableAll); }
 		private void ReportInit(LorveNiaEnum.RefreshToolbarText state) { mReportToolbar = state; SetToolbar(state); }
 
-		private void SaveRecord() { _SaveData(); }
+		// The toolbar's moves settle the pending changes first: FrmInventoryDis's twin toolbar step calls CheckPendingChanges
+		// there (FrmInventoryDis.3.cs:510), its ConfirmPendingChanges (FrmInventoryDis.4.cs:676), line for line .4's _BeforeAction
+		// (asks before it saves).
+		private void SaveRecord() { _BeforeAction(); }
 		private void UpdateRecord() { _SaveData(); }
 		private void RestoreRecord() { _CancelData(); }
 		private void DeleteRecord() { _DeleteData(); }
