@@ -303,7 +303,8 @@ namespace LorveNia
 		// UpdateComponentQuantities' kit quantity and OnQtyLeave's next control: FrmInventoryKit's Calculate_Cost and
 		// calculate_Event read txtKitValue and focus btnKitValueLookup in the same statements (FrmInventoryKit.5.cs:185, 205-222).
 		private System.Windows.Forms.TextBox xuq => TxtCashMethod;
-		// The date of the component postings: the save's document date (dtpDocDate).
+		// The date ProcessListTransferWhs posts (VS2010 piece), where FrmInventoryKit's twin ProcessKit posts tDate: the save's
+		// document date (dtpDocDate).
 		private System.Windows.Forms.DateTimePicker xuu => DtpTrnDate;
 		// OnTransferNumber_Click draws the number into the box FrmInventoryKit's CmdSave_Click fills in the same statement
 		// (txtNumber, its txtReferenceNo; FrmInventoryKit.6.cs:379): the posting number box.

@@ -227,8 +227,8 @@ namespace LorveNia
 		// FrmInventoryAdj's number box gets asck back.
 		private string szReclassItemID { get => dky; set => dky = value; }
 		private string szReportType;
-		// The date of UpdateComponent's posting: the save's document date (FrmInventoryDis's twin ProcessListTransferLoc
-		// posts with its document date box too).
+		// The date ProcessKit posts (.6:233), where FrmInventoryDis's twin ProcessListTransferWhs posts xuu: the save's
+		// document date, the screen's one date of the entry.
 		private System.Windows.Forms.DateTimePicker tDate => dtpTransactionDate;
 		// The tab control: the designer wires its Click to CmdTab_Click, which reads tViewer's tab (0 kit, 1 history).
 		private System.Windows.Forms.TabControl tViewer => tabControl1;
