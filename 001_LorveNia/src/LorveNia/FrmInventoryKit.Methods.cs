@@ -204,8 +204,8 @@ namespace LorveNia
 
 		// Designer-wired handlers whose bodies are in no file pass on to the pieces' handlers of the same job.
 		// BackColorChanged: the main window's toolbar reaches the screen by setting its BackColor (FrmMain.9.cs:650); the toolbar
-		// step is FrmInventoryKit_Enter, which puts the Load's colour back, as FrmInventoryDis's and FrmInventoryTR's designers
-		// wire BackColorChanged to their toolbar steps (FrmInventoryTR.Designer.cs:1592).
+		// step is FrmInventoryKit_Enter, which puts the Load's colour back (arming itself for the next click), as FrmInventoryTR's
+		// designer wires BackColorChanged (FrmInventoryTR.Designer.cs:1592) and FrmInventoryDis's runs its ToolBarButtonClick.
 		private void dpj(object sender, EventArgs e) { FrmInventoryKit_Enter(sender, e); }
 		private void dqg(object sender, EventArgs e) { cboKitValueItem.DroppedDown = true; }
 		// dqo to dqu are .6's handlers in its member order (GridViewPaintTab, SearchItem, CmdSave_Click,
