@@ -96,12 +96,19 @@ namespace LorveNia
 		private void Control_KeyDown(object sender, KeyEventArgs e) { OnEditKeyDown(sender, e); }
 		private void FrmInventoryDis_Activated(object sender, EventArgs e) { OnActivated_Common(sender, e); }
 		private void FrmInventoryDis_Shown(object sender, EventArgs e) { OnRefreshKitSelection(sender, e); }
-		private void FrmInventoryDis_BackColorChanged(object sender, EventArgs e) { formBackColor = this.BackColor; }
+		// The main window's toolbar reaches the screen only by setting its BackColor (FrmMain.9.cs:650): the BackColorChanged
+		// handler is the toolbar step, ToolBarButtonClick (.3), which nothing else calls and which puts the Load's colour back
+		// (arming itself for the next click), as FrmInventoryTR's designer wires BackColorChanged to aivg (FrmInventoryTR.Designer.cs:1592).
+		private void FrmInventoryDis_BackColorChanged(object sender, EventArgs e) { ToolBarButtonClick(sender, e); }
 		private void FrmInventoryDis_SizeChanged(object sender, EventArgs e) { if (FrmMain.pbFontChange) formHelper.ControlsSizeGet(this, formWidth, formHeight); }
 		private void XtcFrom_Click(object sender, EventArgs e) { OnTabCommon_Selected(sender, e); }
 		private void GvDetail_PopupMenuShowing(object sender, PopupMenuShowingEventArgs e) { OnGridPopupMenuShowing(sender, e); }
 		private void GrlCboItemCode_CloseUp(object sender, CloseUpEventArgs e) { OnCloseUp_CommonComboBox(sender, e); }
-		private void GrlCboItemCode_EditValueChanged(object sender, EventArgs e) { hasChanges = true; }
+		// The lines grid's item editor: FrmInventoryKit's designer wires the same editor's CloseUp, EditValueChanged and Leave
+		// (repItemLookup, FrmInventoryKit.2.cs:691-693) to Combo_Closeup, drh and drj (.6's ItemChanger_KeyDown and
+		// Update_gvReclass by member order), line for line the VS2010 piece's
+		// OnCloseUp_CommonComboBox, OnFormClosing_Common (which nothing else calls) and OnClosed_Common.
+		private void GrlCboItemCode_EditValueChanged(object sender, EventArgs e) { OnFormClosing_Common(sender, e); }
 		private void GrlCboItemCode_Leave(object sender, EventArgs e) { OnClosed_Common(sender, e); }
 		private void GrlQty_EditValueChanged(object sender, EventArgs e) { OnQtyLeave(sender, e); }
 		private void GdlCboKitTrnNo_EditValueChanged(object sender, EventArgs e) { OnBar_Transfer(sender, e); }
