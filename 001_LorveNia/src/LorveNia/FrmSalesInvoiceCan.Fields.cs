@@ -205,6 +205,49 @@ namespace LorveNia
 		private Button mrc { get { return this.cbDueDays; } }
 		// Weaker, by elimination: the third check box (mro, hidden in the deposit layout).
 		private CheckBox mro { get { return this.chkIsTaxTran; } }
+		// The header page's boxes and combos and the captions LoadLabel gives them are the designer's,
+		// where FrmPurchaseCanPO (the same header page: its groupBox2, grpDelivery and groupBox4 are
+		// this designer's groupBox2, gbAddress and groupBox4, box for box at the same places and tab
+		// indexes) names its own. mwh is FrmPurchaseCanPO's FormatNumbers line for line (txtHeader1, 4,
+		// 6, 7, txtOther1, 2; mpv and mpw are tbSummary1 and 2 above): mpf, mpi, mpk, mpl are tbHeader1,
+		// 4, 6, 7 (mpf..mpl, seven names in a row, are the seven header boxes).
+		private TextBox mpf => this.tbHeader1;
+		private TextBox mpi => this.tbHeader4;
+		private TextBox mpk => this.tbHeader6;
+		private TextBox mpl => this.tbHeader7;
+		// SetValue fills mrb with five entries of word 30139 and selects the first, as FrmPurchaseCanPO's
+		// Load fills cboDelivery (the delivery group's combo): the address group's cbAddress. It gives mpm
+		// and mpy their lists after the account reader and LoadTax disables them, as FrmPurchaseCanPO's
+		// Load and DisableRestrictedControls do cboHeader1 and cboOther2: cbHeader1 and cbSummary2; mpx
+		// takes its list where cboOther1 does (and is declared with mpy after the summary boxes): cbSummary1.
+		private ComboBox mrb => this.cbAddress;
+		private ComboBox mpm => this.cbHeader1;
+		private ComboBox mpx => this.cbSummary1;
+		private ComboBox mpy => this.cbSummary2;
+		// LoadLabel's captions run as FrmPurchaseCanPO's LoadLabel runs them: ten header labels (mqa..mqg
+		// take lblHeader1..7's words 32349 .. 32369), four of the summary group (mqk takes lblOther1's
+		// 32673), the remark (32270), header 11, the delivery group's label (32314), and the second
+		// grid page with its fallback (31019, tabPageSecond). Weaker: mtx, by elimination the twelfth
+		// header label.
+		private Label mqa => this.lbHeader1;
+		private Label mqb => this.lbHeader2;
+		private Label mqc => this.lbHeader3;
+		private Label mqd => this.lbHeader4;
+		private Label mqe => this.lbHeader5;
+		private Label mqf => this.lbHeader6;
+		private Label mqg => this.lbHeader7;
+		private Label mqh => this.lbHeader8;
+		private Label mqi => this.lbHeader9;
+		private Label mqj => this.lbHeader10;
+		private Label mqk => this.lbSummary1;
+		private Label mql => this.lbSummary2;
+		private Label mqm => this.lbSummary3;
+		private Label mqn => this.lbSummary4;
+		private Label mqo => this.lbRemark;
+		private Label mqr => this.lbHeader11;
+		private Label mra => this.lbAddress;
+		private Label mtx => this.lbHeader12;
+		private XtraTabPage msm => this.xtraTabPage2;
 		private ArrayList mob = new ArrayList();
 		private ArrayList mnm = new ArrayList();
 		private GeneralPurpose mlx = new GeneralPurpose();
@@ -230,7 +273,6 @@ namespace LorveNia
 		private ArrayList mnk;
 		private ArrayList mnl;
 		private ComboBox mpn = new ComboBox();
-		private ComboBox mpx = new ComboBox();
 		private ComboBox mqt = new ComboBox();
 		private ComboBox mqq = new ComboBox();
 		private DbCommand mjt = new System.Data.Odbc.OdbcCommand();
@@ -244,39 +286,17 @@ namespace LorveNia
 		private string mnc;
 		private string mnb;
 		private string mna;
-		private ComboBox mpm = new ComboBox();
-		private ComboBox mpy = new ComboBox();
 		private RefreshToolbarText mls;
 		private DataTable mlw = new DataTable();
 		private System.Drawing.Color mlt = new System.Drawing.Color();
 		private TextBox mrm = new TextBox();
 		private Label mom = new Label();
 		private TextBox mri = new TextBox();
-		private TextBox mqa = new TextBox();
-		private TextBox mqb = new TextBox();
-		private TextBox mqc = new TextBox();
-		private TextBox mqd = new TextBox();
-		private TextBox mqe = new TextBox();
-		private TextBox mqf = new TextBox();
-		private TextBox mqg = new TextBox();
-		private TextBox mqh = new TextBox();
-		private TextBox mqi = new TextBox();
-		private TextBox mqj = new TextBox();
-		private TextBox mqk = new TextBox();
-		private TextBox mql = new TextBox();
-		private TextBox mqm = new TextBox();
-		private TextBox mqn = new TextBox();
-		private TextBox mqo = new TextBox();
-		private TextBox mqr = new TextBox();
-		private TextBox mra = new TextBox();
-		private TextBox mtx = new TextBox();
 		private ToolTip mlr = new ToolTip();
-		private TextBox msm = new TextBox();
 		private int mmh;
 		// mof is the designer's tcDetail (the list, detail and payment pages that SetValue and tabControl1_SelectedIndexChanged read).
 		private TabControl mof { get { return tcDetail; } }
 		private DbCommand mju = new System.Data.Odbc.OdbcCommand();
-		private ComboBox mrb = new ComboBox();
 		private bool mlz;
 		private bool mly;
 		private bool mmc;
@@ -306,10 +326,6 @@ namespace LorveNia
 		private double mmn;
 		private double mmo;
 		private double mmp;
-		private TextBox mpf = new TextBox();
-		private TextBox mpi = new TextBox();
-		private TextBox mpk = new TextBox();
-		private TextBox mpl = new TextBox();
 		// The short command names are SetUpCommand's odbcCommandN in the original declaration order
 		// (mjt and mju, then odbcCommand1 = mjv ... odbcCommand10 = mke; one more name between mke and
 		// mkt; odbcCommand24 = mkt ... odbcCommand46 = mlp): each piece fills the parameter list
