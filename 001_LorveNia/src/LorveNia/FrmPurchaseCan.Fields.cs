@@ -270,15 +270,23 @@ namespace LorveNia
         private System.Collections.ArrayList nks = new System.Collections.ArrayList();
         private System.Collections.ArrayList nkt = new System.Collections.ArrayList();
         private System.Collections.ArrayList nku = new System.Collections.ArrayList();
-        private System.Windows.Forms.TabControl nkw = new System.Windows.Forms.TabControl();
-        private System.Windows.Forms.TextBox nkx = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nky = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.Panel nkz = new System.Windows.Forms.Panel();
-        private System.Windows.Forms.TextBox nla = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nlb = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nlc = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nld = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nle = new System.Windows.Forms.TextBox();
+        // The short names from nkw to noo are the controls the class declares (FrmPurchaseCan.cs, tabControl1 to
+        // label32) in their declaration order, leaving out those the pieces name by their own names (groupBox2,
+        // groupBox4, checkBox1): nlf, nll and nnn fall on dsCommon1, dsInventory1 and dsAccount1, and each name's use
+        // fits its place as FrmPurchaseCanPO's same steps (the same Load, LoadLabel and FormatNumbers) show theirs:
+        // the Load colours groupBox2, nln, groupBox4 as the twin groupBox2, grpDelivery, groupBox4; nlo, nlr, nlt,
+        // nlu, nme, nmf are formatted as txtHeader1, 4, 6, 7, txtOther1, 2 (textBox2, 5, 7, 8, 16, 17); nmj, nmk take
+        // lblHeader1, 2's words (label5, 6); nnk takes cboDelivery's five entries (comboBox7); nnm chkOnTotal's word
+        // (checkBox2); nkx, nky, nob the tab pages' words (tabPage1, 2, 3); noh..noo the totals row (label25..32).
+        private System.Windows.Forms.TabControl nkw => this.tabControl1;
+        private System.Windows.Forms.TabPage nkx => this.tabPage1;
+        private System.Windows.Forms.TabPage nky => this.tabPage2;
+        private LorveNia.AccPanel nkz => this.accPanel1;
+        private System.Windows.Forms.Label nla => this.label1;
+        private System.Windows.Forms.Label nlb => this.label2;
+        private System.Windows.Forms.Label nlc => this.label3;
+        private System.Windows.Forms.Label nld => this.label4;
+        private System.Windows.Forms.TextBox nle => this.textBox1;
         // The data sets the pieces load under short names are the ones the class declares (dsCommon1,
         // dsInventory1, dsAccount1: nlf, nll and nnn stand at their places in the member order), as the twin
         // FrmSalesInvoiceCan's moo, mpc and mre are its designer's.
@@ -291,74 +299,74 @@ namespace LorveNia
         private System.Data.DataView nli = new System.Data.DataView();
         private dsInventory nll => this.dsInventory1;
         private System.Data.DataView nlm = new System.Data.DataView();
-        private System.Windows.Forms.TextBox nln = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nlo = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nlr = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nlt = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nlu = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.ComboBox nlv = new System.Windows.Forms.ComboBox();
-        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit nlw = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
-        private System.Windows.Forms.TextBox nme = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nmf = new System.Windows.Forms.TextBox();
-        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit nmg = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
-        private System.Windows.Forms.ComboBox nmh = new System.Windows.Forms.ComboBox();
-        private System.Windows.Forms.TextBox nmj = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nmk = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nml = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nmm = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nmn = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nmo = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nmp = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nmq = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nmr = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nms = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nmt = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nmu = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nmv = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nmw = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nmx = new System.Windows.Forms.TextBox();
+        private System.Windows.Forms.GroupBox nln => this.groupBox3;
+        private System.Windows.Forms.TextBox nlo => this.textBox2;
+        private System.Windows.Forms.TextBox nlr => this.textBox5;
+        private System.Windows.Forms.TextBox nlt => this.textBox7;
+        private System.Windows.Forms.TextBox nlu => this.textBox8;
+        private System.Windows.Forms.ComboBox nlv => this.comboBox1;
+        private System.Windows.Forms.ComboBox nlw => this.comboBox2;
+        private System.Windows.Forms.TextBox nme => this.textBox16;
+        private System.Windows.Forms.TextBox nmf => this.textBox17;
+        private System.Windows.Forms.ComboBox nmg => this.comboBox3;
+        private System.Windows.Forms.ComboBox nmh => this.comboBox4;
+        private System.Windows.Forms.Label nmj => this.label5;
+        private System.Windows.Forms.Label nmk => this.label6;
+        private System.Windows.Forms.Label nml => this.label7;
+        private System.Windows.Forms.Label nmm => this.label8;
+        private System.Windows.Forms.Label nmn => this.label9;
+        private System.Windows.Forms.Label nmo => this.label10;
+        private System.Windows.Forms.Label nmp => this.label11;
+        private System.Windows.Forms.Label nmq => this.label12;
+        private System.Windows.Forms.Label nmr => this.label13;
+        private System.Windows.Forms.Label nms => this.label14;
+        private System.Windows.Forms.Label nmt => this.label15;
+        private System.Windows.Forms.Label nmu => this.label16;
+        private System.Windows.Forms.Label nmv => this.label17;
+        private System.Windows.Forms.Label nmw => this.label18;
+        private System.Windows.Forms.Label nmx => this.label19;
         private System.Data.DataView nmy = new System.Data.DataView();
-        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit nmz = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
-        private System.Windows.Forms.TextBox nna = new System.Windows.Forms.TextBox();
-        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit nnc = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
-        private System.Windows.Forms.Panel nnf = new System.Windows.Forms.Panel();
-        private System.Windows.Forms.TextBox nng = new System.Windows.Forms.TextBox();
+        private System.Windows.Forms.ComboBox nmz => this.comboBox5;
+        private System.Windows.Forms.Label nna => this.label20;
+        private System.Windows.Forms.ComboBox nnc => this.comboBox6;
+        private LorveNia.AccPanel nnf => this.accPanel2;
+        private System.Windows.Forms.Button nng => this.button1;
         private System.Data.DataView nnh = new System.Data.DataView();
-        private System.Windows.Forms.TextBox nni = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nnj = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.ComboBox nnk = new System.Windows.Forms.ComboBox();
-        private System.Windows.Forms.Button nnl = new System.Windows.Forms.Button();
-        private System.Windows.Forms.CheckBox nnm = new System.Windows.Forms.CheckBox();
+        private System.Windows.Forms.TextBox nni => this.textBox20;
+        private System.Windows.Forms.Label nnj => this.label21;
+        private System.Windows.Forms.ComboBox nnk => this.comboBox7;
+        private System.Windows.Forms.Button nnl => this.button2;
+        private System.Windows.Forms.CheckBox nnm => this.checkBox2;
         private dsAccount nnn => this.dsAccount1;
         private System.Data.DataView nno { get { return this.nlh; } }
-        private System.Windows.Forms.TextBox nnp = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nnq = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nnr = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.DateTimePicker nns = new System.Windows.Forms.DateTimePicker();
-        private System.Windows.Forms.DateTimePicker nnt = new System.Windows.Forms.DateTimePicker();
-        private System.Windows.Forms.TextBox nnu = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nnv = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nnw = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nnx = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.Panel nny = new System.Windows.Forms.Panel();
+        private System.Windows.Forms.TextBox nnp => this.textBox21;
+        private System.Windows.Forms.TextBox nnq => this.textBox22;
+        private System.Windows.Forms.Label nnr => this.label22;
+        private System.Windows.Forms.DateTimePicker nns => this.dateTimePicker1;
+        private System.Windows.Forms.DateTimePicker nnt => this.dateTimePicker2;
+        private System.Windows.Forms.TextBox nnu => this.textBox23;
+        private System.Windows.Forms.Label nnv => this.label23;
+        private System.Windows.Forms.Label nnw => this.label24;
+        private System.Windows.Forms.TextBox nnx => this.textBox24;
+        private LorveNia.AccPanel nny => this.accPanel3;
         private System.Data.DataView nnz = new System.Data.DataView();
-        private System.Windows.Forms.TextBox noa = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nob = new System.Windows.Forms.TextBox();
+        private System.Windows.Forms.Button noa => this.button3;
+        private System.Windows.Forms.TabPage nob => this.tabPage3;
         // ClearForm empties the lines' table and then noc's: the header (nlh, Purchase), as the sibling
         // FrmPurchaseCanPO's RestoreRecord clears PurchaseDetail and then Purchase; .7 runs it when a loaded
         // header has no lines.
         private System.Data.DataView noc { get { return this.nlh; } }
         private System.Data.DataView nod = new System.Data.DataView();
         private System.Data.DataView noe = new System.Data.DataView();
-        private System.Windows.Forms.TextBox nof = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox noh = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox noi = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox noj = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nok = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nol = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nom = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox non = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox noo = new System.Windows.Forms.TextBox();
+        private System.Windows.Forms.CheckBox nof => this.checkBox3;
+        private System.Windows.Forms.Label noh => this.label25;
+        private System.Windows.Forms.Label noi => this.label26;
+        private System.Windows.Forms.Label noj => this.label27;
+        private System.Windows.Forms.Label nok => this.label28;
+        private System.Windows.Forms.Label nol => this.label29;
+        private System.Windows.Forms.Label nom => this.label30;
+        private System.Windows.Forms.Label non => this.label31;
+        private System.Windows.Forms.Label noo => this.label32;
         private DevExpress.XtraGrid.GridControl noq = new DevExpress.XtraGrid.GridControl();
         private DevExpress.XtraGrid.Views.Grid.GridView nor = new DevExpress.XtraGrid.Views.Grid.GridView();
         private DevExpress.XtraGrid.Columns.GridColumn nos = new DevExpress.XtraGrid.Columns.GridColumn();
