@@ -224,11 +224,29 @@ namespace LorveNia
 		private ComboBox mpm => this.cbHeader1;
 		private ComboBox mpx => this.cbSummary1;
 		private ComboBox mpy => this.cbSummary2;
+		// Weaker, the other four header combos: the short names follow the class's declaration order
+		// (FrmSalesInvoiceCan.cs, leaving out groupBox2, groupBox4, checkBox1 and xtraTabPage1, which the
+		// pieces name themselves: mpe..mpl, mpv..mpy, mqa..mqo, mra, mrb fall on the boxes joined above).
+		// mpn is comboBox2, declared right after comboBox1 (mpm), as FrmPurchaseCanPO declares cboHeader2
+		// after cboHeader1, and its list (mnm) is the one the Code1 column's lookup takes (mtb, mnm's
+		// copy), the column cbHeader2 is bound to. mty is comboBox8, declared after the grids with label33
+		// (mtx), as cbHeader5 and lbHeader12 were added to the group last (tab index 22, their own place
+		// and size). mqt takes its list where FrmPurchaseCanPO's Load gives cboHeader4 its own (after
+		// cboOther1), and is declared after the row's label and box (mqr, lbHeader11; textBox19,
+		// tbHeader8); mqq, by elimination, cbHeader3.
+		private ComboBox mpn => this.cbHeader2;
+		private ComboBox mqq => this.cbHeader3;
+		private ComboBox mqt => this.cbHeader4;
+		private ComboBox mty => this.cbHeader5;
+		// Weaker, by elimination: mqz (textBox20 in the declaration order, the box the document's load
+		// writes the title and number into and ResetForm clears, as FrmPurchaseCan's textBox20, nni) is the
+		// one designer text box no other name takes, cbTbTax1 beside the number box's panel.
+		private TextBox mqz => this.cbTbTax1;
 		// LoadLabel's captions run as FrmPurchaseCanPO's LoadLabel runs them: ten header labels (mqa..mqg
 		// take lblHeader1..7's words 32349 .. 32369), four of the summary group (mqk takes lblOther1's
 		// 32673), the remark (32270), header 11, the delivery group's label (32314), and the second
-		// grid page with its fallback (31019, tabPageSecond). Weaker: mtx, by elimination the twelfth
-		// header label.
+		// grid page with its fallback (31019, tabPageSecond). Weaker: mtx, the twelfth header label (by
+		// elimination, and declared with mty, below).
 		private Label mqa => this.lbHeader1;
 		private Label mqb => this.lbHeader2;
 		private Label mqc => this.lbHeader3;
@@ -266,15 +284,11 @@ namespace LorveNia
 		private ArrayList moc = new ArrayList();
 		private ArrayList mod = new ArrayList();
 		private ArrayList mnf;
-		private ComboBox mty = new ComboBox();
 		private ArrayList mnh;
 		private ArrayList mni;
 		private ArrayList mnj;
 		private ArrayList mnk;
 		private ArrayList mnl;
-		private ComboBox mpn = new ComboBox();
-		private ComboBox mqt = new ComboBox();
-		private ComboBox mqq = new ComboBox();
 		private DbCommand mjt = new System.Data.Odbc.OdbcCommand();
 		private DbDataReader mlq;
 		private ArrayList mnq = new ArrayList();
@@ -321,7 +335,6 @@ namespace LorveNia
 		private int mmj;
 		private DataRowView mlv;
 		private bool mmd;
-		private TextBox mqz = new TextBox();
 		private double mmm;
 		private double mmn;
 		private double mmo;
