@@ -159,7 +159,10 @@ namespace LorveNia
         // .4's save searches it by the line's item (4542) for the item's unit, as the twin's save searches mox,
         // the one item view its cost steps also search: .6's nlg.
         private System.Data.DataView itemSearchView { get { return this.nlg; } }
-        private System.Windows.Forms.TextBox lbStock = new System.Windows.Forms.TextBox();
+        // .8's size step (the twin's bInvoice_Validated) sets the list page's splitter under lbStock: the twin's
+        // mue there is its list page's from-date caption (label35, lbFromDate), here label34 (nra below, which
+        // LoadLabel gives the from word 11360 as the twin gives mue 4762); spcContainer is the one split container.
+        private System.Windows.Forms.Label lbStock => this.label34;
         private System.Data.DataView linkedOrdersView = new System.Data.DataView();
         private int md_Height { get { return this.Iheight; } }
         private int md_Width { get { return this.Iwidth; } }
@@ -417,11 +420,15 @@ namespace LorveNia
         private DevExpress.XtraGrid.Columns.GridColumn nqp = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit nqq = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
         private DevExpress.XtraGrid.Columns.GridColumn nqr = new DevExpress.XtraGrid.Columns.GridColumn();
-        private System.Windows.Forms.TextBox nqu = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.DateTimePicker nqx = new System.Windows.Forms.DateTimePicker();
-        private System.Windows.Forms.TextBox nqy = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.DateTimePicker nqz = new System.Windows.Forms.DateTimePicker();
-        private System.Windows.Forms.TextBox nra = new System.Windows.Forms.TextBox();
+        // The list page, in declaration order as the twin's (tabPage3 mtz, splitContainerControl1 mua, dateTimePicker3
+        // mub, label34 muc, dateTimePicker4 mud, label35 mue): LoadLabel captions the fourth tab page after the
+        // other three (nqu) and then the from and to captions (nra, nqy), and the Load puts the from date three
+        // months back (nqz) and the to date on the working date (nqx), as the twin's SetValue and LoadLabel do.
+        private System.Windows.Forms.TabPage nqu => this.tabPage4;
+        private System.Windows.Forms.DateTimePicker nqx => this.dateTimePicker3;
+        private System.Windows.Forms.Label nqy => this.label33;
+        private System.Windows.Forms.DateTimePicker nqz => this.dateTimePicker4;
+        private System.Windows.Forms.Label nra => this.label34;
         private DevExpress.XtraGrid.Views.Grid.GridView nrc = new DevExpress.XtraGrid.Views.Grid.GridView();
         private DevExpress.XtraGrid.Columns.GridColumn nrd = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraGrid.Columns.GridColumn nre = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -475,7 +482,7 @@ namespace LorveNia
         private double pszLastOrderID;
         private string pszRecordedBy;
         private string pszReferenceNo;
-        private DevExpress.XtraEditors.SplitContainerControl spcContainer = new DevExpress.XtraEditors.SplitContainerControl();
+        private DevExpress.XtraEditors.SplitContainerControl spcContainer => this.splitContainerControl1;
         private System.Data.DataView tCANView { get { return this.nlh; } }
         private System.Windows.Forms.ComboBox tcMain = new System.Windows.Forms.ComboBox();
         private System.Drawing.Color tmpColor;

@@ -33,13 +33,11 @@ namespace LorveNia
             this.ShowMainPanel();
         }
 
-        private void Form5_SizeChanged(object sender, EventArgs e)
-        {
-            if (FrmMain.pbFontChange)
-            {
-                this.nic.ControlsSizeSave(this, nil, nik);
-            }
-        }
+        // The size step the Load hooks is .8's FrmPurchaseCan_MaximumSizeChanged, which nothing else calls: the twin
+        // FrmSalesInvoiceCan's Load hooks at the same place .5's bInvoice_Validated, the same body (sizes when the
+        // font has been changed, the list's splitter under its date caption, the combos' text unselected), which
+        // its piece likewise declares right before WndProc.
+        private void Form5_SizeChanged(object sender, EventArgs e) { this.FrmPurchaseCan_MaximumSizeChanged(sender, e); }
 
         private void ShowRecords(object sender, EventArgs e)
         {
