@@ -242,8 +242,11 @@ namespace LorveNia
 		private void FrmSales_Load(object sender, EventArgs e) { this.SetValue(sender, e); }
 		private void FrmSales_Activated(object sender, EventArgs e) { this.SetStyle(sender, e); }
 
-		/// <summary>On activation FrmMain's toolbar takes this screen's state.</summary>
-		private void SetStyle1(object sender, EventArgs e) { this.RefreshToolbars(this.mls); }
+		/// <summary>On activation (the designer wires Activated and Enter to SetStyle) the step is .5's
+		/// FrmSalesInvoiceCan_Activated, which nothing else calls: the main panel comes to the front and the
+		/// toolbar takes the edit state (mwl), as FrmPurchaseCanPO's Activated handler, wired to Activated and
+		/// Enter the same way, sets its toolbar by its edit flags through its tab step.</summary>
+		private void SetStyle1(object sender, EventArgs e) { this.FrmSalesInvoiceCan_Activated(sender, e); }
 
 		/// <summary>Asks FrmMain to set its toolbar to the given state.</summary>
 		private void RefreshToolbars(RefreshToolbarText value) { this.funUpdateRefreshToolbarText(value); }
