@@ -6,13 +6,19 @@ namespace LorveNia
         // .4's name of the save's period number, which .7's UpdateTransactionAmount reads as nin (its dQty column),
         // as FrmSalesInvoiceCan's save keeps GetAccountPeriod in mmi for its balance column.
         private int AccountPeriod { get { return this.nin; } set { this.nin = value; } }
-        private System.Windows.Forms.Label ConfirmText = new System.Windows.Forms.Label();
+        // .4's Confirm is the twin FrmSalesInvoiceCan's SetChangedState line for line (FrmSalesInvoiceCan.3.cs:67):
+        // its two flags are the ones the twin sets there (mmc false, mly true), which the twin's CheckSaveChanges
+        // and ResetForm read and reset as .5's ConfirmSaveChanges and ClearForm do nih and nid (and mlz, nie); its
+        // status test is the twin's test of its tab control's page (mof, nkw here) and its confirm label the
+        // twin's mom, label4 in both classes' declaration order (nld here). The save clears IsCanceled where the
+        // twin's clears mmc.
+        private System.Windows.Forms.Label ConfirmText => this.label4;
         private GeneralPurpose GP = new GeneralPurpose();
         private System.Data.Odbc.OdbcCommand InUpdateCommand = new System.Data.Odbc.OdbcCommand();
         private int IntAddOrEdit;
         private bool IsAutoCalculateAmount;
-        private bool IsCanceled;
-        private bool IsConfirming;
+        private bool IsCanceled { get { return this.nih; } set { this.nih = value; } }
+        private bool IsConfirming { get { return this.nid; } set { this.nid = value; } }
         private bool IsFirst;
         // The .4 piece's name of the save's go-on flag, which the other pieces call nig.
         private bool IsSavingToSP { get { return this.nig; } set { this.nig = value; } }
@@ -72,11 +78,17 @@ namespace LorveNia
         private System.Data.Odbc.OdbcDataReader OdbcReader { get { return this.nhv; } set { this.nhv = value; } }
         // The document amount FormUpdate stores in the header's column 97854, a Double in ntn's OdbcCommand2.
         private double OrderID;
-        private LorveNia.LorveNiaEnum.RefreshToolbarText RefreshText;
+        // .4's names of the toolbar state, the toolbar handler's colour and its delete choice are the ones the Load and
+        // ShowMainPanel set (nhx, nhy, nio), as the twin's save ends on mls, its toolbar handler restores mlt and
+        // switches on mmj, which its Load and mwl set at the same places.
+        private LorveNia.LorveNiaEnum.RefreshToolbarText RefreshText => this.nhx;
         private System.Windows.Forms.DialogResult ResDel;
         private System.Windows.Forms.TextBox TxtBCRate = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.DateTimePicker TxtOrderDate = new System.Windows.Forms.DateTimePicker();
-        private System.Windows.Forms.TextBox TxtOrderNo = new System.Windows.Forms.TextBox();
+        // The save's period date and reference number are read where the twin's save reads mrj (its first date box,
+        // dtpTxDate, set to the working date by the Load as nns is) and mon (its number box, nle here) with the same
+        // suffix (FrmSalesInvoiceCan.3.cs:215, :221).
+        private System.Windows.Forms.DateTimePicker TxtOrderDate => this.dateTimePicker1;
+        private System.Windows.Forms.TextBox TxtOrderNo => this.textBox1;
         private System.Windows.Forms.DateTimePicker TxtReceiveDate = new System.Windows.Forms.DateTimePicker();
         // FormUpdate fills 17979, 49854 and 40268 of it: ntn's OdbcCommand45 (nhn), which .7's UpdatePurchaseOrderMain runs.
         private System.Data.Odbc.OdbcCommand UpdateCommand_Temp { get { return this.nhn; } }
@@ -99,7 +111,7 @@ namespace LorveNia
         // quantities and the row's number, its text chosen by the document type as .8's new and edit steps).
         private System.Data.Odbc.OdbcCommand cmSiO { get { return this.OdbcCommand36; } }
         private System.Data.Odbc.OdbcCommand cmUpDO { get { return this.OdbcCommand35; } }
-        private System.Windows.Forms.ComboBox cmbStatus = new System.Windows.Forms.ComboBox();
+        private System.Windows.Forms.TabControl cmbStatus => this.tabControl1;
         // Weak: .4's linked-order close fills only the row number; of ntn's three commands with that one
         // parameter (39, 42, 49), OdbcCommand49 is the one set up right before OdbcCommand50, which the same
         // step runs next (cmdUpdateLinkedOrder).
@@ -485,7 +497,7 @@ namespace LorveNia
         private DevExpress.XtraEditors.SplitContainerControl spcContainer => this.splitContainerControl1;
         private System.Data.DataView tCANView { get { return this.nlh; } }
         private System.Windows.Forms.ComboBox tcMain = new System.Windows.Forms.ComboBox();
-        private System.Drawing.Color tmpColor;
+        private System.Drawing.Color tmpColor => this.nhy;
         private System.Windows.Forms.TextBox txtCur = new System.Windows.Forms.TextBox();
         // .4's document number box (the save runs only when it holds a number, and writes it) is the number
         // box the user fills and the lookup and .7's save steps read: nle.
@@ -494,6 +506,6 @@ namespace LorveNia
         private System.Windows.Forms.TextBox txtRefName = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox txtTaxRate = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.CheckBox txtUpdateDate = new System.Windows.Forms.CheckBox();
-        private int vBtnUpdateInUse;
+        private int vBtnUpdateInUse => this.nio;
     }
 }

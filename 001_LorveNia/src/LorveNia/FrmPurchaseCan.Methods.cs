@@ -114,7 +114,12 @@ namespace LorveNia
         private void BeginUpdate() { Cursor.Current = Cursors.WaitCursor; }
         private void ClearLocks() { this.aCANItemsView.RowFilter = ""; this.itemSearchView.RowFilter = ""; }
         private void Confirm_Update() { this.IsConfirming = false; }
-        private void MovingNext_First() { if (this.tCANView.Count > 0) this.BindingContext[this.tCANView].Position = 0; }
+        // The toolbar's Restore and the save's end run MovingNext_First where the twin's toolbar handler and save run
+        // ResetForm (FrmSalesInvoiceCan.3.cs:33, :432), whose body is .5's ClearForm; the twin's Delete removes a
+        // serial line (mmj 2, vDGridCellDelete) or a stock line (3, vMasterDel) where .4 runs IntDel_Record and
+        // IntDelete_Record: .5's DeleteSerialGridRow and DeleteListGridRow, the same bodies, which .5 declares
+        // right before ClearForm as .3 of the twin declares its two right before ResetForm.
+        private void MovingNext_First() { this.ClearForm(); }
         // .8's stock-out by serial is FrmSalesInvoiceCan's DeductStock (the balance check, the message, the
         // update by the row's number) and its _Back RestoreStock (only the row's presence checked); the twin's
         // save runs them at these places: third step of the new path and second of the third, second of the edit path.
@@ -149,13 +154,7 @@ namespace LorveNia
         private void UpdateStockCardReserved(double quantity, double altQuantity, string itemNo, string itemType, int stockId) { this.Stock(quantity, altQuantity, itemNo, itemType, stockId); }
         private void UpdateStockQuantity(double quantity, double altQuantity, string location, string itemNo) { this.UpdatePO(quantity, altQuantity, location, itemNo); }
 
-        // Takes the current document row off the list. No file holds a statement that deletes the
-        // stored document, so the deletion is not written to the database.
-        private void IntDel_Record()
-        {
-            if (this.tCANView.Count == 0) return;
-            this.BindingContext[this.tCANView].RemoveAt(this.BindingContext[this.tCANView].Position);
-        }
-        private void IntDelete_Record() { this.IntDel_Record(); this.MovingNext_First(); }
+        private void IntDel_Record() { this.DeleteSerialGridRow(); }
+        private void IntDelete_Record() { this.DeleteListGridRow(); }
     }
 }
