@@ -44,5 +44,38 @@ namespace LorveNia.Tests
             });
             Assert.Equal(new[] { 1234.5.ToString("###,##0.00"), 0.0.ToString("###,##0.00") }, shown);
         }
+            /// <summary>
+        /// Purchase cancellation (itp): the toolbar's Restore (isf) clears the number box, the title box and the
+        /// totals row, as the sales twin's Restore does. (The Load first stops at a hidden string; the window stays and
+        /// its toolbar still acts.)
+        /// </summary>
+        [Fact]
+        public void PurchaseCancellationRestoreClearsTheNumberAndTotals()
+        {
+            string[] shown = null;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "itp")).PerformClick();
+                    Application.DoEvents();
+                    errors.Clear();
+                    Form screen = main.MdiChildren.Single();
+                    ((TextBox)Field(screen, "textBox1")).Text = "T-1";
+                    ((TextBox)Field(screen, "textBox20")).Text = "T-title";
+                    ((Label)Field(screen, "label25")).Text = "T-9";
+                    ((BarItem)Field(main, "isf")).PerformClick();
+                    Application.DoEvents();
+                    shown = new[] { ((TextBox)Field(screen, "textBox1")).Text, ((TextBox)Field(screen, "textBox20")).Text, ((Label)Field(screen, "label25")).Text };
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.Equal(new[] { "", "", 0.0.ToString("#,##0.00") }, shown);
+        }
     }
 }
