@@ -612,9 +612,13 @@ namespace LorveNia
 		/// .5's LoadInventoryCS, as the purchase cancellation's load lists its stock lines
 		/// (ListInventory, the same step) at the same place.</summary>
 		private void mxr(string salesNo) { this.LoadInventoryCS(salesNo); }
-		/// <summary>The document's lines came in: its stock (InventoryCS) and serial lines are loaded
-		/// with the two loaders of .5.</summary>
-		private void mvl() { this.LoadInventoryCS(this.mon.Text); this.LoadInventorySerial(this.mon.Text); }
+		/// <summary>A found document with lines is put in the confirm state (its loads have already loaded
+		/// its stock and serial lines): .3's SetChangedState, which nothing else calls. The purchase twin's
+		/// number lookup (FrmPurchaseCan.7.cs BtnPODChange, this bInvoice_Click line for line) runs ntp,
+		/// .4's Confirm, in the same places, and Confirm is SetChangedState line for line (its view-only
+		/// guard is mmd, which mwa sets when the customer is missing); mvl also stands right after mvk in
+		/// .3's member order (cpToolBar, SetChangedState).</summary>
+		private void mvl() { this.SetChangedState(); }
 		// An invoice whose number is found but has no lines to cancel: the form is cleared (.3's ResetForm),
 		// as the purchase cancellation's number lookup clears its form there (BtnPODChange's nua, ClearForm,
 		// the same body: flag, grid, number box, texts, lines, totals, toolbar).
