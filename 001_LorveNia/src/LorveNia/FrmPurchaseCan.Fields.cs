@@ -483,8 +483,11 @@ namespace LorveNia
         private DevExpress.XtraGrid.Columns.GridColumn nte = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit ntf = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
         private System.Data.DataView ntg = new System.Data.DataView();
-        private System.Windows.Forms.TextBox nth = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nti = new System.Windows.Forms.TextBox();
+        // The list's last two names are the class's last two controls in the same order (ntf and ntg fall on
+        // repositoryItemLookUpEdit15 and dataView19): LoadLabel captions the label and gives the button the first
+        // button's caption, as the twin gives its two Refresh buttons one caption.
+        private System.Windows.Forms.Label nth => this.label35;
+        private System.Windows.Forms.Button nti => this.button5;
         private System.Windows.Forms.Panel pan_pur_can = new System.Windows.Forms.Panel();
         private double pdConRate;
         private double pdExtraAmount;
