@@ -6,13 +6,19 @@ namespace LorveNia
         // .4's name of the save's period number, which .7's UpdateTransactionAmount reads as nin (its dQty column),
         // as FrmSalesInvoiceCan's save keeps GetAccountPeriod in mmi for its balance column.
         private int AccountPeriod { get { return this.nin; } set { this.nin = value; } }
-        private System.Windows.Forms.Label ConfirmText = new System.Windows.Forms.Label();
+        // .4's Confirm is the twin FrmSalesInvoiceCan's SetChangedState line for line (FrmSalesInvoiceCan.3.cs:67):
+        // its two flags are the ones the twin sets there (mmc false, mly true), which the twin's CheckSaveChanges
+        // and ResetForm read and reset as .5's ConfirmSaveChanges and ClearForm do nih and nid (and mlz, nie); its
+        // status test is the twin's test of its tab control's page (mof, nkw here) and its confirm label the
+        // twin's mom, label4 in both classes' declaration order (nld here). The save clears IsCanceled where the
+        // twin's clears mmc.
+        private System.Windows.Forms.Label ConfirmText => this.label4;
         private GeneralPurpose GP = new GeneralPurpose();
         private System.Data.Odbc.OdbcCommand InUpdateCommand = new System.Data.Odbc.OdbcCommand();
         private int IntAddOrEdit;
         private bool IsAutoCalculateAmount;
-        private bool IsCanceled;
-        private bool IsConfirming;
+        private bool IsCanceled { get { return this.nih; } set { this.nih = value; } }
+        private bool IsConfirming { get { return this.nid; } set { this.nid = value; } }
         private bool IsFirst;
         // The .4 piece's name of the save's go-on flag, which the other pieces call nig.
         private bool IsSavingToSP { get { return this.nig; } set { this.nig = value; } }
@@ -72,11 +78,17 @@ namespace LorveNia
         private System.Data.Odbc.OdbcDataReader OdbcReader { get { return this.nhv; } set { this.nhv = value; } }
         // The document amount FormUpdate stores in the header's column 97854, a Double in ntn's OdbcCommand2.
         private double OrderID;
-        private LorveNia.LorveNiaEnum.RefreshToolbarText RefreshText;
+        // .4's names of the toolbar state, the toolbar handler's colour and its delete choice are the ones the Load and
+        // ShowMainPanel set (nhx, nhy, nio), as the twin's save ends on mls, its toolbar handler restores mlt and
+        // switches on mmj, which its Load and mwl set at the same places.
+        private LorveNia.LorveNiaEnum.RefreshToolbarText RefreshText => this.nhx;
         private System.Windows.Forms.DialogResult ResDel;
         private System.Windows.Forms.TextBox TxtBCRate = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.DateTimePicker TxtOrderDate = new System.Windows.Forms.DateTimePicker();
-        private System.Windows.Forms.TextBox TxtOrderNo = new System.Windows.Forms.TextBox();
+        // The save's period date and reference number are read where the twin's save reads mrj (its first date box,
+        // dtpTxDate, set to the working date by the Load as nns is) and mon (its number box, nle here) with the same
+        // suffix (FrmSalesInvoiceCan.3.cs:215, :221).
+        private System.Windows.Forms.DateTimePicker TxtOrderDate => this.dateTimePicker1;
+        private System.Windows.Forms.TextBox TxtOrderNo => this.textBox1;
         private System.Windows.Forms.DateTimePicker TxtReceiveDate = new System.Windows.Forms.DateTimePicker();
         // FormUpdate fills 17979, 49854 and 40268 of it: ntn's OdbcCommand45 (nhn), which .7's UpdatePurchaseOrderMain runs.
         private System.Data.Odbc.OdbcCommand UpdateCommand_Temp { get { return this.nhn; } }
@@ -99,7 +111,7 @@ namespace LorveNia
         // quantities and the row's number, its text chosen by the document type as .8's new and edit steps).
         private System.Data.Odbc.OdbcCommand cmSiO { get { return this.OdbcCommand36; } }
         private System.Data.Odbc.OdbcCommand cmUpDO { get { return this.OdbcCommand35; } }
-        private System.Windows.Forms.ComboBox cmbStatus = new System.Windows.Forms.ComboBox();
+        private System.Windows.Forms.TabControl cmbStatus => this.tabControl1;
         // Weak: .4's linked-order close fills only the row number; of ntn's three commands with that one
         // parameter (39, 42, 49), OdbcCommand49 is the one set up right before OdbcCommand50, which the same
         // step runs next (cmdUpdateLinkedOrder).
@@ -159,7 +171,10 @@ namespace LorveNia
         // .4's save searches it by the line's item (4542) for the item's unit, as the twin's save searches mox,
         // the one item view its cost steps also search: .6's nlg.
         private System.Data.DataView itemSearchView { get { return this.nlg; } }
-        private System.Windows.Forms.TextBox lbStock = new System.Windows.Forms.TextBox();
+        // .8's size step (the twin's bInvoice_Validated) sets the list page's splitter under lbStock: the twin's
+        // mue there is its list page's from-date caption (label35, lbFromDate), here label34 (nra below, which
+        // LoadLabel gives the from word 11360 as the twin gives mue 4762); spcContainer is the one split container.
+        private System.Windows.Forms.Label lbStock => this.label34;
         private System.Data.DataView linkedOrdersView = new System.Data.DataView();
         private int md_Height { get { return this.Iheight; } }
         private int md_Width { get { return this.Iwidth; } }
@@ -270,15 +285,23 @@ namespace LorveNia
         private System.Collections.ArrayList nks = new System.Collections.ArrayList();
         private System.Collections.ArrayList nkt = new System.Collections.ArrayList();
         private System.Collections.ArrayList nku = new System.Collections.ArrayList();
-        private System.Windows.Forms.TabControl nkw = new System.Windows.Forms.TabControl();
-        private System.Windows.Forms.TextBox nkx = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nky = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.Panel nkz = new System.Windows.Forms.Panel();
-        private System.Windows.Forms.TextBox nla = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nlb = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nlc = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nld = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nle = new System.Windows.Forms.TextBox();
+        // The short names from nkw to noo are the controls the class declares (FrmPurchaseCan.cs, tabControl1 to
+        // label32) in their declaration order, leaving out those the pieces name by their own names (groupBox2,
+        // groupBox4, checkBox1): nlf, nll and nnn fall on dsCommon1, dsInventory1 and dsAccount1, and each name's use
+        // fits its place as FrmPurchaseCanPO's same steps (the same Load, LoadLabel and FormatNumbers) show theirs:
+        // the Load colours groupBox2, nln, groupBox4 as the twin groupBox2, grpDelivery, groupBox4; nlo, nlr, nlt,
+        // nlu, nme, nmf are formatted as txtHeader1, 4, 6, 7, txtOther1, 2 (textBox2, 5, 7, 8, 16, 17); nmj, nmk take
+        // lblHeader1, 2's words (label5, 6); nnk takes cboDelivery's five entries (comboBox7); nnm chkOnTotal's word
+        // (checkBox2); nkx, nky, nob the tab pages' words (tabPage1, 2, 3); noh..noo the totals row (label25..32).
+        private System.Windows.Forms.TabControl nkw => this.tabControl1;
+        private System.Windows.Forms.TabPage nkx => this.tabPage1;
+        private System.Windows.Forms.TabPage nky => this.tabPage2;
+        private LorveNia.AccPanel nkz => this.accPanel1;
+        private System.Windows.Forms.Label nla => this.label1;
+        private System.Windows.Forms.Label nlb => this.label2;
+        private System.Windows.Forms.Label nlc => this.label3;
+        private System.Windows.Forms.Label nld => this.label4;
+        private System.Windows.Forms.TextBox nle => this.textBox1;
         // The data sets the pieces load under short names are the ones the class declares (dsCommon1,
         // dsInventory1, dsAccount1: nlf, nll and nnn stand at their places in the member order), as the twin
         // FrmSalesInvoiceCan's moo, mpc and mre are its designer's.
@@ -291,74 +314,74 @@ namespace LorveNia
         private System.Data.DataView nli = new System.Data.DataView();
         private dsInventory nll => this.dsInventory1;
         private System.Data.DataView nlm = new System.Data.DataView();
-        private System.Windows.Forms.TextBox nln = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nlo = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nlr = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nlt = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nlu = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.ComboBox nlv = new System.Windows.Forms.ComboBox();
-        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit nlw = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
-        private System.Windows.Forms.TextBox nme = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nmf = new System.Windows.Forms.TextBox();
-        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit nmg = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
-        private System.Windows.Forms.ComboBox nmh = new System.Windows.Forms.ComboBox();
-        private System.Windows.Forms.TextBox nmj = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nmk = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nml = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nmm = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nmn = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nmo = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nmp = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nmq = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nmr = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nms = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nmt = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nmu = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nmv = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nmw = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nmx = new System.Windows.Forms.TextBox();
+        private System.Windows.Forms.GroupBox nln => this.groupBox3;
+        private System.Windows.Forms.TextBox nlo => this.textBox2;
+        private System.Windows.Forms.TextBox nlr => this.textBox5;
+        private System.Windows.Forms.TextBox nlt => this.textBox7;
+        private System.Windows.Forms.TextBox nlu => this.textBox8;
+        private System.Windows.Forms.ComboBox nlv => this.comboBox1;
+        private System.Windows.Forms.ComboBox nlw => this.comboBox2;
+        private System.Windows.Forms.TextBox nme => this.textBox16;
+        private System.Windows.Forms.TextBox nmf => this.textBox17;
+        private System.Windows.Forms.ComboBox nmg => this.comboBox3;
+        private System.Windows.Forms.ComboBox nmh => this.comboBox4;
+        private System.Windows.Forms.Label nmj => this.label5;
+        private System.Windows.Forms.Label nmk => this.label6;
+        private System.Windows.Forms.Label nml => this.label7;
+        private System.Windows.Forms.Label nmm => this.label8;
+        private System.Windows.Forms.Label nmn => this.label9;
+        private System.Windows.Forms.Label nmo => this.label10;
+        private System.Windows.Forms.Label nmp => this.label11;
+        private System.Windows.Forms.Label nmq => this.label12;
+        private System.Windows.Forms.Label nmr => this.label13;
+        private System.Windows.Forms.Label nms => this.label14;
+        private System.Windows.Forms.Label nmt => this.label15;
+        private System.Windows.Forms.Label nmu => this.label16;
+        private System.Windows.Forms.Label nmv => this.label17;
+        private System.Windows.Forms.Label nmw => this.label18;
+        private System.Windows.Forms.Label nmx => this.label19;
         private System.Data.DataView nmy = new System.Data.DataView();
-        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit nmz = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
-        private System.Windows.Forms.TextBox nna = new System.Windows.Forms.TextBox();
-        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit nnc = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
-        private System.Windows.Forms.Panel nnf = new System.Windows.Forms.Panel();
-        private System.Windows.Forms.TextBox nng = new System.Windows.Forms.TextBox();
+        private System.Windows.Forms.ComboBox nmz => this.comboBox5;
+        private System.Windows.Forms.Label nna => this.label20;
+        private System.Windows.Forms.ComboBox nnc => this.comboBox6;
+        private LorveNia.AccPanel nnf => this.accPanel2;
+        private System.Windows.Forms.Button nng => this.button1;
         private System.Data.DataView nnh = new System.Data.DataView();
-        private System.Windows.Forms.TextBox nni = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nnj = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.ComboBox nnk = new System.Windows.Forms.ComboBox();
-        private System.Windows.Forms.Button nnl = new System.Windows.Forms.Button();
-        private System.Windows.Forms.CheckBox nnm = new System.Windows.Forms.CheckBox();
+        private System.Windows.Forms.TextBox nni => this.textBox20;
+        private System.Windows.Forms.Label nnj => this.label21;
+        private System.Windows.Forms.ComboBox nnk => this.comboBox7;
+        private System.Windows.Forms.Button nnl => this.button2;
+        private System.Windows.Forms.CheckBox nnm => this.checkBox2;
         private dsAccount nnn => this.dsAccount1;
         private System.Data.DataView nno { get { return this.nlh; } }
-        private System.Windows.Forms.TextBox nnp = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nnq = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nnr = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.DateTimePicker nns = new System.Windows.Forms.DateTimePicker();
-        private System.Windows.Forms.DateTimePicker nnt = new System.Windows.Forms.DateTimePicker();
-        private System.Windows.Forms.TextBox nnu = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nnv = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nnw = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nnx = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.Panel nny = new System.Windows.Forms.Panel();
+        private System.Windows.Forms.TextBox nnp => this.textBox21;
+        private System.Windows.Forms.TextBox nnq => this.textBox22;
+        private System.Windows.Forms.Label nnr => this.label22;
+        private System.Windows.Forms.DateTimePicker nns => this.dateTimePicker1;
+        private System.Windows.Forms.DateTimePicker nnt => this.dateTimePicker2;
+        private System.Windows.Forms.TextBox nnu => this.textBox23;
+        private System.Windows.Forms.Label nnv => this.label23;
+        private System.Windows.Forms.Label nnw => this.label24;
+        private System.Windows.Forms.TextBox nnx => this.textBox24;
+        private LorveNia.AccPanel nny => this.accPanel3;
         private System.Data.DataView nnz = new System.Data.DataView();
-        private System.Windows.Forms.TextBox noa = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nob = new System.Windows.Forms.TextBox();
+        private System.Windows.Forms.Button noa => this.button3;
+        private System.Windows.Forms.TabPage nob => this.tabPage3;
         // ClearForm empties the lines' table and then noc's: the header (nlh, Purchase), as the sibling
         // FrmPurchaseCanPO's RestoreRecord clears PurchaseDetail and then Purchase; .7 runs it when a loaded
         // header has no lines.
         private System.Data.DataView noc { get { return this.nlh; } }
         private System.Data.DataView nod = new System.Data.DataView();
         private System.Data.DataView noe = new System.Data.DataView();
-        private System.Windows.Forms.TextBox nof = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox noh = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox noi = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox noj = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nok = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nol = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nom = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox non = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox noo = new System.Windows.Forms.TextBox();
+        private System.Windows.Forms.CheckBox nof => this.checkBox3;
+        private System.Windows.Forms.Label noh => this.label25;
+        private System.Windows.Forms.Label noi => this.label26;
+        private System.Windows.Forms.Label noj => this.label27;
+        private System.Windows.Forms.Label nok => this.label28;
+        private System.Windows.Forms.Label nol => this.label29;
+        private System.Windows.Forms.Label nom => this.label30;
+        private System.Windows.Forms.Label non => this.label31;
+        private System.Windows.Forms.Label noo => this.label32;
         private DevExpress.XtraGrid.GridControl noq = new DevExpress.XtraGrid.GridControl();
         private DevExpress.XtraGrid.Views.Grid.GridView nor = new DevExpress.XtraGrid.Views.Grid.GridView();
         private DevExpress.XtraGrid.Columns.GridColumn nos = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -409,11 +432,15 @@ namespace LorveNia
         private DevExpress.XtraGrid.Columns.GridColumn nqp = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit nqq = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
         private DevExpress.XtraGrid.Columns.GridColumn nqr = new DevExpress.XtraGrid.Columns.GridColumn();
-        private System.Windows.Forms.TextBox nqu = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.DateTimePicker nqx = new System.Windows.Forms.DateTimePicker();
-        private System.Windows.Forms.TextBox nqy = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.DateTimePicker nqz = new System.Windows.Forms.DateTimePicker();
-        private System.Windows.Forms.TextBox nra = new System.Windows.Forms.TextBox();
+        // The list page, in declaration order as the twin's (tabPage3 mtz, splitContainerControl1 mua, dateTimePicker3
+        // mub, label34 muc, dateTimePicker4 mud, label35 mue): LoadLabel captions the fourth tab page after the
+        // other three (nqu) and then the from and to captions (nra, nqy), and the Load puts the from date three
+        // months back (nqz) and the to date on the working date (nqx), as the twin's SetValue and LoadLabel do.
+        private System.Windows.Forms.TabPage nqu => this.tabPage4;
+        private System.Windows.Forms.DateTimePicker nqx => this.dateTimePicker3;
+        private System.Windows.Forms.Label nqy => this.label33;
+        private System.Windows.Forms.DateTimePicker nqz => this.dateTimePicker4;
+        private System.Windows.Forms.Label nra => this.label34;
         private DevExpress.XtraGrid.Views.Grid.GridView nrc = new DevExpress.XtraGrid.Views.Grid.GridView();
         private DevExpress.XtraGrid.Columns.GridColumn nrd = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraGrid.Columns.GridColumn nre = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -456,8 +483,11 @@ namespace LorveNia
         private DevExpress.XtraGrid.Columns.GridColumn nte = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit ntf = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
         private System.Data.DataView ntg = new System.Data.DataView();
-        private System.Windows.Forms.TextBox nth = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox nti = new System.Windows.Forms.TextBox();
+        // The list's last two names are the class's last two controls in the same order (ntf and ntg fall on
+        // repositoryItemLookUpEdit15 and dataView19): LoadLabel captions the label and gives the button the first
+        // button's caption, as the twin gives its two Refresh buttons one caption.
+        private System.Windows.Forms.Label nth => this.label35;
+        private System.Windows.Forms.Button nti => this.button5;
         private System.Windows.Forms.Panel pan_pur_can = new System.Windows.Forms.Panel();
         private double pdConRate;
         private double pdExtraAmount;
@@ -467,10 +497,10 @@ namespace LorveNia
         private double pszLastOrderID;
         private string pszRecordedBy;
         private string pszReferenceNo;
-        private DevExpress.XtraEditors.SplitContainerControl spcContainer = new DevExpress.XtraEditors.SplitContainerControl();
+        private DevExpress.XtraEditors.SplitContainerControl spcContainer => this.splitContainerControl1;
         private System.Data.DataView tCANView { get { return this.nlh; } }
         private System.Windows.Forms.ComboBox tcMain = new System.Windows.Forms.ComboBox();
-        private System.Drawing.Color tmpColor;
+        private System.Drawing.Color tmpColor => this.nhy;
         private System.Windows.Forms.TextBox txtCur = new System.Windows.Forms.TextBox();
         // .4's document number box (the save runs only when it holds a number, and writes it) is the number
         // box the user fills and the lookup and .7's save steps read: nle.
@@ -479,6 +509,6 @@ namespace LorveNia
         private System.Windows.Forms.TextBox txtRefName = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox txtTaxRate = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.CheckBox txtUpdateDate = new System.Windows.Forms.CheckBox();
-        private int vBtnUpdateInUse;
+        private int vBtnUpdateInUse => this.nio;
     }
 }
