@@ -161,7 +161,13 @@ namespace LorveNia
 		// The activation shows again the tab control the layout hides (.6's gve), as FrmSalesDCNote's activation
 		// shows the tab control its setWidth hides.
 		private Control groupBox3 => gve;
-		private DateTimePicker dEditFromDate = new DateTimePicker(), dEditToDate = new DateTimePicker(), dEditFromDate2 = new DateTimePicker(), dEditToDate2 = new DateTimePicker();
+		// The Load's two date ranges are the screen's two range pairs: the invoice list's, which .6's LoadSales
+		// reads (gxu, gxy, beside the sort box and btnSOLookup), and the tax page's, which .6's LoadTaxData
+		// reads (gyb, gyc, beside btnTaxRefresh).
+		private DateTimePicker dEditFromDate => dtpInvoiceDate;
+		private DateTimePicker dEditToDate => dtpSODate;
+		private DateTimePicker dEditFromDate2 => dtpTaxFrom;
+		private DateTimePicker dEditToDate2 => dtpTaxTo;
 		private ComboBox comboBoxEdit1 = new ComboBox(), comboBoxEdit2 = new ComboBox(), comboBoxEdit3 = new ComboBox(), comboBoxEdit4 = new ComboBox(),
 			comboBoxEdit5 = new ComboBox(), comboBoxEdit6 = new ComboBox(), comboBoxEdit7 = new ComboBox();
 		private TextBox memoEdit1 = new TextBox(), memoEdit2 = new TextBox(), memoEdit3 = new TextBox(), memoEdit4 = new TextBox(), memoEdit5 = new TextBox();

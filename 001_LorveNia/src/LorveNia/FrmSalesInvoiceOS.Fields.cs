@@ -48,10 +48,14 @@ namespace LorveNia
 		private double kk;
 		private double kl;
 		private CheckBox oa = new CheckBox();
-		private TextBox ps = new TextBox();
-		private TextBox pr = new TextBox();
-		private TextBox pq = new TextBox();
-		private TextBox pp = new TextBox();
+		// CalculateDetail's four results (tax, discount, header discount and tax, total) are the totals row's
+		// values: FrmSalesInvoiceC's same step writes them in that order (tax aid, discount aib, extra aie,
+		// total aic; FrmSalesInvoiceC.10.cs:206-220) to the boxes of its row at x 208, 18, 113, 303 (the
+		// total the wide one), and this row's boxes stand at x 212, 22, 117, 307 (the wide one last).
+		private Label ps => this.TotalGrid;
+		private Label pr => this.Deposit;
+		private Label pq => this.FinalTotal;
+		private Label pp => this.TotalReturnGrid;
 		private GridView tt = new GridView();
 		private string vb;
 		private DevExpress.XtraReports.UI.XtraReport jn;
@@ -84,8 +88,11 @@ namespace LorveNia
 		private ArrayList kp => this.ReportNameBack;
 		private ArrayList ko => this.ReportName;
 		private GridColumn qc = new GridColumn();
-		private GridView rc = new GridView();
-		private GridView pz = new GridView();
+		// gvGrid_TopRowIndexChanged (GridView3's TopRowChanged) keeps the second lines page's view on the
+		// first's top row, as the twin's OUT_TimerDates_Tick keeps scanView on stockView's, the two views the
+		// twin designer places and wires at the same places (FrmPurchaseOrderOS.Designer.cs:761, 911).
+		private GridView rc => this.GridView2_1;
+		private GridView pz => this.GridView3;
 		// The flag the Load clears as its last step, at the place DCNote clears znm.
 		private bool ke => this.pbChanged;
 		// The designed width and height that ControlsSizeGet scales from (the SizeChanged and Load's ControlsSizeSave).
@@ -433,10 +440,12 @@ namespace LorveNia
 		// The Other page's third group box, beside the two the Load and LoadLabel name with it (groupBox2,
 		// groupBox4), as FrmSalesInvoiceHis's groupControl1 in the same layout.
 		private GroupBox groupBox3 => this.GroupBox5;
-		private TextEdit amountControl1 = new TextEdit();
-		private TextEdit amountControl2 = new TextEdit();
-		private TextEdit amountControl3 = new TextEdit();
-		private TextEdit amountControl4 = new TextEdit();
+		// The four amounts the Load hides with the prices: FrmSalesInvoiceC's Load hides its row's boxes in
+		// the same place, from the left (aib, aie, aid, aic; FrmSalesInvoiceC.3.cs:504-507).
+		private Label amountControl1 => this.Deposit;
+		private Label amountControl2 => this.FinalTotal;
+		private Label amountControl3 => this.TotalGrid;
+		private Label amountControl4 => this.TotalReturnGrid;
 		private TextBox label1 = new TextBox();
 		private TextBox label2 = new TextBox();
 		private TextBox label3 = new TextBox();
