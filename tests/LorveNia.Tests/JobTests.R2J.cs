@@ -11,13 +11,13 @@ namespace LorveNia.Tests
     {
         /// <summary>
         /// Sales credit note outstanding (iux): its Load stops at a hidden report type, but a click on the Other page
-        /// totals the invoice (.2's CalculateDetail) into the totals row under the lines: with no lines every amount
-        /// shows as zero in place of the designer's sample text.
+        /// totals the invoice (.2's CalculateDetail) into the totals row under the lines and formats the page's amount
+        /// boxes (.2's CheckAmount): with no lines every amount shows as zero, in place of the designer's sample text.
         /// </summary>
         [Fact]
-        public void SalesCreditNoteOutstandingOtherPageTotalsIntoTheTotalsRow()
+        public void SalesCreditNoteOutstandingOtherPageTotalsAndFormatsTheAmounts()
         {
-            string[] totals = null;
+            string[] totals = null, amounts = null;
             RunSta(() =>
             {
                 Connect();
@@ -33,6 +33,7 @@ namespace LorveNia.Tests
                     typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pages, new object[] { EventArgs.Empty });
                     Application.DoEvents();
                     totals = new[] { "Deposit", "FinalTotal", "TotalGrid", "TotalReturnGrid" }.Select(n => ((Label)Field(screen, n)).Text).ToArray();
+                    amounts = new[] { "txtGross", "txtOldInvNo1", "TxtTax4Amt", "TxtTax3Amt", "BankChargeCharges1", "PaymentTypeAdd" }.Select(n => ((TextBox)Field(screen, n)).Text).ToArray();
                 }
                 finally
                 {
@@ -40,6 +41,7 @@ namespace LorveNia.Tests
                 }
             });
             Assert.Equal(new[] { ".00", ".00", ".00", ".00" }, totals);
+            Assert.Equal(Enumerable.Repeat(".00", 6), amounts);
         }
     }
 }

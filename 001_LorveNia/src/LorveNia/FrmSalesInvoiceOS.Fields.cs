@@ -33,8 +33,11 @@ namespace LorveNia
 		// The report combo of the Invoice Outstanding page (ID/description), which the Load gives the report list
 		// as DCNote and FrmSalesOrder give theirs right after SetComboBoxRep.
 		private ComboBox ok => this.ComboBox1;
-		private TextBox nz = new TextBox();
-		private TextBox ns = new TextBox();
+		// The layout's last two boxes (after the report combo ok) are the combos where FrmSalesInvoiceHis's
+		// same step (ResetLayout, FrmSalesInvoiceHis.6.cs:211-212) selects its last two: the third group's
+		// first (141, 14) and the Details group's at (155, 317).
+		private ComboBox nz => this.txtSourceTransNo;
+		private ComboBox ns => this.cboBankCharge;
 		// The main tab control: the layout hides it, ResizeEnd and the activation show it again (DCNote's zph).
 		private TabControl lr => this.TabControl1;
 		private double kh;
@@ -61,12 +64,15 @@ namespace LorveNia
 		private DevExpress.XtraReports.UI.XtraReport jn;
 		private GeneralPurpose ka = new GeneralPurpose();
 		private bool kd;
-		private TextBox mh = new TextBox();
-		private TextBox mk = new TextBox();
-		private TextBox mm = new TextBox();
-		private TextBox mn = new TextBox();
-		private TextBox mx = new TextBox();
-		private TextBox my = new TextBox();
+		// The six amount boxes CheckAmount formats are the Other page's boxes where FrmSalesInvoiceHis's same
+		// step (hen, FrmSalesInvoiceHis.5.cs:713) formats its Additional page's, in its order: the Details
+		// group's at y 23, 109, 166, 197 and the Additional Payment group's at y 21, 50 (the same places).
+		private TextBox mh => this.txtGross;
+		private TextBox mk => this.txtOldInvNo1;
+		private TextBox mm => this.TxtTax4Amt;
+		private TextBox mn => this.TxtTax3Amt;
+		private TextBox mx => this.BankChargeCharges1;
+		private TextBox my => this.PaymentTypeAdd;
 		// LoadPeriodData's range is the Grid View page's From and To dates (the Load sets them as daStart,
 		// daEnd), and its three date-range commands are the three PrepareCommands gives the two date
 		// parameters: js, jt, ju in declaration order Command4, Command5, Command6. By use: jt fills the header
@@ -98,8 +104,10 @@ namespace LorveNia
 		// The designed width and height that ControlsSizeGet scales from (the SizeChanged and Load's ControlsSizeSave).
 		private int kg => this.ControlsSizeArray;
 		private int kf => this.ControlsFontArray;
-		private TextBox oe = new TextBox();
-		private TextBox of = new TextBox();
+		// The layout's first two boxes are the header's two combos, left and right, as FrmSalesInvoiceHis's
+		// ResetLayout selects its header's two first (gvi, gvj; FrmSalesInvoiceHis.6.cs:203-204).
+		private ComboBox oe => this.txtDeliveryMethod;
+		private ComboBox of => this.txtTransactionCurrency;
 		private TextBox mo = new TextBox();
 		private TextBox mp = new TextBox();
 		private DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit ButtonEdit4;
