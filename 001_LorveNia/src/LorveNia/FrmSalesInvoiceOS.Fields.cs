@@ -26,10 +26,13 @@ namespace LorveNia
 		private dsCommon DsCommon => this.DsCommon1;
 		// Lookups the code reads columns of by index get those columns (a list item's Code and Description).
 		private static RepositoryItemLookUpEdit WithColumns(RepositoryItemLookUpEdit l, int n) { for (int i = 0; i < n; i++) l.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo(i == 0 ? "Code" : i == 1 ? "Description" : "", "")); return l; }
-		private TextBox se = new TextBox();
-		private TextBox nv = new TextBox();
-		private TextBox mz = new TextBox();
-		private TextBox na = new TextBox();
+		// The layout's boxes before the report combo ok, matched from ok backwards with FrmSalesInvoiceHis's
+		// ResetLayout (gwi, hca, gxp, gws, gwt before its report combo gxl; FrmSalesInvoiceHis.6.cs:205-209) as
+		// mp, se, nv, mz, na, at the same places: se (155, 349), nv (155, 287), mz (139, 79), na (139, 110).
+		private ComboBox se => this.txtLocation1;
+		private ComboBox nv => this.cboTax4;
+		private ComboBox mz => this.txtBank1;
+		private ComboBox na => this.txtB_InvoiceTypeID1;
 		// The report combo of the Invoice Outstanding page (ID/description), which the Load gives the report list
 		// as DCNote and FrmSalesOrder give theirs right after SetComboBoxRep.
 		private ComboBox ok => this.ComboBox1;
@@ -108,8 +111,10 @@ namespace LorveNia
 		// ResetLayout selects its header's two first (gvi, gvj; FrmSalesInvoiceHis.6.cs:203-204).
 		private ComboBox oe => this.txtDeliveryMethod;
 		private ComboBox of => this.txtTransactionCurrency;
-		private TextBox mo = new TextBox();
-		private TextBox mp = new TextBox();
+		// mp is the Details group's combo at (155, 258), as FrmSalesInvoiceHis's gwi; mo, the one slot the
+		// sibling's step lacks, is the combo left, at (155, 228), where its unselected cboLocationTo stands.
+		private ComboBox mo => this.cboTax2;
+		private ComboBox mp => this.cboTax3;
 		private DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit ButtonEdit4;
 		private DevExpress.XtraGrid.Columns.GridColumn Quantity;
 		private DevExpress.XtraGrid.Columns.GridColumn ColumnQuantity;
