@@ -53,7 +53,10 @@ namespace LorveNia
 		private DataView ma => this.DataView1;
 		private double kk;
 		private double kl;
-		private CheckBox oa = new CheckBox();
+		// The box that makes CalculateDetail tax the summed net at the header's rate is the header's second check
+		// box, right of checkBox1: FrmSalesInvoiceC's same step reads aeq there (FrmSalesInvoiceC.10.cs:158),
+		// the box right of its checkBox1 in its header panel.
+		private CheckBox oa => this.txtTSalesYN;
 		// CalculateDetail's four results (tax, discount, header discount and tax, total) are the totals row's
 		// values: FrmSalesInvoiceC's same step writes them in that order (tax aid, discount aib, extra aie,
 		// total aic; FrmSalesInvoiceC.10.cs:206-220) to the boxes of its row at x 208, 18, 113, 303 (the
