@@ -154,7 +154,9 @@ namespace LorveNia
 		// The first page's panel, which the Load brings to the front at the place where the siblings' Loads
 		// bring theirs (FrmRepairRV's pnlPanel1, FrmRepairSC's accPanel1, FrmSalesInvoiceCan's moi).
 		private AccPanel tcMain => panelInvoice;
-		private DevExpress.XtraTab.XtraTabControl xtraTabControl1 = new DevExpress.XtraTab.XtraTabControl();
+		// The tab control whose second page the Load shows once before the first is the designer's only one, the
+		// lines' tabs (tabDetails).
+		private DevExpress.XtraTab.XtraTabControl xtraTabControl1 => tabDetails;
 		// The Additional page's third group box (the colours), beside the two the Load and LoadLabel name
 		// with it (groupBox2, groupBox4).
 		private GroupBox groupControl1 => grpColour;

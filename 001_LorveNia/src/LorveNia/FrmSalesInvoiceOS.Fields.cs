@@ -437,7 +437,10 @@ namespace LorveNia
 		private System.Drawing.Color x_clrDefault = new System.Drawing.Color();
 		// The toolbar handler acts on every second BackColor change (FrmSalesInvoiceOS_BackColorChanged).
 		private bool x_bToolbarCalled;
-		private XtraTabControl xtraTabControl1 = new XtraTabControl();
+		// The tab control whose second page the Load shows once before the first is the first page's lines tabs
+		// (XtraTabControl2), where FrmSalesInvoiceHis's same Load step (FrmSalesInvoiceHis.2.cs:221-222) works on
+		// its only one, the lines' tabs at the same place (tabDetails).
+		private XtraTabControl xtraTabControl1 => this.XtraTabControl2;
 		private bool pbChanged;
 		private GridColumn colDiscountAm = new GridColumn();
 		private GridColumn grdcolSalesAm = new GridColumn();
@@ -548,7 +551,9 @@ namespace LorveNia
 		private GridColumn gridColumn160 = new GridColumn();
 		private GridColumn gridColumn161 = new GridColumn();
 		private GridView gridView1 = new GridView();
-		private TextBox xtraTabPage4 = new TextBox();
+		// LoadLabel captions xtraTabPage3 and xtraTabPage4 alike (labelControl31's text and a suffix each), as
+		// the Grid View page's inner tab control's two pages: the designer's xtraTabPage3 and XtraTabPage2.
+		private XtraTabPage xtraTabPage4 => this.XtraTabPage2;
 		private GridColumn gridColumn171 = new GridColumn();
 		private GridColumn gridColumn172 = new GridColumn();
 		private GridColumn gridColumn173 = new GridColumn();
