@@ -150,7 +150,10 @@ namespace LorveNia
 		private int dxValue1 => gtw;
 		private int dyValue1 => gtv;
 		private ToolTip toolTipController1 = new ToolTip();
-		private TabPage tabPage3 = new TabPage();
+		// LoadLabel captions xtraTabPage1 and then tabPage3 (each with a fallback), as FrmSalesInvoiceOS's same
+		// step captions the two pages of its lines' tab control (FrmSalesInvoiceOS.cs:466-479): tabPage3 is the
+		// second page of the lines' tabs, beside xtraTabPage1 (tabPageDetail2).
+		private DevExpress.XtraTab.XtraTabPage tabPage3 => tabPageDetail2;
 		// The first page's panel, which the Load brings to the front at the place where the siblings' Loads
 		// bring theirs (FrmRepairRV's pnlPanel1, FrmRepairSC's accPanel1, FrmSalesInvoiceCan's moi).
 		private AccPanel tcMain => panelInvoice;
