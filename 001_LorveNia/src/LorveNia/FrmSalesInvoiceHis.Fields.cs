@@ -150,18 +150,29 @@ namespace LorveNia
 		private int dxValue1 => gtw;
 		private int dyValue1 => gtv;
 		private ToolTip toolTipController1 = new ToolTip();
-		private TabPage tabPage3 = new TabPage();
+		// LoadLabel captions xtraTabPage1 and then tabPage3 (each with a fallback), as FrmSalesInvoiceOS's same
+		// step captions the two pages of its lines' tab control (FrmSalesInvoiceOS.cs:466-479): tabPage3 is the
+		// second page of the lines' tabs, beside xtraTabPage1 (tabPageDetail2).
+		private DevExpress.XtraTab.XtraTabPage tabPage3 => tabPageDetail2;
 		// The first page's panel, which the Load brings to the front at the place where the siblings' Loads
 		// bring theirs (FrmRepairRV's pnlPanel1, FrmRepairSC's accPanel1, FrmSalesInvoiceCan's moi).
 		private AccPanel tcMain => panelInvoice;
-		private DevExpress.XtraTab.XtraTabControl xtraTabControl1 = new DevExpress.XtraTab.XtraTabControl();
+		// The tab control whose second page the Load shows once before the first is the designer's only one, the
+		// lines' tabs (tabDetails).
+		private DevExpress.XtraTab.XtraTabControl xtraTabControl1 => tabDetails;
 		// The Additional page's third group box (the colours), beside the two the Load and LoadLabel name
 		// with it (groupBox2, groupBox4).
 		private GroupBox groupControl1 => grpColour;
 		// The activation shows again the tab control the layout hides (.6's gve), as FrmSalesDCNote's activation
 		// shows the tab control its setWidth hides.
 		private Control groupBox3 => gve;
-		private DateTimePicker dEditFromDate = new DateTimePicker(), dEditToDate = new DateTimePicker(), dEditFromDate2 = new DateTimePicker(), dEditToDate2 = new DateTimePicker();
+		// The Load's two date ranges are the screen's two range pairs: the invoice list's, which .6's LoadSales
+		// reads (gxu, gxy, beside the sort box and btnSOLookup), and the tax page's, which .6's LoadTaxData
+		// reads (gyb, gyc, beside btnTaxRefresh).
+		private DateTimePicker dEditFromDate => dtpInvoiceDate;
+		private DateTimePicker dEditToDate => dtpSODate;
+		private DateTimePicker dEditFromDate2 => dtpTaxFrom;
+		private DateTimePicker dEditToDate2 => dtpTaxTo;
 		private ComboBox comboBoxEdit1 = new ComboBox(), comboBoxEdit2 = new ComboBox(), comboBoxEdit3 = new ComboBox(), comboBoxEdit4 = new ComboBox(),
 			comboBoxEdit5 = new ComboBox(), comboBoxEdit6 = new ComboBox(), comboBoxEdit7 = new ComboBox();
 		private TextBox memoEdit1 = new TextBox(), memoEdit2 = new TextBox(), memoEdit3 = new TextBox(), memoEdit4 = new TextBox(), memoEdit5 = new TextBox();
@@ -175,7 +186,14 @@ namespace LorveNia
 			repositoryItemMemoEdit2 = new RepositoryItemLookUpEdit(), searchLookUpEdit3 = new RepositoryItemLookUpEdit();
 		private Label simpleLabelItem1 = new Label(), simpleLabelItem2 = new Label(), labelControl1 = new Label(), labelControl2 = new Label(),
 			labelControl3 = new Label(), labelControl20 = new Label(), labelControl21 = new Label()
-, labelcontrol1 = new Label(), labelcontrol2 = new Label(), labelcontrol3 = new Label(), labelcontrol4 = new Label(), labelcontrol5 = new Label(), labelcontrol6 = new Label(), labelcontrol7 = new Label(), labelcontrol8 = new Label(), labelcontrol9 = new Label(), labelcontrol10 = new Label(), labelcontrol11 = new Label(), labelcontrol12 = new Label(), labelcontrol13 = new Label(), labelcontrol14 = new Label(), labelcontrol15 = new Label(), labelcontrol16 = new Label(), labelcontrol18 = new Label(), labelcontrol19 = new Label(), labelcontrol27 = new Label(), labelcontrol28 = new Label(), labelcontrol30 = new Label(), labelcontrol31 = new Label(), labelcontrol35 = new Label(), labelcontrol36 = new Label(), labelcontrol37 = new Label(), labelcontrol38 = new Label(), labelcontrol39 = new Label(), labelcontrol46 = new Label();
+, labelcontrol2 = new Label(), labelcontrol3 = new Label(), labelcontrol4 = new Label(), labelcontrol5 = new Label(), labelcontrol6 = new Label(), labelcontrol7 = new Label(), labelcontrol8 = new Label(), labelcontrol9 = new Label(), labelcontrol10 = new Label(), labelcontrol11 = new Label(), labelcontrol12 = new Label(), labelcontrol13 = new Label(), labelcontrol14 = new Label(), labelcontrol15 = new Label(), labelcontrol16 = new Label(), labelcontrol18 = new Label(), labelcontrol19 = new Label(), labelcontrol27 = new Label(), labelcontrol28 = new Label(), labelcontrol30 = new Label(), labelcontrol31 = new Label(), labelcontrol35 = new Label(), labelcontrol39 = new Label(), labelcontrol46 = new Label();
+		// The four captions the Load colours as buttons are the totals row's captions: FrmSalesInvoiceC's same
+		// Load step colours its row's captions in the same order (aef, aeg, aeh, aei; FrmSalesInvoiceC.3.cs:48-55),
+		// at x 208, 18, 113 and 303 (the wide one), and this row's captions stand at x 207, 17, 112, 302.
+		private Label labelcontrol36 => lblTotalHeader;
+		private Label labelcontrol37 => lblSalesOrderHeader;
+		private Label labelcontrol38 => lblTaxHeader;
+		private Label labelcontrol1 => lblTaxAmountHeader;
 		private GridColumn bandedGridColumn40 = new GridColumn(), gridBand1 = new GridColumn(), gridBand3 = new GridColumn(), gridBand5 = new GridColumn(), gridBand7 = new GridColumn(), gridBand9 = new GridColumn(), gridBand13 = new GridColumn(), gridBand15 = new GridColumn(), gridBand16 = new GridColumn(), gridBand17 = new GridColumn(), gridBand18 = new GridColumn(), gridBand19 = new GridColumn(), gridBand20 = new GridColumn(), gridBand21 = new GridColumn(), gridBand22 = new GridColumn(), gridBand23 = new GridColumn(), gridBand24 = new GridColumn(), gridBand25 = new GridColumn(), gridBand26 = new GridColumn(), gridBand27 = new GridColumn(), gridBand29 = new GridColumn(), gridBand30 = new GridColumn(), gridBand31 = new GridColumn(), gridBand32 = new GridColumn(), gridBand33 = new GridColumn(), gridBand34 = new GridColumn(), gridBand35 = new GridColumn(), gridBand36 = new GridColumn(), gridBand38 = new GridColumn(), gridBand45 = new GridColumn(), gridBand46 = new GridColumn(), gridBand47 = new GridColumn(), gridBand48 = new GridColumn(), gridBand51 = new GridColumn(), gridBand52 = new GridColumn(), gridBand53 = new GridColumn(), gridBand54 = new GridColumn(), gridBand55 = new GridColumn(), gridBand56 = new GridColumn(), gridBand57 = new GridColumn(), gridBand58 = new GridColumn(), gridBand59 = new GridColumn(), gridBand60 = new GridColumn(), gridBand61 = new GridColumn(), gridBand62 = new GridColumn(), gridBand63 = new GridColumn(), gridBand64 = new GridColumn(), gridBand65 = new GridColumn(), gridBand66 = new GridColumn(), gridBand67 = new GridColumn(), gridBand68 = new GridColumn(), gridBand69 = new GridColumn();
 	}
 }

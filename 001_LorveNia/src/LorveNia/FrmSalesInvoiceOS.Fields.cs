@@ -26,15 +26,21 @@ namespace LorveNia
 		private dsCommon DsCommon => this.DsCommon1;
 		// Lookups the code reads columns of by index get those columns (a list item's Code and Description).
 		private static RepositoryItemLookUpEdit WithColumns(RepositoryItemLookUpEdit l, int n) { for (int i = 0; i < n; i++) l.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo(i == 0 ? "Code" : i == 1 ? "Description" : "", "")); return l; }
-		private TextBox se = new TextBox();
-		private TextBox nv = new TextBox();
-		private TextBox mz = new TextBox();
-		private TextBox na = new TextBox();
+		// The layout's boxes before the report combo ok, matched from ok backwards with FrmSalesInvoiceHis's
+		// ResetLayout (gwi, hca, gxp, gws, gwt before its report combo gxl; FrmSalesInvoiceHis.6.cs:205-209) as
+		// mp, se, nv, mz, na, at the same places: se (155, 349), nv (155, 287), mz (139, 79), na (139, 110).
+		private ComboBox se => this.txtLocation1;
+		private ComboBox nv => this.cboTax4;
+		private ComboBox mz => this.txtBank1;
+		private ComboBox na => this.txtB_InvoiceTypeID1;
 		// The report combo of the Invoice Outstanding page (ID/description), which the Load gives the report list
 		// as DCNote and FrmSalesOrder give theirs right after SetComboBoxRep.
 		private ComboBox ok => this.ComboBox1;
-		private TextBox nz = new TextBox();
-		private TextBox ns = new TextBox();
+		// The layout's last two boxes (after the report combo ok) are the combos where FrmSalesInvoiceHis's
+		// same step (ResetLayout, FrmSalesInvoiceHis.6.cs:211-212) selects its last two: the third group's
+		// first (141, 14) and the Details group's at (155, 317).
+		private ComboBox nz => this.txtSourceTransNo;
+		private ComboBox ns => this.cboBankCharge;
 		// The main tab control: the layout hides it, ResizeEnd and the activation show it again (DCNote's zph).
 		private TabControl lr => this.TabControl1;
 		private double kh;
@@ -47,22 +53,32 @@ namespace LorveNia
 		private DataView ma => this.DataView1;
 		private double kk;
 		private double kl;
-		private CheckBox oa = new CheckBox();
-		private TextBox ps = new TextBox();
-		private TextBox pr = new TextBox();
-		private TextBox pq = new TextBox();
-		private TextBox pp = new TextBox();
+		// The box that makes CalculateDetail tax the summed net at the header's rate is the header's second check
+		// box, right of checkBox1: FrmSalesInvoiceC's same step reads aeq there (FrmSalesInvoiceC.10.cs:158),
+		// the box right of its checkBox1 in its header panel.
+		private CheckBox oa => this.txtTSalesYN;
+		// CalculateDetail's four results (tax, discount, header discount and tax, total) are the totals row's
+		// values: FrmSalesInvoiceC's same step writes them in that order (tax aid, discount aib, extra aie,
+		// total aic; FrmSalesInvoiceC.10.cs:206-220) to the boxes of its row at x 208, 18, 113, 303 (the
+		// total the wide one), and this row's boxes stand at x 212, 22, 117, 307 (the wide one last).
+		private Label ps => this.TotalGrid;
+		private Label pr => this.Deposit;
+		private Label pq => this.FinalTotal;
+		private Label pp => this.TotalReturnGrid;
 		private GridView tt = new GridView();
 		private string vb;
 		private DevExpress.XtraReports.UI.XtraReport jn;
 		private GeneralPurpose ka = new GeneralPurpose();
 		private bool kd;
-		private TextBox mh = new TextBox();
-		private TextBox mk = new TextBox();
-		private TextBox mm = new TextBox();
-		private TextBox mn = new TextBox();
-		private TextBox mx = new TextBox();
-		private TextBox my = new TextBox();
+		// The six amount boxes CheckAmount formats are the Other page's boxes where FrmSalesInvoiceHis's same
+		// step (hen, FrmSalesInvoiceHis.5.cs:713) formats its Additional page's, in its order: the Details
+		// group's at y 23, 109, 166, 197 and the Additional Payment group's at y 21, 50 (the same places).
+		private TextBox mh => this.txtGross;
+		private TextBox mk => this.txtOldInvNo1;
+		private TextBox mm => this.TxtTax4Amt;
+		private TextBox mn => this.TxtTax3Amt;
+		private TextBox mx => this.BankChargeCharges1;
+		private TextBox my => this.PaymentTypeAdd;
 		// LoadPeriodData's range is the Grid View page's From and To dates (the Load sets them as daStart,
 		// daEnd), and its three date-range commands are the three PrepareCommands gives the two date
 		// parameters: js, jt, ju in declaration order Command4, Command5, Command6. By use: jt fills the header
@@ -84,17 +100,24 @@ namespace LorveNia
 		private ArrayList kp => this.ReportNameBack;
 		private ArrayList ko => this.ReportName;
 		private GridColumn qc = new GridColumn();
-		private GridView rc = new GridView();
-		private GridView pz = new GridView();
+		// gvGrid_TopRowIndexChanged (GridView3's TopRowChanged) keeps the second lines page's view on the
+		// first's top row, as the twin's OUT_TimerDates_Tick keeps scanView on stockView's, the two views the
+		// twin designer places and wires at the same places (FrmPurchaseOrderOS.Designer.cs:761, 911).
+		private GridView rc => this.GridView2_1;
+		private GridView pz => this.GridView3;
 		// The flag the Load clears as its last step, at the place DCNote clears znm.
 		private bool ke => this.pbChanged;
 		// The designed width and height that ControlsSizeGet scales from (the SizeChanged and Load's ControlsSizeSave).
 		private int kg => this.ControlsSizeArray;
 		private int kf => this.ControlsFontArray;
-		private TextBox oe = new TextBox();
-		private TextBox of = new TextBox();
-		private TextBox mo = new TextBox();
-		private TextBox mp = new TextBox();
+		// The layout's first two boxes are the header's two combos, left and right, as FrmSalesInvoiceHis's
+		// ResetLayout selects its header's two first (gvi, gvj; FrmSalesInvoiceHis.6.cs:203-204).
+		private ComboBox oe => this.txtDeliveryMethod;
+		private ComboBox of => this.txtTransactionCurrency;
+		// mp is the Details group's combo at (155, 258), as FrmSalesInvoiceHis's gwi; mo, the one slot the
+		// sibling's step lacks, is the combo left, at (155, 228), where its unselected cboLocationTo stands.
+		private ComboBox mo => this.cboTax2;
+		private ComboBox mp => this.cboTax3;
 		private DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit ButtonEdit4;
 		private DevExpress.XtraGrid.Columns.GridColumn Quantity;
 		private DevExpress.XtraGrid.Columns.GridColumn ColumnQuantity;
@@ -414,7 +437,10 @@ namespace LorveNia
 		private System.Drawing.Color x_clrDefault = new System.Drawing.Color();
 		// The toolbar handler acts on every second BackColor change (FrmSalesInvoiceOS_BackColorChanged).
 		private bool x_bToolbarCalled;
-		private XtraTabControl xtraTabControl1 = new XtraTabControl();
+		// The tab control whose second page the Load shows once before the first is the first page's lines tabs
+		// (XtraTabControl2), where FrmSalesInvoiceHis's same Load step (FrmSalesInvoiceHis.2.cs:221-222) works on
+		// its only one, the lines' tabs at the same place (tabDetails).
+		private XtraTabControl xtraTabControl1 => this.XtraTabControl2;
 		private bool pbChanged;
 		private GridColumn colDiscountAm = new GridColumn();
 		private GridColumn grdcolSalesAm = new GridColumn();
@@ -433,10 +459,12 @@ namespace LorveNia
 		// The Other page's third group box, beside the two the Load and LoadLabel name with it (groupBox2,
 		// groupBox4), as FrmSalesInvoiceHis's groupControl1 in the same layout.
 		private GroupBox groupBox3 => this.GroupBox5;
-		private TextEdit amountControl1 = new TextEdit();
-		private TextEdit amountControl2 = new TextEdit();
-		private TextEdit amountControl3 = new TextEdit();
-		private TextEdit amountControl4 = new TextEdit();
+		// The four amounts the Load hides with the prices: FrmSalesInvoiceC's Load hides its row's boxes in
+		// the same place, from the left (aib, aie, aid, aic; FrmSalesInvoiceC.3.cs:504-507).
+		private Label amountControl1 => this.Deposit;
+		private Label amountControl2 => this.FinalTotal;
+		private Label amountControl3 => this.TotalGrid;
+		private Label amountControl4 => this.TotalReturnGrid;
 		private TextBox label1 = new TextBox();
 		private TextBox label2 = new TextBox();
 		private TextBox label3 = new TextBox();
@@ -523,7 +551,9 @@ namespace LorveNia
 		private GridColumn gridColumn160 = new GridColumn();
 		private GridColumn gridColumn161 = new GridColumn();
 		private GridView gridView1 = new GridView();
-		private TextBox xtraTabPage4 = new TextBox();
+		// LoadLabel captions xtraTabPage3 and xtraTabPage4 alike (labelControl31's text and a suffix each), as
+		// the Grid View page's inner tab control's two pages: the designer's xtraTabPage3 and XtraTabPage2.
+		private XtraTabPage xtraTabPage4 => this.XtraTabPage2;
 		private GridColumn gridColumn171 = new GridColumn();
 		private GridColumn gridColumn172 = new GridColumn();
 		private GridColumn gridColumn173 = new GridColumn();
