@@ -64,9 +64,14 @@ namespace LorveNia
 		private RepositoryItemLookUpEdit lookUpEdit4 = new RepositoryItemLookUpEdit();
 		private ArrayList arlJobCopy = new ArrayList();
 		private ArrayList arlList1 = new ArrayList();
-		private RepositoryItemLookUpEdit repositoryItemLookUpEdit6 = new RepositoryItemLookUpEdit();
-		private RepositoryItemLookUpEdit repositoryItemLookUpEdit7 = new RepositoryItemLookUpEdit();
-		private TextBox splashForm = new TextBox();
+		// The two boxes the load gives the currency list (29784, the list FrmSalesInvoiceOnly's load gives
+		// its currency combo aqwn): the first piece's two currency combos, comboBox10 and comboBox11
+		// (aura, aurc, whose changes .5 takes through ApplyCurrency), in their order.
+		private ComboBox repositoryItemLookUpEdit6 => this.comboBox10;
+		private ComboBox repositoryItemLookUpEdit7 => this.comboBox11;
+		// The splash the load refreshes from 30 to 100 and disposes: the constructor's splash (shown
+		// there at 5 and 10), as FrmSalesInvoiceOnly's load refreshes and disposes aqkq in the same places.
+		private FrmSplash splashForm => this.splash;
 		private DbCommand cmdSelect = new System.Data.Odbc.OdbcCommand();
 		private ArrayList arlAccTable = new ArrayList();
 		private string lookupControl1;
@@ -88,7 +93,9 @@ namespace LorveNia
 		// buttonEdit1 (auqv), whose text the lookup (ReceiveData) and ShowDetails read, as
 		// FrmSalesInvoiceOnly's load moves to its lookup box's text (navigateTo(aqwh.Text)).
 		private ButtonEdit txtInvoiceNo => this.buttonEdit1;
-		private TextBox pnlCover = new TextBox();
+		// The panel the load brings to the front after the record is shown: the first piece's accPanel
+		// (its only AccPanel), as FrmSalesInvoiceOnly's load brings PnlTop (aqpc) to the front there.
+		private AccPanel pnlCover => this.accPanel;
 		// The colours the load keeps (.2: the form's and checkBox1's BackColor) are the first piece's
 		// color1 and color2, which the toolbar step (auhs, .3) and a check box's Leave (auht, .4) put
 		// back: in the member order color1, color2 are auhs, auht.
@@ -98,10 +105,15 @@ namespace LorveNia
 		// tabControl, aukw, which the resize steps hide and show (.6's Enter, ResizeBegin, unShade).
 		private TabControl tabControl1 => this.tabControl;
 		private bool isLoading;
-		private TextBox groupBox3 = new TextBox();
-		private ToolTip toolTip1 = new ToolTip();
-		private TextBox button3 = new TextBox();
-		private TextBox button4 = new TextBox();
+		// The load's and LoadLabel's names, by FrmSalesInvoiceOnly's same lines (colour, caption 32504,
+		// tooltips 48878, 32494, 48864 on aqps, aqpt, aqrf): groupBox3 is the group box no other name
+		// takes (groupBox1; the load colours the three, as the twin's groupBox2, GrpAddress, groupBox4),
+		// toolTip1 the first piece's only ToolTip, button3 the header-tax check (aulo, which .4's totals
+		// read where the twin's read aqps), button4 the report combo (aunb, the twin's CbPrintForm).
+		private GroupBox groupBox3 => this.groupBox1;
+		private ToolTip toolTip1 => this.toolTip;
+		private CheckBox button3 => this.checkBox2;
+		private ComboBox button4 => this.comboBox6;
 		private TextBox button5 = new TextBox();
 		private DbProviderClass dataAccess = new DbProviderClass();
 		private DbCommand cmdCustomer = new System.Data.Odbc.OdbcCommand();
@@ -113,7 +125,10 @@ namespace LorveNia
 		private int savedLocations => this.auil;
 		private bool resizePending;
 		private ArrayList detailList = new ArrayList();
-		private TextBox txtExchangeRate = new TextBox();
+		// The rate box the load opens for editing with currencies: aune (textBox19), which .5's
+		// ApplyCurrency fills and refreshes as FrmSalesInvoiceOnly's ComboEntryA does ETExcRate (aqri),
+		// the box its load opens in the same place.
+		private TextBox txtExchangeRate => this.textBox19;
 		private DataView auli => this.dataView2;
 		private bool auij;
 		private TabControl aukw => this.tabControl;
