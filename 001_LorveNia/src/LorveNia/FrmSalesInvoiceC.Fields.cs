@@ -187,7 +187,9 @@ namespace LorveNia
 		private GridControl myDoc => this.alr;
 		private ComboBox combReportName => this.afx;
 		private string psReportType;
-		private TextBox txPrintFile = new TextBox();
+		// The Excel export's title: the page that holds the grid it exports (alk, "Sales History", whose
+		// split panel holds alr), as FrmSalesDCNote's and FrmSalesDemoCS's toolbars pass their grid's page.
+		private System.Windows.Forms.TabPage txPrintFile => this.alk;
 		// .6's add and edit flags: the pieces' aaf (a new entry: the number is replaced only while it
 		// is set) and aae (an edit), which the pieces test before they begin an edit (apz) as .6's
 		// RecordAdded and RecordEdited set them and its save clears them.
@@ -209,8 +211,15 @@ namespace LorveNia
 		private LookUpEdit lkCustomer => this.akk;
 		private string psOldInvoiceNo;
 		private string psNewNumber;
-		private ComboBox ts_Prefix = new ComboBox();
-		private CheckBox chkTaxOnTotal = new CheckBox();
+		// .6's New step is FrmSalesInvoice's bvn line for line (FrmSalesInvoice.5.cs:383-404): the list it
+		// empties is biy's place, which bwv empties as .9's ClearSalesAmount empties agi (FrmSalesInvoice.9.cs:444,
+		// FrmSalesInvoiceC.9.cs:350) and cao swaps with bjo as ShowDocTypeList swaps agi with agp; the check
+		// set from pbTaxOnTotal is bgx's place, which FrmSalesInvoice's tax step reads where .10's reads aeq
+		// (FrmSalesInvoice.16.cs:757, FrmSalesInvoiceC.10.cs:158); the item tabs are bme's (aif, the Loads
+		// turn both to page 1 and back); the four totals are bmd, bma, bmc, bmb, which bwv zeroes in that
+		// order as ClearSalesAmount zeroes aie, aib, aid, aic (the names mislead: aib shows the discount).
+		private ListBox ts_Prefix => this.agi;
+		private CheckBox chkTaxOnTotal => this.aeq;
 		// .6's date boxes: the pieces' pickers. .6's new header takes its dates in the order .7's header
 		// update takes the pickers, column for column: the invoice, post and document dates (afu), the
 		// payment date (afv), the delivery date (agt) and the posting date (ags), between them the rate
@@ -220,13 +229,13 @@ namespace LorveNia
 		private DateTimePicker dtPayment => this.afv;
 		private DateTimePicker dtDelivery => this.agt;
 		private DateTimePicker dtPosting => this.ags;
-		private XtraTabControl tb_Details = new XtraTabControl();
+		private XtraTabControl tb_Details => this.aif;
 		// The form's dsInventory: the designer's aeo (the table of dvSerial is its InventorySerial).
 		private dsInventory dsSales => this.aeo;
-		private TextBox tx_SubTotal = new TextBox();
-		private TextBox tx_TaxTotal = new TextBox();
-		private TextBox tx_DiscountTotal = new TextBox();
-		private TextBox tx_DocumentTotal = new TextBox();
+		private TextBox tx_SubTotal => this.aie;
+		private TextBox tx_TaxTotal => this.aib;
+		private TextBox tx_DiscountTotal => this.aid;
+		private TextBox tx_DocumentTotal => this.aic;
 		private OdbcCommand prDetailSelectCommand = new OdbcCommand();
 		private OdbcCommand prDetailCommand = new OdbcCommand();
 		private OdbcCommand prDGDetailCommand = new OdbcCommand();
@@ -237,7 +246,10 @@ namespace LorveNia
 		// The lines view whose filter the save clears so its checks and line save see every line: zt.
 		private DataView SalesDetailView => this.zt;
 		private bool fm_IsSaveOK;
-		private TextBox tx_InvoiceNo = new TextBox();
+		// .6's invoice number: bgk's place in FrmSalesInvoice's save (FrmSalesInvoice.5.cs:431, 514-545), the box
+		// bwv empties as ClearSalesAmount empties aed and into which the new-number step writes (FrmSalesInvoice.16.cs:130,
+		// FrmSalesInvoiceC.13.cs:150): aed.
+		private TextBox tx_InvoiceNo => this.aed;
 		private ComboBox combPrefix = new ComboBox();
 		// .6's error marks: the form's error provider ww, which no other piece uses, as FrmSalesInvoice's
 		// toolbar clears its error provider (axq) at the same place.
@@ -247,13 +259,17 @@ namespace LorveNia
 		// .12's SetCurrencyRate fills.
 		private TextBox tx_ExchangeRate => this.agc;
 		private string psAccountID;
-		private TextBox tx_Deposit = new TextBox();
+		// The box the save's deposit check marks: bkx's place (FrmSalesInvoice.5.cs:492-497), the box UpdateTaxTotal
+		// fills with the bank total as .17's SetBankPaid (its twin line for line) fills txtBankAmt, alh.
+		private TextBox tx_Deposit => this.alh;
 		private bool fm_AcceptClick;
 		private bool fm_click;
 		// The invoice lines of .6 (the lines' grid source, cleared when no header is left): the
 		// designer's zt, the SalesDetail rows the item grids show and .7's SaveInvoiceLines writes.
 		private DataView dtSales => this.zt;
-		private DateTimePicker dtOrder = new DateTimePicker();
+		// The save writes dtOrder and dtDueDate where FrmSalesInvoice's writes brn and bro (FrmSalesInvoice.5.cs:673),
+		// the pair its Load and record load set together as .3 and .9 set aok and aol (FrmSalesInvoiceC.9.cs:163-171).
+		private DateTimePicker dtOrder => this.aok;
 		// The due date the save writes: aol ("dtmSalesDue"), the picker the invoice load fills from the header.
 		private DateTimePicker dtDueDate => this.aol;
 		private OdbcCommand prMasterInsertCommand => this.xn;
@@ -262,7 +278,10 @@ namespace LorveNia
 		// same step runs there (azg, 41184 with 18031 and 36750, its scalar the header's 36886).
 		private OdbcCommand prMasterIDCommand => this.yl;
 		private OdbcCommand prMasterUpdateCommand => this.xo;
-		private TextBox tx_Description = new TextBox();
+		// The description the posting prefixes with the number: bjo's place (FrmSalesInvoice.5.cs:769-777), the box
+		// cao swaps with biy as .15's ShowDocTypeList swaps agp with agi, and whose text the customer entry sends
+		// under 4525 (FrmSalesInvoice.18.cs:570, FrmSalesInvoiceC.7.cs:342): agp.
+		private TextBox tx_Description => this.agp;
 		private OdbcCommand prGLCommand => this.ym;
 		private string pszDocumentNo { get => this.abx; set => this.abx = value; }
 		private OdbcCommand prARCommand => this.ya;
@@ -299,7 +318,9 @@ namespace LorveNia
 		private LorveNia.ButtonEdit txtInvoiceNo => this.aoj;
 		// .8's names for the same two flags (its delete begins an edit unless one is set, as the pieces do).
 		private bool isNew { get => this.aaf; set => this.aaf = value; }
-		private LookUpEdit lookupInvoice = new LookUpEdit();
+		// The restore puts the previous row's 18157 into lookupInvoice where FrmSalesInvoice's same step (.8:556)
+		// puts it into its customer lookup (boc), the twin of akk (lkCustomer).
+		private LookUpEdit lookupInvoice => this.akk;
 		private string loadedInvoiceNo;
 		private bool isEdited { get => this.aae; set => this.aae = value; }
 		private bool stateFlag2;
@@ -346,18 +367,25 @@ namespace LorveNia
 		// The size the load keeps (aaw, aav) and the labels' step saves the controls' sizes at.
 		private int savedWidth => this.aaw;
 		private int savedHeight => this.aav;
-		private TextBox pnlHeader = new TextBox();
-		private TextBox pnlDetail = new TextBox();
-		private ComboBox tabMain = new ComboBox();
+		// The closing saves the sizes under the keys (48660, 48651) under which the Load restores the
+		// popups aab and zz (FrmSalesInvoiceC.3.cs:455-456), and turns the tab control to its first page
+		// where FrmSalesInvoice's closing turns bgb (adu's twin, FrmSalesInvoice.9.cs:65).
+		private Popup pnlHeader => this.aab;
+		private Popup pnlDetail => this.zz;
+		private System.Windows.Forms.TabControl tabMain => this.adu;
 		// The layouts .8 saves and restores: the item grid ahg's main view ahl (InventoryR, on which the
 		// group-panel menu's reset item is added) and its level view ahh (SalesDetailR), as FrmSalesDemoRT
 		// saves its grid's main view kbx and level view kbp in that order; the history grid's view als.
 		private GridView gvItemList => this.ahl;
 		private GridView gvItemStock => this.ahh;
 		private GridView gvHistory => this.als;
-		private GridColumn colSortPrimary = new GridColumn();
-		private GridColumn colSortSecondary = new GridColumn();
-		private GridColumn colCost = new GridColumn();
-		private GridColumn colCostAmount = new GridColumn();
+		// The column menu (aqw, on aih and ajj) clears sorting back to the sort columns the designer gives
+		// those views (anz, aoa), as FrmSalesInvoiceOnly's designer sorts its two views by colSeqNo and
+		// colSeqNoExt, which FrmSalesInvoiceOnlyC's same item puts back; the layout reset of ahl hides the
+		// cost columns the Load hides when pbIsCost is off (ahq, ahr, FrmSalesInvoiceC.3.cs:468-471).
+		private GridColumn colSortPrimary => this.anz;
+		private GridColumn colSortSecondary => this.aoa;
+		private GridColumn colCost => this.ahq;
+		private GridColumn colCostAmount => this.ahr;
 	}
 }

@@ -115,7 +115,10 @@ namespace LorveNia
 		// The form's mode, which the load takes from FrmMain.piFormNo (abb; 1 the invoice, whose
 		// number, dates and postings the pieces handle under abb == 1), under .6's name (its save).
 		private int pInvoiceMode => this.abb;
-		private double mySubTotal, myRounding, nAmountTendered, pDepositAmount, pPreviousAmount, dTaxAmtOld;
+		private double mySubTotal, myRounding, nAmountTendered, pPreviousAmount, dTaxAmtOld;
+		// The save's deposit check and step (.6) test bda where FrmSalesInvoice's do (FrmSalesInvoice.5.cs:492),
+		// the header discount its tax step tests as .10's tests abf (FrmSalesInvoice.16.cs:757, FrmSalesInvoiceC.10.cs:158).
+		private double pDepositAmount => this.abf;
 		// .6's document total and tax: the totals .10's ash computes (abe, the invoice total shown in aic;
 		// abj, its tax shown in aid), which .7's customer entry sends as the invoice's amount and tax,
 		// as .6 sends its total to the customer's balance.
@@ -142,7 +145,10 @@ namespace LorveNia
 		private GeneralPurpose objInsertCommandRegistry = new GeneralPurpose();
 		private OdbcCommand objStandardItemCommand = new OdbcCommand();
 		private System.Drawing.Color pbColorBackGround = FrmMain.pcSkillColor;
-		private bool pbAdd, fm_IsLocked;
+		private bool fm_IsLocked;
+		// SavePayment writes its rows under pbAdd where FrmSalesInvoice's pCreateBankDetailData writes them under
+		// bClean, its save's flag (FrmSalesInvoice.8.cs:500): .6's fm_IsSaveOK.
+		private bool pbAdd => this.fm_IsSaveOK;
 		private DataView DVTerm = new DataView();
 		private DataView DVDis = new DataView();
 	}

@@ -139,11 +139,10 @@ namespace LorveNia
 		/// (cba), aug's twin, after its serial checks.</summary>
 		private bool CheckCostPrice() { return this.aug(); }
 
-		/// <summary>The deposit may not exceed the document total.</summary>
-		private bool CheckDeposit()
-		{
-			return Math.Round(this.pDepositAmount, FrmMain.piDecimal) <= Math.Round(this.myDocTotal, FrmMain.piDecimal);
-		}
+		/// <summary>The save's deposit check: the ticked bank rows match the stored ones (.17's
+		/// SavePaymentTotalMatched), as FrmSalesInvoice's save runs cbs there (IsTaxTotalUnchanged, its
+		/// twin line for line, FrmSalesInvoice.5.cs:492).</summary>
+		private bool CheckDeposit() { return this.SavePaymentTotalMatched(); }
 
 		/// <summary>Before the checks outside invoice mode 1: each line's item must be listed, the
 		/// two-unit lines need their second quantity, and empty lines are dropped (.12's
@@ -193,18 +192,11 @@ namespace LorveNia
 		/// header (FrmPurchaseOrderRG1C's SaveProductGroups).</summary>
 		private void SaveDetails() { this.RunSaveStep(this.auh); }
 		private void SaveSerialDetails() { this.SaveSerialNumbers(); }
-		/// <summary>The deposit of a posted invoice: the bank rows ticked against it are written back
-		/// (.17's SavePayment, which its comment allows only after SavePaymentTotalMatched); when the
-		/// ticked bank rows do not match the stored amounts the save fails.</summary>
-		private void SaveDepositRecord()
-		{
-			if (!this.SavePaymentTotalMatched())
-			{
-				this.HandleSaveError(FrmMain.GetWord("Invalid_deposit_amount"));
-				return;
-			}
-			this.SavePayment();
-		}
+		/// <summary>The deposit step of a posted invoice: the ticked bank rows are written back (.17's
+		/// SavePayment), as FrmSalesInvoice's save runs bwc there under the same condition
+		/// (pCreateBankDetailData, SavePayment's twin line for line, FrmSalesInvoice.5.cs:812); the
+		/// match check (CheckDeposit) ran before the transaction.</summary>
+		private void SaveDepositRecord() { this.SavePayment(); }
 		/// <summary>Last of a posted invoice's stock steps, after its lines and stock transaction lines:
 		/// the job or order lines the invoice's lines were taken from (their link column) get those
 		/// lines' quantities (.7's UpdateSourceLines), as FrmSalesInvoice's step at this place (bwa,
