@@ -31,7 +31,10 @@ namespace LorveNia
 		// .17's add and edit flags (its first header edit sets the edit flag, as the pieces begin an
 		// edit outside aaf and aae): the pieces' aae and, in FrmSalesInvoiceC.Items.cs, aaf.
 		private bool bEditMode { get => this.aae; set => this.aae = value; }
-		private TextBox txtTaxAmt = new TextBox();
+		// The tax amount .17's TaxAmt_Changed spreads over the lines: the box aey, on whose Validated alone the
+		// designer wires that step (avh; .17's members avg..avp follow its order: DistAmt_Changed, TaxAmt_Changed,
+		// btnBank_Click, GetBankDetail, SetBankPaid, SavePaymentTotalMatched, SavePayment, the unit editor's three).
+		private TextBox txtTaxAmt => this.aey;
 		// The bank amount box, at which .17's btnBank_Click opens the bank popup and into which its
 		// SetBankPaid writes the paid total that it also writes to the header's Amount: the designer's
 		// alh (txtAmount), the read-only box bound to aek's Amount right beside the bank button alg
@@ -47,7 +50,10 @@ namespace LorveNia
 		private bool bModified;
 		private OdbcCommand cmdBankUpdate = new OdbcCommand();
 		private ArrayList arrUnitSet = new ArrayList();
-		private ComboBox cboSearchType = new ComboBox();
+		// The stock button turns cboSearchType to index 2 and the toolbar to DisableAll where FrmSalesInvoice's same
+		// step turns its tab control bgb (FrmSalesInvoice.22.cs:198): adu, whose page 2 (age, only with inventory, as
+		// the step requires) shows the stock list it then positions.
+		private System.Windows.Forms.TabControl cboSearchType => this.adu;
 		private ArrayList arrDisc = new ArrayList();
 		private ArrayList arrUnit = new ArrayList();
 		// The item tabs (aif): its first page holds the lines' grid aig (view aih), its second (ajh) the
@@ -82,11 +88,16 @@ namespace LorveNia
 		private GridColumn colDiscC => this.ajl;
 		private GridColumn colItemTax => this.aiu;
 		private bool IsReCalc;
-		private DataView DVItems = new DataView();
-		private GridView grdViewItem = new GridView();
-		private ComboBox tabControl1 = new ComboBox();
+		// .2's apr runs on the item grid ahg's double click (the designer's wiring): its list is ahg's source agf,
+		// its view ahg's main view ahl.
+		private DataView DVItems => this.agf;
+		private GridView grdViewItem => this.ahl;
+		// .2's Escape: FrmSalesInvoice's (FrmSalesInvoice.cs:298-310) selects its number box brm on its tab
+		// control bgb's first page under its flag buj: adu and aoj (tx_DocumentNo); the flag is the one .6's
+		// RecordEdited returns on (fm_IsLocked), as bvm returns on buj.
+		private System.Windows.Forms.TabControl tabControl1 => this.adu;
 		private bool AmountIsReCalc;
-		private TextBox txtPerDis = new TextBox();
+		private LorveNia.ButtonEdit txtPerDis => this.aoj;
 		// The commands .5's ConfigureOleDb sets up (connection, text, parameters) are the short-named
 		// commands the pieces run (xc..zn, declared in the original's order): .5 gives them their
 		// connections in that order, from objQuotationSalesCommand (xh) to objInvoiceStatusCommand (xr)

@@ -145,11 +145,12 @@ namespace LorveNia
 		private GeneralPurpose objInsertCommandRegistry = new GeneralPurpose();
 		private OdbcCommand objStandardItemCommand = new OdbcCommand();
 		private System.Drawing.Color pbColorBackGround = FrmMain.pcSkillColor;
-		private bool fm_IsLocked;
+		private bool fm_IsLocked => this.AmountIsReCalc;
 		// SavePayment writes its rows under pbAdd where FrmSalesInvoice's pCreateBankDetailData writes them under
 		// bClean, its save's flag (FrmSalesInvoice.8.cs:500): .6's fm_IsSaveOK.
 		private bool pbAdd => this.fm_IsSaveOK;
-		private DataView DVTerm = new DataView();
-		private DataView DVDis = new DataView();
+		// .2's app and apq follow the positions of zt and afy (the constructor's wiring).
+		private DataView DVTerm => this.zt;
+		private DataView DVDis => this.afy;
 	}
 }
