@@ -336,6 +336,15 @@ namespace LorveNia
 			this.BackColorChanged += new System.EventHandler(this.ToolBar_Click);
 			this.checkBox1.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
 			this.button2.Click += new System.EventHandler(this.button2_Click);
+			// The pieces' handlers of the form, the record box and the rate box, wired as FrmSalesInvoiceOnly's
+			// designer wires its form's Closing, its record box TxtBranch's Click and KeyDown and its rate box
+			// ETExcRate's KeyPress and Validated (FrmSalesInvoiceOnly.cs:2293, 672-673, 2060-2061; .4's rate
+			// handlers are its Rate_KeyPress and Rate_Validated line for line).
+			this.Closing += new System.ComponentModel.CancelEventHandler(this.FrmSalesInvoiceOnlyC_Closing);
+			this.buttonEdit1.Click += new System.EventHandler(this.ButtonEdit1_ButtonClick);
+			this.buttonEdit1.KeyDown += new KeyEventHandler(this.ButtonEdit1_KeyDown);
+			this.textBox19.KeyPress += new KeyPressEventHandler(this.txtExchangeRate_KeyPress);
+			this.textBox19.Validated += new System.EventHandler(this.txtExchangeRate_Validated);
 		}
 
 		/// <summary>Asks FrmMain to set its toolbar to the given state.</summary>
