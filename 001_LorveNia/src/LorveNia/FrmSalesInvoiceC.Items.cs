@@ -47,21 +47,12 @@ namespace LorveNia
 			public const string SalesInvoice = nameof(SalesInvoice);
 		}
 
-		/// <summary>The unit/discount list shown under a detail cell.</summary>
-		private class UnitListGrid : UserControl
+		/// <summary>The unit/discount list shown under a detail cell (.17's names of its grid, view and code column).</summary>
+		private class UnitListGrid
 		{
-			internal GridControl gcList = new GridControl();
-			internal GridView gvList = new GridView();
-			internal GridColumn colCode = new GridColumn();
-
-			public UnitListGrid()
-			{
-				this.gcList.Dock = DockStyle.Fill;
-				this.gcList.MainView = this.gvList;
-				this.colCode.Visible = true;
-				this.gvList.Columns.Add(this.colCode);
-				this.Controls.Add(this.gcList);
-			}
+			internal GridControl gcList;
+			internal GridView gvList;
+			internal GridColumn colCode;
 		}
 
 		/// <summary>The bank detail list shown under the bank amount.</summary>
@@ -81,7 +72,7 @@ namespace LorveNia
 		/// <summary>The lookup list whose layout is kept in the registry.</summary>
 		private class LookupGrid
 		{
-			internal GridView gvLookup = new GridView();
+			internal GridView gvLookup;
 		}
 
 		/// <summary>The deposit popup grid (zy) under the name the cell-edit piece uses.</summary>
@@ -97,12 +88,18 @@ namespace LorveNia
 		private dsBank dsBank = new dsBank();
 		private DataRowView drvMaster;
 		private bool bAddMode { get => this.aaf; set => this.aaf = value; }
-		private UnitListGrid ucUnitList = new UnitListGrid();
+		// The unit popup: the constructor's zx over the unit grid zw, on whose view and grid it wires .17's
+		// gvUnit_KeyDown and gvUnit_DoubleClick (avr, avs), which take the code column's value and close the
+		// popup; as FrmSalesInvoice's ShowUnitPopup fills bbi and shows bbj (FrmSalesInvoice.21.cs:810-846).
+		private UnitListGrid ucUnitList => new UnitListGrid { gcList = this.zw.gridPopup, gvList = this.zw.viewPopup, colCode = this.zw.colId };
 		private BankDetailGrid ucBankDetail = new BankDetailGrid();
-		private Popup popupUnitField, popupBankField;
-		private Popup popupUnit => this.popupUnitField ?? (this.popupUnitField = new Popup(this.ucUnitList));
+		private Popup popupBankField;
+		private Popup popupUnit => this.zx;
 		private Popup popupBank => this.popupBankField ?? (this.popupBankField = new Popup(this.ucBankDetail));
-		private LookupGrid lookupPopup = new LookupGrid();
+		// The lookup whose layout .8 keeps with the grids': the record lookup's grid aaa (its view), which the
+		// number box's lookup shows in aab, as FrmSalesInvoice keeps bbo.eg's layout with its grids' (bwn) and
+		// shows bbo in bbp (FrmSalesInvoice.9.cs:96, .23.cs:626).
+		private LookupGrid lookupPopup => new LookupGrid { gvLookup = this.aaa.gridView1 };
 		private MemoryStream msItemListLayout = new MemoryStream();
 		private MemoryStream msItemStockLayout = new MemoryStream();
 		// The lines' grid under .6's, .8's and .17's names: the designer's aig (over zt), which .9's invoice

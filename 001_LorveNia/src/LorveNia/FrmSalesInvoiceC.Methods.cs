@@ -17,7 +17,10 @@ namespace LorveNia
 		private void aua(string msg) { this.LogError(msg); }
 		private void ard(string code) { this.PopulateInvoiceHeader(code); }
 		private void asr(string currency) { this.SetCurrencyRate(currency); }
-		private void aqr() { this.ShowCustomerPopup(); }
+		/// <summary>Before the record lookup shows or moves: pending changes saved or dropped (.8's
+		/// ConfirmPendingChanges, aqr by .8's member order: aqm CancelChanges .. aqs RefreshToolbar, aqu its
+		/// Closing), as FrmSalesInvoice's lookup runs bwj there (FrmSalesInvoice.23.cs:624).</summary>
+		private void aqr() { this.ConfirmPendingChanges(); }
 		private void arc() { this.DisplayRecordCount(); }
 		private void atq() { this.ReturnToList(); }
 		/// <summary>A change while neither adding nor editing begins the edit of the current invoice:
