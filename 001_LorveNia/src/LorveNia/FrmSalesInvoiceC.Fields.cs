@@ -67,9 +67,10 @@ namespace LorveNia
 		// which the designer wires .17's gvDetail_CustomDrawCell (avv); .6's gvSales is the same view (its
 		// save closes the view's editor first, as FrmSalesInvoice's save closes its lines' view bmg).
 		private GridView gvDetail => this.aih;
-		private ComboBox cboSearch = new ComboBox();
+		// .17's SelectFilterItem and FillFilterList (avd, ave): the layout combo afx and its lists acp and acq.
+		private ComboBox cboSearch => this.afx;
 		private GridView gvDetailC => this.ajj;
-		private ArrayList arrFilter = new ArrayList();
+		private ArrayList arrFilter => this.acp;
 		private GridColumn colUnit => this.aiw;
 		private GridColumn colUnitC => this.ajp;
 		private GridColumn colQty => this.ail;
@@ -78,7 +79,7 @@ namespace LorveNia
 		// The stock list of the inventory page (agf, over InventoryR, sorted by item) under the name the
 		// stock-information button uses.
 		private DataView dvStockMaster => this.agf;
-		private ArrayList arrFilter2 = new ArrayList();
+		private ArrayList arrFilter2 { get => this.acq; set => this.acq = value; }
 		private GeneralPurpose libMain = new GeneralPurpose();
 		private DataView dvStockUnit = new DataView();
 		private GridColumn colSubQty => this.ain;

@@ -334,26 +334,14 @@ namespace LorveNia
 		/// both at the same place (LoadWarehouseSerials, MakeCodeClick).</summary>
 		private void atr(string code) { this.SearchSerialByDocKey(code); }
 		private void auc(string code) { this.LoadInventoryCS(code); }
-		/// <summary>After the designer saved a layout under a new name: the layout list is read again and the new name selected.</summary>
-		private void avd(string name)
-		{
-			this.acp.Clear();
-			this.aac.SetComboBoxRep(this.acn, this.acp);
-			this.acq = (System.Collections.ArrayList)this.acp.Clone();
-			this.afx.DataSource = null;
-			this.afx.DataSource = this.acp;
-			this.afx.SelectedIndex = this.afx.FindStringExact(name);
-		}
-		/// <summary>The date and entry controls that form number 1 keeps and any other form number
-		/// disables at load (aed, agl, afv, agt, ags: the load's other branch turns the same five off).</summary>
-		private void ave(bool state)
-		{
-			this.aed.Enabled = state;
-			this.agl.Enabled = state;
-			this.afv.Enabled = state;
-			this.agt.Enabled = state;
-			this.ags.Enabled = state;
-		}
+		/// <summary>After the report designer saved a layout under a new name, and at the load of form 1:
+		/// .17's first two members, SelectFilterItem and FillFilterList (avd, ave by the member order that
+		/// .16 ends at avc and .17 goes on with avf ReportDesigner_DesignerLoaded, avg DistAmt_Changed ..
+		/// avv gvDetail_CustomDrawCell): the layout list (acp, its copy acq) is read again and the new
+		/// name selected in the layout combo afx, on the first page only (adu), as the toolbar's report
+		/// steps work there.</summary>
+		private void avd(string name) { this.SelectFilterItem(name); }
+		private void ave(bool state) { this.FillFilterList(state); }
 		/// <summary>The detail grid takes input only when the list has a record (the load turns it off,
 		/// then on when records exist): .17's SetDetailGridEnabled, which FrmSalesInvoice calls at the
 		/// same place (cct).</summary>
