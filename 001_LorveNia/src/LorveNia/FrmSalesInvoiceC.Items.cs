@@ -131,7 +131,12 @@ namespace LorveNia
 		// The panel shown, which the toolbar's delete acts on (.6's name for abd: 0 the list, 2 the
 		// serial panel, 3 the compound panel).
 		private int pWhich => this.abd;
-		private int pTaxCalcType, pTaxCalcAuto = 1;
+		// .17's quantity step takes the promotion when pTaxCalcType equals pTaxCalcAuto where FrmSalesInvoice's
+		// tests bea == bec (FrmSalesInvoice.22.cs:607): bea is the customer's price list (43905) its customer step
+		// reads (FrmSalesInvoice.9.cs:513), which .9's PopulateCustomerAddress reads into acj (FrmSalesInvoiceC.9.cs:439);
+		// bec is two members on, as acl is from acj (acj, ack, acl in the first piece's order).
+		private string pTaxCalcType => this.acj;
+		private string pTaxCalcAuto => this.acl;
 		// The screen's toolbar state that the load sets (zq) and the pieces give back after a cancel,
 		// under .8's name (its cancel and delete) and .6's (its save).
 		private RefreshToolbarText toolbarState => this.zq;

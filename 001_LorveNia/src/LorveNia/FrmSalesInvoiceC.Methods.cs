@@ -111,25 +111,10 @@ namespace LorveNia
 		/// which the page and the detail's document button call for the same list.</summary>
 		private void LoadStockMaster() { this.auy(); }
 		private void SetItemTax(string value) { this.Cal_Tax(); }
-		/// <summary>The line tax of qty units of the detail line whose item unit is unit, as the sibling
-		/// invoice screen computes line tax (FrmSalesInvoice.CalculateInvoiceTotals): the amount
-		/// (quantity times the line's unit price) and the tax at the company's tax rate
-		/// (FrmMain.pdTaxRate), each rounded with the screen's decimals and rounding mode. invoice
-		/// names the document the line belongs to (the rate is the company's for every invoice).</summary>
-		private double GetItemTaxAmt(string unit, string invoice, double qty)
-		{
-			double price = 0d;
-			for (int i = 0; i < this.dvSalesInvoiceDTL.Count; i++)
-			{
-				if (this.dvSalesInvoiceDTL[i].Row[edSalesInvoiceDTL.ItemUnit].ToString() != unit) continue;
-				try { price = (double)this.dvSalesInvoiceDTL[i].Row[edSalesInvoiceDTL.UnitPrice]; }
-				catch { price = 0d; }
-				break;
-			}
-			double amount = Convert.ToDouble(Math.Round(Convert.ToDecimal(qty * price), FrmMain.piDecimal, FrmMain.pMRound));
-			if (amount == 0d || FrmMain.pdTaxRate == 0d) return 0d;
-			return Convert.ToDouble(Math.Round(Convert.ToDecimal(amount * FrmMain.pdTaxRate / 100.0), FrmMain.piDecimal, FrmMain.pMRound));
-		}
+		/// <summary>.17's quantity step takes the line's promotion amount here: .16's avb (the volume discounts
+		/// ahb by item, currency and quantity, which nothing else calls), as FrmSalesInvoice's same step runs
+		/// ccc there (FrmSalesInvoice.22.cs:609, CalculatePromotion: avb's twin line for line).</summary>
+		private double GetItemTaxAmt(string productId, string currency, double quantity) { return this.avb(productId, currency, quantity); }
 		/// <summary>The item is listed and flagged as a stock item (.12's IsItemFlagSet, which nothing
 		/// else calls), as FrmSalesInvoice tests an additional-cost line's item at the same place of its
 		/// stock loop (bIsItemInTable, checkItemNoExist: IsItemFlagSet's twin).</summary>
