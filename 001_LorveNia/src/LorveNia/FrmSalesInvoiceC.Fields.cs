@@ -47,14 +47,15 @@ namespace LorveNia
 		// step runs (zf, zh, objSelectQuotationSalesCommand, objCheckSalesOrderCommand), their texts
 		// hidden; nothing points at one of them (the delete's check, cmdCheckRecords, stays apart).
 		private OdbcCommand cmdBankDetail = new OdbcCommand();
-		private bool bModified;
+		// The change mark .17 sets where FrmSalesInvoice's steps set bcd: .6's fm_IsDataUpdated (New sets, the save clears it, as bvn and bvo do bcd).
+		private bool bModified { get => this.fm_IsDataUpdated; set => this.fm_IsDataUpdated = value; }
 		private OdbcCommand cmdBankUpdate = new OdbcCommand();
 		private ArrayList arrUnitSet = new ArrayList();
 		// The stock button turns cboSearchType to index 2 and the toolbar to DisableAll where FrmSalesInvoice's same
 		// step turns its tab control bgb (FrmSalesInvoice.22.cs:198): adu, whose page 2 (age, only with inventory, as
 		// the step requires) shows the stock list it then positions.
 		private System.Windows.Forms.TabControl cboSearchType => this.adu;
-		private ArrayList arrDisc = new ArrayList();
+		private ArrayList arrDisc => this.adf;
 		private ArrayList arrUnit = new ArrayList();
 		// The item tabs (aif): its first page holds the lines' grid aig (view aih), its second (ajh) the
 		// second lines' grid aji (view ajj, over zt). The unit popup and the discount step act on the view

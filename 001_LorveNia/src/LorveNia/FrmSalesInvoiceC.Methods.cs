@@ -72,16 +72,13 @@ namespace LorveNia
 		private void LoadInvoice(string no) { this.ard(no); }
 		private void RefreshRecord(string no) { this.LoadInvoice(no); }
 
-		/// <summary>Sums a column of the detail view.</summary>
-		private double SumDetail(DataView view, string column)
-		{
-			double sum = 0d;
-			if (view.Table == null || !view.Table.Columns.Contains(column)) return 0d;
-			foreach (DataRowView r in view) if (r[column] != DBNull.Value) sum += Convert.ToDouble(r[column]);
-			return sum;
-		}
-		private void Cal_Tax() { this.txtTaxAmt.Text = this.SumDetail(this.dvSalesInvoiceDTL, edSalesInvoiceDTLA.TaxAmt).ToString(FrmMain.pszNumberF0); }
-		private void Cal_HeaderTotal() { this.Cal_Tax(); this.bModified = true; }
+		/// <summary>After a line's or the header's amounts change: the totals (.10's ash), and a change outside
+		/// add and edit begins the edit (apz, RecordEdited), as FrmSalesInvoice's same steps run bye and bvm there
+		/// (UpdateTaxTotal = .17's SetBankPaid, OnDiscountAmountLeave = DistAmt_Changed, SelectPopupValue =
+		/// SelectUnit; FrmSalesInvoice.21.cs:111-117, 764, .22.cs:41-48), and FrmSalesInvoiceC_A's ApplyDetailAmount
+		/// (ApplyDiscountAmount's twin) ends with ash.</summary>
+		private void Cal_Tax() { this.ash(); }
+		private void Cal_HeaderTotal() { this.apz(); }
 		/// <summary>The save's totals before its checks: .10's ash (the invoice total abe and its tax
 		/// abj, myDocTotal and myTaxTotal), as FrmSalesInvoice's save runs its twin (bye,
 		/// CalculateAmount) at the same place; the subtotal is the total less its tax and rounding,
@@ -100,17 +97,17 @@ namespace LorveNia
 		/// FrmSalesInvoice's save runs its twin (byf, ReCalculateAmount, after bye) at the same place
 		/// when its rate is not 1.</summary>
 		private void ConvertCurrency() { this.asi(); }
-		/// <summary>A discount line's popup shows the sales discounts: the misc list FrmSalesDemoCS's
-		/// Load reads for its discount combo ("stSalesDiscountName").</summary>
-		private void Fill_Discount()
-		{
-			this.arrDisc.Clear();
-			FrmMain.SetComboBoxData("stSalesDiscountName", this.arrDisc);
-		}
+		/// <summary>The unit popup's second kind of line shows the line item's two units: .12's LoadItemUnitList
+		/// (into adf), as FrmSalesInvoice's ShowUnitPopup, the same step line for line, runs bym there (GetComp,
+		/// LoadItemUnitList's twin line for line, FrmSalesInvoice.21.cs:828, .14.cs:675).</summary>
+		private void Fill_Discount() { this.LoadItemUnitList(); }
 		/// <summary>The stock list is read the first time it is needed: the inventory page's loader (auy),
 		/// which the page and the detail's document button call for the same list.</summary>
 		private void LoadStockMaster() { this.auy(); }
-		private void SetItemTax(string value) { this.Cal_Tax(); }
+		/// <summary>The first lines view's amount editor: FrmSalesInvoiceC_A's ApplyDetailAmount, as FrmSalesInvoice's
+		/// DiscAmt_Validated and SetDiscAmt_Validated both run ApplyDiscountAmount (FrmSalesInvoice.22.cs:925-957;
+		/// DetailAmount_EditValueChanged runs it for the second view).</summary>
+		private void SetItemTax(string value) { this.ApplyDetailAmount(value); }
 		/// <summary>.17's quantity step takes the line's promotion amount here: .16's avb (the volume discounts
 		/// ahb by item, currency and quantity, which nothing else calls), as FrmSalesInvoice's same step runs
 		/// ccc there (FrmSalesInvoice.22.cs:609, CalculatePromotion: avb's twin line for line).</summary>
