@@ -82,7 +82,10 @@ namespace LorveNia
 		private DataView dvStockMaster => this.agf;
 		private ArrayList arrFilter2 { get => this.acq; set => this.acq = value; }
 		private GeneralPurpose libMain = new GeneralPurpose();
-		private DataView dvStockUnit = new DataView();
+		// The item list .17's quantity steps find a line's item in for its conversion rate: aej, as FrmSalesInvoice's
+		// same step finds it in its items (bgq, FrmSalesInvoice.22.cs:620), the view its GetComp searches where
+		// .12's LoadItemUnitList searches aej.
+		private DataView dvStockUnit => this.aej;
 		private GridColumn colSubQty => this.ain;
 		private GridColumn colUnitPrice => this.aip;
 		private bool bPriceChanged;
