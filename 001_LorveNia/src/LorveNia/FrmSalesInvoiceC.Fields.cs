@@ -261,7 +261,9 @@ namespace LorveNia
 		private GridView gvSales => this.aih;
 		// The lines view whose filter the save clears so its checks and line save see every line: zt.
 		private DataView SalesDetailView => this.zt;
-		private bool fm_IsSaveOK;
+		// The save's flag: aal, which .7's and .14-.16's writes read and LogError clears, as FrmSalesInvoice's save,
+		// its posting steps and Error_Proc share one flag (bca, under bClean and isSaveOk).
+		private bool fm_IsSaveOK { get => this.aal; set => this.aal = value; }
 		// .6's invoice number: bgk's place in FrmSalesInvoice's save (FrmSalesInvoice.5.cs:431, 514-545), the box
 		// bwv empties as ClearSalesAmount empties aed and into which the new-number step writes (FrmSalesInvoice.16.cs:130,
 		// FrmSalesInvoiceC.13.cs:150): aed.
@@ -304,7 +306,7 @@ namespace LorveNia
 		private bool fm_AddNew;
 		private bool fm_AddNewParent;
 		private OdbcCommand cmdUpdateLastPrice => this.yq;
-		// The save's flag under .8's name: .6's fm_IsSaveOK (SaveRecord sets it, HandleSaveError clears it).
+		// The save's flag under .8's name: .6's fm_IsSaveOK (SaveRecord sets it, HandleSaveError, LogError, clears it).
 		private bool isSaveOk { get => this.fm_IsSaveOK; set => this.fm_IsSaveOK = value; }
 		private OdbcCommand cmdInsertLastPrice => this.yp;
 		// The item list of .8 (UpdateInventory finds a line's item in it for its unit and cost

@@ -29,14 +29,12 @@ namespace LorveNia
 		private void apz() { this.RecordEdited(); }
 		private Popup PopPanel => this.zz;
 
-		/// <summary>An error while saving: the save is marked failed and the message shown.</summary>
-		private void HandleSaveError(string msg)
-		{
-			this.isSaveOk = false;
-			this.fm_IsSaveOK = false;
-			MessageBox.Show(msg, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-		}
-		private void DisplayErrorMsg(string msg) { MessageBox.Show(msg, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation); }
+		/// <summary>An error while saving (.6's header insert and commit, .8's and .17's writes): .15's LogError
+		/// (aua: the save's flag cleared, the transaction rolled back, the message shown), as FrmSalesInvoice's
+		/// same steps run cau there (Error_Proc, LogError's twin line for line, FrmSalesInvoice.5.cs:930,
+		/// .6.cs:158, .20.cs:66).</summary>
+		private void HandleSaveError(string msg) { this.aua(msg); }
+		private void DisplayErrorMsg(string msg) { this.aua(msg); }
 		private void DBCommitTran(string msg) { this.HandleSaveError(msg); }
 
 		// Print or preview with the chosen layout (ask), and the layout opened in the designer (avc).
@@ -155,15 +153,7 @@ namespace LorveNia
 
 		// Saving and posting steps, joined to the pieces' word-named steps.
 		private void AssignParameter() { this.avc(); }
-		// The save's writes held by .7 under word names; they run while aal is set and clear it on a
-		// failure, so aal takes the save's flag before and gives it back after.
-		private void RunSaveStep(Action step)
-		{
-			this.aal = this.fm_IsSaveOK;
-			step();
-			if (!this.aal) this.fm_IsSaveOK = false;
-		}
-		private void UpdateMasterRecord() { this.RunSaveStep(this.UpdateInvoiceHeader); }
+		private void UpdateMasterRecord() { this.UpdateInvoiceHeader(); }
 		/// <summary>After a new record is saved and its invoice read again: the header's pending edit is
 		/// cancelled and its row's changes rejected (.8's RejectCurrentEdit), as FrmSalesInvoice's save
 		/// runs its twin at the same place under the same condition (bwe, daClean, after bwt when the
@@ -175,7 +165,7 @@ namespace LorveNia
 		/// allocation rows (dvInventoryCS, with its posted flag) at the same place for every invoice
 		/// (cbb, DeleteSO: auh's twin) and the purchase mirror its compound rows right after the
 		/// header (FrmPurchaseOrderRG1C's SaveProductGroups).</summary>
-		private void SaveDetails() { this.RunSaveStep(this.auh); }
+		private void SaveDetails() { this.auh(); }
 		private void SaveSerialDetails() { this.SaveSerialNumbers(); }
 		/// <summary>The deposit step of a posted invoice: the ticked bank rows are written back (.17's
 		/// SavePayment), as FrmSalesInvoice's save runs bwc there under the same condition
@@ -188,33 +178,33 @@ namespace LorveNia
 		/// pUpdateStock: the linked stock lines' used quantity, keyed by the link) and the purchase
 		/// mirror's (FrmPurchaseOrderRG1C's aeoz, UpdateSourceLines' twin, run only for a posted
 		/// order after its lines).</summary>
-		private void UpdateCost() { this.RunSaveStep(this.UpdateSourceLines); }
+		private void UpdateCost() { this.UpdateSourceLines(); }
 		/// <summary>A posted invoice's lot split: each split row (written by SaveDetails) is taken out
 		/// of its lot's stock, which is checked first (.16's aui), as FrmSalesInvoice takes its
 		/// allocation rows out of stock at the same place, right after its stock loop (cbc,
 		/// UpdateSOInventoryBuf: aui's twin). A row whose lot is short is logged (aua) and the
 		/// others go on, as aui does; it runs no write once the save has failed (aal).</summary>
-		private void UpdateLotSerial() { this.RunSaveStep(this.aui); }
+		private void UpdateLotSerial() { this.aui(); }
 		/// <summary>The invoice's lines are written (deleted, added and changed rows, .7's
 		/// SaveInvoiceLines) with the posted flag add: after the stock and cost steps for a posted
 		/// invoice, so the lines keep their cost, or alone for an unposted one. The purchase mirror
 		/// does the same at the same places (FrmPurchaseOrderRG1C's SaveDetail(true/false)), as does
 		/// FrmSalesInvoice (SaveBackOrderDetails when posted, SaveInvoiceLines/Details when not).</summary>
-		private void UpdateQuantity(bool add) { this.RunSaveStep(() => this.SaveInvoiceLines(add)); }
+		private void UpdateQuantity(bool add) { this.SaveInvoiceLines(add); }
 		/// <summary>The stock transaction lines of a posted invoice, tagged with its number (.7's
 		/// InsertTransactionLines: the header charges spread over the lines, then one line each),
 		/// as FrmSalesInvoice writes its lines with the number at the same place (SaveSalesDetails).</summary>
-		private void UpdateReference(string no) { this.RunSaveStep(() => this.InsertTransactionLines(no)); }
+		private void UpdateReference(string no) { this.InsertTransactionLines(no); }
 		/// <summary>The ledger posting of a posted invoice (.15's DocAmtAndDocCur, which nothing else
 		/// calls: the document line, the revenue groups, the discount and tax lines and, with perpetual
 		/// stock, the cost lines), its command (ya) enlisted in the save's transaction by .6 under its
 		/// name prARCommand just before; the other sales and purchase screens post their ledger at this
 		/// place under pbIsUpdateAC (FrmSalesInvoice's cam, FrmSalesInvoicePOS's PostGeneralLedger).</summary>
-		private void UpdateAccountPeriodBalance() { this.RunSaveStep(this.DocAmtAndDocCur); }
+		private void UpdateAccountPeriodBalance() { this.DocAmtAndDocCur(); }
 		private void UpdateCustomerBalance(double amount, string account) { this.UpdateAccountBalance(amount, account); }
 		/// <summary>The customer's ledger entry of the invoice (InsertOutstandingRecord: reference, account,
 		/// remark, the row whose days set the due date).</summary>
-		private void GeneralLedgerInsert(string no, string account, string description, int position) { this.RunSaveStep(() => this.InsertOutstandingRecord(no, account, description, position)); }
+		private void GeneralLedgerInsert(string no, string account, string description, int position) { this.InsertOutstandingRecord(no, account, description, position); }
 		/// <summary>A posted line's quantity taken out of the item's stock and costed (.14's
 		/// CalculateCost, the member the pieces hold for it: the quantity, the second quantity, the
 		/// item, the line type, and the line's reference as the lot filter; the cost it returns in abn
@@ -237,7 +227,7 @@ namespace LorveNia
 		/// fails the save.</summary>
 		private void UpdateStockByReference(double qty, string itemCode, string reference) { this.RunStockStep(() => this.CalculateCost2(qty, itemCode, reference)); }
 		private void UpdateStockByInvoice(double qty, string itemCode, string no) { this.RunStockStep(() => this.Calc(qty, itemCode, no)); }
-		/// <summary>Runs a stock step of .14/.15 as a save step (RunSaveStep). The stock commands have
+		/// <summary>Runs a stock step of .14/.15 in the save. The stock commands have
 		/// their connection from the load (.5's ConfigureOleDb) and are enlisted by UpdateInventory
 		/// (cmdSave1..10; CreateSC attaches xx itself). A step that throws closes its reader and fails
 		/// the save.</summary>
@@ -245,7 +235,7 @@ namespace LorveNia
 		{
 			try
 			{
-				this.RunSaveStep(step);
+				step();
 			}
 			catch (Exception ex)
 			{
