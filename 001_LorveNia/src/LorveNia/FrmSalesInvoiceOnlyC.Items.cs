@@ -345,6 +345,18 @@ namespace LorveNia
 			this.buttonEdit1.KeyDown += new KeyEventHandler(this.ButtonEdit1_KeyDown);
 			this.textBox19.KeyPress += new KeyPressEventHandler(this.txtExchangeRate_KeyPress);
 			this.textBox19.Validated += new System.EventHandler(this.txtExchangeRate_Validated);
+			// The tab control's and the lines grid's handlers of the pieces, wired as FrmSalesInvoiceOnly's designer
+			// wires TabCtrlWindow's Click (tabMain_SelectedIndexChanged, .3's tabControl1_SelectionChanged line for
+			// line), dgSalesDetail's drag and drop, tbViewSalesDetail's cell drawing, column menu, mouse down and
+			// move, and tbViewSalesDetailExt's column menu (FrmSalesInvoiceOnly.cs:605, 989-990, 1018-1022, 1238).
+			this.tabControl.Click += new System.EventHandler(this.tabControl1_SelectionChanged);
+			this.gridControl1.DragDrop += new DragEventHandler(this.GridViewOrgQuery_DragDrop);
+			this.gridControl1.DragOver += new DragEventHandler(this.GridViewOrgQuery_DragOver);
+			this.gridView1.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.gridView4_CustomDrawCell);
+			this.gridView1.PopupMenuShowing += new PopupMenuShowingEventHandler(this.gridView1_PopupMenuShowing);
+			this.gridView1.MouseDown += new MouseEventHandler(this.GridView_MouseDown);
+			this.gridView1.MouseMove += new MouseEventHandler(this.GridView_MouseMove);
+			this.gridView2.PopupMenuShowing += new PopupMenuShowingEventHandler(this.gridView1_PopupMenuShowing);
 		}
 
 		/// <summary>Asks FrmMain to set its toolbar to the given state.</summary>
