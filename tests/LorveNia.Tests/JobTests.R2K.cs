@@ -1,4 +1,6 @@
+using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using Xunit;
@@ -54,6 +56,37 @@ namespace LorveNia.Tests
             Assert.Equal(0d, double.Parse(tax));
             Assert.Equal(0d, double.Parse(discount));
             Assert.Equal(0, page);
+        }
+        /// <summary>
+        /// Sales invoice only (jbo): a click on the record box (buttonEdit1) opens the record lookup (.7's ButtonEdit1_ButtonClick,
+        /// ReceiveData: the popup over popupGrid), as FrmSalesInvoiceOnly's designer wires its record box TxtBranch's Click.
+        /// </summary>
+        [Fact]
+        public void SalesInvoiceOnlyRecordBoxOpensTheLookup()
+        {
+            bool shown = false;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "jbo")).PerformClick();
+                    Application.DoEvents();
+                    // The Load stops at a hidden string; the window stays and its controls act.
+                    errors.Clear();
+                    Form screen = main.MdiChildren.Single();
+                    Control box = (Control)Field(screen, "buttonEdit1");
+                    typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
+                    Application.DoEvents();
+                    shown = ((ToolStripDropDown)Field(screen, "popup")).Visible;
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.True(shown);
         }
     }
 }
