@@ -359,8 +359,9 @@ namespace LorveNia
 			this.gridView2.PopupMenuShowing += new PopupMenuShowingEventHandler(this.gridView1_PopupMenuShowing);
 		}
 
-		/// <summary>Asks FrmMain to set its toolbar to the given state.</summary>
-		private void RefreshToolbar(RefreshToolbarText value) { this.funUpdateRefreshToolbarText(value); }
+		/// <summary>Asks FrmMain to set its toolbar to the given state: .3's Refresh22 (aurx), the step every piece
+		/// of this class sets the toolbar with (the save, list and tab steps give it the Load's state, auhr).</summary>
+		private void RefreshToolbar(RefreshToolbarText value) { this.Refresh22(value); }
 
 		/// <summary>A failed write of the save: .6's MessageError (the short names follow .6's member
 		/// order: autx ComputeTotals, auty AddMiscellaneous, autz checkBox1_CheckedChanged, auua
