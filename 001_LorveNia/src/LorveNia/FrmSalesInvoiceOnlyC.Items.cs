@@ -403,16 +403,10 @@ namespace LorveNia
 		/// closing saved (true): the closing handler's step ApplyFormStates, called at the load's end as
 		/// the sibling screens call theirs (FrmSalesInvoice, FrmSalesInvoicePOS).</summary>
 		private void SetChanged(bool value) { this.ApplyFormStates(value); }
-		/// <summary>On activation FrmMain's toolbar takes this screen's state: Save and Restore while the
-		/// record is being changed (auhz), else the screen's toolbar state, as FrmSalesInvoiceCan's
-		/// activation step (mwl) does.</summary>
-		private void UpdateFormState(object sender, EventArgs e)
-		{
-			if (this.auhz)
-				this.RefreshToolbar(RefreshToolbarText.DisableAllExceptSaveRestore);
-			else
-				this.RefreshToolbar(this.toolbarState);
-		}
+		/// <summary>On activation the toolbar and status bar follow the page shown: the tab control's Click handler
+		/// (.3's tabControl1_SelectionChanged), as FrmSalesDCNote's Activated runs first the handler its designer
+		/// wires on its tab control's Click (zxd; FrmSalesDCNote.cs:390, .Designer.cs:431).</summary>
+		private void UpdateFormState(object sender, EventArgs e) { this.tabControl1_SelectionChanged(sender, e); }
 		// The report steps of .4-.6: the layouts' list (SetReportLayout), print or preview (autk),
 		// and the report rows of the two kinds of layout (autl, autm).
 		private void SetReportLayout(bool value) { this.FillComboBoxReports(value); }
