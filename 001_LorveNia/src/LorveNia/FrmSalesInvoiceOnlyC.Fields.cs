@@ -123,7 +123,9 @@ namespace LorveNia
 		// SizeChanged's ControlsSizeGet), which .6's resize and .3's close pass as auim, auil.
 		private int savedSizes => this.auim;
 		private int savedLocations => this.auil;
-		private bool resizePending;
+		// The activation's pending resize: aurg, the flag the size step (FrmInvoice_ResizeEnd) tests and clears, as
+		// FrmSalesInvoiceOnly's ResizeEnd tests aqwt, its size step's flag (FrmSalesInvoiceOnly.Designer.cs:410-414).
+		private bool resizePending { get => this.aurg; set => this.aurg = value; }
 		private ArrayList detailList = new ArrayList();
 		// The rate box the load opens for editing with currencies: aune (textBox19), which .5's
 		// ApplyCurrency fills and refreshes as FrmSalesInvoiceOnly's ComboEntryA does ETExcRate (aqri),

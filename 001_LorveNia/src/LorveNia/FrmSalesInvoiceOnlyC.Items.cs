@@ -369,12 +369,10 @@ namespace LorveNia
 		/// of the steps it gates on auic.</summary>
 		private void auua(string message) { this.MessageError(message); }
 
-		/// <summary>The controls follow the form's size when the font has been changed.</summary>
-		private void FrmSalesInvoiceOnlyC_SizeChanged(object sender, EventArgs e)
-		{
-			if (FrmMain.pbFontChange)
-				this.formFunctions.ControlsSizeGet(this, this.savedSizes, this.savedLocations);
-		}
+		/// <summary>The size handler the Load attaches and runs when maximized: .6's FrmInvoice_ResizeEnd (the delayed
+		/// show of the tabs), as FrmSalesInvoiceOnly's Load attaches and runs FrmSalesInvoiceOnly_SizeChanged there
+		/// (FrmSalesInvoiceOnly.Designer.cs:268, 274), FrmInvoice_ResizeEnd's twin line for line (.8.cs:245).</summary>
+		private void FrmSalesInvoiceOnlyC_SizeChanged(object sender, EventArgs e) { this.FrmInvoice_ResizeEnd(sender, e); }
 
 		private void Report_DesignerLoaded(object sender, DevExpress.XtraReports.UserDesigner.DesignerLoadedEventArgs e) { this.XtraReport1_DesignerLoaded(sender, e); }
 		/// <summary>At load, after the reference tables and before the count of the record list is
