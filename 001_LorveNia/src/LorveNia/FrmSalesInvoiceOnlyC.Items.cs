@@ -450,14 +450,11 @@ namespace LorveNia
 		// RecordPositionChanged and CARecordPositionChanged do on its record and address lists.
 		private void DataView2_PositionChanged(object sender, System.EventArgs e) { this.txtSCode_Validated(sender, e); }
 		private void DataView3_PositionChanged(object sender, System.EventArgs e) { this.txtCCode_Validated(sender, e); }
-		/// <summary>The popup list: Enter takes the focused row as a double click does, F4 closes the popup (as the other screens' popup lists).</summary>
-		private void PopupGridView_KeyDown(object sender, KeyEventArgs e)
-		{
-			if (e.KeyCode == Keys.Enter)
-				this.GridViewOpen();
-			else if (e.KeyCode == Keys.F4)
-				this.popup.Close();
-		}
+		/// <summary>The record lookup's keys (the constructor wires them on popupGrid's view): .7's ButtonEdit1_KeyUp
+		/// (Enter and F3 open the record, F4 and F6 close the popup back to the box; the member before the popup's
+		/// click step PopupGridView_Click), as FrmSalesInvoiceC's constructor wires the same work on its lookup's
+		/// view (CustomerPopupGrid_KeyDown, awv).</summary>
+		private void PopupGridView_KeyDown(object sender, KeyEventArgs e) { this.ButtonEdit1_KeyUp(sender, e); }
 		private void PopupGridControl_DoubleClick(object sender, System.EventArgs e) { this.PopupGridView_Click(sender, e); }
 	}
 }
