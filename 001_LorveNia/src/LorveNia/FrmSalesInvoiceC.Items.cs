@@ -47,21 +47,12 @@ namespace LorveNia
 			public const string SalesInvoice = nameof(SalesInvoice);
 		}
 
-		/// <summary>The unit/discount list shown under a detail cell.</summary>
-		private class UnitListGrid : UserControl
+		/// <summary>The unit/discount list shown under a detail cell (.17's names of its grid, view and code column).</summary>
+		private class UnitListGrid
 		{
-			internal GridControl gcList = new GridControl();
-			internal GridView gvList = new GridView();
-			internal GridColumn colCode = new GridColumn();
-
-			public UnitListGrid()
-			{
-				this.gcList.Dock = DockStyle.Fill;
-				this.gcList.MainView = this.gvList;
-				this.colCode.Visible = true;
-				this.gvList.Columns.Add(this.colCode);
-				this.Controls.Add(this.gcList);
-			}
+			internal GridControl gcList;
+			internal GridView gvList;
+			internal GridColumn colCode;
 		}
 
 		/// <summary>The bank detail list shown under the bank amount.</summary>
@@ -81,7 +72,7 @@ namespace LorveNia
 		/// <summary>The lookup list whose layout is kept in the registry.</summary>
 		private class LookupGrid
 		{
-			internal GridView gvLookup = new GridView();
+			internal GridView gvLookup;
 		}
 
 		/// <summary>The deposit popup grid (zy) under the name the cell-edit piece uses.</summary>
@@ -97,12 +88,18 @@ namespace LorveNia
 		private dsBank dsBank = new dsBank();
 		private DataRowView drvMaster;
 		private bool bAddMode { get => this.aaf; set => this.aaf = value; }
-		private UnitListGrid ucUnitList = new UnitListGrid();
+		// The unit popup: the constructor's zx over the unit grid zw, on whose view and grid it wires .17's
+		// gvUnit_KeyDown and gvUnit_DoubleClick (avr, avs), which take the code column's value and close the
+		// popup; as FrmSalesInvoice's ShowUnitPopup fills bbi and shows bbj (FrmSalesInvoice.21.cs:810-846).
+		private UnitListGrid ucUnitList => new UnitListGrid { gcList = this.zw.gridPopup, gvList = this.zw.viewPopup, colCode = this.zw.colId };
 		private BankDetailGrid ucBankDetail = new BankDetailGrid();
-		private Popup popupUnitField, popupBankField;
-		private Popup popupUnit => this.popupUnitField ?? (this.popupUnitField = new Popup(this.ucUnitList));
+		private Popup popupBankField;
+		private Popup popupUnit => this.zx;
 		private Popup popupBank => this.popupBankField ?? (this.popupBankField = new Popup(this.ucBankDetail));
-		private LookupGrid lookupPopup = new LookupGrid();
+		// The lookup whose layout .8 keeps with the grids': the record lookup's grid aaa (its view), which the
+		// number box's lookup shows in aab, as FrmSalesInvoice keeps bbo.eg's layout with its grids' (bwn) and
+		// shows bbo in bbp (FrmSalesInvoice.9.cs:96, .23.cs:626).
+		private LookupGrid lookupPopup => new LookupGrid { gvLookup = this.aaa.gridView1 };
 		private MemoryStream msItemListLayout = new MemoryStream();
 		private MemoryStream msItemStockLayout = new MemoryStream();
 		// The lines' grid under .6's, .8's and .17's names: the designer's aig (over zt), which .9's invoice
@@ -115,7 +112,10 @@ namespace LorveNia
 		// The form's mode, which the load takes from FrmMain.piFormNo (abb; 1 the invoice, whose
 		// number, dates and postings the pieces handle under abb == 1), under .6's name (its save).
 		private int pInvoiceMode => this.abb;
-		private double mySubTotal, myRounding, nAmountTendered, pDepositAmount, pPreviousAmount, dTaxAmtOld;
+		private double mySubTotal, myRounding, nAmountTendered, pPreviousAmount, dTaxAmtOld;
+		// The save's deposit check and step (.6) test bda where FrmSalesInvoice's do (FrmSalesInvoice.5.cs:492),
+		// the header discount its tax step tests as .10's tests abf (FrmSalesInvoice.16.cs:757, FrmSalesInvoiceC.10.cs:158).
+		private double pDepositAmount => this.abf;
 		// .6's document total and tax: the totals .10's ash computes (abe, the invoice total shown in aic;
 		// abj, its tax shown in aid), which .7's customer entry sends as the invoice's amount and tax,
 		// as .6 sends its total to the customer's balance.
@@ -131,7 +131,12 @@ namespace LorveNia
 		// The panel shown, which the toolbar's delete acts on (.6's name for abd: 0 the list, 2 the
 		// serial panel, 3 the compound panel).
 		private int pWhich => this.abd;
-		private int pTaxCalcType, pTaxCalcAuto = 1;
+		// .17's quantity step takes the promotion when pTaxCalcType equals pTaxCalcAuto where FrmSalesInvoice's
+		// tests bea == bec (FrmSalesInvoice.22.cs:607): bea is the customer's price list (43905) its customer step
+		// reads (FrmSalesInvoice.9.cs:513), which .9's PopulateCustomerAddress reads into acj (FrmSalesInvoiceC.9.cs:439);
+		// bec is two members on, as acl is from acj (acj, ack, acl in the first piece's order).
+		private string pTaxCalcType => this.acj;
+		private string pTaxCalcAuto => this.acl;
 		// The screen's toolbar state that the load sets (zq) and the pieces give back after a cancel,
 		// under .8's name (its cancel and delete) and .6's (its save).
 		private RefreshToolbarText toolbarState => this.zq;
@@ -142,8 +147,12 @@ namespace LorveNia
 		private GeneralPurpose objInsertCommandRegistry = new GeneralPurpose();
 		private OdbcCommand objStandardItemCommand = new OdbcCommand();
 		private System.Drawing.Color pbColorBackGround = FrmMain.pcSkillColor;
-		private bool pbAdd, fm_IsLocked;
-		private DataView DVTerm = new DataView();
-		private DataView DVDis = new DataView();
+		private bool fm_IsLocked => this.AmountIsReCalc;
+		// SavePayment writes its rows under pbAdd where FrmSalesInvoice's pCreateBankDetailData writes them under
+		// bClean, its save's flag (FrmSalesInvoice.8.cs:500): .6's fm_IsSaveOK.
+		private bool pbAdd => this.fm_IsSaveOK;
+		// .2's app and apq follow the positions of zt and afy (the constructor's wiring).
+		private DataView DVTerm => this.zt;
+		private DataView DVDis => this.afy;
 	}
 }

@@ -17,7 +17,10 @@ namespace LorveNia
 		private void aua(string msg) { this.LogError(msg); }
 		private void ard(string code) { this.PopulateInvoiceHeader(code); }
 		private void asr(string currency) { this.SetCurrencyRate(currency); }
-		private void aqr() { this.ShowCustomerPopup(); }
+		/// <summary>Before the record lookup shows or moves: pending changes saved or dropped (.8's
+		/// ConfirmPendingChanges, aqr by .8's member order: aqm CancelChanges .. aqs RefreshToolbar, aqu its
+		/// Closing), as FrmSalesInvoice's lookup runs bwj there (FrmSalesInvoice.23.cs:624).</summary>
+		private void aqr() { this.ConfirmPendingChanges(); }
 		private void arc() { this.DisplayRecordCount(); }
 		private void atq() { this.ReturnToList(); }
 		/// <summary>A change while neither adding nor editing begins the edit of the current invoice:
@@ -26,14 +29,12 @@ namespace LorveNia
 		private void apz() { this.RecordEdited(); }
 		private Popup PopPanel => this.zz;
 
-		/// <summary>An error while saving: the save is marked failed and the message shown.</summary>
-		private void HandleSaveError(string msg)
-		{
-			this.isSaveOk = false;
-			this.fm_IsSaveOK = false;
-			MessageBox.Show(msg, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-		}
-		private void DisplayErrorMsg(string msg) { MessageBox.Show(msg, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation); }
+		/// <summary>An error while saving (.6's header insert and commit, .8's and .17's writes): .15's LogError
+		/// (aua: the save's flag cleared, the transaction rolled back, the message shown), as FrmSalesInvoice's
+		/// same steps run cau there (Error_Proc, LogError's twin line for line, FrmSalesInvoice.5.cs:930,
+		/// .6.cs:158, .20.cs:66).</summary>
+		private void HandleSaveError(string msg) { this.aua(msg); }
+		private void DisplayErrorMsg(string msg) { this.aua(msg); }
 		private void DBCommitTran(string msg) { this.HandleSaveError(msg); }
 
 		// Print or preview with the chosen layout (ask), and the layout opened in the designer (avc).
@@ -69,16 +70,13 @@ namespace LorveNia
 		private void LoadInvoice(string no) { this.ard(no); }
 		private void RefreshRecord(string no) { this.LoadInvoice(no); }
 
-		/// <summary>Sums a column of the detail view.</summary>
-		private double SumDetail(DataView view, string column)
-		{
-			double sum = 0d;
-			if (view.Table == null || !view.Table.Columns.Contains(column)) return 0d;
-			foreach (DataRowView r in view) if (r[column] != DBNull.Value) sum += Convert.ToDouble(r[column]);
-			return sum;
-		}
-		private void Cal_Tax() { this.txtTaxAmt.Text = this.SumDetail(this.dvSalesInvoiceDTL, edSalesInvoiceDTLA.TaxAmt).ToString(FrmMain.pszNumberF0); }
-		private void Cal_HeaderTotal() { this.Cal_Tax(); this.bModified = true; }
+		/// <summary>After a line's or the header's amounts change: the totals (.10's ash), and a change outside
+		/// add and edit begins the edit (apz, RecordEdited), as FrmSalesInvoice's same steps run bye and bvm there
+		/// (UpdateTaxTotal = .17's SetBankPaid, OnDiscountAmountLeave = DistAmt_Changed, SelectPopupValue =
+		/// SelectUnit; FrmSalesInvoice.21.cs:111-117, 764, .22.cs:41-48), and FrmSalesInvoiceC_A's ApplyDetailAmount
+		/// (ApplyDiscountAmount's twin) ends with ash.</summary>
+		private void Cal_Tax() { this.ash(); }
+		private void Cal_HeaderTotal() { this.apz(); }
 		/// <summary>The save's totals before its checks: .10's ash (the invoice total abe and its tax
 		/// abj, myDocTotal and myTaxTotal), as FrmSalesInvoice's save runs its twin (bye,
 		/// CalculateAmount) at the same place; the subtotal is the total less its tax and rounding,
@@ -97,36 +95,21 @@ namespace LorveNia
 		/// FrmSalesInvoice's save runs its twin (byf, ReCalculateAmount, after bye) at the same place
 		/// when its rate is not 1.</summary>
 		private void ConvertCurrency() { this.asi(); }
-		/// <summary>A discount line's popup shows the sales discounts: the misc list FrmSalesDemoCS's
-		/// Load reads for its discount combo ("stSalesDiscountName").</summary>
-		private void Fill_Discount()
-		{
-			this.arrDisc.Clear();
-			FrmMain.SetComboBoxData("stSalesDiscountName", this.arrDisc);
-		}
+		/// <summary>The unit popup's second kind of line shows the line item's two units: .12's LoadItemUnitList
+		/// (into adf), as FrmSalesInvoice's ShowUnitPopup, the same step line for line, runs bym there (GetComp,
+		/// LoadItemUnitList's twin line for line, FrmSalesInvoice.21.cs:828, .14.cs:675).</summary>
+		private void Fill_Discount() { this.LoadItemUnitList(); }
 		/// <summary>The stock list is read the first time it is needed: the inventory page's loader (auy),
 		/// which the page and the detail's document button call for the same list.</summary>
 		private void LoadStockMaster() { this.auy(); }
-		private void SetItemTax(string value) { this.Cal_Tax(); }
-		/// <summary>The line tax of qty units of the detail line whose item unit is unit, as the sibling
-		/// invoice screen computes line tax (FrmSalesInvoice.CalculateInvoiceTotals): the amount
-		/// (quantity times the line's unit price) and the tax at the company's tax rate
-		/// (FrmMain.pdTaxRate), each rounded with the screen's decimals and rounding mode. invoice
-		/// names the document the line belongs to (the rate is the company's for every invoice).</summary>
-		private double GetItemTaxAmt(string unit, string invoice, double qty)
-		{
-			double price = 0d;
-			for (int i = 0; i < this.dvSalesInvoiceDTL.Count; i++)
-			{
-				if (this.dvSalesInvoiceDTL[i].Row[edSalesInvoiceDTL.ItemUnit].ToString() != unit) continue;
-				try { price = (double)this.dvSalesInvoiceDTL[i].Row[edSalesInvoiceDTL.UnitPrice]; }
-				catch { price = 0d; }
-				break;
-			}
-			double amount = Convert.ToDouble(Math.Round(Convert.ToDecimal(qty * price), FrmMain.piDecimal, FrmMain.pMRound));
-			if (amount == 0d || FrmMain.pdTaxRate == 0d) return 0d;
-			return Convert.ToDouble(Math.Round(Convert.ToDecimal(amount * FrmMain.pdTaxRate / 100.0), FrmMain.piDecimal, FrmMain.pMRound));
-		}
+		/// <summary>The first lines view's amount editor: FrmSalesInvoiceC_A's ApplyDetailAmount, as FrmSalesInvoice's
+		/// DiscAmt_Validated and SetDiscAmt_Validated both run ApplyDiscountAmount (FrmSalesInvoice.22.cs:925-957;
+		/// DetailAmount_EditValueChanged runs it for the second view).</summary>
+		private void SetItemTax(string value) { this.ApplyDetailAmount(value); }
+		/// <summary>.17's quantity step takes the line's promotion amount here: .16's avb (the volume discounts
+		/// ahb by item, currency and quantity, which nothing else calls), as FrmSalesInvoice's same step runs
+		/// ccc there (FrmSalesInvoice.22.cs:609, CalculatePromotion: avb's twin line for line).</summary>
+		private double GetItemTaxAmt(string productId, string currency, double quantity) { return this.avb(productId, currency, quantity); }
 		/// <summary>The item is listed and flagged as a stock item (.12's IsItemFlagSet, which nothing
 		/// else calls), as FrmSalesInvoice tests an additional-cost line's item at the same place of its
 		/// stock loop (bIsItemInTable, checkItemNoExist: IsItemFlagSet's twin).</summary>
@@ -139,11 +122,10 @@ namespace LorveNia
 		/// (cba), aug's twin, after its serial checks.</summary>
 		private bool CheckCostPrice() { return this.aug(); }
 
-		/// <summary>The deposit may not exceed the document total.</summary>
-		private bool CheckDeposit()
-		{
-			return Math.Round(this.pDepositAmount, FrmMain.piDecimal) <= Math.Round(this.myDocTotal, FrmMain.piDecimal);
-		}
+		/// <summary>The save's deposit check: the ticked bank rows match the stored ones (.17's
+		/// SavePaymentTotalMatched), as FrmSalesInvoice's save runs cbs there (IsTaxTotalUnchanged, its
+		/// twin line for line, FrmSalesInvoice.5.cs:492).</summary>
+		private bool CheckDeposit() { return this.SavePaymentTotalMatched(); }
 
 		/// <summary>Before the checks outside invoice mode 1: each line's item must be listed, the
 		/// two-unit lines need their second quantity, and empty lines are dropped (.12's
@@ -171,15 +153,7 @@ namespace LorveNia
 
 		// Saving and posting steps, joined to the pieces' word-named steps.
 		private void AssignParameter() { this.avc(); }
-		// The save's writes held by .7 under word names; they run while aal is set and clear it on a
-		// failure, so aal takes the save's flag before and gives it back after.
-		private void RunSaveStep(Action step)
-		{
-			this.aal = this.fm_IsSaveOK;
-			step();
-			if (!this.aal) this.fm_IsSaveOK = false;
-		}
-		private void UpdateMasterRecord() { this.RunSaveStep(this.UpdateInvoiceHeader); }
+		private void UpdateMasterRecord() { this.UpdateInvoiceHeader(); }
 		/// <summary>After a new record is saved and its invoice read again: the header's pending edit is
 		/// cancelled and its row's changes rejected (.8's RejectCurrentEdit), as FrmSalesInvoice's save
 		/// runs its twin at the same place under the same condition (bwe, daClean, after bwt when the
@@ -191,53 +165,46 @@ namespace LorveNia
 		/// allocation rows (dvInventoryCS, with its posted flag) at the same place for every invoice
 		/// (cbb, DeleteSO: auh's twin) and the purchase mirror its compound rows right after the
 		/// header (FrmPurchaseOrderRG1C's SaveProductGroups).</summary>
-		private void SaveDetails() { this.RunSaveStep(this.auh); }
+		private void SaveDetails() { this.auh(); }
 		private void SaveSerialDetails() { this.SaveSerialNumbers(); }
-		/// <summary>The deposit of a posted invoice: the bank rows ticked against it are written back
-		/// (.17's SavePayment, which its comment allows only after SavePaymentTotalMatched); when the
-		/// ticked bank rows do not match the stored amounts the save fails.</summary>
-		private void SaveDepositRecord()
-		{
-			if (!this.SavePaymentTotalMatched())
-			{
-				this.HandleSaveError(FrmMain.GetWord("Invalid_deposit_amount"));
-				return;
-			}
-			this.SavePayment();
-		}
+		/// <summary>The deposit step of a posted invoice: the ticked bank rows are written back (.17's
+		/// SavePayment), as FrmSalesInvoice's save runs bwc there under the same condition
+		/// (pCreateBankDetailData, SavePayment's twin line for line, FrmSalesInvoice.5.cs:812); the
+		/// match check (CheckDeposit) ran before the transaction.</summary>
+		private void SaveDepositRecord() { this.SavePayment(); }
 		/// <summary>Last of a posted invoice's stock steps, after its lines and stock transaction lines:
 		/// the job or order lines the invoice's lines were taken from (their link column) get those
 		/// lines' quantities (.7's UpdateSourceLines), as FrmSalesInvoice's step at this place (bwa,
 		/// pUpdateStock: the linked stock lines' used quantity, keyed by the link) and the purchase
 		/// mirror's (FrmPurchaseOrderRG1C's aeoz, UpdateSourceLines' twin, run only for a posted
 		/// order after its lines).</summary>
-		private void UpdateCost() { this.RunSaveStep(this.UpdateSourceLines); }
+		private void UpdateCost() { this.UpdateSourceLines(); }
 		/// <summary>A posted invoice's lot split: each split row (written by SaveDetails) is taken out
 		/// of its lot's stock, which is checked first (.16's aui), as FrmSalesInvoice takes its
 		/// allocation rows out of stock at the same place, right after its stock loop (cbc,
 		/// UpdateSOInventoryBuf: aui's twin). A row whose lot is short is logged (aua) and the
 		/// others go on, as aui does; it runs no write once the save has failed (aal).</summary>
-		private void UpdateLotSerial() { this.RunSaveStep(this.aui); }
+		private void UpdateLotSerial() { this.aui(); }
 		/// <summary>The invoice's lines are written (deleted, added and changed rows, .7's
 		/// SaveInvoiceLines) with the posted flag add: after the stock and cost steps for a posted
 		/// invoice, so the lines keep their cost, or alone for an unposted one. The purchase mirror
 		/// does the same at the same places (FrmPurchaseOrderRG1C's SaveDetail(true/false)), as does
 		/// FrmSalesInvoice (SaveBackOrderDetails when posted, SaveInvoiceLines/Details when not).</summary>
-		private void UpdateQuantity(bool add) { this.RunSaveStep(() => this.SaveInvoiceLines(add)); }
+		private void UpdateQuantity(bool add) { this.SaveInvoiceLines(add); }
 		/// <summary>The stock transaction lines of a posted invoice, tagged with its number (.7's
 		/// InsertTransactionLines: the header charges spread over the lines, then one line each),
 		/// as FrmSalesInvoice writes its lines with the number at the same place (SaveSalesDetails).</summary>
-		private void UpdateReference(string no) { this.RunSaveStep(() => this.InsertTransactionLines(no)); }
+		private void UpdateReference(string no) { this.InsertTransactionLines(no); }
 		/// <summary>The ledger posting of a posted invoice (.15's DocAmtAndDocCur, which nothing else
 		/// calls: the document line, the revenue groups, the discount and tax lines and, with perpetual
 		/// stock, the cost lines), its command (ya) enlisted in the save's transaction by .6 under its
 		/// name prARCommand just before; the other sales and purchase screens post their ledger at this
 		/// place under pbIsUpdateAC (FrmSalesInvoice's cam, FrmSalesInvoicePOS's PostGeneralLedger).</summary>
-		private void UpdateAccountPeriodBalance() { this.RunSaveStep(this.DocAmtAndDocCur); }
+		private void UpdateAccountPeriodBalance() { this.DocAmtAndDocCur(); }
 		private void UpdateCustomerBalance(double amount, string account) { this.UpdateAccountBalance(amount, account); }
 		/// <summary>The customer's ledger entry of the invoice (InsertOutstandingRecord: reference, account,
 		/// remark, the row whose days set the due date).</summary>
-		private void GeneralLedgerInsert(string no, string account, string description, int position) { this.RunSaveStep(() => this.InsertOutstandingRecord(no, account, description, position)); }
+		private void GeneralLedgerInsert(string no, string account, string description, int position) { this.InsertOutstandingRecord(no, account, description, position); }
 		/// <summary>A posted line's quantity taken out of the item's stock and costed (.14's
 		/// CalculateCost, the member the pieces hold for it: the quantity, the second quantity, the
 		/// item, the line type, and the line's reference as the lot filter; the cost it returns in abn
@@ -260,7 +227,7 @@ namespace LorveNia
 		/// fails the save.</summary>
 		private void UpdateStockByReference(double qty, string itemCode, string reference) { this.RunStockStep(() => this.CalculateCost2(qty, itemCode, reference)); }
 		private void UpdateStockByInvoice(double qty, string itemCode, string no) { this.RunStockStep(() => this.Calc(qty, itemCode, no)); }
-		/// <summary>Runs a stock step of .14/.15 as a save step (RunSaveStep). The stock commands have
+		/// <summary>Runs a stock step of .14/.15 in the save. The stock commands have
 		/// their connection from the load (.5's ConfigureOleDb) and are enlisted by UpdateInventory
 		/// (cmdSave1..10; CreateSC attaches xx itself). A step that throws closes its reader and fails
 		/// the save.</summary>
@@ -268,7 +235,7 @@ namespace LorveNia
 		{
 			try
 			{
-				this.RunSaveStep(step);
+				step();
 			}
 			catch (Exception ex)
 			{
@@ -339,26 +306,14 @@ namespace LorveNia
 		/// both at the same place (LoadWarehouseSerials, MakeCodeClick).</summary>
 		private void atr(string code) { this.SearchSerialByDocKey(code); }
 		private void auc(string code) { this.LoadInventoryCS(code); }
-		/// <summary>After the designer saved a layout under a new name: the layout list is read again and the new name selected.</summary>
-		private void avd(string name)
-		{
-			this.acp.Clear();
-			this.aac.SetComboBoxRep(this.acn, this.acp);
-			this.acq = (System.Collections.ArrayList)this.acp.Clone();
-			this.afx.DataSource = null;
-			this.afx.DataSource = this.acp;
-			this.afx.SelectedIndex = this.afx.FindStringExact(name);
-		}
-		/// <summary>The date and entry controls that form number 1 keeps and any other form number
-		/// disables at load (aed, agl, afv, agt, ags: the load's other branch turns the same five off).</summary>
-		private void ave(bool state)
-		{
-			this.aed.Enabled = state;
-			this.agl.Enabled = state;
-			this.afv.Enabled = state;
-			this.agt.Enabled = state;
-			this.ags.Enabled = state;
-		}
+		/// <summary>After the report designer saved a layout under a new name, and at the load of form 1:
+		/// .17's first two members, SelectFilterItem and FillFilterList (avd, ave by the member order that
+		/// .16 ends at avc and .17 goes on with avf ReportDesigner_DesignerLoaded, avg DistAmt_Changed ..
+		/// avv gvDetail_CustomDrawCell): the layout list (acp, its copy acq) is read again and the new
+		/// name selected in the layout combo afx, on the first page only (adu), as the toolbar's report
+		/// steps work there.</summary>
+		private void avd(string name) { this.SelectFilterItem(name); }
+		private void ave(bool state) { this.FillFilterList(state); }
 		/// <summary>The detail grid takes input only when the list has a record (the load turns it off,
 		/// then on when records exist): .17's SetDetailGridEnabled, which FrmSalesInvoice calls at the
 		/// same place (cct).</summary>

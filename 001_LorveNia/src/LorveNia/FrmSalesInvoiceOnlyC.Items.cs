@@ -336,10 +336,32 @@ namespace LorveNia
 			this.BackColorChanged += new System.EventHandler(this.ToolBar_Click);
 			this.checkBox1.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
 			this.button2.Click += new System.EventHandler(this.button2_Click);
+			// The pieces' handlers of the form, the record box and the rate box, wired as FrmSalesInvoiceOnly's
+			// designer wires its form's Closing, its record box TxtBranch's Click and KeyDown and its rate box
+			// ETExcRate's KeyPress and Validated (FrmSalesInvoiceOnly.cs:2293, 672-673, 2060-2061; .4's rate
+			// handlers are its Rate_KeyPress and Rate_Validated line for line).
+			this.Closing += new System.ComponentModel.CancelEventHandler(this.FrmSalesInvoiceOnlyC_Closing);
+			this.buttonEdit1.Click += new System.EventHandler(this.ButtonEdit1_ButtonClick);
+			this.buttonEdit1.KeyDown += new KeyEventHandler(this.ButtonEdit1_KeyDown);
+			this.textBox19.KeyPress += new KeyPressEventHandler(this.txtExchangeRate_KeyPress);
+			this.textBox19.Validated += new System.EventHandler(this.txtExchangeRate_Validated);
+			// The tab control's and the lines grid's handlers of the pieces, wired as FrmSalesInvoiceOnly's designer
+			// wires TabCtrlWindow's Click (tabMain_SelectedIndexChanged, .3's tabControl1_SelectionChanged line for
+			// line), dgSalesDetail's drag and drop, tbViewSalesDetail's cell drawing, column menu, mouse down and
+			// move, and tbViewSalesDetailExt's column menu (FrmSalesInvoiceOnly.cs:605, 989-990, 1018-1022, 1238).
+			this.tabControl.Click += new System.EventHandler(this.tabControl1_SelectionChanged);
+			this.gridControl1.DragDrop += new DragEventHandler(this.GridViewOrgQuery_DragDrop);
+			this.gridControl1.DragOver += new DragEventHandler(this.GridViewOrgQuery_DragOver);
+			this.gridView1.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.gridView4_CustomDrawCell);
+			this.gridView1.PopupMenuShowing += new PopupMenuShowingEventHandler(this.gridView1_PopupMenuShowing);
+			this.gridView1.MouseDown += new MouseEventHandler(this.GridView_MouseDown);
+			this.gridView1.MouseMove += new MouseEventHandler(this.GridView_MouseMove);
+			this.gridView2.PopupMenuShowing += new PopupMenuShowingEventHandler(this.gridView1_PopupMenuShowing);
 		}
 
-		/// <summary>Asks FrmMain to set its toolbar to the given state.</summary>
-		private void RefreshToolbar(RefreshToolbarText value) { this.funUpdateRefreshToolbarText(value); }
+		/// <summary>Asks FrmMain to set its toolbar to the given state: .3's Refresh22 (aurx), the step every piece
+		/// of this class sets the toolbar with (the save, list and tab steps give it the Load's state, auhr).</summary>
+		private void RefreshToolbar(RefreshToolbarText value) { this.Refresh22(value); }
 
 		/// <summary>A failed write of the save: .6's MessageError (the short names follow .6's member
 		/// order: autx ComputeTotals, auty AddMiscellaneous, autz checkBox1_CheckedChanged, auua
@@ -347,12 +369,10 @@ namespace LorveNia
 		/// of the steps it gates on auic.</summary>
 		private void auua(string message) { this.MessageError(message); }
 
-		/// <summary>The controls follow the form's size when the font has been changed.</summary>
-		private void FrmSalesInvoiceOnlyC_SizeChanged(object sender, EventArgs e)
-		{
-			if (FrmMain.pbFontChange)
-				this.formFunctions.ControlsSizeGet(this, this.savedSizes, this.savedLocations);
-		}
+		/// <summary>The size handler the Load attaches and runs when maximized: .6's FrmInvoice_ResizeEnd (the delayed
+		/// show of the tabs), as FrmSalesInvoiceOnly's Load attaches and runs FrmSalesInvoiceOnly_SizeChanged there
+		/// (FrmSalesInvoiceOnly.Designer.cs:268, 274), FrmInvoice_ResizeEnd's twin line for line (.8.cs:245).</summary>
+		private void FrmSalesInvoiceOnlyC_SizeChanged(object sender, EventArgs e) { this.FrmInvoice_ResizeEnd(sender, e); }
 
 		private void Report_DesignerLoaded(object sender, DevExpress.XtraReports.UserDesigner.DesignerLoadedEventArgs e) { this.XtraReport1_DesignerLoaded(sender, e); }
 		/// <summary>At load, after the reference tables and before the count of the record list is
@@ -381,16 +401,10 @@ namespace LorveNia
 		/// closing saved (true): the closing handler's step ApplyFormStates, called at the load's end as
 		/// the sibling screens call theirs (FrmSalesInvoice, FrmSalesInvoicePOS).</summary>
 		private void SetChanged(bool value) { this.ApplyFormStates(value); }
-		/// <summary>On activation FrmMain's toolbar takes this screen's state: Save and Restore while the
-		/// record is being changed (auhz), else the screen's toolbar state, as FrmSalesInvoiceCan's
-		/// activation step (mwl) does.</summary>
-		private void UpdateFormState(object sender, EventArgs e)
-		{
-			if (this.auhz)
-				this.RefreshToolbar(RefreshToolbarText.DisableAllExceptSaveRestore);
-			else
-				this.RefreshToolbar(this.toolbarState);
-		}
+		/// <summary>On activation the toolbar and status bar follow the page shown: the tab control's Click handler
+		/// (.3's tabControl1_SelectionChanged), as FrmSalesDCNote's Activated runs first the handler its designer
+		/// wires on its tab control's Click (zxd; FrmSalesDCNote.cs:390, .Designer.cs:431).</summary>
+		private void UpdateFormState(object sender, EventArgs e) { this.tabControl1_SelectionChanged(sender, e); }
 		// The report steps of .4-.6: the layouts' list (SetReportLayout), print or preview (autk),
 		// and the report rows of the two kinds of layout (autl, autm).
 		private void SetReportLayout(bool value) { this.FillComboBoxReports(value); }
@@ -436,14 +450,11 @@ namespace LorveNia
 		// RecordPositionChanged and CARecordPositionChanged do on its record and address lists.
 		private void DataView2_PositionChanged(object sender, System.EventArgs e) { this.txtSCode_Validated(sender, e); }
 		private void DataView3_PositionChanged(object sender, System.EventArgs e) { this.txtCCode_Validated(sender, e); }
-		/// <summary>The popup list: Enter takes the focused row as a double click does, F4 closes the popup (as the other screens' popup lists).</summary>
-		private void PopupGridView_KeyDown(object sender, KeyEventArgs e)
-		{
-			if (e.KeyCode == Keys.Enter)
-				this.GridViewOpen();
-			else if (e.KeyCode == Keys.F4)
-				this.popup.Close();
-		}
+		/// <summary>The record lookup's keys (the constructor wires them on popupGrid's view): .7's ButtonEdit1_KeyUp
+		/// (Enter and F3 open the record, F4 and F6 close the popup back to the box; the member before the popup's
+		/// click step PopupGridView_Click), as FrmSalesInvoiceC's constructor wires the same work on its lookup's
+		/// view (CustomerPopupGrid_KeyDown, awv).</summary>
+		private void PopupGridView_KeyDown(object sender, KeyEventArgs e) { this.ButtonEdit1_KeyUp(sender, e); }
 		private void PopupGridControl_DoubleClick(object sender, System.EventArgs e) { this.PopupGridView_Click(sender, e); }
 	}
 }
