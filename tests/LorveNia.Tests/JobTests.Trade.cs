@@ -301,5 +301,188 @@ namespace LorveNia.Tests
             Assert.Equal(0, page);
             Assert.Equal(0.ToString(FrmMain.pszNumberF), tax);
         }
+
+        /// <summary>
+        /// Sales invoice cancellation (ivj): choosing the header page (a click on the tab control) shows the header's
+        /// amount boxes as amounts, as the purchase twin's FormatNumbers does. (The Load first stops at a hidden
+        /// string; the window stays and its controls still act.)
+        /// </summary>
+        [Fact]
+        public void SalesCancellationHeaderPageShowsItsAmountBoxesAsAmounts()
+        {
+            string[] shown = null;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "ivj")).PerformClick();
+                    Application.DoEvents();
+                    errors.Clear();
+                    Form screen = main.MdiChildren.Single();
+                    ((TextBox)Field(screen, "tbHeader4")).Text = "1234.5";
+                    ((TextBox)Field(screen, "tbHeader7")).Text = "T-x";
+                    TabControl tabs = (TabControl)Field(screen, "tcDetail");
+                    tabs.SelectedIndex = 1;
+                    typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tabs, new object[] { EventArgs.Empty });
+                    Application.DoEvents();
+                    shown = new[] { "tbHeader4", "tbHeader7" }.Select(n => ((TextBox)Field(screen, n)).Text).ToArray();
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.Equal(new[] { 1234.5.ToString("###,##0.00"), 0.0.ToString("###,##0.00") }, shown);
+        }
+            /// <summary>
+        /// Purchase cancellation (itp): the toolbar's Restore (isf) clears the number box, the title box and the
+        /// totals row, as the sales twin's Restore does. (The Load first stops at a hidden string; the window stays and
+        /// its toolbar still acts.)
+        /// </summary>
+        [Fact]
+        public void PurchaseCancellationRestoreClearsTheNumberAndTotals()
+        {
+            string[] shown = null;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "itp")).PerformClick();
+                    Application.DoEvents();
+                    errors.Clear();
+                    Form screen = main.MdiChildren.Single();
+                    ((TextBox)Field(screen, "textBox1")).Text = "T-1";
+                    ((TextBox)Field(screen, "textBox20")).Text = "T-title";
+                    ((Label)Field(screen, "label25")).Text = "T-9";
+                    ((BarItem)Field(main, "isf")).PerformClick();
+                    Application.DoEvents();
+                    shown = new[] { ((TextBox)Field(screen, "textBox1")).Text, ((TextBox)Field(screen, "textBox20")).Text, ((Label)Field(screen, "label25")).Text };
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.Equal(new[] { "", "", 0.0.ToString("#,##0.00") }, shown);
+        }
+
+        /// <summary>
+        /// Sales invoice OS (iux, FrmSalesInvoiceOS): its Load stops at a hidden report type, but a click on the Other page
+        /// totals the invoice (.2's CalculateDetail) into the totals row under the lines and formats the page's amount
+        /// boxes (.2's CheckAmount): with no lines every amount shows as zero, in place of the designer's sample text.
+        /// </summary>
+        [Fact]
+        public void SalesInvoiceOSOtherPageTotalsAndFormatsTheAmounts()
+        {
+            string[] totals = null, amounts = null;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "iux")).PerformClick();
+                    Application.DoEvents();
+                    errors.Clear();
+                    Form screen = main.MdiChildren.Single(f => f.GetType().Name == "FrmSalesInvoiceOS");
+                    TabControl pages = (TabControl)Field(screen, "TabControl1");
+                    pages.SelectedIndex = 1;
+                    typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pages, new object[] { EventArgs.Empty });
+                    Application.DoEvents();
+                    totals = new[] { "Deposit", "FinalTotal", "TotalGrid", "TotalReturnGrid" }.Select(n => ((Label)Field(screen, n)).Text).ToArray();
+                    amounts = new[] { "txtGross", "txtOldInvNo1", "TxtTax4Amt", "TxtTax3Amt", "BankChargeCharges1", "PaymentTypeAdd" }.Select(n => ((TextBox)Field(screen, n)).Text).ToArray();
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.Equal(new[] { ".00", ".00", ".00", ".00" }, totals);
+            Assert.Equal(Enumerable.Repeat(".00", 6), amounts);
+        }
+
+        /// <summary>
+        /// Sales invoice (jbm): New (ise) empties the shown invoice's name list and zeroes its totals, the boxes
+        /// .9's ClearSalesAmount empties (agi, aie, aib, aid, aic), as FrmSalesInvoice's New (bvn) and ClearSalesAmount's
+        /// twin (bwv) empty the same list and totals; the item tabs return to their first page.
+        /// </summary>
+        [Fact]
+        public void SalesInvoiceNewClearsTheShownTotalsAndNames()
+        {
+            string total = null, discount = null, tax = null;
+            int names = -1, page = -1;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "jbm")).PerformClick();
+                    Application.DoEvents();
+                    // The Load stops at a hidden string; the window stays and its toolbar acts.
+                    errors.Clear();
+                    Form screen = main.MdiChildren.Single();
+                    TextBox aic = (TextBox)Field(screen, "aic"), aid = (TextBox)Field(screen, "aid"), aib = (TextBox)Field(screen, "aib");
+                    ListBox agi = (ListBox)Field(screen, "agi");
+                    DevExpress.XtraTab.XtraTabControl aif = (DevExpress.XtraTab.XtraTabControl)Field(screen, "aif");
+                    aic.Text = "112.00";
+                    aid.Text = "12.00";
+                    aib.Text = "5.00";
+                    agi.Items.Add("T-Old name");
+                    aif.SelectedTabPageIndex = 1;
+                    ((BarItem)Field(main, "ise")).PerformClick();
+                    Application.DoEvents();
+                    total = aic.Text;
+                    tax = aid.Text;
+                    discount = aib.Text;
+                    names = agi.Items.Count;
+                    page = aif.SelectedTabPageIndex;
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.Equal(0, names);
+            Assert.Equal(0d, double.Parse(total));
+            Assert.Equal(0d, double.Parse(tax));
+            Assert.Equal(0d, double.Parse(discount));
+            Assert.Equal(0, page);
+        }
+        /// <summary>
+        /// Sales invoice only (jbo): a click on the record box (buttonEdit1) opens the record lookup (.7's ButtonEdit1_ButtonClick,
+        /// ReceiveData: the popup over popupGrid), as FrmSalesInvoiceOnly's designer wires its record box TxtBranch's Click.
+        /// </summary>
+        [Fact]
+        public void SalesInvoiceOnlyRecordBoxOpensTheLookup()
+        {
+            bool shown = false;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "jbo")).PerformClick();
+                    Application.DoEvents();
+                    // The Load stops at a hidden string; the window stays and its controls act.
+                    errors.Clear();
+                    Form screen = main.MdiChildren.Single();
+                    Control box = (Control)Field(screen, "buttonEdit1");
+                    typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
+                    Application.DoEvents();
+                    shown = ((ToolStripDropDown)Field(screen, "popup")).Visible;
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.True(shown);
+        }
     }
 }
