@@ -8,8 +8,9 @@ namespace LorveNia
     {
         void frmproductorder_Activated(object sender, EventArgs e)
         {
-            // Only every second activation acts. When aexg is false this call just sets it and
-            // leaves; the next call clears it and runs the toolbar command.
+            // Only every second BackColor change acts (FrmMain's, not the restore below). When aexg
+            // is false this call just sets it and leaves; the next call clears it and runs the
+            // toolbar command.
             if (!aexg)
             {
                 aexg = true;

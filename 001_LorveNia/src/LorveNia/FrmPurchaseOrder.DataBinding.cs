@@ -424,6 +424,7 @@ namespace LorveNia
             // The handlers of the pieces.
             this.Load += new System.EventHandler(this.FrmPurchaseOrder_Load);
             this.Activated += new System.EventHandler(this.POForm_Activated);
+            this.BackColorChanged += new System.EventHandler(this.frmproductorder_Activated);
             this.Closing += new System.ComponentModel.CancelEventHandler(this.FrmPurchaseOrder_Closing);
             this.afab.SelectedIndexChanged += new System.EventHandler(this.TabControl_SelectedIndexChanged);
             this.afia.ButtonClick += new ButtonPressedEventHandler((s, e) => this.NumberButton_Click(s, e));

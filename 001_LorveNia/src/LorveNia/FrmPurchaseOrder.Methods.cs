@@ -128,7 +128,7 @@ namespace LorveNia
         private void RefreshData() { RefreshBindSourc(); }
         private void RefreshText() { ShowRecordCount(); }
         private void InitializeLists() { InitializeCommands(); }
-        private void UpdateActiveForm(object sender, EventArgs e) { frmproductorder_Activated(sender, e); }
+        private void UpdateActiveForm(object sender, EventArgs e) { TabControl_SelectedIndexChanged(sender, e); }
         private void Report_DesignerLoaded(object sender, DevExpress.XtraReports.UserDesigner.DesignerLoadedEventArgs e) { ledVendor_GetReportProperty(sender, e); }
         // .10's last three handlers (button, key-up, key-press: afpy-afqa after RefItemPrice at afpx) open .11's afqb, the
         // unit popup, as FrmPurchaseOrderRG1's acml/acmm/acmn open acmo and FrmPurchaseRT's unitButtonEdit_* showMeasurePopup.
