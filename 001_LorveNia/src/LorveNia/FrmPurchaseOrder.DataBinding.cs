@@ -21,7 +21,10 @@ namespace LorveNia
             this.xtraReport = new DevExpress.XtraReports.UI.XtraReport();
             this.dvPOSO = new System.Data.DataView();
             this.helpProvider = new HelpProvider();
-            this.tabControl1 = new TabControl();
+            // FrmPurchaseOrder.cs declares the main tab control (tabControl1) and the number box (buttonCAdvCVendor) where the
+            // pieces' short names put afab and afia (declaration order: dateTimePickerCLock, buttonCAdvCVendor, dataView4,
+            // dvLocNumber are afhw, afia, afib, afic); its Escape key and line step act on them.
+            this.tabControl1 = this.afab;
             this.pageAdvSearch = new TabPage();
             this.pageViewEdit = new TabPage();
             this.panelAdvSearch = new AccPanel();
@@ -236,7 +239,7 @@ namespace LorveNia
             this.textBoxCLock = new TextBox();
             this.toolStripMenuItem4 = new ToolStripMenuItem();
             this.gridColumn1 = new GridColumn();
-            this.buttonCAdvCVendor = new DevExpress.XtraEditors.ButtonEdit();
+            this.buttonCAdvCVendor = this.afia;
             this.dataView4 = new System.Data.DataView();
             this.dvLocNumber = new System.Data.DataView();
             this.gridColumn29 = new GridColumn();
