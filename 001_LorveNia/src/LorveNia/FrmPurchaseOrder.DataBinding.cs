@@ -158,9 +158,12 @@ namespace LorveNia
             this.gridColumn2 = new GridColumn();
             this.gridColumn3 = new GridColumn();
             this.repositoryItemTextEdit1 = new RepositoryItemTextEdit();
-            this.repositoryItem_colQty = new GridColumn();
-            this.repositoryItem_colPOQty = new GridColumn();
-            this.Column51 = new GridColumn();
+            // The lines grid's columns by declaration order (FrmPurchaseOrder.cs:220-245 gridControl2, gridView2, gridColumn2,
+            // ..., repositoryItem_colQty, repositoryItem_colPOQty, Column51, ..., gridControl3, gridView3 as afev, afew, afex,
+            // affa, affb, affc, afft, affu): the constructor's number formats and the Load's font go to the shown columns.
+            this.repositoryItem_colQty = this.affa;
+            this.repositoryItem_colPOQty = this.affb;
+            this.Column51 = this.affc;
             this.gridColumn4 = new GridColumn();
             this.gridColumn5 = new GridColumn();
             this.gridColumn6 = new GridColumn();
@@ -178,7 +181,7 @@ namespace LorveNia
             this.repositoryItemTextEdit4 = new RepositoryItemTextEdit();
             this.xtraTabPage2 = new DevExpress.XtraTab.XtraTabPage();
             this.gridControl3 = new DevExpress.XtraGrid.GridControl();
-            this.gridView3 = new GridView();
+            this.gridView3 = this.affu;
             this.gridColumn13 = new GridColumn();
             this.gridColumn14 = new GridColumn();
             this.gridColumn15 = new GridColumn();
