@@ -54,7 +54,9 @@ namespace LorveNia
 
 			Load += FrmBankPayRecRT_Load;
 			Closing += awsd;
-			Activated += FrmPayment_MainToolbarClicked;
+			// The toolbar's commands arrive as colour changes (FrmMain's SetActiveChildColor), as FrmBankDepositRT's
+			// designer wires its twin handler (FrmBankDepositRT.Designer.cs:1113, body .4:266).
+			BackColorChanged += FrmPayment_MainToolbarClicked;
 			awli.SelectedIndexChanged += tabControl_SelectedIndexChanged;
 			awlx.SelectedIndexChanged += cboDocNo_SelectedIndexChanged;
 			awlx.KeyPress += CodeComboBox_KeyPress;
