@@ -148,7 +148,10 @@ namespace LorveNia
         private TabControl argq { get { return TabControl1; } set { TabControl1 = value; } }
         private TabPage argr { get { return TabPage1; } set { TabPage1 = value; } }
         private AccPanel argt { get { return Panel1; } set { Panel1 = value; } }
-        private ComboBox argu = new ComboBox();
+        // The number box: the designer's cboType (header view DInvoiceDetailBindingSource = arha, shown by ID,
+        // TabIndex 0 at the top), whose first item the load selects and loads; FrmSalesDemoRT's number box jzr
+        // (FrmSalesDemoRT.Designer.cs:672-682) and FrmSalesDemoCS's pth (:873-883) sit in the same place.
+        private ComboBox argu { get { return cboType; } set { cboType = value; } }
         private Label argv = new Label();
         private Label argw = new Label();
         private Label argx = new Label();
@@ -277,7 +280,19 @@ namespace LorveNia
         private double armf;
         private bool armg;
         // Word-named fields of the other decompiled pieces.
-        private string acceptedCode, currentItemCode, nextCode;
+        private string currentItemCode;
+        // The number-box steps of FrmSalesDemo_Event.cs (TxtCode_KeyPress, TxtCode_Validating, CheckNewCode) are
+        // FrmSalesDemoRT's OnKeyPress, OnValidating_Reference and OnLeave_Reference (.4:174-265) line for line:
+        // the accepted number is jyh (arfj, which RecordAdd clears where DataAdd clears jyh, frmSalesDemo.4.cs:359 /
+        // FrmSalesDemoRT.3.cs:283), the check's done flag jxi (arej, set around the number box's Select in both),
+        // the proposed number jym (arfo, GetNewNumberDep) at the new row's position jye (arfg), the save prompt's
+        // flag jxj (arek, cleared first by the save and by the toolbar's restore), the code box the number box.
+        private string acceptedCode { get { return arfj; } set { arfj = value; } }
+        private string nextCode { get { return arfo; } set { arfo = value; } }
+        private int lastPosition { get { return arfg; } set { arfg = value; } }
+        private bool isCodeAccepted { get { return arej; } set { arej = value; } }
+        private bool promptOnLeave { get { return arek; } set { arek = value; } }
+        private ComboBox txtCode { get { return cboType; } }
         private ComboBox cboReport = new ComboBox();
         private OdbcCommand cmdDetail = new OdbcCommand(), cmdItem = new OdbcCommand();
         // The report tab's requisition list (RequisitionR) and its lines (RequisitionDetailR) by date range: .3's
@@ -286,7 +301,6 @@ namespace LorveNia
         // ends with it).
         private OdbcCommand cmdReportHeader => ardf;
         private OdbcCommand cmdReportDetail => arde;
-        private int lastPosition;
         private System.IO.MemoryStream detailLayoutStream = new System.IO.MemoryStream(), headerLayoutStream = new System.IO.MemoryStream();
         // The item view that GetItemDescription (arol, from the item lookup's ProcessNewValue) and LoadUnitOptions
         // Find item codes in: the sorted Inventory view (InventoryBindingSource, argz, in which .9 finds item IDs),
@@ -302,14 +316,13 @@ namespace LorveNia
         private DateTimePicker dtpDate = new DateTimePicker(), dtpDueDate = new DateTimePicker(), dtpReportFrom = new DateTimePicker(), dtpReportTo = new DateTimePicker();
         private GridControl gridDetail = new GridControl();
         private GridView gridViewDetail = new GridView(), gridViewHeader = new GridView(), gridViewList = new GridView(), gridViewReportDetail = new GridView(), gridViewReportHeader = new GridView();
-        private bool isCheckTouched, isCodeAccepted, isComboTouched, isDirty, isLoaded, promptOnLeave;
+        private bool isCheckTouched, isComboTouched, isDirty, isLoaded;
         private OdbcDataReader itemReader;
         private LookUpEdit lookUpParty { get { return NumberTextBox; } }
         private PictureBox picAttachment = new PictureBox();
         private DialogResult saveAnswer;
         private TabControl tabControlMain = new TabControl();
         private double totalAmount;
-        private TextBox txtCode = new TextBox();
         private ArrayList unitList = new ArrayList();
         // The word-named pieces (FrmSalesDemo_Event.cs) read the objects and values the other pieces keep
         // under other names, as the twin screens show the same steps:

@@ -124,11 +124,15 @@ namespace LorveNia
         private void chkExcPaperless_KeyPress(object sender, KeyPressEventArgs e) { CheckBox_KeyPress(sender, e); }
         private void chkExcPaperless_Leave(object sender, EventArgs e) { CheckBox_Leave(sender, e); }
         private void chkExcPaperless_MouseDown(object sender, MouseEventArgs e) { CheckBox_MouseDown(sender, e); }
-        private void cboType_KeyPress(object sender, KeyPressEventArgs e) { TextField_KeyPress(sender, e); }
-        private void cboType_SelectedIndexChanged(object sender, EventArgs e) { Combo_SelectedIndexChanged(sender, e); }
-        private void cboType_Validating(object sender, CancelEventArgs e) { HeaderValidated(sender, e); }
+        // The number box's handlers are those FrmSalesDemoRT's designer wires on its number box jzr (Designer.cs:680-682:
+        // OnActivate_GroupBe, OnKeyPress, OnValidating_Reference, .4:189/174/259), the same bodies as these.
+        private void cboType_KeyPress(object sender, KeyPressEventArgs e) { TxtCode_KeyPress(sender, e); }
+        private void cboType_SelectedIndexChanged(object sender, EventArgs e) { FrmSalesDemo_Deactivate(sender, e); }
+        private void cboType_Validating(object sender, CancelEventArgs e) { TxtCode_Validating(sender, e); }
         private void tboSONo_KeyDown(object sender, KeyEventArgs e) { ComboEdit_KeyDown(sender, e); }
-        private void tboSONo_KeyPress(object sender, KeyPressEventArgs e) { TxtCode_KeyPress(sender, e); }
+        // tboSONo is the header text box where FrmSalesDemoRT's designer has its Memo box kau (TabIndex 8, bound to the
+        // header, Designer.cs:785-791), whose KeyPress is OnKeyPress_Header (.4:267), TextField_KeyPress's lines.
+        private void tboSONo_KeyPress(object sender, KeyPressEventArgs e) { TextField_KeyPress(sender, e); }
         private void NumberTextBox_EditValueChanged(object sender, EventArgs e) { LookUpParty_EditValueChanged(sender, e); }
         private void NumberTextBox_Closed(object sender, ClosedEventArgs e) { LookUp_Closed(sender, e); }
         private void RepositoryItemCustomGridLookUpEdit1_CloseUp(object sender, CloseUpEventArgs e) { ItemLookUpCloseUp(sender, e); }
