@@ -169,14 +169,19 @@ namespace LorveNia
         private Label arhl = new Label();
         private Label arhm = new Label();
         private DateTimePicker arhn { get { return DTDelivery; } set { DTDelivery = value; } }
-        private ComboBox arho = new ComboBox();
-        private ComboBox arhp = new ComboBox();
-        private ComboBox arhq = new ComboBox();
-        private ComboBox arhr = new ComboBox();
-        private ComboBox arhs = new ComboBox();
+        // The header lists, by the load's binding order (.2:110-112, 182-183), which is FrmSalesDemoRT's
+        // (FrmSalesDemoRT_Load.cs:210-212, 274-275: kal, kao, kap, then kam, kan); the designer's combos at those
+        // combos' places and tab indexes (FrmSalesDemoRT.Designer.cs: kal TabIndex 3, kam 4, kan 5, kao 6, kap 7).
+        private ComboBox arho { get { return cboDoctype; } set { cboDoctype = value; } }
+        private ComboBox arhp { get { return cboEmployee; } set { cboEmployee = value; } }
+        private ComboBox arhq { get { return cboSalesDog; } set { cboSalesDog = value; } }
+        private ComboBox arhr { get { return cboLocation; } set { cboLocation = value; } }
+        private ComboBox arhs { get { return cboCourier; } set { cboCourier = value; } }
         private Label arht = new Label();
         private Label arhu = new Label();
-        private ComboBox arhv = new ComboBox();
+        // The report list (SetComboBoxRep's arfs): cboPhoto (TabIndex 45, no tab stop), where FrmSalesDemoRT has kas,
+        // bound to the same list (FrmSalesDemoRT_Load.cs:166).
+        private ComboBox arhv { get { return cboPhoto; } set { cboPhoto = value; } }
         private Label arhw = new Label();
         private TextBox arhx = new TextBox();
         private DateTimePicker aria = new DateTimePicker();
