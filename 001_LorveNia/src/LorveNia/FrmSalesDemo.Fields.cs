@@ -184,8 +184,12 @@ namespace LorveNia
         private ComboBox arhv { get { return cboPhoto; } set { cboPhoto = value; } }
         private Label arhw = new Label();
         private TextBox arhx = new TextBox();
-        private DateTimePicker aria = new DateTimePicker();
-        private DateTimePicker arib = new DateTimePicker();
+        // The report tab's date range, which the load sets to the period's start and end (.2:73-75) and LoadReportData
+        // (dtpReportFrom/To, FrmSalesDemoRT's GetRequisitionRecords line for line, .4:115) reads: the designer's tDateSI
+        // and tDateIN, at the places and tab indexes of FrmSalesDemoRT's kbl (DateFrom, 133,11, TabIndex 16) and kbj
+        // (AsAt, 435,11, TabIndex 15), which that load sets the same way (FrmSalesDemoRT_Load.cs:174-176).
+        private DateTimePicker aria { get { return tDateSI; } set { tDateSI = value; } }
+        private DateTimePicker arib { get { return tDateIN; } set { tDateIN = value; } }
         private Label aric = new Label();
         private Label arid = new Label();
         private AccPanel arie { get { return Panel_SN; } set { Panel_SN = value; } }
@@ -318,7 +322,9 @@ namespace LorveNia
         // LoadRecord (arnn) loads the lines that detailView (ardx, Requisition.RequisitionDetail) then counts and shows,
         // and the report refresh loads the RequisitionR that GridControl1's view shows: the designer's set.
         private dsInventory dsRequisition { get { return Requisition; } }
-        private DateTimePicker dtpDate = new DateTimePicker(), dtpDueDate = new DateTimePicker(), dtpReportFrom = new DateTimePicker(), dtpReportTo = new DateTimePicker();
+        private DateTimePicker dtpDate = new DateTimePicker(), dtpDueDate = new DateTimePicker();
+        private DateTimePicker dtpReportFrom { get { return tDateSI; } }
+        private DateTimePicker dtpReportTo { get { return tDateIN; } }
         private GridControl gridDetail = new GridControl();
         private GridView gridViewDetail = new GridView(), gridViewHeader = new GridView(), gridViewList = new GridView(), gridViewReportDetail = new GridView(), gridViewReportHeader = new GridView();
         private bool isCheckTouched, isComboTouched, isDirty, isLoaded;
