@@ -152,21 +152,24 @@ namespace LorveNia
         // TabIndex 0 at the top), whose first item the load selects and loads; FrmSalesDemoRT's number box jzr
         // (FrmSalesDemoRT.Designer.cs:672-682) and FrmSalesDemoCS's pth (:873-883) sit in the same place.
         private ComboBox argu { get { return cboType; } set { cboType = value; } }
-        private Label argv = new Label();
-        private Label argw = new Label();
-        private Label argx = new Label();
+        // The header and report captions LoadLabel sets (.2:262-284) are the designer's labels at the places and tab
+        // indexes of the labels FrmSalesDemoRT's LoadLabel sets with the same words in the same order
+        // (FrmSalesDemoRT_Load.cs:28-39: kag, jzu, kae, kba, jzs, jzt, kai, kaq, kar, kat, kbm, kbk).
+        private Label argv { get { return lblPJNo; } set { lblPJNo = value; } }
+        private Label argw { get { return Label20; } set { Label20 = value; } }
+        private Label argx { get { return lblItemName; } set { lblItemName = value; } }
         private dsCommon argy { get { return DsCommon1; } set { DsCommon1 = value; } }
         private DataView argz { get { return InventoryBindingSource; } set { InventoryBindingSource = value; } }
         private DataView arha { get { return DInvoiceDetailBindingSource; } set { DInvoiceDetailBindingSource = value; } }
         private dsInventory arhd { get { return Requisition; } set { Requisition = value; } }
         private DateTimePicker arhe { get { return DTPicker; } set { DTPicker = value; } }
         private DataView arhg { get { return InventorySerialBindingSource; } set { InventorySerialBindingSource = value; } }
-        private Label arhh = new Label();
+        private Label arhh { get { return lblInvoice; } set { lblInvoice = value; } }
         // The purchase lots arow loads into arhd.PurchaseDetailLog (clearing it when arhi has rows) and then walks.
         private DataView arhi { get { return PurchaseDetailLogBindingSource; } set { PurchaseDetailLogBindingSource = value; } }
-        private Label arhj = new Label();
+        private Label arhj { get { return Label30; } set { Label30 = value; } }
         private CheckBox arhk { get { return chkExcPaperless; } set { chkExcPaperless = value; } }
-        private Label arhl = new Label();
+        private Label arhl { get { return Label15; } set { Label15 = value; } }
         private Label arhm = new Label();
         private DateTimePicker arhn { get { return DTDelivery; } set { DTDelivery = value; } }
         // The header lists, by the load's binding order (.2:110-112, 182-183), which is FrmSalesDemoRT's
@@ -177,12 +180,12 @@ namespace LorveNia
         private ComboBox arhq { get { return cboSalesDog; } set { cboSalesDog = value; } }
         private ComboBox arhr { get { return cboLocation; } set { cboLocation = value; } }
         private ComboBox arhs { get { return cboCourier; } set { cboCourier = value; } }
-        private Label arht = new Label();
-        private Label arhu = new Label();
+        private Label arht { get { return Label31; } set { Label31 = value; } }
+        private Label arhu { get { return Label38; } set { Label38 = value; } }
         // The report list (SetComboBoxRep's arfs): cboPhoto (TabIndex 45, no tab stop), where FrmSalesDemoRT has kas,
         // bound to the same list (FrmSalesDemoRT_Load.cs:166).
         private ComboBox arhv { get { return cboPhoto; } set { cboPhoto = value; } }
-        private Label arhw = new Label();
+        private Label arhw { get { return Label21; } set { Label21 = value; } }
         private TextBox arhx = new TextBox();
         // The report tab's date range, which the load sets to the period's start and end (.2:73-75) and LoadReportData
         // (dtpReportFrom/To, FrmSalesDemoRT's GetRequisitionRecords line for line, .4:115) reads: the designer's tDateSI
@@ -190,13 +193,13 @@ namespace LorveNia
         // (AsAt, 435,11, TabIndex 15), which that load sets the same way (FrmSalesDemoRT_Load.cs:174-176).
         private DateTimePicker aria { get { return tDateSI; } set { tDateSI = value; } }
         private DateTimePicker arib { get { return tDateIN; } set { tDateIN = value; } }
-        private Label aric = new Label();
-        private Label arid = new Label();
+        private Label aric { get { return lblInvoiceM; } set { lblInvoiceM = value; } }
+        private Label arid { get { return lblDate; } set { lblDate = value; } }
         private AccPanel arie { get { return Panel_SN; } set { Panel_SN = value; } }
         private AccPanel arif { get { return Panel_CN; } set { Panel_CN = value; } }
         private DataView arig { get { return RequisitionDetailCSBindingSource; } set { RequisitionDetailCSBindingSource = value; } }
         private Label arih = new Label();
-        private Label arii = new Label();
+        private Label arii { get { return lblInvoice1; } set { lblInvoice1 = value; } }
         private DataView arij = new DataView();
         private dsInventoryR arik { get { return DsSalesR1; } set { DsSalesR1 = value; } }
         private DataView aril = new DataView();
