@@ -305,7 +305,8 @@ namespace LorveNia
         private bool isCodeAccepted { get { return arej; } set { arej = value; } }
         private bool promptOnLeave { get { return arek; } set { arek = value; } }
         private ComboBox txtCode { get { return cboType; } }
-        private ComboBox cboReport = new ComboBox();
+        // SelectLastReport is FrmSalesDemoRT's LoadLastReport (.4:572) on kas, the report list at cboPhoto's place (arhv).
+        private ComboBox cboReport { get { return cboPhoto; } }
         private OdbcCommand cmdDetail = new OdbcCommand(), cmdItem = new OdbcCommand();
         // The report tab's requisition list (RequisitionR) and its lines (RequisitionDetailR) by date range: .3's
         // two commands with the date pair (17551, 17541) that no obfuscated step runs, built as FrmSalesDemoRT's
@@ -328,14 +329,20 @@ namespace LorveNia
         private DateTimePicker dtpDate = new DateTimePicker(), dtpDueDate = new DateTimePicker();
         private DateTimePicker dtpReportFrom { get { return tDateSI; } }
         private DateTimePicker dtpReportTo { get { return tDateIN; } }
-        private GridControl gridDetail = new GridControl();
+        // LoadRecord detaches and reattaches the lines grid around the lines' reload, as the steps do with arjs and ardx
+        // (.5:704/728): the designer's GridControl3, whose source is ardx's RequisitionDetailBindingSource.
+        private GridControl gridDetail { get { return GridControl3; } }
         private GridView gridViewDetail = new GridView(), gridViewHeader = new GridView(), gridViewList = new GridView(), gridViewReportDetail = new GridView(), gridViewReportHeader = new GridView();
         private bool isCheckTouched, isComboTouched, isDirty, isLoaded;
         private OdbcDataReader itemReader;
         private LookUpEdit lookUpParty { get { return NumberTextBox; } }
-        private PictureBox picAttachment = new PictureBox();
+        // The attachment icon CheckAttached shows: the designer's only picture box PictureBox2 (26x26, zoomed, hidden, no tab
+        // stop), as FrmSalesDemoCS's same step shows its picChai (pvi, FrmSalesDemoCS.2.Designer.cs:469, Designer.cs:676-685).
+        private PictureBox picAttachment { get { return PictureBox2; } }
         private DialogResult saveAnswer;
-        private TabControl tabControlMain = new TabControl();
+        // RefreshToolbar and the tab handler read the form's tab control TabControl1 (argq), whose Click runs that handler,
+        // as FrmSalesDemoRT's kfv reads jzo (PL, at 0,0, TabIndex 0, Click wired to its tab handler, Designer.cs:553).
+        private TabControl tabControlMain { get { return TabControl1; } }
         private double totalAmount;
         private ArrayList unitList = new ArrayList();
         // The word-named pieces (FrmSalesDemo_Event.cs) read the objects and values the other pieces keep
