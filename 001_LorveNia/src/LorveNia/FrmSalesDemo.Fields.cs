@@ -162,7 +162,11 @@ namespace LorveNia
         private DataView argz { get { return InventoryBindingSource; } set { InventoryBindingSource = value; } }
         private DataView arha { get { return DInvoiceDetailBindingSource; } set { DInvoiceDetailBindingSource = value; } }
         private dsInventory arhd { get { return Requisition; } set { Requisition = value; } }
-        private DateTimePicker arhe { get { return DTPicker; } set { DTPicker = value; } }
+        // The header's two dates: SaveToRequisitionH writes arhe then arhn (frmSalesDemo.4.cs:643-644) where FrmSalesDemoRT's
+        // InsertHeader writes kab then kak (.3:548-549), and RecordAdd sets arhe to the working date where DataAdd sets kab
+        // (.3:298); kab sits at TabIndex 1 (143,37), kak at TabIndex 2 (143,66) (FrmSalesDemoRT.Designer.cs), the places of
+        // the designer's DTDelivery (TabIndex 1, 145,40) and DTPicker (TabIndex 2, 145,70).
+        private DateTimePicker arhe { get { return DTDelivery; } set { DTDelivery = value; } }
         private DataView arhg { get { return InventorySerialBindingSource; } set { InventorySerialBindingSource = value; } }
         private Label arhh { get { return lblInvoice; } set { lblInvoice = value; } }
         // The purchase lots arow loads into arhd.PurchaseDetailLog (clearing it when arhi has rows) and then walks.
@@ -171,7 +175,7 @@ namespace LorveNia
         private CheckBox arhk { get { return chkExcPaperless; } set { chkExcPaperless = value; } }
         private Label arhl { get { return Label15; } set { Label15 = value; } }
         private Label arhm = new Label();
-        private DateTimePicker arhn { get { return DTDelivery; } set { DTDelivery = value; } }
+        private DateTimePicker arhn { get { return DTPicker; } set { DTPicker = value; } }
         // The header lists, by the load's binding order (.2:110-112, 182-183), which is FrmSalesDemoRT's
         // (FrmSalesDemoRT_Load.cs:210-212, 274-275: kal, kao, kap, then kam, kan); the designer's combos at those
         // combos' places and tab indexes (FrmSalesDemoRT.Designer.cs: kal TabIndex 3, kam 4, kan 5, kao 6, kap 7).
@@ -326,7 +330,9 @@ namespace LorveNia
         // LoadRecord (arnn) loads the lines that detailView (ardx, Requisition.RequisitionDetail) then counts and shows,
         // and the report refresh loads the RequisitionR that GridControl1's view shows: the designer's set.
         private dsInventory dsRequisition { get { return Requisition; } }
-        private DateTimePicker dtpDate = new DateTimePicker(), dtpDueDate = new DateTimePicker();
+        // LoadRecord's two dates are RT's LoadRecord's kab and kak (.4:67-68): arhe's DTDelivery and arhn's DTPicker.
+        private DateTimePicker dtpDate { get { return DTDelivery; } }
+        private DateTimePicker dtpDueDate { get { return DTPicker; } }
         private DateTimePicker dtpReportFrom { get { return tDateSI; } }
         private DateTimePicker dtpReportTo { get { return tDateIN; } }
         // LoadRecord detaches and reattaches the lines grid around the lines' reload, as the steps do with arjs and ardx
