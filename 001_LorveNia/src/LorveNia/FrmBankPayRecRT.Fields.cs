@@ -14,6 +14,11 @@ namespace LorveNia
 {
 	public partial class FrmBankPayRecRT
 	{
+		// The short names follow the designer's declaration order (FrmBankPayRecRT.Designer.cs:92-231: tabControl2 awli,
+		// tabPage1 awlj, tabPage2 awlk, label1 awll ... txtTranCode awlx, hpGeneral awmd, accPanel1 awme, dateTimePicker6
+		// awmg, dsCommon1 awnc, gridView1-3 awob-awod, grid1Col1-19 awoe-awow, grid2 awoy, grid2ColBAmt awpr, grid3ColBAmt
+		// awqk, splitContainerControl1-2 awqo-awqp; the types agree throughout): where Items.cs makes the designer's
+		// control, the short name is that control.
 		private RepAccount awgu;
 		private DataRowView awil;
 		private DataView awij = new DataView();
@@ -104,7 +109,7 @@ namespace LorveNia
 		private OdbcCommand awif = new OdbcCommand();
 		private bool awjm;
 		private string awkm;
-		private Label awlw = new Label();
+		private TextBox awlw => textBox1;
 		private Label awma = new Label();
 		private string awkq;
 		private ErrorProvider awgt = new ErrorProvider();
@@ -174,8 +179,8 @@ namespace LorveNia
 		private Label awrc = new Label();
 		private bool awjv;
 		private Label awmm = new Label();
-		private Label awln = new Label();
-		private HelpProvider awmd = new HelpProvider();
+		private TabPage awln => tabPage3;
+		private HelpProvider awmd => hpGeneral;
 		private ArrayList awlh = new ArrayList();
 		private Label awqq = new Label();
 		private Label awmz = new Label();
@@ -197,10 +202,10 @@ namespace LorveNia
 		private int awkg;
 		private double awka;
 		private string awiy;
-		private Label awlj = new Label();
-		private Label awlk = new Label();
+		private TabPage awlj => tabPage1;
+		private TabPage awlk => tabPage2;
 		private Label awmn = new Label();
-		private Label awqp = new Label();
+		private SplitContainerControl awqp => splitContainerControl2;
 		private GridColumn awqu = new GridColumn();
 		private GridColumn awqw = new GridColumn();
 		private GridColumn awqx = new GridColumn();
@@ -237,7 +242,7 @@ namespace LorveNia
 		private GridColumn awpo = new GridColumn();
 		private GridColumn awpp = new GridColumn();
 		private GridColumn awpq = new GridColumn();
-		private GridColumn awpr = new GridColumn();
+		private GridColumn awpr => grid2ColBAmt;
 		private GridColumn awps = new GridColumn();
 		private GridColumn awpt = new GridColumn();
 		private GridColumn awpu = new GridColumn();
@@ -255,13 +260,13 @@ namespace LorveNia
 		private GridColumn awqh = new GridColumn();
 		private GridColumn awqi = new GridColumn();
 		private GridColumn awqj = new GridColumn();
-		private GridColumn awqk = new GridColumn();
+		private GridColumn awqk => grid3ColBAmt;
 		private GridColumn awql = new GridColumn();
 		private GridColumn awqm = new GridColumn();
 		private GridColumn awqn = new GridColumn();
 		private ComboBox awox = new ComboBox();
 		private ComboBox awpv = new ComboBox();
-		private Label awme = new Label();
+		private AccPanel awme => accPanel1;
 		private ArrayList awnj = new ArrayList();
 		private GeneralPurpose awlu = new GeneralPurpose();
 		private dsInventory awnk = new dsInventory();
@@ -281,6 +286,6 @@ namespace LorveNia
 		private MemoryStream awrs = new MemoryStream();
 		private bool awrl;
 		private bool awjq;
-		private SplitContainerControl awqo = new SplitContainerControl();
+		private SplitContainerControl awqo => splitContainerControl1;
 	}
 }

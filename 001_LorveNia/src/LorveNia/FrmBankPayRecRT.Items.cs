@@ -24,6 +24,7 @@ namespace LorveNia
 			accPanel1 = new AccPanel();
 			grid2ColBAmt = new GridColumn();
 			grid3ColBAmt = new GridColumn();
+			splitContainerControl1 = new DevExpress.XtraEditors.SplitContainerControl();
 			splitContainerControl2 = new DevExpress.XtraEditors.SplitContainerControl();
 			comboBox12 = new ComboBox();
 			dvPayTo = new System.Data.DataView(awnc.Customer);
@@ -66,10 +67,9 @@ namespace LorveNia
 
 			pnlItems.Dock = DockStyle.Top;
 			pnlItems.AutoSize = true;
-			pnlItems.Controls.AddRange(new Control[] { awlz, awlx, awma, awlv, awmc, awmw, awmm, awmf, awmg, awln, awmh, awrd, awre, awrf,
-				awqr, awmp, awnf, awqz, awnh, awmo, awnw, awlw, awll, awnb, awnv, awlo, awrg, awrj, awmb, awmj, awlq, awlr, awnn, awng,
-				awnp, awnu, awrh, awri, awlm, awly, awmi, awmy, awls, awlt, awne, awmv, awrk, awrc, awqq, awmz, awnm, awlp, awmk, awml,
-				awno, awlj, awlk, awmn, awqp, awox, awpv, awme, comboBox12, textBox1 });
+			pnlItems.Controls.AddRange(new Control[] { awlz, awlx, awma, awlv, awmc, awmw, awmm, awmf, awmg, awmh, awrd, awre, awrf, awqr, awmp, awnf, awqz, awnh, awmo, awnw,
+				awll, awnb, awnv, awlo, awrg, awrj, awmb, awmj, awlq, awlr, awnn, awng, awnp, awnu, awrh, awri, awlm, awly, awmi, awmy,
+				awls, awlt, awne, awmv, awrk, awrc, awqq, awmz, awnm, awlp, awmk, awml, awno, awmn, awox, awpv, comboBox12, textBox1 });
 			accPanel1.Dock = DockStyle.Fill;
 			accPanel1.Controls.Add(awqs);
 			awqs.Dock = awoy.Dock = DockStyle.Fill;
