@@ -59,7 +59,7 @@ namespace LorveNia
 		private GridView awqt = new GridView();
 		private double awjz;
 		private OdbcCommand awgy = new OdbcCommand();
-		private ToolTip awin = new ToolTip();
+		private ToolTip awin => this.ToolTip;
 		private ArrayList awkt = new ArrayList();
 		private DevExpress.XtraGrid.GridControl awqs = new DevExpress.XtraGrid.GridControl();
 		private OdbcCommand awib = new OdbcCommand();
