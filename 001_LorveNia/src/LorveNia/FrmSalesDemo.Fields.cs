@@ -148,43 +148,62 @@ namespace LorveNia
         private TabControl argq { get { return TabControl1; } set { TabControl1 = value; } }
         private TabPage argr { get { return TabPage1; } set { TabPage1 = value; } }
         private AccPanel argt { get { return Panel1; } set { Panel1 = value; } }
-        private ComboBox argu = new ComboBox();
-        private Label argv = new Label();
-        private Label argw = new Label();
-        private Label argx = new Label();
+        // The number box: the designer's cboType (header view DInvoiceDetailBindingSource = arha, shown by ID,
+        // TabIndex 0 at the top), whose first item the load selects and loads; FrmSalesDemoRT's number box jzr
+        // (FrmSalesDemoRT.Designer.cs:672-682) and FrmSalesDemoCS's pth (:873-883) sit in the same place.
+        private ComboBox argu { get { return cboType; } set { cboType = value; } }
+        // The header and report captions LoadLabel sets (.2:262-284) are the designer's labels at the places and tab
+        // indexes of the labels FrmSalesDemoRT's LoadLabel sets with the same words in the same order
+        // (FrmSalesDemoRT_Load.cs:28-39: kag, jzu, kae, kba, jzs, jzt, kai, kaq, kar, kat, kbm, kbk).
+        private Label argv { get { return lblPJNo; } set { lblPJNo = value; } }
+        private Label argw { get { return Label20; } set { Label20 = value; } }
+        private Label argx { get { return lblItemName; } set { lblItemName = value; } }
         private dsCommon argy { get { return DsCommon1; } set { DsCommon1 = value; } }
         private DataView argz { get { return InventoryBindingSource; } set { InventoryBindingSource = value; } }
         private DataView arha { get { return DInvoiceDetailBindingSource; } set { DInvoiceDetailBindingSource = value; } }
         private dsInventory arhd { get { return Requisition; } set { Requisition = value; } }
-        private DateTimePicker arhe { get { return DTPicker; } set { DTPicker = value; } }
+        // The header's two dates: SaveToRequisitionH writes arhe then arhn (frmSalesDemo.4.cs:643-644) where FrmSalesDemoRT's
+        // InsertHeader writes kab then kak (.3:548-549), and RecordAdd sets arhe to the working date where DataAdd sets kab
+        // (.3:298); kab sits at TabIndex 1 (143,37), kak at TabIndex 2 (143,66) (FrmSalesDemoRT.Designer.cs), the places of
+        // the designer's DTDelivery (TabIndex 1, 145,40) and DTPicker (TabIndex 2, 145,70).
+        private DateTimePicker arhe { get { return DTDelivery; } set { DTDelivery = value; } }
         private DataView arhg { get { return InventorySerialBindingSource; } set { InventorySerialBindingSource = value; } }
-        private Label arhh = new Label();
+        private Label arhh { get { return lblInvoice; } set { lblInvoice = value; } }
         // The purchase lots arow loads into arhd.PurchaseDetailLog (clearing it when arhi has rows) and then walks.
         private DataView arhi { get { return PurchaseDetailLogBindingSource; } set { PurchaseDetailLogBindingSource = value; } }
-        private Label arhj = new Label();
+        private Label arhj { get { return Label30; } set { Label30 = value; } }
         private CheckBox arhk { get { return chkExcPaperless; } set { chkExcPaperless = value; } }
-        private Label arhl = new Label();
+        private Label arhl { get { return Label15; } set { Label15 = value; } }
         private Label arhm = new Label();
-        private DateTimePicker arhn { get { return DTDelivery; } set { DTDelivery = value; } }
-        private ComboBox arho = new ComboBox();
-        private ComboBox arhp = new ComboBox();
-        private ComboBox arhq = new ComboBox();
-        private ComboBox arhr = new ComboBox();
-        private ComboBox arhs = new ComboBox();
-        private Label arht = new Label();
-        private Label arhu = new Label();
-        private ComboBox arhv = new ComboBox();
-        private Label arhw = new Label();
+        private DateTimePicker arhn { get { return DTPicker; } set { DTPicker = value; } }
+        // The header lists, by the load's binding order (.2:110-112, 182-183), which is FrmSalesDemoRT's
+        // (FrmSalesDemoRT_Load.cs:210-212, 274-275: kal, kao, kap, then kam, kan); the designer's combos at those
+        // combos' places and tab indexes (FrmSalesDemoRT.Designer.cs: kal TabIndex 3, kam 4, kan 5, kao 6, kap 7).
+        private ComboBox arho { get { return cboDoctype; } set { cboDoctype = value; } }
+        private ComboBox arhp { get { return cboEmployee; } set { cboEmployee = value; } }
+        private ComboBox arhq { get { return cboSalesDog; } set { cboSalesDog = value; } }
+        private ComboBox arhr { get { return cboLocation; } set { cboLocation = value; } }
+        private ComboBox arhs { get { return cboCourier; } set { cboCourier = value; } }
+        private Label arht { get { return Label31; } set { Label31 = value; } }
+        private Label arhu { get { return Label38; } set { Label38 = value; } }
+        // The report list (SetComboBoxRep's arfs): cboPhoto (TabIndex 45, no tab stop), where FrmSalesDemoRT has kas,
+        // bound to the same list (FrmSalesDemoRT_Load.cs:166).
+        private ComboBox arhv { get { return cboPhoto; } set { cboPhoto = value; } }
+        private Label arhw { get { return Label21; } set { Label21 = value; } }
         private TextBox arhx = new TextBox();
-        private DateTimePicker aria = new DateTimePicker();
-        private DateTimePicker arib = new DateTimePicker();
-        private Label aric = new Label();
-        private Label arid = new Label();
+        // The report tab's date range, which the load sets to the period's start and end (.2:73-75) and LoadReportData
+        // (dtpReportFrom/To, FrmSalesDemoRT's GetRequisitionRecords line for line, .4:115) reads: the designer's tDateSI
+        // and tDateIN, at the places and tab indexes of FrmSalesDemoRT's kbl (DateFrom, 133,11, TabIndex 16) and kbj
+        // (AsAt, 435,11, TabIndex 15), which that load sets the same way (FrmSalesDemoRT_Load.cs:174-176).
+        private DateTimePicker aria { get { return tDateSI; } set { tDateSI = value; } }
+        private DateTimePicker arib { get { return tDateIN; } set { tDateIN = value; } }
+        private Label aric { get { return lblInvoiceM; } set { lblInvoiceM = value; } }
+        private Label arid { get { return lblDate; } set { lblDate = value; } }
         private AccPanel arie { get { return Panel_SN; } set { Panel_SN = value; } }
         private AccPanel arif { get { return Panel_CN; } set { Panel_CN = value; } }
         private DataView arig { get { return RequisitionDetailCSBindingSource; } set { RequisitionDetailCSBindingSource = value; } }
         private Label arih = new Label();
-        private Label arii = new Label();
+        private Label arii { get { return lblInvoice1; } set { lblInvoice1 = value; } }
         private DataView arij = new DataView();
         private dsInventoryR arik { get { return DsSalesR1; } set { DsSalesR1 = value; } }
         private DataView aril = new DataView();
@@ -277,8 +296,21 @@ namespace LorveNia
         private double armf;
         private bool armg;
         // Word-named fields of the other decompiled pieces.
-        private string acceptedCode, currentItemCode, nextCode;
-        private ComboBox cboReport = new ComboBox();
+        private string currentItemCode;
+        // The number-box steps of FrmSalesDemo_Event.cs (TxtCode_KeyPress, TxtCode_Validating, CheckNewCode) are
+        // FrmSalesDemoRT's OnKeyPress, OnValidating_Reference and OnLeave_Reference (.4:174-265) line for line:
+        // the accepted number is jyh (arfj, which RecordAdd clears where DataAdd clears jyh, frmSalesDemo.4.cs:359 /
+        // FrmSalesDemoRT.3.cs:283), the check's done flag jxi (arej, set around the number box's Select in both),
+        // the proposed number jym (arfo, GetNewNumberDep) at the new row's position jye (arfg), the save prompt's
+        // flag jxj (arek, cleared first by the save and by the toolbar's restore), the code box the number box.
+        private string acceptedCode { get { return arfj; } set { arfj = value; } }
+        private string nextCode { get { return arfo; } set { arfo = value; } }
+        private int lastPosition { get { return arfg; } set { arfg = value; } }
+        private bool isCodeAccepted { get { return arej; } set { arej = value; } }
+        private bool promptOnLeave { get { return arek; } set { arek = value; } }
+        private ComboBox txtCode { get { return cboType; } }
+        // SelectLastReport is FrmSalesDemoRT's LoadLastReport (.4:572) on kas, the report list at cboPhoto's place (arhv).
+        private ComboBox cboReport { get { return cboPhoto; } }
         private OdbcCommand cmdDetail = new OdbcCommand(), cmdItem = new OdbcCommand();
         // The report tab's requisition list (RequisitionR) and its lines (RequisitionDetailR) by date range: .3's
         // two commands with the date pair (17551, 17541) that no obfuscated step runs, built as FrmSalesDemoRT's
@@ -286,7 +318,6 @@ namespace LorveNia
         // ends with it).
         private OdbcCommand cmdReportHeader => ardf;
         private OdbcCommand cmdReportDetail => arde;
-        private int lastPosition;
         private System.IO.MemoryStream detailLayoutStream = new System.IO.MemoryStream(), headerLayoutStream = new System.IO.MemoryStream();
         // The item view that GetItemDescription (arol, from the item lookup's ProcessNewValue) and LoadUnitOptions
         // Find item codes in: the sorted Inventory view (InventoryBindingSource, argz, in which .9 finds item IDs),
@@ -299,17 +330,26 @@ namespace LorveNia
         // LoadRecord (arnn) loads the lines that detailView (ardx, Requisition.RequisitionDetail) then counts and shows,
         // and the report refresh loads the RequisitionR that GridControl1's view shows: the designer's set.
         private dsInventory dsRequisition { get { return Requisition; } }
-        private DateTimePicker dtpDate = new DateTimePicker(), dtpDueDate = new DateTimePicker(), dtpReportFrom = new DateTimePicker(), dtpReportTo = new DateTimePicker();
-        private GridControl gridDetail = new GridControl();
+        // LoadRecord's two dates are RT's LoadRecord's kab and kak (.4:67-68): arhe's DTDelivery and arhn's DTPicker.
+        private DateTimePicker dtpDate { get { return DTDelivery; } }
+        private DateTimePicker dtpDueDate { get { return DTPicker; } }
+        private DateTimePicker dtpReportFrom { get { return tDateSI; } }
+        private DateTimePicker dtpReportTo { get { return tDateIN; } }
+        // LoadRecord detaches and reattaches the lines grid around the lines' reload, as the steps do with arjs and ardx
+        // (.5:704/728): the designer's GridControl3, whose source is ardx's RequisitionDetailBindingSource.
+        private GridControl gridDetail { get { return GridControl3; } }
         private GridView gridViewDetail = new GridView(), gridViewHeader = new GridView(), gridViewList = new GridView(), gridViewReportDetail = new GridView(), gridViewReportHeader = new GridView();
-        private bool isCheckTouched, isCodeAccepted, isComboTouched, isDirty, isLoaded, promptOnLeave;
+        private bool isCheckTouched, isComboTouched, isDirty, isLoaded;
         private OdbcDataReader itemReader;
         private LookUpEdit lookUpParty { get { return NumberTextBox; } }
-        private PictureBox picAttachment = new PictureBox();
+        // The attachment icon CheckAttached shows: the designer's only picture box PictureBox2 (26x26, zoomed, hidden, no tab
+        // stop), as FrmSalesDemoCS's same step shows its picChai (pvi, FrmSalesDemoCS.2.Designer.cs:469, Designer.cs:676-685).
+        private PictureBox picAttachment { get { return PictureBox2; } }
         private DialogResult saveAnswer;
-        private TabControl tabControlMain = new TabControl();
+        // RefreshToolbar and the tab handler read the form's tab control TabControl1 (argq), whose Click runs that handler,
+        // as FrmSalesDemoRT's kfv reads jzo (PL, at 0,0, TabIndex 0, Click wired to its tab handler, Designer.cs:553).
+        private TabControl tabControlMain { get { return TabControl1; } }
         private double totalAmount;
-        private TextBox txtCode = new TextBox();
         private ArrayList unitList = new ArrayList();
         // The word-named pieces (FrmSalesDemo_Event.cs) read the objects and values the other pieces keep
         // under other names, as the twin screens show the same steps:
