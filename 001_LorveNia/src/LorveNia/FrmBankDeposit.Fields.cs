@@ -228,7 +228,7 @@ namespace LorveNia
 		private OdbcCommand alwc = new OdbcCommand();
 		private LorveNia.ButtonEdit txtVoucherNo => buttonEditDocNo;
 		private string alxl;
-		private DataView dvDepositDetail = new DataView();
+		private DataView dvDepositDetail => dvBankDetail;
 		private ArrayList alzc = new ArrayList();
 		private LookUpEdit amfx = new LookUpEdit();
 		private DataView dvReceiptMain = new DataView();
@@ -312,10 +312,8 @@ namespace LorveNia
 		private OdbcDataReader rdTimeStamp;
 		private OdbcCommand cmdDeleteCheque = new OdbcCommand();
 		// gridDetail and dvDepositDetail are that grid and its view by the same evidence (and .4 RestoreRecord 441/457 takes
-		// the grid off and back onto dvDepositDetail as FrmBankDepositRT.4 551/567 does with uty and uov), but AddNewRecord's
-		// AddNew on the grid's own view, while its only row is the new-item row, throws inside the grid stand-in's
-		// DataGridView (Mono): they stay apart until the stand-in takes that add.
-		private DevExpress.XtraGrid.GridControl gridDetail = new DevExpress.XtraGrid.GridControl();
+		// the grid off and back onto dvDepositDetail as FrmBankDepositRT.4 551/567 does with uty and uov).
+		private DevExpress.XtraGrid.GridControl gridDetail => gridControlEntry;
 		private CheckBox ambr = new CheckBox();
 		private LookUpEdit amfz = new LookUpEdit();
 		private Label amas = new Label();

@@ -24,8 +24,6 @@ namespace LorveNia
 		{
 			alxa = new Popup(alwz.ed);
 			dvDeposit.Table = ambj.Bank;
-			dvDepositDetail.Table = ambj.BankDetail;
-			gridDetail.DataSource = dvDepositDetail;
 			dmcurrency.Table = ambj.CurrencyTable;
 			amax.Table = ambj.TaxTable;
 			dvAccInformation.Table = alwu.AccInformation;
@@ -50,8 +48,6 @@ namespace LorveNia
 				lueLocation, tbDate, cboBank, cboFilter1, cboFilter2, amfb, amag });
 			// The controls that no designer place is shown for, and the report grid, on pages after the designer's three.
 			TabPage items = new TabPage();
-			gridDetail.Dock = DockStyle.Fill;
-			items.Controls.Add(gridDetail);
 			items.Controls.Add(pnlItems);
 			amdd.Dock = DockStyle.Fill;
 			TabPage report = new TabPage();

@@ -17,7 +17,7 @@ namespace DevExpress.XtraGrid
 	public partial class GridControl : UserControl, ISupportInitialize
 	{
 		internal const int InvalidRowHandle = int.MinValue, NewItemRowHandle = int.MinValue + 1;
-		internal readonly DataGridView Grid = new DataGridView();
+		internal readonly DataGridView Grid = new BoundGrid();
 		object dataSource; string dataMember = "";
 		BaseView mainView;
 		int initCount;
@@ -119,6 +119,37 @@ namespace DevExpress.XtraGrid
 		public new Point PointToClient(Point p) { return Grid.PointToClient(p); }
 		public new DragDropEffects DoDragDrop(object data, DragDropEffects allowed) { return Grid.DoDragDrop(data, allowed); }
 		public override void Refresh() { base.Refresh(); Grid.Invalidate(); }
+	}
+
+	/// <summary>
+	/// The DataGridView that shows the rows. Mono's DataGridView follows its list's position onto its new-item row
+	/// and takes that for the user entering the row (it adds a list row of its own). The list is there before the
+	/// user: when the list adds a row itself (AddNew on the list or a currency manager of it), its position reaches
+	/// the row before the grid has taken it (the grid added a second row and failed, NullReferenceException); when
+	/// it is emptied (a reset, the grid's DataSource set to null), its position stays past its end (IndexOutOfRange).
+	/// Here the first move waits until the grid has taken the list's row, which then becomes the current row, as on
+	/// Windows; the second, with no list row there, is not made.
+	/// </summary>
+	sealed class BoundGrid : DataGridView
+	{
+		protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+		{
+			var list = DataSource as IList;
+			var manager = list == null || BindingContext == null ? null : BindingContext[DataSource, DataMember] as CurrencyManager;
+			if (manager == null || rowIndex < 0 || rowIndex != NewRowIndex || manager.Position != rowIndex)
+				return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+			if (rowIndex >= list.Count) return false;
+			// The manager tells the grid of the row (ItemAdded) after the move: then the grid has it before its new-item row.
+			ListChangedEventHandler taken = null;
+			taken = (s, e) =>
+			{
+				manager.ListChanged -= taken;
+				if (rowIndex < Rows.Count && rowIndex != NewRowIndex && manager.Position == rowIndex)
+					try { CurrentCell = this[columnIndex, rowIndex]; } catch (InvalidOperationException) { }
+			};
+			manager.ListChanged += taken;
+			return false;
+		}
 	}
 
 	/// <summary>A level of the grid's tree of views (detail levels are kept, not shown).</summary>
