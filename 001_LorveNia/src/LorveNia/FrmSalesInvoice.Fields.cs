@@ -587,8 +587,17 @@ namespace LorveNia
 		private CheckBox chkIssueDate = new CheckBox();
 		private ComboBox comboBox12 = new ComboBox();
 		private string currentDocNo;
-		private DataView customerView = new DataView();
-		private int docMode;
+		// .20's Key_Enter (cav) is FrmSalesInvoiceC's dtpInvDt_ValueChanged (aub, the next member after
+		// LogError = Error_Proc, cau) line for line (FrmSalesInvoiceC.15.cs:858-890): its view and form
+		// number are aek and abb there, FrmSalesInvoice's bgr and bcw (FrmSalesInvoiceC.3.cs:104 and
+		// FrmSalesInvoice.cs:194 set abb and bcw from piFormNo; .20 tests another number, weaker); the
+		// pickers are afv, agt, ags there, bik, bkp, bko here (the Loads set them in that order,
+		// FrmSalesInvoiceC.3.cs:153-155, FrmSalesInvoice.2.cs:294-296); the add and edit flags aaf, aae
+		// are bbu, bbt (.6's RecordAdded sets aaf where bvn sets bbu); the two other flags aap, aao are
+		// bce, bcd (PopulateInvoiceHeader clears aap, aar, aao where bwt clears bce, bcg, bcd,
+		// FrmSalesInvoiceC.9.cs:132-134, FrmSalesInvoice.9.cs:219-221).
+		private DataView customerView => this.bgr;
+		private int docMode => this.bcw;
 		// The word-named pieces' names of the screen's datasets (bgv, bgl) and helper (bbq).
 		private dsInventory dsInventorySerial => this.bgv;
 		private dsInventory dsSales => this.bgv;
@@ -603,7 +612,7 @@ namespace LorveNia
 		private DataView dvInventoryCS = new DataView();
 		private int formState { get => this.bcy; set => this.bcy = value; }
 		private InventoryLookupGrid frmInventoryLookup = new InventoryLookupGrid();
-		private DateTimePicker gayear_id = new DateTimePicker();
+		private DateTimePicker gayear_id => this.bko;
 		private GridControl gcInventoryCS = new GridControl();
 		private GeneralPurpose generalPurpose => this.bbq;
 		private Label gnetprice = new Label();
@@ -612,21 +621,29 @@ namespace LorveNia
 		private TextBox gprice3 = new TextBox();
 		private TextBox gprice4 = new TextBox();
 		private TextBox gprice5 = new TextBox();
-		private DateTimePicker grcvdate = new DateTimePicker();
+		private DateTimePicker grcvdate => this.bik;
 		private GroupBox groupBox2 = new GroupBox();
 		private GroupBox groupBox4 = new GroupBox();
 		private Label gsheet1 = new Label();
 		private Label gsheet2 = new Label();
 		private Label gsheet3 = new Label();
-		private DateTimePicker gtax1_date = new DateTimePicker();
+		private DateTimePicker gtax1_date => this.bkp;
 		private GridView gvInventoryCS = new GridView();
 		private GridView gvwExtraLines => this.gvInventoryCS;
-		private bool isAdd;
-		private bool isDocLoaded;
-		private bool isDocNoChanged;
-		private bool isEdit;
-		private bool isInventoryShown;
-		private bool isResizeAllowed;
+		private bool isAdd => this.bbu;
+		private bool isDocLoaded { get => this.bcd; set => this.bcd = value; }
+		private bool isDocNoChanged { get => this.bce; set => this.bce = value; }
+		private bool isEdit => this.bbt;
+		// .20's layout steps (cbf-cbm: LoadDocNo .. CloseSplash) are FrmSalesInvoiceC's aul-auu line for
+		// line (FrmSalesInvoiceC.16.cs:741-900): the resize step hides adu and sets aoj's height to aed's,
+		// the shown step selects aoj, the move step's flag is apj and the resize's early return tests
+		// apj and aaj. adu is bgb (FrmSalesInvoiceC.4.cs:375 shows adu again where SalesInvoices_SizeChanged
+		// shows bgb, FrmSalesInvoice.3.cs:311), aoj the number box brm (the Escape step) and aed bgk (the
+		// box bwv empties as ClearSalesAmount empties aed); apj is buq (it gates cbj there as apj gates
+		// aup, FrmSalesInvoiceC.4.cs:364-370, FrmSalesInvoice.3.cs:304-307) and aaj bbw (cleared at the
+		// Load's end after byu as aaj after asv, FrmSalesInvoiceC.3.cs:524-526, FrmSalesInvoice.2.cs:701-702).
+		private bool isInventoryShown { get => this.buq; set => this.buq = value; }
+		private bool isResizeAllowed => this.bbw;
 		private bool isSaveOk { get => this.bca; set => this.bca = value; }
 		private GridColumn itemRefNo = new GridColumn();
 		private TextBox lblLastNumber = new TextBox();
@@ -660,8 +677,8 @@ namespace LorveNia
 		private OdbcCommand sqlInsDetAdd => this.azd;
 		private OdbcCommand sqlUpdDetAdd => this.azc;
 		private OdbcCommand sqlCheck = new OdbcCommand();
-		private XtraTabControl tabControlDetail = new XtraTabControl();
-		private TextBox txtDocNo = new TextBox();
+		private TabControl tabControlDetail => this.bgb;
+		private ButtonEdit txtDocNo => this.brm;
 		private TextBox txtInfo1 = new TextBox();
 		private TextBox txtInfo10 = new TextBox();
 		private TextBox txtInfo11 = new TextBox();
@@ -675,7 +692,7 @@ namespace LorveNia
 		private TextBox txtInfo7 = new TextBox();
 		private TextBox txtInfo8 = new TextBox();
 		private TextBox txtInfo9 = new TextBox();
-		private TextBox txtRefDocNo = new TextBox();
+		private TextBox txtRefDocNo => this.bgk;
 		private TextBox txtTotal1 = new TextBox();
 		private TextBox txtTotal2 = new TextBox();
 		private TextBox txtTotal3 = new TextBox();

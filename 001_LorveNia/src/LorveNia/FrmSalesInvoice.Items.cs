@@ -417,24 +417,20 @@ namespace LorveNia
 			this.chkIssueDate.Name = "chkIssueDate";
 			this.comboBox12.Name = "comboBox12";
 			this.dtpIssueDate.Name = "dtpIssueDate";
-			this.gayear_id.Name = "gayear_id";
 			this.gnetprice.Name = "gnetprice";
 			this.gprice1.Name = "gprice1";
 			this.gprice2.Name = "gprice2";
 			this.gprice3.Name = "gprice3";
 			this.gprice4.Name = "gprice4";
 			this.gprice5.Name = "gprice5";
-			this.grcvdate.Name = "grcvdate";
 			this.groupBox2.Name = "groupBox2";
 			this.groupBox4.Name = "groupBox4";
 			this.gsheet1.Name = "gsheet1";
 			this.gsheet2.Name = "gsheet2";
 			this.gsheet3.Name = "gsheet3";
-			this.gtax1_date.Name = "gtax1_date";
 			this.lblLastNumber.Name = "lblLastNumber";
 			this.lblMissingNumber.Name = "lblMissingNumber";
 			this.pnlInventoryCS.Name = "pnlInventoryCS";
-			this.txtDocNo.Name = "txtDocNo";
 			this.txtInfo1.Name = "txtInfo1";
 			this.txtInfo10.Name = "txtInfo10";
 			this.txtInfo11.Name = "txtInfo11";
@@ -448,7 +444,6 @@ namespace LorveNia
 			this.txtInfo7.Name = "txtInfo7";
 			this.txtInfo8.Name = "txtInfo8";
 			this.txtInfo9.Name = "txtInfo9";
-			this.txtRefDocNo.Name = "txtRefDocNo";
 			this.txtTotal1.Name = "txtTotal1";
 			this.txtTotal2.Name = "txtTotal2";
 			this.txtTotal3.Name = "txtTotal3";
@@ -472,13 +467,13 @@ namespace LorveNia
 				this.brj, this.brl, this.brm, this.brn, this.bro, this.brp, this.brq, this.brs,
 				this.brt, this.bru, this.brv, this.brw, this.bsg, this.bsp, this.btb, this.btd,
 				this.btl, this.btm, this.btn, this.btnInventory, this.btu, this.btw, this.btz,
-				this.bua, this.checkBox1, this.chkInventory, this.chkIssueDate, this.comboBox12, this.dtpIssueDate, this.gayear_id, this.gnetprice,
-				this.gprice1, this.gprice2, this.gprice3, this.gprice4, this.gprice5, this.grcvdate, this.groupBox2, this.groupBox4,
-				this.gsheet1, this.gsheet2, this.gsheet3, this.gtax1_date, this.lblLastNumber, this.lblMissingNumber, this.pnlInventoryCS,
-				this.txtDocNo, this.txtInfo1, this.txtInfo10, this.txtInfo11, this.txtInfo12, this.txtInfo13, this.txtInfo2,
-				this.txtInfo3, this.txtInfo4, this.txtInfo5, this.txtInfo6, this.txtInfo7, this.txtInfo8, this.txtInfo9, this.txtRefDocNo,
+				this.bua, this.checkBox1, this.chkInventory, this.chkIssueDate, this.comboBox12, this.dtpIssueDate, this.gnetprice,
+				this.gprice1, this.gprice2, this.gprice3, this.gprice4, this.gprice5, this.groupBox2, this.groupBox4,
+				this.gsheet1, this.gsheet2, this.gsheet3, this.lblLastNumber, this.lblMissingNumber, this.pnlInventoryCS,
+				this.txtInfo1, this.txtInfo10, this.txtInfo11, this.txtInfo12, this.txtInfo13, this.txtInfo2,
+				this.txtInfo3, this.txtInfo4, this.txtInfo5, this.txtInfo6, this.txtInfo7, this.txtInfo8, this.txtInfo9,
 				this.txtTotal1, this.txtTotal2, this.txtTotal3,
-				this.bme, this.tabControlDetail, this.splitContainerControl2 });
+				this.bme, this.splitContainerControl2 });
 			this.bmf.Dock = DockStyle.Bottom;
 			this.bmf.Height = 260;
 			this.bue.Controls.Add(entryPanel);
@@ -574,6 +569,9 @@ namespace LorveNia
 			this.bps.SelectedIndexChanged += new System.EventHandler(this.bps_SelectedIndexChanged);
 			this.bps.Enter += new System.EventHandler(this.bps_Enter);
 			this.comboBox12.SelectedIndexChanged += new System.EventHandler(this.cbPaymentType_SelectedIndexChanged);
+			// The payment date bik runs .20's Key_Enter (cav), as FrmSalesInvoiceC's designer wires its
+			// twin aub on afv's ValueChanged (FrmSalesInvoiceC.axaml.cs:1255).
+			this.bik.ValueChanged += new System.EventHandler(this.Key_Enter);
 			foreach (CheckBox checkBox in new CheckBox[] { this.bgx, this.bja, this.checkBox1 })
 			{
 				checkBox.GotFocus += new System.EventHandler(this.CheckBox_GotFocus);

@@ -84,12 +84,10 @@ namespace LorveNia
 			this.bmf.RefreshDataSource();
 		}
 
-		/// <summary>Loads the allocation rows of the document number typed in txtDocNo.</summary>
-		private void LoadDocument()
-		{
-			this.isDocNoChanged = false;
-			this.Search_Proc(this.txtDocNo.Text.Trim());
-		}
+		// .20's LoadDocument stands where FrmSalesInvoiceC's twins of Key_Enter, ShowLastNumber and
+		// ShowMissingNumber call apz, RecordEdited (FrmSalesInvoiceC.15.cs:863, .16.cs:800-806, 852-855),
+		// whose twin here is bvm.
+		private void LoadDocument() { this.bvm(); }
 
 		/// <summary>The inventory lookup lists the items of bgq.</summary>
 		private void PrepareInventoryLookup()
