@@ -616,11 +616,17 @@ namespace LorveNia
 		private GridControl gcInventoryCS = new GridControl();
 		private GeneralPurpose generalPurpose => this.bbq;
 		private Label gnetprice = new Label();
-		private TextBox gprice1 = new TextBox();
-		private TextBox gprice2 = new TextBox();
-		private TextBox gprice3 = new TextBox();
-		private TextBox gprice4 = new TextBox();
-		private TextBox gprice5 = new TextBox();
+		// .20's TotalPrice (cas) and ClearTotalPrice (cat) work on five amount boxes: the split payment's
+		// five amounts, which caq totals with cas just before it brings their panel bjq up, car totals
+		// again while a record is added or changed, and cap, byy and the payment steps read, always in
+		// this order: bkc, bkb, bka, bjz, bkk (FrmSalesInvoice.19.cs:888-973, .15.cs:302-352). No twin
+		// holds the two steps (weaker: by their callers; the steps treat the five alike). The total
+		// and the three labels cat empties (gnetprice, gsheet1-3) are in no other step.
+		private TextBox gprice1 => this.bkc;
+		private TextBox gprice2 => this.bkb;
+		private TextBox gprice3 => this.bka;
+		private TextBox gprice4 => this.bjz;
+		private TextBox gprice5 => this.bkk;
 		private DateTimePicker grcvdate => this.bik;
 		private GroupBox groupBox2 = new GroupBox();
 		private GroupBox groupBox4 = new GroupBox();

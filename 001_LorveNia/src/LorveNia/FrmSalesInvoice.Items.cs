@@ -418,11 +418,6 @@ namespace LorveNia
 			this.comboBox12.Name = "comboBox12";
 			this.dtpIssueDate.Name = "dtpIssueDate";
 			this.gnetprice.Name = "gnetprice";
-			this.gprice1.Name = "gprice1";
-			this.gprice2.Name = "gprice2";
-			this.gprice3.Name = "gprice3";
-			this.gprice4.Name = "gprice4";
-			this.gprice5.Name = "gprice5";
 			this.groupBox2.Name = "groupBox2";
 			this.groupBox4.Name = "groupBox4";
 			this.gsheet1.Name = "gsheet1";
@@ -468,7 +463,7 @@ namespace LorveNia
 				this.brt, this.bru, this.brv, this.brw, this.bsg, this.bsp, this.btb, this.btd,
 				this.btl, this.btm, this.btn, this.btnInventory, this.btu, this.btw, this.btz,
 				this.bua, this.checkBox1, this.chkInventory, this.chkIssueDate, this.comboBox12, this.dtpIssueDate, this.gnetprice,
-				this.gprice1, this.gprice2, this.gprice3, this.gprice4, this.gprice5, this.groupBox2, this.groupBox4,
+				this.groupBox2, this.groupBox4,
 				this.gsheet1, this.gsheet2, this.gsheet3, this.lblLastNumber, this.lblMissingNumber, this.pnlInventoryCS,
 				this.txtInfo1, this.txtInfo10, this.txtInfo11, this.txtInfo12, this.txtInfo13, this.txtInfo2,
 				this.txtInfo3, this.txtInfo4, this.txtInfo5, this.txtInfo6, this.txtInfo7, this.txtInfo8, this.txtInfo9,
