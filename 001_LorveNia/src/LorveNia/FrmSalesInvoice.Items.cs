@@ -564,6 +564,17 @@ namespace LorveNia
 			this.bps.SelectedIndexChanged += new System.EventHandler(this.bps_SelectedIndexChanged);
 			this.bps.Enter += new System.EventHandler(this.bps_Enter);
 			this.comboBox12.SelectedIndexChanged += new System.EventHandler(this.cbPaymentType_SelectedIndexChanged);
+			// The number box brm: FrmSalesInvoiceC's designer wires its number box aoj's Click, KeyDown,
+			// KeyPress and Validating (FrmSalesInvoiceC.axaml.cs:902-907) to the twins of .23's
+			// NumberButton_ButtonClick, NumberEdit_KeyDown and NumberEdit_KeyPress (ShowCustomerPopup_Click,
+			// CustomerCode_KeyDown, CustomerCode_KeyPress, FrmSalesInvoiceC_A.cs:378-489, line for line) and
+			// of NumberEdit_Leave (CustomerCode_Validating, :582-609: the typed number applied or gone to);
+			// NumberEdit_Leave takes plain EventArgs, so it goes on Leave as its name says (weaker), and
+			// .23's empty NumberEdit_Validating is left unwired.
+			this.brm.Click += new System.EventHandler(this.NumberButton_ButtonClick);
+			this.brm.KeyDown += new KeyEventHandler(this.NumberEdit_KeyDown);
+			this.brm.KeyPress += new KeyPressEventHandler(this.NumberEdit_KeyPress);
+			this.brm.Leave += new System.EventHandler(this.NumberEdit_Leave);
 			// The payment date bik runs .20's Key_Enter (cav), as FrmSalesInvoiceC's designer wires its
 			// twin aub on afv's ValueChanged (FrmSalesInvoiceC.axaml.cs:1255).
 			this.bik.ValueChanged += new System.EventHandler(this.Key_Enter);
