@@ -575,6 +575,21 @@ namespace LorveNia
 			this.brm.KeyDown += new KeyEventHandler(this.NumberEdit_KeyDown);
 			this.brm.KeyPress += new KeyPressEventHandler(this.NumberEdit_KeyPress);
 			this.brm.Leave += new System.EventHandler(this.NumberEdit_Leave);
+			// The four totals bmd, bma, bmc, bmb (bwv zeroes them where ClearSalesAmount zeroes aie, aib,
+			// aid, aic): FrmSalesInvoiceC's designer wires the four's KeyDown to arv, aib's KeyPress to aru
+			// and Validated to avg, aid's KeyPress to art and Validated to awo (FrmSalesInvoiceC.axaml.cs:
+			// 2606-2654), whose bodies are .10's HandleString_KeyDown, HandleText_KeyPress (its flag bci
+			// is aat), HandleString_KeyPress (FrmSalesInvoiceC.9.cs:768-815 = FrmSalesInvoice.10.cs:374-427),
+			// .21's OnDiscountAmountLeave (DistAmt_Changed, the typed amount spread over the lines) and
+			// .23's Detail_Changed (bye where awo runs ash) line for line.
+			foreach (TextBox total in new TextBox[] { this.bmd, this.bma, this.bmc, this.bmb })
+			{
+				total.KeyDown += new KeyEventHandler(this.HandleString_KeyDown);
+			}
+			this.bma.KeyPress += new KeyPressEventHandler(this.HandleText_KeyPress);
+			this.bma.Validated += new System.EventHandler(this.OnDiscountAmountLeave);
+			this.bmc.KeyPress += new KeyPressEventHandler(this.HandleString_KeyPress);
+			this.bmc.Validated += new System.EventHandler(this.Detail_Changed);
 			// The payment date bik runs .20's Key_Enter (cav), as FrmSalesInvoiceC's designer wires its
 			// twin aub on afv's ValueChanged (FrmSalesInvoiceC.axaml.cs:1255).
 			this.bik.ValueChanged += new System.EventHandler(this.Key_Enter);
