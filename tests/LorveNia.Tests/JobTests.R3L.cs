@@ -8,7 +8,7 @@ namespace LorveNia.Tests
     public partial class JobTests
     {
         /// <summary>
-        /// Sales invoice (iur): while a new invoice is entered (ise), a change of the payment date (bik) sets the
+        /// Sales invoice (iur): while a new invoice is entered (ise), a change of the payment date (bik, after the invoice date) sets the
         /// posting date (bko) to its day: .20's Key_Enter, wired on bik's ValueChanged as FrmSalesInvoiceC's designer
         /// wires its twin aub on afv, with its pickers the twin's (grcvdate bik, gayear_id bko).
         /// </summary>
@@ -31,7 +31,7 @@ namespace LorveNia.Tests
                     ((BarItem)Field(main, "ise")).PerformClick();
                     Application.DoEvents();
                     adding = (bool)Field(screen, "bbu");
-                    ((DateTimePicker)Field(screen, "bik")).Value = new DateTime(2026, 3, 5, 10, 30, 0);
+                    ((DateTimePicker)Field(screen, "bik")).Value = DateTime.Today.AddDays(5).AddHours(10);
                     Application.DoEvents();
                     posting = ((DateTimePicker)Field(screen, "bko")).Value;
                 }
@@ -41,7 +41,7 @@ namespace LorveNia.Tests
                 }
             });
             Assert.True(adding);
-            Assert.Equal(new DateTime(2026, 3, 5), posting);
+            Assert.Equal(DateTime.Today.AddDays(5), posting);
         }
     }
 }

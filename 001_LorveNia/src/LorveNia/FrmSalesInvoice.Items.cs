@@ -593,6 +593,25 @@ namespace LorveNia
 			// The payment date bik runs .20's Key_Enter (cav), as FrmSalesInvoiceC's designer wires its
 			// twin aub on afv's ValueChanged (FrmSalesInvoiceC.axaml.cs:1255).
 			this.bik.ValueChanged += new System.EventHandler(this.Key_Enter);
+			// The date pickers bij, bik, bkp, bko (the Loads set afu, afv, agt, ags and these in the same
+			// place, FrmSalesInvoiceC.3.cs:153-155, FrmSalesInvoice.2.cs:294-296): FrmSalesInvoiceC's designer
+			// wires them (FrmSalesInvoiceC.axaml.cs:1059-1063, 1117-1121, 1219-1223, 1255-1260) to asg, asu,
+			// arp, arj, ari, arl, whose bodies are .10's Date_ValueChanged (bik kept from before bij),
+			// bps_Enter (.15, the input mark bce set), GrdCol_KeyDown, Form_KeyUp, HandleDate_KeyPress and
+			// Form_MouseMove line for line (FrmSalesInvoiceC.9.cs:640-723, 951-971, .12.cs:753-756).
+			foreach (DateTimePicker date in new DateTimePicker[] { this.bij, this.bkp, this.bko })
+			{
+				date.ValueChanged += new System.EventHandler(this.Date_ValueChanged);
+				date.KeyDown += new KeyEventHandler(this.GrdCol_KeyDown);
+			}
+			this.bik.KeyDown += new KeyEventHandler(this.Form_KeyUp);
+			this.bik.Leave += new System.EventHandler(this.Date_ValueChanged);
+			foreach (DateTimePicker date in new DateTimePicker[] { this.bij, this.bik, this.bkp, this.bko })
+			{
+				date.DropDown += new System.EventHandler(this.bps_Enter);
+				date.KeyPress += new KeyPressEventHandler(this.HandleDate_KeyPress);
+				date.MouseDown += new MouseEventHandler(this.Form_MouseMove);
+			}
 			foreach (CheckBox checkBox in new CheckBox[] { this.bgx, this.bja, this.checkBox1 })
 			{
 				checkBox.GotFocus += new System.EventHandler(this.CheckBox_GotFocus);
