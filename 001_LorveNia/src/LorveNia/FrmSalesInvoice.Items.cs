@@ -543,7 +543,7 @@ namespace LorveNia
 			// The controls' events that the pieces' handlers are written for: the line grid (bmf,
 			// bmg), its item lookup (bte), the serial grid (boi) and its check box (bqw), the stock
 			// list (blj), the currency combos (biq, bps), the payment type (comboBox12) and the
-			// header check boxes (bim is the print-all box).
+			// header check boxes.
 			this.bmg.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.DetailView_CustomDrawCell);
 			this.bmg.KeyPress += new KeyPressEventHandler(this.DetailView_KeyPress);
 			this.bmg.DoubleClick += new System.EventHandler(this.DetailView_ShowItemDetails);
@@ -612,15 +612,22 @@ namespace LorveNia
 				date.KeyPress += new KeyPressEventHandler(this.HandleDate_KeyPress);
 				date.MouseDown += new MouseEventHandler(this.Form_MouseMove);
 			}
+			// The check boxes bgx, checkBox1 and the posted box bja: FrmSalesInvoiceC's designer wires aeq,
+			// checkBox1 and agj (bwt clears bcg before bja as PopulateInvoiceHeader clears aar before agj)
+			// on Enter, KeyPress, Leave, MouseDown and CheckedChanged to ase, asa, asf, asb and asc (agj:
+			// asd) (FrmSalesInvoiceC.axaml.cs:1136-1140, 1187-1191, 1205-1209), whose bodies are .10's
+			// CheckBox_GotFocus, CheckBox_KeyPress, CheckBox_Leave, CheckBox_MouseMove, CheckBox_LostFocus
+			// and CheckBoxPrint_LostFocus (its warning reads bja) (FrmSalesInvoiceC.9.cs:874-944).
 			foreach (CheckBox checkBox in new CheckBox[] { this.bgx, this.bja, this.checkBox1 })
 			{
-				checkBox.GotFocus += new System.EventHandler(this.CheckBox_GotFocus);
+				checkBox.Enter += new System.EventHandler(this.CheckBox_GotFocus);
 				checkBox.Leave += new System.EventHandler(this.CheckBox_Leave);
 				checkBox.KeyPress += new KeyPressEventHandler(this.CheckBox_KeyPress);
-				checkBox.MouseMove += new MouseEventHandler(this.CheckBox_MouseMove);
-				checkBox.LostFocus += new System.EventHandler(this.CheckBox_LostFocus);
+				checkBox.MouseDown += new MouseEventHandler(this.CheckBox_MouseMove);
 			}
-			this.bim.LostFocus += new System.EventHandler(this.CheckBoxPrint_LostFocus);
+			this.bgx.CheckedChanged += new System.EventHandler(this.CheckBox_LostFocus);
+			this.checkBox1.CheckedChanged += new System.EventHandler(this.CheckBox_LostFocus);
+			this.bja.CheckedChanged += new System.EventHandler(this.CheckBoxPrint_LostFocus);
 			this.Controls.Add(this.bgb);
 			// The form.
 			this.ClientSize = new System.Drawing.Size(1000, 680);
