@@ -590,6 +590,13 @@ namespace LorveNia
 			this.bma.Validated += new System.EventHandler(this.OnDiscountAmountLeave);
 			this.bmc.KeyPress += new KeyPressEventHandler(this.HandleString_KeyPress);
 			this.bmc.Validated += new System.EventHandler(this.Detail_Changed);
+			// The reference number bgk: FrmSalesInvoiceC's designer wires aed's KeyDown, KeyPress and MouseDown
+			// to ary, arx, arz (FrmSalesInvoiceC.axaml.cs:1076-1078), whose bodies are .10's HandleLookup_KeyDown
+			// (F5 with bjg shown where ary's F5 needs agl), HandleString_KeyPress and Form_MouseDown (a right
+			// click focuses bgk as arz focuses aed) (FrmSalesInvoiceC.9.cs:827-872).
+			this.bgk.KeyDown += new KeyEventHandler(this.HandleLookup_KeyDown);
+			this.bgk.KeyPress += new KeyPressEventHandler(this.HandleString_KeyPress);
+			this.bgk.MouseDown += new MouseEventHandler(this.Form_MouseDown);
 			// The payment date bik runs .20's Key_Enter (cav), as FrmSalesInvoiceC's designer wires its
 			// twin aub on afv's ValueChanged (FrmSalesInvoiceC.axaml.cs:1255).
 			this.bik.ValueChanged += new System.EventHandler(this.Key_Enter);
@@ -634,14 +641,14 @@ namespace LorveNia
 			this.KeyPreview = true;
 			this.Name = "FrmSalesInvoice";
 			this.Load += new System.EventHandler(this.FrmSalesInvoice_Load);
-			this.Activated += new System.EventHandler(this.Form_Activated);
+			// FrmSalesInvoiceC's designer wires Activated to apv, whose body is .3's SalesInvoices_SizeChanged
+			// line for line (FrmSalesInvoiceC.4.cs:357-377, FrmSalesInvoice.3.cs:299-320; no form SizeChanged
+			// there, the Load attaches the resize step cbj as FrmSalesInvoiceC.3.cs:453 attaches aup); the
+			// pickers' and bgk's handlers below are not the form's.
+			this.Activated += new System.EventHandler(this.SalesInvoices_SizeChanged);
 			this.Closing += new System.ComponentModel.CancelEventHandler(this.bwm);
 			this.BackColorChanged += new System.EventHandler(this.bvl);
-			this.SizeChanged += new System.EventHandler(this.SalesInvoices_SizeChanged);
 			this.KeyPress += new KeyPressEventHandler(this.Form_KeyPress);
-			this.KeyUp += new KeyEventHandler(this.Form_KeyUp);
-			this.MouseMove += new MouseEventHandler(this.Form_MouseMove);
-			this.MouseDown += new MouseEventHandler(this.Form_MouseDown);
 			this.ResumeLayout(false);
 		}
 	}

@@ -30,18 +30,11 @@ namespace LorveNia
 		/// <summary>The toolbar state of the form (bbd) under the name the line pieces use.</summary>
 		private LorveNiaEnum.RefreshToolbarText whichToolStrip => this.bbd;
 
-		/// <summary>
-		/// Navigation moves the position of bgr only; the record now current is shown, as
-		/// Form_Activated shows it. Not while a record is being added or changed.
-		/// </summary>
-		private void Change_Row(object sender, EventArgs e)
-		{
-			if (this.BindingContext[this.bgr].Position == -1 || this.bbu || this.bbt)
-			{
-				return;
-			}
-			this.bwt(this.brm.Text);
-		}
+		// The invoice list's position (bgr) moved: the constructor's Change_Row is .10's Form_Activated
+		// (the shown invoice loaded again while bcb is set), as FrmSalesInvoiceC runs CustomerCode_Leave
+		// (arh) on its list's PositionChanged, Form_Activated's body line for line
+		// (FrmSalesInvoiceC.9.cs:627-634, FrmSalesInvoice.10.cs:192-198).
+		private void Change_Row(object sender, EventArgs e) { this.Form_Activated(sender, e); }
 
 		/// <summary>
 		/// A failed write: clears bClean so no later write of this save runs, rolls back the shared
