@@ -417,24 +417,15 @@ namespace LorveNia
 			this.chkIssueDate.Name = "chkIssueDate";
 			this.comboBox12.Name = "comboBox12";
 			this.dtpIssueDate.Name = "dtpIssueDate";
-			this.gayear_id.Name = "gayear_id";
 			this.gnetprice.Name = "gnetprice";
-			this.gprice1.Name = "gprice1";
-			this.gprice2.Name = "gprice2";
-			this.gprice3.Name = "gprice3";
-			this.gprice4.Name = "gprice4";
-			this.gprice5.Name = "gprice5";
-			this.grcvdate.Name = "grcvdate";
 			this.groupBox2.Name = "groupBox2";
 			this.groupBox4.Name = "groupBox4";
 			this.gsheet1.Name = "gsheet1";
 			this.gsheet2.Name = "gsheet2";
 			this.gsheet3.Name = "gsheet3";
-			this.gtax1_date.Name = "gtax1_date";
 			this.lblLastNumber.Name = "lblLastNumber";
 			this.lblMissingNumber.Name = "lblMissingNumber";
 			this.pnlInventoryCS.Name = "pnlInventoryCS";
-			this.txtDocNo.Name = "txtDocNo";
 			this.txtInfo1.Name = "txtInfo1";
 			this.txtInfo10.Name = "txtInfo10";
 			this.txtInfo11.Name = "txtInfo11";
@@ -448,7 +439,6 @@ namespace LorveNia
 			this.txtInfo7.Name = "txtInfo7";
 			this.txtInfo8.Name = "txtInfo8";
 			this.txtInfo9.Name = "txtInfo9";
-			this.txtRefDocNo.Name = "txtRefDocNo";
 			this.txtTotal1.Name = "txtTotal1";
 			this.txtTotal2.Name = "txtTotal2";
 			this.txtTotal3.Name = "txtTotal3";
@@ -472,13 +462,13 @@ namespace LorveNia
 				this.brj, this.brl, this.brm, this.brn, this.bro, this.brp, this.brq, this.brs,
 				this.brt, this.bru, this.brv, this.brw, this.bsg, this.bsp, this.btb, this.btd,
 				this.btl, this.btm, this.btn, this.btnInventory, this.btu, this.btw, this.btz,
-				this.bua, this.checkBox1, this.chkInventory, this.chkIssueDate, this.comboBox12, this.dtpIssueDate, this.gayear_id, this.gnetprice,
-				this.gprice1, this.gprice2, this.gprice3, this.gprice4, this.gprice5, this.grcvdate, this.groupBox2, this.groupBox4,
-				this.gsheet1, this.gsheet2, this.gsheet3, this.gtax1_date, this.lblLastNumber, this.lblMissingNumber, this.pnlInventoryCS,
-				this.txtDocNo, this.txtInfo1, this.txtInfo10, this.txtInfo11, this.txtInfo12, this.txtInfo13, this.txtInfo2,
-				this.txtInfo3, this.txtInfo4, this.txtInfo5, this.txtInfo6, this.txtInfo7, this.txtInfo8, this.txtInfo9, this.txtRefDocNo,
+				this.bua, this.checkBox1, this.chkInventory, this.chkIssueDate, this.comboBox12, this.dtpIssueDate, this.gnetprice,
+				this.groupBox2, this.groupBox4,
+				this.gsheet1, this.gsheet2, this.gsheet3, this.lblLastNumber, this.lblMissingNumber, this.pnlInventoryCS,
+				this.txtInfo1, this.txtInfo10, this.txtInfo11, this.txtInfo12, this.txtInfo13, this.txtInfo2,
+				this.txtInfo3, this.txtInfo4, this.txtInfo5, this.txtInfo6, this.txtInfo7, this.txtInfo8, this.txtInfo9,
 				this.txtTotal1, this.txtTotal2, this.txtTotal3,
-				this.bme, this.tabControlDetail, this.splitContainerControl2 });
+				this.bme, this.splitContainerControl2 });
 			this.bmf.Dock = DockStyle.Bottom;
 			this.bmf.Height = 260;
 			this.bue.Controls.Add(entryPanel);
@@ -553,7 +543,7 @@ namespace LorveNia
 			// The controls' events that the pieces' handlers are written for: the line grid (bmf,
 			// bmg), its item lookup (bte), the serial grid (boi) and its check box (bqw), the stock
 			// list (blj), the currency combos (biq, bps), the payment type (comboBox12) and the
-			// header check boxes (bim is the print-all box).
+			// header check boxes.
 			this.bmg.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.DetailView_CustomDrawCell);
 			this.bmg.KeyPress += new KeyPressEventHandler(this.DetailView_KeyPress);
 			this.bmg.DoubleClick += new System.EventHandler(this.DetailView_ShowItemDetails);
@@ -574,29 +564,91 @@ namespace LorveNia
 			this.bps.SelectedIndexChanged += new System.EventHandler(this.bps_SelectedIndexChanged);
 			this.bps.Enter += new System.EventHandler(this.bps_Enter);
 			this.comboBox12.SelectedIndexChanged += new System.EventHandler(this.cbPaymentType_SelectedIndexChanged);
+			// The number box brm: FrmSalesInvoiceC's designer wires its number box aoj's Click, KeyDown,
+			// KeyPress and Validating (FrmSalesInvoiceC.axaml.cs:902-907) to the twins of .23's
+			// NumberButton_ButtonClick, NumberEdit_KeyDown and NumberEdit_KeyPress (ShowCustomerPopup_Click,
+			// CustomerCode_KeyDown, CustomerCode_KeyPress, FrmSalesInvoiceC_A.cs:378-489, line for line) and
+			// of NumberEdit_Leave (CustomerCode_Validating, :582-609: the typed number applied or gone to);
+			// NumberEdit_Leave takes plain EventArgs, so it goes on Leave as its name says (weaker), and
+			// .23's empty NumberEdit_Validating is left unwired.
+			this.brm.Click += new System.EventHandler(this.NumberButton_ButtonClick);
+			this.brm.KeyDown += new KeyEventHandler(this.NumberEdit_KeyDown);
+			this.brm.KeyPress += new KeyPressEventHandler(this.NumberEdit_KeyPress);
+			this.brm.Leave += new System.EventHandler(this.NumberEdit_Leave);
+			// The four totals bmd, bma, bmc, bmb (bwv zeroes them where ClearSalesAmount zeroes aie, aib,
+			// aid, aic): FrmSalesInvoiceC's designer wires the four's KeyDown to arv, aib's KeyPress to aru
+			// and Validated to avg, aid's KeyPress to art and Validated to awo (FrmSalesInvoiceC.axaml.cs:
+			// 2606-2654), whose bodies are .10's HandleString_KeyDown, HandleText_KeyPress (its flag bci
+			// is aat), HandleString_KeyPress (FrmSalesInvoiceC.9.cs:768-815 = FrmSalesInvoice.10.cs:374-427),
+			// .21's OnDiscountAmountLeave (DistAmt_Changed, the typed amount spread over the lines) and
+			// .23's Detail_Changed (bye where awo runs ash) line for line.
+			foreach (TextBox total in new TextBox[] { this.bmd, this.bma, this.bmc, this.bmb })
+			{
+				total.KeyDown += new KeyEventHandler(this.HandleString_KeyDown);
+			}
+			this.bma.KeyPress += new KeyPressEventHandler(this.HandleText_KeyPress);
+			this.bma.Validated += new System.EventHandler(this.OnDiscountAmountLeave);
+			this.bmc.KeyPress += new KeyPressEventHandler(this.HandleString_KeyPress);
+			this.bmc.Validated += new System.EventHandler(this.Detail_Changed);
+			// The reference number bgk: FrmSalesInvoiceC's designer wires aed's KeyDown, KeyPress and MouseDown
+			// to ary, arx, arz (FrmSalesInvoiceC.axaml.cs:1076-1078), whose bodies are .10's HandleLookup_KeyDown
+			// (F5 with bjg shown where ary's F5 needs agl), HandleString_KeyPress and Form_MouseDown (a right
+			// click focuses bgk as arz focuses aed) (FrmSalesInvoiceC.9.cs:827-872).
+			this.bgk.KeyDown += new KeyEventHandler(this.HandleLookup_KeyDown);
+			this.bgk.KeyPress += new KeyPressEventHandler(this.HandleString_KeyPress);
+			this.bgk.MouseDown += new MouseEventHandler(this.Form_MouseDown);
+			// The payment date bik runs .20's Key_Enter (cav), as FrmSalesInvoiceC's designer wires its
+			// twin aub on afv's ValueChanged (FrmSalesInvoiceC.axaml.cs:1255).
+			this.bik.ValueChanged += new System.EventHandler(this.Key_Enter);
+			// The date pickers bij, bik, bkp, bko (the Loads set afu, afv, agt, ags and these in the same
+			// place, FrmSalesInvoiceC.3.cs:153-155, FrmSalesInvoice.2.cs:294-296): FrmSalesInvoiceC's designer
+			// wires them (FrmSalesInvoiceC.axaml.cs:1059-1063, 1117-1121, 1219-1223, 1255-1260) to asg, asu,
+			// arp, arj, ari, arl, whose bodies are .10's Date_ValueChanged (bik kept from before bij),
+			// bps_Enter (.15, the input mark bce set), GrdCol_KeyDown, Form_KeyUp, HandleDate_KeyPress and
+			// Form_MouseMove line for line (FrmSalesInvoiceC.9.cs:640-723, 951-971, .12.cs:753-756).
+			foreach (DateTimePicker date in new DateTimePicker[] { this.bij, this.bkp, this.bko })
+			{
+				date.ValueChanged += new System.EventHandler(this.Date_ValueChanged);
+				date.KeyDown += new KeyEventHandler(this.GrdCol_KeyDown);
+			}
+			this.bik.KeyDown += new KeyEventHandler(this.Form_KeyUp);
+			this.bik.Leave += new System.EventHandler(this.Date_ValueChanged);
+			foreach (DateTimePicker date in new DateTimePicker[] { this.bij, this.bik, this.bkp, this.bko })
+			{
+				date.DropDown += new System.EventHandler(this.bps_Enter);
+				date.KeyPress += new KeyPressEventHandler(this.HandleDate_KeyPress);
+				date.MouseDown += new MouseEventHandler(this.Form_MouseMove);
+			}
+			// The check boxes bgx, checkBox1 and the posted box bja: FrmSalesInvoiceC's designer wires aeq,
+			// checkBox1 and agj (bwt clears bcg before bja as PopulateInvoiceHeader clears aar before agj)
+			// on Enter, KeyPress, Leave, MouseDown and CheckedChanged to ase, asa, asf, asb and asc (agj:
+			// asd) (FrmSalesInvoiceC.axaml.cs:1136-1140, 1187-1191, 1205-1209), whose bodies are .10's
+			// CheckBox_GotFocus, CheckBox_KeyPress, CheckBox_Leave, CheckBox_MouseMove, CheckBox_LostFocus
+			// and CheckBoxPrint_LostFocus (its warning reads bja) (FrmSalesInvoiceC.9.cs:874-944).
 			foreach (CheckBox checkBox in new CheckBox[] { this.bgx, this.bja, this.checkBox1 })
 			{
-				checkBox.GotFocus += new System.EventHandler(this.CheckBox_GotFocus);
+				checkBox.Enter += new System.EventHandler(this.CheckBox_GotFocus);
 				checkBox.Leave += new System.EventHandler(this.CheckBox_Leave);
 				checkBox.KeyPress += new KeyPressEventHandler(this.CheckBox_KeyPress);
-				checkBox.MouseMove += new MouseEventHandler(this.CheckBox_MouseMove);
-				checkBox.LostFocus += new System.EventHandler(this.CheckBox_LostFocus);
+				checkBox.MouseDown += new MouseEventHandler(this.CheckBox_MouseMove);
 			}
-			this.bim.LostFocus += new System.EventHandler(this.CheckBoxPrint_LostFocus);
+			this.bgx.CheckedChanged += new System.EventHandler(this.CheckBox_LostFocus);
+			this.checkBox1.CheckedChanged += new System.EventHandler(this.CheckBox_LostFocus);
+			this.bja.CheckedChanged += new System.EventHandler(this.CheckBoxPrint_LostFocus);
 			this.Controls.Add(this.bgb);
 			// The form.
 			this.ClientSize = new System.Drawing.Size(1000, 680);
 			this.KeyPreview = true;
 			this.Name = "FrmSalesInvoice";
 			this.Load += new System.EventHandler(this.FrmSalesInvoice_Load);
-			this.Activated += new System.EventHandler(this.Form_Activated);
+			// FrmSalesInvoiceC's designer wires Activated to apv, whose body is .3's SalesInvoices_SizeChanged
+			// line for line (FrmSalesInvoiceC.4.cs:357-377, FrmSalesInvoice.3.cs:299-320; no form SizeChanged
+			// there, the Load attaches the resize step cbj as FrmSalesInvoiceC.3.cs:453 attaches aup); the
+			// pickers' and bgk's handlers below are not the form's.
+			this.Activated += new System.EventHandler(this.SalesInvoices_SizeChanged);
 			this.Closing += new System.ComponentModel.CancelEventHandler(this.bwm);
 			this.BackColorChanged += new System.EventHandler(this.bvl);
-			this.SizeChanged += new System.EventHandler(this.SalesInvoices_SizeChanged);
 			this.KeyPress += new KeyPressEventHandler(this.Form_KeyPress);
-			this.KeyUp += new KeyEventHandler(this.Form_KeyUp);
-			this.MouseMove += new MouseEventHandler(this.Form_MouseMove);
-			this.MouseDown += new MouseEventHandler(this.Form_MouseDown);
 			this.ResumeLayout(false);
 		}
 	}

@@ -30,18 +30,11 @@ namespace LorveNia
 		/// <summary>The toolbar state of the form (bbd) under the name the line pieces use.</summary>
 		private LorveNiaEnum.RefreshToolbarText whichToolStrip => this.bbd;
 
-		/// <summary>
-		/// Navigation moves the position of bgr only; the record now current is shown, as
-		/// Form_Activated shows it. Not while a record is being added or changed.
-		/// </summary>
-		private void Change_Row(object sender, EventArgs e)
-		{
-			if (this.BindingContext[this.bgr].Position == -1 || this.bbu || this.bbt)
-			{
-				return;
-			}
-			this.bwt(this.brm.Text);
-		}
+		// The invoice list's position (bgr) moved: the constructor's Change_Row is .10's Form_Activated
+		// (the shown invoice loaded again while bcb is set), as FrmSalesInvoiceC runs CustomerCode_Leave
+		// (arh) on its list's PositionChanged, Form_Activated's body line for line
+		// (FrmSalesInvoiceC.9.cs:627-634, FrmSalesInvoice.10.cs:192-198).
+		private void Change_Row(object sender, EventArgs e) { this.Form_Activated(sender, e); }
 
 		/// <summary>
 		/// A failed write: clears bClean so no later write of this save runs, rolls back the shared
@@ -84,12 +77,10 @@ namespace LorveNia
 			this.bmf.RefreshDataSource();
 		}
 
-		/// <summary>Loads the allocation rows of the document number typed in txtDocNo.</summary>
-		private void LoadDocument()
-		{
-			this.isDocNoChanged = false;
-			this.Search_Proc(this.txtDocNo.Text.Trim());
-		}
+		// .20's LoadDocument stands where FrmSalesInvoiceC's twins of Key_Enter, ShowLastNumber and
+		// ShowMissingNumber call apz, RecordEdited (FrmSalesInvoiceC.15.cs:863, .16.cs:800-806, 852-855),
+		// whose twin here is bvm.
+		private void LoadDocument() { this.bvm(); }
 
 		/// <summary>The inventory lookup lists the items of bgq.</summary>
 		private void PrepareInventoryLookup()
