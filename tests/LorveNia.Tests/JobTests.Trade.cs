@@ -484,5 +484,120 @@ namespace LorveNia.Tests
             });
             Assert.True(shown);
         }
+
+        /// <summary>
+        /// Sales invoice (iur): while a new invoice is entered (ise), a change of the payment date (bik, after the invoice date) sets the
+        /// posting date (bko) to its day: .20's Key_Enter, wired on bik's ValueChanged as FrmSalesInvoiceC's designer
+        /// wires its twin aub on afv, with its pickers the twin's (grcvdate bik, gayear_id bko).
+        /// </summary>
+        [Fact]
+        public void SalesInvoicePaymentDateSetsThePostingDate()
+        {
+            DateTime posting = DateTime.MinValue;
+            bool adding = false;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "iur")).PerformClick();
+                    Application.DoEvents();
+                    // The Load stops at a hidden worksheet name; the window stays and its toolbar acts.
+                    errors.Clear();
+                    Form screen = main.MdiChildren[0];
+                    ((BarItem)Field(main, "ise")).PerformClick();
+                    Application.DoEvents();
+                    adding = (bool)Field(screen, "bbu");
+                    ((DateTimePicker)Field(screen, "bik")).Value = DateTime.Today.AddDays(5).AddHours(10);
+                    Application.DoEvents();
+                    posting = ((DateTimePicker)Field(screen, "bko")).Value;
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.True(adding);
+            Assert.Equal(DateTime.Today.AddDays(5), posting);
+        }
+
+        /// <summary>
+        /// Purchase order (bbiPurchaseOrder): its Load stops at a hidden string, but the toolbar reaches the screen through
+        /// its BackColorChanged handler: Add (ise) adds an order row, Restore (isf) drops it, and a later activation of the
+        /// window does not run the last command again, so Add still acts after it.
+        /// </summary>
+        [Fact]
+        public void PurchaseOrderToolbarAddsAndRestores()
+        {
+            int before = -1, added = -1, restored = -1, addedAgain = -1;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "bbiPurchaseOrder")).PerformClick();
+                    Application.DoEvents();
+                    errors.Clear();
+                    Form screen = main.MdiChildren.Single();
+                    DataView orders = (DataView)Field(screen, "afal");
+                    before = orders.Count;
+                    ((BarItem)Field(main, "ise")).PerformClick();
+                    Application.DoEvents();
+                    added = orders.Count;
+                    ((BarItem)Field(main, "isf")).PerformClick();
+                    Application.DoEvents();
+                    restored = orders.Count;
+                    typeof(Form).GetMethod("OnActivated", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(screen, new object[] { EventArgs.Empty });
+                    ((BarItem)Field(main, "ise")).PerformClick();
+                    Application.DoEvents();
+                    addedAgain = orders.Count;
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.Equal(before + 1, added);
+            Assert.Equal(before, restored);
+            Assert.Equal(before + 1, addedAgain);
+        }
+
+        /// <summary>
+        /// Sales demo (iuu): the toolbar's Add (ise) puts the focus in the number box (the designer's cboType), and Enter
+        /// there moves on to the next field, as the number box's KeyPress does on a new record.
+        /// </summary>
+        [Fact]
+        public void SalesDemoNewRecordEnterInTheNumberBoxMovesOn()
+        {
+            bool focusedOnAdd = false, focusedAfterEnter = true;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "iuu")).PerformClick();
+                    Application.DoEvents();
+                    errors.Clear();
+                    Form screen = main.MdiChildren.Single();
+                    ComboBox number = (ComboBox)Field(screen, "cboType");
+                    ((BarItem)Field(main, "ise")).PerformClick();
+                    Application.DoEvents();
+                    focusedOnAdd = number.Focused;
+                    typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(number, new object[] { new KeyPressEventArgs('\r') });
+                    Application.DoEvents();
+                    focusedAfterEnter = number.Focused;
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.True(focusedOnAdd);
+            Assert.False(focusedAfterEnter);
+        }
     }
 }
