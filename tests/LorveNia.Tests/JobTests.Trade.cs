@@ -566,6 +566,42 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
+        /// Purchase order RG1 (bbiPurchaceRG1): its Load stops at a hidden string, but the toolbar reaches the screen through
+        /// its BackColorChanged handler (the toolbar step, as FrmPurchaseOrder's): Add (ise) adds an order row and Restore
+        /// (isf) drops it.
+        /// </summary>
+        [Fact]
+        public void PurchaseOrderRG1ToolbarAddsAndRestores()
+        {
+            int before = -1, added = -1, restored = -1;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "bbiPurchaceRG1")).PerformClick();
+                    Application.DoEvents();
+                    errors.Clear();
+                    DataView orders = (DataView)Field(main.MdiChildren.Single(), "abqh");
+                    before = orders.Count;
+                    ((BarItem)Field(main, "ise")).PerformClick();
+                    Application.DoEvents();
+                    added = orders.Count;
+                    ((BarItem)Field(main, "isf")).PerformClick();
+                    Application.DoEvents();
+                    restored = orders.Count;
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.Equal(before + 1, added);
+            Assert.Equal(before, restored);
+        }
+
+        /// <summary>
         /// Sales demo (iuu): the toolbar's Add (ise) puts the focus in the number box (the designer's cboType), and Enter
         /// there moves on to the next field, as the number box's KeyPress does on a new record.
         /// </summary>

@@ -130,6 +130,7 @@ namespace LorveNia
             // The handlers of the pieces for the form, its tabs and grids.
             this.Load += new System.EventHandler(this.FrmPurchase_Load);
             this.Activated += new System.EventHandler(this.FrmPurchaseOrderRG1_Activated);
+            this.BackColorChanged += new System.EventHandler(this.FrmPurchaseOrderRG1_RefreshEvent);
             this.Closing += new System.ComponentModel.CancelEventHandler(this.FrmPurchaseOrderRG1_Closing);
             this.Shown += new System.EventHandler(this.FormShown);
             this.abpv.SelectedIndexChanged += new System.EventHandler(this.TabControl_SelectedIndexChanged);

@@ -161,7 +161,10 @@ namespace LorveNia
         private void rpPO_DesignerLoaded(object sender, DevExpress.XtraReports.UserDesigner.DesignerLoadedEventArgs e) { acme(sender, e); }
         private void SaveLayout(bool save) { SaveOrRestoreLayouts(save); }
         private void SelectFirstTab() { abpv.SelectedIndex = 0; }
-        private void ChildForm_Activated(object sender, System.EventArgs e) { FrmPurchaseOrderRG1_RefreshEvent(sender, e); }
+        // The activation step's first call: the main tab's step, as FrmPurchaseOrder's same activation step
+        // (POForm_Activated) and FrmPurchaseRT's (abat, which calls abbu) start; the toolbar step
+        // (FrmPurchaseOrderRG1_RefreshEvent) runs on BackColorChanged, which FrmMain sets for a command.
+        private void ChildForm_Activated(object sender, System.EventArgs e) { TabControl_SelectedIndexChanged(sender, e); }
         private void FrmPurchaseOrderRG1_Resize(object sender, System.EventArgs e) { FormResize(sender, e); }
         private void GoToLastRecord() { if (abqh.Count > 0) BindingContext[abqh].Position = abqh.Count - 1; }
         /// <summary>The toolbar buttons the current state allows, set again on activation.</summary>
