@@ -566,12 +566,14 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Purchase order RG1 (bbiPurchaceRG1): its Load stops at a hidden string, but the toolbar reaches the screen through
-        /// its BackColorChanged handler (the toolbar step, as FrmPurchaseOrder's): Add (ise) adds an order row and Restore
-        /// (isf) drops it.
+        /// Purchase orders RG1 (bbiPurchaceRG1) and RG1C (bbiPurchaceRG1C): their Loads stop at a hidden string, but the
+        /// toolbar reaches each screen through its BackColorChanged handler (its toolbar step, as FrmPurchaseOrder's): Add
+        /// (ise) adds an order row and Restore (isf) drops it.
         /// </summary>
-        [Fact]
-        public void PurchaseOrderRG1ToolbarAddsAndRestores()
+        [Theory]
+        [InlineData("bbiPurchaceRG1", "abqh")]
+        [InlineData("bbiPurchaceRG1C", "adzz")]
+        public void PurchaseOrderRG1ToolbarAddsAndRestores(string item, string ordersView)
         {
             int before = -1, added = -1, restored = -1;
             RunSta(() =>
@@ -580,10 +582,10 @@ namespace LorveNia.Tests
                 FrmMain main = ShowMain();
                 try
                 {
-                    ((BarItem)Field(main, "bbiPurchaceRG1")).PerformClick();
+                    ((BarItem)Field(main, item)).PerformClick();
                     Application.DoEvents();
                     errors.Clear();
-                    DataView orders = (DataView)Field(main.MdiChildren.Single(), "abqh");
+                    DataView orders = (DataView)Field(main.MdiChildren.Single(), ordersView);
                     before = orders.Count;
                     ((BarItem)Field(main, "ise")).PerformClick();
                     Application.DoEvents();

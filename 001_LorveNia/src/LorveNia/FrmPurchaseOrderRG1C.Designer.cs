@@ -113,6 +113,8 @@ namespace LorveNia
             // The handlers of the pieces for the form and its line grid.
             this.Load += new System.EventHandler(this.FrmPurchaseOrderRG1C_Load);
             this.Activated += new System.EventHandler(this.FrmPurchaseOrderRG1C_Activated);
+            // The toolbar step, on the event FrmMain raises for a command, as FrmPurchaseOrderRG1's designer wires its own.
+            this.BackColorChanged += new System.EventHandler(this.FrmGeneralForm_ToolBarButtonClick);
             this.Closing += new System.ComponentModel.CancelEventHandler(this.FrmPurchaseOrderRG1C_FormClosing);
             this.aecq.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.aetp);
             this.aecq.DoubleClick += new System.EventHandler(this.aeuf);
