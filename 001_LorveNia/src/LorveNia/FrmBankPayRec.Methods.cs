@@ -99,22 +99,12 @@ namespace LorveNia
 		/// LoadBankReport (BankR, BankDetailR, GLMastR on the from and to dates), which RefreshGLMast
 		/// repeats beside RefreshPO as LoadBankReport stands beside LoadInvoiceReport.</summary>
 		private void LoadHistoryList() { RefreshGLMast(); }
-		// Left without work: no file shows which columns it would show or hide. The report grids now
-		// show their views (Items.cs: rv1 atbc, reportViewer2 atap, reportViewer6 gwOther, reportViewer7
-		// gwCollection), and atap, atbc and atea hold the columns the pieces name (ataz, atbj; atee,
-		// ateg), but no piece gives those grids a data source or those columns a field (the lists
-		// their tabs count, atac and atai, have no table), and no setting or mode is shown to pick
-		// any of them; the other views (atbl, atby, atcd, atcj, atck, atdc, atcl, atep, atfp, atfw,
-		// gvDetail) are on no grid of this screen. The popups' columns (asrm: ee, ef, eh; asrk: es, et,
-		// eu, ev) are set up in _INITIAL on hidden field names. No piece holds an uncalled column step:
-		// .2's HideControl hides and moves controls (among them atgu, atgx and their labels, which the
-		// load sets up for payments), so it is no step that runs at every load's end (the other
-		// version's copy of this class, AccountReportForm, holds its twin, ArrangeDetailLayout, apart
-		// from the same last step, which it calls RefreshTotals and no first-commit file holds). No
-		// sibling's load (FrmBankPayRecRT*, FrmBankDeposit*, FrmBankDepositRT, FrmBankBilling) ends with
-		// a column step, and none of their pieces sets a grid column's visibility by a FrmMain setting or
-		// by the mode (the mode picks a grid's view).
-		private void GridColumnVisibility() { }
+		/// <summary>The load's last step: the grids and the totals are refreshed. The other version's copy of
+		/// this class ends its load with the same step and calls it RefreshTotals (AccountReportForm.cs:609,
+		/// before the same hiding of a detail column), where its panel and account steps (ShowMainPanel,
+		/// OnCategorySelected) run UpdateDisplay and UpdateSummary in the places where .11's
+		/// ShowControlCaption and ComboAccount_SelectedIndexChanged run ShowTable and AddData.</summary>
+		private void GridColumnVisibility() { ShowTable(); AddData(); }
 		#endregion
 
 		#region Editing state (obfuscated pieces: asta = editing, astb = adding)
