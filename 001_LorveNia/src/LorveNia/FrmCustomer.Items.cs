@@ -6,6 +6,12 @@ namespace LorveNia
 {
 	// The methods that FrmCustomer's pieces call but no piece holds. The pieces name the same jobs in
 	// words and in short names; most methods here join a name to the piece's method that does the job.
+	// The short names follow the order of the pieces' members: .2's GetDataTable..UpdateCurrentRecord
+	// are aozd..aozj, .3's ComboBox9..Save aozk..aozx, .4's CancelEdit..LoadCustomerAddresses
+	// apab..apaj, .5's Store_tCustomer_tVendor..CheckDateAnalysis apak..apbd, .5's and .6's
+	// xtraTabControl1_SelectedPageChanged..ReloadLookupLists apbe..apbz (WndProc, an override, keeps
+	// its name); anchors: aozf(state), aozi(bool), aozn, aozv, aozx, apab, apai, apbd() bool, apbf,
+	// apbo(int), apbr(string).
 	public partial class FrmCustomer
 	{
 		private void RefreshToolbarText(LorveNiaEnum.RefreshToolbarText state) { RefreshColor(state); }
@@ -19,7 +25,7 @@ namespace LorveNia
 		private void CancelChanges() { CancelEdit(); }
 		private void Restore() { CancelEdit(); }
 		private void aozx() { Save(); }
-		private void apal() { Save(); }
+		private void apal() { Update_tCustomer_tVendor(); }
 		private void Delete() { DeleteCustomer(); }
 		private void InsertRecord() { InsertCustomer(); }
 		private void UpdateRecord() { UpdateCustomer(); }
@@ -33,53 +39,20 @@ namespace LorveNia
 		private void RefreshDetails() { ShowCurrentCustomer(); }
 		private void RefreshAfterSave() { ShowCurrentCustomer(); }
 		private void apai() { ShowCurrentCustomer(); }
-		private void apax() { ShowCurrentCustomer(); }
-		private void aoze() { ShowCurrentCustomer(); }
+		private void apax() { format_TextBox(); }
+		private void aoze() { UpdateForm(); }
+		private void aozd() { GetDataTable(); }
+		private void aozi(bool save) { FunctionSaveAndResorePosition(save); }
+		private void apak() { Store_tCustomer_tVendor(); }
+		private void apbz() { ReloadLookupLists(); }
 		private void ResetAfterSave() { RefreshToolbarText(aonx); }
 		private void aozn(object sender, EventArgs e) { TabControl_SelectedIndexChanged(sender, e); }
 		private void apbf(object sender, EventArgs e) { FrmCustomers_SizeChanged(sender, e); }
-
-		/// <summary>The lookup lists are read again once a Refresh menu has asked for it.</summary>
-		private void apbz()
-		{
-			this.aoni = false;
-			ReloadLookupLists();
-		}
 
 		/// <summary>A customer with transactions in this year keeps its code.</summary>
 		private void EnableControlByDbAnalysis()
 		{
 			this.tCustomer_Code_Txt.ReadOnly = !CheckDateAnalysis();
-		}
-
-		/// <summary>The customer list grid shows its view in the program's font.</summary>
-		private void aozd()
-		{
-			this.aowe.MainView = this.aowf;
-			FrmMain.SetGridViewFont(this.aowf);
-		}
-
-		/// <summary>Saves (true) or restores (false) the customer list layout under the form's caption.</summary>
-		private void aozi(bool save)
-		{
-			string key = "SOFTWARE/TORSATEC/AR/" + this.Text + this.aowf.Name;
-			if (save)
-				this.aowf.SaveLayoutToRegistry(key);
-			else
-				this.aowf.RestoreLayoutFromRegistry(key);
-		}
-
-		/// <summary>No stored address for the customer: the address rows are emptied.</summary>
-		private void apak()
-		{
-			foreach (DataView view in new DataView[] { this.aoqc, this.aorb })
-			{
-				if (view.Count == 0)
-					continue;
-				foreach (DataColumn column in view.Table.Columns)
-					view[0][column.ColumnName] = column.DataType == typeof(string) ? (object)"" : column.DataType == typeof(bool) ? (object)false : column.DataType == typeof(DateTime) ? (object)DBNull.Value : 0;
-				view[0].EndEdit();
-			}
 		}
 	}
 }

@@ -16,7 +16,11 @@ namespace LorveNia
 			this.aoly.Show();
 			Application.DoEvents();
 			InitializeComponent();
-			GetDataTable();
+			// The designed size and the captions, as the other master screens' constructors set
+			// them (FrmCurrency: the size, then LoadLabel); the commands are set up by the Load (aozd).
+			this.aons = this.Width;
+			this.aonr = this.Height;
+			SetControlCaptions();
 		}
 
 		private void InitializeComponent()
