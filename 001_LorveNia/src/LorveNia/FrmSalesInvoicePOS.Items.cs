@@ -316,6 +316,11 @@ namespace LorveNia
 			this.atvv.KeyDown += new KeyEventHandler(this.aucp);
 			this.atvv.MouseDown += new MouseEventHandler(this.auco);
 			this.atvv.ValueChanged += new EventHandler(this.aucn);
+			// A key typed in the date starts editing (auck) and opening its calendar marks it touched
+			// (aucq), as FrmSalesInvoiceC's designer wires the same bodies (ari, asu) on the KeyPress
+			// and DropDown of each of its date pickers.
+			this.atvv.KeyPress += new KeyPressEventHandler(this.auck);
+			this.atvv.DropDown += new EventHandler(this.aucq);
 			this.comboBox12.SelectedIndexChanged += new EventHandler(this.comboBox12_SelectedIndexChanged);
 			foreach (CheckBox checkBox in new CheckBox[] { this.checkBox1, this.atwg })
 			{
