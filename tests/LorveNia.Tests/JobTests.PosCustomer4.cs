@@ -42,5 +42,39 @@ namespace LorveNia.Tests
             });
             Assert.True(asked > 0, "Picking a date from the calendar did not start the edit.");
         }
+        /// <summary>
+        /// Point of sale (ivi): coming back to its window from another screen gives the toolbar back the point of sale's own
+        /// state (its Activated runs its page's step), not the other screen's. Its Load stops at a hidden string before it
+        /// enables anything, so its own state is all disabled.
+        /// </summary>
+        [Fact]
+        public void PosWindowActivatedAgainShowsItsToolbar()
+        {
+            LorveNiaEnum.RefreshToolbarText other = LorveNiaEnum.RefreshToolbarText.DisableAll, back = LorveNiaEnum.RefreshToolbarText.DisableAll;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "ivi")).PerformClick();
+                    Application.DoEvents();
+                    Form pos = main.MdiChildren.Single();
+                    errors.Clear();
+                    ((BarItem)Field(main, "iwx")).PerformClick();
+                    Application.DoEvents();
+                    other = FrmMain.pTbrRefresh;
+                    pos.Activate();
+                    Application.DoEvents();
+                    back = FrmMain.pTbrRefresh;
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.NotEqual(LorveNiaEnum.RefreshToolbarText.DisableAll, other);
+            Assert.Equal(LorveNiaEnum.RefreshToolbarText.DisableAll, back);
+        }
     }
 }

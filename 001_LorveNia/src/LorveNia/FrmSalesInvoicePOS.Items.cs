@@ -373,6 +373,10 @@ namespace LorveNia
 			this.Name = "FrmSalesInvoicePOS";
 			this.Load += new EventHandler(this.FrmSalesInvoicePOS_Load);
 			this.Closing += new System.ComponentModel.CancelEventHandler(this.aubu);
+			// Activated runs the main tab's step (auby, through FrmSalesInvoicePOS.cs's cboCus_Leave,
+			// which holds only that call and which nothing else wires): FrmSalesInvoiceC's Activated
+			// (apv) starts with its tab's step (arb), as FrmSalesDemoRT's kfd and FrmCustomer's do.
+			this.Activated += new EventHandler(this.cboCus_Leave);
 			this.BackColorChanged += new EventHandler(this.aubc);
 			this.ResumeLayout(false);
 		}
