@@ -91,7 +91,11 @@ namespace LorveNia
 		private PictureBox aovs = new PictureBox();
 		private Popup aomu;
 		private SplitContainerControl tCustomerSplitPanel = new SplitContainerControl();
-		private TabControl aool = new TabControl(), gv_tCustomer_tVendor = new TabControl();
+		private TabControl aool = new TabControl();
+		// The main tab control under .5's name: its resize step hides it and ResizeEnd shows it again
+		// (.5:719, :756), where the Activated step and ShowTabs show aool again (FrmCustomer.cs:632,
+		// .6:47); Update_tCustomer_tVendor reads its page 2 as the customer page, .3's step's page 2.
+		private TabControl gv_tCustomer_tVendor => this.aool;
 		private TextBox aooo = new TextBox(), aoop = new TextBox(), aoow = new TextBox(), aoox = new TextBox();
 		private TextBox aooz = new TextBox(), aoqk = new TextBox(), aoqn = new TextBox(), aoqp = new TextBox();
 		private TextBox aoqq = new TextBox(), aoqr = new TextBox(), aoqs = new TextBox(), aoqt = new TextBox();

@@ -7,7 +7,7 @@ namespace LorveNia
 {
 	// FrmCustomer's constructor and controls: no designer piece is left, so the controls its pieces use
 	// stand in a plain layout (the entry fields flow in the first tab, the customer list fills the
-	// second) and the handlers the pieces hold are wired to the controls and events their names give.
+	// second, the customer and vendor details the third and fourth) and the handlers the pieces hold are wired to the controls and events their names give.
 	public partial class FrmCustomer
 	{
 		public FrmCustomer()
@@ -75,18 +75,27 @@ namespace LorveNia
 				panel.Dock = DockStyle.Fill;
 				this.tCustomerSplitPanel.Panel2.Controls.Add(panel);
 			}
-			this.gv_tCustomer_tVendor.Dock = DockStyle.Fill;
-			this.gv_tCustomer_tVendor.TabPages.Add(new TabPage());
-			this.gv_tCustomer_tVendor.TabPages[0].Controls.Add(namedFields);
-			this.tCustomerOthers.Controls.Add(this.gv_tCustomer_tVendor);
-			namedFields.Dock = DockStyle.Fill;
-			namedFields.AutoScroll = true;
+			// The customer and vendor detail pages (2 and 3 of the main tab control: Update_tCustomer_tVendor,
+			// which runs only while .3's step has left one of them shown, saves the customer detail on
+			// page 2 and the vendor detail otherwise).
+			TabPage customerPage = new TabPage(), vendorPage = new TabPage();
+			FlowLayoutPanel vendorFields = new FlowLayoutPanel();
+			this.aool.TabPages.AddRange(new TabPage[] { customerPage, vendorPage });
+			customerPage.Controls.Add(namedFields);
+			vendorPage.Controls.Add(vendorFields);
+			namedFields.Dock = vendorFields.Dock = DockStyle.Fill;
+			namedFields.AutoScroll = vendorFields.AutoScroll = true;
 			namedFields.Controls.AddRange(new Control[] {
-				this.tCustomerAlias_AdrsTxt, this.tCustomerGroupCombo, this.tCustomer_AddressTxt, this.tCustomer_AliasTxt, this.tCustomer_Code_Txt, this.tCustomer_CommentTxt, this.tCustomer_ContactNameTxt, this.tCustomer_CusAliasCombo,
-				this.tCustomer_CusNameCombo, this.tCustomer_CusNameTxt, this.tCustomer_EmailAddressTxt, this.tCustomer_FaxNumberTxt, this.tCustomer_FocusTxt, this.tCustomer_NameTxt, this.tCustomer_PayingByNameTxt, this.tCustomer_ProsesByAliasCombo,
-				this.tCustomer_ProsesByCombo, this.tCustomer_ProsesByTxt, this.tCustomer_RemarkTxt, this.tCustomer_TaxNumberTxt, this.tCustomer_TelNumber2Txt, this.tCustomer_TelNumberTxt, this.tEmployee_ProsesByAliasCombo, this.tEmployee_ProsesByCombo,
-				this.tEmployee_ProsesByTxt, this.tVendor_AddressTxt, this.tVendor_AliasTxt, this.tVendor_CommentTxt, this.tVendor_ContactNameTxt, this.tVendor_CusAliasCombo, this.tVendor_CusNameCombo, this.tVendor_CusNameTxt,
-				this.tVendor_EmailAddressTxt, this.tVendor_FaxNumberTxt, this.tVendor_FocusTxt, this.tVendor_NameTxt, this.tVendor_PayingByNameTxt, this.tVendor_ProsesByAliasCombo, this.tVendor_ProsesByCombo, this.tVendor_ProsesByTxt,
+				this.tCustomerAlias_AdrsTxt, this.tCustomerGroupCombo, this.tCustomer_AddressTxt, this.tCustomer_AliasTxt, this.tCustomer_Code_Txt,
+				this.tCustomer_CommentTxt, this.tCustomer_ContactNameTxt, this.tCustomer_CusAliasCombo, this.tCustomer_CusNameCombo, this.tCustomer_CusNameTxt,
+				this.tCustomer_EmailAddressTxt, this.tCustomer_FaxNumberTxt, this.tCustomer_FocusTxt, this.tCustomer_NameTxt, this.tCustomer_PayingByNameTxt,
+				this.tCustomer_ProsesByAliasCombo, this.tCustomer_ProsesByCombo, this.tCustomer_ProsesByTxt, this.tCustomer_RemarkTxt,
+				this.tCustomer_TaxNumberTxt, this.tCustomer_TelNumber2Txt, this.tCustomer_TelNumberTxt, this.tEmployee_ProsesByAliasCombo,
+				this.tEmployee_ProsesByCombo, this.tEmployee_ProsesByTxt });
+			vendorFields.Controls.AddRange(new Control[] {
+				this.tVendor_AddressTxt, this.tVendor_AliasTxt, this.tVendor_CommentTxt, this.tVendor_ContactNameTxt, this.tVendor_CusAliasCombo,
+				this.tVendor_CusNameCombo, this.tVendor_CusNameTxt, this.tVendor_EmailAddressTxt, this.tVendor_FaxNumberTxt, this.tVendor_FocusTxt,
+				this.tVendor_NameTxt, this.tVendor_PayingByNameTxt, this.tVendor_ProsesByAliasCombo, this.tVendor_ProsesByCombo, this.tVendor_ProsesByTxt,
 				this.tVendor_RemarkTxt, this.tVendor_TaxNumberTxt, this.tVendor_TelNumber2Txt, this.tVendor_TelNumberTxt });
 			this.aowe.Dock = DockStyle.Fill;
 			this.aowe.MainView = this.aowf;
