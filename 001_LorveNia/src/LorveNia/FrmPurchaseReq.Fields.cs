@@ -133,15 +133,18 @@ namespace LorveNia
         private ArrayList psMenuFile { get => formatListCopy; set => formatListCopy = value; }
         private string tae { get => formatKey; set => formatKey = value; }
 
-        // The item search of the .2 piece: its grid view, its unit lookup and its code and name columns.
+        // The .2 piece's item search is the unit popup (popupGrid): its view, grid, code and name columns, as
+        // FrmInventoryReq's same Load lines use acwp's ory, orv, orw, orx (FrmInventoryReq.2.cs:53-56, 394-395).
         private class ItemSearchPanel
         {
-            internal readonly DevExpress.XtraGrid.Views.Grid.GridView ItemView = new DevExpress.XtraGrid.Views.Grid.GridView();
-            internal readonly DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit UnitLookup = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
-            internal readonly DevExpress.XtraGrid.Columns.GridColumn CodeColumn = new DevExpress.XtraGrid.Columns.GridColumn(), NameColumn = new DevExpress.XtraGrid.Columns.GridColumn();
-            internal ItemSearchPanel() { ItemView.Columns.AddRange(new[] { CodeColumn, NameColumn }); }
+            readonly PopupDataGridUM p;
+            internal ItemSearchPanel(PopupDataGridUM p) { this.p = p; }
+            internal DevExpress.XtraGrid.Views.Grid.GridView ItemView { get { return p.viewPopup; } }
+            internal DevExpress.XtraGrid.GridControl UnitLookup { get { return p.gridPopup; } }
+            internal DevExpress.XtraGrid.Columns.GridColumn CodeColumn { get { return p.colId; } }
+            internal DevExpress.XtraGrid.Columns.GridColumn NameColumn { get { return p.colName; } }
         }
-        private readonly ItemSearchPanel itemSearch = new ItemSearchPanel();
+        private ItemSearchPanel itemSearch { get { return new ItemSearchPanel(popupGrid); } }
 
         /// <summary>Keeps taa, the position in the requisitions that .4 writes back to, equal to dvLookUP's.</summary>
         private void dvLookUP_PositionChanged(object sender, EventArgs e)

@@ -715,6 +715,9 @@ namespace LorveNia {
                 new DevExpress.XtraGrid.GridGroupSummaryItem(), new DevExpress.XtraGrid.GridGroupSummaryItem(),
                 new DevExpress.XtraGrid.GridGroupSummaryItem(), new DevExpress.XtraGrid.GridGroupSummaryItem() });
 
+            // The header and line lists of the toolbar steps, as FrmSalesRTCS's designer gives ajzt and ajvo theirs.
+            this.dataView3.Table = this.dsInventory1.Sales;
+            this.dataView1.Table = this.dsInventory1.SalesDetail;
             this.dvInventory.Table = this.dsInventory1.InventoryR;
             this.dvItem.Table = this.dsCD.Inventory;
             this.dtvSales.Table = this.dsCD.Sales;
