@@ -666,8 +666,6 @@ namespace LorveNia {
             this.toolTip1 = new System.Windows.Forms.ToolTip();
             this.txtDescription = new System.Windows.Forms.TextBox();
             this.txtDocNo = new System.Windows.Forms.TextBox();
-            this.ucAllocation = new UcAllocation();
-            this.ucSalesOrder = new UcSalesOrder();
             this.xdFrom = new System.Windows.Forms.DateTimePicker();
             this.xdInvoice = new System.Windows.Forms.DateTimePicker();
             this.xdInvoiceP = new System.Windows.Forms.DateTimePicker();
@@ -718,6 +716,15 @@ namespace LorveNia {
             // The header and line lists of the toolbar steps, as FrmSalesRTCS's designer gives ajzt and ajvo theirs.
             this.dataView3.Table = this.dsInventory1.Sales;
             this.dataView1.Table = this.dsInventory1.SalesDetail;
+            // The customer lookup giu over its list gab, as FrmSalesRTCS's designer sets akio over ajzu (Designer.cs:997-1007, 1015-1016).
+            this.dataView4.Table = this.dsCommon1.Buyer;
+            this.dataView4.Sort = "BuyerCode ASC";
+            this.giu.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
+                new DevExpress.XtraEditors.Controls.LookUpColumnInfo("BuyerCode", "BuyerCode"),
+                new DevExpress.XtraEditors.Controls.LookUpColumnInfo("BuyerName", "BuyerName") });
+            this.giu.Properties.DataSource = this.dataView4;
+            this.giu.Properties.DisplayMember = "BuyerName";
+            this.giu.Properties.ValueMember = "BuyerCode";
             this.dvInventory.Table = this.dsInventory1.InventoryR;
             this.dvItem.Table = this.dsCD.Inventory;
             this.dtvSales.Table = this.dsCD.Sales;

@@ -680,8 +680,6 @@ namespace LorveNia {
         private System.Windows.Forms.ToolTip toolTip1;
         private System.Windows.Forms.TextBox txtDescription;
         private System.Windows.Forms.TextBox txtDocNo;
-        private UcAllocation ucAllocation;
-        private UcSalesOrder ucSalesOrder;
         private System.Windows.Forms.DateTimePicker xdFrom;
         private System.Windows.Forms.DateTimePicker xdInvoice;
         private System.Windows.Forms.DateTimePicker xdInvoiceP;

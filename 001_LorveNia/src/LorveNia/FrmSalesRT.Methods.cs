@@ -108,7 +108,7 @@ namespace LorveNia {
             }
             foreach (RepositoryItemLookUpEdit lookup in new RepositoryItemLookUpEdit[] { repID, repPriceID, repProject, repMethod, repSales,
                 repPaymentStatus, repPhTaxCn, repDisUDF_1, repDisUDF_2, repDisUDF_3, repTaxCn, repPeriod, repAlloc, repSoTaxCn,
-                repAllocation, ucSalesOrder.repOrderStatus, ucAllocation.repAllocationID })
+                repAllocation })
             {
                 lookup.DisplayMember = "Description";
                 lookup.ValueMember = "Code";

@@ -20,61 +20,29 @@ namespace LorveNia {
             public GridView gvUnit => p.viewPopup;
             public GridColumn colUnit => p.colId;
         }
-    }
-
-    /// <summary>
-    /// The list of sales orders the Load piece sets up: a grid with the order's two text fields and
-    /// its status, shown by the status list (repOrderStatus).
-    /// </summary>
-    public class UcSalesOrder : UserControl
-    {
-        internal GridControl grdOrder;
-        internal GridView gvOrder;
-        internal GridColumn colChar1;
-        internal GridColumn colChar2;
-        internal GridColumn colStatus;
-        internal RepositoryItemLookUpEdit repOrderStatus;
-
-        public UcSalesOrder()
+        // The Load piece's ucSalesOrder is this unit popup too: its view, its grid (whose list the Load
+        // sets), its code and name columns, where FrmPurchaseRT's same Load lines use aamp's ory, orv,
+        // orw, orx (FrmPurchaseRT.designer.cs:14-16, 311-312).
+        private UnitPopupOrder ucSalesOrder => new UnitPopupOrder(popupDataGridUM);
+        private struct UnitPopupOrder
         {
-            grdOrder = new GridControl();
-            gvOrder = new GridView();
-            colChar1 = new GridColumn();
-            colChar2 = new GridColumn();
-            colStatus = new GridColumn();
-            repOrderStatus = new RepositoryItemLookUpEdit();
-            repOrderStatus.DisplayMember = "Description";
-            repOrderStatus.ValueMember = "Code";
-            grdOrder.MainView = gvOrder;
-            grdOrder.RepositoryItems.Add(repOrderStatus);
-            grdOrder.ViewCollection.Add(gvOrder);
-            grdOrder.Dock = DockStyle.Fill;
-            gvOrder.GridControl = grdOrder;
-            gvOrder.Columns.AddRange(new GridColumn[] { colChar1, colChar2, colStatus });
-            colChar1.FieldName = "Char1";
-            colChar1.Visible = true;
-            colChar2.FieldName = "Char2";
-            colChar2.Visible = true;
-            colStatus.FieldName = "Status";
-            colStatus.ColumnEdit = repOrderStatus;
-            colStatus.Visible = true;
-            Controls.Add(grdOrder);
+            private readonly PopupDataGridUM p;
+            public UnitPopupOrder(PopupDataGridUM popup) { p = popup; }
+            public GridView gvOrder => p.viewPopup;
+            public GridControl repOrderStatus => p.gridPopup;
+            public GridColumn colChar1 => p.colId;
+            public GridColumn colChar2 => p.colName;
         }
-    }
-
-    /// <summary>The allocation picker: a lookup listing the allocation code and its description.</summary>
-    public class UcAllocation : UserControl
-    {
-        internal RepositoryItemLookUpEdit repAllocationID;
-
-        public UcAllocation()
+        // ucAllocation's lookup is the customer lookup giu: FrmPurchaseRT's and FrmSalesRTCS's LoadLabel
+        // caption the same two columns and set the same font on aayp's and akio's (FrmPurchaseRT.designer.cs:
+        // 313-315, FrmSalesRTCS.2.cs:554-556), and giu is akio by the save's check (FrmSalesRT.4.cs:304,
+        // FrmSalesRTCS.4.cs:391).
+        private LookupParts ucAllocation => new LookupParts(giu);
+        private struct LookupParts
         {
-            repAllocationID = new RepositoryItemLookUpEdit();
-            repAllocationID.Columns.AddRange(new LookUpColumnInfo[] {
-                new LookUpColumnInfo("Code", ""),
-                new LookUpColumnInfo("Description", "") });
-            repAllocationID.DisplayMember = "Description";
-            repAllocationID.ValueMember = "Code";
+            private readonly DevExpress.XtraEditors.LookUpEdit l;
+            public LookupParts(DevExpress.XtraEditors.LookUpEdit lookup) { l = lookup; }
+            public RepositoryItemLookUpEdit repAllocationID => l.Properties;
         }
     }
 }
