@@ -164,34 +164,20 @@ namespace LorveNia
         private void CheckEditNumber(string number) { LoadRequest(number); }
         // The record count in the status bar follows the change at once (.4 ShowStatus).
         private void TmrRefresh_Tick() { ShowStatus(); }
-        private void SetModified(bool modified) { ptDirty = modified; }
+        // The Load's last layout step: .4's SaveLayoutNow(false) (the default layouts kept, the saved ones applied),
+        // as FrmInventoryReq's Load runs adhb(false), SaveVuItem, in that place (FrmInventoryReq.2.cs:273; SaveVuItem,
+        // .6:98, is SaveLayoutNow line for line).
+        private void SetModified(bool modified) { SaveLayoutNow(modified); }
 
-        /// <summary>Moving through the requisitions is possible only when the list has rows.</summary>
-        private void SetNavigationEnabled(bool enabled)
-        {
-            cboRequestNo.Enabled = enabled;
-        }
+        // The lines grid opened or closed: .6's goEnableGrid (tdf), where FrmInventoryReq runs adkx, SetGridEnabled on
+        // its lines grid (Load .2:248/252, AddRecord .4:364, save .4:638, restore and delete .5:655/801); goEnableGrid
+        // stands in SetGridEnabled's place in the member order (each before the lines' cell drawing, .6:91 / .11:568).
+        private void SetNavigationEnabled(bool enabled) { goEnableGrid(enabled); }
+        private void SetEnable(bool enable) { goEnableGrid(enable); }
 
-        /// <summary>The approve button acts on a requisition that is shown and not being edited.</summary>
-        private void UpdateButtons()
-        {
-            btnApprove.Enabled = tblHeader.Count > 0 && !StatusNew && !StatusModify;
-        }
-
-        /// <summary>Opens or closes the requisition's entry: the lines grid and the header's fields.</summary>
-        private void SetEnable(bool enable)
-        {
-            goEnableGrid(enable);
-            dtpDate.Enabled = enable;
-            dateTimePicker1.Enabled = enable;
-            cboProject.Enabled = enable;
-            cboUserName.Enabled = enable;
-            lookupLocation.Enabled = enable;
-            lookupCategory.Enabled = enable;
-            cboExtra1.Enabled = enable;
-            cboExtra2.Enabled = enable;
-            chkGenSerial.Enabled = enable;
-        }
+        // The last report chosen in the format combo: .4's LoadLastReport, as FrmInventoryReq's Load runs adie,
+        // SetLastReport, in that place (FrmInventoryReq.2.cs:258; SetLastReport, .6:778, is LoadLastReport line for line).
+        private void UpdateButtons() { LoadLastReport(); }
 
         // .4's AddDocument: tib by member order (tia RefreshMiscCombo, tib AddDocument), the same signature and the
         // same step (the current line filled from the code typed or scanned; RefreshMiscCombo reads that line's
