@@ -50,7 +50,7 @@ namespace LorveNia
         private DevExpress.XtraGrid.Views.Grid.GridView GridView4;
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewApproval;
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewHistory;
-        private DevExpress.XtraGrid.Views.Grid.GridView gridViewMain;
+        private CustomGridView gridViewMain;
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewSearch;
         private DevExpress.XtraGrid.Columns.GridColumn colApprovalCategory;
         private DevExpress.XtraGrid.Columns.GridColumn colApprovalCode;
@@ -151,7 +151,7 @@ namespace LorveNia
         private DevExpress.XtraGrid.GridControl GridView2 { get => dgReference; set => dgReference = value; }
         private DevExpress.XtraGrid.Views.Grid.GridView tcj { get => dgvBill; set => dgvBill = value; }
         private DevExpress.XtraGrid.Views.Grid.GridView tck { get => gridView1; set => gridView1 = value; }
-        private CustomGridView tej { get => grvWaitBy; set => grvWaitBy = value; }
+        private CustomGridView tej { get => gridViewMain; set => gridViewMain = value; }
         // The header's dates: the requisition date and the date it is required by.
         private System.Windows.Forms.DateTimePicker edtDate { get => dtpDate; set => dtpDate = value; }
         private System.Windows.Forms.DateTimePicker tbm { get => dtpDate; set => dtpDate = value; }
@@ -354,7 +354,7 @@ namespace LorveNia
             this.GridView4 = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.gridViewApproval = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.gridViewHistory = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.gridViewMain = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.gridViewMain = new CustomGridView();
             this.gridViewSearch = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.colApprovalCategory = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colApprovalCode = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -605,8 +605,25 @@ namespace LorveNia
             this.grdDglWait.ColumnEdit = this.grdDgrWaitBy;
             this.grdDgrWaitBy.View = this.grvWaitBy;
             this.grvWaitBy.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.gridColumn1, this.gridColumn2, this.gridColumn3, this.gridColumn4 });
+            // The lines' item lookup on the code column, as FrmInventoryReq's designer sets adfb over adco with its
+            // view adfc (the code, name and quantity columns) and wires it to the pieces' lookup steps (Designer.cs:
+            // 1038, 1048-1081): its Load sets adfc's font where .2 sets gridViewMain's, its item code step reads adco
+            // where .6 reads tdr, its new-value step reads adfc's search text where .6 reads tej's.
+            this.colCode.ColumnEdit = this.gridMain;
+            this.gridMain.DataSource = this.tdr;
+            this.gridMain.DisplayMember = "ProductNum";
+            this.gridMain.ValueMember = "ProductNum";
             this.gridMain.View = this.gridViewMain;
-            this.gridViewMain.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colSearchCode, this.colSearchDescription, this.colSearchUnit, this.colSearchQuantity, this.colSearchReference, this.colSearchRemarks });
+            this.gridMain.ProcessNewValue += new DevExpress.XtraEditors.Controls.ProcessNewValueEventHandler(this.goOnItemLookUpProcessNewValue);
+            this.gridMain.QueryPopUp += new System.ComponentModel.CancelEventHandler(this.goOnItemLookUpQueryPopUp);
+            this.gridMain.CloseUp += new DevExpress.XtraEditors.Controls.CloseUpEventHandler(this.goOnItemLookUpCloseUp);
+            this.gridMain.Popup += new System.EventHandler(this.goOnItemLookUpClick);
+            this.gridMain.EditValueChanged += new System.EventHandler(this.goOnItemLookUpLeave);
+            this.gridMain.DoubleClick += new System.EventHandler(this.goIgnoreEvent);
+            this.gridMain.Enter += new System.EventHandler(this.goOnItemLookUpChanged);
+            this.gridMain.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.goOnItemLookUpKeyPress);
+            this.gridMain.Validating += new System.ComponentModel.CancelEventHandler(this.goOnItemLookUpValidating);
+            this.gridViewMain.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colHistoryCode, this.colHistoryName, this.colHistoryValue });
             this.GridControl4.Dock = System.Windows.Forms.DockStyle.Fill;
             this.GridControl4.DataSource = this.tblSerialQDetail;
             this.GridControl4.MainView = this.GridView4;
@@ -701,7 +718,7 @@ namespace LorveNia
                 this.colListReference, this.colListCategory, this.colListRequester, this.colListLocation, this.colListProject, this.colListRemark1,
                 this.colListRemark2, this.colListNote, this.colListFlag1, this.colListFlag2 });
             this.gridViewHistory.GridControl = this.gridList;
-            this.gridViewHistory.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colHistoryCode, this.colHistoryName, this.colHistoryValue });
+            this.gridViewHistory.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colSearchCode, this.colSearchDescription, this.colSearchUnit, this.colSearchQuantity, this.colSearchReference, this.colSearchRemarks });
             this.gridViewApproval.GridControl = this.gridList;
             this.gridViewApproval.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
                 this.colApprovalCode, this.colApprovalName, this.colApprovalQuantity, this.colApprovalUnit, this.colApprovalRemarks,
