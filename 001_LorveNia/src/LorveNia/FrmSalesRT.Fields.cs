@@ -551,12 +551,16 @@ namespace LorveNia {
         private DevExpress.XtraGrid.Columns.GridColumn payTaxAmt;
         private DevExpress.XtraGrid.Columns.GridColumn payTerm;
         private bool pbAmountChanged;
-        private bool pbCanSave;
+        // .15's change steps guard on the new and edit flags and mark the record changed, as FrmInventoryReq's
+        // same steps do with acww, acwu and acxg (gridView1_CellValueChanged, DetailChanged, DetailEditing,
+        // FrmInventoryReq.11.cs:597-625), which its AddRecord and EditRecord set where glm and gll set fvu, fvt
+        // and fwe (.4:203-215, 179-199); .16:571-574 guards gll on fvu and fvt the same way.
+        private bool pbCanSave { get => fwe; set => fwe = value; }
         private bool pbEditClosedInvoice;
-        private bool pbEdited;
+        private bool pbEdited { get => fvt; set => fvt = value; }
         private bool pbItemModified;
         private bool pbItemSelected;
-        private bool pbSaving;
+        private bool pbSaving { get => fvu; set => fvu = value; }
         private System.Drawing.Color pcCheckBackColor;
         private System.Drawing.Color pcFormBackColor;
         // The order-set line that .15's steps (ScanItem, the cell drawing) work on: the current row of

@@ -17,15 +17,9 @@ namespace LorveNia {
         private void FrmChangedS(bool enabled) => SetOrderSetEnabled(enabled);
         private void RecalSelectedAmount() => gns();
 
-        /// <summary>
-        /// A detail line was changed while the record was not yet being edited: the record counts as
-        /// edited and the toolbar offers save, restore and delete only.
-        /// </summary>
-        private void DetailEdited()
-        {
-            pbEdited = true;
-            RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
-        }
+        // A line changed while the record is neither new nor in edit: the edit step gll, where FrmInventoryReq's same
+        // change steps run adgg, EditRecord (FrmInventoryReq.11.cs:597-616; EditRecord .4:317 is gll line for line).
+        private void DetailEdited() => gll();
 
         /// <summary>The item's name from the item list, or an empty string when the item is not in it.</summary>
         private string GetItemName(string itemId)
