@@ -1013,6 +1013,35 @@ namespace LorveNia {
             this.Controls.Add(this.xtraTabSaleOrderDetailSet);
             this.Controls.Add(this.tabControl1);
 
+            // The header's .7 handlers on the controls FrmSalesRTCS's designer wires their twins on (.7's gmo-gnq are
+            // SaleId_Changed-CheckBox_Leave in member order, with gni an extra key step; the controls at the same
+            // declaration distance: ajzk fzr, ajzq fzx, ajzz gag, akbj gbq, akbk gbr, akbq gbx, akbs gbz, akbz gcg;
+            // FrmSalesRTCS.Designer.cs:980-1230, 2757-2759, 2733-2735).
+            this.fzr.SelectedIndexChanged += new EventHandler(this.gmq);
+            this.fzr.KeyPress += new KeyPressEventHandler(this.gmp);
+            this.fzr.Validating += new System.ComponentModel.CancelEventHandler(this.gmt);
+            this.fzx.KeyDown += new KeyEventHandler(this.gnk);
+            this.fzx.KeyPress += new KeyPressEventHandler(this.gnj);
+            this.gbq.KeyDown += new KeyEventHandler(this.gna);
+            this.gbq.KeyPress += new KeyPressEventHandler(this.gmu);
+            this.gbq.MouseDown += new MouseEventHandler(this.gmw);
+            this.gbr.KeyDown += new KeyEventHandler(this.gmv);
+            this.gbr.KeyPress += new KeyPressEventHandler(this.gmu);
+            this.gbr.MouseDown += new MouseEventHandler(this.gmw);
+            this.gbx.KeyDown += new KeyEventHandler(this.gmx);
+            this.gbx.KeyPress += new KeyPressEventHandler(this.gmu);
+            this.gbx.MouseDown += new MouseEventHandler(this.gmz);
+            this.gbz.KeyDown += new KeyEventHandler(this.gnh);
+            this.gbz.KeyPress += new KeyPressEventHandler(this.gnc);
+            this.gbz.Validated += new EventHandler(this.gnb);
+            foreach (CheckBox box in new CheckBox[] { this.checkBox1, this.gag, this.gcg })
+            {
+                box.CheckedChanged += new EventHandler(box == this.gcg ? (EventHandler)this.gno : this.gnn);
+                box.Enter += new EventHandler(this.gnp);
+                box.KeyPress += new KeyPressEventHandler(this.gnl);
+                box.Leave += new EventHandler(this.gnq);
+                box.MouseDown += new MouseEventHandler(this.gnm);
+            }
             this.gjv.CustomSummaryCalculate += new DevExpress.Data.CustomSummaryEventHandler(this.gjv_CustomSummaryCalculate);
             this.gjv.RowCellStyle += new RowCellStyleEventHandler(this.gjv_RowCellStyle);
             this.gvSaleOrderDetailSet.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.gvSaleOrderDetailSet_CustomDrawCell);
