@@ -716,6 +716,15 @@ namespace LorveNia {
             // The header and line lists of the toolbar steps, as FrmSalesRTCS's designer gives ajzt and ajvo theirs.
             this.dataView3.Table = this.dsInventory1.Sales;
             this.dataView1.Table = this.dsInventory1.SalesDetail;
+            // The item, tax, last-sales and report lists at the twin's declaration distance (ajzs fzz, ajzy gaf,
+            // akbv gcc, akbl gbs), as FrmSalesRTCS's designer gives them (Designer.cs:3731-3735, 3760-3761, 503-504,
+            // 3765); gcc's sort on SalesDate is left out: the InventoryR table here has no such column.
+            this.dataView2.Table = this.dsInventory1.Inventory;
+            this.dataView2.Sort = "InventoryCode";
+            this.dataView7.Table = this.dsCommon1.TaxTable;
+            this.dataView7.Sort = "TaxCode";
+            this.gcc.Table = this.dsInventory1.InventoryR;
+            this.gbs.Table = this.dsInventory1.SOReport;
             // The customer lookup giu over its list gab, as FrmSalesRTCS's designer sets akio over ajzu (Designer.cs:997-1007, 1015-1016).
             this.dataView4.Table = this.dsCommon1.Buyer;
             this.dataView4.Sort = "BuyerCode ASC";
