@@ -96,10 +96,14 @@ namespace LorveNia
         private DevExpress.XtraGrid.Columns.GridColumn colSequence;
         private DevExpress.XtraGrid.Columns.GridColumn colStatus;
         private DevExpress.XtraGrid.Columns.GridColumn colUnit;
-        private DevExpress.XtraGrid.Columns.GridColumn tdh;
-        private DevExpress.XtraGrid.Columns.GridColumn tdk;
+        // The lines' code, quantity and unit columns under .6's names, at FrmInventoryReq's adcc, adcf and the unit
+        // column: the new line's focus goes to tdh where ProcessItemCode's goes to the code column, the quantity
+        // steps read tdk where OnQtyValidated reads adcf (.12:25 / .6:409) and the cell drawing tests tdk where
+        // gridView1_CustomDrawCell tests adcf (.11:587 / .6:114), the unit popup's choice goes to tdp.
+        private DevExpress.XtraGrid.Columns.GridColumn tdh => colCode;
+        private DevExpress.XtraGrid.Columns.GridColumn tdk => colQuantity;
         private DevExpress.XtraGrid.Columns.GridColumn tdm;
-        private DevExpress.XtraGrid.Columns.GridColumn tdp;
+        private DevExpress.XtraGrid.Columns.GridColumn tdp => colUnit;
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repApprovalCategory;
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repApprovalLocation;
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repApprovalProject;
@@ -400,10 +404,7 @@ namespace LorveNia
             this.colSequence = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colStatus = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colUnit = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.tdh = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.tdk = new DevExpress.XtraGrid.Columns.GridColumn();
             this.tdm = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.tdp = new DevExpress.XtraGrid.Columns.GridColumn();
             this.repApprovalCategory = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
             this.repApprovalLocation = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
             this.repApprovalProject = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
@@ -586,14 +587,14 @@ namespace LorveNia
             this.dgvDetail.GridControl = this.dgDetail;
             this.dgvDetail.Name = "dgvDetail";
             this.dgvDetail.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
-                this.colSequence, this.tdh, this.colCode, this.colDescription, this.tdp, this.colUnit, this.tdk, this.colQuantity, this.tdm,
+                this.colSequence, this.colCode, this.colDescription, this.colUnit, this.colQuantity, this.tdm,
                 this.grdDglQtyBy, this.grdDglAmount, this.grdDglDueDate, this.colStatus, this.colPriority, this.colReference, this.colExtra1,
                 this.colRemarks, this.grdDglAcCode, this.grdDglDocUom, this.grdDglWait, this.grdDglTempCol, this.grdDglColPO });
             this.dgvDetail.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.goOnCustomDrawCell);
-            this.tdh.Name = "tdh";
-            this.tdk.Name = "tdk";
             this.tdm.Name = "tdm";
-            this.tdp.Name = "tdp";
+            this.colCode.Name = "colCode";
+            this.colQuantity.Name = "colQuantity";
+            this.colUnit.Name = "colUnit";
             this.colUnit.ColumnEdit = this.repUnit;
             this.colStatus.ColumnEdit = this.repStatus;
             this.colPriority.ColumnEdit = this.repPriority;
