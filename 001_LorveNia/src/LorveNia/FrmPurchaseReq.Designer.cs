@@ -50,7 +50,7 @@ namespace LorveNia
         private DevExpress.XtraGrid.Views.Grid.GridView GridView4;
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewApproval;
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewHistory;
-        private DevExpress.XtraGrid.Views.Grid.GridView gridViewMain;
+        private CustomGridView gridViewMain;
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewSearch;
         private DevExpress.XtraGrid.Columns.GridColumn colApprovalCategory;
         private DevExpress.XtraGrid.Columns.GridColumn colApprovalCode;
@@ -96,10 +96,14 @@ namespace LorveNia
         private DevExpress.XtraGrid.Columns.GridColumn colSequence;
         private DevExpress.XtraGrid.Columns.GridColumn colStatus;
         private DevExpress.XtraGrid.Columns.GridColumn colUnit;
-        private DevExpress.XtraGrid.Columns.GridColumn tdh;
-        private DevExpress.XtraGrid.Columns.GridColumn tdk;
+        // The lines' code, quantity and unit columns under .6's names, at FrmInventoryReq's adcc, adcf and the unit
+        // column: the new line's focus goes to tdh where ProcessItemCode's goes to the code column, the quantity
+        // steps read tdk where OnQtyValidated reads adcf (.12:25 / .6:409) and the cell drawing tests tdk where
+        // gridView1_CustomDrawCell tests adcf (.11:587 / .6:114), the unit popup's choice goes to tdp.
+        private DevExpress.XtraGrid.Columns.GridColumn tdh => colCode;
+        private DevExpress.XtraGrid.Columns.GridColumn tdk => colQuantity;
         private DevExpress.XtraGrid.Columns.GridColumn tdm;
-        private DevExpress.XtraGrid.Columns.GridColumn tdp;
+        private DevExpress.XtraGrid.Columns.GridColumn tdp => colUnit;
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repApprovalCategory;
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repApprovalLocation;
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repApprovalProject;
@@ -151,7 +155,7 @@ namespace LorveNia
         private DevExpress.XtraGrid.GridControl GridView2 { get => dgReference; set => dgReference = value; }
         private DevExpress.XtraGrid.Views.Grid.GridView tcj { get => dgvBill; set => dgvBill = value; }
         private DevExpress.XtraGrid.Views.Grid.GridView tck { get => gridView1; set => gridView1 = value; }
-        private CustomGridView tej { get => grvWaitBy; set => grvWaitBy = value; }
+        private CustomGridView tej { get => gridViewMain; set => gridViewMain = value; }
         // The header's dates: the requisition date and the date it is required by.
         private System.Windows.Forms.DateTimePicker edtDate { get => dtpDate; set => dtpDate = value; }
         private System.Windows.Forms.DateTimePicker tbm { get => dtpDate; set => dtpDate = value; }
@@ -354,7 +358,7 @@ namespace LorveNia
             this.GridView4 = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.gridViewApproval = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.gridViewHistory = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.gridViewMain = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.gridViewMain = new CustomGridView();
             this.gridViewSearch = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.colApprovalCategory = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colApprovalCode = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -400,10 +404,7 @@ namespace LorveNia
             this.colSequence = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colStatus = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colUnit = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.tdh = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.tdk = new DevExpress.XtraGrid.Columns.GridColumn();
             this.tdm = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.tdp = new DevExpress.XtraGrid.Columns.GridColumn();
             this.repApprovalCategory = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
             this.repApprovalLocation = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
             this.repApprovalProject = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
@@ -586,14 +587,14 @@ namespace LorveNia
             this.dgvDetail.GridControl = this.dgDetail;
             this.dgvDetail.Name = "dgvDetail";
             this.dgvDetail.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
-                this.colSequence, this.tdh, this.colCode, this.colDescription, this.tdp, this.colUnit, this.tdk, this.colQuantity, this.tdm,
+                this.colSequence, this.colCode, this.colDescription, this.colUnit, this.colQuantity, this.tdm,
                 this.grdDglQtyBy, this.grdDglAmount, this.grdDglDueDate, this.colStatus, this.colPriority, this.colReference, this.colExtra1,
                 this.colRemarks, this.grdDglAcCode, this.grdDglDocUom, this.grdDglWait, this.grdDglTempCol, this.grdDglColPO });
             this.dgvDetail.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.goOnCustomDrawCell);
-            this.tdh.Name = "tdh";
-            this.tdk.Name = "tdk";
             this.tdm.Name = "tdm";
-            this.tdp.Name = "tdp";
+            this.colCode.Name = "colCode";
+            this.colQuantity.Name = "colQuantity";
+            this.colUnit.Name = "colUnit";
             this.colUnit.ColumnEdit = this.repUnit;
             this.colStatus.ColumnEdit = this.repStatus;
             this.colPriority.ColumnEdit = this.repPriority;
@@ -605,8 +606,25 @@ namespace LorveNia
             this.grdDglWait.ColumnEdit = this.grdDgrWaitBy;
             this.grdDgrWaitBy.View = this.grvWaitBy;
             this.grvWaitBy.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.gridColumn1, this.gridColumn2, this.gridColumn3, this.gridColumn4 });
+            // The lines' item lookup on the code column, as FrmInventoryReq's designer sets adfb over adco with its
+            // view adfc (the code, name and quantity columns) and wires it to the pieces' lookup steps (Designer.cs:
+            // 1038, 1048-1081): its Load sets adfc's font where .2 sets gridViewMain's, its item code step reads adco
+            // where .6 reads tdr, its new-value step reads adfc's search text where .6 reads tej's.
+            this.colCode.ColumnEdit = this.gridMain;
+            this.gridMain.DataSource = this.tdr;
+            this.gridMain.DisplayMember = "ProductNum";
+            this.gridMain.ValueMember = "ProductNum";
             this.gridMain.View = this.gridViewMain;
-            this.gridViewMain.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colSearchCode, this.colSearchDescription, this.colSearchUnit, this.colSearchQuantity, this.colSearchReference, this.colSearchRemarks });
+            this.gridMain.ProcessNewValue += new DevExpress.XtraEditors.Controls.ProcessNewValueEventHandler(this.goOnItemLookUpProcessNewValue);
+            this.gridMain.QueryPopUp += new System.ComponentModel.CancelEventHandler(this.goOnItemLookUpQueryPopUp);
+            this.gridMain.CloseUp += new DevExpress.XtraEditors.Controls.CloseUpEventHandler(this.goOnItemLookUpCloseUp);
+            this.gridMain.Popup += new System.EventHandler(this.goOnItemLookUpClick);
+            this.gridMain.EditValueChanged += new System.EventHandler(this.goOnItemLookUpLeave);
+            this.gridMain.DoubleClick += new System.EventHandler(this.goIgnoreEvent);
+            this.gridMain.Enter += new System.EventHandler(this.goOnItemLookUpChanged);
+            this.gridMain.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.goOnItemLookUpKeyPress);
+            this.gridMain.Validating += new System.ComponentModel.CancelEventHandler(this.goOnItemLookUpValidating);
+            this.gridViewMain.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colHistoryCode, this.colHistoryName, this.colHistoryValue });
             this.GridControl4.Dock = System.Windows.Forms.DockStyle.Fill;
             this.GridControl4.DataSource = this.tblSerialQDetail;
             this.GridControl4.MainView = this.GridView4;
@@ -701,7 +719,7 @@ namespace LorveNia
                 this.colListReference, this.colListCategory, this.colListRequester, this.colListLocation, this.colListProject, this.colListRemark1,
                 this.colListRemark2, this.colListNote, this.colListFlag1, this.colListFlag2 });
             this.gridViewHistory.GridControl = this.gridList;
-            this.gridViewHistory.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colHistoryCode, this.colHistoryName, this.colHistoryValue });
+            this.gridViewHistory.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colSearchCode, this.colSearchDescription, this.colSearchUnit, this.colSearchQuantity, this.colSearchReference, this.colSearchRemarks });
             this.gridViewApproval.GridControl = this.gridList;
             this.gridViewApproval.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
                 this.colApprovalCode, this.colApprovalName, this.colApprovalQuantity, this.colApprovalUnit, this.colApprovalRemarks,

@@ -666,8 +666,6 @@ namespace LorveNia {
             this.toolTip1 = new System.Windows.Forms.ToolTip();
             this.txtDescription = new System.Windows.Forms.TextBox();
             this.txtDocNo = new System.Windows.Forms.TextBox();
-            this.ucAllocation = new UcAllocation();
-            this.ucSalesOrder = new UcSalesOrder();
             this.xdFrom = new System.Windows.Forms.DateTimePicker();
             this.xdInvoice = new System.Windows.Forms.DateTimePicker();
             this.xdInvoiceP = new System.Windows.Forms.DateTimePicker();
@@ -715,6 +713,27 @@ namespace LorveNia {
                 new DevExpress.XtraGrid.GridGroupSummaryItem(), new DevExpress.XtraGrid.GridGroupSummaryItem(),
                 new DevExpress.XtraGrid.GridGroupSummaryItem(), new DevExpress.XtraGrid.GridGroupSummaryItem() });
 
+            // The header and line lists of the toolbar steps, as FrmSalesRTCS's designer gives ajzt and ajvo theirs.
+            this.dataView3.Table = this.dsInventory1.Sales;
+            this.dataView1.Table = this.dsInventory1.SalesDetail;
+            // The item, tax, last-sales and report lists at the twin's declaration distance (ajzs fzz, ajzy gaf,
+            // akbv gcc, akbl gbs), as FrmSalesRTCS's designer gives them (Designer.cs:3731-3735, 3760-3761, 503-504,
+            // 3765); gcc's sort on SalesDate is left out: the InventoryR table here has no such column.
+            this.dataView2.Table = this.dsInventory1.Inventory;
+            this.dataView2.Sort = "InventoryCode";
+            this.dataView7.Table = this.dsCommon1.TaxTable;
+            this.dataView7.Sort = "TaxCode";
+            this.gcc.Table = this.dsInventory1.InventoryR;
+            this.gbs.Table = this.dsInventory1.SOReport;
+            // The customer lookup giu over its list gab, as FrmSalesRTCS's designer sets akio over ajzu (Designer.cs:997-1007, 1015-1016).
+            this.dataView4.Table = this.dsCommon1.Buyer;
+            this.dataView4.Sort = "BuyerCode ASC";
+            this.giu.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
+                new DevExpress.XtraEditors.Controls.LookUpColumnInfo("BuyerCode", "BuyerCode"),
+                new DevExpress.XtraEditors.Controls.LookUpColumnInfo("BuyerName", "BuyerName") });
+            this.giu.Properties.DataSource = this.dataView4;
+            this.giu.Properties.DisplayMember = "BuyerName";
+            this.giu.Properties.ValueMember = "BuyerCode";
             this.dvInventory.Table = this.dsInventory1.InventoryR;
             this.dvItem.Table = this.dsCD.Inventory;
             this.dtvSales.Table = this.dsCD.Sales;
@@ -1003,6 +1022,35 @@ namespace LorveNia {
             this.Controls.Add(this.xtraTabSaleOrderDetailSet);
             this.Controls.Add(this.tabControl1);
 
+            // The header's .7 handlers on the controls FrmSalesRTCS's designer wires their twins on (.7's gmo-gnq are
+            // SaleId_Changed-CheckBox_Leave in member order, with gni an extra key step; the controls at the same
+            // declaration distance: ajzk fzr, ajzq fzx, ajzz gag, akbj gbq, akbk gbr, akbq gbx, akbs gbz, akbz gcg;
+            // FrmSalesRTCS.Designer.cs:980-1230, 2757-2759, 2733-2735).
+            this.fzr.SelectedIndexChanged += new EventHandler(this.gmq);
+            this.fzr.KeyPress += new KeyPressEventHandler(this.gmp);
+            this.fzr.Validating += new System.ComponentModel.CancelEventHandler(this.gmt);
+            this.fzx.KeyDown += new KeyEventHandler(this.gnk);
+            this.fzx.KeyPress += new KeyPressEventHandler(this.gnj);
+            this.gbq.KeyDown += new KeyEventHandler(this.gna);
+            this.gbq.KeyPress += new KeyPressEventHandler(this.gmu);
+            this.gbq.MouseDown += new MouseEventHandler(this.gmw);
+            this.gbr.KeyDown += new KeyEventHandler(this.gmv);
+            this.gbr.KeyPress += new KeyPressEventHandler(this.gmu);
+            this.gbr.MouseDown += new MouseEventHandler(this.gmw);
+            this.gbx.KeyDown += new KeyEventHandler(this.gmx);
+            this.gbx.KeyPress += new KeyPressEventHandler(this.gmu);
+            this.gbx.MouseDown += new MouseEventHandler(this.gmz);
+            this.gbz.KeyDown += new KeyEventHandler(this.gnh);
+            this.gbz.KeyPress += new KeyPressEventHandler(this.gnc);
+            this.gbz.Validated += new EventHandler(this.gnb);
+            foreach (CheckBox box in new CheckBox[] { this.checkBox1, this.gag, this.gcg })
+            {
+                box.CheckedChanged += new EventHandler(box == this.gcg ? (EventHandler)this.gno : this.gnn);
+                box.Enter += new EventHandler(this.gnp);
+                box.KeyPress += new KeyPressEventHandler(this.gnl);
+                box.Leave += new EventHandler(this.gnq);
+                box.MouseDown += new MouseEventHandler(this.gnm);
+            }
             this.gjv.CustomSummaryCalculate += new DevExpress.Data.CustomSummaryEventHandler(this.gjv_CustomSummaryCalculate);
             this.gjv.RowCellStyle += new RowCellStyleEventHandler(this.gjv_RowCellStyle);
             this.gvSaleOrderDetailSet.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.gvSaleOrderDetailSet_CustomDrawCell);
