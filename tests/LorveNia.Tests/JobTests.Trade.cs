@@ -566,6 +566,40 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
+        /// Purchase order (bbiPurchaseOrder): a toolbar move away from a new order that has a line asks whether to save it
+        /// first (AskSaveChanges, run by the moves and Add as FrmSalesOrder's same toolbar step runs its question).
+        /// </summary>
+        [Fact]
+        public void PurchaseOrderMoveAsksToSaveTheNewOrder()
+        {
+            string[] asked = null;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "bbiPurchaseOrder")).PerformClick();
+                    Application.DoEvents();
+                    Form screen = main.MdiChildren.Single();
+                    ((BarItem)Field(main, "ise")).PerformClick();
+                    Application.DoEvents();
+                    ((DataView)Field(screen, "aewx")).AddNew().EndEdit();
+                    dialogs.Clear();
+                    ((BarItem)Field(main, "isj")).PerformClick();
+                    Application.DoEvents();
+                    asked = dialogs.ToArray();
+                    errors.Clear();
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.Equal("MessageBoxForm Yes|No", asked.FirstOrDefault());
+        }
+
+        /// <summary>
         /// Purchase orders RG1 (bbiPurchaceRG1) and RG1C (bbiPurchaceRG1C): their Loads stop at a hidden string, but the
         /// toolbar reaches each screen through its BackColorChanged handler (its toolbar step, as FrmPurchaseOrder's): Add
         /// (ise) adds an order row and Restore (isf) drops it.

@@ -89,7 +89,9 @@ namespace LorveNia
         private System.Collections.ArrayList lstPORep = new System.Collections.ArrayList();
     
         // The word names of the toolbar piece (.4), joined to the methods of the other pieces.
-        private void ProductOrderEnable() { RefreshToolbar(aewu); }
+        // The moves and Add first ask to save, where FrmSalesOrder's same toolbar step runs zfb (RestoreForError,
+        // .3.cs:42-67) and this screen's number lookups run afmc (AskSaveChanges, .12.cs:101, :309).
+        private void ProductOrderEnable() { AskSaveChanges(); }
         private void ProductOrderEnable(LorveNiaEnum.RefreshToolbarText t) { RefreshToolbar(t); }
         private void ProductOrderClear() { ClearTotals(); }
         private void ProductOrderDeleteSet() { DeleteGridRow(); }
