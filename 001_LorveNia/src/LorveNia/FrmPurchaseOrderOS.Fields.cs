@@ -193,7 +193,16 @@ namespace LorveNia
 		private DbCommand wnc { get { return cmdDocument; } }
 		private DbProviderClass wna { get { return pDbProvider; } }
 		private DataView wrz = new DataView(), wpi = new DataView(), wph = new DataView(), wro = new DataView(), dvDetail = new DataView(), wry = new DataView(), wvl = new DataView();
-		private ComboBox cmbViewMode = new ComboBox(), uCrpOption = new ComboBox(), uCrpReports = new ComboBox(), wrr = new ComboBox(), wrl = new ComboBox(), wrm = new ComboBox();
+		private ComboBox uCrpOption = new ComboBox(), wrl = new ComboBox(), wrm = new ComboBox();
+		// The report combo of the third page (the twin FrmSalesInvoiceOS's Load gives its ComboBox1 the report list
+		// in the same statement, and its RefreshReportList rebinds it as _ComboBoxReportSearch rebinds wrr): cmbSpec,
+		// at the same place of the third page's upper panel.
+		private ComboBox uCrpReports => this.cmbSpec;
+		private ComboBox wrr => this.cmbSpec;
+		// The control the activation shows again is the main tab control, where the twin's same statement shows its
+		// TabControl1 (FrmSalesInvoiceOS.cs, FrmSalesInvoiceOS_Activated); the toolbar's report steps act on its page 2,
+		// the page _ComboBoxReportSearch asks for (woz.SelectedIndex 2).
+		private TabControl cmbViewMode => this.tabControl;
 		private RepositoryItemLookUpEdit repoSales1 = new RepositoryItemLookUpEdit(), repoSales2 = new RepositoryItemLookUpEdit(), ReplCmLookup = new RepositoryItemLookUpEdit(), ReplCmCust = new RepositoryItemLookUpEdit(), repLiInv = new RepositoryItemLookUpEdit(), repLiCust = new RepositoryItemLookUpEdit(), lkAllocation = new RepositoryItemLookUpEdit(), lkStatus = new RepositoryItemLookUpEdit(), repoPeriod1 = new RepositoryItemLookUpEdit(), repoStatus = new RepositoryItemLookUpEdit(), repoPeriod2 = new RepositoryItemLookUpEdit(), repoPeriod3 = new RepositoryItemLookUpEdit(), repoSales3 = new RepositoryItemLookUpEdit(), repoPIStatus1 = new RepositoryItemLookUpEdit(), repoSOStatus1 = new RepositoryItemLookUpEdit(), repoPIStatus2 = new RepositoryItemLookUpEdit(), repoSOStatus2 = new RepositoryItemLookUpEdit(), grp2SC = new RepositoryItemLookUpEdit(), grp1SC = new RepositoryItemLookUpEdit();
 		private DbCommand cmdGeneral, cmdPurchase, cmdPurchaseList, cmdOutstanding, cmdDocument, cmdDocument2;
 		private double wns, wnt, wnu, wnv, wnw;
@@ -202,21 +211,42 @@ namespace LorveNia
 		private GridView wse = new GridView(), wsd = new GridView(), wvw = new GridView(), wuu = new GridView(), GridView1 = new GridView(), advBandedGridView1 = new GridView(), GridView8 = new GridView(), GridView2 = new GridView(), GridView3 = new GridView(), GridView4 = new GridView();
 		private ArrayList cmReport = new ArrayList(), cmbLookup = new ArrayList(), cmbLEmployee = new ArrayList(), cmbPeriod = new ArrayList(), cmbStatus = new ArrayList(), cmbPIStatus = new ArrayList(), cmbSOStatus = new ArrayList(), wot = new ArrayList(), alCmReport = new ArrayList(), cmbCustomer = new ArrayList(), alCmLookup = new ArrayList(), cmbPaymentTerm = new ArrayList(), cmbSelect = new ArrayList(), cmAllocation = new ArrayList(), alSELECT = new ArrayList(), reportList = new ArrayList(), wnz = new ArrayList(), cmbSalePerson = new ArrayList(), cmbEmployee = new ArrayList(), cmbREmployee = new ArrayList(), cmbSEmployee = new ArrayList(), cmbLPeriod = new ArrayList(), cmbSPeriod = new ArrayList(), wou = new ArrayList();
 		private GridColumn grdTxtcTax = new GridColumn(), grdTxtcUnitPrice = new GridColumn(), grdTxcPS = new GridColumn(), gvTxtcDisc = new GridColumn(), gv4067 = new GridColumn(), colA12 = new GridColumn(), grdTxtcDisc = new GridColumn(), grdTxtcPriceStatus = new GridColumn(), gvTxtAmount = new GridColumn(), gvTxtTaxName = new GridColumn(), gvTxtPriceStatus = new GridColumn(), gv4071 = new GridColumn(), gv01053 = new GridColumn(), gv01054 = new GridColumn(), gv12104 = new GridColumn(), gvTxtcUnit = new GridColumn(), colA01 = new GridColumn(), colA02 = new GridColumn(), colA09 = new GridColumn(), colA10 = new GridColumn(), colA11 = new GridColumn(), lblWeight = new GridColumn(), colA03 = new GridColumn(), colA04 = new GridColumn(), colA05 = new GridColumn(), colA07 = new GridColumn(), colA08 = new GridColumn(), colA13 = new GridColumn(), colA14 = new GridColumn(), colA15 = new GridColumn(), colD01 = new GridColumn(), colE01 = new GridColumn(), colE02 = new GridColumn(), colE04 = new GridColumn(), colE05 = new GridColumn(), colE06 = new GridColumn(), colE07 = new GridColumn(), colE08 = new GridColumn(), colF06 = new GridColumn(), colF07 = new GridColumn(), colB01 = new GridColumn(), colB02 = new GridColumn(), colB03 = new GridColumn(), colB05 = new GridColumn(), colB06 = new GridColumn(), colB07 = new GridColumn(), colB08 = new GridColumn(), colB09 = new GridColumn(), colB12 = new GridColumn(), colB13 = new GridColumn(), colC01 = new GridColumn(), colC02 = new GridColumn(), colC03 = new GridColumn(), colC04 = new GridColumn(), colC05 = new GridColumn(), colC07 = new GridColumn(), colC08 = new GridColumn(), colC09 = new GridColumn(), colC10 = new GridColumn(), colC11 = new GridColumn(), colC12 = new GridColumn(), colC13 = new GridColumn(), colC14 = new GridColumn(), colC15 = new GridColumn(), colC16 = new GridColumn(), colD02 = new GridColumn(), colD03 = new GridColumn(), colD04 = new GridColumn(), colE03 = new GridColumn(), colF01 = new GridColumn(), colC17 = new GridColumn(), colF02 = new GridColumn(), colF03 = new GridColumn(), colF04 = new GridColumn(), colF05 = new GridColumn(), colF08 = new GridColumn(), colF09 = new GridColumn(), colF10 = new GridColumn(), colF11 = new GridColumn(), colC18 = new GridColumn(), colF12 = new GridColumn(), colF13 = new GridColumn(), wth = new GridColumn();
-		private Button accDLCN = new Button(), accFlag = new Button(), accDLG = new Button(), accTax = new Button(), accDLCI = new Button(), accSelect = new Button(), accDLSel = new Button(), accDLCSO = new Button(), wvu = new Button();
+		private Button accDLG = new Button(), accTax = new Button(), accDLCI = new Button(), accDLSel = new Button(), wvu = new Button();
+		// The totals row under the lines: where the twin's Load colours, captions and hides its row's captions and
+		// amounts (labelControl8, labelControl3; amountControl2, amountControl4: the third and first caption, the
+		// second and fourth amount from the left), this row has its labels at the same places. Its other captions
+		// and amounts (accDLG, accTax, accDLCI, accDLSel, wsx, wsw) the designer does not create.
+		private Label accDLCN => this.labCurrency;
+		private Label accFlag => this.customerLabel;
+		private Label accSelect => this.labTerm;
+		private Label accDLCSO => this.invoiceNoLabel;
 		private Label lblHeader1 = new Label(), lblDocument = new Label(), lblHeader2 = new Label(), lblTitle = new Label(), lblHeader3 = new Label(), label2 = new Label(), label4 = new Label(), label9 = new Label(), label10 = new Label(), label11 = new Label(), label12 = new Label(), label13 = new Label(), label20 = new Label(), label21 = new Label();
-		private GroupBox groupBox3 = new GroupBox();
+		// The Header page's right group, where the twin's groupBox3 (GroupBox5) stands.
+		private GroupBox groupBox3 => this.note;
 		private bool boolToolbar, boolLoad, boolResize, boolPrint, boolLookUp;
 		private bool wno { get { return this.boolPrint; } }
 		private GridControl gridReport = new GridControl(), gridData1 = new GridControl(), gridData2 = new GridControl();
-		private XtraTabControl tabPivot = new XtraTabControl(), tabGrd = new XtraTabControl();
+		private XtraTabControl tabPivot = new XtraTabControl();
+		// The lines' tabs, whose second page the Load shows once, as the twin's Load its XtraTabControl2 at the same place.
+		private XtraTabControl tabGrd => this.xtraTabControl2;
 		private LorveNiaEnum.RefreshToolbarText updateToolbarStatus;
 		private LorveNiaEnum.RefreshToolbarText wnj { get { return this.updateToolbarStatus; } }
 		private Color colorform;
 		private DataTable dtDetail = new DataTable();
-		private TextBox wsx = new TextBox(), wsw = new TextBox(), wsv = new TextBox(), wsu = new TextBox();
+		private TextBox wsx = new TextBox(), wsw = new TextBox();
+		// CalculateTotals' third and fourth results are the totals row's second and fourth amounts, as the twin's
+		// CalculateDetail writes pq and pp (FinalTotal, TotalReturnGrid) in the same statements.
+		private Label wsv => this.labTerm;
+		private Label wsu => this.invoiceNoLabel;
 		private string wwz, reportType;
-		private Panel pnlProductGrid = new Panel();
-		private CheckBox checkBox2 = new CheckBox(), wrh = new CheckBox();
-		private DateTimePicker uDateFrom = new DateTimePicker(), uDateTo = new DateTimePicker(), wrk = new DateTimePicker();
+		// The Details page's panel, which the Load brings to the front where the twin's brings its PanelDetail.
+		private Control pnlProductGrid => this.accPanel1;
+		private CheckBox checkBox2 = new CheckBox();
+		// The header's second check box, right of checkBox1: the twin's CalculateDetail reads oa (txtTSalesYN) there.
+		private CheckBox wrh => this.receivedCheckBox;
+		private DateTimePicker wrk = new DateTimePicker();
+		// The From and To dates beside the Search button, as the twin's Load sets its daStart and daEnd.
+		private DateTimePicker uDateFrom => this.util1DateFrom;
+		private DateTimePicker uDateTo => this.util1DateTo;
 	}
 }

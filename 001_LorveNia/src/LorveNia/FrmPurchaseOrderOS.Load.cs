@@ -29,8 +29,10 @@ namespace LorveNia
 			this.dvRcObj = this.prDetailBindingSource;
 			foreach (DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit lookup in new[] { this.repoSales1, this.repoSales2, this.ReplCmLookup, this.ReplCmCust })
 				this.AddMiscColumns(lookup);
-			this.groupBox2 = new GroupBox();
-			this.checkBox1 = new CheckBox();
+			// The Header page's left group and the header's first check box, where the twin FrmSalesInvoiceOS's Load
+			// colours its groupBox2 and its CalculateDetail reads its checkBox1 (the designer's, at the same places).
+			this.groupBox2 = this.groupBox1;
+			this.checkBox1 = this.hasTagCheckBox;
 			this.label5 = new Label(); this.label6 = new Label(); this.label7 = new Label(); this.label8 = new Label();
 			this.label14 = new Label(); this.label15 = new Label(); this.label16 = new Label();
 			this.label17 = new Label(); this.label18 = new Label(); this.label19 = new Label();
@@ -79,13 +81,11 @@ namespace LorveNia
 			this.ShowRecordCount();
 		}
 
+		// The toolbar's Report Edit opens the chosen report in the designer and refreshes the list: .4's PrintInvoice,
+		// the twin's ReportDesign line for line (FrmSalesInvoiceOS.2.cs), which the twin's Report Edit runs.
 		private void EditReport()
 		{
-			Cursor.Current = Cursors.WaitCursor;
-			ReportDesigner reportDesigner = new ReportDesigner { iID = int.Parse(this.uCrpReports.SelectedValue.ToString()), szRepType = this.reportType };
-			this.gp.CreateReport(this.defaultReport, reportDesigner.iID);
-			reportDesigner.xrDesignPanel.OpenReport(this.defaultReport);
-			reportDesigner.ShowDialog();
+			this.PrintInvoice();
 		}
 
 		private void FormDataEntry_Load(object sender, EventArgs e)
