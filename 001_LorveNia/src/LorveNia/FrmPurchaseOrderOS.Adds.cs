@@ -2,8 +2,10 @@
 // adds to the screen: its tab painting, maximize tracking, resize handlers, report design and report list
 // refresh, grid scroll sync and trade discount leave. Its FrmPurchaseOrderOS_Load is the layout step that
 // FrmPurchaseOrderOS.Load.cs holds as FrmPurchaseOrderOS_SizeChanged, so FrmSalesOrder_SizeChanged calls
-// that. Left out: Other_Calculation, ShowData, btnFind_Click and dtpFrom_ValueChanged, whose six amount
-// boxes and three dated commands no piece of the screen declares or gives SQL.
+// that. Its ShowData and btnFind_Click are here too: the twin FrmSalesInvoiceOS's LoadPeriodData and
+// sdtpTrans_ValueChanged line for line, whose dates and three dated commands are the Load's From/To dates
+// and PrepareCommands' dated commands (below). Left out: Other_Calculation and dtpFrom_ValueChanged, which
+// nothing calls (the twin's CheckAmount and checkBox1_CheckedChanged).
 using System;
 using System.Data;
 using System.Threading;
@@ -20,11 +22,97 @@ namespace LorveNia
         private string wnx { get { return reportType; } }
         private System.Collections.ArrayList woa { get { return cmReport; } }
         private System.Collections.ArrayList wob { get { return alCmReport; } }
+        // ShowData's range is the From and To dates (the Load sets them as uDateFrom, uDateTo), and its three commands
+        // are the ones PrepareCommands gives the two date parameters, as the twin's LoadPeriodData reads oq/op and
+        // jt, js, ju: in its PrepareCommands' order, Command5, Command4, Command6 are cmdPurchaseList, cmdPurchase,
+        // cmdOutstanding here (the headers PurchaseR, the lines PurchaseDetailR, the outstanding table).
+        private DateTimePicker wrv { get { return uDateFrom; } }
+        private DateTimePicker wru { get { return uDateTo; } }
+        private System.Data.Common.DbCommand wnf { get { return cmdPurchaseList; } }
+        private System.Data.Common.DbCommand wne { get { return cmdPurchase; } }
+        private System.Data.Common.DbCommand wng { get { return cmdOutstanding; } }
+        private DataTable wnh = new DataTable();
 
         private void Tabc_DrawItem(object sender, PaintEventArgs e)
         {
             wnl.PaintTab(sender, e);
         }
+
+        private void btnFind_Click(object sender, EventArgs e)
+        {
+            ShowData();
+            wxs();
+        }
+
+        #region ShowData
+
+        /// <summary>
+        /// Show Purchase Details
+        /// </summary>
+        private void ShowData()
+        {
+            // The round trip through a short date string drops the time of day.
+            var date = DateTime.Parse(wrv.Value.ToShortDateString());
+            var date3 = DateTime.Parse(wru.Value.ToShortDateString());
+            // The upper bound is midnight after the chosen end day. For an end of 5 March, it is 6
+            // March 00:00.
+            date3 = date3.AddDays(1);
+            wnf.Parameters["@FromDate"].Value = date;
+            wnf.Parameters["@ToDate"].Value = date3;
+
+            wne.Parameters["@FromDate"].Value = date;
+            wne.Parameters["@ToDate"].Value = date3;
+
+            try
+            {
+                wpl.PurchaseDetailR.Clear();
+            }
+            catch
+            {
+            }
+            try
+            {
+                wpl.PurchaseR.Clear();
+            }
+            catch
+            {
+            }
+            // The connection is opened only when closed, and it is always closed at the end.
+            if (FrmMain.ConnectionDb.State == ConnectionState.Closed)
+                FrmMain.ConnectionDb.Open();
+
+            try
+            {
+                // A failed load is ignored, which leaves the table empty because it was cleared
+                // above.
+                wpl.PurchaseR.Load(wnf.ExecuteReader());
+            }
+            catch
+            {
+            }
+            try
+            {
+                wpl.PurchaseDetailR.Load(wne.ExecuteReader());
+            }
+            catch
+            {
+            }
+            wnh.Clear();
+
+            wng.Parameters["@FromDate"].Value = date;
+            wng.Parameters["@ToDate"].Value = date3;
+            try
+            {
+                wnh.Load(wng.ExecuteReader());
+            }
+            catch
+            {
+            }
+
+            FrmMain.ConnectionDb.Close();
+        }
+
+        #endregion
 
         private void FrmSalesOrder_Resize(object sender, EventArgs e)
         {

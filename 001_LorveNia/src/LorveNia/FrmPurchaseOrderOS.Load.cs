@@ -120,12 +120,11 @@ namespace LorveNia
 			this.ShowRecordCount();
 		}
 
+		// The Search button beside the From and To dates loads that range: .4's btnFind_Click, which the twin's
+		// button at the same place runs (FrmSalesInvoiceOS's BtnCopyFromOS_Click, .2's sdtpTrans_ValueChanged).
 		private void util1ViewSearch_Click(object sender, EventArgs e)
 		{
-			Cursor.Current = Cursors.WaitCursor;
-			this.LoadLookups();
-			this.ShowRecordCount();
-			Cursor.Current = Cursors.Default;
+			this.btnFind_Click(sender, e);
 		}
 	}
 }
