@@ -58,10 +58,13 @@ namespace LorveNia
 			this.cmbType.ValueMember = "PONo";
 		}
 
+		// The first order, selected while the combo's handler still waits for boolLoad, is loaded by its number, as
+		// FrmRepairSC's Load loads its first record after the same selection (LoadDetail(cmbCode.Text)) and the twin's
+		// Load runs its combo handler's step (LoadFirstLocation).
 		private void ShowControls()
 		{
 			this.tabControl.Enabled = true;
-			this.ShowRecordCount();
+			this.LoadDocument(this.cmPONo.Text);
 		}
 
 		private void ShowControlsNoData()
@@ -75,10 +78,12 @@ namespace LorveNia
 			this.cmbViewMode.Visible = !show;
 		}
 
+		// The activation first sets the toolbar and count of the shown page: the tab control's handler, as the
+		// siblings' activations of the same shape run theirs (FrmPurchaseCanPO's tabControl_Click, FrmRepairSC's
+		// TabControl1_Click) and the twin's RefreshOnActivate.
 		private void FormActivate(object sender, EventArgs e)
 		{
-			this.RefreshToolbar(this.updateToolbarStatus);
-			this.ShowRecordCount();
+			this.TabControl_SelectedIndexChanged(sender, e);
 		}
 
 		// The toolbar's Report Edit opens the chosen report in the designer and refreshes the list: .4's PrintInvoice,
