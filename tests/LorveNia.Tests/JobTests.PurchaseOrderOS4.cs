@@ -50,5 +50,37 @@ namespace LorveNia.Tests
             });
             Assert.Equal(new[] { 0.0.ToString("F"), 3.0.ToString("F") }, shown);
         }
+
+        /// <summary>
+        /// Purchase order history (iti): the toolbar's Restore (isf) puts the Info and Deliver groups' amount boxes back
+        /// into the amount format, an unreadable entry as zero (qpg, the twin FrmSalesInvoiceHis's hen at the same places).
+        /// </summary>
+        [Fact]
+        public void PurchaseOrderHisRestoreFormatsTheAmountBoxes()
+        {
+            string[] boxes = { "txtCost", "txtGrossWeight", "txtCurrency", "txtTradeTerm", "txtDeliveryNo", "txtDeliveryDate" };
+            string[] shown = null;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "iti")).PerformClick();
+                    Application.DoEvents();
+                    errors.Clear();
+                    Form screen = main.MdiChildren.Single();
+                    foreach (string n in boxes) ((TextBox)Field(screen, n)).Text = "T-x";
+                    ((BarItem)Field(main, "isf")).PerformClick();
+                    Application.DoEvents();
+                    shown = boxes.Select(n => ((TextBox)Field(screen, n)).Text).ToArray();
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.Equal(Enumerable.Repeat(0.0.ToString(""), 6).ToArray(), shown);
+        }
     }
 }

@@ -559,7 +559,7 @@ namespace LorveNia
             this.chkTaxInclusive.Size = new System.Drawing.Size(132, 23);
             this.chkTaxInclusive.TabIndex = 51;
             this.chkTaxInclusive.Text = "Tax Inclusive";
-            this.chkTaxInclusive.CheckedChanged += new System.EventHandler(this.Field_SelectedValueChanged);
+            this.chkTaxInclusive.CheckedChanged += new System.EventHandler(this.SortOption_CheckedChanged);
             // 
             // lblDocNo
             // 

@@ -239,17 +239,54 @@ namespace LorveNia
 		private GridView qjh { get { return gvTaxData; } }
 		private ComboBox qfz { get { return cmbDocNumber; } }
 		private ComboBox qiz { get { return cmbDocType; } }
-		private ComboBox qgx { get { return cmbVendor; } }
+		// The combo SaveRecord gives a value when none is chosen is the Info group's at (155, 228), where the twin
+		// FrmSalesInvoiceHis's same statement reads gwh, its Billing group's cboLocationTo (FrmSalesInvoiceHis.3.cs:160).
+		private ComboBox qgx { get { return cmbTradingMode; } }
 		private ListBox qij { get { return lstVendorAddress; } }
-		private CheckBox qgo { get { return chkTaxInclusive; } }
+		// The totals' whole-order tax box is the footer's box bound to IsTaxInclusive, as the twin's gvy (its footer's
+		// chkTaxInclusive, bound to Is_TaxInclusive; FrmSalesInvoiceHis.4.cs:142).
+		private CheckBox qgo { get { return chkIsTaxInclusive; } }
 		private DateTimePicker qio { get { return dtpDocDate; } }
 		private DateTimePicker qip { get { return dtpDueDate; } }
 		private DateTimePicker qik { get { return dtpPeriod; } }
 		private DateTimePicker qin { get { return dtpReference; } }
 		private DateTimePicker qiq { get { return dtpTaxDataFrom; } }
 		private DateTimePicker qir { get { return dtpTaxDataTo; } }
-		private Label qka { get { return lblHeadAmount; } }
-		private Label qkd { get { return lblHeadTaxAmount; } }
+		// The totals row's four amounts, written where the twin's same statements write gzj, gzk, gzl, gzm
+		// (FrmSalesInvoiceHis.4.cs:178-193; its designer's value labels at x 302, 112, 17, 207 under their captions):
+		// this row's value labels at x 301, 111, 16, 206.
+		private Label qka { get { return lblTaxAmount; } }
+		private Label qkb { get { return lblAmount; } }
+		private Label qkc { get { return lblLocation; } }
+		private Label qkd { get { return lblUnits; } }
+		// The report combo (the twin's gxl, cboTax, in its footer at (531, 29): FrmSalesInvoiceHis.4.cs:626-661 as
+		// .3's report steps here): the footer's combo at (537, 29).
+		private ComboBox qib { get { return cmbFooter; } }
+		// The header's check box right of the dates re-sorts the list (SortOption_CheckedChanged), where the twin's
+		// SortSales reads gye (chkNtrPo, FrmSalesInvoiceHis.6.cs:124) at the same place of its header.
+		private CheckBox qis { get { return chkTaxInclusive; } }
+		// The attachment mark the document load shows, as the twin's hcq (picBuyerStatus; FrmSalesInvoiceHis.3.cs:475).
+		private Control qni { get { return picStatus; } }
+		// The lines' column the cell drawing tints: the third column, Quantity, as the twin's gzy (colQuantity;
+		// FrmSalesInvoiceHis.6.cs:410).
+		private GridColumn qkn { get { return colLineQuantity; } }
+		// The six boxes qpg formats, where the twin's hen formats gwa, gwd, gwf, gwg, gwq, gwr (FrmSalesInvoiceHis.5.cs:713;
+		// its Billing group's boxes at y 23, 109, 166, 197 and its Vehicle group's at y 21, 50): the same places of the
+		// Info and Deliver groups.
+		private TextBox qgq { get { return txtCost; } }
+		private TextBox qgt { get { return txtGrossWeight; } }
+		private TextBox qgv { get { return txtCurrency; } }
+		private TextBox qgw { get { return txtTradeTerm; } }
+		private TextBox qhg { get { return txtDeliveryNo; } }
+		private TextBox qhh { get { return txtDeliveryDate; } }
+		// Form_Resize's boxes after the document number, by the twin's ResetLayout (FrmSalesInvoiceHis.6.cs:203-210)
+		// at the same places: gvj (the header's wide combo), gwi, gxp (the Billing group's at y 258, 287), gws, gwt
+		// (the Vehicle group's at y 79, 110; qih stands where the twin's gwt does, as qib is the report combo).
+		private ComboBox qga { get { return cmbVendor; } }
+		private ComboBox qgy { get { return cmbTradingPartner; } }
+		private ComboBox qhi { get { return cmbTransportType; } }
+		private ComboBox qhj { get { return cmbPaymentEmployee; } }
+		private ComboBox qih { get { return cmbReceiveEmployee; } }
 		private WorkbookView qjw { get { return workbookView1; } }
 		private MemoryStream qnk { get { return ms; } }
 		private MemoryStream qnl { get { return ms1; } }
@@ -261,13 +298,8 @@ namespace LorveNia
 		private DataRowView qdx;
 		private DataTable qdy = new DataTable();
 		private ArrayList qfs = new ArrayList(), qfh = new ArrayList(), qfa = new ArrayList(), qfd = new ArrayList(), qfj = new ArrayList();
-		private ComboBox qib = new ComboBox(), qne = new ComboBox();
-		private CheckBox qis = new CheckBox();
-		private Label qkb = new Label(), qkc = new Label();
-		private TextBox qga = new TextBox(), qgy = new TextBox(), qif = new TextBox(), qhi = new TextBox(), qhj = new TextBox(), qih = new TextBox(), qic = new TextBox();
-		private TextBox qgq = new TextBox(), qgt = new TextBox(), qgv = new TextBox(), qgw = new TextBox(), qhg = new TextBox(), qhh = new TextBox();
-		private Button qni = new Button();
-		private GridColumn qkn = new GridColumn();
+		private ComboBox qne = new ComboBox();
+		private TextBox qif = new TextBox(), qic = new TextBox();
 		private bool qea, qeb, qec, qed, qee, qef, qeg, qeh, qei, qnn;
 		private int qel;
 		private double qem, qen, qeo, qep, qeq;
