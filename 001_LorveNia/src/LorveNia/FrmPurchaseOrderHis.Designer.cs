@@ -1338,10 +1338,10 @@ namespace LorveNia
             this.cmbPaymentEmployee.Size = new System.Drawing.Size(130, 26);
             this.cmbPaymentEmployee.TabIndex = 2;
             this.cmbPaymentEmployee.ValueMember = "ID";
-            this.cmbPaymentEmployee.SelectedIndexChanged += new System.EventHandler(this.Field_SelectedValueChanged);
-            this.cmbPaymentEmployee.KeyDown += new System.Windows.Forms.KeyEventHandler(this.HeaderField_KeyDown);
+            this.cmbPaymentEmployee.SelectedIndexChanged += new System.EventHandler(this.DetailField_Changed);
+            this.cmbPaymentEmployee.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DetailField_KeyDown);
             this.cmbPaymentEmployee.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Field_KeyPress);
-            this.cmbPaymentEmployee.MouseDown += new System.Windows.Forms.MouseEventHandler(this.HeaderField_MouseDown);
+            this.cmbPaymentEmployee.MouseDown += new System.Windows.Forms.MouseEventHandler(this.DetailField_MouseDown);
             // 
             // txtDeliveryDate
             // 
@@ -1633,7 +1633,7 @@ namespace LorveNia
             this.cmbTransportType.Size = new System.Drawing.Size(130, 26);
             this.cmbTransportType.TabIndex = 7;
             this.cmbTransportType.ValueMember = "ID";
-            this.cmbTransportType.SelectedIndexChanged += new System.EventHandler(this.Field_SelectedValueChanged);
+            this.cmbTransportType.SelectedIndexChanged += new System.EventHandler(this.DetailField_Changed);
             // 
             // cmbTradingPartner
             // 
