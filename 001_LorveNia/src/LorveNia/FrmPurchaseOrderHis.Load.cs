@@ -27,15 +27,18 @@ namespace LorveNia
 
 		private void FrmPurchaseOrderHis_Load(object sender, EventArgs e)
 		{
-			GetPeriodSE peps = new GetPeriodSE();
-			peps.Process(LorveNiaEnum.GetPeriod.FirstDateOfYear);
-			this.qik.Value = peps.StartDate;
-			this.qiq.Value = peps.StartDate;
-			peps.Process(LorveNiaEnum.GetPeriod.LastDateOfYear);
-			this.qin.Value = peps.EndDate;
-			this.qir.Value = peps.EndDate;
+			// The header's and the tax page's ranges run from the first day of the month three months before the
+			// working date to the working date, and the browse toolbar is DisableAllExceptPrintAttach, as the twin
+			// FrmSalesInvoiceHis's Load sets its two date pairs at the same places and its toolbar state
+			// (FrmSalesInvoiceHis.2.cs:196-209).
+			DateTime from = FrmMain.pdDate.AddMonths(-3);
+			from = from.AddDays((from.Day - 1) * -1);
+			this.qik.Value = from;
+			this.qin.Value = FrmMain.pdDate;
+			this.qiq.Value = this.qik.Value.Date;
+			this.qir.Value = this.qin.Value.Date;
 			this.qdu = this.BackColor;
-			this.qdt = LorveNiaEnum.RefreshToolbarText.PrintOnlyAndExcel;
+			this.qdt = LorveNiaEnum.RefreshToolbarText.DisableAllExceptPrintAttach;
 			this.RefreshToolbar(this.qdt);
 			this.qdz.GetFormState(this);
 			this.StoreGridLayouts(false);
@@ -47,9 +50,11 @@ namespace LorveNia
 			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
 		}
 
+		// The activation sets the toolbar of the shown page (and clears the touch flags): the tab control's handler,
+		// as the twin's activation step starts with its tab control's (FrmSalesInvoiceHis.2.cs:383, Form_StyleChanged).
 		private void FrmPurchaseOrderHis_Activated(object sender, EventArgs e)
 		{
-			this.RefreshToolbar(this.qea ? LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore : this.qdt);
+			this.TabControl_SelectedIndexChanged(sender, e);
 		}
 	}
 }
