@@ -73,9 +73,12 @@ namespace LorveNia
 			this.ClearTotals();
 		}
 
-		private void LookUpPage(bool show)
+		// The Load's step after GetFormState restores the grids' layouts (false), the Closing's saves them (true):
+		// ManageGridLayouts, as the first-commit FrmRepairSC's Load and Closing call FunGridLayOut(false/true) at the
+		// same places (FrmRepairSC.cs:1234, :1595) and the twin FrmSalesInvoiceHis's Load its RecordSelectProcess(false).
+		private void LookUpPage(bool save)
 		{
-			this.cmbViewMode.Visible = !show;
+			this.ManageGridLayouts(save);
 		}
 
 		// The activation first sets the toolbar and count of the shown page: the tab control's handler, as the
