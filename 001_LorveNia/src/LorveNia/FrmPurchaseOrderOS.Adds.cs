@@ -1,8 +1,9 @@
 // What FrmPurchaseOrderOS.4.cs (out of the build: it repeats FrmPurchaseOrderOS_Load under another meaning)
 // adds to the screen: its tab painting, maximize tracking, resize handlers, report design and report list
-// refresh, grid scroll sync and trade discount leave. Its FrmPurchaseOrderOS_Load is the layout step that
-// FrmPurchaseOrderOS.Load.cs holds as FrmPurchaseOrderOS_SizeChanged, so FrmSalesOrder_SizeChanged calls
-// that. Its ShowData and btnFind_Click are here too: the twin FrmSalesInvoiceOS's LoadPeriodData and
+// refresh, grid scroll sync and trade discount leave. Its FrmPurchaseOrderOS_Load is the layout step (the twin's
+// SalesInvoiceFrm_Layout); it stays out, as it scales the controls (ControlsSizeGet) without the pbFontChange
+// check under which LoadLabel saves their sizes, and fails on a form whose sizes were not saved; so
+// FrmSalesOrder_SizeChanged calls FrmPurchaseOrderOS_SizeChanged (Load.cs), which shows the tabs. Its ShowData and btnFind_Click are here too: the twin FrmSalesInvoiceOS's LoadPeriodData and
 // sdtpTrans_ValueChanged line for line, whose dates and three dated commands are the Load's From/To dates
 // and PrepareCommands' dated commands (below). Left out: Other_Calculation and dtpFrom_ValueChanged, which
 // nothing calls (the twin's CheckAmount and checkBox1_CheckedChanged).
