@@ -29,8 +29,10 @@ namespace LorveNia
 			this.dvRcObj = this.prDetailBindingSource;
 			foreach (DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit lookup in new[] { this.repoSales1, this.repoSales2, this.ReplCmLookup, this.ReplCmCust })
 				this.AddMiscColumns(lookup);
-			this.groupBox2 = new GroupBox();
-			this.checkBox1 = new CheckBox();
+			// The Header page's left group and the header's first check box, where the twin FrmSalesInvoiceOS's Load
+			// colours its groupBox2 and its CalculateDetail reads its checkBox1 (the designer's, at the same places).
+			this.groupBox2 = this.groupBox1;
+			this.checkBox1 = this.hasTagCheckBox;
 			this.label5 = new Label(); this.label6 = new Label(); this.label7 = new Label(); this.label8 = new Label();
 			this.label14 = new Label(); this.label15 = new Label(); this.label16 = new Label();
 			this.label17 = new Label(); this.label18 = new Label(); this.label19 = new Label();
@@ -56,10 +58,13 @@ namespace LorveNia
 			this.cmbType.ValueMember = "PONo";
 		}
 
+		// The first order, selected while the combo's handler still waits for boolLoad, is loaded by its number, as
+		// FrmRepairSC's Load loads its first record after the same selection (LoadDetail(cmbCode.Text)) and the twin's
+		// Load runs its combo handler's step (LoadFirstLocation).
 		private void ShowControls()
 		{
 			this.tabControl.Enabled = true;
-			this.ShowRecordCount();
+			this.LoadDocument(this.cmPONo.Text);
 		}
 
 		private void ShowControlsNoData()
@@ -68,24 +73,27 @@ namespace LorveNia
 			this.ClearTotals();
 		}
 
-		private void LookUpPage(bool show)
+		// The Load's step after GetFormState restores the grids' layouts (false), the Closing's saves them (true):
+		// ManageGridLayouts, as the first-commit FrmRepairSC's Load and Closing call FunGridLayOut(false/true) at the
+		// same places (FrmRepairSC.cs:1234, :1595) and the twin FrmSalesInvoiceHis's Load its RecordSelectProcess(false).
+		private void LookUpPage(bool save)
 		{
-			this.cmbViewMode.Visible = !show;
+			this.ManageGridLayouts(save);
 		}
 
+		// The activation first sets the toolbar and count of the shown page: the tab control's handler, as the
+		// siblings' activations of the same shape run theirs (FrmPurchaseCanPO's tabControl_Click, FrmRepairSC's
+		// TabControl1_Click) and the twin's RefreshOnActivate.
 		private void FormActivate(object sender, EventArgs e)
 		{
-			this.RefreshToolbar(this.updateToolbarStatus);
-			this.ShowRecordCount();
+			this.TabControl_SelectedIndexChanged(sender, e);
 		}
 
+		// The toolbar's Report Edit opens the chosen report in the designer and refreshes the list: .4's PrintInvoice,
+		// the twin's ReportDesign line for line (FrmSalesInvoiceOS.2.cs), which the twin's Report Edit runs.
 		private void EditReport()
 		{
-			Cursor.Current = Cursors.WaitCursor;
-			ReportDesigner reportDesigner = new ReportDesigner { iID = int.Parse(this.uCrpReports.SelectedValue.ToString()), szRepType = this.reportType };
-			this.gp.CreateReport(this.defaultReport, reportDesigner.iID);
-			reportDesigner.xrDesignPanel.OpenReport(this.defaultReport);
-			reportDesigner.ShowDialog();
+			this.PrintInvoice();
 		}
 
 		private void FormDataEntry_Load(object sender, EventArgs e)
@@ -120,12 +128,11 @@ namespace LorveNia
 			this.ShowRecordCount();
 		}
 
+		// The Search button beside the From and To dates loads that range: .4's btnFind_Click, which the twin's
+		// button at the same place runs (FrmSalesInvoiceOS's BtnCopyFromOS_Click, .2's sdtpTrans_ValueChanged).
 		private void util1ViewSearch_Click(object sender, EventArgs e)
 		{
-			Cursor.Current = Cursors.WaitCursor;
-			this.LoadLookups();
-			this.ShowRecordCount();
-			Cursor.Current = Cursors.Default;
+			this.btnFind_Click(sender, e);
 		}
 	}
 }
