@@ -444,9 +444,14 @@ namespace LorveNia
         private bool abam;
         private int bModifyOpt;
         private System.Collections.ArrayList branchAddressCollection = new System.Collections.ArrayList();
-        private System.Windows.Forms.ComboBox cboCurrency = new System.Windows.Forms.ComboBox();
+        // The combos that Resize (abfj) clears the selection of: where FrmPurchaseRTCS's same step
+        // (FrmPurchaseRTCS.11.cs:185-189) selects ahdm and ahea, the designer's report list cboDetailOption and
+        // address list cboAddressSelect, this one selects cboVendor and cboCurrency: the report list aask (at
+        // (540,15), 135 wide, the list .12's designReport reads as FrmPurchaseRTCS.11.cs:357 reads ahdm) and the
+        // address list aasy (at (143,17), 149 wide, as cboAddressSelect).
+        private System.Windows.Forms.ComboBox cboCurrency => aasy;
         private System.Windows.Forms.ComboBox cboLocation = new System.Windows.Forms.ComboBox();
-        private System.Windows.Forms.ComboBox cboVendor = new System.Windows.Forms.ComboBox();
+        private System.Windows.Forms.ComboBox cboVendor => aask;
         private System.Windows.Forms.CheckBox chkDelete = new System.Windows.Forms.CheckBox();
         private GeneralPurpose clsGeneralPurpose = new GeneralPurpose();
         private System.Data.Odbc.OdbcCommand comInventory = new System.Data.Odbc.OdbcCommand();
@@ -528,7 +533,10 @@ namespace LorveNia
         // The new-record flag the number dialogs (getNumber, getNumberGR) and the edit steps read: aamu, which
         // AddRecord sets and the save/restore clears (FrmPurchaseRTCS's same steps read agya, its isAdding).
         private bool mbModified => aamu;
-        private bool mbTransSucceed;
+        // The save's success flag that piece 11's writes check and its Show_ErrorMessage (abew) clears: aana, which
+        // SaveRecord sets and checks, as FrmSalesRTCS's same step (RollbackWithMessage, akpe) clears ajvy and
+        // FrmPurchaseRTCS's (ahpp) agyg.
+        private bool mbTransSucceed { get => aana; set => aana = value; }
         private double mdDisPercOld;
         private double mdExchangeRate;
         private bool mdbEditFinish;
@@ -568,7 +576,10 @@ namespace LorveNia
         private System.Windows.Forms.ComboBox txtDWno => aaqf;
         private System.Windows.Forms.TextBox txtDisComp = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox txtDisCompRM = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox txtDisPerc1 = new System.Windows.Forms.TextBox();
+        // The box whose Enter and Leave the designer wires to txtDisPerc1_Enter/_Leave (abfp, abfq on aarb); the
+        // third of Summary's six boxes, as FrmPurchaseRTCS's ahcd (txtInfo06, at the same place) and FrmSalesRTCS's
+        // tbxDetailLineAmt (akag) in their same steps.
+        private System.Windows.Forms.TextBox txtDisPerc1 => aarb;
         private System.Windows.Forms.TextBox txtDisPerc2 = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox txtTaxAmtComp = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox txtTaxAmtCompRM = new System.Windows.Forms.TextBox();

@@ -14,17 +14,13 @@ namespace LorveNia
         private DevExpress.XtraGrid.Views.Grid.GridView GridView => aazk;
         private DevExpress.XtraGrid.Columns.GridColumn Item => aazl;
 
-        /// <summary>A failed save step: later steps guarded by aana are skipped and the transaction rolled back.</summary>
-        private void LogEorro(string msg)
-        {
-            aana = false;
-            try { FrmMain.pTransaction.Rollback(); }
-            catch { }
-            MessageBox.Show(msg, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
-        }
+        // A failed save step: .11's Show_ErrorMessage, abew by the declaration order (after abev, .11's Activated),
+        // the step FrmSalesRTCS's same save calls at the commit (akpe, RollbackWithMessage) and FrmPurchaseRTCS's
+        // UpdateDT at RTLogCost's writes (LogMessage, ahpp).
+        private void LogEorro(string msg) { Show_ErrorMessage(msg); }
 
         // Short names the designer-side pieces call, joined to the word-named methods of the other pieces.
-        private void abew(string msg) { LogEorro(msg); }
+        private void abew(string msg) { Show_ErrorMessage(msg); }
         private void abbn(LorveNiaEnum.RefreshToolbarText t) { RefreshToolbar(t); }
         private void ChangeState(LorveNiaEnum.RefreshToolbarText t) { RefreshToolbar(t); }
         private void abbm() { PromptSaveChanges(); }
@@ -93,7 +89,7 @@ namespace LorveNia
         private bool abes() { return isInputValid(); }
         private bool abds() { return SaveDetail(); }
         private bool abfc() { return isInputValidQty(); }
-        private bool abfb() { return isInputValidMat(); }
+        private bool abfb() { return isInputValidMas(); }
         private void abbd() { UpdateStock(); }
         private void abbc() { SaveDetails(); }
         private void abei(double quantity, double altQuantity, string itemCode, string serial, int lineNumber) { RTLogCost(quantity, altQuantity, itemCode, serial, lineNumber); }
