@@ -26,7 +26,13 @@ namespace LorveNia {
         private double GSTAmt, GSTDiscAmt, dblFCRate, dblSerialQty, oldValue;
         private int intEditMode;
         private string strSerialItemNo, szRecordRepInv, szRepType, szTransectionSType;
-        private ArrayList szTemplateNo = new ArrayList(), szSOList = new ArrayList();
+        // ReFreshTemplate (.12) is FrmPurchaseRT's resetReportList (FrmPurchaseRT.12.cs:169-188) and
+        // FrmPurchaseRTCS's RefreshReportList statement for statement: its tab tctrlSales, list tcbTemplateNo and
+        // lists szSOList/szTemplateNo stand where those use aaqa, aask, aapc, aapb; the toolbar step's report
+        // steps name the same four here (ajzg, akbn, ajxy, ajxz, FrmSalesRTCS.4.cs:222-238, as FrmPurchaseRT.4.cs
+        // :176-190 names aaqa, aask, aapb, aapc), and the Load fills ajxy into akbn (.2:113-118).
+        ArrayList szTemplateNo => ajxy;
+        ArrayList szSOList => ajxz;
         private ArrayList drCurrency = new ArrayList(), drDepartment = new ArrayList(), drGauge = new ArrayList(), drLength = new ArrayList();
         private ArrayList drPaymentMethod = new ArrayList(), drTermType = new ArrayList(), drUOM = new ArrayList();
         private OdbcCommand cmd = new OdbcCommand(), cmdItemOnHand = new OdbcCommand(), cmdSO = new OdbcCommand();
@@ -73,8 +79,10 @@ namespace LorveNia {
         DataView dvSalesDetail => ajvo;
         DataView dvSerialNo => akbo;
         DataView dvSerialNoEntry => akjv;
-        private BindingSource bsSales1 = new BindingSource();
-        private DevExpress.XtraGrid.GridControl grdSales1 = new DevExpress.XtraGrid.GridControl();
+        DataView bsSales1 => akca;
+        // LoadSales1 takes grdSales1 off and back onto bsSales1 around reloading ajzx's Sales1: the one control
+        // of the designer that shows Sales1 is the tree akiq, over akca (Designer.cs:3637, 3722).
+        DevExpress.XtraTreeList.TreeList grdSales1 => akiq;
         // gvSerialNo_LostFocus/_CellValueChanged are wired on the serial column's editor akjz (akon,
         // akoo): the view is akjx, the serial grid akjw's view (over akbo, dvSerialNo).
         DevExpress.XtraGrid.Views.Grid.GridView gvSerialNo => akjx;
@@ -82,7 +90,15 @@ namespace LorveNia {
         // combo that .7's LoadCustomer puts on its first entry when the customer has no currency.
         ComboBox cboCurrency => akbq;
         private ComboBox tcbCategory = new ComboBox(), tcbDetailDeleveryPoint = new ComboBox(), tcbPOStatus = new ComboBox(), tcbPayTo = new ComboBox();
-        private ComboBox tcbReceiptNo = new ComboBox(), tcbRepNo = new ComboBox(), tcbSaleType = new ComboBox(), tcbShipTo = new ComboBox(), tcbTemplateNo = new ComboBox(), tcbTerms = new ComboBox(), tcbWarehouse = new ComboBox();
+        private ComboBox tcbRepNo = new ComboBox(), tcbSaleType = new ComboBox(), tcbShipTo = new ComboBox(), tcbTerms = new ComboBox(), tcbWarehouse = new ComboBox();
+        // DetailTabPageShow (akpv, on Shown) is FrmPurchaseRT's TabControl_GotFocus (abfl, on Shown,
+        // FrmPurchaseRT.11.cs:836-841) line for line: its tab tctrlSales and number list tcbReceiptNo stand where
+        // that one shows TabControl (aaqa) and selects txtDWno (aaqf); here the main tab ajzg and the number list
+        // ajzk, which the toolbar step reads as FrmPurchaseRT's reads aaqa and aaqf. LastNumber and MissingNumber
+        // write the chosen number into tcbReceiptNo as getNumber/getNumberGR write it into txtDWno.
+        TabControl tctrlSales => ajzg;
+        ComboBox tcbReceiptNo => ajzk;
+        ComboBox tcbTemplateNo => akbn;
         // The box in the row under the order lookup akio and its load button akdi (whose Click is
         // tbxReceiptNo_Leave, the one reader of cbxSingleReceipt): akdh, checked by design, the one
         // designer check box no code reads.
@@ -107,11 +123,23 @@ namespace LorveNia {
         DateTimePicker tdpReceiptDate => akbj;
         // DetailFieldsGetFocus/LostFocus are wired on akag's Enter/Leave (akpz, akqa).
         TextBox tbxDetailLineAmt => akag;
-        private TextBox tbxRefNo = new TextBox(), txtFCRate = new TextBox(), txtSerialNo = new TextBox();
-        private TextBox txtAmount1 = new TextBox(), txtAmount2 = new TextBox(), txtAmount3 = new TextBox(), txtAmount4 = new TextBox(), txtAmount5 = new TextBox(), txtAmount6 = new TextBox();
+        private TextBox tbxRefNo = new TextBox(), txtSerialNo = new TextBox();
+        // SetExchangeRate (akod) writes the rate where FrmPurchaseRT's GetExchangeRate (abem) writes aasp
+        // (FrmPurchaseRT.10.cs:809) and FrmPurchaseRTCS's ahpg ahdr: the rate box akbs, at aasp's place in
+        // groupBox2, read-only unless pbIsCurrency (.2:64, as FrmPurchaseRT.designer.cs:28 does aasp), its
+        // KeyPress and Validated the exchange-rate handlers (akne, aknd).
+        TextBox txtFCRate => akbs;
+        // FormatAmountTextBoxes (akog) is FrmPurchaseRT's Summary (aber) and FrmPurchaseRTCS's ahpl, in the same
+        // slots (CustomerCancel's end, FrmPurchaseRT2.Designer.cs:252): its third box is theirs (txtDisPerc1,
+        // aarb; ahcd, txtInfo06), the box at that place whose Enter and Leave the designer wires: akag.
+        private TextBox txtAmount1 = new TextBox(), txtAmount2 = new TextBox(), txtAmount4 = new TextBox(), txtAmount5 = new TextBox(), txtAmount6 = new TextBox();
+        TextBox txtAmount3 => akag;
         private TextBox txtSerialTotal1 = new TextBox(), txtSerialTotal2 = new TextBox(), txtSerialTotal3 = new TextBox();
-        private ToolStripMenuItem lastNumberToolStripMenuItem1 = new ToolStripMenuItem(), missingNumber = new ToolStripMenuItem();
+        // The number dialogs take the caption of the menu item whose Click opens them, as FrmPurchaseRT's
+        // getNumber/getNumberGR take lblDOno's (abac) and Label17's (aazw): akku's Click runs Action_Click ->
+        // LastNumber (akpp -> akpq), akkt's MissingNo -> MissingNumber (akpr), Designer.cs:1110, 1117.
+        ToolStripMenuItem lastNumberToolStripMenuItem1 => akku;
+        ToolStripMenuItem missingNumber => akkt;
         private Panel pnlSerialNo = new Panel();
-        private TabControl tctrlSales = new TabControl();
     }
 }
