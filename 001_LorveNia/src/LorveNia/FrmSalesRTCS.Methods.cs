@@ -14,14 +14,14 @@ namespace LorveNia {
         void CalForBalance() => CalculateTotals();
         void BeginEditMode() => akll();
         void SetEditMode() => akll();
-        void subShowErrorMessage(string message) => MessageBox.Show(this, message);
+        // The step a failed write of the save calls (.10's stock and ledger writes, .2.Designer's order and
+        // movement writes, each run only while ajvy holds): the save's own RollbackWithMessage (akpe), which
+        // .5 and .6 call in the same place (try { if (ajvy) ...ExecuteNonQuery(); } catch { akpe(..); }) and the
+        // save at its commit (.4.cs:619), as FrmPurchaseRT's writes all call abew (Show_ErrorMessage, .5.cs:179
+        // ff., .10's LogEorro) and FrmPurchaseRTCS's UpdateDT its ahpp: each clears the flag and rolls back.
+        void subShowErrorMessage(string message) => RollbackWithMessage(message);
         void ShowWarningDialog(string message) => MessageBox.Show(this, message, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-
-        /// <summary>Appends the message, with the time, to ErrorLog.txt beside the program.</summary>
-        void SendErrorToTextFile(string message) {
-            try { System.IO.File.AppendAllText(System.IO.Path.Combine(Application.StartupPath, "ErrorLog.txt"), DateTime.Now + " " + Name + ": " + message + Environment.NewLine); }
-            catch { }
-        }
+        void SendErrorToTextFile(string message) => RollbackWithMessage(message);
 
         /// <summary>Puts the item list (akbv) on the item chosen in akdm, after the list was reloaded.</summary>
         void SeekItem() {
