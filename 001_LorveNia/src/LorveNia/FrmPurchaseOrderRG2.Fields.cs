@@ -57,7 +57,15 @@ namespace LorveNia
         private ErrorProvider dxErrorProvider1 => wbg;
         private ListBox lbItemNote => wgw;
         private ButtonEdit cBbs => wjd;
-        private bool bAddFlag, bRefresh, bSaveFlag, bSaveOK, bTextChanged, dDel, dNew, dRestore, dSave;
+        private bool bSaveOK, bTextChanged, dDel, dNew, dRestore, dSave;
+        // .3's edit flags are the pieces' own: its key press step (TextControlKeyPress, .3:904-917) is .4's
+        // EditField_KeyPress (.4:56-64) with bSaveFlag for wcg and bAddFlag for wcl, and its SaveNew reads
+        // bAddFlag, bSaveFlag and sets bRefresh where FrmPurchaseOrderRG2C's same step (AskSaveChanges) reads
+        // _Save, _EditMode and sets bStart (ahtk, ahte, ahtj; aian sets them as TrackValueChanged sets wcl, wcg
+        // and reads wck).
+        private bool bSaveFlag { get => wcg; set => wcg = value; }
+        private bool bAddFlag { get => wcl; set => wcl = value; }
+        private bool bRefresh { get => wck; set => wck = value; }
         private int fyear, dModuleFlag;
         private int dSizeH => wcr;
         private int dSizeW => wcs;

@@ -114,7 +114,9 @@ namespace LorveNia
 
         // Methods the piece .3 calls by its own names, joined to the pieces' methods.
         private void SubTotal() { CalculateTotals(); }
-        private void SaveSubTotal() { CalculateTotals(); }
+        // The edit step of a key press and of a removed line (.3:462, 916): TrackValueChanged (wjv), as .4's
+        // EditField_KeyPress calls it in the same place and FrmPurchaseOrderRG2C's same steps call aian.
+        private void SaveSubTotal() { TrackValueChanged(); }
         private void RefreshDetail() { pCalSum(); }
         private void SaveOnHand() { CalculateLocalTotals(); }
         private void UpdateAccount() { PostJournalEntries(); }
