@@ -36,5 +36,38 @@ namespace LorveNia.Tests
             Assert.True(tabVisible);
             Assert.True(numberFocused);
         }
+            /// <summary>
+        /// Purchase return (bbiPurchaseRT): on a new return (toolbar Add, ise) a change of the document date (aasg) sets the due
+        /// date (aath) from it and the vendor's credit days, the designer's abdj (.7's DocDateChanged) on the date's ValueChanged.
+        /// </summary>
+        [Fact]
+        public void PurchaseReturnDocumentDateSetsTheDueDate()
+        {
+            System.DateTime due = System.DateTime.MinValue, day = new System.DateTime(2026, 3, 1);
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "bbiPurchaseRT")).PerformClick();
+                    Application.DoEvents();
+                    errors.Clear();
+                    Form screen = main.MdiChildren.Single();
+                    ((BarItem)Field(main, "ise")).PerformClick();
+                    Application.DoEvents();
+                    ((DateTimePicker)Field(screen, "aasg")).Value = day;
+                    Application.DoEvents();
+                    due = ((DateTimePicker)Field(screen, "aath")).Value;
+                    ((BarItem)Field(main, "isf")).PerformClick();
+                    Application.DoEvents();
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.Equal(day, due.Date);
+        }
     }
 }

@@ -1182,7 +1182,7 @@ namespace LorveNia{
 			// false and are reached only with the mouse.
 			this.aaqf.TabIndex = 0;
 			this.aaqf.ValueMember = "PurchaseNumber";
-			this.aaqf.SelectedIndexChanged += new System.EventHandler(this.NumberComboBox_Changed);
+			this.aaqf.SelectedIndexChanged += new System.EventHandler(this.abcd);
 			this.aaqf.KeyDown += new System.Windows.Forms.KeyEventHandler(this.abeq);
 			this.aaqf.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.NumberComboBox_KeyPress);
 			this.aaqf.MouseDown += new System.Windows.Forms.MouseEventHandler(this.abep);
@@ -1247,9 +1247,9 @@ namespace LorveNia{
 			this.aasg.Value = new System.DateTime(2006, 4, 27, 0, 0, 0, 0);
 			// ValueChanged is hooked after Value is set at line 1176, so the starting value does
 			// not call abdj. aath and aash follow the same order with abcq.
-			this.aasg.ValueChanged += new System.EventHandler(this.DatePicker_ValueChanged);
+			this.aasg.ValueChanged += new System.EventHandler(this.abdj);
 			this.aasg.DropDown += new System.EventHandler(this.abeo);
-			this.aasg.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DatePicker_KeyDown);
+			this.aasg.KeyDown += new System.Windows.Forms.KeyEventHandler(this.abcu);
 			this.aasg.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.EditDate_KeyPress);
 			// 
 			// checkBox1
@@ -1279,7 +1279,7 @@ namespace LorveNia{
 			// aath and aash share abcq, so either date changing runs the same code.
 			this.aath.ValueChanged += new System.EventHandler(this.abcq);
 			this.aath.DropDown += new System.EventHandler(this.abeo);
-			this.aath.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DatePicker_KeyDown);
+			this.aath.KeyDown += new System.Windows.Forms.KeyEventHandler(this.abcu);
 			this.aath.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.EditDate_KeyPress);
 			// 
 			// aash
@@ -1292,11 +1292,11 @@ namespace LorveNia{
 			this.aash.Value = new System.DateTime(2006, 4, 27, 0, 0, 0, 0);
 			this.aash.ValueChanged += new System.EventHandler(this.abcq);
 			this.aash.DropDown += new System.EventHandler(this.abeo);
-			this.aash.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DatePicker_KeyDown);
+			this.aash.KeyDown += new System.Windows.Forms.KeyEventHandler(this.abcu);
 			this.aash.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.EditDate_KeyPress);
 			// abdj is wired to both aasg.ValueChanged and aash.Leave. It therefore runs when the
 			// next-order date changes and also whenever focus leaves the posting date picker.
-			this.aash.Leave += new System.EventHandler(this.DatePicker_ValueChanged);
+			this.aash.Leave += new System.EventHandler(this.abdj);
 			// 
 			// aaqh
 			// 
@@ -2828,8 +2828,8 @@ namespace LorveNia{
 			this.aarp.ValueMember = "CostCode";
 			// abcs is shared with aaro, aare, aard and aasr, so it runs for every one of these
 			// lookup combos. aaso uses aben instead (line 2904).
-			this.aarp.SelectedIndexChanged += new System.EventHandler(this.ListCombo_SelectedIndexChanged);
-			this.aarp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ListCombo_KeyDown);
+			this.aarp.SelectedIndexChanged += new System.EventHandler(this.abcs);
+			this.aarp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.abcr);
 			// abcp takes KeyPress for these combos and for the three DateTimePickers. abcr and
 			// abct cover KeyDown and MouseDown on the combos.
 			this.aarp.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.EditDate_KeyPress);
@@ -2845,8 +2845,8 @@ namespace LorveNia{
 			this.aaro.Size = new System.Drawing.Size(130, 26);
 			this.aaro.TabIndex = 2;
 			this.aaro.ValueMember = "CostCode";
-			this.aaro.SelectedIndexChanged += new System.EventHandler(this.ListCombo_SelectedIndexChanged);
-			this.aaro.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ListCombo_KeyDown);
+			this.aaro.SelectedIndexChanged += new System.EventHandler(this.abcs);
+			this.aaro.KeyDown += new System.Windows.Forms.KeyEventHandler(this.abcr);
 			this.aaro.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.EditDate_KeyPress);
 			this.aaro.MouseDown += new System.Windows.Forms.MouseEventHandler(this.abct);
 			// 
@@ -3067,7 +3067,7 @@ namespace LorveNia{
 			this.aaso.TabIndex = 8;
 			this.aaso.ValueMember = "CostCode";
 			this.aaso.SelectedIndexChanged += new System.EventHandler(this.aben);
-			this.aaso.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ListCombo_KeyDown);
+			this.aaso.KeyDown += new System.Windows.Forms.KeyEventHandler(this.abcr);
 			this.aaso.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.EditDate_KeyPress);
 			this.aaso.MouseDown += new System.Windows.Forms.MouseEventHandler(this.abct);
 			// 
@@ -3191,8 +3191,8 @@ namespace LorveNia{
 			this.aare.Size = new System.Drawing.Size(130, 26);
 			this.aare.TabIndex = 7;
 			this.aare.ValueMember = "CostCode";
-			this.aare.SelectedIndexChanged += new System.EventHandler(this.ListCombo_SelectedIndexChanged);
-			this.aare.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ListCombo_KeyDown);
+			this.aare.SelectedIndexChanged += new System.EventHandler(this.abcs);
+			this.aare.KeyDown += new System.Windows.Forms.KeyEventHandler(this.abcr);
 			this.aare.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.EditDate_KeyPress);
 			this.aare.MouseDown += new System.Windows.Forms.MouseEventHandler(this.abct);
 			// 
@@ -3206,8 +3206,8 @@ namespace LorveNia{
 			this.aard.Size = new System.Drawing.Size(130, 26);
 			this.aard.TabIndex = 6;
 			this.aard.ValueMember = "CostCode";
-			this.aard.SelectedIndexChanged += new System.EventHandler(this.ListCombo_SelectedIndexChanged);
-			this.aard.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ListCombo_KeyDown);
+			this.aard.SelectedIndexChanged += new System.EventHandler(this.abcs);
+			this.aard.KeyDown += new System.Windows.Forms.KeyEventHandler(this.abcr);
 			this.aard.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.EditDate_KeyPress);
 			this.aard.MouseDown += new System.Windows.Forms.MouseEventHandler(this.abct);
 			// 
@@ -3223,8 +3223,8 @@ namespace LorveNia{
 			this.aasr.Size = new System.Drawing.Size(130, 26);
 			this.aasr.TabIndex = 5;
 			this.aasr.ValueMember = "CostCode";
-			this.aasr.SelectedIndexChanged += new System.EventHandler(this.ListCombo_SelectedIndexChanged);
-			this.aasr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ListCombo_KeyDown);
+			this.aasr.SelectedIndexChanged += new System.EventHandler(this.abcs);
+			this.aasr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.abcr);
 			this.aasr.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.EditDate_KeyPress);
 			this.aasr.MouseDown += new System.Windows.Forms.MouseEventHandler(this.abct);
 			// 

@@ -136,7 +136,19 @@ namespace LorveNia
         private string aaot => FrmMain.GetAccountName(aaop);
         private string aaou => FrmMain.GetAccountName(aaoq);
         private string aaow => FrmMain.GetAccountName(aaov);
-        private void OnpositionChangedCM(object sender, System.EventArgs e) { _Pos_MName = BindingContext[dvQComp].Position; }
+        // A move in the returns list loads the return (NumberComboBox_Changed, abcb), as FrmSalesRTCS's same hook runs
+        // akmr (SaleId_Changed, .7:457, abcb's body line for line); the number list's SelectedIndexChanged is abcd.
+        private void OnpositionChangedCM(object sender, System.EventArgs e) { NumberComboBox_Changed(sender, e); }
+        // The handlers the designer wires by short name, by the declaration order of .6 (abcb..abcg the number list's,
+        // abcq..abcu the lists' and dates', abdj .7's DocDateChanged); the word names of .6 swap "ListCombo" and
+        // "DatePicker": the lists run abcr/abcs/abct (the aanf flag), the dates abcu and abcq/abdj (the aand flag),
+        // as FrmSalesRTCS's lists run ComboBox_KeyDown/_SelectedIndexChanged/_MouseDown and its dates DateValue_KeyDown
+        // and OnDateValueChanged (.7:598-645, .8:173), and its number list SaleId_Modified (akmt, = abcd).
+        private void abcd(object s, System.EventArgs e) { NumberComboBox_Leave(s, e); }
+        private void abcr(object s, KeyEventArgs e) { DatePicker_KeyDown(s, e); }
+        private void abcs(object s, System.EventArgs e) { DatePicker_ValueChanged(s, e); }
+        private void abcu(object s, KeyEventArgs e) { ListCombo_KeyDown(s, e); }
+        private void abdj(object s, System.EventArgs e) { DocDateChanged(s, e); }
         private void mscPopupContainerQ_KeyDown(object sender, KeyEventArgs e) { dataGridUMComboBox_KeyUp(sender, e); }
         private void mscPopupContainerQ_DoubleClick(object sender, System.EventArgs e) { newItemDataGridUM_Click(sender, e); }
 

@@ -34,7 +34,10 @@ namespace LorveNia
             // its designer creates and fills) are the designer piece's aaqm and aaqs, which abaq has just created.
             this.dsCommon1 = this.aaqm;
             this.dataView1 = new DataView();
-            this.dvQComp = new DataView();
+            // The list whose position change the constructor hooks (OnpositionChangedCM) is the returns list aaqo:
+            // FrmSalesRTCS's constructor hooks its list ajzt's PositionChanged in the same place (after the same
+            // group-summary formats, FrmSalesRTCS.cs:163-168).
+            this.dvQComp = this.aaqo;
             this.dataView2 = new DataView();
             this.dataView3 = new DataView();
             this.dataView4 = new DataView();
