@@ -526,7 +526,10 @@ namespace LorveNia
         private bool mbAmend;
         private bool mbCiReady;
         private bool mbDataChange;
-        private bool mbDataChanged;
+        // .11's txtCi_* flags are the form's, as FrmPurchaseRTCS's same handlers (ahph..ahpk, FrmPurchaseRTCS.10.cs:263-
+        // 301) set and read agyi, agyj, agyk where these set and read mbDataChanged, mdsRows, mdbEditFinish: aanc (set
+        // beside every EditRecord call, as agyi beside ahlt's), aand (the dates' flag, as agyj) and aane (as agyk).
+        private bool mbDataChanged { get => aanc; set => aanc = value; }
         private bool mbDisPercEdit;
         private bool mbFocus;
         private bool mbIsRunning;
@@ -539,7 +542,7 @@ namespace LorveNia
         private bool mbTransSucceed { get => aana; set => aana = value; }
         private double mdDisPercOld;
         private double mdExchangeRate;
-        private bool mdbEditFinish;
+        private bool mdbEditFinish { get => aane; set => aane = value; }
         // Piece 11's order list, its lines and its order view stay its own: its steps read another model's columns
         // (po_no, cn_type, tax_rate, qty_rcv, comp_cd, branch_cd) that none of this screen's tables has, and its
         // line check (the save's abes) removes every row without a po_no, so on the screen's lines (aamn) a save
@@ -548,7 +551,7 @@ namespace LorveNia
         private System.Data.DataView mdsFaci = new System.Data.DataView();
         private System.Data.DataView mdsMas = new System.Data.DataView();
         private System.Data.DataView mdsPD = new System.Data.DataView();
-        private bool mdsRows;
+        private bool mdsRows { get => aand; set => aand = value; }
         private int miCurRow;
         private int miFormHeight => _FormHeight;
         private int miFormWidth => _FormWidth;

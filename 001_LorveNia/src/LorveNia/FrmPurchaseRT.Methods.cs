@@ -169,14 +169,10 @@ namespace LorveNia
         private void controls_gotFocus() { RefreshToolbar(aamk); }
         private void controls_lostFocus() { BindingContext[aaqo].EndCurrentEdit(); }
         private void permit_validating() { mbCiReady = !mbReadOnly; }
-        /// <summary>The facility code just chosen is kept on its row.</summary>
-        private void credit_validating(string code)
-        {
-            int position = BindingContext[mdsFaci].Position;
-            if (position == -1 || string.IsNullOrEmpty(code)) return;
-            mdsFaci[position].EndEdit();
-            mbDataChanged = true;
-        }
+        // txtCi_edit (aben) is FrmPurchaseRTCS's ahph line for line (FrmPurchaseRTCS.10.cs:263-281): where it writes the
+        // chosen value to its row and calls ahpg (GetExchangeRate's twin, FrmPurchaseRTCS.10.cs:243), this calls
+        // credit_validating: GetExchangeRate (abem).
+        private void credit_validating(string code) { GetExchangeRate(code); }
 
         private void abel(double quantity, string productCode) { UpdateToPT(quantity, productCode); }
 
