@@ -14,17 +14,13 @@ namespace LorveNia
         private DevExpress.XtraGrid.Views.Grid.GridView GridView => aazk;
         private DevExpress.XtraGrid.Columns.GridColumn Item => aazl;
 
-        /// <summary>A failed save step: later steps guarded by aana are skipped and the transaction rolled back.</summary>
-        private void LogEorro(string msg)
-        {
-            aana = false;
-            try { FrmMain.pTransaction.Rollback(); }
-            catch { }
-            MessageBox.Show(msg, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
-        }
+        // A failed save step: .11's Show_ErrorMessage, abew by the declaration order (after abev, .11's Activated),
+        // the step FrmSalesRTCS's same save calls at the commit (akpe, RollbackWithMessage) and FrmPurchaseRTCS's
+        // UpdateDT at RTLogCost's writes (LogMessage, ahpp).
+        private void LogEorro(string msg) { Show_ErrorMessage(msg); }
 
         // Short names the designer-side pieces call, joined to the word-named methods of the other pieces.
-        private void abew(string msg) { LogEorro(msg); }
+        private void abew(string msg) { Show_ErrorMessage(msg); }
         private void abbn(LorveNiaEnum.RefreshToolbarText t) { RefreshToolbar(t); }
         private void ChangeState(LorveNiaEnum.RefreshToolbarText t) { RefreshToolbar(t); }
         private void abbm() { PromptSaveChanges(); }
@@ -93,7 +89,7 @@ namespace LorveNia
         private bool abes() { return isInputValid(); }
         private bool abds() { return SaveDetail(); }
         private bool abfc() { return isInputValidQty(); }
-        private bool abfb() { return isInputValidMat(); }
+        private bool abfb() { return isInputValidMas(); }
         private void abbd() { UpdateStock(); }
         private void abbc() { SaveDetails(); }
         private void abei(double quantity, double altQuantity, string itemCode, string serial, int lineNumber) { RTLogCost(quantity, altQuantity, itemCode, serial, lineNumber); }
@@ -140,7 +136,19 @@ namespace LorveNia
         private string aaot => FrmMain.GetAccountName(aaop);
         private string aaou => FrmMain.GetAccountName(aaoq);
         private string aaow => FrmMain.GetAccountName(aaov);
-        private void OnpositionChangedCM(object sender, System.EventArgs e) { _Pos_MName = BindingContext[dvQComp].Position; }
+        // A move in the returns list loads the return (NumberComboBox_Changed, abcb), as FrmSalesRTCS's same hook runs
+        // akmr (SaleId_Changed, .7:457, abcb's body line for line); the number list's SelectedIndexChanged is abcd.
+        private void OnpositionChangedCM(object sender, System.EventArgs e) { NumberComboBox_Changed(sender, e); }
+        // The handlers the designer wires by short name, by the declaration order of .6 (abcb..abcg the number list's,
+        // abcq..abcu the lists' and dates', abdj .7's DocDateChanged); the word names of .6 swap "ListCombo" and
+        // "DatePicker": the lists run abcr/abcs/abct (the aanf flag), the dates abcu and abcq/abdj (the aand flag),
+        // as FrmSalesRTCS's lists run ComboBox_KeyDown/_SelectedIndexChanged/_MouseDown and its dates DateValue_KeyDown
+        // and OnDateValueChanged (.7:598-645, .8:173), and its number list SaleId_Modified (akmt, = abcd).
+        private void abcd(object s, System.EventArgs e) { NumberComboBox_Leave(s, e); }
+        private void abcr(object s, KeyEventArgs e) { DatePicker_KeyDown(s, e); }
+        private void abcs(object s, System.EventArgs e) { DatePicker_ValueChanged(s, e); }
+        private void abcu(object s, KeyEventArgs e) { ListCombo_KeyDown(s, e); }
+        private void abdj(object s, System.EventArgs e) { DocDateChanged(s, e); }
         private void mscPopupContainerQ_KeyDown(object sender, KeyEventArgs e) { dataGridUMComboBox_KeyUp(sender, e); }
         private void mscPopupContainerQ_DoubleClick(object sender, System.EventArgs e) { newItemDataGridUM_Click(sender, e); }
 
@@ -161,14 +169,10 @@ namespace LorveNia
         private void controls_gotFocus() { RefreshToolbar(aamk); }
         private void controls_lostFocus() { BindingContext[aaqo].EndCurrentEdit(); }
         private void permit_validating() { mbCiReady = !mbReadOnly; }
-        /// <summary>The facility code just chosen is kept on its row.</summary>
-        private void credit_validating(string code)
-        {
-            int position = BindingContext[mdsFaci].Position;
-            if (position == -1 || string.IsNullOrEmpty(code)) return;
-            mdsFaci[position].EndEdit();
-            mbDataChanged = true;
-        }
+        // txtCi_edit (aben) is FrmPurchaseRTCS's ahph line for line (FrmPurchaseRTCS.10.cs:263-281): where it writes the
+        // chosen value to its row and calls ahpg (GetExchangeRate's twin, FrmPurchaseRTCS.10.cs:243), this calls
+        // credit_validating: GetExchangeRate (abem).
+        private void credit_validating(string code) { GetExchangeRate(code); }
 
         private void abel(double quantity, string productCode) { UpdateToPT(quantity, productCode); }
 
