@@ -32,7 +32,7 @@ namespace LorveNia
 		private OdbcCommand SQLCommand2 = new OdbcCommand();
 		private OdbcCommand SQLCommand3 = new OdbcCommand();
 		private OdbcCommand SQLCommand4 = new OdbcCommand();
-		private bool mAdding;
+		private bool mAdding { get => this.pbEditLock; set => this.pbEditLock = value; }
 		private OdbcCommand SQLInsertDetail = new OdbcCommand();
 		private DialogResult result;
 		private OdbcCommand SQLUpdate = new OdbcCommand();
@@ -44,14 +44,31 @@ namespace LorveNia
 		private OdbcCommand SQLSelect2 = new OdbcCommand();
 		private OdbcCommand SQLInsertPayment = new OdbcCommand();
 		private OdbcCommand SQLUpdateAccBalance = new OdbcCommand();
-		private bool mEditing;
-		private bool bSaveRecord;
+		// The edit flags under their two names: FrmSalesInvoiceOnlyC keeps one flag where this class's pieces
+		// use two or three. Its DataChanged (.3.cs:141-155: auif false, auib true, auhz true, the position, the
+		// totals, the toolbar by tab) is .2's RecordChanged line for line (mEditing, mAdding, bSaveRecord); its
+		// cancel (.3.cs:384-389: auhz, auif false, auib true, auig, auih, auii false) is .3's CancelTransaction
+		// (pbAddNew, pbChanged false, pbEditLock true, pbKeyTouched, pbDetailTouched, pbOptionTouched false) and
+		// .2's restore (.2.cs:474-476); its key steps (txtCCode_KeyPress, .4.cs:317: if !auhz, auro, auif true)
+		// are .3's Field_KeyPress (pbAddNew, FreeParticulars, pbChanged), and its Date_ValueChanged (.6.cs:471:
+		// !auhz & auig, auro, auif true; then if auhz the due date) is .8's InvoiceDate_ValueChanged (aqlu,
+		// aqmc, aqxf, aqmb). So auhz is pbAddNew = aqlu = bSaveRecord, auif pbChanged = aqmb = mEditing, and
+		// auib (DeleteRecord, .3.cs:664-667: auif, auib true) pbEditLock = mAdding.
+		private bool mEditing { get => this.pbChanged; set => this.pbChanged = value; }
+		private bool bSaveRecord { get => this.pbAddNew; set => this.pbAddNew = value; }
 		private int mPosition;
 		private bool mUpdateComplete;
-		private TextBox edtDocumentNo = new TextBox();
+		// The document number that .2's save checks, saves as the last number and marks: FrmSalesInvoiceOnlyC's
+		// OKSubRoutine, the same statements (.3.cs:165-210), reads aulf there, the box whose height .8's layout
+		// gives the record box in its ReloadLayout (.6.cs:582 auqv.Height = aulf.Height), as .8 gives aqwh
+		// aqpj's: aqpj.
+		private TextBox edtDocumentNo => this.aqpj;
 		private ComboBox cmbReferenceNo = new ComboBox();
 		private ComboBox ncbGLAccount = new ComboBox();
-		private DateTimePicker dtpAccountDate = new DateTimePicker();
+		// The date whose account period .2's save checks is FrmSalesInvoiceOnlyC's auno (OKSubRoutine,
+		// .3.cs:230), which its DisplayDetail sets to the working date (.4.cs:31) where .3's ShowDetail sets
+		// asTerms: one date (which designer control it is, no statement shows).
+		private DateTimePicker dtpAccountDate => this.asTerms;
 		private double recCreditAmt;
 		private TextBox lblClearingNo = new TextBox();
 		private double totalAmount;
@@ -112,7 +129,7 @@ namespace LorveNia
 		private DevExpress.XtraReports.UI.XtraReport aqkr;
 		private CheckBox aqvv = new CheckBox();
 		private bool aqmf;
-		private bool aqlu;
+		private bool aqlu { get => this.pbAddNew; set => this.pbAddNew = value; }
 		private ArrayList aqny = new ArrayList();
 		private ArrayList aqod = new ArrayList();
 		private ArrayList aqoh = new ArrayList();
@@ -130,7 +147,7 @@ namespace LorveNia
 		// SelectCredit, its Date_ValueChanged (.6.cs:468) .8's InvoiceDate_ValueChanged, its
 		// tabControl1_SelectionChanged (.3.cs:799) .3's tabMain_SelectedIndexChanged.
 		private bool aqmc { get => this.pbKeyTouched; set => this.pbKeyTouched = value; }
-		private bool aqmb;
+		private bool aqmb { get => this.pbChanged; set => this.pbChanged = value; }
 		private bool aqmd;
 		private TextBox aqpu = new TextBox();
 		private TextBox aqpx = new TextBox();
@@ -139,18 +156,38 @@ namespace LorveNia
 		private TextBox aqqk = new TextBox();
 		private TextBox aqql = new TextBox();
 		private DataRowView aqlo;
-		private TextBox aqsm = new TextBox();
-		private TextBox aqsl = new TextBox();
-		private TextBox aqsk = new TextBox();
-		private TextBox aqsj = new TextBox();
-		private TextBox aqst = new TextBox();
+		// The mixed payment (comboBox12's kind 6): .7's AddEditInvoice writes five amounts, each in the column
+		// of one single kind (aqsm Inv_amt as kind 1, aqsj Freight_amt kind 2, aqsl Discount kind 3, aqsk
+		// Other_amt kind 4, aqst Ext_sale_cost kind 5), with kind 2's text (aqsf Invoice_no) and date (aqsi),
+		// kind 3's text and list (aqsh Ref_no, aqso of kind 3's list aqor), kind 4's (aqsg, aqsn of aqot) and
+		// kind 5's list (aqss of aqon); .6's CheckCustomerReceipt adds the five up. The designer's payment
+		// group GrpPay (PnlBottom) holds one row a kind: TxPayCash alone (y 52, LbPayCash); CbPayBank1,
+		// TxPayAmt1, TxPayRef1 (84); CbPayBank2, TxPayAmt2, TxPayRef2 (120); TxPayAmt3, TxPayRef3 (152,
+		// LbPayOther) over ETDtPayCheque; TxPayAmt4, CbPayAcc4 (212, LbPayDeposit): list, text and date fall
+		// on kinds 1, 3, 4, 2 and 5 only this way, and the rows' labels take the kinds' words (LoadLabel:
+		// aqsq 18198, aqsp 18184, aqsr 71474 as the kind list aqov's kinds 1, 2 and 5). The designer declares
+		// the amounts TxPayAmt3, 2, 1, TxPayCash and the texts TxPayRef3, 2, 1 in the order of aqsj..aqsm and
+		// aqsf..aqsh.
+		private TextBox aqsm => this.TxPayCash;
+		private TextBox aqsl => this.TxPayAmt1;
+		private TextBox aqsk => this.TxPayAmt2;
+		private TextBox aqsj => this.TxPayAmt3;
+		private TextBox aqst => this.TxPayAmt4;
 		private bool aqly;
-		private ComboBox aqrk = new ComboBox();
+		// The address source: the Load gives aqrk the five sources and .6's ButtonEditClick copies the address
+		// from the chosen one; the designer's CbAddrType (on the address group, no list of its own) runs
+		// ButtonEditClick on a change.
+		private ComboBox aqrk => this.CbAddrType;
 		private DbDataReader aqli;
 		private bool aqlz;
-		private TextBox aqrp = new TextBox();
-		private DateTimePicker aqrq = new DateTimePicker();
-		private ComboBox aqro = new ComboBox();
+		// The fields of the payment kind (comboBox12): .6's DisplayPaymentAmount enables a list (aqro, given
+		// Description/No lists per kind), a text (aqrp) and a date (aqrq), and the Load's HideUnusedControls
+		// hides the list and moves the text to its place and the date to the text's. The designer's row of
+		// comboBox12 (y 129) holds, left to right, CbTerm (a Description/No list, 296), TxCrTerm (433) and
+		// ETDtRec (551), and no other list, text or date.
+		private TextBox aqrp => this.TxCrTerm;
+		private DateTimePicker aqrq => this.ETDtRec;
+		private ComboBox aqro => this.CbTerm;
 		private ArrayList aqon = new ArrayList();
 		private string aqnh;
 		private ArrayList aqoq = new ArrayList();
@@ -164,13 +201,13 @@ namespace LorveNia
 		private string aqmw;
 		private string aqnm;
 		private bool aqlx;
-		private ComboBox aqso = new ComboBox();
-		private ComboBox aqsn = new ComboBox();
-		private ComboBox aqss = new ComboBox();
-		private TextBox aqsf = new TextBox();
-		private TextBox aqsh = new TextBox();
-		private TextBox aqsg = new TextBox();
-		private DateTimePicker aqsi = new DateTimePicker();
+		private ComboBox aqso => this.CbPayBank1;
+		private ComboBox aqsn => this.CbPayBank2;
+		private ComboBox aqss => this.CbPayAcc4;
+		private TextBox aqsf => this.TxPayRef3;
+		private TextBox aqsh => this.TxPayRef1;
+		private TextBox aqsg => this.TxPayRef2;
+		private DateTimePicker aqsi => this.ETDtPayCheque;
 		private OdbcCommand aqlb = new OdbcCommand();
 		private TextBox aqrv = new TextBox();
 		private bool aqwt;
@@ -180,7 +217,9 @@ namespace LorveNia
 		private ComboBox aqqb = new ComboBox();
 		private ComboBox aqqc = new ComboBox();
 		private ComboBox aqvu = new ComboBox();
-		private ComboBox aqrj = new ComboBox();
+		// The salesmen: the Load gives aqrj the employees (code and name, aqoa from aqvz); the designer's
+		// CbSalesEmp (Description/No, bound to SalesEmp).
+		private ComboBox aqrj => this.CbSalesEmp;
 		private ComboBox aqqm = new ComboBox();
 		private ComboBox aqqn = new ComboBox();
 		private string aqnn;
@@ -246,11 +285,11 @@ namespace LorveNia
 		private TextBox aqrl = new TextBox();
 		private TextBox aqrr = new TextBox();
 		private TextBox aqsw = new TextBox();
-		private TextBox aqsq = new TextBox();
-		private TextBox aqsp = new TextBox();
+		private Label aqsq => this.LbPayCash;
+		private Label aqsp => this.LbPayOther;
 		private TextBox aqse = new TextBox();
 		private TextBox aqsd = new TextBox();
-		private TextBox aqsr = new TextBox();
+		private Label aqsr => this.LbPayDeposit;
 		private TextBox aqvy = new TextBox();
 		private TextBox aqta = new TextBox();
 		private TextBox aqvt = new TextBox();

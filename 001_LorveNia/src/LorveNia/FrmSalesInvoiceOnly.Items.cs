@@ -450,12 +450,10 @@ namespace LorveNia
 			this.pToolbarText = (this.pTransaction.Count > 0) ? RefreshToolbarText.EnableAllExceptSaveRestore : RefreshToolbarText.DisableAllExceptNew;
 			this.txtCode.Enabled = !this.pbAddNew;
 		}
-		/// <summary>A field was changed: the toolbar offers only Save and Restore.</summary>
-		private void FreeParticulars()
-		{
-			this.pToolbarText = RefreshToolbarText.DisableAllExceptSaveRestore;
-			this.LoadButtonStyle(this.pToolbarText);
-		}
+		/// <summary>A field was changed: the record is marked in edit (.2's RecordChanged, which nothing
+		/// else calls), as FrmSalesInvoiceOnlyC's same key and delete steps call DataChanged there
+		/// (.4.cs:317-320, .3.cs:664), the body of RecordChanged line for line (.3.cs:141-155).</summary>
+		private void FreeParticulars() { this.RecordChanged(); }
 		private void CalculateTotals() { this.TotalAmount(); }
 		/// <summary>The line values the save's insert (cSalesInv) reads (column 52465), as
 		/// FrmSalesInvoiceC's same steps set them (DistributeAmount, ApplyRate, called there the same
@@ -529,12 +527,10 @@ namespace LorveNia
 		/// the rate, nothing written back), as FrmSalesInvoiceOnlyC's report steps start with its
 		/// home-currency totals (auti, CalcTotalAmount1).</summary>
 		private void aqzb() { this.TotalAmount(); }
-		/// <summary>The record is being edited (aqlu): the toolbar offers only Save and Restore.</summary>
-		private void aqxf()
-		{
-			this.aqlu = true;
-			this.prepareToolbar(RefreshToolbarText.DisableAllExceptSaveRestore);
-		}
+		/// <summary>The record is being edited: .2's RecordChanged, as FrmSalesInvoiceOnlyC's Date_ValueChanged
+		/// and currency steps call DataChanged (auro, .6.cs:474, .5.cs:533) where .8's InvoiceDate_ValueChanged
+		/// and .6's ComboEntry call aqxf.</summary>
+		private void aqxf() { this.RecordChanged(); }
 		/// <summary>After the lines' filter or the bank amount changed: the totals taken again from the
 		/// lines in view and written to the record and the labels (.4's CalculateAmount, which nothing
 		/// else calls), as FrmSalesInvoiceOnlyC recomputes its totals after a change (auth).</summary>
