@@ -244,6 +244,9 @@ namespace LorveNia.Tests
                         row["Name"] = "T " + no;
                         buyers.Rows.Add(row);
                     }
+                    // A record to edit: the edit step (.2's RecordChanged) acts only on one, as FrmSalesInvoiceOnlyC's DataChanged.
+                    DataView sales = (DataView)Field(screen, "dvSales");
+                    sales.Table.Rows.Add(sales.Table.NewRow());
                     ComboBox buyer = (ComboBox)Field(screen, "CbBuyer");
                     buyer.SelectedIndex = 1;
                     Application.DoEvents();

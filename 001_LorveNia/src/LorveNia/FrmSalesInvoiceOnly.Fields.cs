@@ -52,10 +52,10 @@ namespace LorveNia
 		// .2's restore (.2.cs:474-476); its key steps (txtCCode_KeyPress, .4.cs:317: if !auhz, auro, auif true)
 		// are .3's Field_KeyPress (pbAddNew, FreeParticulars, pbChanged), and its Date_ValueChanged (.6.cs:471:
 		// !auhz & auig, auro, auif true; then if auhz the due date) is .8's InvoiceDate_ValueChanged (aqlu,
-		// aqmc, aqxf, aqmb). So auhz is pbAddNew = aqlu = bSaveRecord, auif pbChanged = aqmb = mEditing, and
+		// aqmc, aqxf, aqmb). So auhz is aqlu = pbAddNew = bSaveRecord, auif aqmb = pbChanged = mEditing, and
 		// auib (DeleteRecord, .3.cs:664-667: auif, auib true) pbEditLock = mAdding.
-		private bool mEditing { get => this.pbChanged; set => this.pbChanged = value; }
-		private bool bSaveRecord { get => this.pbAddNew; set => this.pbAddNew = value; }
+		private bool mEditing { get => this.aqmb; set => this.aqmb = value; }
+		private bool bSaveRecord { get => this.aqlu; set => this.aqlu = value; }
 		private int mPosition;
 		private bool mUpdateComplete;
 		// The document number that .2's save checks, saves as the last number and marks: FrmSalesInvoiceOnlyC's
@@ -87,8 +87,8 @@ namespace LorveNia
 		// step sets as aqsy and .3's ShowDetail computes as atLastPrintDate (FrmSalesInvoiceOnly.Joins.cs).
 		private DateTimePicker dtpCreditdate => this.ETDtPay;
 		private TextBox txtRemark = new TextBox();
-		private bool pbAddNew;
-		private bool pbChanged;
+		private bool pbAddNew { get => this.aqlu; set => this.aqlu = value; }
+		private bool pbChanged { get => this.aqmb; set => this.aqmb = value; }
 		private bool pbEditLock;
 		private bool pbKeyTouched;
 		private bool pbDetailTouched;
@@ -129,7 +129,7 @@ namespace LorveNia
 		private DevExpress.XtraReports.UI.XtraReport aqkr;
 		private CheckBox aqvv = new CheckBox();
 		private bool aqmf;
-		private bool aqlu { get => this.pbAddNew; set => this.pbAddNew = value; }
+		private bool aqlu;
 		private ArrayList aqny = new ArrayList();
 		private ArrayList aqod = new ArrayList();
 		private ArrayList aqoh = new ArrayList();
@@ -147,7 +147,7 @@ namespace LorveNia
 		// SelectCredit, its Date_ValueChanged (.6.cs:468) .8's InvoiceDate_ValueChanged, its
 		// tabControl1_SelectionChanged (.3.cs:799) .3's tabMain_SelectedIndexChanged.
 		private bool aqmc { get => this.pbKeyTouched; set => this.pbKeyTouched = value; }
-		private bool aqmb { get => this.pbChanged; set => this.pbChanged = value; }
+		private bool aqmb;
 		private bool aqmd;
 		private TextBox aqpu = new TextBox();
 		private TextBox aqpx = new TextBox();
