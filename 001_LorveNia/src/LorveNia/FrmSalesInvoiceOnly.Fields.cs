@@ -104,12 +104,21 @@ namespace LorveNia
 		private DateTimePicker asTerms = new DateTimePicker();
 		private OdbcCommand cmdSalesDetail = new OdbcCommand();
 		private OdbcCommand cSalesInv = new OdbcCommand();
-		private TextBox asStxContractCurrency = new TextBox();
+		// The lines' codes (column 18210) joined by the separator 553468, which .3's ShowDetail writes: the
+		// text that .8's SearchText_TextChanged splits by the same separator to filter the lines and that the
+		// report steps (.5, .6) copy back into column 18210: aqsv.
+		private TextBox asStxContractCurrency => this.aqsv;
 		private TextBox asSIV = new TextBox();
-		private TextBox lblAddress = new TextBox();
+		// The customer's first address line that .3's CARecordPositionChanged writes: FrmSalesDemoCS's same
+		// statement (.2.Designer.cs:500) writes it into pti, the hidden text box of its designer over the
+		// address list (TabIndex 42, Visible false); here TxDocNoLink, hidden, TabIndex 42, over LstAddress.
+		private TextBox lblAddress => this.TxDocNoLink;
 		private string lsCountry;
 		private bool pbRec;
-		private ComboBox cboAddress = new ComboBox();
+		// The address source set back to its first entry after a new record takes the customer's address: in
+		// FrmSalesDemoCS's same step (.2.Designer.cs:692) ppc, its designer's combo at (141, 14) of the address
+		// group; here CbAddrType at (141, 14), aqrk.
+		private ComboBox cboAddress => this.CbAddrType;
 		private bool pbRateTyped;
 		private Panel pnlMap = new Panel();
 		private System.Drawing.Color aqlm = new System.Drawing.Color();
@@ -149,12 +158,17 @@ namespace LorveNia
 		private bool aqmc { get => this.pbKeyTouched; set => this.pbKeyTouched = value; }
 		private bool aqmb;
 		private bool aqmd;
-		private TextBox aqpu = new TextBox();
-		private TextBox aqpx = new TextBox();
-		private TextBox aqpz = new TextBox();
-		private TextBox aqqa = new TextBox();
-		private TextBox aqqk = new TextBox();
-		private TextBox aqql = new TextBox();
+		// The six amount boxes that .6's FormatAmounts formats after the address copy: FrmSalesDemoCS's same
+		// step (FormatTotals, .7.cs:77-133, the same six statements) formats pni, pnl, pnn, pno, pny, pnz, its
+		// designer's boxes at (155, 23), (155, 109), (155, 166), (155, 197) of groupBox2 and (139, 21), (139, 50)
+		// of groupBox4, a page laid out as TabPgMore here: ETCreditLimit, ETDiscount, ETOthCharge, ETTotalCost,
+		// TxShpAmt, TxShpCost.
+		private TextBox aqpu => this.ETCreditLimit;
+		private TextBox aqpx => this.ETDiscount;
+		private TextBox aqpz => this.ETOthCharge;
+		private TextBox aqqa => this.ETTotalCost;
+		private TextBox aqqk => this.TxShpAmt;
+		private TextBox aqql => this.TxShpCost;
 		private DataRowView aqlo;
 		// The mixed payment (comboBox12's kind 6): .7's AddEditInvoice writes five amounts, each in the column
 		// of one single kind (aqsm Inv_amt as kind 1, aqsj Freight_amt kind 2, aqsl Discount kind 3, aqsk
