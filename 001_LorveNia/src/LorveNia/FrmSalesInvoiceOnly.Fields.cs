@@ -272,7 +272,9 @@ namespace LorveNia
 		private string aqnd;
 		private RefreshToolbarText aqlk;
 		private System.Drawing.Color aqll = new System.Drawing.Color();
-		private Label aqry = new Label();
+		// Hidden by HideUnusedControls together with the kind's list aqro (whose place the text then takes): the
+		// one other control of that designer row, Bt_term (262, 129), between comboBox12 and CbTerm.
+		private Button aqry => this.Bt_term;
 		private TextBox aqtb = new TextBox();
 		private TextBox aqpe = new TextBox();
 		private TextBox aqpf = new TextBox();

@@ -681,11 +681,16 @@ namespace LorveNia
 		// The button beside the customer combo: no piece of this class has a click step for it.
 		// FrmSalesInvoiceC's button beside its name list (cmdEditBuyer, .15.cs:825 ShowDocTypeList)
 		// swaps the list and the hidden text box over it, a pair this designer also has (LstAddress,
-		// TxDocNoLink), but its button stands at the list, not at the combo.
+		// TxDocNoLink), but its button stands at the list, not at the combo. FrmSalesDemoCS's designer has a
+		// button of this look at this place beside its customer box (button6, psy: FrmSalesCS_Load, .11.cs:105),
+		// which asks FrmMain to open a module named by a hidden string (RefreshAutoSize): here that name is
+		// empty, and FrmMain's module step would take it for its first module, so it is not written.
 		private void BtCancelM_Click(object sender, System.EventArgs e) { }
 		private void ETDebtor_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.txtCode_KeyDown(sender, e); }
 		private void ETDebtor_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.Field_KeyPress(sender, e); }
 		private void ETDebtor_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e) { this.Field_MouseDown(sender, e); }
+		// The button of the payment kind's row (aqry, which HideUnusedControls hides with the kind's list): no
+		// piece of this class, nor a sibling's designer, shows a click step for it.
 		private void Bt_term_Click(object sender, System.EventArgs e) { }
 		private void dgSalesDetail_DragDrop(object sender, System.Windows.Forms.DragEventArgs e) { this.GridControl_DragDrop(sender, e); }
 		private void dgSalesDetail_DragOver(object sender, System.Windows.Forms.DragEventArgs e) { this.GridControl_DragOver(sender, e); }
