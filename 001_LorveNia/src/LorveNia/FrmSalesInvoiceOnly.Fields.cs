@@ -27,8 +27,14 @@ namespace LorveNia
 		private bool mPrintPreview;
 		// The error marks that .2's save sets and its toolbar step clears (FrmSalesDCNote's zls).
 		private ErrorProvider error = new ErrorProvider();
-		private TextBox labelControl1 = new TextBox();
-		private string captionData;
+		// The box that .2's toolbar step fills with captionData and selects, and whose text its save moves to:
+		// FrmSalesInvoiceOnlyC's toolbar step (ToolBar_Click, .3.cs:34-35) fills and selects auqv there with
+		// auiw, and its save's end (.3.cs:380, 393) shows auqv's record and selects auqv; auqv is the record box
+		// whose height its layout takes from aulf (.6.cs:582), as .8 gives aqwh aqpj's: aqwh.
+		private DevExpress.XtraEditors.ButtonEdit labelControl1 => this.aqwh;
+		// What the toolbar step writes into the record box: FrmSalesInvoiceOnlyC's auiw, which its DisplayDetail
+		// (.4.cs:29) takes from the current record where .3's ShowDetail takes strSalesSOInvoice_id.
+		private string captionData { get => this.strSalesSOInvoice_id; set => this.strSalesSOInvoice_id = value; }
 		private OdbcCommand SQLCommand2 = new OdbcCommand();
 		private OdbcCommand SQLCommand3 = new OdbcCommand();
 		private OdbcCommand SQLCommand4 = new OdbcCommand();
