@@ -73,13 +73,17 @@ namespace LorveNia
 		private ComboBox ncbGLAccount = new ComboBox();
 		// The date whose account period .2's save checks is FrmSalesInvoiceOnlyC's auno (OKSubRoutine,
 		// .3.cs:230), which its DisplayDetail sets to the working date (.4.cs:31) where .3's ShowDetail sets
-		// asTerms: one date (which designer control it is, no statement shows).
+		// asTerms (aqsz): one date (which designer control it is, no statement shows).
 		private DateTimePicker dtpAccountDate => this.asTerms;
 		private double recCreditAmt;
 		private TextBox lblClearingNo = new TextBox();
 		private double totalAmount;
 		private double creditAmount;
-		private DateTimePicker dtpPostingDate = new DateTimePicker();
+		// The date .2's save takes the due date from (plus the terms) and cuts to the day: FrmSalesInvoiceOnlyC's
+		// OKSubRoutine, the same statements (.3.cs:280-285), takes aunm there, the date its Date_ValueChanged
+		// (.6.cs:490-491) and DisplayDetail (.4.cs:30, 58) take the due date from, where .8's
+		// InvoiceDate_ValueChanged takes aqrw and .3's ShowDetail asIssueDate: aqrw.
+		private DateTimePicker dtpPostingDate => this.aqrw;
 		private DateTimePicker dtpDocumentDate = new DateTimePicker();
 		private string DocumentNo;
 		private double amount;
@@ -106,8 +110,11 @@ namespace LorveNia
 		private double dContractCurrencyRate;
 		private string strSalesSOInvoice_id;
 		private DateTimePicker arSealDate = new DateTimePicker();
-		private DateTimePicker asIssueDate = new DateTimePicker();
-		private DateTimePicker asTerms = new DateTimePicker();
+		private DateTimePicker asIssueDate => this.aqrw;
+		// FrmSalesInvoiceOnlyC's auno, which its Date_ValueChanged sets to the date's day (.6.cs:491) where .8's
+		// InvoiceDate_ValueChanged sets aqsz, and its DisplayDetail to the working date (.4.cs:31) where .3's
+		// ShowDetail sets asTerms.
+		private DateTimePicker asTerms => this.aqsz;
 		private OdbcCommand cmdSalesDetail = new OdbcCommand();
 		private OdbcCommand cSalesInv = new OdbcCommand();
 		// The lines' codes (column 18210) joined by the separator 553468, which .3's ShowDetail writes: the
