@@ -656,7 +656,7 @@ namespace LorveNia
 		// aun: the same steps, in the same member order as .8's).
 		private void pasteSpecialCode_Click(object sender, System.EventArgs e) { this.LastNumberMenu_Click(sender, e); }
 		private void pasteSpecialDesc_Click(object sender, System.EventArgs e) { this.MissingTaxNumberMenu_Click(sender, e); }
-		// The terms box's keys: Delete marks the record changed, Enter, Down and Up move on (.3's
+		// The payment kind's text box's keys (TxCrTerm, aqrp): Delete marks the record changed, Enter, Down and Up move on (.3's
 		// uncalled text box handler asSIV_KeyDown).
 		private void TxCrTerm_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.asSIV_KeyDown(sender, e); }
 		private void ETWarCode_SelectedIndexChanged(object sender, System.EventArgs e) { this.comboBoxPaymentCode_SelectedIndexChanged(sender, e); }

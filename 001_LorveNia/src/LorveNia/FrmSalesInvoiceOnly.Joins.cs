@@ -214,7 +214,7 @@ namespace LorveNia
 		private ArrayList FieldReport => this.aqnp;
 		private ArrayList AddInReport => this.aqnq;
 		// The terms box, which .3's number format tells apart by its name: the designer's ETTerms
-		// (bound to Terms; weaker: TxCrTerm, unbound, is the other terms box).
+		// (bound to Terms; TxCrTerm, unbound, is the payment kind's text aqrp, FrmSalesInvoiceOnly.Fields.cs).
 		private TextBox txtTerms => this.ETTerms;
 		// The document date and the due date: the designer wires ETDtDoc's change to .8's
 		// InvoiceDate_ValueChanged (through ETDtDoc_ValueChanged) and its list to the step that sets
