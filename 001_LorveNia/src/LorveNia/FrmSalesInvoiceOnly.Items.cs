@@ -450,12 +450,10 @@ namespace LorveNia
 			this.pToolbarText = (this.pTransaction.Count > 0) ? RefreshToolbarText.EnableAllExceptSaveRestore : RefreshToolbarText.DisableAllExceptNew;
 			this.txtCode.Enabled = !this.pbAddNew;
 		}
-		/// <summary>A field was changed: the toolbar offers only Save and Restore.</summary>
-		private void FreeParticulars()
-		{
-			this.pToolbarText = RefreshToolbarText.DisableAllExceptSaveRestore;
-			this.LoadButtonStyle(this.pToolbarText);
-		}
+		/// <summary>A field was changed: the record is marked in edit (.2's RecordChanged, which nothing
+		/// else calls), as FrmSalesInvoiceOnlyC's same key and delete steps call DataChanged there
+		/// (.4.cs:317-320, .3.cs:664), the body of RecordChanged line for line (.3.cs:141-155).</summary>
+		private void FreeParticulars() { this.RecordChanged(); }
 		private void CalculateTotals() { this.TotalAmount(); }
 		/// <summary>The line values the save's insert (cSalesInv) reads (column 52465), as
 		/// FrmSalesInvoiceC's same steps set them (DistributeAmount, ApplyRate, called there the same
@@ -529,12 +527,10 @@ namespace LorveNia
 		/// the rate, nothing written back), as FrmSalesInvoiceOnlyC's report steps start with its
 		/// home-currency totals (auti, CalcTotalAmount1).</summary>
 		private void aqzb() { this.TotalAmount(); }
-		/// <summary>The record is being edited (aqlu): the toolbar offers only Save and Restore.</summary>
-		private void aqxf()
-		{
-			this.aqlu = true;
-			this.prepareToolbar(RefreshToolbarText.DisableAllExceptSaveRestore);
-		}
+		/// <summary>The record is being edited: .2's RecordChanged, as FrmSalesInvoiceOnlyC's Date_ValueChanged
+		/// and currency steps call DataChanged (auro, .6.cs:474, .5.cs:533) where .8's InvoiceDate_ValueChanged
+		/// and .6's ComboEntry call aqxf.</summary>
+		private void aqxf() { this.RecordChanged(); }
 		/// <summary>After the lines' filter or the bank amount changed: the totals taken again from the
 		/// lines in view and written to the record and the labels (.4's CalculateAmount, which nothing
 		/// else calls), as FrmSalesInvoiceOnlyC recomputes its totals after a change (auth).</summary>
@@ -660,7 +656,7 @@ namespace LorveNia
 		// aun: the same steps, in the same member order as .8's).
 		private void pasteSpecialCode_Click(object sender, System.EventArgs e) { this.LastNumberMenu_Click(sender, e); }
 		private void pasteSpecialDesc_Click(object sender, System.EventArgs e) { this.MissingTaxNumberMenu_Click(sender, e); }
-		// The terms box's keys: Delete marks the record changed, Enter, Down and Up move on (.3's
+		// The payment kind's text box's keys (TxCrTerm, aqrp): Delete marks the record changed, Enter, Down and Up move on (.3's
 		// uncalled text box handler asSIV_KeyDown).
 		private void TxCrTerm_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.asSIV_KeyDown(sender, e); }
 		private void ETWarCode_SelectedIndexChanged(object sender, System.EventArgs e) { this.comboBoxPaymentCode_SelectedIndexChanged(sender, e); }
@@ -685,11 +681,16 @@ namespace LorveNia
 		// The button beside the customer combo: no piece of this class has a click step for it.
 		// FrmSalesInvoiceC's button beside its name list (cmdEditBuyer, .15.cs:825 ShowDocTypeList)
 		// swaps the list and the hidden text box over it, a pair this designer also has (LstAddress,
-		// TxDocNoLink), but its button stands at the list, not at the combo.
+		// TxDocNoLink), but its button stands at the list, not at the combo. FrmSalesDemoCS's designer has a
+		// button of this look at this place beside its customer box (button6, psy: FrmSalesCS_Load, .11.cs:105),
+		// which asks FrmMain to open a module named by a hidden string (RefreshAutoSize): here that name is
+		// empty, and FrmMain's module step would take it for its first module, so it is not written.
 		private void BtCancelM_Click(object sender, System.EventArgs e) { }
 		private void ETDebtor_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.txtCode_KeyDown(sender, e); }
 		private void ETDebtor_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.Field_KeyPress(sender, e); }
 		private void ETDebtor_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e) { this.Field_MouseDown(sender, e); }
+		// The button of the payment kind's row (aqry, which HideUnusedControls hides with the kind's list): no
+		// piece of this class, nor a sibling's designer, shows a click step for it.
 		private void Bt_term_Click(object sender, System.EventArgs e) { }
 		private void dgSalesDetail_DragDrop(object sender, System.Windows.Forms.DragEventArgs e) { this.GridControl_DragDrop(sender, e); }
 		private void dgSalesDetail_DragOver(object sender, System.Windows.Forms.DragEventArgs e) { this.GridControl_DragOver(sender, e); }
