@@ -446,21 +446,12 @@ namespace LorveNia
             asbo.RefreshColor(this, state, bv.axad(17597));
         }
 
-        /// <summary>
-        /// Starts editing the current adjustment: its position is kept and only save, restore and delete
-        /// stay on the toolbar until it is saved or restored.
-        /// </summary>
-        private void askw()
-        {
-            if (asek.Count == 0)
-            {
-                return;
-            }
-
-            asbs = true;
-            currentPosition = this.BindingContext[asek].Position;
-            asll(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
-        }
+        // The edit step that a key in a field, a Delete and the new button start (.7's Field_KeyPress and Field_KeyDown,
+        // NewRecord) is .5's ClearEntry, which nothing called: it is the first member after .4's InitializeCommands (asku)
+        // and OnToolBarAction, and it is the step the twins run in the same slot of their KeyPress handlers (FrmInventoryTR
+        // aiwl -> aivh settingEdit, FrmInventoryFG cmbItem_KeyPress -> xmz BeginRecordEdit, FrmInventoryReq txtItem_KeyPress ->
+        // EditRecord): no rows, no edit; the position kept and the toolbar down to save and restore.
+        private void askw() => ClearEntry();
 
         /// <summary>
         /// Before another adjustment is shown: pending changes of the one being edited are saved or, when

@@ -1,0 +1,51 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using Xunit;
+
+namespace LorveNia.Tests
+{
+    /// <summary>The inventory adjustment family's steps joined by their twins' slots (FrmInventoryAdj, TR, FG, Req, FrmPurchaseAdj).</summary>
+    public partial class JobTests
+    {
+        /// <summary>
+        /// Stock adjustment (iud): on a listed adjustment, a key typed in an amount box starts the entry (.5's ClearEntry): the
+        /// quantity, cost and amount boxes are emptied for it and the toolbar goes down to save and restore.
+        /// </summary>
+        [Fact]
+        public void StockAdjustmentKeyStartsTheEntryWithEmptyAmounts()
+        {
+            string[] boxes = null;
+            LorveNiaEnum.RefreshToolbarText toolbar = LorveNiaEnum.RefreshToolbarText.DisableAll;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "iud")).PerformClick();
+                    Application.DoEvents();
+                    errors.Clear();
+                    Form screen = main.MdiChildren.Single();
+                    DataView adjustments = (DataView)Field(screen, "dvInventoryAdjDetailGrid");
+                    adjustments.Table.Rows.Add(adjustments.Table.NewRow());
+                    foreach (string name in new[] { "txtADis", "txtAmount", "txtTotal" })
+                        ((TextBox)Field(screen, name)).Text = "12";
+                    TextBox tax = (TextBox)Field(screen, "txtTaxAmt");
+                    typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(tax, new object[] { new KeyPressEventArgs('5') });
+                    boxes = new[] { "txtADis", "txtAmount", "txtTotal" }.Select(n => ((TextBox)Field(screen, n)).Text).ToArray();
+                    toolbar = FrmMain.pTbrRefresh;
+                    adjustments.Table.Clear();
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.Equal(new[] { "", "", "" }, boxes);
+            Assert.Equal(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore, toolbar);
+        }
+    }
+}
