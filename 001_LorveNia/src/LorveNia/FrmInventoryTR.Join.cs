@@ -492,8 +492,12 @@ namespace LorveNia
         private void settingUpdateStock(double qty, string code) => StockSI(qty, code);
         private void settingUpdateStockTransfer(double qty, double qty2, string code) => StockSI(qty, qty2, code);
         private void settingDetailSave() => PrintPreview();
-        private void settingDiscard() => settingRestore();
-        private void settingDelete() => settingDeleteRecord();
+        // The toolbar's Delete runs settingDeleteRecord, settingDiscard or settingDelete by the view (.2:114-124). .2 names its
+        // own members by their .2 names (settingRestore, settingDeleteRecord), so the other two are members outside .2: the two
+        // that follow settingDeleteRecord (aivq, the last of .2) in the members' order, .3's aivr and aivs, each deleting the
+        // current line of a quick-detail view, which nothing called.
+        private void settingDiscard() => aivr();
+        private void settingDelete() => aivs();
         private void ViewAfterFocusedRowChanged(object sender, EventArgs e) => gvQuickDetail_LostFocus(sender, e);
 
         /// <summary>
@@ -505,11 +509,17 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// The action button drops down its menu (new number, missing number) under itself.
+        /// ActionMenu_Click's step, the form's activation (aive): the toolbar follows the selected tab and the edit mode
+        /// again (aiwb), as FrmInventoryReq's and FrmInventoryAdj's activation run their tab steps (adhf, aslr) first, and
+        /// the tabs, hidden while the form is resized, are shown.
         /// </summary>
         private void Action_Click(object sender, EventArgs e)
         {
-            aiuh.Show(buttonAction, new Point(0, buttonAction.Height));
+            aiwb(sender, e);
+            if (!aipt.Visible)
+            {
+                aipt.Visible = true;
+            }
         }
     }
 }

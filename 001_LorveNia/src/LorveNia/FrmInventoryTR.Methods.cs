@@ -6,18 +6,11 @@ namespace LorveNia
     // Members the pieces call and no piece holds, written from their callers and names.
     public partial class FrmInventoryTR
     {
-        /// <summary>
-        /// Activated and Enter (aivc): the toolbar follows the selected tab and the edit mode again
-        /// (aiwb), and the tabs, hidden while the form is resized, are shown.
-        /// </summary>
-        private void aive(object sender, EventArgs e)
-        {
-            aiwb(sender, e);
-            if (!aipt.Visible)
-            {
-                aipt.Visible = true;
-            }
-        }
+        // Activated and Enter (aivc) run aive: the short names follow the members' order, aivd the Load (FrmInventoryTR.cs:30),
+        // then (the public LoadLabel keeping its name) ActionMenu_Click and InitCommands, then .2's settingToolbar (aivg), so
+        // aive is ActionMenu_Click, the Activated handler that FrmInventoryReq (adga Load, adgb, LoadLabel, adgc
+        // FrmInventoryReq_Activated, adgd InitializeQueries, .2.cs:30-449) and FrmInventoryAdj (.3.cs:32-365) hold in the same place.
+        private void aive(object sender, EventArgs e) => ActionMenu_Click(sender, e);
 
         /// <summary>
         /// A save refuses lines whose quantity has more than two decimals.
