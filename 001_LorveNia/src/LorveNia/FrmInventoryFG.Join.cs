@@ -402,7 +402,6 @@ namespace LorveNia
         private void EnableIJButtons(bool enabled) => xqi(enabled);
         private void EnableControls(bool enabled) => xqi(enabled);
         private void RefreshControl(bool closing) => xnr(closing);
-        private void HandleAction(object sender, EventArgs e) => StatusAction_Click(sender, e);
         private void FormSize_SizeChanged(object sender, EventArgs e) => ResetComboSelections(sender, e);
         private void RefreshToolbar(LorveNiaEnum.RefreshToolbarText state) => xno(state);
         private void RefreshRecordCount() => xnw();
@@ -432,11 +431,18 @@ namespace LorveNia
         private void showdata_ListChanged() => xos();
         private void dvInventoryFG_PositionChanged(object sender, EventArgs e) => xnw();
 
+        // Activated and Enter (xmt) run .3's OnActionEvent: .3 holds xmu to xmw in order, the Load (FrmManualFG_Load, xmu),
+        // DisableEnablePlant and, after the public LoadLabel, OnActionEvent, the place where FrmInventoryReq (.2.cs:30-449:
+        // Load, DisableUpdateOnlyControls, LoadLabel, FrmInventoryReq_Activated) and FrmInventoryAdj (.3.cs:32-365: Load,
+        // HideUpdateAccountControls, LoadLabel, FrmInventoryAdj_Activated) hold their Activated handlers.
+        private void FrmFG_Activated(object sender, EventArgs e) => OnActionEvent(sender, e);
+
         /// <summary>
-        /// Activated and Enter (xmt): the toolbar follows the selected tab and the edit mode again (xnv), and
-        /// the tabs, hidden while the form is resized, are shown.
+        /// OnActionEvent's step, the form's activation: the toolbar follows the selected tab and the edit mode again (xnv), as
+        /// FrmInventoryReq's and FrmInventoryAdj's activation run their tab steps (adhf, aslr) first, and the tabs, hidden while
+        /// the form is resized, are shown.
         /// </summary>
-        private void FrmFG_Activated(object sender, EventArgs e)
+        private void HandleAction(object sender, EventArgs e)
         {
             xnv(sender, e);
             if (!xgr.Visible)
