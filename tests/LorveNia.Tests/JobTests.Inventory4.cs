@@ -47,5 +47,42 @@ namespace LorveNia.Tests
             Assert.Equal(new[] { "", "", "" }, boxes);
             Assert.Equal(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore, toolbar);
         }
+
+        /// <summary>
+        /// Purchase order adjustment (itl): on the entry tab (the tab control that the toolbar's Delete asks), Delete asks
+        /// before it removes the current posted line; answered No (the dialog closed), the line stays.
+        /// </summary>
+        [Fact]
+        public void PurchaseAdjustmentDeleteOnTheEntryTabAsksFirst()
+        {
+            int rows = -1;
+            string[] asked = null;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "itl")).PerformClick();
+                    Application.DoEvents();
+                    errors.Clear();
+                    dialogs.Clear();
+                    Form screen = main.MdiChildren.Single();
+                    DataView posted = (DataView)Field(screen, "dvPurchaseEx");
+                    posted.Table.Rows.Add(posted.Table.NewRow());
+                    ((BarItem)Field(main, "ish")).PerformClick();
+                    Application.DoEvents();
+                    asked = dialogs.ToArray();
+                    rows = posted.Count;
+                    posted.Table.Clear();
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.Equal(new[] { "MessageBoxForm Yes|No" }, asked);
+            Assert.Equal(1, rows);
+        }
     }
 }

@@ -195,18 +195,28 @@ namespace LorveNia
 		private DataView arlTerm = new DataView(), arlTaxCode = new DataView(), anqt = new DataView(), anmh = new DataView();
 		// The list the toolbar's delete counts before DeleteRecord removes its current row (DeleteMasterRow removes it from anja).
 		private DataView dvPosted { get { return anja; } }
-		private ComboBox cboLocalDepartmentID = new ComboBox(), FultiViewerPosted = new ComboBox(), anqr = new ComboBox();
+		private ComboBox cboLocalDepartmentID = new ComboBox(), anqr = new ComboBox();
+		// The tab that the toolbar's delete and EditRecord ask for (.3: "index 0 deletes from dvPosted, index 1 from
+		// bindingSource2", "the save/restore toolbar is enabled only on the first tab"), as TabControl_SelectedIndexChanged
+		// and the closing ask anlu (.4:588, 659): the designer's one TabControl.
+		private TabControl FultiViewerPosted { get { return TabControl1; } }
 		// The toolbar state the Load sets (toolBar) and the steps go back to after a save, a new record, the first tab.
 		private LorveNiaEnum.RefreshToolbarText aniy { get { return toolBar; } }
 		private Color colorDefault;
-		private CheckBox cboDocumentUpdate = new CheckBox(), anqm = new CheckBox();
+		// The Load restores cboDocumentUpdate's state and the closing saves anqm's (.3:237, .4:587), as FrmPurchaseOrderRG1C's
+		// Load restores aekr under the key this closing saves (FrmPurchaseOrderRG1C.2.cs:396), whose LoadLabel sets aekr's text
+		// in the slot where this one sets cboDocumentUpdate's, keeping "the checkbox text set in the designer" when there is no
+		// word (FrmPurchaseOrderRG1C.3.cs:149-155, .3:314-316): one check box, the designer's only one, CheckBoxPending.
+		private CheckBox cboDocumentUpdate { get { return CheckBoxPending; } }
+		private CheckBox anqm { get { return cboDocumentUpdate; } }
 		private GridColumn gridViewSpecFieldsID = new GridColumn(), gridViewSpecFieldsDiscount = new GridColumn(), gridViewSpecFieldsAmount = new GridColumn(), gridViewSpecFieldsVAT = new GridColumn(), gridViewSpecFieldsNetAmount = new GridColumn(), gridViewSpecFieldsWarehouse = new GridColumn(), gridViewSpecFieldsBranch = new GridColumn(), gridViewSpecFieldsAvailableJob = new GridColumn(), gridViewSpecFieldsJob = new GridColumn(), gridViewSpecFieldsTitle = new GridColumn(), gridViewSpecFieldsBarcode = new GridColumn(), gridViewSpecFieldsQty = new GridColumn(), gridViewSpecFieldsUOM = new GridColumn(), gridViewSpecFieldsCost = new GridColumn(), gridViewOptionGridID = new GridColumn(), gridViewOptionGridDiscount = new GridColumn(), gridViewOptionGridAmount = new GridColumn(), gridViewOptionGridVAT = new GridColumn(), gridViewOptionGridNetAmount = new GridColumn(), gridViewOptionGridWarehouse = new GridColumn(), gridViewOptionGridBranch = new GridColumn(), gridViewOptionGridAvailableJob = new GridColumn(), gridViewOptionGridJob = new GridColumn(), gridViewOptionGridAccount = new GridColumn(), gridViewOptionGridProject = new GridColumn(), gridViewOptionGridAvailableProject = new GridColumn(), gridViewOptionGridPriceCategory = new GridColumn(), gridViewDetailType = new GridColumn(), gridViewDetailLotNo = new GridColumn(), gridViewDetailDepartment = new GridColumn(), gridViewDetailLocation = new GridColumn(), gridViewDetailItemParent = new GridColumn(), gridViewDetailItemDescription = new GridColumn(), gridViewDetailTaxCode = new GridColumn(), gridViewDetailPaymentTerms = new GridColumn(), gridViewDetailOrderSource = new GridColumn(), gridViewDetailReferenceNo = new GridColumn(), gridViewDetailCompany = new GridColumn(), gridViewDetailGarage = new GridColumn(), gridViewDetailCostCenter = new GridColumn(), gridViewDetailModel = new GridColumn(), gridViewDetailSalesID = new GridColumn(), gridViewTypeID = new GridColumn(), anpr = new GridColumn(), anpt = new GridColumn(), anpm = new GridColumn(), anpo = new GridColumn();
 		private Label anml = new Label(), labelTotalTitle = new Label(), labelSalesDepartment = new Label(), labelOutputSales = new Label(), labelCash = new Label(), labelADS = new Label(), labelSalesDiscount = new Label(), labelDate = new Label();
 		private Button btnUseRecurring = new Button(), btnSaveRecurring = new Button();
 		private GridView gridViewSpecFields = new GridView(), gridViewOptionGrid = new GridView(), gridViewDetail = new GridView();
 		private XtraReport frmSync = new XtraReport();
 		private TextBox anmv = new TextBox();
-		private Panel panel1 = new Panel();
+		// The panel the Load brings to front (.3:211): the designer's one panel, AccPanel1 (the entry tab's).
+		private Panel panel1 { get { return AccPanel1; } }
 		private LorveNiaEnum.RefreshToolbarText toolBar;
 		private ArrayList comboBox1List = new ArrayList();
 		// The posted list; the Load gives its NO column an empty default.

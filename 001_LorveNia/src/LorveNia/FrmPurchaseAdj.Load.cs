@@ -85,15 +85,9 @@ namespace LorveNia
 			this.anjj = false;
 		}
 
-		/// <summary>Shows the posted or the pending list, as FultiViewerPosted says.</summary>
+		/// <summary>Shows the posted or the pending list, as the selected tab (FultiViewerPosted) says.</summary>
 		private void PostedFultiViewer()
 		{
-			if (this.FultiViewerPosted.Items.Count == 0)
-			{
-				this.FultiViewerPosted.Items.Add(StringTable.Get(96524));
-				this.FultiViewerPosted.Items.Add(StringTable.Get(61266));
-				this.FultiViewerPosted.SelectedIndex = 0;
-			}
 			this.GridControl1.DataSource = this.FultiViewerPosted.SelectedIndex == 1 ? this.bindingSource2 : this.anja;
 		}
 
