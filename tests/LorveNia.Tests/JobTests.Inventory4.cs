@@ -50,12 +50,13 @@ namespace LorveNia.Tests
 
         /// <summary>
         /// Purchase order adjustment (itl): on the entry tab (the tab control that the toolbar's Delete asks), Delete asks
-        /// before it removes the current posted line; answered No (the dialog closed), the line stays.
+        /// before it removes the current line of the entry's lines grid (.4's DeleteDetailRow): answered No (the dialog
+        /// closed), the line stays; answered Yes, it goes.
         /// </summary>
         [Fact]
         public void PurchaseAdjustmentDeleteOnTheEntryTabAsksFirst()
         {
-            int rows = -1;
+            int kept = -1, left = -1;
             string[] asked = null;
             RunSta(() =>
             {
@@ -68,21 +69,30 @@ namespace LorveNia.Tests
                     errors.Clear();
                     dialogs.Clear();
                     Form screen = main.MdiChildren.Single();
-                    DataView posted = (DataView)Field(screen, "dvPurchaseEx");
-                    posted.Table.Rows.Add(posted.Table.NewRow());
+                    DataView lines = (DataView)Field(screen, "dvPurchaseDetail");
+                    lines.Table.Rows.Add(lines.Table.NewRow());
                     ((BarItem)Field(main, "ish")).PerformClick();
                     Application.DoEvents();
                     asked = dialogs.ToArray();
-                    rows = posted.Count;
-                    posted.Table.Clear();
+                    kept = lines.Count;
+                    Application.Idle -= CloseDialogs;
+                    Application.Idle += AnswerYes;
+                    ((BarItem)Field(main, "ish")).PerformClick();
+                    Application.DoEvents();
+                    left = lines.Count;
+                    lines.Table.Clear();
                 }
                 finally
                 {
+                    Application.Idle -= AnswerYes;
+                    Application.Idle -= CloseDialogs;
+                    Application.Idle += CloseDialogs;
                     CloseAll(main);
                 }
             });
             Assert.Equal(new[] { "MessageBoxForm Yes|No" }, asked);
-            Assert.Equal(1, rows);
+            Assert.Equal(1, kept);
+            Assert.Equal(0, left);
         }
     }
 }

@@ -193,8 +193,9 @@ namespace LorveNia
 		private string ankj, ankk, txtInventory, txtVAT, txtOutputSales, txtSalesDiscount, txtCash, txtADS, txtTotalTitle, txtSalesDepartmentTitle, txtOutputSalesTitle, txtADSTitle, txtSalesDiscountTitle, txtCashTitle, ankf, ankg, ankh, anki, anjx, anka, anjy, ankb, ankc, ankd, anjz, anke;
 		private MemoryStream anqv = new MemoryStream();
 		private DataView arlTerm = new DataView(), arlTaxCode = new DataView(), anqt = new DataView(), anmh = new DataView();
-		// The list the toolbar's delete counts before DeleteRecord removes its current row (DeleteMasterRow removes it from anja).
-		private DataView dvPosted { get { return anja; } }
+		// The list the toolbar's delete counts on the entry tab before DeleteRecord (.4's DeleteDetailRow) removes its current
+		// row: the lines anmr.
+		private DataView dvPosted { get { return anmr; } }
 		private ComboBox cboLocalDepartmentID = new ComboBox(), anqr = new ComboBox();
 		// The tab that the toolbar's delete and EditRecord ask for (.3: "index 0 deletes from dvPosted, index 1 from
 		// bindingSource2", "the save/restore toolbar is enabled only on the first tab"), as TabControl_SelectedIndexChanged

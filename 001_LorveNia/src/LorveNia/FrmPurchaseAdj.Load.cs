@@ -120,16 +120,11 @@ namespace LorveNia
 			this.SaveData();
 		}
 
-		private void DeleteRecord()
-		{
-			this.DeleteMasterRow();
-			this.SaveData();
-		}
-
-		private void DeleteRecordPosted()
-		{
-			this.BindingContext[this.bindingSource2].RemoveAt(this.BindingContext[this.bindingSource2].Position);
-		}
+		// The toolbar's delete runs DeleteRecord on the entry tab and DeleteRecordPosted on the second (.3:562-588): .4's two
+		// delete steps, which nothing else calls, by the grids they focus in the first-commit designer: DeleteDetailRow's
+		// GridView3 (anpf) is on TabPage1's GridControl2, DeleteMasterRow's GridControl1 (anna, annb) on TabPage2.
+		private void DeleteRecord() { this.DeleteDetailRow(); }
+		private void DeleteRecordPosted() { this.DeleteMasterRow(); }
 
 		/// <summary>Loads the detail lines of the current record for editing.</summary>
 		private void PopulateRecurring()
