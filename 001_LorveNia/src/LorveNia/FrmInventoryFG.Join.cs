@@ -398,7 +398,10 @@ namespace LorveNia
         private void SetupLookups() => xmx();
         private void OpenGID(string transNo) => xnx(transNo);
         private void LoadRecord(string transNo) => xnx(transNo);
-        private void GetTransaction() => xny();
+        // The Load's step after the main panel comes to front (.3:229) is .6's uncalled LoadLastReport: FrmInventoryReq's Load
+        // runs its SetLastReport (adie, the same body) in the same place of the same statements (FrmInventoryReq.2.cs:248-262
+        // against .3:214-236, line for line); the list by dates (LoadFG, xny) stays the refresh's (.8's xpo).
+        private void GetTransaction() => LoadLastReport();
         private void EnableIJButtons(bool enabled) => xqi(enabled);
         private void EnableControls(bool enabled) => xqi(enabled);
         private void RefreshControl(bool closing) => xnr(closing);

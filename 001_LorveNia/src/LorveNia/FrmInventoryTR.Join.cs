@@ -469,7 +469,11 @@ namespace LorveNia
         private void settingGridPrint() => aiww();
         private void ShowReport() => aiww();
         private void settingStatusToken3rd() => aiwc();
-        private void RefreshDisplay() => aiwc();
+        // The Load's step after the main panel comes to front (FrmInventoryTR.cs:187) is .3's uncalled aiwv, the last report
+        // chosen again: FrmInventoryReq's Load runs its SetLastReport (adie, FrmInventoryReq.6.cs:778, the same body on its
+        // report combo) in the same place of the same statements (FrmInventoryReq.2.cs:248-262: the record controls off, on and
+        // the first record loaded when there are records, the panel to front, the step, the colours kept).
+        private void RefreshDisplay() => aiwv();
         private void settingRefreshDetail(string code) => aiwd(code);
         private void LoadRecord(string code) => aiwd(code);
         private void CheckTotals() => aiwt();
