@@ -134,14 +134,20 @@ namespace LorveNia
         private Panel xia { get => dview; set => dview = value; }
         private ComboBox xgu { get => cmbFGNumber; set => cmbFGNumber = value; }
         private ComboBox cboInvoiceNo { get => cmbFGNumber; set => cmbFGNumber = value; }
-        private ComboBox xhn { get => cmbPriceLevel; set => cmbPriceLevel = value; }
+        // The report combo (xhu, cboReport) is cmbPriceLevel: the Load fills xhu with the report list and gives it the report
+        // tool tip (.3:43-46, 297) as FrmInventoryReq's Load does adao (FrmInventoryReq.2.cs:74-80, 353), which its twin
+        // ResetComboSelections clears in the same place (FrmInventoryFG.9.cs:48-55, FrmInventoryReq.11.cs:321-328), and
+        // cmbPriceLevel has adao's designer look (blue, 250 wide drop-down, no tab stop, no binding; FrmInventoryFG.2.cs:1225-1236,
+        // FrmInventoryReq.Designer.cs:1284-1292). xhn, which the Load fills with a list as FrmInventoryReq's adaf in the same
+        // place, is the header combo left, lkeLocationX, with the header combos' edit handlers.
+        private ComboBox xhn { get => lkeLocationX; set => lkeLocationX = value; }
         private ComboBox xho { get => cmbAccountID; set => cmbAccountID = value; }
         private ComboBox cboStatus { get => cmbAccountID; set => cmbAccountID = value; }
         private ComboBox xhp { get => cmbWarehouse; set => cmbWarehouse = value; }
         private ComboBox xhq { get => cmbDeferralAccountID; set => cmbDeferralAccountID = value; }
         private ComboBox xhr { get => cmbPaymentMethod; set => cmbPaymentMethod = value; }
-        private ComboBox xhu { get => lkeLocationX; set => lkeLocationX = value; }
-        private ComboBox cboReport { get => lkeLocationX; set => lkeLocationX = value; }
+        private ComboBox xhu { get => cmbPriceLevel; set => cmbPriceLevel = value; }
+        private ComboBox cboReport { get => cmbPriceLevel; set => cmbPriceLevel = value; }
         private ComboBox xlk { get => cmbSerialLocation; set => cmbSerialLocation = value; }
         private ComboBox xmf { get => cmbIncomeAccount; set => cmbIncomeAccount = value; }
         private ComboBox cboCustomer { get => cmbIncomeAccount; set => cmbIncomeAccount = value; }
