@@ -504,13 +504,12 @@ namespace LorveNia
         private void settingDelete() => aivs();
         private void ViewAfterFocusedRowChanged(object sender, EventArgs e) => gvQuickDetail_LostFocus(sender, e);
 
-        /// <summary>
-        /// Marks the record as changed or not (aiod), which aivt reads before it offers to save.
-        /// </summary>
-        private void SetChanged(bool changed)
-        {
-            aiod = changed;
-        }
+        // The Load's SetChanged(false) after the form state and grid size (FrmInventoryTR.cs:209) is .3's grid layout step aivx
+        // (false: the designer layouts kept for the group menu's reset, aiwa, then the saved ones applied), which the closing runs
+        // with true (.3:126-127): FrmInventoryReq's Load runs its layout step adhb(false) (SaveVuItem, FrmInventoryReq.6.cs:98) and
+        // FrmInventoryFG's RefreshControl(false) (xnr, FrmInventoryFG.Method.cs:724) in the same place of the same statements
+        // (FrmInventoryReq.2.cs:271-273, FrmInventoryFG.3.cs:248-251).
+        private void SetChanged(bool changed) => aivx(changed);
 
         /// <summary>
         /// ActionMenu_Click's step, the form's activation (aive): the toolbar follows the selected tab and the edit mode
