@@ -57,22 +57,12 @@ namespace LorveNia
             FrmMain.SetComboBoxDataUN(ainm[pos][bv.axad(18387)].ToString(), aipl);
         }
 
-        /// <summary>
-        /// The lines grid for a line of type X: its quantities are not typed in.
-        /// </summary>
-        private void gridDetailsViewX()
-        {
-            aisp.OptionsColumn.AllowEdit = false;
-            aisr.OptionsColumn.AllowEdit = false;
-        }
-
-        /// <summary>
-        /// The lines grid for an item line (type I): its quantities are typed in.
-        /// </summary>
-        private void gridDetailsViewI()
-        {
-            aisp.OptionsColumn.AllowEdit = true;
-            aisr.OptionsColumn.AllowEdit = true;
-        }
+        // The double-click on the lines grid's editor (aisq, aizv: .7's advancedView_ValidateRow) opens the panel of the line's
+        // type, as FrmInventoryReq's on its lines editor (adcg.DoubleClick, adlp: OnSelectDetailClick, FrmInventoryReq.12.cs:392-416)
+        // opens its serial panel (ShowSerialDetail) for the first type and its goods-item panel (writeGoodsItem) for "I". Their
+        // twins here are the two steps nothing called, line for line: .4's ShowSerialPanel (FrmInventoryReq.10.cs:513-525) and
+        // .5's ShowDetailInput (FrmInventoryRequire.cs:396-416).
+        private void gridDetailsViewX() => ShowSerialPanel();
+        private void gridDetailsViewI() => ShowDetailInput();
     }
 }
