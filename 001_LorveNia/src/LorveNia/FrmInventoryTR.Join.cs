@@ -487,7 +487,10 @@ namespace LorveNia
         private void EnableRecordControls(bool enable) => EnableGrid(enable);
         private void settingColumnToolbar(bool enable) => EnableGrid(enable);
         private bool CheckDetail() => Check_Detail();
-        private bool checkDiscrepancy() => Check_Detail();
+        // The save's check for a new record (.2:361-365) is .3's aiwi, the number check nothing called: FrmInventoryReq's
+        // SaveRecord starts with the same statements and runs there its cmbNo_ValidateData2 (adhn; FrmInventoryReq.4.cs:417-427,
+        // .6.cs:451), the same body on its number box, as aiwi's on aipy.
+        private bool checkDiscrepancy() => aiwi();
         private bool tableInventory() => Validate_Data();
         private bool checkReferenced_Qty() => Validate_PR();
         private bool checkStock_Qty() => IsSerialCountValid();
