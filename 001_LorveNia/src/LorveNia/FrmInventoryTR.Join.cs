@@ -486,10 +486,15 @@ namespace LorveNia
         private void Form_SizeChanged(object sender, EventArgs e) => FrmInventory_Resize(sender, e);
         private void EnableRecordControls(bool enable) => EnableGrid(enable);
         private void settingColumnToolbar(bool enable) => EnableGrid(enable);
-        private bool CheckDetail() => Check_Detail();
+        // The detail panel's confirm (.5's DetailConfirm_Click) checks its lines with .6's Validate_Data (zero lines dropped,
+        // repeated item and unit refused, on aiqw, the lines it then sums): FrmInventoryReq's twin confirm, btnGoodsItemAdd_Click,
+        // runs verifyGoodsItem, the same body, in the same statement (FrmInventoryRequire.cs:418-422, 463).
+        private bool CheckDetail() => Validate_Data();
         // The save's check for a new record (.2:361-365) is .3's aiwi, the number check nothing called: FrmInventoryReq's
         // SaveRecord starts with the same statements and runs there its cmbNo_ValidateData2 (adhn; FrmInventoryReq.4.cs:417-427,
-        // .6.cs:451), the same body on its number box, as aiwi's on aipy.
+        // .6.cs:451), the same body on its number box, as aiwi's on aipy. (.6's Check_Detail, the lines' totals against their
+        // details, is FrmInventoryReq's save check verifyInventoryHeader, FrmInventoryRequire.cs:510; no statement of this save
+        // lines up with that one, so nothing calls it.)
         private bool checkDiscrepancy() => aiwi();
         private bool tableInventory() => Validate_Data();
         private bool checkReferenced_Qty() => Validate_PR();
