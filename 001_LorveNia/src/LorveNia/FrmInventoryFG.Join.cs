@@ -138,9 +138,9 @@ namespace LorveNia
         // tool tip (.3:43-46, 297) as FrmInventoryReq's Load does adao (FrmInventoryReq.2.cs:74-80, 353), which its twin
         // ResetComboSelections clears in the same place (FrmInventoryFG.9.cs:48-55, FrmInventoryReq.11.cs:321-328), and
         // cmbPriceLevel has adao's designer look (blue, 250 wide drop-down, no tab stop, no binding; FrmInventoryFG.2.cs:1225-1236,
-        // FrmInventoryReq.Designer.cs:1284-1292). xhn, which the Load fills with a list as FrmInventoryReq's adaf in the same
-        // place, is the header combo left, lkeLocationX, with the header combos' edit handlers.
-        private ComboBox xhn { get => lkeLocationX; set => lkeLocationX = value; }
+        // FrmInventoryReq.Designer.cs:1284-1292). xhn, which the Load fills with a list as FrmInventoryReq's adaf, is a header combo
+        // with the header combos' edit handlers: the one left when lkeLocationX is xmf (below), cmbIncomeAccount (weaker).
+        private ComboBox xhn { get => cmbIncomeAccount; set => cmbIncomeAccount = value; }
         private ComboBox xho { get => cmbAccountID; set => cmbAccountID = value; }
         private ComboBox cboStatus { get => cmbAccountID; set => cmbAccountID = value; }
         private ComboBox xhp { get => cmbWarehouse; set => cmbWarehouse = value; }
@@ -149,7 +149,12 @@ namespace LorveNia
         private ComboBox xhu { get => cmbPriceLevel; set => cmbPriceLevel = value; }
         private ComboBox cboReport { get => cmbPriceLevel; set => cmbPriceLevel = value; }
         private ComboBox xlk { get => cmbSerialLocation; set => cmbSerialLocation = value; }
-        private ComboBox xmf { get => cmbIncomeAccount; set => cmbIncomeAccount = value; }
+        // xmf, which the Load fills item by item from a reader (.3:188-194), is lkeLocationX: FrmInventoryReq's Load fills adez in
+        // the same statements (FrmInventoryReq.2.cs:180-195), and its designer wires adez's Validated to admr, whose body adds the
+        // typed text to the combo's items (lookVendorCode_Validating), the body of this class's uncalled addFactorToCombo (.10:282,
+        // cboFactor); lkeLocationX is the one combo here whose Validated the designer wires (mproject_InvFGStatus_Validated,
+        // FrmInventoryFG.2.cs:697), with adez's other handlers (SelectedIndexChanged, KeyDown, KeyPress, MouseDown).
+        private ComboBox xmf { get => lkeLocationX; set => lkeLocationX = value; }
         private ComboBox cboCustomer { get => cmbIncomeAccount; set => cmbIncomeAccount = value; }
         private CheckBox xhk { get => chkCleared; set => chkCleared = value; }
         private CheckBox chkPosted { get => chkCleared; set => chkCleared = value; }
@@ -322,7 +327,8 @@ namespace LorveNia
         private int iLastPosition, iNewPosition;
         private double _dConvertUnit;
         private string sLastFilter, sCode, sLocation;
-        private ComboBox cboFactor = new ComboBox(), cboSplitLine = new ComboBox();
+        private ComboBox cboSplitLine = new ComboBox();
+        private ComboBox cboFactor => lkeLocationX;
 
         // Handlers xmt wires, joined to the pieces' methods by their controls and events.
         private void FrmStockCounts_Load(object sender, EventArgs e) => xmu(sender, e);
@@ -340,7 +346,7 @@ namespace LorveNia
         private void aList_Keypress(object sender, KeyPressEventArgs e) => cmbItem_KeyPress(sender, e);
         private void Afilter_MouseDown(object sender, MouseEventArgs e) => cmbItem_MouseDown(sender, e);
         private void AList_Changed(object sender, EventArgs e) => cmbItem_Leave(sender, e);
-        private void mproject_InvFGStatus_Validated(object sender, EventArgs e) => NoAction(sender, e);
+        private void mproject_InvFGStatus_Validated(object sender, EventArgs e) => addFactorToCombo(sender, e);
         private void chkCleared_CheckedChanged(object sender, EventArgs e) => gridInventoryDetail_LostFocus(sender, e);
         private void chkCleared_Enter(object sender, EventArgs e) => txtQuantity_Enter(sender, e);
         private void chkCleared_Leave(object sender, EventArgs e) => txtQuantity_Leave(sender, e);
