@@ -63,7 +63,9 @@ namespace LorveNia
         private void CheckTotal() => CalculateTotal();
         private void LoadData() => GetDataDetail();
         private bool admj() => ValidateSerialQuantities();
-        private void CatatError(string message) => MessageBox.Show(message, Text);
+        // The catch of .9's posting writes (`if (acxc) acve.ExecuteNonQuery()`, .9:181-189, 226-232, 265-271) is the step the
+        // same writes of .10 and .11 call, adju (abortTransaction: acxc cleared, rolled back, shown; .10:206-218).
+        private void CatatError(string message) => adju(message);
         private void ShowErrorMessage(string message) => MessageBox.Show(message, Text);
 
         // The document's serial lines come in with its lines (LoadSerialDetail, .12); on activation the
