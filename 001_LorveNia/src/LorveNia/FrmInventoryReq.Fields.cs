@@ -33,7 +33,11 @@ namespace LorveNia
         private DataView AccDV => aczq;
         private DataRowView vDRV, drvRecord;
         private double vTotalAmount;
-        private bool vIsTran, vIsHasStokcBal, blChange, IsChangeData, IsQtyChange, IsTaxChange;
+        private bool vIsHasStokcBal, blChange, IsChangeData, IsQtyChange, IsTaxChange;
+        // .8's guard of its writes, which its stock step clears with the rollback and message (.8:293-298), is the save's running
+        // flag acxc, which SaveRecord sets before the steps (.4:462): .9 and .10 clear acxc in the same statements (.9:343-348,
+        // .10:151-155) and guard the same writes with it.
+        private bool vIsTran { get => acxc; set => acxc = value; }
         // The list refresh on activation, as FrmCustomer's: the button beside the list (admp) asks the main
         // window for the list's module and sets the flag, Activated reloads the list while acxj is set, and
         // the reload (admq) clears it.
@@ -66,7 +70,8 @@ namespace LorveNia
         // The catch of .9's posting writes (`if (acxc) acve.ExecuteNonQuery()`, .9:181-189, 226-232, 265-271) is the step the
         // same writes of .10 and .11 call, adju (abortTransaction: acxc cleared, rolled back, shown; .10:206-218).
         private void CatatError(string message) => adju(message);
-        private void ShowErrorMessage(string message) => MessageBox.Show(message, Text);
+        // And the catch of .8's guarded writes, as of .9's (CatatError) and .10's: adju.
+        private void ShowErrorMessage(string message) => adju(message);
 
         // The document's serial lines come in with its lines (LoadSerialDetail, .12); on activation the
         // department list is read again (LoadLookDepartData, .13).
