@@ -134,16 +134,27 @@ namespace LorveNia
         private Panel xia { get => dview; set => dview = value; }
         private ComboBox xgu { get => cmbFGNumber; set => cmbFGNumber = value; }
         private ComboBox cboInvoiceNo { get => cmbFGNumber; set => cmbFGNumber = value; }
-        private ComboBox xhn { get => cmbPriceLevel; set => cmbPriceLevel = value; }
+        // The report combo (xhu, cboReport) is cmbPriceLevel: the Load fills xhu with the report list and gives it the report
+        // tool tip (.3:43-46, 297) as FrmInventoryReq's Load does adao (FrmInventoryReq.2.cs:74-80, 353), which its twin
+        // ResetComboSelections clears in the same place (FrmInventoryFG.9.cs:48-55, FrmInventoryReq.11.cs:321-328), and
+        // cmbPriceLevel has adao's designer look (blue, 250 wide drop-down, no tab stop, no binding; FrmInventoryFG.2.cs:1225-1236,
+        // FrmInventoryReq.Designer.cs:1284-1292). xhn, which the Load fills with a list as FrmInventoryReq's adaf, is a header combo
+        // with the header combos' edit handlers: the one left when lkeLocationX is xmf (below), cmbIncomeAccount (weaker).
+        private ComboBox xhn { get => cmbIncomeAccount; set => cmbIncomeAccount = value; }
         private ComboBox xho { get => cmbAccountID; set => cmbAccountID = value; }
         private ComboBox cboStatus { get => cmbAccountID; set => cmbAccountID = value; }
         private ComboBox xhp { get => cmbWarehouse; set => cmbWarehouse = value; }
         private ComboBox xhq { get => cmbDeferralAccountID; set => cmbDeferralAccountID = value; }
         private ComboBox xhr { get => cmbPaymentMethod; set => cmbPaymentMethod = value; }
-        private ComboBox xhu { get => lkeLocationX; set => lkeLocationX = value; }
-        private ComboBox cboReport { get => lkeLocationX; set => lkeLocationX = value; }
+        private ComboBox xhu { get => cmbPriceLevel; set => cmbPriceLevel = value; }
+        private ComboBox cboReport { get => cmbPriceLevel; set => cmbPriceLevel = value; }
         private ComboBox xlk { get => cmbSerialLocation; set => cmbSerialLocation = value; }
-        private ComboBox xmf { get => cmbIncomeAccount; set => cmbIncomeAccount = value; }
+        // xmf, which the Load fills item by item from a reader (.3:188-194), is lkeLocationX: FrmInventoryReq's Load fills adez in
+        // the same statements (FrmInventoryReq.2.cs:180-195), and its designer wires adez's Validated to admr, whose body adds the
+        // typed text to the combo's items (lookVendorCode_Validating), the body of this class's uncalled addFactorToCombo (.10:282,
+        // cboFactor); lkeLocationX is the one combo here whose Validated the designer wires (mproject_InvFGStatus_Validated,
+        // FrmInventoryFG.2.cs:697), with adez's other handlers (SelectedIndexChanged, KeyDown, KeyPress, MouseDown).
+        private ComboBox xmf { get => lkeLocationX; set => lkeLocationX = value; }
         private ComboBox cboCustomer { get => cmbIncomeAccount; set => cmbIncomeAccount = value; }
         private CheckBox xhk { get => chkCleared; set => chkCleared = value; }
         private CheckBox chkPosted { get => chkCleared; set => chkCleared = value; }
@@ -316,7 +327,8 @@ namespace LorveNia
         private int iLastPosition, iNewPosition;
         private double _dConvertUnit;
         private string sLastFilter, sCode, sLocation;
-        private ComboBox cboFactor = new ComboBox(), cboSplitLine = new ComboBox();
+        private ComboBox cboSplitLine = new ComboBox();
+        private ComboBox cboFactor => lkeLocationX;
 
         // Handlers xmt wires, joined to the pieces' methods by their controls and events.
         private void FrmStockCounts_Load(object sender, EventArgs e) => xmu(sender, e);
@@ -334,7 +346,7 @@ namespace LorveNia
         private void aList_Keypress(object sender, KeyPressEventArgs e) => cmbItem_KeyPress(sender, e);
         private void Afilter_MouseDown(object sender, MouseEventArgs e) => cmbItem_MouseDown(sender, e);
         private void AList_Changed(object sender, EventArgs e) => cmbItem_Leave(sender, e);
-        private void mproject_InvFGStatus_Validated(object sender, EventArgs e) => NoAction(sender, e);
+        private void mproject_InvFGStatus_Validated(object sender, EventArgs e) => addFactorToCombo(sender, e);
         private void chkCleared_CheckedChanged(object sender, EventArgs e) => gridInventoryDetail_LostFocus(sender, e);
         private void chkCleared_Enter(object sender, EventArgs e) => txtQuantity_Enter(sender, e);
         private void chkCleared_Leave(object sender, EventArgs e) => txtQuantity_Leave(sender, e);
@@ -398,11 +410,13 @@ namespace LorveNia
         private void SetupLookups() => xmx();
         private void OpenGID(string transNo) => xnx(transNo);
         private void LoadRecord(string transNo) => xnx(transNo);
-        private void GetTransaction() => xny();
+        // The Load's step after the main panel comes to front (.3:229) is .6's uncalled LoadLastReport: FrmInventoryReq's Load
+        // runs its SetLastReport (adie, the same body) in the same place of the same statements (FrmInventoryReq.2.cs:248-262
+        // against .3:214-236, line for line); the list by dates (LoadFG, xny) stays the refresh's (.8's xpo).
+        private void GetTransaction() => LoadLastReport();
         private void EnableIJButtons(bool enabled) => xqi(enabled);
         private void EnableControls(bool enabled) => xqi(enabled);
         private void RefreshControl(bool closing) => xnr(closing);
-        private void HandleAction(object sender, EventArgs e) => StatusAction_Click(sender, e);
         private void FormSize_SizeChanged(object sender, EventArgs e) => ResetComboSelections(sender, e);
         private void RefreshToolbar(LorveNiaEnum.RefreshToolbarText state) => xno(state);
         private void RefreshRecordCount() => xnw();
@@ -432,11 +446,18 @@ namespace LorveNia
         private void showdata_ListChanged() => xos();
         private void dvInventoryFG_PositionChanged(object sender, EventArgs e) => xnw();
 
+        // Activated and Enter (xmt) run .3's OnActionEvent: .3 holds xmu to xmw in order, the Load (FrmManualFG_Load, xmu),
+        // DisableEnablePlant and, after the public LoadLabel, OnActionEvent, the place where FrmInventoryReq (.2.cs:30-449:
+        // Load, DisableUpdateOnlyControls, LoadLabel, FrmInventoryReq_Activated) and FrmInventoryAdj (.3.cs:32-365: Load,
+        // HideUpdateAccountControls, LoadLabel, FrmInventoryAdj_Activated) hold their Activated handlers.
+        private void FrmFG_Activated(object sender, EventArgs e) => OnActionEvent(sender, e);
+
         /// <summary>
-        /// Activated and Enter (xmt): the toolbar follows the selected tab and the edit mode again (xnv), and
-        /// the tabs, hidden while the form is resized, are shown.
+        /// OnActionEvent's step, the form's activation: the toolbar follows the selected tab and the edit mode again (xnv), as
+        /// FrmInventoryReq's and FrmInventoryAdj's activation run their tab steps (adhf, aslr) first, and the tabs, hidden while
+        /// the form is resized, are shown.
         /// </summary>
-        private void FrmFG_Activated(object sender, EventArgs e)
+        private void HandleAction(object sender, EventArgs e)
         {
             xnv(sender, e);
             if (!xgr.Visible)

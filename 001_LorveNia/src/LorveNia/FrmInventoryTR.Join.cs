@@ -469,7 +469,11 @@ namespace LorveNia
         private void settingGridPrint() => aiww();
         private void ShowReport() => aiww();
         private void settingStatusToken3rd() => aiwc();
-        private void RefreshDisplay() => aiwc();
+        // The Load's step after the main panel comes to front (FrmInventoryTR.cs:187) is .3's uncalled aiwv, the last report
+        // chosen again: FrmInventoryReq's Load runs its SetLastReport (adie, FrmInventoryReq.6.cs:778, the same body on its
+        // report combo) in the same place of the same statements (FrmInventoryReq.2.cs:248-262: the record controls off, on and
+        // the first record loaded when there are records, the panel to front, the step, the colours kept).
+        private void RefreshDisplay() => aiwv();
         private void settingRefreshDetail(string code) => aiwd(code);
         private void LoadRecord(string code) => aiwd(code);
         private void CheckTotals() => aiwt();
@@ -482,8 +486,16 @@ namespace LorveNia
         private void Form_SizeChanged(object sender, EventArgs e) => FrmInventory_Resize(sender, e);
         private void EnableRecordControls(bool enable) => EnableGrid(enable);
         private void settingColumnToolbar(bool enable) => EnableGrid(enable);
-        private bool CheckDetail() => Check_Detail();
-        private bool checkDiscrepancy() => Check_Detail();
+        // The detail panel's confirm (.5's DetailConfirm_Click) checks its lines with .6's Validate_Data (zero lines dropped,
+        // repeated item and unit refused, on aiqw, the lines it then sums): FrmInventoryReq's twin confirm, btnGoodsItemAdd_Click,
+        // runs verifyGoodsItem, the same body, in the same statement (FrmInventoryRequire.cs:418-422, 463).
+        private bool CheckDetail() => Validate_Data();
+        // The save's check for a new record (.2:361-365) is .3's aiwi, the number check nothing called: FrmInventoryReq's
+        // SaveRecord starts with the same statements and runs there its cmbNo_ValidateData2 (adhn; FrmInventoryReq.4.cs:417-427,
+        // .6.cs:451), the same body on its number box, as aiwi's on aipy. (.6's Check_Detail, the lines' totals against their
+        // details, is FrmInventoryReq's save check verifyInventoryHeader, FrmInventoryRequire.cs:510; no statement of this save
+        // lines up with that one, so nothing calls it.)
+        private bool checkDiscrepancy() => aiwi();
         private bool tableInventory() => Validate_Data();
         private bool checkReferenced_Qty() => Validate_PR();
         private bool checkStock_Qty() => IsSerialCountValid();
@@ -492,24 +504,33 @@ namespace LorveNia
         private void settingUpdateStock(double qty, string code) => StockSI(qty, code);
         private void settingUpdateStockTransfer(double qty, double qty2, string code) => StockSI(qty, qty2, code);
         private void settingDetailSave() => PrintPreview();
-        private void settingDiscard() => settingRestore();
-        private void settingDelete() => settingDeleteRecord();
+        // The toolbar's Delete runs settingDeleteRecord, settingDiscard or settingDelete by the view (.2:114-124). .2 names its
+        // own members by their .2 names (settingRestore, settingDeleteRecord), so the other two are members outside .2: the two
+        // that follow settingDeleteRecord (aivq, the last of .2) in the members' order, .3's aivr and aivs, each deleting the
+        // current line of a quick-detail view, which nothing called.
+        private void settingDiscard() => aivr();
+        private void settingDelete() => aivs();
         private void ViewAfterFocusedRowChanged(object sender, EventArgs e) => gvQuickDetail_LostFocus(sender, e);
 
-        /// <summary>
-        /// Marks the record as changed or not (aiod), which aivt reads before it offers to save.
-        /// </summary>
-        private void SetChanged(bool changed)
-        {
-            aiod = changed;
-        }
+        // The Load's SetChanged(false) after the form state and grid size (FrmInventoryTR.cs:209) is .3's grid layout step aivx
+        // (false: the designer layouts kept for the group menu's reset, aiwa, then the saved ones applied), which the closing runs
+        // with true (.3:126-127): FrmInventoryReq's Load runs its layout step adhb(false) (SaveVuItem, FrmInventoryReq.6.cs:98) and
+        // FrmInventoryFG's RefreshControl(false) (xnr, FrmInventoryFG.Method.cs:724) in the same place of the same statements
+        // (FrmInventoryReq.2.cs:271-273, FrmInventoryFG.3.cs:248-251).
+        private void SetChanged(bool changed) => aivx(changed);
 
         /// <summary>
-        /// The action button drops down its menu (new number, missing number) under itself.
+        /// ActionMenu_Click's step, the form's activation (aive): the toolbar follows the selected tab and the edit mode
+        /// again (aiwb), as FrmInventoryReq's and FrmInventoryAdj's activation run their tab steps (adhf, aslr) first, and
+        /// the tabs, hidden while the form is resized, are shown.
         /// </summary>
         private void Action_Click(object sender, EventArgs e)
         {
-            aiuh.Show(buttonAction, new Point(0, buttonAction.Height));
+            aiwb(sender, e);
+            if (!aipt.Visible)
+            {
+                aipt.Visible = true;
+            }
         }
     }
 }

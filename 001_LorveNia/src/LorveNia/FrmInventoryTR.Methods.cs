@@ -6,18 +6,11 @@ namespace LorveNia
     // Members the pieces call and no piece holds, written from their callers and names.
     public partial class FrmInventoryTR
     {
-        /// <summary>
-        /// Activated and Enter (aivc): the toolbar follows the selected tab and the edit mode again
-        /// (aiwb), and the tabs, hidden while the form is resized, are shown.
-        /// </summary>
-        private void aive(object sender, EventArgs e)
-        {
-            aiwb(sender, e);
-            if (!aipt.Visible)
-            {
-                aipt.Visible = true;
-            }
-        }
+        // Activated and Enter (aivc) run aive: the short names follow the members' order, aivd the Load (FrmInventoryTR.cs:30),
+        // then (the public LoadLabel keeping its name) ActionMenu_Click and InitCommands, then .2's settingToolbar (aivg), so
+        // aive is ActionMenu_Click, the Activated handler that FrmInventoryReq (adga Load, adgb, LoadLabel, adgc
+        // FrmInventoryReq_Activated, adgd InitializeQueries, .2.cs:30-449) and FrmInventoryAdj (.3.cs:32-365) hold in the same place.
+        private void aive(object sender, EventArgs e) => ActionMenu_Click(sender, e);
 
         /// <summary>
         /// A save refuses lines whose quantity has more than two decimals.
@@ -64,22 +57,12 @@ namespace LorveNia
             FrmMain.SetComboBoxDataUN(ainm[pos][bv.axad(18387)].ToString(), aipl);
         }
 
-        /// <summary>
-        /// The lines grid for a line of type X: its quantities are not typed in.
-        /// </summary>
-        private void gridDetailsViewX()
-        {
-            aisp.OptionsColumn.AllowEdit = false;
-            aisr.OptionsColumn.AllowEdit = false;
-        }
-
-        /// <summary>
-        /// The lines grid for an item line (type I): its quantities are typed in.
-        /// </summary>
-        private void gridDetailsViewI()
-        {
-            aisp.OptionsColumn.AllowEdit = true;
-            aisr.OptionsColumn.AllowEdit = true;
-        }
+        // The double-click on the lines grid's editor (aisq, aizv: .7's advancedView_ValidateRow) opens the panel of the line's
+        // type, as FrmInventoryReq's on its lines editor (adcg.DoubleClick, adlp: OnSelectDetailClick, FrmInventoryReq.12.cs:392-416)
+        // opens its serial panel (ShowSerialDetail) for the first type and its goods-item panel (writeGoodsItem) for "I". Their
+        // twins here are the two steps nothing called, line for line: .4's ShowSerialPanel (FrmInventoryReq.10.cs:513-525) and
+        // .5's ShowDetailInput (FrmInventoryRequire.cs:396-416).
+        private void gridDetailsViewX() => ShowSerialPanel();
+        private void gridDetailsViewI() => ShowDetailInput();
     }
 }

@@ -85,15 +85,9 @@ namespace LorveNia
 			this.anjj = false;
 		}
 
-		/// <summary>Shows the posted or the pending list, as FultiViewerPosted says.</summary>
+		/// <summary>Shows the posted or the pending list, as the selected tab (FultiViewerPosted) says.</summary>
 		private void PostedFultiViewer()
 		{
-			if (this.FultiViewerPosted.Items.Count == 0)
-			{
-				this.FultiViewerPosted.Items.Add(StringTable.Get(96524));
-				this.FultiViewerPosted.Items.Add(StringTable.Get(61266));
-				this.FultiViewerPosted.SelectedIndex = 0;
-			}
 			this.GridControl1.DataSource = this.FultiViewerPosted.SelectedIndex == 1 ? this.bindingSource2 : this.anja;
 		}
 
@@ -126,16 +120,11 @@ namespace LorveNia
 			this.SaveData();
 		}
 
-		private void DeleteRecord()
-		{
-			this.DeleteMasterRow();
-			this.SaveData();
-		}
-
-		private void DeleteRecordPosted()
-		{
-			this.BindingContext[this.bindingSource2].RemoveAt(this.BindingContext[this.bindingSource2].Position);
-		}
+		// The toolbar's delete runs DeleteRecord on the entry tab and DeleteRecordPosted on the second (.3:562-588): .4's two
+		// delete steps, which nothing else calls, by the grids they focus in the first-commit designer: DeleteDetailRow's
+		// GridView3 (anpf) is on TabPage1's GridControl2, DeleteMasterRow's GridControl1 (anna, annb) on TabPage2.
+		private void DeleteRecord() { this.DeleteDetailRow(); }
+		private void DeleteRecordPosted() { this.DeleteMasterRow(); }
 
 		/// <summary>Loads the detail lines of the current record for editing.</summary>
 		private void PopulateRecurring()
