@@ -267,6 +267,44 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
+        /// Sales invoice only (iut): the button beside the customer combo asks FrmMain for the customer module while the
+        /// combo takes input (as FrmSalesDemoCS's button in that place), so the customer screen opens as a debtor's; with
+        /// the combo locked it does nothing.
+        /// </summary>
+        [Fact]
+        public void InvoiceOnlyCustomerButtonAsksForTheDebtorScreen()
+        {
+            bool locked = true, open = false;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "iut")).PerformClick();
+                    Application.DoEvents();
+                    errors.Clear();
+                    Form screen = main.MdiChildren.Single();
+                    Button button = (Button)Field(screen, "BtCancelM");
+                    FrmMain.pbIsDebtor = false;
+                    ((Control)Field(screen, "CbBuyer")).Enabled = false;
+                    button.PerformClick();
+                    locked = FrmMain.pbIsDebtor;
+                    ((Control)Field(screen, "CbBuyer")).Enabled = true;
+                    button.PerformClick();
+                    open = FrmMain.pbIsDebtor;
+                }
+                finally
+                {
+                    FrmMain.pbIsDebtor = false;
+                    CloseAll(main);
+                }
+            });
+            Assert.False(locked);
+            Assert.True(open);
+        }
+
+        /// <summary>
         /// Sales debit/credit note (iva): New (ise) turns the lines' tab control back to its first page, the note's lines,
         /// and clears the totals under the lines (the tax shows 0), as FrmPurchaseDCNote's New does. (The Load first stops
         /// at a hidden string, before its colour steps; the toolbar's handler acts on every second change of the window's
@@ -673,6 +711,296 @@ namespace LorveNia.Tests
             });
             Assert.True(focusedOnAdd);
             Assert.False(focusedAfterEnter);
+        }
+
+        /// <summary>
+        /// Sales return (iuz): its Load stops at a hidden string, but the toolbar reaches the screen through its
+        /// BackColorChanged handler (glk): Add (ise) adds a return header to the header list (dataView3, the
+        /// designer's Sales list, as FrmSalesRTCS's ajzt) and Restore (isf) drops it, with no error box.
+        /// </summary>
+        [Fact]
+        public void SalesReturnToolbarAddsAndRestores()
+        {
+            int before = -1, added = -1, restored = -1;
+            string[] boxes = null;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "iuz")).PerformClick();
+                    Application.DoEvents();
+                    errors.Clear();
+                    dialogs.Clear();
+                    DataView returns = (DataView)Field(main.MdiChildren.Single(), "dataView3");
+                    before = returns.Count;
+                    ((BarItem)Field(main, "ise")).PerformClick();
+                    Application.DoEvents();
+                    added = returns.Count;
+                    ((BarItem)Field(main, "isf")).PerformClick();
+                    Application.DoEvents();
+                    restored = returns.Count;
+                    boxes = dialogs.ToArray();
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.Empty(boxes);
+            Assert.Equal(before + 1, added);
+            Assert.Equal(before, restored);
+        }
+    
+
+        /// <summary>
+        /// Point of sale (ivi): its Load stops at a hidden string, but its invoice date still acts: a date picked from
+        /// the opened calendar starts editing the invoice, which, with no invoice shown, asks to add one.
+        /// </summary>
+        [Fact]
+        public void PosInvoiceDatePickedFromItsCalendarStartsTheEdit()
+        {
+            int asked = -1;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "ivi")).PerformClick();
+                    Application.DoEvents();
+                    errors.Clear();
+                    dialogs.Clear();
+                    DateTimePicker date = (DateTimePicker)Field(main.MdiChildren.Single(), "atvv");
+                    typeof(DateTimePicker).GetMethod("OnDropDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(date, new object[] { EventArgs.Empty });
+                    date.Value = date.Value.AddDays(1);
+                    Application.DoEvents();
+                    asked = dialogs.Count;
+                    errors.Clear();
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.True(asked > 0, "Picking a date from the calendar did not start the edit.");
+        }
+        /// <summary>
+        /// Point of sale (ivi): coming back to its window from another screen gives the toolbar back the point of sale's own
+        /// state (its Activated runs its page's step), not the other screen's. Its Load stops at a hidden string before it
+        /// enables anything, so its own state is all disabled.
+        /// </summary>
+        [Fact]
+        public void PosWindowActivatedAgainShowsItsToolbar()
+        {
+            LorveNiaEnum.RefreshToolbarText other = LorveNiaEnum.RefreshToolbarText.DisableAll, back = LorveNiaEnum.RefreshToolbarText.DisableAll;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "ivi")).PerformClick();
+                    Application.DoEvents();
+                    Form pos = main.MdiChildren.Single();
+                    errors.Clear();
+                    ((BarItem)Field(main, "iwx")).PerformClick();
+                    Application.DoEvents();
+                    other = FrmMain.pTbrRefresh;
+                    pos.Activate();
+                    Application.DoEvents();
+                    back = FrmMain.pTbrRefresh;
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.NotEqual(LorveNiaEnum.RefreshToolbarText.DisableAll, other);
+            Assert.Equal(LorveNiaEnum.RefreshToolbarText.DisableAll, back);
+        }
+    
+
+        /// <summary>
+        /// Purchase order OS (ith): choosing the Header page (a click on the tab control) makes the totals again, and
+        /// they show in the totals row under the lines (the designer's labels), as the twin FrmSalesInvoiceOS's page
+        /// shows its CalculateDetail. (The Load first stops at a hidden string; the window stays and its controls
+        /// still act.)
+        /// </summary>
+        [Fact]
+        public void PurchaseOrderOSHeaderPageShowsTheTotalsInTheTotalsRow()
+        {
+            string[] shown = null;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "ith")).PerformClick();
+                    Application.DoEvents();
+                    errors.Clear();
+                    Form screen = main.MdiChildren.Single();
+                    DataTable lines = ((dsInventory)Field(screen, "_dsInventory")).PurchaseDetail;
+                    DataRow line = lines.NewRow();
+                    line["Number"] = "T-OS4";
+                    line["Quantity"] = 5.0;
+                    line["Amount"] = 2.0;
+                    lines.Rows.Add(line);
+                    TabControl tabs = (TabControl)Field(screen, "tabControl");
+                    tabs.SelectedIndex = 1;
+                    typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tabs, new object[] { EventArgs.Empty });
+                    Application.DoEvents();
+                    shown = new[] { "labTerm", "invoiceNoLabel" }.Select(n => ((Label)Field(screen, n)).Text).ToArray();
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.Equal(new[] { 0.0.ToString("F"), 3.0.ToString("F") }, shown);
+        }
+
+        /// <summary>
+        /// Purchase order history (iti): the toolbar's Restore (isf) puts the Info and Deliver groups' amount boxes back
+        /// into the amount format, an unreadable entry as zero (qpg, the twin FrmSalesInvoiceHis's hen at the same places).
+        /// </summary>
+        [Fact]
+        public void PurchaseOrderHisRestoreFormatsTheAmountBoxes()
+        {
+            string[] boxes = { "txtCost", "txtGrossWeight", "txtCurrency", "txtTradeTerm", "txtDeliveryNo", "txtDeliveryDate" };
+            string[] shown = null;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "iti")).PerformClick();
+                    Application.DoEvents();
+                    errors.Clear();
+                    Form screen = main.MdiChildren.Single();
+                    foreach (string n in boxes) ((TextBox)Field(screen, n)).Text = "T-x";
+                    ((BarItem)Field(main, "isf")).PerformClick();
+                    Application.DoEvents();
+                    shown = boxes.Select(n => ((TextBox)Field(screen, n)).Text).ToArray();
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.Equal(Enumerable.Repeat(0.0.ToString(""), 6).ToArray(), shown);
+        }
+    
+
+        /// <summary>
+        /// Sales return CS (ivh): its Load stops at the given SQL, but once shown its Shown step (DetailTabPageShow, FrmPurchaseRT's
+        /// TabControl_GotFocus line for line) shows the main tab and puts the focus in the number list (the designer's ajzk).
+        /// </summary>
+        [Fact]
+        public void SalesReturnCSShownFocusesTheNumberList()
+        {
+            bool tabVisible = false, numberFocused = false;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "ivh")).PerformClick();
+                    Application.DoEvents();
+                    errors.Clear();
+                    Form screen = main.MdiChildren.Single();
+                    tabVisible = ((TabControl)Field(screen, "ajzg")).Visible;
+                    numberFocused = ((ComboBox)Field(screen, "ajzk")).Focused;
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.True(tabVisible);
+            Assert.True(numberFocused);
+        }
+            /// <summary>
+        /// Purchase return (bbiPurchaseRT): on a new return (toolbar Add, ise) a change of the document date (aasg) sets the due
+        /// date (aath) from it and the vendor's credit days, the designer's abdj (.7's DocDateChanged) on the date's ValueChanged.
+        /// </summary>
+        [Fact]
+        public void PurchaseReturnDocumentDateSetsTheDueDate()
+        {
+            System.DateTime due = System.DateTime.MinValue, day = new System.DateTime(2026, 3, 1);
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "bbiPurchaseRT")).PerformClick();
+                    Application.DoEvents();
+                    errors.Clear();
+                    Form screen = main.MdiChildren.Single();
+                    ((BarItem)Field(main, "ise")).PerformClick();
+                    Application.DoEvents();
+                    ((DateTimePicker)Field(screen, "aasg")).Value = day;
+                    Application.DoEvents();
+                    due = ((DateTimePicker)Field(screen, "aath")).Value;
+                    ((BarItem)Field(main, "isf")).PerformClick();
+                    Application.DoEvents();
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.Equal(day, due.Date);
+        }
+    
+
+        /// <summary>
+        /// Sales invoice only (iut): a key typed in a header box puts the record in edit (.3's Field_KeyPress:
+        /// FreeParticulars, .2's RecordChanged, pbAddNew), and then a change of the document date (ETDtDoc) moves
+        /// the due date (ETDtPay) with it (.8's InvoiceDate_ValueChanged, which reads the same flag as aqlu), as
+        /// FrmSalesInvoiceOnlyC keeps one flag (auhz) for both steps. The record is a row of the screen's own list.
+        /// </summary>
+        [Fact]
+        public void SalesInvoiceOnlyHeaderEditLetsTheDateMoveTheDueDate()
+        {
+            DateTime due = DateTime.MinValue, before = DateTime.MinValue;
+            DateTime date = DateTime.Today.AddDays(9);
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "iut")).PerformClick();
+                    Application.DoEvents();
+                    Form screen = main.MdiChildren.Single();
+                    DataView sales = (DataView)Field(screen, "dvSales");
+                    sales.Table.Rows.Add(sales.Table.NewRow());
+                    Application.DoEvents();
+                    // The Load stops at a hidden report list name; the window stays and its controls act.
+                    errors.Clear();
+                    DateTimePicker doc = (DateTimePicker)Field(screen, "ETDtDoc");
+                    DateTimePicker pay = (DateTimePicker)Field(screen, "ETDtPay");
+                    doc.Value = DateTime.Today.AddDays(3);
+                    before = pay.Value;
+                    Control reference = (Control)Field(screen, "TxRef");
+                    typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(reference, new object[] { new KeyPressEventArgs('a') });
+                    doc.Value = date;
+                    Application.DoEvents();
+                    due = pay.Value;
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.NotEqual(date, before);
+            Assert.Equal(date, due);
         }
     }
 }

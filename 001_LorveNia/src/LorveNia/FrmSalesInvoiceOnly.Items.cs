@@ -678,14 +678,18 @@ namespace LorveNia
 		// The document date: editing starts and the due date follows the terms (.8's InvoiceDate_ValueChanged),
 		// as FrmPurchaseOrderRG2C's dtpDocDate_ValueChanged (OnValueChanged_Date).
 		private void ETDtDoc_ValueChanged(object sender, System.EventArgs e) { this.InvoiceDate_ValueChanged(sender, e); }
-		// The button beside the customer combo: no piece of this class has a click step for it.
-		// FrmSalesInvoiceC's button beside its name list (cmdEditBuyer, .15.cs:825 ShowDocTypeList)
-		// swaps the list and the hidden text box over it, a pair this designer also has (LstAddress,
-		// TxDocNoLink), but its button stands at the list, not at the combo. FrmSalesDemoCS's designer has a
-		// button of this look at this place beside its customer box (button6, psy: FrmSalesCS_Load, .11.cs:105),
-		// which asks FrmMain to open a module named by a hidden string (RefreshAutoSize): here that name is
-		// empty, and FrmMain's module step would take it for its first module, so it is not written.
-		private void BtCancelM_Click(object sender, System.EventArgs e) { }
+		// The button beside the customer combo: FrmSalesDemoCS's designer has a button of this look at this place
+		// beside its customer box (button6, psy at (654, 14) by survey at (395, 15); here (648, 5) by CbBuyer at
+		// (392, 6)), whose click (FrmSalesCS_Load, .11.cs:105-113) asks FrmMain for the customer module while the
+		// box is enabled, as FrmPurchaseOrder.10.cs:23 asks for it. The twin's own flag beside it is read by nothing.
+		private void BtCancelM_Click(object sender, System.EventArgs e)
+		{
+			if (CbBuyer.Enabled)
+			{
+				aqlp.RefreshAutoSize(this, bv.axad(84277));
+				FrmMain.pbIsDebtor = true;
+			}
+		}
 		private void ETDebtor_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.txtCode_KeyDown(sender, e); }
 		private void ETDebtor_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.Field_KeyPress(sender, e); }
 		private void ETDebtor_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e) { this.Field_MouseDown(sender, e); }
