@@ -58,6 +58,10 @@ namespace LorveNia
 		public FrmInventoryReportsM()
 		{
 			InitializeComponent();
+			// The skin colour, set after InitializeComponent wired BackColorChanged, as the twin report screens' constructors
+			// set it (FrmBankReportsM.cs:349, frmPurchaseReportsM.cs:166): that first change arms ToolBarClicked, which acts
+			// on every second change, so FrmMain's first toolbar command runs.
+			this.BackColor = FrmMain.pcSkillColor;
 			// The designed size, against which ResizeControls and SaveFormState scale.
 			this.intFormWidth = this.Width;
 			this.intFormHeight = this.Height;
@@ -198,6 +202,9 @@ namespace LorveNia
 
 			this.Controls.Add(this.afze);
 			this.ClientSize = new Size(820, 560);
+			// The designed colour, as the twins' designers set it before they wire BackColorChanged (FrmBankReportsM.cs:1396,
+			// frmPurchaseReportsM.cs:1475), so the skin colour is always a change.
+			this.BackColor = SystemColors.ControlLightLight;
 			this.Load += new EventHandler(this.FrmArappMinvoice_Load);
 			this.Activated += new EventHandler(this.FrmArappMinvoice_RefreshBindingContext);
 			this.BackColorChanged += new EventHandler(this.ToolBarClicked);
