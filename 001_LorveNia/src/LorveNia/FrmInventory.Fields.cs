@@ -39,6 +39,24 @@ namespace LorveNia
         private bool bReloadLookups { get => akxv; set => akxv = value; }
         private bool bTreeReady { get => akyh; set => akyh = value; }
         private string szOriginalItemCode { get => akyt; set => akyt = value; }
+        // The record load's captions by item type (.8:296-307) are .7's ItemTypeChanged captions line for line, with the
+        // same words under the same test (.7:71-84): tabPage3, tabPage7, tabPage4 and tabPage5 are albu, albv, alca and alcb.
+        private System.Windows.Forms.Button tabPage3 => this.albu;
+        private System.Windows.Forms.Button tabPage7 => this.albv;
+        private System.Windows.Forms.Button tabPage4 => this.alca;
+        private System.Windows.Forms.Label tabPage5 => this.alcb;
+        // The record load reads the two dates from the columns (.8:272, :279) that the save writes from aldv and aldw
+        // (.5:509-510).
+        private System.Windows.Forms.DateTimePicker dateRegDate => this.aldv;
+        private System.Windows.Forms.DateTimePicker dateChangeDate => this.aldw;
+        // .8's Field_Click, Field_KeyDown and Field_Changed are _A's alqe, alqf and alqg line for line (a user's key or
+        // click arms akxt; a change then runs alow and sets akxw), and the record load clears the two as the save and
+        // restore steps clear akxw and akxt (.5:418-419, .6:697-698).
+        private bool CantallowEscape { get => akxt; set => akxt = value; }
+        private bool HasChanged { get => akxw; set => akxw = value; }
+        // SaveData saves the picture (alrz, SavePicture) only under akyk (.5:398); SavePicture clears bSelectPic (.8:774),
+        // which choosing a picture sets (.8:700).
+        private bool bSelectPic { get => akyk; set => akyk = value; }
         private System.Data.Odbc.OdbcCommand OdbcAggiuntaCatSconto;
         private System.Data.Odbc.OdbcCommand OdbcAggiuntaEAN;
         private System.Data.Odbc.OdbcCommand OdbcCmdDictionaryUpdate;
@@ -126,8 +144,6 @@ namespace LorveNia
         private DevExpress.XtraGrid.Columns.GridColumn colLotNo9;
         private DevExpress.XtraGrid.Columns.GridColumn colUnitFactor;
         private DevExpress.XtraGrid.Columns.GridColumn colUnitSelect;
-        private System.Windows.Forms.DateTimePicker dateChangeDate;
-        private System.Windows.Forms.DateTimePicker dateRegDate;
         private System.Windows.Forms.DateTimePicker dateFrom;
         private System.Windows.Forms.DateTimePicker dateTo;
         private System.Windows.Forms.DateTimePicker dtpPurchaseFrom;
@@ -176,11 +192,7 @@ namespace LorveNia
         private DevExpress.XtraEditors.SplitContainerControl splitContainerControl4;
         private DevExpress.XtraEditors.SplitContainerControl splitContainerDetail;
         private DevExpress.XtraEditors.SplitContainerControl splitContainerMain;
-        private System.Windows.Forms.TabPage tabPage3;
-        private System.Windows.Forms.TabPage tabPage4;
-        private System.Windows.Forms.TabPage tabPage5;
         private System.Windows.Forms.TabPage tabPage6;
-        private System.Windows.Forms.TabPage tabPage7;
         private System.Windows.Forms.TextBox txtAvgQty;
         private System.Windows.Forms.TextBox txtInvAddress1;
         private System.Windows.Forms.TextBox txtInvAddress2;
@@ -218,13 +230,10 @@ namespace LorveNia
         private System.Data.Odbc.OdbcDataReader drLastNumber;
         private System.Data.Odbc.OdbcDataReader reader;
         private System.Data.DataRowView drvSelect;
-        private bool CantallowEscape;
-        private bool HasChanged;
         private bool bCallBack;
         private bool bMainView;
         private bool bLoaded;
         private bool bPanelSized;
-        private bool bSelectPic;
         private bool blmanyunit;
         private bool pbBusy;
         private bool bActSelect;
@@ -341,8 +350,6 @@ namespace LorveNia
             this.colLotNo9 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colUnitFactor = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colUnitSelect = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.dateChangeDate = new System.Windows.Forms.DateTimePicker();
-            this.dateRegDate = new System.Windows.Forms.DateTimePicker();
             this.dateFrom = new System.Windows.Forms.DateTimePicker();
             this.dateTo = new System.Windows.Forms.DateTimePicker();
             this.dtpPurchaseFrom = new System.Windows.Forms.DateTimePicker();
@@ -391,11 +398,7 @@ namespace LorveNia
             this.splitContainerControl4 = new DevExpress.XtraEditors.SplitContainerControl();
             this.splitContainerDetail = new DevExpress.XtraEditors.SplitContainerControl();
             this.splitContainerMain = new DevExpress.XtraEditors.SplitContainerControl();
-            this.tabPage3 = new System.Windows.Forms.TabPage();
-            this.tabPage4 = new System.Windows.Forms.TabPage();
-            this.tabPage5 = new System.Windows.Forms.TabPage();
             this.tabPage6 = new System.Windows.Forms.TabPage();
-            this.tabPage7 = new System.Windows.Forms.TabPage();
             this.txtAvgQty = new System.Windows.Forms.TextBox();
             this.txtInvAddress1 = new System.Windows.Forms.TextBox();
             this.txtInvAddress2 = new System.Windows.Forms.TextBox();
