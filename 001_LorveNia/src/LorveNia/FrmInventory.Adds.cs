@@ -167,7 +167,7 @@ namespace LorveNia
         {
             picImage.Image = null;
             // While adding or editing, the picture stays cleared until the record is saved;
-            // otherwise the stored picture is shown again.
+            // otherwise clearing it starts an edit.
             if (bAdd || bEdit)
             {
                 return;

@@ -57,6 +57,10 @@ namespace LorveNia
         // SaveData saves the picture (alrz, SavePicture) only under akyk (.5:398); SavePicture clears bSelectPic (.8:774),
         // which choosing a picture sets (.8:700).
         private bool bSelectPic { get => akyk; set => akyk = value; }
+        // .Adds' paste and remove of the picture set bImageChanged where .8's SelectPicture sets bSelectPic (.Adds:717, :733;
+        // .8:700); its unit options set bUnitSettingsChanged where .8's Field_KeyDown sets HasChanged (.Adds:885-889; .8:606-610).
+        private bool bImageChanged { get => akyk; set => akyk = value; }
+        private bool bUnitSettingsChanged { get => akxw; set => akxw = value; }
         private System.Data.Odbc.OdbcCommand OdbcAggiuntaCatSconto;
         private System.Data.Odbc.OdbcCommand OdbcAggiuntaEAN;
         private System.Data.Odbc.OdbcCommand OdbcCmdDictionaryUpdate;
@@ -245,11 +249,9 @@ namespace LorveNia
         private bool bDrawingChanged;
         private bool bFilterChanged;
         private bool bGradeChanged;
-        private bool bImageChanged;
         private bool bItemTypeChanged;
         private bool bLookupChanged;
         private bool bRecordChanged;
-        private bool bUnitSettingsChanged;
         private bool bVarietiesChanged;
         private int nb;
         private string strMulArtGroup;

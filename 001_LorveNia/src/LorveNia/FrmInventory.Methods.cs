@@ -116,22 +116,13 @@ namespace LorveNia
             dvStockList.RowFilter = chkStockOption.Checked ? "str2 like '" + text + "%'" : "str2 like '%" + text + "%'";
         }
 
-        /// <summary>Shows the stored picture of the item shown again.</summary>
-        private void ReloadImage()
-        {
-            if (dvInventory.Count == 0)
-                return;
-            DataRowView row = (DataRowView)BindingContext[dvInventory].Current;
-            LoadPicture((int)row[StringTable.Get(36886)]);
-        }
+        // A picture pasted, removed or cleared outside adding or editing starts an edit: .Adds' image handlers are .8's
+        // SelectPicture line for line (the flag, the picture into picImage, then outside add/edit BeginEdit, .8:700-715).
+        private void ReloadImage() => AssignEditRecord();
 
-        /// <summary>A unit option changed in view mode: the units grid's pending edit is posted to its rows.</summary>
-        private void UpdateUnitSettings()
-        {
-            viewUnits.CloseEditor();
-            viewUnits.UpdateCurrentRow();
-            BindingContext[dvManyUnits].EndCurrentEdit();
-        }
+        // A unit option changed outside adding or editing starts an edit and marks the record changed, as .8's Field_KeyDown
+        // does (BeginEdit; HasChanged, .8:606-610) and .7's chkMultiUnit_CheckedChanged runs alow (.7:136-137).
+        private void UpdateUnitSettings() => AssignEditRecord();
 
         /// <summary>
         /// A new item's number is checked before it is saved, as the sibling screens check a new code: a number that
