@@ -61,6 +61,14 @@ namespace LorveNia
         // .8:700); its unit options set bUnitSettingsChanged where .8's Field_KeyDown sets HasChanged (.Adds:885-889; .8:606-610).
         private bool bImageChanged { get => akyk; set => akyk = value; }
         private bool bUnitSettingsChanged { get => akxw; set => akxw = value; }
+        // The record load (.8:253-258, :393) is FrmCustomer's ShowCurrentCustomer line for line (FrmCustomer.4.cs:370-374:
+        // the current row into aomr, its code into aonw, the picture, CheckAttached(aonw)): the row is akxc, which the save
+        // steps take as FrmCustomer's take aomr (.5:444, .6:35), and the code akyv, which the toolbar puts back into the
+        // number box as FrmCustomer's puts aonw (.5:68; FrmCustomer.3.cs:332); .Adds' ShowItemPopup is FrmCustomer's
+        // ShowCodePopup line for line (FrmCustomer.6.cs:597-606), its saved code aonw's.
+        private System.Data.DataRowView drvSelect { get => akxc; set => akxc = value; }
+        private string sInventoryCode { get => akyv; set => akyv = value; }
+        private string szSavedItemCode { get => akyv; set => akyv = value; }
         private System.Data.Odbc.OdbcCommand OdbcAggiuntaCatSconto;
         private System.Data.Odbc.OdbcCommand OdbcAggiuntaEAN;
         private System.Data.Odbc.OdbcCommand OdbcCmdDictionaryUpdate;
@@ -233,7 +241,6 @@ namespace LorveNia
         private System.Collections.ArrayList listVarieties;
         private System.Data.Odbc.OdbcDataReader drLastNumber;
         private System.Data.Odbc.OdbcDataReader reader;
-        private System.Data.DataRowView drvSelect;
         private bool bCallBack;
         private bool bMainView;
         private bool bLoaded;
@@ -257,11 +264,9 @@ namespace LorveNia
         private string strMulArtGroup;
         private string strMulArtGroupSelect;
         private string sInventoryChoice;
-        private string sInventoryCode;
         private string sInventoryCode1;
         private string sInventoryCode2;
         private string szCurrentItemCode;
-        private string szSavedItemCode;
 
         private void InitializeWordComponents()
         {
