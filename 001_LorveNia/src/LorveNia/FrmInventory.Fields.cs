@@ -69,6 +69,9 @@ namespace LorveNia
         private System.Data.DataRowView drvSelect { get => akxc; set => akxc = value; }
         private string sInventoryCode { get => akyv; set => akyv = value; }
         private string szSavedItemCode { get => akyv; set => akyv = value; }
+        // SavePicture sets the picture's bytes (4216) and number (36886) on ocmdPicInsert (.8:790-791); alot gives exactly
+        // those two parameters to one command only, OdbcCmdStatusGroup (.4:405-409), which nothing else runs.
+        private System.Data.Odbc.OdbcCommand ocmdPicInsert => this.OdbcCmdStatusGroup;
         private System.Data.Odbc.OdbcCommand OdbcAggiuntaCatSconto;
         private System.Data.Odbc.OdbcCommand OdbcAggiuntaEAN;
         private System.Data.Odbc.OdbcCommand OdbcCmdDictionaryUpdate;
@@ -111,7 +114,6 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand ocmdInvManyUnits;
         private System.Data.Odbc.OdbcCommand ocmdInventoryLocation;
         private System.Data.Odbc.OdbcCommand ocmdPicGet;
-        private System.Data.Odbc.OdbcCommand ocmdPicInsert;
         private System.Data.Odbc.OdbcCommand ocmdPurchaseDetailGet;
         private System.Data.Odbc.OdbcCommand cmdItemList;
         private System.Data.Odbc.OdbcCommand cmdLastNumber;
@@ -312,7 +314,6 @@ namespace LorveNia
             this.ocmdInvManyUnits = new System.Data.Odbc.OdbcCommand();
             this.ocmdInventoryLocation = new System.Data.Odbc.OdbcCommand();
             this.ocmdPicGet = new System.Data.Odbc.OdbcCommand();
-            this.ocmdPicInsert = new System.Data.Odbc.OdbcCommand();
             this.ocmdPurchaseDetailGet = new System.Data.Odbc.OdbcCommand();
             this.cmdItemList = new System.Data.Odbc.OdbcCommand();
             this.cmdLastNumber = new System.Data.Odbc.OdbcCommand();
