@@ -118,8 +118,14 @@ namespace LorveNia
         private System.Collections.ArrayList ahba = new System.Collections.ArrayList();
         /// <summary>The screen's tabs (the designer's tabControl).</summary>
         private System.Windows.Forms.TabControl ahbc => tabControl;
-        private System.Windows.Forms.TextBox ahbf = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox ahbg = new System.Windows.Forms.TextBox();
+        // The pieces' short names follow the original declaration order, as FrmPurchaseRT's do, 4344 names apart in this
+        // stretch (ahbh/aaqf, ahbn/aaql, ahcd/aarb, ahdn/aasl, ahdq/aaso, ahdt/aasr, ahea/aasy, ahkl/aazj): the designer
+        // controls below stand where FrmPurchaseRT's of the same order stand, same places, sizes and handlers. The three
+        // panels of the first page (aaqd, aaqe, aatj: FrmPurchaseRT's ControllerPanel, panel2 and AddDetail's panel, which
+        // its steps bring to the front where ControlPanel, ShowSerialDetail and ahpr bring ahbf, ahbg, aheg; the load
+        // brings aaqd up where Designer.cs brings tabPageSearch, panelMain).
+        private AccPanel ahbf => panelMain;
+        private AccPanel ahbg => panelSerial;
         /// <summary>The purchase return number list (the designer's cboPurchaseNo).</summary>
         private System.Windows.Forms.ComboBox ahbh => cboPurchaseNo;
         /// <summary>The bill (reference) number box beside the number list: the designer's txtReference, where FrmSalesRTCS's
@@ -139,17 +145,23 @@ namespace LorveNia
         /// <summary>The tax-on-total box that a new return takes from FrmMain.pbTaxOnTotal and the totals read: the designer's
         /// chkFlag2, where FrmPurchaseRT's AddNew and totals use its chkClosed (aaqu, same place and size).</summary>
         private System.Windows.Forms.CheckBox ahbw => chkFlag2;
-        private System.Windows.Forms.TextBox ahby = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox ahcb = new System.Windows.Forms.TextBox();
+        // ahpl's amount boxes, FrmPurchaseRT's Summary's (aaqw, aaqz, aarb, aarc, aarm, aarn: same places, bindings' kind
+        // and handlers).
+        private System.Windows.Forms.TextBox ahby => txtInfo01;
+        private System.Windows.Forms.TextBox ahcb => txtInfo04;
         // The vendor step's boxes are the designer's where FrmPurchaseRT's same step (ShowSupplier) sets its own (txtPostingDate
         // aarb, cboPaymentTerm aaso, chkTaxIncl aasq, comboBox1 aasy), same places, sizes and bound columns; the handlers the
         // designer wires on them read them under these names (ExchangeRate_Enter/Leave ahcd, ahph ahdq, AfterFind ahea).
         private System.Windows.Forms.TextBox ahcd => txtInfo06;
-        private System.Windows.Forms.TextBox ahce = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox ahco = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox ahcp = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.DateTimePicker ahdi = new System.Windows.Forms.DateTimePicker();
-        private System.Windows.Forms.DateTimePicker ahdj = new System.Windows.Forms.DateTimePicker();
+        private System.Windows.Forms.TextBox ahce => txtInfo07;
+        private System.Windows.Forms.TextBox ahco => txtPayment1;
+        private System.Windows.Forms.TextBox ahcp => txtPayment2;
+        // The header's dates: ahdi, ahdj are FrmPurchaseRT's aasg, aash (its AddNew sets both, its period check and the
+        // due-date step read aasg, its save writes 57324, 98009, 32655 from aasg, aash, aath as -Code.cs:733-736 from
+        // ahdi, ahdj, ahee); aasg sits at (131,96) tab 5 as dtpDueDate, aash at (131,39) tab 2 as dtpDate, aath at
+        // (261,68) tab 4 without tab stop as dtpReceiveDate, with the same handlers (the designer's names mislead).
+        private System.Windows.Forms.DateTimePicker ahdi => dtpDueDate;
+        private System.Windows.Forms.DateTimePicker ahdj => dtpDate;
         // The print step's rows, its print-all box and its layout list: FrmPurchaseRT's twin step (.7) fills aasi
         // (POReport), reads aasj and aask, which sit in the detail splitter's second panel as the designer's
         // chkDetailOption and cboDetailOption sit here (third and fifth control, same sizes).
@@ -163,7 +175,8 @@ namespace LorveNia
         /// <summary>The serial grid's rows (the designer's dvInventorySerial), under the names the pieces use.</summary>
         private System.Data.DataView ahdo => dvInventorySerial;
         private System.Windows.Forms.ComboBox ahdq => cboTax;
-        private System.Windows.Forms.TextBox ahdr = new System.Windows.Forms.TextBox();
+        // The rate box ahpg writes, as FrmPurchaseRT's GetExchangeRate writes aasp (FrmPurchaseRT.10.cs:809), at its place.
+        private System.Windows.Forms.TextBox ahdr => txtTaxRate;
         private System.Windows.Forms.CheckBox ahds => chkTaxOption;
         /// <summary>The list the save puts on its first entry when none is chosen (FrmPurchaseRT's cboCurrencyCode aasr, same
         /// step): the designer's cboInfo08, at its place and size.</summary>
@@ -174,8 +187,9 @@ namespace LorveNia
         private System.Windows.Forms.ListBox ahdw => lstVendorAddress;
         private System.Windows.Forms.ComboBox ahea => cboAddressSelect;
         private System.Data.DataView ahec = new System.Data.DataView();
-        private System.Windows.Forms.DateTimePicker ahee = new System.Windows.Forms.DateTimePicker();
-        private System.Windows.Forms.TextBox aheg = new System.Windows.Forms.TextBox();
+        // ahee is aath (7.cs's DocDate_ValueChanged sets it from ahdi as FrmPurchaseRT.7.cs:215 sets aath from aasg).
+        private System.Windows.Forms.DateTimePicker ahee => dtpReceiveDate;
+        private AccPanel aheg => panelCS;
         // .10's cost rows stay its own: its steps read another model's columns (f_DefaultCost, f_Account_id, f_ItemNumber,
         // f_Serial) that InventoryCS lacks, and btnCSClose's check (ahps -> ahpt) removes every row whose f_DefaultCost it
         // can't read, so on the cost grid's rows (dvInventoryCS) closing the panel would drop them all.
@@ -199,16 +213,19 @@ namespace LorveNia
         /// <summary>The header box whose caption joins the document description and which, checked, skips the account
         /// lines: FrmSalesRTCS's akdg (same statements), at the place of the designer's chkOption2.</summary>
         private System.Windows.Forms.CheckBox ahes => chkOption2;
-        private System.Windows.Forms.TextBox ahev = new System.Windows.Forms.TextBox();
+        // The fifth list the resize clears, after comboBox12, as FrmPurchaseRT_Resize clears cboLocation: the list beside
+        // comboBox12 (FrmPurchaseRT's aaua, the short name of this order there).
+        private System.Windows.Forms.ComboBox ahev => cboInvRDescription;
         // The dates GetDataByDate (the History tab's step, CollectItemInDepartment) loads PurchaseDetailR between:
         // the History tab's from (left) and to pickers.
         private System.Windows.Forms.DateTimePicker ahgq => dtpHistoryTo;
         private System.Windows.Forms.DateTimePicker ahgu => dtpHistoryFrom;
         private DevExpress.XtraGrid.GridControl ahgw => gridHistory;
-        private System.Windows.Forms.TextBox ahhi = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox ahhj = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox ahhk = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.TextBox ahhl = new System.Windows.Forms.TextBox();
+        // The totals .6 writes, where frmPurchaseRT.6.cs:893-906 writes aawd..aawg (total, other, discount, tax).
+        private System.Windows.Forms.Label ahhi => lblSummaryValue4;
+        private System.Windows.Forms.Label ahhj => lblSummaryValue2;
+        private System.Windows.Forms.Label ahhk => lblSummaryValue1;
+        private System.Windows.Forms.Label ahhl => lblSummaryValue3;
         /// <summary>The lines' tabs a new return turns to the first page of (FrmPurchaseRT's aawl): the designer's
         /// xtraTabControlDetail.</summary>
         private DevExpress.XtraTab.XtraTabControl ahhq => xtraTabControlDetail;
@@ -227,7 +244,8 @@ namespace LorveNia
         /// <summary>The serial grid and its view (the designer's gridSerial, gvSerial).</summary>
         private DevExpress.XtraGrid.GridControl ahkl => gridSerial;
         private DevExpress.XtraGrid.Views.Grid.GridView ahkm => gvSerial;
-        private DevExpress.XtraGrid.Columns.GridColumn ahkn = new DevExpress.XtraGrid.Columns.GridColumn();
+        // The serial grid's first column, as FrmPurchaseRT's same step focuses Item (aazl, 9.cs:456).
+        private DevExpress.XtraGrid.Columns.GridColumn ahkn => colSerialNo;
         // The last- and missing-number dialogs take their titles from the number menu's items that open them
         // (toolStripMenuItem1 -> tbSaveAS, toolStripMenuItem2 -> tbSearch), as FrmSalesRTCS's dialog takes its
         // title from lastNumberToolStripMenuItem1.
@@ -241,9 +259,11 @@ namespace LorveNia
         private bool bIsChangeDocument;
         private System.Windows.Forms.Button btnCSClose;
         private System.Windows.Forms.Button btnHistoryRefresh;
-        private System.Windows.Forms.Button btnQuit = new System.Windows.Forms.Button();
+        // Designer.cs's LoadLabel captions, with the same words, the controls FrmPurchaseRT's LoadLabel captions
+        // (designer.cs:203-300: 96422 aawh, 32296 aaqu, ...): the designer's controls at their places.
+        private System.Windows.Forms.Label btnQuit => lblSummaryHeader4;
         private System.Windows.Forms.Button btnReference;
-        private System.Windows.Forms.Button btnSearchAccuLinx = new System.Windows.Forms.Button();
+        private System.Windows.Forms.CheckBox btnSearchAccuLinx => chkFlag2;
         private System.Windows.Forms.Button btnSerialAction;
         private System.Windows.Forms.Button btnSerialClose;
         private System.Windows.Forms.Button btnTaxRefresh;
@@ -424,13 +444,14 @@ namespace LorveNia
         private System.Windows.Forms.ContextMenuStrip contextMenuPurchase;
         private int controlPositionList => gnHeight;
         private int controlSizeList => gnWidth;
-        private System.Windows.Forms.DateTimePicker dateDue = new System.Windows.Forms.DateTimePicker();
+        // Designer.cs's load sets dateTransaction, dateDue, dateShippingDate where FrmPurchaseRT's sets aasg, aash, aath.
+        private System.Windows.Forms.DateTimePicker dateDue => dtpDate;
         private System.Windows.Forms.DateTimePicker dateEdit1 => dtpTaxTo;
         private System.Windows.Forms.DateTimePicker dateEdit2 => dtpHistoryTo;
         private System.Windows.Forms.DateTimePicker dateEdit3 => dtpTaxFrom;
         private System.Windows.Forms.DateTimePicker dateEdit4 => dtpHistoryFrom;
-        private System.Windows.Forms.DateTimePicker dateShippingDate = new System.Windows.Forms.DateTimePicker();
-        private System.Windows.Forms.DateTimePicker dateTransaction = new System.Windows.Forms.DateTimePicker();
+        private System.Windows.Forms.DateTimePicker dateShippingDate => dtpReceiveDate;
+        private System.Windows.Forms.DateTimePicker dateTransaction => dtpDueDate;
         private System.Data.DataView deleteToolStripMenuItem1 = new System.Data.DataView();
         private System.Windows.Forms.DialogResult dialogResult { get { return ahac; } set { ahac = value; } }
         private System.Windows.Forms.DateTimePicker dptSRTDate = new System.Windows.Forms.DateTimePicker();
@@ -636,36 +657,36 @@ namespace LorveNia
         private System.Collections.ArrayList htWorksheetLocation = new System.Collections.ArrayList();
         private GeneralPurpose journalSaver = new GeneralPurpose();
         private LorveNia.LorveNiaEnum.RefreshToolbarText journalStatus;
-        private System.Windows.Forms.Label label36 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label label37 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label label38 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label label39 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label label40 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label label41 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label label42 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label label43 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label label44 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label label45 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label label46 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label label47 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label label48 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label label49 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label label50 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label label51 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label label52 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label label53 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label label54 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label label55 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label labelControl34 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label labelControl36 = new System.Windows.Forms.Label();
+        private System.Windows.Forms.Label label36 => lblPayment2;
+        private System.Windows.Forms.Label label37 => lblPayment1;
+        private System.Windows.Forms.Label label38 => lblInfo10;
+        private System.Windows.Forms.Label label39 => lblInfo09;
+        private System.Windows.Forms.Label label40 => lblInfo08;
+        private System.Windows.Forms.Label label41 => lblInfo07;
+        private System.Windows.Forms.Label label42 => lblInfo06;
+        private System.Windows.Forms.Label label43 => lblInfo05;
+        private System.Windows.Forms.Label label44 => lblInfo04;
+        private System.Windows.Forms.Label label45 => lblVendor;
+        private System.Windows.Forms.Label label46 => lblPurchaseNo;
+        private System.Windows.Forms.Label label47 => lblDueDate;
+        private System.Windows.Forms.Label label48 => lblDate;
+        private System.Windows.Forms.Label label49 => lblReference;
+        private System.Windows.Forms.Label label50 => lblInfo03;
+        private System.Windows.Forms.Label label51 => lblInfo02;
+        private System.Windows.Forms.Label label52 => lblPayment4;
+        private System.Windows.Forms.Label label53 => lblRemark;
+        private System.Windows.Forms.Label label54 => lblTax;
+        private System.Windows.Forms.Label label55 => lblAddressSelect;
+        private System.Windows.Forms.CheckBox labelControl34 => chkDetailOption;
+        private System.Windows.Forms.CheckBox labelControl36 => chkTaxOption;
         private System.Windows.Forms.Label labelControl39 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label labelControl40 = new System.Windows.Forms.Label();
+        private System.Windows.Forms.Button labelControl40 => btnCSClose;
         private System.Windows.Forms.CheckBox labelControl42 => chkVoid;
-        private System.Windows.Forms.Label labelControl43 = new System.Windows.Forms.Label();
+        private System.Windows.Forms.CheckBox labelControl43 => chkHistoryOption;
         private System.Windows.Forms.Control labelControl44 = new System.Windows.Forms.Control();
         private System.Windows.Forms.Label labelControl45 = new System.Windows.Forms.Label();
         private System.Windows.Forms.Label labelControl46 = new System.Windows.Forms.Label();
-        private System.Windows.Forms.Label labelControl47 = new System.Windows.Forms.Label();
+        private System.Windows.Forms.Button labelControl47 => btnSerialClose;
         private System.Windows.Forms.Label labelControl48 = new System.Windows.Forms.Label();
         private System.Windows.Forms.Label labelControl49 = new System.Windows.Forms.Label();
         private System.IO.MemoryStream layoutBrowse = new System.IO.MemoryStream();

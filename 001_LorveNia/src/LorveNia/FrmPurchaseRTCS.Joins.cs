@@ -50,8 +50,11 @@ namespace LorveNia
         /// <summary>Opening a date's calendar counts as the user's touch of the date, as its keys do
         /// (ahpi, which FrmPurchaseRT wires to its dates' DropDown as txtCi_enter).</summary>
         private void DatePicker_DropDown(object sender, EventArgs e) { ahpi(sender, e); }
-        private void Date_Changed(object sender, EventArgs e) { iLocationLeave(sender, e); }
-        private void dtpDate_ValueChanged(object sender, EventArgs e) { DocDate_ValueChanged(sender, e); }
+        // The dates' handlers in the slots of FrmPurchaseRT's (2.cs:1250-1299): Date_Changed stands where abdj (DocDateChanged)
+        // does, on the first date's ValueChanged (ahdi) and the second's Leave; dtpDate_ValueChanged where abcq (the flag step,
+        // iLocationLeave's body) does, on the second and third dates' ValueChanged.
+        private void Date_Changed(object sender, EventArgs e) { DocDate_ValueChanged(sender, e); }
+        private void dtpDate_ValueChanged(object sender, EventArgs e) { iLocationLeave(sender, e); }
         private void SaveCurrentEdit() { NewRecord(); }
         private void Amount_Validated(object sender, EventArgs e) { DecimalFormat_Validated(sender, e); }
         private void TabPage_Paint(object sender, PaintEventArgs e) { ahpo(sender, e); }

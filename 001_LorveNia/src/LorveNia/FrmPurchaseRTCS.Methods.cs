@@ -85,7 +85,8 @@ namespace LorveNia
         private System.Collections.ArrayList adsUnitCodeSet => ahap;
         // The save's checks of the lines, as FrmPurchaseRT's SaveRecord makes its own after isInputValid:
         // the serial rows against the quantities (SaveDetail), the returned amounts against the order
-        // (isInputValidQty), the order number of every PO or NS line (isInputValidMat).
+        // (isInputValidQty), the order number of every PO or NS line (isInputValidMas; ahpt, before ahpu
+        // in the pieces' order, is isInputValidMat's twin, btnCSClose's check).
         private bool CheckAll() { return ahpw(); }
         private bool CheckCreditorAccountDebit() { return ahpv(); }
         private bool CheckAllTaInvoice() { return ahpu(); }
