@@ -56,8 +56,10 @@ namespace LorveNia
         private void repoSerialLookUp_Enter(object sender, EventArgs e) { gridViewS_FormEditorClosing(sender, e); }
         private void repoSerialLookUp_Leave(object sender, EventArgs e) { gridViewS_MouseUp(sender, e); }
         private void btnSerialClose_Click(object sender, EventArgs e) { ControlPanel(); }
-        // The void check box (OptionCheckBox_CheckedChanged) and the tabs' click (TabControl_SelectedIndexChanged).
-        private void chkVoid_CheckedChanged(object sender, EventArgs e) { cbTaxIn_Leave(sender, e); }
+        // The void check box, where FrmPurchaseRT wires aasl's PrintCheckBox_CheckedChanged (abdb): .6's
+        // cbTaxOnTotal_Leave, its body line for line (the print warning on ahdn), and the tabs' click
+        // (TabControl_SelectedIndexChanged).
+        private void chkVoid_CheckedChanged(object sender, EventArgs e) { cbTaxOnTotal_Leave(sender, e); }
         private void tabControl_Click(object sender, EventArgs e) { tabMain_SelectedIndexChanged(sender, e); }
         // The list's menu items (btnNumber_click, btnNumberGR_click), the serial button (AddNewRecord, which
         // opens the serial panel of the line), the quantity cell's double click (the line's serial or
@@ -70,10 +72,11 @@ namespace LorveNia
     // The reference box: a key begins the edit as the header's other text boxes do (FrmPurchaseRT
         // wires its reference box, txtCompanyRef, in the same place to its text boxes' KeyPress).
         private void txtReference_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) { TextBox_KeyPress(sender, e); }
-        // The constructor's wiring: viewGroup's current row is kept as FrmPurchaseRT keeps its list's
-        // (OnpositionChangedCM); the unit list's keys and double click take the focused unit as the unit
-        // picker's do (FrmPurchaseRT's mscPopupContainerQ_KeyDown and _DoubleClick).
-        private void M_OnChangeEx(object sender, EventArgs e) { gnUMPosition = this.BindingContext[viewGroup].Position; }
+        // The constructor's wiring: a move of the returns list (viewGroup) loads the return, as FrmPurchaseRT's
+        // same hook (OnpositionChangedCM) runs NumberComboBox_Changed, whose twin is .6's cbInvoices_Changed;
+        // the unit list's keys and double click take the focused unit as the unit picker's do (FrmPurchaseRT's
+        // mscPopupContainerQ_KeyDown and _DoubleClick).
+        private void M_OnChangeEx(object sender, EventArgs e) { cbInvoices_Changed(sender, e); }
         private void grdForum_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { gridView1_KeyDown(sender, e); }
         private void grdForum_DoubleClick(object sender, EventArgs e) { button1_Click(sender, e); }
         // The buttons beside the reference box and the vendor list, in the places of FrmSalesRTCS's akcv and

@@ -77,7 +77,7 @@ namespace LorveNia
         private void FrmPurchaseRTCS_Shown(object sender, EventArgs e) { tbReport_Click(sender, e); }
         private void FrmPurchaseRTCS_ResizeEnd(object sender, EventArgs e) { tbReport_MouseHover(sender, e); }
         private void FrmPurchaseRTCS_Move(object sender, EventArgs e) { FrmPurchaseRTCS_MouseEnter(sender, e); }
-        // The number box's key and mouse set agyk, which lets its Enter restore the record (cbInvoices_Enter).
+        // The number box's key and mouse set agyk, which lets its change restore the record (cbInvoices_Enter).
         private void cboPurchaseNo_KeyDown(object sender, KeyEventArgs e) { ahpk(sender, e); }
         private void cboPurchaseNo_MouseDown(object sender, MouseEventArgs e) { ahpj(sender, e); }
         // Word names of the Designer.cs and -Code.cs pieces for the other pieces' members.
@@ -88,7 +88,9 @@ namespace LorveNia
         private FrmSplash wait => newFrm;
         // The designer's handlers of the order number list, the serial grid and the line grid, joined to
         // the pieces' handlers of the same controls' work.
-        private void cboPurchaseNo_SelectedIndexChanged(object sender, EventArgs e) { cbInvoices_Changed(sender, e); }
+        // The list's SelectedIndexChanged stands where FrmPurchaseRT wires aaqf's abcd (NumberComboBox_Leave, whose
+        // twin is .6's cbInvoices_Enter, in the same place of .6's order): a pending edit is restored first.
+        private void cboPurchaseNo_SelectedIndexChanged(object sender, EventArgs e) { cbInvoices_Enter(sender, e); }
         private void cboPurchaseNo_KeyPress(object sender, KeyPressEventArgs e) { cbInvoices_KeyPress(sender, e); }
         private void cboPurchaseNo_Validating(object sender, System.ComponentModel.CancelEventArgs e) { cbInvoices_Validating(sender, e); }
         private void gvSerial_RowCellStyle(object sender, DevExpress.XtraGrid.Views.Grid.RowCellStyleEventArgs e) { gridViewS_CustomRowCellStyle(sender, e); }

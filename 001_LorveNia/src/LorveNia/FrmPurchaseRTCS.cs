@@ -95,8 +95,11 @@ namespace LorveNia
         bool bNeedToPost, bShowForeRecord;
 
         DataView viewDetail, viewBranch, viewCustomer, viewDept, viewEntry, viewEntryQty,
-                viewEntryRT, dvPRhistoQty, viewGroup, viewGroup2, viewJob, viewWorkList, viewUnit,
+                viewEntryRT, dvPRhistoQty, viewGroup2, viewJob, viewWorkList, viewUnit,
                 viewPurchase, viewPurchaseRT, viewReport1, viewReport2, viewReport3, viewReport4;
+        // The list whose position change the constructor hooks (M_OnChangeEx) is the returns list, as FrmPurchaseRT's
+        // constructor hooks dvQComp (its returns list aaqo, bound to its number list) in the same place.
+        DataView viewGroup => dvPurchase;
         DataRowView rowP;
 
         GridCheckMarksSR Checker;
