@@ -64,10 +64,12 @@ namespace LorveNia
         /// toolbar button, and the LoadEvent acts on FrmMain.pToolBar, as FrmPurchaseRT wires its
         /// OnToolBarButtonClick to BackColorChanged.</summary>
         private void FrmPurchaseRTCS_BackColorChanged(object sender, EventArgs e) { FrmPurchaseRTCS_LoadEvent(sender, e); }
-        /// <summary>Activation and entry show the tabs again and put the cursor in the number box, as
-        /// FrmPurchaseRT's activation handler does.</summary>
+        /// <summary>Activation and entry run the tab step (the toolbar of the shown tab), show the tabs again
+        /// and put the cursor in the number box, as FrmPurchaseRT's activation handler abat does (its abbu,
+        /// TabControl_SelectedIndexChanged, is .5's tabMain_SelectedIndexChanged).</summary>
         private void FrmPurchaseRTCS_Activated(object sender, EventArgs e)
         {
+            tabMain_SelectedIndexChanged(sender, e);
             if (ahbc.Visible == false)
                 ahbc.Visible = true;
             ahbh.Select();
