@@ -465,8 +465,9 @@ namespace LorveNia
         private System.Windows.Forms.DateTimePicker dtpDueDate;
         private System.Windows.Forms.DateTimePicker dtpHistoryFrom;
         private System.Windows.Forms.DateTimePicker dtpHistoryTo;
-        private System.Windows.Forms.DateTimePicker dtpPostDate = new System.Windows.Forms.DateTimePicker();
-        private System.Windows.Forms.DateTimePicker dtpPurchaseDate = new System.Windows.Forms.DateTimePicker();
+        // .5's load shows the record's dates under its own names, by the save's columns: 98009 ahdj, 57324 ahdi.
+        private System.Windows.Forms.DateTimePicker dtpPostDate => ahdj;
+        private System.Windows.Forms.DateTimePicker dtpPurchaseDate => ahdi;
         private System.Windows.Forms.DateTimePicker dtpReceiveDate;
         private System.Windows.Forms.DateTimePicker dtpTaxFrom;
         private System.Windows.Forms.DateTimePicker dtpTaxTo;
