@@ -452,7 +452,9 @@ namespace LorveNia
         private System.Windows.Forms.DateTimePicker dateEdit4 => dtpHistoryFrom;
         private System.Windows.Forms.DateTimePicker dateShippingDate => dtpReceiveDate;
         private System.Windows.Forms.DateTimePicker dateTransaction => dtpDueDate;
-        private System.Data.DataView deleteToolStripMenuItem1 = new System.Data.DataView();
+        // Designer.cs's load builds its check marks on the serial grid as FrmPurchaseRT's builds aams on aazk with aazr,
+        // aazq and aasm (the serial grid's check editor and column and the serial rows).
+        private System.Data.DataView deleteToolStripMenuItem1 => ahdo;
         private System.Windows.Forms.DialogResult dialogResult { get { return ahac; } set { ahac = value; } }
         private System.Windows.Forms.DateTimePicker dptSRTDate = new System.Windows.Forms.DateTimePicker();
         /// <summary>The Load's items, stock, locations and documents: the designer's dsInventoryData, whose dvInventory,
@@ -755,7 +757,7 @@ namespace LorveNia
         private UnitPopupGrid popupContainerControlUnit = new UnitPopupGrid();
         private Popup _popupUnit;
         private Popup popupUnit => _popupUnit ?? (_popupUnit = CreateUnitPopup());
-        private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit printToolStripMenuItem = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
+        private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit printToolStripMenuItem => repoSerialCheck;
         private string psMessage;
         private System.Data.Odbc.OdbcDataReader readerSales;
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repoCSLookUp1;
@@ -805,7 +807,7 @@ namespace LorveNia
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEdit21 = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEdit22 = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEdit23 = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
-        private DevExpress.XtraGrid.Columns.GridColumn runToolStripMenuItem = new DevExpress.XtraGrid.Columns.GridColumn();
+        private DevExpress.XtraGrid.Columns.GridColumn runToolStripMenuItem => colSerialSelect;
         // saveSucceeded (the word pieces' name of agyg) is joined in FrmPurchaseRTCS.Joins.cs.
         private int savedHeight => gnHeight;
         private int savedWidth => gnWidth;
