@@ -50,8 +50,11 @@ namespace LorveNia
         /// <summary>Opening a date's calendar counts as the user's touch of the date, as its keys do
         /// (ahpi, which FrmPurchaseRT wires to its dates' DropDown as txtCi_enter).</summary>
         private void DatePicker_DropDown(object sender, EventArgs e) { ahpi(sender, e); }
-        private void Date_Changed(object sender, EventArgs e) { iLocationLeave(sender, e); }
-        private void dtpDate_ValueChanged(object sender, EventArgs e) { DocDate_ValueChanged(sender, e); }
+        // The dates' handlers in the slots of FrmPurchaseRT's (2.cs:1250-1299): Date_Changed stands where abdj (DocDateChanged)
+        // does, on the first date's ValueChanged (ahdi) and the second's Leave; dtpDate_ValueChanged where abcq (the flag step,
+        // iLocationLeave's body) does, on the second and third dates' ValueChanged.
+        private void Date_Changed(object sender, EventArgs e) { DocDate_ValueChanged(sender, e); }
+        private void dtpDate_ValueChanged(object sender, EventArgs e) { iLocationLeave(sender, e); }
         private void SaveCurrentEdit() { NewRecord(); }
         private void Amount_Validated(object sender, EventArgs e) { DecimalFormat_Validated(sender, e); }
         private void TabPage_Paint(object sender, PaintEventArgs e) { ahpo(sender, e); }
@@ -61,10 +64,12 @@ namespace LorveNia
         /// toolbar button, and the LoadEvent acts on FrmMain.pToolBar, as FrmPurchaseRT wires its
         /// OnToolBarButtonClick to BackColorChanged.</summary>
         private void FrmPurchaseRTCS_BackColorChanged(object sender, EventArgs e) { FrmPurchaseRTCS_LoadEvent(sender, e); }
-        /// <summary>Activation and entry show the tabs again and put the cursor in the number box, as
-        /// FrmPurchaseRT's activation handler does.</summary>
+        /// <summary>Activation and entry run the tab step (the toolbar of the shown tab), show the tabs again
+        /// and put the cursor in the number box, as FrmPurchaseRT's activation handler abat does (its abbu,
+        /// TabControl_SelectedIndexChanged, is .5's tabMain_SelectedIndexChanged).</summary>
         private void FrmPurchaseRTCS_Activated(object sender, EventArgs e)
         {
+            tabMain_SelectedIndexChanged(sender, e);
             if (ahbc.Visible == false)
                 ahbc.Visible = true;
             ahbh.Select();
@@ -74,7 +79,7 @@ namespace LorveNia
         private void FrmPurchaseRTCS_Shown(object sender, EventArgs e) { tbReport_Click(sender, e); }
         private void FrmPurchaseRTCS_ResizeEnd(object sender, EventArgs e) { tbReport_MouseHover(sender, e); }
         private void FrmPurchaseRTCS_Move(object sender, EventArgs e) { FrmPurchaseRTCS_MouseEnter(sender, e); }
-        // The number box's key and mouse set agyk, which lets its Enter restore the record (cbInvoices_Enter).
+        // The number box's key and mouse set agyk, which lets its change restore the record (cbInvoices_Enter).
         private void cboPurchaseNo_KeyDown(object sender, KeyEventArgs e) { ahpk(sender, e); }
         private void cboPurchaseNo_MouseDown(object sender, MouseEventArgs e) { ahpj(sender, e); }
         // Word names of the Designer.cs and -Code.cs pieces for the other pieces' members.
@@ -85,7 +90,9 @@ namespace LorveNia
         private FrmSplash wait => newFrm;
         // The designer's handlers of the order number list, the serial grid and the line grid, joined to
         // the pieces' handlers of the same controls' work.
-        private void cboPurchaseNo_SelectedIndexChanged(object sender, EventArgs e) { cbInvoices_Changed(sender, e); }
+        // The list's SelectedIndexChanged stands where FrmPurchaseRT wires aaqf's abcd (NumberComboBox_Leave, whose
+        // twin is .6's cbInvoices_Enter, in the same place of .6's order): a pending edit is restored first.
+        private void cboPurchaseNo_SelectedIndexChanged(object sender, EventArgs e) { cbInvoices_Enter(sender, e); }
         private void cboPurchaseNo_KeyPress(object sender, KeyPressEventArgs e) { cbInvoices_KeyPress(sender, e); }
         private void cboPurchaseNo_Validating(object sender, System.ComponentModel.CancelEventArgs e) { cbInvoices_Validating(sender, e); }
         private void gvSerial_RowCellStyle(object sender, DevExpress.XtraGrid.Views.Grid.RowCellStyleEventArgs e) { gridViewS_CustomRowCellStyle(sender, e); }
