@@ -708,6 +708,10 @@ namespace LorveNia
             this.alan.Dock = System.Windows.Forms.DockStyle.Fill;
             this.alan.Click += new System.EventHandler(this.alpr);
             this.alan.SelectedIndexChanged += new System.EventHandler(this.alpt);
+            // .7's handlers that act on their own controls (the item type list, the multi-unit and text boxes).
+            this.aldk.SelectedIndexChanged += new System.EventHandler(this.ItemTypeChanged);
+            this.albn.CheckedChanged += new System.EventHandler(this.chkMultiUnit_CheckedChanged);
+            this.aldt.CheckedChanged += new System.EventHandler(this.chkEnableText_CheckedChanged);
             this.Load += new System.EventHandler(this.FrmInventory_Load);
             this.Activated += new System.EventHandler(this.alos);
             this.Enter += new System.EventHandler(this.alos);
