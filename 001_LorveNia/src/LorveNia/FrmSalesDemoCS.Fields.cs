@@ -44,7 +44,7 @@ namespace LorveNia
 		private GroupBox groupBox2, groupBox4, pnh;
 		private HelpProvider pmq;
 		private dsInventory pnf;
-		private bool isInitialized, needsResize, pendingRefresh, pjb, pjc, pjd, pje, pjf, pjg;
+		private bool needsResize, pendingRefresh, pjb, pjc, pjd, pje, pjf, pjg;
 		private bool pjh, pji, pjj, pjk, pjl, pjm, pjn, pjo, pjp, pjq;
 		private bool pjr, pjs, pjt = true, pju, pjv, pkt, pvk, pvq;
 		private Label pmw, pmx, pmy;
@@ -71,6 +71,11 @@ namespace LorveNia
 		// The tax rate of the deduction step (pyh, pyi): the load's taxRate (FrmMain.pdTaxRate), as
 		// FrmSalesInvoice's same step reads bdj.
 		private double pkq { get { return taxRate; } set { taxRate = value; } }
+		// The flag the load sets once the document is shown: the toolbar step's and the add step's
+		// flag pjj, which the header list's position change (pxf) and UpdateRow wait for, as the twin
+		// FrmSalesRTCS's load sets ajvz (FrmSalesRTCS.2.cs:338), its toolbar step's first flag
+		// (.4:85), which its SaleId_Changed waits for (.7:459).
+		private bool isInitialized { get { return pjj; } set { pjj = value; } }
 		private double pkr, pvp;
 		private object pkv;
 		private DialogResult pln;
@@ -487,17 +492,25 @@ namespace LorveNia
 		private GridColumn colOrderTaxable { get { return prs; } }
 		private GridColumn colInvoiceNo { get { return ptp; } }
 		/// <summary>
-		/// Names of LoadLabel that no control of the designer is shown to be: twelve labels and two
-		/// buttons (the designer has four labels and four buttons left, ppd, pox, ptn, puc and ppq,
-		/// psy, pug, put, and neither the twin's LoadLabel, whose statements stop pairing with this
-		/// one's after the remark label, nor their places tell which, if any, these are), and the
-		/// order column LoadLabel captions between colOrderCost and colOrderTaxExempt (pqu has two
-		/// columns left, prp and puu). They are plain controls on no form, so LoadLabel runs whole.
+		/// The two names LoadLabel captions right after the remark label (por): the twin's LoadLabel
+		/// captions there akbr and akbx (FrmSalesRTCS.2.cs:444-445; FrmSalesInvoiceOnly's and
+		/// FrmSalesInvoiceOnlyC's LoadLabels caption the same two ids after the remark's), the labels at
+		/// (10, 317) in groupBox2 and (12, 15) in its third group box, which are pox (11, 317) in groupBox2
+		/// and ppd (12, 16) in pnh here: labels, though the load's word names call them buttons.
+		/// </summary>
+		private Label btnPrint { get { return pox; } }
+		private Label btnEdit { get { return ppd; } }
+		/// <summary>
+		/// Names of LoadLabel that no control of the designer is shown to be: twelve labels (the
+		/// designer has two labels and four buttons left, ptn, puc and ppq, psy, pug, put, and neither
+		/// the twin's LoadLabel, whose statements stop pairing with this one's after akbx, nor their
+		/// places tell which, if any, these are), and the order column LoadLabel captions between
+		/// colOrderCost and colOrderTaxExempt (pqu has two columns left, prp and puu). They are plain
+		/// controls on no form, so LoadLabel runs whole.
 		/// </summary>
 		private Label lblDate = new Label(), lblGrossTotal = new Label(), lblGrossTotal2 = new Label(), lblGrossTotal3 = new Label();
 		private Label lblBalance = new Label(), lblInvoiceNo = new Label(), lblInventoryTotal = new Label(), lblInventoryTotal2 = new Label();
 		private Label lblInvoice = new Label(), lblInvoiceTitle = new Label(), lblItemCount = new Label(), lblPostDate = new Label();
-		private Button btnEdit = new Button(), btnPrint = new Button();
 		private GridColumn colCustomField = new GridColumn();
 		/// <summary>
 		/// The lookups the load binds after the inventory page's: the one list it gives both line views

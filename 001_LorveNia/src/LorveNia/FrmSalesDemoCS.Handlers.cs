@@ -23,10 +23,19 @@ namespace LorveNia
 			splash.Refresh();
 			InitializeComponent();
 			LoadLabel();
+			// As the twins' constructors (FrmSalesRTCS.cs:136, FrmSalesDemo.cs:349, FrmSalesDemoRT.cs:218,
+			// FrmSalesInvoiceOnlyC.cs:41): the skin colour, whose change is the toolbar step's first call
+			// (ToolBar_ButtonClick arms its toggle), so that FrmMain's first toolbar colour runs the step.
+			this.BackColor = FrmMain.pcSkillColor;
 			// As FrmSalesDemo records its size after InitializeComponent: the designer's width and height,
 			// from which qal (ControlsSizeGet) scales the layout and the closing (SaveFormState) saves it.
 			pjz = this.Width;
 			pjy = this.Height;
+			// As the twins' constructors: the help file, and the header list's position change (FrmSalesRTCS.cs:168
+			// wires akmr, SaleId_Changed, .7:457, the body of .5's pxf line for line: the shown document is
+			// loaded by its number while the toolbar's flag pjj is on).
+			pmq.HelpNamespace = FrmMain.pszHelpFile;
+			this.BindingContext[pnb].PositionChanged += new EventHandler(this.pxf);
 			// As FrmSalesDemo's and FrmSalesDemoRT's constructors: the unit popup (piy, which .11 shows
 			// over the lines and closes) wraps the popup grid pix, and a row is picked from it by Enter
 			// on its view or a double click on its grid (.11's gvUM_KeyDown and gcUM_DoubleClick).
@@ -59,10 +68,16 @@ namespace LorveNia
 			this.ClearTotals();
 		}
 
-		/// <summary>The status bar shows the record count of the current tab.</summary>
+		/// <summary>
+		/// The last report used is selected in the report list (.6's pyj, uncalled before): the twins'
+		/// loads run their SelectLastReport in this slot, after bringing the first page's panel to the
+		/// front (FrmSalesRTCS.2.cs:357 aknv, .8:188, the body of pyj line for line; FrmSalesDemo.2.cs:216
+		/// aroo; FrmSalesDemoRT_Load.cs:308 khf, its .4:572 LoadLastReport), and pyj stands before pyk (print) as
+		/// SelectLastReport before PrintReport.
+		/// </summary>
 		private void RefreshSummary()
 		{
-			this.UpdateStatusRecordCount();
+			this.pyj();
 		}
 
 		/// <summary>A refresh left for the next activation reloads the inventory and location lists.</summary>
@@ -99,9 +114,9 @@ namespace LorveNia
 		/// No piece holds a second command set-up (FrmSalesDemo's SetSqlCommand, the twin FrmSalesRTCS's
 		/// aklj for its own table Sales_RTCS): the header commands this screen's save runs (pha, ...) have
 		/// no text and only hidden parameter names in any file, and FrmSalesDemoCS.2.cs's InitializeCommands
-		/// is the left-out repeat. The step sets up the shipment view prw as the twin's load sets its
-		/// shipment view akhl: the two numeric columns at the twin's akhz and akib places (psk, psm, the
-		/// eighth and ninth) take the program's number format, as the twin's take it.
+		/// is the left-out repeat. The step sets up the shipment view prw as the twin's constructor sets
+		/// its shipment view akhl (FrmSalesRTCS.cs:176-177): the two numeric columns at the twin's akhz
+		/// and akib places (psk, psm, the eighth and ninth) take the program's number format.
 		/// </summary>
 		private void SetupShipmentGrid()
 		{

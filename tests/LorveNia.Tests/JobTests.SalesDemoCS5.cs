@@ -1,0 +1,51 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using Xunit;
+
+namespace LorveNia.Tests
+{
+    public partial class JobTests
+    {
+        /// <summary>
+        /// Sales invoice with the consignment option (ive opens FrmSalesDemoCS): FrmMain's first toolbar command reaches the
+        /// screen's toolbar step, as the twins' constructors set the skin colour that arms the step's toggle; New (ise) adds
+        /// a document to the header list and dates it with the working date. (The Load first stops at a hidden string.)
+        /// </summary>
+        [Fact]
+        public void SalesDemoCSNewFromTheToolbarAddsADocument()
+        {
+            int before = -1, after = -1;
+            DateTime date = DateTime.MinValue;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                bool consignment = FrmMain.pbIsConsignmentNT;
+                try
+                {
+                    FrmMain.pbIsConsignmentNT = true;
+                    ((BarItem)Field(main, "ive")).PerformClick();
+                    Application.DoEvents();
+                    errors.Clear();
+                    Form screen = main.MdiChildren.Single();
+                    DataView headers = (DataView)Field(screen, "pnb");
+                    before = headers.Count;
+                    ((BarItem)Field(main, "ise")).PerformClick();
+                    Application.DoEvents();
+                    after = headers.Count;
+                    date = ((DateTimePicker)Field(screen, "ptc")).Value;
+                }
+                finally
+                {
+                    FrmMain.pbIsConsignmentNT = consignment;
+                    CloseAll(main);
+                }
+            });
+            Assert.Equal(before + 1, after);
+            Assert.Equal(FrmMain.pdDate, date);
+        }
+    }
+}
