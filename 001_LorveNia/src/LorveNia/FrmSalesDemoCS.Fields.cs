@@ -44,7 +44,7 @@ namespace LorveNia
 		private GroupBox groupBox2, groupBox4, pnh;
 		private HelpProvider pmq;
 		private dsInventory pnf;
-		private bool needsResize, pendingRefresh, pjb, pjc, pjd, pje, pjf, pjg;
+		private bool needsResize, pjb, pjc, pjd, pje, pjf, pjg;
 		private bool pjh, pji, pjj, pjk, pjl, pjm, pjn, pjo, pjp, pjq;
 		private bool pjr, pjs, pjt = true, pju, pjv, pkt, pvk, pvq;
 		private Label pmw, pmx, pmy;
@@ -76,6 +76,11 @@ namespace LorveNia
 		// FrmSalesRTCS's load sets ajvz (FrmSalesRTCS.2.cs:338), its toolbar step's first flag
 		// (.4:85), which its SaleId_Changed waits for (.7:459).
 		private bool isInitialized { get { return pjj; } set { pjj = value; } }
+		// The flag the activation reads to reload the customers: pjs, which the customer button's step
+		// (.11's FrmSalesCS_Load) sets when it asks FrmMain for the customer screen, as FrmSalesDemo's
+		// Activated reads ares (FrmSalesDemo.2.cs:387), which its FormActivated sets (.9:411) and
+		// FrmSalesInvoice's reads bck (.3.cs:315), which its OnLookupEnter sets (.21:662).
+		private bool pendingRefresh { get { return pjs; } set { pjs = value; } }
 		private double pkr, pvp;
 		private object pkv;
 		private DialogResult pln;

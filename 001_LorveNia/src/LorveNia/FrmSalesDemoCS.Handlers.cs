@@ -80,11 +80,16 @@ namespace LorveNia
 			this.pyj();
 		}
 
-		/// <summary>A refresh left for the next activation reloads the inventory and location lists.</summary>
+		/// <summary>
+		/// After the customer screen was asked for, the activation reloads the customers (.11's GetCustomer,
+		/// uncalled before, which follows the button's step FrmSalesCS_Load): as FrmSalesInvoice's same
+		/// step runs LoadBuyers, which follows its button step OnLookupEnter (FrmSalesInvoice.3.cs:315-318,
+		/// .21:655-667), and FrmSalesDemo's FormActivated, the same body as FrmSalesCS_Load, by RefreshCustomers
+		/// (.9:407-414).
+		/// </summary>
 		private void RefreshPending()
 		{
-			this.pendingRefresh = false;
-			this.qax();
+			this.GetCustomer();
 		}
 
 		/// <summary>Restores the grids' saved layouts (SaveRestoreLayout(false)) at load.</summary>
