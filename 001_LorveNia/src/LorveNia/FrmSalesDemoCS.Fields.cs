@@ -44,7 +44,7 @@ namespace LorveNia
 		private GroupBox groupBox2, groupBox4, pnh;
 		private HelpProvider pmq;
 		private dsInventory pnf;
-		private bool needsResize, pjb, pjc, pjd, pje, pjf, pjg;
+		private bool pjb, pjc, pjd, pje, pjf, pjg;
 		private bool pjh, pji, pjj, pjk, pjl, pjm, pjn, pjo, pjp, pjq;
 		private bool pjr, pjs, pjt = true, pju, pjv, pkt, pvk, pvq;
 		private Label pmw, pmx, pmy;
@@ -81,6 +81,10 @@ namespace LorveNia
 		// Activated reads ares (FrmSalesDemo.2.cs:387), which its FormActivated sets (.9:411) and
 		// FrmSalesInvoice's reads bck (.3.cs:315), which its OnLookupEnter sets (.21:662).
 		private bool pendingRefresh { get { return pjs; } set { pjs = value; } }
+		// The activation's one-shot resize flag: pvq, which the Move step's worker (.10's qao, qap) sets
+		// when the window was maximized, as FrmSalesDemo's Activated reads armg (FrmSalesDemo.2.cs:377),
+		// which its HandleResize and DelayedShowTabs (.9:100-134), qao's and qap's lines, set.
+		private bool needsResize { get { return pvq; } set { pvq = value; } }
 		private double pkr, pvp;
 		private object pkv;
 		private DialogResult pln;
