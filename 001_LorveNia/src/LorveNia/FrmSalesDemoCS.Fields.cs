@@ -514,8 +514,10 @@ namespace LorveNia
 		/// designer has two labels and four buttons left, ptn, puc and ppq, psy, pug, put, and neither
 		/// the twin's LoadLabel, whose statements stop pairing with this one's after akbx, nor their
 		/// places tell which, if any, these are), and the order column LoadLabel captions between
-		/// colOrderCost and colOrderTaxExempt (pqu has two columns left, prp and puu). They are plain
-		/// controls on no form, so LoadLabel runs whole.
+		/// colOrderCost and colOrderTaxExempt, which the load shows in the parallel mode (the twins'
+		/// column there is their view's fourth, a quantity: FrmSalesRTCS's akgp, FrmSalesInvoiceOnly's
+		/// colFreeQty; pqu has no such column, only prp, a hidden total, and puu, the line index it
+		/// sorts by). They are plain controls on no form, so LoadLabel runs whole.
 		/// </summary>
 		private Label lblDate = new Label(), lblGrossTotal = new Label(), lblGrossTotal2 = new Label(), lblGrossTotal3 = new Label();
 		private Label lblBalance = new Label(), lblInvoiceNo = new Label(), lblInventoryTotal = new Label(), lblInventoryTotal2 = new Label();
