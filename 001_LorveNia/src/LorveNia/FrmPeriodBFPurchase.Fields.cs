@@ -58,13 +58,18 @@ namespace LorveNia
 		private System.Data.Odbc.OdbcCommand tkt = new System.Data.Odbc.OdbcCommand(), tku = new System.Data.Odbc.OdbcCommand(), tkv = new System.Data.Odbc.OdbcCommand(), tkw = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcDataReader tkx;
 		private DataRowView tld;
-		private GeneralPurpose tlg = new GeneralPurpose();
-		private ToolTip tky = new ToolTip();
-		private ErrorProvider tkf = new ErrorProvider();
+		// The constructor piece's objects under the short names (FrmPeriodBFSales joins its toolTip,
+		// errorProvider and generalPurpose alike).
+		private GeneralPurpose tlg => objGeneralPurpose;
+		private ToolTip tky => ToolTipGeneral;
+		private ErrorProvider tkf => errorProvider;
 		private FrmSplash tkg { get { return objSplash; } }
 		private Popup tlf { get { return popupContainerDataGrid; } }
 		private LocationPopup tle;
-		private System.IO.MemoryStream tul = new System.IO.MemoryStream(), tum = new System.IO.MemoryStream();
+		// The layout streams are the constructor piece's ms and msStyle, which its Dispose releases, as
+		// FrmPeriodBFSales's .5 uses aodu/aodv, its layoutStream1/2 that its Dispose releases.
+		private System.IO.MemoryStream tul => ms;
+		private System.IO.MemoryStream tum => msStyle;
 		private System.Collections.ArrayList tna = new System.Collections.ArrayList(), tnb, tnc, tnd, tne, tnf = new System.Collections.ArrayList(), tng = new System.Collections.ArrayList(), tnh;
 		private System.Collections.ArrayList tni = new System.Collections.ArrayList(), tnj = new System.Collections.ArrayList(), tnk = new System.Collections.ArrayList(), tnl = new System.Collections.ArrayList();
 		private System.Collections.ArrayList tnm = new System.Collections.ArrayList(), tnn = new System.Collections.ArrayList(), tno = new System.Collections.ArrayList(), tnp = new System.Collections.ArrayList();

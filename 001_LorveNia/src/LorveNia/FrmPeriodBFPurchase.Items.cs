@@ -23,32 +23,41 @@ namespace LorveNia
 		}
 
 		/// <summary>
-		/// Builds the form (tup) and its commands (pSetupDB), then points the constructor's names at the
-		/// same parts: the document list, the vendor list, the tab control, the document number box, the
-		/// help provider and the location popup.
+		/// Builds the form (tup), where FrmPeriodBFSales's constructor runs InitializeComponent, then points
+		/// the constructor's names at the same parts: the document list, the vendor list, the lines view
+		/// (tlc, as FrmPeriodBFSales's constructor hooks dvDetail), the tab control, the document number box,
+		/// the help provider and the location popup. The columns whose formats the constructor sets are
+		/// those FrmPeriodBFSales's constructor formats in the same statements (gridColumn10, 16, 18, 17,
+		/// 34, 35: its designer's colSize1, colQuantity, colUnitPrice, colDiscPa, colBalQty,
+		/// colQuantityBac), which tup creates as trj, trx, tsc, tsa, ttl, ttn (the word names follow the
+		/// short names' declaration order: gccItem..gccState are tqz..trm, gridColumn1, 2, 4, 5, 6 are tru,
+		/// trv, trx, tsa, tsc, gridColumn27, 22 are ttl, ttn beside TextQuantityBac).
 		/// </summary>
 		private void DataBind()
 		{
 			tup();
-			pSetupDB();
 			this.dvOrder = this.toj;
 			this.dvCarryOut = this.tok;
-			this.dvUnitMeasure = this.toi;
+			this.dvUnitMeasure = this.tlc;
 			this.tcTabControl = this.tnx;
 			this.cmbDocumentType = this.toc;
 			this.hpwHelpProvider = this.tnw;
 			this.tle = new LocationPopup();
 			this.popupControl = this.tle;
-			this.gccPrice = this.trx;
-			this.gridColumn4 = new GridColumn();
-			this.gridColumn5 = new GridColumn();
-			this.gridColumn6 = new GridColumn();
-			this.gridColumn22 = new GridColumn();
-			this.gridColumn27 = new GridColumn();
+			this.gccPrice = this.trj;
+			this.gridColumn4 = this.trx;
+			this.gridColumn5 = this.tsa;
+			this.gridColumn6 = this.tsc;
+			this.gridColumn22 = this.ttn;
+			this.gridColumn27 = this.ttl;
 		}
 
 		private void tuq(object sender, EventArgs e) { FrmPeriodBFPurchase_Load(sender, e); }
-		private void tur(object sender, EventArgs e) { tvm(sender, e); }
+		// Activated and Enter: .3's FrmPeriodBFPurchase_SizeChanged, the step declared after the Load (tuq),
+		// as FrmSalesDemoRT's designer wires Activated and Enter to kfd, the same statements, declared after
+		// its Load kfc (FrmSalesDemoRT.Designer.cs:1757, 1763; FrmSalesDemoRT_Load.cs:342), and
+		// FrmPeriodBFSales's Load is followed by the same body (txtSalAmount1_GotFocus).
+		private void tur(object sender, EventArgs e) { FrmPeriodBFPurchase_SizeChanged(sender, e); }
 		private void tut(object sender, EventArgs e) { pToolbar_Button_Click(sender, e); }
 		private void tyn(object sender, DevExpress.XtraEditors.Controls.ProcessNewValueEventArgs e) { OnInventoryLookUpProcessNewValue(sender, e); }
 		private void tyo(object sender, System.ComponentModel.CancelEventArgs e) { OnClosingRefreshInventory(sender, e); }
@@ -67,7 +76,9 @@ namespace LorveNia
 		private void gvwGridView_KeyDown(object sender, KeyEventArgs e) { txz(sender, e); }
 		private void gvwGridView_DoubleClick(object sender, EventArgs e) { tya(sender, e); }
 		private void FormMain_Resize(object sender, EventArgs e) { txm(sender, e); }
-		private void ResizeFormControls(object sender, EventArgs e) { txm(sender, e); }
+		// The activation's first step is the tab control's Click handler, as kfd first runs kgc, which
+		// FrmSalesDemoRT's designer wires to its tab control's Click (FrmSalesDemoRT.Designer.cs:553).
+		private void ResizeFormControls(object sender, EventArgs e) { tvm(sender, e); }
 
 		private void tuu() { pAdd(); }
 		private void tuw() { SaveRecord(); }
@@ -81,7 +92,10 @@ namespace LorveNia
 		private void DocNoSelect(string documentNo) { tvo(documentNo); }
 		private void pPageEnabled(RefreshToolbarText state) { tvf(state); }
 		private void QryAppSecurity(RefreshToolbarText state) { tvf(state); }
-		private void SetFormChanged(bool changed) { tlp = changed; }
+		// The Load's last step before the maximized layout: the grids' layouts (tvi(false) keeps the
+		// designed layouts in tul/tum for tvl and reads the saved ones), as FrmSalesDemoRT's Load runs
+		// kfy(false) there (FrmSalesDemoRT_Load.cs:323; its Closing kfy(true), as tvh runs tvi(true)).
+		private void SetFormChanged(bool saveLayout) { tvi(saveLayout); }
 
 		/// <summary>While a document is open on the first tab only its own commands stay; other tabs have none.</summary>
 		private void pToolbar()
@@ -89,20 +103,16 @@ namespace LorveNia
 			tvf(tnx.SelectedIndex == 0 ? RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur : RefreshToolbarText.DisableAll);
 		}
 
-		/// <summary>With no document only New is offered; the state is applied by QryAppSecurity.</summary>
-		private void EnableDisableAccess(bool hasDocuments)
-		{
-			if (!hasDocuments)
-				tkz = RefreshToolbarText.DisableAllExceptNew;
-		}
+		// The lines grid is enabled only when there are documents (tyc), as FrmSalesDemoRT's Load runs
+		// kjl(false)/kjl(true) in the same statements (FrmSalesDemoRT_Load.cs:299-302), kjl being its
+		// SetDetailsEnabled (FrmSalesDemoRT.7.cs:985), declared before the lines' CustomDrawCell as tyc
+		// before tyd.
+		private void EnableDisableAccess(bool hasDocuments) { tyc(hasDocuments); }
 
-		/// <summary>The lookups of the line grids read the lists Load has filled.</summary>
-		private void SetDataSource()
-		{
-			this.trs.DataSource = this.tlc;
-			this.tsw.DataSource = this.tlc;
-			this.tqw.DataSource = this.tqv;
-		}
+		// The commands are set up in the Load after the lists (pSetupDB, declared after tur as
+		// FrmSalesDemoRT's kfe, InitializeCommands, after kfd), as FrmSalesDemoRT's Load runs kfe()
+		// and kff() there (FrmSalesDemoRT_Load.cs:222-223).
+		private void SetDataSource() { pSetupDB(); }
 
 		/// <summary>With Auto Ref. checked, the reference follows the document number.</summary>
 		private void NextRefNo()

@@ -13,7 +13,10 @@ namespace LorveNia
 	public partial class FrmPeriodBFSales
 	{
 		// The form
-		private void FrmPeriodBFSales_Activated(object sender, EventArgs e) { tabControl_SelectedIndexChanged(sender, e); }
+		// Activated and Enter: .2's txtSalAmount1_GotFocus, declared after the Load, as FrmPeriodBFPurchase's
+		// designer wires them to tur, its same body declared after the Load, and FrmSalesDemoRT's to kfd
+		// (FrmSalesDemoRT.Designer.cs:1757, 1763; FrmSalesDemoRT_Load.cs:342).
+		private void FrmPeriodBFSales_Activated(object sender, EventArgs e) { txtSalAmount1_GotFocus(sender, e); }
 		private void FrmPeriodBFSales_Shown(object sender, EventArgs e) { aoha(sender, e); }
 		private void FrmPeriodBFSales_Move(object sender, EventArgs e) { aohb(sender, e); }
 		private void FrmPeriodBFSales_ResizeEnd(object sender, EventArgs e) { aogy(sender, e); }

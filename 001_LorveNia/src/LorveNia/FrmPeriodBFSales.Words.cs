@@ -80,23 +80,20 @@ namespace LorveNia
 		// FrmPeriodBFSales.2
 		private void LoadData(string documentNo) { LoadInvoiceDetails(documentNo); }
 		private void RefreshToolbarText(LorveNiaEnum.RefreshToolbarText toolbarText) { RefreshToolbar(toolbarText); }
-		private void FormSwitchGotFocus(object sender, EventArgs e) { aogy(sender, e); }
+		// The activation's first step is the tab control's Click handler, as FrmSalesDemoRT's kfd first
+		// runs kgc, which its designer wires to its tab control's Click (FrmSalesDemoRT.Designer.cs:553).
+		private void FormSwitchGotFocus(object sender, EventArgs e) { tabControl_SelectedIndexChanged(sender, e); }
 
-		/// <summary>The line grids show the lines of the open document and the first grid the recurring documents.</summary>
-		private void DataLookup()
-		{
-			gridControl2.DataSource = dvDetail;
-			gridControl3.DataSource = dvDetail;
-			gridControl1.DataSource = dataView9;
-		}
+		// The commands are set up in the Load after the lists (.3's InitializeCommands, which nothing else
+		// runs), as FrmSalesDemoRT's Load runs kfe() (its InitializeCommands) and kff() in the same place
+		// (FrmSalesDemoRT_Load.cs:222-223).
+		private void DataLookup() { InitializeCommands(); }
 
-		/// <summary>With documents on hand they can be browsed; with none only New is offered.</summary>
-		private void EnableSwitchButton(bool hasDocuments)
-		{
-			refreshToolbarText = hasDocuments
-				? LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveRestoreRecurring
-				: LorveNiaEnum.RefreshToolbarText.DisableAllExceptNew;
-		}
+		// The lines grid is enabled only when there are documents (aohp), as FrmSalesDemoRT's Load runs
+		// kjl(false)/kjl(true) in the same statements (FrmSalesDemoRT_Load.cs:299-302), kjl being its
+		// SetDetailsEnabled (FrmSalesDemoRT.7.cs:985), declared before the lines' CustomDrawCell as aohp
+		// before aohq.
+		private void EnableSwitchButton(bool hasDocuments) { aohp(hasDocuments); }
 
 		/// <summary>A document loaded from the list has its number already checked (the Validating of the number box checks it once).</summary>
 		private void NoValidate()
@@ -114,11 +111,11 @@ namespace LorveNia
 			amount1 = amount5 = amount6 = 0;
 		}
 
-		/// <summary>Marks the form changed or unchanged; the load leaves it unchanged.</summary>
-		private void SalesDiscountRefresher(bool changed)
-		{
-			flag11 = changed;
-		}
+		// The Load's last step before the maximized layout: the grids' layouts (false keeps the designed
+		// layouts in aodu/aodv for RestoreDefaultLayout_Click and reads the saved ones), as FrmSalesDemoRT's
+		// Load runs kfy(false) there (FrmSalesDemoRT_Load.cs:323; its Closing kfy(true), as this Closing
+		// runs SaveOrRestoreGridLayouts(true)).
+		private void SalesDiscountRefresher(bool save) { SaveOrRestoreGridLayouts(save); }
 
 		// FrmPeriodBFSales.4
 		private DataRowView loRowView { get { return currentRow; } set { currentRow = value; } }
