@@ -114,22 +114,11 @@ namespace LorveNia
 		// and kff() there (FrmSalesDemoRT_Load.cs:222-223).
 		private void SetDataSource() { pSetupDB(); }
 
-		/// <summary>With Auto Ref. checked, the reference follows the document number.</summary>
-		private void NextRefNo()
-		{
-			if (tqc.Checked)
-				tog.Text = toc.Text;
-		}
-
-		/// <summary>No document: the lines, the number box and the address list are emptied.</summary>
-		private void CleartForm()
-		{
-			ton.PurchaseDetail.Clear();
-			ton.PurchaseEx.Clear();
-			toc.ResetText();
-			tog.Text = string.Empty;
-			tql.Items.Clear();
-			tmj = tml = tmn = 0;
-		}
+		// The Load's branches on toj.Count are those the save repeats after it (.5:200-217): with a document
+		// tvo(toc.Text); txg(); (the amounts formatted, where the Load runs DocNoSelect(toc.Text);
+		// NextRefNo();), with none tvp(); tyc(false); (the address list emptied, where the Load runs
+		// CleartForm(); EnableDisableAccess(false); the restore runs the same pair, .6:270-271).
+		private void NextRefNo() { txg(); }
+		private void CleartForm() { tvp(); }
 	}
 }

@@ -95,21 +95,16 @@ namespace LorveNia
 		// before aohq.
 		private void EnableSwitchButton(bool hasDocuments) { aohp(hasDocuments); }
 
-		/// <summary>A document loaded from the list has its number already checked (the Validating of the number box checks it once).</summary>
-		private void NoValidate()
-		{
-			flag5 = true;
-		}
+		// After the first document, the amounts are formatted (FormatAmountFields), where FrmPeriodBFPurchase's
+		// Load runs NextRefNo, which is its txg (its save runs tvo(toc.Text); txg(); in those statements,
+		// FrmPeriodBFPurchase.5.cs:215-216), the same body on the same six boxes.
+		private void NoValidate() { FormatAmountFields(); }
 
-		/// <summary>No document: the lines, the number box, the address list and the totals are emptied.</summary>
-		private void NewData()
-		{
-			dsInventory1.SalesDetail.Clear();
-			comboBox1.ResetText();
-			textBox1.Text = string.Empty;
-			listBox1.Items.Clear();
-			amount1 = amount5 = amount6 = 0;
-		}
+		// No document: the address list emptied (ClearCustomerAddress), as fpSave's no-document branch runs
+		// fpInitData() between the lines' Table.Clear() and fpSetFormState(false) (.4:274-281), where
+		// FrmPeriodBFPurchase's save runs tvp(), its ClearCustomerAddress (.5:204-211), and
+		// FrmPeriodBFPurchase's Load runs CleartForm, which is tvp.
+		private void NewData() { ClearCustomerAddress(); }
 
 		// The Load's last step before the maximized layout: the grids' layouts (false keeps the designed
 		// layouts in aodu/aodv for RestoreDefaultLayout_Click and reads the saved ones), as FrmSalesDemoRT's
