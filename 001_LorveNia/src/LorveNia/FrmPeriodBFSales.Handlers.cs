@@ -54,8 +54,8 @@ namespace LorveNia
 		private void RemarksInHead6_KeyPress(object sender, KeyPressEventArgs e) { aofr(sender, e); }
 		private void RemarksInHead6_Validated(object sender, EventArgs e) { aofq(sender, e); }
 		// The button beside the number box (textBox1 at (110,77), 99 wide; the button at (212,77)) gets a new
-		// number: .7's OnUpdateDetail, the uncalled handler whose
-		// one step is aogv, which the number box's F5 also runs while this button (anzy) shows (aofx).
+		// number: .7's OnUpdateDetail, the uncalled handler whose one step is aogv, which the number box's
+		// F5 also runs while this button (anzy) shows (aofx).
 		private void btnRemarks_Click(object sender, EventArgs e) { OnUpdateDetail(sender, e); }
 
 		// Combo boxes
