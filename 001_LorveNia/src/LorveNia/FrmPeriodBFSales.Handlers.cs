@@ -19,6 +19,10 @@ namespace LorveNia
 		private void FrmPeriodBFSales_Activated(object sender, EventArgs e) { txtSalAmount1_GotFocus(sender, e); }
 		private void FrmPeriodBFSales_Shown(object sender, EventArgs e) { aoha(sender, e); }
 		private void FrmPeriodBFSales_Move(object sender, EventArgs e) { aohb(sender, e); }
+		// The resize step (.8's aogy): .2 attaches this name to SizeChanged and runs it once on activation,
+		// where FrmPeriodBFPurchase runs FormMain_Resize (txm). The designer wires the same name to ResizeEnd,
+		// where FrmPeriodBFPurchase's designer wires txn (show the tab control), whose twin here is .8's
+		// uncalled aogz; one member can't be both, so ResizeEnd runs the resize step too.
 		private void FrmPeriodBFSales_ResizeEnd(object sender, EventArgs e) { aogy(sender, e); }
 		private void ColorChanged(object sender, EventArgs e) { OnToolbarClick(sender, e); }
 		private void TabControl1_Click(object sender, EventArgs e) { tabControl_SelectedIndexChanged(sender, e); }
