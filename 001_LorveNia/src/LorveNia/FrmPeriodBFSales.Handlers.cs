@@ -13,9 +13,16 @@ namespace LorveNia
 	public partial class FrmPeriodBFSales
 	{
 		// The form
-		private void FrmPeriodBFSales_Activated(object sender, EventArgs e) { tabControl_SelectedIndexChanged(sender, e); }
+		// Activated and Enter: .2's txtSalAmount1_GotFocus, declared after the Load, as FrmPeriodBFPurchase's
+		// designer wires them to tur, its same body declared after the Load, and FrmSalesDemoRT's to kfd
+		// (FrmSalesDemoRT.Designer.cs:1757, 1763; FrmSalesDemoRT_Load.cs:342).
+		private void FrmPeriodBFSales_Activated(object sender, EventArgs e) { txtSalAmount1_GotFocus(sender, e); }
 		private void FrmPeriodBFSales_Shown(object sender, EventArgs e) { aoha(sender, e); }
 		private void FrmPeriodBFSales_Move(object sender, EventArgs e) { aohb(sender, e); }
+		// The resize step (.8's aogy): .2 attaches this name to SizeChanged and runs it once on activation,
+		// where FrmPeriodBFPurchase runs FormMain_Resize (txm). The designer wires the same name to ResizeEnd,
+		// where FrmPeriodBFPurchase's designer wires txn (show the tab control), whose twin here is .8's
+		// uncalled aogz; one member can't be both, so ResizeEnd runs the resize step too.
 		private void FrmPeriodBFSales_ResizeEnd(object sender, EventArgs e) { aogy(sender, e); }
 		private void ColorChanged(object sender, EventArgs e) { OnToolbarClick(sender, e); }
 		private void TabControl1_Click(object sender, EventArgs e) { tabControl_SelectedIndexChanged(sender, e); }
@@ -50,7 +57,10 @@ namespace LorveNia
 		private void RemarksInHead5_Validated(object sender, EventArgs e) { aofy(sender, e); }
 		private void RemarksInHead6_KeyPress(object sender, KeyPressEventArgs e) { aofr(sender, e); }
 		private void RemarksInHead6_Validated(object sender, EventArgs e) { aofq(sender, e); }
-		private void btnRemarks_Click(object sender, EventArgs e) { aogv(); }
+		// The button beside the number box (textBox1 at (110,77), 99 wide; the button at (212,77)) gets a new
+		// number: .7's OnUpdateDetail, the uncalled handler whose one step is aogv, which the number box's
+		// F5 also runs while this button (anzy) shows (aofx).
+		private void btnRemarks_Click(object sender, EventArgs e) { OnUpdateDetail(sender, e); }
 
 		// Combo boxes
 		private void cboSalesNo_KeyPress(object sender, KeyPressEventArgs e) { aofw(sender, e); }
