@@ -14,7 +14,7 @@ namespace LorveNia
 			tabPage5 = new TabPage();
 			tabPage5.Controls.Add(pnl);
 			tabControl1.TabPages.Add(tabPage5);
-			cboLayout1 = NewItem(pnl, new ComboBox()); cboLayout2 = NewItem(pnl, new ComboBox()); cboLayout3 = NewItem(pnl, new ComboBox()); cboLayout4 = NewItem(pnl, new ComboBox()); cboTaxBook = NewItem(pnl, new ComboBox());
+			cboTaxBook = NewItem(pnl, new ComboBox());
 			lblProject = NewItem(pnl, new Label()); lblProject5 = NewItem(pnl, new Label()); lblProject6 = NewItem(pnl, new Label()); lblProject55 = NewItem(pnl, new Label());
 			btnDateFrom4211 = NewItem(pnl, new Button()); btnDate2 = NewItem(pnl, new Button());
 			dtpDateFrom4211 = NewItem(pnl, new DateTimePicker()); dtpDateTo4211 = NewItem(pnl, new DateTimePicker()); dtpDateFrom5 = NewItem(pnl, new DateTimePicker()); dtpDateTo5 = NewItem(pnl, new DateTimePicker());

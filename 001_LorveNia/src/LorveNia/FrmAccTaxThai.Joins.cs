@@ -29,9 +29,25 @@ namespace LorveNia
 		private OdbcDataReader rdrTmp { get => vix; set => vix = value; }
 		private dsCommon dsC => dsCommon;
 
-		private ArrayList alTax4211 = new ArrayList(), alTax4222 = new ArrayList(), alTax4223 = new ArrayList(), alTax5605 = new ArrayList(), alTaxTemp, alTaxBook = new ArrayList(), arlTaxBook = new ArrayList();
-		private string pszTaxWhereItem;
-		private bool pbCancel, bOnLoad, bOnLoad2, boolrecordedit4211, boolrecordeditTaxBook, FirstPaint;
+		// .2's toolbar step checks, for tabs 0|1, 2, 3 and 4, the combos and lists that .5's vtc/vtd/vte read
+		// for the same tabs (vop/vjo, vmc/vjq, vmn/vjr, vnn/vjs); the report type it sets before EditReport
+		// is the vjm that vtd/vte pass on, and its print/preview flag the vje that .3's print steps read.
+		private ComboBox cboLayout1 => vop;
+		private ComboBox cboLayout2 => vmc;
+		private ComboBox cboLayout3 => vmn;
+		private ComboBox cboLayout4 => vnn;
+		private ArrayList alTax4211 => vjo;
+		private ArrayList alTax4222 => vjq;
+		private ArrayList alTax4223 => vjr;
+		private ArrayList alTax5605 => vjs;
+		private string pszTaxWhereItem { get => vjm; set => vjm = value; }
+		private bool FirstPaint { get => vje; set => vje = value; }
+		private ArrayList alTaxTemp, alTaxBook = new ArrayList(), arlTaxBook = new ArrayList();
+		private bool pbCancel, bOnLoad, bOnLoad2;
+		// The edit flags .2's save and restore clear with the toolbar .5's vsr gives when they are off: tabs 0
+		// and 1 pTbrRefresh (vsr's viz), tab 5 DisableAll (vsr's vja).
+		private bool boolrecordedit4211 { get => viz; set => viz = value; }
+		private bool boolrecordeditTaxBook { get => vja; set => vja = value; }
 		// .2's Load fills Customer and TaxTable, whose views the designer has over dsCommon (Customer, which .3's
 		// findValue reads as voq, and TaxTable) and which nothing else fills. dsTaxData1 stays .2's own: its
 		// TaxData is the 4211 list's (arlClearJoinTax4211) and the designer's AccInformation view is over dsAccount.
@@ -46,7 +62,7 @@ namespace LorveNia
 		// The 4211 list is the view of the tax data that olePP30 loads.
 		private DataView arlClearJoinTax4211 => vArlTax ?? (vArlTax = new DataView(dsTaxData1.TaxData));
 		private DataView myDV = new DataView(), myDV2 = new DataView(), myBank = new DataView(), dv121 = new DataView(), tab121AV121 = new DataView();
-		private ComboBox cboLayout1, cboLayout2, cboLayout3, cboLayout4, cboTaxBook;
+		private ComboBox cboTaxBook;
 		private DateTimePicker dtpDateFrom5, dtpDateTo5, dtpDateFrom4211, dtpDateTo4211, dtpDateFrom55, dtpDateTo55, dtpDateFrom6, dtpDateTo6, dtpDateFrom7, dtpDateTo7;
 		private DateTimePicker dtpDateDetail, dtpFrmDetail, dtpFrmSummary, dtpToSummary, dtpFromDetail, dtpToDetail, dateTimePicker24;
 		private TextBox txtC7Page1, txtC8Page1, txtP3P53Page1, txtP3P53P1Page1, txtC7Page2, txtC8Page2, txtP3P53Page2, txtP3P53P1Page2;
@@ -111,7 +127,9 @@ namespace LorveNia
 		private void FrmAccountAR_Activated(object sender, EventArgs e) { vsr(sender, e); }
 		private void FrmAccountAR_Shown(object sender, EventArgs e) { vsy(sender, e); }
 		private void FrmAccountAR_ResizeEnd(object sender, EventArgs e) { vsz(sender, e); }
-		private void FrmAccountAR_BackColorChanged(object sender, EventArgs e) { vsx(sender, e); }
+		// FrmMain's toolbar sets the screen's BackColor; .2's tbrTaxThai_ButtonClick is the step that puts it back
+		// (BackColor = pbackColor) and acts on FrmMain.pToolBar, as the twins' BackColorChanged handlers do.
+		private void FrmAccountAR_BackColorChanged(object sender, EventArgs e) { tbrTaxThai_ButtonClick(sender, e); }
 		private void FrmAccountAR_Move(object sender, EventArgs e) { vsx(sender, e); }
 		private void tabControl1_Click(object sender, EventArgs e) { tabControl_Click(sender, e); }
 		private void tabPage_Paint(object sender, PaintEventArgs e) { TabPageAllAccount_Paint(sender, e); }
@@ -125,7 +143,8 @@ namespace LorveNia
 		private void OnValueChangedVoucherDate(object sender, EventArgs e) { vtf(sender, e); }
 		private void bTaxGroup_SelectedChange(object sender, EventArgs e) { vrn(); }
 		private void bAccFind_Click(object sender, EventArgs e) { vrn(); }
-		private void gdView_ValueChanged(object sender, EventArgs e) { viz = true; vsr(sender, e); }
+		// The grids' editors: .2's uncalled enableToolBarBtn marks an edit on tabs 0 and 1 (and 5) and gives save/restore.
+		private void gdView_ValueChanged(object sender, EventArgs e) { enableToolBarBtn(); }
 		private void bAccSave_Click(object sender, EventArgs e) { vst(); viz = false; vsr(sender, e); }
 		private void bAddTaxTable_Click(object sender, EventArgs e) { btnCalculate_Click(sender, e); }
 		private void bPaySave_Click(object sender, EventArgs e) { savePaymentValues(); }
