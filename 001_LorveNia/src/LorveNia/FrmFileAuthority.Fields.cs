@@ -47,7 +47,7 @@ namespace LorveNia
 		private Color apze;
 		private DialogResult apzr;
 		private int apzq;
-		// apzi: edit started from the toolbar; apzj: a change is pending; apzk: toggles navigater_Click;
+		// apzi: an edit is open (startEdit); apzj: a change is pending; apzk: toggles navigater_Click;
 		// apzl: index handlers may act; apzm: pending edit; apzn/apzo/apzp: locations/range/pm touched.
 		private bool apzi, apzj, apzk, apzl, apzm, apzn, apzo, apzp;
 	}
