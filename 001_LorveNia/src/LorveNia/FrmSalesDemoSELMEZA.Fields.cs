@@ -100,14 +100,18 @@ namespace LorveNia
 		// The screen's own.
 		/// <summary>Set while Escape puts the focus back in the document number (.2).</summary>
 		private bool fromEdit;
-		private bool bFinishLoading;
+		// Set where FrmSalesRTCS's Load sets ajvz (FrmSalesRTCS.2.cs:338), the flag its toolbar step, new record
+		// and address step set and read (.4:85, .4:282, .11:362) as .5's shn, shp and .11's ShowAddress do rso.
+		private bool bFinishLoading { get { return rso; } set { rso = value; } }
 		private bool bFocus;
 		private bool bResizeInventory;
 		// The order type that .3's load and LoadLabel test: the form number that the constructor copies
 		// from FrmMain.piFormNo just before LoadLabel (formNumber, also rsx).
 		private int siOrderType { get { return formNumber; } set { formNumber = value; } }
 		private string siOut;
-		private string siStock;
+		// The report type whose list .12's smm refills (SetComboBoxRep(rum, rup)), as FrmSalesRTCS's Load keeps
+		// the type of its report list in ajxw (FrmSalesRTCS.2.cs:113-114).
+		private string siStock { get { return rum; } set { rum = value; } }
 		private string siInPrice;
 		private string ctlExRate;
 		private string ctlCessRate;
@@ -144,8 +148,11 @@ namespace LorveNia
 		private ArrayList alItemTypeCalc = new ArrayList();
 		private ArrayList alItemTypeFilter = new ArrayList();
 		private ArrayList alRepAccPeriod = new ArrayList();
-		private ArrayList alRepWhType = new ArrayList();
-		private ArrayList alRepWhTypeAll = new ArrayList();
+		// The report list and its copy: FrmSalesRTCS's Load fills ajxy, copies it to ajxz and binds akbn to it
+		// (FrmSalesRTCS.2.cs:113-118), the lists its toolbar delete passes with akbn (.4:238) as .5's shn passes
+		// rup, ruq with rxy (.5:203).
+		private ArrayList alRepWhType { get { return rup; } set { rup = value; } }
+		private ArrayList alRepWhTypeAll { get { return ruq; } set { ruq = value; } }
 		private ArrayList alSalesman = new ArrayList();
 		private ArrayList alStockType = new ArrayList();
 		private Label Card;
@@ -187,18 +194,30 @@ namespace LorveNia
 		private Label lblTranOpposite;
 		private Label Mo_Ex_RefNo_Label;
 		private CheckBox cbSalesmanNo;
-		private Button btnRealTimeStock;
-		private GroupBox PanelMain;
-		private Panel PanelOrderNo;
-		private ComboBox cbPrintType;
-		private ComboBox cbRepWhType;
-		private ComboBox cbBuyer;
-		private TextBox tbCessRate;
-		private TextBox tbPaymentDiscountRate;
-		private TextBox tbCashDiscountRate;
-		private TextBox tbDiscountRate;
-		private TextBox tbServiceChargeRate;
-		private TextBox tbPaymentDiscount;
+		// The check box captioned 48888 (FrmSalesRTCS's akbz, FrmSalesRTCS.2.cs:477-478), whose state the split's save
+		// reads (FrmSalesRTCS.11.cs:630 as .11's SaveSplit reads ryk, .11:765): checkBox4.
+		private CheckBox btnRealTimeStock { get { return checkBox4; } }
+		// Designer controls, by FrmSalesRTCS's Load and LoadLabel (the same statements, FrmSalesRTCS.2.cs) and its
+		// designer's members, in the order this class's short names follow (akaa-akaj GroupBox, seven TextBoxes,
+		// two ComboBoxes = rwm groupBox1, rwn-rwt textBox1-7, rwu-rwv comboBox2-3): the group captioned 32504
+		// (akaa, .2:29 and :469); the document panel brought to the front (ajzj, .2:355, as .10's CloseSerialPanel
+		// brings rvy where FrmSalesRTCS.10.cs:211 brings ajzj); the address choice filled with five entries
+		// (akbw, .2:120-127, read by AddressCombo_SelectedIndexChanged .11:383 as .11's cboAddress_SelectedIndexChanged
+		// reads ryh); the report list (akbn, .2:118, the list of SelectLastReport .8:191 and of the toolbar
+		// delete .4:238, rxy here); the customer list (akai, .2:259, disabled by DisableAccountControls .2:405);
+		// the five discount boxes made read-only without discount rights (akac-akag, .2:81-85).
+		private GroupBox PanelMain { get { return groupBox1; } }
+		private AccPanel PanelOrderNo { get { return accPanel1; } }
+		private ComboBox cbPrintType { get { return comboBox9; } }
+		private ComboBox cbRepWhType { get { return comboBox6; } }
+		private ComboBox cbBuyer { get { return comboBox2; } }
+		private TextBox tbServiceChargeRate { get { return textBox2; } }
+		private TextBox tbCessRate { get { return textBox3; } }
+		private TextBox tbPaymentDiscountRate { get { return textBox4; } }
+		private TextBox tbCashDiscountRate { get { return textBox5; } }
+		private TextBox tbDiscountRate { get { return textBox6; } }
+		// The button given the tooltip 48794 (FrmSalesRTCS's akcm, FrmSalesRTCS.2.cs:483): button1.
+		private Button tbPaymentDiscount { get { return button1; } }
 		private DevExpress.XtraTab.XtraTabPage xtraTabPage11;
 		private CalculateGrid gcCalculate;
 		private MonthItem sdBbiMonth;
@@ -283,39 +302,41 @@ namespace LorveNia
 		private RepositoryItemLookUpEdit repositoryItemLookUpEdit32;
 		private RepositoryItemMemoExEdit repositoryItemMemoEdit11;
 
-		/// <summary>
-		/// Opens the document chosen in the document number (cbOrderNo): its totals are cleared, its
-		/// lines and header filled, then its address, as the other openings of a document do (.7).
-		/// </summary>
+		// The steps of the end of the load, by FrmSalesRTCS's Load, the same statements (FrmSalesRTCS.2.cs:337-378),
+		// and this class's short names, which follow FrmSalesRTCS's with the same steps in the same places (akme
+		// RefreshToolbar = sig, akmh the grid layouts = sij GridLayouts, akmn LoadSale = sip FillTable, akmo
+		// ClearTotals = siq, akmp LoadCustomer = sir FillCustAddress, akns CalculateTotals = sju, aknv
+		// SelectLastReport = sjx SelectLastReport, akqt ChangeGridState = smz SetGridEnabled, which the new
+		// record step opens with, FrmSalesRTCS.4.cs:276 as .5:245).
+
+		/// <summary>The opened document's address (akmp, FrmSalesRTCS.2.cs:346).</summary>
 		private void btnRECORD1_Click()
 		{
-			siq();
-			sip(cbOrderNo.Text);
 			sir();
 		}
 
-		/// <summary>The real-time stock of the document's lines is offered only while a document is open.</summary>
+		/// <summary>The lines grid takes input only while there is a document (akqt, FrmSalesRTCS.2.cs:337 and :344).</summary>
 		private void EnableButton(bool enabled)
 		{
-			btnRealTimeStock.Enabled = enabled;
+			smz(enabled);
 		}
 
-		/// <summary>Shows the opened document's number in the form's caption (its tab in the main window).</summary>
+		/// <summary>Fills the document of the number (akmn, FrmSalesRTCS.2.cs:345).</summary>
 		private void ChangeLabelCaption(string strOrderNo)
 		{
-			Text = strOrderNo;
+			sip(strOrderNo);
 		}
 
-		/// <summary>The columns of the line view share the width of the grid.</summary>
+		/// <summary>Selects the last printed report (aknv, FrmSalesRTCS.2.cs:356).</summary>
 		private void ChangeGridWidth()
 		{
-			gridView6.OptionsView.ColumnAutoWidth = true;
+			SelectLastReport();
 		}
 
-		/// <summary>A pending resize of the inventory list runs once at the next resize (FrmSalesDemoSELMEZA_Resize).</summary>
-		private void SetResizeInventory(bool resize)
+		/// <summary>Keeps the default grid layouts and restores the saved ones (akmh(false), FrmSalesRTCS.2.cs:378).</summary>
+		private void SetResizeInventory(bool save)
 		{
-			bResizeInventory = resize;
+			GridLayouts(save);
 		}
 	}
 }

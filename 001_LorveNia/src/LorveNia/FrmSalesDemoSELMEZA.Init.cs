@@ -351,18 +351,6 @@ namespace LorveNia
 			this.lblTranOpposite = new Label();
 			this.Mo_Ex_RefNo_Label = new Label();
 			this.cbSalesmanNo = new CheckBox();
-			this.btnRealTimeStock = new Button();
-			this.PanelMain = new GroupBox();
-			this.PanelOrderNo = new Panel();
-			this.cbPrintType = new ComboBox();
-			this.cbRepWhType = new ComboBox();
-			this.cbBuyer = new ComboBox();
-			this.tbCessRate = new TextBox();
-			this.tbPaymentDiscountRate = new TextBox();
-			this.tbCashDiscountRate = new TextBox();
-			this.tbDiscountRate = new TextBox();
-			this.tbServiceChargeRate = new TextBox();
-			this.tbPaymentDiscount = new TextBox();
 			this.xtraTabPage11 = new DevExpress.XtraTab.XtraTabPage();
 			this.gcCalculate = new CalculateGrid();
 			this.sdBbiMonth = new MonthItem();
@@ -923,6 +911,7 @@ namespace LorveNia
 				this.comboBox9,
 				this.label19,
 				this.listBox1,
+				this.button1,
 				this.checkBox4,
 				this.textBox18,
 				this.label24,
@@ -987,19 +976,7 @@ namespace LorveNia
 				this.lblTran,
 				this.lblTranOpposite,
 				this.Mo_Ex_RefNo_Label,
-				this.cbSalesmanNo,
-				this.btnRealTimeStock,
-				this.PanelMain,
-				this.PanelOrderNo,
-				this.cbPrintType,
-				this.cbRepWhType,
-				this.cbBuyer,
-				this.tbCessRate,
-				this.tbPaymentDiscountRate,
-				this.tbCashDiscountRate,
-				this.tbDiscountRate,
-				this.tbServiceChargeRate,
-				this.tbPaymentDiscount });
+				this.cbSalesmanNo });
 			foreach (Control control in header.Controls)
 			{
 				if (control is Label) ((Label)control).AutoSize = true;
@@ -1020,9 +997,13 @@ namespace LorveNia
 			this.accPanel1.Controls.Add(header);
 			this.accPanel1.Dock = DockStyle.Fill;
 			this.accPanel1.Name = "accPanel1";
-			this.button1.Dock = DockStyle.Bottom;
+			// The serial panel's OK: FrmSalesRTCS's serial panel holds its buttons (akcg, akch in akcc,
+			// FrmSalesRTCS.Designer.cs:2202-2203), for which this class's fields keep no name.
+			Button serialOk = new Button();
+			serialOk.Dock = DockStyle.Bottom;
+			serialOk.Click += new EventHandler(this.BtnSerialOk_Click);
 			this.accPanel2.Controls.Add(this.gridControl7);
-			this.accPanel2.Controls.Add(this.button1);
+			this.accPanel2.Controls.Add(serialOk);
 			this.accPanel2.Dock = DockStyle.Fill;
 			this.accPanel2.Name = "accPanel2";
 			this.button3.Dock = DockStyle.Bottom;
@@ -1078,7 +1059,10 @@ namespace LorveNia
 			this.dateTimePicker3.ValueChanged += new EventHandler(this.ToDate_ValueChanged);
 			this.dateTimePicker4.ValueChanged += new EventHandler(this.SecondFromDate_ValueChanged);
 			this.dateTimePicker5.ValueChanged += new EventHandler(this.SecondToDate_ValueChanged);
-			this.button1.Click += new EventHandler(this.BtnSerialOk_Click);
+			// button1 is FrmSalesRTCS's akcm (between the same DataView and the remark box: akcl, akcm, akcn =
+			// dataView13, button1, textBox18), whose Click is ToggleList_Click (FrmSalesRTCS.Designer.cs:1038,
+			// akpa), the body of .11's ToggleRemark_Click line for line (akcn/akby = ryp/ryj).
+			this.button1.Click += new EventHandler(this.ToggleRemark_Click);
 			this.button2.Click += new EventHandler(this.Refresh_Click);
 			this.button3.Click += new EventHandler(this.btnSplitOK_Click);
 			this.button4.Click += new EventHandler(this.smg);

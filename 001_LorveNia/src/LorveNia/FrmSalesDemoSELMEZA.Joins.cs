@@ -326,7 +326,7 @@ namespace LorveNia
 
 		// The load (.3) names these steps by other names: the toolbar (sig), the resize (sly), the
 		// report designer's load (smn), the delayed show after a size change (smb), the two command
-		// set-ups (.4's shl, .5's shm), the new record (shp). The set-ups: .3 calls its pair where
+		// set-ups (.4's shl, .5's shm), the totals (siq). The set-ups: .3 calls its pair where
 		// FrmSalesDemo's load calls armm and armn (its .3 and .4 set-ups, in the same order), once
 		// the lists are bound and before the progress reaches 40.
 		private void ToolText(LorveNiaEnum.RefreshToolbarText toolbarText) { sig(toolbarText); }
@@ -335,6 +335,7 @@ namespace LorveNia
 		private void FrmSalesDemoSELMEZA_SizeChanged(object sender, EventArgs e) { smb(sender, e); }
 		private void SetColumnFilters() { shl(); }
 		private void SetColumnFilters1() { shm(); }
-		private void RECORD3_Click() { shp(); }
+		// With no document the load clears the totals, as FrmSalesRTCS's runs akmo (FrmSalesRTCS.2.cs:350), siq here.
+		private void RECORD3_Click() { siq(); }
 	}
 }
