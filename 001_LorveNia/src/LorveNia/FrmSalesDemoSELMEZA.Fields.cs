@@ -98,8 +98,10 @@ namespace LorveNia
 		private DateTimePicker De_DateExpDelivery { get { return dateTimePicker6; } }
 
 		// The screen's own.
-		/// <summary>Set while Escape puts the focus back in the document number (.2).</summary>
-		private bool fromEdit;
+		// Set while Escape puts the focus back in the document number (.2): FrmSalesRTCS's akkv, which its
+		// ProcessCmdKey sets the same way (FrmSalesRTCS.cs:199-204) and its edit step tests first (.4:248), as .5's
+		// sho tests sgs.
+		private bool fromEdit { get { return sgs; } set { sgs = value; } }
 		// Set where FrmSalesRTCS's Load sets ajvz (FrmSalesRTCS.2.cs:338), the flag its toolbar step, new record
 		// and address step set and read (.4:85, .4:282, .11:362) as .5's shn, shp and .11's ShowAddress do rso.
 		private bool bFinishLoading { get { return rso; } set { rso = value; } }

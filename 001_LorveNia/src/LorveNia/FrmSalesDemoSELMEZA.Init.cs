@@ -1044,7 +1044,11 @@ namespace LorveNia
 			this.comboBox1.ContextMenuStrip = this.contextMenuStrip1;
 
 			// The handlers the pieces hold, on the controls whose values they read.
-			this.tabControl1.SelectedIndexChanged += new EventHandler(this.FrmCustomerNew_Load);
+			// As FrmSalesRTCS's designer wires its tab control's Click (ajzg, akml, FrmSalesRTCS.Designer.cs:881) and
+			// its number box's selection change to SaleId_Modified (ajzk, akmt, :1095), the body of .8's
+			// arInvoice_codebtjno_Validating line for line.
+			this.tabControl1.Click += new EventHandler(this.FrmCustomerNew_Load);
+			this.comboBox1.SelectedIndexChanged += new EventHandler(this.arInvoice_codebtjno_Validating);
 			this.comboBox1.KeyPress += new KeyPressEventHandler(this.arInvoice_codebtjno_TextChanged);
 			this.comboBox1.Validating += new System.ComponentModel.CancelEventHandler(this.miLeave1);
 			this.toolStripMenuItem1.Click += new EventHandler(this.slu);
@@ -1092,16 +1096,18 @@ namespace LorveNia
 			this.ClientSize = new Size(1000, 650);
 			this.Controls.Add(this.tabControl1);
 			this.Name = "FrmSalesDemoSELMEZA";
-			// As on the sibling screens: FrmMain's toolbar reaches the screen through its BackColor (shn), and
-			// activating the screen sets the toolbar for its current page (sin).
-			this.Activated += new EventHandler(this.FrmCustomerNew_Load);
-			this.Enter += new EventHandler(this.FrmCustomerNew_Load);
+			// As FrmSalesRTCS's designer (FrmSalesRTCS.Designer.cs:3814-3821): FrmMain's toolbar reaches the screen
+			// through its BackColor (shn); activating or entering it runs its activation step (aklh, whose body is
+			// .3's FrmSalesDemoSELMEZA_Resize: the tab step sin, then a pending size step); its end of a resize,
+			// its first show and its move run .12's slz, sma and smb (akpu, akpv, akpw, the same bodies).
+			this.Activated += new EventHandler(this.FrmSalesDemoSELMEZA_Resize);
+			this.Enter += new EventHandler(this.FrmSalesDemoSELMEZA_Resize);
 			this.BackColorChanged += new EventHandler(this.shn);
 			this.Closing += new System.ComponentModel.CancelEventHandler(this.FrmSalesDemoSELMEZA_Closing);
 			this.Load += new EventHandler(this.FrmSalesDemoSELMEZA_Load);
-			this.Resize += new EventHandler(this.FrmSalesDemoSELMEZA_Resize);
 			this.ResizeEnd += new EventHandler(this.slz);
 			this.Shown += new EventHandler(this.sma);
+			this.Move += new EventHandler(this.smb);
 		}
 	}
 }

@@ -324,15 +324,17 @@ namespace LorveNia
 		private void sit(object sender, EventArgs e) { SaveIndex(sender, e); }
 		private bool six() { return miValid(); }
 
-		// The load (.3) names these steps by other names: the toolbar (sig), the resize (sly), the
-		// report designer's load (smn), the delayed show after a size change (smb), the two command
-		// set-ups (.4's shl, .5's shm), the totals (siq). The set-ups: .3 calls its pair where
+		// The load (.3) names these steps by other names: the toolbar (sig), the report designer's load
+		// (smn), the two command set-ups (.4's shl, .5's shm), the totals (siq); its activation step
+		// (FrmSalesDemoSELMEZA_Resize, FrmSalesRTCS's FrmSalesRTCS_Activated line for line, FrmSalesRTCS.2.cs:621-634)
+		// first runs the tab step (akml, sin) and on a pending size the size step (akpt, FrmSalesRTCS.12.cs's
+		// DetailTabPage, the body of .12's sly), the step the load attaches to SizeChanged (FrmSalesRTCS.2.cs:376). The set-ups: .3 calls its pair where
 		// FrmSalesDemo's load calls armm and armn (its .3 and .4 set-ups, in the same order), once
 		// the lists are bound and before the progress reaches 40.
 		private void ToolText(LorveNiaEnum.RefreshToolbarText toolbarText) { sig(toolbarText); }
-		private void OnFormResize(object sender, EventArgs e) { sly(sender, e); }
+		private void OnFormResize(object sender, EventArgs e) { FrmCustomerNew_Load(sender, e); }
 		private void loadReport(object sender, DevExpress.XtraReports.UserDesigner.DesignerLoadedEventArgs e) { smn(sender, e); }
-		private void FrmSalesDemoSELMEZA_SizeChanged(object sender, EventArgs e) { smb(sender, e); }
+		private void FrmSalesDemoSELMEZA_SizeChanged(object sender, EventArgs e) { sly(sender, e); }
 		private void SetColumnFilters() { shl(); }
 		private void SetColumnFilters1() { shm(); }
 		// With no document the load clears the totals, as FrmSalesRTCS's runs akmo (FrmSalesRTCS.2.cs:350), siq here.
