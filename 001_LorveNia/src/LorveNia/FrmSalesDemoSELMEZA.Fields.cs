@@ -32,33 +32,18 @@ namespace LorveNia
 		}
 
 		/// <summary>
-		/// The item-type calculation list: a grid of item types (code and description) that the load
-		/// binds to alItemTypeCalc.
+		/// The unit popup (popupGridUM) under the load's names: the load sets its view's fonts, binds its grid to
+		/// the item-type list and captions its two columns (30986, 30988) with the statements that FrmSalesDemo's
+		/// Load runs on its popup ardz (FrmSalesDemo.2.cs:25-28, :345-346) and FrmSalesDemoCS's on its popup.
 		/// </summary>
-		private sealed class CalculateGrid : UserControl
+		private sealed class CalculateGrid
 		{
-			internal readonly GridControl GridControl = new GridControl();
-			internal readonly GridView GridView = new GridView();
-			internal readonly GridColumn ColumnItemNo = new GridColumn();
-			internal readonly GridColumn ColumnDescription = new GridColumn();
-
-			internal CalculateGrid()
-			{
-				ColumnItemNo.FieldName = "Code";
-				ColumnItemNo.Visible = true;
-				ColumnItemNo.VisibleIndex = 0;
-				ColumnDescription.FieldName = "Description";
-				ColumnDescription.Visible = true;
-				ColumnDescription.VisibleIndex = 1;
-				GridView.Columns.AddRange(new GridColumn[] { ColumnItemNo, ColumnDescription });
-				GridView.GridControl = GridControl;
-				GridView.OptionsBehavior.Editable = false;
-				GridView.OptionsView.ShowGroupPanel = false;
-				GridControl.MainView = GridView;
-				GridControl.ViewCollection.AddRange(new BaseView[] { GridView });
-				GridControl.Dock = DockStyle.Fill;
-				Controls.Add(GridControl);
-			}
+			readonly PopupDataGridUM p;
+			internal CalculateGrid(PopupDataGridUM p) { this.p = p; }
+			internal GridControl GridControl { get { return p.gridPopup; } }
+			internal GridView GridView { get { return p.viewPopup; } }
+			internal GridColumn ColumnItemNo { get { return p.colId; } }
+			internal GridColumn ColumnDescription { get { return p.colName; } }
 		}
 
 		/// <summary>The month choice: its lookup of months (number and name).</summary>
@@ -220,8 +205,11 @@ namespace LorveNia
 		private TextBox tbDiscountRate { get { return textBox6; } }
 		// The button given the tooltip 48794 (FrmSalesRTCS's akcm, FrmSalesRTCS.2.cs:483): button1.
 		private Button tbPaymentDiscount { get { return button1; } }
-		private DevExpress.XtraTab.XtraTabPage xtraTabPage11;
-		private CalculateGrid gcCalculate;
+		// The second page of the lines tabs, captioned 31019 as FrmSalesRTCS's akhj (FrmSalesRTCS.2.cs:573-578,
+		// its designer's second page, FrmSalesRTCS.Designer.cs:1344).
+		private DevExpress.XtraTab.XtraTabPage xtraTabPage11 { get { return xtraTabPage2; } }
+		private CalculateGrid gcCalculateNames;
+		private CalculateGrid gcCalculate { get { return gcCalculateNames ?? (gcCalculateNames = new CalculateGrid(popupGridUM)); } }
 		private MonthItem sdBbiMonth;
 		private GridView gridView11;
 		private GridView gridView18;

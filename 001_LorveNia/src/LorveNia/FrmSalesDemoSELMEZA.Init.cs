@@ -351,8 +351,6 @@ namespace LorveNia
 			this.lblTranOpposite = new Label();
 			this.Mo_Ex_RefNo_Label = new Label();
 			this.cbSalesmanNo = new CheckBox();
-			this.xtraTabPage11 = new DevExpress.XtraTab.XtraTabPage();
-			this.gcCalculate = new CalculateGrid();
 			this.sdBbiMonth = new MonthItem();
 			this.gridView11 = new GridView();
 			this.gridView18 = new GridView();
@@ -985,12 +983,8 @@ namespace LorveNia
 			this.xtraTabPage1.Name = "xtraTabPage1";
 			this.xtraTabPage2.Controls.Add(this.gridControl5);
 			this.xtraTabPage2.Name = "xtraTabPage2";
-			this.gcCalculate.Dock = DockStyle.Fill;
-			this.xtraTabPage11.Controls.Add(this.gcCalculate);
-			this.xtraTabPage11.Name = "xtraTabPage11";
 			this.xtraTabControl1.TabPages.Add(this.xtraTabPage1);
 			this.xtraTabControl1.TabPages.Add(this.xtraTabPage2);
-			this.xtraTabControl1.TabPages.Add(this.xtraTabPage11);
 			this.xtraTabControl1.Dock = DockStyle.Fill;
 			this.xtraTabControl1.Name = "xtraTabControl1";
 			this.accPanel1.Controls.Add(this.xtraTabControl1);
@@ -1067,6 +1061,11 @@ namespace LorveNia
 			// dataView13, button1, textBox18), whose Click is ToggleList_Click (FrmSalesRTCS.Designer.cs:1038,
 			// akpa), the body of .11's ToggleRemark_Click line for line (akcn/akby = ryp/ryj).
 			this.button1.Click += new EventHandler(this.ToggleRemark_Click);
+			// The customer lookup (helperComponent, FrmSalesRTCS's akio, a bk): its designer wires its Closed and
+			// EditValueChanged to Lookup_Closed and lkupSearch_EditValueChanged (FrmSalesRTCS.Designer.cs:1010-1011), the
+			// bodies of .9's LookUpClosed and SearchEditValueChanged, which read helperComponent (sef).
+			this.helperComponent.Closed += new ClosedEventHandler(this.LookUpClosed);
+			this.helperComponent.EditValueChanged += new EventHandler(this.SearchEditValueChanged);
 			this.button2.Click += new EventHandler(this.Refresh_Click);
 			this.button3.Click += new EventHandler(this.btnSplitOK_Click);
 			this.button4.Click += new EventHandler(this.smg);
