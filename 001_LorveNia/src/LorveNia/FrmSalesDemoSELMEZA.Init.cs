@@ -1045,8 +1045,11 @@ namespace LorveNia
 			this.comboBox1.SelectedIndexChanged += new EventHandler(this.arInvoice_codebtjno_Validating);
 			this.comboBox1.KeyPress += new KeyPressEventHandler(this.arInvoice_codebtjno_TextChanged);
 			this.comboBox1.Validating += new System.ComponentModel.CancelEventHandler(this.miLeave1);
-			this.toolStripMenuItem1.Click += new EventHandler(this.slu);
-			this.toolStripMenuItem2.Click += new EventHandler(this.slw);
+			// Each number list is titled with the text of the item that opens it (slu's slv with sgr, slw's slx
+			// with sgq), as FrmSalesRTCS's designer wires akku to akpp and akkt to akpr (FrmSalesRTCS.Designer.cs:1110,
+			// :1117; akkt, akku = toolStripMenuItem1, 2).
+			this.toolStripMenuItem1.Click += new EventHandler(this.slw);
+			this.toolStripMenuItem2.Click += new EventHandler(this.slu);
 			this.comboBox9.SelectedIndexChanged += new EventHandler(this.cboAddress_SelectedIndexChanged);
 			this.textBox6.Enter += new EventHandler(this.sme);
 			this.textBox6.Leave += new EventHandler(this.smf);
