@@ -1053,7 +1053,8 @@ namespace LorveNia
 			this.comboBox9.SelectedIndexChanged += new EventHandler(this.cboAddress_SelectedIndexChanged);
 			this.textBox6.Enter += new EventHandler(this.sme);
 			this.textBox6.Leave += new EventHandler(this.smf);
-			this.textBox17.Leave += new EventHandler(this.txtExRate_Leave);
+			// The rate box's Validated, as FrmSalesRTCS's designer wires akbs's (aknd, FrmSalesRTCS.Designer.cs:2735).
+			this.textBox17.Validated += new EventHandler(this.txtExRate_Leave);
 			this.textBox17.KeyPress += new KeyPressEventHandler(this.txtExRate_KeyPress);
 			this.dateTimePicker1.ValueChanged += new EventHandler(this.DocumentDate_ValueChanged);
 			this.dateTimePicker2.ValueChanged += new EventHandler(this.FromDate_ValueChanged);
