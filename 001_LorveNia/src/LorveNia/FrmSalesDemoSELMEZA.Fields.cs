@@ -142,41 +142,49 @@ namespace LorveNia
 		private ArrayList alRepWhTypeAll { get { return ruq; } set { ruq = value; } }
 		private ArrayList alSalesman = new ArrayList();
 		private ArrayList alStockType = new ArrayList();
-		private Label Card;
-		private Label Inventory;
-		private Label InventoryS;
-		private Label Sales;
-		private Label Label13;
+		// Labels that LoadLabel captions with the ids FrmSalesRTCS's LoadLabel gives its labels, statement for
+		// statement (FrmSalesRTCS.2.cs:424-449), whose designer members fall, by type and order, on this class's
+		// (akgc-akgf after the totals akfy-akgb = label24-27, sbp-sbs, which .8's ClearTotals zeroes as
+		// FrmSalesRTCS.7.cs:294-297 does; akav, akaw, akba-akbe, akbg, akbi, akbr, akbx): the load colours the
+		// four headers (FrmSalesRTCS.2.cs:20-27).
+		private Label Card { get { return label31; } }
+		private Label Inventory { get { return label30; } }
+		private Label InventoryS { get { return label29; } }
+		private Label Sales { get { return label28; } }
+		private Label Label13 { get { return label13; } }
 		private Label Label14;
-		private Label Label16;
-		private Label Label18;
+		// Label16, Label18, label49, label60, label62, label66, label86 are not labels: LoadLabel captions with these ids the controls FrmSalesRTCS's LoadLabel captions with them
+		// (FrmSalesRTCS.2.cs:459-473: akdl, ajzh, ajzi, akco, akku, akkt, akbm), the same members here by type
+		// and order (tabControl1's pages follow it as ajzh, ajzi follow ajzg; akkt, akku = sgq, sgr).
+		private TabPage Label16 { get { return tabPage2; } }
+		private TabPage Label18 { get { return tabPage1; } }
 		private Label Label28;
 		private Label Label3;
 		private Label Label31;
-		private Label Label47;
+		private Label Label47 { get { return label17; } }
 		private Label Label65;
-		private Label Label8;
-		private Label label37;
-		private Label label38;
-		private Label label48;
-		private Label label49;
+		private Label Label8 { get { return label15; } }
+		private Label label37 { get { return label4; } }
+		private Label label38 { get { return label5; } }
+		private Label label48 { get { return label11; } }
+		private TabPage label49 { get { return tabPage4; } }
 		private Label label52;
 		private Label label53;
-		private Label label54;
+		private Label label54 { get { return label12; } }
 		private Label label57;
 		private Label label57Copy;
 		private Label label59;
-		private Label label60;
-		private Label label62;
-		private Label label66;
+		private ToolStripMenuItem label60 { get { return toolStripMenuItem2; } }
+		private ToolStripMenuItem label62 { get { return toolStripMenuItem1; } }
+		private CheckBox label66 { get { return checkBox3; } }
 		private Label label70;
 		private Label label81;
 		private Label label85;
-		private Label label86;
-		private Label lbBarCode1;
-		private Label lbBarCode2;
-		private Label lbLocalAmountLabel;
-		private Label lbSalesAmountLabel;
+		private Button label86 { get { return button5; } }
+		private Label lbBarCode1 { get { return label19; } }
+		private Label lbBarCode2 { get { return label18; } }
+		private Label lbLocalAmountLabel { get { return label10; } }
+		private Label lbSalesAmountLabel { get { return label9; } }
 		private Label lblTran;
 		private Label lblTranOpposite;
 		private Label Mo_Ex_RefNo_Label;

@@ -312,41 +312,19 @@ namespace LorveNia
 			this.splitContainerControl5 = new DevExpress.XtraEditors.SplitContainerControl();
 			this.toolStripMenuItem1 = new ToolStripMenuItem();
 			this.toolStripMenuItem2 = new ToolStripMenuItem();
-			this.Card = new Label();
-			this.Inventory = new Label();
-			this.InventoryS = new Label();
-			this.Sales = new Label();
-			this.Label13 = new Label();
 			this.Label14 = new Label();
-			this.Label16 = new Label();
-			this.Label18 = new Label();
 			this.Label28 = new Label();
 			this.Label3 = new Label();
 			this.Label31 = new Label();
-			this.Label47 = new Label();
 			this.Label65 = new Label();
-			this.Label8 = new Label();
-			this.label37 = new Label();
-			this.label38 = new Label();
-			this.label48 = new Label();
-			this.label49 = new Label();
 			this.label52 = new Label();
 			this.label53 = new Label();
-			this.label54 = new Label();
 			this.label57 = new Label();
 			this.label57Copy = new Label();
 			this.label59 = new Label();
-			this.label60 = new Label();
-			this.label62 = new Label();
-			this.label66 = new Label();
 			this.label70 = new Label();
 			this.label81 = new Label();
 			this.label85 = new Label();
-			this.label86 = new Label();
-			this.lbBarCode1 = new Label();
-			this.lbBarCode2 = new Label();
-			this.lbLocalAmountLabel = new Label();
-			this.lbSalesAmountLabel = new Label();
 			this.lblTran = new Label();
 			this.lblTranOpposite = new Label();
 			this.Mo_Ex_RefNo_Label = new Label();
@@ -936,41 +914,19 @@ namespace LorveNia
 				this.button6,
 				this.textBox22,
 				this.button7,
-				this.Card,
-				this.Inventory,
-				this.InventoryS,
-				this.Sales,
-				this.Label13,
 				this.Label14,
-				this.Label16,
-				this.Label18,
 				this.Label28,
 				this.Label3,
 				this.Label31,
-				this.Label47,
 				this.Label65,
-				this.Label8,
-				this.label37,
-				this.label38,
-				this.label48,
-				this.label49,
 				this.label52,
 				this.label53,
-				this.label54,
 				this.label57,
 				this.label57Copy,
 				this.label59,
-				this.label60,
-				this.label62,
-				this.label66,
 				this.label70,
 				this.label81,
 				this.label85,
-				this.label86,
-				this.lbBarCode1,
-				this.lbBarCode2,
-				this.lbLocalAmountLabel,
-				this.lbSalesAmountLabel,
 				this.lblTran,
 				this.lblTranOpposite,
 				this.Mo_Ex_RefNo_Label,
