@@ -281,7 +281,9 @@ namespace LorveNia
 		private GridColumn gridColumnColor32;
 		private GridColumn gridColumnColor33;
 		private GridColumn gridColumnColor511;
-		private RepositoryItemLookUpEdit saCbDepartment;
+		// The department list's combo: FrmSalesRTCS's Load binds the same list (30117) to akat (FrmSalesRTCS.2.cs:186),
+		// the ComboBox after its two TextBoxes akar, akas as comboBox4 follows textBox15, 16 here.
+		private ComboBox saCbDepartment { get { return comboBox4; } }
 		private RepositoryItemLookUpEdit saCbItemNo;
 		private RepositoryItemLookUpEdit saCbItemType;
 		private RepositoryItemLookUpEdit saCbItemType2;

@@ -392,7 +392,6 @@ namespace LorveNia
 			this.gridColumnColor32 = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.gridColumnColor33 = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.gridColumnColor511 = new DevExpress.XtraGrid.Columns.GridColumn();
-			this.saCbDepartment = new RepositoryItemLookUpEdit();
 			this.saCbItemNo = new RepositoryItemLookUpEdit();
 			this.saCbItemType = new RepositoryItemLookUpEdit();
 			this.saCbItemType2 = new RepositoryItemLookUpEdit();
@@ -817,7 +816,7 @@ namespace LorveNia
 			this.InventoryViewColor.Columns.AddRange(new GridColumn[] { this.gridColumnColor1, this.gridColumnColor2, this.gridColumnColor3, this.gridColumnColor4, this.gridColumnColor16, this.gridColumnColor17, this.gridColumnColor18, this.gridColumnColor19, this.gridColumnColor20, this.gridColumnColor21, this.gridColumnColor22, this.gridColumnColor32, this.gridColumnColor33, this.gridColumnColor511 });
 			this.SalesView.Columns.AddRange(new GridColumn[] { this.gridColumn93, this.gridColumn94, this.gridColumn99, this.gridColumn102, this.gridColumn103, this.gridColumn112, this.gridColumn113, this.gridColumn115, this.gridColumn118, this.gridColumn120, this.gridColumn138, this.gridColumn145, this.gridColumn148, this.gridColumn149, this.gridColumn150, this.gridColumn151, this.gridColumn152, this.gridColumn153, this.gridColumn168, this.gridColumn171, this.gridColumn172, this.gridColumn173, this.gridColumn174, this.gridColumn175, this.gridColumn179, this.gridColumn183, this.gridColumn184, this.gridColumn200, this.gridColumn205, this.gridColumn209, this.gridColumn213, this.gridColumn215, this.gridColumn216, this.gridColumn217, this.gridColumn219, this.gridColumn220, this.gridColumn223, this.gridColumn227, this.gridColumn229, this.gridColumn231, this.gridColumn234, this.gridColumn235 });
 			// The lookups of the load list MiscTable rows (code and description).
-			foreach (RepositoryItemLookUpEdit lookUp in new RepositoryItemLookUpEdit[] { this.saCbDepartment, this.saCbItemNo, this.saCbItemType, this.saCbItemType2, this.saCbItemType3, this.saCbItemType4, this.sbcMultiLevelItemType1, this.sbRepItemNo, this.repSacbITEM, this.repCbItemType2, this.repositoryItemLookUpEdit20, this.repositoryItemLookUpEdit21, this.repositoryItemLookUpEdit23, this.repositoryItemLookUpEdit28, this.repositoryItemLookUpEdit29, this.repositoryItemLookUpEdit30, this.repositoryItemLookUpEdit32, this.sdBbiMonth.RepositoryLookUp })
+			foreach (RepositoryItemLookUpEdit lookUp in new RepositoryItemLookUpEdit[] { this.saCbItemNo, this.saCbItemType, this.saCbItemType2, this.saCbItemType3, this.saCbItemType4, this.sbcMultiLevelItemType1, this.sbRepItemNo, this.repSacbITEM, this.repCbItemType2, this.repositoryItemLookUpEdit20, this.repositoryItemLookUpEdit21, this.repositoryItemLookUpEdit23, this.repositoryItemLookUpEdit28, this.repositoryItemLookUpEdit29, this.repositoryItemLookUpEdit30, this.repositoryItemLookUpEdit32, this.sdBbiMonth.RepositoryLookUp })
 			{
 				lookUp.Columns.AddRange(new LookUpColumnInfo[] { new LookUpColumnInfo("Code", "Code"), new LookUpColumnInfo("Description", 30, "Description") });
 				lookUp.DisplayMember = "Description";
