@@ -32,33 +32,18 @@ namespace LorveNia
 		}
 
 		/// <summary>
-		/// The item-type calculation list: a grid of item types (code and description) that the load
-		/// binds to alItemTypeCalc.
+		/// The unit popup (popupGridUM) under the load's names: the load sets its view's fonts, binds its grid to
+		/// the item-type list and captions its two columns (30986, 30988) with the statements that FrmSalesDemo's
+		/// Load runs on its popup ardz (FrmSalesDemo.2.cs:25-28, :345-346) and FrmSalesDemoCS's on its popup.
 		/// </summary>
-		private sealed class CalculateGrid : UserControl
+		private sealed class CalculateGrid
 		{
-			internal readonly GridControl GridControl = new GridControl();
-			internal readonly GridView GridView = new GridView();
-			internal readonly GridColumn ColumnItemNo = new GridColumn();
-			internal readonly GridColumn ColumnDescription = new GridColumn();
-
-			internal CalculateGrid()
-			{
-				ColumnItemNo.FieldName = "Code";
-				ColumnItemNo.Visible = true;
-				ColumnItemNo.VisibleIndex = 0;
-				ColumnDescription.FieldName = "Description";
-				ColumnDescription.Visible = true;
-				ColumnDescription.VisibleIndex = 1;
-				GridView.Columns.AddRange(new GridColumn[] { ColumnItemNo, ColumnDescription });
-				GridView.GridControl = GridControl;
-				GridView.OptionsBehavior.Editable = false;
-				GridView.OptionsView.ShowGroupPanel = false;
-				GridControl.MainView = GridView;
-				GridControl.ViewCollection.AddRange(new BaseView[] { GridView });
-				GridControl.Dock = DockStyle.Fill;
-				Controls.Add(GridControl);
-			}
+			readonly PopupDataGridUM p;
+			internal CalculateGrid(PopupDataGridUM p) { this.p = p; }
+			internal GridControl GridControl { get { return p.gridPopup; } }
+			internal GridView GridView { get { return p.viewPopup; } }
+			internal GridColumn ColumnItemNo { get { return p.colId; } }
+			internal GridColumn ColumnDescription { get { return p.colName; } }
 		}
 
 		/// <summary>The month choice: its lookup of months (number and name).</summary>
@@ -98,16 +83,22 @@ namespace LorveNia
 		private DateTimePicker De_DateExpDelivery { get { return dateTimePicker6; } }
 
 		// The screen's own.
-		/// <summary>Set while Escape puts the focus back in the document number (.2).</summary>
-		private bool fromEdit;
-		private bool bFinishLoading;
+		// Set while Escape puts the focus back in the document number (.2): FrmSalesRTCS's akkv, which its
+		// ProcessCmdKey sets the same way (FrmSalesRTCS.cs:199-204) and its edit step tests first (.4:248), as .5's
+		// sho tests sgs.
+		private bool fromEdit { get { return sgs; } set { sgs = value; } }
+		// Set where FrmSalesRTCS's Load sets ajvz (FrmSalesRTCS.2.cs:338), the flag its toolbar step, new record
+		// and address step set and read (.4:85, .4:282, .11:362) as .5's shn, shp and .11's ShowAddress do rso.
+		private bool bFinishLoading { get { return rso; } set { rso = value; } }
 		private bool bFocus;
 		private bool bResizeInventory;
 		// The order type that .3's load and LoadLabel test: the form number that the constructor copies
 		// from FrmMain.piFormNo just before LoadLabel (formNumber, also rsx).
 		private int siOrderType { get { return formNumber; } set { formNumber = value; } }
 		private string siOut;
-		private string siStock;
+		// The report type whose list .12's smm refills (SetComboBoxRep(rum, rup)), as FrmSalesRTCS's Load keeps
+		// the type of its report list in ajxw (FrmSalesRTCS.2.cs:113-114).
+		private string siStock { get { return rum; } set { rum = value; } }
 		private string siInPrice;
 		private string ctlExRate;
 		private string ctlCessRate;
@@ -144,63 +135,89 @@ namespace LorveNia
 		private ArrayList alItemTypeCalc = new ArrayList();
 		private ArrayList alItemTypeFilter = new ArrayList();
 		private ArrayList alRepAccPeriod = new ArrayList();
-		private ArrayList alRepWhType = new ArrayList();
-		private ArrayList alRepWhTypeAll = new ArrayList();
+		// The report list and its copy: FrmSalesRTCS's Load fills ajxy, copies it to ajxz and binds akbn to it
+		// (FrmSalesRTCS.2.cs:113-118), the lists its toolbar delete passes with akbn (.4:238) as .5's shn passes
+		// rup, ruq with rxy (.5:203).
+		private ArrayList alRepWhType { get { return rup; } set { rup = value; } }
+		private ArrayList alRepWhTypeAll { get { return ruq; } set { ruq = value; } }
 		private ArrayList alSalesman = new ArrayList();
 		private ArrayList alStockType = new ArrayList();
-		private Label Card;
-		private Label Inventory;
-		private Label InventoryS;
-		private Label Sales;
-		private Label Label13;
+		// Labels that LoadLabel captions with the ids FrmSalesRTCS's LoadLabel gives its labels, statement for
+		// statement (FrmSalesRTCS.2.cs:424-449), whose designer members fall, by type and order, on this class's
+		// (akgc-akgf after the totals akfy-akgb = label24-27, sbp-sbs, which .8's ClearTotals zeroes as
+		// FrmSalesRTCS.7.cs:294-297 does; akav, akaw, akba-akbe, akbg, akbi, akbr, akbx): the load colours the
+		// four headers (FrmSalesRTCS.2.cs:20-27).
+		private Label Card { get { return label31; } }
+		private Label Inventory { get { return label30; } }
+		private Label InventoryS { get { return label29; } }
+		private Label Sales { get { return label28; } }
+		private Label Label13 { get { return label13; } }
 		private Label Label14;
-		private Label Label16;
-		private Label Label18;
+		// Label16, Label18, label49, label60, label62, label66, label86 are not labels: LoadLabel captions with these ids the controls FrmSalesRTCS's LoadLabel captions with them
+		// (FrmSalesRTCS.2.cs:459-473: akdl, ajzh, ajzi, akco, akku, akkt, akbm), the same members here by type
+		// and order (tabControl1's pages follow it as ajzh, ajzi follow ajzg; akkt, akku = sgq, sgr).
+		private TabPage Label16 { get { return tabPage2; } }
+		private TabPage Label18 { get { return tabPage1; } }
 		private Label Label28;
 		private Label Label3;
 		private Label Label31;
-		private Label Label47;
+		private Label Label47 { get { return label17; } }
 		private Label Label65;
-		private Label Label8;
-		private Label label37;
-		private Label label38;
-		private Label label48;
-		private Label label49;
+		private Label Label8 { get { return label15; } }
+		private Label label37 { get { return label4; } }
+		private Label label38 { get { return label5; } }
+		private Label label48 { get { return label11; } }
+		private TabPage label49 { get { return tabPage4; } }
 		private Label label52;
 		private Label label53;
-		private Label label54;
+		private Label label54 { get { return label12; } }
 		private Label label57;
 		private Label label57Copy;
 		private Label label59;
-		private Label label60;
-		private Label label62;
-		private Label label66;
+		private ToolStripMenuItem label60 { get { return toolStripMenuItem2; } }
+		private ToolStripMenuItem label62 { get { return toolStripMenuItem1; } }
+		private CheckBox label66 { get { return checkBox3; } }
 		private Label label70;
 		private Label label81;
 		private Label label85;
-		private Label label86;
-		private Label lbBarCode1;
-		private Label lbBarCode2;
-		private Label lbLocalAmountLabel;
-		private Label lbSalesAmountLabel;
+		private Button label86 { get { return button5; } }
+		private Label lbBarCode1 { get { return label19; } }
+		private Label lbBarCode2 { get { return label18; } }
+		private Label lbLocalAmountLabel { get { return label10; } }
+		private Label lbSalesAmountLabel { get { return label9; } }
 		private Label lblTran;
 		private Label lblTranOpposite;
 		private Label Mo_Ex_RefNo_Label;
 		private CheckBox cbSalesmanNo;
-		private Button btnRealTimeStock;
-		private GroupBox PanelMain;
-		private Panel PanelOrderNo;
-		private ComboBox cbPrintType;
-		private ComboBox cbRepWhType;
-		private ComboBox cbBuyer;
-		private TextBox tbCessRate;
-		private TextBox tbPaymentDiscountRate;
-		private TextBox tbCashDiscountRate;
-		private TextBox tbDiscountRate;
-		private TextBox tbServiceChargeRate;
-		private TextBox tbPaymentDiscount;
-		private DevExpress.XtraTab.XtraTabPage xtraTabPage11;
-		private CalculateGrid gcCalculate;
+		// The check box captioned 48888 (FrmSalesRTCS's akbz, FrmSalesRTCS.2.cs:477-478), whose state the split's save
+		// reads (FrmSalesRTCS.11.cs:630 as .11's SaveSplit reads ryk, .11:765): checkBox4.
+		private CheckBox btnRealTimeStock { get { return checkBox4; } }
+		// Designer controls, by FrmSalesRTCS's Load and LoadLabel (the same statements, FrmSalesRTCS.2.cs) and its
+		// designer's members, in the order this class's short names follow (akaa-akaj GroupBox, seven TextBoxes,
+		// two ComboBoxes = rwm groupBox1, rwn-rwt textBox1-7, rwu-rwv comboBox2-3): the group captioned 32504
+		// (akaa, .2:29 and :469); the document panel brought to the front (ajzj, .2:355, as .10's CloseSerialPanel
+		// brings rvy where FrmSalesRTCS.10.cs:211 brings ajzj); the address choice filled with five entries
+		// (akbw, .2:120-127, read by AddressCombo_SelectedIndexChanged .11:383 as .11's cboAddress_SelectedIndexChanged
+		// reads ryh); the report list (akbn, .2:118, the list of SelectLastReport .8:191 and of the toolbar
+		// delete .4:238, rxy here); the customer list (akai, .2:259, disabled by DisableAccountControls .2:405);
+		// the five discount boxes made read-only without discount rights (akac-akag, .2:81-85).
+		private GroupBox PanelMain { get { return groupBox1; } }
+		private AccPanel PanelOrderNo { get { return accPanel1; } }
+		private ComboBox cbPrintType { get { return comboBox9; } }
+		private ComboBox cbRepWhType { get { return comboBox6; } }
+		private ComboBox cbBuyer { get { return comboBox2; } }
+		private TextBox tbServiceChargeRate { get { return textBox2; } }
+		private TextBox tbCessRate { get { return textBox3; } }
+		private TextBox tbPaymentDiscountRate { get { return textBox4; } }
+		private TextBox tbCashDiscountRate { get { return textBox5; } }
+		private TextBox tbDiscountRate { get { return textBox6; } }
+		// The button given the tooltip 48794 (FrmSalesRTCS's akcm, FrmSalesRTCS.2.cs:483): button1.
+		private Button tbPaymentDiscount { get { return button1; } }
+		// The second page of the lines tabs, captioned 31019 as FrmSalesRTCS's akhj (FrmSalesRTCS.2.cs:573-578,
+		// its designer's second page, FrmSalesRTCS.Designer.cs:1344).
+		private DevExpress.XtraTab.XtraTabPage xtraTabPage11 { get { return xtraTabPage2; } }
+		private CalculateGrid gcCalculateNames;
+		private CalculateGrid gcCalculate { get { return gcCalculateNames ?? (gcCalculateNames = new CalculateGrid(popupGridUM)); } }
 		private MonthItem sdBbiMonth;
 		private GridView gridView11;
 		private GridView gridView18;
@@ -264,7 +281,9 @@ namespace LorveNia
 		private GridColumn gridColumnColor32;
 		private GridColumn gridColumnColor33;
 		private GridColumn gridColumnColor511;
-		private RepositoryItemLookUpEdit saCbDepartment;
+		// The department list's combo: FrmSalesRTCS's Load binds the same list (30117) to akat (FrmSalesRTCS.2.cs:186),
+		// the ComboBox after its two TextBoxes akar, akas as comboBox4 follows textBox15, 16 here.
+		private ComboBox saCbDepartment { get { return comboBox4; } }
 		private RepositoryItemLookUpEdit saCbItemNo;
 		private RepositoryItemLookUpEdit saCbItemType;
 		private RepositoryItemLookUpEdit saCbItemType2;
@@ -283,39 +302,41 @@ namespace LorveNia
 		private RepositoryItemLookUpEdit repositoryItemLookUpEdit32;
 		private RepositoryItemMemoExEdit repositoryItemMemoEdit11;
 
-		/// <summary>
-		/// Opens the document chosen in the document number (cbOrderNo): its totals are cleared, its
-		/// lines and header filled, then its address, as the other openings of a document do (.7).
-		/// </summary>
+		// The steps of the end of the load, by FrmSalesRTCS's Load, the same statements (FrmSalesRTCS.2.cs:337-378),
+		// and this class's short names, which follow FrmSalesRTCS's with the same steps in the same places (akme
+		// RefreshToolbar = sig, akmh the grid layouts = sij GridLayouts, akmn LoadSale = sip FillTable, akmo
+		// ClearTotals = siq, akmp LoadCustomer = sir FillCustAddress, akns CalculateTotals = sju, aknv
+		// SelectLastReport = sjx SelectLastReport, akqt ChangeGridState = smz SetGridEnabled, which the new
+		// record step opens with, FrmSalesRTCS.4.cs:276 as .5:245).
+
+		/// <summary>The opened document's address (akmp, FrmSalesRTCS.2.cs:346).</summary>
 		private void btnRECORD1_Click()
 		{
-			siq();
-			sip(cbOrderNo.Text);
 			sir();
 		}
 
-		/// <summary>The real-time stock of the document's lines is offered only while a document is open.</summary>
+		/// <summary>The lines grid takes input only while there is a document (akqt, FrmSalesRTCS.2.cs:337 and :344).</summary>
 		private void EnableButton(bool enabled)
 		{
-			btnRealTimeStock.Enabled = enabled;
+			smz(enabled);
 		}
 
-		/// <summary>Shows the opened document's number in the form's caption (its tab in the main window).</summary>
+		/// <summary>Fills the document of the number (akmn, FrmSalesRTCS.2.cs:345).</summary>
 		private void ChangeLabelCaption(string strOrderNo)
 		{
-			Text = strOrderNo;
+			sip(strOrderNo);
 		}
 
-		/// <summary>The columns of the line view share the width of the grid.</summary>
+		/// <summary>Selects the last printed report (aknv, FrmSalesRTCS.2.cs:356).</summary>
 		private void ChangeGridWidth()
 		{
-			gridView6.OptionsView.ColumnAutoWidth = true;
+			SelectLastReport();
 		}
 
-		/// <summary>A pending resize of the inventory list runs once at the next resize (FrmSalesDemoSELMEZA_Resize).</summary>
-		private void SetResizeInventory(bool resize)
+		/// <summary>Keeps the default grid layouts and restores the saved ones (akmh(false), FrmSalesRTCS.2.cs:378).</summary>
+		private void SetResizeInventory(bool save)
 		{
-			bResizeInventory = resize;
+			GridLayouts(save);
 		}
 	}
 }

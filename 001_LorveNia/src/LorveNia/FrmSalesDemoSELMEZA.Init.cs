@@ -312,59 +312,23 @@ namespace LorveNia
 			this.splitContainerControl5 = new DevExpress.XtraEditors.SplitContainerControl();
 			this.toolStripMenuItem1 = new ToolStripMenuItem();
 			this.toolStripMenuItem2 = new ToolStripMenuItem();
-			this.Card = new Label();
-			this.Inventory = new Label();
-			this.InventoryS = new Label();
-			this.Sales = new Label();
-			this.Label13 = new Label();
 			this.Label14 = new Label();
-			this.Label16 = new Label();
-			this.Label18 = new Label();
 			this.Label28 = new Label();
 			this.Label3 = new Label();
 			this.Label31 = new Label();
-			this.Label47 = new Label();
 			this.Label65 = new Label();
-			this.Label8 = new Label();
-			this.label37 = new Label();
-			this.label38 = new Label();
-			this.label48 = new Label();
-			this.label49 = new Label();
 			this.label52 = new Label();
 			this.label53 = new Label();
-			this.label54 = new Label();
 			this.label57 = new Label();
 			this.label57Copy = new Label();
 			this.label59 = new Label();
-			this.label60 = new Label();
-			this.label62 = new Label();
-			this.label66 = new Label();
 			this.label70 = new Label();
 			this.label81 = new Label();
 			this.label85 = new Label();
-			this.label86 = new Label();
-			this.lbBarCode1 = new Label();
-			this.lbBarCode2 = new Label();
-			this.lbLocalAmountLabel = new Label();
-			this.lbSalesAmountLabel = new Label();
 			this.lblTran = new Label();
 			this.lblTranOpposite = new Label();
 			this.Mo_Ex_RefNo_Label = new Label();
 			this.cbSalesmanNo = new CheckBox();
-			this.btnRealTimeStock = new Button();
-			this.PanelMain = new GroupBox();
-			this.PanelOrderNo = new Panel();
-			this.cbPrintType = new ComboBox();
-			this.cbRepWhType = new ComboBox();
-			this.cbBuyer = new ComboBox();
-			this.tbCessRate = new TextBox();
-			this.tbPaymentDiscountRate = new TextBox();
-			this.tbCashDiscountRate = new TextBox();
-			this.tbDiscountRate = new TextBox();
-			this.tbServiceChargeRate = new TextBox();
-			this.tbPaymentDiscount = new TextBox();
-			this.xtraTabPage11 = new DevExpress.XtraTab.XtraTabPage();
-			this.gcCalculate = new CalculateGrid();
 			this.sdBbiMonth = new MonthItem();
 			this.gridView11 = new GridView();
 			this.gridView18 = new GridView();
@@ -428,7 +392,6 @@ namespace LorveNia
 			this.gridColumnColor32 = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.gridColumnColor33 = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.gridColumnColor511 = new DevExpress.XtraGrid.Columns.GridColumn();
-			this.saCbDepartment = new RepositoryItemLookUpEdit();
 			this.saCbItemNo = new RepositoryItemLookUpEdit();
 			this.saCbItemType = new RepositoryItemLookUpEdit();
 			this.saCbItemType2 = new RepositoryItemLookUpEdit();
@@ -853,7 +816,7 @@ namespace LorveNia
 			this.InventoryViewColor.Columns.AddRange(new GridColumn[] { this.gridColumnColor1, this.gridColumnColor2, this.gridColumnColor3, this.gridColumnColor4, this.gridColumnColor16, this.gridColumnColor17, this.gridColumnColor18, this.gridColumnColor19, this.gridColumnColor20, this.gridColumnColor21, this.gridColumnColor22, this.gridColumnColor32, this.gridColumnColor33, this.gridColumnColor511 });
 			this.SalesView.Columns.AddRange(new GridColumn[] { this.gridColumn93, this.gridColumn94, this.gridColumn99, this.gridColumn102, this.gridColumn103, this.gridColumn112, this.gridColumn113, this.gridColumn115, this.gridColumn118, this.gridColumn120, this.gridColumn138, this.gridColumn145, this.gridColumn148, this.gridColumn149, this.gridColumn150, this.gridColumn151, this.gridColumn152, this.gridColumn153, this.gridColumn168, this.gridColumn171, this.gridColumn172, this.gridColumn173, this.gridColumn174, this.gridColumn175, this.gridColumn179, this.gridColumn183, this.gridColumn184, this.gridColumn200, this.gridColumn205, this.gridColumn209, this.gridColumn213, this.gridColumn215, this.gridColumn216, this.gridColumn217, this.gridColumn219, this.gridColumn220, this.gridColumn223, this.gridColumn227, this.gridColumn229, this.gridColumn231, this.gridColumn234, this.gridColumn235 });
 			// The lookups of the load list MiscTable rows (code and description).
-			foreach (RepositoryItemLookUpEdit lookUp in new RepositoryItemLookUpEdit[] { this.saCbDepartment, this.saCbItemNo, this.saCbItemType, this.saCbItemType2, this.saCbItemType3, this.saCbItemType4, this.sbcMultiLevelItemType1, this.sbRepItemNo, this.repSacbITEM, this.repCbItemType2, this.repositoryItemLookUpEdit20, this.repositoryItemLookUpEdit21, this.repositoryItemLookUpEdit23, this.repositoryItemLookUpEdit28, this.repositoryItemLookUpEdit29, this.repositoryItemLookUpEdit30, this.repositoryItemLookUpEdit32, this.sdBbiMonth.RepositoryLookUp })
+			foreach (RepositoryItemLookUpEdit lookUp in new RepositoryItemLookUpEdit[] { this.saCbItemNo, this.saCbItemType, this.saCbItemType2, this.saCbItemType3, this.saCbItemType4, this.sbcMultiLevelItemType1, this.sbRepItemNo, this.repSacbITEM, this.repCbItemType2, this.repositoryItemLookUpEdit20, this.repositoryItemLookUpEdit21, this.repositoryItemLookUpEdit23, this.repositoryItemLookUpEdit28, this.repositoryItemLookUpEdit29, this.repositoryItemLookUpEdit30, this.repositoryItemLookUpEdit32, this.sdBbiMonth.RepositoryLookUp })
 			{
 				lookUp.Columns.AddRange(new LookUpColumnInfo[] { new LookUpColumnInfo("Code", "Code"), new LookUpColumnInfo("Description", 30, "Description") });
 				lookUp.DisplayMember = "Description";
@@ -923,6 +886,7 @@ namespace LorveNia
 				this.comboBox9,
 				this.label19,
 				this.listBox1,
+				this.button1,
 				this.checkBox4,
 				this.textBox18,
 				this.label24,
@@ -949,57 +913,23 @@ namespace LorveNia
 				this.button6,
 				this.textBox22,
 				this.button7,
-				this.Card,
-				this.Inventory,
-				this.InventoryS,
-				this.Sales,
-				this.Label13,
 				this.Label14,
-				this.Label16,
-				this.Label18,
 				this.Label28,
 				this.Label3,
 				this.Label31,
-				this.Label47,
 				this.Label65,
-				this.Label8,
-				this.label37,
-				this.label38,
-				this.label48,
-				this.label49,
 				this.label52,
 				this.label53,
-				this.label54,
 				this.label57,
 				this.label57Copy,
 				this.label59,
-				this.label60,
-				this.label62,
-				this.label66,
 				this.label70,
 				this.label81,
 				this.label85,
-				this.label86,
-				this.lbBarCode1,
-				this.lbBarCode2,
-				this.lbLocalAmountLabel,
-				this.lbSalesAmountLabel,
 				this.lblTran,
 				this.lblTranOpposite,
 				this.Mo_Ex_RefNo_Label,
-				this.cbSalesmanNo,
-				this.btnRealTimeStock,
-				this.PanelMain,
-				this.PanelOrderNo,
-				this.cbPrintType,
-				this.cbRepWhType,
-				this.cbBuyer,
-				this.tbCessRate,
-				this.tbPaymentDiscountRate,
-				this.tbCashDiscountRate,
-				this.tbDiscountRate,
-				this.tbServiceChargeRate,
-				this.tbPaymentDiscount });
+				this.cbSalesmanNo });
 			foreach (Control control in header.Controls)
 			{
 				if (control is Label) ((Label)control).AutoSize = true;
@@ -1008,21 +938,21 @@ namespace LorveNia
 			this.xtraTabPage1.Name = "xtraTabPage1";
 			this.xtraTabPage2.Controls.Add(this.gridControl5);
 			this.xtraTabPage2.Name = "xtraTabPage2";
-			this.gcCalculate.Dock = DockStyle.Fill;
-			this.xtraTabPage11.Controls.Add(this.gcCalculate);
-			this.xtraTabPage11.Name = "xtraTabPage11";
 			this.xtraTabControl1.TabPages.Add(this.xtraTabPage1);
 			this.xtraTabControl1.TabPages.Add(this.xtraTabPage2);
-			this.xtraTabControl1.TabPages.Add(this.xtraTabPage11);
 			this.xtraTabControl1.Dock = DockStyle.Fill;
 			this.xtraTabControl1.Name = "xtraTabControl1";
 			this.accPanel1.Controls.Add(this.xtraTabControl1);
 			this.accPanel1.Controls.Add(header);
 			this.accPanel1.Dock = DockStyle.Fill;
 			this.accPanel1.Name = "accPanel1";
-			this.button1.Dock = DockStyle.Bottom;
+			// The serial panel's OK: FrmSalesRTCS's serial panel holds its buttons (akcg, akch in akcc,
+			// FrmSalesRTCS.Designer.cs:2202-2203), for which this class's fields keep no name.
+			Button serialOk = new Button();
+			serialOk.Dock = DockStyle.Bottom;
+			serialOk.Click += new EventHandler(this.BtnSerialOk_Click);
 			this.accPanel2.Controls.Add(this.gridControl7);
-			this.accPanel2.Controls.Add(this.button1);
+			this.accPanel2.Controls.Add(serialOk);
 			this.accPanel2.Dock = DockStyle.Fill;
 			this.accPanel2.Name = "accPanel2";
 			this.button3.Dock = DockStyle.Bottom;
@@ -1063,22 +993,38 @@ namespace LorveNia
 			this.comboBox1.ContextMenuStrip = this.contextMenuStrip1;
 
 			// The handlers the pieces hold, on the controls whose values they read.
-			this.tabControl1.SelectedIndexChanged += new EventHandler(this.FrmCustomerNew_Load);
+			// As FrmSalesRTCS's designer wires its tab control's Click (ajzg, akml, FrmSalesRTCS.Designer.cs:881) and
+			// its number box's selection change to SaleId_Modified (ajzk, akmt, :1095), the body of .8's
+			// arInvoice_codebtjno_Validating line for line.
+			this.tabControl1.Click += new EventHandler(this.FrmCustomerNew_Load);
+			this.comboBox1.SelectedIndexChanged += new EventHandler(this.arInvoice_codebtjno_Validating);
 			this.comboBox1.KeyPress += new KeyPressEventHandler(this.arInvoice_codebtjno_TextChanged);
 			this.comboBox1.Validating += new System.ComponentModel.CancelEventHandler(this.miLeave1);
-			this.toolStripMenuItem1.Click += new EventHandler(this.slu);
-			this.toolStripMenuItem2.Click += new EventHandler(this.slw);
+			// Each number list is titled with the text of the item that opens it (slu's slv with sgr, slw's slx
+			// with sgq), as FrmSalesRTCS's designer wires akku to akpp and akkt to akpr (FrmSalesRTCS.Designer.cs:1110,
+			// :1117; akkt, akku = toolStripMenuItem1, 2).
+			this.toolStripMenuItem1.Click += new EventHandler(this.slw);
+			this.toolStripMenuItem2.Click += new EventHandler(this.slu);
 			this.comboBox9.SelectedIndexChanged += new EventHandler(this.cboAddress_SelectedIndexChanged);
 			this.textBox6.Enter += new EventHandler(this.sme);
 			this.textBox6.Leave += new EventHandler(this.smf);
-			this.textBox17.Leave += new EventHandler(this.txtExRate_Leave);
+			// The rate box's Validated, as FrmSalesRTCS's designer wires akbs's (aknd, FrmSalesRTCS.Designer.cs:2735).
+			this.textBox17.Validated += new EventHandler(this.txtExRate_Leave);
 			this.textBox17.KeyPress += new KeyPressEventHandler(this.txtExRate_KeyPress);
 			this.dateTimePicker1.ValueChanged += new EventHandler(this.DocumentDate_ValueChanged);
 			this.dateTimePicker2.ValueChanged += new EventHandler(this.FromDate_ValueChanged);
 			this.dateTimePicker3.ValueChanged += new EventHandler(this.ToDate_ValueChanged);
 			this.dateTimePicker4.ValueChanged += new EventHandler(this.SecondFromDate_ValueChanged);
 			this.dateTimePicker5.ValueChanged += new EventHandler(this.SecondToDate_ValueChanged);
-			this.button1.Click += new EventHandler(this.BtnSerialOk_Click);
+			// button1 is FrmSalesRTCS's akcm (between the same DataView and the remark box: akcl, akcm, akcn =
+			// dataView13, button1, textBox18), whose Click is ToggleList_Click (FrmSalesRTCS.Designer.cs:1038,
+			// akpa), the body of .11's ToggleRemark_Click line for line (akcn/akby = ryp/ryj).
+			this.button1.Click += new EventHandler(this.ToggleRemark_Click);
+			// The customer lookup (helperComponent, FrmSalesRTCS's akio, a bk): its designer wires its Closed and
+			// EditValueChanged to Lookup_Closed and lkupSearch_EditValueChanged (FrmSalesRTCS.Designer.cs:1010-1011), the
+			// bodies of .9's LookUpClosed and SearchEditValueChanged, which read helperComponent (sef).
+			this.helperComponent.Closed += new ClosedEventHandler(this.LookUpClosed);
+			this.helperComponent.EditValueChanged += new EventHandler(this.SearchEditValueChanged);
 			this.button2.Click += new EventHandler(this.Refresh_Click);
 			this.button3.Click += new EventHandler(this.btnSplitOK_Click);
 			this.button4.Click += new EventHandler(this.smg);
@@ -1108,16 +1054,18 @@ namespace LorveNia
 			this.ClientSize = new Size(1000, 650);
 			this.Controls.Add(this.tabControl1);
 			this.Name = "FrmSalesDemoSELMEZA";
-			// As on the sibling screens: FrmMain's toolbar reaches the screen through its BackColor (shn), and
-			// activating the screen sets the toolbar for its current page (sin).
-			this.Activated += new EventHandler(this.FrmCustomerNew_Load);
-			this.Enter += new EventHandler(this.FrmCustomerNew_Load);
+			// As FrmSalesRTCS's designer (FrmSalesRTCS.Designer.cs:3814-3821): FrmMain's toolbar reaches the screen
+			// through its BackColor (shn); activating or entering it runs its activation step (aklh, whose body is
+			// .3's FrmSalesDemoSELMEZA_Resize: the tab step sin, then a pending size step); its end of a resize,
+			// its first show and its move run .12's slz, sma and smb (akpu, akpv, akpw, the same bodies).
+			this.Activated += new EventHandler(this.FrmSalesDemoSELMEZA_Resize);
+			this.Enter += new EventHandler(this.FrmSalesDemoSELMEZA_Resize);
 			this.BackColorChanged += new EventHandler(this.shn);
 			this.Closing += new System.ComponentModel.CancelEventHandler(this.FrmSalesDemoSELMEZA_Closing);
 			this.Load += new EventHandler(this.FrmSalesDemoSELMEZA_Load);
-			this.Resize += new EventHandler(this.FrmSalesDemoSELMEZA_Resize);
 			this.ResizeEnd += new EventHandler(this.slz);
 			this.Shown += new EventHandler(this.sma);
+			this.Move += new EventHandler(this.smb);
 		}
 	}
 }
