@@ -7,7 +7,7 @@ using Xunit;
 
 namespace LorveNia.Tests
 {
-    /// <summary>The File menu's and the company screens' jobs, and the document-number rules of GeneralPurpose.</summary>
+    /// <summary>The File menu's, the company and the tax screens' jobs, and the document-number rules of GeneralPurpose.</summary>
     // [Collection("WinForms")] is on the class in JobTests.cs (a partial class takes the attribute once).
     public partial class JobTests
     {
@@ -380,6 +380,42 @@ namespace LorveNia.Tests
             Assert.Equal(new[] { "New Request Confirm Password", "User ID Not Found" }, refusedMessages);
             Assert.Equal("t-old", refusedPassword);
             Assert.Equal("t-new", newPassword);
+        }
+
+        /// <summary>
+        /// Thai tax (jbi): the toolbar reaches the screen through its BackColor, whose handler is .2's toolbar step; Excel on
+        /// the first tab opens the workbook of its grid. The Load stops at the report lists' hidden SQL before it gives the
+        /// toolbar its state (PrintExcelAndDelete), so the Excel item is enabled as that state would leave it.
+        /// </summary>
+        [Fact]
+        public void TaxThaiExcelOpensTheWorkbookOfItsGrid()
+        {
+            string[] opened = null;
+            int failed = -1;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "jbi")).PerformClick();
+                    Application.DoEvents();
+                    errors.Clear();
+                    BarItem excel = (BarItem)Field(main, "jbb");
+                    excel.Enabled = true;
+                    excel.PerformClick();
+                    Application.DoEvents();
+                    opened = Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name).ToArray();
+                    failed = errors.Count + dialogs.Count;
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.Contains("FrmAccTaxThai", opened);
+            Assert.Contains("WorkbookDesigner", opened);
+            Assert.Equal(0, failed);
         }
     }
 }
