@@ -305,10 +305,54 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
+        /// The screens whose constructors set the skin colour after LoadLabel, as their twins' do, and FrmBankBilling, whose
+        /// designer's BackColorChanged handler is its toolbar step: FrmMain's first toolbar command (Restore, isf) reaches
+        /// the screen's toolbar step, which gives the window its colour back, so the next command reaches it too (before,
+        /// the window stayed AliceBlue and no command reached the step).
+        /// </summary>
+        [Theory]
+        [InlineData("iut")]
+        [InlineData("iux")]
+        [InlineData("iuy")]
+        [InlineData("ivi")]
+        [InlineData("ivs")]
+        [InlineData("iwl")]
+        [InlineData("iwa")]
+        public void FirstToolbarCommandReachesTheScreen(string item)
+        {
+            bool enabled = false;
+            Color after = Color.Empty;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, item)).PerformClick();
+                    Application.DoEvents();
+                    errors.Clear();
+                    Form screen = main.MdiChildren.Single();
+                    BarItem restore = (BarItem)Field(main, "isf");
+                    enabled = restore.Enabled;
+                    restore.PerformClick();
+                    Application.DoEvents();
+                    after = screen.BackColor;
+                    errors.Clear();
+                    dialogs.Clear();
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.True(enabled);
+            Assert.NotEqual(Color.AliceBlue, after);
+        }
+
+        /// <summary>
         /// Sales debit/credit note (iva): New (ise) turns the lines' tab control back to its first page, the note's lines,
         /// and clears the totals under the lines (the tax shows 0), as FrmPurchaseDCNote's New does. (The Load first stops
-        /// at a hidden string, before its colour steps; the toolbar's handler acts on every second change of the window's
-        /// colour, so the test changes it once first.)
+        /// at a hidden string; the window stays and its toolbar still acts.)
         /// </summary>
         [Fact]
         public void SalesNoteNewShowsTheFirstLinesPageAndClearsTheTotals()
@@ -328,7 +372,6 @@ namespace LorveNia.Tests
                     XtraTabControl tabs = (XtraTabControl)Field(screen, "xtraTabControl2");
                     tabs.SelectedTabPageIndex = 1;
                     ((Label)Field(screen, "lblTotalValue3")).Text = "T-9";
-                    screen.BackColor = Color.White;
                     ((BarItem)Field(main, "ise")).PerformClick();
                     Application.DoEvents();
                     page = tabs.SelectedTabPageIndex;

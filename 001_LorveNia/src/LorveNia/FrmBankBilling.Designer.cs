@@ -1503,12 +1503,12 @@ namespace LorveNia
             this.BankHelpProvider.SetShowHelp(this, true);
             this.Tag = "Admin";
             this.Text = "Purchase Request";
-            this.Activated += new System.EventHandler(this.RibbonClick);
+            this.Activated += new System.EventHandler(this.FrmPurchaseOrder_Activated);
             this.Closing += new System.ComponentModel.CancelEventHandler(this.FrmBankBilling_Closing);
             this.Load += new System.EventHandler(this.FrmBankBilling_Load);
             // (handler in no piece) this.Shown += new System.EventHandler(this.FrmPurchaseOrder_Shown);
-            // (handler in no piece) this.BackColorChanged += new System.EventHandler(this.Navigation_BackColorChanged);
-            this.Enter += new System.EventHandler(this.RibbonClick);
+            this.BackColorChanged += new System.EventHandler(this.Navigation_BackColorChanged);
+            this.Enter += new System.EventHandler(this.FrmPurchaseOrder_Activated);
             ((System.ComponentModel.ISupportInitialize)(this.sampleChildView)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridControl1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.DvBillingNoticeR)).EndInit();

@@ -93,5 +93,14 @@ namespace LorveNia
 		{
 			RefreshBilling();
 		}
+
+		/// <summary>The designer's Activated and Enter handler: the tab's step (toolbar and record count), as
+		/// FrmBankDepositRT's activation runs its tab's step and FrmPurchaseOrder's, whose name the designer
+		/// keeps, starts with its main tab's.</summary>
+		private void FrmPurchaseOrder_Activated(object sender, System.EventArgs e) { FrmBankBillingTabControlSelected(sender, e); }
+
+		/// <summary>The designer's BackColorChanged handler: .3's toolbar dispatcher (RibbonClick), which acts on
+		/// every second change and puts the saved colour back, as every sibling's BackColorChanged step does.</summary>
+		private void Navigation_BackColorChanged(object sender, System.EventArgs e) { RibbonClick(sender, e); }
 	}
 }

@@ -59,6 +59,9 @@ namespace LorveNia
 			asuf = Width;
 			asue = Height;
 			if (FrmMain.pbFontChange) aswh.ControlsSizeSave(this, asuf, asue);
+			// The skin colour, as the twin's constructor sets it after its LoadLabel (FrmBankPayRecRT.Designer.cs:337): the change arms
+			// the toolbar step, which acts on every second change of the colour.
+			this.BackColor = FrmMain.pcSkillColor;
 		}
 
 		private void InitializeComponent()

@@ -21,6 +21,9 @@ namespace LorveNia
 			this.aons = this.Width;
 			this.aonr = this.Height;
 			SetControlCaptions();
+			// The skin colour, as the twin's constructor sets it after its LoadLabel (FrmEmployee.cs:134): the change arms
+			// the toolbar step, which acts on every second change of the colour.
+			this.BackColor = FrmMain.pcSkillColor;
 		}
 
 		private void InitializeComponent()

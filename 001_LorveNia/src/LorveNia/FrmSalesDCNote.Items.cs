@@ -19,6 +19,9 @@ namespace LorveNia
 			this.zno = this.Width;
 			this.znn = this.Height;
 			this.LoadLabel();
+			// The skin colour, as the twin's constructor sets it after its LoadLabel (FrmPurchaseDCNote.cs:371): the change arms
+			// the toolbar step, which acts on every second change of the colour.
+			this.BackColor = FrmMain.pcSkillColor;
 		}
 
 		private void zwi(object sender, EventArgs e) { this.FrmSalesDCNote_Load(sender, e); }

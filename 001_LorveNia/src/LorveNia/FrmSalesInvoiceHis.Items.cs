@@ -16,6 +16,9 @@ namespace LorveNia
 			// The captions, then the designed sizes the layout scales from (.2's LoadLabel, ControlsSizeSave at
 			// its end), as the twin FrmPurchaseOrderHis's constructor runs its LoadLabel.
 			LoadLabel();
+			// The skin colour, as the twin's constructor sets it after its LoadLabel (FrmPurchaseOrderHis.cs:333): the change arms
+			// the toolbar step, which acts on every second change of the colour.
+			this.BackColor = FrmMain.pcSkillColor;
 		}
 
 		private void hdd() { BeginEdit(); }

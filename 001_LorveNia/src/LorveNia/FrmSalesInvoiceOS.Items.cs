@@ -22,6 +22,9 @@ namespace LorveNia
 			// The captions, then the designed sizes the layout scales from (ControlsSizeSave at its end), as
 			// the siblings' constructors run their LoadLabel (FrmSalesDCNote, FrmBankDeposit).
 			this.LoadLabel();
+			// The skin colour, as the twin's constructor sets it after its LoadLabel (FrmPurchaseOrderOS.cs:376): the change arms
+			// the toolbar step, which acts on every second change of the colour.
+			this.BackColor = FrmMain.pcSkillColor;
 		}
 
 		/// <summary>Asks FrmMain to set its toolbar to the given state.</summary>

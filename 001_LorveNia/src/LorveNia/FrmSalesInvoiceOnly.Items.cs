@@ -76,6 +76,9 @@ namespace LorveNia
 			this.BindingContext[this.pTransaction].PositionChanged += new EventHandler(this.RecordPositionChanged);
 			this.BindingContext[this.CompanyAddress].PositionChanged += new EventHandler(this.CARecordPositionChanged);
 			this.LoadLabel();
+			// The skin colour, as the twin's constructor sets it after its LoadLabel (FrmSalesInvoiceOnlyC.cs:41): the change arms
+			// the toolbar step, which acts on every second change of the colour.
+			this.BackColor = FrmMain.pcSkillColor;
 		}
 
 		/// <summary>Asks FrmMain to set its toolbar to the given state.</summary>

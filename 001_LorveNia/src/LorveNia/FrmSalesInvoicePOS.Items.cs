@@ -38,6 +38,9 @@ namespace LorveNia
 			LoadLabel();
 			FrmSplash.piProgress = 10;
 			atph.Refresh();
+			// The skin colour, as the twin's constructor sets it after its LoadLabel (FrmSalesInvoiceC.cs:583): the change arms
+			// the toolbar step, which acts on every second change of the colour.
+			this.BackColor = FrmMain.pcSkillColor;
 		}
 
 		private void InitializeComponent()
