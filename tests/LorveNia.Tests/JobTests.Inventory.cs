@@ -350,7 +350,8 @@ namespace LorveNia.Tests
 
         /// <summary>
         /// Kit disassembly (jau): the main window's toolbar reaches the screen through its BackColorChanged (ToolBarButtonClick):
-        /// New opens a kit for entry (only Save and Restore stay), Restore gives the browse toolbar back.
+        /// New opens a kit for entry (only Save and Restore stay), Restore gives the browse toolbar back: the screen browses
+        /// the kits it loaded, so the test keeps one of its own (an empty list leaves every button off, ShowRecord).
         /// </summary>
         [Fact]
         public void KitDisassemblyToolbarNewAndRestore()
@@ -359,6 +360,7 @@ namespace LorveNia.Tests
             RunSta(() =>
             {
                 Connect();
+                Sql("INSERT INTO InventoryKitDis (RefNo, Name, Qty) VALUES (?, ?, ?)", "T-K2", "Gift box", 1);
                 FrmMain main = ShowMain();
                 try
                 {
@@ -374,6 +376,7 @@ namespace LorveNia.Tests
                 finally
                 {
                     CloseAll(main);
+                    Sql("DELETE FROM InventoryKitDis WHERE RefNo = ?", "T-K2");
                 }
             });
             Assert.Equal(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore, adding);

@@ -203,6 +203,7 @@ namespace LorveNia.Tests
                 finally
                 {
                     CloseAll(main);
+                    Sql("DELETE FROM InventoryKitDis WHERE RefNo = 'T-K1'");
                 }
             });
             Assert.Single(rows);
