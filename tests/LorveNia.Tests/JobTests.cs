@@ -170,6 +170,8 @@ namespace LorveNia.Tests
                 finally
                 {
                     CloseAll(main);
+                    Sql("DELETE FROM RepairDetail WHERE RepairNo = 'T-R1'");
+                    Sql("DELETE FROM RepairInformation WHERE RepairNo = 'T-R1'");
                 }
             });
             Assert.Single(rows);
@@ -233,6 +235,7 @@ namespace LorveNia.Tests
                 finally
                 {
                     CloseAll(main);
+                    Sql("DELETE FROM currency WHERE curr_code = 'THB'");
                 }
             });
             Assert.Contains("THB Thai Baht", codes);
@@ -264,6 +267,7 @@ namespace LorveNia.Tests
                 finally
                 {
                     CloseAll(main);
+                    Sql("DELETE FROM misc_type WHERE type = 'function3' AND code = 'F1'");
                 }
             });
             Assert.Contains("F1 Sales", nodes);
