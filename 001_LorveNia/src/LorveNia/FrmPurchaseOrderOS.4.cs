@@ -161,7 +161,7 @@ namespace LorveNia
             wxs();
         }
 
-        private void FrmPurchaseOrderOS_Load(object sender, EventArgs e)
+        private void FrmPurchaseOrderOS_Layout(object sender, EventArgs e)
         {
             // Layout is skipped when wxa is set and wnp is not. SizeChanged calls this handler
             // too, so it runs on every size change.
@@ -182,7 +182,7 @@ namespace LorveNia
 
         private void FrmSalesOrder_SizeChanged(object sender, EventArgs e)
         {
-            FrmPurchaseOrderOS_Load(sender, e);
+            FrmPurchaseOrderOS_Layout(sender, e);
             woz.Visible = true;
         }
 

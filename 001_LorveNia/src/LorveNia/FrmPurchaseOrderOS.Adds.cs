@@ -1,17 +1,11 @@
-// What FrmPurchaseOrderOS.4.cs (out of the build: it repeats FrmPurchaseOrderOS_Load under another meaning)
-// adds to the screen: its tab painting, maximize tracking, resize handlers, report design and report list
-// refresh, grid scroll sync and trade discount leave. Its FrmPurchaseOrderOS_Load is the layout step (the twin's
-// SalesInvoiceFrm_Layout); it stays out, as it scales the controls (ControlsSizeGet) without the pbFontChange
-// check under which LoadLabel saves their sizes, and fails on a form whose sizes were not saved; so
-// FrmSalesOrder_SizeChanged calls FrmPurchaseOrderOS_SizeChanged (Load.cs), which shows the tabs. Its ShowData and btnFind_Click are here too: the twin FrmSalesInvoiceOS's LoadPeriodData and
-// sdtpTrans_ValueChanged line for line, whose dates and three dated commands are the Load's From/To dates
-// and PrepareCommands' dated commands (below). Left out: Other_Calculation and dtpFrom_ValueChanged, which
-// nothing calls (the twin's CheckAmount and checkBox1_CheckedChanged).
+// The short names FrmPurchaseOrderOS.4.cs uses for members of the other pieces. Its layout step, which
+// it named FrmPurchaseOrderOS_Load as .2 names the Load, is FrmPurchaseOrderOS_Layout (the twin
+// FrmSalesInvoiceOS's SalesInvoiceFrm_Layout). Its ShowData and btnFind_Click are the twin's LoadPeriodData
+// and sdtpTrans_ValueChanged line for line, whose dates and three dated commands are the Load's From/To dates
+// and PrepareCommands' dated commands (below).
 using System;
 using System.Data;
-using System.Threading;
 using System.Windows.Forms;
-using DevExpress.XtraReports.UI;
 
 namespace LorveNia
 {
@@ -33,216 +27,19 @@ namespace LorveNia
         private System.Data.Common.DbCommand wne { get { return cmdPurchase; } }
         private System.Data.Common.DbCommand wng { get { return cmdOutstanding; } }
         private DataTable wnh = new DataTable();
-
-        private void Tabc_DrawItem(object sender, PaintEventArgs e)
-        {
-            wnl.PaintTab(sender, e);
-        }
-
-        private void btnFind_Click(object sender, EventArgs e)
-        {
-            ShowData();
-            wxs();
-        }
-
-        #region ShowData
-
-        /// <summary>
-        /// Show Purchase Details
-        /// </summary>
-        private void ShowData()
-        {
-            // The round trip through a short date string drops the time of day.
-            var date = DateTime.Parse(wrv.Value.ToShortDateString());
-            var date3 = DateTime.Parse(wru.Value.ToShortDateString());
-            // The upper bound is midnight after the chosen end day. For an end of 5 March, it is 6
-            // March 00:00.
-            date3 = date3.AddDays(1);
-            wnf.Parameters["@FromDate"].Value = date;
-            wnf.Parameters["@ToDate"].Value = date3;
-
-            wne.Parameters["@FromDate"].Value = date;
-            wne.Parameters["@ToDate"].Value = date3;
-
-            try
-            {
-                wpl.PurchaseDetailR.Clear();
-            }
-            catch
-            {
-            }
-            try
-            {
-                wpl.PurchaseR.Clear();
-            }
-            catch
-            {
-            }
-            // The connection is opened only when closed, and it is always closed at the end.
-            if (FrmMain.ConnectionDb.State == ConnectionState.Closed)
-                FrmMain.ConnectionDb.Open();
-
-            try
-            {
-                // A failed load is ignored, which leaves the table empty because it was cleared
-                // above.
-                wpl.PurchaseR.Load(wnf.ExecuteReader());
-            }
-            catch
-            {
-            }
-            try
-            {
-                wpl.PurchaseDetailR.Load(wne.ExecuteReader());
-            }
-            catch
-            {
-            }
-            wnh.Clear();
-
-            wng.Parameters["@FromDate"].Value = date;
-            wng.Parameters["@ToDate"].Value = date3;
-            try
-            {
-                wnh.Load(wng.ExecuteReader());
-            }
-            catch
-            {
-            }
-
-            FrmMain.ConnectionDb.Close();
-        }
-
-        #endregion
-
-        private void FrmSalesOrder_Resize(object sender, EventArgs e)
-        {
-            woz.Visible = true;
-        }
-
-        private void FrmSalesOrder_SizeChanged(object sender, EventArgs e)
-        {
-            FrmPurchaseOrderOS_SizeChanged(sender, e);
-            woz.Visible = true;
-        }
-
-        protected override void WndProc(ref Message m)
-        {
-            // Only message 274 with one of these two parameters updates the flag: 61488 sets it
-            // true and 61728 sets it false. Every message still goes to the base handler.
-            if ((m.Msg == 274) && ((m.WParam == (IntPtr) 61728) || (m.WParam == (IntPtr) 61488)))
-            {
-                FrmMain.pbIsMaximized = false;
-                if (m.WParam == (IntPtr) 61488)
-                    FrmMain.pbIsMaximized = true;
-            }
-            base.WndProc(ref m);
-        }
-
-        private void FrmSalesOrder_ResizeEnd(object sender, EventArgs e)
-        {
-            // A further resize is skipped while both the maximized flag and wxa are set.
-            if (FrmMain.pbIsMaximized && wxa)
-                return;
-            wxa = false;
-            var isMaximized = false;
-            if (WindowState == FormWindowState.Maximized)
-                isMaximized = true;
-            // The tab is shown from a background thread after a delay, so the UI thread is not
-            // blocked while the resize finishes.
-            var _FrmSalesOrderReziseEnd =
-                new ThreadStart(
-                    delegate { _BackKeyHandler_Invoke(isMaximized); });
-            new Thread(_FrmSalesOrderReziseEnd).Start();
-        }
-
-        private void _BackKeyHandler_Invoke(bool isMaximized)
-        {
-            var _ShowTabSleep = 200;
-            Thread.Sleep(_ShowTabSleep);
-            // wxa is set before the tab is shown, so a later Load call sees the new state.
-            wxa = isMaximized;
-            try
-            {
-                // The background thread must not touch the control directly, so the change is
-                // marshalled to the UI thread. Any exception from Invoke is ignored.
-                woz.Invoke(new MethodInvoker(_ShowTabMethodInvoker));
-            }
-            catch
-            {
-            }
-        }
-
-        private void _ShowTabMethodInvoker()
-        {
-            woz.Visible = true;
-        }
-
-        #region Print Salse
-
-        private void PrintInvoice()
-        {
-            wwz = "";
-            Cursor.Current = Cursors.WaitCursor;
-            var ds = new DataSet();
-
-            wmz = new XtraReport();
-            wnl.CreateReport(wmz, int.Parse(wrr.SelectedValue.ToString()));
-            // Clone copies only the table schema, so the designer gets the columns with no rows.
-            var dt = wpl.SalesDetail1.Clone();
-            ds.Tables.Add(dt);
-            wmz.DataSource = ds;
-            wmz.DataMember = dt.TableName;
-            var frm = new ReportDesigner
-                          {
-                              iID = int.Parse(wrr.SelectedValue.ToString()),
-                              szRepType = wnx
-                          };
-
-            frm.xrDesignPanel.OpenReport(wmz);
-            // The report list is refreshed and the form is disposed even if the dialog throws.
-            try
-            {
-                frm.ShowDialog();
-            }
-            finally
-            {
-                if (!string.IsNullOrEmpty(frm.szNewName))
-                    _ComboBoxReportSearch(frm.szNewName);
-                frm.Dispose();
-            }
-        }
-
-        #endregion
-
-        private void _ComboBoxReportSearch(string _ReportTitle)
-        {
-            // The list is rebuilt only when tab 2 is active and a report is selected.
-            int pnIndex = woz.SelectedIndex;
-            if (pnIndex != 2)
-                return;
-            int CombIndex = wrr.SelectedIndex;
-            if (CombIndex == -1)
-                return;
-            // The combo is bound to wob while woa is cleared and refilled.
-            wrr.DataSource = wob;
-            woa.Clear();
-            wnl.SetComboBoxRep(wnx, woa);
-            wrr.DataSource = woa;
-
-            // If the title is not found, FindString gives -1 and the selection is cleared.
-            wrr.SelectedIndex = wrr.FindString(_ReportTitle);
-        }
-
-        private void OUT_TimerDates_Tick(object sender, EventArgs e)
-        {
-            // This keeps wtv scrolled to the same top row as wte.
-            wtv.TopRowIndex = wte.TopRowIndex;
-        }
-
-        private void txtTradeDiscount_Leave(object sender, EventArgs e)
-        {
-            wxs();
-        }
+        // Other_Calculation formats the boxes the twin's CheckAmount formats, in its order, at the same places:
+        // the first group's (155, 25), (155, 109), (155, 166), (155, 197) and the fourth group's (139, 21), (139, 50).
+        private TextBox wpo => orderCodeLookUpEdit;
+        private TextBox wpr => departmentLookUpEdit;
+        private TextBox wpt => composeByLookUp;
+        private TextBox wpu => locationLookUp;
+        private TextBox wqe => clothBrandTextBox;
+        private TextBox wqf => clothSizeTextBox;
+        // dtpFrom_ValueChanged and the layout step read the twin's kc and ke (flags only ever false there), reload
+        // the period as its vw does (LoadPeriodData, here ShowData) and select, after the report combo, the box at
+        // the twin's nz's place (141, 14).
+        private bool wnn, wnp;
+        private void wxv() { ShowData(); }
+        private ComboBox wrg => statusComboBox;
     }
 }
