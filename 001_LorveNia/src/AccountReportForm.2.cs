@@ -17,8 +17,8 @@ public partial class AccountReportForm : BaseForm
     private void SaveSalesEntries(bool includeTaxRate)
     {
         MainForm.PopulateInvoiceAddress(this.mainForm);
-        // totalEntries counts only sales entries. Returns therefore never raise it, which matters
-        // for the page-break test in the returns loop.
+        // totalEntries counts only sales entries. The page-break test in the returns loop adds
+        // the returns to it.
         int totalEntries = this.accountsView.Count;
         int itemIndex = 0;
         double entryValue;
@@ -231,7 +231,7 @@ public partial class AccountReportForm : BaseForm
                 // Returns are not added to grandTotal, so the printed total covers sales entries
                 // only.
                 this.printView[rowPosition][totalValueColumn] = lineTotal.ToString(StringTable.Lookup(686850));
-                if ((lineNumber == MainForm.LinesPerPage) & (totalEntries > itemIndex))
+                if ((lineNumber == MainForm.LinesPerPage) & ((totalEntries + this.returnsView.Count) > itemIndex))
                 {
                     this.printView[rowPosition].EndEdit();
                     this.printView[rowPosition][StringTable.Lookup(98966)] = pageNumber;
