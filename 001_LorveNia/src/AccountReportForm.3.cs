@@ -472,11 +472,12 @@ public partial class AccountReportForm : BaseForm
 
     private string PadText(string total, int elno)
     {
+        if (total.Length > elno) total = total.Substring(0, elno);
         elno = elno - total.Length;
         System.Text.StringBuilder sq = new System.Text.StringBuilder(string.Empty);
         sq.Append(total);
-        // A text longer than elno makes the pad count negative and Append throws, so values are
-        // never truncated to the field width; the caller has to keep them short enough.
+        // A text longer than elno is cut to the field width above, so the pad count is never
+        // negative.
         sq.Append(' ', elno);
         return sq.ToString();
     }
