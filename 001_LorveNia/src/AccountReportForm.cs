@@ -472,9 +472,8 @@ public partial class AccountReportForm : BaseForm
 			outstandingView[position][StringTable.Lookup(27028)] = StringTable.Lookup(666405);
 			// Outstanding amount is the unsettled part of the total, scaled by the base-to-total
 			// ratio. Example: total 200, settled 50, base 100 gives (200-50)*(100/200) = 75 before
-			// rounding. A zero total yields a non-finite value here (NaN or infinity), since
-			// double division does not throw.
-			outstandingView[position][StringTable.Lookup(29676)] = Math.Round((totalAmount - settledAmount) * (baseAmount / totalAmount), MainForm.DecimalPlaces, MainForm.RoundingMode);
+			// rounding. A zero total stores 0 instead of dividing.
+			outstandingView[position][StringTable.Lookup(29676)] = (totalAmount == 0.0) ? 0.0 : Math.Round((totalAmount - settledAmount) * (baseAmount / totalAmount), MainForm.DecimalPlaces, MainForm.RoundingMode);
 			outstandingView[position][StringTable.Lookup(29684)] = dbDataReader[StringTable.Lookup(29684)];
 			outstandingView[position][StringTable.Lookup(27122)] = dbDataReader[StringTable.Lookup(27122)];
 			outstandingView[position][StringTable.Lookup(27588)] = dbDataReader[StringTable.Lookup(27588)];
