@@ -241,9 +241,9 @@ public class BackupForm : Form
 			string sourceFileName = saveFileDialog.FileName;
 			// Takes the four characters starting at the last occurrence of the looked-up separator
 			// and compares them, upper-cased, with the expected extension. With no separator in
-			// the name LastIndexOf returns -1 and Substring throws; fewer than four characters
-			// after it throws as well.
-			sourceFileName = sourceFileName.Substring(sourceFileName.LastIndexOf(StringTable.Lookup(686613)), 4);
+			// the name, or fewer than four characters after it, the name is not accepted.
+			int separatorIndex = sourceFileName.LastIndexOf(StringTable.Lookup(686613));
+			sourceFileName = (separatorIndex >= 0 && sourceFileName.Length - separatorIndex >= 4) ? sourceFileName.Substring(separatorIndex, 4) : string.Empty;
 			if (!string.IsNullOrEmpty(saveFileDialog.FileName) && sourceFileName.ToUpper() == StringTable.Lookup(862488))
 			{
 				sourceFileName = saveFileDialog.FileName;
@@ -254,10 +254,11 @@ public class BackupForm : Form
 				catch (Exception ex)
 				{
 					MessageBox.Show(ex.Message, MainForm.MessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+					return;
 				}
 				// The resource file is rewritten as a whole, so all three keys are added again;
-				// the two not being changed keep the values read above. This runs even when the
-				// copy failed.
+				// the two not being changed keep the values read above. This runs only when the
+				// copy succeeded.
 				ResourceWriter resourceWriter = new ResourceWriter(MainForm.SettingsFile);
 				resourceWriter.AddResource(StringTable.Lookup(862408), saveFileDialog.FileName);
 				resourceWriter.AddResource(StringTable.Lookup(862463), text);
