@@ -132,7 +132,7 @@ public partial class BalanceReportForm : BaseForm
                 {
                     InventoryDataSet.favo.Load(dgri.ExecuteReader());
                 }
-                catch { }
+                catch (Exception ex) { MessageBox.Show(ex.Message); }
 
                 sSQL = StringTable.Lookup(1036399);
                 dgri.CommandText = sSQL;
@@ -140,7 +140,7 @@ public partial class BalanceReportForm : BaseForm
                 {
                     InventoryDataSet.favp.Load(dgri.ExecuteReader());
                 }
-                catch { }
+                catch (Exception ex) { MessageBox.Show(ex.Message); }
 
                 MainGrid.DataSource = DetailView;
                 MainGrid.MainView = MainGridView;
@@ -169,7 +169,7 @@ public partial class BalanceReportForm : BaseForm
                 {
                     dgud.fitj.Load(dgri.ExecuteReader());
                 }
-                catch { }
+                catch (Exception ex) { MessageBox.Show(ex.Message); }
 
                 sSQL = StringTable.Lookup(1033774) + MainForm.SelectedCode + StringTable.Lookup(664077) + MainForm.SelectedCode +
                     StringTable.Lookup(1032692) + MainForm.SelectedCode + StringTable.Lookup(1031765);
@@ -178,7 +178,7 @@ public partial class BalanceReportForm : BaseForm
                 {
                     dgud.fitj.Load(dgri.ExecuteReader());
                 }
-                catch { }
+                catch (Exception ex) { MessageBox.Show(ex.Message); }
 
                 MainGrid.DataSource = dgue;
                 MainGrid.MainView = SummaryGridViewB;
@@ -217,7 +217,7 @@ public partial class BalanceReportForm : BaseForm
                 {
                     dgud.fitk.Load(dgri.ExecuteReader());
                 }
-                catch { }
+                catch (Exception ex) { MessageBox.Show(ex.Message); }
 
                 MainGrid.DataSource = ReadViewB;
                 MainGrid.MainView = TotalGridViewB;
@@ -236,7 +236,7 @@ public partial class BalanceReportForm : BaseForm
                 {
                     InventoryDataSet.favy.Load(dgri.ExecuteReader());
                 }
-                catch { }
+                catch (Exception ex) { MessageBox.Show(ex.Message); }
 
                 sSQL = StringTable.Lookup(1029956);
                 dgri.CommandText = sSQL;
@@ -244,7 +244,7 @@ public partial class BalanceReportForm : BaseForm
                 {
                     InventoryDataSet.favz.Load(dgri.ExecuteReader());
                 }
-                catch { }
+                catch (Exception ex) { MessageBox.Show(ex.Message); }
 
                 MainGrid.DataSource = TotalView;
                 MainGrid.MainView = SummaryGridView;
@@ -261,7 +261,7 @@ public partial class BalanceReportForm : BaseForm
                 {
                     InventoryDataSet.favy.Load(dgri.ExecuteReader());
                 }
-                catch { }
+                catch (Exception ex) { MessageBox.Show(ex.Message); }
 
                 sSQL = StringTable.Lookup(1029451);
                 dgri.CommandText = sSQL;
@@ -269,7 +269,7 @@ public partial class BalanceReportForm : BaseForm
                 {
                     InventoryDataSet.favz.Load(dgri.ExecuteReader());
                 }
-                catch { }
+                catch (Exception ex) { MessageBox.Show(ex.Message); }
 
                 MainGrid.DataSource = TotalView;
                 MainGrid.MainView = SummaryGridView;
@@ -288,7 +288,7 @@ public partial class BalanceReportForm : BaseForm
                     {
                         InventoryDataSet.favw.Load(dgri.ExecuteReader());
                     }
-                    catch { }
+                    catch (Exception ex) { MessageBox.Show(ex.Message); }
 
                     sSQL = StringTable.Lookup(1028201);
                     dgri.CommandText = sSQL;
@@ -296,7 +296,7 @@ public partial class BalanceReportForm : BaseForm
                     {
                         InventoryDataSet.favx.Load(dgri.ExecuteReader());
                     }
-                    catch { }
+                    catch (Exception ex) { MessageBox.Show(ex.Message); }
                 }
                 else
                 {
@@ -306,7 +306,7 @@ public partial class BalanceReportForm : BaseForm
                     {
                         InventoryDataSet.favw.Load(dgri.ExecuteReader());
                     }
-                    catch { }
+                    catch (Exception ex) { MessageBox.Show(ex.Message); }
 
                     sSQL = StringTable.Lookup(1028481);
                     dgri.CommandText = sSQL;
@@ -314,7 +314,7 @@ public partial class BalanceReportForm : BaseForm
                     {
                         InventoryDataSet.favx.Load(dgri.ExecuteReader());
                     }
-                    catch { }
+                    catch (Exception ex) { MessageBox.Show(ex.Message); }
                 }
 
                 MainGrid.DataSource = ItemView;
@@ -330,7 +330,7 @@ public partial class BalanceReportForm : BaseForm
                 {
                     dgud.fitz.Load(dgri.ExecuteReader());
                 }
-                catch { }
+                catch (Exception ex) { MessageBox.Show(ex.Message); }
 
                 sSQL = StringTable.Lookup(1027399);
                 dgri.CommandText = sSQL;
@@ -338,7 +338,7 @@ public partial class BalanceReportForm : BaseForm
                 {
                     dgud.fitz.Load(dgri.ExecuteReader());
                 }
-                catch { }
+                catch (Exception ex) { MessageBox.Show(ex.Message); }
 
                 sSQL = StringTable.Lookup(1026075);
                 dgri.CommandText = sSQL;
@@ -346,7 +346,7 @@ public partial class BalanceReportForm : BaseForm
                 {
                     dgud.fitz.Load(dgri.ExecuteReader());
                 }
-                catch { }
+                catch (Exception ex) { MessageBox.Show(ex.Message); }
 
                 sSQL = StringTable.Lookup(1026018);
                 dgri.CommandText = sSQL;
@@ -354,7 +354,7 @@ public partial class BalanceReportForm : BaseForm
                 {
                     dgud.fitz.Load(dgri.ExecuteReader());
                 }
-                catch { }
+                catch (Exception ex) { MessageBox.Show(ex.Message); }
 
                 MainGrid.DataSource = ReportsViewB;
                 MainGrid.MainView = ReportsGridView;
@@ -396,7 +396,7 @@ public partial class BalanceReportForm : BaseForm
                 {
                     InventoryDataSet.favo.Load(dgri.ExecuteReader());
                 }
-                catch { }
+                catch (Exception ex) { MessageBox.Show(ex.Message); }
 
                 sSQL = StringTable.Lookup(1036399);
                 dgri.CommandText = sSQL;
@@ -404,7 +404,7 @@ public partial class BalanceReportForm : BaseForm
                 {
                     InventoryDataSet.favp.Load(dgri.ExecuteReader());
                 }
-                catch { }
+                catch (Exception ex) { MessageBox.Show(ex.Message); }
 
                 MainGrid.DataSource = DetailView;
                 MainGrid.MainView = MainGridView;
@@ -432,7 +432,7 @@ public partial class BalanceReportForm : BaseForm
                 {
                     dgud.fitj.Load(dgri.ExecuteReader());
                 }
-                catch { }
+                catch (Exception ex) { MessageBox.Show(ex.Message); }
 
                 sSQL = StringTable.Lookup(1022289) + MainForm.SelectedCode + StringTable.Lookup(664077) + MainForm.SelectedCode +
                     StringTable.Lookup(1020053) + MainForm.SelectedCode + StringTable.Lookup(1031765);
@@ -441,7 +441,7 @@ public partial class BalanceReportForm : BaseForm
                 {
                     dgud.fitj.Load(dgri.ExecuteReader());
                 }
-                catch { }
+                catch (Exception ex) { MessageBox.Show(ex.Message); }
 
                 MainGrid.DataSource = dgue;
                 MainGrid.MainView = SummaryGridViewB;
@@ -478,7 +478,7 @@ public partial class BalanceReportForm : BaseForm
                 {
                     dgud.fitk.Load(dgri.ExecuteReader());
                 }
-                catch { }
+                catch (Exception ex) { MessageBox.Show(ex.Message); }
 
                 MainGrid.DataSource = ReadViewB;
                 MainGrid.MainView = TotalGridViewB;
@@ -496,14 +496,14 @@ public partial class BalanceReportForm : BaseForm
                 {
                     InventoryDataSet.favy.Load(dgri.ExecuteReader());
                 }
-                catch { }
+                catch (Exception ex) { MessageBox.Show(ex.Message); }
                 sSQL = StringTable.Lookup(1018145);
                 dgri.CommandText = sSQL;
                 try
                 {
                     InventoryDataSet.favz.Load(dgri.ExecuteReader());
                 }
-                catch { }
+                catch (Exception ex) { MessageBox.Show(ex.Message); }
 
                 MainGrid.DataSource = TotalView;
                 MainGrid.MainView = SummaryGridView;
@@ -519,14 +519,14 @@ public partial class BalanceReportForm : BaseForm
                 {
                     InventoryDataSet.favy.Load(dgri.ExecuteReader());
                 }
-                catch { }
+                catch (Exception ex) { MessageBox.Show(ex.Message); }
                 sSQL = StringTable.Lookup(1018330);
                 dgri.CommandText = sSQL;
                 try
                 {
                     InventoryDataSet.favz.Load(dgri.ExecuteReader());
                 }
-                catch { }
+                catch (Exception ex) { MessageBox.Show(ex.Message); }
 
                 MainGrid.DataSource = TotalView;
                 MainGrid.MainView = SummaryGridView;
@@ -544,7 +544,7 @@ public partial class BalanceReportForm : BaseForm
                     {
                         InventoryDataSet.favw.Load(dgri.ExecuteReader());
                     }
-                    catch { }
+                    catch (Exception ex) { MessageBox.Show(ex.Message); }
 
                     sSQL = StringTable.Lookup(1016839);
                     dgri.CommandText = sSQL;
@@ -552,7 +552,7 @@ public partial class BalanceReportForm : BaseForm
                     {
                         InventoryDataSet.favx.Load(dgri.ExecuteReader());
                     }
-                    catch { }
+                    catch (Exception ex) { MessageBox.Show(ex.Message); }
                 }
                 else
                 {
@@ -562,7 +562,7 @@ public partial class BalanceReportForm : BaseForm
                     {
                         InventoryDataSet.favw.Load(dgri.ExecuteReader());
                     }
-                    catch { }
+                    catch (Exception ex) { MessageBox.Show(ex.Message); }
 
                     sSQL = StringTable.Lookup(1017079);
                     dgri.CommandText = sSQL;
@@ -570,7 +570,7 @@ public partial class BalanceReportForm : BaseForm
                     {
                         InventoryDataSet.favx.Load(dgri.ExecuteReader());
                     }
-                    catch { }
+                    catch (Exception ex) { MessageBox.Show(ex.Message); }
                 }
 
                 MainGrid.DataSource = ItemView;
@@ -585,7 +585,7 @@ public partial class BalanceReportForm : BaseForm
                 {
                     dgud.fitz.Load(dgri.ExecuteReader());
                 }
-                catch { }
+                catch (Exception ex) { MessageBox.Show(ex.Message); }
 
                 sSQL = StringTable.Lookup(1015881);
                 dgri.CommandText = sSQL;
@@ -593,7 +593,7 @@ public partial class BalanceReportForm : BaseForm
                 {
                     dgud.fitz.Load(dgri.ExecuteReader());
                 }
-                catch { }
+                catch (Exception ex) { MessageBox.Show(ex.Message); }
 
                 sSQL = StringTable.Lookup(1081101);
                 dgri.CommandText = sSQL;
@@ -601,7 +601,7 @@ public partial class BalanceReportForm : BaseForm
                 {
                     dgud.fitz.Load(dgri.ExecuteReader());
                 }
-                catch { }
+                catch (Exception ex) { MessageBox.Show(ex.Message); }
 
                 sSQL = StringTable.Lookup(1081101);
                 dgri.CommandText = sSQL;
@@ -609,7 +609,7 @@ public partial class BalanceReportForm : BaseForm
                 {
                     dgud.fitz.Load(dgri.ExecuteReader());
                 }
-                catch { }
+                catch (Exception ex) { MessageBox.Show(ex.Message); }
 
                 sSQL = StringTable.Lookup(1079984);
                 dgri.CommandText = sSQL;
@@ -617,7 +617,7 @@ public partial class BalanceReportForm : BaseForm
                 {
                     dgud.fitz.Load(dgri.ExecuteReader());
                 }
-                catch { }
+                catch (Exception ex) { MessageBox.Show(ex.Message); }
 
                 MainGrid.DataSource = ReportsViewB;
                 MainGrid.MainView = ReportsGridView;
