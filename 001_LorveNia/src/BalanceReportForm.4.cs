@@ -119,22 +119,25 @@ public partial class BalanceReportForm : BaseForm
         {
             dgud.fitl.Load(cmd3.ExecuteReader());
         }
-        catch
+        catch (Exception ex3)
         {
+            MessageBox.Show(ex3.Message);
         }
         try
         {
             dgud.fitl.Load(cmd4.ExecuteReader());
         }
-        catch
+        catch (Exception ex4)
         {
+            MessageBox.Show(ex4.Message);
         }
         try
         {
             dgud.fitl.Load(cmd.ExecuteReader());
         }
-        catch
+        catch (Exception ex1)
         {
+            MessageBox.Show(ex1.Message);
         }
         MainForm.ConnectionPrimary.Close();
         totalQty = 0;
@@ -562,7 +565,7 @@ public partial class BalanceReportForm : BaseForm
                         catch
                         {
                         }
-                        updateCommand.Parameters[StringTable.Lookup(356516)].Value = (System.Math.Round(totalQty / F, MainForm.MaxItems, MainForm.RoundingMode));
+                        updateCommand.Parameters[StringTable.Lookup(356516)].Value = (F != 0 ? System.Math.Round(totalQty / F, MainForm.MaxItems, MainForm.RoundingMode) : 0);
                         if (MainForm.ConnectionPrimary.State == ConnectionState.Closed)
                         {
                             MainForm.ConnectionPrimary.Open();
@@ -599,6 +602,9 @@ public partial class BalanceReportForm : BaseForm
                         {
                             MainForm.ConnectionPrimary.Open();
                         }
+                        OdbcTransaction tr = MainForm.ConnectionPrimary.BeginTransaction();
+                        deleteCommand.Transaction = tr;
+                        insertCommand.Transaction = tr;
                         try
                         {
                             deleteCommand.ExecuteNonQuery();
@@ -610,12 +616,22 @@ public partial class BalanceReportForm : BaseForm
                         try
                         {
                             insertCommand.ExecuteNonQuery();
+                            tr.Commit();
                             MessageBox.Show(StringTable.Lookup(1073283));
                         }
                         catch (Exception ex30)
                         {
+                            try
+                            {
+                                tr.Rollback();
+                            }
+                            catch
+                            {
+                            }
                             MessageBox.Show(ex30.Message);
                         }
+                        deleteCommand.Transaction = null;
+                        insertCommand.Transaction = null;
                         MainForm.ConnectionPrimary.Close();
                     }
                 }
