@@ -806,6 +806,7 @@ public class ChildPage03 : BaseForm
         }
         else
         {
+            CheckSave();
             sCode = string.Empty;
             ClearAmounts();
             GridControl.Enabled = false;
