@@ -97,7 +97,7 @@ public partial class ChildPage05 : BaseForm
             // All three movement queries load into the same table, which accumulates their rows.
             reportDataSet.fitl.Load(firstReader);
         }
-        catch { }
+        catch (Exception ex) { MainForm.ConnectionPrimary.Close(); MessageBox.Show(ex.Message); return; }
 
         MainForm.ProgressBar.Value = 60;
 
@@ -107,7 +107,7 @@ public partial class ChildPage05 : BaseForm
             OdbcDataReader secondReader = movementCommand.ExecuteReader();
             reportDataSet.fitl.Load(secondReader);
         }
-        catch { }
+        catch (Exception ex) { MainForm.ConnectionPrimary.Close(); MessageBox.Show(ex.Message); return; }
 
         MainForm.ProgressBar.Value = 70;
 
@@ -117,7 +117,7 @@ public partial class ChildPage05 : BaseForm
             OdbcDataReader thirdReader = movementCommand.ExecuteReader();
             reportDataSet.fitl.Load(thirdReader);
         }
-        catch { }
+        catch (Exception ex) { MainForm.ConnectionPrimary.Close(); MessageBox.Show(ex.Message); return; }
 
         MainForm.ConnectionPrimary.Close();
 
@@ -182,8 +182,8 @@ public partial class ChildPage05 : BaseForm
             // Removing the later movements takes each item back to the chosen date. For example,
             // quantity 10 with 4 moved since then leaves 6.
             element = element - movedQuantity;
-            lineAmount = lineAmount - movedCost;
-            outQuantity = outQuantity - movedAmount;
+            lineAmount = lineAmount - movedAmount;
+            outQuantity = outQuantity - movedCost;
 
             // Items with no quantity or value left are zeroed, which also keeps the division below
             // from using zero or a negative divisor.
