@@ -25,19 +25,19 @@ public partial class ChildPage05 : BaseForm
         string selectedValue = this.comboBox1.SelectedValue.ToString();
         if (this.checkBox1.Checked)
         {
-            dateCondition = StringTable.Lookup(1004877) + this.fromTextBox.Text + StringTable.Lookup(1004963) + this.toTextBox.Text + StringTable.Lookup(737044);
-            movementDateCondition = StringTable.Lookup(1004991) + this.fromTextBox.Text + StringTable.Lookup(1004957) + this.toTextBox.Text + StringTable.Lookup(737044);
-            adjustDateCondition = StringTable.Lookup(1004993) + this.fromTextBox.Text + StringTable.Lookup(1005018) + this.toTextBox.Text + StringTable.Lookup(737044);
-            transferOutDateCondition = StringTable.Lookup(1004093) + this.fromTextBox.Text + StringTable.Lookup(1004059) + this.toTextBox.Text + StringTable.Lookup(737044);
-            transferInDateCondition = StringTable.Lookup(1004093) + this.fromTextBox.Text + StringTable.Lookup(1004059) + this.toTextBox.Text + StringTable.Lookup(737044);
+            dateCondition = StringTable.Lookup(1004877) + EscapeSqlText(this.fromTextBox.Text) + StringTable.Lookup(1004963) + EscapeSqlText(this.toTextBox.Text) + StringTable.Lookup(737044);
+            movementDateCondition = StringTable.Lookup(1004991) + EscapeSqlText(this.fromTextBox.Text) + StringTable.Lookup(1004957) + EscapeSqlText(this.toTextBox.Text) + StringTable.Lookup(737044);
+            adjustDateCondition = StringTable.Lookup(1004993) + EscapeSqlText(this.fromTextBox.Text) + StringTable.Lookup(1005018) + EscapeSqlText(this.toTextBox.Text) + StringTable.Lookup(737044);
+            transferOutDateCondition = StringTable.Lookup(1004093) + EscapeSqlText(this.fromTextBox.Text) + StringTable.Lookup(1004059) + EscapeSqlText(this.toTextBox.Text) + StringTable.Lookup(737044);
+            transferInDateCondition = StringTable.Lookup(1004093) + EscapeSqlText(this.fromTextBox.Text) + StringTable.Lookup(1004059) + EscapeSqlText(this.toTextBox.Text) + StringTable.Lookup(737044);
         }
         else
         {
-            dateCondition = StringTable.Lookup(1004877) + this.fromTextBox.Text + StringTable.Lookup(1004963) + this.toTextBox.Text + StringTable.Lookup(737044);
-            movementDateCondition = StringTable.Lookup(939037) + selectedValue + StringTable.Lookup(1004159) + this.fromTextBox.Text + StringTable.Lookup(1004957) + this.toTextBox.Text + StringTable.Lookup(737044);
-            adjustDateCondition = StringTable.Lookup(939130) + selectedValue + StringTable.Lookup(1004195) + this.fromTextBox.Text + StringTable.Lookup(1005018) + this.toTextBox.Text + StringTable.Lookup(737044);
-            transferOutDateCondition = StringTable.Lookup(939094) + selectedValue + StringTable.Lookup(1004162) + this.fromTextBox.Text + StringTable.Lookup(1004059) + this.toTextBox.Text + StringTable.Lookup(737044);
-            transferInDateCondition = StringTable.Lookup(939187) + selectedValue + StringTable.Lookup(1004162) + this.fromTextBox.Text + StringTable.Lookup(1004059) + this.toTextBox.Text + StringTable.Lookup(737044);
+            dateCondition = StringTable.Lookup(1004877) + EscapeSqlText(this.fromTextBox.Text) + StringTable.Lookup(1004963) + EscapeSqlText(this.toTextBox.Text) + StringTable.Lookup(737044);
+            movementDateCondition = StringTable.Lookup(939037) + selectedValue + StringTable.Lookup(1004159) + EscapeSqlText(this.fromTextBox.Text) + StringTable.Lookup(1004957) + EscapeSqlText(this.toTextBox.Text) + StringTable.Lookup(737044);
+            adjustDateCondition = StringTable.Lookup(939130) + selectedValue + StringTable.Lookup(1004195) + EscapeSqlText(this.fromTextBox.Text) + StringTable.Lookup(1005018) + EscapeSqlText(this.toTextBox.Text) + StringTable.Lookup(737044);
+            transferOutDateCondition = StringTable.Lookup(939094) + selectedValue + StringTable.Lookup(1004162) + EscapeSqlText(this.fromTextBox.Text) + StringTable.Lookup(1004059) + EscapeSqlText(this.toTextBox.Text) + StringTable.Lookup(737044);
+            transferInDateCondition = StringTable.Lookup(939187) + selectedValue + StringTable.Lookup(1004162) + EscapeSqlText(this.fromTextBox.Text) + StringTable.Lookup(1004059) + EscapeSqlText(this.toTextBox.Text) + StringTable.Lookup(737044);
         }
         if (this.checkBox3.Checked)
         {
@@ -129,8 +129,8 @@ public partial class ChildPage05 : BaseForm
         }
         else
         {
-            openingCommand.CommandText = StringTable.Lookup(1003334) + dateCondition + StringTable.Lookup(1002615) + MainForm.SelectedCode + StringTable.Lookup(1002587) + selectedValue + StringTable.Lookup(1002632) + this.fromTextBox.Text + StringTable.Lookup(1002739) + this.toTextBox.Text + StringTable.Lookup(1002695);
-            startDateCommand.CommandText = StringTable.Lookup(1002696) + this.fromTextBox.Text + StringTable.Lookup(961305) + selectedValue + StringTable.Lookup(675629);
+            openingCommand.CommandText = StringTable.Lookup(1003334) + dateCondition + StringTable.Lookup(1002615) + MainForm.SelectedCode + StringTable.Lookup(1002587) + selectedValue + StringTable.Lookup(1002632) + EscapeSqlText(this.fromTextBox.Text) + StringTable.Lookup(1002739) + EscapeSqlText(this.toTextBox.Text) + StringTable.Lookup(1002695);
+            startDateCommand.CommandText = StringTable.Lookup(1002696) + EscapeSqlText(this.fromTextBox.Text) + StringTable.Lookup(961305) + selectedValue + StringTable.Lookup(675629);
         }
         openingCommand.Parameters.Add(StringTable.Lookup(28640), OdbcType.DateTime, 0);
         stockInCommand.Parameters.Add(StringTable.Lookup(28640), OdbcType.DateTime, 0);
