@@ -47,10 +47,12 @@ public partial class ChildPage05 : BaseForm
             itemFilter2 = StringTable.Lookup(939130) + selectedItem + StringTable.Lookup(737044);
             itemFilter3 = StringTable.Lookup(990632) + selectedItem + StringTable.Lookup(737044);
         }
-        string codeRange1 = StringTable.Lookup(1004877) + dgpp.Text + StringTable.Lookup(1004963) + dgpo.Text + StringTable.Lookup(737044);
-        string codeRange2 = StringTable.Lookup(1004991) + dgpp.Text + StringTable.Lookup(1004957) + dgpo.Text + StringTable.Lookup(737044);
-        string codeRange3 = StringTable.Lookup(1004993) + dgpp.Text + StringTable.Lookup(1005018) + dgpo.Text + StringTable.Lookup(737044);
-        string codeRange4 = StringTable.Lookup(1004093) + dgpp.Text + StringTable.Lookup(1004059) + dgpo.Text + StringTable.Lookup(737044);
+        string rangeFrom = EscapeSqlText(dgpp.Text);
+        string rangeTo = EscapeSqlText(dgpo.Text);
+        string codeRange1 = StringTable.Lookup(1004877) + rangeFrom + StringTable.Lookup(1004963) + rangeTo + StringTable.Lookup(737044);
+        string codeRange2 = StringTable.Lookup(1004991) + rangeFrom + StringTable.Lookup(1004957) + rangeTo + StringTable.Lookup(737044);
+        string codeRange3 = StringTable.Lookup(1004993) + rangeFrom + StringTable.Lookup(1005018) + rangeTo + StringTable.Lookup(737044);
+        string codeRange4 = StringTable.Lookup(1004093) + rangeFrom + StringTable.Lookup(1004059) + rangeTo + StringTable.Lookup(737044);
         if (comboBox5.SelectedIndex != -1)
         {
             category = comboBox5.SelectedValue.ToString();
@@ -105,8 +107,8 @@ public partial class ChildPage05 : BaseForm
         }
         else
         {
-            openingCommand.CommandText = StringTable.Lookup(1003334) + codeRange1 + StringTable.Lookup(1002615) + MainForm.SelectedCode + StringTable.Lookup(989951) + dgpp.Text + StringTable.Lookup(1002739) + dgpo.Text + StringTable.Lookup(1002695);
-            lastDateCommand.CommandText = StringTable.Lookup(1002696) + dgpp.Text + StringTable.Lookup(961305) + selectedItem + StringTable.Lookup(675629);
+            openingCommand.CommandText = StringTable.Lookup(1003334) + codeRange1 + StringTable.Lookup(1002615) + MainForm.SelectedCode + StringTable.Lookup(989951) + rangeFrom + StringTable.Lookup(1002739) + rangeTo + StringTable.Lookup(1002695);
+            lastDateCommand.CommandText = StringTable.Lookup(1002696) + rangeFrom + StringTable.Lookup(961305) + selectedItem + StringTable.Lookup(675629);
         }
         openingCommand.Parameters.Add(StringTable.Lookup(28640), System.Data.Odbc.OdbcType.DateTime, 0).Value = fromDate;
         try
@@ -329,6 +331,7 @@ public partial class ChildPage05 : BaseForm
             for (int l = 0; l < codes.Count; l++)
             {
                 dgpt.RowFilter = string.Format(StringTable.Lookup(1047679), codes[l].ToString());
+                lastDescription = StringTable.Lookup(947937);
                 for (int m = 0; m < dgpt.Count; m++)
                 {
                     string description = dgpt[m][StringTable.Lookup(24433)].ToString();
@@ -350,7 +353,7 @@ public partial class ChildPage05 : BaseForm
                 debitValue = 0;
                 creditValue = 0;
                 item = (LorveNia.MiscTable)items[n];
-                dgpt.RowFilter = StringTable.Lookup(943635) + item.Code + StringTable.Lookup(1047630) + item.Description + StringTable.Lookup(675629);
+                dgpt.RowFilter = StringTable.Lookup(943635) + item.Code + StringTable.Lookup(1047630) + item.Description.Replace("'", "''") + StringTable.Lookup(675629);
                 for (int row = 0; row < dgpt.Count; row++)
                 {
                     quantity = 0;
@@ -616,7 +619,7 @@ public partial class ChildPage05 : BaseForm
                     dgop[position][StringTable.Lookup(101296)] = code;
                     dgop[position].EndEdit();
                 }
-                code = code.Substring(0, code.Length - 3) + dgoz.ehsh(code.Substring(code.Length - 3, 3));
+                code = (code.Length >= 3) ? code.Substring(0, code.Length - 3) + dgoz.ehsh(code.Substring(code.Length - 3, 3)) : dgoz.ehsh(code);
             }
         }
         MainForm.ProgressBar.Value = 100;
