@@ -77,6 +77,9 @@ public partial class ChildPage05 : BaseForm {
         try {
             cmdClearInvStStorage.ExecuteNonQuery();
         } catch (System.Exception ex) {
+            HandleTransactionError(ex.Message);
+            MainForm.ConnectionPrimary.Close();
+            return;
         }
         // 
         // ' === بروزرسانی گزارش موجودی گدام برای لیست کالاهای فعال سیستم
@@ -89,6 +92,9 @@ public partial class ChildPage05 : BaseForm {
         try {
             reportDataSet.InventoryFlow.Load(cmdGetFix.ExecuteReader());
         } catch (System.Exception ex) {
+            HandleTransactionError(ex.Message);
+            MainForm.ConnectionPrimary.Close();
+            return;
         }
         
         double dis1 = 0;
@@ -133,6 +139,9 @@ public partial class ChildPage05 : BaseForm {
         try {
             detailView.Table.Load(cmdGet1.ExecuteReader());
         } catch (System.Exception ex) {
+            HandleTransactionError(ex.Message);
+            MainForm.ConnectionPrimary.Close();
+            return;
         }
         Index = 0;
         for (int i = 0; i < MovementView.Count; i++) {
@@ -173,6 +182,9 @@ public partial class ChildPage05 : BaseForm {
         try {
             reportDataSet.InventoryFlow.Load(cmdGetFlow.ExecuteReader());
         } catch (System.Exception ex) {
+            HandleTransactionError(ex.Message);
+            MainForm.ConnectionPrimary.Close();
+            return;
         }
         MainForm.ProgressBar.Value = 70;
         
@@ -180,6 +192,9 @@ public partial class ChildPage05 : BaseForm {
         try {
             reportDataSet.InventoryFlow.Load(cmdGetFlow.ExecuteReader());
         } catch (System.Exception ex) {
+            HandleTransactionError(ex.Message);
+            MainForm.ConnectionPrimary.Close();
+            return;
         }
         if (checkBoxIncludeAll.Checked) {
             if (MainForm.AccessLevel == 1) {
@@ -195,6 +210,9 @@ public partial class ChildPage05 : BaseForm {
         try {
             reportDataSet.InventoryFlow.Load(cmdGetFlow.ExecuteReader());
         } catch (System.Exception ex) {
+            HandleTransactionError(ex.Message);
+            MainForm.ConnectionPrimary.Close();
+            return;
         }
         MainForm.ProgressBar.Value = 50;
         
