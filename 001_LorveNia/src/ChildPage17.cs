@@ -1404,7 +1404,10 @@ public partial class ChildPage17 : BaseForm
 		{
 			try
 			{
-				entryView.Table.Clear();
+				if (entryView.Table.GetChanges(DataRowState.Deleted) == null)
+				{
+					entryView.Table.Clear();
+				}
 			}
 			catch
 			{
@@ -1553,6 +1556,19 @@ public partial class ChildPage17 : BaseForm
 
 	private void Item_PositionChanged(object sender, System.EventArgs e)
 	{
+		// Pending rule edits belong to the item at editPosition. That item is selected again so
+		// the edits can be settled, and then the new item is selected.
+		int position = BindingContext[(object)itemView].Position;
+		if (hasChanges)
+		{
+			if (position != editPosition)
+			{
+				BindingContext[(object)itemView].Position = editPosition;
+				ConfirmPendingChanges();
+				BindingContext[(object)itemView].Position = position;
+			}
+			return;
+		}
 		LoadEntries();
 	}
 
@@ -1814,7 +1830,7 @@ public partial class ChildPage17 : BaseForm
 	{
 		categoryTree.Visible = false;
 		treeReady = false;
-		new System.Threading.Thread(BuildTree).Start();
+		BeginInvoke(new MethodInvoker(BuildTree));
 		treeTimer.Start();
 	}
 
