@@ -2164,7 +2164,10 @@ public partial class ChildPage18 : BaseForm
                 
                 unit = (LorveNia.MiscTable)comboBox5.SelectedItem;
                 
-                factor = MainForm.GetRateFactor(itemId, unit.Code);
+                if (unit != null)
+                {
+                    factor = MainForm.GetRateFactor(itemId, unit.Code);
+                }
             }
             
             if (factor > 0)
@@ -2676,7 +2679,7 @@ public partial class ChildPage18 : BaseForm
             
             ledgerInsertCommand.Parameters[StringTable.Lookup(100299)].Value = StringTable.Lookup(886078);
             
-            ledgerInsertCommand.Parameters[StringTable.Lookup(101158)].Value = unit.Code;
+            ledgerInsertCommand.Parameters[StringTable.Lookup(101158)].Value = (unit != null) ? (object)unit.Code : currentRow[StringTable.Lookup(101158)];
             
             ledgerInsertCommand.Parameters[StringTable.Lookup(30411)].Value = MainForm.StartTime;
             
@@ -2902,7 +2905,7 @@ public partial class ChildPage18 : BaseForm
     
     /// <summary>
     /// Settles unsaved changes before the screen moves or closes. Any answer other than No saves,
-    /// and SaveIssue is called whichever tab is active.
+    /// posting an issue on the first tab and writing link rows on any other tab.
     /// </summary>
     private void ConfirmPendingChanges()
     {
@@ -2917,9 +2920,13 @@ public partial class ChildPage18 : BaseForm
                     
                     CancelEdit();
                 }
-                else
+                else if (tabControl.SelectedIndex == 0)
                 {
                     SaveIssue();
+                }
+                else
+                {
+                    SaveLinks();
                 }
             }
             else
@@ -3282,6 +3289,8 @@ public partial class ChildPage18 : BaseForm
         
         double stockValue = 0;
         
+        double itemSaleRate = 0;
+        
         itemSelectCommand.Parameters[StringTable.Lookup(24433)].Value = itemId;
         
         reader = itemSelectCommand.ExecuteReader();
@@ -3311,6 +3320,14 @@ public partial class ChildPage18 : BaseForm
             catch
             {
             }
+            
+            try
+            {
+                itemSaleRate = double.Parse(reader[StringTable.Lookup(355302)].ToString());
+            }
+            catch
+            {
+            }
         }
         
         reader.Close();
@@ -3332,13 +3349,7 @@ public partial class ChildPage18 : BaseForm
             
             if (taxMode == 3)
             {
-                try
-                {
-                    saleRate = double.Parse(reader[StringTable.Lookup(355302)].ToString());
-                }
-                catch
-                {
-                }
+                saleRate = itemSaleRate;
             }
         }
         else
@@ -3448,18 +3459,23 @@ public partial class ChildPage18 : BaseForm
                         }
                         
                         // A zero row count means the update matched no row. The batch row is then
-                        // read again and the update repeated with its current free quantity. This
-                        // goes on until a row changes or AbortSave clears saveSucceeded.
+                        // read again and the update repeated with its current free quantity, capped
+                        // at what is still needed. This goes on until a row changes, the batch row
+                        // is no longer found, or AbortSave clears saveSucceeded.
                         if (rowsAffected == 0)
                         {
                             while (rowsAffected == 0 && saveSucceeded)
                             {
                                 batchRowCommand.Parameters[StringTable.Lookup(30406)].Value = batchView[i][StringTable.Lookup(30406)];
                                 
+                                bool batchRowFound = false;
+                                
                                 reader = batchRowCommand.ExecuteReader();
                                 
                                 while (reader.Read())
                                 {
+                                    batchRowFound = true;
+                                    
                                     try
                                     {
                                         batchQuantity = double.Parse(reader[StringTable.Lookup(24908)].ToString());
@@ -3481,7 +3497,21 @@ public partial class ChildPage18 : BaseForm
                                 
                                 reader.Close();
                                 
+                                // A batch row that is no longer there has nothing free, so the
+                                // retries end and the next batch is tried.
+                                if (!batchRowFound)
+                                {
+                                    available = 0;
+                                    
+                                    break;
+                                }
+                                
                                 available = batchQuantity - batchUsed;
+                                
+                                if (available > remaining)
+                                {
+                                    available = remaining;
+                                }
                                 
                                 batchUpdateCommand.Parameters[StringTable.Lookup(355921)].Value = available;
                                 
@@ -3547,10 +3577,14 @@ public partial class ChildPage18 : BaseForm
                             {
                                 batchRowCommand.Parameters[StringTable.Lookup(30406)].Value = batchView[i][StringTable.Lookup(30406)];
                                 
+                                bool batchRowFound = false;
+                                
                                 reader = batchRowCommand.ExecuteReader();
                                 
                                 while (reader.Read())
                                 {
+                                    batchRowFound = true;
+                                    
                                     try
                                     {
                                         batchQuantity = double.Parse(reader[StringTable.Lookup(24908)].ToString());
@@ -3571,6 +3605,13 @@ public partial class ChildPage18 : BaseForm
                                 }
                                 
                                 reader.Close();
+                                
+                                if (!batchRowFound)
+                                {
+                                    available = 0;
+                                    
+                                    break;
+                                }
                                 
                                 available = batchQuantity - batchUsed;
                                 
@@ -3774,10 +3815,14 @@ public partial class ChildPage18 : BaseForm
                             {
                                 batchRowCommand.Parameters[StringTable.Lookup(30406)].Value = batchView[i][StringTable.Lookup(30406)];
                                 
+                                bool batchRowFound = false;
+                                
                                 reader = batchRowCommand.ExecuteReader();
                                 
                                 while (reader.Read())
                                 {
+                                    batchRowFound = true;
+                                    
                                     try
                                     {
                                         batchQuantity = double.Parse(reader[StringTable.Lookup(24908)].ToString());
@@ -3799,7 +3844,19 @@ public partial class ChildPage18 : BaseForm
                                 
                                 reader.Close();
                                 
+                                if (!batchRowFound)
+                                {
+                                    available = 0;
+                                    
+                                    break;
+                                }
+                                
                                 available = batchQuantity - batchUsed;
+                                
+                                if (available > remaining)
+                                {
+                                    available = remaining;
+                                }
                                 
                                 batchUpdateCommand.Parameters[StringTable.Lookup(355921)].Value = available;
                                 
@@ -3860,10 +3917,14 @@ public partial class ChildPage18 : BaseForm
                             {
                                 batchRowCommand.Parameters[StringTable.Lookup(30406)].Value = batchView[i][StringTable.Lookup(30406)];
                                 
+                                bool batchRowFound = false;
+                                
                                 reader = batchRowCommand.ExecuteReader();
                                 
                                 while (reader.Read())
                                 {
+                                    batchRowFound = true;
+                                    
                                     try
                                     {
                                         batchQuantity = double.Parse(reader[StringTable.Lookup(24908)].ToString());
@@ -3884,6 +3945,13 @@ public partial class ChildPage18 : BaseForm
                                 }
                                 
                                 reader.Close();
+                                
+                                if (!batchRowFound)
+                                {
+                                    available = 0;
+                                    
+                                    break;
+                                }
                                 
                                 available = batchQuantity - batchUsed;
                                 
@@ -4148,17 +4216,6 @@ public partial class ChildPage18 : BaseForm
             {
                 taxMode = MainForm.ekic;
             }
-            
-            if (taxMode == 3)
-            {
-                try
-                {
-                    saleRate = double.Parse(reader[StringTable.Lookup(355302)].ToString());
-                }
-                catch
-                {
-                }
-            }
         }
         else
         {
@@ -4205,6 +4262,17 @@ public partial class ChildPage18 : BaseForm
             catch
             {
                 stockValue = 0;
+            }
+            
+            if (taxMode == 3)
+            {
+                try
+                {
+                    saleRate = double.Parse(reader[StringTable.Lookup(355302)].ToString());
+                }
+                catch
+                {
+                }
             }
             
             rowId = int.Parse(reader[StringTable.Lookup(30406)].ToString());
@@ -4658,7 +4726,7 @@ public partial class ChildPage18 : BaseForm
         
         itemUnitsView.RowFilter = "";
         
-        itemUnitItems.Clear();
+        itemUnitItems = new ArrayList();
         
         row = itemUnitsView.Find(itemId);
         
@@ -4740,7 +4808,7 @@ public partial class ChildPage18 : BaseForm
         // An empty unit code leaves the previous item's single-unit list in place.
         if (unitCode != "")
         {
-            singleUnitItems.Clear();
+            singleUnitItems = new ArrayList();
             
             singleUnitItems.Add(new LorveNia.MiscTable(unitCode, description));
         }
