@@ -1062,8 +1062,8 @@ public class ChildPage30 : BaseForm
     saveItemCommand.Parameters.Add(StringTable.Lookup(30458), OdbcType.NVarChar, 10);
     saveItemCommand.Parameters.Add(StringTable.Lookup(100232), OdbcType.DateTime, 0);
     saveItemCommand.Parameters.Add(StringTable.Lookup(27639), OdbcType.DateTime, 0);
-    // This parameter is set once here. SaveChanges assigns the other five parameters but not this
-    // one.
+    // This parameter starts as false here. SaveChanges assigns it from each row along with the
+    // other five parameters.
     saveItemCommand.Parameters.Add(StringTable.Lookup(29443), OdbcType.Bit).Value = false;
     saveItemCommand.Parameters.Add(StringTable.Lookup(30411), OdbcType.DateTime);
     saveItemCommand.Parameters.Add(StringTable.Lookup(30406), System.Data.Odbc.OdbcType.Int);
@@ -1241,6 +1241,7 @@ public class ChildPage30 : BaseForm
       saveItemCommand.Parameters[StringTable.Lookup(30458)].Value = MainForm.CompanyCode;
       saveItemCommand.Parameters[StringTable.Lookup(100232)].Value = itemsView[row][StringTable.Lookup(100232)];
       saveItemCommand.Parameters[StringTable.Lookup(27639)].Value = itemsView[row][StringTable.Lookup(27639)];
+      saveItemCommand.Parameters[StringTable.Lookup(29443)].Value = itemsView[row][StringTable.Lookup(29443)];
       // Every row saved in one pass gets the same timestamp from MainForm.StartTime.
       saveItemCommand.Parameters[StringTable.Lookup(30411)].Value = startTime; 
       saveItemCommand.Parameters[StringTable.Lookup(30406)].Value = itemsView[row][StringTable.Lookup(30406)];
@@ -1573,8 +1574,12 @@ public class ChildPage30 : BaseForm
     {
       updateFlagCommand.ExecuteNonQuery();
     }
-    catch
+    catch (System.Exception ex)
     {
+      MainForm.ConnectionPrimary.Close();
+      MessageBox.Show(ex.Message.ToString(), MainForm.ekel, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+      LoadEntries();
+      return;
     }
     MainForm.ConnectionPrimary.Close();
     logText = MainForm.BuildRowText((DataRowView)this.BindingContext[entriesView].Current);
@@ -1651,8 +1656,12 @@ public class ChildPage30 : BaseForm
     {
       updateStatusCommand.ExecuteNonQuery();
     }
-    catch
+    catch (System.Exception ex)
     {
+      MainForm.ConnectionPrimary.Close();
+      MessageBox.Show(ex.Message.ToString(), MainForm.ekel, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+      LoadInvoices();
+      return;
     }
     MainForm.ConnectionPrimary.Close();
     logText = MainForm.BuildRowText((DataRowView)this.BindingContext[invoicesView].Current);
