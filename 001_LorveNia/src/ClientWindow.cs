@@ -211,10 +211,10 @@ public class ClientWindow : Form {
         if (openFileDialog.ShowDialog() == DialogResult.OK) {
             result                  = openFileDialog.FileName;
             // Takes the last dot and the three characters after it, for example
-            // "C:\data\books.mdb" gives ".mdb". A name with no dot makes LastIndexOf return -1 and
-            // Substring throw, and so does a name with fewer than three characters after its last
-            // dot.
-            result                  = result.Substring(result.LastIndexOf(StringTable.Lookup(686613)), 4);
+            // "C:\data\books.mdb" gives ".mdb". A name with no dot, or with fewer than three
+            // characters after its last dot, gives an empty string.
+            int dotIndex            = result.LastIndexOf(StringTable.Lookup(686613));
+            result                  = (dotIndex >= 0 && dotIndex + 4 <= result.Length) ? result.Substring(dotIndex, 4) : string.Empty;
             // The extension is compared in upper case, so the check ignores letter case.
             if ((!string.IsNullOrEmpty(openFileDialog.FileName)) & result.ToUpper() == StringTable.Lookup( 862488)) {
                 MainForm.DatabasePath = openFileDialog.FileName;
