@@ -25,7 +25,7 @@ public partial class CodeEntryForm : BaseForm
         double thepay = 0;
         int row = -1;
         djub.Clear();
-        MainForm.FillDistinctValues(djtm, "INVPAY", djub);
+        MainForm.FillDistinctValues(djtm, "FEE", djub);
         // Computes the credit side as the sum of INVPAY over every loaded claim, before any row
         // filter is set. Compute returns DBNull on an empty table, and Parse then throws on the
         // empty string.
@@ -54,17 +54,16 @@ public partial class CodeEntryForm : BaseForm
         for(int j=0; j< djub.Count; j++)
         {
             sztemp = djub[j].ToString();
-            // A blank FEE value is posted to the djom account instead. The filter below still
-            // matches FEE against djom, so claims whose FEE is actually empty are not summed under
-            // it.
+            // A blank FEE value is posted to the djom account instead. The filter below matches
+            // the original FEE value, so claims whose FEE is empty are summed under djom.
             if(string.IsNullOrEmpty(sztemp))
             {
                 sztemp = djom;
             }
             // The filter is built by plain concatenation, so a FEE value that contains a quote
             // would break the expression.
-            szitemserial = "FEE = '" + sztemp + "'";                
-            djtm.RowFilter = "FEE = '" + sztemp + "'";
+            szitemserial = "ISNULL(FEE, '') = '" + djub[j].ToString() + "'";                
+            djtm.RowFilter = szitemserial;
             thepay = Double.Parse(djtm.Table.Compute("SUM(INVPAY)", szitemserial).ToString());     
             sumpay = sumpay + thepay;      
             
