@@ -218,18 +218,20 @@ public class ContactWindow : Form
 		try
 		{
 			MainForm.ProgressBar.Value = 50;
-			// FileMode.Create truncates the current database before the archive has been read, so
-			// a bad archive leaves it empty or partly written.
-			FileStream fileStream = new FileStream(MainForm.DatabasePath, FileMode.Create, FileAccess.ReadWrite, FileShare.ReadWrite);
+			// The archive is read into memory first, so the current database is only replaced
+			// once the whole archive has been extracted.
+			MemoryStream memoryStream = new MemoryStream();
 			using (ZipArchive zipArchive = ZipArchive.Read(text))
 			{
 				// Every item is extracted into the same stream in archive order, so an archive
 				// holding more than one entry produces their contents joined together.
 				foreach (ZipItem item in zipArchive)
 				{
-					item.Extract(fileStream);
+					item.Extract(memoryStream);
 				}
 			}
+			FileStream fileStream = new FileStream(MainForm.DatabasePath, FileMode.Create, FileAccess.ReadWrite, FileShare.ReadWrite);
+			memoryStream.WriteTo(fileStream);
 			fileStream.Close();
 			MainForm.ProgressBar.Value = 100;
 			MessageBox.Show(MainForm.LookupString(StringTable.Lookup(862495)), MainForm.MessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
