@@ -479,6 +479,7 @@ public class DateRangeForm : BaseForm {
 			// the limited select and update commands.
 			switch (MainForm.BusyMode) {					
 			case MenuCommands.ViewMode2.싱글:
+				dsCommon1.ManualAttendance.Clear();
 				if (comboBox1.SelectedIndex == 2)
 				{
 					LoadLimitedRecords();
@@ -599,7 +600,7 @@ public class DateRangeForm : BaseForm {
 		dataView.RowStateFilter = DataViewRowState.ModifiedCurrent;
 		// A row whose update fails shows a message and the loop goes on with the next row.
 		for (int n = 0; n < dataView.Count; n++)  {
-			updateCommand.Parameters["@emp_no"].Value = MainForm.CompanyCode;
+			updateCommand.Parameters["@emp_no"].Value = dataView[n]["emp_no"];
 			updateCommand.Parameters["meet_date"].Value = dataView[n]["meet_date"];
 			updateCommand.Parameters["@amend_date"].Value = amendDate;
 			updateCommand.Parameters["active_flag"].Value = dataView[n]["active_flag"];
@@ -640,7 +641,7 @@ public class DateRangeForm : BaseForm {
 		// limited update procedure.
 		dataView.RowStateFilter = DataViewRowState.ModifiedCurrent;
 		for (int n = 0; n < dataView.Count; n++)  {
-			updateLimitedCommand.Parameters["@emp_no"].Value = MainForm.CompanyCode;
+			updateLimitedCommand.Parameters["@emp_no"].Value = dataView[n]["emp_no"];
 			updateLimitedCommand.Parameters["meet_date"].Value = dataView[n]["meet_date"];
 			updateLimitedCommand.Parameters["@amend_date"].Value = amendDate;
 			updateLimitedCommand.Parameters["active_flag"].Value = dataView[n]["active_flag"];
