@@ -66,8 +66,11 @@ public partial class GridEditForm : BaseForm
 
             }
             // EndEdit runs even when the row was not updated; with no current row, cell2 is -1
-            // here.
-            dqje[cell2].EndEdit();
+            // here and EndEdit is skipped.
+            if (cell2 != -1)
+            {
+                dqje[cell2].EndEdit();
+            }
             dqqj();
             dqoo = false;
         }
