@@ -263,7 +263,7 @@ public class InventoryForm : BaseForm {
         comboBox4.DataSource = reportList;
         MainForm.SetGridFonts(gridView);
         selectCommand.Connection = MainForm.ConnectionPrimary;
-        selectCommand.CommandText = "SELECT WCODE AS CODE, WNAME1 AS NAME, 0 AS COUNT FROM XZQFAYF WHERE 1=2 FO" +
+        selectCommand.CommandText = "SELECT WCODE AS CODE, WNAME1 AS NAME, 0 AS COUNT FROM XZQFAYF FO" +
             "R UPDATE OF COUNT";
         PrepareUpdateCommand();
         LoadData();
@@ -458,7 +458,7 @@ public class InventoryForm : BaseForm {
         updateCommand.Transaction = MainForm.Transaction;
         for (int i = 0; i < countView.Count; i++) {
             updateCommand.Parameters["COUNT"].Value = countView[i]["COUNT"];
-            updateCommand.Parameters["AC_QTY"].Value = countView[i]["AC_QTY"];
+            updateCommand.Parameters["AC_QTY"].Value = countView[i]["CODE"];
             try {
                 if (updateSucceeded) updateCommand.ExecuteNonQuery();
             } catch (System.Exception ex) {
