@@ -166,6 +166,9 @@ public partial class InventoryForm3 : BaseForm
             cnt = 0;
             tvcs = 1;
             lq = 0;
+            dy = 0;
+            ds = 0;
+            otherTotal = 0;
 
             for (ii = 0; ii < SourceLines.Count; ii++)
             {
@@ -224,9 +227,8 @@ public partial class InventoryForm3 : BaseForm
                         dokr[nn][ksc] = "";
                     }
 
-                    // ds and dy are declared outside the header loop and are never reset. In
-                    // all-headers mode they keep adding across headers, while lq is reset for each
-                    // header.
+                    // ds and dy are declared outside the header loop and, like lq, are reset for
+                    // each header.
                     ds += dr;
                     try
                     {
@@ -310,22 +312,11 @@ public partial class InventoryForm3 : BaseForm
                                 noteText = noteText + StringTable.Lookup(953536) + lrm2[StringTable.Lookup(25507)].ToString().Trim();
                             }
 
-                            dvsas = StringTable.Lookup(28831) + tvcs.ToString();
-                            dokr[nn][dvsas] = noteText;
-                            ii_loopJmp += 1;
-                            // After ekid values the group is closed, and the next value starts a
-                            // new slot.
-                            if (ii_loopJmp == MainForm.ekid)
-                            {
-                                ii_loopJmp = 0;
-                                tvcs += 1;
-                            }
-
-                            // When the slot counter reaches ekil, the current row is numbered and
+                            // When the slot counter passes ekil, the current row is numbered and
                             // a continuation row is opened. The continuation row repeats the
                             // header fields, although a few of them (for example the one at the
                             // first row's line 117) are not copied again.
-                            if (tvcs == MainForm.ekil)
+                            if (tvcs > MainForm.ekil)
                             {
                                 dokr[nn].EndEdit();
                                 dokr[nn][StringTable.Lookup(98966)] = rowNumber;
@@ -362,6 +353,17 @@ public partial class InventoryForm3 : BaseForm
                                 // tvcs is reset to 1 here, while the other two rollovers set it to
                                 // 0 and then increment. Both forms leave the next write in slot 1.
                                 tvcs = 1;
+                            }
+
+                            dvsas = StringTable.Lookup(28831) + tvcs.ToString();
+                            dokr[nn][dvsas] = noteText;
+                            ii_loopJmp += 1;
+                            // After ekid values the group is closed, and the next value starts a
+                            // new slot.
+                            if (ii_loopJmp == MainForm.ekid)
+                            {
+                                ii_loopJmp = 0;
+                                tvcs += 1;
                             }
                         }
 
