@@ -70,10 +70,11 @@ public partial class InventoryForm3 : BaseForm
             {
                 MainForm.CopyRowFieldsAlternate(this.doll[m].Row, this.dolk[x].Row);
             }
+            netAmount = 0;
             try
             {
-                // netAmount is set only when the three casts succeed. On failure it keeps the
-                // previous header's value, or 0 on the first pass. For example, 1180 - 180 + 20
+                // netAmount is set only when the three casts succeed. On failure it stays 0.
+                // For example, 1180 - 180 + 20
                 // gives 1000.
                 netAmount = (double)this.HeaderRows[j][StringTable.Lookup(26979)] - (double)this.HeaderRows[j][StringTable.Lookup(26987)] + (double)this.HeaderRows[j][StringTable.Lookup(26881)];
             }
@@ -144,6 +145,7 @@ public partial class InventoryForm3 : BaseForm
             // ctr numbers only the lines with a positive quantity. Lines that are zero, negative
             // or unparsable get no sequence number.
             int ctr = 1;
+            documentTotal = 0;
             for (int i = 0; i < this.SourceLines.Count; i++)
             {
                 itemCode = this.SourceLines[i][StringTable.Lookup(24433)].ToString();
@@ -216,9 +218,8 @@ public partial class InventoryForm3 : BaseForm
                     {
                         lineAmount = 0;
                     }
-                    // documentTotal is declared outside the header loop and is never reset. In
-                    // batch mode, each later header's total also includes the lines counted for
-                    // earlier headers.
+                    // documentTotal is reset for each header, so each header's total covers only
+                    // the lines counted for that header.
                     documentTotal = documentTotal + lineAmount;
                     // A negative quantity is still summed into documentTotal above, but all its
                     // printable fields are nulled below.
@@ -510,8 +511,8 @@ public partial class InventoryForm3 : BaseForm
         }
         m = this.BindingContext[this.doll].Position;
         // netAmount is taken from the already-discounted total. For example, with a total of 108,
-        // discount 10 and tax 18, this field gets 80, and the second netAmount below is 90.
-        netAmount = total - discountTotal - taxTotal;
+        // discount 10 and tax 18, this field gets 90, and the second netAmount below is also 90.
+        netAmount = total - taxTotal;
         this.doll[m][StringTable.Lookup(29652)] = netAmount;
         this.doll[m][StringTable.Lookup(26987)] = taxTotal;
         this.doll[m][StringTable.Lookup(26979)] = total;
@@ -559,10 +560,11 @@ public partial class InventoryForm3 : BaseForm
             {
                 MainForm.CopyRowFieldsAlternate(this.doll[m].Row, this.dolk[y].Row);
             }
+            netAmount = 0;
             try
             {
-                // The same fallback as the batch path applies: if a cast fails, netAmount keeps
-                // the previous header's value.
+                // The same fallback as the batch path applies: if a cast fails, netAmount stays
+                // 0.
                 netAmount = (double)this.HeaderRows[i][StringTable.Lookup(26979)] - (double)this.HeaderRows[i][StringTable.Lookup(26987)] + (double)this.HeaderRows[i][StringTable.Lookup(26881)];
             }
             catch { }
@@ -592,9 +594,8 @@ public partial class InventoryForm3 : BaseForm
             this.doll[m][StringTable.Lookup(26813)] = this.HeaderRows[i][StringTable.Lookup(26813)];
             this.doll[m][StringTable.Lookup(29300)] = MainForm.FindDescriptionByCode(this.HeaderRows[i][StringTable.Lookup(29300)].ToString().Trim(), FourthLookupList);
             this.doll[m][StringTable.Lookup(551997)] = this.dofa.AmountInWords(netAmount.ToString(StringTable.Lookup(686850)), this.HeaderRows[i][StringTable.Lookup(29300)]);
-            // The total in words uses the form field dogn, not this header's own total, so every
-            // row gets the same words.
-            this.doll[m][StringTable.Lookup(551943)] = this.dofa.AmountInWords(dogn.ToString(StringTable.Lookup(686850)), this.HeaderRows[i][StringTable.Lookup(29300)]);
+            // The total in words uses this header's own total.
+            this.doll[m][StringTable.Lookup(551943)] = this.dofa.AmountInWords((this.HeaderRows[i][StringTable.Lookup(26979)] as double? ?? 0).ToString(StringTable.Lookup(686850)), this.HeaderRows[i][StringTable.Lookup(29300)]);
             this.doll[m][StringTable.Lookup(29249)] = this.HeaderRows[i][StringTable.Lookup(29249)];
             this.doll[m][StringTable.Lookup(29191)] = MainForm.FindDescriptionByCode(this.HeaderRows[i][StringTable.Lookup(29191)].ToString().Trim(), FirstLookupList);
             this.doll[m][StringTable.Lookup(26209)] = this.HeaderRows[i][StringTable.Lookup(26209)];
