@@ -203,8 +203,8 @@ public partial class InventoryForm3
         bool found;
         double lineAmount = 0;
         double lineTotal = 0;
-        double[] groupAmounts = new double[20];
-        string[,] groupKeys = new string[20, 2];
+        double[] groupAmounts = new double[Math.Max(20, SourceLines.Table.Rows.Count)];
+        string[,] groupKeys = new string[Math.Max(20, SourceLines.Table.Rows.Count), 2];
         int lastGroup = -1;
         int row = -1;
         if (DiscountAmount > 0)
@@ -306,7 +306,7 @@ public partial class InventoryForm3
             lineTotal = System.Convert.ToDouble(System.Math.Round(System.Convert.ToDecimal(lineTotal + lineAmount),
                 MainForm.DecimalPlaces, MainForm.RoundingMode));
             found = false;
-            for (int j = 0; j < 10; j++)
+            for (int j = 0; j <= lastGroup; j++)
             {
                 // Lines are grouped on the pair of account key and group code, both trimmed. The
                 // first line of a new pair opens a group, and later matches add to it, with
@@ -709,8 +709,8 @@ public partial class InventoryForm3
         bool found;
         double lineAmount = 0;
         double lineTotal = 0;
-        double[] groupAmounts = new double[20];
-        string[,] groupKeys = new string[20, 2];
+        double[] groupAmounts = new double[Math.Max(20, SourceLines.Table.Rows.Count)];
+        string[,] groupKeys = new string[Math.Max(20, SourceLines.Table.Rows.Count), 2];
         int lastGroup = -1;
         int row = -1;
         SourceLines.RowFilter = StringTable.Lookup(1210290);
@@ -749,7 +749,7 @@ public partial class InventoryForm3
             lineTotal = System.Convert.ToDouble(System.Math.Round(System.Convert.ToDecimal(lineTotal + lineAmount),
                 MainForm.DecimalPlaces, MainForm.RoundingMode));
             found = false;
-            for (int j = 0; j < 10; j++)
+            for (int j = 0; j <= lastGroup; j++)
             {
                 if (groupKeys[j, 0] == SourceLines[i][StringTable.Lookup(100164)].ToString().Trim() &&
                     groupKeys[j, 1] == SourceLines[i][StringTable.Lookup(29191)].ToString().Trim())
