@@ -43,8 +43,8 @@ public partial class InventoryForm3 : BaseForm
         bool found;
         double lineAmount = 0d;
         double lineTotal = 0d;
-        double[] groupAmounts = new double[20];
-        string[,] groupKeys = new string[20, 2];
+        double[] groupAmounts = new double[Math.Max(20, SourceLines.Table.Rows.Count)];
+        string[,] groupKeys = new string[Math.Max(20, SourceLines.Table.Rows.Count), 2];
         int lastGroup = -1;
         int position = -1;
         string headerText;
@@ -132,7 +132,7 @@ public partial class InventoryForm3 : BaseForm
             found = false;
             // Groups are keyed by the pair of trimmed account code and the 29191 value. A line
             // joins the first group whose pair matches exactly.
-            for (int j = 0; j <= 9; j++)
+            for (int j = 0; j <= lastGroup; j++)
             {
                 if (groupKeys[j, 0] == SourceLines[i][StringTable.Lookup(100164)].ToString().Trim() &&
                     groupKeys[j, 1] == SourceLines[i][StringTable.Lookup(29191)].ToString().Trim())
