@@ -199,8 +199,13 @@ public partial class InventoryForm3 : BaseForm
 
                 this.dokn.fava.Load(this.selectDetailsCommand.ExecuteReader());
             }
-            catch
+            catch (System.Exception ex)
             {
+                MainForm.ConnectionPrimary.Close();
+                this.checkBoxClose.Enabled = true;
+                System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+                MessageBox.Show(ex.Message);
+                return;
             }
 
             int num2 = -1;
@@ -370,6 +375,9 @@ public partial class InventoryForm3 : BaseForm
         }
         catch
         {
+            this.dokn.favc.Clear();
+            MainForm.ConnectionPrimary.Close();
+            return;
         }
 
         this.dokn.favc.DefaultView.Sort = "ViewName";
@@ -909,7 +917,11 @@ public partial class InventoryForm3 : BaseForm
         if ((this.dofd || this.LogEnabled))
         {
             System.Windows.Forms.TextBox textBox = ((System.Windows.Forms.TextBox)(e));
-            textBox.Text = decimal.Parse(textBox.Text).ToString("###,###.0");
+            decimal value;
+            if (decimal.TryParse(textBox.Text, out value))
+            {
+                textBox.Text = value.ToString("###,###.0");
+            }
         }
     }
 
@@ -919,7 +931,11 @@ public partial class InventoryForm3 : BaseForm
         {
             this.dofs = false;
             System.Windows.Forms.TextBox textBox = ((System.Windows.Forms.TextBox)(e));
-            this.AdjustmentAmount = double.Parse(textBox.Text);
+            double rate;
+            if (double.TryParse(textBox.Text, out rate))
+            {
+                this.AdjustmentAmount = rate;
+            }
         }
     }
 
