@@ -425,6 +425,7 @@ public class InventoryRecalcForm: System.Windows.Forms.Form
 			catch (Exception ex)
 			{
 				ShowError(ex.Message);
+				break;
 			}
 		}
 	}
@@ -542,6 +543,13 @@ public class InventoryRecalcForm: System.Windows.Forms.Form
 		if (worker.CancellationPending)
 		{
 			args.Cancel = true;
+			try
+			{
+				MainForm.Transaction.Rollback();
+			}
+			catch
+			{
+			}
 		}
 		else
 		{
@@ -593,13 +601,11 @@ public class InventoryRecalcForm: System.Windows.Forms.Form
 		qtyCommand.Transaction = MainForm.Transaction;
 		updateCommand.Transaction = MainForm.Transaction;
 
-		// Parameters are bound by position here too, so the first added ("Code") takes the first
+		// Parameters are bound by position here too, so the first added ("@p2") takes the first
 		// marker in the SQL text.
 		updateCommand.CommandText = "Update INVR_SaleDetail Set Sell = @p2 Where Code = @p1";
-		updateCommand.Parameters.Add("Code", OdbcType.NVarChar, 20);
 		updateCommand.Parameters.Add("@p2", OdbcType.Double);
-		updateCommand.Parameters.Add("Balance", OdbcType.Double);
-		updateCommand.Parameters.Add("@p5", OdbcType.DateTime);
+		updateCommand.Parameters.Add("Code", OdbcType.NVarChar, 20);
 
 		detailCommand.CommandText = "Select * From INVR_SaleDetail Where Close = false Order"
 							  + " By Code,DocType,DocNo,Line_Number";
@@ -608,7 +614,7 @@ public class InventoryRecalcForm: System.Windows.Forms.Form
 			balanceCommand.CommandText = "Select Inv_Code as Code,SUM(Inv_Qty * Case DocType When 59 Then -1 Else 1 End) as Balance,"
 							  + " YEAR(DocDate) as YearN,MONTH(DocDate) as MonthN"
 							  + " From COMPIS_INV_Tran"
-							  + " Where (DocDate BETWEEN @p1 AND @p2) and DocType in(6,55,15,16) and Inv_Qty > 0 and Set_ID>0"
+							  + " Where (DocDate BETWEEN @p1 AND @p2) and DocType in(6,55,15,16) and Inv_Qty > 0 and Set_ID>0 and Inv_Code = @p3"
 							  + " GROUP BY Inv_Code,YEAR(DocDate),MONTH(DocDate)";
 		}
 		else
@@ -616,13 +622,13 @@ public class InventoryRecalcForm: System.Windows.Forms.Form
 			balanceCommand.CommandText = "Select Code,SUM(Balance * Case DocType When 59 Then -1 Else 1 End) as Balance,"
 							  + " YEAR(DocDate) as YearN,MONTH(DocDate) as MonthN"
 							  + " From INV_Tran"
-							  + " Where (DocDate BETWEEN @p1 AND @p2) and DocType in(6,55,15,16) and Balance > 0 and Set_ID>0"
+							  + " Where (DocDate BETWEEN @p1 AND @p2) and DocType in(6,55,15,16) and Balance > 0 and Set_ID>0 and Code = @p3"
 							  + " GROUP BY Code,YEAR(DocDate),MONTH(DocDate)";
 		}
 
-		balanceCommand.Parameters.Add("Code", OdbcType.NVarChar, 20);
 		balanceCommand.Parameters.Add("DateLast", OdbcType.DateTime, 0);
 		balanceCommand.Parameters.Add("DateEnd", OdbcType.DateTime, 0);
+		balanceCommand.Parameters.Add("Code", OdbcType.NVarChar, 20);
 
 		qtyCommand.Parameters.Add("DateLast", OdbcType.DateTime, 0);
 		qtyCommand.Parameters.Add("DateEnd", OdbcType.DateTime, 0);
@@ -719,7 +725,7 @@ public class InventoryRecalcForm: System.Windows.Forms.Form
 
 		//find Qty for Each Code
 		qtyCommand.CommandText = "Select Code, Sum(Qty) as Qty From INV_Tran"
-						  + " Where Set_ID>0 and DocType in(6,55,15,16) and DocDate >= @p1 and DocDate < @p2 and Qty > 0";
+						  + " Where Set_ID>0 and DocType in(6,55,15,16) and DocDate >= @p1 and DocDate < @p2 and Qty > 0 GROUP BY Code";
 
 		if (!worker.CancellationPending)
 		{
@@ -966,8 +972,6 @@ public class InventoryRecalcForm: System.Windows.Forms.Form
 			}
 			updateCommand.Parameters["Code"].Value = tempTable.DefaultView[row]["Code"];
 			updateCommand.Parameters["@p2"].Value = tempTable.DefaultView[row]["Balance"];
-			updateCommand.Parameters["Balance"].Value = tempTable.DefaultView[row]["Manual"];
-			updateCommand.Parameters["@p5"].Value = budgetDate;
 
 			try
 			{
@@ -976,6 +980,7 @@ public class InventoryRecalcForm: System.Windows.Forms.Form
 			catch (Exception ex)
 			{
 				ShowError(ex.Message);
+				break;
 			}
 		}
 		worker.ReportProgress(90);
