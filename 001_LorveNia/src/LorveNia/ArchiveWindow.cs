@@ -916,6 +916,7 @@ namespace LorveNia
         {
             this.movementsTable = this.movementsView.Table.Clone();
             this.openingView.Table = this.movementsTable;
+            this.openingView.Sort = StringTable.Lookup(24433);
             // Clone copies the schema only. The overall archive grid gets its own table here,
             // while branchDataView and branchSortedView stay on inventoryData.Archive, so the two
             // tabs never share rows.
@@ -1277,18 +1278,18 @@ namespace LorveNia
                         // branch archive.
                         if (this.tabControl.SelectedIndex == 0)
                         {
-                            this.ReloadArchive();
-                            break;
-                        }
-                        this.ReloadBranchArchive();
-                        break;
-                    case MenuCommands.ViewMode2.szabnUndo:
-                        if (this.tabControl.SelectedIndex == 0)
-                        {
                             this.SaveArchive();
                             break;
                         }
                         this.SaveBranchArchive();
+                        break;
+                    case MenuCommands.ViewMode2.szabnUndo:
+                        if (this.tabControl.SelectedIndex == 0)
+                        {
+                            this.ReloadArchive();
+                            break;
+                        }
+                        this.ReloadBranchArchive();
                         break;
                 }
             }
@@ -1476,8 +1477,8 @@ namespace LorveNia
                 MainForm.ConnectionPrimary.Open();
             try
             {
-                this.inventoryData.Products.Clear();
-                this.inventoryData.Products.Load((IDataReader)this.archiveSelectCommand.ExecuteReader());
+                this.archiveDataView.Table.Clear();
+                this.archiveDataView.Table.Load((IDataReader)this.archiveSelectCommand.ExecuteReader());
             }
             catch
             {
@@ -1655,7 +1656,13 @@ namespace LorveNia
                 MainForm.ConnectionPrimary.Open();
             // This overrides the periodStart bound in PrepareCommands. Later ReloadArchive and
             // BuildArchive calls reuse the last date loaded here.
-            this.archiveSelectCommand.Parameters[StringTable.Lookup(30411)].Value = (object)DateTime.Parse(this.comboBox2.Text);
+            DateTime archiveDate;
+            if (!DateTime.TryParse(this.comboBox2.Text, out archiveDate))
+            {
+                MainForm.ConnectionPrimary.Close();
+                return;
+            }
+            this.archiveSelectCommand.Parameters[StringTable.Lookup(30411)].Value = (object)archiveDate;
             try
             {
                 this.archiveDataView.Table.Clear();
@@ -1676,7 +1683,7 @@ namespace LorveNia
             // Existing archive rows at periodStart are deleted first. BuildArchive inserts its
             // rows with that same date, so a rebuild replaces rows rather than adding to them.
             this.archiveDeleteCommand.Parameters[StringTable.Lookup(30411)].Value = (object)this.periodStart;
-            this.inventoryData.Products.Clear();
+            this.archiveDataView.Table.Clear();
             if (MainForm.ConnectionPrimary.State == ConnectionState.Closed)
                 MainForm.ConnectionPrimary.Open();
             try
@@ -2057,7 +2064,7 @@ namespace LorveNia
             MainForm.ProgressBar.Value = 90;
             try
             {
-                this.inventoryData.Products.Load((IDataReader)this.archiveSelectCommand.ExecuteReader());
+                this.archiveDataView.Table.Load((IDataReader)this.archiveSelectCommand.ExecuteReader());
             }
             catch
             {
@@ -2843,6 +2850,7 @@ namespace LorveNia
                     MainForm.ConnectionPrimary.Open();
                 try
                 {
+                    this.earlierMovesView.Table.Clear();
                     this.earlierMovesView.Table.Load((IDataReader)this.movementsCommand.ExecuteReader());
                 }
                 catch
@@ -2858,6 +2866,7 @@ namespace LorveNia
                 this.movementsCommand.Parameters[StringTable.Lookup(720187)].Value = this.movementsCommand.Parameters[StringTable.Lookup(28563)].Value;
                 try
                 {
+                    this.laterMovesView.Table.Clear();
                     this.laterMovesView.Table.Load((IDataReader)this.movementsCommand.ExecuteReader());
                 }
                 catch
@@ -3110,13 +3119,15 @@ namespace LorveNia
                 this.branchInsertCommand.Parameters[StringTable.Lookup(349473)].Value = (object)this.dateTimePicker1.Value.Date;
                 try
                 {
-                    this.branchInsertCommand.ExecuteNonQuery();
+                    if (this.transactionOk)
+                        this.branchInsertCommand.ExecuteNonQuery();
                 }
                 catch (Exception ex)
                 {
                     this.HandleError(ex.Message);
                 }
-                this.UpsertBranchStock(this.importView[index][StringTable.Lookup(356437)], this.importView[index][StringTable.Lookup(356445)], this.importView[index][StringTable.Lookup(26167)], this.importView[index][StringTable.Lookup(24433)]);
+                if (this.transactionOk)
+                    this.UpsertBranchStock(this.importView[index][StringTable.Lookup(356437)], this.importView[index][StringTable.Lookup(356445)], this.importView[index][StringTable.Lookup(26167)], this.importView[index][StringTable.Lookup(24433)]);
             }
         }
 
