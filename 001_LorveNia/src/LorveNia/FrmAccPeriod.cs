@@ -371,8 +371,8 @@ namespace LorveNia
 		{
 			try
 			{
-				// flagNav is set only when an edit was begun by changing a date, so opening edit
-				// mode from the toolbar without changing anything skips the prompt.
+				// flagNav is set only when a date has been changed, so opening edit mode from the
+				// toolbar without changing anything skips the prompt.
 				if (flagNav && this.BindingContext[qxt].Count != 0)
 				{
                     if (flagAddman)
@@ -521,20 +521,19 @@ namespace LorveNia
             qxz.BeginEdit();
             if(FrmMain.ConnectionStd.State == ConnectionState.Closed)
                 FrmMain.ConnectionStd.Open();
-            dtCommand.CommandText = "Select TimeStamp From PeriodDetail Where PeriodDetail_id = ?";
+            dtCommand.CommandText = "Select TimeStamp, USERID From PeriodDetail Where PeriodDetail_id = ?";
             dtCommand.Parameters.Clear();
             dtCommand.Parameters.Add(new OdbcParameter("PeriodDetail_id", qxz["PeriodDetail_id"]));
             dtReader        = dtCommand.ExecuteReader();
-            if (dtReader.HasRows)
+            if (dtReader.Read())
             {
                 try
                 {
                     dtTimeStampEdit = (System.DateTime)qxz["TimeStamp"];
-                    // Reading column 1 from a one-column select throws, so the catch sets
-                    // dtTimeStamp equal to dtTimeStampEdit and the timestamps always compare equal
-                    // on this path.
-                    strEditedBy     = dtReader.GetString(1);
+                    // If reading the values throws, the catch sets dtTimeStamp equal to
+                    // dtTimeStampEdit.
                     dtTimeStamp     = dtReader.GetDateTime(0);
+                    strEditedBy     = dtReader.IsDBNull(1) ? string.Empty : dtReader.GetString(1);
                 }
                 catch
                 {
@@ -603,6 +602,7 @@ namespace LorveNia
                 RestoreRecord();
             }
             qxz.EndEdit();
+            qxz.Row.AcceptChanges();
             // Do_After is called only for the row whose YearPeriod is "Accounting Period", using
             // its start date with the same trial-year clamp as above.
             if (as_account == "Accounting Period")
@@ -686,9 +686,10 @@ namespace LorveNia
             // An edit starts only when a date changes on the row that is already current; date
             // changes caused by moving to another row, which update Position first, or by loading
             // or restoring, are ignored.
-            if (flagAddman == false && flagLoading == false && flagRestore == false && intCurrentRow == this.BindingContext[qxt].Position)
+            if (flagLoading == false && flagRestore == false && intCurrentRow == this.BindingContext[qxt].Position)
             {
-                LoadEdit();
+                if (flagAddman == false)
+                    LoadEdit();
                 flagNav = true;
             }
         }
