@@ -279,6 +279,7 @@ namespace LorveNia
             this.oleUpdTax.Parameters.Add("@PPD_Aht1_PayDate", OdbcType.DateTime);
             this.oleUpdTax.Parameters.Add("@PaidDate", OdbcType.DateTime);
             this.oleUpdTax.Parameters.Add("@TaxBook", OdbcType.NVarChar, 15);
+            this.oleUpdTax.Parameters.Add("@TaxID", OdbcType.NVarChar);
             this.oleUpdTax.Parameters.Add("@PPD_Aht1_PayDate2", OdbcType.DateTime);
             this.oleUpdTax.Parameters.Add("@PPD_Aht1", OdbcType.Int);
         }
