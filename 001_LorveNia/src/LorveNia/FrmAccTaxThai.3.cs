@@ -558,7 +558,7 @@ namespace LorveNia
         {
             OdbcCommand myCommand = new OdbcCommand();
             myCommand.Connection = FrmMain.ConnectionStd;
-            myCommand.CommandText = bv.axad(775634) + vlo.Text + bv.axad(775665) + vme.Text + bv.axad(775654);
+            myCommand.CommandText = bv.axad(775634) + vlo.Text.Replace("'", "''") + bv.axad(775665) + vme.Text.Replace("'", "''") + bv.axad(775654);
             if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
             {
                 FrmMain.ConnectionStd.Open();
@@ -587,7 +587,7 @@ namespace LorveNia
         {
             OdbcCommand myCommand = new OdbcCommand();
             myCommand.Connection = FrmMain.ConnectionStd;
-            myCommand.CommandText = bv.axad(775250) + vml.Text + bv.axad(775281) + vna.Text + bv.axad(775654);
+            myCommand.CommandText = bv.axad(775250) + vml.Text.Replace("'", "''") + bv.axad(775281) + vna.Text.Replace("'", "''") + bv.axad(775654);
             if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
             {
                 FrmMain.ConnectionStd.Open();
