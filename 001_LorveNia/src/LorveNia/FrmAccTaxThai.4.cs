@@ -273,18 +273,24 @@ namespace LorveNia
             try
             {
                 // Both readers load into the same Bank table, so rows from the two queries are
-                // combined; if a query fails, its rows are left out without any message.
+                // combined; if a query fails, the error is shown and no report is built.
                 this.dsC.Bank.Load(cmdTmp.ExecuteReader());
             }
-            catch
+            catch (Exception ex)
             {
+                FrmMain.ConnectionStd.Close();
+                MessageBox.Show(ex.Message);
+                return;
             }
             try
             {
                 this.dsC.Bank.Load(cmd2.ExecuteReader());
             }
-            catch
+            catch (Exception ex)
             {
+                FrmMain.ConnectionStd.Close();
+                MessageBox.Show(ex.Message);
+                return;
             }
             FrmMain.ConnectionStd.Close();
             double radioButton3 = 0;
