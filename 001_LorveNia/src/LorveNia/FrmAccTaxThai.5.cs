@@ -44,16 +44,28 @@ namespace LorveNia
             if (FrmMain.ConnectionStd.State == ConnectionState.Closed) FrmMain.ConnectionStd.Open();
             try
             {
-                // A failing query is swallowed, so Bank keeps whatever rows loaded before the
-                // failure and the second query still runs.
+                // A failing query is reported to the user, the connection is closed and the
+                // report is not built.
                 vjx.Bank.Load(vit.ExecuteReader());
             }
-            catch { }
+            catch (Exception err)
+            {
+                FrmMain.ConnectionStd.Close();
+                MessageBox.Show(err.Message, FrmMain.psTitle,
+                                MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                return;
+            }
             try
             {
                 vjx.Bank.Load(viu.ExecuteReader());
             }
-            catch { }
+            catch (Exception err)
+            {
+                FrmMain.ConnectionStd.Close();
+                MessageBox.Show(err.Message, FrmMain.psTitle,
+                                MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                return;
+            }
             FrmMain.ConnectionStd.Close();
 
             amount = 0.0;
