@@ -494,11 +494,11 @@ namespace LorveNia
             cmdSoItem.Transaction = FrmMain.pTransaction;
             cmdEdit.Transaction = FrmMain.pTransaction;
 
-            cmdEdit.CommandText = "Update InventDetail SET AvgQty = ?, AvgCost = ?, LastUpdate = ?";
-            cmdEdit.Parameters.Add("item_code", OdbcType.NVarChar, 20);
+            cmdEdit.CommandText = "Update InventDetail SET AvgQty = ?, AvgCost = ?, LastUpdate = ? WHERE item_code = ?";
             cmdEdit.Parameters.Add("AvgQty", OdbcType.Double);
             cmdEdit.Parameters.Add("Qty", OdbcType.Double);
             cmdEdit.Parameters.Add("timestamp", OdbcType.DateTime);
+            cmdEdit.Parameters.Add("item_code", OdbcType.NVarChar, 20);
 
             cmdPvItem.CommandText = "EXEC PC_Rf_B_PV_000 ?,?,?";
             if (FrmMain.piDatabase == 4)
@@ -517,7 +517,7 @@ namespace LorveNia
             if (worker.CancellationPending == false) //for interrupt when cancel
             {
                 try { dsRIVT.StockCard.Load(cmdPvItem.ExecuteReader()); }
-                catch { }
+                catch (Exception ex) { DisplayError(ex.Message); return; }
             }
             // Every row from the stored procedure is stamped with the year start date and "OB".
             // Once the view is sorted by item_code and issue_date, each item's opening row then
