@@ -73,7 +73,7 @@ namespace LorveNia
                         dbAmount = 0.0;
                     }
 
-                    vby[iD][sField6] = dbAmount.ToString("#0.00");
+                    vby[iD][sField5] = dbAmount.ToString("#0.00");
 
                     try
                     {
@@ -84,7 +84,7 @@ namespace LorveNia
                         dbRate = 0.0;
                     }
 
-                    vby[iD][sField7] = dbRate.ToString("#0.00");
+                    vby[iD][sField6] = dbRate.ToString("#0.00");
 
                     try
                     {
@@ -95,11 +95,11 @@ namespace LorveNia
                         dbQty = 0.0;
                     }
 
-                    vby[iD][sField5] = dbQty.ToString("#0.00");
+                    vby[iD][sField2] = dbQty.ToString("#0.00");
                     vby[iD][sField8] = i.ToString();
                     i++;
 
-                    if (iLines == FrmMain.piReportLine && iMax > iRows)
+                    if (iLines == FrmMain.piReportLine && iMax > iRows + 1)
                     {
                         vby[iD].EndEdit();
                         vby[iD]["Page"] = iNumMax;
@@ -340,7 +340,7 @@ namespace LorveNia
             string sToCorrect;
             sToCorrect = FrmMain.StringDateOnly(sTo.AddDays(1));
             uzb.RowFilter = "";
-            uzb.RowFilter = "([BillDate] >= '" + sFrom + "' AND [BillDate] <= '" + sToCorrect + "')";
+            uzb.RowFilter = "([BillDate] >= '" + sFrom + "' AND [BillDate] < '" + sToCorrect + "')";
         }
 
         private bool vic( )
