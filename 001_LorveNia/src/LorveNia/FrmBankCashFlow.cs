@@ -957,12 +957,12 @@ namespace LorveNia
                 // The brought-forward label differs by language, and the same text is excluded as
                 // a DocNo so that earlier brought-forward entries are not counted twice.
                 if (FrmMain.psLanguage == "English")
-                    mSqlSelect7.CommandText = "SELECT 'B/F' AS BFNo, DueDate AS BFDate, DocDate, DocNo AS Note, AccountName, ((AmountTotal - AmountPaid) * ExchangeRate) AS Amount FROM OutstandingPA WHERE Cancel = " + FrmMain.pszFalse
+                    mSqlSelect7.CommandText = "SELECT 'B/F' AS BFNo, DueDate AS BFDate, DocDate, DocNo AS Note, AccountName, ((AmountTotal - ISNULL(AmountPaid, 0)) * ExchangeRate) AS Amount FROM OutstandingPA WHERE Cancel = " + FrmMain.pszFalse
                         + " AND CheckBF = " + FrmMain.pszFalse
                         + " AND DocDate < @dbeFromDate AND DueDate < @dbeToDate AND DocNo <> 'B/F' AND CheckReturn = " + FrmMain.pszFalse
                         + " AND PostClose = " + FrmMain.pszFalse;
                 else
-                    mSqlSelect7.CommandText = "SELECT 'ยอดยกมา' AS BFNo, DueDate AS BFDate, DocDate, DocNo AS Note, AccountName, ((AmountTotal - AmountPaid) * ExchangeRate) AS Amount FROM OutstandingPA WHERE Cancel = " + FrmMain.pszFalse
+                    mSqlSelect7.CommandText = "SELECT 'ยอดยกมา' AS BFNo, DueDate AS BFDate, DocDate, DocNo AS Note, AccountName, ((AmountTotal - ISNULL(AmountPaid, 0)) * ExchangeRate) AS Amount FROM OutstandingPA WHERE Cancel = " + FrmMain.pszFalse
                         + " AND CheckBF = " + FrmMain.pszFalse
                         + " AND DocDate < @dbeFromDate AND DueDate < @dbeToDate AND DocNo <> 'ยอดยกมา' AND CheckReturn = " + FrmMain.pszFalse
                         + " AND PostClose = " + FrmMain.pszFalse;
@@ -971,12 +971,12 @@ namespace LorveNia
             {
                 mSqlSelect8.CommandText = "SELECT DocNo, DocType FROM OutstandingPA WHERE CheckBF = " + FrmMain.pszFalse + " AND MID(DocNo, 1, 2) = @DocType";
                 if (FrmMain.psLanguage == "English")
-                    mSqlSelect7.CommandText = "SELECT 'B/F' AS BFNo, DueDate AS BFDate, DocDate, DocNo AS Note, AccountName, ((AmountTotal - AmountPaid) * ExchangeRate) AS Amount FROM OutstandingPA WHERE Cancel = " + FrmMain.pszFalse
+                    mSqlSelect7.CommandText = "SELECT 'B/F' AS BFNo, DueDate AS BFDate, DocDate, DocNo AS Note, AccountName, ((AmountTotal - IIF(AmountPaid IS NULL, 0, AmountPaid)) * ExchangeRate) AS Amount FROM OutstandingPA WHERE Cancel = " + FrmMain.pszFalse
                         + " AND CheckBF = " + FrmMain.pszFalse
                         + " AND DocDate < CDate(@dbeFromDate) AND DueDate < CDate(@dbeToDate) AND DocNo <> 'B/F' AND CheckReturn = " + FrmMain.pszFalse
                         + " AND PostClose = " + FrmMain.pszFalse;
                 else
-                    mSqlSelect7.CommandText = "SELECT 'ยอดยกมา' AS BFNo, DueDate AS BFDate, DocDate, DocNo AS Note, AccountName, ((AmountTotal - AmountPaid) * ExchangeRate) AS Amount FROM OutstandingPA WHERE Cancel = " + FrmMain.pszFalse
+                    mSqlSelect7.CommandText = "SELECT 'ยอดยกมา' AS BFNo, DueDate AS BFDate, DocDate, DocNo AS Note, AccountName, ((AmountTotal - IIF(AmountPaid IS NULL, 0, AmountPaid)) * ExchangeRate) AS Amount FROM OutstandingPA WHERE Cancel = " + FrmMain.pszFalse
                         + " AND CheckBF = " + FrmMain.pszFalse
                         + " AND DocDate < CDate(@dbeFromDate) AND DueDate < CDate(@dbeToDate) AND DocNo <> 'ยอดยกมา' AND CheckReturn = " + FrmMain.pszFalse
                         + " AND PostClose = " + FrmMain.pszFalse;
@@ -1385,7 +1385,7 @@ namespace LorveNia
             wwgnp.CreateReport(wwReport, int.Parse(myComboNewTemplate.SelectedValue.ToString()));
             wwReport.lreportheader4.Text = FrmMain.pdDate.ToLongDateString();
             wwReport.DataSource = cashflowgridDs;
-            wwReport.DataMember = cashflowpivotDataview.Table.TableName;
+            wwReport.DataMember = cashflowgridDataView.Table.TableName;
             FrmMain.SetRepAccount(wwReport);
             DevExpress.XtraReports.UI.ReportPrintTool printTool = new DevExpress.XtraReports.UI.ReportPrintTool(wwReport);
 
@@ -1413,7 +1413,7 @@ namespace LorveNia
             wwgnp.CreateReport(wwReport, int.Parse(myComboNewTemplate.SelectedValue.ToString()));
             // The designer gets an empty clone of the table, which has the schema only. Fields can
             // be bound without sending live rows to the designer.
-            DataTable dtReport = cashflowpivotDataview.Table.Clone();
+            DataTable dtReport = cashflowgridDataView.Table.Clone();
             ds.Tables.Add(dtReport);
             wwReport.DataSource = ds;
             wwReport.DataMember = dtReport.TableName;
