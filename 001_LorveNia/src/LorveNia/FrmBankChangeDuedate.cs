@@ -411,17 +411,20 @@ namespace LorveNia {
         private void Prepare_Command(){
             #region 設定SqlCommand
             cmdReceiptList.Connection = FrmMain.ConnectionStd;
+            cmdReceiptList.CommandType = CommandType.StoredProcedure;
             cmdReceiptList.CommandText = "LorveNia_gUncompletedReceiptList";
             cmdReceiptList.Parameters.Add("@paid", OdbcType.Bit);
             cmdReceiptList.Parameters.Add("@start_date", OdbcType.DateTime);
             cmdReceiptList.Parameters.Add("@end_date", OdbcType.DateTime);
             cmdChangeDuedate.Connection = FrmMain.ConnectionStd;
+            cmdChangeDuedate.CommandType = CommandType.StoredProcedure;
             cmdChangeDuedate.CommandText = "[fChangeDuedate]";
             cmdChangeDuedate.Parameters.Add("@Employee_ID", OdbcType.NVarChar,10);
             cmdChangeDuedate.Parameters.Add("tax_due_date", OdbcType.DateTime);
             cmdChangeDuedate.Parameters.Add ("@tax_modified_date",OdbcType.DateTime);
             cmdChangeDuedate.Parameters.Add ("tax_id", OdbcType.Int);
             cmdAllReceiptList.Connection = FrmMain.ConnectionStd;
+            cmdAllReceiptList.CommandType = CommandType.StoredProcedure;
             cmdAllReceiptList.CommandText = "LorveNia_gUncompletedReceiptList";
             // The "all" list calls the same procedure as LoadReceiptList, but @paid is fixed to
             // false once here and is never changed.
@@ -429,6 +432,7 @@ namespace LorveNia {
             cmdAllReceiptList.Parameters.Add("@start_date", OdbcType.DateTime);
             cmdAllReceiptList.Parameters.Add("@end_date", OdbcType.DateTime);
             cmdChangeApproveDuedate.Connection = FrmMain.ConnectionStd;
+            cmdChangeApproveDuedate.CommandType = CommandType.StoredProcedure;
             cmdChangeApproveDuedate.CommandText = "[fChangeApproveDueDate]";
             cmdChangeApproveDuedate.Parameters.Add("@Employee_ID", OdbcType.NVarChar,10);
             cmdChangeApproveDuedate.Parameters.Add ("tax_due_date",OdbcType.DateTime);
@@ -478,6 +482,8 @@ namespace LorveNia {
                 // form.
                 switch(FrmMain.pToolBar){
                     case LorveNiaEnum.TableMovementText.RecordRestore :
+                        isEditing = false;
+                        commonData.TaxData.Clear();
                         if (cboPaidStatus.SelectedIndex == 2) { LoadAllReceiptList(); }else { LoadReceiptList(); }
                         RefreshToolbar(toolbarState);
                         break;
