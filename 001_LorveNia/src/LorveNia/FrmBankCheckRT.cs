@@ -433,11 +433,11 @@ namespace LorveNia
 			DevExpress.XtraGrid.Views.Grid.GridView view = gboBankRT;
 			FrmMain.SetGridViewFont(view);
 			gp.SetComboBoxData("Bank", par);
-			CmbSelection.DataSource = par;
-			
 			// Command connections and parameters must be in place before any query runs. Selecting
 			// a combo item below calls ChangeBookCode, which needs CommStdBankRTList.
 			conSetInsertParameters();
+			CmbSelection.DataSource = par;
+			
 			if(FrmMain.psLanguage == "EN" )
 				CommStdBankRTInsert.CommandText = "SELECT DISTINCT Code, CodeName FROM dbo.Bank WHERE (Processed = 0) ORDER BY Code";
 			else
@@ -514,20 +514,20 @@ namespace LorveNia
 			gp.SetInsertCommand("AddNumber", CommAccountListInsert);
 
 			// Lists only bank rows that are still open: Processed, BankOB, Receive and RT must all
-			// equal FrmMain.pszFalse. The "@code" parameter is added below, but the SQL text has
-			// no "?" placeholder, so the chosen code does not narrow this query.
-			CommStdBankRTList.CommandText       = "SELECT  Code, CodeName,CodeName2 FROM dbo.Bank WHERE Processed = " + FrmMain.pszFalse + " AND BankOB = " + FrmMain.pszFalse + " AND Receive = " + FrmMain.pszFalse + " AND RT = "  + FrmMain.pszFalse + " ORDER BY Code";
+			// equal FrmMain.pszFalse. The "@code" parameter added below fills the "?" placeholder,
+			// so the chosen code narrows this query.
+			CommStdBankRTList.CommandText       = "SELECT  Code, CodeName,CodeName2, Code_Number, Date, Account_Number, Bank_Account, Amount, Remarks, TimeStamp FROM dbo.Bank WHERE Processed = " + FrmMain.pszFalse + " AND BankOB = " + FrmMain.pszFalse + " AND Receive = " + FrmMain.pszFalse + " AND RT = "  + FrmMain.pszFalse + " AND Code = ? ORDER BY Code";
 			CommStdBankRTList.Parameters.Add(new OdbcParameter("@code", OdbcType.NVarChar, 13));
 
 			// ODBC binds "?" placeholders by position, not by name. The parameters must therefore
 			// be added in this order: processed, rt, timestamp, employee_id, timestamp,
-			// Code_Number. The list added below has five parameters for six placeholders, and the
-			// order is not the same.
+			// Code_Number. The list added below follows that order.
 			CommStdBankRTEdit.CommandText     = "UPDATE dbo.Bank SET Processed = ?, RT = ?, TimeStamp = ? WHERE (Employee_ID = ?) AND (TimeStamp = ?) AND (Code_Number = ?)";
 			CommStdBankRTEdit.Parameters.Add(new OdbcParameter("@processed", OdbcType.Bit, 0));
 			CommStdBankRTEdit.Parameters.Add(new OdbcParameter("@rt", OdbcType.Bit, 0));
-			CommStdBankRTEdit.Parameters.Add(new OdbcParameter("@employee_id", OdbcType.NVarChar, 10));
 			CommStdBankRTEdit.Parameters.Add(new OdbcParameter("@timestamp", OdbcType.DateTime));
+			CommStdBankRTEdit.Parameters.Add(new OdbcParameter("@employee_id", OdbcType.NVarChar, 10));
+			CommStdBankRTEdit.Parameters.Add(new OdbcParameter("@oldtimestamp", OdbcType.DateTime));
 			CommStdBankRTEdit.Parameters.Add(new OdbcParameter("Code_Number", OdbcType.Int));
 		}
 
@@ -665,6 +665,7 @@ namespace LorveNia
 				CommStdBankRTEdit.Parameters["@rt"].Value = true;
 				CommStdBankRTEdit.Parameters["@employee_id"].Value = FrmMain.psEmployee_id;       
 				CommStdBankRTEdit.Parameters["@timestamp"].Value = FrmMain.pdTimeStamp;	
+				CommStdBankRTEdit.Parameters["@oldtimestamp"].Value = BankView[intPosition]["TimeStamp"];
 				CommStdBankRTEdit.Parameters["Code_Number"].Value = BankView[intPosition]["Code_Number"];			
 				
 				// One remark and one booking number are built once and reused for both lines, so
@@ -759,9 +760,9 @@ namespace LorveNia
 
 		private void RefreshData()
 		{
-			// The rows are cleared only when a view holds something. The Load below then appends
+			// The rows are cleared only when the table holds something. The Load below then appends
 			// to an empty table, so rows from an earlier load are not doubled.
-			if ( BankView.Count > 0 | BalanceView.Count > 0 )
+			if ( dsCommon1.Bank.Rows.Count > 0 )
 				dsCommon1.Bank.Clear();
 			CommStdBankRTList.Parameters["@code"].Value = AGLastBookCode;
 			if(FrmMain.ConnectionStd.State == System.Data.ConnectionState.Closed)
@@ -828,7 +829,7 @@ namespace LorveNia
 		{
 			InsertCancelOB();
 			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-			int intPosCount = BankView.Count;
+			int intPosCount = dsCommon1.Bank.Rows.Count;
 			int intCounter = 0;
             if (intPosCount > intCounter)
                 dsCommon1.Bank.Clear();
