@@ -1696,9 +1696,9 @@ namespace LorveNia
 			catch {}
 			// Get default bank account
 			tSQLAccInformation.CommandText = "spGetDefaultAccountBank";
-			// ExecuteScalar returns null when the procedure yields no row, and ToString on it then
-			// throws. That happens after the connection was opened and before it is closed below.
-			Account = tSQLAccInformation.ExecuteScalar().ToString() ;
+			// ExecuteScalar returns null when the procedure yields no row, and Convert.ToString
+			// turns that into an empty account.
+			Account = Convert.ToString(tSQLAccInformation.ExecuteScalar()) ;
 			FrmMain.ConnectionStd.Close();
 			lookUpBankAccZone.EditValue = Account;
 
@@ -2090,7 +2090,7 @@ namespace LorveNia
 
 			// CalculateTotal must run before AddGLTranCheck. It sets the "Select = true" filter
 			// and rewrites txtAmount in "n2" form, and AddGLTranCheck then parses txtAmount with
-			// double.Parse. For example, 1200 + 34.5 becomes "1,234.50", which parses back to
+			// double.TryParse. For example, 1200 + 34.5 becomes "1,234.50", which parses back to
 			// 1234.5.
 			CalculateTotal();
 			AddGLTranCheck();
@@ -2178,9 +2178,12 @@ namespace LorveNia
 			// The counter may already be advanced when the view is empty, as in RecordSave.
 			if (BankxView.Count <= 0) return;
 
-			// Sets the view filter to "Reconciled = true", so InsertCheckDetail and UpdateCheck
-			// below handle only the ticked rows.
-			CalculateTotalZone();
+			// Sets the view filter to "Reconciled = true", so InsertCheckDetail below handles only
+			// the ticked rows. In undo mode UpdateCheck handles only the unticked rows.
+			if (checkBox1.Checked)
+				BankxView.RowFilter = "Reconciled = false";
+			else
+				CalculateTotalZone();
 			if (FrmMain.ConnectionStd.State == System.Data.ConnectionState.Closed)
 				FrmMain.ConnectionStd.Open();
 
@@ -2394,10 +2397,9 @@ namespace LorveNia
 			System.DateTime TransDate = dtpTransactionDate.Value.Date;
 			string ReferenceNo = txtReferenceNo.Text;
 			string Note = txtNote.Text;
-			// double.Parse throws if txtAmount still holds the "Total: " text set by
-			// RecordRestore. Callers reach this safely only after CalculateTotal has replaced that
-			// text.
-			double Amount = double.Parse(txtAmount.Text);
+			// The amount reads as 0 if txtAmount still holds the "Total: " text set by
+			// RecordRestore, until CalculateTotal has replaced that text.
+			double Amount; double.TryParse(txtAmount.Text, out Amount);
 			// Casting SelectedItem assumes both combos hold MiscTable items. RecordSave returns
 			// early when no offset code is chosen, but nothing here guards an unselected bank
 			// code.
@@ -2969,8 +2971,8 @@ namespace LorveNia
 			{
 				if (tabControl1.SelectedIndex == 0)
 				{
-					// This rebuilds GLTran from txtAmount with double.Parse. Previewing before
-					// Total has been pressed throws on the "Total: " text.
+					// This rebuilds GLTran from txtAmount. Previewing before Total has been
+					// pressed books a zero amount for the "Total: " text.
 					AddGLTranCheck();
 				}
 				else if (tabControl1.SelectedIndex == 1)
