@@ -53,7 +53,10 @@ namespace LorveNia
             // fills which placeholder. Keep that in mind when adding or reordering parameters in
             // this method.
             alws.CommandText = "UPDATE SIMAS SET ACTIVE = ?, CREATEUSERID = ?, CREATEDATETIME = ? WHERE KEY_FIELD = ?";
+            alws.Parameters.Add("?ACTIVE", OdbcType.NVarChar);
             alws.Parameters.Add("?CREATEUSERID", OdbcType.Int);
+            alws.Parameters.Add("?CREATEDATETIME", OdbcType.DateTime);
+            alws.Parameters.Add("?KEY_FIELD", OdbcType.NVarChar);
             // The shared helper gets the SIMAS insert command here, before any of the branches
             // below run.
             amae.SetInsertCommand("SIMAS", alwc);
@@ -111,8 +114,10 @@ namespace LorveNia
             alvu.CommandText = "UPDATE SYFORM SET ACTIVE = 'D', MODIFYUSERID = ?, MODIFYDATETIME = ? WHERE KEY_FIELD = ?";
             alvu.Parameters.Add("?MODIFYUSERID", OdbcType.NVarChar, 15);
             alvu.Parameters.Add("?MODIFYDATETIME", OdbcType.DateTime);
+            alvu.Parameters.Add("?KEY_FIELD", OdbcType.NVarChar);
 
             alwq.Parameters.Add("?MODIFYUSERID", OdbcType.NVarChar, 15);
+            alwq.Parameters.Add("?KEY_FIELD", OdbcType.NVarChar);
 
             // There are sixteen placeholders, filled in the order of the Add calls below.
             alvx.CommandText = "INSERT INTO SYFORM (DOC_NO, DOC_TYPE, DOC_DATE, SOURCE_DOC_NO, DEPT_CODE, PROJECT_CODE, " +
@@ -124,13 +129,16 @@ namespace LorveNia
             alvx.Parameters.Add("?SOURCE_DOC_NO", OdbcType.NVarChar, 15);
             alvx.Parameters.Add("?DEPT_CODE", OdbcType.NVarChar, 100);
             alvx.Parameters.Add("?PROJECT_CODE", OdbcType.NVarChar, 200);
-            alvx.Parameters.Add("?REMARK", OdbcType.Double);
+            alvx.Parameters.Add("?REMARK", OdbcType.NVarChar);
             alvx.Parameters.Add("?LOCAL_NET", OdbcType.Double);
-            alvx.Parameters.Add("?MODIFYUSERID", OdbcType.NVarChar, 15);
-            alvx.Parameters.Add("?PROJECT_NET", OdbcType.NVarChar);
+            alvx.Parameters.Add("?DEPT_NET", OdbcType.Double);
+            alvx.Parameters.Add("?PROJECT_NET", OdbcType.Double);
             alvx.Parameters.Add("?DOCPASS_CODE", OdbcType.NVarChar);
             alvx.Parameters.Add("?FORM_CODE", OdbcType.NVarChar);
-            alvx.Parameters.Add("?MODIFYDATETIME", OdbcType.DateTime);
+            alvx.Parameters.Add("?GROUP_CODE", OdbcType.NVarChar);
+            alvx.Parameters.Add("?ACTIVE", OdbcType.NVarChar);
+            alvx.Parameters.Add("?CREATEUSERID", OdbcType.NVarChar, 15);
+            alvx.Parameters.Add("?CREATEDATETIME", OdbcType.DateTime);
 
             // KEY_FIELD is the last placeholder, so the row key must be the last value bound,
             // after all the SET values.
@@ -142,10 +150,12 @@ namespace LorveNia
             alvy.Parameters.Add("?SOURCE_DOC_NO", OdbcType.NVarChar, 15);
             alvy.Parameters.Add("?DEPT_CODE", OdbcType.NVarChar, 100);
             alvy.Parameters.Add("?PROJECT_CODE", OdbcType.NVarChar, 200);
-            alvy.Parameters.Add("?REMARK", OdbcType.Double);
+            alvy.Parameters.Add("?REMARK", OdbcType.NVarChar);
             alvy.Parameters.Add("?LOCAL_NET", OdbcType.Double);
-            alvy.Parameters.Add("?MODIFYUSERID", OdbcType.NVarChar, 15);
-            alvy.Parameters.Add("?FORM_CODE", OdbcType.NVarChar);
+            alvy.Parameters.Add("?DEPT_NET", OdbcType.Double);
+            alvy.Parameters.Add("?ACTIVE", OdbcType.NVarChar);
+            alvy.Parameters.Add("?PROJECT_NET", OdbcType.Double);
+            alvy.Parameters.Add("?KEY_FIELD", OdbcType.NVarChar);
 
             // The row is marked with 'D', not removed.
             alwd.CommandText = "UPDATE SIVOUAC SET ACTIVE = 'D' WHERE KEY_FIELD = ?";
@@ -165,8 +175,8 @@ namespace LorveNia
                "DEPT_GROUP, RECEIVE_WEIGHT, SHIP_CODE, BIN_CODE, KEY_FIELD, CREATEDATETIME, WH_CODE, " +
                "ACTIVE, MODIFYUSERID, MODIFYDATETIME, GROUP_CODE, LINE_AMOUNT, TAX_CODE, TAX_AMT, " +
                "TAX_AMT_DISC1, TAX_AMT_DISC2, STATEMENT_DATE, SNAP_COST, ADJ_GROUP) " +
-               "VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, " +
-               "?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, 'A', ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)";
+               "VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, " +
+               "?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, 'A', ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)";
             alwb.Parameters.Add("?DOC_NO", OdbcType.NVarChar, 10);
             alwb.Parameters.Add("?ACCT_CODE", OdbcType.NVarChar);
             alwb.Parameters.Add("?DEBIT", OdbcType.NVarChar);
@@ -182,38 +192,46 @@ namespace LorveNia
             alwb.Parameters.Add("?NUMBER1", OdbcType.NVarChar);
             alwb.Parameters.Add("?LOCAL_SUB_TOTAL", OdbcType.Double);
             alwb.Parameters.Add("?LOCAL_TAX", OdbcType.NVarChar);
-            alwb.Parameters.Add("?DESCRIPTION", OdbcType.NVarChar);
             alwb.Parameters.Add("?LOCAL_NET", OdbcType.Double);
-            alwb.Parameters.Add("?ITEM_CODE", OdbcType.DateTime, 0);
+            alwb.Parameters.Add("?ITEM_CODE", OdbcType.NVarChar);
             alwb.Parameters.Add("?DEPT_CODE", OdbcType.NVarChar);
-            alwb.Parameters.Add("?PROJECT_CODE", OdbcType.Bit);
-            alwb.Parameters.Add("?CHEQUENO", OdbcType.NVarChar);
+            alwb.Parameters.Add("?PROJECT_CODE", OdbcType.NVarChar);
+            alwb.Parameters.Add("?SECURITY_CODE", OdbcType.NVarChar);
             alwb.Parameters.Add("?ITEM_TYPE", OdbcType.NVarChar);
             alwb.Parameters.Add("?PR_DOC_NO", OdbcType.NVarChar);
+            alwb.Parameters.Add("?PR_CONV", OdbcType.Double);
             alwb.Parameters.Add("?UNIT_PRICE", OdbcType.Double);
+            alwb.Parameters.Add("?DOCPASS_CODE", OdbcType.NVarChar);
             alwb.Parameters.Add("?UNIT", OdbcType.NVarChar);
+            alwb.Parameters.Add("?SOURCE_DOC_NO", OdbcType.NVarChar);
+            alwb.Parameters.Add("?SOURCE_DOC_TYPE", OdbcType.NVarChar);
             alwb.Parameters.Add("?TAX_METHOD", OdbcType.Bit);
             alwb.Parameters.Add("?TAX_TYPE", OdbcType.Bit);
-            alwb.Parameters.Add("?PROMO_CODE", OdbcType.Double);
-            alwb.Parameters.Add("?BATCH_CODE", OdbcType.Double);
-            alwb.Parameters.Add("?SERIAL_CODE", OdbcType.Double);
-            alwb.Parameters.Add("?MODIFYUSERID", OdbcType.NVarChar);
-            alwb.Parameters.Add("?DOC_DATE", OdbcType.DateTime, 0);
+            alwb.Parameters.Add("?PROMO_CODE", OdbcType.NVarChar);
+            alwb.Parameters.Add("?BATCH_CODE", OdbcType.NVarChar);
+            alwb.Parameters.Add("?SERIAL_CODE", OdbcType.NVarChar);
             alwb.Parameters.Add("?SERVICE_UNIT", OdbcType.Bit);
-            alwb.Parameters.Add("?FORM_CODE", OdbcType.NVarChar);
-            alwb.Parameters.Add("?SERVICE_DATE", OdbcType.NVarChar, 15);
+            alwb.Parameters.Add("?SERVICE_DATE", OdbcType.DateTime, 0);
             alwb.Parameters.Add("?FORM_TH2", OdbcType.NVarChar, 15);
             alwb.Parameters.Add("?FORM_ROW2", OdbcType.NVarChar, 1);
             alwb.Parameters.Add("?DEPT_GROUP", OdbcType.NVarChar, 15);
             alwb.Parameters.Add("?RECEIVE_WEIGHT", OdbcType.Double);
-            alwb.Parameters.Add("?PROJECT_NET", OdbcType.NVarChar, 15);
+            alwb.Parameters.Add("?SHIP_CODE", OdbcType.NVarChar);
             alwb.Parameters.Add("?BIN_CODE", OdbcType.NVarChar);
-            alwb.Parameters.Add("?SHIP_CODE", OdbcType.DateTime, 0);
+            alwb.Parameters.Add("?KEY_FIELD", OdbcType.NVarChar);
+            alwb.Parameters.Add("?CREATEDATETIME", OdbcType.DateTime);
+            alwb.Parameters.Add("?WH_CODE", OdbcType.NVarChar);
+            alwb.Parameters.Add("?MODIFYUSERID", OdbcType.NVarChar);
+            alwb.Parameters.Add("?MODIFYDATETIME", OdbcType.DateTime);
+            alwb.Parameters.Add("?GROUP_CODE", OdbcType.NVarChar);
             alwb.Parameters.Add("?LINE_AMOUNT", OdbcType.Double);
             alwb.Parameters.Add("?TAX_CODE", OdbcType.NVarChar, 15);
-            alwb.Parameters.Add("?SO_DOC_NO", OdbcType.NVarChar);
-            alwb.Parameters.Add("?QO_DOC_NO", OdbcType.NVarChar);
-            alwb.Parameters.Add("?MODIFYDATETIME", OdbcType.DateTime);
+            alwb.Parameters.Add("?TAX_AMT", OdbcType.Double);
+            alwb.Parameters.Add("?TAX_AMT_DISC1", OdbcType.Double);
+            alwb.Parameters.Add("?TAX_AMT_DISC2", OdbcType.Double);
+            alwb.Parameters.Add("?STATEMENT_DATE", OdbcType.DateTime, 0);
+            alwb.Parameters.Add("?SNAP_COST", OdbcType.Double);
+            alwb.Parameters.Add("?ADJ_GROUP", OdbcType.NVarChar);
 
             // KEY_FIELD comes last in the WHERE clause, so it is bound from the final parameter
             // position.
@@ -241,45 +259,51 @@ namespace LorveNia
             alvw.Parameters.Add("?NUMBER1", OdbcType.NVarChar);
             alvw.Parameters.Add("?LOCAL_SUB_TOTAL", OdbcType.Double);
             alvw.Parameters.Add("?LOCAL_TAX", OdbcType.NVarChar);
-            alvw.Parameters.Add("?DESCRIPTION", OdbcType.NVarChar);
             alvw.Parameters.Add("?LOCAL_NET", OdbcType.Double);
-            alvw.Parameters.Add("?ITEM_CODE", OdbcType.DateTime, 0);
+            alvw.Parameters.Add("?ITEM_CODE", OdbcType.NVarChar);
             alvw.Parameters.Add("?DEPT_CODE", OdbcType.NVarChar);
-            alvw.Parameters.Add("?PROJECT_CODE", OdbcType.Bit);
-            alvw.Parameters.Add("?CHEQUENO", OdbcType.NVarChar);
+            alvw.Parameters.Add("?PROJECT_CODE", OdbcType.NVarChar);
+            alvw.Parameters.Add("?SECURITY_CODE", OdbcType.NVarChar);
             alvw.Parameters.Add("?ITEM_TYPE", OdbcType.NVarChar);
             alvw.Parameters.Add("?PR_DOC_NO", OdbcType.NVarChar);
+            alvw.Parameters.Add("?PR_CONV", OdbcType.Double);
             alvw.Parameters.Add("?UNIT_PRICE", OdbcType.Double);
+            alvw.Parameters.Add("?DOCPASS_CODE", OdbcType.NVarChar);
             alvw.Parameters.Add("?UNIT", OdbcType.NVarChar);
+            alvw.Parameters.Add("?SOURCE_DOC_NO", OdbcType.NVarChar);
+            alvw.Parameters.Add("?SOURCE_DOC_TYPE", OdbcType.NVarChar);
             alvw.Parameters.Add("?TAX_METHOD", OdbcType.Bit);
             alvw.Parameters.Add("?TAX_TYPE", OdbcType.Bit);
-            alvw.Parameters.Add("?PROMO_CODE", OdbcType.Double);
-            alvw.Parameters.Add("?BATCH_CODE", OdbcType.Double);
-            alvw.Parameters.Add("?SERIAL_CODE", OdbcType.Double);
-            alvw.Parameters.Add("?MODIFYUSERID", OdbcType.NVarChar);
-            alvw.Parameters.Add("?DOC_DATE", OdbcType.DateTime, 0);
+            alvw.Parameters.Add("?PROMO_CODE", OdbcType.NVarChar);
+            alvw.Parameters.Add("?BATCH_CODE", OdbcType.NVarChar);
+            alvw.Parameters.Add("?SERIAL_CODE", OdbcType.NVarChar);
             alvw.Parameters.Add("?SERVICE_UNIT", OdbcType.Bit);
-            alvw.Parameters.Add("?FORM_CODE", OdbcType.NVarChar);
-            alvw.Parameters.Add("?SERVICE_DATE", OdbcType.NVarChar, 15);
+            alvw.Parameters.Add("?SERVICE_DATE", OdbcType.DateTime, 0);
             alvw.Parameters.Add("?FORM_TH2", OdbcType.NVarChar, 15);
             alvw.Parameters.Add("?FORM_ROW2", OdbcType.NVarChar, 1);
             alvw.Parameters.Add("?DEPT_GROUP", OdbcType.NVarChar, 15);
             alvw.Parameters.Add("?RECEIVE_WEIGHT", OdbcType.Double);
-            alvw.Parameters.Add("?PROJECT_NET", OdbcType.NVarChar, 15);
+            alvw.Parameters.Add("?SHIP_CODE", OdbcType.NVarChar);
             alvw.Parameters.Add("?BIN_CODE", OdbcType.NVarChar);
-            alvw.Parameters.Add("?SHIP_CODE", OdbcType.DateTime, 0);
+            alvw.Parameters.Add("?MODIFYUSERID", OdbcType.NVarChar);
+            alvw.Parameters.Add("?MODIFYDATETIME", OdbcType.DateTime);
+            alvw.Parameters.Add("?GROUP_CODE", OdbcType.NVarChar);
             alvw.Parameters.Add("?LINE_AMOUNT", OdbcType.Double);
             alvw.Parameters.Add("?TAX_CODE", OdbcType.NVarChar, 15);
-            alvw.Parameters.Add("?SO_DOC_NO", OdbcType.NVarChar);
-            alvw.Parameters.Add("?QO_DOC_NO", OdbcType.NVarChar);
-            alvw.Parameters.Add("?MODIFYDATETIME", OdbcType.DateTime);
-            alvw.Parameters.Add("?CREATEUSERID", OdbcType.Int);
+            alvw.Parameters.Add("?TAX_AMT", OdbcType.Double);
+            alvw.Parameters.Add("?TAX_AMT_DISC1", OdbcType.Double);
+            alvw.Parameters.Add("?TAX_AMT_DISC2", OdbcType.Double);
+            alvw.Parameters.Add("?STATEMENT_DATE", OdbcType.DateTime, 0);
+            alvw.Parameters.Add("?SNAP_COST", OdbcType.Double);
+            alvw.Parameters.Add("?ADJ_GROUP", OdbcType.NVarChar);
+            alvw.Parameters.Add("?KEY_FIELD", OdbcType.NVarChar);
 
             // The SET clause forces ACTIVE back to 'A' on the matched row, whatever its previous
             // state.
             alwg.CommandText = "UPDATE SIVOUAC SET ACID = ?, DEBIT = ?, ACTIVE = 'A' WHERE KEY_FIELD = ?";
             alwg.Parameters.Add("?DOC_NO", OdbcType.NVarChar, 10);
             alwg.Parameters.Add("?AMOUNT", OdbcType.Double);
+            alwg.Parameters.Add("?KEY_FIELD", OdbcType.NVarChar);
             alwg.Parameters.Add("?UNIT_COST", OdbcType.Double);
             alwg.Parameters.Add("?REMARKS", OdbcType.NVarChar, 100);
             alwg.Parameters.Add("?UNIT_PRICE", OdbcType.Double);
@@ -287,21 +311,20 @@ namespace LorveNia
             alwg.Parameters.Add("?LOCAL_NET", OdbcType.Double);
             alwg.Parameters.Add("?FORM_CODE", OdbcType.NVarChar);
             alwg.Parameters.Add("?BIN_CODE", OdbcType.NVarChar);
-            alwg.Parameters.Add("?KEY_FIELD", OdbcType.NVarChar);
             alwg.Parameters.Add("?MODIFYDATETIME", OdbcType.DateTime);
 
             alwf.CommandText = "UPDATE SYFORM SET MODIFYUSERID = ?, MODIFYDATETIME = ? WHERE KEY_FIELD = ?";
+            alwf.Parameters.Add("?MODIFYUSERID", OdbcType.NVarChar, 15);
+            alwf.Parameters.Add("?MODIFYDATETIME", OdbcType.DateTime);
+            alwf.Parameters.Add("?KEY_FIELD", OdbcType.NVarChar);
             alwf.Parameters.Add("?DOC_NO", OdbcType.NVarChar, 10);
             alwf.Parameters.Add("?AMOUNT", OdbcType.Double);
             alwf.Parameters.Add("?UNIT_COST", OdbcType.Double);
             alwf.Parameters.Add("?REMARKS", OdbcType.NVarChar, 100);
             alwf.Parameters.Add("?UNIT_PRICE", OdbcType.Double);
-            alwf.Parameters.Add("?MODIFYUSERID", OdbcType.NVarChar, 15);
             alwf.Parameters.Add("?LOCAL_NET", OdbcType.Double);
             alwf.Parameters.Add("?FORM_CODE", OdbcType.NVarChar);
             alwf.Parameters.Add("?BIN_CODE", OdbcType.NVarChar);
-            alwf.Parameters.Add("?KEY_FIELD", OdbcType.NVarChar);
-            alwf.Parameters.Add("?MODIFYDATETIME", OdbcType.DateTime);
             alwf.Parameters.Add("?CREATEUSERID", OdbcType.Int);
             alwf.Parameters.Add("?REF_CODE", OdbcType.NVarChar, 15);
 
