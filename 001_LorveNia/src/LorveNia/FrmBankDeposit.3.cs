@@ -285,9 +285,9 @@ namespace LorveNia
             string tmpVerify = "";
             try { tmpVerify = dtAccountStd[Ctr][LorveNiaEnum.FieldName.DEPRECIATE_METHOD].ToString().Trim(); }
             catch { }
-            // A non-empty method forces percent to 1 and the custom method. Otherwise
-            // verifyPercent receives the value, which is then empty.
-            if (!string.IsNullOrEmpty(tmpVerify)) { percent = 1; textBox1.Text = LorveNiaEnum.DepreciateMethod.CUSTOM; textBox1.Refresh(); comboBox1.SelectedIndex = 0; }
+            // An empty method forces percent to 1 and the custom method. Otherwise
+            // verifyPercent receives the stored value.
+            if (string.IsNullOrEmpty(tmpVerify)) { percent = 1; textBox1.Text = LorveNiaEnum.DepreciateMethod.CUSTOM; textBox1.Refresh(); comboBox1.SelectedIndex = 0; }
             else { verifyPercent(tmpVerify); }
             cbCurCode.SelectedIndex = cbCurCode.FindStringExact(dtAccountStd[Ctr][LorveNiaEnum.FieldName.DESCRIPTION_E].ToString().Trim());
 
