@@ -286,9 +286,8 @@ namespace LorveNia
 				}
 			}
             // Unchanged rows are also sent through the update command, so every surviving line is
-            // rewritten with the current header values even if the user never touched it. Unlike
-            // the modified pass, 99872 is not set here, so the command keeps the value left from
-            // the last row of the modified pass.
+            // rewritten with the current header values even if the user never touched it. As in
+            // the modified pass, 99872 is taken from each row itself.
             this.alwv.RowStateFilter = DataViewRowState.Unchanged;
             if (this.alwv.Count > 0)
             {
@@ -313,6 +312,7 @@ namespace LorveNia
                 this.alwf.Parameters[bv.axad(57328)].Value = this.alwv[k].Row[bv.axad(57328)];
                 this.alwf.Parameters[bv.axad(4525)].Value = this.alwv[k].Row[bv.axad(4525)];
                 this.alwf.Parameters[bv.axad(49854)].Value = this.alwv[k].Row[bv.axad(49854)];
+                this.alwf.Parameters[bv.axad(99872)].Value = this.alwv[k].Row[bv.axad(99872)];
                 this.alwf.Parameters[bv.axad(42904)].Value = this.amfv.Text;
                 this.alwf.Parameters[bv.axad(49694)].Value = this.alxl;
                 this.alwf.Parameters[bv.axad(16723)].Value = this.alyt;
