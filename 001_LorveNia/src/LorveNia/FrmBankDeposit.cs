@@ -224,12 +224,12 @@ namespace LorveNia
             {
             }
             // The tax-rate combo is built with the rows ordered by rate. The view goes back to
-            // sorting by tax type afterwards. The casts to string throw if Tax or TaxRate is null
-            // or not text, and this loop is not inside a try.
+            // sorting by tax type afterwards. A null Tax or TaxRate is turned into an empty
+            // string, and this loop is not inside a try.
             this.amax.Sort = "TaxRate";
             for (int i = 0; i < this.amax.Count; i++)
             {
-                this.alzr.Add(new MiscTable((string) this.amax[i].Row["Tax"], (string) this.amax[i].Row["TaxRate"]));
+                this.alzr.Add(new MiscTable(Convert.ToString(this.amax[i].Row["Tax"]), Convert.ToString(this.amax[i].Row["TaxRate"])));
             }
             this.ambt.DataSource = this.alzr;
             this.amax.Sort = "Tax";
