@@ -1612,7 +1612,7 @@ namespace LorveNia
 			int i;
 			for (i = 0; i < taxView.Count; i++)
 			{
-				taxCodeList.Add(new MiscTable((string)taxView[i][bv.axad(4916)], (string)taxView[i][bv.axad(4525)]));
+				taxCodeList.Add(new MiscTable(Convert.ToString(taxView[i][bv.axad(4916)]), Convert.ToString(taxView[i][bv.axad(4525)])));
 			}
 			cboTaxCode.DataSource = taxCodeList;
 			taxView.Sort = bv.axad(4916);
@@ -2054,8 +2054,14 @@ namespace LorveNia
 				}
 				try
 				{
-					// Rows are added to GLTran without clearing it first, so entries from an
-					// earlier lookup stay in glTranView.
+					accountDataSet.GLTran.Clear();
+				}
+				catch
+				{
+				}
+				try
+				{
+					// GLTran is cleared first, so glTranView holds only this document's entries.
 					accountDataSet.GLTran.Load(cmdSelectGLTran.ExecuteReader());
 				}
 				catch
