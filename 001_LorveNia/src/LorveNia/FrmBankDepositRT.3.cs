@@ -457,9 +457,10 @@ namespace LorveNia
 
             // Find returns -1 when utx's value matches no row, so ups is only updated when a match
             // exists; otherwise it keeps its previous value.
-            this.BindingContext[usi].Position = usi.Find(utx.EditValue);
-            if(this.BindingContext[usi].Position != -1)
-                ups = usi[this.BindingContext[usi].Position]["CustomerCode"].ToString();
+            int intCustomer = usi.Find(utx.EditValue);
+            this.BindingContext[usi].Position = intCustomer;
+            if(intCustomer != -1)
+                ups = usi[intCustomer]["CustomerCode"].ToString();
 
             int intBankIndex = 0;
             try
