@@ -66,9 +66,9 @@ namespace LorveNia
             catch
             {
             }
-            // With a non-empty value the numeric field is fixed at 1 and shown as "1.000". Only an
-            // empty value is passed on to uxp.
-            if (!string.IsNullOrEmpty(pszAccessFAMDatabase))
+            // With an empty value the numeric field is fixed at 1 and shown as "1.000". Only a
+            // non-empty value is passed on to uxp.
+            if (string.IsNullOrEmpty(pszAccessFAMDatabase))
             {
                 this.uql = 1;
                 this.urs.Text = "1.000";
