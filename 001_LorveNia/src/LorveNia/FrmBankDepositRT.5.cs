@@ -602,10 +602,13 @@ namespace LorveNia
 			}
 
 			FrmMain.ConnectionStd.Close();
-			// This assumes BankR1 has at least one row. An empty result, or a load failure
-			// swallowed above, makes Rows[0] throw.
-			this.usz.BankR1.Rows[0][bv.axad(349970)] = this.uso.Text;
-			this.usz.BankR1.Rows[0].EndEdit();
+			// The first BankR1 row gets the account text. An empty result, or a load failure
+			// swallowed above, leaves no row to set.
+			if (this.usz.BankR1.Rows.Count > 0)
+			{
+				this.usz.BankR1.Rows[0][bv.axad(349970)] = this.uso.Text;
+				this.usz.BankR1.Rows[0].EndEdit();
+			}
 		}
 
 		/// <summary>
@@ -845,10 +848,12 @@ namespace LorveNia
 				return;
 			}
 
-			// Moves the current position to the matching row; Find returns -1 when there is no
-			// match.
-			this.BindingContext[this.usi].Position = this.usi.Find(value);
-			this.FillBankDetails();
+			// Moves the current position to the matching row. Find returns -1 when there is no
+			// match, and the bank details are then left as they are.
+			int intBank = this.usi.Find(value);
+			this.BindingContext[this.usi].Position = intBank;
+			if (intBank != -1)
+				this.FillBankDetails();
 		}
 
 		private void ABSlcBank_KeyUp(object sender, KeyEventArgs e)
