@@ -578,7 +578,7 @@ namespace LorveNia
             this.gcAmount.ImageAlignment = System.Drawing.StringAlignment.Far;
             this.gcAmount.Name = "Amount";
             this.gcAmount.SummaryItem.DisplayFormat = "###,###,###,##0.00";
-            this.gcAmount.SummaryItem.FieldName = "Amount_TRAN";
+            this.gcAmount.SummaryItem.FieldName = "Amount_TRANBL";
             this.gcAmount.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
             this.gcAmount.Visible = true;
             this.gcAmount.VisibleIndex = 2;
@@ -600,7 +600,7 @@ namespace LorveNia
             this.gcTaxOption.ImageAlignment = System.Drawing.StringAlignment.Far;
             this.gcTaxOption.Name = "FC Amount";
             this.gcTaxOption.SummaryItem.DisplayFormat = "###,###,###,##0.00";
-            this.gcTaxOption.SummaryItem.FieldName = "Amount_TRANBL";
+            this.gcTaxOption.SummaryItem.FieldName = "Amount_TRAN";
             this.gcTaxOption.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
             this.gcTaxOption.Visible = true;
             this.gcTaxOption.VisibleIndex = 3;
