@@ -344,6 +344,9 @@ namespace LorveNia
 
             FrmMain.ConnectionStd.Close();
 
+            if (asyv.BankR1.Rows.Count == 0)
+                return;
+
             // The bank type shown in asxh is written onto the first header row.
             asyv.BankR1.Rows[0][AcsDbTables.BankTypeN] = asxh.Text;
 
