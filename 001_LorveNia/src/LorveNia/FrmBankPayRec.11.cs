@@ -668,7 +668,7 @@ namespace LorveNia
 
                 // The five amounts must add up exactly to txtTotal. For example, 100 + 20 + 0 + 7
                 // + 3 needs a total of 130. Any box that does not parse counts as 0.
-                if ((transUnpayDebit + transUnpayReceive + transUnpayCredit + transTotalGST + transDueAmount) != totalCredit)
+                if (((decimal)transUnpayDebit + (decimal)transUnpayReceive + (decimal)transUnpayCredit + (decimal)transTotalGST + (decimal)transDueAmount) != (decimal)totalCredit)
                 {
                     lbResult = false;
                 }
