@@ -142,8 +142,8 @@ namespace LorveNia
             atdb.DataSource = asvp;
             atel.DataSource = asvu;
             atfg.DataSource = asvo;
-            atfh.DataSource = asvl;
-            atfi.DataSource = asvu;
+            atfh.DataSource = (ArrayList)asvl.Clone();
+            atfi.DataSource = (ArrayList)asvu.Clone();
             comboBox12.DataSource = asvk;
             aszs.DataSource = asvh;
             aszr.DataSource = asvi;
@@ -291,8 +291,8 @@ namespace LorveNia
 
             string stmt4 = "", stmt5 = "";
 
-            // The statement text depends on the database kind. The same choice is made on
-            // FrmMain.piDatabase == 1 further down.
+            // The statement text depends on the database kind. Kind 4 takes the first texts, as
+            // FrmBankPayRecRT's and FrmBankBilling's loads take the same account texts on kind 4.
             if (FrmMain.piDatabase == 4)
             {
                 if (FrmMain.psLanguage == bv.axad(4583))
@@ -526,7 +526,7 @@ namespace LorveNia
                 atai[intRowA][bv.axad(53548)] = bv.axad(651031);
                 // Worked example: day1 = 100, day2 = 50, day3 = 20 gives (100 - 20) * (50 / 100) =
                 // 40, then rounds to FrmMain.piDecimal places using FrmMain.pMRound.
-                atai[intRowA][bv.axad(51048)] = Math.Round((day1 - day3) * (day2 / day1), FrmMain.piDecimal, FrmMain.pMRound);
+                atai[intRowA][bv.axad(51048)] = day1 == 0 ? 0 : Math.Round((day1 - day3) * (day2 / day1), FrmMain.piDecimal, FrmMain.pMRound);
                 atai[intRowA][bv.axad(18336)] = dr[bv.axad(18336)];
                 atai[intRowA][bv.axad(36619)] = dr[bv.axad(36619)];
                 atai[intRowA][bv.axad(33350)] = dr[bv.axad(33350)];
