@@ -259,7 +259,7 @@ namespace LorveNia
             // The balance command the save's mPar7 runs (aspl) and its two companions get their
             // connection, text and parameters from .4's InitAllocationCommands, whose text follows
             // the mode (astq) set above, as FrmBankPayRecRT's load runs .2's awrz for awgv, awgw
-            // and awgx (same four parameters, same types and widths, in the same order).
+            // and awgx (the same first four parameters, of the same types, in the same order).
             InitAllocationCommands();
             FrmSplash.piProgress = 40;
             asph.Refresh();

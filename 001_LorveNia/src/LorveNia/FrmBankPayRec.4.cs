@@ -38,10 +38,17 @@ namespace LorveNia
             }
             // ODBC binds the ? markers by position, not by name, so parameters have to be added in
             // the column order of the INSERT.
-            this.aspl.Parameters.Add("FARAPID", OdbcType.NVarChar, 10);
+            this.aspl.Parameters.Add("FARAPID", OdbcType.NVarChar, 20);
             this.aspl.Parameters.Add("FALLOCATION", OdbcType.Double);
             this.aspl.Parameters.Add("FTRANS", OdbcType.DateTime);
             this.aspl.Parameters.Add("FREF", OdbcType.NVarChar, 13);
+            this.aspl.Parameters.Add("FACCOUNT", OdbcType.NVarChar);
+            this.aspl.Parameters.Add("FPROJECT", OdbcType.NVarChar);
+            this.aspl.Parameters.Add("FDEPT", OdbcType.NVarChar);
+            if (this.astq)
+            {
+                this.aspl.Parameters.Add("FALLOCREF", OdbcType.NVarChar);
+            }
             this.aspm.Connection = FrmMain.ConnectionStd;
             this.aspm.CommandText = "DELETE FROM ARAPALLOCATION WHERE FARAPID = ?";
             this.aspm.Parameters.Add("FARAPID", OdbcType.NVarChar, 20);
