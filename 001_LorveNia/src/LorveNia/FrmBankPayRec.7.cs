@@ -288,6 +288,9 @@ namespace LorveNia
             asrf.RowFilter = "";
 
             lc = this.BindingContext[asyi].Count;
+            if (lc > 0) {
+                aspz.Transaction = FrmMain.pTransaction;
+            }
             for (int i = 0; i < lc; i++) {
                 try {
                     amt = (double)asyi[i][bv.axad(57328)];
