@@ -480,7 +480,7 @@ namespace LorveNia
 					this.asrj["AccNo"] = currentRow["ROtherAccNo"];
 					this.asrj["AccName"] = FrmMain.GetAccountName(currentRow["ROtherAccNo"].ToString());
 				}
-				else if ((bool)this.asxc[this.BindingContext[this.asxc].Position]["NRAccount"])
+				else if (this.BindingContext[this.asxc].Position != -1 && object.Equals(this.asxc[this.BindingContext[this.asxc].Position]["NRAccount"], true))
 				{
 					this.asrj["AccNo"] = this.asse;
 					this.asrj["AccName"] = FrmMain.GetAccountName(this.asse);
@@ -531,7 +531,7 @@ namespace LorveNia
 						this.asrj["AccNo"] = currentRow["ROtherAccNo1"];
 						this.asrj["AccName"] = FrmMain.GetAccountName(currentRow["ROtherAccNo1"].ToString());
 					}
-					else if ((bool)this.asxc[this.BindingContext[this.asxc].Position]["NRAccount"])
+					else if (this.BindingContext[this.asxc].Position != -1 && object.Equals(this.asxc[this.BindingContext[this.asxc].Position]["NRAccount"], true))
 					{
 						this.asrj["AccNo"] = this.asse;
 						this.asrj["AccName"] = FrmMain.GetAccountName(this.asse);
@@ -601,6 +601,8 @@ namespace LorveNia
 			{
 				if (!(bool)this.asrf[index]["GST"])
 				{
+					localTax = 0.0;
+					amount = 0.0;
 					try
 					{
 						localTax = (double)this.asrf[index]["LocalTaxAmount"];
