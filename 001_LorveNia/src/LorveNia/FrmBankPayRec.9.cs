@@ -686,15 +686,20 @@ namespace LorveNia
 
         /// <summary>
         /// Runs the recalculation once per edit. atkx sets astm on a key press, and astm is cleared
-        /// here before atke and atkf run, so a repeat call without new typing does nothing. The
-        /// text must parse as a number, because this parse has no catch.
+        /// here before atke and atkf run, so a repeat call without new typing does nothing. Blank
+        /// or non-numeric text is taken as zero.
         /// </summary>
         private void atkw(object e, EventArgs g)
         {
             if ((this.astb || this.asta) && this.astm)
             {
                 this.astm = false;
-                this.astu = double.Parse(((TextBox)e).Text);
+                double amount;
+                if (!double.TryParse(((TextBox)e).Text, out amount))
+                {
+                    amount = 0;
+                }
+                this.astu = amount;
                 this.atke();
                 this.atkf();
             }
