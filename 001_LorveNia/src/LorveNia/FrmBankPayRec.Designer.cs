@@ -98,7 +98,7 @@ namespace LorveNia {
           dblCostAmt=dblCostAmt + dblCost  ;
           dblRetail=dblRetail + dblRetailAmt  ;
           dblGST=System.Math.Round((dblSales + dblRetailAmt ) / dblAmt * dblNetAmt ,FrmMain.piDecimal ,FrmMain.pMRound )  ;
-          if(double.IsNaN(dblGST)) {
+          if(double.IsNaN(dblGST) || double.IsInfinity(dblGST)) {
             dblGST=0  ;
           }
           dblGSTAmt=dblGSTAmt + dblGST  ;
@@ -236,7 +236,7 @@ namespace LorveNia {
           dblSalesAmt=dblSalesAmt + dblSales  ;
           dblCostAmt=dblCostAmt + dblCost  ;
           dblRetail=dblRetail + dblRetailAmt  ;
-          if(dblNetAmt2 > 0 ) {
+          if(dblNetAmt2 > 0 && dblAmt != 0 ) {
             dblGST=dblGST + (Convert.ToDouble(System.Math.Round(Convert.ToDecimal((dblSales + dblRetailAmt ) / dblAmt * dblNetAmt2) ,FrmMain.piDecimal ,FrmMain.pMRound )))  ;
           }
         }
