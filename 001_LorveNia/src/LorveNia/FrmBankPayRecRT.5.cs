@@ -72,7 +72,7 @@ namespace LorveNia
             command.Parameters[bv.axad(51048)].Value = row[bv.axad(51048)];
             command.Parameters[bv.axad(18336)].Value = row[bv.axad(18336)];
             command.Parameters[bv.axad(4525)].Value = row[bv.axad(4525)];
-            command.Parameters[bv.axad(57328)].Value = 0;
+            command.Parameters[bv.axad(57328)].Value = row[bv.axad(57328)];
             command.Parameters[bv.axad(49854)].Value = row[bv.axad(49854)];
             command.Parameters[bv.axad(349364)].Value = row[bv.axad(349364)];
             command.Parameters[bv.axad(64448)].Value = row[bv.axad(64448)];
