@@ -334,10 +334,12 @@ namespace LorveNia
             {
             }
             FrmMain.ConnectionStd.Close();
-            // This assumes BankR1 got at least one row. An empty result would make Rows[0] throw
-            // here.
-            awnz.BankR1.Rows[0][bv.axad(349970)] = awmw.Text;
-            awnz.BankR1.Rows[0].EndEdit();
+            // The account text is written to the first BankR1 row only when the load returned one.
+            if (awnz.BankR1.Rows.Count > 0)
+            {
+                awnz.BankR1.Rows[0][bv.axad(349970)] = awmw.Text;
+                awnz.BankR1.Rows[0].EndEdit();
+            }
         }
 
         private void SelectLastReport()
