@@ -395,8 +395,7 @@ namespace LorveNia
          // colRate
          // 
          this.colRate.Caption = "Rate";
-         this.colRate.DisplayFormat.FormatString = "dd/MM/yyyy";
-         this.colRate.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+         this.colRate.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
          this.colRate.FieldName = "fRate";
          this.colRate.Name = "colRate";
          this.colRate.Visible = true;
