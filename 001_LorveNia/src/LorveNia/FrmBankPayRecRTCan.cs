@@ -1126,16 +1126,6 @@ namespace LorveNia
          FrmMain.pTransaction = FrmMain.ConnectionStd.BeginTransaction(IsolationLevel.ReadCommitted);
          Calculate();
 
-         // The GLTran table is cleared here, before the ledger step reads glTranView. With no rows
-         // left, both ReverseGLBalances and InsertGLTran loop zero times.
-         try
-         {
-             glTranView.Table.Clear();
-         }
-         catch
-         {
-         }
-
          // saveOk starts true here. After the first failure, every later block or Execute call
          // checks it, so nothing more is sent to the database once a rollback has happened.
          if (saveOk && FrmMain.pbIsUpdateAC == true)
@@ -1157,6 +1147,14 @@ namespace LorveNia
              }
          }
 
+         // The GLTran table is cleared here, after the ledger step has read glTranView.
+         try
+         {
+             glTranView.Table.Clear();
+         }
+         catch
+         {
+         }
 
          cmdUpdateDetail.Transaction = FrmMain.pTransaction;
          UpdateDetails();
@@ -1476,7 +1474,9 @@ namespace LorveNia
             int iFirstTime = -1;
             try
             {
-                iFirstTime = int.Parse(cmdCountLedger.ExecuteScalar().ToString());
+                object oMaxDate = cmdCountLedger.ExecuteScalar();
+                if (oMaxDate != null && oMaxDate != DBNull.Value)
+                    iFirstTime = 1;
             }
             catch
             {
