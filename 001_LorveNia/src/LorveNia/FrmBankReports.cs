@@ -840,6 +840,7 @@ namespace LorveNia
             {
             }
             FrmMain.ConnectionDb.Close();
+            bankView.RowFilter = "";
             var str = "";
             for (var i = 0; i < bankView.Count; i ++)
             {
