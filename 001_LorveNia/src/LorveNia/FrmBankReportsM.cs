@@ -1024,10 +1024,10 @@ namespace LorveNia
 			this.riileCode.AutoHeight = false;
 			this.riileCode.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
 																									 new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-			this.riileCode.DisplayMember = "PLM_NAME";
+			this.riileCode.DisplayMember = "Description";
 			this.riileCode.Name = "riileCode";
 			this.riileCode.NullText = "";
-			this.riileCode.ValueMember = "PLM_CODE";
+			this.riileCode.ValueMember = "Code";
 			this.colTaxMapVendor.Caption = "gridColumnVendorProvider";
 			this.colTaxMapVendor.ColumnEdit = this.riileVdor;
 			this.colTaxMapVendor.FieldName = "PPG_CODE";
@@ -1037,10 +1037,10 @@ namespace LorveNia
 			this.riileVdor.AutoHeight = false;
 			this.riileVdor.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
 																									 new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-			this.riileVdor.DisplayMember = "PLM_NAME";
+			this.riileVdor.DisplayMember = "Description";
 			this.riileVdor.Name = "riileVdor";
 			this.riileVdor.NullText = "";
-			this.riileVdor.ValueMember = "PLM_CODE";
+			this.riileVdor.ValueMember = "Code";
 			this.colTaxMapBkrId.Caption = "gridColumnNotes";
 			this.colTaxMapBkrId.FieldName = "BKR_ID";
 			this.colTaxMapBkrId.Name = "gridColumnNotes";
@@ -1544,7 +1544,7 @@ namespace LorveNia
 			this.riileVdor.DataSource = this.incomeTypeList;
 			
 			// Misc Table
-			this.rileBank.DataSource = this.commonData.Customer.DefaultView;
+			this.rileBank.DataSource = this.commonData.MiscTable.DefaultView;
 			
 			// Misc Table
 			this.vatTypeList.Add(new MiscTable("", FrmMain.GetWord("None")));
