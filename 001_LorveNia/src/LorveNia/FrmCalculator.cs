@@ -540,18 +540,18 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Toggles a leading minus. The isNegated flag, not the text, decides whether a minus is
+        /// Toggles a leading minus. The text, not the isNegated flag, decides whether a minus is
         /// added or the first character is removed.
         /// </summary>
         private void BtnSign_Click(object sender, EventArgs e)
         {
-            if (!this.isNegated)
+            if (!this.txtInput.Text.StartsWith("-"))
             {
                 this.txtInput.Text = "-" + this.txtInput.Text;
                 this.isNegated = true;
                 return;
             }
-            // When isNegated is true, the first character is assumed to be the '-' added above.
+            // Here the first character is the leading '-'.
             this.txtInput.Text = this.txtInput.Text.Substring(1, this.txtInput.Text.Length - 1);
             this.isNegated = false;
         }
@@ -607,6 +607,7 @@ namespace LorveNia
         private void BtnMemoryRecall_Click(object sender, EventArgs e)
         {
             this.txtInput.Text = this.memory.ToString();
+            this.startNewEntry = true;
         }
 
         /// <summary>
