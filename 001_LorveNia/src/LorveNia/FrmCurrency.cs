@@ -749,6 +749,7 @@ namespace LorveNia
 		private void NewCurrency()
 		{
             lfDataNew = true;
+            lfDataEdited = true;
 			ModifyData();
 			// When no rates exist for the date, one blank row per currency is added, and the save
 			// turns these rows into inserts. When any rate exists, only the loaded rows are shown.
@@ -762,6 +763,7 @@ namespace LorveNia
 			ModifyData();
 			lfDataNew = false;
             lfDataModified = false;
+            lfDataEdited = false;
             CurrencyRefreshText(plSaveText);
             dtpDate.Enabled = true;
         }
