@@ -15,7 +15,7 @@ namespace LorveNia {
         /// row.
         /// </summary>
         private void ComboBox9_SelectedIndexChanged(object sender, System.EventArgs e) {
-            if (!aomz && !aomy) { StartEdit(); }
+            if (!aomz && !aomy) { StartEdit(); if (aopk.Count == 0) { return; } }
             aonc = false;
             aomr = (DataRowView)BindingContext[aopk].Current;
             // Index 0 copies the orig* source columns and index 1 the pric* source columns into
@@ -49,7 +49,7 @@ namespace LorveNia {
         }
 
         private void ComboBox11_SelectedIndexChanged(object sender, System.EventArgs e) {
-            if (!aomz && !aomy) { StartEdit(); }
+            if (!aomz && !aomy) { StartEdit(); if (aopk.Count == 0) { return; } }
             aonc = false;
             aomr = (DataRowView)BindingContext[aopk].Current;
             if (aoto.SelectedIndex == 0) {
@@ -96,7 +96,7 @@ namespace LorveNia {
         /// set.
         /// </summary>
         private void ComboBox13_SelectedIndexChanged(object sender, System.EventArgs e) {
-            if (!aomz && !aomy) { StartEdit(); }
+            if (!aomz && !aomy) { StartEdit(); if (aopk.Count == 0) { return; } }
             aonc = false;
             aomr = (DataRowView)BindingContext[aopk].Current;
             if (aouk.SelectedIndex == 0) {
