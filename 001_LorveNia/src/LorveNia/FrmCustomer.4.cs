@@ -84,7 +84,7 @@ namespace LorveNia
             string strC = string.Empty;
             aomq.Parameters[bv.axad(36886)].Value = aomr[bv.axad(36886)];
             aoms = aomq.ExecuteReader();
-            if (aoms.HasRows)
+            if (aoms.Read())
             {
                 try
                 {
@@ -302,9 +302,9 @@ namespace LorveNia
                 }
                 FrmMain.ConnectionStd.Close();
             }
-            // The row is removed from the list only if aona is still true. A failed delete leaves
-            // it shown.
-            if (aona)
+            // The row is removed from the list only if a delete ran and aona is still true. A failed
+            // delete leaves it shown.
+            if ((pid != -1) && !aomz && aona)
             {
                 this.BindingContext[aopk].RemoveAt(position);
                 aomz = false;
