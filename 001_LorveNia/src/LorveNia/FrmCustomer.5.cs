@@ -480,8 +480,7 @@ namespace LorveNia
 
         private void tCustomer_TaxNumberTxt_TextChanged(object sender, EventArgs e)
         {
-            // Formatting runs only while editing. Setting Text inside format_TextBox raises
-            // TextChanged again, which re-formats text that is already formatted.
+            // format_TextBox runs only while editing, and leaves each box's text as typed.
             if (is_Editing == true)
                 format_TextBox();
         }
@@ -492,9 +491,8 @@ namespace LorveNia
 
             try
             {
-                // Text that cannot be parsed, including empty text, becomes 0. Format "0" drops
-                // the fraction with rounding, so "12.6" becomes "13". Long numbers can lose digits
-                // because a double holds only about 15 to 17 significant digits.
+                // The parsed value is not written back, so each box keeps its text as typed,
+                // including leading zeros, a decimal point, long numbers and empty text.
                 lDoub = double.Parse(tCustomer_TaxNumberTxt.Text);
             }
             catch
@@ -502,7 +500,7 @@ namespace LorveNia
                 lDoub = 0;
             }
 
-            tCustomer_TaxNumberTxt.Text = lDoub.ToString("0");
+            tCustomer_TaxNumberTxt.Text = tCustomer_TaxNumberTxt.Text;
 
             try
             {
@@ -513,7 +511,7 @@ namespace LorveNia
                 lDoub = 0;
             }
 
-            tCustomer_TelNumberTxt.Text = lDoub.ToString("0");
+            tCustomer_TelNumberTxt.Text = tCustomer_TelNumberTxt.Text;
 
             try
             {
@@ -524,7 +522,7 @@ namespace LorveNia
                 lDoub = 0;
             }
 
-            tCustomer_TelNumber2Txt.Text = lDoub.ToString("0");
+            tCustomer_TelNumber2Txt.Text = tCustomer_TelNumber2Txt.Text;
 
             try
             {
@@ -535,7 +533,7 @@ namespace LorveNia
                 lDoub = 0;
             }
 
-            tVendor_TelNumberTxt.Text = lDoub.ToString("0");
+            tVendor_TelNumberTxt.Text = tVendor_TelNumberTxt.Text;
 
             try
             {
@@ -546,7 +544,7 @@ namespace LorveNia
                 lDoub = 0;
             }
 
-            tVendor_TelNumber2Txt.Text = lDoub.ToString("0");
+            tVendor_TelNumber2Txt.Text = tVendor_TelNumber2Txt.Text;
 
             try
             {
@@ -557,7 +555,7 @@ namespace LorveNia
                 lDoub = 0;
             }
 
-            tVendor_TaxNumberTxt.Text = lDoub.ToString("0");
+            tVendor_TaxNumberTxt.Text = tVendor_TaxNumberTxt.Text;
         }
 
         private void tCust_Vend_Employee_ProsesBy_CB_KeyDown(object sender, KeyEventArgs e)
@@ -679,9 +677,9 @@ namespace LorveNia
             FrmMain.ConnectionStd.Close();
 
             // Each count keeps its starting value of -1 only when its query or its parse failed. A
-            // successful query sets it to zero or more. The method returns false only when all
-            // three queries succeeded, whatever the counts are. One or more failures give true.
-            if (liInd1 != -1 & liInd2 != -1 & liInd3 != -1)
+            // successful query sets it to zero or more. The method returns false when any count
+            // is above zero, so the customer has transactions; a failed query counts as none.
+            if (liInd1 > 0 | liInd2 > 0 | liInd3 > 0)
             {
                 return false;
             }
