@@ -1122,8 +1122,8 @@ namespace LorveNia
             pivotGridControl1.DataSource = null;
             DateTime dtTranDate = DateTime.Today;
             bool bContra = false;
-            // Each cutoff is the report date pdDate minus that many days. A transaction dated on
-            // or after a cutoff is younger than that many days.
+            // Each cutoff is the report date pdDate minus that many days. A transaction dated
+            // after a cutoff is younger than that many days.
             DateTime dtCurrentRange = FrmMain.pdDate.AddDays(pCurrentRange * -1);
             DateTime dtThirtyDaysRange = FrmMain.pdDate.AddDays(pThirtyDaysRange * -1);
             DateTime dtSixtyDaysRange = FrmMain.pdDate.AddDays(pSixtyDaysRange * -1);
@@ -1156,16 +1156,16 @@ namespace LorveNia
 
                 // Rows are tested from the newest cutoff to the oldest, so each row lands in the
                 // first band whose cutoff it reaches. For example, with pdDate on 31 March and
-                // ranges of 30, 60 and 90, a row dated 15 March is on or after 1 March and goes to
-                // the current band. A row dated 10 February is on or after 30 January and goes to
+                // ranges of 30, 60 and 90, a row dated 15 March is after 1 March and goes to
+                // the current band. A row dated 10 February is after 30 January and goes to
                 // the first band.
-                if (dtTranDate >= dtCurrentRange)
+                if (dtTranDate > dtCurrentRange)
                     SetAgingRange(miLoop, bContra, pszCurrentRange);
-                else if (dtTranDate >= dtThirtyDaysRange)
+                else if (dtTranDate > dtThirtyDaysRange)
                     SetAgingRange(miLoop, bContra, pszFirstRange);
-                else if (dtTranDate >= dtSixtyDaysRange)
+                else if (dtTranDate > dtSixtyDaysRange)
                     SetAgingRange(miLoop, bContra, pszSecondRange);
-                else if (dtSixtyDaysRange.ToShortDateString() != DateTime.Now.ToShortDateString() && dtTranDate < dtSixtyDaysRange)
+                else if (dtSixtyDaysRange.ToShortDateString() != DateTime.Now.ToShortDateString() && dtTranDate <= dtSixtyDaysRange)
                     SetAgingRange(miLoop, bContra, pszThirdRange);
 
                 // This commits the row edit so the recomputed TranAmount and TranNoPGG are final
