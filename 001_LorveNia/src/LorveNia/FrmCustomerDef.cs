@@ -784,9 +784,9 @@ namespace LorveNia
 			// the terms combo bound on the next lines.
 			agentList = (System.Collections.ArrayList)termsTypeList.Clone();
 
-			cmbCustomerTermsType_id.DataSource = subCustomerList;
-			cmbArea_id.DataSource = termsTypeList;
-			cmbSalesman_id.DataSource = areaList;
+			cmbCustomerTermsType_id.DataSource = termsTypeList;
+			cmbArea_id.DataSource = areaList;
+			cmbSalesman_id.DataSource = salesmanList;
 			cmbCustomerDiscountType_id.DataSource = customerList;
 			cmbCustomerAgent_id.DataSource = agentList;
 			cmbVat_Table_id.DataSource = salesmanList;
