@@ -1329,7 +1329,9 @@ namespace LorveNia
                             // the net dCol4 = dCol1 + dCol2 - dCol3 is the same formula for both
                             // kinds. Example: a credit with 100, 10 and 5 gives -100 + 10 - (-5) =
                             // -85.
-                            if ((bool)dvTaxData[iCtr][StringTable.Get(63697)])
+                            try { blnCredit = (bool)dvTaxData[iCtr][StringTable.Get(63697)]; }
+                            catch { blnCredit = false; }
+                            if (blnCredit)
                             {
                                 try
                                 {
@@ -2026,16 +2028,16 @@ namespace LorveNia
                         catch { dAmount = 1; }
                         // The bank amount is converted by the row's rate; a missing rate falls
                         // back to 1, so the amount is used as it is.
-                        dTotal = Math.Round(dTotal * dAmount, FrmMain.piDecimal, FrmMain.pMRound);
-                        if (dPaid - dTotal > 0)
+                        double dApplied = Math.Round(dTotal * dAmount, FrmMain.piDecimal, FrmMain.pMRound);
+                        if (dPaid - dApplied > 0)
                         {
-                            dvOutstanding[j][StringTable.Get(651064)] = dTotal;
-                            dvOutstanding[j][StringTable.Get(17584)] = dPaid - dTotal;
+                            dvOutstanding[j][StringTable.Get(651064)] = dApplied;
+                            dvOutstanding[j][StringTable.Get(17584)] = dPaid - dApplied;
                             break;
                         }
                         dvOutstanding[j][StringTable.Get(651064)] = dPaid;
                         dvOutstanding[j][StringTable.Get(17584)] = 0;
-                        dTotal -= dPaid;
+                        dTotal -= dPaid / dAmount;
                         dvOutstanding[j].EndEdit();
                     }
                 }
@@ -2183,21 +2185,24 @@ namespace LorveNia
                 dLocal = 0;
                 try
                 {
-                    dAmount = (double)dvAgingCurrency[i][StringTable.Get(36619)];
-                    dTotal = (double)dvAgingCurrency[i][StringTable.Get(18336)];
-                    dBalance = (double)dvAgingCurrency[i][StringTable.Get(51048)];
+                    try { dAmount = (double)dvAgingCurrency[i][StringTable.Get(36619)]; }
+                    catch { dAmount = 0; }
+                    try { dTotal = (double)dvAgingCurrency[i][StringTable.Get(18336)]; }
+                    catch { dTotal = 0; }
+                    try { dBalance = (double)dvAgingCurrency[i][StringTable.Get(51048)]; }
+                    catch { dBalance = 0; }
                     try { blnBank = (bool)dvAgingCurrency[i][StringTable.Get(662424)]; }
                     catch { blnBank = false; }
                     // Bank rows take their amount from the total and their rate from the row (1
                     // when missing), which avoids dividing by the zero amount set in
-                    // CopyAgingDetail.
+                    // CopyAgingDetail; another row with no amount keeps the rate 0.
                     if (blnBank)
                     {
                         dAmount = dTotal;
                         try { dRate = (double)dvAgingCurrency[i][StringTable.Get(16723)]; }
                         catch { dRate = 1; }
                     }
-                    else
+                    else if (dAmount != 0)
                         dRate = Math.Round(dTotal / dAmount, FrmMain.piDecimalCur, FrmMain.pMRound);
 
                     try { dRateOverride = (double)dvAgingCurrency[i][StringTable.Get(349370)]; }
@@ -2220,7 +2225,8 @@ namespace LorveNia
                 // copies, so they offset invoices in the bucket totals.
                 if (blnCredit || blnBank)
                 {
-                    dPaid = (double)dvAgingCurrency[i][StringTable.Get(33350)];
+                    try { dPaid = (double)dvAgingCurrency[i][StringTable.Get(33350)]; }
+                    catch { dPaid = 0; }
                     dvAgingCurrency[i][StringTable.Get(33350)] = dPaid * -1;
                     dvAgingCurrency[i][StringTable.Get(18336)] = dTotal * -1;
                     dvAgingCurrency[i][StringTable.Get(36619)] = dAmount * -1;
