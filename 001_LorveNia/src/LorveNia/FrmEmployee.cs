@@ -854,7 +854,7 @@ namespace LorveNia {
                 FrmMain.ConnectionStd.Open();
             }
             // Only open rows that have a Passport value are loaded. If the load fails, the form
-            // closes and the lines after it still run against the closed connection state.
+            // closes and the rest of the load is skipped.
             selectCommand.CommandText = "SELECT * FROM Employee WHERE Clsd = 0 AND Passport IS NOT NULL ORDER BY Employee_ID";
             try {
                 commonData.Employee.Load(selectCommand.ExecuteReader());
@@ -863,6 +863,7 @@ namespace LorveNia {
                 MessageBox.Show("Missing 'Passport' Column Failed to Convert! \n  Please Contact PelmeDex support!", FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                 FrmMain.ConnectionStd.Close();
                 Close();
+                return;
             }
             // Under en-US the zip list is ordered by Zip_Code; other cultures order it by
             // Province_Code.
@@ -901,7 +902,7 @@ namespace LorveNia {
                         departmentItems.Add(new MiscTable((string) reader[0], reader.GetString(1)));
                     }
                     else {
-                        departmentItems.Add(new MiscTable((string) reader[0], reader.GetString(2)));
+                        departmentItems.Add(new MiscTable((string) reader[0], reader.GetString(1)));
                     }
                 }
                 catch {
@@ -1364,7 +1365,7 @@ namespace LorveNia {
                 // A row with a blank or whitespace Employee_ID is not saved, and no message is
                 // shown.
                 if (!string.IsNullOrEmpty(employeeView[this.BindingContext[employeeView].Position]["Employee_ID"].ToString().Trim())) {
-                    if (string.IsNullOrEmpty(txtIdCardNo.Text)) {
+                    if (string.IsNullOrEmpty(txtEmployeeName.Text)) {
                         MessageBox.Show("Please input Employee name", FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                     }
                     else if (string.IsNullOrEmpty(txtPassword.Text)) {
@@ -1413,8 +1414,8 @@ namespace LorveNia {
             Cursor.Current = Cursors.WaitCursor;
             currentRow = (DataRowView) this.BindingContext[employeeView].Current;
             insertCommand.Parameters["User_ID"].Value = FrmMain.psEmployee_id;
-            // Dates come from the picker's Value, not from the row, so an unchecked picker still
-            // sends its current date.
+            // The start date comes from the picker's Value, not from the row, so an unchecked
+            // picker still sends its current date.
             insertCommand.Parameters["Start_Date"].Value = dtpStartDate.Value.Date;
             insertCommand.Parameters["Employee_Order"].Value = currentRow["Employee_Order"];
             insertCommand.Parameters["Home_Address"].Value = currentRow["Home_Address"];
@@ -1424,7 +1425,7 @@ namespace LorveNia {
             insertCommand.Parameters["Post_Address"].Value = currentRow["Post_Address"];
             insertCommand.Parameters["Employee_ID"].Value = currentRow["Employee_ID"];
             insertCommand.Parameters["Extra_Address"].Value = currentRow["Extra_Address"];
-            insertCommand.Parameters["Termination_Date"].Value = dtpTerminationDate.Value.Date;
+            insertCommand.Parameters["Termination_Date"].Value = currentRow["Termination_Date"] is DateTime ? (object) ((DateTime) currentRow["Termination_Date"]).Date : DBNull.Value;
             insertCommand.Parameters["District"].Value = currentRow["District"];
             insertCommand.Parameters["Employee"].Value = currentRow["Employee"];
             insertCommand.Parameters["Note"].Value = currentRow["Note"];
@@ -1463,7 +1464,8 @@ namespace LorveNia {
                 catch {
                 }
             }
-            catch {
+            catch (Exception exc) {
+                MessageBox.Show(exc.Message);
             }
             Cursor.Current = Cursors.Default;
         }
@@ -1505,7 +1507,7 @@ namespace LorveNia {
             updateCommand.Parameters["Post_Address"].Value = currentRow["Post_Address"];
             updateCommand.Parameters["Employee_ID"].Value = currentRow["Employee_ID"];
             updateCommand.Parameters["Extra_Address"].Value = currentRow["Extra_Address"];
-            updateCommand.Parameters["Termination_Date"].Value = dtpTerminationDate.Value.Date;
+            updateCommand.Parameters["Termination_Date"].Value = currentRow["Termination_Date"] is DateTime ? (object) ((DateTime) currentRow["Termination_Date"]).Date : DBNull.Value;
             updateCommand.Parameters["District"].Value = currentRow["District"];
             updateCommand.Parameters["Employee"].Value = currentRow["Employee"];
             updateCommand.Parameters["Note"].Value = currentRow["Note"];
@@ -1909,7 +1911,7 @@ namespace LorveNia {
         private void txtZipCode_KeyDown(object e, KeyEventArgs g) {
             EventArgs args = new EventArgs();
             if (g.KeyCode == Keys.F4) {
-                btnPassword_Click(btnPassword, args);
+                btnZipCode_Click(btnZipCode, args);
             }
             else if ((g.KeyCode == Keys.Down) || (g.KeyCode == Keys.Return)) {
                 base.ProcessTabKey(true);
@@ -2022,6 +2024,9 @@ namespace LorveNia {
             // Double-clicking outside a data row gives a handle with no DataRow.
             GridHitInfo info = gridViewEmployees.CalcHitInfo((e as Control).PointToClient(Control.MousePosition));
             DataRow row = gridViewEmployees.GetDataRow(info.RowHandle);
+            if (row == null) {
+                return;
+            }
             cboEmployeeId.SelectedIndex = cboEmployeeId.FindStringExact(row["Employee_ID"].ToString());
             tabControl.SelectedIndex = 0;
         }
