@@ -254,11 +254,12 @@ namespace LorveNia
                     // and in memory.
                     byte[] buffer = new byte[stream2.Length];
                     stream2.Read(buffer, 0, (int)stream2.Length);
+                    stream2.Close();
                     ZipEntry entry = new ZipEntry(entryFileName);
                     stream.PutNextEntry(entry);
                     stream.Write(buffer, 0, buffer.Length);
                     // Closing the zip stream writes the central directory and closes the
-                    // underlying file; stream2 is never closed here.
+                    // underlying file; stream2 was already closed after reading.
                     stream.Close();
                     FrmMain.toolStripProgressBar1.Value = 100;
                     MessageBox.Show("Backup completed successfully", FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
