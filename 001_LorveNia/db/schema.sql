@@ -172,7 +172,6 @@ ALTER TABLE tblConfig ADD COLUMN IF NOT EXISTS FIELD2 varchar(50), ADD COLUMN IF
 -- The change of a ledger code to a new one (FrmFileChangeCode.codechange_newcode): the tables whose code columns it renames.
 CREATE TABLE IF NOT EXISTS voucher (cust_code varchar(25)); ALTER TABLE voucher ADD COLUMN IF NOT EXISTS cust_code varchar(25);
 CREATE TABLE IF NOT EXISTS invoice (cust_code varchar(25)); ALTER TABLE invoice ADD COLUMN IF NOT EXISTS cust_code varchar(25);
-CREATE TABLE IF NOT EXISTS ledgcode (code varchar(25)); ALTER TABLE ledgcode ADD COLUMN IF NOT EXISTS code varchar(25);
 CREATE TABLE IF NOT EXISTS trans (ledg_code varchar(25)); ALTER TABLE trans ADD COLUMN IF NOT EXISTS ledg_code varchar(25);
 CREATE TABLE IF NOT EXISTS inv4 (cust_code varchar(25)); ALTER TABLE inv4 ADD COLUMN IF NOT EXISTS cust_code varchar(25);
 CREATE TABLE IF NOT EXISTS inv5 (cust_code varchar(25)); ALTER TABLE inv5 ADD COLUMN IF NOT EXISTS cust_code varchar(25);

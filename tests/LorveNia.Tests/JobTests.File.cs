@@ -198,7 +198,7 @@ namespace LorveNia.Tests
         /// </summary>
         static readonly string[][] ChangedCodes =
         {
-            new[] { "t_taxtype", "code", "ledgcode" }, new[] { "voucher", "cust_code", "cust_code" }, new[] { "ledgcode", "code", "code" },
+            new[] { "t_taxtype", "code", "ledgcode" }, new[] { "voucher", "cust_code", "cust_code" }, new[] { "t_ledgcode", "code", "code" },
             new[] { "trans", "ledg_code", "ledg_code" }, new[] { "customer", "code", "code" }, new[] { "stockin", "ledg_code", "ledg_code" }
         };
 
@@ -212,8 +212,8 @@ namespace LorveNia.Tests
         /// <summary>
         /// Change code (itc): a ledger code changed to a new one with the screen's button (BtnGroup, "new ledger", checked)
         /// is renamed in the tables that hold it; a new code that t_ledgcode already holds is refused ("Existing Code")
-        /// and nothing is renamed; a code changed as an existing ledger's is renamed in the ledger tables, and outside
-        /// ProEditor not in the customers.
+        /// and nothing is renamed; a code changed to an existing ledger's (one t_ledgcode holds) is renamed in the ledger
+        /// tables, and outside ProEditor not in the customers.
         /// </summary>
         [Fact]
         public void ChangeCodeRenamesTheCodeAndRefusesAnExistingOne()
@@ -232,7 +232,7 @@ namespace LorveNia.Tests
                         Sql("DELETE FROM " + t[0] + " WHERE " + t[1] + " IN ('T-FC1', 'T-FC2', 'T-FC3', 'T-FC4')");
                 };
                 clean();
-                Sql("INSERT INTO t_ledgcode (code, ledg_name) VALUES ('T-FC1', 'T ledger'), ('T-FC3', 'T other ledger')");
+                Sql("INSERT INTO t_ledgcode (code, ledg_name) VALUES ('T-FC3', 'T other ledger'), ('T-FC4', 'T existing ledger')");
                 foreach (string[] t in ChangedCodes)
                     Sql("INSERT INTO " + t[0] + " (" + string.Join(", ", t.Skip(1).Distinct()) + ") VALUES (" + (t[1] == t[2] ? "'T-FC1'" : "'T-FC1', 'T-FC1'") + ")");
                 Func<string, string[]> holders = code => ChangedCodes.Where(t => Rows("SELECT COUNT(*) FROM " + t[0] + " WHERE " + t[1] + " = ?", code)[0] == "1").Select(t => t[0]).ToArray();

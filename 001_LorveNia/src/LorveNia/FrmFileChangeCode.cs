@@ -50,6 +50,7 @@ namespace LorveNia
 		private TextBox TxtLedgName1;
 		private DateTimePicker dateTimePicker1;
 		private DataView dvTaxData;
+		private bool pTaxChanged;
 		private dsCommon dsCommon1;
 		private Label label4;
 		private Label label3;
@@ -528,7 +529,7 @@ namespace LorveNia
 			// The single "?" is filled by the parameter added next, whatever its name. If the load
 			// fails, the catch leaves TaxData empty, and then the tax tab's lookup has nothing to
 			// offer.
-			cmdTax.CommandText = "select * from t_taxtype where taxcat = ?" + FrmMain.pszFalse;
+			cmdTax.CommandText = "select * from t_taxtype where taxcat = " + FrmMain.pszFalse + " and date >= ?";
 			cmdTax.Parameters.Add("date", System.Data.Odbc.OdbcType.DateTime, 0).Value = FrmMain.pdDate.AddDays(-180);
 			try
 			{
@@ -671,8 +672,8 @@ namespace LorveNia
 			if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
 				FrmMain.ConnectionStd.Open();
 
-			// When checking is on, the rename runs only if the new code is not already in
-			// t_ledgcode. When checking is off, it runs without any check.
+			// When checking is on, a new code must not already be in t_ledgcode, and an existing
+			// target code must be in it. When checking is off, it runs without any check.
 			if (checkBox1.Checked)
 			{
 				if(RadNew.Checked)
@@ -713,12 +714,13 @@ namespace LorveNia
 					{
 						ledgcode = odbccmd.ExecuteScalar().ToString();
 						if (ledgcode != "")
-							PrintOK = false;
-						else
 							PrintOK = true;
+						else
+							PrintOK = false;
 					}
 					catch
 					{
+						PrintOK = false;
 					}
 					if(PrintOK)
 					{
@@ -726,7 +728,7 @@ namespace LorveNia
 					}
 					else
 					{
-						pGenP.SendMessageBox(ErrorMessage.Existing_Code);
+						pGenP.SendMessageBox(ErrorMessage.No_Existing_Code);
 					}
 				}
 			}
@@ -767,7 +769,7 @@ namespace LorveNia
 			// The progress values are fixed checkpoints and are not a count of statements. They
 			// only need to stay within the bar's default 0–100 range.
 			progressBar1.Value = 10;
-			odbccmd.CommandText = "update ledgcode set code = ? where code = ? ";
+			odbccmd.CommandText = "update t_ledgcode set code = ? where code = ? ";
 			odbccmd.ExecuteNonQuery();
 			odbccmd.CommandText = "update trans set ledg_code = ? where ledg_code = ? ";
 			odbccmd.ExecuteNonQuery();
@@ -943,8 +945,8 @@ namespace LorveNia
 		private void grdlupLedgCode_EditValueChanged(object sender, System.EventArgs e)
 		{
 			// EditValue holds the ValueMember ("ledgcode"). Clearing the lookup can make it null,
-			// and ToString would then throw.
-			LabLedgTitle.Text = grdlupLedgCode.EditValue.ToString();
+			// which is shown as empty text.
+			LabLedgTitle.Text = Convert.ToString(grdlupLedgCode.EditValue);
 		}
 
 		private void grdlupTaxName_EditValueChanged(object sender, EventArgs e)
@@ -971,20 +973,19 @@ namespace LorveNia
 		{
 			OdbcCommand comA = new OdbcCommand();
 			OdbcCommand comB = new OdbcCommand();
+			pTaxChanged = false;
 			comA.Connection = FrmMain.ConnectionStd;
 			comB.Connection = FrmMain.ConnectionStd;
 			// The parameters are bound in the order added (date, code, ledgcode) against the three
 			// markers in the text.
-			comA.CommandText = "update t_taxtype set name = ?, code = ? where ledgcode = ?";
+			comA.CommandText = "update t_taxtype set date = ?, name = ? where ledgcode = ?";
 			comA.Parameters.Add("date", System.Data.Odbc.OdbcType.DateTime, 0);
 			comA.Parameters.AddWithValue("code", showname);
 			comA.Parameters.Add("ledgcode", System.Data.Odbc.OdbcType.Int);
 			comA.Parameters["date"].Value = dateTimePicker1.Value.Date;
 			comB.CommandText = "update voucher set taxname = ? where taxname = ?";
 			comB.Parameters.AddWithValue("taxname", showname);
-			comB.Parameters.AddWithValue("oldtaxname", showname);
-			comB.Parameters.Add("date", System.Data.Odbc.OdbcType.DateTime, 0);
-			comB.Parameters["date"].Value = dateTimePicker1.Value.Date;
+			comB.Parameters.AddWithValue("oldtaxname", ledgername);
 			// The row is located by name through the view's "name" sort. If the name is missing,
 			// nothing is written anywhere.
 			var find = dvTaxData.Find(ledgername);
@@ -1017,6 +1018,7 @@ namespace LorveNia
 			odbccmd.Parameters.AddWithValue("newname", showname);
 			odbccmd.Parameters.AddWithValue("oldname", ledgername);
 			odbccmd.ExecuteNonQuery();
+			pTaxChanged = true;
 			FrmMain.ConnectionStd.Close();
 		}
 		private void button1_Click(object sender, System.EventArgs e)
@@ -1029,7 +1031,8 @@ namespace LorveNia
 			ChangeTaxID(grdlupTaxName.EditValue.ToString(), TxtLedgName1.Text);
 			Cursor.Current = Cursors.Default;
 
-			System.Windows.Forms.MessageBox.Show(FrmMain.GetWord("msg_change_already"), FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+			if (pTaxChanged)
+				System.Windows.Forms.MessageBox.Show(FrmMain.GetWord("msg_change_already"), FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
 		}
 
 	}
