@@ -1653,6 +1653,7 @@ namespace LorveNia{
 				oCommMiscInsert.Parameters[StringTable.Get(36750)].Value = FrmMain.pdTimeStamp;
 				ExecuteCommand(oCommMiscInsert);
 			}
+			miscNewView.Table.Clear();
 
 			inventoryView.RowFilter = StringTable.Get(1004269);
 			DateTime dtStartDate = DateTime.Today;
@@ -1704,6 +1705,7 @@ namespace LorveNia{
 				oCommStockInsert.Parameters[StringTable.Get(33151)].Value = 0;
 				ExecuteCommand(oCommStockInsert);
 			}
+			inventoryView.RowFilter = "";
 		}
 
 		private void InsertFixedAsset(bool bReplace)
@@ -2244,6 +2246,7 @@ namespace LorveNia{
 				fixedAssetView[iPos][StringTable.Get(1004067)] = oSource[18];
 				fixedAssetView[iPos][StringTable.Get(1004242)] = oSource[19];
 				fixedAssetView[iPos][StringTable.Get(1004235)] = oSource[20];
+				dtDate = DateTime.Today;
 				try
 				{
 					dtDate = DateTime.FromOADate(double.Parse(oSource[21].ToString()));
