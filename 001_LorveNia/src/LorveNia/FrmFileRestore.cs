@@ -214,8 +214,8 @@ namespace LorveNia
             {
                 ZipInputStream stream;
                 FrmMain.toolStripProgressBar1.Value = 50;
-                // Every entry with a file name is written over psFile itself, whatever its name in
-                // the archive, so with several entries the last one wins.
+                // The first entry with a file name is restored over psFile, whatever its name in
+                // the archive; any later entries are ignored.
                 using (stream = new ZipInputStream(File.OpenRead(srcFilePath)))
                 {
                     while (true)
@@ -230,16 +230,16 @@ namespace LorveNia
                         // entries reach psFile.
                         if (!string.IsNullOrEmpty(destPath))
                         {
-                            // FileMode.Create truncates psFile before copying; if reading the
-                            // archive fails part way, the data file is left incomplete.
-                            using (FileStream stream2 = new FileStream(FrmMain.psFile, FileMode.Create, FileAccess.ReadWrite, FileShare.ReadWrite))
+                            // The entry is first read into memory; psFile is only truncated and
+                            // written once the whole entry has been read.
+                            using (MemoryStream stream2 = new MemoryStream())
                             {
                                 int count = 0x800;
                                 byte[] buffer = new byte[0x800];
                                 while (true)
                                 {
                                     // Read returns 0 at the end of the current entry, not the
-                                    // whole archive, so the outer loop moves on to the next entry.
+                                    // whole archive, so only this entry is copied.
                                     count = stream.Read(buffer, 0, buffer.Length);
                                     if (count <= 0)
                                     {
@@ -247,7 +247,12 @@ namespace LorveNia
                                     }
                                     stream2.Write(buffer, 0, count);
                                 }
+                                using (FileStream stream3 = new FileStream(FrmMain.psFile, FileMode.Create, FileAccess.ReadWrite, FileShare.ReadWrite))
+                                {
+                                    stream2.WriteTo(stream3);
+                                }
                             }
+                            break;
                         }
                     }
                 }
