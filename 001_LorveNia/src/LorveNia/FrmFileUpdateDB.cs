@@ -186,13 +186,10 @@ namespace LorveNia
 				// later "completed" message never reports which steps failed.
 				try {sql.CommandText = "ALTER TABLE sl ADD jCredno CHARACTER(1) DEFAULT ''"; sql.ExecuteNonQuery();} catch {}
 				try {sql.CommandText = "ALTER TABLE sl ADD CreNo float DEFAULT 0.00"; sql.ExecuteNonQuery();} catch {}
-				// Both columns share one try, so if LocalPoint already exists, PickupLocationID is
-				// never attempted in this run.
-				try 
-				{ 
-					sql.CommandText = "ALTER TABLE rvoucher ADD LocalPoint float DEFAULT 0.00"; sql.ExecuteNonQuery();
-					sql.CommandText = "ALTER TABLE rvoucher ADD PickupLocationID varchar(20) default ''"; sql.ExecuteNonQuery();
-				} catch {}
+				// Each column has its own try, so an existing LocalPoint does not stop
+				// PickupLocationID being added.
+				try { sql.CommandText = "ALTER TABLE rvoucher ADD LocalPoint float DEFAULT 0.00"; sql.ExecuteNonQuery();} catch {}
+				try { sql.CommandText = "ALTER TABLE rvoucher ADD PickupLocationID varchar(20) default ''"; sql.ExecuteNonQuery();} catch {}
 
 
 				// The unique index is created only after its table in the same block, so it is
@@ -233,19 +230,16 @@ namespace LorveNia
 					sql.CommandText = "CREATE UNIQUE INDEX bpsls_expand_PKey ON bpsls_expand(ProductBrandID,ProductModelID); "; sql.ExecuteNonQuery();
 				} catch {}
 
-				// All eight credit memo tables share one try, so if spo_cm already exists none of
-				// the tables after it are created in this run.
-				try 
-				{
-					sql.CommandText = "CREATE TABLE spo_cm (SalesCreditMemoID varchar(20), sCustomerID varchar(20), vCustomerCategoryID varchar(20), vCustomerDesc varchar(255), jVanID varchar(20), vDesc varchar(255), wWarehouseNO varchar(20), wWarehouseDesc varchar(255), mMemoCount float, Amount float, Net float, Tax float, Discount float, Charges float, UploadDate DateTime, SalesCreditMemoDatetime DateTime)"; sql.ExecuteNonQuery();
-					sql.CommandText = "CREATE TABLE spo_cmi (SalesCreditMemoID varchar(20), ProductNO varchar(20), ProductDesc varchar(255), Qty0 float, Qty1 float, Qty2 float, Price0 float, Price1 float, Price2 float, Pv0 float, Pv1 float, Pv2 float, Pp0 float, Pp1 float, Pp2 float, UploadDate DateTime)"; sql.ExecuteNonQuery();
-					sql.CommandText = "CREATE TABLE spo_cmt (SalesCreditMemoID varchar(20), CustomerTransferOwnerID varchar(20), CustomerTransferOwnerDesc varchar(255))"; sql.ExecuteNonQuery();
-					sql.CommandText = "CREATE TABLE spo_cmtmp (SalesCreditMemoID varchar(20), PromotionID varchar(20), PromotionDesc varchar(255), Amount float, Amountmin float, vRefSaleDoc varchar(20))"; sql.ExecuteNonQuery();
-					sql.CommandText = "CREATE TABLE vp_cm(brtag bit,SCID varchar(20),SalesCreditMemoID varchar(20),sCustomerID varchar(20),vCustomerCategoryID varchar(20),vCustomerDesc varchar(255),SalesCreditMemoDatetime DateTime,mMemoCount float,vSrcProductId float,jSource varchar(20),jProductTransfer varchar(20),wWarehouseNO varchar(20),wWarehouseDesc varchar(255),vRefSaleDoc varchar(20),jComputerID varchar(50),Amount float,Discount float,Charges float,Net float,Tax float,UploadDate DateTime)"; sql.ExecuteNonQuery();
-					sql.CommandText = "CREATE TABLE vp_cmi(brtag bit,SCIID varchar(20),SalesCreditMemoID varchar(20),ProductNO varchar(20),ProductDesc varchar(255),Qty0 float,Qty1 float,Qty2 float,Price0 float,Price1 float,Price2 float,Pv0 float,Pv1 float,Pv2 float,Pp0 float,Pp1 float,Pp2 float,UploadDate DateTime)"; sql.ExecuteNonQuery();
-					sql.CommandText = "CREATE TABLE vp_cmt (brtag bit,SCTID varchar(20),SalesCreditMemoID varchar(20),CustomerTransferOwnerID varchar(20),CustomerTransferOwnerDesc varchar(255))"; sql.ExecuteNonQuery();
-					sql.CommandText = "CREATE TABLE vp_cmtmp(brtag bit,SCPID varchar(20),SalesCreditMemoID varchar(20),PromotionID varchar(20),PromotionDesc varchar(255),Amount float,vRefSaleDoc varchar(20));"; sql.ExecuteNonQuery();
-				} catch {}
+				// Each credit memo table has its own try, so one that already exists does not
+				// stop the others being created.
+				try { sql.CommandText = "CREATE TABLE spo_cm (SalesCreditMemoID varchar(20), sCustomerID varchar(20), vCustomerCategoryID varchar(20), vCustomerDesc varchar(255), jVanID varchar(20), vDesc varchar(255), wWarehouseNO varchar(20), wWarehouseDesc varchar(255), mMemoCount float, Amount float, Net float, Tax float, Discount float, Charges float, UploadDate DateTime, SalesCreditMemoDatetime DateTime)"; sql.ExecuteNonQuery();} catch {}
+				try { sql.CommandText = "CREATE TABLE spo_cmi (SalesCreditMemoID varchar(20), ProductNO varchar(20), ProductDesc varchar(255), Qty0 float, Qty1 float, Qty2 float, Price0 float, Price1 float, Price2 float, Pv0 float, Pv1 float, Pv2 float, Pp0 float, Pp1 float, Pp2 float, UploadDate DateTime)"; sql.ExecuteNonQuery();} catch {}
+				try { sql.CommandText = "CREATE TABLE spo_cmt (SalesCreditMemoID varchar(20), CustomerTransferOwnerID varchar(20), CustomerTransferOwnerDesc varchar(255))"; sql.ExecuteNonQuery();} catch {}
+				try { sql.CommandText = "CREATE TABLE spo_cmtmp (SalesCreditMemoID varchar(20), PromotionID varchar(20), PromotionDesc varchar(255), Amount float, Amountmin float, vRefSaleDoc varchar(20))"; sql.ExecuteNonQuery();} catch {}
+				try { sql.CommandText = "CREATE TABLE vp_cm(brtag bit,SCID varchar(20),SalesCreditMemoID varchar(20),sCustomerID varchar(20),vCustomerCategoryID varchar(20),vCustomerDesc varchar(255),SalesCreditMemoDatetime DateTime,mMemoCount float,vSrcProductId float,jSource varchar(20),jProductTransfer varchar(20),wWarehouseNO varchar(20),wWarehouseDesc varchar(255),vRefSaleDoc varchar(20),jComputerID varchar(50),Amount float,Discount float,Charges float,Net float,Tax float,UploadDate DateTime)"; sql.ExecuteNonQuery();} catch {}
+				try { sql.CommandText = "CREATE TABLE vp_cmi(brtag bit,SCIID varchar(20),SalesCreditMemoID varchar(20),ProductNO varchar(20),ProductDesc varchar(255),Qty0 float,Qty1 float,Qty2 float,Price0 float,Price1 float,Price2 float,Pv0 float,Pv1 float,Pv2 float,Pp0 float,Pp1 float,Pp2 float,UploadDate DateTime)"; sql.ExecuteNonQuery();} catch {}
+				try { sql.CommandText = "CREATE TABLE vp_cmt (brtag bit,SCTID varchar(20),SalesCreditMemoID varchar(20),CustomerTransferOwnerID varchar(20),CustomerTransferOwnerDesc varchar(255))"; sql.ExecuteNonQuery();} catch {}
+				try { sql.CommandText = "CREATE TABLE vp_cmtmp(brtag bit,SCPID varchar(20),SalesCreditMemoID varchar(20),PromotionID varchar(20),PromotionDesc varchar(255),Amount float,vRefSaleDoc varchar(20));"; sql.ExecuteNonQuery();} catch {}
 				try { sql.CommandText = "ALTER TABLE vw ADD vRefSaleDoc varchar(200) default''"; sql.ExecuteNonQuery();} catch{}
 
 				// Renames run after all additions, and each one fails harmlessly once the old name
@@ -284,17 +278,17 @@ namespace LorveNia
 				Cursor.Current = Cursors.WaitCursor;
 				try {sql.CommandText = "ALTER TABLE sl ADD jCredno boolean DEFAULT false"; sql.ExecuteNonQuery();} catch {}
 				try {sql.CommandText = "ALTER TABLE sl ADD CreNo float DEFAULT 0.00"; sql.ExecuteNonQuery();} catch {}
-				try 
-				{ 
-					sql.CommandText = "ALTER TABLE rvoucher ADD COLUMN LocalPoint double precision"; sql.ExecuteNonQuery();
-					sql.CommandText = "ALTER TABLE rvoucher ADD COLUMN PickupLocationID varchar(20) default '';"; sql.ExecuteNonQuery();
-				} catch {}
-				// Both pickup tables share one try, so a failure on the first table or its index
-				// also skips sl_ord_pickuplocation.
+				try { sql.CommandText = "ALTER TABLE rvoucher ADD COLUMN LocalPoint double precision"; sql.ExecuteNonQuery();} catch {}
+				try { sql.CommandText = "ALTER TABLE rvoucher ADD COLUMN PickupLocationID varchar(20) default '';"; sql.ExecuteNonQuery();} catch {}
+				// Each pickup table has its own try, so a failure on the first table or its index
+				// does not skip sl_ord_pickuplocation.
 				try 
 				{ 
 					sql.CommandText = "CREATE TABLE Sl_pickupsalesid (SalesID varchar(20), Pickupfrom varchar(200), Pickupto varchar(200));"; sql.ExecuteNonQuery();
 					sql.CommandText = "CREATE UNIQUE INDEX Sl_pickupsalesid_PKey ON Sl_pickupsalesid (SalesID);"; sql.ExecuteNonQuery();
+				} catch {}
+				try 
+				{ 
 					sql.CommandText = "CREATE TABLE sl_ord_pickuplocation (SalesID varchar(20), ProductNO varchar(20), PickupLocationID varchar(20));"; sql.ExecuteNonQuery();
 					sql.CommandText = "CREATE UNIQUE INDEX sl_ord_pickuplocation_PKey ON sl_ord_pickuplocation (SalesID, ProductNO);"; sql.ExecuteNonQuery();
 				} catch {}
