@@ -135,13 +135,16 @@ namespace LorveNia
             }
             else
             {
-                akvj.CommandText = "SELECT IDDescriptionC, IDData, ID FROM [CompanySetup].[dbo].[DefaultSetupID] where IDViewMain = '1' and IDRenamed != '1' and IDActive = '1' union select IDRenameInM as IDDescription, IDData, ID from [CompanySetup].[dbo].[DefaultSetupID] where IDViewMain = '1' and IDRenamed = '1' and IDActive = '1'";
+                akvj.CommandText = "SELECT IDDescriptionC as IDDescription, IDData, ID FROM [CompanySetup].[dbo].[DefaultSetupID] where IDViewMain = '1' and IDRenamed != '1' and IDActive = '1' union select IDRenameInM as IDDescription, IDData, ID from [CompanySetup].[dbo].[DefaultSetupID] where IDViewMain = '1' and IDRenamed = '1' and IDActive = '1'";
             }
             try
             {
                 // A failure here leaves InventoryManyUnits1 empty or partly filled, and the load
                 // carries on.
-                alcm.InventoryManyUnits1.Load(akvj.ExecuteReader());
+                using (DbDataReader dbDataReader3 = akvj.ExecuteReader())
+                {
+                    alcm.InventoryManyUnits1.Load(dbDataReader3);
+                }
             }
             catch
             {
