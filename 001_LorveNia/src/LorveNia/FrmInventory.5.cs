@@ -495,7 +495,7 @@ namespace LorveNia
                 akxc[bv.axad(33087)] = aldp.SelectedValue.ToString();
             }
             catch { }
-            if (blTypeMatch)
+            if (!blTypeMatch)
             {
                 akxc[bv.axad(33151)] = 0;
             }
