@@ -38,7 +38,7 @@ namespace LorveNia
             akwx = akwv.ExecuteReader();
             // With no stored row, both timestamps keep the DateTime.Now values taken at the top of
             // the method.
-            if (akwx.HasRows)
+            if (akwx.Read())
             {
                 try
                 {
@@ -318,8 +318,7 @@ namespace LorveNia
             //    LorveNia SerialNo All Record ==> Delete
             ///////////////////////////////////////
 
-            if ((bool)akxc[LorveNiaColumnName.Centered])
-                ally.RowStateFilter = DataViewRowState.Deleted;
+            ally.RowStateFilter = DataViewRowState.Deleted;
 
             lnRecord = BindingContext[ally].Count;
             for (lnRow = 0; lnRow < lnRecord; lnRow++)
