@@ -342,10 +342,9 @@ namespace LorveNia
         {
             alar.Visible = false;
             akyh = false;
-            // The tree is built on a worker thread while the control stays hidden; alle is started
+            // The tree build is queued on the UI thread while the control stays hidden; alle is started
             // at the same moment, and akyh is false until FillTreeNodes sets it as its last step.
-            Thread thread = new Thread(new ThreadStart(FillTreeNodes));
-            thread.Start();
+            this.BeginInvoke(new MethodInvoker(FillTreeNodes));
             alle.Start();
         }
 
@@ -557,8 +556,9 @@ namespace LorveNia
             for (int i = 0; i < ally.Count; i++)
             {
                 sUnit = ally[i][bv.axad(18387)].ToString();
-                // A factor that cannot be parsed throws here rather than being saved.
-                double.Parse(ally[i][bv.axad(16602)].ToString());
+                // A factor that cannot be parsed is marked as an error rather than being saved.
+                double dFactor;
+                if (!double.TryParse(ally[i][bv.axad(16602)].ToString(), out dFactor)) bError = true;
                 if (sPrev == sUnit)
                 {
                     sMsg = FrmMain.GetWord(bv.axad(85301)) + bv.axad(84436) + sUnit;
