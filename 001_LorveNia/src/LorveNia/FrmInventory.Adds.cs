@@ -689,7 +689,7 @@ namespace LorveNia
             {
                 // Single quotes are doubled so the typed text cannot break the filter expression;
                 // the match is a substring match.
-                dvSalesOrder.RowFilter = "salesorder like '%" + txtSalesOrder.Text.Replace("'", "''") + "%'";
+                dvSalesOrder.RowFilter = "salesorder like '%" + EscapeLikeValue(txtSalesOrder.Text) + "%'";
                 // More than one matching sales order makes the check fail; none or exactly one
                 // passes.
                 if (dvSalesOrder.Count > 1)
@@ -700,6 +700,27 @@ namespace LorveNia
                 dvSalesOrder.RowFilter = "";
             }
             return result;
+        }
+
+        private static string EscapeLikeValue(string value)
+        {
+            System.Text.StringBuilder sb = new System.Text.StringBuilder(value.Length);
+            foreach (char c in value)
+            {
+                if (c == '*' || c == '%' || c == '[' || c == ']')
+                {
+                    sb.Append('[').Append(c).Append(']');
+                }
+                else if (c == '\'')
+                {
+                    sb.Append("''");
+                }
+                else
+                {
+                    sb.Append(c);
+                }
+            }
+            return sb.ToString();
         }
 
         private void PasteImage_Click(object sender, EventArgs e)
