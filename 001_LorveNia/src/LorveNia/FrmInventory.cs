@@ -213,12 +213,20 @@ namespace LorveNia
 			// DataView.Find searches only on the current Sort column, so the view is sorted by the
 			// key column for the lookup and the caller's sort is put back afterwards.
 			this.alet.Sort = bv.axad(4542);
-			// Find returns -1 when the key is not in this list; the binding position is then set
-			// to -1.
-			this.BindingContext[this.alet].Position = this.alet.Find(this.akyu);
-			// Restoring the sort after the position is set keeps the grid's visible order, and the
-			// binding manager keeps the row that was selected.
+			// Find returns -1 when the key is not in this list; the binding position is then left
+			// as it was.
+			int found = this.alet.Find(this.akyu);
+			System.Data.DataRow foundRow = found != -1 ? this.alet[found].Row : null;
+			// The sort is restored first to keep the grid's visible order, and the position is then
+			// set to the index of the found row in that order.
 			this.alet.Sort = previousSort;
+			if (foundRow != null)
+			{
+				for (int i = 0; i < this.alet.Count; i++)
+				{
+					if (this.alet[i].Row == foundRow) { this.BindingContext[this.alet].Position = i; break; }
+				}
+			}
 		}
 
 		/// <summary>
