@@ -1273,7 +1273,7 @@ namespace LorveNia
             this.gridViewList.Columns.AddRange(new GridColumn[] { this.colLDept, this.colLClass, this.colLNumber, this.colLName, this.colLAmount, this.colLExRate, this.colLTaxAdj });
             this.gridViewList.GridControl = this.gridControlList;
             this.gridViewList.GroupFooterShowMode = GroupFooterShowMode.VisibleAlways;
-            this.gridViewList.GroupSummary.AddRange(new GridSummaryItem[] { new GridGroupSummaryItem(SummaryItemType.Sum, "Amount", this.colLAmount, ""), new GridGroupSummaryItem(SummaryItemType.Sum, "TaxableExRate", this.colLExRate, "{0:#,#.00}"), new GridGroupSummaryItem(SummaryItemType.Sum, "TradeDiscount", this.colLTaxAdj, "") });
+            this.gridViewList.GroupSummary.AddRange(new GridSummaryItem[] { new GridGroupSummaryItem(SummaryItemType.Sum, "Amount", this.colLAmount, ""), new GridGroupSummaryItem(SummaryItemType.Sum, "TaxableExRate", this.colLExRate, "{0:#,#.00}"), new GridGroupSummaryItem(SummaryItemType.Sum, "TaxAdjusted", this.colLTaxAdj, "") });
             this.gridViewList.Name = "gridViewList";
             this.gridViewList.OptionsBehavior.Editable = false;
             this.gridViewList.OptionsView.ShowFooter = true;
