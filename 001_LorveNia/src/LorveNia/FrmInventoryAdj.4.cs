@@ -76,10 +76,13 @@ namespace LorveNia
             this.cmdAddItemAdjQty.CommandText = "UPDATE IMAS SET ADJQ0 = ADJQ0 + ?," + FrmMain.pszFalse + " ISADJQ0 = ? WHERE ITEMNO = ?";
             this.cmdAddItemAdjQty.Parameters.Add("FLOW_IN_SALE", OdbcType.NVarChar, 30);
             this.cmdAddItemAdjQty.Parameters.Add("COST_PRICE", OdbcType.Int);
+            this.cmdAddItemAdjQty.Parameters.Add("GROUP_CODE", OdbcType.NVarChar, 40);
             // This is the warehouse-level version of the item increment above. It works the same
             // relative way, so the item and warehouse totals only agree if both are run once per
             // line.
             this.cmdAddWarehouseAdjQty.CommandText = "UPDATE WAREHOUSE SET ADJQ0 = ADJQ0 + ?," + FrmMain.pszFalse + " ISADJQ0 = ? WHERE ITEMNO = " + "?";
+            this.cmdAddWarehouseAdjQty.Parameters.Add("FLOW_IN_SALE", OdbcType.NVarChar, 30);
+            this.cmdAddWarehouseAdjQty.Parameters.Add("COST_PRICE", OdbcType.Int);
             this.cmdAddWarehouseAdjQty.Parameters.Add("WAREHOUSE", OdbcType.NVarChar, 40);
             // The SQL string is split across several literals, and some splits fall inside column
             // names ("FLOW_IN_" + "SALE"). When editing, join the pieces before reading a name.
@@ -250,6 +253,8 @@ namespace LorveNia
             // This reduces the adjustment counters for one item in one warehouse. The WHERE clause
             // names both keys, so other warehouses holding the same item are untouched.
             this.cmdReduceWarehouseAdjQty.CommandText = "UPDATE WAREHOUSE SET ADJQ0 = ADJQ0 - ?, ISADJQ0 = ISADJQ0 -" + FrmMain.pszFalse + " ? WHERE ITEMNO = ? AND WAREHOUSE = ?";
+            this.cmdReduceWarehouseAdjQty.Parameters.Add("Cnm1", OdbcType.Double);
+            this.cmdReduceWarehouseAdjQty.Parameters.Add("Cnm2", OdbcType.Double);
             this.cmdReduceWarehouseAdjQty.Parameters.Add("GROUP_CODE", OdbcType.NVarChar, 40);
             this.cmdReduceWarehouseAdjQty.Parameters.Add("Cnm15", OdbcType.NVarChar, 15);
             // This statement has no WHERE clause of its own. Whatever follows pszFalse in the text
@@ -297,28 +302,28 @@ namespace LorveNia
             // This is an absolute set of both warehouse counters, unlike the relative add and
             // reduce commands. It replaces any amounts that were already accumulated.
             this.cmdSetWarehouseAdjQty.CommandText = "UPDATE WAREHOUSE SET ADJQ0 = ?, ISADJQ0 = ? WHERE ITEMNO = ? AND WAREHOUSE = ?";
-            this.cmdSetWarehouseAdjQty.Parameters.Add("GROUP_CODE", OdbcType.NVarChar, 40);
-            this.cmdSetWarehouseAdjQty.Parameters.Add("Cnm15", OdbcType.NVarChar, 15);
             this.cmdSetWarehouseAdjQty.Parameters.Add("Cnm1", OdbcType.Double);
             this.cmdSetWarehouseAdjQty.Parameters.Add("Cnm2", OdbcType.Double);
+            this.cmdSetWarehouseAdjQty.Parameters.Add("GROUP_CODE", OdbcType.NVarChar, 40);
+            this.cmdSetWarehouseAdjQty.Parameters.Add("Cnm15", OdbcType.NVarChar, 15);
             // This moves quantity from ADJQ0 into ISADJQ0. Passing the same amount to both '?'
             // keeps their sum unchanged. For example, with ADJQ0 10, ISADJQ0 0 and an amount of 4,
             // the result is 6 and 4.
             this.cmdMoveItemAdjQty.CommandText = "UPDATE IMAS SET ADJQ0 = ADJQ0 - ?, ISADJQ0 = ISADJQ0 + ? WHERE ITEMNO IN (SELECT ITEMNO FROM WAREHOUSE W" + "HERE ITEMNO = ? AND WAREHOUSE = ?)";
-            this.cmdMoveItemAdjQty.Parameters.Add("GROUP_CODE", OdbcType.NVarChar, 40);
-            this.cmdMoveItemAdjQty.Parameters.Add("Cnm15", OdbcType.NVarChar, 15);
             this.cmdMoveItemAdjQty.Parameters.Add("Cnm16", OdbcType.Double);
             this.cmdMoveItemAdjQty.Parameters.Add("Cnm17", OdbcType.Double);
+            this.cmdMoveItemAdjQty.Parameters.Add("GROUP_CODE", OdbcType.NVarChar, 40);
+            this.cmdMoveItemAdjQty.Parameters.Add("Cnm15", OdbcType.NVarChar, 15);
             this.cmdMoveItemAdjQty.Parameters.Add("Cnm18", OdbcType.Double);
             this.cmdMoveItemAdjQty.Parameters.Add("Cnm19", OdbcType.Double);
             this.cmdMoveItemAdjQty.Parameters.Add("Cnm20", OdbcType.Int);
             // This is the warehouse-level move, with the same arithmetic as the item move above
             // but limited to one item and warehouse pair.
             this.cmdMoveWarehouseAdjQty.CommandText = "UPDATE WAREHOUSE SET ADJQ0 = ADJQ0 - ?, ISADJQ0 = ISADJQ0 + ? WHERE ITEMNO = ? AND WAREHOUSE = ?";
-            this.cmdMoveWarehouseAdjQty.Parameters.Add("GROUP_CODE", OdbcType.NVarChar, 40);
-            this.cmdMoveWarehouseAdjQty.Parameters.Add("Cnm15", OdbcType.NVarChar, 15);
             this.cmdMoveWarehouseAdjQty.Parameters.Add("Cnm16", OdbcType.Double);
             this.cmdMoveWarehouseAdjQty.Parameters.Add("Cnm17", OdbcType.Double);
+            this.cmdMoveWarehouseAdjQty.Parameters.Add("GROUP_CODE", OdbcType.NVarChar, 40);
+            this.cmdMoveWarehouseAdjQty.Parameters.Add("Cnm15", OdbcType.NVarChar, 15);
             this.cmdMoveWarehouseAdjQty.Parameters.Add("Cnm18", OdbcType.Double);
             this.cmdMoveWarehouseAdjQty.Parameters.Add("Cnm19", OdbcType.Double);
             this.cmdMoveWarehouseAdjQty.Parameters.Add("Cnm20", OdbcType.Int);
@@ -365,11 +370,12 @@ namespace LorveNia
             // The four type totals and the cost are replaced for every WH_SINV row with this
             // ACCODE, not only for a single ID.
             this.cmdUpdateTransferTotals.CommandText = "UPDATE WH_SINV SET TOT_TYPE = ?, TOT_TYPE2 = ?, TOT_TYPE3 = ?, TOT_TYPE4 = ?, TOT_COST = ? WHERE ACCODE = ?";
-            this.cmdUpdateTransferTotals.Parameters.Add("GROUP_CODE", OdbcType.NVarChar, 40);
             this.cmdUpdateTransferTotals.Parameters.Add("Cnm15", OdbcType.NVarChar, 15);
             this.cmdUpdateTransferTotals.Parameters.Add("Cnm16", OdbcType.NVarChar, 15);
             this.cmdUpdateTransferTotals.Parameters.Add("Cnm17", OdbcType.NVarChar, 15);
+            this.cmdUpdateTransferTotals.Parameters.Add("Cnm18", OdbcType.NVarChar, 15);
             this.cmdUpdateTransferTotals.Parameters.Add("Cnm1", OdbcType.Double);
+            this.cmdUpdateTransferTotals.Parameters.Add("GROUP_CODE", OdbcType.NVarChar, 40);
         }
 
         /// <summary>
