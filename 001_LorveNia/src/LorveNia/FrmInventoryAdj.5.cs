@@ -223,9 +223,8 @@ namespace LorveNia
 			}
 			else
 			{
-				// This try only covers the decrease path, and a SystemException here is just
-				// shown. Because isSaveOk is not cleared by this catch, the later steps and the
-				// commit still run.
+				// This try only covers the decrease path. A SystemException here is shown and
+				// clears isSaveOk, so the later steps and the commit are skipped.
 				try
 				{
 					// The balance limit is checked only after the transaction is open. An excess
@@ -251,9 +250,9 @@ namespace LorveNia
 						}
 						if (this.itemType == "AO" && this.isSaveOk)
 						{
-							// The document number is passed as both the product item and the
-							// assemble item for every component row.
-							this.SaveAssemblyItems(this.documentNoTextEdit.Text, this.documentNoTextEdit.Text, this.adjustDateEdit.Value.Date);
+							// The document number is passed as the assemble item and the
+							// adjusted item as the product item for every component row.
+							this.SaveAssemblyItems(this.documentNoTextEdit.Text, productItem, this.adjustDateEdit.Value.Date);
 						}
 						// This runs after SaveAssemblyItems. If it rolls back on its own, isSaveOk
 						// is cleared, so the commit below is skipped.
@@ -265,6 +264,7 @@ namespace LorveNia
 				}
 				catch (SystemException exception)
 				{
+					this.isSaveOk = false;
 					MessageBox.Show(exception.Message);
 				}
 			}
@@ -642,8 +642,8 @@ namespace LorveNia
 				this.assemblyIncreaseCommand.Parameters["@LOCATION_CODE"].Value = this.assemblyView[j]["LOCATION_CODE"];
 				this.assemblyIncreaseCommand.Parameters["@CREDIT_QTY"].Value = this.assemblyView[j]["CREDIT_QTY"];
 				this.assemblyIncreaseCommand.Parameters["@EXPIRE_DATE"].Value = this.assemblyView[j]["EXPIRE_DATE"];
-				// REF_DOCUMENT_NUMBER takes the line's EXPIRE_DATE value.
-				this.assemblyIncreaseCommand.Parameters["@REF_DOCUMENT_NUMBER"].Value = this.assemblyView[j]["EXPIRE_DATE"];
+				// REF_DOCUMENT_NUMBER takes the adjustment's document number.
+				this.assemblyIncreaseCommand.Parameters["@REF_DOCUMENT_NUMBER"].Value = this.documentNoTextEdit.Text;
 				this.assemblyIncreaseCommand.Parameters["@QTY_SIGN"].Value = true;
 				this.assemblyIncreaseCommand.Parameters["@OLD_PRICE_PER_UNIT"].Value = this.assemblyView[j]["OLD_PRICE_PER_UNIT"];
 				this.assemblyIncreaseCommand.Parameters["@NEW_PRICE_PER_UNIT"].Value = this.assemblyView[j]["NEW_PRICE_PER_UNIT"];
