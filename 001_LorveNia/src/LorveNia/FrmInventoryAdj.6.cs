@@ -216,12 +216,12 @@ namespace LorveNia
                             }
                             // Zero rows updated means the batch changed under us, or the write was
                             // skipped because asbx is false. The batch is re-read from the
-                            // database and the update is retried with its current balance. This
-                            // loop ends only when a write touches a row. If asbx is false or the
-                            // update keeps failing, rows stays zero and the loop never exits.
+                            // database and the update is retried with its current balance, capped
+                            // at remaining. The retry is skipped while asbx is false, and a retry
+                            // that touches no row rolls back the transaction and clears asbx.
                             if (rows == 0)
                             {
-                                while (rows == 0)
+                                while ((rows == 0) && this.asbx)
                                 {
                                     this.asab.Parameters[bv.axad(36886)].Value = this.asfa[i][bv.axad(36886)];
                                     this.asbg = this.asab.ExecuteReader();
@@ -245,9 +245,13 @@ namespace LorveNia
                                         }
                                     }
                                     this.asbg.Close();
-                                    // The retry takes the whole current balance of the batch, not
-                                    // remaining, so totalCost is priced on that re-read quantity.
+                                    // The retry takes the current balance of the batch, capped at
+                                    // remaining, so totalCost is priced on that quantity.
                                     rowQty = Math.Round((double) (receivedQty - issuedQty), FrmMain.piDecimalC);
+                                    if (rowQty > remaining)
+                                    {
+                                        rowQty = remaining;
+                                    }
                                     this.asas.Parameters[bv.axad(49237)].Value = rowQty;
                                     this.asas.Parameters[bv.axad(49231)].Value = rowQty;
                                     this.asas.Parameters[bv.axad(36886)].Value = this.asfa[i][bv.axad(36886)];
@@ -261,6 +265,11 @@ namespace LorveNia
                                     catch (Exception exception2)
                                     {
                                         this.asni(exception2.Message);
+                                    }
+                                    if (this.asbx && (rows == 0))
+                                    {
+                                        this.asbx = false;
+                                        FrmMain.pTransaction.Rollback();
                                     }
                                 }
                                 totalCost += Math.Round((double) (rowQty * unitCost), FrmMain.piDecimalC);
@@ -299,7 +308,7 @@ namespace LorveNia
                             }
                             if (rows == 0)
                             {
-                                while (rows == 0)
+                                while ((rows == 0) && this.asbx)
                                 {
                                     this.asab.Parameters[bv.axad(36886)].Value = this.asfa[i][bv.axad(36886)];
                                     this.asbg = this.asab.ExecuteReader();
@@ -344,6 +353,11 @@ namespace LorveNia
                                     catch (Exception exception4)
                                     {
                                         this.asni(exception4.Message);
+                                    }
+                                    if (this.asbx && (rows == 0))
+                                    {
+                                        this.asbx = false;
+                                        FrmMain.pTransaction.Rollback();
                                     }
                                 }
                             }
@@ -465,7 +479,7 @@ namespace LorveNia
                 else
                 {
                     // The reverse walk starts at the last batch. For that reason a clear-out
-                    // empties the first batch visited here, not the final one.
+                    // empties the first batch, which is the final one visited here.
                     int last = this.asfa.Count - 1;
                     for (int j = last; j >= 0; j--)
                     {
@@ -495,7 +509,7 @@ namespace LorveNia
                         }
                         double rowQty = ((double) this.asfa[j][bv.axad(57592)]) - usedQty;
                         availableQty += rowQty;
-                        if (this.asbz && (j == (this.asfa.Count - 1)))
+                        if (this.asbz && (j == 0))
                         {
                             this.asch = availableQty;
                             remaining = rowQty;
@@ -518,7 +532,7 @@ namespace LorveNia
                             }
                             if (rows == 0)
                             {
-                                while (rows == 0)
+                                while ((rows == 0) && this.asbx)
                                 {
                                     this.asab.Parameters[bv.axad(36886)].Value = this.asfa[j][bv.axad(36886)];
                                     this.asbg = this.asab.ExecuteReader();
@@ -543,6 +557,10 @@ namespace LorveNia
                                     }
                                     this.asbg.Close();
                                     rowQty = Math.Round((double) (receivedQty - issuedQty), FrmMain.piDecimalC);
+                                    if (rowQty > remaining)
+                                    {
+                                        rowQty = remaining;
+                                    }
                                     this.asas.Parameters[bv.axad(49237)].Value = rowQty;
                                     this.asas.Parameters[bv.axad(49231)].Value = rowQty;
                                     this.asas.Parameters[bv.axad(36886)].Value = this.asfa[j][bv.axad(36886)];
@@ -556,6 +574,11 @@ namespace LorveNia
                                     catch (Exception exception7)
                                     {
                                         this.asni(exception7.Message);
+                                    }
+                                    if (this.asbx && (rows == 0))
+                                    {
+                                        this.asbx = false;
+                                        FrmMain.pTransaction.Rollback();
                                     }
                                 }
                                 totalCost += Math.Round((double) (rowQty * unitCost), FrmMain.piDecimalC);
@@ -588,7 +611,7 @@ namespace LorveNia
                             }
                             if (rows == 0)
                             {
-                                while (rows == 0)
+                                while ((rows == 0) && this.asbx)
                                 {
                                     this.asab.Parameters[bv.axad(36886)].Value = this.asfa[j][bv.axad(36886)];
                                     this.asbg = this.asab.ExecuteReader();
@@ -630,6 +653,11 @@ namespace LorveNia
                                     catch (Exception exception9)
                                     {
                                         this.asni(exception9.Message);
+                                    }
+                                    if (this.asbx && (rows == 0))
+                                    {
+                                        this.asbx = false;
+                                        FrmMain.pTransaction.Rollback();
                                     }
                                 }
                             }
@@ -708,8 +736,18 @@ namespace LorveNia
             }
             catch (Exception exception11)
             {
-                // An unexpected error only shows a message. The transaction is neither rolled back
-                // nor is asbx cleared, so the caller decides whether to commit.
+                // An unexpected error rolls back the transaction, clears asbx and shows a message.
+                if (this.asbx)
+                {
+                    this.asbx = false;
+                    try
+                    {
+                        FrmMain.pTransaction.Rollback();
+                    }
+                    catch
+                    {
+                    }
+                }
                 MessageBox.Show(exception11.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
             }
             this.asci = totalCost;
@@ -821,7 +859,7 @@ namespace LorveNia
                         }
                         if (rows == 0)
                         {
-                            while (rows == 0)
+                            while ((rows == 0) && this.asbx)
                             {
                                 this.asab.Parameters[bv.axad(36886)].Value = this.asfa[j][bv.axad(36886)];
                                 this.asbg = this.asab.ExecuteReader();
@@ -846,6 +884,10 @@ namespace LorveNia
                                 }
                                 this.asbg.Close();
                                 rowQty = Math.Round((double) (receivedQty - issuedQty), FrmMain.piDecimalC);
+                                if (rowQty > remaining)
+                                {
+                                    rowQty = remaining;
+                                }
                                 this.asas.Parameters[bv.axad(49237)].Value = rowQty;
                                 this.asas.Parameters[bv.axad(49231)].Value = rowQty;
                                 this.asas.Parameters[bv.axad(36886)].Value = this.asfa[j][bv.axad(36886)];
@@ -859,6 +901,11 @@ namespace LorveNia
                                 catch (Exception exception3)
                                 {
                                     this.asni(exception3.Message);
+                                }
+                                if (this.asbx && (rows == 0))
+                                {
+                                    this.asbx = false;
+                                    FrmMain.pTransaction.Rollback();
                                 }
                             }
                             totalCost += Math.Round((double) (rowQty * unitCost), FrmMain.piDecimalC);
@@ -893,7 +940,7 @@ namespace LorveNia
                         }
                         if (rows == 0)
                         {
-                            while (rows == 0)
+                            while ((rows == 0) && this.asbx)
                             {
                                 this.asab.Parameters[bv.axad(36886)].Value = this.asfa[j][bv.axad(36886)];
                                 this.asbg = this.asab.ExecuteReader();
@@ -936,6 +983,11 @@ namespace LorveNia
                                 {
                                     this.asni(exception5.Message);
                                 }
+                                if (this.asbx && (rows == 0))
+                                {
+                                    this.asbx = false;
+                                    FrmMain.pTransaction.Rollback();
+                                }
                             }
                         }
                         totalCost += Math.Round((double) (rowQty * unitCost), FrmMain.piDecimalC);
@@ -957,9 +1009,10 @@ namespace LorveNia
                 else
                 {
                     this.asah.CommandText = bv.axad(60696);
-                    // Taking the whole stock zeroes every quantity, amount and cost field, and
-                    // reports the full stock amount as the cost.
-                    if (stockQty == quantity)
+                    // Taking the whole stock, or leaving a quantity that rounds to zero, zeroes
+                    // every quantity, amount and cost field, and reports the full stock amount as
+                    // the cost.
+                    if ((stockQty == quantity) || (Math.Round(Convert.ToDecimal((double) (stockQty - quantity)), FrmMain.piDecimalC, FrmMain.pMRound) == 0M))
                     {
                         this.asah.Parameters[bv.axad(50663)].Value = 0;
                         this.asah.Parameters[bv.axad(50576)].Value = 0;
@@ -977,9 +1030,8 @@ namespace LorveNia
                         // divided by the quantity left. Amounts round to piDecimal, and quantities
                         // and costs round to piDecimalC, both using pMRound. For example, an
                         // amount of 100 minus 40 is 60, a quantity of 10 minus 4 is 6, so the cost
-                        // is 10. If the quantity left rounds to zero but the two quantities are
-                        // not equal, amount / qty is infinite or NaN, Convert.ToDecimal throws,
-                        // and the outer catch only shows the message.
+                        // is 10. A quantity left that rounds to zero is handled as taking the
+                        // whole stock above, so qty is not zero here.
                         double cost = 0.0;
                         double amount = 0.0;
                         double qty = 0.0;
@@ -1019,6 +1071,17 @@ namespace LorveNia
             }
             catch (Exception exception7)
             {
+                if (this.asbx)
+                {
+                    this.asbx = false;
+                    try
+                    {
+                        FrmMain.pTransaction.Rollback();
+                    }
+                    catch
+                    {
+                    }
+                }
                 MessageBox.Show(exception7.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
             }
             this.asci = totalCost;
