@@ -365,10 +365,10 @@ namespace LorveNia
             accountCode = asbl[bv.axad(19815)].ToString().Trim();
             try
             {
-                // The counter account name is filled from SelectedValue, the same as the code. A
+                // The counter account name is looked up from the selected account code. A
                 // null selection leaves both as empty strings.
                 counterAccount = asfd.SelectedValue.ToString();
-                counterAccountName = asfd.SelectedValue.ToString();
+                counterAccountName = FrmMain.GetAccountName(counterAccount);
             }
             catch
             {
