@@ -361,17 +361,17 @@ namespace LorveNia {
                                 + @QtyIn,
                                 [Cost] = 
                                 ROUND(
-                                ([Cost] * [QTY_OnHand]) + @CostIn
+                                (([Cost] * [QTY_OnHand]) + @CostIn)
                                 /
-                                [QTY_OnHand] + @QtyIn,"
+                                ([QTY_OnHand] + @QtyIn),"
                                  + FrmMain.pszRoundDecimal
                                  + @"
                                 ),
                                 [Unit_Cost] =
                                 ROUND(
-                                ([Unit_Cost] * [QTY_On_Hand]) + @UnitCostIn
+                                (([Unit_Cost] * [QTY_OnHand]) + @UnitCostIn)
                                 /
-                                [QTY_On_Hand] + @QtyIn,"
+                                ([QTY_OnHand] + @QtyIn),"
                                  + FrmMain.pszRoundDecimal
                                  + @"
                                 )
@@ -487,9 +487,9 @@ namespace LorveNia {
                                 + @QtyIn,
                                 [Cost] = 
                                 ROUND(
-                                ([Cost] * [QTY_OnHand]) + @CostIn
+                                (([Cost] * [QTY_OnHand]) + @CostIn)
                                 /
-                                [QTY_OnHand] + @QtyIn,"
+                                ([QTY_OnHand] + @QtyIn),"
                                  + FrmMain.pszRoundDecimal
                                  + @")
 										WHERE [Item_Id] = @Item_Id
