@@ -718,9 +718,9 @@ namespace LorveNia
             };
             link.Margins.Top = 30;
             link.CreateReportHeaderArea += new CreateAreaEventHandler(this.Link_CreateReportHeaderArea);
-            // Both printing and preview always render the stock pivot. The header text includes
-            // the caption of the selected tab.
-            link.Component = this.pivotGridControl1;
+            // Printing and preview render the summary pivot when its tab is selected and the stock
+            // pivot otherwise. The header text includes the caption of the selected tab.
+            link.Component = (this.tabControl1.SelectedIndex == 1) ? this.pivotGridControl2 : this.pivotGridControl1;
             link.CreateDocument();
             if (print)
             {
