@@ -561,5 +561,46 @@ namespace LorveNia.Tests
             Assert.True(ticked);
             Assert.False(unticked);
         }
+
+        /// <summary>
+        /// Inventory aging (bbiInventoryAging): Preview on the summary tab shows the summary pivot, where a document's two
+        /// equal lines count once, not the stock pivot, which sums both.
+        /// </summary>
+        [Fact]
+        public void InventoryAgingPreviewOfTheSummaryTabShowsTheSummary()
+        {
+            string summary = null, stock = null;
+            string[] shown = null;
+            RunSta(() =>
+            {
+                Connect();
+                Sql("DELETE FROM InventoryIMView WHERE por_Number = 'T-P1'");
+                Sql("INSERT INTO InventoryIMView (ITE_CIN, POR_Status, POR_Surplus, POR_Shortage, por_Number, por_TotalPriceHome, por_InitialDate) VALUES (1, false, false, false, 'T-P1', 100, CURRENT_DATE - 10), (1, false, false, false, 'T-P1', 100, CURRENT_DATE - 10)");
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "bbiInventoryAging")).PerformClick();
+                    Application.DoEvents();
+                    Form screen = main.MdiChildren.Single();
+                    Func<string, string> line = name => ((Control)Field(screen, name)).Controls.OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>()
+                        .Select(r => string.Join("\t", r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)))).Single(l => l.Contains("T-P1"));
+                    summary = line("pivotGridControl2");
+                    stock = line("pivotGridControl1");
+                    ((TabControl)Field(screen, "tabControl1")).SelectedIndex = 1;
+                    Application.DoEvents();
+                    Form[] before = Application.OpenForms.Cast<Form>().ToArray();
+                    ((BarItem)Field(main, "isq")).PerformClick();
+                    Application.DoEvents();
+                    shown = Application.OpenForms.Cast<Form>().Except(before).SelectMany(f => f.Controls.OfType<TextBox>()).SelectMany(t => t.Lines).ToArray();
+                }
+                finally
+                {
+                    CloseAll(main);
+                    Sql("DELETE FROM InventoryIMView WHERE por_Number = 'T-P1'");
+                }
+            });
+            Assert.NotEqual(stock, summary);
+            Assert.Contains(summary, shown);
+        }
     }
 }
