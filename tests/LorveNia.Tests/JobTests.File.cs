@@ -1,8 +1,10 @@
+using System.IO;
 using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
+using ICSharpCode.SharpZipLib.Zip;
 using Xunit;
 
 namespace LorveNia.Tests
@@ -416,6 +418,178 @@ namespace LorveNia.Tests
             Assert.Contains("FrmAccTaxThai", opened);
             Assert.Contains("WorkbookDesigner", opened);
             Assert.Equal(0, failed);
+        }
+
+        /// <summary>Answers a screen's open or save dialog (Mono's DialogForm) with the given path.</summary>
+        static EventHandler AnswerFileDialog(Func<FileDialog> dialog, string path)
+        {
+            return (s, e) =>
+            {
+                if (!Application.OpenForms.Cast<Form>().Any(f => f.Modal && f.GetType().Name == "DialogForm"))
+                    return;
+                System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(dialog())).Text = path;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(dialog())).PerformClick();
+            };
+        }
+
+        /// <summary>Opens a screen of the data file (Backup isy, Restore isz: FrmMain opens them on engine 1 only) and clicks its OK.</summary>
+        static void RunFileScreen(string item, string dialogField, string path)
+        {
+            Form screen = null;
+            EventHandler answer = AnswerFileDialog(() => (FileDialog)Field(screen, dialogField), path);
+            EventHandler keep = KeepMessages(new System.Collections.Generic.List<string>());
+            Application.Idle += answer;
+            Application.Idle += keep;
+            FrmMain main = null;
+            try
+            {
+                main = ShowMain();
+                FrmMain.piDatabase = 1;
+                ((BarItem)Field(main, item)).PerformClick();
+                FrmMain.piDatabase = 4;
+                screen = main.MdiChildren.Single();
+                ((Button)Field(screen, "OK")).PerformClick();
+            }
+            finally
+            {
+                FrmMain.piDatabase = 4;
+                Application.Idle -= answer;
+                Application.Idle -= keep;
+                if (main != null)
+                    CloseAll(main);
+            }
+        }
+
+        /// <summary>Backup (isy): once the data file is in the archive, nothing holds it open.</summary>
+        [Fact]
+        public void BackupReleasesTheDataFile()
+        {
+            bool released = false;
+            string dir = Path.Combine(Path.GetTempPath(), "lorvenia-backup-" + Guid.NewGuid().ToString("N"));
+            RunSta(() =>
+            {
+                Connect();
+                string psFile = FrmMain.psFile;
+                Directory.CreateDirectory(dir);
+                try
+                {
+                    FrmMain.psFile = dir + @"\acc.mdb";
+                    File.WriteAllText(Path.Combine(dir, "acc.mdb"), "data");
+                    RunFileScreen("isy", "SfdFilePath", Path.Combine(dir, "backup.zip"));
+                    using (new FileStream(Path.Combine(dir, "acc.mdb"), FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                        released = File.Exists(Path.Combine(dir, "backup.zip"));
+                }
+                catch (IOException)
+                {
+                }
+                finally
+                {
+                    FrmMain.psFile = psFile;
+                    GC.Collect();
+                    GC.WaitForPendingFinalizers();
+                    Directory.Delete(dir, true);
+                }
+            });
+            Assert.True(released);
+        }
+
+        /// <summary>Restore (isz): an archive with two files restores the first over the data file, not the last.</summary>
+        [Fact]
+        public void RestoreTakesTheFirstFileOfTheArchive()
+        {
+            string restored = null;
+            string dir = Path.Combine(Path.GetTempPath(), "lorvenia-restore-" + Guid.NewGuid().ToString("N"));
+            RunSta(() =>
+            {
+                Connect();
+                string psFile = FrmMain.psFile;
+                Directory.CreateDirectory(dir);
+                try
+                {
+                    FrmMain.psFile = dir + @"\acc.mdb";
+                    File.WriteAllText(Path.Combine(dir, "acc.mdb"), "old");
+                    using (ZipOutputStream zip = new ZipOutputStream(File.Create(Path.Combine(dir, "backup.zip"))))
+                        foreach (string[] entry in new[] { new[] { "acc.mdb", "backed up" }, new[] { "readme.txt", "other" } })
+                        {
+                            zip.PutNextEntry(new ZipEntry(entry[0]));
+                            byte[] bytes = System.Text.Encoding.ASCII.GetBytes(entry[1]);
+                            zip.Write(bytes, 0, bytes.Length);
+                        }
+                    RunFileScreen("isz", "OfdFilePath", Path.Combine(dir, "backup.zip"));
+                    restored = File.ReadAllText(Path.Combine(dir, "acc.mdb"));
+                }
+                finally
+                {
+                    FrmMain.psFile = psFile;
+                    Directory.Delete(dir, true);
+                }
+            });
+            Assert.Equal("backed up", restored);
+        }
+
+        /// <summary>
+        /// Update database (jbd): where an earlier run left rvoucher's LocalPoint and the first credit memo table (spo_cm),
+        /// OK still adds PickupLocationID and creates the credit memo tables after spo_cm.
+        /// </summary>
+        [Fact]
+        public void UpdateDBAddsWhatAnEarlierRunLeftOut()
+        {
+            string[] added = null;
+            string[] created = "rvoucher spo_cm spo_cmi spo_cmt spo_cmtmp vp_cm vp_cmi vp_cmt vp_cmtmp sl_pickupsalesid sl_ord_pickuplocation bpsls_expand".Split(' ');
+            RunSta(() =>
+            {
+                Connect();
+                Action clean = () => Sql("DROP TABLE IF EXISTS " + string.Join(", ", created));
+                clean();
+                Sql("CREATE TABLE rvoucher (LocalPoint float)");
+                Sql("CREATE TABLE spo_cm (SalesCreditMemoID varchar(20))");
+                EventHandler keep = KeepMessages(new System.Collections.Generic.List<string>());
+                Application.Idle += keep;
+                FrmMain main = null;
+                try
+                {
+                    main = ShowMain();
+                    ((BarItem)Field(main, "jbd")).PerformClick();
+                    ((Button)Field(main.MdiChildren.Single(), "cmdOk")).PerformClick();
+                    added = Rows("SELECT COUNT(*) FROM information_schema.columns WHERE table_name = 'rvoucher' AND column_name = 'pickuplocationid'")
+                        .Concat(Rows("SELECT COUNT(*) FROM information_schema.tables WHERE table_name = 'spo_cmt'")).ToArray();
+                }
+                finally
+                {
+                    Application.Idle -= keep;
+                    if (main != null)
+                        CloseAll(main);
+                    clean();
+                }
+            });
+            Assert.Equal(new[] { "1", "1" }, added);
+        }
+
+        /// <summary>Change code (itc): clearing the ledger lookup after a code was chosen clears the title beside it.</summary>
+        [Fact]
+        public void ChangeCodeClearingTheLedgerLookupClearsItsTitle()
+        {
+            string title = null;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "itc")).PerformClick();
+                    Form screen = main.MdiChildren.Single();
+                    DevExpress.XtraEditors.BaseEdit ledger = (DevExpress.XtraEditors.BaseEdit)Field(screen, "grdlupLedgCode");
+                    ledger.EditValue = "T-FC1";
+                    ledger.EditValue = null;
+                    title = ((Control)Field(screen, "LabLedgTitle")).Text;
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.Equal("", title);
         }
     }
 }
