@@ -725,8 +725,7 @@ namespace LorveNia
                 FrmMain.ConnectionStd.Open();
             }
 
-            // A failed load is ignored and leaves the table empty. In that case Rows[0] below
-            // throws, so the query must return at least one row.
+            // A failed load is ignored and leaves the table empty; then no row gets the bank name.
             try { this.amca.BankR1.Load(cmdBank.ExecuteReader()); }
             catch { }
             try { this.amca.BankDetailR1.Load(this.alwe.ExecuteReader()); }
@@ -735,8 +734,11 @@ namespace LorveNia
 
             // The bank name from the combo box is stored in remark1 of the first header row for
             // the report to print.
-            this.amca.BankR1.Rows[0]["remark1"] = ambe.Text;
-            this.amca.BankR1.Rows[0].EndEdit();
+            if (this.amca.BankR1.Rows.Count > 0)
+            {
+                this.amca.BankR1.Rows[0]["remark1"] = ambe.Text;
+                this.amca.BankR1.Rows[0].EndEdit();
+            }
         }
     }
 }
