@@ -585,7 +585,7 @@ namespace LorveNia
             rdrHeaderEdit = cmdHeaderEdit.ExecuteReader();
 
             // If no stored edit row exists, both times stay the same "now" and the check passes.
-            if (rdrHeaderEdit.HasRows)
+            if (rdrHeaderEdit.Read())
             {
                 try
                 {
