@@ -790,7 +790,7 @@ namespace LorveNia
             // Reads the stored row's current timestamp and editor inside the same transaction as
             // the update, so the check and the write see the same committed state.
             this.acwi = this.acwh.ExecuteReader();
-            if (this.acwi.HasRows)
+            if (this.acwi.Read())
             {
                 try
                 {
