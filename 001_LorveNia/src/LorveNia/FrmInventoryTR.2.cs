@@ -597,7 +597,7 @@ namespace LorveNia
             cmdSelectInventory.Parameters.AddWithValue("PK_ID", pCurrentRow["PK_ID"]);
 
             drpUse = cmdSelectInventory.ExecuteReader();
-            if (drpUse.HasRows)
+            if (drpUse.Read())
             {
                 try
                 {
