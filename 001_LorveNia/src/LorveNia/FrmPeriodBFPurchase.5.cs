@@ -301,7 +301,7 @@ namespace LorveNia
             tkv.Parameters[bv.axad(36886)].Value = tld[bv.axad(36886)];
             tkx = tkv.ExecuteReader();
 
-            if (tkx.HasRows)
+            if (tkx.Read())
             {
                 try
                 {
