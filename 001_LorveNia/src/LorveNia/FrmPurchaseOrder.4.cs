@@ -513,7 +513,7 @@ namespace LorveNia
             aews = aewj.ExecuteReader();
             // With no stored row, both stamps keep their initial DateTime.Now values and only
             // their formatted texts decide.
-            if (aews.HasRows)
+            if (aews.Read())
             {
                 try
                 {
