@@ -29,7 +29,7 @@ namespace LorveNia
 
             // With no stored row, dt1 and dt2 keep the two DateTime.Now readings taken at entry.
             // They then match only if the format below hides the gap between those readings.
-            if (agxo.HasRows)
+            if (agxo.Read())
             {
                 try
                 {
