@@ -568,7 +568,7 @@ namespace LorveNia
 			cmdSavedStamp.Transaction = FrmMain.pTransaction;
 			cmdSavedStamp.Parameters[LorveNia.Correspondences.Table.L_PK].Value = drHeader[LorveNia.Correspondences.Table.L_PK];
 			SqlReaderStamp = cmdSavedStamp.ExecuteReader();
-			if (SqlReaderStamp.HasRows)
+			if (SqlReaderStamp.Read())
 			{
 				try
 				{
