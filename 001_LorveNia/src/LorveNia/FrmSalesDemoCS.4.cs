@@ -20,7 +20,7 @@ namespace LorveNia
       pik.Transaction = FrmMain.pTransaction;
       pik.Parameters[bv.axad(36886)].Value = piw[bv.axad(36886)];
       piq = pik.ExecuteReader();
-      if (piq.HasRows)
+      if (piq.Read())
       {
         try
         {
