@@ -23,7 +23,7 @@ namespace LorveNia
 			this.rru = this.rrl.ExecuteReader();
 			// With no matching record, both stamps keep the same DateTime.Now value. They then
 			// compare equal, so the header update still runs.
-			if (this.rru.HasRows)
+			if (this.rru.Read())
 			{
 				try
 				{
