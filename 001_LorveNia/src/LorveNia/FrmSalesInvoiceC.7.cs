@@ -37,7 +37,7 @@ namespace LorveNia
 			// Compares the stamp held in the bound row with the one read back from the database.
 			// Any failure in this block sets both to the row's stamp, so the check below lets the
 			// save go on.
-			if (zo.HasRows)
+			if (zo.Read())
 			{
 				try{
 				dbsstamp = (DateTime)zu[bv.axad(36750)];
