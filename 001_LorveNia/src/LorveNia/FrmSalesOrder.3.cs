@@ -662,7 +662,7 @@ namespace LorveNia
             // If no row comes back, serverDate and rowDate both stay at the current time and
             // compare equal. If reading the values throws, serverDate is set to rowDate. Either
             // way the update is not blocked.
-            if (this.ypp.HasRows)
+            if (this.ypp.Read())
             {
                 try
                 {
