@@ -26,7 +26,7 @@ namespace LorveNia
 			// Column 0 of this reader must be the stored timestamp; GetDateTime(0) depends on that
 			// position.
 			this.fvh = this.fux.ExecuteReader();
-			if (this.fvh.HasRows)
+			if (this.fvh.Read())
 			{
 				try
 				{
