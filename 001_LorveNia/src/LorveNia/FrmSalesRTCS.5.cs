@@ -27,7 +27,7 @@ namespace LorveNia
 			ajux.Transaction = FrmMain.pTransaction;
 			ajux.Parameters["AutoID"].Value = ajvp["AutoID"];
 			ajvj = ajux.ExecuteReader();
-			if (ajvj.HasRows)
+			if (ajvj.Read())
 			{
 				try
 				{
