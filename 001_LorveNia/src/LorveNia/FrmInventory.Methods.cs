@@ -106,7 +106,7 @@ namespace LorveNia
         private void RefreshStockList()
         {
             bFilterChanged = false;
-            string text = txtStockFilter.Text.Replace("'", "''");
+            string text = EscapeLikeValue(txtStockFilter.Text);
             if (string.IsNullOrEmpty(text))
             {
                 dvStockList.RowFilter = chkStockFilter.Checked ? "str2 like '%%'" : "";
