@@ -486,6 +486,7 @@ using System.IO;
                 byte[] bBuffer = new byte[loFs.Length];
 
                 int liSize = loFs.Read(bBuffer, 0, (int)loFs.Length);
+                loFs.Close();
 
                 ZipEntry loUpdEntry = new ZipEntry(entryName);
 
