@@ -947,6 +947,7 @@ public partial class MainForm : System.Windows.Forms.Form
             System.IO.FileStream fs = new System.IO.FileStream(DatabasePath, System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite, System.IO.FileShare.ReadWrite);
             byte[] buffer = new byte[fs.Length];
             fs.Read(buffer, 0, (int)fs.Length);
+            fs.Close();
             ICSharpCode.SharpZipLib.Zip.ZipEntry entry = new ICSharpCode.SharpZipLib.Zip.ZipEntry(m);
             s.PutNextEntry(entry);
             s.Write(buffer, 0, buffer.Length);
