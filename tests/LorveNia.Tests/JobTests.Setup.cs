@@ -1,3 +1,4 @@
+using System.Collections;
 using System;
 using System.Data;
 using System.Linq;
@@ -291,6 +292,247 @@ namespace LorveNia.Tests
                 answered = true;
                 f.DialogResult = DialogResult.Yes;
             }
+        }
+
+        /// <summary>
+        /// Period setup (ixv): a period that another user saved after the screen loaded it (a newer TimeStamp in
+        /// PeriodDetail) is not overwritten by this user's save; the save is refused with a message.
+        /// </summary>
+        [Fact]
+        public void PeriodSetupSaveKeepsAPeriodAnotherUserSaved()
+        {
+            string[] stored = null;
+            int messages = -1;
+            RunSta(() =>
+            {
+                Connect();
+                Sql("DELETE FROM PeriodDetail WHERE YearPeriod = 'T-Period'");
+                Sql("INSERT INTO PeriodDetail (PeriodDetail_id, YearPeriod, DateStart, DateEnd, USERID, TimeStamp) VALUES (9901, 'T-Period', ?, ?, 'E001', ?)",
+                    new DateTime(2030, 1, 1), new DateTime(2030, 12, 31), new DateTime(2030, 1, 1, 10, 0, 0));
+                FrmMain main = null;
+                try
+                {
+                    main = ShowMain();
+                    ((BarItem)Field(main, "ixv")).PerformClick();
+                    Form screen = main.MdiChildren.Single();
+                    ComboBox period = (ComboBox)Field(screen, "cboPeriod");
+                    period.SelectedIndex = period.FindStringExact("T-Period");
+                    Sql("UPDATE PeriodDetail SET DateStart = ?, USERID = 'E002', TimeStamp = ? WHERE PeriodDetail_id = 9901",
+                        new DateTime(2030, 2, 1), new DateTime(2030, 1, 2, 11, 0, 0));
+                    DateTimePicker begin = (DateTimePicker)Field(screen, "dtBeginDate");
+                    begin.Focus();
+                    begin.Value = new DateTime(2030, 5, 1);
+                    ((BarItem)Field(main, "isg")).PerformClick();
+                    Application.DoEvents();
+                    messages = dialogs.Count;
+                }
+                finally
+                {
+                    if (main != null)
+                        CloseAll(main);
+                    stored = Rows("SELECT DateStart FROM PeriodDetail WHERE PeriodDetail_id = 9901");
+                    Sql("DELETE FROM PeriodDetail WHERE YearPeriod = 'T-Period'");
+                }
+            });
+            Assert.Equal(new DateTime(2030, 2, 1), DateTime.Parse(stored.Single()));
+            Assert.Equal(1, messages);
+        }
+
+        /// <summary>
+        /// Period setup (ixv): a date saved with Save (isg), changed again and taken back with Restore (isf) goes back to
+        /// the saved date in the period list (the grid's rows, qxt), not to the one the screen loaded.
+        /// </summary>
+        [Fact]
+        public void PeriodSetupRestoreAfterASaveGoesBackToTheSavedDate()
+        {
+            DateTime shown = DateTime.MinValue;
+            RunSta(() =>
+            {
+                Connect();
+                Sql("DELETE FROM PeriodDetail WHERE YearPeriod = 'T-Period'");
+                Sql("INSERT INTO PeriodDetail (PeriodDetail_id, YearPeriod, DateStart, DateEnd) VALUES (9901, 'T-Period', ?, ?)",
+                    new DateTime(2030, 1, 1), new DateTime(2030, 12, 31));
+                FrmMain main = null;
+                try
+                {
+                    main = ShowMain();
+                    ((BarItem)Field(main, "ixv")).PerformClick();
+                    Form screen = main.MdiChildren.Single();
+                    ComboBox period = (ComboBox)Field(screen, "cboPeriod");
+                    period.SelectedIndex = period.FindStringExact("T-Period");
+                    DateTimePicker begin = (DateTimePicker)Field(screen, "dtBeginDate");
+                    begin.Focus();
+                    begin.Value = new DateTime(2030, 4, 1);
+                    ((BarItem)Field(main, "isg")).PerformClick();
+                    Application.DoEvents();
+                    begin.Focus();
+                    begin.Value = new DateTime(2030, 7, 1);
+                    ((BarItem)Field(main, "isf")).PerformClick();
+                    Application.DoEvents();
+                    shown = (DateTime)((DataView)Field(screen, "qxt")).Cast<DataRowView>().Single(r => r["YearPeriod"].ToString() == "T-Period")["DateStart"];
+                }
+                finally
+                {
+                    if (main != null)
+                        CloseAll(main);
+                    Sql("DELETE FROM PeriodDetail WHERE YearPeriod = 'T-Period'");
+                }
+            });
+            Assert.Equal(new DateTime(2030, 4, 1), shown);
+        }
+
+        /// <summary>
+        /// Currency (jbs): rates typed after New (ise) are not dropped when the screen is closed unsaved: the screen asks
+        /// whether to save them, and Yes writes them to currency_rate.
+        /// </summary>
+        [Fact]
+        public void CurrencyCloseAsksToSaveTheTypedRates()
+        {
+            string[] stored = null;
+            RunSta(() =>
+            {
+                Connect();
+                Sql("INSERT INTO currency (curr_code, curr_symbol, curr_name) SELECT 'T-C3', 'T', 'Test coin 3' WHERE NOT EXISTS (SELECT 1 FROM currency WHERE curr_code = 'T-C3')");
+                FrmMain main = null;
+                Application.Idle += AnswerYes;
+                try
+                {
+                    main = ShowMain();
+                    ((BarItem)Field(main, "jbs")).PerformClick();
+                    Application.DoEvents();
+                    Form screen = main.MdiChildren.Single();
+                    ((DateTimePicker)Field(screen, "dtpDate")).Value = new DateTime(2031, 8, 1);
+                    ((BarItem)Field(main, "ise")).PerformClick();
+                    DataView rates = (DataView)Field(screen, "dvCurrency");
+                    GridView grid = (GridView)Field(screen, "gvCurrencyData");
+                    int row = rates.Cast<DataRowView>().ToList().FindIndex(r => r["Code"].ToString() == "T-C3");
+                    grid.FocusedRowHandle = row;
+                    grid.SetRowCellValue(row, "curr_rate", 4m);
+                    screen.Close();
+                    Application.DoEvents();
+                }
+                finally
+                {
+                    Application.Idle -= AnswerYes;
+                    if (main != null)
+                        CloseAll(main);
+                    stored = Rows("SELECT curr_rate FROM currency_rate WHERE code = 'T-C3' AND effec_date = '2031-08-01'");
+                    Sql("DELETE FROM currency_rate WHERE effec_date = '2031-08-01'");
+                    Sql("DELETE FROM currency WHERE curr_code = 'T-C3'");
+                }
+            });
+            Assert.Equal(4m, Convert.ToDecimal(stored.Single()));
+        }
+
+        /// <summary>
+        /// Calculator (ixo): the sign key on a box emptied by Clear Entry gives a minus instead of failing, and a digit
+        /// typed after Memory Recall starts a new number.
+        /// </summary>
+        [Fact]
+        public void CalculatorSignOnAnEmptyBoxAndDigitAfterRecall()
+        {
+            string signed = null, typed = null;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "ixo")).PerformClick();
+                    Form calculator = Application.OpenForms.OfType<FrmCalculator>().Single();
+                    TextBox box = (TextBox)Field(calculator, "txtInput");
+                    Action<string> press = name => ((Button)Field(calculator, name)).PerformClick();
+                    press("btn5");
+                    press("btnSign");
+                    press("btnClearEntry");
+                    press("btnSign");
+                    signed = box.Text;
+                    press("btnClearAll");
+                    press("btn7");
+                    press("btnMemoryStore");
+                    press("btnClearAll");
+                    press("btnMemoryRecall");
+                    press("btn8");
+                    typed = box.Text;
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.Equal("-", signed);
+            Assert.Equal("8", typed);
+        }
+
+        /// <summary>
+        /// Customer definitions (iwr): the area combo lists the areas (Areas) and has the definition's area chosen.
+        /// </summary>
+        [Fact]
+        public void CustomerDefinitionShowsItsArea()
+        {
+            string area = null;
+            RunSta(() =>
+            {
+                Connect();
+                Sql("DELETE FROM CustomerDef WHERE cust_no LIKE 'T-%'");
+                Sql("DELETE FROM Areas WHERE area_id = 'T-A1'");
+                Sql("DELETE FROM CustomerTermsType WHERE CustomerTermsType_id = 'T-TT1'");
+                Sql("INSERT INTO Areas (area_id, title) VALUES ('T-A1', 'T-North')");
+                Sql("INSERT INTO CustomerTermsType (CustomerTermsType_id, title) VALUES ('T-TT1', 'T-Cash')");
+                Sql("INSERT INTO CustomerDef (cust_no, ac1name1, area_id, CustomerTermsType_id) VALUES ('T-D2', '0 T-Definition', 'T-A1', 'T-TT1')");
+                FrmMain main = null;
+                try
+                {
+                    main = ShowMain();
+                    ((BarItem)Field(main, "iwr")).PerformClick();
+                    Application.DoEvents();
+                    area = ((ComboBox)Field(main.MdiChildren.Single(), "cmbArea_id")).SelectedValue as string;
+                }
+                finally
+                {
+                    if (main != null)
+                        CloseAll(main);
+                    Sql("DELETE FROM CustomerDef WHERE cust_no LIKE 'T-%'");
+                    Sql("DELETE FROM Areas WHERE area_id = 'T-A1'");
+                    Sql("DELETE FROM CustomerTermsType WHERE CustomerTermsType_id = 'T-TT1'");
+                }
+            });
+            Assert.Equal("T-A1", area);
+        }
+
+        /// <summary>
+        /// Employees (iwm): in a language other than Thai the department list shows the English names of Department_Info.
+        /// (The Load then stops at the given SQL of Misc_Table, [Set], which PostgreSQL can't run.)
+        /// </summary>
+        [Fact]
+        public void EmployeeListsTheDepartmentsInEnglish()
+        {
+            string[] departments = null;
+            RunSta(() =>
+            {
+                Connect();
+                Sql("DELETE FROM Department_Info WHERE Serial_Number = 'T-D9'");
+                Sql("INSERT INTO Department_Info (Serial_Number, Department_Name_THAI, Department_Name_ENGLISH, Status) VALUES ('T-D9', 'T-Thai', 'T-Sales', 0)");
+                string language = FrmMain.psLanguage;
+                FrmMain main = null;
+                try
+                {
+                    FrmMain.psLanguage = "ENGLISH";
+                    main = ShowMain();
+                    ((BarItem)Field(main, "iwm")).PerformClick();
+                    Application.DoEvents();
+                    departments = ((ArrayList)Field(main.MdiChildren.Single(), "departmentItems")).Cast<MiscTable>().Select(m => m.Code + " " + m.Description).ToArray();
+                    errors.Clear();
+                }
+                finally
+                {
+                    FrmMain.psLanguage = language;
+                    if (main != null)
+                        CloseAll(main);
+                    Sql("DELETE FROM Department_Info WHERE Serial_Number = 'T-D9'");
+                }
+            });
+            Assert.Contains("T-D9 T-Sales", departments);
         }
     }
 }
