@@ -397,15 +397,17 @@ namespace LorveNia
             // The call to aozv() happens only when neither aomz nor aomy is set, so a record that
             // already has pending changes is not touched by it before the copy below.
             if (!aomz && !aomy)
+            {
                 aozv();
+                if (aopk.Count == 0)
+                    return;
+            }
 
             // aonc stays false while the row is being rewritten and is set back to true only after
             // EndEdit. UpdateForm checks aonc first, so it does nothing during this window. If an
             // exception is thrown here, aonc stays false and the close-time save prompt is
             // skipped.
             aonc = false;
-            // Current throws if the binding has no rows, so this handler assumes at least one
-            // record is present.
             aomr = (DataRowView)this.BindingContext[aopk].Current;
             // Each line copies one column of the current row into another column of the same row.
             // The pair on this line uses the same bv.axad keys as the aomc and aomf parameters
