@@ -1,9 +1,11 @@
+using System.Collections;
 using System;
 using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
+using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
 
@@ -417,6 +419,85 @@ namespace LorveNia.Tests
             Assert.Equal(0, focused);
             Assert.Equal(DataRowState.Added, state);
             Assert.Equal(before, restored);
+        }
+
+        /// <summary>
+        /// Bank deposit (bbiBankDeposit): a vendor's deposit with no tax type or rate loads with the others; the tax combo
+        /// lists it with an empty code next to a taxed one.
+        /// </summary>
+        [Fact]
+        public void BankDepositLoadsADepositWithNoTax()
+        {
+            string[] taxes = null;
+            RunSta(() =>
+            {
+                Connect();
+                CleanDeposits();
+                Sql("INSERT INTO tbl_Vendor (VendId, ContactOnly) VALUES ('T-V1', 'Taxed vendor'), ('T-V2', 'Untaxed vendor')");
+                Sql("INSERT INTO tbl_Purchase (VendId, TaxId, PINo, PInoType, TaxType1, TaxRate1) VALUES " +
+                    "('T-V1', 'T-X', '0', 'DPS', 'VAT', '7'), ('T-V2', NULL, '0', 'DPS', NULL, NULL)");
+                FrmMain main = null;
+                try
+                {
+                    main = ShowMain();
+                    ((BarItem)Field(main, "bbiBankDeposit")).PerformClick();
+                    Application.DoEvents();
+                    ComboBox tax = (ComboBox)Field(main.MdiChildren.Single(), "ambt");
+                    taxes = ((IEnumerable)tax.DataSource).Cast<MiscTable>().Select(t => t.Code + "/" + t.Description).ToArray();
+                }
+                finally
+                {
+                    if (main != null)
+                        CloseAll(main);
+                    CleanDeposits();
+                }
+            });
+            Assert.Contains("VAT/7", taxes);
+            Assert.Contains("/", taxes);
+        }
+
+        static void CleanDeposits()
+        {
+            Sql("DELETE FROM tbl_Purchase WHERE VendId LIKE 'T-%'");
+            Sql("DELETE FROM tbl_Vendor WHERE VendId LIKE 'T-%'");
+        }
+
+        /// <summary>
+        /// Bank deposit return (ivz): the lines grid's footers sum their own columns, Amount the base amounts
+        /// (Amount_TRANBL) and FC Amount the foreign-currency ones (Amount_TRAN).
+        /// </summary>
+        [Fact]
+        public void BankDepositReturnFootersSumTheirOwnColumns()
+        {
+            object amount = null, foreign = null;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "ivz")).PerformClick();
+                    Application.DoEvents();
+                    Form screen = main.MdiChildren.Single();
+                    DataTable lines = ((DataView)Field(screen, "dvBankRTD")).Table;
+                    foreach (double[] line in new[] { new[] { 100.0, 3.0 }, new[] { 70.0, 2.0 } })
+                    {
+                        DataRow row = lines.NewRow();
+                        row["Amount_TRANBL"] = line[0];
+                        row["Amount_TRAN"] = line[1];
+                        lines.Rows.Add(row);
+                    }
+                    Application.DoEvents();
+                    amount = ((GridColumn)Field(screen, "gcAmount")).SummaryItem.SummaryValue;
+                    foreign = ((GridColumn)Field(screen, "gcTaxOption")).SummaryItem.SummaryValue;
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.Equal(170m, amount);
+            Assert.Equal(5m, foreign);
         }
     }
 }
