@@ -2399,7 +2399,8 @@ namespace LorveNia
 			string Note = txtNote.Text;
 			// The amount reads as 0 if txtAmount still holds the "Total: " text set by
 			// RecordRestore, until CalculateTotal has replaced that text.
-			double Amount; double.TryParse(txtAmount.Text, out Amount);
+			double Amount;
+			double.TryParse(txtAmount.Text, out Amount);
 			// Casting SelectedItem assumes both combos hold MiscTable items. RecordSave returns
 			// early when no offset code is chosen, but nothing here guards an unselected bank
 			// code.

@@ -500,8 +500,6 @@ namespace LorveNia
                 lDoub = 0;
             }
 
-            tCustomer_TaxNumberTxt.Text = tCustomer_TaxNumberTxt.Text;
-
             try
             {
                 lDoub = double.Parse(tCustomer_TelNumberTxt.Text);
@@ -510,8 +508,6 @@ namespace LorveNia
             {
                 lDoub = 0;
             }
-
-            tCustomer_TelNumberTxt.Text = tCustomer_TelNumberTxt.Text;
 
             try
             {
@@ -522,8 +518,6 @@ namespace LorveNia
                 lDoub = 0;
             }
 
-            tCustomer_TelNumber2Txt.Text = tCustomer_TelNumber2Txt.Text;
-
             try
             {
                 lDoub = double.Parse(tVendor_TelNumberTxt.Text);
@@ -532,8 +526,6 @@ namespace LorveNia
             {
                 lDoub = 0;
             }
-
-            tVendor_TelNumberTxt.Text = tVendor_TelNumberTxt.Text;
 
             try
             {
@@ -544,8 +536,6 @@ namespace LorveNia
                 lDoub = 0;
             }
 
-            tVendor_TelNumber2Txt.Text = tVendor_TelNumber2Txt.Text;
-
             try
             {
                 lDoub = double.Parse(tVendor_TaxNumberTxt.Text);
@@ -554,8 +544,6 @@ namespace LorveNia
             {
                 lDoub = 0;
             }
-
-            tVendor_TaxNumberTxt.Text = tVendor_TaxNumberTxt.Text;
         }
 
         private void tCust_Vend_Employee_ProsesBy_CB_KeyDown(object sender, KeyEventArgs e)
