@@ -459,7 +459,7 @@ namespace LorveNia
         {
             cmdInventoryBarcodeUpdate.Connection = FrmMain.ConnectionStd;
 
-            cmdInventoryBarcodeUpdate.CommandText = "Sp_InventoryBarcode_Update ";
+            cmdInventoryBarcodeUpdate.CommandText = "{call Sp_InventoryBarcode_Update(?, ?)}";
             // ODBC binds parameters by position, so this order must match the procedure's
             // parameter order. ALT_CODE is limited to 30 characters.
             cmdInventoryBarcodeUpdate.Parameters.Add("ALT_CODE", OdbcType.NVarChar, 30);
