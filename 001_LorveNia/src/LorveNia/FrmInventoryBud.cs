@@ -108,7 +108,7 @@ namespace LorveNia
 
             Tree();
 			tvPelmeDex.HideSelection = false;	// So can show selection after lose focus
-			tvPelmeDex.Nodes[0].ExpandAll();
+			if (tvPelmeDex.Nodes.Count > 0) tvPelmeDex.Nodes[0].ExpandAll();
             try
             {
                 // Selects the first stock leaf if the tree is that deep. When it is shallower, the
@@ -168,11 +168,7 @@ namespace LorveNia
             cmd_update.Connection = FrmMain.ConnectionStd;
             cmd_update.CommandText = "update inventory set Jan=?,Feb=?,Mar=?,Apr=?,May=?,Jun=?,Jul=?,Aug=?,Sep=?,Oct=?,Nov=?,Dec=?"
                             + " WHERE employee_id=? and stock_id=?";
-            cmd_update.Parameters.Add("@employee_id", OdbcType.NVarChar, 10);
             cmd_update.Parameters.Add("Jan", OdbcType.Double);
-            cmd_update.Parameters.Add("Oct", OdbcType.Double);
-            cmd_update.Parameters.Add("Nov", OdbcType.Double);
-            cmd_update.Parameters.Add("Dec", OdbcType.Double);
             cmd_update.Parameters.Add("Feb", OdbcType.Double);
             cmd_update.Parameters.Add("Mar", OdbcType.Double);
             cmd_update.Parameters.Add("Apr", OdbcType.Double);
@@ -181,7 +177,11 @@ namespace LorveNia
             cmd_update.Parameters.Add("Jul", OdbcType.Double);
             cmd_update.Parameters.Add("Aug", OdbcType.Double);
             cmd_update.Parameters.Add("Sep", OdbcType.Double);
-            cmd_update.Parameters.Add("year", OdbcType.Int);
+            cmd_update.Parameters.Add("Oct", OdbcType.Double);
+            cmd_update.Parameters.Add("Nov", OdbcType.Double);
+            cmd_update.Parameters.Add("Dec", OdbcType.Double);
+            cmd_update.Parameters.Add("@employee_id", OdbcType.NVarChar, 10);
+            cmd_update.Parameters.Add("stock_id", OdbcType.NVarChar);
         }
 
         /// <summary>
@@ -829,7 +829,7 @@ namespace LorveNia
             cmd_update.Parameters["Oct"].Value = AccPeriod_view[9]["AnnBudget"];
             cmd_update.Parameters["Nov"].Value = AccPeriod_view[10]["AnnBudget"];
             cmd_update.Parameters["Dec"].Value = AccPeriod_view[11]["AnnBudget"];
-            cmd_update.Parameters["year"].Value = dvProductsBal[piCurrentRow]["year"];
+            cmd_update.Parameters["stock_id"].Value = dvProductsBal[piCurrentRow]["stock_id"];
             // A failed update is reported to the user, but the dataset row keeps the new values
             // and the edit flags are still cleared.
             try
