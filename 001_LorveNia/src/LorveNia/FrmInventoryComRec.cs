@@ -869,7 +869,12 @@ namespace LorveNia
 			{
 				FindComm();
 			}
-			catch{ }
+			catch (Exception myerr1)
+			{
+				FrmMain.ConnectionStd.Close();
+				Cursor.Current = Cursors.Default;
+				MessageBox.Show(myerr1.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+			}
 		}
 
 		/// <summary>
@@ -901,7 +906,11 @@ namespace LorveNia
 			{
 				myDataSet2.SalesRecordDetail.Load(myCommand1.ExecuteReader());
 			}
-			catch{ }
+			catch
+			{
+				FrmMain.ConnectionStd.Close();
+				throw;
+			}
 			FrmMain.ConnectionStd.Close();
 
 			double dNetSales, dSalReturn, dCreNote;			
@@ -1315,13 +1324,13 @@ namespace LorveNia
 								{
 									if (i <= 8)
 									{
-										if (dRemain < dAmtLvl[i + 1] - dAmtLvl[i])
+										if (dRemain < dAmtLvl[i] - dLimit)
 										{
 											dComm += Math.Round(dRemain * dPctLvl[i] / 100, 2);
 											break;
 										}
-										dComm += Math.Round((dAmtLvl[i + 1] - dAmtLvl[i]) * dPctLvl[i] / 100, 2);
-										dRemain -= dAmtLvl[i + 1] - dAmtLvl[i];
+										dComm += Math.Round((dAmtLvl[i] - dLimit) * dPctLvl[i] / 100, 2);
+										dRemain -= dAmtLvl[i] - dLimit;
 										dLimit = dAmtLvl[i];
 										continue;
 									}
@@ -1481,7 +1490,7 @@ namespace LorveNia
 				else
 				{
 					// The employee has changed, so the total for the previous one is written. The
-					// current row's amount is not added before dTotal is reset.
+					// current row is then processed again for the new employee.
 					this.BindingContext[dv3].AddNew();
 					vpos = this.BindingContext[dv3].Position;
 
@@ -1493,6 +1502,7 @@ namespace LorveNia
 
 					sEmp = dv3[i][bv.axad(20014)].ToString().Trim();
 					dTotal = 0;
+					i--;
 				}
 			}
 		}
@@ -1636,13 +1646,13 @@ namespace LorveNia
 								{
 									if (i <= 8)
 									{
-										if (dRemain < dAmtLvl[i + 1] - dAmtLvl[i])
+										if (dRemain < dAmtLvl[i] - dLimit)
 										{
 											dComm += Math.Round(dRemain * dPctLvl[i] / 100, 2);
 											break;
 										}
-										dComm += Math.Round((dAmtLvl[i + 1] - dAmtLvl[i]) * dPctLvl[i] / 100, 2);
-										dRemain -= dAmtLvl[i + 1] - dAmtLvl[i];
+										dComm += Math.Round((dAmtLvl[i] - dLimit) * dPctLvl[i] / 100, 2);
+										dRemain -= dAmtLvl[i] - dLimit;
 										dLimit = dAmtLvl[i];
 										continue;
 									}
