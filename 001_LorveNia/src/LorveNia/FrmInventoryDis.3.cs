@@ -335,8 +335,6 @@ namespace LorveNia
 			odbcCommandAdjustmentUpdate.Parameters.Add(LorveNiaEnum.TableColumnTotal_, OdbcType.DateTime);
 			odbcCommandAdjustmentUpdate.Parameters.Add(LorveNiaEnum.TableColumnRecord_ID, OdbcType.Int);
 
-			odbcCommandCheckExpired.Parameters.Add(LorveNiaEnum.TableColumnRecord_ID, OdbcType.Int);
-
 			// -- Kit and Bundle
 			odbcCommandCheckKitItem.CommandText = LorveNiaEnum.SQLCheckKitItemIsExist;
 			odbcCommandCheckKitItem.Parameters.Add(LorveNiaEnum.ADOInventoryMasterAndItemTable_name, OdbcType.NVarChar, 20);
