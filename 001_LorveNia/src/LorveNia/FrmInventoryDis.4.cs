@@ -75,6 +75,18 @@ namespace LorveNia
                 return;
             }
 
+            // The journal entry needs a selected unit whenever a positive quantity is posted, and
+            // the unit rate whenever the header flag below is set.
+            double ldEnteredQuantity = 0;
+            try { ldEnteredQuantity = double.Parse(txtQuantity.Text); }
+            catch { }
+            if (ldRequestRef != 0 && (ldEnteredQuantity > 0 || (bool)currentRow[StringTable.Get(53722)]) && cboUnit.SelectedItem == null)
+            {
+                MessageBox.Show("Select a unit.", FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                cboUnit.Focus();
+                return;
+            }
+
             // The duplicate check runs before the number is stored as the last one used, so a
             // rejected number is never recorded.
             if (general.CheckExisting(26, txtPostingNo.Text))
@@ -94,6 +106,13 @@ namespace LorveNia
             // Detail rows are written before the transaction starts and are not enlisted in it, so
             // they stay written even when the postings below roll back or are skipped.
             SaveDetails();
+
+            if (!saveOk)
+            {
+                if (FrmMain.piDatabase != 4)
+                    FrmMain.ConnectionStd.Close();
+                return;
+            }
 
             // The stock, ledger, journal and header postings run only when the first detail line
             // carries a non-zero quantity; otherwise only the detail rows are written and no
@@ -349,6 +368,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
+                    saveOk = false;
                     MessageBox.Show(ex.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                 }
             }
@@ -498,7 +518,8 @@ namespace LorveNia
                 cmdInsertJournal.Parameters[StringTable.Get(18279)].Value = currentRow[StringTable.Get(18279)];
                 cmdInsertJournal.Parameters[StringTable.Get(53559)].Value = StringTable.Get(4579);
 
-                // A selected unit is required here; with nothing selected this line fails.
+                // SaveRecord refuses a positive quantity without a selected unit, so one is
+                // selected here.
                 cmdInsertJournal.Parameters[StringTable.Get(18387)].Value = mtUnit.Code;
 
                 cmdInsertJournal.Parameters[StringTable.Get(36750)].Value = FrmMain.pdTimeStamp;
