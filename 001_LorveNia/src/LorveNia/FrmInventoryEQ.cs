@@ -2177,8 +2177,8 @@ namespace LorveNia
         private void FrmInventoryL_Load(object sender, EventArgs e)
         {
             // Under this title the third page is dropped, so every later page moves down one
-            // index. That includes the SelectedIndex values tested in TabControl1_Click and
-            // FrmInventoryEQ_BackColorChanged.
+            // index. TabControl1_Click and FrmInventoryEQ_BackColorChanged tell the third and
+            // the lot page by the page itself.
             if (FrmMain.psTitle == FrmMain.m_pszB5Title)
             {
                 TabControl1.TabPages.RemoveAt(2);
@@ -2726,7 +2726,7 @@ namespace LorveNia
             }
             bWindowRefresh = false;
             this.BackColor = StartedColor;
-            // Print, Preview and Excel have no branch for SelectedIndex 3, so these do nothing on
+            // Print, Preview and Excel have no branch for the lot tab, so these do nothing on
             // the lot tab.
             switch (FrmMain.pToolBar)
             {
@@ -2735,7 +2735,7 @@ namespace LorveNia
                         GridControl1.Print();
                     else if (TabControl1.SelectedIndex == 1)
                         GridControl2.Print();
-                    else if (TabControl1.SelectedIndex == 2)
+                    else if (TabControl1.SelectedTab == tabPage3)
                         GridControl3.Print();
                     break;
                 case LorveNiaEnum.TableMovementText.Preview:
@@ -2743,7 +2743,7 @@ namespace LorveNia
                         GridControl1.ShowPrintPreview();
                     else if (TabControl1.SelectedIndex == 1)
                         GridControl2.ShowPrintPreview();
-                    else if (TabControl1.SelectedIndex == 2)
+                    else if (TabControl1.SelectedTab == tabPage3)
                         GridControl3.ShowPrintPreview();
                     break;
                 case LorveNiaEnum.TableMovementText.Excel:
@@ -2751,7 +2751,7 @@ namespace LorveNia
                         FrmMain.ShowExcel(TabPage1.Text, GridControl1, this);
                     else if (TabControl1.SelectedIndex == 1)
                         FrmMain.ShowExcel(TabPage2.Text, GridControl2, this);
-                    else if (TabControl1.SelectedIndex == 2)
+                    else if (TabControl1.SelectedTab == tabPage3)
                         FrmMain.ShowExcel(tabPage3.Text, GridControl3, this);
                     break;
                 // This opens the worksheet for the focused row's pszQueryItem field. If there is
@@ -2784,7 +2784,7 @@ namespace LorveNia
                         {
                         }
                     }
-                    else if (TabControl1.SelectedIndex == 2)
+                    else if (TabControl1.SelectedTab == tabPage3)
                     {
                         try
                         {
@@ -3238,7 +3238,10 @@ namespace LorveNia
                     FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + " " + TransViewSerial.Count.ToString(FrmMain.pszNumberF);
                     break;
                 case 2:
-                    FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + " " + TransViewSerialQ.Count.ToString(FrmMain.pszNumberF);
+                    if (TabControl1.SelectedTab == tabPage4)
+                        FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + " " + LotView.Count.ToString(FrmMain.pszNumberF);
+                    else
+                        FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + " " + TransViewSerialQ.Count.ToString(FrmMain.pszNumberF);
                     break;
                 case 3:
                     FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + " " + LotView.Count.ToString(FrmMain.pszNumberF);
