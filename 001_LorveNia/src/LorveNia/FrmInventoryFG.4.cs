@@ -223,7 +223,7 @@ namespace LorveNia
             xdq.Parameters.Add("DOCNO", OdbcType.NVarChar, 30);
             xdq.Parameters.Add("LINE", OdbcType.Int);
 
-            xdd.CommandText = "SELECT CODE FROM FAM WHERE ACTIVE = " + FrmMain.pszFalse + " AND ?";
+            xdd.CommandText = "SELECT CODE FROM FAM WHERE ACTIVE = " + FrmMain.pszFalse + " AND CODE = ?";
             xdd.Parameters.Add("CODE", OdbcType.NVarChar, 15);
 
             // These inserts write TYPE 'M' rows. The variants with a trailing LINE column are for
@@ -274,7 +274,7 @@ namespace LorveNia
             xdy.Parameters.Add("DOCNO", OdbcType.NVarChar, 30);
             xdy.Parameters.Add("LINE", OdbcType.Int);
 
-            xdz.CommandText = "SELECT CODE FROM FAM WHERE ACTIVE = " + FrmMain.pszFalse + " AND ?";
+            xdz.CommandText = "SELECT CODE FROM FAM WHERE ACTIVE = " + FrmMain.pszFalse + " AND CODE = ?";
             xdz.Parameters.Add("CODE", OdbcType.NVarChar, 15);
 
             // This variant also carries DEBITAMT and CREDITAMT for 'M' rows.
@@ -316,7 +316,7 @@ namespace LorveNia
             xeb.CommandText = "INSERT INTO ICTRNTMP (LINE) VALUES (?)";
             xeb.Parameters.Add("LINE", OdbcType.Int);
 
-            xdh.CommandText = "SELECT CODE FROM POSTER WHERE ?";
+            xdh.CommandText = "SELECT CODE FROM POSTER WHERE CODE = ?";
             xdh.Parameters.Add("CODE", OdbcType.NVarChar, 40);
 
             xdi.Parameters.Add("CREATEBY", OdbcType.NVarChar, 10);
@@ -418,14 +418,14 @@ namespace LorveNia
                               "AND POSTEDDATE = ? AND CANCELLED = ?";
 
             xds.Parameters.Add("DOCNO", OdbcType.NVarChar, 10);
+            xds.Parameters.Add("DOCDATE", OdbcType.DateTime);
             xds.Parameters.Add("CODE", OdbcType.NVarChar, 40);
             xds.Parameters.Add("WAREHOUSE", OdbcType.NVarChar, 15);
             xds.Parameters.Add("LOCATION", OdbcType.NVarChar, 15);
-            xds.Parameters.Add("POSTED", OdbcType.NVarChar, 15);
             xds.Parameters.Add("POSTEDDATE", OdbcType.NVarChar, 15);
             xds.Parameters.Add("CANCELLED", OdbcType.Bit);
+            xds.Parameters.Add("POSTED", OdbcType.NVarChar, 15);
             xds.Parameters.Add("QTY", OdbcType.Double);
-            xds.Parameters.Add("DOCDATE", OdbcType.DateTime);
 
             // The WHERE clause repeats the current values and adds LINE, so this updates only a
             // row that is still exactly as it was read. If another change came first, zero rows
