@@ -533,7 +533,7 @@ namespace LorveNia
 
             try
             {
-                if (xie.Count > 0)
+                if (xhd.InventoryCS.Rows.Count > 0)
                     xhd.InventoryCS.Clear();
             }
             catch
@@ -778,6 +778,7 @@ namespace LorveNia
 
 
             // Delete row that can't find material for MO
+            xie.RowFilter = "";
             xhd.Tables["Inventory_OrderItem"].DefaultView.Sort = "part_id";
 
             // After a delete it restarts at index 0, so every remaining row is checked against the
