@@ -318,13 +318,18 @@ namespace LorveNia
                 // 2..15 are the item code, the last 6 are a yyMMdd lot date, and the batch runs
                 // from index 18 up to the last 8 characters. For a 30-character code the item is
                 // [2..15], the batch is [18..21] (30 - 26 = 4 characters) and the lot is [24..29].
-                // A code of 21 to 25 characters makes the batch length negative and Substring
-                // throws.
+                // A code of 21 to 25 characters has no batch part.
                 stock_ID = str3.Substring(2, 14);
                 sLot = str3.Substring(str3.Length - 6, 6);
-                // The batch length is Length - 26, so this step needs at least 26 characters to
-                // succeed.
-                batch = str3.Substring(0x12, str3.Length - 0x1A);
+                DateTime lotDate;
+                if (!DateTime.TryParseExact(sLot, "yyMMdd", new CultureInfo("en-US", true), DateTimeStyles.None, out lotDate))
+                {
+                    MessageBox.Show(FrmMain.GetWord(0xE741) + " '" + str3 + "'", FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                    return;
+                }
+                // The batch length is Length - 26, so a batch is only read from at least 26
+                // characters.
+                batch = (str3.Length >= 0x1A) ? str3.Substring(0x12, str3.Length - 0x1A) : "";
                 // The filter is cleared so Find searches every row, not just the visible subset.
                 this.xjv.RowFilter = "";
                 string sort = this.xjv.Sort;
@@ -339,9 +344,9 @@ namespace LorveNia
                 this.xjv.Sort = sort;
                 this.xei[this.xfi]["Stock_ID"] = stock_ID;
                 this.xei[this.xfi]["Batch"] = batch;
-                // ParseExact throws when the last six characters are not a valid yyMMdd date, and
-                // the barcode entry stops there.
-                this.xei[this.xfi]["BatchNo"] = DateTime.ParseExact(sLot, "yyMMdd", new CultureInfo("en-US", true));
+                // The lot date was checked above; an invalid yyMMdd date stops the barcode entry
+                // before the row is changed.
+                this.xei[this.xfi]["BatchNo"] = lotDate;
                 this.xei[this.xfi].EndEdit();
                 str3 = stock_ID;
                 if (FrmMain.pbIsPOSNextLine)
