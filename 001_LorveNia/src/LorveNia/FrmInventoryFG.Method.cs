@@ -299,7 +299,7 @@ namespace LorveNia
                         {
                             // The box count is scaled by new/old and rounded to piDecimalC places.
                             // Example: box 10, new 4, old 8 gives 10*4/8 = 5.
-                            xoz(pOldQty, pQty, Math.Round(BoxQty * pQty / pOldQty, FrmMain.piDecimalC), pProductid);
+                            xoz(pOldQty, pQty, pOldQty != 0 ? Math.Round(BoxQty * pQty / pOldQty, FrmMain.piDecimalC) : BoxQty, pProductid);
                         }
                         if (xet)
                         {
@@ -383,7 +383,7 @@ namespace LorveNia
                     try { pMultiply = (Boolean)xei[pRowH][bv.axad(53722)]; }
                     catch { pMultiply = false; }
 
-                    if (pMultiply)
+                    if (pMultiply && xei[pRowH][bv.axad(33108)].ToString().Trim() != bv.axad(64267) && xei[pRowH][bv.axad(33108)].ToString().Trim() != bv.axad(4577) && FrmMain.GetBaseUnit(xei[pRowH][bv.axad(4542)].ToString(), xei[pRowH][bv.axad(18387)].ToString().Trim()) > 0)
                     {
                         xdn.Parameters[bv.axad(57592)].Value = pQty * FrmMain.GetBaseUnit(xei[pRowH][bv.axad(4542)].ToString(), xei[pRowH][bv.axad(18387)].ToString().Trim());
                     }
