@@ -362,7 +362,7 @@ namespace LorveNia
             double dK = dQuantityKit;
             double dQuantity;
             int idxCS = 0;
-            double dJing = 0, dCost = 0, dUPCCost = 0, dAmount = 0, dTotalCost = 0, dPLCost = 0, dQuaninPL = 0, dSalePrice = 0;
+            double dJing = 0, dCost = 0, dUPCCost = 0, dAmount = 0, dTotalCost = 0, dPLCost = 0, dQuaninPL = 0, dSalePrice = 0, dPreCost = 0;
 
             djb.Parameters["INVNUMBER"].Value = sInvItemKit;
             djw = djb.ExecuteReader();
@@ -386,6 +386,13 @@ namespace LorveNia
                 try
                 {
                     dUPCCost = double.Parse(djw["RATE"].ToString());
+                }
+                catch
+                {
+                }
+                try
+                {
+                    dPreCost = double.Parse(djw["pre_cost"].ToString());
                 }
                 catch
                 {
@@ -414,9 +421,8 @@ namespace LorveNia
                 {
                     try
                     {
-                        // djw was closed above, so this read goes through the closed reader. The
-                        // empty catch then leaves dQuaninPL at 0.
-                        dQuaninPL = double.Parse(djw["pre_cost"].ToString());
+                        // pre_cost was read from the price level before djw was closed above.
+                        dQuaninPL = dPreCost;
                     }
                     catch
                     {
@@ -513,11 +519,12 @@ namespace LorveNia
                                 ShowErrorBox(excep.Message);
                             }
                             // If the update touched no row, the lot's current QUANTITY and SOLDQTY
-                            // are read again and the free quantity is written. This repeats until
-                            // a row is updated.
+                            // are read again and the free quantity, up to the remaining need, is
+                            // written. If that updates no row either, the save stops with the
+                            // no-stock message and the transaction is rolled back.
                             if (idxCS == 0)
                             {
-                                while (idxCS == 0)
+                                while (idxCS == 0 && dkk)
                                 {
                                     djg.Parameters["DETAIL_ID"].Value = dme[i]["DETAIL_ID"];
                                     djw = djg.ExecuteReader();
@@ -542,6 +549,10 @@ namespace LorveNia
                                     }
                                     djw.Close();
                                     dQuantity = dAmount - dCost;
+                                    if (dQuantity > dK)
+                                    {
+                                        dQuantity = dK;
+                                    }
                                     djr.Parameters["SOLDQTY"].Value = dQuantity;
                                     djr.Parameters["Soldqty"].Value = dQuantity;
                                     djr.Parameters["DETAIL_ID"].Value = dme[i]["DETAIL_ID"];
@@ -555,6 +566,10 @@ namespace LorveNia
                                     catch (Exception ex)
                                     {
                                         ShowErrorBox(ex.Message);
+                                    }
+                                    if (idxCS == 0 && dkk)
+                                    {
+                                        ShowErrorBox(FrmMain.GetWord("MsgNoPLUnit") + " " + sInvItemKit);
                                     }
                                 }
                                 dTotalCost = dTotalCost + Math.Round(dQuantity * dJing, FrmMain.piDecimalC);
@@ -588,7 +603,7 @@ namespace LorveNia
                             }
                             if (idxCS == 0)
                             {
-                                while (idxCS == 0)
+                                while (idxCS == 0 && dkk)
                                 {
                                     djg.Parameters["DETAIL_ID"].Value = dme[i]["DETAIL_ID"];
                                     djw = djg.ExecuteReader();
@@ -631,6 +646,10 @@ namespace LorveNia
                                     catch (Exception excep)
                                     {
                                         ShowErrorBox(excep.Message);
+                                    }
+                                    if (idxCS == 0 && dkk)
+                                    {
+                                        ShowErrorBox(FrmMain.GetWord("MsgNoPLUnit") + " " + sInvItemKit);
                                     }
                                 }
                             }
@@ -775,7 +794,7 @@ namespace LorveNia
                             }
                             if (idxCS == 0)
                             {
-                                while (idxCS == 0)
+                                while (idxCS == 0 && dkk)
                                 {
                                     djg.Parameters["DETAIL_ID"].Value = dme[i]["DETAIL_ID"];
                                     djw = djg.ExecuteReader();
@@ -800,6 +819,10 @@ namespace LorveNia
                                     }
                                     djw.Close();
                                     dQuantity = dAmount - dCost;
+                                    if (dQuantity > dK)
+                                    {
+                                        dQuantity = dK;
+                                    }
                                     djr.Parameters["SOLDQTY"].Value = dQuantity;
                                     djr.Parameters["Soldqty"].Value = dQuantity;
                                     djr.Parameters["DETAIL_ID"].Value = dme[i]["DETAIL_ID"];
@@ -813,6 +836,10 @@ namespace LorveNia
                                     catch (Exception ex)
                                     {
                                         ShowErrorBox(ex.Message);
+                                    }
+                                    if (idxCS == 0 && dkk)
+                                    {
+                                        ShowErrorBox(FrmMain.GetWord("MsgNoPLUnit") + " " + sInvItemKit);
                                     }
                                 }
                                 dTotalCost = dTotalCost + Math.Round(dQuantity * dJing, FrmMain.piDecimalC);
@@ -845,7 +872,7 @@ namespace LorveNia
                             }
                             if (idxCS == 0)
                             {
-                                while (idxCS == 0)
+                                while (idxCS == 0 && dkk)
                                 {
                                     djg.Parameters["DETAIL_ID"].Value = dme[i]["DETAIL_ID"];
                                     djw = djg.ExecuteReader();
@@ -887,6 +914,10 @@ namespace LorveNia
                                     catch (Exception es)
                                     {
                                         ShowErrorBox(es.Message);
+                                    }
+                                    if (idxCS == 0 && dkk)
+                                    {
+                                        ShowErrorBox(FrmMain.GetWord("MsgNoPLUnit") + " " + sInvItemKit);
                                     }
                                 }
                             }
@@ -981,7 +1012,7 @@ namespace LorveNia
             djd.Parameters["PRICELEVEL_ID"].Value = sInvItemKit;
             djw = djd.ExecuteReader();
             // check Have a price level.
-            if (djw.HasRows)
+            if (djw.Read())
             {
                 try
                 {
