@@ -110,10 +110,10 @@ namespace LorveNia
 			
 			try {
 				// This is a weighted average: (existing total value dtwh + new value) / (existing
-				// quantity dcost + new quantity). For example, (100 + 10) / (40 + 4) = 2.50. A
+				// quantity dqty + new quantity). For example, (100 + 10) / (40 + 4) = 2.50. A
 				// zero denominator gives Infinity or NaN rather than an exception, which is why
 				// the result is checked below.
-				dnetcost = Math.Round( (dtwh + dtotalcost)/(dcost + dAssembly ),FrmMain.piDecimalC, FrmMain.pMRound);
+				dnetcost = Math.Round( (dtwh + dtotalcost)/(dqty + dAssembly ),FrmMain.piDecimalC, FrmMain.pMRound);
 			} catch {
 				dnetcost = 0;
 			}
@@ -123,8 +123,8 @@ namespace LorveNia
 				dnetcost = 0;
 			}
 			
-			// The switch uses the global FrmMain.piCost, not the per-item iCost worked out above.
-			switch ( FrmMain.piCost ) {
+			// The switch uses the per-item iCost worked out above.
+			switch ( iCost ) {
 				case 0:		mCommU.CommandText = " UPDATE item_mst "
 											   + "    SET item_last_cost = @item_last_cost, "
 											   + "   		 item_landed_cost = @item_landed_cost "
