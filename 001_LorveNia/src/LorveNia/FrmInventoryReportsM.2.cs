@@ -259,12 +259,15 @@ namespace LorveNia
                     afsw.CommandText = bv.axad(920204);
                     try
                     {
-                        // Each Load runs inside its own empty catch. A failed query leaves its
-                        // table empty or partly filled, no message is shown, and the next query
+                        // Each Load runs inside its own catch. A failed query leaves its
+                        // table empty or partly filled, and the next query
                         // still runs.
                         aftt.InventoryR.Load(afsw.ExecuteReader());
                     }
-                    catch { }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                    }
                     afsw.CommandText = bv.axad(931720);
                     try
                     {
