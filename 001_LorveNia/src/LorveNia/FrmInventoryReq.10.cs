@@ -87,11 +87,21 @@ namespace LorveNia
             else if (ader.Count == 1)
             {
                 aczz.RowFilter = string.Format(bv.axad(60863), ader[0][bv.axad(40268)]);
-                // If the single serial has no match, the filter is cleared and the first row of
-                // the unfiltered view takes the count of 1.
+                // A single serial with no match goes to the same lot filter as the second pass
+                // below; with no lot there either, the open transaction is rolled back in the
+                // same way as when several serials cannot be matched.
                 if (aczz.Count == 0)
                 {
+                    aczz.RowFilter = bv.axad(60479);
+                }
+                if (aczz.Count == 0)
+                {
+                    ader.RowFilter = "";
                     aczz.RowFilter = "";
+                    acxc = false;
+                    FrmMain.pTransaction.Rollback();
+                    MessageBox.Show(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + productId, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                    return;
                 }
                 aczz[0][bv.axad(60844)] = 1;
             }
