@@ -639,11 +639,10 @@ namespace LorveNia
                 // A code longer than 20 characters is split by fixed positions: item code from
                 // index 2 for 14 chars, expiry as the last 6 chars, serial from index 18 up to 8
                 // chars before the end. Example: a 30-char code gives serial at 18..21 (length 4)
-                // and expiry at 24..29. A code of 21 to 25 chars makes the serial length negative
-                // and Substring throws.
+                // and expiry at 24..29. A code of 21 to 25 chars gives an empty serial.
                 szCode = szItem.Substring(2, 14);
                 szExpired = szItem.Substring(szItem.Length - 6, 6);
-                szSerial = szItem.Substring(18, szItem.Length - 26);
+                szSerial = szItem.Substring(18, Math.Max(0, szItem.Length - 26));
                 adco.RowFilter = "";
                 string szSort = adco.Sort;
                 // The lookup sort is switched for the search and restored afterwards so other
