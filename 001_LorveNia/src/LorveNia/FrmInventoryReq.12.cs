@@ -500,8 +500,7 @@ public partial class FrmInventoryReq : MDIForm
 
     /// <summary>
     /// For each "O" and "R" line, acvc is queried with the item and FromLocation. If the query
-    /// fails or returns something unparsable, num2 keeps the previous line's value, or 0 on the
-    /// first line.
+    /// fails or returns something unparsable, num2 is 0 for that line.
     /// </summary>
     private bool ValidateStockAvailable()
     {
@@ -521,6 +520,7 @@ public partial class FrmInventoryReq : MDIForm
             {
                 this.acvc.Parameters["Item"].Value = this.acwn[num]["Item"];
                 this.acvc.Parameters["FromLocation"].Value = this.acwn[num]["FromLocation"];
+                num2 = 0.0;
                 try
                 {
                     double.TryParse(this.acvc.ExecuteScalar().ToString(), out num2);
