@@ -270,7 +270,7 @@ namespace LorveNia
             this.OdbcSelReqAdap.SetInsertCommand("INSERT INTO ReqMASTER (Code, Description, Qualify, Modify, CreateUser, CreateDate, LastModified, LastModifier, PROJECTCODE, Used) VALUES (@Code, @Description, @Qualify, @Modify, @CreateUser, @CreateDate, @LastModified, @LastModifier, @PROJECTCODE, @Used); SELECT Code, Description, Qualify, Modify, CreateUser, CreateDate, LastModified, LastModifier, PROJECTCODE, Used FROM ReqMASTER WHERE (Code = @Code)", this.OdbcDeleteCommand15);
             // A piDatabase of 1 selects the SQL Server form, written with DATEDIFF and DATEADD.
             // Any other value selects the form that uses To_Days, INTERVAL and DAYOFYEAR. Both
-            // branches must keep the single @PivotDateTime input that is bound below.
+            // branches bind the @PivotDateTime input below; the second form binds it once per marker.
             if (FrmMain.piDatabase == 1)
             {
                 // The inner DATEADD(YEAR, DATEDIFF(YEAR, 0, d), 0) gives 1 January of the pivot's
@@ -284,6 +284,10 @@ namespace LorveNia
                 // so the result always falls between 0 and 27. The pivot appears several times in
                 // the text, so with positional binding each "?" needs its own bound value.
                 this.OdbcSelReqDelDB.CommandText = "SELECT To_Days(@PivotDateTime-INTERVAL (DAYOFYEAR(@PivotDateTime)-1) DAY-719528)-(To_Days(@PivotDateTime-INTERVAL (DAYOFYEAR(@PivotDateTime)-1) DAY-719528)-MOD(To_Days(@PivotDateTime -interval (DAYOFYEAR(@PivotDateTime)-1) day-719528),28));";
+                for (int i = 0; i < 5; i++)
+                {
+                    this.OdbcSelReqDelDB.Parameters.Add("@PivotDateTime", System.Data.Odbc.OdbcType.DateTime, 0).Value = FrmMain.pdDate.AddDays(-365);
+                }
             }
             // The pivot is computed once, when the form sets up its queries, as 365 days before
             // FrmMain.pdDate. It does not move if pdDate changes later. Across a leap day,
