@@ -261,8 +261,9 @@ namespace LorveNia
                     }
                     otherQuantity = 0.0;
                 }
-                // Find returns -1 when the item is not in aczq. The two-quantity branch checks for
-                // this, but the other branches index aczq directly.
+                // Find returns -1 when the item is not in aczq. Both the two-quantity branch and
+                // the type check below test for this before indexing aczq.
+                this.acyb = 0.0;
                 int index = this.aczq.Find(itemId);
                 if (this.acwn[i][bv.axad(33108)].ToString().Trim() == bv.axad(64356) || this.acwn[i][bv.axad(33108)].ToString().Trim() == bv.axad(33145))
                 {
@@ -303,7 +304,7 @@ namespace LorveNia
                         }
                     }
                 }
-                else if (this.aczq[index][bv.axad(64282)].ToString() == "4")
+                else if (index != -1 && this.aczq[index][bv.axad(64282)].ToString() == "4")
                 {
                     if (this.acxc)
                     {
