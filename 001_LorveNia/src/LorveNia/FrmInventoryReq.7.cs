@@ -104,13 +104,13 @@ namespace LorveNia
             command.Parameters.Add("@acNumber", OdbcType.NVarChar, 15);
             OdbcCommand command2 = new OdbcCommand();
             command2.Connection = FrmMain.ConnectionStd;
-            // Only the memo text and the requisition number are bound here; the acNumber
-            // placeholder appears twice more in the text but only two parameters are added, and
-            // ODBC binds "?" markers by position, so the parameter order below must follow the
-            // order of the markers.
+            // The line number is bound as the memo text and the requisition number is bound once
+            // for each of its two placeholders; ODBC binds "?" markers by position, so the
+            // parameter order below must follow the order of the markers.
             command2.CommandText = "select cvInventoryDetail.*, ? as memoDescription  from ( select  cvInventoryDetail.* from cvInventoryDetail LEFT OUTER JOIN   cvSerial ON cvInventoryDetail.acNumber=cvSerial.acID and cvInventoryDetail.acLine=cvSerial.acLine WHERE cvInventoryDetail.acNumber = Left((? + Space(15)), 15) and (tyInventory='I' Or tyInventory='X' Or tyInventory='T' Or tyInventory='Q' Or tyInventory='M' Or tyInventory='R' Or tyInventory='O' Or tyInventory='S'Or tyInventory='M' Or tyInventory='N' Or tyInventory='H' Or tyInventory='W') and cvInventoryDetail.acLine not in (select cvCostExtra.acLine from cvCostExtra where cvCostExtra.acNumber=(? + Space(15))) and cvInventoryDetail.acDocument not in (select acDocument From baMemo where trMemo=" + FrmMain.pszFalse + ") order by cvInventoryDetail.acLine, cvInventoryDetail.acSerial) cvInventoryDetail  order by cvInventoryDetail.acLine";
-            command2.Parameters.Add("acNumber", OdbcType.NVarChar, 15);
             command2.Parameters.Add("acLine", OdbcType.NVarChar, 40);
+            command2.Parameters.Add("acNumber", OdbcType.NVarChar, 15);
+            command2.Parameters.Add("acNumber2", OdbcType.NVarChar, 15);
             OdbcCommand command3 = new OdbcCommand();
             command3.Connection = FrmMain.ConnectionStd;
             command3.CommandText = "select * from cvSerial where acID=? and acLine=? and acSerial is not null";
@@ -150,6 +150,7 @@ namespace LorveNia
                 this.actz.Parameters["acNumber"].Value = this.aczr[docRow]["acNumber"];
                 command.Parameters["@acNumber"].Value = this.aczr[docRow]["acNumber"];
                 command2.Parameters["acNumber"].Value = this.aczr[docRow]["acNumber"];
+                command2.Parameters["acNumber2"].Value = this.aczr[docRow]["acNumber"];
                 command3.Parameters["@acID"].Value = this.aczr[docRow]["acNumber"];
                 // lineCount is read before the line reader opens, because both use the same
                 // connection.
@@ -231,11 +232,11 @@ namespace LorveNia
                                 }
                                 serialColumn = "acSerial" + column.ToString();
                                 this.aczw[row][serialColumn] = text;
-                                // When the serial spill reaches the last column of a report row,
+                                // When the serial spill fills the last column of a report row,
                                 // the row is closed and a fresh row with the same document header
                                 // is started; column restarts at 0 because the code below raises
                                 // it again.
-                                if (column == FrmMain.piReportLine)
+                                if ((column == FrmMain.piReportLine) && (serialCount + 1 == FrmMain.piSerial))
                                 {
                                     this.aczw[row].EndEdit();
                                     this.aczw[row]["No"] = reportNo;
@@ -338,26 +339,26 @@ namespace LorveNia
                             column--;
                             reader.Close();
                         }
-                        // Opens a new report row only when this row is full and more lines are
-                        // still to come, so a document whose lines exactly fill the last row gets
-                        // no empty trailing page. lineCount is counted from tblReport, so it may
-                        // differ from the number of rows the reader returns.
-                        if ((column == FrmMain.piReportLine) && (lineCount > lineNo))
-                        {
-                            this.aczw[row].EndEdit();
-                            this.aczw[row]["No"] = reportNo;
-                            this.aczw[row].EndEdit();
-                            reportNo++;
-                            this.BindingContext[this.aczw].AddNew();
-                            row = this.BindingContext[this.aczw].Position;
-                            this.aczw[row]["acBillno"] = this.aczr[docRow]["acNumber"];
-                            this.aczw[row]["acDocDate"] = this.aczr[docRow]["acDocDate"];
-                            this.aczw[row]["acAccount"] = FrmMain.GetDescription(this.aczr[docRow]["acID"].ToString().Trim(), this.acyt);
-                            this.aczw[row]["acWarehousecvSource"] = FrmMain.GetDescription(this.aczr[docRow]["acWarehouse"].ToString().Trim(), this.acyv);
-                            this.aczw[row]["acCurrency"] = FrmMain.GetDescription(this.aczr[docRow]["acCurrency"].ToString().Trim(), this.acyu);
-                            this.aczw[row]["acWarehouse"] = FrmMain.GetDescription(this.aczr[docRow]["acWarehousecvDestination"].ToString().Trim(), this.acyn);
-                            column = 0;
-                        }
+                    }
+                    // Opens a new report row only when this row is full and more lines are
+                    // still to come, so a document whose lines exactly fill the last row gets
+                    // no empty trailing page. lineCount is counted from tblReport, so it may
+                    // differ from the number of rows the reader returns.
+                    if ((column == FrmMain.piReportLine) && (lineCount > lineNo))
+                    {
+                        this.aczw[row].EndEdit();
+                        this.aczw[row]["No"] = reportNo;
+                        this.aczw[row].EndEdit();
+                        reportNo++;
+                        this.BindingContext[this.aczw].AddNew();
+                        row = this.BindingContext[this.aczw].Position;
+                        this.aczw[row]["acBillno"] = this.aczr[docRow]["acNumber"];
+                        this.aczw[row]["acDocDate"] = this.aczr[docRow]["acDocDate"];
+                        this.aczw[row]["acAccount"] = FrmMain.GetDescription(this.aczr[docRow]["acID"].ToString().Trim(), this.acyt);
+                        this.aczw[row]["acWarehousecvSource"] = FrmMain.GetDescription(this.aczr[docRow]["acWarehouse"].ToString().Trim(), this.acyv);
+                        this.aczw[row]["acCurrency"] = FrmMain.GetDescription(this.aczr[docRow]["acCurrency"].ToString().Trim(), this.acyu);
+                        this.aczw[row]["acWarehouse"] = FrmMain.GetDescription(this.aczr[docRow]["acWarehousecvDestination"].ToString().Trim(), this.acyn);
+                        column = 0;
                     }
                     column++;
                     lineNo++;
@@ -375,9 +376,12 @@ namespace LorveNia
                     this.aczw[row]["memoCurrencyRate"] = this.aczr[docRow]["acAmnt"];
                 }
                 this.aczw[row]["No"] = reportNo;
-                // Amount in words is built from the real amount even when the numeric amount above
-                // is blanked for users without cost rights.
-                this.aczw[row]["memoDocText"] = this.acwr.StrNumber(this.aczr[docRow]["acAmnt"].ToString().Trim());
+                // Amount in words is left blank when the numeric amount above is blanked for users
+                // without cost rights.
+                if (!((this.acxt == 1) && !FrmMain.pbIsCost))
+                {
+                    this.aczw[row]["memoDocText"] = this.acwr.StrNumber(this.aczr[docRow]["acAmnt"].ToString().Trim());
+                }
                 try
                 {
                     this.aczw[row].EndEdit();
