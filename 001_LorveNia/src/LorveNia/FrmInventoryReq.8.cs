@@ -26,12 +26,12 @@ namespace LorveNia
                 string tDescription;
                 if (rdoCredit.Checked) { tDescription = this.Text + "~" + rdoCredit.Text; } else { tDescription = this.Text + "~" + rdoDebit.Text; }
 
-                double[,] tAmount = new double[10, 2];
-                string[] tAccountNo = new string[10];
+                double[,] tAmount = new double[vDV.Count, 2];
+                string[] tAccountNo = new string[vDV.Count];
                 int tNo = -1;
                 double tAmt = 0;
                 vTotalAmount = 0;
-                // This groups rows by trimmed AccountNo into at most 10 slots, and tNo is the last
+                // This groups rows by trimmed AccountNo into one slot per account, and tNo is the last
                 // slot used. For example, rows A:5, B:3 and A:2 give A=7 and B=3, with tNo=1 and
                 // vTotalAmount=10.
                 for (int i = 0; i < vDV.Count; i++)
@@ -42,7 +42,7 @@ namespace LorveNia
                     try { tAmt = (double)vDV[i]["Quantity"]; } catch { tAmt = 0; }
                     vTotalAmount = vTotalAmount + tAmt;
                     bool tHasAccountNo = false;
-                    for (int j = 0; j < 10; j++)
+                    for (int j = 0; j < tAccountNo.Length; j++)
                     {
                         // Unused slots are null and never equal a trimmed string. An empty
                         // AccountNo therefore gets its own slot, which is later posted to
@@ -136,8 +136,8 @@ namespace LorveNia
                 string tDescription;
                 if (rdoCredit.Checked) { tDescription = this.Text + "~" + rdoCredit.Text; } else { tDescription = this.Text + "~" + rdoDebit.Text; }
 
-                double[,] tAmount = new double[10, 2];
-                string[] tAccountNo = new string[10];
+                double[,] tAmount = new double[vDV.Count, 2];
+                string[] tAccountNo = new string[vDV.Count];
                 int tNo = -1;
                 double tAmt = 0;
                 vTotalAmount = 0;
@@ -151,7 +151,7 @@ namespace LorveNia
                     vTotalAmount = vTotalAmount + tAmt;
 
                     bool tHasAccountNo = false;
-                    for (int j = 0; j < 10; j++)
+                    for (int j = 0; j < tAccountNo.Length; j++)
                     {
                         if (tAccountNo[j] == vDV[i]["AccountNo"].ToString().Trim())
                         {
@@ -313,8 +313,8 @@ namespace LorveNia
             if (double.IsNaN(tUPrice) | double.IsInfinity(tUPrice))
             { tUPrice = 0; }
 
-            // The switch branches on the global FrmMain.piCost.
-            switch (FrmMain.piCost)
+            // The switch branches on the costing method resolved above for this item.
+            switch (tCost)
             {
                 case 0:
                     // When GBAmount is zero or negative, the rate is reset to the average cost, or
