@@ -35,7 +35,7 @@ namespace LorveNia
             double remainqty = vd_Qty;
 
             int costing = 0;
-            double avgpric = 0;
+            double avgpric = 0, specialPrice = 0;
             int l = 0;
             double vd_1 = 0, vd_2 = 0, vd_3 = 0, vd_4 = 0;
 
@@ -69,6 +69,12 @@ namespace LorveNia
                     Dis2Avg = Double.Parse(acwi["avg_price"].ToString());
                 }
                 catch { }
+
+                try
+                {
+                    specialPrice = Double.Parse(acwi["avg_specialprice"].ToString());
+                }
+                catch { }
             }
             acwi.Close();
 
@@ -91,9 +97,9 @@ namespace LorveNia
                 {
                     try
                     {
-                        // acwi was closed above, so this read throws and is swallowed, leaving
-                        // avgpric at 0 and method 3 costing at the average price.
-                        avgpric = double.Parse(acwi["avg_specialprice"].ToString());
+                        // The special price was read from acup above; it stays 0 when it was
+                        // missing or failed to parse.
+                        avgpric = specialPrice;
                     }
                     catch { }
                 }
@@ -190,11 +196,12 @@ namespace LorveNia
 
                             // Zero rows affected means the lot changed underneath this read. The
                             // loop re-reads the lot's current jd_amt and sod_qty and retries with
-                            // the fresh balance until a row is updated. If acxc is false, l never
-                            // changes and this loop does not exit.
+                            // the fresh balance, capped at remainqty. If acxc is false the loop is
+                            // skipped, and a retry that still updates no row clears acxc and rolls
+                            // back.
                             if (l == 0)
                             {
-                                while (l == 0)
+                                while (l == 0 && acxc)
                                 {
                                     acvf.Parameters["j_id"].Value = aczz[i]["j_id"];
                                     acwi = acvf.ExecuteReader();
@@ -217,6 +224,9 @@ namespace LorveNia
 
                                     vd_1 = Math.Round(vd_3 - vd_4, FrmMain.piDecimalC);
 
+                                    if (vd_1 > remainqty)
+                                        vd_1 = remainqty;
+
                                     acve.Parameters["@sod_qty"].Value = vd_1;
                                     acve.Parameters["@jd_qty1"].Value = vd_1;
                                     acve.Parameters["j_id"].Value = aczz[i]["j_id"];
@@ -229,6 +239,12 @@ namespace LorveNia
                                     catch (Exception ex)
                                     {
                                         CatatError(ex.Message);
+                                    }
+
+                                    if (l == 0 && acxc)
+                                    {
+                                        acxc = false;
+                                        FrmMain.pTransaction.Rollback();
                                     }
 
                                 }
@@ -272,7 +288,7 @@ namespace LorveNia
 
                             if (l == 0)
                             {
-                                while (l == 0)
+                                while (l == 0 && acxc)
                                 {
                                     acvf.Parameters["j_id"].Value = aczz[i]["j_id"];
                                     acwi = acvf.ExecuteReader();
@@ -314,6 +330,12 @@ namespace LorveNia
                                         CatatError(ex.Message);
                                     }
 
+                                    if (l == 0 && acxc)
+                                    {
+                                        acxc = false;
+                                        FrmMain.pTransaction.Rollback();
+                                    }
+
                                 }
                             }
 
@@ -353,13 +375,13 @@ namespace LorveNia
                         // 1 writes the last lot price used.
                         if (costing == 0 | costing == 3)
                         {
-                            acur.CommandText = "UPDATE Stock_Reg SET pur_dis" + FrmMain.pszRoundMoney + " = 0, issue_qty = @sr_issue_qty ";
+                            acur.CommandText = "UPDATE Stock_Reg SET pur_dis" + FrmMain.pszRoundMoney + " = 0, issue_qty = @sr_issue_qty WHERE i_id = @i_id ";
                             acur.Parameters["pricing_sale"].Value = 0;
                             acur.Parameters["@sr_issue_qty"].Value = vd_Qty;
                         }
                         else
                         {
-                            acur.CommandText = "UPDATE Stock_Reg SET pur_dis1 = 0, issue_qty = @sr_issue_qty ";
+                            acur.CommandText = "UPDATE Stock_Reg SET pur_dis1 = 0, issue_qty = @sr_issue_qty WHERE i_id = @i_id ";
                             acur.Parameters["pricing_sale"].Value = CostingValue;
                             // Issuing exactly the on-hand quantity books the register's whole
                             // inventory_amt as the cost, which clears any residual value left by
@@ -602,7 +624,9 @@ namespace LorveNia
                     {
                         // This path adds the issue to outstk_qty and packing_qty, and it puts
                         // CostingValue in @sr_cost_qty rather than in @sr_cost.
-                        acur.CommandText = "UPDATE Stock_Reg SET outstk_qty = outstk_qty + @sr_outstk_qty, packing_qty = packing_qty + @sr_packing_qty ";
+                        acur.CommandText = "UPDATE Stock_Reg SET outstk_qty = outstk_qty + @sr_outstk_qty, packing_qty = packing_qty + @sr_packing_qty WHERE i_id = @i_id ";
+                        acur.Parameters["@sr_outstk_qty"].Value = vd_Qty;
+                        acur.Parameters["@sr_packing_qty"].Value = vd_Qty;
                         acur.Parameters["pricing_sale"].Value = CostingValue;
 
                         // Issuing exactly the on-hand quantity takes the stored amount and res_qty
@@ -654,6 +678,11 @@ namespace LorveNia
 
             catch (Exception ex)
             {
+                if (acxc)
+                {
+                    acxc = false;
+                    FrmMain.pTransaction.Rollback();
+                }
                 MessageBox.Show(ex.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
             }
 
@@ -773,6 +802,9 @@ namespace LorveNia
 
                                 vd_1 = Math.Round(vd_3 - vd_4, FrmMain.piDecimalC);
 
+                                if (vd_1 > remainqty)
+                                    vd_1 = remainqty;
+
                                 acve.Parameters["@sod_qty"].Value = vd_1;
                                 acve.Parameters["@jd_qty1"].Value = vd_1;
                                 acve.Parameters["j_id"].Value = aczz[i]["j_id"];
@@ -880,7 +912,8 @@ namespace LorveNia
                 }
                 else
                 {
-                    acus.CommandText = "UPDATE stock_serial SET ave_cost = 0, issue_qty1 = @sr_issue_qty ";
+                    acus.CommandText = "UPDATE stock_serial SET ave_cost = @ave_cost, issue_qty1 = @sr_issue_qty WHERE j_id = @j_id ";
+                    acus.Parameters["@sr_issue_qty"].Value = vd_Qty;
 
                     // Issuing the entire serial quantity zeroes its quantity, amount and averages,
                     // and books the full stored amount as the cost.
