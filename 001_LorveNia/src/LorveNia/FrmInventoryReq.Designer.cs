@@ -1118,7 +1118,7 @@ namespace LorveNia
             // 
             this.adcd.Caption = "品名";
             this.adcd.ColumnEdit = this.adce;
-            this.adcd.FieldName = "ProductNum";
+            this.adcd.FieldName = "ProductNum_Name";
             this.adcd.Name = "adcd";
             this.adcd.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
             this.adcd.OptionsFilter.AllowFilter = false;
