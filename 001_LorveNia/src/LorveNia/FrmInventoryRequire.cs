@@ -370,7 +370,7 @@ namespace LorveNia
 			adct.DataSource=null;
 			try
 			{
-				if(aday.Count>0)
+				if(aczu.InventoryCS.Rows.Count>0)
 					aczu.InventoryCS.Clear();
 			}
 			catch
@@ -544,9 +544,9 @@ namespace LorveNia
 						}
 						dblQtyTotal+=dblItemQty;
 					}
-					// Exact double comparison: a detail total of 0.1 + 0.2 does not equal a header
-					// quantity of 0.3.
-					if(dblQty!=dblQtyTotal)
+					// Both quantities are rounded to piDecimalC, as the stock steps round quantities,
+					// before comparing, so a detail total of 0.1 + 0.2 equals a header quantity of 0.3.
+					if(System.Math.Round(dblQty,FrmMain.piDecimalC,FrmMain.pMRound)!=System.Math.Round(dblQtyTotal,FrmMain.piDecimalC,FrmMain.pMRound))
 					{
 						sucess=false;
 						MessageBox.Show(FrmMain.GetWord(bv.axad(61002)) + bv.axad(57442) + sInvKey + bv.axad(64276), FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
@@ -556,6 +556,7 @@ namespace LorveNia
 
 			DataView oItems=aczu.Tables[bv.axad(111717)].DefaultView;
 			oItems.Sort = bv.axad(4542);
+			aday.RowFilter = "";
 			for(int i=0; i<aday.Count; i++)
 			{
 				if(oItems.Find(aday[i][bv.axad(4542)])==-1)
