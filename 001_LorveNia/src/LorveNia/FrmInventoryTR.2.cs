@@ -582,7 +582,7 @@ namespace LorveNia
         private void settingUpdateInventory()
         {
             DateTime iTransDate1 = DateTime.Now;
-            DateTime iTransDate2 = DateTime.Now;
+            DateTime iTransDate2 = DateTime.MinValue;
 
             string tUserLog = string.Empty;
             string tTS1 = string.Empty;
