@@ -329,12 +329,15 @@ namespace LorveNia
 
 				try
 				{
-					// Load errors are swallowed, so a failed query leaves the detail table empty
-					// rather than stopping the form.
+					// A load error is reported and the rest of the loading is skipped.
 					aiqf.InventoryTRDetail.Load(aimd.ExecuteReader());
 				}
-				catch
+				catch (System.Exception exc)
 				{
+					FrmMain.ConnectionStd.Close();
+					System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+					MessageBox.Show(exc.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+					return;
 				}
 
 				FrmMain.ConnectionStd.Close();
