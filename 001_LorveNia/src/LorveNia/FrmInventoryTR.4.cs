@@ -79,8 +79,8 @@ namespace LorveNia
             double Amount;
             double Amount1;
             double Cost;
-            // These totals are declared outside the document loop, so when several documents are
-            // printed they keep adding up across all of them and are never reset per document.
+            // These totals are declared outside the document loop and are reset at the start of
+            // each document.
             double total_quantity = 0;
             double total_cost = 0;
             string ItemName;
@@ -124,6 +124,9 @@ namespace LorveNia
 
             for (int i1 = irow; i1 <= itype; i1++)
             {
+                total_quantity = 0;
+                total_cost = 0;
+
                 // Each document starts on a new row that carries the same header fields as any
                 // continuation row added later.
                 this.BindingContext[aiqh].AddNew();
@@ -255,13 +258,19 @@ namespace LorveNia
                                 strBatch = strBatch + bv.axad(58858) + dbReader[bv.axad(33428)].ToString().Trim();
                             }
 
+                            if (j > FrmMain.piReportLine)
+                            {
+                                BreakTransferReportRow(ref nrow, ref ivalue, i1);
+                                j = 1;
+                            }
+
                             colDescription = bv.axad(4525) + j.ToString();
                             aiqh[nrow][colDescription] = strBatch;
 
                             // The row is full. Close it with the current page number, open a
                             // continuation row with the same header fields, and restart at slot 0.
                             // The outer increment then brings it back to 1.
-                            if (j == FrmMain.piReportLine)
+                            if (j == FrmMain.piReportLine && cnt2 + 1 == FrmMain.piSerial)
                             {
                                 // EndEdit is called both before and after the page number is set.
                                 aiqh[nrow].EndEdit();
@@ -349,6 +358,11 @@ namespace LorveNia
                             }
 
                             strBatch = strBatch + bv.axad(58855) + Amount.ToString(FrmMain.pszNumberF0) + bv.axad(4589) + ItemName;
+                            if (j > FrmMain.piReportLine)
+                            {
+                                BreakTransferReportRow(ref nrow, ref ivalue, i1);
+                                j = 1;
+                            }
                             colDescription = bv.axad(4525) + j.ToString();
                             aiqh[nrow][colDescription] = strBatch;
 
@@ -469,6 +483,30 @@ namespace LorveNia
             }
 
             FrmMain.ConnectionStd.Close();
+        }
+
+        /// <summary>
+        /// Closes the current report row with the page number and opens a continuation row with
+        /// the same header fields as document i1.
+        /// </summary>
+        private void BreakTransferReportRow(ref int nrow, ref int ivalue, int i1)
+        {
+            aiqh[nrow].EndEdit();
+
+            aiqh[nrow][bv.axad(58857)] = ivalue;
+            aiqh[nrow].EndEdit();
+
+            ivalue = ivalue + 1;
+
+            this.BindingContext[aiqh].AddNew();
+
+            nrow = this.BindingContext[aiqh].Position;
+
+            aiqh[nrow][bv.axad(18031)] = aiqd[i1][bv.axad(110829)];
+            aiqh[nrow][bv.axad(18471)] = aiqd[i1][bv.axad(111354)];
+
+            aiqh[nrow][bv.axad(18436)] = aixu(aiqd[i1][bv.axad(111311)].ToString().Trim());
+            aiqh[nrow][bv.axad(97896)] = aixu(aiqd[i1][bv.axad(111312)].ToString().Trim());
         }
 
         /// <summary>
