@@ -104,6 +104,7 @@ namespace LorveNia
             // Sorting the master view by doc_number is required before DefaultView.Find, which
             // searches on the sort key.
             aiqf.Tables["inventory_tr"].DefaultView.Sort = "doc_number";
+            aiqw.RowFilter = "";
             for (int i = 0; i < aiqw.Count; i++) {
                 // Detail rows whose doc_number no longer exists among the masters are orphans and
                 // are deleted. Because the index shifts, the scan restarts from the start each
@@ -114,8 +115,8 @@ namespace LorveNia
                     i = -1;
                 }
             }
-            // The filter from the total check is still on the detail view here, so only the rows
-            // it shows are examined for orphans.
+            // The filter from the total check is cleared before the orphan scan, so every detail
+            // row is examined for orphans.
             aiqf.Tables["inventory_tr"].DefaultView.Sort = "";
             return noerror;
         }
