@@ -588,7 +588,7 @@ namespace LorveNia
                 }
                 else
                 {
-                    ainm[iPos].Row["F_PRICE"] = 0;
+                    ainm[iPos].Row["F_PRICE"] = dPrice;
                 }
 
                 ainm[iPos].EndEdit();
