@@ -36,8 +36,8 @@ namespace LorveNia
 			FrmMain.SetGridViewFont(customGridView1);
 			itemLookup.View.Appearance.HeaderPanel.Font = FrmMain.pfFont;
 			itemLookup.View.Appearance.Row.Font = FrmMain.pfFont;
-			// Binds comboListB2 at this point, but comboListB2 is replaced by a new clone further
-			// down. The grid keeps whatever list object it held at this moment.
+			// Binds comboListB2 at this point. comboListB2 is replaced by a new clone further
+			// down, and the grid is bound again to that clone there.
 			itemLookup.Grid.DataSource = comboListB2;
 			FrmMain.SetGridViewFont(itemLookup.View);
 			FrmMain.SetGridViewFont(gridView1);
@@ -75,6 +75,7 @@ namespace LorveNia
 			// the clones.
 			comboListB1 = (System.Collections.ArrayList)comboListB.Clone();
 			comboListB2 = (System.Collections.ArrayList)comboListB.Clone();
+			itemLookup.Grid.DataSource = comboListB2;
 			comboListA1 = (System.Collections.ArrayList)comboListA.Clone();
 			comboListA2 = (System.Collections.ArrayList)comboListA.Clone();
 			comboListA3 = (System.Collections.ArrayList)comboListA.Clone();
