@@ -469,7 +469,9 @@ namespace LorveNia
                 alet.Sort = "piCode";
                 // The position is searched under a piCode sort with no filter. The caller's sort
                 // order is put back afterwards, but the row filter stays cleared.
-                BindingContext[alet].Position = alet.Find(almy.Text);
+                int intFound = alet.Find(almy.Text);
+                BindingContext[alet].Position = intFound;
+                object rowFound = intFound >= 0 ? alet[intFound].Row : null;
 
                 if (alan.SelectedIndex == 6 && akxn)
                 {
@@ -479,6 +481,15 @@ namespace LorveNia
                 }
 
                 alet.Sort = strSort;
+
+                for (int i = 0; rowFound != null && i < alet.Count; i++)
+                {
+                    if (object.ReferenceEquals(alet[i].Row, rowFound))
+                    {
+                        BindingContext[alet].Position = i;
+                        break;
+                    }
+                }
             }
 
             if (alan.SelectedIndex == 0)
@@ -805,12 +816,12 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// The filter compares piGroup to SPACE_STR written without quotes, so DataView reads it as
-        /// a column reference, not a string literal.
+        /// The filter compares piGroup to a quoted single space, so only the blank-group rows are
+        /// listed.
         /// </summary>
         private void alqc()
         {
-            alap.RowFilter = "piGroup = " + "SPACE_STR";
+            alap.RowFilter = "piGroup = ' '";
 
             akzk.Add(new MiscTable("0", FrmMain.GetWord("229845")));
 
