@@ -473,7 +473,7 @@ namespace LorveNia
             Cursor.Current = current;
             int intCount = DataViewSearch.Count;
             int intIndex = 1;
-            if (intCount == intIndex)
+            if (intCount == intIndex && DataViewSearch.Find(txtComputer.Text) == 0 && new EncryptDecrypt().Decrypt(DataViewSearch[0]["Employee_Password"].ToString()) == txtPassword.Text)
             {
                 FrmMain.pbOK = true;
                 FrmMain.psEmployee_id = DataViewSearch[0]["Employee_Id"].ToString();
