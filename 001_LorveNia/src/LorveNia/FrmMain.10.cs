@@ -613,6 +613,10 @@ namespace LorveNia
         /// </summary>
         private void jgc(object sender, ItemClickEventArgs e)
         {
+            if (!ConnectionExists())
+            {
+                return;
+            }
             this.ivv.Enabled = false;
             pToolBar = LorveNiaEnum.TableMovementText.Insert;
             Cursor.Current = Cursors.WaitCursor;
