@@ -288,7 +288,7 @@ namespace LorveNia
             toolTipTitleItem13.Text = GetWord("6324");
             toolTipTitleItem14.Text = GetWord("6254");
             toolTipTitleItem15.Text = GetWord("6256");
-            toolTipTitleItem16.Text = "6250";
+            toolTipTitleItem16.Text = GetWord("6250");
             toolTipTitleItem17.Text = GetWord("6241");
             // Descriptions 1 to 17 pair with titles 1 to 17 through the shared number. Changing a
             // key here changes what the matching button shows.
@@ -307,7 +307,7 @@ namespace LorveNia
             toolTipItem13.Text = GetWord("5971");
             toolTipItem14.Text = GetWord("5957");
             toolTipItem15.Text = GetWord("5951");
-            toolTipItem16.Text = "5953";
+            toolTipItem16.Text = GetWord("5953");
             toolTipItem17.Text = GetWord("5863");
             // This is the pairing that puts tooltip N on its button. For 18 to 30 it has to name
             // the same button whose caption filled title N above. Otherwise a button would show
