@@ -159,6 +159,7 @@ namespace LorveNia
 			// after.
 			iri.Parameters.Add("@@Date1", OdbcType.DateTime).Value = pdDate.AddDays(-60);
 			iri.Parameters.Add("@@Date2", OdbcType.DateTime).Value = pdDate.AddDays(1);
+			iri.Parameters.Add("@@Date3", OdbcType.DateTime).Value = pdDate.AddDays(1);
 			if (ConnectionStd.State == ConnectionState.Closed)
 				ConnectionStd.Open();
 
