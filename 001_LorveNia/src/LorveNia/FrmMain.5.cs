@@ -500,8 +500,9 @@ namespace LorveNia
                     }
                     this.iTImp.Visible = ((bool) this.irs["bIMPORT"]);
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message, psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                 }
             }
         }
