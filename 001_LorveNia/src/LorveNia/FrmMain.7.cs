@@ -187,9 +187,8 @@ namespace LorveNia
                     bNavigate = true;
                     break;
                 case LorveNiaEnum.RefreshToolbarText.EnableAllExceptNewDeleteRecurring:
-                    bNew = true;
-                    bDelete = true;
-                    bRecurring = true;
+                    bRestore = true;
+                    bSave = true;
                     bNavigate = true;
                     break;
                 case LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveRestore:
