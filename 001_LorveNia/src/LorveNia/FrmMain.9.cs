@@ -368,11 +368,10 @@ using System.IO;
                         {
                             // Lists the folder that holds the new backup, which is the BackupPath
                             // folder when it exists or the DataBackup folder beside the database.
-                            // Every file in it counts, not only backup archives.
-                            var files = new System.Collections.Generic.List<string>(Directory.GetFiles(psFilePath));
+                            // Only files named like backup archives count.
+                            var files = new System.Collections.Generic.List<string>(Directory.GetFiles(psFilePath, "Backup????????.mde"));
                             // The names share the prefix "Backup" and a yyyyMMdd stamp, so an
-                            // ordinal sort puts the oldest backups first. Files with other names
-                            // sort in among them and may be deleted too.
+                            // ordinal sort puts the oldest backups first.
                             files.Sort();
                             // Keeps the last 14 files in sorted order and deletes the rest. With
                             // 20 files, indexes 0 to 5 are removed. With 14 or fewer, the loop
