@@ -39,15 +39,16 @@ namespace LorveNia
       {
         try
         {
+          // Remove a temporary file left over from an earlier run
+          if (File.Exists(tmpPath))
+            File.Delete(tmpPath);
+
           // Compact
           jetEngine.CompactDatabase(sourceDB, targetDB);
 
-          // Delete original file
-          File.Delete(psFile);
-
-          // Move to original
+          // Replace original with the compacted copy in one step
           System.IO.FileInfo di = new FileInfo(tmpPath);
-          di.MoveTo(psFile);
+          di.Replace(psFile, null);
 
           Cursor.Current = Cursors.Default;
 
