@@ -46,8 +46,8 @@ namespace LorveNia
 
         private void OKbtn_Click(object sender, EventArgs e)
         {
-            // An unchecked box saves nothing and only closes the form.
-            if (chkShowMsg.Checked)
+            // A checked box saves nothing and only closes the form.
+            if (!chkShowMsg.Checked)
             {
                 // The combo's visibility picks which prompt is being turned off: hidden (the
                 // designer default) means the exit prompt, shown means the save prompt.
