@@ -405,11 +405,11 @@ namespace LorveNia
 			if (FrmMain.psLanguage == "Thai")
 			{
 				// The filter column depends on the UI language.
-				Odbc_cmd_sel.CommandText = "Select * From AccInformation Where (Misc_var_2E <> @Zero) Order By Acc_no" + FrmMain.pszFalse;
+				Odbc_cmd_sel.CommandText = "Select * From AccInformation Where (Misc_var_2E <> " + FrmMain.pszFalse + ") Order By Acc_no";
 			}
 			else
 			{
-				Odbc_cmd_sel.CommandText = "Select * From AccInformation Where (Misc_var_1E <> @Zero) Order By Acc_no" + FrmMain.pszFalse;
+				Odbc_cmd_sel.CommandText = "Select * From AccInformation Where (Misc_var_1E <> " + FrmMain.pszFalse + ") Order By Acc_no";
 			}
 			// One shared connection is opened for the whole load and closed after the Misc table
 			// is read.
@@ -424,7 +424,7 @@ namespace LorveNia
 			}
 			catch	{}
 			
-			Odbc_cmd_sel.CommandText = "Select * From Customer Where (Tab_code = @Zero) Order By Misc_no, Misc_name" + FrmMain.pszFalse;
+			Odbc_cmd_sel.CommandText = "Select * From Customer Where (Tab_code = " + FrmMain.pszFalse + ") Order By Misc_no, Misc_name";
 			
 			try
 			{
@@ -673,13 +673,13 @@ namespace LorveNia
             Odbc_cmd_sel_RefByCode.CommandText = "Select * From Misc_data_tb_acc Where (Misc_type = ?) Order By Misc_no";
             Odbc_cmd_sel_RefByCode.Parameters.Add("@Misc_type", OdbcType.NVarChar, 15);
 
-            Odbc_cmd_insert.CommandText = "Insert Into Misc_data_tb_acc (Creator_id, Misc_no, Misc_name, Misc_code, Misc_type) "
-                                    + "Values (@Creator_ID, @Misc_no, @Misc_name, @Misc_code, @Misc_type)";
+            Odbc_cmd_insert.CommandText = "Insert Into Misc_data_tb_acc (Creator_id, Misc_no, Misc_name, Misc_code, Misc_type, Timestamp) "
+                                    + "Values (?, ?, ?, ?, ?, ?)";
             Odbc_cmd_insert.Parameters.Add("@Editor_id", OdbcType.NVarChar, 10);
             Odbc_cmd_insert.Parameters.Add("Misc_no", OdbcType.NVarChar, 15);
             Odbc_cmd_insert.Parameters.Add("Misc_name", OdbcType.NVarChar, 100);
             Odbc_cmd_insert.Parameters.Add("Misc_code", OdbcType.NVarChar, 100);
-            Odbc_cmd_insert.Parameters.Add("@Misc_type", OdbcType.NVarChar, 2);
+            Odbc_cmd_insert.Parameters.Add("@Misc_type", OdbcType.NVarChar, 15);
             Odbc_cmd_insert.Parameters.Add("Timestamp", OdbcType.DateTime);
 
 			Odbc_cmd_update.CommandText = "Update Misc_data_tb_acc Set Editor_id = @Editor_id, Misc_no = @Misc_no, Misc_name = @Misc_name, "
@@ -689,7 +689,7 @@ namespace LorveNia
             Odbc_cmd_update.Parameters.Add("Misc_no", OdbcType.NVarChar, 15);
             Odbc_cmd_update.Parameters.Add("Misc_name", OdbcType.NVarChar, 100);
             Odbc_cmd_update.Parameters.Add("Misc_code", OdbcType.NVarChar, 100);
-            Odbc_cmd_update.Parameters.Add("@Misc_type", OdbcType.NVarChar, 2);
+            Odbc_cmd_update.Parameters.Add("@Misc_type", OdbcType.NVarChar, 15);
             Odbc_cmd_update.Parameters.Add("Timestamp", OdbcType.DateTime);
             Odbc_cmd_update.Parameters.Add("Misc_id", OdbcType.Int);
 		}
