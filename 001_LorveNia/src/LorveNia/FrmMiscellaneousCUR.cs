@@ -18,17 +18,17 @@ namespace LorveNia
             //Assigning the location of the help file to HelpProvider
             hpForm.HelpNamespace = FrmMain.pszHelpFile;
 
-            //Loading Language of labels to this form
-            LoadLabel();
-
-            //Setting Skill color to this form back color
-            this.BackColor = FrmMain.pcSkillColor;
-
             //Save default form size for font change
             liDefualtSizeW = this.Width;
             // These sizes are the design-time base used to rescale the controls when the user
             // changes the font.
             liDefualtSizeH = this.Height;
+
+            //Loading Language of labels to this form
+            LoadLabel();
+
+            //Setting Skill color to this form back color
+            this.BackColor = FrmMain.pcSkillColor;
         }
 
 
@@ -401,9 +401,7 @@ namespace LorveNia
 
             try
             {
-                // A failed load is ignored and the form opens with an empty list. Note that the
-                // command selects only fdcountingno, so any bound column it does not return stays
-                // empty.
+                // A failed load is ignored and the form opens with an empty list.
                 dS.MiscTable.Load(cmdSearch.ExecuteReader());
             }
             catch
@@ -489,9 +487,8 @@ namespace LorveNia
             cmdDelete.Connection = FrmMain.ConnectionStd;
 
             //Load the records of the table
-            cmdSearch.CommandText = "SELECT fdcountingno FROM au_table_meta where fchrtablename = @CodeNo";
+            cmdSearch.CommandText = "SELECT * FROM au_table_meta where fchrtablename = ?";
             // ODBC uses the ? placeholders by position, and the parameter names are labels only.
-            // The SQL text here uses a named marker.
             cmdSearch.Parameters.Add("@CodeNo", OdbcType.NVarChar, 15);
 
             //Insertion Command text of belongs table
@@ -510,7 +507,7 @@ namespace LorveNia
             cmdInsert.Parameters.Add("@pCode", OdbcType.NVarChar, 15);
             cmdInsert.Parameters.Add("@pDesc", OdbcType.NVarChar, 100);
             cmdInsert.Parameters.Add("@accNo", OdbcType.NVarChar, 100);
-            cmdInsert.Parameters.Add("@Option", OdbcType.NVarChar, 2);
+            cmdInsert.Parameters.Add("@Option", OdbcType.NVarChar, 15);
             cmdInsert.Parameters.Add("@computerName", OdbcType.NVarChar, 50);
             cmdInsert.Parameters.Add("@userName", OdbcType.NVarChar, 50);
             cmdInsert.Parameters.Add("@TSptamp", OdbcType.DateTime);
@@ -535,7 +532,7 @@ namespace LorveNia
             cmdUpdate.Parameters.Add("@pCode", OdbcType.NVarChar, 15);
             cmdUpdate.Parameters.Add("@pDesc", OdbcType.NVarChar, 100);
             cmdUpdate.Parameters.Add("@accNo", OdbcType.NVarChar, 100);
-            cmdUpdate.Parameters.Add("@Option", OdbcType.NVarChar, 2);
+            cmdUpdate.Parameters.Add("@Option", OdbcType.NVarChar, 15);
             cmdUpdate.Parameters.Add("@computerName", OdbcType.NVarChar, 50);
             cmdUpdate.Parameters.Add("@userName", OdbcType.NVarChar, 50);
             cmdUpdate.Parameters.Add("@TSptamp", OdbcType.DateTime);
