@@ -414,7 +414,6 @@ namespace LorveNia
 				catch{}
 			}			
 			mcstDataReader.Close();
-			cboCC.DataSource = piGroupMains;
 
 			// Form number 1 uses the first group code. If the first query finds no groups for the
 			// linked-item lists, a second query fills them.
@@ -449,6 +448,7 @@ namespace LorveNia
 				psGroupMainCode = bv.axad(18272);
 				this.HelpProvider1.SetHelpKeyword(this, bv.axad(1070024));
 			}
+			cboCC.DataSource = piGroupMains;
 			mcstSelectCmd.Parameters[bv.axad(337105)].Value = psGroupMainCode;
 			// A failed load is ignored, and the form opens with an empty list.
 			try 
@@ -843,7 +843,7 @@ namespace LorveNia
 
 		
 		/// <summary>
-		/// A failed insert is reported but the method still goes on. The follow-up lookup reads
+		/// A failed insert is reported and the unsaved row is dropped. The follow-up lookup reads
 		/// back the key the database assigned, matching on group and code, so later updates and
 		/// deletes can address the row.
 		/// </summary>
@@ -865,6 +865,9 @@ namespace LorveNia
 			catch (Exception e)
 			{
 				MessageBox.Show(e.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+				vw.Row.RejectChanges();
+				Cursor.Current = Cursors.Default;
+				return;
 			}
 			// The group and code are put directly into the query text, with single quotes doubled
 			// so a value holding a quote keeps the statement intact.
