@@ -971,6 +971,11 @@ namespace LorveNia
 
             // May ask to save or restore before the form is disposed.
             pr_TableChanged();
+            if (pbEdit && (pbAddedNewComplete | pbAddedNew) && this.BindingContext[DocHdrTableView].Count > 0)
+            {
+                e.Cancel = true;
+                return;
+            }
             FrmMain.pbMenu = true;
             FrmMain.pMenuRefresh = LorveNiaEnum.MenuRefresh.DefaultMiscVolDis;
             FrmMain.pTbrRefresh = LorveNiaEnum.RefreshToolbarText.DisableAll;
