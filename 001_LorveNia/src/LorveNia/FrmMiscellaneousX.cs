@@ -592,7 +592,7 @@ public class FrmMiscellaneousX : MDIForm
 		OdbcCommand lcmd_check = new OdbcCommand();
 		lcmd_check.Connection = FrmMain.ConnectionStd;
 
-		lcmd_check.CommandText = "SELECT [code] FROM [Miscellaneous] WITH(NOLOCK) WHERE [parent_code] = 'ACCT_TYPE'";
+		lcmd_check.CommandText = "SELECT [id], [code] FROM [Miscellaneous] WITH(NOLOCK) WHERE [parent_code] = 'ACCT_TYPE'";
 
 
 		if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
@@ -691,22 +691,22 @@ public class FrmMiscellaneousX : MDIForm
 		pCommand_Select.Parameters.Add("parent_code", OdbcType.NVarChar, 15);
 		pCommand_Select.Parameters.Add("parent_viet_name", OdbcType.NVarChar, 15);
 
-		pCommand_Add.CommandText = "INSERT INTO [Miscellaneous] ([mdi_employee_id],[code],[descr],[viet_name],[parent_code],[time_stamp]) ";
+		pCommand_Add.CommandText = "INSERT INTO [Miscellaneous] ([mdi_employee_id],[code],[descr],[viet_name],[misc_type],[parent_code],[child_code],[time_stamp]) VALUES (?,?,?,?,?,?,?,?)";
 		pCommand_Add.Parameters.Add("mdi_employee_id", OdbcType.NVarChar, 10);
 		pCommand_Add.Parameters.Add("code", OdbcType.NVarChar, 15);
 		pCommand_Add.Parameters.Add("descr", OdbcType.NVarChar, 100);
 		pCommand_Add.Parameters.Add("viet_name", OdbcType.NVarChar, 100);
-		pCommand_Add.Parameters.Add("misc_type", OdbcType.NVarChar, 2);
+		pCommand_Add.Parameters.Add("misc_type", OdbcType.NVarChar, 15);
 		pCommand_Add.Parameters.Add("parent_code", OdbcType.NVarChar, 15);
 		pCommand_Add.Parameters.Add("parent_viet_name", OdbcType.NVarChar, 15);
 		pCommand_Add.Parameters.Add("time_stamp", OdbcType.DateTime);
 
-		pCommand_Edit.CommandText = "UPDATE [Miscellaneous] SET ";
+		pCommand_Edit.CommandText = "UPDATE [Miscellaneous] SET [mdi_employee_id] = ?, [code] = ?, [descr] = ?, [viet_name] = ?, [misc_type] = ?, [time_stamp] = ? WHERE [id] = ?";
 		pCommand_Edit.Parameters.Add("mdi_employee_id", OdbcType.NVarChar, 10);
 		pCommand_Edit.Parameters.Add("code", OdbcType.NVarChar, 15);
 		pCommand_Edit.Parameters.Add("descr", OdbcType.NVarChar, 100);
 		pCommand_Edit.Parameters.Add("viet_name", OdbcType.NVarChar, 100);
-		pCommand_Edit.Parameters.Add("misc_type", OdbcType.NVarChar, 2);
+		pCommand_Edit.Parameters.Add("misc_type", OdbcType.NVarChar, 15);
 		pCommand_Edit.Parameters.Add("time_stamp", OdbcType.DateTime);
 		pCommand_Edit.Parameters.Add("id", OdbcType.Int);
 
