@@ -728,9 +728,9 @@ namespace LorveNia
                         catch
                         {
                         }
-                        // A non-empty currency code resets the exchange rate to 1 and selects the
-                        // first currency; an empty code is passed to txd.
-                        if (!String.IsNullOrEmpty(currencyCode))
+                        // An empty currency code resets the exchange rate to 1 and selects the
+                        // first currency; a non-empty code is passed to txd.
+                        if (String.IsNullOrEmpty(currencyCode))
                         {
                             tmu = 1;
                             tqf.SelectedIndex = 0;
