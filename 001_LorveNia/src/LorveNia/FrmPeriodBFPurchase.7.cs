@@ -190,22 +190,23 @@ namespace LorveNia
             tlr = true;
         }
         /// <summary>
-        /// Reformats the box with two decimals and group separators. decimal.Parse throws on empty
-        /// or non-numeric text.
+        /// Reformats the box with two decimals and group separators. Empty or non-numeric text
+        /// becomes 0.
         /// </summary>
         private void twb(object sender, System.EventArgs e)
         {
             if (tli | tlh)
             {
                 TextBox te = (TextBox)sender;
-                decimal s = decimal.Parse(te.Text);
+                decimal s;
+                decimal.TryParse(te.Text, out s);
                 te.Text = s.ToString("#,###,###,###,###,###,###,###,##0.00");
             }
 
         }
         /// <summary>
-        /// tlv is set by a keypress in twd, so tmu is read once after each edit. double.Parse must
-        /// accept the formatted text, group separators included.
+        /// tlv is set by a keypress in twd, so tmu is read once after each edit. The parse must
+        /// accept the formatted text, group separators included. Unreadable text keeps tmu.
         /// </summary>
         private void twc(object sender, System.EventArgs e)
         {
@@ -213,7 +214,8 @@ namespace LorveNia
             {
                 tlv = false;
                 TextBox te = (TextBox)sender;
-                tmu = double.Parse(te.Text);
+                double rate;
+                if (double.TryParse(te.Text, out rate)) tmu = rate;
             }
 
         }
@@ -1003,7 +1005,7 @@ namespace LorveNia
                 if (checkBox1.Checked == true)
                 {
                     //no tax
-                    tmn = System.Math.Round((netTotal - tmp) * ta / 100 * tmu, FrmMain.piDecimal, FrmMain.pMRound);
+                    tmn = System.Math.Round((netTotal - tmp) * ta / 100, FrmMain.piDecimal, FrmMain.pMRound);
                 }
                 else
                 {
