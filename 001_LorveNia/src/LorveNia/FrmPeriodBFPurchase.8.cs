@@ -497,6 +497,7 @@ namespace LorveNia
             double total = 0d;
             double share = 0d;
             double allocated = 0d;
+            int last = -1;
             // Zero, negative or unparsable discount text leaves the lines unchanged.
             if (!(discount > 0d))
             {
@@ -516,6 +517,7 @@ namespace LorveNia
                 if (origin != 0d)
                 {
                     total += origin;
+                    last = count;
                 }
             }
 
@@ -532,11 +534,11 @@ namespace LorveNia
 
                 // Every line but the last gets discount * origin / total, rounded. The last takes
                 // what is left, so the shares add up exactly to the discount. Example: a discount
-                // of 10 over values 1, 1, 1 gives 3.33, 3.33 and 3.34. If the last line has zero
-                // Origin_A it is skipped and the remainder is never assigned.
+                // of 10 over values 1, 1, 1 gives 3.33, 3.33 and 3.34. Lines with zero Origin_A
+                // are skipped; the last line with a non-zero Origin_A takes the remainder.
                 if (origin != 0d)
                 {
-                    if (count == this.tlc.Count - 1)
+                    if (count == last)
                     {
                         share = Convert.ToDouble(Math.Round(Convert.ToDecimal(discount - allocated), FrmMain.piDecimal, FrmMain.pMRound));
                     }
@@ -750,7 +752,7 @@ namespace LorveNia
             }
 
             string itemID = code;
-            if (itemID.Length > 20)
+            if (itemID.Length > 25)
             {
                 string text = "";
                 string text2 = "";
