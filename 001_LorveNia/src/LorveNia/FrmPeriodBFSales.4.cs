@@ -101,7 +101,7 @@ namespace LorveNia
                 OdbcCommand lCmd = new OdbcCommand();
                 // ODBC binds "?" markers by position, not by name. The first Add fills the first
                 // marker and the second Add fills the second, whatever their names say.
-                lCmd.CommandText = "UPDATE bio_SalesHeader SET Posted = 0, ExchangeRate = ? WHERE InvoiceDate < ?";
+                lCmd.CommandText = "UPDATE bio_SalesHeader SET Posted = 1 WHERE InvoiceNo = ? AND InvoiceDate = ?";
                 lCmd.Connection = FrmMain.ConnectionStd;
                 lCmd.Parameters.Add("InvoiceNo", OdbcType.VarChar).Value = cbxInvoice.Text;
                 lCmd.Parameters.Add("InvoiceDate", OdbcType.DateTime).Value = dclInvoiceDate.Value.Date;
