@@ -718,9 +718,9 @@ namespace LorveNia
 					catch
 					{
 					}
-					// Any non-empty currency resets the rate to 1 and selects the first currency
-					// entry; aogo runs only when the currency is empty.
-					if(!string.IsNullOrEmpty(currency))
+					// An empty currency resets the rate to 1 and selects the first currency
+					// entry; aogo runs only when the currency is not empty.
+					if(string.IsNullOrEmpty(currency))
 					{
 						this.anvy = 1d;
 						this.anzo.SelectedIndex = 0;
