@@ -362,23 +362,24 @@ namespace LorveNia
                 TextBox textBox;
                 textBox = ((TextBox)(sender));
                 decimal value;
-                // decimal.Parse throws on empty or non-numeric text. The text is then reformatted
+                // Empty or non-numeric text is left as it is. Otherwise the text is reformatted
                 // with the format string from bv.axad(18363).
-                value = decimal.Parse(textBox.Text);
-                textBox.Text = value.ToString(bv.axad(18363));
+                if (decimal.TryParse(textBox.Text, out value)) {
+                    textBox.Text = value.ToString(bv.axad(18363));
+                }
             }
         }
         private void aofq(object sender, System.EventArgs e)
         {
             if ((anum || anul)) {
                 // The value is captured only after a key other than Enter was pressed (anuu is set
-                // in aofr), and only once per edit. Double.Parse throws on empty or non-numeric
-                // text.
+                // in aofr), and only once per edit. Text that does not parse keeps the rate.
                 if (anuu) {
                     anuu = false;
                     TextBox textBox;
                     textBox = ((TextBox)(sender));
-                    anvy = Double.Parse(textBox.Text);
+                    double parsed;
+                    if (Double.TryParse(textBox.Text, out parsed)) anvy = parsed;
                 }
             }
         }
