@@ -658,12 +658,12 @@ namespace LorveNia
 			}
 			if (checkBox1.Checked)
 			{
-				// dbLPVAT here is still in document currency; the converted value is in anvu.
-				anvn = dbLocalTotal - anvp + anvs + dbLPVAT;
+				// anvu holds the income tax plus extras converted to local currency.
+				anvn = dbLocalTotal - anvp + anvs + anvu;
 			}
 			else
 			{
-				anvn = dbLocalTotal - anvo + dbLPVAT;
+				anvn = dbLocalTotal - anvo + anvu;
 			}
 		}
 
