@@ -258,9 +258,11 @@ namespace LorveNia
         {
             this.anuz = true;
 
-            // Throws on empty or non-numeric text; the entered value is kept to compare against on
+            // Empty or non-numeric text is kept as 0; the entered value is kept to compare against on
             // validation.
-            this.anvx = double.Parse(this.anyg.Text);        // save value
+            double dValue;
+            double.TryParse(this.anyg.Text, out dValue);
+            this.anvx = dValue;        // save value
         }
 
         /// <summary>
@@ -650,9 +652,9 @@ namespace LorveNia
             // no focused row
             if (this.anvk == -1) return;
 
-            // Codes over 20 characters are parsed as fixed-layout barcodes: code from position 2
+            // Codes over 25 characters are parsed as fixed-layout barcodes: code from position 2
             // for 14, description from 18, and a ddMMyy date in the last 6.
-            if (ItemCode.Length > 20)
+            if (ItemCode.Length > 25)
             {
                 string itemdesc = "";
                 string deliverydate = "";
@@ -661,8 +663,7 @@ namespace LorveNia
 
                 deliverydate = ItemCode.Substring(ItemCode.Length - 6, 6);
 
-                // Length - 26 assumes an 8-character tail after the description; shorter codes
-                // throw here.
+                // Length - 26 assumes an 8-character tail after the description.
                 itemdesc = ItemCode.Substring(18, ItemCode.Length - 26);
 
                 this.aodd.RowFilter = "";
@@ -1092,7 +1093,7 @@ namespace LorveNia
                     }
                 }
             }
-            else
+            else if (index != -1)
             {
                 // no quantity -> reset to 0
                 this.anug[index].Row["Quantity"] = 0;
@@ -1100,7 +1101,7 @@ namespace LorveNia
             }
 
             // update row only when the quantity column is not the first one
-            if (this.aobf.VisibleIndex != 0)
+            if (this.aobf.VisibleIndex != 0 && index != -1)
             {
                 this.anug[index].EndEdit();
 
