@@ -470,6 +470,7 @@ namespace LorveNia
 			// method must follow the order of the placeholders in its command text.
 			this.cmdNoFormat.Parameters.Add(LorveNiaStrings.DOCUMENT_TYPE, OdbcType.NVarChar, 15);
 			this.cmdNoFormatSuffix.Parameters.Add(LorveNiaStrings.DOCUMENT_TYPE, OdbcType.NVarChar, 15);
+			this.cmdNoFormatSuffix.Parameters.Add(LorveNiaStrings.SUFFIX, OdbcType.NVarChar);
 			this.cmdBillNo.Parameters.Add(LorveNiaStrings.DOCUMENT_TYPE, OdbcType.NVarChar, 25);
 
 			this.cmdInsertPrice.Parameters.Add(LorveNiaStrings.ITEMNO, OdbcType.NVarChar, 10);
