@@ -105,7 +105,7 @@ namespace LorveNia
             string sReference = anmj.Text;
 
             // Perpetual mode writes one debit per account code plus a tax line only when tax is
-            // positive. It returns early so the single-line path and its command below don't run.
+            // positive. It returns early so the single-line path below doesn't run.
             if (FrmMain.pbPerpetual)
             {
                 // one debit line per account code
@@ -126,19 +126,6 @@ namespace LorveNia
 
             // a single debit line for the whole amount
             AddJournalRow(datPosted, anjx, anka, sReference, 0, dDebit + dTax);
-            try
-            {
-                // Runs only while anjh is set. A failure rolls back and clears anjh, so every
-                // later write is skipped.
-                if (anjh)
-                {
-                    anio.ExecuteNonQuery();
-                }
-            }
-            catch (Exception ex)
-            {
-                AbortChanges(ex.Message);
-            }
         }
 
         // Builds the credit entries of the journal from the detail lines
@@ -244,7 +231,7 @@ namespace LorveNia
                 double dAmount = Convert.ToDouble(Math.Round(Convert.ToDecimal(dTax + dLine), FrmMain.piDecimal, FrmMain.pMRound));
 
                 bFound = false;
-                for (jRow = 0; jRow < 10; jRow++)
+                for (jRow = 0; jRow < sCreditSort.Length; jRow++)
                 {
                     if (sCreditSort[jRow] == sCode)
                     {
@@ -256,6 +243,11 @@ namespace LorveNia
                 if (!bFound)
                 {
                     iCreditSort++;
+                    if (iCreditSort == sCreditSort.Length)
+                    {
+                        Array.Resize(ref sCreditSort, sCreditSort.Length * 2);
+                        Array.Resize(ref dCreditSort, dCreditSort.Length * 2);
+                    }
                     sCreditSort[iCreditSort] = sCode;
                     dCreditSort[iCreditSort] = dAmount;
                 }
@@ -321,7 +313,7 @@ namespace LorveNia
             {
                 string sCode = anmr[iRow][StringTable.Get(113606)].ToString().Trim();
                 bFound = false;
-                for (jRow = 0; jRow < 10; jRow++)
+                for (jRow = 0; jRow < sCodeSort.Length; jRow++)
                 {
                     if (sCodeSort[jRow] == sCode)
                     {
@@ -335,6 +327,11 @@ namespace LorveNia
                 if (!bFound)
                 {
                     iCodeSort++;
+                    if (iCodeSort == sCodeSort.Length)
+                    {
+                        Array.Resize(ref sCodeSort, sCodeSort.Length * 2);
+                        Array.Resize(ref dAmountSort, dAmountSort.Length * 2);
+                    }
                     sCodeSort[iCodeSort] = sCode;
                     dAmountSort[iCodeSort] = (double)anmr[iRow][StringTable.Get(18336)] + (double)anmr[iRow][StringTable.Get(93467)];
                 }
