@@ -950,12 +950,12 @@ using DataGridNetPlus;
                     continue;
                 }
                 // IsSavingToSP must be cleared before the rollback, because each later step and
-                // the commit in FormUpdate check this flag. The loop still visits the remaining
-                // rows, and each row that fails the same check calls Rollback again and shows
-                // another message.
+                // the commit in FormUpdate check this flag. The loop stops at the first row that
+                // fails the check.
                 this.IsSavingToSP = false;
                 FrmMain.pTransaction.Rollback();
                 MessageBox.Show(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + this.aCANItemsView[i][bv.axad(4542)].ToString(), FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                break;
             }
         }
 
@@ -1049,6 +1049,9 @@ using DataGridNetPlus;
             for (int k = 0; k <= lastIndex; k++)
             {
                 notFound = true;
+                totalBalance = 0.0;
+                yearBalance = 0.0;
+                periodBalance = 0.0;
                 // Single quotes in the account number are doubled, because the value is placed
                 // directly into the SQL text.
                 this.cmdSelectAccountBalance.CommandText = bv.axad(93096) + periodColumn + bv.axad(92744) + accounts[k].Replace("'", "''") + bv.axad(5791);
@@ -1059,8 +1062,8 @@ using DataGridNetPlus;
                     this.OdbcReader.Read();
                     try
                     {
-                        // Each balance is left at its previous value if the column is null or not
-                        // a number. These variables are not reset for each account.
+                        // Each balance is left at 0 if the column is null or not a number. These
+                        // variables are reset for each account.
                         totalBalance = double.Parse(this.OdbcReader[bv.axad(93760)].ToString());
                     }
                     catch
