@@ -164,10 +164,10 @@ namespace LorveNia
             objPopupDrillDown = new Popup(objPopupOdDtl);
             objPopupDrillDown.Resizable = true;
 
-            LoadLabel();
-            BackColor = FrmMain.pcSkillColor;
             miWidth = Width;
             miHeight = Height;
+            LoadLabel();
+            BackColor = FrmMain.pcSkillColor;
             // These two assignments cross height and width on purpose. grpAll_SizeChanged passes
             // them back in crossed order, and the two crossings must be changed together.
             miPreWidth = grpAll.Height;
@@ -992,7 +992,7 @@ namespace LorveNia
 								--) AS [Cfg] ON 1 = 1
 								WHERE (ISNULL([POSO].[MerchClass], '') <> '')
 							";
-                // This command differs from objCommandS only in its second join. It is the command
+                // This command differs from objCommandS only in its added TMERCH join. It is the command
                 // used by the SALE CHARACTER report through ExecuteSaleCharacter.
                 objCommandS2005.CommandText = @"SELECT [POSO].[MerchDept] AS [POSOCode]
                                                ,[POSO].[MerchClass] AS [POSOMerchCode]
@@ -1028,6 +1028,7 @@ namespace LorveNia
                                                ,SUM([POSO].[Qty] - [POSO].[QtyRefund]) AS [POSOChqPtyTo]
 								FROM [TPPCB]
 								LEFT OUTER JOIN [POSO] ON [POSO].[CBBranch] = [TPPCB].[CBBranch] AND [POSO].[CBNo] = [TPPCB].[CBNo]
+								LEFT OUTER JOIN [Category] On [Category].[RefCode] = [POSO].[MerchDept]
 								LEFT OUTER JOIN [TMERCH] ON [POSO].[MerchCode] = [TMERCH].[MerchClass]
 								--LEFT OUTER JOIN (SELECT '906' AS [ChqPtyAcct], '18' AS [ChqPtyTo]
 								--) AS [Cfg] ON 1 = 1
@@ -1109,6 +1110,7 @@ namespace LorveNia
                                                ,SUM([POSO].[Qty] - [POSO].[QtyRefund]) AS [POSOChqPtyTo]
 								FROM [TPPCB]
 								LEFT OUTER JOIN [POSO] ON [POSO].[CBBranch] = [TPPCB].[CBBranch] AND [POSO].[CBNo] = [TPPCB].[CBNo]
+								LEFT OUTER JOIN [Category] On [Category].[RefCode] = [POSO].[MerchDept]
 								LEFT OUTER JOIN [TMERCH] ON [POSO].[MerchCode] = [TMERCH].[MerchClass]
 								--LEFT OUTER JOIN (SELECT '906' AS [ChqPtyAcct], '18' AS [ChqPtyTo]
 								--) AS [Cfg] ON 1 = 1
@@ -1744,7 +1746,7 @@ namespace LorveNia
             param.Value = pcEnterDateTo;
             if (FrmMain.ConnectionStd.State == System.Data.ConnectionState.Closed) FrmMain.ConnectionStd.Open();
             try { dsReport.POSOReport.Load(objComArea.ExecuteReader()); }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error); }
             FrmMain.ConnectionStd.Close();
         }
 
