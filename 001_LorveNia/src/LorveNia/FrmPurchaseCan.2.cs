@@ -247,7 +247,7 @@ namespace LorveNia
             nlv.DataSource = njy;
             nmh.DataSource = njz;
             //----
-            nfx.CommandText = "SELECT * FROM dFLastPrice ORDER BY LastPrice.PrKey;";
+            nfx.CommandText = "SELECT * FROM LastPrice ORDER BY LastPrice.PrKey;";
             try {
                 nll.LastPrice.Load(nfx.ExecuteReader());
             }catch{}
