@@ -83,7 +83,11 @@ public partial class FrmPurchaseCan {
         // The ODBC provider binds parameters by position, not by name. The order of these Add
         // calls must match the order of the markers the command text expects.
         this.OdbcCommand47.Parameters.Add("@DateCreate", global::System.Data.Odbc.OdbcType.DateTime);
-        this.OdbcCommand47.Parameters.Add("@DateImport", global::System.Data.Odbc.OdbcType.DateTime);
+        this.OdbcCommand47.Parameters.Add("@IncludeVAT", global::System.Data.Odbc.OdbcType.Bit);
+        this.OdbcCommand47.Parameters.Add("@DealerCode", global::System.Data.Odbc.OdbcType.NVarChar);
+        this.OdbcCommand47.Parameters.Add("@DealerCode2", global::System.Data.Odbc.OdbcType.NVarChar);
+        this.OdbcCommand47.Parameters.Add("@PkId", global::System.Data.Odbc.OdbcType.Int);
+        this.OdbcCommand47.Parameters.Add("@SaveUser", global::System.Data.Odbc.OdbcType.NVarChar);
         // Registers OdbcCommand17 as the insert command under this key. OdbcCommand17 gets its
         // connection above but no text or parameters in this method.
         this.OdbcCommandGroup.SetInsertCommand(StringTable.Get(42904), this.OdbcCommand17);
