@@ -242,6 +242,8 @@ namespace LorveNia
                                       + FrmMain.pszFalse + ") ORDER BY siTaxType, iTaxID";
                 }
                 taxCommand.Parameters.Add("@iTax", OdbcType.NVarChar);
+                taxCommand.Parameters.Add("@iTax2", OdbcType.NVarChar);
+                taxCommand.Parameters.Add("@iTax3", OdbcType.NVarChar);
             }
             else
             {
@@ -258,11 +260,15 @@ namespace LorveNia
                                       + FrmMain.pszFalse + ") AND dTransferDate <= ? ORDER BY siTaxType, iTaxID";
                 }
                 taxCommand.Parameters.Add("@iTax", OdbcType.NVarChar);
+                taxCommand.Parameters.Add("@iTax2", OdbcType.NVarChar);
+                taxCommand.Parameters.Add("@iTax3", OdbcType.NVarChar);
                 taxCommand.Parameters.Add("dTransferDate", OdbcType.NVarChar);
                 taxCommand.Parameters["dTransferDate"].Value = this.nnu.Text;
 
             }
             taxCommand.Parameters["@iTax"].Value = billNo;
+            taxCommand.Parameters["@iTax2"].Value = billNo;
+            taxCommand.Parameters["@iTax3"].Value = billNo;
 
             if (FrmMain.ConnectionStd.State == System.Data.ConnectionState.Closed)
             {
@@ -486,7 +492,8 @@ namespace LorveNia
         {
             if (nie | nid)
             {
-                decimal amount = decimal.Parse(((System.Windows.Forms.TextBox)sender).Text);
+                decimal amount;
+                decimal.TryParse(((System.Windows.Forms.TextBox)sender).Text, out amount);
                 ((System.Windows.Forms.TextBox)sender).Text = amount.ToString("#,##0.00");
             }
         }
@@ -760,7 +767,7 @@ namespace LorveNia
             {
                 if (checkBox1.Checked)
                 {
-                    nis = System.Convert.ToDouble(System.Math.Round(System.Convert.ToDecimal(grossAmount * vatRate / 100 * nix), FrmMain.piDecimal, FrmMain.pMRound));
+                    nis = System.Convert.ToDouble(System.Math.Round(System.Convert.ToDecimal(grossAmount * vatRate / 100), FrmMain.piDecimal, FrmMain.pMRound));
                 }
                 else
                 {
