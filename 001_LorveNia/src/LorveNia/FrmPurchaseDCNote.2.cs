@@ -152,11 +152,15 @@ namespace LorveNia
             pszAccount76Desc = FrmMain.GetAccountName(pszAccount76);
             FrmSplash.piProgress = 75;
             pnlSplash.Refresh();
-            // The connection is closed once the reads that needed it are done, and it is closed
-            // again below after the tax and inventory loads.
+            // The connection is closed once the account reads are done, opened again for the tax
+            // and inventory loads, and closed again below after them.
             FrmMain.ConnectionStd.Close();
             cmbCurrency.DataSource = alCurrency;
             cmbBankAccount.DataSource = BankAccount;
+            if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
+            {
+                FrmMain.ConnectionStd.Open();
+            }
             odbcCommandCombo.CommandText = StringCipher.Decrypt(29851);
             try
             {
