@@ -611,9 +611,10 @@ namespace LorveNia
                 try { ldAveCost = double.Parse(rdrItem[bv.axad(33055)].ToString()); }
                 catch { ldAveCost = 0; }
 
-                // This parse has no fallback. A non-integer value throws here, inside the open
-                // transaction.
-                liQuantity = int.Parse(rdrItem[bv.axad(36886)].ToString());
+                // This parse has no fallback. A non-integer value closes the reader and rolls back
+                // the open transaction.
+                try { liQuantity = int.Parse(rdrItem[bv.axad(36886)].ToString()); }
+                catch (Exception err) { rdrItem.Close(); ErrorRollBack(err.Message); return; }
             }
 
             rdrItem.Close();
