@@ -123,8 +123,8 @@ namespace LorveNia
                 if (checkBox1.Checked)
                 {
                     // lngGrandTotalAmount was already multiplied by crc above, so the rate is
-                    // applied twice on this path.
-                    cqz = Convert.ToDouble(Math.Round(Convert.ToDecimal(lngGrandTotalAmount * lngTaxPercent / 100 * crc), FrmMain.piDecimal, FrmMain.pMRound));
+                    // not applied again here.
+                    cqz = Convert.ToDouble(Math.Round(Convert.ToDecimal(lngGrandTotalAmount * lngTaxPercent / 100), FrmMain.piDecimal, FrmMain.pMRound));
                 }
                 else
                 {
@@ -181,12 +181,12 @@ namespace LorveNia
                 }
                 try
                 {
-                    // tax_percent is not reset each item, so a row whose value cannot be read
-                    // reuses the previous row's rate.
+                    // A row whose tax_percent cannot be read uses a zero rate.
                     lngTaxPercent = (double)cpy[i]["tax_percent"];
                 }
                 catch
                 {
+                    lngTaxPercent = 0;
                 }
 
                 // Items with zero amount are left unchanged, including their cost and contra
@@ -230,8 +230,7 @@ namespace LorveNia
 
                     try
                     {
-                        // A missing quantity becomes 0, and the division below then yields
-                        // infinity or NaN rather than an exception.
+                        // A missing quantity becomes 0, and no per-unit cost is then added.
                         lngQty = (double)cpy[i]["qty"];
                     }
                     catch
@@ -243,7 +242,7 @@ namespace LorveNia
                     lngContra = (double)cpy[i][bv.axad(50447)];
                     // Cost per unit uses piDecimalC and default rounding, unlike money amounts
                     // that use piDecimal with pMRound.
-                    lngCost = Math.Round(lngTemp / lngQty, FrmMain.piDecimalC);
+                    lngCost = lngQty != 0 ? Math.Round(lngTemp / lngQty, FrmMain.piDecimalC) : 0;
 
                     // Adds the per-unit adjustment to the existing item cost rather than replacing
                     // it.
@@ -298,8 +297,7 @@ namespace LorveNia
             double lngContraTotal = 0;
             DateTime ldDate = cve.Value.Date;
             bool lFound;
-            // Only ten distinct item accounts can be grouped; an eleventh distinct account would
-            // index past the end of these arrays.
+            // Distinct item accounts are grouped; these arrays grow when more than ten are found.
             double[] lngAccAmount = new double[10];
             string[] lstrAccount = new string[10];
             int lnAccCount = -1;
@@ -307,7 +305,7 @@ namespace LorveNia
             for (int i = 0; i < cpy.Count; i++)
             {
                 lFound = false;
-                for (int j = 0; j < 10; j++)
+                for (int j = 0; j < lstrAccount.Length; j++)
                 {
                     // Groups items by account so each account gets one journal line; the first
                     // match wins and the search stops.
@@ -327,6 +325,11 @@ namespace LorveNia
                 if (!lFound)
                 {
                     lnAccCount++;
+                    if (lnAccCount >= lstrAccount.Length)
+                    {
+                        Array.Resize(ref lstrAccount, lstrAccount.Length * 2);
+                        Array.Resize(ref lngAccAmount, lngAccAmount.Length * 2);
+                    }
                     lstrAccount[lnAccCount] = cpy[i][bv.axad(19815)].ToString().Trim();
                     try
                     {
@@ -587,9 +590,9 @@ namespace LorveNia
                 {
                 }
 
-                // A non-empty agent_id forces base currency at rate 1; the rate lookup then runs
-                // only with an empty agent.
-                if (!string.IsNullOrEmpty(lstrAgent))
+                // An empty agent_id forces base currency at rate 1; otherwise the rate is looked
+                // up for the agent.
+                if (string.IsNullOrEmpty(lstrAgent))
                 {
                     crc = 1;
                     cut.SelectedIndex = 0;
