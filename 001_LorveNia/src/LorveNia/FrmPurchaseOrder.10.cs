@@ -595,6 +595,12 @@ namespace LorveNia
                     {
                         aewx[aeyg].Row["Quantity1"] = aews[bv.axad(114107)];
                         aewx[aeyg].Row["BalanceQty"] = aews[bv.axad(114107)];
+
+                        try
+                        {
+                            dQty = (double)aewx[aeyg].Row["Quantity1"];
+                        }
+                        catch { }
                     }
 
                     // afil is filtered to an earlier line for this item; when one is found its
