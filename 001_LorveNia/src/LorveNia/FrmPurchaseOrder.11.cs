@@ -241,14 +241,14 @@ namespace LorveNia
 			string text = sItemData;
 			// Layout for a 40-character scan: item code is characters 2-15, lot text is characters
 			// 18-31 (length 40-26=14) and the date is the last 6. Input of 21-25 characters gives
-			// a negative length, so Substring throws.
+			// no lot text, so the lot length is kept at 0.
 			if (text.Length > 20)
 			{
 				string text2 = "";
 				string value = "";
 				sItemData = text.Substring(2, 14);
 				value = text.Substring(text.Length - 6, 6);
-				text2 = text.Substring(18, text.Length - 26);
+				text2 = text.Substring(18, Math.Max(0, text.Length - 26));
 				// The filter is cleared so Find searches every row, and it is not restored
 				// afterwards. Find needs the view sorted on the searched column, so the previous
 				// sort is saved and put back.
