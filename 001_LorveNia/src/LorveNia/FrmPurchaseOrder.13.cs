@@ -86,11 +86,13 @@ namespace LorveNia
             names.Add(bv.axad(84017), bv.axad(84002) + psColumn + bv.axad(84177));
 
             Boolean bNumeric = false;
+            Object oKeyValue = null;
             // A numeric key cell gets a prefix so it is read as text. bNumeric records this so the
             // prefix can be removed after import.
             try
             {
                 Double.Parse(cells1[bv.axad(61167)].Value.ToString());
+                oKeyValue = cells1[bv.axad(61167)].Value;
                 cells1[bv.axad(61167)].Value = bv.axad(61354) + cells1[bv.axad(61167)].Value.ToString();
                 bNumeric = true;
             }
@@ -105,6 +107,8 @@ namespace LorveNia
             // FormattedText returns every cell as text, which is why each number and date column
             // is parsed below with a fallback.
             ds = pWorkbook.GetDataSet(bv.axad(84017), SpreadsheetGear.Data.GetDataFlags.FormattedText);
+            if (bNumeric == true)
+                cells1[bv.axad(61167)].Value = oKeyValue;
 
             // remove the headers and the empty rows
             if (ds.Tables[bv.axad(84017)].DefaultView[0][0].ToString() == afaf.Text)
@@ -601,7 +605,7 @@ namespace LorveNia
 
                     aexd.GetAddress(0, aewy);
 
-                    int liFind = afaq.Find((String)afam[liRow][bv.axad(64448)]);
+                    int liFind = afaq.Find(afam[liRow][bv.axad(64448)].ToString());
                     if (liFind != -1)
                         aewy[bv.axad(17250)] = afaq[liFind][bv.axad(17250)];
                     else
