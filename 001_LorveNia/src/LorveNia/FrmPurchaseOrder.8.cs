@@ -223,9 +223,12 @@ namespace LorveNia
 				{
 					FrmMain.SetVendorAddressS(this.afdl[num5].Row, this.afdh[index].Row);
 				}
+				num = 0.0;
+				double total = 0.0;
 				try
 				{
-					num = (double)this.afal[i]["TransBalance"] - (double)this.afal[i]["DepositAmt"];
+					total = (double)this.afal[i]["TransBalance"];
+					num = total - (double)this.afal[i]["DepositAmt"];
 				}
 				catch
 				{
@@ -252,7 +255,7 @@ namespace LorveNia
 				this.afdl[num5]["EmpName"] = FrmMain.GetDescription(this.afal[i]["EmpName"].ToString().Trim(), this.aezj);
 				this.afdl[num5]["MasterCurrency"] = FrmMain.GetDescription(this.afal[i]["MasterCurrency"].ToString().Trim(), this.aezq);
 				this.afdl[num5]["DepositMsg1"] = this.aexd.StrNumber(num.ToString(FrmMain.pszNumberF0), this.afal[i]["MasterCurrency"]);
-				this.afdl[num5]["DepositMsg2"] = this.aexd.StrNumber(this.aeyi.ToString(FrmMain.pszNumberF0), this.afal[i]["MasterCurrency"]);
+				this.afdl[num5]["DepositMsg2"] = this.aexd.StrNumber(total.ToString(FrmMain.pszNumberF0), this.afal[i]["MasterCurrency"]);
 				this.afdl[num5]["ExchRate"] = this.afal[i]["ExchRate"];
 				this.afdl[num5]["TranTerm"] = FrmMain.GetDescription(this.afal[i]["TranTerm"].ToString().Trim(), this.aeze);
 				this.afdl[num5]["ShipVia"] = this.afal[i]["ShipVia"];
@@ -347,13 +350,18 @@ namespace LorveNia
 			catch
 			{
 			}
-			string text = this.aewx[0]["ItemID"].ToString();
-			string text2 = this.aewx[0]["BatchCode"].ToString();
-			this.BindingContext[this.afic].AddNew();
-			num = this.BindingContext[this.afic].Position;
-			this.afic[num]["ItemID"] = this.aewx[0]["ItemID"];
-			this.afic[num]["BatchCode"] = this.aewx[0]["BatchCode"];
-			this.afic[num].EndEdit();
+			string text = "";
+			string text2 = "";
+			if (this.aewx.Count > 0)
+			{
+				text = this.aewx[0]["ItemID"].ToString();
+				text2 = this.aewx[0]["BatchCode"].ToString();
+				this.BindingContext[this.afic].AddNew();
+				num = this.BindingContext[this.afic].Position;
+				this.afic[num]["ItemID"] = this.aewx[0]["ItemID"];
+				this.afic[num]["BatchCode"] = this.aewx[0]["BatchCode"];
+				this.afic[num].EndEdit();
+			}
 			for (int j = 0; j < this.aewx.Count; j++)
 			{
 				if (text != this.aewx[j]["ItemID"].ToString() | text2 != this.aewx[j]["BatchCode"].ToString())
