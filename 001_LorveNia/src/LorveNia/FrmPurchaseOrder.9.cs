@@ -280,7 +280,7 @@ namespace LorveNia
                {
                   if ((double)dvPOEntry[curPos - 1]["pocQuantity"] == 0.0)
                   {
-                     this.BindingContext[dvPOEntry].RemoveAt(curPos);
+                     this.BindingContext[dvPOEntry].RemoveAt(curPos - 1);
                   }
                }
            }
@@ -696,8 +696,10 @@ namespace LorveNia
         private void txtPORate_Enter(object sender, System.EventArgs e)
         {
             this.poRateChanging = true;
-            // double.Parse throws if the box does not hold a number in the current culture.
-            this.poOldRate = double.Parse(this.txtPORate.Text);
+            // The old rate is taken as 0 if the box does not hold a number in the current culture.
+            double dblOldRate;
+            double.TryParse(this.txtPORate.Text, out dblOldRate);
+            this.poOldRate = dblOldRate;
         }
 
         private void txtPORate_Leave(object sender, System.EventArgs e)
