@@ -555,6 +555,7 @@ namespace LorveNia
                 }
                 catch
                 {
+                    qeq = 1;
                 }
 
                 // A missing or zero rate becomes 1 so later calculations that divide or multiply
