@@ -498,7 +498,7 @@ namespace LorveNia
 				int pos3 = this.qgj.Find(this.qgi[itExc][bv.axad(18157)]);
 				FrmMain.SetCompanyAddress(this.qia[pos].Row);
 				this.qia[pos][bv.axad(40268)] = this.qgi[itExc][bv.axad(40268)];
-				this.qia[pos][bv.axad(99872)] = this.qdw[0][bv.axad(99872)];
+				this.qia[pos][bv.axad(99872)] = this.qdw.Count > 0 ? this.qdw[0][bv.axad(99872)] : DBNull.Value;
 				this.qia[pos][bv.axad(98009)] = this.qgi[itExc][bv.axad(98009)];
 				this.qia[pos][bv.axad(84861)] = this.qgi[itExc][bv.axad(98009)];
 				this.qia[pos][bv.axad(18157)] = this.qgi[itExc][bv.axad(18157)];
@@ -633,7 +633,7 @@ namespace LorveNia
 						// number and a fresh row is opened with repeated header data. rNo is reset
 						// to 0 so that the increment below makes the next line slot 1. The date
 						// column here comes from the qio picker, not the header.
-						if (rNo == FrmMain.piReportLine & recResi > rowCount)
+						if (rNo == FrmMain.piReportLine & recResi > rowCount + 1)
 						{
 							this.qia[pos].EndEdit();
 							this.qia[pos][bv.axad(58857)] = pageNo;
@@ -738,8 +738,8 @@ namespace LorveNia
 			}
 			this.qjb[pos][bv.axad(40268)] = this.qgi[defPos][bv.axad(40268)];
 			this.qjb[pos][bv.axad(98009)] = this.qgi[defPos][bv.axad(98009)];
-			// Reads row 0 of the grid, so this throws if the order has no lines.
-			this.qjb[pos][bv.axad(99872)] = this.qdw[0][bv.axad(99872)];
+			// Reads row 0 of the grid; an order with no lines leaves this column empty.
+			this.qjb[pos][bv.axad(99872)] = this.qdw.Count > 0 ? this.qdw[0][bv.axad(99872)] : DBNull.Value;
 			this.qjb[pos][bv.axad(84861)] = this.qgi[defPos][bv.axad(98009)];
 			this.qjb[pos][bv.axad(49854)] = this.qiz.Text;
 			this.qjb[pos][bv.axad(4345)] = this.qgi[defPos][bv.axad(4345)];
