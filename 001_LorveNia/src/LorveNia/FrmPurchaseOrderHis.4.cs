@@ -320,11 +320,11 @@ namespace LorveNia
         {
             if (m.Msg == 0x0112)
             {
-                if (((int)(System.IntPtr)m.WParam == 0xF120) || ((int)(System.IntPtr)m.WParam == 0xF030))
+                if ((((int)(System.IntPtr)m.WParam & 0xFFF0) == 0xF120) || (((int)(System.IntPtr)m.WParam & 0xFFF0) == 0xF030))
                 {
                     FrmMain.pbIsMaximized = false;
                 }
-                if ((int)(System.IntPtr)m.WParam == 0xF030)
+                if (((int)(System.IntPtr)m.WParam & 0xFFF0) == 0xF030)
                 {
                     FrmMain.pbIsMaximized = true;
                 }
