@@ -269,10 +269,10 @@ namespace LorveNia
                         try { unitcost = (double)wrw[i].Row["unitcost"]; }
                         catch { unitcost = 0; }
 
-                        // This amount is quantity * unitcost rounded to 2 places, without the /
-                        // 100 used in CalculateTotals. For example, 200 and 5 give 1000.00 here.
+                        // This amount is quantity * unitcost / 100 rounded to 2 places, as in
+                        // CalculateTotals. For example, 200 and 5 give 10.00 here.
                         if (unitcost != 0 && quantity != 0)
-                            wrw[i].Row["amount"] = Math.Round(quantity * unitcost, 2);
+                            wrw[i].Row["amount"] = Math.Round(quantity * unitcost / 100, 2);
                         else
                             wrw[i].Row["amount"] = 0;
                         wrw[i].EndEdit();
@@ -336,6 +336,7 @@ namespace LorveNia
 
             // Sort is cleared so the row just added stays at index Count - 1 until EndEdit.
             wrz.Sort = "";
+            wpl.InventoryDistinct.DefaultView.Sort = "supcode";
             for (int r = 0; r < wpi.Count; r++)
             {
                 found = wpl.InventoryDistinct.DefaultView.Find(wpi[r]["supcode"].ToString().Trim());
