@@ -443,7 +443,7 @@ namespace LorveNia
             }
             else
             {
-                this.abmg = Convert.ToDouble(Math.Round(Convert.ToDecimal((((this.abmg - this.abmi) - this.abmm) + taxAmt) + adjustment), FrmMain.piDecimal, FrmMain.pMRound));
+                this.abmg = Convert.ToDouble(Math.Round(Convert.ToDecimal(((this.abmg - this.abmi) - this.abmm) + taxAmt), FrmMain.piDecimal, FrmMain.pMRound));
             }
             this.abvj.Text = this.abmi.ToString("n");
             this.abvg.Text = this.abmg.ToString("n");
@@ -607,7 +607,7 @@ namespace LorveNia
             {
                 if (this.checkBox1.Checked)
                 {
-                    this.abmk = Convert.ToDouble(Math.Round(Convert.ToDecimal(((this.abmg * taxRate) / 100.0) * this.abmy), FrmMain.piDecimal, FrmMain.pMRound));
+                    this.abmk = Convert.ToDouble(Math.Round(Convert.ToDecimal((this.abmg * taxRate) / 100.0), FrmMain.piDecimal, FrmMain.pMRound));
                 }
                 else
                 {
@@ -712,7 +712,7 @@ namespace LorveNia
                 }
                 else
                 {
-                    netAmtTotal = Convert.ToDouble(Math.Round(Convert.ToDecimal(((totalAmt * taxRate) / 100.0) * this.abmy), FrmMain.piDecimal, FrmMain.pMRound));
+                    netAmtTotal = Convert.ToDouble(Math.Round(Convert.ToDecimal(totalAmt - (totalAmt / (1.0 + (taxRate / 100.0)))), FrmMain.piDecimal, FrmMain.pMRound));
                     result = Convert.ToDouble(Math.Round(Convert.ToDecimal(totalAmt - netAmtTotal), FrmMain.piDecimal, FrmMain.pMRound));
                 }
             }
