@@ -12,6 +12,7 @@ namespace LorveNia
             abms = 0;
             abmt = 0;
             abmu = 0;
+            abmp = 0;
             double amount;
             double total = 0;
             abts.RowFilter = "";
@@ -521,7 +522,7 @@ namespace LorveNia
                     }
 
                     lineQuantity = (factor * quantity);
-                    totalQuantity += lineQuantity;
+                    totalQuantity += quantity;
                     // The converted quantity overwrites the field. Rows not found in abqg keep
                     // their value and add nothing to totalQuantity.
                     abkp[i][bv.axad(111512)] = lineQuantity;
@@ -694,8 +695,11 @@ namespace LorveNia
                 // cost of 220 and a unit cost of 55.
                 abkp[j][bv.axad(63631)] = Convert.ToDouble(Math.Round(Convert.ToDecimal((cost + extra)), (int)(FrmMain.piDecimalC),
                     (MidpointRounding)(FrmMain.pMRound)));
-                abkp[j][bv.axad(33032)] = Convert.ToDouble(Math.Round(Convert.ToDecimal(((cost + extra) / quantity)), (int)(FrmMain.piDecimalC),
-                    (MidpointRounding)(FrmMain.pMRound)));
+                if (quantity != 0)
+                {
+                    abkp[j][bv.axad(33032)] = Convert.ToDouble(Math.Round(Convert.ToDecimal(((cost + extra) / quantity)), (int)(FrmMain.piDecimalC),
+                        (MidpointRounding)(FrmMain.pMRound)));
+                }
                 abkp[j].EndEdit();
             }
         }
