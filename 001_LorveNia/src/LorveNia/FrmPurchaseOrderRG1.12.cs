@@ -48,7 +48,7 @@ namespace LorveNia
             sqlCmd.Parameters.Add("F4002", OdbcType.NVarChar, 15);
 
             sqlCmd2.CommandText = "SELECT * FROM t" + FrmMain.pszFalse +
-                "? WHERE F4002<>''";
+                "? WHERE F4002=? AND F19=?";
             // System.Data.Odbc binds "?" markers by position, not by name, so parameters must be
             // added in marker order. The names serve only the later lookups.
             sqlCmd2.Parameters.Add("PONo", OdbcType.NVarChar, 15);
@@ -58,9 +58,9 @@ namespace LorveNia
             sqlCmd3.Connection = FrmMain.ConnectionStd;
             sqlCmd3.CommandText = "SELECT F31,F15,F11,F3443,F4002 FROM t" +
                 "?" +
+                " WITH (HOLDLOCK)" +
                 " WHERE F4002=?" +
-                " ORDER BY F14" +
-                " WITH (HOLDLOCK)";
+                " ORDER BY F14";
             sqlCmd3.Parameters.Add("F4002", OdbcType.NVarChar, 15);
             sqlCmd3.Parameters.Add("F19", OdbcType.NVarChar, 40);
 
@@ -644,6 +644,7 @@ namespace LorveNia
                     absb[P]["X110"] = (P + 1).ToString() + "/" + GPage;
                     absb[P].EndEdit();
                 }
+                GPage++;
             }
 
             // The shared connection is closed at the end, even if it was already open when this
