@@ -49,7 +49,7 @@ namespace LorveNia
 
             int liPosSelect;
             // Declared outside the loop. If the subtraction throws, for example on DBNull, the row
-            // keeps the previous row's value (0 for the first row).
+            // gets 0.
             double ldvRemain = 0;
             int liPos;
             for (int liRow = 0; liRow < abqh.Count; liRow += 1)
@@ -72,7 +72,7 @@ namespace LorveNia
                     ldvRemain = (double)abqh[liRow]["Sub_Total"] - (double)abqh[liRow]["DiscountR"];
                 }
                 catch
-                { }
+                { ldvRemain = 0; }
 
                 abua[liPosSelect]["PO_No"] = abqh[liRow]["PO_No"];
                 abua[liPosSelect]["Batch_No"] = abqh[liRow]["Batch_No"];
