@@ -36,7 +36,7 @@ namespace LorveNia
                 }
                 amt = Convert.ToDouble(Math.Round(Convert.ToDecimal(amt + amt1), FrmMain.piDecimal, FrmMain.pMRound));
                 bExist = false;
-                for (j = 0; j < 10; j++)
+                for (j = 0; j < memBuy.Length; j++)
                 {
                     if (memBuy[j] == dvBuyer[i][StringTable.Get(19815)].ToString().Trim())
                     {
@@ -53,6 +53,11 @@ namespace LorveNia
                 if (!bExist)
                 {
                     cnt++;
+                    if (cnt >= memBuy.Length)
+                    {
+                        Array.Resize(ref memBuy, memBuy.Length * 2);
+                        Array.Resize(ref memAmt, memAmt.Length * 2);
+                    }
                     memBuy[cnt] = dvBuyer[i][StringTable.Get(19815)].ToString().Trim();
                     try
                     {
@@ -67,7 +72,7 @@ namespace LorveNia
 
             if (exchRate != 0 && amt != pTotal + (pAmt - pDiscount - pCustomerDisc))
             {
-                memAmt[0] = Convert.ToDouble(Math.Round(Convert.ToDecimal(memAmt[0] - (amt - (pTotal + pAmt - pDiscount))), FrmMain.piDecimal, FrmMain.pMRound));
+                memAmt[0] = Convert.ToDouble(Math.Round(Convert.ToDecimal(memAmt[0] - (amt - (pTotal + pAmt - pDiscount - pCustomerDisc))), FrmMain.piDecimal, FrmMain.pMRound));
 
             }
             for (i = 0; i <= cnt; i++)
@@ -475,7 +480,7 @@ namespace LorveNia
             {
 
                 bExist = false;
-                for (int j = 0; j < 10; j++)
+                for (int j = 0; j < memBuy.Length; j++)
                 {
                     if (memBuy[j] == dvDebitNote[i][StringTable.Get(113606)].ToString().Trim())
                     {
@@ -514,6 +519,11 @@ namespace LorveNia
                 if (!bExist)
                 {
                     drow++;
+                    if (drow >= memBuy.Length)
+                    {
+                        Array.Resize(ref memBuy, memBuy.Length * 2);
+                        Array.Resize(ref memAmt, memAmt.Length * 2);
+                    }
                     memBuy[drow] = dvDebitNote[i][StringTable.Get(113606)].ToString().Trim();
 
                     amtE = 0;
@@ -606,7 +616,7 @@ namespace LorveNia
             cmdProduct.CommandText = StringTable.Get(93096) + bookColumn + StringTable.Get(92744) + sKey + StringTable.Get(5791);
             cmdProduct.Transaction = FrmMain.pTransaction;
             readerPrd = cmdProduct.ExecuteReader();
-            if (readerPrd.HasRows)
+            if (readerPrd.Read())
             {
 
                 try
