@@ -110,15 +110,15 @@ namespace LorveNia
         {
             ablo = true;
             // The value on entry is kept so the leave handler can tell whether it changed.
-            // double.Parse throws on text that is not a number.
-            abmj = double.Parse(abqu.Text);
+            // Text that is not a number is recorded as 0.
+            double.TryParse(abqu.Text, out abmj);
         }
 
         private void aclt(System.Object sender, System.EventArgs e)
         {
-            if (ablo)
+            double dd;
+            if (ablo && double.TryParse(abqu.Text, out dd))
             {
-                double dd = double.Parse(abqu.Text);
                 // Lines are rewritten only if the rate differs from the one recorded on entry,
                 // compared at piDecimalC. Leaving the box unchanged touches nothing.
                 if ((Math.Round(abmj, FrmMain.piDecimalC) != Math.Round(dd, FrmMain.piDecimalC)))
@@ -347,9 +347,8 @@ namespace LorveNia
             abkp[abmc].Row["iInventory_ID"] = inventoryId;
             abkp[abmc].Row["szSourceType"] = "app";
             abkp[abmc].Row["szLineType"] = "ITEM";
-            // This path seeds the line discount from the header's fDeposit. acmj seeds it from
-            // fDiscRate.
-            abkp[abmc].Row["fDiscRate"] = abqh[BindingContext[abqh].Position]["fDeposit"];
+            // This path seeds the line discount from the header's fDiscRate, as acmj does.
+            abkp[abmc].Row["fDiscRate"] = abqh[BindingContext[abqh].Position]["fDiscRate"];
 
             if (FrmMain.ConnectionStd.State == System.Data.ConnectionState.Closed)
                 FrmMain.ConnectionStd.Open();
