@@ -361,7 +361,7 @@ namespace LorveNia
                 // For codes longer than 20 characters, the middle part is the description: from
                 // index 18 up to 8 characters before the end. The 2 characters just before the
                 // date are skipped. For a 32-character code that is indexes 18 to 23.
-                str2 = str.Substring(18, str.Length - 26);
+                str2 = str.Substring(18, Math.Max(0, str.Length - 26));
                 this.abvf.RowFilter = "";
                 string sort = this.abvf.Sort;
                 // The sort is switched to Serial_No because DataView.Find searches on the sort
