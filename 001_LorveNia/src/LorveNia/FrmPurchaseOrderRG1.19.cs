@@ -169,7 +169,7 @@ namespace LorveNia
             {
                 try
                 {
-                    percent = (double)abkp[position].Row["detailfeedisplay_amount_drop_discount"];
+                    percent = (double)abkp[position].Row["detailfeedisplay_discount_percent"];
                 }
                 catch { }
                 try
@@ -182,7 +182,7 @@ namespace LorveNia
                 // resets it to 0.
                 if (System.Math.Round(percent / 100d * amount, 2) != value)
                 {
-                    abkp[position].Row["detailfeedisplay_amount_drop_discount"] = 0;
+                    abkp[position].Row["detailfeedisplay_discount_percent"] = 0;
                 }
                 abkp[position].Row["detailfeedisplay_discount_amount"] = value;
                 abkp[position].EndEdit();
