@@ -373,6 +373,7 @@ namespace LorveNia {
 					} else {
 						// The header and every detail row take the new number before the database
 						// is changed.
+						string sOldNo = acco.Text;
 						if (this.BindingContext[abqh].Position != -1) {
 							abqh[this.BindingContext[abqh].Position][bv.axad(40268)] = sBillNo;
 							acco.Text = sBillNo;
@@ -382,7 +383,7 @@ namespace LorveNia {
 								abkp[i].EndEdit();
 							}
 						}
-						acpk(acco.Text, sBillNo);
+						acpk(sOldNo, sBillNo);
 					}
 					acco.Select();
 				}
