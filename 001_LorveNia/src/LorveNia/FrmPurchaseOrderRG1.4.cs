@@ -429,7 +429,7 @@ namespace LorveNia
                 return;
             }
 
-            // ablh stays false from here until the connection is closed.
+            // ablh stays false from here until the connection is closed or the save stops early.
             this.ablh = false;
             // abkz is cleared before the follow-up for new records, so its value is kept here for
             // acgs and for disabling abxl.
@@ -479,6 +479,7 @@ namespace LorveNia
                 MessageBox.Show(message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
 
                 this.acac.Focus();
+                this.ablh = true;
                 return;
             }
 
@@ -502,6 +503,7 @@ namespace LorveNia
                 MessageBox.Show(message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
 
                 this.abtx.Focus();
+                this.ablh = true;
                 return;
             }
 
@@ -515,6 +517,7 @@ namespace LorveNia
                 MessageBox.Show(message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
 
                 ((Control)this.abxl).Focus();
+                this.ablh = true;
                 return;
             }
 
@@ -531,6 +534,7 @@ namespace LorveNia
 
                     MessageBox.Show(message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
 
+                    this.ablh = true;
                     return;
                 }
             }
@@ -546,6 +550,7 @@ namespace LorveNia
                     this.abhn.SetError(this.abqe, message);
 
                     MessageBox.Show(message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                    this.ablh = true;
                     return;
                 }
 
@@ -554,6 +559,7 @@ namespace LorveNia
                 this.abhn.SetError(this.abqe, message);
 
                 MessageBox.Show(message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                this.ablh = true;
                 return;
             }
 
@@ -564,6 +570,7 @@ namespace LorveNia
                 this.abhn.SetError(this.abty, message);
 
                 MessageBox.Show(message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                this.ablh = true;
                 return;
             }
 
@@ -580,6 +587,7 @@ namespace LorveNia
                         this.abhn.SetError(this.abqe, message);
 
                         MessageBox.Show(message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                        this.ablh = true;
                         return;
                     }
 
@@ -603,6 +611,7 @@ namespace LorveNia
                         this.abhn.SetError(this.abty, message);
 
                         MessageBox.Show(message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                        this.ablh = true;
                         return;
                     }
                 }
@@ -626,6 +635,7 @@ namespace LorveNia
                         this.abhn.SetError(this.abty, message);
 
                         MessageBox.Show(message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                        this.ablh = true;
                         return;
                     }
                 }
@@ -645,6 +655,7 @@ namespace LorveNia
 
                         MessageBox.Show(message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
 
+                        this.ablh = true;
                         return;
                     }
                 }
@@ -654,31 +665,37 @@ namespace LorveNia
             // only with abse checked.
             if (!acoe())
             {
+                this.ablh = true;
                 return;
             }
 
             if (!ackn())
             {
+                this.ablh = true;
                 return;
             }
 
             if (this.abse.Checked && !acjb())
             {
+                this.ablh = true;
                 return;
             }
 
             if (this.abse.Checked && !acjx())
             {
+                this.ablh = true;
                 return;
             }
 
             if (this.abse.Checked && !acla())
             {
+                this.ablh = true;
                 return;
             }
 
             if (!aclc())
             {
+                this.ablh = true;
                 return;
             }
 
@@ -702,6 +719,7 @@ namespace LorveNia
 
                     MessageBox.Show(message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
 
+                    this.ablh = true;
                     return;
                 }
             }
