@@ -529,7 +529,7 @@ namespace LorveNia
                             // piDecimalC places.
                             if (ablg)
                             {
-                                if (unitCost != 0)
+                                if (unitCost != 0 && otherQuantity != 0)
                                 {
                                     acjz(otherQuantity, quantity, Math.Round(unitCost * quantity / otherQuantity, FrmMain.piDecimalC), itemCode);
                                 }
