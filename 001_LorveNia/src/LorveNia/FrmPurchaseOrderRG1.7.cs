@@ -149,15 +149,15 @@ namespace LorveNia
                 }
                 else
                 {
-                    if (rate == 1.0)
+                    if (rate == 1.0 || rate == 0.0)
                     {
                         this.abis.Parameters[global::bv.axad(36619)].Value = Convert.ToDouble(Math.Round(Convert.ToDecimal(grossAmount + exTaxAmount), FrmMain.piDecimal, FrmMain.pMRound));
                     }
                     else
                     {
                         // Example: gross 100 and tax 15 at rate 2.5 give 46.00. A stored rate of 0
-                        // makes the quotient infinite, and Convert.ToDecimal then throws
-                        // OverflowException. That happens outside any try in this loop.
+                        // takes the branch above, like a missing rate, so no division by zero
+                        // reaches Convert.ToDecimal here.
                         this.abis.Parameters[global::bv.axad(36619)].Value = Convert.ToDouble(Math.Round(Convert.ToDecimal((grossAmount + exTaxAmount) / rate), FrmMain.piDecimal, FrmMain.pMRound));
                     }
                     // When the column matches this fixed value, only the tax part is written,
