@@ -325,6 +325,9 @@ namespace LorveNia
             }
             catch
             {
+                abql.InventoryDistinct.Clear();
+                FrmMain.ConnectionStd.Close();
+                return;
             }
 
             System.Data.DataView view;
@@ -504,7 +507,7 @@ namespace LorveNia
                     {
                     }
 
-                    if ((String.IsNullOrEmpty(currency) == false))
+                    if ((String.IsNullOrEmpty(currency) == true))
                     {
                         abmy = 1;
                         abss.SelectedIndex = 0;
@@ -943,7 +946,10 @@ namespace LorveNia
                 textBox = ((TextBox)(sender));
                 decimal value;
                 // The text is parsed as decimal and reformatted with the shared numeric format.
-                value = decimal.Parse(textBox.Text);
+                if ((decimal.TryParse(textBox.Text, out value) == false))
+                {
+                    continue;
+                }
                 textBox.Text = value.ToString(Crypto.axad(18363));
             }
             while (false);
@@ -966,7 +972,11 @@ namespace LorveNia
                 ablm = false;
                 TextBox textBox;
                 textBox = ((TextBox)(sender));
-                abmy = double.Parse(textBox.Text);
+                double rate;
+                if (double.TryParse(textBox.Text, out rate))
+                {
+                    abmy = rate;
+                }
             }
 
         }
