@@ -81,7 +81,7 @@ namespace LorveNia
                     advn[i][bv.axad(93545)] = 0;
                 }
 
-                if (this.adxi > 0)
+                if (this.adxi > 0 && ldbSumHC_AMOUNT != 0)
                 {
                     advn[i][bv.axad(93467)] = Convert.ToDouble(Math.Round(Convert.ToDecimal(this.adxi / ldbSumHC_AMOUNT * ldbHC_AMOUNT), FrmMain.piDecimal, FrmMain.pMRound));
                 }
@@ -148,6 +148,9 @@ namespace LorveNia
                 ldbFXSUM_Excluded = ldbFXSUM_Excluded + (Double)advn[k][bv.axad(60844)];
             }
 
+            if (advn.Count == 0)
+                return;
+
             // Adds the difference to the first line only. All the other lines keep their rounded
             // share.
             if (ldbCnt != this.adxf)
@@ -202,7 +205,7 @@ namespace LorveNia
             {
                 ldbCOST = (Double)adzy[ldvRow][bv.axad(111512)];
             }
-            catch { }
+            catch { ldbCOST = 1.00; }
             // A cost of zero is treated as 1, so the amount becomes the quantity itself.
             if (ldbCOST == 0) ldbCOST = 1;
 
@@ -283,6 +286,7 @@ namespace LorveNia
                                                         , FrmMain.piDecimalC, FrmMain.pMRound));
                 // The unit cost is the new total divided by quantity, for example (100.00 + 5.00)
                 // / 3 = 35.00.
+                if (ldbFXQTY != 0)
                 advn[j][bv.axad(33032)] = System.Convert.ToDouble(Math.Round(Convert.ToDecimal((ldbAmount + ldbCharges) / ldbFXQTY)
                                                         , FrmMain.piDecimalC, FrmMain.pMRound));
 
@@ -347,7 +351,8 @@ namespace LorveNia
                     ldbAmount = Convert.ToDouble(Math.Round(Convert.ToDecimal((Double)aenc[0][bv.axad(63631)]), FrmMain.piDecimalC, FrmMain.pMRound));
 
                     aenc[0][bv.axad(63631)] = Convert.ToDouble(Math.Round(Convert.ToDecimal(ldbAmount + ldbCharge), FrmMain.piDecimalC, FrmMain.pMRound));
-                    aenc[0][bv.axad(33032)] = Convert.ToDouble(Math.Round(Convert.ToDecimal((ldbAmount + ldbCharge) / ldbQty), FrmMain.piDecimalC, FrmMain.pMRound));
+                    if (ldbQty != 0)
+                        aenc[0][bv.axad(33032)] = Convert.ToDouble(Math.Round(Convert.ToDecimal((ldbAmount + ldbCharge) / ldbQty), FrmMain.piDecimalC, FrmMain.pMRound));
                     aenc[0][lsColumn] = Convert.ToDouble(Math.Round(Convert.ToDecimal(ldbOld + ldbCharge), FrmMain.piDecimalC, FrmMain.pMRound));
                     aenc[0].EndEdit();
                     continue;
