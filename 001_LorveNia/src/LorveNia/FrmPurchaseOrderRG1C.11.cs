@@ -263,31 +263,10 @@ namespace LorveNia
                         serialText = "";
                         while (reader.Read())
                         {
-                            // The first value of each slot starts a fresh string. Later values are
-                            // appended after the separator.
-                            if (serialCount == 0)
-                            {
-                                serialText = reader[bv.axad(33428)].ToString().Trim();
-                            }
-                            else
-                            {
-                                serialText = serialText + bv.axad(58858) + reader[bv.axad(33428)].ToString().Trim();
-                            }
-                            receiptColumn = bv.axad(4525) + lineNo.ToString();
-                            this.aeaf[rowIndex][receiptColumn] = serialText;
-                            serialCount++;
-                            // When a slot is full, the counter is reset and the next slot is used.
-                            // serialText is not reset here, so the next slot's text begins as the
-                            // previous text plus the separator.
-                            if (serialCount == FrmMain.piSerial)
-                            {
-                                serialCount = 0;
-                                lineNo++;
-                            }
-                            // If the page fills in the middle of the list, the current row is
+                            // If the next slot lies past the end of the page, the current row is
                             // stamped with its page number and committed. A new row with the same
                             // header is added, and the remaining values continue from slot 1.
-                            if (lineNo == FrmMain.piReportLine)
+                            if (lineNo > FrmMain.piReportLine)
                             {
                                 this.aeaf[rowIndex].EndEdit();
                                 this.aeaf[rowIndex][bv.axad(58857)] = pageNo;
@@ -317,6 +296,27 @@ namespace LorveNia
                                 }
                                 FrmMain.SetShipAddress(this.aeaf[rowIndex].Row, this.adzz[i].Row);
                                 lineNo = 1;
+                            }
+                            // The first value of each slot starts a fresh string. Later values are
+                            // appended after the separator.
+                            if (serialCount == 0)
+                            {
+                                serialText = reader[bv.axad(33428)].ToString().Trim();
+                            }
+                            else
+                            {
+                                serialText = serialText + bv.axad(58858) + reader[bv.axad(33428)].ToString().Trim();
+                            }
+                            receiptColumn = bv.axad(4525) + lineNo.ToString();
+                            this.aeaf[rowIndex][receiptColumn] = serialText;
+                            serialCount++;
+                            // When a slot is full, the counter is reset and the next slot is used.
+                            // serialText is not reset here, so the next slot's text begins as the
+                            // previous text plus the separator.
+                            if (serialCount == FrmMain.piSerial)
+                            {
+                                serialCount = 0;
+                                lineNo++;
                             }
                         }
                         // A counter of 0 means the last increment moved to a slot that was never
@@ -370,9 +370,7 @@ namespace LorveNia
                                 }
                             }
                             serialText = serialText + bv.axad(58855) + qty.ToString(FrmMain.pszNumberF0) + bv.axad(4589) + unitDesc;
-                            receiptColumn = bv.axad(4525) + lineNo.ToString();
-                            this.aeaf[rowIndex][receiptColumn] = serialText;
-                            if (lineNo == FrmMain.piReportLine)
+                            if (lineNo > FrmMain.piReportLine)
                             {
                                 this.aeaf[rowIndex].EndEdit();
                                 this.aeaf[rowIndex][bv.axad(58857)] = pageNo;
@@ -401,10 +399,11 @@ namespace LorveNia
                                     FrmMain.SetCustomerAddress(this.aeaf[rowIndex].Row, this.aeas[vendorIndex].Row);
                                 }
                                 FrmMain.SetShipAddress(this.aeaf[rowIndex].Row, this.adzz[i].Row);
-                                // Set to 0 so the increment at the end of the loop lands on slot 1
-                                // of the new page.
-                                lineNo = 0;
+                                // Set to 1, the first slot of the new page.
+                                lineNo = 1;
                             }
+                            receiptColumn = bv.axad(4525) + lineNo.ToString();
+                            this.aeaf[rowIndex][receiptColumn] = serialText;
                             lineNo++;
                         }
                         // The loop always leaves lineNo one past the last written slot, so it is
