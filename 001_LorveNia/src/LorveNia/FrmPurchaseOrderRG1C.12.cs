@@ -45,13 +45,13 @@ namespace LorveNia
                 try
                 {
                     // This is the open amount, clmns9 minus clmns1; for example, 500 - 120 gives
-                    // 380. If either cast throws, remaining keeps the previous order's value, or 0
-                    // for the first order.
+                    // 380. If either cast throws, remaining is 0 for this order.
                     remaining = (double)adzz[orderIndex]["clmns9"] -
                             (double)adzz[orderIndex]["clmns1"];
                 }
                 catch
                 {
+                    remaining = 0;
                 }
                 aeat[position]["pn"] = adzz[orderIndex]["pn"];
                 aeat[position]["po_id"] = adzz[orderIndex]["po_id"];
