@@ -59,11 +59,11 @@ namespace LorveNia
                             dPayment += dSum;
                         }
 
-                        // The amount on a line must equal the exact sum of its cash rows, compared
-                        // with no rounding. For example, a line of 100 with cash rows of 60 and 40
+                        // The amount on a line must equal the sum of its cash rows, both rounded
+                        // to the program's decimal places. For example, a line of 100 with cash rows of 60 and 40
                         // passes, while 60 and 39.99 fails. Each mismatch shows its own warning,
                         // so several lines can each raise a message.
-                        if (dTotalPayment != dPayment)
+                        if (Math.Round(dTotalPayment, FrmMain.piDecimal) != Math.Round(dPayment, FrmMain.piDecimal))
                         {
                             vResult = false;
 
