@@ -273,8 +273,8 @@ namespace LorveNia
                 strPONo = strPONo.Substring(0,intPOmaxLen);
                 adyh = strPONo;
             }
-            // Either check returning false is enough for the number to be accepted.
-            if (((!advw.CheckExisting(2, strPONo)) || (!advw.CheckExisting(7, strPONo))))
+            // Both checks must return false for the number to be accepted.
+            if (((!advw.CheckExisting(2, strPONo)) && (!advw.CheckExisting(7, strPONo))))
             {
                 // A number already accepted for this row is never written a second time.
                 if (!String.IsNullOrEmpty(adxp))
