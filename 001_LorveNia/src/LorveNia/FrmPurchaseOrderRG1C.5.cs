@@ -396,6 +396,7 @@ namespace LorveNia
                     this.adsy.SetError(this.aejo, Message);
                     MessageBox.Show(Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     this.aejo.Focus();
+                    this.adwg = true;
                     return;
 
                 }
@@ -413,6 +414,7 @@ namespace LorveNia
                 this.adsy.SetError(this.aefc, Message);
                 MessageBox.Show(Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 this.aefc.Focus();
+                this.adwg = true;
                 return;
             }
 
@@ -424,6 +426,7 @@ namespace LorveNia
                 this.adsy.SetError(this.aekq, Message);
                 MessageBox.Show(Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 this.aekq.Focus();
+                this.adwg = true;
                 return;
             }
 
@@ -437,6 +440,7 @@ namespace LorveNia
                     Message = FrmMain.GetWord(bv.axad(63506));
                     this.adsy.SetError(this.aefe, Message);
                     MessageBox.Show(Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    this.adwg = true;
                     return;
                 }
             }
@@ -447,6 +451,7 @@ namespace LorveNia
                 Message = FrmMain.GetWord(bv.axad(63587));
                 this.adsy.SetError(this.aefn, Message);
                 MessageBox.Show(Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                this.adwg = true;
                 return;
             }
 
@@ -458,26 +463,31 @@ namespace LorveNia
                 Message = FrmMain.GetWord(bv.axad(63512));
                 this.adsy.SetError(this.aefn, Message);
                 MessageBox.Show(Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                this.adwg = true;
                 return;
             }
 
             if (!aesc())
             {
+                this.adwg = true;
                 return;
             }
 
             if (!aerd())
             {
+                this.adwg = true;
                 return;
             }
 
             if (!aesk())
             {
+                this.adwg = true;
                 return;
             }
 
             if (!aesm())
             {
+                this.adwg = true;
                 return;
             }
 
@@ -490,6 +500,7 @@ namespace LorveNia
                 Message = FrmMain.GetWord(bv.axad(63593));
                 this.adsy.SetError(this.aees, Message);
                 MessageBox.Show(Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                this.adwg = true;
                 return;
             }
  
