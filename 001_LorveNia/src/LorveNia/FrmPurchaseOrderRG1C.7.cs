@@ -298,10 +298,9 @@ namespace LorveNia
                 else
                 {
                     // The factor defaults to 1 when missing or unreadable, so the unit price is
-                    // not divided unless a factor is set. Dividing by a factor of 0 in double
-                    // gives infinity, and Convert.ToDecimal then throws, outside this method's try
-                    // blocks.
-                    if ((factor == 1))
+                    // not divided unless a factor is set. A factor of 0 is treated like 1, so the
+                    // price is never divided by zero.
+                    if ((factor == 1) || (factor == 0))
                     {
                         this.adub.Parameters[bv.axad(36619)].Value = System.Convert.ToDouble(System.Math.Round(System.Convert.ToDecimal(cost + addOn), FrmMain.piDecimal, FrmMain.pMRound));
                     }
