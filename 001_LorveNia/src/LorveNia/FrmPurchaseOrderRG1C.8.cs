@@ -517,7 +517,7 @@ namespace LorveNia
                     catch
                     {
                     }
-                    if (!string.IsNullOrEmpty(strCurrency))
+                    if (string.IsNullOrEmpty(strCurrency))
                     {
                         this.fCurrencyFormat = 1.0;
                         this.cmbCurrency.SelectedIndex = 0;
@@ -656,8 +656,12 @@ namespace LorveNia
                 this.bRateChanged = false;
                 TextBox txtRate = (TextBox)sender;
                 // The typed rate is parsed only when the box is left after a change. Text that is
-                // not a number throws here.
-                this.fCurrencyFormat = double.Parse(txtRate.Text);
+                // not a number leaves the previous rate.
+                double fRate;
+                if (double.TryParse(txtRate.Text, out fRate))
+                {
+                    this.fCurrencyFormat = fRate;
+                }
             }
         }
 
