@@ -401,9 +401,9 @@ namespace LorveNia
             }
             else
             {
-                // dMoneyTaxAdd already includes dMoneyTaxAdd_1 (see line 328), so this adds the
-                // second value twice. Do not change one of the two branches without the other.
-                adww = System.Convert.ToDouble(System.Math.Round(System.Convert.ToDecimal(adww - adwy - adxb + dMoneyTaxAdd + dMoneyTaxAdd_1), FrmMain.piDecimal, FrmMain.pMRound));
+                // dMoneyTaxAdd already includes dMoneyTaxAdd_1 (see line 328), so only
+                // dMoneyTaxAdd is added here. Do not change one of the two branches without the other.
+                adww = System.Convert.ToDouble(System.Math.Round(System.Convert.ToDecimal(adww - adwy - adxb + dMoneyTaxAdd), FrmMain.piDecimal, FrmMain.pMRound));
             }
             aeev.Text = adwy.ToString(LorveNia.bv.axad(18363));
             aees.Text = adww.ToString(LorveNia.bv.axad(18363));
