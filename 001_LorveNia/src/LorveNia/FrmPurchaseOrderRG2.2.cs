@@ -206,11 +206,11 @@ namespace LorveNia
             // load data from database to dataset
             if (!FrmMain.pbDepartmentNo || FrmMain.pbIsSupervisor)
             {
-                wbj.CommandText = "SELECT POORDER.* FROM POORDER WHERE" + FrmMain.pszDistinctCustomer + " ORDER BY POORDERNO.POORDERDATE";
+                wbj.CommandText = "SELECT POORDER.* FROM POORDER WHERE" + FrmMain.pszDistinctCustomer + " ORDER BY POORDERNO, POORDERDATE";
             }
             else
             {
-                wbj.CommandText = "SELECT POORDER.* FROM POORDER WHERE" + FrmMain.pszDistinctCustomer + " AND POORDERDEPARTMENT = " + FrmMain.pszDepartmentNo + " ORDER BY POORDERNO.POORDERDATE";
+                wbj.CommandText = "SELECT POORDER.* FROM POORDER WHERE" + FrmMain.pszDistinctCustomer + " AND POORDERDEPARTMENT = " + FrmMain.pszDepartmentNo + " ORDER BY POORDERNO, POORDERDATE";
             }
             try
             {
