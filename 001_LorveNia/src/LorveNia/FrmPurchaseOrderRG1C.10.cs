@@ -62,7 +62,7 @@ namespace LorveNia
 
                 // A charge that is zero or negative is not spread. Every line's column is reset to
                 // 0, so values from an earlier run do not survive.
-                if (this.adxf > 0)
+                if (this.adxf > 0 && (this.aekr.Checked ? ldbSumHC_AMOUNT : ldbSumFX_AMOUNT) != 0)
                 {
                     // The checkbox picks which amount column is the spreading basis for this
                     // charge and the two below that test it. The other two charges always use the
@@ -90,7 +90,7 @@ namespace LorveNia
                     advn[i][bv.axad(93467)] = 0;
                 }
 
-                if (this.adxg > 0)
+                if (this.adxg > 0 && ldbSumHC_AMOUNT != 0)
                 {
                     advn[i][bv.axad(93462)] = Convert.ToDouble(Math.Round(Convert.ToDecimal(this.adxg / ldbSumHC_AMOUNT * ldbHC_AMOUNT), FrmMain.piDecimal, FrmMain.pMRound));
                 }
@@ -99,7 +99,7 @@ namespace LorveNia
                     advn[i][bv.axad(93462)] = 0;
                 }
 
-                if (this.adxh > 0)
+                if (this.adxh > 0 && (this.aekr.Checked ? ldbSumHC_AMOUNT : ldbSumFX_AMOUNT) != 0)
                 {
                     if (this.aekr.Checked)
                     {
@@ -115,7 +115,7 @@ namespace LorveNia
                     advn[i][bv.axad(93452)] = 0;
                 }
 
-                if (this.adxj > 0)
+                if (this.adxj > 0 && (this.aekr.Checked ? ldbSumHC_AMOUNT : ldbSumFX_AMOUNT) != 0)
                 {
                     if (this.aekr.Checked)
                     {
@@ -389,7 +389,7 @@ namespace LorveNia
                     catch { }
 
                     // Each share is rounded on its own, and a running total of the shares is kept.
-                    ldbShare = Convert.ToDouble(Math.Round(Convert.ToDecimal(ldbCharge * ldbLine / ldbBase), FrmMain.piDecimal, FrmMain.pMRound));
+                    ldbShare = ldbBase == 0 ? 0 : Convert.ToDouble(Math.Round(Convert.ToDecimal(ldbCharge * ldbLine / ldbBase), FrmMain.piDecimal, FrmMain.pMRound));
                     ldbAlloc = ldbAlloc + ldbShare;
                     // The last line absorbs the rounding remainder, unlike the spreading in
                     // GenDetailRSum, which corrects the first line. For example, 10.00 over three
