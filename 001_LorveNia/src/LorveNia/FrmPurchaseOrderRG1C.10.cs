@@ -401,7 +401,8 @@ namespace LorveNia
                     ldbAmount = Convert.ToDouble(Math.Round(Convert.ToDecimal((Double)aenc[j][bv.axad(63631)]), FrmMain.piDecimalC, FrmMain.pMRound));
 
                     aenc[j][bv.axad(63631)] = Convert.ToDouble(Math.Round(Convert.ToDecimal(ldbAmount + ldbShare), FrmMain.piDecimalC, FrmMain.pMRound));
-                    aenc[j][bv.axad(33032)] = Convert.ToDouble(Math.Round(Convert.ToDecimal((ldbAmount + ldbShare) / ldbQty), FrmMain.piDecimalC, FrmMain.pMRound));
+                    if (ldbQty != 0)
+                        aenc[j][bv.axad(33032)] = Convert.ToDouble(Math.Round(Convert.ToDecimal((ldbAmount + ldbShare) / ldbQty), FrmMain.piDecimalC, FrmMain.pMRound));
                     // Adds to the line's existing charge column rather than replacing it, so
                     // several charge rows of the same type for one key accumulate.
                     aenc[j][lsColumn] = Convert.ToDouble(Math.Round(Convert.ToDecimal(ldbOld + ldbShare), FrmMain.piDecimalC, FrmMain.pMRound));
