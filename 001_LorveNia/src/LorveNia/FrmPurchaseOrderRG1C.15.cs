@@ -405,9 +405,9 @@ namespace LorveNia
             fosChangeNumber();
         }
         /// <summary>
-        /// Renumbers the current order. The new number is rejected only when checks 2 and 7 both
-        /// report it, a looser rule than for new numbers. It is written to the header row and to
-        /// every detail row so they stay linked.
+        /// Renumbers the current order. The new number is rejected when check 2 or 7 reports it,
+        /// as for new numbers. It is written to the header row and to every detail row so they
+        /// stay linked.
         /// </summary>
         private void fosChangeNumber()
         {
@@ -423,7 +423,7 @@ namespace LorveNia
                     string strNo = clsFrmCN.fph.Text;
                     if (string.IsNullOrEmpty(strNo) == false)//NOT NULL
                     {
-                        if (advw.CheckExisting(2, strNo) && advw.CheckExisting(7, strNo))
+                        if (advw.CheckExisting(2, strNo) || advw.CheckExisting(7, strNo))
                         {
                             // Existing
                             advw.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
