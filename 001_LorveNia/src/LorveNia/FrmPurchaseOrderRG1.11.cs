@@ -554,10 +554,13 @@ namespace LorveNia
                         (MidpointRounding)(FrmMain.pMRound)));
                     abkp[i][bv.axad(63631)] = Convert.ToDouble(Math.Round(Convert.ToDecimal((cost + share)), (int)(FrmMain.piDecimal),
                         (MidpointRounding)(FrmMain.pMRound)));
-                    // Unit cost is the new cost divided by quantity. A zero quantity makes the
-                    // result infinite, and Convert.ToDecimal then throws OverflowException.
-                    abkp[i][bv.axad(33032)] = Convert.ToDouble(Math.Round(Convert.ToDecimal(((cost + share) / quantity)), (int)(FrmMain.piDecimal),
-                        (MidpointRounding)(FrmMain.pMRound)));
+                    // Unit cost is the new cost divided by quantity. A zero quantity leaves it
+                    // unchanged.
+                    if (quantity != 0)
+                    {
+                        abkp[i][bv.axad(33032)] = Convert.ToDouble(Math.Round(Convert.ToDecimal(((cost + share) / quantity)), (int)(FrmMain.piDecimal),
+                            (MidpointRounding)(FrmMain.pMRound)));
+                    }
                     abkp[i].EndEdit();
                 }
             }
@@ -782,8 +785,11 @@ namespace LorveNia
                             (MidpointRounding)(FrmMain.pMRound)));
                     accj[0][bv.axad(63631)] = Convert.ToDouble(Math.Round(Convert.ToDecimal((cost + amount)), (int)(FrmMain.piDecimalC),
                         (MidpointRounding)(FrmMain.pMRound)));
-                    accj[0][bv.axad(33032)] = Convert.ToDouble(Math.Round(Convert.ToDecimal(((cost + amount) / quantity)), (int)(FrmMain.piDecimalC),
-                        (MidpointRounding)(FrmMain.pMRound)));
+                    if (quantity != 0)
+                    {
+                        accj[0][bv.axad(33032)] = Convert.ToDouble(Math.Round(Convert.ToDecimal(((cost + amount) / quantity)), (int)(FrmMain.piDecimalC),
+                            (MidpointRounding)(FrmMain.pMRound)));
+                    }
                     accj[0][column] = Convert.ToDouble(Math.Round(Convert.ToDecimal((current + amount)), (int)(FrmMain.piDecimalC),
                         (MidpointRounding)(FrmMain.pMRound)));
                     accj[0].EndEdit();
@@ -849,8 +855,11 @@ namespace LorveNia
                                 (MidpointRounding)(FrmMain.pMRound)));
                         accj[u][bv.axad(63631)] = Convert.ToDouble(Math.Round(Convert.ToDecimal((cost + share)), (int)(FrmMain.piDecimalC),
                             (MidpointRounding)(FrmMain.pMRound)));
-                        accj[u][bv.axad(33032)] = Convert.ToDouble(Math.Round(Convert.ToDecimal(((cost + share) / quantity)), (int)(FrmMain.piDecimalC),
-                            (MidpointRounding)(FrmMain.pMRound)));
+                        if (quantity != 0)
+                        {
+                            accj[u][bv.axad(33032)] = Convert.ToDouble(Math.Round(Convert.ToDecimal(((cost + share) / quantity)), (int)(FrmMain.piDecimalC),
+                                (MidpointRounding)(FrmMain.pMRound)));
+                        }
                         accj[u][column] = Convert.ToDouble(Math.Round(Convert.ToDecimal((current + share)), (int)(FrmMain.piDecimalC),
                             (MidpointRounding)(FrmMain.pMRound)));
                         accj[u].EndEdit();
