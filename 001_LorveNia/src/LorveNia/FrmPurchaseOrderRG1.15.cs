@@ -705,7 +705,7 @@ namespace LorveNia
             {
 
                 bExist = false;
-                for (j = 0; j < 10; j++)
+                for (j = 0; j < memBuy.Length; j++)
                 {
                     if (memBuy[j] == dvDebitNote[i][StringTable.Get(113606)].ToString().Trim())
                     {
@@ -724,6 +724,11 @@ namespace LorveNia
                 if (!bExist)
                 {
                     drow++;
+                    if (drow >= memBuy.Length)
+                    {
+                        Array.Resize(ref memBuy, memBuy.Length * 2);
+                        Array.Resize(ref memAmt, memAmt.Length * 2);
+                    }
                     memBuy[drow] = dvDebitNote[i][StringTable.Get(113606)].ToString().Trim();
 
                     itemWQty = 0;
