@@ -750,7 +750,7 @@ namespace LorveNia
                 cmdProduct.CommandText = StringTable.Get(93096) + bookColumn + StringTable.Get(92744) + memBuy[i] + StringTable.Get(5791);
                 cmdProduct.Transaction = FrmMain.pTransaction;
                 readerPrd = cmdProduct.ExecuteReader();
-                if (readerPrd.HasRows)
+                if (readerPrd.Read())
                 {
 
                     try
