@@ -1022,14 +1022,14 @@ namespace LorveNia
             {
                 //no tax
                 {
-                    tmj = netTotal - tmp + tmn + charges;
+                    tmj = netTotal - tmp + tmn + tms;
                 }
             }
             else
             {
                 //tax 
                 {
-                    tmj = netTotal - tmo + charges;
+                    tmj = netTotal - tmo + tms;
                 }
             }
 
