@@ -442,14 +442,15 @@ namespace LorveNia
         private void txs(object sender, EventArgs e)
         {
             this.tlx = true;
-            this.tmm = double.Parse(this.tow.Text);
+            double.TryParse(this.tow.Text, out this.tmm);
         }
 
         private void txt(object sender, EventArgs e)
         {
             if (this.tlx)
             {
-                double value = double.Parse(tow.Text);
+                double value;
+                double.TryParse(tow.Text, out value);
                 // Values are compared after rounding to piDecimalC places, so an edit that leaves
                 // the rounded percentage the same does not overwrite every line's Discount_P.
                 if (Math.Round(this.tmm, FrmMain.piDecimalC) != Math.Round(value, FrmMain.piDecimalC))
