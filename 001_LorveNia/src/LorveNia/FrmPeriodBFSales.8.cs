@@ -276,7 +276,7 @@ namespace LorveNia
 
                 if (this.anyg.Text != "")
                 {
-                    dTemp = double.Parse(this.anyg.Text);
+                    double.TryParse(this.anyg.Text, out dTemp);
                 }
 
                 // Values are compared at piDecimalC places so a retyped but equal discount does
