@@ -329,6 +329,7 @@ namespace LorveNia
             double dExtended;
             double dSubTotal = 0;
             double dSum = 0;
+            int iLast = -1;
 
             if (dAmount > 0)
             {
@@ -347,7 +348,11 @@ namespace LorveNia
                     }
 
                     // add after exist quantity
-                    if (dExtended != 0) dTotal = dTotal + dExtended;
+                    if (dExtended != 0)
+                    {
+                        dTotal = dTotal + dExtended;
+                        iLast = i;
+                    }
                 }
 
                 // distribute amount
@@ -368,13 +373,11 @@ namespace LorveNia
                     if (dExtended != 0)
                     {
                         // last extended row -> calc differ amount
-                        if (i == (this.anug.Count - 1))
+                        if (i == iLast)
                         {
-                            // The last row takes the remainder, so rounded shares always add back
-                            // to the typed amount exactly. Example: 100 over extended 1, 1, 1
-                            // gives 33.33, 33.33, then 100 - 66.66 = 33.34. This only holds when
-                            // the last row has a nonzero extended amount; a zero last row is
-                            // skipped and its remainder is not placed anywhere.
+                            // The last row with a nonzero extended amount takes the remainder, so
+                            // rounded shares always add back to the typed amount exactly. Example:
+                            // 100 over extended 1, 1, 1 gives 33.33, 33.33, then 100 - 66.66 = 33.34.
                             dSubTotal = Convert.ToDouble(Math.Round(Convert.ToDecimal(dAmount - dSum), FrmMain.piDecimal, FrmMain.pMRound));
                         }
                         else
