@@ -166,13 +166,13 @@ namespace LorveNia
             if (m.Msg == WM_SYSCOMMAND)
             {
                 // system size change
-                if ((int)m.WParam == SC_RESTORE || (int)m.WParam == SC_MAXIMIZE)
+                if (((int)m.WParam & 0xFFF0) == SC_RESTORE || ((int)m.WParam & 0xFFF0) == SC_MAXIMIZE)
                 {
                     // Restore clears the flag and maximize sets it; other system commands leave it
                     // unchanged.
                     FrmMain.pbIsMaximized = false;
 
-                    if ((int)m.WParam == SC_MAXIMIZE) FrmMain.pbIsMaximized = true;
+                    if (((int)m.WParam & 0xFFF0) == SC_MAXIMIZE) FrmMain.pbIsMaximized = true;
                 }
             }
 
