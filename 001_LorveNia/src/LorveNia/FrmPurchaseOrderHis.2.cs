@@ -649,6 +649,7 @@ namespace LorveNia
             }
             catch
             {
+                qeq = 1;
             }
 
             if (qeq == 0)
