@@ -131,6 +131,12 @@ namespace LorveNia
                 // At exactly 26 characters the lot comes out empty; below 26 this whole branch is
                 // skipped and the text is looked up as a plain code.
                 sLotNo = sItemNo.Substring(18, sItemNo.Length - 26);
+                DateTime dExpiry;
+                if (!DateTime.TryParseExact(sExpiry, "yyMMdd", new CultureInfo("en-US", true), DateTimeStyles.None, out dExpiry))
+                {
+                    MessageBox.Show(FrmMain.GetWord("MsgItemNotFound") + " [" + sItemNo + "]", FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                    return;
+                }
 
                 aisy.RowFilter = "";
                 // The sort is swapped to BARCODE only because Find searches on the sort key, and
@@ -146,9 +152,9 @@ namespace LorveNia
 
                 ainm[aioq]["ITEM_NO"] = pcBarcode;
                 ainm[aioq]["LOT_NO"] = sLotNo;
-                // ParseExact throws if the last 6 characters are not a valid yyMMdd date, so a
-                // long code with a bad tail stops here before any later lookup.
-                ainm[aioq]["EXPIRY_DATE"] = DateTime.ParseExact(sExpiry, "yyMMdd", new CultureInfo("en-US", true));
+                // The expiry was checked above; a long code whose last 6 characters are not a
+                // valid yyMMdd date stops before the row is changed.
+                ainm[aioq]["EXPIRY_DATE"] = dExpiry;
                 ainm[aioq].EndEdit();
                 // From here on the resolved item number, or the raw 14-digit barcode if it was not
                 // in the view, is what gets looked up below.
