@@ -470,8 +470,12 @@ namespace LorveNia
                 {
                     xhd.InventoryFGDetail.Load(xcx.ExecuteReader());
                 }
-                catch
+                catch (Exception exc)
                 {
+                    FrmMain.ConnectionStd.Close();
+                    Cursor.Current = Cursors.Default;
+                    MessageBox.Show(exc.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                    return;
                 }
 
                 // Serials and the follow-up loads run only when the document has at least one
