@@ -509,7 +509,7 @@ namespace LorveNia
             xlt.DataSource = null;
             try
             {
-                if (xhg.Count > 0)
+                if (xhd.InventorySerial.Rows.Count > 0)
                 {
                     xhd.InventorySerial.Clear();
                 }

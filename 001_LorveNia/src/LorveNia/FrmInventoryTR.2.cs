@@ -323,14 +323,14 @@ namespace LorveNia
             // not stop the add.
             try
             {
-                if (adrpTS.Count > 0)
+                if (FrmMain_dst.InventorySerial.Rows.Count > 0)
                     FrmMain_dst.InventorySerial.Clear();
             }
             catch { }
 
             try
             {
-                if (adrpAge.Count > 0)
+                if (FrmMain_dst.InventoryCS.Rows.Count > 0)
                     FrmMain_dst.InventoryCS.Clear();
             }
             catch { }
@@ -897,7 +897,7 @@ namespace LorveNia
             if (this.BindingContext[MainTableAdapter].Position > -1)
                 MainTableAdapter[this.BindingContext[MainTableAdapter].Position].Row.RejectChanges();
 
-            if (adrpTS.Count > 0)
+            if (FrmMain_dst.InventorySerial.Rows.Count > 0)
                 FrmMain_dst.InventorySerial.Clear();
 
             pName.Select();
@@ -907,7 +907,7 @@ namespace LorveNia
 
             pName.Select();
 
-            if (adrpTS.Count > 0)
+            if (FrmMain_dst.InventorySerial.Rows.Count > 0)
                 FrmMain_dst.InventorySerial.Clear();
 
             if (FrmMain_dst.InventoryCS.Rows.Count > 0)

@@ -801,8 +801,7 @@ namespace LorveNia
             gcQuickDetail.DataSource = null;
             try
             {
-                // The table is cleared only when the filtered view has rows.
-                if (dvInvenMasterNotPosted.Count > 0)
+                if (dsInven.InventoryCS.Rows.Count > 0)
                 {
                     dsInven.InventoryCS.Clear();
                 }
