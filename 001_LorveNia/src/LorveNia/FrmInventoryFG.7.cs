@@ -126,9 +126,14 @@ namespace LorveNia
                                 {
                                     psSerials = psSerials + ", " + reader2["J_CODE"].ToString().Trim();
                                 }
+                                if (piR > FrmMain.piReportLine)
+                                {
+                                    BreakReportRow(ref piRows, ref piLine, piC);
+                                    piR = 1;
+                                }
                                 psItem = "J_ITEM" + piR.ToString();
                                 xhf[piRows][psItem] = psSerials;
-                                if (piR == FrmMain.piReportLine)
+                                if (piR == FrmMain.piReportLine && piCount + 1 == FrmMain.piSerial)
                                 {
                                     xhf[piRows].EndEdit(); xhf[piRows]["Text1"] = piLine;
                                     xhf[piRows].EndEdit(); piLine++;
@@ -174,6 +179,11 @@ namespace LorveNia
                                     else { psSerials = strColor + ": " + psDescription; }
                                 }
                                 psSerials = psSerials + " - " + dValue.ToString(FrmMain.pszNumberF0) + " " + psItemName;
+                                if (piR > FrmMain.piReportLine)
+                                {
+                                    BreakReportRow(ref piRows, ref piLine, piC);
+                                    piR = 1;
+                                }
                                 psItem = "J_ITEM" + piR.ToString();
                                 xhf[piRows][psItem] = psSerials;
                                 if (piR == FrmMain.piReportLine)
@@ -243,6 +253,22 @@ namespace LorveNia
                 }
             }
             FrmMain.ConnectionStd.Close();
+        }
+
+        /// <summary>
+        /// Closes the current report row with its number and opens a continuation row with the
+        /// header of transaction piC.
+        /// </summary>
+        private void BreakReportRow(ref int piRows, ref int piLine, int piC)
+        {
+            xhf[piRows].EndEdit(); xhf[piRows]["Text1"] = piLine;
+            xhf[piRows].EndEdit(); piLine++;
+            this.BindingContext[xhf].AddNew(); piRows = this.BindingContext[xhf].Position;
+            xhf[piRows]["transactionID"] = xha[piC]["TRANSID"];
+            xhf[piRows]["Text2"] = xha[piC]["J_DATE"];
+            xhf[piRows]["J_PARM1_ADD"] = FrmMain.GetDescription(xha[piC]["J_PACKET"].ToString().Trim(), xgf);
+            xhf[piRows]["J_COMMENT"] = FrmMain.GetDescription(xha[piC]["J_DIALOG"].ToString().Trim(), xge);
+            xhf[piRows]["J_ACCOUNT"] = FrmMain.GetDescription(xha[piC]["J_ACCOUNT"].ToString().Trim(), xgd);
         }
 
         /// <summary>
