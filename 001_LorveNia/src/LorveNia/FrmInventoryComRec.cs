@@ -860,7 +860,11 @@ namespace LorveNia
 			{
 				FindDataSum();
 			}
-			catch{ }
+			catch (Exception myerr1)
+			{
+				FrmMain.ConnectionStd.Close();
+				MessageBox.Show(myerr1.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+			}
 		}
 
 		private void btnFind_Click(object sender, System.EventArgs e)
@@ -1704,7 +1708,7 @@ namespace LorveNia
 
 			if (FrmMain.ConnectionStd.State == System.Data.ConnectionState.Closed) FrmMain.ConnectionStd.Open();
 			// The reader opens outside the try, so a query error reaches the caller. The button
-			// handler swallows it.
+			// handlers show it.
 			Reader = myCommand2.ExecuteReader();
 			try
 			{
