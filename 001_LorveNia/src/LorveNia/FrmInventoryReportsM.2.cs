@@ -273,7 +273,10 @@ namespace LorveNia
                     {
                         aftt.InventoryLocationR.Load(afsw.ExecuteReader());
                     }
-                    catch { }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                    }
 
                     afud.DataSource = afvd;
                     afud.MainView = afue;
@@ -316,7 +319,10 @@ namespace LorveNia
                     {
                         afvq.PurchaseDetail.Load(afsw.ExecuteReader());
                     }
-                    catch { }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                    }
 
                     // The second query loads into the same table without clearing it first. Its
                     // rows are appended to those of the first query, and together they make one
@@ -328,7 +334,10 @@ namespace LorveNia
                     {
                         afvq.PurchaseDetail.Load(afsw.ExecuteReader());
                     }
-                    catch { }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                    }
 
                     afud.DataSource = afvr;
                     afud.MainView = afvf;
@@ -377,7 +386,10 @@ namespace LorveNia
                     {
                         afvq.SalesDetail.Load(afsw.ExecuteReader());
                     }
-                    catch { }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                    }
 
                     afud.DataSource = afvs;
                     afud.MainView = afvg;
@@ -409,7 +421,10 @@ namespace LorveNia
                     {
                         aftt.RequisitionR.Load(afsw.ExecuteReader());
                     }
-                    catch { }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                    }
 
                     afsw.CommandText = bv.axad(927801);
 
@@ -417,7 +432,10 @@ namespace LorveNia
                     {
                         aftt.RequisitionDetailR.Load(afsw.ExecuteReader());
                     }
-                    catch { }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                    }
 
                     afud.DataSource = afvh;
                     afud.MainView = afug;
@@ -447,14 +465,20 @@ namespace LorveNia
                     {
                         aftt.RequisitionR.Load(afsw.ExecuteReader());
                     }
-                    catch { }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                    }
 
                     afsw.CommandText = bv.axad(928306);
                     try
                     {
                         aftt.RequisitionDetailR.Load(afsw.ExecuteReader());
                     }
-                    catch { }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                    }
 
                     afud.DataSource = afvh;
                     afud.MainView = afug;
@@ -488,7 +512,10 @@ namespace LorveNia
                         {
                             aftt.FinishedGoods.Load(afsw.ExecuteReader());
                         }
-                        catch { }
+                        catch (Exception ex)
+                        {
+                            MessageBox.Show(ex.Message);
+                        }
 
                         afsw.CommandText = bv.axad(939879);
 
@@ -496,7 +523,10 @@ namespace LorveNia
                         {
                             aftt.FGDetailR.Load(afsw.ExecuteReader());
                         }
-                        catch { }
+                        catch (Exception ex)
+                        {
+                            MessageBox.Show(ex.Message);
+                        }
                     }
                     else
                     {
@@ -505,7 +535,10 @@ namespace LorveNia
                         {
                             aftt.FinishedGoods.Load(afsw.ExecuteReader());
                         }
-                        catch { }
+                        catch (Exception ex)
+                        {
+                            MessageBox.Show(ex.Message);
+                        }
 
                         afsw.CommandText = bv.axad(939727);
                         
@@ -513,7 +546,10 @@ namespace LorveNia
                         {
                             aftt.FGDetailR.Load(afsw.ExecuteReader());
                         }
-                        catch { }
+                        catch (Exception ex)
+                        {
+                            MessageBox.Show(ex.Message);
+                        }
                     }
 
 
@@ -543,35 +579,50 @@ namespace LorveNia
                     {
                         afvq.InventroyCard.Load(afsw.ExecuteReader());
                     }
-                    catch { }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                    }
 
                     afsw.CommandText = bv.axad(938525);
                     try
                     {
                         afvq.InventroyCard.Load(afsw.ExecuteReader());
                     }
-                    catch { }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                    }
 
                     afsw.CommandText = bv.axad(941889);
                     try
                     {
                         afvq.InventroyCard.Load(afsw.ExecuteReader());
                     }
-                    catch { }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                    }
 
                     afsw.CommandText = bv.axad(941889);
                     try
                     {
                         afvq.InventroyCard.Load(afsw.ExecuteReader());
                     }
-                    catch { }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                    }
 
                     afsw.CommandText = bv.axad(940234);
                     try
                     {
                         afvq.InventroyCard.Load(afsw.ExecuteReader());
                     }
-                    catch { }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                    }
 
                     afud.DataSource = afzy;
                     afud.MainView = afzz;
@@ -639,15 +690,19 @@ namespace LorveNia
                     {
                         aftt.InventoryR.Load(afsw.ExecuteReader());
                     }
-                    catch
-                    { }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                    }
                     afsw.CommandText = bv.axad(931720);
                     try
                     {
                         aftt.InventoryLocationR.Load(afsw.ExecuteReader());
                     }
-                    catch
-                    { }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                    }
                     afud.DataSource = afvd;
                     afud.MainView = afue;
                     ShowRecordCount(afvd);
@@ -675,15 +730,19 @@ namespace LorveNia
                     {
                         afvq.PurchaseDetail.Load(afsw.ExecuteReader());
                     }
-                    catch
-                    { }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                    }
                     afsw.CommandText = bv.axad(937575) + FrmMain.pszFalse + bv.axad(2018) + FrmMain.pszFalse + bv.axad(948187) + FrmMain.pszFalse + bv.axad(926152);
                     try
                     {
                         afvq.PurchaseDetail.Load(afsw.ExecuteReader());
                     }
-                    catch
-                    { }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                    }
                     afud.DataSource = afvr;
                     afud.MainView = afvf;
                     afzg.DataSource = afvr;
@@ -720,8 +779,10 @@ namespace LorveNia
                     {
                         afvq.SalesDetail.Load(afsw.ExecuteReader());
                     }
-                    catch
-                    { }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                    }
                     afud.DataSource = afvs;
                     afud.MainView = afvg;
                     afzg.DataSource = afvs;
@@ -748,15 +809,19 @@ namespace LorveNia
                     {
                         aftt.RequisitionR.Load(afsw.ExecuteReader());
                     }
-                    catch
-                    { }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                    }
                     afsw.CommandText = bv.axad(950167);
                     try
                     {
                         aftt.RequisitionDetailR.Load(afsw.ExecuteReader());
                     }
-                    catch
-                    { }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                    }
                     afud.DataSource = afvh;
                     afud.MainView = afug;
                     ShowRecordCount(afvh);
@@ -781,15 +846,19 @@ namespace LorveNia
                     {
                         aftt.RequisitionR.Load(afsw.ExecuteReader());
                     }
-                    catch
-                    { }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                    }
                     afsw.CommandText = bv.axad(949906);
                     try
                     {
                         aftt.RequisitionDetailR.Load(afsw.ExecuteReader());
                     }
-                    catch
-                    { }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                    }
                     afud.DataSource = afvh;
                     afud.MainView = afug;
                     ShowRecordCount(afvh);
@@ -816,15 +885,19 @@ namespace LorveNia
                         {
                             aftt.FinishedGoods.Load(afsw.ExecuteReader());
                         }
-                        catch
-                        { }
+                        catch (Exception ex)
+                        {
+                            MessageBox.Show(ex.Message);
+                        }
                         afsw.CommandText = bv.axad(948393);
                         try
                         {
                             aftt.FGDetailR.Load(afsw.ExecuteReader());
                         }
-                        catch
-                        { }
+                        catch (Exception ex)
+                        {
+                            MessageBox.Show(ex.Message);
+                        }
                     }
                     else
                     {
@@ -833,15 +906,19 @@ namespace LorveNia
                         {
                             aftt.FinishedGoods.Load(afsw.ExecuteReader());
                         }
-                        catch
-                        { }
+                        catch (Exception ex)
+                        {
+                            MessageBox.Show(ex.Message);
+                        }
                         afsw.CommandText = bv.axad(949241);
                         try
                         {
                             aftt.FGDetailR.Load(afsw.ExecuteReader());
                         }
-                        catch
-                        { }
+                        catch (Exception ex)
+                        {
+                            MessageBox.Show(ex.Message);
+                        }
                     }
                     afud.DataSource = afvm;
                     afud.MainView = afvi;
@@ -861,36 +938,46 @@ namespace LorveNia
                     {
                         afvq.InventroyCard.Load(afsw.ExecuteReader());
                     }
-                    catch
-                    { }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                    }
                     afsw.CommandText = bv.axad(943983);
                     try
                     {
                         afvq.InventroyCard.Load(afsw.ExecuteReader());
                     }
-                    catch
-                    { }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                    }
                     afsw.CommandText = bv.axad(942499);
                     try
                     {
                         afvq.InventroyCard.Load(afsw.ExecuteReader());
                     }
-                    catch
-                    { }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                    }
                     afsw.CommandText = bv.axad(942499);
                     try
                     {
                         afvq.InventroyCard.Load(afsw.ExecuteReader());
                     }
-                    catch
-                    { }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                    }
                     afsw.CommandText = bv.axad(945412);
                     try
                     {
                         afvq.InventroyCard.Load(afsw.ExecuteReader());
                     }
-                    catch
-                    { }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                    }
                     afud.DataSource = afzy;
                     afud.MainView = afzz;
                     ShowRecordCount(afzy);
