@@ -483,7 +483,7 @@ namespace LorveNia
 
                             if (l == 0)
                             {
-                                while (l == 0)
+                                while (l == 0 && acxc)
                                 {
                                     acvf.Parameters["j_id"].Value = aczz[j]["j_id"];
                                     acwi = acvf.ExecuteReader();
@@ -520,6 +520,12 @@ namespace LorveNia
                                         CatatError(ex.Message);
                                     }
 
+                                    if (l == 0 && acxc)
+                                    {
+                                        acxc = false;
+                                        FrmMain.pTransaction.Rollback();
+                                    }
+
                                 }
                                 TotalCost += Math.Round(vd_1 * CostingValue, FrmMain.piDecimalC);
                             }
@@ -553,7 +559,7 @@ namespace LorveNia
 
                             if (l == 0)
                             {
-                                while (l == 0)
+                                while (l == 0 && acxc)
                                 {
 
                                     acvf.Parameters["j_id"].Value = aczz[j]["j_id"];
@@ -592,6 +598,12 @@ namespace LorveNia
                                     catch (Exception ex)
                                     {
                                         CatatError(ex.Message);
+                                    }
+
+                                    if (l == 0 && acxc)
+                                    {
+                                        acxc = false;
+                                        FrmMain.pTransaction.Rollback();
                                     }
 
                                 }
@@ -780,7 +792,7 @@ namespace LorveNia
 
                         if (l == 0)
                         {
-                            while (l == 0)
+                            while (l == 0 && acxc)
                             {
                                 acvf.Parameters["j_id"].Value = aczz[i]["j_id"];
                                 acwi = acvf.ExecuteReader();
@@ -817,6 +829,12 @@ namespace LorveNia
                                 catch (Exception ex)
                                 {
                                     CatatError(ex.Message);
+                                }
+
+                                if (l == 0 && acxc)
+                                {
+                                    acxc = false;
+                                    FrmMain.pTransaction.Rollback();
                                 }
                             }
                             TotalCost += Math.Round(vd_1 * CostingValue, FrmMain.piDecimalC);
@@ -851,7 +869,7 @@ namespace LorveNia
 
                         if (l == 0)
                         {
-                            while (l == 0)
+                            while (l == 0 && acxc)
                             {
 
                                 acvf.Parameters["j_id"].Value = aczz[i]["j_id"];
@@ -890,6 +908,12 @@ namespace LorveNia
                                 catch (Exception ex)
                                 {
                                     CatatError(ex.Message);
+                                }
+
+                                if (l == 0 && acxc)
+                                {
+                                    acxc = false;
+                                    FrmMain.pTransaction.Rollback();
                                 }
 
                             }
