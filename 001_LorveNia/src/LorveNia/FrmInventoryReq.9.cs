@@ -506,6 +506,9 @@ namespace LorveNia
 
                                     vd_1 = Math.Round(vd_3 - vd_4, FrmMain.piDecimalC);
 
+                                    if (vd_1 > remainqty)
+                                        vd_1 = remainqty;
+
                                     acve.Parameters["@sod_qty"].Value = vd_1;
                                     acve.Parameters["@jd_qty1"].Value = vd_1;
                                     acve.Parameters["j_id"].Value = aczz[j]["j_id"];
