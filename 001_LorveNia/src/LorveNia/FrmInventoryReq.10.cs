@@ -284,6 +284,11 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
+                if (acxc)
+                {
+                    acxc = false;
+                    FrmMain.pTransaction.Rollback();
+                }
                 MessageBox.Show(ex.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
             }
 

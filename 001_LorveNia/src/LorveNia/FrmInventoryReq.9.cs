@@ -965,7 +965,7 @@ namespace LorveNia
                         // amount 100, cost 40, quantity 10, issue 4 gives NewAmt 60, NewQty 6,
                         // NewAvg 10. When the issue exceeds the stock, NewQty is zero or negative,
                         // and Convert.ToDecimal throws on an infinite or NaN result; the outer
-                        // catch then shows the message.
+                        // catch then rolls back and shows the message.
                         NewAmt = Convert.ToDouble(Math.Round(Convert.ToDecimal(InvAmt - TotalCost), FrmMain.piDecimal, FrmMain.pMRound));
                         NewQty = Convert.ToDouble(Math.Round(Convert.ToDecimal(Dis1Avg - vd_Qty), FrmMain.piDecimalC, FrmMain.pMRound));
                         NewAvg = Convert.ToDouble(Math.Round(Convert.ToDecimal(NewAmt / NewQty), FrmMain.piDecimalC, FrmMain.pMRound));
@@ -1005,6 +1005,11 @@ namespace LorveNia
 
             catch (Exception ex)
             {
+                if (acxc)
+                {
+                    acxc = false;
+                    FrmMain.pTransaction.Rollback();
+                }
                 MessageBox.Show(ex.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
             }
 
