@@ -597,22 +597,22 @@ namespace LorveNia
                         this.aczw[row][netColumn] = quantity.ToString(FrmMain.pszNumberF0);
                         this.aczw[row][amountColumn] = amount.ToString("N");
                         this.aczw[row][numberColumn] = lineNo.ToString();
-                        if ((column == FrmMain.piReportLine) && (lineCount > lineNo))
-                        {
-                            this.aczw[row].EndEdit();
-                            this.aczw[row]["No"] = reportNo;
-                            this.aczw[row].EndEdit();
-                            reportNo++;
-                            this.BindingContext[this.aczw].AddNew();
-                            row = this.BindingContext[this.aczw].Position;
-                            this.aczw[row]["acBillno"] = this.adaq[docRow]["acNumber"];
-                            this.aczw[row]["acDocDate"] = this.adaq[docRow]["acDocDate"];
-                            this.aczw[row]["acAccount"] = FrmMain.GetDescription(this.adaq[docRow]["acID"].ToString().Trim(), this.acyt);
-                            this.aczw[row]["acWarehousecvSource"] = FrmMain.GetDescription(this.adaq[docRow]["acWarehouse"].ToString().Trim(), this.acyv);
-                            this.aczw[row]["acCurrency"] = FrmMain.GetDescription(this.adaq[docRow]["acCurrency"].ToString().Trim(), this.acyu);
-                            this.aczw[row]["acWarehouse"] = FrmMain.GetDescription(this.adaq[docRow]["acWarehousecvDestination"].ToString().Trim(), this.acyn);
-                            column = 0;
-                        }
+                    }
+                    if ((column == FrmMain.piReportLine) && (lineCount > lineNo))
+                    {
+                        this.aczw[row].EndEdit();
+                        this.aczw[row]["No"] = reportNo;
+                        this.aczw[row].EndEdit();
+                        reportNo++;
+                        this.BindingContext[this.aczw].AddNew();
+                        row = this.BindingContext[this.aczw].Position;
+                        this.aczw[row]["acBillno"] = this.adaq[docRow]["acNumber"];
+                        this.aczw[row]["acDocDate"] = this.adaq[docRow]["acDocDate"];
+                        this.aczw[row]["acAccount"] = FrmMain.GetDescription(this.adaq[docRow]["acID"].ToString().Trim(), this.acyt);
+                        this.aczw[row]["acWarehousecvSource"] = FrmMain.GetDescription(this.adaq[docRow]["acWarehouse"].ToString().Trim(), this.acyv);
+                        this.aczw[row]["acCurrency"] = FrmMain.GetDescription(this.adaq[docRow]["acCurrency"].ToString().Trim(), this.acyu);
+                        this.aczw[row]["acWarehouse"] = FrmMain.GetDescription(this.adaq[docRow]["acWarehousecvDestination"].ToString().Trim(), this.acyn);
+                        column = 0;
                     }
                     column++;
                     lineNo++;
