@@ -626,7 +626,12 @@ namespace LorveNia
                     this.aczw[row]["memoCurrencyRate"] = this.adaq[docRow]["acAmnt"];
                 }
                 this.aczw[row]["No"] = reportNo;
-                this.aczw[row]["memoDocText"] = this.acwr.StrNumber(this.adaq[docRow]["acAmnt"].ToString().Trim());
+                // Amount in words is left blank when the numeric amount above is blanked for users
+                // without cost rights.
+                if (!((this.acxt == 1) && !FrmMain.pbIsCost))
+                {
+                    this.aczw[row]["memoDocText"] = this.acwr.StrNumber(this.adaq[docRow]["acAmnt"].ToString().Trim());
+                }
                 try
                 {
                     this.aczw[row].EndEdit();
