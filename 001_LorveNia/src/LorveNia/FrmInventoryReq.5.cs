@@ -633,8 +633,9 @@ namespace LorveNia
             // afterwards.
             this.adca.DataSource = null;
             this.aczl.Select();
-            // The serial list is cleared only when it has rows, to avoid clearing an empty set.
-            if (this.aczx.Count > 0)
+            // The serial table is cleared only when it has rows, to avoid clearing an empty set.
+            // Its rows are counted in the table, not in aczx, which may be filtered to one item.
+            if (this.aczu.InventorySerial.Rows.Count > 0)
             {
                 this.aczu.InventorySerial.Clear();
             }
