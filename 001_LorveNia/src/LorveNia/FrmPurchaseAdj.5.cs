@@ -53,8 +53,9 @@ namespace LorveNia
             double dTax = 0;
             DateTime datPosted = anmp.Value.Date;
             bool bFound;
-            // Room for ten distinct account codes. Empty slots hold null, and a trimmed code is
-            // never null, so they never match. An empty code gets its own slot.
+            // Room for ten distinct account codes at first; the arrays grow when more are found.
+            // Empty slots hold null, and a trimmed code is never null, so they never match. An
+            // empty code gets its own slot.
             double[] dDebitSort = new double[10];
             string[] sDebitSort = new string[10];
             int iDebitSort = -1;
@@ -65,7 +66,7 @@ namespace LorveNia
             {
                 string sAccountCode = anja[iRow][StringTable.Get(19815)].ToString().Trim();
                 bFound = false;
-                for (jRow = 0; jRow < 10; jRow++)
+                for (jRow = 0; jRow < sDebitSort.Length; jRow++)
                 {
                     if (sDebitSort[jRow] == sAccountCode)
                     {
@@ -85,6 +86,11 @@ namespace LorveNia
                 if (!bFound)
                 {
                     iDebitSort++;
+                    if (iDebitSort == sDebitSort.Length)
+                    {
+                        Array.Resize(ref sDebitSort, sDebitSort.Length * 2);
+                        Array.Resize(ref dDebitSort, dDebitSort.Length * 2);
+                    }
                     sDebitSort[iDebitSort] = sAccountCode;
                     try
                     {
