@@ -1018,12 +1018,12 @@ using DataGridNetPlus;
             double[] accountAmounts = new double[10];
             string[] accounts = new string[10];
             int lastIndex = -1;
-            // Amount plus tax is summed per account, with up to 10 distinct accounts. For example,
+            // Amount plus tax is summed per account (the arrays grow past 10 accounts). For example,
             // two items on one account of 100 + 7 and 50 + 3.5 give 160.5.
             for (int i = 0; i < this.creditNoteView.Count; i++)
             {
                 found = false;
-                for (int j = 0; j < 10; j++)
+                for (int j = 0; j < accounts.Length; j++)
                 {
                     if (accounts[j] == this.creditNoteView[i][bv.axad(113606)].ToString().Trim())
                     {
@@ -1037,6 +1037,11 @@ using DataGridNetPlus;
                 if (!found)
                 {
                     lastIndex++;
+                    if (lastIndex == accounts.Length)
+                    {
+                        Array.Resize(ref accounts, accounts.Length * 2);
+                        Array.Resize(ref accountAmounts, accountAmounts.Length * 2);
+                    }
                     accounts[lastIndex] = this.creditNoteView[i][bv.axad(113606)].ToString().Trim();
                     amount = (double) this.creditNoteView[i][bv.axad(18336)];
                     taxAmount = (double) this.creditNoteView[i][bv.axad(93467)];
