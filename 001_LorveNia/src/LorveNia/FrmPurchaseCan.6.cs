@@ -665,7 +665,7 @@ namespace LorveNia
                             //---------- Condition for change Qty out zero ----------
                             if (liChange == 0)
                             {
-                                while (liChange == 0)
+                                while (liChange == 0 && nig == true)
                                 {
                                     //Update qty out again
                                     ngq.Parameters[bv.axad(36886)].Value = nnh[liRow][bv.axad(36886)];
@@ -712,6 +712,13 @@ namespace LorveNia
                                     catch (Exception x)
                                     {
                                         nvm(x.Message);
+                                    }
+
+                                    if (nig == true && liChange == 0)
+                                    {
+                                        nig = false;
+                                        FrmMain.pTransaction.Rollback();
+                                        System.Windows.Forms.MessageBox.Show(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + psProduct_id, FrmMain.psTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                                     }
                                 }
                             }
@@ -879,7 +886,7 @@ namespace LorveNia
                             //---------- Condition for change Qty out zero ----------
                             if (liChange == 0)
                             {
-                                while (liChange == 0)
+                                while (liChange == 0 && nig == true)
                                 {
                                     //Update qty out again
                                     ngq.Parameters[bv.axad(36886)].Value = nnh[liRow][bv.axad(36886)];
@@ -921,6 +928,13 @@ namespace LorveNia
                                     {
                                         nvm(x.Message);
                                     }
+
+                                    if (nig == true && liChange == 0)
+                                    {
+                                        nig = false;
+                                        FrmMain.pTransaction.Rollback();
+                                        System.Windows.Forms.MessageBox.Show(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + psProduct_id, FrmMain.psTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                                    }
                                 }
                                 ldTotalCost = ldTotalCost + Math.Round(ldQty * ldCost, FrmMain.piDecimalC);
                             }
@@ -956,7 +970,7 @@ namespace LorveNia
                             //---------- Condition for change Qty out zero ----------
                             if (liChange == 0)
                             {
-                                while (liChange == 0)
+                                while (liChange == 0 && nig == true)
                                 {
                                     //Update qty out again
                                     ngq.Parameters[bv.axad(36886)].Value = nnh[liRow][bv.axad(36886)];
@@ -1001,6 +1015,13 @@ namespace LorveNia
                                     catch (Exception x)
                                     {
                                         nvm(x.Message);
+                                    }
+
+                                    if (nig == true && liChange == 0)
+                                    {
+                                        nig = false;
+                                        FrmMain.pTransaction.Rollback();
+                                        System.Windows.Forms.MessageBox.Show(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + psProduct_id, FrmMain.psTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                                     }
                                 }
                             }
