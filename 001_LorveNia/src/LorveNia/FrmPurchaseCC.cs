@@ -1777,10 +1777,10 @@ namespace LorveNia
             // in every case. If some other code had opened it, that code will find it closed after
             // this call.
             if (FrmMain.ConnectionStd.State == System.Data.ConnectionState.Closed) FrmMain.ConnectionStd.Open();
-            // Any error from the reader is swallowed. The table then stays empty or partly filled,
-            // and no message is shown, so a failed query looks the same as a period with no rows.
+            // An error from the reader is shown, so a failed query is not taken for a period with
+            // no rows.
             try { dsReport.POSOReport.Load(objCommandS.ExecuteReader()); }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error); }
             FrmMain.ConnectionStd.Close();
         }
 
@@ -1802,7 +1802,7 @@ namespace LorveNia
 
             if (FrmMain.ConnectionStd.State == System.Data.ConnectionState.Closed) FrmMain.ConnectionStd.Open();
             try { dsReport.POSOReport.Load(objCommandS2005.ExecuteReader()); }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error); }
             FrmMain.ConnectionStd.Close();
         }
 
@@ -1824,7 +1824,7 @@ namespace LorveNia
 
             if (FrmMain.ConnectionStd.State == System.Data.ConnectionState.Closed) FrmMain.ConnectionStd.Open();
             try { dsReport.POSOReport.Load(objCommandD.ExecuteReader()); }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error); }
             FrmMain.ConnectionStd.Close();
         }
 
@@ -1846,7 +1846,7 @@ namespace LorveNia
 
             if (FrmMain.ConnectionStd.State == System.Data.ConnectionState.Closed) FrmMain.ConnectionStd.Open();
             try { dsReport.POSOReport.Load(objCommandD2005.ExecuteReader()); }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error); }
             FrmMain.ConnectionStd.Close();
         }
 
