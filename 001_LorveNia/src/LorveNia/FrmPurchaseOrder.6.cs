@@ -177,7 +177,7 @@ namespace LorveNia
 						code = afam[pos][bv.axad(16761)].ToString().Trim();
 					} catch {
 					}
-					if (!string.IsNullOrEmpty(code)) {
+					if (string.IsNullOrEmpty(code)) {
 						aeyo = 1;
 						afcl.SelectedIndex = 0;
 						aewy[bv.axad(16723)] = 1;
