@@ -184,7 +184,7 @@ namespace LorveNia
 					} else {
 						afny(code);
 					}
-					nonVatPos = afaq.Find((string)afam[pos][bv.axad(64448)]);
+					nonVatPos = afaq.Find(afam[pos][bv.axad(64448)].ToString());
 					if (nonVatPos != -1) {
 						aewy[bv.axad(17250)] = afaq[nonVatPos][bv.axad(17250)];
 						aeyp = double.Parse(afaq[nonVatPos][bv.axad(17250)].ToString());
