@@ -707,11 +707,11 @@ namespace LorveNia
             if (this.poRateChanging)
             {
                 double dblRate = 0.0;
-                dblRate = double.Parse(this.txtPORate.Text);
 
                 // Rates are compared after rounding to piDecimalC. With 2 places, 1.234 and 1.231
-                // both round to 1.23, so nothing is recalculated.
-                if (Math.Round(this.poOldRate, FrmMain.piDecimalC) != Math.Round(dblRate, FrmMain.piDecimalC))
+                // both round to 1.23, so nothing is recalculated. A box that does not hold a number
+                // leaves the rates as they are.
+                if (double.TryParse(this.txtPORate.Text, out dblRate) && Math.Round(this.poOldRate, FrmMain.piDecimalC) != Math.Round(dblRate, FrmMain.piDecimalC))
                 {
                     // A new rate is copied to every summary row before the totals are
                     // recalculated.
