@@ -209,7 +209,7 @@ namespace LorveNia
 
                     // The stock value is used unless it is 0, in which case the header value is
                     // used; RefItem and RefItemPrice use a different rule.
-                    int iStk = afaq.Find((string)aews[bv.axad(64448)]);
+                    int iStk = afaq.Find(aews[bv.axad(64448)].ToString());
                     if (iStk != -1)
                     {
                         if ((double)afaq[iStk][bv.axad(17250)] == 0)
