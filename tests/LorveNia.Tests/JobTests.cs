@@ -242,8 +242,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Inventory budget (iuc): the tree lists the function codes of misc_type (type 'function3'); the screen needs at
-        /// least one, as its Load expands the first node.
+        /// Inventory budget (iuc): the tree lists the function codes of misc_type (type 'function3').
         /// </summary>
         [Fact]
         public void InventoryBudgetListsTheFunctionCodes()
