@@ -682,9 +682,9 @@ namespace LorveNia
             Odbc_cmd_insert.Parameters.Add("@Misc_type", OdbcType.NVarChar, 15);
             Odbc_cmd_insert.Parameters.Add("Timestamp", OdbcType.DateTime);
 
-			Odbc_cmd_update.CommandText = "Update Misc_data_tb_acc Set Editor_id = @Editor_id, Misc_no = @Misc_no, Misc_name = @Misc_name, "
-                                    + "Misc_code = @Misc_code, Misc_type = @Misc_type, Timestamp = @Timestamp "
-                                    + "Where (Misc_id = @Misc_id)";
+			Odbc_cmd_update.CommandText = "Update Misc_data_tb_acc Set Editor_id = ?, Misc_no = ?, Misc_name = ?, "
+                                    + "Misc_code = ?, Misc_type = ?, Timestamp = ? "
+                                    + "Where (Misc_id = ?)";
             Odbc_cmd_update.Parameters.Add("@Editor_id", OdbcType.NVarChar, 10);
             Odbc_cmd_update.Parameters.Add("Misc_no", OdbcType.NVarChar, 15);
             Odbc_cmd_update.Parameters.Add("Misc_name", OdbcType.NVarChar, 100);
