@@ -920,6 +920,9 @@ namespace LorveNia
 			{
 				MessageBox.Show(exc.Message, FrmMain.psTitle, MessageBoxButtons.OK,
 					MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+				DitemRows.Row.RejectChanges();
+				System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+				return;
 			}
 
 			// The insert does not return the new key, so Misc_id is read back by type and code.
@@ -931,8 +934,7 @@ namespace LorveNia
 			Odbc__cmd_sel_RefByName.Parameters.AddWithValue("@Misc_no", DitemRows["Misc_no"]);
 			odbc_dtrReader = Odbc__cmd_sel_RefByName.ExecuteReader();
 
-			// If no row is found, for example because the insert failed, Misc_id stays as it was
-			// in the local row.
+			// If no row is found, Misc_id stays as it was in the local row.
 			if(odbc_dtrReader.Read())
 			{
 				try
