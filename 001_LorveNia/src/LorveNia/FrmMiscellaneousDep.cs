@@ -516,15 +516,15 @@ namespace LorveNia
 			mcstDeleteCmd.Connection = FrmMain.ConnectionStd;
 			
 			mcstSelectCmd.CommandText = bv.axad(1194986);
-			// Each parameter gets a fixed size. The group parameter is declared as 15 characters
-			// here but as 2 characters on insert and update.
+			// Each parameter gets a fixed size. The group parameter is 15 characters here and on
+			// insert and update.
 			mcstSelectCmd.Parameters.Add(bv.axad(337105), OdbcType.NVarChar, 15);
 			mcstInsertCmd.CommandText = bv.axad(1194595);
 			mcstInsertCmd.Parameters.Add(bv.axad(36834), OdbcType.NVarChar, 10);
 			mcstInsertCmd.Parameters.Add(bv.axad(4916), OdbcType.NVarChar, 15);
 			mcstInsertCmd.Parameters.Add(bv.axad(4525), OdbcType.NVarChar, 100);
 			mcstInsertCmd.Parameters.Add(bv.axad(18204), OdbcType.NVarChar, 100);
-			mcstInsertCmd.Parameters.Add(bv.axad(337105), OdbcType.NVarChar, 2);
+			mcstInsertCmd.Parameters.Add(bv.axad(337105), OdbcType.NVarChar, 15);
 			mcstInsertCmd.Parameters.Add(bv.axad(18608), OdbcType.NVarChar, 15);
 			mcstInsertCmd.Parameters.Add(bv.axad(36750), OdbcType.DateTime);
 
@@ -534,7 +534,7 @@ namespace LorveNia
 			mcstUpdateCmd.Parameters.Add(bv.axad(4916), OdbcType.NVarChar, 15);
 			mcstUpdateCmd.Parameters.Add(bv.axad(4525), OdbcType.NVarChar, 100);
 			mcstUpdateCmd.Parameters.Add(bv.axad(18204), OdbcType.NVarChar, 100);
-			mcstUpdateCmd.Parameters.Add(bv.axad(337105), OdbcType.NVarChar, 2);
+			mcstUpdateCmd.Parameters.Add(bv.axad(337105), OdbcType.NVarChar, 15);
 			mcstUpdateCmd.Parameters.Add(bv.axad(18608), OdbcType.NVarChar, 15);
 			mcstUpdateCmd.Parameters.Add(bv.axad(36750), OdbcType.DateTime);
 			// Update also takes the row key, which is the only parameter missing from insert.
