@@ -634,12 +634,12 @@ public partial class MainForm : System.Windows.Forms.Form
                         if (System.IO.Directory.Exists(dfoldi))
                         {
 
-                            // Retention keeps the 14 names that sort last and deletes the rest.
+                            // Retention keeps the 14 zips that sort last and deletes the rest.
                             // The names end in year, month and day, so with a common prefix the
                             // oldest sort first. Pruning happens before the new zip is written, so
                             // the folder can hold 15 files afterwards. It runs only when the
                             // stored backup folder exists.
-                            System.Collections.Generic.List<string> myarray = new System.Collections.Generic.List<string>(System.IO.Directory.GetFiles(dpath));
+                            System.Collections.Generic.List<string> myarray = new System.Collections.Generic.List<string>(System.IO.Directory.GetFiles(dpath, "*.zip"));
                             myarray.Sort();
                             for (int i = 0; i < myarray.Count - 14; i++)
                             {
