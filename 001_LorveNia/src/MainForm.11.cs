@@ -41,16 +41,16 @@ public partial class MainForm : Form
 		{
 			try
 			{
+				// Remove a temporary file left over from an earlier run
+				if (File.Exists(strPath))
+					File.Delete(strPath);
 				// JRO writes the compacted copy to a second file, because Jet cannot compact a
-				// database onto itself. The original is deleted only after this call returns, so a
+				// database onto itself. The original is replaced only after this call returns, so a
 				// failed compaction leaves the original file in place.
 				jetEngine.CompactDatabase(compactPath, strPath2);
-				// If the delete succeeds but the move below fails, the catch reports an error
-				// while the original is already gone and only the compacted copy at strPath
-				// remains. Keep delete and move next to each other and after the compaction.
-				File.Delete(DatabasePath);
+				// Replace the original with the compacted copy in one step
 				FileInfo fileInfo = new FileInfo(strPath);
-				fileInfo.MoveTo(DatabasePath);
+				fileInfo.Replace(DatabasePath, null);
 				Cursor.Current = Cursors.Default;
 				// The cursor is reset before the dialog so the message does not appear with a wait
 				// cursor.
