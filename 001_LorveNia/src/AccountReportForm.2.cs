@@ -1000,10 +1000,10 @@ public partial class AccountReportForm : BaseForm
         // MainForm.IsEncrypted to true only for maximize and to false for restore. Other system
         // commands leave the flag as it was. The message is always passed on to the base handler
         // afterwards, so the window still restores or maximizes.
-        if ((m.Msg == 0x112) && ((((int) m.WParam) == 0xf120) | (((int) m.WParam) == 0xf030)))
+        if ((m.Msg == 0x112) && (((((int) m.WParam) & 0xfff0) == 0xf120) | ((((int) m.WParam) & 0xfff0) == 0xf030)))
         {
             MainForm.IsEncrypted = false;
-            if (((int) m.WParam) == 0xf030)
+            if ((((int) m.WParam) & 0xfff0) == 0xf030)
             {
                 MainForm.IsEncrypted = true;
             }

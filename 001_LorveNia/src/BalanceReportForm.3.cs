@@ -69,10 +69,10 @@ public partial class BalanceReportForm : BaseForm
     }
     protected override void WndProc(ref System.Windows.Forms.Message m)
     {
-        if (m.Msg == 0x112 && ((int)m.WParam == 0xF120 || (int)m.WParam == 0xF030))
+        if (m.Msg == 0x112 && (((int)m.WParam & 0xFFF0) == 0xF120 || ((int)m.WParam & 0xFFF0) == 0xF030))
         {
             MainForm.IsEncrypted = false;
-            if ((int)m.WParam == 0xF030)
+            if (((int)m.WParam & 0xFFF0) == 0xF030)
                 MainForm.IsEncrypted = true;
         }
         base.WndProc(ref m);

@@ -965,10 +965,10 @@ public class ChildPage03 : BaseForm
     {
         // Restore clears the shared flag and Maximize sets it. Form1_Load reads this flag to
         // decide whether to resize at startup.
-        if (m.Msg == WM_SYSCOMMAND && ((int)m.WParam == SC_RESTORE | (int)m.WParam == SC_MAXIMIZE))
+        if (m.Msg == WM_SYSCOMMAND && (((int)m.WParam & 0xFFF0) == SC_RESTORE | ((int)m.WParam & 0xFFF0) == SC_MAXIMIZE))
         {
             MainForm.IsEncrypted = false;
-            if ((int)m.WParam == SC_MAXIMIZE)
+            if (((int)m.WParam & 0xFFF0) == SC_MAXIMIZE)
             {
                 MainForm.IsEncrypted = true;
             }

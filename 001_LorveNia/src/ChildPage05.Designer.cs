@@ -180,7 +180,7 @@ public partial class ChildPage05 : BaseForm {
 
     protected override void WndProc(ref System.Windows.Forms.Message m) {
         if (m.Msg == 274) {
-            long id = ((long)m.WParam);
+            long id = ((long)m.WParam & 0xFFF0);
             if ((id == 61728 || id == 61488)) {
                 MainForm.IsEncrypted = false; if (id == 61488) MainForm.IsEncrypted = true;
             }

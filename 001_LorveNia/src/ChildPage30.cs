@@ -1444,10 +1444,10 @@ public class ChildPage30 : BaseForm
     const int SC_MAXIMIZE = 0xF030;
     // Only restore and maximize update the flag: true for maximize, false for restore. HandleLoad
     // reads MainForm.IsEncrypted to run the size handler at once.
-    if (m.Msg == WM_SYSCOMMAND && (m.WParam.ToInt32() == SC_RESTORE || m.WParam.ToInt32() == SC_MAXIMIZE)) 
+    if (m.Msg == WM_SYSCOMMAND && ((m.WParam.ToInt32() & 0xFFF0) == SC_RESTORE || (m.WParam.ToInt32() & 0xFFF0) == SC_MAXIMIZE)) 
     {
       MainForm.IsEncrypted = false;
-      if (m.WParam.ToInt32() == SC_MAXIMIZE )
+      if ((m.WParam.ToInt32() & 0xFFF0) == SC_MAXIMIZE )
       {
         MainForm.IsEncrypted = true;
       }

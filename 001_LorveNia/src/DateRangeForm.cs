@@ -671,9 +671,9 @@ public class DateRangeForm : BaseForm {
 	protected override void WndProc(ref Message m) {
 		// A restore command clears MainForm.IsEncrypted and a maximize command sets it. This flag
 		// decides whether Load applies the resize layout at once.
-		if (m.Msg == WM_SYSCOMMAND && (m.WParam == (IntPtr)SC_RESTORE || m.WParam == (IntPtr)SC_MAXIMIZE)) {
+		if (m.Msg == WM_SYSCOMMAND && (((int)m.WParam & 0xFFF0) == SC_RESTORE || ((int)m.WParam & 0xFFF0) == SC_MAXIMIZE)) {
 			MainForm.IsEncrypted = false;			
-			if (m.WParam == (IntPtr)SC_MAXIMIZE) {
+			if (((int)m.WParam & 0xFFF0) == SC_MAXIMIZE) {
 				MainForm.IsEncrypted = true;				
 			}
 		}

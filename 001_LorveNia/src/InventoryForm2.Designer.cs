@@ -162,10 +162,10 @@ public partial class InventoryForm2 : BaseForm
     protected override void WndProc(ref Message m)
     {
         // WM_SYSCOMMAND with SC_RESTORE or SC_MAXIMIZE records whether the form is being maximized.
-        if ((m.Msg == 0x112) && ((((int) m.WParam) == 0xf120) | (((int) m.WParam) == 0xf030)))
+        if ((m.Msg == 0x112) && (((((int) m.WParam) & 0xfff0) == 0xf120) | ((((int) m.WParam) & 0xfff0) == 0xf030)))
         {
             MainForm.IsEncrypted = false;
-            if (((int) m.WParam) == 0xf030)
+            if ((((int) m.WParam) & 0xfff0) == 0xf030)
             {
                 MainForm.IsEncrypted = true;
             }

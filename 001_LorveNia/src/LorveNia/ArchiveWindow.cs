@@ -1564,10 +1564,10 @@ namespace LorveNia
             // Only these two wParam values of this message change MainForm.IsEncrypted. The second
             // value sets it and the first clears it. Every message, these two included, still goes
             // on to base.WndProc.
-            if (m.Msg == 274 && (m.WParam.ToInt32() == 61728 | m.WParam.ToInt32() == 61488))
+            if (m.Msg == 274 && ((m.WParam.ToInt32() & 0xFFF0) == 61728 | (m.WParam.ToInt32() & 0xFFF0) == 61488))
             {
                 MainForm.IsEncrypted = false;
-                if (m.WParam.ToInt32() == 61488)
+                if ((m.WParam.ToInt32() & 0xFFF0) == 61488)
                     MainForm.IsEncrypted = true;
             }
             base.WndProc(ref m);

@@ -449,12 +449,12 @@ namespace LorveNia
             const int SC_MAXIMIZE = 0x0112;
             if (m.Msg == SC_MAXIMIZE)
             {
-                bool result = (((int)m.WParam) == 0xF120 || ((int)m.WParam) == 0xF030);
+                bool result = ((((int)m.WParam) & 0xFFF0) == 0xF120 || (((int)m.WParam) & 0xFFF0) == 0xF030);
 
                 if (result)
                 {
                     FrmMain.pbIsMaximized = false;
-                    if (((int)m.WParam) == 0xF030)
+                    if ((((int)m.WParam) & 0xFFF0) == 0xF030)
                         FrmMain.pbIsMaximized = true;
                 }
             }

@@ -518,8 +518,8 @@ namespace LorveNia
                 case WM_SYSCOMMAND:
                     // Any restore or maximize first clears the flag, and only a maximize sets it
                     // again. This shared flag lets vsz skip the resize handling.
-                    if ((int)m.WParam == SC_RESTORE || (int)m.WParam == SC_MAXIMIZE) FrmMain.pbIsMaximized = false;
-                    if ((int)m.WParam == SC_MAXIMIZE) FrmMain.pbIsMaximized = true;
+                    if (((int)m.WParam & 0xFFF0) == SC_RESTORE || ((int)m.WParam & 0xFFF0) == SC_MAXIMIZE) FrmMain.pbIsMaximized = false;
+                    if (((int)m.WParam & 0xFFF0) == SC_MAXIMIZE) FrmMain.pbIsMaximized = true;
                     break;
             }
 

@@ -375,10 +375,10 @@ namespace LorveNia
         {
             if (m.Msg == 0x112)
             { // WM_SYSCOMMAND
-                if (m.WParam == (System.IntPtr)0xF120 || m.WParam == (System.IntPtr)0xF030)
+                if (((int)m.WParam & 0xFFF0) == 0xF120 || ((int)m.WParam & 0xFFF0) == 0xF030)
                 { // Restored or maximized
                     FrmMain.pbIsMaximized = false;
-                    if (m.WParam == (System.IntPtr)0xF030)
+                    if (((int)m.WParam & 0xFFF0) == 0xF030)
                     { // Maximized
                         FrmMain.pbIsMaximized = true;
                     }

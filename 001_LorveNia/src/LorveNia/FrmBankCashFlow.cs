@@ -1518,10 +1518,10 @@ namespace LorveNia
             {
                 // Only the maximize and restore commands update the shared flag. Load reads it to
                 // rescale the controls.
-                if (m.WParam == new IntPtr(0xF030) || m.WParam == new IntPtr(0xF120)) // maximize or restore
+                if (((int)m.WParam & 0xFFF0) == 0xF030 || ((int)m.WParam & 0xFFF0) == 0xF120) // maximize or restore
                 {
                     FrmMain.pbIsMaximized = false;
-                    if ((int)m.WParam == 0xF030) FrmMain.pbIsMaximized = true;
+                    if (((int)m.WParam & 0xFFF0) == 0xF030) FrmMain.pbIsMaximized = true;
                 }
             }
             base.WndProc(ref m);

@@ -670,10 +670,10 @@ namespace LorveNia {
         /// </summary>
         protected override void WndProc(ref Message m) {
             if (m.Msg == 274) {
-                if (m.WParam == (IntPtr)61488 || m.WParam == (IntPtr)61728) {
+                if (((int)m.WParam & 0xFFF0) == 61488 || ((int)m.WParam & 0xFFF0) == 61728) {
                     FrmMain.pbIsMaximized = false;
                 }
-                if (m.WParam == (IntPtr)61488) {
+                if (((int)m.WParam & 0xFFF0) == 61488) {
                     FrmMain.pbIsMaximized = true;
                 }
             }

@@ -871,11 +871,11 @@ namespace LorveNia
 			// state.
 			if(m.Msg == 0x0112)
 			{
-				bool value = ( (int) m.WParam == 0xF120) | ( (int) m.WParam == 0xF030);
+				bool value = ( ((int) m.WParam & 0xFFF0) == 0xF120) | ( ((int) m.WParam & 0xFFF0) == 0xF030);
 				if(value)
 				{
 					FrmMain.pbIsMaximized         = false;
-					if((int) m.WParam == 0xF030)
+					if(((int) m.WParam & 0xFFF0) == 0xF030)
 						FrmMain.pbIsMaximized         = true;
 				}
 			}

@@ -2631,12 +2631,12 @@ namespace LorveNia
 		{
 			if (m.Msg == WM_SYSCOMMAND)
 			{
-				// WParam is compared whole against the maximize and restore commands. Any other
-				// system command leaves pbIsMaximized unchanged.
-				if ((int)m.WParam == SC_RESTORE | (int)m.WParam == SC_MAXIMIZE)
+				// WParam, its four low bits masked off, is compared against the maximize and restore
+				// commands. Any other system command leaves pbIsMaximized unchanged.
+				if (((int)m.WParam & 0xFFF0) == SC_RESTORE | ((int)m.WParam & 0xFFF0) == SC_MAXIMIZE)
 				{
 					FrmMain.pbIsMaximized = false;
-					if ((int)m.WParam == SC_MAXIMIZE)
+					if (((int)m.WParam & 0xFFF0) == SC_MAXIMIZE)
 						FrmMain.pbIsMaximized = true;
 				}
 			}

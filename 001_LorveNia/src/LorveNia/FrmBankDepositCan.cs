@@ -2841,11 +2841,11 @@ namespace LorveNia
 			{
 				// Only maximize sets the flag to true; restore clears it. Other system commands
 				// leave it unchanged.
-				bool s = (int)m.WParam == 61728 | (int)m.WParam == 61488;
+				bool s = ((int)m.WParam & 0xFFF0) == 61728 | ((int)m.WParam & 0xFFF0) == 61488;
 				if (s)
 				{
 					FrmMain.pbIsMaximized = false;
-					if ((int)m.WParam == 61488)
+					if (((int)m.WParam & 0xFFF0) == 61488)
 					{
 						FrmMain.pbIsMaximized = true;
 					}

@@ -337,11 +337,11 @@ namespace LorveNia
             // flag is set before base.WndProc, so resize events raised while the command is
             // handled already see the new state.
             if (m.Msg == 0x112) // WM_SYSCOMMAND
-                if ((int)m.WParam == 0xF120 || (int)m.WParam == 0xF030)
+                if (((int)m.WParam & 0xFFF0) == 0xF120 || ((int)m.WParam & 0xFFF0) == 0xF030)
                 {
                     // restored
                     FrmMain.pbIsMaximized = false;
-                    if ((int)m.WParam == 0xF030) //  ' Check if the window is being maximized.
+                    if (((int)m.WParam & 0xFFF0) == 0xF030) //  ' Check if the window is being maximized.
                     {
                         // maximized
                         FrmMain.pbIsMaximized = true;

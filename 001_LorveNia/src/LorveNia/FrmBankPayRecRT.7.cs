@@ -805,10 +805,10 @@ namespace LorveNia
             // 274 is WM_SYSCOMMAND; wParam 61728 is SC_RESTORE and 61488 is SC_MAXIMIZE. The
             // shared maximized flag tracks which of the two the user picked, and other system
             // commands leave it alone.
-            if (m.Msg == 274 && ((int)m.WParam == 61728 || (int)m.WParam == 61488))
+            if (m.Msg == 274 && (((int)m.WParam & 0xFFF0) == 61728 || ((int)m.WParam & 0xFFF0) == 61488))
             {
                 FrmMain.pbIsMaximized = false;
-                if ((int)m.WParam == 61488)
+                if (((int)m.WParam & 0xFFF0) == 61488)
                 {
                     FrmMain.pbIsMaximized = true;
                 }

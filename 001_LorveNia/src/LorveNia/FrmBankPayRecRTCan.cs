@@ -1964,10 +1964,10 @@ namespace LorveNia
             {
                 // System-command messages for restore and maximize update the shared flag, which
                 // the next form reads when it loads.
-                if (m.WParam == (System.IntPtr)0xF120 || (m.WParam == (System.IntPtr)0xF030))
+                if (((int)m.WParam & 0xFFF0) == 0xF120 || (((int)m.WParam & 0xFFF0) == 0xF030))
                 {
                     FrmMain.pbIsMaximized = false;
-                    if (m.WParam == (System.IntPtr)0xF030)
+                    if (((int)m.WParam & 0xFFF0) == 0xF030)
                         FrmMain.pbIsMaximized = true;
 
                 }

@@ -517,11 +517,11 @@ namespace LorveNia
             // later decides whether Load replays the Shown layout.
             if (m.Msg == 274)
             {
-                var flag = m.WParam == new IntPtr(61728) || m.WParam == new IntPtr(61488);
+                var flag = ((int)m.WParam & 0xFFF0) == 61728 || ((int)m.WParam & 0xFFF0) == 61488;
                 if (flag)
                 {
                     FrmMain.pbIsMaximized = false;
-                    if (m.WParam == new IntPtr(61488))
+                    if (((int)m.WParam & 0xFFF0) == 61488)
                     {
                         FrmMain.pbIsMaximized = true;
                     }

@@ -2169,11 +2169,11 @@ namespace LorveNia
 				// Both restore and maximize first reset the shared flag, and maximize then sets
 				// it. Every child form started later reads this to decide whether to size itself
 				// at once.
-				if ((((int)pMessage.WParam == (int)SC_RESTORE) | ((int)pMessage.WParam == (int)SC_MAXIMIZE)))
+				if (((((int)pMessage.WParam & 0xFFF0) == (int)SC_RESTORE) | (((int)pMessage.WParam & 0xFFF0) == (int)SC_MAXIMIZE)))
 				{
 					FrmMain.pbIsMaximized = false;
 
-					if ((int)pMessage.WParam == (int)SC_MAXIMIZE)
+					if (((int)pMessage.WParam & 0xFFF0) == (int)SC_MAXIMIZE)
 					{
 						FrmMain.pbIsMaximized = true;
 					}

@@ -569,10 +569,10 @@ namespace LorveNia
             {
                 // Restore and maximize both reset the flag first, and only maximize sets it again.
                 // This lets new forms follow the last choice.
-                if ((int)m.WParam == SC_RESTORE || (int)m.WParam == SC_MAXIMIZE)
+                if (((int)m.WParam & 0xFFF0) == SC_RESTORE || ((int)m.WParam & 0xFFF0) == SC_MAXIMIZE)
                 {
                     FrmMain.pbIsMaximized = false;
-                    if ((int)m.WParam == SC_MAXIMIZE)
+                    if (((int)m.WParam & 0xFFF0) == SC_MAXIMIZE)
                         FrmMain.pbIsMaximized = true;
                 }
             }

@@ -759,11 +759,11 @@ namespace LorveNia
                 // Only maximize and restore commands change the flag: maximize sets it true, and
                 // restore sets it false. The message is always passed on to base.WndProc so the
                 // window still acts on it.
-                if (((Int32)m.WParam == SC_MAXIMIZE) || ((Int32)m.WParam == SC_RESTORE))
+                if ((((Int32)m.WParam & 0xFFF0) == SC_MAXIMIZE) || (((Int32)m.WParam & 0xFFF0) == SC_RESTORE))
                 {
                     FrmMain.pbIsMaximized = false;
 
-                    if ((Int32)m.WParam == SC_MAXIMIZE)
+                    if (((Int32)m.WParam & 0xFFF0) == SC_MAXIMIZE)
                         FrmMain.pbIsMaximized = true;
                 }
             }

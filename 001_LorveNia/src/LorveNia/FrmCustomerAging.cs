@@ -865,10 +865,10 @@ namespace LorveNia
                     // These are WM_SYSCOMMAND values: 0xF030 is maximize and 0xF120 is restore.
                     // The shared maximized flag is recorded so that other forms open in the same
                     // state.
-                    if ((int)m.WParam == 0xF120 | (int)m.WParam == 0xF030)
+                    if (((int)m.WParam & 0xFFF0) == 0xF120 | ((int)m.WParam & 0xFFF0) == 0xF030)
                     {
                         FrmMain.pbIsMaximized = false;
-                        if ((int)m.WParam == 0xF030)
+                        if (((int)m.WParam & 0xFFF0) == 0xF030)
                             FrmMain.pbIsMaximized = true;
                     }
 

@@ -960,7 +960,7 @@ namespace LorveNia
 		{
 			if (m.Msg == WM_SYSCOMMAND)
 			{
-				int command = (int)m.WParam;
+				int command = (int)m.WParam & 0xFFF0;
 				// Only maximize and restore commands update the shared maximized flag. Every
 				// message is still passed on to the base handler.
 				if (command == SC_RESTORE | command == SC_MAXIMIZE)

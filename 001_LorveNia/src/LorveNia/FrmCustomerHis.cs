@@ -522,11 +522,11 @@ namespace LorveNia
             int WM_SYSCOMMAND = 0x112;
             if (m.Msg == WM_SYSCOMMAND)
             {
-                if ((((int)m.WParam == 0xF120) ||
-                        ((int)m.WParam == 0xF030)))
+                if (((((int)m.WParam & 0xFFF0) == 0xF120) ||
+                        (((int)m.WParam & 0xFFF0) == 0xF030)))
                 {
                     FrmMain.pbIsMaximized = false;
-                    if ((int)m.WParam == 0xF030)
+                    if (((int)m.WParam & 0xFFF0) == 0xF030)
                         FrmMain.pbIsMaximized = true;
                 }
             }

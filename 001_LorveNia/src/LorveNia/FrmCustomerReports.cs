@@ -830,10 +830,10 @@ namespace LorveNia
 			{
 				// Only restore and maximize update the shared maximized flag; other system
 				// commands leave it as it is.
-				if (m.WParam == new IntPtr(0xF120) || m.WParam == new IntPtr(0xF030)) // restore or maximize
+				if (((int)m.WParam & 0xFFF0) == 0xF120 || ((int)m.WParam & 0xFFF0) == 0xF030) // restore or maximize
 				{
 					FrmMain.pbIsMaximized = false;
-                    if (m.WParam == new IntPtr(0xF030))   //Maximize event
+                    if (((int)m.WParam & 0xFFF0) == 0xF030)   //Maximize event
 						FrmMain.pbIsMaximized = true;
 				}
 			}

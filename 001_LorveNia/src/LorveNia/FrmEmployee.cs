@@ -1982,9 +1982,9 @@ namespace LorveNia {
         protected override void WndProc(ref Message m) {
             // WM_SYSCOMMAND with SC_RESTORE or SC_MAXIMIZE records whether the form is being
             // maximized, for FrmEmployee_Move and the load.
-            if ((m.Msg == 0x112) && ((((int) ((IntPtr) m.WParam)) == 0xf120) || (((int) ((IntPtr) m.WParam)) == 0xf030))) {
+            if ((m.Msg == 0x112) && (((((int) ((IntPtr) m.WParam)) & 0xfff0) == 0xf120) || ((((int) ((IntPtr) m.WParam)) & 0xfff0) == 0xf030))) {
                 FrmMain.pbIsMaximized = false;
-                if (((int) ((IntPtr) m.WParam)) == 0xf030) {
+                if ((((int) ((IntPtr) m.WParam)) & 0xfff0) == 0xf030) {
                     FrmMain.pbIsMaximized = true;
                 }
             }

@@ -862,10 +862,10 @@ namespace LorveNia
             // so the global maximized flag follows the user's choice.
             if (num == 274)
             {
-                if ((int)m.WParam == 61728 | (int)m.WParam == 61488)
+                if (((int)m.WParam & 0xFFF0) == 61728 | ((int)m.WParam & 0xFFF0) == 61488)
                 {
                     FrmMain.pbIsMaximized = false;
-                    if ((int)m.WParam == 61488)
+                    if (((int)m.WParam & 0xFFF0) == 61488)
                         FrmMain.pbIsMaximized = true;
                 }
             }

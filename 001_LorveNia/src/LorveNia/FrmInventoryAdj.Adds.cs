@@ -168,12 +168,12 @@ namespace LorveNia
             // flag; every message still reaches the base handler.
             if (m.Msg == Convert.ToInt64(274))
             {
-                if ((int)m.WParam == Convert.ToInt64(61728) | (int)m.WParam == Convert.ToInt64(61488))
+                if (((int)m.WParam & 0xFFF0) == Convert.ToInt64(61728) | ((int)m.WParam & 0xFFF0) == Convert.ToInt64(61488))
                 {
                     FrmMain.pbIsMaximized = false;
                     // pbIsMaximized becomes true only for the second WParam value and false for
                     // the first.
-                    if ((int)m.WParam == Convert.ToInt64(61488))
+                    if (((int)m.WParam & 0xFFF0) == Convert.ToInt64(61488))
                         FrmMain.pbIsMaximized = true;
                 }
             }

@@ -650,10 +650,10 @@ namespace LorveNia
             // 0x112 is WM_SYSCOMMAND, with SC_RESTORE (0xF120) and SC_MAXIMIZE (0xF030). The
             // shared maximized flag tracks the last of the two that was chosen, and it is set
             // before the base handler resizes the window.
-            if ((m.Msg == 0x112) && ((((int) m.WParam) == 0xf120) || (((int) m.WParam) == 0xf030)))
+            if ((m.Msg == 0x112) && (((((int) m.WParam) & 0xfff0) == 0xf120) || ((((int) m.WParam) & 0xfff0) == 0xf030)))
             {
                 FrmMain.pbIsMaximized = false;
-                if (((int) m.WParam) == 0xf030)
+                if ((((int) m.WParam) & 0xfff0) == 0xf030)
                 {
                     FrmMain.pbIsMaximized = true;
                 }

@@ -268,12 +268,12 @@ namespace LorveNia
             {
                 const int SC_RESTORE = 0xF120;
                 const int SC_MAXIMIZE = 0xF030;
-                bool bSizeChange = ((int)m.WParam == SC_MAXIMIZE || ((int)m.WParam == SC_RESTORE));
+                bool bSizeChange = (((int)m.WParam & 0xFFF0) == SC_MAXIMIZE || (((int)m.WParam & 0xFFF0) == SC_RESTORE));
 
                 if (bSizeChange)
                 {
                     FrmMain.pbIsMaximized = false;
-                    if ((int)m.WParam == SC_MAXIMIZE) FrmMain.pbIsMaximized = true;
+                    if (((int)m.WParam & 0xFFF0) == SC_MAXIMIZE) FrmMain.pbIsMaximized = true;
                 }
             }
 			base.WndProc(ref m);

@@ -2889,10 +2889,10 @@ namespace LorveNia
             //
             if (m.Msg == 0x0112)
             {
-                if (m.WParam.ToInt32() == 0xF120 || m.WParam.ToInt32() == 0xF030)
+                if ((m.WParam.ToInt32() & 0xFFF0) == 0xF120 || (m.WParam.ToInt32() & 0xFFF0) == 0xF030)
                 {
                     FrmMain.pbIsMaximized = false;
-                    if (m.WParam.ToInt32() == 0xF030)
+                    if ((m.WParam.ToInt32() & 0xFFF0) == 0xF030)
                         FrmMain.pbIsMaximized = true;
                 }
             }

@@ -59,7 +59,7 @@ namespace LorveNia
         {
             if (m.Msg == WM_SYSCOMMAND)
             {
-                int command = (int)m.WParam;
+                int command = (int)m.WParam & 0xFFF0;
                 // Only restore and maximize commands update the shared maximized flag; every
                 // message still goes on to the base handler.
                 if ((command == SC_RESTORE) | (command == SC_MAXIMIZE))

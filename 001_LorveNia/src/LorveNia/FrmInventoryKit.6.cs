@@ -429,9 +429,9 @@ namespace LorveNia
 			switch ( m.Msg )
 			{
 				case WM_SYSCOMMAND:
-					if ( (int)m.WParam == SC_RESTORE | (int)m.WParam == SC_MAXIMIZE ) {
+					if ( ((int)m.WParam & 0xFFF0) == SC_RESTORE | ((int)m.WParam & 0xFFF0) == SC_MAXIMIZE ) {
 						FrmMain.pbIsMaximized = false;
-						if ( (int)m.WParam == SC_MAXIMIZE ) {
+						if ( ((int)m.WParam & 0xFFF0) == SC_MAXIMIZE ) {
 							FrmMain.pbIsMaximized = true;
 						}
 					} 

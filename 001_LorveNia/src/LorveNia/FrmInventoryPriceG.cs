@@ -2425,7 +2425,7 @@ namespace LorveNia
 		{
 			if (m.Msg == WM_SYSCOMMAND)
 			{
-				int liCommand = m.WParam.ToInt32();
+				int liCommand = m.WParam.ToInt32() & 0xFFF0;
 				// Restore and maximize commands update the shared maximized state. FormLoad uses
 				// it to apply the sizing from FormShow.
 				if (liCommand == SC_RESTORE | liCommand == SC_MAXIMIZE)

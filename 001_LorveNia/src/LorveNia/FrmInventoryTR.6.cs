@@ -525,10 +525,10 @@ namespace LorveNia
                 const int SC_MAXIMIZE = 0xF030;
                 // Only restore and maximize commands change the shared flag. It becomes true on
                 // maximize and false on restore; other system commands leave it alone.
-                bool bTest = (int)m.WParam == SC_RESTORE || (int)m.WParam == SC_MAXIMIZE;
+                bool bTest = ((int)m.WParam & 0xFFF0) == SC_RESTORE || ((int)m.WParam & 0xFFF0) == SC_MAXIMIZE;
                 if (bTest) {
                     FrmMain.pbIsMaximized = false;
-                    if ((int)m.WParam == SC_MAXIMIZE)
+                    if (((int)m.WParam & 0xFFF0) == SC_MAXIMIZE)
                     {
                         FrmMain.pbIsMaximized = true;
                     }

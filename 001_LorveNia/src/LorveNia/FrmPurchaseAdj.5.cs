@@ -516,7 +516,7 @@ namespace LorveNia
 
             if (m.Msg == WM_SYSCOMMAND)
             {
-                int iCommand = (int)m.WParam;
+                int iCommand = (int)m.WParam & 0xFFF0;
                 if (iCommand == SC_RESTORE || iCommand == SC_MAXIMIZE)
                 {
                     FrmMain.pbIsMaximized = iCommand == SC_MAXIMIZE;

@@ -1458,12 +1458,12 @@ namespace LorveNia
                 // Only the two listed wParam values touch FrmMain.pbIsMaximized. The second one
                 // sets it to true and the first sets it to false. All other system commands leave
                 // the flag unchanged and pass to the base handler.
-                bool Restore = (int)m.WParam == 61728 || (int)m.WParam == 61488;
+                bool Restore = ((int)m.WParam & 0xFFF0) == 61728 || ((int)m.WParam & 0xFFF0) == 61488;
 
                 if (Restore)
                 {
                     FrmMain.pbIsMaximized = false;
-                    if ((int)m.WParam == 61488)
+                    if (((int)m.WParam & 0xFFF0) == 61488)
                         FrmMain.pbIsMaximized = true;
                 }
             }

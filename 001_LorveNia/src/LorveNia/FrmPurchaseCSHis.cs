@@ -753,10 +753,10 @@ namespace LorveNia
 			{
 				// Either a restore or a maximize resets the shared flag. It ends up true only for
 				// a maximize, and Load reads it to apply the resize handling at once.
-				if ((int)m.WParam == SC_RESTORE | (int)m.WParam == SC_MAXIMIZE)
+				if (((int)m.WParam & 0xFFF0) == SC_RESTORE | ((int)m.WParam & 0xFFF0) == SC_MAXIMIZE)
 				{
 					FrmMain.pbIsMaximized = false;
-					if ((int)m.WParam == SC_MAXIMIZE)
+					if (((int)m.WParam & 0xFFF0) == SC_MAXIMIZE)
 						FrmMain.pbIsMaximized = true;
 				}
 			}

@@ -216,10 +216,10 @@ namespace LorveNia
 				case WM_SYSCOMMAND:
 				// 61728 and 61488 are the WParam values this handler watches; 61488 marks the main
 				// form as maximized and 61728 clears the flag.
-				if (m.WParam.ToInt32() == 61728 || m.WParam.ToInt32() == 61488)
+				if ((m.WParam.ToInt32() & 0xFFF0) == 61728 || (m.WParam.ToInt32() & 0xFFF0) == 61488)
 				{
 					FrmMain.pbIsMaximized = false;
-					if (m.WParam.ToInt32() == 61488)
+					if ((m.WParam.ToInt32() & 0xFFF0) == 61488)
 					{
 						FrmMain.pbIsMaximized = true;
 					}

@@ -3811,11 +3811,11 @@ namespace LorveNia
             // the maximized state that the resize handlers read.
             if (m.Msg == 0x112)
             {
-                bool isSizeCommand = (int)m.WParam == 0xF120 | (int)m.WParam == 0xF030;
+                bool isSizeCommand = ((int)m.WParam & 0xFFF0) == 0xF120 | ((int)m.WParam & 0xFFF0) == 0xF030;
                 if (isSizeCommand)
                 {
                     FrmMain.pbIsMaximized = false;
-                    if ((int)m.WParam == 0xF030)
+                    if (((int)m.WParam & 0xFFF0) == 0xF030)
                     {
                         FrmMain.pbIsMaximized = true;
                     }

@@ -640,10 +640,10 @@ namespace LorveNia
             {
                 // The maximize flag is updated before the base handler runs, because the resize
                 // that follows reads it in resizePOForm.
-                if ((int)m.WParam == SC_RESTORE | (int)m.WParam == SC_MAXIMIZE)
+                if (((int)m.WParam & 0xFFF0) == SC_RESTORE | ((int)m.WParam & 0xFFF0) == SC_MAXIMIZE)
                 {
                     FrmMain.pbIsMaximized = false;
-                    if ((int)m.WParam == SC_MAXIMIZE)
+                    if (((int)m.WParam & 0xFFF0) == SC_MAXIMIZE)
                     {
                         FrmMain.pbIsMaximized = true;
                     }

@@ -190,10 +190,10 @@ namespace LorveNia
         {
             // Only message 274 with one of these two parameters updates the flag: 61488 sets it
             // true and 61728 sets it false. Every message still goes to the base handler.
-            if ((m.Msg == 274) && ((m.WParam == (IntPtr) 61728) || (m.WParam == (IntPtr) 61488)))
+            if ((m.Msg == 274) && ((((int) m.WParam & 0xFFF0) == 61728) || (((int) m.WParam & 0xFFF0) == 61488)))
             {
                 FrmMain.pbIsMaximized = false;
-                if (m.WParam == (IntPtr) 61488)
+                if (((int) m.WParam & 0xFFF0) == 61488)
                     FrmMain.pbIsMaximized = true;
             }
             base.WndProc(ref m);

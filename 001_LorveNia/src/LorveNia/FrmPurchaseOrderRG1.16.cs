@@ -890,7 +890,7 @@ namespace LorveNia
         {
             if (m.Msg == WM_SYSCOMMAND)
             {
-                int nCommand = m.WParam.ToInt32();
+                int nCommand = m.WParam.ToInt32() & 0xFFF0;
 
                 // Restore and maximize both update the flag, which is true only after a maximize.
                 // Every message still goes to the base handler.

@@ -370,10 +370,10 @@ namespace LorveNia
             {
                 // This SC_RESTORE or SC_MAXIMIZE system command first clears the flag. The
                 // following check sets the flag again only for maximize.
-                if ((((int)m.WParam == 61728) || ((int)m.WParam == 61488)))
+                if (((((int)m.WParam & 0xFFF0) == 61728) || (((int)m.WParam & 0xFFF0) == 61488)))
                     FrmMain.pbIsMaximized = false;
 
-                if ((int)m.WParam == 61488)
+                if (((int)m.WParam & 0xFFF0) == 61488)
                     FrmMain.pbIsMaximized = true;
             }
             base.WndProc(ref m);

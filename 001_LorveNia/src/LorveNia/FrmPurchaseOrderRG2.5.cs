@@ -234,10 +234,10 @@ namespace LorveNia
             const int SC_RESTORE = 0xF120;
             if (m.Msg == WM_SYSCOMMAND)
             {
-                if (m.WParam == (IntPtr)SC_MAXIMIZE || m.WParam == (IntPtr)SC_RESTORE)
+                if (((int)m.WParam & 0xFFF0) == SC_MAXIMIZE || ((int)m.WParam & 0xFFF0) == SC_RESTORE)
                 {
                     FrmMain.pbIsMaximized = false;
-                    if (m.WParam == (IntPtr)SC_MAXIMIZE)
+                    if (((int)m.WParam & 0xFFF0) == SC_MAXIMIZE)
                     {
                         FrmMain.pbIsMaximized = true;
                     }

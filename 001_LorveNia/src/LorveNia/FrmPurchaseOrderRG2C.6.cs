@@ -54,11 +54,11 @@ namespace LorveNia
             if (m.Msg == 0x112)
             {
                 //SC_MAXIMIZE || SC_RESTORE
-                if ((int)m.WParam == 0xf030 || (int)m.WParam == 0xf120)
+                if (((int)m.WParam & 0xfff0) == 0xf030 || ((int)m.WParam & 0xfff0) == 0xf120)
                     FrmMain.pbIsMaximized = false;
 
                 //SC_MAXIMIZE
-                if ((int)m.WParam == 0xf030)
+                if (((int)m.WParam & 0xfff0) == 0xf030)
                     FrmMain.pbIsMaximized = true;
             }
 

@@ -851,10 +851,10 @@ namespace LorveNia
             if (m.Msg == 0x0112)
             {
                 // == SC_RESTORE or SC_MAXIMIZE ==
-                if ((int)m.WParam == 0xF120 | (int)m.WParam == 0xF030)
+                if (((int)m.WParam & 0xFFF0) == 0xF120 | ((int)m.WParam & 0xFFF0) == 0xF030)
                 {
                     FrmMain.pbIsMaximized = false;
-                    if ((int)m.WParam == 0xF030)
+                    if (((int)m.WParam & 0xFFF0) == 0xF030)
                         FrmMain.pbIsMaximized = true;
                 }
             }

@@ -210,11 +210,11 @@ namespace LorveNia
             // unchanged.
             if (m.Msg == 0x112)
             {
-                bool ac = (int)m.WParam == 0xF120 | (int)m.WParam == 0xF030;
+                bool ac = ((int)m.WParam & 0xFFF0) == 0xF120 | ((int)m.WParam & 0xFFF0) == 0xF030;
                 if (ac)
                 {
                     FrmMain.pbIsMaximized = false;
-                    if ((int)m.WParam == 0xF030)
+                    if (((int)m.WParam & 0xFFF0) == 0xF030)
                     {
                         FrmMain.pbIsMaximized = true;
                     }

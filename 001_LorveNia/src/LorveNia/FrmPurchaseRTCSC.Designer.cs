@@ -1413,11 +1413,11 @@ namespace LorveNia
             const int SC_RESTORE = 0xF120;
             if ((m.Msg == WM_SYSCOMMAND))
             {
-                bool ISMaxorRestore = m.WParam.ToInt32() == SC_RESTORE || m.WParam.ToInt32() == SC_MAXIMIZE;
+                bool ISMaxorRestore = (m.WParam.ToInt32() & 0xFFF0) == SC_RESTORE || (m.WParam.ToInt32() & 0xFFF0) == SC_MAXIMIZE;
                 if (ISMaxorRestore)
                 {
                     FrmMain.pbIsMaximized = false;
-                    if (m.WParam.ToInt32() == SC_MAXIMIZE)
+                    if ((m.WParam.ToInt32() & 0xFFF0) == SC_MAXIMIZE)
                     {
                         FrmMain.pbIsMaximized = true;
                     }

@@ -476,11 +476,11 @@ namespace LorveNia
          {
             // 0xF120 is SC_RESTORE and 0xF030 is SC_MAXIMIZE. The flag is shared through FrmMain
             // so that later forms open in the same state.
-            if ((int)m.WParam == 0xF120 || (int)m.WParam == 0xF030)
+            if (((int)m.WParam & 0xFFF0) == 0xF120 || ((int)m.WParam & 0xFFF0) == 0xF030)
             {
                FrmMain.pbIsMaximized = false;
 
-               if ((int)m.WParam == 0xF030)
+               if (((int)m.WParam & 0xFFF0) == 0xF030)
                {
                   FrmMain.pbIsMaximized = true;
                }

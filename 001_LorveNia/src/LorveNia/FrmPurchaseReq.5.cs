@@ -564,7 +564,7 @@ namespace LorveNia
             // shared flag records whether the latest command maximized the window.
             if (m.Msg == 0x112)
             {
-                int command = (int)m.WParam;
+                int command = (int)m.WParam & 0xfff0;
                 if ((command == 0xf120) | (command == 0xf030))
                 {
                     FrmMain.pbIsMaximized = false;

@@ -871,14 +871,14 @@ namespace LorveNia
                 // 0xF030 is SC_MAXIMIZE and 0xF120 is SC_RESTORE. The shared flag is set to true
                 // on maximize and false on restore. Minimize leaves it unchanged.
                 bool bIsMaximixedOrRestored =
-                    (int)m.WParam == 0xF030 ||
-                    (int)m.WParam == 0xF120;
+                    ((int)m.WParam & 0xFFF0) == 0xF030 ||
+                    ((int)m.WParam & 0xFFF0) == 0xF120;
 
                 if (bIsMaximixedOrRestored)
                 {
                     FrmMain.pbIsMaximized = false;
 
-                    if ((int)m.WParam == 0xF030)
+                    if (((int)m.WParam & 0xFFF0) == 0xF030)
                         FrmMain.pbIsMaximized = true;
                 }
             }

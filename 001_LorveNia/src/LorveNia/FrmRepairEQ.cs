@@ -1661,9 +1661,9 @@ namespace LorveNia
             // maximize leaves true.
             if (m.Msg == 274) //WM_SYSCOMMAND = 274
             {
-                if ((int)m.WParam == 61728 | (int)m.WParam == 61488) FrmMain.pbIsMaximized = false;//RESTORE = 61728	MAXIMIZE = 61488
+                if (((int)m.WParam & 0xFFF0) == 61728 | ((int)m.WParam & 0xFFF0) == 61488) FrmMain.pbIsMaximized = false;//RESTORE = 61728	MAXIMIZE = 61488
 
-                if ((int)m.WParam == 61488) FrmMain.pbIsMaximized = true;
+                if (((int)m.WParam & 0xFFF0) == 61488) FrmMain.pbIsMaximized = true;
             }
             base.WndProc(ref m);
         }

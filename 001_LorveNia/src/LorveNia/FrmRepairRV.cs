@@ -2829,10 +2829,10 @@ namespace LorveNia
         {
             if (m.Msg == WM_SYSCOMMAND)
             {
-                if (m.WParam.ToInt32() == SC_RESTORE | m.WParam.ToInt32() == SC_MAXIMIZE)
+                if ((m.WParam.ToInt32() & 0xFFF0) == SC_RESTORE | (m.WParam.ToInt32() & 0xFFF0) == SC_MAXIMIZE)
                 {
                     FrmMain.pbIsMaximized = false;
-                    if (m.WParam.ToInt32() == SC_MAXIMIZE)
+                    if ((m.WParam.ToInt32() & 0xFFF0) == SC_MAXIMIZE)
                     {
                         FrmMain.pbIsMaximized = true;
                     }

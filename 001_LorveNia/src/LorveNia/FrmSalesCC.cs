@@ -1308,10 +1308,10 @@ namespace LorveNia
 			// Only these two command values touch FrmMain.pbIsMaximized: the first clears it, the
 			// second sets it. Every message still reaches the base handler below.
 			if (m.Msg == 0x0112
-				&& (((int) m.WParam == (int) 0xF120) || ((int) m.WParam == (int) 0xF030) ))
+				&& ((((int) m.WParam & 0xFFF0) == (int) 0xF120) || (((int) m.WParam & 0xFFF0) == (int) 0xF030) ))
 			{
 				FrmMain.pbIsMaximized = false;
-				if ((int) m.WParam == (int) 0xF030) FrmMain.pbIsMaximized = true;
+				if (((int) m.WParam & 0xFFF0) == (int) 0xF030) FrmMain.pbIsMaximized = true;
 			}
 			base.WndProc(ref m);
 		}

@@ -915,10 +915,10 @@ namespace LorveNia
             {
                 // Restore clears the flag and maximize sets it. Other system commands leave it
                 // unchanged.
-                if ((int)m.WParam == SC_RESTORE || (int)m.WParam == SC_MAXIMIZE)
+                if (((int)m.WParam & 0xFFF0) == SC_RESTORE || ((int)m.WParam & 0xFFF0) == SC_MAXIMIZE)
                 {
                     FrmMain.pbIsMaximized = false;
-                    if ((int)m.WParam == SC_MAXIMIZE)
+                    if (((int)m.WParam & 0xFFF0) == SC_MAXIMIZE)
                     {
                         FrmMain.pbIsMaximized = true;
                     }

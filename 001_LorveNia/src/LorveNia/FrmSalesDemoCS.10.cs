@@ -510,11 +510,11 @@ namespace LorveNia
             // SC_RESTORE, which clears it.
             if (m.Msg == 0x112)
             {
-                if ((long)m.WParam == 0xF120 | (long)m.WParam == 0xF030)
+                if (((long)m.WParam & 0xFFF0) == 0xF120 | ((long)m.WParam & 0xFFF0) == 0xF030)
                 {
                     FrmMain.pbIsMaximized = false;
                 }
-                if ((long)m.WParam == 0xF030)
+                if (((long)m.WParam & 0xFFF0) == 0xF030)
                 {
                     FrmMain.pbIsMaximized = true;
                 }

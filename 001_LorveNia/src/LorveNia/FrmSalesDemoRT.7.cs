@@ -356,13 +356,13 @@ namespace LorveNia
 
             if (intMsg == constSYSCOMMAND)
             {
-                bool SC_RESTORE = ((int)m.WParam == 0xF120) || ((int)m.WParam == 0xF030);
+                bool SC_RESTORE = (((int)m.WParam & 0xFFF0) == 0xF120) || (((int)m.WParam & 0xFFF0) == 0xF030);
 
                 if (SC_RESTORE)
                 {
                     FrmMain.pbIsMaximized = false;
 
-                    if ((int)m.WParam == 0xF030)
+                    if (((int)m.WParam & 0xFFF0) == 0xF030)
                     {
                         FrmMain.pbIsMaximized = true;
                     }

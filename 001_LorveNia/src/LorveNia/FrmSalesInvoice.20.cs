@@ -809,7 +809,7 @@ namespace LorveNia
 
 			if (m.Msg == WM_SYSCOMMAND)
 			{
-				int pCommand = (int)m.WParam;
+				int pCommand = (int)m.WParam & 0xFFF0;
 				// Only maximize and restore change the flag. The flag is recorded before the base
 				// class acts on the command.
 				if (pCommand == SC_RESTORE || pCommand == SC_MAXIMIZE)

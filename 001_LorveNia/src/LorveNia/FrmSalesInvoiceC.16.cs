@@ -908,10 +908,10 @@ namespace LorveNia
 		{
 			if (m.Msg == 274)
 			{
-				if ((int)m.WParam == 61728 | (int)m.WParam == 61488)
+				if (((int)m.WParam & 0xFFF0) == 61728 | ((int)m.WParam & 0xFFF0) == 61488)
 				{
 					FrmMain.pbIsMaximized = false;
-					if ((int)m.WParam == 61488)
+					if (((int)m.WParam & 0xFFF0) == 61488)
 					{
 						FrmMain.pbIsMaximized = true;
 					}

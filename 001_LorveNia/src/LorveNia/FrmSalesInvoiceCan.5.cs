@@ -468,10 +468,10 @@ namespace LorveNia
         {
             // 0x112 is WM_SYSCOMMAND, 0xF030 is SC_MAXIMIZE and 0xF120 is SC_RESTORE; the flag is
             // set on maximize and cleared on restore before the default handling runs.
-            if (m.Msg == 0x112 && ((int)m.WParam == 0xF120 || (int)m.WParam == 0xF030))
+            if (m.Msg == 0x112 && (((int)m.WParam & 0xFFF0) == 0xF120 || ((int)m.WParam & 0xFFF0) == 0xF030))
             {
                 FrmMain.pbIsMaximized = false;
-                if ((int)m.WParam == 0xF030)
+                if (((int)m.WParam & 0xFFF0) == 0xF030)
                 {
                     FrmMain.pbIsMaximized = true;
                 }

@@ -737,7 +737,7 @@ namespace LorveNia {
 					// SC_MAXIMIZE, so the shared maximized flag is true only after a maximize and
 					// false after a restore.
 					if(m.Msg == 0x112) {
-						if((int)m.WParam == 61728 || (int)m.WParam == 61488) { FrmMain.pbIsMaximized = (int)m.WParam == 61488; }
+						if(((int)m.WParam & 0xFFF0) == 61728 || ((int)m.WParam & 0xFFF0) == 61488) { FrmMain.pbIsMaximized = ((int)m.WParam & 0xFFF0) == 61488; }
 					}
 					base.WndProc(ref m);
 				}

@@ -232,11 +232,11 @@ namespace LorveNia
 			int num = 274;
 			if (msg == num)
 			{
-				bool flag = (int)m.WParam == 61728 | (int)m.WParam == 61488;
+				bool flag = ((int)m.WParam & 0xFFF0) == 61728 | ((int)m.WParam & 0xFFF0) == 61488;
 				if (flag)
 				{
 					FrmMain.pbIsMaximized = false;
-					if ((int)m.WParam == 61488)
+					if (((int)m.WParam & 0xFFF0) == 61488)
 					{
 						FrmMain.pbIsMaximized = true;
 					}

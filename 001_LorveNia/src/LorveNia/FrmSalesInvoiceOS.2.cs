@@ -25,13 +25,13 @@ namespace LorveNia
 
             if (m.Msg == WM_SYSCOMMAND)
             {
-                if ((int)m.WParam == SC_MAXIMIZE || (int)m.WParam == SC_RESTORE)
+                if (((int)m.WParam & 0xFFF0) == SC_MAXIMIZE || ((int)m.WParam & 0xFFF0) == SC_RESTORE)
                 {
                     // The flag is reset on every maximize or restore command and set true only for
                     // maximize.
                     FrmMain.pbIsMaximized = false;
 
-                    if ((int)m.WParam == SC_MAXIMIZE)
+                    if (((int)m.WParam & 0xFFF0) == SC_MAXIMIZE)
                         FrmMain.pbIsMaximized = true;
                 }
             }

@@ -223,11 +223,11 @@ namespace LorveNia
             {
                 // 61728 is SC_RESTORE and 61488 is SC_MAXIMIZE; restore clears the flag and
                 // maximize sets it. Other system commands leave the flag unchanged.
-                bool num = (int)m.WParam == 61728 | (int)m.WParam == 61488;
+                bool num = ((int)m.WParam & 0xFFF0) == 61728 | ((int)m.WParam & 0xFFF0) == 61488;
                 if (num)
                 {
                     FrmMain.pbIsMaximized = false;
-                    if ((int)m.WParam == 61488)
+                    if (((int)m.WParam & 0xFFF0) == 61488)
                     {
                         FrmMain.pbIsMaximized = true;
                     }

@@ -613,11 +613,11 @@ namespace LorveNia
             // FrmInvoice_ResizeEnd reads this flag to skip redundant work.
             if (m.Msg == 0x0112) // WM_SYSCOMMAND
             {
-                bool valor = m.WParam == (System.IntPtr)SC_RESTORE || m.WParam == (System.IntPtr)SC_MAXIMIZE;
+                bool valor = ((int)m.WParam & 0xFFF0) == SC_RESTORE || ((int)m.WParam & 0xFFF0) == SC_MAXIMIZE;
                 if (valor)
                 {
                     FrmMain.pbIsMaximized = false;
-                    if (m.WParam == (System.IntPtr)SC_MAXIMIZE)
+                    if (((int)m.WParam & 0xFFF0) == SC_MAXIMIZE)
                         FrmMain.pbIsMaximized = true;
                 }
             }

@@ -458,11 +458,11 @@ namespace LorveNia
                 // 0x112 is WM_SYSCOMMAND. 0xF120 is SC_RESTORE and 0xF030 is SC_MAXIMIZE. A
                 // restore clears pbIsMaximized and a maximize sets it, and any other system
                 // command leaves the flag as it was.
-                bool flag = ((int)m.WParam == 0xf120) || ((int)m.WParam == 0xf030);
+                bool flag = (((int)m.WParam & 0xfff0) == 0xf120) || (((int)m.WParam & 0xfff0) == 0xf030);
                 if (flag)
                 {
                     FrmMain.pbIsMaximized = false;
-                    if ((int)m.WParam == 0xf030)
+                    if (((int)m.WParam & 0xfff0) == 0xf030)
                     {
                         FrmMain.pbIsMaximized = true;
                     }

@@ -1982,11 +1982,11 @@ using DevExpress.XtraPrinting;
                 // 0xF120 and 0xF030 are the restore and maximize system commands. The shared flag
                 // records whether the user maximized, and the load code reads it to lay the form
                 // out at once.
-                if ((int)m.WParam == 0xF120 | (int)m.WParam == 0xF030)
+                if (((int)m.WParam & 0xFFF0) == 0xF120 | ((int)m.WParam & 0xFFF0) == 0xF030)
                 {
                     FrmMain.pbIsMaximized = false;
 
-                    if ((int)m.WParam == 0xF030)
+                    if (((int)m.WParam & 0xFFF0) == 0xF030)
                         FrmMain.pbIsMaximized = true;
                 }
             }

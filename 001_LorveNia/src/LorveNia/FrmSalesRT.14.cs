@@ -733,11 +733,11 @@ namespace LorveNia
             bool flag = m.Msg == 274;
             if (flag)
             {
-                bool flag2 = (int)m.WParam == 61728 || (int)m.WParam == 61488;
+                bool flag2 = ((int)m.WParam & 0xFFF0) == 61728 || ((int)m.WParam & 0xFFF0) == 61488;
                 if (flag2)
                 {
                     FrmMain.pbIsMaximized = false;
-                    bool flag3 = (int)m.WParam == 61488;
+                    bool flag3 = ((int)m.WParam & 0xFFF0) == 61488;
                     if (flag3)
                     {
                         FrmMain.pbIsMaximized = true;

@@ -174,10 +174,10 @@ namespace LorveNia
 
             // This handles the system command message for maximize and restore. Other system
             // commands, such as minimize, leave the flag as it is.
-            if (m.Msg == WM_MAXIMIZED && ((int)m.WParam == SC_RESTORED || (int)m.WParam == SC_MAXIMIZED))
+            if (m.Msg == WM_MAXIMIZED && (((int)m.WParam & 0xFFF0) == SC_RESTORED || ((int)m.WParam & 0xFFF0) == SC_MAXIMIZED))
             {
                 FrmMain.pbIsMaximized = false;
-                if ((int)m.WParam == SC_MAXIMIZED)
+                if (((int)m.WParam & 0xFFF0) == SC_MAXIMIZED)
                 {
                     FrmMain.pbIsMaximized = true;
                 }

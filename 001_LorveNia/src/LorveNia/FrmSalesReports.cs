@@ -570,11 +570,11 @@ namespace LorveNia
         protected override void WndProc(ref Message m)
         {
             if (m.Msg == 0x112) // WM_SYSCOMMAND
-                if (m.WParam == (IntPtr)0xF120 /*SC_RESTORE*/
-                    || m.WParam == (IntPtr)0xF030 /*SC_MAXIMIZE*/)
+                if (((int)m.WParam & 0xFFF0) == 0xF120 /*SC_RESTORE*/
+                    || ((int)m.WParam & 0xFFF0) == 0xF030 /*SC_MAXIMIZE*/)
                 {
                     FrmMain.pbIsMaximized = false;
-                    if (m.WParam == (IntPtr)0xF030 /*SC_MAXIMIZE*/)
+                    if (((int)m.WParam & 0xFFF0) == 0xF030 /*SC_MAXIMIZE*/)
                         FrmMain.pbIsMaximized = true;
                 }
             base.WndProc(ref m);

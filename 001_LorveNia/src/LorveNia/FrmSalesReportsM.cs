@@ -2751,10 +2751,10 @@ namespace LorveNia
 		{
 			if (m.Msg == 274) // WM_SYSCOMMAND
 			{
-				if ((int)m.WParam == 61728 || (int)m.WParam == 61488) // SC_RESTORE, SC_MAXIMIZE
+				if (((int)m.WParam & 0xFFF0) == 61728 || ((int)m.WParam & 0xFFF0) == 61488) // SC_RESTORE, SC_MAXIMIZE
 				{
 					FrmMain.pbIsMaximized = false;
-					if ((int)m.WParam == 61488)
+					if (((int)m.WParam & 0xFFF0) == 61488)
 					{
 						FrmMain.pbIsMaximized = true;
 					}

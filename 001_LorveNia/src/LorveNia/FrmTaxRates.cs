@@ -524,10 +524,10 @@ namespace LorveNia
 			// 274 is WM_SYSCOMMAND, 61728 is SC_RESTORE and 61488 is SC_MAXIMIZE. Restore clears
 			// the shared maximized flag and maximize sets it, so the next form opened follows the
 			// same state.
-			if (m.Msg == 274 && ((m.WParam.ToInt32() == 61728) | (m.WParam.ToInt32() == 61488)))
+			if (m.Msg == 274 && (((m.WParam.ToInt32() & 0xFFF0) == 61728) | ((m.WParam.ToInt32() & 0xFFF0) == 61488)))
 			{
 				FrmMain.pbIsMaximized = false;
-				if (m.WParam.ToInt32() == 61488)
+				if ((m.WParam.ToInt32() & 0xFFF0) == 61488)
 				{
 					FrmMain.pbIsMaximized = true;
 				}

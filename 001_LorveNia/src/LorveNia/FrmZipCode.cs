@@ -1513,13 +1513,13 @@ namespace LorveNia
             if (m.Msg == 0x0112)
             {
                 // 0xF120 restores the window, 0xF030 maximizes it.
-                bool bMax = (((int)m.WParam == 0xF120) | ((int)m.WParam == 0xF030));
+                bool bMax = ((((int)m.WParam & 0xFFF0) == 0xF120) | (((int)m.WParam & 0xFFF0) == 0xF030));
                 // Only restore and maximize commands change pbIsMaximized. Other system commands
                 // leave it as it is.
                 if (bMax == true)
                 {
                     FrmMain.pbIsMaximized = false;
-                    if ((int)m.WParam == 0xF030) // maximized:
+                    if (((int)m.WParam & 0xFFF0) == 0xF030) // maximized:
                         FrmMain.pbIsMaximized = true;
                 }
             }

@@ -729,7 +729,7 @@ namespace LorveNia
 
             if (m.Msg == WM_SYSCOMMAND)
             {
-                int iCommand = (int)m.WParam;
+                int iCommand = (int)m.WParam & 0xFFF0;
                 // Records whether the latest system command maximized or restored the window,
                 // before the default handling runs.
                 if (iCommand == SC_RESTORE | iCommand == SC_MAXIMIZE)

@@ -789,9 +789,9 @@ namespace LorveNia
         // WM_SYSCOMMAND with SC_RESTORE or SC_MAXIMIZE records whether the window is maximized.
         // The load handler reads this to reapply sizes.
         if (m.Msg == 0x112)// If window message is a system command
-            if (m.WParam == (IntPtr)0xF120 || 
-                m.WParam == (IntPtr)0xF030) // if the command was restore or maximize
-                FrmMain.pbIsMaximized = (m.WParam == (IntPtr)0xF030); 
+            if (((int)m.WParam & 0xFFF0) == 0xF120 || 
+                ((int)m.WParam & 0xFFF0) == 0xF030) // if the command was restore or maximize
+                FrmMain.pbIsMaximized = (((int)m.WParam & 0xFFF0) == 0xF030); 
         
         base.WndProc(ref m);
     }

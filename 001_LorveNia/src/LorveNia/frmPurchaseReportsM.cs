@@ -1965,11 +1965,11 @@ namespace LorveNia
             if (m.Msg == 0x0112) // WM_SYSCOMMAND
             {
                 // 0xF030 = maximize, 0xF120 = restore
-                if ((((int)m.WParam) == 0xF120) || ((int)m.WParam == 0xF030))
+                if (((((int)m.WParam) & 0xFFF0) == 0xF120) || (((int)m.WParam & 0xFFF0) == 0xF030))
                 {
                     // A restore clears the flag. Only a maximise sets it again just below.
                     FrmMain.pbIsMaximized = false;
-                    if ((int)m.WParam == 0xF030)
+                    if (((int)m.WParam & 0xFFF0) == 0xF030)
                     {
                         FrmMain.pbIsMaximized = true;
                     }
