@@ -1373,10 +1373,10 @@ namespace LorveNia
 		{
 			if (m.Msg == WM_SYSCOMMAND)
 			{
-				if ((int)m.WParam == SC_RESTORE | (int)m.WParam == SC_MAXIMIZE)
+				if (((int)m.WParam & 0xFFF0) == SC_RESTORE | ((int)m.WParam & 0xFFF0) == SC_MAXIMIZE)
 				{
 					FrmMain.pbIsMaximized = false;
-					if ((int)m.WParam == SC_MAXIMIZE)
+					if (((int)m.WParam & 0xFFF0) == SC_MAXIMIZE)
 						FrmMain.pbIsMaximized = true;
 				}
 			}

@@ -1221,10 +1221,10 @@ namespace LorveNia
             // knows whether to size itself. Every other system command passes through untouched.
             if (m.Msg == 0x0112)
             {
-                if (((int)m.WParam) == (0xF120) | ((int)m.WParam) == (0xF030))
+                if ((((int)m.WParam) & 0xFFF0) == (0xF120) | (((int)m.WParam) & 0xFFF0) == (0xF030))
                 {
                     FrmMain.pbIsMaximized = false;
-                    if (((int)m.WParam) == (0xF030))
+                    if ((((int)m.WParam) & 0xFFF0) == (0xF030))
                     {
                         FrmMain.pbIsMaximized = true;
                     }

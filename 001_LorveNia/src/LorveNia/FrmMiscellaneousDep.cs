@@ -1176,10 +1176,10 @@ namespace LorveNia
 		        const int SC_MAXIMIZE = 0xF030;
 		        if (m.Msg == WM_SYSCOMMAND)
 		        {
-		            if ((int)m.WParam == SC_RESTORE || (int)m.WParam == SC_MAXIMIZE)
+		            if (((int)m.WParam & 0xFFF0) == SC_RESTORE || ((int)m.WParam & 0xFFF0) == SC_MAXIMIZE)
 		            {
 		                FrmMain.pbIsMaximized = false;
-		                if ((int)m.WParam == SC_MAXIMIZE)
+		                if (((int)m.WParam & 0xFFF0) == SC_MAXIMIZE)
 		                    FrmMain.pbIsMaximized = true;
 		            }
 		        }

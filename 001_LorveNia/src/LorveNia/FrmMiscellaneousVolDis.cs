@@ -1467,11 +1467,11 @@ namespace LorveNia
                     {
                         // WM_SYSCOMMAND with SC_MAXIMIZE (61488) or SC_RESTORE (61728); the flag
                         // is true only after maximize, and the choice is shared through FrmMain.
-                        bool lbMaximize = 61488 == (int)(m.WParam) || 61728 == (int)(m.WParam);
+                        bool lbMaximize = 61488 == ((int)(m.WParam) & 0xFFF0) || 61728 == ((int)(m.WParam) & 0xFFF0);
                         if (lbMaximize)
                         {
                             FrmMain.pbIsMaximized = false;
-                            if (61488 == (int)(m.WParam))
+                            if (61488 == ((int)(m.WParam) & 0xFFF0))
                                 FrmMain.pbIsMaximized = true;
                         }
                         break;

@@ -1446,10 +1446,10 @@ public class FrmMiscellaneousX : MDIForm
 			// other as restored. The flag is read by every form on load.
 			case 274:
         // xac dung Maximized <-> Restored
-				if ((int)(IntPtr)m.WParam == 61728 || (int)(IntPtr)m.WParam == 61488)
+				if (((int)(IntPtr)m.WParam & 0xFFF0) == 61728 || ((int)(IntPtr)m.WParam & 0xFFF0) == 61488)
 				{
           FrmMain.pbIsMaximized = false;
-					if ((int)(IntPtr)m.WParam == 61488)
+					if (((int)(IntPtr)m.WParam & 0xFFF0) == 61488)
 					{
             FrmMain.pbIsMaximized = true;
 					}
