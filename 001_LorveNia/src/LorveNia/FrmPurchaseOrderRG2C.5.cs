@@ -569,15 +569,14 @@ namespace LorveNia
         {
             DateTime date = ahxg.Value.Date;
             double total = 0d;
-            // A fixed 10 slots hold the distinct accounts. An eleventh distinct account overflows
-            // the array and throws IndexOutOfRangeException.
+            // Ten slots hold the distinct accounts at first; the arrays grow when more are found.
             double[] amounts = new double[10];
             string[] accounts = new string[10];
             int last = -1;
             for (int i = 0; i < ahsz.Count; i++)
             {
                 bool found = false;
-                for (int j = 0; j < 10; j++)
+                for (int j = 0; j < accounts.Length; j++)
                 {
                     // Unused slots are null, so a line whose account trims to "" never matches
                     // one. Each such line takes a new slot instead.
@@ -597,6 +596,11 @@ namespace LorveNia
                 if (!found)
                 {
                     last++;
+                    if (last == accounts.Length)
+                    {
+                        Array.Resize(ref accounts, accounts.Length * 2);
+                        Array.Resize(ref amounts, amounts.Length * 2);
+                    }
                     accounts[last] = ahsz[i][bv.axad(19815)].ToString().Trim();
                     try
                     {

@@ -19,8 +19,7 @@ namespace LorveNia
 
             DateTime dt = ahdi.Value;
             dt = dt.Date;
-            // Holds at most ten distinct account ids; an eleventh makes sArray[iArray] throw
-            // IndexOutOfRangeException.
+            // Room for ten distinct account ids at first; the arrays grow when more are found.
             double[] dArray = new double[10];
             string[] sArray = new string[10];
             string sRemark = ahdu.Text + " @" + ahes.Text;
@@ -30,7 +29,7 @@ namespace LorveNia
             for (int k = 0; k < agxv.Count; k++)
             {
                 bool isDup = false;
-                for (int j = 0; j < 10; j++)
+                for (int j = 0; j < sArray.Length; j++)
                 {
                     // Unused slots are null and never equal a trimmed id, so the scan falls
                     // through and a new slot is taken.
@@ -48,6 +47,11 @@ namespace LorveNia
                 if (!isDup)// Not Dupiclate
                 {
                     iArray++;
+                    if (iArray == sArray.Length)
+                    {
+                        Array.Resize(ref sArray, sArray.Length * 2);
+                        Array.Resize(ref dArray, dArray.Length * 2);
+                    }
                     sArray[iArray] = agxv[k]["f_Account_id"].ToString().Trim();
                     try { dArray[iArray] = (double)agxv[k]["f_TotalAmount"]; }
                     catch { }

@@ -806,7 +806,8 @@ namespace LorveNia
             double dSum = 0;
             string sVatAccount;
             DateTime dDate = ahdi.Value.Date;
-            // There is room for ten distinct accounts taken from agxv.
+            // There is room for ten distinct accounts taken from agxv at first; the arrays grow
+            // when more are found.
             double[] dAmounts = new double[10];
             string[] sAccounts = new string[10];
             string sRef = ahdu.Text;
@@ -814,7 +815,7 @@ namespace LorveNia
             for (int i = 0; i < agxv.Count; i++)
             {
                 bool bFound = false;
-                for (int j = 0; j < 10; j++)
+                for (int j = 0; j < sAccounts.Length; j++)
                 {
                     // Unused slots are null and a trimmed string never is, so only filled slots
                     // can match. Rows with the same account are summed into one slot.
@@ -834,6 +835,11 @@ namespace LorveNia
                 if (!bFound)
                 {
                     iLast++;
+                    if (iLast == sAccounts.Length)
+                    {
+                        Array.Resize(ref sAccounts, sAccounts.Length * 2);
+                        Array.Resize(ref dAmounts, dAmounts.Length * 2);
+                    }
                     sAccounts[iLast] = agxv[i][bv.axad(19815)].ToString().Trim();
                     try
                     {
