@@ -151,10 +151,11 @@ namespace LorveNia {
                             {
                                 // Zero affected rows means the update found nothing to change. The
                                 // layer's Quantity and UsedQty are read again and the update is
-                                // retried with the fresh free quantity until a row is changed.
+                                // retried with the fresh free quantity. If that changes no row
+                                // either, the transaction is rolled back and aana is cleared.
                                 // This retry writes the whole refreshed free quantity, while the
                                 // full-layer retry below caps it at adRemain.
-                                while (iAffectedRow == 0)
+                                while (iAffectedRow == 0 && aana)
                                 {
                                     aaln.Parameters[LorveNiaEnum.planMAINID.enumDescription()].Value = aatc[intRow][LorveNiaEnum.planMAINID.enumDescription()];
                                     aami = aaln.ExecuteReader();
@@ -172,6 +173,13 @@ namespace LorveNia {
                                     aalo.Parameters[LorveNiaEnum.planMAINID.enumDescription()].Value = aatc[intRow][LorveNiaEnum.planMAINID.enumDescription()];
                                     try { if (aana) iAffectedRow = aalo.ExecuteNonQuery(); }
                                     catch (Exception ex) { LogEorro(ex.Message); }
+
+                                    if (aana && iAffectedRow == 0)
+                                    {
+                                        aana = false;
+                                        FrmMain.pTransaction.Rollback();
+                                        MessageBox.Show(FrmMain.GetWord(LorveNiaEnum.DefaultMessage.No_Qty.enumDescription()) + ":" + asProductCode, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                                    }
                                 }
                                 adQtyStockInUpdate += System.Math.Round(adQtyStockOut * adLast, (int)FrmMain.piDecimalC);
                             }
@@ -192,7 +200,7 @@ namespace LorveNia {
                         catch (Exception ex) { LogEorro(ex.Message); }
                         if (iAffectedRow == 0)
                         {
-                            while (iAffectedRow == 0)
+                            while (iAffectedRow == 0 && aana)
                             {
                                 aaln.Parameters[LorveNiaEnum.planMAINID.enumDescription()].Value = aatc[intRow][LorveNiaEnum.planMAINID.enumDescription()];
                                 aami = aaln.ExecuteReader();
@@ -212,6 +220,13 @@ namespace LorveNia {
                                 aalo.Parameters[LorveNiaEnum.planMAINID.enumDescription()].Value = aatc[intRow][LorveNiaEnum.planMAINID.enumDescription()];
                                 try { if (aana) iAffectedRow = aalo.ExecuteNonQuery(); }
                                 catch (Exception ex) { LogEorro(ex.Message); }
+
+                                if (aana && iAffectedRow == 0)
+                                {
+                                    aana = false;
+                                    FrmMain.pTransaction.Rollback();
+                                    MessageBox.Show(FrmMain.GetWord(LorveNiaEnum.DefaultMessage.No_Qty.enumDescription()) + ":" + asProductCode, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                                }
                             }
                         }
                         // Method 1 costs each layer at that layer's own StockIn. Methods 0 and 3
@@ -313,7 +328,7 @@ namespace LorveNia {
                             catch (Exception ex) { LogEorro(ex.Message); }
                             if (iAffectedRow == 0)
                             {
-                                while (iAffectedRow == 0)
+                                while (iAffectedRow == 0 && aana)
                                 {
                                     aaln.Parameters[LorveNiaEnum.planMAINID.enumDescription()].Value = aatc[intRow][LorveNiaEnum.planMAINID.enumDescription()];
                                     aami = aaln.ExecuteReader();
@@ -331,6 +346,13 @@ namespace LorveNia {
                                     aalo.Parameters[LorveNiaEnum.planMAINID.enumDescription()].Value = aatc[intRow][LorveNiaEnum.planMAINID.enumDescription()];
                                     try { if (aana) iAffectedRow = aalo.ExecuteNonQuery(); }
                                     catch (Exception ex) { LogEorro(ex.Message); }
+
+                                    if (aana && iAffectedRow == 0)
+                                    {
+                                        aana = false;
+                                        FrmMain.pTransaction.Rollback();
+                                        MessageBox.Show(FrmMain.GetWord(LorveNiaEnum.DefaultMessage.No_Qty.enumDescription()) + ":" + asProductCode, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                                    }
                                 }
                                 adQtyStockInUpdate += System.Math.Round(adQtyStockOut * adLast, (int)FrmMain.piDecimalC);
                             }
@@ -347,7 +369,7 @@ namespace LorveNia {
                         catch (Exception ex) { LogEorro(ex.Message); }
                         if (iAffectedRow == 0)
                         {
-                            while (iAffectedRow == 0)
+                            while (iAffectedRow == 0 && aana)
                             {
                                 aaln.Parameters[LorveNiaEnum.planMAINID.enumDescription()].Value = aatc[intRow][LorveNiaEnum.planMAINID.enumDescription()];
                                 aami = aaln.ExecuteReader();
@@ -367,6 +389,13 @@ namespace LorveNia {
                                 aalo.Parameters[LorveNiaEnum.planMAINID.enumDescription()].Value = aatc[intRow][LorveNiaEnum.planMAINID.enumDescription()];
                                 try { if (aana) iAffectedRow = aalo.ExecuteNonQuery(); }
                                 catch (Exception ex) { LogEorro(ex.Message); }
+
+                                if (aana && iAffectedRow == 0)
+                                {
+                                    aana = false;
+                                    FrmMain.pTransaction.Rollback();
+                                    MessageBox.Show(FrmMain.GetWord(LorveNiaEnum.DefaultMessage.No_Qty.enumDescription()) + ":" + asProductCode, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                                }
                             }
                         }
                         try { adLast = (double)aatc[intRow][LorveNiaEnum.StockIn.enumDescription()]; }

@@ -198,10 +198,11 @@ namespace LorveNia
                             }
                             // No row was changed, so the row's current Amount and Costing_Amount
                             // are read again through agwq. The update is then repeated with the
-                            // quantity open now, until an update reports a changed row.
+                            // quantity open now. If that changes no row either, the transaction
+                            // is rolled back and agyg is cleared.
                             if (iRows == 0)
                             {
-                                while (iRows == 0)
+                                while (iRows == 0 && agyg)
                                 {
                                     agwq.Parameters["Transaction_SEQ"].Value = ahec[i]["Transaction_SEQ"];
                                     agxo = agwq.ExecuteReader();
@@ -238,6 +239,13 @@ namespace LorveNia
                                     {
                                         LogMessage(ex3.Message);
                                     }
+
+                                    if (agyg && iRows == 0)
+                                    {
+                                        agyg = false;
+                                        FrmMain.pTransaction.Rollback();
+                                        MessageBox.Show(FrmMain.GetWord("This item") + " Quantity > 0 and Stock_id=" + sStock_id, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                                    }
                                 }
                                 // After a repeat, the cost is charged on the re-read quantity
                                 // rather than on dRemain.
@@ -269,7 +277,7 @@ namespace LorveNia
                             LogMessage(ex4.Message);
                         }
                         if (iRows == 0)
-                            while (iRows == 0)
+                            while (iRows == 0 && agyg)
                             {
                                 agwq.Parameters["Transaction_SEQ"].Value = ahec[i]["Transaction_SEQ"];
                                 agxo = agwq.ExecuteReader();
@@ -308,6 +316,13 @@ namespace LorveNia
                                 catch (Exception ex5)
                                 {
                                     LogMessage(ex5.Message);
+                                }
+
+                                if (agyg && iRows == 0)
+                                {
+                                    agyg = false;
+                                    FrmMain.pTransaction.Rollback();
+                                    MessageBox.Show(FrmMain.GetWord("This item") + " Quantity > 0 and Stock_id=" + sStock_id, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                 }
                             }
                         if (iCostMethod == 1)
@@ -448,7 +463,7 @@ namespace LorveNia
                             }
                             if (iRows == 0)
                             {
-                                while (iRows == 0)
+                                while (iRows == 0 && agyg)
                                 {
                                     agwq.Parameters["Transaction_SEQ"].Value = ahec[j]["Transaction_SEQ"];
                                     agxo = agwq.ExecuteReader();
@@ -485,6 +500,13 @@ namespace LorveNia
                                     {
                                         LogMessage(ex8.Message);
                                     }
+
+                                    if (agyg && iRows == 0)
+                                    {
+                                        agyg = false;
+                                        FrmMain.pTransaction.Rollback();
+                                        MessageBox.Show(FrmMain.GetWord("This item") + " Quantity > 0 and Stock_id=" + sStock_id, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                                    }
                                 }
                                 dTotalCost += Math.Round(dQty * dCost, FrmMain.piDecimalC);
                             }
@@ -510,7 +532,7 @@ namespace LorveNia
                             LogMessage(ex9.Message);
                         }
                         if (iRows == 0)
-                            while (iRows == 0)
+                            while (iRows == 0 && agyg)
                             {
                                 agwq.Parameters["Transaction_SEQ"].Value = ahec[j]["Transaction_SEQ"];
                                 agxo = agwq.ExecuteReader();
@@ -548,6 +570,13 @@ namespace LorveNia
                                 catch (Exception ex10)
                                 {
                                     LogMessage(ex10.Message);
+                                }
+
+                                if (agyg && iRows == 0)
+                                {
+                                    agyg = false;
+                                    FrmMain.pTransaction.Rollback();
+                                    MessageBox.Show(FrmMain.GetWord("This item") + " Quantity > 0 and Stock_id=" + sStock_id, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                 }
                             }
                         // The unit cost is read again from each row, so the row visited last
