@@ -410,11 +410,11 @@ namespace LorveNia
 				return;
 			}
 			string sItemID = sCode;
-			// For a code longer than 20 characters, the item code is characters 2 to 15, the date
+			// For a code longer than 25 characters, the item code is characters 2 to 15, the date
 			// is the last 6 characters, and the lot lies from index 18 up to 8 characters before
 			// the end. For a 30-character code, the lot is characters 18 to 21 and the date is
-			// characters 24 to 29.
-			if (sItemID.Length > 20)
+			// characters 24 to 29. A shorter code is looked up as it is.
+			if (sItemID.Length > 25)
 			{
 				string sLotNo = "";
 				string sDate = "";

@@ -154,15 +154,15 @@ namespace LorveNia
                 return;
 
             string sItemID = sCode;
-            if (sItemID.Length > 20)
+            if (sItemID.Length > 25)
             {
                 string sLot = "";
                 string sDate = "";
-                // Codes longer than 20 characters are read as a structured scan: characters 2 to
+                // Codes longer than 25 characters are read as a structured scan: characters 2 to
                 // 15 are the item code, the last six are the date, and the lot is everything from
                 // character 18 up to eight characters before the end. A 30-character code gives a
-                // 14-character code, a 4-character lot (30 - 26) and a 6-character date. A code of
-                // 21 to 25 characters makes the lot length negative, and Substring throws.
+                // 14-character code, a 4-character lot (30 - 26) and a 6-character date. A shorter
+                // code is looked up as it is.
                 sCode = sItemID.Substring(2, 14);
                 sDate = sItemID.Substring(sItemID.Length - 6, 6);
                 sLot = sItemID.Substring(18, sItemID.Length - 26);
