@@ -470,7 +470,7 @@ namespace LorveNia
                     {
                     }
 
-                    if (!string.IsNullOrEmpty(strCurrency))
+                    if (string.IsNullOrEmpty(strCurrency))
                     {
                         abq = 1;
                         aga.SelectedIndex = 0;
