@@ -402,6 +402,7 @@ namespace LorveNia
 				}
 				catch
 				{
+					gud = 1;
 				}
 				// A zero rate, or one the cast could not read, becomes 1. This way the previous
 				// rate is not silently kept as 0.
@@ -496,6 +497,7 @@ namespace LorveNia
 				}
 				catch
 				{
+					gud = 1;
 				}
 				// A zero or unreadable rate becomes 1, the same as in LoadInvoiceDetail.
 				if (gud == 0)
