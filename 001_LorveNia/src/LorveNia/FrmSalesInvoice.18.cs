@@ -80,12 +80,22 @@ namespace LorveNia
             else if (brh.Count == 1)
             {
                 bjm.RowFilter = string.Format(bv.axad(60863), brh[0][bv.axad(40268)]);
+                // A single serial with no layer goes to the same lot filter as the second pass
+                // below; with no layer there either, the transaction is rolled back as when
+                // several serials find no layer.
                 if (bjm.Count == 0)
                 {
-                    bjm.RowFilter = "";
+                    bjm.RowFilter = bv.axad(60479);
                 }
-                // A single serial assigns a count of exactly 1 to the first visible layer, falling
-                // back to the first of all layers when none matches.
+                if (bjm.Count == 0)
+                {
+                    brh.RowFilter = "";
+                    bjm.RowFilter = "";
+                    bca = false;
+                    FrmMain.pTransaction.Rollback();
+                    MessageBox.Show(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + sItemID, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                    return;
+                }
                 bjm[0][bv.axad(60844)] = 1;
             }
             else

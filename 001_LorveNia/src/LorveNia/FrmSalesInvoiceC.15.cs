@@ -90,9 +90,21 @@ namespace LorveNia
             else if (aod.Count == 1)
             {
                 agn.RowFilter = string.Format(bv.axad(60863), aod[0][bv.axad(40268)]);
+                // A single serial with no match goes to the same lot filter as the second pass
+                // below; with no lot there either, the posting is abandoned as when several
+                // serials find no match.
                 if (agn.Count == 0)
                 {
+                    agn.RowFilter = bv.axad(60479);
+                }
+                if (agn.Count == 0)
+                {
+                    aod.RowFilter = "";
                     agn.RowFilter = "";
+                    aal = false;
+                    FrmMain.pTransaction.Rollback();
+                    MessageBox.Show(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + BizPartnerID, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                    return;
                 }
                 agn[0][bv.axad(60844)] = 1;
             }
