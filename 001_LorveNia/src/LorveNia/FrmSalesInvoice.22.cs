@@ -248,9 +248,9 @@ namespace LorveNia
             }
 
             string itemCode = code;
-            if (itemCode.Length > 20)
+            if (itemCode.Length > 25)
             {
-                // A code longer than 20 characters is read as a scanned label: characters 2 to 15
+                // A code longer than 25 characters is read as a scanned label: characters 2 to 15
                 // are the item code, the last six are the date and the location runs from index 18
                 // up to 8 characters before the end. For a 30-character label that gives a
                 // 4-character location at 18 to 21 and the date at 24 to 29. The location length

@@ -354,7 +354,7 @@ namespace LorveNia
                 {
                     this.atsd = false;
                     string text2 = text;
-                    if (text2.Length > 20)
+                    if (text2.Length > 25)
                     {
                         string utilityItemRef = "";
                         string text3 = "";
@@ -366,8 +366,7 @@ namespace LorveNia
                         text = text2.Substring(2, 14);
                         text3 = text2.Substring(text2.Length - 6, 6);
                         // Length minus 26 covers the 18-char prefix plus the 8 trailing chars, so
-                        // codes of 21 to 25 characters give a negative length here and Substring
-                        // throws.
+                        // only codes of more than 25 characters are read this way.
                         utilityItemRef = text2.Substring(18, text2.Length - 26);
                         // Find searches the sort key, so the filter is cleared and the view
                         // re-sorted on ItemRef2 first; the previous sort is restored right after
