@@ -258,6 +258,12 @@ namespace LorveNia
                 code = itemCode.Substring(2, 14);
                 string dateText = itemCode.Substring(itemCode.Length - 6, 6);
                 string location = itemCode.Substring(18, itemCode.Length - 26);
+                DateTime invoiceDate;
+                if (!DateTime.TryParseExact(dateText, "dd/MM/yy", new CultureInfo("en-US", true), DateTimeStyles.None, out invoiceDate))
+                {
+                    MessageBox.Show(FrmMain.GetWord(bv.axad(59137)) + bv.axad(59194) + itemCode + bv.axad(5791), FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                    return;
+                }
 
                 // The filter is cleared so that items hidden by it can still be found. Find
                 // searches on the sort key, so the sort is switched to itemId here and restored
@@ -274,7 +280,9 @@ namespace LorveNia
 
                 bbg[bct]["itemId"] = code;
                 bbg[bct]["location"] = location;
-                bbg[bct]["invoiceDate"] = DateTime.ParseExact(dateText, "dd/MM/yy", new CultureInfo("en-US", true));
+                // The date was checked above; a label whose last six characters are not a date
+                // stops before the line is changed.
+                bbg[bct]["invoiceDate"] = invoiceDate;
                 bbg[bct].EndEdit();
 
                 itemCode = code;

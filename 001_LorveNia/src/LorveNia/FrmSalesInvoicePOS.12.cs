@@ -368,6 +368,12 @@ namespace LorveNia
                         // Length minus 26 covers the 18-char prefix plus the 8 trailing chars, so
                         // only codes of more than 25 characters are read this way.
                         utilityItemRef = text2.Substring(18, text2.Length - 26);
+                        DateTime expirationDate;
+                        if (!DateTime.TryParseExact(text3, "yyMMdd", new System.Globalization.CultureInfo("th-TH", true), System.Globalization.DateTimeStyles.None, out expirationDate))
+                        {
+                            MessageBox.Show(FrmMain.GetWord("ItemISNotFound") + " " + text2 + " CodeIN", FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                            return;
+                        }
                         // Find searches the sort key, so the filter is cleared and the view
                         // re-sorted on ItemRef2 first; the previous sort is restored right after
                         // so other lookups on this view keep their order.
@@ -382,10 +388,11 @@ namespace LorveNia
                         this.atzy.Sort = sort;
                         this.atro[this.atsz]["ItemID"] = text;
                         this.atro[this.atsz]["UtilityItemRef"] = utilityItemRef;
-                        // The expiry is parsed with the th-TH culture, whose calendar is Buddhist,
-                        // so the two-digit year is read in that calendar rather than the Gregorian
-                        // one.
-                        this.atro[this.atsz]["ExpirationDate"] = DateTime.ParseExact(text3, "yyMMdd", new System.Globalization.CultureInfo("th-TH", true));
+                        // The expiry is parsed above with the th-TH culture, whose calendar is
+                        // Buddhist, so the two-digit year is read in that calendar rather than the
+                        // Gregorian one; a code whose last 6 characters are not a yyMMdd date stops
+                        // there, before the row is changed.
+                        this.atro[this.atsz]["ExpirationDate"] = expirationDate;
                         this.atro[this.atsz].EndEdit();
                         // From here on the resolved item code, not the raw barcode, drives the
                         // lookups below.
