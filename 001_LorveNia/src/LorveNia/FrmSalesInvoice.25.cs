@@ -81,11 +81,13 @@ namespace LorveNia
 			// name string.
 			names.Add(bv.axad(84017), bv.axad(84002) + rangeAddress + bv.axad(84177));
 			bool firstCellPrefixed = false;
+			object firstCellValue = null;
 			try
 			{
 				// A first cell that parses as a number gets a prefix before the data set is built.
 				// The flag records that the prefix must be stripped again from the imported row.
 				double.Parse(cells[bv.axad(61167)].Value.ToString());
+				firstCellValue = cells[bv.axad(61167)].Value;
 				cells[bv.axad(61167)].Value = bv.axad(61354) + cells[bv.axad(61167)].Value.ToString();
 				firstCellPrefixed = true;
 			}
@@ -97,6 +99,10 @@ namespace LorveNia
 			// NoColumnHeaders returns the first sheet row as data. That is why it is compared with
 			// bgf.Text below and dropped if it matches.
 			dataSet = workbook.GetDataSet(bv.axad(84017), SpreadsheetGear.Data.GetDataFlags.NoColumnHeaders);
+			if (firstCellPrefixed)
+			{
+				cells[bv.axad(61167)].Value = firstCellValue;
+			}
 			if (dataSet.Tables[bv.axad(84017)].DefaultView[0][0].ToString() == bgf.Text)
 			{
 				dataSet.Tables[bv.axad(84017)].DefaultView[0].Delete();
