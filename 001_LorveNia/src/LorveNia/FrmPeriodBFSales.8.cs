@@ -668,6 +668,12 @@ namespace LorveNia
 
                 // Length - 26 assumes an 8-character tail after the description.
                 itemdesc = ItemCode.Substring(18, ItemCode.Length - 26);
+                DateTime inDate;
+                if (!DateTime.TryParseExact(deliverydate, "ddMMyy", new System.Globalization.CultureInfo("en-GB", true), System.Globalization.DateTimeStyles.None, out inDate))
+                {
+                    MessageBox.Show(FrmMain.GetWord(bv.axad(59137)) + bv.axad(59194) + ItemCode + bv.axad(5791), FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
+                }
 
                 this.aodd.RowFilter = "";
 
@@ -687,9 +693,9 @@ namespace LorveNia
                 // focus row
                 this.anug[this.anvk]["ItemCode"] = result;
                 this.anug[this.anvk]["ItemDesc"] = itemdesc;
-                // en-GB culture fixes parsing; an invalid date throws.
-                this.anug[this.anvk]["InDate"] = DateTime.ParseExact(
-                    deliverydate, "ddMMyy", new System.Globalization.CultureInfo("en-GB", true));
+                // The date was checked above with the en-GB culture; an invalid date stops the
+                // entry before the row is changed.
+                this.anug[this.anvk]["InDate"] = inDate;
 
                 this.anug[this.anvk].EndEdit();
 

@@ -249,6 +249,12 @@ namespace LorveNia
 				sItemData = text.Substring(2, 14);
 				value = text.Substring(text.Length - 6, 6);
 				text2 = text.Substring(18, Math.Max(0, text.Length - 26));
+				DateTime dDate;
+				if (!DateTime.TryParseExact(value, bv.axad(84256), new CultureInfo(bv.axad(5042), true), DateTimeStyles.None, out dDate))
+				{
+					MessageBox.Show(FrmMain.GetWord(bv.axad(59137)) + bv.axad(59194) + text + bv.axad(5791), FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+					return;
+				}
 				// The filter is cleared so Find searches every row, and it is not restored
 				// afterwards. Find needs the view sorted on the searched column, so the previous
 				// sort is saved and put back.
@@ -263,8 +269,9 @@ namespace LorveNia
 				afel.Sort = sort;
 				aewx[aeyg][bv.axad(4542)] = sItemData;
 				aewx[aeyg][bv.axad(17936)] = text2;
-				// ParseExact throws when the six date characters do not match the format.
-				aewx[aeyg][bv.axad(17979)] = DateTime.ParseExact(value, bv.axad(84256), new CultureInfo(bv.axad(5042), true));
+				// The date was checked above; six date characters that do not match the format
+				// stop the entry before the row is changed.
+				aewx[aeyg][bv.axad(17979)] = dDate;
 				aewx[aeyg].EndEdit();
 				text = sItemData;
 				if (FrmMain.pbIsPOSNextLine)

@@ -421,6 +421,12 @@ namespace LorveNia
 				sCode = sItemID.Substring(2, 14);
 				sDate = sItemID.Substring(sItemID.Length - 6, 6);
 				sLotNo = sItemID.Substring(18, sItemID.Length - 26);
+				DateTime dDate;
+				if (!DateTime.TryParseExact(sDate, bv.axad(84256), new CultureInfo(bv.axad(5042), true), DateTimeStyles.None, out dDate))
+				{
+					MessageBox.Show(FrmMain.GetWord(bv.axad(59137)) + bv.axad(59194) + sItemID + bv.axad(5791), FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+					return;
+				}
 				// DataView.Find searches on the Sort key, so the sort is switched for the search
 				// and then restored. The filter is cleared so Find can reach every row. If nothing
 				// matches, the 14-character code is kept as it is.
@@ -435,7 +441,7 @@ namespace LorveNia
 				aawc.Sort = sSort;
 				aamn[aanv][bv.axad(4542)] = sCode;
 				aamn[aanv][bv.axad(17936)] = sLotNo;
-				aamn[aanv][bv.axad(17979)] = DateTime.ParseExact(sDate, bv.axad(84256), new CultureInfo(bv.axad(5042), true));
+				aamn[aanv][bv.axad(17979)] = dDate;
 				aamn[aanv].EndEdit();
 				sItemID = sCode;
 				if (FrmMain.pbIsPOSNextLine)

@@ -166,6 +166,12 @@ namespace LorveNia
                 sCode = sItemID.Substring(2, 14);
                 sDate = sItemID.Substring(sItemID.Length - 6, 6);
                 sLot = sItemID.Substring(18, sItemID.Length - 26);
+                DateTime dDate;
+                if (!DateTime.TryParseExact(sDate, bv.axad(84256), new CultureInfo(bv.axad(5042), true), DateTimeStyles.None, out dDate))
+                {
+                    MessageBox.Show(FrmMain.GetWord(bv.axad(59137)) + bv.axad(59194) + sItemID + bv.axad(5791), FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                    return;
+                }
                 // Clearing the filter lets Find search every row, not only the visible ones. Find
                 // needs the view sorted on the column being searched, so the old sort is saved
                 // here and put back after the lookup.
@@ -178,10 +184,9 @@ namespace LorveNia
                 this.tdr.Sort = sSort;
                 this.teq[this.szz][bv.axad(4542)] = sCode;
                 this.teq[this.szz][bv.axad(17936)] = sLot;
-                // ParseExact throws when the last six characters do not match the format, so a
-                // malformed scan stops here after the code and lot have already been written to
-                // the row.
-                this.teq[this.szz][bv.axad(17979)] = DateTime.ParseExact(sDate, bv.axad(84256), new CultureInfo(bv.axad(5042), true));
+                // The date was checked above; a scan whose last six characters do not match the
+                // format stops before the row is changed.
+                this.teq[this.szz][bv.axad(17979)] = dDate;
                 this.teq[this.szz].EndEdit();
                 sItemID = sCode;
                 if (FrmMain.pbIsPOSNextLine)
