@@ -256,9 +256,9 @@ namespace LorveNia
             catch
             {
             }
-            // A non-blank value here fixes the rate at 1 and resets the selector to its first
-            // entry.
-            if (!string.IsNullOrEmpty(code))
+            // A blank value here fixes the rate at 1 and resets the selector to its first entry;
+            // otherwise the customer's currency rate is looked up.
+            if (string.IsNullOrEmpty(code))
             {
                 this.yrm = 1d;
                 this.yvs.SelectedIndex = 0;
