@@ -2198,13 +2198,13 @@ namespace LorveNia
 						{
 							if (i < 8 | i == 8)
 							{
-								if (remaining < amounts[i + 1] - amounts[i])
+								if (remaining < amounts[i] - previousAmount)
 								{
 									commission += Math.Round(remaining * rates[i] / 100, 2);
 									break;
 								}
-								commission += Math.Round((amounts[i + 1] - amounts[i]) * rates[i] / 100, 2);
-								remaining -= amounts[i + 1] - amounts[i];
+								commission += Math.Round((amounts[i] - previousAmount) * rates[i] / 100, 2);
+								remaining -= amounts[i] - previousAmount;
 								previousAmount = amounts[i];
 								continue;
 							}
