@@ -404,10 +404,10 @@ namespace LorveNia
                             if (affected == 0)
                             {
                                 // The lot row is read again and the update retried with the lot's
-                                // current unprocessed quantity, repeating until a row is updated.
-                                // The loop ends only when the update reports at least one affected
-                                // row.
-                                while (affected == 0)
+                                // current unprocessed quantity. If that updates no row either, the
+                                // save stops with the no-stock message and the transaction is
+                                // rolled back.
+                                while (affected == 0 && xsz)
                                 {
                                     xru.Parameters[bv.axad(36886)].Value = xuk[i][bv.axad(36886)];
                                     xsn = xru.ExecuteReader();
@@ -445,6 +445,8 @@ namespace LorveNia
                                     {
                                         ShowError(ex.Message);
                                     }
+                                    if (affected == 0 && xsz)
+                                        ShowError(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + product);
                                 }
                                 // When the retry path ran, cost is charged on the re-read quantity
                                 // rather than on the requested remainder.
@@ -479,7 +481,7 @@ namespace LorveNia
                             // This is the same retry as above, but the re-read quantity is capped
                             // at the remainder. For example, a lot that now shows 8 unprocessed
                             // while 5 remain is drawn for 5.
-                            while (affected == 0)
+                            while (affected == 0 && xsz)
                             {
                                 xru.Parameters[bv.axad(36886)].Value = xuk[i][bv.axad(36886)];
                                 xsn = xru.ExecuteReader();
@@ -519,6 +521,8 @@ namespace LorveNia
                                 {
                                     ShowError(ex.Message);
                                 }
+                                if (affected == 0 && xsz)
+                                    ShowError(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + product);
                             }
                         }
 
@@ -650,7 +654,7 @@ namespace LorveNia
 
                             if (affected == 0)
                             {
-                                while (affected == 0)
+                                while (affected == 0 && xsz)
                                 {
                                     xru.Parameters[bv.axad(36886)].Value = xuk[index][bv.axad(36886)];
                                     xsn = xru.ExecuteReader();
@@ -688,6 +692,8 @@ namespace LorveNia
                                     {
                                         ShowError(ex.Message);
                                     }
+                                    if (affected == 0 && xsz)
+                                        ShowError(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + product);
                                 }
                                 totalCost += Math.Round(available * unitCost, FrmMain.piDecimalC);
                             }
@@ -715,7 +721,7 @@ namespace LorveNia
                         }
                         if (affected == 0)
                         {
-                            while (affected == 0)
+                            while (affected == 0 && xsz)
                             {
                                 xru.Parameters[bv.axad(36886)].Value = xuk[index][bv.axad(36886)];
                                 xsn = xru.ExecuteReader();
@@ -755,6 +761,8 @@ namespace LorveNia
                                 {
                                     ShowError(ex.Message);
                                 }
+                                if (affected == 0 && xsz)
+                                    ShowError(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + product);
                             }
                         }
 
