@@ -82,9 +82,8 @@ namespace LorveNia
             // back to the caller's unit cost or to globalCost instead of the average.
             if ((Double.IsNaN(tempCost) | Double.IsInfinity(tempCost) | decUOMConvert == 0)) tempCost = 0;
 
-            // The switch uses the global FrmMain.piCost, not the per-item miCostMethod worked out
-            // above. That per-item value only decides whether globalCost is loaded.
-            switch (FrmMain.piCost)
+            // The switch uses the per-item miCostMethod worked out above.
+            switch (miCostMethod)
             {
                 case 0:
                     xsa.CommandText = DbSchema.Procedure.INV_INVENTORY_TRANSFER_ADD_0;
