@@ -643,6 +643,12 @@ namespace LorveNia
                 szCode = szItem.Substring(2, 14);
                 szExpired = szItem.Substring(szItem.Length - 6, 6);
                 szSerial = szItem.Substring(18, Math.Max(0, szItem.Length - 26));
+                DateTime dtExpired;
+                if (!DateTime.TryParseExact(szExpired, bv.axad(84256), new CultureInfo(bv.axad(5042), true), DateTimeStyles.None, out dtExpired))
+                {
+                    MessageBox.Show(FrmMain.GetWord(bv.axad(59137)) + bv.axad(59194) + szItem + bv.axad(5791), FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                    return;
+                }
                 adco.RowFilter = "";
                 string szSort = adco.Sort;
                 // The lookup sort is switched for the search and restored afterwards so other
@@ -656,7 +662,7 @@ namespace LorveNia
                 adco.Sort = szSort;
                 acwn[acxu]["szItem_ID"] = szCode;
                 acwn[acxu][bv.axad(17936)] = szSerial;
-                acwn[acxu][bv.axad(17979)] = DateTime.ParseExact(szExpired, bv.axad(84256), new CultureInfo(bv.axad(5042), true));
+                acwn[acxu][bv.axad(17979)] = dtExpired;
                 acwn[acxu].EndEdit();
                 szItem = szCode;
                 if (FrmMain.pbIsPOSNextLine) { boolNextLine = true; }

@@ -760,6 +760,12 @@ namespace LorveNia
                 code = itemID.Substring(2, 14);
                 text2 = itemID.Substring(itemID.Length - 6, 6);
                 text = itemID.Substring(18, itemID.Length - 26);
+                DateTime expiry;
+                if (!DateTime.TryParseExact(text2, "yyMMdd", new System.Globalization.CultureInfo("en-us", true), System.Globalization.DateTimeStyles.None, out expiry))
+                {
+                    MessageBox.Show(string.Concat(FrmMain.GetWord("C20007"), ":" + itemID + ","), FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                    return;
+                }
                 this.trq.RowFilter = "";
                 string sort = this.trq.Sort;
                 // The scanned key is matched against Description, so the view's sort is switched
@@ -773,11 +779,9 @@ namespace LorveNia
                 this.trq.Sort = sort;
                 this.tlc[this.tmg]["ItemID"] = code;
                 this.tlc[this.tmg]["SerialNo"] = text;
-                // ParseExact throws if the last six characters are not a valid yyMMdd date, after
-                // ItemID and SerialNo have already been written to the line.
-                this.tlc[this.tmg]["ExpiryD"] = DateTime.ParseExact(text2, "yyMMdd"
-                    , new System.Globalization.CultureInfo("en-us"
-                    , true));
+                // The expiry was checked above; a code whose last six characters are not a valid
+                // yyMMdd date stops before ItemID and SerialNo are written to the line.
+                this.tlc[this.tmg]["ExpiryD"] = expiry;
                 this.tlc[this.tmg].EndEdit();
                 itemID = code;
                 if (FrmMain.pbIsPOSNextLine)

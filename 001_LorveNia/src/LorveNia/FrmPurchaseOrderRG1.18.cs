@@ -362,6 +362,12 @@ namespace LorveNia
                 // index 18 up to 8 characters before the end. The 2 characters just before the
                 // date are skipped. For a 32-character code that is indexes 18 to 23.
                 str2 = str.Substring(18, Math.Max(0, str.Length - 26));
+                DateTime produceDate;
+                if (!DateTime.TryParseExact(str3, "ddMMyy", new CultureInfo("en-US", true), DateTimeStyles.None, out produceDate))
+                {
+                    MessageBox.Show(FrmMain.GetWord("Item Code") + " " + str + " Doesn't Find", FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                    return;
+                }
                 this.abvf.RowFilter = "";
                 string sort = this.abvf.Sort;
                 // The sort is switched to Serial_No because DataView.Find searches on the sort
@@ -376,8 +382,8 @@ namespace LorveNia
                 this.abkp[this.abmc]["Item_ID"] = itemCode;
                 this.abkp[this.abmc]["Description"] = str2;
                 // The last 6 characters are read as day, month, year (ddMMyy) with en-US culture.
-                // Non-digits or an impossible date throw here.
-                this.abkp[this.abmc]["ProduceDate"] = DateTime.ParseExact(str3, "ddMMyy", new CultureInfo("en-US", true));
+                // Non-digits or an impossible date stop the entry above, before the row is changed.
+                this.abkp[this.abmc]["ProduceDate"] = produceDate;
                 this.abkp[this.abmc].EndEdit();
                 str = itemCode;
                 // Only a long code with FrmMain.pbIsPOSNextLine set adds a new line and moves
