@@ -168,7 +168,7 @@ namespace LorveNia
                     }
                 }
             }
-            else
+            else if (row != -1)
             {
                 this.tlc[row].Row["quantity"] = 0;
                 this.tlc[row].Row["amount"] = 0;
@@ -178,7 +178,7 @@ namespace LorveNia
                     this.tlc[row].Row["basic_qty"] = 0;
                 }
             }
-            if (this.trx.VisibleIndex != 0)
+            if (this.trx.VisibleIndex != 0 && row != -1)
             {
                 this.tlc[row].EndEdit();
                 this.twv();
@@ -325,12 +325,15 @@ namespace LorveNia
                     }
                 }
             }
-            else
+            else if (row != -1)
             {
                 this.tlc[row].Row["amount"] = 0;
             }
-            this.tlc[row].EndEdit();
-            this.twv();
+            if (row != -1)
+            {
+                this.tlc[row].EndEdit();
+                this.twv();
+            }
             this.tlk = false;
         }
 
