@@ -1920,9 +1920,11 @@ namespace LorveNia{
 			names.Add(StringTable.Get(84017), StringTable.Get(84002) + sRange + StringTable.Get(84177));
 
 			bNumericID = false;
+			object oKeyValue = null;
 			try
 			{
 				double.Parse(cells[StringTable.Get(61167)].Value.ToString());
+				oKeyValue = cells[StringTable.Get(61167)].Value;
 				cells[StringTable.Get(61167)].Value = StringTable.Get(61354) + cells[StringTable.Get(61167)].Value.ToString();
 				bNumericID = true;
 			}
@@ -1931,6 +1933,8 @@ namespace LorveNia{
 			}
 
 			DataSet dataSet = workbook.GetDataSet(StringTable.Get(84017), GetDataFlags.NoColumnHeaders);
+			if (bNumericID)
+				cells[StringTable.Get(61167)].Value = oKeyValue;
 			DataView sheetView = dataSet.Tables[StringTable.Get(84017)].DefaultView;
 			if (sheetView[0][0].ToString() == sFirstHeader)
 			{
