@@ -1798,7 +1798,7 @@ namespace LorveNia{
 		{
 			if (m.Msg == WM_SYSCOMMAND)
 			{
-				int iParam = (int)m.WParam;
+				int iParam = (int)m.WParam & 0xFFF0;
 				if (iParam == SC_RESTORE || iParam == SC_MAXIMIZE)
 				{
 					FrmMain.pbIsMaximized = false;

@@ -2353,10 +2353,10 @@ namespace LorveNia
 		{
 			// Only the restore and maximize system commands change the maximized flag; every other
 			// message passes through untouched.
-			if ((m.Msg == 274) && (((int)m.WParam == 61728) || ((int)m.WParam == 61488)))    // SC_RESTORE || SC_MAXIMIZE
+			if ((m.Msg == 274) && ((((int)m.WParam & 0xFFF0) == 61728) || (((int)m.WParam & 0xFFF0) == 61488)))    // SC_RESTORE || SC_MAXIMIZE
 			{
 				FrmMain.pbIsMaximized = false;
-				if ((int)m.WParam == 61488)
+				if (((int)m.WParam & 0xFFF0) == 61488)
 				{
 					FrmMain.pbIsMaximized = true;
 				}

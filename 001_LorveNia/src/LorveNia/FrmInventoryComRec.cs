@@ -1874,11 +1874,11 @@ namespace LorveNia
 			if (m.Msg == WM_SYSCOMMAND)
 			{
 				// Check di WParam untuk perintah system-nya
-				if ((m.WParam == (System.IntPtr)SC_RESTORE) || (m.WParam == (System.IntPtr)SC_MAXIMIZE))
+				if ((((int)m.WParam & 0xFFF0) == SC_RESTORE) || (((int)m.WParam & 0xFFF0) == SC_MAXIMIZE))
 				{
 					FrmMain.pbIsMaximized = false;
 
-					if (m.WParam == (System.IntPtr)SC_MAXIMIZE) 
+					if (((int)m.WParam & 0xFFF0) == SC_MAXIMIZE) 
 						FrmMain.pbIsMaximized = true;
 				}
 			}

@@ -347,11 +347,11 @@ namespace LorveNia
             {
                 // 0xF120 is SC_RESTORE and 0xF030 is SC_MAXIMIZE; the flag is true only after a
                 // maximize and false after a restore.
-                bool A = (((int)m.WParam == 0xF120) | ((int)m.WParam == 0xF030));
+                bool A = ((((int)m.WParam & 0xFFF0) == 0xF120) | (((int)m.WParam & 0xFFF0) == 0xF030));
                 if (A)
                 {
                     FrmMain.pbIsMaximized = false;
-                    if ((int)m.WParam == 0xF030) { FrmMain.pbIsMaximized = true; }
+                    if (((int)m.WParam & 0xFFF0) == 0xF030) { FrmMain.pbIsMaximized = true; }
                 }
             }
             base.WndProc(ref m);
