@@ -702,9 +702,9 @@ namespace LorveNia
                 this.ajxc += dblLineCost;
                 strAcct = this.ajvo[i][bv.axad(19815)].ToString().Trim();
                 blnFound = false;
-                // Lines are grouped by inventory account into a fixed table of 10 slots. More
-                // distinct accounts than that would overrun strInvAccount at intInvCount.
-                for (int j = 0; j < 10; j++)
+                // Lines are grouped by inventory account into a table of 10 slots at first; it
+                // grows when more distinct accounts are found.
+                for (int j = 0; j < strInvAccount.Length; j++)
                 {
                     if (strInvAccount[j] == strAcct)
                     {
@@ -722,6 +722,11 @@ namespace LorveNia
                 if (!blnFound)
                 {
                     intInvCount++;
+                    if (intInvCount == strInvAccount.Length)
+                    {
+                        Array.Resize(ref strInvAccount, strInvAccount.Length * 2);
+                        Array.Resize(ref dblInvAmount, dblInvAmount.Length * 2);
+                    }
                     strInvAccount[intInvCount] = strAcct;
                     try
                     {
