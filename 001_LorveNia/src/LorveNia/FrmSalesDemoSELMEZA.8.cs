@@ -656,7 +656,10 @@ namespace LorveNia
             {
                 rsp = false;
                 TextBox txtRate = (TextBox)caller;
-                rtr = double.Parse(txtRate.Text);
+                // A box that does not hold a number leaves the rate as it is.
+                double dblRate;
+                if (double.TryParse(txtRate.Text, out dblRate))
+                    rtr = dblRate;
             }
         }
 
