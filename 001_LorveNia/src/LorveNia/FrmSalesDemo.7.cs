@@ -414,9 +414,21 @@ namespace LorveNia
             else if (arlo.Count == 1)
             {
                 arhi.RowFilter = string.Format(bv.axad(60863), arlo[0][bv.axad(40268)]);
+                // A single serial with no match goes to the same lot filter as the second pass
+                // below; with no lot there either, everything is rolled back as when several
+                // serials cannot be matched.
                 if (arhi.Count == 0)
                 {
+                    arhi.RowFilter = bv.axad(60479);
+                }
+                if (arhi.Count == 0)
+                {
+                    arlo.RowFilter = "";
                     arhi.RowFilter = "";
+                    arel = false;
+                    FrmMain.pTransaction.Rollback();
+                    System.Windows.Forms.MessageBox.Show(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + psProduct, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                    return;
                 }
                 arhi[0][bv.axad(60844)] = 1;
             }

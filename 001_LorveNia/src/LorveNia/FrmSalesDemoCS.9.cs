@@ -411,12 +411,23 @@ namespace LorveNia
             else if (puw.Count == 1)
             {
                 // With a single serial only its batch is looked at. If that batch is not found,
-                // the filter is cleared, and the serial is counted against whatever batch then
-                // comes first.
+                // the serial goes to the same batch filter as the second pass below; with no
+                // batch there either, the transaction is rolled back as when several serials
+                // cannot be placed.
                 ppg.RowFilter = string.Format(bv.axad(60863), puw[0][bv.axad(40268)]);
                 if (ppg.Count == 0)
                 {
+                    ppg.RowFilter = bv.axad(60479);
+                }
+                if (ppg.Count == 0)
+                {
+                    puw.RowFilter = "";
                     ppg.RowFilter = "";
+                    pji = false;
+                    FrmMain.pTransaction.Rollback();
+                    MessageBox.Show(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + pk_id,
+                            FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                    return;
                 }
                 ppg[0][bv.axad(60844)] = 1;
             }
