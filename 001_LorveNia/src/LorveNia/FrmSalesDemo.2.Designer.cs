@@ -118,7 +118,7 @@ namespace LorveNia
             {
                 newAverageCost = 0;
             }
-            switch (FrmMain.piCost)
+            switch (costMethod)
             {
                 case 0:
                     if (averageCost == 0 | averageCost < 0)
