@@ -658,17 +658,16 @@ namespace LorveNia
 
             string itemId = code;
 
-            if (itemId.Length > 20)
+            if (itemId.Length > 25)
             {
                 string serial, expiry;
                 serial = ""; expiry = "";
 
-                // Barcodes longer than 20 characters are split by fixed positions: characters 2 to
+                // Barcodes longer than 25 characters are split by fixed positions: characters 2 to
                 // 15 are the item code, the last 6 are the expiry as yyyyMM, and the serial runs
                 // from position 18 up to 8 characters before the end. For a 32-character code the
                 // serial is Substring(18, 6), ending just before the two characters that precede
-                // the expiry. A code of 21 to 25 characters makes the serial length negative and
-                // Substring throws.
+                // the expiry. A shorter code is looked up as it is.
                 code = itemId.Substring(2, 14);
                 expiry = itemId.Substring(itemId.Length - 6, 6);
                 serial = itemId.Substring(18, itemId.Length - 26);

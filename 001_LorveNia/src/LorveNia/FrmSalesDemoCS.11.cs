@@ -533,12 +533,11 @@ namespace LorveNia
             }
 
             string sCode = sInput;
-            // Codes longer than 20 characters are treated as a combined barcode. Characters 2 to
+            // Codes longer than 25 characters are treated as a combined barcode. Characters 2 to
             // 15 hold the item code, the last 6 hold the expiry date, and the batch runs from
             // position 18 up to 8 characters before the end. For a 30-character code that is 4
-            // batch characters at positions 18 to 21. A code of 21 to 25 characters gives a
-            // negative batch length, and Substring throws.
-            if (sCode.Length > 20)
+            // batch characters at positions 18 to 21. A shorter code is looked up as it is.
+            if (sCode.Length > 25)
             {
                 string sBatch = "";
                 string sExpiry = "";

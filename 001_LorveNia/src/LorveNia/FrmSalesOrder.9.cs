@@ -20,9 +20,9 @@ namespace LorveNia {
                 return;
             }
             string itemID = itemKey;
-            if (itemID.Length > 20)
+            if (itemID.Length > 25)
             {
-                // Keys longer than 20 characters are split as a composite scan: characters 2 to 15
+                // Keys longer than 25 characters are split as a composite scan: characters 2 to 15
                 // are the key, the last 6 are a dd/MM/yy delivery date, and the description runs
                 // from index 18 to 8 characters before the end. For a 40-character scan the key is
                 // [2..15], the description is [18..31] and the date is [34..39].

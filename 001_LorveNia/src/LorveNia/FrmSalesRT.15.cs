@@ -449,12 +449,12 @@ namespace LorveNia
                 return;
             }
             string lsItemID = code;
-            // Codes longer than 20 characters are split by position. Characters 2 to 15 are the
+            // Codes longer than 25 characters are split by position. Characters 2 to 15 are the
             // item key, the last 6 are the expiry date, and the lot starts at 18 and runs to 8
             // characters before the end. For a 40-character code the lot is characters 18 to 31
             // and the expiry is 34 to 39. The lot length is Length - 26, so this path needs at
-            // least 26 characters.
-            if (lsItemID.Length > 20)
+            // least 26 characters; a shorter code is looked up as it is.
+            if (lsItemID.Length > 25)
             {
                 string lsLotNo = "";
                 string lsExpire = "";
