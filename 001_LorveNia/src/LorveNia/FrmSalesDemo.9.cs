@@ -671,6 +671,12 @@ namespace LorveNia
                 code = itemId.Substring(2, 14);
                 expiry = itemId.Substring(itemId.Length - 6, 6);
                 serial = itemId.Substring(18, itemId.Length - 26);
+                System.DateTime expiryDate;
+                if (!System.DateTime.TryParseExact(expiry, "yyyyMM", new System.Globalization.CultureInfo("en-US", true), System.Globalization.DateTimeStyles.None, out expiryDate))
+                {
+                    MessageBox.Show(FrmMain.GetWord("NoRecordFound") + ": " + itemId + "';", FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                    return;
+                }
 
 
                 // Clearing the filter makes Find search every item, not only the rows the lookup
@@ -691,9 +697,9 @@ namespace LorveNia
                 this.ardx[this.arfc]["ItemID"] = code;
                 this.ardx[this.arfc]["SN"] = serial;
                 // Parsed with a fixed culture so that "yyyyMM" gives the same month whatever the
-                // workstation locale is. An expiry that is not six digits in that form throws
-                // here.
-                this.ardx[this.arfc]["ExpDate"] = System.DateTime.ParseExact(expiry, "yyyyMM", new System.Globalization.CultureInfo("en-US", true));
+                // workstation locale is. An expiry that is not six digits in that form stops the
+                // entry above, before the line is changed.
+                this.ardx[this.arfc]["ExpDate"] = expiryDate;
 
                 this.ardx[this.arfc].EndEdit();
 

@@ -544,6 +544,12 @@ namespace LorveNia
                 sInput = sCode.Substring(2, 14);
                 sExpiry = sCode.Substring(sCode.Length - 6, 6);
                 sBatch = sCode.Substring(18, sCode.Length - 26);
+                DateTime dExpiry;
+                if (!DateTime.TryParseExact(sExpiry, bv.axad(84256), new CultureInfo(bv.axad(5042), true), DateTimeStyles.None, out dExpiry))
+                {
+                    MessageBox.Show(FrmMain.GetWord(bv.axad(59137)) + bv.axad(59194) + sCode + bv.axad(5791), FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                    return;
+                }
 
                 // The row filter is cleared so the lookup searches every item. The sort is
                 // switched temporarily because Find only searches the current sort key, and the
@@ -560,9 +566,9 @@ namespace LorveNia
 
                 piv[pkc][bv.axad(4542)] = sInput;
                 piv[pkc][bv.axad(17936)] = sBatch;
-                // ParseExact throws if the last six characters do not match the expected format.
-                // In that case the item code and batch have already been written to the row.
-                piv[pkc][bv.axad(17979)] = DateTime.ParseExact(sExpiry, bv.axad(84256), new CultureInfo(bv.axad(5042), true));
+                // The expiry was checked above: last six characters that do not match the expected
+                // format stop the entry before the row is changed.
+                piv[pkc][bv.axad(17979)] = dExpiry;
                 piv[pkc].EndEdit();
 
                 sCode = sInput;

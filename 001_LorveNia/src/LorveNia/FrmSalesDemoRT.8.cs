@@ -57,6 +57,12 @@ namespace LorveNia
                 // The lot length is the total length minus 26, so a code of exactly 26 characters
                 // gives an empty lot rather than failing.
                 lotNumber = itemID.Substring(18, itemID.Length - 26);
+                DateTime expiryDate;
+                if (!DateTime.TryParseExact(expiryText, bv.axad(84256), new CultureInfo(bv.axad(5042), true), DateTimeStyles.None, out expiryDate))
+                {
+                    MessageBox.Show(FrmMain.GetWord(bv.axad(59137)) + bv.axad(59194) + itemID + bv.axad(5791), FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                    return;
+                }
                 this.kco.RowFilter = "";
                 // The view's sort is switched only to make Find search by the scanned code, then
                 // put back so the grid keeps the order the user sees.
@@ -70,9 +76,9 @@ namespace LorveNia
                 this.kco.Sort = oldSort;
                 this.jwx[this.jya][bv.axad(4542)] = itemText;
                 this.jwx[this.jya][bv.axad(17936)] = lotNumber;
-                // ParseExact throws when the last six characters do not match the expected format,
-                // and nothing here catches it.
-                this.jwx[this.jya][bv.axad(17979)] = DateTime.ParseExact(expiryText, bv.axad(84256), new CultureInfo(bv.axad(5042), true));
+                // The expiry was checked above: last six characters that do not match the expected
+                // format stop the entry before the line is changed.
+                this.jwx[this.jya][bv.axad(17979)] = expiryDate;
                 this.jwx[this.jya].EndEdit();
                 // From here on the resolved code is treated like a typed item ID, so the normal
                 // lookup below still runs after a scan.

@@ -29,6 +29,12 @@ namespace LorveNia {
                 itemKey = itemID.Substring(2, 14);
                 string deliverDate = itemID.Substring(itemID.Length - 6, 6);
                 string description = itemID.Substring(18, itemID.Length - 26);
+                DateTime deliverDateValue;
+                if (!DateTime.TryParseExact(deliverDate, "dd/MM/yy", new CultureInfo(bv.axad(5042), true), DateTimeStyles.None, out deliverDateValue))
+                {
+                    System.Windows.Forms.MessageBox.Show(FrmMain.GetWord(bv.axad(59137)) + "\r\n" + itemID + bv.axad(5791), FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                    return;
+                }
                 // The filter is cleared so Find searches every row. The sort is switched because
                 // DataView.Find only searches the current sort column, and it is restored
                 // afterwards.
@@ -45,9 +51,9 @@ namespace LorveNia {
                 this.yxq.Sort = sort;
                 this.ypu[this.yrf]["ItemID"] = itemKey;
                 this.ypu[this.yrf]["Description"] = description;
-                // ParseExact throws FormatException unless the last 6 characters match dd/MM/yy
-                // exactly.
-                this.ypu[this.yrf]["DeliverDate"] = DateTime.ParseExact(deliverDate, "dd/MM/yy", new CultureInfo(bv.axad(5042), true));
+                // The date was checked above: last 6 characters that do not match dd/MM/yy exactly
+                // stop the entry before the line is changed.
+                this.ypu[this.yrf]["DeliverDate"] = deliverDateValue;
                 this.ypu[this.yrf].EndEdit();
                 itemID = itemKey;
                 if (FrmMain.pbIsPOSNextLine)

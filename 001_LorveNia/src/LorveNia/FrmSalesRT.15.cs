@@ -461,6 +461,13 @@ namespace LorveNia
                 code = lsItemID.Substring(2, 14);
                 lsExpire = lsItemID.Substring(lsItemID.Length - 6, 6);
                 lsLotNo = lsItemID.Substring(18, lsItemID.Length - 26);
+                DateTime ldExpire;
+                if (!DateTime.TryParseExact(lsExpire, psExpireDateFormat, new CultureInfo(psExpireDateCulture, true), DateTimeStyles.None, out ldExpire))
+                {
+                    MessageBox.Show(FrmMain.GetWord(msgItemNotFound) + psItemNotFoundOpen + lsItemID + psQuote,
+                        FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                    return;
+                }
                 // Find searches only rows that pass the filter, so the filter is cleared first.
                 // Find also needs the view sorted on the searched column, so the sort is switched
                 // to the GTIN and restored afterwards.
@@ -477,10 +484,9 @@ namespace LorveNia
                 dvItem.Sort = lsSort;
                 tSaleOrderDetailSet[piCurrentRow][dcItemID] = code;
                 tSaleOrderDetailSet[piCurrentRow][dcLotNo] = lsLotNo;
-                // There is no catch around this parse, so an expiry part that does not match
-                // psExpireDateFormat throws here, after the item ID and lot have already been
-                // written.
-                tSaleOrderDetailSet[piCurrentRow][dcExpireDate] = DateTime.ParseExact(lsExpire, psExpireDateFormat, new CultureInfo(psExpireDateCulture, true));
+                // The expiry was checked above: an expiry part that does not match
+                // psExpireDateFormat stops the scan before the item ID and lot are written.
+                tSaleOrderDetailSet[piCurrentRow][dcExpireDate] = ldExpire;
                 tSaleOrderDetailSet[piCurrentRow].EndEdit();
                 lsItemID = code;
                 if (FrmMain.pbIsPOSNextLine)
