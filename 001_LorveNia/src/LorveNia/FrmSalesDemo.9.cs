@@ -74,11 +74,11 @@ namespace LorveNia
             if (m.Msg == 0x112)
             {
 
-                if ((int)m.WParam == 0xF120 || (int)m.WParam == 0xF030)
+                if (((int)m.WParam & 0xFFF0) == 0xF120 || ((int)m.WParam & 0xFFF0) == 0xF030)
                 {
                     FrmMain.pbIsMaximized = false;
 
-                    if ((int)m.WParam == 0xF030)
+                    if (((int)m.WParam & 0xFFF0) == 0xF030)
                     {
                         FrmMain.pbIsMaximized = true;
                     }
