@@ -591,5 +591,61 @@ namespace LorveNia.Tests
             });
             Assert.Equal("", title);
         }
+    
+
+        /// <summary>
+        /// Exit (rBBExit) on engine 1, the first exit of the day: the daily backup goes into the folder of the last one
+        /// (XSetup's BackupPath), and of that folder's files only the oldest backups beyond fourteen are deleted; a file
+        /// that is not a backup stays.
+        /// </summary>
+        [Fact]
+        public void ExitBackupDeletesOnlyOldBackups()
+        {
+            bool kept = false;
+            string[] backups = null;
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "lorvenia-exit-" + Guid.NewGuid().ToString("N"));
+            RunSta(() =>
+            {
+                Connect();
+                string psFile = FrmMain.psFile;
+                bool created = Rows("SELECT COUNT(*) FROM information_schema.tables WHERE table_name = 'xsetup'")[0] == "0";
+                Sql("CREATE TABLE IF NOT EXISTS XSetup (SYNO integer, BackupPath varchar(255), LastBackupDate varchar(30))");
+                Sql("DELETE FROM XSetup WHERE SYNO = 1");
+                Sql("INSERT INTO XSetup (SYNO, BackupPath) VALUES (1, ?)", dir + @"\Backup20200101.mde");
+                System.IO.Directory.CreateDirectory(dir);
+                System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "acc.mdb"), "data");
+                System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "Accounts.xls"), "user's file");
+                for (int day = 1; day <= 15; day++)
+                    System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "Backup202001" + day.ToString("00") + ".mde"), "old");
+                Application.Idle += AnswerYes;
+                FrmMain main = null;
+                try
+                {
+                    FrmMain.psFile = dir + @"\acc.mdb";
+                    main = ShowMain();
+                    // The command on the data file that jbz makes once it has connected.
+                    System.Data.Common.DbCommand ird = new DbProviderClass().GetCommand();
+                    ird.Connection = FrmMain.ConnectionDb;
+                    typeof(FrmMain).GetField("ird", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(main, ird);
+                    FrmMain.piDatabase = 1;
+                    ((BarItem)Field(main, "rBBExit")).PerformClick();
+                    kept = System.IO.File.Exists(System.IO.Path.Combine(dir, "Accounts.xls"));
+                    backups = System.IO.Directory.GetFiles(dir, "Backup*.mde").Select(System.IO.Path.GetFileName).OrderBy(f => f, StringComparer.Ordinal).ToArray();
+                }
+                finally
+                {
+                    FrmMain.piDatabase = 4;
+                    FrmMain.psFile = psFile;
+                    Application.Idle -= AnswerYes;
+                    if (main != null)
+                        CloseAll(main);
+                    Sql(created ? "DROP TABLE XSetup" : "DELETE FROM XSetup WHERE SYNO = 1");
+                    System.IO.Directory.Delete(dir, true);
+                }
+            });
+            Assert.True(kept, "The exit's backup deleted a file that is not a backup.");
+            Assert.Equal(Enumerable.Range(2, 14).Select(day => "Backup202001" + day.ToString("00") + ".mde")
+                .Concat(new[] { "Backup" + DateTime.Now.ToString("yyyyMMdd") + ".mde" }), backups);
+        }
     }
 }

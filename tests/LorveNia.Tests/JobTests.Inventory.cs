@@ -3,6 +3,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
+using DevExpress.XtraGrid.Columns;
 using Xunit;
 
 namespace LorveNia.Tests
@@ -602,5 +603,123 @@ namespace LorveNia.Tests
             Assert.NotEqual(stock, summary);
             Assert.Contains(summary, shown);
         }
+    
+
+        /// <summary>
+        /// Inventory budget (iuc) while misc_type holds no function code (type 'function3'): the tree has no node, and the
+        /// screen opens with it empty (its Load expanded the first node, which is not there, and stopped).
+        /// </summary>
+        [Fact]
+        public void InventoryBudgetOpensWithNoFunctionCodes()
+        {
+            string[] opened = null;
+            int codes = -1, nodes = -1;
+            RunSta(() =>
+            {
+                Connect();
+                codes = Query("SELECT code FROM misc_type WHERE type = 'function3'").Rows.Count;
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "iuc")).PerformClick();
+                    Application.DoEvents();
+                    opened = main.MdiChildren.Select(f => f.GetType().Name).ToArray();
+                    nodes = ((TreeView)Field(main.MdiChildren.Single(), "tvPelmeDex")).Nodes.Count;
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.Contains("FrmInventoryBud", opened);
+            if (codes == 0)
+                Assert.Equal(0, nodes);
+        }
+    
+
+        /// <summary>
+        /// Requisition (bbiInventoryReq): the lines grid's name column (gridColumn17, FrmInventoryReq.Designer.cs) neither shows the
+        /// line's item code nor writes what is typed in it over the item code (ProductNum). The Load stops at the hidden strings of
+        /// its combos (README); the grid and its lines are the designer's.
+        /// </summary>
+        [Fact]
+        public void RequisitionNameColumnLeavesTheItemCode()
+        {
+            string shown = null, code = null;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "bbiInventoryReq")).PerformClick();
+                    Application.DoEvents();
+                    errors.Clear();
+                    Form screen = main.MdiChildren.Single();
+                    DataView lines = (DataView)Field(screen, "_dvwView");
+                    DataRow line = lines.Table.NewRow();
+                    line["ProductNum"] = "T-RQ1";
+                    lines.Table.Rows.Add(line);
+                    Control grid = (Control)Field(screen, "gridControl2");
+                    grid.Visible = true;
+                    Application.DoEvents();
+                    DataGridView cells = grid.Controls.OfType<DataGridView>().Single();
+                    GridColumn name = (GridColumn)Field(screen, "gridColumn17");
+                    DataGridViewCell cell = cells.Rows[0].Cells.Cast<DataGridViewCell>().Single(c => c.OwningColumn.Tag == name);
+                    shown = Convert.ToString(cell.FormattedValue);
+                    cells.CurrentCell = cell;
+                    if (cells.BeginEdit(true))
+                    {
+                        cells.EditingControl.Text = "Widget";
+                        cells.EndEdit();
+                    }
+                    code = line["ProductNum"].ToString();
+                    lines.Table.Clear();
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.NotEqual("T-RQ1", shown);
+            Assert.Equal("T-RQ1", code);
+        }
+    
+
+        /// <summary>
+        /// Commission (ixk), Try with a tiered scheme (Fixed off): each band's width runs from the band before it, so bands
+        /// 1000 at 2% and 5000 at 3% on 3000 give 1000*2% + 2000*3% = 80.00 (the fit was tested against the next band's
+        /// width, 4000, and gave 3000*2% = 60.00).
+        /// </summary>
+        [Fact]
+        public void CommissionTryChargesEachTieredBandFromTheBandBefore()
+        {
+            string commission = null;
+            RunSta(() =>
+            {
+                Connect();
+                Sql("DELETE FROM CommissionScheme WHERE ItemCode = 'T'");
+                Sql("INSERT INTO CommissionScheme (ItemCode, Checked, Fixed, UseLimit, FirstMoney, FirstRate, FirstMoney1, FirstRate1, SalesUnitCom, PurchaseUnitCom) VALUES ('T', 1, 0, 0, 1000, 2, 5000, 3, 0, 0)");
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "ixk")).PerformClick();
+                    Application.DoEvents();
+                    Form screen = main.MdiChildren.Single();
+                    ((TabControl)Field(screen, "tabInventoryCom")).SelectedIndex = 1;
+                    Application.DoEvents();
+                    ((TextBox)Field(screen, "txtTryAmount")).Text = "3000";
+                    ((Button)Field(screen, "btnTry")).PerformClick();
+                    commission = ((TextBox)Field(screen, "txtTryCommission")).Text;
+                }
+                finally
+                {
+                    CloseAll(main);
+                    Sql("DELETE FROM CommissionScheme WHERE ItemCode = 'T'");
+                }
+            });
+            Assert.Equal("80.00", commission);
+        }
+    
     }
 }

@@ -534,5 +534,81 @@ namespace LorveNia.Tests
             });
             Assert.Contains("T-D9 T-Sales", departments);
         }
+    
+
+        /// <summary>
+        /// Miscellaneous codes, categories (iwx): a new code typed after New (ise) and saved (isg) is stored under the
+        /// screen's whole type name ('Category'), with its name.
+        /// </summary>
+        [Fact]
+        public void MiscellaneousSaveStoresANewCodeUnderItsType()
+        {
+            string[] stored = null;
+            RunSta(() =>
+            {
+                Connect();
+                Sql("DELETE FROM Misc_data_tb_acc WHERE Misc_no LIKE 'M38-%'");
+                FrmMain main = null;
+                try
+                {
+                    main = ShowMain();
+                    ((BarItem)Field(main, "iwx")).PerformClick();
+                    Application.DoEvents();
+                    Form screen = main.MdiChildren.Single();
+                    ((BarItem)Field(main, "ise")).PerformClick();
+                    ((ComboBox)Field(screen, "txtMiscNo")).Text = "M38-S1";
+                    TextBox name = (TextBox)Field(screen, "txtMiscName");
+                    name.Focus();
+                    name.Text = "Saw";
+                    ((BarItem)Field(main, "isg")).PerformClick();
+                    Application.DoEvents();
+                    stored = Rows("SELECT Misc_type || ' ' || Misc_name FROM Misc_data_tb_acc WHERE Misc_no = 'M38-S1'");
+                }
+                finally
+                {
+                    if (main != null)
+                        CloseAll(main);
+                    Sql("DELETE FROM Misc_data_tb_acc WHERE Misc_no LIKE 'M38-%'");
+                }
+            });
+            Assert.Equal(new[] { "Category Saw" }, stored);
+        }
+
+        /// <summary>Miscellaneous codes, categories (iwx): a name typed over a listed code and saved (isg) is stored.</summary>
+        [Fact]
+        public void MiscellaneousSaveStoresAChangedName()
+        {
+            string[] stored = null;
+            RunSta(() =>
+            {
+                Connect();
+                Sql("DELETE FROM Misc_data_tb_acc WHERE Misc_no LIKE 'M38-%'");
+                Sql("INSERT INTO Misc_data_tb_acc (Misc_no, Misc_name, Misc_type) VALUES ('M38-S2', 'Saw', 'Category')");
+                FrmMain main = null;
+                try
+                {
+                    main = ShowMain();
+                    ((BarItem)Field(main, "iwx")).PerformClick();
+                    Application.DoEvents();
+                    Form screen = main.MdiChildren.Single();
+                    ComboBox code = (ComboBox)Field(screen, "txtMiscNo");
+                    code.SelectedIndex = code.FindStringExact("M38-S2");
+                    TextBox name = (TextBox)Field(screen, "txtMiscName");
+                    name.Focus();
+                    name.Text = "Drill";
+                    ((BarItem)Field(main, "isg")).PerformClick();
+                    Application.DoEvents();
+                    stored = Rows("SELECT Misc_type || ' ' || Misc_name FROM Misc_data_tb_acc WHERE Misc_no = 'M38-S2'");
+                }
+                finally
+                {
+                    if (main != null)
+                        CloseAll(main);
+                    Sql("DELETE FROM Misc_data_tb_acc WHERE Misc_no LIKE 'M38-%'");
+                }
+            });
+            Assert.Equal(new[] { "Category Drill" }, stored);
+        }
+    
     }
 }

@@ -548,5 +548,77 @@ namespace LorveNia.Tests
                 throw new Exception("The job failed.", error);
             return open;
         }
+    
+
+        /// <summary>
+        /// Log In (rBBActLogIn) with one user in Employee (as the database that setup.sh makes holds E001 only): a wrong
+        /// password of that user is refused with a message and the dialog stays, as with more users.
+        /// </summary>
+        [Fact]
+        public void LogInWithTheOnlyUserRefusesAWrongPassword()
+        {
+            var refused = new System.Collections.Generic.List<string>();
+            bool stayed = false, loggedIn = true;
+            RunSta(() =>
+            {
+                Connect();
+                Sql("DELETE FROM Employee WHERE Employee_Id = 'M38-U1'");
+                Sql("INSERT INTO Employee (Employee_Id, Employee_Password, Position_Id, Is_Cost, Is_Discount, Is_Price, Is_Hide_Price) VALUES ('M38-U1', ?, 'P01', true, false, true, false)",
+                    new EncryptDecrypt().Encrypt("m38-secret"));
+                string psTitle = FrmMain.psTitle;
+                try
+                {
+                    using (FrmMain main = new FrmMain())
+                    {
+                        bool typed = false;
+                        EventHandler idle = null;
+                        idle = (s, e) =>
+                        {
+                            Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && !(f is FrmLogin));
+                            if (box != null)
+                            {
+                                refused.Add(MessageText(box));
+                                box.Close();
+                                return;
+                            }
+                            FrmLogin login = Application.OpenForms.OfType<FrmLogin>().FirstOrDefault(f => f.Visible);
+                            if (login == null || typed)
+                                return;
+                            typed = true;
+                            // The users that the dialog read, narrowed to the one user of such a database.
+                            ((DataView)Field(login, "DataViewSearch")).RowFilter = "Employee_Id = 'M38-U1'";
+                            ((TextBox)Field(login, "txtComputer")).Text = "M38-U1";
+                            ((TextBox)Field(login, "txtPassword")).Text = "wrong";
+                            ((Button)Field(login, "btnOK")).PerformClick();
+                            stayed = !login.IsDisposed;
+                            loggedIn = FrmMain.pbOK;
+                            Application.Idle -= idle;
+                            if (stayed)
+                                login.Close();
+                        };
+                        Application.Idle += idle;
+                        FrmMain.pbOK = false;
+                        try
+                        {
+                            ((BarItem)Field(main, "rBBActLogIn")).PerformClick();
+                        }
+                        catch (System.Data.Odbc.OdbcException)
+                        {
+                            // A login that passes goes on to the user's rights (GetFormRole), whose given SQL ("Exec ...")
+                            // PostgreSQL can't run; the asserts below tell what the dialog did.
+                        }
+                    }
+                }
+                finally
+                {
+                    FrmMain.psTitle = psTitle;
+                    FrmMain.pbOK = false;
+                    Sql("DELETE FROM Employee WHERE Employee_Id = 'M38-U1'");
+                }
+            });
+            Assert.False(loggedIn);
+            Assert.True(stayed);
+            Assert.Equal(new[] { "Exceed Login" }, refused);
+        }
     }
 }
