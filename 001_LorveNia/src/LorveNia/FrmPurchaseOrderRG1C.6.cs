@@ -31,7 +31,7 @@ namespace LorveNia
             advi = aduw.ExecuteReader();
             // With no stored row, both dates keep DateTime.Now and compare equal, so a new
             // document always passes the check.
-            if (advi.HasRows == true)
+            if (advi.Read())
             {
                 try
                 {

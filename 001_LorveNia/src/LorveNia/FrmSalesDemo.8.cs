@@ -545,7 +545,7 @@ namespace LorveNia
                 this.ardn.Parameters["mStockcardNo"].Value = this.arig[index]["mStockcardNo"];
                 this.ardn.Parameters["mWarehouse"].Value = this.arig[index]["mWarehouse"];
                 this.ards = this.ardn.ExecuteReader();
-                if (this.ards.HasRows)
+                if (this.ards.Read())
                 {
                     try
                     {
@@ -638,7 +638,7 @@ namespace LorveNia
                 this.ardn.Parameters["mStockcardNo"].Value = this.arig[index]["mStockcardNo"];
                 this.ardn.Parameters["mWarehouse"].Value = this.arig[index]["mWarehouse"];
                 this.ards = this.ardn.ExecuteReader();
-                if (this.ards.HasRows)
+                if (this.ards.Read())
                 {
                     try
                     {

@@ -595,7 +595,7 @@ namespace LorveNia
             rqm.Parameters[bv.axad(4542)].Value = itemCode;
             rqm.Parameters[bv.axad(18279)].Value = locationCode;
             rru = rqm.ExecuteReader();
-            if (rru.HasRows)
+            if (rru.Read())
             {
                 try
                 {

@@ -735,7 +735,7 @@ namespace LorveNia
             System.DateTime to_times = System.DateTime.Now;
             string s1 = string.Empty;
             string s2 = string.Empty;
-            if (atrj.HasRows)
+            if (atrj.Read())
             {
                 try
                 {
