@@ -404,9 +404,9 @@ namespace LorveNia
                             if (affected == 0)
                             {
                                 // The lot row is read again and the update retried with the lot's
-                                // current unprocessed quantity. If that updates no row either, the
-                                // save stops with the no-stock message and the transaction is
-                                // rolled back.
+                                // current unprocessed quantity, capped at the remainder. If that
+                                // updates no row either, the save stops with the no-stock message
+                                // and the transaction is rolled back.
                                 while (affected == 0 && xsz)
                                 {
                                     xru.Parameters[bv.axad(36886)].Value = xuk[i][bv.axad(36886)];
@@ -432,6 +432,8 @@ namespace LorveNia
                                     }
                                     xsn.Close();
                                     available = lotQty - lotProcessed;
+                                    if (available > remaining)
+                                        available = remaining;
 
                                     xsf.Parameters[bv.axad(49237)].Value = available;
                                     xsf.Parameters[bv.axad(49231)].Value = available;
@@ -478,7 +480,7 @@ namespace LorveNia
                         }
                         if (affected == 0)
                         {
-                            // This is the same retry as above, but the re-read quantity is capped
+                            // This is the same retry as above: the re-read quantity is capped
                             // at the remainder. For example, a lot that now shows 8 unprocessed
                             // while 5 remain is drawn for 5.
                             while (affected == 0 && xsz)
@@ -679,6 +681,8 @@ namespace LorveNia
                                     }
                                     xsn.Close();
                                     available = lotQty - lotProcessed;
+                                    if (available > remaining)
+                                        available = remaining;
 
                                     xsf.Parameters[bv.axad(49237)].Value = available;
                                     xsf.Parameters[bv.axad(49231)].Value = available;
