@@ -151,10 +151,9 @@ namespace LorveNia {
                             {
                                 // Zero affected rows means the update found nothing to change. The
                                 // layer's Quantity and UsedQty are read again and the update is
-                                // retried with the fresh free quantity. If that changes no row
-                                // either, the transaction is rolled back and aana is cleared.
-                                // This retry writes the whole refreshed free quantity, while the
-                                // full-layer retry below caps it at adRemain.
+                                // retried with the fresh free quantity, capped at adRemain. If that
+                                // changes no row either, the transaction is rolled back and aana
+                                // is cleared.
                                 while (iAffectedRow == 0 && aana)
                                 {
                                     aaln.Parameters[LorveNiaEnum.planMAINID.enumDescription()].Value = aatc[intRow][LorveNiaEnum.planMAINID.enumDescription()];
@@ -168,6 +167,8 @@ namespace LorveNia {
                                     }
                                     aami.Close();
                                     adQtyStockOut = System.Math.Round(adStockOut - adQtyStockIn, (int)FrmMain.piDecimalC);
+                                    if (adQtyStockOut > adRemain)
+                                        adQtyStockOut = adRemain;
                                     aalo.Parameters[LorveNiaEnum.USEDQTY.enumDescription()].Value = adQtyStockOut;
                                     aalo.Parameters[LorveNiaEnum.StockQuantity.enumDescription()].Value = adQtyStockOut;
                                     aalo.Parameters[LorveNiaEnum.planMAINID.enumDescription()].Value = aatc[intRow][LorveNiaEnum.planMAINID.enumDescription()];
@@ -341,6 +342,8 @@ namespace LorveNia {
                                     }
                                     aami.Close();
                                     adQtyStockOut = System.Math.Round(adStockOut - adQtyStockIn, (int)FrmMain.piDecimalC);
+                                    if (adQtyStockOut > adRemain)
+                                        adQtyStockOut = adRemain;
                                     aalo.Parameters[LorveNiaEnum.USEDQTY.enumDescription()].Value = adQtyStockOut;
                                     aalo.Parameters[LorveNiaEnum.StockQuantity.enumDescription()].Value = adQtyStockOut;
                                     aalo.Parameters[LorveNiaEnum.planMAINID.enumDescription()].Value = aatc[intRow][LorveNiaEnum.planMAINID.enumDescription()];

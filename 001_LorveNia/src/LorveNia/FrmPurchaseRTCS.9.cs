@@ -198,8 +198,8 @@ namespace LorveNia
                             }
                             // No row was changed, so the row's current Amount and Costing_Amount
                             // are read again through agwq. The update is then repeated with the
-                            // quantity open now. If that changes no row either, the transaction
-                            // is rolled back and agyg is cleared.
+                            // quantity open now, up to dRemain. If that changes no row either,
+                            // the transaction is rolled back and agyg is cleared.
                             if (iRows == 0)
                             {
                                 while (iRows == 0 && agyg)
@@ -227,6 +227,8 @@ namespace LorveNia
                                     }
                                     agxo.Close();
                                     dQty = Math.Round(dLogAmount - dLogCosting, FrmMain.piDecimalC);
+                                    if (dQty > dRemain)
+                                        dQty = dRemain;
                                     agwr.Parameters[bv.axad(49237)].Value = dQty;
                                     agwr.Parameters[bv.axad(49231)].Value = dQty;
                                     agwr.Parameters["Transaction_SEQ"].Value = ahec[i]["Transaction_SEQ"];
@@ -488,6 +490,8 @@ namespace LorveNia
                                     }
                                     agxo.Close();
                                     dQty = Math.Round(dLogAmount - dLogCosting, FrmMain.piDecimalC);
+                                    if (dQty > dRemain)
+                                        dQty = dRemain;
                                     agwr.Parameters[bv.axad(49237)].Value = dQty;
                                     agwr.Parameters[bv.axad(49231)].Value = dQty;
                                     agwr.Parameters["Transaction_SEQ"].Value = ahec[j]["Transaction_SEQ"];
