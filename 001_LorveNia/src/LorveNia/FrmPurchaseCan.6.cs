@@ -606,6 +606,10 @@ namespace LorveNia
                                     // Rounded to piDecimalC so float residue such as
                                     // 0.30000000000000004 does not leave a tiny remainder.
                                     ldQty = Math.Round(ldAdjust - ldOut, FrmMain.piDecimalC);
+                                    if (ldQty > ldQtyRemain)
+                                    {
+                                        ldQty = ldQtyRemain;
+                                    }
 
                                     ngp.Parameters[bv.axad(49237)].Value = ldQty;
                                     ngp.Parameters[bv.axad(49231)].Value = ldQty;
@@ -913,6 +917,10 @@ namespace LorveNia
                                     }
                                     nhv.Close();
                                     ldQty = Math.Round(ldAdjust - ldOut, FrmMain.piDecimalC);
+                                    if (ldQty > ldQtyRemain)
+                                    {
+                                        ldQty = ldQtyRemain;
+                                    }
 
                                     ngp.Parameters[bv.axad(49237)].Value = ldQty;
                                     ngp.Parameters[bv.axad(49231)].Value = ldQty;
