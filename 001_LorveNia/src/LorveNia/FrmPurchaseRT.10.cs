@@ -560,14 +560,13 @@ namespace LorveNia {
             double aaTotal, aaDiff;
             int aiIndex1;
             aaIndex = -1;
-            // Sums TotalReturned per trimmed puProductCategory into at most 10 buckets, with
-            // aaIndex as the last one used. An eleventh distinct category throws
-            // IndexOutOfRangeException. An empty category gets its own bucket, because unused
-            // slots are null and never equal an empty string.
+            // Sums TotalReturned per trimmed puProductCategory into 10 buckets at first, with
+            // aaIndex as the last one used; the arrays grow when more are found. An empty category
+            // gets its own bucket, because unused slots are null and never equal an empty string.
             for (aiIndex = 0; aiIndex < aamn.Count; aiIndex++)
             {
                 bFound = false;
-                for (aiIndex0 = 0; aiIndex0 < 10; aiIndex0++)
+                for (aiIndex0 = 0; aiIndex0 < aszAccNum.Length; aiIndex0++)
                 {
                     if (aszAccNum[aiIndex0] == aamn[aiIndex][LorveNiaEnum.puProductCategory.enumDescription()].ToString().Trim())
                     {
@@ -583,6 +582,11 @@ namespace LorveNia {
                 if (!bFound)
                 {
                     aaIndex++;
+                    if (aaIndex == aszAccNum.Length)
+                    {
+                        Array.Resize(ref aszAccNum, aszAccNum.Length * 2);
+                        Array.Resize(ref ffAmount, ffAmount.Length * 2);
+                    }
                     aszAccNum[aaIndex] = aamn[aiIndex][LorveNiaEnum.puProductCategory.enumDescription()].ToString().Trim();
                     try
                     {
