@@ -126,10 +126,11 @@ namespace LorveNia
                             arpv(ex.Message);
                         }
                         // A zero row count means the lot changed after it was loaded. Re-read its
-                        // current remaining quantity and retry with that amount.
+                        // current remaining quantity and retry with that amount. If that updates no
+                        // row either, the save stops with the no-stock message and is rolled back.
                         if (lnAffected == 0)
                         {
-                            while (lnAffected == 0)
+                            while (lnAffected == 0 && arel)
                             {
                                 arcx.Parameters[bv.axad(36886)].Value = arhi[IL][bv.axad(36886)];
                                 ards = arcx.ExecuteReader();
@@ -170,6 +171,10 @@ namespace LorveNia
                                 {
                                     arpv(ex.Message);
                                 }
+                                if (lnAffected == 0 && arel)
+                                {
+                                    arpv(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + psProduct);
+                                }
                             }
                             // After a retry, the cost uses the quantity actually deducted, not the
                             // quantity first asked for.
@@ -207,7 +212,7 @@ namespace LorveNia
                     }
                     if (lnAffected == 0)
                     {
-                        while (lnAffected == 0)
+                        while (lnAffected == 0 && arel)
                         {
                             arcx.Parameters[bv.axad(36886)].Value = arhi[IL][bv.axad(36886)];
                             ards = arcx.ExecuteReader();
@@ -251,6 +256,10 @@ namespace LorveNia
                             catch (Exception ex)
                             {
                                 arpv(ex.Message);
+                            }
+                            if (lnAffected == 0 && arel)
+                            {
+                                arpv(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + psProduct);
                             }
                         }
                     }

@@ -506,11 +506,10 @@ namespace LorveNia
                         {
                             // A zero row count from the movement update means the lot could not
                             // take the requested quantity, so the current free balance is re-read
-                            // and the update is retried with that balance. The loop only ends when
-                            // an update reports a changed row, so it spins if it never does, and
-                            // it also spins when pblAlwas is false because the update is then
-                            // skipped and intRow4 stays 0.
-                            while (intRow4 == 0)
+                            // and the update is retried with that balance, while pblAlwas holds.
+                            // If that changes no row either, the save stops with the shortage
+                            // message and the transaction is rolled back.
+                            while (intRow4 == 0 && pblAlwas)
                             {
                                 stockBalanceOdbcCmd.Parameters[this.pszParaAutoNo].Value = dataView3[i][this.pszParaAutoNo];
                                 odbcDataReader1 = stockBalanceOdbcCmd.ExecuteReader();
@@ -538,6 +537,11 @@ namespace LorveNia
                                     if (pblAlwas) { intRow4 = stockMovOdbcCmd.ExecuteNonQuery(); }
                                 }
                                 catch (Exception ex) { ExceptionCls(ex.Message); }
+                                if (intRow4 == 0 && pblAlwas)
+                                {
+                                    pblAlwas = false;
+                                    ExceptionCls(FrmMain.GetWord("StockInsufficient") + "  : " + pItemCode);
+                                }
                             }
                             // Only the re-read balance was moved out of this lot, so the cost uses
                             // qtyBalance, not the full remaining quantity.
@@ -570,7 +574,7 @@ namespace LorveNia
                     catch (Exception ex) { ExceptionCls(ex.Message); }
                     if (intRow4 == 0)
                     {
-                        while (intRow4 == 0)
+                        while (intRow4 == 0 && pblAlwas)
                         {
                             stockBalanceOdbcCmd.Parameters[this.pszParaAutoNo].Value = dataView3[i][this.pszParaAutoNo];
                             odbcDataReader1 = stockBalanceOdbcCmd.ExecuteReader();
@@ -604,6 +608,11 @@ namespace LorveNia
                                 if (pblAlwas) { intRow4 = stockMovOdbcCmd.ExecuteNonQuery(); }
                             }
                             catch (Exception ex) { ExceptionCls(ex.Message); }
+                            if (intRow4 == 0 && pblAlwas)
+                            {
+                                pblAlwas = false;
+                                ExceptionCls(FrmMain.GetWord("StockInsufficient") + "  : " + pItemCode);
+                            }
                         }
                     }
                     // Method 1 always costs each lot at its own unit cost, overriding the earlier
@@ -750,7 +759,7 @@ namespace LorveNia
                         catch (Exception ex) { ExceptionCls(ex.Message); }
                         if (intRow4 == 0)
                         {
-                            while (intRow4 == 0)
+                            while (intRow4 == 0 && pblAlwas)
                             {
                                 stockBalanceOdbcCmd.Parameters[this.pszParaAutoNo].Value = dataView3[i][this.pszParaAutoNo];
                                 odbcDataReader1 = stockBalanceOdbcCmd.ExecuteReader();
@@ -784,6 +793,11 @@ namespace LorveNia
                                 {
                                     ExceptionCls(ex.Message);
                                 }
+                                if (intRow4 == 0 && pblAlwas)
+                                {
+                                    pblAlwas = false;
+                                    ExceptionCls(FrmMain.GetWord("StockInsufficient") + "  : " + pItemCode);
+                                }
                             }
                             dbCost += System.Math.Round(qtyBalance * pACost, FrmMain.piDecimalC);
                         }
@@ -809,7 +823,7 @@ namespace LorveNia
                     catch (Exception ex) { ExceptionCls(ex.Message); }
                     if (intRow4 == 0)
                     {
-                        while (intRow4 == 0)
+                        while (intRow4 == 0 && pblAlwas)
                         {
                             stockBalanceOdbcCmd.Parameters[this.pszParaAutoNo].Value = dataView3[i][this.pszParaAutoNo];
                             odbcDataReader1 = stockBalanceOdbcCmd.ExecuteReader();
@@ -841,6 +855,11 @@ namespace LorveNia
                                 if (pblAlwas) { intRow4 = stockMovOdbcCmd.ExecuteNonQuery(); }
                             }
                             catch (Exception ex) { ExceptionCls(ex.Message); }
+                            if (intRow4 == 0 && pblAlwas)
+                            {
+                                pblAlwas = false;
+                                ExceptionCls(FrmMain.GetWord("StockInsufficient") + "  : " + pItemCode);
+                            }
                         }
                     }
                     try

@@ -195,8 +195,9 @@ namespace LorveNia
                                 cau(Ex.Message);
                             }
                             // No row changed, so the lot's balance is re-read with azd and written
-                            // instead. This repeats until a row is affected, and the cost below
-                            // then uses that re-read balance, not ldQty.
+                            // instead, and the cost below then uses that re-read balance, not
+                            // ldQty. If that changes no row either, the save stops with the
+                            // negative-stock message and the transaction is rolled back.
                             if (liResult == 0)
                             {
                                 do
@@ -238,7 +239,11 @@ namespace LorveNia
                                     {
                                         cau(Ex.Message);
                                     }
-                                } while (liResult == 0);
+                                    if (liResult == 0 && bca)
+                                    {
+                                        cau(FrmMain.GetWord("พบสต๊อกสินค้าติดลบ") + " " + pszRefID);
+                                    }
+                                } while (liResult == 0 && bca);
                                 ldGrandCost = ldGrandCost + Math.Round(ldStock * ldCost, FrmMain.piDecimalC);
                             }
                             else
@@ -322,7 +327,11 @@ namespace LorveNia
                                     {
                                         cau(Ex.Message);
                                     }
-                                } while (liResult == 0);
+                                    if (liResult == 0 && bca)
+                                    {
+                                        cau(FrmMain.GetWord("พบสต๊อกสินค้าติดลบ") + " " + pszRefID);
+                                    }
+                                } while (liResult == 0 && bca);
                             }
                             if (liCostM == 1)
                             {
@@ -512,7 +521,11 @@ namespace LorveNia
                                     {
                                         cau(Ex.Message);
                                     }
-                                } while (liResult == 0);
+                                    if (liResult == 0 && bca)
+                                    {
+                                        cau(FrmMain.GetWord("พบสต๊อกสินค้าติดลบ") + " " + pszRefID);
+                                    }
+                                } while (liResult == 0 && bca);
                                 ldGrandCost = ldGrandCost + Math.Round(ldStock * ldCost, FrmMain.piDecimalC);
                             }
                             else
@@ -587,7 +600,11 @@ namespace LorveNia
                                     {
                                         cau(Ex.Message);
                                     }
-                                } while (liResult == 0);
+                                    if (liResult == 0 && bca)
+                                    {
+                                        cau(FrmMain.GetWord("พบสต๊อกสินค้าติดลบ") + " " + pszRefID);
+                                    }
+                                } while (liResult == 0 && bca);
                             }
                             // The unit cost is taken again from this lot's First_Cost, so a partly
                             // drawn lot is costed at its own price.
@@ -832,7 +849,11 @@ namespace LorveNia
                                 {
                                     cau(Ex.Message);
                                 }
-                            } while (liResult == 0);
+                                if (liResult == 0 && bca)
+                                {
+                                    cau(FrmMain.GetWord("พบสต๊อกสินค้าติดลบ") + " " + pszRefID);
+                                }
+                            } while (liResult == 0 && bca);
                             ldGrandCost = ldGrandCost + Math.Round(ldStock * ldCost, FrmMain.piDecimalC);
                         }
                         else
@@ -907,7 +928,11 @@ namespace LorveNia
                                 {
                                     cau(Ex.Message);
                                 }
-                            } while (liResult == 0);
+                                if (liResult == 0 && bca)
+                                {
+                                    cau(FrmMain.GetWord("พบสต๊อกสินค้าติดลบ") + " " + pszRefID);
+                                }
+                            } while (liResult == 0 && bca);
                         }
                         ldGrandCost = ldGrandCost + Math.Round(ldStock * ldCost, FrmMain.piDecimalC);
                         ldQty = Math.Round(ldQty - ldStock, FrmMain.piDecimalC);

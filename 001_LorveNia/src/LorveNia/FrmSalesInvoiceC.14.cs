@@ -198,11 +198,12 @@ namespace LorveNia
                             {
                                 // When an update on the lot touches no row, the lot is re-read and
                                 // its free quantity (numl_QTY minus USEDQTY, rounded to
-                                // FrmMain.piDecimalC) is written instead of remaining. This
-                                // repeats until an update reports an affected row. totalCost then
-                                // uses this re-read quantity, and remaining can stay positive, so
-                                // the next lot carries the rest.
-                                while (affected == 0)
+                                // FrmMain.piDecimalC) is written instead of remaining. If that
+                                // touches no row either, the save stops with the shortage message
+                                // and the transaction is rolled back. totalCost then uses this
+                                // re-read quantity, and remaining can stay positive, so the next
+                                // lot carries the rest.
+                                while (affected == 0 && this.aal)
                                 {
                                     this.yh.Parameters["ID"].Value = this.agn[i]["ID"];
                                     this.zo = this.yh.ExecuteReader();
@@ -240,6 +241,10 @@ namespace LorveNia
                                     catch (Exception exception)
                                     {
                                         this.WriteErrLog(exception.Message);
+                                    }
+                                    if ((affected == 0) && this.aal)
+                                    {
+                                        this.WriteErrLog(FrmMain.GetWord("Insufficient_stock_balance") + "; : " + itemCode);
                                     }
                                 }
                                 // Each lot adds its drawn quantity times the unit cost, rounded
@@ -279,7 +284,7 @@ namespace LorveNia
                             }
                             if (affected == 0)
                             {
-                                while (affected == 0)
+                                while (affected == 0 && this.aal)
                                 {
                                     this.yh.Parameters["ID"].Value = this.agn[i]["ID"];
                                     this.zo = this.yh.ExecuteReader();
@@ -324,6 +329,10 @@ namespace LorveNia
                                     catch (Exception exception)
                                     {
                                         this.WriteErrLog(exception.Message);
+                                    }
+                                    if ((affected == 0) && this.aal)
+                                    {
+                                        this.WriteErrLog(FrmMain.GetWord("Insufficient_stock_balance") + "; : " + itemCode);
                                     }
                                 }
                             }
@@ -480,7 +489,7 @@ namespace LorveNia
                             }
                             if (affected == 0)
                             {
-                                while (affected == 0)
+                                while (affected == 0 && this.aal)
                                 {
                                     this.yh.Parameters["ID"].Value = this.agn[i]["ID"];
                                     this.zo = this.yh.ExecuteReader();
@@ -519,6 +528,10 @@ namespace LorveNia
                                     {
                                         this.WriteErrLog(exception.Message);
                                     }
+                                    if ((affected == 0) && this.aal)
+                                    {
+                                        this.WriteErrLog(FrmMain.GetWord("Insufficient_stock_balance") + "; : " + itemCode);
+                                    }
                                 }
                                 totalCost += Math.Round(available * cost, FrmMain.piDecimalC);
                             }
@@ -550,7 +563,7 @@ namespace LorveNia
                             }
                             if (affected == 0)
                             {
-                                while (affected == 0)
+                                while (affected == 0 && this.aal)
                                 {
                                     this.yh.Parameters["ID"].Value = this.agn[i]["ID"];
                                     this.zo = this.yh.ExecuteReader();
@@ -592,6 +605,10 @@ namespace LorveNia
                                     catch (Exception exception)
                                     {
                                         this.WriteErrLog(exception.Message);
+                                    }
+                                    if ((affected == 0) && this.aal)
+                                    {
+                                        this.WriteErrLog(FrmMain.GetWord("Insufficient_stock_balance") + "; : " + itemCode);
                                     }
                                 }
                             }
@@ -784,7 +801,7 @@ namespace LorveNia
                         }
                         if (affected == 0)
                         {
-                            while (affected == 0)
+                            while (affected == 0 && this.aal)
                             {
                                 this.yh.Parameters["ID"].Value = this.agn[i]["ID"];
                                 this.zo = this.yh.ExecuteReader();
@@ -823,6 +840,10 @@ namespace LorveNia
                                 {
                                     this.WriteErrLog(exception.Message);
                                 }
+                                if ((affected == 0) && this.aal)
+                                {
+                                    this.WriteErrLog(FrmMain.GetWord("Insufficient_stock_balance") + "; : " + itemCode);
+                                }
                             }
                             totalCost += Math.Round(available * unitCost, FrmMain.piDecimalC);
                         }
@@ -854,7 +875,7 @@ namespace LorveNia
                         }
                         if (affected == 0)
                         {
-                            while (affected == 0)
+                            while (affected == 0 && this.aal)
                             {
                                 this.yh.Parameters["ID"].Value = this.agn[i]["ID"];
                                 this.zo = this.yh.ExecuteReader();
@@ -896,6 +917,10 @@ namespace LorveNia
                                 catch (Exception exception)
                                 {
                                     this.WriteErrLog(exception.Message);
+                                }
+                                if ((affected == 0) && this.aal)
+                                {
+                                    this.WriteErrLog(FrmMain.GetWord("Insufficient_stock_balance") + "; : " + itemCode);
                                 }
                             }
                         }

@@ -183,11 +183,11 @@ namespace LorveNia
 
                             // Zero rows affected means the layer no longer matched what was read.
                             // Its current n_item and n_price are read again and the update is
-                            // retried with the fresh remainder. The loop only ends once an update
-                            // touches a row.
+                            // retried with the fresh remainder. If that touches no row either,
+                            // the save stops with the shortage message and is rolled back.
                             if (iRetValue == 0)
                             {
-                                while (iRetValue == 0)
+                                while (iRetValue == 0 && atsj)
                                 {
                                     atqp.Parameters["v_inventory"].Value = atwb[i]["v_inventory"];
                                     atrj = atqp.ExecuteReader();
@@ -237,6 +237,10 @@ namespace LorveNia
                                     {
                                         auex(ex.Message);
                                     }
+                                    if (iRetValue == 0 && atsj)
+                                    {
+                                        auex(FrmMain.GetWord("ใบยืม") + " > " + sInvoiceNo);
+                                    }
 
 
 
@@ -284,7 +288,7 @@ namespace LorveNia
 
                             if (iRetValue == 0)
                             {
-                                while (iRetValue == 0)
+                                while (iRetValue == 0 && atsj)
                                 {
                                     atqp.Parameters["v_inventory"].Value = atwb[i]["v_inventory"];
                                     atrj = atqp.ExecuteReader();
@@ -336,6 +340,10 @@ namespace LorveNia
                                     catch (Exception ex)
                                     {
                                         auex(ex.Message);
+                                    }
+                                    if (iRetValue == 0 && atsj)
+                                    {
+                                        auex(FrmMain.GetWord("ใบยืม") + " > " + sInvoiceNo);
                                     }
                                 }
                             }
@@ -528,7 +536,7 @@ namespace LorveNia
 
                             if (iRetValue == 0)
                             {
-                                while (iRetValue == 0)
+                                while (iRetValue == 0 && atsj)
                                 {
                                     atqp.Parameters["v_inventory"].Value = atwb[id]["v_inventory"];
                                     atrj = atqp.ExecuteReader();
@@ -574,6 +582,10 @@ namespace LorveNia
                                     {
                                         auex(ex.Message);
                                     }
+                                    if (iRetValue == 0 && atsj)
+                                    {
+                                        auex(FrmMain.GetWord("ใบยืม") + " > " + sInvoiceNo);
+                                    }
                                 } //exit
                                 llCost = llCost + System.Math.Round(pmItemPrice * pbCost, FrmMain.piDecimalC);
                             }
@@ -611,7 +623,7 @@ namespace LorveNia
 
                             if (iRetValue == 0)
                             {
-                                while (iRetValue == 0)
+                                while (iRetValue == 0 && atsj)
                                 {
                                     atqp.Parameters["v_inventory"].Value = atwb[id]["v_inventory"];
                                     atrj = atqp.ExecuteReader();
@@ -659,6 +671,10 @@ namespace LorveNia
                                     catch (Exception ex)
                                     {
                                         auex(ex.Message);
+                                    }
+                                    if (iRetValue == 0 && atsj)
+                                    {
+                                        auex(FrmMain.GetWord("ใบยืม") + " > " + sInvoiceNo);
                                     }
                                 }
                             }
