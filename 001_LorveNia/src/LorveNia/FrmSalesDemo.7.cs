@@ -154,9 +154,13 @@ namespace LorveNia
                                     }
                                 }
                                 ards.Close();
-                                // The retry deducts everything left in the lot as it is now,
-                                // rounded to the cost precision.
+                                // The retry deducts what is left in the lot as it is now,
+                                // rounded to the cost precision, up to what the sale still needs.
                                 lnDeduct = System.Math.Round(lnLotQty - lnLotUsed, FrmMain.piDecimalC);
+                                if (lnDeduct > lnRemain)
+                                {
+                                    lnDeduct = lnRemain;
+                                }
                                 arcw.Parameters[bv.axad(49237)].Value = lnDeduct;
                                 arcw.Parameters[bv.axad(49231)].Value = lnDeduct;
                                 arcw.Parameters[bv.axad(36886)].Value = arhi[IL][bv.axad(36886)];

@@ -529,6 +529,10 @@ namespace LorveNia
                                 odbcDataReader1.Close();
 
                                 qtyBalance = System.Math.Round(dblStockQty - dblStockAllocated, FrmMain.piDecimalC);
+                                if (qtyBalance > dblRemainQty)
+                                {
+                                    qtyBalance = dblRemainQty;
+                                }
                                 stockMovOdbcCmd.Parameters[this.pszQtyBalance].Value = qtyBalance;
                                 stockMovOdbcCmd.Parameters[this.pszAmountBalance].Value = qtyBalance;
                                 stockMovOdbcCmd.Parameters[this.pszParaAutoNo].Value = dataView3[i][this.pszParaAutoNo];
@@ -779,6 +783,10 @@ namespace LorveNia
                                 odbcDataReader1.Close();
 
                                 qtyBalance = System.Math.Round(dblStockQty - dblStockAllocated, FrmMain.piDecimalC);
+                                if (qtyBalance > dblRemainQty)
+                                {
+                                    qtyBalance = dblRemainQty;
+                                }
                                 stockMovOdbcCmd.Parameters[this.pszQtyBalance].Value = qtyBalance;
                                 stockMovOdbcCmd.Parameters[this.pszAmountBalance].Value = qtyBalance;
                                 stockMovOdbcCmd.Parameters[this.pszParaAutoNo].Value = dataView3[i][this.pszParaAutoNo];

@@ -195,9 +195,9 @@ namespace LorveNia
                                 cau(Ex.Message);
                             }
                             // No row changed, so the lot's balance is re-read with azd and written
-                            // instead, and the cost below then uses that re-read balance, not
-                            // ldQty. If that changes no row either, the save stops with the
-                            // negative-stock message and the transaction is rolled back.
+                            // instead, up to ldQty, and the cost below then uses that balance. If
+                            // that changes no row either, the save stops with the negative-stock
+                            // message and the transaction is rolled back.
                             if (liResult == 0)
                             {
                                 do
@@ -225,6 +225,10 @@ namespace LorveNia
                                     }
                                     bbb.Close();
                                     ldStock = Math.Round(ldBal1 - ldBal2, FrmMain.piDecimalC);
+                                    if (ldStock > ldQty)
+                                    {
+                                        ldStock = ldQty;
+                                    }
                                     azc.Parameters["?p1"].Value = ldStock;
                                     azc.Parameters["?p2"].Value = ldStock;
                                     azc.Parameters["Inventory_Qty_ID"].Value = bjm[i]["Inventory_Qty_ID"];
@@ -507,6 +511,10 @@ namespace LorveNia
                                     }
                                     bbb.Close();
                                     ldStock = Math.Round(ldBal1 - ldBal2, FrmMain.piDecimalC);
+                                    if (ldStock > ldQty)
+                                    {
+                                        ldStock = ldQty;
+                                    }
                                     azc.Parameters["?p1"].Value = ldStock;
                                     azc.Parameters["?p2"].Value = ldStock;
                                     azc.Parameters["Inventory_Qty_ID"].Value = bjm[i]["Inventory_Qty_ID"];
@@ -835,6 +843,10 @@ namespace LorveNia
                                 }
                                 bbb.Close();
                                 ldStock = Math.Round(ldBal1 - ldBal2, FrmMain.piDecimalC);
+                                if (ldStock > ldQty)
+                                {
+                                    ldStock = ldQty;
+                                }
                                 azc.Parameters["?p1"].Value = ldStock;
                                 azc.Parameters["?p2"].Value = ldStock;
                                 azc.Parameters["Inventory_Qty_ID"].Value = bjm[i]["Inventory_Qty_ID"];

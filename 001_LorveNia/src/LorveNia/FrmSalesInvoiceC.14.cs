@@ -198,7 +198,7 @@ namespace LorveNia
                             {
                                 // When an update on the lot touches no row, the lot is re-read and
                                 // its free quantity (numl_QTY minus USEDQTY, rounded to
-                                // FrmMain.piDecimalC) is written instead of remaining. If that
+                                // FrmMain.piDecimalC), up to remaining, is written. If that
                                 // touches no row either, the save stops with the shortage message
                                 // and the transaction is rolled back. totalCost then uses this
                                 // re-read quantity, and remaining can stay positive, so the next
@@ -228,6 +228,10 @@ namespace LorveNia
                                     }
                                     this.zo.Close();
                                     available = Math.Round(logQty - logUsed, FrmMain.piDecimalC);
+                                    if (available > remaining)
+                                    {
+                                        available = remaining;
+                                    }
                                     this.yg.Parameters["QtyBalanceSE"].Value = available;
                                     this.yg.Parameters["Qty"].Value = available;
                                     this.yg.Parameters["ID"].Value = this.agn[i]["ID"];
@@ -514,6 +518,10 @@ namespace LorveNia
                                     }
                                     this.zo.Close();
                                     available = Math.Round(logQty - logUsed, FrmMain.piDecimalC);
+                                    if (available > remaining)
+                                    {
+                                        available = remaining;
+                                    }
                                     this.yg.Parameters["QtyBalanceSE"].Value = available;
                                     this.yg.Parameters["Qty"].Value = available;
                                     this.yg.Parameters["ID"].Value = this.agn[i]["ID"];
@@ -826,6 +834,10 @@ namespace LorveNia
                                 }
                                 this.zo.Close();
                                 available = Math.Round(logQty - logUsed, FrmMain.piDecimalC);
+                                if (available > remaining)
+                                {
+                                    available = remaining;
+                                }
                                 this.yg.Parameters["QtyBalanceSE"].Value = available;
                                 this.yg.Parameters["Qty"].Value = available;
                                 this.yg.Parameters["ID"].Value = this.agn[i]["ID"];

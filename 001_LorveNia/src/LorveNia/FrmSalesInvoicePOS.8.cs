@@ -220,6 +220,10 @@ namespace LorveNia
                                     // The fresh remainder is rounded to piDecimalC so it matches
                                     // the quantity scale used in pmQty.
                                     pmItemPrice = System.Math.Round(pmPrice - lnAPrice, FrmMain.piDecimalC);
+                                    if (pmItemPrice > pmQty)
+                                    {
+                                        pmItemPrice = pmQty;
+                                    }
 
                                     atqo.Parameters["n_balqty"].Value = pmItemPrice;
                                     atqo.Parameters["n_stock"].Value = pmItemPrice;
@@ -565,6 +569,10 @@ namespace LorveNia
                                     atrj.Close();
 
                                     pmItemPrice = System.Math.Round(pmPrice - lnAPrice, FrmMain.piDecimalC);
+                                    if (pmItemPrice > pmQty)
+                                    {
+                                        pmItemPrice = pmQty;
+                                    }
 
                                     atqo.Parameters["n_balqty"].Value = pmItemPrice;
                                     atqo.Parameters["n_stock"].Value = pmItemPrice;
