@@ -491,7 +491,7 @@ namespace LorveNia
                             }
                             if ((rowsAffected == 0))
                             {
-                                while ((rowsAffected == 0))
+                                while ((rowsAffected == 0) && this.arel)
                                 {
                                     this.arcx.Parameters[bv.axad(36886)].Value = this.arhi[iMaxLoop][bv.axad(36886)];
                                     this.ards = this.arcx.ExecuteReader();
@@ -516,6 +516,10 @@ namespace LorveNia
                                     }
                                     this.ards.Close();
                                     available = Math.Round((lotQuantity - lotUsed), FrmMain.piDecimalC);
+                                    if ((available > remaining))
+                                    {
+                                        available = remaining;
+                                    }
                                     this.arcw.Parameters[bv.axad(49237)].Value = available;
                                     this.arcw.Parameters[bv.axad(49231)].Value = available;
                                     this.arcw.Parameters[bv.axad(36886)].Value = this.arhi[iMaxLoop][bv.axad(36886)];
@@ -529,6 +533,10 @@ namespace LorveNia
                                     catch (Exception ex)
                                     {
                                         this.arpv(ex.Message);
+                                    }
+                                    if ((rowsAffected == 0) && this.arel)
+                                    {
+                                        this.arpv(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + itemId);
                                     }
                                 }
                                 totalCost = totalCost + Math.Round(available * lotCost, FrmMain.piDecimalC);
@@ -560,7 +568,7 @@ namespace LorveNia
                         }
                         if ((rowsAffected == 0))
                         {
-                            while ((rowsAffected == 0))
+                            while ((rowsAffected == 0) && this.arel)
                             {
                                 this.arcx.Parameters[bv.axad(36886)].Value = this.arhi[iMaxLoop][bv.axad(36886)];
                                 this.ards = this.arcx.ExecuteReader();
@@ -602,6 +610,10 @@ namespace LorveNia
                                 catch (Exception ex)
                                 {
                                     this.arpv(ex.Message);
+                                }
+                                if ((rowsAffected == 0) && this.arel)
+                                {
+                                    this.arpv(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + itemId);
                                 }
                             }
                         }
@@ -736,7 +748,7 @@ namespace LorveNia
                             }
                             if ((rowsAffected == 0))
                             {
-                                while ((rowsAffected == 0))
+                                while ((rowsAffected == 0) && this.arel)
                                 {
                                     this.arcx.Parameters[bv.axad(36886)].Value = this.arhi[iMaxRec][bv.axad(36886)];
                                     this.ards = this.arcx.ExecuteReader();
@@ -761,6 +773,10 @@ namespace LorveNia
                                     }
                                     this.ards.Close();
                                     available = Math.Round((lotQuantity - lotUsed), FrmMain.piDecimalC);
+                                    if ((available > remaining))
+                                    {
+                                        available = remaining;
+                                    }
                                     this.arcw.Parameters[bv.axad(49237)].Value = available;
                                     this.arcw.Parameters[bv.axad(49231)].Value = available;
                                     this.arcw.Parameters[bv.axad(36886)].Value = this.arhi[iMaxRec][bv.axad(36886)];
@@ -774,6 +790,10 @@ namespace LorveNia
                                     catch (Exception ex)
                                     {
                                         this.arpv(ex.Message);
+                                    }
+                                    if ((rowsAffected == 0) && this.arel)
+                                    {
+                                        this.arpv(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + itemId);
                                     }
                                 }
                                 totalCost = totalCost + Math.Round(available * lotCost, FrmMain.piDecimalC);
@@ -805,7 +825,7 @@ namespace LorveNia
                         }
                         if ((rowsAffected == 0))
                         {
-                            while ((rowsAffected == 0))
+                            while ((rowsAffected == 0) && this.arel)
                             {
                                 this.arcx.Parameters[bv.axad(36886)].Value = this.arhi[iMaxRec][bv.axad(36886)];
                                 this.ards = this.arcx.ExecuteReader();
@@ -847,6 +867,10 @@ namespace LorveNia
                                 catch (Exception ex)
                                 {
                                     this.arpv(ex.Message);
+                                }
+                                if ((rowsAffected == 0) && this.arel)
+                                {
+                                    this.arpv(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + itemId);
                                 }
                             }
                         }
