@@ -543,7 +543,6 @@ namespace LorveNia
                                 catch (Exception ex) { ExceptionCls(ex.Message); }
                                 if (intRow4 == 0 && pblAlwas)
                                 {
-                                    pblAlwas = false;
                                     ExceptionCls(FrmMain.GetWord("StockInsufficient") + "  : " + pItemCode);
                                 }
                             }
@@ -614,7 +613,6 @@ namespace LorveNia
                             catch (Exception ex) { ExceptionCls(ex.Message); }
                             if (intRow4 == 0 && pblAlwas)
                             {
-                                pblAlwas = false;
                                 ExceptionCls(FrmMain.GetWord("StockInsufficient") + "  : " + pItemCode);
                             }
                         }
@@ -803,7 +801,6 @@ namespace LorveNia
                                 }
                                 if (intRow4 == 0 && pblAlwas)
                                 {
-                                    pblAlwas = false;
                                     ExceptionCls(FrmMain.GetWord("StockInsufficient") + "  : " + pItemCode);
                                 }
                             }
@@ -865,7 +862,6 @@ namespace LorveNia
                             catch (Exception ex) { ExceptionCls(ex.Message); }
                             if (intRow4 == 0 && pblAlwas)
                             {
-                                pblAlwas = false;
                                 ExceptionCls(FrmMain.GetWord("StockInsufficient") + "  : " + pItemCode);
                             }
                         }
