@@ -751,15 +751,14 @@ namespace LorveNia
             DateTime vNumber = xhe.Value;
             DateTime vCode = vNumber.Date;
             int Y;
-            // There are at most 10 distinct ledgers. An eleventh would make ii reach 10 and index
-            // past the end of the arrays.
+            // Room for ten distinct ledgers at first; the arrays grow when more are found.
             double[] subTotal = new double[10];
             string[] accStr = new string[10];
             int ii = -1;
             for (cc = 0; cc < xei.Count; cc++)
             {
                 L = false;
-                for (Y = 0; Y < 10; Y++)
+                for (Y = 0; Y < accStr.Length; Y++)
                 {
                     // Unused slots hold null, and a trimmed ledger string is never null, so the
                     // search only matches ledgers that are already stored. An empty ledger still
@@ -779,6 +778,11 @@ namespace LorveNia
                 if (L == false)
                 {
                     ii++;
+                    if (ii == accStr.Length)
+                    {
+                        Array.Resize(ref accStr, accStr.Length * 2);
+                        Array.Resize(ref subTotal, subTotal.Length * 2);
+                    }
                     accStr[ii] = xei[cc]["J_LEDGER"].ToString().Trim();
                     try
                     {
