@@ -668,7 +668,7 @@ namespace LorveNia
             for (int row = 0; row < wcb.Count; row++)
             {
                 bool found = false;
-                for (int k = 0; k < 10; k++)
+                for (int k = 0; k < accounts.Length; k++)
                 {
                     // Rows with the same trimmed account id are summed into one slot. An empty
                     // account id also forms its own group.
@@ -688,6 +688,11 @@ namespace LorveNia
                 if (!found)
                 {
                     lastIndex++;
+                    if (lastIndex == accounts.Length)
+                    {
+                        System.Array.Resize(ref accounts, accounts.Length * 2);
+                        System.Array.Resize(ref amounts, amounts.Length * 2);
+                    }
                     accounts[lastIndex] = wcb[row][bv.axad(19815)].ToString().Trim();
                     try
                     {
