@@ -17,7 +17,7 @@ namespace LorveNia
     public partial class FrmPurchaseOrderRG1C
     {
         /// <summary>
-        /// The order's GL: the lines' amounts gathered by their account (at most ten accounts, as RG1),
+        /// The order's GL: the lines' amounts gathered by their account (as RG1),
         /// the difference to the net amount put on the first; with a perpetual stock one debit line per
         /// account (a line without one takes the stock account adyd), else one line of the net amount to
         /// adyd; the tax to the tax account adxv; the total credited to the order's account (so_number,
@@ -49,9 +49,14 @@ namespace LorveNia
                 {
                     amounts[found] = Convert.ToDouble(Math.Round(Convert.ToDecimal(amounts[found] + amount), FrmMain.piDecimal, FrmMain.pMRound));
                 }
-                else if (count < accounts.Length - 1)
+                else
                 {
                     count++;
+                    if (count == accounts.Length)
+                    {
+                        Array.Resize(ref accounts, accounts.Length * 2);
+                        Array.Resize(ref amounts, amounts.Length * 2);
+                    }
                     accounts[count] = account;
                     amounts[count] = amount;
                 }
@@ -163,9 +168,14 @@ namespace LorveNia
                 {
                     amounts[found] += amount;
                 }
-                else if (count < groups.Length - 1)
+                else
                 {
                     count++;
+                    if (count == groups.Length)
+                    {
+                        Array.Resize(ref groups, groups.Length * 2);
+                        Array.Resize(ref amounts, amounts.Length * 2);
+                    }
                     groups[count] = group;
                     amounts[count] = amount;
                 }
@@ -210,9 +220,14 @@ namespace LorveNia
                 {
                     amounts[found] += cost + altCost;
                 }
-                else if (count < groups.Length - 1)
+                else
                 {
                     count++;
+                    if (count == groups.Length)
+                    {
+                        Array.Resize(ref groups, groups.Length * 2);
+                        Array.Resize(ref amounts, amounts.Length * 2);
+                    }
                     groups[count] = group;
                     amounts[count] = cost + altCost;
                 }
