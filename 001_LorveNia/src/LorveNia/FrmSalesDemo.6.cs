@@ -482,8 +482,8 @@ namespace LorveNia
             string todayString = arhx.Text;
             DateTime transDate = arhe.Value.Date;
 
-            // The two parallel arrays hold at most ten distinct employee ids. lastEmp is the index
-            // of the last slot used.
+            // The two parallel arrays hold ten distinct employee ids at first and grow when more
+            // are found. lastEmp is the index of the last slot used.
             double[] timeTotal = new double[10];
             string[] empId = new string[10];
             int pos, pos1;
@@ -506,7 +506,7 @@ namespace LorveNia
                 arfi += tempTime;
 
                 bool found = false;
-                for (pos1 = 0; pos1 < 10; pos1++)
+                for (pos1 = 0; pos1 < empId.Length; pos1++)
                 {
                     // A blank employee id is stored as "", so all blank ids collect in one slot,
                     // which is written with arfl and arfm below.
@@ -526,6 +526,11 @@ namespace LorveNia
                 if (!(found))
                 {
                     lastEmp++;
+                    if (lastEmp == empId.Length)
+                    {
+                        Array.Resize(ref empId, empId.Length * 2);
+                        Array.Resize(ref timeTotal, timeTotal.Length * 2);
+                    }
                     empId[lastEmp] = ardx[pos]["employee_id"].ToString().Trim();
                     try
                     {
@@ -630,7 +635,7 @@ namespace LorveNia
             string todayString = arhx.Text;
             DateTime transDate = arhe.Value.Date;
 
-            // These hold at most ten distinct employee ids, as in the scan-time version.
+            // These hold ten distinct employee ids at first and grow, as in the scan-time version.
             double[] timeTotal = new double[10];
             string[] empId = new string[10];
             int pos, pos1;
@@ -653,7 +658,7 @@ namespace LorveNia
                 arfi += tempTime;
 
                 bool found = false;
-                for (pos1 = 0; pos1 < 10; pos1++)
+                for (pos1 = 0; pos1 < empId.Length; pos1++)
                 {
                     if (empId[pos1] == ardx[pos]["employee_id"].ToString().Trim())
                     {
@@ -671,6 +676,11 @@ namespace LorveNia
                 if (!(found))
                 {
                     lastEmp++;
+                    if (lastEmp == empId.Length)
+                    {
+                        Array.Resize(ref empId, empId.Length * 2);
+                        Array.Resize(ref timeTotal, timeTotal.Length * 2);
+                    }
                     empId[lastEmp] = ardx[pos]["employee_id"].ToString().Trim();
                     try
                     {
