@@ -713,8 +713,7 @@ namespace LorveNia
             DateTime oDate = ptk.Value.Date;
             string sDocumentType = pti.Text;
             bool bLast;
-            // At most ten different payment types fit. A later iPay past index 9 would fail the
-            // array write.
+            // Ten different payment types fit at first; the arrays grow when more are found.
             double[] dbAmt = new double[10];
             string[] sPayType = new string[10];
             string sPayType1 = "";
@@ -737,7 +736,7 @@ namespace LorveNia
                 pkp += dTAmt;
                 bLast = false;
                 sPayType1 = piv[i][bv.axad(19815)].ToString().Trim();
-                for (j = 0; j <= 9; j++)
+                for (j = 0; j < sPayType.Length; j++)
                 {
                     // Unused slots hold null, so a blank payment type "" never matches them. The
                     // first blank type gets a slot of its own and later blank types add to it.
@@ -757,6 +756,11 @@ namespace LorveNia
                 if (!bLast)
                 {
                     iPay++;
+                    if (iPay == sPayType.Length)
+                    {
+                        Array.Resize(ref sPayType, sPayType.Length * 2);
+                        Array.Resize(ref dbAmt, dbAmt.Length * 2);
+                    }
                     sPayType[iPay] = sPayType1;
                     try
                     {

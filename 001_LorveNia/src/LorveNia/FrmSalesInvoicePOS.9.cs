@@ -279,9 +279,8 @@ namespace LorveNia
             string AR_PT_AccountId = FrmMain.GetWord("1282763");
 
             bool found;
-            // Groups the sales lines by trimmed GST_Tax_Code into at most ten slots. An eleventh
-            // distinct code makes rateTableIdx reach 10 and throws an index exception outside any
-            // try block.
+            // Groups the sales lines by trimmed GST_Tax_Code into ten slots at first; the arrays
+            // grow when more distinct codes are found.
             double[] taxAmt = new double[10];
             string[] taxCode = new string[10];
             int rateTableIdx;
@@ -303,7 +302,7 @@ namespace LorveNia
                 }
                 totalGstAmount = totalGstAmount + gstAmt;
                 found = false;
-                for (int i = 0; i <= 9; i++)
+                for (int i = 0; i < taxCode.Length; i++)
                 {
                     // Unused slots hold null, and a trimmed string never equals null. A code
                     // therefore matches only a slot already filled, and a new code is appended at
@@ -328,6 +327,11 @@ namespace LorveNia
                 if (found == false)
                 {
                     rateTableIdx++;
+                    if (rateTableIdx == taxCode.Length)
+                    {
+                        Array.Resize(ref taxCode, taxCode.Length * 2);
+                        Array.Resize(ref taxAmt, taxAmt.Length * 2);
+                    }
                     // An empty tax code is stored as "". Later it routes to the default tax
                     // account, because IsNullOrEmpty is true for it.
                     taxCode[rateTableIdx] = salesLinesView[count]["GST_Tax_Code"].ToString().Trim();
