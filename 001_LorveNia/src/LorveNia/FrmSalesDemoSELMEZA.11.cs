@@ -66,10 +66,10 @@ namespace LorveNia
                 strSubjCI = rrz[intDate]["strSubject"].ToString().Trim();
 
                 bInvFound = false;
-                // Up to 10 distinct subjects fit, and an 11th throws IndexOutOfRangeException at
-                // the assignment below. Unused slots are null, so they never match, but an empty
-                // subject does match an empty-subject slot.
-                for (int intI = 0; intI < 10; intI++)
+                // 10 distinct subjects fit at first; the arrays grow when more are found. Unused
+                // slots are null, so they never match, but an empty subject does match an
+                // empty-subject slot.
+                for (int intI = 0; intI < strSubjLink.Length; intI++)
                 {
                     if (strSubjLink[intI] == strSubjCI)
                     {
@@ -88,6 +88,11 @@ namespace LorveNia
                 if (!bInvFound)
                 {
                     intSI++;
+                    if (intSI == strSubjLink.Length)
+                    {
+                        Array.Resize(ref strSubjLink, strSubjLink.Length * 2);
+                        Array.Resize(ref dSubjAmt, dSubjAmt.Length * 2);
+                    }
                     strSubjLink[intSI] = strSubjCI;
                     try
                     {
@@ -144,12 +149,16 @@ namespace LorveNia
                     dTotalGst += dLineGst;
                     bInvFound = false;
                     strSubjCI = rrz[intRow]["strSubject"].ToString().Trim();
+                    if (intCI == strIDCI.Length - 1)
+                    {
+                        Array.Resize(ref strIDCI, strIDCI.Length * 2);
+                        Array.Resize(ref dAmount, dAmount.Length * 2);
+                    }
                     if (!String.IsNullOrEmpty(strSubjCI))
                     {
-                        // Up to 15 distinct keys, the blank bucket included, fit here. Unused
-                        // slots are null and never equal a trimmed string. A 16th key throws
-                        // IndexOutOfRangeException at the assignment below.
-                        for (int intI = 0; intI < 15; intI++)
+                        // 15 distinct keys, the blank bucket included, fit at first; the arrays
+                        // grow when full. Unused slots are null and never equal a trimmed string.
+                        for (int intI = 0; intI < strIDCI.Length; intI++)
                         {
                             if (strIDCI[intI] == strSubjCI)
                             {

@@ -72,9 +72,9 @@ namespace LorveNia
                 lsVAT_id = bbg[i][bv.axad(19815)].ToString().Trim();
 
                 // Slots never used hold null. lsVAT_id comes from ToString().Trim() and is never
-                // null, so an empty id forms its own group instead of matching an unused slot. At
-                // most 10 distinct ids fit in the fixed arrays.
-                for (j = 0; j <= 9; j++)
+                // null, so an empty id forms its own group instead of matching an unused slot. The
+                // arrays hold 10 distinct ids at first and grow when more are found.
+                for (j = 0; j < psRevenueID.Length; j++)
                 {
                     if (psRevenueID[j] == lsVAT_id) // found
                     {
@@ -94,6 +94,11 @@ namespace LorveNia
                 if (!lColumnFound)
                 {
                     iRevenueID += 1;
+                    if (iRevenueID == psRevenueID.Length)
+                    {
+                        Array.Resize(ref psRevenueID, psRevenueID.Length * 2);
+                        Array.Resize(ref pdRevenueAmount, pdRevenueAmount.Length * 2);
+                    }
                     psRevenueID[iRevenueID] = lsVAT_id;
 
                     try
@@ -158,10 +163,15 @@ namespace LorveNia
                 lsCashDrawerType_id = bbg[i][bv.axad(19751)].ToString().Trim();
                 // Rows with no class id all go to one bucket labelled bdu. That bucket is created
                 // at the first such row and its index is kept in iClassUndefined. Defined classes
-                // and this bucket share the 15 slots.
+                // and this bucket share the slots, 15 at first and more when they are full.
+                if (iClassID == psClassID.Length - 1)
+                {
+                    Array.Resize(ref psClassID, psClassID.Length * 2);
+                    Array.Resize(ref pdClassAmount, pdClassAmount.Length * 2);
+                }
                 if (!string.IsNullOrEmpty(lsCashDrawerType_id))
                 {
-                    for (j = 0; j < 15; j++)
+                    for (j = 0; j < psClassID.Length; j++)
                     {
                         if (psClassID[j] == lsCashDrawerType_id) // found
                         {

@@ -401,8 +401,7 @@ namespace LorveNia
             zu = (DataRowView)this.BindingContext[aek].Current;
             string sDocNo = agp.Text;
 
-            // cp and p hold at most 10 distinct keys, and rg and r at most 15. One more distinct
-            // key throws IndexOutOfRangeException.
+            // cp and p hold 10 distinct keys at first, and rg and r 15; they grow when full.
             double[] p = new double[10];
             string[] cp = new string[10];
             double[] r = new double[15];
@@ -431,7 +430,7 @@ namespace LorveNia
                 rp = zt[j][bv.axad(19815)].ToString().Trim();
                 // Unused slots are null and rp is never null, so only filled slots can match. An
                 // empty key gets its own slot and is posted to acf with acg.
-                for (int i = 0; i < 10; i++)
+                for (int i = 0; i < cp.Length; i++)
                 {
                     if (cp[i] == rp)
                     {
@@ -449,6 +448,11 @@ namespace LorveNia
                 if (!b)
                 {
                     pr++;
+                    if (pr == cp.Length)
+                    {
+                        Array.Resize(ref cp, cp.Length * 2);
+                        Array.Resize(ref p, p.Length * 2);
+                    }
                     cp[pr] = rp;
                     try
                     {
@@ -499,9 +503,14 @@ namespace LorveNia
                 }
                 bool b = false;
                 rp = zt[m][bv.axad(19751)].ToString().Trim();
+                if (pd == rg.Length - 1)
+                {
+                    Array.Resize(ref rg, rg.Length * 2);
+                    Array.Resize(ref r, r.Length * 2);
+                }
                 if (!string.IsNullOrEmpty(rp))
                 {
-                    for (int i = 0; i < 15; i++)
+                    for (int i = 0; i < rg.Length; i++)
                     {
                         if (rg[i] == rp)
                         {

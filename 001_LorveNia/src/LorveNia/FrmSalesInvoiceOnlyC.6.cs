@@ -32,9 +32,8 @@ namespace LorveNia
             DateTime currentDate = auno.Value.Date;
             auhv = (DataRowView)this.BindingContext[auli].Current;
             string description = aunl.Text;
-            // These arrays are fixed in size. More than 10 distinct Descriptions or 15 distinct
-            // tax groups would overrun saleIndex or otherDescIndex and throw
-            // IndexOutOfRangeException.
+            // These arrays hold 10 distinct Descriptions and 15 distinct tax groups at first and
+            // grow when they are full.
             var amountMiscBySale = new double[10];
             var saleID = new string[10];
             var amountBySale = new double[15];
@@ -57,7 +56,7 @@ namespace LorveNia
 
                 // Unused slots are null, and a trimmed Description is never null, so the match
                 // stops at real entries only.
-                for (int k = 0; k <= 9; k++)
+                for (int k = 0; k < saleID.Length; k++)
                 {
                     if (saleID[k] == itemDescription)
                     {
@@ -69,6 +68,11 @@ namespace LorveNia
                 if (!found)
                 {
                     saleIndex++;
+                    if (saleIndex == saleID.Length)
+                    {
+                        Array.Resize(ref saleID, saleID.Length * 2);
+                        Array.Resize(ref amountMiscBySale, amountMiscBySale.Length * 2);
+                    }
                     saleID[saleIndex] = itemDescription;
                     try { amountMiscBySale[saleIndex] = (double)auhu[i]["Amount"]; } catch { }
                 }
@@ -106,9 +110,14 @@ namespace LorveNia
                 itemDescription = auhu[i]["Tax_id"].ToString().Trim();
                 // Lines with a blank Tax_id share a single group. That group is created the first
                 // time one appears, under the id auix, and otherTaxIdx remembers its slot.
+                if (otherDescIndex == taxDesc.Length - 1)
+                {
+                    Array.Resize(ref taxDesc, taxDesc.Length * 2);
+                    Array.Resize(ref amountBySale, amountBySale.Length * 2);
+                }
                 if (!string.IsNullOrEmpty(itemDescription))
                 {
-                    for (int k = 0; k < 15; k++)
+                    for (int k = 0; k < taxDesc.Length; k++)
                     {
                         if (taxDesc[k] == itemDescription)
                         {

@@ -324,10 +324,10 @@ namespace LorveNia
                 fxg += dLineCost;
                 sCode = fvm[i][bv.axad(19815)].ToString().Trim();
                 bFound = false;
-                // Only 10 distinct cost accounts fit; an eleventh throws at 318, outside any try.
+                // Ten distinct cost accounts fit at first; the arrays grow when more are found.
                 // A blank code is stored as "" and matches later blank codes, while unused null
                 // slots never match.
-                for (int j = 0; j < 10; j++)
+                for (int j = 0; j < sCostAcc.Length; j++)
                 {
                     if (sCostAcc[j] == sCode)
                     {
@@ -340,6 +340,11 @@ namespace LorveNia
                 if (!bFound)
                 {
                     iCost++;
+                    if (iCost == sCostAcc.Length)
+                    {
+                        Array.Resize(ref sCostAcc, sCostAcc.Length * 2);
+                        Array.Resize(ref dCostAmt, dCostAmt.Length * 2);
+                    }
                     sCostAcc[iCost] = sCode;
                     try { dCostAmt[iCost] = dLineCost; }
                     catch { }
@@ -371,11 +376,16 @@ namespace LorveNia
                 }
                 bFound = false;
                 sCode = fvm[i][bv.axad(19751)].ToString().Trim();
+                if (iSales == sSalesAcc.Length - 1)
+                {
+                    Array.Resize(ref sSalesAcc, sSalesAcc.Length * 2);
+                    Array.Resize(ref dSalesAmt, dSalesAmt.Length * 2);
+                }
                 if (!string.IsNullOrEmpty(sCode))
                 {
-                    // Up to 15 distinct sales accounts. Lines with no code all share one bucket on
-                    // fxo, created the first time one appears.
-                    for (int j = 0; j < 15; j++)
+                    // 15 distinct sales accounts at first; the arrays grow when full. Lines with no
+                    // code all share one bucket on fxo, created the first time one appears.
+                    for (int j = 0; j < sSalesAcc.Length; j++)
                     {
                         if (sSalesAcc[j] == sCode)
                         {

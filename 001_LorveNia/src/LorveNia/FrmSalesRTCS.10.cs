@@ -778,11 +778,16 @@ namespace LorveNia
                 }
                 blnFound = false;
                 strAcct = this.ajvo[i][bv.axad(19751)].ToString().Trim();
+                if (intCostCount == strCostAccount.Length - 1)
+                {
+                    Array.Resize(ref strCostAccount, strCostAccount.Length * 2);
+                    Array.Resize(ref dblCostAmount, dblCostAmount.Length * 2);
+                }
                 if (!string.IsNullOrEmpty(strAcct))
                 {
-                    // Cost accounts are grouped into a fixed table of 15 slots, including the
-                    // default slot.
-                    for (int j = 0; j < 15; j++)
+                    // Cost accounts are grouped into a table of 15 slots at first, including the
+                    // default slot; it grows when it is full.
+                    for (int j = 0; j < strCostAccount.Length; j++)
                     {
                         if (strCostAccount[j] == strAcct)
                         {

@@ -26,8 +26,8 @@ namespace LorveNia
 			string accountId = "";
 			DateTime entryDate = this.akbj.Value.Date;
 			string memo = this.akcn.Text + "C/S-" + this.akdg.Text;
-			// Fixed room for 15 distinct accounts. A sixteenth distinct credit account, counting
-			// the default one, throws IndexOutOfRangeException at the lastIndex++ assignment.
+			// Room for 15 distinct accounts at first, counting the default one; the arrays grow
+			// when they are full.
 			double[] amounts = new double[15];
 			string[] accounts = new string[15];
 			string creditAccountId = "";
@@ -81,9 +81,14 @@ namespace LorveNia
 				// Lines with the same credit account are summed into one slot, so each account
 				// gets a single debit row.
 				creditAccountId = this.ajvo[row]["CREDITACCOUNTID_"].ToString().Trim();
+				if (lastIndex == accounts.Length - 1)
+				{
+					Array.Resize(ref accounts, accounts.Length * 2);
+					Array.Resize(ref amounts, amounts.Length * 2);
+				}
 				if (!string.IsNullOrEmpty(creditAccountId))
 				{
-					for (int slot = 0; slot < 15; slot++)
+					for (int slot = 0; slot < accounts.Length; slot++)
 					{
 						if (accounts[slot] == creditAccountId)
 						{
