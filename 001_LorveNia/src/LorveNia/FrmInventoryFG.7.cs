@@ -135,14 +135,7 @@ namespace LorveNia
                                 xhf[piRows][psItem] = psSerials;
                                 if (piR == FrmMain.piReportLine && piCount + 1 == FrmMain.piSerial)
                                 {
-                                    xhf[piRows].EndEdit(); xhf[piRows]["Text1"] = piLine;
-                                    xhf[piRows].EndEdit(); piLine++;
-                                    this.BindingContext[xhf].AddNew(); piRows = this.BindingContext[xhf].Position;
-                                    xhf[piRows]["transactionID"] = xha[piC]["TRANSID"];
-                                    xhf[piRows]["Text2"] = xha[piC]["J_DATE"];
-                                    xhf[piRows]["J_PARM1_ADD"] = FrmMain.GetDescription(xha[piC]["J_PACKET"].ToString().Trim(), xgf);
-                                    xhf[piRows]["J_COMMENT"] = FrmMain.GetDescription(xha[piC]["J_DIALOG"].ToString().Trim(), xge);
-                                    xhf[piRows]["J_ACCOUNT"] = FrmMain.GetDescription(xha[piC]["J_ACCOUNT"].ToString().Trim(), xgd);
+                                    BreakReportRow(ref piRows, ref piLine, piC);
                                     piR = 0;
                                 }
                                 if (++piCount == FrmMain.piSerial)
@@ -188,14 +181,7 @@ namespace LorveNia
                                 xhf[piRows][psItem] = psSerials;
                                 if (piR == FrmMain.piReportLine)
                                 {
-                                    xhf[piRows].EndEdit(); xhf[piRows]["Text1"] = piLine;
-                                    xhf[piRows].EndEdit(); piLine++;
-                                    this.BindingContext[xhf].AddNew(); piRows = this.BindingContext[xhf].Position;
-                                    xhf[piRows]["transactionID"] = xha[piC]["TRANSID"];
-                                    xhf[piRows]["Text2"] = xha[piC]["J_DATE"];
-                                    xhf[piRows]["J_PARM1_ADD"] = FrmMain.GetDescription(xha[piC]["J_PACKET"].ToString().Trim(), xgf);
-                                    xhf[piRows]["J_COMMENT"] = FrmMain.GetDescription(xha[piC]["J_DIALOG"].ToString().Trim(), xge);
-                                    xhf[piRows]["J_ACCOUNT"] = FrmMain.GetDescription(xha[piC]["J_ACCOUNT"].ToString().Trim(), xgd);
+                                    BreakReportRow(ref piRows, ref piLine, piC);
                                     piR = 0;
                                 }
                                 piR++;
@@ -229,14 +215,7 @@ namespace LorveNia
                         // end with a blank row.
                         if ((piR == FrmMain.piReportLine) & (piTotal > piOrder))
                         {
-                            xhf[piRows].EndEdit(); xhf[piRows]["Text1"] = piLine;
-                            xhf[piRows].EndEdit(); piLine++;
-                            this.BindingContext[xhf].AddNew(); piRows = this.BindingContext[xhf].Position;
-                            xhf[piRows]["transactionID"] = xha[piC]["TRANSID"];
-                            xhf[piRows]["Text2"] = xha[piC]["J_DATE"];
-                            xhf[piRows]["J_PARM1_ADD"] = FrmMain.GetDescription(xha[piC]["J_PACKET"].ToString().Trim(), xgf);
-                            xhf[piRows]["J_COMMENT"] = FrmMain.GetDescription(xha[piC]["J_DIALOG"].ToString().Trim(), xge);
-                            xhf[piRows]["J_ACCOUNT"] = FrmMain.GetDescription(xha[piC]["J_ACCOUNT"].ToString().Trim(), xgd);
+                            BreakReportRow(ref piRows, ref piLine, piC);
                             piR = 0;
                         }
                     }

@@ -272,23 +272,7 @@ namespace LorveNia
                             // The outer increment then brings it back to 1.
                             if (j == FrmMain.piReportLine && cnt2 + 1 == FrmMain.piSerial)
                             {
-                                // EndEdit is called both before and after the page number is set.
-                                aiqh[nrow].EndEdit();
-
-                                aiqh[nrow][bv.axad(58857)] = ivalue;
-                                aiqh[nrow].EndEdit();
-
-                                ivalue = ivalue + 1;
-
-                                this.BindingContext[aiqh].AddNew();
-
-                                nrow = this.BindingContext[aiqh].Position;
-
-                                aiqh[nrow][bv.axad(18031)] = aiqd[i1][bv.axad(110829)];
-                                aiqh[nrow][bv.axad(18471)] = aiqd[i1][bv.axad(111354)];
-
-                                aiqh[nrow][bv.axad(18436)] = aixu(aiqd[i1][bv.axad(111311)].ToString().Trim());
-                                aiqh[nrow][bv.axad(97896)] = aixu(aiqd[i1][bv.axad(111312)].ToString().Trim());
+                                BreakTransferReportRow(ref nrow, ref ivalue, i1);
                                 j = 0;
                             }
                             // After piSerial serials the next group goes into a new slot. For
@@ -368,22 +352,7 @@ namespace LorveNia
 
                             if (j == FrmMain.piReportLine)
                             {
-                                aiqh[nrow].EndEdit();
-
-                                aiqh[nrow][bv.axad(58857)] = ivalue;
-                                aiqh[nrow].EndEdit();
-
-                                ivalue = ivalue + 1;
-
-                                this.BindingContext[aiqh].AddNew();
-
-                                nrow = this.BindingContext[aiqh].Position;
-
-                                aiqh[nrow][bv.axad(18031)] = aiqd[i1][bv.axad(110829)];
-                                aiqh[nrow][bv.axad(18471)] = aiqd[i1][bv.axad(111354)];
-
-                                aiqh[nrow][bv.axad(18436)] = aixu(aiqd[i1][bv.axad(111311)].ToString().Trim());
-                                aiqh[nrow][bv.axad(97896)] = aixu(aiqd[i1][bv.axad(111312)].ToString().Trim());
+                                BreakTransferReportRow(ref nrow, ref ivalue, i1);
                                 j = 0;
                             }
 
@@ -433,22 +402,7 @@ namespace LorveNia
                     // never opens an empty row.
                     if (j == FrmMain.piReportLine & nTotalRows > nRows)
                     {
-                        aiqh[nrow].EndEdit();
-
-                        aiqh[nrow][bv.axad(58857)] = ivalue;
-                        aiqh[nrow].EndEdit();
-
-                        ivalue = ivalue + 1;
-
-                        this.BindingContext[aiqh].AddNew();
-
-                        nrow = this.BindingContext[aiqh].Position;
-
-                        aiqh[nrow][bv.axad(18031)] = aiqd[i1][bv.axad(110829)];
-                        aiqh[nrow][bv.axad(18471)] = aiqd[i1][bv.axad(111354)];
-
-                        aiqh[nrow][bv.axad(18436)] = aixu(aiqd[i1][bv.axad(111311)].ToString().Trim());
-                        aiqh[nrow][bv.axad(97896)] = aixu(aiqd[i1][bv.axad(111312)].ToString().Trim());
+                        BreakTransferReportRow(ref nrow, ref ivalue, i1);
                         j = 0;
                     }
 
@@ -491,6 +445,7 @@ namespace LorveNia
         /// </summary>
         private void BreakTransferReportRow(ref int nrow, ref int ivalue, int i1)
         {
+            // EndEdit is called both before and after the page number is set.
             aiqh[nrow].EndEdit();
 
             aiqh[nrow][bv.axad(58857)] = ivalue;
