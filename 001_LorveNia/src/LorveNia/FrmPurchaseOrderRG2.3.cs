@@ -158,7 +158,7 @@ namespace LorveNia
 
             dtTb0[iCurRow]["transaction_flag"] = dModuleFlag;
             dtTb0[iCurRow]["payment_amt"] = dTotal;
-            dtTb0[iCurRow]["fyear"] = dTaxAmount;
+            dtTb0[iCurRow]["fyear"] = fyear;
             dtTb0[iCurRow]["required_date"] = dtRequired.Value;
             dtTb0[iCurRow].EndEdit();
 
@@ -897,7 +897,11 @@ namespace LorveNia
             {
                 bTextChanged = false;
                 TextBox t = (TextBox)sender;
-                dRate = double.Parse(t.Text);
+                double dNewRate;
+                if (double.TryParse(t.Text, out dNewRate))
+                {
+                    dRate = dNewRate;
+                }
             }
         }
 
