@@ -174,7 +174,7 @@ namespace LorveNia
 
             ahxm.DataSource = ahus;
             ahwo.DataSource = ahut;
-            ahse.CommandText = "SELECT COUNT(ID) AS TOTAL FROM TaxTable";
+            ahse.CommandText = "SELECT * FROM TaxTable";
             try
             {
                 ahvm.TaxTable.Load(ahse.ExecuteReader());
