@@ -451,7 +451,7 @@ namespace LorveNia
                 }
             }
 
-            ahxt.Value = ahxf.Value.AddDays(days);
+            ahxt.Value = ahxg.Value.AddDays(days);
         }
         #endregion
     }
