@@ -477,6 +477,7 @@ namespace LorveNia
 
             // DataView.Find searches by the sort key, so the sort is set to po_no for the lookup
             // and cleared afterwards.
+            mdsDetx.RowFilter = "";
             mDataSet.Tables["PurOrder"].DefaultView.Sort = "po_no";
             int loc;
 
@@ -918,13 +919,16 @@ namespace LorveNia
         private void txtDisPerc1_Enter(object sender, System.EventArgs e)
         {
             mbDisPercEdit = true;
-            mdDisPercOld = double.Parse(this.txtDisPerc1.Text);
+            double lOld;
+            double.TryParse(this.txtDisPerc1.Text, out lOld);
+            mdDisPercOld = lOld;
         }
         private void txtDisPerc1_Leave(object sender, System.EventArgs e)
         {
             if (mbDisPercEdit)
             {
-                double lab = double.Parse(this.txtDisPerc1.Text);
+                double lab;
+                double.TryParse(this.txtDisPerc1.Text, out lab);
 
                 // Values are compared after rounding to piDecimalC places, so with 2 places a
                 // change from 5.001 to 5.004 does nothing. Otherwise sdp1 is set on every master
