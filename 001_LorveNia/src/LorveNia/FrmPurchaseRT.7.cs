@@ -104,7 +104,7 @@ namespace LorveNia
             {
                 if (checkBox1.Checked)
                 {
-                    aaoe = Convert.ToDouble(Math.Round(Convert.ToDecimal(cSales * cVatRate / 100 * aaoi), FrmMain.piDecimal, FrmMain.pMRound));
+                    aaoe = Convert.ToDouble(Math.Round(Convert.ToDecimal(cSales * cVatRate / 100), FrmMain.piDecimal, FrmMain.pMRound));
                 }
                 else
                     aaoe = Convert.ToDouble(Math.Round(Convert.ToDecimal(cSales - cSales / (1 + (cVatRate / 100))), FrmMain.piDecimal, FrmMain.pMRound));
@@ -468,6 +468,9 @@ namespace LorveNia
                 aami = aakq.ExecuteReader();
                 lcInvoice = 1;
                 mcTotalAmount = 0;
+                mcDiscount = 0;
+                mcTotalQty = 0;
+                mcTotalFree = 0;
                 while (aami.Read())
                 {
                     // Report columns are addressed by a base name plus the 1-based slot number, so
