@@ -129,14 +129,14 @@ namespace LorveNia
             aasi[iC]["date"] = aamo["date"];
             aasi[iC]["cus_no"] = aamo["cus_no"];
             aasi[iC]["cus_chn"] = aamo["cus_chn"];
-            aasi[iC]["emp_no"] = aaqo[iQ]["emp_no"];
+            aasi[iC]["emp_no"] = aamo["emp_no"];
 
             if (i3 != -1)
             {
                 FrmMain.SetCustomerAddress(aasi[iC].Row, aatm[i3].Row);
             }
 
-            FrmMain.SetShipAddress(aasi[iC].Row, aaqo[iQ].Row);
+            FrmMain.SetShipAddress(aasi[iC].Row, aamo.Row);
 
             aakq.Parameters["memo_no"].Value = aamo["memo_no"];
             comTemp.Parameters["memo_no"].Value = aamo["memo_no"];
@@ -245,6 +245,12 @@ namespace LorveNia
                     // Serial numbers go into the remark slots below the item, piSerial to a slot,
                     // joined by a full-width comma. Example: with piSerial 3, seven serials fill
                     // three slots holding 3, 3 and 1.
+                    if (iLine == FrmMain.piReportLine)
+                    {
+                        iC = AddSendPage(iC, iAutoDelete, i3);
+                        iAutoDelete++;
+                        iLine = 0;
+                    }
                     iLine++;
 
                     comU.Parameters["it_code"].Value = aami["it_code"];
@@ -297,14 +303,14 @@ namespace LorveNia
                             aasi[iC]["date"] = aamo["date"];
                             aasi[iC]["cus_no"] = aamo["cus_no"];
                             aasi[iC]["cus_chn"] = aamo["cus_chn"];
-                            aasi[iC]["emp_no"] = aaqo[iQ]["emp_no"];
+                            aasi[iC]["emp_no"] = aamo["emp_no"];
 
                             if (i3 != -1)
                             {
                                 FrmMain.SetCustomerAddress(aasi[iC].Row, aatm[i3].Row);
                             }
 
-                            FrmMain.SetShipAddress(aasi[iC].Row, aaqo[iQ].Row);
+                            FrmMain.SetShipAddress(aasi[iC].Row, aamo.Row);
                             iLine = 1;
                         }
                     }
@@ -324,6 +330,12 @@ namespace LorveNia
                     // Each lot row takes one remark slot. It holds the lot description, the lot
                     // date description, then the shipped quantity with the item's unit text from
                     // imsg. Only Serial rows whose is_lot differs from FrmMain.pszFalse are read.
+                    if (iLine == FrmMain.piReportLine)
+                    {
+                        iC = AddSendPage(iC, iAutoDelete, i3);
+                        iAutoDelete++;
+                        iLine = 0;
+                    }
                     iLine++;
 
                     comP.Parameters["it_code"].Value = aami["it_code"];
@@ -385,14 +397,14 @@ namespace LorveNia
                             aasi[iC]["date"] = aamo["date"];
                             aasi[iC]["cus_no"] = aamo["cus_no"];
                             aasi[iC]["cus_chn"] = aamo["cus_chn"];
-                            aasi[iC]["emp_no"] = aaqo[iQ]["emp_no"];
+                            aasi[iC]["emp_no"] = aamo["emp_no"];
 
                             if (i3 != -1)
                             {
                                 FrmMain.SetCustomerAddress(aasi[iC].Row, aatm[i3].Row);
                             }
 
-                            FrmMain.SetShipAddress(aasi[iC].Row, aaqo[iQ].Row);
+                            FrmMain.SetShipAddress(aasi[iC].Row, aamo.Row);
                             // Set to 0 because the increment below brings it to 1 for the next
                             // lot.
                             iLine = 0;
@@ -457,14 +469,14 @@ namespace LorveNia
                     aasi[iC]["date"] = aamo["date"];
                     aasi[iC]["cus_no"] = aamo["cus_no"];
                     aasi[iC]["cus_chn"] = aamo["cus_chn"];
-                    aasi[iC]["emp_no"] = aaqo[iQ]["emp_no"];
+                    aasi[iC]["emp_no"] = aamo["emp_no"];
 
                     if (i3 != -1)
                     {
                         FrmMain.SetCustomerAddress(aasi[iC].Row, aatm[i3].Row);
                     }
 
-                    FrmMain.SetShipAddress(aasi[iC].Row, aaqo[iQ].Row);
+                    FrmMain.SetShipAddress(aasi[iC].Row, aamo.Row);
                     iLine = 0;
                 }
                 iLine++;
@@ -523,6 +535,36 @@ namespace LorveNia
             aasi[iC].EndEdit();
 
             FrmMain.ConnectionStd.Close();
+        }
+
+
+        /// <summary>
+        /// Closes the page row at iC with page number iAutoDelete and adds the next page row with
+        /// the same header and addresses. Returns the position of the new row.
+        /// </summary>
+        private int AddSendPage(int iC, int iAutoDelete, int i3)
+        {
+            aasi[iC]["isnumber"] = iAutoDelete;
+            aasi[iC].EndEdit();
+
+            this.BindingContext[aasi].AddNew();
+
+            iC = this.BindingContext[aasi].Position;
+            FrmMain.SetCompanyAddress(aasi[iC].Row);
+
+            aasi[iC]["memo_no"] = aamo["memo_no"];
+            aasi[iC]["date"] = aamo["date"];
+            aasi[iC]["cus_no"] = aamo["cus_no"];
+            aasi[iC]["cus_chn"] = aamo["cus_chn"];
+            aasi[iC]["emp_no"] = aamo["emp_no"];
+
+            if (i3 != -1)
+            {
+                FrmMain.SetCustomerAddress(aasi[iC].Row, aatm[i3].Row);
+            }
+
+            FrmMain.SetShipAddress(aasi[iC].Row, aamo.Row);
+            return iC;
         }
 
 
