@@ -53,8 +53,8 @@ namespace LorveNia
                 aamc.Transaction = FrmMain.pTransaction;
                 aamb.Transaction = FrmMain.pTransaction;
                 aamh.Transaction = FrmMain.pTransaction;
-                aamc.Parameters["@memoID_D"].Value = aaqo[position].Row["@vouno"];
-                aamh.Parameters["@vouno"].Value = aaqo[position].Row["@vouno"];
+                aamc.Parameters["@memoID_D"].Value = aaqo[position].Row["vouNo"];
+                aamh.Parameters["@vouno"].Value = aaqo[position].Row["vouNo"];
                 aamb.Parameters["memoID"].Value = aaqo[position].Row["memoID"];
                 aana = true;
                 try
