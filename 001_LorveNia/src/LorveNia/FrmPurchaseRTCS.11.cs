@@ -495,7 +495,7 @@ namespace LorveNia
             {
                 // Quotes are doubled so a code containing an apostrophe does not break the filter
                 // expression.
-                ahem.RowFilter = "oc_product_code ='" + getItem0000.Replace("'", "''") + "'";
+                ahem.RowFilter = "DataSource ='" + getItem0000.Replace("'", "''") + "'";
             }
             ahem.Sort = "DocNo ASC";
             int trackcount = 0;
