@@ -58,7 +58,7 @@ namespace LorveNia
                 cmdInsert.Parameters["C0"].Value = false;
                 cmdInsert.Parameters["Qty"].Value = ods[i]["Qty"];
                 cmdInsert.Parameters["QtyShow"].Value = ods[i]["QtyShow"];
-                cmdInsert.Parameters["C6"].Value = ods[i]["C7"];
+                cmdInsert.Parameters["C6"].Value = ods[i]["C6"];
                 cmdInsert.Parameters["C4"].Value = 0;
                 cmdInsert.Parameters["C7"].Value = ods[i]["C7"];
                 cmdInsert.Parameters["CurrencyRate"].Value = pCurrencyRate;
