@@ -94,7 +94,7 @@ namespace LorveNia
 					string szCurrency = "";
 					try { szCurrency = ahbr[position][bv.axad(16761)].ToString().Trim(); }
 					catch { }
-					if (!string.IsNullOrEmpty(szCurrency))
+					if (string.IsNullOrEmpty(szCurrency))
 					{
 						agzj = 1d;
 						ahdq.SelectedIndex = 0;
@@ -372,8 +372,11 @@ namespace LorveNia
 			if (agya || agxz)
 			{
 				TextBox m = (TextBox)sender;
-				decimal value = decimal.Parse(m.Text);
-				m.Text = value.ToString(bv.axad(18363));
+				decimal value;
+				if (decimal.TryParse(m.Text, out value))
+				{
+					m.Text = value.ToString(bv.axad(18363));
+				}
 			}
 		}
 
