@@ -126,7 +126,7 @@ namespace LorveNia
             {
                 if (checkBox1.Checked)
                 {
-                    agzf = System.Convert.ToDouble(Math.Round(System.Convert.ToDecimal(dbSourceAmount * dbR3 / 100.000 * agzj), FrmMain.piDecimal, FrmMain.pMRound));
+                    agzf = System.Convert.ToDouble(Math.Round(System.Convert.ToDecimal(dbSourceAmount * dbR3 / 100.000), FrmMain.piDecimal, FrmMain.pMRound));
                 }
                 else
                 {
@@ -403,7 +403,7 @@ namespace LorveNia
             // continuation row is needed.
             cmd.CommandText = "SELECT count(*) FROM PDT03_TaxUsageDetail WHERE mAccNo=? AND mSerial!=0";
             cmd.Parameters.Add("mAccNo", OdbcType.NVarChar, 15);
-            cmdAdj.CommandText = "SELECT mDescription,mCurrency,mAmount,mTaxClass,mTaxRate FROM PDT03_TaxUsage WHERE mAccNo=? AND mReportNo=" + FrmMain.pszFalse + " ORDER BY mSerial";
+            cmdAdj.CommandText = "SELECT mDescription,mCurrency,mAmount,mTaxClass,mTaxRate FROM PDT03_TaxUsage WHERE mAccNo=? AND mDescription=? AND mReportNo=" + FrmMain.pszFalse + " ORDER BY mSerial";
             cmdAdj.Parameters.Add("mAccNo", OdbcType.NVarChar, 15);
             cmdAdj.Parameters.Add("mDescription", OdbcType.NVarChar, 40);
             OdbcCommand cmdTax = new OdbcCommand();
@@ -529,6 +529,27 @@ namespace LorveNia
                     dblAmount -= dblDisc;
                     dblNet += dblAmount;
                     ahdk[intR][strAmtCol] = dblAmount.ToString(bv.axad(18363));
+                    if (intLine == FrmMain.piReportLine && (agxo["mJobType"].ToString().Trim() == bv.axad(18222) || agxo["mJobType"].ToString().Trim() == bv.axad(33090)))
+                    {
+                        ahdk[intR].EndEdit();
+                        ahdk[intR]["mSerial"] = intC;
+                        ahdk[intR].EndEdit();
+                        intC++;
+                        this.BindingContext[ahdk].AddNew();
+                        intR = this.BindingContext[ahdk].Position;
+                        FrmMain.SetCompanyAddress(ahdk[intR].Row);
+                        ahdk[intR]["mAccNo"] = ahbq[ipr]["mAccNo"];
+                        ahdk[intR]["mAccSystem"] = ahbq[ipr]["mAccSystem"];
+                        ahdk[intR]["mReportNo"] = ahbq[ipr]["mReportNo"];
+                        ahdk[intR]["mDocDate"] = ahbq[ipr]["mDocDate"];
+                        ahdk[intR]["mAccountID"] = ahbq[ipr]["mAccountID"];
+                        if ((intTmp != -1))
+                        {
+                            FrmMain.SetCustomerAddress(ahdk[intR].Row, ahej[intTmp].Row);
+                        }
+                        FrmMain.SetShipAddress(ahdk[intR].Row, ahbq[ipr].Row);
+                        intLine = 0;
+                    }
                     if (agxo["mJobType"].ToString().Trim() == bv.axad(18222))
                     {
                         // Tax rates start on the line after the item, with FrmMain.piSerial rates
