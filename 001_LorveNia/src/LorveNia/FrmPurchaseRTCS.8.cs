@@ -190,6 +190,7 @@ namespace LorveNia
             #endregion
 
             double ld_AmountBeforeVAT = 0;
+            double ld_AmountTotal = 0;
 
             #region CreateHead
             // One header is built for every row of ahbq, not only the current one.
@@ -207,11 +208,14 @@ namespace LorveNia
                 }
                 try
                 {
-                    ld_AmountBeforeVAT = (double)ahbq[i][FrmMain.picAmountBeforeVAT]
+                    ld_AmountTotal = (double)ahbq[i][FrmMain.picAmountBeforeVAT];
+                    ld_AmountBeforeVAT = ld_AmountTotal
                     - (double)ahbq[i][FrmMain.picChargeAmount];
                 }
                 catch
                 {
+                    ld_AmountBeforeVAT = 0;
+                    ld_AmountTotal = 0;
                 }
 
                 #region Copy From Stock To Bill
@@ -238,7 +242,7 @@ namespace LorveNia
                 ahep[ls_Current][FrmMain.pic_TransferAmountStr] =
                     agxx.StrNumber(ld_AmountBeforeVAT.ToString(FrmMain.pszNumberF2), ahbq[i][FrmMain.picCurrencyCode]);
                 ahep[ls_Current][FrmMain.pic_TransferNetAmountStr] =
-                    agxx.StrNumber(agzb.ToString(FrmMain.pszNumberF2), ahbq[i][FrmMain.picCurrencyCode]);
+                    agxx.StrNumber(ld_AmountTotal.ToString(FrmMain.pszNumberF2), ahbq[i][FrmMain.picCurrencyCode]);
 
                 ahep[ls_Current][FrmMain.pic_DepartmentCode] = ahbq[i][FrmMain.pic_DepartmentCode];
                 ahep[ls_Current][FrmMain.picLocationCode] = FrmMain.GetDescription
