@@ -145,8 +145,8 @@ namespace LorveNia
 
 
             htDepartmentR = (ArrayList)htDepartment.Clone();
-            htLocationR = (ArrayList)htDepartment.Clone();
-            htLocationFromR = (ArrayList)htDepartment.Clone();
+            htLocationR = (ArrayList)htLocation.Clone();
+            htLocationFromR = (ArrayList)htLocationFrom.Clone();
 
             repositoryItemLookUpEdit3.DataSource = htAllocation;
             repositoryItemLookUpEdit4.DataSource = htJob;
