@@ -14,9 +14,9 @@ namespace LorveNia
 			}
 			int position = this.BindingContext[agxv].Position;
 			try {
-				// TryParse does not throw; unparsable text leaves value at 0, which is still
-				// stored.
-				double.TryParse(text, out value);
+				// TryParse does not throw; unparsable text is reported through its result and
+				// nothing is stored.
+				parsed = double.TryParse(text, out value);
 			} catch {
 				parsed = false;
 			}
