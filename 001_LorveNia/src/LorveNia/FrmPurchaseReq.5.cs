@@ -677,9 +677,11 @@ namespace LorveNia
                 this.syc.DataSource = table;
             }
             ReportDesigner designer = new ReportDesigner();
-            // This parses the selected value even when nothing is selected, which the check above
-            // allows for.
-            designer.iID = int.Parse(this.tca.SelectedValue.ToString());
+            // The selected value is parsed only when something is selected, as in the check above.
+            if (this.tca.SelectedIndex != -1)
+            {
+                designer.iID = int.Parse(this.tca.SelectedValue.ToString());
+            }
             designer.szRepType = this.tae;
             designer.xrDesignPanel.OpenReport(this.syc);
             try
