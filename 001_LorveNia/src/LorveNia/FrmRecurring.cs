@@ -110,7 +110,7 @@ namespace LorveNia
                 };
                 command2.Parameters.Add("Description", OdbcType.NVarChar);
                 command2.Parameters.Add("Reference", OdbcType.NVarChar);
-                command2.Parameters.Add("Journal", OdbcType.NVarChar, 2);
+                command2.Parameters.Add("Journal", OdbcType.NVarChar);
                 command2.Parameters.Add("rcrDate", OdbcType.DateTime, 0);
                 // This parameter has no placeholder in the INSERT text; ODBC binds by position, so
                 // the first four parameters map to the four question marks in order.
