@@ -160,15 +160,15 @@ namespace LorveNia
 
             // GroupSummary[0] is the first item added in the designer, the sum of BalanceField.
             // The braces turn the number format into a composite format. For example, "#,0"
-            // becomes "{#,0}".
+            // becomes "{0:#,0}".
             colReceiveQty.DisplayFormat.FormatString = FrmMain.pszNumberF0;
             colReceiveQtyB.DisplayFormat.FormatString = FrmMain.pszNumberF0;
             colReceiveQtyD.DisplayFormat.FormatString = FrmMain.pszNumberF0;
             colReceiveQtyE.DisplayFormat.FormatString = FrmMain.pszNumberF0;
-            THeader.GroupSummary[0].DisplayFormat = '{' + FrmMain.pszNumberF0 + '}';
-            TDetail.GroupSummary[0].DisplayFormat = '{' + FrmMain.pszNumberF0 + '}';
-            t5.GroupSummary[0].DisplayFormat = '{' + FrmMain.pszNumberF0 + '}';
-            TAll.GroupSummary[0].DisplayFormat = '{' + FrmMain.pszNumberF0 + '}';
+            THeader.GroupSummary[0].DisplayFormat = "{0:" + FrmMain.pszNumberF0 + "}";
+            TDetail.GroupSummary[0].DisplayFormat = "{0:" + FrmMain.pszNumberF0 + "}";
+            t5.GroupSummary[0].DisplayFormat = "{0:" + FrmMain.pszNumberF0 + "}";
+            TAll.GroupSummary[0].DisplayFormat = "{0:" + FrmMain.pszNumberF0 + "}";
 
             this.hlpHelp.HelpNamespace = FrmMain.pszHelpFile;
         }
@@ -1287,9 +1287,13 @@ namespace LorveNia
             aOdbcCommand.CommandText = LorveNiaSQL.gsSECustomerList;
             try { dsSECommon.Customer.Load(aOdbcCommand.ExecuteReader()); }
             catch { }
-            // Only the first query fills RepairDetail at load time. The second query is loaded
-            // only when the range is changed through btnModify.
+            // Both queries fill RepairDetail at load time, as they do when the range is changed
+            // through btnModify.
             try { dsSEInventory.RepairDetail.Load(aOdbcCommandInvoice.ExecuteReader()); }
+            catch { }
+            aOdbcCommandReturnRepair.Parameters["@vDueDateFrom"].Value = dteFrom;
+            aOdbcCommandReturnRepair.Parameters["@vDueDateTo"].Value = dteTo;
+            try { dsSEInventory.RepairDetail.Load(aOdbcCommandReturnRepair.ExecuteReader()); }
             catch { }
 
             FrmMain.ConnectionStd.Close();
