@@ -485,7 +485,7 @@ namespace LorveNia
             // grdeccPRICE
             // 
             this.grdeccPRICE.Caption = "grdeccPRICE";
-            this.grdeccPRICE.DisplayFormat.FormatString = "count";
+            this.grdeccPRICE.DisplayFormat.FormatString = "d";
             this.grdeccPRICE.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
             this.grdeccPRICE.FieldName = "INVOICE_DATE";
             this.grdeccPRICE.Name = "grdeccPRICE";
@@ -1878,7 +1878,7 @@ namespace LorveNia
             {
                 FrmMain.ConnectionStd.Open();
             }
-            this.ocmCommand7.CommandText = string.Concat(bv.axad(98262), FrmMain.pszFalse, bv.axad(98280), this.dvRepairInformation[intPosition].Row["ITEM_NO"], bv.axad(5791));
+            this.ocmCommand7.CommandText = string.Concat(bv.axad(98262), FrmMain.pszFalse, bv.axad(98280), this.dvRepairInformation[intPosition].Row["ITEM_NO"].ToString().Replace("'", "''"), bv.axad(5791));
             try
             {
                 this.ocmCommand7.ExecuteNonQuery();
@@ -1888,7 +1888,7 @@ namespace LorveNia
                 MessageBox.Show(exDetail.Message, FrmMain.psTitle
                     , MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
             }
-            this.ocmCommand7.CommandText = bv.axad(98179) + this.dvRepairInformation[intPosition].Row["ITEM_NO"] + bv.axad(5791);
+            this.ocmCommand7.CommandText = bv.axad(98179) + this.dvRepairInformation[intPosition].Row["ITEM_NO"].ToString().Replace("'", "''") + bv.axad(5791);
             try
             {
                 this.ocmCommand7.ExecuteNonQuery();
@@ -2874,7 +2874,7 @@ namespace LorveNia
         private void cboCustName_EditValueChanged(object sender, EventArgs e)
         {
             if (!this.RepositoryItemGotFocusLookUpEdit1.EditorContainsFocus) return;
-            this.RefreshDetailByCustomer(this.RepositoryItemGotFocusLookUpEdit1.EditValue.ToString());
+            this.RefreshDetailByCustomer(Convert.ToString(this.RepositoryItemGotFocusLookUpEdit1.EditValue));
             if (this.blnIsAddingNew) return;
             if (this.blnIsEditing) return;
             this.SetEditMode();
