@@ -2387,7 +2387,7 @@ namespace LorveNia
             {
                 return;
             }
-            string pszCustomer = lookUpCustomer.EditValue.ToString();
+            string pszCustomer = Convert.ToString(lookUpCustomer.EditValue);
             LoadCustomerEquipment(pszCustomer);
             if (blnIsNew || blnIsEdit)
             {
