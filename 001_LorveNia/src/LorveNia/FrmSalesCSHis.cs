@@ -594,7 +594,7 @@ namespace LorveNia
 				{
 					// No department parameter is added on this branch, so the command has only the
 					// two date markers.
-					SQLACountF.CommandText = "SELECT * FROM SalesDetail1V WHERE Department like '%' and [" + FrmMain.pszSalesAuthority + "] = Y and Type = 5 and ComType = 'it->sales' and " + "SalesDate >= ? and SalesDate < ? order by SalesDate, SalesNo";
+					SQLACountF.CommandText = "SELECT * FROM SalesDetail1V WHERE Department like '%' and [" + FrmMain.pszSalesAuthority + "] = 'Y' and Type = 5 and ComType = 'it->sales' and " + "SalesDate >= ? and SalesDate < ? order by SalesDate, SalesNo";
 				}
 			}
 			else
@@ -606,7 +606,7 @@ namespace LorveNia
 				}
 				else
 				{
-					SQLACountF.CommandText = "SELECT * FROM SalesDetail1V WHERE Department like '%' and [" + FrmMain.pszSalesAuthority + "] = Y and Type = 2 and ComType = 'it->sales' and " + "SalesDate >= ? and SalesDate < ? order by SalesDate, SalesNo";
+					SQLACountF.CommandText = "SELECT * FROM SalesDetail1V WHERE Department like '%' and [" + FrmMain.pszSalesAuthority + "] = 'Y' and Type = 2 and ComType = 'it->sales' and " + "SalesDate >= ? and SalesDate < ? order by SalesDate, SalesNo";
 				}
 			}
 			// These two date parameters are added after any department parameter, so for ODBC's
@@ -930,7 +930,7 @@ namespace LorveNia
 			// "Authorised only" keeps rows whose GroupCode is 'default'; the record count in the
 			// status bar then follows the filtered view.
 			if (Chk_Auth.Checked)
-				DtView.RowFilter = "[GroupCode] = N'default'";
+				DtView.RowFilter = "[GroupCode] = 'default'";
 			else
 				DtView.RowFilter = "";
 			FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + ":" + DtView.Count.ToString(FrmMain.pszNumberF);
