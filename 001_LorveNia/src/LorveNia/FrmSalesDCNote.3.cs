@@ -343,8 +343,10 @@ namespace LorveNia
             {
                 TextBox textBox = (TextBox)e;
 
-                // Parse throws on an empty or non-numeric text.
-                decimal value = decimal.Parse(textBox.Text);
+                // An empty or non-numeric text is left as typed.
+                decimal value;
+                if (!decimal.TryParse(textBox.Text, out value))
+                    return;
 
                 textBox.Text = value.ToString(FrmMain.pszNumberF);
             }
@@ -359,7 +361,11 @@ namespace LorveNia
 
                 TextBox textBox = (TextBox)e;
 
-                zny = double.Parse(textBox.Text);
+                double rate;
+                if (double.TryParse(textBox.Text, out rate))
+                {
+                    zny = rate;
+                }
             }
         }
 
@@ -816,9 +822,6 @@ namespace LorveNia
             try
             {
                 paidAmount = (double)zpu[this.BindingContext[zpu].Position]["hj"];
-                // The paid amount is also added into additionalAmount, so it counts in both the
-                // paid figure and the extra charges.
-                additionalAmount += paidAmount;
             }
             catch
             {
@@ -849,9 +852,8 @@ namespace LorveNia
             {
                 if (checkBox1.Checked)
                 {
-                    // totalAmount is already converted, so multiplying by the rate again here
-                    // scales the VAT by the rate twice; a rate of 1 gives the plain result.
-                    znv = Convert.ToDouble(Math.Round(Convert.ToDecimal(totalAmount * vatRate / 100 * zny), FrmMain.piDecimal, FrmMain.pMRound));
+                    // totalAmount is already converted, so the VAT is taken on it directly.
+                    znv = Convert.ToDouble(Math.Round(Convert.ToDecimal(totalAmount * vatRate / 100), FrmMain.piDecimal, FrmMain.pMRound));
                 }
                 else
                 {
