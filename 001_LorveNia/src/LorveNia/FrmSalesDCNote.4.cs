@@ -102,12 +102,11 @@ namespace LorveNia
 				FrmMain.SetShipAddress(this.zrn[count].Row, this.zpu[i].Row);
 				int lineNo = 1;
 				double netTotal = 0.0;
-				// Counting the rows with DCNoteID 0 gives newLineCount, which later decides
-				// whether a full page may open another page. The filter is then cleared, so every
-				// item line is listed, not only the new ones.
-				this.zmu.RowFilter = "DCNoteID = 0";
-				newLineCount = this.zmu.Count;
+				// newLineCount counts every listed item line and later decides whether a full
+				// page may open another page. The filter is cleared, so every item line is
+				// listed, not only the new ones.
 				this.zmu.RowFilter = "";
+				newLineCount = this.zmu.Count;
 				itemNo = 1;
 				for (int j = 0; j < this.zmu.Count; j++)
 				{
@@ -212,8 +211,8 @@ namespace LorveNia
 								}
 							}
 						}
-						// When the last slot of a page is filled and more new lines are expected
-						// than printed so far, the row is closed with its page number and a new
+						// When the last slot of a page is filled and more lines are listed than
+						// printed so far, the row is closed with its page number and a new
 						// row is started with the same header. lineNo is reset to 0 so that the
 						// increment below makes it 1.
 						if (lineNo == FrmMain.piReportLine && newLineCount > linesPrinted)
@@ -565,7 +564,7 @@ namespace LorveNia
 					}
 					// lineNo only advances on group boundaries, so a page fills after piReportLine
 					// groups rather than piReportLine item rows.
-					if (lineNo == FrmMain.piReportLine && newLineCount > linesPrinted)
+					if (newLine && lineNo == FrmMain.piReportLine && newLineCount > linesPrinted)
 					{
 						this.zrn[row].EndEdit();
 						this.zrn[row]["Page"] = page;
