@@ -533,8 +533,8 @@ namespace LorveNia
                             zrn[pos][fQty] = groupQty.ToString(FrmMain.pszNumberF0);
                         else
                             zrn[pos][fQty] = groupQty.ToString(FrmMain.pszNumberF0) + bv.axad(4589) + zrn[pos][fUnit].ToString().Trim();
-                        zrn[pos][fDiscount] = groupDiscount.ToString(bv.axad(18363));
-                        zrn[pos][fGross] = groupDiscount.ToString(bv.axad(18363));
+                        zrn[pos][fDiscount] = (groupDiscount * -1).ToString(bv.axad(18363));
+                        zrn[pos][fGross] = (groupNet + groupDiscount).ToString(bv.axad(18363));
                         if (groupNet > 0)
                             zrn[pos][fAmount] = groupNet.ToString(bv.axad(18363));
                         else
@@ -547,8 +547,8 @@ namespace LorveNia
                             zrn[pos][fQty] = groupQty.ToString(FrmMain.pszNumberF0);
                         else
                             zrn[pos][fQty] = groupQty.ToString(FrmMain.pszNumberF0) + bv.axad(4589) + zrn[pos][fUnit].ToString().Trim();
-                        zrn[pos][fDiscount] = groupDiscount.ToString(bv.axad(18363));
-                        zrn[pos][fGross] = groupDiscount.ToString(bv.axad(18363));
+                        zrn[pos][fDiscount] = (groupDiscount * -1).ToString(bv.axad(18363));
+                        zrn[pos][fGross] = (groupNet + groupDiscount).ToString(bv.axad(18363));
                         if (groupNet > 0)
                             zrn[pos][fAmount] = groupNet.ToString(bv.axad(18363));
                         else
@@ -569,7 +569,7 @@ namespace LorveNia
                         countLine = false;
                     }
 
-                    if (j == FrmMain.piReportLine && numRecord > numAddPage)
+                    if (j == FrmMain.piReportLine && numRecord > numAddPage && countLine)
                     {
                         zrn[pos].EndEdit();
                         zrn[pos]["Page"] = numPage;
