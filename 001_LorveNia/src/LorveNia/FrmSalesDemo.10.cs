@@ -314,14 +314,16 @@ namespace LorveNia
             int position = this.BindingContext[ardx].Position;
             string reference = "";
             DateTime expiryDate = DateTime.Today;
-            // Whatever the dialog returns is written back, even if it is closed without a choice;
-            // the expiry defaults to today.
+            // The dialog's choice is written back only when one is made (bSelect); the expiry
+            // defaults to today.
             using (FrmLotNumber form = new FrmLotNumber())
             {
                 string itemCode = ardx[position][bv.axad(4542)].ToString();
                 int locationId = (int)ardx[position][bv.axad(36886)];
                 form.LoadData(itemCode, locationId);
                 form.ShowDialog(this);
+                if (!form.bSelect)
+                    return;
                 reference = form.szReference;
                 expiryDate = form.dtExpiryDate;
             }
