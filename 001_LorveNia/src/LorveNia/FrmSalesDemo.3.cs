@@ -123,6 +123,7 @@ namespace LorveNia
             // expects.
             arcc.CommandText = "SELECT naAmount, naAmountBfTax FROM arsales WHERE arsales.coBranch=? AND coMultiCustNo=? AND cbMarkDel=FALSE AND coCommitID!='' AND (cbAuthorised=" + FrmMain.pszFalse + " OR cbSubmitted=" + FrmMain.pszFalse + ")";
             arcc.Parameters.Add("?", OdbcType.NVarChar, 40);
+            arcc.Parameters.Add("?", OdbcType.NVarChar, 13);
 
             // Trim on the column lets stored padding still match. The value passed in is compared
             // as given, so it should carry no surrounding spaces.
@@ -212,6 +213,7 @@ namespace LorveNia
             arcd.Parameters.Add("?", OdbcType.NVarChar, 15);
             arcd.Parameters.Add("?", OdbcType.NVarChar, 15);
             arcd.Parameters.Add("?", OdbcType.DateTime);
+            arcd.Parameters.Add("?", OdbcType.Int);
 
             // Same column list as arcd, but a record already marked deleted is never changed. An
             // update that targets such a record affects zero rows.
@@ -240,8 +242,8 @@ namespace LorveNia
             // LIKE lets a value containing wildcards update many customers at once. Without
             // wildcards it behaves as an exact match.
             ardg.CommandText = "UPDATE arcust SET cbSlsRcdID=(?) WHERE cbMarkDel=FALSE AND coNo LIKE (?)";
-            ardg.Parameters.Add("?", OdbcType.NVarChar, 30);
             ardg.Parameters.Add("?", OdbcType.Int);
+            ardg.Parameters.Add("?", OdbcType.NVarChar, 30);
 
             // The soft delete sets cbMarkDel to 1, and the WHERE clause only touches rows not
             // already marked. UCase on the column makes the match ignore case only if the value
