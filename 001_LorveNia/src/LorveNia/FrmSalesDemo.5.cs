@@ -80,14 +80,8 @@ namespace LorveNia
                 arbr.Parameters["@sctd_excludeqty"].Value = 
                     ardx[k]["@sctd_excludeqty"];
 
-                // The amount sent depends on arfb; only when it equals 1 is the line's own amount
-                // column used.
-                if (arfb == 1)
-                    arbr.Parameters["@sctd_amt"].Value = 
-                        ardx[k]["@sctd_amt"];
-                else
-                    arbr.Parameters["@sctd_amt"].Value =
-                        ardx[k]["@sctd_itemcode"];
+                arbr.Parameters["@sctd_amt"].Value = 
+                    ardx[k]["@sctd_amt"];
 
                 arbr.Parameters["@smt_referenceno"].Value = 
                     ardx[k]["@smt_referenceno"];
@@ -152,12 +146,8 @@ namespace LorveNia
                 arbt.Parameters["@sctd_excludeqty"].Value = 
                     ardx[m]["@sctd_excludeqty"];
 
-                if (arfb == 1)
-                    arbt.Parameters["@sctd_amt"].Value = 
-                        ardx[m]["@sctd_amt"];
-                else
-                    arbt.Parameters["@sctd_amt"].Value =
-                        ardx[m]["@sctd_itemcode"];
+                arbt.Parameters["@sctd_amt"].Value = 
+                    ardx[m]["@sctd_amt"];
 
                 arbt.Parameters["@smt_referenceno"].Value = 
                     ardx[m]["@smt_referenceno"];
@@ -246,6 +236,7 @@ namespace LorveNia
                 // The quantity as entered is kept, because dQty may be scaled to base units
                 // further down.
                 dSalesQty = dQty;
+                dExclBaseQty = 0;
                 sTxCode = ardx[i]["@sctd_ordertype"].ToString().Trim();
                 sUOM = ardx[i]["@sctd_uom"].ToString();
                 // A missing unit is reported but the row still goes on to be processed.
@@ -332,7 +323,8 @@ namespace LorveNia
                             }
                         }
                     }
-                    else if (argz[miMasterItemIndex]["uom_multiuomgrpqty"].ToString()
+                    else if (miMasterItemIndex != -1
+                        && argz[miMasterItemIndex]["uom_multiuomgrpqty"].ToString()
                         == 4.ToString())
                     {
                         if (arel)
