@@ -81,6 +81,7 @@ namespace LorveNia
             // Find needs the view sorted on the key it searches, so the sort is set here and
             // cleared again once the scan is done.
             pnf.Tables["mst_item"].DefaultView.Sort = "item_code";
+            ppj.RowFilter = "";
             int Found = default(int);
             for (i = 0; i <= ppj.Count - 1; i++)
             {
@@ -367,10 +368,11 @@ namespace LorveNia
                 {
                     php.Parameters["item_code"].Value = piv[i]["item_code"];
                     php.Parameters["serial_no"].Value = piv[i]["serial_no"];
+                    fStockSum = 0;
                     try
                     {
-                        // fStockSum is not reset for each line. If the query fails, the previous
-                        // line's stock, or 0 on the first line, is used in the comparison.
+                        // fStockSum is reset for each line. If the query fails, 0 is used in the
+                        // comparison.
                         double.TryParse(php.ExecuteScalar().ToString(), out fStockSum);
                     }
                     catch
@@ -884,10 +886,9 @@ namespace LorveNia
                         {
                             if (promo_by_buy)
                             {
-                                // This path uses Math.Abs rather than Floor, so partial sets
-                                // count. For example, qty 7 with buyQty 3 and getValue 2 gives
-                                // 4.67.
-                                promoValue = Math.Round(Math.Abs(qty / buyQty) * getValue, FrmMain.piDecimal, FrmMain.pMRound);
+                                // This path also counts whole sets. For example, qty 7 with
+                                // buyQty 3 and getValue 2 gives 4.
+                                promoValue = Math.Round(Math.Floor(qty / buyQty) * getValue, FrmMain.piDecimal, FrmMain.pMRound);
                             }
                             else
                             {
