@@ -96,9 +96,9 @@ namespace LorveNia
             this.updatePurchaseFinalSavedFromCommand.CommandText = "UPDATE PORECord SET FinalSavedFrom = ? WHERE POR_Id = ?";
             this.updatePurchaseFinalSavedFromCommand.Parameters.Add("finalsavedfrom", System.Data.Odbc.OdbcType.Int);
             // The kit-item query is chosen once, at setup time. Two things decide it: the database
-            // kind (piDatabase == 1 versus any other value) and the FrmMain flags pbDepartmentNo
-            // and pbIsSONumberBySales. The two database branches differ only in how the boolean
-            // literal is written, False or FALSE.
+            // kind (piDatabase == 1 versus any other value) and the FrmMain flags pbDepartmentNo,
+            // pbIsSONumberBySales and pbIsSOByLocation. The two database branches differ only in
+            // how the boolean literal is written, False or FALSE.
             if ((FrmMain.piDatabase == 1))
             {
                 // With pbDepartmentNo set, the query is narrowed to one salesperson, department or
@@ -122,7 +122,7 @@ namespace LorveNia
                             "(soitem.qty * soitem.price <> 0) AND (SOItem.MarkForDelete = FALSE AND KitSOIte" +
                             "m.MarkForDelete = FALSE) and (SORecord.seq_id = 1)";
                     }
-                    else if (FrmMain.pbIsSONumberBySales)
+                    else if (!FrmMain.pbIsSOByLocation)
                     {
                         // Restricts rows to orders whose Department_id equals
                         // FrmMain.pszDepartmentNo, concatenated into the text at this point.
@@ -185,7 +185,7 @@ namespace LorveNia
                         "soitem.qty * soitem.price <> 0) AND (SOItem.MarkForDelete = FALSE AND KitSOItem." +
                         "MarkForDelete = FALSE) and (SORecord.seq_id = 1)";
                 }
-                else if (FrmMain.pbIsSONumberBySales)
+                else if (!FrmMain.pbIsSOByLocation)
                 {
                     this.selectKitItemsCommand.CommandText = "\r\nSELECT DISTINCT KitSOItem.KitSO_Id, SOItem.QTY, SOItem.Price, KitSOItem.Number, S" +
                         "OItem.PriceRatio, SOItem.DiscountRatio, SOItem.Product_id, SOItem.FinalSavedFro" +
@@ -285,7 +285,7 @@ INSERT INTO followup  (SELECT FollowUpPlan.Ref_id, FollowUpPlan.FollowUpResult, 
                 "Department_id, PersonInCharge, CreateDate, LastUpdate, SOItemFormat,  Project_id" +
                 ", PriceRatio, TaxAmt, TaxRatio, ProductRemark, UnitOfMeasureName, UnitRatio, Prod" +
                 "uctIdSource, DateValue, Discount) VALUES (?, ?, ?, ?, ?,      ?, ?, ?, ?, ?,  ?, ?," +
-                " ?, ?, ?, ?, ?, ?, ?, ?, ?,      ?, ?, ?, ?, ?, ?, ?)";
+                " ?, ?, ?, ?, ?, ?, ?, ?, ?,      ?, ?, ?, ?, ?, ?)";
             // The parameters below bind to the VALUES placeholders strictly in this order. Their
             // labels do not always match the column they land in; position alone decides the
             // target.
