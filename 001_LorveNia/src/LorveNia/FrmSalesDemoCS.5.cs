@@ -318,10 +318,11 @@ namespace LorveNia
 			if (this.pjc || this.pjb)
 			{
 				System.Windows.Forms.TextBox textBox = (System.Windows.Forms.TextBox)sender;
-				// decimal.Parse throws on empty or non-numeric text; for valid text, 1234.5 is
+				// Empty or non-numeric text is left as typed; for valid text, 1234.5 is
 				// shown as "1,234.5" and 1234.567 as "1,234.57".
-				decimal value = decimal.Parse(textBox.Text);
-				textBox.Text = value.ToString("#,##0.##");
+				decimal value;
+				if (decimal.TryParse(textBox.Text, out value))
+					textBox.Text = value.ToString("#,##0.##");
 			}
 		}
 
@@ -333,7 +334,9 @@ namespace LorveNia
 			{
 				this.pjk = false;
 				System.Windows.Forms.TextBox textBox = (System.Windows.Forms.TextBox)sender;
-				this.pks = double.Parse(textBox.Text);
+				double value;
+				if (double.TryParse(textBox.Text, out value))
+					this.pks = value;
 			}
 		}
 
