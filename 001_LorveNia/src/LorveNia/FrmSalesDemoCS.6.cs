@@ -382,11 +382,11 @@ namespace LorveNia
 			}
 			if (checkBox1.Checked)
 			{
-				pkg = Convert.ToDouble(Math.Round(Convert.ToDecimal(grossTotal - pki + pkl + charges), FrmMain.piDecimal, FrmMain.pMRound));
+				pkg = Convert.ToDouble(Math.Round(Convert.ToDecimal(grossTotal - pki + pkl + pkn), FrmMain.piDecimal, FrmMain.pMRound));
 			}
 			else
 			{
-				pkg = Convert.ToDouble(Math.Round(Convert.ToDecimal(grossTotal - pkh + charges), FrmMain.piDecimal, FrmMain.pMRound));
+				pkg = Convert.ToDouble(Math.Round(Convert.ToDecimal(grossTotal - pkh + pkn), FrmMain.piDecimal, FrmMain.pMRound));
 			}
 		}
 		/// <summary>
@@ -710,8 +710,8 @@ namespace LorveNia
 		}
 		/// <summary>
 		/// Fills print data for every header row and then enriches all detail rows loaded for them.
-		/// Header totals come from stored fields, not recalculation, except the amount in words,
-		/// which uses pkg from the last calculation for every row.
+		/// Header totals, including the amount in words, come from each row's stored fields, not
+		/// recalculation.
 		/// </summary>
 		private void pym()
 		{
@@ -754,6 +754,7 @@ namespace LorveNia
 				}
 				catch (Exception)
 				{
+					balance = 0d;
 				}
 				this.ppl[position][bv.axad(18031)] = this.pnb[i][bv.axad(4345)];
 				this.ppl[position][bv.axad(18471)] = this.pnb[i][bv.axad(4334)];
@@ -777,7 +778,7 @@ namespace LorveNia
 				this.ppl[position][bv.axad(19620)] = FrmMain.GetDescription(this.pnb[i][bv.axad(19620)].ToString().Trim(), this.pmc);
 				this.ppl[position][bv.axad(16761)] = FrmMain.GetDescription(this.pnb[i][bv.axad(16761)].ToString().Trim(), this.pmi);
 				this.ppl[position][bv.axad(58614)] = this.piz.StrNumber(balance.ToString(bv.axad(18363)), this.pnb[i][bv.axad(16761)]);
-				this.ppl[position][bv.axad(58604)] = this.piz.StrNumber(this.pkg.ToString(bv.axad(18363)), this.pnb[i][bv.axad(16761)]);
+				this.ppl[position][bv.axad(58604)] = this.piz.StrNumber((this.pnb[i][bv.axad(18120)] is double ? (double)this.pnb[i][bv.axad(18120)] : 0d).ToString(bv.axad(18363)), this.pnb[i][bv.axad(16761)]);
 				this.ppl[position][bv.axad(18092)] = this.pnb[i][bv.axad(18092)];
 				this.ppl[position][bv.axad(16723)] = this.pnb[i][bv.axad(16723)];
 				this.ppl[position][bv.axad(20400)] = FrmMain.GetDescription(this.pnb[i][bv.axad(20400)].ToString().Trim(), this.plr);
