@@ -1155,7 +1155,7 @@ namespace LorveNia {
             this.pvg.Caption = "庫存量";
             this.pvg.DisplayFormat.FormatString = "n0";
             this.pvg.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.pvg.FieldName = "NameC";
+            this.pvg.FieldName = "Stock";
             this.pvg.ImageAlignment = System.Drawing.StringAlignment.Far;
             this.pvg.Name = "Stock";
             this.pvg.Visible = true;
