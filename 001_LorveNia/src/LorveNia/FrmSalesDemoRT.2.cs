@@ -81,8 +81,10 @@ namespace LorveNia
             this.juv.Parameters.Add("@Original_ORDERNUMBER", OdbcType.DateTime);
             this.jut.CommandText = "UPDATE [T_SLINV_OTH_AMT] SET  CHANGED = @CHANGED WHERE(([ORDERNUMBER] = @Original_ORDERNUMBER))";
             this.jut.Parameters.Add("@CHANGED", OdbcType.NVarChar, 15);
+            this.jut.Parameters.Add("@Original_ORDERNUMBER", OdbcType.Int);
             this.jwn.CommandText = "UPDATE T_SOHDRBUF SET CHANGED = @CHANGED WHERE (ORDERNUMBER = @Original_ORDERNUMBER)";
             this.jwn.Parameters.Add("@CHANGED", OdbcType.NVarChar, 15);
+            this.jwn.Parameters.Add("@Original_ORDERNUMBER", OdbcType.Int);
             // Without department filtering, or for a supervisor, the header list covers every
             // department and is narrowed only by pszSalesAuthorityReq. Any other user sees only
             // headers whose DEPARTMENTNO matches their own.
@@ -114,14 +116,15 @@ namespace LorveNia
             // Counts the lines of an order for a status check. pszFalse is pasted in as a literal
             // value.
             this.jvb.CommandText = "SELECT  COUNT(ORDERNUMBER) as STATCNT FROM dbo.T_SLQTDTL  WITH (NOLOCK) WHERE   " +
-                "(ORDERNUMBER = @Param1)   AND (CLOSED = " + FrmMain.pszFalse + ") OR" +
-                " (USERSPF = " + FrmMain.pszFalse + ") ";
+                "(ORDERNUMBER = @Param1)   AND ((CLOSED = " + FrmMain.pszFalse + ") OR" +
+                " (USERSPF = " + FrmMain.pszFalse + ")) ";
             this.jvb.Parameters.Add("@Param1", OdbcType.NVarChar, 13);
             // Only APPROVAL and CHANGED are written here. The other parameters are still bound by
-            // position, so their order and count must not change.
+            // position after the order number, so their order and count must not change.
             this.juq.CommandText = "UPDATE T_SLQTHDR SET APPROVAL = @APPROVAL, CHANGED = @CHANGED\tWHERE ORDERNUMBER = @Original_ORDERNUMBER";
             this.juq.Parameters.Add("@APPROVAL", OdbcType.NVarChar, 10);
             this.juq.Parameters.Add("@CHANGED", OdbcType.Double);
+            this.juq.Parameters.Add("@Original_ORDERNUMBER", OdbcType.DateTime);
             this.juq.Parameters.Add("@CNAME", OdbcType.NVarChar, 200);
             this.juq.Parameters.Add("@CUSTNO", OdbcType.NVarChar, 40);
             this.juq.Parameters.Add("@DELFLAG", OdbcType.Bit);
@@ -143,7 +146,6 @@ namespace LorveNia
             this.juq.Parameters.Add("@TOTAL", OdbcType.Int);
             this.juq.Parameters.Add("@VALIDDAYS", OdbcType.NVarChar, 15);
             this.juq.Parameters.Add("@VALIDDAYS1", OdbcType.DateTime, 0);
-            this.juq.Parameters.Add("@Original_ORDERNUMBER", OdbcType.DateTime);
             // Full header update keyed on the original order number. Every listed column is
             // overwritten, so the caller must fill every parameter, not only the ones that
             // changed.
@@ -194,27 +196,27 @@ namespace LorveNia
                 ", PSTATUS = @PSTATUS,\tCMPLTD = @CMPLTD, CHANGED = @CHANGED,  CTRLREPNO =" +
                 " @CTRLREPNO, ORDERUPDID = @ORDERUPDID, DELFLAG = @DELFLAG, DTUPDDTM = " +
                 "@DTUPDDTM WHERE (ORDERNUMBER = @Original_ORDERNUMBER)";
-            this.jvc.Parameters.Add("@AREACODE", OdbcType.NVarChar, 10);
-            this.jvc.Parameters.Add("@CHANGED", OdbcType.NVarChar, 15);
-            this.jvc.Parameters.Add("@CLOSED", OdbcType.Bit);
-            this.jvc.Parameters.Add("@CMPLTD", OdbcType.NVarChar, 13);
-            this.jvc.Parameters.Add("@CTRLREPNO", OdbcType.DateTime, 0);
-            this.jvc.Parameters.Add("@DELFLAG", OdbcType.NVarChar, 15);
-            this.jvc.Parameters.Add("@TAXRATE", OdbcType.NVarChar, 15);
-            this.jvc.Parameters.Add("@DLMODE", OdbcType.NVarChar, 15);
-            this.jvc.Parameters.Add("@DESCRIPTION", OdbcType.NVarChar, 200);
-            this.jvc.Parameters.Add("@DTUPDDTM", OdbcType.DateTime, 0);
-            this.jvc.Parameters.Add("@LASTUPDATE", OdbcType.NVarChar, 15);
             this.jvc.Parameters.Add("@LOCATION", OdbcType.Double);
-            this.jvc.Parameters.Add("@ORDERUPDID", OdbcType.NVarChar, 1);
-            this.jvc.Parameters.Add("@PSTATUS", OdbcType.Bit);
+            this.jvc.Parameters.Add("@SALES_REQ_ID", OdbcType.NVarChar, 15);
+            this.jvc.Parameters.Add("@WRITEOFF", OdbcType.NVarChar, 15);
+            this.jvc.Parameters.Add("@AREACODE", OdbcType.NVarChar, 10);
+            this.jvc.Parameters.Add("@LASTUPDATE", OdbcType.NVarChar, 15);
+            this.jvc.Parameters.Add("@DESCRIPTION", OdbcType.NVarChar, 200);
+            this.jvc.Parameters.Add("@CLOSED", OdbcType.Bit);
+            this.jvc.Parameters.Add("@SCHED_DATE", OdbcType.DateTime, 0);
             this.jvc.Parameters.Add("@REASON_CODE", OdbcType.Bit);
             this.jvc.Parameters.Add("@REMARK", OdbcType.NVarChar, 1);
-            this.jvc.Parameters.Add("@SALES_REQ_ID", OdbcType.NVarChar, 15);
-            this.jvc.Parameters.Add("@SCHED_DATE", OdbcType.DateTime, 0);
             this.jvc.Parameters.Add("@UNITPRICE", OdbcType.NVarChar, 15);
-            this.jvc.Parameters.Add("@WRITEOFF", OdbcType.NVarChar, 15);
+            this.jvc.Parameters.Add("@PSTATUS", OdbcType.Bit);
+            this.jvc.Parameters.Add("@CMPLTD", OdbcType.NVarChar, 13);
+            this.jvc.Parameters.Add("@CHANGED", OdbcType.NVarChar, 15);
+            this.jvc.Parameters.Add("@CTRLREPNO", OdbcType.DateTime, 0);
+            this.jvc.Parameters.Add("@ORDERUPDID", OdbcType.NVarChar, 1);
+            this.jvc.Parameters.Add("@DELFLAG", OdbcType.NVarChar, 15);
+            this.jvc.Parameters.Add("@DTUPDDTM", OdbcType.DateTime, 0);
             this.jvc.Parameters.Add("@Original_ORDERNUMBER", OdbcType.DateTime);
+            this.jvc.Parameters.Add("@TAXRATE", OdbcType.NVarChar, 15);
+            this.jvc.Parameters.Add("@DLMODE", OdbcType.NVarChar, 15);
             // The batch inserts a line and then reselects all lines of that order number, so the
             // caller gets back the new row together with its existing siblings.
             this.jvd.CommandText = "INSERT INTO T_SLQTDTL (ORDERNUMBER, LOCATION, SALES_REQ_ID, WRITEOFF, AREACODE, LA" +
@@ -273,6 +275,7 @@ namespace LorveNia
             this.jvh.CommandText = "UPDATE T_SLQTDTL SET ORDERNUMBER = @ORDERNUMBER WHERE (ORDERNUMBER = @Original_ORD" +
                 "ERNUMBER)";
             this.jvh.Parameters.Add("@ORDERNUMBER", OdbcType.Int);
+            this.jvh.Parameters.Add("@Original_ORDERNUMBER", OdbcType.Int);
             // Rewrites the job cost detail rows of an order. The match is on order number only, so
             // all of its items get the same values.
             this.jvi.CommandText = "UPDATE T_SLQTJCDTL SET ITEMNO = @ITEMNO, JOB_POSTED = @JOB_POSTED, LAST_POST_DATE" +
@@ -296,6 +299,7 @@ namespace LorveNia
             // the same delete text.
             this.jvl.CommandText = "DELETE FROM T_SLQTJCDTL WHERE (ORDERNUMBER = @Original_ORDERNUMBER) AND (ITEMNO =" +
                 " @Original_ITEMNO) AND (TRANSACTION_TYPE = @TRANSACTION_TYPE)";
+            this.jvl.Parameters.Add("@Original_ORDERNUMBER", OdbcType.Int);
             this.jvl.Parameters.Add("@Original_ITEMNO", OdbcType.NVarChar, 40);
             this.jvl.Parameters.Add("@TRANSACTION_TYPE", OdbcType.NVarChar, 15);
             this.jvm.CommandText = "DELETE FROM T_SLQTJCDTL WHERE (ORDERNUMBER = @Original_ORDERNUMBER) AND (ITEMNO =" +
@@ -312,12 +316,21 @@ namespace LorveNia
                 "BIMITTED_UPDATE_STATUS, @SL_QUOTE_UNIT_PRICE, @SL_QUOTE_AMT, @QTYORDERED, @" +
                 "SL_QTY_POSTED, @QTYALLOCATED, @QTYISSUED, @QTYALLOCF, @QTYISSF, @LAST_POST_" +
                 "DATE, @SL_QUOTE_TOTAL_AMT, @JOB_POSTED)";
+            this.jvn.Parameters.Add("@ORDERNUMBER", OdbcType.Int);
             this.jvn.Parameters.Add("@ITEMNO", OdbcType.NVarChar, 40);
             this.jvn.Parameters.Add("@TRANSACTION_TYPE", OdbcType.NVarChar, 15);
+            this.jvn.Parameters.Add("@SL_SUBIMITTED_UPDATE_STATUS", OdbcType.Double);
+            this.jvn.Parameters.Add("@SL_QUOTE_UNIT_PRICE", OdbcType.Double);
             this.jvn.Parameters.Add("@SL_QUOTE_AMT", OdbcType.Double);
             this.jvn.Parameters.Add("@QTYORDERED", OdbcType.Double);
+            this.jvn.Parameters.Add("@SL_QTY_POSTED", OdbcType.Double);
             this.jvn.Parameters.Add("@QTYALLOCATED", OdbcType.Double);
             this.jvn.Parameters.Add("@QTYISSUED", OdbcType.Double);
+            this.jvn.Parameters.Add("@QTYALLOCF", OdbcType.Double);
+            this.jvn.Parameters.Add("@QTYISSF", OdbcType.Double);
+            this.jvn.Parameters.Add("@LAST_POST_DATE", OdbcType.DateTime);
+            this.jvn.Parameters.Add("@SL_QUOTE_TOTAL_AMT", OdbcType.Double);
+            this.jvn.Parameters.Add("@JOB_POSTED", OdbcType.Bit);
             this.jvn.Parameters.Add("@Original_ORDERNUMBER", OdbcType.Int);
             // Deletes only lines with a positive order number that are not closed, not completed
             // and not written off. A NULL flag counts as 0, so lines with a missing flag are
@@ -376,7 +389,7 @@ namespace LorveNia
                 "IME,SHIPFROMADDR, SHIPFROMADDR2, SHIPFROMADDR3, SHIPFROMADDR4,STATUS, EMPL" +
                 "OYEENO, APPRCODE, APPROVAL, TAXINDEX, TAXRATE, TOTALAMT, SALESCAT, CURRCODE" +
                 ",REMARK, GROUPCODE, AGENTCODE,TOTAL, TOTALWEIGHT,PRINTED, QUOTENUMBERPREFIX" +
-                ",VALIDDAYS,XEXPORTIND, LASTUPDATE, ORDERUPDID ," + "DEPARTMENTNO,QUOTATIONNUMBER,APPROVED,FORCOMINGDAYS,DLMODE" + " ) \tVALUES (@ORDERNUMBER, @CUSTNO, @BRANCH_NO, @QUOTATIONDATE, @QUOTATIONTIME,@SHIPFROMADD" +
+                ",VALIDDAYS,EXPORTIND, LASTUPDATE, ORDERUPDID ," + "DEPARTMENTNO,QUOTATIONNUMBER,APPROVED,FORCOMINGDAYS,DLMODE" + " ) \tVALUES (@ORDERNUMBER, @CUSTNO, @BRANCH_NO, @QUOTATIONDATE, @QUOTATIONTIME,@SHIPFROMADD" +
                 "R, @SHIPFROMADDR2, @SHIPFROMADDR3, @SHIPFROMADDR4,@STATUS, @EMPLOYEENO, @APPRC" +
                 "ODE, @APPROVAL, @TAXINDEX, @TAXRATE, @TOTALAMT, @SALESCAT, @CURRCODE,@REMARK" +
                 ", @GROUPCODE, @AGENTCODE, @TOTAL, @TOTALWEIGHT,@PRINTED,@QUOTENUMBERPREFIX" +
@@ -385,23 +398,49 @@ namespace LorveNia
                 "ESPRSNNO, AGENTCURRCODE, COMMISION, SERVICECHARGE,SERVICECHARGEAMT, GST_INCLU" +
                 "DED, BILL_TO_OTHER_COMP, BILL_TO_OTHER_BR, SHARE_COMM_INDIRECT,SHARE_COMM_DET" +
                 "AIL, CUST_DEBT_ACCT_NO, CUST_SALES_LOC,CUST_BRN_ID,TAX_EXE_CODE, TAX_EXE_FORM" +
-                "_NO, TAX_EXE_START_DATE, TAX_EXE_END_DATECOMPANY_CURRCODE,COMPANY_DAILYRATE," + "HOMECURRENCYCODE,HOME_DAILYRATE,SHARINGWITHOTHERS,ADDITIONALDISC " + @" FROM            T_COMPANY";
+                "_NO, TAX_EXE_START_DATE, TAX_EXE_END_DATE, COMPANY_CURRCODE,COMPANY_DAILYRATE," + "HOMECURRENCYCODE,HOME_DAILYRATE,SHARINGWITHOTHERS,ADDITIONALDISC " + @" FROM            T_COMPANY";
             this.jwf.Parameters.Add("@ORDERNUMBER", OdbcType.NVarChar, 10);
             this.jwf.Parameters.Add("@CUSTNO", OdbcType.NVarChar, 40);
             this.jwf.Parameters.Add("@BRANCH_NO", OdbcType.NVarChar, 15);
+            this.jwf.Parameters.Add("@QUOTATIONDATE", OdbcType.DateTime);
+            this.jwf.Parameters.Add("@QUOTATIONTIME", OdbcType.Double);
             this.jwf.Parameters.Add("@SHIPFROMADDR", OdbcType.NVarChar, 15);
             this.jwf.Parameters.Add("@SHIPFROMADDR2", OdbcType.NVarChar, 15);
             this.jwf.Parameters.Add("@SHIPFROMADDR3", OdbcType.NVarChar, 15);
+            this.jwf.Parameters.Add("@SHIPFROMADDR4", OdbcType.NVarChar, 15);
+            this.jwf.Parameters.Add("@STATUS", OdbcType.NVarChar, 15);
+            this.jwf.Parameters.Add("@EMPLOYEENO", OdbcType.NVarChar, 15);
+            this.jwf.Parameters.Add("@APPRCODE", OdbcType.NVarChar);
+            this.jwf.Parameters.Add("@APPROVAL", OdbcType.NVarChar, 10);
+            this.jwf.Parameters.Add("@TAXINDEX", OdbcType.NVarChar, 15);
+            this.jwf.Parameters.Add("@TAXRATE", OdbcType.NVarChar, 15);
+            this.jwf.Parameters.Add("@TOTALAMT", OdbcType.Double);
+            this.jwf.Parameters.Add("@SALESCAT", OdbcType.NVarChar);
+            this.jwf.Parameters.Add("@CURRCODE", OdbcType.NVarChar);
+            this.jwf.Parameters.Add("@REMARK", OdbcType.NVarChar);
+            this.jwf.Parameters.Add("@GROUPCODE", OdbcType.NVarChar);
+            this.jwf.Parameters.Add("@AGENTCODE", OdbcType.NVarChar);
+            this.jwf.Parameters.Add("@TOTAL", OdbcType.Int);
+            this.jwf.Parameters.Add("@TOTALWEIGHT", OdbcType.Double);
+            this.jwf.Parameters.Add("@PRINTED", OdbcType.Bit);
+            this.jwf.Parameters.Add("@QUOTENUMBERPREFIX", OdbcType.NVarChar, 1);
+            this.jwf.Parameters.Add("@VALIDDAYS", OdbcType.NVarChar, 15);
             this.jwf.Parameters.Add("@EXPORTIND", OdbcType.Bit);
+            this.jwf.Parameters.Add("@LASTUPDATE", OdbcType.DateTime);
+            this.jwf.Parameters.Add("@ORDERUPDID", OdbcType.NVarChar, 15);
+            this.jwf.Parameters.Add("@DEPARTMENTNO", OdbcType.NVarChar);
+            this.jwf.Parameters.Add("@QUOTATIONNUMBER", OdbcType.NVarChar);
+            this.jwf.Parameters.Add("@APPROVED", OdbcType.Bit);
+            this.jwf.Parameters.Add("@FC", OdbcType.Int);
+            this.jwf.Parameters.Add("@DLMODE", OdbcType.NVarChar, 15);
             this.jwf.Parameters.Add("@TAXAMT", OdbcType.Double);
-            this.jwf.Parameters.Add("@QUOTATIONDATE", OdbcType.DateTime);
             // Can renumber the header by setting ORDERNUMBER from @ORDERNUMBER while matching on
             // @Original_ORDERNUMBER, so lines need the matching move through jvh.
             this.jwg.CommandText = "UPDATE   T_SLQTHDR SET ORDERNUMBER = @ORDERNUMBER, CUSTNO = @CUSTNO, BRANCH_NO = @" +
                 "BRANCH_NO, SHIPFROMADDR = @SHIPFROMADDR, SHIPFROMADDR2 = @SHIPFROMADDR2, SHI" +
                 "PFROMADDR3 = @SHIPFROMADDR3, SHIPFROMADDR4 = @SHIPFROMADDR4, EMPLOYEENO = @" +
                 "EMPLOYEENO, APPRCODE = @APPRCODE, APPROVAL = @APPROVAL, SALESCAT = @SALESCA" +
-                "T, CURRCODE = @CURRCODE, @REMARK = @REMARK, AGENTCODE = @AGENTCODE, EXPORTIND " +
+                "T, CURRCODE = @CURRCODE, REMARK = @REMARK, AGENTCODE = @AGENTCODE, EXPORTIND " +
                 " = @EXPORTIND, TAXINDEX = @TAXINDEX, TAXRATE = @TAXRATE, TAXAMT = @TAXAMT,  " +
                 "PRINTED = @PRINTED, QUOTATIONDATE = @QUOTATIONDATE, QUOTATIONTIME = @QUOTATI" +
                 "ONTIME, LASTUPDATE = @LASTUPDATE, ORDERUPDID = @ORDERUPDID, DEPARTMENTNO=@DEP" +
@@ -427,6 +466,7 @@ namespace LorveNia
                 "OCATED = 0) AND (ITEMNO = @Original_ITEMNO)";
             this.jwk.Parameters.Add("@ITEMNO", OdbcType.NVarChar, 40);
             this.jwk.Parameters.Add("@ORDERNUMBER", OdbcType.NVarChar, 15);
+            this.jwk.Parameters.Add("@SL_QUOTE_TOTAL_AMT", OdbcType.Double);
             this.jwk.Parameters.Add("@LAST_POST_DATE", OdbcType.NVarChar, 15);
             this.jwk.Parameters.Add("@Original_ITEMNO", OdbcType.NVarChar, 15);
             // Short header update for number, customer, status, approval, employee, date and last
@@ -436,9 +476,12 @@ namespace LorveNia
                 "TE, \tLASTUPDATE = @LASTUPDATE WHERE (ORDERNUMBER = @Original_ORDERNUMBER)";
             this.jwi.Parameters.Add("@ORDERNUMBER", OdbcType.NVarChar, 40);
             this.jwi.Parameters.Add("@CUSTNO", OdbcType.NVarChar, 15);
-            this.jwi.Parameters.Add("@EMPLOYEENO", OdbcType.NVarChar, 15);
             this.jwi.Parameters.Add("@STATUS", OdbcType.NVarChar, 15);
+            this.jwi.Parameters.Add("@APPROVAL", OdbcType.NVarChar, 10);
+            this.jwi.Parameters.Add("@EMPLOYEENO", OdbcType.NVarChar, 15);
             this.jwi.Parameters.Add("@QUOTATIONDATE", OdbcType.Double);
+            this.jwi.Parameters.Add("@LASTUPDATE", OdbcType.DateTime);
+            this.jwi.Parameters.Add("@Original_ORDERNUMBER", OdbcType.Int);
             this.jwj.CommandText = "UPDATE T_SLQTDTL SET NETWEIGHT = @NETWEIGHT WHERE (ORDERNUMBER = @Original_ORDERN" +
                 "UMBER)";
             this.jwj.Parameters.Add("@NETWEIGHT", OdbcType.Double);
