@@ -191,7 +191,7 @@ namespace LorveNia
                     return;
 
                 case LorveNiaEnum.TableMovementText.Print:
-                    this.jxq = false;
+                    this.jxq = true;
                     // Printing and preview need the first tab selected and at least one record.
                     if ((this.jzo.SelectedIndex != 0) || (this.jzx.Count <= 0))
                     {
