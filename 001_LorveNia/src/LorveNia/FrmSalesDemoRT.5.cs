@@ -380,6 +380,7 @@ namespace LorveNia
 			// across every order in the report.
 			for (int row = 0; row < this.kbe.Count; row++)
 			{
+				int stockIndex = this.jzw.Find(this.kbe[row]["Stock_id"]);
 				string Description = FrmMain.GetDescription(this.kbe[row]["Stock_id"].ToString().Trim(), this.jzi);
 
 				this.kbe[row]["Stock_id"] = Description;
@@ -407,8 +408,6 @@ namespace LorveNia
 
 				totalTax += value;
 
-				int stockIndex = this.jzw.Find(this.kbe[row]["Stock_id"]);
-
 				if (stockIndex != -1)
 				{
 					this.kbe[row]["SO_Unitary_Ratio"] = this.jzw[stockIndex]["SO_Unitary_Ratio"];
@@ -433,7 +432,7 @@ namespace LorveNia
 
 			try
 			{
-				miscTable = (MiscTable)this.kan.SelectedItem;
+				miscTable = (MiscTable)this.kan.SelectedItem ?? miscTable;
 			}
 			catch
 			{
@@ -553,7 +552,7 @@ namespace LorveNia
 
 			this.jvp.Parameters["@xEmployee_id"].Value = FrmMain.psEmployee_id;
 			this.jvp.Parameters["@xCB_type"].Value = "OR";
-			this.jvp.Parameters["@xDoc_Date"].Value = this.jwy["SO_Doc_No_2"];
+			this.jvp.Parameters["@xDoc_Date"].Value = date;
 			this.jvp.Parameters["@xProject_Code"].Value = miscTable.Code;
 			this.jvp.Parameters["@xProject_Name"].Value = miscTable.Description;
 			this.jvp.Parameters["@xComment"].Value = Comment;
@@ -838,7 +837,7 @@ namespace LorveNia
 			this.jvk.Parameters["Trade_Debit"].Value = m_Amount;
 			this.jvk.Parameters["Trade_Cost"].Value = targetCost;
 			this.jvk.Parameters["@xADate"].Value = this.kab.Value.Date;
-			this.jvk.Parameters["@xStock_id"].Value = m_cNetUnitCost;
+			this.jvk.Parameters["@xStock_id"].Value = m_Stock_id;
 			this.jvk.Parameters["@xTimestamp"].Value = FrmMain.pdTimeStamp;
 			this.jvk.Parameters["iDecimal2"].Value = iDecimal2;
 
