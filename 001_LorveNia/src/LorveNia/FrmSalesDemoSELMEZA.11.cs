@@ -746,6 +746,7 @@ namespace LorveNia
                 }
             }
 
+            ryx.RowFilter = "";
             // DataView.Find needs a Sort on the searched column, so the sort is set here and
             // cleared afterwards.
             rwj.Tables[bv.axad(61004)].DefaultView.Sort = bv.axad(4542);
