@@ -188,6 +188,7 @@ namespace LorveNia
             alItemTypeAll = (ArrayList)alItemType.Clone();
             alItemTypeFilter = (ArrayList)alItemType.Clone();
             alItemTypeCalc = (ArrayList)alItemType.Clone();
+            gcCalculate.GridControl.DataSource = alItemTypeCalc;
             alItemAll = (ArrayList)alItem.Clone();
             alItemFilterAll = (ArrayList)alItem.Clone();
             alItemAll2 = (ArrayList)alItem.Clone();
