@@ -335,9 +335,9 @@ namespace LorveNia
                     this.rwf[this.BindingContext[this.rwf].Position].EndEdit();
                 }
                 int position = this.BindingContext[this.rwf].Position;
-                // A record with a project number is refused while rtr is exactly 1.0, and the
+                // A record with a project number is refused unless rtr is exactly 1.0, and the
                 // error is shown on sfb.
-                if (!string.IsNullOrEmpty(this.rwf[position][LorveNiaStrings.project_no].ToString()) && (this.rtr == 1.0))
+                if (!string.IsNullOrEmpty(this.rwf[position][LorveNiaStrings.project_no].ToString()) && (this.rtr != 1.0))
                 {
                     string message = FrmMain.GetWord("pTt3518");
                     this.rpp.SetError(this.sfb, message);
