@@ -60,13 +60,13 @@ namespace LorveNia
                         // found in rwe, and from 16636 otherwise. When no row is found, 16602 is
                         // used.
                         if (rrz[row][bv.axad(18387)].ToString().Trim() == rwe[index][bv.axad(18387)].ToString().Trim())
-                            costValue = (double)rrz[row][bv.axad(16602)];
+                            costValue = unitPrice;
                         else
                             costValue = (double)rrz[row][bv.axad(16636)];
                     }
                     else
                     {
-                        costValue = (double)rrz[row][bv.axad(16602)];
+                        costValue = unitPrice;
                     }
                 }
                 else
@@ -84,7 +84,7 @@ namespace LorveNia
                     if (isBaseUnit)
                         costValue = unitPrice * FrmMain.GetBaseUnit(rrz[row][bv.axad(4542)].ToString(), rrz[row][bv.axad(18387)].ToString().Trim());
                     else
-                        costValue = (double)rrz[row][bv.axad(16602)];
+                        costValue = unitPrice;
                 }
 
                 rqt.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
