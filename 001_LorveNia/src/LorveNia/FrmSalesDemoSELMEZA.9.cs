@@ -291,7 +291,7 @@ namespace LorveNia
 				this.rzj [position] [bv.axad (19620)] = LorveNia.FrmMain.GetDescription (this.rwf [salesIndex] [bv.axad (19620)].ToString ().Trim (), this.rve);
 				this.rzj [position] [bv.axad (16761)] = LorveNia.FrmMain.GetDescription (this.rwf [salesIndex] [bv.axad (16761)].ToString ().Trim (), this.rvl);
 				this.rzj [position] [bv.axad (58614)] = this.rse.StrNumber (netAmount.ToString (bv.axad (18363)), this.rwf [salesIndex] [bv.axad (16761)]);
-				this.rzj [position] [bv.axad (58604)] = this.rse.StrNumber (this.rth.ToString (bv.axad (18363)), this.rwf [salesIndex] [bv.axad (16761)]);
+				this.rzj [position] [bv.axad (58604)] = this.rse.StrNumber (((this.rwf [salesIndex] [bv.axad (18120)] as double?) ?? 0).ToString (bv.axad (18363)), this.rwf [salesIndex] [bv.axad (16761)]);
 				this.rzj [position] [bv.axad (18092)] = this.rwf [salesIndex] [bv.axad (18092)];
 				this.rzj [position] [bv.axad (16723)] = this.rwf [salesIndex] [bv.axad (16723)];
 				this.rzj [position] [bv.axad (20400)] = LorveNia.FrmMain.GetDescription (this.rwf [salesIndex] [bv.axad (20400)].ToString ().Trim (), this.rur);
