@@ -478,6 +478,14 @@ namespace LorveNia
 
                     if (rru[bv.axad(33108)].ToString().Trim() == bv.axad(4577))
                     {
+                        if (line == FrmMain.piReportLine & lineTotal > lineNo)
+                        {
+                            row = NextReportPage(row, page, doc, customer);
+                            page++;
+                            line = 0;
+                        }
+                        line++;
+                        lineNo++;
                         continue;
                     }
 
