@@ -217,8 +217,9 @@ namespace LorveNia
                 {
                     dsRequisition.RequisitionDetail.Load(cmdDetail.ExecuteReader());
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                 }
                 FrmMain.ConnectionStd.Close();
                 if (detailView.Count > 0)
@@ -280,15 +281,17 @@ namespace LorveNia
             {
                 dsRequisition.RequisitionR.Load(cmdReportHeader.ExecuteReader());
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
             }
             try
             {
                 dsRequisition.RequisitionDetailR.Load(cmdReportDetail.ExecuteReader());
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
             }
             FrmMain.ConnectionStd.Close();
         }
