@@ -279,12 +279,15 @@ namespace LorveNia
 
         private void HandleDecimal_Validated(object sender, EventArgs e)
         {
-            // decimal.Parse uses the current culture and throws on text that is not a number.
+            // decimal.TryParse uses the current culture; text that is not a number is left as it is.
             if (bbu | bbt)
             {
                 var textBox = (TextBox)sender;
-                var value = decimal.Parse(textBox.Text);
-                textBox.Text = value.ToString(bv.axad(18363));
+                decimal value;
+                if (decimal.TryParse(textBox.Text, out value))
+                {
+                    textBox.Text = value.ToString(bv.axad(18363));
+                }
             }
         }
 
@@ -299,7 +302,11 @@ namespace LorveNia
             {
                 bcc = false;
                 var textBox = (TextBox)sender;
-                bdl = double.Parse(textBox.Text);
+                double parsed;
+                if (double.TryParse(textBox.Text, out parsed))
+                {
+                    bdl = parsed;
+                }
             }
         }
 
