@@ -51,7 +51,7 @@ namespace LorveNia
 
             OdbcCommand cmdKIM = new OdbcCommand();
             cmdKIM.Connection = FrmMain.ConnectionStd;
-            cmdKIM.CommandText = "SELECT InvDetail.Quantity, CstmIItem.Description, CstmIItem.Unit, InvDetail.Type1, InvDetail.Type2 FROM InvDetail JOIN CstmIItem WITH (forceseek) ON CstmIItem.No = InvDetail.ItemCode WHERE (InvDetail.InvNo = ?) ORDER BY InvDetail.Number";
+            cmdKIM.CommandText = "SELECT InvDetail.Quantity, CstmIItem.Description, CstmIItem.Unit, InvDetail.Type1, InvDetail.Type2 FROM InvDetail JOIN CstmIItem WITH (forceseek) ON CstmIItem.No = InvDetail.ItemCode WHERE (InvDetail.InvNo = ?) AND (InvDetail.ItemCode = ?) ORDER BY InvDetail.Number";
             cmdKIM.Parameters.Add("@InvNo", OdbcType.NVarChar, 15);
             cmdKIM.Parameters.Add("@ItemCode", OdbcType.NVarChar, 40);
 
@@ -412,25 +412,10 @@ namespace LorveNia
                                             tempAString = tempAString + ", " + dr["Description"].ToString().Trim();
                                         }
 
-                                        ss = "Description" + line.ToString();
-                                        bil[iCount][ss] = tempAString;
-
-                                        yy++;
-
-                                        // Every piSerial component descriptions share one
-                                        // Description slot before moving on. With piSerial 3 and
-                                        // five components, one slot gets "a, b, c" and the next
-                                        // gets "d, e".
-                                        if (yy == FrmMain.piSerial)
-                                        {
-                                            yy = 0;
-                                            line++;
-                                        }
-
-                                        // When the last slot of the page is written, the row gets
-                                        // its page number, and a new row repeats the invoice
-                                        // header for the next page.
-                                        if (line == FrmMain.piReportLine)
+                                        // When the slot to write lies past the last slot of the
+                                        // page, the filled row gets its page number, and a new row
+                                        // repeats the invoice header for the next page.
+                                        if (line > FrmMain.piReportLine)
                                         {
                                             bil[iCount].EndEdit();
                                             bil[iCount]["PageNumber"] = iPageNumber;
@@ -510,6 +495,21 @@ namespace LorveNia
                                             // because no increment follows this check.
                                             line = 1;
                                         }
+
+                                        ss = "Description" + line.ToString();
+                                        bil[iCount][ss] = tempAString;
+
+                                        yy++;
+
+                                        // Every piSerial component descriptions share one
+                                        // Description slot before moving on. With piSerial 3 and
+                                        // five components, one slot gets "a, b, c" and the next
+                                        // gets "d, e".
+                                        if (yy == FrmMain.piSerial)
+                                        {
+                                            yy = 0;
+                                            line++;
+                                        }
                                     }
 
                                     // yy is 0 when there were no components or the last slot was
@@ -526,9 +526,9 @@ namespace LorveNia
                                 {
                                     // Kit rows start in the slot after the item's own line.
                                     line++;
-                                    cmdSerialNo.Parameters["@ItemCode"].Value = bbb["ItemCode"];
+                                    cmdKIM.Parameters["@ItemCode"].Value = bbb["ItemCode"];
 
-                                    dr = cmdSerialNo.ExecuteReader();
+                                    dr = cmdKIM.ExecuteReader();
 
                                     string tempAString = "";
 
@@ -568,10 +568,8 @@ namespace LorveNia
                                         // The unit text here is strTemp, the unit of the kit item
                                         // itself, not of the component row.
                                         tempAString = tempAString + ") = " + kitqty.ToString(FrmMain.pszNumberF0) + "  " + strTemp;
-                                        ss = "Description" + line.ToString();
-                                        bil[iCount][ss] = tempAString;
 
-                                        if (line == FrmMain.piReportLine)
+                                        if (line > FrmMain.piReportLine)
                                         {
                                             bil[iCount].EndEdit();
                                             bil[iCount]["PageNumber"] = iPageNumber;
@@ -646,10 +644,13 @@ namespace LorveNia
 
                                             FrmMain.SetShipAddress(bil[iCount].Row, bgr[a].Row);
 
-                                            // Set to 0 because the line++ below makes the next
-                                            // slot 1.
-                                            line = 0;
+                                            // The current row is written to slot 1 of the new
+                                            // page.
+                                            line = 1;
                                         }
+
+                                        ss = "Description" + line.ToString();
+                                        bil[iCount][ss] = tempAString;
 
                                         line++;
                                     }
