@@ -307,7 +307,7 @@ namespace LorveNia
 					// The page is full once lineNo reaches piReportLine while items remain. The
 					// current row gets its page number, and a new row repeats the full header.
 					// lineNo becomes 0 and is raised to 1 just below.
-					if (lineNo == FrmMain.piReportLine && itemCount > printedLines)
+					if (lineNo == FrmMain.piReportLine && advanceLine && itemIndex < itemCount - 1)
 					{
 						bil[invoiceRow].EndEdit();
 						bil[invoiceRow][bv.axad(58857)] = pageNo;
