@@ -357,6 +357,11 @@ namespace LorveNia
                                 bkt[liBack].EndEdit();
                             }
                         }
+                        if (mnPD012 != 0)
+                        {
+                            bkt[liBack]["PD004"] = Note1;
+                            bkt[liBack].EndEdit();
+                        }
                         MyReader.Close();
                     }
 
@@ -441,7 +446,7 @@ namespace LorveNia
             FrmMain.GetDistinct(bbg, "ShiSerial", arlKey);
             // Descending date order puts equal date pairs next to each other for the grouping loop
             // below.
-            bbg.Sort = "ShiArrivalDateL DESC";
+            bbg.Sort = "ShiArrivalDateL DESC, ShiYjrq";
 
             try
             { bkv.SalesDetailColR.Clear(); }
@@ -641,7 +646,9 @@ namespace LorveNia
                 // the groups from 1.
                 if (bbg.Count > 0)
                 {
-                    mnTaxTotal = double.Parse(bbg[0]["ShiPrice"].ToString());
+                    try
+                    { mnTaxTotal = double.Parse(bbg[0]["ShiPrice"].ToString()); }
+                    catch { mnTaxTotal = 0.0; }
                     // Rounding goes through decimal with piDecimal places and the pMRound midpoint
                     // rule. With price 12.5 and a quantity of 8, ShiCost is 100.
                     bsu[z]["ShiCost"] = Convert.ToDouble(System.Math.Round(System.Convert.ToDecimal(mnTaxTotal * mnTotalAmount), FrmMain.piDecimal, FrmMain.pMRound));
