@@ -347,7 +347,7 @@ namespace LorveNia
                 catch
                 {
                 }
-                if ((((num + num3) + num4) + num5) + num6 != this.bcz)
+                if (Math.Round((((num + num3) + num4) + num5) + num6, FrmMain.piDecimal) != Math.Round(this.bcz, FrmMain.piDecimal))
                 {
                     result = false;
                 }
@@ -435,7 +435,7 @@ namespace LorveNia
 
                     break;
                 case 1:
-                    cmdStd.CommandText = bv.axad(59352) + bgs[pos][bv.axad(18157)].ToString().Trim() + bv.axad(5791);
+                    cmdStd.CommandText = bv.axad(59352) + bgs[pos][bv.axad(18157)].ToString().Trim().Replace("'", "''") + bv.axad(5791);
                     bbb = cmdStd.ExecuteReader();
                     if (bbb.Read())
                     {
@@ -457,7 +457,7 @@ namespace LorveNia
                     bbb.Close();
                     break;
                 case 2:
-                    cmdStd.CommandText = bv.axad(58998) + bgs[pos][bv.axad(18157)].ToString().Trim() + bv.axad(5791);
+                    cmdStd.CommandText = bv.axad(58998) + bgs[pos][bv.axad(18157)].ToString().Trim().Replace("'", "''") + bv.axad(5791);
                     bbb = cmdStd.ExecuteReader();
                     if (bbb.Read())
                     {
@@ -479,7 +479,7 @@ namespace LorveNia
                     bbb.Close();
                     break;
                 case 3:
-                    cmdStd.CommandText = bv.axad(59020) + bgs[pos][bv.axad(18157)].ToString().Trim() + bv.axad(5791);
+                    cmdStd.CommandText = bv.axad(59020) + bgs[pos][bv.axad(18157)].ToString().Trim().Replace("'", "''") + bv.axad(5791);
                     bbb = cmdStd.ExecuteReader();
                     if (bbb.Read())
                     {
@@ -501,7 +501,7 @@ namespace LorveNia
                     bbb.Close();
                     break;
                 case 4:
-                    cmdStd.CommandText = bv.axad(57818) + bgs[pos][bv.axad(18157)].ToString().Trim() + bv.axad(5791);
+                    cmdStd.CommandText = bv.axad(57818) + bgs[pos][bv.axad(18157)].ToString().Trim().Replace("'", "''") + bv.axad(5791);
                     bbb = cmdStd.ExecuteReader();
                     if (bbb.Read())
                     {
