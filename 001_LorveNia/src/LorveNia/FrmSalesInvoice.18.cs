@@ -163,10 +163,9 @@ namespace LorveNia
                     try { qty = (double)bjm[i][bv.axad(50447)]; }
                     catch { qty = 0; }
 
-                    // Unlike the two values above, q is not reset when the cast fails, so such a
-                    // row reuses the previous row's count.
+                    // Like the two values above, q is reset to 0 when the cast fails.
                     try { q = (double)bjm[i][bv.axad(60844)]; }
-                    catch { }
+                    catch { q = 0; }
 
                     if (qty == 0)
                     {
