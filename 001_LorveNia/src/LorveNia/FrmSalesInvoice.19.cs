@@ -948,7 +948,7 @@ namespace LorveNia
             {
             }
 
-            if ((ldCash + ldCheck + ldVisaMaster + ldAmex + ldDiscover == ldTotalReceivedAmount) || (ldCash + ldCheck + ldVisaMaster + ldAmex + ldDiscover == 0))
+            if ((Math.Round(Convert.ToDecimal(ldCash + ldCheck + ldVisaMaster + ldAmex + ldDiscover), FrmMain.piDecimal, FrmMain.pMRound) == Math.Round(Convert.ToDecimal(ldTotalReceivedAmount), FrmMain.piDecimal, FrmMain.pMRound)) || (ldCash + ldCheck + ldVisaMaster + ldAmex + ldDiscover == 0))
             {
                 cac();
             }
@@ -965,7 +965,8 @@ namespace LorveNia
         {
             if (comboBox12.SelectedIndex == 6)
             {
-                double ldPaymentReceivedFrom = double.Parse(bmb.Text);
+                double ldPaymentReceivedFrom;
+                double.TryParse(bmb.Text, out ldPaymentReceivedFrom);
                 double ldCurrencyAmount = System.Math.Round(ldPaymentReceivedFrom * bdl, FrmMain.piDecimal, FrmMain.pMRound);
                 
                 cas();
