@@ -322,6 +322,7 @@ namespace LorveNia
 			// DataView.Find only works on a sorted view, so the sort is set to doc_no here and
 			// cleared afterwards.
 			dsSales.Tables[bv.axad(61004)].DefaultView.Sort = "doc_no";
+			dvInventoryCS.RowFilter = "";
 			for (int i = 0; i < dvInventoryCS.Count; i++)
 			{
 				if (dsSales.Tables[bv.axad(61004)].DefaultView.Find(dvInventoryCS[i]["doc_no"]) == -1)
@@ -363,6 +364,7 @@ namespace LorveNia
 				{
 					this.OdbcCmd_7.Parameters["doc_no"].Value = detailView[n]["doc_no"];
 					this.OdbcCmd_7.Parameters[bv.axad(17936)].Value = detailView[n][bv.axad(17936)];
+					refqty = 0;
 					try
 					{
 						double.TryParse(this.OdbcCmd_7.ExecuteScalar().ToString(), out refqty);
