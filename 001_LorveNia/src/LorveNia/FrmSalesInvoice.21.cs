@@ -208,16 +208,17 @@ namespace LorveNia
     private void OnDiscountEnter(object sender, EventArgs e)
     {
         bch = true;
-        var d = double.Parse(bhe.Text);
+        var d = 0.0;
+        double.TryParse(bhe.Text, out d);
         // The value on entry is kept so that leaving the field can tell whether it changed.
         bdk = d;
     }
 
     private void OnDiscountLeave(object sender, EventArgs e)
     {
-        if (bch)
+        var discount = 0.0;
+        if (bch && double.TryParse(bhe.Text, out discount))
         {
-            var discount = double.Parse(bhe.Text);
             // The values are compared at piDecimalC places, so a smaller change is not pushed to
             // the lines. A real change gives every line the same DiscPercent.
             if (Math.Round(bdk, FrmMain.piDecimalC) != Math.Round(discount, FrmMain.piDecimalC))
