@@ -457,6 +457,8 @@ namespace LorveNia
             if (bbu || bbt)
             {
                 double total = 0d;
+                buh.RowFilter = bv.axad(57456) + bdt.Replace(bv.axad(5791), bv.axad(57455)) + bv.axad(5791);
+                bqb.UpdateTotalSummary();
                 try
                 {
                     // A null SummaryValue throws on ToString, which leaves total at 0.
@@ -465,6 +467,7 @@ namespace LorveNia
                 catch
                 {
                 }
+                buh.RowFilter = "";
                 int position = this.BindingContext[bbg].Position;
                 if (total != 0d)
                 {
@@ -872,7 +875,7 @@ namespace LorveNia
                 return;
             }
             DataRowView customer = (DataRowView)bqs.GetSelectedDataRow();
-            if (!bcb || bgr.Count == 0 || bqt.Count == 0)
+            if (customer == null || !bcb || bgr.Count == 0 || bqt.Count == 0)
             {
                 return;
             }
