@@ -850,7 +850,7 @@ namespace LorveNia
 
                 {
 
-                    if (bn != bcz) bResult = false;
+                    if (Math.Round(bn - bcz, FrmMain.piDecimal) != 0) bResult = false;
 
                 }
 
@@ -879,7 +879,7 @@ namespace LorveNia
 
 
 
-                    if (bn != bm) bResult = false;
+                    if (Math.Round(bn - bm, FrmMain.piDecimal) != 0) bResult = false;
 
                 }
 
