@@ -17,22 +17,24 @@ namespace LorveNia
             this.azq.CommandText = "SELECT replaceTag, taxIncluded, taxEnglishName, tax, taxLocalName, taxCode, taxFormCode, bizPlace FROM " + FrmMain.pszFalse + " WHERE (transactionNo = ?) AND (deleted = 1)";
             this.azq.Parameters.Add("@transactionNo", OdbcType.NVarChar, 15);
             this.azo.CommandText = "INSERT INTO realizedgain(transactionNo, date, customerId, name, telephone, handPhone, refNo, deleted, exchangeRate, timeStamp) VALUES(?,?,?,?,?,?,?,?,?,?)";
+            this.azo.Parameters.Add("@transactionNo", OdbcType.NVarChar, 15);
+            this.azo.Parameters.Add("@date", OdbcType.DateTime);
             this.azo.Parameters.Add("@customerId", OdbcType.NVarChar, 10);
             this.azo.Parameters.Add("@name", OdbcType.NVarChar, 40);
             this.azo.Parameters.Add("@telephone", OdbcType.NVarChar, 15);
             this.azo.Parameters.Add("@handPhone", OdbcType.NVarChar, 15);
             this.azo.Parameters.Add("@refNo", OdbcType.NVarChar, 15);
-            this.azo.Parameters.Add("@transactionNo", OdbcType.NVarChar, 15);
             this.azo.Parameters.Add("@deleted", OdbcType.Bit);
             this.azo.Parameters.Add("@exchangeRate", OdbcType.Double);
             this.azo.Parameters.Add("@timeStamp", OdbcType.DateTime);
             this.azp.CommandText = "UPDATE realizedgain SET transactionNo=?, date=?, customerId=?, name=?, telephone=?, handPhone=?, refNo=?, deleted=?, exchangeRate=?, timeStamp=? WHERE (realizedgain_id = ?)";
+            this.azp.Parameters.Add("@transactionNo", OdbcType.NVarChar, 15);
+            this.azp.Parameters.Add("@date", OdbcType.DateTime);
             this.azp.Parameters.Add("@customerId", OdbcType.NVarChar, 10);
             this.azp.Parameters.Add("@name", OdbcType.NVarChar, 40);
             this.azp.Parameters.Add("@telephone", OdbcType.NVarChar, 15);
             this.azp.Parameters.Add("@handPhone", OdbcType.NVarChar, 15);
             this.azp.Parameters.Add("@refNo", OdbcType.NVarChar, 15);
-            this.azp.Parameters.Add("@transactionNo", OdbcType.NVarChar, 15);
             this.azp.Parameters.Add("@deleted", OdbcType.Bit);
             this.azp.Parameters.Add("@exchangeRate", OdbcType.Double);
             this.azp.Parameters.Add("@timeStamp", OdbcType.DateTime);
@@ -41,8 +43,8 @@ namespace LorveNia
             this.azn.Parameters.Add("@realizedgain_id", OdbcType.Int);
             this.azs.CommandText = "INSERT INTO realized_gain_sub (name, transactionNo, date, refNo) VALUES(?,?,?,?)";
             this.azs.Parameters.Add("@name", OdbcType.NVarChar, 40);
-            this.azs.Parameters.Add("@telephone", OdbcType.NVarChar, 15);
-            this.azs.Parameters.Add("@handPhone", OdbcType.NVarChar, 15);
+            this.azs.Parameters.Add("@transactionNo", OdbcType.NVarChar, 15);
+            this.azs.Parameters.Add("@date", OdbcType.DateTime);
             this.azs.Parameters.Add("@refNo", OdbcType.NVarChar, 15);
             // ODBC binds each ? by position, so the parameter names are only labels and both
             // amounts can be called @POS. The first value is subtracted from the PAC column, the
