@@ -487,6 +487,8 @@ namespace LorveNia
         {
             double total = 0.0;
             double allocated = 0.0;
+            int last = -1;
+            dv.RowFilter = "bBackOrder = false";
             for (int i = 0; i < dv.Count; i++)
             {
                 double quantity = 0.0;
@@ -507,11 +509,14 @@ namespace LorveNia
                 catch
                 {
                 }
-                // Weights come from every row the view shows on entry, including back-order rows
-                // and rows whose net is zero or negative. Only non-back-order rows with a positive
-                // net get a share. E.g. tax 10 with nets 30 (back order), 50 and 20 (last) gives a
-                // total of 100, so the 50 row gets 5 and the last row gets the other 5.
-                total += quantity - factor;
+                // Weights come only from non-back-order rows with a positive net, the same rows
+                // that get a share. E.g. tax 10 with nets 30 (back order), 50 and 20 (last) gives a
+                // total of 70, so the 50 row gets 7.14 and the last row gets the other 2.86.
+                if (quantity - factor > 0.0)
+                {
+                    total += quantity - factor;
+                    last = i;
+                }
             }
             allocated = 0.0;
             // Set before the loop. Writing fEx_amt does not change bBackOrder, so the filtered
@@ -539,19 +544,16 @@ namespace LorveNia
                 quantity -= factor;
                 if (quantity > 0.0)
                 {
-                    // The last row of the filtered view takes fEx_tax minus what was already
-                    // handed out, so rounding differences and the weight of rows that got no share
-                    // land here. If that last row has no positive net it is skipped, and no row
-                    // takes the remainder.
-                    if (j == dv.Count - 1)
+                    // The last row with a positive net takes fEx_tax minus what was already
+                    // handed out, so rounding differences land here.
+                    if (j == last)
                     {
                         tax = Convert.ToDouble(Math.Round(Convert.ToDecimal(fEx_tax - allocated), FrmMain.piDecimal, FrmMain.pMRound));
                     }
                     else
                     {
-                        // Negative nets lower the total. If the total reaches zero, the division
-                        // gives infinity or NaN and Convert.ToDecimal throws, and nothing here
-                        // catches it.
+                        // Only positive nets make up the total, so it is positive whenever a row
+                        // reaches this division.
                         tax = Convert.ToDouble(Math.Round(Convert.ToDecimal(fEx_tax * quantity / total), FrmMain.piDecimal, FrmMain.pMRound));
                     }
                     allocated += tax;
