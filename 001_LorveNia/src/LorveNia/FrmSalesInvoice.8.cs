@@ -184,7 +184,7 @@ namespace LorveNia
                             }
                         }
                     }
-                    else if (dvClassification[classRow][StringTable.Get(64282)].ToString() == 4.ToString())
+                    else if (classRow != -1 && dvClassification[classRow][StringTable.Get(64282)].ToString() == 4.ToString())
                     {
                         // Classification 4 posts to the serial child when a serial number is
                         // present and to the batch child otherwise. The dimension entry then gets
