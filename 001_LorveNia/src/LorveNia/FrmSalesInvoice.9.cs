@@ -345,7 +345,14 @@ namespace LorveNia
             {
                 bgv.SalesDetail.Load(axv.ExecuteReader());
             }
-            catch { }
+            catch (Exception ex)
+            {
+                FrmMain.ConnectionDb.Close();
+                bmf.DataSource = bbg;
+                Cursor.Current = Cursors.Default;
+                MessageBox.Show(ex.Message);
+                return;
+            }
             // The connection is closed here even if it was already open before this method ran.
             FrmMain.ConnectionDb.Close();
             if (bbg.Count > 0)
@@ -413,7 +420,11 @@ namespace LorveNia
             {
                 bgv.InventoryDistinct.Load(bae.ExecuteReader());
             }
-            catch { }
+            catch
+            {
+                FrmMain.ConnectionStd.Close();
+                return;
+            }
             bgv.InventoryDistinct.DefaultView.Sort = LorveNiaStr.S;
             int index = 0;
             // The loop runs backwards because RemoveAt shifts every later index down by one.
@@ -557,7 +568,7 @@ namespace LorveNia
                 bCurrencyName = bgs[bD][LorveNiaStr.CurrencyName].ToString().Trim();
             }
             catch { }
-            if (!string.IsNullOrEmpty(bCurrencyName))
+            if (string.IsNullOrEmpty(bCurrencyName))
             {
                 bdl = 1;
                 biq.SelectedIndex = 0;
