@@ -363,6 +363,12 @@ namespace LorveNia
                 abf = (double)aek[BindingContext[aek].Position]["nDiscount"];
             }
             catch { }
+            dd1a5TaxRate = 0;
+            try
+            {
+                dd1a5TaxRate = (double)aek[BindingContext[aek].Position]["amTaxRate"];
+            }
+            catch { }
             if (abf > 0)
             {
                 if (ddTaxTotal > 0)
@@ -431,7 +437,7 @@ namespace LorveNia
                 }
                 else
                 {
-                    abe = System.Convert.ToDouble(Math.Round(System.Convert.ToDecimal(dd1b4TotalGross - abg + abl), FrmMain.piDecimal, FrmMain.pMRound));
+                    abe = System.Convert.ToDouble(Math.Round(System.Convert.ToDecimal(dd1b4TotalGross - abf + abl), FrmMain.piDecimal, FrmMain.pMRound));
                 }
 
         }
