@@ -42,7 +42,7 @@ namespace LorveNia
             countCommand.Parameters.Add("@ay_Dockey", OdbcType.NVarChar, 15);
 
             // A blank header CurrencyID is returned as the pszFalse text wrapped in asterisks.
-            matrixCommand.CommandText = "select ARSTD_DTL.*,CASE WHEN ARSTD.CurrencyID ='' THEN '***" + FrmMain.pszFalse + "***' ELSE CurrencyID END AS CurrencyID from ARSTD_DTL,ARSTD WHERE ARSTD_DTL.DOCKEY=ARSTD .DOCKEY AND ARSTD_DTL.DOCKEY=?";
+            matrixCommand.CommandText = "select ARSTD_DTL.*,CASE WHEN ARSTD.CurrencyID ='' THEN '***" + FrmMain.pszFalse + "***' ELSE CurrencyID END AS CurrencyID from ARSTD_DTL,ARSTD WHERE ARSTD_DTL.DOCKEY=ARSTD .DOCKEY AND ARSTD_DTL.DOCKEY=? AND ARSTD_DTL.ItemCode=?";
             matrixCommand.Parameters.Add("@ay_Dockey", OdbcType.NVarChar, 15);
             matrixCommand.Parameters.Add("ItemCode", OdbcType.NVarChar, 40);
             OdbcCommand serialCommand = new OdbcCommand();
