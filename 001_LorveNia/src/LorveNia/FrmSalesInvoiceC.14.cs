@@ -29,6 +29,7 @@ namespace LorveNia
             double balanceQty = 0.0;
             double balanceAmount = 0.0;
             double balanceCost = 0.0;
+            double lastFee = 0.0;
             // The item's balance figures come from the last row the query returns. A field that
             // does not parse keeps the value from the row before, or 0 on the first row.
             this.xt.Parameters["CODE"].Value = itemCode;
@@ -63,6 +64,13 @@ namespace LorveNia
                 catch
                 {
                 }
+                try
+                {
+                    lastFee = double.Parse(this.zo["numl_LastFEE"].ToString());
+                }
+                catch
+                {
+                }
             }
             this.zo.Close();
             // An item missing from aej, or with a costing method that does not parse as an int,
@@ -82,7 +90,7 @@ namespace LorveNia
                 {
                     try
                     {
-                        lastCost = double.Parse(this.zo["numl_LastFEE"].ToString());
+                        lastCost = lastFee;
                     }
                     catch
                     {
@@ -168,9 +176,9 @@ namespace LorveNia
                             this.yg.CommandText = "update INVENTORYSTOCKLOG set numl_BALANCECURRENTFEE=?,QtyBalance=?,USEDQTY=? \r\r\n                                                 where ID=?";
                         }
                         // numl_QTY is cast without a guard. A DBNull or non-double value throws
-                        // InvalidCastException to the outer catch. That catch shows the message
-                        // and skips the rest, and abn then holds the cost of the lots handled so
-                        // far.
+                        // InvalidCastException to the outer catch. That catch rolls the
+                        // transaction back, shows the message and skips the rest, and abn then
+                        // holds the cost of the lots handled so far.
                         available = (double) this.agn[i]["numl_QTY"] - usedQty;
                         if (remaining <= available)
                         {
@@ -698,6 +706,11 @@ namespace LorveNia
             }
             catch (Exception exception)
             {
+                if (this.aal)
+                {
+                    this.aal = false;
+                    FrmMain.pTransaction.Rollback();
+                }
                 MessageBox.Show(exception.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
             }
             // abn is set even after a rollback or a caught exception. Callers should check aal
@@ -980,10 +993,8 @@ namespace LorveNia
                         costLeft = Convert.ToDouble(Math.Round(Convert.ToDecimal(balanceCost - totalCost), FrmMain.piDecimal, FrmMain.pMRound));
                         qtyLeft = Convert.ToDouble(Math.Round(Convert.ToDecimal(balanceQty - quantity), FrmMain.piDecimalC, FrmMain.pMRound));
                         // When balanceQty and quantity differ only below the rounding precision,
-                        // qtyLeft rounds to 0. The division then gives infinity or NaN, and
-                        // Convert.ToDecimal throws. The outer catch shows the message and the row
-                        // is not updated.
-                        averageFee = Convert.ToDouble(Math.Round(Convert.ToDecimal(costLeft / qtyLeft), FrmMain.piDecimalC, FrmMain.pMRound));
+                        // qtyLeft rounds to 0 and the average is set to 0 instead of dividing.
+                        averageFee = qtyLeft == 0.0 ? 0.0 : Convert.ToDouble(Math.Round(Convert.ToDecimal(costLeft / qtyLeft), FrmMain.piDecimalC, FrmMain.pMRound));
                         this.xv.Parameters["numl_AVERAGEFEE"].Value = averageFee;
                         this.xv.Parameters["numl_UNITCOST"].Value = averageFee;
                         this.xv.Parameters["numl_BALANCE"].Value = qtyLeft;
