@@ -349,13 +349,14 @@ namespace LorveNia
 		
 		/// <summary>
 		/// Drops zero-amount split rows, then flags any two neighbouring rows after sorting that
-		/// share the same warehouse and location.
+		/// share the same product, warehouse and location.
 		/// </summary>
 		private bool auf()
 		{
 			bool result = true;
 			string szWarehouse = "";
 			string szLocation = "";
+			string szProduct = "";
 			for (int i = 0; i < this.agw.Count; i++)
 			{
 				double dAmount;
@@ -379,15 +380,16 @@ namespace LorveNia
 				this.agw.Sort = "prodid, warecode";
 				for (int i = 0; i < this.agw.Count; i++)
 				{
-					// Only warehouse and location are compared. The non-short-circuit & evaluates
-					// both sides.
-					if (szWarehouse == this.agw[i]["warecode"].ToString().Trim() & szLocation == this.agw[i]["location"].ToString().Trim())
+					// Product, warehouse and location are compared. The non-short-circuit & evaluates
+					// every side.
+					if (szProduct == this.agw[i]["prodid"].ToString().Trim() & szWarehouse == this.agw[i]["warecode"].ToString().Trim() & szLocation == this.agw[i]["location"].ToString().Trim())
 					{
 						MessageBox.Show(FrmMain.GetWord("Software1129") + " " + szWarehouse + " / " + szLocation, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						result = false;
 					}
 					else
 					{
+						szProduct = this.agw[i]["prodid"].ToString().Trim();
 						szWarehouse = this.agw[i]["warecode"].ToString().Trim();
 						szLocation = this.agw[i]["location"].ToString().Trim();
 					}
