@@ -405,11 +405,11 @@ namespace LorveNia
 		/// </summary>
 		private void DistributeAmount(DataView view, double amount, double rate)
 		{
-			// The total is summed before the filter below is set. So it covers every row the view
-			// shows on entry, including rows the filter later hides and rows whose net is not
-			// positive.
+			// The total is summed under the same filter as the loop below. It covers only rows
+			// whose net is positive.
 			double total = 0;
 			int i;
+			view.RowFilter = bv.axad(63715);
 			for(i = 0;i<view.Count;i++)
 			{
 				double tr = 0;
@@ -424,7 +424,7 @@ namespace LorveNia
 					a = (double)view[i][bv.axad(16555)];
 				}
 				catch { }
-				total += (tr-a);
+				if ((tr-a) > 0) total += (tr-a);
 			}
 			double run = 0;
 			view.RowFilter = bv.axad(63715);
