@@ -199,7 +199,7 @@ namespace LorveNia
                             }
                         }
                     }
-                    else if (dvItems[itemIndex][StringTable.Get(64282)].ToString() == "4")
+                    else if (itemIndex != -1 && dvItems[itemIndex][StringTable.Get(64282)].ToString() == "4")
                     {
                         // Items whose type column is "4" post against the line's reference when
                         // one exists, otherwise against the line's invoice number, rather than
@@ -541,17 +541,23 @@ namespace LorveNia
             {
                 FrmMain.ConnectionStd.Open();
             }
-            // Only a null scalar makes ToString throw and leaves recordCount at -1, which is the
-            // one case that goes on to delete. Any returned value shows the message and stops the
-            // delete.
+            // Only a null or DBNull scalar leaves recordCount at -1, which is the one case that
+            // goes on to delete. Any other returned value shows the message and stops the delete,
+            // and so does a failed query.
             cmdCheckRecords.Parameters[StringTable.Get(18031)].Value = dvInvoice[invoicePosition].Row[StringTable.Get(4345)];
             try
             {
-                recordCount = int.Parse(cmdCheckRecords.ExecuteScalar().ToString());
-                generalPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Can_not_delete_there_are_records_this_year);
+                object checkResult = cmdCheckRecords.ExecuteScalar();
+                if (checkResult != null && checkResult != DBNull.Value)
+                {
+                    recordCount = int.Parse(checkResult.ToString());
+                    generalPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Can_not_delete_there_are_records_this_year);
+                }
             }
-            catch
+            catch (Exception ex)
             {
+                recordCount = 0;
+                MessageBox.Show(ex.Message);
             }
             FrmMain.ConnectionStd.Close();
             if (recordCount != -1)
