@@ -3817,7 +3817,7 @@ namespace LorveNia
             this.alx.ImageAlignment = System.Drawing.StringAlignment.Far;
             this.alx.Name = "QtySales";
             this.alx.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
-            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "Total", "{0:n}")});
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "Quantity", "{0:n}")});
             this.alx.Visible = true;
             this.alx.VisibleIndex = 4;
             this.alx.Width = 71;
