@@ -38,10 +38,10 @@ namespace LorveNia
             int position = this.BindingContext[this.zt].Position;
             try
             {
-                // TryParse reports bad text through its return value, not an exception. Empty or
-                // unparseable text leaves amount at 0, success stays true, and 0 is written to the
-                // row.
-                double.TryParse(value, out amount);
+                // TryParse reports bad text through its return value, not an exception. Empty text
+                // leaves amount at 0 and 0 is written to the row; unparseable text clears success
+                // and nothing is written.
+                success = string.IsNullOrEmpty(value) || double.TryParse(value, out amount);
             }
             catch (Exception)
             {
@@ -269,6 +269,7 @@ namespace LorveNia
             catch (Exception)
             {
             }
+            this.zv.Rows.Clear();
             int num = 0;
             while (num < this.amp.Count)
             {
