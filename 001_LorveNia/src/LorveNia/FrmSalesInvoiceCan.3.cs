@@ -246,9 +246,11 @@ namespace LorveNia
                 FrmMain.ConnectionStd.Open();
             }
             // Every command below joins this transaction. It is committed only if mmb is still
-            // true at the end; otherwise no Commit or Rollback is called here and the connection
-            // is closed.
+            // true at the end; otherwise mxc, run by the failed step or by the catch below, has
+            // rolled it back. The connection is closed either way.
             FrmMain.pTransaction = FrmMain.ConnectionStd.BeginTransaction(IsolationLevel.ReadCommitted);
+            try
+            {
             // The header parameters run first, before the type-specific steps in the switch below.
             SalesMasterAddParaSetting();
             mxh();
@@ -389,34 +391,38 @@ namespace LorveNia
                         else
                         {
                             mwz();
-                            // Unlike case 1, the mro date and the key parameter are set and mlj is
-                            // executed only in this branch.
-                            if (mro.Checked)
+                        }
+                        // As in case 1, the mro date and the key parameter are set and mlj is
+                        // executed after either branch.
+                        if (mro.Checked)
+                        {
+                            mlj.Parameters[bv.axad(17979)].Value = DateTime.Today.AddDays(-45);
+                        }
+                        mlj.Parameters[bv.axad(4345)].Value = moy[0][bv.axad(4345)];
+                        try
+                        {
+                            if (mmb)
                             {
-                                mlj.Parameters[bv.axad(17979)].Value = DateTime.Today.AddDays(-45);
+                                mlj.ExecuteNonQuery();
                             }
-                            mlj.Parameters[bv.axad(4345)].Value = moy[0][bv.axad(4345)];
-                            try
-                            {
-                                if (mmb)
-                                {
-                                    mlj.ExecuteNonQuery();
-                                }
-                            }
-                            catch (Exception ex)
-                            {
-                                mxc(ex.Message);
-                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            mxc(ex.Message);
                         }
                     }
                     break;
+            }
+            }
+            catch (Exception ex)
+            {
+                mxc(ex.Message);
             }
             if (mmb)
             {
                 try
                 {
-                    // A commit failure is passed to mxc as well, and the form is still reset
-                    // afterwards.
+                    // A commit failure is passed to mxc as well.
                     FrmMain.pTransaction.Commit();
                 }
                 catch (Exception ex)
@@ -428,8 +434,11 @@ namespace LorveNia
             mrv.DataSource = mlu;
             // The connection is closed on every path that gets past the period check.
             FrmMain.ConnectionStd.Close();
-            // The form is cleared whether or not the save committed, so any unsaved input is lost.
-            ResetForm();
+            // The form is cleared only when the save succeeded, so a failed save can be retried.
+            if (mmb)
+            {
+                ResetForm();
+            }
             TbrRefresh(mls);
         }
 
