@@ -98,11 +98,11 @@ namespace LorveNia
             {
                 if (this.mmh == 1)
                 {
-                    cmd.CommandText = "select distinct " + FrmMain.pszFalse + "''  as " + FrmMain.pszNTaxNo + "," + FrmMain.pszFalse + "'' as " + FrmMain.pszNBuyerName + "," + FrmMain.pszFalse + "'' as " + FrmMain.pszNAddress + "," + FrmMain.pszSalesAuthorityTax + " from " + FrmMain.psTablePrefix + "Sales where " + FrmMain.pszSalesAuthorityTax + " <> ? and " + FrmMain.pszNEmployeeId + " = ? and " + FrmMain.pszPresent_employee_id + " = ?";
+                    cmd.CommandText = "select distinct " + FrmMain.pszFalse + "''  as " + FrmMain.pszNTaxNo + "," + FrmMain.pszFalse + "'' as " + FrmMain.pszNBuyerName + "," + FrmMain.pszFalse + "'' as " + FrmMain.pszNAddress + "," + FrmMain.pszSalesAuthorityTax + " from " + FrmMain.psTablePrefix + "Sales where " + FrmMain.pszSalesAuthorityTax + " <> ? and " + FrmMain.pszNEmployeeId + " = ? and " + FrmMain.pszSalesAccountId + " = ?";
                 }
                 else
                 {
-                    cmd.CommandText = "select distinct " + FrmMain.pszFalse + "'' as " + FrmMain.pszCAccountId + "," + FrmMain.pszFalse + "'' as " + FrmMain.pszNBuyerName + "," + FrmMain.pszFalse + "'' as " + FrmMain.pszNAddress + "," + FrmMain.pszSalesAuthorityTax + " from " + FrmMain.psTablePrefix + "Sales where " + FrmMain.pszSalesAuthorityTax + " <> ? and " + FrmMain.pszNEmployeeId + " = ? and " + FrmMain.pszPresent_employee_id + " = ?";
+                    cmd.CommandText = "select distinct " + FrmMain.pszFalse + "'' as " + FrmMain.pszCAccountId + "," + FrmMain.pszFalse + "'' as " + FrmMain.pszNBuyerName + "," + FrmMain.pszFalse + "'' as " + FrmMain.pszNAddress + "," + FrmMain.pszSalesAuthorityTax + " from " + FrmMain.psTablePrefix + "Sales where " + FrmMain.pszSalesAuthorityTax + " <> ? and " + FrmMain.pszNEmployeeId + " = ? and " + FrmMain.pszSalesAccountId + " = ?";
                 }
                 cmd.Parameters.Add("@ATax", OdbcType.NVarChar);
                 cmd.Parameters.Add("@AE", OdbcType.NVarChar);
@@ -303,7 +303,6 @@ namespace LorveNia
                 catch
                 {
                 }
-                FrmMain.ConnectionStd.Close();
                 int salesPos = this.BindingContext[this.moy].Position;
                 // The customer abbreviation is blanked when the account is not in moz, so the
                 // previous customer's name does not remain on screen.
@@ -321,6 +320,7 @@ namespace LorveNia
                 }
                 this.mwm(this.mlu[position][FrmMain.pszANo].ToString());
                 this.mxe(this.mlu[position][FrmMain.pszANo].ToString());
+                FrmMain.ConnectionStd.Close();
                 this.mwg();
                 this.mlu.Table.AcceptChanges();
                 this.moy.Table.AcceptChanges();
@@ -745,7 +745,7 @@ namespace LorveNia
                 }
                 try
                 {
-                    stockQty = double.Parse(this.mlq[FrmMain.pszNBalanceTaxedAmount].ToString());
+                    stockQty = double.Parse(this.mlq[FrmMain.pszBalanceQty].ToString());
                 }
                 catch
                 {
