@@ -139,11 +139,10 @@ namespace LorveNia
             this.odbcCommand41.Parameters.Add("", OdbcType.NVarChar, 15);
             this.odbcCommand41.Parameters.Add("", OdbcType.NVarChar, 15);
 
-            // Unlike most commands here, this one uses named markers (@Void, @RoundAdjustment,
-            // @LastUpdate, @LastUser, @SO_No). No parameters with those names are added in this
-            // method, so callers must add or bind them before executing.
-            this.odbcCommand40.CommandText = "UPDATE SO_Header SET Void = @Void, RoundAdjustment = @RoundAdjustment, LastUpdate = @LastUpdate, LastUser = @LastUser " +
-                                                    "WHERE SO_No = @SO_No";
+            // Like the other commands here, this one uses '?' markers, bound by position to the
+            // four parameters added below (@DepositPaid, @DepositDate, @IsProjectHDR, @SI_No).
+            this.odbcCommand40.CommandText = "UPDATE SO_Header SET DepositPaid = ?, DepositDate = ?, IsProjectHDR = ? " +
+                                                    "WHERE SI_No = ?";
 
             // Preset values assigned here are fixed when the form is set up. They are not
             // recomputed each time the command runs.
