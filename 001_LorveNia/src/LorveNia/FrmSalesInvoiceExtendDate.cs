@@ -238,7 +238,6 @@ namespace LorveNia {
 					// colVoucher_Amt
 					// 
 					this.colVoucher_Amt.Caption = "colVoucher_Amt";
-					this.colVoucher_Amt.ColumnEdit = this.IDdateEdit1;
 					this.colVoucher_Amt.FieldName = "Tran_Total";
 					this.colVoucher_Amt.Name = "colVoucher_Amt";
 					this.colVoucher_Amt.Visible = true;
@@ -259,6 +258,7 @@ namespace LorveNia {
 					// colDue_Date
 					// 
 					this.colDue_Date.Caption = "colDue_Date";
+					this.colDue_Date.ColumnEdit = this.IDdateEdit1;
 					this.colDue_Date.FieldName = "Due_Date";
 					this.colDue_Date.Name = "colDue_Date";
 					this.colDue_Date.Visible = true;
@@ -436,12 +436,13 @@ namespace LorveNia {
 						}
 						if(!FrmMain.pbDepartmentNo || FrmMain.pbIsSupervisor) {
 							oCmdShowStd.CommandText =
-								"Select * From dbo.ufn_Sales() " + FrmMain.pszSalesAuthority;
+								"Select * From (Select * From dbo.ufn_Sales() " + FrmMain.pszSalesAuthority + ") S " +
+								"Where (Tran_Date >= @f And Tran_Date < @t)";
 						} else {
 							oCmdShowStd.CommandText =
 								"Select * From dbo.ufn_Sales() " +
 								   szSQL +
-								   "Where (Employee_id Like '%' + @emp_id) ";
+								   "And (Tran_Date >= @f And Tran_Date < @t) ";
 						}
 						oCmdUpdStd.CommandText = 
 							"Update S0000 Set " +
@@ -456,7 +457,7 @@ namespace LorveNia {
 						oCmdDelStd1.CommandText = 
 							"Execute usp_RecDelete @module_id, @tran_id";
 						oCmdDelStd2.CommandText = 
-							"Delete From C2001 " +
+							"Select Count(*) From C2001 " +
 							  "Where Tran_Id = @tran_id AND Module_Id = @module_id";
 					} else { // Purchase.
 						szSQL = "Where (Department_No = N'" + SqlText(FrmMain.pszDepartmentNo) + "') ";
@@ -482,20 +483,22 @@ namespace LorveNia {
 						oCmdDelStd1.CommandText = 
 							"Execute usp_RecDelete @module_id, @tran_id";
 						oCmdDelStd2.CommandText = 
-							"Delete From C2001 " +
+							"Select Count(*) From C2001 " +
 							  "Where Tran_Id = @tran_id AND Module_Id = @module_id";
 					}
 
 					oCmdShowStd.Parameters.Add("@f",OdbcType.DateTime,0);
 					oCmdShowStd.Parameters.Add("@t",OdbcType.DateTime,0);
 					oCmdDelStd2.Parameters.Add("@tran_id",OdbcType.NVarChar,15);
+					oCmdDelStd2.Parameters.Add("@module_id",OdbcType.Int);
 					oCmdDelStd.Parameters.Add("Module_id",OdbcType.Int);
+					oCmdDelStd1.Parameters.Add("@module_id",OdbcType.Int);
 					oCmdDelStd1.Parameters.Add("@tran_id",OdbcType.NVarChar,15);
 					oCmdUpdStd.Parameters.Add("@last_modified_by",OdbcType.NVarChar,10);
-					oCmdUpdStd.Parameters.Add("Tran_Total",OdbcType.DateTime,0);
+					oCmdUpdStd.Parameters.Add("@due_date",OdbcType.DateTime,0);
 					oCmdUpdStd.Parameters.Add("Tran_Date",OdbcType.DateTime,0);
 					oCmdUpdStd.Parameters.Add("@timestamp",OdbcType.DateTime);
-					oCmdUpdStd.Parameters.Add("Module_id",OdbcType.Int);
+					oCmdUpdStd.Parameters.Add("@tran_id",OdbcType.NVarChar,15);
 					
 				}
 		#endregion
@@ -650,12 +653,12 @@ namespace LorveNia {
 					dvShowStd.RowStateFilter = DataViewRowState.ModifiedCurrent;
 					for(int i = 0; i < dvShowStd.Count; i++) {
 						oCmdUpdStd.Parameters["@last_modified_by"].Value = FrmMain.psEmployee_id;
-						oCmdUpdStd.Parameters["Tran_Total"].Value = dvShowStd[i]["Tran_Total"];
+						oCmdUpdStd.Parameters["@due_date"].Value = dvShowStd[i]["Due_Date"];
 						oCmdUpdStd.Parameters["Tran_Date"].Value = dvShowStd[i]["Tran_Date"];
 						// Every row in one save gets the same timestamp, taken once before the
 						// loop.
 						oCmdUpdStd.Parameters["@timestamp"].Value = tmpDate;
-						oCmdUpdStd.Parameters["Module_id"].Value = dvShowStd[i]["Module_id"];
+						oCmdUpdStd.Parameters["@tran_id"].Value = dvShowStd[i]["Tran_id"];
 						try {
 							oCmdUpdStd.ExecuteNonQuery();
 						}
@@ -689,6 +692,7 @@ namespace LorveNia {
 						FrmMain.ConnectionStd.Open();
 
 					oCmdDelStd2.Parameters["@tran_id"].Value = dvShowStd[i]["Tran_id"];
+					oCmdDelStd2.Parameters["@module_id"].Value = dvShowStd[i]["Module_id"];
 					// A count of zero is the database's permission to delete. Any other value
 					// blocks deletion and only a message is shown.
 					int iLen = int.Parse(oCmdDelStd2.ExecuteScalar().ToString());
@@ -698,6 +702,7 @@ namespace LorveNia {
 							return;
 						}
 						oCmdDelStd1.Parameters["@tran_id"].Value = dvShowStd[i]["Tran_id"];
+						oCmdDelStd1.Parameters["@module_id"].Value = dvShowStd[i]["Module_id"];
 						oCmdDelStd.Parameters["Module_id"].Value = dvShowStd[i]["Module_id"];
 						try	{
 							oCmdDelStd.ExecuteNonQuery();
