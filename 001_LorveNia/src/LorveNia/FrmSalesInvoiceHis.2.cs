@@ -149,7 +149,7 @@ namespace LorveNia {
          FrmSplash.Refresh();
          // Picks which name column becomes [NAME] for the invoice item captions, depending on the
          // interface language. [MANDATORY] is always returned as the false value.
-         if (FrmMain.psLanguage == "ZH_CN") {
+         if (FrmMain.psLanguage != "ZH_CN") {
             cmdCustomerSql.CommandText = "SELECT [項目] AS [ITEM], [英] AS [NAME], " + FrmMain.pszFalse + " AS [MANDATORY] FROM [SALES INVOICE ITEM] ORDER BY [ITEM]";
          } else {
             cmdCustomerSql.CommandText = "SELECT [項目] AS [ITEM], [中] AS [NAME], " + FrmMain.pszFalse + " AS [MANDATORY] FROM [SALES INVOICE ITEM] ORDER BY [ITEM]";
