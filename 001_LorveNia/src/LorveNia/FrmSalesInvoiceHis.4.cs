@@ -995,9 +995,9 @@ namespace LorveNia
 				}
 
 				// Unless the line-net flag is set and the second flag is clear, the net is taken
-				// from the header totals (gty - gua) instead of the sum of line nets. The second
-				// field is cast without a guard, so DBNull there throws.
-				if ((useLineNet == false) | ((bool)(gvs[currentRow][bv.axad(57230)])))
+				// from the header totals (gty - gua) instead of the sum of line nets. An empty
+				// second field counts as clear.
+				if ((useLineNet == false) | ((gvs[currentRow][bv.axad(57230)] is bool) && (bool)(gvs[currentRow][bv.axad(57230)])))
 				{
 					netTotal = gty - gua;
 				}
