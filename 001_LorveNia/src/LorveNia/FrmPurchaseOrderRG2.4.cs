@@ -459,7 +459,7 @@ namespace LorveNia
                 }
                 else
                 {
-                    discountBase = wcw + charges + extraCharges;
+                    discountBase = wcw + charges;
                 }
                 if (discountPercent != 0d)
                 {
@@ -474,7 +474,7 @@ namespace LorveNia
             }
             else
             {
-                wcw = RoundAmount(wcw - wcy + charges + extraCharges);
+                wcw = RoundAmount(wcw - wcy + charges);
             }
             wiw.Text = wcy.ToString(bv.axad(18363));
             wit.Text = wcw.ToString(bv.axad(18363));
@@ -879,7 +879,7 @@ namespace LorveNia
                     catch
                     {
                     }
-                    if (string.IsNullOrEmpty(currencyId))
+                    if (!string.IsNullOrEmpty(currencyId))
                     {
                         ApplyCurrency(currencyId);
                     }
