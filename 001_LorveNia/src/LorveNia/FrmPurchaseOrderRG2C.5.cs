@@ -578,8 +578,8 @@ namespace LorveNia
                 bool found = false;
                 for (int j = 0; j < accounts.Length; j++)
                 {
-                    // Unused slots are null, so a line whose account trims to "" never matches
-                    // one. Each such line takes a new slot instead.
+                    // Unused slots are null and match no account, so lines whose account trims
+                    // to "" share one slot.
                     if (accounts[j] == ahsz[i][bv.axad(19815)].ToString().Trim())
                     {
                         found = true;
@@ -775,10 +775,9 @@ namespace LorveNia
                     catch
                     {
                     }
-                    // A vendor with a currency resets the rate to 1 and the combos to their first
-                    // item. Only a blank currency reaches SetExchangeRate, which is then given the
-                    // empty id.
-                    if (!string.IsNullOrEmpty(currencyId))
+                    // A vendor without a currency resets the rate to 1 and the combos to their first
+                    // item. Only a vendor with a currency reaches SetExchangeRate.
+                    if (string.IsNullOrEmpty(currencyId))
                     {
                         ahty = 1d;
                         aiaa.SelectedIndex = 0;
@@ -826,12 +825,13 @@ namespace LorveNia
             // Clears ahtk first, so a programmatic index change does not mark the form dirty. Only
             // a change after a mouse press (aiae) sets it again.
             ahtk = false;
+            bool byMouse = aiae;
             if (aiaa.Focused && aiae)
             {
                 aiae = false;
                 SetExchangeRate(aiaa.SelectedValue.ToString());
             }
-            if (aiae)
+            if (byMouse)
             {
                 ahtk = true;
                 if (!ahte)
