@@ -192,7 +192,7 @@ namespace LorveNia
                 try { _iDays = int.Parse(weu[_iPosition][bv.axad(20122)].ToString()); }
                 catch { }
             }
-            whd.Value = wgm.Value.AddDays(_iDays);
+            whd.Value = wgn.Value.AddDays(_iDays);
         }
 
         /// <summary>
