@@ -15,7 +15,7 @@ namespace LorveNia {
         /// </summary>
         private void RTLogCost(double adStockReturn, double adTotalCost, string asProductCode, string asRTNum, int aiDataSet)
         {
-            double adSellingPrice = 0, adUnitCost = 0, adLast = 0;
+            double adSellingPrice = 0, adUnitCost = 0, adLast = 0, adStockSellingPrice = 0;
             double adRemain = adStockReturn, adQtyStockOut = 0, adStockIn = 0, adQtyStockInUpdate = 0, adStockOut = 0, adQtyStockIn = 0;
             double adCostNoExclude = 0, adCost = 0, adCostExcludeTax = 0;
             int iAffectedRow = 0, iCostMethod = 0;
@@ -45,6 +45,11 @@ namespace LorveNia {
                     adUnitCost = double.Parse(aami["StockoutPrice"].ToString());
                 }
                 catch { }
+                try
+                {
+                    adStockSellingPrice = double.Parse(aami["StockSellingPrice"].ToString());
+                }
+                catch { }
             }
             aami.Close();
             // A product missing from aaqn, or an unparsable ProductCostMethod, falls back to the
@@ -60,7 +65,7 @@ namespace LorveNia {
                 if (iCostMethod == 3)
                     try
                     {
-                        adSellingPrice = double.Parse(aami["StockSellingPrice"].ToString());
+                        adSellingPrice = adStockSellingPrice;
                     }
                     catch { }
             }
