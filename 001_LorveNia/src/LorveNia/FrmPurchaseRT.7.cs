@@ -539,6 +539,12 @@ namespace LorveNia
                     // share one slot, joined by a separator.
                     if (aami[bv.axad(33108)].ToString().Trim() == bv.axad(18222))
                     {
+                        if (lcInvoice == FrmMain.piReportLine)
+                        {
+                            liCount = AddNotFullPage(liCount, lcRow, li, lAddress);
+                            lcRow++;
+                            lcInvoice = 0;
+                        }
                         lcInvoice++;
                         lcmdSerial.Parameters[bv.axad(4542)].Value = aami[bv.axad(4542)];
                         lPRecordset = lcmdSerial.ExecuteReader();
@@ -593,6 +599,12 @@ namespace LorveNia
                     }
                     if (aami[bv.axad(33108)].ToString().Trim() == bv.axad(33090))
                     {
+                        if (lcInvoice == FrmMain.piReportLine)
+                        {
+                            liCount = AddNotFullPage(liCount, lcRow, li, lAddress);
+                            lcRow++;
+                            lcInvoice = 0;
+                        }
                         lcInvoice++;
                         lcmdItemCD.Parameters[bv.axad(4542)].Value = aami[bv.axad(4542)];
                         lPRecordset = lcmdItemCD.ExecuteReader();
@@ -753,6 +765,30 @@ namespace LorveNia
                 aasi[liCount].EndEdit();
             }
             FrmMain.ConnectionStd.Close();
+        }
+
+        /// <summary>
+        /// Numbers the page row at liCount with lcRow and adds the next page row with the header
+        /// and addresses of aaqo row li. Returns the position of the new row.
+        /// </summary>
+        private int AddNotFullPage(int liCount, int lcRow, int li, int lAddress)
+        {
+            aasi[liCount][bv.axad(58857)] = lcRow;
+            aasi[liCount].EndEdit();
+            BindingContext[aasi].AddNew();
+            liCount = BindingContext[aasi].Position;
+            FrmMain.SetCompanyAddress(aasi[liCount].Row);
+            aasi[liCount][bv.axad(40268)] = aaqo[li][bv.axad(40268)];
+            aasi[liCount][bv.axad(98009)] = aaqo[li][bv.axad(98009)];
+            aasi[liCount][bv.axad(18157)] = aaqo[li][bv.axad(18157)];
+            aasi[liCount][bv.axad(98000)] = aaqo[li][bv.axad(98000)];
+            aasi[liCount][bv.axad(20400)] = aaqo[li][bv.axad(20400)];
+            if (lAddress != -1)
+            {
+                FrmMain.SetCustomerAddress(aasi[liCount].Row, aatm[lAddress].Row);
+            }
+            FrmMain.SetShipAddress(aasi[liCount].Row, aaqo[li].Row);
+            return liCount;
         }
     }
 }
