@@ -33,6 +33,7 @@ namespace LorveNia
             double dStockAmount = 0;
             double dFOB = 0;
             double dStockCost = 0;
+            double dStockStandard = 0;
             // If several stock rows come back, the last one's values stand. A field that does not
             // parse keeps the value it had, which starts at 0.
             agwf.Parameters[bv.axad(4542)].Value = sStock_id;
@@ -67,6 +68,13 @@ namespace LorveNia
                 catch
                 {
                 }
+                try
+                {
+                    dStockStandard = double.Parse(agxo["Standard_Cost"].ToString());
+                }
+                catch
+                {
+                }
             }
             agxo.Close();
             // The item's own Pur_Cost_Method wins. An unknown item or an unreadable value falls
@@ -86,7 +94,7 @@ namespace LorveNia
                 {
                     try
                     {
-                        dStandardCost = double.Parse(agxo["Standard_Cost"].ToString());
+                        dStandardCost = dStockStandard;
                     }
                     catch
                     {
