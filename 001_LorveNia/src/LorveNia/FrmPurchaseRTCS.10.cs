@@ -625,7 +625,7 @@ namespace LorveNia
             if (aheh.Count > 0)
             {
                 // Each row is compared only with the row before it in this sorted order.
-                aheh.Sort = "f_ItemNumber, f_Doc_ref";
+                aheh.Sort = "f_Supplier_id, f_Serial";
                 for (int i = 0; i < aheh.Count; i++)
                 {
                     if (s == aheh[i]["f_Supplier_id"].ToString().Trim()
@@ -713,7 +713,8 @@ namespace LorveNia
                     agwp.Parameters["f_ORDERNO"].Value = agxv[i]["f_ORDERNO"];
                     try
                     {
-                        // A failed or null scalar is swallowed and leaves dQty as it was.
+                        // A failed or null scalar is swallowed and leaves dQty at 0.
+                        dQty = 0;
                         double.TryParse(agwp.ExecuteScalar().ToString(), out dQty);
                     }
                     catch
@@ -721,7 +722,16 @@ namespace LorveNia
                     }
                     // The returned f_DefaultCost may not exceed the ordered figure. Example: 5 on
                     // order and 6 returned is rejected.
-                    if ((double)agxv[i]["f_DefaultCost"] > dQty)
+                    double dCost;
+                    try
+                    {
+                        dCost = (double)agxv[i]["f_DefaultCost"];
+                    }
+                    catch
+                    {
+                        dCost = 0;
+                    }
+                    if (dCost > dQty)
                     {
                         isUpdated = false;
                         System.Windows.Forms.MessageBox.Show(FrmMain.GetWord("QtyMoreThanOrder")
