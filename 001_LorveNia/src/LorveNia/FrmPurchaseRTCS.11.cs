@@ -266,18 +266,19 @@ namespace LorveNia
         void ExchangeRate_Enter(object sender, System.EventArgs e)
         {
             agyp = true;
-            // This is the rate at the time of focus. Non-numeric text throws here.
-            agze = double.Parse(ahcd.Text);
+            // This is the rate at the time of focus. Non-numeric text counts as 0.
+            double.TryParse(ahcd.Text, out agze);
         }
 
         void ExchangeRate_Leave(object sender, System.EventArgs e)
         {
             if (agyp)
             {
-                double dRate = double.Parse(ahcd.Text);
+                double dRate;
                 // Only a change that survives rounding to piDecimalC rewrites the lines. With
                 // piDecimalC = 4, 1.23451 and 1.23454 both round to 1.2345, so nothing changes.
-                if (System.Math.Round(agze, FrmMain.piDecimalC) != System.Math.Round(dRate, FrmMain.piDecimalC))
+                // Non-numeric text leaves the lines as they are.
+                if (double.TryParse(ahcd.Text, out dRate) && System.Math.Round(agze, FrmMain.piDecimalC) != System.Math.Round(dRate, FrmMain.piDecimalC))
                 {
                     for (int i = 0; i < agxv.Count; i++)
                     {

@@ -307,7 +307,11 @@ namespace LorveNia
 			{
 				agyn = false;
 				TextBox m = (TextBox)sender;
-				agzj = double.Parse(m.Text);
+				double value;
+				if (double.TryParse(m.Text, out value))
+				{
+					agzj = value;
+				}
 			}
 		}
 
