@@ -632,7 +632,7 @@ namespace LorveNia
             if ((pbAddNew == false && pbEdit == false) || pbCellChanged == false) return;
 
             int pi = this.BindingContext[ods].Position;
-            try { double.TryParse(sValue, out dPercent); } catch { bParse = false; }
+            try { bParse = double.TryParse(sValue, out dPercent); } catch { bParse = false; }
 
             // A parsed zero is stored too. The total then falls back to the fixed discount in C3.
             if (bParse)
@@ -672,7 +672,7 @@ namespace LorveNia
             double dPercent = 0;
 
             int pi = this.BindingContext[ods].Position;
-            try { double.TryParse(sValue, out dDiscount); } catch { bParse = false; }
+            try { bParse = double.TryParse(sValue, out dDiscount); } catch { bParse = false; }
 
             if (bParse)
             {

@@ -110,7 +110,7 @@ namespace LorveNia
             if ((pbAddNew == false && pbEdit == false) || pbCellChanged == false) return;
 
             int pi = this.BindingContext[ods].Position;
-            try { double.TryParse(sValue, out dVatRate); } catch { bParse = false; }
+            try { bParse = double.TryParse(sValue, out dVatRate); } catch { bParse = false; }
 
             if (bParse)
             {
