@@ -250,11 +250,11 @@ namespace LorveNia
                             pos = BindingContext[arim].Position;
 
                             arim[pos]["reference"] = arha[pos1]["bill_number"];
-                            memory = dataReader1["code"].ToString().Trim();
+                            memory = dataReader1["item_code"].ToString().Trim();
                         }
                         else
                         {
-                            memory = memory + " | " + dataReader1["code"].ToString().Trim();
+                            memory = memory + " | " + dataReader1["item_code"].ToString().Trim();
                         }
 
                         position1++;
@@ -471,9 +471,9 @@ namespace LorveNia
             MiscTable deliverTable = new MiscTable();
             try
             {
-                // If the selected item is not a MiscTable, the empty instance is kept and its Code
-                // and Description are written.
-                deliverTable = (MiscTable)arhq.SelectedItem;
+                // If no item is selected, or it is not a MiscTable, the empty instance is kept and
+                // its Code and Description are written.
+                deliverTable = (MiscTable)arhq.SelectedItem ?? deliverTable;
             }
             catch
             {
@@ -626,7 +626,7 @@ namespace LorveNia
 
             try
             {
-                deliverTable = (MiscTable)arhq.SelectedItem;
+                deliverTable = (MiscTable)arhq.SelectedItem ?? deliverTable;
             }
             catch
             {
