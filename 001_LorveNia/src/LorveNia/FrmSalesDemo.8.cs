@@ -421,7 +421,7 @@ namespace LorveNia
             {
                 // After sorting, each row is compared only with the pair kept from the row before
                 // it. The sort is cleared afterwards so the grid order goes back to normal.
-                this.arig.Sort = "mItemNo";
+                this.arig.Sort = "mVoucherNo, mStockcardNo";
                 for (int index = 0; index < this.arig.Count; ++index)
                 {
                     if (str1 == this.arig[index]["mVoucherNo"].ToString().Trim() & str2 == this.arig[index]["mStockcardNo"].ToString().Trim())
@@ -490,6 +490,7 @@ namespace LorveNia
             // Serial lines whose item is not in InvLite are marked Deleted rather than removed.
             // arqb then sends the delete command for them. The scan restarts from 0 after each
             // delete.
+            this.arig.RowFilter = "";
             this.arhd.Tables["InvLite"].DefaultView.Sort = "mItemNo";
             int index2 = 0;
             while (index2 < this.arig.Count)
