@@ -108,10 +108,18 @@ namespace LorveNia
             int x = this.BindingContext[rwf].Position;
             if (x != -1)
             {
-                // Find returns -1 when the document's customer is not in the list, and
-                // FillCustAddress then shows no address.
-                this.BindingContext[rwg].Position = rwg.Find(sef.EditValue);
-                FillCustAddress();
+                // Find returns -1 when the document's customer is not in the list, and then no
+                // address is shown.
+                int intCustomer = rwg.Find(sef.EditValue);
+                if (intCustomer != -1)
+                {
+                    this.BindingContext[rwg].Position = intCustomer;
+                    FillCustAddress();
+                }
+                else
+                {
+                    ryj.Items.Clear();
+                }
                 if (rsh)
                 {
                     // A new document takes the working date, with the due date the same day until
@@ -347,7 +355,7 @@ namespace LorveNia
                     catch
                     {
                     }
-                    if (!string.IsNullOrEmpty(strCode))
+                    if (string.IsNullOrEmpty(strCode))
                     {
                         rtr = 1;
                         ryb.SelectedIndex = 0;
@@ -358,7 +366,7 @@ namespace LorveNia
                         skg(strCode);
                     }
 
-                    int intFound = rwk.Find((string)rwg[intAddress][bv.axad(64448)]);
+                    int intFound = rwk.Find(rwg[intAddress][bv.axad(64448)].ToString());
                     if (intFound != -1)
                     {
                         rsa[bv.axad(17250)] = rwk[intFound][bv.axad(17250)];
@@ -588,8 +596,8 @@ namespace LorveNia
         {
             if (e.KeyCode == Keys.Return)
             {
-                // "{+TAB}" is Shift+Tab, so Return moves focus to the previous control here.
-                System.Windows.Forms.SendKeys.Send("{+TAB}");
+                // "+{TAB}" is Shift+Tab, so Return moves focus to the previous control here.
+                System.Windows.Forms.SendKeys.Send("+{TAB}");
             }
             // Any key counts as user input, so the next Changed event on this field marks the
             // document as edited.
@@ -614,7 +622,7 @@ namespace LorveNia
         {
             if (e.KeyCode == Keys.Return)
             {
-                System.Windows.Forms.SendKeys.Send("{+TAB}");
+                System.Windows.Forms.SendKeys.Send("+{TAB}");
             }
             rss = true;
         }
@@ -723,8 +731,11 @@ namespace LorveNia
             if (rsh || rsg)
             {
                 TextBox txtValue = (TextBox)caller;
-                decimal decValue = decimal.Parse(txtValue.Text);
-                txtValue.Text = decValue.ToString(bv.axad(18363));
+                decimal decValue;
+                if (decimal.TryParse(txtValue.Text, out decValue))
+                {
+                    txtValue.Text = decValue.ToString(bv.axad(18363));
+                }
             }
         }
 
