@@ -316,23 +316,26 @@ namespace LorveNia
             this.rvv.Visible = true;
         }
         /// <summary>
-        /// double.Parse throws when the text is not a number in the current culture.
+        /// Text that is not a number in the current culture leaves rtk as it was.
         /// </summary>
         private void sme(object sender, EventArgs e)
         {
             this.rsu = true;
-            this.rtk = double.Parse(this.rws.Text);
+            double num;
+            if (double.TryParse(this.rws.Text, out num))
+                this.rtk = num;
         }
         /// <summary>
         /// Both values are rounded to piDecimalC digits first, so smaller edits change nothing.
         /// Example with 2 digits: 1.234 and 1.2349 both give 1.23. A real change is written to
-        /// every line, then sju runs once. rsu is cleared on every leave.
+        /// every line, then sju runs once. Text that is not a number changes no line. rsu is cleared
+        /// on every leave.
         /// </summary>
         private void smf(object sender, EventArgs e)
         {
-            if (this.rsu)
+            double num2;
+            if (this.rsu && double.TryParse(this.rws.Text, out num2))
             {
-                double num2 = double.Parse(this.rws.Text);
                 if (Math.Round(this.rtk, FrmMain.piDecimalC) != Math.Round(num2, FrmMain.piDecimalC))
                 {
                     for (int i = 0; i < this.rrz.Count; i++)
