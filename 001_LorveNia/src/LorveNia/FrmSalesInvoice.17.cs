@@ -34,6 +34,7 @@ namespace LorveNia
             double ldGrandCost = 0;
             double ldPrice = 0;
             double ldLocalPrice = 0;
+            double ldAvgCost = 0;
             // ayp may return several rows. Each parse overwrites the previous value, so the last
             // row wins, and a value that fails to parse keeps the one from an earlier row, or 0.
             ayp.Parameters["@Item_ID"].Value = pszRefID;
@@ -69,6 +70,13 @@ namespace LorveNia
                 catch
                 {
                 }
+                try
+                {
+                    ldAvgCost = double.Parse(bbb["Average_Cost"].ToString());
+                }
+                catch
+                {
+                }
             }
             bbb.Close();
             // The cost method comes from the item's row in bgq. A missing row or an unparsable
@@ -86,13 +94,7 @@ namespace LorveNia
                 }
                 if (liCostM == 3)
                 {
-                    try
-                    {
-                        ldActualStock = double.Parse(bbb["Average_Cost"].ToString());
-                    }
-                    catch
-                    {
-                    }
+                    ldActualStock = ldAvgCost;
                 }
             }
             else
@@ -696,8 +698,13 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
-                // Errors outside the per-command catches are only shown, and nothing is rolled
-                // back here.
+                // Errors outside the per-command catches are shown, and an open transaction is
+                // rolled back here.
+                if (bca)
+                {
+                    bca = false;
+                    FrmMain.pTransaction.Rollback();
+                }
                 MessageBox.Show(ex.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             // bdi gets the running total even after a rollback or a caught error.
