@@ -259,7 +259,7 @@ namespace LorveNia
                 string dateText = itemCode.Substring(itemCode.Length - 6, 6);
                 string location = itemCode.Substring(18, itemCode.Length - 26);
                 DateTime invoiceDate;
-                if (!DateTime.TryParseExact(dateText, "dd/MM/yy", new CultureInfo("en-US", true), DateTimeStyles.None, out invoiceDate))
+                if (!DateTime.TryParseExact(dateText, "ddMMyy", new CultureInfo("en-US", true), DateTimeStyles.None, out invoiceDate))
                 {
                     MessageBox.Show(FrmMain.GetWord(bv.axad(59137)) + bv.axad(59194) + itemCode + bv.axad(5791), FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                     return;
