@@ -1034,6 +1034,11 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
+                if (bca)
+                {
+                    bca = false;
+                    FrmMain.pTransaction.Rollback();
+                }
                 MessageBox.Show(ex.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             // bdi gets the running total even after a rollback or a caught error.

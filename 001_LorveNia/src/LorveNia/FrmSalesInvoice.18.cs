@@ -223,7 +223,7 @@ namespace LorveNia
 
                     // If stock less quantity rounds to zero here while the two are not equal, the
                     // division gives infinity or NaN and Convert.ToDecimal throws. The outer catch
-                    // then shows the message and the stock update is skipped.
+                    // then rolls the save back, shows the message and the stock update is skipped.
                     dQtyCost = Convert.ToDouble(Math.Round(Convert.ToDecimal(dStockQty - dQuantity), FrmMain.piDecimalC, FrmMain.pMRound));
                     dCost = Convert.ToDouble(Math.Round(Convert.ToDecimal(dCost1 / dQtyCost), FrmMain.piDecimalC, FrmMain.pMRound));
 
@@ -252,6 +252,11 @@ namespace LorveNia
             }
             catch (Exception e)
             {
+                if (bca)
+                {
+                    bca = false;
+                    FrmMain.pTransaction.Rollback();
+                }
                 MessageBox.Show(e.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
             }
 
