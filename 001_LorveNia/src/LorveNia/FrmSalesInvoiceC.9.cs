@@ -248,8 +248,14 @@ namespace LorveNia
                 {
                     aeo.SalesDetail.Load(xb.ExecuteReader());
                 }
-                catch
+                catch (Exception ex)
                 {
+                    FrmMain.ConnectionDb.Close();
+                    aig.DataSource = zt;
+                    Cursor.Current = Cursors.Default;
+                    MessageBox.Show(ex.Message);
+
+                    return;
                 }
 
                 FrmMain.ConnectionDb.Close();
@@ -728,11 +734,14 @@ namespace LorveNia
             {
                 TextBox textBox = (TextBox)sender;
 
-                // The text must parse as a decimal in the current culture, or decimal.Parse
-                // throws.
-                decimal decAmount = decimal.Parse(textBox.Text);
+                // The text is reformatted only when it parses as a decimal in the current
+                // culture.
+                decimal decAmount;
 
-                textBox.Text = decAmount.ToString(bv.axad(18363));
+                if (decimal.TryParse(textBox.Text, out decAmount))
+                {
+                    textBox.Text = decAmount.ToString(bv.axad(18363));
+                }
             }
         }
 
@@ -744,7 +753,12 @@ namespace LorveNia
             {
                 aan = false;
 
-                abq = double.Parse(((TextBox)sender).Text);
+                double dblRate;
+
+                if (double.TryParse(((TextBox)sender).Text, out dblRate))
+                {
+                    abq = dblRate;
+                }
             }
         }
 
