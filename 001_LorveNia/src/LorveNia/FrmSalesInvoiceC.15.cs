@@ -253,7 +253,7 @@ namespace LorveNia
                     xs = System.Convert.ToDouble(System.Math.Round(System.Convert.ToDecimal(dOldPOAmt - dOldAmt1), FrmMain.piDecimal, FrmMain.pMRound));
                     add = System.Convert.ToDouble(System.Math.Round(System.Convert.ToDecimal(dOldAmt - p2), FrmMain.piDecimalC, FrmMain.pMRound));
                     // If add rounds to zero, xs / add is infinite or NaN, and Convert.ToDecimal
-                    // throws OverflowException, which lands in the outer catch.
+                    // throws OverflowException, which lands in the outer catch and fails the save.
                     pe = System.Convert.ToDouble(System.Math.Round(System.Convert.ToDecimal(xs / add), FrmMain.piDecimalC, FrmMain.pMRound));
 
                     xv.Parameters[bv.axad(50663)].Value = pe; // Cost per unit
@@ -280,7 +280,7 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                LogError(ex.Message);
             }
             // DocAmtAndDocCur resets abn to 0 and rebuilds it from zt.
             abn = dOldAmt1;
