@@ -1030,6 +1030,11 @@ namespace LorveNia
             }
             catch (Exception exception)
             {
+                if (this.aal)
+                {
+                    this.aal = false;
+                    FrmMain.pTransaction.Rollback();
+                }
                 MessageBox.Show(exception.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
             }
             this.abn = totalCost;
