@@ -3866,7 +3866,7 @@ namespace LorveNia
             this.amb.ImageAlignment = System.Drawing.StringAlignment.Far;
             this.amb.Name = "Amount1";
             this.amb.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
-            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "Total", "{0:n}")});
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "Amount", "{0:n}")});
             this.amb.Visible = true;
             this.amb.VisibleIndex = 7;
             // 
