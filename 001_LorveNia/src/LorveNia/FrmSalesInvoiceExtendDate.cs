@@ -463,12 +463,13 @@ namespace LorveNia {
 						szSQL = "Where (Department_No = N'" + SqlText(FrmMain.pszDepartmentNo) + "') ";
 						if(!FrmMain.pbDepartmentNo || FrmMain.pbIsSupervisor) {
 							oCmdShowStd.CommandText =
-								"Select * From dbo.ufn_Purchase() ";
+								"Select * From dbo.ufn_Purchase() " +
+								"Where (Tran_Date >= @f And Tran_Date < @t)";
 						} else {
 							oCmdShowStd.CommandText =
 								"Select * From dbo.ufn_Purchase() " + 
 								   szSQL +
-								   "Where (Department Like '%' + @dept)";
+								   "And (Tran_Date >= @f And Tran_Date < @t)";
 						}
 						oCmdUpdStd.CommandText = 
 							"Update P0001 Set " +
