@@ -132,7 +132,7 @@ namespace LorveNia
             int position = this.BindingContext[this.zt].Position;
             try
             {
-                double.TryParse(value, out price);
+                success = string.IsNullOrEmpty(value) || double.TryParse(value, out price);
             }
             catch (Exception)
             {
