@@ -62,13 +62,13 @@ namespace LorveNia
 		private void auw(object sender, EventArgs e)
 		{
 			this.aas = true;
-			this.abp = double.Parse(this.aex.Text);
+			double.TryParse(this.aex.Text, out this.abp);
 		}
 		
 		/// <summary>
-		/// Applies the header discount to every line only when the value changed at piDecimalC
-		/// places. E.g. at 2 places, 5.001 against 5.00 counts as unchanged. aas makes sure a leave
-		/// without a matching enter does nothing.
+		/// Applies the header discount to every line only when the text parses and the value changed
+		/// at piDecimalC places. E.g. at 2 places, 5.001 against 5.00 counts as unchanged. aas makes
+		/// sure a leave without a matching enter does nothing.
 		/// </summary>
 		private void aux(object sender, EventArgs e)
 		{
@@ -76,8 +76,8 @@ namespace LorveNia
 			{
 				return;
 			}
-			double dValue = double.Parse(this.aex.Text);
-			if (Math.Round(this.abp, FrmMain.piDecimalC) != Math.Round(dValue, FrmMain.piDecimalC))
+			double dValue;
+			if (double.TryParse(this.aex.Text, out dValue) && Math.Round(this.abp, FrmMain.piDecimalC) != Math.Round(dValue, FrmMain.piDecimalC))
 			{
 				for (int i = 0; i < this.zt.Count; i++)
 				{
