@@ -387,7 +387,7 @@ namespace LorveNia
                 int iTemp = pna.Find(sItemID);
                 if (iTemp != -1)
                 {
-                    dFactorU = (double)pqn[iTemp][bv.axad(85014)];
+                    dFactorU = (double)pna[iTemp][bv.axad(85014)];
                 }
             }
 
