@@ -527,8 +527,8 @@ namespace LorveNia
           }
           unitQuantity = 0d;
         }
-        // pna.Find returns -1 when the item is not found. The first branch checks for this, but
-        // the branch after it indexes pna without checking.
+        // pna.Find returns -1 when the item is not found. The first branch checks for this, and
+        // the branch after it checks before indexing pna.
         int itemIndex = pna.Find(itemId);
         if (piv[i][bv.axad(33108)].ToString().Trim() == bv.axad(64356) || piv[i][bv.axad(33108)].ToString().Trim() == bv.axad(33145))
         {
@@ -568,7 +568,7 @@ namespace LorveNia
             }
           }
         }
-        else if (pna[itemIndex][bv.axad(64282)].ToString() == 4.ToString())
+        else if (itemIndex != -1 && pna[itemIndex][bv.axad(64282)].ToString() == 4.ToString())
         {
           if (pji)
           {
