@@ -122,9 +122,10 @@ namespace LorveNia
                         {
                             // A zero row count from the update means the batch row did not match
                             // what was read earlier. The batch quantity and used quantity are read
-                            // again through phs and the update is retried with the current
-                            // availability. The loop also ends when pji turns false, which happens
-                            // after RollBackTrans runs.
+                            // again through phs and the update is retried once with the current
+                            // availability, capped at the quantity still needed. A second zero row
+                            // count rolls back. The loop also ends when pji turns false, which
+                            // happens after RollBackTrans runs.
                             while (iRows == 0 && pji)
                             {
                                 phs.Parameters[bv.axad(36886)].Value = ppg[i][bv.axad(36886)];
@@ -150,6 +151,10 @@ namespace LorveNia
                                 }
                                 piq.Close();
                                 dAvailQty = Math.Round(dBatchQty - dBatchUsed, FrmMain.piDecimalC);
+                                if (dAvailQty > dQty)
+                                {
+                                    dAvailQty = dQty;
+                                }
                                 phr.Parameters[bv.axad(49237)].Value = dAvailQty;
                                 phr.Parameters[bv.axad(49231)].Value = dAvailQty;
                                 phr.Parameters[bv.axad(36886)].Value = ppg[i][bv.axad(36886)];
@@ -163,6 +168,10 @@ namespace LorveNia
                                 catch (Exception err)
                                 {
                                     RollBackTrans(err.Message);
+                                }
+                                if (iRows == 0 && pji)
+                                {
+                                    RollBackTrans(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + pk_id);
                                 }
                             }
                             dTotalCost += Math.Round(dAvailQty * dCost, FrmMain.piDecimalC);
