@@ -343,9 +343,9 @@ namespace LorveNia
             double dblItemAmount = 0;
             double dblItemCost = 0;
 
-            // Reads the item's quantity, amount, cost and average cost on hand. If several rows
-            // come back, the last one wins, and a field that fails to parse keeps its previous
-            // value.
+            // Reads the item's quantity, amount, cost, average cost and standard cost on hand. If
+            // several rows come back, the last one wins, and a field that fails to parse keeps its
+            // previous value.
             itemOdbcCmd.Parameters[this.pszParaItemCode].Value = pItemCode;
             odbcDataReader1 = itemOdbcCmd.ExecuteReader();
             while (odbcDataReader1.Read())
@@ -378,6 +378,13 @@ namespace LorveNia
                 catch
                 {
                 }
+                try
+                {
+                    pStandardCost = double.Parse(odbcDataReader1[this.pszStandardCost].ToString());
+                }
+                catch
+                {
+                }
             }
             odbcDataReader1.Close();
 
@@ -393,19 +400,6 @@ namespace LorveNia
                     // An unparsable cost method, or an item not found in viewVenderMaster, uses
                     // the program-wide default cost method.
                     pFlagCost = FrmMain.piCost;
-                }
-                if (pFlagCost == 3)
-                {
-                    try
-                    {
-                        // This reads from odbcDataReader1 after it has been closed above, so the
-                        // read fails and pStandardCost stays 0; method 3 then takes the per-lot
-                        // cost branch below.
-                        pStandardCost = double.Parse(odbcDataReader1[this.pszStandardCost].ToString());
-                    }
-                    catch
-                    {
-                    }
                 }
             }
             else
@@ -934,6 +928,11 @@ namespace LorveNia
             }
             catch (System.Exception ex)
             {
+                if (pblAlwas)
+                {
+                    pblAlwas = false;
+                    FrmMain.pTransaction.Rollback();
+                }
                 MessageBox.Show(ex.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
             }
             // The cost of sale is passed on through dblTaxIncTax even after a rollback or an
