@@ -246,6 +246,10 @@ namespace LorveNia
                                 {
                                     RollBackTrans(err.Message);
                                 }
+                                if (iRows == 0 && pji)
+                                {
+                                    RollBackTrans(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + pk_id);
+                                }
                             }
                         }
                         dTotalCost += Math.Round(dAvailQty * dCost, FrmMain.piDecimalC);
