@@ -283,6 +283,12 @@ namespace LorveNia
                 "D = @SL_QTY_POSTED, SL_SUBIMITTED_UPDATE_STATUS =@SL_SUBIMITTED_UPDATE_STAT" +
                 "US WHERE (ORDERNUMBER = @Original_ORDERNUMBER)";
             this.jvi.Parameters.Add("@ITEMNO", OdbcType.NVarChar, 40);
+            this.jvi.Parameters.Add("@JOB_POSTED", OdbcType.Bit);
+            this.jvi.Parameters.Add("@LAST_POST_DATE", OdbcType.DateTime);
+            this.jvi.Parameters.Add("@SL_QUOTE_TOTAL_AMT", OdbcType.Double);
+            this.jvi.Parameters.Add("@SL_QTY_POSTED", OdbcType.Double);
+            this.jvi.Parameters.Add("@SL_SUBIMITTED_UPDATE_STATUS", OdbcType.Double);
+            this.jvi.Parameters.Add("@Original_ORDERNUMBER", OdbcType.Int);
             this.jvk.Parameters.Add("@DTUPDDTM", OdbcType.NVarChar, 10);
             this.jvk.Parameters.Add("@DTUPDUSR", OdbcType.Double);
             this.jvk.Parameters.Add("@LAST_POST_DATE", OdbcType.Double);
@@ -304,6 +310,7 @@ namespace LorveNia
             this.jvl.Parameters.Add("@TRANSACTION_TYPE", OdbcType.NVarChar, 15);
             this.jvm.CommandText = "DELETE FROM T_SLQTJCDTL WHERE (ORDERNUMBER = @Original_ORDERNUMBER) AND (ITEMNO =" +
                 " @Original_ITEMNO) AND (TRANSACTION_TYPE = @TRANSACTION_TYPE)";
+            this.jvm.Parameters.Add("@Original_ORDERNUMBER", OdbcType.Int);
             this.jvm.Parameters.Add("@Original_ITEMNO", OdbcType.NVarChar, 40);
             this.jvm.Parameters.Add("@TRANSACTION_TYPE", OdbcType.NVarChar, 15);
             this.jvm.Parameters.Add("@SL_SUBIMITTED_UPDATE_STATUS", OdbcType.Double);
@@ -452,9 +459,28 @@ namespace LorveNia
             this.jwg.Parameters.Add("@SHIPFROMADDR", OdbcType.NVarChar, 15);
             this.jwg.Parameters.Add("@SHIPFROMADDR2", OdbcType.NVarChar, 15);
             this.jwg.Parameters.Add("@SHIPFROMADDR3", OdbcType.NVarChar, 15);
+            this.jwg.Parameters.Add("@SHIPFROMADDR4", OdbcType.NVarChar, 15);
+            this.jwg.Parameters.Add("@EMPLOYEENO", OdbcType.NVarChar, 15);
+            this.jwg.Parameters.Add("@APPRCODE", OdbcType.NVarChar);
+            this.jwg.Parameters.Add("@APPROVAL", OdbcType.NVarChar, 10);
+            this.jwg.Parameters.Add("@SALESCAT", OdbcType.NVarChar);
+            this.jwg.Parameters.Add("@CURRCODE", OdbcType.NVarChar);
+            this.jwg.Parameters.Add("@REMARK", OdbcType.NVarChar);
+            this.jwg.Parameters.Add("@AGENTCODE", OdbcType.NVarChar);
             this.jwg.Parameters.Add("@EXPORTIND", OdbcType.Bit);
+            this.jwg.Parameters.Add("@TAXINDEX", OdbcType.NVarChar, 15);
+            this.jwg.Parameters.Add("@TAXRATE", OdbcType.NVarChar, 15);
             this.jwg.Parameters.Add("@TAXAMT", OdbcType.Double);
+            this.jwg.Parameters.Add("@PRINTED", OdbcType.Bit);
             this.jwg.Parameters.Add("@QUOTATIONDATE", OdbcType.DateTime);
+            this.jwg.Parameters.Add("@QUOTATIONTIME", OdbcType.Double);
+            this.jwg.Parameters.Add("@LASTUPDATE", OdbcType.DateTime);
+            this.jwg.Parameters.Add("@ORDERUPDID", OdbcType.NVarChar, 15);
+            this.jwg.Parameters.Add("@DEPARTMENTNO", OdbcType.NVarChar);
+            this.jwg.Parameters.Add("@QUOTATIONNUMBER", OdbcType.NVarChar);
+            this.jwg.Parameters.Add("@APPROVED", OdbcType.Bit);
+            this.jwg.Parameters.Add("@FC", OdbcType.Int);
+            this.jwg.Parameters.Add("@DLMODE", OdbcType.NVarChar, 15);
             this.jwg.Parameters.Add("@Original_ORDERNUMBER", OdbcType.Int);
             // Same delete text as jur and jvu. Each is kept as its own object for its own caller.
             this.jwe.CommandText = "DELETE   FROM T_SLQTHDR WHERE (ORDERNUMBER = @Original_ORDERNUMBER)";
