@@ -572,12 +572,13 @@ namespace LorveNia
         }
         /// <summary>
         /// Stores the header discount on entry so that leaving the field can tell whether it
-        /// changed. double.Parse throws on text that is not a number.
+        /// changed. Text that is not a number, an empty box included, counts as 0, as FormatTotals
+        /// reads it.
         /// </summary>
         private void qas(object e, System.EventArgs g)
         {
             pjp = true;
-            pkr = double.Parse(pnn.Text);
+            double.TryParse(pnn.Text, out pkr);
         }
         private void qat(object e, System.EventArgs g)
         {
@@ -586,7 +587,7 @@ namespace LorveNia
                 return;
             }
             double pfA = 0;
-            pfA = double.Parse(pnn.Text);
+            double.TryParse(pnn.Text, out pfA);
             // Compared at the configured decimal places, so differences below that precision do
             // not rewrite the lines.
             if (Math.Round(pkr, FrmMain.piDecimalC) != Math.Round(pfA, FrmMain.piDecimalC))
