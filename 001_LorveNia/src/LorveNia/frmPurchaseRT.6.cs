@@ -113,7 +113,7 @@ namespace LorveNia
 					catch
 					{
 					}
-					if (!string.IsNullOrEmpty(currencyCode))
+					if (string.IsNullOrEmpty(currencyCode))
 					{
 						this.aaoi = 1.0;
 						this.aaso.SelectedIndex = 0;
