@@ -124,7 +124,7 @@ namespace LorveNia
 						this.abem(currencyCode);
 					}
 					// -1 means no match, and the field keeps its previous value.
-					int num = this.aaqt.Find((string)this.aaqp[position][bv.axad(64448)]);
+					int num = this.aaqt.Find(this.aaqp[position][bv.axad(64448)].ToString());
 					if (num != -1)
 					{
 						this.aamo[bv.axad(17250)] = this.aaqt[num][bv.axad(17250)];
