@@ -105,7 +105,7 @@ namespace LorveNia
 						ahpg(szCurrency);
 					}
 
-					iActNo = ahbv.Find((string)ahbr[position][bv.axad(64448)]);
+					iActNo = ahbv.Find(ahbr[position][bv.axad(64448)].ToString());
 					if (iActNo != -1)
 					{
 						agxw[bv.axad(17250)] = ahbv[iActNo][bv.axad(17250)];
