@@ -294,9 +294,8 @@ namespace LorveNia
                 drvCurrent[StringTable.Get(97968)] = dsLookup[iRow][StringTable.Get(19628)];
 
                 // The tax rate is copied only if the supplier's tax code is found in dsTax;
-                // otherwise the document keeps its current rate. The cast assumes the lookup value
-                // is a string.
-                int iTax = dsTax.Find((string)dsLookup[iRow][StringTable.Get(64448)]);
+                // otherwise the document keeps its current rate, as it does for an empty code.
+                int iTax = dsTax.Find(dsLookup[iRow][StringTable.Get(64448)].ToString());
                 if (iTax != -1)
                     drvCurrent[StringTable.Get(17250)] = dsTax[iTax][StringTable.Get(17250)];
 
