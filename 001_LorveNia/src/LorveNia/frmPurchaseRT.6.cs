@@ -367,7 +367,11 @@ namespace LorveNia
 			{
 				this.aanh = false;
 				TextBox textBox = (TextBox)sender;
-				this.aaoi = double.Parse(textBox.Text);
+				double num;
+				if (double.TryParse(textBox.Text, out num))
+				{
+					this.aaoi = num;
+				}
 			}
 		}
 
@@ -434,8 +438,11 @@ namespace LorveNia
 			if (this.aamu || this.aamt)
 			{
 				TextBox textBox = (TextBox)sender;
-				decimal num = decimal.Parse(textBox.Text);
-				textBox.Text = num.ToString(bv.axad(18363));
+				decimal num;
+				if (decimal.TryParse(textBox.Text, out num))
+				{
+					textBox.Text = num.ToString(bv.axad(18363));
+				}
 			}
 		}
 
