@@ -137,7 +137,7 @@ namespace LorveNia
             var position = this.BindingContext[this.aamn].Position;
             try
             {
-                double.TryParse(sEdit, out value);
+                parsed = double.TryParse(sEdit, out value);
             }
             catch (Exception)
             {
@@ -205,7 +205,7 @@ namespace LorveNia
             var position = this.BindingContext[this.aamn].Position;
             try
             {
-                double.TryParse(sEdit, out discount);
+                parsed = double.TryParse(sEdit, out discount);
             }
             catch (Exception)
             {
@@ -302,7 +302,7 @@ namespace LorveNia
             var position = this.BindingContext[this.aamn].Position;
             try
             {
-                double.TryParse(sEdit, out value);
+                parsed = double.TryParse(sEdit, out value);
             }
             catch (Exception)
             {
