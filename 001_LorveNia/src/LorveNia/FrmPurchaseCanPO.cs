@@ -3297,9 +3297,17 @@ namespace LorveNia
                     documentRate = 0;
                 }
                 // DataView.Find searches the view's Sort column. vendorView is sorted on the same
-                // key read from the header row here.
-                this.BindingContext[vendorView].Position = vendorView.Find(purchaseView[position][bv.axad(18157)]);
-                ShowVendorAddress();
+                // key read from the header row here. -1 (vendor not in the list) shows no address.
+                int vendor = vendorView.Find(purchaseView[position][bv.axad(18157)]);
+                if (vendor != -1)
+                {
+                    this.BindingContext[vendorView].Position = vendor;
+                    ShowVendorAddress();
+                }
+                else
+                {
+                    lstAddress.Items.Clear();
+                }
                 try
                 {
                     dsInventory1.PurchaseDetail.Clear();
