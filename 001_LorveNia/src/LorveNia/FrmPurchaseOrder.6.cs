@@ -67,8 +67,15 @@ namespace LorveNia
 				} catch {
 					aeyp = 0;
 				}
-				BindingContext[afam].Position = afam.Find(afgr.EditValue);
-				FillSupplierDetails();
+				// Find returns -1 when the document's supplier is not in the list, and then no
+				// address is shown.
+				int supplierPos = afam.Find(afgr.EditValue);
+				if (supplierPos != -1) {
+					BindingContext[afam].Position = supplierPos;
+					FillSupplierDetails();
+				} else {
+					afcq.Items.Clear();
+				}
 				try {
 					afap.PurchaseDetail.Clear();
 				} catch {
