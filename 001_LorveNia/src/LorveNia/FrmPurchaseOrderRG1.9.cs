@@ -41,8 +41,18 @@ namespace LorveNia
             {
                 abxn.SelectedIndex = 0;
                 abxp.Text = "";
-                this.BindingContext[abqi].Position = abqi.Find(abxl.EditValue);
-                achi();
+                // Find returns -1 when the order's supplier is not in the list, and then no
+                // address is shown.
+                int supplierIndex = abqi.Find(abxl.EditValue);
+                if (supplierIndex != -1)
+                {
+                    this.BindingContext[abqi].Position = supplierIndex;
+                    achi();
+                }
+                else
+                {
+                    absy.Items.Clear();
+                }
                 abnf = abqh[j][Crypto.axad(40268)].ToString();
                 try
                 {
