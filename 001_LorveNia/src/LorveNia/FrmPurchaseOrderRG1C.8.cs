@@ -260,8 +260,18 @@ namespace LorveNia
             this.checkBox1.Enabled = false;
             if (numHeader != -1)
             {
-                this.BindingContext[this.dvVendor].Position = this.dvVendor.Find(this.cmbVendor.EditValue);
-                this.GetVendorInfo();
+                // Find returns -1 when the document's vendor is not in the list, and then no tax
+                // period is listed.
+                int numVendor = this.dvVendor.Find(this.cmbVendor.EditValue);
+                if (numVendor != -1)
+                {
+                    this.BindingContext[this.dvVendor].Position = numVendor;
+                    this.GetVendorInfo();
+                }
+                else
+                {
+                    this.cmbTaxPeriod.Items.Clear();
+                }
                 this.strDocNum = this.dvHeader[numHeader]["PDNumber"].ToString();
                 try
                 {
