@@ -123,9 +123,9 @@ namespace LorveNia
                     catch
                     {
                     }
-                    // When the value is present, fxi is reset to 1.0, gbx goes to its first item
-                    // and the field is set to 1. Otherwise the value is handed to goi.
-                    if (!string.IsNullOrEmpty(str))
+                    // With no currency, fxi is reset to 1.0, gbx goes to its first item and the
+                    // field is set to 1. Otherwise the currency is handed to goi.
+                    if (string.IsNullOrEmpty(str))
                     {
                         this.fxi = 1.0;
                         this.gbx.SelectedIndex = 0;
