@@ -348,12 +348,16 @@ namespace LorveNia
         private void gnb(object sender, EventArgs e)
         {
             // fxi is parsed once per edit. fwd is set by any key other than Enter in gnc and is
-            // cleared here.
+            // cleared here. Text that is no number leaves fxi as it was.
             if ((this.fvu || this.fvt) && this.fwd)
             {
                 this.fwd = false;
                 TextBox box = (TextBox)sender;
-                this.fxi = double.Parse(box.Text);
+                double rate;
+                if (double.TryParse(box.Text, out rate))
+                {
+                    this.fxi = rate;
+                }
             }
         }
 
