@@ -566,6 +566,11 @@ namespace LorveNia
             // nomor seri barang
             if (fvh[bv.axad(33108)].ToString().Trim() == bv.axad(18222))
             {
+              if (iLine == FrmMain.piReportLine)
+              {
+                iH = AddSalesRT2Page(iH, ref iPage, iCust, iPos);
+                iLine = 0;
+              }
               // Serial slots start right after the item's slot.
               iLine++;
               cmdSerial.Parameters[bv.axad(4542)].Value = fvh[bv.axad(4542)];
@@ -651,6 +656,11 @@ namespace LorveNia
             // atribut barang
             if (fvh[bv.axad(33108)].ToString().Trim() == bv.axad(33090))
             {
+              if (iLine == FrmMain.piReportLine)
+              {
+                iH = AddSalesRT2Page(iH, ref iPage, iCust, iPos);
+                iLine = 0;
+              }
               iLine++;
               cmdDetail.Parameters[bv.axad(4542)].Value = fvh[bv.axad(4542)];
               odrSerial = cmdDetail.ExecuteReader();
@@ -851,6 +861,44 @@ namespace LorveNia
       {
         MessageBox.Show(ex.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
       }
+    }
+
+    /// <summary>
+    /// Numbers the page row at iH with iPage and adds the next page row with the header and
+    /// addresses of fvn, as SalesRT2's page breaks do. Returns the position of the new row.
+    /// </summary>
+    private int AddSalesRT2Page(int iH, ref int iPage, int iCust, int iPos)
+    {
+      gbs[iH].EndEdit();
+      gbs[iH][bv.axad(58857)] = iPage;
+      gbs[iH].EndEdit();
+      iPage++;
+      this.BindingContext[gbs].AddNew();
+
+      iH = this.BindingContext[gbs].Position;
+      FrmMain.SetCompanyAddress(gbs[iH].Row);
+      gbs[iH][bv.axad(58729)] = fvn[bv.axad(18031)];
+      gbs[iH][bv.axad(58726)] = fvn[bv.axad(4334)];
+      gbs[iH][bv.axad(18031)] = fvn[bv.axad(18031)];
+      gbs[iH][bv.axad(18157)] = fvn[bv.axad(18157)];
+      gbs[iH][bv.axad(4334)] = fvn[bv.axad(4334)];
+      gbs[iH][bv.axad(32867)] = fvn[bv.axad(32867)];
+      gbs[iH][bv.axad(36810)] = fvn[bv.axad(36810)];
+      gbs[iH][bv.axad(32655)] = fvn[bv.axad(32655)];
+      gbs[iH][bv.axad(18471)] = fvn[bv.axad(18471)];
+      gbs[iH][bv.axad(19669)] = fvn[bv.axad(19669)];
+      gbs[iH][bv.axad(20148)] = fvn[bv.axad(20148)];
+      gbs[iH][bv.axad(20221)] = fvn[bv.axad(20221)];
+      gbs[iH][bv.axad(18092)] = fvn[bv.axad(18092)];
+      gbs[iH][bv.axad(20400)] = fvn[bv.axad(20400)];
+
+      if (iCust != -1)
+      {
+        FrmMain.SetCustomerAddress(gbs[iH].Row, gde[iCust].Row);
+      }
+
+      FrmMain.SetShipAddress(gbs[iH].Row, gaa[iPos].Row);
+      return iH;
     }
     #endregion
   }

@@ -186,6 +186,11 @@ namespace LorveNia
                     // on one description line before moving to the next.
                     if (fvh[bv.axad(33108)].ToString().Trim() == bv.axad(18222))
                     {
+                        if (lineNo == FrmMain.piReportLine)
+                        {
+                            pos = NewReportPage(pos, ref pageNo, i, customerIndex);
+                            lineNo = 0;
+                        }
                         lineNo++;
                         serialCommand.Parameters[bv.axad(4542)].Value = fvh[bv.axad(4542)];
                         OdbcDataReader serials = serialCommand.ExecuteReader();
@@ -231,6 +236,11 @@ namespace LorveNia
                     // Each lot gets its own description line below the item.
                     if (fvh[bv.axad(33108)].ToString().Trim() == bv.axad(33090))
                     {
+                        if (lineNo == FrmMain.piReportLine)
+                        {
+                            pos = NewReportPage(pos, ref pageNo, i, customerIndex);
+                            lineNo = 0;
+                        }
                         lineNo++;
                         lotCommand.Parameters[bv.axad(4542)].Value = fvh[bv.axad(4542)];
                         OdbcDataReader lots = lotCommand.ExecuteReader();
