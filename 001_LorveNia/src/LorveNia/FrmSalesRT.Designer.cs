@@ -142,7 +142,7 @@ namespace LorveNia
                     {
                         if (lbQtyPer)
                         {
-                            ldDiscount = Math.Round(Math.Abs(qty / ldQtyPer) * ldValue, FrmMain.piDecimal, FrmMain.pMRound);
+                            ldDiscount = Math.Round(Math.Floor(qty / ldQtyPer) * ldValue, FrmMain.piDecimal, FrmMain.pMRound);
                         }
                         else
                         {
