@@ -225,8 +225,8 @@ namespace LorveNia
         private void DetailFieldsGetFocus(object sender, EventArgs e)
         {
             this.updateAmtChanges = true;
-            // double.Parse throws if the amount box is empty or does not hold a number.
-            this.oldValue = double.Parse(tbxDetailLineAmt.Text);
+            // An empty box or text that is no number counts as 0.
+            double.TryParse(tbxDetailLineAmt.Text, out this.oldValue);
         }
         
         private void DetailFieldsLostFocus(object sender, EventArgs e)
@@ -235,11 +235,12 @@ namespace LorveNia
             {
                 double fieldValue = 0;
                 double newValue;
-                fieldValue = double.Parse(this.tbxDetailLineAmt.Text);
+                // Text that is no number leaves the lines as they are.
+                bool parsed = double.TryParse(this.tbxDetailLineAmt.Text, out fieldValue);
                 newValue = fieldValue;
                 // Both values are compared after rounding to the currency decimals, so edits
                 // smaller than one displayed unit do not rewrite every line.
-                if (System.Math.Round(this.oldValue, FrmMain.piDecimalC) != System.Math.Round(newValue, FrmMain.piDecimalC))
+                if (parsed && System.Math.Round(this.oldValue, FrmMain.piDecimalC) != System.Math.Round(newValue, FrmMain.piDecimalC))
                 {
                     for (int i = 0; i < dv.Count; i++)
                     {

@@ -653,14 +653,18 @@ namespace LorveNia
             {  
                 lbRun = ajvr;  
             }  
-            // The exchange rate is reparsed only after typing set ajwb. Non-numeric text makes
-            // double.Parse throw here.
+            // The exchange rate is reparsed only after typing set ajwb. Non-numeric text leaves
+            // ajxe as it was.
             if (lbRun && ajwb)  
             {  
                 ajwb = false;  
                 TextBox leSource = (TextBox)sender;  
   
-                ajxe = double.Parse(leSource.Text);  
+                double dblRate;
+                if (double.TryParse(leSource.Text, out dblRate))
+                {
+                    ajxe = dblRate;
+                }
             }  
         }  
         private void ExchangeRate_KeyPress(object sender, KeyPressEventArgs e)  
@@ -700,9 +704,12 @@ namespace LorveNia
             if (ajvs == true || ajvr)  
             {  
                 TextBox loSource = (TextBox)sender;
-                // Non-numeric text makes decimal.Parse throw here, because there is no catch.
-                decimal iValue = decimal.Parse(loSource.Text);
-                loSource.Text = iValue.ToString(FrmMain.pszNumberF);
+                // Non-numeric text, an empty box included, is left as typed.
+                decimal iValue;
+                if (decimal.TryParse(loSource.Text, out iValue))
+                {
+                    loSource.Text = iValue.ToString(FrmMain.pszNumberF);
+                }
             }  
         }  
   
