@@ -42,10 +42,9 @@ namespace LorveNia
                     double num2 = 0;
                     try
                     {
-                        // TryParse never throws on bad text; it leaves 0, so unparseable input is
-                        // stored as 0 rather than skipped.
-                        double.TryParse(qua, out num2);
-                        flag = true;
+                        // TryParse never throws on bad text; its result reports it, so unparseable
+                        // input is skipped.
+                        flag = double.TryParse(qua, out num2);
                     }
                     catch
                     {
@@ -109,8 +108,7 @@ namespace LorveNia
             double amount = 0;
             try
             {
-                double.TryParse(qua, out amount);
-                flag = true;
+                flag = double.TryParse(qua, out amount);
             }
             catch
             {
@@ -200,8 +198,7 @@ namespace LorveNia
                     double num2 = 0;
                     try
                     {
-                        double.TryParse(qua, out num2);
-                        flag = true;
+                        flag = double.TryParse(qua, out num2);
                     }
                     catch
                     {
