@@ -437,6 +437,11 @@ namespace LorveNia
                             // comma-separated, before moving to the next line.
                             if (this.ajvj["MdseTp"].ToString().Trim() == "KI")
                             {
+                                if (lineNo == FrmMain.piReportLine)
+                                {
+                                    rowIndex = AddInvoicePage(rowIndex, ref pageNo, invoiceIndex, customerRow);
+                                    lineNo = 0;
+                                }
                                 lineNo++;
                                 command3.Parameters["ITEMNMBR"].Value = this.ajvj["ITEMNMBR"];
                                 reader1 = command3.ExecuteReader();
@@ -715,6 +720,42 @@ namespace LorveNia
                 }
             }
             FrmMain.ConnectionStd.Close();
+        }
+
+        /// <summary>
+        /// Numbers the page row at rowIndex with pageNo and adds the next page row with the header
+        /// and addresses of invoice invoiceIndex, as FillInvoiceReport's page breaks do. Returns
+        /// the position of the new row.
+        /// </summary>
+        private int AddInvoicePage(int rowIndex, ref int pageNo, int invoiceIndex, int customerRow)
+        {
+            this.akbl[rowIndex].EndEdit();
+            this.akbl[rowIndex]["PAGEN"] = pageNo;
+            this.akbl[rowIndex].EndEdit();
+            pageNo++;
+            this.BindingContext[this.akbl].AddNew();
+            rowIndex = this.BindingContext[this.akbl].Position;
+            FrmMain.SetCompanyAddress(this.akbl[rowIndex].Row);
+            this.akbl[rowIndex]["NAME"] = this.ajzt[invoiceIndex]["CN"];
+            this.akbl[rowIndex]["ADDRESS1"] = this.ajzt[invoiceIndex]["ADDRESS"];
+            this.akbl[rowIndex]["CN"] = this.ajzt[invoiceIndex]["CN"];
+            this.akbl[rowIndex]["CUSTNMBR"] = this.ajzt[invoiceIndex]["CUSTNMBR"];
+            this.akbl[rowIndex]["ADDRESS"] = this.ajzt[invoiceIndex]["ADDRESS"];
+            this.akbl[rowIndex]["CITY"] = this.ajzt[invoiceIndex]["CITY"];
+            this.akbl[rowIndex]["STATE"] = this.ajzt[invoiceIndex]["STATE"];
+            this.akbl[rowIndex]["ZIP"] = this.ajzt[invoiceIndex]["ZIP"];
+            this.akbl[rowIndex]["COUNTRY"] = this.ajzt[invoiceIndex]["COUNTRY"];
+            this.akbl[rowIndex]["ATTENT"] = this.ajzt[invoiceIndex]["ATTENT"];
+            this.akbl[rowIndex]["CUSTNAME"] = this.ajzt[invoiceIndex]["CUSTNAME"];
+            this.akbl[rowIndex]["PHONE1"] = this.ajzt[invoiceIndex]["PHONE1"];
+            this.akbl[rowIndex]["FAX"] = this.ajzt[invoiceIndex]["FAX"];
+            this.akbl[rowIndex]["SPRSNDSC"] = this.ajzt[invoiceIndex]["SPRSNDSC"];
+            if (customerRow != -1)
+            {
+                FrmMain.SetCustomerAddress(this.akbl[rowIndex].Row, this.akcw[customerRow].Row);
+            }
+            FrmMain.SetShipAddress(this.akbl[rowIndex].Row, this.ajzt[invoiceIndex].Row);
+            return rowIndex;
         }
 
         /// <summary>
