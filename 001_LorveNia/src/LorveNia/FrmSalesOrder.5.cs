@@ -568,8 +568,10 @@ namespace LorveNia
             if (this.yqh || this.yqf)
             {
                 TextBox textBox = (TextBox)sender;
-                rate = decimal.Parse(textBox.Text);
-                textBox.Text = rate.ToString(bv.axad(18363));
+                if (decimal.TryParse(textBox.Text, out rate))
+                {
+                    textBox.Text = rate.ToString(bv.axad(18363));
+                }
             }
         }
 
@@ -625,7 +627,7 @@ namespace LorveNia
 
         /// <summary>
         /// yrm is re-read only when yqh or yqf is set and the rate was typed into, and yqs is
-        /// cleared so the value is read once.
+        /// cleared so the value is read once. Text that is not a number keeps yrm.
         /// </summary>
         private void TextBoxRate_Leave(object sender, EventArgs e)
         {
@@ -635,7 +637,11 @@ namespace LorveNia
             {
                 this.yqs = false;
                 TextBox textBox = (TextBox)sender;
-                this.yrm = double.Parse(textBox.Text);
+                double rate;
+                if (double.TryParse(textBox.Text, out rate))
+                {
+                    this.yrm = rate;
+                }
             }
         }
 

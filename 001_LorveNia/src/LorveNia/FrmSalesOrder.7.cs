@@ -518,20 +518,22 @@ namespace LorveNia
         private void OnValueEnter(object sender, EventArgs e)
         {
             this.yqt = true;
-            this.yrj = double.Parse(this.yug.Text);
+            double rate;
+            double.TryParse(this.yug.Text, out rate);
+            this.yrj = rate;
         }
 
         private void OnValueLeave(object sender, EventArgs e)
         {
-            // yqt makes sure Leave only acts after a matching Enter. Both handlers need yug.Text
-            // to parse as a number, or double.Parse throws.
+            // yqt makes sure Leave only acts after a matching Enter. Text in yug that is not a
+            // number counts as 0 on Enter and rewrites no line on Leave.
             if (this.yqt)
             {
-                double num = double.Parse(this.yug.Text);
+                double num;
                 // Values are compared after rounding to piDecimalC, so changes below that
                 // precision do not rewrite the lines. For example, with 2 digits, 1.234 and 1.231
                 // both round to 1.23.
-                if (Math.Round(this.yrj, FrmMain.piDecimalC) != Math.Round(num, FrmMain.piDecimalC))
+                if (double.TryParse(this.yug.Text, out num) && Math.Round(this.yrj, FrmMain.piDecimalC) != Math.Round(num, FrmMain.piDecimalC))
                 {
                     for (int i = 0; i < this.ypu.Count; i++)
                     {
