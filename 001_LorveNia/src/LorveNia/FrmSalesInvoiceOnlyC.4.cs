@@ -424,9 +424,13 @@ namespace LorveNia
             {
                 auie = false;
                 TextBox txtFocus = (TextBox)sender;
-                // double.Parse is unguarded; the new rate takes effect for the next home-currency
-                // total.
-                auiv = double.Parse(txtFocus.Text);
+                // Text that is not a number keeps the rate; the new rate takes effect for the next
+                // home-currency total.
+                double rate;
+                if (double.TryParse(txtFocus.Text, out rate))
+                {
+                    auiv = rate;
+                }
             }
         }
 
