@@ -23,14 +23,14 @@ namespace LorveNia {
             if (itemID.Length > 25)
             {
                 // Keys longer than 25 characters are split as a composite scan: characters 2 to 15
-                // are the key, the last 6 are a dd/MM/yy delivery date, and the description runs
+                // are the key, the last 6 are a ddMMyy delivery date, and the description runs
                 // from index 18 to 8 characters before the end. For a 40-character scan the key is
                 // [2..15], the description is [18..31] and the date is [34..39].
                 itemKey = itemID.Substring(2, 14);
                 string deliverDate = itemID.Substring(itemID.Length - 6, 6);
                 string description = itemID.Substring(18, itemID.Length - 26);
                 DateTime deliverDateValue;
-                if (!DateTime.TryParseExact(deliverDate, "dd/MM/yy", new CultureInfo(bv.axad(5042), true), DateTimeStyles.None, out deliverDateValue))
+                if (!DateTime.TryParseExact(deliverDate, "ddMMyy", new CultureInfo(bv.axad(5042), true), DateTimeStyles.None, out deliverDateValue))
                 {
                     System.Windows.Forms.MessageBox.Show(FrmMain.GetWord(bv.axad(59137)) + "\r\n" + itemID + bv.axad(5791), FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                     return;
@@ -51,7 +51,7 @@ namespace LorveNia {
                 this.yxq.Sort = sort;
                 this.ypu[this.yrf]["ItemID"] = itemKey;
                 this.ypu[this.yrf]["Description"] = description;
-                // The date was checked above: last 6 characters that do not match dd/MM/yy exactly
+                // The date was checked above: last 6 characters that do not match ddMMyy exactly
                 // stop the entry before the line is changed.
                 this.ypu[this.yrf]["DeliverDate"] = deliverDateValue;
                 this.ypu[this.yrf].EndEdit();
