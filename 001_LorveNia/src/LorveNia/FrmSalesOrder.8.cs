@@ -618,16 +618,17 @@ namespace LorveNia
             if (yqh == false && yqf == false) return;
 
             double x = 0, z;
+            bool parsed = false;
             try
             {
-                double.TryParse(yuh.Text, out x);
+                parsed = double.TryParse(yuh.Text, out x);
             }
             catch { }
 
             z = yrp;
-            // Writes IC_SIZE to every row only when the parsed value differs from the last one
-            // applied (yrp). Unparsable text counts as 0 and is applied too.
-            if (x != z)
+            // Writes IC_SIZE to every row only when the text parses and the value differs from
+            // the last one applied (yrp). Unparsable text applies nothing.
+            if (parsed && x != z)
             {
                 for (int i = 0; i < (ypu.Count); i++)
                 {

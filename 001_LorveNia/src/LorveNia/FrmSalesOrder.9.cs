@@ -604,7 +604,7 @@ namespace LorveNia {
             int position = this.BindingContext[this.ypu].Position;
             try
             {
-                double.TryParse(value, out discPercent);
+                isValid = double.TryParse(value, out discPercent);
             }
             catch
             {
@@ -662,7 +662,7 @@ namespace LorveNia {
             int position = this.BindingContext[this.ypu].Position;
             try
             {
-                double.TryParse(value, out discAmount);
+                isValid = double.TryParse(value, out discAmount);
             }
             catch
             {
@@ -751,7 +751,7 @@ namespace LorveNia {
             int position = this.BindingContext[this.ypu].Position;
             try
             {
-                double.TryParse(value, out taxAmount);
+                isValid = double.TryParse(value, out taxAmount);
             }
             catch
             {
