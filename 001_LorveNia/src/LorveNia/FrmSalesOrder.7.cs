@@ -618,7 +618,9 @@ namespace LorveNia
                     {
                         if (flag2)
                         {
-                            num = Math.Round((double)(Math.Abs((double)(quantity / num2)) * num3), FrmMain.piDecimal, FrmMain.pMRound);
+                            // This path also counts whole sets: quantity 7, qty 3 and value 5
+                            // give 10.
+                            num = Math.Round((double)(Math.Floor((double)(quantity / num2)) * num3), FrmMain.piDecimal, FrmMain.pMRound);
                         }
                         else if (quantity >= num2)
                         {
