@@ -202,7 +202,7 @@ namespace LorveNia
             frmSplash.Refresh();
             cbbCheckOut.DataSource = alCbbCheckOut;
             cbbDebtors.DataSource = alCbbDebtors;
-            sqlCommand1.CommandText = "SELECT SalesOrderSpecialRate.Previous FROM SalesOrderSpecialRate";
+            sqlCommand1.CommandText = "SELECT * FROM TaxTable";
             try{ dsCommonSet.TaxTable.Load(sqlCommand1.ExecuteReader()); }catch{}
             sqlCommand1.CommandText = "SELECT CID FROM LastPrice";
             try{ dsInventorySet.LastPrice.Load(sqlCommand1.ExecuteReader()); }catch{}

@@ -62,7 +62,7 @@ namespace LorveNia
             try { ytr.Employee.Load(yod.ExecuteReader()); } catch { }
             FrmSplash.piProgress = 70;
             splash.Refresh();
-            yod.CommandText = "SELECT SalesOrderSpecialRate.Previous FROM SalesOrderSpecialRate";
+            yod.CommandText = "SELECT * FROM TaxTable";
             try { ytr.TaxTable.Load(yod.ExecuteReader()); } catch { }
             yod.CommandText = "SELECT CID FROM LastPrice";
             try { ytx.LastPrice.Load(yod.ExecuteReader()); } catch { }
