@@ -263,11 +263,10 @@ namespace LorveNia
                                 this.yvn[position][differenceKey] = "";
 
                             // A 9S line lists its stock and technician rows in the slots below it.
-                            // lineNo is moved past the parent slot first. Each detail row can fill
-                            // the page and start a continuation row, just like a main line.
+                            // Each detail row starts a continuation row first when the page is
+                            // full, so a parent in the last slot puts its rows on the next page.
                             if (this.ypp["sIType"].ToString().Trim() == "9S")
                             {
-                                lineNo++;
                                 DetailCommand.Parameters["@sLine"].Value = this.ypp["sLine"];
                                 var detailReader = DetailCommand.ExecuteReader();
                                 var detailText = "";
@@ -302,8 +301,6 @@ namespace LorveNia
                                     // empty.
                                     detailText = detailText + "   " + quantity.ToString(FrmMain.pszNumberF) + " "
                                                  + lineDescription;
-                                    descKey = "sLineDesc" + lineNo.ToString();
-                                    this.yvn[position][descKey] = detailText;
                                     if (lineNo == FrmMain.piReportLine)
                                     {
                                         // The full row is committed with its page number before
@@ -347,19 +344,19 @@ namespace LorveNia
                                             FrmMain.SetCustomerAddress(this.yvn[position].Row,
                                                 this.ywl[customerIndex].Row);
                                         FrmMain.SetShipAddress(this.yvn[position].Row, this.ytt[orderIndex].Row);
-                                        // Zero here becomes slot 1 after the ++ below, so the next
+                                        // Zero here becomes slot 1 after the ++ below, so this
                                         // detail row starts the new page.
                                         lineNo = 0;
                                     }
 
                                     ++lineNo;
+                                    descKey = "sLineDesc" + lineNo.ToString();
+                                    this.yvn[position][descKey] = detailText;
                                 }
 
-                                // This undoes the last ++ of the detail loop, so lineNo points at
-                                // the last slot used. With no detail rows it returns to the
-                                // parent's slot. The ++lineNo further down then lands on the next
+                                // lineNo points at the last slot used, or the parent's slot with
+                                // no detail rows. The ++lineNo further down then lands on the next
                                 // free slot.
-                                --lineNo;
                                 detailReader.Close();
                             }
 
