@@ -775,6 +775,11 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
+                if (atsj)
+                {
+                    atsj = false;
+                    FrmMain.pTransaction.Rollback();
+                }
                 MessageBox.Show(ex.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
 
             }
@@ -1009,7 +1014,7 @@ namespace LorveNia
                     // Example: total 100 with cost 40 leaves 60. A subtotal of 10 minus a sale of
                     // 4 leaves 6, giving a unit cost of 10. A quantity difference of zero makes
                     // the double division infinite or NaN; Convert.ToDecimal then throws, and the
-                    // outer catch only shows the message.
+                    // outer catch rolls the save back and shows the message.
                     double lnCostDiff = Convert.ToDouble(Math.Round(Convert.ToDecimal(lnTotal - llCost), FrmMain.piDecimal, FrmMain.pMRound));
                     double lnQtyDiff = Convert.ToDouble(Math.Round(Convert.ToDecimal(lnSubtotal - pmSale), FrmMain.piDecimalC, FrmMain.pMRound));
                     double lnUnitCost = Convert.ToDouble(Math.Round(Convert.ToDecimal(lnCostDiff / lnQtyDiff), FrmMain.piDecimalC, FrmMain.pMRound));
@@ -1040,6 +1045,11 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
+                if (atsj)
+                {
+                    atsj = false;
+                    FrmMain.pTransaction.Rollback();
+                }
                 MessageBox.Show(ex.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
             }
 
