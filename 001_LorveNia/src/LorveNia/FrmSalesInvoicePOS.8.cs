@@ -1012,12 +1012,11 @@ namespace LorveNia
                 else
                 {
                     // Example: total 100 with cost 40 leaves 60. A subtotal of 10 minus a sale of
-                    // 4 leaves 6, giving a unit cost of 10. A quantity difference of zero makes
-                    // the double division infinite or NaN; Convert.ToDecimal then throws, and the
-                    // outer catch rolls the save back and shows the message.
+                    // 4 leaves 6, giving a unit cost of 10. A quantity difference that rounds to
+                    // zero sets the unit cost to 0 instead of dividing.
                     double lnCostDiff = Convert.ToDouble(Math.Round(Convert.ToDecimal(lnTotal - llCost), FrmMain.piDecimal, FrmMain.pMRound));
                     double lnQtyDiff = Convert.ToDouble(Math.Round(Convert.ToDecimal(lnSubtotal - pmSale), FrmMain.piDecimalC, FrmMain.pMRound));
-                    double lnUnitCost = Convert.ToDouble(Math.Round(Convert.ToDecimal(lnCostDiff / lnQtyDiff), FrmMain.piDecimalC, FrmMain.pMRound));
+                    double lnUnitCost = lnQtyDiff == 0 ? 0 : Convert.ToDouble(Math.Round(Convert.ToDecimal(lnCostDiff / lnQtyDiff), FrmMain.piDecimalC, FrmMain.pMRound));
 
                     atqf.Parameters["n_gp_after"].Value = lnUnitCost;
                     atqf.Parameters["n_gp"].Value = lnUnitCost;
