@@ -198,6 +198,12 @@ namespace LorveNia
 							string text;
 							if (atrj[bv.axad(33108)].ToString().Trim() == bv.axad(18222))
 							{
+								if (lineNo == FrmMain.piReportLine)
+								{
+									rowIndex = AddReportPage(rowIndex, sourceIndex, pageNo);
+									pageNo++;
+									lineNo = 0;
+								}
 								lineNo++;
 								serialsCommand.Parameters[bv.axad(4542)].Value = atrj[bv.axad(4542)];
 								detailReader = serialsCommand.ExecuteReader();
@@ -246,6 +252,12 @@ namespace LorveNia
 							}
 							if (atrj[bv.axad(33108)].ToString().Trim() == bv.axad(33090))
 							{
+								if (lineNo == FrmMain.piReportLine)
+								{
+									rowIndex = AddReportPage(rowIndex, sourceIndex, pageNo);
+									pageNo++;
+									lineNo = 0;
+								}
 								lineNo++;
 								optionsCommand.Parameters[bv.axad(4542)].Value = atrj[bv.axad(4542)];
 								detailReader = optionsCommand.ExecuteReader();
