@@ -382,7 +382,7 @@ namespace LorveNia
             int row = this.BindingContext[this.tlc].Position;
             try
             {
-                double.TryParse(value, out discountRate);
+                parsed = double.TryParse(value, out discountRate);
             }
             catch
             {
@@ -440,7 +440,7 @@ namespace LorveNia
             int row = this.BindingContext[this.tlc].Position;
             try
             {
-                double.TryParse(value, out discountAmount);
+                parsed = double.TryParse(value, out discountAmount);
             }
             catch
             {
@@ -518,7 +518,7 @@ namespace LorveNia
             int row = this.BindingContext[this.tlc].Position;
             try
             {
-                double.TryParse(value, out deliveryAmount);
+                parsed = double.TryParse(value, out deliveryAmount);
             }
             catch
             {
