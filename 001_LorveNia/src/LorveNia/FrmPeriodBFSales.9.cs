@@ -144,7 +144,7 @@ namespace LorveNia
             CalcDiscountRate(tmp);
         }
         /// <summary>
-        /// Stores the typed discount rate on the current row. Unparsable text stores 0.
+        /// Stores the typed discount rate on the current row. Unparsable text stores nothing.
         /// </summary>
         private void CalcDiscountRate(string tmp)
         {
@@ -156,7 +156,7 @@ namespace LorveNia
 
                 try
                 {
-                    double.TryParse(tmp, out newValue);
+                    lbIsDecimal = double.TryParse(tmp, out newValue);
                 }
                 catch
                 {
@@ -220,7 +220,7 @@ namespace LorveNia
 
             try
             {
-                double.TryParse(tmp, out newValue);
+                lbIsDecimal = double.TryParse(tmp, out newValue);
             }
             catch
             {
@@ -293,7 +293,7 @@ namespace LorveNia
             CalcDISRate(tmp);
         }
         /// <summary>
-        /// Stores the further rate in DISRate. Unparsable text stores 0.
+        /// Stores the further rate in DISRate. Unparsable text stores nothing.
         /// </summary>
         private void CalcDISRate(string tmp)
         {
@@ -305,7 +305,7 @@ namespace LorveNia
 
                 try
                 {
-                    double.TryParse(tmp, out newValue);
+                    lbIsDecimal = double.TryParse(tmp, out newValue);
                 }
                 catch
                 {
