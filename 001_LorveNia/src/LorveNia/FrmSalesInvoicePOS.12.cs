@@ -965,7 +965,7 @@ namespace LorveNia
             bool result2 = true;
             try
             {
-                double.TryParse(discountText, out result);
+                result2 = double.TryParse(discountText, out result);
             }
             catch
             {
