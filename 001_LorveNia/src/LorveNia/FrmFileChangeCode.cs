@@ -951,7 +951,7 @@ namespace LorveNia
 
 		private void grdlupTaxName_EditValueChanged(object sender, EventArgs e)
 		{
-			TxtLedgName1.Text = grdlupTaxName.EditValue.ToString();
+			TxtLedgName1.Text = Convert.ToString(grdlupTaxName.EditValue);
 			// DataView.Find searches the Sort column, which is "name". This works because the
 			// lookup's ValueMember is also "name". If the name is not found, the text box is still
 			// updated but the date is left as it was.
@@ -1026,9 +1026,9 @@ namespace LorveNia
 			var savedCursor = Cursors.WaitCursor;
 			Cursor.Current = savedCursor;
 
-			// EditValue is null until a tax name has been chosen, so clicking before that makes
-			// this call throw.
-			ChangeTaxID(grdlupTaxName.EditValue.ToString(), TxtLedgName1.Text);
+			// A cleared lookup's null EditValue is taken as an empty name, which ChangeTaxID does not
+			// find, so nothing is changed.
+			ChangeTaxID(Convert.ToString(grdlupTaxName.EditValue), TxtLedgName1.Text);
 			Cursor.Current = Cursors.Default;
 
 			if (pTaxChanged)
