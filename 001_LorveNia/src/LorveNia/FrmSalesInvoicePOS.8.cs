@@ -17,7 +17,7 @@ namespace LorveNia
         void sb_ByValue(double pmSale, double pmPoints, string sInvoiceNo)
         {
             double pbCost = 0;
-            double lnCost = 0, lnPrice = 0, lnSubtotal = 0, lnNetCost = 0, lnPromoPrice = 0, lnAPrice = 0;
+            double lnCost = 0, lnPrice = 0, lnSubtotal = 0, lnNetCost = 0, lnPromoPrice = 0, lnAPrice = 0, lnAvgPrice = 0;
 
             double pmPrice = 0;
             double pmItemPrice;
@@ -54,6 +54,11 @@ namespace LorveNia
                     lnCost = Double.Parse(atrj["n_cost"].ToString());
                 }
                 catch { }
+                try
+                {
+                    lnAvgPrice = Double.Parse(atrj["n_price"].ToString());
+                }
+                catch { }
 
             }
             atrj.Close();
@@ -78,7 +83,7 @@ namespace LorveNia
 
                     try
                     {
-                        lnPrice = Double.Parse(atrj["n_price"].ToString());
+                        lnPrice = lnAvgPrice;
                     }
                     catch { }
                 }
