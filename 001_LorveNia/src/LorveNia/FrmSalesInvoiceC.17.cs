@@ -917,14 +917,14 @@ namespace LorveNia
             int i = this.BindingContext[dvSalesInvoiceDTL].Position;
             try
             {
-                double.TryParse(value, out dDisc);
+                bValid = string.IsNullOrEmpty(value) || double.TryParse(value, out dDisc);
             }
             catch
             {
                 bValid = false;
             }
-            // TryParse turns unparseable text into 0, so a bad entry stores a zero discount in
-            // FOCQty.
+            // Empty text stores a zero discount in FOCQty; text TryParse can't read stores
+            // nothing.
             if (bValid)
             {
                 dvSalesInvoiceDTL[i].Row[edSalesInvoiceDTLA.FOCQty] = dDisc;
