@@ -372,7 +372,16 @@ namespace LorveNia
 					catch
 					{ }
 					// A quantity equal to the referenced figure passes; only a larger one fails.
-					if ((double)detailView[n]["qty"] > refqty)
+					double qty;
+					try
+					{
+						qty = (double)detailView[n]["qty"];
+					}
+					catch
+					{
+						qty = 0;
+					}
+					if (qty > refqty)
 					{
 						flag = false;
 						MessageBox.Show(FrmMain.GetWord(bv.axad(63593)) + bv.axad(57442) + detailView[n]["doc_no"].ToString() + bv.axad(64276), FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
