@@ -730,7 +730,16 @@ namespace LorveNia
 					catch
 					{
 					}
-					if ((double)this.zt[i]["itemamount"] > dStock)
+					double dAmount;
+					try
+					{
+						dAmount = (double)this.zt[i]["itemamount"];
+					}
+					catch
+					{
+						dAmount = 0.0;
+					}
+					if (dAmount > dStock)
 					{
 						result = false;
 						MessageBox.Show(FrmMain.GetWord("Software1169") + "  :  " + this.zt[i]["prodid"].ToString() + " กรุณาระบุให้ครบ", FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
