@@ -1001,7 +1001,8 @@ namespace LorveNia
                         // cost of 100.
                         ldAmount = Convert.ToDouble(Math.Round(Convert.ToDecimal(ldBHAmt - ldGrandCost), FrmMain.piDecimal, FrmMain.pMRound));
                         ldQtyDiff = Convert.ToDouble(Math.Round(Convert.ToDecimal(ldPrice - pdQty), FrmMain.piDecimalC, FrmMain.pMRound));
-                        ldUnitCost = Convert.ToDouble(Math.Round(Convert.ToDecimal(ldAmount / ldQtyDiff), FrmMain.piDecimalC, FrmMain.pMRound));
+                        // A quantity left that rounds to 0 gives a unit cost of 0 instead of dividing.
+                        ldUnitCost = ldQtyDiff == 0 ? 0 : Convert.ToDouble(Math.Round(Convert.ToDecimal(ldAmount / ldQtyDiff), FrmMain.piDecimalC, FrmMain.pMRound));
                         ayr.Parameters["?p1"].Value = ldUnitCost;
                         ayr.Parameters["?p2"].Value = ldUnitCost;
                         ayr.Parameters["Price"].Value = ldQtyDiff;
