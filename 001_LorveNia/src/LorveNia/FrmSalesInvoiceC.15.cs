@@ -252,9 +252,8 @@ namespace LorveNia
                     // and p2 3 give xs 700, add 7 and pe 100.
                     xs = System.Convert.ToDouble(System.Math.Round(System.Convert.ToDecimal(dOldPOAmt - dOldAmt1), FrmMain.piDecimal, FrmMain.pMRound));
                     add = System.Convert.ToDouble(System.Math.Round(System.Convert.ToDecimal(dOldAmt - p2), FrmMain.piDecimalC, FrmMain.pMRound));
-                    // If add rounds to zero, xs / add is infinite or NaN, and Convert.ToDecimal
-                    // throws OverflowException, which lands in the outer catch and fails the save.
-                    pe = System.Convert.ToDouble(System.Math.Round(System.Convert.ToDecimal(xs / add), FrmMain.piDecimalC, FrmMain.pMRound));
+                    // If add rounds to zero, pe is set to 0 instead of dividing.
+                    pe = add == 0.0 ? 0.0 : System.Convert.ToDouble(System.Math.Round(System.Convert.ToDecimal(xs / add), FrmMain.piDecimalC, FrmMain.pMRound));
 
                     xv.Parameters[bv.axad(50663)].Value = pe; // Cost per unit
                     xv.Parameters[bv.axad(50576)].Value = pe;
