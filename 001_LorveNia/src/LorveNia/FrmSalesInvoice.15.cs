@@ -550,9 +550,19 @@ namespace LorveNia
             btd.Visible = true;
             bdl = (double)source[bv.axad(16723)];
             boc.Refresh();
-            BindingContext[bgs].Position = bgs.Find(source[bv.axad(18157)]);
+            // Find returns -1 when the document's customer is not in the list, and then no
+            // address is shown.
+            int bCustomer = bgs.Find(source[bv.axad(18157)]);
             bcd = true;
-            bwx();
+            if (bCustomer != -1)
+            {
+                BindingContext[bgs].Position = bCustomer;
+                bwx();
+            }
+            else
+            {
+                biy.Items.Clear();
+            }
             loadInvoiceDetail(bjf[BindingContext[bjf].Position][bv.axad(18031)].ToString().Trim());
         }
         private void loadInvoiceDetail(string invoiceNo)

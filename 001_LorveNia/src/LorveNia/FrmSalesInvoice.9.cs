@@ -230,9 +230,17 @@ namespace LorveNia
             }
 
             // Moves the customer binding to the customer in boc. Find returns -1 when there is no
-            // match.
-            BindingContext[bgs].Position = bgs.Find(boc.EditValue);
-            bww();
+            // match, and then no address is shown.
+            int bCustomer = bgs.Find(boc.EditValue);
+            if (bCustomer != -1)
+            {
+                BindingContext[bgs].Position = bCustomer;
+                bww();
+            }
+            else
+            {
+                biy.Items.Clear();
+            }
             // The grid stays unbound while the lines are cleared, reloaded and recalculated. It is
             // bound again after all the line updates.
             bmf.DataSource = null;
