@@ -139,9 +139,18 @@ namespace LorveNia
             if (intPosition != -1)
             {
                 // Moves the customer list to the row matching akk.EditValue, because
-                // PopulateCustomerAddress reads ael at its current position.
-                this.BindingContext[ael].Position = ael.Find(akk.EditValue);
-                PopulateCustomerAddress();
+                // PopulateCustomerAddress reads ael at its current position. Find returns -1 when
+                // the invoice's customer is not in the list, and then no address is shown.
+                int intCustomer = ael.Find(akk.EditValue);
+                if (intCustomer != -1)
+                {
+                    this.BindingContext[ael].Position = intCustomer;
+                    PopulateCustomerAddress();
+                }
+                else
+                {
+                    agi.Items.Clear();
+                }
                 // The grid stays unbound while the lines are reloaded and recalculated, and is
                 // rebound at the end of this block.
                 aig.DataSource = null;
