@@ -601,7 +601,7 @@ namespace LorveNia
 					this.bbh[bv.axad(35853)] = this.bgs[customerIndex][bv.axad(64511)];
 					this.bbh[bv.axad(35865)] = this.bgs[customerIndex][bv.axad(64500)];
 					// A code not found in bgw gives a rate of 0, so the invoice carries no tax.
-					int taxIndex = this.bgw.Find((string)this.bgs[customerIndex][bv.axad(64448)]);
+					int taxIndex = this.bgw.Find(this.bgs[customerIndex][bv.axad(64448)].ToString());
 					if (taxIndex != -1)
 					{
 						this.bbh[bv.axad(17250)] = this.bgw[taxIndex][bv.axad(17250)];
