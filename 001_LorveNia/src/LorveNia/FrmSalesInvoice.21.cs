@@ -496,9 +496,9 @@ namespace LorveNia
                 {
                     if (fromForeignCurrency)
                     {
-                        // The ratio is not floored here: quantity 25, promoQty 10 and discount 5
-                        // give 12.5.
-                        result = Math.Round(Math.Abs(quantity / promoQty) * discount, FrmMain.piDecimal, FrmMain.pMRound);
+                        // This path also counts whole promoQty: quantity 25, promoQty 10 and
+                        // discount 5 give 10.
+                        result = Math.Round(Math.Floor(quantity / promoQty) * discount, FrmMain.piDecimal, FrmMain.pMRound);
                     }
                     else if (quantity >= promoQty)
                     {
