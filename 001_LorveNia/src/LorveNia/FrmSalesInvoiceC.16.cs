@@ -263,9 +263,9 @@ namespace LorveNia
 						{
 							if (isMethod)
 							{
-								// Unlike the quantity branch this is not floored, e.g. 25 / 10 * 5
-								// = 12.5. The sign is dropped before multiplying.
-								result = Math.Round(Math.Abs(dQuantity / dAmount) * dDiscount, FrmMain.piDecimal, FrmMain.pMRound);
+								// Whole blocks as in the quantity branch, e.g. 25 / 10 * 5 gives
+								// floor(2.5) * 5 = 10.
+								result = Math.Round(Math.Floor(dQuantity / dAmount) * dDiscount, FrmMain.piDecimal, FrmMain.pMRound);
 							}
 							else
 							{
