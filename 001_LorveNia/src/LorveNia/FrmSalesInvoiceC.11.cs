@@ -360,15 +360,7 @@ namespace LorveNia
                                         {
                                             serialText = serialText + " / " + subReader["UFLD_VALUE"].ToString().Trim();
                                         }
-                                        descField = "LongDescription" + lineNo.ToString();
-                                        afw[reportRow][descField] = serialText;
-                                        serialCount++;
-                                        if (serialCount == FrmMain.piSerial)
-                                        {
-                                            serialCount = 0;
-                                            lineNo++;
-                                        }
-                                        if (lineNo == FrmMain.piReportLine)
+                                        if (lineNo > FrmMain.piReportLine)
                                         {
                                             // _SRTL takes the page number of the row being closed.
                                             // EndEdit runs on each side of it so the row is
@@ -421,6 +413,14 @@ namespace LorveNia
                                             // new row restarts directly at slot 1.
                                             lineNo = 1;
                                         }
+                                        descField = "LongDescription" + lineNo.ToString();
+                                        afw[reportRow][descField] = serialText;
+                                        serialCount++;
+                                        if (serialCount == FrmMain.piSerial)
+                                        {
+                                            serialCount = 0;
+                                            lineNo++;
+                                        }
                                     }
                                     // lineNo already points past the last slot when that slot was
                                     // filled exactly or when no serial was read, so it steps back
@@ -472,10 +472,7 @@ namespace LorveNia
                                             }
                                         }
                                         serialText = serialText + " Qty=" + qty.ToString(FrmMain.pszNumberF0) + " " + uomText;
-                                        descField = "LongDescription" + lineNo.ToString();
-                                        afw[reportRow][descField] = serialText;
-
-                                        if (lineNo == FrmMain.piReportLine)
+                                        if (lineNo > FrmMain.piReportLine)
                                         {
                                             afw[reportRow].EndEdit();
                                             afw[reportRow]["_SRTL"] = pageNo;
@@ -518,10 +515,12 @@ namespace LorveNia
 
                                             FrmMain.SetShipAddress(afw[reportRow].Row, aek[docIndex].Row);
 
-                                            // Set to 0 because the increment at the end of the
-                                            // loop body makes it 1 for the next variant.
-                                            lineNo = 0;
+                                            // This variant is written to slot 1 of the new row.
+                                            lineNo = 1;
                                         }
+                                        descField = "LongDescription" + lineNo.ToString();
+                                        afw[reportRow][descField] = serialText;
+
                                         lineNo += 1;
                                     }
                                     // After the loop lineNo is one past the last variant slot.
