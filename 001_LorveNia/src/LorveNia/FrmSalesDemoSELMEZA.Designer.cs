@@ -525,6 +525,12 @@ namespace LorveNia
 
                     if (rru[bv.axad(33108)].ToString().Trim() == bv.axad(18222))
                     {
+                        if (line == FrmMain.piReportLine)
+                        {
+                            row = NextReportPage(row, page, doc, customer);
+                            page++;
+                            line = 0;
+                        }
                         line++;
                         serialCmd.Parameters[bv.axad(4542)].Value = rru[bv.axad(4542)];
                         reader = serialCmd.ExecuteReader();
@@ -564,6 +570,12 @@ namespace LorveNia
 
                     if (rru[bv.axad(33108)].ToString().Trim() == bv.axad(33090))
                     {
+                        if (line == FrmMain.piReportLine)
+                        {
+                            row = NextReportPage(row, page, doc, customer);
+                            page++;
+                            line = 0;
+                        }
                         line++;
                         variantCmd.Parameters[bv.axad(4542)].Value = rru[bv.axad(4542)];
                         reader = variantCmd.ExecuteReader();
