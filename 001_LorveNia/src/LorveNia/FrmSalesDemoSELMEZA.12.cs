@@ -531,10 +531,10 @@ namespace LorveNia
                     }
                     if (flag2)
                     {
-                        // Fractions count here. Example: amount 25, num3 10, num4 3 gives 2.5 * 3
-                        // = 7.5. A num3 of 0 gives infinity, not an exception, since this is
-                        // double division.
-                        result = Math.Round(Math.Abs(amount / num3) * num4, FrmMain.piDecimal, FrmMain.pMRound);
+                        // This path also counts whole multiples. Example: amount 25, num3 10,
+                        // num4 3 gives 6. A num3 of 0 gives infinity, not an exception, since
+                        // this is double division.
+                        result = Math.Round(Math.Floor(amount / num3) * num4, FrmMain.piDecimal, FrmMain.pMRound);
                     }
                     else
                     {
