@@ -311,8 +311,9 @@ namespace LorveNia
                         // 1000, selling 4 that cost 380, leaves 620 / 6 = 103.33 at two decimals.
                         lnAmount = System.Convert.ToDouble(System.Math.Round(System.Convert.ToDecimal(lnStockAmount - lnTotalCost), FrmMain.piDecimal, FrmMain.pMRound));
                         lnQty = System.Convert.ToDouble(System.Math.Round(System.Convert.ToDecimal(lnStockQty - pnQty), FrmMain.piDecimalC, FrmMain.pMRound));
-                        // lnQty is nonzero here because the equal-quantity case was handled above.
-                        lnAvgCost = System.Convert.ToDouble(System.Math.Round(System.Convert.ToDecimal(lnAmount / lnQty), FrmMain.piDecimalC, FrmMain.pMRound));
+                        // lnQty can still round to 0 when the two quantities differ only below the
+                        // rounding precision; the average is then 0 instead of a division by 0.
+                        lnAvgCost = lnQty == 0D ? 0D : System.Convert.ToDouble(System.Math.Round(System.Convert.ToDecimal(lnAmount / lnQty), FrmMain.piDecimalC, FrmMain.pMRound));
                         arcl.Parameters[bv.axad(50663)].Value = lnAvgCost;
                         arcl.Parameters[bv.axad(50576)].Value = lnAvgCost;
                         arcl.Parameters[bv.axad(4160)].Value = lnQty;
@@ -582,7 +583,7 @@ namespace LorveNia
                     double lnQty = 0D;
                     lnAmount = System.Convert.ToDouble(System.Math.Round(System.Convert.ToDecimal(lnStockAmount - lnTotalCost), FrmMain.piDecimal, FrmMain.pMRound));
                     lnQty = System.Convert.ToDouble(System.Math.Round(System.Convert.ToDecimal(lnStockQty - pnQty), FrmMain.piDecimalC, FrmMain.pMRound));
-                    lnAvgCost = System.Convert.ToDouble(System.Math.Round(System.Convert.ToDecimal(lnAmount / lnQty), FrmMain.piDecimalC, FrmMain.pMRound));
+                    lnAvgCost = lnQty == 0D ? 0D : System.Convert.ToDouble(System.Math.Round(System.Convert.ToDecimal(lnAmount / lnQty), FrmMain.piDecimalC, FrmMain.pMRound));
                     arcl.Parameters[bv.axad(50663)].Value = lnAvgCost;
                     arcl.Parameters[bv.axad(50576)].Value = lnAvgCost;
                     arcl.Parameters[bv.axad(4160)].Value = lnQty;
