@@ -942,7 +942,7 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                this.arpv(ex.Message);
             }
             this.arfi = totalCost;
         }

@@ -347,7 +347,7 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
-                System.Windows.Forms.MessageBox.Show(ex.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                arpv(ex.Message);
             }
             // The sale's cost is handed back through arfi, not as a return value.
             arfi = lnTotalCost;
