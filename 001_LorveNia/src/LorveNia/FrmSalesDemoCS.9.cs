@@ -301,7 +301,7 @@ namespace LorveNia
                         // configured rounding mode.
                         dNewAmt = Convert.ToDouble(Math.Round(Convert.ToDecimal(dPrev_BF_amt - dTotalCost), FrmMain.piDecimal, FrmMain.pMRound));
                         dNewQty = Convert.ToDouble(Math.Round(Convert.ToDecimal(dBF - dType), FrmMain.piDecimalC, FrmMain.pMRound));
-                        dRate = Convert.ToDouble(Math.Round(Convert.ToDecimal(dNewAmt / dNewQty), FrmMain.piDecimalC, FrmMain.pMRound));
+                        dRate = dNewQty == 0 ? 0 : Convert.ToDouble(Math.Round(Convert.ToDecimal(dNewAmt / dNewQty), FrmMain.piDecimalC, FrmMain.pMRound));
                         phg.Parameters[bv.axad(50663)].Value = dRate;
                         phg.Parameters[bv.axad(50576)].Value = dRate;
                         phg.Parameters[bv.axad(4160)].Value = dNewQty;
@@ -586,7 +586,7 @@ namespace LorveNia
                     double dNewQty = 0;
                     dNewAmt = Convert.ToDouble(Math.Round(Convert.ToDecimal(dPrev_BF_amt - dTotalCost), FrmMain.piDecimal, FrmMain.pMRound));
                     dNewQty = Convert.ToDouble(Math.Round(Convert.ToDecimal(dBF - dType), FrmMain.piDecimalC, FrmMain.pMRound));
-                    dRate = Convert.ToDouble(Math.Round(Convert.ToDecimal(dNewAmt / dNewQty), FrmMain.piDecimalC, FrmMain.pMRound));
+                    dRate = dNewQty == 0 ? 0 : Convert.ToDouble(Math.Round(Convert.ToDecimal(dNewAmt / dNewQty), FrmMain.piDecimalC, FrmMain.pMRound));
                     phg.Parameters[bv.axad(50663)].Value = dRate;
                     phg.Parameters[bv.axad(50576)].Value = dRate;
                     phg.Parameters[bv.axad(4160)].Value = dNewQty;
