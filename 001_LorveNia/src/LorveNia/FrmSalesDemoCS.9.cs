@@ -336,7 +336,7 @@ namespace LorveNia
             }
             catch (Exception er)
             {
-                MessageBox.Show(er.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                RollBackTrans(er.Message);
             }
 
             // pkp returns the cost of this sale to the caller, and it is set even after a
