@@ -379,7 +379,16 @@ namespace LorveNia
                     {
 
                     }
-                    if ((double)piv[i]["quantity"] > fStockSum)
+                    double dQty;
+                    try
+                    {
+                        dQty = (double)piv[i]["quantity"];
+                    }
+                    catch
+                    {
+                        dQty = 0;
+                    }
+                    if (dQty > fStockSum)
                     {
                         functionReturnValue = false;
                         MessageBox.Show(FrmMain.GetWord("Serial_No_Not_Enough") + " - " + piv[i]["item_code"].ToString(), FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
