@@ -395,8 +395,18 @@ namespace LorveNia
             int position = BindingContext[pnb].Position;
             if (position != -1)
             {
-                BindingContext[pnc].Position = pnc.Find(psx.EditValue);
-                RefreshCustomerInfo();
+                // Find returns -1 when the document's customer is not in the list, and then no
+                // address is shown.
+                Int32 customer = pnc.Find(psx.EditValue);
+                if (customer != -1)
+                {
+                    BindingContext[pnc].Position = customer;
+                    RefreshCustomerInfo();
+                }
+                else
+                {
+                    psz.Items.Clear();
+                }
                 pqt.DataSource = null;
 
                 try
