@@ -258,7 +258,7 @@ namespace LorveNia
                     // average of 10, which is written to both average fields.
                     remainCost = Convert.ToDouble(Math.Round(Convert.ToDecimal(costOnHand - total), FrmMain.piDecimal, FrmMain.pMRound));
                     remainQty = Convert.ToDouble(Math.Round(Convert.ToDecimal(qtyOnHand - qty), FrmMain.piDecimalC, FrmMain.pMRound));
-                    averageCost = Convert.ToDouble(Math.Round(Convert.ToDecimal(remainCost / remainQty), FrmMain.piDecimalC, FrmMain.pMRound));
+                    averageCost = remainQty == 0 ? 0 : Convert.ToDouble(Math.Round(Convert.ToDecimal(remainCost / remainQty), FrmMain.piDecimalC, FrmMain.pMRound));
                     acus.Parameters[bv.axad(50663)].Value = averageCost;
                     acus.Parameters[bv.axad(50576)].Value = averageCost;
                     acus.Parameters[bv.axad(4160)].Value = remainQty;

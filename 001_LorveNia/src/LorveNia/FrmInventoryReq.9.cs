@@ -963,12 +963,11 @@ namespace LorveNia
                         // The remaining amount and quantity are rounded through decimal using
                         // FrmMain.pMRound, and the new average is recomputed from them. Example:
                         // amount 100, cost 40, quantity 10, issue 4 gives NewAmt 60, NewQty 6,
-                        // NewAvg 10. When the issue exceeds the stock, NewQty is zero or negative,
-                        // and Convert.ToDecimal throws on an infinite or NaN result; the outer
-                        // catch then rolls back and shows the message.
+                        // NewAvg 10. When the issue exceeds the stock, NewQty is negative; when
+                        // NewQty rounds to zero, NewAvg is set to 0 instead of dividing.
                         NewAmt = Convert.ToDouble(Math.Round(Convert.ToDecimal(InvAmt - TotalCost), FrmMain.piDecimal, FrmMain.pMRound));
                         NewQty = Convert.ToDouble(Math.Round(Convert.ToDecimal(Dis1Avg - vd_Qty), FrmMain.piDecimalC, FrmMain.pMRound));
-                        NewAvg = Convert.ToDouble(Math.Round(Convert.ToDecimal(NewAmt / NewQty), FrmMain.piDecimalC, FrmMain.pMRound));
+                        NewAvg = NewQty == 0 ? 0 : Convert.ToDouble(Math.Round(Convert.ToDecimal(NewAmt / NewQty), FrmMain.piDecimalC, FrmMain.pMRound));
 
                         acus.Parameters["@ave_cost"].Value = NewAvg;
                         acus.Parameters["@ave_cost1"].Value = NewAvg;
