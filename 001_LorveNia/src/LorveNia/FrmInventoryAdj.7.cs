@@ -201,12 +201,11 @@ namespace LorveNia
                     double remainingQuantity = 0;
                     // The new average cost is the remaining amount divided by the remaining
                     // quantity. For example, amount 100 less cost 30 leaves 70, and quantity 10
-                    // less 3 leaves 7, giving an average of 10. If the remaining quantity is zero
-                    // but did not match exactly, the decimal conversion of the division result
-                    // throws, and the outer catch only shows the message.
+                    // less 3 leaves 7, giving an average of 10. If the remaining quantity rounds to
+                    // zero but did not match exactly, the average is set to 0 instead of dividing.
                     remainingAmount = Convert.ToDouble(Math.Round(Convert.ToDecimal(stockAmount - totalCost), FrmMain.piDecimal, FrmMain.pMRound));
                     remainingQuantity = Convert.ToDouble(Math.Round(Convert.ToDecimal(stockQuantity - quantity), FrmMain.piDecimalC, FrmMain.pMRound));
-                    averageCost = Convert.ToDouble(Math.Round(Convert.ToDecimal(remainingAmount / remainingQuantity), FrmMain.piDecimalC, FrmMain.pMRound));
+                    averageCost = remainingQuantity == 0 ? 0 : Convert.ToDouble(Math.Round(Convert.ToDecimal(remainingAmount / remainingQuantity), FrmMain.piDecimalC, FrmMain.pMRound));
                     asah.Parameters[bv.axad(50663)].Value = averageCost;
                     asah.Parameters[bv.axad(50576)].Value = averageCost;
                     asah.Parameters[bv.axad(4160)].Value = remainingQuantity;
