@@ -215,6 +215,12 @@ namespace LorveNia
                         // itself.
                         if (this.acwi["acInventory"].ToString().Trim() == "R")
                         {
+                            if (column == FrmMain.piReportLine)
+                            {
+                                row = this.AddReportPage(row, reportNo, docRow);
+                                reportNo++;
+                                column = 0;
+                            }
                             column++;
                             command3.Parameters["acLine"].Value = this.acwi["acLine"];
                             reader = command3.ExecuteReader();
@@ -276,6 +282,12 @@ namespace LorveNia
                         // code, warehouse and quantity.
                         if (this.acwi["acInventory"].ToString().Trim() == "P")
                         {
+                            if (column == FrmMain.piReportLine)
+                            {
+                                row = this.AddReportPage(row, reportNo, docRow);
+                                reportNo++;
+                                column = 0;
+                            }
                             column++;
                             command2.Parameters["acLine"].Value = this.acwi["acLine"];
                             reader = command2.ExecuteReader();
@@ -392,6 +404,26 @@ namespace LorveNia
                 }
             }
             FrmMain.ConnectionStd.Close();
+        }
+
+        /// <summary>
+        /// Numbers the page row at row with reportNo and adds the next page row with the header of
+        /// requisition docRow. Returns the position of the new row.
+        /// </summary>
+        private int AddReportPage(int row, int reportNo, int docRow)
+        {
+            this.aczw[row].EndEdit();
+            this.aczw[row]["No"] = reportNo;
+            this.aczw[row].EndEdit();
+            this.BindingContext[this.aczw].AddNew();
+            row = this.BindingContext[this.aczw].Position;
+            this.aczw[row]["acBillno"] = this.aczr[docRow]["acNumber"];
+            this.aczw[row]["acDocDate"] = this.aczr[docRow]["acDocDate"];
+            this.aczw[row]["acAccount"] = FrmMain.GetDescription(this.aczr[docRow]["acID"].ToString().Trim(), this.acyt);
+            this.aczw[row]["acWarehousecvSource"] = FrmMain.GetDescription(this.aczr[docRow]["acWarehouse"].ToString().Trim(), this.acyv);
+            this.aczw[row]["acCurrency"] = FrmMain.GetDescription(this.aczr[docRow]["acCurrency"].ToString().Trim(), this.acyu);
+            this.aczw[row]["acWarehouse"] = FrmMain.GetDescription(this.aczr[docRow]["acWarehousecvDestination"].ToString().Trim(), this.acyn);
+            return row;
         }
 
         /// <summary>
