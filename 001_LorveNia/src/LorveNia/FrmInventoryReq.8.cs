@@ -16,7 +16,7 @@ namespace LorveNia
         void tInsert()
         {
             MiscTable TT = new MiscTable();
-            try { TT = (MiscTable)cmbTranType.SelectedItem; } catch { }
+            try { TT = (MiscTable)cmbTranType.SelectedItem ?? TT; } catch { }
            
             DateTime d2 = txtDate.Value;
             // The loop body runs exactly once, for the selected day only, because the start and
@@ -128,7 +128,7 @@ namespace LorveNia
         void tInsert2()
         {
             MiscTable TT = new MiscTable();
-            try { TT = (MiscTable)cmbTranType.SelectedItem; } catch { }
+            try { TT = (MiscTable)cmbTranType.SelectedItem ?? TT; } catch { }
            
             DateTime d2 = txtDate.Value;
             for (DateTime d1 = d2.Date; d1.Date <= d2.Date; d1 = d1.AddDays(1))
