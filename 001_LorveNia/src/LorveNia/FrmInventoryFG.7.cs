@@ -723,7 +723,7 @@ namespace LorveNia
 
             try
             {
-                selectedWH = (MiscTable)xhp.SelectedItem;
+                selectedWH = (MiscTable)xhp.SelectedItem ?? selectedWH;
             }
             catch {}
 
