@@ -410,7 +410,7 @@ namespace LorveNia.Tests
                     ((TextBox)Field(screen, "tbHeader7")).Text = "T-x";
                     TabControl tabs = (TabControl)Field(screen, "tcDetail");
                     tabs.SelectedIndex = 1;
-                    typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tabs, new object[] { EventArgs.Empty });
+                    Raise(tabs, "OnClick", EventArgs.Empty);
                     Application.DoEvents();
                     shown = new[] { "tbHeader4", "tbHeader7" }.Select(n => ((TextBox)Field(screen, n)).Text).ToArray();
                 }
@@ -476,7 +476,7 @@ namespace LorveNia.Tests
                     Form screen = main.MdiChildren.Single(f => f.GetType().Name == "FrmSalesInvoiceOS");
                     TabControl pages = (TabControl)Field(screen, "TabControl1");
                     pages.SelectedIndex = 1;
-                    typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pages, new object[] { EventArgs.Empty });
+                    Raise(pages, "OnClick", EventArgs.Empty);
                     Application.DoEvents();
                     totals = new[] { "Deposit", "FinalTotal", "TotalGrid", "TotalReturnGrid" }.Select(n => ((Label)Field(screen, n)).Text).ToArray();
                     amounts = new[] { "txtGross", "txtOldInvNo1", "TxtTax4Amt", "TxtTax3Amt", "BankChargeCharges1", "PaymentTypeAdd" }.Select(n => ((TextBox)Field(screen, n)).Text).ToArray();
@@ -558,7 +558,7 @@ namespace LorveNia.Tests
                     errors.Clear();
                     Form screen = main.MdiChildren.Single();
                     Control box = (Control)Field(screen, "buttonEdit1");
-                    typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
+                    Raise(box, "OnClick", EventArgs.Empty);
                     Application.DoEvents();
                     shown = ((ToolStripDropDown)Field(screen, "popup")).Visible;
                 }
@@ -744,7 +744,7 @@ namespace LorveNia.Tests
                     ((BarItem)Field(main, "ise")).PerformClick();
                     Application.DoEvents();
                     focusedOnAdd = number.Focused;
-                    typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(number, new object[] { new KeyPressEventArgs('\r') });
+                    Raise(number, "OnKeyPress", new KeyPressEventArgs('\r'));
                     Application.DoEvents();
                     focusedAfterEnter = number.Focused;
                 }
@@ -894,7 +894,7 @@ namespace LorveNia.Tests
                     lines.Rows.Add(line);
                     TabControl tabs = (TabControl)Field(screen, "tabControl");
                     tabs.SelectedIndex = 1;
-                    typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tabs, new object[] { EventArgs.Empty });
+                    Raise(tabs, "OnClick", EventArgs.Empty);
                     Application.DoEvents();
                     shown = new[] { "labTerm", "invoiceNoLabel" }.Select(n => ((Label)Field(screen, n)).Text).ToArray();
                 }
@@ -1033,7 +1033,7 @@ namespace LorveNia.Tests
                     doc.Value = DateTime.Today.AddDays(3);
                     before = pay.Value;
                     Control reference = (Control)Field(screen, "TxRef");
-                    typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(reference, new object[] { new KeyPressEventArgs('a') });
+                    Raise(reference, "OnKeyPress", new KeyPressEventArgs('a'));
                     doc.Value = date;
                     Application.DoEvents();
                     due = pay.Value;
@@ -1317,11 +1317,11 @@ namespace LorveNia.Tests
                     ((BarItem)Field(main, "ise")).PerformClick();
                     Application.DoEvents();
                     TextBox box = (TextBox)Field(screen, "textBox17");
-                    typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { new KeyPressEventArgs('x') });
+                    Raise(box, "OnKeyPress", new KeyPressEventArgs('x'));
                     box.Text = "";
                     try
                     {
-                        typeof(Control).GetMethod("OnValidated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
+                        Raise(box, "OnValidated", EventArgs.Empty);
                     }
                     catch (TargetInvocationException e)
                     {
@@ -1339,5 +1339,500 @@ namespace LorveNia.Tests
             Assert.Equal(1.0, rate);
         }
     
+
+        /// <summary>
+        /// Purchase return (bbiPurchaseRT): the box whose Enter and Leave run txtDisPerc1_Enter/_Leave (aarb) takes the
+        /// focus and gives it up with text that is no number, as the date it shows, without its handlers failing.
+        /// </summary>
+        [Fact]
+        public void PurchaseReturnDiscountBoxTakesTextThatIsNoNumber()
+        {
+            bool entered = false;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "bbiPurchaseRT")).PerformClick();
+                    Application.DoEvents();
+                    errors.Clear();
+                    Form screen = main.MdiChildren.Single();
+                    ((TabControl)Field(screen, "aaqa")).SelectedTab = (TabPage)Field(screen, "aaqc");
+                    Application.DoEvents();
+                    TextBox box = (TextBox)Field(screen, "aarb");
+                    box.Text = "";
+                    box.Focus();
+                    Application.DoEvents();
+                    entered = box.Focused;
+                    ((Control)Field(screen, "aaqf")).Focus();
+                    Application.DoEvents();
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.True(entered);
+        }
+    
+
+        /// <summary>
+        /// Purchase return (bbiPurchaseRT): on a new return (ise), the amount box (aaqz) that the user clears and leaves
+        /// stays empty (.6's AmountTextBox_Leave on its Validated), where decimal.Parse of the empty text threw in the handler.
+        /// </summary>
+        [Fact]
+        public void PurchaseReturnAmountBoxLeftEmptyStaysEmpty()
+        {
+            string shown = null;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "bbiPurchaseRT")).PerformClick();
+                    Application.DoEvents();
+                    errors.Clear();
+                    Form screen = main.MdiChildren.Single();
+                    ((BarItem)Field(main, "ise")).PerformClick();
+                    Application.DoEvents();
+                    TextBox box = (TextBox)Field(screen, "aaqz");
+                    box.Text = "";
+                    Raise(box, "OnValidated", EventArgs.Empty);
+                    shown = box.Text;
+                    ((BarItem)Field(main, "isf")).PerformClick();
+                    Application.DoEvents();
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.Equal("", shown);
+        }
+    
+
+        /// <summary>
+        /// Sales consignment history (ivg): "Authorised only" (Chk_Auth) keeps the lines whose GroupCode is 'default', with
+        /// no error (a filter written N'default' is not one a DataView reads).
+        /// </summary>
+        [Fact]
+        public void SalesConsignmentHistoryAuthorisedOnlyKeepsTheDefaultGroup()
+        {
+            int all = -1, kept = -1;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "ivg")).PerformClick();
+                    Application.DoEvents();
+                    errors.Clear();
+                    Form screen = main.MdiChildren.Single();
+                    DataView lines = (DataView)Field(screen, "DtView");
+                    lines.Table.Clear();
+                    foreach (string group in new[] { "default", "T-other" })
+                    {
+                        DataRow line = lines.Table.NewRow();
+                        line["GroupCode"] = group;
+                        lines.Table.Rows.Add(line);
+                    }
+                    all = lines.Count;
+                    ((CheckBox)Field(screen, "Chk_Auth")).Checked = true;
+                    Application.DoEvents();
+                    kept = lines.Count;
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.Equal(2, all);
+            Assert.Equal(1, kept);
+        }
+
+        /// <summary>
+        /// Sales debit/credit note (iva): on a new note (ise), a number box (txtUser5) that the user clears and leaves stays
+        /// empty, with no error, and a number typed there is shown in the number format.
+        /// </summary>
+        [Fact]
+        public void SalesNoteNumberBoxLeftEmptyStaysEmpty()
+        {
+            string cleared = null, typed = null;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "iva")).PerformClick();
+                    Application.DoEvents();
+                    errors.Clear();
+                    Form screen = main.MdiChildren.Single();
+                    ((BarItem)Field(main, "ise")).PerformClick();
+                    Application.DoEvents();
+                    TextBox box = (TextBox)Field(screen, "txtUser5");
+                    MethodInfo validated = typeof(Control).GetMethod("OnValidated", BindingFlags.NonPublic | BindingFlags.Instance);
+                    box.Text = "";
+                    validated.Invoke(box, new object[] { EventArgs.Empty });
+                    cleared = box.Text;
+                    box.Text = "12.5";
+                    validated.Invoke(box, new object[] { EventArgs.Empty });
+                    typed = box.Text;
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.Equal("", cleared);
+            Assert.Equal(12.5m.ToString(FrmMain.pszNumberF), typed);
+        }
+    
+
+        /// <summary>
+        /// Runs step on the box named box of a new document (toolbar Add, ise) of ive's screen; gives back what a handler
+        /// threw and the values of the named fields after it.
+        /// </summary>
+        static Tuple<Exception, object[]> OnNewSalesDemoCS(string box, Action<TextBox> step, params string[] fields)
+        {
+            Exception thrown = null;
+            object[] values = null;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                bool consignment = FrmMain.pbIsConsignmentNT;
+                FrmMain.pbIsConsignmentNT = true;
+                try
+                {
+                    ((BarItem)Field(main, "ive")).PerformClick();
+                    Application.DoEvents();
+                    errors.Clear();
+                    Form screen = main.MdiChildren.Single();
+                    ((BarItem)Field(main, "ise")).PerformClick();
+                    Application.DoEvents();
+                    try
+                    {
+                        step((TextBox)Field(screen, box));
+                    }
+                    catch (TargetInvocationException e)
+                    {
+                        thrown = e.InnerException;
+                    }
+                    values = fields.Select(f => Field(screen, f)).ToArray();
+                }
+                finally
+                {
+                    FrmMain.pbIsConsignmentNT = consignment;
+                    CloseAll(main);
+                }
+            });
+            return Tuple.Create(thrown, values);
+        }
+
+        static void Raise(Control control, string name, EventArgs e)
+        {
+            typeof(Control).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
+        }
+
+        /// <summary>
+        /// The header discount box (pnn) of a new document, entered, cleared and left: its Leave and Validated handlers
+        /// leave the text as typed, where double.Parse and decimal.Parse threw out of them.
+        /// </summary>
+        [Fact]
+        public void SalesDemoCSDiscountBoxLeftEmptyKeepsItsText()
+        {
+            string text = null;
+            var result = OnNewSalesDemoCS("pnn", box =>
+            {
+                Raise(box, "OnEnter", EventArgs.Empty);
+                Raise(box, "OnKeyPress", new KeyPressEventArgs('x'));
+                box.Text = "";
+                Raise(box, "OnLeave", EventArgs.Empty);
+                Raise(box, "OnValidated", EventArgs.Empty);
+                text = box.Text;
+            });
+            Assert.Null(result.Item1);
+            Assert.Equal("", text);
+        }
+
+        /// <summary>
+        /// The balance box of a new document (poy, whose first change after a key press sets the rate pks), left empty:
+        /// the rate is kept, where double.Parse threw out of its Validated handler.
+        /// </summary>
+        [Fact]
+        public void SalesDemoCSBalanceBoxLeftEmptyKeepsTheRate()
+        {
+            object before = null;
+            var result = OnNewSalesDemoCS("poy", box =>
+            {
+                before = Field(box.FindForm(), "pks");
+                Raise(box, "OnKeyPress", new KeyPressEventArgs('x'));
+                box.Text = "";
+                Raise(box, "OnValidated", EventArgs.Empty);
+            }, "pks");
+            Assert.Null(result.Item1);
+            Assert.Equal(before, result.Item2[0]);
+        }
+    
+
+        /// <summary>
+        /// Sales demo return with consignment stock in NT (ivf, FrmSalesDemoSELMEZA): the discount rate box (textBox6)
+        /// entered and left typed empty keeps the lines as they are; its Leave handler had thrown on the text that is no number.
+        /// </summary>
+        [Fact]
+        public void SalesDemoSELMEZADiscountRateBoxLeftEmptyDoesNotThrow()
+        {
+            Exception thrown = null;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                bool consignment = FrmMain.pbIsConsignmentNT;
+                FrmMain.pbIsConsignmentNT = true;
+                try
+                {
+                    ((BarItem)Field(main, "ivf")).PerformClick();
+                    Application.DoEvents();
+                    errors.Clear();
+                    Form screen = main.MdiChildren.Single();
+                    TextBox box = (TextBox)Field(screen, "textBox6");
+                    box.Text = "5";
+                    Raise(box, "OnEnter", EventArgs.Empty);
+                    box.Text = "";
+                    try
+                    {
+                        Raise(box, "OnLeave", EventArgs.Empty);
+                    }
+                    catch (TargetInvocationException e)
+                    {
+                        thrown = e.InnerException;
+                    }
+                }
+                finally
+                {
+                    FrmMain.pbIsConsignmentNT = consignment;
+                    CloseAll(main);
+                }
+            });
+            Assert.Null(thrown);
+        }
+    
+
+
+        /// <summary>
+        /// Sales invoice (jbm): on a new invoice (ise), a rate box (agc) that the user clears and leaves keeps the rate
+        /// the invoice had (.9's txtExchangeRate_Validated), where double.Parse of the empty text threw in the handler.
+        /// </summary>
+        [Fact]
+        public void SalesInvoiceRateBoxLeftEmptyKeepsTheRate()
+        {
+            object rate = null;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "jbm")).PerformClick();
+                    Application.DoEvents();
+                    // The Load stops at a hidden string; the window stays and its toolbar acts.
+                    errors.Clear();
+                    Form screen = main.MdiChildren.Single();
+                    ((BarItem)Field(main, "ise")).PerformClick();
+                    Application.DoEvents();
+                    TextBox agc = (TextBox)Field(screen, "agc");
+                    agc.Text = "";
+                    Raise(agc, "OnKeyPress", new KeyPressEventArgs('\b'));
+                    Raise(agc, "OnValidated", EventArgs.Empty);
+                    rate = Field(screen, "abq");
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.Equal(1d, rate);
+        }
+
+        /// <summary>
+        /// Sales invoice (jbm): on a new invoice (ise), an amount box (aev) that the user clears and leaves stays empty
+        /// (.9's editBox_LostFocus), where decimal.Parse of the empty text threw in the handler.
+        /// </summary>
+        [Fact]
+        public void SalesInvoiceAmountBoxLeftEmptyStaysEmpty()
+        {
+            string shown = null;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "jbm")).PerformClick();
+                    Application.DoEvents();
+                    errors.Clear();
+                    Form screen = main.MdiChildren.Single();
+                    ((BarItem)Field(main, "ise")).PerformClick();
+                    Application.DoEvents();
+                    TextBox aev = (TextBox)Field(screen, "aev");
+                    aev.Text = "";
+                    Raise(aev, "OnValidated", EventArgs.Empty);
+                    shown = aev.Text;
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.Equal("", shown);
+        }
+    
+
+        /// <summary>
+        /// Sales order (iuw): the exchange-rate box (yug, textBox6) of a new order (toolbar Add, ise), entered, cleared and left keeps
+        /// its text; its Enter, Leave and Validated handlers threw on the empty text (double.Parse and decimal.Parse).
+        /// </summary>
+        [Fact]
+        public void SalesOrderRateBoxLeftEmptyKeepsItsText()
+        {
+            Exception thrown = null;
+            string text = null;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "iuw")).PerformClick();
+                    Application.DoEvents();
+                    errors.Clear();
+                    Form screen = main.MdiChildren.Single();
+                    ((BarItem)Field(main, "ise")).PerformClick();
+                    Application.DoEvents();
+                    TextBox box = (TextBox)Field(screen, "textBox6");
+                    box.Text = "";
+                    try
+                    {
+                        Raise(box, "OnEnter", EventArgs.Empty);
+                        Raise(box, "OnLeave", EventArgs.Empty);
+                        Raise(box, "OnValidated", EventArgs.Empty);
+                    }
+                    catch (TargetInvocationException e)
+                    {
+                        thrown = e.InnerException;
+                    }
+                    text = box.Text;
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.Null(thrown);
+            Assert.Equal("", text);
+        }
+
+        /// <summary>
+        /// Sales order (iuw): a composite scan whose last six characters are a ddMMyy date puts that date on the line as its
+        /// delivery date; every such scan had been refused as not found.
+        /// </summary>
+        [Fact]
+        public void SalesOrderScanWithADateSetsTheDeliveryDate()
+        {
+            bool nextLine = FrmMain.pbIsPOSNextLine;
+            // The line stays the last one: no new line is added after the scan.
+            FrmMain.pbIsPOSNextLine = false;
+            try
+            {
+                var result = EnterItemCode("iuw", "repositoryItemCustomGridLookUpEdit1", "dataView1", "T-0123456789012345678901234150326", "DeliverDate");
+                Assert.Null(result.Item1);
+                Assert.Equal(new DateTime(2026, 3, 15), result.Item3[0]);
+            }
+            finally
+            {
+                FrmMain.pbIsPOSNextLine = nextLine;
+            }
+        }
+    
+
+        /// <summary>
+        /// Opens the screen of ribbon item screenItem, adds a document (toolbar Add, ise) and runs step on the box named box;
+        /// gives back what a handler threw and the value of the named field after it.
+        /// </summary>
+        static Tuple<Exception, object> OnNewSalesReturn(string screenItem, string box, Action<TextBox> step, string field)
+        {
+            Exception thrown = null;
+            object value = null;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, screenItem)).PerformClick();
+                    Application.DoEvents();
+                    errors.Clear();
+                    Form screen = main.MdiChildren.Single();
+                    ((BarItem)Field(main, "ise")).PerformClick();
+                    Application.DoEvents();
+                    try
+                    {
+                        step((TextBox)Field(screen, box));
+                    }
+                    catch (TargetInvocationException e)
+                    {
+                        thrown = e.InnerException;
+                    }
+                    value = Field(screen, field);
+                    ((BarItem)Field(main, "isf")).PerformClick();
+                    Application.DoEvents();
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            return Tuple.Create(thrown, value);
+        }
+
+        /// <summary>
+        /// The sales return's rate box (gbz), typed into, cleared and left: its Validated handler (gnb) keeps the rate fxi (field rate),
+        /// where double.Parse threw out of it.
+        /// </summary>
+        [Fact]
+        public void SalesReturnRateBoxLeftEmptyKeepsTheRate()
+        {
+            object before = null;
+            var result = OnNewSalesReturn("iuz", "gbz", box =>
+            {
+                before = Field(box.FindForm(), "rate");
+                Raise(box, "OnKeyPress", new KeyPressEventArgs('x'));
+                box.Text = "";
+                Raise(box, "OnValidated", EventArgs.Empty);
+            }, "rate");
+            Assert.Null(result.Item1);
+            Assert.Equal(before, result.Item2);
+        }
+
+        /// <summary>
+        /// The sales return CS's discount box (akag) of a new document, empty, entered and left: its Enter and Leave handlers
+        /// (DetailFieldsGetFocus, DetailFieldsLostFocus) take the empty box as 0, where double.Parse threw out of them.
+        /// </summary>
+        [Fact]
+        public void SalesReturnCSDiscountBoxLeftEmptyDoesNotThrow()
+        {
+            var result = OnNewSalesReturn("ivh", "akag", box =>
+            {
+                box.Text = "";
+                Raise(box, "OnEnter", EventArgs.Empty);
+                Raise(box, "OnLeave", EventArgs.Empty);
+            }, "oldValue");
+            Assert.Null(result.Item1);
+            Assert.Equal(0.0, result.Item2);
+        }
     }
 }
