@@ -222,10 +222,9 @@ namespace LorveNia
                     dCost1 = Convert.ToDouble(Math.Round(Convert.ToDecimal(dTotalCost - dCostTotal), FrmMain.piDecimal, FrmMain.pMRound));
 
                     // If stock less quantity rounds to zero here while the two are not equal, the
-                    // division gives infinity or NaN and Convert.ToDecimal throws. The outer catch
-                    // then rolls the save back, shows the message and the stock update is skipped.
+                    // unit cost is 0 instead of dividing.
                     dQtyCost = Convert.ToDouble(Math.Round(Convert.ToDecimal(dStockQty - dQuantity), FrmMain.piDecimalC, FrmMain.pMRound));
-                    dCost = Convert.ToDouble(Math.Round(Convert.ToDecimal(dCost1 / dQtyCost), FrmMain.piDecimalC, FrmMain.pMRound));
+                    dCost = dQtyCost == 0 ? 0 : Convert.ToDouble(Math.Round(Convert.ToDecimal(dCost1 / dQtyCost), FrmMain.piDecimalC, FrmMain.pMRound));
 
                     ayr.Parameters[bv.axad(50663)].Value = (dCost);
                     ayr.Parameters[bv.axad(50576)].Value = (dCost);
