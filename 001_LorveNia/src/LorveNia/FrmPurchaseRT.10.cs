@@ -63,11 +63,7 @@ namespace LorveNia {
                 }
                 catch { iCostMethod = FrmMain.piCost; }
                 if (iCostMethod == 3)
-                    try
-                    {
-                        adSellingPrice = adStockSellingPrice;
-                    }
-                    catch { }
+                    adSellingPrice = adStockSellingPrice;
             }
             else
             {
