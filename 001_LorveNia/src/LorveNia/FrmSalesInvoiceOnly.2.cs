@@ -376,6 +376,7 @@ namespace LorveNia
                 if ((this.recIndex > 0.0) && (!this.CheckAmount() | (this.totalAmount < 0.0)))
                 {
                     string message = FrmMain.GetWord("APPLY PAYMENT AMOUNT CANNOT BE GREATER THAN INVOICE AMOUNT.");
+                    this.gridControl3.DataSource = this.mlinepostCenter;
                     this.error.SetError(this.lblApplyAmt, message);
                     MessageBox.Show(message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                     this.lblApplyAmt.Focus();
@@ -394,60 +395,66 @@ namespace LorveNia
                     {
                         FrmMain.ConnectionStd.Open();
                     }
-                    // The header, bank and detail commands are enlisted in this transaction. The
-                    // finally Close runs on both the commit path and the reject path.
-                    FrmMain.pTransaction = FrmMain.ConnectionStd.BeginTransaction(IsolationLevel.ReadCommitted);
-                    this.SQLInsert.Transaction = FrmMain.pTransaction;
-                    // The document number is joined to the description before the header is
-                    // written, so the stored description carries it.
-                    if (FrmMain.pbIsNoDescription)
+                    try
                     {
-                        this.txtDescription.Text = this.edtDocumentNo.Text + " : " + this.txtDescription.Text;
-                    }
-                    else
-                    {
-                        this.txtDescription.Text = this.txtDescription.Text + " : " + this.edtDocumentNo.Text;
-                    }
-                    this.SaveHeader(referenceNo, this.PostCenter[index]["AutoNumber"].ToString(), this.PostCenter[index]["DebitStatus"].ToString(), (int) this.PostCenter[index]["BranchNo"]);
-                    this.UpdateBankDetail();
-                    this.SQLInsertDetail.Transaction = FrmMain.pTransaction;
-                    if (this.comboBox12.SelectedIndex > 0)
-                    {
-                        this.SaveTransaction();
-                    }
-                    if (this.mUpdateComplete && FrmMain.pbIsUpdateAC)
-                    {
-                        this.SaveAccountBalance();
-                    }
-                    if (this.mUpdateComplete)
-                    {
-                        this.SaveGLDetail(this.totalAmount, this.PostCenter[index]["AutoNumber"].ToString());
-                    }
-                    if ((this.recIndex > 0.0) && this.mUpdateComplete)
-                    {
-                        this.Savepayment();
-                    }
-                    if (this.mUpdateComplete)
-                    {
-                        try
+                        // The header, bank and detail commands are enlisted in this transaction. The
+                        // finally Close runs on both the commit path and the reject path.
+                        FrmMain.pTransaction = FrmMain.ConnectionStd.BeginTransaction(IsolationLevel.ReadCommitted);
+                        this.SQLInsert.Transaction = FrmMain.pTransaction;
+                        // The document number is joined to the description before the header is
+                        // written, so the stored description carries it.
+                        if (FrmMain.pbIsNoDescription)
                         {
-                            FrmMain.pTransaction.Commit();
-                            this.PostCenter[index]["TimeStamp"] = FrmMain.pdTimeStamp;
-                            this.PostCenter[index].EndEdit();
+                            this.txtDescription.Text = this.edtDocumentNo.Text + " : " + this.txtDescription.Text;
                         }
-                        catch (Exception exception)
+                        else
                         {
-                            this.SaveError(exception.Message);
-                            // If the commit fails, the in-memory row changes are discarded so the
-                            // grid does not show an invoice that was never posted.
+                            this.txtDescription.Text = this.txtDescription.Text + " : " + this.edtDocumentNo.Text;
+                        }
+                        this.SaveHeader(referenceNo, this.PostCenter[index]["AutoNumber"].ToString(), this.PostCenter[index]["DebitStatus"].ToString(), (int) this.PostCenter[index]["BranchNo"]);
+                        this.UpdateBankDetail();
+                        this.SQLInsertDetail.Transaction = FrmMain.pTransaction;
+                        if (this.comboBox12.SelectedIndex > 0)
+                        {
+                            this.SaveTransaction();
+                        }
+                        if (this.mUpdateComplete && FrmMain.pbIsUpdateAC)
+                        {
+                            this.SaveAccountBalance();
+                        }
+                        if (this.mUpdateComplete)
+                        {
+                            this.SaveGLDetail(this.totalAmount, this.PostCenter[index]["AutoNumber"].ToString());
+                        }
+                        if ((this.recIndex > 0.0) && this.mUpdateComplete)
+                        {
+                            this.Savepayment();
+                        }
+                        if (this.mUpdateComplete)
+                        {
+                            try
+                            {
+                                FrmMain.pTransaction.Commit();
+                                this.PostCenter[index]["TimeStamp"] = FrmMain.pdTimeStamp;
+                                this.PostCenter[index].EndEdit();
+                            }
+                            catch (Exception exception)
+                            {
+                                this.SaveError(exception.Message);
+                                // If the commit fails, the in-memory row changes are discarded so the
+                                // grid does not show an invoice that was never posted.
+                                this.PostCenter[this.BindingContext[this.PostCenter].Position].Row.RejectChanges();
+                            }
+                        }
+                        else
+                        {
                             this.PostCenter[this.BindingContext[this.PostCenter].Position].Row.RejectChanges();
                         }
                     }
-                    else
+                    finally
                     {
-                        this.PostCenter[this.BindingContext[this.PostCenter].Position].Row.RejectChanges();
+                        FrmMain.ConnectionStd.Close();
                     }
-                    FrmMain.ConnectionStd.Close();
                     this.gridControl3.DataSource = this.mlinepostCenter;
                     if (this.mUpdateComplete)
                     {
