@@ -785,7 +785,11 @@ namespace LorveNia
             {
                 pbRateTyped = false;
                 TextBox lTextBox = (TextBox)sender;
-                dContractCurrencyRate = double.Parse(lTextBox.Text);
+                double ldRate;
+                if (double.TryParse(lTextBox.Text, out ldRate))
+                {
+                    dContractCurrencyRate = ldRate;
+                }
             }
         }
 
