@@ -332,7 +332,7 @@ namespace LorveNia
             if (checkBox1.Checked)
                 aqmj = Convert.ToDouble(Math.Round(Convert.ToDecimal(vAmount - aqmr + aqmm + aqmn), FrmMain.piDecimal, FrmMain.pMRound));
             else
-                aqmj = Convert.ToDouble(Math.Round(Convert.ToDecimal(vAmount - aqmr + aqmn), FrmMain.piDecimal, FrmMain.pMRound));
+                aqmj = Convert.ToDouble(Math.Round(Convert.ToDecimal(vAmount - aqmq + aqmn), FrmMain.piDecimal, FrmMain.pMRound));
         }
 
         #region"Create Report"
