@@ -216,11 +216,10 @@ namespace LorveNia
                     dbTotalQty += dbQty;
 
                     // Lines of this type print their code, name and quantity, but no price or
-                    // amounts. They also do not count toward the slot or page tallies, because the
-                    // continue skips the counters at the bottom.
+                    // amounts. They go straight to the slot and page tallies at the bottom.
                     if (aqln[i][bv.axad(33108)].ToString().Trim() == bv.axad(4577))
                     {
-                        continue;
+                        goto NextSlot;
                     }
 
                     try
@@ -349,6 +348,7 @@ namespace LorveNia
                         catch { }
                     }
 
+                NextSlot:
                     // The page is full and more detail lines remain. The current row is closed
                     // with its page number, and a new row is started for the next page.
                     if (ReportItem == FrmMain.piReportLine && Reportline > DtlCount)
@@ -616,6 +616,7 @@ namespace LorveNia
 
                 ReportItem = 1;
                 dbNetTotal = 0;
+                DtlCount = 1;
                 SeqNo = 1;
 
                 // The filter is applied only to count the printable lines for the page-break test.
@@ -719,6 +720,7 @@ namespace LorveNia
                         if (i == aqln.Count - 1)
                         {
                             aqre[RepLoop][SeqCol] = SeqNo.ToString();
+                            SeqNo++;
                             aqre[RepLoop][Qty] = dbGroupQty.ToString(FrmMain.pszNumberF0) + bv.axad(4589) + aqre[RepLoop][Unit].ToString().Trim();
                             // A merged slot's amount is group quantity × this line's price,
                             // rounded with Math.Round's default midpoint mode. For example, 2 + 3
@@ -730,6 +732,7 @@ namespace LorveNia
                         else if (i != aqln.Count - 1 && szGroupItem != aqln[i + 1][bv.axad(4542)].ToString())
                         {
                             aqre[RepLoop][SeqCol] = SeqNo.ToString();
+                            SeqNo++;
                             aqre[RepLoop][Qty] = dbGroupQty.ToString(FrmMain.pszNumberF0) + bv.axad(4589) + aqre[RepLoop][Unit].ToString().Trim();
                             dbLineAmt = Math.Round(dbGroupQty * dbPrice, FrmMain.piDecimal);
                             aqre[RepLoop][LineAmt] = dbLineAmt.ToString(bv.axad(18363));
