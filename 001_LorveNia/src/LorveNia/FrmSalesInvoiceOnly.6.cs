@@ -451,8 +451,8 @@ namespace LorveNia
 
         /// <summary>
         /// Only payment mode index 6 is checked; every other mode passes. Boxes that do not parse
-        /// count as 0. The parts must add up to exactly aqmj, for example 60 cash and 40 bank
-        /// against 100.
+        /// count as 0. The parts must add up to aqmj to FrmMain.piDecimal places, for example 60
+        /// cash and 40 bank against 100.
         /// </summary>
         private bool CheckCustomerReceipt()
         {
@@ -508,7 +508,7 @@ namespace LorveNia
                 {
                 }
 
-                if (pdCash + pdCheque + pdCreditCard + pdBank + pdOther != aqmj)
+                if (Math.Round(pdCash + pdCheque + pdCreditCard + pdBank + pdOther, FrmMain.piDecimal, FrmMain.pMRound) != Math.Round(aqmj, FrmMain.piDecimal, FrmMain.pMRound))
                 {
                     pbValid = false;
                 }
