@@ -26,7 +26,8 @@ namespace LorveNia
             string filter = "";
             // Each word split from the search text becomes its own condition, and the conditions
             // are joined into one RowFilter. The words are inserted as typed, so a character that
-            // is special in the DataView expression syntax can make the filter invalid.
+            // is special in the DataView expression syntax can make the filter invalid; such a
+            // filter is not applied, and the lines keep the filter they had.
             string[] words = Regex.Split(aqsv.Text, separator);
             for (int i = 0; i < words.Length; i++)
             {
@@ -41,7 +42,14 @@ namespace LorveNia
                 }
             }
 
-            aqln.RowFilter = filter;
+            try
+            {
+                aqln.RowFilter = filter;
+            }
+            catch (InvalidExpressionException)
+            {
+            }
+
             aqza();
         }
 
@@ -656,7 +664,8 @@ namespace LorveNia
             if (!aqls.eg.IsGroupRow(aqls.eg.FocusedRowHandle))
             {
                 // Group rows carry no record key, so they are skipped and only the popup closes.
-                int num = FrmMain.GetRecordPosition(aqpm, VersionControlClass.GetString(4345), aqls.eg.GetFocusedRowCellValue(aqls.ee).ToString());
+                object value = aqls.eg.GetFocusedRowCellValue(aqls.ee);
+                int num = value == null ? -1 : FrmMain.GetRecordPosition(aqpm, VersionControlClass.GetString(4345), value.ToString());
                 if (num != -1)
                 {
                     this.BindingContext[aqpm].Position = num;
