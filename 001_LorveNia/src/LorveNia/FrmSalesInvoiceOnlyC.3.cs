@@ -298,36 +298,43 @@ namespace LorveNia
 
 			FrmMain.pdTimeStamp = auhy.GetTimeStamp();
 
-			if (FrmMain.ConnectionStd.State == System.Data.ConnectionState.Closed)
-				FrmMain.ConnectionStd.Open();
-
-			FrmMain.pTransaction = FrmMain.ConnectionStd.BeginTransaction(System.Data.IsolationLevel.ReadCommitted);
-			auhm.Transaction = FrmMain.pTransaction;
-
-			if (FrmMain.pbIsNoDescription)
+			try
 			{
-				// The description is prefixed or suffixed with the document number. This changes
-				// the visible text box as well, so it stays changed after a failed save.
-				aunl.Text = aulf.Text + "-" + aunl.Text;
+				if (FrmMain.ConnectionStd.State == System.Data.ConnectionState.Closed)
+					FrmMain.ConnectionStd.Open();
+
+				FrmMain.pTransaction = FrmMain.ConnectionStd.BeginTransaction(System.Data.IsolationLevel.ReadCommitted);
+				auhm.Transaction = FrmMain.pTransaction;
+
+				if (FrmMain.pbIsNoDescription)
+				{
+					// The description is prefixed or suffixed with the document number. This changes
+					// the visible text box as well, so it stays changed after a failed save.
+					aunl.Text = aulf.Text + "-" + aunl.Text;
+				}
+				else
+				{
+					aunl.Text = aunl.Text + "-" + aulf.Text;
+				}
+
+				InsertDocMaster(Description, auli[currentIndex]["AccID"].ToString(), auli[currentIndex]["SBranchID"].ToString());
+				UpdateItemText();
+
+				auhi.Transaction = FrmMain.pTransaction;
+
+				if (auic && FrmMain.pbIsUpdateAC)
+				{
+					autx();
+				}
+
+				if (auic)
+				{
+					auty(auio, auli[currentIndex]["AccID"].ToString());
+				}
 			}
-			else
+			catch (Exception tErr)
 			{
-				aunl.Text = aunl.Text + "-" + aulf.Text;
-			}
- 
-			InsertDocMaster(Description, auli[currentIndex]["AccID"].ToString(), auli[currentIndex]["SBranchID"].ToString());
-			UpdateItemText();
-			
-			auhi.Transaction = FrmMain.pTransaction;
-
-			if (auic && FrmMain.pbIsUpdateAC)
-			{
-				autx();
-			} 
-
-			if (auic)
-			{
-				auty(auio, auli[currentIndex]["AccID"].ToString());
+				auua(tErr.Message);
 			}
 
 			// auic is the success flag for the whole save. When it is false the row changes are
@@ -452,6 +459,8 @@ namespace LorveNia
 			double amount;
 			double allocated = 0;
 
+			view.RowFilter = "ItemTaxed = True";
+
 			for (int i = 0; i < view.Count; i++)
 			{
 				amount = 0;
@@ -470,8 +479,7 @@ namespace LorveNia
 				catch
 				{
 				}
-				// totalNet sums every line, taxed or not, so the shares given to taxed lines add
-				// up to less than the full charge whenever some lines are untaxed.
+				// totalNet sums only the taxed lines, the same lines that receive a share.
 				totalNet += amount - discount;
 			}
 
@@ -772,7 +780,8 @@ namespace LorveNia
 
 				// Finding the item by its localized caption returns null when there is no match,
 				// and the handler is added again every time the menu opens.
-				menuItem.Click += new EventHandler(SortBySequence_Click);
+				if (menuItem != null)
+					menuItem.Click += new EventHandler(SortBySequence_Click);
 			}
 		}
 
