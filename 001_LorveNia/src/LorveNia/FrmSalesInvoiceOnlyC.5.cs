@@ -186,11 +186,11 @@ namespace LorveNia
                             }
                         }
                         // A new page row starts only when the current page holds piReportLine
-                        // items and the count of items still due (num8) is above the items already
-                        // placed (num13). Without the second check, a list that exactly fills the
+                        // items and the count of items still due (num8) is above the items placed
+                        // so far, this one included (num13 + 1). Without the second check, a list that exactly fills the
                         // last page would print an empty extra page. With piReportLine 10 and 25
                         // counted items, the pages hold 10, 10 and 5 items.
-                        if (num5 == FrmMain.piReportLine & num8 > num13)
+                        if (num5 == FrmMain.piReportLine & num8 > num13 + 1)
                         {
                             this.auna[num].EndEdit();
                             // Every page row gets its own IndexCounter (1, 2, 3, …) so the report
@@ -598,7 +598,7 @@ namespace LorveNia
             double num2;
             try
             {
-                num2 = double.Parse(this.aulq.Text);
+                num2 = double.Parse(this.aulq.Text.Replace(" ", ""));
             }
             catch (Exception ex)
             {
@@ -607,7 +607,7 @@ namespace LorveNia
             this.aulq.Text = num2.ToString("### ### ### ##0.00");
             try
             {
-                num2 = double.Parse(this.ault.Text);
+                num2 = double.Parse(this.ault.Text.Replace(" ", ""));
             }
             catch (Exception ex)
             {
@@ -616,7 +616,7 @@ namespace LorveNia
             this.ault.Text = num2.ToString("### ### ### ##0.00");
             try
             {
-                num2 = double.Parse(this.aulv.Text);
+                num2 = double.Parse(this.aulv.Text.Replace(" ", ""));
             }
             catch (Exception ex)
             {
@@ -625,7 +625,7 @@ namespace LorveNia
             this.aulv.Text = num2.ToString("### ### ### ##0.00");
             try
             {
-                num2 = double.Parse(this.aulw.Text);
+                num2 = double.Parse(this.aulw.Text.Replace(" ", ""));
             }
             catch (Exception ex)
             {
@@ -634,7 +634,7 @@ namespace LorveNia
             this.aulw.Text = num2.ToString("### ### ### ##0.00");
             try
             {
-                num2 = double.Parse(this.aumg.Text);
+                num2 = double.Parse(this.aumg.Text.Replace(" ", ""));
             }
             catch (Exception ex)
             {
@@ -643,7 +643,7 @@ namespace LorveNia
             this.aumg.Text = num2.ToString("### ### ### ##0.00");
             try
             {
-                num2 = double.Parse(this.aumh.Text);
+                num2 = double.Parse(this.aumh.Text.Replace(" ", ""));
             }
             catch (Exception ex)
             {
