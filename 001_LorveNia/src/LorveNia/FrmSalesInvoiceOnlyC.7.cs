@@ -110,9 +110,10 @@ namespace LorveNia
 
             // A group row has no cell value for the code column, so moving is skipped and only the
             // popup closes.
-            if (auhw.eg.IsGroupRow(auhw.eg.FocusedRowHandle) == false)
+            object FocusedValue = auhw.eg.GetFocusedRowCellValue(auhw.ee);
+            if (auhw.eg.IsGroupRow(auhw.eg.FocusedRowHandle) == false && FocusedValue != null)
             {
-                int PosRecord = FrmMain.GetRecordPosition(auli, FrmMain.strTableNameSales, auhw.eg.GetFocusedRowCellValue(auhw.ee).ToString());
+                int PosRecord = FrmMain.GetRecordPosition(auli, FrmMain.strTableNameSales, FocusedValue.ToString());
                 // A result of -1 means the code was not found, and the current record stays
                 // unchanged.
                 if (PosRecord != -1)
