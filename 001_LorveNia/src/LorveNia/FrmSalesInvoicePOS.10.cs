@@ -699,7 +699,8 @@ namespace LorveNia
         }
         /// <summary>
         /// Checks the split payment only when selection index 5 is chosen. Unparsable amounts count
-        /// as 0. The four amounts must equal maTtlAmt exactly, so 40 + 47.5 passes against 87.5.
+        /// as 0. The four amounts must equal maTtlAmt to FrmMain.piDecimal places, so 40 + 47.5
+        /// passes against 87.5.
         /// </summary>
         private bool CheckPaymentTotal()
         {
@@ -734,7 +735,7 @@ namespace LorveNia
                     d4m = Double.Parse(txtPayAmt4.Text);
                 }
                 catch { }
-                if (d1m + d2m + d3m + d4m != maTtlAmt)
+                if (Math.Round(d1m + d2m + d3m + d4m, FrmMain.piDecimal, FrmMain.pMRound) != Math.Round(maTtlAmt, FrmMain.piDecimal, FrmMain.pMRound))
                 {
                     bOk = false;
                 }
