@@ -141,11 +141,10 @@ namespace LorveNia
             // one.
             if (SaleDetail.Count > 0 & lnPosition >= 1)
             {
-                // The zero test is on the previous row, but RemoveAt uses lnPosition, which is the
-                // current row.
+                // The zero test is on the previous row, and RemoveAt removes that same row.
                 if ((double)SaleDetail[lnPosition - 1][Cols.LocalOrderQty] == 0)
                 {
-                    this.BindingContext[SaleDetail].RemoveAt(lnPosition);
+                    this.BindingContext[SaleDetail].RemoveAt(lnPosition - 1);
                 }
             }
         }
@@ -213,6 +212,7 @@ namespace LorveNia
             dt.DefaultView.Sort = Cols.STK_CODE;
 
             //Delete StkCode in Detail But Not Exists in Main
+            SaleDetail.RowFilter = "";
             int i1;
             // Detail lines whose stock code has no match in the revenue table are deleted. After
             // each delete the scan restarts from the first row.
