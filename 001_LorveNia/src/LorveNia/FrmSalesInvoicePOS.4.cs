@@ -494,8 +494,7 @@ namespace LorveNia
                         }
 
                         // Find returns -1 when the stock code is absent. The "MM Only" branch
-                        // checks for that, but the tax-type test below indexes dvUOMList with it
-                        // directly.
+                        // and the tax-type test below check for that.
                         int fIndexUOM = dvUOMList.Find(fstrStockCode);
                         if (dvSalesDetail[I]["sUOM"].ToString().Trim() == "MM Only")
                         {
@@ -543,7 +542,7 @@ namespace LorveNia
                                 }
                             }
                         }
-                        else if (dvUOMList[fIndexUOM]["sTaxType"].ToString() == "4")
+                        else if (fIndexUOM != -1 && dvUOMList[fIndexUOM]["sTaxType"].ToString() == "4")
                         {
                             if (pblnCommit)
                             {
