@@ -767,6 +767,7 @@ namespace LorveNia
 				num10 = 0.0;
 				num6 = 0.0;
 				num2 = 0.0;
+				num3 = 0.0;
 				try
 				{
 					num5 = (double)atro[i][bv.axad(18336)];
@@ -871,11 +872,13 @@ namespace LorveNia
 				num6 = attk;
 				if (checkBox1.Checked)
 				{
-					atth = Convert.ToDouble(Math.Round(Convert.ToDecimal((atte - attf) * num6 / 100.0), FrmMain.piDecimal, FrmMain.pMRound));
+					atte -= atth;
+					atth = Convert.ToDouble(Math.Round(Convert.ToDecimal((atte - attf + num4) * num6 / 100.0), FrmMain.piDecimal, FrmMain.pMRound));
+					atte += atth;
 				}
 				else
 				{
-					double num13 = atte - attf;
+					double num13 = atte - attf + num4;
 					atth = Convert.ToDouble(Math.Round(Convert.ToDecimal(num13 - num13 / (1.0 + num6 / 100.0)), FrmMain.piDecimal, FrmMain.pMRound));
 				}
 				// A zero default rate also clears every row's tax and rate.
