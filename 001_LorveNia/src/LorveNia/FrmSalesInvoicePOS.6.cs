@@ -454,20 +454,20 @@ namespace LorveNia
             if (iPayType == 4)
             {
                 // Each split amount above 0 requires its matching number. A text that cannot be
-                // parsed ends these checks, and the method returns true.
+                // parsed counts as 0, and the remaining checks still run.
                 try
                 {
-                    if (double.Parse(atxm.Text) > 0d & string.IsNullOrEmpty(atxr.Text))
+                    if (fnParseAmount(atxm.Text) > 0d & string.IsNullOrEmpty(atxr.Text))
                     {
                         atrx.SendMessageBox(LorveNiaEnum.ErrorMessage.Please_input_credit_no);
                         return false;
                     }
-                    if (double.Parse(atxn.Text) > 0d & string.IsNullOrEmpty(atxs.Text))
+                    if (fnParseAmount(atxn.Text) > 0d & string.IsNullOrEmpty(atxs.Text))
                     {
                         atrx.SendMessageBox(LorveNiaEnum.ErrorMessage.Please_input_credit_no);
                         return false;
                     }
-                    if (double.Parse(atxo.Text) > 0d & string.IsNullOrEmpty(atxt.Text))
+                    if (fnParseAmount(atxo.Text) > 0d & string.IsNullOrEmpty(atxt.Text))
                     {
                         atrx.SendMessageBox(LorveNiaEnum.ErrorMessage.Please_input_check_no);
                         return false;
@@ -478,6 +478,15 @@ namespace LorveNia
                 }
             }
             return true;
+        }
+
+        /// <summary>
+        /// Reads an amount box; a blank or non-numeric text counts as 0.
+        /// </summary>
+        private static double fnParseAmount(string sText)
+        {
+            double dValue;
+            return double.TryParse(sText, out dValue) ? dValue : 0d;
         }
 
         /// <summary>
