@@ -312,10 +312,10 @@ namespace LorveNia
                         found = true;
                         try
                         {
-                            // Accumulates the GST_Percent column per code, for example two lines
+                            // Accumulates the GST amount per code, for example two lines
                             // with code X at 5 each give taxAmt 10 for X. This value is later
                             // credited as-is.
-                            taxAmt[i] = taxAmt[i] + (double)salesLinesView[count]["GST_Percent"];
+                            taxAmt[i] = taxAmt[i] + gstAmt;
                         }
                         catch
                         {
@@ -337,7 +337,7 @@ namespace LorveNia
                     taxCode[rateTableIdx] = salesLinesView[count]["GST_Tax_Code"].ToString().Trim();
                     try
                     {
-                        taxAmt[rateTableIdx] = (double)salesLinesView[count]["GST_Percent"];
+                        taxAmt[rateTableIdx] = gstAmt;
                     }
                     catch
                     {
@@ -382,11 +382,11 @@ namespace LorveNia
             }
 
 
-            // The comparison is an exact double equality. For example, split fields of 60 and 40
-            // against a receipt of 100 post per-method debits. Any difference, including tiny
-            // rounding, posts one debit for the whole receipt instead. When no split is entered,
-            // all four amounts are 0, so this branch is taken only if receiptAmount is also 0.
-            if (cashAmt + creditCardAmt + voucherAmt + otherAmt == receiptAmount)
+            // The comparison is made in decimal, so tiny double rounding does not matter. For
+            // example, split fields of 60 and 40 against a receipt of 100 post per-method debits.
+            // Any other difference posts one debit for the whole receipt instead. When no split is
+            // entered, all four amounts are 0, so this branch is taken only if receiptAmount is also 0.
+            if ((decimal)cashAmt + (decimal)creditCardAmt + (decimal)voucherAmt + (decimal)otherAmt == (decimal)receiptAmount)
             {
                 // Only methods with a positive amount get a debit line. Zero or negative entries
                 // are skipped, yet they still count in the sum above.
@@ -611,9 +611,9 @@ namespace LorveNia
             }
 
 
-            // Only positive adjustments post a line. A negative adjustment still raises the
-            // receivable credit above, but gets no line of its own.
-            if (adjustmentAmount > 0)
+            // Any nonzero adjustment posts a line. A negative adjustment raises the receivable
+            // credit above and is offset here by a debit.
+            if (adjustmentAmount != 0)
             {
                 cmdJournalLine.Parameters["@Counter_ID"].Value = FrmMain.psEmployee_id;
                 cmdJournalLine.Parameters["@Source"].Value = "LORVENIA";
@@ -621,8 +621,8 @@ namespace LorveNia
                 cmdJournalLine.Parameters["@Account_ID"].Value = adjustmentAccountId;
                 cmdJournalLine.Parameters["@Cust_Supp_ID"].Value = adjustmentCustSuppId;
                 cmdJournalLine.Parameters["@Line_description"].Value = AR_PT_AccountId;
-                cmdJournalLine.Parameters["@DR_amt"].Value = 0;
-                cmdJournalLine.Parameters["@CR_amt"].Value = adjustmentAmount;
+                cmdJournalLine.Parameters["@DR_amt"].Value = adjustmentAmount < 0 ? -adjustmentAmount : 0;
+                cmdJournalLine.Parameters["@CR_amt"].Value = adjustmentAmount > 0 ? adjustmentAmount : 0;
                 cmdJournalLine.Parameters["@Transaction_fx_rate"].Value = fxRate;
                 cmdJournalLine.Parameters["Pymt_Type"].Value = currentReceipt["Pymt_Type"];
                 cmdJournalLine.Parameters["@Department_ID"].Value = "";
@@ -823,6 +823,7 @@ namespace LorveNia
             cmdLedgerUpdate.Parameters["STK"].Value = amt + taxAmt;
             cmdLedgerUpdate.Parameters["Tax_amt"].Value = totalTaxAmt;
             cmdLedgerUpdate.Parameters["Transaction_amt"].Value = amt + lineAmt;
+            cmdLedgerUpdate.Parameters["Bus_Doc_No"].Value = busDocNo;
             cmdLedgerUpdate.Parameters["Line_no"].Value = lineNo;
             cmdLedgerUpdate.Parameters["Database_TimeStamp"].Value = FrmMain.pdTimeStamp;
 
