@@ -48,16 +48,18 @@ namespace LorveNia
                 // Lines are loaded before headers. The grids are still detached at this point.
                 this.ytx.SalesDetail1.Load(ypl.ExecuteReader());
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
 
             try
             {
                 this.ypx.Load(ypk.ExecuteReader());
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
 
             FrmMain.ConnectionStd.Close();
@@ -125,7 +127,7 @@ namespace LorveNia
             // Group rows carry no formno, so only a data row moves the position.
             bool isGroupRow = this.yqc.eg.IsGroupRow(yqc.eg.FocusedRowHandle);
 
-            if (!isGroupRow)
+            if (!isGroupRow && this.yqc.eg.GetFocusedRowCellValue(yqc.ee) != null)
             {
                 int position = FrmMain.GetRecordPosition(ytt, "formno", this.yqc.eg.GetFocusedRowCellValue(yqc.ee).ToString());
                 // -1 means the number was not found, and the current record stays as it was.
@@ -322,7 +324,7 @@ namespace LorveNia
             }
             DataRowView drowview = (DataRowView)zcu.GetSelectedDataRow();
 
-            if (!yqn | ytt.Count == 0 | zcs.Count == 0)
+            if (!yqn | ytt.Count == 0 | zcs.Count == 0 | drowview == null)
             {
                 return;
             }
