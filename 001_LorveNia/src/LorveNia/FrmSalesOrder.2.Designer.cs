@@ -47,7 +47,7 @@ namespace LorveNia {
             this.cmdSalesOrder.Parameters.Add("@cmp_id", System.Data.Odbc.OdbcType.VarChar);
             if ((FrmMain.pbDepartmentNo == false) || (FrmMain.pbIsSupervisor == true))
             {
-                this.cmdCustomerShipTo.CommandText = "SELECT distinct cmp_id AS \'" + FrmMain.pszDistinctCustomer + "\', name, Active FROM customer WHERE department in (SUBSTRING_INDEX(\'" + FrmMain.pszSalesAuthority + "\', \',\', -1)) ORDER BY cmp_id \'";
+                this.cmdCustomerShipTo.CommandText = "SELECT distinct cmp_id AS \'" + FrmMain.pszDistinctCustomer + "\', name, Active FROM customer WHERE department in (SUBSTRING_INDEX(\'" + FrmMain.pszSalesAuthority + "\', \',\', -1)) ORDER BY cmp_id";
                 this.cmdCustomerShipment.CommandText = "SELECT location AS loc, name FROM customer WHERE department in (SUBSTRING_INDEX(\'" + FrmMain.pszSalesAuthority + "\', \',\', -1)) ORDER BY cmp_id";
                 this.cmdSalesRep.CommandText = bv.axad(829435) + FrmMain.pszSalesAuthority + "\', \',\', -1)) ORDER BY cmp_id";
                 this.cmdCustomerPO.CommandText = "SELECT po_id, PONumber, Notes FROM customer.po WHERE department in (SUBSTRING_INDEX(\'" + FrmMain.pszSalesAuthority + "\', \',\', -1)) AND EndingDate >= ?";
@@ -124,6 +124,7 @@ namespace LorveNia {
             this.cmdGetSONo.Parameters.Add("@pcSalesOrderNo", System.Data.Odbc.OdbcType.NVarChar, 13);
             this.cmdDelectSalesOrder.CommandText = "DELETE FROM SalesOrder WHERE cmp_id = ? and lPosted = ? and date >= ?";
             this.cmdDelectSalesOrder.Parameters.Add("@pay_type_id", System.Data.Odbc.OdbcType.NVarChar, 15);
+            this.cmdDelectSalesOrder.Parameters.Add("@lPosted", System.Data.Odbc.OdbcType.Bit).Value = false;
             this.cmdDelectSalesOrder.Parameters.Add("@date", System.Data.Odbc.OdbcType.DateTime);
             this.cmdCheckInventory.CommandText = "SELECT numberonhand, Last_cost, Sale_tax, OutstandingPO FROM currentstock WHERE part_no = ?";
             this.cmdCheckInventory.Parameters.Add("@pay_type_id", System.Data.Odbc.OdbcType.NVarChar, 15);
