@@ -182,7 +182,7 @@ namespace LorveNia
             sqlDataReader.Close();
             sqlCommand1.CommandText = "SELECT MiscChinese, CompanyID FROM Misc WHERE MiscType = 4 AND CompanyID IS NOT NULL Order By CompanyID, MiscChinese, MiscID";
             sqlDataReader = sqlCommand1.ExecuteReader();
-            while(sqlDataReader.Read()){ try{ alCbbSalesType.Add(new MiscTable(sqlDataReader[0].ToString().Trim(), sqlDataReader[1].ToString().Trim())); }catch{} }
+            while(sqlDataReader.Read()){ try{ alCbbSalesType.Add(new MiscTable(sqlDataReader[1].ToString().Trim(), sqlDataReader[0].ToString().Trim())); }catch{} }
             sqlDataReader.Close();
             // Copied after the database rows are appended, so the grid lookups see the full list
             // but not the same list object as cbbSalesType.
