@@ -678,8 +678,8 @@ namespace LorveNia
             // The reader is closed before yon runs, because an ODBC connection serves one open
             // reader at a time.
             this.ypp.Close();
-            oriDate = serverDate.ToString("d MMM yyyy");
-            selectDate = rowDate.ToString("d MMM yyyy");
+            oriDate = serverDate.ToString("yyyy-MM-dd HH:mm:ss");
+            selectDate = rowDate.ToString("yyyy-MM-dd HH:mm:ss");
             this.ypv["Date"] = this.yvl.Value.Date;
             this.ypv["Delivery_Date"] = this.yvm.Value.Date;
             this.ypv["E_Mail"] = this.zbr.Value.Date;
@@ -741,9 +741,9 @@ namespace LorveNia
             this.yon.Parameters["Department_Id"].Value = this.ypv["Department_Id"];
             this.yon.Parameters["Last_Modified_Date"].Value = FrmMain.pdTimeStamp;
             this.yon.Parameters["ActiveRecord"].Value = this.ypv["ActiveRecord"];
-            // The conflict check compares the two timestamps only as "d MMM yyyy" strings, so any
-            // two times on the same calendar day count as equal and the update goes ahead. A
-            // different day shows the user who last saved the order, clears yqm, rolls back and
+            // The conflict check compares the two timestamps as "yyyy-MM-dd HH:mm:ss" strings, so
+            // only times in the same second count as equal and the update goes ahead. A
+            // different time shows the user who last saved the order, clears yqm, rolls back and
             // reloads with zew.
             if ((oriDate == selectDate))
             {
