@@ -562,7 +562,7 @@ namespace LorveNia
                 // is zero, the lines already add up.
                 x = x - y;
                 y = 0;
-                if (x == 0) { return; }
+                if (x == 0 || (sum == 0 && ypu.Count > 1)) { return; }
 
                 int l = 0;
                 for (int i = 0; i < ypu.Count; i++)
