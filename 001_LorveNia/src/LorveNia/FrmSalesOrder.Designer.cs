@@ -2553,7 +2553,7 @@ namespace LorveNia
             // 
             // yuq
             // 
-            this.yuq.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.ytt, "InvCountry", true));
+            this.yuq.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.ytt, "InvCity", true));
             this.yuq.Location = new System.Drawing.Point(14, 173);
             this.yuq.MaxLength = 50;
             this.yuq.Name = "tbInvCity";

@@ -227,7 +227,7 @@ namespace LorveNia
 				"ExcRate:d,ExportDate:t,ExRate:d,ext_id,FactorId,Fax,fax_no,FOB,Footer1,Footer2,Footer3,Footer4," +
 				"Footer5,FreightAmount:d,FreightType_Id,FreightUOM,FrontSideColour,GrossAmt:d,HeaderCode1,HeaderCode3," +
 				"HeaderCode4,HeaderCode5,HeaderValue2,HeaderValue3,HeaderValue5,HeaderValue6,HeaderValue8,Hold:b,Id," +
-				"inclusive_tax,InclusiveTax:b,InvAddress1,InvAddress2,InvAddress3,InvAddress4,InvCountry,InvFax1," +
+				"inclusive_tax,InclusiveTax:b,InvAddress1,InvAddress2,InvAddress3,InvAddress4,InvCity,InvCountry,InvFax1," +
 				"InvoiceAmount:d,InvoiceDate:t,InvoiceNbr,InvPhone1,InvPostalCode,InvState,Is_TaxInclusive:b,Is_ThermalPrint:b,J," +
 				"LoadType,Location_Id,LocationID,LocationTo_Id,LotNbr,mailing_address,mailing_city,mailing_country," +
 				"mailing_postal,mailing_state,ManualRemark,ManualRemark2,max_credit:d,Mobile,Narration,Net,NetAmount:d," +
