@@ -246,8 +246,8 @@ namespace LorveNia
                     dPrice = 0;
                 }
 
-                // OS_Rate is set only for a positive Dqty; Dqty 10 with Price 200 gives 5.
-                if (dDqty > 0)
+                // OS_Rate is set only for a positive Dqty and a non-zero Price; Dqty 10 with Price 200 gives 5.
+                if (dDqty > 0 && dPrice != 0)
                 {
                     ywn[iThisPO]["OS_Rate"] = Math.Round((dDqty / dPrice) * 100, 2);
                 }
