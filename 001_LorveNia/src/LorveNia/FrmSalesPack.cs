@@ -2247,13 +2247,14 @@ using DevExpress.XtraPrinting;
         {
             // dvSales is sorted on the order code, so Find returns the matching index, or -1 when
             // the order is not in the loaded list. In that case nothing is copied.
-            this.BindingContext[dvSales].Position = dvSales.Find(Value);
-            int Recorded = this.BindingContext[dvSales].Position;
+            int Recorded = dvSales.Find(Value);
 
             if (Recorded == -1)
             {
                 return;
             }
+
+            this.BindingContext[dvSales].Position = Recorded;
 
             drPack = (DataRowView)this.BindingContext[dvSalesPack].Current;
             drPack[bv.axad(32867)] = dvSales[Recorded][bv.axad(4345)];
@@ -2370,6 +2371,13 @@ using DevExpress.XtraPrinting;
                 pGeneral.CreateReport(rptMaster, int.Parse(cmbLocation.SelectedValue.ToString()));
             }
 
+            if (dvSales.Find(dvSalesPack[this.BindingContext[dvSalesPack].Position][bv.axad(32867)]) == -1)
+            {
+                Cursor.Current = Cursors.Default;
+                pGeneral.SendMessageBox(LorveNiaEnum.ErrorMessage.No_record_found);
+                return;
+            }
+
             PrepareReportData();
 
             pGeneral.CreateReport(rptMaster, int.Parse(cmbLocation.SelectedValue.ToString()));
@@ -2418,10 +2426,9 @@ using DevExpress.XtraPrinting;
 
             this.BindingContext[dvPackR1].AddNew();
             int reportPosition = this.BindingContext[dvPackR1].Position;
-            // The report reads the sales order at the current dvSales position, so that position
-            // must have been set for this packing list before printing.
-            int salesPosition = this.BindingContext[dvSales].Position;
+            // The report reads the sales order that matches this packing list's order code.
             int packPosition = this.BindingContext[dvSalesPack].Position;
+            int salesPosition = dvSales.Find(dvSalesPack[packPosition][bv.axad(32867)]);
 
             FrmMain.SetCompanyAddress(dvPackR1[reportPosition].Row);
 
@@ -2663,9 +2670,8 @@ using DevExpress.XtraPrinting;
             }
             else
             {
-                // dvSales is positioned on this packing list's sales order. The report data and
-                // the buyer used on save both read from that position, and it becomes -1 when the
-                // order is not loaded.
+                // dvSales is positioned on this packing list's sales order when it is loaded. The
+                // report data and the buyer used on save look the order up again by its code.
                 this.BindingContext[dvSales].Position = dvSales.Find(dvSalesPack[Recorded][bv.axad(32867)]);
 
                 try
@@ -3033,11 +3039,11 @@ using DevExpress.XtraPrinting;
             pbGridEdit = false;
 
             int psRow = this.BindingContext[dvSalesPack].Position;
-            int psSalesRow = this.BindingContext[dvSales].Position;
+            int psSalesRow = dvSales.Find(dvSalesPack[psRow][bv.axad(32867)]);
             if (psSalesRow != -1)
             {
-                // The buyer is copied from the sales order row currently selected in dvSales. If
-                // no order is selected, the header keeps its existing buyer value.
+                // The buyer is copied from the sales order row matching the header's order code.
+                // If that order is not loaded, the header keeps its existing buyer value.
                 dvSalesPack[psRow][bv.axad(18157)] = dvSales[psSalesRow][bv.axad(18157)];
             }
             this.BindingContext[dvSalesPack].EndCurrentEdit();
