@@ -1194,9 +1194,9 @@ namespace LorveNia
             if (this.BindingContext[this.dvSalesPackH].Count > 0)
             {
                 int iPos = this.BindingContext[this.dvSalesPackH].Position;
-                // This cast fails if Pong_id is DBNull, as on a new row whose id was never read
-                // back.
-                iPong_id = (int)dvSalesPackH[iPos]["Pong_id"];
+                // A null Pong_id, as on a new row whose id was never read back, keeps -1.
+                if (dvSalesPackH[iPos]["Pong_id"] != DBNull.Value)
+                    iPong_id = (int)dvSalesPackH[iPos]["Pong_id"];
                 this.BindingContext[this.dvSalesPackH].RemoveAt(iPos);
             }
 
