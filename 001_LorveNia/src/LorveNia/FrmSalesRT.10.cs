@@ -262,8 +262,9 @@ namespace LorveNia
           }
 
           // A slot is checked against the page limit before iLine advances. The break happens only
-          // while iRows is above iDone, so no page is started after the last slot is filled.
-          if (iLine == FrmMain.piReportLine & iRows > iDone)
+          // while iRows is above iDone and the slot's group is closed, so no page is started after
+          // the last slot is filled.
+          if (iLine == FrmMain.piReportLine & iRows > iDone & bDetail)
           {
             // Commits the slot values before the page number is stored. The last page gets its
             // number after the loop.
@@ -769,45 +770,49 @@ namespace LorveNia
                 }
               }
             }
+          }
 
-            // The item's own page break. It is skipped once iNo reaches iCount, so the last
-            // counted item starts no empty page.
-            if (iLine == FrmMain.piReportLine & iCount > iNo)
+          // The item's own page break. It is skipped once iNo reaches iCount, so the last
+          // counted item starts no empty page.
+          if (iLine == FrmMain.piReportLine & iCount > iNo)
+          {
+            gbs[iH].EndEdit();
+            gbs[iH][bv.axad(58857)] = iPage;
+            gbs[iH].EndEdit();
+            iPage++;
+            this.BindingContext[gbs].AddNew();
+
+            iH = this.BindingContext[gbs].Position;
+            FrmMain.SetCompanyAddress(gbs[iH].Row);
+            gbs[iH][bv.axad(58729)] = fvn[bv.axad(18031)];
+            gbs[iH][bv.axad(58726)] = fvn[bv.axad(4334)];
+            gbs[iH][bv.axad(18031)] = fvn[bv.axad(18031)];
+            gbs[iH][bv.axad(18157)] = fvn[bv.axad(18157)];
+            gbs[iH][bv.axad(4334)] = fvn[bv.axad(4334)];
+            gbs[iH][bv.axad(32867)] = fvn[bv.axad(32867)];
+            gbs[iH][bv.axad(36810)] = fvn[bv.axad(36810)];
+            gbs[iH][bv.axad(32655)] = fvn[bv.axad(32655)];
+            gbs[iH][bv.axad(18471)] = fvn[bv.axad(18471)];
+            gbs[iH][bv.axad(19669)] = fvn[bv.axad(19669)];
+            gbs[iH][bv.axad(20148)] = fvn[bv.axad(20148)];
+            gbs[iH][bv.axad(20221)] = fvn[bv.axad(20221)];
+            gbs[iH][bv.axad(18092)] = fvn[bv.axad(18092)];
+            gbs[iH][bv.axad(20400)] = fvn[bv.axad(20400)];
+
+            if (iCust != -1)
             {
-              gbs[iH].EndEdit();
-              gbs[iH][bv.axad(58857)] = iPage;
-              gbs[iH].EndEdit();
-              iPage++;
-              this.BindingContext[gbs].AddNew();
-
-              iH = this.BindingContext[gbs].Position;
-              FrmMain.SetCompanyAddress(gbs[iH].Row);
-              gbs[iH][bv.axad(58729)] = fvn[bv.axad(18031)];
-              gbs[iH][bv.axad(58726)] = fvn[bv.axad(4334)];
-              gbs[iH][bv.axad(18031)] = fvn[bv.axad(18031)];
-              gbs[iH][bv.axad(18157)] = fvn[bv.axad(18157)];
-              gbs[iH][bv.axad(4334)] = fvn[bv.axad(4334)];
-              gbs[iH][bv.axad(32867)] = fvn[bv.axad(32867)];
-              gbs[iH][bv.axad(36810)] = fvn[bv.axad(36810)];
-              gbs[iH][bv.axad(32655)] = fvn[bv.axad(32655)];
-              gbs[iH][bv.axad(18471)] = fvn[bv.axad(18471)];
-              gbs[iH][bv.axad(19669)] = fvn[bv.axad(19669)];
-              gbs[iH][bv.axad(20148)] = fvn[bv.axad(20148)];
-              gbs[iH][bv.axad(20221)] = fvn[bv.axad(20221)];
-              gbs[iH][bv.axad(18092)] = fvn[bv.axad(18092)];
-              gbs[iH][bv.axad(20400)] = fvn[bv.axad(20400)];
-
-              if (iCust != -1)
-              {
-                FrmMain.SetCustomerAddress(gbs[iH].Row, gde[iCust].Row);
-              }
-
-              FrmMain.SetShipAddress(gbs[iH].Row, gaa[iPos].Row);
-
-              iLine = 0;
+              FrmMain.SetCustomerAddress(gbs[iH].Row, gde[iCust].Row);
             }
 
-            iLine++;
+            FrmMain.SetShipAddress(gbs[iH].Row, gaa[iPos].Row);
+
+            iLine = 0;
+          }
+
+          iLine++;
+
+          if (fvh[bv.axad(33108)].ToString().Trim() != bv.axad(4577))
+          {
             iNo++;
           }
         }
