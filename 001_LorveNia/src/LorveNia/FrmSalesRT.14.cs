@@ -102,7 +102,7 @@ namespace LorveNia
             gjd.DataSource = null;
             try
             {
-                if (gdb.Count > 0)
+                if (gae.InventoryCS.Rows.Count > 0)
                 {
                     gae.InventoryCS.Clear();
                 }
@@ -307,6 +307,7 @@ namespace LorveNia
             }
             // DataView.Find needs a Sort on the key column, and the sort is cleared again
             // afterwards.
+            gdb.RowFilter = "";
             gae.Tables[bv.axad(61004)].DefaultView.Sort = bv.axad(4542);
             for (int i = 0; i < gdb.Count; i++)
             {
@@ -481,6 +482,10 @@ namespace LorveNia
                 fus.Parameters[bv.axad(36322)].Value = gdb[i][bv.axad(36322)];
                 fus.Parameters[bv.axad(36280)].Value = gdb[i][bv.axad(36280)];
                 fus.Parameters[bv.axad(18279)].Value = gdb[i][bv.axad(18279)];
+                if (!fwb)
+                {
+                    continue;
+                }
                 fvh = fus.ExecuteReader();
                 if (fvh.Read())
                 {
@@ -792,7 +797,9 @@ namespace LorveNia
         private void tbRate_Enter(object sender, EventArgs e)
         {
             fwi = true;
-            fxb = double.Parse(gan.Text);
+            double enterRate;
+            double.TryParse(gan.Text, out enterRate);
+            fxb = enterRate;
         }
 
         private void tbRate_Leave(object sender, EventArgs e)
@@ -800,7 +807,11 @@ namespace LorveNia
             if (fwi)
             {
                 double rate = 0;
-                rate = double.Parse(gan.Text);
+                if (!double.TryParse(gan.Text, out rate))
+                {
+                    fwi = false;
+                    return;
+                }
                 // The rate is pushed to every line only when it changes at piDecimalC places. With
                 // 3 places, 1.2341 and 1.2344 both round to 1.234, so no line is updated.
                 if (Math.Round(fxb, FrmMain.piDecimalC) != Math.Round(rate, FrmMain.piDecimalC))
