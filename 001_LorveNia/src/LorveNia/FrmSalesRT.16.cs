@@ -523,6 +523,7 @@ namespace LorveNia {
             if ((FrmMain.ConnectionStd.State == ConnectionState.Closed)) {
                 FrmMain.ConnectionStd.Open();
             }
+            try {
             this.fvh = this.fvf.ExecuteReader();
             while (this.fvh.Read()) {
                 this.BindingContext[this.fvm].AddNew();
@@ -558,6 +559,14 @@ namespace LorveNia {
                 this.fvn["UnitCost"] = this.fvh["UnitCost"];
                 this.fvn["LongDesc"] = this.fvh["LongDescription"].ToString();
                 this.fvn.EndEdit();
+            }
+            }
+            catch {
+                if ((this.fvh != null)) {
+                    this.fvh.Close();
+                }
+                FrmMain.ConnectionStd.Close();
+                throw;
             }
             this.gns();
             int currentIndex = this.BindingContext[this.gaa].Position;
