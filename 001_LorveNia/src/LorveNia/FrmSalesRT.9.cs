@@ -68,6 +68,10 @@ namespace LorveNia
 
             for (int i = first; i <= last; i++)
             {
+                if (i > first)
+                {
+                    pageNo++;
+                }
                 // Find returns -1 when the customer is not found. AddReportRow then leaves the
                 // customer address unset.
                 int customerIndex = gde.Find(gaa[i][bv.axad(18157)]);
@@ -151,9 +155,16 @@ namespace LorveNia
                     quantityTotal += quantity;
 
                     // Rows of this kind print item, description, unit and quantity. They stop
-                    // before pricing and before the line and item counters advance.
+                    // before pricing, after the line and item counters advance.
                     if (fvh[bv.axad(33108)].ToString().Trim() == bv.axad(4577))
                     {
+                        if (lineNo == FrmMain.piReportLine & itemCount > itemNo)
+                        {
+                            pos = NewReportPage(pos, ref pageNo, i, customerIndex);
+                            lineNo = 0;
+                        }
+                        lineNo++;
+                        itemNo++;
                         continue;
                     }
 
