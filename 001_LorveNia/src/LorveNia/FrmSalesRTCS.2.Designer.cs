@@ -123,7 +123,7 @@ namespace LorveNia {
 				ajth.Parameters[DbSo.DIV_MODE].Value = false;
 				ajth.Parameters[DbSo.QTY].Value = dt[DbSo.QTY];
 				ajth.Parameters[DbSo.QTY2].Value = dt[DbSo.QTY2];
-				ajth.Parameters[DbSo.TOT_DIS_AMT].Value = dt[DbSo.PRICE1];
+				ajth.Parameters[DbSo.TOT_DIS_AMT].Value = dt[DbSo.TOT_DIS_AMT];
 				ajth.Parameters[DbSo.AMT_DIS_3].Value = 0;
 				ajth.Parameters[DbSo.PRICE1].Value = dt[DbSo.PRICE1];
 				ajth.Parameters[DbSo.AMT_DIS_2].Value = dt[DbSo.AMT_DIS_2];
