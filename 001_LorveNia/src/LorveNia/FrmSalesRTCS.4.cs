@@ -37,8 +37,12 @@ namespace LorveNia
             ajuo.Parameters.Add("@Available_AB", OdbcType.NVarChar, 15);
             ajuo.Parameters.Add("@Available_CR", OdbcType.NVarChar, 15);
             ajuo.Parameters.Add("Department_No", OdbcType.NVarChar, 15);
+            ajuo.Parameters.Add("Branch", OdbcType.NVarChar);
+            ajuo.Parameters.Add("Ref_No", OdbcType.NVarChar);
+            ajuo.Parameters.Add("Writing_Date", OdbcType.DateTime);
             ajuo.Parameters.Add("Exclusive", OdbcType.Bit);
             ajuo.Parameters.Add("@Total_Amount", OdbcType.Double);
+            ajuo.Parameters.Add("Total_Quantity", OdbcType.Double);
             ajuo.Parameters.Add("Time_Stamp", OdbcType.DateTime);
 
             // Update
@@ -50,8 +54,12 @@ namespace LorveNia
             ajup.Parameters.Add("@Available_AB", OdbcType.NVarChar, 15);
             ajup.Parameters.Add("@Available_CR", OdbcType.NVarChar, 15);
             ajup.Parameters.Add("Department_No", OdbcType.NVarChar, 15);
+            ajup.Parameters.Add("Branch", OdbcType.NVarChar);
+            ajup.Parameters.Add("Ref_No", OdbcType.NVarChar);
+            ajup.Parameters.Add("Writing_Date", OdbcType.DateTime);
             ajup.Parameters.Add("Exclusive", OdbcType.Bit);
             ajup.Parameters.Add("@Total_Amount", OdbcType.Double);
+            ajup.Parameters.Add("Total_Quantity", OdbcType.Double);
             ajup.Parameters.Add("Time_Stamp", OdbcType.DateTime);
             ajup.Parameters.Add("Sales_RTCS_ID", OdbcType.Int);
 
@@ -70,7 +78,7 @@ namespace LorveNia
                 "CA.Account_Title AS Account_Title_Reason_Type,Other_Reason,Branch,CDS.Account_Title AS Account_Title_Branch,Ref_No,Writing_Date,Open_Sales_RTCS,Total_Amount,Total_Quantity, " +
                 "X.Currency_ID,C.Currency_Name,X.Exchange_Rate,X.Remarks,X.User_ID,U.User_Name,X.Time_Stamp FROM Sales_RTCS as X,Employee as E,Customer_Supplier as CS," +
                 "Chart_Other as CA,Chart_Other_Sub as CDS,Currency as C,User_Account as U WHERE X.Employee_ID=E.Employee_ID AND X.Customer_Supplier_ID=CS.Customer_Supplier_ID AND " +
-                "X.Reason_Type=CA.Chart_Other_No AND X.Branch=CA.Chart_Other_No AND X.Reason_Type=CDS.Chart_Other_No AND X.Branch=CDS.Chart_Other_No AND X.Currency_ID=C.Currency_ID AND " +
+                "X.Reason_Type=CA.Chart_Other_No AND X.Branch=CDS.Chart_Other_No AND X.Currency_ID=C.Currency_ID AND " +
                 "X.User_ID=U.User_ID AND X.Sales_RTCS_ID = ?";
             ajur.Parameters.Add("@Exchange_Rate", OdbcType.Double);
             ajur.Parameters.Add("@Amount", OdbcType.Double);
