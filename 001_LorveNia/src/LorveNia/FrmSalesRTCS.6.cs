@@ -72,9 +72,8 @@ namespace LorveNia
                         }
                         else
                         {
-                            // This cast is not guarded, so a value that is not a double here
-                            // throws out of the loop and skips the remaining rows.
-                            ldBaseRate = (double)ajvo[i]["Currency_Code"];
+                            // A unit other than the base unit is converted with its base factor.
+                            ldBaseRate = ldExchange_Rate * FrmMain.GetBaseUnit(ajvo[i]["Inventory_Code"].ToString(), ajvo[i]["Unit_Of_Measurement"].ToString().Trim());
                         }
                     }
                     else
@@ -207,7 +206,7 @@ namespace LorveNia
                         }
                         else
                         {
-                            ldBaseRate = (double)ajvo[i]["Currency_Code"];
+                            ldBaseRate = ldExchange_Rate * FrmMain.GetBaseUnit(ajvo[i]["Inventory_Code"].ToString(), ajvo[i]["Unit_Of_Measurement"].ToString().Trim());
                         }
                     }
                     else
@@ -250,7 +249,7 @@ namespace LorveNia
                 ajue.Parameters["Sale_Price"].Value = ajvo[i]["Sale_Price"];
                 ajue.Parameters["Unit_Price"].Value = ajvo[i]["Unit_Price"];
                 ajue.Parameters["Creation_Date"].Value = akbj.Value.Date;
-                ajue.Parameters["Location_Code"].Value = ajzq.Text;
+                ajue.Parameters["Location_Code"].Value = ajvp["Position_Code"];
                 ajue.Parameters["Modified"].Value = true;
                 ajue.Parameters["Exchange_Rate"].Value = ajvo[i]["Exchange_Rate"];
                 ajue.Parameters["Currency_Code"].Value = ajvo[i]["Currency_Code"];
