@@ -451,11 +451,11 @@ namespace LorveNia
                                 {
                                     if (serialCount == 0)
                                     {
-                                        text = reader1["BUNDLE"].ToString().Trim();
+                                        text = reader1["Description"].ToString().Trim();
                                     }
                                     else
                                     {
-                                        text = text + ", " + reader1["BUNDLE"].ToString().Trim();
+                                        text = text + ", " + reader1["Description"].ToString().Trim();
                                     }
                                     descColumn = "ITEMDESC" + lineNo.ToString();
                                     this.akbl[rowIndex][descColumn] = text;
