@@ -249,7 +249,7 @@ namespace LorveNia
             // 
             // dvMisc
             // 
-            this.dvMisc.Sort = "MiscValue";
+            this.dvMisc.Sort = "MiscTypeID, MiscValue";
             this.dvMisc.Table = this.dscommon.MiscTable;
             // 
             // FrmSalesReports
@@ -890,7 +890,7 @@ namespace LorveNia
                         FrmMain.ConnectionDb.Open();
                     try
                     {
-                        dsSalesDetail.SalesR.Load(cmdHDSR.ExecuteReader());
+                        dsSalesDetail.Sales.Load(cmdHDSR.ExecuteReader());
                     }
                     catch { }
                     FrmMain.ConnectionDb.Close();
