@@ -2199,12 +2199,13 @@ namespace LorveNia
 					cmdLorveNia.CommandText = bv.axad(605479) + FrmMain.pszFalse + FrmMain.pszSalesAuthorityTax + bv.axad(335712);
 					try
 					{
-						// A failed query is swallowed here, so the report shows whatever rows
-						// loaded, possibly none, and the count in the status bar reflects that.
+						// A failed query is reported to the user; the report then shows whatever
+						// rows loaded, possibly none, and the count in the status bar reflects that.
 						_dsInventory.SalesR.Load(cmdLorveNia.ExecuteReader());
 					}
-					catch
+					catch (Exception ex)
 					{
+						MessageBox.Show(this, ex.Message);
 					}
 					cmdLorveNia.CommandText = bv.axad(605769) + FrmMain.pszSalesAuthorityTax + bv.axad(604409);
 					try
