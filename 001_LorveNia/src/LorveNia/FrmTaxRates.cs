@@ -381,15 +381,15 @@ namespace LorveNia
 			odcInsertTax.Parameters.Add("Tax_Num", OdbcType.NVarChar, 15);
 			odcInsertTax.Parameters.Add("tax_name", OdbcType.NVarChar, 30);
 			odcInsertTax.Parameters.Add("tax_rate", OdbcType.Double);
-			odcInsertTax.Parameters.Add("Tax_Type", OdbcType.NVarChar, 1);
+			odcInsertTax.Parameters.Add("Tax_Type", OdbcType.NVarChar, 15);
 			odcInsertTax.Parameters.Add("Set_By_Program", OdbcType.Bit);
 			odcInsertTax.Parameters.Add("Date_Last_Update", OdbcType.DateTime);
-			odcUpdateTax.CommandText = "UPDATE TAX SET Tax_Num = @vTax_num, Tax_Name =  @vTax_Name, Tax_Rate = @vTax_Rate, Tax_Type = @vTax_Type, Set_By_Program = @vSet_By_Program, Date_Last_Update = @vdDate_Last_Update WHERE (ID = @vTax_ID)";
+			odcUpdateTax.CommandText = "UPDATE TAX SET Emp_ID = @vEmp_ID, Tax_Num = @vTax_num, Tax_Name =  @vTax_Name, Tax_Rate = @vTax_Rate, Tax_Type = @vTax_Type, Set_By_Program = @vSet_By_Program, Date_Last_Update = @vdDate_Last_Update WHERE (ID = @vTax_ID)";
 			odcUpdateTax.Parameters.Add("Emp_ID", OdbcType.NVarChar, 10);
 			odcUpdateTax.Parameters.Add("Tax_Num", OdbcType.NVarChar, 15);
 			odcUpdateTax.Parameters.Add("tax_name", OdbcType.NVarChar, 30);
 			odcUpdateTax.Parameters.Add("tax_rate", OdbcType.Double);
-			odcUpdateTax.Parameters.Add("Tax_Type", OdbcType.NVarChar, 1);
+			odcUpdateTax.Parameters.Add("Tax_Type", OdbcType.NVarChar, 15);
 			odcUpdateTax.Parameters.Add("Set_By_Program", OdbcType.Bit);
 			odcUpdateTax.Parameters.Add("Date_Last_Update", OdbcType.DateTime);
 			odcUpdateTax.Parameters.Add("ID", OdbcType.Int);
@@ -602,14 +602,14 @@ namespace LorveNia
 			{
 				txtTaxNum.Select();
 				string taxNum = "";
-				if (dvTax.Count > 0 && mstrTaxType == "T3")
+				if (dvTax.Count > 0 && mstrTaxType == "AC")
 				{
 					taxNum = dvTax[BindingContext[dvTax].Position]["Tax_Num"].ToString().Trim();
 				}
-				if (mstrTaxType == "T1"
-					|| (mstrTaxType == "T2" && BindingContext[dvTax].Position == 0)
-					|| (mstrTaxType == "T3" && taxNum == "N0")
-					|| (mstrTaxType == "T4" && dvTax.Count == 1))
+				if (mstrTaxType == "SC"
+					|| (mstrTaxType == "AD" && BindingContext[dvTax].Position == 0)
+					|| (mstrTaxType == "AC" && taxNum == "N0")
+					|| (mstrTaxType == "SP" && dvTax.Count == 1))
 				{
 					gp.SendMessageBox(LorveNiaEnum.ErrorMessage.Can_not_delete_change_only);
 					break;
