@@ -355,7 +355,7 @@ namespace LorveNia
                 FrmMain.pdTimeStamp = gp.GetTimeStamp();
                 cmdFileIns.Parameters["last_edit_date"].Value = FrmMain.pdTimeStamp;
 
-                try { cmdFileIns.ExecuteNonQuery(); }
+                try { cmdFileIns.ExecuteNonQuery(); if (!IsFileName) this._IsNew = false; }
                 catch { }
 
                 FrmMain.ConnectionStd.Close();
@@ -401,7 +401,7 @@ namespace LorveNia
                 cmdFileUpd.Parameters["last_edit_date"].Value = FrmMain.pdTimeStamp;
 
                 try { cmdFileUpd.ExecuteNonQuery(); }
-                catch { }
+                catch (Exception ex) { MessageBox.Show(ex.Message, "Save Failed", MessageBoxButtons.OK, MessageBoxIcon.Error); }
 
                 FrmMain.ConnectionStd.Close();
             }
@@ -428,11 +428,11 @@ namespace LorveNia
 
         /// <summary>
         /// The four workbook handlers below all route the first user edit into Save_NotTrue. After
-        /// _IsChanged is set, they do nothing more.
+        /// _IsExcelChanged is set, they do nothing more.
         /// </summary>
         private void workbookView_KeyDown(object sender, KeyEventArgs e)
         {
-            if (!this._IsChanged)
+            if (!this._IsExcelChanged)
             {
                 if (e.KeyCode == Keys.Delete | e.KeyCode == Keys.ControlKey)
                     Save_NotTrue();
@@ -441,7 +441,7 @@ namespace LorveNia
 
         private void workbookView_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!this._IsChanged)
+            if (!this._IsExcelChanged)
             {
                 // Enter and Escape only commit or cancel an edit, so they do not count as a
                 // change.
@@ -452,7 +452,7 @@ namespace LorveNia
 
         private void workbookView_MouseDown(object sender, MouseEventArgs e)
         {
-            if (!this._IsChanged)
+            if (!this._IsExcelChanged)
             {
                 if (e.Button == MouseButtons.Right)
                     Save_NotTrue();
@@ -461,7 +461,7 @@ namespace LorveNia
 
         private void workbookView_CellBeginEdit(object sender, CellBeginEditEventArgs e)
         {
-            if (!this._IsChanged)
+            if (!this._IsExcelChanged)
                 Save_NotTrue();
         }
 
@@ -539,6 +539,7 @@ namespace LorveNia
             if (this.tabControl1.SelectedIndex == 0)
             {
                 DeleteFileData(this._ReferenceNo, false);
+                this._IsNew = true;
 
                 try
                 {
@@ -555,16 +556,19 @@ namespace LorveNia
             {
                 ClearPDF(this._ReferenceNo);
                 this._IsPdfDataExists = false;
+                this._IsPdfNew = true;
             }
             else if (this.tabControl1.SelectedIndex == 2)
             {
                 ClearImage(this._ReferenceNo);
                 this._IsImageDataExists = false;
+                this._IsImgNew = true;
             }
             else if (this.tabControl1.SelectedIndex == 3)
             {
                 ClearNotes(this._ReferenceNo);
                 this._IsNotesDataExists = false;
+                this._IsNotesNew = true;
             }
         }
 
@@ -676,11 +680,11 @@ namespace LorveNia
         {
             if (this.tabControl1.SelectedIndex == 0)
             {
-                this.cbFileName.Enabled = true;
-                this.tsttxtName.Enabled = true;
-                this.tsbSaveFile.Enabled = true;
+                this.cbFileName.Enabled = !this._IsView;
+                this.tsttxtName.Enabled = !this._IsView;
+                this.tsbSaveFile.Enabled = !this._IsView;
                 this.tsbPrint.Enabled = false;
-                this.tsbClear.Enabled = this._IsExcelDataExists;
+                this.tsbClear.Enabled = this._IsExcelDataExists && !this._IsView;
                 this.tsbSave.Enabled = this._IsExcelChanged;
             }
             else if (this.tabControl1.SelectedIndex == 1)
@@ -876,7 +880,7 @@ namespace LorveNia
                 cmdFileIns.Parameters["last_edit_id"].Value = FrmMain.psEmployee_id;
                 FrmMain.pdTimeStamp = gp.GetTimeStamp();
                 cmdFileIns.Parameters["last_edit_date"].Value = FrmMain.pdTimeStamp;
-                try { cmdFileIns.ExecuteNonQuery(); }
+                try { cmdFileIns.ExecuteNonQuery(); this._IsPdfNew = false; }
                 catch { }
                 FrmMain.ConnectionStd.Close();
             }
@@ -1020,7 +1024,7 @@ namespace LorveNia
             FrmMain.pdTimeStamp = gp.GetTimeStamp();
             cmdFileIns.Parameters["last_edit_date"].Value = FrmMain.pdTimeStamp;
 
-            try { cmdFileIns.ExecuteNonQuery(); }
+            try { cmdFileIns.ExecuteNonQuery(); this._IsImgNew = false; }
             catch { }
             FrmMain.ConnectionStd.Close();
         }
@@ -1063,7 +1067,10 @@ namespace LorveNia
             IDataObject selObject = Clipboard.GetDataObject();
             // Only bitmap data on the clipboard is used. Anything else is ignored.
             if (selObject.GetDataPresent(DataFormats.Bitmap))
+            {
                 this.gp.SaveJpegX((System.Drawing.Bitmap)selObject.GetData(DataFormats.Bitmap), picImage);
+                Save_NotTrue();
+            }
         }
 
         private void InsertNotes()
@@ -1198,7 +1205,7 @@ namespace LorveNia
             FrmMain.pdTimeStamp = gp.GetTimeStamp();
             cmdFileIns.Parameters["last_edit_date"].Value = FrmMain.pdTimeStamp;
 
-            try { cmdFileIns.ExecuteNonQuery(); }
+            try { cmdFileIns.ExecuteNonQuery(); this._IsNotesNew = false; }
             catch { }
             FrmMain.ConnectionStd.Close();
         }
