@@ -544,11 +544,11 @@ namespace LorveNia
             // The select fills the same columns in both cultures, with a blank placeholder in
             // ct_state or ct_state_arab.
             if (CultureInfo.CurrentCulture.Name == "en-US")
-                mcmdSelec.CommandText = "SELECT  zip_code " +
+                mcmdSelec.CommandText = "SELECT  zip_id, zip_code " +
                     ",DBO.F_ZipName(zip_name,state_code,zip_code) as zip_name ,state_code,' ' as  ct_state ,ct_state_arab,effect_from " +
                     "FROM         tlb_Zipcode order by zip_code ,state_code";
             else
-                mcmdSelec.CommandText = "SELECT  zip_code " +
+                mcmdSelec.CommandText = "SELECT  zip_id, zip_code " +
                     ",DBO.F_ZipName(zip_name,state_code,zip_code) as zip_name ,state_code,' ' as  ct_state_arab,ct_state,effect_from " +
                     "FROM         tlb_Zipcode order by zip_code ,state_code";
 
@@ -579,7 +579,7 @@ namespace LorveNia
             {
                 try
                 {
-                    tvwZipCode.Nodes.Add(new TreeNode(mdreaSelec[1].ToString()));
+                    tvwZipCode.Nodes.Add(new TreeNode(mdreaSelec[0].ToString()));
                 }
                 catch
                 {
@@ -1391,7 +1391,7 @@ namespace LorveNia
         #endregion CntDelete
 
         #region FillNode
-        /// <summary>Add the cities under their tree nodes.</summary>
+        /// <summary>Add the states under their tree nodes.</summary>
         private void FillNode()
         {
 
@@ -1416,7 +1416,7 @@ namespace LorveNia
                     // state_code "3" goes under Nodes[2], the third country added at load. Codes
                     // that are not numbers, or that have no matching node, are skipped by the
                     // catch.
-                    tvwZipCode.Nodes[Convert.ToInt32(mdreaSelec["state_code"].ToString())-1].Nodes.Add(new TreeNode(mdreaSelec["city"].ToString()));
+                    tvwZipCode.Nodes[Convert.ToInt32(mdreaSelec["state_code"].ToString())-1].Nodes.Add(new TreeNode(mdreaSelec["ct_state"].ToString()) { Name = mdreaSelec["state_code"].ToString() });
                 }
                 catch 
                 {
@@ -1530,10 +1530,19 @@ namespace LorveNia
         #region tvwZipCode_AfterSelect
         private void tvwZipCode_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e)
         {
-            string strItemText = e.Node.Text;
-            // The node text is compared with state_code. Single quotes are doubled so the text
+            string strItemText = e.Node.Name;
+            // A state node's Name holds its state_code, and a country node matches the codes of
+            // its child nodes. Single quotes are doubled so the text
             // stays one RowFilter string literal. For example, O'Hara becomes 'O''Hara'.
-            DataView1.RowFilter = "state_code = '" + strItemText.Trim().Replace("'", "''") + "'";
+            if (e.Node.Parent == null)
+            {
+                string strCodes = "''";
+                foreach (TreeNode nodeChild in e.Node.Nodes)
+                    strCodes += ",'" + nodeChild.Name.Trim().Replace("'", "''") + "'";
+                DataView1.RowFilter = "state_code IN (" + strCodes + ")";
+            }
+            else
+                DataView1.RowFilter = "state_code = '" + strItemText.Trim().Replace("'", "''") + "'";
             FormDataView();
         }
         #endregion tvwZipCode_AfterSelect
