@@ -31,7 +31,7 @@ namespace LorveNia
 
             double QT = 0;
 
-            int i = 0;
+            int i = BookedMonths / 12 + 1;
 
             double QTBeforeRound;
 
@@ -430,10 +430,10 @@ namespace LorveNia
             if (_Quantity == 0)
                 ConvertedRun = _Quantity;
             else
-                if (_UM == "Second")
+                if (_UM == "Minute")
                     ConvertedRun = _Quantity;
                 else
-                    if (_UM == "Minute")
+                    if (_UM == "Second")
                         if (_Quantity <= 60)
                             ConvertedRun = 1;
                         else
@@ -610,9 +610,8 @@ namespace LorveNia
                     break;
             }
             vxl.Rows.Clear();
-            // The row count comes from the pivot control itself, even when data is the summary
-            // source.
-            for (int i = 0; i < ((ICollection)pivotGridControl).Count; i++) {
+            // The row count comes from the selected data source.
+            for (int i = 0; i < ((IList)data).Count; i++) {
                 DataRow row = vxl.NewRow();
                 foreach (PropertyDescriptor prop in ((ITypedList)data).GetItemProperties(null)) {
                     object value = prop.GetValue(((IList)data)[i]);
