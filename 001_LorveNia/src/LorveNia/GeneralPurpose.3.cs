@@ -54,7 +54,7 @@ namespace LorveNia {
                                 ControlsSizeSet(_Form, ctlChild, iFormW, iFormH);
                             }
                         }
-                        else if (ctl is Panel) {
+                        else if (ctlChild is Panel) {
                             foreach (Control ctlChild1 in ctlChild.Controls) {
                                 ControlsSizeSet(_Form, ctlChild, iFormW, iFormH);
                             }
@@ -123,11 +123,11 @@ namespace LorveNia {
                                         ControlsSizeSet(_Form, tabChild.TabPages[iTabTmp], iFormW, iFormH);
                                         if (ctlCild is Panel) {
                                             foreach (Control ctlChild1 in ctlCild.Controls) {
-                                                ControlsSizeSet(_Form, ctlChild, iFormW, iFormH);
+                                                ControlsSizeSet(_Form, ctlCild, iFormW, iFormH);
 
-                                                if (ctlCild is GroupBox) {
+                                                if (ctlChild1 is GroupBox) {
                                                     foreach (Control ctlChild6 in ctlChild1.Controls) {
-                                                        ControlsSizeSet(_Form, ctlCild, iFormW, iFormH);
+                                                        ControlsSizeSet(_Form, ctlChild1, iFormW, iFormH);
                                                     }
                                                 }
                                             }
