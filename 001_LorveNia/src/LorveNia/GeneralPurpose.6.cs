@@ -49,7 +49,7 @@ namespace LorveNia
             // gives whole part 1234, "f2" formats it as "1234.50", and sInteger becomes "50".
             if (System.Math.Floor(dInteger) < dInteger)
             {
-                string sInput = dInteger.ToString("f2");
+                string sInput = dInteger.ToString("f2", CultureInfo.InvariantCulture);
                 int ipos = sInput.IndexOf(".");
                 sInteger = sInput.Substring(ipos + 1, sInput.Length - (ipos + 1));
             }
@@ -205,8 +205,9 @@ namespace LorveNia
                                 }
                             }
                             // Group-name words follow the units of a group. Place 4 and place 10
-                            // both add 1106, and place 7 adds 1105.
-                            if (iCount == 4 || iCount == 10)
+                            // both add 1106 after a non-zero group, and place 7 always adds 1105,
+                            // so place 10 reads as thousand million.
+                            if ((iCount == 4 || iCount == 10) && sLements.Substring(Math.Max(0, i - 2), Math.Min(i, 2) + 1).Trim('0') != "")
                             {
                                 strWord = strWord + " " + FrmMain.GetWord("1106");
                             }
@@ -321,12 +322,12 @@ namespace LorveNia
                                 {
                                     strWord = FrmMain.GetWord(strWordPosition);
                                 }
-                                // In this branch, word 1105 is added at place 7 only when that
-                                // digit is non-zero.
-                                if (iCount == 7)
-                                {
-                                    strWord = strWord + FrmMain.GetWord("1105");
-                                }
+                            }
+                            // In this branch, word 1105 is added at place 7 when any digit from
+                            // place 7 upward is non-zero.
+                            if (iCount == 7 && sLements.Substring(0, i + 1).Trim('0') != "")
+                            {
+                                strWord = strWord + FrmMain.GetWord("1105");
                             }
                             break;
                     }
