@@ -502,7 +502,7 @@ namespace LorveNia
             cmd1.Connection = FrmMain.ConnectionStd;
 
             // ODBC binds the ? markers by position, not by the parameter names used below. The
-            // five Add calls are matched in order to the six markers from left to right.
+            // six Add calls are matched in order to the six markers from left to right.
             cmd1.CommandText = FrmMain.postPRocess1 +
                 " SELECT DOCID FROM GLJOURNALENTRY " +
                 " WHERE Encrypttime < ? and ONBOOK = ?" +
@@ -521,8 +521,9 @@ namespace LorveNia
             cmd1.Parameters.Add(FrmMain.pszBookIDGlobal, OdbcType.NVarChar).Value = _BookID;
             cmd1.Parameters.Add(FrmMain.MemberLoanGLJournal, OdbcType.NVarChar).Value = _GJournal;
 
+            cmd1.Parameters.Add(FrmMain.DateEntryGlobal1, OdbcType.DateTime, 0).Value = FrmMain.pdDate.AddDays(-365);
             cmd1.Parameters.Add(FrmMain.MemberLoanOnbook, OdbcType.NVarChar).Value = _BookID;
-            cmd1.Parameters.Add(FrmMain.DateEntryGlobal1, OdbcType.NVarChar).Value = _GJournal;
+            cmd1.Parameters.Add("@GJournal", OdbcType.NVarChar).Value = _GJournal;
 
             System.Data.DataTable dt2 = new System.Data.DataTable();
             System.Data.DataColumn col2 = new System.Data.DataColumn("DOCID");
