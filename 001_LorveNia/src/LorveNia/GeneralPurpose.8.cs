@@ -14,7 +14,7 @@ namespace LorveNia
 		{
 			OdbcCommand dbCommand = new OdbcCommand();
 			dbCommand.Connection = FrmMain.ConnectionStd;
-			dbCommand.CommandText = "SELECT ZNNO FROM TBLCUSTOMER WHERE NCANCEL=0";
+			dbCommand.CommandText = "SELECT ZNNO AS PSZ_DOCNO FROM TBLCUSTOMER WHERE NCANCEL=0";
 			DataTable dataTable = new DataTable();
 			DataColumn dataColumn = new DataColumn("PSZ_DOCNO");
 			dataColumn.DataType = System.Type.GetType("System.String");
@@ -39,7 +39,7 @@ namespace LorveNia
 		{
 			OdbcCommand dbCommand = new OdbcCommand();
 			dbCommand.Connection = FrmMain.ConnectionStd;
-			dbCommand.CommandText = "SELECT SZNTRANSFERNO FROM TBLINVENTORYTRANSFER WHERE NCANCEL=0 AND DMODIFIED>=?";
+			dbCommand.CommandText = "SELECT SZNTRANSFERNO AS PSZ_DOCNO FROM TBLINVENTORYTRANSFER WHERE NCANCEL=0 AND DMODIFIED>=?";
 			dbCommand.Parameters.Add("DMODIFIED", System.Data.Odbc.OdbcType.DateTime, 0).Value = FrmMain.pdDate.AddDays(-365.0);
 			DataTable dataTable = new DataTable();
 			DataColumn dataColumn = new DataColumn("PSZ_DOCNO");
@@ -65,7 +65,7 @@ namespace LorveNia
 			dbCommand.Connection = FrmMain.ConnectionStd;
 			if (FrmMain.pbDepartmentNo)
 			{
-				dbCommand.CommandText = "SELECT SZNREQUISITIONNO FROM TBLINVENTORYREQUISITION WHERE NCANCEL=0 AND SZNDEPARTMENTNO LIKE ? AND DMODIFIED>=?";
+				dbCommand.CommandText = "SELECT SZNREQUISITIONNO AS PSZ_DOCNO FROM TBLINVENTORYREQUISITION WHERE NCANCEL=0 AND SZNDEPARTMENTNO LIKE ? AND DMODIFIED>=?";
 				// Parameters are bound in order, so the department pattern must be added before
 				// the date to match the two '?' in the text. The trailing '%' matches every
 				// department number that starts with pszDepartmentNo.
@@ -73,7 +73,7 @@ namespace LorveNia
 			}
 			else
 			{
-				dbCommand.CommandText = "SELECT SZNREQUISITIONNO FROM TBLINVENTORYREQUISITION WHERE NCANCEL=0 AND DMODIFIED>=?";
+				dbCommand.CommandText = "SELECT SZNREQUISITIONNO AS PSZ_DOCNO FROM TBLINVENTORYREQUISITION WHERE NCANCEL=0 AND DMODIFIED>=?";
 			}
 			dbCommand.Parameters.Add("DMODIFIED", System.Data.Odbc.OdbcType.DateTime, 0).Value = FrmMain.pdDate.AddDays(-365.0);
 			DataTable dataTable = new DataTable();
@@ -100,12 +100,12 @@ namespace LorveNia
 			dbCommand.Connection = FrmMain.ConnectionStd;
 			if (FrmMain.pbDepartmentNo)
 			{
-				dbCommand.CommandText = "SELECT SZNTRANSFERNO FROM TBLMANUFACTURINGFINISHEDGOOD WHERE NCANCEL=0 AND SZNDEPARTMENTNO LIKE ? AND DMODIFIED>=?";
+				dbCommand.CommandText = "SELECT SZNTRANSFERNO AS PSZ_DOCNO FROM TBLMANUFACTURINGFINISHEDGOOD WHERE NCANCEL=0 AND SZNDEPARTMENTNO LIKE ? AND DMODIFIED>=?";
 				dbCommand.Parameters.Add("SZNDEPARTMENTNO", System.Data.Odbc.OdbcType.VarChar).Value = FrmMain.pszDepartmentNo + "%";
 			}
 			else
 			{
-				dbCommand.CommandText = "SELECT SZNTRANSFERNO FROM TBLMANUFACTURINGFINISHEDGOOD WHERE NCANCEL=0 AND DMODIFIED>=?";
+				dbCommand.CommandText = "SELECT SZNTRANSFERNO AS PSZ_DOCNO FROM TBLMANUFACTURINGFINISHEDGOOD WHERE NCANCEL=0 AND DMODIFIED>=?";
 			}
 			dbCommand.Parameters.Add("DMODIFIED", System.Data.Odbc.OdbcType.DateTime, 0).Value = FrmMain.pdDate.AddDays(-365.0);
 			DataTable dataTable = new DataTable();
@@ -130,7 +130,7 @@ namespace LorveNia
 		{
 			OdbcCommand dbCommand = new OdbcCommand();
 			dbCommand.Connection = FrmMain.ConnectionStd;
-			dbCommand.CommandText = "SELECT SZNREQUISITIONNO FROM TBLMANUFACTURINGSEMIFINISHEDGOODREQUISITION WHERE NCANCEL=0 AND DMODIFIED>=?";
+			dbCommand.CommandText = "SELECT SZNREQUISITIONNO AS PSZ_DOCNO FROM TBLMANUFACTURINGSEMIFINISHEDGOODREQUISITION WHERE NCANCEL=0 AND DMODIFIED>=?";
 			dbCommand.Parameters.Add("DMODIFIED", System.Data.Odbc.OdbcType.DateTime, 0).Value = FrmMain.pdDate.AddDays(-365.0);
 			DataTable dataTable = new DataTable();
 			DataColumn dataColumn = new DataColumn("PSZ_DOCNO");
@@ -154,7 +154,7 @@ namespace LorveNia
 		{
 			OdbcCommand dbCommand = new OdbcCommand();
 			dbCommand.Connection = FrmMain.ConnectionStd;
-			dbCommand.CommandText = "SELECT SZNDOCNO FROM TBLMANUFACTURINGWO WHERE NCANCEL=0 AND DMODIFIED>=?";
+			dbCommand.CommandText = "SELECT SZNDOCNO AS PSZ_DOCNO FROM TBLMANUFACTURINGWO WHERE NCANCEL=0 AND DMODIFIED>=?";
 			// The parameter name differs from the column, but ODBC binds '?' by position, so the
 			// value still applies to DMODIFIED.
 			dbCommand.Parameters.Add("DDOCDATE", System.Data.Odbc.OdbcType.DateTime, 0).Value = FrmMain.pdDate.AddDays(-365.0);
@@ -190,10 +190,8 @@ namespace LorveNia
 				string text = DTN.DefaultView[i]["PSZ_DOCNO"].ToString();
 				string text2 = this.AddNumber(text);
 				string text3;
-				// The loop stops short of the last two rows, so no gap after the second-to-last
-				// number is ever reported. With three numbers "A01","A03","A06" only the gap after
-				// "A01" is checked.
-				if (i < DTN.DefaultView.Count - 2)
+				// The last row has no next number, so no gap after it is checked.
+				if (i < DTN.DefaultView.Count - 1)
 				{
 					text3 = DTN.DefaultView[i + 1]["PSZ_DOCNO"].ToString();
 				}
