@@ -121,10 +121,10 @@ namespace LorveNia
                 }
                 else//root下无该节点，添加
                 {
-                    OldKey = key.Substring(key.LastIndexOf("/") + 2);
-                    XmlElement xElem = xDoc.CreateElement(OldKey.Substring(0, OldKey.IndexOf("')")).Trim());
-                    OldKey = OldKey.Substring(OldKey.IndexOf("('") + 1);
-                    xElem.SetAttribute("key", OldKey.Substring(0, OldKey.IndexOf("('")));
+                    OldKey = key.Substring(key.LastIndexOf("/") + 1);
+                    XmlElement xElem = xDoc.CreateElement(OldKey.Substring(0, OldKey.IndexOf("[")).Trim());
+                    OldKey = OldKey.Substring(OldKey.IndexOf("'") + 1);
+                    xElem.SetAttribute("key", OldKey.Substring(0, OldKey.IndexOf("'")));
                     xElem.SetAttribute("value", val);
 
                     Node.AppendChild(xElem);
@@ -178,6 +178,7 @@ namespace LorveNia
             }
             catch
             {
+                throw;
             }
         }
 
@@ -224,7 +225,8 @@ namespace LorveNia
             }
             catch
             {
-                string fileName = "User/LorveNia.xml";
+                string fileName = Path.Combine(Path.Combine(Application.StartupPath, "User"), "LorveNia.xml");
+                CreateAuthorityFolder();
                 File.Delete(fileName);
                 XmlTextWriter xw = new XmlTextWriter(fileName, Encoding.UTF8);
                 xw.WriteStartDocument(true);
@@ -234,7 +236,7 @@ namespace LorveNia
                 xw.WriteEndElement();
                 xw.WriteEndDocument();
                 xw.Close();
-                FrmMain.coConfig.cfgFile = fileName;
+                FrmMain.coConfig.cfgFile = Path.GetFileName(fileName);
             }
         }
     }
