@@ -356,9 +356,6 @@ namespace LorveNia
 
             tbExchangeR.Text = dblExRate.ToString();
             tbExchangeR.Refresh();
-            // With a rate of 1 the current row's Exchange and CurrId are left unchanged.
-            if (dblExRate == 1)
-				return;
 
 			// With no current voucher row there is nothing to write the rate to.
 			if (this.BindingContext[this.dvReceiptMain].Position == -1)
