@@ -723,6 +723,7 @@ namespace LorveNia
             try
             {
                FrmMain.pTransaction.Commit();
+               dsInventory.Inventory.AcceptChanges();
             }
             catch (System.Exception excep)
             {
@@ -735,9 +736,12 @@ namespace LorveNia
         // the added rows.
         _dvInventory.RowStateFilter = DataViewRowState.CurrentRows;
 
-        SessionIsDirty = false;
-        _boolDirty3 = false;
-        RefreshToolbarText(ButtonState);
+        if (_boolDirty2)
+        {
+            SessionIsDirty = false;
+            _boolDirty3 = false;
+            RefreshToolbarText(ButtonState);
+        }
         FrmMain.FocusTo(gv, CurrentG_Rec, CurrentG_Col);
     }
 
@@ -825,8 +829,7 @@ namespace LorveNia
         if (i != -1)
         {
             GPClass.SendMessageBox(LorveNiaEnum.ErrorMessage.Record_already_exists);
-            gv.CloseEditor();
-            gv.UpdateCurrentRow();
+            e.Cancel = true;
             return;
         }
         else
