@@ -1593,7 +1593,7 @@ namespace LorveNia
             this.repositoryItemLookUpEdit5.DataSource = mode;
             this.repositoryItemLookUpEdit8.DataSource = newPeriod;
             this.repositoryItemLookUpEdit7.DataSource = kait;
-            this.repositoryItemLookUpEdit1.DataSource = oldPeriod;
+            this.repositoryItemLookUpEdit1.DataSource = wh;
             this.repositoryItemLookUpEdit4.DataSource = other;
 
             // Both dates start from the daily period, so the first report covers a single day.
