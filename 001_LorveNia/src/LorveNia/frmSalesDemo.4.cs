@@ -704,8 +704,8 @@ namespace LorveNia
             string datedigit = string.Empty;
 
             // Only unposted headers are matched. If the row is posted or missing, Read returns
-            // false, both stamps keep their DateTime.Now values from above and usually compare
-            // equal, so the amend goes ahead.
+            // false and the stored stamp is set to DateTime.MinValue, so the stamps differ and
+            // the amend does not go ahead.
             arbp.CommandText = "SELECT dTimeStamp, cEmployee_ID FROM RequisitionH WHERE lPosted = 0 AND iIndex = ?";
             arbp.Parameters.Clear();
             // Parameters are cleared because arbp is reused with a different command text; ODBC
@@ -728,6 +728,8 @@ namespace LorveNia
                     storedStamp = timecheck;
                 }
             }
+            else
+                storedStamp = DateTime.MinValue;
             ards.Close();
 
             // Both stamps are formatted the same way so that sub-minute and provider precision
