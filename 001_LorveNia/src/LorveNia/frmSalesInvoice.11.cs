@@ -458,11 +458,11 @@ namespace LorveNia
             }
             if (checkBox1.Checked)
             {
-                bcz = System.Convert.ToDouble(Math.Round(System.Convert.ToDecimal(gross - bdb + bde + bdg), FrmMain.piDecimal, FrmMain.pMRound));
+                bcz = System.Convert.ToDouble(Math.Round(System.Convert.ToDecimal(gross - bdb + bde + bdg + bdh), FrmMain.piDecimal, FrmMain.pMRound));
             }
             else
             {
-                bcz = System.Convert.ToDouble(Math.Round(System.Convert.ToDecimal(gross - bdb + bdg), FrmMain.piDecimal, FrmMain.pMRound));
+                bcz = System.Convert.ToDouble(Math.Round(System.Convert.ToDecimal(gross - bda + bdg + bdh), FrmMain.piDecimal, FrmMain.pMRound));
             }
         }
 
