@@ -601,9 +601,9 @@ namespace LorveNia
             gdr[_Position][FrmMain.GetWord(554)] = FrmMain.GetDescription(fvn[FrmMain.GetWord(554)].ToString().Trim(), fyq);
             gdr[_Position][FrmMain.GetWord(1439)] = fvn[FrmMain.GetWord(1439)];
             gdr[_Position][FrmMain.GetWord(2279)] = fvn[FrmMain.GetWord(2279)];
-            gdr[_Position][FrmMain.GetWord(1473)] = gaa[_PositionP][FrmMain.GetWord(1473)];
-            gdr[_Position][FrmMain.GetWord(2231)] = gaa[_PositionP][FrmMain.GetWord(2231)];
-            gdr[_Position][FrmMain.GetWord(2233)] = gaa[_PositionP][FrmMain.GetWord(2233)];
+            gdr[_Position][FrmMain.GetWord(1473)] = fvn[FrmMain.GetWord(1473)];
+            gdr[_Position][FrmMain.GetWord(2231)] = fvn[FrmMain.GetWord(2231)];
+            gdr[_Position][FrmMain.GetWord(2233)] = fvn[FrmMain.GetWord(2233)];
             gdr[_Position][FrmMain.GetWord(1263)] = dblTotalAmt;
             gdr[_Position][FrmMain.GetWord(977)] = fvn[FrmMain.GetWord(977)];
             gdr[_Position][FrmMain.GetWord(1009)] = fvn[FrmMain.GetWord(1009)];
@@ -613,8 +613,8 @@ namespace LorveNia
             gdr[_Position][FrmMain.GetWord(2149)] = fwy;
             gdr[_Position][FrmMain.GetWord(1893)] = FrmMain.GetDescription(fvn[FrmMain.GetWord(1893)].ToString().Trim(), fyt);
             gdr[_Position][FrmMain.GetWord(1895)] = FrmMain.GetDescription(fvn[FrmMain.GetWord(1895)].ToString().Trim(), fza);
-            gdr[_Position][FrmMain.GetWord(2655)] = fvr.StrNumber(fvn[FrmMain.GetWord(977)].ToString(), gaa[_PositionP][FrmMain.GetWord(1895)]);
-            gdr[_Position][FrmMain.GetWord(2656)] = fvr.StrNumber(fwy.ToString(FrmMain.GetWord(142)), gaa[_PositionP][FrmMain.GetWord(1895)]);
+            gdr[_Position][FrmMain.GetWord(2655)] = fvr.StrNumber(fvn[FrmMain.GetWord(977)].ToString(), fvn[FrmMain.GetWord(1895)]);
+            gdr[_Position][FrmMain.GetWord(2656)] = fvr.StrNumber(fwy.ToString(FrmMain.GetWord(142)), fvn[FrmMain.GetWord(1895)]);
             gdr[_Position][FrmMain.GetWord(1881)] = fvn[FrmMain.GetWord(1881)];
             gdr[_Position][FrmMain.GetWord(1883)] = fvn[FrmMain.GetWord(1883)];
             gdr[_Position][FrmMain.GetWord(2437)] = fvn[FrmMain.GetWord(2437)];
