@@ -729,7 +729,7 @@ public partial class MainForm : System.Windows.Forms.Form
         }
         if (y == 0)
         {
-            this.Command.CommandText = "INSERT INTO ACD_SET_BACKUP(ID, VALUE, KEY1,KEY2, MDATE, CYCLEID,SSOURCE) VALUES('" + EscapeSqlText(x) + "', '" + EscapeSqlText(e) + "', '" + EscapeSqlText(m) + "', GETDATE(), 0,'FILE')";
+            this.Command.CommandText = "INSERT INTO ACD_SET_BACKUP(VALUE, KEY1,KEY2, MDATE, CYCLEID,SSOURCE) VALUES('" + EscapeSqlText(x) + "', '" + EscapeSqlText(e) + "', '" + EscapeSqlText(m) + "', GETDATE(), 0,'FILE')";
             try
             {
                 this.Command.ExecuteNonQuery();
