@@ -558,11 +558,12 @@ public partial class MainForm : Form
             registryKey.Close();
         }
 
-        // Every access level other than 1 needs the network check. Application.Exit does not stop
-        // this method, so the code below still runs.
+        // Every access level other than 1 needs the network check. On failure the application
+        // exits and this method returns at once.
         if (AccessLevel != 1 && !CheckNetwork() == true)
         {
             Application.Exit();
+            return;
         }
         // The ODBC connection string is kept transformed in defaultTitle and turned back with
         // XorCipher here. From this point defaultTitle holds the plain string.
@@ -698,6 +699,9 @@ public partial class MainForm : Form
                     catch (SystemException connectError)
                     {
                         MessageBox.Show(connectError.Message);
+                        IsDirty = false;
+                        CloseConnectionsAndExit();
+                        return;
                     }
                     // Single quotes in UserName are doubled so the value stays one SQL string
                     // literal. A null UserName counts as empty.
@@ -718,8 +722,8 @@ public partial class MainForm : Form
                     }
                     odbcReader.Close();
                     // No match for the firm: the user is sent to the search dialog and the loop
-                    // restarts with the attempt counter reset. The ODBC connection is left open on
-                    // this path, and the next pass opens it again.
+                    // restarts with the attempt counter reset. The ODBC connection is closed on
+                    // this path, so the next pass can open it again.
                     if (string.IsNullOrEmpty(Separator))
                     {
                         MessageBox.Show(StringTable.Lookup(1680723), AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
@@ -731,6 +735,7 @@ public partial class MainForm : Form
                         }
                         retrySearchDialog.ShowDialog(this);
                         attempt = 1;
+                        odbcConnection.Close();
                         continue;
                     }
                     // configLoader.Load runs again so the newly read alias and Separator feed into
