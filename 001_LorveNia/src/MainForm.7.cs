@@ -116,12 +116,13 @@ public partial class MainForm : Form
   public static void ExportGridToExcel(string title, GridControl grid, Form owner)
   {
     Cursor.Current = Cursors.WaitCursor;
-    // The stream is not rewound before LoadDocument, so the viewer gets it with the position at
-    // the end of the exported data.
+    // The stream is rewound before LoadDocument, so the viewer reads the exported data from the
+    // start.
     MemoryStream stream = new MemoryStream();
     XlsExportOptions options = new XlsExportOptions();
     options.TextExportMode = TextExportMode.Text;
     grid.ExportToXls((Stream) stream, options);
+    stream.Position = 0;
     Cursor.Current = Cursors.Default;
     using (LocalizedForm viewer = new LocalizedForm())
     {
@@ -137,6 +138,7 @@ public partial class MainForm : Form
     XlsExportOptions options = new XlsExportOptions();
     options.TextExportMode = TextExportMode.Text;
     pivot.ExportToXls((Stream) stream, options);
+    stream.Position = 0;
     Cursor.Current = Cursors.Default;
     using (LocalizedForm viewer = new LocalizedForm())
     {
@@ -394,6 +396,7 @@ public partial class MainForm : Form
     double budget = 0.0;
     double total = 0.0;
     double extra = 0.0;
+    MainForm.BudgetView.RowFilter = "";
     int rowIndex = MainForm.BudgetView.Find((object) account);
     if (rowIndex == -1)
       return balance;
@@ -478,8 +481,8 @@ public partial class MainForm : Form
     }
     else if (periodType == 6)
     {
-      // In the half-year branch, periods 1 to 6 use rows 0 to 5. Periods 7 and up start from row
-      // 7, not row 6.
+      // In the half-year branch, periods 1 to 6 use rows 0 to 5. Periods 7 and up use rows 6 to
+      // 11.
       if (period < 7)
       {
         budgetColumn = StringTable.Lookup(29965);
@@ -490,7 +493,7 @@ public partial class MainForm : Form
       else
       {
         budgetColumn = StringTable.Lookup(30066);
-        command.Parameters[StringTable.Lookup(29396)].Value = MainForm.PeriodRangeView[7][StringTable.Lookup(28640)];
+        command.Parameters[StringTable.Lookup(29396)].Value = MainForm.PeriodRangeView[6][StringTable.Lookup(28640)];
         periodEnd = (DateTime) MainForm.PeriodRangeView[11][StringTable.Lookup(28563)];
         command.Parameters[StringTable.Lookup(1675161)].Value = (object) periodEnd.AddDays(1.0);
       }
@@ -545,8 +548,8 @@ public partial class MainForm : Form
   {
     double value = 0.0;
     string column = "";
-    // This filter stays on BudgetView after the method returns. That affects later Find calls on
-    // the same view, such as the one in CalculateBalance.
+    // This filter stays on BudgetView after the method returns, so later Find calls on the same
+    // view clear it first, as CalculateBalance does.
     MainForm.BudgetView.RowFilter = StringTable.Lookup(722341) + account + StringTable.Lookup(1674251) + department + StringTable.Lookup(1674337) + department + StringTable.Lookup(1613544);
     if (MainForm.BudgetView.Count == 0)
       return value;
@@ -660,9 +663,9 @@ public partial class MainForm : Form
 
   public static void ImportDetailRows(DataTable table)
   {
-    // Indexes go by the view's count but read Table.Rows, so a filtered or sorted DetailView
-    // imports the first rows of the table, not the rows shown in the view.
+    // Rows are read through the view, so a filtered or sorted DetailView imports the rows shown
+    // in the view.
     for (int i = 0; i < MainForm.DetailView.Count; ++i)
-      table.ImportRow(MainForm.DetailView.Table.Rows[i]);
+      table.ImportRow(MainForm.DetailView[i].Row);
   }
 }
