@@ -316,8 +316,9 @@ public partial class MainForm2 : BaseForm
         {
             mainDataSet.ItemsTable.Load(dataCommand.ExecuteReader());
         }
-        catch
+        catch (Exception ex)
         {
+            MessageBox.Show(ex.Message);
         }
         // This closes the connection opened earlier. The distinct-value lookups below work only on
         // data already loaded into mainDataSet.
