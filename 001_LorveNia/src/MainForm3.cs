@@ -247,6 +247,7 @@ public class MainForm3 : System.Windows.Forms.Form
             try
             {
                 command.CommandText = (StringTable.Lookup(861588));
+                command.ExecuteNonQuery();
                 command.CommandText = (StringTable.Lookup(861658));
                 command.ExecuteNonQuery();
 
