@@ -312,9 +312,11 @@ public partial class NoteWindow : Form
                 {
                     // Opened with ReadWrite sharing so the file can be read while other handles to
                     // it may still exist.
-                    System.IO.FileStream f = new System.IO.FileStream(MainForm.DatabasePath, System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite, FileShare.ReadWrite);
-                    zip.AddStream(filename, f);
-                    zip.Save(sset);
+                    using (System.IO.FileStream f = new System.IO.FileStream(MainForm.DatabasePath, System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite, FileShare.ReadWrite))
+                    {
+                        zip.AddStream(filename, f);
+                        zip.Save(sset);
+                    }
                 }
                 MainForm.ProgressBar.Value = 100;
                 MessageBox.Show(StringTable.Lookup(873154), MainForm.AppTitle, MessageBoxButtons.OK,MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
