@@ -244,7 +244,7 @@ namespace DataGridNetPlus.ColumnStyles
             {
                 // The loop ends once IndexOf returns -1, and the return value does not depend on
                 // Rows.
-                Pos = Text.IndexOf("r\\n", Pos + 1);
+                Pos = Text.IndexOf("r\\n", Math.Min(Pos + 1, Text.Length));
                 Rows = Rows + 1;
             }
             return 0;
