@@ -707,7 +707,7 @@ namespace DataGridNetPlus.ColumnStyles
                 // Counting starts at Counter + 1, so a match at index 0 is never counted. The loop
                 // always runs at least once, which means the result is at least one minimum
                 // height. Each match found adds one more minimum height.
-                Counter = TextToEvaluate.IndexOf("r\\n", Counter + 1);
+                Counter = TextToEvaluate.IndexOf("r\\n", Math.Min(Counter + 1, TextToEvaluate.Length));
                 i = i + 1;
             }
             // With no line breaks found, this is exactly one minimum height.
@@ -1174,10 +1174,11 @@ namespace DataGridNetPlus.ColumnStyles
             }
 
             /// <summary>
-            /// While typing, the text is completed to the first exact match. Setting SelectedIndex
-            /// replaces the text, and the Select call then highlights the part that was not typed.
-            /// For example, if "Ap" matches an item whose text is "Ap", the selection has zero
-            /// length. When there is no match, the index becomes -1.
+            /// While typing, the text is completed to the item it equals or, failing that, to the
+            /// first item that starts with it. Setting SelectedIndex replaces the text, and the
+            /// Select call then highlights the part that was not typed. For example, "Ap" with an
+            /// item "Apple" becomes "Apple" with "ple" selected; an item whose text is "Ap" wins, and
+            /// the selection has zero length. Empty text or no match makes the index -1.
             /// </summary>
             protected override void OnTextChanged(EventArgs e)
             {
@@ -1185,7 +1186,8 @@ namespace DataGridNetPlus.ColumnStyles
                 if (this.InEditMode)
                 {
                     string SaveText = this.Text;
-                    this.SelectedIndex = this.FindStringExact(this.Text);
+                    int FoundPos = this.FindStringExact(SaveText);
+                    this.SelectedIndex = (FoundPos == -1 && SaveText.Length > 0) ? this.FindString(SaveText) : FoundPos;
                     // The selection starts after what was typed and runs to the end of the text,
                     // so the next typed key replaces only the completed part.
                     this.Select(SaveText.Length, this.Text.Length - SaveText.Length);
