@@ -671,9 +671,9 @@ namespace DataGridNetPlus.ColumnStyles
 
             if (InstantText != null)
             {
-                // Typed text that starts the edit is used as the selected value. It replaces the
-                // value loaded from the row just above.
-                _Combobox.SelectedValue = InstantText;
+                // Typed text that starts the edit becomes the combo's text, replacing the text
+                // loaded from the row just above.
+                _Combobox.Text = InstantText;
             }
 
             _Combobox.RightToLeft = DataGridTableStyle.DataGrid.RightToLeft;
@@ -723,14 +723,14 @@ namespace DataGridNetPlus.ColumnStyles
             strInput = GetText(RuntimeHelpers.GetObjectValue(Value));
 
             // this counts the number of lines
-            iStart = 0;
+            iStart = -1;
             numLines = 0;
-            while (iStart != -1)
+            do
             {
-                iStart = strInput.IndexOf("r\\n", iStart + 1);
+                iStart = strInput.IndexOf('\n', iStart + 1);
                 numLines++;
-            }
-            return numLines;
+            } while (iStart != -1);
+            return FontHeight * numLines + yMargin;
         }
 
 
