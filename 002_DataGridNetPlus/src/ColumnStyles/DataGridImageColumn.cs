@@ -108,12 +108,12 @@ namespace DataGridNetPlus.ColumnStyles
 			}
 			else
 			{
-				Bitmap b;
+				Bitmap b = null;
 				try
 				{
 					if (objData is string)
 					{
-						System.IO.FileStream fs = new System.IO.FileStream(objData.ToString(), System.IO.FileMode.Open);
+						System.IO.FileStream fs = new System.IO.FileStream(objData.ToString(), System.IO.FileMode.Open, System.IO.FileAccess.Read);
 						b = (Bitmap)Bitmap.FromStream(fs);
 						fs.Close();
 					}
@@ -170,6 +170,11 @@ namespace DataGridNetPlus.ColumnStyles
 					sf.Alignment = StringAlignment.Center;
 					sf.LineAlignment = StringAlignment.Center;
 					g.DrawString("", this.TextBox.Font, Brushes.Black, bounds, sf);
+				}
+				finally
+				{
+					if (b != null)
+						b.Dispose();
 				}
 			}
 			mblnPaint = true;
