@@ -443,6 +443,10 @@ namespace DataGridNetPlus.ColumnStyles
             // InStr is 1-based and returns 0 when there is no '#'. For "Docs#page1#" it returns 5,
             // so Mid(value, 1, 4) gives the name "Docs".
             int iendpo = Microsoft.VisualBasic.Strings.InStr(1, value_Renamed, "#", Microsoft.VisualBasic.CompareMethod.Text);
+            if (iendpo == 0)
+            {
+                iendpo = Microsoft.VisualBasic.Strings.Len(value_Renamed) + 1;
+            }
             if (!(Value == null))
             {
                 return Microsoft.VisualBasic.Strings.Mid(value_Renamed, 1, iendpo - 1);
@@ -467,6 +471,10 @@ namespace DataGridNetPlus.ColumnStyles
             // Mid(value, 6, 11 - 6) gives the target "page1".
             int istartpos = Microsoft.VisualBasic.Strings.InStr(1, value_Renamed, "#", Microsoft.VisualBasic.CompareMethod.Text);
             int iendpos = Microsoft.VisualBasic.Strings.InStr(istartpos + 1, value_Renamed, "#", Microsoft.VisualBasic.CompareMethod.Text);
+            if (iendpos == 0)
+            {
+                iendpos = Microsoft.VisualBasic.Strings.Len(value_Renamed) + 1;
+            }
             if (!(Value == null))
             {
                 return Microsoft.VisualBasic.Strings.Mid(value_Renamed, istartpos + 1, iendpos - (istartpos + 1));
