@@ -35,6 +35,7 @@ namespace DataGridNetPlus.ColumnStyles {
                 TextboxButton.tEnterEventHandler __tEnterEvent = Text_Enter;
                 TextboxButton.tKeyDownEventHandler __tKeyDownEvent = TextboxButton_tKeyDown;
                 TextboxButton.tKeyPressEventHandler __tKeyPressEvent = Text_KeyPress;
+                TextboxButton.tClickEventHandler __tClickEvent = TextboxButton_Click;
                 // On the first assignment there is no old control, so nothing is detached.
                 if (null != __TextboxButton) {
                     __TextboxButton.tTextChanged -= __tTextChangedEvent;
@@ -48,6 +49,7 @@ namespace DataGridNetPlus.ColumnStyles {
                     __TextboxButton.tEnter -= __tEnterEvent;
                     __TextboxButton.tKeyDown -= __tKeyDownEvent;
                     __TextboxButton.tKeyPress -= __tKeyPressEvent;
+                    __TextboxButton.tClick -= __tClickEvent;
                 }
                 __TextboxButton = value;
                 if (null != __TextboxButton) {
@@ -62,6 +64,7 @@ namespace DataGridNetPlus.ColumnStyles {
                     __TextboxButton.tEnter += __tEnterEvent;
                     __TextboxButton.tKeyDown += __tKeyDownEvent;
                     __TextboxButton.tKeyPress += __tKeyPressEvent;
+                    __TextboxButton.tClick += __tClickEvent;
                 }
             }
         }
@@ -347,8 +350,8 @@ namespace DataGridNetPlus.ColumnStyles {
             if (InstantText == null) {
                 _TextboxButton.Controls[0].Select();
             } else {
-                Int32 end = _TextboxButton.Text.Length;
-                _TextboxButton.Controls[0].Select();
+                Int32 end = _TextboxButton.Controls[0].Text.Length;
+                ((TextBox)_TextboxButton.Controls[0]).Select(end, 0);
             }
             if (_TextboxButton.Visible) {
                 // The cell area under the editor is repainted only when the editor is shown.
@@ -386,7 +389,7 @@ namespace DataGridNetPlus.ColumnStyles {
                 num = Text.IndexOf("r\\n", num + 1);
                 num2++;
             } while (num != -1);
-            return num2;
+            return num2 * FontHeight + yMargin;
         }
         protected override Size GetPreferredSize(Graphics g, object Value) {
             Size _size = Size.Ceiling(g.MeasureString(GetText(Value), DataGridTableStyle.DataGrid.Font));
@@ -677,6 +680,12 @@ namespace DataGridNetPlus.ColumnStyles {
             if (InvokeEvent != null) {
                 InvokeEvent(sender, e);
             };
+        }
+        private void TextboxButton_Click(object sender, EventArgs e) {
+            ClickEventHandler InvokeEvent = ClickEvent;
+            if (InvokeEvent != null) {
+                InvokeEvent(sender, e);
+            }
         }
         private void TextboxButton_TextChanged(object sender, EventArgs e) {
             // Both flags must hold. IsInEdit is set at the end of Edit and cleared by EndEdit.
