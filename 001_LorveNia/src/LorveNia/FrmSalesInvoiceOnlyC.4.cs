@@ -46,7 +46,7 @@ namespace LorveNia
                 }
                 catch
                 {
-                    // nothing
+                    auiv = 0;
                 }
                 // A zero or unreadable exchange rate becomes 1, so the home-currency conversion
                 // never turns everything into zero.
@@ -412,9 +412,12 @@ namespace LorveNia
             if (auhz)
             {
                 TextBox txtFocus = (TextBox)sender;
-                // decimal.Parse is not guarded here, so text that is not a number throws.
-                decimal decValue = decimal.Parse(txtFocus.Text);
-                txtFocus.Text = decValue.ToString(FrmMain.strCurrFormat);
+                // Text that is not a number is left as typed.
+                decimal decValue;
+                if (decimal.TryParse(txtFocus.Text, out decValue))
+                {
+                    txtFocus.Text = decValue.ToString(FrmMain.strCurrFormat);
+                }
             }
         }
 
