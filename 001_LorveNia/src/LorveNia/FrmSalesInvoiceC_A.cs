@@ -440,7 +440,8 @@ namespace LorveNia
             bool isGroupRow = this.aaa.gridView1.IsGroupRow(this.aaa.gridView1.FocusedRowHandle);
             if (!isGroupRow)
             {
-                int num = FrmMain.GetRecordPosition(this.aek, "ac_code", this.aaa.gridView1.GetFocusedRowCellValue(this.aaa.ee).ToString());
+                object value = this.aaa.gridView1.GetFocusedRowCellValue(this.aaa.ee);
+                int num = value == null ? -1 : FrmMain.GetRecordPosition(this.aek, "ac_code", value.ToString());
                 // The record position changes only when the code is found.
                 if (num != -1)
                 {
