@@ -223,11 +223,12 @@ namespace LorveNia
                 try
                 {
                     // The unbox succeeds only when the stored value is a double. On failure abq
-                    // keeps whatever it held before.
+                    // counts as 0, and so becomes 1 below.
                     abq = (double)aek[intPosition][bv.axad(16723)];
                 }
                 catch
                 {
+                    abq = 0;
                 }
 
                 // A zero rate becomes 1, so conversions using abq don't turn every amount into 0.
