@@ -221,10 +221,10 @@ namespace LorveNia
 									}
 									nameColumn = bv.axad(4525) + lineNo.ToString();
 									atvw[rowIndex][nameColumn] = text;
-									// A serial or option list may run past the page end. In that
-									// case the page breaks in the middle of the list and lineNo
-									// restarts at 0 on the new row.
-									if (lineNo == FrmMain.piReportLine)
+									// A serial list may run past the page end. In that case the
+									// page breaks once the group on the last line is full, and
+									// lineNo restarts at 0 on the new row.
+									if (lineNo == FrmMain.piReportLine & serialCount + 1 == FrmMain.piSerial)
 									{
 										rowIndex = AddReportPage(rowIndex, sourceIndex, pageNo);
 										pageNo++;
@@ -422,9 +422,9 @@ namespace LorveNia
 			countCommand.Connection = FrmMain.ConnectionStd;
 			countCommand.CommandText = bv.axad(64418);
 			countCommand.Parameters.Add(bv.axad(18031), OdbcType.NVarChar, 15);
-			// itemNo starts at 0 here, while the detailed version starts at 1. Both the printed
-			// item numbers and the lineCount > itemNo page-break test depend on this.
-			int itemNo = 0;
+			// itemNo starts at 1 here, as in the detailed version. Both the printed item numbers
+			// and the lineCount > itemNo page-break test depend on this.
+			int itemNo = 1;
 			double totalLineDiscount = 0d;
 			if (atvt.Tables[bv.axad(58688)].Rows.Count > 0)
 			{
