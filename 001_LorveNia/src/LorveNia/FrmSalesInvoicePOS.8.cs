@@ -256,8 +256,8 @@ namespace LorveNia
 
 
                                 } //exit
-                                // After a retry the cost is charged on the re-read remainder, not
-                                // on pmQty.
+                                // After a retry the cost is charged on the re-read remainder,
+                                // capped at pmQty.
                                 llCost = llCost + System.Math.Round(pmItemPrice * pbCost, FrmMain.piDecimalC);
                             }
                             else
@@ -265,8 +265,8 @@ namespace LorveNia
                                 llCost = llCost + System.Math.Round(pmQty * pbCost, FrmMain.piDecimalC);
                             }
 
-                            // In this branch pmQty was at most pmItemPrice, so the result is zero
-                            // or negative and the loop breaks.
+                            // Without a retry pmQty was at most pmItemPrice, so the result is zero
+                            // or negative and the loop breaks; after a retry any rest carries on.
                             pmQty = System.Math.Round(pmQty - pmItemPrice, FrmMain.piDecimalC);
 
                             if (pmQty <= 0)
@@ -902,7 +902,7 @@ namespace LorveNia
                 auat.RowFilter = "b_serial=0";
                 for (int i = 0; i < auat.Count; i++)
                 {
-                    atwb.RowFilter = "serial <> null";
+                    atwb.RowFilter = "v_serial IS NOT NULL";
                     if (atwb.Count > 0)
                     {
                         auat[i]["b_serial"] = (object)true;
