@@ -369,7 +369,7 @@ namespace LorveNia
                         // only codes of more than 25 characters are read this way.
                         utilityItemRef = text2.Substring(18, text2.Length - 26);
                         DateTime expirationDate;
-                        if (!DateTime.TryParseExact(text3, "yyMMdd", new System.Globalization.CultureInfo("th-TH", true), System.Globalization.DateTimeStyles.None, out expirationDate))
+                        if (!DateTime.TryParseExact(text3, "yyMMdd", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out expirationDate))
                         {
                             MessageBox.Show(FrmMain.GetWord("ItemISNotFound") + " " + text2 + " CodeIN", FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                             return;
@@ -388,10 +388,9 @@ namespace LorveNia
                         this.atzy.Sort = sort;
                         this.atro[this.atsz]["ItemID"] = text;
                         this.atro[this.atsz]["UtilityItemRef"] = utilityItemRef;
-                        // The expiry is parsed above with the th-TH culture, whose calendar is
-                        // Buddhist, so the two-digit year is read in that calendar rather than the
-                        // Gregorian one; a code whose last 6 characters are not a yyMMdd date stops
-                        // there, before the row is changed.
+                        // The expiry is parsed above with the invariant culture, so the two-digit
+                        // year is read in the Gregorian calendar; a code whose last 6 characters
+                        // are not a yyMMdd date stops there, before the row is changed.
                         this.atro[this.atsz]["ExpirationDate"] = expirationDate;
                         this.atro[this.atsz].EndEdit();
                         // From here on the resolved item code, not the raw barcode, drives the
@@ -607,7 +606,7 @@ namespace LorveNia
                     }
                     try
                     {
-                        num3 = (double)this.atro[num6].Row["UnitCost"];
+                        num3 = (double)this.atro[num6].Row["UnitPrice"];
                     }
                     catch
                     {
@@ -638,7 +637,7 @@ namespace LorveNia
                             this.atro[num6].Row["OutstandingQty"] = num;
                             if (num3 != 0.0)
                             {
-                                // Gross = qty × UnitCost rounded to piDecimal, e.g. 3 × 12.50 =
+                                // Gross = qty × UnitPrice rounded to piDecimal, e.g. 3 × 12.50 =
                                 // 37.50.
                                 num4 = Convert.ToDouble(Math.Round(Convert.ToDecimal(num * num3), FrmMain.piDecimal, FrmMain.pMRound));
                                 // In volume-discount mode LineDiscount is a line amount:
@@ -659,10 +658,11 @@ namespace LorveNia
                                 }
                                 else
                                 {
-                                    bool isChecked2 = this.atzw.Checked; if (isChecked2)
+                                    bool isChecked2 = this.atzw.Checked; if (!isChecked2)
                                     {
-                                        // Otherwise LineDiscount is per unit: Total = qty × (cost
-                                        // − discount), e.g. 3 × (12.50 − 0.50) = 36.00.
+                                        // Otherwise LineDiscount is per unit, unless atzw is
+                                        // checked: Total = qty × (price − discount), e.g.
+                                        // 3 × (12.50 − 0.50) = 36.00.
                                         this.atro[atsz].Row["Total"] = Math.Round(num * (num3 - num5), FrmMain.piDecimal, FrmMain.pMRound);
                                     }
                                     else
@@ -823,7 +823,7 @@ namespace LorveNia
                                     }
                                     else
                                     {
-                                        bool isChecked2 = this.atzw.Checked; if (isChecked2)
+                                        bool isChecked2 = this.atzw.Checked; if (!isChecked2)
                                         {
                                             this.atro[atsz].Row["Total"] = Math.Round(num * (num4 - num6), FrmMain.piDecimal, FrmMain.pMRound);
                                         }
