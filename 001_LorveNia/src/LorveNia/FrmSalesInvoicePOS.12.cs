@@ -761,7 +761,7 @@ namespace LorveNia
                     }
                     try
                     {
-                        num4 = (double)this.atro[num7].Row["UnitCost"];
+                        num4 = (double)this.atro[num7].Row["UnitPrice"];
                     }
                     catch
                     {
