@@ -389,19 +389,19 @@ namespace LorveNia
                 {
                     try
                     {
-                        // double.Parse throws on an empty or non-numeric amount. The empty catch
-                        // below then ends these checks without a message.
-                        if (double.Parse(this.atxm.Text) > 0 && string.IsNullOrEmpty(this.atxr.Text))
+                        // An empty or non-numeric amount counts as 0, and the remaining checks
+                        // still run.
+                        if (fnParseAmount(this.atxm.Text) > 0 && string.IsNullOrEmpty(this.atxr.Text))
                         {
                             atrx.SendMessageBox(ErrorMessage.Please_input_credit_no);
                             return;
                         }
-                        if (double.Parse(this.atxn.Text) > 0 && string.IsNullOrEmpty(this.atxs.Text))
+                        if (fnParseAmount(this.atxn.Text) > 0 && string.IsNullOrEmpty(this.atxs.Text))
                         {
                             atrx.SendMessageBox(ErrorMessage.Please_input_credit_no);
                             return;
                         }
-                        if (double.Parse(this.atxo.Text) > 0 && string.IsNullOrEmpty(this.atxt.Text))
+                        if (fnParseAmount(this.atxo.Text) > 0 && string.IsNullOrEmpty(this.atxt.Text))
                         {
                             atrx.SendMessageBox(ErrorMessage.Please_input_check_no);
                             return;
