@@ -32,10 +32,10 @@ namespace LorveNia
                                       "WHERE     sHdrNo = ?";
             baseCommand.Parameters.Add("@sHdrNo", OdbcType.NVarChar, 15);
             DetailCommand.CommandText =
-                "SELECT    sLine, sIType, sCode, rDQty, fDAmt, rDGrand, sRemark, iDisc1, rDAmt, iDisc2, rDAmt2 " +
+                "SELECT    sLine, sIType, sCode, rDQty, fDAmt, rDGrand, sRemark, iDisc1, rDAmt, iDisc2, rDAmt2, sStkCode, sTechnician " +
                 "FROM         PopoDet " +
                 "WHERE     sHdrNo = ? AND   sDisplay = " + FrmMain.pszFalse +
-                " ORDER BY sLine";
+                " AND sLine = ? ORDER BY sLine";
             DetailCommand.Parameters.Add("@sHdrNo", OdbcType.NVarChar, 15);
             DetailCommand.Parameters.Add("@sLine", OdbcType.NVarChar, 40);
             // Rows from an earlier run are cleared so they are not printed again.
@@ -534,6 +534,7 @@ namespace LorveNia
                     ++rowIndex;
                 }
 
+                ++page;
                 ++orderIndex;
             }
 
