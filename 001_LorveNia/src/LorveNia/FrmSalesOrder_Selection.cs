@@ -62,8 +62,16 @@ namespace LorveNia
                 return;
             }
 
+            // Find gives -1 for a code not in the list (a cleared lookup), and a Position of -1 is
+            // taken as 0, the first customer; so nothing is selected or copied then.
+            int iFound = ytu.Find(oCode);
+            if (iFound == -1)
+            {
+                return;
+            }
+
             BindingManagerBase bmCustomer = this.BindingContext[ytu];
-            bmCustomer.Position = ytu.Find(oCode);
+            bmCustomer.Position = iFound;
 
             // yqp stays false until the local currency list is opened again, so rate changes from
             // that combo wait for the user.
