@@ -334,6 +334,8 @@ namespace LorveNia
         {
             // The pop-up is closed before the lines load. Edit mode is entered only when neither
             // yqh nor yqf is set.
+            // A list that shows no row gives no cell value, and nothing is taken then.
+            if (yqa.gridViewData.GetFocusedRowCellValue(yqa.gridColumnItem) == null) return;
             string pstr = yqa.gridViewData.GetFocusedRowCellValue(yqa.gridColumnItem).ToString();
             yqb.Close();
             LoadReferenceDetail(pstr);
@@ -671,6 +673,8 @@ namespace LorveNia
         {
             // Tab 0 writes to yyb's yyl column, any other tab to yyx's yzb column. The price is
             // set afterwards from the chosen unit.
+            // A list that shows no row gives no cell value, and nothing is taken then.
+            if (ypy.gridViewData.GetFocusedRowCellValue(ypy.gridColumnItem) == null) return;
             string pstr = ypy.gridViewData.GetFocusedRowCellValue(ypy.gridColumnItem).ToString();
             if (yxz.SelectedTabPageIndex == 0)
             {
