@@ -139,7 +139,7 @@ namespace LorveNia
 
             // Group rows hold no record. An unknown number (-1) leaves the position as it is, and
             // the popup closes either way.
-            if (!aexb.eg.IsGroupRow(aexb.eg.FocusedRowHandle))
+            if (!aexb.eg.IsGroupRow(aexb.eg.FocusedRowHandle) && aexb.eg.GetFocusedRowCellValue(aexb.ee) != null)
             {
                 int recordPosition = FrmMain.GetRecordPosition(afal, bv.axad(40268), aexb.eg.GetFocusedRowCellValue(aexb.ee).ToString());
                 if (recordPosition != -1)
