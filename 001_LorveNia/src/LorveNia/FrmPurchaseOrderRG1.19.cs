@@ -766,7 +766,7 @@ namespace LorveNia
             System.Windows.Forms.Cursor cursor = System.Windows.Forms.Cursors.WaitCursor;
             System.Windows.Forms.Cursor.Current = cursor;
             // Group rows carry no customer, so the popup closes without moving abqh.
-            if (!abkv.eg.IsGroupRow(((DevExpress.XtraGrid.Views.Base.ColumnView)abkv.eg).FocusedRowHandle))
+            if (!abkv.eg.IsGroupRow(((DevExpress.XtraGrid.Views.Base.ColumnView)abkv.eg).FocusedRowHandle) && ((DevExpress.XtraGrid.Views.Base.ColumnView)abkv.eg).GetFocusedRowCellValue(abkv.ee) != null)
             {
                 int position = FrmMain.GetRecordPosition(abqh, "cust_code", ((DevExpress.XtraGrid.Views.Base.ColumnView)abkv.eg).GetFocusedRowCellValue(abkv.ee).ToString());
                 // A code not found in abqh leaves the current customer unchanged.
