@@ -200,7 +200,7 @@ namespace LorveNia
         private void fosFindSelected()
         {
             Cursor.Current = Cursors.WaitCursor;
-            if (advu.eg.IsGroupRow(advu.eg.FocusedRowHandle) == false)
+            if (advu.eg.IsGroupRow(advu.eg.FocusedRowHandle) == false && advu.eg.GetFocusedRowCellValue(advu.ee) != null)
             {
                 int i;
                 i = FrmMain.GetRecordPosition(adzz, _CS.NoName, advu.eg.GetFocusedRowCellValue(advu.ee).ToString());
