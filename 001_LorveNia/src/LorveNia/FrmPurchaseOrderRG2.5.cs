@@ -371,7 +371,7 @@ namespace LorveNia
             Cursor cWait = Cursors.WaitCursor;
             Cursor.Current = cWait;
             // Group rows carry no order value, so selecting one only closes the popup.
-            if (!wcd.eg.IsGroupRow(((DevExpress.XtraGrid.Views.Base.ColumnView)wcd.eg).FocusedRowHandle))
+            if (!wcd.eg.IsGroupRow(((DevExpress.XtraGrid.Views.Base.ColumnView)wcd.eg).FocusedRowHandle) && ((DevExpress.XtraGrid.Views.Base.ColumnView)wcd.eg).GetFocusedRowCellValue(wcd.ee) != null)
             {
                 int _iPosition = FrmMain.GetRecordPosition(weu, "purchaseorder", ((DevExpress.XtraGrid.Views.Base.ColumnView)wcd.eg).GetFocusedRowCellValue(wcd.ee).ToString());
                 // The position is unchanged when no matching record is found.
