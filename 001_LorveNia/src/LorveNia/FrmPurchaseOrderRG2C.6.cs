@@ -236,7 +236,7 @@ namespace LorveNia
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 
             // Group rows have no record behind them, so selecting one only closes the popup.
-            if (!ahtb.eg.IsGroupRow(ahtb.eg.FocusedRowHandle))
+            if (!ahtb.eg.IsGroupRow(ahtb.eg.FocusedRowHandle) && ahtb.eg.GetFocusedRowCellValue(ahtb.ee) != null)
             {
                 int rec = FrmMain.GetRecordPosition(ahvo, bv.axad(40268), ahtb.eg.GetFocusedRowCellValue(ahtb.ee).ToString());
 
