@@ -236,7 +236,7 @@ namespace LorveNia
 				this.fte.Parameters["SAL_Tax_Inclusive"].Value = false;
 				this.fte.Parameters["STL_Qty"].Value = this.fvm[num5]["STL_Qty"];
 				this.fte.Parameters["STL_Cost"].Value = this.fvm[num5]["STL_Cost"];
-				this.fte.Parameters["STL_UTax"].Value = this.fvm[num5]["STL_Discount"];
+				this.fte.Parameters["STL_UTax"].Value = this.fvm[num5]["STL_UTax"];
 				this.fte.Parameters["STL_Tax"].Value = 0;
 				this.fte.Parameters["STL_Discount"].Value = this.fvm[num5]["STL_Discount"];
 				this.fte.Parameters["STL_LocalUTax"].Value = this.fvm[num5]["STL_LocalUTax"];
@@ -473,7 +473,7 @@ namespace LorveNia
 			string uom = "";
 			string text6 = "";
 			string text5 = "";
-			this.fvm.RowFilter = "STL_Cancelled = NULL OR STL_Cancelled = 0 OR STL_Cancelled = 'false'";
+			this.fvm.RowFilter = "STL_Cancelled IS NULL OR STL_Cancelled = 0 OR STL_Cancelled = 'false'";
 			this.fvm.RowStateFilter = DataViewRowState.CurrentRows;
 			// The loop bound is fixed here. Edits inside the loop do not touch STL_Cancelled, so
 			// the filtered set stays the same.
@@ -525,7 +525,7 @@ namespace LorveNia
 					// or less leaves both as they are.
 					if ((str10 != "X") & (str10 != "M"))
 					{
-						if ((bool)this.fvm[index1]["STL_Multiple_UOM"])
+						if (this.fvm[index1]["STL_Multiple_UOM"] is bool && (bool)this.fvm[index1]["STL_Multiple_UOM"])
 						{
 							num5 = FrmMain.GetBaseUnit(uom, this.fvm[index1]["STL_Alt_UOM"].ToString());
 						}
