@@ -422,8 +422,11 @@ namespace LorveNia
             if ((this.fvu || this.fvt) && !(!this.fvu && !this.fvt))
             {
                 TextBox box = (TextBox)sender;
-                decimal num = decimal.Parse(box.Text);
-                box.Text = num.ToString(bv.axad(0x47bb));
+                decimal num;
+                if (decimal.TryParse(box.Text, out num))
+                {
+                    box.Text = num.ToString(bv.axad(0x47bb));
+                }
             }
         }
 
