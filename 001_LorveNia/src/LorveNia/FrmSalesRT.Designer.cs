@@ -148,8 +148,9 @@ namespace LorveNia
                         {
                             ldDiscount = ldValue;
                         }
+                        break;
                     }
-                    break;
+                    continue;
                 }
 
                 if (lbAllItems)
