@@ -479,7 +479,7 @@ namespace LorveNia
         FrmMain.SetCustomerAddress(gbs[iH].Row, gde[iCust].Row);
       }
 
-      FrmMain.SetShipAddress(gbs[iH].Row, gaa[iPos].Row);
+      FrmMain.SetShipAddress(gbs[iH].Row, fvn.Row);
 
       gbs[iH][bv.axad(120255)] = fvn[bv.axad(18092)];
 
@@ -569,7 +569,7 @@ namespace LorveNia
             {
               if (iLine == FrmMain.piReportLine)
               {
-                iH = AddSalesRT2Page(iH, ref iPage, iCust, iPos);
+                iH = AddSalesRT2Page(iH, ref iPage, iCust);
                 iLine = 0;
               }
               // Serial slots start right after the item's slot.
@@ -636,7 +636,7 @@ namespace LorveNia
                     FrmMain.SetCustomerAddress(gbs[iH].Row, gde[iCust].Row);
                   }
 
-                  FrmMain.SetShipAddress(gbs[iH].Row, gaa[iPos].Row);
+                  FrmMain.SetShipAddress(gbs[iH].Row, fvn.Row);
 
                   iLine = 1;
                 }
@@ -659,7 +659,7 @@ namespace LorveNia
             {
               if (iLine == FrmMain.piReportLine)
               {
-                iH = AddSalesRT2Page(iH, ref iPage, iCust, iPos);
+                iH = AddSalesRT2Page(iH, ref iPage, iCust);
                 iLine = 0;
               }
               iLine++;
@@ -730,7 +730,7 @@ namespace LorveNia
                     FrmMain.SetCustomerAddress(gbs[iH].Row, gde[iCust].Row);
                   }
 
-                  FrmMain.SetShipAddress(gbs[iH].Row, gaa[iPos].Row);
+                  FrmMain.SetShipAddress(gbs[iH].Row, fvn.Row);
 
                   // Set to 0 because the increment after this block brings it to 1.
                   iLine = 0;
@@ -804,7 +804,7 @@ namespace LorveNia
               FrmMain.SetCustomerAddress(gbs[iH].Row, gde[iCust].Row);
             }
 
-            FrmMain.SetShipAddress(gbs[iH].Row, gaa[iPos].Row);
+            FrmMain.SetShipAddress(gbs[iH].Row, fvn.Row);
 
             iLine = 0;
           }
@@ -854,7 +854,7 @@ namespace LorveNia
 
       gbs[iH][bv.axad(18120)] = fvn[bv.axad(18120)];
       gbs[iH][bv.axad(58857)] = iPage;
-      gbs[iH][bv.axad(58461)] = fvr.StrNumber(fvn[bv.axad(18120)].ToString().Trim(), gaa[iPos][bv.axad(16761)]);
+      gbs[iH][bv.axad(58461)] = fvr.StrNumber(fvn[bv.axad(18120)].ToString().Trim(), fvn[bv.axad(16761)]);
       gbs[iH][bv.axad(58443)] = ddbQuantityTotal;
       gbs[iH][bv.axad(58439)] = ddbReturnTotal;
 
@@ -872,7 +872,7 @@ namespace LorveNia
     /// Numbers the page row at iH with iPage and adds the next page row with the header and
     /// addresses of fvn, as SalesRT2's page breaks do. Returns the position of the new row.
     /// </summary>
-    private int AddSalesRT2Page(int iH, ref int iPage, int iCust, int iPos)
+    private int AddSalesRT2Page(int iH, ref int iPage, int iCust)
     {
       gbs[iH].EndEdit();
       gbs[iH][bv.axad(58857)] = iPage;
@@ -902,7 +902,7 @@ namespace LorveNia
         FrmMain.SetCustomerAddress(gbs[iH].Row, gde[iCust].Row);
       }
 
-      FrmMain.SetShipAddress(gbs[iH].Row, gaa[iPos].Row);
+      FrmMain.SetShipAddress(gbs[iH].Row, fvn.Row);
       return iH;
     }
     #endregion
