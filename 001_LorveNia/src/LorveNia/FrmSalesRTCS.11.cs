@@ -119,16 +119,16 @@ namespace LorveNia
 			}
 			// Moves the rounding gap between the summed line amounts and ajwu - ajwy - ajxa - ajxb
 			// into one slot, so the debits match that figure. Example: lines net 99.99 and the
-			// header gives 100.00, so 0.01 is subtracted. With no default slot it goes to slot 0.
+			// header gives 100.00, so 0.01 is added. With no default slot it goes to slot 0.
 			// If ajvo is empty, lastIndex stays -1, slot 0 is never posted and the adjustment is
 			// lost.
 			if (defaultIndex == -1)
 			{
-				amounts[0] += netTotal - (this.ajwu - this.ajwy - this.ajxa - this.ajxb);
+				amounts[0] += (this.ajwu - this.ajwy - this.ajxa - this.ajxb) - netTotal;
 			}
 			else
 			{
-				amounts[defaultIndex] += netTotal - (this.ajwu - this.ajwy - this.ajxa - this.ajxb);
+				amounts[defaultIndex] += (this.ajwu - this.ajwy - this.ajxa - this.ajxb) - netTotal;
 			}
 			this.ajuc.Parameters["VENDORID_"].Value = FrmMain.psEmployee_id;
 			this.ajuc.Parameters["TYPE_"].Value = "INVOTA";
@@ -421,7 +421,7 @@ namespace LorveNia
 			this.akkd.DataSource = null;
 			try
 			{
-				if (this.akct.Count > 0)
+				if (this.ajzx.InventoryCS.Rows.Count > 0)
 				{
 					this.ajzx.InventoryCS.Clear();
 				}
