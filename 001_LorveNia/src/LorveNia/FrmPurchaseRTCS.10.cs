@@ -489,7 +489,7 @@ namespace LorveNia
             // Clear Before Load
             try
             {
-                if (aheh.Count > 0)
+                if (this.ahbu.InventoryCS.Rows.Count > 0)
                 {
                     this.ahbu.InventoryCS.Clear();
                 }
