@@ -655,28 +655,28 @@ namespace DataGridNetPlus.ColumnStyles
             {
                 this._Combobox.SelectedValue = object1;
             }
-            // Typed text that started the edit overrides the stored value. It is applied as a
-            // SelectedValue, so it only selects an item whose value matches it.
+            // Typed text that started the edit overrides the stored value. It becomes the combo's
+            // text, which the combo completes to an item that starts with it.
             if ((InstantText != null))
             {
                 // This runs after the stored value was applied, so typed text wins when both are
                 // present.
-                this._Combobox.SelectedValue = InstantText;
+                this._Combobox.Text = InstantText;
             }
             this._Combobox.RightToLeft = this.DataGridTableStyle.DataGrid.RightToLeft;
             this._Combobox.Focus();
             // When no text was typed, all of the text is selected so the next key replaces it.
-            // When text was typed, the caret goes to the end, for example to position 3 after
-            // "abc".
+            // When text was typed, the caret goes after it, for example to position 3 after
+            // "abc", and the completed rest stays selected.
             if ((InstantText == null))
             {
                 this._Combobox.SelectAll();
             }
             else
             {
-                // The caret goes after the last character of the current text.
-                int ii = this._Combobox.Text.Length;
-                this._Combobox.Select(ii, 0);
+                // The caret goes after the typed text, as the completion left it.
+                int ii = Math.Min(InstantText.Length, this._Combobox.Text.Length);
+                this._Combobox.Select(ii, this._Combobox.Text.Length - ii);
             }
             if (this._Combobox.Visible)
             {
