@@ -382,11 +382,11 @@ namespace DataGridNetPlus.ColumnStyles {
             return _TextboxButton.PreferredHeight + yMargin;
         }
         protected override Int32 GetPreferredHeight(Graphics g, object Value) {
-            int num = 0;
+            int num = -1;
             int num2 = 0;
             string Text = GetText(Value);
             do {
-                num = Text.IndexOf("r\\n", num + 1);
+                num = Text.IndexOf('\n', num + 1);
                 num2++;
             } while (num != -1);
             return num2 * FontHeight + yMargin;
