@@ -377,13 +377,13 @@ namespace LorveNia
 			odcReadTax.CommandText = "SELECT * FROM TAX WHERE Tax_Type = @vTax_Type ORDER BY Tax_Num";
 			odcReadTax.Parameters.Add("Tax_Type", OdbcType.NVarChar, 15);
 			odcInsertTax.CommandText = "INSERT INTO TAX (Tax_Num, Tax_Name, Tax_Rate, Tax_Type, Set_By_Program, Date_Last_Update, Emp_ID) VALUES (@vTax_Num, @vTax_Name,  @vTax_Rate, @vTax_Type, @vSet_By_Program, @vdDate_Last_Update, @vEmp_ID)";
-			odcInsertTax.Parameters.Add("Emp_ID", OdbcType.NVarChar, 10);
 			odcInsertTax.Parameters.Add("Tax_Num", OdbcType.NVarChar, 15);
 			odcInsertTax.Parameters.Add("tax_name", OdbcType.NVarChar, 30);
 			odcInsertTax.Parameters.Add("tax_rate", OdbcType.Double);
 			odcInsertTax.Parameters.Add("Tax_Type", OdbcType.NVarChar, 15);
 			odcInsertTax.Parameters.Add("Set_By_Program", OdbcType.Bit);
 			odcInsertTax.Parameters.Add("Date_Last_Update", OdbcType.DateTime);
+			odcInsertTax.Parameters.Add("Emp_ID", OdbcType.NVarChar, 10);
 			odcUpdateTax.CommandText = "UPDATE TAX SET Emp_ID = @vEmp_ID, Tax_Num = @vTax_num, Tax_Name =  @vTax_Name, Tax_Rate = @vTax_Rate, Tax_Type = @vTax_Type, Set_By_Program = @vSet_By_Program, Date_Last_Update = @vdDate_Last_Update WHERE (ID = @vTax_ID)";
 			odcUpdateTax.Parameters.Add("Emp_ID", OdbcType.NVarChar, 10);
 			odcUpdateTax.Parameters.Add("Tax_Num", OdbcType.NVarChar, 15);
