@@ -356,7 +356,7 @@ namespace LorveNia
                 cmdFileIns.Parameters["last_edit_date"].Value = FrmMain.pdTimeStamp;
 
                 try { cmdFileIns.ExecuteNonQuery(); if (!IsFileName) this._IsNew = false; }
-                catch { }
+                catch (Exception ex) { MessageBox.Show(ex.Message, "Save Failed", MessageBoxButtons.OK, MessageBoxIcon.Error); }
 
                 FrmMain.ConnectionStd.Close();
             }
@@ -693,7 +693,7 @@ namespace LorveNia
                 this.tsttxtName.Enabled = false;
                 this.tsbSaveFile.Enabled = false;
                 this.tsbPrint.Enabled = true;
-                this.tsbClear.Enabled = this._IsPdfDataExists;
+                this.tsbClear.Enabled = this._IsPdfDataExists && !this._IsView;
                 this.tsbSave.Enabled = this._IsPdfChanged;
             }
             else if (this.tabControl1.SelectedIndex == 2)
@@ -702,7 +702,7 @@ namespace LorveNia
                 this.tsttxtName.Enabled = false;
                 this.tsbSaveFile.Enabled = false;
                 this.tsbPrint.Enabled = true;
-                this.tsbClear.Enabled = this._IsImageDataExists;
+                this.tsbClear.Enabled = this._IsImageDataExists && !this._IsView;
                 this.tsbSave.Enabled = this._IsImgChanged;
             }
             else if (this.tabControl1.SelectedIndex == 3)
@@ -711,7 +711,7 @@ namespace LorveNia
                 this.tsttxtName.Enabled = false;
                 this.tsbSaveFile.Enabled = false;
                 this.tsbPrint.Enabled = true;
-                this.tsbClear.Enabled = this._IsNotesDataExists;
+                this.tsbClear.Enabled = this._IsNotesDataExists && !this._IsView;
                 this.tsbSave.Enabled = this._IsNotesChanged;
             }
         }
@@ -836,7 +836,7 @@ namespace LorveNia
                     FrmMain.pdTimeStamp = gp.GetTimeStamp();
                     cmdFileUpd.Parameters["last_edit_date"].Value = FrmMain.pdTimeStamp;
                     try { cmdFileUpd.ExecuteNonQuery(); }
-                    catch { }
+                    catch (Exception ex) { MessageBox.Show(ex.Message, "Save Failed", MessageBoxButtons.OK, MessageBoxIcon.Error); }
                     FrmMain.ConnectionStd.Close();
                 }
                 finally { if (fs != null) ((IDisposable)fs).Dispose(); }
@@ -853,7 +853,7 @@ namespace LorveNia
                 FrmMain.pdTimeStamp = gp.GetTimeStamp();
                 cmdFileUpd.Parameters["last_edit_date"].Value = FrmMain.pdTimeStamp;
                 try { cmdFileUpd.ExecuteNonQuery(); }
-                catch { }
+                catch (Exception ex) { MessageBox.Show(ex.Message, "Save Failed", MessageBoxButtons.OK, MessageBoxIcon.Error); }
                 FrmMain.ConnectionStd.Close();
             }
         }
@@ -881,7 +881,7 @@ namespace LorveNia
                 FrmMain.pdTimeStamp = gp.GetTimeStamp();
                 cmdFileIns.Parameters["last_edit_date"].Value = FrmMain.pdTimeStamp;
                 try { cmdFileIns.ExecuteNonQuery(); this._IsPdfNew = false; }
-                catch { }
+                catch (Exception ex) { MessageBox.Show(ex.Message, "Save Failed", MessageBoxButtons.OK, MessageBoxIcon.Error); }
                 FrmMain.ConnectionStd.Close();
             }
             finally { if (fs != null) ((IDisposable)fs).Dispose(); }
@@ -993,7 +993,7 @@ namespace LorveNia
             cmdFileUpd.Parameters["last_edit_date"].Value = FrmMain.pdTimeStamp;
 
             try { cmdFileUpd.ExecuteNonQuery(); }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message, "Save Failed", MessageBoxButtons.OK, MessageBoxIcon.Error); }
             FrmMain.ConnectionStd.Close();
         }
 
@@ -1025,7 +1025,7 @@ namespace LorveNia
             cmdFileIns.Parameters["last_edit_date"].Value = FrmMain.pdTimeStamp;
 
             try { cmdFileIns.ExecuteNonQuery(); this._IsImgNew = false; }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message, "Save Failed", MessageBoxButtons.OK, MessageBoxIcon.Error); }
             FrmMain.ConnectionStd.Close();
         }
 
@@ -1177,7 +1177,7 @@ namespace LorveNia
             cmdFileUpd.Parameters["last_edit_date"].Value = FrmMain.pdTimeStamp;
 
             try { cmdFileUpd.ExecuteNonQuery(); }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message, "Save Failed", MessageBoxButtons.OK, MessageBoxIcon.Error); }
             FrmMain.ConnectionStd.Close();
         }
 
@@ -1206,7 +1206,7 @@ namespace LorveNia
             cmdFileIns.Parameters["last_edit_date"].Value = FrmMain.pdTimeStamp;
 
             try { cmdFileIns.ExecuteNonQuery(); this._IsNotesNew = false; }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message, "Save Failed", MessageBoxButtons.OK, MessageBoxIcon.Error); }
             FrmMain.ConnectionStd.Close();
         }
 
