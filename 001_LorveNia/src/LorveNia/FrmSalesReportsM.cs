@@ -2212,8 +2212,9 @@ namespace LorveNia
 					{
 						_dsInventory.SalesDetailR.Load(cmdLorveNia.ExecuteReader());
 					}
-					catch
+					catch (Exception ex)
 					{
+						MessageBox.Show(this, ex.Message);
 					}
 					// The two extra amount columns stay hidden for every report that shares this
 					// view except case 5, which turns them on; any new case using this view must
@@ -2237,8 +2238,9 @@ namespace LorveNia
 					{
 						_dsInventory.Sales.Load(cmdLorveNia.ExecuteReader());
 					}
-					catch
+					catch (Exception ex)
 					{
+						MessageBox.Show(this, ex.Message);
 					}
 					dG.DataSource = _Sales;
 					dG.MainView = grdSales;
@@ -2259,16 +2261,18 @@ namespace LorveNia
 					{
 						_dsInventoryR.SalesDetail.Load(cmdLorveNia.ExecuteReader());
 					}
-					catch
+					catch (Exception ex)
 					{
+						MessageBox.Show(this, ex.Message);
 					}
 					cmdLorveNia.CommandText = bv.axad(601522) + FrmMain.pszFalse + bv.axad(2018) + FrmMain.pszFalse + FrmMain.pszSalesAuthorityTax + bv.axad(611816) + FrmMain.pszFalse + bv.axad(15939);
 					try
 					{
 						_dsInventoryR.SalesDetail.Load(cmdLorveNia.ExecuteReader());
 					}
-					catch
+					catch (Exception ex)
 					{
+						MessageBox.Show(this, ex.Message);
 					}
 					dG.DataSource = _SalesDetail;
 					dG.MainView = grdSalesDetail;
@@ -2294,16 +2298,18 @@ namespace LorveNia
 					{
 						_dsInventory.SalesR.Load(cmdLorveNia.ExecuteReader());
 					}
-					catch
+					catch (Exception ex)
 					{
+						MessageBox.Show(this, ex.Message);
 					}
 					cmdLorveNia.CommandText = bv.axad(612100) + FrmMain.pszSalesAuthority + bv.axad(610782);
 					try
 					{
 						_dsInventory.SalesDetailR.Load(cmdLorveNia.ExecuteReader());
 					}
-					catch
+					catch (Exception ex)
 					{
+						MessageBox.Show(this, ex.Message);
 					}
 					colRAmountA.Visible = false;
 					colRAmountB.Visible = false;
@@ -2331,16 +2337,18 @@ namespace LorveNia
 					{
 						_dsInventory.SalesR.Load(cmdLorveNia.ExecuteReader());
 					}
-					catch
+					catch (Exception ex)
 					{
+						MessageBox.Show(this, ex.Message);
 					}
 					cmdLorveNia.CommandText = bv.axad(610941) + FrmMain.pszFalse + bv.axad(613613) + FrmMain.pszSalesAuthority + bv.axad(604409);
 					try
 					{
 						_dsInventory.SalesDetailR.Load(cmdLorveNia.ExecuteReader());
 					}
-					catch
+					catch (Exception ex)
 					{
+						MessageBox.Show(this, ex.Message);
 					}
 					colRAmountA.Visible = false;
 					colRAmountB.Visible = false;
@@ -2368,16 +2376,18 @@ namespace LorveNia
 					{
 						_dsInventory.SalesR.Load(cmdLorveNia.ExecuteReader());
 					}
-					catch
+					catch (Exception ex)
 					{
+						MessageBox.Show(this, ex.Message);
 					}
 					cmdLorveNia.CommandText = bv.axad(612809) + FrmMain.pszFalse + bv.axad(613613) + FrmMain.pszSalesAuthority + bv.axad(604409);
 					try
 					{
 						_dsInventory.SalesDetailR.Load(cmdLorveNia.ExecuteReader());
 					}
-					catch
+					catch (Exception ex)
 					{
+						MessageBox.Show(this, ex.Message);
 					}
 					colRAmountA.Visible = true;
 					colRAmountB.Visible = true;
@@ -2433,16 +2443,18 @@ namespace LorveNia
 					{
 						_dsInventory.SalesR.Load(cmdLorveNia.ExecuteReader());
 					}
-					catch
+					catch (Exception ex)
 					{
+						MessageBox.Show(this, ex.Message);
 					}
 					cmdLorveNia.CommandText = bv.axad(607427) + FrmMain.pszSalesAuthorityTax + bv.axad(604409);
 					try
 					{
 						_dsInventory.SalesDetailR.Load(cmdLorveNia.ExecuteReader());
 					}
-					catch
+					catch (Exception ex)
 					{
+						MessageBox.Show(this, ex.Message);
 					}
 					colRAmountA.Visible = false;
 					colRAmountB.Visible = false;
@@ -2463,8 +2475,9 @@ namespace LorveNia
 					{
 						_dsInventory.Sales.Load(cmdLorveNia.ExecuteReader());
 					}
-					catch
+					catch (Exception ex)
 					{
+						MessageBox.Show(this, ex.Message);
 					}
 					dG.DataSource = _Sales;
 					dG.MainView = grdSales;
@@ -2483,16 +2496,18 @@ namespace LorveNia
 					{
 						_dsInventoryR.SalesDetail.Load(cmdLorveNia.ExecuteReader());
 					}
-					catch
+					catch (Exception ex)
 					{
+						MessageBox.Show(this, ex.Message);
 					}
 					cmdLorveNia.CommandText = bv.axad(609242) + FrmMain.pszFalse + bv.axad(2018) + FrmMain.pszFalse + FrmMain.pszSalesAuthorityTax + bv.axad(618633) + FrmMain.pszFalse + bv.axad(15939);
 					try
 					{
 						_dsInventoryR.SalesDetail.Load(cmdLorveNia.ExecuteReader());
 					}
-					catch
+					catch (Exception ex)
 					{
+						MessageBox.Show(this, ex.Message);
 					}
 					dG.DataSource = _SalesDetail;
 					dG.MainView = grdSalesDetail;
@@ -2518,16 +2533,18 @@ namespace LorveNia
 					{
 						_dsInventory.SalesR.Load(cmdLorveNia.ExecuteReader());
 					}
-					catch
+					catch (Exception ex)
 					{
+						MessageBox.Show(this, ex.Message);
 					}
 					cmdLorveNia.CommandText = bv.axad(619012) + FrmMain.pszSalesAuthority + bv.axad(610782);
 					try
 					{
 						_dsInventory.SalesDetailR.Load(cmdLorveNia.ExecuteReader());
 					}
-					catch
+					catch (Exception ex)
 					{
+						MessageBox.Show(this, ex.Message);
 					}
 					colRAmountA.Visible = false;
 					colRAmountB.Visible = false;
@@ -2555,16 +2572,18 @@ namespace LorveNia
 					{
 						_dsInventory.SalesR.Load(cmdLorveNia.ExecuteReader());
 					}
-					catch
+					catch (Exception ex)
 					{
+						MessageBox.Show(this, ex.Message);
 					}
 					cmdLorveNia.CommandText = bv.axad(610941) + FrmMain.pszFalse + bv.axad(622210) + FrmMain.pszSalesAuthority + bv.axad(604409);
 					try
 					{
 						_dsInventory.SalesDetailR.Load(cmdLorveNia.ExecuteReader());
 					}
-					catch
+					catch (Exception ex)
 					{
+						MessageBox.Show(this, ex.Message);
 					}
 					colRAmountA.Visible = false;
 					colRAmountB.Visible = false;
@@ -2592,16 +2611,18 @@ namespace LorveNia
 					{
 						_dsInventory.SalesR.Load(cmdLorveNia.ExecuteReader());
 					}
-					catch
+					catch (Exception ex)
 					{
+						MessageBox.Show(this, ex.Message);
 					}
 					cmdLorveNia.CommandText = bv.axad(612809) + FrmMain.pszFalse + bv.axad(622210) + FrmMain.pszSalesAuthority + bv.axad(604409);
 					try
 					{
 						_dsInventory.SalesDetailR.Load(cmdLorveNia.ExecuteReader());
 					}
-					catch
+					catch (Exception ex)
 					{
+						MessageBox.Show(this, ex.Message);
 					}
 					colRAmountA.Visible = true;
 					colRAmountB.Visible = true;
