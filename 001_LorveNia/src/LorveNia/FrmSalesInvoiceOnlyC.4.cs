@@ -896,11 +896,11 @@ namespace LorveNia
             {
                 // The total adds VAT only when VAT is exclusive (checkBox1). Inclusive VAT is
                 // already inside the amounts.
-                auio = Convert.ToDouble(Math.Round(Convert.ToDecimal(dblTotalAmt + auir + auis), FrmMain.piDecimal, FrmMain.pMRound));
+                auio = Convert.ToDouble(Math.Round(Convert.ToDecimal(dblTotalAmt + auir + auis + auit), FrmMain.piDecimal, FrmMain.pMRound));
             }
             else
             {
-                auio = Convert.ToDouble(Math.Round(Convert.ToDecimal(dblTotalAmt + auis), FrmMain.piDecimal, FrmMain.pMRound));
+                auio = Convert.ToDouble(Math.Round(Convert.ToDecimal(dblTotalAmt + auis + auit), FrmMain.piDecimal, FrmMain.pMRound));
             }
         }
 
