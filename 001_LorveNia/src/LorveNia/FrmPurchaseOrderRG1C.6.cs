@@ -13,7 +13,7 @@ namespace LorveNia
     {
         /// <summary>
         /// Writes the header row (advo) inside FrmMain's open transaction. It refuses the save when
-        /// the stored record's date differs from the loaded one, and in that case it rolls the
+        /// the stored record's timestamp differs from the loaded one, and in that case it rolls the
         /// transaction back.
         /// </summary>
         private void SaveHeader()
@@ -49,11 +49,11 @@ namespace LorveNia
                 }
             }
             advi.Close();
-            // Only the date part is compared, as a short date string in the current culture. Edits
-            // made on the same day by another user are not caught.
-            lsC1TodateString = ldTimeStamp.ToString("d");
+            // Both are compared to the second, so an edit saved by another user since the load is
+            // caught.
+            lsC1TodateString = ldTimeStamp.ToString("yyyy-MM-dd HH:mm:ss");
 
-            lsDbTodateString = ldTodate.ToString("d");
+            lsDbTodateString = ldTodate.ToString("yyyy-MM-dd HH:mm:ss");
 
             adtn.Parameters["edit_by_link"].Value = FrmMain.psEmployee_id;
             // Only the date part of each picker is kept. Time of day is dropped.
