@@ -319,6 +319,10 @@ namespace LorveNia
             // rows are opened whenever a page fills.
             for (int invoiceIndex = firstIndex; invoiceIndex <= lastIndex; invoiceIndex++)
             {
+                if (invoiceIndex > firstIndex)
+                {
+                    pageNo++;
+                }
                 this.BindingContext[this.akbl].AddNew();
                 rowIndex = this.BindingContext[this.akbl].Position;
                 customerRow = this.akcw.Find(this.ajzt[invoiceIndex]["CUSTNMBR"]);
