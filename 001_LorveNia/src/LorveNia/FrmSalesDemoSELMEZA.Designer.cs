@@ -406,6 +406,10 @@ namespace LorveNia
 
             for (int doc = first; doc <= last; doc++)
             {
+                if (doc > first)
+                {
+                    page++;
+                }
                 customer = ryz.Find(rwf[doc][bv.axad(18157)]);
                 row = AddReportRow(doc, customer);
                 rxw[row][bv.axad(120255)] = rwf[doc][bv.axad(18092)];
