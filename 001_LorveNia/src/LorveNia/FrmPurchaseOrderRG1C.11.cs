@@ -12,7 +12,7 @@ namespace LorveNia
         /// number (for example, slot 3 uses the item column name followed by "3"). Sub-lines from
         /// the two detail queries go into the receipt slots under the item that owns them. When the
         /// slots run out, the next row is started with a copy of the order header, and page numbers
-        /// increase within each order.
+        /// run on from one order to the next.
         /// </summary>
         private void BuildPagedReportData()
         {
@@ -77,6 +77,10 @@ namespace LorveNia
             }
             for (int i = firstIndex; i <= lastIndex; i++)
             {
+                if (i > firstIndex)
+                {
+                    pageNo++;
+                }
                 this.BindingContext[this.aeaf].AddNew();
                 rowIndex = this.BindingContext[this.aeaf].Position;
                 vendorIndex = this.aeas.Find(this.adzz[i][bv.axad(18157)]);
