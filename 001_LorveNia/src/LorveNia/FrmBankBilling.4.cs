@@ -697,6 +697,7 @@ namespace LorveNia
 
 			for (int i = iStart; i <= iEnd; i++)
 			{
+				if (i > iStart) iSheet++;
 				BindingContext[vby].AddNew(); iRow = BindingContext[vby].Position;
 
 				FrmMain.SetCompanyAddress(vby[iRow].Row);
