@@ -928,6 +928,8 @@ namespace LorveNia
                     bil[i]["ItemDescription"] = (i + 1).ToString() + "/" + iPageNumber;
                     bil[i].EndEdit();
                 }
+
+                iPageNumber++;
             }
 
             // Closes the shared connection even when it was already open on entry.
