@@ -615,6 +615,7 @@ namespace LorveNia
                     afcg[intIndex]["GlobalSkip"] = (intIndex + 1).ToString() + "/" + intInsert1;
                     afcg[intIndex].EndEdit();
                 }
+                intInsert1++;
             }
             FrmMain.ConnectionStd.Close();
             FrmMain.ConnectionDb.Close();
