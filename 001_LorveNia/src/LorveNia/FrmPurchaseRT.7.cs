@@ -445,6 +445,8 @@ namespace LorveNia
             string LnStatementNo, LnDescription, LnUnit, lsNote, lsUnit, LnUnitQuantity, LnPrice, LnDiscount, LnTotalAmount, LnFree;
             for (int li = LEnd; li <= LStart; li++)
             {
+                if (li > LEnd)
+                    lcRow++;
                 // Each header starts its own aasi row. liCount is reused from here on as that
                 // row's position.
                 BindingContext[aasi].AddNew();
