@@ -445,6 +445,10 @@ namespace LorveNia
             string strDescCol, strLineCol, strUnitCol, strQtyCol, strPriceCol, strDiscCol, strAmtCol, strOtherCol, strUnitDesc, strLine;
             for (int ipr = intStart; ipr <= intEnd; ipr++)
             {
+                if (ipr > intStart)
+                {
+                    intC++;
+                }
                 this.BindingContext[ahdk].AddNew();
                 intR = this.BindingContext[ahdk].Position;
                 intTmp = ahej.Find(ahbq[ipr]["mReportNo"]);
