@@ -124,6 +124,11 @@ namespace LorveNia
 
             for (int i1 = irow; i1 <= itype; i1++)
             {
+                if (i1 > irow)
+                {
+                    ivalue = ivalue + 1;
+                }
+
                 total_quantity = 0;
                 total_cost = 0;
 
