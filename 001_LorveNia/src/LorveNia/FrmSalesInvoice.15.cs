@@ -275,19 +275,20 @@ namespace LorveNia
             }
             if (index == 6)
             {
+                double amount;
                 try
                 {
-                    if ((double.Parse(this.bkb.Text) > 0.0) && string.IsNullOrEmpty(this.bjx.Text))
+                    if ((double.TryParse(this.bkb.Text, out amount) && amount > 0.0) && string.IsNullOrEmpty(this.bjx.Text))
                     {
                         this.bbq.SendMessageBox(ErrorMessage.Please_input_credit_no);
                         return false;
                     }
-                    if ((double.Parse(this.bka.Text) > 0.0) && string.IsNullOrEmpty(this.bjw.Text))
+                    if ((double.TryParse(this.bka.Text, out amount) && amount > 0.0) && string.IsNullOrEmpty(this.bjw.Text))
                     {
                         this.bbq.SendMessageBox(ErrorMessage.Please_input_credit_no);
                         return false;
                     }
-                    if ((double.Parse(this.bjz.Text) > 0.0) && string.IsNullOrEmpty(this.bjv.Text))
+                    if ((double.TryParse(this.bjz.Text, out amount) && amount > 0.0) && string.IsNullOrEmpty(this.bjv.Text))
                     {
                         this.bbq.SendMessageBox(ErrorMessage.Please_input_check_no);
                         return false;
