@@ -573,21 +573,22 @@ namespace LorveNia
             }
             else if (liSelectIndex == 5)
             {
+                double ldAmount;
                 try
                 {
-                    // For index 5 only the first failing check reports. If a box does not parse,
-                    // the remaining checks are skipped and the result stays true.
-                    if (double.Parse(txtRecievAVA.Text) > 0 && string.IsNullOrEmpty(cbTransferJournal.Text))
+                    // For index 5 only the first failing check reports. A box that does not parse
+                    // counts as 0, and the remaining checks still run.
+                    if (double.TryParse(txtRecievAVA.Text, out ldAmount) && ldAmount > 0 && string.IsNullOrEmpty(cbTransferJournal.Text))
                     {
                         mGeneralPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Please_input_credit_no);
                         lbResult = false;
                     }
-                    else if (double.Parse(txtCashDiscountAVA.Text) > 0 && string.IsNullOrEmpty(txtDiscountRef.Text))
+                    else if (double.TryParse(txtCashDiscountAVA.Text, out ldAmount) && ldAmount > 0 && string.IsNullOrEmpty(txtDiscountRef.Text))
                     {
                         mGeneralPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Please_input_credit_no);
                         lbResult = false;
                     }
-                    else if (double.Parse(txtGST.Text) > 0 && string.IsNullOrEmpty(cbCashJournal.Text))
+                    else if (double.TryParse(txtGST.Text, out ldAmount) && ldAmount > 0 && string.IsNullOrEmpty(cbCashJournal.Text))
                     {
                         mGeneralPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Please_input_check_no);
                         lbResult = false;
