@@ -433,11 +433,11 @@ namespace LorveNia
 
                 if (checkBox1.Checked)
                 {
-                    abe = System.Convert.ToDouble(Math.Round(System.Convert.ToDecimal(dd1b4TotalGross - abg + abj + abl), FrmMain.piDecimal, FrmMain.pMRound));
+                    abe = System.Convert.ToDouble(Math.Round(System.Convert.ToDecimal(dd1b4TotalGross - abg + abj + abl + abm), FrmMain.piDecimal, FrmMain.pMRound));
                 }
                 else
                 {
-                    abe = System.Convert.ToDouble(Math.Round(System.Convert.ToDecimal(dd1b4TotalGross - abf + abl), FrmMain.piDecimal, FrmMain.pMRound));
+                    abe = System.Convert.ToDouble(Math.Round(System.Convert.ToDecimal(dd1b4TotalGross - abf + abl + abm), FrmMain.piDecimal, FrmMain.pMRound));
                 }
 
         }
