@@ -394,11 +394,11 @@ namespace LorveNia
 
 			if (checkBox1.Checked == true)
 			{
-				gty = Convert.ToDouble(Math.Round(Convert.ToDecimal(total + gua + gub), FrmMain.piDecimal, FrmMain.pMRound));
+				gty = Convert.ToDouble(Math.Round(Convert.ToDecimal(total + gua + gub + guc), FrmMain.piDecimal, FrmMain.pMRound));
 			}
 			else
 			{
-				gty = Convert.ToDouble(Math.Round(Convert.ToDecimal(total + gub), FrmMain.piDecimal, FrmMain.pMRound));
+				gty = Convert.ToDouble(Math.Round(Convert.ToDecimal(total + gub + guc), FrmMain.piDecimal, FrmMain.pMRound));
 			}
 		}
 
