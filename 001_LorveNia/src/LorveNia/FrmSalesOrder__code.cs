@@ -140,11 +140,11 @@ namespace LorveNia
             // amount.
             if (checkBox1.Checked)
             {
-                this.yrh = System.Convert.ToDouble(Math.Round(Convert.ToDecimal(dblCredit + this.yrk + this.yrn), FrmMain.piDecimal, FrmMain.pMRound));
+                this.yrh = System.Convert.ToDouble(Math.Round(Convert.ToDecimal(dblCredit + this.yrk + this.yrn + this.yro), FrmMain.piDecimal, FrmMain.pMRound));
             }
             else
             {
-                this.yrh = System.Convert.ToDouble(Math.Round(Convert.ToDecimal(dblCredit + this.yrn), FrmMain.piDecimal, FrmMain.pMRound));
+                this.yrh = System.Convert.ToDouble(Math.Round(Convert.ToDecimal(dblCredit + this.yrn + this.yro), FrmMain.piDecimal, FrmMain.pMRound));
             }
         }
         void insertProduct(string code)
