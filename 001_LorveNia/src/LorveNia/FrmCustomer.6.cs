@@ -641,9 +641,10 @@ namespace LorveNia
 
         private void SelectPopupRow()
         {
-            // A focused group row has no Code cell, so only the popup is closed.
+            // A focused group row has no Code cell, and a list that shows no row no cell at all, so
+            // only the popup is closed.
             bool flag = this.aomt.eg.IsGroupRow(this.aomt.eg.FocusedRowHandle);
-            if (!flag)
+            if (!flag && this.aomt.eg.GetFocusedRowCellValue(this.aomt.ee) != null)
             {
                 int recordPosition = FrmMain.GetRecordPosition(this.aopk, "Code", this.aomt.eg.GetFocusedRowCellValue(this.aomt.ee).ToString());
                 if (recordPosition != -1)
