@@ -769,10 +769,12 @@ namespace LorveNia
         private void Goto()
         {
             string key = "";
-            // The key is read from the popup column captioned as code. If the focused row has no
-            // value there, ToString throws.
-            key = popupFilter.dataGridView.GetFocusedRowCellValue(popupFilter.gridColumn1).ToString();
+            // The key is read from the popup column captioned as code. A list that shows no row
+            // gives no value, and then the popup only closes.
+            object value = popupFilter.dataGridView.GetFocusedRowCellValue(popupFilter.gridColumn1);
             popupControl.Close();
+            if (value == null) return;
+            key = value.ToString();
             if (FormNo == 1)
             {
                 // The detail view is sorted by the code before the tab switch and the locate.
