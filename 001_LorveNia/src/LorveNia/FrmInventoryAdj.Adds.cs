@@ -722,8 +722,9 @@ namespace LorveNia
         private void SelectFromPopup()
         {
             Cursor.Current = Cursors.WaitCursor;
-            // Group rows carry no reference, so selecting one only closes the popup.
-            if (!asbm.jnk.IsGroupRow(asbm.jnk.FocusedRowHandle))
+            // Group rows carry no reference, and a list that shows no row no cell at all, so
+            // selecting one only closes the popup.
+            if (!asbm.jnk.IsGroupRow(asbm.jnk.FocusedRowHandle) && asbm.jnk.GetFocusedRowCellValue(asbm.jnh) != null)
             {
                 int vnPos = FrmMain.GetRecordPosition(asek, "Reference",
                     asbm.jnk.GetFocusedRowCellValue(asbm.jnh).ToString());
