@@ -860,7 +860,8 @@ namespace LorveNia
 		{
 			Cursor.Current = Cursors.WaitCursor;
 			
-			if ( ! mItemPopup.mView.IsGroupRow( mItemPopup.mView.FocusedRowHandle) )
+			// A list that shows no row gives no cell value, and then only the list closes.
+			if ( ! mItemPopup.mView.IsGroupRow( mItemPopup.mView.FocusedRowHandle) && mItemPopup.mView.GetFocusedRowCellValue( mItemPopup.colItemId ) != null )
 			{
 				int i = FrmMain.GetRecordPosition( dvKit, "item_id", mItemPopup.mView.GetFocusedRowCellValue( mItemPopup.colItemId ).ToString() );
 				if ( i != -1 )
