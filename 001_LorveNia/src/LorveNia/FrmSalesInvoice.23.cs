@@ -651,12 +651,13 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// A group row moves nothing; the popup is closed and focus returned either way.
+        /// A group row, or a list that shows no row, moves nothing; the popup is closed and focus
+        /// returned either way.
         /// </summary>
         private void SelectNumberFromPopup()
         {
             Cursor.Current = Cursors.WaitCursor;
-            if (!bbo.eg.IsGroupRow(bbo.eg.FocusedRowHandle))
+            if (!bbo.eg.IsGroupRow(bbo.eg.FocusedRowHandle) && bbo.eg.GetFocusedRowCellValue(bbo.ee) != null)
             {
                 int position = FrmMain.GetRecordPosition(bgr, bv.axad(4345), bbo.eg.GetFocusedRowCellValue(bbo.ee).ToString());
                 if (position != -1)
