@@ -491,6 +491,8 @@ namespace LorveNia
 
         private void SelectUnitFromPopup()
         {
+            // A list that shows no row gives no cell value, and nothing is taken then.
+            if (((GridView)this.ardz.viewPopup).GetFocusedRowCellValue(this.ardz.colId) == null) return;
             string unit = ((GridView)this.ardz.viewPopup).GetFocusedRowCellValue(this.ardz.colId).ToString();
             this.arjt.SetFocusedRowCellValue(this.arka, ((GridView)this.ardz.viewPopup).GetFocusedRowCellValue(this.ardz.colId));
             this.areb.Close();
