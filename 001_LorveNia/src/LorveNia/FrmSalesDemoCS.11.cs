@@ -340,6 +340,8 @@ namespace LorveNia
 
         private void PopupProcess()
         {
+            // A list that shows no row gives no cell value, and nothing is taken then.
+            if (((ColumnView)pix.viewPopup).GetFocusedRowCellValue(pix.colId) == null) return;
             string strUnit = ((ColumnView)pix.viewPopup).GetFocusedRowCellValue(pix.colId).ToString();
 
             int i = pqs.SelectedTabPageIndex;
