@@ -100,11 +100,11 @@ namespace LorveNia
             // Detaching the grid keeps it from redrawing for each row during Clear and Load. It is
             // reattached even when loading fails.
             this.acbn.DataSource = null;
-            // Clear runs only when the bound view has rows. Errors here and in Load are swallowed,
+            // Clear runs only when the table has rows. Errors here and in Load are swallowed,
             // leaving the grid with whatever was loaded, possibly nothing.
             try
             {
-                if (this.absq.Count > 0)
+                if (this.abql.InventorySerial.Rows.Count > 0)
                 {
                     this.abql.InventorySerial.Clear();
                 }
