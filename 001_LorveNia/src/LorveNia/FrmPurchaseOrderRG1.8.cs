@@ -304,7 +304,7 @@ namespace LorveNia
                     }
                 }
             }
-            if (absq.Count > 0)
+            if (abql.InventorySerial.Rows.Count > 0)
             {
                 abql.InventorySerial.Clear();
             }
