@@ -135,7 +135,7 @@ namespace LorveNia
             obj.DataSource = null;
             try
             {
-                if (aear.Count > 0)
+                if (aead.InventoryCS.Rows.Count > 0)
                 {
                     aead.InventoryCS.Clear();
                 }
@@ -172,7 +172,7 @@ namespace LorveNia
             obj.DataSource = null;
             try
             {
-                if (aeam.Count > 0)
+                if (aead.PurchaseEx.Rows.Count > 0)
                 {
                     aead.PurchaseEx.Clear();
                 }
