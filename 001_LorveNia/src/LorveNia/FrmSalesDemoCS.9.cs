@@ -891,7 +891,7 @@ namespace LorveNia
 
             try
             {
-                if (ppj.Count > 0)
+                if (pnf.InventoryCS.Rows.Count > 0)
                 {
                     pnf.InventoryCS.Clear();
                 }
