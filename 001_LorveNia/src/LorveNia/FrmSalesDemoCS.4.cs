@@ -736,7 +736,7 @@ namespace LorveNia
           }
         }
       }
-      if (pou.Count > 0)
+      if (pnf.InventorySerial.Rows.Count > 0)
       {
         pnf.InventorySerial.Clear();
       }
