@@ -289,7 +289,7 @@ namespace LorveNia
             jxe = false; jxd = false; jxo = false;
             kcq.DataSource = null;
             jzr.Select();
-            if (kad.Count > 0)
+            if (kaa.InventorySerial.Rows.Count > 0)
             {
                 kaa.InventorySerial.Clear();
             }
