@@ -677,7 +677,7 @@ namespace LorveNia
 
                 try
                 {
-                    if (kay.Count > 0)
+                    if (kaa.InventoryCS.Rows.Count > 0)
                     {
                         kaa.InventoryCS.Clear();
                     }
