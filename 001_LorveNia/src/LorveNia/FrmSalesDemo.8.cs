@@ -304,7 +304,7 @@ namespace LorveNia
             this.arkd.DataSource = (object)null;
             try
             {
-                if (this.arig.Count > 0)
+                if (this.arhd.InventoryCS.Rows.Count > 0)
                     this.arhd.InventoryCS.Clear();
             }
             catch
