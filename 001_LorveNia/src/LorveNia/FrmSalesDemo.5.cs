@@ -697,7 +697,7 @@ namespace LorveNia
 
             argu.Select();
             // Serial and component tables are cleared so no rows from the cancelled edit remain.
-            if (arhg.Count > 0)
+            if (arhd.InventorySerial.Rows.Count > 0)
                 arhd.InventorySerial.Clear();
             if (arhd.InventoryCS.Rows.Count > 0)
                 arhd.InventoryCS.Clear();
