@@ -917,7 +917,7 @@ namespace LorveNia
             akp.DataSource = null;
             try
             {
-                if (agw.Count > 0)
+                if (aeo.InventoryCS.Rows.Count > 0)
                 {
                     aeo.InventoryCS.Clear();
                 }
