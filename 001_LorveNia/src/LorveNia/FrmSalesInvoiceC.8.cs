@@ -393,7 +393,7 @@ namespace LorveNia
                     }
                 }
             }
-            if (dvSerial.Count > 0)
+            if (dsSales.InventorySerial.Rows.Count > 0)
             {
                 dsSales.InventorySerial.Clear();
             }
