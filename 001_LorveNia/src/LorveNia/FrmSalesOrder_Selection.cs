@@ -185,7 +185,7 @@ namespace LorveNia
 
             try
             {
-                if (ywe.Count > 0)
+                if (ytx.InventoryCS.Rows.Count > 0)
                 {
                     ytx.InventoryCS.Clear();
                 }
