@@ -128,7 +128,7 @@ namespace LorveNia
 					}
 				}
 			}
-			if (this.gbv.Count > 0)
+			if (this.gae.InventorySerial.Rows.Count > 0)
 			{
 				this.gae.InventorySerial.Clear();
 			}
