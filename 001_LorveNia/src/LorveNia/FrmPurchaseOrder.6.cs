@@ -54,10 +54,10 @@ namespace LorveNia
 				} catch {
 				}
 				try {
-					// If the cast fails, aeyo keeps its earlier value. A zero is replaced by 1
-					// below.
+					// If the cast fails, aeyo counts as 0. A zero is replaced by 1 below.
 					aeyo = (double)afal[pos][bv.axad(16723)];
 				} catch {
+					aeyo = 0;
 				}
 				if (aeyo == 0) {
 					aeyo = 1;
