@@ -151,10 +151,10 @@ namespace LorveNia
                 }
                 catch
                 {
+                    abmy = 0;
                 }
 
-                // Unlike abmy, abmz is reset to 0 when the value is missing or not a double. abmy
-                // keeps its previous value in that case.
+                // Like abmy, abmz is reset to 0 when the value is missing or not a double.
                 try
                 {
                     abmz = ((double)(abqh[j][Crypto.axad(17250)]));
