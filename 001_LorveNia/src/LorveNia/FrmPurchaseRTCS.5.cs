@@ -530,8 +530,9 @@ public partial class FrmPurchaseRTCS: MDIForm {
        try{
 	   exchangeRate = (double)dvPurchase[pos][bv.axad(16723)];
        }catch {
+	   exchangeRate = 0;
        }
-       // If the read fails, the previous rate is kept. A rate of 0 becomes 1.
+       // If the read fails, the rate counts as 0. A rate of 0 becomes 1.
        if(exchangeRate==0)
 	   exchangeRate=1 ;
        try{
