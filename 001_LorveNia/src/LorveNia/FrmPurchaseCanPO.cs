@@ -3281,8 +3281,9 @@ namespace LorveNia
                 }
                 catch
                 {
+                    exchangeRate = 0;
                 }
-                // A zero rate is forced to 1, so the value is never 0 after a load.
+                // A zero or unreadable rate is forced to 1, so the value is never 0 after a load.
                 if (exchangeRate == 0)
                 {
                     exchangeRate = 1;
