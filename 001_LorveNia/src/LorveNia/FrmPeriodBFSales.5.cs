@@ -543,9 +543,10 @@ namespace LorveNia
 				}
 				catch
 				{
+					this.anvy = 0d;
 				}
-				// A rate of 0 is treated as 1, so amounts are not wiped out when they are
-				// converted.
+				// A rate of 0, or one that can't be read, is treated as 1, so amounts are not wiped
+				// out when they are converted.
 				if(this.anvy == 0d)
 					this.anvy = 1d;
 				try
