@@ -545,6 +545,7 @@ namespace LorveNia
                 }
                 catch
                 {
+                    tmu = 0;
                 }
                 // A rate of zero, or a rate that couldn't be read, is treated as 1 so that later
                 // conversions never multiply by zero.
