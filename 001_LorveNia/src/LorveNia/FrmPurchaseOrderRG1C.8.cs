@@ -319,12 +319,13 @@ namespace LorveNia
                 }
                 try
                 {
-                    // A missing or non-double rate leaves the previous value. A rate of 0 is
-                    // forced to 1 so later currency conversions never multiply by zero.
+                    // A missing or non-double rate counts as 0. A rate of 0 is forced to 1 so
+                    // later currency conversions never multiply by zero.
                     this.fCurrencyFormat = (double)this.dvHeader[numHeader]["ExchangeRate"];
                 }
                 catch
                 {
+                    this.fCurrencyFormat = 0.0;
                 }
                 if (this.fCurrencyFormat == 0.0)
                 {
