@@ -672,6 +672,7 @@ namespace LorveNia
             }
             catch
             {
+                dRate = 0;
             }
 
             // A missing or zero ex_rate is treated as 1.
