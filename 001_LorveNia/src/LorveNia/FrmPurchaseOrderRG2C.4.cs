@@ -509,11 +509,10 @@ namespace LorveNia
             _TransactionId = bindingSource2[ir]["TransactionId"].ToString();
             try
             {
-                // A missing or non-double rate leaves the earlier _EXRate, and a zero rate becomes
-                // 1.
+                // A missing or non-double rate counts as 0, and a zero rate becomes 1.
                 _EXRate = (double)bindingSource2[ir]["ExchangeRate"];
             }
-            catch { }
+            catch { _EXRate = 0.0; }
             if (_EXRate == 0.0) _EXRate = 1.0;
 
             int iPT = 0;
