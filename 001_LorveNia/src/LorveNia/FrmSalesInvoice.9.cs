@@ -325,9 +325,8 @@ namespace LorveNia
             {
                 bdl = (double)bgr[bF][LorveNiaStr.RateV];
             }
-            catch { }
-            // A failed read leaves the previous bdl in place. Only a zero falls back to a rate of
-            // 1.
+            catch { bdl = 0; }
+            // A failed read counts as 0, and a zero falls back to a rate of 1.
             if (bdl == 0)
                 bdl = 1;
             try
