@@ -574,7 +574,7 @@ namespace LorveNia
             {
                 aaoi = (double)aaqo[trIndex]["fcRate"];
             }
-            catch { }
+            catch { aaoi = 0; }
             if (aaoi == 0)
                 aaoi = 1;
             try
