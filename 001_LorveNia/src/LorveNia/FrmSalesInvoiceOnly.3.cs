@@ -383,7 +383,9 @@ namespace LorveNia
                     dContractCurrencyRate = (double)pTransaction[i][StringTable.Get(16723)];
                 }
                 catch
-                { }
+                {
+                    dContractCurrencyRate = 0;
+                }
 
                 // A contract rate of zero is replaced by 1, so the rate handed to the goods
                 // movement is never zero from this path.
