@@ -8,6 +8,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraTab;
 using DevExpress.XtraEditors.Controls;
 using Xunit;
+using System.ComponentModel;
 
 namespace LorveNia.Tests
 {
@@ -1833,6 +1834,193 @@ namespace LorveNia.Tests
             }, "oldValue");
             Assert.Null(result.Item1);
             Assert.Equal(0.0, result.Item2);
+        }
+
+        /// <summary>
+        /// Sales invoice only (iut): a double click in the record lookup that the record box (TxtBranch) opens, with no
+        /// record focused there, closes the lookup (.8's SelectLookupRecord), where ToString of the empty cell value threw.
+        /// </summary>
+        [Fact]
+        public void SalesInvoiceOnlyLookupPickWithNoRecordClosesTheLookup()
+        {
+            bool opened = false, open = true;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "iut")).PerformClick();
+                    Application.DoEvents();
+                    // The Load stops at a hidden string; the window stays and its controls act.
+                    errors.Clear();
+                    Form screen = main.MdiChildren.Single();
+                    Raise((Control)Field(screen, "TxtBranch"), "OnClick", EventArgs.Empty);
+                    Application.DoEvents();
+                    ToolStripDropDown lookup = (ToolStripDropDown)Field(screen, "aqlt");
+                    opened = lookup.Visible;
+                    Raise((Control)Field(Field(screen, "aqls"), "gridControl1"), "OnDoubleClick", EventArgs.Empty);
+                    Application.DoEvents();
+                    open = lookup.Visible;
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.True(opened);
+            Assert.False(open);
+        }
+
+        /// <summary>
+        /// Sales invoice only (jbo): a double click in the record lookup that the record box (buttonEdit1) opens, with no
+        /// record focused there, closes the lookup (.7's GridViewOpen), where ToString of the empty cell value threw.
+        /// </summary>
+        [Fact]
+        public void SalesInvoiceOnlyCLookupPickWithNoRecordClosesTheLookup()
+        {
+            bool opened = false, open = true;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "jbo")).PerformClick();
+                    Application.DoEvents();
+                    errors.Clear();
+                    Form screen = main.MdiChildren.Single();
+                    Raise((Control)Field(screen, "buttonEdit1"), "OnClick", EventArgs.Empty);
+                    Application.DoEvents();
+                    ToolStripDropDown lookup = (ToolStripDropDown)Field(screen, "popup");
+                    opened = lookup.Visible;
+                    Raise((Control)Field(Field(screen, "popupGrid"), "gridControl1"), "OnDoubleClick", EventArgs.Empty);
+                    Application.DoEvents();
+                    open = lookup.Visible;
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.True(opened);
+            Assert.False(open);
+        }
+
+        /// <summary>
+        /// Sales invoice only (jbo): an amount typed in an amount box (textBox2) is shown grouped by spaces when the second
+        /// page is clicked (.5's FormatAmounts), and keeps its value when the page is clicked again, where the grouped text
+        /// did not parse and became 0.00.
+        /// </summary>
+        [Fact]
+        public void SalesInvoiceOnlyCAmountKeepsItsValueWhenShownAgain()
+        {
+            string first = null, second = null;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "jbo")).PerformClick();
+                    Application.DoEvents();
+                    errors.Clear();
+                    Form screen = main.MdiChildren.Single();
+                    TabControl pages = (TabControl)Field(screen, "tabControl");
+                    pages.SelectedIndex = 1;
+                    Application.DoEvents();
+                    TextBox amount = (TextBox)Field(screen, "textBox2");
+                    amount.Text = "1234567.5";
+                    Raise(pages, "OnClick", EventArgs.Empty);
+                    first = amount.Text;
+                    Raise(pages, "OnClick", EventArgs.Empty);
+                    second = amount.Text;
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.Equal("1 234 567.50", first.Trim());
+            Assert.Equal(first, second);
+        }
+
+        /// <summary>
+        /// Sales order (iuw): on a new order (toolbar Add, ise), the invoice city box of the Information page (yuq,
+        /// tbInvCity) writes the order's InvCity and leaves its InvCountry; it was bound to InvCountry and overwrote it.
+        /// </summary>
+        [Fact]
+        public void SalesOrderCityBoxWritesTheCityNotTheCountry()
+        {
+            object city = null, country = null;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "iuw")).PerformClick();
+                    Application.DoEvents();
+                    errors.Clear();
+                    Form screen = main.MdiChildren.Single();
+                    ((BarItem)Field(main, "ise")).PerformClick();
+                    Application.DoEvents();
+                    ((TabControl)Field(screen, "tabControl1")).SelectedTab = (TabPage)Field(screen, "tabPage2");
+                    Application.DoEvents();
+                    TextBox box = (TextBox)Field(screen, "textBox14");
+                    box.Text = "T-City";
+                    Raise(box, "OnValidating", new CancelEventArgs());
+                    DataView orders = (DataView)Field(screen, "dataView3");
+                    screen.BindingContext[orders].EndCurrentEdit();
+                    DataRowView order = (DataRowView)screen.BindingContext[orders].Current;
+                    city = order["InvCity"];
+                    country = order["InvCountry"];
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.Equal("T-City", city);
+            Assert.Equal(DBNull.Value, country);
+        }
+
+        /// <summary>
+        /// Sales order (iuw): a double click on the number search list (the number box's click opens it) when the list
+        /// shows no order leaves the current order; the list's empty focused cell threw out of the handler.
+        /// </summary>
+        [Fact]
+        public void SalesOrderSearchListWithNoRowKeepsTheScreen()
+        {
+            Exception thrown = null;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "iuw")).PerformClick();
+                    Application.DoEvents();
+                    errors.Clear();
+                    Form screen = main.MdiChildren.Single();
+                    Raise((Control)Field(screen, "buttonEdit1"), "OnClick", EventArgs.Empty);
+                    Application.DoEvents();
+                    try
+                    {
+                        Raise((Control)Field(Field(screen, "orderPopupGrid"), "gridControl1"), "OnDoubleClick", EventArgs.Empty);
+                    }
+                    catch (TargetInvocationException e)
+                    {
+                        thrown = e.InnerException;
+                    }
+                    Application.DoEvents();
+                }
+                finally
+                {
+                    CloseAll(main);
+                }
+            });
+            Assert.Null(thrown);
         }
     }
 }
