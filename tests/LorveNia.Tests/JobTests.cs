@@ -13,7 +13,7 @@ namespace LorveNia.Tests
 {
     /// <summary>
     /// The jobs of the main window's ribbon, run through FrmMain's own handlers (the item's
-    /// PerformClick) against the database that 001_LorveNia/db/setup.sh sets up, behind the licence
+    /// PerformClick) against the database that LorveNia/db/setup.sh sets up, behind the licence
     /// check: the connection is set up as jbz sets it. Under Xvfb (xvfb-run -a dotnet test).
     /// </summary>
     [Collection("WinForms")]

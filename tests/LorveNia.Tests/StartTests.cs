@@ -16,7 +16,7 @@ namespace LorveNia.Tests
 {
     /// <summary>
     /// The start: FrmMain.Main run as the program runs it, against the database that
-    /// 001_LorveNia/db/setup.sh sets up (PostgreSQL on localhost, DSN DEFAULT, the connection in
+    /// LorveNia/db/setup.sh sets up (PostgreSQL on localhost, DSN DEFAULT, the connection in
     /// the registry). It runs in an AppDomain whose configuration holds the program's app.config
     /// (Npgsql under system.data/DbProviderFactories), under Xvfb (xvfb-run -a dotnet test).
     /// </summary>
@@ -56,11 +56,11 @@ namespace LorveNia.Tests
             string programConfig = null;
             for (DirectoryInfo d = new DirectoryInfo(dir); d != null && programConfig == null; d = d.Parent)
             {
-                string p = Path.Combine(d.FullName, "001_LorveNia", "app.config");
+                string p = Path.Combine(d.FullName, "LorveNia", "app.config");
                 if (File.Exists(p))
                     programConfig = p;
             }
-            Assert.True(programConfig != null, "001_LorveNia/app.config not found above " + dir);
+            Assert.True(programConfig != null, "LorveNia/app.config not found above " + dir);
             XmlDocument config = new XmlDocument();
             string own = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
             if (File.Exists(own))
