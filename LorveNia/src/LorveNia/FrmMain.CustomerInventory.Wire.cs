@@ -1,11 +1,11 @@
-// Wires the ItemClick handlers of FrmMain.10.cs to the items whose fields they use (see FrmMain.Items.cs).
+// Wires the ItemClick handlers of FrmMain.CustomerInventory.cs to the items whose fields they use (see FrmMain.Items.cs).
 using DevExpress.XtraBars;
 
 namespace LorveNia
 {
 	public partial class FrmMain
 	{
-		partial void Wire10()
+		partial void WireCustomerInventory()
 		{
 			this.iwk.ItemClick += new ItemClickEventHandler(this.jfz);
 			this.iwe.ItemClick += new ItemClickEventHandler(this.jga);

@@ -1,4 +1,4 @@
-// The handler of FrmMain.7.cs that opens FrmCustomer, which does not compile yet; it comes in with that
+// The handler of FrmMain.DefaultsMenu.cs that opens FrmCustomer, which does not compile yet; it comes in with that
 // screen and wires its own handler.
 using System.Windows.Forms;
 using DevExpress.XtraBars;
@@ -7,7 +7,7 @@ namespace LorveNia
 {
     public partial class FrmMain
     {
-		partial void Wire7Customer()
+		partial void WireDefaultsMenuCustomer()
 		{
 			this.iwl.ItemClick += new ItemClickEventHandler(this.BarCustomerClick);
 		}

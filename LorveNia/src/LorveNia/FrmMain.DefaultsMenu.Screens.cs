@@ -1,5 +1,5 @@
-// Handlers of FrmMain.7.cs that open the screens of its menu, apart from that piece (the one that
-// opens FrmCustomer stands in FrmMain.7.Customer.cs); this piece wires its own handlers.
+// Handlers of FrmMain.DefaultsMenu.cs that open the screens of its menu, apart from that piece (the one that
+// opens FrmCustomer stands in FrmMain.DefaultsMenu.Customer.cs); this piece wires its own handlers.
 using System;
 using System.Data;
 using System.Drawing;
@@ -18,7 +18,7 @@ namespace LorveNia
 {
     public partial class FrmMain
     {
-		partial void Wire7Screens()
+		partial void WireDefaultsMenuScreens()
 		{
 			this.iwm.ItemClick += new ItemClickEventHandler(this.BarEmployeeClick);
 			this.iwr.ItemClick += new ItemClickEventHandler(this.BarCustomerDefClick);
@@ -30,7 +30,7 @@ namespace LorveNia
 			this.ixj.ItemClick += new ItemClickEventHandler(this.BarMiscClick);
 		}
 
-		// OpenModuleN (FrmMain.21.cs) opens a module through these names: the handlers of the same items.
+		// OpenModuleN (FrmMain.RibbonModules.cs) opens a module through these names: the handlers of the same items.
 		partial void jcn(object sender, ItemClickEventArgs e) { BarCustomerDefClick(sender, e); }
 		partial void jco(object sender, ItemClickEventArgs e) { BarTaxTypeClick(sender, e); }
 		partial void jcp(object sender, ItemClickEventArgs e) { BarGSTRateClick(sender, e); }

@@ -1,11 +1,11 @@
-// Wires the ItemClick handlers of FrmMain.7.cs to the items whose fields they use (see FrmMain.Items.cs).
+// Wires the ItemClick handlers of FrmMain.DefaultsMenu.cs to the items whose fields they use (see FrmMain.Items.cs).
 using DevExpress.XtraBars;
 
 namespace LorveNia
 {
 	public partial class FrmMain
 	{
-		partial void Wire7()
+		partial void WireDefaultsMenu()
 		{
 			this.iwn.ItemClick += new ItemClickEventHandler(this.BarCompanyClick);
 			this.iwp.ItemClick += new ItemClickEventHandler(this.BarFontClick);

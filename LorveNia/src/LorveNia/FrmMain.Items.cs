@@ -3,8 +3,8 @@
 // Ribbon: the seven pages that jbz selects, the groups whose names fall between them, and the items whose
 // handlers open that page's screens. The toolbar is built by jbz. Items and groups that the code names only
 // in ApplyMenuCaptions and GetFormRole (bbiItem*, ripGroup*, mi*, bar*, iT*) exist but have no place that any
-// file gives. Each piece FrmMain.N.cs wires its own handlers in FrmMain.N.Wire.cs, so it can come in alone;
-// FrmMain.N.Screens.cs holds the handlers of a piece that the start needs which open screens that do not
+// file gives. Each piece FrmMain.X.cs wires its own handlers in FrmMain.X.Wire.cs, so it can come in alone;
+// FrmMain.X.Screens.cs holds the handlers of a piece that the start needs which open screens that do not
 // compile yet, and wires them itself.
 using System;
 using System.Data.Common;
@@ -126,19 +126,19 @@ namespace LorveNia
 			irg, irh, iri, irj, irk, irl, irm;
 		private dsCommon irt;
 		private string irf;
-		partial void Wire10();
-		partial void Wire11();
-		partial void Wire12();
-		partial void Wire13();
-		partial void Wire14();
-		partial void Wire21();
-		partial void Wire7();
-		partial void Wire8();
-		partial void Wire9();
+		partial void WireCustomerInventory();
+		partial void WireRepairPurchase();
+		partial void WirePurchaseMenu();
+		partial void WireSalesMenu();
+		partial void WireSkinGallery();
+		partial void WireRibbonModules();
+		partial void WireDefaultsMenu();
+		partial void WireSetupMenu();
+		partial void WireToolbar();
 		partial void WireFileMenu();
-		partial void Wire7Screens();
-		partial void Wire7Customer();
-		// The handlers that OpenModuleN (FrmMain.21.cs) calls, in the pieces that wire them: a call does nothing
+		partial void WireDefaultsMenuScreens();
+		partial void WireDefaultsMenuCustomer();
+		// The handlers that OpenModuleN (FrmMain.RibbonModules.cs) calls, in the pieces that wire them: a call does nothing
 		// while its piece is out of the build.
 		partial void jci(object sender, ItemClickEventArgs e);
 		partial void jcn(object sender, ItemClickEventArgs e);
@@ -1186,18 +1186,18 @@ namespace LorveNia
 			this.WindowState = FormWindowState.Maximized;
 			this.Load += new EventHandler(this.jbz);
 			this.MdiChildActivate += new EventHandler(this.frmMain_MdiChildActivate);
-			Wire10();
-			Wire11();
-			Wire12();
-			Wire13();
-			Wire14();
-			Wire21();
-			Wire7();
-			Wire8();
-			Wire9();
+			WireCustomerInventory();
+			WireRepairPurchase();
+			WirePurchaseMenu();
+			WireSalesMenu();
+			WireSkinGallery();
+			WireRibbonModules();
+			WireDefaultsMenu();
+			WireSetupMenu();
+			WireToolbar();
 			WireFileMenu();
-			Wire7Screens();
-			Wire7Customer();
+			WireDefaultsMenuScreens();
+			WireDefaultsMenuCustomer();
 			((System.ComponentModel.ISupportInitialize)(this.isc)).EndInit();
 			this.ResumeLayout(false);
 			this.PerformLayout();
@@ -1226,7 +1226,7 @@ namespace LorveNia
 		private bool UserLogedIn() { return IsChildWindowOpen(); }
 		private void jey() { CompactAccessFile(); }
 		private void Exit() { Close(); }
-		// FrmMain.20.cs and some screens pass a hidden string's id where the other pieces pass bv.axad(id).
+		// FrmMain.ShortcutToolTips.cs and some screens pass a hidden string's id where the other pieces pass bv.axad(id).
 		public static string GetWord(int id) { return GetWord(bv.axad(id)); }
 		public static void SetComboBoxData(int id, System.Collections.ArrayList list) { SetComboBoxData(bv.axad(id), list); }
 

@@ -1,11 +1,11 @@
-// Wires the ItemClick handlers of FrmMain.12.cs to the items whose fields they use (see FrmMain.Items.cs).
+// Wires the ItemClick handlers of FrmMain.PurchaseMenu.cs to the items whose fields they use (see FrmMain.Items.cs).
 using DevExpress.XtraBars;
 
 namespace LorveNia
 {
 	public partial class FrmMain
 	{
-		partial void Wire12()
+		partial void WirePurchaseMenu()
 		{
 			this.ito.ItemClick += new ItemClickEventHandler(this.barButtonPurchaseCC_ItemClick);
 			this.itm.ItemClick += new ItemClickEventHandler(this.barButtonPurchaseReportsM_ItemClick);

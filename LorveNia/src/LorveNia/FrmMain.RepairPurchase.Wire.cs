@@ -1,11 +1,11 @@
-// Wires the ItemClick handlers of FrmMain.11.cs to the items whose fields they use (see FrmMain.Items.cs).
+// Wires the ItemClick handlers of FrmMain.RepairPurchase.cs to the items whose fields they use (see FrmMain.Items.cs).
 using DevExpress.XtraBars;
 
 namespace LorveNia
 {
 	public partial class FrmMain
 	{
-		partial void Wire11()
+		partial void WireRepairPurchase()
 		{
 			this.bbiRepairOrigin.ItemClick += new ItemClickEventHandler(this.bbiRepairOrigin_ItemClick);
 			this.bbiRepairService.ItemClick += new ItemClickEventHandler(this.bbiRepairService_ItemClick);

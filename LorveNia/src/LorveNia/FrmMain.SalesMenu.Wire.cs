@@ -1,11 +1,11 @@
-// Wires the ItemClick handlers of FrmMain.13.cs to the items whose fields they use (see FrmMain.Items.cs).
+// Wires the ItemClick handlers of FrmMain.SalesMenu.cs to the items whose fields they use (see FrmMain.Items.cs).
 using DevExpress.XtraBars;
 
 namespace LorveNia
 {
 	public partial class FrmMain
 	{
-		partial void Wire13()
+		partial void WireSalesMenu()
 		{
 			this.jbu.ItemClick += new ItemClickEventHandler(this.SalesInvoiceCancelSOButton_ItemClick);
 			this.ivn.ItemClick += new ItemClickEventHandler(this.SalesInvoiceExtendDateButton_ItemClick);

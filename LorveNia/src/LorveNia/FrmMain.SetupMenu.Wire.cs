@@ -1,11 +1,11 @@
-// Wires the ItemClick handlers of FrmMain.8.cs to the items whose fields they use (see FrmMain.Items.cs).
+// Wires the ItemClick handlers of FrmMain.SetupMenu.cs to the items whose fields they use (see FrmMain.Items.cs).
 using DevExpress.XtraBars;
 
 namespace LorveNia
 {
 	public partial class FrmMain
 	{
-		partial void Wire8()
+		partial void WireSetupMenu()
 		{
 			this.iwx.ItemClick += new ItemClickEventHandler(this.barButtonItem38_ItemClick);
 			this.jbg.ItemClick += new ItemClickEventHandler(this.barButtonItem130_ItemClick);
@@ -33,7 +33,7 @@ namespace LorveNia
 			this.ixx.ItemClick += new ItemClickEventHandler(this.barButtonItemiPeriodBFSales_ItemClick);
 		}
 
-		// OpenModuleN (FrmMain.21.cs) opens a module through these names: the handlers of the same items.
+		// OpenModuleN (FrmMain.RibbonModules.cs) opens a module through these names: the handlers of the same items.
 		partial void jcu(object sender, ItemClickEventArgs e) { barButtonItem38_ItemClick(sender, e); }
 		partial void jcw(object sender, ItemClickEventArgs e) { barButtonItem6_ItemClick(sender, e); }
 		partial void jda(object sender, ItemClickEventArgs e) { barButtonItemPRTrailer_ItemClick(sender, e); }

@@ -1,11 +1,11 @@
-// Wires the ItemClick handlers of FrmMain.14.cs to the items whose fields they use (see FrmMain.Items.cs).
+// Wires the ItemClick handlers of FrmMain.SkinGallery.cs to the items whose fields they use (see FrmMain.Items.cs).
 using DevExpress.XtraBars;
 
 namespace LorveNia
 {
 	public partial class FrmMain
 	{
-		partial void Wire14()
+		partial void WireSkinGallery()
 		{
 			this.ivg.ItemClick += new ItemClickEventHandler(this.barSalesCSHis_ItemClick);
 			this.iuv.ItemClick += new ItemClickEventHandler(this.barSalesDemoRT_ItemClick);

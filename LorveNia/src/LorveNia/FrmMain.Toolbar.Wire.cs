@@ -1,11 +1,11 @@
-// Wires the ItemClick handlers of FrmMain.9.cs to the items whose fields they use (see FrmMain.Items.cs).
+// Wires the ItemClick handlers of FrmMain.Toolbar.cs to the items whose fields they use (see FrmMain.Items.cs).
 using DevExpress.XtraBars;
 
 namespace LorveNia
 {
 	public partial class FrmMain
 	{
-		partial void Wire9()
+		partial void WireToolbar()
 		{
 			this.isp.ItemClick += new ItemClickEventHandler(this.rBBToolPrint_ItemClick);
 			this.isq.ItemClick += new ItemClickEventHandler(this.rBBToolPreview_ItemClick);
