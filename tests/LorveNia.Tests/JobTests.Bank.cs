@@ -29,7 +29,7 @@ namespace LorveNia.Tests
                 FrmMain main = ShowMain();
                 try
                 {
-                    ((BarItem)Field(main, "ivz")).PerformClick();
+                    ((BarItem)Field(main, "bbiBankWithdrawalRT")).PerformClick();
                     Application.DoEvents();
                     Form screen = main.MdiChildren.Single();
                     DataView headers = (DataView)Field(screen, "uow");
@@ -73,7 +73,7 @@ namespace LorveNia.Tests
                 try
                 {
                     main = ShowMain();
-                    ((BarItem)Field(main, "ivz")).PerformClick();
+                    ((BarItem)Field(main, "bbiBankWithdrawalRT")).PerformClick();
                     Application.DoEvents();
                     ComboBox tax = (ComboBox)Field(main.MdiChildren.Single(), "usr");
                     taxes = tax.Items.Cast<object>().Select(i => tax.GetItemText(i)).ToArray();
@@ -330,7 +330,7 @@ namespace LorveNia.Tests
                 FrmMain main = ShowMain();
                 try
                 {
-                    ((BarItem)Field(main, "ivz")).PerformClick();
+                    ((BarItem)Field(main, "bbiBankWithdrawalRT")).PerformClick();
                     Application.DoEvents();
                     TabControl tabs = (TabControl)Field(main.MdiChildren.Single(), "TabControl1");
                     loaded = FrmMain.pTbrRefresh;
@@ -362,7 +362,7 @@ namespace LorveNia.Tests
                 FrmMain main = ShowMain();
                 try
                 {
-                    ((BarItem)Field(main, "ivz")).PerformClick();
+                    ((BarItem)Field(main, "bbiBankWithdrawalRT")).PerformClick();
                     Application.DoEvents();
                     DateTimePicker date = (DateTimePicker)Field(main.MdiChildren.Single(), "dtBNK_DATE");
                     working = FrmMain.pdDate.Date;
@@ -476,7 +476,7 @@ namespace LorveNia.Tests
                 FrmMain main = ShowMain();
                 try
                 {
-                    ((BarItem)Field(main, "ivz")).PerformClick();
+                    ((BarItem)Field(main, "bbiBankWithdrawalRT")).PerformClick();
                     Application.DoEvents();
                     Form screen = main.MdiChildren.Single();
                     DataTable lines = ((DataView)Field(screen, "dvBankRTD")).Table;

@@ -197,7 +197,7 @@ namespace LorveNia.Tests
                 FrmMain main = ShowMain();
                 try
                 {
-                    ((BarItem)Field(main, "iub")).PerformClick();
+                    ((BarItem)Field(main, "bbiInventoryPriceG")).PerformClick();
                     Application.DoEvents();
                     Form screen = main.MdiChildren.Single();
                     ((TabControl)Field(screen, "tabControl1")).SelectedIndex = 1;
@@ -235,7 +235,7 @@ namespace LorveNia.Tests
                 FrmMain main = ShowMain();
                 try
                 {
-                    ((BarItem)Field(main, "iub")).PerformClick();
+                    ((BarItem)Field(main, "bbiInventoryPriceG")).PerformClick();
                     Application.DoEvents();
                     Form screen = main.MdiChildren.Single();
                     ((Button)Field(screen, "btGetStock")).PerformClick();
@@ -365,7 +365,7 @@ namespace LorveNia.Tests
                 FrmMain main = ShowMain();
                 try
                 {
-                    ((BarItem)Field(main, "jau")).PerformClick();
+                    ((BarItem)Field(main, "bbiInventoryDis")).PerformClick();
                     Application.DoEvents();
                     ((BarItem)Field(main, "ise")).PerformClick();
                     Application.DoEvents();
@@ -400,7 +400,7 @@ namespace LorveNia.Tests
                 try
                 {
                     period.Process(LorveNiaEnum.ApplicationModule.Business.ToString());
-                    ((BarItem)Field(main, "jau")).PerformClick();
+                    ((BarItem)Field(main, "bbiInventoryDis")).PerformClick();
                     Application.DoEvents();
                     Form screen = main.MdiChildren[0];
                     entry = ((DateTimePicker)Field(screen, "DtpTrnDate")).Value;
@@ -430,7 +430,7 @@ namespace LorveNia.Tests
                 FrmMain main = ShowMain();
                 try
                 {
-                    ((BarItem)Field(main, "iud")).PerformClick();
+                    ((BarItem)Field(main, "bbiInventoryAdj")).PerformClick();
                     Application.DoEvents();
                     errors.Clear();
                     Form screen = main.MdiChildren.Single();
@@ -514,7 +514,7 @@ namespace LorveNia.Tests
                 FrmMain main = ShowMain();
                 try
                 {
-                    ((BarItem)Field(main, "iuo")).PerformClick();
+                    ((BarItem)Field(main, "bbiInventoryReportsM")).PerformClick();
                     Application.DoEvents();
                     errors.Clear();
                     ((BarItem)Field(main, "jbb")).PerformClick();
@@ -543,7 +543,7 @@ namespace LorveNia.Tests
                 FrmMain main = ShowMain();
                 try
                 {
-                    ((BarItem)Field(main, "itz")).PerformClick();
+                    ((BarItem)Field(main, "bbiInventory")).PerformClick();
                     Application.DoEvents();
                     errors.Clear();
                     Form screen = main.MdiChildren.Single();
@@ -621,7 +621,7 @@ namespace LorveNia.Tests
                 FrmMain main = ShowMain();
                 try
                 {
-                    ((BarItem)Field(main, "iuc")).PerformClick();
+                    ((BarItem)Field(main, "bbiInventoryBud")).PerformClick();
                     Application.DoEvents();
                     opened = main.MdiChildren.Select(f => f.GetType().Name).ToArray();
                     nodes = ((TreeView)Field(main.MdiChildren.Single(), "tvPelmeDex")).Nodes.Count;
@@ -798,7 +798,7 @@ namespace LorveNia.Tests
         [Fact]
         public void StockAdjustmentReferenceListWithNoRowCloses()
         {
-            bool[] seen = PickFromEmptyLookup("iud", "buttonEdit", "poPopup",
+            bool[] seen = PickFromEmptyLookup("bbiInventoryAdj", "buttonEdit", "poPopup",
                 screen => (Control)Field(Field(screen, "pdgProdCat"), "GrdPopupDataGrid"));
             Assert.Equal(new[] { true, false }, seen);
         }

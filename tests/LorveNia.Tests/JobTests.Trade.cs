@@ -38,7 +38,7 @@ namespace LorveNia.Tests
                     Sql("INSERT INTO SalesDetail (InvoiceNo, Void, ItemCode, Qty) VALUES ('T-S1', true, 'T-I2', 3)");
                     Sql("INSERT INTO Purchase (InvoiceNo, InvoiceDate, Void, VendorCode, ShortName, Total) VALUES ('T-P1', ?, false, 'T-V1', 'T Vendor', 80)", day);
                     Sql("INSERT INTO PurchaseDetail (InvoiceNo, Void, ItemCode, Qty) VALUES ('T-P1', false, 'T-I1', 4)");
-                    foreach (string item in new[] { "ixz", "iyc" })
+                    foreach (string item in new[] { "bbiCustomerHis", "bbiVendorHis" })
                     {
                         FrmMain main = ShowMain();
                         try
@@ -54,7 +54,7 @@ namespace LorveNia.Tests
                             string[] numbers = headers.Cast<DataRowView>().Select(r => r["InvoiceNo"].ToString()).Where(n => n.StartsWith("T-")).OrderBy(n => n).ToArray();
                             pivotSource = ((Control)Field(screen, "pivotGridControl1")).GetType().GetProperty("DataSource").GetValue(Field(screen, "pivotGridControl1"));
                             salesView = headers;
-                            if (item == "ixz")
+                            if (item == "bbiCustomerHis")
                             {
                                 sales = numbers;
                                 salesLines = ((DataView)Field(screen, "salesPurchaseDetail2")).Cast<DataRowView>().Where(r => r["InvoiceNo"].ToString() == "T-S1").Select(r => r["ItemCode"].ToString()).ToArray();

@@ -57,13 +57,13 @@ namespace LorveNia.Tests
         [Theory]
         [InlineData("iwx", "FrmMiscellaneous")]
         [InlineData("ixv", "FrmAccPeriod")]
-        [InlineData("jau", "FrmInventoryDis")]
-        [InlineData("ivz", "FrmBankDepositRT")]
+        [InlineData("bbiInventoryDis", "FrmInventoryDis")]
+        [InlineData("bbiBankWithdrawalRT", "FrmBankDepositRT")]
         [InlineData("ixk", "FrmInventoryCom")]
-        [InlineData("ixz", "FrmCustomerHis")]
-        [InlineData("jbf", "FrmBankChangeDuedate")]
+        [InlineData("bbiCustomerHis", "FrmCustomerHis")]
+        [InlineData("bbiBankChangeDuedate", "FrmBankChangeDuedate")]
         [InlineData("iwc", "FrmBankReportsM")]
-        [InlineData("iub", "FrmInventoryPriceG")]
+        [InlineData("bbiInventoryPriceG", "FrmInventoryPriceG")]
         [InlineData("itw", "FrmPurchaseRTCSC")]
         [InlineData("iwz", "FrmMiscellaneousX")]
         [InlineData("bbiBankDeposit", "FrmBankDeposit")]
@@ -80,17 +80,17 @@ namespace LorveNia.Tests
         [InlineData("itc", "FrmFileChangeCode")]
         [InlineData("iwr", "FrmCustomerDef")]
         [InlineData("iww", "FrmZipCode")]
-        [InlineData("iyf", "FrmInventoryEQ")]
+        [InlineData("bbiInventoryEQ", "FrmInventoryEQ")]
         [InlineData("jbs", "FrmCurrency")]
         [InlineData("jay", "FrmVideo")]
         [InlineData("bbiRepairCheckEQ", "FrmRepairCH")]
         [InlineData("bbiRepairOrigin", "FrmRepairRC")]
         [InlineData("bbiRepairService", "FrmRepairSV")]
         [InlineData("isw", "FrmFileSetCompany")]
-        [InlineData("iup", "FrmInventoryReports")]
+        [InlineData("bbiInventoryReports", "FrmInventoryReports")]
         [InlineData("ivm", "FrmBankDeposit")]
         [InlineData("ivn", "FrmSalesInvoiceExtendDate")]
-        [InlineData("ivv", "FrmBankDepositRT")]
+        [InlineData("bbiBankDepositRT", "FrmBankDepositRT")]
         [InlineData("iwf", "FrmBankPayRecCan")]
         [InlineData("iwi", "FrmBankPayRecCan")]
         [InlineData("iwn", "FrmCompany")]
@@ -108,9 +108,9 @@ namespace LorveNia.Tests
         [InlineData("ixj", "FrmMiscellaneous")]
         [InlineData("ixl", "FrmMiscellaneous")]
         [InlineData("jbg", "FrmMiscellaneous")]
-        [InlineData("iyc", "FrmCustomerHis")]
-        [InlineData("jas", "FrmInventoryPricePOS1")]
-        [InlineData("jba", "FrmInventoryBar")]
+        [InlineData("bbiVendorHis", "FrmCustomerHis")]
+        [InlineData("bbiInventoryPricePOS1", "FrmInventoryPricePOS1")]
+        [InlineData("bbiInventoryBar", "FrmInventoryBar")]
         [InlineData("jbu", "FrmSalesInvoiceCanSO")]
         public void CommandOpensItsScreen(string item, string screen)
         {
@@ -197,7 +197,7 @@ namespace LorveNia.Tests
                 FrmMain main = ShowMain();
                 try
                 {
-                    ((BarItem)Field(main, "jau")).PerformClick();
+                    ((BarItem)Field(main, "bbiInventoryDis")).PerformClick();
                     Application.DoEvents();
                     DataSet inventory = (DataSet)Field(main.MdiChildren.Single(), "dsInventory1");
                     rows = inventory.Tables["InventoryKitDis"].Select("RefNo = 'T-K1'");
@@ -258,7 +258,7 @@ namespace LorveNia.Tests
                 FrmMain main = ShowMain();
                 try
                 {
-                    ((BarItem)Field(main, "iuc")).PerformClick();
+                    ((BarItem)Field(main, "bbiInventoryBud")).PerformClick();
                     Application.DoEvents();
                     TreeView tree = (TreeView)Field(main.MdiChildren.Single(), "tvPelmeDex");
                     nodes = tree.Nodes.Cast<TreeNode>().Select(n => n.Tag + " " + n.Text).ToArray();

@@ -176,25 +176,25 @@ namespace LorveNia
             titleItem2.Text = ivt.Caption;
             titleItem3.Text = ivw.Caption;
             titleItem4.Text = ivx.Caption;
-            // The buttons here are not in name order: iwb, iwd, iwc, iwe, iwa. The matching
+            // The buttons here are not in name order: iwb, iwd, iwc, bbiBankCashFlow, iwa. The matching
             // description keys at textItem5 to textItem9 follow this same order. Sorting the
             // buttons without moving the keys would mismatch the tips.
             titleItem5.Text = iwb.Caption;
             titleItem6.Text = iwd.Caption;
             titleItem7.Text = iwc.Caption;
-            titleItem8.Text = iwe.Caption;
+            titleItem8.Text = bbiBankCashFlow.Caption;
             titleItem9.Text = iwa.Caption;
             titleItem10.Text = iwf.Caption;
             titleItem11.Text = iwg.Caption;
             titleItem12.Text = iwh.Caption;
             titleItem13.Text = iwi.Caption;
             titleItem14.Text = iwj.Caption;
-            titleItem15.Text = iwk.Caption;
-            titleItem16.Text = ivz.Caption;
-            titleItem17.Text = ivv.Caption;
+            titleItem15.Text = bbiBankDepositCan.Caption;
+            titleItem16.Text = bbiBankWithdrawalRT.Caption;
+            titleItem17.Text = bbiBankDepositRT.Caption;
             titleItem18.Text = ivu.Caption;
             titleItem19.Text = ivy.Caption;
-            titleItem20.Text = jbf.Caption;
+            titleItem20.Text = bbiBankChangeDuedate.Caption;
             // Each description is fetched by passing a numeric key through bv.axad and then
             // through GetWord. textItemN's key must stay on the same position as titleItemN's
             // button. The same key may serve more than one tip.
@@ -228,19 +228,19 @@ namespace LorveNia
             iwb.SuperTip = superTip5;
             iwd.SuperTip = superTip6;
             iwc.SuperTip = superTip7;
-            iwe.SuperTip = superTip8;
+            bbiBankCashFlow.SuperTip = superTip8;
             iwa.SuperTip = superTip9;
             iwf.SuperTip = superTip10;
             iwg.SuperTip = superTip11;
             iwh.SuperTip = superTip12;
             iwi.SuperTip = superTip13;
             iwj.SuperTip = superTip14;
-            iwk.SuperTip = superTip15;
-            ivz.SuperTip = superTip16;
-            ivv.SuperTip = superTip17;
+            bbiBankDepositCan.SuperTip = superTip15;
+            bbiBankWithdrawalRT.SuperTip = superTip16;
+            bbiBankDepositRT.SuperTip = superTip17;
             ivu.SuperTip = superTip18;
             ivy.SuperTip = superTip19;
-            jbf.SuperTip = superTip20;
+            bbiBankChangeDuedate.SuperTip = superTip20;
         }
         /// <summary>
         /// Builds the hover tips for the second group of nine toolbar buttons, in the same way as

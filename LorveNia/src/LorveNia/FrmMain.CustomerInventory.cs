@@ -10,7 +10,7 @@ namespace LorveNia
         /// order: check the connection, disable the menu item, set the toolbar mode and variant,
         /// build the form, then create its tab, select the tab, and show the form.
         /// </summary>
-        private void jfz(object sender, ItemClickEventArgs e)
+        private void bbiBankDepositCan_ItemClick(object sender, ItemClickEventArgs e)
         {
             // Returns before anything changes. When there is no connection, the menu item stays
             // enabled and no tab or counter changes.
@@ -20,7 +20,7 @@ namespace LorveNia
             }
             // Disabling the item keeps a second click from opening another copy of the same screen
             // while this one exists.
-            this.iwk.Enabled = false;
+            this.bbiBankDepositCan.Enabled = false;
             // This is shared state on the main window. Every handler sets Insert before creating
             // the child, so the new screen starts with the toolbar in that mode.
             pToolBar = LorveNiaEnum.TableMovementText.Insert;
@@ -28,7 +28,7 @@ namespace LorveNia
             // slow form construction and needs no reset here.
             Cursor.Current = Cursors.WaitCursor;
             piFormNo = 2;
-            // Variant 2 of the deposit screen. jgb opens FrmBankDepositRT with 2 and jgc opens it
+            // Variant 2 of the deposit screen. bbiBankWithdrawalRT_ItemClick opens FrmBankDepositRT with 2 and bbiBankDepositRT_ItemClick opens it
             // with 1, so the screen is expected to read piFormNo while it is being built. Set
             // piFormNo before the constructor runs, not after.
             MDIForm none = new FrmBankDepositCan();
@@ -37,7 +37,7 @@ namespace LorveNia
             none.MdiParent = this;
             // The menu caption becomes the form title. The tab then copies it, so the form and its
             // tab always show the same text.
-            none.Text = this.iwk.Caption;
+            none.Text = this.bbiBankDepositCan.Caption;
             // Gives the form the shared tab control, so it can find its own tab later.
             none.TabCtrl = this.irx;
             TabPage page = new TabPage();
@@ -61,19 +61,19 @@ namespace LorveNia
             none.Show();
         }
 
-        private void jga(object sender, ItemClickEventArgs e)
+        private void bbiBankCashFlow_ItemClick(object sender, ItemClickEventArgs e)
         {
             if (!ConnectionExists())
             {
                 return;
             }
-            this.iwe.Enabled = false;
+            this.bbiBankCashFlow.Enabled = false;
             pToolBar = LorveNiaEnum.TableMovementText.Insert;
             Cursor.Current = Cursors.WaitCursor;
             // piFormNo is not set here, so it keeps the value from the last handler that set it.
             MDIForm none = new FrmBankCashFlow();
             none.MdiParent = this;
-            none.Text = this.iwe.Caption;
+            none.Text = this.bbiBankCashFlow.Caption;
             none.TabCtrl = this.irx;
             TabPage page = new TabPage();
             page.Parent = this.irx;
@@ -88,18 +88,18 @@ namespace LorveNia
         /// <summary>
         /// Opens the due-date change screen with no piFormNo value of its own.
         /// </summary>
-        private void jgd(object sender, ItemClickEventArgs e)
+        private void bbiBankChangeDuedate_ItemClick(object sender, ItemClickEventArgs e)
         {
             if (!ConnectionExists())
             {
                 return;
             }
-            this.jbf.Enabled = false;
+            this.bbiBankChangeDuedate.Enabled = false;
             pToolBar = LorveNiaEnum.TableMovementText.Insert;
             Cursor.Current = Cursors.WaitCursor;
             MDIForm none = new FrmBankChangeDuedate();
             none.MdiParent = this;
-            none.Text = this.jbf.Caption;
+            none.Text = this.bbiBankChangeDuedate.Caption;
             none.TabCtrl = this.irx;
             TabPage page = new TabPage();
             page.Parent = this.irx;
@@ -111,21 +111,21 @@ namespace LorveNia
             none.Show();
         }
 
-        private void jge(object sender, ItemClickEventArgs e)
+        private void bbiCustomerHis_ItemClick(object sender, ItemClickEventArgs e)
         {
             if (!ConnectionExists())
             {
                 return;
             }
-            this.ixz.Enabled = false;
+            this.bbiCustomerHis.Enabled = false;
             pToolBar = LorveNiaEnum.TableMovementText.Insert;
             Cursor.Current = Cursors.WaitCursor;
             piFormNo = 1;
-            // Variant 1 of FrmCustomerHis. jgf opens the same class with 2. Customer aging
-            // (jgg/jgh) and customer reports (jgi/jgj) pair 1 and 2 in the same way.
+            // Variant 1 of FrmCustomerHis. bbiVendorHis_ItemClick opens the same class with 2. Customer aging
+            // (bbiCustomerAging_ItemClick/bbiVendorAging_ItemClick) and customer reports (bbiCustomerReports_ItemClick/bbiVendorReports_ItemClick) pair 1 and 2 in the same way.
             MDIForm none = new FrmCustomerHis();
             none.MdiParent = this;
-            none.Text = this.ixz.Caption;
+            none.Text = this.bbiCustomerHis.Caption;
             none.TabCtrl = this.irx;
             TabPage page = new TabPage();
             page.Parent = this.irx;
@@ -138,21 +138,21 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Variant 2 of FrmCustomerHis for the iyc menu item.
+        /// Variant 2 of FrmCustomerHis for the bbiVendorHis menu item.
         /// </summary>
-        private void jgf(object sender, ItemClickEventArgs e)
+        private void bbiVendorHis_ItemClick(object sender, ItemClickEventArgs e)
         {
             if (!ConnectionExists())
             {
                 return;
             }
-            this.iyc.Enabled = false;
+            this.bbiVendorHis.Enabled = false;
             pToolBar = LorveNiaEnum.TableMovementText.Insert;
             Cursor.Current = Cursors.WaitCursor;
             piFormNo = 2;
             MDIForm none = new FrmCustomerHis();
             none.MdiParent = this;
-            none.Text = this.iyc.Caption;
+            none.Text = this.bbiVendorHis.Caption;
             none.TabCtrl = this.irx;
             TabPage page = new TabPage();
             page.Parent = this.irx;
@@ -167,19 +167,19 @@ namespace LorveNia
         /// <summary>
         /// Variant 1 of FrmCustomerAging.
         /// </summary>
-        private void jgg(object sender, ItemClickEventArgs e)
+        private void bbiCustomerAging_ItemClick(object sender, ItemClickEventArgs e)
         {
             if (!ConnectionExists())
             {
                 return;
             }
-            this.iya.Enabled = false;
+            this.bbiCustomerAging.Enabled = false;
             pToolBar = LorveNiaEnum.TableMovementText.Insert;
             Cursor.Current = Cursors.WaitCursor;
             piFormNo = 1;
             MDIForm none = new FrmCustomerAging();
             none.MdiParent = this;
-            none.Text = this.iya.Caption;
+            none.Text = this.bbiCustomerAging.Caption;
             none.TabCtrl = this.irx;
             TabPage page = new TabPage();
             page.Parent = this.irx;
@@ -194,19 +194,19 @@ namespace LorveNia
         /// <summary>
         /// Variant 2 of FrmCustomerAging.
         /// </summary>
-        private void jgh(object sender, ItemClickEventArgs e)
+        private void bbiVendorAging_ItemClick(object sender, ItemClickEventArgs e)
         {
             if (!ConnectionExists())
             {
                 return;
             }
-            this.iyd.Enabled = false;
+            this.bbiVendorAging.Enabled = false;
             pToolBar = LorveNiaEnum.TableMovementText.Insert;
             Cursor.Current = Cursors.WaitCursor;
             piFormNo = 2;
             MDIForm none = new FrmCustomerAging();
             none.MdiParent = this;
-            none.Text = this.iyd.Caption;
+            none.Text = this.bbiVendorAging.Caption;
             none.TabCtrl = this.irx;
             TabPage page = new TabPage();
             page.Parent = this.irx;
@@ -221,19 +221,19 @@ namespace LorveNia
         /// <summary>
         /// Variant 1 of FrmCustomerReports.
         /// </summary>
-        private void jgi(object sender, ItemClickEventArgs e)
+        private void bbiCustomerReports_ItemClick(object sender, ItemClickEventArgs e)
         {
             if (!ConnectionExists())
             {
                 return;
             }
-            this.iyb.Enabled = false;
+            this.bbiCustomerReports.Enabled = false;
             pToolBar = LorveNiaEnum.TableMovementText.Insert;
             Cursor.Current = Cursors.WaitCursor;
             piFormNo = 1;
             MDIForm none = new FrmCustomerReports();
             none.MdiParent = this;
-            none.Text = this.iyb.Caption;
+            none.Text = this.bbiCustomerReports.Caption;
             none.TabCtrl = this.irx;
             TabPage page = new TabPage();
             page.Parent = this.irx;
@@ -248,19 +248,19 @@ namespace LorveNia
         /// <summary>
         /// Variant 2 of FrmCustomerReports.
         /// </summary>
-        private void jgj(object sender, ItemClickEventArgs e)
+        private void bbiVendorReports_ItemClick(object sender, ItemClickEventArgs e)
         {
             if (!ConnectionExists())
             {
                 return;
             }
-            this.iye.Enabled = false;
+            this.bbiVendorReports.Enabled = false;
             pToolBar = LorveNiaEnum.TableMovementText.Insert;
             Cursor.Current = Cursors.WaitCursor;
             piFormNo = 2;
             MDIForm none = new FrmCustomerReports();
             none.MdiParent = this;
-            none.Text = this.iye.Caption;
+            none.Text = this.bbiVendorReports.Caption;
             none.TabCtrl = this.irx;
             TabPage page = new TabPage();
             page.Parent = this.irx;
@@ -273,21 +273,21 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Inventory screens. Only jgo, jgp, jgq, jgr and jgs set piFormNo, and each sets it to 1.
+        /// Inventory screens. Only bbiInventoryPriceG_ItemClick, bbiInventoryBarcode_ItemClick, bbiInventoryPricePOS1_ItemClick, bbiInventoryDis_ItemClick and bbiInventoryBud_ItemClick set piFormNo, and each sets it to 1.
         /// The others keep whatever value was set before.
         /// </summary>
-        partial void jgk(object sender, ItemClickEventArgs e)
+        partial void bbiInventory_ItemClick(object sender, ItemClickEventArgs e)
         {
             if (!ConnectionExists())
             {
                 return;
             }
-            this.itz.Enabled = false;
+            this.bbiInventory.Enabled = false;
             pToolBar = LorveNiaEnum.TableMovementText.Insert;
             Cursor.Current = Cursors.WaitCursor;
             MDIForm none = new FrmInventory();
             none.MdiParent = this;
-            none.Text = this.itz.Caption;
+            none.Text = this.bbiInventory.Caption;
             none.TabCtrl = this.irx;
             TabPage page = new TabPage();
             page.Parent = this.irx;
@@ -299,18 +299,18 @@ namespace LorveNia
             none.Show();
         }
 
-        private void jgl(object sender, ItemClickEventArgs e)
+        private void bbiInventoryEQ_ItemClick(object sender, ItemClickEventArgs e)
         {
             if (!ConnectionExists())
             {
                 return;
             }
-            this.iyf.Enabled = false;
+            this.bbiInventoryEQ.Enabled = false;
             pToolBar = LorveNiaEnum.TableMovementText.Insert;
             Cursor.Current = Cursors.WaitCursor;
             MDIForm none = new FrmInventoryEQ();
             none.MdiParent = this;
-            none.Text = this.iyf.Caption;
+            none.Text = this.bbiInventoryEQ.Caption;
             none.TabCtrl = this.irx;
             TabPage page = new TabPage();
             page.Parent = this.irx;
@@ -322,18 +322,18 @@ namespace LorveNia
             none.Show();
         }
 
-        private void jgm(object sender, ItemClickEventArgs e)
+        private void bbiInventoryAdj_ItemClick(object sender, ItemClickEventArgs e)
         {
             if (!ConnectionExists())
             {
                 return;
             }
-            this.iud.Enabled = false;
+            this.bbiInventoryAdj.Enabled = false;
             pToolBar = LorveNiaEnum.TableMovementText.Insert;
             Cursor.Current = Cursors.WaitCursor;
             MDIForm none = new FrmInventoryAdj();
             none.MdiParent = this;
-            none.Text = this.iud.Caption;
+            none.Text = this.bbiInventoryAdj.Caption;
             none.TabCtrl = this.irx;
             TabPage page = new TabPage();
             page.Parent = this.irx;
@@ -345,18 +345,18 @@ namespace LorveNia
             none.Show();
         }
 
-        private void jgn(object sender, ItemClickEventArgs e)
+        private void bbiInventoryBar_ItemClick(object sender, ItemClickEventArgs e)
         {
             if (!ConnectionExists())
             {
                 return;
             }
-            this.jba.Enabled = false;
+            this.bbiInventoryBar.Enabled = false;
             pToolBar = LorveNiaEnum.TableMovementText.Insert;
             Cursor.Current = Cursors.WaitCursor;
             MDIForm none = new FrmInventoryBar();
             none.MdiParent = this;
-            none.Text = this.jba.Caption;
+            none.Text = this.bbiInventoryBar.Caption;
             none.TabCtrl = this.irx;
             TabPage page = new TabPage();
             page.Parent = this.irx;
@@ -370,9 +370,9 @@ namespace LorveNia
 
         /// <summary>
         /// Here the menu item is disabled after the form is created but before its caption is read.
-        /// The tab and title still take iub's caption.
+        /// The tab and title still take bbiInventoryPriceG's caption.
         /// </summary>
-        private void jgo(object sender, ItemClickEventArgs e)
+        private void bbiInventoryPriceG_ItemClick(object sender, ItemClickEventArgs e)
         {
             if (!ConnectionExists())
             {
@@ -384,8 +384,8 @@ namespace LorveNia
             // Built with piFormNo = 1 and the toolbar already in Insert mode.
             MDIForm none = new FrmInventoryPriceG();
             none.MdiParent = this;
-            this.iub.Enabled = false;
-            none.Text = this.iub.Caption;
+            this.bbiInventoryPriceG.Enabled = false;
+            none.Text = this.bbiInventoryPriceG.Caption;
             none.TabCtrl = this.irx;
             TabPage page = new TabPage();
             page.Parent = this.irx;
@@ -400,19 +400,19 @@ namespace LorveNia
         /// <summary>
         /// Opens FrmInventoryBarcode as variant 1.
         /// </summary>
-        private void jgp(object sender, ItemClickEventArgs e)
+        private void bbiInventoryBarcode_ItemClick(object sender, ItemClickEventArgs e)
         {
             if (!ConnectionExists())
             {
                 return;
             }
-            this.jar.Enabled = false;
+            this.bbiInventoryBarcode.Enabled = false;
             pToolBar = LorveNiaEnum.TableMovementText.Insert;
             Cursor.Current = Cursors.WaitCursor;
             piFormNo = 1;
             MDIForm none = new FrmInventoryBarcode();
             none.MdiParent = this;
-            none.Text = this.jar.Caption;
+            none.Text = this.bbiInventoryBarcode.Caption;
             none.TabCtrl = this.irx;
             TabPage page = new TabPage();
             page.Parent = this.irx;
@@ -427,19 +427,19 @@ namespace LorveNia
         /// <summary>
         /// Opens FrmInventoryPricePOS1 as variant 1.
         /// </summary>
-        private void jgq(object sender, ItemClickEventArgs e)
+        private void bbiInventoryPricePOS1_ItemClick(object sender, ItemClickEventArgs e)
         {
             if (!ConnectionExists())
             {
                 return;
             }
-            this.jas.Enabled = false;
+            this.bbiInventoryPricePOS1.Enabled = false;
             pToolBar = LorveNiaEnum.TableMovementText.Insert;
             Cursor.Current = Cursors.WaitCursor;
             piFormNo = 1;
             MDIForm none = new FrmInventoryPricePOS1();
             none.MdiParent = this;
-            none.Text = this.jas.Caption;
+            none.Text = this.bbiInventoryPricePOS1.Caption;
             none.TabCtrl = this.irx;
             TabPage page = new TabPage();
             page.Parent = this.irx;
@@ -454,19 +454,19 @@ namespace LorveNia
         /// <summary>
         /// Opens FrmInventoryBud as variant 1.
         /// </summary>
-        private void jgs(object sender, ItemClickEventArgs e)
+        private void bbiInventoryBud_ItemClick(object sender, ItemClickEventArgs e)
         {
             if (!ConnectionExists())
             {
                 return;
             }
-            this.iuc.Enabled = false;
+            this.bbiInventoryBud.Enabled = false;
             pToolBar = LorveNiaEnum.TableMovementText.Insert;
             Cursor.Current = Cursors.WaitCursor;
             piFormNo = 1;
             MDIForm none = new FrmInventoryBud();
             none.MdiParent = this;
-            none.Text = this.iuc.Caption;
+            none.Text = this.bbiInventoryBud.Caption;
             none.TabCtrl = this.irx;
             TabPage page = new TabPage();
             page.Parent = this.irx;
@@ -478,18 +478,18 @@ namespace LorveNia
             none.Show();
         }
 
-        private void jgu(object sender, ItemClickEventArgs e)
+        private void bbiInventoryReports_ItemClick(object sender, ItemClickEventArgs e)
         {
             if (!ConnectionExists())
             {
                 return;
             }
-            this.iup.Enabled = false;
+            this.bbiInventoryReports.Enabled = false;
             pToolBar = LorveNiaEnum.TableMovementText.Insert;
             Cursor.Current = Cursors.WaitCursor;
             MDIForm none = new FrmInventoryReports();
             none.MdiParent = this;
-            none.Text = this.iup.Caption;
+            none.Text = this.bbiInventoryReports.Caption;
             none.TabCtrl = this.irx;
             TabPage page = new TabPage();
             page.Parent = this.irx;
@@ -504,18 +504,18 @@ namespace LorveNia
         /// <summary>
         /// Opens FrmInventoryTR and leaves piFormNo unchanged.
         /// </summary>
-        private void jgv(object sender, ItemClickEventArgs e)
+        private void bbiInventoryTR_ItemClick(object sender, ItemClickEventArgs e)
         {
             if (!ConnectionExists())
             {
                 return;
             }
-            this.iua.Enabled = false;
+            this.bbiInventoryTR.Enabled = false;
             pToolBar = LorveNiaEnum.TableMovementText.Insert;
             Cursor.Current = Cursors.WaitCursor;
             MDIForm none = new FrmInventoryTR();
             none.MdiParent = this;
-            none.Text = this.iua.Caption;
+            none.Text = this.bbiInventoryTR.Caption;
             none.TabCtrl = this.irx;
             TabPage page = new TabPage();
             page.Parent = this.irx;
@@ -530,19 +530,19 @@ namespace LorveNia
         /// <summary>
         /// Opens FrmInventoryDis as variant 1.
         /// </summary>
-        private void jgr(object sender, ItemClickEventArgs e)
+        private void bbiInventoryDis_ItemClick(object sender, ItemClickEventArgs e)
         {
             if (!ConnectionExists())
             {
                 return;
             }
-            this.jau.Enabled = false;
+            this.bbiInventoryDis.Enabled = false;
             pToolBar = LorveNiaEnum.TableMovementText.Insert;
             Cursor.Current = Cursors.WaitCursor;
             piFormNo = 1;
             MDIForm none = new FrmInventoryDis();
             none.MdiParent = this;
-            none.Text = this.jau.Caption;
+            none.Text = this.bbiInventoryDis.Caption;
             none.TabCtrl = this.irx;
             TabPage page = new TabPage();
             page.Parent = this.irx;
@@ -555,21 +555,21 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// FrmInventoryReportsM and FrmInventoryReports (jgu) are separate classes, each with its
+        /// FrmInventoryReportsM and FrmInventoryReports (bbiInventoryReports_ItemClick) are separate classes, each with its
         /// own menu item.
         /// </summary>
-        private void jgt(object sender, ItemClickEventArgs e)
+        private void bbiInventoryReportsM_ItemClick(object sender, ItemClickEventArgs e)
         {
             if (!ConnectionExists())
             {
                 return;
             }
-            this.iuo.Enabled = false;
+            this.bbiInventoryReportsM.Enabled = false;
             pToolBar = LorveNiaEnum.TableMovementText.Insert;
             Cursor.Current = Cursors.WaitCursor;
             MDIForm none = new FrmInventoryReportsM();
             none.MdiParent = this;
-            none.Text = this.iuo.Caption;
+            none.Text = this.bbiInventoryReportsM.Caption;
             none.TabCtrl = this.irx;
             TabPage page = new TabPage();
             page.Parent = this.irx;
@@ -584,19 +584,19 @@ namespace LorveNia
         /// <summary>
         /// Variant 2 of the deposit screen, shown only after the connection check.
         /// </summary>
-        private void jgb(object sender, ItemClickEventArgs e)
+        private void bbiBankWithdrawalRT_ItemClick(object sender, ItemClickEventArgs e)
         {
             if (!ConnectionExists())
             {
                 return;
             }
-            this.ivz.Enabled = false;
+            this.bbiBankWithdrawalRT.Enabled = false;
             pToolBar = LorveNiaEnum.TableMovementText.Insert;
             Cursor.Current = Cursors.WaitCursor;
             piFormNo = 2;
             MDIForm none = new FrmBankDepositRT();
             none.MdiParent = this;
-            none.Text = this.ivz.Caption;
+            none.Text = this.bbiBankWithdrawalRT.Caption;
             none.TabCtrl = this.irx;
             TabPage page = new TabPage();
             page.Parent = this.irx;
@@ -609,23 +609,23 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Variant 1 of FrmBankDepositRT for the ivv menu item.
+        /// Variant 1 of FrmBankDepositRT for the bbiBankDepositRT menu item.
         /// </summary>
-        private void jgc(object sender, ItemClickEventArgs e)
+        private void bbiBankDepositRT_ItemClick(object sender, ItemClickEventArgs e)
         {
             if (!ConnectionExists())
             {
                 return;
             }
-            this.ivv.Enabled = false;
+            this.bbiBankDepositRT.Enabled = false;
             pToolBar = LorveNiaEnum.TableMovementText.Insert;
             Cursor.Current = Cursors.WaitCursor;
-            // Same form class as jgb, but variant 1. Only piFormNo and the menu item differ
+            // Same form class as bbiBankWithdrawalRT_ItemClick, but variant 1. Only piFormNo and the menu item differ
             // between the two handlers.
             piFormNo = 1;
             MDIForm none = new FrmBankDepositRT();
             none.MdiParent = this;
-            none.Text = this.ivv.Caption;
+            none.Text = this.bbiBankDepositRT.Caption;
             none.TabCtrl = this.irx;
             TabPage page = new TabPage();
             page.Parent = this.irx;

@@ -11,8 +11,8 @@ namespace LorveNia
         private void jjy()
         {
             // The numeric suffix ties a SuperToolTip to the item it is assigned to below, in this
-            // order: itz, iuc, iud, iua, iue, iuf, iug, iuh, iub, iup, iuo, iui, iuj, iuk, iul,
-            // iun, ium, iyf, jam, jba. Title item N is filled from that same item, so keep all
+            // order: bbiInventory, bbiInventoryBud, bbiInventoryAdj, bbiInventoryTR, iue, iuf, iug, iuh, bbiInventoryPriceG, bbiInventoryReports, bbiInventoryReportsM, iui, iuj, iuk, iul,
+            // iun, ium, bbiInventoryEQ, jam, bbiInventoryBar. Title item N is filled from that same item, so keep all
             // three lists aligned when inserting or removing a button.
             DevExpress.Utils.SuperToolTip superToolTip1 = new DevExpress.Utils.SuperToolTip();
             DevExpress.Utils.SuperToolTip superToolTip2 = new DevExpress.Utils.SuperToolTip();
@@ -56,7 +56,7 @@ namespace LorveNia
             DevExpress.Utils.ToolTipTitleItem toolTipTitleItem18 = new DevExpress.Utils.ToolTipTitleItem();
             DevExpress.Utils.ToolTipTitleItem toolTipTitleItem19 = new DevExpress.Utils.ToolTipTitleItem();
             DevExpress.Utils.ToolTipTitleItem toolTipTitleItem20 = new DevExpress.Utils.ToolTipTitleItem();
-            // There are only nineteen help lines, because superToolTip18 (for iyf) gets a title
+            // There are only nineteen help lines, because superToolTip18 (for bbiInventoryEQ) gets a title
             // but no body. From toolTipItem18 onward the help-line number is one lower than its
             // tooltip's number.
             DevExpress.Utils.ToolTipItem toolTipItem1 = new DevExpress.Utils.ToolTipItem();
@@ -160,23 +160,23 @@ namespace LorveNia
             superToolTip16.Items.Add(toolTipItem16);
             superToolTip17.Items.Add(toolTipItem17);
             // Here the numbering shifts: toolTipItem18 goes to superToolTip19 (jam) and
-            // toolTipItem19 goes to superToolTip20 (jba). Adding a help line for iyf means adding
+            // toolTipItem19 goes to superToolTip20 (bbiInventoryBar). Adding a help line for bbiInventoryEQ means adding
             // to superToolTip18, and the later item numbers do not need to change.
             superToolTip19.Items.Add(toolTipItem18);
             superToolTip20.Items.Add(toolTipItem19);
             // Each title shows the caption its item has at this moment. The assignments are not in
             // numeric order, since title 7 (iug) is set after title 17, but each title is still
             // taken from the item that receives its tooltip below.
-            toolTipTitleItem1.Text = this.itz.Caption;
-            toolTipTitleItem2.Text = this.iuc.Caption;
-            toolTipTitleItem3.Text = this.iud.Caption;
-            toolTipTitleItem4.Text = this.iua.Caption;
+            toolTipTitleItem1.Text = this.bbiInventory.Caption;
+            toolTipTitleItem2.Text = this.bbiInventoryBud.Caption;
+            toolTipTitleItem3.Text = this.bbiInventoryAdj.Caption;
+            toolTipTitleItem4.Text = this.bbiInventoryTR.Caption;
             toolTipTitleItem5.Text = this.iue.Caption;
             toolTipTitleItem6.Text = this.iuf.Caption;
             toolTipTitleItem8.Text = this.iuh.Caption;
-            toolTipTitleItem9.Text = this.iub.Caption;
-            toolTipTitleItem10.Text = this.iup.Caption;
-            toolTipTitleItem11.Text = this.iuo.Caption;
+            toolTipTitleItem9.Text = this.bbiInventoryPriceG.Caption;
+            toolTipTitleItem10.Text = this.bbiInventoryReports.Caption;
+            toolTipTitleItem11.Text = this.bbiInventoryReportsM.Caption;
             toolTipTitleItem12.Text = this.iui.Caption;
             toolTipTitleItem13.Text = this.iuj.Caption;
             toolTipTitleItem14.Text = this.iuk.Caption;
@@ -184,12 +184,12 @@ namespace LorveNia
             toolTipTitleItem16.Text = this.iun.Caption;
             toolTipTitleItem17.Text = this.ium.Caption;
             toolTipTitleItem7.Text = this.iug.Caption;
-            toolTipTitleItem18.Text = this.iyf.Caption;
+            toolTipTitleItem18.Text = this.bbiInventoryEQ.Caption;
             toolTipTitleItem19.Text = this.jam.Caption;
-            toolTipTitleItem20.Text = this.jba.Caption;
+            toolTipTitleItem20.Text = this.bbiInventoryBar.Caption;
             // Help-line text is looked up by number through bv.axad and then passed through
             // GetWord. Item N gets the text for the Nth number in this list, so toolTipItem18 and
-            // toolTipItem19 receive the 18th and 19th texts, which show up under jam and jba. A
+            // toolTipItem19 receive the 18th and 19th texts, which show up under jam and bbiInventoryBar. A
             // number moved within this list moves its text to a different button.
             toolTipItem1.Text = GetWord(bv.axad(505365));
             toolTipItem2.Text = GetWord(bv.axad(505359));
@@ -212,26 +212,26 @@ namespace LorveNia
             toolTipItem19.Text = GetWord(bv.axad(505569));
             // The tooltips are attached last, after their titles, help lines and fonts are filled
             // in, so each item receives a tooltip that already has its content.
-            this.itz.SuperTip = superToolTip1;
-            this.iuc.SuperTip = superToolTip2;
-            this.iud.SuperTip = superToolTip3;
-            this.iua.SuperTip = superToolTip4;
+            this.bbiInventory.SuperTip = superToolTip1;
+            this.bbiInventoryBud.SuperTip = superToolTip2;
+            this.bbiInventoryAdj.SuperTip = superToolTip3;
+            this.bbiInventoryTR.SuperTip = superToolTip4;
             this.iue.SuperTip = superToolTip5;
             this.iuf.SuperTip = superToolTip6;
             this.iug.SuperTip = superToolTip7;
             this.iuh.SuperTip = superToolTip8;
-            this.iub.SuperTip = superToolTip9;
-            this.iup.SuperTip = superToolTip10;
-            this.iuo.SuperTip = superToolTip11;
+            this.bbiInventoryPriceG.SuperTip = superToolTip9;
+            this.bbiInventoryReports.SuperTip = superToolTip10;
+            this.bbiInventoryReportsM.SuperTip = superToolTip11;
             this.iui.SuperTip = superToolTip12;
             this.iuj.SuperTip = superToolTip13;
             this.iuk.SuperTip = superToolTip14;
             this.iul.SuperTip = superToolTip15;
             this.iun.SuperTip = superToolTip16;
             this.ium.SuperTip = superToolTip17;
-            this.iyf.SuperTip = superToolTip18;
+            this.bbiInventoryEQ.SuperTip = superToolTip18;
             this.jam.SuperTip = superToolTip19;
-            this.jba.SuperTip = superToolTip20;
+            this.bbiInventoryBar.SuperTip = superToolTip20;
         }
     }
 }

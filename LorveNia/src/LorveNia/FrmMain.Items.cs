@@ -68,13 +68,13 @@ namespace LorveNia
 			bbiRepairNotRepair, bbiRepairOrigin, bbiRepairReturn, bbiRepairService, bbiResetSettings, bbiRestore,
 			bbiSubsidiarySetup, bbiUserCounter, bbiVoucherSetup, bbiWConfigurator, ise, isf, isg, ish, isi, isj, isk,
 			isl, ism, isn, iso, isp, isq, isr, iss, ist, isw, isx, isy, isz, ita, itb, itc, itd, ite, itf, itg, ith,
-			iti, itj, itk, itl, itm, itn, ito, itp, itq, itr, its, itt, itu, itv, itw, itx, ity, itz, iua, iub, iuc,
-			iud, iue, iuf, iug, iuh, iui, iuj, iuk, iul, ium, iun, iuo, iup, iuq, iur, ius, iut, iuu, iuv, iuw, iux,
+			iti, itj, itk, itl, itm, itn, ito, itp, itq, itr, its, itt, itu, itv, itw, itx, ity, bbiInventory, bbiInventoryTR, bbiInventoryPriceG, bbiInventoryBud,
+			bbiInventoryAdj, iue, iuf, iug, iuh, iui, iuj, iuk, iul, ium, iun, bbiInventoryReportsM, bbiInventoryReports, iuq, iur, ius, iut, iuu, iuv, iuw, iux,
 			iuy, iuz, iva, ivb, ivc, ivd, ive, ivf, ivg, ivh, ivi, ivj, ivk, ivl, ivm, ivn, ivo, ivp, ivq, ivs, ivt,
-			ivu, ivv, ivw, ivx, ivy, ivz, iwa, iwb, iwc, iwd, iwe, iwf, iwg, iwh, iwi, iwj, iwk, iwl, iwm, iwn, iwo,
+			ivu, bbiBankDepositRT, ivw, ivx, ivy, bbiBankWithdrawalRT, iwa, iwb, iwc, iwd, bbiBankCashFlow, iwf, iwg, iwh, iwi, iwj, bbiBankDepositCan, iwl, iwm, iwn, iwo,
 			iwp, iwq, iwr, iws, iwt, iwu, iwv, iww, iwx, iwy, iwz, ixa, ixb, ixc, ixd, ixe, ixf, ixg, ixh, ixi, ixj,
-			ixk, ixl, ixm, ixo, ixt, ixu, ixv, ixw, ixx, ixy, ixz, iya, iyb, iyc, iyd, iye, iyf, jaf, jag, jam, jan,
-			jar, jas, jau, jav, jax, jay, jba, jbb, jbd, jbe, jbf, jbg, jbh, jbi, jbj, jbk, jbl, jbm, jbn, jbo, jbp,
+			ixk, ixl, ixm, ixo, ixt, ixu, ixv, ixw, ixx, ixy, bbiCustomerHis, bbiCustomerAging, bbiCustomerReports, bbiVendorHis, bbiVendorAging, bbiVendorReports, bbiInventoryEQ, jaf, jag, jam, jan,
+			bbiInventoryBarcode, bbiInventoryPricePOS1, bbiInventoryDis, jav, jax, jay, bbiInventoryBar, jbb, jbd, jbe, bbiBankChangeDuedate, jbg, jbh, jbi, jbj, jbk, jbl, jbm, jbn, jbo, jbp,
 			jbq, jbs, jbu, jbv, jbw, miAcTransLog, miApAging, miApCollect, miApReport, miApVendor, miArArchieve,
 			miArCustomerAgingList, miArLists, miAuthority, miAutoD2H1, miAutoUS2HK, miBackUp, miBackUpWeb,
 			miBankBilling, miBankBillingwo, miBankCF, miBankCP, miBankCRF, miBankCRP, miBankCRR, miBankCS, miBankPB,
@@ -151,7 +151,7 @@ namespace LorveNia
 		partial void jdb(object sender, ItemClickEventArgs e);
 		partial void jdd(object sender, ItemClickEventArgs e);
 		partial void jdg(object sender, ItemClickEventArgs e);
-		partial void jgk(object sender, ItemClickEventArgs e);
+		partial void bbiInventory_ItemClick(object sender, ItemClickEventArgs e);
 
 		private void InitializeComponent()
 		{
@@ -477,11 +477,11 @@ namespace LorveNia
 			this.itw = new BarButtonItem();
 			this.itx = new BarButtonItem();
 			this.ity = new BarButtonItem();
-			this.itz = new BarButtonItem();
-			this.iua = new BarButtonItem();
-			this.iub = new BarButtonItem();
-			this.iuc = new BarButtonItem();
-			this.iud = new BarButtonItem();
+			this.bbiInventory = new BarButtonItem();
+			this.bbiInventoryTR = new BarButtonItem();
+			this.bbiInventoryPriceG = new BarButtonItem();
+			this.bbiInventoryBud = new BarButtonItem();
+			this.bbiInventoryAdj = new BarButtonItem();
 			this.iue = new BarButtonItem();
 			this.iuf = new BarButtonItem();
 			this.iug = new BarButtonItem();
@@ -492,8 +492,8 @@ namespace LorveNia
 			this.iul = new BarButtonItem();
 			this.ium = new BarButtonItem();
 			this.iun = new BarButtonItem();
-			this.iuo = new BarButtonItem();
-			this.iup = new BarButtonItem();
+			this.bbiInventoryReportsM = new BarButtonItem();
+			this.bbiInventoryReports = new BarButtonItem();
 			this.iuq = new BarButtonItem();
 			this.iur = new BarButtonItem();
 			this.ius = new BarButtonItem();
@@ -524,22 +524,22 @@ namespace LorveNia
 			this.ivs = new BarButtonItem();
 			this.ivt = new BarButtonItem();
 			this.ivu = new BarButtonItem();
-			this.ivv = new BarButtonItem();
+			this.bbiBankDepositRT = new BarButtonItem();
 			this.ivw = new BarButtonItem();
 			this.ivx = new BarButtonItem();
 			this.ivy = new BarButtonItem();
-			this.ivz = new BarButtonItem();
+			this.bbiBankWithdrawalRT = new BarButtonItem();
 			this.iwa = new BarButtonItem();
 			this.iwb = new BarButtonItem();
 			this.iwc = new BarButtonItem();
 			this.iwd = new BarButtonItem();
-			this.iwe = new BarButtonItem();
+			this.bbiBankCashFlow = new BarButtonItem();
 			this.iwf = new BarButtonItem();
 			this.iwg = new BarButtonItem();
 			this.iwh = new BarButtonItem();
 			this.iwi = new BarButtonItem();
 			this.iwj = new BarButtonItem();
-			this.iwk = new BarButtonItem();
+			this.bbiBankDepositCan = new BarButtonItem();
 			this.iwl = new BarButtonItem();
 			this.iwm = new BarButtonItem();
 			this.iwn = new BarButtonItem();
@@ -575,28 +575,28 @@ namespace LorveNia
 			this.ixw = new BarButtonItem();
 			this.ixx = new BarButtonItem();
 			this.ixy = new BarButtonItem();
-			this.ixz = new BarButtonItem();
-			this.iya = new BarButtonItem();
-			this.iyb = new BarButtonItem();
-			this.iyc = new BarButtonItem();
-			this.iyd = new BarButtonItem();
-			this.iye = new BarButtonItem();
-			this.iyf = new BarButtonItem();
+			this.bbiCustomerHis = new BarButtonItem();
+			this.bbiCustomerAging = new BarButtonItem();
+			this.bbiCustomerReports = new BarButtonItem();
+			this.bbiVendorHis = new BarButtonItem();
+			this.bbiVendorAging = new BarButtonItem();
+			this.bbiVendorReports = new BarButtonItem();
+			this.bbiInventoryEQ = new BarButtonItem();
 			this.jaf = new BarButtonItem();
 			this.jag = new BarButtonItem();
 			this.jam = new BarButtonItem();
 			this.jan = new BarButtonItem();
-			this.jar = new BarButtonItem();
-			this.jas = new BarButtonItem();
-			this.jau = new BarButtonItem();
+			this.bbiInventoryBarcode = new BarButtonItem();
+			this.bbiInventoryPricePOS1 = new BarButtonItem();
+			this.bbiInventoryDis = new BarButtonItem();
 			this.jav = new BarButtonItem();
 			this.jax = new BarButtonItem();
 			this.jay = new BarButtonItem();
-			this.jba = new BarButtonItem();
+			this.bbiInventoryBar = new BarButtonItem();
 			this.jbb = new BarButtonItem();
 			this.jbd = new BarButtonItem();
 			this.jbe = new BarButtonItem();
-			this.jbf = new BarButtonItem();
+			this.bbiBankChangeDuedate = new BarButtonItem();
 			this.jbg = new BarButtonItem();
 			this.jbh = new BarButtonItem();
 			this.jbi = new BarButtonItem();
@@ -943,19 +943,19 @@ namespace LorveNia
 					this.isp, this.isq, this.isr, this.iss, this.ist, this.isw, this.isx, this.isy, this.isz, this.ita,
 					this.itb, this.itc, this.itd, this.ite, this.itf, this.itg, this.ith, this.iti, this.itj, this.itk,
 					this.itl, this.itm, this.itn, this.ito, this.itp, this.itq, this.itr, this.its, this.itt, this.itu,
-					this.itv, this.itw, this.itx, this.ity, this.itz, this.iua, this.iub, this.iuc, this.iud, this.iue,
-					this.iuf, this.iug, this.iuh, this.iui, this.iuj, this.iuk, this.iul, this.ium, this.iun, this.iuo,
-					this.iup, this.iuq, this.iur, this.ius, this.iut, this.iuu, this.iuv, this.iuw, this.iux, this.iuy,
+					this.itv, this.itw, this.itx, this.ity, this.bbiInventory, this.bbiInventoryTR, this.bbiInventoryPriceG, this.bbiInventoryBud, this.bbiInventoryAdj, this.iue,
+					this.iuf, this.iug, this.iuh, this.iui, this.iuj, this.iuk, this.iul, this.ium, this.iun, this.bbiInventoryReportsM,
+					this.bbiInventoryReports, this.iuq, this.iur, this.ius, this.iut, this.iuu, this.iuv, this.iuw, this.iux, this.iuy,
 					this.iuz, this.iva, this.ivb, this.ivc, this.ivd, this.ive, this.ivf, this.ivg, this.ivh, this.ivi,
 					this.ivj, this.ivk, this.ivl, this.ivm, this.ivn, this.ivo, this.ivp, this.ivq, this.ivs, this.ivt,
-					this.ivu, this.ivv, this.ivw, this.ivx, this.ivy, this.ivz, this.iwa, this.iwb, this.iwc, this.iwd,
-					this.iwe, this.iwf, this.iwg, this.iwh, this.iwi, this.iwj, this.iwk, this.iwl, this.iwm, this.iwn,
+					this.ivu, this.bbiBankDepositRT, this.ivw, this.ivx, this.ivy, this.bbiBankWithdrawalRT, this.iwa, this.iwb, this.iwc, this.iwd,
+					this.bbiBankCashFlow, this.iwf, this.iwg, this.iwh, this.iwi, this.iwj, this.bbiBankDepositCan, this.iwl, this.iwm, this.iwn,
 					this.iwo, this.iwp, this.iwq, this.iwr, this.iws, this.iwt, this.iwu, this.iwv, this.iww, this.iwx,
 					this.iwy, this.iwz, this.ixa, this.ixb, this.ixc, this.ixd, this.ixe, this.ixf, this.ixg, this.ixh,
 					this.ixi, this.ixj, this.ixk, this.ixl, this.ixm, this.ixo, this.ixt, this.ixu, this.ixv, this.ixw,
-					this.ixx, this.ixy, this.ixz, this.iya, this.iyb, this.iyc, this.iyd, this.iye, this.iyf, this.jaf,
-					this.jag, this.jam, this.jan, this.jar, this.jas, this.jau, this.jav, this.jax, this.jay, this.jba,
-					this.jbb, this.jbd, this.jbe, this.jbf, this.jbg, this.jbh, this.jbi, this.jbj, this.jbk, this.jbl,
+					this.ixx, this.ixy, this.bbiCustomerHis, this.bbiCustomerAging, this.bbiCustomerReports, this.bbiVendorHis, this.bbiVendorAging, this.bbiVendorReports, this.bbiInventoryEQ, this.jaf,
+					this.jag, this.jam, this.jan, this.bbiInventoryBarcode, this.bbiInventoryPricePOS1, this.bbiInventoryDis, this.jav, this.jax, this.jay, this.bbiInventoryBar,
+					this.jbb, this.jbd, this.jbe, this.bbiBankChangeDuedate, this.jbg, this.jbh, this.jbi, this.jbj, this.jbk, this.jbl,
 					this.jbm, this.jbn, this.jbo, this.jbp, this.jbq, this.jbs, this.jbu, this.jbv, this.jbw,
 					this.miAcTransLog, this.miApAging, this.miApCollect, this.miApReport, this.miApVendor,
 					this.miArArchieve, this.miArCustomerAgingList, this.miArLists, this.miAuthority, this.miAutoD2H1,
@@ -1049,10 +1049,10 @@ namespace LorveNia
 			this.iyq.ItemLinks.Add(this.ivp);
 			this.iyq.ItemLinks.Add(this.isx);
 			this.iyt.Groups.AddRange(new RibbonPageGroup[] { this.iyx, this.iyz, this.iza, this.izb, this.izc });
-			this.iyx.ItemLinks.Add(this.iyb);
-			this.iyx.ItemLinks.Add(this.iye);
-			this.iyx.ItemLinks.Add(this.iuo);
-			this.iyx.ItemLinks.Add(this.iup);
+			this.iyx.ItemLinks.Add(this.bbiCustomerReports);
+			this.iyx.ItemLinks.Add(this.bbiVendorReports);
+			this.iyx.ItemLinks.Add(this.bbiInventoryReportsM);
+			this.iyx.ItemLinks.Add(this.bbiInventoryReports);
 			this.iyx.ItemLinks.Add(this.itm);
 			this.iyx.ItemLinks.Add(this.itn);
 			this.iyx.ItemLinks.Add(this.ivb);
@@ -1088,15 +1088,15 @@ namespace LorveNia
 			this.izn.ItemLinks.Add(this.itw);
 			RibbonPageGroup izoGroup = new RibbonPageGroup();
 			this.izo.Groups.AddRange(new RibbonPageGroup[] { izoGroup });
-			izoGroup.ItemLinks.Add(this.iwk);
-			izoGroup.ItemLinks.Add(this.iwe);
-			izoGroup.ItemLinks.Add(this.ivz);
-			izoGroup.ItemLinks.Add(this.ivv);
-			izoGroup.ItemLinks.Add(this.jbf);
-			izoGroup.ItemLinks.Add(this.ixz);
-			izoGroup.ItemLinks.Add(this.iyc);
-			izoGroup.ItemLinks.Add(this.iya);
-			izoGroup.ItemLinks.Add(this.iyd);
+			izoGroup.ItemLinks.Add(this.bbiBankDepositCan);
+			izoGroup.ItemLinks.Add(this.bbiBankCashFlow);
+			izoGroup.ItemLinks.Add(this.bbiBankWithdrawalRT);
+			izoGroup.ItemLinks.Add(this.bbiBankDepositRT);
+			izoGroup.ItemLinks.Add(this.bbiBankChangeDuedate);
+			izoGroup.ItemLinks.Add(this.bbiCustomerHis);
+			izoGroup.ItemLinks.Add(this.bbiVendorHis);
+			izoGroup.ItemLinks.Add(this.bbiCustomerAging);
+			izoGroup.ItemLinks.Add(this.bbiVendorAging);
 			izoGroup.ItemLinks.Add(this.bbiBankDeposit);
 			izoGroup.ItemLinks.Add(this.ivm);
 			izoGroup.ItemLinks.Add(this.jbi);
@@ -1143,16 +1143,16 @@ namespace LorveNia
 			izoGroup.ItemLinks.Add(this.iwi);
 			izoGroup.ItemLinks.Add(this.iwj);
 			this.izs.Groups.AddRange(new RibbonPageGroup[] { this.jaz });
-			this.jaz.ItemLinks.Add(this.itz);
-			this.jaz.ItemLinks.Add(this.iyf);
-			this.jaz.ItemLinks.Add(this.iud);
-			this.jaz.ItemLinks.Add(this.jba);
-			this.jaz.ItemLinks.Add(this.iub);
-			this.jaz.ItemLinks.Add(this.jar);
-			this.jaz.ItemLinks.Add(this.jas);
-			this.jaz.ItemLinks.Add(this.jau);
-			this.jaz.ItemLinks.Add(this.iuc);
-			this.jaz.ItemLinks.Add(this.iua);
+			this.jaz.ItemLinks.Add(this.bbiInventory);
+			this.jaz.ItemLinks.Add(this.bbiInventoryEQ);
+			this.jaz.ItemLinks.Add(this.bbiInventoryAdj);
+			this.jaz.ItemLinks.Add(this.bbiInventoryBar);
+			this.jaz.ItemLinks.Add(this.bbiInventoryPriceG);
+			this.jaz.ItemLinks.Add(this.bbiInventoryBarcode);
+			this.jaz.ItemLinks.Add(this.bbiInventoryPricePOS1);
+			this.jaz.ItemLinks.Add(this.bbiInventoryDis);
+			this.jaz.ItemLinks.Add(this.bbiInventoryBud);
+			this.jaz.ItemLinks.Add(this.bbiInventoryTR);
 			this.jaz.ItemLinks.Add(this.bbiInventoryKit);
 			this.jaz.ItemLinks.Add(this.bbiInventoryReq);
 			this.jaz.ItemLinks.Add(this.bbiInventoryReqMC);

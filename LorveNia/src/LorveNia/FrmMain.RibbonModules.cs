@@ -224,7 +224,7 @@ namespace LorveNia
             }
             else if (module == bv.axad(504777))
             {
-                if (itz.Visibility != BarItemVisibility.Never)
+                if (bbiInventory.Visibility != BarItemVisibility.Never)
                 {
                     OpenModule12(sender, args);
                 }
@@ -431,14 +431,14 @@ namespace LorveNia
 
         private void OpenModule12(object sender, ItemClickEventArgs e)
         {
-            if (itz.Enabled)
+            if (bbiInventory.Enabled)
             {
-                jgk(sender, e);
+                bbiInventory_ItemClick(sender, e);
                 return;
             }
             for (int i = 0; i < irx.TabCount; i++)
             {
-                if (irx.TabPages[i].Text == itz.Caption)
+                if (irx.TabPages[i].Text == bbiInventory.Caption)
                 {
                     irg = true;
                     irx.SelectedTab = irx.TabPages[i];

@@ -73,19 +73,19 @@ namespace LorveNia
             // The title text is read from each button's Caption at the moment this method runs. If
             // a caption is changed afterwards, for example on a language switch, the tip keeps the
             // old heading until this method is called again.
-            toolTipTitleItemdelete.Text = ixz.Caption;
-            toolTipTitleItemedit.Text = iya.Caption;
-            toolTipTitleItemadd.Text = iyb.Caption;
-            toolTipTitleItemget.Text = iyc.Caption;
-            toolTipTitleItempexcel.Text = iyd.Caption;
-            toolTipTitleIteminsert.Text = iye.Caption;
+            toolTipTitleItemdelete.Text = bbiCustomerHis.Caption;
+            toolTipTitleItemedit.Text = bbiCustomerAging.Caption;
+            toolTipTitleItemadd.Text = bbiCustomerReports.Caption;
+            toolTipTitleItemget.Text = bbiVendorHis.Caption;
+            toolTipTitleItempexcel.Text = bbiVendorAging.Caption;
+            toolTipTitleIteminsert.Text = bbiVendorReports.Caption;
 
             // The body text is looked up by numeric key through GetWord. The numbers pair with the
             // buttons by position in this list. Reordering these lines without also reordering the
             // SuperTip assignments below would show the wrong description on a button.
             toolTipItemdelete.Text = GetWord(28010);
             toolTipItemedit.Text = GetWord(28012);
-            // Three buttons here (iyb, iyd and iye) use the same key, 17623, so they show
+            // Three buttons here (bbiCustomerReports, bbiVendorAging and bbiVendorReports) use the same key, 17623, so they show
             // identical description text under different captions.
             toolTipItemadd.Text = GetWord(17623);
             toolTipItemget.Text = GetWord(28006);
@@ -97,12 +97,12 @@ namespace LorveNia
             // Attaching the finished tip to the button comes last, so the button never exposes a
             // half-filled tip. Assigning SuperTip replaces any tip the button already had, so
             // calling this method again rebuilds and swaps every tip in this group.
-            ixz.SuperTip = superToolTipbardelete;
-            iya.SuperTip = superToolTipbaredit;
-            iyb.SuperTip = superToolTipbadadd;
-            iyc.SuperTip = superToolTipbadget;
-            iyd.SuperTip = superToolTipsalegetexcel;
-            iye.SuperTip = superToolTipsaleaddetail;
+            bbiCustomerHis.SuperTip = superToolTipbardelete;
+            bbiCustomerAging.SuperTip = superToolTipbaredit;
+            bbiCustomerReports.SuperTip = superToolTipbadadd;
+            bbiVendorHis.SuperTip = superToolTipbadget;
+            bbiVendorAging.SuperTip = superToolTipsalegetexcel;
+            bbiVendorReports.SuperTip = superToolTipsaleaddetail;
         }
 
         /// <summary>
@@ -321,7 +321,7 @@ namespace LorveNia
             // index's line here.
             toolTipItem1.Text = GetWord(28012);
             // The key 28012 appears both here for toolTipItem1 and in InitialToolTipShortkey for
-            // iya. The 28010 used for toolTipItem3 is likewise shared with ixz, so those buttons
+            // bbiCustomerAging. The 28010 used for toolTipItem3 is likewise shared with bbiCustomerHis, so those buttons
             // show matching descriptions across the two toolbar groups.
             toolTipItem2.Text = GetWord(28014);
             toolTipItem3.Text = GetWord(28010);
