@@ -132,17 +132,17 @@ namespace LorveNia
     /// </summary>
     private void ApplyLanguage()
     {
-      jjx();
-      jjy();
-      jjz();
-      jkf();
-      jkg();
-      jka();
-      jkb();
-      jkc();
-      jkd();
-      jke();
-      jkh();
+      setBlocknameToolTips();
+      InitInventoryToolTips();
+      InitializeSuperTips();
+      InitializeButtonSuperTips();
+      toolTipcontrolcommenshortcut();
+      setToolTip();
+      InitializeBarItemSuperTips();
+      InitializeMoreBarItemSuperTips();
+      InitialToolTipShortkey();
+      InitialToolTipShortkeyBAR();
+      InitRibbonGroupToolTips();
     }
     /// <summary>
     /// Stores the current language code, CHS or ENG, under the CS_LANG configuration key.

@@ -8,7 +8,7 @@ namespace LorveNia
         /// help line shares the font in irn. Captions are copied when this runs, so a caption
         /// changed later does not reach its tooltip unless this method runs again.
         /// </summary>
-        private void jjy()
+        private void InitInventoryToolTips()
         {
             // The numeric suffix ties a SuperToolTip to the item it is assigned to below, in this
             // order: bbiInventory, bbiInventoryBud, bbiInventoryAdj, bbiInventoryTR, iue, iuf, iug, iuh, bbiInventoryPriceG, bbiInventoryReports, bbiInventoryReportsM, iui, iuj, iuk, iul,

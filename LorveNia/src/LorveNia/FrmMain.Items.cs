@@ -1203,28 +1203,15 @@ namespace LorveNia
 			this.PerformLayout();
 		}
 
-		// jbz and the handlers call the form's steps by names that no file declares. Each is one of the form's
-		// own methods, matched by what the other version's load (MainForm.4.cs) calls at the same place.
+		// Steps that jbz and the handlers call; each runs one of the form's own methods.
 		private void jby() { ApplySkinColors(); }     // after the skin is set (ApplySkinColors)
 		private void jcc() { LoadInformation(); }     // after the connection opens (LoadSettings)
 		private void jcf() { GetFormRole(); }         // ApplyUserRights
 		private void jce() { ApplyMenuCaptions(); }   // ApplyLocalizedCaptions
 		private void jca() { LoadData(); }            // the loading thread (LoadAllTables)
-		private void jfc() { ApplyLanguage(); }       // RefreshAllData: the tooltip builders below, in its order
-		private void jjx() { setBlocknameToolTips(); }
-		private void jjz() { InitializeSuperTips(); }
-		private void jka() { setToolTip(); }
-		private void jkb() { InitializeBarItemSuperTips(); }
-		private void jkc() { InitializeMoreBarItemSuperTips(); }
-		private void jkd() { InitialToolTipShortkey(); }
-		private void jke() { InitialToolTipShortkeyBAR(); }
-		private void jkf() { InitializeButtonSuperTips(); }
-		private void jkg() { toolTipcontrolcommenshortcut(); }
-		private void jkh() { InitRibbonGroupToolTips(); }
-		// Refusals while a screen is open, and the compaction of an Access file (rBBRepair_ItemClick).
-		private bool jfl() { return IsChildWindowOpen(); }
+		private void jfc() { ApplyLanguage(); }       // RefreshAllData
+		// The refusal while a screen is open, and closing the main window.
 		private bool UserLogedIn() { return IsChildWindowOpen(); }
-		private void jey() { CompactAccessFile(); }
 		private void Exit() { Close(); }
 		// FrmMain.ShortcutToolTips.cs and some screens pass a hidden string's id where the other pieces pass bv.axad(id).
 		public static string GetWord(int id) { return GetWord(bv.axad(id)); }

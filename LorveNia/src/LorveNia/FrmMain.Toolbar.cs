@@ -669,9 +669,9 @@ using System.IO;
 
         private void rBBtBackup_ItemClick(Object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            // Non-short-circuit OR, so jfl() is called even when piDatabase is not 1. The screen
-            // opens only when jfl() is false and piDatabase is 1.
-            if (jfl() | piDatabase != 1)
+            // Non-short-circuit OR, so IsChildWindowOpen() is called even when piDatabase is not 1. The screen
+            // opens only when IsChildWindowOpen() is false and piDatabase is 1.
+            if (IsChildWindowOpen() | piDatabase != 1)
             {
             }
             else
@@ -690,7 +690,7 @@ using System.IO;
 
         private void rBBRestore_ItemClick(Object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (jfl() | piDatabase != 1)
+            if (IsChildWindowOpen() | piDatabase != 1)
             {
             }
             else
@@ -767,12 +767,12 @@ using System.IO;
 
         private void rBBRepair_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (jfl() | piDatabase != 1)
+            if (IsChildWindowOpen() | piDatabase != 1)
             {
             }
             else
             {
-                // Both connections are closed before jey() runs and are reopened afterwards, even
+                // Both connections are closed before CompactAccessFile() runs and are reopened afterwards, even
                 // when they were closed beforehand.
                 if (ConnectionStd.State == ConnectionState.Open)
                 {
@@ -782,7 +782,7 @@ using System.IO;
                 {
                     ConnectionDb.Close();
                 }
-                jey();
+                CompactAccessFile();
                 ConnectionStd.Open();
                 ConnectionDb.Open();
             }
