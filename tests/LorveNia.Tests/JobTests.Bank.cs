@@ -35,11 +35,11 @@ namespace LorveNia.Tests
                     DataView headers = (DataView)Field(screen, "uow");
                     loaded = FrmMain.pTbrRefresh;
                     before = headers.Count;
-                    ((BarItem)Field(main, "ise")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolAdd")).PerformClick();
                     Application.DoEvents();
                     adding = FrmMain.pTbrRefresh;
                     added = headers.Count;
-                    ((BarItem)Field(main, "isf")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolRestore")).PerformClick();
                     Application.DoEvents();
                     restored = FrmMain.pTbrRefresh;
                     after = headers.Count;
@@ -112,7 +112,7 @@ namespace LorveNia.Tests
                 try
                 {
                     main = ShowMain();
-                    ((BarItem)Field(main, "iwc")).PerformClick();
+                    ((BarItem)Field(main, "bbiReportManagement")).PerformClick();
                     Application.DoEvents();
                     Form screen = main.MdiChildren.Single();
                     ((DateTimePicker)Field(screen, "dpStartDate")).Value = new DateTime(2031, 3, 1);
@@ -159,7 +159,7 @@ namespace LorveNia.Tests
                 try
                 {
                     main = ShowMain();
-                    ((BarItem)Field(main, "iwc")).PerformClick();
+                    ((BarItem)Field(main, "bbiReportManagement")).PerformClick();
                     Application.DoEvents();
                     Form screen = main.MdiChildren.Single();
                     ((DateTimePicker)Field(screen, "dpStartDate")).Value = new DateTime(2031, 3, 1);
@@ -205,7 +205,7 @@ namespace LorveNia.Tests
                 try
                 {
                     main = ShowMain();
-                    ((BarItem)Field(main, "iwc")).PerformClick();
+                    ((BarItem)Field(main, "bbiReportManagement")).PerformClick();
                     Application.DoEvents();
                     Form screen = main.MdiChildren.Single();
                     ((DateTimePicker)Field(screen, "dpStartDate")).Value = new DateTime(2031, 3, 1);
@@ -295,7 +295,7 @@ namespace LorveNia.Tests
                     ((BarItem)Field(main, "bbiBankDeposit")).PerformClick();
                     Application.DoEvents();
                     Form screen = main.MdiChildren.Single();
-                    ((BarItem)Field(main, "ise")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolAdd")).PerformClick();
                     Application.DoEvents();
                     adding = FrmMain.pTbrRefresh;
                     Control date = (Control)Field(screen, "dateDocument");
@@ -303,7 +303,7 @@ namespace LorveNia.Tests
                     Application.DoEvents();
                     typed = FrmMain.pTbrRefresh;
                     editing = (bool)Field(screen, "bIsEditing");
-                    ((BarItem)Field(main, "isf")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolRestore")).PerformClick();
                     Application.DoEvents();
                 }
                 finally
@@ -367,10 +367,10 @@ namespace LorveNia.Tests
                     DateTimePicker date = (DateTimePicker)Field(main.MdiChildren.Single(), "dtBNK_DATE");
                     working = FrmMain.pdDate.Date;
                     date.Value = working.AddDays(-3);
-                    ((BarItem)Field(main, "ise")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolAdd")).PerformClick();
                     Application.DoEvents();
                     shown = date.Value.Date;
-                    ((BarItem)Field(main, "isf")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolRestore")).PerformClick();
                     Application.DoEvents();
                 }
                 finally
@@ -401,12 +401,12 @@ namespace LorveNia.Tests
                     Application.DoEvents();
                     GridView entry = (GridView)Field(main.MdiChildren.Single(), "gridViewEntry");
                     before = entry.RowCount;
-                    ((BarItem)Field(main, "ise")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolAdd")).PerformClick();
                     Application.DoEvents();
                     added = entry.RowCount;
                     focused = entry.FocusedRowHandle;
                     state = entry.GetFocusedDataRow()?.RowState ?? DataRowState.Detached;
-                    ((BarItem)Field(main, "isf")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolRestore")).PerformClick();
                     Application.DoEvents();
                     restored = entry.RowCount;
                 }

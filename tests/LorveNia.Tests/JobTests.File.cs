@@ -244,7 +244,7 @@ namespace LorveNia.Tests
                 try
                 {
                     main = ShowMain();
-                    ((BarItem)Field(main, "itc")).PerformClick();
+                    ((BarItem)Field(main, "bbiFileChangeCode")).PerformClick();
                     Application.DoEvents();
                     Form screen = main.MdiChildren.Single();
                     ((RadioButton)Field(screen, "RadNew")).Checked = true;
@@ -298,13 +298,13 @@ namespace LorveNia.Tests
                 try
                 {
                     main = ShowMain();
-                    ((BarItem)Field(main, "ixv")).PerformClick();
+                    ((BarItem)Field(main, "barButtonItemAccPeriodSetup")).PerformClick();
                     Form screen = main.MdiChildren.Single();
                     DateTimePicker begin = (DateTimePicker)Field(screen, "dtBeginDate");
                     loaded = begin.Value;
                     begin.Focus();
                     begin.Value = loaded.AddMonths(3);
-                    ((BarItem)Field(main, "isf")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolRestore")).PerformClick();
                     Application.DoEvents();
                     shown = begin.Value;
                 }
@@ -351,7 +351,7 @@ namespace LorveNia.Tests
                 {
                     FrmMain.psEmployee_id = "T-FU2";
                     main = ShowMain();
-                    ((BarItem)Field(main, "ivp")).PerformClick();
+                    ((BarItem)Field(main, "bbiSelectCompany")).PerformClick();
                     Application.DoEvents();
                     Form screen = main.MdiChildren.OfType<FrmFilePassword>().Single();
                     TextBox current = (TextBox)Field(screen, "txtID"), changed = (TextBox)Field(screen, "txtNewPassword"),
@@ -400,10 +400,10 @@ namespace LorveNia.Tests
                 FrmMain main = ShowMain();
                 try
                 {
-                    ((BarItem)Field(main, "jbi")).PerformClick();
+                    ((BarItem)Field(main, "barAccTaxThai")).PerformClick();
                     Application.DoEvents();
                     errors.Clear();
-                    BarItem excel = (BarItem)Field(main, "jbb");
+                    BarItem excel = (BarItem)Field(main, "rBBToolExcel");
                     excel.Enabled = true;
                     excel.PerformClick();
                     Application.DoEvents();
@@ -476,7 +476,7 @@ namespace LorveNia.Tests
                 {
                     FrmMain.psFile = dir + @"\acc.mdb";
                     File.WriteAllText(Path.Combine(dir, "acc.mdb"), "data");
-                    RunFileScreen("isy", "SfdFilePath", Path.Combine(dir, "backup.zip"));
+                    RunFileScreen("rBBtBackup", "SfdFilePath", Path.Combine(dir, "backup.zip"));
                     using (new FileStream(Path.Combine(dir, "acc.mdb"), FileMode.Open, FileAccess.ReadWrite, FileShare.None))
                         released = File.Exists(Path.Combine(dir, "backup.zip"));
                 }
@@ -516,7 +516,7 @@ namespace LorveNia.Tests
                             byte[] bytes = System.Text.Encoding.ASCII.GetBytes(entry[1]);
                             zip.Write(bytes, 0, bytes.Length);
                         }
-                    RunFileScreen("isz", "OfdFilePath", Path.Combine(dir, "backup.zip"));
+                    RunFileScreen("rBBRestore", "OfdFilePath", Path.Combine(dir, "backup.zip"));
                     restored = File.ReadAllText(Path.Combine(dir, "acc.mdb"));
                 }
                 finally
@@ -550,7 +550,7 @@ namespace LorveNia.Tests
                 try
                 {
                     main = ShowMain();
-                    ((BarItem)Field(main, "jbd")).PerformClick();
+                    ((BarItem)Field(main, "bbiAccUpdate")).PerformClick();
                     ((Button)Field(main.MdiChildren.Single(), "cmdOk")).PerformClick();
                     added = Rows("SELECT COUNT(*) FROM information_schema.columns WHERE table_name = 'rvoucher' AND column_name = 'pickuplocationid'")
                         .Concat(Rows("SELECT COUNT(*) FROM information_schema.tables WHERE table_name = 'spo_cmt'")).ToArray();
@@ -577,7 +577,7 @@ namespace LorveNia.Tests
                 FrmMain main = ShowMain();
                 try
                 {
-                    ((BarItem)Field(main, "itc")).PerformClick();
+                    ((BarItem)Field(main, "bbiFileChangeCode")).PerformClick();
                     Form screen = main.MdiChildren.Single();
                     DevExpress.XtraEditors.BaseEdit ledger = (DevExpress.XtraEditors.BaseEdit)Field(screen, "grdlupLedgCode");
                     ledger.EditValue = "T-FC1";
@@ -659,7 +659,7 @@ namespace LorveNia.Tests
                 FrmMain main = ShowMain();
                 try
                 {
-                    ((BarItem)Field(main, "itc")).PerformClick();
+                    ((BarItem)Field(main, "bbiFileChangeCode")).PerformClick();
                     Form screen = main.MdiChildren.Single();
                     DevExpress.XtraEditors.BaseEdit tax = (DevExpress.XtraEditors.BaseEdit)Field(screen, "grdlupTaxName");
                     tax.EditValue = "T-TAX1";

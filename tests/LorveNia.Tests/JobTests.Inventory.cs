@@ -28,7 +28,7 @@ namespace LorveNia.Tests
                 FrmMain main = ShowMain();
                 try
                 {
-                    ((BarItem)Field(main, "ixk")).PerformClick();
+                    ((BarItem)Field(main, "barButtonItemInventoryCommittee")).PerformClick();
                     Application.DoEvents();
                     Form screen = main.MdiChildren.Single();
                     ((TabControl)Field(screen, "tabInventoryCom")).SelectedIndex = 1;
@@ -280,7 +280,7 @@ namespace LorveNia.Tests
                         FrmMain main = ShowMain();
                         try
                         {
-                            ((BarItem)Field(main, "ixk")).PerformClick();
+                            ((BarItem)Field(main, "barButtonItemInventoryCommittee")).PerformClick();
                             Application.DoEvents();
                             Form screen = main.MdiChildren.Single();
                             ((TabControl)Field(screen, "tabInventoryCom")).SelectedIndex = 1;
@@ -323,7 +323,7 @@ namespace LorveNia.Tests
                 FrmMain main = ShowMain();
                 try
                 {
-                    ((BarItem)Field(main, "ixk")).PerformClick();
+                    ((BarItem)Field(main, "barButtonItemInventoryCommittee")).PerformClick();
                     Application.DoEvents();
                     Form screen = main.MdiChildren.Single();
                     ((TabControl)Field(screen, "tabInventoryCom")).SelectedIndex = 1;
@@ -333,7 +333,7 @@ namespace LorveNia.Tests
                     typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(band, new object[] { new KeyPressEventArgs('5') });
                     band.Text = "500";
                     editing = FrmMain.pTbrRefresh;
-                    ((BarItem)Field(main, "isg")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolSave")).PerformClick();
                     Application.DoEvents();
                     saved = FrmMain.pTbrRefresh;
                     shown = dialogs.Count;
@@ -367,10 +367,10 @@ namespace LorveNia.Tests
                 {
                     ((BarItem)Field(main, "bbiInventoryDis")).PerformClick();
                     Application.DoEvents();
-                    ((BarItem)Field(main, "ise")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolAdd")).PerformClick();
                     Application.DoEvents();
                     adding = FrmMain.pTbrRefresh;
-                    ((BarItem)Field(main, "isf")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolRestore")).PerformClick();
                     Application.DoEvents();
                     restored = FrmMain.pTbrRefresh;
                 }
@@ -469,20 +469,20 @@ namespace LorveNia.Tests
                 FrmMain main = ShowMain();
                 try
                 {
-                    ((BarItem)Field(main, "itl")).PerformClick();
+                    ((BarItem)Field(main, "barButtonPurchaseAdj")).PerformClick();
                     Application.DoEvents();
                     errors.Clear();
                     dialogs.Clear();
                     Form screen = main.MdiChildren.Single();
                     DataView lines = (DataView)Field(screen, "dvPurchaseDetail");
                     lines.Table.Rows.Add(lines.Table.NewRow());
-                    ((BarItem)Field(main, "ish")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolDelete")).PerformClick();
                     Application.DoEvents();
                     asked = dialogs.ToArray();
                     kept = lines.Count;
                     Application.Idle -= CloseDialogs;
                     Application.Idle += AnswerYes;
-                    ((BarItem)Field(main, "ish")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolDelete")).PerformClick();
                     Application.DoEvents();
                     left = lines.Count;
                     lines.Table.Clear();
@@ -517,7 +517,7 @@ namespace LorveNia.Tests
                     ((BarItem)Field(main, "bbiInventoryReportsM")).PerformClick();
                     Application.DoEvents();
                     errors.Clear();
-                    ((BarItem)Field(main, "jbb")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolExcel")).PerformClick();
                     Application.DoEvents();
                     forms = Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name).ToArray();
                 }
@@ -590,7 +590,7 @@ namespace LorveNia.Tests
                     ((TabControl)Field(screen, "tabControl1")).SelectedIndex = 1;
                     Application.DoEvents();
                     Form[] before = Application.OpenForms.Cast<Form>().ToArray();
-                    ((BarItem)Field(main, "isq")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolPreview")).PerformClick();
                     Application.DoEvents();
                     shown = Application.OpenForms.Cast<Form>().Except(before).SelectMany(f => f.Controls.OfType<TextBox>()).SelectMany(t => t.Lines).ToArray();
                 }
@@ -703,7 +703,7 @@ namespace LorveNia.Tests
                 FrmMain main = ShowMain();
                 try
                 {
-                    ((BarItem)Field(main, "ixk")).PerformClick();
+                    ((BarItem)Field(main, "barButtonItemInventoryCommittee")).PerformClick();
                     Application.DoEvents();
                     Form screen = main.MdiChildren.Single();
                     ((TabControl)Field(screen, "tabInventoryCom")).SelectedIndex = 1;

@@ -32,11 +32,11 @@ namespace LorveNia.Tests
                 try
                 {
                     main = ShowMain();
-                    ((BarItem)Field(main, "jbs")).PerformClick();
+                    ((BarItem)Field(main, "bbiCurrency")).PerformClick();
                     Application.DoEvents();
                     Form screen = main.MdiChildren.Single();
                     ((DateTimePicker)Field(screen, "dtpDate")).Value = day;
-                    ((BarItem)Field(main, "ise")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolAdd")).PerformClick();
                     DataView rates = (DataView)Field(screen, "dvCurrency");
                     GridView grid = (GridView)Field(screen, "gvCurrencyData");
                     newRows = rates.Cast<DataRowView>().Select(r => r["Code"] + " " + r["Description"]).ToArray();
@@ -44,15 +44,15 @@ namespace LorveNia.Tests
                     grid.FocusedRowHandle = row;
                     grid.SetRowCellValue(row, "curr_rate", 2.5m);
                     grid.SetRowCellValue(row, "inv_curr_rate", 0.4m);
-                    ((BarItem)Field(main, "isg")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolSave")).PerformClick();
                     saved.Merge(Query("SELECT curr_rate, inv_curr_rate FROM currency_rate WHERE code = 'T-C1' AND effec_date = '2031-06-01'"));
 
-                    ((BarItem)Field(main, "ise")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolAdd")).PerformClick();
                     row = rates.Cast<DataRowView>().ToList().FindIndex(r => r["Code"].ToString() == "T-C1");
                     grid.FocusedRowHandle = row;
                     grid.SetRowCellValue(row, "curr_rate", 3m);
                     grid.SetRowCellValue(row, "inv_curr_rate", 0.3333m);
-                    ((BarItem)Field(main, "isg")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolSave")).PerformClick();
                     edited.Merge(Query("SELECT curr_rate, inv_curr_rate FROM currency_rate WHERE code = 'T-C1' AND effec_date = '2031-06-01'"));
 
                     ((TabControl)Field(screen, "tbcMaintenance")).SelectedIndex = 1;
@@ -99,19 +99,19 @@ namespace LorveNia.Tests
                 try
                 {
                     main = ShowMain();
-                    ((BarItem)Field(main, "jbs")).PerformClick();
+                    ((BarItem)Field(main, "bbiCurrency")).PerformClick();
                     Application.DoEvents();
                     Form screen = main.MdiChildren.Single();
                     DateTimePicker date = (DateTimePicker)Field(screen, "dtpDate");
                     date.Value = new DateTime(2031, 7, 1);
-                    ((BarItem)Field(main, "ise")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolAdd")).PerformClick();
                     DataView rates = (DataView)Field(screen, "dvCurrency");
                     GridView grid = (GridView)Field(screen, "gvCurrencyData");
                     int row = rates.Cast<DataRowView>().ToList().FindIndex(r => r["Code"].ToString() == "T-C2");
                     grid.FocusedRowHandle = row;
                     grid.SetRowCellValue(row, "curr_rate", 9m);
                     typedRows = rates.Count;
-                    ((BarItem)Field(main, "isf")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolRestore")).PerformClick();
                     shownRows = rates.Count;
                     dateEnabled = date.Enabled;
                     DataTable count = new DataTable();
@@ -152,16 +152,16 @@ namespace LorveNia.Tests
                 try
                 {
                     main = ShowMain();
-                    ((BarItem)Field(main, "iwx")).PerformClick();
+                    ((BarItem)Field(main, "bbiMiscCategory")).PerformClick();
                     Application.DoEvents();
                     Form screen = main.MdiChildren.Single();
                     DataView codes = (DataView)Field(screen, "miscView");
                     listed = codes.Cast<DataRowView>().Select(r => r["Misc_no"] + " " + r["Misc_name"]).Where(c => c.StartsWith("T-")).ToArray();
                     ComboBox code = (ComboBox)Field(screen, "txtMiscNo");
                     code.SelectedIndex = code.FindStringExact("T-M1");
-                    ((BarItem)Field(main, "isl")).PerformClick();
+                    ((BarItem)Field(main, "rBBtoolMoveNext")).PerformClick();
                     moved = code.Text + " " + ((TextBox)Field(screen, "txtMiscName")).Text;
-                    ((BarItem)Field(main, "ish")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolDelete")).PerformClick();
                     Application.DoEvents();
                     left = codes.Cast<DataRowView>().Select(r => r["Misc_no"].ToString()).Where(c => c.StartsWith("T-")).ToArray();
                     DataTable rows = new DataTable();
@@ -202,21 +202,21 @@ namespace LorveNia.Tests
                 try
                 {
                     main = ShowMain();
-                    ((BarItem)Field(main, "ixc")).PerformClick();
+                    ((BarItem)Field(main, "bbiMiscUnit")).PerformClick();
                     Application.DoEvents();
                     Form screen = main.MdiChildren.Single();
                     ComboBox code = (ComboBox)Field(screen, "txtMiscNo");
-                    ((BarItem)Field(main, "ise")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolAdd")).PerformClick();
                     code.Text = "T-U1";
                     ((TextBox)Field(screen, "txtMiscName")).Focus();
                     Application.DoEvents();
                     entry = code.Text;
                     refusedDuplicate = dialogs.Count == 1;
-                    ((BarItem)Field(main, "isf")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolRestore")).PerformClick();
                     dialogs.Clear();
                     answered = false;
                     code.SelectedIndex = code.FindStringExact("T-U1");
-                    ((BarItem)Field(main, "ish")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolDelete")).PerformClick();
                     Application.DoEvents();
                     refusedDelete = dialogs.Count == 1 && !answered;
                     DataTable rows = new DataTable();
@@ -254,7 +254,7 @@ namespace LorveNia.Tests
                 try
                 {
                     main = ShowMain();
-                    ((BarItem)Field(main, "iwr")).PerformClick();
+                    ((BarItem)Field(main, "barCustomerDef")).PerformClick();
                     Application.DoEvents();
                     Form screen = main.MdiChildren.Single();
                     TextBox name = (TextBox)Field(screen, "txtAc1Name1");
@@ -264,7 +264,7 @@ namespace LorveNia.Tests
                         .Invoke(name, new object[] { new KeyPressEventArgs('X') });
                     name.Text = "X";
                     typed = name.Text + " " + FrmMain.pTbrRefresh;
-                    ((BarItem)Field(main, "isf")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolRestore")).PerformClick();
                     restored = name.Text;
                     amount = ((TextBox)Field(screen, "txtCustomer_id")).Text;
                 }
@@ -313,7 +313,7 @@ namespace LorveNia.Tests
                 try
                 {
                     main = ShowMain();
-                    ((BarItem)Field(main, "ixv")).PerformClick();
+                    ((BarItem)Field(main, "barButtonItemAccPeriodSetup")).PerformClick();
                     Form screen = main.MdiChildren.Single();
                     ComboBox period = (ComboBox)Field(screen, "cboPeriod");
                     period.SelectedIndex = period.FindStringExact("T-Period");
@@ -322,7 +322,7 @@ namespace LorveNia.Tests
                     DateTimePicker begin = (DateTimePicker)Field(screen, "dtBeginDate");
                     begin.Focus();
                     begin.Value = new DateTime(2030, 5, 1);
-                    ((BarItem)Field(main, "isg")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolSave")).PerformClick();
                     Application.DoEvents();
                     messages = dialogs.Count;
                 }
@@ -356,18 +356,18 @@ namespace LorveNia.Tests
                 try
                 {
                     main = ShowMain();
-                    ((BarItem)Field(main, "ixv")).PerformClick();
+                    ((BarItem)Field(main, "barButtonItemAccPeriodSetup")).PerformClick();
                     Form screen = main.MdiChildren.Single();
                     ComboBox period = (ComboBox)Field(screen, "cboPeriod");
                     period.SelectedIndex = period.FindStringExact("T-Period");
                     DateTimePicker begin = (DateTimePicker)Field(screen, "dtBeginDate");
                     begin.Focus();
                     begin.Value = new DateTime(2030, 4, 1);
-                    ((BarItem)Field(main, "isg")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolSave")).PerformClick();
                     Application.DoEvents();
                     begin.Focus();
                     begin.Value = new DateTime(2030, 7, 1);
-                    ((BarItem)Field(main, "isf")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolRestore")).PerformClick();
                     Application.DoEvents();
                     shown = (DateTime)((DataView)Field(screen, "qxt")).Cast<DataRowView>().Single(r => r["YearPeriod"].ToString() == "T-Period")["DateStart"];
                 }
@@ -398,11 +398,11 @@ namespace LorveNia.Tests
                 try
                 {
                     main = ShowMain();
-                    ((BarItem)Field(main, "jbs")).PerformClick();
+                    ((BarItem)Field(main, "bbiCurrency")).PerformClick();
                     Application.DoEvents();
                     Form screen = main.MdiChildren.Single();
                     ((DateTimePicker)Field(screen, "dtpDate")).Value = new DateTime(2031, 8, 1);
-                    ((BarItem)Field(main, "ise")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolAdd")).PerformClick();
                     DataView rates = (DataView)Field(screen, "dvCurrency");
                     GridView grid = (GridView)Field(screen, "gvCurrencyData");
                     int row = rates.Cast<DataRowView>().ToList().FindIndex(r => r["Code"].ToString() == "T-C3");
@@ -438,7 +438,7 @@ namespace LorveNia.Tests
                 FrmMain main = ShowMain();
                 try
                 {
-                    ((BarItem)Field(main, "ixo")).PerformClick();
+                    ((BarItem)Field(main, "rBBComCalcul")).PerformClick();
                     Form calculator = Application.OpenForms.OfType<FrmCalculator>().Single();
                     TextBox box = (TextBox)Field(calculator, "txtInput");
                     Action<string> press = name => ((Button)Field(calculator, name)).PerformClick();
@@ -484,7 +484,7 @@ namespace LorveNia.Tests
                 try
                 {
                     main = ShowMain();
-                    ((BarItem)Field(main, "iwr")).PerformClick();
+                    ((BarItem)Field(main, "barCustomerDef")).PerformClick();
                     Application.DoEvents();
                     area = ((ComboBox)Field(main.MdiChildren.Single(), "cmbArea_id")).SelectedValue as string;
                 }
@@ -519,7 +519,7 @@ namespace LorveNia.Tests
                 {
                     FrmMain.psLanguage = "ENGLISH";
                     main = ShowMain();
-                    ((BarItem)Field(main, "iwm")).PerformClick();
+                    ((BarItem)Field(main, "barEmployee")).PerformClick();
                     Application.DoEvents();
                     departments = ((ArrayList)Field(main.MdiChildren.Single(), "departmentItems")).Cast<MiscTable>().Select(m => m.Code + " " + m.Description).ToArray();
                     errors.Clear();
@@ -552,15 +552,15 @@ namespace LorveNia.Tests
                 try
                 {
                     main = ShowMain();
-                    ((BarItem)Field(main, "iwx")).PerformClick();
+                    ((BarItem)Field(main, "bbiMiscCategory")).PerformClick();
                     Application.DoEvents();
                     Form screen = main.MdiChildren.Single();
-                    ((BarItem)Field(main, "ise")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolAdd")).PerformClick();
                     ((ComboBox)Field(screen, "txtMiscNo")).Text = "M38-S1";
                     TextBox name = (TextBox)Field(screen, "txtMiscName");
                     name.Focus();
                     name.Text = "Saw";
-                    ((BarItem)Field(main, "isg")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolSave")).PerformClick();
                     Application.DoEvents();
                     stored = Rows("SELECT Misc_type || ' ' || Misc_name FROM Misc_data_tb_acc WHERE Misc_no = 'M38-S1'");
                 }
@@ -588,7 +588,7 @@ namespace LorveNia.Tests
                 try
                 {
                     main = ShowMain();
-                    ((BarItem)Field(main, "iwx")).PerformClick();
+                    ((BarItem)Field(main, "bbiMiscCategory")).PerformClick();
                     Application.DoEvents();
                     Form screen = main.MdiChildren.Single();
                     ComboBox code = (ComboBox)Field(screen, "txtMiscNo");
@@ -596,7 +596,7 @@ namespace LorveNia.Tests
                     TextBox name = (TextBox)Field(screen, "txtMiscName");
                     name.Focus();
                     name.Text = "Drill";
-                    ((BarItem)Field(main, "isg")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolSave")).PerformClick();
                     Application.DoEvents();
                     stored = Rows("SELECT Misc_type || ' ' || Misc_name FROM Misc_data_tb_acc WHERE Misc_no = 'M38-S2'");
                 }
@@ -631,7 +631,7 @@ namespace LorveNia.Tests
                 try
                 {
                     main = ShowMain();
-                    ((BarItem)Field(main, "iww")).PerformClick();
+                    ((BarItem)Field(main, "barZipCode")).PerformClick();
                     Application.DoEvents();
                     Form screen = main.MdiChildren.Single();
                     TreeView tree = (TreeView)Field(screen, "tvwZipCode");
@@ -680,10 +680,10 @@ namespace LorveNia.Tests
                 FrmMain main = ShowMain();
                 try
                 {
-                    ((BarItem)Field(main, "iws")).PerformClick();
+                    ((BarItem)Field(main, "barTaxType")).PerformClick();
                     Application.DoEvents();
                     dialogs.Clear();
-                    ((BarItem)Field(main, "ish")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolDelete")).PerformClick();
                     Application.DoEvents();
                     asked = dialogs.ToArray();
                 }

@@ -134,7 +134,7 @@ namespace LorveNia.Tests
                     };
                     try
                     {
-                        ((BarItem)Field(main, "itw")).PerformClick();
+                        ((BarItem)Field(main, "barButtonPurchaseRTCSC")).PerformClick();
                         Application.DoEvents();
                         Form screen = main.MdiChildren.Single();
                         ((DateTimePicker)Field(screen, "dtpStartDate")).Value = day;
@@ -192,19 +192,19 @@ namespace LorveNia.Tests
                 FrmMain main = ShowMain();
                 try
                 {
-                    ((BarItem)Field(main, "itk")).PerformClick();
+                    ((BarItem)Field(main, "barButtonPurchaseDC")).PerformClick();
                     Application.DoEvents();
                     errors.Clear();
                     Form screen = main.MdiChildren.Single();
                     Control lines = (Control)Field(screen, "grdInvoiceDetail");
                     ((TextBox)Field(screen, "tbxRemark")).Text = "T-remark";
                     foreach (string n in totals) ((Label)Field(screen, n)).Text = "T-12.50";
-                    ((BarItem)Field(main, "isf")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolRestore")).PerformClick();
                     Application.DoEvents();
                     afterRestore = lines.Enabled;
                     remark = ((TextBox)Field(screen, "tbxRemark")).Text;
                     shown = totals.Select(n => ((Label)Field(screen, n)).Text).ToArray();
-                    ((BarItem)Field(main, "ise")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolAdd")).PerformClick();
                     Application.DoEvents();
                     afterNew = lines.Enabled;
                 }
@@ -234,7 +234,7 @@ namespace LorveNia.Tests
                 FrmMain main = ShowMain();
                 try
                 {
-                    ((BarItem)Field(main, "iut")).PerformClick();
+                    ((BarItem)Field(main, "bbiSalesInvoiceOnly")).PerformClick();
                     Application.DoEvents();
                     errors.Clear();
                     Form screen = main.MdiChildren.Single();
@@ -283,7 +283,7 @@ namespace LorveNia.Tests
                 FrmMain main = ShowMain();
                 try
                 {
-                    ((BarItem)Field(main, "iut")).PerformClick();
+                    ((BarItem)Field(main, "bbiSalesInvoiceOnly")).PerformClick();
                     Application.DoEvents();
                     errors.Clear();
                     Form screen = main.MdiChildren.Single();
@@ -313,13 +313,13 @@ namespace LorveNia.Tests
         /// the window stayed AliceBlue and no command reached the step).
         /// </summary>
         [Theory]
-        [InlineData("iut")]
-        [InlineData("iux")]
-        [InlineData("iuy")]
-        [InlineData("ivi")]
-        [InlineData("ivs")]
-        [InlineData("iwl")]
-        [InlineData("iwa")]
+        [InlineData("bbiSalesInvoiceOnly")]
+        [InlineData("bbiSalesInvoiceOS")]
+        [InlineData("bbiSalesInvoiceHistory")]
+        [InlineData("bbiSalesInvoicePos")]
+        [InlineData("bbiReceiptNote")]
+        [InlineData("barCustomer")]
+        [InlineData("bbiBillingManage")]
         public void FirstToolbarCommandReachesTheScreen(string item)
         {
             bool enabled = false;
@@ -334,7 +334,7 @@ namespace LorveNia.Tests
                     Application.DoEvents();
                     errors.Clear();
                     Form screen = main.MdiChildren.Single();
-                    BarItem restore = (BarItem)Field(main, "isf");
+                    BarItem restore = (BarItem)Field(main, "rBBToolRestore");
                     enabled = restore.Enabled;
                     restore.PerformClick();
                     Application.DoEvents();
@@ -367,14 +367,14 @@ namespace LorveNia.Tests
                 FrmMain main = ShowMain();
                 try
                 {
-                    ((BarItem)Field(main, "iva")).PerformClick();
+                    ((BarItem)Field(main, "bbiSalesDCNote")).PerformClick();
                     Application.DoEvents();
                     errors.Clear();
                     Form screen = main.MdiChildren.Single();
                     XtraTabControl tabs = (XtraTabControl)Field(screen, "xtraTabControl2");
                     tabs.SelectedTabPageIndex = 1;
                     ((Label)Field(screen, "lblTotalValue3")).Text = "T-9";
-                    ((BarItem)Field(main, "ise")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolAdd")).PerformClick();
                     Application.DoEvents();
                     page = tabs.SelectedTabPageIndex;
                     tax = ((Label)Field(screen, "lblTotalValue3")).Text;
@@ -403,7 +403,7 @@ namespace LorveNia.Tests
                 FrmMain main = ShowMain();
                 try
                 {
-                    ((BarItem)Field(main, "ivj")).PerformClick();
+                    ((BarItem)Field(main, "bbiSalesInvoiceCancelForm1")).PerformClick();
                     Application.DoEvents();
                     errors.Clear();
                     Form screen = main.MdiChildren.Single();
@@ -437,14 +437,14 @@ namespace LorveNia.Tests
                 FrmMain main = ShowMain();
                 try
                 {
-                    ((BarItem)Field(main, "itp")).PerformClick();
+                    ((BarItem)Field(main, "barButtonPurchaseCAN")).PerformClick();
                     Application.DoEvents();
                     errors.Clear();
                     Form screen = main.MdiChildren.Single();
                     ((TextBox)Field(screen, "textBox1")).Text = "T-1";
                     ((TextBox)Field(screen, "textBox20")).Text = "T-title";
                     ((Label)Field(screen, "label25")).Text = "T-9";
-                    ((BarItem)Field(main, "isf")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolRestore")).PerformClick();
                     Application.DoEvents();
                     shown = new[] { ((TextBox)Field(screen, "textBox1")).Text, ((TextBox)Field(screen, "textBox20")).Text, ((Label)Field(screen, "label25")).Text };
                 }
@@ -471,7 +471,7 @@ namespace LorveNia.Tests
                 FrmMain main = ShowMain();
                 try
                 {
-                    ((BarItem)Field(main, "iux")).PerformClick();
+                    ((BarItem)Field(main, "bbiSalesInvoiceOS")).PerformClick();
                     Application.DoEvents();
                     errors.Clear();
                     Form screen = main.MdiChildren.Single(f => f.GetType().Name == "FrmSalesInvoiceOS");
@@ -507,7 +507,7 @@ namespace LorveNia.Tests
                 FrmMain main = ShowMain();
                 try
                 {
-                    ((BarItem)Field(main, "jbm")).PerformClick();
+                    ((BarItem)Field(main, "barButtonSalesInvoiceC")).PerformClick();
                     Application.DoEvents();
                     // The Load stops at a hidden string; the window stays and its toolbar acts.
                     errors.Clear();
@@ -520,7 +520,7 @@ namespace LorveNia.Tests
                     aib.Text = "5.00";
                     agi.Items.Add("T-Old name");
                     aif.SelectedTabPageIndex = 1;
-                    ((BarItem)Field(main, "ise")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolAdd")).PerformClick();
                     Application.DoEvents();
                     total = aic.Text;
                     tax = aid.Text;
@@ -553,7 +553,7 @@ namespace LorveNia.Tests
                 FrmMain main = ShowMain();
                 try
                 {
-                    ((BarItem)Field(main, "jbo")).PerformClick();
+                    ((BarItem)Field(main, "bbiSalesInvoiceOnlyC")).PerformClick();
                     Application.DoEvents();
                     // The Load stops at a hidden string; the window stays and its controls act.
                     errors.Clear();
@@ -587,12 +587,12 @@ namespace LorveNia.Tests
                 FrmMain main = ShowMain();
                 try
                 {
-                    ((BarItem)Field(main, "iur")).PerformClick();
+                    ((BarItem)Field(main, "barButtonSalesInvoice")).PerformClick();
                     Application.DoEvents();
                     // The Load stops at a hidden worksheet name; the window stays and its toolbar acts.
                     errors.Clear();
                     Form screen = main.MdiChildren[0];
-                    ((BarItem)Field(main, "ise")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolAdd")).PerformClick();
                     Application.DoEvents();
                     adding = (bool)Field(screen, "bbu");
                     ((DateTimePicker)Field(screen, "bik")).Value = DateTime.Today.AddDays(5).AddHours(10);
@@ -629,15 +629,15 @@ namespace LorveNia.Tests
                     Form screen = main.MdiChildren.Single();
                     DataView orders = (DataView)Field(screen, "afal");
                     before = orders.Count;
-                    ((BarItem)Field(main, "ise")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolAdd")).PerformClick();
                     Application.DoEvents();
                     added = orders.Count;
-                    ((BarItem)Field(main, "isf")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolRestore")).PerformClick();
                     Application.DoEvents();
                     restored = orders.Count;
                     typeof(Form).GetMethod("OnActivated", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                         .Invoke(screen, new object[] { EventArgs.Empty });
-                    ((BarItem)Field(main, "ise")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolAdd")).PerformClick();
                     Application.DoEvents();
                     addedAgain = orders.Count;
                 }
@@ -668,11 +668,11 @@ namespace LorveNia.Tests
                     ((BarItem)Field(main, "bbiPurchaseOrder")).PerformClick();
                     Application.DoEvents();
                     Form screen = main.MdiChildren.Single();
-                    ((BarItem)Field(main, "ise")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolAdd")).PerformClick();
                     Application.DoEvents();
                     ((DataView)Field(screen, "aewx")).AddNew().EndEdit();
                     dialogs.Clear();
-                    ((BarItem)Field(main, "isj")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolMoveFirst")).PerformClick();
                     Application.DoEvents();
                     asked = dialogs.ToArray();
                     errors.Clear();
@@ -707,10 +707,10 @@ namespace LorveNia.Tests
                     errors.Clear();
                     DataView orders = (DataView)Field(main.MdiChildren.Single(), ordersView);
                     before = orders.Count;
-                    ((BarItem)Field(main, "ise")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolAdd")).PerformClick();
                     Application.DoEvents();
                     added = orders.Count;
-                    ((BarItem)Field(main, "isf")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolRestore")).PerformClick();
                     Application.DoEvents();
                     restored = orders.Count;
                 }
@@ -737,12 +737,12 @@ namespace LorveNia.Tests
                 FrmMain main = ShowMain();
                 try
                 {
-                    ((BarItem)Field(main, "iuu")).PerformClick();
+                    ((BarItem)Field(main, "barSalesDemo")).PerformClick();
                     Application.DoEvents();
                     errors.Clear();
                     Form screen = main.MdiChildren.Single();
                     ComboBox number = (ComboBox)Field(screen, "cboType");
-                    ((BarItem)Field(main, "ise")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolAdd")).PerformClick();
                     Application.DoEvents();
                     focusedOnAdd = number.Focused;
                     Raise(number, "OnKeyPress", new KeyPressEventArgs('\r'));
@@ -774,16 +774,16 @@ namespace LorveNia.Tests
                 FrmMain main = ShowMain();
                 try
                 {
-                    ((BarItem)Field(main, "iuz")).PerformClick();
+                    ((BarItem)Field(main, "bbiSalesReturn")).PerformClick();
                     Application.DoEvents();
                     errors.Clear();
                     dialogs.Clear();
                     DataView returns = (DataView)Field(main.MdiChildren.Single(), "dataView3");
                     before = returns.Count;
-                    ((BarItem)Field(main, "ise")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolAdd")).PerformClick();
                     Application.DoEvents();
                     added = returns.Count;
-                    ((BarItem)Field(main, "isf")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolRestore")).PerformClick();
                     Application.DoEvents();
                     restored = returns.Count;
                     boxes = dialogs.ToArray();
@@ -813,7 +813,7 @@ namespace LorveNia.Tests
                 FrmMain main = ShowMain();
                 try
                 {
-                    ((BarItem)Field(main, "ivi")).PerformClick();
+                    ((BarItem)Field(main, "bbiSalesInvoicePos")).PerformClick();
                     Application.DoEvents();
                     errors.Clear();
                     dialogs.Clear();
@@ -846,11 +846,11 @@ namespace LorveNia.Tests
                 FrmMain main = ShowMain();
                 try
                 {
-                    ((BarItem)Field(main, "ivi")).PerformClick();
+                    ((BarItem)Field(main, "bbiSalesInvoicePos")).PerformClick();
                     Application.DoEvents();
                     Form pos = main.MdiChildren.Single();
                     errors.Clear();
-                    ((BarItem)Field(main, "iwx")).PerformClick();
+                    ((BarItem)Field(main, "bbiMiscCategory")).PerformClick();
                     Application.DoEvents();
                     other = FrmMain.pTbrRefresh;
                     pos.Activate();
@@ -883,7 +883,7 @@ namespace LorveNia.Tests
                 FrmMain main = ShowMain();
                 try
                 {
-                    ((BarItem)Field(main, "ith")).PerformClick();
+                    ((BarItem)Field(main, "barButtonPurchaseOS")).PerformClick();
                     Application.DoEvents();
                     errors.Clear();
                     Form screen = main.MdiChildren.Single();
@@ -922,12 +922,12 @@ namespace LorveNia.Tests
                 FrmMain main = ShowMain();
                 try
                 {
-                    ((BarItem)Field(main, "iti")).PerformClick();
+                    ((BarItem)Field(main, "barButtonPurchaseOrderHis")).PerformClick();
                     Application.DoEvents();
                     errors.Clear();
                     Form screen = main.MdiChildren.Single();
                     foreach (string n in boxes) ((TextBox)Field(screen, n)).Text = "T-x";
-                    ((BarItem)Field(main, "isf")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolRestore")).PerformClick();
                     Application.DoEvents();
                     shown = boxes.Select(n => ((TextBox)Field(screen, n)).Text).ToArray();
                 }
@@ -954,7 +954,7 @@ namespace LorveNia.Tests
                 FrmMain main = ShowMain();
                 try
                 {
-                    ((BarItem)Field(main, "ivh")).PerformClick();
+                    ((BarItem)Field(main, "bbiSalesDemoReturnCS")).PerformClick();
                     Application.DoEvents();
                     errors.Clear();
                     Form screen = main.MdiChildren.Single();
@@ -987,12 +987,12 @@ namespace LorveNia.Tests
                     Application.DoEvents();
                     errors.Clear();
                     Form screen = main.MdiChildren.Single();
-                    ((BarItem)Field(main, "ise")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolAdd")).PerformClick();
                     Application.DoEvents();
                     ((DateTimePicker)Field(screen, "aasg")).Value = day;
                     Application.DoEvents();
                     due = ((DateTimePicker)Field(screen, "aath")).Value;
-                    ((BarItem)Field(main, "isf")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolRestore")).PerformClick();
                     Application.DoEvents();
                 }
                 finally
@@ -1021,7 +1021,7 @@ namespace LorveNia.Tests
                 FrmMain main = ShowMain();
                 try
                 {
-                    ((BarItem)Field(main, "iut")).PerformClick();
+                    ((BarItem)Field(main, "bbiSalesInvoiceOnly")).PerformClick();
                     Application.DoEvents();
                     Form screen = main.MdiChildren.Single();
                     DataView sales = (DataView)Field(screen, "dvSales");
@@ -1066,13 +1066,13 @@ namespace LorveNia.Tests
                 try
                 {
                     FrmMain.pbIsConsignmentNT = true;
-                    ((BarItem)Field(main, "ive")).PerformClick();
+                    ((BarItem)Field(main, "bbiSalesDemo")).PerformClick();
                     Application.DoEvents();
                     errors.Clear();
                     Form screen = main.MdiChildren.Single();
                     DataView headers = (DataView)Field(screen, "pnb");
                     before = headers.Count;
-                    ((BarItem)Field(main, "ise")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolAdd")).PerformClick();
                     Application.DoEvents();
                     after = headers.Count;
                     date = ((DateTimePicker)Field(screen, "ptc")).Value;
@@ -1104,7 +1104,7 @@ namespace LorveNia.Tests
                 try
                 {
                     FrmMain.pbIsConsignmentNT = true;
-                    ((BarItem)Field(main, "ive")).PerformClick();
+                    ((BarItem)Field(main, "bbiSalesDemo")).PerformClick();
                     Application.DoEvents();
                     errors.Clear();
                     Form screen = main.MdiChildren.Single();
@@ -1150,7 +1150,7 @@ namespace LorveNia.Tests
                 FrmMain.pbIsConsignmentNT = true;
                 try
                 {
-                    ((BarItem)Field(main, "ivf")).PerformClick();
+                    ((BarItem)Field(main, "bbiSalesDemoReturn")).PerformClick();
                     Application.DoEvents();
                     errors.Clear();
                     Form screen = main.MdiChildren.Single(f => f is FrmSalesDemoSELMEZA);
@@ -1189,7 +1189,7 @@ namespace LorveNia.Tests
                 FrmMain main = ShowMain();
                 try
                 {
-                    ((BarItem)Field(main, "ito")).PerformClick();
+                    ((BarItem)Field(main, "barButtonPurchaseCC")).PerformClick();
                     Application.DoEvents();
                     errors.Clear();
                     dialogs.Clear();
@@ -1264,7 +1264,7 @@ namespace LorveNia.Tests
         [Fact]
         public void SalesOrderShortScannedCodeIsLookedUpAsItIs()
         {
-            var result = EnterItemCode("iuw", "repositoryItemCustomGridLookUpEdit1", "dataView1", "T-0123456789012345678", "ItemID");
+            var result = EnterItemCode("bbiSalesOrder", "repositoryItemCustomGridLookUpEdit1", "dataView1", "T-0123456789012345678", "ItemID");
             Assert.Null(result.Item1);
             Assert.Single(result.Item2);
             Assert.Equal(DBNull.Value, result.Item3[0]);
@@ -1276,7 +1276,7 @@ namespace LorveNia.Tests
         [Fact]
         public void SalesDemoShortScannedCodeIsLookedUpAsItIs()
         {
-            var result = EnterItemCode("iuu", "RepositoryItemCustomGridLookUpEdit1", "RequisitionDetailBindingSource", "T-0123456789012345678");
+            var result = EnterItemCode("barSalesDemo", "RepositoryItemCustomGridLookUpEdit1", "RequisitionDetailBindingSource", "T-0123456789012345678");
             Assert.Null(result.Item1);
             Assert.Single(result.Item2);
         }
@@ -1288,7 +1288,7 @@ namespace LorveNia.Tests
         [Fact]
         public void SalesOrderScanWithNoDateLeavesTheLine()
         {
-            var result = EnterItemCode("iuw", "repositoryItemCustomGridLookUpEdit1", "dataView1", "T-0123456789012345678901234XXXXXX", "ItemID", "Description");
+            var result = EnterItemCode("bbiSalesOrder", "repositoryItemCustomGridLookUpEdit1", "dataView1", "T-0123456789012345678901234XXXXXX", "ItemID", "Description");
             Assert.Null(result.Item1);
             Assert.Single(result.Item2);
             Assert.Equal(new object[] { DBNull.Value, DBNull.Value }, result.Item3);
@@ -1311,11 +1311,11 @@ namespace LorveNia.Tests
                 FrmMain.pbIsConsignmentNT = true;
                 try
                 {
-                    ((BarItem)Field(main, "ivf")).PerformClick();
+                    ((BarItem)Field(main, "bbiSalesDemoReturn")).PerformClick();
                     Application.DoEvents();
                     errors.Clear();
                     Form screen = main.MdiChildren.Single();
-                    ((BarItem)Field(main, "ise")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolAdd")).PerformClick();
                     Application.DoEvents();
                     TextBox box = (TextBox)Field(screen, "textBox17");
                     Raise(box, "OnKeyPress", new KeyPressEventArgs('x'));
@@ -1396,13 +1396,13 @@ namespace LorveNia.Tests
                     Application.DoEvents();
                     errors.Clear();
                     Form screen = main.MdiChildren.Single();
-                    ((BarItem)Field(main, "ise")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolAdd")).PerformClick();
                     Application.DoEvents();
                     TextBox box = (TextBox)Field(screen, "aaqz");
                     box.Text = "";
                     Raise(box, "OnValidated", EventArgs.Empty);
                     shown = box.Text;
-                    ((BarItem)Field(main, "isf")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolRestore")).PerformClick();
                     Application.DoEvents();
                 }
                 finally
@@ -1428,7 +1428,7 @@ namespace LorveNia.Tests
                 FrmMain main = ShowMain();
                 try
                 {
-                    ((BarItem)Field(main, "ivg")).PerformClick();
+                    ((BarItem)Field(main, "barSalesCSHis")).PerformClick();
                     Application.DoEvents();
                     errors.Clear();
                     Form screen = main.MdiChildren.Single();
@@ -1468,11 +1468,11 @@ namespace LorveNia.Tests
                 FrmMain main = ShowMain();
                 try
                 {
-                    ((BarItem)Field(main, "iva")).PerformClick();
+                    ((BarItem)Field(main, "bbiSalesDCNote")).PerformClick();
                     Application.DoEvents();
                     errors.Clear();
                     Form screen = main.MdiChildren.Single();
-                    ((BarItem)Field(main, "ise")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolAdd")).PerformClick();
                     Application.DoEvents();
                     TextBox box = (TextBox)Field(screen, "txtUser5");
                     MethodInfo validated = typeof(Control).GetMethod("OnValidated", BindingFlags.NonPublic | BindingFlags.Instance);
@@ -1509,11 +1509,11 @@ namespace LorveNia.Tests
                 FrmMain.pbIsConsignmentNT = true;
                 try
                 {
-                    ((BarItem)Field(main, "ive")).PerformClick();
+                    ((BarItem)Field(main, "bbiSalesDemo")).PerformClick();
                     Application.DoEvents();
                     errors.Clear();
                     Form screen = main.MdiChildren.Single();
-                    ((BarItem)Field(main, "ise")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolAdd")).PerformClick();
                     Application.DoEvents();
                     try
                     {
@@ -1596,7 +1596,7 @@ namespace LorveNia.Tests
                 FrmMain.pbIsConsignmentNT = true;
                 try
                 {
-                    ((BarItem)Field(main, "ivf")).PerformClick();
+                    ((BarItem)Field(main, "bbiSalesDemoReturn")).PerformClick();
                     Application.DoEvents();
                     errors.Clear();
                     Form screen = main.MdiChildren.Single();
@@ -1638,12 +1638,12 @@ namespace LorveNia.Tests
                 FrmMain main = ShowMain();
                 try
                 {
-                    ((BarItem)Field(main, "jbm")).PerformClick();
+                    ((BarItem)Field(main, "barButtonSalesInvoiceC")).PerformClick();
                     Application.DoEvents();
                     // The Load stops at a hidden string; the window stays and its toolbar acts.
                     errors.Clear();
                     Form screen = main.MdiChildren.Single();
-                    ((BarItem)Field(main, "ise")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolAdd")).PerformClick();
                     Application.DoEvents();
                     TextBox agc = (TextBox)Field(screen, "agc");
                     agc.Text = "";
@@ -1673,11 +1673,11 @@ namespace LorveNia.Tests
                 FrmMain main = ShowMain();
                 try
                 {
-                    ((BarItem)Field(main, "jbm")).PerformClick();
+                    ((BarItem)Field(main, "barButtonSalesInvoiceC")).PerformClick();
                     Application.DoEvents();
                     errors.Clear();
                     Form screen = main.MdiChildren.Single();
-                    ((BarItem)Field(main, "ise")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolAdd")).PerformClick();
                     Application.DoEvents();
                     TextBox aev = (TextBox)Field(screen, "aev");
                     aev.Text = "";
@@ -1708,11 +1708,11 @@ namespace LorveNia.Tests
                 FrmMain main = ShowMain();
                 try
                 {
-                    ((BarItem)Field(main, "iuw")).PerformClick();
+                    ((BarItem)Field(main, "bbiSalesOrder")).PerformClick();
                     Application.DoEvents();
                     errors.Clear();
                     Form screen = main.MdiChildren.Single();
-                    ((BarItem)Field(main, "ise")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolAdd")).PerformClick();
                     Application.DoEvents();
                     TextBox box = (TextBox)Field(screen, "textBox6");
                     box.Text = "";
@@ -1749,7 +1749,7 @@ namespace LorveNia.Tests
             FrmMain.pbIsPOSNextLine = false;
             try
             {
-                var result = EnterItemCode("iuw", "repositoryItemCustomGridLookUpEdit1", "dataView1", "T-0123456789012345678901234150326", "DeliverDate");
+                var result = EnterItemCode("bbiSalesOrder", "repositoryItemCustomGridLookUpEdit1", "dataView1", "T-0123456789012345678901234150326", "DeliverDate");
                 Assert.Null(result.Item1);
                 Assert.Equal(new DateTime(2026, 3, 15), result.Item3[0]);
             }
@@ -1778,7 +1778,7 @@ namespace LorveNia.Tests
                     Application.DoEvents();
                     errors.Clear();
                     Form screen = main.MdiChildren.Single();
-                    ((BarItem)Field(main, "ise")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolAdd")).PerformClick();
                     Application.DoEvents();
                     try
                     {
@@ -1789,7 +1789,7 @@ namespace LorveNia.Tests
                         thrown = e.InnerException;
                     }
                     value = Field(screen, field);
-                    ((BarItem)Field(main, "isf")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolRestore")).PerformClick();
                     Application.DoEvents();
                 }
                 finally
@@ -1808,7 +1808,7 @@ namespace LorveNia.Tests
         public void SalesReturnRateBoxLeftEmptyKeepsTheRate()
         {
             object before = null;
-            var result = OnNewSalesReturn("iuz", "gbz", box =>
+            var result = OnNewSalesReturn("bbiSalesReturn", "gbz", box =>
             {
                 before = Field(box.FindForm(), "rate");
                 Raise(box, "OnKeyPress", new KeyPressEventArgs('x'));
@@ -1826,7 +1826,7 @@ namespace LorveNia.Tests
         [Fact]
         public void SalesReturnCSDiscountBoxLeftEmptyDoesNotThrow()
         {
-            var result = OnNewSalesReturn("ivh", "akag", box =>
+            var result = OnNewSalesReturn("bbiSalesDemoReturnCS", "akag", box =>
             {
                 box.Text = "";
                 Raise(box, "OnEnter", EventArgs.Empty);
@@ -1850,7 +1850,7 @@ namespace LorveNia.Tests
                 FrmMain main = ShowMain();
                 try
                 {
-                    ((BarItem)Field(main, "iut")).PerformClick();
+                    ((BarItem)Field(main, "bbiSalesInvoiceOnly")).PerformClick();
                     Application.DoEvents();
                     // The Load stops at a hidden string; the window stays and its controls act.
                     errors.Clear();
@@ -1886,7 +1886,7 @@ namespace LorveNia.Tests
                 FrmMain main = ShowMain();
                 try
                 {
-                    ((BarItem)Field(main, "jbo")).PerformClick();
+                    ((BarItem)Field(main, "bbiSalesInvoiceOnlyC")).PerformClick();
                     Application.DoEvents();
                     errors.Clear();
                     Form screen = main.MdiChildren.Single();
@@ -1922,7 +1922,7 @@ namespace LorveNia.Tests
                 FrmMain main = ShowMain();
                 try
                 {
-                    ((BarItem)Field(main, "jbo")).PerformClick();
+                    ((BarItem)Field(main, "bbiSalesInvoiceOnlyC")).PerformClick();
                     Application.DoEvents();
                     errors.Clear();
                     Form screen = main.MdiChildren.Single();
@@ -1959,11 +1959,11 @@ namespace LorveNia.Tests
                 FrmMain main = ShowMain();
                 try
                 {
-                    ((BarItem)Field(main, "iuw")).PerformClick();
+                    ((BarItem)Field(main, "bbiSalesOrder")).PerformClick();
                     Application.DoEvents();
                     errors.Clear();
                     Form screen = main.MdiChildren.Single();
-                    ((BarItem)Field(main, "ise")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolAdd")).PerformClick();
                     Application.DoEvents();
                     ((TabControl)Field(screen, "tabControl1")).SelectedTab = (TabPage)Field(screen, "tabPage2");
                     Application.DoEvents();
@@ -1999,7 +1999,7 @@ namespace LorveNia.Tests
                 FrmMain main = ShowMain();
                 try
                 {
-                    ((BarItem)Field(main, "iuw")).PerformClick();
+                    ((BarItem)Field(main, "bbiSalesOrder")).PerformClick();
                     Application.DoEvents();
                     errors.Clear();
                     Form screen = main.MdiChildren.Single();

@@ -55,63 +55,63 @@ namespace LorveNia.Tests
         /// database and shows as an MDI child of the main window (or as the dialog the command shows).
         /// </summary>
         [Theory]
-        [InlineData("iwx", "FrmMiscellaneous")]
-        [InlineData("ixv", "FrmAccPeriod")]
+        [InlineData("bbiMiscCategory", "FrmMiscellaneous")]
+        [InlineData("barButtonItemAccPeriodSetup", "FrmAccPeriod")]
         [InlineData("bbiInventoryDis", "FrmInventoryDis")]
         [InlineData("bbiBankWithdrawalRT", "FrmBankDepositRT")]
-        [InlineData("ixk", "FrmInventoryCom")]
+        [InlineData("barButtonItemInventoryCommittee", "FrmInventoryCom")]
         [InlineData("bbiCustomerHis", "FrmCustomerHis")]
         [InlineData("bbiBankChangeDuedate", "FrmBankChangeDuedate")]
-        [InlineData("iwc", "FrmBankReportsM")]
+        [InlineData("bbiReportManagement", "FrmBankReportsM")]
         [InlineData("bbiInventoryPriceG", "FrmInventoryPriceG")]
-        [InlineData("itw", "FrmPurchaseRTCSC")]
-        [InlineData("iwz", "FrmMiscellaneousX")]
+        [InlineData("barButtonPurchaseRTCSC", "FrmPurchaseRTCSC")]
+        [InlineData("barButtonItemMiscDepX", "FrmMiscellaneousX")]
         [InlineData("bbiBankDeposit", "FrmBankDeposit")]
-        [InlineData("iti", "FrmPurchaseOrderHis")]
-        [InlineData("jbh", "FrmInventoryAdjBF")]
-        [InlineData("iws", "FrmTaxRates")]
-        [InlineData("ivp", "FrmFilePassword")]
-        [InlineData("jbd", "FrmFileUpdateDB")]
-        [InlineData("itx", "FrmSalesInvoiceExtendDate")]
+        [InlineData("barButtonPurchaseOrderHis", "FrmPurchaseOrderHis")]
+        [InlineData("rBBComInAD", "FrmInventoryAdjBF")]
+        [InlineData("barTaxType", "FrmTaxRates")]
+        [InlineData("bbiSelectCompany", "FrmFilePassword")]
+        [InlineData("bbiAccUpdate", "FrmFileUpdateDB")]
+        [InlineData("barButtonSOExtendOD", "FrmSalesInvoiceExtendDate")]
         [InlineData("bbiRepairNotRepair", "FrmRepairEQ")]
-        [InlineData("ito", "FrmPurchaseCC")]
-        [InlineData("ivd", "FrmSalesCC")]
+        [InlineData("barButtonPurchaseCC", "FrmPurchaseCC")]
+        [InlineData("bbiSalesCC", "FrmSalesCC")]
         [InlineData("bbiInventoryAging", "FrmInventoryAging")]
-        [InlineData("itc", "FrmFileChangeCode")]
-        [InlineData("iwr", "FrmCustomerDef")]
-        [InlineData("iww", "FrmZipCode")]
+        [InlineData("bbiFileChangeCode", "FrmFileChangeCode")]
+        [InlineData("barCustomerDef", "FrmCustomerDef")]
+        [InlineData("barZipCode", "FrmZipCode")]
         [InlineData("bbiInventoryEQ", "FrmInventoryEQ")]
-        [InlineData("jbs", "FrmCurrency")]
-        [InlineData("jay", "FrmVideo")]
+        [InlineData("bbiCurrency", "FrmCurrency")]
+        [InlineData("barButtonViedo", "FrmVideo")]
         [InlineData("bbiRepairCheckEQ", "FrmRepairCH")]
         [InlineData("bbiRepairOrigin", "FrmRepairRC")]
         [InlineData("bbiRepairService", "FrmRepairSV")]
-        [InlineData("isw", "FrmFileSetCompany")]
+        [InlineData("rBBtnSetting", "FrmFileSetCompany")]
         [InlineData("bbiInventoryReports", "FrmInventoryReports")]
-        [InlineData("ivm", "FrmBankDeposit")]
-        [InlineData("ivn", "FrmSalesInvoiceExtendDate")]
+        [InlineData("bbiBankDeposit2", "FrmBankDeposit")]
+        [InlineData("bbiSalesInvoiceExtendDate", "FrmSalesInvoiceExtendDate")]
         [InlineData("bbiBankDepositRT", "FrmBankDepositRT")]
-        [InlineData("iwf", "FrmBankPayRecCan")]
-        [InlineData("iwi", "FrmBankPayRecCan")]
-        [InlineData("iwn", "FrmCompany")]
-        [InlineData("iwq", "FrmLabel")]
-        [InlineData("iwt", "FrmTaxRates")]
-        [InlineData("iwu", "FrmTaxRates")]
-        [InlineData("iwv", "FrmTaxRates")]
-        [InlineData("iwy", "FrmMiscellaneous")]
-        [InlineData("ixa", "FrmMiscellaneous")]
-        [InlineData("ixb", "FrmMiscellaneous")]
-        [InlineData("ixc", "FrmMiscellaneous")]
-        [InlineData("ixe", "FrmMiscellaneous")]
-        [InlineData("ixg", "FrmMiscellaneous")]
-        [InlineData("ixh", "FrmMiscellaneous")]
-        [InlineData("ixj", "FrmMiscellaneous")]
-        [InlineData("ixl", "FrmMiscellaneous")]
-        [InlineData("jbg", "FrmMiscellaneous")]
+        [InlineData("bbiReceiptCancel", "FrmBankPayRecCan")]
+        [InlineData("bbiCheckOutCancel", "FrmBankPayRecCan")]
+        [InlineData("barCompany", "FrmCompany")]
+        [InlineData("barLabel", "FrmLabel")]
+        [InlineData("barGSTRate", "FrmTaxRates")]
+        [InlineData("barCSTRate", "FrmTaxRates")]
+        [InlineData("barAuthorityRate", "FrmTaxRates")]
+        [InlineData("bbiMiscBrand", "FrmMiscellaneous")]
+        [InlineData("bbiMiscColor", "FrmMiscellaneous")]
+        [InlineData("bbiMiscSize", "FrmMiscellaneous")]
+        [InlineData("bbiMiscUnit", "FrmMiscellaneous")]
+        [InlineData("barButtonItemPRTrailer", "FrmMiscellaneous")]
+        [InlineData("bbiMiscTransport", "FrmMiscellaneous")]
+        [InlineData("bbiMiscStockTransact", "FrmMiscellaneous")]
+        [InlineData("barMisc", "FrmMiscellaneous")]
+        [InlineData("bbiMiscPE", "FrmMiscellaneous")]
+        [InlineData("bbiMiscPressRelease", "FrmMiscellaneous")]
         [InlineData("bbiVendorHis", "FrmCustomerHis")]
         [InlineData("bbiInventoryPricePOS1", "FrmInventoryPricePOS1")]
         [InlineData("bbiInventoryBar", "FrmInventoryBar")]
-        [InlineData("jbu", "FrmSalesInvoiceCanSO")]
+        [InlineData("bbiSalesInvoiceCancelSO", "FrmSalesInvoiceCanSO")]
         public void CommandOpensItsScreen(string item, string screen)
         {
             string[] opened = null;
@@ -227,7 +227,7 @@ namespace LorveNia.Tests
                 FrmMain main = ShowMain();
                 try
                 {
-                    ((BarItem)Field(main, "jbs")).PerformClick();
+                    ((BarItem)Field(main, "bbiCurrency")).PerformClick();
                     Application.DoEvents();
                     ComboBox currencies = (ComboBox)Field(main.MdiChildren.Single(), "cboCurrency");
                     codes = ((System.Collections.IEnumerable)currencies.DataSource).Cast<MiscTable>().Select(c => c.Code + " " + c.Description).ToArray();
@@ -293,12 +293,12 @@ namespace LorveNia.Tests
                 FrmMain main = ShowMain();
                 try
                 {
-                    ((BarItem)Field(main, "ixv")).PerformClick();
+                    ((BarItem)Field(main, "barButtonItemAccPeriodSetup")).PerformClick();
                     Form screen = main.MdiChildren.Single();
                     DateTimePicker begin = (DateTimePicker)Field(screen, "dtBeginDate");
                     begin.Focus();
                     begin.Value = new DateTime(2027, 4, 1);
-                    ((BarItem)Field(main, "isg")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolSave")).PerformClick();
                     Application.DoEvents();
                 }
                 finally
@@ -350,7 +350,7 @@ namespace LorveNia.Tests
                 try
                 {
                     main = ShowMain();
-                    ((BarItem)Field(main, "ixt")).PerformClick();
+                    ((BarItem)Field(main, "barButtonItemYearEnd")).PerformClick();
                     Application.DoEvents();
                     Form screen = main.MdiChildren.Single();
                     count = ((DataView)Field(screen, "dvwPeriodDetail")).Cast<DataRowView>().Count(r => r["YearPeriod"].ToString() == "T-YE");
@@ -389,10 +389,10 @@ namespace LorveNia.Tests
                     ((BarItem)Field(main, "bbiBankDeposit")).PerformClick();
                     Application.DoEvents();
                     loaded = FrmMain.pTbrRefresh;
-                    ((BarItem)Field(main, "ise")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolAdd")).PerformClick();
                     Application.DoEvents();
                     adding = FrmMain.pTbrRefresh;
-                    ((BarItem)Field(main, "isf")).PerformClick();
+                    ((BarItem)Field(main, "rBBToolRestore")).PerformClick();
                     Application.DoEvents();
                     restored = FrmMain.pTbrRefresh;
                 }

@@ -172,23 +172,23 @@ namespace LorveNia
             // The title copies each caption at the moment this runs. Captions that are changed or
             // localized later do not update the tip, so this must run after the captions reach
             // their final text.
-            titleItem1.Text = ivs.Caption;
-            titleItem2.Text = ivt.Caption;
-            titleItem3.Text = ivw.Caption;
-            titleItem4.Text = ivx.Caption;
-            // The buttons here are not in name order: iwb, iwd, iwc, bbiBankCashFlow, iwa. The matching
+            titleItem1.Text = bbiReceiptNote.Caption;
+            titleItem2.Text = bbiReceiptNoteRT.Caption;
+            titleItem3.Text = bbiCheckOutNote.Caption;
+            titleItem4.Text = bbiCheckOutNoteRT.Caption;
+            // The buttons here are not in name order: bbiCheckBoxReceive, bbiRawPrint, bbiReportManagement, bbiBankCashFlow, bbiBillingManage. The matching
             // description keys at textItem5 to textItem9 follow this same order. Sorting the
             // buttons without moving the keys would mismatch the tips.
-            titleItem5.Text = iwb.Caption;
-            titleItem6.Text = iwd.Caption;
-            titleItem7.Text = iwc.Caption;
+            titleItem5.Text = bbiCheckBoxReceive.Caption;
+            titleItem6.Text = bbiRawPrint.Caption;
+            titleItem7.Text = bbiReportManagement.Caption;
             titleItem8.Text = bbiBankCashFlow.Caption;
-            titleItem9.Text = iwa.Caption;
-            titleItem10.Text = iwf.Caption;
-            titleItem11.Text = iwg.Caption;
-            titleItem12.Text = iwh.Caption;
-            titleItem13.Text = iwi.Caption;
-            titleItem14.Text = iwj.Caption;
+            titleItem9.Text = bbiBillingManage.Caption;
+            titleItem10.Text = bbiReceiptCancel.Caption;
+            titleItem11.Text = bbiReceiptCancelRT.Caption;
+            titleItem12.Text = bbiDepositCancel.Caption;
+            titleItem13.Text = bbiCheckOutCancel.Caption;
+            titleItem14.Text = bbiCheckOutCancelRT.Caption;
             titleItem15.Text = bbiBankDepositCan.Caption;
             titleItem16.Text = bbiBankWithdrawalRT.Caption;
             titleItem17.Text = bbiBankDepositRT.Caption;
@@ -221,20 +221,20 @@ namespace LorveNia
             // A tip is attached only after its items, fonts and texts are all set, so a button
             // never shows a half-built tip. The button's SuperTip holds the only lasting reference
             // to each tip built here.
-            ivs.SuperTip = superTip1;
-            ivt.SuperTip = superTip2;
-            ivw.SuperTip = superTip3;
-            ivx.SuperTip = superTip4;
-            iwb.SuperTip = superTip5;
-            iwd.SuperTip = superTip6;
-            iwc.SuperTip = superTip7;
+            bbiReceiptNote.SuperTip = superTip1;
+            bbiReceiptNoteRT.SuperTip = superTip2;
+            bbiCheckOutNote.SuperTip = superTip3;
+            bbiCheckOutNoteRT.SuperTip = superTip4;
+            bbiCheckBoxReceive.SuperTip = superTip5;
+            bbiRawPrint.SuperTip = superTip6;
+            bbiReportManagement.SuperTip = superTip7;
             bbiBankCashFlow.SuperTip = superTip8;
-            iwa.SuperTip = superTip9;
-            iwf.SuperTip = superTip10;
-            iwg.SuperTip = superTip11;
-            iwh.SuperTip = superTip12;
-            iwi.SuperTip = superTip13;
-            iwj.SuperTip = superTip14;
+            bbiBillingManage.SuperTip = superTip9;
+            bbiReceiptCancel.SuperTip = superTip10;
+            bbiReceiptCancelRT.SuperTip = superTip11;
+            bbiDepositCancel.SuperTip = superTip12;
+            bbiCheckOutCancel.SuperTip = superTip13;
+            bbiCheckOutCancelRT.SuperTip = superTip14;
             bbiBankDepositCan.SuperTip = superTip15;
             bbiBankWithdrawalRT.SuperTip = superTip16;
             bbiBankDepositRT.SuperTip = superTip17;
@@ -318,17 +318,17 @@ namespace LorveNia
             superTip7.Items.Add(textItem7);
             superTip8.Items.Add(textItem8);
             superTip9.Items.Add(textItem9);
-            // Order here is ixv, ixt, ixw, ixu, not name order. The keys in the next block follow
+            // Order here is barButtonItemAccPeriodSetup, barButtonItemYearEnd, barButtonItemInvCostItemAna, barButtonItemiInvComRe, not name order. The keys in the next block follow
             // it position by position, so move a button and its key together.
-            titleItem1.Text = ixv.Caption;
-            titleItem2.Text = ixt.Caption;
-            titleItem3.Text = ixw.Caption;
-            titleItem4.Text = ixu.Caption;
-            titleItem5.Text = ixx.Caption;
-            titleItem6.Text = ixy.Caption;
-            titleItem7.Text = jaf.Caption;
-            titleItem8.Text = jag.Caption;
-            titleItem9.Text = jbh.Caption;
+            titleItem1.Text = barButtonItemAccPeriodSetup.Caption;
+            titleItem2.Text = barButtonItemYearEnd.Caption;
+            titleItem3.Text = barButtonItemInvCostItemAna.Caption;
+            titleItem4.Text = barButtonItemiInvComRe.Caption;
+            titleItem5.Text = barButtonItemiPeriodBFSales.Caption;
+            titleItem6.Text = rBBComIQ.Caption;
+            titleItem7.Text = barButtonItemiPeriodBFCustomerC.Caption;
+            titleItem8.Text = barButtonItemiPeriodBFCustomerS.Caption;
+            titleItem9.Text = rBBComInAD.Caption;
             // Descriptions come from the program's word table through bv.axad and GetWord. A key
             // that finds no entry leaves whatever GetWord returns as the tip body. The title from
             // the caption still shows.
@@ -342,16 +342,16 @@ namespace LorveNia
             textItem8.Text = GetWord(bv.axad(504038));
             textItem9.Text = GetWord(bv.axad(503960));
             // Attaching happens last, after every item has its text and font, as in the first
-            // group. jbh is the ninth button and takes the last tip.
-            ixv.SuperTip = superTip1;
-            ixt.SuperTip = superTip2;
-            ixw.SuperTip = superTip3;
-            ixu.SuperTip = superTip4;
-            ixx.SuperTip = superTip5;
-            ixy.SuperTip = superTip6;
-            jaf.SuperTip = superTip7;
-            jag.SuperTip = superTip8;
-            jbh.SuperTip = superTip9;
+            // group. rBBComInAD is the ninth button and takes the last tip.
+            barButtonItemAccPeriodSetup.SuperTip = superTip1;
+            barButtonItemYearEnd.SuperTip = superTip2;
+            barButtonItemInvCostItemAna.SuperTip = superTip3;
+            barButtonItemiInvComRe.SuperTip = superTip4;
+            barButtonItemiPeriodBFSales.SuperTip = superTip5;
+            rBBComIQ.SuperTip = superTip6;
+            barButtonItemiPeriodBFCustomerC.SuperTip = superTip7;
+            barButtonItemiPeriodBFCustomerS.SuperTip = superTip8;
+            rBBComInAD.SuperTip = superTip9;
         }
     }
 }

@@ -9,7 +9,7 @@ namespace LorveNia
     {
 		partial void WireDefaultsMenuCustomer()
 		{
-			this.iwl.ItemClick += new ItemClickEventHandler(this.BarCustomerClick);
+			this.barCustomer.ItemClick += new ItemClickEventHandler(this.BarCustomerClick);
 		}
 
 		partial void jci(object sender, ItemClickEventArgs e) { BarCustomerClick(sender, e); }
@@ -24,7 +24,7 @@ namespace LorveNia
 
             MDIForm fr = new FrmCustomer(); 
 
-            fr.Text = this.iwl.Caption;
+            fr.Text = this.barCustomer.Caption;
             fr.TabCtrl = irx;
             fr.MdiParent = this;
             // Setting the page's Parent adds it to irx. The form and the page are linked through
@@ -43,7 +43,7 @@ namespace LorveNia
 
             // The menu item is disabled before Show, so a second click cannot open another copy
             // while this one is being shown.
-            this.iwl.Enabled = false;
+            this.barCustomer.Enabled = false;
             fr.Show();
 
         }

@@ -20,14 +20,14 @@ namespace LorveNia
     {
 		partial void WireDefaultsMenuScreens()
 		{
-			this.iwm.ItemClick += new ItemClickEventHandler(this.BarEmployeeClick);
-			this.iwr.ItemClick += new ItemClickEventHandler(this.BarCustomerDefClick);
-			this.iws.ItemClick += new ItemClickEventHandler(this.BarTaxTypeClick);
-			this.iwt.ItemClick += new ItemClickEventHandler(this.BarGSTRateClick);
-			this.iwu.ItemClick += new ItemClickEventHandler(this.BarCSTRateClick);
-			this.iwv.ItemClick += new ItemClickEventHandler(this.BarAuthorityRateClick);
-			this.iww.ItemClick += new ItemClickEventHandler(this.BarZipCodeClick);
-			this.ixj.ItemClick += new ItemClickEventHandler(this.BarMiscClick);
+			this.barEmployee.ItemClick += new ItemClickEventHandler(this.BarEmployeeClick);
+			this.barCustomerDef.ItemClick += new ItemClickEventHandler(this.BarCustomerDefClick);
+			this.barTaxType.ItemClick += new ItemClickEventHandler(this.BarTaxTypeClick);
+			this.barGSTRate.ItemClick += new ItemClickEventHandler(this.BarGSTRateClick);
+			this.barCSTRate.ItemClick += new ItemClickEventHandler(this.BarCSTRateClick);
+			this.barAuthorityRate.ItemClick += new ItemClickEventHandler(this.BarAuthorityRateClick);
+			this.barZipCode.ItemClick += new ItemClickEventHandler(this.BarZipCodeClick);
+			this.barMisc.ItemClick += new ItemClickEventHandler(this.BarMiscClick);
 		}
 
 		// OpenModuleN (FrmMain.RibbonModules.cs) opens a module through these names: the handlers of the same items.
@@ -59,12 +59,12 @@ namespace LorveNia
 
             childCount += 1;
             this.irx.SelectedTab = p;
-            this.iwm.Enabled = false;
+            this.barEmployee.Enabled = false;
             fr.Show();
         }
 
         /// <summary>
-        /// Opens the customer definition screen in a new tab. Its caption comes from iwr, and iwr
+        /// Opens the customer definition screen in a new tab. Its caption comes from barCustomerDef, and barCustomerDef
         /// is disabled before Show.
         /// </summary>
         private void BarCustomerDefClick(object sender, ItemClickEventArgs e)
@@ -74,7 +74,7 @@ namespace LorveNia
 
             MDIForm fr = new FrmCustomerDef(); 
             
-            fr.Text = this.iwr.Caption;
+            fr.Text = this.barCustomerDef.Caption;
             fr.TabCtrl = irx;
             fr.MdiParent = this;
             TabPage p = new TabPage();
@@ -85,7 +85,7 @@ namespace LorveNia
 
             childCount += 1;
             this.irx.SelectedTab = p;
-            this.iwr.Enabled = false;
+            this.barCustomerDef.Enabled = false;
             fr.Show();
         }
 
@@ -102,8 +102,8 @@ namespace LorveNia
             MDIForm fr = new FrmTaxRates();
             // In the tax-rate handlers the menu item is disabled before the form's caption is
             // copied from it.
-            this.iws.Enabled = false;
-            fr.Text = this.iws.Caption;
+            this.barTaxType.Enabled = false;
+            fr.Text = this.barTaxType.Caption;
             fr.TabCtrl = irx;
             fr.MdiParent = this;
             TabPage p = new TabPage();
@@ -128,8 +128,8 @@ namespace LorveNia
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 
             MDIForm fr = new FrmTaxRates();
-            this.iwt.Enabled = false;
-            fr.Text = this.iwt.Caption;
+            this.barGSTRate.Enabled = false;
+            fr.Text = this.barGSTRate.Caption;
             fr.TabCtrl = irx;
             fr.MdiParent = this;
             TabPage p = new TabPage();
@@ -154,8 +154,8 @@ namespace LorveNia
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 
             MDIForm fr = new FrmTaxRates();
-            this.iwu.Enabled = false;
-            fr.Text = this.iwu.Caption;
+            this.barCSTRate.Enabled = false;
+            fr.Text = this.barCSTRate.Caption;
             fr.TabCtrl = irx;
             fr.MdiParent = this;
             TabPage p = new TabPage();
@@ -180,8 +180,8 @@ namespace LorveNia
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 
             MDIForm fr = new FrmTaxRates();
-            this.iwv.Enabled = false;
-            fr.Text = this.iwv.Caption;
+            this.barAuthorityRate.Enabled = false;
+            fr.Text = this.barAuthorityRate.Caption;
             fr.TabCtrl = irx;
             fr.MdiParent = this;
             TabPage p = new TabPage();
@@ -207,7 +207,7 @@ namespace LorveNia
 
             MDIForm fr = new FrmZipCode(); 
             
-            fr.Text = this.iww.Caption;
+            fr.Text = this.barZipCode.Caption;
             fr.TabCtrl = irx;
             fr.MdiParent = this;
             TabPage p = new TabPage();
@@ -218,7 +218,7 @@ namespace LorveNia
 
             childCount += 1;
             this.irx.SelectedTab = p;
-            this.iww.Enabled = false;
+            this.barZipCode.Enabled = false;
             fr.Show();
         }
 
@@ -231,7 +231,7 @@ namespace LorveNia
             // piFormNo is set to 2 after FrmMiscellaneous is constructed but before it is shown.
             // This is the same value the GST rate screen uses.
             piFormNo = 2;
-            fr.Text = this.ixj.Caption;
+            fr.Text = this.barMisc.Caption;
             fr.TabCtrl = irx;
             fr.MdiParent = this;
             TabPage p = new TabPage();
@@ -242,7 +242,7 @@ namespace LorveNia
 
             childCount += 1;
             this.irx.SelectedTab = p;
-            this.ixj.Enabled = false;
+            this.barMisc.Enabled = false;
             fr.Show();
         }
     }

@@ -7,9 +7,9 @@ namespace LorveNia
 	{
 		partial void WireDefaultsMenu()
 		{
-			this.iwn.ItemClick += new ItemClickEventHandler(this.BarCompanyClick);
-			this.iwp.ItemClick += new ItemClickEventHandler(this.BarFontClick);
-			this.iwq.ItemClick += new ItemClickEventHandler(this.BarLabelClick);
+			this.barCompany.ItemClick += new ItemClickEventHandler(this.BarCompanyClick);
+			this.barFont.ItemClick += new ItemClickEventHandler(this.BarFontClick);
+			this.barLabel.ItemClick += new ItemClickEventHandler(this.BarLabelClick);
 		}
 	}
 }

@@ -56,8 +56,8 @@ namespace LorveNia
                     bPrint = true;
                     bPreview = true;
                     break;
-                // The "PrintOnly" modes also set bPrintOnly. Further down, that flag forces isr
-                // and iss off even though print and preview are on.
+                // The "PrintOnly" modes also set bPrintOnly. Further down, that flag forces rBBToolReportEdit
+                // and rBBToolReportDelete off even though print and preview are on.
                 case LorveNiaEnum.RefreshToolbarText.DisableAllExceptNewPrintOnly:
                     bNew = true;
                     bPrint = true;
@@ -301,37 +301,37 @@ namespace LorveNia
 
             // One navigate flag drives four items at once. Further down, the recurring flag drives
             // two items (isn and iso), and print and preview each drive their own item.
-            this.isj.Enabled = bNavigate;
-            this.isk.Enabled = bNavigate;
-            this.isl.Enabled = bNavigate;
-            this.ism.Enabled = bNavigate;
-            this.ise.Enabled = bNew;
-            this.isg.Enabled = bSave;
-            this.isf.Enabled = bRestore;
-            this.ish.Enabled = bDelete;
-            this.isn.Enabled = bRecurring;
-            this.iso.Enabled = bRecurring;
-            this.isp.Enabled = bPrint;
-            this.isq.Enabled = bPreview;
-            this.jbb.Enabled = bExcel;
-            this.jbe.Enabled = bAttach;
+            this.rBBToolMoveFirst.Enabled = bNavigate;
+            this.rBBtoolMovePrevious.Enabled = bNavigate;
+            this.rBBtoolMoveNext.Enabled = bNavigate;
+            this.rBBToolMoveLast.Enabled = bNavigate;
+            this.rBBToolAdd.Enabled = bNew;
+            this.rBBToolSave.Enabled = bSave;
+            this.rBBToolRestore.Enabled = bRestore;
+            this.rBBToolDelete.Enabled = bDelete;
+            this.rBBToolRecurringSave.Enabled = bRecurring;
+            this.rBBToolRecurringUse.Enabled = bRecurring;
+            this.rBBToolPrint.Enabled = bPrint;
+            this.rBBToolPreview.Enabled = bPreview;
+            this.rBBToolExcel.Enabled = bExcel;
+            this.rBBToolAttach.Enabled = bAttach;
 
             // This is true only when pszModule is empty and at least one of the five flags is set.
             // The non-short-circuit | evaluates all five terms, but the result matches || because
             // the operands are plain bools.
             bool bModuleAllowed = (pszModule == "" && irh) | (pszModule == "" && iri) | (pszModule == "" && irj) | (pszModule == "" && irk) | (pszModule == "" && irl);
-            // isr and iss follow the preview flag only outside print-only modes and only when the
+            // rBBToolReportEdit and rBBToolReportDelete follow the preview flag only outside print-only modes and only when the
             // module check passes. In every other case they are forced off, whatever the selected
             // mode.
             if (!bPrintOnly && bModuleAllowed)
             {
-                this.isr.Enabled = bPreview;
-                this.iss.Enabled = bPreview;
+                this.rBBToolReportEdit.Enabled = bPreview;
+                this.rBBToolReportDelete.Enabled = bPreview;
             }
             else
             {
-                this.isr.Enabled = false;
-                this.iss.Enabled = false;
+                this.rBBToolReportEdit.Enabled = false;
+                this.rBBToolReportDelete.Enabled = false;
             }
 
             // The status text is cleared on every refresh that gets past the brightness guard.
@@ -350,7 +350,7 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Opens the company screen in a new tab. Its caption comes from iwn, and iwn is disabled
+        /// Opens the company screen in a new tab. Its caption comes from barCompany, and barCompany is disabled
         /// before Show.
         /// </summary>
         private void BarCompanyClick(object sender, ItemClickEventArgs e)
@@ -360,7 +360,7 @@ namespace LorveNia
 
             MDIForm fr = new FrmCompany(); 
             
-            fr.Text = this.iwn.Caption;
+            fr.Text = this.barCompany.Caption;
             fr.TabCtrl = irx;
             fr.MdiParent = this;
             TabPage p = new TabPage();
@@ -371,7 +371,7 @@ namespace LorveNia
 
             childCount += 1;
             this.irx.SelectedTab = p;
-            this.iwn.Enabled = false;
+            this.barCompany.Enabled = false;
             fr.Show();
         }
 
@@ -432,7 +432,7 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Opens the label screen in a new tab. Its caption comes from iwq, and iwq is disabled
+        /// Opens the label screen in a new tab. Its caption comes from barLabel, and barLabel is disabled
         /// before Show.
         /// </summary>
         private void BarLabelClick(object sender, ItemClickEventArgs e)
@@ -442,7 +442,7 @@ namespace LorveNia
 
             MDIForm fr = new FrmLabel(); 
             
-            fr.Text = this.iwq.Caption;
+            fr.Text = this.barLabel.Caption;
             fr.TabCtrl = irx;
             fr.MdiParent = this;
             TabPage p = new TabPage();
@@ -453,7 +453,7 @@ namespace LorveNia
 
             childCount += 1;
             this.irx.SelectedTab = p;
-            this.iwq.Enabled = false;
+            this.barLabel.Enabled = false;
             fr.Show();
         }
 

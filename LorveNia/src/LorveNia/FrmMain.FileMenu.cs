@@ -107,8 +107,8 @@ namespace LorveNia
     private void LanguageChinese_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
     {
       psLanguage = "CHS";
-      isu.Checked = true;
-      isv.Checked = false;
+      bbiLanguageChinese.Checked = true;
+      bbiLanguageEnglish.Checked = false;
       jce();
       SaveLanguage();
       pszHelpFile = "AccStarIN.chm";
@@ -118,8 +118,8 @@ namespace LorveNia
     private void LanguageEnglish_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
     {
       psLanguage = "ENG";
-      isu.Checked = false;
-      isv.Checked = true;
+      bbiLanguageChinese.Checked = false;
+      bbiLanguageEnglish.Checked = true;
       jce();
       SaveLanguage();
       pszHelpFile = "AccStarEng.chm";
@@ -187,9 +187,9 @@ namespace LorveNia
       {
         Form frmNewCompany = new FrmFileNewCompany();
 
-        isx.Enabled = false;
+        bbiNewCompany.Enabled = false;
 
-        frmNewCompany.Text = isx.Caption;
+        frmNewCompany.Text = bbiNewCompany.Caption;
 
         frmNewCompany.Show();
       }
@@ -211,7 +211,7 @@ namespace LorveNia
             frmFileSelectDB.checkBox2.Visible = false;
 
           frmFileSelectDB.bWarning = true;
-          frmFileSelectDB.Text = isx.Caption;
+          frmFileSelectDB.Text = bbiNewCompany.Caption;
           frmFileSelectDB.ShowDialog(this);
         }
       }
@@ -266,7 +266,7 @@ namespace LorveNia
       if (ConnectionExists() == false)
         return;
 
-      iwf.Enabled = false;
+      bbiReceiptCancel.Enabled = false;
 
       pToolBar = LorveNiaEnum.TableMovementText.ClearMouse;
       
@@ -278,7 +278,7 @@ namespace LorveNia
       FrmBankPayRecCan frmFileSelectDBLocal = new FrmBankPayRecCan();  
       
       frmFileSelectDBLocal.MdiParent = this;
-      frmFileSelectDBLocal.Text = iwf.Caption;
+      frmFileSelectDBLocal.Text = bbiReceiptCancel.Caption;
 
       frmFileSelectDBLocal.TabCtrl = irx;
          
@@ -302,7 +302,7 @@ namespace LorveNia
       if (ConnectionExists() == false)
         return;
 
-      iwi.Enabled = false;
+      bbiCheckOutCancel.Enabled = false;
 
       pToolBar = LorveNiaEnum.TableMovementText.ClearMouse;
       
@@ -314,7 +314,7 @@ namespace LorveNia
       FrmBankPayRecCan frmFileSelectDBLocal = new FrmBankPayRecCan();  
       
       frmFileSelectDBLocal.MdiParent = this;
-      frmFileSelectDBLocal.Text = iwi.Caption;
+      frmFileSelectDBLocal.Text = bbiCheckOutCancel.Caption;
 
       frmFileSelectDBLocal.TabCtrl = irx;
          
@@ -344,7 +344,7 @@ namespace LorveNia
           string value = coConfig.GetValue("CompLanguage");
           if (!string.IsNullOrEmpty(value))
           {
-            isv.Caption = value;
+            bbiLanguageEnglish.Caption = value;
             if (ConnectionDb.State == ConnectionState.Closed)
               ConnectionDb.Open();
 
@@ -385,14 +385,14 @@ namespace LorveNia
       if (IsChildWindowOpen() == false)
       {
         // The menu item stays disabled while the form is open, which prevents a second copy.
-        itc.Enabled = false;
+        bbiFileChangeCode.Enabled = false;
         pToolBar = LorveNiaEnum.TableMovementText.Clear;
 
         Cursor.Current = Cursors.WaitCursor;
 
         FrmFileChangeCode frmFileChangeCode = new FrmFileChangeCode();
         frmFileChangeCode.MdiParent = this;
-        frmFileChangeCode.Text = itc.Caption;
+        frmFileChangeCode.Text = bbiFileChangeCode.Caption;
            
         frmFileChangeCode.Show();
       }
@@ -410,8 +410,8 @@ namespace LorveNia
       MDIForm frmFileSelectDBLocal = new FrmFileImport();  
       
       frmFileSelectDBLocal.MdiParent = this;
-      jan.Enabled = false;
-      frmFileSelectDBLocal.Text = jan.Caption;
+      bbiImportExcel.Enabled = false;
+      frmFileSelectDBLocal.Text = bbiImportExcel.Caption;
 
       frmFileSelectDBLocal.TabCtrl = irx;
 
@@ -438,7 +438,7 @@ namespace LorveNia
       Form frmAccUpdate = new FrmFileUpdateDB();
       frmAccUpdate.MdiParent = this;
 
-      frmAccUpdate.Text = jbd.Caption;
+      frmAccUpdate.Text = bbiAccUpdate.Caption;
       frmAccUpdate.Show();
     }
 
@@ -451,7 +451,7 @@ namespace LorveNia
       Form frmFilePassword = new FrmFilePassword();
       frmFilePassword.MdiParent = this;
 
-      ivp.Enabled = false;
+      bbiSelectCompany.Enabled = false;
       frmFilePassword.Show();
     }
 
@@ -464,7 +464,7 @@ namespace LorveNia
       if (ConnectionExists() == false)
         return;
 
-      iwb.Enabled = false;
+      bbiCheckBoxReceive.Enabled = false;
 
       pToolBar = LorveNiaEnum.TableMovementText.ClearMouse;
 
@@ -473,7 +473,7 @@ namespace LorveNia
       MDIForm frmFileSelectDBLocal = new FrmBankCheckRT();  
       
       frmFileSelectDBLocal.MdiParent = this;
-      frmFileSelectDBLocal.Text = iwb.Caption;
+      frmFileSelectDBLocal.Text = bbiCheckBoxReceive.Caption;
 
       frmFileSelectDBLocal.TabCtrl = irx;
 
@@ -495,7 +495,7 @@ namespace LorveNia
       if (ConnectionExists() == false)
         return;
 
-      iwc.Enabled = false;
+      bbiReportManagement.Enabled = false;
 
       pToolBar = LorveNiaEnum.TableMovementText.ClearMouse;
 
@@ -504,7 +504,7 @@ namespace LorveNia
       MDIForm frmFileSelectDBLocal = new FrmBankReportsM();  
 
       frmFileSelectDBLocal.MdiParent = this;
-      frmFileSelectDBLocal.Text = iwc.Caption;
+      frmFileSelectDBLocal.Text = bbiReportManagement.Caption;
 
       frmFileSelectDBLocal.TabCtrl = irx;
 
@@ -526,7 +526,7 @@ namespace LorveNia
       if (ConnectionExists() == false)
         return;
 
-      iwd.Enabled = false;
+      bbiRawPrint.Enabled = false;
 
       pToolBar = LorveNiaEnum.TableMovementText.ClearMouse;
 
@@ -535,7 +535,7 @@ namespace LorveNia
       MDIForm frmFileSelectDBLocal = new FrmBankReports();  
 
       frmFileSelectDBLocal.MdiParent = this;
-      frmFileSelectDBLocal.Text = iwd.Caption;
+      frmFileSelectDBLocal.Text = bbiRawPrint.Caption;
 
       frmFileSelectDBLocal.TabCtrl = irx;
 
@@ -557,7 +557,7 @@ namespace LorveNia
       if (ConnectionExists() == false)
         return;
 
-      iwg.Enabled = false;
+      bbiReceiptCancelRT.Enabled = false;
 
       pToolBar = LorveNiaEnum.TableMovementText.ClearMouse;
       
@@ -569,7 +569,7 @@ namespace LorveNia
       FrmBankPayRecRTCan frmFileSelectDBLocal = new FrmBankPayRecRTCan();  
       
       frmFileSelectDBLocal.MdiParent = this;
-      frmFileSelectDBLocal.Text = iwg.Caption;
+      frmFileSelectDBLocal.Text = bbiReceiptCancelRT.Caption;
 
       frmFileSelectDBLocal.TabCtrl = irx;
          
@@ -591,7 +591,7 @@ namespace LorveNia
       if (ConnectionExists() == false)
         return;
 
-      iwh.Enabled = false;
+      bbiDepositCancel.Enabled = false;
 
       pToolBar = LorveNiaEnum.TableMovementText.ClearMouse;
       
@@ -604,7 +604,7 @@ namespace LorveNia
       FrmBankDepositCan frmFileSelectDBLocal = new FrmBankDepositCan();  
       
       frmFileSelectDBLocal.MdiParent = this;
-      frmFileSelectDBLocal.Text = iwh.Caption;
+      frmFileSelectDBLocal.Text = bbiDepositCancel.Caption;
 
       frmFileSelectDBLocal.TabCtrl = irx;
          
@@ -626,7 +626,7 @@ namespace LorveNia
       if (ConnectionExists() == false)
         return;
 
-      iwj.Enabled = false;
+      bbiCheckOutCancelRT.Enabled = false;
 
       pToolBar = LorveNiaEnum.TableMovementText.ClearMouse;
       
@@ -638,7 +638,7 @@ namespace LorveNia
       FrmBankPayRecRTCan frmFileSelectDBLocal = new FrmBankPayRecRTCan();  
       
       frmFileSelectDBLocal.MdiParent = this;
-      frmFileSelectDBLocal.Text = iwj.Caption;
+      frmFileSelectDBLocal.Text = bbiCheckOutCancelRT.Caption;
 
       frmFileSelectDBLocal.TabCtrl = irx;
          
@@ -664,7 +664,7 @@ namespace LorveNia
       Form frmFileAuthority = new FrmFileAuthority();
       frmFileAuthority.MdiParent = this;
 
-      itb.Enabled = false;
+      bbiUserSetting.Enabled = false;
 
       frmFileAuthority.Show();
     }
@@ -674,7 +674,7 @@ namespace LorveNia
       if (ConnectionExists() == false)
         return;
 
-      ivt.Enabled = false;
+      bbiReceiptNoteRT.Enabled = false;
 
       pToolBar = LorveNiaEnum.TableMovementText.ClearMouse;
       
@@ -686,7 +686,7 @@ namespace LorveNia
       FrmBankPayRecRT frmFileSelectDBLocal = new FrmBankPayRecRT();  
       
       frmFileSelectDBLocal.MdiParent = this;
-      frmFileSelectDBLocal.Text = ivt.Caption;
+      frmFileSelectDBLocal.Text = bbiReceiptNoteRT.Caption;
 
       frmFileSelectDBLocal.TabCtrl = irx;
          
@@ -708,7 +708,7 @@ namespace LorveNia
       if (ConnectionExists() == false)
         return;
 
-      ivx.Enabled = false;
+      bbiCheckOutNoteRT.Enabled = false;
 
       pToolBar = LorveNiaEnum.TableMovementText.ClearMouse;
       
@@ -720,7 +720,7 @@ namespace LorveNia
       FrmBankPayRecRT frmFileSelectDBLocal = new FrmBankPayRecRT();  
       
       frmFileSelectDBLocal.MdiParent = this;
-      frmFileSelectDBLocal.Text = ivx.Caption;
+      frmFileSelectDBLocal.Text = bbiCheckOutNoteRT.Caption;
 
       frmFileSelectDBLocal.TabCtrl = irx;
          
@@ -742,7 +742,7 @@ namespace LorveNia
       if (ConnectionExists() == false)
         return;
 
-      iwa.Enabled = false;
+      bbiBillingManage.Enabled = false;
 
       pToolBar = LorveNiaEnum.TableMovementText.ClearMouse;
 
@@ -751,7 +751,7 @@ namespace LorveNia
       MDIForm frmFileSelectDBLocal = new FrmBankBilling();  
 
       frmFileSelectDBLocal.MdiParent = this;
-      frmFileSelectDBLocal.Text = iwa.Caption;
+      frmFileSelectDBLocal.Text = bbiBillingManage.Caption;
 
       frmFileSelectDBLocal.TabCtrl = irx;
 
@@ -773,7 +773,7 @@ namespace LorveNia
       if (ConnectionExists() == false)
         return;
 
-      ivs.Enabled = false;
+      bbiReceiptNote.Enabled = false;
 
       pToolBar = LorveNiaEnum.TableMovementText.ClearMouse;
       
@@ -788,7 +788,7 @@ namespace LorveNia
       FrmBankPayRec frmFileSelectDBLocal = new FrmBankPayRec();  
       
       frmFileSelectDBLocal.MdiParent = this;
-      frmFileSelectDBLocal.Text = ivs.Caption;
+      frmFileSelectDBLocal.Text = bbiReceiptNote.Caption;
 
       frmFileSelectDBLocal.TabCtrl = irx;
          
@@ -810,7 +810,7 @@ namespace LorveNia
       if (ConnectionExists() == false)
         return;
        
-      ivw.Enabled = false;
+      bbiCheckOutNote.Enabled = false;
 
       pToolBar = LorveNiaEnum.TableMovementText.ClearMouse;
       
@@ -822,7 +822,7 @@ namespace LorveNia
       FrmBankPayRec frmFileSelectDBLocal = new FrmBankPayRec();  
       
       frmFileSelectDBLocal.MdiParent = this;
-      frmFileSelectDBLocal.Text = ivw.Caption;
+      frmFileSelectDBLocal.Text = bbiCheckOutNote.Caption;
 
       frmFileSelectDBLocal.TabCtrl = irx;
          

@@ -66,16 +66,16 @@ namespace LorveNia
 			bbiPurchaceRG1M, bbiPurchaceRG2, bbiPurchaceRG2C, bbiPurchaseCanPO, bbiPurchaseOrder, bbiPurchaseReq,
 			bbiPurchaseReqOS, bbiPurchaseRT, bbiReadOnlySetting, bbiRepairCheckEQ, bbiRepairExpense,
 			bbiRepairNotRepair, bbiRepairOrigin, bbiRepairReturn, bbiRepairService, bbiResetSettings, bbiRestore,
-			bbiSubsidiarySetup, bbiUserCounter, bbiVoucherSetup, bbiWConfigurator, ise, isf, isg, ish, isi, isj, isk,
-			isl, ism, isn, iso, isp, isq, isr, iss, ist, isw, isx, isy, isz, ita, itb, itc, itd, ite, itf, itg, ith,
-			iti, itj, itk, itl, itm, itn, ito, itp, itq, itr, its, itt, itu, itv, itw, itx, ity, bbiInventory, bbiInventoryTR, bbiInventoryPriceG, bbiInventoryBud,
-			bbiInventoryAdj, iue, iuf, iug, iuh, iui, iuj, iuk, iul, ium, iun, bbiInventoryReportsM, bbiInventoryReports, iuq, iur, ius, iut, iuu, iuv, iuw, iux,
-			iuy, iuz, iva, ivb, ivc, ivd, ive, ivf, ivg, ivh, ivi, ivj, ivk, ivl, ivm, ivn, ivo, ivp, ivq, ivs, ivt,
-			ivu, bbiBankDepositRT, ivw, ivx, ivy, bbiBankWithdrawalRT, iwa, iwb, iwc, iwd, bbiBankCashFlow, iwf, iwg, iwh, iwi, iwj, bbiBankDepositCan, iwl, iwm, iwn, iwo,
-			iwp, iwq, iwr, iws, iwt, iwu, iwv, iww, iwx, iwy, iwz, ixa, ixb, ixc, ixd, ixe, ixf, ixg, ixh, ixi, ixj,
-			ixk, ixl, ixm, ixo, ixt, ixu, ixv, ixw, ixx, ixy, bbiCustomerHis, bbiCustomerAging, bbiCustomerReports, bbiVendorHis, bbiVendorAging, bbiVendorReports, bbiInventoryEQ, jaf, jag, jam, jan,
-			bbiInventoryBarcode, bbiInventoryPricePOS1, bbiInventoryDis, jav, jax, jay, bbiInventoryBar, jbb, jbd, jbe, bbiBankChangeDuedate, jbg, jbh, jbi, jbj, jbk, jbl, jbm, jbn, jbo, jbp,
-			jbq, jbs, jbu, jbv, jbw, miAcTransLog, miApAging, miApCollect, miApReport, miApVendor, miArArchieve,
+			bbiSubsidiarySetup, bbiUserCounter, bbiVoucherSetup, bbiWConfigurator, rBBToolAdd, rBBToolRestore, rBBToolSave, rBBToolDelete, isi, rBBToolMoveFirst, rBBtoolMovePrevious,
+			rBBtoolMoveNext, rBBToolMoveLast, rBBToolRecurringSave, rBBToolRecurringUse, rBBToolPrint, rBBToolPreview, rBBToolReportEdit, rBBToolReportDelete, ist, rBBtnSetting, bbiNewCompany, rBBtBackup, rBBRestore, ita, bbiUserSetting, bbiFileChangeCode, itd, ite, itf, itg, barButtonPurchaseOS,
+			barButtonPurchaseOrderHis, itj, barButtonPurchaseDC, barButtonPurchaseAdj, barButtonPurchaseReportsM, barButtonPurchaseReports, barButtonPurchaseCC, barButtonPurchaseCAN, barButtonPurchaseCAN2, barButtonPurchaseCAN3, barButtonPurchaseRG, barButtonPurchaseRT, barButtonPurchaseCSHis, barButtonPurchaseRTCS, barButtonPurchaseRTCSC, barButtonSOExtendOD, ity, bbiInventory, bbiInventoryTR, bbiInventoryPriceG, bbiInventoryBud,
+			bbiInventoryAdj, iue, iuf, iug, iuh, iui, iuj, iuk, iul, ium, iun, bbiInventoryReportsM, bbiInventoryReports, barButtonSalesClosed, barButtonSalesInvoice, barButtonSalesInvoice3, bbiSalesInvoiceOnly, barSalesDemo, barSalesDemoRT, bbiSalesOrder, bbiSalesInvoiceOS,
+			bbiSalesInvoiceHistory, bbiSalesReturn, bbiSalesDCNote, bbiSalesReportsM, bbiSalesReports, bbiSalesCC, bbiSalesDemo, bbiSalesDemoReturn, barSalesCSHis, bbiSalesDemoReturnCS, bbiSalesInvoicePos, bbiSalesInvoiceCancelForm1, bbiSalesInvoiceCancelForm2, bbiSalesInvoiceCancelForm3, bbiBankDeposit2, bbiSalesInvoiceExtendDate, bbiSalesPack, bbiSelectCompany, ivq, bbiReceiptNote, bbiReceiptNoteRT,
+			ivu, bbiBankDepositRT, bbiCheckOutNote, bbiCheckOutNoteRT, ivy, bbiBankWithdrawalRT, bbiBillingManage, bbiCheckBoxReceive, bbiReportManagement, bbiRawPrint, bbiBankCashFlow, bbiReceiptCancel, bbiReceiptCancelRT, bbiDepositCancel, bbiCheckOutCancel, bbiCheckOutCancelRT, bbiBankDepositCan, barCustomer, barEmployee, barCompany, iwo,
+			barFont, barLabel, barCustomerDef, barTaxType, barGSTRate, barCSTRate, barAuthorityRate, barZipCode, bbiMiscCategory, bbiMiscBrand, barButtonItemMiscDepX, bbiMiscColor, bbiMiscSize, bbiMiscUnit, barButtonItemDepT, barButtonItemPRTrailer, bbiMiscellaneousDep, bbiMiscTransport, bbiMiscStockTransact, barButtonItemBudPRCCost, barMisc,
+			barButtonItemInventoryCommittee, bbiMiscPE, barButtonItemiVolProdDis, rBBComCalcul, barButtonItemYearEnd, barButtonItemiInvComRe, barButtonItemAccPeriodSetup, barButtonItemInvCostItemAna, barButtonItemiPeriodBFSales, rBBComIQ, bbiCustomerHis, bbiCustomerAging, bbiCustomerReports, bbiVendorHis, bbiVendorAging, bbiVendorReports, bbiInventoryEQ, barButtonItemiPeriodBFCustomerC, barButtonItemiPeriodBFCustomerS, jam, bbiImportExcel,
+			bbiInventoryBarcode, bbiInventoryPricePOS1, bbiInventoryDis, jav, jax, barButtonViedo, bbiInventoryBar, rBBToolExcel, bbiAccUpdate, rBBToolAttach, bbiBankChangeDuedate, bbiMiscPressRelease, rBBComInAD, barAccTaxThai, jbj, jbk, jbl, barButtonSalesInvoiceC, bbiSalesInvoiceC, bbiSalesInvoiceOnlyC, jbp,
+			jbq, bbiCurrency, bbiSalesInvoiceCancelSO, jbv, jbw, miAcTransLog, miApAging, miApCollect, miApReport, miApVendor, miArArchieve,
 			miArCustomerAgingList, miArLists, miAuthority, miAutoD2H1, miAutoUS2HK, miBackUp, miBackUpWeb,
 			miBankBilling, miBankBillingwo, miBankCF, miBankCP, miBankCRF, miBankCRP, miBankCRR, miBankCS, miBankPB,
 			miBankPO, miBankPODP, miBankPR, miBankRR, miBankRRB, miBankRT, miBankSF, miBankSO, miBankSODP,
@@ -99,7 +99,7 @@ namespace LorveNia
 			miSaWHSO, miSaWithoutGP, miSciencePos, miSciencePosD, miSetCompany, miStockQuote, miUpdateBarcode, miXRR,
 			miXRT, mnuCfgOption, mnuInvFast, mnuInvNew, mnuMasterFile, rBBActLogIn, rBBComCascade, rBBComTileH,
 			rBBComTileV, rBBExit, rBBRepair;
-		private BarCheckItem isu, isv, ixq, ixr, ixs;
+		private BarCheckItem bbiLanguageChinese, bbiLanguageEnglish, ixq, ixr, ixs;
 		private BarStaticItem isd;
 		private DbCommand ird;
 		private DefaultBarAndDockingController isb;
@@ -432,50 +432,50 @@ namespace LorveNia
 			this.bbiUserCounter = new BarButtonItem();
 			this.bbiVoucherSetup = new BarButtonItem();
 			this.bbiWConfigurator = new BarButtonItem();
-			this.ise = new BarButtonItem();
-			this.isf = new BarButtonItem();
-			this.isg = new BarButtonItem();
-			this.ish = new BarButtonItem();
+			this.rBBToolAdd = new BarButtonItem();
+			this.rBBToolRestore = new BarButtonItem();
+			this.rBBToolSave = new BarButtonItem();
+			this.rBBToolDelete = new BarButtonItem();
 			this.isi = new BarButtonItem();
-			this.isj = new BarButtonItem();
-			this.isk = new BarButtonItem();
-			this.isl = new BarButtonItem();
-			this.ism = new BarButtonItem();
-			this.isn = new BarButtonItem();
-			this.iso = new BarButtonItem();
-			this.isp = new BarButtonItem();
-			this.isq = new BarButtonItem();
-			this.isr = new BarButtonItem();
-			this.iss = new BarButtonItem();
+			this.rBBToolMoveFirst = new BarButtonItem();
+			this.rBBtoolMovePrevious = new BarButtonItem();
+			this.rBBtoolMoveNext = new BarButtonItem();
+			this.rBBToolMoveLast = new BarButtonItem();
+			this.rBBToolRecurringSave = new BarButtonItem();
+			this.rBBToolRecurringUse = new BarButtonItem();
+			this.rBBToolPrint = new BarButtonItem();
+			this.rBBToolPreview = new BarButtonItem();
+			this.rBBToolReportEdit = new BarButtonItem();
+			this.rBBToolReportDelete = new BarButtonItem();
 			this.ist = new BarButtonItem();
-			this.isw = new BarButtonItem();
-			this.isx = new BarButtonItem();
-			this.isy = new BarButtonItem();
-			this.isz = new BarButtonItem();
+			this.rBBtnSetting = new BarButtonItem();
+			this.bbiNewCompany = new BarButtonItem();
+			this.rBBtBackup = new BarButtonItem();
+			this.rBBRestore = new BarButtonItem();
 			this.ita = new BarButtonItem();
-			this.itb = new BarButtonItem();
-			this.itc = new BarButtonItem();
+			this.bbiUserSetting = new BarButtonItem();
+			this.bbiFileChangeCode = new BarButtonItem();
 			this.itd = new BarButtonItem();
 			this.ite = new BarButtonItem();
 			this.itf = new BarButtonItem();
 			this.itg = new BarButtonItem();
-			this.ith = new BarButtonItem();
-			this.iti = new BarButtonItem();
+			this.barButtonPurchaseOS = new BarButtonItem();
+			this.barButtonPurchaseOrderHis = new BarButtonItem();
 			this.itj = new BarButtonItem();
-			this.itk = new BarButtonItem();
-			this.itl = new BarButtonItem();
-			this.itm = new BarButtonItem();
-			this.itn = new BarButtonItem();
-			this.ito = new BarButtonItem();
-			this.itp = new BarButtonItem();
-			this.itq = new BarButtonItem();
-			this.itr = new BarButtonItem();
-			this.its = new BarButtonItem();
-			this.itt = new BarButtonItem();
-			this.itu = new BarButtonItem();
-			this.itv = new BarButtonItem();
-			this.itw = new BarButtonItem();
-			this.itx = new BarButtonItem();
+			this.barButtonPurchaseDC = new BarButtonItem();
+			this.barButtonPurchaseAdj = new BarButtonItem();
+			this.barButtonPurchaseReportsM = new BarButtonItem();
+			this.barButtonPurchaseReports = new BarButtonItem();
+			this.barButtonPurchaseCC = new BarButtonItem();
+			this.barButtonPurchaseCAN = new BarButtonItem();
+			this.barButtonPurchaseCAN2 = new BarButtonItem();
+			this.barButtonPurchaseCAN3 = new BarButtonItem();
+			this.barButtonPurchaseRG = new BarButtonItem();
+			this.barButtonPurchaseRT = new BarButtonItem();
+			this.barButtonPurchaseCSHis = new BarButtonItem();
+			this.barButtonPurchaseRTCS = new BarButtonItem();
+			this.barButtonPurchaseRTCSC = new BarButtonItem();
+			this.barButtonSOExtendOD = new BarButtonItem();
 			this.ity = new BarButtonItem();
 			this.bbiInventory = new BarButtonItem();
 			this.bbiInventoryTR = new BarButtonItem();
@@ -494,87 +494,87 @@ namespace LorveNia
 			this.iun = new BarButtonItem();
 			this.bbiInventoryReportsM = new BarButtonItem();
 			this.bbiInventoryReports = new BarButtonItem();
-			this.iuq = new BarButtonItem();
-			this.iur = new BarButtonItem();
-			this.ius = new BarButtonItem();
-			this.iut = new BarButtonItem();
-			this.iuu = new BarButtonItem();
-			this.iuv = new BarButtonItem();
-			this.iuw = new BarButtonItem();
-			this.iux = new BarButtonItem();
-			this.iuy = new BarButtonItem();
-			this.iuz = new BarButtonItem();
-			this.iva = new BarButtonItem();
-			this.ivb = new BarButtonItem();
-			this.ivc = new BarButtonItem();
-			this.ivd = new BarButtonItem();
-			this.ive = new BarButtonItem();
-			this.ivf = new BarButtonItem();
-			this.ivg = new BarButtonItem();
-			this.ivh = new BarButtonItem();
-			this.ivi = new BarButtonItem();
-			this.ivj = new BarButtonItem();
-			this.ivk = new BarButtonItem();
-			this.ivl = new BarButtonItem();
-			this.ivm = new BarButtonItem();
-			this.ivn = new BarButtonItem();
-			this.ivo = new BarButtonItem();
-			this.ivp = new BarButtonItem();
+			this.barButtonSalesClosed = new BarButtonItem();
+			this.barButtonSalesInvoice = new BarButtonItem();
+			this.barButtonSalesInvoice3 = new BarButtonItem();
+			this.bbiSalesInvoiceOnly = new BarButtonItem();
+			this.barSalesDemo = new BarButtonItem();
+			this.barSalesDemoRT = new BarButtonItem();
+			this.bbiSalesOrder = new BarButtonItem();
+			this.bbiSalesInvoiceOS = new BarButtonItem();
+			this.bbiSalesInvoiceHistory = new BarButtonItem();
+			this.bbiSalesReturn = new BarButtonItem();
+			this.bbiSalesDCNote = new BarButtonItem();
+			this.bbiSalesReportsM = new BarButtonItem();
+			this.bbiSalesReports = new BarButtonItem();
+			this.bbiSalesCC = new BarButtonItem();
+			this.bbiSalesDemo = new BarButtonItem();
+			this.bbiSalesDemoReturn = new BarButtonItem();
+			this.barSalesCSHis = new BarButtonItem();
+			this.bbiSalesDemoReturnCS = new BarButtonItem();
+			this.bbiSalesInvoicePos = new BarButtonItem();
+			this.bbiSalesInvoiceCancelForm1 = new BarButtonItem();
+			this.bbiSalesInvoiceCancelForm2 = new BarButtonItem();
+			this.bbiSalesInvoiceCancelForm3 = new BarButtonItem();
+			this.bbiBankDeposit2 = new BarButtonItem();
+			this.bbiSalesInvoiceExtendDate = new BarButtonItem();
+			this.bbiSalesPack = new BarButtonItem();
+			this.bbiSelectCompany = new BarButtonItem();
 			this.ivq = new BarButtonItem();
-			this.ivs = new BarButtonItem();
-			this.ivt = new BarButtonItem();
+			this.bbiReceiptNote = new BarButtonItem();
+			this.bbiReceiptNoteRT = new BarButtonItem();
 			this.ivu = new BarButtonItem();
 			this.bbiBankDepositRT = new BarButtonItem();
-			this.ivw = new BarButtonItem();
-			this.ivx = new BarButtonItem();
+			this.bbiCheckOutNote = new BarButtonItem();
+			this.bbiCheckOutNoteRT = new BarButtonItem();
 			this.ivy = new BarButtonItem();
 			this.bbiBankWithdrawalRT = new BarButtonItem();
-			this.iwa = new BarButtonItem();
-			this.iwb = new BarButtonItem();
-			this.iwc = new BarButtonItem();
-			this.iwd = new BarButtonItem();
+			this.bbiBillingManage = new BarButtonItem();
+			this.bbiCheckBoxReceive = new BarButtonItem();
+			this.bbiReportManagement = new BarButtonItem();
+			this.bbiRawPrint = new BarButtonItem();
 			this.bbiBankCashFlow = new BarButtonItem();
-			this.iwf = new BarButtonItem();
-			this.iwg = new BarButtonItem();
-			this.iwh = new BarButtonItem();
-			this.iwi = new BarButtonItem();
-			this.iwj = new BarButtonItem();
+			this.bbiReceiptCancel = new BarButtonItem();
+			this.bbiReceiptCancelRT = new BarButtonItem();
+			this.bbiDepositCancel = new BarButtonItem();
+			this.bbiCheckOutCancel = new BarButtonItem();
+			this.bbiCheckOutCancelRT = new BarButtonItem();
 			this.bbiBankDepositCan = new BarButtonItem();
-			this.iwl = new BarButtonItem();
-			this.iwm = new BarButtonItem();
-			this.iwn = new BarButtonItem();
+			this.barCustomer = new BarButtonItem();
+			this.barEmployee = new BarButtonItem();
+			this.barCompany = new BarButtonItem();
 			this.iwo = new BarButtonItem();
-			this.iwp = new BarButtonItem();
-			this.iwq = new BarButtonItem();
-			this.iwr = new BarButtonItem();
-			this.iws = new BarButtonItem();
-			this.iwt = new BarButtonItem();
-			this.iwu = new BarButtonItem();
-			this.iwv = new BarButtonItem();
-			this.iww = new BarButtonItem();
-			this.iwx = new BarButtonItem();
-			this.iwy = new BarButtonItem();
-			this.iwz = new BarButtonItem();
-			this.ixa = new BarButtonItem();
-			this.ixb = new BarButtonItem();
-			this.ixc = new BarButtonItem();
-			this.ixd = new BarButtonItem();
-			this.ixe = new BarButtonItem();
-			this.ixf = new BarButtonItem();
-			this.ixg = new BarButtonItem();
-			this.ixh = new BarButtonItem();
-			this.ixi = new BarButtonItem();
-			this.ixj = new BarButtonItem();
-			this.ixk = new BarButtonItem();
-			this.ixl = new BarButtonItem();
-			this.ixm = new BarButtonItem();
-			this.ixo = new BarButtonItem();
-			this.ixt = new BarButtonItem();
-			this.ixu = new BarButtonItem();
-			this.ixv = new BarButtonItem();
-			this.ixw = new BarButtonItem();
-			this.ixx = new BarButtonItem();
-			this.ixy = new BarButtonItem();
+			this.barFont = new BarButtonItem();
+			this.barLabel = new BarButtonItem();
+			this.barCustomerDef = new BarButtonItem();
+			this.barTaxType = new BarButtonItem();
+			this.barGSTRate = new BarButtonItem();
+			this.barCSTRate = new BarButtonItem();
+			this.barAuthorityRate = new BarButtonItem();
+			this.barZipCode = new BarButtonItem();
+			this.bbiMiscCategory = new BarButtonItem();
+			this.bbiMiscBrand = new BarButtonItem();
+			this.barButtonItemMiscDepX = new BarButtonItem();
+			this.bbiMiscColor = new BarButtonItem();
+			this.bbiMiscSize = new BarButtonItem();
+			this.bbiMiscUnit = new BarButtonItem();
+			this.barButtonItemDepT = new BarButtonItem();
+			this.barButtonItemPRTrailer = new BarButtonItem();
+			this.bbiMiscellaneousDep = new BarButtonItem();
+			this.bbiMiscTransport = new BarButtonItem();
+			this.bbiMiscStockTransact = new BarButtonItem();
+			this.barButtonItemBudPRCCost = new BarButtonItem();
+			this.barMisc = new BarButtonItem();
+			this.barButtonItemInventoryCommittee = new BarButtonItem();
+			this.bbiMiscPE = new BarButtonItem();
+			this.barButtonItemiVolProdDis = new BarButtonItem();
+			this.rBBComCalcul = new BarButtonItem();
+			this.barButtonItemYearEnd = new BarButtonItem();
+			this.barButtonItemiInvComRe = new BarButtonItem();
+			this.barButtonItemAccPeriodSetup = new BarButtonItem();
+			this.barButtonItemInvCostItemAna = new BarButtonItem();
+			this.barButtonItemiPeriodBFSales = new BarButtonItem();
+			this.rBBComIQ = new BarButtonItem();
 			this.bbiCustomerHis = new BarButtonItem();
 			this.bbiCustomerAging = new BarButtonItem();
 			this.bbiCustomerReports = new BarButtonItem();
@@ -582,34 +582,34 @@ namespace LorveNia
 			this.bbiVendorAging = new BarButtonItem();
 			this.bbiVendorReports = new BarButtonItem();
 			this.bbiInventoryEQ = new BarButtonItem();
-			this.jaf = new BarButtonItem();
-			this.jag = new BarButtonItem();
+			this.barButtonItemiPeriodBFCustomerC = new BarButtonItem();
+			this.barButtonItemiPeriodBFCustomerS = new BarButtonItem();
 			this.jam = new BarButtonItem();
-			this.jan = new BarButtonItem();
+			this.bbiImportExcel = new BarButtonItem();
 			this.bbiInventoryBarcode = new BarButtonItem();
 			this.bbiInventoryPricePOS1 = new BarButtonItem();
 			this.bbiInventoryDis = new BarButtonItem();
 			this.jav = new BarButtonItem();
 			this.jax = new BarButtonItem();
-			this.jay = new BarButtonItem();
+			this.barButtonViedo = new BarButtonItem();
 			this.bbiInventoryBar = new BarButtonItem();
-			this.jbb = new BarButtonItem();
-			this.jbd = new BarButtonItem();
-			this.jbe = new BarButtonItem();
+			this.rBBToolExcel = new BarButtonItem();
+			this.bbiAccUpdate = new BarButtonItem();
+			this.rBBToolAttach = new BarButtonItem();
 			this.bbiBankChangeDuedate = new BarButtonItem();
-			this.jbg = new BarButtonItem();
-			this.jbh = new BarButtonItem();
-			this.jbi = new BarButtonItem();
+			this.bbiMiscPressRelease = new BarButtonItem();
+			this.rBBComInAD = new BarButtonItem();
+			this.barAccTaxThai = new BarButtonItem();
 			this.jbj = new BarButtonItem();
 			this.jbk = new BarButtonItem();
 			this.jbl = new BarButtonItem();
-			this.jbm = new BarButtonItem();
-			this.jbn = new BarButtonItem();
-			this.jbo = new BarButtonItem();
+			this.barButtonSalesInvoiceC = new BarButtonItem();
+			this.bbiSalesInvoiceC = new BarButtonItem();
+			this.bbiSalesInvoiceOnlyC = new BarButtonItem();
 			this.jbp = new BarButtonItem();
 			this.jbq = new BarButtonItem();
-			this.jbs = new BarButtonItem();
-			this.jbu = new BarButtonItem();
+			this.bbiCurrency = new BarButtonItem();
+			this.bbiSalesInvoiceCancelSO = new BarButtonItem();
 			this.jbv = new BarButtonItem();
 			this.jbw = new BarButtonItem();
 			this.miAcTransLog = new BarButtonItem();
@@ -774,8 +774,8 @@ namespace LorveNia
 			this.rBBComTileV = new BarButtonItem();
 			this.rBBExit = new BarButtonItem();
 			this.rBBRepair = new BarButtonItem();
-			this.isu = new BarCheckItem();
-			this.isv = new BarCheckItem();
+			this.bbiLanguageChinese = new BarCheckItem();
+			this.bbiLanguageEnglish = new BarCheckItem();
 			this.ixq = new BarCheckItem();
 			this.ixr = new BarCheckItem();
 			this.ixs = new BarCheckItem();
@@ -938,25 +938,25 @@ namespace LorveNia
 					this.bbiPurchaseReq, this.bbiPurchaseReqOS, this.bbiPurchaseRT, this.bbiReadOnlySetting,
 					this.bbiRepairCheckEQ, this.bbiRepairExpense, this.bbiRepairNotRepair, this.bbiRepairOrigin,
 					this.bbiRepairReturn, this.bbiRepairService, this.bbiResetSettings, this.bbiRestore,
-					this.bbiSubsidiarySetup, this.bbiUserCounter, this.bbiVoucherSetup, this.bbiWConfigurator, this.ise,
-					this.isf, this.isg, this.ish, this.isi, this.isj, this.isk, this.isl, this.ism, this.isn, this.iso,
-					this.isp, this.isq, this.isr, this.iss, this.ist, this.isw, this.isx, this.isy, this.isz, this.ita,
-					this.itb, this.itc, this.itd, this.ite, this.itf, this.itg, this.ith, this.iti, this.itj, this.itk,
-					this.itl, this.itm, this.itn, this.ito, this.itp, this.itq, this.itr, this.its, this.itt, this.itu,
-					this.itv, this.itw, this.itx, this.ity, this.bbiInventory, this.bbiInventoryTR, this.bbiInventoryPriceG, this.bbiInventoryBud, this.bbiInventoryAdj, this.iue,
+					this.bbiSubsidiarySetup, this.bbiUserCounter, this.bbiVoucherSetup, this.bbiWConfigurator, this.rBBToolAdd,
+					this.rBBToolRestore, this.rBBToolSave, this.rBBToolDelete, this.isi, this.rBBToolMoveFirst, this.rBBtoolMovePrevious, this.rBBtoolMoveNext, this.rBBToolMoveLast, this.rBBToolRecurringSave, this.rBBToolRecurringUse,
+					this.rBBToolPrint, this.rBBToolPreview, this.rBBToolReportEdit, this.rBBToolReportDelete, this.ist, this.rBBtnSetting, this.bbiNewCompany, this.rBBtBackup, this.rBBRestore, this.ita,
+					this.bbiUserSetting, this.bbiFileChangeCode, this.itd, this.ite, this.itf, this.itg, this.barButtonPurchaseOS, this.barButtonPurchaseOrderHis, this.itj, this.barButtonPurchaseDC,
+					this.barButtonPurchaseAdj, this.barButtonPurchaseReportsM, this.barButtonPurchaseReports, this.barButtonPurchaseCC, this.barButtonPurchaseCAN, this.barButtonPurchaseCAN2, this.barButtonPurchaseCAN3, this.barButtonPurchaseRG, this.barButtonPurchaseRT, this.barButtonPurchaseCSHis,
+					this.barButtonPurchaseRTCS, this.barButtonPurchaseRTCSC, this.barButtonSOExtendOD, this.ity, this.bbiInventory, this.bbiInventoryTR, this.bbiInventoryPriceG, this.bbiInventoryBud, this.bbiInventoryAdj, this.iue,
 					this.iuf, this.iug, this.iuh, this.iui, this.iuj, this.iuk, this.iul, this.ium, this.iun, this.bbiInventoryReportsM,
-					this.bbiInventoryReports, this.iuq, this.iur, this.ius, this.iut, this.iuu, this.iuv, this.iuw, this.iux, this.iuy,
-					this.iuz, this.iva, this.ivb, this.ivc, this.ivd, this.ive, this.ivf, this.ivg, this.ivh, this.ivi,
-					this.ivj, this.ivk, this.ivl, this.ivm, this.ivn, this.ivo, this.ivp, this.ivq, this.ivs, this.ivt,
-					this.ivu, this.bbiBankDepositRT, this.ivw, this.ivx, this.ivy, this.bbiBankWithdrawalRT, this.iwa, this.iwb, this.iwc, this.iwd,
-					this.bbiBankCashFlow, this.iwf, this.iwg, this.iwh, this.iwi, this.iwj, this.bbiBankDepositCan, this.iwl, this.iwm, this.iwn,
-					this.iwo, this.iwp, this.iwq, this.iwr, this.iws, this.iwt, this.iwu, this.iwv, this.iww, this.iwx,
-					this.iwy, this.iwz, this.ixa, this.ixb, this.ixc, this.ixd, this.ixe, this.ixf, this.ixg, this.ixh,
-					this.ixi, this.ixj, this.ixk, this.ixl, this.ixm, this.ixo, this.ixt, this.ixu, this.ixv, this.ixw,
-					this.ixx, this.ixy, this.bbiCustomerHis, this.bbiCustomerAging, this.bbiCustomerReports, this.bbiVendorHis, this.bbiVendorAging, this.bbiVendorReports, this.bbiInventoryEQ, this.jaf,
-					this.jag, this.jam, this.jan, this.bbiInventoryBarcode, this.bbiInventoryPricePOS1, this.bbiInventoryDis, this.jav, this.jax, this.jay, this.bbiInventoryBar,
-					this.jbb, this.jbd, this.jbe, this.bbiBankChangeDuedate, this.jbg, this.jbh, this.jbi, this.jbj, this.jbk, this.jbl,
-					this.jbm, this.jbn, this.jbo, this.jbp, this.jbq, this.jbs, this.jbu, this.jbv, this.jbw,
+					this.bbiInventoryReports, this.barButtonSalesClosed, this.barButtonSalesInvoice, this.barButtonSalesInvoice3, this.bbiSalesInvoiceOnly, this.barSalesDemo, this.barSalesDemoRT, this.bbiSalesOrder, this.bbiSalesInvoiceOS, this.bbiSalesInvoiceHistory,
+					this.bbiSalesReturn, this.bbiSalesDCNote, this.bbiSalesReportsM, this.bbiSalesReports, this.bbiSalesCC, this.bbiSalesDemo, this.bbiSalesDemoReturn, this.barSalesCSHis, this.bbiSalesDemoReturnCS, this.bbiSalesInvoicePos,
+					this.bbiSalesInvoiceCancelForm1, this.bbiSalesInvoiceCancelForm2, this.bbiSalesInvoiceCancelForm3, this.bbiBankDeposit2, this.bbiSalesInvoiceExtendDate, this.bbiSalesPack, this.bbiSelectCompany, this.ivq, this.bbiReceiptNote, this.bbiReceiptNoteRT,
+					this.ivu, this.bbiBankDepositRT, this.bbiCheckOutNote, this.bbiCheckOutNoteRT, this.ivy, this.bbiBankWithdrawalRT, this.bbiBillingManage, this.bbiCheckBoxReceive, this.bbiReportManagement, this.bbiRawPrint,
+					this.bbiBankCashFlow, this.bbiReceiptCancel, this.bbiReceiptCancelRT, this.bbiDepositCancel, this.bbiCheckOutCancel, this.bbiCheckOutCancelRT, this.bbiBankDepositCan, this.barCustomer, this.barEmployee, this.barCompany,
+					this.iwo, this.barFont, this.barLabel, this.barCustomerDef, this.barTaxType, this.barGSTRate, this.barCSTRate, this.barAuthorityRate, this.barZipCode, this.bbiMiscCategory,
+					this.bbiMiscBrand, this.barButtonItemMiscDepX, this.bbiMiscColor, this.bbiMiscSize, this.bbiMiscUnit, this.barButtonItemDepT, this.barButtonItemPRTrailer, this.bbiMiscellaneousDep, this.bbiMiscTransport, this.bbiMiscStockTransact,
+					this.barButtonItemBudPRCCost, this.barMisc, this.barButtonItemInventoryCommittee, this.bbiMiscPE, this.barButtonItemiVolProdDis, this.rBBComCalcul, this.barButtonItemYearEnd, this.barButtonItemiInvComRe, this.barButtonItemAccPeriodSetup, this.barButtonItemInvCostItemAna,
+					this.barButtonItemiPeriodBFSales, this.rBBComIQ, this.bbiCustomerHis, this.bbiCustomerAging, this.bbiCustomerReports, this.bbiVendorHis, this.bbiVendorAging, this.bbiVendorReports, this.bbiInventoryEQ, this.barButtonItemiPeriodBFCustomerC,
+					this.barButtonItemiPeriodBFCustomerS, this.jam, this.bbiImportExcel, this.bbiInventoryBarcode, this.bbiInventoryPricePOS1, this.bbiInventoryDis, this.jav, this.jax, this.barButtonViedo, this.bbiInventoryBar,
+					this.rBBToolExcel, this.bbiAccUpdate, this.rBBToolAttach, this.bbiBankChangeDuedate, this.bbiMiscPressRelease, this.rBBComInAD, this.barAccTaxThai, this.jbj, this.jbk, this.jbl,
+					this.barButtonSalesInvoiceC, this.bbiSalesInvoiceC, this.bbiSalesInvoiceOnlyC, this.jbp, this.jbq, this.bbiCurrency, this.bbiSalesInvoiceCancelSO, this.jbv, this.jbw,
 					this.miAcTransLog, this.miApAging, this.miApCollect, this.miApReport, this.miApVendor,
 					this.miArArchieve, this.miArCustomerAgingList, this.miArLists, this.miAuthority, this.miAutoD2H1,
 					this.miAutoUS2HK, this.miBackUp, this.miBackUpWeb, this.miBankBilling, this.miBankBillingwo,
@@ -989,78 +989,78 @@ namespace LorveNia
 					this.miSaSOFlowChart1, this.miSaWeb, this.miSaWHSO, this.miSaWithoutGP, this.miSciencePos,
 					this.miSciencePosD, this.miSetCompany, this.miStockQuote, this.miUpdateBarcode, this.miXRR, this.miXRT,
 					this.mnuCfgOption, this.mnuInvFast, this.mnuInvNew, this.mnuMasterFile, this.rBBActLogIn,
-					this.rBBComCascade, this.rBBComTileH, this.rBBComTileV, this.rBBExit, this.rBBRepair, this.isu,
-					this.isv, this.ixq, this.ixr, this.ixs, this.isd, this.ivr});
+					this.rBBComCascade, this.rBBComTileH, this.rBBComTileV, this.rBBExit, this.rBBRepair, this.bbiLanguageChinese,
+					this.bbiLanguageEnglish, this.ixq, this.ixr, this.ixs, this.isd, this.ivr});
 			this.isc.Pages.AddRange(new RibbonPage[] { this.iyg, this.iyl, this.iyt, this.izd, this.izi, this.izo, this.izs });
 			RibbonPageGroup iygGroup = new RibbonPageGroup();
 			this.iyg.Groups.AddRange(new RibbonPageGroup[] { iygGroup });
-			iygGroup.ItemLinks.Add(this.iur);
-			iygGroup.ItemLinks.Add(this.iuq);
-			iygGroup.ItemLinks.Add(this.jbm);
-			iygGroup.ItemLinks.Add(this.ius);
-			iygGroup.ItemLinks.Add(this.itx);
-			iygGroup.ItemLinks.Add(this.jbn);
-			iygGroup.ItemLinks.Add(this.iut);
-			iygGroup.ItemLinks.Add(this.jbo);
-			iygGroup.ItemLinks.Add(this.iuz);
-			iygGroup.ItemLinks.Add(this.iuw);
-			iygGroup.ItemLinks.Add(this.ivi);
-			iygGroup.ItemLinks.Add(this.jbu);
-			iygGroup.ItemLinks.Add(this.ivj);
-			iygGroup.ItemLinks.Add(this.ivk);
-			iygGroup.ItemLinks.Add(this.ivl);
-			iygGroup.ItemLinks.Add(this.iux);
-			iygGroup.ItemLinks.Add(this.iuy);
-			iygGroup.ItemLinks.Add(this.ivn);
-			iygGroup.ItemLinks.Add(this.ivo);
-			iygGroup.ItemLinks.Add(this.iva);
-			iygGroup.ItemLinks.Add(this.ive);
-			iygGroup.ItemLinks.Add(this.ivf);
-			iygGroup.ItemLinks.Add(this.ivh);
-			iygGroup.ItemLinks.Add(this.ivd);
-			iygGroup.ItemLinks.Add(this.iuu);
-			iygGroup.ItemLinks.Add(this.iuv);
-			iygGroup.ItemLinks.Add(this.ivg);
+			iygGroup.ItemLinks.Add(this.barButtonSalesInvoice);
+			iygGroup.ItemLinks.Add(this.barButtonSalesClosed);
+			iygGroup.ItemLinks.Add(this.barButtonSalesInvoiceC);
+			iygGroup.ItemLinks.Add(this.barButtonSalesInvoice3);
+			iygGroup.ItemLinks.Add(this.barButtonSOExtendOD);
+			iygGroup.ItemLinks.Add(this.bbiSalesInvoiceC);
+			iygGroup.ItemLinks.Add(this.bbiSalesInvoiceOnly);
+			iygGroup.ItemLinks.Add(this.bbiSalesInvoiceOnlyC);
+			iygGroup.ItemLinks.Add(this.bbiSalesReturn);
+			iygGroup.ItemLinks.Add(this.bbiSalesOrder);
+			iygGroup.ItemLinks.Add(this.bbiSalesInvoicePos);
+			iygGroup.ItemLinks.Add(this.bbiSalesInvoiceCancelSO);
+			iygGroup.ItemLinks.Add(this.bbiSalesInvoiceCancelForm1);
+			iygGroup.ItemLinks.Add(this.bbiSalesInvoiceCancelForm2);
+			iygGroup.ItemLinks.Add(this.bbiSalesInvoiceCancelForm3);
+			iygGroup.ItemLinks.Add(this.bbiSalesInvoiceOS);
+			iygGroup.ItemLinks.Add(this.bbiSalesInvoiceHistory);
+			iygGroup.ItemLinks.Add(this.bbiSalesInvoiceExtendDate);
+			iygGroup.ItemLinks.Add(this.bbiSalesPack);
+			iygGroup.ItemLinks.Add(this.bbiSalesDCNote);
+			iygGroup.ItemLinks.Add(this.bbiSalesDemo);
+			iygGroup.ItemLinks.Add(this.bbiSalesDemoReturn);
+			iygGroup.ItemLinks.Add(this.bbiSalesDemoReturnCS);
+			iygGroup.ItemLinks.Add(this.bbiSalesCC);
+			iygGroup.ItemLinks.Add(this.barSalesDemo);
+			iygGroup.ItemLinks.Add(this.barSalesDemoRT);
+			iygGroup.ItemLinks.Add(this.barSalesCSHis);
 			this.iyl.Groups.AddRange(new RibbonPageGroup[] { this.iyq, this.iyr, this.iys });
 			this.iyq.ItemLinks.Add(this.barButtonHelpContent);
 			this.iyq.ItemLinks.Add(this.barButtonHelpAbout);
 			this.iyq.ItemLinks.Add(this.barButtonExit);
 			this.iyq.ItemLinks.Add(this.bbiChangeRibbonFont);
 			this.iyq.ItemLinks.Add(this.bbiResetSettings);
-			this.iyq.ItemLinks.Add(this.iwn);
-			this.iyq.ItemLinks.Add(this.iwp);
-			this.iyq.ItemLinks.Add(this.iwq);
+			this.iyq.ItemLinks.Add(this.barCompany);
+			this.iyq.ItemLinks.Add(this.barFont);
+			this.iyq.ItemLinks.Add(this.barLabel);
 			this.iyq.ItemLinks.Add(this.rBBExit);
 			this.iyq.ItemLinks.Add(this.rBBActLogIn);
-			this.iyq.ItemLinks.Add(this.isw);
-			this.iyq.ItemLinks.Add(this.isy);
-			this.iyq.ItemLinks.Add(this.isz);
+			this.iyq.ItemLinks.Add(this.rBBtnSetting);
+			this.iyq.ItemLinks.Add(this.rBBtBackup);
+			this.iyq.ItemLinks.Add(this.rBBRestore);
 			this.iyq.ItemLinks.Add(this.rBBComCascade);
 			this.iyq.ItemLinks.Add(this.rBBComTileH);
 			this.iyq.ItemLinks.Add(this.rBBComTileV);
-			this.iyq.ItemLinks.Add(this.ixo);
+			this.iyq.ItemLinks.Add(this.rBBComCalcul);
 			this.iyq.ItemLinks.Add(this.rBBRepair);
-			this.iyq.ItemLinks.Add(this.isu);
-			this.iyq.ItemLinks.Add(this.isv);
-			this.iyq.ItemLinks.Add(this.itc);
-			this.iyq.ItemLinks.Add(this.itb);
-			this.iyq.ItemLinks.Add(this.jan);
-			this.iyq.ItemLinks.Add(this.jbd);
-			this.iyq.ItemLinks.Add(this.ivp);
-			this.iyq.ItemLinks.Add(this.isx);
+			this.iyq.ItemLinks.Add(this.bbiLanguageChinese);
+			this.iyq.ItemLinks.Add(this.bbiLanguageEnglish);
+			this.iyq.ItemLinks.Add(this.bbiFileChangeCode);
+			this.iyq.ItemLinks.Add(this.bbiUserSetting);
+			this.iyq.ItemLinks.Add(this.bbiImportExcel);
+			this.iyq.ItemLinks.Add(this.bbiAccUpdate);
+			this.iyq.ItemLinks.Add(this.bbiSelectCompany);
+			this.iyq.ItemLinks.Add(this.bbiNewCompany);
 			this.iyt.Groups.AddRange(new RibbonPageGroup[] { this.iyx, this.iyz, this.iza, this.izb, this.izc });
 			this.iyx.ItemLinks.Add(this.bbiCustomerReports);
 			this.iyx.ItemLinks.Add(this.bbiVendorReports);
 			this.iyx.ItemLinks.Add(this.bbiInventoryReportsM);
 			this.iyx.ItemLinks.Add(this.bbiInventoryReports);
-			this.iyx.ItemLinks.Add(this.itm);
-			this.iyx.ItemLinks.Add(this.itn);
-			this.iyx.ItemLinks.Add(this.ivb);
-			this.iyx.ItemLinks.Add(this.ivc);
-			this.iyx.ItemLinks.Add(this.iwc);
-			this.iyx.ItemLinks.Add(this.iwd);
+			this.iyx.ItemLinks.Add(this.barButtonPurchaseReportsM);
+			this.iyx.ItemLinks.Add(this.barButtonPurchaseReports);
+			this.iyx.ItemLinks.Add(this.bbiSalesReportsM);
+			this.iyx.ItemLinks.Add(this.bbiSalesReports);
+			this.iyx.ItemLinks.Add(this.bbiReportManagement);
+			this.iyx.ItemLinks.Add(this.bbiRawPrint);
 			this.izd.Groups.AddRange(new RibbonPageGroup[] { this.izg, this.izh });
-			this.izg.ItemLinks.Add(this.jay);
+			this.izg.ItemLinks.Add(this.barButtonViedo);
 			this.izi.Groups.AddRange(new RibbonPageGroup[] { this.izn });
 			this.izn.ItemLinks.Add(this.bbiPurchaseReq);
 			this.izn.ItemLinks.Add(this.bbiPurchaseReqOS);
@@ -1073,19 +1073,19 @@ namespace LorveNia
 			this.izn.ItemLinks.Add(this.bbiPurchaceRG2);
 			this.izn.ItemLinks.Add(this.bbiPurchaceRG2C);
 			this.izn.ItemLinks.Add(this.bbiPurchaseCanPO);
-			this.izn.ItemLinks.Add(this.itp);
-			this.izn.ItemLinks.Add(this.itq);
-			this.izn.ItemLinks.Add(this.itr);
-			this.izn.ItemLinks.Add(this.ito);
-			this.izn.ItemLinks.Add(this.itk);
-			this.izn.ItemLinks.Add(this.iti);
-			this.izn.ItemLinks.Add(this.ith);
-			this.izn.ItemLinks.Add(this.itl);
-			this.izn.ItemLinks.Add(this.its);
-			this.izn.ItemLinks.Add(this.itt);
-			this.izn.ItemLinks.Add(this.itu);
-			this.izn.ItemLinks.Add(this.itv);
-			this.izn.ItemLinks.Add(this.itw);
+			this.izn.ItemLinks.Add(this.barButtonPurchaseCAN);
+			this.izn.ItemLinks.Add(this.barButtonPurchaseCAN2);
+			this.izn.ItemLinks.Add(this.barButtonPurchaseCAN3);
+			this.izn.ItemLinks.Add(this.barButtonPurchaseCC);
+			this.izn.ItemLinks.Add(this.barButtonPurchaseDC);
+			this.izn.ItemLinks.Add(this.barButtonPurchaseOrderHis);
+			this.izn.ItemLinks.Add(this.barButtonPurchaseOS);
+			this.izn.ItemLinks.Add(this.barButtonPurchaseAdj);
+			this.izn.ItemLinks.Add(this.barButtonPurchaseRG);
+			this.izn.ItemLinks.Add(this.barButtonPurchaseRT);
+			this.izn.ItemLinks.Add(this.barButtonPurchaseCSHis);
+			this.izn.ItemLinks.Add(this.barButtonPurchaseRTCS);
+			this.izn.ItemLinks.Add(this.barButtonPurchaseRTCSC);
 			RibbonPageGroup izoGroup = new RibbonPageGroup();
 			this.izo.Groups.AddRange(new RibbonPageGroup[] { izoGroup });
 			izoGroup.ItemLinks.Add(this.bbiBankDepositCan);
@@ -1098,50 +1098,50 @@ namespace LorveNia
 			izoGroup.ItemLinks.Add(this.bbiCustomerAging);
 			izoGroup.ItemLinks.Add(this.bbiVendorAging);
 			izoGroup.ItemLinks.Add(this.bbiBankDeposit);
-			izoGroup.ItemLinks.Add(this.ivm);
-			izoGroup.ItemLinks.Add(this.jbi);
-			izoGroup.ItemLinks.Add(this.iwl);
-			izoGroup.ItemLinks.Add(this.iwm);
-			izoGroup.ItemLinks.Add(this.iwr);
-			izoGroup.ItemLinks.Add(this.iws);
-			izoGroup.ItemLinks.Add(this.iwt);
-			izoGroup.ItemLinks.Add(this.iwu);
-			izoGroup.ItemLinks.Add(this.iwv);
-			izoGroup.ItemLinks.Add(this.iww);
-			izoGroup.ItemLinks.Add(this.ixj);
-			izoGroup.ItemLinks.Add(this.iwx);
-			izoGroup.ItemLinks.Add(this.jbg);
-			izoGroup.ItemLinks.Add(this.ixc);
-			izoGroup.ItemLinks.Add(this.ixg);
-			izoGroup.ItemLinks.Add(this.ixf);
-			izoGroup.ItemLinks.Add(this.ixd);
-			izoGroup.ItemLinks.Add(this.ixe);
-			izoGroup.ItemLinks.Add(this.iwy);
-			izoGroup.ItemLinks.Add(this.ixl);
-			izoGroup.ItemLinks.Add(this.ixh);
-			izoGroup.ItemLinks.Add(this.ixi);
-			izoGroup.ItemLinks.Add(this.jbs);
-			izoGroup.ItemLinks.Add(this.iwz);
-			izoGroup.ItemLinks.Add(this.ixa);
-			izoGroup.ItemLinks.Add(this.ixb);
-			izoGroup.ItemLinks.Add(this.ixm);
-			izoGroup.ItemLinks.Add(this.ixv);
-			izoGroup.ItemLinks.Add(this.ixt);
-			izoGroup.ItemLinks.Add(this.jaf);
-			izoGroup.ItemLinks.Add(this.jag);
-			izoGroup.ItemLinks.Add(this.ixx);
-			izoGroup.ItemLinks.Add(this.ixy);
-			izoGroup.ItemLinks.Add(this.iwb);
-			izoGroup.ItemLinks.Add(this.ivs);
-			izoGroup.ItemLinks.Add(this.ivt);
-			izoGroup.ItemLinks.Add(this.ivw);
-			izoGroup.ItemLinks.Add(this.ivx);
-			izoGroup.ItemLinks.Add(this.iwa);
-			izoGroup.ItemLinks.Add(this.iwf);
-			izoGroup.ItemLinks.Add(this.iwg);
-			izoGroup.ItemLinks.Add(this.iwh);
-			izoGroup.ItemLinks.Add(this.iwi);
-			izoGroup.ItemLinks.Add(this.iwj);
+			izoGroup.ItemLinks.Add(this.bbiBankDeposit2);
+			izoGroup.ItemLinks.Add(this.barAccTaxThai);
+			izoGroup.ItemLinks.Add(this.barCustomer);
+			izoGroup.ItemLinks.Add(this.barEmployee);
+			izoGroup.ItemLinks.Add(this.barCustomerDef);
+			izoGroup.ItemLinks.Add(this.barTaxType);
+			izoGroup.ItemLinks.Add(this.barGSTRate);
+			izoGroup.ItemLinks.Add(this.barCSTRate);
+			izoGroup.ItemLinks.Add(this.barAuthorityRate);
+			izoGroup.ItemLinks.Add(this.barZipCode);
+			izoGroup.ItemLinks.Add(this.barMisc);
+			izoGroup.ItemLinks.Add(this.bbiMiscCategory);
+			izoGroup.ItemLinks.Add(this.bbiMiscPressRelease);
+			izoGroup.ItemLinks.Add(this.bbiMiscUnit);
+			izoGroup.ItemLinks.Add(this.bbiMiscTransport);
+			izoGroup.ItemLinks.Add(this.bbiMiscellaneousDep);
+			izoGroup.ItemLinks.Add(this.barButtonItemDepT);
+			izoGroup.ItemLinks.Add(this.barButtonItemPRTrailer);
+			izoGroup.ItemLinks.Add(this.bbiMiscBrand);
+			izoGroup.ItemLinks.Add(this.bbiMiscPE);
+			izoGroup.ItemLinks.Add(this.bbiMiscStockTransact);
+			izoGroup.ItemLinks.Add(this.barButtonItemBudPRCCost);
+			izoGroup.ItemLinks.Add(this.bbiCurrency);
+			izoGroup.ItemLinks.Add(this.barButtonItemMiscDepX);
+			izoGroup.ItemLinks.Add(this.bbiMiscColor);
+			izoGroup.ItemLinks.Add(this.bbiMiscSize);
+			izoGroup.ItemLinks.Add(this.barButtonItemiVolProdDis);
+			izoGroup.ItemLinks.Add(this.barButtonItemAccPeriodSetup);
+			izoGroup.ItemLinks.Add(this.barButtonItemYearEnd);
+			izoGroup.ItemLinks.Add(this.barButtonItemiPeriodBFCustomerC);
+			izoGroup.ItemLinks.Add(this.barButtonItemiPeriodBFCustomerS);
+			izoGroup.ItemLinks.Add(this.barButtonItemiPeriodBFSales);
+			izoGroup.ItemLinks.Add(this.rBBComIQ);
+			izoGroup.ItemLinks.Add(this.bbiCheckBoxReceive);
+			izoGroup.ItemLinks.Add(this.bbiReceiptNote);
+			izoGroup.ItemLinks.Add(this.bbiReceiptNoteRT);
+			izoGroup.ItemLinks.Add(this.bbiCheckOutNote);
+			izoGroup.ItemLinks.Add(this.bbiCheckOutNoteRT);
+			izoGroup.ItemLinks.Add(this.bbiBillingManage);
+			izoGroup.ItemLinks.Add(this.bbiReceiptCancel);
+			izoGroup.ItemLinks.Add(this.bbiReceiptCancelRT);
+			izoGroup.ItemLinks.Add(this.bbiDepositCancel);
+			izoGroup.ItemLinks.Add(this.bbiCheckOutCancel);
+			izoGroup.ItemLinks.Add(this.bbiCheckOutCancelRT);
 			this.izs.Groups.AddRange(new RibbonPageGroup[] { this.jaz });
 			this.jaz.ItemLinks.Add(this.bbiInventory);
 			this.jaz.ItemLinks.Add(this.bbiInventoryEQ);
@@ -1164,10 +1164,10 @@ namespace LorveNia
 			this.jaz.ItemLinks.Add(this.bbiRepairNotRepair);
 			this.jaz.ItemLinks.Add(this.bbiRepairCheckEQ);
 			this.jaz.ItemLinks.Add(this.bbiInventoryAging);
-			this.jaz.ItemLinks.Add(this.ixk);
-			this.jaz.ItemLinks.Add(this.ixw);
-			this.jaz.ItemLinks.Add(this.ixu);
-			this.jaz.ItemLinks.Add(this.jbh);
+			this.jaz.ItemLinks.Add(this.barButtonItemInventoryCommittee);
+			this.jaz.ItemLinks.Add(this.barButtonItemInvCostItemAna);
+			this.jaz.ItemLinks.Add(this.barButtonItemiInvComRe);
+			this.jaz.ItemLinks.Add(this.rBBComInAD);
 			this.isc.Dock = DockStyle.Top;
 			// irx: one tab for each screen open in the MDI area
 			this.irx.Dock = DockStyle.Top;

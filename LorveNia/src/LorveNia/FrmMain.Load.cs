@@ -233,22 +233,22 @@ public partial class FrmMain : System.Windows.Forms.Form
 		{
 			isc.Toolbar.ItemLinks.Clear();
 			isc.Toolbar.ItemLinks.Add(isd);
-			isc.Toolbar.ItemLinks.Add(isj, true);
-			isc.Toolbar.ItemLinks.Add(isk);
-			isc.Toolbar.ItemLinks.Add(isl);
-			isc.Toolbar.ItemLinks.Add(ism);
-			isc.Toolbar.ItemLinks.Add(ise, true);
-			isc.Toolbar.ItemLinks.Add(isf);
-			isc.Toolbar.ItemLinks.Add(isg);
-			isc.Toolbar.ItemLinks.Add(ish, true);
-			isc.Toolbar.ItemLinks.Add(isn, true);
-			isc.Toolbar.ItemLinks.Add(iso);
-			isc.Toolbar.ItemLinks.Add(isp, true);
-			isc.Toolbar.ItemLinks.Add(isq);
-			isc.Toolbar.ItemLinks.Add(isr);
-			isc.Toolbar.ItemLinks.Add(iss);
-			isc.Toolbar.ItemLinks.Add(jbb, true);
-			isc.Toolbar.ItemLinks.Add(jbe);
+			isc.Toolbar.ItemLinks.Add(rBBToolMoveFirst, true);
+			isc.Toolbar.ItemLinks.Add(rBBtoolMovePrevious);
+			isc.Toolbar.ItemLinks.Add(rBBtoolMoveNext);
+			isc.Toolbar.ItemLinks.Add(rBBToolMoveLast);
+			isc.Toolbar.ItemLinks.Add(rBBToolAdd, true);
+			isc.Toolbar.ItemLinks.Add(rBBToolRestore);
+			isc.Toolbar.ItemLinks.Add(rBBToolSave);
+			isc.Toolbar.ItemLinks.Add(rBBToolDelete, true);
+			isc.Toolbar.ItemLinks.Add(rBBToolRecurringSave, true);
+			isc.Toolbar.ItemLinks.Add(rBBToolRecurringUse);
+			isc.Toolbar.ItemLinks.Add(rBBToolPrint, true);
+			isc.Toolbar.ItemLinks.Add(rBBToolPreview);
+			isc.Toolbar.ItemLinks.Add(rBBToolReportEdit);
+			isc.Toolbar.ItemLinks.Add(rBBToolReportDelete);
+			isc.Toolbar.ItemLinks.Add(rBBToolExcel, true);
+			isc.Toolbar.ItemLinks.Add(rBBToolAttach);
 			isc.Toolbar.ItemLinks.Add(isi, true);
 			isc.Toolbar.ItemLinks.Add(jbw, true);
 			isc.Toolbar.ItemLinks.Add(jbv, true);
@@ -1410,7 +1410,7 @@ public partial class FrmMain : System.Windows.Forms.Form
 					if ((psLanguage == "Thai"))
 					{
 						do {
-							jay.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+							barButtonViedo.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
 							continue;
 						} while (false);
 					}
@@ -1490,12 +1490,12 @@ public partial class FrmMain : System.Windows.Forms.Form
 				if (piDatabase == 1)
 				{
 					do {
-						isy.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
+						rBBtBackup.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
 						continue;
 					} while (false);
 					
 					do {
-						isz.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
+						rBBRestore.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
 						continue;
 					} while (false);
 					
@@ -1505,24 +1505,24 @@ public partial class FrmMain : System.Windows.Forms.Form
 					} while (false);
 
 					do {
-						isx.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
+						bbiNewCompany.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
 						continue;
 					} while (false);
 
 					do {
-						isw.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithText;
+						rBBtnSetting.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithText;
 						continue;
 					} while (false);
 				}
 				else
 				{
 					do {
-						isy.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+						rBBtBackup.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
 						continue;
 					} while (false);
 
 					do {
-						isz.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+						rBBRestore.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
 						continue;
 					} while (false);
 
@@ -1532,12 +1532,12 @@ public partial class FrmMain : System.Windows.Forms.Form
 					} while (false);
 
 					do {
-						isx.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+						bbiNewCompany.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
 						continue;
 					} while (false);
 
 					do {
-						isw.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.Large;
+						rBBtnSetting.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.Large;
 						continue;
 					} while (false);
 				}
@@ -1584,24 +1584,24 @@ public partial class FrmMain : System.Windows.Forms.Form
 				if ((psLanguage == "Thai"))
 				{
 					do {
-						isu.Checked = true;
+						bbiLanguageChinese.Checked = true;
 						continue;
 					} while (false);
 					
 					do {
-						isv.Checked = false;
+						bbiLanguageEnglish.Checked = false;
 						continue;
 					} while (false);
 				}
 				else
 				{
 					do {
-						isu.Checked = false;
+						bbiLanguageChinese.Checked = false;
 						continue;
 					} while (false);
 					
 					do {
-						isv.Checked = true;
+						bbiLanguageEnglish.Checked = true;
 						continue;
 					} while (false);
 				}
@@ -1624,7 +1624,7 @@ public partial class FrmMain : System.Windows.Forms.Form
 				if (!string.IsNullOrEmpty(AppName))
 				{
 					do {
-						isv.Caption = AppName;
+						bbiLanguageEnglish.Caption = AppName;
 						continue;
 					} while (false);
 				}
@@ -1760,7 +1760,7 @@ public partial class FrmMain : System.Windows.Forms.Form
 				{
 					// Old OS
 					do {
-						iwp.Enabled = false; 
+						barFont.Enabled = false; 
 						continue;
 					} while (false);
 					

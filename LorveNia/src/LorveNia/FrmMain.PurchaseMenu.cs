@@ -14,7 +14,7 @@ namespace LorveNia
 			{
 				return;
 			}
-			this.ito.Enabled = false;
+			this.barButtonPurchaseCC.Enabled = false;
 			
 			pToolBar = LorveNiaEnum.TableMovementText.Clear;
 			
@@ -23,7 +23,7 @@ namespace LorveNia
 			// value an earlier handler left.
 			MDIForm frm = new FrmPurchaseCC();
 			frm.MdiParent = this;
-			frm.Text = this.ito.Caption;
+			frm.Text = this.barButtonPurchaseCC.Caption;
 			frm.TabCtrl=irx;
 			TabPage oTabPag = new TabPage();
 			oTabPag.Parent=irx;
@@ -42,14 +42,14 @@ namespace LorveNia
 			{
 				return;
 			}
-			this.itm.Enabled = false;
+			this.barButtonPurchaseReportsM.Enabled = false;
 			
 			pToolBar = LorveNiaEnum.TableMovementText.Clear;
 			
 			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 			MDIForm frm = new FrmPurchaseReportsM();
 			frm.MdiParent = this;
-			frm.Text = this.itm.Caption;
+			frm.Text = this.barButtonPurchaseReportsM.Caption;
 			frm.TabCtrl=irx;
 			TabPage oTabPag = new TabPage();
 			oTabPag.Parent=irx;
@@ -67,14 +67,14 @@ namespace LorveNia
 			{
 				return;
 			}
-			this.itn.Enabled = false;
+			this.barButtonPurchaseReports.Enabled = false;
 			
 			pToolBar = LorveNiaEnum.TableMovementText.Clear;
 			
 			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 			MDIForm frm = new FrmPurchaseReports();
 			frm.MdiParent = this;
-			frm.Text = this.itn.Caption;
+			frm.Text = this.barButtonPurchaseReports.Caption;
 			frm.TabCtrl=irx;
 			TabPage oTabPag = new TabPage();
 			oTabPag.Parent=irx;
@@ -93,13 +93,13 @@ namespace LorveNia
 			{
 				return;
 			}
-			this.itu.Enabled = false;
+			this.barButtonPurchaseCSHis.Enabled = false;
 			
 			pToolBar = LorveNiaEnum.TableMovementText.Clear;
 			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 			MDIForm frm = new FrmPurchaseCSHis();
 			frm.MdiParent = this;
-			frm.Text = this.itu.Caption;
+			frm.Text = this.barButtonPurchaseCSHis.Caption;
 			frm.TabCtrl=irx;
 			TabPage oTabPag = new TabPage();
 			oTabPag.Parent=irx;
@@ -116,13 +116,13 @@ namespace LorveNia
 			{
 				return;
 			}
-			this.itw.Enabled = false;
+			this.barButtonPurchaseRTCSC.Enabled = false;
 			
 			pToolBar = LorveNiaEnum.TableMovementText.Clear;
 			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 			MDIForm frm = new FrmPurchaseRTCSC();
 			frm.MdiParent = this;
-			frm.Text = this.itw.Caption;
+			frm.Text = this.barButtonPurchaseRTCSC.Caption;
 			frm.TabCtrl=irx;
 			TabPage oTabPag = new TabPage();
 			oTabPag.Parent=irx;
@@ -181,8 +181,8 @@ namespace LorveNia
 			piFormNo = 2;
 			MDIForm frm = new FrmSalesInvoiceExtendDate();
 			frm.MdiParent = this;
-			this.itx.Enabled = false;
-			frm.Text = this.itx.Caption;
+			this.barButtonSOExtendOD.Enabled = false;
+			frm.Text = this.barButtonSOExtendOD.Caption;
 			frm.TabCtrl=irx;
 			TabPage oTabPag = new TabPage();
 			oTabPag.Parent=irx;
@@ -203,7 +203,7 @@ namespace LorveNia
 
 			MDIForm frm = new FrmVideo();
 			frm.MdiParent = this;
-			frm.Text = this.jay.Caption;
+			frm.Text = this.barButtonViedo.Caption;
 			frm.TabCtrl = irx;
 			TabPage oTabPag = new TabPage();
 			oTabPag.Parent = irx;
@@ -289,8 +289,8 @@ namespace LorveNia
 			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 			MDIForm frm = new FrmPurchaseOrderHis();
 			frm.MdiParent = this;
-			this.iti.Enabled = false;
-			frm.Text = this.iti.Caption;
+			this.barButtonPurchaseOrderHis.Enabled = false;
+			frm.Text = this.barButtonPurchaseOrderHis.Caption;
 			frm.TabCtrl=irx;
 			TabPage oTabPag = new TabPage();
 			oTabPag.Parent=irx;
@@ -312,10 +312,10 @@ namespace LorveNia
                 pToolBar = LorveNiaEnum.TableMovementText.Clear;
                 
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-                this.itl.Enabled = false;
+                this.barButtonPurchaseAdj.Enabled = false;
                 MDIForm frm = new FrmPurchaseAdj();
                 frm.MdiParent = this;
-                frm.Text = this.itl.Caption  ;
+                frm.Text = this.barButtonPurchaseAdj.Caption  ;
                 frm.TabCtrl=irx;
                 TabPage oTabPag = new TabPage();
                 oTabPag.Parent=irx;
@@ -339,7 +339,7 @@ namespace LorveNia
 			}
 			// The menu item stays disabled while this window is open, so the same window cannot be
 			// opened twice from here.
-			this.itp.Enabled = false;
+			this.barButtonPurchaseCAN.Enabled = false;
 			pToolBar = LorveNiaEnum.TableMovementText.Clear;
 			
 			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
@@ -351,7 +351,7 @@ namespace LorveNia
 			piFormNo = 1;//Note the forms have the same name!
 			MDIForm frm = new FrmPurchaseCan();
 			frm.MdiParent = this;
-			frm.Text = this.itp.Caption;
+			frm.Text = this.barButtonPurchaseCAN.Caption;
 			// The child keeps references to the tab control and its own tab page, so it can manage
 			// its tab after this method returns.
 			frm.TabCtrl=irx;
@@ -377,7 +377,7 @@ namespace LorveNia
 			{
 				return;
 			}
-			this.itq.Enabled = false;
+			this.barButtonPurchaseCAN2.Enabled = false;
 			pToolBar = LorveNiaEnum.TableMovementText.Clear;
 			
 			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
@@ -385,7 +385,7 @@ namespace LorveNia
 			piFormNo = 2;
 			MDIForm frm = new FrmPurchaseCan();
 			frm.MdiParent = this;
-			frm.Text = this.itq.Caption;
+			frm.Text = this.barButtonPurchaseCAN2.Caption;
 			frm.TabCtrl=irx;
 			TabPage oTabPag = new TabPage();
 			oTabPag.Parent=irx;
@@ -403,7 +403,7 @@ namespace LorveNia
 			{
 				return;
 			}
-			this.itr.Enabled = false;
+			this.barButtonPurchaseCAN3.Enabled = false;
 			pToolBar = LorveNiaEnum.TableMovementText.Clear;
 			
 			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
@@ -411,7 +411,7 @@ namespace LorveNia
 			piFormNo = 3;
 			MDIForm frm = new FrmPurchaseCan();
 			frm.MdiParent = this;
-			frm.Text = this.itr.Caption;
+			frm.Text = this.barButtonPurchaseCAN3.Caption;
 			frm.TabCtrl=irx;
 			TabPage oTabPag = new TabPage();
 			oTabPag.Parent=irx;
@@ -437,7 +437,7 @@ namespace LorveNia
 			frm.MdiParent = this;
 			// Here the menu item is disabled after the form is built, and the title comes from
 			// GetWord instead of the item caption.
-			this.itk.Enabled = false;
+			this.barButtonPurchaseDC.Enabled = false;
 			frm.Text = GetWord("采购退货单");
 			frm.TabCtrl=irx;
 			TabPage oTabPag = new TabPage();
@@ -456,14 +456,14 @@ namespace LorveNia
 			{
 				return;
 			}
-			this.ith.Enabled = false;
+			this.barButtonPurchaseOS.Enabled = false;
 			
 			pToolBar = LorveNiaEnum.TableMovementText.Clear;
 			
 			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 			MDIForm frm = new FrmPurchaseOrderOS();
 			frm.MdiParent = this;
-			frm.Text = this.ith.Caption;
+			frm.Text = this.barButtonPurchaseOS.Caption;
 			frm.TabCtrl=irx;
 			TabPage oTabPag = new TabPage();
 			oTabPag.Parent=irx;
@@ -480,7 +480,7 @@ namespace LorveNia
 			{
 				return;
 			}
-			this.jbm.Enabled = false;
+			this.barButtonSalesInvoiceC.Enabled = false;
 			
 			pToolBar = LorveNiaEnum.TableMovementText.Clear;
 			
@@ -490,7 +490,7 @@ namespace LorveNia
 			// Here piFormNo is set after the constructor has run. Code in the FrmSalesInvoiceC
 			// constructor sees the earlier value.
 			piFormNo = 1;
-			frm.Text = this.jbm.Caption;
+			frm.Text = this.barButtonSalesInvoiceC.Caption;
 			frm.TabCtrl=irx;
 			TabPage oTabPag = new TabPage();
 			oTabPag.Parent=irx;
@@ -508,7 +508,7 @@ namespace LorveNia
 			{
 				return;
 			}
-			this.iur.Enabled = false;
+			this.barButtonSalesInvoice.Enabled = false;
 			pToolBar = LorveNiaEnum.TableMovementText.Clear;
 			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 			// FrmSalesInvoice serves three menu items, told apart by piFormNo 1, 2 and 3, the same
@@ -516,7 +516,7 @@ namespace LorveNia
 			piFormNo = 1;
 			MDIForm frm = new FrmSalesInvoice();
 			frm.MdiParent = this;
-			frm.Text = this.iur.Caption;
+			frm.Text = this.barButtonSalesInvoice.Caption;
 			frm.TabCtrl=irx;
 			TabPage oTabPag = new TabPage();
 			oTabPag.Parent=irx;
@@ -534,13 +534,13 @@ namespace LorveNia
 			{
 				return;
 			}
-			this.iuq.Enabled = false;
+			this.barButtonSalesClosed.Enabled = false;
 			pToolBar = LorveNiaEnum.TableMovementText.Clear;
 			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 			piFormNo = 2;
 			MDIForm frm = new FrmSalesInvoice();
 			frm.MdiParent = this;
-			frm.Text = this.iuq.Caption;
+			frm.Text = this.barButtonSalesClosed.Caption;
 			frm.TabCtrl=irx;
 			TabPage oTabPag = new TabPage();
 			oTabPag.Parent=irx;
@@ -558,13 +558,13 @@ namespace LorveNia
 			{
 				return;
 			}
-			this.ius.Enabled = false;
+			this.barButtonSalesInvoice3.Enabled = false;
 			pToolBar = LorveNiaEnum.TableMovementText.Clear;
 			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 			piFormNo = 3;
 			MDIForm frm = new FrmSalesInvoice();
 			frm.MdiParent = this;
-			frm.Text = this.ius.Caption;
+			frm.Text = this.barButtonSalesInvoice3.Caption;
 			frm.TabCtrl=irx;
 			TabPage oTabPag = new TabPage();
 			oTabPag.Parent=irx;
@@ -583,7 +583,7 @@ namespace LorveNia
 			{
 				return;
 			}
-			this.its.Enabled = false;
+			this.barButtonPurchaseRG.Enabled = false;
 			pToolBar = LorveNiaEnum.TableMovementText.Clear;
 			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 			// Sets piFormNo to 3, the same value the third purchase handler uses, for a different
@@ -591,7 +591,7 @@ namespace LorveNia
 			piFormNo = 3;
 			MDIForm frm = new FrmPurchaseOrderRG1();
 			frm.MdiParent = this;
-			frm.Text = this.its.Caption;
+			frm.Text = this.barButtonPurchaseRG.Caption;
 			frm.TabCtrl=irx;
 			TabPage oTabPag = new TabPage();
 			oTabPag.Parent=irx;
@@ -609,13 +609,13 @@ namespace LorveNia
 			{
 				return;
 			}
-			this.itt.Enabled = false;
+			this.barButtonPurchaseRT.Enabled = false;
 			pToolBar = LorveNiaEnum.TableMovementText.Clear;
 			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 			piFormNo = 2;
 			MDIForm frm = new FrmPurchaseRT();
 			frm.MdiParent = this;
-			frm.Text = this.itt.Caption;
+			frm.Text = this.barButtonPurchaseRT.Caption;
 			frm.TabCtrl=irx;
 			TabPage oTabPag = new TabPage();
 			oTabPag.Parent=irx;
@@ -633,13 +633,13 @@ namespace LorveNia
 			{
 				return;
 			}
-			this.itv.Enabled = false;
+			this.barButtonPurchaseRTCS.Enabled = false;
 			
 			pToolBar = LorveNiaEnum.TableMovementText.Clear;
 			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 			MDIForm frm = new FrmPurchaseRTCS();
 			frm.MdiParent = this;
-			frm.Text = this.itv.Caption;
+			frm.Text = this.barButtonPurchaseRTCS.Caption;
 			frm.TabCtrl=irx;
 			TabPage oTabPag = new TabPage();
 			oTabPag.Parent=irx;

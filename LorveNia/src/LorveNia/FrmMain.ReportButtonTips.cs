@@ -243,16 +243,16 @@ namespace LorveNia
             // same button that receives the matching tooltip below: for example, title 18 reads
             // ist.Caption and tooltip 18 goes to ist.
             toolTipTitleItem18.Text = ist.Caption;
-            toolTipTitleItem19.Text = isw.Caption;
-            toolTipTitleItem20.Text = isx.Caption;
-            toolTipTitleItem21.Text = isy.Caption;
-            toolTipTitleItem22.Text = isz.Caption;
+            toolTipTitleItem19.Text = rBBtnSetting.Caption;
+            toolTipTitleItem20.Text = bbiNewCompany.Caption;
+            toolTipTitleItem21.Text = rBBtBackup.Caption;
+            toolTipTitleItem22.Text = rBBRestore.Caption;
             toolTipTitleItem23.Text = ita.Caption;
-            toolTipTitleItem24.Text = jan.Caption;
-            toolTipTitleItem25.Text = jbd.Caption;
-            toolTipTitleItem26.Text = itb.Caption;
-            toolTipTitleItem27.Text = itc.Caption;
-            toolTipTitleItem28.Text = ivp.Caption;
+            toolTipTitleItem24.Text = bbiImportExcel.Caption;
+            toolTipTitleItem25.Text = bbiAccUpdate.Caption;
+            toolTipTitleItem26.Text = bbiUserSetting.Caption;
+            toolTipTitleItem27.Text = bbiFileChangeCode.Caption;
+            toolTipTitleItem28.Text = bbiSelectCompany.Caption;
             toolTipTitleItem29.Text = jax.Caption;
             toolTipTitleItem30.Text = ivq.Caption;
 
@@ -312,37 +312,37 @@ namespace LorveNia
             // This is the pairing that puts tooltip N on its button. For 18 to 30 it has to name
             // the same button whose caption filled title N above. Otherwise a button would show
             // another button's name as its title.
-            ise.SuperTip = superToolTip1;
-            isf.SuperTip = superToolTip2;
-            isg.SuperTip = superToolTip3;
-            ish.SuperTip = superToolTip4;
+            rBBToolAdd.SuperTip = superToolTip1;
+            rBBToolRestore.SuperTip = superToolTip2;
+            rBBToolSave.SuperTip = superToolTip3;
+            rBBToolDelete.SuperTip = superToolTip4;
             isi.SuperTip = superToolTip5;
-            isj.SuperTip = superToolTip6;
-            isk.SuperTip = superToolTip7;
-            isl.SuperTip = superToolTip8;
-            ism.SuperTip = superToolTip9;
-            isn.SuperTip = superToolTip10;
-            iso.SuperTip = superToolTip11;
-            isp.SuperTip = superToolTip12;
-            isq.SuperTip = superToolTip13;
-            isr.SuperTip = superToolTip14;
-            iss.SuperTip = superToolTip15;
-            // The buttons are not assigned in name order: jbb and jbe sit between iss and ist.
+            rBBToolMoveFirst.SuperTip = superToolTip6;
+            rBBtoolMovePrevious.SuperTip = superToolTip7;
+            rBBtoolMoveNext.SuperTip = superToolTip8;
+            rBBToolMoveLast.SuperTip = superToolTip9;
+            rBBToolRecurringSave.SuperTip = superToolTip10;
+            rBBToolRecurringUse.SuperTip = superToolTip11;
+            rBBToolPrint.SuperTip = superToolTip12;
+            rBBToolPreview.SuperTip = superToolTip13;
+            rBBToolReportEdit.SuperTip = superToolTip14;
+            rBBToolReportDelete.SuperTip = superToolTip15;
+            // The buttons are not assigned in name order: rBBToolExcel and rBBToolAttach sit between rBBToolReportDelete and ist.
             // Each line pairs a specific button with a specific tooltip number, so keep this line
             // order in step with the numbering above when adding or removing a button.
-            jbb.SuperTip = superToolTip16;
-            jbe.SuperTip = superToolTip17;
+            rBBToolExcel.SuperTip = superToolTip16;
+            rBBToolAttach.SuperTip = superToolTip17;
             ist.SuperTip = superToolTip18;
-            isw.SuperTip = superToolTip19;
-            isx.SuperTip = superToolTip20;
-            isy.SuperTip = superToolTip21;
-            isz.SuperTip = superToolTip22;
+            rBBtnSetting.SuperTip = superToolTip19;
+            bbiNewCompany.SuperTip = superToolTip20;
+            rBBtBackup.SuperTip = superToolTip21;
+            rBBRestore.SuperTip = superToolTip22;
             ita.SuperTip = superToolTip23;
-            jan.SuperTip = superToolTip24;
-            jbd.SuperTip = superToolTip25;
-            itb.SuperTip = superToolTip26;
-            itc.SuperTip = superToolTip27;
-            ivp.SuperTip = superToolTip28;
+            bbiImportExcel.SuperTip = superToolTip24;
+            bbiAccUpdate.SuperTip = superToolTip25;
+            bbiUserSetting.SuperTip = superToolTip26;
+            bbiFileChangeCode.SuperTip = superToolTip27;
+            bbiSelectCompany.SuperTip = superToolTip28;
             jax.SuperTip = superToolTip29;
             ivq.SuperTip = superToolTip30;
         }

@@ -138,8 +138,8 @@ namespace LorveNia
             {
                 return;
             }
-            BarItemLink link = iwx.Links[0];
-            ItemClickEventArgs args = new ItemClickEventArgs(iwx, link);
+            BarItemLink link = bbiMiscCategory.Links[0];
+            ItemClickEventArgs args = new ItemClickEventArgs(bbiMiscCategory, link);
             string module = pszModule;
             if (module == null)
             {
@@ -147,77 +147,77 @@ namespace LorveNia
             }
             if (module == bv.axad(18608))
             {
-                if (iwx.Visibility != BarItemVisibility.Never)
+                if (bbiMiscCategory.Visibility != BarItemVisibility.Never)
                 {
                     OpenModule1(sender, args);
                 }
             }
             else if (module == bv.axad(19265))
             {
-                if (iwy.Visibility != BarItemVisibility.Never)
+                if (bbiMiscBrand.Visibility != BarItemVisibility.Never)
                 {
                     OpenModule2(sender, args);
                 }
             }
             else if (module == bv.axad(33087))
             {
-                if (iwz.Visibility != BarItemVisibility.Never)
+                if (barButtonItemMiscDepX.Visibility != BarItemVisibility.Never)
                 {
                     OpenModule3(sender, args);
                 }
             }
             else if (module == bv.axad(110628))
             {
-                if (ixc.Visibility != BarItemVisibility.Never)
+                if (bbiMiscUnit.Visibility != BarItemVisibility.Never)
                 {
                     OpenModule4(sender, args);
                 }
             }
             else if (module == bv.axad(504620))
             {
-                if (ixh.Visibility != BarItemVisibility.Never)
+                if (bbiMiscStockTransact.Visibility != BarItemVisibility.Never)
                 {
                     OpenModule5(sender, args);
                 }
             }
             else if (module == bv.axad(504615))
             {
-                if (iws.Visibility != BarItemVisibility.Never)
+                if (barTaxType.Visibility != BarItemVisibility.Never)
                 {
                     OpenModule6(sender, args);
                 }
             }
             else if (module == bv.axad(504793))
             {
-                if (iwt.Visibility != BarItemVisibility.Never)
+                if (barGSTRate.Visibility != BarItemVisibility.Never)
                 {
                     OpenModule7(sender, args);
                 }
             }
             else if (module == bv.axad(43905))
             {
-                if (ixe.Visibility != BarItemVisibility.Never)
+                if (barButtonItemPRTrailer.Visibility != BarItemVisibility.Never)
                 {
                     OpenModule9(sender, args);
                 }
             }
             else if (module == bv.axad(504785))
             {
-                if (iwu.Visibility != BarItemVisibility.Never)
+                if (barCSTRate.Visibility != BarItemVisibility.Never)
                 {
                     OpenModule8(sender, args);
                 }
             }
             else if (module == bv.axad(84277))
             {
-                if (iwl.Visibility != BarItemVisibility.Never)
+                if (barCustomer.Visibility != BarItemVisibility.Never)
                 {
                     OpenModule10(sender, args);
                 }
             }
             else if (module == bv.axad(337605))
             {
-                if (iwr.Visibility != BarItemVisibility.Never)
+                if (barCustomerDef.Visibility != BarItemVisibility.Never)
                 {
                     OpenModule11(sender, args);
                 }
@@ -233,14 +233,14 @@ namespace LorveNia
 
         private void OpenModule1(object sender, ItemClickEventArgs e)
         {
-            if (iwx.Enabled)
+            if (bbiMiscCategory.Enabled)
             {
                 jcu(sender, e);
                 return;
             }
             for (int i = 0; i < irx.TabCount; i++)
             {
-                if (irx.TabPages[i].Text == iwx.Caption)
+                if (irx.TabPages[i].Text == bbiMiscCategory.Caption)
                 {
                     irg = true;
                     irx.SelectedTab = irx.TabPages[i];
@@ -251,14 +251,14 @@ namespace LorveNia
 
         private void OpenModule2(object sender, ItemClickEventArgs e)
         {
-            if (iwy.Enabled)
+            if (bbiMiscBrand.Enabled)
             {
                 jdb(sender, e);
                 return;
             }
             for (int i = 0; i < irx.TabCount; i++)
             {
-                if (irx.TabPages[i].Text == iwy.Caption)
+                if (irx.TabPages[i].Text == bbiMiscBrand.Caption)
                 {
                     irg = true;
                     irx.SelectedTab = irx.TabPages[i];
@@ -269,14 +269,14 @@ namespace LorveNia
 
         private void OpenModule3(object sender, ItemClickEventArgs e)
         {
-            if (iwz.Enabled)
+            if (barButtonItemMiscDepX.Enabled)
             {
                 jdg(sender, e);
                 return;
             }
             for (int i = 0; i < irx.TabCount; i++)
             {
-                if (irx.TabPages[i].Text == iwz.Caption)
+                if (irx.TabPages[i].Text == barButtonItemMiscDepX.Caption)
                 {
                     irg = true;
                     irx.SelectedTab = irx.TabPages[i];
@@ -287,14 +287,14 @@ namespace LorveNia
 
         private void OpenModule4(object sender, ItemClickEventArgs e)
         {
-            if (ixc.Enabled)
+            if (bbiMiscUnit.Enabled)
             {
                 jcw(sender, e);
                 return;
             }
             for (int i = 0; i < irx.TabCount; i++)
             {
-                if (irx.TabPages[i].Text == ixc.Caption)
+                if (irx.TabPages[i].Text == bbiMiscUnit.Caption)
                 {
                     irg = true;
                     irx.SelectedTab = irx.TabPages[i];
@@ -305,14 +305,14 @@ namespace LorveNia
 
         private void OpenModule5(object sender, ItemClickEventArgs e)
         {
-            if (ixh.Enabled)
+            if (bbiMiscStockTransact.Enabled)
             {
                 jdd(sender, e);
                 return;
             }
             for (int i = 0; i < irx.TabCount; i++)
             {
-                if (irx.TabPages[i].Text == ixh.Caption)
+                if (irx.TabPages[i].Text == bbiMiscStockTransact.Caption)
                 {
                     irg = true;
                     irx.SelectedTab = irx.TabPages[i];
@@ -323,14 +323,14 @@ namespace LorveNia
 
         private void OpenModule6(object sender, ItemClickEventArgs e)
         {
-            if (iws.Enabled)
+            if (barTaxType.Enabled)
             {
                 jco(sender, e);
                 return;
             }
             for (int i = 0; i < irx.TabCount; i++)
             {
-                if (irx.TabPages[i].Text == iws.Caption)
+                if (irx.TabPages[i].Text == barTaxType.Caption)
                 {
                     irg = true;
                     irx.SelectedTab = irx.TabPages[i];
@@ -341,14 +341,14 @@ namespace LorveNia
 
         private void OpenModule7(object sender, ItemClickEventArgs e)
         {
-            if (iwt.Enabled)
+            if (barGSTRate.Enabled)
             {
                 jcp(sender, e);
                 return;
             }
             for (int i = 0; i < irx.TabCount; i++)
             {
-                if (irx.TabPages[i].Text == iwt.Caption)
+                if (irx.TabPages[i].Text == barGSTRate.Caption)
                 {
                     irg = true;
                     irx.SelectedTab = irx.TabPages[i];
@@ -359,14 +359,14 @@ namespace LorveNia
 
         private void OpenModule8(object sender, ItemClickEventArgs e)
         {
-            if (iwu.Enabled)
+            if (barCSTRate.Enabled)
             {
                 jcq(sender, e);
                 return;
             }
             for (int i = 0; i < irx.TabCount; i++)
             {
-                if (irx.TabPages[i].Text == iwu.Caption)
+                if (irx.TabPages[i].Text == barCSTRate.Caption)
                 {
                     irg = true;
                     irx.SelectedTab = irx.TabPages[i];
@@ -377,14 +377,14 @@ namespace LorveNia
 
         private void OpenModule9(object sender, ItemClickEventArgs e)
         {
-            if (ixe.Enabled)
+            if (barButtonItemPRTrailer.Enabled)
             {
                 jda(sender, e);
                 return;
             }
             for (int i = 0; i < irx.TabCount; i++)
             {
-                if (irx.TabPages[i].Text == ixe.Caption)
+                if (irx.TabPages[i].Text == barButtonItemPRTrailer.Caption)
                 {
                     irg = true;
                     irx.SelectedTab = irx.TabPages[i];
@@ -395,14 +395,14 @@ namespace LorveNia
 
         private void OpenModule10(object sender, ItemClickEventArgs e)
         {
-            if (iwl.Enabled)
+            if (barCustomer.Enabled)
             {
                 jci(sender, e);
                 return;
             }
             for (int i = 0; i < irx.TabCount; i++)
             {
-                if (irx.TabPages[i].Text == iwl.Caption)
+                if (irx.TabPages[i].Text == barCustomer.Caption)
                 {
                     irg = true;
                     irx.SelectedTab = irx.TabPages[i];
@@ -413,14 +413,14 @@ namespace LorveNia
 
         private void OpenModule11(object sender, ItemClickEventArgs e)
         {
-            if (iwr.Enabled)
+            if (barCustomerDef.Enabled)
             {
                 jcn(sender, e);
                 return;
             }
             for (int i = 0; i < irx.TabCount; i++)
             {
-                if (irx.TabPages[i].Text == iwr.Caption)
+                if (irx.TabPages[i].Text == barCustomerDef.Caption)
                 {
                     irg = true;
                     irx.SelectedTab = irx.TabPages[i];

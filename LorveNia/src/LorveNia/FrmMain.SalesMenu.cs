@@ -20,14 +20,14 @@ namespace LorveNia
 /// </summary>
 private void SalesInvoiceCancelSOButton_ItemClick(object sender, ItemClickEventArgs e) {
 	if (ConnectionExists()) {
-		jbu.Enabled = false;
+		bbiSalesInvoiceCancelSO.Enabled = false;
 		pToolBar = LorveNiaEnum.TableMovementText.SalesInvoice;
 		Cursor.Current = Cursors.WaitCursor;
 		// FrmSalesInvoiceCanSO is set up with piFormNo = 4.
 		piFormNo = 4;
 		MDIForm mDIForm = new FrmSalesInvoiceCanSO();
 		mDIForm.MdiParent = this;
-		mDIForm.Text = jbu.Caption;
+		mDIForm.Text = bbiSalesInvoiceCancelSO.Caption;
 		mDIForm.TabCtrl = irx;
 		TabPage tabPage = new TabPage();
 		tabPage.Parent = irx;
@@ -43,13 +43,13 @@ private void SalesInvoiceExtendDateButton_ItemClick(object sender, ItemClickEven
 	if (!ConnectionExists()) {
 		return;
 	}
-	ivn.Enabled = false;
+	bbiSalesInvoiceExtendDate.Enabled = false;
 	pToolBar = LorveNiaEnum.TableMovementText.SalesInvoice;
 	Cursor.Current = Cursors.WaitCursor;
 	piFormNo = 1;
 	MDIForm mDIForm = new FrmSalesInvoiceExtendDate();
 	mDIForm.MdiParent = this;
-	mDIForm.Text = ivn.Caption;
+	mDIForm.Text = bbiSalesInvoiceExtendDate.Caption;
 	mDIForm.TabCtrl = irx;
 	TabPage tabPage = new TabPage();
 	tabPage.Parent = irx;
@@ -64,12 +64,12 @@ private void SalesPackButton_ItemClick(object sender, ItemClickEventArgs e) {
 	if (!ConnectionExists()) {
 		return;
 	}
-	ivo.Enabled = false;
+	bbiSalesPack.Enabled = false;
 	pToolBar = LorveNiaEnum.TableMovementText.SalesInvoice;
 	Cursor.Current = Cursors.WaitCursor;
 	MDIForm mDIForm = new FrmSalesPack();
 	mDIForm.MdiParent = this;
-	mDIForm.Text = ivo.Caption;
+	mDIForm.Text = bbiSalesPack.Caption;
 	mDIForm.TabCtrl = irx;
 	TabPage tabPage = new TabPage();
 	tabPage.Parent = irx;
@@ -88,12 +88,12 @@ private void SalesReportsMButton_ItemClick(object sender, ItemClickEventArgs e) 
 	if (!ConnectionExists()) {
 		return;
 	}
-	ivb.Enabled = false;
+	bbiSalesReportsM.Enabled = false;
 	pToolBar = LorveNiaEnum.TableMovementText.SalesInvoice;
 	Cursor.Current = Cursors.WaitCursor;
 	MDIForm mDIForm = new FrmSalesReportsM();
 	mDIForm.MdiParent = this;
-	mDIForm.Text = ivb.Caption;
+	mDIForm.Text = bbiSalesReportsM.Caption;
 	mDIForm.TabCtrl = irx;
 	TabPage tabPage = new TabPage();
 	tabPage.Parent = irx;
@@ -108,12 +108,12 @@ private void SalesReportsButton_ItemClick(object sender, ItemClickEventArgs e) {
 	if (!ConnectionExists()) {
 		return;
 	}
-	ivc.Enabled = false;
+	bbiSalesReports.Enabled = false;
 	pToolBar = LorveNiaEnum.TableMovementText.SalesInvoice;
 	Cursor.Current = Cursors.WaitCursor;
 	MDIForm mDIForm = new FrmSalesReports();
 	mDIForm.MdiParent = this;
-	mDIForm.Text = ivc.Caption;
+	mDIForm.Text = bbiSalesReports.Caption;
 	mDIForm.TabCtrl = irx;
 	TabPage tabPage = new TabPage();
 	tabPage.Parent = irx;
@@ -128,12 +128,12 @@ private void SalesCCButton_ItemClick(object sender, ItemClickEventArgs e) {
 	if (!ConnectionExists()) {
 		return;
 	}
-	ivd.Enabled = false;
+	bbiSalesCC.Enabled = false;
 	pToolBar = LorveNiaEnum.TableMovementText.SalesInvoice;
 	Cursor.Current = Cursors.WaitCursor;
 	MDIForm mDIForm = new FrmSalesCC();
 	mDIForm.MdiParent = this;
-	mDIForm.Text = ivd.Caption;
+	mDIForm.Text = bbiSalesCC.Caption;
 	mDIForm.TabCtrl = irx;
 	TabPage tabPage = new TabPage();
 	tabPage.Parent = irx;
@@ -148,16 +148,16 @@ private void BankDepositButton_ItemClick(object sender, ItemClickEventArgs e) {
 	if (!ConnectionExists()) {
 		return;
 	}
-	// Opening a bank deposit disables two buttons, ivm and ivy. The window title is still taken
-	// from ivm.
-	ivm.Enabled = false;
+	// Opening a bank deposit disables two buttons, bbiBankDeposit2 and ivy. The window title is still taken
+	// from bbiBankDeposit2.
+	bbiBankDeposit2.Enabled = false;
 	ivy.Enabled = false;
 	pToolBar = LorveNiaEnum.TableMovementText.SalesInvoice;
 	Cursor.Current = Cursors.WaitCursor;
 	piFormNo = 2;
 	MDIForm mDIForm = new FrmBankDeposit();
 	mDIForm.MdiParent = this;
-	mDIForm.Text = ivm.Caption;
+	mDIForm.Text = bbiBankDeposit2.Caption;
 	mDIForm.TabCtrl = irx;
 	TabPage tabPage = new TabPage();
 	tabPage.Parent = irx;
@@ -172,12 +172,12 @@ private void SalesInvoiceHistoryButton_ItemClick(object sender, ItemClickEventAr
 	if (!ConnectionExists()) {
 		return;
 	}
-	iuy.Enabled = false;
+	bbiSalesInvoiceHistory.Enabled = false;
 	pToolBar = LorveNiaEnum.TableMovementText.SalesInvoice;
 	Cursor.Current = Cursors.WaitCursor;
 	MDIForm mDIForm = new FrmSalesInvoiceHis();
 	mDIForm.MdiParent = this;
-	mDIForm.Text = iuy.Caption;
+	mDIForm.Text = bbiSalesInvoiceHistory.Caption;
 	mDIForm.TabCtrl = irx;
 	TabPage tabPage = new TabPage();
 	tabPage.Parent = irx;
@@ -195,12 +195,12 @@ private void SalesInvoiceOnlyButton_ItemClick(object sender, ItemClickEventArgs 
 	if (!ConnectionExists()) {
 		return;
 	}
-	iut.Enabled = false;
+	bbiSalesInvoiceOnly.Enabled = false;
 	pToolBar = LorveNiaEnum.TableMovementText.SalesInvoice;
 	Cursor.Current = Cursors.WaitCursor;
 	MDIForm mDIForm = new FrmSalesInvoiceOnly();
 	mDIForm.MdiParent = this;
-	mDIForm.Text = iut.Caption;
+	mDIForm.Text = bbiSalesInvoiceOnly.Caption;
 	mDIForm.TabCtrl = irx;
 	TabPage tabPage = new TabPage();
 	tabPage.Parent = irx;
@@ -215,12 +215,12 @@ private void SalesInvoiceOnlyCButton_ItemClick(object sender, ItemClickEventArgs
 	if (!ConnectionExists()) {
 		return;
 	}
-	jbo.Enabled = false;
+	bbiSalesInvoiceOnlyC.Enabled = false;
 	pToolBar = LorveNiaEnum.TableMovementText.SalesInvoice;
 	Cursor.Current = Cursors.WaitCursor;
 	MDIForm mDIForm = new FrmSalesInvoiceOnlyC();
 	mDIForm.MdiParent = this;
-	mDIForm.Text = jbo.Caption;
+	mDIForm.Text = bbiSalesInvoiceOnlyC.Caption;
 	mDIForm.TabCtrl = irx;
 	TabPage tabPage = new TabPage();
 	tabPage.Parent = irx;
@@ -233,7 +233,7 @@ private void SalesInvoiceOnlyCButton_ItemClick(object sender, ItemClickEventArgs
 }
 private void SalesInvoiceCancelForm1Button_ItemClick(object sender, ItemClickEventArgs e) {
 	if (ConnectionExists()) {
-		ivj.Enabled = false;
+		bbiSalesInvoiceCancelForm1.Enabled = false;
 		pToolBar = LorveNiaEnum.TableMovementText.SalesInvoice;
 		Cursor.Current = Cursors.WaitCursor;
 		// The three cancel buttons all open FrmSalesInvoiceCan. Only piFormNo differs between
@@ -241,7 +241,7 @@ private void SalesInvoiceCancelForm1Button_ItemClick(object sender, ItemClickEve
 		piFormNo = 1;
 		MDIForm mDIForm = new FrmSalesInvoiceCan();
 		mDIForm.MdiParent = this;
-		mDIForm.Text = ivj.Caption;
+		mDIForm.Text = bbiSalesInvoiceCancelForm1.Caption;
 		mDIForm.TabCtrl = irx;
 		TabPage tabPage = new TabPage();
 		tabPage.Parent = irx;
@@ -255,14 +255,14 @@ private void SalesInvoiceCancelForm1Button_ItemClick(object sender, ItemClickEve
 }
 private void SalesInvoiceCancelForm2Button_ItemClick(object sender, ItemClickEventArgs e) {
 	if (ConnectionExists()) {
-		ivk.Enabled = false;
+		bbiSalesInvoiceCancelForm2.Enabled = false;
 		pToolBar = LorveNiaEnum.TableMovementText.SalesInvoice;
 		Cursor.Current = Cursors.WaitCursor;
 		// This is the second cancel variant, the same form class with piFormNo = 2.
 		piFormNo = 2;
 		MDIForm mDIForm = new FrmSalesInvoiceCan();
 		mDIForm.MdiParent = this;
-		mDIForm.Text = ivk.Caption;
+		mDIForm.Text = bbiSalesInvoiceCancelForm2.Caption;
 		mDIForm.TabCtrl = irx;
 		TabPage tabPage = new TabPage();
 		tabPage.Parent = irx;
@@ -276,14 +276,14 @@ private void SalesInvoiceCancelForm2Button_ItemClick(object sender, ItemClickEve
 }
 private void SalesInvoiceCancelForm3Button_ItemClick(object sender, ItemClickEventArgs e) {
 	if (ConnectionExists()) {
-		ivl.Enabled = false;
+		bbiSalesInvoiceCancelForm3.Enabled = false;
 		pToolBar = LorveNiaEnum.TableMovementText.SalesInvoice;
 		Cursor.Current = Cursors.WaitCursor;
 		// This is the third cancel variant, the same form class with piFormNo = 3.
 		piFormNo = 3;
 		MDIForm mDIForm = new FrmSalesInvoiceCan();
 		mDIForm.MdiParent = this;
-		mDIForm.Text = ivl.Caption;
+		mDIForm.Text = bbiSalesInvoiceCancelForm3.Caption;
 		mDIForm.TabCtrl = irx;
 		TabPage tabPage = new TabPage();
 		tabPage.Parent = irx;
@@ -299,12 +299,12 @@ private void SalesInvoiceOSButton_ItemClick(object sender, ItemClickEventArgs e)
 	if (!ConnectionExists()) {
 		return;
 	}
-	iux.Enabled = false;
+	bbiSalesInvoiceOS.Enabled = false;
 	pToolBar = LorveNiaEnum.TableMovementText.SalesInvoice;
 	Cursor.Current = Cursors.WaitCursor;
 	MDIForm mDIForm = new FrmSalesInvoiceOS();
 	mDIForm.MdiParent = this;
-	mDIForm.Text = iux.Caption;
+	mDIForm.Text = bbiSalesInvoiceOS.Caption;
 	mDIForm.TabCtrl = irx;
 	TabPage tabPage = new TabPage();
 	tabPage.Parent = irx;
@@ -319,12 +319,12 @@ private void SalesDCNoteButton_ItemClick(object sender, ItemClickEventArgs e) {
 	if (!ConnectionExists()) {
 		return;
 	}
-	iva.Enabled = false;
+	bbiSalesDCNote.Enabled = false;
 	pToolBar = LorveNiaEnum.TableMovementText.SalesInvoice;
 	Cursor.Current = Cursors.WaitCursor;
 	MDIForm mDIForm = new FrmSalesDCNote();
 	mDIForm.MdiParent = this;
-	mDIForm.Text = iva.Caption;
+	mDIForm.Text = bbiSalesDCNote.Caption;
 	mDIForm.TabCtrl = irx;
 	TabPage tabPage = new TabPage();
 	tabPage.Parent = irx;
@@ -348,7 +348,7 @@ private void SalesDCNoteButton_ItemClick(object sender, ItemClickEventArgs e) {
 	}
 	// This button is disabled here and nothing in this method enables it again, so a second click
 	// cannot open a duplicate window while this one is up.
-	jbn.Enabled = false;
+	bbiSalesInvoiceC.Enabled = false;
 	pToolBar = LorveNiaEnum.TableMovementText.SalesInvoice;
 	// Cursor.Current is the WinForms wait cursor. It reverts on its own once the message loop runs
 	// again, so no reset is needed here.
@@ -360,7 +360,7 @@ private void SalesDCNoteButton_ItemClick(object sender, ItemClickEventArgs e) {
 	// Here piFormNo is assigned after the child is constructed. In the other handlers it is
 	// assigned before construction, so a constructor that reads it sees the new value.
 	piFormNo = 2;
-	mDIForm.Text = jbn.Caption;
+	mDIForm.Text = bbiSalesInvoiceC.Caption;
 	// The child receives both the tab control and its own tab page, so it can reach the tab that
 	// mirrors it.
 	mDIForm.TabCtrl = irx;
@@ -381,12 +381,12 @@ private void SalesOrderButton_ItemClick(object sender, ItemClickEventArgs e) {
 	if (!ConnectionExists()) {
 		return;
 	}
-	iuw.Enabled = false;
+	bbiSalesOrder.Enabled = false;
 	pToolBar = LorveNiaEnum.TableMovementText.SalesInvoice;
 	Cursor.Current = Cursors.WaitCursor;
 	MDIForm mDIForm = new FrmSalesOrder();
 	mDIForm.MdiParent = this;
-	mDIForm.Text = iuw.Caption;
+	mDIForm.Text = bbiSalesOrder.Caption;
 	mDIForm.TabCtrl = irx;
 	TabPage tabPage = new TabPage();
 	tabPage.Parent = irx;
@@ -402,7 +402,7 @@ private void SalesReturnButton_ItemClick(object sender, ItemClickEventArgs e) {
 	if (!ConnectionExists()) {
 		return;
 	}
-	iuz.Enabled = false;
+	bbiSalesReturn.Enabled = false;
 	pToolBar = LorveNiaEnum.TableMovementText.SalesInvoice;
 	Cursor.Current = Cursors.WaitCursor;
 	// piFormNo is assigned before FrmSalesRT is created. The demo-return handler also creates
@@ -410,7 +410,7 @@ private void SalesReturnButton_ItemClick(object sender, ItemClickEventArgs e) {
 	piFormNo = 1;
 	MDIForm mDIForm = new FrmSalesRT();
 	mDIForm.MdiParent = this;
-	mDIForm.Text = iuz.Caption;
+	mDIForm.Text = bbiSalesReturn.Caption;
 	mDIForm.TabCtrl = irx;
 	TabPage tabPage = new TabPage();
 	tabPage.Parent = irx;
@@ -424,7 +424,7 @@ private void SalesReturnButton_ItemClick(object sender, ItemClickEventArgs e) {
 
 private void SalesDemoButton_ItemClick(object sender, ItemClickEventArgs e) {
 	if (ConnectionExists()) {
-		ive.Enabled = false;
+		bbiSalesDemo.Enabled = false;
 		pToolBar = LorveNiaEnum.TableMovementText.SalesInvoice;
 		Cursor.Current = Cursors.WaitCursor;
 		MDIForm mDIForm;
@@ -440,7 +440,7 @@ private void SalesDemoButton_ItemClick(object sender, ItemClickEventArgs e) {
 		// Both branches end up as an MDIForm, so the shared tab setup below applies to either
 		// class.
 		mDIForm.MdiParent = this;
-		mDIForm.Text = ive.Caption;
+		mDIForm.Text = bbiSalesDemo.Caption;
 		mDIForm.TabCtrl = irx;
 		TabPage tabPage = new TabPage();
 		tabPage.Parent = irx;
@@ -456,13 +456,13 @@ private void SalesInvoicePosButton_ItemClick(object sender, ItemClickEventArgs e
 	if (!ConnectionExists()) {
 		return;
 	}
-	ivi.Enabled = false;
+	bbiSalesInvoicePos.Enabled = false;
 	pToolBar = LorveNiaEnum.TableMovementText.SalesInvoice;
 	Cursor.Current = Cursors.WaitCursor;
 	piFormNo = 0;
 	MDIForm mDIForm = new FrmSalesInvoicePOS();
 	mDIForm.MdiParent = this;
-	mDIForm.Text = ivi.Caption;
+	mDIForm.Text = bbiSalesInvoicePos.Caption;
 	mDIForm.TabCtrl = irx;
 	TabPage tabPage = new TabPage();
 	tabPage.Parent = irx;
@@ -476,7 +476,7 @@ private void SalesInvoicePosButton_ItemClick(object sender, ItemClickEventArgs e
 
 private void SalesDemoReturnButton_ItemClick(object sender, ItemClickEventArgs e) {
 	if (ConnectionExists()) {
-		ivf.Enabled = false;
+		bbiSalesDemoReturn.Enabled = false;
 		pToolBar = LorveNiaEnum.TableMovementText.SalesInvoice;
 		Cursor.Current = Cursors.WaitCursor;
 		MDIForm mDIForm;
@@ -490,7 +490,7 @@ private void SalesDemoReturnButton_ItemClick(object sender, ItemClickEventArgs e
 			mDIForm = new FrmSalesRT();
 		}
 		mDIForm.MdiParent = this;
-		mDIForm.Text = ivf.Caption;
+		mDIForm.Text = bbiSalesDemoReturn.Caption;
 		mDIForm.TabCtrl = irx;
 		TabPage tabPage = new TabPage();
 		tabPage.Parent = irx;
@@ -505,7 +505,7 @@ private void SalesDemoReturnButton_ItemClick(object sender, ItemClickEventArgs e
 
 private void SalesDemoReturnCSButton_ItemClick(object sender, ItemClickEventArgs e) {
 	if (ConnectionExists()) {
-		ivh.Enabled = false;
+		bbiSalesDemoReturnCS.Enabled = false;
 		pToolBar = LorveNiaEnum.TableMovementText.SalesInvoice;
 		Cursor.Current = Cursors.WaitCursor;
 		MDIForm mDIForm;
@@ -519,7 +519,7 @@ private void SalesDemoReturnCSButton_ItemClick(object sender, ItemClickEventArgs
 			mDIForm = new FrmSalesRTCS();
 		}
 		mDIForm.MdiParent = this;
-		mDIForm.Text = ivh.Caption;
+		mDIForm.Text = bbiSalesDemoReturnCS.Caption;
 		mDIForm.TabCtrl = irx;
 		TabPage tabPage = new TabPage();
 		tabPage.Parent = irx;

@@ -23,7 +23,7 @@ namespace LorveNia
         /// form, disable the menu item, set the caption, create and link the tab, count the child,
         /// select the tab, then show the form.
         /// </summary>
-        private void barButtonItem38_ItemClick(object sender, ItemClickEventArgs e)
+        private void bbiMiscCategory_ItemClick(object sender, ItemClickEventArgs e)
         {
             pToolBar = LorveNiaEnum.TableMovementText.Delete;
             Cursor.Current = Cursors.WaitCursor;
@@ -31,14 +31,14 @@ namespace LorveNia
             frm.MdiParent = this;
             // Disabling the menu item keeps a second copy of this screen from being opened while
             // the first is open. This handler never re-enables it.
-            this.iwx.Enabled = false;
+            this.bbiMiscCategory.Enabled = false;
             // piFormNo is a shared field on the main window, not a constructor argument, so it
             // must be set before frm.Show(). Several handlers open the same FrmMiscellaneous
             // class, and this number (3 here) is what tells them apart.
             piFormNo = 3;
             // The tab and the form take their title from the menu item caption, so renaming the
             // menu item also renames the tab.
-            frm.Text = iwx.Caption;
+            frm.Text = bbiMiscCategory.Caption;
             frm.TabCtrl = this.irx;
             // Assigning Parent adds the page to irx. The form gets TabPag after its text is set,
             // so the tab can be linked to its window.
@@ -57,12 +57,12 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// This handler disables jbg before setting pToolBar, which is the reverse of most
+        /// This handler disables bbiMiscPressRelease before setting pToolBar, which is the reverse of most
         /// handlers. The order has no effect because nothing runs in between.
         /// </summary>
-        private void barButtonItem130_ItemClick(object sender, ItemClickEventArgs e)
+        private void bbiMiscPressRelease_ItemClick(object sender, ItemClickEventArgs e)
         {
-            this.jbg.Enabled = false;
+            this.bbiMiscPressRelease.Enabled = false;
             pToolBar = LorveNiaEnum.TableMovementText.Delete;
             Cursor.Current = Cursors.WaitCursor;
             MDIForm frm = new FrmMiscellaneous();
@@ -70,7 +70,7 @@ namespace LorveNia
             // Value 30 selects a different FrmMiscellaneous variant than 3, 5, 6, 10, 11, 21, 22,
             // 23 and 27 do.
             piFormNo = 30;
-            frm.Text = jbg.Caption;
+            frm.Text = bbiMiscPressRelease.Caption;
             frm.TabCtrl = this.irx;
             TabPage t = new TabPage();
             t.Parent = this.irx;
@@ -82,16 +82,16 @@ namespace LorveNia
             frm.Show();
         }
 
-        private void barButtonItem6_ItemClick(object sender, ItemClickEventArgs e)
+        private void bbiMiscUnit_ItemClick(object sender, ItemClickEventArgs e)
         {
             pToolBar = LorveNiaEnum.TableMovementText.Delete;
             Cursor.Current = Cursors.WaitCursor;
             MDIForm frm = new FrmMiscellaneous();
             frm.MdiParent = this;
-            this.ixc.Enabled = false;
+            this.bbiMiscUnit.Enabled = false;
             // Value 5 goes into piFormNo for the shared FrmMiscellaneous screen.
             piFormNo = 5;
-            frm.Text = ixc.Caption;
+            frm.Text = bbiMiscUnit.Caption;
             frm.TabCtrl = this.irx;
             TabPage t = new TabPage();
             t.Parent = this.irx;
@@ -103,16 +103,16 @@ namespace LorveNia
             frm.Show();
         }
 
-        private void barButtonItem8_ItemClick(object sender, ItemClickEventArgs e)
+        private void bbiMiscTransport_ItemClick(object sender, ItemClickEventArgs e)
         {
             pToolBar = LorveNiaEnum.TableMovementText.Delete;
             Cursor.Current = Cursors.WaitCursor;
             MDIForm frm = new FrmMiscellaneous();
             frm.MdiParent = this;
-            this.ixg.Enabled = false;
+            this.bbiMiscTransport.Enabled = false;
             // Value 6 goes into piFormNo for the shared FrmMiscellaneous screen.
             piFormNo = 6;
-            frm.Text = ixg.Caption;
+            frm.Text = bbiMiscTransport.Caption;
             frm.TabCtrl = this.irx;
             TabPage t = new TabPage();
             t.Parent = this.irx;
@@ -128,9 +128,9 @@ namespace LorveNia
         /// This handler opens FrmMiscellaneousDep with piFormNo 1. The handler below opens the same
         /// class with 2.
         /// </summary>
-        private void barButtonItem7_ItemClick(object sender, ItemClickEventArgs e)
+        private void bbiMiscellaneousDep_ItemClick(object sender, ItemClickEventArgs e)
         {
-            this.ixf.Enabled = false;
+            this.bbiMiscellaneousDep.Enabled = false;
             pToolBar = LorveNiaEnum.TableMovementText.Delete;
             Cursor.Current = Cursors.WaitCursor;
             MDIForm frm = new FrmMiscellaneousDep();
@@ -138,7 +138,7 @@ namespace LorveNia
             // Other handlers reuse the numbers 1 and 2 for different form classes, so each value
             // means something only to the class being opened.
             piFormNo = 1;
-            frm.Text = ixf.Caption;
+            frm.Text = bbiMiscellaneousDep.Caption;
             frm.TabCtrl = this.irx;
             TabPage t = new TabPage();
             t.Parent = this.irx;
@@ -152,14 +152,14 @@ namespace LorveNia
 
         private void barButtonItemDepT_ItemClick(object sender, ItemClickEventArgs e)
         {
-            this.ixd.Enabled = false;
+            this.barButtonItemDepT.Enabled = false;
             pToolBar = LorveNiaEnum.TableMovementText.Delete;
             Cursor.Current = Cursors.WaitCursor;
             MDIForm frm = new FrmMiscellaneousDep();
             frm.MdiParent = this;
             // Value 2 here selects the second FrmMiscellaneousDep variant.
             piFormNo = 2;
-            frm.Text = ixd.Caption;
+            frm.Text = barButtonItemDepT.Caption;
             frm.TabCtrl = this.irx;
             TabPage t = new TabPage();
             t.Parent = this.irx;
@@ -177,10 +177,10 @@ namespace LorveNia
             Cursor.Current = Cursors.WaitCursor;
             MDIForm frm = new FrmMiscellaneous();
             frm.MdiParent = this;
-            this.ixe.Enabled = false;
+            this.barButtonItemPRTrailer.Enabled = false;
             // Value 10 goes into piFormNo for the shared FrmMiscellaneous screen.
             piFormNo = 10;
-            frm.Text = ixe.Caption;
+            frm.Text = barButtonItemPRTrailer.Caption;
             frm.TabCtrl = this.irx;
             TabPage t = new TabPage();
             t.Parent = this.irx;
@@ -192,16 +192,16 @@ namespace LorveNia
             frm.Show();
         }
 
-        private void barButtonItem28_ItemClick(object sender, ItemClickEventArgs e)
+        private void bbiMiscBrand_ItemClick(object sender, ItemClickEventArgs e)
         {
             pToolBar = LorveNiaEnum.TableMovementText.Delete;
             Cursor.Current = Cursors.WaitCursor;
             MDIForm frm = new FrmMiscellaneous();
             frm.MdiParent = this;
-            this.iwy.Enabled = false;
+            this.bbiMiscBrand.Enabled = false;
             // Value 11 goes into piFormNo for the shared FrmMiscellaneous screen.
             piFormNo = 11;
-            frm.Text = iwy.Caption;
+            frm.Text = bbiMiscBrand.Caption;
             frm.TabCtrl = this.irx;
             TabPage t = new TabPage();
             t.Parent = this.irx;
@@ -213,16 +213,16 @@ namespace LorveNia
             frm.Show();
         }
 
-        private void barButtonItem23_ItemClick(object sender, ItemClickEventArgs e)
+        private void bbiMiscPE_ItemClick(object sender, ItemClickEventArgs e)
         {
             pToolBar = LorveNiaEnum.TableMovementText.Delete;
             Cursor.Current = Cursors.WaitCursor;
             MDIForm frm = new FrmMiscellaneous();
             frm.MdiParent = this;
-            this.ixl.Enabled = false;
+            this.bbiMiscPE.Enabled = false;
             // Value 21 goes into piFormNo for the shared FrmMiscellaneous screen.
             piFormNo = 21;
-            frm.Text = ixl.Caption;
+            frm.Text = bbiMiscPE.Caption;
             frm.TabCtrl = this.irx;
             TabPage t = new TabPage();
             t.Parent = this.irx;
@@ -234,16 +234,16 @@ namespace LorveNia
             frm.Show();
         }
 
-        private void barButtonItem26_ItemClick(object sender, ItemClickEventArgs e)
+        private void bbiMiscStockTransact_ItemClick(object sender, ItemClickEventArgs e)
         {
             pToolBar = LorveNiaEnum.TableMovementText.Delete;
             Cursor.Current = Cursors.WaitCursor;
             MDIForm frm = new FrmMiscellaneous();
             frm.MdiParent = this;
-            this.ixh.Enabled = false;
+            this.bbiMiscStockTransact.Enabled = false;
             // Value 27 goes into piFormNo for the shared FrmMiscellaneous screen.
             piFormNo = 27;
-            frm.Text = ixh.Caption;
+            frm.Text = bbiMiscStockTransact.Caption;
             frm.TabCtrl = this.irx;
             TabPage t = new TabPage();
             t.Parent = this.irx;
@@ -263,11 +263,11 @@ namespace LorveNia
         private void barButtonItemBudPRCCost_ItemClick(object sender, ItemClickEventArgs e)
         {
             pToolBar = LorveNiaEnum.TableMovementText.Delete;
-            this.ixi.Enabled = false;
+            this.barButtonItemBudPRCCost.Enabled = false;
             Cursor.Current = Cursors.WaitCursor;
             MDIForm frm = new FrmMiscellaneousCUR();
             frm.MdiParent = this;
-            frm.Text = ixi.Caption;
+            frm.Text = barButtonItemBudPRCCost.Caption;
             frm.TabCtrl = irx;
             TabPage t = new TabPage();
             t.Parent = this.irx;
@@ -281,14 +281,14 @@ namespace LorveNia
         /// <summary>
         /// This handler opens the currency screen and leaves piFormNo untouched.
         /// </summary>
-        private void barButtonItem3_ItemClick(object sender, ItemClickEventArgs e)
+        private void bbiCurrency_ItemClick(object sender, ItemClickEventArgs e)
         {
-            this.jbs.Enabled = false;
+            this.bbiCurrency.Enabled = false;
             pToolBar = LorveNiaEnum.TableMovementText.Delete;
             Cursor.Current = Cursors.WaitCursor;
             MDIForm frm = new FrmCurrency();
             frm.MdiParent = this;
-            frm.Text = jbs.Caption;
+            frm.Text = bbiCurrency.Caption;
             frm.TabCtrl = this.irx;
             TabPage t = new TabPage();
             t.Parent = this.irx;
@@ -309,8 +309,8 @@ namespace LorveNia
             Cursor.Current = Cursors.WaitCursor;
             MDIForm frm = new FrmMiscellaneousX();
             frm.MdiParent = this;
-            this.iwz.Enabled = false;
-            frm.Text = iwz.Caption;
+            this.barButtonItemMiscDepX.Enabled = false;
+            frm.Text = barButtonItemMiscDepX.Caption;
             frm.TabCtrl = this.irx;
             TabPage t = new TabPage();
             t.Parent = this.irx;
@@ -331,8 +331,8 @@ namespace LorveNia
             Cursor.Current = Cursors.WaitCursor;
             MDIForm frm = new FrmInventoryCom();
             frm.MdiParent = this;
-            this.ixk.Enabled = false;
-            frm.Text = ixk.Caption;
+            this.barButtonItemInventoryCommittee.Enabled = false;
+            frm.Text = barButtonItemInventoryCommittee.Caption;
             frm.TabCtrl = this.irx;
             TabPage t = new TabPage();
             t.Parent = this.irx;
@@ -344,16 +344,16 @@ namespace LorveNia
             frm.Show();
         }
 
-        private void barButtonItem22_ItemClick(object sender, ItemClickEventArgs e)
+        private void bbiMiscColor_ItemClick(object sender, ItemClickEventArgs e)
         {
             pToolBar = LorveNiaEnum.TableMovementText.Delete;
             Cursor.Current = Cursors.WaitCursor;
             MDIForm frm = new FrmMiscellaneous();
             frm.MdiParent = this;
-            this.ixa.Enabled = false;
+            this.bbiMiscColor.Enabled = false;
             // Value 22 goes into piFormNo for the shared FrmMiscellaneous screen.
             piFormNo = 22;
-            frm.Text = ixa.Caption;
+            frm.Text = bbiMiscColor.Caption;
             frm.TabCtrl = this.irx;
             TabPage t = new TabPage();
             t.Parent = this.irx;
@@ -365,16 +365,16 @@ namespace LorveNia
             frm.Show();
         }
 
-        private void barButtonItem24_ItemClick(object sender, ItemClickEventArgs e)
+        private void bbiMiscSize_ItemClick(object sender, ItemClickEventArgs e)
         {
             pToolBar = LorveNiaEnum.TableMovementText.Delete;
             Cursor.Current = Cursors.WaitCursor;
             MDIForm frm = new FrmMiscellaneous();
             frm.MdiParent = this;
-            this.ixb.Enabled = false;
+            this.bbiMiscSize.Enabled = false;
             // Value 23 goes into piFormNo for the shared FrmMiscellaneous screen.
             piFormNo = 23;
-            frm.Text = ixb.Caption;
+            frm.Text = bbiMiscSize.Caption;
             frm.TabCtrl = this.irx;
             TabPage t = new TabPage();
             t.Parent = this.irx;
@@ -392,7 +392,7 @@ namespace LorveNia
             Cursor.Current = Cursors.WaitCursor;
             MDIForm frm = new FrmMiscellaneousVolDis();
             frm.MdiParent = this;
-            this.ixm.Enabled = false;
+            this.barButtonItemiVolProdDis.Enabled = false;
             // The title comes from GetWord instead of the menu caption, so the tab text can differ
             // from the menu item text.
             frm.Text = GetWord("Volume&Product&CompanyTitle");
@@ -413,8 +413,8 @@ namespace LorveNia
             Cursor.Current = Cursors.WaitCursor;
             MDIForm frm = new FrmAccPeriod();
             frm.MdiParent = this;
-            this.ixv.Enabled = false;
-            // The title is looked up through GetWord, not taken from ixv.Caption.
+            this.barButtonItemAccPeriodSetup.Enabled = false;
+            // The title is looked up through GetWord, not taken from barButtonItemAccPeriodSetup.Caption.
             frm.Text = GetWord("&PeriodSetup");
             frm.TabCtrl = this.irx;
             TabPage t = new TabPage();
@@ -429,7 +429,7 @@ namespace LorveNia
 
         private void barButtonItemInvCostItemAna_ItemClick(object sender, ItemClickEventArgs e)
         {
-            this.ixw.Enabled = false;
+            this.barButtonItemInvCostItemAna.Enabled = false;
             pToolBar = LorveNiaEnum.TableMovementText.Delete;
             Cursor.Current = Cursors.WaitCursor;
             // piFormNo is set to 2 for FrmInventoryBud. This value is read by that class, not by
@@ -437,7 +437,7 @@ namespace LorveNia
             piFormNo = 2;
             MDIForm frm = new FrmInventoryBud();
             frm.MdiParent = this;
-            frm.Text = ixw.Caption;
+            frm.Text = barButtonItemInvCostItemAna.Caption;
             frm.TabCtrl = this.irx;
             TabPage t = new TabPage();
             t.Parent = this.irx;
@@ -455,8 +455,8 @@ namespace LorveNia
             Cursor.Current = Cursors.WaitCursor;
             MDIForm frm = new FrmInventoryComRec();
             frm.MdiParent = this;
-            this.ixu.Enabled = false;
-            // The title comes from GetWord, not from ixu.Caption.
+            this.barButtonItemiInvComRe.Enabled = false;
+            // The title comes from GetWord, not from barButtonItemiInvComRe.Caption.
             frm.Text = GetWord("InventoryCommittee&Receive");
             frm.TabCtrl = this.irx;
             TabPage t = new TabPage();
@@ -478,7 +478,7 @@ namespace LorveNia
             piFormNo = 1;
             MDIForm frm = new FrmPeriodBFCustomer();
             frm.MdiParent = this;
-            this.jaf.Enabled = false;
+            this.barButtonItemiPeriodBFCustomerC.Enabled = false;
             // The title is two looked-up words joined with a literal "&".
             frm.Text = GetWord("lblBalanceForward") + "&" + GetWord("Customer");
             frm.TabCtrl = this.irx;
@@ -500,7 +500,7 @@ namespace LorveNia
             piFormNo = 2;
             MDIForm frm = new FrmPeriodBFCustomer();
             frm.MdiParent = this;
-            this.jag.Enabled = false;
+            this.barButtonItemiPeriodBFCustomerS.Enabled = false;
             frm.Text = GetWord("lblBalanceForward") + "&" + GetWord("Supplier");
             frm.TabCtrl = this.irx;
             TabPage t = new TabPage();
@@ -530,8 +530,8 @@ namespace LorveNia
                 frm.MdiParent = this;
                 // The menu item is disabled only when the form actually opens. A click that is
                 // refused leaves it enabled.
-                this.ixt.Enabled = false;
-                frm.Text = this.ixt.Caption;
+                this.barButtonItemYearEnd.Enabled = false;
+                frm.Text = this.barButtonItemYearEnd.Caption;
                 frm.Show();
             }
         }
@@ -547,7 +547,7 @@ namespace LorveNia
             Cursor.Current = Cursors.WaitCursor;
             MDIForm frm = new FrmPeriodBFSales();
             frm.MdiParent = this;
-            this.ixx.Enabled = false;
+            this.barButtonItemiPeriodBFSales.Enabled = false;
             frm.Text = GetWord("PeriodBFSalesPerson");
             frm.TabCtrl = this.irx;
             TabPage t = new TabPage();

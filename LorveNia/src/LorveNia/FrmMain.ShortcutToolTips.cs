@@ -289,32 +289,32 @@ namespace LorveNia
             superToolTipBarItem24.Items.Add(toolTipItem24);
 
             // The caption-to-title pairing does not follow the alphabetical order of the field
-            // names. For example, the seventh title takes ixj and the ninth takes ixd. It must
+            // names. For example, the seventh title takes barMisc and the ninth takes barButtonItemDepT. It must
             // stay aligned with the SuperTip block below so each tip's heading matches the button
             // it is attached to.
-            toolTipTitleItem1.Text = iwr.Caption;
-            toolTipTitleItem2.Text = iws.Caption;
-            toolTipTitleItem3.Text = iwt.Caption;
-            toolTipTitleItem4.Text = iwu.Caption;
-            toolTipTitleItem5.Text = iwv.Caption;
-            toolTipTitleItem6.Text = iww.Caption;
-            toolTipTitleItem7.Text = ixj.Caption;
-            toolTipTitleItem8.Text = iwx.Caption;
-            toolTipTitleItem9.Text = ixd.Caption;
-            toolTipTitleItem11.Text = ixc.Caption;
-            toolTipTitleItem12.Text = ixg.Caption;
-            toolTipTitleItem13.Text = ixi.Caption;
-            toolTipTitleItem14.Text = iwy.Caption;
-            toolTipTitleItem15.Text = iwz.Caption;
-            toolTipTitleItem16.Text = ixe.Caption;
-            toolTipTitleItem17.Text = jbs.Caption;
-            toolTipTitleItem18.Text = ixk.Caption;
-            toolTipTitleItem19.Text = ixl.Caption;
-            toolTipTitleItem20.Text = ixa.Caption;
-            toolTipTitleItem21.Text = ixb.Caption;
-            toolTipTitleItem22.Text = ixm.Caption;
-            toolTipTitleItem23.Text = ixh.Caption;
-            toolTipTitleItem24.Text = jbg.Caption;
+            toolTipTitleItem1.Text = barCustomerDef.Caption;
+            toolTipTitleItem2.Text = barTaxType.Caption;
+            toolTipTitleItem3.Text = barGSTRate.Caption;
+            toolTipTitleItem4.Text = barCSTRate.Caption;
+            toolTipTitleItem5.Text = barAuthorityRate.Caption;
+            toolTipTitleItem6.Text = barZipCode.Caption;
+            toolTipTitleItem7.Text = barMisc.Caption;
+            toolTipTitleItem8.Text = bbiMiscCategory.Caption;
+            toolTipTitleItem9.Text = barButtonItemDepT.Caption;
+            toolTipTitleItem11.Text = bbiMiscUnit.Caption;
+            toolTipTitleItem12.Text = bbiMiscTransport.Caption;
+            toolTipTitleItem13.Text = barButtonItemBudPRCCost.Caption;
+            toolTipTitleItem14.Text = bbiMiscBrand.Caption;
+            toolTipTitleItem15.Text = barButtonItemMiscDepX.Caption;
+            toolTipTitleItem16.Text = barButtonItemPRTrailer.Caption;
+            toolTipTitleItem17.Text = bbiCurrency.Caption;
+            toolTipTitleItem18.Text = barButtonItemInventoryCommittee.Caption;
+            toolTipTitleItem19.Text = bbiMiscPE.Caption;
+            toolTipTitleItem20.Text = bbiMiscColor.Caption;
+            toolTipTitleItem21.Text = bbiMiscSize.Caption;
+            toolTipTitleItem22.Text = barButtonItemiVolProdDis.Caption;
+            toolTipTitleItem23.Text = bbiMiscStockTransact.Caption;
+            toolTipTitleItem24.Text = bbiMiscPressRelease.Caption;
 
             // The description keys pair with the titles by index: toolTipItemN sits in the same
             // tip as toolTipTitleItemN. When moving a button to a different key, change only that
@@ -346,35 +346,35 @@ namespace LorveNia
             toolTipItem23.Text = GetWord(28448);
             toolTipItem24.Text = GetWord(28412);
             // This block must attach each tip to the same button whose Caption filled its title
-            // above. For example, the tip titled from ixj is assigned back to ixj. A mismatch
+            // above. For example, the tip titled from barMisc is assigned back to barMisc. A mismatch
             // would show one button's name over another button's tip.
-            iwr.SuperTip = superToolTipAdd;
-            iws.SuperTip = superToolTipEdit;
-            iwt.SuperTip = superToolTipDel;
-            iwu.SuperTip = superToolTipBarcodeAdd;
-            iwv.SuperTip = superToolTipGroupAdd;
-            iww.SuperTip = superToolTipCloseWindow;
-            ixj.SuperTip = superToolTipC;
-            iwx.SuperTip = superToolTipScan;
-            ixd.SuperTip = superToolTipB;
-            ixc.SuperTip = superToolTipLoadPict;
-            ixg.SuperTip = superToolTipLang;
-            ixi.SuperTip = superToolTipBarSale;
-            iwy.SuperTip = superToolTipBarSaleDel;
-            iwz.SuperTip = superToolTipBarCheck;
-            ixe.SuperTip = superToolTipBarCheckDel;
-            jbs.SuperTip = superToolTipBarPrint;
-            ixk.SuperTip = superToolTipBarEmpty;
-            ixl.SuperTip = superToolTipBarInsert;
-            ixa.SuperTip = superToolTipBarPaste;
-            ixb.SuperTip = superToolTipBarQueryCus;
-            ixm.SuperTip = superToolTipBarQueryBill;
-            ixh.SuperTip = superToolTipBarItem23;
-            jbg.SuperTip = superToolTipBarItem24;
+            barCustomerDef.SuperTip = superToolTipAdd;
+            barTaxType.SuperTip = superToolTipEdit;
+            barGSTRate.SuperTip = superToolTipDel;
+            barCSTRate.SuperTip = superToolTipBarcodeAdd;
+            barAuthorityRate.SuperTip = superToolTipGroupAdd;
+            barZipCode.SuperTip = superToolTipCloseWindow;
+            barMisc.SuperTip = superToolTipC;
+            bbiMiscCategory.SuperTip = superToolTipScan;
+            barButtonItemDepT.SuperTip = superToolTipB;
+            bbiMiscUnit.SuperTip = superToolTipLoadPict;
+            bbiMiscTransport.SuperTip = superToolTipLang;
+            barButtonItemBudPRCCost.SuperTip = superToolTipBarSale;
+            bbiMiscBrand.SuperTip = superToolTipBarSaleDel;
+            barButtonItemMiscDepX.SuperTip = superToolTipBarCheck;
+            barButtonItemPRTrailer.SuperTip = superToolTipBarCheckDel;
+            bbiCurrency.SuperTip = superToolTipBarPrint;
+            barButtonItemInventoryCommittee.SuperTip = superToolTipBarEmpty;
+            bbiMiscPE.SuperTip = superToolTipBarInsert;
+            bbiMiscColor.SuperTip = superToolTipBarPaste;
+            bbiMiscSize.SuperTip = superToolTipBarQueryCus;
+            barButtonItemiVolProdDis.SuperTip = superToolTipBarQueryBill;
+            bbiMiscStockTransact.SuperTip = superToolTipBarItem23;
+            bbiMiscPressRelease.SuperTip = superToolTipBarItem24;
         }
 
         /// <summary>
-        /// Builds the hover tip for the single button jbi, using the same title-plus-body layout
+        /// Builds the hover tip for the single button barAccTaxThai, using the same title-plus-body layout
         /// and the irn font as the toolbar groups above.
         /// </summary>
         private void toolTipcontrolcommenshortcut()
@@ -395,12 +395,12 @@ namespace LorveNia
 
             // The title is taken from jbi's caption as it stands when this runs. It does not
             // follow later caption changes unless this method is called again.
-            toolTipTitleItem1.Text = jbi.Caption;
+            toolTipTitleItem1.Text = barAccTaxThai.Caption;
             toolTipItem1.Text = GetWord(28404);
 
-            // Assigning the tip replaces any tip already on jbi, so repeated calls leave exactly
+            // Assigning the tip replaces any tip already on barAccTaxThai, so repeated calls leave exactly
             // one tip on the button rather than stacking tips.
-            jbi.SuperTip = superToolTip1;
+            barAccTaxThai.SuperTip = superToolTip1;
         }
         #endregion
     }

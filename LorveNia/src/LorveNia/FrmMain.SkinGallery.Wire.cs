@@ -7,10 +7,10 @@ namespace LorveNia
 	{
 		partial void WireSkinGallery()
 		{
-			this.ivg.ItemClick += new ItemClickEventHandler(this.barSalesCSHis_ItemClick);
-			this.iuv.ItemClick += new ItemClickEventHandler(this.barSalesDemoRT_ItemClick);
-			this.iuu.ItemClick += new ItemClickEventHandler(this.barSalesDemo_ItemClick);
-			this.jbi.ItemClick += new ItemClickEventHandler(this.barAccTaxThai_ItemClick);
+			this.barSalesCSHis.ItemClick += new ItemClickEventHandler(this.barSalesCSHis_ItemClick);
+			this.barSalesDemoRT.ItemClick += new ItemClickEventHandler(this.barSalesDemoRT_ItemClick);
+			this.barSalesDemo.ItemClick += new ItemClickEventHandler(this.barSalesDemo_ItemClick);
+			this.barAccTaxThai.ItemClick += new ItemClickEventHandler(this.barAccTaxThai_ItemClick);
 		}
 	}
 }

@@ -178,13 +178,13 @@ namespace LorveNia
             if (!ConnectionExists())
                 return;
 
-            ivg.Enabled = false;
+            barSalesCSHis.Enabled = false;
             pToolBar = LorveNiaEnum.TableMovementText.Report;
             Cursor.Current = Cursors.WaitCursor;
 
             MDIForm frm = new FrmSalesCSHis();
             frm.MdiParent = this;
-            frm.Text = ivg.Caption;
+            frm.Text = barSalesCSHis.Caption;
             frm.TabCtrl = irx;
 
             TabPage tabPage = new TabPage();
@@ -203,13 +203,13 @@ namespace LorveNia
             if (!ConnectionExists())
                 return;
 
-            iuv.Enabled = false;
+            barSalesDemoRT.Enabled = false;
             pToolBar = LorveNiaEnum.TableMovementText.Report;
             Cursor.Current = Cursors.WaitCursor;
 
             MDIForm frm = new FrmSalesDemoRT();
             frm.MdiParent = this;
-            frm.Text = iuv.Caption;
+            frm.Text = barSalesDemoRT.Caption;
             frm.TabCtrl = irx;
 
             TabPage tabPage = new TabPage();
@@ -229,14 +229,14 @@ namespace LorveNia
                 return;
 
             // The menu item is disabled so a second click cannot open another copy of this window.
-            iuu.Enabled = false;
+            barSalesDemo.Enabled = false;
             pToolBar = LorveNiaEnum.TableMovementText.Report;
             Cursor.Current = Cursors.WaitCursor;
 
             piFormNo = 1;
             MDIForm frm = new FrmSalesDemo();
             frm.MdiParent = this;
-            frm.Text = iuu.Caption;
+            frm.Text = barSalesDemo.Caption;
             frm.TabCtrl = irx;
 
             // The tab page is parented to irx and handed to the form through TabPag, so the form
@@ -261,8 +261,8 @@ namespace LorveNia
 
             MDIForm frm = new FrmAccTaxThai();
             frm.MdiParent = this;
-            jbi.Enabled = false;
-            frm.Text = jbi.Caption;
+            barAccTaxThai.Enabled = false;
+            frm.Text = barAccTaxThai.Caption;
             frm.TabCtrl = irx;
 
             TabPage tabPage = new TabPage();

@@ -9,8 +9,8 @@ namespace LorveNia
         {
             BarItem[] buttons =
             {
-                iwl, iwm, iwn, iwp, iwo, iwq, iww, iwx, ixd,
-                ixc, ixg, ixf, iwy, iwz, ixa, ixb, ixh
+                barCustomer, barEmployee, barCompany, barFont, iwo, barLabel, barZipCode, bbiMiscCategory, barButtonItemDepT,
+                bbiMiscUnit, bbiMiscTransport, bbiMiscellaneousDep, bbiMiscBrand, barButtonItemMiscDepX, bbiMiscColor, bbiMiscSize, bbiMiscStockTransact
             };
             string[] descriptions =
             {

@@ -92,7 +92,7 @@ using System.IO;
         /// </summary>
         private void rBBToolPrint_ItemClick(Object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (isp.Enabled)
+            if (rBBToolPrint.Enabled)
             {
                  pToolBar = LorveNiaEnum.TableMovementText.Print;
                  SetActiveChildColor(Color.AliceBlue);
@@ -100,7 +100,7 @@ using System.IO;
         }
         private void rBBToolPreview_ItemClick(Object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (isq.Enabled)
+            if (rBBToolPreview.Enabled)
             {
                 pToolBar = LorveNiaEnum.TableMovementText.Preview;
                 SetActiveChildColor(Color.AliceBlue);
@@ -108,7 +108,7 @@ using System.IO;
         }
         private void rBBToolRecurringSave_ItemClick(Object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (isn.Enabled)
+            if (rBBToolRecurringSave.Enabled)
             {
                 pToolBar = LorveNiaEnum.TableMovementText.RecurringSave;
                 SetActiveChildColor(Color.AliceBlue);
@@ -116,7 +116,7 @@ using System.IO;
         }
         private void rBBToolRecurringUse_ItemClick(Object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (iso.Enabled)
+            if (rBBToolRecurringUse.Enabled)
             {
                 pToolBar = LorveNiaEnum.TableMovementText.RecurringUse;
                 SetActiveChildColor(Color.AliceBlue);
@@ -124,7 +124,7 @@ using System.IO;
         }
         private void rBBToolReportDelete_ItemClick(Object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (iss.Enabled)
+            if (rBBToolReportDelete.Enabled)
             {
                 pToolBar = LorveNiaEnum.TableMovementText.ReportDelete;
                 SetActiveChildColor(Color.AliceBlue);
@@ -132,7 +132,7 @@ using System.IO;
         }
         private void rBBToolReportEdit_ItemClick(Object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (isr.Enabled)
+            if (rBBToolReportEdit.Enabled)
             {
                 pToolBar = LorveNiaEnum.TableMovementText.ReportEdit;
                 SetActiveChildColor(Color.AliceBlue);
@@ -140,7 +140,7 @@ using System.IO;
         }
         private void rBBToolExcel_ItemClick(Object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (jbb.Enabled)
+            if (rBBToolExcel.Enabled)
             {
                 pToolBar = LorveNiaEnum.TableMovementText.Excel;
                 SetActiveChildColor(Color.AliceBlue);
@@ -148,7 +148,7 @@ using System.IO;
         }
         private void rBBToolAttach_ItemClick(Object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (jbe.Enabled)
+            if (rBBToolAttach.Enabled)
             {
                 pToolBar = LorveNiaEnum.TableMovementText.Attach;
                 SetActiveChildColor(Color.AliceBlue);
@@ -156,7 +156,7 @@ using System.IO;
         }
         private void rBBToolMoveFirst_ItemClick(Object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (isj.Enabled)
+            if (rBBToolMoveFirst.Enabled)
             {
                 pToolBar = LorveNiaEnum.TableMovementText.MoveFirst;
                 SetActiveChildColor(Color.AliceBlue);
@@ -164,7 +164,7 @@ using System.IO;
         }
         private void rBBtoolMovePrevious_ItemClick(Object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (isk.Enabled)
+            if (rBBtoolMovePrevious.Enabled)
             {
                 pToolBar = LorveNiaEnum.TableMovementText.MovePrevious;
                 SetActiveChildColor(Color.AliceBlue);
@@ -172,7 +172,7 @@ using System.IO;
         }
         private void rBBtoolMoveNext_ItemClick(Object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (isl.Enabled)
+            if (rBBtoolMoveNext.Enabled)
             {
                 pToolBar = LorveNiaEnum.TableMovementText.MoveNext;
                 SetActiveChildColor(Color.AliceBlue);
@@ -180,7 +180,7 @@ using System.IO;
         }
         private void rBBToolMoveLast_ItemClick(Object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-             if (ism.Enabled)
+             if (rBBToolMoveLast.Enabled)
              {
                  pToolBar = LorveNiaEnum.TableMovementText.MoveLast;
                  SetActiveChildColor(Color.AliceBlue);
@@ -188,7 +188,7 @@ using System.IO;
         }
         private void rBBToolAdd_ItemClick(Object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (ise.Enabled)
+            if (rBBToolAdd.Enabled)
             {
                 pToolBar = LorveNiaEnum.TableMovementText.RecordAdd;
                 SetActiveChildColor(Color.AliceBlue);
@@ -196,7 +196,7 @@ using System.IO;
         }
         private void rBBToolRestore_ItemClick(Object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (isf.Enabled)
+            if (rBBToolRestore.Enabled)
             {
                 pToolBar = LorveNiaEnum.TableMovementText.RecordRestore;
                 SetActiveChildColor(Color.AliceBlue);
@@ -204,7 +204,7 @@ using System.IO;
         }
         private void rBBToolSave_ItemClick(Object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (isg.Enabled)
+            if (rBBToolSave.Enabled)
             {
                 pToolBar = LorveNiaEnum.TableMovementText.RecordSave;
                 SetActiveChildColor(Color.AliceBlue);
@@ -212,7 +212,7 @@ using System.IO;
         }
         private void rBBToolDelete_ItemClick(Object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (ish.Enabled)
+            if (rBBToolDelete.Enabled)
             {
                 pToolBar = LorveNiaEnum.TableMovementText.RecordDelete;
                 SetActiveChildColor(Color.AliceBlue);
@@ -468,7 +468,7 @@ using System.IO;
             MDIForm MdiForm;
             MdiForm = new FrmFileSetCompany();
             MdiForm.MdiParent = this;
-            MdiForm.Text = isw.Caption;
+            MdiForm.Text = rBBtnSetting.Caption;
             MdiForm.Show();
         }
         private void ZipDatabase(string zipFilePath, string entryName)
@@ -682,7 +682,7 @@ using System.IO;
                 MDIForm MdiForm;
                 MdiForm = new FrmFileBackup();
                 MdiForm.MdiParent = this;
-                isy.Enabled = false;
+                rBBtBackup.Enabled = false;
                 MdiForm.Text = GetWord("IDS_200");
                 MdiForm.Show();
             }
@@ -701,7 +701,7 @@ using System.IO;
                 MDIForm MdiForm;
                 MdiForm = new FrmFileRestore();
                 MdiForm.MdiParent = this;
-                isz.Enabled = false;
+                rBBRestore.Enabled = false;
                 MdiForm.Text = GetWord("IDS_199");
                 MdiForm.Show();
             }
@@ -712,11 +712,11 @@ using System.IO;
             pToolBar = LorveNiaEnum.TableMovementText.RecordAdd;
             Cursor.Current = Cursors.WaitCursor;
 
-            jbh.Enabled = false;
+            rBBComInAD.Enabled = false;
             MDIForm MdiForm;
             MdiForm = new FrmInventoryAdjBF();
             MdiForm.MdiParent = this;
-            MdiForm.Text = jbh.Caption;
+            MdiForm.Text = rBBComInAD.Caption;
             MdiForm.TabCtrl = irx;
             TabPage tbPage = new TabPage();
             tbPage.Parent = irx;
@@ -736,9 +736,9 @@ using System.IO;
         private void rBBComCalcul_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             Form FrmMyForm = new FrmCalculator();
-            ixo.Enabled = false;
+            rBBComCalcul.Enabled = false;
             FrmMyForm.Show();
-            ixo.Enabled = true;
+            rBBComCalcul.Enabled = true;
         }
 
         private void rBBComIQ_ItemClick(object vsSender, DevExpress.XtraBars.ItemClickEventArgs vaEvent)
@@ -749,7 +749,7 @@ using System.IO;
             MDIForm MdiForm;
             MdiForm = new FrmPeriodBFPurchase();
             MdiForm.MdiParent = this;
-            ixy.Enabled = false;
+            rBBComIQ.Enabled = false;
             MdiForm.Text = GetWord("IDS_494969");
             // The child is linked to a new tab in irx and keeps a reference to it. childCount is
             // raised for each tab added this way.
