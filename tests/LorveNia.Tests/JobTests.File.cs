@@ -626,7 +626,7 @@ namespace LorveNia.Tests
                     // The command on the data file that jbz makes once it has connected.
                     System.Data.Common.DbCommand ird = new DbProviderClass().GetCommand();
                     ird.Connection = FrmMain.ConnectionDb;
-                    typeof(FrmMain).GetField("ird", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(main, ird);
+                    typeof(FrmMain).GetField("dbCommand", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(main, ird);
                     FrmMain.piDatabase = 1;
                     ((BarItem)Field(main, "rBBExit")).PerformClick();
                     kept = System.IO.File.Exists(System.IO.Path.Combine(dir, "Accounts.xls"));

@@ -477,7 +477,7 @@ namespace LorveNia.Tests
             main.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, typeof(FrmMain).GetMethod("jbz", BindingFlags.NonPublic | BindingFlags.Instance));
             // jbz's skin colours and views of its tables (set before the check), and the codes it loads once the check has passed.
             typeof(FrmMain).GetMethod("ApplySkinColors", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, null);
-            DataSet irt = (DataSet)Field(main, "irt");
+            DataSet irt = (DataSet)Field(main, "dsCommon1");
             FrmMain.dataView1 = new DataView(irt.Tables["FormLabel"], "", "ID", DataViewRowState.CurrentRows);
             FrmMain.dvAccount = new DataView(irt.Tables["AccInformation"], "", "Type", DataViewRowState.CurrentRows);
             FrmMain.dvControlAC = new DataView(irt.Tables["ControlDef"], "", "ID", DataViewRowState.CurrentRows);

@@ -83,49 +83,49 @@ namespace LorveNia
             DevExpress.Utils.ToolTipItem textItem18 = new DevExpress.Utils.ToolTipItem();
             DevExpress.Utils.ToolTipItem textItem19 = new DevExpress.Utils.ToolTipItem();
             DevExpress.Utils.ToolTipItem textItem20 = new DevExpress.Utils.ToolTipItem();
-            // Every title and text item shares the form's font object irn rather than a copy.
-            // Changing or disposing irn therefore affects all tips in both groups, so it must
+            // Every title and text item shares the form's font object ribbonFont rather than a copy.
+            // Changing or disposing ribbonFont therefore affects all tips in both groups, so it must
             // outlive them.
-            titleItem1.Font = irn;
-            titleItem2.Font = irn;
-            titleItem3.Font = irn;
-            titleItem4.Font = irn;
-            titleItem5.Font = irn;
-            titleItem6.Font = irn;
-            titleItem7.Font = irn;
-            titleItem8.Font = irn;
-            titleItem9.Font = irn;
-            titleItem10.Font = irn;
-            titleItem11.Font = irn;
-            titleItem12.Font = irn;
-            titleItem13.Font = irn;
-            titleItem14.Font = irn;
-            titleItem15.Font = irn;
-            titleItem16.Font = irn;
-            titleItem17.Font = irn;
-            titleItem18.Font = irn;
-            titleItem19.Font = irn;
-            titleItem20.Font = irn;
-            textItem1.Font = irn;
-            textItem2.Font = irn;
-            textItem3.Font = irn;
-            textItem4.Font = irn;
-            textItem5.Font = irn;
-            textItem6.Font = irn;
-            textItem7.Font = irn;
-            textItem8.Font = irn;
-            textItem9.Font = irn;
-            textItem10.Font = irn;
-            textItem11.Font = irn;
-            textItem12.Font = irn;
-            textItem13.Font = irn;
-            textItem14.Font = irn;
-            textItem15.Font = irn;
-            textItem16.Font = irn;
-            textItem17.Font = irn;
-            textItem18.Font = irn;
-            textItem19.Font = irn;
-            textItem20.Font = irn;
+            titleItem1.Font = ribbonFont;
+            titleItem2.Font = ribbonFont;
+            titleItem3.Font = ribbonFont;
+            titleItem4.Font = ribbonFont;
+            titleItem5.Font = ribbonFont;
+            titleItem6.Font = ribbonFont;
+            titleItem7.Font = ribbonFont;
+            titleItem8.Font = ribbonFont;
+            titleItem9.Font = ribbonFont;
+            titleItem10.Font = ribbonFont;
+            titleItem11.Font = ribbonFont;
+            titleItem12.Font = ribbonFont;
+            titleItem13.Font = ribbonFont;
+            titleItem14.Font = ribbonFont;
+            titleItem15.Font = ribbonFont;
+            titleItem16.Font = ribbonFont;
+            titleItem17.Font = ribbonFont;
+            titleItem18.Font = ribbonFont;
+            titleItem19.Font = ribbonFont;
+            titleItem20.Font = ribbonFont;
+            textItem1.Font = ribbonFont;
+            textItem2.Font = ribbonFont;
+            textItem3.Font = ribbonFont;
+            textItem4.Font = ribbonFont;
+            textItem5.Font = ribbonFont;
+            textItem6.Font = ribbonFont;
+            textItem7.Font = ribbonFont;
+            textItem8.Font = ribbonFont;
+            textItem9.Font = ribbonFont;
+            textItem10.Font = ribbonFont;
+            textItem11.Font = ribbonFont;
+            textItem12.Font = ribbonFont;
+            textItem13.Font = ribbonFont;
+            textItem14.Font = ribbonFont;
+            textItem15.Font = ribbonFont;
+            textItem16.Font = ribbonFont;
+            textItem17.Font = ribbonFont;
+            textItem18.Font = ribbonFont;
+            textItem19.Font = ribbonFont;
+            textItem20.Font = ribbonFont;
             // Titles are added to every tip before any description. Each tip therefore lists its
             // title above its text. Adding the text items first would reverse that order in every
             // tip.
@@ -278,26 +278,26 @@ namespace LorveNia
             DevExpress.Utils.ToolTipItem textItem7 = new DevExpress.Utils.ToolTipItem();
             DevExpress.Utils.ToolTipItem textItem8 = new DevExpress.Utils.ToolTipItem();
             DevExpress.Utils.ToolTipItem textItem9 = new DevExpress.Utils.ToolTipItem();
-            // These items use the same shared font irn as the first group, so both groups keep one
+            // These items use the same shared font ribbonFont as the first group, so both groups keep one
             // look. They depend on that object staying alive in the same way.
-            titleItem1.Font = irn;
-            titleItem2.Font = irn;
-            titleItem3.Font = irn;
-            titleItem4.Font = irn;
-            titleItem5.Font = irn;
-            titleItem6.Font = irn;
-            titleItem7.Font = irn;
-            titleItem8.Font = irn;
-            titleItem9.Font = irn;
-            textItem1.Font = irn;
-            textItem2.Font = irn;
-            textItem3.Font = irn;
-            textItem4.Font = irn;
-            textItem5.Font = irn;
-            textItem6.Font = irn;
-            textItem7.Font = irn;
-            textItem8.Font = irn;
-            textItem9.Font = irn;
+            titleItem1.Font = ribbonFont;
+            titleItem2.Font = ribbonFont;
+            titleItem3.Font = ribbonFont;
+            titleItem4.Font = ribbonFont;
+            titleItem5.Font = ribbonFont;
+            titleItem6.Font = ribbonFont;
+            titleItem7.Font = ribbonFont;
+            titleItem8.Font = ribbonFont;
+            titleItem9.Font = ribbonFont;
+            textItem1.Font = ribbonFont;
+            textItem2.Font = ribbonFont;
+            textItem3.Font = ribbonFont;
+            textItem4.Font = ribbonFont;
+            textItem5.Font = ribbonFont;
+            textItem6.Font = ribbonFont;
+            textItem7.Font = ribbonFont;
+            textItem8.Font = ribbonFont;
+            textItem9.Font = ribbonFont;
             // As in the first group, titles go in before descriptions so each title shows above
             // its text.
             superTip1.Items.Add(titleItem1);

@@ -39,11 +39,11 @@ namespace LorveNia
             // tab always show the same text.
             none.Text = this.bbiBankDepositCan.Caption;
             // Gives the form the shared tab control, so it can find its own tab later.
-            none.TabCtrl = this.irx;
+            none.TabCtrl = this.tabControl1;
             TabPage page = new TabPage();
-            // Setting Parent adds the page to irx. The tab exists from this point, even before the
+            // Setting Parent adds the page to tabControl1. The tab exists from this point, even before the
             // form is shown.
-            page.Parent = this.irx;
+            page.Parent = this.tabControl1;
             // Copied from none.Text, not from the caption, so this step must come after the form's
             // Text is set.
             page.Text = none.Text;
@@ -55,7 +55,7 @@ namespace LorveNia
             childCount++;
             // The new tab is selected before the form is shown, so the tab strip already points at
             // the new screen when it appears.
-            this.irx.SelectedTab = page;
+            this.tabControl1.SelectedTab = page;
             // Last step. By now the form has its parent, title, tab control and page, and it can
             // use all of them as soon as it is shown.
             none.Show();
@@ -74,14 +74,14 @@ namespace LorveNia
             MDIForm none = new FrmBankCashFlow();
             none.MdiParent = this;
             none.Text = this.bbiBankCashFlow.Caption;
-            none.TabCtrl = this.irx;
+            none.TabCtrl = this.tabControl1;
             TabPage page = new TabPage();
-            page.Parent = this.irx;
+            page.Parent = this.tabControl1;
             page.Text = none.Text;
             page.Show();
             none.TabPag = page;
             childCount++;
-            this.irx.SelectedTab = page;
+            this.tabControl1.SelectedTab = page;
             none.Show();
         }
 
@@ -100,14 +100,14 @@ namespace LorveNia
             MDIForm none = new FrmBankChangeDuedate();
             none.MdiParent = this;
             none.Text = this.bbiBankChangeDuedate.Caption;
-            none.TabCtrl = this.irx;
+            none.TabCtrl = this.tabControl1;
             TabPage page = new TabPage();
-            page.Parent = this.irx;
+            page.Parent = this.tabControl1;
             page.Text = none.Text;
             page.Show();
             none.TabPag = page;
             childCount++;
-            this.irx.SelectedTab = page;
+            this.tabControl1.SelectedTab = page;
             none.Show();
         }
 
@@ -126,14 +126,14 @@ namespace LorveNia
             MDIForm none = new FrmCustomerHis();
             none.MdiParent = this;
             none.Text = this.bbiCustomerHis.Caption;
-            none.TabCtrl = this.irx;
+            none.TabCtrl = this.tabControl1;
             TabPage page = new TabPage();
-            page.Parent = this.irx;
+            page.Parent = this.tabControl1;
             page.Text = none.Text;
             page.Show();
             none.TabPag = page;
             childCount++;
-            this.irx.SelectedTab = page;
+            this.tabControl1.SelectedTab = page;
             none.Show();
         }
 
@@ -153,14 +153,14 @@ namespace LorveNia
             MDIForm none = new FrmCustomerHis();
             none.MdiParent = this;
             none.Text = this.bbiVendorHis.Caption;
-            none.TabCtrl = this.irx;
+            none.TabCtrl = this.tabControl1;
             TabPage page = new TabPage();
-            page.Parent = this.irx;
+            page.Parent = this.tabControl1;
             page.Text = none.Text;
             page.Show();
             none.TabPag = page;
             childCount++;
-            this.irx.SelectedTab = page;
+            this.tabControl1.SelectedTab = page;
             none.Show();
         }
 
@@ -180,14 +180,14 @@ namespace LorveNia
             MDIForm none = new FrmCustomerAging();
             none.MdiParent = this;
             none.Text = this.bbiCustomerAging.Caption;
-            none.TabCtrl = this.irx;
+            none.TabCtrl = this.tabControl1;
             TabPage page = new TabPage();
-            page.Parent = this.irx;
+            page.Parent = this.tabControl1;
             page.Text = none.Text;
             page.Show();
             none.TabPag = page;
             childCount++;
-            this.irx.SelectedTab = page;
+            this.tabControl1.SelectedTab = page;
             none.Show();
         }
 
@@ -207,14 +207,14 @@ namespace LorveNia
             MDIForm none = new FrmCustomerAging();
             none.MdiParent = this;
             none.Text = this.bbiVendorAging.Caption;
-            none.TabCtrl = this.irx;
+            none.TabCtrl = this.tabControl1;
             TabPage page = new TabPage();
-            page.Parent = this.irx;
+            page.Parent = this.tabControl1;
             page.Text = none.Text;
             page.Show();
             none.TabPag = page;
             childCount++;
-            this.irx.SelectedTab = page;
+            this.tabControl1.SelectedTab = page;
             none.Show();
         }
 
@@ -234,14 +234,14 @@ namespace LorveNia
             MDIForm none = new FrmCustomerReports();
             none.MdiParent = this;
             none.Text = this.bbiCustomerReports.Caption;
-            none.TabCtrl = this.irx;
+            none.TabCtrl = this.tabControl1;
             TabPage page = new TabPage();
-            page.Parent = this.irx;
+            page.Parent = this.tabControl1;
             page.Text = none.Text;
             page.Show();
             none.TabPag = page;
             childCount++;
-            this.irx.SelectedTab = page;
+            this.tabControl1.SelectedTab = page;
             none.Show();
         }
 
@@ -261,14 +261,14 @@ namespace LorveNia
             MDIForm none = new FrmCustomerReports();
             none.MdiParent = this;
             none.Text = this.bbiVendorReports.Caption;
-            none.TabCtrl = this.irx;
+            none.TabCtrl = this.tabControl1;
             TabPage page = new TabPage();
-            page.Parent = this.irx;
+            page.Parent = this.tabControl1;
             page.Text = none.Text;
             page.Show();
             none.TabPag = page;
             childCount++;
-            this.irx.SelectedTab = page;
+            this.tabControl1.SelectedTab = page;
             none.Show();
         }
 
@@ -288,14 +288,14 @@ namespace LorveNia
             MDIForm none = new FrmInventory();
             none.MdiParent = this;
             none.Text = this.bbiInventory.Caption;
-            none.TabCtrl = this.irx;
+            none.TabCtrl = this.tabControl1;
             TabPage page = new TabPage();
-            page.Parent = this.irx;
+            page.Parent = this.tabControl1;
             page.Text = none.Text;
             page.Show();
             none.TabPag = page;
             childCount++;
-            this.irx.SelectedTab = page;
+            this.tabControl1.SelectedTab = page;
             none.Show();
         }
 
@@ -311,14 +311,14 @@ namespace LorveNia
             MDIForm none = new FrmInventoryEQ();
             none.MdiParent = this;
             none.Text = this.bbiInventoryEQ.Caption;
-            none.TabCtrl = this.irx;
+            none.TabCtrl = this.tabControl1;
             TabPage page = new TabPage();
-            page.Parent = this.irx;
+            page.Parent = this.tabControl1;
             page.Text = none.Text;
             page.Show();
             none.TabPag = page;
             childCount++;
-            this.irx.SelectedTab = page;
+            this.tabControl1.SelectedTab = page;
             none.Show();
         }
 
@@ -334,14 +334,14 @@ namespace LorveNia
             MDIForm none = new FrmInventoryAdj();
             none.MdiParent = this;
             none.Text = this.bbiInventoryAdj.Caption;
-            none.TabCtrl = this.irx;
+            none.TabCtrl = this.tabControl1;
             TabPage page = new TabPage();
-            page.Parent = this.irx;
+            page.Parent = this.tabControl1;
             page.Text = none.Text;
             page.Show();
             none.TabPag = page;
             childCount++;
-            this.irx.SelectedTab = page;
+            this.tabControl1.SelectedTab = page;
             none.Show();
         }
 
@@ -357,14 +357,14 @@ namespace LorveNia
             MDIForm none = new FrmInventoryBar();
             none.MdiParent = this;
             none.Text = this.bbiInventoryBar.Caption;
-            none.TabCtrl = this.irx;
+            none.TabCtrl = this.tabControl1;
             TabPage page = new TabPage();
-            page.Parent = this.irx;
+            page.Parent = this.tabControl1;
             page.Text = none.Text;
             page.Show();
             none.TabPag = page;
             childCount++;
-            this.irx.SelectedTab = page;
+            this.tabControl1.SelectedTab = page;
             none.Show();
         }
 
@@ -386,14 +386,14 @@ namespace LorveNia
             none.MdiParent = this;
             this.bbiInventoryPriceG.Enabled = false;
             none.Text = this.bbiInventoryPriceG.Caption;
-            none.TabCtrl = this.irx;
+            none.TabCtrl = this.tabControl1;
             TabPage page = new TabPage();
-            page.Parent = this.irx;
+            page.Parent = this.tabControl1;
             page.Text = none.Text;
             page.Show();
             none.TabPag = page;
             childCount++;
-            this.irx.SelectedTab = page;
+            this.tabControl1.SelectedTab = page;
             none.Show();
         }
 
@@ -413,14 +413,14 @@ namespace LorveNia
             MDIForm none = new FrmInventoryBarcode();
             none.MdiParent = this;
             none.Text = this.bbiInventoryBarcode.Caption;
-            none.TabCtrl = this.irx;
+            none.TabCtrl = this.tabControl1;
             TabPage page = new TabPage();
-            page.Parent = this.irx;
+            page.Parent = this.tabControl1;
             page.Text = none.Text;
             page.Show();
             none.TabPag = page;
             childCount++;
-            this.irx.SelectedTab = page;
+            this.tabControl1.SelectedTab = page;
             none.Show();
         }
 
@@ -440,14 +440,14 @@ namespace LorveNia
             MDIForm none = new FrmInventoryPricePOS1();
             none.MdiParent = this;
             none.Text = this.bbiInventoryPricePOS1.Caption;
-            none.TabCtrl = this.irx;
+            none.TabCtrl = this.tabControl1;
             TabPage page = new TabPage();
-            page.Parent = this.irx;
+            page.Parent = this.tabControl1;
             page.Text = none.Text;
             page.Show();
             none.TabPag = page;
             childCount++;
-            this.irx.SelectedTab = page;
+            this.tabControl1.SelectedTab = page;
             none.Show();
         }
 
@@ -467,14 +467,14 @@ namespace LorveNia
             MDIForm none = new FrmInventoryBud();
             none.MdiParent = this;
             none.Text = this.bbiInventoryBud.Caption;
-            none.TabCtrl = this.irx;
+            none.TabCtrl = this.tabControl1;
             TabPage page = new TabPage();
-            page.Parent = this.irx;
+            page.Parent = this.tabControl1;
             page.Text = none.Text;
             page.Show();
             none.TabPag = page;
             childCount++;
-            this.irx.SelectedTab = page;
+            this.tabControl1.SelectedTab = page;
             none.Show();
         }
 
@@ -490,14 +490,14 @@ namespace LorveNia
             MDIForm none = new FrmInventoryReports();
             none.MdiParent = this;
             none.Text = this.bbiInventoryReports.Caption;
-            none.TabCtrl = this.irx;
+            none.TabCtrl = this.tabControl1;
             TabPage page = new TabPage();
-            page.Parent = this.irx;
+            page.Parent = this.tabControl1;
             page.Text = none.Text;
             page.Show();
             none.TabPag = page;
             childCount++;
-            this.irx.SelectedTab = page;
+            this.tabControl1.SelectedTab = page;
             none.Show();
         }
 
@@ -516,14 +516,14 @@ namespace LorveNia
             MDIForm none = new FrmInventoryTR();
             none.MdiParent = this;
             none.Text = this.bbiInventoryTR.Caption;
-            none.TabCtrl = this.irx;
+            none.TabCtrl = this.tabControl1;
             TabPage page = new TabPage();
-            page.Parent = this.irx;
+            page.Parent = this.tabControl1;
             page.Text = none.Text;
             page.Show();
             none.TabPag = page;
             childCount++;
-            this.irx.SelectedTab = page;
+            this.tabControl1.SelectedTab = page;
             none.Show();
         }
 
@@ -543,14 +543,14 @@ namespace LorveNia
             MDIForm none = new FrmInventoryDis();
             none.MdiParent = this;
             none.Text = this.bbiInventoryDis.Caption;
-            none.TabCtrl = this.irx;
+            none.TabCtrl = this.tabControl1;
             TabPage page = new TabPage();
-            page.Parent = this.irx;
+            page.Parent = this.tabControl1;
             page.Text = none.Text;
             page.Show();
             none.TabPag = page;
             childCount++;
-            this.irx.SelectedTab = page;
+            this.tabControl1.SelectedTab = page;
             none.Show();
         }
 
@@ -570,14 +570,14 @@ namespace LorveNia
             MDIForm none = new FrmInventoryReportsM();
             none.MdiParent = this;
             none.Text = this.bbiInventoryReportsM.Caption;
-            none.TabCtrl = this.irx;
+            none.TabCtrl = this.tabControl1;
             TabPage page = new TabPage();
-            page.Parent = this.irx;
+            page.Parent = this.tabControl1;
             page.Text = none.Text;
             page.Show();
             none.TabPag = page;
             childCount++;
-            this.irx.SelectedTab = page;
+            this.tabControl1.SelectedTab = page;
             none.Show();
         }
 
@@ -597,14 +597,14 @@ namespace LorveNia
             MDIForm none = new FrmBankDepositRT();
             none.MdiParent = this;
             none.Text = this.bbiBankWithdrawalRT.Caption;
-            none.TabCtrl = this.irx;
+            none.TabCtrl = this.tabControl1;
             TabPage page = new TabPage();
-            page.Parent = this.irx;
+            page.Parent = this.tabControl1;
             page.Text = none.Text;
             page.Show();
             none.TabPag = page;
             childCount++;
-            this.irx.SelectedTab = page;
+            this.tabControl1.SelectedTab = page;
             none.Show();
         }
 
@@ -626,14 +626,14 @@ namespace LorveNia
             MDIForm none = new FrmBankDepositRT();
             none.MdiParent = this;
             none.Text = this.bbiBankDepositRT.Caption;
-            none.TabCtrl = this.irx;
+            none.TabCtrl = this.tabControl1;
             TabPage page = new TabPage();
-            page.Parent = this.irx;
+            page.Parent = this.tabControl1;
             page.Text = none.Text;
             page.Show();
             none.TabPag = page;
             childCount++;
-            this.irx.SelectedTab = page;
+            this.tabControl1.SelectedTab = page;
             none.Show();
         }
     }

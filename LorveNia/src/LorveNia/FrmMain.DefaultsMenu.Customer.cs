@@ -15,7 +15,7 @@ namespace LorveNia
 		partial void jci(object sender, ItemClickEventArgs e) { BarCustomerClick(sender, e); }
 
         /// <summary>
-        /// Opens the customer screen as an MDI child in a new tab of irx. Unlike the other screens,
+        /// Opens the customer screen as an MDI child in a new tab of tabControl1. Unlike the other screens,
         /// this one sets pToolBar to Clear, and sets it after the form is constructed.
         /// </summary>
         private void BarCustomerClick(object sender, ItemClickEventArgs e)
@@ -25,12 +25,12 @@ namespace LorveNia
             MDIForm fr = new FrmCustomer(); 
 
             fr.Text = this.barCustomer.Caption;
-            fr.TabCtrl = irx;
+            fr.TabCtrl = tabControl1;
             fr.MdiParent = this;
-            // Setting the page's Parent adds it to irx. The form and the page are linked through
+            // Setting the page's Parent adds it to tabControl1. The form and the page are linked through
             // TabPag, and the form's TabCtrl points at the same tab control.
             TabPage p = new TabPage();
-            p.Parent = irx;
+            p.Parent = tabControl1;
             p.Text = fr.Text;
             p.Show(); 	 
             fr.TabPag = p;
@@ -39,7 +39,7 @@ namespace LorveNia
             childCount += 1;
 
             pToolBar = LorveNiaEnum.TableMovementText.Clear;
-            this.irx.SelectedTab = p;
+            this.tabControl1.SelectedTab = p;
 
             // The menu item is disabled before Show, so a second click cannot open another copy
             // while this one is being shown.

@@ -49,16 +49,16 @@ namespace LorveNia
             // This caption comes from GetWord rather than from the menu item's Caption, as the
             // other screens use.
             fr.Text = GetWord("Employee");
-            fr.TabCtrl = irx;
+            fr.TabCtrl = tabControl1;
             fr.MdiParent = this;
             TabPage p = new TabPage();
-            p.Parent = irx;
+            p.Parent = tabControl1;
             p.Text = fr.Text;
             p.Show(); 	 
             fr.TabPag = p;
 
             childCount += 1;
-            this.irx.SelectedTab = p;
+            this.tabControl1.SelectedTab = p;
             this.barEmployee.Enabled = false;
             fr.Show();
         }
@@ -75,16 +75,16 @@ namespace LorveNia
             MDIForm fr = new FrmCustomerDef(); 
             
             fr.Text = this.barCustomerDef.Caption;
-            fr.TabCtrl = irx;
+            fr.TabCtrl = tabControl1;
             fr.MdiParent = this;
             TabPage p = new TabPage();
-            p.Parent = irx;
+            p.Parent = tabControl1;
             p.Text = fr.Text;
             p.Show(); 	 
             fr.TabPag = p;
 
             childCount += 1;
-            this.irx.SelectedTab = p;
+            this.tabControl1.SelectedTab = p;
             this.barCustomerDef.Enabled = false;
             fr.Show();
         }
@@ -104,16 +104,16 @@ namespace LorveNia
             // copied from it.
             this.barTaxType.Enabled = false;
             fr.Text = this.barTaxType.Caption;
-            fr.TabCtrl = irx;
+            fr.TabCtrl = tabControl1;
             fr.MdiParent = this;
             TabPage p = new TabPage();
-            p.Parent = irx;
+            p.Parent = tabControl1;
             p.Text = fr.Text;
             p.Show(); 	 
             fr.TabPag = p;
 
             childCount += 1;
-            this.irx.SelectedTab = p;
+            this.tabControl1.SelectedTab = p;
 
             fr.Show();
         }
@@ -130,16 +130,16 @@ namespace LorveNia
             MDIForm fr = new FrmTaxRates();
             this.barGSTRate.Enabled = false;
             fr.Text = this.barGSTRate.Caption;
-            fr.TabCtrl = irx;
+            fr.TabCtrl = tabControl1;
             fr.MdiParent = this;
             TabPage p = new TabPage();
-            p.Parent = irx;
+            p.Parent = tabControl1;
             p.Text = fr.Text;
             p.Show(); 	 
             fr.TabPag = p;
 
             childCount += 1;
-            this.irx.SelectedTab = p;
+            this.tabControl1.SelectedTab = p;
 
             fr.Show();
         }
@@ -156,16 +156,16 @@ namespace LorveNia
             MDIForm fr = new FrmTaxRates();
             this.barCSTRate.Enabled = false;
             fr.Text = this.barCSTRate.Caption;
-            fr.TabCtrl = irx;
+            fr.TabCtrl = tabControl1;
             fr.MdiParent = this;
             TabPage p = new TabPage();
-            p.Parent = irx;
+            p.Parent = tabControl1;
             p.Text = fr.Text;
             p.Show(); 	 
             fr.TabPag = p;
 
             childCount += 1;
-            this.irx.SelectedTab = p;
+            this.tabControl1.SelectedTab = p;
 
             fr.Show();
         }
@@ -182,16 +182,16 @@ namespace LorveNia
             MDIForm fr = new FrmTaxRates();
             this.barAuthorityRate.Enabled = false;
             fr.Text = this.barAuthorityRate.Caption;
-            fr.TabCtrl = irx;
+            fr.TabCtrl = tabControl1;
             fr.MdiParent = this;
             TabPage p = new TabPage();
-            p.Parent = irx;
+            p.Parent = tabControl1;
             p.Text = fr.Text;
             p.Show(); 	 
             fr.TabPag = p;
 
             childCount += 1;
-            this.irx.SelectedTab = p;
+            this.tabControl1.SelectedTab = p;
 
             fr.Show();
         }
@@ -208,16 +208,16 @@ namespace LorveNia
             MDIForm fr = new FrmZipCode(); 
             
             fr.Text = this.barZipCode.Caption;
-            fr.TabCtrl = irx;
+            fr.TabCtrl = tabControl1;
             fr.MdiParent = this;
             TabPage p = new TabPage();
-            p.Parent = irx;
+            p.Parent = tabControl1;
             p.Text = fr.Text;
             p.Show(); 	 
             fr.TabPag = p;
 
             childCount += 1;
-            this.irx.SelectedTab = p;
+            this.tabControl1.SelectedTab = p;
             this.barZipCode.Enabled = false;
             fr.Show();
         }
@@ -232,16 +232,16 @@ namespace LorveNia
             // This is the same value the GST rate screen uses.
             piFormNo = 2;
             fr.Text = this.barMisc.Caption;
-            fr.TabCtrl = irx;
+            fr.TabCtrl = tabControl1;
             fr.MdiParent = this;
             TabPage p = new TabPage();
-            p.Parent = irx;
+            p.Parent = tabControl1;
             p.Text = fr.Text;
             p.Show();
             fr.TabPag = p;
 
             childCount += 1;
-            this.irx.SelectedTab = p;
+            this.tabControl1.SelectedTab = p;
             this.barMisc.Enabled = false;
             fr.Show();
         }

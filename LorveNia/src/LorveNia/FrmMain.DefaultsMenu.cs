@@ -361,16 +361,16 @@ namespace LorveNia
             MDIForm fr = new FrmCompany(); 
             
             fr.Text = this.barCompany.Caption;
-            fr.TabCtrl = irx;
+            fr.TabCtrl = tabControl1;
             fr.MdiParent = this;
             TabPage p = new TabPage();
-            p.Parent = irx;
+            p.Parent = tabControl1;
             p.Text = fr.Text;
             p.Show(); 	 
             fr.TabPag = p;
 
             childCount += 1;
-            this.irx.SelectedTab = p;
+            this.tabControl1.SelectedTab = p;
             this.barCompany.Enabled = false;
             fr.Show();
         }
@@ -443,16 +443,16 @@ namespace LorveNia
             MDIForm fr = new FrmLabel(); 
             
             fr.Text = this.barLabel.Caption;
-            fr.TabCtrl = irx;
+            fr.TabCtrl = tabControl1;
             fr.MdiParent = this;
             TabPage p = new TabPage();
-            p.Parent = irx;
+            p.Parent = tabControl1;
             p.Text = fr.Text;
             p.Show(); 	 
             fr.TabPag = p;
 
             childCount += 1;
-            this.irx.SelectedTab = p;
+            this.tabControl1.SelectedTab = p;
             this.barLabel.Enabled = false;
             fr.Show();
         }

@@ -280,17 +280,17 @@ namespace LorveNia
       frmFileSelectDBLocal.MdiParent = this;
       frmFileSelectDBLocal.Text = bbiReceiptCancel.Caption;
 
-      frmFileSelectDBLocal.TabCtrl = irx;
+      frmFileSelectDBLocal.TabCtrl = tabControl1;
          
       TabPage tpg = new TabPage();
-      tpg.Parent = irx;
+      tpg.Parent = tabControl1;
       tpg.Text = frmFileSelectDBLocal.Text;
       tpg.Show();
       frmFileSelectDBLocal.TabPag = tpg;
 
       childCount++;
 
-      irx.SelectedTab = tpg;
+      tabControl1.SelectedTab = tpg;
 
       frmFileSelectDBLocal.Show();
     }
@@ -316,17 +316,17 @@ namespace LorveNia
       frmFileSelectDBLocal.MdiParent = this;
       frmFileSelectDBLocal.Text = bbiCheckOutCancel.Caption;
 
-      frmFileSelectDBLocal.TabCtrl = irx;
+      frmFileSelectDBLocal.TabCtrl = tabControl1;
          
       TabPage tpg = new TabPage();
-      tpg.Parent = irx;
+      tpg.Parent = tabControl1;
       tpg.Text = frmFileSelectDBLocal.Text;
       tpg.Show();
       frmFileSelectDBLocal.TabPag = tpg;
 
       childCount++;
 
-      irx.SelectedTab = tpg;
+      tabControl1.SelectedTab = tpg;
 
       frmFileSelectDBLocal.Show();
     }
@@ -350,20 +350,20 @@ namespace LorveNia
 
             // Single quotes are doubled, so a value such as O'B becomes O''B and stays inside the
             // SQL string literal.
-            ird.CommandText = "SELECT * FROM TB_FORM_LABEL WHERE IID = '" + value.Replace("'", "''") + "' ORDER BY CF_ID";
+            dbCommand.CommandText = "SELECT * FROM TB_FORM_LABEL WHERE IID = '" + value.Replace("'", "''") + "' ORDER BY CF_ID";
 
             try
             {
               // Errors from clearing or loading are swallowed. A failed load leaves FormLabel
               // empty or partly filled, and the labels are still reapplied afterwards.
-              irt.FormLabel.Clear();
+              dsCommon1.FormLabel.Clear();
             }
             catch
             { }
 
             try
             {
-              irt.FormLabel.Load(ird.ExecuteReader());
+              dsCommon1.FormLabel.Load(dbCommand.ExecuteReader());
             }
             catch
             { }
@@ -413,10 +413,10 @@ namespace LorveNia
       bbiImportExcel.Enabled = false;
       frmFileSelectDBLocal.Text = bbiImportExcel.Caption;
 
-      frmFileSelectDBLocal.TabCtrl = irx;
+      frmFileSelectDBLocal.TabCtrl = tabControl1;
 
       TabPage tpg = new TabPage();
-      tpg.Parent = irx;
+      tpg.Parent = tabControl1;
       tpg.Text = frmFileSelectDBLocal.Text;
       tpg.Show();
       frmFileSelectDBLocal.TabPag = tpg;
@@ -424,7 +424,7 @@ namespace LorveNia
       // childCount counts the tabbed children opened here, and each such opening adds one.
       childCount++;
 
-      irx.SelectedTab = tpg;
+      tabControl1.SelectedTab = tpg;
 
       frmFileSelectDBLocal.Show();
     }
@@ -475,17 +475,17 @@ namespace LorveNia
       frmFileSelectDBLocal.MdiParent = this;
       frmFileSelectDBLocal.Text = bbiCheckBoxReceive.Caption;
 
-      frmFileSelectDBLocal.TabCtrl = irx;
+      frmFileSelectDBLocal.TabCtrl = tabControl1;
 
       TabPage tpg = new TabPage();
-      tpg.Parent = irx;
+      tpg.Parent = tabControl1;
       tpg.Text = frmFileSelectDBLocal.Text;
       tpg.Show();
       frmFileSelectDBLocal.TabPag = tpg;
 
       childCount++;
 
-      irx.SelectedTab = tpg;
+      tabControl1.SelectedTab = tpg;
 
       frmFileSelectDBLocal.Show();
     }
@@ -506,17 +506,17 @@ namespace LorveNia
       frmFileSelectDBLocal.MdiParent = this;
       frmFileSelectDBLocal.Text = bbiReportManagement.Caption;
 
-      frmFileSelectDBLocal.TabCtrl = irx;
+      frmFileSelectDBLocal.TabCtrl = tabControl1;
 
       TabPage tpg = new TabPage();
-      tpg.Parent = irx;
+      tpg.Parent = tabControl1;
       tpg.Text = frmFileSelectDBLocal.Text;
       tpg.Show();
       frmFileSelectDBLocal.TabPag = tpg;
 
       childCount++;
 
-      irx.SelectedTab = tpg;
+      tabControl1.SelectedTab = tpg;
 
       frmFileSelectDBLocal.Show();
     }
@@ -537,17 +537,17 @@ namespace LorveNia
       frmFileSelectDBLocal.MdiParent = this;
       frmFileSelectDBLocal.Text = bbiRawPrint.Caption;
 
-      frmFileSelectDBLocal.TabCtrl = irx;
+      frmFileSelectDBLocal.TabCtrl = tabControl1;
 
       TabPage tpg = new TabPage();
-      tpg.Parent = irx;
+      tpg.Parent = tabControl1;
       tpg.Text = frmFileSelectDBLocal.Text;
       tpg.Show();
       frmFileSelectDBLocal.TabPag = tpg;
 
       childCount++;
 
-      irx.SelectedTab = tpg;
+      tabControl1.SelectedTab = tpg;
 
       frmFileSelectDBLocal.Show();
     }
@@ -571,17 +571,17 @@ namespace LorveNia
       frmFileSelectDBLocal.MdiParent = this;
       frmFileSelectDBLocal.Text = bbiReceiptCancelRT.Caption;
 
-      frmFileSelectDBLocal.TabCtrl = irx;
+      frmFileSelectDBLocal.TabCtrl = tabControl1;
          
       TabPage tpg = new TabPage();
-      tpg.Parent = irx;
+      tpg.Parent = tabControl1;
       tpg.Text = frmFileSelectDBLocal.Text;
       tpg.Show();
       frmFileSelectDBLocal.TabPag = tpg;
 
       childCount++;
 
-      irx.SelectedTab = tpg;
+      tabControl1.SelectedTab = tpg;
 
       frmFileSelectDBLocal.Show();
     }
@@ -606,17 +606,17 @@ namespace LorveNia
       frmFileSelectDBLocal.MdiParent = this;
       frmFileSelectDBLocal.Text = bbiDepositCancel.Caption;
 
-      frmFileSelectDBLocal.TabCtrl = irx;
+      frmFileSelectDBLocal.TabCtrl = tabControl1;
          
       TabPage tpg = new TabPage();
-      tpg.Parent = irx;
+      tpg.Parent = tabControl1;
       tpg.Text = frmFileSelectDBLocal.Text;
       tpg.Show();
       frmFileSelectDBLocal.TabPag = tpg;
 
       childCount++;
 
-      irx.SelectedTab = tpg;
+      tabControl1.SelectedTab = tpg;
 
       frmFileSelectDBLocal.Show();
     }
@@ -640,17 +640,17 @@ namespace LorveNia
       frmFileSelectDBLocal.MdiParent = this;
       frmFileSelectDBLocal.Text = bbiCheckOutCancelRT.Caption;
 
-      frmFileSelectDBLocal.TabCtrl = irx;
+      frmFileSelectDBLocal.TabCtrl = tabControl1;
          
       TabPage tpg = new TabPage();
-      tpg.Parent = irx;
+      tpg.Parent = tabControl1;
       tpg.Text = frmFileSelectDBLocal.Text;
       tpg.Show();
       frmFileSelectDBLocal.TabPag = tpg;
 
       childCount++;
 
-      irx.SelectedTab = tpg;
+      tabControl1.SelectedTab = tpg;
 
       frmFileSelectDBLocal.Show();
     }
@@ -688,17 +688,17 @@ namespace LorveNia
       frmFileSelectDBLocal.MdiParent = this;
       frmFileSelectDBLocal.Text = bbiReceiptNoteRT.Caption;
 
-      frmFileSelectDBLocal.TabCtrl = irx;
+      frmFileSelectDBLocal.TabCtrl = tabControl1;
          
       TabPage tpg = new TabPage();
-      tpg.Parent = irx;
+      tpg.Parent = tabControl1;
       tpg.Text = frmFileSelectDBLocal.Text;
       tpg.Show();
       frmFileSelectDBLocal.TabPag = tpg;
 
       childCount++;
 
-      irx.SelectedTab = tpg;
+      tabControl1.SelectedTab = tpg;
 
       frmFileSelectDBLocal.Show();
     }
@@ -722,17 +722,17 @@ namespace LorveNia
       frmFileSelectDBLocal.MdiParent = this;
       frmFileSelectDBLocal.Text = bbiCheckOutNoteRT.Caption;
 
-      frmFileSelectDBLocal.TabCtrl = irx;
+      frmFileSelectDBLocal.TabCtrl = tabControl1;
          
       TabPage tpg = new TabPage();
-      tpg.Parent = irx;
+      tpg.Parent = tabControl1;
       tpg.Text = frmFileSelectDBLocal.Text;
       tpg.Show();
       frmFileSelectDBLocal.TabPag = tpg;
 
       childCount++;
 
-      irx.SelectedTab = tpg;
+      tabControl1.SelectedTab = tpg;
 
       frmFileSelectDBLocal.Show();
     }
@@ -753,17 +753,17 @@ namespace LorveNia
       frmFileSelectDBLocal.MdiParent = this;
       frmFileSelectDBLocal.Text = bbiBillingManage.Caption;
 
-      frmFileSelectDBLocal.TabCtrl = irx;
+      frmFileSelectDBLocal.TabCtrl = tabControl1;
 
       TabPage tpg = new TabPage();
-      tpg.Parent = irx;
+      tpg.Parent = tabControl1;
       tpg.Text = frmFileSelectDBLocal.Text;
       tpg.Show();
       frmFileSelectDBLocal.TabPag = tpg;
 
       childCount++;
 
-      irx.SelectedTab = tpg;
+      tabControl1.SelectedTab = tpg;
 
       frmFileSelectDBLocal.Show();
     }
@@ -790,17 +790,17 @@ namespace LorveNia
       frmFileSelectDBLocal.MdiParent = this;
       frmFileSelectDBLocal.Text = bbiReceiptNote.Caption;
 
-      frmFileSelectDBLocal.TabCtrl = irx;
+      frmFileSelectDBLocal.TabCtrl = tabControl1;
          
       TabPage tpg = new TabPage();
-      tpg.Parent = irx;
+      tpg.Parent = tabControl1;
       tpg.Text = frmFileSelectDBLocal.Text;
       tpg.Show();
       frmFileSelectDBLocal.TabPag = tpg;
 
       childCount++;
 
-      irx.SelectedTab = tpg;
+      tabControl1.SelectedTab = tpg;
 
       frmFileSelectDBLocal.Show();
     }
@@ -824,17 +824,17 @@ namespace LorveNia
       frmFileSelectDBLocal.MdiParent = this;
       frmFileSelectDBLocal.Text = bbiCheckOutNote.Caption;
 
-      frmFileSelectDBLocal.TabCtrl = irx;
+      frmFileSelectDBLocal.TabCtrl = tabControl1;
          
       TabPage tpg = new TabPage();
-      tpg.Parent = irx;
+      tpg.Parent = tabControl1;
       tpg.Text = frmFileSelectDBLocal.Text;
       tpg.Show();
       frmFileSelectDBLocal.TabPag = tpg;
 
       childCount++;
 
-      irx.SelectedTab = tpg;
+      tabControl1.SelectedTab = tpg;
 
       frmFileSelectDBLocal.Show();
     }

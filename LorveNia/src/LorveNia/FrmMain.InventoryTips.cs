@@ -5,7 +5,7 @@ namespace LorveNia
         /// <summary>
         /// Gives twenty toolbar items a SuperTip each: a title holding the item's own caption and,
         /// for all but superToolTip18, a help line built from GetWord(bv.axad(n)). Every title and
-        /// help line shares the font in irn. Captions are copied when this runs, so a caption
+        /// help line shares the font in ribbonFont. Captions are copied when this runs, so a caption
         /// changed later does not reach its tooltip unless this method runs again.
         /// </summary>
         private void InitInventoryToolTips()
@@ -79,47 +79,47 @@ namespace LorveNia
             DevExpress.Utils.ToolTipItem toolTipItem18 = new DevExpress.Utils.ToolTipItem();
             DevExpress.Utils.ToolTipItem toolTipItem19 = new DevExpress.Utils.ToolTipItem();
             // The font has to be set on each item separately, because the title items and the help
-            // lines are separate objects and each has its own Font. If irn is null when this runs,
+            // lines are separate objects and each has its own Font. If ribbonFont is null when this runs,
             // every item here receives null as its font.
-            toolTipTitleItem1.Font = this.irn;
-            toolTipTitleItem2.Font = this.irn;
-            toolTipTitleItem3.Font = this.irn;
-            toolTipTitleItem4.Font = this.irn;
-            toolTipTitleItem5.Font = this.irn;
-            toolTipTitleItem6.Font = this.irn;
-            toolTipTitleItem7.Font = this.irn;
-            toolTipTitleItem8.Font = this.irn;
-            toolTipTitleItem9.Font = this.irn;
-            toolTipTitleItem10.Font = this.irn;
-            toolTipTitleItem11.Font = this.irn;
-            toolTipTitleItem12.Font = this.irn;
-            toolTipTitleItem13.Font = this.irn;
-            toolTipTitleItem14.Font = this.irn;
-            toolTipTitleItem15.Font = this.irn;
-            toolTipTitleItem16.Font = this.irn;
-            toolTipTitleItem17.Font = this.irn;
-            toolTipTitleItem18.Font = this.irn;
-            toolTipTitleItem19.Font = this.irn;
-            toolTipTitleItem20.Font = this.irn;
-            toolTipItem1.Font = this.irn;
-            toolTipItem2.Font = this.irn;
-            toolTipItem3.Font = this.irn;
-            toolTipItem4.Font = this.irn;
-            toolTipItem5.Font = this.irn;
-            toolTipItem6.Font = this.irn;
-            toolTipItem7.Font = this.irn;
-            toolTipItem8.Font = this.irn;
-            toolTipItem9.Font = this.irn;
-            toolTipItem10.Font = this.irn;
-            toolTipItem11.Font = this.irn;
-            toolTipItem12.Font = this.irn;
-            toolTipItem13.Font = this.irn;
-            toolTipItem14.Font = this.irn;
-            toolTipItem15.Font = this.irn;
-            toolTipItem16.Font = this.irn;
-            toolTipItem17.Font = this.irn;
-            toolTipItem18.Font = this.irn;
-            toolTipItem19.Font = this.irn;
+            toolTipTitleItem1.Font = this.ribbonFont;
+            toolTipTitleItem2.Font = this.ribbonFont;
+            toolTipTitleItem3.Font = this.ribbonFont;
+            toolTipTitleItem4.Font = this.ribbonFont;
+            toolTipTitleItem5.Font = this.ribbonFont;
+            toolTipTitleItem6.Font = this.ribbonFont;
+            toolTipTitleItem7.Font = this.ribbonFont;
+            toolTipTitleItem8.Font = this.ribbonFont;
+            toolTipTitleItem9.Font = this.ribbonFont;
+            toolTipTitleItem10.Font = this.ribbonFont;
+            toolTipTitleItem11.Font = this.ribbonFont;
+            toolTipTitleItem12.Font = this.ribbonFont;
+            toolTipTitleItem13.Font = this.ribbonFont;
+            toolTipTitleItem14.Font = this.ribbonFont;
+            toolTipTitleItem15.Font = this.ribbonFont;
+            toolTipTitleItem16.Font = this.ribbonFont;
+            toolTipTitleItem17.Font = this.ribbonFont;
+            toolTipTitleItem18.Font = this.ribbonFont;
+            toolTipTitleItem19.Font = this.ribbonFont;
+            toolTipTitleItem20.Font = this.ribbonFont;
+            toolTipItem1.Font = this.ribbonFont;
+            toolTipItem2.Font = this.ribbonFont;
+            toolTipItem3.Font = this.ribbonFont;
+            toolTipItem4.Font = this.ribbonFont;
+            toolTipItem5.Font = this.ribbonFont;
+            toolTipItem6.Font = this.ribbonFont;
+            toolTipItem7.Font = this.ribbonFont;
+            toolTipItem8.Font = this.ribbonFont;
+            toolTipItem9.Font = this.ribbonFont;
+            toolTipItem10.Font = this.ribbonFont;
+            toolTipItem11.Font = this.ribbonFont;
+            toolTipItem12.Font = this.ribbonFont;
+            toolTipItem13.Font = this.ribbonFont;
+            toolTipItem14.Font = this.ribbonFont;
+            toolTipItem15.Font = this.ribbonFont;
+            toolTipItem16.Font = this.ribbonFont;
+            toolTipItem17.Font = this.ribbonFont;
+            toolTipItem18.Font = this.ribbonFont;
+            toolTipItem19.Font = this.ribbonFont;
             // Titles are added before help lines so that each tooltip lists its title first and
             // its help line second.
             superToolTip1.Items.Add(toolTipTitleItem1);

@@ -101,14 +101,14 @@ namespace LorveNia
 			rBBComTileV, rBBExit, rBBRepair;
 		private BarCheckItem bbiLanguageChinese, bbiLanguageEnglish, ixq, ixr, ixs;
 		private BarStaticItem isd;
-		private DbCommand ird;
-		private DefaultBarAndDockingController isb;
-		private DefaultLookAndFeel isa;
-		private Font irn;
+		private DbCommand dbCommand;
+		private DefaultBarAndDockingController defaultBarAndDockingController1;
+		private DefaultLookAndFeel defaultLookAndFeel1;
+		private Font ribbonFont;
 		private HelpProvider iru;
-		private OdbcDataReader irs;
-		private OpenFileDialog irv;
-		private RibbonControl isc;
+		private OdbcDataReader roleReader;
+		private OpenFileDialog openFileDialog1;
+		private RibbonControl ribbonControl;
 		private RibbonGalleryBarItem ivr;
 		private RibbonPage iyg, iyl, iyt, izd, izi, izo, izs, rip_AccountSetup, rip_ContactAlert, ripSystem;
 		private RibbonPageGroup iTAre, iTBom, iTCoupon, iTFre, iTImp, iTImporExport, iTInv, iTInvDelete, iTInvList,
@@ -121,10 +121,10 @@ namespace LorveNia
 			ripGroup26, ripGroup27, ripGroup28, ripGroup29, ripGroup3, ripGroup30, ripGroup31, ripGroup32, ripGroup33,
 			ripGroup34, ripGroup35, ripGroup36, ripGroup37, ripGroup38, ripGroup39, ripGroup4, ripGroup5, ripGroup6,
 			ripGroup7, ripGroup8, ripGroup9;
-		private TabControl irx, tabbedMdiChildsManager, tabFormControl1;
+		private TabControl tabControl1, tabbedMdiChildsManager, tabFormControl1;
 		private bool bIsAccountCreditor, bIsAccountDebitor, bIsAccountEditor, bIsAccountViewer, bIsRunCash, ire,
 			irg, irh, iri, irj, irk, irl, irm;
-		private dsCommon irt;
+		private dsCommon dsCommon1;
 		private string irf;
 		partial void WireCustomerInventory();
 		partial void WireRepairPurchase();
@@ -156,13 +156,13 @@ namespace LorveNia
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
-			this.isc = new RibbonControl();
-			this.isa = new DefaultLookAndFeel(this.components);
-			this.isb = new DefaultBarAndDockingController(this.components);
-			this.irx = new TabControl();
-			this.irt = new dsCommon();
+			this.ribbonControl = new RibbonControl();
+			this.defaultLookAndFeel1 = new DefaultLookAndFeel(this.components);
+			this.defaultBarAndDockingController1 = new DefaultBarAndDockingController(this.components);
+			this.tabControl1 = new TabControl();
+			this.dsCommon1 = new dsCommon();
 			this.iru = new HelpProvider();
-			this.irv = new OpenFileDialog();
+			this.openFileDialog1 = new OpenFileDialog();
 			this.barAccountRcv = new BarButtonItem();
 			this.barAiredInvoice = new BarButtonItem();
 			this.barAiredInvoiceQuick = new BarButtonItem();
@@ -882,10 +882,10 @@ namespace LorveNia
 			this.ripGroup8 = new RibbonPageGroup();
 			this.ripGroup9 = new RibbonPageGroup();
 			StatusStrip statusStrip1 = new StatusStrip();
-			((System.ComponentModel.ISupportInitialize)(this.isc)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.ribbonControl)).BeginInit();
 			this.SuspendLayout();
-			// isc
-			this.isc.Items.AddRange(new BarItem[] {
+			// ribbonControl
+			this.ribbonControl.Items.AddRange(new BarItem[] {
 				this.barAccountRcv, this.barAiredInvoice, this.barAiredInvoiceQuick, this.barAiredRptEdu,
 					this.barBillBOM, this.barButtonExit, this.barButtonHelpAbout, this.barButtonHelpContent,
 					this.bareBayOnline, this.bareBaySOManage, this.barebItemMaster, this.barFreeShip, this.barFreeShipRpt,
@@ -991,7 +991,7 @@ namespace LorveNia
 					this.mnuCfgOption, this.mnuInvFast, this.mnuInvNew, this.mnuMasterFile, this.rBBActLogIn,
 					this.rBBComCascade, this.rBBComTileH, this.rBBComTileV, this.rBBExit, this.rBBRepair, this.bbiLanguageChinese,
 					this.bbiLanguageEnglish, this.ixq, this.ixr, this.ixs, this.isd, this.ivr});
-			this.isc.Pages.AddRange(new RibbonPage[] { this.iyg, this.iyl, this.iyt, this.izd, this.izi, this.izo, this.izs });
+			this.ribbonControl.Pages.AddRange(new RibbonPage[] { this.iyg, this.iyl, this.iyt, this.izd, this.izi, this.izo, this.izs });
 			RibbonPageGroup iygGroup = new RibbonPageGroup();
 			this.iyg.Groups.AddRange(new RibbonPageGroup[] { iygGroup });
 			iygGroup.ItemLinks.Add(this.barButtonSalesInvoice);
@@ -1168,18 +1168,18 @@ namespace LorveNia
 			this.jaz.ItemLinks.Add(this.barButtonItemInvCostItemAna);
 			this.jaz.ItemLinks.Add(this.barButtonItemiInvComRe);
 			this.jaz.ItemLinks.Add(this.rBBComInAD);
-			this.isc.Dock = DockStyle.Top;
-			// irx: one tab for each screen open in the MDI area
-			this.irx.Dock = DockStyle.Top;
-			this.irx.Height = 24;
+			this.ribbonControl.Dock = DockStyle.Top;
+			// tabControl1: one tab for each screen open in the MDI area
+			this.tabControl1.Dock = DockStyle.Top;
+			this.tabControl1.Height = 24;
 			// the pieces name the same strip also tabFormControl1 and tabbedMdiChildsManager
-			this.tabFormControl1 = this.irx;
-			this.tabbedMdiChildsManager = this.irx;
+			this.tabFormControl1 = this.tabControl1;
+			this.tabbedMdiChildsManager = this.tabControl1;
 			statusStrip1.Items.AddRange(new ToolStripItem[] { toolStripStatusLabel1, toolStripStatusLabel2, toolStripProgressBar1 });
 			// FrmMain
 			this.ClientSize = new Size(1024, 700);
-			this.Controls.Add(this.irx);
-			this.Controls.Add(this.isc);
+			this.Controls.Add(this.tabControl1);
+			this.Controls.Add(this.ribbonControl);
 			this.Controls.Add(statusStrip1);
 			this.IsMdiContainer = true;
 			this.Name = "FrmMain";
@@ -1198,7 +1198,7 @@ namespace LorveNia
 			WireFileMenu();
 			WireDefaultsMenuScreens();
 			WireDefaultsMenuCustomer();
-			((System.ComponentModel.ISupportInitialize)(this.isc)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.ribbonControl)).EndInit();
 			this.ResumeLayout(false);
 			this.PerformLayout();
 		}

@@ -48,7 +48,7 @@ public partial class FrmMain : System.Windows.Forms.Form
 		// The do { ...; continue; } while (false) wrapper runs its body exactly once, since
 		// continue jumps to the false test; it behaves as a plain statement.
 		do {
-			isc.Toolbar.ItemLinks.Clear();
+			ribbonControl.Toolbar.ItemLinks.Clear();
 			continue;
 		} while (false);
 		
@@ -56,16 +56,16 @@ public partial class FrmMain : System.Windows.Forms.Form
 			// Restored right after the clear, so the loop below sees only the saved layout. With
 			// nothing saved the list stays empty, the check fails, and the default toolbar is
 			// built.
-			isc.Toolbar.RestoreLayoutFromRegistry(@"ToolbarAcc");
+			ribbonControl.Toolbar.RestoreLayoutFromRegistry(@"ToolbarAcc");
 			continue;
 		} while (false);
 		
 		System.Boolean b_1 = false, b_2 = false, b_3 = false, b_4 = false, b_5 = false, b_6 = false, b_7 = false, b_8 = false, b_9 = false, b_10 = false;
 		System.Boolean b_11 = false, b_12 = false, b_13 = false, b_14 = false, b_15 = false, b_16 = false, b_17 = false, b_18 = false, b_19 = false;
 		
-		for (System.Int32 Icnt = 0; Icnt < isc.Toolbar.ItemLinks.Count; Icnt++)
+		for (System.Int32 Icnt = 0; Icnt < ribbonControl.Toolbar.ItemLinks.Count; Icnt++)
 		{
-			string str = isc.Toolbar.ItemLinks[Icnt].Caption.ToString();
+			string str = ribbonControl.Toolbar.ItemLinks[Icnt].Caption.ToString();
 			switch (str)
 			{
 				case "":
@@ -231,27 +231,27 @@ public partial class FrmMain : System.Windows.Forms.Form
 		}
 		else
 		{
-			isc.Toolbar.ItemLinks.Clear();
-			isc.Toolbar.ItemLinks.Add(isd);
-			isc.Toolbar.ItemLinks.Add(rBBToolMoveFirst, true);
-			isc.Toolbar.ItemLinks.Add(rBBtoolMovePrevious);
-			isc.Toolbar.ItemLinks.Add(rBBtoolMoveNext);
-			isc.Toolbar.ItemLinks.Add(rBBToolMoveLast);
-			isc.Toolbar.ItemLinks.Add(rBBToolAdd, true);
-			isc.Toolbar.ItemLinks.Add(rBBToolRestore);
-			isc.Toolbar.ItemLinks.Add(rBBToolSave);
-			isc.Toolbar.ItemLinks.Add(rBBToolDelete, true);
-			isc.Toolbar.ItemLinks.Add(rBBToolRecurringSave, true);
-			isc.Toolbar.ItemLinks.Add(rBBToolRecurringUse);
-			isc.Toolbar.ItemLinks.Add(rBBToolPrint, true);
-			isc.Toolbar.ItemLinks.Add(rBBToolPreview);
-			isc.Toolbar.ItemLinks.Add(rBBToolReportEdit);
-			isc.Toolbar.ItemLinks.Add(rBBToolReportDelete);
-			isc.Toolbar.ItemLinks.Add(rBBToolExcel, true);
-			isc.Toolbar.ItemLinks.Add(rBBToolAttach);
-			isc.Toolbar.ItemLinks.Add(isi, true);
-			isc.Toolbar.ItemLinks.Add(jbw, true);
-			isc.Toolbar.ItemLinks.Add(jbv, true);
+			ribbonControl.Toolbar.ItemLinks.Clear();
+			ribbonControl.Toolbar.ItemLinks.Add(isd);
+			ribbonControl.Toolbar.ItemLinks.Add(rBBToolMoveFirst, true);
+			ribbonControl.Toolbar.ItemLinks.Add(rBBtoolMovePrevious);
+			ribbonControl.Toolbar.ItemLinks.Add(rBBtoolMoveNext);
+			ribbonControl.Toolbar.ItemLinks.Add(rBBToolMoveLast);
+			ribbonControl.Toolbar.ItemLinks.Add(rBBToolAdd, true);
+			ribbonControl.Toolbar.ItemLinks.Add(rBBToolRestore);
+			ribbonControl.Toolbar.ItemLinks.Add(rBBToolSave);
+			ribbonControl.Toolbar.ItemLinks.Add(rBBToolDelete, true);
+			ribbonControl.Toolbar.ItemLinks.Add(rBBToolRecurringSave, true);
+			ribbonControl.Toolbar.ItemLinks.Add(rBBToolRecurringUse);
+			ribbonControl.Toolbar.ItemLinks.Add(rBBToolPrint, true);
+			ribbonControl.Toolbar.ItemLinks.Add(rBBToolPreview);
+			ribbonControl.Toolbar.ItemLinks.Add(rBBToolReportEdit);
+			ribbonControl.Toolbar.ItemLinks.Add(rBBToolReportDelete);
+			ribbonControl.Toolbar.ItemLinks.Add(rBBToolExcel, true);
+			ribbonControl.Toolbar.ItemLinks.Add(rBBToolAttach);
+			ribbonControl.Toolbar.ItemLinks.Add(isi, true);
+			ribbonControl.Toolbar.ItemLinks.Add(jbw, true);
+			ribbonControl.Toolbar.ItemLinks.Add(jbv, true);
 		}
 		
 		do {
@@ -269,7 +269,7 @@ public partial class FrmMain : System.Windows.Forms.Form
 			} while (false);
 			
 			do {
-				isc.Minimized = true;
+				ribbonControl.Minimized = true;
 				continue;
 			} while (false);
 		}
@@ -288,7 +288,7 @@ public partial class FrmMain : System.Windows.Forms.Form
 					} while (false);
 					
 					do {
-						isc.Minimized = true;
+						ribbonControl.Minimized = true;
 						continue;
 					} while (false);
 				}
@@ -299,11 +299,11 @@ public partial class FrmMain : System.Windows.Forms.Form
 			// All operands before "* 0.8" are ints, so the halving truncates first. Example: width
 			// 1280 with 20 links gives (1280 - 560) / 2 = 360, then 360 * 0.8 = 288. With many
 			// links on a narrow screen the result goes negative.
-			isd.Width = (int)System.Math.Round((System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Width - isc.Toolbar.ItemLinks.Count * 28) / 2 * 0.8, 0);
+			isd.Width = (int)System.Math.Round((System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Width - ribbonControl.Toolbar.ItemLinks.Count * 28) / 2 * 0.8, 0);
 			continue;
 		} while (false);
 		
-		DevExpress.Skins.Skin currentSkin = DevExpress.Skins.CommonSkins.GetSkin(isa.LookAndFeel);
+		DevExpress.Skins.Skin currentSkin = DevExpress.Skins.CommonSkins.GetSkin(defaultLookAndFeel1.LookAndFeel);
 		
 		do {
 			pcSkillColor = currentSkin.TranslateColor(System.Drawing.SystemColors.ControlDark);
@@ -417,14 +417,14 @@ public partial class FrmMain : System.Windows.Forms.Form
 		if ((IniValue == @"Ribbon"))
 		{
 			do {
-				isc.Minimized = true;
+				ribbonControl.Minimized = true;
 				continue;
 			} while (false);
 		}
 		else
 		{
 			do {
-				isc.Minimized = false;
+				ribbonControl.Minimized = false;
 				continue;
 			} while (false);
 		}
@@ -443,7 +443,7 @@ public partial class FrmMain : System.Windows.Forms.Form
 			case "SaleTab":
 			{
 				do {
-					isc.SelectedPage = iyg;
+					ribbonControl.SelectedPage = iyg;
 					continue;
 				} while (false);
 				break;
@@ -451,7 +451,7 @@ public partial class FrmMain : System.Windows.Forms.Form
 			case "Utility":
 			{
 				do {
-					isc.SelectedPage = iyl;
+					ribbonControl.SelectedPage = iyl;
 					continue;
 				} while (false);
 				break;
@@ -459,7 +459,7 @@ public partial class FrmMain : System.Windows.Forms.Form
 			case "Print":
 			{
 				do {
-					isc.SelectedPage = iyt;
+					ribbonControl.SelectedPage = iyt;
 					continue;
 				} while (false);
 				break;
@@ -467,7 +467,7 @@ public partial class FrmMain : System.Windows.Forms.Form
 			case "Document":
 			{
 				do {
-					isc.SelectedPage = izd;
+					ribbonControl.SelectedPage = izd;
 					continue;
 				} while (false);
 				break;
@@ -475,7 +475,7 @@ public partial class FrmMain : System.Windows.Forms.Form
 			case "PurchaseTab":
 			{
 				do {
-					isc.SelectedPage = izi;
+					ribbonControl.SelectedPage = izi;
 					continue;
 				} while (false);
 				break;
@@ -483,7 +483,7 @@ public partial class FrmMain : System.Windows.Forms.Form
 			case "AccountingTab":
 			{
 				do {
-					isc.SelectedPage = izo;
+					ribbonControl.SelectedPage = izo;
 					continue;
 				} while (false);
 				break;
@@ -491,7 +491,7 @@ public partial class FrmMain : System.Windows.Forms.Form
 			case "InventoryTab":
 			{
 				do {
-					isc.SelectedPage = izs;
+					ribbonControl.SelectedPage = izs;
 					continue;
 				} while (false);
 				break;
@@ -499,7 +499,7 @@ public partial class FrmMain : System.Windows.Forms.Form
 			default:
 			{
 				do {
-					isc.SelectedPage = iyt;
+					ribbonControl.SelectedPage = iyt;
 					continue;
 				} while (false);
 				break;
@@ -532,14 +532,14 @@ public partial class FrmMain : System.Windows.Forms.Form
 			if ((IniValue == @"Foggy") | (IniValue == @"Liquid Sky") | (IniValue == @"London Liquid Sky") | (IniValue == @"Pumpkin") | (IniValue == @"Darkroom") | (IniValue == @"DevExpress Dark Style") | (IniValue == @"Office 2007 Blue") | (IniValue == @"Blue") | (IniValue == @"WXI"))
 			{
 				do {
-					isa.LookAndFeel.SkinName = IniValue;
+					defaultLookAndFeel1.LookAndFeel.SkinName = IniValue;
 					continue;
 				} while (false);
 			}
 			else
 			{
 				do {
-					isa.LookAndFeel.SkinName = @"Liquid Sky";
+					defaultLookAndFeel1.LookAndFeel.SkinName = @"Liquid Sky";
 					continue;
 				} while (false);
 			}   
@@ -547,7 +547,7 @@ public partial class FrmMain : System.Windows.Forms.Form
 		else
 		{
 			do {
-				isa.LookAndFeel.SkinName = @"Liquid Sky";
+				defaultLookAndFeel1.LookAndFeel.SkinName = @"Liquid Sky";
 				continue;
 			} while (false);
 		}
@@ -579,14 +579,14 @@ public partial class FrmMain : System.Windows.Forms.Form
 		if ((IniValue == @"Below Ribbon"))
 		{
 			do {
-				isc.ToolbarLocation = DevExpress.XtraBars.Ribbon.RibbonQuickAccessToolbarLocation.Above;
+				ribbonControl.ToolbarLocation = DevExpress.XtraBars.Ribbon.RibbonQuickAccessToolbarLocation.Above;
 				continue;
 			} while (false);
 		}
 		else
 		{
 			do {
-				isc.ToolbarLocation = DevExpress.XtraBars.Ribbon.RibbonQuickAccessToolbarLocation.Below;
+				ribbonControl.ToolbarLocation = DevExpress.XtraBars.Ribbon.RibbonQuickAccessToolbarLocation.Below;
 				continue;
 			} while (false);
 		}
@@ -983,7 +983,7 @@ public partial class FrmMain : System.Windows.Forms.Form
 		} while (false);
 		
 		do {
-			dataView1.Table = irt.FormLabel;
+			dataView1.Table = dsCommon1.FormLabel;
 			continue;
 		} while (false);
 		
@@ -998,7 +998,7 @@ public partial class FrmMain : System.Windows.Forms.Form
 		} while (false);
 		
 		do {
-			dvAccount.Table = irt.AccInformation;
+			dvAccount.Table = dsCommon1.AccInformation;
 			continue;
 		} while (false);
 		
@@ -1013,7 +1013,7 @@ public partial class FrmMain : System.Windows.Forms.Form
 		} while (false);
 		
 		do {
-			dvControlAC.Table = irt.ControlDef;
+			dvControlAC.Table = dsCommon1.ControlDef;
 			continue;
 		} while (false);
 		
@@ -1028,7 +1028,7 @@ public partial class FrmMain : System.Windows.Forms.Form
 		} while (false);
 		
 		do {
-			dvPeriodAC.Table = irt.AccPeriod;
+			dvPeriodAC.Table = dsCommon1.AccPeriod;
 			continue;
 		} while (false);
 		
@@ -1038,7 +1038,7 @@ public partial class FrmMain : System.Windows.Forms.Form
 		} while (false);
 		
 		do {
-			dvCurrencyRate.Table = irt.CurrencyTable;
+			dvCurrencyRate.Table = dsCommon1.CurrencyTable;
 			continue;
 		} while (false);
 		
@@ -1048,7 +1048,7 @@ public partial class FrmMain : System.Windows.Forms.Form
 		} while (false);
 		
 		do {
-			dvInventoryBarcode.Table = irt.InventoryBarcode;
+			dvInventoryBarcode.Table = dsCommon1.InventoryBarcode;
 			continue;
 		} while (false);
 		
@@ -1063,7 +1063,7 @@ public partial class FrmMain : System.Windows.Forms.Form
 		} while (false);
 		
 		do {
-			dvItemSet.Table = irt.InventoryManyUnits;
+			dvItemSet.Table = dsCommon1.InventoryManyUnits;
 			continue;
 		} while (false);
 		
@@ -1073,7 +1073,7 @@ public partial class FrmMain : System.Windows.Forms.Form
 		} while (false);
 		
 		do {
-			dvMiscTable.Table = irt.MiscTable;
+			dvMiscTable.Table = dsCommon1.MiscTable;
 			continue;
 		} while (false);
 		#endregion 
@@ -1163,17 +1163,17 @@ public partial class FrmMain : System.Windows.Forms.Form
 				} while (false);
 				
 				do {
-					ird = dbprovider.GetCommand();
+					dbCommand = dbprovider.GetCommand();
 					continue;
 				} while (false);
 				
 				do {
-					ird.Connection = ConnectionDb;
+					dbCommand.Connection = ConnectionDb;
 					continue;
 				} while (false);
 				
 				do {
-					ird.CommandText = "Select STDBOpt From CompInfo";
+					dbCommand.CommandText = "Select STDBOpt From CompInfo";
 					continue;
 				} while (false);
 				
@@ -1303,7 +1303,7 @@ public partial class FrmMain : System.Windows.Forms.Form
 			} while (false);
 			
 			do {
-				irx.Visible = false;
+				tabControl1.Visible = false;
 				continue;
 			} while (false);
 			if (pbOK)
@@ -1439,7 +1439,7 @@ public partial class FrmMain : System.Windows.Forms.Form
 					try
 					{
 						AppName = @"Sample Ledger";
-						ird.CommandText = "Select AppName='Sample Ledger'";
+						dbCommand.CommandText = "Select AppName='Sample Ledger'";
 						if (!string.IsNullOrEmpty(AppName))
 						{
 							coConfig.SetValue("AppName", AppName);
@@ -1447,20 +1447,20 @@ public partial class FrmMain : System.Windows.Forms.Form
 					}
 					catch
 					{
-						ird.CommandText = "Select AppName=''";
+						dbCommand.CommandText = "Select AppName=''";
 					}
 				}
 				else
 				{
 					do {
-						ird.CommandText = "Select AppName='" + AppName.Replace("'", "''") + "'";
+						dbCommand.CommandText = "Select AppName='" + AppName.Replace("'", "''") + "'";
 						continue;
 					} while (false);
 				}
 				
 				try
 				{
-					irt.FormLabel.Load(ird.ExecuteReader());
+					dsCommon1.FormLabel.Load(dbCommand.ExecuteReader());
 				}
 				catch
 				{
@@ -1468,13 +1468,13 @@ public partial class FrmMain : System.Windows.Forms.Form
 				#endregion
 
 				do {
-					ird.CommandText = "Select Count(*) From Item";
+					dbCommand.CommandText = "Select Count(*) From Item";
 					continue;
 				} while (false);
 				
 				// Fewer than 10000 items turns on pbIsOnlineInv. A null count makes int.Parse
 				// throw here, with no catch around it.
-				if (int.Parse(ird.ExecuteScalar().ToString()) < 10000)
+				if (int.Parse(dbCommand.ExecuteScalar().ToString()) < 10000)
 				{
 					do {
 						pbIsOnlineInv = true;
@@ -1723,35 +1723,35 @@ public partial class FrmMain : System.Windows.Forms.Form
 					// Font and Font Size from State.xml take precedence over the registry values.
 					// If either key is missing, the registry value read above is used. A failed
 					// parse or font creation falls back to pfFont.
-					this.irn = new System.Drawing.Font(sFontFamily, int.Parse(sFontSize), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+					this.ribbonFont = new System.Drawing.Font(sFontFamily, int.Parse(sFontSize), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
 				}
 				catch
 				{
-					this.irn = pfFont;
+					this.ribbonFont = pfFont;
 				}
 				
 				do {
-					isb.Controller.AppearancesRibbon.Item.Font = this.irn;
+					defaultBarAndDockingController1.Controller.AppearancesRibbon.Item.Font = this.ribbonFont;
 					continue;
 				} while (false);
 				
 				do {
-					isb.Controller.AppearancesRibbon.PageHeader.Font = this.irn;
+					defaultBarAndDockingController1.Controller.AppearancesRibbon.PageHeader.Font = this.ribbonFont;
 					continue;
 				} while (false);
 				
 				do {
-					isb.Controller.AppearancesRibbon.PageGroupCaption.Font = this.irn;
+					defaultBarAndDockingController1.Controller.AppearancesRibbon.PageGroupCaption.Font = this.ribbonFont;
 					continue;
 				} while (false);
 				
 				do {
-					isb.Controller.AppearancesBar.Bar.Font = this.irn;
+					defaultBarAndDockingController1.Controller.AppearancesBar.Bar.Font = this.ribbonFont;
 					continue;
 				} while (false);
 				
 				do {
-					isb.Controller.AppearancesBar.ItemsFont = this.irn;
+					defaultBarAndDockingController1.Controller.AppearancesBar.ItemsFont = this.ribbonFont;
 					continue;
 				} while (false);
 
@@ -1773,13 +1773,13 @@ public partial class FrmMain : System.Windows.Forms.Form
 
 				#region ControlPara
 				do {
-					ird.CommandText = "Select PNoteInfo,PText From ControlPara";
+					dbCommand.CommandText = "Select PNoteInfo,PText From ControlPara";
 					continue;
 				} while (false);
 				
 				try
 				{
-					irt.ControlPara.Load(ird.ExecuteReader());
+					dsCommon1.ControlPara.Load(dbCommand.ExecuteReader());
 				}
 				catch
 				{
@@ -1791,28 +1791,28 @@ public partial class FrmMain : System.Windows.Forms.Form
 				// target to 0 when PText is not a number. Note the differing defaults: the first
 				// boolean options are true for anything but "No", the middle ones only for "Yes",
 				// and those from "Use Inventory" on also count an empty PText as "Yes".
-				if (irt.ControlPara.DefaultView.Count > 0)
+				if (dsCommon1.ControlPara.DefaultView.Count > 0)
 				{
-					for (System.Int32 Icnt = 0; Icnt < irt.ControlPara.DefaultView.Count; Icnt++)
+					for (System.Int32 Icnt = 0; Icnt < dsCommon1.ControlPara.DefaultView.Count; Icnt++)
 					{
-                        if (irt.ControlPara.DefaultView[Icnt]["PNoteInfo"].ToString() == "Price Decimal")
+                        if (dsCommon1.ControlPara.DefaultView[Icnt]["PNoteInfo"].ToString() == "Price Decimal")
 						{
-							int.TryParse(irt.ControlPara.DefaultView[Icnt]["PText"].ToString(), out piDecimalC);
+							int.TryParse(dsCommon1.ControlPara.DefaultView[Icnt]["PText"].ToString(), out piDecimalC);
 							continue;
 						}
-                        if (irt.ControlPara.DefaultView[Icnt]["PNoteInfo"].ToString() == "Currency Decimal")
+                        if (dsCommon1.ControlPara.DefaultView[Icnt]["PNoteInfo"].ToString() == "Currency Decimal")
 						{
-							int.TryParse(irt.ControlPara.DefaultView[Icnt]["PText"].ToString(), out piDecimalCur);
+							int.TryParse(dsCommon1.ControlPara.DefaultView[Icnt]["PText"].ToString(), out piDecimalCur);
 							continue;
 						}
-                        if (irt.ControlPara.DefaultView[Icnt]["PNoteInfo"].ToString() == "Show Serial Number")
+                        if (dsCommon1.ControlPara.DefaultView[Icnt]["PNoteInfo"].ToString() == "Show Serial Number")
 						{
-							int.TryParse(irt.ControlPara.DefaultView[Icnt]["PText"].ToString(), out piSerial);
+							int.TryParse(dsCommon1.ControlPara.DefaultView[Icnt]["PText"].ToString(), out piSerial);
 							continue;
 						}
-                        if (irt.ControlPara.DefaultView[Icnt]["PNoteInfo"].ToString() == "Show Project/Department")
+                        if (dsCommon1.ControlPara.DefaultView[Icnt]["PNoteInfo"].ToString() == "Show Project/Department")
 						{
-							if (irt.ControlPara.DefaultView[Icnt]["PText"].ToString() == "No")
+							if (dsCommon1.ControlPara.DefaultView[Icnt]["PText"].ToString() == "No")
 							{
 								pbIsJob = false;
 								continue;
@@ -1823,9 +1823,9 @@ public partial class FrmMain : System.Windows.Forms.Form
 								continue;
 							}
 						}
-                        if (irt.ControlPara.DefaultView[Icnt]["PNoteInfo"].ToString() == "Over Limit PO")
+                        if (dsCommon1.ControlPara.DefaultView[Icnt]["PNoteInfo"].ToString() == "Over Limit PO")
 						{
-							if (irt.ControlPara.DefaultView[Icnt]["PText"].ToString() == "No")
+							if (dsCommon1.ControlPara.DefaultView[Icnt]["PText"].ToString() == "No")
 							{
 								pbIsOverPO = false;
 								continue;
@@ -1837,9 +1837,9 @@ public partial class FrmMain : System.Windows.Forms.Form
 							}
 						}
 						
-                        if (irt.ControlPara.DefaultView[Icnt]["PNoteInfo"].ToString() == "Over Limit AR")
+                        if (dsCommon1.ControlPara.DefaultView[Icnt]["PNoteInfo"].ToString() == "Over Limit AR")
 						{
-							if (irt.ControlPara.DefaultView[Icnt]["PText"].ToString() == "No")
+							if (dsCommon1.ControlPara.DefaultView[Icnt]["PText"].ToString() == "No")
 							{
 								pbIsOverCredit = false;
 								continue;
@@ -1851,9 +1851,9 @@ public partial class FrmMain : System.Windows.Forms.Form
 							}
 						}
 						
-                        if (irt.ControlPara.DefaultView[Icnt]["PNoteInfo"].ToString() == "Show Multiple Exchange Rate Currency")
+                        if (dsCommon1.ControlPara.DefaultView[Icnt]["PNoteInfo"].ToString() == "Show Multiple Exchange Rate Currency")
 						{
-							if (irt.ControlPara.DefaultView[Icnt]["PText"].ToString() == "No")
+							if (dsCommon1.ControlPara.DefaultView[Icnt]["PText"].ToString() == "No")
 							{
 								pbIsCurrency = false;
 								continue;
@@ -1865,15 +1865,15 @@ public partial class FrmMain : System.Windows.Forms.Form
 							}
 						}
 						
-                        if (irt.ControlPara.DefaultView[Icnt]["PNoteInfo"].ToString() == "Item-Expire Day")
+                        if (dsCommon1.ControlPara.DefaultView[Icnt]["PNoteInfo"].ToString() == "Item-Expire Day")
 						{
-							int.TryParse(irt.ControlPara.DefaultView[Icnt]["PText"].ToString(), out piExpiryDays);
+							int.TryParse(dsCommon1.ControlPara.DefaultView[Icnt]["PText"].ToString(), out piExpiryDays);
 							continue;
 						}
 						
-                        if (irt.ControlPara.DefaultView[Icnt]["PNoteInfo"].ToString() == "Volume Discounts for SO")
+                        if (dsCommon1.ControlPara.DefaultView[Icnt]["PNoteInfo"].ToString() == "Volume Discounts for SO")
 						{
-							if (irt.ControlPara.DefaultView[Icnt]["PText"].ToString() == "No")
+							if (dsCommon1.ControlPara.DefaultView[Icnt]["PText"].ToString() == "No")
 							{
 								pbIsVolDisSO = false;
 								continue;
@@ -1885,9 +1885,9 @@ public partial class FrmMain : System.Windows.Forms.Form
 							}
 						}
 						
-                        if (irt.ControlPara.DefaultView[Icnt]["PNoteInfo"].ToString() == "Volume Discounts for POS")
+                        if (dsCommon1.ControlPara.DefaultView[Icnt]["PNoteInfo"].ToString() == "Volume Discounts for POS")
 						{
-							if (irt.ControlPara.DefaultView[Icnt]["PText"].ToString() == "No")
+							if (dsCommon1.ControlPara.DefaultView[Icnt]["PText"].ToString() == "No")
 							{
 								pbIsVolDisPOS = false;
 								continue;
@@ -1899,9 +1899,9 @@ public partial class FrmMain : System.Windows.Forms.Form
 							}
 						}
 						
-                        if (irt.ControlPara.DefaultView[Icnt]["PNoteInfo"].ToString() == "Grid Next Line (POS)")
+                        if (dsCommon1.ControlPara.DefaultView[Icnt]["PNoteInfo"].ToString() == "Grid Next Line (POS)")
 						{
-							if (irt.ControlPara.DefaultView[Icnt]["PText"].ToString() == "Yes")
+							if (dsCommon1.ControlPara.DefaultView[Icnt]["PText"].ToString() == "Yes")
 							{
 								pbIsPOSNextLine = true;
 								continue;
@@ -1913,9 +1913,9 @@ public partial class FrmMain : System.Windows.Forms.Form
 							}
 						}
 						
-                        if (irt.ControlPara.DefaultView[Icnt]["PNoteInfo"].ToString() == "Show Image")
+                        if (dsCommon1.ControlPara.DefaultView[Icnt]["PNoteInfo"].ToString() == "Show Image")
 						{
-							if (irt.ControlPara.DefaultView[Icnt]["PText"].ToString() == "Yes")
+							if (dsCommon1.ControlPara.DefaultView[Icnt]["PText"].ToString() == "Yes")
 							{
 								pbIsShowImage = true;
 								continue;
@@ -1927,9 +1927,9 @@ public partial class FrmMain : System.Windows.Forms.Form
 							}
 						}
 						
-                        if (irt.ControlPara.DefaultView[Icnt]["PNoteInfo"].ToString() == "Blank Cheque Date")
+                        if (dsCommon1.ControlPara.DefaultView[Icnt]["PNoteInfo"].ToString() == "Blank Cheque Date")
 						{
-							if (irt.ControlPara.DefaultView[Icnt]["PText"].ToString() == "Yes")
+							if (dsCommon1.ControlPara.DefaultView[Icnt]["PText"].ToString() == "Yes")
 							{
 								pbIsCheckDateJD = true;
 								continue;
@@ -1941,9 +1941,9 @@ public partial class FrmMain : System.Windows.Forms.Form
 							}
 						}
 						
-                        if (irt.ControlPara.DefaultView[Icnt]["PNoteInfo"].ToString() == "Point of Sales Round Currency")
+                        if (dsCommon1.ControlPara.DefaultView[Icnt]["PNoteInfo"].ToString() == "Point of Sales Round Currency")
 						{
-							if (irt.ControlPara.DefaultView[Icnt]["PText"].ToString() == "Yes")
+							if (dsCommon1.ControlPara.DefaultView[Icnt]["PText"].ToString() == "Yes")
 							{
 								// "Yes" selects banker's rounding: 2.5 rounds to 2 and 3.5 to 4.
 								// Any other value selects AwayFromZero, where 2.5 rounds to 3.
@@ -1957,9 +1957,9 @@ public partial class FrmMain : System.Windows.Forms.Form
 							}
 						}
 						
-                        if (irt.ControlPara.DefaultView[Icnt]["PNoteInfo"].ToString() == "Tax Calculation")
+                        if (dsCommon1.ControlPara.DefaultView[Icnt]["PNoteInfo"].ToString() == "Tax Calculation")
 						{
-							if (irt.ControlPara.DefaultView[Icnt]["PText"].ToString() == "Yes")
+							if (dsCommon1.ControlPara.DefaultView[Icnt]["PText"].ToString() == "Yes")
 							{
 								pbTaxOnTotal = true;
 								continue;
@@ -1971,9 +1971,9 @@ public partial class FrmMain : System.Windows.Forms.Form
 							}
 						}
 						
-                        if (irt.ControlPara.DefaultView[Icnt]["PNoteInfo"].ToString() == "Show Raw Sales Report Size")
+                        if (dsCommon1.ControlPara.DefaultView[Icnt]["PNoteInfo"].ToString() == "Show Raw Sales Report Size")
 						{
-							if (irt.ControlPara.DefaultView[Icnt]["PText"].ToString() == "Yes")
+							if (dsCommon1.ControlPara.DefaultView[Icnt]["PText"].ToString() == "Yes")
 							{
 								pbIsRawSales = true;
 								continue;
@@ -1985,9 +1985,9 @@ public partial class FrmMain : System.Windows.Forms.Form
 							}
 						}
 						
-                        if (irt.ControlPara.DefaultView[Icnt]["PNoteInfo"].ToString() == "Number Generate By Module")
+                        if (dsCommon1.ControlPara.DefaultView[Icnt]["PNoteInfo"].ToString() == "Number Generate By Module")
 						{
-							if (irt.ControlPara.DefaultView[Icnt]["PText"].ToString() == "Yes")
+							if (dsCommon1.ControlPara.DefaultView[Icnt]["PText"].ToString() == "Yes")
 							{
 								pbIsNoByModule = true;
 								continue;
@@ -1999,9 +1999,9 @@ public partial class FrmMain : System.Windows.Forms.Form
 							}
 						}
 						
-                        if (irt.ControlPara.DefaultView[Icnt]["PNoteInfo"].ToString() == "Bill Receipt Non-Accountability")
+                        if (dsCommon1.ControlPara.DefaultView[Icnt]["PNoteInfo"].ToString() == "Bill Receipt Non-Accountability")
 						{
-							if (irt.ControlPara.DefaultView[Icnt]["PText"].ToString() == "Yes")
+							if (dsCommon1.ControlPara.DefaultView[Icnt]["PText"].ToString() == "Yes")
 							{
 								pbIsBillRecGL = true;
 								continue;
@@ -2013,9 +2013,9 @@ public partial class FrmMain : System.Windows.Forms.Form
 							}
 						}
 						
-                        if (irt.ControlPara.DefaultView[Icnt]["PNoteInfo"].ToString() == "Warning Module")
+                        if (dsCommon1.ControlPara.DefaultView[Icnt]["PNoteInfo"].ToString() == "Warning Module")
 						{
-							if (irt.ControlPara.DefaultView[Icnt]["PText"].ToString() == "Yes")
+							if (dsCommon1.ControlPara.DefaultView[Icnt]["PText"].ToString() == "Yes")
 							{
 								pbIsWarningOn = true;
 								continue;
@@ -2027,9 +2027,9 @@ public partial class FrmMain : System.Windows.Forms.Form
 							}
 						}
 						
-                        if (irt.ControlPara.DefaultView[Icnt]["PNoteInfo"].ToString() == "Print Discount POS Version")
+                        if (dsCommon1.ControlPara.DefaultView[Icnt]["PNoteInfo"].ToString() == "Print Discount POS Version")
 						{
-							if (irt.ControlPara.DefaultView[Icnt]["PText"].ToString() == "Yes")
+							if (dsCommon1.ControlPara.DefaultView[Icnt]["PText"].ToString() == "Yes")
 							{
 								pbIsNoPOSODesc = true;
 								pbIsEngThai = false;
@@ -2040,7 +2040,7 @@ public partial class FrmMain : System.Windows.Forms.Form
 								// Three-way option: "Yes" suppresses the discount description,
 								// "English+Thai" turns on the bilingual flag, and any other text
 								// clears both.
-								if (irt.ControlPara.DefaultView[Icnt]["PText"].ToString() == "English+Thai")
+								if (dsCommon1.ControlPara.DefaultView[Icnt]["PText"].ToString() == "English+Thai")
 								{
 									pbIsNoPOSODesc = false;
 									pbIsEngThai = true;
@@ -2055,9 +2055,9 @@ public partial class FrmMain : System.Windows.Forms.Form
 							}
 						}
 						
-                        if (irt.ControlPara.DefaultView[Icnt]["PNoteInfo"].ToString() == "Use Inventory")
+                        if (dsCommon1.ControlPara.DefaultView[Icnt]["PNoteInfo"].ToString() == "Use Inventory")
 						{
-							if ((irt.ControlPara.DefaultView[Icnt]["PText"].ToString() == "Yes") | (string.IsNullOrEmpty(irt.ControlPara.DefaultView[Icnt]["PText"].ToString())))
+							if ((dsCommon1.ControlPara.DefaultView[Icnt]["PText"].ToString() == "Yes") | (string.IsNullOrEmpty(dsCommon1.ControlPara.DefaultView[Icnt]["PText"].ToString())))
 							{
 								pbIsInventory = true;
 								continue;
@@ -2069,9 +2069,9 @@ public partial class FrmMain : System.Windows.Forms.Form
 							}
 						}
 						
-                        if (irt.ControlPara.DefaultView[Icnt]["PNoteInfo"].ToString() == "Use Loyalty Points Discount")
+                        if (dsCommon1.ControlPara.DefaultView[Icnt]["PNoteInfo"].ToString() == "Use Loyalty Points Discount")
 						{
-							if ((irt.ControlPara.DefaultView[Icnt]["PText"].ToString() == "Yes") | (string.IsNullOrEmpty(irt.ControlPara.DefaultView[Icnt]["PText"].ToString())))
+							if ((dsCommon1.ControlPara.DefaultView[Icnt]["PText"].ToString() == "Yes") | (string.IsNullOrEmpty(dsCommon1.ControlPara.DefaultView[Icnt]["PText"].ToString())))
 							{
 								pbIsLPDiscount = true;
 								continue;
@@ -2083,9 +2083,9 @@ public partial class FrmMain : System.Windows.Forms.Form
 							}
 						}
 						
-                        if (irt.ControlPara.DefaultView[Icnt]["PNoteInfo"].ToString() == "Quantity Only")
+                        if (dsCommon1.ControlPara.DefaultView[Icnt]["PNoteInfo"].ToString() == "Quantity Only")
 						{
-							if ((irt.ControlPara.DefaultView[Icnt]["PText"].ToString() == "Yes") | (string.IsNullOrEmpty(irt.ControlPara.DefaultView[Icnt]["PText"].ToString())))
+							if ((dsCommon1.ControlPara.DefaultView[Icnt]["PText"].ToString() == "Yes") | (string.IsNullOrEmpty(dsCommon1.ControlPara.DefaultView[Icnt]["PText"].ToString())))
 							{
 								pbIsQuantityOnly = true;
 								continue;
@@ -2097,9 +2097,9 @@ public partial class FrmMain : System.Windows.Forms.Form
 							}
 						}
 						
-                        if (irt.ControlPara.DefaultView[Icnt]["PNoteInfo"].ToString() == "Allow Edit Consignment Stock In NT")
+                        if (dsCommon1.ControlPara.DefaultView[Icnt]["PNoteInfo"].ToString() == "Allow Edit Consignment Stock In NT")
 						{
-							if ((irt.ControlPara.DefaultView[Icnt]["PText"].ToString() == "Yes") | (string.IsNullOrEmpty(irt.ControlPara.DefaultView[Icnt]["PText"].ToString())))
+							if ((dsCommon1.ControlPara.DefaultView[Icnt]["PText"].ToString() == "Yes") | (string.IsNullOrEmpty(dsCommon1.ControlPara.DefaultView[Icnt]["PText"].ToString())))
 							{
 								pbIsConsignmentNT = true;
 								continue;
@@ -2111,9 +2111,9 @@ public partial class FrmMain : System.Windows.Forms.Form
 							}
 						}
 						
-                        if (irt.ControlPara.DefaultView[Icnt]["PNoteInfo"].ToString() == "Module No Re-Use")
+                        if (dsCommon1.ControlPara.DefaultView[Icnt]["PNoteInfo"].ToString() == "Module No Re-Use")
 						{
-							if ((irt.ControlPara.DefaultView[Icnt]["PText"].ToString() == "Yes") | (string.IsNullOrEmpty(irt.ControlPara.DefaultView[Icnt]["PText"].ToString())))
+							if ((dsCommon1.ControlPara.DefaultView[Icnt]["PText"].ToString() == "Yes") | (string.IsNullOrEmpty(dsCommon1.ControlPara.DefaultView[Icnt]["PText"].ToString())))
 							{
 								pbIsReUseNo = true;
 								continue;
@@ -2125,9 +2125,9 @@ public partial class FrmMain : System.Windows.Forms.Form
 							}
 						}
 						
-                        if (irt.ControlPara.DefaultView[Icnt]["PNoteInfo"].ToString() == "Module Descripton Optional")
+                        if (dsCommon1.ControlPara.DefaultView[Icnt]["PNoteInfo"].ToString() == "Module Descripton Optional")
 						{
-							if ((irt.ControlPara.DefaultView[Icnt]["PText"].ToString() == "Yes") | (string.IsNullOrEmpty(irt.ControlPara.DefaultView[Icnt]["PText"].ToString())))
+							if ((dsCommon1.ControlPara.DefaultView[Icnt]["PText"].ToString() == "Yes") | (string.IsNullOrEmpty(dsCommon1.ControlPara.DefaultView[Icnt]["PText"].ToString())))
 							{
 								pbIsNoDescription = true;
 								continue;
@@ -2139,9 +2139,9 @@ public partial class FrmMain : System.Windows.Forms.Form
 							}
 						}
 						
-                        if (irt.ControlPara.DefaultView[Icnt]["PNoteInfo"].ToString() == "Module Approval")
+                        if (dsCommon1.ControlPara.DefaultView[Icnt]["PNoteInfo"].ToString() == "Module Approval")
 						{
-							if ((irt.ControlPara.DefaultView[Icnt]["PText"].ToString() == "Yes") | (string.IsNullOrEmpty(irt.ControlPara.DefaultView[Icnt]["PText"].ToString())))
+							if ((dsCommon1.ControlPara.DefaultView[Icnt]["PText"].ToString() == "Yes") | (string.IsNullOrEmpty(dsCommon1.ControlPara.DefaultView[Icnt]["PText"].ToString())))
 							{
 								pbIsApprove = true;
 								continue;
@@ -2156,7 +2156,7 @@ public partial class FrmMain : System.Windows.Forms.Form
 					} // for
 					// The rows are cleared after reading, so ControlPara holds nothing once
 					// startup ends.
-					irt.ControlPara.Clear();
+					dsCommon1.ControlPara.Clear();
 				}
 				#endregion
 

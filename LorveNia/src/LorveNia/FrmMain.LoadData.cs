@@ -20,54 +20,54 @@ namespace LorveNia
 		/// </summary>
 		private void LoadData()
 		{
-			ird.CommandText = "SELECT * FROM AccInformation";
+			dbCommand.CommandText = "SELECT * FROM AccInformation";
 
 			// Any read failure is ignored and the cached table keeps whatever it already held.
 			try
 			{
-				irt.AccInformation.Load(ird.ExecuteReader());
+				dsCommon1.AccInformation.Load(dbCommand.ExecuteReader());
 			}
 			catch
 			{
 			}
 
 			//load period ac file
-			ird.CommandText = "SELECT * FROM AccPeriod";
+			dbCommand.CommandText = "SELECT * FROM AccPeriod";
 
 			try
 			{
-				irt.AccPeriod.Load(ird.ExecuteReader());
+				dsCommon1.AccPeriod.Load(dbCommand.ExecuteReader());
 			}
 			catch
 			{
 			}
 
-			ird.CommandText = "SELECT * FROM ControlDef where IsActive = " + pszFalse + "and Type <> 'GRID'";
+			dbCommand.CommandText = "SELECT * FROM ControlDef where IsActive = " + pszFalse + "and Type <> 'GRID'";
 			try
 			{
-				irt.ControlDef.Load(ird.ExecuteReader());
+				dsCommon1.ControlDef.Load(dbCommand.ExecuteReader());
 			}
 			catch
 			{
 			}
 
-			ird.CommandText = "SELECT * FROM InventoryBarcode";
+			dbCommand.CommandText = "SELECT * FROM InventoryBarcode";
 			try
 			{
-				irt.InventoryBarcode.Load(ird.ExecuteReader());
+				dsCommon1.InventoryBarcode.Load(dbCommand.ExecuteReader());
 			}
 			catch
 			{
 				// If the barcode table cannot be read, it is created with a single column and read
 				// again.
-				ird.CommandText = "CREATE TABLE [InventoryBarcode](BarcodeNumber Nvarchar(25))";
-				ird.ExecuteNonQuery();
+				dbCommand.CommandText = "CREATE TABLE [InventoryBarcode](BarcodeNumber Nvarchar(25))";
+				dbCommand.ExecuteNonQuery();
 
-				ird.CommandText = "SELECT * FROM InventoryBarcode";
+				dbCommand.CommandText = "SELECT * FROM InventoryBarcode";
 				
 				try
 				{
-					irt.InventoryBarcode.Load(ird.ExecuteReader());
+					dsCommon1.InventoryBarcode.Load(dbCommand.ExecuteReader());
 				}
 				catch
 				{
@@ -76,41 +76,41 @@ namespace LorveNia
 
 			// The Vietnamese unit table is used for any language other than English.
 			if (psLanguage == "English")
-				ird.CommandText = "SELECT * FROM InventoryManyUnits";
+				dbCommand.CommandText = "SELECT * FROM InventoryManyUnits";
 			else
-				ird.CommandText = "SELECT * FROM InventoryManyUnitsVie";
+				dbCommand.CommandText = "SELECT * FROM InventoryManyUnitsVie";
 			
 			try
 			{
-				irt.InventoryManyUnits.Load(ird.ExecuteReader());
+				dsCommon1.InventoryManyUnits.Load(dbCommand.ExecuteReader());
 			}
 			catch
 			{
 			}
 
-			ird.CommandText = "SELECT * FROM MiscTable";
+			dbCommand.CommandText = "SELECT * FROM MiscTable";
 			try
 			{
-				irt.MiscTable.Load(ird.ExecuteReader());
+				dsCommon1.MiscTable.Load(dbCommand.ExecuteReader());
 			}
 			catch
 			{
 			}
 
-			ird.CommandText = "SELECT Value FROM MiscTable WHERE MainType = 'T1' AND Code17 <> " + pszFalse;
+			dbCommand.CommandText = "SELECT Value FROM MiscTable WHERE MainType = 'T1' AND Code17 <> " + pszFalse;
 			try
 			{
 				// If there is no T1 row, ExecuteScalar returns null. ToString then throws, so the
 				// tax rate falls back to 0.
-				pdTaxRate = Double.Parse(ird.ExecuteScalar().ToString());
+				pdTaxRate = Double.Parse(dbCommand.ExecuteScalar().ToString());
 			}
 			catch
 			{
 				pdTaxRate = 0;
 			}
 
-			ird.CommandText = "SELECT MiscGroupType.Code, MiscGroupType.Description FROM MiscGroupAlloc LEFT OUTER JOIN MiscGroupType ON MiscGroupAlloc.AllocateCode = MiscGroupType.Code";
-			DbDataReader res = ird.ExecuteReader();
+			dbCommand.CommandText = "SELECT MiscGroupType.Code, MiscGroupType.Description FROM MiscGroupAlloc LEFT OUTER JOIN MiscGroupType ON MiscGroupAlloc.AllocateCode = MiscGroupType.Code";
+			DbDataReader res = dbCommand.ExecuteReader();
 			while (res.Read())
 			{
 				try
@@ -128,10 +128,10 @@ namespace LorveNia
 
 			// The W8 and T8 codes are appended to the same list after the allocation groups.
 			if (psLanguage == "English")
-				ird.CommandText = "SELECT MainType, Code, Description FROM MiscTable where MainType IN ('W8','T8') order by MainType,Code";
+				dbCommand.CommandText = "SELECT MainType, Code, Description FROM MiscTable where MainType IN ('W8','T8') order by MainType,Code";
 			else
-				ird.CommandText = "SELECT MainType, Code, DescriptionVie as Description FROM MiscTable where MainType IN ('W8','T8') order by MainType,Code";
-			DbDataReader res1 = ird.ExecuteReader();
+				dbCommand.CommandText = "SELECT MainType, Code, DescriptionVie as Description FROM MiscTable where MainType IN ('W8','T8') order by MainType,Code";
+			DbDataReader res1 = dbCommand.ExecuteReader();
 
 			while (res1.Read())
 			{
@@ -165,7 +165,7 @@ namespace LorveNia
 
 			try
 			{
-				irt.CurrencyTable.Load(iri.ExecuteReader());
+				dsCommon1.CurrencyTable.Load(iri.ExecuteReader());
 			}
 			catch
 			{
@@ -667,22 +667,22 @@ namespace LorveNia
 			}
 			else
 			{
-				irv.Title = "Open";
-				irv.RestoreDirectory = true;
-				irv.FileName = System.Windows.Forms.Application.StartupPath + "\\DataHeThongAcc.mdb";
-				irv.Filter = "File Excel|*.mdb";
+				openFileDialog1.Title = "Open";
+				openFileDialog1.RestoreDirectory = true;
+				openFileDialog1.FileName = System.Windows.Forms.Application.StartupPath + "\\DataHeThongAcc.mdb";
+				openFileDialog1.Filter = "File Excel|*.mdb";
 
-				if (irv.ShowDialog() == DialogResult.OK)
+				if (openFileDialog1.ShowDialog() == DialogResult.OK)
 				{
-					string iiw = irv.FileName;
+					string iiw = openFileDialog1.FileName;
 					iiw = System.IO.Path.GetExtension(iiw);
 
 					// The extension is compared in upper case, so .mdb and .MDB are both accepted.
-					if (irv.FileName != string.Empty & iiw.ToUpper() == ".MDB")
+					if (openFileDialog1.FileName != string.Empty & iiw.ToUpper() == ".MDB")
 					{
-						psFile = irv.FileName;
+						psFile = openFileDialog1.FileName;
 						System.Resources.IResourceWriter iix = new System.Resources.ResourceWriter(psResource);
-						iix.AddResource("FileResource", irv.FileName);
+						iix.AddResource("FileResource", openFileDialog1.FileName);
 						iix.AddResource("DataLanguage", strEN);
 						iix.AddResource("Languag", iim);
 						iix.AddResource("LimitKeyNgay", iin);
@@ -697,7 +697,7 @@ namespace LorveNia
 					pbOK = false;
 				}
 
-				irv.Dispose();
+				openFileDialog1.Dispose();
 			}
 
 			// The connection string is rebuilt after psFile may have changed.
@@ -717,9 +717,9 @@ namespace LorveNia
 			pbOK = true;
 			Boolean iiz = false;
 
-			ird.CommandText = "SELECT * FROM SystemInformation";
+			dbCommand.CommandText = "SELECT * FROM SystemInformation";
 
-			DbDataReader ijr = ird.ExecuteReader();
+			DbDataReader ijr = dbCommand.ExecuteReader();
 			// Only the first row of SystemInformation is used.
 			if (ijr.Read())
 			{

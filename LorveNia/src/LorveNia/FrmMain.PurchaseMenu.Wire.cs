@@ -18,8 +18,8 @@ namespace LorveNia
 			this.barButtonExit.ItemClick += new ItemClickEventHandler(this.barButtonExit_ItemClick);
 			this.barButtonSOExtendOD.ItemClick += new ItemClickEventHandler(this.barButtonSOExtendOD_ItemClick);
 			this.barButtonViedo.ItemClick += new ItemClickEventHandler(this.barButtonViedo_ItemClick);
-			this.irx.Click += new System.EventHandler(this.tabControl1_Click);
-			this.irx.MouseDown += new System.Windows.Forms.MouseEventHandler(this.tabControl1_MouseDown);
+			this.tabControl1.Click += new System.EventHandler(this.tabControl1_Click);
+			this.tabControl1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.tabControl1_MouseDown);
 			this.barButtonPurchaseOrderHis.ItemClick += new ItemClickEventHandler(this.barButtonPurchaseOrderHis_ItemClick);
 			this.barButtonPurchaseAdj.ItemClick += new ItemClickEventHandler(this.barButtonPurchaseAdj_ItemClick);
 			this.barButtonPurchaseCAN.ItemClick += new ItemClickEventHandler(this.barButtonPurchaseCAN_ItemClick);

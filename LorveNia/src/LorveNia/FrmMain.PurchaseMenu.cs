@@ -24,15 +24,15 @@ namespace LorveNia
 			MDIForm frm = new FrmPurchaseCC();
 			frm.MdiParent = this;
 			frm.Text = this.barButtonPurchaseCC.Caption;
-			frm.TabCtrl=irx;
+			frm.TabCtrl=tabControl1;
 			TabPage oTabPag = new TabPage();
-			oTabPag.Parent=irx;
+			oTabPag.Parent=tabControl1;
 			oTabPag.Text=frm.Text;
 			oTabPag.Show();
 			frm.TabPag=oTabPag;
 			childCount++;
 			
-			irx.SelectedTab=oTabPag;
+			tabControl1.SelectedTab=oTabPag;
 			frm.Show();
 			
 		}
@@ -50,14 +50,14 @@ namespace LorveNia
 			MDIForm frm = new FrmPurchaseReportsM();
 			frm.MdiParent = this;
 			frm.Text = this.barButtonPurchaseReportsM.Caption;
-			frm.TabCtrl=irx;
+			frm.TabCtrl=tabControl1;
 			TabPage oTabPag = new TabPage();
-			oTabPag.Parent=irx;
+			oTabPag.Parent=tabControl1;
 			oTabPag.Text=frm.Text;
 			oTabPag.Show();
 			frm.TabPag=oTabPag;
 			childCount++;
-			irx.SelectedTab=oTabPag;
+			tabControl1.SelectedTab=oTabPag;
 			frm.Show();
 			
 		}
@@ -75,14 +75,14 @@ namespace LorveNia
 			MDIForm frm = new FrmPurchaseReports();
 			frm.MdiParent = this;
 			frm.Text = this.barButtonPurchaseReports.Caption;
-			frm.TabCtrl=irx;
+			frm.TabCtrl=tabControl1;
 			TabPage oTabPag = new TabPage();
-			oTabPag.Parent=irx;
+			oTabPag.Parent=tabControl1;
 			oTabPag.Text=frm.Text;
 			oTabPag.Show();
 			frm.TabPag=oTabPag;
 			childCount++;
-			irx.SelectedTab=oTabPag;
+			tabControl1.SelectedTab=oTabPag;
 			frm.Show();
 			
 		}
@@ -100,14 +100,14 @@ namespace LorveNia
 			MDIForm frm = new FrmPurchaseCSHis();
 			frm.MdiParent = this;
 			frm.Text = this.barButtonPurchaseCSHis.Caption;
-			frm.TabCtrl=irx;
+			frm.TabCtrl=tabControl1;
 			TabPage oTabPag = new TabPage();
-			oTabPag.Parent=irx;
+			oTabPag.Parent=tabControl1;
 			oTabPag.Text=frm.Text;
 			oTabPag.Show();
 			frm.TabPag=oTabPag;
 			childCount++;
-			irx.SelectedTab=oTabPag;
+			tabControl1.SelectedTab=oTabPag;
 			frm.Show();
 		}
 		private void barButtonPurchaseRTCSC_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -123,14 +123,14 @@ namespace LorveNia
 			MDIForm frm = new FrmPurchaseRTCSC();
 			frm.MdiParent = this;
 			frm.Text = this.barButtonPurchaseRTCSC.Caption;
-			frm.TabCtrl=irx;
+			frm.TabCtrl=tabControl1;
 			TabPage oTabPag = new TabPage();
-			oTabPag.Parent=irx;
+			oTabPag.Parent=tabControl1;
 			oTabPag.Text=frm.Text;
 			oTabPag.Show();
 			frm.TabPag=oTabPag;
 			childCount++;
-			irx.SelectedTab=oTabPag;
+			tabControl1.SelectedTab=oTabPag;
 			frm.Show();
 		}
 		private void barButtonHelpContent_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -183,15 +183,15 @@ namespace LorveNia
 			frm.MdiParent = this;
 			this.barButtonSOExtendOD.Enabled = false;
 			frm.Text = this.barButtonSOExtendOD.Caption;
-			frm.TabCtrl=irx;
+			frm.TabCtrl=tabControl1;
 			TabPage oTabPag = new TabPage();
-			oTabPag.Parent=irx;
+			oTabPag.Parent=tabControl1;
 			oTabPag.Text=frm.Text;
 			oTabPag.Show();
 			frm.TabPag=oTabPag;
 			childCount++;
 
-			irx.SelectedTab=oTabPag;
+			tabControl1.SelectedTab=oTabPag;
 			frm.Show();
 		}
 
@@ -204,15 +204,15 @@ namespace LorveNia
 			MDIForm frm = new FrmVideo();
 			frm.MdiParent = this;
 			frm.Text = this.barButtonViedo.Caption;
-			frm.TabCtrl = irx;
+			frm.TabCtrl = tabControl1;
 			TabPage oTabPag = new TabPage();
-			oTabPag.Parent = irx;
+			oTabPag.Parent = tabControl1;
 			oTabPag.Text = frm.Text;
 			oTabPag.Show();
 			frm.TabPag = oTabPag;
 			childCount++;
 
-			irx.SelectedTab = oTabPag;
+			tabControl1.SelectedTab = oTabPag;
 			frm.Show();
 
 		}
@@ -260,7 +260,7 @@ namespace LorveNia
 					{
 						// The child whose stored tab page is the selected tab is brought forward.
 						// Pages that belong to no child match nothing.
-						if (frm.TabPag.Equals(irx.SelectedTab))
+						if (frm.TabPag.Equals(tabControl1.SelectedTab))
 						{
 							frm.Select();
 						}
@@ -291,14 +291,14 @@ namespace LorveNia
 			frm.MdiParent = this;
 			this.barButtonPurchaseOrderHis.Enabled = false;
 			frm.Text = this.barButtonPurchaseOrderHis.Caption;
-			frm.TabCtrl=irx;
+			frm.TabCtrl=tabControl1;
 			TabPage oTabPag = new TabPage();
-			oTabPag.Parent=irx;
+			oTabPag.Parent=tabControl1;
 			oTabPag.Text=frm.Text;
 			oTabPag.Show();
 			frm.TabPag=oTabPag;
 			childCount++;
-			irx.SelectedTab=oTabPag;
+			tabControl1.SelectedTab=oTabPag;
 			frm.Show();
 			
 		}	
@@ -316,14 +316,14 @@ namespace LorveNia
                 MDIForm frm = new FrmPurchaseAdj();
                 frm.MdiParent = this;
                 frm.Text = this.barButtonPurchaseAdj.Caption  ;
-                frm.TabCtrl=irx;
+                frm.TabCtrl=tabControl1;
                 TabPage oTabPag = new TabPage();
-                oTabPag.Parent=irx;
+                oTabPag.Parent=tabControl1;
                 oTabPag.Text=frm.Text;
                 oTabPag.Show();
                 frm.TabPag=oTabPag;
                 childCount++;
-                irx.SelectedTab=oTabPag;
+                tabControl1.SelectedTab=oTabPag;
                 frm.Show();
                 
         }
@@ -354,11 +354,11 @@ namespace LorveNia
 			frm.Text = this.barButtonPurchaseCAN.Caption;
 			// The child keeps references to the tab control and its own tab page, so it can manage
 			// its tab after this method returns.
-			frm.TabCtrl=irx;
+			frm.TabCtrl=tabControl1;
 			TabPage oTabPag = new TabPage();
-			// Setting Parent adds the page to irx. Its caption copies the form title, so the tab
+			// Setting Parent adds the page to tabControl1. Its caption copies the form title, so the tab
 			// and the window show the same text.
-			oTabPag.Parent=irx;
+			oTabPag.Parent=tabControl1;
 			oTabPag.Text=frm.Text;
 			oTabPag.Show();
 			frm.TabPag=oTabPag;
@@ -368,7 +368,7 @@ namespace LorveNia
 
 			// The new tab is selected before the form is shown, so the tab strip already points at
 			// the new window when it appears.
-			irx.SelectedTab=oTabPag;
+			tabControl1.SelectedTab=oTabPag;
 			frm.Show();
 		}
 		private void barButtonPurchaseCAN2_ItemClick( object sender,DevExpress.XtraBars.ItemClickEventArgs e)
@@ -386,15 +386,15 @@ namespace LorveNia
 			MDIForm frm = new FrmPurchaseCan();
 			frm.MdiParent = this;
 			frm.Text = this.barButtonPurchaseCAN2.Caption;
-			frm.TabCtrl=irx;
+			frm.TabCtrl=tabControl1;
 			TabPage oTabPag = new TabPage();
-			oTabPag.Parent=irx;
+			oTabPag.Parent=tabControl1;
 			oTabPag.Text=frm.Text;
 			oTabPag.Show();
 			frm.TabPag=oTabPag;
 			childCount++;
 
-			irx.SelectedTab=oTabPag;
+			tabControl1.SelectedTab=oTabPag;
 			frm.Show();
 		}
 		private void barButtonPurchaseCAN3_ItemClick( object sender,DevExpress.XtraBars.ItemClickEventArgs e)
@@ -412,15 +412,15 @@ namespace LorveNia
 			MDIForm frm = new FrmPurchaseCan();
 			frm.MdiParent = this;
 			frm.Text = this.barButtonPurchaseCAN3.Caption;
-			frm.TabCtrl=irx;
+			frm.TabCtrl=tabControl1;
 			TabPage oTabPag = new TabPage();
-			oTabPag.Parent=irx;
+			oTabPag.Parent=tabControl1;
 			oTabPag.Text=frm.Text;
 			oTabPag.Show();
 			frm.TabPag=oTabPag;
 			childCount++;
 
-			irx.SelectedTab=oTabPag;
+			tabControl1.SelectedTab=oTabPag;
 			frm.Show();
 		}
 		private void barButtonPurchaseDC_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -439,14 +439,14 @@ namespace LorveNia
 			// GetWord instead of the item caption.
 			this.barButtonPurchaseDC.Enabled = false;
 			frm.Text = GetWord("采购退货单");
-			frm.TabCtrl=irx;
+			frm.TabCtrl=tabControl1;
 			TabPage oTabPag = new TabPage();
-			oTabPag.Parent=irx;
+			oTabPag.Parent=tabControl1;
 			oTabPag.Text=frm.Text;
 			oTabPag.Show();
 			frm.TabPag=oTabPag;
 			childCount++;
-			irx.SelectedTab=oTabPag;
+			tabControl1.SelectedTab=oTabPag;
 			frm.Show();
 			
 		}
@@ -464,14 +464,14 @@ namespace LorveNia
 			MDIForm frm = new FrmPurchaseOrderOS();
 			frm.MdiParent = this;
 			frm.Text = this.barButtonPurchaseOS.Caption;
-			frm.TabCtrl=irx;
+			frm.TabCtrl=tabControl1;
 			TabPage oTabPag = new TabPage();
-			oTabPag.Parent=irx;
+			oTabPag.Parent=tabControl1;
 			oTabPag.Text=frm.Text;
 			oTabPag.Show();
 			frm.TabPag=oTabPag;
 			childCount++;
-			irx.SelectedTab=oTabPag;
+			tabControl1.SelectedTab=oTabPag;
 			frm.Show();
 		}
 		private void barButtonSalesInvoiceC_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -491,14 +491,14 @@ namespace LorveNia
 			// constructor sees the earlier value.
 			piFormNo = 1;
 			frm.Text = this.barButtonSalesInvoiceC.Caption;
-			frm.TabCtrl=irx;
+			frm.TabCtrl=tabControl1;
 			TabPage oTabPag = new TabPage();
-			oTabPag.Parent=irx;
+			oTabPag.Parent=tabControl1;
 			oTabPag.Text=frm.Text;
 			oTabPag.Show();
 			frm.TabPag=oTabPag;
 			childCount++;
-			irx.SelectedTab=oTabPag;
+			tabControl1.SelectedTab=oTabPag;
 			frm.Show();
 			
 		}
@@ -517,14 +517,14 @@ namespace LorveNia
 			MDIForm frm = new FrmSalesInvoice();
 			frm.MdiParent = this;
 			frm.Text = this.barButtonSalesInvoice.Caption;
-			frm.TabCtrl=irx;
+			frm.TabCtrl=tabControl1;
 			TabPage oTabPag = new TabPage();
-			oTabPag.Parent=irx;
+			oTabPag.Parent=tabControl1;
 			oTabPag.Text=frm.Text;
 			oTabPag.Show();
 			frm.TabPag=oTabPag;
 			childCount++;
-			irx.SelectedTab=oTabPag;
+			tabControl1.SelectedTab=oTabPag;
 			frm.Show();
 			
 		}
@@ -541,14 +541,14 @@ namespace LorveNia
 			MDIForm frm = new FrmSalesInvoice();
 			frm.MdiParent = this;
 			frm.Text = this.barButtonSalesClosed.Caption;
-			frm.TabCtrl=irx;
+			frm.TabCtrl=tabControl1;
 			TabPage oTabPag = new TabPage();
-			oTabPag.Parent=irx;
+			oTabPag.Parent=tabControl1;
 			oTabPag.Text=frm.Text;
 			oTabPag.Show();
 			frm.TabPag=oTabPag;
 			childCount++;
-			irx.SelectedTab=oTabPag;
+			tabControl1.SelectedTab=oTabPag;
 			frm.Show();
 			
 		}
@@ -565,14 +565,14 @@ namespace LorveNia
 			MDIForm frm = new FrmSalesInvoice();
 			frm.MdiParent = this;
 			frm.Text = this.barButtonSalesInvoice3.Caption;
-			frm.TabCtrl=irx;
+			frm.TabCtrl=tabControl1;
 			TabPage oTabPag = new TabPage();
-			oTabPag.Parent=irx;
+			oTabPag.Parent=tabControl1;
 			oTabPag.Text=frm.Text;
 			oTabPag.Show();
 			frm.TabPag=oTabPag;
 			childCount++;
-			irx.SelectedTab=oTabPag;
+			tabControl1.SelectedTab=oTabPag;
 			frm.Show();
 			
 		}
@@ -592,14 +592,14 @@ namespace LorveNia
 			MDIForm frm = new FrmPurchaseOrderRG1();
 			frm.MdiParent = this;
 			frm.Text = this.barButtonPurchaseRG.Caption;
-			frm.TabCtrl=irx;
+			frm.TabCtrl=tabControl1;
 			TabPage oTabPag = new TabPage();
-			oTabPag.Parent=irx;
+			oTabPag.Parent=tabControl1;
 			oTabPag.Text=frm.Text;
 			oTabPag.Show();
 			frm.TabPag=oTabPag;
 			childCount++;
-			irx.SelectedTab=oTabPag;
+			tabControl1.SelectedTab=oTabPag;
 			frm.Show();
 		}
 
@@ -616,14 +616,14 @@ namespace LorveNia
 			MDIForm frm = new FrmPurchaseRT();
 			frm.MdiParent = this;
 			frm.Text = this.barButtonPurchaseRT.Caption;
-			frm.TabCtrl=irx;
+			frm.TabCtrl=tabControl1;
 			TabPage oTabPag = new TabPage();
-			oTabPag.Parent=irx;
+			oTabPag.Parent=tabControl1;
 			oTabPag.Text=frm.Text;
 			oTabPag.Show();
 			frm.TabPag=oTabPag;
 			childCount++;
-			irx.SelectedTab=oTabPag;
+			tabControl1.SelectedTab=oTabPag;
 			frm.Show();
 		}
 
@@ -640,14 +640,14 @@ namespace LorveNia
 			MDIForm frm = new FrmPurchaseRTCS();
 			frm.MdiParent = this;
 			frm.Text = this.barButtonPurchaseRTCS.Caption;
-			frm.TabCtrl=irx;
+			frm.TabCtrl=tabControl1;
 			TabPage oTabPag = new TabPage();
-			oTabPag.Parent=irx;
+			oTabPag.Parent=tabControl1;
 			oTabPag.Text=frm.Text;
 			oTabPag.Show();
 			frm.TabPag=oTabPag;
 			childCount++;
-			irx.SelectedTab=oTabPag;
+			tabControl1.SelectedTab=oTabPag;
 			frm.Show();
 		}
 	}

@@ -41,18 +41,18 @@ namespace LorveNia
             ToolTipTitleItem title10 = new ToolTipTitleItem();
             ToolTipTitleItem title11 = new ToolTipTitleItem();
             ToolTipTitleItem title12 = new ToolTipTitleItem();
-            title1.Font = irn;
-            title2.Font = irn;
-            title3.Font = irn;
-            title4.Font = irn;
-            title5.Font = irn;
-            title6.Font = irn;
-            title7.Font = irn;
-            title8.Font = irn;
-            title9.Font = irn;
-            title10.Font = irn;
-            title11.Font = irn;
-            title12.Font = irn;
+            title1.Font = ribbonFont;
+            title2.Font = ribbonFont;
+            title3.Font = ribbonFont;
+            title4.Font = ribbonFont;
+            title5.Font = ribbonFont;
+            title6.Font = ribbonFont;
+            title7.Font = ribbonFont;
+            title8.Font = ribbonFont;
+            title9.Font = ribbonFont;
+            title10.Font = ribbonFont;
+            title11.Font = ribbonFont;
+            title12.Font = ribbonFont;
             tip1.Items.Add(title1);
             tip2.Items.Add(title2);
             tip3.Items.Add(title3);
@@ -127,9 +127,9 @@ namespace LorveNia
             coConfig.SetValue(bv.axad(499693), fontDialog.Font.Name);
             coConfig.SetValue(bv.axad(499587), size.ToString());
             Font font = new Font(fontDialog.Font.Name, (float)size, FontStyle.Regular, GraphicsUnit.Point);
-            isb.Controller.AppearancesRibbon.Item.Font = font;
-            isb.Controller.AppearancesRibbon.PageHeader.Font = font;
-            isb.Controller.AppearancesRibbon.PageGroupCaption.Font = font;
+            defaultBarAndDockingController1.Controller.AppearancesRibbon.Item.Font = font;
+            defaultBarAndDockingController1.Controller.AppearancesRibbon.PageHeader.Font = font;
+            defaultBarAndDockingController1.Controller.AppearancesRibbon.PageGroupCaption.Font = font;
         }
 
         private void OpenStartupModule(object sender, EventArgs e)
@@ -238,12 +238,12 @@ namespace LorveNia
                 jcu(sender, e);
                 return;
             }
-            for (int i = 0; i < irx.TabCount; i++)
+            for (int i = 0; i < tabControl1.TabCount; i++)
             {
-                if (irx.TabPages[i].Text == bbiMiscCategory.Caption)
+                if (tabControl1.TabPages[i].Text == bbiMiscCategory.Caption)
                 {
                     irg = true;
-                    irx.SelectedTab = irx.TabPages[i];
+                    tabControl1.SelectedTab = tabControl1.TabPages[i];
                     return;
                 }
             }
@@ -256,12 +256,12 @@ namespace LorveNia
                 jdb(sender, e);
                 return;
             }
-            for (int i = 0; i < irx.TabCount; i++)
+            for (int i = 0; i < tabControl1.TabCount; i++)
             {
-                if (irx.TabPages[i].Text == bbiMiscBrand.Caption)
+                if (tabControl1.TabPages[i].Text == bbiMiscBrand.Caption)
                 {
                     irg = true;
-                    irx.SelectedTab = irx.TabPages[i];
+                    tabControl1.SelectedTab = tabControl1.TabPages[i];
                     return;
                 }
             }
@@ -274,12 +274,12 @@ namespace LorveNia
                 jdg(sender, e);
                 return;
             }
-            for (int i = 0; i < irx.TabCount; i++)
+            for (int i = 0; i < tabControl1.TabCount; i++)
             {
-                if (irx.TabPages[i].Text == barButtonItemMiscDepX.Caption)
+                if (tabControl1.TabPages[i].Text == barButtonItemMiscDepX.Caption)
                 {
                     irg = true;
-                    irx.SelectedTab = irx.TabPages[i];
+                    tabControl1.SelectedTab = tabControl1.TabPages[i];
                     return;
                 }
             }
@@ -292,12 +292,12 @@ namespace LorveNia
                 jcw(sender, e);
                 return;
             }
-            for (int i = 0; i < irx.TabCount; i++)
+            for (int i = 0; i < tabControl1.TabCount; i++)
             {
-                if (irx.TabPages[i].Text == bbiMiscUnit.Caption)
+                if (tabControl1.TabPages[i].Text == bbiMiscUnit.Caption)
                 {
                     irg = true;
-                    irx.SelectedTab = irx.TabPages[i];
+                    tabControl1.SelectedTab = tabControl1.TabPages[i];
                     return;
                 }
             }
@@ -310,12 +310,12 @@ namespace LorveNia
                 jdd(sender, e);
                 return;
             }
-            for (int i = 0; i < irx.TabCount; i++)
+            for (int i = 0; i < tabControl1.TabCount; i++)
             {
-                if (irx.TabPages[i].Text == bbiMiscStockTransact.Caption)
+                if (tabControl1.TabPages[i].Text == bbiMiscStockTransact.Caption)
                 {
                     irg = true;
-                    irx.SelectedTab = irx.TabPages[i];
+                    tabControl1.SelectedTab = tabControl1.TabPages[i];
                     return;
                 }
             }
@@ -328,12 +328,12 @@ namespace LorveNia
                 jco(sender, e);
                 return;
             }
-            for (int i = 0; i < irx.TabCount; i++)
+            for (int i = 0; i < tabControl1.TabCount; i++)
             {
-                if (irx.TabPages[i].Text == barTaxType.Caption)
+                if (tabControl1.TabPages[i].Text == barTaxType.Caption)
                 {
                     irg = true;
-                    irx.SelectedTab = irx.TabPages[i];
+                    tabControl1.SelectedTab = tabControl1.TabPages[i];
                     return;
                 }
             }
@@ -346,12 +346,12 @@ namespace LorveNia
                 jcp(sender, e);
                 return;
             }
-            for (int i = 0; i < irx.TabCount; i++)
+            for (int i = 0; i < tabControl1.TabCount; i++)
             {
-                if (irx.TabPages[i].Text == barGSTRate.Caption)
+                if (tabControl1.TabPages[i].Text == barGSTRate.Caption)
                 {
                     irg = true;
-                    irx.SelectedTab = irx.TabPages[i];
+                    tabControl1.SelectedTab = tabControl1.TabPages[i];
                     return;
                 }
             }
@@ -364,12 +364,12 @@ namespace LorveNia
                 jcq(sender, e);
                 return;
             }
-            for (int i = 0; i < irx.TabCount; i++)
+            for (int i = 0; i < tabControl1.TabCount; i++)
             {
-                if (irx.TabPages[i].Text == barCSTRate.Caption)
+                if (tabControl1.TabPages[i].Text == barCSTRate.Caption)
                 {
                     irg = true;
-                    irx.SelectedTab = irx.TabPages[i];
+                    tabControl1.SelectedTab = tabControl1.TabPages[i];
                     return;
                 }
             }
@@ -382,12 +382,12 @@ namespace LorveNia
                 jda(sender, e);
                 return;
             }
-            for (int i = 0; i < irx.TabCount; i++)
+            for (int i = 0; i < tabControl1.TabCount; i++)
             {
-                if (irx.TabPages[i].Text == barButtonItemPRTrailer.Caption)
+                if (tabControl1.TabPages[i].Text == barButtonItemPRTrailer.Caption)
                 {
                     irg = true;
-                    irx.SelectedTab = irx.TabPages[i];
+                    tabControl1.SelectedTab = tabControl1.TabPages[i];
                     return;
                 }
             }
@@ -400,12 +400,12 @@ namespace LorveNia
                 jci(sender, e);
                 return;
             }
-            for (int i = 0; i < irx.TabCount; i++)
+            for (int i = 0; i < tabControl1.TabCount; i++)
             {
-                if (irx.TabPages[i].Text == barCustomer.Caption)
+                if (tabControl1.TabPages[i].Text == barCustomer.Caption)
                 {
                     irg = true;
-                    irx.SelectedTab = irx.TabPages[i];
+                    tabControl1.SelectedTab = tabControl1.TabPages[i];
                     return;
                 }
             }
@@ -418,12 +418,12 @@ namespace LorveNia
                 jcn(sender, e);
                 return;
             }
-            for (int i = 0; i < irx.TabCount; i++)
+            for (int i = 0; i < tabControl1.TabCount; i++)
             {
-                if (irx.TabPages[i].Text == barCustomerDef.Caption)
+                if (tabControl1.TabPages[i].Text == barCustomerDef.Caption)
                 {
                     irg = true;
-                    irx.SelectedTab = irx.TabPages[i];
+                    tabControl1.SelectedTab = tabControl1.TabPages[i];
                     return;
                 }
             }
@@ -436,12 +436,12 @@ namespace LorveNia
                 bbiInventory_ItemClick(sender, e);
                 return;
             }
-            for (int i = 0; i < irx.TabCount; i++)
+            for (int i = 0; i < tabControl1.TabCount; i++)
             {
-                if (irx.TabPages[i].Text == bbiInventory.Caption)
+                if (tabControl1.TabPages[i].Text == bbiInventory.Caption)
                 {
                     irg = true;
-                    irx.SelectedTab = irx.TabPages[i];
+                    tabControl1.SelectedTab = tabControl1.TabPages[i];
                     return;
                 }
             }

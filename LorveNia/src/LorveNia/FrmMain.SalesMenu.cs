@@ -28,14 +28,14 @@ private void SalesInvoiceCancelSOButton_ItemClick(object sender, ItemClickEventA
 		MDIForm mDIForm = new FrmSalesInvoiceCanSO();
 		mDIForm.MdiParent = this;
 		mDIForm.Text = bbiSalesInvoiceCancelSO.Caption;
-		mDIForm.TabCtrl = irx;
+		mDIForm.TabCtrl = tabControl1;
 		TabPage tabPage = new TabPage();
-		tabPage.Parent = irx;
+		tabPage.Parent = tabControl1;
 		tabPage.Text = mDIForm.Text;
 		tabPage.Show();
 		mDIForm.TabPag = tabPage;
 		childCount++;
-		irx.SelectedTab = tabPage;
+		tabControl1.SelectedTab = tabPage;
 		mDIForm.Show();
 	}
 }
@@ -50,14 +50,14 @@ private void SalesInvoiceExtendDateButton_ItemClick(object sender, ItemClickEven
 	MDIForm mDIForm = new FrmSalesInvoiceExtendDate();
 	mDIForm.MdiParent = this;
 	mDIForm.Text = bbiSalesInvoiceExtendDate.Caption;
-	mDIForm.TabCtrl = irx;
+	mDIForm.TabCtrl = tabControl1;
 	TabPage tabPage = new TabPage();
-	tabPage.Parent = irx;
+	tabPage.Parent = tabControl1;
 	tabPage.Text = mDIForm.Text;
 	tabPage.Show();
 	mDIForm.TabPag = tabPage;
 	childCount++;
-	irx.SelectedTab = tabPage;
+	tabControl1.SelectedTab = tabPage;
 	mDIForm.Show();
 }
 private void SalesPackButton_ItemClick(object sender, ItemClickEventArgs e) {
@@ -70,14 +70,14 @@ private void SalesPackButton_ItemClick(object sender, ItemClickEventArgs e) {
 	MDIForm mDIForm = new FrmSalesPack();
 	mDIForm.MdiParent = this;
 	mDIForm.Text = bbiSalesPack.Caption;
-	mDIForm.TabCtrl = irx;
+	mDIForm.TabCtrl = tabControl1;
 	TabPage tabPage = new TabPage();
-	tabPage.Parent = irx;
+	tabPage.Parent = tabControl1;
 	tabPage.Text = mDIForm.Text;
 	tabPage.Show();
 	mDIForm.TabPag = tabPage;
 	childCount++;
-	irx.SelectedTab = tabPage;
+	tabControl1.SelectedTab = tabPage;
 	mDIForm.Show();
 }
 /// <summary>
@@ -94,14 +94,14 @@ private void SalesReportsMButton_ItemClick(object sender, ItemClickEventArgs e) 
 	MDIForm mDIForm = new FrmSalesReportsM();
 	mDIForm.MdiParent = this;
 	mDIForm.Text = bbiSalesReportsM.Caption;
-	mDIForm.TabCtrl = irx;
+	mDIForm.TabCtrl = tabControl1;
 	TabPage tabPage = new TabPage();
-	tabPage.Parent = irx;
+	tabPage.Parent = tabControl1;
 	tabPage.Text = mDIForm.Text;
 	tabPage.Show();
 	mDIForm.TabPag = tabPage;
 	childCount++;
-	irx.SelectedTab = tabPage;
+	tabControl1.SelectedTab = tabPage;
 	mDIForm.Show();
 }
 private void SalesReportsButton_ItemClick(object sender, ItemClickEventArgs e) {
@@ -114,14 +114,14 @@ private void SalesReportsButton_ItemClick(object sender, ItemClickEventArgs e) {
 	MDIForm mDIForm = new FrmSalesReports();
 	mDIForm.MdiParent = this;
 	mDIForm.Text = bbiSalesReports.Caption;
-	mDIForm.TabCtrl = irx;
+	mDIForm.TabCtrl = tabControl1;
 	TabPage tabPage = new TabPage();
-	tabPage.Parent = irx;
+	tabPage.Parent = tabControl1;
 	tabPage.Text = mDIForm.Text;
 	tabPage.Show();
 	mDIForm.TabPag = tabPage;
 	childCount++;
-	irx.SelectedTab = tabPage;
+	tabControl1.SelectedTab = tabPage;
 	mDIForm.Show();
 }
 private void SalesCCButton_ItemClick(object sender, ItemClickEventArgs e) {
@@ -134,14 +134,14 @@ private void SalesCCButton_ItemClick(object sender, ItemClickEventArgs e) {
 	MDIForm mDIForm = new FrmSalesCC();
 	mDIForm.MdiParent = this;
 	mDIForm.Text = bbiSalesCC.Caption;
-	mDIForm.TabCtrl = irx;
+	mDIForm.TabCtrl = tabControl1;
 	TabPage tabPage = new TabPage();
-	tabPage.Parent = irx;
+	tabPage.Parent = tabControl1;
 	tabPage.Text = mDIForm.Text;
 	tabPage.Show();
 	mDIForm.TabPag = tabPage;
 	childCount++;
-	irx.SelectedTab = tabPage;
+	tabControl1.SelectedTab = tabPage;
 	mDIForm.Show();
 }
 private void BankDepositButton_ItemClick(object sender, ItemClickEventArgs e) {
@@ -158,14 +158,14 @@ private void BankDepositButton_ItemClick(object sender, ItemClickEventArgs e) {
 	MDIForm mDIForm = new FrmBankDeposit();
 	mDIForm.MdiParent = this;
 	mDIForm.Text = bbiBankDeposit2.Caption;
-	mDIForm.TabCtrl = irx;
+	mDIForm.TabCtrl = tabControl1;
 	TabPage tabPage = new TabPage();
-	tabPage.Parent = irx;
+	tabPage.Parent = tabControl1;
 	tabPage.Text = mDIForm.Text;
 	tabPage.Show();
 	mDIForm.TabPag = tabPage;
 	childCount++;
-	irx.SelectedTab = tabPage;
+	tabControl1.SelectedTab = tabPage;
 	mDIForm.Show();
 }
 private void SalesInvoiceHistoryButton_ItemClick(object sender, ItemClickEventArgs e) {
@@ -178,14 +178,14 @@ private void SalesInvoiceHistoryButton_ItemClick(object sender, ItemClickEventAr
 	MDIForm mDIForm = new FrmSalesInvoiceHis();
 	mDIForm.MdiParent = this;
 	mDIForm.Text = bbiSalesInvoiceHistory.Caption;
-	mDIForm.TabCtrl = irx;
+	mDIForm.TabCtrl = tabControl1;
 	TabPage tabPage = new TabPage();
-	tabPage.Parent = irx;
+	tabPage.Parent = tabControl1;
 	tabPage.Text = mDIForm.Text;
 	tabPage.Show();
 	mDIForm.TabPag = tabPage;
 	childCount++;
-	irx.SelectedTab = tabPage;
+	tabControl1.SelectedTab = tabPage;
 	mDIForm.Show();
 }
 /// <summary>
@@ -201,14 +201,14 @@ private void SalesInvoiceOnlyButton_ItemClick(object sender, ItemClickEventArgs 
 	MDIForm mDIForm = new FrmSalesInvoiceOnly();
 	mDIForm.MdiParent = this;
 	mDIForm.Text = bbiSalesInvoiceOnly.Caption;
-	mDIForm.TabCtrl = irx;
+	mDIForm.TabCtrl = tabControl1;
 	TabPage tabPage = new TabPage();
-	tabPage.Parent = irx;
+	tabPage.Parent = tabControl1;
 	tabPage.Text = mDIForm.Text;
 	tabPage.Show();
 	mDIForm.TabPag = tabPage;
 	childCount++;
-	irx.SelectedTab = tabPage;
+	tabControl1.SelectedTab = tabPage;
 	mDIForm.Show();
 }
 private void SalesInvoiceOnlyCButton_ItemClick(object sender, ItemClickEventArgs e) {
@@ -221,14 +221,14 @@ private void SalesInvoiceOnlyCButton_ItemClick(object sender, ItemClickEventArgs
 	MDIForm mDIForm = new FrmSalesInvoiceOnlyC();
 	mDIForm.MdiParent = this;
 	mDIForm.Text = bbiSalesInvoiceOnlyC.Caption;
-	mDIForm.TabCtrl = irx;
+	mDIForm.TabCtrl = tabControl1;
 	TabPage tabPage = new TabPage();
-	tabPage.Parent = irx;
+	tabPage.Parent = tabControl1;
 	tabPage.Text = mDIForm.Text;
 	tabPage.Show();
 	mDIForm.TabPag = tabPage;
 	childCount++;
-	irx.SelectedTab = tabPage;
+	tabControl1.SelectedTab = tabPage;
 	mDIForm.Show();
 }
 private void SalesInvoiceCancelForm1Button_ItemClick(object sender, ItemClickEventArgs e) {
@@ -242,14 +242,14 @@ private void SalesInvoiceCancelForm1Button_ItemClick(object sender, ItemClickEve
 		MDIForm mDIForm = new FrmSalesInvoiceCan();
 		mDIForm.MdiParent = this;
 		mDIForm.Text = bbiSalesInvoiceCancelForm1.Caption;
-		mDIForm.TabCtrl = irx;
+		mDIForm.TabCtrl = tabControl1;
 		TabPage tabPage = new TabPage();
-		tabPage.Parent = irx;
+		tabPage.Parent = tabControl1;
 		tabPage.Text = mDIForm.Text;
 		tabPage.Show();
 		mDIForm.TabPag = tabPage;
 		childCount++;
-		irx.SelectedTab = tabPage;
+		tabControl1.SelectedTab = tabPage;
 		mDIForm.Show();
 	}
 }
@@ -263,14 +263,14 @@ private void SalesInvoiceCancelForm2Button_ItemClick(object sender, ItemClickEve
 		MDIForm mDIForm = new FrmSalesInvoiceCan();
 		mDIForm.MdiParent = this;
 		mDIForm.Text = bbiSalesInvoiceCancelForm2.Caption;
-		mDIForm.TabCtrl = irx;
+		mDIForm.TabCtrl = tabControl1;
 		TabPage tabPage = new TabPage();
-		tabPage.Parent = irx;
+		tabPage.Parent = tabControl1;
 		tabPage.Text = mDIForm.Text;
 		tabPage.Show();
 		mDIForm.TabPag = tabPage;
 		childCount++;
-		irx.SelectedTab = tabPage;
+		tabControl1.SelectedTab = tabPage;
 		mDIForm.Show();
 	}
 }
@@ -284,14 +284,14 @@ private void SalesInvoiceCancelForm3Button_ItemClick(object sender, ItemClickEve
 		MDIForm mDIForm = new FrmSalesInvoiceCan();
 		mDIForm.MdiParent = this;
 		mDIForm.Text = bbiSalesInvoiceCancelForm3.Caption;
-		mDIForm.TabCtrl = irx;
+		mDIForm.TabCtrl = tabControl1;
 		TabPage tabPage = new TabPage();
-		tabPage.Parent = irx;
+		tabPage.Parent = tabControl1;
 		tabPage.Text = mDIForm.Text;
 		tabPage.Show();
 		mDIForm.TabPag = tabPage;
 		childCount++;
-		irx.SelectedTab = tabPage;
+		tabControl1.SelectedTab = tabPage;
 		mDIForm.Show();
 	}
 }
@@ -305,14 +305,14 @@ private void SalesInvoiceOSButton_ItemClick(object sender, ItemClickEventArgs e)
 	MDIForm mDIForm = new FrmSalesInvoiceOS();
 	mDIForm.MdiParent = this;
 	mDIForm.Text = bbiSalesInvoiceOS.Caption;
-	mDIForm.TabCtrl = irx;
+	mDIForm.TabCtrl = tabControl1;
 	TabPage tabPage = new TabPage();
-	tabPage.Parent = irx;
+	tabPage.Parent = tabControl1;
 	tabPage.Text = mDIForm.Text;
 	tabPage.Show();
 	mDIForm.TabPag = tabPage;
 	childCount++;
-	irx.SelectedTab = tabPage;
+	tabControl1.SelectedTab = tabPage;
 	mDIForm.Show();
 }
 private void SalesDCNoteButton_ItemClick(object sender, ItemClickEventArgs e) {
@@ -325,20 +325,20 @@ private void SalesDCNoteButton_ItemClick(object sender, ItemClickEventArgs e) {
 	MDIForm mDIForm = new FrmSalesDCNote();
 	mDIForm.MdiParent = this;
 	mDIForm.Text = bbiSalesDCNote.Caption;
-	mDIForm.TabCtrl = irx;
+	mDIForm.TabCtrl = tabControl1;
 	TabPage tabPage = new TabPage();
-	tabPage.Parent = irx;
+	tabPage.Parent = tabControl1;
 	tabPage.Text = mDIForm.Text;
 	tabPage.Show();
 	mDIForm.TabPag = tabPage;
 	childCount++;
-	irx.SelectedTab = tabPage;
+	tabControl1.SelectedTab = tabPage;
 	mDIForm.Show();
 }
         /// <summary>
         /// Every handler below follows the same order. It returns early if there is no connection,
         /// disables its own button, sets the shared fields, builds the child window, then adds a
-        /// tab for it in irx. The tab is selected before the child is shown.
+        /// tab for it in tabControl1. The tab is selected before the child is shown.
         /// </summary>
         private void SalesInvoiceCButton_ItemClick(object sender, ItemClickEventArgs e) {
 	// Nothing is disabled or created until the connection check passes, so a failed check leaves
@@ -363,18 +363,18 @@ private void SalesDCNoteButton_ItemClick(object sender, ItemClickEventArgs e) {
 	mDIForm.Text = bbiSalesInvoiceC.Caption;
 	// The child receives both the tab control and its own tab page, so it can reach the tab that
 	// mirrors it.
-	mDIForm.TabCtrl = irx;
+	mDIForm.TabCtrl = tabControl1;
 	TabPage tabPage = new TabPage();
-	// Setting Parent adds the page to irx. It must be in irx before irx.SelectedTab can point at
+	// Setting Parent adds the page to tabControl1. It must be in tabControl1 before tabControl1.SelectedTab can point at
 	// it.
-	tabPage.Parent = irx;
+	tabPage.Parent = tabControl1;
 	// The tab caption is copied from the window title, which itself comes from the button caption.
 	tabPage.Text = mDIForm.Text;
 	tabPage.Show();
 	mDIForm.TabPag = tabPage;
 	// childCount goes up by one for each child opened through these handlers.
 	childCount++;
-	irx.SelectedTab = tabPage;
+	tabControl1.SelectedTab = tabPage;
 	mDIForm.Show();
 }
 private void SalesOrderButton_ItemClick(object sender, ItemClickEventArgs e) {
@@ -387,14 +387,14 @@ private void SalesOrderButton_ItemClick(object sender, ItemClickEventArgs e) {
 	MDIForm mDIForm = new FrmSalesOrder();
 	mDIForm.MdiParent = this;
 	mDIForm.Text = bbiSalesOrder.Caption;
-	mDIForm.TabCtrl = irx;
+	mDIForm.TabCtrl = tabControl1;
 	TabPage tabPage = new TabPage();
-	tabPage.Parent = irx;
+	tabPage.Parent = tabControl1;
 	tabPage.Text = mDIForm.Text;
 	tabPage.Show();
 	mDIForm.TabPag = tabPage;
 	childCount++;
-	irx.SelectedTab = tabPage;
+	tabControl1.SelectedTab = tabPage;
 	mDIForm.Show();
 }
 
@@ -411,14 +411,14 @@ private void SalesReturnButton_ItemClick(object sender, ItemClickEventArgs e) {
 	MDIForm mDIForm = new FrmSalesRT();
 	mDIForm.MdiParent = this;
 	mDIForm.Text = bbiSalesReturn.Caption;
-	mDIForm.TabCtrl = irx;
+	mDIForm.TabCtrl = tabControl1;
 	TabPage tabPage = new TabPage();
-	tabPage.Parent = irx;
+	tabPage.Parent = tabControl1;
 	tabPage.Text = mDIForm.Text;
 	tabPage.Show();
 	mDIForm.TabPag = tabPage;
 	childCount++;
-	irx.SelectedTab = tabPage;
+	tabControl1.SelectedTab = tabPage;
 	mDIForm.Show();
 }
 
@@ -441,14 +441,14 @@ private void SalesDemoButton_ItemClick(object sender, ItemClickEventArgs e) {
 		// class.
 		mDIForm.MdiParent = this;
 		mDIForm.Text = bbiSalesDemo.Caption;
-		mDIForm.TabCtrl = irx;
+		mDIForm.TabCtrl = tabControl1;
 		TabPage tabPage = new TabPage();
-		tabPage.Parent = irx;
+		tabPage.Parent = tabControl1;
 		tabPage.Text = mDIForm.Text;
 		tabPage.Show();
 		mDIForm.TabPag = tabPage;
 		childCount++;
-		irx.SelectedTab = tabPage;
+		tabControl1.SelectedTab = tabPage;
 		mDIForm.Show();
 	}
 }
@@ -463,14 +463,14 @@ private void SalesInvoicePosButton_ItemClick(object sender, ItemClickEventArgs e
 	MDIForm mDIForm = new FrmSalesInvoicePOS();
 	mDIForm.MdiParent = this;
 	mDIForm.Text = bbiSalesInvoicePos.Caption;
-	mDIForm.TabCtrl = irx;
+	mDIForm.TabCtrl = tabControl1;
 	TabPage tabPage = new TabPage();
-	tabPage.Parent = irx;
+	tabPage.Parent = tabControl1;
 	tabPage.Text = mDIForm.Text;
 	tabPage.Show();
 	mDIForm.TabPag = tabPage;
 	childCount++;
-	irx.SelectedTab = tabPage;
+	tabControl1.SelectedTab = tabPage;
 	mDIForm.Show();
 }
 
@@ -491,14 +491,14 @@ private void SalesDemoReturnButton_ItemClick(object sender, ItemClickEventArgs e
 		}
 		mDIForm.MdiParent = this;
 		mDIForm.Text = bbiSalesDemoReturn.Caption;
-		mDIForm.TabCtrl = irx;
+		mDIForm.TabCtrl = tabControl1;
 		TabPage tabPage = new TabPage();
-		tabPage.Parent = irx;
+		tabPage.Parent = tabControl1;
 		tabPage.Text = mDIForm.Text;
 		tabPage.Show();
 		mDIForm.TabPag = tabPage;
 		childCount++;
-		irx.SelectedTab = tabPage;
+		tabControl1.SelectedTab = tabPage;
 		mDIForm.Show();
 	}
 }
@@ -520,14 +520,14 @@ private void SalesDemoReturnCSButton_ItemClick(object sender, ItemClickEventArgs
 		}
 		mDIForm.MdiParent = this;
 		mDIForm.Text = bbiSalesDemoReturnCS.Caption;
-		mDIForm.TabCtrl = irx;
+		mDIForm.TabCtrl = tabControl1;
 		TabPage tabPage = new TabPage();
-		tabPage.Parent = irx;
+		tabPage.Parent = tabControl1;
 		tabPage.Text = mDIForm.Text;
 		tabPage.Show();
 		mDIForm.TabPag = tabPage;
 		childCount++;
-		irx.SelectedTab = tabPage;
+		tabControl1.SelectedTab = tabPage;
 		mDIForm.Show();
 	}
 }

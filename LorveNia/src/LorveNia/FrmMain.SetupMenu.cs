@@ -18,7 +18,7 @@ namespace LorveNia
         #region ------------------- Button OnClick -----------------------------
 
         /// <summary>
-        /// Each handler opens one setup screen as an MDI child inside its own tab of irx. The steps
+        /// Each handler opens one setup screen as an MDI child inside its own tab of tabControl1. The steps
         /// are the same in every handler: set the toolbar mode, show the wait cursor, create the
         /// form, disable the menu item, set the caption, create and link the tab, count the child,
         /// select the tab, then show the form.
@@ -39,18 +39,18 @@ namespace LorveNia
             // The tab and the form take their title from the menu item caption, so renaming the
             // menu item also renames the tab.
             frm.Text = bbiMiscCategory.Caption;
-            frm.TabCtrl = this.irx;
-            // Assigning Parent adds the page to irx. The form gets TabPag after its text is set,
+            frm.TabCtrl = this.tabControl1;
+            // Assigning Parent adds the page to tabControl1. The form gets TabPag after its text is set,
             // so the tab can be linked to its window.
             TabPage t = new TabPage();
-            t.Parent = this.irx;
+            t.Parent = this.tabControl1;
             t.Text = frm.Text;
             t.Show();
             frm.TabPag = t;
             // childCount goes up once for each tab opened here. Any place that closes a tab has to
             // lower it by the same amount.
             childCount++;
-            this.irx.SelectedTab = t;
+            this.tabControl1.SelectedTab = t;
             // The form is shown last, so the tab already exists and is selected when the child
             // window appears.
             frm.Show();
@@ -71,14 +71,14 @@ namespace LorveNia
             // 23 and 27 do.
             piFormNo = 30;
             frm.Text = bbiMiscPressRelease.Caption;
-            frm.TabCtrl = this.irx;
+            frm.TabCtrl = this.tabControl1;
             TabPage t = new TabPage();
-            t.Parent = this.irx;
+            t.Parent = this.tabControl1;
             t.Text = frm.Text;
             t.Show();
             frm.TabPag = t;
             childCount++;
-            this.irx.SelectedTab = t;
+            this.tabControl1.SelectedTab = t;
             frm.Show();
         }
 
@@ -92,14 +92,14 @@ namespace LorveNia
             // Value 5 goes into piFormNo for the shared FrmMiscellaneous screen.
             piFormNo = 5;
             frm.Text = bbiMiscUnit.Caption;
-            frm.TabCtrl = this.irx;
+            frm.TabCtrl = this.tabControl1;
             TabPage t = new TabPage();
-            t.Parent = this.irx;
+            t.Parent = this.tabControl1;
             t.Text = frm.Text;
             t.Show();
             frm.TabPag = t;
             childCount++;
-            this.irx.SelectedTab = t;
+            this.tabControl1.SelectedTab = t;
             frm.Show();
         }
 
@@ -113,14 +113,14 @@ namespace LorveNia
             // Value 6 goes into piFormNo for the shared FrmMiscellaneous screen.
             piFormNo = 6;
             frm.Text = bbiMiscTransport.Caption;
-            frm.TabCtrl = this.irx;
+            frm.TabCtrl = this.tabControl1;
             TabPage t = new TabPage();
-            t.Parent = this.irx;
+            t.Parent = this.tabControl1;
             t.Text = frm.Text;
             t.Show();
             frm.TabPag = t;
             childCount++;
-            this.irx.SelectedTab = t;
+            this.tabControl1.SelectedTab = t;
             frm.Show();
         }
 
@@ -139,14 +139,14 @@ namespace LorveNia
             // means something only to the class being opened.
             piFormNo = 1;
             frm.Text = bbiMiscellaneousDep.Caption;
-            frm.TabCtrl = this.irx;
+            frm.TabCtrl = this.tabControl1;
             TabPage t = new TabPage();
-            t.Parent = this.irx;
+            t.Parent = this.tabControl1;
             t.Text = frm.Text;
             t.Show();
             frm.TabPag = t;
             childCount++;
-            this.irx.SelectedTab = t;
+            this.tabControl1.SelectedTab = t;
             frm.Show();
         }
 
@@ -160,14 +160,14 @@ namespace LorveNia
             // Value 2 here selects the second FrmMiscellaneousDep variant.
             piFormNo = 2;
             frm.Text = barButtonItemDepT.Caption;
-            frm.TabCtrl = this.irx;
+            frm.TabCtrl = this.tabControl1;
             TabPage t = new TabPage();
-            t.Parent = this.irx;
+            t.Parent = this.tabControl1;
             t.Text = frm.Text;
             t.Show();
             frm.TabPag = t;
             childCount++;
-            this.irx.SelectedTab = t;
+            this.tabControl1.SelectedTab = t;
             frm.Show();
         }
 
@@ -181,14 +181,14 @@ namespace LorveNia
             // Value 10 goes into piFormNo for the shared FrmMiscellaneous screen.
             piFormNo = 10;
             frm.Text = barButtonItemPRTrailer.Caption;
-            frm.TabCtrl = this.irx;
+            frm.TabCtrl = this.tabControl1;
             TabPage t = new TabPage();
-            t.Parent = this.irx;
+            t.Parent = this.tabControl1;
             t.Text = frm.Text;
             t.Show();
             frm.TabPag = t;
             childCount++;
-            this.irx.SelectedTab = t;
+            this.tabControl1.SelectedTab = t;
             frm.Show();
         }
 
@@ -202,14 +202,14 @@ namespace LorveNia
             // Value 11 goes into piFormNo for the shared FrmMiscellaneous screen.
             piFormNo = 11;
             frm.Text = bbiMiscBrand.Caption;
-            frm.TabCtrl = this.irx;
+            frm.TabCtrl = this.tabControl1;
             TabPage t = new TabPage();
-            t.Parent = this.irx;
+            t.Parent = this.tabControl1;
             t.Text = frm.Text;
             t.Show();
             frm.TabPag = t;
             childCount++;
-            this.irx.SelectedTab = t;
+            this.tabControl1.SelectedTab = t;
             frm.Show();
         }
 
@@ -223,14 +223,14 @@ namespace LorveNia
             // Value 21 goes into piFormNo for the shared FrmMiscellaneous screen.
             piFormNo = 21;
             frm.Text = bbiMiscPE.Caption;
-            frm.TabCtrl = this.irx;
+            frm.TabCtrl = this.tabControl1;
             TabPage t = new TabPage();
-            t.Parent = this.irx;
+            t.Parent = this.tabControl1;
             t.Text = frm.Text;
             t.Show();
             frm.TabPag = t;
             childCount++;
-            this.irx.SelectedTab = t;
+            this.tabControl1.SelectedTab = t;
             frm.Show();
         }
 
@@ -244,14 +244,14 @@ namespace LorveNia
             // Value 27 goes into piFormNo for the shared FrmMiscellaneous screen.
             piFormNo = 27;
             frm.Text = bbiMiscStockTransact.Caption;
-            frm.TabCtrl = this.irx;
+            frm.TabCtrl = this.tabControl1;
             TabPage t = new TabPage();
-            t.Parent = this.irx;
+            t.Parent = this.tabControl1;
             t.Text = frm.Text;
             t.Show();
             frm.TabPag = t;
             childCount++;
-            this.irx.SelectedTab = t;
+            this.tabControl1.SelectedTab = t;
             frm.Show();
 
         }
@@ -268,14 +268,14 @@ namespace LorveNia
             MDIForm frm = new FrmMiscellaneousCUR();
             frm.MdiParent = this;
             frm.Text = barButtonItemBudPRCCost.Caption;
-            frm.TabCtrl = irx;
+            frm.TabCtrl = tabControl1;
             TabPage t = new TabPage();
-            t.Parent = this.irx;
+            t.Parent = this.tabControl1;
             t.Text = frm.Text;
             t.Show();
             frm.TabPag = t;
             childCount++;
-            this.irx.SelectedTab = t;
+            this.tabControl1.SelectedTab = t;
             frm.Show();
         }
         /// <summary>
@@ -289,14 +289,14 @@ namespace LorveNia
             MDIForm frm = new FrmCurrency();
             frm.MdiParent = this;
             frm.Text = bbiCurrency.Caption;
-            frm.TabCtrl = this.irx;
+            frm.TabCtrl = this.tabControl1;
             TabPage t = new TabPage();
-            t.Parent = this.irx;
+            t.Parent = this.tabControl1;
             t.Text = frm.Text;
             t.Show();
             frm.TabPag = t;
             childCount++;
-            this.irx.SelectedTab = t;
+            this.tabControl1.SelectedTab = t;
             frm.Show();
         }
 
@@ -311,14 +311,14 @@ namespace LorveNia
             frm.MdiParent = this;
             this.barButtonItemMiscDepX.Enabled = false;
             frm.Text = barButtonItemMiscDepX.Caption;
-            frm.TabCtrl = this.irx;
+            frm.TabCtrl = this.tabControl1;
             TabPage t = new TabPage();
-            t.Parent = this.irx;
+            t.Parent = this.tabControl1;
             t.Text = frm.Text;
             t.Show();
             frm.TabPag = t;
             childCount++;
-            this.irx.SelectedTab = t;
+            this.tabControl1.SelectedTab = t;
             frm.Show();
         }
 
@@ -333,14 +333,14 @@ namespace LorveNia
             frm.MdiParent = this;
             this.barButtonItemInventoryCommittee.Enabled = false;
             frm.Text = barButtonItemInventoryCommittee.Caption;
-            frm.TabCtrl = this.irx;
+            frm.TabCtrl = this.tabControl1;
             TabPage t = new TabPage();
-            t.Parent = this.irx;
+            t.Parent = this.tabControl1;
             t.Text = frm.Text;
             t.Show();
             frm.TabPag = t;
             childCount++;
-            this.irx.SelectedTab = t;
+            this.tabControl1.SelectedTab = t;
             frm.Show();
         }
 
@@ -354,14 +354,14 @@ namespace LorveNia
             // Value 22 goes into piFormNo for the shared FrmMiscellaneous screen.
             piFormNo = 22;
             frm.Text = bbiMiscColor.Caption;
-            frm.TabCtrl = this.irx;
+            frm.TabCtrl = this.tabControl1;
             TabPage t = new TabPage();
-            t.Parent = this.irx;
+            t.Parent = this.tabControl1;
             t.Text = frm.Text;
             t.Show();
             frm.TabPag = t;
             childCount++;
-            this.irx.SelectedTab = t;
+            this.tabControl1.SelectedTab = t;
             frm.Show();
         }
 
@@ -375,14 +375,14 @@ namespace LorveNia
             // Value 23 goes into piFormNo for the shared FrmMiscellaneous screen.
             piFormNo = 23;
             frm.Text = bbiMiscSize.Caption;
-            frm.TabCtrl = this.irx;
+            frm.TabCtrl = this.tabControl1;
             TabPage t = new TabPage();
-            t.Parent = this.irx;
+            t.Parent = this.tabControl1;
             t.Text = frm.Text;
             t.Show();
             frm.TabPag = t;
             childCount++;
-            this.irx.SelectedTab = t;
+            this.tabControl1.SelectedTab = t;
             frm.Show();
         }
 
@@ -396,14 +396,14 @@ namespace LorveNia
             // The title comes from GetWord instead of the menu caption, so the tab text can differ
             // from the menu item text.
             frm.Text = GetWord("Volume&Product&CompanyTitle");
-            frm.TabCtrl = this.irx;
+            frm.TabCtrl = this.tabControl1;
             TabPage t = new TabPage();
-            t.Parent = this.irx;
+            t.Parent = this.tabControl1;
             t.Text = frm.Text;
             t.Show();
             frm.TabPag = t;
             childCount++;
-            this.irx.SelectedTab = t;
+            this.tabControl1.SelectedTab = t;
             frm.Show();
         }
 
@@ -416,14 +416,14 @@ namespace LorveNia
             this.barButtonItemAccPeriodSetup.Enabled = false;
             // The title is looked up through GetWord, not taken from barButtonItemAccPeriodSetup.Caption.
             frm.Text = GetWord("&PeriodSetup");
-            frm.TabCtrl = this.irx;
+            frm.TabCtrl = this.tabControl1;
             TabPage t = new TabPage();
-            t.Parent = this.irx;
+            t.Parent = this.tabControl1;
             t.Text = frm.Text;
             t.Show();
             frm.TabPag = t;
             childCount++;
-            this.irx.SelectedTab = t;
+            this.tabControl1.SelectedTab = t;
             frm.Show();
         }
 
@@ -438,14 +438,14 @@ namespace LorveNia
             MDIForm frm = new FrmInventoryBud();
             frm.MdiParent = this;
             frm.Text = barButtonItemInvCostItemAna.Caption;
-            frm.TabCtrl = this.irx;
+            frm.TabCtrl = this.tabControl1;
             TabPage t = new TabPage();
-            t.Parent = this.irx;
+            t.Parent = this.tabControl1;
             t.Text = frm.Text;
             t.Show();
             frm.TabPag = t;
             childCount++;
-            this.irx.SelectedTab = t;
+            this.tabControl1.SelectedTab = t;
             frm.Show();
         }
 
@@ -458,14 +458,14 @@ namespace LorveNia
             this.barButtonItemiInvComRe.Enabled = false;
             // The title comes from GetWord, not from barButtonItemiInvComRe.Caption.
             frm.Text = GetWord("InventoryCommittee&Receive");
-            frm.TabCtrl = this.irx;
+            frm.TabCtrl = this.tabControl1;
             TabPage t = new TabPage();
-            t.Parent = this.irx;
+            t.Parent = this.tabControl1;
             t.Text = frm.Text;
             t.Show();
             frm.TabPag = t;
             childCount++;
-            this.irx.SelectedTab = t;
+            this.tabControl1.SelectedTab = t;
             frm.Show();
         }
 
@@ -481,14 +481,14 @@ namespace LorveNia
             this.barButtonItemiPeriodBFCustomerC.Enabled = false;
             // The title is two looked-up words joined with a literal "&".
             frm.Text = GetWord("lblBalanceForward") + "&" + GetWord("Customer");
-            frm.TabCtrl = this.irx;
+            frm.TabCtrl = this.tabControl1;
             TabPage t = new TabPage();
-            t.Parent = this.irx;
+            t.Parent = this.tabControl1;
             t.Text = frm.Text;
             t.Show();
             frm.TabPag = t;
             childCount++;
-            this.irx.SelectedTab = t;
+            this.tabControl1.SelectedTab = t;
             frm.Show();
         }
 
@@ -502,14 +502,14 @@ namespace LorveNia
             frm.MdiParent = this;
             this.barButtonItemiPeriodBFCustomerS.Enabled = false;
             frm.Text = GetWord("lblBalanceForward") + "&" + GetWord("Supplier");
-            frm.TabCtrl = this.irx;
+            frm.TabCtrl = this.tabControl1;
             TabPage t = new TabPage();
-            t.Parent = this.irx;
+            t.Parent = this.tabControl1;
             t.Text = frm.Text;
             t.Show();
             frm.TabPag = t;
             childCount++;
-            this.irx.SelectedTab = t;
+            this.tabControl1.SelectedTab = t;
             frm.Show();
         }
 
@@ -549,14 +549,14 @@ namespace LorveNia
             frm.MdiParent = this;
             this.barButtonItemiPeriodBFSales.Enabled = false;
             frm.Text = GetWord("PeriodBFSalesPerson");
-            frm.TabCtrl = this.irx;
+            frm.TabCtrl = this.tabControl1;
             TabPage t = new TabPage();
-            t.Parent = this.irx;
+            t.Parent = this.tabControl1;
             t.Text = frm.Text;
             t.Show();
             frm.TabPag = t;
             childCount++;
-            this.irx.SelectedTab = t;
+            this.tabControl1.SelectedTab = t;
             frm.Show();
         }
     }

@@ -10,8 +10,8 @@ namespace LorveNia
         /// <summary>
         /// Builds one two-part hover tip per toolbar button in this group: a title item showing the
         /// button's own caption, then a body item with localized text from GetWord. All items share
-        /// the font held in irn, so irn must already be set before this runs, or every item gets
-        /// whatever irn holds at that moment.
+        /// the font held in ribbonFont, so ribbonFont must already be set before this runs, or every item gets
+        /// whatever ribbonFont holds at that moment.
         /// </summary>
         private void InitialToolTipShortkey()
         {
@@ -34,12 +34,12 @@ namespace LorveNia
             // Font is assigned per item rather than once on the tip, because each title item and
             // each body item carries its own Font. A new item added without this line would not
             // use the shared display font.
-            toolTipTitleItemdelete.Font = irn;
-            toolTipTitleItemedit.Font = irn;
-            toolTipTitleItemadd.Font = irn;
-            toolTipTitleItemget.Font = irn;
-            toolTipTitleItempexcel.Font = irn;
-            toolTipTitleIteminsert.Font = irn;
+            toolTipTitleItemdelete.Font = ribbonFont;
+            toolTipTitleItemedit.Font = ribbonFont;
+            toolTipTitleItemadd.Font = ribbonFont;
+            toolTipTitleItemget.Font = ribbonFont;
+            toolTipTitleItempexcel.Font = ribbonFont;
+            toolTipTitleIteminsert.Font = ribbonFont;
             // The title item is added before the body item. Items render in the order they were
             // added, so this order puts the caption heading above the description.
             superToolTipbardelete.Items.Add(toolTipTitleItemdelete);
@@ -58,12 +58,12 @@ namespace LorveNia
             DevExpress.Utils.ToolTipItem toolTipItemincart = new DevExpress.Utils.ToolTipItem();
 
 
-            toolTipItemdelete.Font = irn;
-            toolTipItemedit.Font = irn;
-            toolTipItemadd.Font = irn;
-            toolTipItemget.Font = irn;
-            toolTipItemexcel.Font = irn;
-            toolTipItemincart.Font = irn;
+            toolTipItemdelete.Font = ribbonFont;
+            toolTipItemedit.Font = ribbonFont;
+            toolTipItemadd.Font = ribbonFont;
+            toolTipItemget.Font = ribbonFont;
+            toolTipItemexcel.Font = ribbonFont;
+            toolTipItemincart.Font = ribbonFont;
             superToolTipbardelete.Items.Add(toolTipItemdelete);
             superToolTipbaredit.Items.Add(toolTipItemedit);
             superToolTipbadadd.Items.Add(toolTipItemadd);
@@ -107,7 +107,7 @@ namespace LorveNia
 
         /// <summary>
         /// Sets up hover tips for the main toolbar group in the same pattern as
-        /// InitialToolTipShortkey: a caption title and a localized body per button, all in the irn
+        /// InitialToolTipShortkey: a caption title and a localized body per button, all in the ribbonFont
         /// font. The numbering of the local variables skips 10, so the indexes 11 to 24 do not
         /// match a button's position in this list.
         /// </summary>
@@ -163,32 +163,32 @@ namespace LorveNia
             DevExpress.Utils.ToolTipTitleItem toolTipTitleItem23 = new DevExpress.Utils.ToolTipTitleItem();
             DevExpress.Utils.ToolTipTitleItem toolTipTitleItem24 = new DevExpress.Utils.ToolTipTitleItem();
 
-            // Every item, title and body alike, is given the same Font object held in irn.
-            // Swapping irn for a new Font after this runs does not update these items; the method
+            // Every item, title and body alike, is given the same Font object held in ribbonFont.
+            // Swapping ribbonFont for a new Font after this runs does not update these items; the method
             // would have to run again.
-            toolTipTitleItem1.Font = irn;
-            toolTipTitleItem2.Font = irn;
-            toolTipTitleItem3.Font = irn;
-            toolTipTitleItem4.Font = irn;
-            toolTipTitleItem5.Font = irn;
-            toolTipTitleItem6.Font = irn;
-            toolTipTitleItem7.Font = irn;
-            toolTipTitleItem8.Font = irn;
-            toolTipTitleItem9.Font = irn;
-            toolTipTitleItem11.Font = irn;
-            toolTipTitleItem12.Font = irn;
-            toolTipTitleItem13.Font = irn;
-            toolTipTitleItem14.Font = irn;
-            toolTipTitleItem15.Font = irn;
-            toolTipTitleItem16.Font = irn;
-            toolTipTitleItem17.Font = irn;
-            toolTipTitleItem18.Font = irn;
-            toolTipTitleItem19.Font = irn;
-            toolTipTitleItem20.Font = irn;
-            toolTipTitleItem21.Font = irn;
-            toolTipTitleItem22.Font = irn;
-            toolTipTitleItem23.Font = irn;
-            toolTipTitleItem24.Font = irn;
+            toolTipTitleItem1.Font = ribbonFont;
+            toolTipTitleItem2.Font = ribbonFont;
+            toolTipTitleItem3.Font = ribbonFont;
+            toolTipTitleItem4.Font = ribbonFont;
+            toolTipTitleItem5.Font = ribbonFont;
+            toolTipTitleItem6.Font = ribbonFont;
+            toolTipTitleItem7.Font = ribbonFont;
+            toolTipTitleItem8.Font = ribbonFont;
+            toolTipTitleItem9.Font = ribbonFont;
+            toolTipTitleItem11.Font = ribbonFont;
+            toolTipTitleItem12.Font = ribbonFont;
+            toolTipTitleItem13.Font = ribbonFont;
+            toolTipTitleItem14.Font = ribbonFont;
+            toolTipTitleItem15.Font = ribbonFont;
+            toolTipTitleItem16.Font = ribbonFont;
+            toolTipTitleItem17.Font = ribbonFont;
+            toolTipTitleItem18.Font = ribbonFont;
+            toolTipTitleItem19.Font = ribbonFont;
+            toolTipTitleItem20.Font = ribbonFont;
+            toolTipTitleItem21.Font = ribbonFont;
+            toolTipTitleItem22.Font = ribbonFont;
+            toolTipTitleItem23.Font = ribbonFont;
+            toolTipTitleItem24.Font = ribbonFont;
             // Each tip receives its title item first. The body items are appended further down, so
             // each tip ends up with exactly two items in the order title, body.
             superToolTipAdd.Items.Add(toolTipTitleItem1);
@@ -239,29 +239,29 @@ namespace LorveNia
             DevExpress.Utils.ToolTipItem toolTipItem23 = new DevExpress.Utils.ToolTipItem();
             DevExpress.Utils.ToolTipItem toolTipItem24 = new DevExpress.Utils.ToolTipItem();
 
-            toolTipItem1.Font = irn;
-            toolTipItem2.Font = irn;
-            toolTipItem3.Font = irn;
-            toolTipItem4.Font = irn;
-            toolTipItem5.Font = irn;
-            toolTipItem6.Font = irn;
-            toolTipItem7.Font = irn;
-            toolTipItem8.Font = irn;
-            toolTipItem9.Font = irn;
-            toolTipItem11.Font = irn;
-            toolTipItem12.Font = irn;
-            toolTipItem13.Font = irn;
-            toolTipItem14.Font = irn;
-            toolTipItem15.Font = irn;
-            toolTipItem16.Font = irn;
-            toolTipItem17.Font = irn;
-            toolTipItem18.Font = irn;
-            toolTipItem19.Font = irn;
-            toolTipItem20.Font = irn;
-            toolTipItem21.Font = irn;
-            toolTipItem22.Font = irn;
-            toolTipItem23.Font = irn;
-            toolTipItem24.Font = irn;
+            toolTipItem1.Font = ribbonFont;
+            toolTipItem2.Font = ribbonFont;
+            toolTipItem3.Font = ribbonFont;
+            toolTipItem4.Font = ribbonFont;
+            toolTipItem5.Font = ribbonFont;
+            toolTipItem6.Font = ribbonFont;
+            toolTipItem7.Font = ribbonFont;
+            toolTipItem8.Font = ribbonFont;
+            toolTipItem9.Font = ribbonFont;
+            toolTipItem11.Font = ribbonFont;
+            toolTipItem12.Font = ribbonFont;
+            toolTipItem13.Font = ribbonFont;
+            toolTipItem14.Font = ribbonFont;
+            toolTipItem15.Font = ribbonFont;
+            toolTipItem16.Font = ribbonFont;
+            toolTipItem17.Font = ribbonFont;
+            toolTipItem18.Font = ribbonFont;
+            toolTipItem19.Font = ribbonFont;
+            toolTipItem20.Font = ribbonFont;
+            toolTipItem21.Font = ribbonFont;
+            toolTipItem22.Font = ribbonFont;
+            toolTipItem23.Font = ribbonFont;
+            toolTipItem24.Font = ribbonFont;
             // These body items go in second, after the titles added above, so they render under
             // the heading. Adding them before the titles would flip the layout.
             superToolTipAdd.Items.Add(toolTipItem1);
@@ -375,7 +375,7 @@ namespace LorveNia
 
         /// <summary>
         /// Builds the hover tip for the single button barAccTaxThai, using the same title-plus-body layout
-        /// and the irn font as the toolbar groups above.
+        /// and the ribbonFont font as the toolbar groups above.
         /// </summary>
         private void toolTipcontrolcommenshortcut()
         {
@@ -386,11 +386,11 @@ namespace LorveNia
             // The font is set before the item is added to the tip, as it is in the other methods.
             // Either order yields the same result, because the item is the same object once it is
             // added.
-            toolTipTitleItem1.Font = irn;
+            toolTipTitleItem1.Font = ribbonFont;
 
             superToolTip1.Items.Add(toolTipTitleItem1);
 
-            toolTipItem1.Font = irn;
+            toolTipItem1.Font = ribbonFont;
             superToolTip1.Items.Add(toolTipItem1);
 
             // The title is taken from jbi's caption as it stands when this runs. It does not

@@ -185,16 +185,16 @@ namespace LorveNia
             MDIForm frm = new FrmSalesCSHis();
             frm.MdiParent = this;
             frm.Text = barSalesCSHis.Caption;
-            frm.TabCtrl = irx;
+            frm.TabCtrl = tabControl1;
 
             TabPage tabPage = new TabPage();
-            tabPage.Parent = irx;
+            tabPage.Parent = tabControl1;
             tabPage.Text = frm.Text;
             tabPage.Show();
             frm.TabPag = tabPage;
 
             childCount++;
-            irx.SelectedTab = tabPage;
+            tabControl1.SelectedTab = tabPage;
             frm.Show();
         }
 
@@ -210,16 +210,16 @@ namespace LorveNia
             MDIForm frm = new FrmSalesDemoRT();
             frm.MdiParent = this;
             frm.Text = barSalesDemoRT.Caption;
-            frm.TabCtrl = irx;
+            frm.TabCtrl = tabControl1;
 
             TabPage tabPage = new TabPage();
-            tabPage.Parent = irx;
+            tabPage.Parent = tabControl1;
             tabPage.Text = frm.Text;
             tabPage.Show();
             frm.TabPag = tabPage;
 
             childCount++;
-            irx.SelectedTab = tabPage;
+            tabControl1.SelectedTab = tabPage;
             frm.Show();
         }
 
@@ -237,12 +237,12 @@ namespace LorveNia
             MDIForm frm = new FrmSalesDemo();
             frm.MdiParent = this;
             frm.Text = barSalesDemo.Caption;
-            frm.TabCtrl = irx;
+            frm.TabCtrl = tabControl1;
 
-            // The tab page is parented to irx and handed to the form through TabPag, so the form
+            // The tab page is parented to tabControl1 and handed to the form through TabPag, so the form
             // can reach its own tab.
             TabPage tabPage = new TabPage();
-            tabPage.Parent = irx;
+            tabPage.Parent = tabControl1;
             tabPage.Text = frm.Text;
             tabPage.Show();
             frm.TabPag = tabPage;
@@ -250,7 +250,7 @@ namespace LorveNia
             // childCount counts open child windows and is raised only once the tab exists.
             childCount++;
             // The new tab is selected before the form is shown, so it opens in front.
-            irx.SelectedTab = tabPage;
+            tabControl1.SelectedTab = tabPage;
             frm.Show();
         }
 
@@ -263,16 +263,16 @@ namespace LorveNia
             frm.MdiParent = this;
             barAccTaxThai.Enabled = false;
             frm.Text = barAccTaxThai.Caption;
-            frm.TabCtrl = irx;
+            frm.TabCtrl = tabControl1;
 
             TabPage tabPage = new TabPage();
-            tabPage.Parent = irx;
+            tabPage.Parent = tabControl1;
             tabPage.Text = frm.Text;
             tabPage.Show();
             frm.TabPag = tabPage;
 
             childCount++;
-            irx.SelectedTab = tabPage;
+            tabControl1.SelectedTab = tabPage;
             frm.Show();
         }
         #endregion

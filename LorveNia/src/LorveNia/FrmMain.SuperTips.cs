@@ -46,9 +46,9 @@ namespace LorveNia
             ToolTipTitleItem title = new ToolTipTitleItem();
             ToolTipItem body = new ToolTipItem();
 
-            // Title and body share the same font object, irn.
-            title.Font = irn;
-            body.Font = irn;
+            // Title and body share the same font object, ribbonFont.
+            title.Font = ribbonFont;
+            body.Font = ribbonFont;
             superTip.Items.Add(title);
             superTip.Items.Add(body);
 

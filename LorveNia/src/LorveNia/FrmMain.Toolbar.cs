@@ -30,15 +30,15 @@ using System.IO;
         private string GetSetupValue(string vsTableName, string vsFieldName)
         {
             var sRecord = "";
-            ird.Connection = ConnectionDb;
-            ird.CommandText = "SELECT " + vsFieldName + " FROM " + vsTableName + " WHERE SYNO=1";
+            dbCommand.Connection = ConnectionDb;
+            dbCommand.CommandText = "SELECT " + vsFieldName + " FROM " + vsTableName + " WHERE SYNO=1";
             if (ConnectionDb.State != ConnectionState.Open)
             {
                 ConnectionDb.Open();
             }
             try
             {
-                sRecord = ird.ExecuteScalar().ToString();
+                sRecord = dbCommand.ExecuteScalar().ToString();
             }
             catch
             {
@@ -54,8 +54,8 @@ using System.IO;
         private void SetSetupValue(string vsTableName, string vsFieldName, string vsValue)
         {
             string sValue = (vsValue ?? "").Replace("'", "''");
-            ird.Connection = ConnectionDb;
-            ird.CommandText = "UPDATE " + vsTableName + " SET " + vsFieldName + " = '" + sValue + "' WHERE SYNO=1";
+            dbCommand.Connection = ConnectionDb;
+            dbCommand.CommandText = "UPDATE " + vsTableName + " SET " + vsFieldName + " = '" + sValue + "' WHERE SYNO=1";
             int liRecord = -1;
             if (ConnectionDb.State != ConnectionState.Open)
             {
@@ -63,7 +63,7 @@ using System.IO;
             }
             try
             {
-                liRecord = ird.ExecuteNonQuery();
+                liRecord = dbCommand.ExecuteNonQuery();
             }
             catch 
             {
@@ -72,10 +72,10 @@ using System.IO;
             // matched" leads to the insert.
             if (liRecord == 0)
             {
-                ird.CommandText = "INSERT INTO " + vsTableName + "(SYNO, " + vsFieldName + ") VALUES(1, '" + sValue + "')";
+                dbCommand.CommandText = "INSERT INTO " + vsTableName + "(SYNO, " + vsFieldName + ") VALUES(1, '" + sValue + "')";
                 try
                 {
-                    ird.ExecuteNonQuery();
+                    dbCommand.ExecuteNonQuery();
                 }
                 catch (System.SystemException vError)
                 {
@@ -244,11 +244,11 @@ using System.IO;
 
             // The layout is saved before the child-window branch, so it is stored on every Exit
             // click, even when the application keeps running.
-            coConfig.SetValue("PreviousSkin", isa.LookAndFeel.SkinName);
-            coConfig.SetValue("PreviousTab", isc.SelectedPage.Name);
-            coConfig.SetValue("DesktopToolbarLocation", isc.ToolbarLocation.ToString());
-            coConfig.SetValue("RibbonMinimize", isc.Minimized.ToString());
-            isc.Toolbar.SaveLayoutToRegistry("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\LorveNia");
+            coConfig.SetValue("PreviousSkin", defaultLookAndFeel1.LookAndFeel.SkinName);
+            coConfig.SetValue("PreviousTab", ribbonControl.SelectedPage.Name);
+            coConfig.SetValue("DesktopToolbarLocation", ribbonControl.ToolbarLocation.ToString());
+            coConfig.SetValue("RibbonMinimize", ribbonControl.Minimized.ToString());
+            ribbonControl.Toolbar.SaveLayoutToRegistry("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\LorveNia");
 
             if (fm != null)
             {
@@ -278,14 +278,14 @@ using System.IO;
             if (piDatabase == 1)
             {
                 string sDate = "0";
-                ird.CommandText = "SELECT Month FROM SYCNO";
+                dbCommand.CommandText = "SELECT Month FROM SYCNO";
                 if (ConnectionStd.State != ConnectionState.Open)
                 {
                     ConnectionStd.Open();
                 }
                 try
                 {
-                    sDate = ird.ExecuteScalar().ToString();
+                    sDate = dbCommand.ExecuteScalar().ToString();
                 }
                 catch 
                 {
@@ -439,12 +439,12 @@ using System.IO;
             }
             else
             {
-                foreach (DevExpress.XtraBars.BarItem item in isc.Items)
+                foreach (DevExpress.XtraBars.BarItem item in ribbonControl.Items)
                 {
                     item.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
                 }
 
-                foreach (DevExpress.XtraBars.Ribbon.RibbonPage page in isc.Pages)
+                foreach (DevExpress.XtraBars.Ribbon.RibbonPage page in ribbonControl.Pages)
                 {
                     foreach (DevExpress.XtraBars.Ribbon.RibbonPageGroup group in page.Groups)
                     {
@@ -455,7 +455,7 @@ using System.IO;
 
                 jcf();
                 
-                isc.Refresh();
+                ribbonControl.Refresh();
             }
         }
         #endregion
@@ -717,15 +717,15 @@ using System.IO;
             MdiForm = new FrmInventoryAdjBF();
             MdiForm.MdiParent = this;
             MdiForm.Text = rBBComInAD.Caption;
-            MdiForm.TabCtrl = irx;
+            MdiForm.TabCtrl = tabControl1;
             TabPage tbPage = new TabPage();
-            tbPage.Parent = irx;
+            tbPage.Parent = tabControl1;
             tbPage.Text = MdiForm.Text;
             tbPage.Show();
             MdiForm.TabPag = tbPage;
             
             childCount++;
-            irx.SelectedTab = tbPage;
+            tabControl1.SelectedTab = tbPage;
             MdiForm.Show();
         }
 
@@ -751,16 +751,16 @@ using System.IO;
             MdiForm.MdiParent = this;
             rBBComIQ.Enabled = false;
             MdiForm.Text = GetWord("IDS_494969");
-            // The child is linked to a new tab in irx and keeps a reference to it. childCount is
+            // The child is linked to a new tab in tabControl1 and keeps a reference to it. childCount is
             // raised for each tab added this way.
-            MdiForm.TabCtrl = irx;
+            MdiForm.TabCtrl = tabControl1;
             TabPage tbPage = new TabPage();
-            tbPage.Parent = irx;
+            tbPage.Parent = tabControl1;
             tbPage.Text = MdiForm.Text;
             tbPage.Show();
             MdiForm.TabPag = tbPage;
             childCount++;
-            irx.SelectedTab = tbPage;
+            tabControl1.SelectedTab = tbPage;
             MdiForm.Show();
         }
         #endregion

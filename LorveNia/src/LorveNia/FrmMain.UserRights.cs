@@ -158,182 +158,182 @@ namespace LorveNia
             cmdGrant.CommandText = "Exec S_Func_StarNet_GetEmpRole ?";
             // A null employee id is sent as an empty string instead of a null parameter value.
             cmdGrant.Parameters.AddWithValue("@EmployeeId", psEmployee_id ?? "");
-            this.irs = cmdGrant.ExecuteReader();
-            if (this.irs.HasRows)
+            this.roleReader = cmdGrant.ExecuteReader();
+            if (this.roleReader.HasRows)
             {
                 try
                 {
-                    this.irs.Read();
+                    this.roleReader.Read();
                     // Each column is cast straight to bool, so every column read here must exist
                     // and hold a non-null bit value.
-                    if (!((bool) this.irs["bfrmMasterF"]))
+                    if (!((bool) this.roleReader["bfrmMasterF"]))
                     {
                         this.mnuMasterFile.Visibility = BarItemVisibility.Never;
                         this.iTMas.Visible = false;
                     }
-                    if (!((bool) this.irs["bInvAddE"]))
+                    if (!((bool) this.roleReader["bInvAddE"]))
                     {
                         this.mnuInvNew.Visibility = BarItemVisibility.Never;
                     }
-                    if (!((bool) this.irs["bInvAddF"]))
+                    if (!((bool) this.roleReader["bInvAddF"]))
                     {
                         this.mnuInvFast.Visibility = BarItemVisibility.Never;
                     }
-                    if (!((bool) this.irs["bInvAddF"]))
+                    if (!((bool) this.roleReader["bInvAddF"]))
                     {
                         this.barInvBarCode.Visibility = BarItemVisibility.Never;
                     }
-                    if (!((bool) this.irs["bInvDelete"]))
+                    if (!((bool) this.roleReader["bInvDelete"]))
                     {
                         this.barTransferDelete.Visibility = BarItemVisibility.Never;
                     }
                     // These flags are stored for later checks instead of hiding anything here.
-                    this.bIsAccountViewer = (bool) this.irs["bAccountViewer"];
-                    this.bIsAccountEditor = (bool) this.irs["bAccountEditor"];
-                    this.bIsAccountCreditor = (bool) this.irs["bAccountCreditor"];
-                    this.bIsAccountDebitor = (bool) this.irs["bAccountDebitor"];
-                    this.bIsRunCash = (bool) this.irs["bRunCash"];
+                    this.bIsAccountViewer = (bool) this.roleReader["bAccountViewer"];
+                    this.bIsAccountEditor = (bool) this.roleReader["bAccountEditor"];
+                    this.bIsAccountCreditor = (bool) this.roleReader["bAccountCreditor"];
+                    this.bIsAccountDebitor = (bool) this.roleReader["bAccountDebitor"];
+                    this.bIsRunCash = (bool) this.roleReader["bRunCash"];
                     // "Admin" keeps the backup item and the utility group even without bNotBackup.
                     // Restore below has no such exception.
-                    if (!((bool) this.irs["bNotBackup"]) && (psEmployee_id != "Admin"))
+                    if (!((bool) this.roleReader["bNotBackup"]) && (psEmployee_id != "Admin"))
                     {
                         this.barSystemBackup.Visibility = BarItemVisibility.Never;
                         this.iTUti.Visible = false;
                     }
-                    if (!((bool) this.irs["bNotBackup"]))
+                    if (!((bool) this.roleReader["bNotBackup"]))
                     {
                         this.barSystemRestore.Visibility = BarItemVisibility.Never;
                     }
-                    if (!((bool) this.irs["bAddCustomer"]))
+                    if (!((bool) this.roleReader["bAddCustomer"]))
                     {
                         this.barBillBOM.Visibility = BarItemVisibility.Never;
                         this.barpaymentExpense.Visibility = BarItemVisibility.Never;
                     }
-                    if (!((bool) this.irs["bInStockOrder"]))
+                    if (!((bool) this.roleReader["bInStockOrder"]))
                     {
                         this.barInStock.Visibility = BarItemVisibility.Never;
                     }
-                    if (!((bool) this.irs["bSOInvoice"]))
+                    if (!((bool) this.roleReader["bSOInvoice"]))
                     {
                         this.barSalesOrder.Visibility = BarItemVisibility.Never;
                     }
                     // Lines of this form set visibility directly, so they can also make a group
                     // visible when the flag is true. The "if not flag" lines only ever hide.
-                    this.iTSal.Visible = ((bool) this.irs["bfrmOptionSalesOrder"]);
-                    if (!((bool) this.irs["brptSalesList"]))
+                    this.iTSal.Visible = ((bool) this.roleReader["bfrmOptionSalesOrder"]);
+                    if (!((bool) this.roleReader["brptSalesList"]))
                     {
                         this.barReptSaleLog.Visibility = BarItemVisibility.Never;
                     }
-                    if (!((bool) this.irs["brptSONoAmt"]))
+                    if (!((bool) this.roleReader["brptSONoAmt"]))
                     {
                         this.barReptSaleWithNoAMT.Visibility = BarItemVisibility.Never;
                     }
-                    if (!((bool) this.irs["brptSoldsByItem"]))
+                    if (!((bool) this.roleReader["brptSoldsByItem"]))
                     {
                         this.barReptSaleByItem.Visibility = BarItemVisibility.Never;
                     }
-                    if (!((bool) this.irs["bSalespositionLog"]))
+                    if (!((bool) this.roleReader["bSalespositionLog"]))
                     {
                         this.barReptSalePositionLog.Visibility = BarItemVisibility.Never;
                     }
-                    this.iTPur.Visible = ((bool) this.irs["bfrmOptionPOrder"]);
-                    if (!((bool) this.irs["bfrmPOReceiveAll"]))
+                    this.iTPur.Visible = ((bool) this.roleReader["bfrmOptionPOrder"]);
+                    if (!((bool) this.roleReader["bfrmPOReceiveAll"]))
                     {
                         this.barPOASN.Visibility = BarItemVisibility.Never;
                     }
-                    if (!((bool) this.irs["bfrmPODiscrepancy"]))
+                    if (!((bool) this.roleReader["bfrmPODiscrepancy"]))
                     {
                         this.barPODiscrepancy.Visibility = BarItemVisibility.Never;
                     }
-                    this.iTPor.Visible = ((bool) this.irs["bfrmPOLog"]);
-                    this.iTPor2.Visible = ((bool) this.irs["bPurchaseOrder"]);
-                    this.iTBom.Visible = ((bool) this.irs["bfrmPOWatingList"]);
-                    if (!((bool) this.irs["brptPOListPerQty"]))
+                    this.iTPor.Visible = ((bool) this.roleReader["bfrmPOLog"]);
+                    this.iTPor2.Visible = ((bool) this.roleReader["bPurchaseOrder"]);
+                    this.iTBom.Visible = ((bool) this.roleReader["bfrmPOWatingList"]);
+                    if (!((bool) this.roleReader["brptPOListPerQty"]))
                     {
                         this.barReptPOLogByQty.Visibility = BarItemVisibility.Never;
                     }
-                    if (!((bool) this.irs["brptPOListPerPrice"]))
+                    if (!((bool) this.roleReader["brptPOListPerPrice"]))
                     {
                         this.barReptPOLogByPrice.Visibility = BarItemVisibility.Never;
                     }
-                    this.iTSOrderMain.Visible = ((bool) this.irs["bInvoice"]);
-                    if (!((bool) this.irs["bfrmSOFast"]))
+                    this.iTSOrderMain.Visible = ((bool) this.roleReader["bInvoice"]);
+                    if (!((bool) this.roleReader["bfrmSOFast"]))
                     {
                         this.barSOFast.Visibility = BarItemVisibility.Never;
                         this.barSOFastQuick.Visibility = BarItemVisibility.Never;
                     }
-                    if (!((bool) this.irs["bfrmSOManult"]))
+                    if (!((bool) this.roleReader["bfrmSOManult"]))
                     {
                         this.barSOManult.Visibility = BarItemVisibility.Never;
                         this.barSOManultQuick.Visibility = BarItemVisibility.Never;
                     }
-                    if (!((bool) this.irs["bInvoiceAeired"]))
+                    if (!((bool) this.roleReader["bInvoiceAeired"]))
                     {
                         this.barSalesAired.Visibility = BarItemVisibility.Never;
                         this.barSalesAiredQuick.Visibility = BarItemVisibility.Never;
                     }
-                    if (!((bool) this.irs["bSaleReceiving"]))
+                    if (!((bool) this.roleReader["bSaleReceiving"]))
                     {
                         this.barSaleReceiving.Visibility = BarItemVisibility.Never;
                         this.barSaleReceivingQuick.Visibility = BarItemVisibility.Never;
                     }
-                    if (!((bool) this.irs["bfrmBankFile"]))
+                    if (!((bool) this.roleReader["bfrmBankFile"]))
                     {
                         this.barAccountRcv.Visibility = BarItemVisibility.Never;
                     }
-                    if (!((bool) this.irs["bInvAired"]))
+                    if (!((bool) this.roleReader["bInvAired"]))
                     {
                         this.barInvAired.Visibility = BarItemVisibility.Never;
                     }
-                    this.iTSOrderRpt.Visible = ((bool) this.irs["bConfigurationSetup"]);
-                    this.iTSOrderRpt2.Visible = ((bool) this.irs["bSecurity"]);
-                    this.iTSOrderMisc.Visible = ((bool) this.irs["bDataConversion"]);
-                    if (!((bool) this.irs["bPOReceive"]))
+                    this.iTSOrderRpt.Visible = ((bool) this.roleReader["bConfigurationSetup"]);
+                    this.iTSOrderRpt2.Visible = ((bool) this.roleReader["bSecurity"]);
+                    this.iTSOrderMisc.Visible = ((bool) this.roleReader["bDataConversion"]);
+                    if (!((bool) this.roleReader["bPOReceive"]))
                     {
                         this.barPOReceive.Visibility = BarItemVisibility.Never;
                     }
                     // The group stays visible while at least one of its two flags is set. It is
                     // hidden only when both are false.
-                    if (!((bool) this.irs["bfrmSOFast"]) && !((bool) this.irs["bfrmSOManult"]))
+                    if (!((bool) this.roleReader["bfrmSOFast"]) && !((bool) this.roleReader["bfrmSOManult"]))
                     {
                         this.iTSOrder.Visible = false;
                     }
-                    if (!((bool) this.irs["bfrmSOFast"]) && !((bool) this.irs["bPOReceive"]))
+                    if (!((bool) this.roleReader["bfrmSOFast"]) && !((bool) this.roleReader["bPOReceive"]))
                     {
                         this.iTPOrder.Visible = false;
                     }
-                    if (!((bool) this.irs["brptSalesDetailProfit"]))
+                    if (!((bool) this.roleReader["brptSalesDetailProfit"]))
                     {
                         this.barSalesProfitDetail.Visibility = BarItemVisibility.Never;
                         this.barInvSalesProfitDetail.Visibility = BarItemVisibility.Never;
                         this.iTReportPro.Visible = false;
                     }
-                    this.iTMisc.Visible = ((bool) this.irs["bfrmSalesAgent"]);
+                    this.iTMisc.Visible = ((bool) this.roleReader["bfrmSalesAgent"]);
                     // Stored in a static field, so the value is shared by every FrmMain instance.
-                    pbIsAddInventory = (bool) this.irs["bfrmInventory"];
-                    if (!((bool) this.irs["bfrmInventory"]))
+                    pbIsAddInventory = (bool) this.roleReader["bfrmInventory"];
+                    if (!((bool) this.roleReader["bfrmInventory"]))
                     {
                         this.barMasInventory.Visibility = BarItemVisibility.Never;
                         this.iTInv.Visible = false;
                     }
-                    if (!((bool) this.irs["bfrmInventoryKit"]))
+                    if (!((bool) this.roleReader["bfrmInventoryKit"]))
                     {
                         this.barMasKitInventory.Visibility = BarItemVisibility.Never;
                         this.iTKit.Visible = false;
                     }
-                    if (!((bool) this.irs["bfrmCreditOrder"]))
+                    if (!((bool) this.roleReader["bfrmCreditOrder"]))
                     {
                         this.barMasCreditOrder.Visibility = BarItemVisibility.Never;
                     }
-                    if (!((bool) this.irs["bfrmJobs"]))
+                    if (!((bool) this.roleReader["bfrmJobs"]))
                     {
                         this.barMasJobs.Visibility = BarItemVisibility.Never;
                     }
-                    if (!((bool) this.irs["bfrmPallet"]))
+                    if (!((bool) this.roleReader["bfrmPallet"]))
                     {
                         this.barMasPallet.Visibility = BarItemVisibility.Never;
                     }
-                    if (!((bool) this.irs["bfrmMasterShortage"]))
+                    if (!((bool) this.roleReader["bfrmMasterShortage"]))
                     {
                         this.barMasShortage.Visibility = BarItemVisibility.Never;
                         this.barInvFavorite.Visibility = BarItemVisibility.Never;
@@ -341,28 +341,28 @@ namespace LorveNia
                     }
                     // Hides iTKit when both flags are false. iTKit was already hidden above
                     // whenever bfrmInventoryKit is false.
-                    if (!((bool) this.irs["bfrmInventoryKit"]) && !((bool) this.irs["bfrmMasterShortage"]))
+                    if (!((bool) this.roleReader["bfrmInventoryKit"]) && !((bool) this.roleReader["bfrmMasterShortage"]))
                     {
                         this.iTKit.Visible = false;
                     }
-                    this.iTInvOption.Visible = ((bool) this.irs["bfrmOptionInventory"]);
-                    if (!((bool) this.irs["bfrmMasterRMA"]))
+                    this.iTInvOption.Visible = ((bool) this.roleReader["bfrmOptionInventory"]);
+                    if (!((bool) this.roleReader["bfrmMasterRMA"]))
                     {
                         this.barMasRMA.Visibility = BarItemVisibility.Never;
                     }
-                    this.iTInvList.Visible = ((bool) this.irs["bfrmPONew"]);
-                    this.iTReportInv.Visible = ((bool) this.irs["brptInventSalesCostAlias"]);
-                    if (!((bool) this.irs["brptInventPriceList"]))
+                    this.iTInvList.Visible = ((bool) this.roleReader["bfrmPONew"]);
+                    this.iTReportInv.Visible = ((bool) this.roleReader["brptInventSalesCostAlias"]);
+                    if (!((bool) this.roleReader["brptInventPriceList"]))
                     {
                         this.barInvSalePriceList.Visibility = BarItemVisibility.Never;
                         this.iTReportInvPrice.Visible = false;
                     }
-                    if (!((bool) this.irs["brptInventReOrder"]))
+                    if (!((bool) this.roleReader["brptInventReOrder"]))
                     {
                         this.barInvReorderByItem.Visibility = BarItemVisibility.Never;
                         this.barInvReorderQuick.Visibility = BarItemVisibility.Never;
                     }
-                    if (!((bool) this.irs["brptInventNotAll0"]))
+                    if (!((bool) this.roleReader["brptInventNotAll0"]))
                     {
                         this.barInvNoAdjustList.Visibility = BarItemVisibility.Never;
                         this.barInvNoAdjustQuick.Visibility = BarItemVisibility.Never;
@@ -371,70 +371,70 @@ namespace LorveNia
                         this.iTReportInv6.Visible = false;
                         this.barInvNotAll0AliasReport.Visibility = BarItemVisibility.Never;
                     }
-                    if (!((bool) this.irs["brptInventSalesList"]))
+                    if (!((bool) this.roleReader["brptInventSalesList"]))
                     {
                         this.barInvNetSales.Visibility = BarItemVisibility.Never;
                         this.barInvNetSalesQuick.Visibility = BarItemVisibility.Never;
                     }
-                    if (!((bool) this.irs["brptInventSalesCost"]))
+                    if (!((bool) this.roleReader["brptInventSalesCost"]))
                     {
                         this.barInvSalesCost.Visibility = BarItemVisibility.Never;
                         this.barInvSalesCostQuick.Visibility = BarItemVisibility.Never;
                     }
-                    if (!((bool) this.irs["brptOnlyNegativeInvMail"]))
+                    if (!((bool) this.roleReader["brptOnlyNegativeInvMail"]))
                     {
                         this.barReptInventOnlyNegative.Visibility = BarItemVisibility.Never;
                     }
-                    if (!((bool) this.irs["brptInventSalesListAlias"]))
+                    if (!((bool) this.roleReader["brptInventSalesListAlias"]))
                     {
                         this.barInventNetSales.Visibility = BarItemVisibility.Never;
                     }
-                    this.iTReportInvAlias.Visible = ((bool) this.irs["brptInventNotAll0AndAlias"]);
-                    if (!((bool) this.irs["brptCustomerList"]))
+                    this.iTReportInvAlias.Visible = ((bool) this.roleReader["brptInventNotAll0AndAlias"]);
+                    if (!((bool) this.roleReader["brptCustomerList"]))
                     {
                         this.barReptCustomerList.Visibility = BarItemVisibility.Never;
                         this.iTReportCus.Visible = false;
                     }
-                    if (!((bool) this.irs["brptInventoryQuery"]))
+                    if (!((bool) this.roleReader["brptInventoryQuery"]))
                     {
                         this.barInvQuery.Visibility = BarItemVisibility.Never;
                     }
-                    if (!((bool) this.irs["brptInventPriceList"]) && !((bool) this.irs["brptInventNotAll0"]))
+                    if (!((bool) this.roleReader["brptInventPriceList"]) && !((bool) this.roleReader["brptInventNotAll0"]))
                     {
                         this.iTReportInv2.Visible = false;
                     }
-                    if (!((bool) this.irs["brptInventPriceList"]) && !((bool) this.irs["brptInventoryQuery"]))
+                    if (!((bool) this.roleReader["brptInventPriceList"]) && !((bool) this.roleReader["brptInventoryQuery"]))
                     {
                         this.iTReportInv3.Visible = false;
                     }
-                    if (!((bool) this.irs["bDeleteInventory"]))
+                    if (!((bool) this.roleReader["bDeleteInventory"]))
                     {
                         this.iTInvDelete.Visible = false;
                         this.barInvBulkDelete.Visibility = BarItemVisibility.Never;
                     }
-                    this.iTFre.Visible = ((bool) this.irs["bfrmFreeShip"]);
-                    if (!((bool) this.irs["bFreeShipping"]))
+                    this.iTFre.Visible = ((bool) this.roleReader["bfrmFreeShip"]);
+                    if (!((bool) this.roleReader["bFreeShipping"]))
                     {
                         this.barFreeShip.Visibility = BarItemVisibility.Never;
                     }
-                    if (!((bool) this.irs["bfrmFreeShipWaitList"]))
+                    if (!((bool) this.roleReader["bfrmFreeShipWaitList"]))
                     {
                         this.barFreeShipWaitList.Visibility = BarItemVisibility.Never;
                     }
-                    if (!((bool) this.irs["bfrmFreeShipList"]))
+                    if (!((bool) this.roleReader["bfrmFreeShipList"]))
                     {
                         this.barFreeShipRpt.Visibility = BarItemVisibility.Never;
                     }
-                    this.iTOei.Visible = ((bool) this.irs["bfrmImportEcommerceOrder"]);
-                    if (!((bool) this.irs["beBayItemMaster"]))
+                    this.iTOei.Visible = ((bool) this.roleReader["bfrmImportEcommerceOrder"]);
+                    if (!((bool) this.roleReader["beBayItemMaster"]))
                     {
                         this.barebItemMaster.Visibility = BarItemVisibility.Never;
                     }
-                    if (!((bool) this.irs["bfrmeBaySOMang"]))
+                    if (!((bool) this.roleReader["bfrmeBaySOMang"]))
                     {
                         this.bareBaySOManage.Visibility = BarItemVisibility.Never;
                     }
-                    if (!((bool) this.irs["beBayItemPostMang"]))
+                    if (!((bool) this.roleReader["beBayItemPostMang"]))
                     {
                         this.bareBayOnline.Visibility = BarItemVisibility.Never;
                     }
@@ -444,61 +444,61 @@ namespace LorveNia
                     {
                         this.iTImporExport.Visible = false;
                     }
-                    this.iTQut.Visible = ((bool) this.irs["bfrmQuoteMang"]);
-                    if (!((bool) this.irs["bfrmQuote"]))
+                    this.iTQut.Visible = ((bool) this.roleReader["bfrmQuoteMang"]);
+                    if (!((bool) this.roleReader["bfrmQuote"]))
                     {
                         this.barQuote.Visibility = BarItemVisibility.Never;
                     }
-                    if (!((bool) this.irs["bfrmQuoteCreate"]))
+                    if (!((bool) this.roleReader["bfrmQuoteCreate"]))
                     {
                         this.barQuoteBuildNewQuote.Visibility = BarItemVisibility.Never;
                     }
-                    if (!((bool) this.irs["bfrmQuoteWaitList"]))
+                    if (!((bool) this.roleReader["bfrmQuoteWaitList"]))
                     {
                         this.barQuoteWaittList.Visibility = BarItemVisibility.Never;
                     }
-                    if (!((bool) this.irs["bfrmQuote"]) && !((bool) this.irs["bfrmQuoteWaitList"]))
+                    if (!((bool) this.roleReader["bfrmQuote"]) && !((bool) this.roleReader["bfrmQuoteWaitList"]))
                     {
                         this.iTQutList.Visible = false;
                     }
-                    if (!((bool) this.irs["brptQuoteList"]))
+                    if (!((bool) this.roleReader["brptQuoteList"]))
                     {
                         this.barQuoteRpt.Visibility = BarItemVisibility.Never;
                         this.barQuoteRptQuick.Visibility = BarItemVisibility.Never;
                     }
-                    if (!((bool) this.irs["brptQuoteListConvert"]))
+                    if (!((bool) this.roleReader["brptQuoteListConvert"]))
                     {
                         this.barQuoteConvertRpt.Visibility = BarItemVisibility.Never;
                     }
-                    if (!((bool) this.irs["brptQuoteListLeftHold"]))
+                    if (!((bool) this.roleReader["brptQuoteListLeftHold"]))
                     {
                         this.barQuoteLeftHold.Visibility = BarItemVisibility.Never;
                     }
-                    if (!((bool) this.irs["bfrmInvoiceAeired"]))
+                    if (!((bool) this.roleReader["bfrmInvoiceAeired"]))
                     {
                         this.barAiredInvoice.Visibility = BarItemVisibility.Never;
                         this.barAiredInvoiceQuick.Visibility = BarItemVisibility.Never;
                     }
-                    if (!((bool) this.irs["bfrmAeiredList"]))
+                    if (!((bool) this.roleReader["bfrmAeiredList"]))
                     {
                         this.barAiredRptEdu.Visibility = BarItemVisibility.Never;
                     }
                     // The report group is hidden only when the convert-report flag and bfrmAeired
                     // are both false.
-                    if (!((bool) this.irs["brptQuoteListConvert"]) && !((bool) this.irs["bfrmAeired"]))
+                    if (!((bool) this.roleReader["brptQuoteListConvert"]) && !((bool) this.roleReader["bfrmAeired"]))
                     {
                         this.iTQuoRpt.Visible = false;
                     }
-                    if (!((bool) this.irs["bfrmAeiredList"]) && !((bool) this.irs["bfrmCouponListPolicy"]))
+                    if (!((bool) this.roleReader["bfrmAeiredList"]) && !((bool) this.roleReader["bfrmCouponListPolicy"]))
                     {
                         this.iTAre.Visible = false;
                     }
-                    this.iTCoupon.Visible = ((bool) this.irs["bfrmCouponList"]);
-                    if (!((bool) this.irs["bfrmOptions"]))
+                    this.iTCoupon.Visible = ((bool) this.roleReader["bfrmCouponList"]);
+                    if (!((bool) this.roleReader["bfrmOptions"]))
                     {
                         this.mnuCfgOption.Visibility = BarItemVisibility.Never;
                     }
-                    this.iTImp.Visible = ((bool) this.irs["bIMPORT"]);
+                    this.iTImp.Visible = ((bool) this.roleReader["bIMPORT"]);
                 }
                 catch (Exception ex)
                 {

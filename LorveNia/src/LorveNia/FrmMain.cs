@@ -37,9 +37,9 @@ namespace LorveNia
 			pfFont = new Font("MS Sans Serif", 9, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
 
 			Skin vgDarkSkin;
-			vgDarkSkin = CommonSkins.GetSkin(isa.LookAndFeel);
+			vgDarkSkin = CommonSkins.GetSkin(defaultLookAndFeel1.LookAndFeel);
 			pcSkillColor = vgDarkSkin.TranslateColor(System.Drawing.SystemColors.ControlDark);
-			string skinName = isa.LookAndFeel.SkinName;
+			string skinName = defaultLookAndFeel1.LookAndFeel.SkinName;
 			foreach (Control control in this.Controls)
 			{
 				// The type must match exactly, so subclasses are skipped; only the MDI client area
