@@ -20,11 +20,11 @@ namespace LorveNia
         {
             // This is cleared before the brightness guard, so it runs on every call, including the
             // ones that return early.
-            irg = false;
+            bTabClicked = false;
             bool bPrintOnly = false;
 
             // When the form's background brightness equals that of pcMainBackColor, the method
-            // returns here and every toolbar item keeps its current Enabled state. irg is already
+            // returns here and every toolbar item keeps its current Enabled state. bTabClicked is already
             // cleared above, so that reset happens even on this early return.
             if (this.BackColor.GetBrightness() == pcMainBackColor.GetBrightness())
                 return;

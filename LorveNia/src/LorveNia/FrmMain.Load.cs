@@ -443,7 +443,7 @@ public partial class FrmMain : System.Windows.Forms.Form
 			case "SaleTab":
 			{
 				do {
-					ribbonControl.SelectedPage = iyg;
+					ribbonControl.SelectedPage = ripSales;
 					continue;
 				} while (false);
 				break;
@@ -451,7 +451,7 @@ public partial class FrmMain : System.Windows.Forms.Form
 			case "Utility":
 			{
 				do {
-					ribbonControl.SelectedPage = iyl;
+					ribbonControl.SelectedPage = ripUtility;
 					continue;
 				} while (false);
 				break;
@@ -459,7 +459,7 @@ public partial class FrmMain : System.Windows.Forms.Form
 			case "Print":
 			{
 				do {
-					ribbonControl.SelectedPage = iyt;
+					ribbonControl.SelectedPage = ripPrint;
 					continue;
 				} while (false);
 				break;
@@ -467,7 +467,7 @@ public partial class FrmMain : System.Windows.Forms.Form
 			case "Document":
 			{
 				do {
-					ribbonControl.SelectedPage = izd;
+					ribbonControl.SelectedPage = ripDocument;
 					continue;
 				} while (false);
 				break;
@@ -475,7 +475,7 @@ public partial class FrmMain : System.Windows.Forms.Form
 			case "PurchaseTab":
 			{
 				do {
-					ribbonControl.SelectedPage = izi;
+					ribbonControl.SelectedPage = ripPurchase;
 					continue;
 				} while (false);
 				break;
@@ -483,7 +483,7 @@ public partial class FrmMain : System.Windows.Forms.Form
 			case "AccountingTab":
 			{
 				do {
-					ribbonControl.SelectedPage = izo;
+					ribbonControl.SelectedPage = ripAccounting;
 					continue;
 				} while (false);
 				break;
@@ -491,7 +491,7 @@ public partial class FrmMain : System.Windows.Forms.Form
 			case "InventoryTab":
 			{
 				do {
-					ribbonControl.SelectedPage = izs;
+					ribbonControl.SelectedPage = ripInventory;
 					continue;
 				} while (false);
 				break;
@@ -499,7 +499,7 @@ public partial class FrmMain : System.Windows.Forms.Form
 			default:
 			{
 				do {
-					ribbonControl.SelectedPage = iyt;
+					ribbonControl.SelectedPage = ripPrint;
 					continue;
 				} while (false);
 				break;
@@ -1612,7 +1612,7 @@ public partial class FrmMain : System.Windows.Forms.Form
 				} while (false);
 				
 				do {
-					iru.HelpNamespace = pszHelpFile;
+					helpProvider1.HelpNamespace = pszHelpFile;
 					continue;
 				} while (false);
 				

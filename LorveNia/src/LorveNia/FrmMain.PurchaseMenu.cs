@@ -253,10 +253,10 @@ namespace LorveNia
 				// The empty catch then ends the scan without any message.
 				foreach (MDIForm frm in base.MdiChildren )
 				{
-					// irg is set only in MouseDown and is never cleared here. Until the first
+					// bTabClicked is set only in MouseDown and is never cleared here. Until the first
 					// mouse press on the tabs, a click selects no window. After that, every click
 					// does.
-					if (irg)
+					if (bTabClicked)
 					{
 						// The child whose stored tab page is the selected tab is brought forward.
 						// Pages that belong to no child match nothing.
@@ -275,7 +275,7 @@ namespace LorveNia
 		private void tabControl1_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			// Marks that the click came from the mouse, so the Click handler may switch windows.
-			this.irg=true;
+			this.bTabClicked=true;
 		}
 		private void barButtonPurchaseOrderHis_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs  e)
 		{

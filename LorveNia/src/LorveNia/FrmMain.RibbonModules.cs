@@ -65,30 +65,30 @@ namespace LorveNia
             tip10.Items.Add(title10);
             tip11.Items.Add(title11);
             tip12.Items.Add(title12);
-            title1.Text = iyq.Text;
+            title1.Text = ripGroupUtility.Text;
             title2.Text = iyr.Text;
             title3.Text = iys.Text;
-            title4.Text = iyx.Text;
+            title4.Text = ripGroupReports.Text;
             title5.Text = iyz.Text;
             title6.Text = iza.Text;
             title7.Text = izb.Text;
             title8.Text = izc.Text;
-            title9.Text = jaz.Text;
-            title10.Text = izg.Text;
+            title9.Text = ripGroupInventory.Text;
+            title10.Text = ripGroupVideo.Text;
             title11.Text = izh.Text;
-            title12.Text = izn.Text;
-            iyq.SuperTip = tip1;
+            title12.Text = ripGroupPurchase.Text;
+            ripGroupUtility.SuperTip = tip1;
             iyr.SuperTip = tip2;
             iys.SuperTip = tip3;
-            iyx.SuperTip = tip4;
+            ripGroupReports.SuperTip = tip4;
             iyz.SuperTip = tip5;
             iza.SuperTip = tip6;
             izb.SuperTip = tip7;
             izc.SuperTip = tip8;
-            jaz.SuperTip = tip9;
-            izg.SuperTip = tip10;
+            ripGroupInventory.SuperTip = tip9;
+            ripGroupVideo.SuperTip = tip10;
             izh.SuperTip = tip11;
-            izn.SuperTip = tip12;
+            ripGroupPurchase.SuperTip = tip12;
         }
 
         private void ChangeRibbonFont(object sender, ItemClickEventArgs e)
@@ -242,7 +242,7 @@ namespace LorveNia
             {
                 if (tabControl1.TabPages[i].Text == bbiMiscCategory.Caption)
                 {
-                    irg = true;
+                    bTabClicked = true;
                     tabControl1.SelectedTab = tabControl1.TabPages[i];
                     return;
                 }
@@ -260,7 +260,7 @@ namespace LorveNia
             {
                 if (tabControl1.TabPages[i].Text == bbiMiscBrand.Caption)
                 {
-                    irg = true;
+                    bTabClicked = true;
                     tabControl1.SelectedTab = tabControl1.TabPages[i];
                     return;
                 }
@@ -278,7 +278,7 @@ namespace LorveNia
             {
                 if (tabControl1.TabPages[i].Text == barButtonItemMiscDepX.Caption)
                 {
-                    irg = true;
+                    bTabClicked = true;
                     tabControl1.SelectedTab = tabControl1.TabPages[i];
                     return;
                 }
@@ -296,7 +296,7 @@ namespace LorveNia
             {
                 if (tabControl1.TabPages[i].Text == bbiMiscUnit.Caption)
                 {
-                    irg = true;
+                    bTabClicked = true;
                     tabControl1.SelectedTab = tabControl1.TabPages[i];
                     return;
                 }
@@ -314,7 +314,7 @@ namespace LorveNia
             {
                 if (tabControl1.TabPages[i].Text == bbiMiscStockTransact.Caption)
                 {
-                    irg = true;
+                    bTabClicked = true;
                     tabControl1.SelectedTab = tabControl1.TabPages[i];
                     return;
                 }
@@ -332,7 +332,7 @@ namespace LorveNia
             {
                 if (tabControl1.TabPages[i].Text == barTaxType.Caption)
                 {
-                    irg = true;
+                    bTabClicked = true;
                     tabControl1.SelectedTab = tabControl1.TabPages[i];
                     return;
                 }
@@ -350,7 +350,7 @@ namespace LorveNia
             {
                 if (tabControl1.TabPages[i].Text == barGSTRate.Caption)
                 {
-                    irg = true;
+                    bTabClicked = true;
                     tabControl1.SelectedTab = tabControl1.TabPages[i];
                     return;
                 }
@@ -368,7 +368,7 @@ namespace LorveNia
             {
                 if (tabControl1.TabPages[i].Text == barCSTRate.Caption)
                 {
-                    irg = true;
+                    bTabClicked = true;
                     tabControl1.SelectedTab = tabControl1.TabPages[i];
                     return;
                 }
@@ -386,7 +386,7 @@ namespace LorveNia
             {
                 if (tabControl1.TabPages[i].Text == barButtonItemPRTrailer.Caption)
                 {
-                    irg = true;
+                    bTabClicked = true;
                     tabControl1.SelectedTab = tabControl1.TabPages[i];
                     return;
                 }
@@ -404,7 +404,7 @@ namespace LorveNia
             {
                 if (tabControl1.TabPages[i].Text == barCustomer.Caption)
                 {
-                    irg = true;
+                    bTabClicked = true;
                     tabControl1.SelectedTab = tabControl1.TabPages[i];
                     return;
                 }
@@ -422,7 +422,7 @@ namespace LorveNia
             {
                 if (tabControl1.TabPages[i].Text == barCustomerDef.Caption)
                 {
-                    irg = true;
+                    bTabClicked = true;
                     tabControl1.SelectedTab = tabControl1.TabPages[i];
                     return;
                 }
@@ -440,7 +440,7 @@ namespace LorveNia
             {
                 if (tabControl1.TabPages[i].Text == bbiInventory.Caption)
                 {
-                    irg = true;
+                    bTabClicked = true;
                     tabControl1.SelectedTab = tabControl1.TabPages[i];
                     return;
                 }
