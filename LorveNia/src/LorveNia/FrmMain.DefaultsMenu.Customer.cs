@@ -12,7 +12,7 @@ namespace LorveNia
 			this.barCustomer.ItemClick += new ItemClickEventHandler(this.BarCustomerClick);
 		}
 
-		partial void jci(object sender, ItemClickEventArgs e) { BarCustomerClick(sender, e); }
+		partial void OpenCustomer(object sender, ItemClickEventArgs e) { BarCustomerClick(sender, e); }
 
         /// <summary>
         /// Opens the customer screen as an MDI child in a new tab of tabControl1. Unlike the other screens,

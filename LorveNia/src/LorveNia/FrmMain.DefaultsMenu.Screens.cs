@@ -31,10 +31,10 @@ namespace LorveNia
 		}
 
 		// OpenModuleN (FrmMain.RibbonModules.cs) opens a module through these names: the handlers of the same items.
-		partial void jcn(object sender, ItemClickEventArgs e) { BarCustomerDefClick(sender, e); }
-		partial void jco(object sender, ItemClickEventArgs e) { BarTaxTypeClick(sender, e); }
-		partial void jcp(object sender, ItemClickEventArgs e) { BarGSTRateClick(sender, e); }
-		partial void jcq(object sender, ItemClickEventArgs e) { BarCSTRateClick(sender, e); }
+		partial void OpenCustomerDef(object sender, ItemClickEventArgs e) { BarCustomerDefClick(sender, e); }
+		partial void OpenTaxType(object sender, ItemClickEventArgs e) { BarTaxTypeClick(sender, e); }
+		partial void OpenGSTRate(object sender, ItemClickEventArgs e) { BarGSTRateClick(sender, e); }
+		partial void OpenCSTRate(object sender, ItemClickEventArgs e) { BarCSTRateClick(sender, e); }
 
         /// <summary>
         /// pToolBar is set before the form is constructed and shown.

@@ -140,17 +140,17 @@ namespace LorveNia
 		partial void WireDefaultsMenuCustomer();
 		// The handlers that OpenModuleN (FrmMain.RibbonModules.cs) calls, in the pieces that wire them: a call does nothing
 		// while its piece is out of the build.
-		partial void jci(object sender, ItemClickEventArgs e);
-		partial void jcn(object sender, ItemClickEventArgs e);
-		partial void jco(object sender, ItemClickEventArgs e);
-		partial void jcp(object sender, ItemClickEventArgs e);
-		partial void jcq(object sender, ItemClickEventArgs e);
-		partial void jcu(object sender, ItemClickEventArgs e);
-		partial void jcw(object sender, ItemClickEventArgs e);
-		partial void jda(object sender, ItemClickEventArgs e);
-		partial void jdb(object sender, ItemClickEventArgs e);
-		partial void jdd(object sender, ItemClickEventArgs e);
-		partial void jdg(object sender, ItemClickEventArgs e);
+		partial void OpenCustomer(object sender, ItemClickEventArgs e);
+		partial void OpenCustomerDef(object sender, ItemClickEventArgs e);
+		partial void OpenTaxType(object sender, ItemClickEventArgs e);
+		partial void OpenGSTRate(object sender, ItemClickEventArgs e);
+		partial void OpenCSTRate(object sender, ItemClickEventArgs e);
+		partial void OpenMiscCategory(object sender, ItemClickEventArgs e);
+		partial void OpenMiscUnit(object sender, ItemClickEventArgs e);
+		partial void OpenPRTrailer(object sender, ItemClickEventArgs e);
+		partial void OpenMiscBrand(object sender, ItemClickEventArgs e);
+		partial void OpenMiscStockTransact(object sender, ItemClickEventArgs e);
+		partial void OpenMiscDepX(object sender, ItemClickEventArgs e);
 		partial void bbiInventory_ItemClick(object sender, ItemClickEventArgs e);
 
 		private void InitializeComponent()

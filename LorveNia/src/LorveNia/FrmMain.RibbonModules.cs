@@ -235,7 +235,7 @@ namespace LorveNia
         {
             if (bbiMiscCategory.Enabled)
             {
-                jcu(sender, e);
+                OpenMiscCategory(sender, e);
                 return;
             }
             for (int i = 0; i < tabControl1.TabCount; i++)
@@ -253,7 +253,7 @@ namespace LorveNia
         {
             if (bbiMiscBrand.Enabled)
             {
-                jdb(sender, e);
+                OpenMiscBrand(sender, e);
                 return;
             }
             for (int i = 0; i < tabControl1.TabCount; i++)
@@ -271,7 +271,7 @@ namespace LorveNia
         {
             if (barButtonItemMiscDepX.Enabled)
             {
-                jdg(sender, e);
+                OpenMiscDepX(sender, e);
                 return;
             }
             for (int i = 0; i < tabControl1.TabCount; i++)
@@ -289,7 +289,7 @@ namespace LorveNia
         {
             if (bbiMiscUnit.Enabled)
             {
-                jcw(sender, e);
+                OpenMiscUnit(sender, e);
                 return;
             }
             for (int i = 0; i < tabControl1.TabCount; i++)
@@ -307,7 +307,7 @@ namespace LorveNia
         {
             if (bbiMiscStockTransact.Enabled)
             {
-                jdd(sender, e);
+                OpenMiscStockTransact(sender, e);
                 return;
             }
             for (int i = 0; i < tabControl1.TabCount; i++)
@@ -325,7 +325,7 @@ namespace LorveNia
         {
             if (barTaxType.Enabled)
             {
-                jco(sender, e);
+                OpenTaxType(sender, e);
                 return;
             }
             for (int i = 0; i < tabControl1.TabCount; i++)
@@ -343,7 +343,7 @@ namespace LorveNia
         {
             if (barGSTRate.Enabled)
             {
-                jcp(sender, e);
+                OpenGSTRate(sender, e);
                 return;
             }
             for (int i = 0; i < tabControl1.TabCount; i++)
@@ -361,7 +361,7 @@ namespace LorveNia
         {
             if (barCSTRate.Enabled)
             {
-                jcq(sender, e);
+                OpenCSTRate(sender, e);
                 return;
             }
             for (int i = 0; i < tabControl1.TabCount; i++)
@@ -379,7 +379,7 @@ namespace LorveNia
         {
             if (barButtonItemPRTrailer.Enabled)
             {
-                jda(sender, e);
+                OpenPRTrailer(sender, e);
                 return;
             }
             for (int i = 0; i < tabControl1.TabCount; i++)
@@ -397,7 +397,7 @@ namespace LorveNia
         {
             if (barCustomer.Enabled)
             {
-                jci(sender, e);
+                OpenCustomer(sender, e);
                 return;
             }
             for (int i = 0; i < tabControl1.TabCount; i++)
@@ -415,7 +415,7 @@ namespace LorveNia
         {
             if (barCustomerDef.Enabled)
             {
-                jcn(sender, e);
+                OpenCustomerDef(sender, e);
                 return;
             }
             for (int i = 0; i < tabControl1.TabCount; i++)

@@ -34,11 +34,11 @@ namespace LorveNia
 		}
 
 		// OpenModuleN (FrmMain.RibbonModules.cs) opens a module through these names: the handlers of the same items.
-		partial void jcu(object sender, ItemClickEventArgs e) { bbiMiscCategory_ItemClick(sender, e); }
-		partial void jcw(object sender, ItemClickEventArgs e) { bbiMiscUnit_ItemClick(sender, e); }
-		partial void jda(object sender, ItemClickEventArgs e) { barButtonItemPRTrailer_ItemClick(sender, e); }
-		partial void jdb(object sender, ItemClickEventArgs e) { bbiMiscBrand_ItemClick(sender, e); }
-		partial void jdd(object sender, ItemClickEventArgs e) { bbiMiscStockTransact_ItemClick(sender, e); }
-		partial void jdg(object sender, ItemClickEventArgs e) { barButtonItemMiscDepX_ItemClick(sender, e); }
+		partial void OpenMiscCategory(object sender, ItemClickEventArgs e) { bbiMiscCategory_ItemClick(sender, e); }
+		partial void OpenMiscUnit(object sender, ItemClickEventArgs e) { bbiMiscUnit_ItemClick(sender, e); }
+		partial void OpenPRTrailer(object sender, ItemClickEventArgs e) { barButtonItemPRTrailer_ItemClick(sender, e); }
+		partial void OpenMiscBrand(object sender, ItemClickEventArgs e) { bbiMiscBrand_ItemClick(sender, e); }
+		partial void OpenMiscStockTransact(object sender, ItemClickEventArgs e) { bbiMiscStockTransact_ItemClick(sender, e); }
+		partial void OpenMiscDepX(object sender, ItemClickEventArgs e) { barButtonItemMiscDepX_ItemClick(sender, e); }
 	}
 }
