@@ -1,5 +1,4 @@
-// The handler of FrmMain.DefaultsMenu.cs that opens FrmCustomer, which does not compile yet; it comes in with that
-// screen and wires its own handler.
+// The handler of the defaults menu that opens FrmCustomer; this piece wires its own handler.
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 

@@ -1,5 +1,5 @@
-// Handlers of FrmMain.DefaultsMenu.cs that open the screens of its menu, apart from that piece (the one that
-// opens FrmCustomer stands in FrmMain.DefaultsMenu.Customer.cs); this piece wires its own handlers.
+// Handlers of the defaults menu that open its screens (the one that opens FrmCustomer is in
+// FrmMain.DefaultsMenu.Customer.cs); this piece wires its own handlers.
 using System;
 using System.Data;
 using System.Drawing;

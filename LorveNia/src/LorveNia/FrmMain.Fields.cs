@@ -1,5 +1,5 @@
-// FrmMain's shared state: the program's classes read it as FrmMain.X, and no file declares it.
-// Declared from its uses; the static constructor (FrmMain.Statics.cs), jbz and the screens set the values.
+// FrmMain's shared state: the program's classes read it as FrmMain.X.
+// The static constructor (FrmMain.Statics.cs), jbz and the screens set the values.
 using System;
 using System.Collections;
 using System.Data;

@@ -1,11 +1,10 @@
-// FrmMain's instance constructor, and the items and controls that its code names but no file creates,
-// made here in a designer's style. FrmMain.Designer.cs (another version's ribbon) stays out of the build.
-// Ribbon: the seven pages that jbz selects, the groups whose names fall between them, and the items whose
-// handlers open that page's screens. The toolbar is built by jbz. Items and groups that the code names only
-// in ApplyMenuCaptions and GetFormRole (bbiItem*, ripGroup*, mi*, bar*, iT*) exist but have no place that any
-// file gives. Each piece FrmMain.X.cs wires its own handlers in FrmMain.X.Wire.cs, so it can come in alone;
-// FrmMain.X.Screens.cs holds the handlers of a piece that the start needs which open screens that do not
-// compile yet, and wires them itself.
+// FrmMain's instance constructor, and the creation of its items and controls in a designer's style.
+// FrmMain.Designer.cs (another version's ribbon) stays out of the build.
+// Ribbon: the seven pages that jbz selects, their groups, and the items whose handlers open that page's
+// screens. The toolbar is built by jbz. Items and groups that the code names only in ApplyMenuCaptions and
+// GetFormRole (bbiItem*, ripGroup*, mi*, bar*, iT*) exist but are placed on no page. Each piece FrmMain.X.cs
+// wires its own handlers in FrmMain.X.Wire.cs; FrmMain.DefaultsMenu.Screens.cs and
+// FrmMain.DefaultsMenu.Customer.cs hold handlers of the defaults menu and wire them themselves.
 using System;
 using System.Data.Common;
 using System.Data.Odbc;
@@ -139,7 +138,7 @@ namespace LorveNia
 		partial void WireDefaultsMenuScreens();
 		partial void WireDefaultsMenuCustomer();
 		// The handlers that OpenModuleN (FrmMain.RibbonModules.cs) calls, in the pieces that wire them: a call does nothing
-		// while its piece is out of the build.
+		// when no piece implements it.
 		partial void OpenCustomer(object sender, ItemClickEventArgs e);
 		partial void OpenCustomerDef(object sender, ItemClickEventArgs e);
 		partial void OpenTaxType(object sender, ItemClickEventArgs e);

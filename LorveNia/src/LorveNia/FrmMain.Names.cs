@@ -1,5 +1,5 @@
-// Names that screens read through FrmMain (FrmMain.FrmTableName, FrmMain.Message, FrmMain.dsSales...) and
-// no file holds. Like the other named-constant classes, each holds the name it stands for.
+// Names that screens read through FrmMain (FrmMain.FrmTableName, FrmMain.Message, FrmMain.dsSales...).
+// Like the other named-constant classes, each holds the name it stands for.
 namespace LorveNia
 {
 	public partial class FrmMain

@@ -3,9 +3,8 @@ using System.Windows.Forms;
 namespace LorveNia
 {
     /// <summary>
-    /// Members of GeneralPurpose that the screens and the other pieces call and no piece held:
-    /// the message boxes (no file holds their texts, so each shows its LorveNiaEnum member's name,
-    /// underscores as spaces, under FrmMain.psTitle).
+    /// The message boxes of GeneralPurpose: each shows its LorveNiaEnum member's name, underscores
+    /// as spaces, under FrmMain.psTitle.
     /// </summary>
     public partial class GeneralPurpose
     {
