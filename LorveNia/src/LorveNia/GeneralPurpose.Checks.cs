@@ -30,7 +30,7 @@ namespace LorveNia
             if (FrmMain.ConnectionStd1.State == ConnectionState.Closed)
                 FrmMain.ConnectionStd1.Open();
 
-            vxa.Connection = FrmMain.ConnectionStd1;
+            odbcCommand.Connection = FrmMain.ConnectionStd1;
 
             int ReturnResult = -1;
             // Escaped once and reused by every case; cases 3 and 4 insert it twice.
@@ -41,185 +41,185 @@ namespace LorveNia
                 // Cases 0, 5, 13 and 25 insert FrmMain.pszFalse before the code, while cases 18 to
                 // 21, 24, 28 and 29 append it after the code.
                 case 0:
-                    vxa.CommandText = bv.axad(785023) + FrmMain.pszFalse + bv.axad(784906) + SafeCode + bv.axad(5791);
+                    odbcCommand.CommandText = bv.axad(785023) + FrmMain.pszFalse + bv.axad(784906) + SafeCode + bv.axad(5791);
                     break;
                 case 1:
-                    vxa.CommandText = bv.axad(784958) + SafeCode + bv.axad(5791);
+                    odbcCommand.CommandText = bv.axad(784958) + SafeCode + bv.axad(5791);
                     break;
                 case 2:
-                    vxa.CommandText = bv.axad(785105) + SafeCode + bv.axad(5791);
+                    odbcCommand.CommandText = bv.axad(785105) + SafeCode + bv.axad(5791);
                     break;
                 case 3:
-                    vxa.CommandText = bv.axad(785132) + SafeCode + bv.axad(785031) + SafeCode + bv.axad(5791);
+                    odbcCommand.CommandText = bv.axad(785132) + SafeCode + bv.axad(785031) + SafeCode + bv.axad(5791);
                     break;
                 case 4:
-                    vxa.CommandText = bv.axad(785132) + SafeCode + bv.axad(785031) + SafeCode + bv.axad(5791);
+                    odbcCommand.CommandText = bv.axad(785132) + SafeCode + bv.axad(785031) + SafeCode + bv.axad(5791);
                     break;
                 case 5:
-                    vxa.CommandText = bv.axad(785077) + FrmMain.pszFalse + bv.axad(779585) + SafeCode + bv.axad(5791);
+                    odbcCommand.CommandText = bv.axad(785077) + FrmMain.pszFalse + bv.axad(779585) + SafeCode + bv.axad(5791);
                     break;
                 case 6:
-                    vxa.CommandText = bv.axad(779636) + SafeCode + bv.axad(5791);
+                    odbcCommand.CommandText = bv.axad(779636) + SafeCode + bv.axad(5791);
                     break;
                 case 7:
-                    vxa.CommandText = bv.axad(779579) + SafeCode + bv.axad(5791);
+                    odbcCommand.CommandText = bv.axad(779579) + SafeCode + bv.axad(5791);
                     break;
                 case 8:
-                    vxa.CommandText = bv.axad(779760) + SafeCode + bv.axad(5791);
+                    odbcCommand.CommandText = bv.axad(779760) + SafeCode + bv.axad(5791);
                     break;
                 case 9:
-                    vxa.CommandText = bv.axad(779661) + SafeCode + bv.axad(5791);
+                    odbcCommand.CommandText = bv.axad(779661) + SafeCode + bv.axad(5791);
                     break;
                 case 10:
-                    vxa.CommandText = bv.axad(779359) + SafeCode + bv.axad(5791);
+                    odbcCommand.CommandText = bv.axad(779359) + SafeCode + bv.axad(5791);
                     break;
                 case 11:
-                    vxa.CommandText = bv.axad(779371) + SafeCode + bv.axad(5791);
+                    odbcCommand.CommandText = bv.axad(779371) + SafeCode + bv.axad(5791);
                     break;
                 case 12:
-                    vxa.CommandText = bv.axad(779269) + SafeCode + bv.axad(5791);
+                    odbcCommand.CommandText = bv.axad(779269) + SafeCode + bv.axad(5791);
                     break;
                 case 13:
-                    vxa.CommandText = bv.axad(779477) + FrmMain.pszFalse + bv.axad(779416) + SafeCode + bv.axad(5791);
+                    odbcCommand.CommandText = bv.axad(779477) + FrmMain.pszFalse + bv.axad(779416) + SafeCode + bv.axad(5791);
                     break;
                 case 14:
-                    vxa.CommandText = bv.axad(779401) + SafeCode + bv.axad(5791);
+                    odbcCommand.CommandText = bv.axad(779401) + SafeCode + bv.axad(5791);
                     break;
                 case 15:
-                    vxa.CommandText = bv.axad(780127) + SafeCode + bv.axad(5791);
+                    odbcCommand.CommandText = bv.axad(780127) + SafeCode + bv.axad(5791);
                     break;
                 case 16:
-                    vxa.CommandText = bv.axad(780136) + SafeCode + bv.axad(5791);
+                    odbcCommand.CommandText = bv.axad(780136) + SafeCode + bv.axad(5791);
                     break;
                 case 17:
-                    vxa.CommandText = bv.axad(780095) + SafeCode + bv.axad(5791);
+                    odbcCommand.CommandText = bv.axad(780095) + SafeCode + bv.axad(5791);
                     break;
                 case 18:
-                    vxa.CommandText = bv.axad(780226) + SafeCode + bv.axad(780170) + FrmMain.pszFalse;
+                    odbcCommand.CommandText = bv.axad(780226) + SafeCode + bv.axad(780170) + FrmMain.pszFalse;
                     break;
                 case 19:
-                    vxa.CommandText = bv.axad(780223) + SafeCode + bv.axad(780170) + FrmMain.pszFalse;
+                    odbcCommand.CommandText = bv.axad(780223) + SafeCode + bv.axad(780170) + FrmMain.pszFalse;
                     break;
                 case 20:
-                    vxa.CommandText = bv.axad(779844) + SafeCode + bv.axad(780170) + FrmMain.pszFalse;
+                    odbcCommand.CommandText = bv.axad(779844) + SafeCode + bv.axad(780170) + FrmMain.pszFalse;
                     break;
                 case 21:
-                    vxa.CommandText = bv.axad(779791) + SafeCode + bv.axad(780170) + FrmMain.pszFalse;
+                    odbcCommand.CommandText = bv.axad(779791) + SafeCode + bv.axad(780170) + FrmMain.pszFalse;
                     break;
                 case 22:
-                    vxa.CommandText = bv.axad(779990) + SafeCode + bv.axad(5791);
+                    odbcCommand.CommandText = bv.axad(779990) + SafeCode + bv.axad(5791);
                     break;
                 case 23:
-                    vxa.CommandText = bv.axad(779934) + SafeCode + bv.axad(5791);
+                    odbcCommand.CommandText = bv.axad(779934) + SafeCode + bv.axad(5791);
                     break;
                 case 24:
-                    vxa.CommandText = bv.axad(779942) + SafeCode + bv.axad(780170) + FrmMain.pszFalse;
+                    odbcCommand.CommandText = bv.axad(779942) + SafeCode + bv.axad(780170) + FrmMain.pszFalse;
                     break;
                 case 25:
-                    vxa.CommandText = bv.axad(778619) + FrmMain.pszFalse + bv.axad(784906) + SafeCode + bv.axad(5791);
+                    odbcCommand.CommandText = bv.axad(778619) + FrmMain.pszFalse + bv.axad(784906) + SafeCode + bv.axad(5791);
                     break;
                 case 26:
-                    vxa.CommandText = bv.axad(778519) + SafeCode + bv.axad(5791);
+                    odbcCommand.CommandText = bv.axad(778519) + SafeCode + bv.axad(5791);
                     break;
                 case 27:
-                    vxa.CommandText = bv.axad(778715) + SafeCode + bv.axad(5791);
+                    odbcCommand.CommandText = bv.axad(778715) + SafeCode + bv.axad(5791);
                     break;
                 case 28:
-                    vxa.CommandText = bv.axad(778738) + SafeCode + bv.axad(780170) + FrmMain.pszFalse;
+                    odbcCommand.CommandText = bv.axad(778738) + SafeCode + bv.axad(780170) + FrmMain.pszFalse;
                     break;
                 case 29:
-                    vxa.CommandText = bv.axad(778626) + SafeCode + bv.axad(780170) + FrmMain.pszFalse;
+                    odbcCommand.CommandText = bv.axad(778626) + SafeCode + bv.axad(780170) + FrmMain.pszFalse;
                     break;
                 case 30:
-                    vxa.CommandText = bv.axad(778325) + SafeCode + bv.axad(5791);
+                    odbcCommand.CommandText = bv.axad(778325) + SafeCode + bv.axad(5791);
                     break;
                 case 31:
-                    vxa.CommandText = bv.axad(778339) + SafeCode + bv.axad(5791);
+                    odbcCommand.CommandText = bv.axad(778339) + SafeCode + bv.axad(5791);
                     break;
                 case 32:
-                    vxa.CommandText = bv.axad(778300) + SafeCode + bv.axad(5791);
+                    odbcCommand.CommandText = bv.axad(778300) + SafeCode + bv.axad(5791);
                     break;
                 // Builds the same text as case 8.
                 case 33:
-                    vxa.CommandText = bv.axad(779760) + SafeCode + bv.axad(5791);
+                    odbcCommand.CommandText = bv.axad(779760) + SafeCode + bv.axad(5791);
                     break;
                 case 34:
-                    vxa.CommandText = bv.axad(778441) + SafeCode + bv.axad(5791);
+                    odbcCommand.CommandText = bv.axad(778441) + SafeCode + bv.axad(5791);
                     break;
                 case 35:
-                    vxa.CommandText = bv.axad(778394) + SafeCode + bv.axad(5791);
+                    odbcCommand.CommandText = bv.axad(778394) + SafeCode + bv.axad(5791);
                     break;
                 case 36:
-                    vxa.CommandText = bv.axad(778423) + SafeCode + bv.axad(5791);
+                    odbcCommand.CommandText = bv.axad(778423) + SafeCode + bv.axad(5791);
                     break;
                 case 37:
-                    vxa.CommandText = bv.axad(779076) + SafeCode + bv.axad(5791);
+                    odbcCommand.CommandText = bv.axad(779076) + SafeCode + bv.axad(5791);
                     break;
                 case 38:
-                    vxa.CommandText = bv.axad(779016) + SafeCode + bv.axad(5791);
+                    odbcCommand.CommandText = bv.axad(779016) + SafeCode + bv.axad(5791);
                     break;
                 case 39:
-                    vxa.CommandText = bv.axad(779227) + SafeCode + bv.axad(5791);
+                    odbcCommand.CommandText = bv.axad(779227) + SafeCode + bv.axad(5791);
                     break;
                 case 40:
-                    vxa.CommandText = bv.axad(779243) + SafeCode + bv.axad(5791);
+                    odbcCommand.CommandText = bv.axad(779243) + SafeCode + bv.axad(5791);
                     break;
                 case 41:
-                    vxa.CommandText = bv.axad(779140) + SafeCode + bv.axad(5791);
+                    odbcCommand.CommandText = bv.axad(779140) + SafeCode + bv.axad(5791);
                     break;
                 case 42:
-                    vxa.CommandText = bv.axad(778824) + SafeCode + bv.axad(5791);
+                    odbcCommand.CommandText = bv.axad(778824) + SafeCode + bv.axad(5791);
                     break;
                 case 43:
-                    vxa.CommandText = bv.axad(778782) + SafeCode + bv.axad(5791);
+                    odbcCommand.CommandText = bv.axad(778782) + SafeCode + bv.axad(5791);
                     break;
                 case 44:
-                    vxa.CommandText = bv.axad(778799) + SafeCode + bv.axad(5791);
+                    odbcCommand.CommandText = bv.axad(778799) + SafeCode + bv.axad(5791);
                     break;
                 case 45:
-                    vxa.CommandText = bv.axad(779007) + SafeCode + bv.axad(5791);
+                    odbcCommand.CommandText = bv.axad(779007) + SafeCode + bv.axad(5791);
                     break;
                 case 46:
-                    vxa.CommandText = bv.axad(778895) + SafeCode + bv.axad(5791);
+                    odbcCommand.CommandText = bv.axad(778895) + SafeCode + bv.axad(5791);
                     break;
                 case 47:
-                    vxa.CommandText = bv.axad(781663) + SafeCode + bv.axad(5791);
+                    odbcCommand.CommandText = bv.axad(781663) + SafeCode + bv.axad(5791);
                     break;
                 case 48:
-                    vxa.CommandText = bv.axad(781673) + SafeCode + bv.axad(5791);
+                    odbcCommand.CommandText = bv.axad(781673) + SafeCode + bv.axad(5791);
                     break;
                 case 49:
-                    vxa.CommandText = bv.axad(781627) + SafeCode + bv.axad(5791);
+                    odbcCommand.CommandText = bv.axad(781627) + SafeCode + bv.axad(5791);
                     break;
                 case 50:
-                    vxa.CommandText = bv.axad(781776) + SafeCode + bv.axad(5791);
+                    odbcCommand.CommandText = bv.axad(781776) + SafeCode + bv.axad(5791);
                     break;
                 case 51:
-                    vxa.CommandText = bv.axad(781801) + SafeCode + bv.axad(5791);
+                    odbcCommand.CommandText = bv.axad(781801) + SafeCode + bv.axad(5791);
                     break;
                 case 52:
-                    vxa.CommandText = bv.axad(781696) + SafeCode + bv.axad(5791);
+                    odbcCommand.CommandText = bv.axad(781696) + SafeCode + bv.axad(5791);
                     break;
                 case 53:
-                    vxa.CommandText = bv.axad(781394) + SafeCode + bv.axad(5791);
+                    odbcCommand.CommandText = bv.axad(781394) + SafeCode + bv.axad(5791);
                     break;
                 case 54:
-                    vxa.CommandText = bv.axad(781410) + SafeCode + bv.axad(5791);
+                    odbcCommand.CommandText = bv.axad(781410) + SafeCode + bv.axad(5791);
                     break;
                 case 55:
-                    vxa.CommandText = bv.axad(781363) + SafeCode + bv.axad(5791);
+                    odbcCommand.CommandText = bv.axad(781363) + SafeCode + bv.axad(5791);
                     break;
                 case 56:
-                    vxa.CommandText = bv.axad(781516) + SafeCode + bv.axad(5791);
+                    odbcCommand.CommandText = bv.axad(781516) + SafeCode + bv.axad(5791);
                     break;
                 case 57:
-                    vxa.CommandText = bv.axad(781456) + SafeCode + bv.axad(5791);
+                    odbcCommand.CommandText = bv.axad(781456) + SafeCode + bv.axad(5791);
                     break;
                 case 58:
-                    vxa.CommandText = bv.axad(782171) + SafeCode + bv.axad(5791);
+                    odbcCommand.CommandText = bv.axad(782171) + SafeCode + bv.axad(5791);
                     break;
                 case 59:
-                    vxa.CommandText = bv.axad(782184) + SafeCode + bv.axad(5791);
+                    odbcCommand.CommandText = bv.axad(782184) + SafeCode + bv.axad(5791);
                     break;
             }
 
@@ -227,7 +227,7 @@ namespace LorveNia
             {
                 // ExecuteScalar yields null when no row matches, so ToString throws and the catch
                 // reports false; any parsed value, even zero, counts as found.
-                ReturnResult = int.Parse(vxa.ExecuteScalar().ToString());
+                ReturnResult = int.Parse(odbcCommand.ExecuteScalar().ToString());
                 Result = true;
             }
             catch
@@ -255,15 +255,15 @@ namespace LorveNia
             if (FrmMain.ConnectionStd1.State == ConnectionState.Closed)
                 FrmMain.ConnectionStd1.Open();
 
-            vxa.Connection = FrmMain.ConnectionStd1;
+            odbcCommand.Connection = FrmMain.ConnectionStd1;
 
             int ReturnResult = -1;
 
-            vxa.CommandText = bv.axad(785077) + FrmMain.pszFalse + bv.axad(779585) + SqlText(_Code) + bv.axad(782142) + SqlText(_Reference) + bv.axad(5791);
+            odbcCommand.CommandText = bv.axad(785077) + FrmMain.pszFalse + bv.axad(779585) + SqlText(_Code) + bv.axad(782142) + SqlText(_Reference) + bv.axad(5791);
 
             try
             {
-                ReturnResult = int.Parse(vxa.ExecuteScalar().ToString());
+                ReturnResult = int.Parse(odbcCommand.ExecuteScalar().ToString());
                 Result = true;
             }
             catch
@@ -289,15 +289,15 @@ namespace LorveNia
             if (FrmMain.ConnectionStd1.State == ConnectionState.Closed)
                 FrmMain.ConnectionStd1.Open();
 
-            vxa.Connection = FrmMain.ConnectionStd1;
+            odbcCommand.Connection = FrmMain.ConnectionStd1;
 
             int ReturnResult = -1;
 
-            vxa.CommandText = bv.axad(785077) + FrmMain.pszFalse + bv.axad(779585) + SqlText(_Code) + bv.axad(782114) + SqlText(_Reference) + bv.axad(5791);
+            odbcCommand.CommandText = bv.axad(785077) + FrmMain.pszFalse + bv.axad(779585) + SqlText(_Code) + bv.axad(782114) + SqlText(_Reference) + bv.axad(5791);
 
             try
             {
-                ReturnResult = int.Parse(vxa.ExecuteScalar().ToString());
+                ReturnResult = int.Parse(odbcCommand.ExecuteScalar().ToString());
                 Result = true;
             }
             catch
@@ -322,15 +322,15 @@ namespace LorveNia
             if (FrmMain.ConnectionStd1.State == ConnectionState.Closed)
                 FrmMain.ConnectionStd1.Open();
 
-            vxa.Connection = FrmMain.ConnectionStd1;
+            odbcCommand.Connection = FrmMain.ConnectionStd1;
 
             int ReturnResult = -1;
 
-            vxa.CommandText = bv.axad(785077) + FrmMain.pszFalse + bv.axad(779585) + SqlText(_Code) + bv.axad(782114) + SqlText(_Reference) + bv.axad(782295) + SqlText(_GLTran) + bv.axad(5791);
+            odbcCommand.CommandText = bv.axad(785077) + FrmMain.pszFalse + bv.axad(779585) + SqlText(_Code) + bv.axad(782114) + SqlText(_Reference) + bv.axad(782295) + SqlText(_GLTran) + bv.axad(5791);
 
             try
             {
-                ReturnResult = int.Parse(vxa.ExecuteScalar().ToString());
+                ReturnResult = int.Parse(odbcCommand.ExecuteScalar().ToString());
                 Result = true;
             }
             catch
@@ -359,15 +359,15 @@ namespace LorveNia
             if (FrmMain.ConnectionStd1.State == ConnectionState.Closed)
                 FrmMain.ConnectionStd1.Open();
 
-            vxa.Connection = FrmMain.ConnectionStd1;
+            odbcCommand.Connection = FrmMain.ConnectionStd1;
 
-            vxa.CommandText = bv.axad(782277);
+            odbcCommand.CommandText = bv.axad(782277);
 
             try
             {
                 // A failure leaves TempRecord as the empty string, so an empty AccNo would then
                 // match it and return true.
-                TempRecord = (string)vxa.ExecuteScalar();
+                TempRecord = (string)odbcCommand.ExecuteScalar();
             }
             catch
             { }
@@ -380,11 +380,11 @@ namespace LorveNia
                 return true;
             }
 
-            vxa.CommandText = bv.axad(782228) + FrmMain.pszFalse + bv.axad(782241) + SqlText(AccNo) + bv.axad(5791);
+            odbcCommand.CommandText = bv.axad(782228) + FrmMain.pszFalse + bv.axad(782241) + SqlText(AccNo) + bv.axad(5791);
 
             try
             {
-                TempRecord = (string)vxa.ExecuteScalar();
+                TempRecord = (string)odbcCommand.ExecuteScalar();
 
                 // A null scalar means no row matched; a non-string value makes the cast throw and
                 // lands in the catch as false.
@@ -411,7 +411,7 @@ namespace LorveNia
             if (FrmMain.ConnectionStd1.State == ConnectionState.Closed)
                 FrmMain.ConnectionStd1.Open();
 
-            vxa.Connection = FrmMain.ConnectionStd1;
+            odbcCommand.Connection = FrmMain.ConnectionStd1;
 
             int ReturnResult = -1;
 
@@ -421,11 +421,11 @@ namespace LorveNia
             // The reference number is inserted into four places in the condition, so it is matched
             // in several forms or columns at once.
             InvoiceNumber = bv.axad(781910) + SafeReferenceNo + bv.axad(781895) + SafeReferenceNo + bv.axad(781928) + SafeReferenceNo + bv.axad(781842) + SafeReferenceNo + bv.axad(781829);
-            vxa.CommandText = bv.axad(781881) + FrmMain.pszFalse + bv.axad(782026) + SqlText(_RecordType) + bv.axad(301346) + InvoiceNumber;
+            odbcCommand.CommandText = bv.axad(781881) + FrmMain.pszFalse + bv.axad(782026) + SqlText(_RecordType) + bv.axad(301346) + InvoiceNumber;
 
             try
             {
-                ReturnResult = int.Parse(vxa.ExecuteScalar().ToString());
+                ReturnResult = int.Parse(odbcCommand.ExecuteScalar().ToString());
                 Result = true;
             }
             catch
@@ -450,26 +450,26 @@ namespace LorveNia
         /// </summary>
         public void SetComboBoxData(String MisType, ArrayList _ArrayList)
         {
-            vxa.Connection = FrmMain.ConnectionStd1;
+            odbcCommand.Connection = FrmMain.ConnectionStd1;
 
             if (MisType == bv.axad(30124))
-                vxa.CommandText = bv.axad(782078) + FrmMain.pszFalse + bv.axad(781959);
+                odbcCommand.CommandText = bv.axad(782078) + FrmMain.pszFalse + bv.axad(781959);
             else if (MisType == bv.axad(29780))
-                vxa.CommandText = bv.axad(782005) + FrmMain.pszFalse + bv.axad(780658);
+                odbcCommand.CommandText = bv.axad(782005) + FrmMain.pszFalse + bv.axad(780658);
             else if (MisType == bv.axad(602601))
-                vxa.CommandText = bv.axad(780642);
+                odbcCommand.CommandText = bv.axad(780642);
             else if (MisType == bv.axad(96521))
-                vxa.CommandText = bv.axad(780548);
+                odbcCommand.CommandText = bv.axad(780548);
             else if (MisType == bv.axad(343493))
-                vxa.CommandText = bv.axad(780750) + FrmMain.pszFalse + bv.axad(780694);
+                odbcCommand.CommandText = bv.axad(780750) + FrmMain.pszFalse + bv.axad(780694);
             else if (MisType == bv.axad(84989))
-                vxa.CommandText = bv.axad(780679) + FrmMain.pszFalse + bv.axad(780694);
+                odbcCommand.CommandText = bv.axad(780679) + FrmMain.pszFalse + bv.axad(780694);
             else if (MisType == bv.axad(780365))
-                vxa.CommandText = bv.axad(492888);
+                odbcCommand.CommandText = bv.axad(492888);
             else if (MisType == bv.axad(30115))
-                vxa.CommandText = bv.axad(780352) + FrmMain.pszFalse + bv.axad(780295);
+                odbcCommand.CommandText = bv.axad(780352) + FrmMain.pszFalse + bv.axad(780295);
             else
-                vxa.CommandText = bv.axad(780334) + SqlText(MisType) + bv.axad(780525);
+                odbcCommand.CommandText = bv.axad(780334) + SqlText(MisType) + bv.axad(780525);
 
             // Opened after CommandText is set, but always before the reader runs.
             if (FrmMain.ConnectionStd1.State == ConnectionState.Closed)
@@ -493,10 +493,10 @@ namespace LorveNia
             }
 
             // The reader holds the shared command's connection until it is closed; a second reader
-            // cannot open before vxb.Close.
-            vxb = vxa.ExecuteReader();
+            // cannot open before odbcReader.Close.
+            odbcReader = odbcCommand.ExecuteReader();
 
-            while (vxb.Read())
+            while (odbcReader.Read())
             {
                 try
                 {
@@ -504,37 +504,37 @@ namespace LorveNia
                     // here; otherwise column 2 supplies the text in the other language. Rows with
                     // a null or non-string value throw and are skipped.
                     if (FrmMain.psLanguage == bv.axad(4583) | MisType == bv.axad(96521) | MisType == bv.axad(343493) | MisType == bv.axad(84989) | MisType == bv.axad(30124) | MisType == bv.axad(602601) | MisType == bv.axad(29780) | MisType == bv.axad(780365) | MisType == bv.axad(30115))
-                        _ArrayList.Add(new MiscTable((string)vxb[0], vxb.GetString(1)));
+                        _ArrayList.Add(new MiscTable((string)odbcReader[0], odbcReader.GetString(1)));
                     else
-                        _ArrayList.Add(new MiscTable((string)vxb[0], vxb.GetString(2)));
+                        _ArrayList.Add(new MiscTable((string)odbcReader[0], odbcReader.GetString(2)));
                 }
                 catch
                 { }
             }
 
-            vxb.Close();
+            odbcReader.Close();
 
             // This type gets a second list appended from another query chosen by language, after
             // the first reader is closed.
             if (MisType == bv.axad(780365))
             {
                 if (FrmMain.psLanguage == bv.axad(4583))
-                    vxa.CommandText = bv.axad(780445);
+                    odbcCommand.CommandText = bv.axad(780445);
                 else
-                    vxa.CommandText = bv.axad(781134);
+                    odbcCommand.CommandText = bv.axad(781134);
 
-                vxb = vxa.ExecuteReader();
+                odbcReader = odbcCommand.ExecuteReader();
 
-                while (vxb.Read())
+                while (odbcReader.Read())
                 {
                     try
                     {
-                        _ArrayList.Add(new MiscTable((string)vxb[0], vxb.GetString(1)));
+                        _ArrayList.Add(new MiscTable((string)odbcReader[0], odbcReader.GetString(1)));
                     }
                     catch
                     { }
                 }
-                vxb.Close();
+                odbcReader.Close();
             }
 
             FrmMain.ConnectionStd1.Close();
@@ -546,29 +546,29 @@ namespace LorveNia
         /// </summary>
         public void SetComboBoxRep(String RepType, ArrayList _ArrayList)
         {
-            vxa.Connection = FrmMain.ConnectionStd1;
+            odbcCommand.Connection = FrmMain.ConnectionStd1;
 
             if (FrmMain.psLanguage == bv.axad(4583))
-                vxa.CommandText = bv.axad(781057) + FrmMain.pszFalse + bv.axad(781259) + FrmMain.pszFalse + bv.axad(781311) + SqlText(RepType) + bv.axad(781293);
+                odbcCommand.CommandText = bv.axad(781057) + FrmMain.pszFalse + bv.axad(781259) + FrmMain.pszFalse + bv.axad(781311) + SqlText(RepType) + bv.axad(781293);
             else
-                vxa.CommandText = bv.axad(781057) + FrmMain.pszFalse + bv.axad(781200) + FrmMain.pszFalse + bv.axad(781311) + SqlText(RepType) + bv.axad(781293);
+                odbcCommand.CommandText = bv.axad(781057) + FrmMain.pszFalse + bv.axad(781200) + FrmMain.pszFalse + bv.axad(781311) + SqlText(RepType) + bv.axad(781293);
 
             if (FrmMain.ConnectionStd1.State == ConnectionState.Closed)
                 FrmMain.ConnectionStd1.Open();
 
-            vxb = vxa.ExecuteReader();
+            odbcReader = odbcCommand.ExecuteReader();
 
-            while (vxb.Read())
+            while (odbcReader.Read())
             {
                 try
                 {
-                    _ArrayList.Add(new MiscTable(vxb[0].ToString().Trim(), vxb.GetString(1)));
+                    _ArrayList.Add(new MiscTable(odbcReader[0].ToString().Trim(), odbcReader.GetString(1)));
                 }
                 catch
                 { }
             }
 
-            vxb.Close();
+            odbcReader.Close();
 
 
             FrmMain.ConnectionStd1.Close();
@@ -580,29 +580,29 @@ namespace LorveNia
         /// </summary>
         public void SetComboBoxRepTag(String RepType, ArrayList _ArrayList, String ReportTag)
         {
-            vxa.Connection = FrmMain.ConnectionStd1;
+            odbcCommand.Connection = FrmMain.ConnectionStd1;
 
             if (FrmMain.psLanguage == bv.axad(4583))
-                vxa.CommandText = bv.axad(781057) + FrmMain.pszFalse + bv.axad(781259) + FrmMain.pszFalse + bv.axad(781191) + SqlText(RepType) + bv.axad(781236) + SqlText(ReportTag) + bv.axad(781293);
+                odbcCommand.CommandText = bv.axad(781057) + FrmMain.pszFalse + bv.axad(781259) + FrmMain.pszFalse + bv.axad(781191) + SqlText(RepType) + bv.axad(781236) + SqlText(ReportTag) + bv.axad(781293);
             else
-                vxa.CommandText = bv.axad(781057) + FrmMain.pszFalse + bv.axad(781200) + FrmMain.pszFalse + bv.axad(781311) + SqlText(RepType) + bv.axad(781236) + SqlText(ReportTag) + bv.axad(781293);
+                odbcCommand.CommandText = bv.axad(781057) + FrmMain.pszFalse + bv.axad(781200) + FrmMain.pszFalse + bv.axad(781311) + SqlText(RepType) + bv.axad(781236) + SqlText(ReportTag) + bv.axad(781293);
 
             if (FrmMain.ConnectionStd1.State == ConnectionState.Closed)
                 FrmMain.ConnectionStd1.Open();
 
-            vxb = vxa.ExecuteReader();
+            odbcReader = odbcCommand.ExecuteReader();
 
-            while (vxb.Read())
+            while (odbcReader.Read())
             {
                 try
                 {
-                    _ArrayList.Add(new MiscTable(vxb[0].ToString().Trim(), vxb.GetString(1)));
+                    _ArrayList.Add(new MiscTable(odbcReader[0].ToString().Trim(), odbcReader.GetString(1)));
                 }
                 catch
                 { }
             }
 
-            vxb.Close();
+            odbcReader.Close();
 
 
             FrmMain.ConnectionStd1.Close();
@@ -636,16 +636,16 @@ namespace LorveNia
         {
             string TempRecord ="";
 
-            vxa.Connection = FrmMain.ConnectionStd1;
+            odbcCommand.Connection = FrmMain.ConnectionStd1;
 
-            vxa.CommandText = bv.axad(780888) + SqlText(ID) + bv.axad(780916) + FrmMain.pszFalse;
+            odbcCommand.CommandText = bv.axad(780888) + SqlText(ID) + bv.axad(780916) + FrmMain.pszFalse;
 
             if (FrmMain.ConnectionStd1.State == ConnectionState.Closed)
                 FrmMain.ConnectionStd1.Open();
 
             try
             {
-                TempRecord = vxa.ExecuteScalar().ToString();
+                TempRecord = odbcCommand.ExecuteScalar().ToString();
             }
             catch
             { }

@@ -21,14 +21,14 @@ namespace LorveNia {
 
             var ccc = lblSize.CreateGraphics();
             var sF = ccc.MeasureString(lblSize.Text, lblSize.Font);
-            vwz = Convert.ToInt32(sF.Height);
-            // Sets the shared button height in vwz: the measured text height scaled by current
+            buttonHeight = Convert.ToInt32(sF.Height);
+            // Sets the shared button height in buttonHeight: the measured text height scaled by current
             // over design form height. For example, a text height of 18 on a form 900 high with
             // iFormH 600 gives 18 * 900 / 600 = 27.
-            vwz = _Form.Height * vwz / iFormH;
+            buttonHeight = _Form.Height * buttonHeight / iFormH;
             // Buttons are never shorter than 24 pixels, however small the form gets.
-            if (vwz < 24){
-                vwz = 24;
+            if (buttonHeight < 24){
+                buttonHeight = 24;
             }
             
             // Direct children of the form are placed first; the loop below then handles the
@@ -305,10 +305,10 @@ namespace LorveNia {
                 ctlChild1.Left = (_Form.Width * Int32.Parse(arrConrolInfo2.GetValue(0).ToString())) / iFormW;
                 ctlChild1.Top = (_Form.Height * Int32.Parse(arrConrolInfo2.GetValue(1).ToString())) / iFormH;
                 ctlChild1.Width = (_Form.Width * Int32.Parse(arrConrolInfo2.GetValue(2).ToString())) / iFormW;
-                // Buttons ignore the Tag height and take the shared vwz height and the application
+                // Buttons ignore the Tag height and take the shared buttonHeight height and the application
                 // button colour instead.
                 if (ctlChild1 is Button) {
-                    ctlChild1.Height = vwz;
+                    ctlChild1.Height = buttonHeight;
                     ctlChild1.BackColor = FrmMain.pcButtonColor;
                 }
                 else {
@@ -354,7 +354,7 @@ namespace LorveNia {
                 ctlChild1.Top = (_Form.ClientRectangle.Height * Int32.Parse(arrConrolInfo2.GetValue(1).ToString())) / iFormH;
                 ctlChild1.Width = (_Form.Width * Int32.Parse(arrConrolInfo2.GetValue(2).ToString())) / iFormW;
                 if (ctlChild1 is Button) {
-                    ctlChild1.Height = vwz;
+                    ctlChild1.Height = buttonHeight;
                     ctlChild1.BackColor = FrmMain.pcButtonColor;
                 }
                 else if (ctlChild1 is GroupControl) {
@@ -402,7 +402,7 @@ namespace LorveNia {
                 ctlChild1.Top = (_Control.Height * Int32.Parse(arrConrolInfo1.GetValue(1).ToString())) / iFormH;
                 ctlChild1.Width = (_Control.Width * Int32.Parse(arrConrolInfo1.GetValue(2).ToString())) / iFormW;
                 if (ctlChild1 is Button) {
-                    ctlChild1.Height = vwz;
+                    ctlChild1.Height = buttonHeight;
                     ctlChild1.BackColor = FrmMain.pcButtonColor;
                 }
                 else {
@@ -438,7 +438,7 @@ namespace LorveNia {
                 ctlChild1.Top = (_Control1.Height * Int32.Parse(arrConrolInfo1.GetValue(1).ToString())) / iFormH;
                 ctlChild1.Width = (_Control1.Width * Int32.Parse(arrConrolInfo1.GetValue(2).ToString())) / iFormW;
                 if (ctlChild1 is Button) {
-                    ctlChild1.Height = vwz;
+                    ctlChild1.Height = buttonHeight;
                     ctlChild1.BackColor = FrmMain.pcButtonColor;
                 }
                 else {

@@ -566,7 +566,7 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Rebuilds the shared table vxl from the pivot and binds the chart to it. The structure
+        /// Rebuilds the shared table chartTable from the pivot and binds the chart to it. The structure
         /// must be built first, because rows are filled by column name.
         /// </summary>
         public void TransferPivotData(PivotGridControl pivotGridControl1, ChartControl chartControl1, ChartDataSourceType _currentChartDataSourceType) {
@@ -594,9 +594,9 @@ namespace LorveNia
                     properties = pivotGridControl.CreateSummaryDataSource();
                     break;
             }
-            vxl.Columns.Clear();
+            chartTable.Columns.Clear();
             foreach (PropertyDescriptor prop in properties.GetItemProperties(null)) {
-                vxl.Columns.Add(prop.Name, prop.PropertyType);
+                chartTable.Columns.Add(prop.Name, prop.PropertyType);
             }
         }
         void PopulateDataTable(ChartDataSourceType _currentChartDataSourceType, PivotGridControl pivotGridControl) {
@@ -609,38 +609,38 @@ namespace LorveNia
                     data = pivotGridControl.CreateSummaryDataSource();
                     break;
             }
-            vxl.Rows.Clear();
+            chartTable.Rows.Clear();
             // The row count comes from the selected data source.
             for (int i = 0; i < ((IList)data).Count; i++) {
-                DataRow row = vxl.NewRow();
+                DataRow row = chartTable.NewRow();
                 foreach (PropertyDescriptor prop in ((ITypedList)data).GetItemProperties(null)) {
                     object value = prop.GetValue(((IList)data)[i]);
                     row[prop.Name] = (value != null) ? value : DBNull.Value;
                 }
-                vxl.Rows.Add(row);
+                chartTable.Rows.Add(row);
             }
             // Column 2 is forced to 0 wherever it is empty, unparsable or zero, so the chart
             // always gets a number.
             double rr = 0;
-            for (int ii = 0; ii < vxl.Rows.Count; ii++)
+            for (int ii = 0; ii < chartTable.Rows.Count; ii++)
             {
                 rr = 0;
                 try
                 {
-                    rr = double.Parse(vxl.Rows[ii][2].ToString());
+                    rr = double.Parse(chartTable.Rows[ii][2].ToString());
                 }
                 catch { }
                 if (rr == 0) 
                 { 
-                    vxl.Rows[ii][2] = 0; 
-                    vxl.Rows[ii].EndEdit();
+                    chartTable.Rows[ii][2] = 0; 
+                    chartTable.Rows[ii].EndEdit();
                 }
             }
         }
 
         void BindChart(ChartControl chartControl1)
         {
-            chartControl1.DataSource = vxl;
+            chartControl1.DataSource = chartTable;
             chartControl1.RefreshData();            
         }
     }

@@ -247,18 +247,18 @@ namespace LorveNia
 		public string GetMiscTable(string _TableType, string _Code)
 		{
 			string result;
-			this.vxa.Connection = FrmMain.ConnectionStd1;
-			this.vxa.CommandText = "SELECT FIELD2 FROM tblMiscTable WHERE FIELD1=? AND Field3 = ?";
-			this.vxa.Parameters.Clear();
-			this.vxa.Parameters.Add("FIELD1", System.Data.Odbc.OdbcType.VarChar).Value = _TableType ?? "";
-			this.vxa.Parameters.Add("FIELD3", System.Data.Odbc.OdbcType.VarChar).Value = _Code ?? "";
+			this.odbcCommand.Connection = FrmMain.ConnectionStd1;
+			this.odbcCommand.CommandText = "SELECT FIELD2 FROM tblMiscTable WHERE FIELD1=? AND Field3 = ?";
+			this.odbcCommand.Parameters.Clear();
+			this.odbcCommand.Parameters.Add("FIELD1", System.Data.Odbc.OdbcType.VarChar).Value = _TableType ?? "";
+			this.odbcCommand.Parameters.Add("FIELD3", System.Data.Odbc.OdbcType.VarChar).Value = _Code ?? "";
 			if (FrmMain.ConnectionStd1.State == System.Data.ConnectionState.Closed)
 			{
 				FrmMain.ConnectionStd1.Open();
 			}
 			try
 			{
-				result = this.vxa.ExecuteScalar().ToString();
+				result = this.odbcCommand.ExecuteScalar().ToString();
 			}
 			catch
 			{
@@ -274,33 +274,33 @@ namespace LorveNia
 		public void SaveMiscTable(string _TableType, string _Code, string _Description)
 		{
 			int num = -1;
-			this.vxa.Connection = FrmMain.ConnectionStd1;
-			this.vxa.CommandText = "UPDATE tblMiscTable SET FIELD2=? WHERE FIELD1=? AND Field3 = ?";
-			this.vxa.Parameters.Clear();
-			this.vxa.Parameters.Add("FIELD2", System.Data.Odbc.OdbcType.VarChar).Value = _Description ?? "";
-			this.vxa.Parameters.Add("FIELD1", System.Data.Odbc.OdbcType.VarChar).Value = _TableType ?? "";
-			this.vxa.Parameters.Add("FIELD3", System.Data.Odbc.OdbcType.VarChar).Value = _Code ?? "";
+			this.odbcCommand.Connection = FrmMain.ConnectionStd1;
+			this.odbcCommand.CommandText = "UPDATE tblMiscTable SET FIELD2=? WHERE FIELD1=? AND Field3 = ?";
+			this.odbcCommand.Parameters.Clear();
+			this.odbcCommand.Parameters.Add("FIELD2", System.Data.Odbc.OdbcType.VarChar).Value = _Description ?? "";
+			this.odbcCommand.Parameters.Add("FIELD1", System.Data.Odbc.OdbcType.VarChar).Value = _TableType ?? "";
+			this.odbcCommand.Parameters.Add("FIELD3", System.Data.Odbc.OdbcType.VarChar).Value = _Code ?? "";
 			if (FrmMain.ConnectionStd1.State == System.Data.ConnectionState.Closed)
 			{
 				FrmMain.ConnectionStd1.Open();
 			}
 			try
 			{
-				num = this.vxa.ExecuteNonQuery();
+				num = this.odbcCommand.ExecuteNonQuery();
 			}
 			catch
 			{
 			}
 			if (num == 0)
 			{
-				this.vxa.CommandText = "INSERT INTO tblMiscTable(FIELD2,FIELD1,FIELD3) VALUES(?,?,?)";
-				this.vxa.Parameters.Clear();
-				this.vxa.Parameters.Add("FIELD2", System.Data.Odbc.OdbcType.VarChar).Value = _Description ?? "";
-				this.vxa.Parameters.Add("FIELD1", System.Data.Odbc.OdbcType.VarChar).Value = _TableType ?? "";
-				this.vxa.Parameters.Add("FIELD3", System.Data.Odbc.OdbcType.VarChar).Value = _Code ?? "";
+				this.odbcCommand.CommandText = "INSERT INTO tblMiscTable(FIELD2,FIELD1,FIELD3) VALUES(?,?,?)";
+				this.odbcCommand.Parameters.Clear();
+				this.odbcCommand.Parameters.Add("FIELD2", System.Data.Odbc.OdbcType.VarChar).Value = _Description ?? "";
+				this.odbcCommand.Parameters.Add("FIELD1", System.Data.Odbc.OdbcType.VarChar).Value = _TableType ?? "";
+				this.odbcCommand.Parameters.Add("FIELD3", System.Data.Odbc.OdbcType.VarChar).Value = _Code ?? "";
 				try
 				{
-					this.vxa.ExecuteNonQuery();
+					this.odbcCommand.ExecuteNonQuery();
 				}
 				catch (System.SystemException ex)
 				{
@@ -357,23 +357,23 @@ namespace LorveNia
 		}
 		private void SaveLastNumberSub(string ID, string saveNumber)
 		{
-			this.vxa.Connection = FrmMain.ConnectionStd1;
-			this.vxa.Parameters.Clear();
+			this.odbcCommand.Connection = FrmMain.ConnectionStd1;
+			this.odbcCommand.Parameters.Clear();
 			// Type "8" is stored per location, under the same key that SaveLastNumberLo type 0
 			// uses.
 			if (ID == "8")
 			{
-				this.vxa.CommandText = "UPDATE tblConfig SET FIELD2=? WHERE FIELD1='LBL-COMBOLOCODE' AND FIELD3=?";
-				this.vxa.Parameters.Add("FIELD2", System.Data.Odbc.OdbcType.VarChar).Value = saveNumber;
-				this.vxa.Parameters.Add("FIELD3", System.Data.Odbc.OdbcType.VarChar).Value = FrmMain.pszLocation ?? "";
+				this.odbcCommand.CommandText = "UPDATE tblConfig SET FIELD2=? WHERE FIELD1='LBL-COMBOLOCODE' AND FIELD3=?";
+				this.odbcCommand.Parameters.Add("FIELD2", System.Data.Odbc.OdbcType.VarChar).Value = saveNumber;
+				this.odbcCommand.Parameters.Add("FIELD3", System.Data.Odbc.OdbcType.VarChar).Value = FrmMain.pszLocation ?? "";
 			}
 			else
 			{
 				// Only an UPDATE is run, so if no config row exists for this ID, nothing is
 				// stored.
-				this.vxa.CommandText = "UPDATE tblConfig SET FIELD2=? WHERE FIELD1=?";
-				this.vxa.Parameters.Add("FIELD2", System.Data.Odbc.OdbcType.VarChar).Value = saveNumber;
-				this.vxa.Parameters.Add("FIELD1", System.Data.Odbc.OdbcType.VarChar).Value = ID ?? "";
+				this.odbcCommand.CommandText = "UPDATE tblConfig SET FIELD2=? WHERE FIELD1=?";
+				this.odbcCommand.Parameters.Add("FIELD2", System.Data.Odbc.OdbcType.VarChar).Value = saveNumber;
+				this.odbcCommand.Parameters.Add("FIELD1", System.Data.Odbc.OdbcType.VarChar).Value = ID ?? "";
 			}
 			if (FrmMain.ConnectionStd1.State == System.Data.ConnectionState.Closed)
 			{
@@ -381,7 +381,7 @@ namespace LorveNia
 			}
 			try
 			{
-				this.vxa.ExecuteNonQuery();
+				this.odbcCommand.ExecuteNonQuery();
 			}
 			catch
 			{
@@ -410,19 +410,19 @@ namespace LorveNia
 		}
 		private void SaveLastNumberBOMSub(string ID, string saveNumber)
 		{
-			this.vxa.Connection = FrmMain.ConnectionStd1;
+			this.odbcCommand.Connection = FrmMain.ConnectionStd1;
 			// BOM numbers are kept in FIELD3, not in FIELD2 like the other counters.
-			this.vxa.CommandText = "UPDATE tblConfig SET FIELD3=? WHERE FIELD1=?";
-			this.vxa.Parameters.Clear();
-			this.vxa.Parameters.Add("FIELD3", System.Data.Odbc.OdbcType.VarChar).Value = saveNumber;
-			this.vxa.Parameters.Add("FIELD1", System.Data.Odbc.OdbcType.VarChar).Value = ID ?? "";
+			this.odbcCommand.CommandText = "UPDATE tblConfig SET FIELD3=? WHERE FIELD1=?";
+			this.odbcCommand.Parameters.Clear();
+			this.odbcCommand.Parameters.Add("FIELD3", System.Data.Odbc.OdbcType.VarChar).Value = saveNumber;
+			this.odbcCommand.Parameters.Add("FIELD1", System.Data.Odbc.OdbcType.VarChar).Value = ID ?? "";
 			if (FrmMain.ConnectionStd1.State == System.Data.ConnectionState.Closed)
 			{
 				FrmMain.ConnectionStd1.Open();
 			}
 			try
 			{
-				this.vxa.ExecuteNonQuery();
+				this.odbcCommand.ExecuteNonQuery();
 			}
 			catch
 			{
@@ -455,46 +455,46 @@ namespace LorveNia
 		}
 		private void SaveLastNumberLoSub(int _Key, string saveNumber)
 		{
-			this.vxa.Connection = FrmMain.ConnectionStd1;
-			// Any key outside 0 to 7 leaves CommandText as it was from the last use of vxa, so the
+			this.odbcCommand.Connection = FrmMain.ConnectionStd1;
+			// Any key outside 0 to 7 leaves CommandText as it was from the last use of odbcCommand, so the
 			// previous statement would run again with these parameters.
 			switch (_Key)
 			{
 			case 0:
-				this.vxa.CommandText = "UPDATE tblConfig SET FIELD2=? WHERE FIELD1='LBL-COMBOLOCODE' AND FIELD3=?";
+				this.odbcCommand.CommandText = "UPDATE tblConfig SET FIELD2=? WHERE FIELD1='LBL-COMBOLOCODE' AND FIELD3=?";
 				break;
 			case 1:
-				this.vxa.CommandText = "UPDATE tblConfig SET FIELD2=? WHERE FIELD1='LBL-COMBOCUSTOMERLOCODE' AND FIELD3=?";
+				this.odbcCommand.CommandText = "UPDATE tblConfig SET FIELD2=? WHERE FIELD1='LBL-COMBOCUSTOMERLOCODE' AND FIELD3=?";
 				break;
 			case 2:
-				this.vxa.CommandText = "UPDATE tblConfig SET FIELD2=? WHERE FIELD1='LBL-COMBOSUPPLIERLOCODE' AND FIELD3=?";
+				this.odbcCommand.CommandText = "UPDATE tblConfig SET FIELD2=? WHERE FIELD1='LBL-COMBOSUPPLIERLOCODE' AND FIELD3=?";
 				break;
 			case 3:
-				this.vxa.CommandText = "UPDATE tblConfig SET FIELD2=? WHERE FIELD1='LBL-COMBOINVOICELOCODE' AND FIELD3=?";
+				this.odbcCommand.CommandText = "UPDATE tblConfig SET FIELD2=? WHERE FIELD1='LBL-COMBOINVOICELOCODE' AND FIELD3=?";
 				break;
 			case 4:
-				this.vxa.CommandText = "UPDATE tblConfig SET FIELD2=? WHERE FIELD1='LBL-COMBOQUOTELOCODE2' AND FIELD3=?";
+				this.odbcCommand.CommandText = "UPDATE tblConfig SET FIELD2=? WHERE FIELD1='LBL-COMBOQUOTELOCODE2' AND FIELD3=?";
 				break;
 			case 5:
-				this.vxa.CommandText = "UPDATE tblConfig SET FIELD2=? WHERE FIELD1='LBL-COMBOAPPOINTLOCODE' AND FIELD3=?";
+				this.odbcCommand.CommandText = "UPDATE tblConfig SET FIELD2=? WHERE FIELD1='LBL-COMBOAPPOINTLOCODE' AND FIELD3=?";
 				break;
 			case 6:
-				this.vxa.CommandText = "UPDATE tblConfig SET FIELD2=? WHERE FIELD1='LBL-COMBOJOBPLANLOCODE' AND FIELD3=?";
+				this.odbcCommand.CommandText = "UPDATE tblConfig SET FIELD2=? WHERE FIELD1='LBL-COMBOJOBPLANLOCODE' AND FIELD3=?";
 				break;
 			case 7:
-				this.vxa.CommandText = "UPDATE tblConfig SET FIELD2=? WHERE FIELD1='LBL-COMBOTICKETLOCODE' AND FIELD3=?";
+				this.odbcCommand.CommandText = "UPDATE tblConfig SET FIELD2=? WHERE FIELD1='LBL-COMBOTICKETLOCODE' AND FIELD3=?";
 				break;
 			}
-			this.vxa.Parameters.Clear();
-			this.vxa.Parameters.Add("FIELD2", System.Data.Odbc.OdbcType.VarChar).Value = saveNumber;
-			this.vxa.Parameters.Add("FIELD3", System.Data.Odbc.OdbcType.VarChar).Value = FrmMain.pszLocation ?? "";
+			this.odbcCommand.Parameters.Clear();
+			this.odbcCommand.Parameters.Add("FIELD2", System.Data.Odbc.OdbcType.VarChar).Value = saveNumber;
+			this.odbcCommand.Parameters.Add("FIELD3", System.Data.Odbc.OdbcType.VarChar).Value = FrmMain.pszLocation ?? "";
 			if (FrmMain.ConnectionStd1.State == System.Data.ConnectionState.Closed)
 			{
 				FrmMain.ConnectionStd1.Open();
 			}
 			try
 			{
-				this.vxa.ExecuteNonQuery();
+				this.odbcCommand.ExecuteNonQuery();
 			}
 			catch
 			{
@@ -519,18 +519,18 @@ namespace LorveNia
 			{
 				return;
 			}
-			this.vxa.Connection = FrmMain.ConnectionStd1;
-			this.vxa.CommandText = "UPDATE tblConfig SET FIELD2=? WHERE FIELD1=?";
-			this.vxa.Parameters.Clear();
-			this.vxa.Parameters.Add("FIELD2", System.Data.Odbc.OdbcType.VarChar).Value = saveNumber;
-			this.vxa.Parameters.Add("FIELD1", System.Data.Odbc.OdbcType.VarChar).Value = ID ?? "";
+			this.odbcCommand.Connection = FrmMain.ConnectionStd1;
+			this.odbcCommand.CommandText = "UPDATE tblConfig SET FIELD2=? WHERE FIELD1=?";
+			this.odbcCommand.Parameters.Clear();
+			this.odbcCommand.Parameters.Add("FIELD2", System.Data.Odbc.OdbcType.VarChar).Value = saveNumber;
+			this.odbcCommand.Parameters.Add("FIELD1", System.Data.Odbc.OdbcType.VarChar).Value = ID ?? "";
 			if (FrmMain.ConnectionStd1.State == System.Data.ConnectionState.Closed)
 			{
 				FrmMain.ConnectionStd1.Open();
 			}
 			try
 			{
-				this.vxa.ExecuteNonQuery();
+				this.odbcCommand.ExecuteNonQuery();
 			}
 			catch
 			{
@@ -563,19 +563,19 @@ namespace LorveNia
 		private void SaveLastNumberDeptSub(string _Dep, string _Code, string saveNumber)
 		{
 			int num = 0;
-			this.vxa.Connection = FrmMain.ConnectionStd1;
-			this.vxa.CommandText = "UPDATE tblConfig SET FIELD2=? WHERE FIELD1=? AND FIELD3=?";
-			this.vxa.Parameters.Clear();
-			this.vxa.Parameters.Add("FIELD2", System.Data.Odbc.OdbcType.VarChar).Value = saveNumber;
-			this.vxa.Parameters.Add("FIELD1", System.Data.Odbc.OdbcType.VarChar).Value = _Dep ?? "";
-			this.vxa.Parameters.Add("FIELD3", System.Data.Odbc.OdbcType.VarChar).Value = _Code ?? "";
+			this.odbcCommand.Connection = FrmMain.ConnectionStd1;
+			this.odbcCommand.CommandText = "UPDATE tblConfig SET FIELD2=? WHERE FIELD1=? AND FIELD3=?";
+			this.odbcCommand.Parameters.Clear();
+			this.odbcCommand.Parameters.Add("FIELD2", System.Data.Odbc.OdbcType.VarChar).Value = saveNumber;
+			this.odbcCommand.Parameters.Add("FIELD1", System.Data.Odbc.OdbcType.VarChar).Value = _Dep ?? "";
+			this.odbcCommand.Parameters.Add("FIELD3", System.Data.Odbc.OdbcType.VarChar).Value = _Code ?? "";
 			if (FrmMain.ConnectionStd1.State == System.Data.ConnectionState.Closed)
 			{
 				FrmMain.ConnectionStd1.Open();
 			}
 			try
 			{
-				num = this.vxa.ExecuteNonQuery();
+				num = this.odbcCommand.ExecuteNonQuery();
 			}
 			catch
 			{
@@ -584,14 +584,14 @@ namespace LorveNia
 			// insert are swallowed too, unlike in SaveMiscTable.
 			if (num == 0)
 			{
-				this.vxa.CommandText = "INSERT INTO tblConfig(FIELD2,FIELD1,FIELD3) VALUES(?,?,?)";
-				this.vxa.Parameters.Clear();
-				this.vxa.Parameters.Add("FIELD2", System.Data.Odbc.OdbcType.VarChar).Value = saveNumber;
-				this.vxa.Parameters.Add("FIELD1", System.Data.Odbc.OdbcType.VarChar).Value = _Dep ?? "";
-				this.vxa.Parameters.Add("FIELD3", System.Data.Odbc.OdbcType.VarChar).Value = _Code ?? "";
+				this.odbcCommand.CommandText = "INSERT INTO tblConfig(FIELD2,FIELD1,FIELD3) VALUES(?,?,?)";
+				this.odbcCommand.Parameters.Clear();
+				this.odbcCommand.Parameters.Add("FIELD2", System.Data.Odbc.OdbcType.VarChar).Value = saveNumber;
+				this.odbcCommand.Parameters.Add("FIELD1", System.Data.Odbc.OdbcType.VarChar).Value = _Dep ?? "";
+				this.odbcCommand.Parameters.Add("FIELD3", System.Data.Odbc.OdbcType.VarChar).Value = _Code ?? "";
 				try
 				{
-					this.vxa.ExecuteNonQuery();
+					this.odbcCommand.ExecuteNonQuery();
 				}
 				catch
 				{

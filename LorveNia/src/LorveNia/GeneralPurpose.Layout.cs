@@ -585,11 +585,11 @@ namespace LorveNia
             // dialect has to match that setting.
             if (FrmMain.piDatabase == 1)
             {
-                vxa.CommandText = "SELECT getDate();";
+                odbcCommand.CommandText = "SELECT getDate();";
             }
             else
             {
-                vxa.CommandText = "SELECT NOW();";
+                odbcCommand.CommandText = "SELECT NOW();";
             }
 
             if (FrmMain.ConnectionStd1.State == System.Data.ConnectionState.Closed)
@@ -597,11 +597,11 @@ namespace LorveNia
                 FrmMain.ConnectionStd1.Open();
             }
 
-            vxa.Connection = FrmMain.ConnectionStd1;
+            odbcCommand.Connection = FrmMain.ConnectionStd1;
             // If the returned text does not parse as a date, TryParse leaves vpdDate as
             // DateTime.MinValue rather than the local time it was set to, so callers get MinValue
             // on failure.
-            DateTime.TryParse(vxa.ExecuteScalar().ToString(), out vpdDate);
+            DateTime.TryParse(odbcCommand.ExecuteScalar().ToString(), out vpdDate);
 
             // The shared connection is closed here even if it was already open on entry, so a
             // caller holding it open must reopen it.

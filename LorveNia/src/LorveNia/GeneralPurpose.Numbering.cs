@@ -14,20 +14,20 @@ namespace LorveNia
         /// </summary>
         public string GetNewNumber(string ID)
         {
-            vwy = "";
+            storedNumber = "";
 
-            vxa.Connection = FrmMain.ConnectionStd1 ;
+            odbcCommand.Connection = FrmMain.ConnectionStd1 ;
 
-            vxa.Parameters.Clear();
+            odbcCommand.Parameters.Clear();
             if (ID != "ADJ")
             {
-                vxa.CommandText = "select FirstNo from LOCATION where OnCode = ?";
-                vxa.Parameters.Add("@OnCode", OdbcType.NVarChar).Value = ID ?? "";
+                odbcCommand.CommandText = "select FirstNo from LOCATION where OnCode = ?";
+                odbcCommand.Parameters.Add("@OnCode", OdbcType.NVarChar).Value = ID ?? "";
             }
             else
             {
-                vxa.CommandText = "select FirstNo from LOCATION where OnCode = ?";
-                vxa.Parameters.Add("@OnCode", OdbcType.NVarChar).Value = FrmMain.pszLocation ?? "";
+                odbcCommand.CommandText = "select FirstNo from LOCATION where OnCode = ?";
+                odbcCommand.Parameters.Add("@OnCode", OdbcType.NVarChar).Value = FrmMain.pszLocation ?? "";
             }
 
             // The shared connection is opened only if it is closed, and it is closed again after
@@ -37,115 +37,115 @@ namespace LorveNia
             try
             {
                 // ExecuteScalar returns null when no LOCATION row matches, so ToString throws and
-                // the empty catch leaves vwy as "". A DBNull column also gives "". CheckNumber
+                // the empty catch leaves storedNumber as "". A DBNull column also gives "". CheckNumber
                 // then turns either case into the result "".
-                vwy = vxa.ExecuteScalar().ToString();
+                storedNumber = odbcCommand.ExecuteScalar().ToString();
             }
             catch { }
             FrmMain.ConnectionStd1.Close();
  
-            // CheckNumber reads the shared field vwy and writes the shared field vwx, so vwy must
+            // CheckNumber reads the shared field storedNumber and writes the shared field nextNumber, so storedNumber must
             // be set just before this call.
             CheckNumber();
 
-            if (vwx == null)
+            if (nextNumber == null)
             {
-                vwx = ("1");
+                nextNumber = ("1");
             }
 
-            return vwx;
+            return nextNumber;
         }
 
         public string GetNewNumberBOM(string ID)
         {
-            vwy = "";
+            storedNumber = "";
 
 
-            vxa.Connection = FrmMain.ConnectionStd1;
+            odbcCommand.Connection = FrmMain.ConnectionStd1;
 
-                vxa.CommandText = "select FirstBOM from LOCATION where OnCode = ?";
-            vxa.Parameters.Clear();
-            vxa.Parameters.Add("@OnCode", OdbcType.NVarChar).Value = ID ?? "";
+                odbcCommand.CommandText = "select FirstBOM from LOCATION where OnCode = ?";
+            odbcCommand.Parameters.Clear();
+            odbcCommand.Parameters.Add("@OnCode", OdbcType.NVarChar).Value = ID ?? "";
 
             if (FrmMain.ConnectionStd1.State == System.Data.ConnectionState.Closed)
                 FrmMain.ConnectionStd1.Open();
             try
             {
-                vwy = vxa.ExecuteScalar().ToString();
+                storedNumber = odbcCommand.ExecuteScalar().ToString();
             }
             catch { }
             FrmMain.ConnectionStd1.Close();
 
             CheckNumber();
 
-            if (vwx == null)
+            if (nextNumber == null)
             {
-                vwx = ("1");
+                nextNumber = ("1");
             }
 
-            return vwx;
+            return nextNumber;
         }
 
         /// <summary>
         /// _Type selects the numbering column for the current location: 0 documents, 1 ALC, 2 PRC,
         /// 3 LoN, 4 contracts, 5 rentals, 6 transport and 7 RFI. Any other value keeps the command
-        /// text from the previous use of vxa.
+        /// text from the previous use of odbcCommand.
         /// </summary>
         public string GetNewNumberLo(int _Type)
         {
-            vwy = "";
+            storedNumber = "";
 
 
-            vxa.Connection = FrmMain.ConnectionStd1;
+            odbcCommand.Connection = FrmMain.ConnectionStd1;
 
             switch (_Type)
             {
                 case 0: // LOCATION
-                    vxa.CommandText = "select FirstNo from LOCATION where OnCode = ?";
+                    odbcCommand.CommandText = "select FirstNo from LOCATION where OnCode = ?";
                     break;
                 case 1: // PLC
-                    vxa.CommandText = "select FirstALC from LOCATION where OnCode = ?";
+                    odbcCommand.CommandText = "select FirstALC from LOCATION where OnCode = ?";
                      break;
                 case 2: // PRCENTER
-                    vxa.CommandText = "select FirstPRC  from LOCATION where OnCode = ?";
+                    odbcCommand.CommandText = "select FirstPRC  from LOCATION where OnCode = ?";
                     break;
                 case 3: // LoN
-                    vxa.CommandText = "select FirstLoN from LOCATION where OnCode = ?";
+                    odbcCommand.CommandText = "select FirstLoN from LOCATION where OnCode = ?";
                     break;
                 case 4: // Contracts
-                    vxa.CommandText = "select FirstCont from LOCATION where OnCode = ?";
+                    odbcCommand.CommandText = "select FirstCont from LOCATION where OnCode = ?";
                     break;
                 case 5: // Rentals
-                    vxa.CommandText = "select FirstRent from LOCATION where OnCode = ?";
+                    odbcCommand.CommandText = "select FirstRent from LOCATION where OnCode = ?";
                     break;
                 case 6: // Transport
-                    vxa.CommandText = "select FirstTran from LOCATION where OnCode = ?";
+                    odbcCommand.CommandText = "select FirstTran from LOCATION where OnCode = ?";
                     break;
                 case 7: // RFI
-                    vxa.CommandText = "select RFI from LOCATION where OnCode = ?";
+                    odbcCommand.CommandText = "select RFI from LOCATION where OnCode = ?";
                     break;
 
             }
-            vxa.Parameters.Clear();
-            vxa.Parameters.Add("@OnCode", OdbcType.NVarChar).Value = FrmMain.pszLocation ?? "";
+            odbcCommand.Parameters.Clear();
+            odbcCommand.Parameters.Add("@OnCode", OdbcType.NVarChar).Value = FrmMain.pszLocation ?? "";
 
             if (FrmMain.ConnectionStd1.State == System.Data.ConnectionState.Closed)
                 FrmMain.ConnectionStd1.Open();
             try
             {
-                vwy = vxa.ExecuteScalar().ToString();
+                storedNumber = odbcCommand.ExecuteScalar().ToString();
             }
             catch { }
             FrmMain.ConnectionStd1.Close();
 
             CheckNumber();
 
-            if (vwx == null)
+            if (nextNumber == null)
             {
-                vwx = ("1");
+                nextNumber = ("1");
             }
 
-            return vwx;
+            return nextNumber;
         }
 
 
@@ -155,33 +155,33 @@ namespace LorveNia
         /// </summary>
         public string GetNewNumberDep(string _Dep,string _Code)
         {
-            vwy = "";
+            storedNumber = "";
 
 
-            vxa.Connection = FrmMain.ConnectionStd1;
+            odbcCommand.Connection = FrmMain.ConnectionStd1;
 
-            vxa.CommandText = "select FirstNo from LOCATION where OnCode = ? and Code = ?";
-            vxa.Parameters.Clear();
-            vxa.Parameters.Add("@OnCode", OdbcType.NVarChar).Value = _Dep ?? "";
-            vxa.Parameters.Add("@Code", OdbcType.NVarChar).Value = _Code ?? "";
+            odbcCommand.CommandText = "select FirstNo from LOCATION where OnCode = ? and Code = ?";
+            odbcCommand.Parameters.Clear();
+            odbcCommand.Parameters.Add("@OnCode", OdbcType.NVarChar).Value = _Dep ?? "";
+            odbcCommand.Parameters.Add("@Code", OdbcType.NVarChar).Value = _Code ?? "";
 
             if (FrmMain.ConnectionStd1.State == System.Data.ConnectionState.Closed)
                 FrmMain.ConnectionStd1.Open();
             try
             {
-                vwy = vxa.ExecuteScalar().ToString();
+                storedNumber = odbcCommand.ExecuteScalar().ToString();
             }
             catch { }
             FrmMain.ConnectionStd1.Close();
 
             CheckNumber();
 
-            if (vwx == null)
+            if (nextNumber == null)
             {
-                vwx = ("1");
+                nextNumber = ("1");
             }
 
-            return vwx;
+            return nextNumber;
         }
 
 
@@ -191,32 +191,32 @@ namespace LorveNia
         public string GetNewNumberCheck(string ID)
         {
 
-            vwy = "";
+            storedNumber = "";
 
 
-            vxa.Connection = FrmMain.ConnectionStd1;
+            odbcCommand.Connection = FrmMain.ConnectionStd1;
 
-            vxa.CommandText = "select FirstCheck from LOCATION where OnCode = ?";
-            vxa.Parameters.Clear();
-            vxa.Parameters.Add("@OnCode", OdbcType.NVarChar).Value = ID ?? "";
+            odbcCommand.CommandText = "select FirstCheck from LOCATION where OnCode = ?";
+            odbcCommand.Parameters.Clear();
+            odbcCommand.Parameters.Add("@OnCode", OdbcType.NVarChar).Value = ID ?? "";
 
             if (FrmMain.ConnectionStd1.State == System.Data.ConnectionState.Closed)
                 FrmMain.ConnectionStd1.Open();
             try
             {
-                vwy = vxa.ExecuteScalar().ToString();
+                storedNumber = odbcCommand.ExecuteScalar().ToString();
             }
             catch { }
             FrmMain.ConnectionStd1.Close();
 
             CheckNumber();
 
-            if (vwx == null)
+            if (nextNumber == null)
             {
-                vwx = "";
+                nextNumber = "";
             }
 
-            return vwx;
+            return nextNumber;
         }
 
 
@@ -225,18 +225,18 @@ namespace LorveNia
         /// </summary>
         public string GetNextNumber(string number)
         {
-            vwy = number;
+            storedNumber = number;
             CheckNumber();
-            return vwx;
+            return nextNumber;
         }
 
         /// <summary>
-        /// Builds the number that follows vwy and stores it in vwx. An all-digit value is
+        /// Builds the number that follows storedNumber and stores it in nextNumber. An all-digit value is
         /// incremented and padded with zeros on the left to its old length, so "0099" gives "0100".
         /// If the new value is longer, it is kept as is, so "999" gives "1000". Otherwise the
         /// digits after the last non-digit character are incremented and the prefix is kept, so
-        /// "INV0099" gives "INV0100" and "A99" gives "A100". An empty vwy, or one that ends in a
-        /// non-digit (such as "A1 " with a trailing space), leaves vwx as "".
+        /// "INV0099" gives "INV0100" and "A99" gives "A100". An empty storedNumber, or one that ends in a
+        /// non-digit (such as "A1 " with a trailing space), leaves nextNumber as "".
         /// </summary>
         private void CheckNumber()
         {
@@ -244,15 +244,15 @@ namespace LorveNia
 
             while (bFalse == false)
             {
-                string num = vwy;
-                // vwx is cleared first, so every path that does not build a number returns ""
+                string num = storedNumber;
+                // nextNumber is cleared first, so every path that does not build a number returns ""
                 // rather than the number from an earlier call.
-                vwx = "";
+                nextNumber = "";
 
                 if (num == null)
                 {
                     int nNum = 1;
-                    vwx = nNum.ToString();
+                    nextNumber = nNum.ToString();
                     return;
                 }
 
@@ -273,43 +273,43 @@ namespace LorveNia
                 if (bFalse == false)
                 {
                     long nNum = long.Parse(num);
-                    vwx = (nNum + 1).ToString();
+                    nextNumber = (nNum + 1).ToString();
 
                     // The padding restores leading zeros lost by the long conversion. The switch
                     // covers at most 9 missing zeros, so a longer run of lost zeros is returned
                     // unpadded.
-                    if (vwx.Length < nMax)
+                    if (nextNumber.Length < nMax)
                     {
-                        long nAdd = nMax - vwx.Length;
+                        long nAdd = nMax - nextNumber.Length;
 
                         switch (nAdd)
                         {
                             case 1:
-                                vwx = "0" + vwx;
+                                nextNumber = "0" + nextNumber;
                                 return;
                             case 2:
-                                vwx = "00" + vwx;
+                                nextNumber = "00" + nextNumber;
                                 return;
                             case 3:
-                                vwx = "000" + vwx;
+                                nextNumber = "000" + nextNumber;
                                 return;
                             case 4:
-                                vwx = "0000" + vwx;
+                                nextNumber = "0000" + nextNumber;
                                 return;
                             case 5:
-                                vwx = "00000" + vwx;
+                                nextNumber = "00000" + nextNumber;
                                 return;
                             case 6:
-                                vwx = "000000" + vwx;
+                                nextNumber = "000000" + nextNumber;
                                 return;
                             case 7:
-                                vwx = "0000000" + vwx;
+                                nextNumber = "0000000" + nextNumber;
                                 return;
                             case 8:
-                                vwx = "00000000" + vwx;
+                                nextNumber = "00000000" + nextNumber;
                                 return;
                             case 9:
-                                vwx = "000000000" + vwx;
+                                nextNumber = "000000000" + nextNumber;
                                 return;
                         }
                     }
@@ -332,7 +332,7 @@ namespace LorveNia
                     string snum1 = num.Substring(nLength + 1,(nMax - 1)-  nLength );
                     int ans = snum1.Length;
                     
-                    // A value ending in a non-digit has no numeric suffix, so vwx stays "".
+                    // A value ending in a non-digit has no numeric suffix, so nextNumber stays "".
                     if (ans == 0)
                         return;
                     
@@ -365,7 +365,7 @@ namespace LorveNia
                         long n1 = long.Parse(snum1) + 1;
                         snum1 = n1.ToString();
                     }
-                    vwx = sa + snum1 ;
+                    nextNumber = sa + snum1 ;
                     return;
                 }
             }
@@ -373,7 +373,7 @@ namespace LorveNia
 
         /// <summary>
         /// AddNumber uses the same rules as CheckNumber, but it takes the number as an argument and
-        /// returns the result instead of using vwy and vwx. For example, "PO009" gives "PO010",
+        /// returns the result instead of using storedNumber and nextNumber. For example, "PO009" gives "PO010",
         /// "12" gives "13", and null gives "1". A value ending in a non-digit returns "".
         /// </summary>
         public string AddNumber(string _Number)

@@ -358,52 +358,52 @@ namespace LorveNia
         /// </summary>
         public string GetLastNumber(string ID)
         {
-            vwy = "";
+            storedNumber = "";
             if (ID != "MBD")
             {
-                vxa.CommandText = "EXEC sp_get_code '" + EscapeSqlText(ID) + "'";
+                odbcCommand.CommandText = "EXEC sp_get_code '" + EscapeSqlText(ID) + "'";
             }
             else
             {
-                vxa.CommandText = "EXEC sp_get_code_dep '" + EscapeSqlText(FrmMain.pszLocation) + "'";
+                odbcCommand.CommandText = "EXEC sp_get_code_dep '" + EscapeSqlText(FrmMain.pszLocation) + "'";
             }
 
-            vxa.Connection = FrmMain.ConnectionStd1;
+            odbcCommand.Connection = FrmMain.ConnectionStd1;
             if (FrmMain.ConnectionStd1.State == ConnectionState.Closed)
             {
                 FrmMain.ConnectionStd1.Open();
             }
             try
             {
-                vwy = vxa.ExecuteScalar().ToString();
+                storedNumber = odbcCommand.ExecuteScalar().ToString();
             }
             catch
             {
             }
             FrmMain.ConnectionStd1.Close();
-            return vwy;
+            return storedNumber;
         }
         /// <summary>
         /// Same as GetLastNumber, but passes a department and a code to sp_get_code_dep_new.
         /// </summary>
         public string GetLastNumberDep(string _Dep, string _Code)
         {
-            vwy = "";
-            vxa.CommandText = "EXEC sp_get_code_dep_new '" + EscapeSqlText(_Dep) + "', '" + EscapeSqlText(_Code) + "'";
-            vxa.Connection = FrmMain.ConnectionStd1;
+            storedNumber = "";
+            odbcCommand.CommandText = "EXEC sp_get_code_dep_new '" + EscapeSqlText(_Dep) + "', '" + EscapeSqlText(_Code) + "'";
+            odbcCommand.Connection = FrmMain.ConnectionStd1;
             if (FrmMain.ConnectionStd1.State == ConnectionState.Closed)
             {
                 FrmMain.ConnectionStd1.Open();
             }
             try
             {
-                vwy = vxa.ExecuteScalar().ToString();
+                storedNumber = odbcCommand.ExecuteScalar().ToString();
             }
             catch
             {
             }
             FrmMain.ConnectionStd1.Close();
-            return vwy;
+            return storedNumber;
         }
         /// <summary>
         /// Reads config/report/&lt;ID&gt; and returns the text before the first comma, or the whole
@@ -885,22 +885,22 @@ namespace LorveNia
         /// </summary>
         public string GetLastNumberCheck(string ID)
         {
-            vwy = "";
-            vxa.CommandText = "EXEC sp_get_check_numberInc '" + EscapeSqlText(ID) + "'";
-            vxa.Connection = FrmMain.ConnectionStd1;
+            storedNumber = "";
+            odbcCommand.CommandText = "EXEC sp_get_check_numberInc '" + EscapeSqlText(ID) + "'";
+            odbcCommand.Connection = FrmMain.ConnectionStd1;
             if (FrmMain.ConnectionStd1.State == ConnectionState.Closed)
             {
                 FrmMain.ConnectionStd1.Open();
             }
             try
             {
-                vwy = vxa.ExecuteScalar().ToString();
+                storedNumber = odbcCommand.ExecuteScalar().ToString();
             }
             catch
             {
             }
             FrmMain.ConnectionStd1.Close();
-            return vwy;
+            return storedNumber;
         }        
     }
 }

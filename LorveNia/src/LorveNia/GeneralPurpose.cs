@@ -22,11 +22,11 @@ namespace LorveNia
         #endregion
         #region Current Stock Var Area
 
-        OdbcCommand vxa = new OdbcCommand();
-        OdbcDataReader vxb;
-        string szMove_Dbprovider, vwy, vwx;
+        OdbcCommand odbcCommand = new OdbcCommand();
+        OdbcDataReader odbcReader;
+        string szMove_Dbprovider, storedNumber, nextNumber;
         string szOperator;
-        int vwz;
+        int buttonHeight;
 
         DbCommand pInventoryPI;
         DbCommand pInventoryPD;
@@ -40,7 +40,7 @@ namespace LorveNia
         DbCommand pcCustomerTable;
         DbCommand pcVendorTable;
 
-        DataTable dTable, vxl = new DataTable();
+        DataTable dTable, chartTable = new DataTable();
         #endregion
         #region Constructor Area
 
@@ -714,11 +714,11 @@ namespace LorveNia
                 c.Left = _Control.Width * int.Parse((string)arr.GetValue(0)) / iControlW;
                 c.Top = _Control.Height * int.Parse((string)arr.GetValue(1)) / iControlH;
                 c.Width = _Control.Width * int.Parse((string)arr.GetValue(2)) / iControlW;
-                // Buttons take a fixed height from vwz and the shared button color, instead
+                // Buttons take a fixed height from buttonHeight and the shared button color, instead
                 // of a scaled height.
                 if (c is Button)
                 {
-                    c.Height = vwz;
+                    c.Height = buttonHeight;
                     c.BackColor = FrmMain.pcButtonColor;
                 }
                 else
