@@ -19,8 +19,8 @@ namespace LorveNia {
             var lblSize = new TextBox { Text = bv.axad(784985) };
             lblSize.Font = FrmMain.pfFont;
 
-            var ccc = lblSize.CreateGraphics();
-            var sF = ccc.MeasureString(lblSize.Text, lblSize.Font);
+            var graphics = lblSize.CreateGraphics();
+            var sF = graphics.MeasureString(lblSize.Text, lblSize.Font);
             buttonHeight = Convert.ToInt32(sF.Height);
             // Sets the shared button height in buttonHeight: the measured text height scaled by current
             // over design form height. For example, a text height of 18 on a form 900 high with

@@ -437,25 +437,25 @@ namespace LorveNia
 
             return strString;
         }
-        DbCommand _vxi;
+        DbCommand _reportLayoutCommand;
         /// <summary>
         /// The command CreateReport reads a saved layout with, by its @ID parameter, on
-        /// ConnectionDb2. No file gives its query (the layouts are written by stored procedures),
-        /// so it has no CommandText and CreateReport does not load a layout.
+        /// ConnectionDb2. It has no CommandText (the layouts are written by stored procedures),
+        /// so CreateReport does not load a layout.
         /// </summary>
-        DbCommand vxi
+        DbCommand ReportLayoutCommand
         {
             get
             {
-                if (_vxi == null)
+                if (_reportLayoutCommand == null)
                 {
-                    _vxi = Dbprovider.GetCommand();
-                    _vxi.Connection = FrmMain.ConnectionDb2;
-                    DbParameter id = _vxi.CreateParameter();
+                    _reportLayoutCommand = Dbprovider.GetCommand();
+                    _reportLayoutCommand.Connection = FrmMain.ConnectionDb2;
+                    DbParameter id = _reportLayoutCommand.CreateParameter();
                     id.ParameterName = "@ID";
-                    _vxi.Parameters.Add(id);
+                    _reportLayoutCommand.Parameters.Add(id);
                 }
-                return _vxi;
+                return _reportLayoutCommand;
             }
         }
 
@@ -464,7 +464,7 @@ namespace LorveNia
             bool bFirstBytes;
             byte[] bytes = new Byte[0];
 
-            DbParameter DbP1 = vxi.Parameters["@ID"];
+            DbParameter DbP1 = ReportLayoutCommand.Parameters["@ID"];
             DbP1.Value = _ID;
                         
             // Database kinds 1 and 2 store the layout as text, which is re-encoded as UTF-8 bytes.
@@ -482,7 +482,7 @@ namespace LorveNia
 
                 try
                 {
-                    strBytes = vxi.ExecuteScalar().ToString();
+                    strBytes = ReportLayoutCommand.ExecuteScalar().ToString();
                 }
                 catch
                 {
@@ -491,7 +491,7 @@ namespace LorveNia
             }
             else
             {
-                DbDataReader sqlReader = vxi.ExecuteReader();
+                DbDataReader sqlReader = ReportLayoutCommand.ExecuteReader();
                 int intSize = 0;
                 while (sqlReader.Read())
                 {

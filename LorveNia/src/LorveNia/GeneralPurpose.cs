@@ -318,11 +318,11 @@ namespace LorveNia
         /// </summary>
         public void GetInventoryPI(System.Data.DataTable _DataTable)
         {
-            ThreadStart pdd = delegate
+            ThreadStart loadTable = delegate
             {
                 GetInventoryPIx(_DataTable);
             };
-            new Thread(pdd).Start();
+            new Thread(loadTable).Start();
         }
         #endregion
         #region Get PI Inventory
@@ -383,11 +383,11 @@ namespace LorveNia
         /// </summary>
         public void GetInventoryPD(System.Data.DataTable _DataTable)
         {
-            ThreadStart pdd = delegate
+            ThreadStart loadTable = delegate
             {
                 GetInventoryPDx(_DataTable);
             };
-            new Thread(pdd).Start();
+            new Thread(loadTable).Start();
         }
         #endregion
         #region Get PD Inventory
@@ -426,11 +426,11 @@ namespace LorveNia
         /// </summary>
         public void GetInventorySDI(System.Data.DataTable _DataTable)
         {
-            ThreadStart pdd = delegate
+            ThreadStart loadTable = delegate
             {
                 GetInventorySDIx(_DataTable);
             };
-            new Thread(pdd).Start();
+            new Thread(loadTable).Start();
 
         }
         #endregion
@@ -468,11 +468,11 @@ namespace LorveNia
         /// </summary>
         public void GetInventorySDD(System.Data.DataTable _DataTable)
         {
-            ThreadStart pdd = delegate
+            ThreadStart loadTable = delegate
             {
                 GetInventorySDDx(_DataTable);
             };
-            new Thread(pdd).Start();
+            new Thread(loadTable).Start();
         }
         #endregion
         #region Get SDD Inventory
@@ -508,11 +508,11 @@ namespace LorveNia
         /// </summary>
         public void GetInventorySI(System.Data.DataTable _DataTable)
         {
-            ThreadStart pdd = delegate
+            ThreadStart loadTable = delegate
             {
                 GetInventorySIx(_DataTable);
             };
-            new Thread(pdd).Start();
+            new Thread(loadTable).Start();
         }
         #endregion
         #region Get SI Inventory
@@ -561,11 +561,11 @@ namespace LorveNia
         /// </summary>
         public void GetInventorySD(System.Data.DataTable _DataTable)
         {
-            ThreadStart pdd = delegate
+            ThreadStart loadTable = delegate
             {
                 GetInventorySDx(_DataTable);
             };
-            new Thread(pdd).Start();
+            new Thread(loadTable).Start();
         }
         #endregion
         #region Get SD Inventory
