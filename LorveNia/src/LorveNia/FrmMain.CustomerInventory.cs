@@ -31,26 +31,26 @@ namespace LorveNia
             // Variant 2 of the deposit screen. bbiBankWithdrawalRT_ItemClick opens FrmBankDepositRT with 2 and bbiBankDepositRT_ItemClick opens it
             // with 1, so the screen is expected to read piFormNo while it is being built. Set
             // piFormNo before the constructor runs, not after.
-            MDIForm none = new FrmBankDepositCan();
+            MDIForm form = new FrmBankDepositCan();
             // The form must be an MDI child before Show, so that it opens inside the main window
             // and not as a separate top-level window.
-            none.MdiParent = this;
+            form.MdiParent = this;
             // The menu caption becomes the form title. The tab then copies it, so the form and its
             // tab always show the same text.
-            none.Text = this.bbiBankDepositCan.Caption;
+            form.Text = this.bbiBankDepositCan.Caption;
             // Gives the form the shared tab control, so it can find its own tab later.
-            none.TabCtrl = this.tabControl1;
+            form.TabCtrl = this.tabControl1;
             TabPage page = new TabPage();
             // Setting Parent adds the page to tabControl1. The tab exists from this point, even before the
             // form is shown.
             page.Parent = this.tabControl1;
-            // Copied from none.Text, not from the caption, so this step must come after the form's
+            // Copied from form.Text, not from the caption, so this step must come after the form's
             // Text is set.
-            page.Text = none.Text;
+            page.Text = form.Text;
             page.Show();
             // Links the form to its own page. Every handler creates a new page, so no two forms
             // share one.
-            none.TabPag = page;
+            form.TabPag = page;
             // One more open child. The count goes up once per form that is opened.
             childCount++;
             // The new tab is selected before the form is shown, so the tab strip already points at
@@ -58,7 +58,7 @@ namespace LorveNia
             this.tabControl1.SelectedTab = page;
             // Last step. By now the form has its parent, title, tab control and page, and it can
             // use all of them as soon as it is shown.
-            none.Show();
+            form.Show();
         }
 
         private void bbiBankCashFlow_ItemClick(object sender, ItemClickEventArgs e)
@@ -71,18 +71,18 @@ namespace LorveNia
             pToolBar = LorveNiaEnum.TableMovementText.Insert;
             Cursor.Current = Cursors.WaitCursor;
             // piFormNo is not set here, so it keeps the value from the last handler that set it.
-            MDIForm none = new FrmBankCashFlow();
-            none.MdiParent = this;
-            none.Text = this.bbiBankCashFlow.Caption;
-            none.TabCtrl = this.tabControl1;
+            MDIForm form = new FrmBankCashFlow();
+            form.MdiParent = this;
+            form.Text = this.bbiBankCashFlow.Caption;
+            form.TabCtrl = this.tabControl1;
             TabPage page = new TabPage();
             page.Parent = this.tabControl1;
-            page.Text = none.Text;
+            page.Text = form.Text;
             page.Show();
-            none.TabPag = page;
+            form.TabPag = page;
             childCount++;
             this.tabControl1.SelectedTab = page;
-            none.Show();
+            form.Show();
         }
 
         /// <summary>
@@ -97,18 +97,18 @@ namespace LorveNia
             this.bbiBankChangeDuedate.Enabled = false;
             pToolBar = LorveNiaEnum.TableMovementText.Insert;
             Cursor.Current = Cursors.WaitCursor;
-            MDIForm none = new FrmBankChangeDuedate();
-            none.MdiParent = this;
-            none.Text = this.bbiBankChangeDuedate.Caption;
-            none.TabCtrl = this.tabControl1;
+            MDIForm form = new FrmBankChangeDuedate();
+            form.MdiParent = this;
+            form.Text = this.bbiBankChangeDuedate.Caption;
+            form.TabCtrl = this.tabControl1;
             TabPage page = new TabPage();
             page.Parent = this.tabControl1;
-            page.Text = none.Text;
+            page.Text = form.Text;
             page.Show();
-            none.TabPag = page;
+            form.TabPag = page;
             childCount++;
             this.tabControl1.SelectedTab = page;
-            none.Show();
+            form.Show();
         }
 
         private void bbiCustomerHis_ItemClick(object sender, ItemClickEventArgs e)
@@ -123,18 +123,18 @@ namespace LorveNia
             piFormNo = 1;
             // Variant 1 of FrmCustomerHis. bbiVendorHis_ItemClick opens the same class with 2. Customer aging
             // (bbiCustomerAging_ItemClick/bbiVendorAging_ItemClick) and customer reports (bbiCustomerReports_ItemClick/bbiVendorReports_ItemClick) pair 1 and 2 in the same way.
-            MDIForm none = new FrmCustomerHis();
-            none.MdiParent = this;
-            none.Text = this.bbiCustomerHis.Caption;
-            none.TabCtrl = this.tabControl1;
+            MDIForm form = new FrmCustomerHis();
+            form.MdiParent = this;
+            form.Text = this.bbiCustomerHis.Caption;
+            form.TabCtrl = this.tabControl1;
             TabPage page = new TabPage();
             page.Parent = this.tabControl1;
-            page.Text = none.Text;
+            page.Text = form.Text;
             page.Show();
-            none.TabPag = page;
+            form.TabPag = page;
             childCount++;
             this.tabControl1.SelectedTab = page;
-            none.Show();
+            form.Show();
         }
 
         /// <summary>
@@ -150,18 +150,18 @@ namespace LorveNia
             pToolBar = LorveNiaEnum.TableMovementText.Insert;
             Cursor.Current = Cursors.WaitCursor;
             piFormNo = 2;
-            MDIForm none = new FrmCustomerHis();
-            none.MdiParent = this;
-            none.Text = this.bbiVendorHis.Caption;
-            none.TabCtrl = this.tabControl1;
+            MDIForm form = new FrmCustomerHis();
+            form.MdiParent = this;
+            form.Text = this.bbiVendorHis.Caption;
+            form.TabCtrl = this.tabControl1;
             TabPage page = new TabPage();
             page.Parent = this.tabControl1;
-            page.Text = none.Text;
+            page.Text = form.Text;
             page.Show();
-            none.TabPag = page;
+            form.TabPag = page;
             childCount++;
             this.tabControl1.SelectedTab = page;
-            none.Show();
+            form.Show();
         }
 
         /// <summary>
@@ -177,18 +177,18 @@ namespace LorveNia
             pToolBar = LorveNiaEnum.TableMovementText.Insert;
             Cursor.Current = Cursors.WaitCursor;
             piFormNo = 1;
-            MDIForm none = new FrmCustomerAging();
-            none.MdiParent = this;
-            none.Text = this.bbiCustomerAging.Caption;
-            none.TabCtrl = this.tabControl1;
+            MDIForm form = new FrmCustomerAging();
+            form.MdiParent = this;
+            form.Text = this.bbiCustomerAging.Caption;
+            form.TabCtrl = this.tabControl1;
             TabPage page = new TabPage();
             page.Parent = this.tabControl1;
-            page.Text = none.Text;
+            page.Text = form.Text;
             page.Show();
-            none.TabPag = page;
+            form.TabPag = page;
             childCount++;
             this.tabControl1.SelectedTab = page;
-            none.Show();
+            form.Show();
         }
 
         /// <summary>
@@ -204,18 +204,18 @@ namespace LorveNia
             pToolBar = LorveNiaEnum.TableMovementText.Insert;
             Cursor.Current = Cursors.WaitCursor;
             piFormNo = 2;
-            MDIForm none = new FrmCustomerAging();
-            none.MdiParent = this;
-            none.Text = this.bbiVendorAging.Caption;
-            none.TabCtrl = this.tabControl1;
+            MDIForm form = new FrmCustomerAging();
+            form.MdiParent = this;
+            form.Text = this.bbiVendorAging.Caption;
+            form.TabCtrl = this.tabControl1;
             TabPage page = new TabPage();
             page.Parent = this.tabControl1;
-            page.Text = none.Text;
+            page.Text = form.Text;
             page.Show();
-            none.TabPag = page;
+            form.TabPag = page;
             childCount++;
             this.tabControl1.SelectedTab = page;
-            none.Show();
+            form.Show();
         }
 
         /// <summary>
@@ -231,18 +231,18 @@ namespace LorveNia
             pToolBar = LorveNiaEnum.TableMovementText.Insert;
             Cursor.Current = Cursors.WaitCursor;
             piFormNo = 1;
-            MDIForm none = new FrmCustomerReports();
-            none.MdiParent = this;
-            none.Text = this.bbiCustomerReports.Caption;
-            none.TabCtrl = this.tabControl1;
+            MDIForm form = new FrmCustomerReports();
+            form.MdiParent = this;
+            form.Text = this.bbiCustomerReports.Caption;
+            form.TabCtrl = this.tabControl1;
             TabPage page = new TabPage();
             page.Parent = this.tabControl1;
-            page.Text = none.Text;
+            page.Text = form.Text;
             page.Show();
-            none.TabPag = page;
+            form.TabPag = page;
             childCount++;
             this.tabControl1.SelectedTab = page;
-            none.Show();
+            form.Show();
         }
 
         /// <summary>
@@ -258,18 +258,18 @@ namespace LorveNia
             pToolBar = LorveNiaEnum.TableMovementText.Insert;
             Cursor.Current = Cursors.WaitCursor;
             piFormNo = 2;
-            MDIForm none = new FrmCustomerReports();
-            none.MdiParent = this;
-            none.Text = this.bbiVendorReports.Caption;
-            none.TabCtrl = this.tabControl1;
+            MDIForm form = new FrmCustomerReports();
+            form.MdiParent = this;
+            form.Text = this.bbiVendorReports.Caption;
+            form.TabCtrl = this.tabControl1;
             TabPage page = new TabPage();
             page.Parent = this.tabControl1;
-            page.Text = none.Text;
+            page.Text = form.Text;
             page.Show();
-            none.TabPag = page;
+            form.TabPag = page;
             childCount++;
             this.tabControl1.SelectedTab = page;
-            none.Show();
+            form.Show();
         }
 
         /// <summary>
@@ -285,18 +285,18 @@ namespace LorveNia
             this.bbiInventory.Enabled = false;
             pToolBar = LorveNiaEnum.TableMovementText.Insert;
             Cursor.Current = Cursors.WaitCursor;
-            MDIForm none = new FrmInventory();
-            none.MdiParent = this;
-            none.Text = this.bbiInventory.Caption;
-            none.TabCtrl = this.tabControl1;
+            MDIForm form = new FrmInventory();
+            form.MdiParent = this;
+            form.Text = this.bbiInventory.Caption;
+            form.TabCtrl = this.tabControl1;
             TabPage page = new TabPage();
             page.Parent = this.tabControl1;
-            page.Text = none.Text;
+            page.Text = form.Text;
             page.Show();
-            none.TabPag = page;
+            form.TabPag = page;
             childCount++;
             this.tabControl1.SelectedTab = page;
-            none.Show();
+            form.Show();
         }
 
         private void bbiInventoryEQ_ItemClick(object sender, ItemClickEventArgs e)
@@ -308,18 +308,18 @@ namespace LorveNia
             this.bbiInventoryEQ.Enabled = false;
             pToolBar = LorveNiaEnum.TableMovementText.Insert;
             Cursor.Current = Cursors.WaitCursor;
-            MDIForm none = new FrmInventoryEQ();
-            none.MdiParent = this;
-            none.Text = this.bbiInventoryEQ.Caption;
-            none.TabCtrl = this.tabControl1;
+            MDIForm form = new FrmInventoryEQ();
+            form.MdiParent = this;
+            form.Text = this.bbiInventoryEQ.Caption;
+            form.TabCtrl = this.tabControl1;
             TabPage page = new TabPage();
             page.Parent = this.tabControl1;
-            page.Text = none.Text;
+            page.Text = form.Text;
             page.Show();
-            none.TabPag = page;
+            form.TabPag = page;
             childCount++;
             this.tabControl1.SelectedTab = page;
-            none.Show();
+            form.Show();
         }
 
         private void bbiInventoryAdj_ItemClick(object sender, ItemClickEventArgs e)
@@ -331,18 +331,18 @@ namespace LorveNia
             this.bbiInventoryAdj.Enabled = false;
             pToolBar = LorveNiaEnum.TableMovementText.Insert;
             Cursor.Current = Cursors.WaitCursor;
-            MDIForm none = new FrmInventoryAdj();
-            none.MdiParent = this;
-            none.Text = this.bbiInventoryAdj.Caption;
-            none.TabCtrl = this.tabControl1;
+            MDIForm form = new FrmInventoryAdj();
+            form.MdiParent = this;
+            form.Text = this.bbiInventoryAdj.Caption;
+            form.TabCtrl = this.tabControl1;
             TabPage page = new TabPage();
             page.Parent = this.tabControl1;
-            page.Text = none.Text;
+            page.Text = form.Text;
             page.Show();
-            none.TabPag = page;
+            form.TabPag = page;
             childCount++;
             this.tabControl1.SelectedTab = page;
-            none.Show();
+            form.Show();
         }
 
         private void bbiInventoryBar_ItemClick(object sender, ItemClickEventArgs e)
@@ -354,18 +354,18 @@ namespace LorveNia
             this.bbiInventoryBar.Enabled = false;
             pToolBar = LorveNiaEnum.TableMovementText.Insert;
             Cursor.Current = Cursors.WaitCursor;
-            MDIForm none = new FrmInventoryBar();
-            none.MdiParent = this;
-            none.Text = this.bbiInventoryBar.Caption;
-            none.TabCtrl = this.tabControl1;
+            MDIForm form = new FrmInventoryBar();
+            form.MdiParent = this;
+            form.Text = this.bbiInventoryBar.Caption;
+            form.TabCtrl = this.tabControl1;
             TabPage page = new TabPage();
             page.Parent = this.tabControl1;
-            page.Text = none.Text;
+            page.Text = form.Text;
             page.Show();
-            none.TabPag = page;
+            form.TabPag = page;
             childCount++;
             this.tabControl1.SelectedTab = page;
-            none.Show();
+            form.Show();
         }
 
         /// <summary>
@@ -382,19 +382,19 @@ namespace LorveNia
             Cursor.Current = Cursors.WaitCursor;
             piFormNo = 1;
             // Built with piFormNo = 1 and the toolbar already in Insert mode.
-            MDIForm none = new FrmInventoryPriceG();
-            none.MdiParent = this;
+            MDIForm form = new FrmInventoryPriceG();
+            form.MdiParent = this;
             this.bbiInventoryPriceG.Enabled = false;
-            none.Text = this.bbiInventoryPriceG.Caption;
-            none.TabCtrl = this.tabControl1;
+            form.Text = this.bbiInventoryPriceG.Caption;
+            form.TabCtrl = this.tabControl1;
             TabPage page = new TabPage();
             page.Parent = this.tabControl1;
-            page.Text = none.Text;
+            page.Text = form.Text;
             page.Show();
-            none.TabPag = page;
+            form.TabPag = page;
             childCount++;
             this.tabControl1.SelectedTab = page;
-            none.Show();
+            form.Show();
         }
 
         /// <summary>
@@ -410,18 +410,18 @@ namespace LorveNia
             pToolBar = LorveNiaEnum.TableMovementText.Insert;
             Cursor.Current = Cursors.WaitCursor;
             piFormNo = 1;
-            MDIForm none = new FrmInventoryBarcode();
-            none.MdiParent = this;
-            none.Text = this.bbiInventoryBarcode.Caption;
-            none.TabCtrl = this.tabControl1;
+            MDIForm form = new FrmInventoryBarcode();
+            form.MdiParent = this;
+            form.Text = this.bbiInventoryBarcode.Caption;
+            form.TabCtrl = this.tabControl1;
             TabPage page = new TabPage();
             page.Parent = this.tabControl1;
-            page.Text = none.Text;
+            page.Text = form.Text;
             page.Show();
-            none.TabPag = page;
+            form.TabPag = page;
             childCount++;
             this.tabControl1.SelectedTab = page;
-            none.Show();
+            form.Show();
         }
 
         /// <summary>
@@ -437,18 +437,18 @@ namespace LorveNia
             pToolBar = LorveNiaEnum.TableMovementText.Insert;
             Cursor.Current = Cursors.WaitCursor;
             piFormNo = 1;
-            MDIForm none = new FrmInventoryPricePOS1();
-            none.MdiParent = this;
-            none.Text = this.bbiInventoryPricePOS1.Caption;
-            none.TabCtrl = this.tabControl1;
+            MDIForm form = new FrmInventoryPricePOS1();
+            form.MdiParent = this;
+            form.Text = this.bbiInventoryPricePOS1.Caption;
+            form.TabCtrl = this.tabControl1;
             TabPage page = new TabPage();
             page.Parent = this.tabControl1;
-            page.Text = none.Text;
+            page.Text = form.Text;
             page.Show();
-            none.TabPag = page;
+            form.TabPag = page;
             childCount++;
             this.tabControl1.SelectedTab = page;
-            none.Show();
+            form.Show();
         }
 
         /// <summary>
@@ -464,18 +464,18 @@ namespace LorveNia
             pToolBar = LorveNiaEnum.TableMovementText.Insert;
             Cursor.Current = Cursors.WaitCursor;
             piFormNo = 1;
-            MDIForm none = new FrmInventoryBud();
-            none.MdiParent = this;
-            none.Text = this.bbiInventoryBud.Caption;
-            none.TabCtrl = this.tabControl1;
+            MDIForm form = new FrmInventoryBud();
+            form.MdiParent = this;
+            form.Text = this.bbiInventoryBud.Caption;
+            form.TabCtrl = this.tabControl1;
             TabPage page = new TabPage();
             page.Parent = this.tabControl1;
-            page.Text = none.Text;
+            page.Text = form.Text;
             page.Show();
-            none.TabPag = page;
+            form.TabPag = page;
             childCount++;
             this.tabControl1.SelectedTab = page;
-            none.Show();
+            form.Show();
         }
 
         private void bbiInventoryReports_ItemClick(object sender, ItemClickEventArgs e)
@@ -487,18 +487,18 @@ namespace LorveNia
             this.bbiInventoryReports.Enabled = false;
             pToolBar = LorveNiaEnum.TableMovementText.Insert;
             Cursor.Current = Cursors.WaitCursor;
-            MDIForm none = new FrmInventoryReports();
-            none.MdiParent = this;
-            none.Text = this.bbiInventoryReports.Caption;
-            none.TabCtrl = this.tabControl1;
+            MDIForm form = new FrmInventoryReports();
+            form.MdiParent = this;
+            form.Text = this.bbiInventoryReports.Caption;
+            form.TabCtrl = this.tabControl1;
             TabPage page = new TabPage();
             page.Parent = this.tabControl1;
-            page.Text = none.Text;
+            page.Text = form.Text;
             page.Show();
-            none.TabPag = page;
+            form.TabPag = page;
             childCount++;
             this.tabControl1.SelectedTab = page;
-            none.Show();
+            form.Show();
         }
 
         /// <summary>
@@ -513,18 +513,18 @@ namespace LorveNia
             this.bbiInventoryTR.Enabled = false;
             pToolBar = LorveNiaEnum.TableMovementText.Insert;
             Cursor.Current = Cursors.WaitCursor;
-            MDIForm none = new FrmInventoryTR();
-            none.MdiParent = this;
-            none.Text = this.bbiInventoryTR.Caption;
-            none.TabCtrl = this.tabControl1;
+            MDIForm form = new FrmInventoryTR();
+            form.MdiParent = this;
+            form.Text = this.bbiInventoryTR.Caption;
+            form.TabCtrl = this.tabControl1;
             TabPage page = new TabPage();
             page.Parent = this.tabControl1;
-            page.Text = none.Text;
+            page.Text = form.Text;
             page.Show();
-            none.TabPag = page;
+            form.TabPag = page;
             childCount++;
             this.tabControl1.SelectedTab = page;
-            none.Show();
+            form.Show();
         }
 
         /// <summary>
@@ -540,18 +540,18 @@ namespace LorveNia
             pToolBar = LorveNiaEnum.TableMovementText.Insert;
             Cursor.Current = Cursors.WaitCursor;
             piFormNo = 1;
-            MDIForm none = new FrmInventoryDis();
-            none.MdiParent = this;
-            none.Text = this.bbiInventoryDis.Caption;
-            none.TabCtrl = this.tabControl1;
+            MDIForm form = new FrmInventoryDis();
+            form.MdiParent = this;
+            form.Text = this.bbiInventoryDis.Caption;
+            form.TabCtrl = this.tabControl1;
             TabPage page = new TabPage();
             page.Parent = this.tabControl1;
-            page.Text = none.Text;
+            page.Text = form.Text;
             page.Show();
-            none.TabPag = page;
+            form.TabPag = page;
             childCount++;
             this.tabControl1.SelectedTab = page;
-            none.Show();
+            form.Show();
         }
 
         /// <summary>
@@ -567,18 +567,18 @@ namespace LorveNia
             this.bbiInventoryReportsM.Enabled = false;
             pToolBar = LorveNiaEnum.TableMovementText.Insert;
             Cursor.Current = Cursors.WaitCursor;
-            MDIForm none = new FrmInventoryReportsM();
-            none.MdiParent = this;
-            none.Text = this.bbiInventoryReportsM.Caption;
-            none.TabCtrl = this.tabControl1;
+            MDIForm form = new FrmInventoryReportsM();
+            form.MdiParent = this;
+            form.Text = this.bbiInventoryReportsM.Caption;
+            form.TabCtrl = this.tabControl1;
             TabPage page = new TabPage();
             page.Parent = this.tabControl1;
-            page.Text = none.Text;
+            page.Text = form.Text;
             page.Show();
-            none.TabPag = page;
+            form.TabPag = page;
             childCount++;
             this.tabControl1.SelectedTab = page;
-            none.Show();
+            form.Show();
         }
 
         /// <summary>
@@ -594,18 +594,18 @@ namespace LorveNia
             pToolBar = LorveNiaEnum.TableMovementText.Insert;
             Cursor.Current = Cursors.WaitCursor;
             piFormNo = 2;
-            MDIForm none = new FrmBankDepositRT();
-            none.MdiParent = this;
-            none.Text = this.bbiBankWithdrawalRT.Caption;
-            none.TabCtrl = this.tabControl1;
+            MDIForm form = new FrmBankDepositRT();
+            form.MdiParent = this;
+            form.Text = this.bbiBankWithdrawalRT.Caption;
+            form.TabCtrl = this.tabControl1;
             TabPage page = new TabPage();
             page.Parent = this.tabControl1;
-            page.Text = none.Text;
+            page.Text = form.Text;
             page.Show();
-            none.TabPag = page;
+            form.TabPag = page;
             childCount++;
             this.tabControl1.SelectedTab = page;
-            none.Show();
+            form.Show();
         }
 
         /// <summary>
@@ -623,18 +623,18 @@ namespace LorveNia
             // Same form class as bbiBankWithdrawalRT_ItemClick, but variant 1. Only piFormNo and the menu item differ
             // between the two handlers.
             piFormNo = 1;
-            MDIForm none = new FrmBankDepositRT();
-            none.MdiParent = this;
-            none.Text = this.bbiBankDepositRT.Caption;
-            none.TabCtrl = this.tabControl1;
+            MDIForm form = new FrmBankDepositRT();
+            form.MdiParent = this;
+            form.Text = this.bbiBankDepositRT.Caption;
+            form.TabCtrl = this.tabControl1;
             TabPage page = new TabPage();
             page.Parent = this.tabControl1;
-            page.Text = none.Text;
+            page.Text = form.Text;
             page.Show();
-            none.TabPag = page;
+            form.TabPag = page;
             childCount++;
             this.tabControl1.SelectedTab = page;
-            none.Show();
+            form.Show();
         }
     }
 }
