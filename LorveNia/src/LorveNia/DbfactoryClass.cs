@@ -31,8 +31,7 @@ namespace LorveNia
          try
          {
 
-             DbProviderFactory factory = DbProviderFactories.GetFactory(ConnectionString);
-            return factory; 
+             return DbProviderFactories.GetFactory(ConnectionString);
          }
          catch (DbException)
          {

@@ -159,12 +159,9 @@ namespace LorveNia
         {
             LorveNia.FrmMain.psTitle = System.Windows.Forms.Application.ProductName;
             LorveNia.FrmMain.parlAllocation = new System.Collections.ArrayList();
-            string text = string.Empty;
-            LorveNia.FrmMain.psFile = text;
-            string machineName = "";
-            LorveNia.FrmMain.psServer = machineName;
-            string oldValue = "";
-            LorveNia.FrmMain.psUserID = oldValue;
+            LorveNia.FrmMain.psFile = string.Empty;
+            LorveNia.FrmMain.psServer = "";
+            LorveNia.FrmMain.psUserID = "";
             LorveNia.FrmMain.psPassword = "";
             // 3306 is the default MySQL port, matching pszApplication.
             LorveNia.FrmMain.psPort = "3306";

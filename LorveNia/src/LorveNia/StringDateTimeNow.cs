@@ -13,9 +13,7 @@ namespace LorveNia
         {
             string ymd = dateTimeNow.ToString("d");
             string hms = dateTimeNow.ToString("t");
-            string dTN = ymd.Substring(0, 4) + "/" + ymd.Substring(5, 2) + "/" + ymd.Substring(8, 2) + " " + hms;
-
-            return dTN;
+            return ymd.Substring(0, 4) + "/" + ymd.Substring(5, 2) + "/" + ymd.Substring(8, 2) + " " + hms;
         }
     }
 }
