@@ -100,7 +100,7 @@ namespace LorveNia
     #region Language
     /// <summary>
     /// Switching language follows a fixed order. First the flag and the menu checks are set, then
-    /// jce runs and the choice is saved under CS_LANG. After that the help file is chosen, and only
+    /// ApplyMenuCaptions runs and the choice is saved under CS_LANG. After that the help file is chosen, and only
     /// then are the labels reapplied and the item set reloaded, so those steps see the new
     /// psLanguage.
     /// </summary>
@@ -109,7 +109,7 @@ namespace LorveNia
       psLanguage = "CHS";
       bbiLanguageChinese.Checked = true;
       bbiLanguageEnglish.Checked = false;
-      jce();
+      ApplyMenuCaptions();
       SaveLanguage();
       pszHelpFile = "AccStarIN.chm";
       ApplyLanguage();
@@ -120,7 +120,7 @@ namespace LorveNia
       psLanguage = "ENG";
       bbiLanguageChinese.Checked = false;
       bbiLanguageEnglish.Checked = true;
-      jce();
+      ApplyMenuCaptions();
       SaveLanguage();
       pszHelpFile = "AccStarEng.chm";
       ApplyLanguage();
@@ -371,7 +371,7 @@ namespace LorveNia
             // The connection is closed here even if it was already open before this handler ran.
             ConnectionDb.Close();
 
-            jce();
+            ApplyMenuCaptions();
             ApplyLanguage();
           }
         }

@@ -1202,13 +1202,8 @@ namespace LorveNia
 			this.PerformLayout();
 		}
 
-		// Steps that jbz and the handlers call; each runs one of the form's own methods.
-		private void jby() { ApplySkinColors(); }     // after the skin is set (ApplySkinColors)
+		// The step that jbz runs after the connection opens.
 		private void jcc() { LoadInformation(); }     // after the connection opens (LoadSettings)
-		private void jcf() { GetFormRole(); }         // ApplyUserRights
-		private void jce() { ApplyMenuCaptions(); }   // ApplyLocalizedCaptions
-		private void jca() { LoadData(); }            // the loading thread (LoadAllTables)
-		private void jfc() { ApplyLanguage(); }       // RefreshAllData
 		// The refusal while a screen is open, and closing the main window.
 		private bool UserLogedIn() { return IsChildWindowOpen(); }
 		private void Exit() { Close(); }

@@ -553,7 +553,7 @@ public partial class FrmMain : System.Windows.Forms.Form
 		}
 		
 		do {
-			jby();
+			ApplySkinColors();
 			continue;
 		} while (false);
 		
@@ -1483,7 +1483,7 @@ public partial class FrmMain : System.Windows.Forms.Form
 				}
 				
 				do {
-					jcf();
+					GetFormRole();
 					continue;
 				} while (false);
 				
@@ -2160,7 +2160,7 @@ public partial class FrmMain : System.Windows.Forms.Form
 				}
 				#endregion
 
-				jce();  
+				ApplyMenuCaptions();  
 				#endregion
 					
 				// Database type 2 spells boolean false in query text as "No"; every other type
@@ -2216,9 +2216,9 @@ public partial class FrmMain : System.Windows.Forms.Form
 					} while (false);
 				}
 
-				// A new Thread is a foreground thread by default, so jca keeps the process alive
+				// A new Thread is a foreground thread by default, so LoadData keeps the process alive
 				// until it finishes.
-				Thread ThrdUpdGrpCodeC = new Thread(jca);
+				Thread ThrdUpdGrpCodeC = new Thread(LoadData);
 				ThrdUpdGrpCodeC.Start();
 				
 				do {
@@ -2226,7 +2226,7 @@ public partial class FrmMain : System.Windows.Forms.Form
 					continue;
 				} while (false);
 
-				jfc();
+				ApplyLanguage();
 				
 				// The message-box preferences are read only when GetWord("Subject:") is non-empty.
 				if (!string.IsNullOrEmpty(GetWord("Subject:")))

@@ -106,7 +106,7 @@ namespace LorveNia
             // The caption was set to the skin name in InitSkinGallery, so it can be passed
             // straight back to SetSkinStyle.
             DevExpress.LookAndFeel.UserLookAndFeel.Default.SetSkinStyle(e.Item.Caption);
-            jby();
+            ApplySkinColors();
         }
 
         #endregion

@@ -453,7 +453,7 @@ using System.IO;
                     page.Visible = true;
                 }
 
-                jcf();
+                GetFormRole();
                 
                 ribbonControl.Refresh();
             }
