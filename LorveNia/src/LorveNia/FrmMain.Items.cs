@@ -98,8 +98,8 @@ namespace LorveNia
 			miSaWHSO, miSaWithoutGP, miSciencePos, miSciencePosD, miSetCompany, miStockQuote, miUpdateBarcode, miXRR,
 			miXRT, mnuCfgOption, mnuInvFast, mnuInvNew, mnuMasterFile, rBBActLogIn, rBBComCascade, rBBComTileH,
 			rBBComTileV, rBBExit, rBBRepair;
-		private BarCheckItem bbiLanguageChinese, bbiLanguageEnglish, ixq, ixr, ixs;
-		private BarStaticItem isd;
+		private BarCheckItem bbiLanguageChinese, bbiLanguageEnglish, bbiCascade, bbiTileHorizontal, bbiTileVertical;
+		private BarStaticItem toolbarSpacer;
 		private DbCommand dbCommand;
 		private DefaultBarAndDockingController defaultBarAndDockingController1;
 		private DefaultLookAndFeel defaultLookAndFeel1;
@@ -108,7 +108,7 @@ namespace LorveNia
 		private OdbcDataReader roleReader;
 		private OpenFileDialog openFileDialog1;
 		private RibbonControl ribbonControl;
-		private RibbonGalleryBarItem ivr;
+		private RibbonGalleryBarItem skinGallery;
 		private RibbonPage ripSales, ripUtility, ripPrint, ripDocument, ripPurchase, ripAccounting, ripInventory, rip_AccountSetup, rip_ContactAlert, ripSystem;
 		private RibbonPageGroup iTAre, iTBom, iTCoupon, iTFre, iTImp, iTImporExport, iTInv, iTInvDelete, iTInvList,
 			iTInvOption, iTKit, iTMas, iTMisc, iTOei, iTPor, iTPor2, iTPOrder, iTPur, iTQuoRpt, iTQut, iTQutList,
@@ -775,11 +775,11 @@ namespace LorveNia
 			this.rBBRepair = new BarButtonItem();
 			this.bbiLanguageChinese = new BarCheckItem();
 			this.bbiLanguageEnglish = new BarCheckItem();
-			this.ixq = new BarCheckItem();
-			this.ixr = new BarCheckItem();
-			this.ixs = new BarCheckItem();
-			this.isd = new BarStaticItem();
-			this.ivr = new RibbonGalleryBarItem();
+			this.bbiCascade = new BarCheckItem();
+			this.bbiTileHorizontal = new BarCheckItem();
+			this.bbiTileVertical = new BarCheckItem();
+			this.toolbarSpacer = new BarStaticItem();
+			this.skinGallery = new RibbonGalleryBarItem();
 			this.ripSales = new RibbonPage();
 			this.ripUtility = new RibbonPage();
 			this.ripPrint = new RibbonPage();
@@ -989,7 +989,7 @@ namespace LorveNia
 					this.miSciencePosD, this.miSetCompany, this.miStockQuote, this.miUpdateBarcode, this.miXRR, this.miXRT,
 					this.mnuCfgOption, this.mnuInvFast, this.mnuInvNew, this.mnuMasterFile, this.rBBActLogIn,
 					this.rBBComCascade, this.rBBComTileH, this.rBBComTileV, this.rBBExit, this.rBBRepair, this.bbiLanguageChinese,
-					this.bbiLanguageEnglish, this.ixq, this.ixr, this.ixs, this.isd, this.ivr});
+					this.bbiLanguageEnglish, this.bbiCascade, this.bbiTileHorizontal, this.bbiTileVertical, this.toolbarSpacer, this.skinGallery});
 			this.ribbonControl.Pages.AddRange(new RibbonPage[] { this.ripSales, this.ripUtility, this.ripPrint, this.ripDocument, this.ripPurchase, this.ripAccounting, this.ripInventory });
 			RibbonPageGroup ripSalesGroup = new RibbonPageGroup();
 			this.ripSales.Groups.AddRange(new RibbonPageGroup[] { ripSalesGroup });

@@ -232,7 +232,7 @@ public partial class FrmMain : System.Windows.Forms.Form
 		else
 		{
 			ribbonControl.Toolbar.ItemLinks.Clear();
-			ribbonControl.Toolbar.ItemLinks.Add(isd);
+			ribbonControl.Toolbar.ItemLinks.Add(toolbarSpacer);
 			ribbonControl.Toolbar.ItemLinks.Add(rBBToolMoveFirst, true);
 			ribbonControl.Toolbar.ItemLinks.Add(rBBtoolMovePrevious);
 			ribbonControl.Toolbar.ItemLinks.Add(rBBtoolMoveNext);
@@ -299,7 +299,7 @@ public partial class FrmMain : System.Windows.Forms.Form
 			// All operands before "* 0.8" are ints, so the halving truncates first. Example: width
 			// 1280 with 20 links gives (1280 - 560) / 2 = 360, then 360 * 0.8 = 288. With many
 			// links on a narrow screen the result goes negative.
-			isd.Width = (int)System.Math.Round((System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Width - ribbonControl.Toolbar.ItemLinks.Count * 28) / 2 * 0.8, 0);
+			toolbarSpacer.Width = (int)System.Math.Round((System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Width - ribbonControl.Toolbar.ItemLinks.Count * 28) / 2 * 0.8, 0);
 			continue;
 		} while (false);
 		
@@ -1561,7 +1561,7 @@ public partial class FrmMain : System.Windows.Forms.Form
 				} while (false);
 				
 				do {
-					ixq.Checked = false;
+					bbiCascade.Checked = false;
 					continue;
 				} while (false);
 

@@ -69,7 +69,7 @@ namespace LorveNia
                 GalleryItem item = new GalleryItem();
                 // The item is added to the first gallery group before its caption and images are
                 // set.
-                ivr.Gallery.Groups[0].Items.Add(item);
+                skinGallery.Gallery.Groups[0].Items.Add(item);
                 item.Caption = skin.SkinName;
                 // Each skin gets two previews: a 32x17 image with a 2-pixel inset for the gallery
                 // cell, and a 70x36 image with a 5-pixel inset shown on hover.
@@ -78,7 +78,7 @@ namespace LorveNia
                 item.Hint = skin.SkinName;
             }
             // The click handler is attached once, after all items have been added.
-            ivr.Gallery.ItemClick += new GalleryItemClickEventHandler(SkinGallery_ItemClick);
+            skinGallery.Gallery.ItemClick += new GalleryItemClickEventHandler(SkinGallery_ItemClick);
         }
 
         private Bitmap GetSkinImage(SimpleButton button, int width, int height, int indent)

@@ -621,23 +621,23 @@ using System.IO;
         private void rBBComCascade_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             LayoutMdi(MdiLayout.Cascade);
-            ixq.Checked = true;
-            ixr.Checked = false;
-            ixs.Checked = false;
+            bbiCascade.Checked = true;
+            bbiTileHorizontal.Checked = false;
+            bbiTileVertical.Checked = false;
         }
         private void rBBComTileH_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             LayoutMdi(MdiLayout.TileHorizontal);
-            ixq.Checked = false;
-            ixr.Checked = true;
-            ixs.Checked = false;
+            bbiCascade.Checked = false;
+            bbiTileHorizontal.Checked = true;
+            bbiTileVertical.Checked = false;
         }
         private void rBBComTileV_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             LayoutMdi(MdiLayout.TileVertical);
-            ixq.Checked = false;
-            ixr.Checked = false;
-            ixs.Checked = true;
+            bbiCascade.Checked = false;
+            bbiTileHorizontal.Checked = false;
+            bbiTileVertical.Checked = true;
         }
         #endregion
         #region "Other"
