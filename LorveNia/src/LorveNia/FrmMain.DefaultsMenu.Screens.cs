@@ -30,7 +30,7 @@ namespace LorveNia
 			this.barMisc.ItemClick += new ItemClickEventHandler(this.BarMiscClick);
 		}
 
-		// OpenModuleN (FrmMain.RibbonModules.cs) opens a module through these names: the handlers of the same items.
+		// The Show steps of FrmMain.RibbonModules.cs open a module through these names: the handlers of the same items.
 		partial void OpenCustomerDef(object sender, ItemClickEventArgs e) { BarCustomerDefClick(sender, e); }
 		partial void OpenTaxType(object sender, ItemClickEventArgs e) { BarTaxTypeClick(sender, e); }
 		partial void OpenGSTRate(object sender, ItemClickEventArgs e) { BarGSTRateClick(sender, e); }

@@ -137,7 +137,7 @@ namespace LorveNia
 		partial void WireFileMenu();
 		partial void WireDefaultsMenuScreens();
 		partial void WireDefaultsMenuCustomer();
-		// The handlers that OpenModuleN (FrmMain.RibbonModules.cs) calls, in the pieces that wire them: a call does nothing
+		// The handlers that the Show steps of FrmMain.RibbonModules.cs call, in the pieces that wire them: a call does nothing
 		// when no piece implements it.
 		partial void OpenCustomer(object sender, ItemClickEventArgs e);
 		partial void OpenCustomerDef(object sender, ItemClickEventArgs e);

@@ -149,89 +149,89 @@ namespace LorveNia
             {
                 if (bbiMiscCategory.Visibility != BarItemVisibility.Never)
                 {
-                    OpenModule1(sender, args);
+                    ShowMiscCategory(sender, args);
                 }
             }
             else if (module == bv.axad(19265))
             {
                 if (bbiMiscBrand.Visibility != BarItemVisibility.Never)
                 {
-                    OpenModule2(sender, args);
+                    ShowMiscBrand(sender, args);
                 }
             }
             else if (module == bv.axad(33087))
             {
                 if (barButtonItemMiscDepX.Visibility != BarItemVisibility.Never)
                 {
-                    OpenModule3(sender, args);
+                    ShowMiscDepX(sender, args);
                 }
             }
             else if (module == bv.axad(110628))
             {
                 if (bbiMiscUnit.Visibility != BarItemVisibility.Never)
                 {
-                    OpenModule4(sender, args);
+                    ShowMiscUnit(sender, args);
                 }
             }
             else if (module == bv.axad(504620))
             {
                 if (bbiMiscStockTransact.Visibility != BarItemVisibility.Never)
                 {
-                    OpenModule5(sender, args);
+                    ShowMiscStockTransact(sender, args);
                 }
             }
             else if (module == bv.axad(504615))
             {
                 if (barTaxType.Visibility != BarItemVisibility.Never)
                 {
-                    OpenModule6(sender, args);
+                    ShowTaxType(sender, args);
                 }
             }
             else if (module == bv.axad(504793))
             {
                 if (barGSTRate.Visibility != BarItemVisibility.Never)
                 {
-                    OpenModule7(sender, args);
+                    ShowGSTRate(sender, args);
                 }
             }
             else if (module == bv.axad(43905))
             {
                 if (barButtonItemPRTrailer.Visibility != BarItemVisibility.Never)
                 {
-                    OpenModule9(sender, args);
+                    ShowPRTrailer(sender, args);
                 }
             }
             else if (module == bv.axad(504785))
             {
                 if (barCSTRate.Visibility != BarItemVisibility.Never)
                 {
-                    OpenModule8(sender, args);
+                    ShowCSTRate(sender, args);
                 }
             }
             else if (module == bv.axad(84277))
             {
                 if (barCustomer.Visibility != BarItemVisibility.Never)
                 {
-                    OpenModule10(sender, args);
+                    ShowCustomer(sender, args);
                 }
             }
             else if (module == bv.axad(337605))
             {
                 if (barCustomerDef.Visibility != BarItemVisibility.Never)
                 {
-                    OpenModule11(sender, args);
+                    ShowCustomerDef(sender, args);
                 }
             }
             else if (module == bv.axad(504777))
             {
                 if (bbiInventory.Visibility != BarItemVisibility.Never)
                 {
-                    OpenModule12(sender, args);
+                    ShowInventory(sender, args);
                 }
             }
         }
 
-        private void OpenModule1(object sender, ItemClickEventArgs e)
+        private void ShowMiscCategory(object sender, ItemClickEventArgs e)
         {
             if (bbiMiscCategory.Enabled)
             {
@@ -249,7 +249,7 @@ namespace LorveNia
             }
         }
 
-        private void OpenModule2(object sender, ItemClickEventArgs e)
+        private void ShowMiscBrand(object sender, ItemClickEventArgs e)
         {
             if (bbiMiscBrand.Enabled)
             {
@@ -267,7 +267,7 @@ namespace LorveNia
             }
         }
 
-        private void OpenModule3(object sender, ItemClickEventArgs e)
+        private void ShowMiscDepX(object sender, ItemClickEventArgs e)
         {
             if (barButtonItemMiscDepX.Enabled)
             {
@@ -285,7 +285,7 @@ namespace LorveNia
             }
         }
 
-        private void OpenModule4(object sender, ItemClickEventArgs e)
+        private void ShowMiscUnit(object sender, ItemClickEventArgs e)
         {
             if (bbiMiscUnit.Enabled)
             {
@@ -303,7 +303,7 @@ namespace LorveNia
             }
         }
 
-        private void OpenModule5(object sender, ItemClickEventArgs e)
+        private void ShowMiscStockTransact(object sender, ItemClickEventArgs e)
         {
             if (bbiMiscStockTransact.Enabled)
             {
@@ -321,7 +321,7 @@ namespace LorveNia
             }
         }
 
-        private void OpenModule6(object sender, ItemClickEventArgs e)
+        private void ShowTaxType(object sender, ItemClickEventArgs e)
         {
             if (barTaxType.Enabled)
             {
@@ -339,7 +339,7 @@ namespace LorveNia
             }
         }
 
-        private void OpenModule7(object sender, ItemClickEventArgs e)
+        private void ShowGSTRate(object sender, ItemClickEventArgs e)
         {
             if (barGSTRate.Enabled)
             {
@@ -357,7 +357,7 @@ namespace LorveNia
             }
         }
 
-        private void OpenModule8(object sender, ItemClickEventArgs e)
+        private void ShowCSTRate(object sender, ItemClickEventArgs e)
         {
             if (barCSTRate.Enabled)
             {
@@ -375,7 +375,7 @@ namespace LorveNia
             }
         }
 
-        private void OpenModule9(object sender, ItemClickEventArgs e)
+        private void ShowPRTrailer(object sender, ItemClickEventArgs e)
         {
             if (barButtonItemPRTrailer.Enabled)
             {
@@ -393,7 +393,7 @@ namespace LorveNia
             }
         }
 
-        private void OpenModule10(object sender, ItemClickEventArgs e)
+        private void ShowCustomer(object sender, ItemClickEventArgs e)
         {
             if (barCustomer.Enabled)
             {
@@ -411,7 +411,7 @@ namespace LorveNia
             }
         }
 
-        private void OpenModule11(object sender, ItemClickEventArgs e)
+        private void ShowCustomerDef(object sender, ItemClickEventArgs e)
         {
             if (barCustomerDef.Enabled)
             {
@@ -429,7 +429,7 @@ namespace LorveNia
             }
         }
 
-        private void OpenModule12(object sender, ItemClickEventArgs e)
+        private void ShowInventory(object sender, ItemClickEventArgs e)
         {
             if (bbiInventory.Enabled)
             {

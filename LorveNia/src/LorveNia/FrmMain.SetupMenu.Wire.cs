@@ -33,7 +33,7 @@ namespace LorveNia
 			this.barButtonItemiPeriodBFSales.ItemClick += new ItemClickEventHandler(this.barButtonItemiPeriodBFSales_ItemClick);
 		}
 
-		// OpenModuleN (FrmMain.RibbonModules.cs) opens a module through these names: the handlers of the same items.
+		// The Show steps of FrmMain.RibbonModules.cs open a module through these names: the handlers of the same items.
 		partial void OpenMiscCategory(object sender, ItemClickEventArgs e) { bbiMiscCategory_ItemClick(sender, e); }
 		partial void OpenMiscUnit(object sender, ItemClickEventArgs e) { bbiMiscUnit_ItemClick(sender, e); }
 		partial void OpenPRTrailer(object sender, ItemClickEventArgs e) { barButtonItemPRTrailer_ItemClick(sender, e); }
