@@ -124,7 +124,7 @@ namespace LorveNia
 		private bool bIsAccountCreditor, bIsAccountDebitor, bIsAccountEditor, bIsAccountViewer, bIsRunCash, ire,
 			bTabClicked, irh, iri, irj, irk, irl, irm;
 		private dsCommon dsCommon1;
-		private string irf;
+		private string currentVersionText;
 		partial void WireCustomerInventory();
 		partial void WireRepairPurchase();
 		partial void WirePurchaseMenu();

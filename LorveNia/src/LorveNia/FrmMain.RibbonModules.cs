@@ -503,7 +503,7 @@ namespace LorveNia
             catch
             {
             }
-            Version currentVersion = new Version(irf);
+            Version currentVersion = new Version(currentVersionText);
             if (currentVersion.CompareTo(latestVersion) < 0)
             {
                 if (DialogResult.Yes == MessageBox.Show(this, bv.axad(504745), psTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question))
