@@ -176,7 +176,7 @@ namespace LorveNia
             titleItem2.Text = bbiReceiptNoteRT.Caption;
             titleItem3.Text = bbiCheckOutNote.Caption;
             titleItem4.Text = bbiCheckOutNoteRT.Caption;
-            // The buttons here are not in name order: bbiCheckBoxReceive, bbiRawPrint, bbiReportManagement, bbiBankCashFlow, bbiBillingManage. The matching
+            // The buttons from here are bbiCheckBoxReceive, bbiRawPrint, bbiReportManagement, bbiBankCashFlow, bbiBillingManage. The matching
             // description keys at textItem5 to textItem9 follow this same order. Sorting the
             // buttons without moving the keys would mismatch the tips.
             titleItem5.Text = bbiCheckBoxReceive.Caption;
@@ -318,7 +318,7 @@ namespace LorveNia
             superTip7.Items.Add(textItem7);
             superTip8.Items.Add(textItem8);
             superTip9.Items.Add(textItem9);
-            // Order here is barButtonItemAccPeriodSetup, barButtonItemYearEnd, barButtonItemInvCostItemAna, barButtonItemiInvComRe, not name order. The keys in the next block follow
+            // Order here is barButtonItemAccPeriodSetup, barButtonItemYearEnd, barButtonItemInvCostItemAna, barButtonItemiInvComRe. The keys in the next block follow
             // it position by position, so move a button and its key together.
             titleItem1.Text = barButtonItemAccPeriodSetup.Caption;
             titleItem2.Text = barButtonItemYearEnd.Caption;

@@ -327,7 +327,7 @@ namespace LorveNia
             rBBToolPreview.SuperTip = superToolTip13;
             rBBToolReportEdit.SuperTip = superToolTip14;
             rBBToolReportDelete.SuperTip = superToolTip15;
-            // The buttons are not assigned in name order: rBBToolExcel and rBBToolAttach sit between rBBToolReportDelete and ist.
+            // rBBToolExcel and rBBToolAttach sit between rBBToolReportDelete and ist.
             // Each line pairs a specific button with a specific tooltip number, so keep this line
             // order in step with the numbering above when adding or removing a button.
             rBBToolExcel.SuperTip = superToolTip16;

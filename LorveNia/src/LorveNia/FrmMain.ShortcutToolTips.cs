@@ -288,8 +288,8 @@ namespace LorveNia
             superToolTipBarItem23.Items.Add(toolTipItem23);
             superToolTipBarItem24.Items.Add(toolTipItem24);
 
-            // The caption-to-title pairing does not follow the alphabetical order of the field
-            // names. For example, the seventh title takes barMisc and the ninth takes barButtonItemDepT. It must
+            // Each title takes the caption of one button, in the order of the SuperTip block below.
+            // For example, the seventh title takes barMisc and the ninth takes barButtonItemDepT. It must
             // stay aligned with the SuperTip block below so each tip's heading matches the button
             // it is attached to.
             toolTipTitleItem1.Text = barCustomerDef.Caption;
