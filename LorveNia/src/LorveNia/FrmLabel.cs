@@ -1,7 +1,7 @@
 namespace LorveNia
 {
     /// <summary>
-    /// The label screen BarLabelClick opens. Only FrmMain opens it, and its content is in no file: a plain window.
+    /// The label screen BarLabelClick opens. Only FrmMain opens it; it is a plain window.
     /// </summary>
     public class FrmLabel : MDIForm
     {

@@ -4,7 +4,7 @@ namespace LorveNia
 {
     /// <summary>
     /// The start page jbz shows after login when SystemInformation.Stock is set (th-TH-x-Etpms
-    /// culture). Its content is in no file: a plain dialog.
+    /// culture). It is a plain dialog.
     /// </summary>
     public class FrmStartPage : Form
     {

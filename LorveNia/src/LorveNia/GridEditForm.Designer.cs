@@ -8,9 +8,8 @@ using DevExpress.XtraGrid.Views.Grid;
 namespace LorveNia
 {
     /// <summary>
-    /// GridEditForm's designer code, which no file holds: the creation of the controls and
-    /// components that its constructor and ProcessCmdKey use (their layout and captions are in no
-    /// file), its rights step, dataView2's position handler and the handlers of its drop-down list.
+    /// GridEditForm's designer code: the creation of the controls and components that its
+    /// constructor and ProcessCmdKey use (with no layout or captions), its rights step, dataView2's position handler and the handlers of its drop-down list.
     /// </summary>
     public partial class GridEditForm : BaseForm
     {

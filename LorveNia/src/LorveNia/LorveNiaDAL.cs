@@ -1,5 +1,5 @@
 // LorveNiaDAL.GeneralPurpose: FrmSalesRTCS.6.cs names the screen's GeneralPurpose helper under the
-// namespace LorveNiaDAL, which no file holds. It is the same helper: the program's GeneralPurpose converts
+// namespace LorveNiaDAL. It is the same helper: the program's GeneralPurpose converts
 // to it, and the one call made through it goes to that GeneralPurpose.
 namespace LorveNiaDAL
 {

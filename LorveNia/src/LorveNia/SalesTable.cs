@@ -1,8 +1,8 @@
 using System.Data;
 
 // LorveNia.SalesTable: FrmSalesInvoice.2.cs binds a sales invoice's number box to SalesTable.IDColumn's
-// ColumnName; no file holds the class. Like the other named-constant classes (FrmMain.Names.cs), the
-// column's name is in no file: it is an empty string.
+// ColumnName. Like the other named-constant classes (FrmMain.Names.cs), the
+// column's name is an empty string.
 namespace LorveNia
 {
 	public static class SalesTable

@@ -1,5 +1,4 @@
-// Names of the purchase order detail's columns and values that FrmPurchaseOrder reads (class missing:
-// written from the names and their uses).
+// Names of the purchase order detail's columns and values that FrmPurchaseOrder reads.
 namespace LorveNia
 {
     public static class Schema

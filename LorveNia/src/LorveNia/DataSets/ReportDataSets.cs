@@ -1,4 +1,4 @@
-// Typed DataSets of the report screens, written from their callers (no XSD): each report builds its
+// Typed DataSets of the report screens (no XSD): each report builds its
 // own one, adds clones of its tables and relates them, so these hold no tables of their own.
 using System.Data;
 

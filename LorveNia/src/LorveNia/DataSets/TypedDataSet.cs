@@ -1,5 +1,5 @@
-// Base of the program's typed DataSets (dsCommon, dsInventory, ...), which are written from their callers
-// with no XSD: each one makes its tables with the columns its callers bind, sort, filter and read before a
+// Base of the program's typed DataSets (dsCommon, dsInventory, ...), which have
+// no XSD: each one makes its tables with the columns its callers bind, sort, filter and read before a
 // Load; DataTable.Load(reader) adds the columns of its query.
 using System;
 using System.Data;

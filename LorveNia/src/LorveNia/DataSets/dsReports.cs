@@ -1,4 +1,4 @@
-// Typed DataSet dsReports, written from its callers (no XSD): the tables the code names, with the columns
+// Typed DataSet dsReports (no XSD): the tables the code names, with the columns
 // that it binds, sorts, filters, reads and writes; DataTable.Load(reader) adds the others. No keys,
 // relations or typed rows: the code uses none.
 using System.Data;
