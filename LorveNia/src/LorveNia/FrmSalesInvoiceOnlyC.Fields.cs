@@ -23,20 +23,20 @@ namespace LorveNia
 		// The short-named controls, views and data sets are the first piece's members at the same place
 		// in its member order (type checked at each step): auhu view, auhw popupGrid (its ee, eh, eg, ek),
 		// auhx popup, auhy generalPurpose; aukw tabControl (Escape's tab), aula comboBox1, aulb label1 (the
-		// number caption 48654, as .2 sets it), aulf textBox1; aulh..aulj, auln dataView1..3, dataView6
+		// number caption 48654, as .Load sets it), aulf textBox1; aulh..aulj, auln dataView1..3, dataView6
 		// around aulm dsInventory1 (dataView2 and dataView3, whose positions the constructor follows, are
-		// the record list and the customer list); aulo checkBox2. The eleven boxes .6's Enter step
+		// the record list and the customer list); aulo checkBox2. The eleven boxes .Totals's Enter step
 		// deselects (aula, aulx, auly, aumi, aumj, aunb, aunf, aung, auql, aura, aurc) are comboBox1..11 in
 		// order; between them one group box has no short name (the text boxes aulq..aulw are textBox2..8,
 		// aumg, aumh textBox16, 17; a text box in a group box's place would make aulq or aumg a group box).
-		// aumj comboBox5 (.2 gives it the accounts), auna..aunb dataView7, comboBox6, aune textBox19,
+		// aumj comboBox5 (.Load gives it the accounts), auna..aunb dataView7, comboBox6, aune textBox19,
 		// aunf, aung comboBox7, 8, auni listBox1, aunj button1, aunl textBox20, aunm..auno
 		// dateTimePicker1..3, aunr..aunt dataView9, dsInventoryR1, dataView10. auod, auoe gridControl1,
 		// gridView1, auoh its gridColumn3, auph gridView2; auqi checkBox3, auql comboBox9, auqm textBox21;
 		// back from auqv buttonEdit1: auqp, auqq gridColumn29, 30, auqt, auqu toolStripMenuItem1, 2 (the
 		// last-number and missing-number lists take their text as title); auqw dateTimePicker4, auqy
 		// textBox22, aura comboBox10, aurb pictureBox1, aurc comboBox11. Not joined: aunu..aunx, the total
-		// boxes, fall on label24..28, which .2 gives captions: order and type disagree there.
+		// boxes, fall on label24..28, which .Load gives captions: order and type disagree there.
 		// The main popup of the list is the one the constructor builds.
 		private Popup gridViewMain => this.popup;
 		private ArrayList arlList2 = new ArrayList();
@@ -66,7 +66,7 @@ namespace LorveNia
 		private ArrayList arlList1 = new ArrayList();
 		// The two boxes the load gives the currency list (29784, the list FrmSalesInvoiceOnly's load gives
 		// its currency combo aqwn): the first piece's two currency combos, comboBox10 and comboBox11
-		// (aura, aurc, whose changes .5 takes through ApplyCurrency), in their order.
+		// (aura, aurc, whose changes .Currency takes through ApplyCurrency), in their order.
 		private ComboBox repositoryItemLookUpEdit6 => this.comboBox10;
 		private ComboBox repositoryItemLookUpEdit7 => this.comboBox11;
 		// The splash the load refreshes from 30 to 100 and disposes: the constructor's splash (shown
@@ -80,7 +80,7 @@ namespace LorveNia
 		private string lookupControl4;
 		private string lookupControl5;
 		private string lookupControl6;
-		// The load (.2) fills the tax, last-price, item and customer tables into the data sets the steps
+		// The load (.Load) fills the tax, last-price, item and customer tables into the data sets the steps
 		// read: the first piece has one dsCommon (dsCommon1) and one dsInventory (dsInventory1, aulm), and
 		// the invoice view whose count the load checks before it moves to a record (ShowInvoice) is
 		// the record list the move uses (auli, dataView2).
@@ -96,19 +96,19 @@ namespace LorveNia
 		// The panel the load brings to the front after the record is shown: the first piece's accPanel
 		// (its only AccPanel), as FrmSalesInvoiceOnly's load brings PnlTop (aqpc) to the front there.
 		private AccPanel pnlCover => this.accPanel;
-		// The colours the load keeps (.2: the form's and checkBox1's BackColor) are the first piece's
-		// color1 and color2, which the toolbar step (auhs, .3) and a check box's Leave (auht, .4) put
+		// The colours the load keeps (.Load: the form's and checkBox1's BackColor) are the first piece's
+		// color1 and color2, which the toolbar step (auhs, .Toolbar) and a check box's Leave (auht, .DetailDisplay) put
 		// back: in the member order color1, color2 are auhs, auht.
 		private System.Drawing.Color formBackColor { get { return this.color1; } set { this.color1 = value; } }
 		private System.Drawing.Color checkBoxBackColor { get { return this.color2; } set { this.color2 = value; } }
-		// The load's tab control (.2 turns its pages, and Activated shows it again) is the first piece's
-		// tabControl, aukw, which the resize steps hide and show (.6's Enter, ResizeBegin, unShade).
+		// The load's tab control (.Load turns its pages, and Activated shows it again) is the first piece's
+		// tabControl, aukw, which the resize steps hide and show (.Totals's Enter, ResizeBegin, unShade).
 		private TabControl tabControl1 => this.tabControl;
 		private bool isLoading;
 		// The load's and LoadLabel's names, by FrmSalesInvoiceOnly's same lines (colour, caption 32504,
 		// tooltips 48878, 32494, 48864 on aqps, aqpt, aqrf): groupBox3 is the group box no other name
 		// takes (groupBox1; the load colours the three, as the twin's groupBox2, GrpAddress, groupBox4),
-		// toolTip1 the first piece's only ToolTip, button3 the header-tax check (aulo, which .4's totals
+		// toolTip1 the first piece's only ToolTip, button3 the header-tax check (aulo, which .DetailDisplay's totals
 		// read where the twin's read aqps), button4 the report combo (aunb, the twin's CbPrintForm).
 		private GroupBox groupBox3 => this.groupBox1;
 		private ToolTip toolTip1 => this.toolTip;
@@ -119,15 +119,15 @@ namespace LorveNia
 		private DbCommand cmdCustomer = new System.Data.Odbc.OdbcCommand();
 		private DetailPopupGrid detailGrid = new DetailPopupGrid();
 		private DbCommand cmdCustomerList = new System.Data.Odbc.OdbcCommand();
-		// The designed width and height under .2's names (its LoadLabel's ControlsSizeSave and the
-		// SizeChanged's ControlsSizeGet), which .6's resize and .3's close pass as auim, auil.
+		// The designed width and height under .Load's names (its LoadLabel's ControlsSizeSave and the
+		// SizeChanged's ControlsSizeGet), which .Totals's resize and .Toolbar's close pass as auim, auil.
 		private int savedSizes => this.auim;
 		private int savedLocations => this.auil;
 		// The activation's pending resize: aurg, the flag the size step (FrmInvoice_ResizeEnd) tests and clears, as
 		// FrmSalesInvoiceOnly's ResizeEnd tests aqwt, its size step's flag (FrmSalesInvoiceOnly.Designer.cs:410-414).
 		private bool resizePending { get => this.aurg; set => this.aurg = value; }
 		private ArrayList detailList = new ArrayList();
-		// The rate box the load opens for editing with currencies: aune (textBox19), which .5's
+		// The rate box the load opens for editing with currencies: aune (textBox19), which .Currency's
 		// ApplyCurrency fills and refreshes as FrmSalesInvoiceOnly's ComboEntryA does ETExcRate (aqri),
 		// the box its load opens in the same place.
 		private TextBox txtExchangeRate => this.textBox19;
@@ -172,7 +172,7 @@ namespace LorveNia
 		private DateTimePicker auqw => this.dateTimePicker4;
 		private string aujj;
 		private double auip;
-		// auhm (.3's InsertDocMaster, 23 named values) and auhi (.6's ledger rows, 12) match no list
+		// auhm (.Toolbar's InsertDocMaster, 23 named values) and auhi (.Totals's ledger rows, 12) match no list
 		// InitializeCommands sets up (odbcCommand8 has 26, odbcCommand9 nine). The member order
 		// would make them odbcCommand10 and odbcCommand6, whose parameters GeneralPurpose's
 		// SetInsertCommand adds for a file whose name is hidden; none of its plain files has 23
@@ -191,7 +191,7 @@ namespace LorveNia
 		private TextBox auqy => this.textBox22;
 		private DataRowView auhv;
 		private double auis;
-		// .3's line writer (UpdateItemText) fills auhn's seven parameters: the employee, Posted, the
+		// .Toolbar's line writer (UpdateItemText) fills auhn's seven parameters: the employee, Posted, the
 		// document number, the type "t", TotalPrice, Amt and the time stamp. odbcCommand11 is the one
 		// command InitializeCommands gives seven: the employee (the id odbcCommand7's first takes, which
 		// auhj fills with the employee too), a one-character text, a bit, a text, a double, the time
@@ -223,7 +223,7 @@ namespace LorveNia
 		private double auiu;
 		private dsInventory aulm => this.dsInventory1;
 		private CheckBox aulo => this.checkBox2;
-		// .4's DisplayDetail fills one key of both auhd and auhe and reads the lines on ConnectionStd:
+		// .DetailDisplay's DisplayDetail fills one key of both auhd and auhe and reads the lines on ConnectionStd:
 		// odbcCommand1 and odbcCommand2, the first two commands InitializeCommands sets up, each with
 		// text and one parameter of the same id (a text of 15).
 		private DbCommand auhd => this.odbcCommand1;
@@ -266,14 +266,14 @@ namespace LorveNia
 		private string aujh { get { return this.text12; } set { this.text12 = value; } }
 		private string auje { get { return this.text9; } set { this.text9 = value; } }
 		private string aujf { get { return this.text10; } set { this.text10 = value; } }
-		// .6's AddMiscellaneous (auty) reads the balance row through auhh and writes it through auhj,
+		// .Totals's AddMiscellaneous (auty) reads the balance row through auhh and writes it through auhj,
 		// giving both their text: the commands InitializeCommands leaves without text, odbcCommand5
 		// (a connection only; auhh gets its parameters there too) and odbcCommand7 (its six
 		// parameters, the employee, the period, two amounts, the time stamp and the int key, in the
 		// order auhj's six are filled; "its CommandText has to be set elsewhere before it runs").
 		private OdbcCommand auhh => this.odbcCommand5;
 		private DbCommand auhj => this.odbcCommand7;
-		// .6's ShowLastNumbers reads a list of numbers through auho on ConnectionStd and fills no
+		// .Totals's ShowLastNumbers reads a list of numbers through auho on ConnectionStd and fills no
 		// parameter: odbcCommand12, the last command InitializeCommands sets up, whose one parameter
 		// (a date a year back) it fills itself.
 		private DbCommand auho => this.odbcCommand12;
@@ -290,7 +290,7 @@ namespace LorveNia
 		private GridColumn auoh => this.gridColumn3;
 		private GridHitInfo aurh;
 		private Label aulb => this.label1;
-		// .7's ListBoxLoad reads the record list through auhb (edit) or auhc on ConnectionDb and fills
+		// .Lookup's ListBoxLoad reads the record list through auhb (edit) or auhc on ConnectionDb and fills
 		// no parameter: the Load's generic commands on ConnectionDb, created after cmdSelect in this
 		// order and given their text without parameters by InitializeCommands. In the short names'
 		// order auha..auhc (the Load's three, the first piece's dbCommand1..3) come just before

@@ -211,8 +211,8 @@ namespace LorveNia
 			this.SuspendLayout();
 			this.gridControl1.MainView = this.gridView1;
 			this.gridControl2.MainView = this.gridView2;
-			// The record list (auli) is the table .7's ListBoxLoad clears through it and fills
-			// (dsInventory1.Sales); the lines view (auhu) the one .4's DisplayDetail fills and reads
+			// The record list (auli) is the table .Lookup's ListBoxLoad clears through it and fills
+			// (dsInventory1.Sales); the lines view (auhu) the one .DetailDisplay's DisplayDetail fills and reads
 			// through it (dsInventory1.SalesDetail), as FrmSalesInvoiceOnly's dvSales, dvSalesDetail.
 			this.dataView2.Table = this.dsInventory1.Sales;
 			this.view.Table = this.dsInventory1.SalesDetail;
@@ -338,7 +338,7 @@ namespace LorveNia
 			this.button2.Click += new System.EventHandler(this.button2_Click);
 			// The pieces' handlers of the form, the record box and the rate box, wired as FrmSalesInvoiceOnly's
 			// designer wires its form's Closing, its record box TxtBranch's Click and KeyDown and its rate box
-			// ETExcRate's KeyPress and Validated (FrmSalesInvoiceOnly.cs:2293, 672-673, 2060-2061; .4's rate
+			// ETExcRate's KeyPress and Validated (FrmSalesInvoiceOnly.cs:2293, 672-673, 2060-2061; .DetailDisplay's rate
 			// handlers are its Rate_KeyPress and Rate_Validated line for line).
 			this.Closing += new System.ComponentModel.CancelEventHandler(this.FrmSalesInvoiceOnlyC_Closing);
 			this.buttonEdit1.Click += new System.EventHandler(this.ButtonEdit1_ButtonClick);
@@ -346,7 +346,7 @@ namespace LorveNia
 			this.textBox19.KeyPress += new KeyPressEventHandler(this.txtExchangeRate_KeyPress);
 			this.textBox19.Validated += new System.EventHandler(this.txtExchangeRate_Validated);
 			// The tab control's and the lines grid's handlers of the pieces, wired as FrmSalesInvoiceOnly's designer
-			// wires TabCtrlWindow's Click (tabMain_SelectedIndexChanged, .3's tabControl1_SelectionChanged line for
+			// wires TabCtrlWindow's Click (tabMain_SelectedIndexChanged, .Toolbar's tabControl1_SelectionChanged line for
 			// line), dgSalesDetail's drag and drop, tbViewSalesDetail's cell drawing, column menu, mouse down and
 			// move, and tbViewSalesDetailExt's column menu (FrmSalesInvoiceOnly.cs:605, 989-990, 1018-1022, 1238).
 			this.tabControl.Click += new System.EventHandler(this.tabControl1_SelectionChanged);
@@ -359,24 +359,24 @@ namespace LorveNia
 			this.gridView2.PopupMenuShowing += new PopupMenuShowingEventHandler(this.gridView1_PopupMenuShowing);
 		}
 
-		/// <summary>Asks FrmMain to set its toolbar to the given state: .3's Refresh22 (aurx), the step every piece
+		/// <summary>Asks FrmMain to set its toolbar to the given state: .Toolbar's Refresh22 (aurx), the step every piece
 		/// of this class sets the toolbar with (the save, list and tab steps give it the Load's state, auhr).</summary>
 		private void RefreshToolbar(RefreshToolbarText value) { this.Refresh22(value); }
 
-		/// <summary>A failed write of the save: .6's MessageError (the short names follow .6's member
+		/// <summary>A failed write of the save: .Totals's MessageError (the short names follow .Totals's member
 		/// order: autx ComputeTotals, auty AddMiscellaneous, autz checkBox1_CheckedChanged, auua
-		/// MessageError ... auum PreviewReport), which rolls back and clears auic, as .3's save expects
+		/// MessageError ... auum PreviewReport), which rolls back and clears auic, as .Toolbar's save expects
 		/// of the steps it gates on auic.</summary>
 		private void auua(string message) { this.MessageError(message); }
 
-		/// <summary>The size handler the Load attaches and runs when maximized: .6's FrmInvoice_ResizeEnd (the delayed
+		/// <summary>The size handler the Load attaches and runs when maximized: .Totals's FrmInvoice_ResizeEnd (the delayed
 		/// show of the tabs), as FrmSalesInvoiceOnly's Load attaches and runs FrmSalesInvoiceOnly_SizeChanged there
-		/// (FrmSalesInvoiceOnly.Designer.cs:268, 274), FrmInvoice_ResizeEnd's twin line for line (.8.cs:245).</summary>
+		/// (FrmSalesInvoiceOnly.Designer.cs:268, 274), FrmInvoice_ResizeEnd's twin line for line (.Lookups.cs:245).</summary>
 		private void FrmSalesInvoiceOnlyC_SizeChanged(object sender, EventArgs e) { this.FrmInvoice_ResizeEnd(sender, e); }
 
 		private void Report_DesignerLoaded(object sender, DevExpress.XtraReports.UserDesigner.DesignerLoadedEventArgs e) { this.XtraReport1_DesignerLoaded(sender, e); }
 		/// <summary>At load, after the reference tables and before the count of the record list is
-		/// checked: the record list is read (.7's ListBoxLoad, auus in the short names' order, which
+		/// checked: the record list is read (.Lookup's ListBoxLoad, auus in the short names' order, which
 		/// opens and closes ConnectionDb itself, as it must here after the load has closed it), where
 		/// FrmSalesInvoiceOnly's Load reads its Sales list.</summary>
 		private void SetEditable(bool value) { this.ListBoxLoad(value); }
@@ -390,11 +390,11 @@ namespace LorveNia
 				this.BindingContext[this.auli].Position = position;
 			}
 		}
-		/// <summary>The shown record's lines and totals are read (.4's DisplayDetail for the number in the
+		/// <summary>The shown record's lines and totals are read (.DetailDisplay's DisplayDetail for the number in the
 		/// number box, as its validation handler reads them).</summary>
 		private void ShowDetails() { this.DisplayDetail(this.auqv.Text); }
 		/// <summary>At the load's end the report last used on this form is selected again (FillReportView
-		/// of .4, which nothing else calls), as FrmSalesInvoice (byg) and FrmSalesDCNote (zyh) do at the
+		/// of .DetailDisplay, which nothing else calls), as FrmSalesInvoice (byg) and FrmSalesDCNote (zyh) do at the
 		/// same place.</summary>
 		private void ApplyUserRights() { this.FillReportView(); }
 		/// <summary>At the end of the load the grids' layouts are restored from the registry (false) and at
@@ -402,10 +402,10 @@ namespace LorveNia
 		/// the sibling screens call theirs (FrmSalesInvoice, FrmSalesInvoicePOS).</summary>
 		private void SetChanged(bool value) { this.ApplyFormStates(value); }
 		/// <summary>On activation the toolbar and status bar follow the page shown: the tab control's Click handler
-		/// (.3's tabControl1_SelectionChanged), as FrmSalesDCNote's Activated runs first the handler its designer
+		/// (.Toolbar's tabControl1_SelectionChanged), as FrmSalesDCNote's Activated runs first the handler its designer
 		/// wires on its tab control's Click (zxd; FrmSalesDCNote.cs:390, .Designer.cs:431).</summary>
 		private void UpdateFormState(object sender, EventArgs e) { this.tabControl1_SelectionChanged(sender, e); }
-		// The report steps of .4-.6: the layouts' list (SetReportLayout), print or preview (autk),
+		// The report steps of .4-.Totals: the layouts' list (SetReportLayout), print or preview (autk),
 		// and the report rows of the two kinds of layout (autl, autm).
 		private void SetReportLayout(bool value) { this.FillComboBoxReports(value); }
 		private void autk() { this.cmbReportView_SelectedIndexChanged(); }
@@ -416,41 +416,41 @@ namespace LorveNia
 		private void auth() { this.CalcTotalAmount(); }
 		private void auti() { this.CalcTotalAmount1(); }
 		private void autx() { this.ComputeTotals(); }
-		/// <summary>The save's balance step: .6's AddMiscellaneous (the period column of the account
+		/// <summary>The save's balance step: .Totals's AddMiscellaneous (the period column of the account
 		/// year and the Withholding and Iva of the account's TransBalance row, inside the open
-		/// transaction), the member after ComputeTotals (autx) in .6's order.</summary>
+		/// transaction), the member after ComputeTotals (autx) in .Totals's order.</summary>
 		private void auty(double amount, string account) { this.AddMiscellaneous(amount, account); }
-		// The short names follow the pieces' member order: .3 aurn ToolBar_Click .. aurw
-		// CheckSaveChanges .. ausf RefreshMessage; .4 ausg DisplayDetail, aush ClearDetail .. autk;
-		// .5 autl FillDescriptionRows .. autt FormatAmounts, autu OnShipToChanged, autv OnNewClick,
-		// autw NewInvoice; .6 autx .. auur; .7 auus ListBoxLoad(bool) .. auvc.
+		// The short names follow the pieces' member order: .Toolbar aurn ToolBar_Click .. aurw
+		// CheckSaveChanges .. ausf RefreshMessage; .DetailDisplay ausg DisplayDetail, aush ClearDetail .. autk;
+		// .Currency autl FillDescriptionRows .. autt FormatAmounts, autu OnShipToChanged, autv OnNewClick,
+		// autw NewInvoice; .Totals autx .. auur; .Lookup auus ListBoxLoad(bool) .. auvc.
 		/// <summary>The last record was deleted: the shown record's totals and lines are cleared
-		/// (.4's ClearDetail), as the shown record's lines are read (ausg) when records remain.</summary>
+		/// (.DetailDisplay's ClearDetail), as the shown record's lines are read (ausg) when records remain.</summary>
 		private void aush() { this.ClearDetail(); }
-		/// <summary>The lines and totals of the record named text are read (.4's DisplayDetail).</summary>
+		/// <summary>The lines and totals of the record named text are read (.DetailDisplay's DisplayDetail).</summary>
 		private void ausg(string text) { this.DisplayDetail(text); }
 		/// <summary>After a save, a restore and on the list page: the amount boxes shown again in their
-		/// number form (.5's FormatAmounts).</summary>
+		/// number form (.Currency's FormatAmounts).</summary>
 		private void autt() { this.FormatAmounts(); }
 		private void auro() { this.DataChanged(); }
-		/// <summary>F5 in the remark box while aunj (button1) shows: a new number (.5's NewInvoice).</summary>
+		/// <summary>F5 in the remark box while aunj (button1) shows: a new number (.Currency's NewInvoice).</summary>
 		private void autw() { this.NewInvoice(); }
 		private void autm() { this.FillDescriptionFooter(); }
 		private void autl() { this.FillDescriptionRows(); }
 		/// <summary>The option box (auqi, value) picks which of the two commands reads the record list
-		/// (.7's ListBoxLoad); the option handler then reads the shown record's lines (ausg).</summary>
+		/// (.Lookup's ListBoxLoad); the option handler then reads the shown record's lines (ausg).</summary>
 		private void auus(bool value) { this.ListBoxLoad(value); }
 		/// <summary>Before the record lookup shows: a changed record is saved or restored after asking
-		/// (.3's CheckSaveChanges), as the toolbar's moves and the closing do.</summary>
+		/// (.Toolbar's CheckSaveChanges), as the toolbar's moves and the closing do.</summary>
 		private void aurw() { this.CheckSaveChanges(); }
 
 		// The constructor follows the positions of dataView2, the record list (auli), and dataView3, the
-		// customer list (aulj): a move shows the record's lines (.4's txtSCode_Validated) and the
+		// customer list (aulj): a move shows the record's lines (.DetailDisplay's txtSCode_Validated) and the
 		// customer's details (txtCCode_Validated), each while auid allows it, as FrmSalesInvoiceOnly's
 		// RecordPositionChanged and CARecordPositionChanged do on its record and address lists.
 		private void DataView2_PositionChanged(object sender, System.EventArgs e) { this.txtSCode_Validated(sender, e); }
 		private void DataView3_PositionChanged(object sender, System.EventArgs e) { this.txtCCode_Validated(sender, e); }
-		/// <summary>The record lookup's keys (the constructor wires them on popupGrid's view): .7's ButtonEdit1_KeyUp
+		/// <summary>The record lookup's keys (the constructor wires them on popupGrid's view): .Lookup's ButtonEdit1_KeyUp
 		/// (Enter and F3 open the record, F4 and F6 close the popup back to the box; the member before the popup's
 		/// click step PopupGridView_Click), as FrmSalesInvoiceC's constructor wires the same work on its lookup's
 		/// view (CustomerPopupGrid_KeyDown, awv).</summary>
