@@ -25,15 +25,15 @@ namespace LorveNia
 		private bool mToolBarClicked;
 		private OdbcCommand SQLCommand1 = new OdbcCommand();
 		private bool mPrintPreview;
-		// The error marks that .2's save sets and its toolbar step clears (FrmSalesDCNote's zls).
+		// The error marks that .Save's save sets and its toolbar step clears (FrmSalesDCNote's zls).
 		private ErrorProvider error = new ErrorProvider();
-		// The box that .2's toolbar step fills with captionData and selects, and whose text its save moves to:
-		// FrmSalesInvoiceOnlyC's toolbar step (ToolBar_Click, .3.cs:34-35) fills and selects auqv there with
-		// auiw, and its save's end (.3.cs:380, 393) shows auqv's record and selects auqv; auqv is the record box
-		// whose height its layout takes from aulf (.6.cs:582), as .8 gives aqwh aqpj's: aqwh.
+		// The box that .Save's toolbar step fills with captionData and selects, and whose text its save moves to:
+		// FrmSalesInvoiceOnlyC's toolbar step (ToolBar_Click, .Toolbar.cs:34-35) fills and selects auqv there with
+		// auiw, and its save's end (.Toolbar.cs:380, 393) shows auqv's record and selects auqv; auqv is the record box
+		// whose height its layout takes from aulf (.Totals.cs:582), as .Lookups gives aqwh aqpj's: aqwh.
 		private DevExpress.XtraEditors.ButtonEdit labelControl1 => this.aqwh;
 		// What the toolbar step writes into the record box: FrmSalesInvoiceOnlyC's auiw, which its DisplayDetail
-		// (.4.cs:29) takes from the current record where .3's ShowDetail takes strSalesSOInvoice_id.
+		// (.DetailDisplay.cs:29) takes from the current record where .Records's ShowDetail takes strSalesSOInvoice_id.
 		private string captionData { get => this.strSalesSOInvoice_id; set => this.strSalesSOInvoice_id = value; }
 		private OdbcCommand SQLCommand2 = new OdbcCommand();
 		private OdbcCommand SQLCommand3 = new OdbcCommand();
@@ -51,38 +51,38 @@ namespace LorveNia
 		private OdbcCommand SQLInsertPayment = new OdbcCommand();
 		private OdbcCommand SQLUpdateAccBalance = new OdbcCommand();
 		// The edit flags under their two names: FrmSalesInvoiceOnlyC keeps one flag where this class's pieces
-		// use two or three. Its DataChanged (.3.cs:141-155: auif false, auib true, auhz true, the position, the
-		// totals, the toolbar by tab) is .2's RecordChanged line for line (mEditing, mAdding, bSaveRecord); its
-		// cancel (.3.cs:384-389: auhz, auif false, auib true, auig, auih, auii false) is .3's CancelTransaction
+		// use two or three. Its DataChanged (.Toolbar.cs:141-155: auif false, auib true, auhz true, the position, the
+		// totals, the toolbar by tab) is .Save's RecordChanged line for line (mEditing, mAdding, bSaveRecord); its
+		// cancel (.Toolbar.cs:384-389: auhz, auif false, auib true, auig, auih, auii false) is .Records's CancelTransaction
 		// (pbAddNew, pbChanged false, pbEditLock true, pbKeyTouched, pbDetailTouched, pbOptionTouched false) and
-		// .2's restore (.2.cs:474-476); its key steps (txtCCode_KeyPress, .4.cs:317: if !auhz, auro, auif true)
-		// are .3's Field_KeyPress (pbAddNew, FreeParticulars, pbChanged), and its Date_ValueChanged (.6.cs:471:
-		// !auhz & auig, auro, auif true; then if auhz the due date) is .8's InvoiceDate_ValueChanged (aqlu,
+		// .Save's restore (.Load.cs:474-476); its key steps (txtCCode_KeyPress, .DetailDisplay.cs:317: if !auhz, auro, auif true)
+		// are .Records's Field_KeyPress (pbAddNew, FreeParticulars, pbChanged), and its Date_ValueChanged (.Totals.cs:471:
+		// !auhz & auig, auro, auif true; then if auhz the due date) is .Lookups's InvoiceDate_ValueChanged (aqlu,
 		// aqmc, aqxf, aqmb). So auhz is aqlu = pbAddNew = bSaveRecord, auif aqmb = pbChanged = mEditing, and
-		// auib (DeleteRecord, .3.cs:664-667: auif, auib true) pbEditLock = mAdding.
+		// auib (DeleteRecord, .Toolbar.cs:664-667: auif, auib true) pbEditLock = mAdding.
 		private bool mEditing { get => this.aqmb; set => this.aqmb = value; }
 		private bool bSaveRecord { get => this.aqlu; set => this.aqlu = value; }
 		private int mPosition;
 		private bool mUpdateComplete;
-		// The document number that .2's save checks, saves as the last number and marks: FrmSalesInvoiceOnlyC's
-		// OKSubRoutine, the same statements (.3.cs:165-210), reads aulf there, the box whose height .8's layout
-		// gives the record box in its ReloadLayout (.6.cs:582 auqv.Height = aulf.Height), as .8 gives aqwh
+		// The document number that .Save's save checks, saves as the last number and marks: FrmSalesInvoiceOnlyC's
+		// OKSubRoutine, the same statements (.Toolbar.cs:165-210), reads aulf there, the box whose height .Lookups's layout
+		// gives the record box in its ReloadLayout (.Totals.cs:582 auqv.Height = aulf.Height), as .Lookups gives aqwh
 		// aqpj's: aqpj.
 		private TextBox edtDocumentNo => this.aqpj;
 		private ComboBox cmbReferenceNo = new ComboBox();
 		private ComboBox ncbGLAccount = new ComboBox();
-		// The date whose account period .2's save checks is FrmSalesInvoiceOnlyC's auno (OKSubRoutine,
-		// .3.cs:230), which its DisplayDetail sets to the working date (.4.cs:31) where .3's ShowDetail sets
+		// The date whose account period .Save's save checks is FrmSalesInvoiceOnlyC's auno (OKSubRoutine,
+		// .Toolbar.cs:230), which its DisplayDetail sets to the working date (.DetailDisplay.cs:31) where .Records's ShowDetail sets
 		// asTerms (aqsz): one date (which designer control it is, no statement shows).
 		private DateTimePicker dtpAccountDate => this.asTerms;
 		private double recCreditAmt;
 		private TextBox lblClearingNo = new TextBox();
 		private double totalAmount;
 		private double creditAmount;
-		// The date .2's save takes the due date from (plus the terms) and cuts to the day: FrmSalesInvoiceOnlyC's
-		// OKSubRoutine, the same statements (.3.cs:280-285), takes aunm there, the date its Date_ValueChanged
-		// (.6.cs:490-491) and DisplayDetail (.4.cs:30, 58) take the due date from, where .8's
-		// InvoiceDate_ValueChanged takes aqrw and .3's ShowDetail asIssueDate: aqrw.
+		// The date .Save's save takes the due date from (plus the terms) and cuts to the day: FrmSalesInvoiceOnlyC's
+		// OKSubRoutine, the same statements (.Toolbar.cs:280-285), takes aunm there, the date its Date_ValueChanged
+		// (.Totals.cs:490-491) and DisplayDetail (.DetailDisplay.cs:30, 58) take the due date from, where .Lookups's
+		// InvoiceDate_ValueChanged takes aqrw and .Records's ShowDetail asIssueDate: aqrw.
 		private DateTimePicker dtpPostingDate => this.aqrw;
 		private DateTimePicker dtpDocumentDate = new DateTimePicker();
 		private string DocumentNo;
@@ -93,8 +93,8 @@ namespace LorveNia
 		private TextBox txtDescription = new TextBox();
 		private bool mPrinting;
 		private bool mPrinted;
-		// The due date .2's header save writes (DueDate): the screen's due date ETDtPay, which .8's date
-		// step sets as aqsy and .3's ShowDetail computes as atLastPrintDate (FrmSalesInvoiceOnly.Joins.cs).
+		// The due date .Save's header save writes (DueDate): the screen's due date ETDtPay, which .Lookups's date
+		// step sets as aqsy and .Records's ShowDetail computes as atLastPrintDate (FrmSalesInvoiceOnly.Joins.cs).
 		private DateTimePicker dtpCreditdate => this.ETDtPay;
 		private TextBox txtRemark = new TextBox();
 		private bool pbAddNew { get => this.aqlu; set => this.aqlu = value; }
@@ -111,18 +111,18 @@ namespace LorveNia
 		private string strSalesSOInvoice_id;
 		private DateTimePicker arSealDate = new DateTimePicker();
 		private DateTimePicker asIssueDate => this.aqrw;
-		// FrmSalesInvoiceOnlyC's auno, which its Date_ValueChanged sets to the date's day (.6.cs:491) where .8's
-		// InvoiceDate_ValueChanged sets aqsz, and its DisplayDetail to the working date (.4.cs:31) where .3's
+		// FrmSalesInvoiceOnlyC's auno, which its Date_ValueChanged sets to the date's day (.Totals.cs:491) where .Lookups's
+		// InvoiceDate_ValueChanged sets aqsz, and its DisplayDetail to the working date (.DetailDisplay.cs:31) where .Records's
 		// ShowDetail sets asTerms.
 		private DateTimePicker asTerms => this.aqsz;
 		private OdbcCommand cmdSalesDetail = new OdbcCommand();
 		private OdbcCommand cSalesInv = new OdbcCommand();
-		// The lines' codes (column 18210) joined by the separator 553468, which .3's ShowDetail writes: the
-		// text that .8's SearchText_TextChanged splits by the same separator to filter the lines and that the
-		// report steps (.5, .6) copy back into column 18210: aqsv.
+		// The lines' codes (column 18210) joined by the separator 553468, which .Records's ShowDetail writes: the
+		// text that .Lookups's SearchText_TextChanged splits by the same separator to filter the lines and that the
+		// report steps (.FillData, .Display) copy back into column 18210: aqsv.
 		private TextBox asStxContractCurrency => this.aqsv;
 		private TextBox asSIV = new TextBox();
-		// The customer's first address line that .3's CARecordPositionChanged writes: FrmSalesDemoCS's same
+		// The customer's first address line that .Records's CARecordPositionChanged writes: FrmSalesDemoCS's same
 		// statement (.2.Designer.cs:500) writes it into pti, the hidden text box of its designer over the
 		// address list (TabIndex 42, Visible false); here TxDocNoLink, hidden, TabIndex 42, over LstAddress.
 		private TextBox lblAddress => this.TxDocNoLink;
@@ -161,17 +161,17 @@ namespace LorveNia
 		private bool aqlw;
 		private ArrayList aqoa = new ArrayList();
 		private ArrayList aqoj = new ArrayList();
-		// The user's touch of the header, set by a date's list (.6's SelectCredit) and read by the date's
-		// and the customer combo's change steps (.8's InvoiceDate_ValueChanged, .6's TextEntry): .3's
+		// The user's touch of the header, set by a date's list (.Display's SelectCredit) and read by the date's
+		// and the customer combo's change steps (.Lookups's InvoiceDate_ValueChanged, .Display's TextEntry): .Records's
 		// pbKeyTouched, which the header's keys and mouse set and the tab change and cancel clear.
 		// FrmSalesInvoiceOnlyC keeps the one flag auig for all of these: its cmbBranch_KeyDown/MouseDown
-		// (.4.cs:324, 333) are .3's Field_KeyDown/MouseDown, its OnAccountEnter (.5.cs:587) .6's
-		// SelectCredit, its Date_ValueChanged (.6.cs:468) .8's InvoiceDate_ValueChanged, its
-		// tabControl1_SelectionChanged (.3.cs:799) .3's tabMain_SelectedIndexChanged.
+		// (.DetailDisplay.cs:324, 333) are .Records's Field_KeyDown/MouseDown, its OnAccountEnter (.Currency.cs:587) .Display's
+		// SelectCredit, its Date_ValueChanged (.Totals.cs:468) .Lookups's InvoiceDate_ValueChanged, its
+		// tabControl1_SelectionChanged (.Toolbar.cs:799) .Records's tabMain_SelectedIndexChanged.
 		private bool aqmc { get => this.pbKeyTouched; set => this.pbKeyTouched = value; }
 		private bool aqmb;
 		private bool aqmd;
-		// The six amount boxes that .6's FormatAmounts formats after the address copy: FrmSalesDemoCS's same
+		// The six amount boxes that .Display's FormatAmounts formats after the address copy: FrmSalesDemoCS's same
 		// step (FormatTotals, .7.cs:77-133, the same six statements) formats pni, pnl, pnn, pno, pny, pnz, its
 		// designer's boxes at (155, 23), (155, 109), (155, 166), (155, 197) of groupBox2 and (139, 21), (139, 50)
 		// of groupBox4, a page laid out as TabPgMore here: ETCreditLimit, ETDiscount, ETOthCharge, ETTotalCost,
@@ -183,11 +183,11 @@ namespace LorveNia
 		private TextBox aqqk => this.TxShpAmt;
 		private TextBox aqql => this.TxShpCost;
 		private DataRowView aqlo;
-		// The mixed payment (comboBox12's kind 6): .7's AddEditInvoice writes five amounts, each in the column
+		// The mixed payment (comboBox12's kind 6): .AddEdit's AddEditInvoice writes five amounts, each in the column
 		// of one single kind (aqsm Inv_amt as kind 1, aqsj Freight_amt kind 2, aqsl Discount kind 3, aqsk
 		// Other_amt kind 4, aqst Ext_sale_cost kind 5), with kind 2's text (aqsf Invoice_no) and date (aqsi),
 		// kind 3's text and list (aqsh Ref_no, aqso of kind 3's list aqor), kind 4's (aqsg, aqsn of aqot) and
-		// kind 5's list (aqss of aqon); .6's CheckCustomerReceipt adds the five up. The designer's payment
+		// kind 5's list (aqss of aqon); .Display's CheckCustomerReceipt adds the five up. The designer's payment
 		// group GrpPay (PnlBottom) holds one row a kind: TxPayCash alone (y 52, LbPayCash); CbPayBank1,
 		// TxPayAmt1, TxPayRef1 (84); CbPayBank2, TxPayAmt2, TxPayRef2 (120); TxPayAmt3, TxPayRef3 (152,
 		// LbPayOther) over ETDtPayCheque; TxPayAmt4, CbPayAcc4 (212, LbPayDeposit): list, text and date fall
@@ -201,13 +201,13 @@ namespace LorveNia
 		private TextBox aqsj => this.TxPayAmt3;
 		private TextBox aqst => this.TxPayAmt4;
 		private bool aqly;
-		// The address source: the Load gives aqrk the five sources and .6's ButtonEditClick copies the address
+		// The address source: the Load gives aqrk the five sources and .Display's ButtonEditClick copies the address
 		// from the chosen one; the designer's CbAddrType (on the address group, no list of its own) runs
 		// ButtonEditClick on a change.
 		private ComboBox aqrk => this.CbAddrType;
 		private DbDataReader aqli;
 		private bool aqlz;
-		// The fields of the payment kind (comboBox12): .6's DisplayPaymentAmount enables a list (aqro, given
+		// The fields of the payment kind (comboBox12): .Display's DisplayPaymentAmount enables a list (aqro, given
 		// Description/No lists per kind), a text (aqrp) and a date (aqrq), and the Load's HideUnusedControls
 		// hides the list and moves the text to its place and the date to the text's. The designer's row of
 		// comboBox12 (y 129) holds, left to right, CbTerm (a Description/No list, 296), TxCrTerm (433) and

@@ -41,7 +41,7 @@ namespace LorveNia
 			internal TextBox ek = new TextBox();
 			internal GridView eg => this.gridView1;
 			internal GridColumn ee => this.gridColumn1;
-			// The grid whose layout .3's FormClose keeps (pFindList.GridView).
+			// The grid whose layout .Records's FormClose keeps (pFindList.GridView).
 			internal GridView GridView => this.gridView1;
 
 			public ListPopupGrid()
@@ -59,19 +59,19 @@ namespace LorveNia
 		{
 			this.InitializeComponent();
 			// The design size that the font-size steps scale from (LoadLabel's ControlsSizeSave, the
-			// layout's ControlsSizeGet) and that closing saves the form state with (.3's piFormWidth,
+			// layout's ControlsSizeGet) and that closing saves the form state with (.Records's piFormWidth,
 			// piFormHeight), as FrmSalesDCNote's (zno, znn) and FrmSalesInvoiceHis's (gtw, gtv)
 			// constructors take it.
 			this.aqmh = this.Width;
 			this.aqmg = this.Height;
 			this.aqlt = new Popup(this.aqls);
 			this.aqlr = new Popup(this.aqlq);
-			// The record list's keys and double click pick the record (.8's LookupGrid_KeyDown,
+			// The record list's keys and double click pick the record (.Lookups's LookupGrid_KeyDown,
 			// LookupGrid_DoubleClick), as FrmSalesInvoiceOnlyC's constructor hooks its popup list's.
 			this.aqls.gridView1.KeyDown += new KeyEventHandler(this.LookupGrid_KeyDown);
 			this.aqls.gridControl1.DoubleClick += new EventHandler(this.LookupGrid_DoubleClick);
 			// A move in the record list shows the record's lines, a move in the customers its address
-			// (.3's RecordPositionChanged and CARecordPositionChanged, which ShowDetail's move of the
+			// (.Records's RecordPositionChanged and CARecordPositionChanged, which ShowDetail's move of the
 			// customers raises), as FrmSalesInvoiceOnlyC's constructor hooks its two views' moves.
 			this.BindingContext[this.pTransaction].PositionChanged += new EventHandler(this.RecordPositionChanged);
 			this.BindingContext[this.CompanyAddress].PositionChanged += new EventHandler(this.CARecordPositionChanged);
@@ -453,9 +453,9 @@ namespace LorveNia
 			this.pToolbarText = (this.pTransaction.Count > 0) ? RefreshToolbarText.EnableAllExceptSaveRestore : RefreshToolbarText.DisableAllExceptNew;
 			this.txtCode.Enabled = !this.pbAddNew;
 		}
-		/// <summary>A field was changed: the record is marked in edit (.2's RecordChanged, which nothing
+		/// <summary>A field was changed: the record is marked in edit (.Save's RecordChanged, which nothing
 		/// else calls), as FrmSalesInvoiceOnlyC's same key and delete steps call DataChanged there
-		/// (.4.cs:317-320, .3.cs:664), the body of RecordChanged line for line (.3.cs:141-155).</summary>
+		/// (.DetailDisplay.cs:317-320, .Toolbar.cs:664), the body of RecordChanged line for line (.Toolbar.cs:141-155).</summary>
 		private void FreeParticulars() { this.RecordChanged(); }
 		private void CalculateTotals() { this.TotalAmount(); }
 		/// <summary>The line values the save's insert (cSalesInv) reads (column 52465), as
@@ -514,11 +514,11 @@ namespace LorveNia
 			}
 			detail.RowFilter = "";
 		}
-		/// <summary>At the end of a record's show (.3's ShowDetail): the status bar's record count for the
-		/// page in view (.3's ShowRecordCount), as FrmSalesInvoiceC's show step ends with its record
+		/// <summary>At the end of a record's show (.Records's ShowDetail): the status bar's record count for the
+		/// page in view (.Records's ShowRecordCount), as FrmSalesInvoiceC's show step ends with its record
 		/// count (asv, DisplayRecordCount) at the same place.</summary>
 		private void ShowExtraInformation() { this.ShowRecordCount(); }
-		/// <summary>F5 in the code box while the number panel shows: a new number for the record (.6's
+		/// <summary>F5 in the code box while the number panel shows: a new number for the record (.Display's
 		/// AddButtonClickA, which nothing else calls), as FrmSalesInvoice's same key gives its new
 		/// number (bzo, _New: the same steps).</summary>
 		private void GotoMapPageDetail() { this.AddButtonClickA(); }
@@ -526,22 +526,22 @@ namespace LorveNia
 		private void FillInvoice(bool value) { this.DisplayData(value); }
 		private void FillDetail1(bool value) { this.FillData2(value); }
 		private void FillDetail2() { this.FillData3(); }
-		/// <summary>Before a report is built: the totals in the home currency (.4's TotalAmount, scaled by
+		/// <summary>Before a report is built: the totals in the home currency (.Print's TotalAmount, scaled by
 		/// the rate, nothing written back), as FrmSalesInvoiceOnlyC's report steps start with its
 		/// home-currency totals (auti, CalcTotalAmount1).</summary>
 		private void aqzb() { this.TotalAmount(); }
-		/// <summary>The record is being edited: .2's RecordChanged, as FrmSalesInvoiceOnlyC's Date_ValueChanged
-		/// and currency steps call DataChanged (auro, .6.cs:474, .5.cs:533) where .8's InvoiceDate_ValueChanged
-		/// and .6's ComboEntry call aqxf.</summary>
+		/// <summary>The record is being edited: .Save's RecordChanged, as FrmSalesInvoiceOnlyC's Date_ValueChanged
+		/// and currency steps call DataChanged (auro, .Totals.cs:474, .Currency.cs:533) where .Lookups's InvoiceDate_ValueChanged
+		/// and .Display's ComboEntry call aqxf.</summary>
 		private void aqxf() { this.RecordChanged(); }
 		/// <summary>After the lines' filter or the bank amount changed: the totals taken again from the
-		/// lines in view and written to the record and the labels (.4's CalculateAmount, which nothing
+		/// lines in view and written to the record and the labels (.Print's CalculateAmount, which nothing
 		/// else calls), as FrmSalesInvoiceOnlyC recomputes its totals after a change (auth).</summary>
 		private void aqza() { this.CalculateAmount(); }
 		/// <summary>The record lookup lists the records.</summary>
 		private void aqxo() { this.aqls.gridControl1.DataSource = this.aqpm; }
 		/// <summary>At load: the save's commands get their connection, statements and parameters
-		/// (InitialOdbcCommand of .2, which nothing else calls).</summary>
+		/// (InitialOdbcCommand of .Save, which nothing else calls).</summary>
 		private void InitializeDefaults() { this.InitialOdbcCommand(); }
 		/// <summary>Moves to the record named text, by the key that the record lookup uses.</summary>
 		private void navigateTo(string text)
@@ -553,14 +553,14 @@ namespace LorveNia
 			}
 		}
 		/// <summary>At the load with records, after the move to the record: its lines and totals are
-		/// read (.3's ShowDetail for the record's code, as .3 calls it after a move), as
+		/// read (.Records's ShowDetail for the record's code, as .Records calls it after a move), as
 		/// FrmSalesInvoiceOnlyC reads them at the same place (ShowDetails, DisplayDetail).</summary>
 		private void retListTax() { this.ShowDetail(this.txtCode.Text); }
-		/// <summary>At the load with no record: the totals start at zero (.3's ClearTotals), as
+		/// <summary>At the load with no record: the totals start at zero (.Records's ClearTotals), as
 		/// FrmSalesInvoice (bwv) and FrmSalesDCNote (zxf) clear theirs at the same place.</summary>
 		private void addClearRecord() { this.ClearTotals(); }
 		/// <summary>At the load's end the report last used on this form is selected again (CheckingCb of
-		/// .4, which nothing else calls), as FrmSalesInvoice (byg) and FrmSalesDCNote (zyh) do at the
+		/// .Print, which nothing else calls), as FrmSalesInvoice (byg) and FrmSalesDCNote (zyh) do at the
 		/// same place.</summary>
 		private void HandleToolbarLocationButton() { this.CheckingCb(); }
 		/// <summary>At the end of the load the grids' layouts are restored from the registry (false) and at
@@ -577,28 +577,28 @@ namespace LorveNia
 		private void tbViewSalesDetail_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e) { this.GridView_MouseDown(sender, e); }
 		private void tbViewSalesDetail_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e) { this.GridView_MouseMove(sender, e); }
 		// The totals bar's one button, beside the read-only document amount: the record's bank lines in
-		// their popup (.8's BankAmount_ButtonClick, which nothing else calls), as FrmSalesInvoiceC's
+		// their popup (.Lookups's BankAmount_ButtonClick, which nothing else calls), as FrmSalesInvoiceC's
 		// button beside its read-only amount (cmdEdit, avi) runs btnBank_Click, the same steps, which
-		// its members' order places, as .8 places this one, after the report designer's DesignerLoaded.
+		// its members' order places, as .Lookups places this one, after the report designer's DesignerLoaded.
 		private void BtRecalc_Click(object sender, System.EventArgs e) { this.BankAmount_ButtonClick(sender, e); }
 		private void ControlChk_CheckedChanged(object sender, System.EventArgs e) { this.Option_CheckedChanged(sender, e); }
 		private void ControlChk_Enter(object sender, System.EventArgs e) { this.Option_Enter(sender, e); }
 		private void ControlChk_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.Option_KeyPress(sender, e); }
-		// Leaving a check box gives back the colour the load kept (aqlm) after Enter marked it (.4's
+		// Leaving a check box gives back the colour the load kept (aqlm) after Enter marked it (.Print's
 		// TextSelect), as FrmSalesDCNote (CheckBox_Leave) and FrmPurchaseOrderRG2C (chkField_Leave) do.
 		private void ControlChk_Leave(object sender, System.EventArgs e) { this.TextSelect(sender, e); }
 		private void ControlChk_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e) { this.Option_MouseMove(sender, e); }
 		// The split payment panel's button (PnlBottom, under PnlTop). FrmSalesInvoice's panel of the same
-		// five amounts has its show and done steps (.19.cs:957 caq, 891 cap: the amounts against the
+		// five amounts has its show and done steps (.Posting.cs:957 caq, 891 cap: the amounts against the
 		// amount received, then back to the main panel); no piece of this class holds either, nothing
 		// here brings PnlBottom up, and its own check CheckCustomerReceipt is FrmSalesInvoice's save
-		// check validatePaymentTypeTotal (.15.cs:302), whose save this class lacks.
+		// check validatePaymentTypeTotal (.Checks.cs:302), whose save this class lacks.
 		private void BtPayDone_Click(object sender, System.EventArgs e) { }
 		private void TextCon_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.Field_KeyDown(sender, e); }
 		private void TextCon_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.Field_KeyPress(sender, e); }
-		// Leaving a payment amount box formats its amount (.3's Amount_TextChanged, which the other amount
+		// Leaving a payment amount box formats its amount (.Records's Amount_TextChanged, which the other amount
 		// boxes run on a change), as FrmSalesInvoiceOnlyC's amount box Leave handler (txtAmount_Leave), the
-		// same body at the same place of its members (before txtNumber_Leave and txtDecimal_Leave, as .3's
+		// same body at the same place of its members (before txtNumber_Leave and txtDecimal_Leave, as .Records's
 		// Number_TextChanged and Decimal_TextChanged follow Amount_TextChanged).
 		private void PayAmount_Leave(object sender, System.EventArgs e) { this.Amount_TextChanged(sender, e); }
 		private void TabPgMore_Paint(object sender, System.Windows.Forms.PaintEventArgs e) { this.PaintTab(sender, e); }
@@ -611,16 +611,16 @@ namespace LorveNia
 		private void ControlCombo_SelectedIndexChanged(object sender, System.EventArgs e) { this.Detail_Validated(sender, e); }
 		private void ControlCombo_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.Detail_KeyDown(sender, e); }
 		private void ControlCombo_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e) { this.Detail_MouseDown(sender, e); }
-		// The amount boxes' and totals' formats (.3's Decimal_TextChanged, Number_TextChanged), as
+		// The amount boxes' and totals' formats (.Records's Decimal_TextChanged, Number_TextChanged), as
 		// FrmPurchaseOrderRG2C's designer handlers of these names (txtDecimal_Leave, txtInteger_Leave).
 		private void Amount_Validated(object sender, System.EventArgs e) { this.Decimal_TextChanged(sender, e); }
-		// The address source was chosen: the record's address is taken from it (.6's ButtonEditClick,
+		// The address source was chosen: the record's address is taken from it (.Display's ButtonEditClick,
 		// by aqrk's index), as FrmSalesInvoiceC's source combo does (ata, FillDeliveryFromSource).
 		private void CbAddrType_SelectedIndexChanged(object sender, System.EventArgs e) { this.ButtonEditClick(sender, e); }
 		private void CbCurrency_SelectedIndexChanged(object sender, System.EventArgs e) { this.ComboEntry(sender, e); }
 		private void Rate_Validated(object sender, System.EventArgs e) { this.Rate_Validating(sender, new System.ComponentModel.CancelEventArgs()); }
 		private void Total_TextChanged(object sender, System.EventArgs e) { this.Number_TextChanged(sender, e); }
-		/// <summary>Activation (and Enter): the toolbar and the status bar for the page in view (.3's
+		/// <summary>Activation (and Enter): the toolbar and the status bar for the page in view (.Records's
 		/// tabMain_SelectedIndexChanged), a resize left pending while the main window was maximized
 		/// (aqwt, as the ResizeEnd handler takes it), and the tabs shown, as FrmSalesDCNote's Activated
 		/// (its tab handler RefreshButtonStatus, the pending resize, the tabs) and FrmPurchaseOrderRG2C's
@@ -639,46 +639,46 @@ namespace LorveNia
 			}
 		}
 		private void FrmSalesInvoiceOnly_Closing(object sender, System.ComponentModel.CancelEventArgs e) { this.AD_SIV_O_FormClosing(sender, e); }
-		// Shown: the layout pass, the tabs shown and the number box selected (.8's ReloadLayout), as
+		// Shown: the layout pass, the tabs shown and the number box selected (.Lookups's ReloadLayout), as
 		// FrmSalesDCNote's Shown (FrmInvoice_Shown) and FrmPurchaseOrderRG2C's (InquiryResize).
 		private void FrmSalesInvoiceOnly_Shown(object sender, System.EventArgs e) { this.ReloadLayout(sender, e); }
 		// FrmMain signals a toolbar command by setting the active screen's BackColor: the toolbar handler.
 		private void FrmSalesInvoiceOnly_BackColorChanged(object sender, System.EventArgs e) { this.tbButton_Click(sender, e); }
-		// A move: the delayed show of the tabs and the maximized flag (.8's FrmSalesInvoiceOnly_SizeChanged),
+		// A move: the delayed show of the tabs and the maximized flag (.Lookups's FrmSalesInvoiceOnly_SizeChanged),
 		// as FrmSalesInvoiceC's Move handler (aus) runs the same steps, the member that follows its
-		// Shown handler (aur) as this one follows .8's ReloadLayout.
+		// Shown handler (aur) as this one follows .Lookups's ReloadLayout.
 		private void FrmSalesInvoiceOnly_Move(object sender, System.EventArgs e) { this.FrmSalesInvoiceOnly_SizeChanged(sender, e); }
 		private void TabCtrlWindow_Click(object sender, System.EventArgs e) { this.tabMain_SelectedIndexChanged(sender, e); }
-		// The record box's lookup: a click, or F4/Down, opens the record list (.8's LookupEdit_ButtonClick,
+		// The record box's lookup: a click, or F4/Down, opens the record list (.Lookups's LookupEdit_ButtonClick,
 		// LookupEdit_KeyDown), as FrmPurchaseOrderRG2C's number box (InquiryColumnLoad, OnKeyDown_DepartmentNo).
 		private void TxtBranch_Click(object sender, System.EventArgs e) { this.LookupEdit_ButtonClick(sender, e); }
 		private void txtBranch_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.LookupEdit_KeyDown(sender, e); }
-		// The record and code boxes' context menu: its first item lists the last numbers (.8's
-		// LastNumberMenu_Click), its second the missing tax numbers (.8's MissingTaxNumberMenu_Click,
+		// The record and code boxes' context menu: its first item lists the last numbers (.Lookups's
+		// LastNumberMenu_Click), its second the missing tax numbers (.Lookups's MissingTaxNumberMenu_Click,
 		// which nothing else calls), as FrmSalesInvoiceC's menu of the same two boxes (Menu1 aul, Menu2
-		// aun: the same steps, in the same member order as .8's).
+		// aun: the same steps, in the same member order as .Lookups's).
 		private void pasteSpecialCode_Click(object sender, System.EventArgs e) { this.LastNumberMenu_Click(sender, e); }
 		private void pasteSpecialDesc_Click(object sender, System.EventArgs e) { this.MissingTaxNumberMenu_Click(sender, e); }
-		// The payment kind's text box's keys (TxCrTerm, aqrp): Delete marks the record changed, Enter, Down and Up move on (.3's
+		// The payment kind's text box's keys (TxCrTerm, aqrp): Delete marks the record changed, Enter, Down and Up move on (.Records's
 		// uncalled text box handler asSIV_KeyDown).
 		private void TxCrTerm_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.asSIV_KeyDown(sender, e); }
 		private void ETWarCode_SelectedIndexChanged(object sender, System.EventArgs e) { this.comboBoxPaymentCode_SelectedIndexChanged(sender, e); }
 		private void ControlCon_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.Field_KeyDown(sender, e); }
 		// The customer combo (CbBuyer, on dvBuyer) changed: a change the user started (aqmc) starts
-		// the edit and marks the record changed (.6's TextEntry, which nothing else calls). TextEntry
+		// the edit and marks the record changed (.Display's TextEntry, which nothing else calls). TextEntry
 		// is the first half of InvoiceDate_ValueChanged, the change step of ETDtDoc, which shares
-		// CbBuyer's key and mouse handlers (ControlCon_*); and .6's members TextEntry, ComboEntry,
-		// ComboEntryA, SelectCredit, FormatAmounts stand in the order of FrmSalesInvoiceOnlyC .5's
+		// CbBuyer's key and mouse handlers (ControlCon_*); and .Display's members TextEntry, ComboEntry,
+		// ComboEntryA, SelectCredit, FormatAmounts stand in the order of FrmSalesInvoiceOnlyC .Currency's
 		// OnAccountChanged, OnCurrencyChanged, ApplyCurrency, OnAccountEnter, FormatAmounts, where
 		// TextEntry's place holds the step on the customer list's current row (aulj, its Buyer view).
 		private void CbBuyer_SelectedIndexChanged(object sender, System.EventArgs e) { this.TextEntry(sender, e); }
-		// The button beside the code box: a new number for the record (.6's AddButtonClick, which nothing
+		// The button beside the code box: a new number for the record (.Display's AddButtonClick, which nothing
 		// else calls), as FrmSalesInvoiceC's button at the same place beside its box (cmdSelectSO, atb)
 		// runs AddButton_Click, the same steps.
 		private void Bt_code_Click(object sender, System.EventArgs e) { this.AddButtonClick(sender, e); }
-		// The button beside the number: the last numbers to pick from (.8's LastNumberMenu_Click).
+		// The button beside the number: the last numbers to pick from (.Lookups's LastNumberMenu_Click).
 		private void Bt_last_doc_Click(object sender, System.EventArgs e) { this.LastNumberMenu_Click(sender, e); }
-		// The document date: editing starts and the due date follows the terms (.8's InvoiceDate_ValueChanged),
+		// The document date: editing starts and the due date follows the terms (.Lookups's InvoiceDate_ValueChanged),
 		// as FrmPurchaseOrderRG2C's dtpDocDate_ValueChanged (OnValueChanged_Date).
 		private void ETDtDoc_ValueChanged(object sender, System.EventArgs e) { this.InvoiceDate_ValueChanged(sender, e); }
 		// The button beside the customer combo: FrmSalesDemoCS's designer has a button of this look at this place

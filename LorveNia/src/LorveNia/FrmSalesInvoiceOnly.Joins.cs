@@ -1,7 +1,7 @@
 // Joins: the names under which FrmSalesInvoiceOnly's pieces reach the objects that its designer
 // (InitializeComponent in FrmSalesInvoiceOnly.cs) creates. The pieces name them in four sets that
-// were never joined: .3's (pTransaction, txtCode, gridViewDetail, ...), .2's (PostCenter,
-// GeneralLedger, tabControl1, ...), the short aq* names (the Load in .Designer.cs, .4-.8) and the
+// were never joined: .Records's (pTransaction, txtCode, gridViewDetail, ...), .Save's (PostCenter,
+// GeneralLedger, tabControl1, ...), the short aq* names (the Load in .Designer.cs, .4-.Lookups) and the
 // designer's own. Each name below is the designer's member (or one member the pieces fill).
 namespace LorveNia
 {
@@ -18,11 +18,11 @@ namespace LorveNia
 
 	public partial class FrmSalesInvoiceOnly
 	{
-		// The data sets. The Load fills aqpq.Sales, .Inventory and .LastPrice, and .3's ShowDetail
+		// The data sets. The Load fills aqpq.Sales, .Inventory and .LastPrice, and .Records's ShowDetail
 		// loads pySpecial.SalesDetail: the designer's dvSales, dvSalesDetail and dvInventory are views
 		// of dsInventory1's Sales, SalesDetail and Inventory. The Load fills aqpk.Buyer, .Employee and
 		// .TaxTable, the designer's dvBuyer, dvEmployee and dvTaxTable views of dsCommon1; the bank popup
-		// shows aqpk.BankDetail, which .2 and the save steps read as GeneralLedger.BankDetail.
+		// shows aqpk.BankDetail, which .Save and the save steps read as GeneralLedger.BankDetail.
 		// FrmSalesInvoiceOnlyC's Load fills the same tables of its dsInventory and dsSales.
 		private dsInventory aqpq => this.dsInventory1;
 		private dsInventory pySpecial => this.dsInventory1;
@@ -35,24 +35,24 @@ namespace LorveNia
 
 		// The record list: the Load sorts aqpm by the record key (4345), moves to the record named in
 		// the record box and shows its lines when it has rows (FrmSalesInvoiceOnlyC: dvInvoice), and
-		// .3's ShowDetail reads the current record of pTransaction (key 4345, customer 18157, rate,
+		// .Records's ShowDetail reads the current record of pTransaction (key 4345, customer 18157, rate,
 		// terms) at the position that the header controls follow: dvSales, to which the designer binds
 		// every header field. dvSalesNav (a second view of Sales, "moving through it does not move the
-		// header controls") is not it. .2's PostCenter is the list that the toolbar's moves, print
+		// header controls") is not it. .Save's PostCenter is the list that the toolbar's moves, print
 		// and delete act on (tbButton_Click, the toolbar handler this screen's BackColorChanged
-		// reaches): the same record list (weaker: .2 names no column of its own sales table).
+		// reaches): the same record list (weaker: .Save names no column of its own sales table).
 		private DataView aqpm => this.dvSales;
 		private DataView pTransaction => this.dvSales;
 		private DataView PostCenter => this.dvSales;
-		// The record's lines: .3's ShowDetail loads SalesDetail and reads pTransactionDetail, whose
-		// grid gridDetail is (CancelTransaction); .4's totals run over aqln and then refresh the two
+		// The record's lines: .Records's ShowDetail loads SalesDetail and reads pTransactionDetail, whose
+		// grid gridDetail is (CancelTransaction); .Print's totals run over aqln and then refresh the two
 		// detail grids. The designer's dgSalesDetail and dgSalesDetailExt both show dvSalesDetail.
-		// .2's mlinepostCenter is the lines' view that its save shows in gridControl3 and posts
-		// (weaker: by its place in .2's save, beside PostCenter).
+		// .Save's mlinepostCenter is the lines' view that its save shows in gridControl3 and posts
+		// (weaker: by its place in .Save's save, beside PostCenter).
 		private DataView aqln => this.dvSalesDetail;
 		private DataView pTransactionDetail => this.dvSalesDetail;
 		private DataView mlinepostCenter => this.dvSalesDetail;
-		// The customers: aqpn and .3's CompanyAddress are searched for the record's customer code
+		// The customers: aqpn and .Records's CompanyAddress are searched for the record's customer code
 		// (18157), the designer's dvBuyer (sorted by BuyerNo), as FrmSalesInvoiceHis's gyl (dvBuyer).
 		private DataView aqpn => this.dvBuyer;
 		private DataView CompanyAddress => this.dvBuyer;
@@ -64,9 +64,9 @@ namespace LorveNia
 		// record's salesman (20014), the id FrmSalesInvoiceHis searches on a view sorted by
 		// Employee_Id (weaker: the columns' ids are hidden).
 		private DataView aqvz => this.dvEmployee;
-		// The rate that .3 copies to a new record from the row found for the customer's code
-		// (64448) is the column .4 takes as the tax rate of the record and its lines (17250): the
-		// designer's dvTaxTable, the view (sorted by No) of the TaxTable the Load fills (weaker: .3
+		// The rate that .Records copies to a new record from the row found for the customer's code
+		// (64448) is the column .Print takes as the tax rate of the record and its lines (17250): the
+		// designer's dvTaxTable, the view (sorted by No) of the TaxTable the Load fills (weaker: .Records
 		// names the view CurrencyExchange).
 		private DataView CurrencyExchange => this.dvTaxTable;
 		// The report rows, as FrmSalesInvoiceHis's same steps name them (weaker: the ids of the tables
@@ -78,16 +78,16 @@ namespace LorveNia
 		private DataView aqre => this.dvSalesR;
 
 		// The tabs: aqoz is the window's tab control whose third page the Load drops without inventory
-		// and which it turns to page 1 and back (FrmSalesInvoiceOnlyC: tabControl1); .3's tabMain is
+		// and which it turns to page 1 and back (FrmSalesInvoiceOnlyC: tabControl1); .Records's tabMain is
 		// the tab control whose page change tabMain_SelectedIndexChanged handles, which the designer's
-		// TabCtrlWindow_Click calls; .2's tabControl1 is the same control (page 0 for save and report
+		// TabCtrlWindow_Click calls; .Save's tabControl1 is the same control (page 0 for save and report
 		// steps). aqtn is the detail tab control (XtraTabControl, FrmSalesInvoiceOnlyC's
 		// xtraTabControl1); aquq is its second page, whose caption LoadLabel sets after xtraTabPage1's.
 		private TabControl aqoz => this.TabCtrlWindow;
 		// The panel that the Load brings to the front after the record is shown (FrmSalesInvoiceOnly
 		// .Designer.cs:253): PnlTop, the AccPanel docked Fill on the list page over PnlBottom, as
-		// FrmSalesInvoiceC's Load brings its topPanel adx (.3.cs:433) and FrmSalesInvoiceOnlyC's its
-		// pnlCover (.2.cs:236) to the front at the same place.
+		// FrmSalesInvoiceC's Load brings its topPanel adx (.Load.cs:433) and FrmSalesInvoiceOnlyC's its
+		// pnlCover (.Load.cs:236) to the front at the same place.
 		private AccPanel aqpc => this.PnlTop;
 		private TabControl tabMain => this.TabCtrlWindow;
 		private TabControl tabControl1 => this.TabCtrlWindow;
@@ -95,8 +95,8 @@ namespace LorveNia
 		private XtraTabPage aquq => this.xtraTabPage2;
 
 		// The two detail grids and their views: gridDetail shows pTransactionDetail, gridControl3
-		// (.2) mlinepostCenter, aqto and aqur are refreshed after the lines' totals; gridViewDetail's
-		// column menu is the designer's tbView_PopupMenuShowing. .3's FormClose keeps the layouts of
+		// (.Save) mlinepostCenter, aqto and aqur are refreshed after the lines' totals; gridViewDetail's
+		// column menu is the designer's tbView_PopupMenuShowing. .Records's FormClose keeps the layouts of
 		// the two views and of the record list's popup grid (pFindList), as FrmSalesInvoiceOnlyC's
 		// same step keeps its two grid views' (auoe, auph) and its popup list's.
 		private GridControl aqto => this.dgSalesDetail;
@@ -108,10 +108,10 @@ namespace LorveNia
 		private GridView aqus => this.tbViewSalesDetailExt;
 		private GridView gridViewList => this.tbViewSalesDetailExt;
 		private ListPopupGrid pFindList => this.aqls;
-		// The record list's popup: its size is kept under the form's text and 48660 (.3's closing
+		// The record list's popup: its size is kept under the form's text and 48660 (.Records's closing
 		// saves gridMain's, the Load restores aqlt's under the same key).
 		private Popup gridMain => this.aqlt;
-		// .3's sort menu sets both sort columns ascending: the two grids are sorted by SeqNo
+		// .Records's sort menu sets both sort columns ascending: the two grids are sorted by SeqNo
 		// ascending (the designer's sort infos of colSeqNo and colSeqNoExt).
 		private GridColumn colSortFirst => this.colSeqNo;
 		private GridColumn colSortSecond => this.colSeqNoExt;
@@ -157,36 +157,36 @@ namespace LorveNia
 
 		// The record box: aqwh is the ButtonEdit that the record list's popup fills
 		// (FrmMain.PopupDataGridShow takes a ButtonEdit) and whose text the Load moves to
-		// (FrmSalesInvoiceOnlyC: txtInvoiceNo); .3 reads the record's code from txtCode (ShowDetail,
+		// (FrmSalesInvoiceOnlyC: txtInvoiceNo); .Records reads the record's code from txtCode (ShowDetail,
 		// CancelTransaction). The designer's only ButtonEdit is TxtBranch, the first header box, whose
 		// click and keys the designer wires to the record lookup's handlers (weaker: the designer binds
 		// it to BranchNo).
 		private DevExpress.XtraEditors.ButtonEdit aqwh => this.TxtBranch;
 		private DevExpress.XtraEditors.ButtonEdit txtCode => this.TxtBranch;
-		// The record box's menu (contextMenuStrip, on TxtBranch and ETCode): .8's number dialogs take
+		// The record box's menu (contextMenuStrip, on TxtBranch and ETCode): .Lookups's number dialogs take
 		// the texts of the items that open them (LoadLabel's words 48842, 48844) as their titles, as
 		// FrmSalesInvoiceC's (Menu1, Menu2), FrmSalesInvoiceOnlyC's (toolStripMenuItem1, 2) and
 		// FrmSalesDCNote's (zvy, zvz) do: aqwf the last numbers' item pasteSpecialCode, aqwg the
 		// missing numbers' item pasteSpecialDesc (the short names come just before aqwh, TxtBranch).
 		private ToolStripMenuItem aqwf => this.pasteSpecialCode;
 		private ToolStripMenuItem aqwg => this.pasteSpecialDesc;
-		// The number box: the number button's step (.6's AddButtonClickA) and the number menu's (.8's
+		// The number box: the number button's step (.Display's AddButtonClickA) and the number menu's (.Lookups's
 		// ShowLastNumbers, ShowMissingTaxNumbers) write the new number into aqpj and focus it, and the
 		// layout gives the record box aqpj's height, as FrmSalesInvoiceC writes and focuses aed
-		// (FrmSalesInvoiceC.13.cs:150, .16.cs:796, 849) and gives aoj aed's height (.16.cs:878): aed is the
+		// (FrmSalesInvoiceC.Delivery.cs:150, .SplitRows.cs:796, 849) and gives aoj aed's height (.SplitRows.cs:878): aed is the
 		// box at (130, 69) beside the number button agl (232, 69), sharing the record box's menu; here
 		// ETCode at (129, 67), beside Bt_code (231, 67), with contextMenuStrip as TxtBranch.
 		private TextBox aqpj => this.ETCode;
-		// The last numbers that .8's ShowLastNumbers lists (aqle, no parameter filled): .2's SQLSelect,
+		// The last numbers that .Lookups's ShowLastNumbers lists (aqle, no parameter filled): .Save's SQLSelect,
 		// which the load's set-up (InitialOdbcCommand) gives the text and the one date parameter (a
 		// year before the working date) of FrmSalesInvoiceOnlyC's last-number command (odbcCommand12)
 		// and FrmSalesInvoiceC's (objGetNoSeriesDateCommand): two pszFalse, the same piDatabase == 1
 		// branch; nothing else runs it.
 		private System.Data.Odbc.OdbcCommand aqle => this.SQLSelect;
-		// The record's bank lines that .8's LoadBankDetail and IsBankDetailBalanced read (aqlf, one
-		// parameter, the record's 18157): .2's SQLSelect2, which the set-up gives one document number
+		// The record's bank lines that .Lookups's LoadBankDetail and IsBankDetailBalanced read (aqlf, one
+		// parameter, the record's 18157): .Save's SQLSelect2, which the set-up gives one document number
 		// parameter (NVarChar 13, the size other screens give 18157) and which reads back the unposted
-		// savPayment rows that .2's Savepayment writes from the same BankDetail lines; nothing else
+		// savPayment rows that .Save's Savepayment writes from the same BankDetail lines; nothing else
 		// runs it. (Its parameter's name and 18157's are not shown to match: the hidden name stops it.)
 		private System.Data.Odbc.OdbcCommand aqlf => this.SQLSelect2;
 		// The bank total's box, at which the bank popup opens and into which UpdateBankTotal writes the
@@ -198,41 +198,41 @@ namespace LorveNia
 		// FrmSalesInvoiceOnlyC's txtExchangeRate; the designer's ETExcRate (bound to ExcRate).
 		private TextBox aqri => this.ETExcRate;
 		// The currency combo: the Load gives aqwn the list 29784 (FrmSalesInvoiceC's currency list adk,
-		// .11.cs:136), and .6's ComboEntry, the change step of the designer's CbCurrency, takes the
+		// .ReportRows.cs:136), and .Display's ComboEntry, the change step of the designer's CbCurrency, takes the
 		// selling rate of aqwn's value when aqwn has the focus, as FrmSalesInvoice's same step
-		// (biq_SelectedIndexChanged, .15.cs:29) reads the combo whose change it handles: CbCurrency.
+		// (biq_SelectedIndexChanged, .Checks.cs:29) reads the combo whose change it handles: CbCurrency.
 		private ComboBox aqwn => this.CbCurrency;
-		// The report chooser: .4/.8 list the report layouts in aqrf and print the chosen one; .2's
+		// The report chooser: .4/.Lookups list the report layouts in aqrf and print the chosen one; .Save's
 		// report edit and delete act on comboBox17. The designer's CbPrintForm (Description/No).
 		private ComboBox aqrf => this.CbPrintForm;
 		private ComboBox comboBox17 => this.CbPrintForm;
-		// .2's report lists, by FrmMain.GetReportType (the list of report types) and
+		// .Save's report lists, by FrmMain.GetReportType (the list of report types) and
 		// GeneralPurpose.DeleteReport (the chooser's list and its copy), as FrmSalesInvoice passes its
 		// own (beo; bem, ben): the lists that LoadReportList fills (aqnr the types, aqnp the chooser's
 		// list, aqnq its copy).
 		private ArrayList ReportData => this.aqnr;
 		private ArrayList FieldReport => this.aqnp;
 		private ArrayList AddInReport => this.aqnq;
-		// The terms box, which .3's number format tells apart by its name: the designer's ETTerms
+		// The terms box, which .Records's number format tells apart by its name: the designer's ETTerms
 		// (bound to Terms; TxCrTerm, unbound, is the payment kind's text aqrp, FrmSalesInvoiceOnly.Fields.cs).
 		private TextBox txtTerms => this.ETTerms;
-		// The document date and the due date: the designer wires ETDtDoc's change to .8's
+		// The document date and the due date: the designer wires ETDtDoc's change to .Lookups's
 		// InvoiceDate_ValueChanged (through ETDtDoc_ValueChanged) and its list to the step that sets
 		// aqmc, which that handler reads; the handler takes the changed date as aqrw and sets the due
 		// date aqsy (aqrw plus the record's terms). The due date is the designer's payment date
-		// ETDtPay (weaker: by its label LbPayDT). .3's ShowDetail computes the same due date (a date
+		// ETDtPay (weaker: by its label LbPayDT). .Records's ShowDetail computes the same due date (a date
 		// plus the record's terms, 20122) as atLastPrintDate (weaker: by the computation).
 		private DateTimePicker aqrw => this.ETDtDoc;
 		private DateTimePicker aqsy => this.ETDtPay;
 		private DateTimePicker atLastPrintDate => this.ETDtPay;
-		// The address lines that .3 lists for the customer: the designer's LstAddress.
+		// The address lines that .Records lists for the customer: the designer's LstAddress.
 		private ListBox lstAddress => this.LstAddress;
 		// The attachment flag that ShowDetail shows when the record has attachments: the designer's only
 		// picture box, PcFlag, hidden by default.
 		private PictureBox picAttached => this.PcFlag;
-		// The totals that .4 writes (the tax aqmm, the discounts aqml, the net total aqmj, as it writes
+		// The totals that .Print writes (the tax aqmm, the discounts aqml, the net total aqmj, as it writes
 		// them back to the record) are the designer's total labels of those names (weaker: by the
-		// values). .3's ClearTotals zeroes four totals, the designer's four (the order of lblTotal1-4
+		// values). .Records's ClearTotals zeroes four totals, the designer's four (the order of lblTotal1-4
 		// is not shown; all four take the same zero).
 		private Label aqti => this.LbTotTax;
 		private Label aqth => this.LbTotDisc;
@@ -252,31 +252,31 @@ namespace LorveNia
 		private Label lblTotal2 => this.LbTotAmt;
 		private Label lblTotal3 => this.LbTotDisc;
 		private Label lblTotal4 => this.LbTotTax;
-		// The form's design size: .3's closing saves the form state with piFormWidth/piFormHeight, the
+		// The form's design size: .Records's closing saves the form state with piFormWidth/piFormHeight, the
 		// font-size steps pass aqmh/aqmg (width, height: GeneralPurpose's iFormW, iFormH), as
 		// FrmSalesInvoiceCan passes one pair (mmg, mmf) to SaveFormState and ControlsSizeGet.
 		private int piFormWidth => this.aqmh;
 		private int piFormHeight => this.aqmg;
-		// The form's own colour, kept at the Load's end (aqll), which .2's toolbar step gives back
+		// The form's own colour, kept at the Load's end (aqll), which .Save's toolbar step gives back
 		// after FrmMain's signal (lightGreen), as FrmSalesDCNote's toolbar step gives back the colour
 		// its Load keeps (zms).
 		private System.Drawing.Color lightGreen => this.aqll;
-		// The screen's one GeneralPurpose helper: .2's DBOperation and .3's pGeneral do its work
-		// beside aqlp (.3's closing saves the form state and grid size that the Load restores through
+		// The screen's one GeneralPurpose helper: .Save's DBOperation and .Records's pGeneral do its work
+		// beside aqlp (.Records's closing saves the form state and grid size that the Load restores through
 		// aqlp), as the siblings keep one (FrmSalesInvoiceCan's mlx, FrmSalesInvoiceOnlyC's
 		// formFunctions).
 		private GeneralPurpose DBOperation => this.aqlp;
 		private GeneralPurpose pGeneral => this.aqlp;
 		// The screen's toolbar state: the Load sets it (DisableAllExceptDeletePrintAttach) and shows it
-		// (aqlk); .3 shows it as the page's normal toolbar and sets it (pToolbarText), as
-		// FrmSalesInvoiceOnlyC keeps one (toolbarState); .2's restore shows it under the name of the
+		// (aqlk); .Records shows it as the page's normal toolbar and sets it (pToolbarText), as
+		// FrmSalesInvoiceOnlyC keeps one (toolbarState); .Save's restore shows it under the name of the
 		// Load's state (IconExceptDeleteandPrint, which nothing else sets).
 		private RefreshToolbarText pToolbarText { get => this.aqlk; set => this.aqlk = value; }
 		private RefreshToolbarText IconExceptDeleteandPrint => this.aqlk;
-		// Print or preview: .2's toolbar step sets mPrintMode (true to print, false to preview) and .4's
+		// Print or preview: .Save's toolbar step sets mPrintMode (true to print, false to preview) and .Print's
 		// PrintInvoice reads aqmf to print or preview.
 		private bool mPrintMode { get => this.aqmf; set => this.aqmf = value; }
-		// The loading flag: .2's RecordChanged and .6's DisplayPaymentAmount do nothing while it holds,
+		// The loading flag: .Save's RecordChanged and .Display's DisplayPaymentAmount do nothing while it holds,
 		// the Load clears it at its end (aqlz; FrmSalesInvoiceOnlyC's isLoading).
 		private bool mLoading => this.aqlz;
 	}
