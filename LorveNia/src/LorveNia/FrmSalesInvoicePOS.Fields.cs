@@ -115,7 +115,7 @@ namespace LorveNia
 		private int atsy;
 		private int atsz;
 		private int attb;
-		// The panel shown, on which the delete's routine turns: .10's iCurrentPanel, which its return
+		// The panel shown, on which the delete's routine turns: .Payment's iCurrentPanel, which its return
 		// to the detail panel sets to 0 as FrmSalesInvoice's CloseSerialPanel sets bcy, the panel its
 		// delete turns on.
 		private int attc { get { return this.iCurrentPanel; } set { this.iCurrentPanel = value; } }
@@ -364,14 +364,14 @@ namespace LorveNia
 		private int gvMaster_lsPosition;
 		private int iAddBarcode;
 		private int iCurrentPanel;
-		// The designed size under .11's name (its resize's ControlsSizeGet): atsw, atsv, which the load
+		// The designed size under .Revenue's name (its resize's ControlsSizeGet): atsw, atsv, which the load
 		// passes to ControlsSizeSave, as FrmSalesInvoice's load and resize pass bcq, bcp.
 		private int iFormHeight => this.atsv;
 		private int iFormWidth => this.atsw;
 		private bool isBarcodeAdding;
 		private bool isChange;
 		private bool isCustomerNoChanged;
-		// The flag the Load clears as its last step (atsk), under .10's name.
+		// The flag the Load clears as its last step (atsk), under .Payment's name.
 		private bool isLoading => this.atsk;
 		private Panel LItemPanel = new Panel();
 		private bool isPaying;

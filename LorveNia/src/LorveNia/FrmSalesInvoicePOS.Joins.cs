@@ -1,8 +1,8 @@
 // FrmSalesInvoicePOS's pieces call its steps by their short names, while the word-named pieces hold
 // them under other names. Paired by declaration order and signature: the short names follow the
-// order of the members, so aubi..aubq are the nine methods of .4, aucz..audf those of .6,
-// audi..audk the report fills of .7 (AddReportPage before them), audl..audn .8, audo..audw .9,
-// audx..aufc .10, aufd..aufv .11 and aufw..augf .12 (anchors: aucz(string) is fnSetItemDetail,
+// order of the members, so aubi..aubq are the nine methods of .SaveDetails, aucz..audf those of .SavePrint,
+// audi..audk the report fills of .ReportPages (AddReportPage before them), audl..audn .StockValue, audo..audw .Ledger,
+// audx..aufc .Payment, aufd..aufv .Revenue and aufw..augf .DetailGrid (anchors: aucz(string) is fnSetItemDetail,
 // audq(double, string) UpdateLedgerStockAmount, audu() and aueq() the bool checks, aufs(string,
 // string, double) CompileDiscount, aufj the Resize handler, augf(bool) SetInputEnabled).
 namespace LorveNia
@@ -90,12 +90,12 @@ namespace LorveNia
 		private DataView dvItem => this.atvp;
 		private GeneralPurpose formOperation => this.atrx;
 		private GeneralPurpose oGeneralPurpose => this.atrx;
-		// The cost of sale the stock steps of .8 leave (attj), as updateStockQty reads it.
+		// The cost of sale the stock steps of .StockValue leave (attj), as updateStockQty reads it.
 		private double pdCost { get { return this.attj; } set { this.attj = value; } }
 		private double maTtlAmt => this.atte;
 
 		// The commands the word-named save steps fill under their own names, paired with the
-		// commands .2 sets up by the number of parameters each is given (28 new line, 1 line
+		// commands .Commands sets up by the number of parameters each is given (28 new line, 1 line
 		// delete, 29 line update, 26 new sales line; 25 receipt header, 9 receipt line, 12 journal
 		// line) and by the order of the steps that use them.
 		private System.Data.Odbc.OdbcCommand flpNewDetail => this.atpk;
@@ -105,11 +105,11 @@ namespace LorveNia
 		private System.Data.Odbc.OdbcCommand cmdReceiptHeader => this.atqq;
 		private System.Data.Odbc.OdbcCommand cmdReceiptDetail => this.atqr;
 		private System.Data.Odbc.OdbcCommand cmdJournalLine => this.atqt;
-		// The record load's (aucb) compound and serial lines, read by .10's LoadInventoryCS and
+		// The record load's (aucb) compound and serial lines, read by .Payment's LoadInventoryCS and
 		// PutInvDetailToCs: the compound lines are atrd (the text 65331 + pszFalse + 65452 with its
 		// one 19073, which the twins' compound-line loads run: FrmSalesRT's fuq, FrmSalesDemoCS's pic,
 		// FrmSalesDemo's ardk, each into InventoryCS), the serials atpx (the set-up's one command
-		// besides the lines' atpn that takes the invoice number 18031 alone; .8 reads an invoice's
+		// besides the lines' atpn that takes the invoice number 18031 alone; .StockValue reads an invoice's
 		// serials with it, as FrmSalesInvoice's aym and FrmSalesInvoiceC's xp read an invoice's
 		// serials into InventorySerial and InventorySerial1 alike).
 		private System.Data.Odbc.OdbcCommand cmdInventoryCS => this.atrd;

@@ -12,7 +12,7 @@ namespace LorveNia
 		// The header's toolbar state (atrl) under the name the line pieces give it.
 		private LorveNiaEnum.RefreshToolbarText pnFormMode => this.atrl;
 
-		// The steps of the save, cancel and delete (.4) under the names it calls them.
+		// The steps of the save, cancel and delete (.SaveDetails) under the names it calls them.
 		private void beginEdit() { this.aubd(); }
 		private void calculateTotal() { this.aucy(); }
 		private void clear(bool enabled) { this.augf(enabled); }
@@ -20,14 +20,14 @@ namespace LorveNia
 		private void retrieve(string invoiceNo) { this.aucb(invoiceNo); }
 		private void setButtons(LorveNiaEnum.RefreshToolbarText mode) { this.aubs(mode); }
 
-		// The stock steps of .8 under the names updateStockQty calls them: the issue of a quantity
+		// The stock steps of .StockValue under the names updateStockQty calls them: the issue of a quantity
 		// (and its promotion quantity) of a stock code, the issue against a memo, and the stock
 		// transaction of a location.
 		private void updateIssueQty(double qty, double promoQty, string stockCode) { this.sb_ByValue(qty, promoQty, stockCode); }
 		private void updateIssueQtyByMemo(double qty, string stockCode, string memoId) { this.sb_ByValueSN(qty, stockCode, memoId); }
 		private void updateStockTrans(double qty, double promoQty, string location, string stockCode) { this.sb_SaveSummary(qty, promoQty, location, stockCode); }
 
-		// The header steps of .10 and .11 under their names.
+		// The header steps of .Payment and .Revenue under their names.
 		private void RecalculateTotal() { this.aucy(); }
 		private void UpdateTotal() { this.aucy(); }
 		private void NewInvoice() { this.aube(); }
@@ -47,7 +47,7 @@ namespace LorveNia
 
 		/// <summary>
 		/// A stock code is a stock item when it is in the item list and its type is not the service
-		/// type (as the line checks of .10 tell the two apart).
+		/// type (as the line checks of .Payment tell the two apart).
 		/// </summary>
 		private bool isStockItem(string stockCode)
 		{
