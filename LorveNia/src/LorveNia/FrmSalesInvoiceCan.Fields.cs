@@ -346,7 +346,7 @@ namespace LorveNia
 		// mkt the two or, for type 3, one of 24, mkw the 22 of 27, mkz the three amounts, date and id
 		// of 30, mld the item and three codes of 34, mli the four amounts and id of 39, mll the two
 		// dates of 42, mlj the date SetUpCommand presets on 40 and its key, ...).
-		// Left as they are: mke (odbcCommand10 by the order), whose statements .4 writes with nine
+		// Left as they are: mke (odbcCommand10 by the order), whose statements .LoadInvoice writes with nine
 		// markers beginning with prices while SetUpCommand gives 10 ten parameters beginning with an
 		// employee id; mkf, mkh, mkl, mkn and mko, which the save only enlists, because the one name
 		// between mke and mkt that no set-up command answers could sit before any of them.

@@ -200,7 +200,7 @@ namespace LorveNia
 		}
 
 		/// <summary>SetUpCommand (run by SetValue where it sets up its commands, as FrmPurchaseCan's set-up
-		/// runs ntn) adds its parameters with no names or other names, while .4 and .5 fill them by
+		/// runs ntn) adds its parameters with no names or other names, while .LoadInvoice and .Stock fill them by
 		/// plain names: each such parameter takes the name its caller fills it by, at the position and
 		/// of the type SetUpCommand gives it (ODBC binds by position; the names only find the
 		/// parameter). The parameters the pieces fill by hidden names (bv.axad: mkc, mkv, mkw, mlg, mlj,
@@ -242,7 +242,7 @@ namespace LorveNia
 		private void FrmSales_Load(object sender, EventArgs e) { this.SetValue(sender, e); }
 		private void FrmSales_Activated(object sender, EventArgs e) { this.SetStyle(sender, e); }
 
-		/// <summary>On activation (the designer wires Activated and Enter to SetStyle) the step is .5's
+		/// <summary>On activation (the designer wires Activated and Enter to SetStyle) the step is .Stock's
 		/// FrmSalesInvoiceCan_Activated, which nothing else calls: the main panel comes to the front and the
 		/// toolbar takes the edit state (mwl), as FrmPurchaseCanPO's Activated handler, wired to Activated and
 		/// Enter the same way, sets its toolbar by its edit flags through its tab step.</summary>
@@ -272,7 +272,7 @@ namespace LorveNia
 			}
 		}
 
-		/// <summary>The controls follow the form's size: .5's bInvoice_Validated, nothing else's handler, is
+		/// <summary>The controls follow the form's size: .Stock's bInvoice_Validated, nothing else's handler, is
 		/// the size step (sizes when the font has been changed, the list's splitter under its dates, the
 		/// boxes' text unselected), as FrmPurchaseCanPO_SizeChanged.</summary>
 		private void FrmSizeChanged(object sender, EventArgs e)
@@ -572,7 +572,7 @@ namespace LorveNia
 				}
 			}
 		}
-		// The save's steps over the document lines, held by .5 under word names: the documents' rows
+		// The save's steps over the document lines, held by .Stock under word names: the documents' rows
 		// (mwz), or for a delivery the quantities spread over the sales lines and their stock (mxa, mxb),
 		// the lines stamped (mxh), the stock taken (mxj) or, for a return, put back (mxi).
 		private void mwz() { this.UpdateInventoryDocs(); }
@@ -609,17 +609,17 @@ namespace LorveNia
 			this.mre.GLTran.AcceptChanges();
 		}
 		/// <summary>At an invoice's load, after its serial lines: its stock lines (InventoryCS), with
-		/// .5's LoadInventoryCS, as the purchase cancellation's load lists its stock lines
+		/// .Stock's LoadInventoryCS, as the purchase cancellation's load lists its stock lines
 		/// (ListInventory, the same step) at the same place.</summary>
 		private void mxr(string salesNo) { this.LoadInventoryCS(salesNo); }
 		/// <summary>A found document with lines is put in the confirm state (its loads have already loaded
-		/// its stock and serial lines): .3's SetChangedState, which nothing else calls. The purchase twin's
+		/// its stock and serial lines): .Toolbar's SetChangedState, which nothing else calls. The purchase twin's
 		/// number lookup (FrmPurchaseCan.7.cs BtnPODChange, this bInvoice_Click line for line) runs ntp,
 		/// .4's Confirm, in the same places, and Confirm is SetChangedState line for line (its view-only
 		/// guard is mmd, which mwa sets when the customer is missing); mvl also stands right after mvk in
-		/// .3's member order (cpToolBar, SetChangedState).</summary>
+		/// .Toolbar's member order (cpToolBar, SetChangedState).</summary>
 		private void mvl() { this.SetChangedState(); }
-		// An invoice whose number is found but has no lines to cancel: the form is cleared (.3's ResetForm),
+		// An invoice whose number is found but has no lines to cancel: the form is cleared (.Toolbar's ResetForm),
 		// as the purchase cancellation's number lookup clears its form there (BtnPODChange's nua, ClearForm,
 		// the same body: flag, grid, number box, texts, lines, totals, toolbar).
 		private void mvu() { this.ResetForm(); }
@@ -634,22 +634,22 @@ namespace LorveNia
 				this.mwm(this.mlu[this.BindingContext[this.mlu].Position][FrmMain.pszANo].ToString());
 		}
 		private void btRefreshHes_Click(object sender, EventArgs e) { this.LoadInventorySerial(this.mon.Text); }
-		// The search button beside the date range loads the list of documents (.5's ButtonEdit1_Click,
+		// The search button beside the date range loads the list of documents (.Stock's ButtonEdit1_Click,
 		// as FrmPurchaseCanPO's btnRefresh_Click loads its list); the button beside the number box
-		// looks the number up (.5's bInvoice_Click, as FrmPurchaseCanPO's btnFind_Click).
+		// looks the number up (.Stock's bInvoice_Click, as FrmPurchaseCanPO's btnFind_Click).
 		private void btTaxSearch_Click(object sender, EventArgs e) { this.ButtonEdit1_Click(sender, e); }
 		private void btEmp_Click(object sender, EventArgs e) { this.bInvoice_Click(sender, e); }
 		private void tabHDetail_Paint(object sender, PaintEventArgs e) { this.mlx.PaintTab(sender, e); }
-		// The summary and header boxes' keys and validation: .4's handlers for them (mwf, mwe, mwd).
+		// The summary and header boxes' keys and validation: .LoadInvoice's handlers for them (mwf, mwe, mwd).
 		private void cb_KeyDown(object sender, KeyEventArgs e) { this.mwf(sender, e); }
 		private void tb_KeyPress(object sender, KeyPressEventArgs e) { this.mwe(sender, e); }
 		private void tb_Validated(object sender, EventArgs e) { this.mwd(sender, e); }
 		// The pieces' handlers of the same role, which nothing wired: a document picked from the list
-		// is loaded (.5's muh_MouseDown, as FrmPurchaseCanPO's gridHistory_DoubleClick), a tab's change
-		// sets the toolbar (.3's tabControl1_SelectedIndexChanged, as FrmPurchaseCanPO's
-		// tabControl_Click), the detail grid's cells are coloured (.5's muh_CustomDrawCell) and a
-		// double-clicked line shows its source (.5's muh_DoubleClick), the closing asks to save and
-		// sets FrmMain's menu (.3's form, as FrmPurchaseCan_Closing).
+		// is loaded (.Stock's muh_MouseDown, as FrmPurchaseCanPO's gridHistory_DoubleClick), a tab's change
+		// sets the toolbar (.Toolbar's tabControl1_SelectedIndexChanged, as FrmPurchaseCanPO's
+		// tabControl_Click), the detail grid's cells are coloured (.Stock's muh_CustomDrawCell) and a
+		// double-clicked line shows its source (.Stock's muh_DoubleClick), the closing asks to save and
+		// sets FrmMain's menu (.Toolbar's form, as FrmPurchaseCan_Closing).
 		private void gcListII_DoubleClick(object sender, EventArgs e) { this.muh_MouseDown(sender, e); }
 		private void tcDetail_Click(object sender, EventArgs e) { this.tabControl1_SelectedIndexChanged(sender, e); }
 		private void gvXAcDn_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e) { this.muh_CustomDrawCell(sender, e); }
