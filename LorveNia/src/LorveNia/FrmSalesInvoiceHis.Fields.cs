@@ -1,7 +1,7 @@
 // Fields of FrmSalesInvoiceHis that its pieces use and no piece declares (its designer piece declares none).
 // Types follow from each name's creation in InitializeComponent; the short names are the designer's
 // control Names (`x.Name = "gve"`) or, for data, the designer object their uses match. Names only the
-// Load/LoadLabel piece (FrmSalesInvoiceHis.2.cs) uses and the designer does not create are created here.
+// Load/LoadLabel piece (FrmSalesInvoiceHis.Load.cs) uses and the designer does not create are created here.
 namespace LorveNia
 {
 	using System.Collections;
@@ -109,7 +109,7 @@ namespace LorveNia
 		private GeneralPurpose gtl = new GeneralPurpose();
 		private ArrayList gug = new ArrayList(), gur = new ArrayList(), guv = new ArrayList(), gux = new ArrayList(),
 			gva = new ArrayList(), gvb = new ArrayList(), gvc = new ArrayList();
-		// The toolbar state and form colour the load keeps (.2's meTabPageRefresh, pcBackColor), as
+		// The toolbar state and form colour the load keeps (.Load's meTabPageRefresh, pcBackColor), as
 		// FrmSalesDCNote's load keeps zmr and zms, which its restore and toolbar action read.
 		private LorveNiaEnum.RefreshToolbarText gtf => this.meTabPageRefresh;
 		private Color gtg => this.pcBackColor;
@@ -117,7 +117,7 @@ namespace LorveNia
 		private MemoryStream hcs = new MemoryStream();
 		private string hct = "";
 		private bool gtm, gtn, gto, gtp, gtq, gtr, gts, gtt, hcu;
-		// The layout's loading flag is the one the Load clears as its last step (.2's boInitial), as FrmSalesDCNote's
+		// The layout's loading flag is the one the Load clears as its last step (.Load's boInitial), as FrmSalesDCNote's
 		// setWidth reads the flag its Load clears last (znm).
 		private bool gtu => boInitial;
 		private int gtv, gtw, gtx;
@@ -142,10 +142,10 @@ namespace LorveNia
 		private DevExpress.XtraReports.UI.XtraReport rptReport;
 		private LorveNiaEnum.RefreshToolbarText meTabPageRefresh;
 		private bool boInitial = true, boRefresh;
-		// .2's activation reads the flag the move's delayed step sets (.6's hcu), as the twins' activations do.
+		// .Load's activation reads the flag the move's delayed step sets (.SalesList's hcu), as the twins' activations do.
 		private bool boNoneMaximized { get { return hcu; } set { hcu = value; } }
 		private Color pcBackColor, pcBackColor2;
-		// The designed width and height the constructor keeps (.6's gtw, gtv), which .2's ControlsSizeSave takes
+		// The designed width and height the constructor keeps (.SalesList's gtw, gtv), which .Load's ControlsSizeSave takes
 		// in the places ControlsSizeGet and SaveFormState take gtw, gtv.
 		private int dxValue1 => gtw;
 		private int dyValue1 => gtv;
@@ -163,11 +163,11 @@ namespace LorveNia
 		// The Additional page's third group box (the colours), beside the two the Load and LoadLabel name
 		// with it (groupBox2, groupBox4).
 		private GroupBox groupControl1 => grpColour;
-		// The activation shows again the tab control the layout hides (.6's gve), as FrmSalesDCNote's activation
+		// The activation shows again the tab control the layout hides (.SalesList's gve), as FrmSalesDCNote's activation
 		// shows the tab control its setWidth hides.
 		private Control groupBox3 => gve;
-		// The Load's two date ranges are the screen's two range pairs: the invoice list's, which .6's LoadSales
-		// reads (gxu, gxy, beside the sort box and btnSOLookup), and the tax page's, which .6's LoadTaxData
+		// The Load's two date ranges are the screen's two range pairs: the invoice list's, which .SalesList's LoadSales
+		// reads (gxu, gxy, beside the sort box and btnSOLookup), and the tax page's, which .SalesList's LoadTaxData
 		// reads (gyb, gyc, beside btnTaxRefresh).
 		private DateTimePicker dEditFromDate => dtpInvoiceDate;
 		private DateTimePicker dEditToDate => dtpSODate;
@@ -188,7 +188,7 @@ namespace LorveNia
 			labelControl3 = new Label(), labelControl20 = new Label(), labelControl21 = new Label()
 , labelcontrol2 = new Label(), labelcontrol3 = new Label(), labelcontrol4 = new Label(), labelcontrol5 = new Label(), labelcontrol6 = new Label(), labelcontrol7 = new Label(), labelcontrol8 = new Label(), labelcontrol9 = new Label(), labelcontrol10 = new Label(), labelcontrol11 = new Label(), labelcontrol12 = new Label(), labelcontrol13 = new Label(), labelcontrol14 = new Label(), labelcontrol15 = new Label(), labelcontrol16 = new Label(), labelcontrol18 = new Label(), labelcontrol19 = new Label(), labelcontrol27 = new Label(), labelcontrol28 = new Label(), labelcontrol30 = new Label(), labelcontrol31 = new Label(), labelcontrol35 = new Label(), labelcontrol39 = new Label(), labelcontrol46 = new Label();
 		// The four captions the Load colours as buttons are the totals row's captions: FrmSalesInvoiceC's same
-		// Load step colours its row's captions in the same order (aef, aeg, aeh, aei; FrmSalesInvoiceC.3.cs:48-55),
+		// Load step colours its row's captions in the same order (aef, aeg, aeh, aei; FrmSalesInvoiceC.Load.cs:48-55),
 		// at x 208, 18, 113 and 303 (the wide one), and this row's captions stand at x 207, 17, 112, 302.
 		private Label labelcontrol36 => lblTotalHeader;
 		private Label labelcontrol37 => lblSalesOrderHeader;

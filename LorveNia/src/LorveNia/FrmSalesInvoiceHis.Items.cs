@@ -13,7 +13,7 @@ namespace LorveNia
 			InitializeComponent();
 			gtw = base.Width;
 			gtv = base.Height;
-			// The captions, then the designed sizes the layout scales from (.2's LoadLabel, ControlsSizeSave at
+			// The captions, then the designed sizes the layout scales from (.Load's LoadLabel, ControlsSizeSave at
 			// its end), as the twin FrmPurchaseOrderHis's constructor runs its LoadLabel.
 			LoadLabel();
 			// The skin colour, as the twin's constructor sets it after its LoadLabel (FrmPurchaseOrderHis.cs:333): the change arms
@@ -33,7 +33,7 @@ namespace LorveNia
 		// The three combos' key handlers are three methods (the designer names each its own): by the purchase
 		// twin's wiring of the combos at the same places, cboSalesMan's is Control_KeyDown (cmbVendor's
 		// HeaderField_KeyDown, with the mouse handler of the same flag, as cboSalesMan's ReadOnly_MouseDown),
-		// cboLocation's the empty hep (cmbDocNumber's Control_KeyDown, .4's and .5's order: paint, key,
+		// cboLocation's the empty hep (cmbDocNumber's Control_KeyDown, .Totals's and .PrintRows's order: paint, key,
 		// lookup; its Enter already tabs by KeyPress), cboDriver's ComboBox_KeyDown (its mouse handler's flag).
 		private void cboSalesMan_KeyDown(object sender, KeyEventArgs e) { Control_KeyDown(sender, e); }
 		private void cboLocation_KeyDown(object sender, KeyEventArgs e) { hep(sender, e); }
@@ -42,7 +42,7 @@ namespace LorveNia
 		private void cboLocation_KeyPress(object sender, KeyPressEventArgs e) { Control_KeyPressTab(sender, e); }
 		private void ReadOnly_MouseDown(object sender, MouseEventArgs e) { Control_MouseDown(sender, e); }
 		private void cboDriver_MouseDown(object sender, MouseEventArgs e) { ComboBox_MouseDown(sender, e); }
-		// The sort box re-sorts the invoice list (.6's SortSales, which reads it); the reload by date is the
+		// The sort box re-sorts the invoice list (.SalesList's SortSales, which reads it); the reload by date is the
 		// button beside it (btnSOLookup_Click).
 		private void chkNtrPo_CheckedChanged(object sender, EventArgs e) { SortSales(sender, e); }
 		private void checkBox1_CheckedChanged(object sender, EventArgs e) { RefreshSales(sender, e); }
@@ -59,10 +59,10 @@ namespace LorveNia
 		private void gridTax_DoubleClick(object sender, EventArgs e) { ShowSelectedDetail(sender, e); }
 		private void btnSONumber_Click(object sender, EventArgs e) { ExportNumberFormat(sender, e); }
 		private void btnPrint_Click(object sender, EventArgs e) { ConvertNumberFormat(sender, e); }
-		// The form's size steps are .6's bodies as the purchase twin FrmPurchaseOrderHis wires its own (and
+		// The form's size steps are .SalesList's bodies as the purchase twin FrmPurchaseOrderHis wires its own (and
 		// FrmRepairRV, FrmPurchaseCanPO): SizeChanged lays the controls out with the tabs hidden (ResetLayout,
 		// the twin's Form_Resize), ResizeEnd shows the tabs (ShowTabControl), Move waits for the move to settle
-		// (FormResized). The activation (.2's FrmSalesInvoiceHis_StyleChanged) first sets the toolbar of the
+		// (FormResized). The activation (.Load's FrmSalesInvoiceHis_StyleChanged) first sets the toolbar of the
 		// shown tab, as the twins' activations run their tab control's handler. Shown lays out and shows the
 		// tabs (ResetLayoutAndShow), as the twin's Shown (Form_ResizeAndShow), with the sizes LoadLabel keeps.
 		private void FrmSalesInvoiceHis_Shown(object sender, EventArgs e) { ResetLayoutAndShow(sender, e); }
@@ -86,10 +86,10 @@ namespace LorveNia
 		/// end as the sibling screens call theirs (FrmSalesInvoice, FrmSalesInvoicePOS).</summary>
 		private void RecordSelectProcess(bool select) { SaveOrRestoreLayout(select); }
 		// The button beside the dates reloads the invoices of the range, sorted as the box says, with the
-		// current invoice's lines, address and count (.5's heq), as the purchase twin's button at the same
+		// current invoice's lines, address and count (.PrintRows's heq), as the purchase twin's button at the same
 		// place (FrmPurchaseOrderHis's btnRefresh, QueryPurchases_Click).
 		private void btnSOLookup_Click(object sender, EventArgs e) { heq(sender, e); }
-		// .2's FrmSalesInvoiceHis_StyleChanged is the activation's body (toolbar, a size change left while
+		// .Load's FrmSalesInvoiceHis_StyleChanged is the activation's body (toolbar, a size change left while
 		// maximized, the tabs shown), as FrmSalesInvoiceOS_Activated and FrmRepairRV_Activated.
 		private void FrmSalesInvoiceHis_Activated(object sender, EventArgs e) { FrmSalesInvoiceHis_StyleChanged(sender, e); }
 		// FrmMain signals a toolbar command by setting the active screen's BackColor: the toolbar handler.
