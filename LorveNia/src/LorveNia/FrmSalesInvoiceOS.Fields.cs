@@ -27,7 +27,7 @@ namespace LorveNia
 		// Lookups the code reads columns of by index get those columns (a list item's Code and Description).
 		private static RepositoryItemLookUpEdit WithColumns(RepositoryItemLookUpEdit l, int n) { for (int i = 0; i < n; i++) l.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo(i == 0 ? "Code" : i == 1 ? "Description" : "", "")); return l; }
 		// The layout's boxes before the report combo ok, matched from ok backwards with FrmSalesInvoiceHis's
-		// ResetLayout (gwi, hca, gxp, gws, gwt before its report combo gxl; FrmSalesInvoiceHis.6.cs:205-209) as
+		// ResetLayout (gwi, hca, gxp, gws, gwt before its report combo gxl; FrmSalesInvoiceHis.SalesList.cs:205-209) as
 		// mp, se, nv, mz, na, at the same places: se (155, 349), nv (155, 287), mz (139, 79), na (139, 110).
 		private ComboBox se => this.txtLocation1;
 		private ComboBox nv => this.cboTax4;
@@ -37,7 +37,7 @@ namespace LorveNia
 		// as DCNote and FrmSalesOrder give theirs right after SetComboBoxRep.
 		private ComboBox ok => this.ComboBox1;
 		// The layout's last two boxes (after the report combo ok) are the combos where FrmSalesInvoiceHis's
-		// same step (ResetLayout, FrmSalesInvoiceHis.6.cs:211-212) selects its last two: the third group's
+		// same step (ResetLayout, FrmSalesInvoiceHis.SalesList.cs:211-212) selects its last two: the third group's
 		// first (141, 14) and the Details group's at (155, 317).
 		private ComboBox nz => this.txtSourceTransNo;
 		private ComboBox ns => this.cboBankCharge;
@@ -54,12 +54,12 @@ namespace LorveNia
 		private double kk;
 		private double kl;
 		// The box that makes CalculateDetail tax the summed net at the header's rate is the header's second check
-		// box, right of checkBox1: FrmSalesInvoiceC's same step reads aeq there (FrmSalesInvoiceC.10.cs:158),
+		// box, right of checkBox1: FrmSalesInvoiceC's same step reads aeq there (FrmSalesInvoiceC.Totals.cs:158),
 		// the box right of its checkBox1 in its header panel.
 		private CheckBox oa => this.txtTSalesYN;
 		// CalculateDetail's four results (tax, discount, header discount and tax, total) are the totals row's
 		// values: FrmSalesInvoiceC's same step writes them in that order (tax aid, discount aib, extra aie,
-		// total aic; FrmSalesInvoiceC.10.cs:206-220) to the boxes of its row at x 208, 18, 113, 303 (the
+		// total aic; FrmSalesInvoiceC.Totals.cs:206-220) to the boxes of its row at x 208, 18, 113, 303 (the
 		// total the wide one), and this row's boxes stand at x 212, 22, 117, 307 (the wide one last).
 		private Label ps => this.TotalGrid;
 		private Label pr => this.Deposit;
@@ -71,7 +71,7 @@ namespace LorveNia
 		private GeneralPurpose ka = new GeneralPurpose();
 		private bool kd;
 		// The six amount boxes CheckAmount formats are the Other page's boxes where FrmSalesInvoiceHis's same
-		// step (hen, FrmSalesInvoiceHis.5.cs:713) formats its Additional page's, in its order: the Details
+		// step (hen, FrmSalesInvoiceHis.PrintRows.cs:713) formats its Additional page's, in its order: the Details
 		// group's at y 23, 109, 166, 197 and the Additional Payment group's at y 21, 50 (the same places).
 		private TextBox mh => this.txtGross;
 		private TextBox mk => this.txtOldInvNo1;
@@ -111,7 +111,7 @@ namespace LorveNia
 		private int kg => this.ControlsSizeArray;
 		private int kf => this.ControlsFontArray;
 		// The layout's first two boxes are the header's two combos, left and right, as FrmSalesInvoiceHis's
-		// ResetLayout selects its header's two first (gvi, gvj; FrmSalesInvoiceHis.6.cs:203-204).
+		// ResetLayout selects its header's two first (gvi, gvj; FrmSalesInvoiceHis.SalesList.cs:203-204).
 		private ComboBox oe => this.txtDeliveryMethod;
 		private ComboBox of => this.txtTransactionCurrency;
 		// mp is the Details group's combo at (155, 258), as FrmSalesInvoiceHis's gwi; mo, the one slot the
@@ -438,7 +438,7 @@ namespace LorveNia
 		// The toolbar handler acts on every second BackColor change (FrmSalesInvoiceOS_BackColorChanged).
 		private bool x_bToolbarCalled;
 		// The tab control whose second page the Load shows once before the first is the first page's lines tabs
-		// (XtraTabControl2), where FrmSalesInvoiceHis's same Load step (FrmSalesInvoiceHis.2.cs:221-222) works on
+		// (XtraTabControl2), where FrmSalesInvoiceHis's same Load step (FrmSalesInvoiceHis.Load.cs:221-222) works on
 		// its only one, the lines' tabs at the same place (tabDetails).
 		private XtraTabControl xtraTabControl1 => this.XtraTabControl2;
 		private bool pbChanged;
@@ -460,7 +460,7 @@ namespace LorveNia
 		// groupBox4), as FrmSalesInvoiceHis's groupControl1 in the same layout.
 		private GroupBox groupBox3 => this.GroupBox5;
 		// The four amounts the Load hides with the prices: FrmSalesInvoiceC's Load hides its row's boxes in
-		// the same place, from the left (aib, aie, aid, aic; FrmSalesInvoiceC.3.cs:504-507).
+		// the same place, from the left (aib, aie, aid, aic; FrmSalesInvoiceC.Load.cs:504-507).
 		private Label amountControl1 => this.Deposit;
 		private Label amountControl2 => this.FinalTotal;
 		private Label amountControl3 => this.TotalGrid;

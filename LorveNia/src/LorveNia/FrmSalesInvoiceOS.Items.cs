@@ -71,14 +71,14 @@ namespace LorveNia
 			this.DsInventory.Sales.DefaultView.RowFilter = "";
 		}
 
-		/// <summary>The size change the Load hooks runs .2's layout step (SalesInvoiceFrm_Layout), as
+		/// <summary>The size change the Load hooks runs .FormEvents's layout step (SalesInvoiceFrm_Layout), as
 		/// FrmSalesDCNote's Load hooks its setWidth; a maximized layout already settled (vc) is kept.</summary>
 		private void FrmSalesInvoiceOS_SizeChanged(object sender, EventArgs e)
 		{
 			this.SalesInvoiceFrm_Layout(sender, e);
 		}
 
-		// .2's record count, which its handlers run after a load or a page change: the purchase twin's .4 piece
+		// .FormEvents's record count, which its handlers run after a load or a page change: the purchase twin's .4 piece
 		// holds the same handlers in the same order (btnFind_Click, dtpFrom_ValueChanged, txtTradeDiscount_Leave)
 		// and ends them with wxs, its ShowRecordCount.
 		private void vt()
@@ -92,7 +92,7 @@ namespace LorveNia
 			this.LoadPeriodData();
 		}
 
-		// The first display lays the form out and shows the tabs (.2's SalesInvoiceFrm_Leave), as
+		// The first display lays the form out and shows the tabs (.FormEvents's SalesInvoiceFrm_Leave), as
 		// FrmSalesDCNote's Shown runs its setWidth and then shows its tab control.
 		private void FrmSalesInvoiceOS_Shown(object sender, EventArgs e)
 		{
@@ -139,7 +139,7 @@ namespace LorveNia
 		}
 
 		// The button beside the Grid View page's From and To dates loads the invoices of that range and
-		// counts them: .2's sdtpTrans_ValueChanged (LoadPeriodData, vt), the twin .4's btnFind_Click at the
+		// counts them: .FormEvents's sdtpTrans_ValueChanged (LoadPeriodData, vt), the twin .4's btnFind_Click at the
 		// same place, as FrmSalesInvoiceHis's button beside its tax dates (QueryTaxDateRange).
 		private void BtnCopyFromOS_Click(object sender, EventArgs e)
 		{
@@ -149,7 +149,7 @@ namespace LorveNia
 		}
 
 		// The Grid View page's inner tabs (invoices, credit notes) each count their own rows, as
-		// FrmPurchaseOrderOS's ShowRecordCount counts the shown page of its inner tab control: .2's
+		// FrmPurchaseOrderOS's ShowRecordCount counts the shown page of its inner tab control: .FormEvents's
 		// checkBox2_CheckedChanged (vt), the twin .4's last handler txtTradeDiscount_Leave (wxs).
 		private void Tabcontrol3_SelectedIndexChanged(object sender, EventArgs e)
 		{
@@ -227,16 +227,16 @@ namespace LorveNia
 			base.Dispose();
 		}
 
-		// The siblings' size steps: ResizeEnd shows the tabs again (.2's SalesInvoiceFrm_Shown), a move
-		// waits for the move to settle before it does (.2's SalesInvoiceFrm_Resize), as the purchase
+		// The siblings' size steps: ResizeEnd shows the tabs again (.FormEvents's SalesInvoiceFrm_Shown), a move
+		// waits for the move to settle before it does (.FormEvents's SalesInvoiceFrm_Resize), as the purchase
 		// twins' Move and ResizeEnd (FrmPurchaseOrderHis, FrmPurchaseCanPO).
 		private void FrmSalesInvoiceOS_EndResize(object sender, EventArgs e) { this.SalesInvoiceFrm_Shown(sender, e); }
 
 		// FrmMain signals a toolbar command by setting the active screen's BackColor (twice: the command
 		// runs on the second change, which puts the colour back), as FrmPurchaseOrderOS's ToolbarClick:
 		// the navigator moves through the invoices (DataView1), Print and Preview run the report
-		// (.2's FrmPreview, which prints when kd is set), Report Edit opens the chosen report in the
-		// designer (.2's ReportDesign). The twin's other commands work on controls no piece of this
+		// (.FormEvents's FrmPreview, which prints when kd is set), Report Edit opens the chosen report in the
+		// designer (.FormEvents's ReportDesign). The twin's other commands work on controls no piece of this
 		// screen names (its view modes, report deletion list, attach number).
 		private void FrmSalesInvoiceOS_BackColorChanged(object sender, EventArgs e)
 		{
