@@ -20,39 +20,39 @@ namespace LorveNia
 
 	public partial class FrmSalesInvoiceC
 	{
-		// The amount .17's DistAmt_Changed spreads over the lines: the box aib, whose Validated runs that
-		// step (avg) and whose key press (aru, .9's tbCurrAmount_KeyPress, wired on aib alone) sets aat on
+		// The amount .DetailGrid's DistAmt_Changed spreads over the lines: the box aib, whose Validated runs that
+		// step (avg) and whose key press (aru, .InputEvents's tbCurrAmount_KeyPress, wired on aib alone) sets aat on
 		// every key, the flag the step waits for and clears.
 		private bool bDistAmtChanged { get => this.aat; set => this.aat = value; }
 		private TextBox txtDistAmt => this.aib;
-		// .17's lines view: the designer's zt (SalesDetail, the lines grid aih's view, dvDetail): its unit
+		// .DetailGrid's lines view: the designer's zt (SalesDetail, the lines grid aih's view, dvDetail): its unit
 		// popup takes the line at this view's position and anchors at gvDetail's (aih's) focused cell.
 		private DataView dvSalesInvoiceDTL => this.zt;
-		// .17's add and edit flags (its first header edit sets the edit flag, as the pieces begin an
+		// .DetailGrid's add and edit flags (its first header edit sets the edit flag, as the pieces begin an
 		// edit outside aaf and aae): the pieces' aae and, in FrmSalesInvoiceC.Items.cs, aaf.
 		private bool bEditMode { get => this.aae; set => this.aae = value; }
-		// The tax amount .17's TaxAmt_Changed spreads over the lines: the box aey, on whose Validated alone the
-		// designer wires that step (avh; .17's members avg..avp follow its order: DistAmt_Changed, TaxAmt_Changed,
+		// The tax amount .DetailGrid's TaxAmt_Changed spreads over the lines: the box aey, on whose Validated alone the
+		// designer wires that step (avh; .DetailGrid's members avg..avp follow its order: DistAmt_Changed, TaxAmt_Changed,
 		// btnBank_Click, GetBankDetail, SetBankPaid, SavePaymentTotalMatched, SavePayment, the unit editor's three).
 		private TextBox txtTaxAmt => this.aey;
-		// The bank amount box, at which .17's btnBank_Click opens the bank popup and into which its
+		// The bank amount box, at which .DetailGrid's btnBank_Click opens the bank popup and into which its
 		// SetBankPaid writes the paid total that it also writes to the header's Amount: the designer's
 		// alh (txtAmount), the read-only box bound to aek's Amount right beside the bank button alg
-		// (cmdEdit, whose Click avi runs btnBank_Click); .3 hides the two together.
+		// (cmdEdit, whose Click avi runs btnBank_Click); .Load hides the two together.
 		private TextBox txtBankAmt => this.alh;
-		// .17's header view: the designer's aek (Sales, dvInvoice): SetBankPaid writes the paid total to
+		// .DetailGrid's header view: the designer's aek (Sales, dvInvoice): SetBankPaid writes the paid total to
 		// this view's Amount and to txtBankAmt (alh), the box bound to aek's Amount.
 		private DataView dvSalesInvoice => this.aek;
-		// Left alone: .5's set-up gives one invoice-number parameter (18031) to four commands that no
+		// Left alone: .Commands's set-up gives one invoice-number parameter (18031) to four commands that no
 		// step runs (zf, zh, objSelectQuotationSalesCommand, objCheckSalesOrderCommand), their texts
 		// hidden; nothing points at one of them (the delete's check, cmdCheckRecords, stays apart).
 		private OdbcCommand cmdBankDetail = new OdbcCommand();
-		// The change mark .17 sets where FrmSalesInvoice's steps set bcd: .6's fm_IsDataUpdated (New sets, the save clears it, as bvn and bvo do bcd).
+		// The change mark .DetailGrid sets where FrmSalesInvoice's steps set bcd: .Toolbar's fm_IsDataUpdated (New sets, the save clears it, as bvn and bvo do bcd).
 		private bool bModified { get => this.fm_IsDataUpdated; set => this.fm_IsDataUpdated = value; }
 		private OdbcCommand cmdBankUpdate = new OdbcCommand();
 		private ArrayList arrUnitSet = new ArrayList();
 		// The stock button turns cboSearchType to index 2 and the toolbar to DisableAll where FrmSalesInvoice's same
-		// step turns its tab control bgb (FrmSalesInvoice.22.cs:198): adu, whose page 2 (age, only with inventory, as
+		// step turns its tab control bgb (FrmSalesInvoice.DetailGrid.cs:198): adu, whose page 2 (age, only with inventory, as
 		// the step requires) shows the stock list it then positions.
 		private System.Windows.Forms.TabControl cboSearchType => this.adu;
 		private ArrayList arrDisc => this.adf;
@@ -61,14 +61,14 @@ namespace LorveNia
 		// second lines' grid aji (view ajj, over zt). The unit popup and the discount step act on the view
 		// of the page shown: gvDetailC is ajj, whose unit editor (ajq, column ajp) opens the popup and
 		// whose discount editor (ajm, column ajl) runs DiscC_Changed, as aih's unit editor (aix, column
-		// aiw) and discount editor (ait, column ais) do for gvDetail; .17's other line steps read the
+		// aiw) and discount editor (ait, column ais) do for gvDetail; .DetailGrid's other line steps read the
 		// column whose editor runs them (aim's ail, aio's ain, aiq's aip, aiv's aiu).
 		private XtraTabControl tabDetail => this.aif;
-		// The lines' view under .8's and .17's name: the designer's aih (the view of aig, over zt), on
-		// which the designer wires .17's gvDetail_CustomDrawCell (avv); .6's gvSales is the same view (its
+		// The lines' view under .Records's and .DetailGrid's name: the designer's aih (the view of aig, over zt), on
+		// which the designer wires .DetailGrid's gvDetail_CustomDrawCell (avv); .Toolbar's gvSales is the same view (its
 		// save closes the view's editor first, as FrmSalesInvoice's save closes its lines' view bmg).
 		private GridView gvDetail => this.aih;
-		// .17's SelectFilterItem and FillFilterList (avd, ave): the layout combo afx and its lists acp and acq.
+		// .DetailGrid's SelectFilterItem and FillFilterList (avd, ave): the layout combo afx and its lists acp and acq.
 		private ComboBox cboSearch => this.afx;
 		private GridView gvDetailC => this.ajj;
 		private ArrayList arrFilter => this.acp;
@@ -82,9 +82,9 @@ namespace LorveNia
 		private DataView dvStockMaster => this.agf;
 		private ArrayList arrFilter2 { get => this.acq; set => this.acq = value; }
 		private GeneralPurpose libMain = new GeneralPurpose();
-		// The item list .17's quantity steps find a line's item in for its conversion rate: aej, as FrmSalesInvoice's
-		// same step finds it in its items (bgq, FrmSalesInvoice.22.cs:620), the view its GetComp searches where
-		// .12's LoadItemUnitList searches aej.
+		// The item list .DetailGrid's quantity steps find a line's item in for its conversion rate: aej, as FrmSalesInvoice's
+		// same step finds it in its items (bgq, FrmSalesInvoice.DetailGrid.cs:620), the view its GetComp searches where
+		// .AccountCurrency's LoadItemUnitList searches aej.
 		private DataView dvStockUnit => this.aej;
 		private GridColumn colSubQty => this.ain;
 		private GridColumn colUnitPrice => this.aip;
@@ -93,28 +93,28 @@ namespace LorveNia
 		private GridColumn colDiscC => this.ajl;
 		private GridColumn colItemTax => this.aiu;
 		private bool IsReCalc;
-		// .2's apr runs on the item grid ahg's double click (the designer's wiring): its list is ahg's source agf,
+		// .CellEdit's apr runs on the item grid ahg's double click (the designer's wiring): its list is ahg's source agf,
 		// its view ahg's main view ahl.
 		private DataView DVItems => this.agf;
 		private GridView grdViewItem => this.ahl;
-		// .2's Escape: FrmSalesInvoice's (FrmSalesInvoice.cs:298-310) selects its number box brm on its tab
-		// control bgb's first page under its flag buj: adu and aoj (tx_DocumentNo); the flag is the one .6's
+		// .CellEdit's Escape: FrmSalesInvoice's (FrmSalesInvoice.cs:298-310) selects its number box brm on its tab
+		// control bgb's first page under its flag buj: adu and aoj (tx_DocumentNo); the flag is the one .Toolbar's
 		// RecordEdited returns on (fm_IsLocked), as bvm returns on buj.
 		private System.Windows.Forms.TabControl tabControl1 => this.adu;
 		private bool AmountIsReCalc;
 		private LorveNia.ButtonEdit txtPerDis => this.aoj;
-		// The commands .5's ConfigureOleDb sets up (connection, text, parameters) are the short-named
-		// commands the pieces run (xc..zn, declared in the original's order): .5 gives them their
+		// The commands .Commands's ConfigureOleDb sets up (connection, text, parameters) are the short-named
+		// commands the pieces run (xc..zn, declared in the original's order): .Commands gives them their
 		// connections in that order, from objQuotationSalesCommand (xh) to objInvoiceStatusCommand (xr)
 		// and from objItemUnitCommand (xt) to objItemInformationCommand (zj) and objItemTxLookupCommand
 		// (zn), and the parameters agree where both sides show them (the line insert xc and update xf,
 		// the line delete xe, the header update xo, the source lines zj, the stock rows xv..xy, the
 		// balance update yb, the amounts yg, the lot balance ye, the transaction lines yn, the header
-		// read zc, the document lookup zn). .8's word names for the serial (xq), last price (xk, yp,
-		// yq), quantity (yo) and detail delete (zb) commands take the same parameters as those; .6
+		// read zc, the document lookup zn). .Records's word names for the serial (xq), last price (xk, yp,
+		// yq), quantity (yo) and detail delete (zb) commands take the same parameters as those; .Toolbar
 		// enlists the header's (xn, xo), the customer entry's (ym) and the ledger's (ya) commands under
 		// its names right before the steps that run them, as FrmSalesInvoice enlists ayk/ayl, azi and
-		// ayw. Left apart: xd, xg (its piece's parameter is not .5's), zk, zl, zm (zl's two date
+		// ayw. Left apart: xd, xg (its piece's parameter is not .Commands's), zk, zl, zm (zl's two date
 		// parameters are not CustomerDetail's one).
 		private OdbcCommand objInsertDocumentCommand => this.ya;
 		private OdbcCommand objUpdateCostCommand => this.yb;
@@ -180,23 +180,23 @@ namespace LorveNia
 		private OdbcCommand objUpdateStockBalanceCommand => this.xy;
 		private OdbcCommand objInvoiceStatusCommand => this.xr;
 		private OdbcCommand objStockBalanceCommand => this.xz;
-		// .6's document number box and the number it keeps: the pieces' number box aoj and abx, the
-		// current record's number (.9's PopulateInvoiceHeader sets it, the number box is put back to
+		// .Toolbar's document number box and the number it keeps: the pieces' number box aoj and abx, the
+		// current record's number (.InputEvents's PopulateInvoiceHeader sets it, the number box is put back to
 		// it), as FrmSalesInvoice's toolbar puts its kept number (bdo, set by its record load bwt) back
-		// into its number box (brm) at the same place; .8's txtInvoiceNo is the same box (its delete
-		// takes the line or the invoice by the box's focus, as .6's delete asks by tx_DocumentNo's).
+		// into its number box (brm) at the same place; .Records's txtInvoiceNo is the same box (its delete
+		// takes the line or the invoice by the box's focus, as .Toolbar's delete asks by tx_DocumentNo's).
 		private LorveNia.ButtonEdit tx_DocumentNo => this.aoj;
 		private bool fm_IsDataUpdated;
-		// .6's page selector: the pieces' tab control adu (.9's page change switches on its index), as
+		// .Toolbar's page selector: the pieces' tab control adu (.InputEvents's page change switches on its index), as
 		// FrmSalesInvoice's toolbar returns its tab control (bgb) to the first page at the same place.
 		private System.Windows.Forms.TabControl tb_SalesInvoice => this.adu;
 		private DialogResult pResult;
 		private GeneralPurpose m_var = new GeneralPurpose();
 		private bool fm_IsPreview;
-		// The header view of .6's save and navigation: the designer's aek (the Sales rows every header
-		// field binds through; .6's save passes its position to .7's steps as the row of aek).
+		// The header view of .Toolbar's save and navigation: the designer's aek (the Sales rows every header
+		// field binds through; .Toolbar's save passes its position to .SaveLines's steps as the row of aek).
 		private DataView SalesInvoice => this.aek;
-		// .6's print, layout and export steps: the layout combo afx (bound to the layout list acp, which
+		// .Toolbar's print, layout and export steps: the layout combo afx (bound to the layout list acp, which
 		// the load fills and copies to acq) and the grid of the tab control's fourth page (alr on alk, the
 		// history page), as FrmSalesInvoice's toolbar passes its combo bin with its lists bem and ben and
 		// prints and exports brx, the grid of its fourth page (bjs).
@@ -206,37 +206,37 @@ namespace LorveNia
 		// The Excel export's title: the page that holds the grid it exports (alk, "Sales History", whose
 		// split panel holds alr), as FrmSalesDCNote's and FrmSalesDemoCS's toolbars pass their grid's page.
 		private System.Windows.Forms.TabPage txPrintFile => this.alk;
-		// .6's add and edit flags: the pieces' aaf (a new entry: the number is replaced only while it
-		// is set) and aae (an edit), which the pieces test before they begin an edit (apz) as .6's
+		// .Toolbar's add and edit flags: the pieces' aaf (a new entry: the number is replaced only while it
+		// is set) and aae (an edit), which the pieces test before they begin an edit (apz) as .Toolbar's
 		// RecordAdded and RecordEdited set them and its save clears them.
 		private bool fm_EditEntry { get => this.aae; set => this.aae = value; }
 		private bool fm_NewEntry { get => this.aaf; set => this.aaf = value; }
-		// .6's exchange rate: abq, the rate the pieces take from the currency (.12), the header's rate
-		// column (.9) and the rate box, and .7's header update writes into that column where .6's
-		// insert writes its ExchangeRate; .6 sets it to 1 for a new entry as .9 resets abq to 1.
+		// .Toolbar's exchange rate: abq, the rate the pieces take from the currency (.AccountCurrency), the header's rate
+		// column (.InputEvents) and the rate box, and .SaveLines's header update writes into that column where .Toolbar's
+		// insert writes its ExchangeRate; .Toolbar sets it to 1 for a new entry as .InputEvents resets abq to 1.
 		private double pExchangeRate { get => this.abq; set => this.abq = value; }
 		private bool fm_Loading;
 		private bool fm_NoAlert;
-		// .6's posted box: the pieces' agj, whose state .7's header update and .16's split rows write as
-		// the posted flag and .9's invoice load clears, as FrmSalesInvoice's record load clears its
+		// .Toolbar's posted box: the pieces' agj, whose state .SaveLines's header update and .SplitRows's split rows write as
+		// the posted flag and .InputEvents's invoice load clears, as FrmSalesInvoice's record load clears its
 		// posted box (bja) that its save branches on at the same places.
 		private CheckBox chkPosted => this.agj;
-		// .6's customer lookup: the pieces' akk (.9's invoice load moves the customer list to its value),
+		// .Toolbar's customer lookup: the pieces' akk (.InputEvents's invoice load moves the customer list to its value),
 		// as FrmSalesInvoice's save requires its customer lookup (boc) for a new record at the same
 		// place and its record load moves its customer list to boc's value.
 		private LookUpEdit lkCustomer => this.akk;
 		private string psOldInvoiceNo;
 		private string psNewNumber;
-		// .6's New step is FrmSalesInvoice's bvn line for line (FrmSalesInvoice.5.cs:383-404): the list it
-		// empties is biy's place, which bwv empties as .9's ClearSalesAmount empties agi (FrmSalesInvoice.9.cs:444,
-		// FrmSalesInvoiceC.9.cs:350) and cao swaps with bjo as ShowDocTypeList swaps agi with agp; the check
-		// set from pbTaxOnTotal is bgx's place, which FrmSalesInvoice's tax step reads where .10's reads aeq
-		// (FrmSalesInvoice.16.cs:757, FrmSalesInvoiceC.10.cs:158); the item tabs are bme's (aif, the Loads
+		// .Toolbar's New step is FrmSalesInvoice's bvn line for line (FrmSalesInvoice.Toolbar.cs:383-404): the list it
+		// empties is biy's place, which bwv empties as .InputEvents's ClearSalesAmount empties agi (FrmSalesInvoice.FormState.cs:444,
+		// FrmSalesInvoiceC.InputEvents.cs:350) and cao swaps with bjo as ShowDocTypeList swaps agi with agp; the check
+		// set from pbTaxOnTotal is bgx's place, which FrmSalesInvoice's tax step reads where .Totals's reads aeq
+		// (FrmSalesInvoice.SerialPanel.cs:757, FrmSalesInvoiceC.Totals.cs:158); the item tabs are bme's (aif, the Loads
 		// turn both to page 1 and back); the four totals are bmd, bma, bmc, bmb, which bwv zeroes in that
 		// order as ClearSalesAmount zeroes aie, aib, aid, aic (the names mislead: aib shows the discount).
 		private ListBox ts_Prefix => this.agi;
 		private CheckBox chkTaxOnTotal => this.aeq;
-		// .6's date boxes: the pieces' pickers. .6's new header takes its dates in the order .7's header
+		// .Toolbar's date boxes: the pieces' pickers. .Toolbar's new header takes its dates in the order .SaveLines's header
 		// update takes the pickers, column for column: the invoice, post and document dates (afu), the
 		// payment date (afv), the delivery date (agt) and the posting date (ags), between them the rate
 		// (pExchangeRate, abq), the description copy, the invoice flag, then the reference (psReference,
@@ -261,32 +261,32 @@ namespace LorveNia
 		private GridView gvSales => this.aih;
 		// The lines view whose filter the save clears so its checks and line save see every line: zt.
 		private DataView SalesDetailView => this.zt;
-		// The save's flag: aal, which .7's and .14-.16's writes read and LogError clears, as FrmSalesInvoice's save,
+		// The save's flag: aal, which .SaveLines's and .14-.SplitRows's writes read and LogError clears, as FrmSalesInvoice's save,
 		// its posting steps and Error_Proc share one flag (bca, under bClean and isSaveOk).
 		private bool fm_IsSaveOK { get => this.aal; set => this.aal = value; }
-		// .6's invoice number: bgk's place in FrmSalesInvoice's save (FrmSalesInvoice.5.cs:431, 514-545), the box
-		// bwv empties as ClearSalesAmount empties aed and into which the new-number step writes (FrmSalesInvoice.16.cs:130,
-		// FrmSalesInvoiceC.13.cs:150): aed.
+		// .Toolbar's invoice number: bgk's place in FrmSalesInvoice's save (FrmSalesInvoice.Toolbar.cs:431, 514-545), the box
+		// bwv empties as ClearSalesAmount empties aed and into which the new-number step writes (FrmSalesInvoice.SerialPanel.cs:130,
+		// FrmSalesInvoiceC.Delivery.cs:150): aed.
 		private TextBox tx_InvoiceNo => this.aed;
 		private ComboBox combPrefix = new ComboBox();
-		// .6's error marks: the form's error provider ww, which no other piece uses, as FrmSalesInvoice's
+		// .Toolbar's error marks: the form's error provider ww, which no other piece uses, as FrmSalesInvoice's
 		// toolbar clears its error provider (axq) at the same place.
 		private ErrorProvider errorProvider => this.ww;
-		// .6's rate box, marked when a currency has rate 1: the pieces' agc, whose Validated handler
-		// (.9's txtExchangeRate_Validated, arr) takes the rate into abq (pExchangeRate) and which
-		// .12's SetCurrencyRate fills.
+		// .Toolbar's rate box, marked when a currency has rate 1: the pieces' agc, whose Validated handler
+		// (.InputEvents's txtExchangeRate_Validated, arr) takes the rate into abq (pExchangeRate) and which
+		// .AccountCurrency's SetCurrencyRate fills.
 		private TextBox tx_ExchangeRate => this.agc;
 		private string psAccountID;
-		// The box the save's deposit check marks: bkx's place (FrmSalesInvoice.5.cs:492-497), the box UpdateTaxTotal
-		// fills with the bank total as .17's SetBankPaid (its twin line for line) fills txtBankAmt, alh.
+		// The box the save's deposit check marks: bkx's place (FrmSalesInvoice.Toolbar.cs:492-497), the box UpdateTaxTotal
+		// fills with the bank total as .DetailGrid's SetBankPaid (its twin line for line) fills txtBankAmt, alh.
 		private TextBox tx_Deposit => this.alh;
 		private bool fm_AcceptClick;
 		private bool fm_click;
-		// The invoice lines of .6 (the lines' grid source, cleared when no header is left): the
-		// designer's zt, the SalesDetail rows the item grids show and .7's SaveInvoiceLines writes.
+		// The invoice lines of .Toolbar (the lines' grid source, cleared when no header is left): the
+		// designer's zt, the SalesDetail rows the item grids show and .SaveLines's SaveInvoiceLines writes.
 		private DataView dtSales => this.zt;
-		// The save writes dtOrder and dtDueDate where FrmSalesInvoice's writes brn and bro (FrmSalesInvoice.5.cs:673),
-		// the pair its Load and record load set together as .3 and .9 set aok and aol (FrmSalesInvoiceC.9.cs:163-171).
+		// The save writes dtOrder and dtDueDate where FrmSalesInvoice's writes brn and bro (FrmSalesInvoice.Toolbar.cs:673),
+		// the pair its Load and record load set together as .Load and .InputEvents set aok and aol (FrmSalesInvoiceC.InputEvents.cs:163-171).
 		private DateTimePicker dtOrder => this.aok;
 		// The due date the save writes: aol ("dtmSalesDue"), the picker the invoice load fills from the header.
 		private DateTimePicker dtDueDate => this.aol;
@@ -296,9 +296,9 @@ namespace LorveNia
 		// same step runs there (azg, 41184 with 18031 and 36750, its scalar the header's 36886).
 		private OdbcCommand prMasterIDCommand => this.yl;
 		private OdbcCommand prMasterUpdateCommand => this.xo;
-		// The description the posting prefixes with the number: bjo's place (FrmSalesInvoice.5.cs:769-777), the box
-		// cao swaps with biy as .15's ShowDocTypeList swaps agp with agi, and whose text the customer entry sends
-		// under 4525 (FrmSalesInvoice.18.cs:570, FrmSalesInvoiceC.7.cs:342): agp.
+		// The description the posting prefixes with the number: bjo's place (FrmSalesInvoice.Toolbar.cs:769-777), the box
+		// cao swaps with biy as .Calculations's ShowDocTypeList swaps agp with agi, and whose text the customer entry sends
+		// under 4525 (FrmSalesInvoice.Cost.cs:570, FrmSalesInvoiceC.SaveLines.cs:342): agp.
 		private TextBox tx_Description => this.agp;
 		private OdbcCommand prGLCommand => this.ym;
 		private string pszDocumentNo { get => this.abx; set => this.abx = value; }
@@ -306,27 +306,27 @@ namespace LorveNia
 		private bool fm_AddNew;
 		private bool fm_AddNewParent;
 		private OdbcCommand cmdUpdateLastPrice => this.yq;
-		// The save's flag under .8's name: .6's fm_IsSaveOK (SaveRecord sets it, HandleSaveError, LogError, clears it).
+		// The save's flag under .Records's name: .Toolbar's fm_IsSaveOK (SaveRecord sets it, HandleSaveError, LogError, clears it).
 		private bool isSaveOk { get => this.fm_IsSaveOK; set => this.fm_IsSaveOK = value; }
 		private OdbcCommand cmdInsertLastPrice => this.yp;
-		// The item list of .8 (UpdateInventory finds a line's item in it for its unit and cost
-		// method): the designer's aej, the Inventory rows sorted by item, which .12 and .14 search.
+		// The item list of .Records (UpdateInventory finds a line's item in it for its unit and cost
+		// method): the designer's aej, the Inventory rows sorted by item, which .AccountCurrency and .Cost search.
 		private DataView dvItems => this.aej;
-		// The line cost of .8 (UpdateInventory resets it before its loop and writes it to each line
-		// after the line's stock steps): abn, which those steps (.14's CalculateCost and
-		// CalculateCost2, .15's Calc) set, as FrmInventoryReq's loop reads acyb and
+		// The line cost of .Records (UpdateInventory resets it before its loop and writes it to each line
+		// after the line's stock steps): abn, which those steps (.Cost's CalculateCost and
+		// CalculateCost2, .Calculations's Calc) set, as FrmInventoryReq's loop reads acyb and
 		// FrmSalesInvoicePOS's pdCost is its sb_ByValue's attj.
 		private double costAmount { get => this.abn; set => this.abn = value; }
 		private OdbcCommand cmdUpdateQuantity => this.yo;
-		// The invoice lines of .8 (UpdateInventory, the checks): zt, whose line columns .7 and .12
+		// The invoice lines of .Records (UpdateInventory, the checks): zt, whose line columns .SaveLines and .AccountCurrency
 		// read under the same ids (item, quantity, location, price, cost, line type, reference).
 		private DataView dvDetail => this.zt;
 		private DataRowView drvInvoice;
-		// The header view of .8: aek, whose columns .7 and .12 read under the same ids (invoice key,
+		// The header view of .Records: aek, whose columns .SaveLines and .AccountCurrency read under the same ids (invoice key,
 		// number, line id).
 		private DataView dvInvoice => this.aek;
-		// The serial lines of .8 (released or stamped by the save, their table dsSales.InventorySerial):
-		// the designer's afy, the InventorySerial rows .13 fills and deletes.
+		// The serial lines of .Records (released or stamped by the save, their table dsSales.InventorySerial):
+		// the designer's afy, the InventorySerial rows .Delivery fills and deletes.
 		private DataView dvSerial => this.afy;
 		private OdbcCommand cmdUpdateSerial => this.xq;
 		private CheckBox chkSerialDate = new CheckBox();
@@ -334,9 +334,9 @@ namespace LorveNia
 		private bool trackChanges;
 		private bool stateFlag1;
 		private LorveNia.ButtonEdit txtInvoiceNo => this.aoj;
-		// .8's names for the same two flags (its delete begins an edit unless one is set, as the pieces do).
+		// .Records's names for the same two flags (its delete begins an edit unless one is set, as the pieces do).
 		private bool isNew { get => this.aaf; set => this.aaf = value; }
-		// The restore puts the previous row's 18157 into lookupInvoice where FrmSalesInvoice's same step (.8:556)
+		// The restore puts the previous row's 18157 into lookupInvoice where FrmSalesInvoice's same step (.Records:556)
 		// puts it into its customer lookup (boc), the twin of akk (lkCustomer).
 		private LookUpEdit lookupInvoice => this.akk;
 		private string loadedInvoiceNo;
@@ -344,8 +344,8 @@ namespace LorveNia
 		private bool stateFlag2;
 		private bool stateFlag3;
 		private bool canNavigate;
-		// The ten commands .8 enlists before its stock steps: the ten that .14's CalculateCost and
-		// CalculateCost2 and .15's Calc and CreateSC run, in the order FrmInventoryReq enlists its
+		// The ten commands .Records enlists before its stock steps: the ten that .Cost's CalculateCost and
+		// CalculateCost2 and .Calculations's Calc and CreateSC run, in the order FrmInventoryReq enlists its
 		// same ten at the same place (acup, acut, acuv, acur, acus, acuk, acva, acvb, acvf, acve:
 		// the item's balance, the location row read and update, the item update, the balance row's
 		// write, the document's serials, the lots, the lots of a reference, a lot read again, a lot
@@ -371,12 +371,12 @@ namespace LorveNia
 		private OdbcCommand cmdDeleteInvoice => this.za;
 		private OdbcCommand cmdDeleteRelated => this.objInvoiceReferenceCommand;
 		private OdbcCommand cmdGetLastPrice => this.xk;
-		// .8's flag cleared before the stock steps: abr, CreateSC's mark that its insert command (xx)
+		// .Records's flag cleared before the stock steps: abr, CreateSC's mark that its insert command (xx)
 		// has the save's transaction, as FrmInventoryReq clears acxh at the same place for
 		// UpdateWarehouseQty.
 		private bool postingFlag { get => this.abr; set => this.abr = value; }
 		// The serial panel's grid view (ana) and the compound panel's view and rows (akq, agw), under
-		// .8's names (its delete steps of those panels).
+		// .Records's names (its delete steps of those panels).
 		private GridView gvSerial => this.ana;
 		private GridView gvSubDetail => this.akq;
 		private DataView dvSubDetail => this.agw;
@@ -386,12 +386,12 @@ namespace LorveNia
 		private int savedWidth => this.aaw;
 		private int savedHeight => this.aav;
 		// The closing saves the sizes under the keys (48660, 48651) under which the Load restores the
-		// popups aab and zz (FrmSalesInvoiceC.3.cs:455-456), and turns the tab control to its first page
-		// where FrmSalesInvoice's closing turns bgb (adu's twin, FrmSalesInvoice.9.cs:65).
+		// popups aab and zz (FrmSalesInvoiceC.Load.cs:455-456), and turns the tab control to its first page
+		// where FrmSalesInvoice's closing turns bgb (adu's twin, FrmSalesInvoice.FormState.cs:65).
 		private Popup pnlHeader => this.aab;
 		private Popup pnlDetail => this.zz;
 		private System.Windows.Forms.TabControl tabMain => this.adu;
-		// The layouts .8 saves and restores: the item grid ahg's main view ahl (InventoryR, on which the
+		// The layouts .Records saves and restores: the item grid ahg's main view ahl (InventoryR, on which the
 		// group-panel menu's reset item is added) and its level view ahh (SalesDetailR), as FrmSalesDemoRT
 		// saves its grid's main view kbx and level view kbp in that order; the history grid's view als.
 		private GridView gvItemList => this.ahl;
@@ -400,7 +400,7 @@ namespace LorveNia
 		// The column menu (aqw, on aih and ajj) clears sorting back to the sort columns the designer gives
 		// those views (anz, aoa), as FrmSalesInvoiceOnly's designer sorts its two views by colSeqNo and
 		// colSeqNoExt, which FrmSalesInvoiceOnlyC's same item puts back; the layout reset of ahl hides the
-		// cost columns the Load hides when pbIsCost is off (ahq, ahr, FrmSalesInvoiceC.3.cs:468-471).
+		// cost columns the Load hides when pbIsCost is off (ahq, ahr, FrmSalesInvoiceC.Load.cs:468-471).
 		private GridColumn colSortPrimary => this.anz;
 		private GridColumn colSortSecondary => this.aoa;
 		private GridColumn colCost => this.ahq;

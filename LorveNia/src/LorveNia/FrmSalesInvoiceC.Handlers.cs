@@ -54,7 +54,7 @@ namespace LorveNia
 		private void ast(object sender, EventArgs e) { this.CurrencyComboB_SelectedValueChanged(sender, e); }
 		private void asu(object sender, EventArgs e) { this.CurrencyComboB_Activated(sender, e); }
 		private void asz(object sender, EventArgs e) { this.UpdateDisplay_Event(sender, e); }
-		// agl's Click: the header's number button (AddButton_Click, .13's member after ata's
+		// agl's Click: the header's number button (AddButton_Click, .Delivery's member after ata's
 		// FillDeliveryFromSource, as the short names follow the order of the members).
 		private void atb(object sender, EventArgs e) { this.AddButton_Click(sender, e); }
 		private void avf(object sender, DevExpress.XtraReports.UserDesigner.DesignerLoadedEventArgs e) { this.ReportDesigner_DesignerLoaded(sender, e); }
@@ -102,15 +102,15 @@ namespace LorveNia
 		private void arb(object sender, EventArgs e) { this.tabControl_SelectedIndexChanged(sender, e); }
 		private void aub(object sender, EventArgs e) { this.dtpInvDt_ValueChanged(sender, e); }
 		// The serial view (ana), its serial lookup (anc), its sold check (ani) and its goods-receipt
-		// serial button (amx): the handlers of .13 for them.
+		// serial button (amx): the handlers of .Delivery for them.
 		private void ate(object sender, EventArgs e) { this.FillSerialButton_Click(sender, e); }
 		private void ati(object sender, EventArgs e) { this.ItemEditor_Leave(sender, e); }
 		private void atj(object sender, ClosedEventArgs e) { this.ItemEditor_Closed(sender, e); }
 		// The lookup's Enter (anc) marks the serial typed in as to be looked up when the editor is
-		// left or closed (ati, atj): .13's member after ItemEditor_Closed.
+		// left or closed (ati, atj): .Delivery's member after ItemEditor_Closed.
 		private void atk(object sender, EventArgs e) { this.ItemEditor_EditValueChanged(sender, e); }
 		// The serial panel's OK (amy, "serialOKButton"): the serial count becomes the line's quantity
-		// and the list shows again (.13's RefreshButton_Click, after atk), as FrmSalesDemoRT's
+		// and the list shows again (.Delivery's RefreshButton_Click, after atk), as FrmSalesDemoRT's
 		// SerialOk_Click does for its serial panel.
 		private void atl(object sender, EventArgs e) { this.RefreshButton_Click(sender, e); }
 		private void atn(object sender, CustomSummaryEventArgs e) { this.SummaryCustom(sender, e); }
@@ -118,15 +118,15 @@ namespace LorveNia
 		private void atp(object sender, RowCellStyleEventArgs e) { this.SerialView_RowCellStyle(sender, e); }
 		// FrmMain signals a toolbar command by setting the active screen's BackColor: the toolbar handler.
 		private void apy(object sender, EventArgs e) { this.ts_Operator_Click(sender, e); }
-		// The header list's position (aek) moved: the invoice now current is loaded (.9's
+		// The header list's position (aek) moved: the invoice now current is loaded (.InputEvents's
 		// CustomerCode_Leave, the member after PopulateJobs, arg), as FrmSalesInvoice's Change_Row
 		// loads the invoice its list moves to.
 		private void arh(object sender, EventArgs e) { this.CustomerCode_Leave(sender, e); }
 		// The button beside the name list (ago, "cmdEditBuyer"): switches between the name list (agi)
-		// and the text box over it (agp), .15's ShowDocTypeList (the member after UpdateAccountBalance).
+		// and the text box over it (agp), .Calculations's ShowDocTypeList (the member after UpdateAccountBalance).
 		private void atz(object sender, EventArgs e) { this.ShowDocTypeList(sender, e); }
 		// The compound panel's OK (agv, "compoundOKButton"): the lots' quantities become the line's
-		// (.15's StopClearmFormErrors), as FrmSalesDemoRT's SerialCsOk_Click does for its panel.
+		// (.Calculations's StopClearmFormErrors), as FrmSalesDemoRT's SerialCsOk_Click does for its panel.
 		private void aue(object sender, EventArgs e) { this.StopClearmFormErrors(sender, e); }
 	}
 }

@@ -47,7 +47,7 @@ namespace LorveNia
 			public const string SalesInvoice = nameof(SalesInvoice);
 		}
 
-		/// <summary>The unit/discount list shown under a detail cell (.17's names of its grid, view and code column).</summary>
+		/// <summary>The unit/discount list shown under a detail cell (.DetailGrid's names of its grid, view and code column).</summary>
 		private class UnitListGrid
 		{
 			internal GridControl gcList;
@@ -88,57 +88,57 @@ namespace LorveNia
 		private dsBank dsBank = new dsBank();
 		private DataRowView drvMaster;
 		private bool bAddMode { get => this.aaf; set => this.aaf = value; }
-		// The unit popup: the constructor's zx over the unit grid zw, on whose view and grid it wires .17's
+		// The unit popup: the constructor's zx over the unit grid zw, on whose view and grid it wires .DetailGrid's
 		// gvUnit_KeyDown and gvUnit_DoubleClick (avr, avs), which take the code column's value and close the
-		// popup; as FrmSalesInvoice's ShowUnitPopup fills bbi and shows bbj (FrmSalesInvoice.21.cs:810-846).
+		// popup; as FrmSalesInvoice's ShowUnitPopup fills bbi and shows bbj (FrmSalesInvoice.Lookups.cs:810-846).
 		private UnitListGrid ucUnitList => new UnitListGrid { gcList = this.zw.gridPopup, gvList = this.zw.viewPopup, colCode = this.zw.colId };
 		private BankDetailGrid ucBankDetail = new BankDetailGrid();
 		private Popup popupBankField;
 		private Popup popupUnit => this.zx;
 		private Popup popupBank => this.popupBankField ?? (this.popupBankField = new Popup(this.ucBankDetail));
-		// The lookup whose layout .8 keeps with the grids': the record lookup's grid aaa (its view), which the
+		// The lookup whose layout .Records keeps with the grids': the record lookup's grid aaa (its view), which the
 		// number box's lookup shows in aab, as FrmSalesInvoice keeps bbo.eg's layout with its grids' (bwn) and
-		// shows bbo in bbp (FrmSalesInvoice.9.cs:96, .23.cs:626).
+		// shows bbo in bbp (FrmSalesInvoice.FormState.cs:96, .SerialEntry.cs:626).
 		private LookupGrid lookupPopup => new LookupGrid { gvLookup = this.aaa.gridView1 };
 		private MemoryStream msItemListLayout = new MemoryStream();
 		private MemoryStream msItemStockLayout = new MemoryStream();
-		// The lines' grid under .6's, .8's and .17's names: the designer's aig (over zt), which .9's invoice
-		// load unbinds and binds again as .6's save and .8's delete do, and whose enabling is .17's
+		// The lines' grid under .Toolbar's, .Records's and .DetailGrid's names: the designer's aig (over zt), which .InputEvents's invoice
+		// load unbinds and binds again as .Toolbar's save and .Records's delete do, and whose enabling is .DetailGrid's
 		// SetDetailGridEnabled, as FrmSalesInvoice's save, record load and SetDetailGridEnabled use
 		// its lines' grid bmf.
 		private GridControl gridDetail => this.aig;
 		private GridControl gcDetail => this.aig;
 		private GridControl dgSales => this.aig;
 		// The form's mode, which the load takes from FrmMain.piFormNo (abb; 1 the invoice, whose
-		// number, dates and postings the pieces handle under abb == 1), under .6's name (its save).
+		// number, dates and postings the pieces handle under abb == 1), under .Toolbar's name (its save).
 		private int pInvoiceMode => this.abb;
 		private double mySubTotal, myRounding, nAmountTendered, pPreviousAmount, dTaxAmtOld;
-		// The save's deposit check and step (.6) test bda where FrmSalesInvoice's do (FrmSalesInvoice.5.cs:492),
-		// the header discount its tax step tests as .10's tests abf (FrmSalesInvoice.16.cs:757, FrmSalesInvoiceC.10.cs:158).
+		// The save's deposit check and step (.Toolbar) test bda where FrmSalesInvoice's do (FrmSalesInvoice.Toolbar.cs:492),
+		// the header discount its tax step tests as .Totals's tests abf (FrmSalesInvoice.SerialPanel.cs:757, FrmSalesInvoiceC.Totals.cs:158).
 		private double pDepositAmount => this.abf;
-		// .6's document total and tax: the totals .10's ash computes (abe, the invoice total shown in aic;
-		// abj, its tax shown in aid), which .7's customer entry sends as the invoice's amount and tax,
-		// as .6 sends its total to the customer's balance.
+		// .Toolbar's document total and tax: the totals .Totals's ash computes (abe, the invoice total shown in aic;
+		// abj, its tax shown in aid), which .SaveLines's customer entry sends as the invoice's amount and tax,
+		// as .Toolbar sends its total to the customer's balance.
 		private double myDocTotal { get => this.abe; set => this.abe = value; }
 		private double myTaxTotal { get => this.abj; set => this.abj = value; }
 		private string invoiceNo, psInvoiceNo, sFilterType;
-		// .6's reference, written with the new header where .7's header update writes abt (FrmSalesInvoiceC.Fields.cs).
+		// .Toolbar's reference, written with the new header where .SaveLines's header update writes abt (FrmSalesInvoiceC.Fields.cs).
 		private string psReference { get => this.abt; set => this.abt = value; }
 		private int iDetailRow, pEditRows, pAccountPeriod, pRows, menuMode, curRow, currPopupRow;
-		// .8's name for the panel shown (abd): after a cancel, the list (0) gets the screen's toolbar
+		// .Records's name for the panel shown (abd): after a cancel, the list (0) gets the screen's toolbar
 		// state and a detail panel only Delete, as ReturnToList and ListToDetail set them.
 		private int recordStatus => this.abd;
-		// The panel shown, which the toolbar's delete acts on (.6's name for abd: 0 the list, 2 the
+		// The panel shown, which the toolbar's delete acts on (.Toolbar's name for abd: 0 the list, 2 the
 		// serial panel, 3 the compound panel).
 		private int pWhich => this.abd;
-		// .17's quantity step takes the promotion when pTaxCalcType equals pTaxCalcAuto where FrmSalesInvoice's
-		// tests bea == bec (FrmSalesInvoice.22.cs:607): bea is the customer's price list (43905) its customer step
-		// reads (FrmSalesInvoice.9.cs:513), which .9's PopulateCustomerAddress reads into acj (FrmSalesInvoiceC.9.cs:439);
+		// .DetailGrid's quantity step takes the promotion when pTaxCalcType equals pTaxCalcAuto where FrmSalesInvoice's
+		// tests bea == bec (FrmSalesInvoice.DetailGrid.cs:607): bea is the customer's price list (43905) its customer step
+		// reads (FrmSalesInvoice.FormState.cs:513), which .InputEvents's PopulateCustomerAddress reads into acj (FrmSalesInvoiceC.InputEvents.cs:439);
 		// bec is two members on, as acl is from acj (acj, ack, acl in the first piece's order).
 		private string pTaxCalcType => this.acj;
 		private string pTaxCalcAuto => this.acl;
 		// The screen's toolbar state that the load sets (zq) and the pieces give back after a cancel,
-		// under .8's name (its cancel and delete) and .6's (its save).
+		// under .Records's name (its cancel and delete) and .Toolbar's (its save).
 		private RefreshToolbarText toolbarState => this.zq;
 		private RefreshToolbarText RecordButton => this.zq;
 		private ArrayList psConnectionType = new ArrayList();
@@ -149,9 +149,9 @@ namespace LorveNia
 		private System.Drawing.Color pbColorBackGround = FrmMain.pcSkillColor;
 		private bool fm_IsLocked => this.AmountIsReCalc;
 		// SavePayment writes its rows under pbAdd where FrmSalesInvoice's pCreateBankDetailData writes them under
-		// bClean, its save's flag (FrmSalesInvoice.8.cs:500): .6's fm_IsSaveOK.
+		// bClean, its save's flag (FrmSalesInvoice.SaveStock.cs:500): .Toolbar's fm_IsSaveOK.
 		private bool pbAdd => this.fm_IsSaveOK;
-		// .2's app and apq follow the positions of zt and afy (the constructor's wiring).
+		// .CellEdit's app and apq follow the positions of zt and afy (the constructor's wiring).
 		private DataView DVTerm => this.zt;
 		private DataView DVDis => this.afy;
 	}

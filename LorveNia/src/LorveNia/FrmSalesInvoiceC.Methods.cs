@@ -1,6 +1,6 @@
 // Methods FrmSalesInvoiceC's pieces call and no piece holds, written from their callers. Several
 // short names are the word-named methods of other pieces (joined here; the short names follow the
-// order of the members piece by piece: .9 from arb, .10 from ash, .13 from ata, .14 from att, .16
+// order of the members piece by piece: .InputEvents from arb, .Totals from ash, .Delivery from ata, .Cost from att, .SplitRows
 // from auf).
 namespace LorveNia
 {
@@ -17,22 +17,22 @@ namespace LorveNia
 		private void aua(string msg) { this.LogError(msg); }
 		private void ard(string code) { this.PopulateInvoiceHeader(code); }
 		private void asr(string currency) { this.SetCurrencyRate(currency); }
-		/// <summary>Before the record lookup shows or moves: pending changes saved or dropped (.8's
-		/// ConfirmPendingChanges, aqr by .8's member order: aqm CancelChanges .. aqs RefreshToolbar, aqu its
-		/// Closing), as FrmSalesInvoice's lookup runs bwj there (FrmSalesInvoice.23.cs:624).</summary>
+		/// <summary>Before the record lookup shows or moves: pending changes saved or dropped (.Records's
+		/// ConfirmPendingChanges, aqr by .Records's member order: aqm CancelChanges .. aqs RefreshToolbar, aqu its
+		/// Closing), as FrmSalesInvoice's lookup runs bwj there (FrmSalesInvoice.SerialEntry.cs:624).</summary>
 		private void aqr() { this.ConfirmPendingChanges(); }
 		private void arc() { this.DisplayRecordCount(); }
 		private void atq() { this.ReturnToList(); }
 		/// <summary>A change while neither adding nor editing begins the edit of the current invoice:
-		/// .6's RecordEdited (the member after the toolbar handler apy; it sets the edit flag aae and
+		/// .Toolbar's RecordEdited (the member after the toolbar handler apy; it sets the edit flag aae and
 		/// leaves save and restore on the toolbar), which nothing else calls.</summary>
 		private void apz() { this.RecordEdited(); }
 		private Popup PopPanel => this.zz;
 
-		/// <summary>An error while saving (.6's header insert and commit, .8's and .17's writes): .15's LogError
+		/// <summary>An error while saving (.Toolbar's header insert and commit, .Records's and .DetailGrid's writes): .Calculations's LogError
 		/// (aua: the save's flag cleared, the transaction rolled back, the message shown), as FrmSalesInvoice's
-		/// same steps run cau there (Error_Proc, LogError's twin line for line, FrmSalesInvoice.5.cs:930,
-		/// .6.cs:158, .20.cs:66).</summary>
+		/// same steps run cau there (Error_Proc, LogError's twin line for line, FrmSalesInvoice.Toolbar.cs:930,
+		/// .SaveHeader.cs:158, .Routines.cs:66).</summary>
 		private void HandleSaveError(string msg) { this.aua(msg); }
 		private void DisplayErrorMsg(string msg) { this.aua(msg); }
 		private void DBCommitTran(string msg) { this.HandleSaveError(msg); }
@@ -40,44 +40,44 @@ namespace LorveNia
 		// Print or preview with the chosen layout (ask), and the layout opened in the designer (avc).
 		private void PrintReport() { this.ask(); }
 
-		/// <summary>Entry on (a new record) or off (no record left): the detail grid (.17's
+		/// <summary>Entry on (a new record) or off (no record left): the detail grid (.DetailGrid's
 		/// SetDetailGridEnabled, avu), as FrmSalesInvoice runs its twin at the same places (cct: its
 		/// add bvn starts with cct(true), its save's empty list ends with cct(false)).</summary>
 		private void EnableEntry(bool state) { this.avu(state); }
 		private void SetControlsEnabled(bool state) { this.avu(state); }
 		/// <summary>Before the toolbar moves or adds: pending changes of a new or edited invoice with
-		/// lines are saved or, if the user says No, dropped (.8's ConfirmPendingChanges), as
+		/// lines are saved or, if the user says No, dropped (.Records's ConfirmPendingChanges), as
 		/// FrmSalesInvoice's toolbar runs its twin at the same places (bwj).</summary>
 		private void NavigateRecords() { this.ConfirmPendingChanges(); }
 		/// <summary>Restore, a declined add, a failed save or commit: the edits are dropped and the
-		/// invoice read again (.8's CancelChanges), as FrmSalesInvoice runs its twin at the same places
+		/// invoice read again (.Records's CancelChanges), as FrmSalesInvoice runs its twin at the same places
 		/// (bwd, Clean_bnClean, the member before daClean as CancelChanges is before
 		/// RejectCurrentEdit).</summary>
 		private void ShowOriginalData() { this.CancelChanges(); }
-		/// <summary>.8's delete of a line outside add and edit begins the edit as the pieces do (apz).</summary>
+		/// <summary>.Records's delete of a line outside add and edit begins the edit as the pieces do (apz).</summary>
 		private void BeginEdit() { this.apz(); }
 		/// <summary>No record left after a save, a delete or a cancel: the totals zeroed, the name list
-		/// and the number emptied (.9's ClearSalesAmount, are), as FrmSalesInvoice's save runs its twin
+		/// and the number emptied (.InputEvents's ClearSalesAmount, are), as FrmSalesInvoice's save runs its twin
 		/// at the same place (bwv, before cct(false)).</summary>
 		private void ClearHeader() { this.are(); }
 		private void ClearForm() { this.are(); }
 		private void RefreshList() { this.dvInvoice.Table?.AcceptChanges(); }
 
 		/// <summary>After a save, a cancel or a line's delete, the current invoice is read again into
-		/// the header and its lines, serial and compound rows (.9's PopulateInvoiceHeader, ard), as
+		/// the header and its lines, serial and compound rows (.InputEvents's PopulateInvoiceHeader, ard), as
 		/// FrmSalesInvoice's save reads its record again at the same place (bwt, PopulateInvoiceHeader's
 		/// twin: with no current row only the attachment mark is set).</summary>
 		private void LoadInvoice(string no) { this.ard(no); }
 		private void RefreshRecord(string no) { this.LoadInvoice(no); }
 
-		/// <summary>After a line's or the header's amounts change: the totals (.10's ash), and a change outside
+		/// <summary>After a line's or the header's amounts change: the totals (.Totals's ash), and a change outside
 		/// add and edit begins the edit (apz, RecordEdited), as FrmSalesInvoice's same steps run bye and bvm there
-		/// (UpdateTaxTotal = .17's SetBankPaid, OnDiscountAmountLeave = DistAmt_Changed, SelectPopupValue =
-		/// SelectUnit; FrmSalesInvoice.21.cs:111-117, 764, .22.cs:41-48), and FrmSalesInvoiceC_A's ApplyDetailAmount
+		/// (UpdateTaxTotal = .DetailGrid's SetBankPaid, OnDiscountAmountLeave = DistAmt_Changed, SelectPopupValue =
+		/// SelectUnit; FrmSalesInvoice.Lookups.cs:111-117, 764, .DetailGrid.cs:41-48), and FrmSalesInvoiceC_A's ApplyDetailAmount
 		/// (ApplyDiscountAmount's twin) ends with ash.</summary>
 		private void Cal_Tax() { this.ash(); }
 		private void Cal_HeaderTotal() { this.apz(); }
-		/// <summary>The save's totals before its checks: .10's ash (the invoice total abe and its tax
+		/// <summary>The save's totals before its checks: .Totals's ash (the invoice total abe and its tax
 		/// abj, myDocTotal and myTaxTotal), as FrmSalesInvoice's save runs its twin (bye,
 		/// CalculateAmount) at the same place; the subtotal is the total less its tax and rounding,
 		/// which NetAmount adds back.</summary>
@@ -87,60 +87,60 @@ namespace LorveNia
 			this.mySubTotal = this.myDocTotal - this.myTaxTotal - this.myRounding;
 		}
 		private void RecalculateTotals() { this.CalculateTotal(); }
-		/// <summary>After a line's discount is edited in the discount popup: the totals again (.10's
+		/// <summary>After a line's discount is edited in the discount popup: the totals again (.Totals's
 		/// ash), as the pieces run ash after a line's discount amount is edited (FrmSalesInvoiceC_A).</summary>
 		private void AutoCalc() { this.ash(); }
 		/// <summary>When the rate is not 1, after the header row takes the totals: the totals converted
-		/// by the rate (.10's asi, the member after ash), which the postings then send, as
+		/// by the rate (.Totals's asi, the member after ash), which the postings then send, as
 		/// FrmSalesInvoice's save runs its twin (byf, ReCalculateAmount, after bye) at the same place
 		/// when its rate is not 1.</summary>
 		private void ConvertCurrency() { this.asi(); }
-		/// <summary>The unit popup's second kind of line shows the line item's two units: .12's LoadItemUnitList
+		/// <summary>The unit popup's second kind of line shows the line item's two units: .AccountCurrency's LoadItemUnitList
 		/// (into adf), as FrmSalesInvoice's ShowUnitPopup, the same step line for line, runs bym there (GetComp,
-		/// LoadItemUnitList's twin line for line, FrmSalesInvoice.21.cs:828, .14.cs:675).</summary>
+		/// LoadItemUnitList's twin line for line, FrmSalesInvoice.Lookups.cs:828, .ReportData.cs:675).</summary>
 		private void Fill_Discount() { this.LoadItemUnitList(); }
 		/// <summary>The stock list is read the first time it is needed: the inventory page's loader (auy),
 		/// which the page and the detail's document button call for the same list.</summary>
 		private void LoadStockMaster() { this.auy(); }
 		/// <summary>The first lines view's amount editor: FrmSalesInvoiceC_A's ApplyDetailAmount, as FrmSalesInvoice's
-		/// DiscAmt_Validated and SetDiscAmt_Validated both run ApplyDiscountAmount (FrmSalesInvoice.22.cs:925-957;
+		/// DiscAmt_Validated and SetDiscAmt_Validated both run ApplyDiscountAmount (FrmSalesInvoice.DetailGrid.cs:925-957;
 		/// DetailAmount_EditValueChanged runs it for the second view).</summary>
 		private void SetItemTax(string value) { this.ApplyDetailAmount(value); }
-		/// <summary>.17's quantity step takes the line's promotion amount here: .16's avb (the volume discounts
+		/// <summary>.DetailGrid's quantity step takes the line's promotion amount here: .SplitRows's avb (the volume discounts
 		/// ahb by item, currency and quantity, which nothing else calls), as FrmSalesInvoice's same step runs
-		/// ccc there (FrmSalesInvoice.22.cs:609, CalculatePromotion: avb's twin line for line).</summary>
+		/// ccc there (FrmSalesInvoice.DetailGrid.cs:609, CalculatePromotion: avb's twin line for line).</summary>
 		private double GetItemTaxAmt(string productId, string currency, double quantity) { return this.avb(productId, currency, quantity); }
-		/// <summary>The item is listed and flagged as a stock item (.12's IsItemFlagSet, which nothing
+		/// <summary>The item is listed and flagged as a stock item (.AccountCurrency's IsItemFlagSet, which nothing
 		/// else calls), as FrmSalesInvoice tests an additional-cost line's item at the same place of its
 		/// stock loop (bIsItemInTable, checkItemNoExist: IsItemFlagSet's twin).</summary>
 		private bool IsInventoryItem(string itemCode) { return this.IsItemFlagSet(itemCode); }
 
 		// Checks before saving.
 		/// <summary>The last check outside invoice mode 1: the lines' amounts against their split rows
-		/// (agw, the compound panel's rows), split rows of items no longer listed dropped (.16's aug,
+		/// (agw, the compound panel's rows), split rows of items no longer listed dropped (.SplitRows's aug,
 		/// which nothing else calls), as FrmSalesInvoice ends the same block of checks with IfMasterOk
 		/// (cba), aug's twin, after its serial checks.</summary>
 		private bool CheckCostPrice() { return this.aug(); }
 
-		/// <summary>The save's deposit check: the ticked bank rows match the stored ones (.17's
+		/// <summary>The save's deposit check: the ticked bank rows match the stored ones (.DetailGrid's
 		/// SavePaymentTotalMatched), as FrmSalesInvoice's save runs cbs there (IsTaxTotalUnchanged, its
-		/// twin line for line, FrmSalesInvoice.5.cs:492).</summary>
+		/// twin line for line, FrmSalesInvoice.Toolbar.cs:492).</summary>
 		private bool CheckDeposit() { return this.SavePaymentTotalMatched(); }
 
 		/// <summary>Before the checks outside invoice mode 1: each line's item must be listed, the
-		/// two-unit lines need their second quantity, and empty lines are dropped (.12's
+		/// two-unit lines need their second quantity, and empty lines are dropped (.AccountCurrency's
 		/// ValidateItemRows, which nothing else calls), as FrmSalesInvoice checks its lines at the same
 		/// place (byv, checkItemNoEmpty: ValidateItemRows' twin).</summary>
 		private bool CheckDetails() { return this.ValidateItemRows(); }
-		/// <summary>The serial lines' quantity must match the serial numbers listed for them: .13's
+		/// <summary>The serial lines' quantity must match the serial numbers listed for them: .Delivery's
 		/// CheckSerialCount, which nothing else calls.</summary>
 		private bool CheckLotSerial() { return this.CheckSerialCount(); }
 		/// <summary>For a posted invoice, outside invoice mode 1: each lot line's quantity may not exceed
-		/// the stock of its lot reference (.16's auk, which nothing else calls), as FrmSalesInvoice checks
+		/// the stock of its lot reference (.SplitRows's auk, which nothing else calls), as FrmSalesInvoice checks
 		/// a posted invoice at the same place, second in the block (cbe, IfRefQtyOk, auk's twin).</summary>
 		private bool CheckPostedStock() { return this.auk(); }
 
-		/// <summary>The first check outside invoice mode 1: each lot line needs its lot reference (.16's
+		/// <summary>The first check outside invoice mode 1: each lot line needs its lot reference (.SplitRows's
 		/// auj, which nothing else calls), as FrmSalesInvoice's first check of the same block (cbd,
 		/// IfRefNoOk, auj's twin), before the posted invoice's lot stock (CheckPostedStock).</summary>
 		private bool CheckStockBalance() { return this.auj(); }
@@ -155,49 +155,49 @@ namespace LorveNia
 		private void AssignParameter() { this.avc(); }
 		private void UpdateMasterRecord() { this.UpdateInvoiceHeader(); }
 		/// <summary>After a new record is saved and its invoice read again: the header's pending edit is
-		/// cancelled and its row's changes rejected (.8's RejectCurrentEdit), as FrmSalesInvoice's save
+		/// cancelled and its row's changes rejected (.Records's RejectCurrentEdit), as FrmSalesInvoice's save
 		/// runs its twin at the same place under the same condition (bwe, daClean, after bwt when the
 		/// saved record was new).</summary>
 		private void MovementRecord() { this.RejectCurrentEdit(); }
 		/// <summary>After the header, for every invoice: the split rows of the compound panel (agw:
 		/// item, warehouse, location, lot reference, amount) are written, deleted, added, changed and
-		/// unchanged rows, each with the posted flag (.16's auh), as FrmSalesInvoice writes its
+		/// unchanged rows, each with the posted flag (.SplitRows's auh), as FrmSalesInvoice writes its
 		/// allocation rows (dvInventoryCS, with its posted flag) at the same place for every invoice
 		/// (cbb, DeleteSO: auh's twin) and the purchase mirror its compound rows right after the
 		/// header (FrmPurchaseOrderRG1C's SaveProductGroups).</summary>
 		private void SaveDetails() { this.auh(); }
 		private void SaveSerialDetails() { this.SaveSerialNumbers(); }
-		/// <summary>The deposit step of a posted invoice: the ticked bank rows are written back (.17's
+		/// <summary>The deposit step of a posted invoice: the ticked bank rows are written back (.DetailGrid's
 		/// SavePayment), as FrmSalesInvoice's save runs bwc there under the same condition
-		/// (pCreateBankDetailData, SavePayment's twin line for line, FrmSalesInvoice.5.cs:812); the
+		/// (pCreateBankDetailData, SavePayment's twin line for line, FrmSalesInvoice.Toolbar.cs:812); the
 		/// match check (CheckDeposit) ran before the transaction.</summary>
 		private void SaveDepositRecord() { this.SavePayment(); }
 		/// <summary>Last of a posted invoice's stock steps, after its lines and stock transaction lines:
 		/// the job or order lines the invoice's lines were taken from (their link column) get those
-		/// lines' quantities (.7's UpdateSourceLines), as FrmSalesInvoice's step at this place (bwa,
+		/// lines' quantities (.SaveLines's UpdateSourceLines), as FrmSalesInvoice's step at this place (bwa,
 		/// pUpdateStock: the linked stock lines' used quantity, keyed by the link) and the purchase
 		/// mirror's (FrmPurchaseOrderRG1C's aeoz, UpdateSourceLines' twin, run only for a posted
 		/// order after its lines).</summary>
 		private void UpdateCost() { this.UpdateSourceLines(); }
 		/// <summary>A posted invoice's lot split: each split row (written by SaveDetails) is taken out
-		/// of its lot's stock, which is checked first (.16's aui), as FrmSalesInvoice takes its
+		/// of its lot's stock, which is checked first (.SplitRows's aui), as FrmSalesInvoice takes its
 		/// allocation rows out of stock at the same place, right after its stock loop (cbc,
 		/// UpdateSOInventoryBuf: aui's twin). A row whose lot is short is logged (aua) and the
 		/// others go on, as aui does; it runs no write once the save has failed (aal).</summary>
 		private void UpdateLotSerial() { this.aui(); }
-		/// <summary>The invoice's lines are written (deleted, added and changed rows, .7's
+		/// <summary>The invoice's lines are written (deleted, added and changed rows, .SaveLines's
 		/// SaveInvoiceLines) with the posted flag add: after the stock and cost steps for a posted
 		/// invoice, so the lines keep their cost, or alone for an unposted one. The purchase mirror
 		/// does the same at the same places (FrmPurchaseOrderRG1C's SaveDetail(true/false)), as does
 		/// FrmSalesInvoice (SaveBackOrderDetails when posted, SaveInvoiceLines/Details when not).</summary>
 		private void UpdateQuantity(bool add) { this.SaveInvoiceLines(add); }
-		/// <summary>The stock transaction lines of a posted invoice, tagged with its number (.7's
+		/// <summary>The stock transaction lines of a posted invoice, tagged with its number (.SaveLines's
 		/// InsertTransactionLines: the header charges spread over the lines, then one line each),
 		/// as FrmSalesInvoice writes its lines with the number at the same place (SaveSalesDetails).</summary>
 		private void UpdateReference(string no) { this.InsertTransactionLines(no); }
-		/// <summary>The ledger posting of a posted invoice (.15's DocAmtAndDocCur, which nothing else
+		/// <summary>The ledger posting of a posted invoice (.Calculations's DocAmtAndDocCur, which nothing else
 		/// calls: the document line, the revenue groups, the discount and tax lines and, with perpetual
-		/// stock, the cost lines), its command (ya) enlisted in the save's transaction by .6 under its
+		/// stock, the cost lines), its command (ya) enlisted in the save's transaction by .Toolbar under its
 		/// name prARCommand just before; the other sales and purchase screens post their ledger at this
 		/// place under pbIsUpdateAC (FrmSalesInvoice's cam, FrmSalesInvoicePOS's PostGeneralLedger).</summary>
 		private void UpdateAccountPeriodBalance() { this.DocAmtAndDocCur(); }
@@ -205,7 +205,7 @@ namespace LorveNia
 		/// <summary>The customer's ledger entry of the invoice (InsertOutstandingRecord: reference, account,
 		/// remark, the row whose days set the due date).</summary>
 		private void GeneralLedgerInsert(string no, string account, string description, int position) { this.InsertOutstandingRecord(no, account, description, position); }
-		/// <summary>A posted line's quantity taken out of the item's stock and costed (.14's
+		/// <summary>A posted line's quantity taken out of the item's stock and costed (.Cost's
 		/// CalculateCost, the member the pieces hold for it: the quantity, the second quantity, the
 		/// item, the line type, and the line's reference as the lot filter; the cost it returns in abn
 		/// is costAmount, which UpdateInventory writes to the line), as FrmInventoryReq takes its lines
@@ -213,22 +213,22 @@ namespace LorveNia
 		/// A shortfall (it rolls back) or an error fails the save.</summary>
 		private void UpdateItemQuantity(double qty, double qty2, string itemCode, string lineType, string reference) { this.RunStockStep(() => this.CalculateCost(qty, qty2, itemCode, lineType, reference)); }
 		/// <summary>A posted line's quantities taken out of the item's stock row at the line's location
-		/// (.15's CreateSC, the member the pieces hold for it: the quantities, the location, the item;
+		/// (.Calculations's CreateSC, the member the pieces hold for it: the quantities, the location, the item;
 		/// it updates the row, or inserts it with the quantities negated), as FrmInventoryReq at the
 		/// same place (adir, UpdateWarehouseQty) and FrmSalesInvoicePOS (updateStockTrans,
 		/// sb_SaveSummary). An error fails the save.</summary>
 		private void UpdateLocationQuantity(double qty, double qty2, string location, string itemCode) { this.RunStockStep(() => this.CreateSC(qty, qty2, location, itemCode)); }
 		/// <summary>A line of an item costed by lot (cost method "4") with a lot reference: its
-		/// quantity is drawn from that lot's stock and costed at the lot's own cost (.14's
+		/// quantity is drawn from that lot's stock and costed at the lot's own cost (.Cost's
 		/// CalculateCost2, which nothing else calls), as FrmInventoryReq takes such an item at the same
-		/// place (reqSerial); by invoice (no reference), from the serials of the line's document (.15's
+		/// place (reqSerial); by invoice (no reference), from the serials of the line's document (.Calculations's
 		/// Calc, as FrmInventoryReq's UpdateSerialCost). The cost they return (abn, costAmount) is the
 		/// line's cost amount, which UpdateInventory writes. A shortfall (they roll back) or an error
 		/// fails the save.</summary>
 		private void UpdateStockByReference(double qty, string itemCode, string reference) { this.RunStockStep(() => this.CalculateCost2(qty, itemCode, reference)); }
 		private void UpdateStockByInvoice(double qty, string itemCode, string no) { this.RunStockStep(() => this.Calc(qty, itemCode, no)); }
-		/// <summary>Runs a stock step of .14/.15 in the save. The stock commands have
-		/// their connection from the load (.5's ConfigureOleDb) and are enlisted by UpdateInventory
+		/// <summary>Runs a stock step of .14/.Calculations in the save. The stock commands have
+		/// their connection from the load (.Commands's ConfigureOleDb) and are enlisted by UpdateInventory
 		/// (cmdSave1..10; CreateSC attaches xx itself). A step that throws closes its reader and fails
 		/// the save.</summary>
 		private void RunStockStep(Action step)
@@ -247,20 +247,20 @@ namespace LorveNia
 			}
 		}
 		/// <summary>The toolbar's delete on the serial panel (pWhich 2, the panel ListToDetail shows):
-		/// the focused serial row is removed (.8's DeleteSerialRow), as FrmSalesDemoRT's delete does
+		/// the focused serial row is removed (.Records's DeleteSerialRow), as FrmSalesDemoRT's delete does
 		/// for its serial panel (kfs).</summary>
 		private void DeletePOSRecord() { this.DeleteSerialRow(); }
 		/// <summary>On the compound panel (pWhich 3, Cost_SC_Calculate's): its focused row is removed
-		/// (.8's DeleteSubDetailRow), as FrmSalesDemoRT's kft does.</summary>
+		/// (.Records's DeleteSubDetailRow), as FrmSalesDemoRT's kft does.</summary>
 		private void DeleteMaterialChargeRecord() { this.DeleteSubDetailRow(); }
 
 		// Short-named steps of the loading and the header: those joined to the pieces' steps that the
 		// sibling screens call at the same places.
 		/// <summary>At the load, after the lookups are bound: the commands get their connection, text and
-		/// parameters (.5's ConfigureOleDb, which nothing else calls; it must run once), as
+		/// parameters (.Commands's ConfigureOleDb, which nothing else calls; it must run once), as
 		/// FrmSalesInvoice's load prepares its commands at the same place (bvj).</summary>
 		private void apw() { this.ConfigureOleDb(); }
-		/// <summary>Then the detail and serial commands of .6 (InitializeAdapter, which nothing else calls),
+		/// <summary>Then the detail and serial commands of .Toolbar (InitializeAdapter, which nothing else calls),
 		/// as FrmSalesInvoice's load sets up its second set at the same place (bvk).</summary>
 		private void apx() { this.InitializeAdapter(); }
 		/// <summary>After the header's save met a record changed by another user (rolled back): the
@@ -274,48 +274,48 @@ namespace LorveNia
 		private void are() { this.ClearSalesAmount(); }
 		private void arf() { this.PopulateCustomerAddress(); }
 		/// <summary>After an account is chosen (SelectAccount, after its address, arf): the lines
-		/// are filled from the account's jobs (.9's PopulateJobs, the member after
+		/// are filled from the account's jobs (.InputEvents's PopulateJobs, the member after
 		/// PopulateCustomerAddress).</summary>
 		private void arg(string account) { this.PopulateJobs(account); }
-		/// <summary>The print data of layouts 5/3 (false) and 11 (true): .12's SaveExtraInformation
-		/// (its first member, after .11's asl) fills agz's header and line tables for the current
+		/// <summary>The print data of layouts 5/3 (false) and 11 (true): .AccountCurrency's SaveExtraInformation
+		/// (its first member, after .ReportRows's asl) fills agz's header and line tables for the current
 		/// invoice.</summary>
 		private void asm(bool state) { this.SaveExtraInformation(state); }
 		/// <summary>After the load, an invoice's or the delivery fields' fill and on the second tab: the
-		/// amount boxes are formatted again (.12's FormatAmountTextBoxes). asv is one of .12's members
+		/// amount boxes are formatted again (.AccountCurrency's FormatAmountTextBoxes). asv is one of .AccountCurrency's members
 		/// (asn..asz: SetCurrencyRate is asr, its handlers aso, asp, ass..asu, asz), and of them only
 		/// FormatAmountTextBoxes and LoadItemUnitList take no argument and return nothing;
 		/// LoadItemUnitList needs a current line, which the end of the load may not have. The record
-		/// count is .9's arc (DisplayRecordCount), which tab 1 shows besides.</summary>
+		/// count is .InputEvents's arc (DisplayRecordCount), which tab 1 shows besides.</summary>
 		private void asv() { this.FormatAmountTextBoxes(); }
 		/// <summary>The delivery source combo (agg, its SelectedIndexChanged handler): the header's
-		/// delivery fields are filled again from the chosen source (.13's FillDeliveryFromSource,
+		/// delivery fields are filled again from the chosen source (.Delivery's FillDeliveryFromSource,
 		/// which nothing else calls; it switches on agg's index).</summary>
 		private void ata() { this.FillDeliveryFromSource(); }
-		/// <summary>F5 on the header, when the number button (agl) shows: a new number (.13's
+		/// <summary>F5 on the header, when the number button (agl) shows: a new number (.Delivery's
 		/// AddNewDocument, which that button's Click runs).</summary>
 		private void atc() { this.AddNewDocument(); }
-		/// <summary>The document button on a serial line: the serial panel for the line's item (.13's
+		/// <summary>The document button on a serial line: the serial panel for the line's item (.Delivery's
 		/// ListToDetail), as FrmSalesDemoRT's ShowSerialPanel.</summary>
 		private void ath() { this.ListToDetail(); }
-		/// <summary>On a compound line: the compound panel (.15's Cost_SC_Calculate), as
+		/// <summary>On a compound line: the compound panel (.Calculations's Cost_SC_Calculate), as
 		/// FrmSalesDemoRT's ShowSerialCsPanel.</summary>
 		private void aud() { this.Cost_SC_Calculate(); }
-		/// <summary>At an invoice's load: its serial rows (.13's SearchSerialByDocKey, the member after
-		/// ReturnToList, atq) and its compound rows (.15's LoadInventoryCS), as FrmSalesDemoCS loads
+		/// <summary>At an invoice's load: its serial rows (.Delivery's SearchSerialByDocKey, the member after
+		/// ReturnToList, atq) and its compound rows (.Calculations's LoadInventoryCS), as FrmSalesDemoCS loads
 		/// both at the same place (LoadWarehouseSerials, MakeCodeClick).</summary>
 		private void atr(string code) { this.SearchSerialByDocKey(code); }
 		private void auc(string code) { this.LoadInventoryCS(code); }
 		/// <summary>After the report designer saved a layout under a new name, and at the load of form 1:
-		/// .17's first two members, SelectFilterItem and FillFilterList (avd, ave by the member order that
-		/// .16 ends at avc and .17 goes on with avf ReportDesigner_DesignerLoaded, avg DistAmt_Changed ..
+		/// .DetailGrid's first two members, SelectFilterItem and FillFilterList (avd, ave by the member order that
+		/// .SplitRows ends at avc and .DetailGrid goes on with avf ReportDesigner_DesignerLoaded, avg DistAmt_Changed ..
 		/// avv gvDetail_CustomDrawCell): the layout list (acp, its copy acq) is read again and the new
 		/// name selected in the layout combo afx, on the first page only (adu), as the toolbar's report
 		/// steps work there.</summary>
 		private void avd(string name) { this.SelectFilterItem(name); }
 		private void ave(bool state) { this.FillFilterList(state); }
 		/// <summary>The detail grid takes input only when the list has a record (the load turns it off,
-		/// then on when records exist): .17's SetDetailGridEnabled, which FrmSalesInvoice calls at the
+		/// then on when records exist): .DetailGrid's SetDetailGridEnabled, which FrmSalesInvoice calls at the
 		/// same place (cct).</summary>
 		private void avu(bool state) { this.SetDetailGridEnabled(state); }
 	}
