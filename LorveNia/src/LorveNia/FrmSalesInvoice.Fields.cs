@@ -90,11 +90,11 @@ namespace LorveNia
 		private OdbcCommand azx = new OdbcCommand();
 		private OdbcCommand azy = new OdbcCommand();
 		private OdbcCommand azz = new OdbcCommand();
-		// The save's success flag under .8's name (bClean) and .20's (isSaveOk, which Error_Proc, cau,
+		// The save's success flag under .SaveStock's name (bClean) and .Routines's (isSaveOk, which Error_Proc, cau,
 		// clears): bca, which the save (bvo) sets and every posting step reads, as the comments of
-		// .17/.18 say their failures go to cau and stop the later writes of bca's save.
+		// .17/.Cost say their failures go to cau and stop the later writes of bca's save.
 		private bool bClean { get => this.bca; set => this.bca = value; }
-		// .8's flag cleared when it enlists the stock steps' commands: bdm, ExecuteDiscountCommand's
+		// .SaveStock's flag cleared when it enlists the stock steps' commands: bdm, ExecuteDiscountCommand's
 		// mark that its insert command (ayt) has the save's transaction, as FrmInventoryReq clears
 		// acxh at the same place and FrmSalesInvoiceC its abr.
 		private bool bNoDetailLines { get => this.bdm; set => this.bdm = value; }
@@ -587,15 +587,15 @@ namespace LorveNia
 		private CheckBox chkIssueDate = new CheckBox();
 		private ComboBox comboBox12 = new ComboBox();
 		private string currentDocNo;
-		// .20's Key_Enter (cav) is FrmSalesInvoiceC's dtpInvDt_ValueChanged (aub, the next member after
-		// LogError = Error_Proc, cau) line for line (FrmSalesInvoiceC.15.cs:858-890): its view and form
-		// number are aek and abb there, FrmSalesInvoice's bgr and bcw (FrmSalesInvoiceC.3.cs:104 and
-		// FrmSalesInvoice.cs:194 set abb and bcw from piFormNo; .20 tests another number, weaker); the
+		// .Routines's Key_Enter (cav) is FrmSalesInvoiceC's dtpInvDt_ValueChanged (aub, the next member after
+		// LogError = Error_Proc, cau) line for line (FrmSalesInvoiceC.Calculations.cs:858-890): its view and form
+		// number are aek and abb there, FrmSalesInvoice's bgr and bcw (FrmSalesInvoiceC.Load.cs:104 and
+		// FrmSalesInvoice.cs:194 set abb and bcw from piFormNo; .Routines tests another number, weaker); the
 		// pickers are afv, agt, ags there, bik, bkp, bko here (the Loads set them in that order,
-		// FrmSalesInvoiceC.3.cs:153-155, FrmSalesInvoice.2.cs:294-296); the add and edit flags aaf, aae
-		// are bbu, bbt (.6's RecordAdded sets aaf where bvn sets bbu); the two other flags aap, aao are
+		// FrmSalesInvoiceC.Load.cs:153-155, FrmSalesInvoice.Load.cs:294-296); the add and edit flags aaf, aae
+		// are bbu, bbt (.SaveHeader's RecordAdded sets aaf where bvn sets bbu); the two other flags aap, aao are
 		// bce, bcd (PopulateInvoiceHeader clears aap, aar, aao where bwt clears bce, bcg, bcd,
-		// FrmSalesInvoiceC.9.cs:132-134, FrmSalesInvoice.9.cs:219-221).
+		// FrmSalesInvoiceC.InputEvents.cs:132-134, FrmSalesInvoice.FormState.cs:219-221).
 		private DataView customerView => this.bgr;
 		private int docMode => this.bcw;
 		// The word-named pieces' names of the screen's datasets (bgv, bgl) and helper (bbq).
@@ -603,10 +603,10 @@ namespace LorveNia
 		private dsInventory dsSales => this.bgv;
 		private dsCommon ds_Sales_Inv_List => this.bgl;
 		private DateTimePicker dtpIssueDate = new DateTimePicker();
-		// The compound panel's rows (.20's dvInventoryCS, shown by gcInventoryCS/gvInventoryCS): .20's
+		// The compound panel's rows (.Routines's dvInventoryCS, shown by gcInventoryCS/gvInventoryCS): .Routines's
 		// StartState brings that panel up as panel 3 (formState, the panel shown: bcy, which
 		// ShowSerialPanel sets to 2 and OpenSerialEntry to 4 as they bring up theirs), and the
-		// toolbar's delete in panel 3 runs bwi, .8's pRemoveExtraLine, on these rows, as
+		// toolbar's delete in panel 3 runs bwi, .SaveStock's pRemoveExtraLine, on these rows, as
 		// FrmSalesInvoiceC's toolbar deletes the compound panel's row in its panel 3.
 		private DataView dvExtraLines => this.dvInventoryCS;
 		private DataView dvInventoryCS = new DataView();
@@ -616,10 +616,10 @@ namespace LorveNia
 		private GridControl gcInventoryCS = new GridControl();
 		private GeneralPurpose generalPurpose => this.bbq;
 		private Label gnetprice = new Label();
-		// .20's TotalPrice (cas) and ClearTotalPrice (cat) work on five amount boxes: the split payment's
+		// .Routines's TotalPrice (cas) and ClearTotalPrice (cat) work on five amount boxes: the split payment's
 		// five amounts, which caq totals with cas just before it brings their panel bjq up, car totals
 		// again while a record is added or changed, and cap, byy and the payment steps read, always in
-		// this order: bkc, bkb, bka, bjz, bkk (FrmSalesInvoice.19.cs:888-973, .15.cs:302-352). No twin
+		// this order: bkc, bkb, bka, bjz, bkk (FrmSalesInvoice.Posting.cs:888-973, .Checks.cs:302-352). No twin
 		// holds the two steps (weaker: by their callers; the steps treat the five alike). The total
 		// and the three labels cat empties (gnetprice, gsheet1-3) are in no other step.
 		private TextBox gprice1 => this.bkc;
@@ -640,14 +640,14 @@ namespace LorveNia
 		private bool isDocLoaded { get => this.bcd; set => this.bcd = value; }
 		private bool isDocNoChanged { get => this.bce; set => this.bce = value; }
 		private bool isEdit => this.bbt;
-		// .20's layout steps (cbf-cbm: LoadDocNo .. CloseSplash) are FrmSalesInvoiceC's aul-auu line for
-		// line (FrmSalesInvoiceC.16.cs:741-900): the resize step hides adu and sets aoj's height to aed's,
+		// .Routines's layout steps (cbf-cbm: LoadDocNo .. CloseSplash) are FrmSalesInvoiceC's aul-auu line for
+		// line (FrmSalesInvoiceC.SplitRows.cs:741-900): the resize step hides adu and sets aoj's height to aed's,
 		// the shown step selects aoj, the move step's flag is apj and the resize's early return tests
-		// apj and aaj. adu is bgb (FrmSalesInvoiceC.4.cs:375 shows adu again where SalesInvoices_SizeChanged
-		// shows bgb, FrmSalesInvoice.3.cs:311), aoj the number box brm (the Escape step) and aed bgk (the
+		// apj and aaj. adu is bgb (FrmSalesInvoiceC.Captions.cs:375 shows adu again where SalesInvoices_SizeChanged
+		// shows bgb, FrmSalesInvoice.Captions.cs:311), aoj the number box brm (the Escape step) and aed bgk (the
 		// box bwv empties as ClearSalesAmount empties aed); apj is buq (it gates cbj there as apj gates
-		// aup, FrmSalesInvoiceC.4.cs:364-370, FrmSalesInvoice.3.cs:304-307) and aaj bbw (cleared at the
-		// Load's end after byu as aaj after asv, FrmSalesInvoiceC.3.cs:524-526, FrmSalesInvoice.2.cs:701-702).
+		// aup, FrmSalesInvoiceC.Captions.cs:364-370, FrmSalesInvoice.Captions.cs:304-307) and aaj bbw (cleared at the
+		// Load's end after byu as aaj after asv, FrmSalesInvoiceC.Load.cs:524-526, FrmSalesInvoice.Load.cs:701-702).
 		private bool isInventoryShown { get => this.buq; set => this.buq = value; }
 		private bool isResizeAllowed => this.bbw;
 		private bool isSaveOk { get => this.bca; set => this.bca = value; }
@@ -659,14 +659,14 @@ namespace LorveNia
 		// The size the load keeps (bcq, bcp) and the labels' step saves the controls' sizes at.
 		private int originalHeight => this.bcp;
 		private int originalWidth => this.bcq;
-		// .8's name for the panel shown (bcy): its restore gives the list (0) the screen's toolbar
+		// .SaveStock's name for the panel shown (bcy): its restore gives the list (0) the screen's toolbar
 		// state and a serial panel only Delete, as CloseSerialPanel and ShowSerialPanel set them.
 		private int pWhoAmI => this.bcy;
 		private Panel pnlInventoryCS = new Panel();
 		private Popup popupInventory;
 		private SplitContainerControl splitContainerControl2 = new SplitContainerControl();
-		// The ten commands .8's pCreateTickSalesTable enlists before its stock steps (their one use
-		// there): the ten that those steps, .17's LocalStockOut and LocalStockIn and .18's
+		// The ten commands .SaveStock's pCreateTickSalesTable enlists before its stock steps (their one use
+		// there): the ten that those steps, .LocalStock's LocalStockOut and LocalStockIn and .Cost's
 		// CalculateCost and ExecuteDiscountCommand, run (ayt enlists itself), named in the order
 		// FrmInventoryReq enlists its same ten at the same place (the item's balance, the location
 		// row read and update, the item update, the balance row's write, the document's serials,

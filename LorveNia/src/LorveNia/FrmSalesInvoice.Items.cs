@@ -565,12 +565,12 @@ namespace LorveNia
 			this.bps.Enter += new System.EventHandler(this.bps_Enter);
 			this.comboBox12.SelectedIndexChanged += new System.EventHandler(this.cbPaymentType_SelectedIndexChanged);
 			// The number box brm: FrmSalesInvoiceC's designer wires its number box aoj's Click, KeyDown,
-			// KeyPress and Validating (FrmSalesInvoiceC.axaml.cs:902-907) to the twins of .23's
+			// KeyPress and Validating (FrmSalesInvoiceC.axaml.cs:902-907) to the twins of .SerialEntry's
 			// NumberButton_ButtonClick, NumberEdit_KeyDown and NumberEdit_KeyPress (ShowCustomerPopup_Click,
 			// CustomerCode_KeyDown, CustomerCode_KeyPress, FrmSalesInvoiceC_A.cs:378-489, line for line) and
 			// of NumberEdit_Leave (CustomerCode_Validating, :582-609: the typed number applied or gone to);
 			// NumberEdit_Leave takes plain EventArgs, so it goes on Leave as its name says (weaker), and
-			// .23's empty NumberEdit_Validating is left unwired.
+			// .SerialEntry's empty NumberEdit_Validating is left unwired.
 			this.brm.Click += new System.EventHandler(this.NumberButton_ButtonClick);
 			this.brm.KeyDown += new KeyEventHandler(this.NumberEdit_KeyDown);
 			this.brm.KeyPress += new KeyPressEventHandler(this.NumberEdit_KeyPress);
@@ -578,10 +578,10 @@ namespace LorveNia
 			// The four totals bmd, bma, bmc, bmb (bwv zeroes them where ClearSalesAmount zeroes aie, aib,
 			// aid, aic): FrmSalesInvoiceC's designer wires the four's KeyDown to arv, aib's KeyPress to aru
 			// and Validated to avg, aid's KeyPress to art and Validated to awo (FrmSalesInvoiceC.axaml.cs:
-			// 2606-2654), whose bodies are .10's HandleString_KeyDown, HandleText_KeyPress (its flag bci
-			// is aat), HandleString_KeyPress (FrmSalesInvoiceC.9.cs:768-815 = FrmSalesInvoice.10.cs:374-427),
-			// .21's OnDiscountAmountLeave (DistAmt_Changed, the typed amount spread over the lines) and
-			// .23's Detail_Changed (bye where awo runs ash) line for line.
+			// 2606-2654), whose bodies are .InputEvents's HandleString_KeyDown, HandleText_KeyPress (its flag bci
+			// is aat), HandleString_KeyPress (FrmSalesInvoiceC.InputEvents.cs:768-815 = FrmSalesInvoice.InputEvents.cs:374-427),
+			// .Lookups's OnDiscountAmountLeave (DistAmt_Changed, the typed amount spread over the lines) and
+			// .SerialEntry's Detail_Changed (bye where awo runs ash) line for line.
 			foreach (TextBox total in new TextBox[] { this.bmd, this.bma, this.bmc, this.bmb })
 			{
 				total.KeyDown += new KeyEventHandler(this.HandleString_KeyDown);
@@ -591,21 +591,21 @@ namespace LorveNia
 			this.bmc.KeyPress += new KeyPressEventHandler(this.HandleString_KeyPress);
 			this.bmc.Validated += new System.EventHandler(this.Detail_Changed);
 			// The reference number bgk: FrmSalesInvoiceC's designer wires aed's KeyDown, KeyPress and MouseDown
-			// to ary, arx, arz (FrmSalesInvoiceC.axaml.cs:1076-1078), whose bodies are .10's HandleLookup_KeyDown
+			// to ary, arx, arz (FrmSalesInvoiceC.axaml.cs:1076-1078), whose bodies are .InputEvents's HandleLookup_KeyDown
 			// (F5 with bjg shown where ary's F5 needs agl), HandleString_KeyPress and Form_MouseDown (a right
-			// click focuses bgk as arz focuses aed) (FrmSalesInvoiceC.9.cs:827-872).
+			// click focuses bgk as arz focuses aed) (FrmSalesInvoiceC.InputEvents.cs:827-872).
 			this.bgk.KeyDown += new KeyEventHandler(this.HandleLookup_KeyDown);
 			this.bgk.KeyPress += new KeyPressEventHandler(this.HandleString_KeyPress);
 			this.bgk.MouseDown += new MouseEventHandler(this.Form_MouseDown);
-			// The payment date bik runs .20's Key_Enter (cav), as FrmSalesInvoiceC's designer wires its
+			// The payment date bik runs .Routines's Key_Enter (cav), as FrmSalesInvoiceC's designer wires its
 			// twin aub on afv's ValueChanged (FrmSalesInvoiceC.axaml.cs:1255).
 			this.bik.ValueChanged += new System.EventHandler(this.Key_Enter);
 			// The date pickers bij, bik, bkp, bko (the Loads set afu, afv, agt, ags and these in the same
-			// place, FrmSalesInvoiceC.3.cs:153-155, FrmSalesInvoice.2.cs:294-296): FrmSalesInvoiceC's designer
+			// place, FrmSalesInvoiceC.Load.cs:153-155, FrmSalesInvoice.Load.cs:294-296): FrmSalesInvoiceC's designer
 			// wires them (FrmSalesInvoiceC.axaml.cs:1059-1063, 1117-1121, 1219-1223, 1255-1260) to asg, asu,
-			// arp, arj, ari, arl, whose bodies are .10's Date_ValueChanged (bik kept from before bij),
-			// bps_Enter (.15, the input mark bce set), GrdCol_KeyDown, Form_KeyUp, HandleDate_KeyPress and
-			// Form_MouseMove line for line (FrmSalesInvoiceC.9.cs:640-723, 951-971, .12.cs:753-756).
+			// arp, arj, ari, arl, whose bodies are .InputEvents's Date_ValueChanged (bik kept from before bij),
+			// bps_Enter (.Checks, the input mark bce set), GrdCol_KeyDown, Form_KeyUp, HandleDate_KeyPress and
+			// Form_MouseMove line for line (FrmSalesInvoiceC.InputEvents.cs:640-723, 951-971, .AccountCurrency.cs:753-756).
 			foreach (DateTimePicker date in new DateTimePicker[] { this.bij, this.bkp, this.bko })
 			{
 				date.ValueChanged += new System.EventHandler(this.Date_ValueChanged);
@@ -622,9 +622,9 @@ namespace LorveNia
 			// The check boxes bgx, checkBox1 and the posted box bja: FrmSalesInvoiceC's designer wires aeq,
 			// checkBox1 and agj (bwt clears bcg before bja as PopulateInvoiceHeader clears aar before agj)
 			// on Enter, KeyPress, Leave, MouseDown and CheckedChanged to ase, asa, asf, asb and asc (agj:
-			// asd) (FrmSalesInvoiceC.axaml.cs:1136-1140, 1187-1191, 1205-1209), whose bodies are .10's
+			// asd) (FrmSalesInvoiceC.axaml.cs:1136-1140, 1187-1191, 1205-1209), whose bodies are .InputEvents's
 			// CheckBox_GotFocus, CheckBox_KeyPress, CheckBox_Leave, CheckBox_MouseMove, CheckBox_LostFocus
-			// and CheckBoxPrint_LostFocus (its warning reads bja) (FrmSalesInvoiceC.9.cs:874-944).
+			// and CheckBoxPrint_LostFocus (its warning reads bja) (FrmSalesInvoiceC.InputEvents.cs:874-944).
 			foreach (CheckBox checkBox in new CheckBox[] { this.bgx, this.bja, this.checkBox1 })
 			{
 				checkBox.Enter += new System.EventHandler(this.CheckBox_GotFocus);
@@ -641,9 +641,9 @@ namespace LorveNia
 			this.KeyPreview = true;
 			this.Name = "FrmSalesInvoice";
 			this.Load += new System.EventHandler(this.FrmSalesInvoice_Load);
-			// FrmSalesInvoiceC's designer wires Activated to apv, whose body is .3's SalesInvoices_SizeChanged
-			// line for line (FrmSalesInvoiceC.4.cs:357-377, FrmSalesInvoice.3.cs:299-320; no form SizeChanged
-			// there, the Load attaches the resize step cbj as FrmSalesInvoiceC.3.cs:453 attaches aup); the
+			// FrmSalesInvoiceC's designer wires Activated to apv, whose body is .Captions's SalesInvoices_SizeChanged
+			// line for line (FrmSalesInvoiceC.Captions.cs:357-377, FrmSalesInvoice.Captions.cs:299-320; no form SizeChanged
+			// there, the Load attaches the resize step cbj as FrmSalesInvoiceC.Load.cs:453 attaches aup); the
 			// pickers' and bgk's handlers below are not the form's.
 			this.Activated += new System.EventHandler(this.SalesInvoices_SizeChanged);
 			this.Closing += new System.ComponentModel.CancelEventHandler(this.bwm);

@@ -1,6 +1,6 @@
 // The pieces call FrmSalesInvoice's steps by their short names, while the word-named pieces hold
 // them under other names. Paired by signature and declaration order (the short names follow the
-// order of the members: bvk..bvo and bwj..bwx hold their places in .5 and .9, the steps between
+// order of the members: bvk..bvo and bwj..bwx hold their places in .Toolbar and .FormState, the steps between
 // them are the members of the pieces in between, in order).
 namespace LorveNia
 {
@@ -86,9 +86,9 @@ namespace LorveNia
 	}
 }
 
-// .8's names of the form's members (its views, grids, number box and flags), joined to the members
+// .SaveStock's names of the form's members (its views, grids, number box and flags), joined to the members
 // the designer piece creates and the Load fills, by the type, the table, the columns each reads, and
-// the order of use in .5's save and .9's bwt and in FrmSalesInvoicePOS's same steps (cancelEdit,
+// the order of use in .Toolbar's save and .FormState's bwt and in FrmSalesInvoicePOS's same steps (cancelEdit,
 // deleteRecord: the lines' grid detached while the tables change and reattached to the lines, the
 // list emptied or the shown record loaded again by the number box's text).
 namespace LorveNia
@@ -101,13 +101,13 @@ namespace LorveNia
 	public partial class FrmSalesInvoice
 	{
 		// The invoices (bgr, on Sales, whose position the toolbar moves) and their lines (bbg, on
-		// SalesDetail, which bwt loads): .8's empty branch (lines cleared, cct(false), number
-		// reset) is .5's save's after the last record goes, and its lines carry the item (4542),
-		// unit (18387), user type (33108) and 53722 values that .10 copies into bbg's rows.
+		// SalesDetail, which bwt loads): .SaveStock's empty branch (lines cleared, cct(false), number
+		// reset) is .Toolbar's save's after the last record goes, and its lines carry the item (4542),
+		// unit (18387), user type (33108) and 53722 values that .InputEvents copies into bbg's rows.
 		private DataView dvSalesTable => this.bgr;
 		private DataView dvSales => this.bbg;
-		// The items (bgq, on Inventory, sorted on the key its Find takes): .17's stock step finds
-		// the line's item in bgq, and .25 reads 18387 from bgq's row as .8 does.
+		// The items (bgq, on Inventory, sorted on the key its Find takes): .LocalStock's stock step finds
+		// the line's item in bgq, and .SheetImport reads 18387 from bgq's row as .SaveStock does.
 		private DataView dvClassification => this.bgq;
 		// The serials (bio, on InventorySerial, shown by boh/boi; bcy 2 opens them and makes bwg,
 		// pRemoveSalesLine, the delete step) and the serial quantities (buh, on
@@ -118,46 +118,46 @@ namespace LorveNia
 		private GridView gvwSalesLines => this.boi;
 		private DataView dvStockLines => this.buh;
 		private GridView gvwStockLines => this.bqb;
-		// The lines' view and grid: .5's save closes bmg's editor first, and detaches bmf from bbg
-		// while rows are written and binds it to bbg again, where .8 sets bdsSales's DataSource to
+		// The lines' view and grid: .Toolbar's save closes bmg's editor first, and detaches bmf from bbg
+		// while rows are written and binds it to bbg again, where .SaveStock sets bdsSales's DataSource to
 		// null and to dvSales (weaker: named as a binding source; no binding source is in any
 		// piece, and bdsSales's only use is that data source).
 		private GridView gvwSales => this.bmg;
 		private GridControl bdsSales => this.bmf;
-		// .20's name of the lines (detailView) and their grid (gcDetail): its save checks (cba,
-		// cbd, cbe, which .5's save runs) walk the lines by the user type (33108) and the 17936
-		// value with .8's user types (33088, 33145), and its allocation step writes the summed
+		// .Routines's name of the lines (detailView) and their grid (gcDetail): its save checks (cba,
+		// cbd, cbe, which .Toolbar's save runs) walk the lines by the user type (33108) and the 17936
+		// value with .SaveStock's user types (33088, 33145), and its allocation step writes the summed
 		// quantity back into the current line and works the amounts out again (bye, over bbg),
-		// and rebinds gcDetail as .9's bwt rebinds bmf (weaker: .20's other columns are named in
+		// and rebinds gcDetail as .FormState's bwt rebinds bmf (weaker: .Routines's other columns are named in
 		// plain words no other piece uses, and the lines' table it finds rows in is named by a
 		// hidden id).
 		private DataView detailView => this.bbg;
 		private GridControl gcDetail => this.bmf;
-		// The number box (brm): .5 asks about set transactions when it has the focus where .8
+		// The number box (brm): .Toolbar asks about set transactions when it has the focus where .SaveStock
 		// removes a line only when it has not, and selects it after a save; the shown number
-		// (bdo), which .5's save empties where .8 empties pLocalRefNo1.
+		// (bdo), which .Toolbar's save empties where .SaveStock empties pLocalRefNo1.
 		private ButtonEdit btnLocalRefNo => this.brm;
 		private string pLocalRefNo1 { get => this.bdo; set => this.bdo = value; }
-		// The document type (bcw), the customer lookup (boc) and the panel beside it (bjk): .5's
-		// save ends with "if bcw is 2, boc disabled and bjk hidden" where .8's restore and delete
+		// The document type (bcw), the customer lookup (boc) and the panel beside it (bjk): .Toolbar's
+		// save ends with "if bcw is 2, boc disabled and bjk hidden" where .SaveStock's restore and delete
 		// end with "if pFormMode is 2, oldRefNoButtonEdit disabled and pnlSummary hidden"; the
-		// restore puts the previous invoice's 18157 value, the customer (.13 finds it in the
-		// customers, .6 and .18 pass bdr under that id), into oldRefNoButtonEdit.
+		// restore puts the previous invoice's 18157 value, the customer (.PrintRows finds it in the
+		// customers, .SaveHeader and .Cost pass bdr under that id), into oldRefNoButtonEdit.
 		private int pFormMode { get => this.bcw; set => this.bcw = value; }
 		private LookUpEdit oldRefNoButtonEdit => this.boc;
 		private System.Windows.Forms.Panel pnlSummary => this.bjk;
-		// The current invoice row that .5's save takes (bbh) before it runs the steps, the cost
-		// .17/.18's stock steps leave (bdi, which .19 resets and sums the same way), and the
-		// customer that .5's save takes from the invoice (bdr), which .6's and .18's writes pass
-		// under the same id (18157) as .8's rate commands take pszRefNo, and which .10's price
+		// The current invoice row that .Toolbar's save takes (bbh) before it runs the steps, the cost
+		// .17/.Cost's stock steps leave (bdi, which .Posting resets and sums the same way), and the
+		// customer that .Toolbar's save takes from the invoice (bdr), which .SaveHeader's and .Cost's writes pass
+		// under the same id (18157) as .SaveStock's rate commands take pszRefNo, and which .InputEvents's price
 		// read (ayh, sqlGetRate below) takes from the invoice's 18157 value.
 		private DataRowView drvSalesTable { get => this.bbh; set => this.bbh = value; }
 		private double dBaseNetAmt { get => this.bdi; set => this.bdi = value; }
 		private string pszRefNo { get => this.bdr; set => this.bdr = value; }
-		// The form's flags, in the order .8's restore and delete reset them and .5's save resets
+		// The form's flags, in the order .SaveStock's restore and delete reset them and .Toolbar's save resets
 		// its own (bbu, bbt, bcd, bce, bcf, bcg false; bcb true): adding (bbu) and editing (bbt),
-		// as .8's delete calls needAddOrChange (bvm) unless either is set, as .24 does, and a
-		// removed line sets editing as bvm does; the idle flag (bcb) that a save and .8's delete
+		// as .SaveStock's delete calls needAddOrChange (bvm) unless either is set, as .FindItem does, and a
+		// removed line sets editing as bvm does; the idle flag (bcb) that a save and .SaveStock's delete
 		// clear at their start. bDDOEvent, bRefreshRef, bRefreshEvent and btnDelete are joined to
 		// bcd, bce, bcf and bcg by that order only (weaker).
 		private bool bShowAll { get => this.bbu; set => this.bbu = value; }
@@ -168,9 +168,9 @@ namespace LorveNia
 		private bool btnDelete { get => this.bcg; set => this.bcg = value; }
 		private bool bIdle { get => this.bcb; set => this.bcb = value; }
 
-		// The commands .8's steps fill, joined to the commands .4's PrepareCommands (run by the
+		// The commands .SaveStock's steps fill, joined to the commands .Commands's PrepareCommands (run by the
 		// Load through bvj) sets up with the same parameter ids in the same order, which no other
-		// piece runs: the item's price for the customer (ayh: 4542, 18157, as .10 reads it), its
+		// piece runs: the item's price for the customer (ayh: 4542, 18157, as .InputEvents reads it), its
 		// insert (azl: 18361, 4542, 18157, 36750) and update (azm: 18361, 36750, then the keys
 		// 4542, 18157; which of the two is the insert rests on that order, weaker), the
 		// additional cost (azk: 53073, 53068, 4542), the serials (ayo: 36834, 18031, 50454, 50447,

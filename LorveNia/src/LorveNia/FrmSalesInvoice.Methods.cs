@@ -30,10 +30,10 @@ namespace LorveNia
 		/// <summary>The toolbar state of the form (bbd) under the name the line pieces use.</summary>
 		private LorveNiaEnum.RefreshToolbarText whichToolStrip => this.bbd;
 
-		// The invoice list's position (bgr) moved: the constructor's Change_Row is .10's Form_Activated
+		// The invoice list's position (bgr) moved: the constructor's Change_Row is .InputEvents's Form_Activated
 		// (the shown invoice loaded again while bcb is set), as FrmSalesInvoiceC runs CustomerCode_Leave
 		// (arh) on its list's PositionChanged, Form_Activated's body line for line
-		// (FrmSalesInvoiceC.9.cs:627-634, FrmSalesInvoice.10.cs:192-198).
+		// (FrmSalesInvoiceC.InputEvents.cs:627-634, FrmSalesInvoice.InputEvents.cs:192-198).
 		private void Change_Row(object sender, EventArgs e) { this.Form_Activated(sender, e); }
 
 		/// <summary>
@@ -77,8 +77,8 @@ namespace LorveNia
 			this.bmf.RefreshDataSource();
 		}
 
-		// .20's LoadDocument stands where FrmSalesInvoiceC's twins of Key_Enter, ShowLastNumber and
-		// ShowMissingNumber call apz, RecordEdited (FrmSalesInvoiceC.15.cs:863, .16.cs:800-806, 852-855),
+		// .Routines's LoadDocument stands where FrmSalesInvoiceC's twins of Key_Enter, ShowLastNumber and
+		// ShowMissingNumber call apz, RecordEdited (FrmSalesInvoiceC.Calculations.cs:863, .SplitRows.cs:800-806, 852-855),
 		// whose twin here is bvm.
 		private void LoadDocument() { this.bvm(); }
 
@@ -95,9 +95,9 @@ namespace LorveNia
 			this.gcInventoryCS.DataSource = this.dvInventoryCS;
 		}
 
-		// The restore and delete steps of .8 show the record again by the number box's text where
-		// .5's save does with bwt (which loads the current invoice's lines, serials and allocation
-		// rows by that number), and, when no invoice is left, zero the shown totals where .5's save
+		// The restore and delete steps of .SaveStock show the record again by the number box's text where
+		// .Toolbar's save does with bwt (which loads the current invoice's lines, serials and allocation
+		// rows by that number), and, when no invoice is left, zero the shown totals where .Toolbar's save
 		// runs bwv after clearing the lines (weaker: by that place only), as FrmSalesInvoicePOS's
 		// cancelEdit loads the shown number again (retrieve) or clears the screen.
 		private void bLoadRecordForCurrentRefNo(string refNo) { this.bwt(refNo); }
@@ -127,9 +127,9 @@ namespace LorveNia
 			this.gvwStockLines.RefreshData();
 		}
 
-		// The stock steps of a sales line that .8's pCreateTickSalesTable runs, under its names: the
-		// pieces hold them in .17 and .18, in the short-name order (cah-cak) beside .16's cag and
-		// .18's cal, with the same arguments and the same hidden ids (item 4542, location 18279,
+		// The stock steps of a sales line that .SaveStock's pCreateTickSalesTable runs, under its names: the
+		// pieces hold them in .LocalStock and .Cost, in the short-name order (cah-cak) beside .SerialPanel's cag and
+		// .Cost's cal, with the same arguments and the same hidden ids (item 4542, location 18279,
 		// the 17936 value, the 18031 reference), as FrmSalesInvoiceC's save runs its twins
 		// (CalculateCost, CreateSC, CalculateCost2, Calc): the quantities taken out of the item's
 		// lots and costed (LocalStockOut), out of the item's location row (ExecuteDiscountCommand),
