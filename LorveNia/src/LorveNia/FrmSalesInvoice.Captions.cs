@@ -300,11 +300,11 @@ namespace LorveNia
         {
             bwr(sender, e);
             // Runs only while buq is set and the main form is not maximized. buq is cleared before
-            // cbj is called, so cbj runs at most once even if it causes another SizeChanged.
+            // FrmSalesInvoice_SizeChanged is called, so FrmSalesInvoice_SizeChanged runs at most once even if it causes another SizeChanged.
             if (buq == true && FrmMain.pbIsMaximized == false)
             {
                 buq = false;
-                cbj(sender, e);
+                FrmSalesInvoice_SizeChanged(sender, e);
             }
 
             // Sets bgb visible again on each resize if it was hidden.

@@ -645,8 +645,8 @@ namespace LorveNia
 		// the shown step selects aoj, the move step's flag is apj and the resize's early return tests
 		// apj and aaj. adu is bgb (FrmSalesInvoiceC.Captions.cs:375 shows adu again where SalesInvoices_SizeChanged
 		// shows bgb, FrmSalesInvoice.Captions.cs:311), aoj the number box brm (the Escape step) and aed bgk (the
-		// box bwv empties as ClearSalesAmount empties aed); apj is buq (it gates cbj there as apj gates
-		// aup, FrmSalesInvoiceC.Captions.cs:364-370, FrmSalesInvoice.Captions.cs:304-307) and aaj bbw (cleared at the
+		// box bwv empties as ClearSalesAmount empties aed); apj is buq (it gates FrmSalesInvoice_SizeChanged there as apj gates
+		// FrmSalesInvoiceC_SizeChanged, FrmSalesInvoiceC.Captions.cs:364-370, FrmSalesInvoice.Captions.cs:304-307) and aaj bbw (cleared at the
 		// Load's end after byu as aaj after asv, FrmSalesInvoiceC.Load.cs:524-526, FrmSalesInvoice.Load.cs:701-702).
 		private bool isInventoryShown { get => this.buq; set => this.buq = value; }
 		private bool isResizeAllowed => this.bbw;

@@ -53,7 +53,7 @@ namespace LorveNia
             ParentForm.BackColor = Color.AliceBlue;
             ParentForm.BackColor = bModuleC;
         }
-        private void bwm(object sender, System.ComponentModel.CancelEventArgs e)
+        private void FrmSalesInvoice_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // Sizes and layouts are saved before bwj can clear or save the data.
             bbw = true;

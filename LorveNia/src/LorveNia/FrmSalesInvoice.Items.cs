@@ -643,11 +643,11 @@ namespace LorveNia
 			this.Load += new System.EventHandler(this.FrmSalesInvoice_Load);
 			// FrmSalesInvoiceC's designer wires Activated to apv, whose body is .Captions's SalesInvoices_SizeChanged
 			// line for line (FrmSalesInvoiceC.Captions.cs:357-377, FrmSalesInvoice.Captions.cs:299-320; no form SizeChanged
-			// there, the Load attaches the resize step cbj as FrmSalesInvoiceC.Load.cs:453 attaches aup); the
+			// there, the Load attaches the resize step FrmSalesInvoice_SizeChanged as FrmSalesInvoiceC.Load.cs:453 attaches FrmSalesInvoiceC_SizeChanged); the
 			// pickers' and bgk's handlers below are not the form's.
 			this.Activated += new System.EventHandler(this.SalesInvoices_SizeChanged);
-			this.Closing += new System.ComponentModel.CancelEventHandler(this.bwm);
-			this.BackColorChanged += new System.EventHandler(this.bvl);
+			this.Closing += new System.ComponentModel.CancelEventHandler(this.FrmSalesInvoice_Closing);
+			this.BackColorChanged += new System.EventHandler(this.FrmSalesInvoice_BackColorChanged);
 			this.KeyPress += new KeyPressEventHandler(this.Form_KeyPress);
 			this.ResumeLayout(false);
 		}

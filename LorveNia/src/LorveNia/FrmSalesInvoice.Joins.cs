@@ -63,7 +63,7 @@ namespace LorveNia
 		private void cbc() { this.UpdateSOInventoryBuf(); }
 		private bool cbd() { return this.IfRefNoOk(); }
 		private bool cbe() { return this.IfRefQtyOk(); }
-		private void cbj(object sender, System.EventArgs e) { this.AdjustLayout(sender, e); }
+		private void FrmSalesInvoice_SizeChanged(object sender, System.EventArgs e) { this.AdjustLayout(sender, e); }
 		private bool cbs() { return this.IsTaxTotalUnchanged(); }
 		private void cbw() { this.SaveRecurring(); }
 		private void cbx() { this.LoadRecurring(); }
@@ -72,7 +72,7 @@ namespace LorveNia
 		private double ccc(string promoCode, string productCode, double quantity) { return this.CalculatePromotion(promoCode, productCode, quantity); }
 		private void ccd() { this.DesignReport(); }
 		private void ccf(bool skipReset) { this.LoadReportTypes(skipReset); }
-		private void ccg(object sender, DesignerLoadedEventArgs e) { this.OnDesignerLoaded(sender, e); }
+		private void ReportDesigner_DesignerLoaded(object sender, DesignerLoadedEventArgs e) { this.OnDesignerLoaded(sender, e); }
 		private void cci() { this.LoadBuyers(); }
 		private void ccr() { this.SelectPopupValue(); }
 		private void cct(bool enabled) { this.SetDetailGridEnabled(enabled); }

@@ -614,9 +614,9 @@ namespace LorveNia
 
 			#region form state and grid size
 			// The handler is attached before the saved form state and grid sizes are applied, so a
-			// resize caused by restoring them reaches cbj. A maximized form calls it directly as
+			// resize caused by restoring them reaches FrmSalesInvoice_SizeChanged. A maximized form calls it directly as
 			// well.
-			this.SizeChanged+=new System.EventHandler(cbj);
+			this.SizeChanged+=new System.EventHandler(FrmSalesInvoice_SizeChanged);
 			bbq.GetFormState(this);
 			bbq.SetGridSize(this.Text+"",bbl);
 			bbq.SetGridSize(this.Text+"",bbp);
@@ -625,7 +625,7 @@ namespace LorveNia
 			bwn(false);
 			if(FrmMain.pbIsMaximized==true)
 			{
-				cbj(this,new EventArgs());
+				FrmSalesInvoice_SizeChanged(this,new EventArgs());
 			}
 			#endregion
 
@@ -693,7 +693,7 @@ namespace LorveNia
 			}
 			#endregion
 
-			axs.DesignerLoaded+=new DevExpress.XtraReports.UserDesigner.DesignerLoadedEventHandler(ccg);
+			axs.DesignerLoaded+=new DevExpress.XtraReports.UserDesigner.DesignerLoadedEventHandler(ReportDesigner_DesignerLoaded);
 
             FrmSplash.piProgress=100;axr.Refresh();
 			// The splash progress is not refreshed after this point.

@@ -58,7 +58,7 @@ namespace LorveNia
         /// <summary>
         /// Handles the main toolbar action given in FrmMain.pToolBar for this form.
         /// </summary>
-        private void bvl(object bvo, EventArgs bvp)
+        private void FrmSalesInvoice_BackColorChanged(object bvo, EventArgs bvp)
         {
             this.bcb = true;
             // The body runs only on every second call. When bbv is false the call just sets it and
