@@ -362,11 +362,11 @@ namespace LorveNia
             {
                 if (!FrmMain.pbIsMaximized)
                 {
-                    // The flag is cleared before aup is called. That way aup runs once for each
+                    // The flag is cleared before FrmSalesInvoiceC_SizeChanged is called. That way FrmSalesInvoiceC_SizeChanged runs once for each
                     // time apj is set, even if it leads back into this handler. While the main
                     // window is maximized the request stays pending for a later call.
                     this.apj = false;
-                    this.aup(e, g);
+                    this.FrmSalesInvoiceC_SizeChanged(e, g);
                 }
             }
 

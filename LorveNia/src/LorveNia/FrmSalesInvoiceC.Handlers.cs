@@ -13,14 +13,14 @@ namespace LorveNia
 
 	public partial class FrmSalesInvoiceC
 	{
-		private void apl(object sender, EventArgs e) { this.myExitEditingPerDis(sender, e); }
-		private void apm(object sender, KeyEventArgs e) { this.FormKeyDown(sender, e); }
-		private void apn(object sender, EventArgs e) { this.ClickPerDis(sender, e); }
+		private void gridViewDPD_LostFocus(object sender, EventArgs e) { this.myExitEditingPerDis(sender, e); }
+		private void gridViewDPD_KeyDown(object sender, KeyEventArgs e) { this.FormKeyDown(sender, e); }
+		private void gridControlDPD_DoubleClick(object sender, EventArgs e) { this.ClickPerDis(sender, e); }
 		private void app(object sender, EventArgs e) { this.myField1Changed(sender, e); }
 		private void apq(object sender, EventArgs e) { this.myField2Changed(sender, e); }
 		private void apr(object sender, EventArgs e) { this.myField3Changed(sender, e); }
-		private void apt(object sender, EventArgs e) { this.FrmSalesInvoiceC_Load(sender, e); }
-		private void aqu(object sender, CancelEventArgs e) { this.FrmSalesInvoiceC_Closing(sender, e); }
+		private void Form_Load(object sender, EventArgs e) { this.FrmSalesInvoiceC_Load(sender, e); }
+		private void Form_Closing(object sender, CancelEventArgs e) { this.FrmSalesInvoiceC_Closing(sender, e); }
 		private void aqw(object sender, PopupMenuShowingEventArgs e) { this.ColumnMenu_PopupMenuShowing(sender, e); }
 		private void aqz(object sender, PopupMenuShowingEventArgs e) { this.GroupPanelMenu_PopupMenuShowing(sender, e); }
 		private void ari(object sender, KeyPressEventArgs e) { this.gridControl1_KeyPress(sender, e); }
@@ -64,8 +64,8 @@ namespace LorveNia
 		private void avn(object sender, ButtonPressedEventArgs e) { this.UnitButton_ButtonClick(sender, e); }
 		private void avo(object sender, KeyEventArgs e) { this.UnitEdit_KeyDown(sender, e); }
 		private void avp(object sender, KeyPressEventArgs e) { this.UnitEdit_KeyPress(sender, e); }
-		private void avr(object sender, KeyEventArgs e) { this.gvUnit_KeyDown(sender, e); }
-		private void avs(object sender, EventArgs e) { this.gvUnit_DoubleClick(sender, e); }
+		private void viewPopup_KeyDown(object sender, KeyEventArgs e) { this.gvUnit_KeyDown(sender, e); }
+		private void gridPopup_DoubleClick(object sender, EventArgs e) { this.gvUnit_DoubleClick(sender, e); }
 		private void avv(object sender, RowCellCustomDrawEventArgs e) { this.gvDetail_CustomDrawCell(sender, e); }
 		private void avw(object sender, EventArgs e) { this.Detail_ValueChanged(sender, e); }
 		private void avx(object sender, EventArgs e) { this.Header_ValueChanged(sender, e); }
@@ -86,8 +86,8 @@ namespace LorveNia
 		private void awp(object sender, EventArgs e) { this.LoadHistory_Click(sender, e); }
 		private void awr(object sender, EventArgs e) { this.ExportHistory_Click(sender, e); }
 		private void awt(object sender, EventArgs e) { this.ShowCustomerPopup_Click(sender, e); }
-		private void awv(object sender, KeyEventArgs e) { this.CustomerPopupGrid_KeyDown(sender, e); }
-		private void aww(object sender, EventArgs e) { this.CustomerPopupGrid_DoubleClick(sender, e); }
+		private void gridView1_KeyDown(object sender, KeyEventArgs e) { this.CustomerPopupGrid_KeyDown(sender, e); }
+		private void gridControl1_DoubleClick(object sender, EventArgs e) { this.CustomerPopupGrid_DoubleClick(sender, e); }
 		private void awy(object sender, KeyEventArgs e) { this.CustomerCode_KeyDown(sender, e); }
 		private void awz(object sender, KeyPressEventArgs e) { this.CustomerCode_KeyPress(sender, e); }
 		private void axc(object sender, CancelEventArgs e) { this.CustomerCode_Validating(sender, e); }
@@ -117,7 +117,7 @@ namespace LorveNia
 		private void ato(object sender, EventArgs e) { this.CheckColumn_Click(sender, e); }
 		private void atp(object sender, RowCellStyleEventArgs e) { this.SerialView_RowCellStyle(sender, e); }
 		// FrmMain signals a toolbar command by setting the active screen's BackColor: the toolbar handler.
-		private void apy(object sender, EventArgs e) { this.ts_Operator_Click(sender, e); }
+		private void FrmSalesInvoiceC_BackColorChanged(object sender, EventArgs e) { this.ts_Operator_Click(sender, e); }
 		// The header list's position (aek) moved: the invoice now current is loaded (.InputEvents's
 		// CustomerCode_Leave, the member after PopulateJobs, arg), as FrmSalesInvoice's Change_Row
 		// loads the invoice its list moves to.

@@ -89,7 +89,7 @@ namespace LorveNia
 		private DataRowView drvMaster;
 		private bool bAddMode { get => this.aaf; set => this.aaf = value; }
 		// The unit popup: the constructor's zx over the unit grid zw, on whose view and grid it wires .DetailGrid's
-		// gvUnit_KeyDown and gvUnit_DoubleClick (avr, avs), which take the code column's value and close the
+		// gvUnit_KeyDown and gvUnit_DoubleClick (viewPopup_KeyDown, gridPopup_DoubleClick), which take the code column's value and close the
 		// popup; as FrmSalesInvoice's ShowUnitPopup fills bbi and shows bbj (FrmSalesInvoice.Lookups.cs:810-846).
 		private UnitListGrid ucUnitList => new UnitListGrid { gcList = this.zw.gridPopup, gvList = this.zw.viewPopup, colCode = this.zw.colId };
 		private BankDetailGrid ucBankDetail = new BankDetailGrid();

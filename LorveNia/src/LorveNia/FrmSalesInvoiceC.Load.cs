@@ -449,8 +449,8 @@ namespace LorveNia
             this.aif.SelectedTabPageIndex = 1;
             this.aif.SelectedTabPageIndex = 2;
             this.aif.SelectedTabPageIndex = 0;
-            // aup is attached only here, so size changes earlier in Load do not reach it.
-            this.SizeChanged += new System.EventHandler(this.aup);
+            // FrmSalesInvoiceC_SizeChanged is attached only here, so size changes earlier in Load do not reach it.
+            this.SizeChanged += new System.EventHandler(this.FrmSalesInvoiceC_SizeChanged);
             this.aac.GetFormState(this);
             this.aac.SetGridSize((this.Text + LorveNia.bv.axad(48660)), this.aab);
             this.aac.SetGridSize((this.Text + LorveNia.bv.axad(48651)), this.zz);
@@ -458,11 +458,11 @@ namespace LorveNia
             this.wx.Refresh();
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             this.aqv(false);
-            // A form that is already maximized raises no SizeChanged for that size, so aup is
+            // A form that is already maximized raises no SizeChanged for that size, so FrmSalesInvoiceC_SizeChanged is
             // called directly.
             if (LorveNia.FrmMain.pbIsMaximized)
             {
-                this.aup(this, new System.EventArgs());
+                this.FrmSalesInvoiceC_SizeChanged(this, new System.EventArgs());
             }
 
             if ((!(LorveNia.FrmMain.pbIsCost)))

@@ -18,13 +18,13 @@ namespace LorveNia
 		private void ard(string code) { this.PopulateInvoiceHeader(code); }
 		private void asr(string currency) { this.SetCurrencyRate(currency); }
 		/// <summary>Before the record lookup shows or moves: pending changes saved or dropped (.Records's
-		/// ConfirmPendingChanges, aqr by .Records's member order: aqm CancelChanges .. aqs RefreshToolbar, aqu its
+		/// ConfirmPendingChanges, aqr by .Records's member order: aqm CancelChanges .. aqs RefreshToolbar, Form_Closing its
 		/// Closing), as FrmSalesInvoice's lookup runs bwj there (FrmSalesInvoice.SerialEntry.cs:624).</summary>
 		private void aqr() { this.ConfirmPendingChanges(); }
 		private void arc() { this.DisplayRecordCount(); }
 		private void atq() { this.ReturnToList(); }
 		/// <summary>A change while neither adding nor editing begins the edit of the current invoice:
-		/// .Toolbar's RecordEdited (the member after the toolbar handler apy; it sets the edit flag aae and
+		/// .Toolbar's RecordEdited (the member after the toolbar handler FrmSalesInvoiceC_BackColorChanged; it sets the edit flag aae and
 		/// leaves save and restore on the toolbar), which nothing else calls.</summary>
 		private void apz() { this.RecordEdited(); }
 		private Popup PopPanel => this.zz;

@@ -14,7 +14,7 @@ namespace LorveNia
 		/// Starts worker axo on a new thread. It is skipped when forms open maximized and apj is
 		/// already set. apj is cleared before the thread starts.
 		/// </summary>
-		private void aus(object sender, EventArgs e)
+		private void FrmSalesInvoiceC_Move(object sender, EventArgs e)
 		{
 			FrmSalesInvoiceC.c worker = new FrmSalesInvoiceC.c();
 			worker.axn = this;
@@ -872,7 +872,7 @@ namespace LorveNia
 		/// <summary>
 		/// Returns early only when apj is set and aaj is not.
 		/// </summary>
-		private void aup(object sender, EventArgs e)
+		private void FrmSalesInvoiceC_SizeChanged(object sender, EventArgs e)
 		{
 			if (this.apj)
 			{
@@ -899,14 +899,14 @@ namespace LorveNia
 			this.ahf.Select(0, 0);
 		}
 		
-		private void auq(object sender, EventArgs e)
+		private void FrmSalesInvoiceC_ResizeEnd(object sender, EventArgs e)
 		{
 			this.adu.Visible = true;
 		}
 		
-		private void aur(object sender, EventArgs e)
+		private void FrmSalesInvoiceC_Shown(object sender, EventArgs e)
 		{
-			this.aup(sender, e);
+			this.FrmSalesInvoiceC_SizeChanged(sender, e);
 			this.adu.Visible = true;
 			this.aoj.Select();
 		}

@@ -4204,7 +4204,7 @@ namespace LorveNia
             // FrmSalesInvoiceC
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
-            // The form's BackColor is set here, and apy at 3878 runs whenever it changes after the
+            // The form's BackColor is set here, and FrmSalesInvoiceC_BackColorChanged at 3878 runs whenever it changes after the
             // handler is wired.
             this.BackColor = System.Drawing.SystemColors.ControlLightLight;
             this.ClientSize = new System.Drawing.Size(702, 464);
@@ -4225,18 +4225,18 @@ namespace LorveNia
             // apv is wired to both Activated and Enter, so it can run twice for a single change of
             // focus and has to cope with repeated calls.
             this.Activated += new System.EventHandler(this.apv);
-            // Closing passes a CancelEventArgs. Setting e.Cancel in aqu keeps the form open.
-            this.Closing += new System.ComponentModel.CancelEventHandler(this.aqu);
-            // apt runs on Load, before the form is first shown. aur runs on Shown, once, after the
+            // Closing passes a CancelEventArgs. Setting e.Cancel in Form_Closing keeps the form open.
+            this.Closing += new System.ComponentModel.CancelEventHandler(this.Form_Closing);
+            // Form_Load runs on Load, before the form is first shown. FrmSalesInvoiceC_Shown runs on Shown, once, after the
             // first display.
-            this.Load += new System.EventHandler(this.apt);
-            this.Shown += new System.EventHandler(this.aur);
+            this.Load += new System.EventHandler(this.Form_Load);
+            this.Shown += new System.EventHandler(this.FrmSalesInvoiceC_Shown);
             // ResizeEnd is raised once when a drag-resize finishes, not during the drag. Move
-            // (aus) is raised on every change of position.
-            this.ResizeEnd += new System.EventHandler(this.auq);
-            this.BackColorChanged += new System.EventHandler(this.apy);
+            // (FrmSalesInvoiceC_Move) is raised on every change of position.
+            this.ResizeEnd += new System.EventHandler(this.FrmSalesInvoiceC_ResizeEnd);
+            this.BackColorChanged += new System.EventHandler(this.FrmSalesInvoiceC_BackColorChanged);
             this.Enter += new System.EventHandler(this.apv);
-            this.Move += new System.EventHandler(this.aus);
+            this.Move += new System.EventHandler(this.FrmSalesInvoiceC_Move);
             ((System.ComponentModel.ISupportInitialize)(this.ahh)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ahg)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.agf)).EndInit();

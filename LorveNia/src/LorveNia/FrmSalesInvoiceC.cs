@@ -621,19 +621,19 @@ namespace LorveNia
 			this.BindingContext[this.afy].PositionChanged += new System.EventHandler(this.apq);
 			// Key presses and double-clicks on the unit-of-measure picker's inner controls are
 			// routed to handlers on this form, so the choice made in the popup is acted on here.
-			this.zw.viewPopup.KeyDown += new System.Windows.Forms.KeyEventHandler(this.avr);
-			this.zw.gridPopup.DoubleClick += new System.EventHandler(this.avs);
+			this.zw.viewPopup.KeyDown += new System.Windows.Forms.KeyEventHandler(this.viewPopup_KeyDown);
+			this.zw.gridPopup.DoubleClick += new System.EventHandler(this.gridPopup_DoubleClick);
 			this.zz = new Popup(this.zy);
             this.zz.Resizable = true;
 			// The deposit picker is the only one that also has a LostFocus handler, in addition to
 			// its key and double-click handlers.
-			this.zy.gridViewDPD.KeyDown += new System.Windows.Forms.KeyEventHandler(this.apm);
-			this.zy.gridControlDPD.DoubleClick += new System.EventHandler(this.apn);
-			this.zy.gridViewDPD.LostFocus += new System.EventHandler(this.apl);
+			this.zy.gridViewDPD.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gridViewDPD_KeyDown);
+			this.zy.gridControlDPD.DoubleClick += new System.EventHandler(this.gridControlDPD_DoubleClick);
+			this.zy.gridViewDPD.LostFocus += new System.EventHandler(this.gridViewDPD_LostFocus);
 			// The order picker gets key and double-click handlers only, like the unit-of-measure
 			// picker.
-			this.aaa.gridView1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.awv);
-			this.aaa.gridControl1.DoubleClick += new System.EventHandler(this.aww);
+			this.aaa.gridView1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gridView1_KeyDown);
+			this.aaa.gridControl1.DoubleClick += new System.EventHandler(this.gridControl1_DoubleClick);
 		}
 	}
 }

@@ -645,8 +645,8 @@ namespace LorveNia
 		// FrmMain signals a toolbar command by setting the active screen's BackColor: the toolbar handler.
 		private void FrmSalesInvoiceOnly_BackColorChanged(object sender, System.EventArgs e) { this.tbButton_Click(sender, e); }
 		// A move: the delayed show of the tabs and the maximized flag (.Lookups's FrmSalesInvoiceOnly_SizeChanged),
-		// as FrmSalesInvoiceC's Move handler (aus) runs the same steps, the member that follows its
-		// Shown handler (aur) as this one follows .Lookups's ReloadLayout.
+		// as FrmSalesInvoiceC's Move handler (FrmSalesInvoiceC_Move) runs the same steps, the member that follows its
+		// Shown handler (FrmSalesInvoiceC_Shown) as this one follows .Lookups's ReloadLayout.
 		private void FrmSalesInvoiceOnly_Move(object sender, System.EventArgs e) { this.FrmSalesInvoiceOnly_SizeChanged(sender, e); }
 		private void TabCtrlWindow_Click(object sender, System.EventArgs e) { this.tabMain_SelectedIndexChanged(sender, e); }
 		// The record box's lookup: a click, or F4/Down, opens the record list (.Lookups's LookupEdit_ButtonClick,

@@ -453,7 +453,7 @@ namespace LorveNia
 		/// <summary>The record lookup's keys (the constructor wires them on popupGrid's view): .Lookup's ButtonEdit1_KeyUp
 		/// (Enter and F3 open the record, F4 and F6 close the popup back to the box; the member before the popup's
 		/// click step PopupGridView_Click), as FrmSalesInvoiceC's constructor wires the same work on its lookup's
-		/// view (CustomerPopupGrid_KeyDown, awv).</summary>
+		/// view (CustomerPopupGrid_KeyDown, gridView1_KeyDown).</summary>
 		private void PopupGridView_KeyDown(object sender, KeyEventArgs e) { this.ButtonEdit1_KeyUp(sender, e); }
 		private void PopupGridControl_DoubleClick(object sender, System.EventArgs e) { this.PopupGridView_Click(sender, e); }
 	}
