@@ -817,7 +817,7 @@ namespace LorveNia.Tests
                     Application.DoEvents();
                     errors.Clear();
                     dialogs.Clear();
-                    DateTimePicker date = (DateTimePicker)Field(main.MdiChildren.Single(), "atvv");
+                    DateTimePicker date = (DateTimePicker)Field(main.MdiChildren.Single(), "dtpInvoiceDate");
                     typeof(DateTimePicker).GetMethod("OnDropDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(date, new object[] { EventArgs.Empty });
                     date.Value = date.Value.AddDays(1);
                     Application.DoEvents();

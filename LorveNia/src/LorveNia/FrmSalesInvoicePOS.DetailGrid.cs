@@ -30,21 +30,21 @@ namespace LorveNia
             // through ApplyEnteredItem.
             this.atsd = false;
             this.atto = atrq.dn.GetFocusedRowCellValue(atrq.dk).ToString();
-            this.auab.SetFocusedRowCellValue(this.auac, this.atto);
+            this.gvDetail.SetFocusedRowCellValue(this.auac, this.atto);
             this.aucz(this.atto);
             this.atrr.Close();
-            this.auab.Focus();
+            this.gvDetail.Focus();
             if (!FrmMain.pbIsPOSNextLine)
             {
                 // When the quantity column is first it goes to the price column, otherwise to
                 // quantity.
                 if (this.auag.VisibleIndex == 0)
                 {
-                    this.auab.FocusedColumn = this.auak;
+                    this.gvDetail.FocusedColumn = this.auak;
                 }
                 else
                 {
-                    this.auab.FocusedColumn = this.auag;
+                    this.gvDetail.FocusedColumn = this.auag;
                 }
             }
             this.aucy();
@@ -72,11 +72,11 @@ namespace LorveNia
                     return;
                 case 115:
                     this.atrr.Close();
-                    this.auab.Focus();
+                    this.gvDetail.Focus();
                     break;
                 case 117:
                     this.atrr.Close();
-                    this.auab.Focus();
+                    this.gvDetail.Focus();
                     break;
                 default:
                     return;
@@ -140,8 +140,8 @@ namespace LorveNia
                 FrmMain.SetComboBoxDataUN(this.atro[position]["UnitOfMeasure"].ToString(), this.atus);
                 this.atrs.orv.DataSource = this.atus;
             }
-            Rectangle cellRect = FrmMain.GetCellRect(this.auab, this.auab.FocusedRowHandle, this.auab.FocusedColumn);
-            this.atrt.Show(this.auaa, cellRect);
+            Rectangle cellRect = FrmMain.GetCellRect(this.gvDetail, this.gvDetail.FocusedRowHandle, this.gvDetail.FocusedColumn);
+            this.atrt.Show(this.gcDetail, cellRect);
         }
         private void UnitPopupGrid_KeyDown(object sender, KeyEventArgs e)
         {
@@ -159,7 +159,7 @@ namespace LorveNia
                 this.SelectUnitFromPopup();
                 return;
             }
-            this.auab.Focus();
+            this.gvDetail.Focus();
         }
         private void UnitPopupGrid_Click(object sender, EventArgs e)
         {
@@ -168,11 +168,11 @@ namespace LorveNia
         private void SelectUnitFromPopup()
         {
             object focusedRowCellValue = this.atrs.ory.GetFocusedRowCellValue(this.atrs.orw);
-            this.auab.SetFocusedRowCellValue(this.auaq, focusedRowCellValue);
+            this.gvDetail.SetFocusedRowCellValue(this.auaq, focusedRowCellValue);
             this.atrt.Close();
-            bool flag = this.auab.Focus();
+            bool flag = this.gvDetail.Focus();
             // Focus returns to the unit column so editing continues from the cell just filled.
-            this.auab.FocusedColumn = this.auaq;
+            this.gvDetail.FocusedColumn = this.auaq;
             if (!this.atrz && !this.atry)
             {
                 this.aubd();
@@ -182,7 +182,7 @@ namespace LorveNia
 
         private void SetInputEnabled(bool enabled)
         {
-            this.auaa.Enabled = enabled;
+            this.gcDetail.Enabled = enabled;
             this.atvl.Enabled = enabled;
             this.atwc.Enabled = enabled;
             this.atwm.Enabled = enabled;
@@ -197,7 +197,7 @@ namespace LorveNia
             this.atyk.Enabled = enabled;
             this.atyl.Enabled = enabled;
             this.atzc.Enabled = enabled;
-            this.atvh.Enabled = enabled;
+            this.cboInvoiceNo.Enabled = enabled;
             this.comboBox12.Enabled = enabled;
         }
         private void DetailGridView_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e)
@@ -467,17 +467,17 @@ namespace LorveNia
                     // row.
                     if (flag2)
                     {
-                        this.auab.UpdateCurrentRow();
+                        this.gvDetail.UpdateCurrentRow();
                         // AddNew and EndCurrentEdit commit a blank row before focus moves down one
                         // row to its item cell, ready for the next scan.
                         this.BindingContext[this.atro].AddNew();
                         this.BindingContext[this.atro].EndCurrentEdit();
-                        this.auaa.RefreshDataSource();
-                        this.auab.FocusedColumn = this.auac;
-                        this.auab.FocusedRowHandle++;
-                        this.auaa.Focus();
+                        this.gcDetail.RefreshDataSource();
+                        this.gvDetail.FocusedColumn = this.auac;
+                        this.gvDetail.FocusedRowHandle++;
+                        this.gcDetail.Focus();
                     }
-                    this.auab.Focus();
+                    this.gvDetail.Focus();
                     this.atsm = false;
                 }
             }
@@ -515,7 +515,7 @@ namespace LorveNia
             {
                 try
                 {
-                    str = ((object)this.auab.EditingValue).ToString();
+                    str = ((object)this.gvDetail.EditingValue).ToString();
                 }
                 catch
                 {
@@ -523,8 +523,8 @@ namespace LorveNia
             }
             else
             {
-                this.auab.CloseEditor();
-                this.auab.UpdateCurrentRow();
+                this.gvDetail.CloseEditor();
+                this.gvDetail.UpdateCurrentRow();
                 try
                 {
                     DevExpress.XtraEditors.ButtonEdit be1 = (DevExpress.XtraEditors.ButtonEdit)sender;
@@ -541,7 +541,7 @@ namespace LorveNia
                 if (this.atro.Count > 0)
                 {
                     this.BindingContext[this.atro].RemoveAt(this.atsz);
-                    this.auab.SelectCell(this.auab.FocusedRowHandle, this.auac);
+                    this.gvDetail.SelectCell(this.gvDetail.FocusedRowHandle, this.auac);
                 }
             }
             else
@@ -583,14 +583,14 @@ namespace LorveNia
                     string str = "";
                     try
                     {
-                        str = this.auab.EditingValue.ToString();
+                        str = this.gvDetail.EditingValue.ToString();
                     }
                     catch
                     {
                     }
                     if (string.IsNullOrEmpty(str))
                     {
-                        str = this.auab.GetFocusedRowCellDisplayText(this.auag).ToString();
+                        str = this.gvDetail.GetFocusedRowCellDisplayText(this.auag).ToString();
                     }
                     // The row index is captured once; the reads below fall back to 0 on missing or
                     // non-double values.
@@ -733,14 +733,14 @@ namespace LorveNia
                     string str = "";
                     try
                     {
-                        str = this.auab.EditingValue.ToString();
+                        str = this.gvDetail.EditingValue.ToString();
                     }
                     catch
                     {
                     }
                     if (string.IsNullOrEmpty(str))
                     {
-                        str = this.auab.GetFocusedRowCellDisplayText(this.auai).ToString();
+                        str = this.gvDetail.GetFocusedRowCellDisplayText(this.auai).ToString();
                     }
                     int num7 = this.atsz;
                     bool result = true;
@@ -858,14 +858,14 @@ namespace LorveNia
                     string str = "";
                     try
                     {
-                        str = this.auab.EditingValue.ToString();
+                        str = this.gvDetail.EditingValue.ToString();
                     }
                     catch
                     {
                     }
                     if (string.IsNullOrEmpty(str))
                     {
-                        str = this.auab.GetFocusedRowCellDisplayText(this.auak).ToString();
+                        str = this.gvDetail.GetFocusedRowCellDisplayText(this.auak).ToString();
                     }
                     int position = this.BindingContext[this.atro].Position;
                     bool result = true;
@@ -945,14 +945,14 @@ namespace LorveNia
             string str = "";
             try
             {
-                str = this.auab.EditingValue.ToString();
+                str = this.gvDetail.EditingValue.ToString();
             }
             catch
             {
             }
             if (string.IsNullOrEmpty(str))
             {
-                str = this.auab.GetFocusedRowCellDisplayText(this.auao).ToString();
+                str = this.gvDetail.GetFocusedRowCellDisplayText(this.auao).ToString();
             }
             this.ApplyLineDiscount(str);
         }

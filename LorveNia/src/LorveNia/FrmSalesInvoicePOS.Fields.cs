@@ -158,10 +158,10 @@ namespace LorveNia
 		private ArrayList atuz = new ArrayList();
 		private ArrayList atva = new ArrayList();
 		private ArrayList atvb = new ArrayList();
-		private TabControl atvd = new TabControl();
+		private TabControl tabMain = new TabControl();
 		private Label atve = new Label();
 		private TextBox atvf = new TextBox();
-		private ComboBox atvh = new ComboBox();
+		private ComboBox cboInvoiceNo = new ComboBox();
 		private Label atvi = new Label();
 		private Label atvj = new Label();
 		private Label atvk = new Label();
@@ -173,7 +173,7 @@ namespace LorveNia
 		private DataView atvq = new DataView();
 		private dsInventory atvt = new dsInventory();
 		private DataView atvu = new DataView();
-		private DateTimePicker atvv = new DateTimePicker();
+		private DateTimePicker dtpInvoiceDate = new DateTimePicker();
 		private DataView atvw = new DataView();
 		private ComboBox atvx = new ComboBox();
 		private Label atwa = new Label();
@@ -256,8 +256,8 @@ namespace LorveNia
 		private DataView atzx = new DataView();
 		private DataView atzy = new DataView();
 		private TextBox atzz = new TextBox();
-		private GridControl auaa = new GridControl();
-		private GridView auab = new GridView();
+		private GridControl gcDetail = new GridControl();
+		private GridView gvDetail = new GridView();
 		private GridColumn auac = new GridColumn();
 		private GridColumn auae = new GridColumn();
 		private GridColumn auag = new GridColumn();

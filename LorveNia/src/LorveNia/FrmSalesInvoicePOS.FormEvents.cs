@@ -78,7 +78,7 @@ namespace LorveNia
 		/// <summary>
 		/// On close, saves the form state, both grid sizes and the print settings before disposing.
 		/// </summary>
-		private void aubu(object sender, CancelEventArgs e)
+		private void FrmSalesInvoicePOS_Closing(object sender, CancelEventArgs e)
 		{
 			atrx.SaveFormState(this, atsw, atsv);
 			atrx.SaveGridSize(this.Text + bv.axad(35129), atrr.Width, atrr.Height);
@@ -156,17 +156,17 @@ namespace LorveNia
 		{
 			if (pbState)
 			{
-				auab.SaveLayoutToRegistry(bv.axad(36935) + this.Text + auab.Name);
+				gvDetail.SaveLayoutToRegistry(bv.axad(36935) + this.Text + gvDetail.Name);
 				atrq.dn.SaveLayoutToRegistry(bv.axad(36935) + this.Text + bv.axad(1081805));
 			}
 			else
 			{
-				auab.RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + auab.Name);
+				gvDetail.RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + gvDetail.Name);
 				atrq.dn.RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + bv.axad(1081805));
 			}
 		}
 
-		private void aubw(object sender, PopupMenuShowingEventArgs e)
+		private void gvDetail_PopupMenuShowing(object sender, PopupMenuShowingEventArgs e)
 		{
 			if (e.MenuType == GridMenuType.Column)
 			{
@@ -296,9 +296,9 @@ namespace LorveNia
 			}
 		}
 
-		private void auby(object sender, EventArgs e)
+		private void tabMain_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			switch (atvd.SelectedIndex)
+			switch (tabMain.SelectedIndex)
 			{
 			case 0:
 				if (atrz || atry)
@@ -320,7 +320,7 @@ namespace LorveNia
 
 		private void aubz()
 		{
-			switch (atvd.SelectedIndex)
+			switch (tabMain.SelectedIndex)
 			{
 			case 0:
 				FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + bv.axad(4589) + atvq.Count.ToString(FrmMain.pszNumberF);
@@ -385,7 +385,7 @@ namespace LorveNia
 			{
 				// Header dates are read inside try; a missing or null row just leaves the pickers
 				// as they were.
-				atvv.Value = (DateTime)atvq[position][bv.axad(4334)];
+				dtpInvoiceDate.Value = (DateTime)atvq[position][bv.axad(4334)];
 				atxp.Value = (DateTime)atvq[position][bv.axad(50154)];
 				atwy.Value = atxp.Value.Date;
 			}
@@ -436,7 +436,7 @@ namespace LorveNia
 			Cursor.Current = Cursors.Default;
 		}
 
-		private void aucc(object sender, EventArgs e)
+		private void cboInvoiceNo_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			if (atsl && atvq.Count > 0)
 			{
@@ -457,16 +457,16 @@ namespace LorveNia
 			atya.Text = "";
 		}
 
-		private void auce(object sender, KeyPressEventArgs e)
+		private void cboInvoiceNo_KeyPress(object sender, KeyPressEventArgs e)
 		{
 			char keyChar = e.KeyChar;
 			if (keyChar == '\r')
 			{
 				if (atrz || atry)
 				{
-					auab.FocusedColumn = auac;
-					auab.FocusedRowHandle = 0;
-					auaa.Focus();
+					gvDetail.FocusedColumn = auac;
+					gvDetail.FocusedRowHandle = 0;
+					gcDetail.Focus();
 				}
 				else
 				{
@@ -494,7 +494,7 @@ namespace LorveNia
 		/// </summary>
 		private void aucg()
 		{
-			string text = atvh.Text.Trim();
+			string text = cboInvoiceNo.Text.Trim();
 			if (!string.IsNullOrEmpty(text))
 			{
 				if (!atrx.CheckExisting(4, text))
@@ -520,7 +520,7 @@ namespace LorveNia
 				else
 				{
 					atrx.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
-					atvh.Select();
+					cboInvoiceNo.Select();
 					atuh = atrx.AddNumber(atuh);
 					atvq[attd][bv.axad(4345)] = atuh;
 					BindingContext[atvq].Position = attd;
@@ -530,14 +530,14 @@ namespace LorveNia
 			else
 			{
 				atrx.SendMessageBox(LorveNiaEnum.ErrorMessage.Code_can_not_be_blank);
-				atvh.Select();
+				cboInvoiceNo.Select();
 			}
 		}
 
 		/// <summary>
 		/// Runs only for a new record whose code has not been accepted yet (atsh).
 		/// </summary>
-		private void auch(object sender, CancelEventArgs e)
+		private void cboInvoiceNo_Validating(object sender, CancelEventArgs e)
 		{
 			if (atrz && !atsh)
 			{
@@ -549,7 +549,7 @@ namespace LorveNia
 		/// The first real keystroke on a record that is not being edited switches it to edit mode.
 		/// Enter and Escape are not counted.
 		/// </summary>
-		private void auci(object sender, KeyPressEventArgs e)
+		private void Input_KeyPress(object sender, KeyPressEventArgs e)
 		{
 			if (!atrz && !atry && e.KeyChar != '\r' && e.KeyChar != '\u001b')
 			{
@@ -558,7 +558,7 @@ namespace LorveNia
 			}
 		}
 
-		private void aucj(object sender, KeyEventArgs e)
+		private void Input_KeyDown(object sender, KeyEventArgs e)
 		{
 			bool flag = !atry && e.KeyCode == Keys.Delete;
 			if (!atrz && flag)
@@ -576,7 +576,7 @@ namespace LorveNia
 			}
 		}
 
-		private void auck(object sender, KeyPressEventArgs e)
+		private void dtpInvoiceDate_KeyPress(object sender, KeyPressEventArgs e)
 		{
 			if (!atrz && !atry && e.KeyChar != '\r' && e.KeyChar != '\u001b')
 			{
@@ -595,11 +595,11 @@ namespace LorveNia
 			atso = true;
 		}
 
-		private void aucm(object sender, KeyEventArgs e)
+		private void comboBox12_KeyDown(object sender, KeyEventArgs e)
 		{
 			if (e.KeyCode == Keys.Return && comboBox12.SelectedIndex == 0)
 			{
-				auaa.Focus();
+				gcDetail.Focus();
 			}
 			else
 			{
@@ -608,7 +608,7 @@ namespace LorveNia
 			atso = true;
 		}
 
-		private void aucn(object sender, EventArgs e)
+		private void dtpInvoiceDate_ValueChanged(object sender, EventArgs e)
 		{
 			// atso is set only by user keys or clicks, so changes made by code do not start an
 			// edit.
@@ -619,12 +619,12 @@ namespace LorveNia
 			}
 		}
 
-		private void auco(object sender, MouseEventArgs e)
+		private void dtpInvoiceDate_MouseDown(object sender, MouseEventArgs e)
 		{
 			atso = true;
 		}
 
-		private void aucp(object sender, KeyEventArgs e)
+		private void dtpInvoiceDate_KeyDown(object sender, KeyEventArgs e)
 		{
 			Keys keyCode = e.KeyCode;
 			if (keyCode == Keys.Return)
@@ -639,12 +639,12 @@ namespace LorveNia
 			atso = true;
 		}
 
-		private void aucq(object sender, EventArgs e)
+		private void dtpInvoiceDate_DropDown(object sender, EventArgs e)
 		{
 			atso = true;
 		}
 
-		private void aucr(object sender, KeyPressEventArgs e)
+		private void CheckBox_KeyPress(object sender, KeyPressEventArgs e)
 		{
 			var control = (CheckBox)sender;
 			if (e.KeyChar == '\r')
@@ -654,12 +654,12 @@ namespace LorveNia
 			atsp = true;
 		}
 
-		private void aucs(object sender, MouseEventArgs e)
+		private void CheckBox_MouseDown(object sender, MouseEventArgs e)
 		{
 			atsp = true;
 		}
 
-		private void auct(object sender, EventArgs e)
+		private void CheckBox_CheckedChanged(object sender, EventArgs e)
 		{
 			// Edit mode starts only after a user action on the checkbox. The totals are redone
 			// only then too.
@@ -674,13 +674,13 @@ namespace LorveNia
 			}
 		}
 
-		private void aucu(object sender, EventArgs e)
+		private void CheckBox_GotFocus(object sender, EventArgs e)
 		{
 			var control = (CheckBox)sender;
 			control.BackColor = Color.AntiqueWhite;
 		}
 
-		private void aucv(object sender, EventArgs e)
+		private void CheckBox_LostFocus(object sender, EventArgs e)
 		{
 			var control = (CheckBox)sender;
 			control.BackColor = atrn;
@@ -962,7 +962,7 @@ namespace LorveNia
 			atww.Refresh();
 			atyk.Refresh();
 			atyl.Refresh();
-			auaa.RefreshDataSource();
+			gcDetail.RefreshDataSource();
 		}
 	}
 }

@@ -1,7 +1,7 @@
 // FrmSalesInvoicePOS's constructor and InitializeComponent (no designer piece of it is in any file):
-// the controls and components the pieces use, in a plain layout. atvd holds the two pages the
+// the controls and components the pieces use, in a plain layout. tabMain holds the two pages the
 // pieces switch between (0 the invoice entry, 1 the list of closed sales in atxb); the detail grid
-// auaa with its view auab and columns fills the entry page under the other controls. The form's
+// gcDetail with its view gvDetail and columns fills the entry page under the other controls. The form's
 // own events and the editors' events go to the handlers the pieces hold for them.
 namespace LorveNia
 {
@@ -71,9 +71,9 @@ namespace LorveNia
 			entryPage.Name = "entryPage";
 			TabPage listPage = new TabPage();
 			listPage.Name = "listPage";
-			this.atvd.Name = "atvd";
-			this.atvd.Dock = DockStyle.Fill;
-			this.atvd.TabPages.AddRange(new TabPage[] { entryPage, listPage });
+			this.tabMain.Name = "atvd";
+			this.tabMain.Dock = DockStyle.Fill;
+			this.tabMain.TabPages.AddRange(new TabPage[] { entryPage, listPage });
 			// The list of closed sales: atxb with its table style atwq.
 			this.atxb.Name = "atxb";
 			this.atxb.Dock = DockStyle.Fill;
@@ -85,12 +85,12 @@ namespace LorveNia
 			// The detail grid, its view, columns and editors: the item code (auac), the unit
 			// (auaq), the quantity (auag), the outstanding quantity (auai), the unit price (auak),
 			// the discount (auao) and the description (auae).
-			this.auaa.Name = "auaa";
-			this.auaa.Dock = DockStyle.Fill;
-			this.auaa.MainView = this.auab;
-			this.auab.Name = "auab";
-			this.auab.Columns.AddRange(new GridColumn[] { this.auac, this.auae, this.auag, this.auai, this.auak, this.auam, this.auao, this.auaq, this.auas });
-			foreach (GridColumn column in this.auab.Columns)
+			this.gcDetail.Name = "auaa";
+			this.gcDetail.Dock = DockStyle.Fill;
+			this.gcDetail.MainView = this.gvDetail;
+			this.gvDetail.Name = "auab";
+			this.gvDetail.Columns.AddRange(new GridColumn[] { this.auac, this.auae, this.auag, this.auai, this.auak, this.auam, this.auao, this.auaq, this.auas });
+			foreach (GridColumn column in this.gvDetail.Columns)
 			{
 				column.Visible = true;
 			}
@@ -112,7 +112,7 @@ namespace LorveNia
 			RepositoryItemTextEdit discountEditor = new RepositoryItemTextEdit();
 			itemEditor.Buttons.Add(new DevExpress.XtraEditors.Controls.EditorButton());
 			unitEditor.Buttons.Add(new DevExpress.XtraEditors.Controls.EditorButton());
-			this.auaa.RepositoryItems.AddRange(new RepositoryItem[] { itemEditor, unitEditor, descriptionEditor, qtyEditor, outstandingQtyEditor, unitPriceEditor, discountEditor });
+			this.gcDetail.RepositoryItems.AddRange(new RepositoryItem[] { itemEditor, unitEditor, descriptionEditor, qtyEditor, outstandingQtyEditor, unitPriceEditor, discountEditor });
 			this.auac.ColumnEdit = itemEditor;
 			this.auaq.ColumnEdit = unitEditor;
 			this.auae.ColumnEdit = descriptionEditor;
@@ -127,8 +127,8 @@ namespace LorveNia
 			headerPanel.Height = 240;
 			headerPanel.AutoScroll = true;
 			headerPanel.Controls.AddRange(new Control[] {
-				this.atve, this.atvf, this.atvh, this.atvi, this.atvj, this.atvk,
-				this.atvl, this.atvn, this.atvo, this.atvv, this.atvx, this.atwa,
+				this.atve, this.atvf, this.cboInvoiceNo, this.atvi, this.atvj, this.atvk,
+				this.atvl, this.atvn, this.atvo, this.dtpInvoiceDate, this.atvx, this.atwa,
 				this.atwc, this.atwf, this.atwg, this.atwh, this.atwi, this.atwj,
 				this.atwk, this.atwl, this.atwm, this.atwn, this.atwo, this.atwu,
 				this.atwv, this.atww, this.atwx, this.atwy, this.atwz, this.atxg,
@@ -154,14 +154,14 @@ namespace LorveNia
 				this.txtTotalAmount });
 			this.atve.Name = "atve";
 			this.atvf.Name = "atvf";
-			this.atvh.Name = "atvh";
+			this.cboInvoiceNo.Name = "atvh";
 			this.atvi.Name = "atvi";
 			this.atvj.Name = "atvj";
 			this.atvk.Name = "atvk";
 			this.atvl.Name = "atvl";
 			this.atvn.Name = "atvn";
 			this.atvo.Name = "atvo";
-			this.atvv.Name = "atvv";
+			this.dtpInvoiceDate.Name = "atvv";
 			this.atvx.Name = "atvx";
 			this.atwa.Name = "atwa";
 			this.atwc.Name = "atwc";
@@ -297,45 +297,45 @@ namespace LorveNia
 			this.txtSplitVoucherAmount.Name = "txtSplitVoucherAmount";
 			this.txtSplitVoucherNumber.Name = "txtSplitVoucherNumber";
 			this.txtTotalAmount.Name = "txtTotalAmount";
-			entryPage.Controls.Add(this.auaa);
+			entryPage.Controls.Add(this.gcDetail);
 			entryPage.Controls.Add(headerPanel);
-			this.Controls.Add(this.atvd);
+			this.Controls.Add(this.tabMain);
 
 			// The handlers of the header.
-			this.atvd.SelectedIndexChanged += new EventHandler(this.auby);
-			this.atvh.SelectedIndexChanged += new EventHandler(this.aucc);
-			this.atvh.KeyPress += new KeyPressEventHandler(this.auce);
-			this.atvh.Validating += new System.ComponentModel.CancelEventHandler(this.auch);
-			this.comboBox12.KeyDown += new KeyEventHandler(this.aucm);
-			// Typing in an input box of the header starts editing the invoice (auci); Delete does too,
-			// and Down, Up and Return move between the boxes (aucj).
+			this.tabMain.SelectedIndexChanged += new EventHandler(this.tabMain_SelectedIndexChanged);
+			this.cboInvoiceNo.SelectedIndexChanged += new EventHandler(this.cboInvoiceNo_SelectedIndexChanged);
+			this.cboInvoiceNo.KeyPress += new KeyPressEventHandler(this.cboInvoiceNo_KeyPress);
+			this.cboInvoiceNo.Validating += new System.ComponentModel.CancelEventHandler(this.cboInvoiceNo_Validating);
+			this.comboBox12.KeyDown += new KeyEventHandler(this.comboBox12_KeyDown);
+			// Typing in an input box of the header starts editing the invoice (Input_KeyPress); Delete does too,
+			// and Down, Up and Return move between the boxes (Input_KeyDown).
 			foreach (TextBox input in new TextBox[] { this.atvl, this.atwc, this.atwm, this.atwn, this.atwl, this.atwk, this.atwj, this.atwu, this.atww, this.atyb, this.atwz, this.atyk, this.atyl, this.atzc })
 			{
-				input.KeyPress += new KeyPressEventHandler(this.auci);
-				input.KeyDown += new KeyEventHandler(this.aucj);
+				input.KeyPress += new KeyPressEventHandler(this.Input_KeyPress);
+				input.KeyDown += new KeyEventHandler(this.Input_KeyDown);
 			}
-			// The invoice date: a key or a click marks it touched (aucp, auco), and a change of a
-			// touched date starts editing (aucn).
-			this.atvv.KeyDown += new KeyEventHandler(this.aucp);
-			this.atvv.MouseDown += new MouseEventHandler(this.auco);
-			this.atvv.ValueChanged += new EventHandler(this.aucn);
-			// A key typed in the date starts editing (auck) and opening its calendar marks it touched
-			// (aucq), as FrmSalesInvoiceC's designer wires the same bodies (ari, asu) on the KeyPress
+			// The invoice date: a key or a click marks it touched (dtpInvoiceDate_KeyDown, dtpInvoiceDate_MouseDown), and a change of a
+			// touched date starts editing (dtpInvoiceDate_ValueChanged).
+			this.dtpInvoiceDate.KeyDown += new KeyEventHandler(this.dtpInvoiceDate_KeyDown);
+			this.dtpInvoiceDate.MouseDown += new MouseEventHandler(this.dtpInvoiceDate_MouseDown);
+			this.dtpInvoiceDate.ValueChanged += new EventHandler(this.dtpInvoiceDate_ValueChanged);
+			// A key typed in the date starts editing (dtpInvoiceDate_KeyPress) and opening its calendar marks it touched
+			// (dtpInvoiceDate_DropDown), as FrmSalesInvoiceC's designer wires the same bodies (ari, asu) on the KeyPress
 			// and DropDown of each of its date pickers.
-			this.atvv.KeyPress += new KeyPressEventHandler(this.auck);
-			this.atvv.DropDown += new EventHandler(this.aucq);
+			this.dtpInvoiceDate.KeyPress += new KeyPressEventHandler(this.dtpInvoiceDate_KeyPress);
+			this.dtpInvoiceDate.DropDown += new EventHandler(this.dtpInvoiceDate_DropDown);
 			this.comboBox12.SelectedIndexChanged += new EventHandler(this.comboBox12_SelectedIndexChanged);
 			foreach (CheckBox checkBox in new CheckBox[] { this.checkBox1, this.atwg })
 			{
-				checkBox.KeyPress += new KeyPressEventHandler(this.aucr);
-				checkBox.MouseDown += new MouseEventHandler(this.aucs);
-				checkBox.CheckedChanged += new EventHandler(this.auct);
-				checkBox.GotFocus += new EventHandler(this.aucu);
-				checkBox.LostFocus += new EventHandler(this.aucv);
+				checkBox.KeyPress += new KeyPressEventHandler(this.CheckBox_KeyPress);
+				checkBox.MouseDown += new MouseEventHandler(this.CheckBox_MouseDown);
+				checkBox.CheckedChanged += new EventHandler(this.CheckBox_CheckedChanged);
+				checkBox.GotFocus += new EventHandler(this.CheckBox_GotFocus);
+				checkBox.LostFocus += new EventHandler(this.CheckBox_LostFocus);
 			}
 			// The handlers of the detail grid, its editors and its popups.
-			this.auab.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.aubw);
-			this.auab.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.DetailGridView_CustomDrawCell);
+			this.gvDetail.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.gvDetail_PopupMenuShowing);
+			this.gvDetail.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.DetailGridView_CustomDrawCell);
 			itemEditor.ButtonPressed += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.ItemEditor_ButtonPressed);
 			itemEditor.KeyDown += new KeyEventHandler(this.ItemEditor_KeyDown);
 			itemEditor.EditValueChanged += new EventHandler(this.ItemEditor_EditValueChanged);
@@ -375,12 +375,12 @@ namespace LorveNia
 			this.KeyPreview = true;
 			this.Name = "FrmSalesInvoicePOS";
 			this.Load += new EventHandler(this.FrmSalesInvoicePOS_Load);
-			this.Closing += new System.ComponentModel.CancelEventHandler(this.aubu);
-			// Activated runs the main tab's step (auby, through FrmSalesInvoicePOS.cs's cboCus_Leave,
+			this.Closing += new System.ComponentModel.CancelEventHandler(this.FrmSalesInvoicePOS_Closing);
+			// Activated runs the main tab's step (tabMain_SelectedIndexChanged, through FrmSalesInvoicePOS.cs's cboCus_Leave,
 			// which holds only that call and which nothing else wires): FrmSalesInvoiceC's Activated
 			// (apv) starts with its tab's step (arb), as FrmSalesDemoRT's kfd and FrmCustomer's do.
 			this.Activated += new EventHandler(this.cboCus_Leave);
-			this.BackColorChanged += new EventHandler(this.aubc);
+			this.BackColorChanged += new EventHandler(this.FrmSalesInvoicePOS_BackColorChanged);
 			this.ResumeLayout(false);
 		}
 	}

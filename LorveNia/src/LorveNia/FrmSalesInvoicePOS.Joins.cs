@@ -4,7 +4,7 @@
 // audi..audk the report fills of .ReportPages (AddReportPage before them), audl..audn .StockValue, audo..audw .Ledger,
 // audx..aufc .Payment, aufd..aufv .Revenue and aufw..augf .DetailGrid (anchors: aucz(string) is fnSetItemDetail,
 // audq(double, string) UpdateLedgerStockAmount, audu() and aueq() the bool checks, aufs(string,
-// string, double) CompileDiscount, aufj the Resize handler, augf(bool) SetInputEnabled).
+// string, double) CompileDiscount, FrmSalesInvoicePOS_SizeChanged the Resize handler, augf(bool) SetInputEnabled).
 namespace LorveNia
 {
 	using DevExpress.XtraGrid;
@@ -44,7 +44,7 @@ namespace LorveNia
 		private bool aufg() { return this.IsRevenueTotalEquatoStkCodeQty(); }
 		private void aufh() { this.UpdateRevenue(); }
 		private void aufi() { this.UpdateSales(); }
-		private void aufj(object sender, EventArgs e) { this.FrmSalesInvoicePOS_Resize(sender, e); }
+		private void FrmSalesInvoicePOS_SizeChanged(object sender, EventArgs e) { this.FrmSalesInvoicePOS_Resize(sender, e); }
 		private void aufl() { this.RefreshOutstandingSales(); }
 		private double aufs(string pstkcode, string pFittingFor, double pOrderQty) { return this.CompileDiscount(pstkcode, pFittingFor, pOrderQty); }
 		private void aufv() { this.OnclickedForeignInv(); }
@@ -53,8 +53,8 @@ namespace LorveNia
 		// The word-named pieces' names of the form's own fields and controls: the save's go-on flag
 		// (atsj, which every failed step clears and every write checks), the add and edit flags
 		// (atrz, atry), the toolbar state (atrl), the open invoices' header view (atvq, on atvt's
-		// Sales) and its current row (atrp), the detail lines (atro) with their grid (auaa, auab),
-		// the number box (atvh), the invoice date (atvv), the item list (atvp), the helper (atrx),
+		// Sales) and its current row (atrp), the detail lines (atro) with their grid (gcDetail, gvDetail),
+		// the number box (cboInvoiceNo), the invoice date (dtpInvoiceDate), the item list (atvp), the helper (atrx),
 		// the sales data set (atvt) and the invoice total (atte).
 		private bool isSaveOk { get { return this.atsj; } set { this.atsj = value; } }
 		private bool pblnCommit { get { return this.atsj; } set { this.atsj = value; } }
@@ -81,12 +81,12 @@ namespace LorveNia
 		private DataRowView drowMaster { get { return this.atrp; } set { this.atrp = value; } }
 		private DataRowView currentReceipt { get { return this.atrp; } set { this.atrp = value; } }
 		private DataRowView fdrCurrentRow { get { return this.atrp; } set { this.atrp = value; } }
-		private GridControl grd3DJPEG => this.auaa;
-		private GridView grdSalesItem => this.auab;
-		private ComboBox cbLocation => this.atvh;
-		private DateTimePicker deTransDate => this.atvv;
-		private DateTimePicker dtpBusDocDate => this.atvv;
-		private DateTimePicker dtpReceiptDate => this.atvv;
+		private GridControl grd3DJPEG => this.gcDetail;
+		private GridView grdSalesItem => this.gvDetail;
+		private ComboBox cbLocation => this.cboInvoiceNo;
+		private DateTimePicker deTransDate => this.dtpInvoiceDate;
+		private DateTimePicker dtpBusDocDate => this.dtpInvoiceDate;
+		private DateTimePicker dtpReceiptDate => this.dtpInvoiceDate;
 		private DataView dvItem => this.atvp;
 		private GeneralPurpose formOperation => this.atrx;
 		private GeneralPurpose oGeneralPurpose => this.atrx;

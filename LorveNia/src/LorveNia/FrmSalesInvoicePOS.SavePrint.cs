@@ -233,14 +233,14 @@ namespace LorveNia
             // column, ready for the next scan.
             if (FrmMain.pbIsPOSNextLine)
             {
-                auab.UpdateCurrentRow();
+                gvDetail.UpdateCurrentRow();
                 this.BindingContext[atro].AddNew();
                 this.BindingContext[atro].EndCurrentEdit();
-                auaa.RefreshDataSource();
-                auab.FocusedColumn = auac;
-                auab.FocusedRowHandle = auab.FocusedRowHandle + 1;
-                auaa.Focus();
-                auab.Focus();
+                gcDetail.RefreshDataSource();
+                gvDetail.FocusedColumn = auac;
+                gvDetail.FocusedRowHandle = gvDetail.FocusedRowHandle + 1;
+                gcDetail.Focus();
+                gvDetail.Focus();
             }
         }
 
@@ -399,8 +399,8 @@ namespace LorveNia
             atsi = false;
             atvp.RowFilter = "";
             this.BindingContext[atvq].EndCurrentEdit();
-            auab.CloseEditor();
-            auab.UpdateCurrentRow();
+            gvDetail.CloseEditor();
+            gvDetail.UpdateCurrentRow();
             string sMessage;
             if (comboBox12.SelectedIndex == -1)
             {
@@ -414,11 +414,11 @@ namespace LorveNia
                 FrmMain.ConnectionStd.Open();
             }
             // A result of 0 means the date falls in no account period, and the invoice is refused.
-            attb = FrmMain.GetAccountPeriod(atvv.Value);
+            attb = FrmMain.GetAccountPeriod(dtpInvoiceDate.Value);
             if (attb == 0)
             {
                 sMessage = FrmMain.GetWord(bv.axad(63506));
-                atpg.SetError(atvv, sMessage);
+                atpg.SetError(dtpInvoiceDate, sMessage);
                 MessageBox.Show(sMessage, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                 return false;
             }
@@ -500,7 +500,7 @@ namespace LorveNia
             string sDocNo = "";
             // The grid is detached while rows are rewritten, and reattached before any return
             // below.
-            auaa.DataSource = null;
+            gcDetail.DataSource = null;
             aucy();
             int iPos = this.BindingContext[atvq].Position;
             atvq[iPos][bv.axad(33350)] = atte;
@@ -615,7 +615,7 @@ namespace LorveNia
                 atvq[iPos].EndEdit();
             }
             FrmMain.ConnectionStd.Close();
-            auaa.DataSource = atro;
+            gcDetail.DataSource = atro;
             // Nothing below runs after a failed save, which leaves the form state as it was.
             if (!atsj) return;
             // A closed bill is removed from the open-bill list, and selection moves to whatever
@@ -628,12 +628,12 @@ namespace LorveNia
                 iRow = this.BindingContext[atvq].Position;
                 if (iRow >= 0)
                 {
-                    atvh.SelectedIndex = iRow;
+                    cboInvoiceNo.SelectedIndex = iRow;
                 }
             }
             atvq.Table.AcceptChanges();
             // When no open bills remain, the line table is cleared and the form reset. Otherwise
-            // the next bill shown in atvh is loaded.
+            // the next bill shown in cboInvoiceNo is loaded.
             if (atvq.Count == 0)
             {
                 try
@@ -649,7 +649,7 @@ namespace LorveNia
             }
             else
             {
-                aucb(atvh.Text);
+                aucb(cboInvoiceNo.Text);
             }
             // The mode flags are reset so the next bill starts in the default state.
             atrz = false;
@@ -661,7 +661,7 @@ namespace LorveNia
             atsl = true;
             aubs(atrl);
             SendKeys.Flush();
-            atvh.Select();
+            cboInvoiceNo.Select();
         }
 
         /// <summary>

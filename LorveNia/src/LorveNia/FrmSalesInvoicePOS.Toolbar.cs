@@ -86,7 +86,7 @@ namespace LorveNia
         /// Acts only on every other call. When atsa is set, it clears the flag and runs the toolbar
         /// action. Otherwise it only sets the flag, so the next call runs the action.
         /// </summary>
-        private void aubc(object sender, EventArgs e)
+        private void FrmSalesInvoicePOS_BackColorChanged(object sender, EventArgs e)
         {
             if (atsa)
             {
@@ -148,9 +148,9 @@ namespace LorveNia
                         }
                     case TableMovementText.RecordSave:
                         {
-                            // Saving needs an invoice number in atvh. An empty box stops the save
+                            // Saving needs an invoice number in cboInvoiceNo. An empty box stops the save
                             // before any validation or database work.
-                            if (string.IsNullOrEmpty(atvh.Text)) return;
+                            if (string.IsNullOrEmpty(cboInvoiceNo.Text)) return;
                             Cursor.Current = Cursors.WaitCursor;
                             aubf();
                             Cursor.Current = Cursors.Default;
@@ -161,7 +161,7 @@ namespace LorveNia
                             // The prompt depends on focus. With the number box focused the
                             // question covers the whole set of transactions, otherwise only the
                             // current record.
-                            if (atvh.Focused)
+                            if (cboInvoiceNo.Focused)
                             {
                                 atui = atrx.SendMessageBoxR(ErrorMessageR.Do_you_want_to_delete_set_transactions);
                             }
@@ -205,7 +205,7 @@ namespace LorveNia
                             this.atst = true;
                             // With the second option selected, aufl handles output, even when the
                             // list is empty.
-                            if (atvd.SelectedIndex == 1)
+                            if (tabMain.SelectedIndex == 1)
                             {
                                 aufl();
                                 return;
@@ -217,7 +217,7 @@ namespace LorveNia
                     case TableMovementText.Preview:
                         {
                             this.atst = false;
-                            if (atvd.SelectedIndex == 1)
+                            if (tabMain.SelectedIndex == 1)
                             {
                                 aufl();
                                 return;
@@ -287,7 +287,7 @@ namespace LorveNia
             this.atrz = true;
             this.atsl = false;
             augf(true);
-            atvh.Select();
+            cboInvoiceNo.Select();
             this.BindingContext[atro].AddNew();
             this.atsh = false;
             this.atsq = true;
@@ -297,10 +297,10 @@ namespace LorveNia
             this.attd = this.BindingContext[atvq].Position;
             // The number is drawn when the add begins, so a cancelled add can still use one up.
             atuh = atrx.GetNewNumberLo((int)VoucherSource.SetTransaction);
-            atvh.ResetText();
-            atvh.SelectedText = atuh;
-            atvh.Select();
-            atvv.Value = FrmMain.pdDate;
+            cboInvoiceNo.ResetText();
+            cboInvoiceNo.SelectedText = atuh;
+            cboInvoiceNo.Select();
+            dtpInvoiceDate.Value = FrmMain.pdDate;
             atvt.SalesDetail.Clear();
             int ai_zero = 0;
             atyd.Text = ai_zero.ToString(bv.axad(18363));
@@ -325,13 +325,13 @@ namespace LorveNia
             // The row filter is cleared first so the binding position indexes the full invoice
             // view.
             dv_inv.RowFilter = filter;
-            atvh.Select();
+            cboInvoiceNo.Select();
             string account_book_id = "";
             // Pending edits in the header binding and the grid are pushed into the rows before
             // they are validated or read.
             this.BindingContext[atvq].EndCurrentEdit();
-            this.auab.CloseEditor();
-            this.auab.UpdateCurrentRow();
+            this.gvDetail.CloseEditor();
+            this.gvDetail.UpdateCurrentRow();
             string msg;
             if (comboBox12.SelectedIndex == -1)
             {
@@ -344,14 +344,14 @@ namespace LorveNia
             {
                 FrmMain.ConnectionStd.Open();
             }
-            this.atvh.Select();
+            this.cboInvoiceNo.Select();
             // A result of 0 from GetAccountPeriod for the invoice date stops the save, with the
             // error shown on the date field.
-            attb = FrmMain.GetAccountPeriod(this.atvv.Value);
+            attb = FrmMain.GetAccountPeriod(this.dtpInvoiceDate.Value);
             if (attb == 0)
             {
                 msg = FrmMain.GetWord(bv.axad(63506));
-                atpg.SetError(this.atvv, msg);
+                atpg.SetError(this.dtpInvoiceDate, msg);
                 MessageBox.Show(msg, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                 return;
             }
@@ -414,7 +414,7 @@ namespace LorveNia
             }
             // The grid is detached while rows are written and reattached to atro after the
             // connection closes.
-            this.auaa.DataSource = null;
+            this.gcDetail.DataSource = null;
             aucy();
             int i_row = this.BindingContext[this.atvq].Position;
             // Totals, the modify time and the user are written into the header row before atrp is
@@ -522,7 +522,7 @@ namespace LorveNia
             }
             // The shared connection is closed after every save attempt that reaches this point.
             FrmMain.ConnectionStd.Close();
-            this.auaa.DataSource = this.atro;
+            this.gcDetail.DataSource = this.atro;
             if (this.atsj)
             {
                 // A closed invoice leaves this screen's list. After it is removed the selector
@@ -535,7 +535,7 @@ namespace LorveNia
                     ai_row = this.BindingContext[this.atvq].Position;
                     if (ai_row >= 0)
                     {
-                        atvh.SelectedIndex = ai_row;
+                        cboInvoiceNo.SelectedIndex = ai_row;
                     }
                 }
                 // AcceptChanges makes the saved state the baseline, so a later restore does not
@@ -557,7 +557,7 @@ namespace LorveNia
                 }
                 else
                 {
-                    aucb(atvh.Text);
+                    aucb(cboInvoiceNo.Text);
                 }
                 this.atrz = false;
                 this.atry = false;
@@ -568,7 +568,7 @@ namespace LorveNia
                 this.atsl = true;
                 aubs(this.atrl);
                 System.Windows.Forms.SendKeys.Flush();
-                atvh.Select();
+                cboInvoiceNo.Select();
             }
         }
         /// <summary>
@@ -590,9 +590,9 @@ namespace LorveNia
                         auex(ex1.Message);
                     }
             }
-            this.atrp[bv.axad(4334)] = this.atvv.Value.Date;
-            this.atrp[bv.axad(32655)] = this.atvv.Value.Date;
-            this.atrp[bv.axad(18471)] = this.atvv.Value.Date;
+            this.atrp[bv.axad(4334)] = this.dtpInvoiceDate.Value.Date;
+            this.atrp[bv.axad(32655)] = this.dtpInvoiceDate.Value.Date;
+            this.atrp[bv.axad(18471)] = this.dtpInvoiceDate.Value.Date;
             this.atrp[bv.axad(53559)] = bv.axad(4579);
             this.atrp.EndEdit();
 
@@ -671,9 +671,9 @@ namespace LorveNia
         //在函數中適度的加時間來判斷;
         private void aubh()
         {
-            this.atrp[bv.axad(4334)] = this.atvv.Value.Date;
-            this.atrp[bv.axad(32655)] = this.atvv.Value.Date;
-            this.atrp[bv.axad(18471)] = this.atvv.Value.Date;
+            this.atrp[bv.axad(4334)] = this.dtpInvoiceDate.Value.Date;
+            this.atrp[bv.axad(32655)] = this.dtpInvoiceDate.Value.Date;
+            this.atrp[bv.axad(18471)] = this.dtpInvoiceDate.Value.Date;
             this.atrp.EndEdit();
 
             this.atpw.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;

@@ -41,7 +41,7 @@ namespace LorveNia
             // These calls run after the direct font assignments above.
             FrmMain.SetGridViewFont(atrq.dn);
             FrmMain.SetGridViewFont(atrs.ory);
-            FrmMain.SetGridViewFont(auab);
+            FrmMain.SetGridViewFont(gvDetail);
 
             // The column is shown only when parallel mode is on.
             if (FrmMain.pbIsParallel)
@@ -281,15 +281,15 @@ namespace LorveNia
             // augf is called with false first. It is switched to true only when atvq has entries,
             // and then the first entry is selected and its text is passed to aucb.
             augf(false);
-            auaa.DataSource = atro;
+            gcDetail.DataSource = atro;
             if (atvq.Count > 0)
             {
                 augf(true);
-                atvh.SelectedIndex = 0;
-                aucb(atvh.Text);
+                cboInvoiceNo.SelectedIndex = 0;
+                aucb(cboInvoiceNo.Text);
             }
 
-            atvv.Value = FrmMain.pdDate;
+            dtpInvoiceDate.Value = FrmMain.pdDate;
             atwy.Value = FrmMain.pdDate;
             atzt.Value = FrmMain.pdDate;
 
@@ -315,11 +315,11 @@ namespace LorveNia
             aubs(atrl);
             // atph is disposed here, so no Refresh on it may follow.
             atph.Dispose();
-            atvh.Select();
+            cboInvoiceNo.Select();
 
             // The resize handler is attached only after the data and controls are set up, so it
             // never runs against an unfilled form.
-            this.SizeChanged += new System.EventHandler(aufj);
+            this.SizeChanged += new System.EventHandler(FrmSalesInvoicePOS_SizeChanged);
             atrx.GetFormState(this);
             // Saved grid sizes are keyed by the form title plus a suffix. Renaming the title would
             // lose the stored layout.
@@ -331,7 +331,7 @@ namespace LorveNia
             // When the form opens maximized, the handler is called directly once so that layout is
             // applied without waiting for a size change.
             if (FrmMain.pbIsMaximized)
-                aufj(this, new EventArgs());
+                FrmSalesInvoicePOS_SizeChanged(this, new EventArgs());
             if (FrmMain.pbIsShowImage && !atrq.dp.Visible)
                 atrq.dp.Visible = true;
             // The cursor is reset only at the very end, after every load step has finished.
@@ -445,7 +445,7 @@ namespace LorveNia
 
         private void cboCus_Leave(object sender, EventArgs e)
         {
-            auby(sender, e);
+            tabMain_SelectedIndexChanged(sender, e);
         }
         #endregion
     }
