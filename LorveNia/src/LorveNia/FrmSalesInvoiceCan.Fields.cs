@@ -135,7 +135,7 @@ namespace LorveNia
 		private Label mue { get { return this.lbFromDate; } }
 		private Label muc { get { return this.lbToDate; } }
 		// The form's help provider, the tab control's three pages (mtz is the page SetValue removes in
-		// the deposit layout), and the four panels of the first page: moi the main one (mwl brings it
+		// the deposit layout), and the four panels of the first page: moi the main one (RefreshEditToolbar brings it
 		// front), mrq the stock lines' (its Delete removes mrp's rows through mtg), mut the serial
 		// detail's (it holds muv); mqw, by elimination, the serial lines' panel.
 		private HelpProvider moe { get { return this.hlpTxnCanvas; } }
@@ -155,9 +155,9 @@ namespace LorveNia
 		// Weaker: the document number box (mon, the one the number lookup reads and the save takes the
 		// document number from): the designer's first text box, cbTbTax2, beside the TxRefNo label and
 		// the button whose Click the designer wires to the number lookup (btEmp_Click); the lookup is
-		// by invoice or tax reference number (mwa's @ATax).
+		// by invoice or tax reference number (LoadInvoiceByTaxNo's @ATax).
 		private TextBox mon { get { return this.cbTbTax2; } }
-		// Two of the amounts mwh shows formatted when the second page is chosen (mpv, mpw, declared
+		// Two of the amounts FormatAmountBoxes shows formatted when the second page is chosen (mpv, mpw, declared
 		// next after the summary group): the summary group's two amount boxes, bound to SummaryAmt1
 		// and SummaryAmt2, whose validation the designer wires to the same formatting (tb_Validated).
 		// Weaker: which of the two is which (the designer's numbering).
@@ -165,7 +165,7 @@ namespace LorveNia
 		private TextBox mpw { get { return this.tbSummary2; } }
 		// The main panel's totals row: four caption labels (SetValue gives mop to mos the button
 		// colours; the designer's lbTxnNo, lbDueDate, lbOutlet, lbTxDate, in Highlight colours) over
-		// four value labels (mwc and mwg write the surcharge, discount, tax and grand total into mot
+		// four value labels (ClearTotals and CalculateTotals write the surcharge, discount, tax and grand total into mot
 		// to mow; the designer's right-aligned lbBillNoCC, lbTermCD, lbAreaCD and the black and green
 		// "00000" lbAddrTo), each caption over its value. Weaker: the four pairs taken left to right.
 		private Label mop { get { return this.lbTxnNo; } }
@@ -190,7 +190,7 @@ namespace LorveNia
 		private TextBox mrn { get { return this.tbOutletCode; } }
 		private Label mol { get { return this.lbCREDITAMOUNTTAXFOREIGN11; } }
 		// The box bound to the looked-up tax row (mrf, dvTax) whose binding the deposit layout clears
-		// to show the customer's abbreviation instead (mwb): tbRateChg, the one such box there.
+		// to show the customer's abbreviation instead (LoadInvoiceByIndex): tbRateChg, the one such box there.
 		private TextBox mrg { get { return this.tbRateChg; } }
 		// Weaker: mrd puts one surcharge on the whole invoice in place of the lines' surcharges: the
 		// designer's "COMBINE ALL" check box (the other two are checkBox1, which the pieces name, and
@@ -208,7 +208,7 @@ namespace LorveNia
 		// The header page's boxes and combos and the captions LoadLabel gives them are the designer's,
 		// where FrmPurchaseCanPO (the same header page: its groupBox2, grpDelivery and groupBox4 are
 		// this designer's groupBox2, gbAddress and groupBox4, box for box at the same places and tab
-		// indexes) names its own. mwh is FrmPurchaseCanPO's FormatNumbers line for line (txtHeader1, 4,
+		// indexes) names its own. FormatAmountBoxes is FrmPurchaseCanPO's FormatNumbers line for line (txtHeader1, 4,
 		// 6, 7, txtOther1, 2; mpv and mpw are tbSummary1 and 2 above): mpf, mpi, mpk, mpl are tbHeader1,
 		// 4, 6, 7 (mpf..mpl, seven names in a row, are the seven header boxes).
 		private TextBox mpf => this.tbHeader1;
@@ -559,7 +559,7 @@ namespace LorveNia
 		private DevExpress.XtraGrid.Columns.GridColumn AAcdnIdColumn;
 		private DevExpress.XtraGrid.Columns.GridColumn AAcdnIdColumn1;
 		// SetUpCommand's form type is the screen's mmh (FrmMain.piFormNo, set in SetValue): type 3 looks a
-		// number up by one index (mwb, odbcCommand24's one parameter), types 1 and 2 by two (mwa).
+		// number up by one index (LoadInvoiceByIndex, odbcCommand24's one parameter), types 1 and 2 by two (LoadInvoiceByTaxNo).
 		private int iFormType { get { return this.mmh; } }
 	}
 }

@@ -211,7 +211,7 @@ namespace LorveNia
 			this.LabelParameters(this.mjy, "LocationID");
 			this.LabelParameters(this.mjz, "@ANo");
 			this.LabelParameters(this.mkd, "@ASI");
-			// mwb (type 3) looks a number up by one index, mwa (types 1 and 2) by tax number and account.
+			// LoadInvoiceByIndex (type 3) looks a number up by one index, LoadInvoiceByTaxNo (types 1 and 2) by tax number and account.
 			if (this.iFormType == 3)
 				this.LabelParameters(this.mkt, "@AIndex");
 			else
@@ -244,7 +244,7 @@ namespace LorveNia
 
 		/// <summary>On activation (the designer wires Activated and Enter to SetStyle) the step is .Stock's
 		/// FrmSalesInvoiceCan_Activated, which nothing else calls: the main panel comes to the front and the
-		/// toolbar takes the edit state (mwl), as FrmPurchaseCanPO's Activated handler, wired to Activated and
+		/// toolbar takes the edit state (RefreshEditToolbar), as FrmPurchaseCanPO's Activated handler, wired to Activated and
 		/// Enter the same way, sets its toolbar by its edit flags through its tab step.</summary>
 		private void SetStyle1(object sender, EventArgs e) { this.FrmSalesInvoiceCan_Activated(sender, e); }
 
@@ -581,12 +581,12 @@ namespace LorveNia
 		private void mxh() { this.StampInventoryDetails(); }
 		private void mxi() { this.RestoreStock(); }
 		private void mxj() { this.DeductStock(); }
-		/// <summary>At a document's load (mwa, mwb), after its serial lines (mwm) and, in mwa, its stock
+		/// <summary>At a document's load (LoadInvoiceByTaxNo, LoadInvoiceByIndex), after its serial lines (LoadSerialLines) and, in LoadInvoiceByTaxNo, its stock
 		/// lines (mxr): the document's ledger rows, as the purchase cancellation's load runs RefreshGL at
 		/// the same place (its document's rows cleared and loaded again by its number). This screen's
 		/// ledger rows are mre's GLTran (dvGLTran), loaded with the loader the save's ledger step mwq runs
 		/// first (mle), by the set-up's parameter order: the number, then the document's day (mrk, which
-		/// mwa and mwb have just set) and the next day. The connection is the caller's, as for mwm.</summary>
+		/// LoadInvoiceByTaxNo and LoadInvoiceByIndex have just set) and the next day. The connection is the caller's, as for LoadSerialLines.</summary>
 		private void mxe(string salesNo)
 		{
 			try
@@ -616,7 +616,7 @@ namespace LorveNia
 		/// its stock and serial lines): .Toolbar's SetChangedState, which nothing else calls. The purchase twin's
 		/// number lookup (FrmPurchaseCan.7.cs BtnPODChange, this bInvoice_Click line for line) runs ntp,
 		/// .4's Confirm, in the same places, and Confirm is SetChangedState line for line (its view-only
-		/// guard is mmd, which mwa sets when the customer is missing); mvl also stands right after mvk in
+		/// guard is mmd, which LoadInvoiceByTaxNo sets when the customer is missing); mvl also stands right after mvk in
 		/// .Toolbar's member order (cpToolBar, SetChangedState).</summary>
 		private void mvl() { this.SetChangedState(); }
 		// An invoice whose number is found but has no lines to cancel: the form is cleared (.Toolbar's ResetForm),
@@ -631,7 +631,7 @@ namespace LorveNia
 		private void btNextSerial_Click(object sender, EventArgs e)
 		{
 			if (this.mlu.Count > 0)
-				this.mwm(this.mlu[this.BindingContext[this.mlu].Position][FrmMain.pszANo].ToString());
+				this.LoadSerialLines(this.mlu[this.BindingContext[this.mlu].Position][FrmMain.pszANo].ToString());
 		}
 		private void btRefreshHes_Click(object sender, EventArgs e) { this.LoadInventorySerial(this.mon.Text); }
 		// The search button beside the date range loads the list of documents (.Stock's ButtonEdit1_Click,
@@ -640,10 +640,10 @@ namespace LorveNia
 		private void btTaxSearch_Click(object sender, EventArgs e) { this.ButtonEdit1_Click(sender, e); }
 		private void btEmp_Click(object sender, EventArgs e) { this.bInvoice_Click(sender, e); }
 		private void tabHDetail_Paint(object sender, PaintEventArgs e) { this.mlx.PaintTab(sender, e); }
-		// The summary and header boxes' keys and validation: .LoadInvoice's handlers for them (mwf, mwe, mwd).
-		private void cb_KeyDown(object sender, KeyEventArgs e) { this.mwf(sender, e); }
-		private void tb_KeyPress(object sender, KeyPressEventArgs e) { this.mwe(sender, e); }
-		private void tb_Validated(object sender, EventArgs e) { this.mwd(sender, e); }
+		// The summary and header boxes' keys and validation: .LoadInvoice's handlers for them (Field_KeyDown, Field_KeyPress, FormatAmountText).
+		private void cb_KeyDown(object sender, KeyEventArgs e) { this.Field_KeyDown(sender, e); }
+		private void tb_KeyPress(object sender, KeyPressEventArgs e) { this.Field_KeyPress(sender, e); }
+		private void tb_Validated(object sender, EventArgs e) { this.FormatAmountText(sender, e); }
 		// The pieces' handlers of the same role, which nothing wired: a document picked from the list
 		// is loaded (.Stock's muh_MouseDown, as FrmPurchaseCanPO's gridHistory_DoubleClick), a tab's change
 		// sets the toolbar (.Toolbar's tabControl1_SelectedIndexChanged, as FrmPurchaseCanPO's

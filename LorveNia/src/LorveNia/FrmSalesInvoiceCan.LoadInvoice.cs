@@ -20,7 +20,7 @@ namespace LorveNia
         /// and totals. mmd is reset here and set to true only when the customer header is missing.
         /// Each table is cleared first so that Load does not merge rows from the previous invoice.
         /// </summary>
-        private void mwa(string taxNo)
+        private void LoadInvoiceByTaxNo(string taxNo)
         {
             Cursor waitCursor = Cursors.WaitCursor;
             System.Windows.Forms.Cursor.Current = waitCursor;
@@ -150,7 +150,7 @@ namespace LorveNia
                 try
                 {
                     taxedAmount = (double)this.mrf[pos][FrmMain.pszTaxedAmount];
-                    // The stored taxed amount is rounded the same way mwg rounds its total, so the
+                    // The stored taxed amount is rounded the same way CalculateTotals rounds its total, so the
                     // floor comparison below compares like with like.
                     taxedAmount = Convert.ToDouble(Math.Round(Convert.ToDecimal(taxedAmount), FrmMain.piDecimal, FrmMain.pMRound));
                 }
@@ -202,14 +202,14 @@ namespace LorveNia
                         {
                             this.moo.BankDetail.Clear();
                         }
-                        this.mwm(salesNo);
+                        this.LoadSerialLines(salesNo);
                         this.mxr(salesNo);
                         this.mxe(salesNo);
                     }
                 }
-                this.mwg();
+                this.CalculateTotals();
                 // AcceptChanges marks the loaded and recalculated rows as unchanged, so the values
-                // mwg writes into them do not count as user edits.
+                // CalculateTotals writes into them do not count as user edits.
                 this.mlu.Table.AcceptChanges();
                 this.moy.Table.AcceptChanges();
                 this.mlu.Sort = FrmMain.pszANo;
@@ -224,12 +224,12 @@ namespace LorveNia
                     { this.checkBox1.Checked = false; }
                     else
                     { this.checkBox1.Checked = true; }
-                    mwg();
+                    CalculateTotals();
 
                     if (Math.Floor(taxedAmount) != Math.Floor(this.mmk))
                     {
                         this.checkBox1.Checked = prev_textBoxTaxFree;
-                        this.mwg();
+                        this.CalculateTotals();
                     }
                 }
                 try
@@ -248,7 +248,7 @@ namespace LorveNia
         /// Loads one invoice by its index value rather than by tax number. The screen fields are
         /// refilled only when detail rows came back.
         /// </summary>
-        private void mwb(string salesIndex)
+        private void LoadInvoiceByIndex(string salesIndex)
         {
             try
             {
@@ -318,17 +318,17 @@ namespace LorveNia
                         this.mrg.Text = "";
                     }
                 }
-                this.mwm(this.mlu[position][FrmMain.pszANo].ToString());
+                this.LoadSerialLines(this.mlu[position][FrmMain.pszANo].ToString());
                 this.mxe(this.mlu[position][FrmMain.pszANo].ToString());
                 FrmMain.ConnectionStd.Close();
-                this.mwg();
+                this.CalculateTotals();
                 this.mlu.Table.AcceptChanges();
                 this.moy.Table.AcceptChanges();
                 this.mlu.Sort = FrmMain.pszANo;
             }
         }
 
-        private void mwc()
+        private void ClearTotals()
         {
             double zero = 0.0;
             this.mot.Text = zero.ToString("###,##0.00").ToString();
@@ -342,7 +342,7 @@ namespace LorveNia
         /// Reformats a text box as ###,##0.00 only while editing, and only when its text parses as
         /// a decimal.
         /// </summary>
-        private void mwd(object sender, EventArgs args)
+        private void FormatAmountText(object sender, EventArgs args)
         {
             TextBox box = (TextBox)sender;
             decimal result;
@@ -355,7 +355,7 @@ namespace LorveNia
         /// <summary>
         /// Blocks typing unless mly is set.
         /// </summary>
-        private void mwe(object sender, KeyPressEventArgs args)
+        private void Field_KeyPress(object sender, KeyPressEventArgs args)
         {
             if (!this.mly)
             {
@@ -363,7 +363,7 @@ namespace LorveNia
             }
         }
 
-        private void mwf(object sender, KeyEventArgs args)
+        private void Field_KeyDown(object sender, KeyEventArgs args)
 
         {
             // Up moves focus backward. Down and Return move it forward.
@@ -379,7 +379,7 @@ namespace LorveNia
         /// top of the net amount. When it is clear, the surcharge is extracted from a price that
         /// already includes it. Lines with zero amount are skipped entirely.
         /// </summary>
-        private void mwg()
+        private void CalculateTotals()
         {
             double irregularMoney = 0.0;
             double netAmount;
@@ -535,7 +535,7 @@ namespace LorveNia
         /// <summary>
         /// Normalises six amount boxes. Any text that does not parse is shown as 0.00.
         /// </summary>
-        private void mwh()
+        private void FormatAmountBoxes()
         {
             double value = 0.0;
             try
@@ -597,7 +597,7 @@ namespace LorveNia
         /// <summary>
         /// Returns the item's apply flag. An item that is not in mox counts as false.
         /// </summary>
-        private bool mwi(string itemId)
+        private bool GetItemApplyFlag(string itemId)
         {
             int pos = mox.Find(itemId);
             bool ret = false;
@@ -623,14 +623,14 @@ namespace LorveNia
 
         private void mwk(object sender, EventArgs args)
         {
-            this.mwl();
+            this.RefreshEditToolbar();
         }
 
         /// <summary>
         /// When leaving edit mode, the toolbar keeps only save, restore and delete enabled.
         /// Otherwise the saved state mls is restored.
         /// </summary>
-        private void mwl()
+        private void RefreshEditToolbar()
         {
             this.mmj = 0;
             this.moi.BringToFront();
@@ -648,7 +648,7 @@ namespace LorveNia
         /// The grid is detached from its source during the reload, so it does not redraw against a
         /// half-cleared serial table. It is reattached afterwards even if the load failed.
         /// </summary>
-        private void mwm(string salesNo)
+        private void LoadSerialLines(string salesNo)
         {
             GridControl grid = this.mtp;
             grid.DataSource = null;

@@ -208,7 +208,7 @@ namespace LorveNia
             // reference, and mvu is used when no delivery lines come with it.
             if (mmh == 3)
             {
-                mwb(mon.Text);
+                LoadInvoiceByIndex(mon.Text);
                 if (mlu.Count == 0)
                 {
                     mlx.SendMessageBox(LorveNiaEnum.ErrorMessage.Invalid_DeliveryNo);
@@ -219,7 +219,7 @@ namespace LorveNia
             }
             else
             {
-                mwa(mon.Text);
+                LoadInvoiceByTaxNo(mon.Text);
                 if (mrf.Count == 0)
                 {
                     mlx.SendMessageBox(LorveNiaEnum.ErrorMessage.No_Invoice_No_OR_Tax_Reference_No);
@@ -267,7 +267,7 @@ namespace LorveNia
 
         private void OnRefreshRequested(object sender, System.EventArgs e)
         {
-            mwl();
+            RefreshEditToolbar();
         }
 
         private void StampInventoryDetails()
@@ -604,7 +604,7 @@ namespace LorveNia
             mon.Text = drRow["DocNo"].ToString();
             mrn.Text = "";
 
-            mwa(mon.Text);
+            LoadInvoiceByTaxNo(mon.Text);
 
             mof.SelectedIndex = 0;
             if (mlu.Count == 0)
@@ -637,7 +637,7 @@ namespace LorveNia
 
         private void FrmSalesInvoiceCan_Activated(object sender, System.EventArgs e)
         {
-            mwl();
+            RefreshEditToolbar();
         }
     }
 }

@@ -95,7 +95,7 @@ namespace LorveNia
                     if (mlz | mly)
                     {
                         TbrRefresh(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
-                        mwg();
+                        CalculateTotals();
                     }
                     else
                     {
@@ -106,7 +106,7 @@ namespace LorveNia
                 case 1://选择单据
 
                     TbrRefresh(LorveNiaEnum.RefreshToolbarText.DisableAll);
-                    mwh();
+                    FormatAmountBoxes();
                     break;
             }
         }
@@ -228,7 +228,7 @@ namespace LorveNia
             // The early return above happens before this line, so the grid stays bound in that
             // case.
             mrv.DataSource = null;
-            mwg();
+            CalculateTotals();
             // Keeps the unconverted total in mml before mmk is multiplied by the rate.
             mml = mmk;
             // A rate of 0 is treated as 1 so that the total is not zeroed. For example, mmk 100
@@ -707,7 +707,7 @@ namespace LorveNia
                     mlu[Counter][bv.axad(63631)] = mmq;
                     mlu[Counter].EndEdit();
                 }
-                else if (quantity > 0 & billingType == bv.axad(18216) & mmb && mwi(itemId))
+                else if (quantity > 0 & billingType == bv.axad(18216) & mmb && GetItemApplyFlag(itemId))
                 {
                     mkv.Transaction = FrmMain.pTransaction;
                     mkv.Parameters[bv.axad(53073)].Value = quantity;
@@ -1002,10 +1002,10 @@ namespace LorveNia
             mrh.Text = "";
             mrn.Text = "";
             mon.Focus();
-            // Clears the underlying table, which empties every view built on mlu, before mwc runs
+            // Clears the underlying table, which empties every view built on mlu, before ClearTotals runs
             // and the grid is re-bound.
             mlu.Table.Clear();
-            mwc();
+            ClearTotals();
             mrv.DataSource = mlu;
             mlz = false;
             mly = false;
