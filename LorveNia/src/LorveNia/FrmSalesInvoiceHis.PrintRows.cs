@@ -12,7 +12,7 @@ public partial class FrmSalesInvoiceHis : LorveNia.MDIForm
 	/// Builds the paged print rows for the current invoice only: the outer loop runs from the bound
 	/// position to itself, so it executes exactly once.
 	/// </summary>
-	private void hej() {
+	private void FillPrintRows() {
 		FrmMain.SetReportLines(gst);
 		string toe = gti.Sort;
 		int show2 = 0;
@@ -378,10 +378,10 @@ public partial class FrmSalesInvoiceHis : LorveNia.MDIForm
 	/// Builds the single-row summary print and its detail rows, including serial and component
 	/// lines read from the database.
 	/// </summary>
-	private void hek()
+	private void FillSummaryPrint()
 	{
 		double dCount = gty;
-		hee();
+		CalculateReportTotals();
 		string toString = FrmMain.GetWord(bv.axad(47438));
 		string toString0 = FrmMain.GetWord(bv.axad(47424));
 		string description = "";
@@ -710,7 +710,7 @@ public partial class FrmSalesInvoiceHis : LorveNia.MDIForm
 	/// Each box is reformatted with the shared numeric format, and any text that does not parse
 	/// becomes zero.
 	/// </summary>
-	private void hen()
+	private void FormatAmountBoxes()
 	{
 		double dDouble0;
 		try

@@ -138,7 +138,7 @@ namespace LorveNia
 			if (gtr)
 			{
 				BindingContext[gvs].EndCurrentEdit();
-				hed();
+				CalculateTotals();
 			}
 		}
 
@@ -174,7 +174,7 @@ namespace LorveNia
 			if (gtm)
 			{
 				hdh(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
-				hed();
+				CalculateTotals();
 			}
 			else
 			{

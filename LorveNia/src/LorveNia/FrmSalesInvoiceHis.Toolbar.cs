@@ -147,7 +147,7 @@ namespace LorveNia
 			gto = true;
 			// The edited record's position is remembered when editing starts.
 			gtx = this.BindingContext[gvs].Position;
-			hed();
+			CalculateTotals();
 			RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
 		}
 		
@@ -186,7 +186,7 @@ namespace LorveNia
 			gts = false;
 			SendKeys.Flush();
 			gvi.Select();
-			hen();
+			FormatAmountBoxes();
 			RefreshToolbar(gtf);
 		}
 		
@@ -206,7 +206,7 @@ namespace LorveNia
 			gtq = false;
 			gto = true;
 			gts = false;
-			hen();
+			FormatAmountBoxes();
 			RefreshToolbar(gtf);
 		}
 		
@@ -334,7 +334,7 @@ namespace LorveNia
 					if (gtm)
 					{
 						RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
-						hed();
+						CalculateTotals();
 					}
 					else
 						RefreshToolbar(gtf);
@@ -342,7 +342,7 @@ namespace LorveNia
 				
 				case 1: 
 					RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
-					hen();
+					FormatAmountBoxes();
 					break;
 				
 				case 2: 
@@ -429,7 +429,7 @@ namespace LorveNia
 					MessageBox.Show(ex.Message);
 				}
 				FrmMain.ConnectionStd.Close();
-				hed();
+				CalculateTotals();
 				// Accepting changes after the load keeps the freshly read detail rows from
 				// counting as pending edits.
 				gti.Table.AcceptChanges();
@@ -463,13 +463,13 @@ namespace LorveNia
 					{
 						checkBox1.Checked = true;
 					}
-					hed();
+					CalculateTotals();
                     // If flipping did not make the whole-unit totals match, the checkbox goes back
                     // to its earlier state and the totals are recomputed again.
                     if (Math.Floor(storedTotal) != Math.Floor(gty))
                     {
 					    checkBox1.Checked = wasChecked;
-					    hed();
+					    CalculateTotals();
                     }
 				}
 			}
@@ -526,7 +526,7 @@ namespace LorveNia
 				}
 				FrmMain.ConnectionStd.Close();
 				gti.Sort = "InvSchItemID";
-				hef();
+				RecalculateTotals();
 				// Accepts the loaded rows so they are not treated as edits.
 				gti.Table.AcceptChanges();
 			}

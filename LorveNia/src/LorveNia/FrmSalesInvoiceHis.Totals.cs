@@ -21,7 +21,7 @@ namespace LorveNia
 		/// them, scales component quantities, and writes the results back to the current header
 		/// row. Line amounts are read as stored, not rebuilt from quantity and price.
 		/// </summary>
-		private void hed()
+		private void CalculateTotals()
 		{
 			double amount;
 			double discountRate;
@@ -251,7 +251,7 @@ namespace LorveNia
 		/// Computes report totals over a filtered line set and multiplies them by gud. Unlike the
 		/// other two methods, it updates no controls and no rows.
 		/// </summary>
-		private void hee()
+		private void CalculateReportTotals()
 		{
 			double amount;
 			double discountRate;
@@ -404,11 +404,11 @@ namespace LorveNia
 
 
 		/// <summary>
-		/// Like hed, but each line amount is first rebuilt as quantity × price, rounded, and stored
+		/// Like CalculateTotals, but each line amount is first rebuilt as quantity × price, rounded, and stored
 		/// back into the row. Any change to quantity or price is therefore reflected before
 		/// totalling.
 		/// </summary>
-		private void hef()
+		private void RecalculateTotals()
 		{
 			int lastIndex;
 			double amount;
@@ -619,7 +619,7 @@ namespace LorveNia
 		/// Reselects the layout last used for this form title. If it is no longer in the list, it
 		/// falls back to the first entry. It does nothing when the list is empty.
 		/// </summary>
-		private void heg()
+		private void SelectLastReport()
 		{
 			string sReportName;
 
@@ -664,10 +664,10 @@ namespace LorveNia
 			}
 
 			// The report tag picks the data feed: two tags bind to gyk with a fixed member, one
-			// tag uses hej, and all others use hei over gxk.
+			// tag uses FillPrintRows, and all others use FillReportRows over gxk.
 			if (gst.Tag.ToString() == bv.axad(64398) | gst.Tag.ToString() == bv.axad(64388))
 			{
-				hek();
+				FillSummaryPrint();
 				gst.DataSource = gyk;
 				gst.DataMember = bv.axad(64432);
 			}
@@ -675,11 +675,11 @@ namespace LorveNia
 			{
 				if (gst.Tag.ToString() == bv.axad(18608))
 				{
-					hej();
+					FillPrintRows();
 				}
 				else
 				{
-					hei();
+					FillReportRows();
 				}
 
 				gst.DataSource = gxk;
@@ -709,7 +709,7 @@ namespace LorveNia
 		/// numbered column sets (suffix 1..piReportLine), and totals go onto the last page row
 		/// only.
 		/// </summary>
-		private void hei()
+		private void FillReportRows()
 		{
 			int reportRow;
 			int customerRow;
@@ -743,7 +743,7 @@ namespace LorveNia
 			string sPackColumn;
 
 			// Totals must be computed first; the footer fields below read gty, gua, gub and gtz.
-			hee();
+			CalculateReportTotals();
 			FrmMain.SetReportLines(gst);
 
 			try

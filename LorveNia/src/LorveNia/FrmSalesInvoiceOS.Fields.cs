@@ -71,7 +71,7 @@ namespace LorveNia
 		private GeneralPurpose ka = new GeneralPurpose();
 		private bool kd;
 		// The six amount boxes CheckAmount formats are the Other page's boxes where FrmSalesInvoiceHis's same
-		// step (hen, FrmSalesInvoiceHis.PrintRows.cs:713) formats its Additional page's, in its order: the Details
+		// step (FormatAmountBoxes, FrmSalesInvoiceHis.PrintRows.cs:713) formats its Additional page's, in its order: the Details
 		// group's at y 23, 109, 166, 197 and the Additional Payment group's at y 21, 50 (the same places).
 		private TextBox mh => this.txtGross;
 		private TextBox mk => this.txtOldInvNo1;
