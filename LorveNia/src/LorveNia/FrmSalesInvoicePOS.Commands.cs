@@ -12,7 +12,7 @@ namespace LorveNia
         /// any command runs. Parameters are only ever added here, so a second call would leave each
         /// command with duplicate parameter lists.
         /// </summary>
-        private void auba() {
+        private void PrepareCommands() {
           // The commands share one connection object, so they all see the same open state and any
           // transaction enlisted on it. A command left out of this block has no connection and
           // throws when executed.

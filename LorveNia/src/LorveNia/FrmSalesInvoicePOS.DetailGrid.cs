@@ -48,11 +48,11 @@ namespace LorveNia
                 }
             }
             this.aucy();
-            // The refresh in aubd runs only when neither edit mode flag is set; the editor
+            // The refresh in EditRecord runs only when neither edit mode flag is set; the editor
             // handlers below use the same guard.
             if (!this.atrz && !this.atry)
             {
-                this.aubd();
+                this.EditRecord();
             }
         }
         private void ProductPopupGrid_KeyDown(object sender, KeyEventArgs e)
@@ -120,7 +120,7 @@ namespace LorveNia
                 return;
             }
             // The unit list source depends on the item: unit sets for BOM items, a FIFO list from
-            // aucw, otherwise units for the row's unit of measure.
+            // LoadItemUnits, otherwise units for the row's unit of measure.
             if ((bool)this.atro[position]["IsBOM"])
             {
                 string name = this.atro[position]["ItemID"].ToString();
@@ -130,7 +130,7 @@ namespace LorveNia
             }
             else if (this.atro[position]["InventoryPolicy"].ToString().Trim() == "FIFO")
             {
-                this.aucw();
+                this.LoadItemUnits();
                 this.atrs.orv.DataSource = this.atuq;
             }
             else
@@ -175,7 +175,7 @@ namespace LorveNia
             this.gvDetail.FocusedColumn = this.auaq;
             if (!this.atrz && !this.atry)
             {
-                this.aubd();
+                this.EditRecord();
                 this.atsq = true;
             }
         }
@@ -239,7 +239,7 @@ namespace LorveNia
             {
                 if (!this.atry)
                 {
-                    this.aubd();
+                    this.EditRecord();
                     this.atsq = true;
                 }
             }
@@ -250,7 +250,7 @@ namespace LorveNia
             {
                 if (!this.atry)
                 {
-                    this.aubd();
+                    this.EditRecord();
                     this.atsq = true;
                 }
             }
@@ -329,7 +329,7 @@ namespace LorveNia
         {
             if (!this.atrz && !this.atry)
             {
-                this.aubd();
+                this.EditRecord();
                 this.atsq = true;
             }
             this.atsn = true;

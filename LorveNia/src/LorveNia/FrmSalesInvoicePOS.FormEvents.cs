@@ -34,7 +34,7 @@ namespace LorveNia
 		/// When leaving with pending add or edit changes, asks whether to save. On No the changes
 		/// are dropped. atsi is cleared afterwards, so the prompt from aucf does not come back.
 		/// </summary>
-		private void aubr()
+		private void ConfirmSave()
 		{
 			if (atsq)
 			{
@@ -50,7 +50,7 @@ namespace LorveNia
 						}
 						else
 						{
-							aubf();
+							SaveRecord();
 						}
 					}
 					else
@@ -63,12 +63,12 @@ namespace LorveNia
 			atsl = true;
 		}
 
-		private void aubs(LorveNiaEnum.RefreshToolbarText pLorveNiaENum_RefreshToolbarText)
+		private void RefreshToolbar(LorveNiaEnum.RefreshToolbarText pLorveNiaENum_RefreshToolbarText)
 		{
 			atrx.RefreshColor(this, pLorveNiaENum_RefreshToolbarText, "");
 		}
 
-		private void aubt()
+		private void RefreshParentColor()
 		{
 			Color backColor = ParentForm.BackColor;
 			ParentForm.BackColor = Color.AliceBlue;
@@ -138,21 +138,21 @@ namespace LorveNia
 			}
 			text4 = atzn.Text;
 			text5 = atzp.Text;
-			// The settings are joined by a separator into six fields in a fixed order. aubx reads
+			// The settings are joined by a separator into six fields in a fixed order. LoadPrinters reads
 			// them back by position, so both methods must keep the same order.
 			FrmMain.coConfig.SetValue(bv.axad(553427) + this.Text + bv.axad(1282820), text + bv.axad(553468) + atzc.Text + bv.axad(553468) + text2 + bv.axad(553468) + text3 + bv.axad(553468) + text4 + bv.axad(553468) + text5);
-			aubr();
+			ConfirmSave();
 			atrz = false;
 			atry = false;
 			atsq = false;
 			FrmMain.pbMenu = true;
 			FrmMain.pMenuRefresh = LorveNiaEnum.MenuRefresh.FunctionSalesSOR;
 			FrmMain.pTbrRefresh = LorveNiaEnum.RefreshToolbarText.DisableAll;
-			aubt();
+			RefreshParentColor();
 			this.Dispose();
 		}
 
-		private void aubv(bool pbState)
+		private void SaveOrRestoreLayout(bool pbState)
 		{
 			if (pbState)
 			{
@@ -180,7 +180,7 @@ namespace LorveNia
 		/// Looking up the printers can throw, for example when the spooler is not available. The
 		/// list is then left empty.
 		/// </summary>
-		private void aubx()
+		private void LoadPrinters()
 		{
 			int num = 0;
 			try
@@ -303,22 +303,22 @@ namespace LorveNia
 			case 0:
 				if (atrz || atry)
 				{
-					aubs(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
+					RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
 				}
 				else
 				{
-					aubs(atrl);
+					RefreshToolbar(atrl);
 				}
 				break;
 			case 1:
-				aubs(LorveNiaEnum.RefreshToolbarText.DisableAllExceptPrint);
-				auca(FrmMain.pdDate.Date);
+				RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptPrint);
+				LoadInvoiceList(FrmMain.pdDate.Date);
 				break;
 			}
-			aubz();
+			ShowRecordCount();
 		}
 
-		private void aubz()
+		private void ShowRecordCount()
 		{
 			switch (tabMain.SelectedIndex)
 			{
@@ -335,7 +335,7 @@ namespace LorveNia
 		/// Loads the invoice list for one date and location, then sums the total through Compute. A
 		/// failed load is ignored, so the list stays empty.
 		/// </summary>
-		private void auca(DateTime pdDate)
+		private void LoadInvoiceList(DateTime pdDate)
 		{
 			int count = atwp.Count;
 			if (count > 0)
@@ -372,7 +372,7 @@ namespace LorveNia
 		/// Before any loading, the change flags are reset so that the loading itself is not counted
 		/// as a user edit.
 		/// </summary>
-		private void aucb(string pszInvID)
+		private void LoadInvoice(string pszInvID)
 		{
 			Cursor current = Cursors.WaitCursor;
 			Cursor.Current = current;
@@ -440,11 +440,11 @@ namespace LorveNia
 		{
 			if (atsl && atvq.Count > 0)
 			{
-				aucb(atvq[BindingContext[atvq].Position][bv.axad(18031)].ToString().Trim());
+				LoadInvoice(atvq[BindingContext[atvq].Position][bv.axad(18031)].ToString().Trim());
 			}
 		}
 
-		private void aucd()
+		private void ClearTotals()
 		{
 			int i = 0;
 			string text = i.ToString(bv.axad(18363));
@@ -484,7 +484,7 @@ namespace LorveNia
 		{
 			if ((atry || atrz) && atsi)
 			{
-				aubr();
+				ConfirmSave();
 			}
 		}
 
@@ -492,7 +492,7 @@ namespace LorveNia
 		/// Assigns the new invoice code once, when attm is empty. A duplicate code is reported, the
 		/// next number is proposed, and attm is cleared so it can be retried.
 		/// </summary>
-		private void aucg()
+		private void AssignInvoiceCode()
 		{
 			string text = cboInvoiceNo.Text.Trim();
 			if (!string.IsNullOrEmpty(text))
@@ -541,7 +541,7 @@ namespace LorveNia
 		{
 			if (atrz && !atsh)
 			{
-				aucg();
+				AssignInvoiceCode();
 			}
 		}
 
@@ -553,7 +553,7 @@ namespace LorveNia
 		{
 			if (!atrz && !atry && e.KeyChar != '\r' && e.KeyChar != '\u001b')
 			{
-				aubd();
+				EditRecord();
 				atsq = true;
 			}
 		}
@@ -563,7 +563,7 @@ namespace LorveNia
 			bool flag = !atry && e.KeyCode == Keys.Delete;
 			if (!atrz && flag)
 			{
-				aubd();
+				EditRecord();
 				atsq = true;
 			}
 			else if (e.KeyCode == Keys.Down | e.KeyCode == Keys.Return)
@@ -580,7 +580,7 @@ namespace LorveNia
 		{
 			if (!atrz && !atry && e.KeyChar != '\r' && e.KeyChar != '\u001b')
 			{
-				aubd();
+				EditRecord();
 				atsq = true;
 			}
 		}
@@ -614,7 +614,7 @@ namespace LorveNia
 			// edit.
 			if (!atrz && !atry && atso)
 			{
-				aubd();
+				EditRecord();
 				atsq = true;
 			}
 		}
@@ -633,7 +633,7 @@ namespace LorveNia
 			}
 			else if ((e.KeyCode == Keys.Down || e.KeyCode == Keys.Up) && !atrz && !atry)
 			{
-				aubd();
+				EditRecord();
 				atsq = true;
 			}
 			atso = true;
@@ -665,7 +665,7 @@ namespace LorveNia
 			// only then too.
 			if (!atrz && (!atry && atsp))
 			{
-				aubd();
+				EditRecord();
 			}
 			atsq = true;
 			if (atsp)
@@ -689,7 +689,7 @@ namespace LorveNia
 		/// <summary>
 		/// Fills the unit choices for the current row's item with its two units.
 		/// </summary>
-		private void aucw()
+		private void LoadItemUnits()
 		{
 			string unit = "";
 			string text = "";

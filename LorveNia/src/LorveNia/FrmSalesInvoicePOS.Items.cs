@@ -62,7 +62,7 @@ namespace LorveNia
 			this.atvu.Table = this.atvm.TaxTable;
 			this.atzv.Table = this.atvm.InventoryVolDis;
 			this.customersView.Table = this.atvm.Customer;
-			// The compound lines of the invoice that a record's load (aucb, .Payment's LoadInventoryCS) reads
+			// The compound lines of the invoice that a record's load (LoadInvoice, .Payment's LoadInventoryCS) reads
 			// into atvt's InventoryCS and shows in dgInventoryCS through dtlInventoryCS.
 			this.dtlInventoryCS.Table = this.atvt.InventoryCS;
 			this.customersView.Sort = "CustomerCode";

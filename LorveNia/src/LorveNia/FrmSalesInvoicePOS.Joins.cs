@@ -105,7 +105,7 @@ namespace LorveNia
 		private System.Data.Odbc.OdbcCommand cmdReceiptHeader => this.atqq;
 		private System.Data.Odbc.OdbcCommand cmdReceiptDetail => this.atqr;
 		private System.Data.Odbc.OdbcCommand cmdJournalLine => this.atqt;
-		// The record load's (aucb) compound and serial lines, read by .Payment's LoadInventoryCS and
+		// The record load's (LoadInvoice) compound and serial lines, read by .Payment's LoadInventoryCS and
 		// PutInvDetailToCs: the compound lines are atrd (the text 65331 + pszFalse + 65452 with its
 		// one 19073, which the twins' compound-line loads run: FrmSalesRT's fuq, FrmSalesDemoCS's pic,
 		// FrmSalesDemo's ardk, each into InventoryCS), the serials atpx (the set-up's one command
@@ -116,7 +116,7 @@ namespace LorveNia
 		private System.Data.Odbc.OdbcCommand cmdInvSerial => this.atpx;
 
 		// The word-named pieces call the same steps under their own names.
-		private void EnableToolBarButton(LorveNiaEnum.RefreshToolbarText value) { this.aubs(value); }
+		private void EnableToolBarButton(LorveNiaEnum.RefreshToolbarText value) { this.RefreshToolbar(value); }
 		private void DeleteRecord() { this.deleteRecord(); }
 		private void msg(string message) { this.auex(message); }
 		private void ReportPostingError(string message) { this.auex(message); }

@@ -13,12 +13,12 @@ namespace LorveNia
 		private LorveNiaEnum.RefreshToolbarText pnFormMode => this.atrl;
 
 		// The steps of the save, cancel and delete (.SaveDetails) under the names it calls them.
-		private void beginEdit() { this.aubd(); }
+		private void beginEdit() { this.EditRecord(); }
 		private void calculateTotal() { this.aucy(); }
 		private void clear(bool enabled) { this.augf(enabled); }
-		private void clearCtrl() { this.aucd(); }
-		private void retrieve(string invoiceNo) { this.aucb(invoiceNo); }
-		private void setButtons(LorveNiaEnum.RefreshToolbarText mode) { this.aubs(mode); }
+		private void clearCtrl() { this.ClearTotals(); }
+		private void retrieve(string invoiceNo) { this.LoadInvoice(invoiceNo); }
+		private void setButtons(LorveNiaEnum.RefreshToolbarText mode) { this.RefreshToolbar(mode); }
 
 		// The stock steps of .StockValue under the names updateStockQty calls them: the issue of a quantity
 		// (and its promotion quantity) of a stock code, the issue against a memo, and the stock
@@ -30,10 +30,10 @@ namespace LorveNia
 		// The header steps of .Payment and .Revenue under their names.
 		private void RecalculateTotal() { this.aucy(); }
 		private void UpdateTotal() { this.aucy(); }
-		private void NewInvoice() { this.aube(); }
-		private void ResetControls() { this.aucd(); }
-		private void EditingModeInv() { this.aubd(); }
-		private void ProcessPayment() { this.aubf(); }
+		private void NewInvoice() { this.NewRecord(); }
+		private void ResetControls() { this.ClearTotals(); }
+		private void EditingModeInv() { this.EditRecord(); }
+		private void ProcessPayment() { this.SaveRecord(); }
 		private void refreshoutstanding() { this.RefreshOutstandingSales(); }
 
 		/// <summary>

@@ -533,13 +533,13 @@ namespace LorveNia
             {
                 atpv.Transaction = FrmMain.pTransaction;
                 atpp.Transaction = FrmMain.pTransaction;
-                aubg();
+                InsertHeader();
             }
             else
             {
                 atpw.Transaction = FrmMain.pTransaction;
                 atpj.Transaction = FrmMain.pTransaction;
-                aubh();
+                UpdateHeader();
             }
             if (atsj)
             {
@@ -644,12 +644,12 @@ namespace LorveNia
                 {
                 }
                 augf(false);
-                aucd();
+                ClearTotals();
                 atwg.Checked = false;
             }
             else
             {
-                aucb(cboInvoiceNo.Text);
+                LoadInvoice(cboInvoiceNo.Text);
             }
             // The mode flags are reset so the next bill starts in the default state.
             atrz = false;
@@ -659,7 +659,7 @@ namespace LorveNia
             atso = false;
             atsp = false;
             atsl = true;
-            aubs(atrl);
+            RefreshToolbar(atrl);
             SendKeys.Flush();
             cboInvoiceNo.Select();
         }

@@ -14,7 +14,7 @@ namespace LorveNia
         /// by position, not by name, so each Add must follow the order of the placeholders in its
         /// SQL text.
         /// </summary>
-        private void aubb()
+        private void SetCommandText()
         {
             #region atrd
 
@@ -97,31 +97,31 @@ namespace LorveNia
                 {
                     case TableMovementText.MoveFirst:
                         {
-                            aubr();
+                            ConfirmSave();
                             this.BindingContext[atvq].Position = 0;
                             break;
                         }
                     case TableMovementText.MovePrevious:
                         {
-                            aubr();
+                            ConfirmSave();
                             this.BindingContext[atvq].Position = this.BindingContext[atvq].Position - 1;
                             break;
                         }
                     case TableMovementText.MoveNext:
                         {
-                            aubr();
+                            ConfirmSave();
                             this.BindingContext[atvq].Position = this.BindingContext[atvq].Position + 1;
                             break;
                         }
                     case TableMovementText.MoveLast:
                         {
-                            aubr();
+                            ConfirmSave();
                             this.BindingContext[atvq].Position = this.BindingContext[atvq].Count - 1;
                             break;
                         }
                     case TableMovementText.RecordAdd:
                         {
-                            aubr();
+                            ConfirmSave();
                             this.atsm = false;
                             // The position before the edit is committed is kept in atsx. If
                             // EndCurrentEdit throws, the add is abandoned and the current record
@@ -137,7 +137,7 @@ namespace LorveNia
                                 break;
                             }
                             atsy = this.BindingContext[atvq].Position;
-                            aube();
+                            NewRecord();
                             break;
                         }
                     case TableMovementText.RecordRestore:
@@ -152,7 +152,7 @@ namespace LorveNia
                             // before any validation or database work.
                             if (string.IsNullOrEmpty(cboInvoiceNo.Text)) return;
                             Cursor.Current = Cursors.WaitCursor;
-                            aubf();
+                            SaveRecord();
                             Cursor.Current = Cursors.Default;
                             break;
                         }
@@ -247,7 +247,7 @@ namespace LorveNia
         /// Starts editing the current invoice. With no invoices it offers to add one, and otherwise
         /// restores the form with aubn. The edit flags are not changed in that case.
         /// </summary>
-        private void aubd()
+        private void EditRecord()
         {
             if (this.atvq.Count > 0)
             {
@@ -261,7 +261,7 @@ namespace LorveNia
                 DialogResult re = atrx.SendMessageBoxR(ErrorMessageR.Do_you_want_to_add_new);
                 if (re == DialogResult.Yes)
                 {
-                    aube();
+                    NewRecord();
                 }
                 else
                 {
@@ -271,19 +271,19 @@ namespace LorveNia
             }
             atry = true;
             atsy = this.BindingContext[atvq].Position;
-            aubs(RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+            RefreshToolbar(RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
         }
         /// <summary>
         /// Prepares a new invoice. The header row is added in atvq, a detail row in atro, and a
         /// number is drawn for the new voucher.
         /// </summary>
-        private void aube()
+        private void NewRecord()
         {
             // atsh is set only while the detail row is added, so handlers that run during AddNew
             // can tell it apart from a user edit.
             this.atsh = true;
-            // atrz marks the record as new. aubf uses it to choose insert (aubg) over update
-            // (aubh).
+            // atrz marks the record as new. SaveRecord uses it to choose insert (InsertHeader) over update
+            // (UpdateHeader).
             this.atrz = true;
             this.atsl = false;
             augf(true);
@@ -308,7 +308,7 @@ namespace LorveNia
             atwj.Text = ai_zero.ToString(bv.axad(18363));
             atwj.Refresh();
             atyb.Text = ai_zero.ToString(bv.axad(18363));
-            aubs(RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+            RefreshToolbar(RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
         }
 
         /// <summary>
@@ -316,7 +316,7 @@ namespace LorveNia
         /// true and any step may clear it. Each later step is skipped once it is false, and the
         /// commit runs only if it is still true.
         /// </summary>
-        private void aubf()
+        private void SaveRecord()
         {
             this.atsi = false;
             this.atsj = true;
@@ -457,13 +457,13 @@ namespace LorveNia
             {
                 this.atpv.Transaction = FrmMain.pTransaction;
                 this.atpp.Transaction = FrmMain.pTransaction;
-                aubg();
+                InsertHeader();
             }
             else
             {
                 this.atpw.Transaction = FrmMain.pTransaction;
                 this.atpj.Transaction = FrmMain.pTransaction;
-                aubh();
+                UpdateHeader();
             }
             //add header end;
 
@@ -553,11 +553,11 @@ namespace LorveNia
                     {
                     }
                     augf(false);
-                    aucd();
+                    ClearTotals();
                 }
                 else
                 {
-                    aucb(cboInvoiceNo.Text);
+                    LoadInvoice(cboInvoiceNo.Text);
                 }
                 this.atrz = false;
                 this.atry = false;
@@ -566,7 +566,7 @@ namespace LorveNia
                 this.atso = false;
                 this.atsp = false;
                 this.atsl = true;
-                aubs(this.atrl);
+                RefreshToolbar(this.atrl);
                 System.Windows.Forms.SendKeys.Flush();
                 cboInvoiceNo.Select();
             }
@@ -575,7 +575,7 @@ namespace LorveNia
         /// Inserts a new header. When the book id differs from the 18031 field, atrg runs first
         /// with that value. The insert sends the 18031 value as the book id.
         /// </summary>
-        private void aubg()
+        private void InsertHeader()
         {
             if (atrp[bv.axad(4345)].ToString().Trim() != atrp[bv.axad(18031)].ToString().Trim())
             {
@@ -669,7 +669,7 @@ namespace LorveNia
             }
         }
         //在函數中適度的加時間來判斷;
-        private void aubh()
+        private void UpdateHeader()
         {
             this.atrp[bv.axad(4334)] = this.dtpInvoiceDate.Value.Date;
             this.atrp[bv.axad(32655)] = this.dtpInvoiceDate.Value.Date;
@@ -776,7 +776,7 @@ namespace LorveNia
                 MessageBox.Show(FrmMain.GetWord(bv.axad(63548)) + bv.axad(63537) + s, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                 try
                 {
-                    // atsj is cleared before the rollback so aubf skips every remaining step and
+                    // atsj is cleared before the rollback so SaveRecord skips every remaining step and
                     // the commit.
                     atsj = false;
                     FrmMain.pTransaction.Rollback();

@@ -97,8 +97,8 @@ namespace LorveNia
             atxy.DataSource = atux;
             atyr.DataSource3 = atva;
             atys.DataSource3 = atvb;
-            auba();
-            aubb();
+            PrepareCommands();
+            SetCommandText();
 
             atpj.CommandText = bv.axad(501966);
             FrmSplash.piProgress = 40;
@@ -279,14 +279,14 @@ namespace LorveNia
 
             atsl = true;
             // augf is called with false first. It is switched to true only when atvq has entries,
-            // and then the first entry is selected and its text is passed to aucb.
+            // and then the first entry is selected and its text is passed to LoadInvoice.
             augf(false);
             gcDetail.DataSource = atro;
             if (atvq.Count > 0)
             {
                 augf(true);
                 cboInvoiceNo.SelectedIndex = 0;
-                aucb(cboInvoiceNo.Text);
+                LoadInvoice(cboInvoiceNo.Text);
             }
 
             dtpInvoiceDate.Value = FrmMain.pdDate;
@@ -312,7 +312,7 @@ namespace LorveNia
 
             atrl = LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveEditRestoreWithPrint;
 
-            aubs(atrl);
+            RefreshToolbar(atrl);
             // atph is disposed here, so no Refresh on it may follow.
             atph.Dispose();
             cboInvoiceNo.Select();
@@ -325,8 +325,8 @@ namespace LorveNia
             // lose the stored layout.
             atrx.SetGridSize(this.Text + bv.axad(35129), atrr);
             atrx.SetGridSize(this.Text + bv.axad(61085), atrv);
-            aubx();
-            aubv(false);
+            LoadPrinters();
+            SaveOrRestoreLayout(false);
 
             // When the form opens maximized, the handler is called directly once so that layout is
             // applied without waiting for a size change.
