@@ -325,7 +325,7 @@ namespace LorveNia
             {
                 if (axs.Tag.ToString() == bv.axad(18608))
                 {
-                    byj();
+                    FillPrintRows();
                 }
                 else
                 {

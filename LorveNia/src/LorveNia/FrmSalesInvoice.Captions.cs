@@ -294,11 +294,11 @@ namespace LorveNia
 		}
 
         /// <summary>
-        /// bwr runs first and byu runs last on every resize, whatever the flags say.
+        /// TabControl_SelectedIndexChanged runs first and byu runs last on every resize, whatever the flags say.
         /// </summary>
         private void SalesInvoices_SizeChanged(object sender, EventArgs e)
         {
-            bwr(sender, e);
+            TabControl_SelectedIndexChanged(sender, e);
             // Runs only while buq is set and the main form is not maximized. buq is cleared before
             // FrmSalesInvoice_SizeChanged is called, so FrmSalesInvoice_SizeChanged runs at most once even if it causes another SizeChanged.
             if (buq == true && FrmMain.pbIsMaximized == false)

@@ -46,7 +46,7 @@ namespace LorveNia
             {
                 return;
             }
-            bvm();
+            EditRecord();
         }
         private void bps_SelectedIndexChanged(object eventSender, System.EventArgs eventArgs)
         {
@@ -68,7 +68,7 @@ namespace LorveNia
             {
                 return;
             }
-            bvm();
+            EditRecord();
         }
         private void bps_Enter(object eventSender, System.EventArgs eventArgs)
         {
@@ -410,7 +410,7 @@ namespace LorveNia
             }
             if (!bbu && !bbt)
             {
-                bvm();
+                EditRecord();
             }
 
             bcd = false;
@@ -558,7 +558,7 @@ namespace LorveNia
             if (bCustomer != -1)
             {
                 BindingContext[bgs].Position = bCustomer;
-                bwx();
+                FillCustomerAddress();
             }
             else
             {
@@ -724,7 +724,7 @@ namespace LorveNia
         {
             if (!bbu && !bbt)
             {
-                bvm();
+                EditRecord();
             }
             string invoiceNo = ((ColumnView)bbk.anhg).GetFocusedRowCellValue(bbk.anhd).ToString();
             bbl.Close();

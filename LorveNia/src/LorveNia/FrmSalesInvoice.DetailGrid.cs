@@ -42,7 +42,7 @@ namespace LorveNia
             {
                 if (!bbt)
                 {
-                    bvm();
+                    EditRecord();
                     bcd = true;
                 }
             }
@@ -147,7 +147,7 @@ namespace LorveNia
             {
                 if (!bbt)
                 {
-                    bvm();
+                    EditRecord();
                     bcd = true;
                 }
             }
@@ -162,7 +162,7 @@ namespace LorveNia
             {
                 if (!bbt)
                 {
-                    bvm();
+                    EditRecord();
                     bcd = true;
                 }
             }
@@ -174,7 +174,7 @@ namespace LorveNia
             {
                 if (!bbt)
                 {
-                    // A new row sets bbt directly instead of calling bvm.
+                    // A new row sets bbt directly instead of calling EditRecord.
                     bbt = true;
                     bcd = true;
                 }
@@ -196,7 +196,7 @@ namespace LorveNia
                             cbz();
                         }
                         bgb.SelectedIndex = 2;
-                        bwk(LorveNiaEnum.RefreshToolbarText.DisableAll);
+                        RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
                         BindingContext[biv].Position = biv.Find(itemId);
                     }
                 }
@@ -371,7 +371,7 @@ namespace LorveNia
             // applies the chosen item.
             if (bcl && !bbu && !bbt)
             {
-                bvm();
+                EditRecord();
             }
 
             if (bcl)
@@ -430,7 +430,7 @@ namespace LorveNia
                     {
                         if (!bbt)
                         {
-                            bvm();
+                            EditRecord();
                         }
                     }
                 }

@@ -91,7 +91,7 @@ namespace LorveNia
 		private OdbcCommand azy = new OdbcCommand();
 		private OdbcCommand azz = new OdbcCommand();
 		// The save's success flag under .SaveStock's name (bClean) and .Routines's (isSaveOk, which Error_Proc, cau,
-		// clears): bca, which the save (bvo) sets and every posting step reads, as the comments of
+		// clears): bca, which the save (SaveRecord) sets and every posting step reads, as the comments of
 		// .17/.Cost say their failures go to cau and stop the later writes of bca's save.
 		private bool bClean { get => this.bca; set => this.bca = value; }
 		// .SaveStock's flag cleared when it enlists the stock steps' commands: bdm, ExecuteDiscountCommand's
@@ -593,8 +593,8 @@ namespace LorveNia
 		// FrmSalesInvoice.cs:194 set abb and bcw from piFormNo; .Routines tests another number, weaker); the
 		// pickers are afv, agt, ags there, bik, bkp, bko here (the Loads set them in that order,
 		// FrmSalesInvoiceC.Load.cs:153-155, FrmSalesInvoice.Load.cs:294-296); the add and edit flags aaf, aae
-		// are bbu, bbt (.SaveHeader's RecordAdded sets aaf where bvn sets bbu); the two other flags aap, aao are
-		// bce, bcd (PopulateInvoiceHeader clears aap, aar, aao where bwt clears bce, bcg, bcd,
+		// are bbu, bbt (.SaveHeader's RecordAdded sets aaf where NewRecord sets bbu); the two other flags aap, aao are
+		// bce, bcd (PopulateInvoiceHeader clears aap, aar, aao where LoadRecord clears bce, bcg, bcd,
 		// FrmSalesInvoiceC.InputEvents.cs:132-134, FrmSalesInvoice.FormState.cs:219-221).
 		private DataView customerView => this.bgr;
 		private int docMode => this.bcw;
@@ -645,7 +645,7 @@ namespace LorveNia
 		// the shown step selects aoj, the move step's flag is apj and the resize's early return tests
 		// apj and aaj. adu is bgb (FrmSalesInvoiceC.Captions.cs:375 shows adu again where SalesInvoices_SizeChanged
 		// shows bgb, FrmSalesInvoice.Captions.cs:311), aoj the number box brm (the Escape step) and aed bgk (the
-		// box bwv empties as ClearSalesAmount empties aed); apj is buq (it gates FrmSalesInvoice_SizeChanged there as apj gates
+		// box ClearTotals empties as ClearSalesAmount empties aed); apj is buq (it gates FrmSalesInvoice_SizeChanged there as apj gates
 		// FrmSalesInvoiceC_SizeChanged, FrmSalesInvoiceC.Captions.cs:364-370, FrmSalesInvoice.Captions.cs:304-307) and aaj bbw (cleared at the
 		// Load's end after byu as aaj after asv, FrmSalesInvoiceC.Load.cs:524-526, FrmSalesInvoice.Load.cs:701-702).
 		private bool isInventoryShown { get => this.buq; set => this.buq = value; }

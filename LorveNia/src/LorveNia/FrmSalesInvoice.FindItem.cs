@@ -127,9 +127,9 @@ namespace LorveNia
 
                                        , bv.axad(33650));
 
-            // bvm runs only when neither bbu nor bbt is set. The same guard follows other edits on
+            // EditRecord runs only when neither bbu nor bbt is set. The same guard follows other edits on
             // this form.
-            if (!(bbu || bbt)) bvm();
+            if (!(bbu || bbt)) EditRecord();
 
         }
 
@@ -166,7 +166,7 @@ namespace LorveNia
 
             if (bbu || bbt) return;
 
-            bvm();
+            EditRecord();
 
             bcd = true;
 
@@ -554,7 +554,7 @@ namespace LorveNia
 
                 if (bbu || bbt) return;
 
-                bvm();
+                EditRecord();
 
             }
 
@@ -624,7 +624,7 @@ namespace LorveNia
             {
 
                 // SalesDetail is emptied first. If the load below fails, the table stays empty and
-                // bws still runs.
+                // ShowRecordCount still runs.
                 bkv.SalesDetail.Clear();
 
             }
@@ -655,7 +655,7 @@ namespace LorveNia
 
             FrmMain.ConnectionDb.Close();
 
-            bws();
+            ShowRecordCount();
 
 
 
@@ -683,7 +683,7 @@ namespace LorveNia
 
             {
 
-                bvm();
+                EditRecord();
 
             }
 
@@ -923,7 +923,7 @@ namespace LorveNia
 
             if (bbu || bbt) return;
 
-            bvm();
+            EditRecord();
 
         }
 
@@ -962,7 +962,7 @@ namespace LorveNia
 
                     if (bbu || bbt) return;
 
-                    bvm();
+                    EditRecord();
 
                 }
 
@@ -982,7 +982,7 @@ namespace LorveNia
 
             if (bbu || bbt) return;
 
-            bvm();
+            EditRecord();
 
         }
 
@@ -1084,11 +1084,11 @@ namespace LorveNia
 
 
 
-            // intNewRow stays -1 when nothing was added, so bvm runs only after at least one
+            // intNewRow stays -1 when nothing was added, so EditRecord runs only after at least one
             // insert.
             if (intNewRow > intCurrentRow && !(bbu || bbt))
 
-                bvm();
+                EditRecord();
 
 
 

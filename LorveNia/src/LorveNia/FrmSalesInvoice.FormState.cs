@@ -20,10 +20,10 @@ namespace LorveNia
 {
     public partial class FrmSalesInvoice : MDIForm
     {
-        private void bwj()
+        private void ConfirmSave()
         {
             // The save prompt appears only when there are lines and bbu or bbt is set. Any answer
-            // other than No goes to bvo.
+            // other than No goes to SaveRecord.
             if (bcd == true)
             {
                 if (BindingContext[bbg].Count != 0)
@@ -33,7 +33,7 @@ namespace LorveNia
                         if (bel == System.Windows.Forms.DialogResult.No)
                             bwd();
                         else
-                            bvo();
+                            SaveRecord();
                     }
                     else
                         bwd();
@@ -41,11 +41,11 @@ namespace LorveNia
             // bcb is set even when no prompt was shown.
             bcb = true;
         }
-        private void bwk(LorveNiaEnum.RefreshToolbarText VRefreshToolbarText)
+        private void RefreshToolbar(LorveNiaEnum.RefreshToolbarText VRefreshToolbarText)
         {
             bbq.RefreshColor(this,VRefreshToolbarText,LorveNiaStr.FrmMain);
         }
-        private void bwl()
+        private void RefreshParentColor()
         {
             // Setting a different colour and then restoring the original makes the parent form
             // repaint.
@@ -55,7 +55,7 @@ namespace LorveNia
         }
         private void FrmSalesInvoice_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            // Sizes and layouts are saved before bwj can clear or save the data.
+            // Sizes and layouts are saved before ConfirmSave can clear or save the data.
             bbw = true;
             bcb = false;
             bbq.SaveFormState(this, bcq, bcp);
@@ -64,8 +64,8 @@ namespace LorveNia
             bbq.SaveGridSize(Text + LorveNiaStr.Staff, bbn.Width, bbn.Height);
             bbq.SaveGridSize(Text + LorveNiaStr.Form, bco, bcn);
             bgb.SelectedIndex = 0;
-            bwn(true);
-            bwj();
+            SaveOrRestoreLayout(true);
+            ConfirmSave();
             bbu = false;
             bbt = false;
             bcd = false;
@@ -80,10 +80,10 @@ namespace LorveNia
             else if (bcw == 5)
                 FrmMain.pMenuRefresh = LorveNiaEnum.MenuRefresh.FunctionSalesCSDG;
             FrmMain.pTbrRefresh = LorveNiaEnum.RefreshToolbarText.DisableAll;
-            bwl();
+            RefreshParentColor();
             base.Dispose();
         }
-        private void bwn(bool IsShow)
+        private void SaveOrRestoreLayout(bool IsShow)
         {
             if (IsShow)
             {
@@ -100,7 +100,7 @@ namespace LorveNia
             else
             {
                 // The current blj and blf layouts are copied into the streams before the registry
-                // layouts are applied. That keeps them available to bwq as the default layout.
+                // layouts are applied. That keeps them available to RestoreDefaultLayout_Click as the default layout.
                 buk.Seek(0, SeekOrigin.Begin);
                 blj.SaveLayoutToStream(buk);
                 buk.Seek(0, SeekOrigin.Begin);
@@ -118,7 +118,7 @@ namespace LorveNia
                 bbk.anhg.RestoreLayoutFromRegistry(LorveNiaStr.root + Text + LorveNiaStr.Expen);
             }
         }
-        private void bwo(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e)
+        private void ColumnMenu_PopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e)
         {
             GridMenuType VgridMenuType = e.MenuType;
             switch (VgridMenuType)
@@ -127,15 +127,15 @@ namespace LorveNia
                 case GridMenuType.Row: e.Menu.Items[3].Enabled = false; e.Menu.Items[4].Enabled = false; break;
             }
         }
-        private void bwp(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e)
+        private void GroupPanelMenu_PopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e)
         {
             // Only the group panel menu gets the restore-default item.
             if (e.MenuType != GridMenuType.Group) return;
             GridViewGroupPanelMenu VgridViewGroupPanelMenu = e.Menu as GridViewGroupPanelMenu;
             // The menu is kept in Tag so the handler can reach it.
-            VgridViewGroupPanelMenu.Items.Add(new DXMenuItem(LorveNiaStr.RestoreDefaultLayout, bwq) { Tag = e.Menu });
+            VgridViewGroupPanelMenu.Items.Add(new DXMenuItem(LorveNiaStr.RestoreDefaultLayout, RestoreDefaultLayout_Click) { Tag = e.Menu });
         }
-        private void bwq(object sender, EventArgs e)
+        private void RestoreDefaultLayout_Click(object sender, EventArgs e)
         {
             DXMenuItem VDXMenuItem = sender as DXMenuItem;
             object V = (VDXMenuItem as DXMenuItem).Tag;
@@ -157,7 +157,7 @@ namespace LorveNia
             }
         }
 
-        private void bwr(object sender, EventArgs e)
+        private void TabControl_SelectedIndexChanged(object sender, EventArgs e)
         {
             bcf = false;
             bce = false;
@@ -170,17 +170,17 @@ namespace LorveNia
                 case LorveNiaStr.SO:
                     if (bbu | bbt)
                     {
-                        bwk(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
+                        RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
                         bye();
                     }
                     else
-                        bwk(bbd);
+                        RefreshToolbar(bbd);
                     break;
                 case LorveNiaStr.No:
                     if (bbt)
-                        bwk(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
+                        RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
                     else
-                        bwk(LorveNiaEnum.RefreshToolbarText.DisableAll);
+                        RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
                     byu();
                     break;
                 case LorveNiaStr.DO:
@@ -188,19 +188,19 @@ namespace LorveNia
                     // it already has.
                     if (biv.Count == 0)
                         cbz();
-                    bwk(LorveNiaEnum.RefreshToolbarText.DisableAll);
+                    RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
                     break;
                 case LorveNiaStr.CS:
-                    bwk(LorveNiaEnum.RefreshToolbarText.PrintOnlyAndExcel);
+                    RefreshToolbar(LorveNiaEnum.RefreshToolbarText.PrintOnlyAndExcel);
                     break;
                 case LorveNiaStr.Other:
-                    bwk(LorveNiaEnum.RefreshToolbarText.DisableAll);
+                    RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
                     break;
             }
             Cursor.Current = Cursors.Default;
-            bws();
+            ShowRecordCount();
         }
-        private void bws()
+        private void ShowRecordCount()
         {
             switch (bgb.SelectedTab.Name)
             {
@@ -212,7 +212,7 @@ namespace LorveNia
                 case LorveNiaStr.Other: FrmMain.toolStripStatusLabel2.Text = ""; break;
             }
         }
-        private void bwt(string VKey)
+        private void LoadRecord(string VKey)
         {
             Cursor bC = Cursors.WaitCursor;
             Cursor.Current = bC;
@@ -235,7 +235,7 @@ namespace LorveNia
             if (bCustomer != -1)
             {
                 BindingContext[bgs].Position = bCustomer;
-                bww();
+                FillCustomerDetails();
             }
             else
             {
@@ -409,7 +409,7 @@ namespace LorveNia
             else
             {
                 // An empty document gets zeroed totals and one blank line to type into.
-                bwv();
+                ClearTotals();
                 BindingContext[bbg].AddNew();
             }
             cat();
@@ -451,7 +451,7 @@ namespace LorveNia
             bgv.InventoryDistinct.Clear();
             FrmMain.ConnectionStd.Close();
         }
-        private void bwv()
+        private void ClearTotals()
         {
             int i = 0;
             // Totals show zero in the currency format.
@@ -462,7 +462,7 @@ namespace LorveNia
             biy.Items.Clear();
             bgk.Text = "";
         }
-        private void bww()
+        private void FillCustomerDetails()
         {
             // Non-short-circuit operators, and & binds tighter than |. The method returns when bgr
             // is empty, or when bbu is set while bbz is not.
@@ -598,10 +598,10 @@ namespace LorveNia
             bcd = bE;
         }
         /// <summary>
-        /// Fills the address list and expiry date the same way as bww, without copying customer
+        /// Fills the address list and expiry date the same way as FillCustomerDetails, without copying customer
         /// fields into the document.
         /// </summary>
-        private void bwx()
+        private void FillCustomerAddress()
         {
             if (!bbz & bbu | bgr.Count == 0)
                 return;

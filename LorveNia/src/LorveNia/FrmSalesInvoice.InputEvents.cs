@@ -184,22 +184,22 @@ namespace LorveNia
             // End routine to fetch all detail invoice
 
             bye();
-            // bcd is false while the lines are rebuilt and is set true before bww() runs.
+            // bcd is false while the lines are rebuilt and is set true before FillCustomerDetails() runs.
             bcd = true;
-            bww();
+            FillCustomerDetails();
         }
 
         private void Form_Activated(object sender, EventArgs e)
         {
             if (this.bcb)
             {
-                bwt(this.brm.Text);
+                LoadRecord(this.brm.Text);
             }
         }
 
         /// <summary>
         /// The loop runs at most once and is used as an early exit. Unless bbu or bbt is set, any
-        /// key other than Return or Escape runs bvm() and sets bcd.
+        /// key other than Return or Escape runs EditRecord() and sets bcd.
         /// </summary>
         private void Form_KeyPress(object sender, KeyPressEventArgs e)
         {
@@ -210,7 +210,7 @@ namespace LorveNia
                     return;
                 }
 
-                bvm();
+                EditRecord();
                 bcd = true;
                 break;
             }
@@ -224,7 +224,7 @@ namespace LorveNia
             }
 
             // bce marks user input on the form. Date_ValueChanged and MonthCalendar_DateChanged
-            // call bvm only once bce is set.
+            // call EditRecord only once bce is set.
             bce = true;
         }
 
@@ -248,7 +248,7 @@ namespace LorveNia
         {
             if ((bbu != true & bbt != true & bcf))
             {
-                bvm();
+                EditRecord();
                 bcd = true;
             }
         }
@@ -269,7 +269,7 @@ namespace LorveNia
                 // Up and Down count as an edit only when neither bbu nor bbt is set.
                 if ((bbt | bbu) == false)
                 {
-                    bvm();
+                    EditRecord();
                     bcd = true;
                 }
             }
@@ -319,7 +319,7 @@ namespace LorveNia
                     break;
                 }
 
-                bvm();
+                EditRecord();
                 bcd = true;
                 break;
             }
@@ -367,7 +367,7 @@ namespace LorveNia
                     break;
                 }
 
-                bvm();
+                EditRecord();
                 bcd = true;
                 break;
             }
@@ -387,7 +387,7 @@ namespace LorveNia
                     return;
                 }
 
-                bvm();
+                EditRecord();
                 bcd = true;
                 break;
             }
@@ -404,7 +404,7 @@ namespace LorveNia
                     return;
                 }
 
-                bvm();
+                EditRecord();
                 bcd = true;
                 break;
             }
@@ -416,7 +416,7 @@ namespace LorveNia
             // focus forward, and Up moves it back.
             if ((bbu | bbt) == false & e.KeyCode == Keys.Delete)
             {
-                bvm();
+                EditRecord();
                 bcd = true;
                 return;
             }
@@ -437,7 +437,7 @@ namespace LorveNia
         {
             if ((bbu | bbt) == false & e.KeyCode == Keys.Delete)
             {
-                bvm();
+                EditRecord();
                 bcd = true;
             }
         }
@@ -465,7 +465,7 @@ namespace LorveNia
                     return;
                 }
 
-                bvm();
+                EditRecord();
                 bcd = true;
                 break;
             }
@@ -475,7 +475,7 @@ namespace LorveNia
         {
             if ((bbu | bbt) == false & e.KeyCode == Keys.Delete)
             {
-                bvm();
+                EditRecord();
                 bcd = true;
                 return;
             }
@@ -529,7 +529,7 @@ namespace LorveNia
         {
             if ((bbu | bbt) == false & bcg)
             {
-                bvm();
+                EditRecord();
             }
 
             // bcd and bye() run on any check box input, even when bbu or bbt is set.
@@ -544,7 +544,7 @@ namespace LorveNia
         {
             if ((bbu | bbt) == false & bcg)
             {
-                bvm();
+                EditRecord();
             }
 
             // Unlike CheckBox_LostFocus, this sets bcd whether or not bcg is set.
@@ -903,7 +903,7 @@ namespace LorveNia
         {
             if ((bbu | bbt) == false & bce)
             {
-                bvm();
+                EditRecord();
                 bcd = true;
             }
 
@@ -924,7 +924,7 @@ namespace LorveNia
         {
             if ((bbu | bbt) == false & bce)
             {
-                bvm();
+                EditRecord();
                 bcd = true;
             }
         }

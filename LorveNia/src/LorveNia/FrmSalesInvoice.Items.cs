@@ -575,7 +575,7 @@ namespace LorveNia
 			this.brm.KeyDown += new KeyEventHandler(this.NumberEdit_KeyDown);
 			this.brm.KeyPress += new KeyPressEventHandler(this.NumberEdit_KeyPress);
 			this.brm.Leave += new System.EventHandler(this.NumberEdit_Leave);
-			// The four totals bmd, bma, bmc, bmb (bwv zeroes them where ClearSalesAmount zeroes aie, aib,
+			// The four totals bmd, bma, bmc, bmb (ClearTotals zeroes them where ClearSalesAmount zeroes aie, aib,
 			// aid, aic): FrmSalesInvoiceC's designer wires the four's KeyDown to arv, aib's KeyPress to aru
 			// and Validated to avg, aid's KeyPress to art and Validated to awo (FrmSalesInvoiceC.axaml.cs:
 			// 2606-2654), whose bodies are .InputEvents's HandleString_KeyDown, HandleText_KeyPress (its flag bci
@@ -620,7 +620,7 @@ namespace LorveNia
 				date.MouseDown += new MouseEventHandler(this.Form_MouseMove);
 			}
 			// The check boxes bgx, checkBox1 and the posted box bja: FrmSalesInvoiceC's designer wires aeq,
-			// checkBox1 and agj (bwt clears bcg before bja as PopulateInvoiceHeader clears aar before agj)
+			// checkBox1 and agj (LoadRecord clears bcg before bja as PopulateInvoiceHeader clears aar before agj)
 			// on Enter, KeyPress, Leave, MouseDown and CheckedChanged to ase, asa, asf, asb and asc (agj:
 			// asd) (FrmSalesInvoiceC.axaml.cs:1136-1140, 1187-1191, 1205-1209), whose bodies are .InputEvents's
 			// CheckBox_GotFocus, CheckBox_KeyPress, CheckBox_Leave, CheckBox_MouseMove, CheckBox_LostFocus

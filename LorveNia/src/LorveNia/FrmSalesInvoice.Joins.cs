@@ -1,6 +1,6 @@
 // The pieces call FrmSalesInvoice's steps by their short names, while the word-named pieces hold
 // them under other names. Paired by signature and declaration order (the short names follow the
-// order of the members: bvk..bvo and bwj..bwx hold their places in .Toolbar and .FormState, the steps between
+// order of the members: SetCommandText..SaveRecord and ConfirmSave..FillCustomerAddress hold their places in .Toolbar and .FormState, the steps between
 // them are the members of the pieces in between, in order).
 namespace LorveNia
 {
@@ -88,7 +88,7 @@ namespace LorveNia
 
 // .SaveStock's names of the form's members (its views, grids, number box and flags), joined to the members
 // the designer piece creates and the Load fills, by the type, the table, the columns each reads, and
-// the order of use in .Toolbar's save and .FormState's bwt and in FrmSalesInvoicePOS's same steps (cancelEdit,
+// the order of use in .Toolbar's save and .FormState's LoadRecord and in FrmSalesInvoicePOS's same steps (cancelEdit,
 // deleteRecord: the lines' grid detached while the tables change and reattached to the lines, the
 // list emptied or the shown record loaded again by the number box's text).
 namespace LorveNia
@@ -101,7 +101,7 @@ namespace LorveNia
 	public partial class FrmSalesInvoice
 	{
 		// The invoices (bgr, on Sales, whose position the toolbar moves) and their lines (bbg, on
-		// SalesDetail, which bwt loads): .SaveStock's empty branch (lines cleared, cct(false), number
+		// SalesDetail, which LoadRecord loads): .SaveStock's empty branch (lines cleared, cct(false), number
 		// reset) is .Toolbar's save's after the last record goes, and its lines carry the item (4542),
 		// unit (18387), user type (33108) and 53722 values that .InputEvents copies into bbg's rows.
 		private DataView dvSalesTable => this.bgr;
@@ -128,7 +128,7 @@ namespace LorveNia
 		// cbd, cbe, which .Toolbar's save runs) walk the lines by the user type (33108) and the 17936
 		// value with .SaveStock's user types (33088, 33145), and its allocation step writes the summed
 		// quantity back into the current line and works the amounts out again (bye, over bbg),
-		// and rebinds gcDetail as .FormState's bwt rebinds bmf (weaker: .Routines's other columns are named in
+		// and rebinds gcDetail as .FormState's LoadRecord rebinds bmf (weaker: .Routines's other columns are named in
 		// plain words no other piece uses, and the lines' table it finds rows in is named by a
 		// hidden id).
 		private DataView detailView => this.bbg;
@@ -156,8 +156,8 @@ namespace LorveNia
 		private string pszRefNo { get => this.bdr; set => this.bdr = value; }
 		// The form's flags, in the order .SaveStock's restore and delete reset them and .Toolbar's save resets
 		// its own (bbu, bbt, bcd, bce, bcf, bcg false; bcb true): adding (bbu) and editing (bbt),
-		// as .SaveStock's delete calls needAddOrChange (bvm) unless either is set, as .FindItem does, and a
-		// removed line sets editing as bvm does; the idle flag (bcb) that a save and .SaveStock's delete
+		// as .SaveStock's delete calls needAddOrChange (EditRecord) unless either is set, as .FindItem does, and a
+		// removed line sets editing as EditRecord does; the idle flag (bcb) that a save and .SaveStock's delete
 		// clear at their start. bDDOEvent, bRefreshRef, bRefreshEvent and btnDelete are joined to
 		// bcd, bce, bcf and bcg by that order only (weaker).
 		private bool bShowAll { get => this.bbu; set => this.bbu = value; }

@@ -440,7 +440,7 @@ namespace LorveNia
             #region initialize inventory
             bvj();
 
-			bvk();
+			SetCommandText();
 
 			//Item Allocation
 			FrmSplash.piProgress=40;axr.Refresh();
@@ -569,11 +569,11 @@ namespace LorveNia
 			if(bgr.Count>0)
 			{
 				cct(true);
-				bwt(brm.Text);
+				LoadRecord(brm.Text);
 			}
 			else
 			{
-				bwv();
+				ClearTotals();
 				bij.Value=FrmMain.pdDate;
 				bik.Value=FrmMain.pdDate;
 				bjd.Value=FrmMain.pdDate;
@@ -597,7 +597,7 @@ namespace LorveNia
 			#region set colors
 			bbe=BackColor;
 			bbf=checkBox1.BackColor;
-			bwk(bbd);
+			RefreshToolbar(bbd);
 			#endregion
 
 			#region 20080807 end form flash
@@ -622,7 +622,7 @@ namespace LorveNia
 			bbq.SetGridSize(this.Text+"",bbp);
 			bbq.SetGridSize(this.Text+"",bbn);
 			bbq.SetCustomGridSize(this.Text+"",bte);
-			bwn(false);
+			SaveOrRestoreLayout(false);
 			if(FrmMain.pbIsMaximized==true)
 			{
 				FrmSalesInvoice_SizeChanged(this,new EventArgs());

@@ -111,7 +111,7 @@ namespace LorveNia
         bkx.Text = taxTotal.ToString("#,##0.00");
         if (!bbu && !bbt)
         {
-            bvm();
+            EditRecord();
             bcd = true;
         }
         bye();
@@ -333,7 +333,7 @@ namespace LorveNia
         }
         else
         {
-            bwx();
+            FillCustomerAddress();
             bzf(reference);
             bye();
         }
@@ -395,7 +395,7 @@ namespace LorveNia
         var szLocationFilter = blc.Text;
         LoadInventoryReference();
         blc.SelectedIndex = blc.FindStringExact(szLocationFilter);
-        bws();
+        ShowRecordCount();
     }
 
     private void SelectLotNumber()
@@ -417,7 +417,7 @@ namespace LorveNia
         bbg[selectedIndex].EndEdit();
         if (!bbu && !bbt)
         {
-            bvm();
+            EditRecord();
         }
     }
 

@@ -19,13 +19,13 @@ namespace LorveNia
 		// Steps held under another name.
 		private void function_RestrictControls() { this.DisableTabButtons(); }
 		private bool bIsItemInTable(string itemId) { return this.checkItemNoExist(itemId); }
-		private void pToolBarActionSet(LorveNiaEnum.RefreshToolbarText value) { this.bwk(value); }
-		private void RefreshButtonTooltipText(LorveNiaEnum.RefreshToolbarText value) { this.bwk(value); }
-		private void needAddOrChange() { this.bvm(); }
+		private void pToolBarActionSet(LorveNiaEnum.RefreshToolbarText value) { this.RefreshToolbar(value); }
+		private void RefreshButtonTooltipText(LorveNiaEnum.RefreshToolbarText value) { this.RefreshToolbar(value); }
+		private void needAddOrChange() { this.EditRecord(); }
 		private void bNothingInEntryStatus(bool enabled) { this.cct(enabled); }
 		private void RecalculateDetail() { this.bye(); }
-		private void SetBarcodeDataS() { this.bww(); }
-		private void SetControlGH02() { this.bwx(); }
+		private void SetBarcodeDataS() { this.FillCustomerDetails(); }
+		private void SetControlGH02() { this.FillCustomerAddress(); }
 
 		/// <summary>The toolbar state of the form (bbd) under the name the line pieces use.</summary>
 		private LorveNiaEnum.RefreshToolbarText whichToolStrip => this.bbd;
@@ -62,7 +62,7 @@ namespace LorveNia
 			}
 		}
 
-		/// <summary>Sets the report's line count before it is filled, as byj does.</summary>
+		/// <summary>Sets the report's line count before it is filled, as FillPrintRows does.</summary>
 		private void PrepareReport()
 		{
 			FrmMain.SetReportLines(this.axs);
@@ -79,8 +79,8 @@ namespace LorveNia
 
 		// .Routines's LoadDocument stands where FrmSalesInvoiceC's twins of Key_Enter, ShowLastNumber and
 		// ShowMissingNumber call apz, RecordEdited (FrmSalesInvoiceC.Calculations.cs:863, .SplitRows.cs:800-806, 852-855),
-		// whose twin here is bvm.
-		private void LoadDocument() { this.bvm(); }
+		// whose twin here is EditRecord.
+		private void LoadDocument() { this.EditRecord(); }
 
 		/// <summary>The inventory lookup lists the items of bgq.</summary>
 		private void PrepareInventoryLookup()
@@ -96,12 +96,12 @@ namespace LorveNia
 		}
 
 		// The restore and delete steps of .SaveStock show the record again by the number box's text where
-		// .Toolbar's save does with bwt (which loads the current invoice's lines, serials and allocation
+		// .Toolbar's save does with LoadRecord (which loads the current invoice's lines, serials and allocation
 		// rows by that number), and, when no invoice is left, zero the shown totals where .Toolbar's save
-		// runs bwv after clearing the lines (weaker: by that place only), as FrmSalesInvoicePOS's
+		// runs ClearTotals after clearing the lines (weaker: by that place only), as FrmSalesInvoicePOS's
 		// cancelEdit loads the shown number again (retrieve) or clears the screen.
-		private void bLoadRecordForCurrentRefNo(string refNo) { this.bwt(refNo); }
-		private void bMoveFirstRecordToLogisticViewer() { this.bwv(); }
+		private void bLoadRecordForCurrentRefNo(string refNo) { this.LoadRecord(refNo); }
+		private void bMoveFirstRecordToLogisticViewer() { this.ClearTotals(); }
 
 		/// <summary>Shows the sum of the line totals (33032) of dvSales in txtTotal1.</summary>
 		private void bSubTotalLogisticViewer()

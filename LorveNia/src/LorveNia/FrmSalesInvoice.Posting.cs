@@ -19,7 +19,7 @@ namespace LorveNia
         /// the previous entry. A failing entry is reported through cau and posting goes on with the
         /// next one, so earlier and later entries stay written.
         /// </summary>
-        private void cam()    // Posting to GL 
+        private void PostToLedger()    // Posting to GL 
         {
 
             string lsVAT_id = "";

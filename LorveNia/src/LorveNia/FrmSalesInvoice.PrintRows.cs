@@ -5,7 +5,7 @@ namespace LorveNia
 {
 	public partial class FrmSalesInvoice : MDIForm
 	{
-		private void byj()
+		private void FillPrintRows()
 		{
 			FrmMain.SetReportLines(axs);
 

@@ -331,7 +331,7 @@ namespace LorveNia
             bbr.pbIsEdit = false;
             this.bcy = 4;
             FrmMain.pdTimeStamp = bbq.GetTimeStamp();
-            bwk(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
+            RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
             bpz.BringToFront();
             // The stored value must be a boxed double; bdf is the multiplier used in
             // SerialSave_Click.
@@ -624,7 +624,7 @@ namespace LorveNia
             string searchText = brm.Text;
             // The typed text is kept only as the popup search text; brm itself goes back to bdo.
             brm.Text = bdo;
-            bwj();
+            ConfirmSave();
             bbo.ek.Text = "";
             FrmMain.PopupDataGridShow(bbo.eg, bbp, brm, searchText, bv.axad(4345), bv.axad(4342));
         }
@@ -849,7 +849,7 @@ namespace LorveNia
             {
                 return;
             }
-            bwj();
+            ConfirmSave();
             this.BindingContext[bgr].Position = position;
         }
 
@@ -882,7 +882,7 @@ namespace LorveNia
             }
             if (!bbu && !bbt)
             {
-                bvm();
+                EditRecord();
             }
             bcd = false;
             bbh = (DataRowView)this.BindingContext[bgr].Current;
@@ -900,10 +900,10 @@ namespace LorveNia
         private void DetailGrid_DragDrop(object sender, DragEventArgs e)
         {
             FrmMain.GridControlDragDrop(sender, e, bmg, bv.axad(33650));
-            // Same rule as the customer change: bvm runs only when neither bbu nor bbt is set.
+            // Same rule as the customer change: EditRecord runs only when neither bbu nor bbt is set.
             if (!bbu && !bbt)
             {
-                bvm();
+                EditRecord();
             }
         }
 

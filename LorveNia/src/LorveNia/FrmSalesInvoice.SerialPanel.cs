@@ -83,7 +83,7 @@ namespace LorveNia
             bool bCanChange = !bbu && !bbt;
             if (bCanChange & bce)
             {
-                bvm();
+                EditRecord();
                 bcd = true;
             }
         }
@@ -102,7 +102,7 @@ namespace LorveNia
             }
             if (!bbu && !bbt)
             {
-                bvm();
+                EditRecord();
             }
             bcd = true;
             string sNewNumber = "";
@@ -242,7 +242,7 @@ namespace LorveNia
             LoadStockSerial(bbg[this.BindingContext[bbg].Position][bv.axad(4542)]);
             bcy = 2;
             bbs.pbIsEdit = false;
-            bwk(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
+            RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
             bjh.BringToFront();
             bdf = (double)bbg[this.BindingContext[bbg].Position][bv.axad(18361)];
             bdt = bbg[this.BindingContext[bbg].Position][bv.axad(4542)].ToString();
@@ -441,11 +441,11 @@ namespace LorveNia
             bge.BringToFront();
             if (bbu | bbt)
             {
-                bwk(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+                RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
             }
             else
             {
-                bwk(bbd);
+                RefreshToolbar(bbd);
             }
             bmg.Focus();
         }

@@ -205,7 +205,7 @@ namespace LorveNia
 			FrmMain.toolStripProgressBar1.Visible = true;
 			ImportSheet();
 			FrmMain.toolStripProgressBar1.Visible = false;
-			bws();
+			ShowRecordCount();
 		}
 		/// <summary>
 		/// Checks every distinct invoice number, item code and customer code. Each bad code gets a
@@ -370,7 +370,7 @@ namespace LorveNia
 			MessageBox.Show(FrmMain.GetWord(bv.axad(84104)), FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
 			this.bbu = false;
 			this.bbt = false;
-			this.bwk(this.bbd);
+			this.RefreshToolbar(this.bbd);
 			this.ReloadSales();
 			this.cct(true);
 			// buu is not empty here because buf had rows. The view is moved to the record for the

@@ -10,7 +10,7 @@ namespace LorveNia
         /// <summary>
         /// Sets the SQL text and the ? parameters of the commands this form uses.
         /// </summary>
-        private void bvk()
+        private void SetCommandText()
         {
             // Reads only rows flagged deleted = 1 for one transaction number, from the table named
             // by FrmMain.pszFalse.
@@ -58,7 +58,7 @@ namespace LorveNia
         /// <summary>
         /// Handles the main toolbar action given in FrmMain.pToolBar for this form.
         /// </summary>
-        private void FrmSalesInvoice_BackColorChanged(object bvo, EventArgs bvp)
+        private void FrmSalesInvoice_BackColorChanged(object SaveRecord, EventArgs bvp)
         {
             this.bcb = true;
             // The body runs only on every second call. When bbv is false the call just sets it and
@@ -83,29 +83,29 @@ namespace LorveNia
             switch (FrmMain.pToolBar)
             {
                 case LorveNiaEnum.TableMovementText.MoveFirst:
-                    this.bwj();
+                    this.ConfirmSave();
                     this.BindingContext[this.bgr].Position = 0;
                     return;
 
                 case LorveNiaEnum.TableMovementText.MovePrevious:
-                    this.bwj();
+                    this.ConfirmSave();
                     // CurrencyManager clamps Position to the valid range, so moving before the
                     // first or past the last record keeps the position at the end.
                     this.BindingContext[this.bgr].Position = this.BindingContext[this.bgr].Position - 1;
                     return;
 
                 case LorveNiaEnum.TableMovementText.MoveNext:
-                    this.bwj();
+                    this.ConfirmSave();
                     this.BindingContext[this.bgr].Position = this.BindingContext[this.bgr].Position + 1;
                     return;
 
                 case LorveNiaEnum.TableMovementText.MoveLast:
-                    this.bwj();
+                    this.ConfirmSave();
                     this.BindingContext[this.bgr].Position = this.BindingContext[this.bgr].Count - 1;
                     return;
 
                 case LorveNiaEnum.TableMovementText.RecordAdd:
-                    this.bwj();
+                    this.ConfirmSave();
                     // bcr keeps the position before the detail edit is committed and bcs the
                     // position after it. If committing the detail row throws, the message is shown
                     // and no new record is added.
@@ -121,7 +121,7 @@ namespace LorveNia
                         return;
                     }
                     this.bcs = this.BindingContext[this.bgr].Position;
-                    this.bvn();
+                    this.NewRecord();
                     return;
 
                 case LorveNiaEnum.TableMovementText.RecordRestore:
@@ -142,7 +142,7 @@ namespace LorveNia
                         this.bgb.SelectedIndex = 0;
                     }
                     Cursor.Current = Cursors.WaitCursor;
-                    this.bvo();
+                    this.SaveRecord();
                     Cursor.Current = Cursors.Default;
                     return;
 
@@ -302,7 +302,7 @@ namespace LorveNia
         /// Switches the form into edit mode when there are records. When there are none it offers
         /// to add one, except for bcw 3, which returns silently.
         /// </summary>
-        private void bvm()
+        private void EditRecord()
         {
             if (this.buj)
             {
@@ -318,11 +318,11 @@ namespace LorveNia
                 {
                     // The toolbar depends on the tab: tab 0 keeps recurring actions available, the
                     // other tabs keep only save and restore.
-                    this.bwk(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
+                    this.RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
                 }
                 else
                 {
-                    this.bwk(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
+                    this.RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
                 }
                 return;
             }
@@ -334,7 +334,7 @@ namespace LorveNia
             DialogResult result1 = this.bbq.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_add_new);
             if (result1 == DialogResult.Yes)
             {
-                this.bvn();
+                this.NewRecord();
                 return;
             }
             // Declining to add a new record restores the form with bwd.
@@ -345,7 +345,7 @@ namespace LorveNia
         /// Starts a new record: it resets the controls, adds a row with the next number and clears
         /// all detail tables.
         /// </summary>
-        private void bvn()
+        private void NewRecord()
         {
             this.cct(true);
             this.bbu = true;
@@ -404,14 +404,14 @@ namespace LorveNia
             this.bma.Text = num1.ToString("f2");
             this.bmc.Text = num1.ToString("f2");
             this.bmb.Text = num1.ToString("f2");
-            this.bwk(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
+            this.RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
         }
 
         /// <summary>
         /// Checks and saves the current record, posting related entries in one transaction when it
         /// is posted (bja checked).
         /// </summary>
-        private void bvo()
+        private void SaveRecord()
         {
             // The open grid cell is closed and the row committed first, so the last typed value is
             // included in the checks.
@@ -805,7 +805,7 @@ namespace LorveNia
                                 }
                                 if (this.bca && FrmMain.pbIsUpdateAC)
                                 {
-                                    this.cam();
+                                    this.PostToLedger();
                                 }
                                 if (this.bca)
                                 {
@@ -906,7 +906,7 @@ namespace LorveNia
                                 this.ayw.Transaction = FrmMain.pTransaction;
                                 if (this.bca && FrmMain.pbIsUpdateAC)
                                 {
-                                    this.cam();
+                                    this.PostToLedger();
                                 }
                             }
                             else
@@ -982,14 +982,14 @@ namespace LorveNia
                     catch
                     {
                     }
-                    this.bwv();
+                    this.ClearTotals();
                     this.bdo = "";
                     this.cct(false);
                     this.bja.Checked = false;
                 }
                 else
                 {
-                    this.bwt(this.brm.Text);
+                    this.LoadRecord(this.brm.Text);
                     if (flag1)
                     {
                         this.bwe();
@@ -1002,13 +1002,13 @@ namespace LorveNia
                 this.bcf = false;
                 this.bcg = false;
                 this.bcb = true;
-                // Only bcw 2 locks boc again, even though bvn enables it for both bcw 2 and 5.
+                // Only bcw 2 locks boc again, even though NewRecord enables it for both bcw 2 and 5.
                 if (this.bcw == 2)
                 {
                     this.boc.Enabled = false;
                     this.bjk.Visible = false;
                 }
-                this.bwk(this.bbd);
+                this.RefreshToolbar(this.bbd);
                 // SendKeys.Flush processes the messages already queued before brm gets the focus.
                 SendKeys.Flush();
                 this.brm.Select();

@@ -47,7 +47,7 @@ namespace LorveNia
 		// step runs (zf, zh, objSelectQuotationSalesCommand, objCheckSalesOrderCommand), their texts
 		// hidden; nothing points at one of them (the delete's check, cmdCheckRecords, stays apart).
 		private OdbcCommand cmdBankDetail = new OdbcCommand();
-		// The change mark .DetailGrid sets where FrmSalesInvoice's steps set bcd: .Toolbar's fm_IsDataUpdated (New sets, the save clears it, as bvn and bvo do bcd).
+		// The change mark .DetailGrid sets where FrmSalesInvoice's steps set bcd: .Toolbar's fm_IsDataUpdated (New sets, the save clears it, as NewRecord and SaveRecord do bcd).
 		private bool bModified { get => this.fm_IsDataUpdated; set => this.fm_IsDataUpdated = value; }
 		private OdbcCommand cmdBankUpdate = new OdbcCommand();
 		private ArrayList arrUnitSet = new ArrayList();
@@ -99,7 +99,7 @@ namespace LorveNia
 		private GridView grdViewItem => this.ahl;
 		// .CellEdit's Escape: FrmSalesInvoice's (FrmSalesInvoice.cs:298-310) selects its number box brm on its tab
 		// control bgb's first page under its flag buj: adu and aoj (tx_DocumentNo); the flag is the one .Toolbar's
-		// RecordEdited returns on (fm_IsLocked), as bvm returns on buj.
+		// RecordEdited returns on (fm_IsLocked), as EditRecord returns on buj.
 		private System.Windows.Forms.TabControl tabControl1 => this.adu;
 		private bool AmountIsReCalc;
 		private LorveNia.ButtonEdit txtPerDis => this.aoj;
@@ -182,7 +182,7 @@ namespace LorveNia
 		private OdbcCommand objStockBalanceCommand => this.xz;
 		// .Toolbar's document number box and the number it keeps: the pieces' number box aoj and abx, the
 		// current record's number (.InputEvents's PopulateInvoiceHeader sets it, the number box is put back to
-		// it), as FrmSalesInvoice's toolbar puts its kept number (bdo, set by its record load bwt) back
+		// it), as FrmSalesInvoice's toolbar puts its kept number (bdo, set by its record load LoadRecord) back
 		// into its number box (brm) at the same place; .Records's txtInvoiceNo is the same box (its delete
 		// takes the line or the invoice by the box's focus, as .Toolbar's delete asks by tx_DocumentNo's).
 		private LorveNia.ButtonEdit tx_DocumentNo => this.aoj;
@@ -227,12 +227,12 @@ namespace LorveNia
 		private LookUpEdit lkCustomer => this.akk;
 		private string psOldInvoiceNo;
 		private string psNewNumber;
-		// .Toolbar's New step is FrmSalesInvoice's bvn line for line (FrmSalesInvoice.Toolbar.cs:383-404): the list it
-		// empties is biy's place, which bwv empties as .InputEvents's ClearSalesAmount empties agi (FrmSalesInvoice.FormState.cs:444,
+		// .Toolbar's New step is FrmSalesInvoice's NewRecord line for line (FrmSalesInvoice.Toolbar.cs:383-404): the list it
+		// empties is biy's place, which ClearTotals empties as .InputEvents's ClearSalesAmount empties agi (FrmSalesInvoice.FormState.cs:444,
 		// FrmSalesInvoiceC.InputEvents.cs:350) and cao swaps with bjo as ShowDocTypeList swaps agi with agp; the check
 		// set from pbTaxOnTotal is bgx's place, which FrmSalesInvoice's tax step reads where .Totals's reads aeq
 		// (FrmSalesInvoice.SerialPanel.cs:757, FrmSalesInvoiceC.Totals.cs:158); the item tabs are bme's (aif, the Loads
-		// turn both to page 1 and back); the four totals are bmd, bma, bmc, bmb, which bwv zeroes in that
+		// turn both to page 1 and back); the four totals are bmd, bma, bmc, bmb, which ClearTotals zeroes in that
 		// order as ClearSalesAmount zeroes aie, aib, aid, aic (the names mislead: aib shows the discount).
 		private ListBox ts_Prefix => this.agi;
 		private CheckBox chkTaxOnTotal => this.aeq;
@@ -265,7 +265,7 @@ namespace LorveNia
 		// its posting steps and Error_Proc share one flag (bca, under bClean and isSaveOk).
 		private bool fm_IsSaveOK { get => this.aal; set => this.aal = value; }
 		// .Toolbar's invoice number: bgk's place in FrmSalesInvoice's save (FrmSalesInvoice.Toolbar.cs:431, 514-545), the box
-		// bwv empties as ClearSalesAmount empties aed and into which the new-number step writes (FrmSalesInvoice.SerialPanel.cs:130,
+		// ClearTotals empties as ClearSalesAmount empties aed and into which the new-number step writes (FrmSalesInvoice.SerialPanel.cs:130,
 		// FrmSalesInvoiceC.Delivery.cs:150): aed.
 		private TextBox tx_InvoiceNo => this.aed;
 		private ComboBox combPrefix = new ComboBox();

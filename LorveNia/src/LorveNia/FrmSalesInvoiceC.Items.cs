@@ -97,7 +97,7 @@ namespace LorveNia
 		private Popup popupUnit => this.zx;
 		private Popup popupBank => this.popupBankField ?? (this.popupBankField = new Popup(this.ucBankDetail));
 		// The lookup whose layout .Records keeps with the grids': the record lookup's grid aaa (its view), which the
-		// number box's lookup shows in aab, as FrmSalesInvoice keeps bbo.eg's layout with its grids' (bwn) and
+		// number box's lookup shows in aab, as FrmSalesInvoice keeps bbo.eg's layout with its grids' (SaveOrRestoreLayout) and
 		// shows bbo in bbp (FrmSalesInvoice.FormState.cs:96, .SerialEntry.cs:626).
 		private LookupGrid lookupPopup => new LookupGrid { gvLookup = this.aaa.gridView1 };
 		private MemoryStream msItemListLayout = new MemoryStream();

@@ -19,7 +19,7 @@ namespace LorveNia
 		private void asr(string currency) { this.SetCurrencyRate(currency); }
 		/// <summary>Before the record lookup shows or moves: pending changes saved or dropped (.Records's
 		/// ConfirmPendingChanges, aqr by .Records's member order: aqm CancelChanges .. aqs RefreshToolbar, Form_Closing its
-		/// Closing), as FrmSalesInvoice's lookup runs bwj there (FrmSalesInvoice.SerialEntry.cs:624).</summary>
+		/// Closing), as FrmSalesInvoice's lookup runs ConfirmSave there (FrmSalesInvoice.SerialEntry.cs:624).</summary>
 		private void aqr() { this.ConfirmPendingChanges(); }
 		private void arc() { this.DisplayRecordCount(); }
 		private void atq() { this.ReturnToList(); }
@@ -42,12 +42,12 @@ namespace LorveNia
 
 		/// <summary>Entry on (a new record) or off (no record left): the detail grid (.DetailGrid's
 		/// SetDetailGridEnabled, avu), as FrmSalesInvoice runs its twin at the same places (cct: its
-		/// add bvn starts with cct(true), its save's empty list ends with cct(false)).</summary>
+		/// add NewRecord starts with cct(true), its save's empty list ends with cct(false)).</summary>
 		private void EnableEntry(bool state) { this.avu(state); }
 		private void SetControlsEnabled(bool state) { this.avu(state); }
 		/// <summary>Before the toolbar moves or adds: pending changes of a new or edited invoice with
 		/// lines are saved or, if the user says No, dropped (.Records's ConfirmPendingChanges), as
-		/// FrmSalesInvoice's toolbar runs its twin at the same places (bwj).</summary>
+		/// FrmSalesInvoice's toolbar runs its twin at the same places (ConfirmSave).</summary>
 		private void NavigateRecords() { this.ConfirmPendingChanges(); }
 		/// <summary>Restore, a declined add, a failed save or commit: the edits are dropped and the
 		/// invoice read again (.Records's CancelChanges), as FrmSalesInvoice runs its twin at the same places
@@ -58,20 +58,20 @@ namespace LorveNia
 		private void BeginEdit() { this.apz(); }
 		/// <summary>No record left after a save, a delete or a cancel: the totals zeroed, the name list
 		/// and the number emptied (.InputEvents's ClearSalesAmount, are), as FrmSalesInvoice's save runs its twin
-		/// at the same place (bwv, before cct(false)).</summary>
+		/// at the same place (ClearTotals, before cct(false)).</summary>
 		private void ClearHeader() { this.are(); }
 		private void ClearForm() { this.are(); }
 		private void RefreshList() { this.dvInvoice.Table?.AcceptChanges(); }
 
 		/// <summary>After a save, a cancel or a line's delete, the current invoice is read again into
 		/// the header and its lines, serial and compound rows (.InputEvents's PopulateInvoiceHeader, ard), as
-		/// FrmSalesInvoice's save reads its record again at the same place (bwt, PopulateInvoiceHeader's
+		/// FrmSalesInvoice's save reads its record again at the same place (LoadRecord, PopulateInvoiceHeader's
 		/// twin: with no current row only the attachment mark is set).</summary>
 		private void LoadInvoice(string no) { this.ard(no); }
 		private void RefreshRecord(string no) { this.LoadInvoice(no); }
 
 		/// <summary>After a line's or the header's amounts change: the totals (.Totals's ash), and a change outside
-		/// add and edit begins the edit (apz, RecordEdited), as FrmSalesInvoice's same steps run bye and bvm there
+		/// add and edit begins the edit (apz, RecordEdited), as FrmSalesInvoice's same steps run bye and EditRecord there
 		/// (UpdateTaxTotal = .DetailGrid's SetBankPaid, OnDiscountAmountLeave = DistAmt_Changed, SelectPopupValue =
 		/// SelectUnit; FrmSalesInvoice.Lookups.cs:111-117, 764, .DetailGrid.cs:41-48), and FrmSalesInvoiceC_A's ApplyDetailAmount
 		/// (ApplyDiscountAmount's twin) ends with ash.</summary>
@@ -156,7 +156,7 @@ namespace LorveNia
 		private void UpdateMasterRecord() { this.UpdateInvoiceHeader(); }
 		/// <summary>After a new record is saved and its invoice read again: the header's pending edit is
 		/// cancelled and its row's changes rejected (.Records's RejectCurrentEdit), as FrmSalesInvoice's save
-		/// runs its twin at the same place under the same condition (bwe, daClean, after bwt when the
+		/// runs its twin at the same place under the same condition (bwe, daClean, after LoadRecord when the
 		/// saved record was new).</summary>
 		private void MovementRecord() { this.RejectCurrentEdit(); }
 		/// <summary>After the header, for every invoice: the split rows of the compound panel (agw:
@@ -199,7 +199,7 @@ namespace LorveNia
 		/// calls: the document line, the revenue groups, the discount and tax lines and, with perpetual
 		/// stock, the cost lines), its command (ya) enlisted in the save's transaction by .Toolbar under its
 		/// name prARCommand just before; the other sales and purchase screens post their ledger at this
-		/// place under pbIsUpdateAC (FrmSalesInvoice's cam, FrmSalesInvoicePOS's PostGeneralLedger).</summary>
+		/// place under pbIsUpdateAC (FrmSalesInvoice's PostToLedger, FrmSalesInvoicePOS's PostGeneralLedger).</summary>
 		private void UpdateAccountPeriodBalance() { this.DocAmtAndDocCur(); }
 		private void UpdateCustomerBalance(double amount, string account) { this.UpdateAccountBalance(amount, account); }
 		/// <summary>The customer's ledger entry of the invoice (InsertOutstandingRecord: reference, account,
@@ -261,7 +261,7 @@ namespace LorveNia
 		/// FrmSalesInvoice's load prepares its commands at the same place (bvj).</summary>
 		private void apw() { this.ConfigureOleDb(); }
 		/// <summary>Then the detail and serial commands of .Toolbar (InitializeAdapter, which nothing else calls),
-		/// as FrmSalesInvoice's load sets up its second set at the same place (bvk).</summary>
+		/// as FrmSalesInvoice's load sets up its second set at the same place (SetCommandText).</summary>
 		private void apx() { this.InitializeAdapter(); }
 		/// <summary>After the header's save met a record changed by another user (rolled back): the
 		/// record is restored (the toolbar's Restore step), as the sibling screens restore theirs

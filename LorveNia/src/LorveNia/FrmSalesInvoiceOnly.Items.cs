@@ -557,7 +557,7 @@ namespace LorveNia
 		/// FrmSalesInvoiceOnlyC reads them at the same place (ShowDetails, DisplayDetail).</summary>
 		private void retListTax() { this.ShowDetail(this.txtCode.Text); }
 		/// <summary>At the load with no record: the totals start at zero (.Records's ClearTotals), as
-		/// FrmSalesInvoice (bwv) and FrmSalesDCNote (zxf) clear theirs at the same place.</summary>
+		/// FrmSalesInvoice (ClearTotals) and FrmSalesDCNote (zxf) clear theirs at the same place.</summary>
 		private void addClearRecord() { this.ClearTotals(); }
 		/// <summary>At the load's end the report last used on this form is selected again (CheckingCb of
 		/// .Print, which nothing else calls), as FrmSalesInvoice (byg) and FrmSalesDCNote (zyh) do at the
