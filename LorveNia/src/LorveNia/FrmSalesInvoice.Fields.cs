@@ -640,7 +640,7 @@ namespace LorveNia
 		private bool isDocLoaded { get => this.bcd; set => this.bcd = value; }
 		private bool isDocNoChanged { get => this.bce; set => this.bce = value; }
 		private bool isEdit => this.bbt;
-		// .Routines's layout steps (cbf-cbm: LoadDocNo .. CloseSplash) are FrmSalesInvoiceC's aul-auu line for
+		// .Routines's layout steps (cbf-cbm: LoadDocNo .. CloseSplash) are FrmSalesInvoiceC's LastNumberMenu_Click .. ShowTabs line for
 		// line (FrmSalesInvoiceC.SplitRows.cs:741-900): the resize step hides adu and sets aoj's height to aed's,
 		// the shown step selects aoj, the move step's flag is apj and the resize's early return tests
 		// apj and aaj. adu is bgb (FrmSalesInvoiceC.Captions.cs:375 shows adu again where SalesInvoices_SizeChanged

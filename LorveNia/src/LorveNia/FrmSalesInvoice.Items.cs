@@ -581,7 +581,7 @@ namespace LorveNia
 			// 2606-2654), whose bodies are .InputEvents's HandleString_KeyDown, HandleText_KeyPress (its flag bci
 			// is aat), HandleString_KeyPress (FrmSalesInvoiceC.InputEvents.cs:768-815 = FrmSalesInvoice.InputEvents.cs:374-427),
 			// .Lookups's OnDiscountAmountLeave (DistAmt_Changed, the typed amount spread over the lines) and
-			// .SerialEntry's Detail_Changed (bye where awo runs ash) line for line.
+			// .SerialEntry's Detail_Changed (bye where awo runs CalculateTotals) line for line.
 			foreach (TextBox total in new TextBox[] { this.bmd, this.bma, this.bmc, this.bmb })
 			{
 				total.KeyDown += new KeyEventHandler(this.HandleString_KeyDown);

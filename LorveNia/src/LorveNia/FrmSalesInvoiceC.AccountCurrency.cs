@@ -21,7 +21,7 @@ namespace LorveNia
         /// </summary>
         private void SaveExtraInformation(bool blnGenerateSerial)
         {
-            asi();
+            CalculateHomeTotals();
             string vItems = FrmMain.GetWord(bv.axad(47438));
             string vChanrge = FrmMain.GetWord(bv.axad(47424));
             string field = "";

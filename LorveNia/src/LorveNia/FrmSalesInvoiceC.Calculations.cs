@@ -952,7 +952,7 @@ namespace LorveNia
             // The open editor is committed first so the value just typed is counted below.
             akq.CloseEditor();
             akq.UpdateCurrentRow();
-            bool eb = auf();
+            bool eb = CheckDuplicateSplitRows();
             if (!eb)
             {
                 return;
@@ -988,7 +988,7 @@ namespace LorveNia
                 zt[pgm][bv.axad(16602)] = d1;
                 zt[pgm][bv.axad(18336)] = System.Math.Round(d1 * r1, FrmMain.piDecimal, FrmMain.pMRound);
                 zt[pgm].EndEdit();
-                ash();
+                CalculateTotals();
             }
             atq();
         }

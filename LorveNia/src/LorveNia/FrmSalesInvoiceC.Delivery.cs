@@ -357,7 +357,7 @@ namespace LorveNia
 				}
 				zt[position]["Qty"] = System.Convert.ToDouble(quantity);
 				zt[position].EndEdit();
-				ash();
+				CalculateTotals();
 			}
 			ReturnToList();
 			return;

@@ -32,7 +32,7 @@ namespace LorveNia
                         if (aaf | aae)
                         {
                             aqs(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
-                            ash();
+                            CalculateTotals();
                         }
                         else
                         {
@@ -60,7 +60,7 @@ namespace LorveNia
                         // is empty.
                         if (agf.Count == 0)
                         {
-                            auy();
+                            ReloadInventory();
                         }
 
                         aqs(LorveNiaEnum.RefreshToolbarText.DisableAll);
@@ -321,7 +321,7 @@ namespace LorveNia
                     // Safe only because this branch requires at least one line.
                     aed.Text = zt[0].Row[bv.axad(53548)].ToString().Trim();
 
-                    ash();
+                    CalculateTotals();
 
                     // Accepting changes marks the recalculated amounts as unchanged, so the
                     // freshly loaded invoice does not show as having pending edits.
@@ -519,12 +519,12 @@ namespace LorveNia
                     zu[bv.axad(35865)] = ael[intPosition][bv.axad(64500)];
                     zu[bv.axad(16780)] = FrmMain.pbExclusive;
 
-                    // Commits the copied values to the row before ash runs.
+                    // Commits the copied values to the row before CalculateTotals runs.
                     zu.EndEdit();
 
                     agg.SelectedIndex = 0;
 
-                    ash();
+                    CalculateTotals();
                 }
             }
 
@@ -635,7 +635,7 @@ namespace LorveNia
 
             FrmMain.ConnectionStd.Close();
 
-            ash();
+            CalculateTotals();
 
             aao = true;
         }
@@ -914,7 +914,7 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// One mouse click raises both CheckedChanged and Click, so apz and ash can run twice.
+        /// One mouse click raises both CheckedChanged and Click, so apz and CalculateTotals can run twice.
         /// </summary>
         private void chkPrintedYes_Click(object sender, EventArgs e)
         {
@@ -927,7 +927,7 @@ namespace LorveNia
 
             if (aar)
             {
-                ash();
+                CalculateTotals();
             }
         }
 
@@ -952,7 +952,7 @@ namespace LorveNia
                 aac.SendMessageBox(LorveNiaEnum.ErrorMessage.Please_print_before_closing);
             }
 
-            ash();
+            CalculateTotals();
         }
 
         private void chkPrintedYes_MouseEnter(object sender, EventArgs e)

@@ -116,7 +116,7 @@ namespace LorveNia
 		// The save's deposit check and step (.Toolbar) test bda where FrmSalesInvoice's do (FrmSalesInvoice.Toolbar.cs:492),
 		// the header discount its tax step tests as .Totals's tests abf (FrmSalesInvoice.SerialPanel.cs:757, FrmSalesInvoiceC.Totals.cs:158).
 		private double pDepositAmount => this.abf;
-		// .Toolbar's document total and tax: the totals .Totals's ash computes (abe, the invoice total shown in aic;
+		// .Toolbar's document total and tax: the totals .Totals's CalculateTotals computes (abe, the invoice total shown in aic;
 		// abj, its tax shown in aid), which .SaveLines's customer entry sends as the invoice's amount and tax,
 		// as .Toolbar sends its total to the customer's balance.
 		private double myDocTotal { get => this.abe; set => this.abe = value; }

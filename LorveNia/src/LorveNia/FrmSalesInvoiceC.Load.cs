@@ -432,7 +432,7 @@ namespace LorveNia
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             this.adx.BringToFront();
             this.aam = true;
-            this.asj();
+            this.SelectLastReport();
             LorveNia.FrmSplash.piProgress = 100;
             this.wx.Refresh();
             // Colours are captured after the styling above has been applied.

@@ -1,7 +1,7 @@
 // Methods FrmSalesInvoiceC's pieces call and no piece holds, written from their callers. Several
 // short names are the word-named methods of other pieces (joined here; the short names follow the
-// order of the members piece by piece: .InputEvents from arb, .Totals from ash, .Delivery from ata, .Cost from att, .SplitRows
-// from auf).
+// order of the members piece by piece: .InputEvents from arb, .Totals from CalculateTotals, .Delivery from ata, .Cost from att, .SplitRows
+// from CheckDuplicateSplitRows).
 namespace LorveNia
 {
 	using static LorveNia.LorveNiaEnum;
@@ -37,8 +37,8 @@ namespace LorveNia
 		private void DisplayErrorMsg(string msg) { this.aua(msg); }
 		private void DBCommitTran(string msg) { this.HandleSaveError(msg); }
 
-		// Print or preview with the chosen layout (ask), and the layout opened in the designer (avc).
-		private void PrintReport() { this.ask(); }
+		// Print or preview with the chosen layout (PrintWithLayout), and the layout opened in the designer (PrepareReportData).
+		private void PrintReport() { this.PrintWithLayout(); }
 
 		/// <summary>Entry on (a new record) or off (no record left): the detail grid (.DetailGrid's
 		/// SetDetailGridEnabled, avu), as FrmSalesInvoice runs its twin at the same places (cct: its
@@ -70,46 +70,46 @@ namespace LorveNia
 		private void LoadInvoice(string no) { this.ard(no); }
 		private void RefreshRecord(string no) { this.LoadInvoice(no); }
 
-		/// <summary>After a line's or the header's amounts change: the totals (.Totals's ash), and a change outside
+		/// <summary>After a line's or the header's amounts change: the totals (.Totals's CalculateTotals), and a change outside
 		/// add and edit begins the edit (apz, RecordEdited), as FrmSalesInvoice's same steps run bye and EditRecord there
 		/// (UpdateTaxTotal = .DetailGrid's SetBankPaid, OnDiscountAmountLeave = DistAmt_Changed, SelectPopupValue =
 		/// SelectUnit; FrmSalesInvoice.Lookups.cs:111-117, 764, .DetailGrid.cs:41-48), and FrmSalesInvoiceC_A's ApplyDetailAmount
-		/// (ApplyDiscountAmount's twin) ends with ash.</summary>
-		private void Cal_Tax() { this.ash(); }
+		/// (ApplyDiscountAmount's twin) ends with CalculateTotals.</summary>
+		private void Cal_Tax() { this.CalculateTotals(); }
 		private void Cal_HeaderTotal() { this.apz(); }
-		/// <summary>The save's totals before its checks: .Totals's ash (the invoice total abe and its tax
+		/// <summary>The save's totals before its checks: .Totals's CalculateTotals (the invoice total abe and its tax
 		/// abj, myDocTotal and myTaxTotal), as FrmSalesInvoice's save runs its twin (bye,
 		/// CalculateAmount) at the same place; the subtotal is the total less its tax and rounding,
 		/// which NetAmount adds back.</summary>
 		private void CalculateTotal()
 		{
-			this.ash();
+			this.CalculateTotals();
 			this.mySubTotal = this.myDocTotal - this.myTaxTotal - this.myRounding;
 		}
 		private void RecalculateTotals() { this.CalculateTotal(); }
 		/// <summary>After a line's discount is edited in the discount popup: the totals again (.Totals's
-		/// ash), as the pieces run ash after a line's discount amount is edited (FrmSalesInvoiceC_A).</summary>
-		private void AutoCalc() { this.ash(); }
+		/// CalculateTotals), as the pieces run CalculateTotals after a line's discount amount is edited (FrmSalesInvoiceC_A).</summary>
+		private void AutoCalc() { this.CalculateTotals(); }
 		/// <summary>When the rate is not 1, after the header row takes the totals: the totals converted
-		/// by the rate (.Totals's asi, the member after ash), which the postings then send, as
+		/// by the rate (.Totals's CalculateHomeTotals, the member after CalculateTotals), which the postings then send, as
 		/// FrmSalesInvoice's save runs its twin (byf, ReCalculateAmount, after bye) at the same place
 		/// when its rate is not 1.</summary>
-		private void ConvertCurrency() { this.asi(); }
+		private void ConvertCurrency() { this.CalculateHomeTotals(); }
 		/// <summary>The unit popup's second kind of line shows the line item's two units: .AccountCurrency's LoadItemUnitList
 		/// (into adf), as FrmSalesInvoice's ShowUnitPopup, the same step line for line, runs bym there (GetComp,
 		/// LoadItemUnitList's twin line for line, FrmSalesInvoice.Lookups.cs:828, .ReportData.cs:675).</summary>
 		private void Fill_Discount() { this.LoadItemUnitList(); }
-		/// <summary>The stock list is read the first time it is needed: the inventory page's loader (auy),
+		/// <summary>The stock list is read the first time it is needed: the inventory page's loader (ReloadInventory),
 		/// which the page and the detail's document button call for the same list.</summary>
-		private void LoadStockMaster() { this.auy(); }
+		private void LoadStockMaster() { this.ReloadInventory(); }
 		/// <summary>The first lines view's amount editor: FrmSalesInvoiceC_A's ApplyDetailAmount, as FrmSalesInvoice's
 		/// DiscAmt_Validated and SetDiscAmt_Validated both run ApplyDiscountAmount (FrmSalesInvoice.DetailGrid.cs:925-957;
 		/// DetailAmount_EditValueChanged runs it for the second view).</summary>
 		private void SetItemTax(string value) { this.ApplyDetailAmount(value); }
-		/// <summary>.DetailGrid's quantity step takes the line's promotion amount here: .SplitRows's avb (the volume discounts
+		/// <summary>.DetailGrid's quantity step takes the line's promotion amount here: .SplitRows's GetPromotionDiscount (the volume discounts
 		/// ahb by item, currency and quantity, which nothing else calls), as FrmSalesInvoice's same step runs
-		/// ccc there (FrmSalesInvoice.DetailGrid.cs:609, CalculatePromotion: avb's twin line for line).</summary>
-		private double GetItemTaxAmt(string productId, string currency, double quantity) { return this.avb(productId, currency, quantity); }
+		/// ccc there (FrmSalesInvoice.DetailGrid.cs:609, CalculatePromotion: GetPromotionDiscount's twin line for line).</summary>
+		private double GetItemTaxAmt(string productId, string currency, double quantity) { return this.GetPromotionDiscount(productId, currency, quantity); }
 		/// <summary>The item is listed and flagged as a stock item (.AccountCurrency's IsItemFlagSet, which nothing
 		/// else calls), as FrmSalesInvoice tests an additional-cost line's item at the same place of its
 		/// stock loop (bIsItemInTable, checkItemNoExist: IsItemFlagSet's twin).</summary>
@@ -117,10 +117,10 @@ namespace LorveNia
 
 		// Checks before saving.
 		/// <summary>The last check outside invoice mode 1: the lines' amounts against their split rows
-		/// (agw, the compound panel's rows), split rows of items no longer listed dropped (.SplitRows's aug,
+		/// (agw, the compound panel's rows), split rows of items no longer listed dropped (.SplitRows's CheckSplitTotals,
 		/// which nothing else calls), as FrmSalesInvoice ends the same block of checks with IfMasterOk
-		/// (cba), aug's twin, after its serial checks.</summary>
-		private bool CheckCostPrice() { return this.aug(); }
+		/// (cba), CheckSplitTotals's twin, after its serial checks.</summary>
+		private bool CheckCostPrice() { return this.CheckSplitTotals(); }
 
 		/// <summary>The save's deposit check: the ticked bank rows match the stored ones (.DetailGrid's
 		/// SavePaymentTotalMatched), as FrmSalesInvoice's save runs cbs there (IsTaxTotalUnchanged, its
@@ -136,14 +136,14 @@ namespace LorveNia
 		/// CheckSerialCount, which nothing else calls.</summary>
 		private bool CheckLotSerial() { return this.CheckSerialCount(); }
 		/// <summary>For a posted invoice, outside invoice mode 1: each lot line's quantity may not exceed
-		/// the stock of its lot reference (.SplitRows's auk, which nothing else calls), as FrmSalesInvoice checks
-		/// a posted invoice at the same place, second in the block (cbe, IfRefQtyOk, auk's twin).</summary>
-		private bool CheckPostedStock() { return this.auk(); }
+		/// the stock of its lot reference (.SplitRows's CheckLotStock, which nothing else calls), as FrmSalesInvoice checks
+		/// a posted invoice at the same place, second in the block (cbe, IfRefQtyOk, CheckLotStock's twin).</summary>
+		private bool CheckPostedStock() { return this.CheckLotStock(); }
 
 		/// <summary>The first check outside invoice mode 1: each lot line needs its lot reference (.SplitRows's
-		/// auj, which nothing else calls), as FrmSalesInvoice's first check of the same block (cbd,
-		/// IfRefNoOk, auj's twin), before the posted invoice's lot stock (CheckPostedStock).</summary>
-		private bool CheckStockBalance() { return this.auj(); }
+		/// CheckLotReferences, which nothing else calls), as FrmSalesInvoice's first check of the same block (cbd,
+		/// IfRefNoOk, CheckLotReferences's twin), before the posted invoice's lot stock (CheckPostedStock).</summary>
+		private bool CheckStockBalance() { return this.CheckLotReferences(); }
 
 		/// <summary>A new entry, before anything else of the save: its number may not be taken; a free
 		/// one is given to the record and kept as the last number (FrmSalesInvoiceC_A's
@@ -152,7 +152,7 @@ namespace LorveNia
 		private bool ValidateNewEntry() { return this.TryCreateCustomerCode(); }
 
 		// Saving and posting steps, joined to the pieces' word-named steps.
-		private void AssignParameter() { this.avc(); }
+		private void AssignParameter() { this.PrepareReportData(); }
 		private void UpdateMasterRecord() { this.UpdateInvoiceHeader(); }
 		/// <summary>After a new record is saved and its invoice read again: the header's pending edit is
 		/// cancelled and its row's changes rejected (.Records's RejectCurrentEdit), as FrmSalesInvoice's save
@@ -161,11 +161,11 @@ namespace LorveNia
 		private void MovementRecord() { this.RejectCurrentEdit(); }
 		/// <summary>After the header, for every invoice: the split rows of the compound panel (agw:
 		/// item, warehouse, location, lot reference, amount) are written, deleted, added, changed and
-		/// unchanged rows, each with the posted flag (.SplitRows's auh), as FrmSalesInvoice writes its
+		/// unchanged rows, each with the posted flag (.SplitRows's SaveSplitRows), as FrmSalesInvoice writes its
 		/// allocation rows (dvInventoryCS, with its posted flag) at the same place for every invoice
-		/// (cbb, DeleteSO: auh's twin) and the purchase mirror its compound rows right after the
+		/// (cbb, DeleteSO: SaveSplitRows's twin) and the purchase mirror its compound rows right after the
 		/// header (FrmPurchaseOrderRG1C's SaveProductGroups).</summary>
-		private void SaveDetails() { this.auh(); }
+		private void SaveDetails() { this.SaveSplitRows(); }
 		private void SaveSerialDetails() { this.SaveSerialNumbers(); }
 		/// <summary>The deposit step of a posted invoice: the ticked bank rows are written back (.DetailGrid's
 		/// SavePayment), as FrmSalesInvoice's save runs bwc there under the same condition
@@ -180,11 +180,11 @@ namespace LorveNia
 		/// order after its lines).</summary>
 		private void UpdateCost() { this.UpdateSourceLines(); }
 		/// <summary>A posted invoice's lot split: each split row (written by SaveDetails) is taken out
-		/// of its lot's stock, which is checked first (.SplitRows's aui), as FrmSalesInvoice takes its
+		/// of its lot's stock, which is checked first (.SplitRows's CheckSplitStock), as FrmSalesInvoice takes its
 		/// allocation rows out of stock at the same place, right after its stock loop (cbc,
-		/// UpdateSOInventoryBuf: aui's twin). A row whose lot is short is logged (aua) and the
-		/// others go on, as aui does; it runs no write once the save has failed (aal).</summary>
-		private void UpdateLotSerial() { this.aui(); }
+		/// UpdateSOInventoryBuf: CheckSplitStock's twin). A row whose lot is short is logged (aua) and the
+		/// others go on, as CheckSplitStock does; it runs no write once the save has failed (aal).</summary>
+		private void UpdateLotSerial() { this.CheckSplitStock(); }
 		/// <summary>The invoice's lines are written (deleted, added and changed rows, .SaveLines's
 		/// SaveInvoiceLines) with the posted flag add: after the stock and cost steps for a posted
 		/// invoice, so the lines keep their cost, or alone for an unposted one. The purchase mirror
@@ -278,7 +278,7 @@ namespace LorveNia
 		/// PopulateCustomerAddress).</summary>
 		private void arg(string account) { this.PopulateJobs(account); }
 		/// <summary>The print data of layouts 5/3 (false) and 11 (true): .AccountCurrency's SaveExtraInformation
-		/// (its first member, after .ReportRows's asl) fills agz's header and line tables for the current
+		/// (its first member, after .ReportRows's FillReportRows) fills agz's header and line tables for the current
 		/// invoice.</summary>
 		private void asm(bool state) { this.SaveExtraInformation(state); }
 		/// <summary>After the load, an invoice's or the delivery fields' fill and on the second tab: the
@@ -308,7 +308,7 @@ namespace LorveNia
 		private void auc(string code) { this.LoadInventoryCS(code); }
 		/// <summary>After the report designer saved a layout under a new name, and at the load of form 1:
 		/// .DetailGrid's first two members, SelectFilterItem and FillFilterList (avd, ave by the member order that
-		/// .SplitRows ends at avc and .DetailGrid goes on with avf ReportDesigner_DesignerLoaded, avg DistAmt_Changed ..
+		/// .SplitRows ends at PrepareReportData and .DetailGrid goes on with avf ReportDesigner_DesignerLoaded, avg DistAmt_Changed ..
 		/// avv gvDetail_CustomDrawCell): the layout list (acp, its copy acq) is read again and the new
 		/// name selected in the layout combo afx, on the first page only (adu), as the toolbar's report
 		/// steps work there.</summary>

@@ -16,9 +16,9 @@ namespace LorveNia
         /// extra slots. A new row with the same header opens whenever the slot counter reaches
         /// piReportLine, and the totals go on the last row.
         /// </summary>
-        private void asl()
+        private void FillReportRows()
         {
-            asi();
+            CalculateHomeTotals();
             FrmMain.SetReportLines(wy);
             // Prefixes for the MatrixKey and ItemColor parts of the MX variant text.
             string matrixLabel = FrmMain.GetWord("848");

@@ -40,26 +40,26 @@ namespace LorveNia
 		/// Runs off the UI thread, so adu is shown through Invoke. An Invoke failure, such as the
 		/// form already being closed, is swallowed.
 		/// </summary>
-		private void aut(bool value)
+		private void SetTabsVisible(bool value)
 		{
 			int delay = 200;
 			Thread.Sleep(delay);
 			this.apj = value;
 			try
 			{
-				this.adu.Invoke(new MethodInvoker(this.auu));
+				this.adu.Invoke(new MethodInvoker(this.ShowTabs));
 			}
 			catch
 			{
 			}
 		}
 		
-		private void auu()
+		private void ShowTabs()
 		{
 			this.adu.Visible = true;
 		}
 		
-		private void auw(object sender, EventArgs e)
+		private void HeaderDiscount_Enter(object sender, EventArgs e)
 		{
 			this.aas = true;
 			double.TryParse(this.aex.Text, out this.abp);
@@ -70,7 +70,7 @@ namespace LorveNia
 		/// at piDecimalC places. E.g. at 2 places, 5.001 against 5.00 counts as unchanged. aas makes
 		/// sure a leave without a matching enter does nothing.
 		/// </summary>
-		private void aux(object sender, EventArgs e)
+		private void HeaderDiscount_Leave(object sender, EventArgs e)
 		{
 			if (!this.aas)
 			{
@@ -84,7 +84,7 @@ namespace LorveNia
 					this.zt[i]["ndiscount"] = dValue;
 					this.zt[i].EndEdit();
 				}
-				this.ash();
+				this.CalculateTotals();
 			}
 			this.aas = false;
 		}
@@ -94,7 +94,7 @@ namespace LorveNia
 		/// while both tables reload and reattached afterwards. A failed load leaves that table
 		/// empty.
 		/// </summary>
-		private void auy()
+		private void ReloadInventory()
 		{
 			int rowCount = this.aeo.Inventory.Rows.Count;
 			int maxRows = 40000;
@@ -144,10 +144,10 @@ namespace LorveNia
 		/// The reload rebuilds the list, so the previous selection is found again by its exact
 		/// text.
 		/// </summary>
-		private void auz(object sender, EventArgs e)
+		private void RefreshInventory_Click(object sender, EventArgs e)
 		{
 			string selectedText = this.ahe.Text;
-			this.auy();
+			this.ReloadInventory();
 			this.ahe.SelectedIndex = this.ahe.FindStringExact(selectedText);
 			this.arc();
 		}
@@ -188,7 +188,7 @@ namespace LorveNia
 		/// column counts as false or 0 because of the empty catches. The row filter stays set on
 		/// ahb after return.
 		/// </summary>
-		private double avb(string szProductId, string szCurrency, double dQuantity)
+		private double GetPromotionDiscount(string szProductId, string szCurrency, double dQuantity)
 		{
 			double result = 0.0;
 			this.ahb.RowFilter = string.Concat(new object[]
@@ -304,7 +304,7 @@ namespace LorveNia
 		/// Report Tag "1" or "2" gets a Category to Product relation dataset. Any other report gets
 		/// an empty clone of afw's table, which carries the schema only.
 		/// </summary>
-		private void avc()
+		private void PrepareReportData()
 		{
 			this.apg = "";
 			Cursor.Current = Cursors.WaitCursor;
@@ -351,7 +351,7 @@ namespace LorveNia
 		/// Drops zero-amount split rows, then flags any two neighbouring rows after sorting that
 		/// share the same product, warehouse and location.
 		/// </summary>
-		private bool auf()
+		private bool CheckDuplicateSplitRows()
 		{
 			bool result = true;
 			string szWarehouse = "";
@@ -403,7 +403,7 @@ namespace LorveNia
 		/// For every mode "1" line with a positive amount, the split rows for that product must add
 		/// up exactly to the line amount. The comparison is exact floating-point equality.
 		/// </summary>
-		private bool aug()
+		private bool CheckSplitTotals()
 		{
 			bool result = true;
 			double dSplit = 0.0;
@@ -471,7 +471,7 @@ namespace LorveNia
 		/// loop goes on. Nothing executes unless aal is set. RowStateFilter must end on CurrentRows
 		/// or the grid keeps showing only one state.
 		/// </summary>
-		private void auh()
+		private void SaveSplitRows()
 		{
 			bool isChecked = this.agj.Checked;
 			this.agw.RowFilter = "";
@@ -601,7 +601,7 @@ namespace LorveNia
 		/// reported and skipped. Zero stock or a missing stock row is rejected too. A row whose
 		/// amount cannot be read is skipped without a message.
 		/// </summary>
-		private void aui()
+		private void CheckSplitStock()
 		{
 			this.agw.RowFilter = "";
 			if (this.agw.Count > 0)
@@ -687,7 +687,7 @@ namespace LorveNia
         /// Lines in mode 1 or -1 must carry a lot reference. Every missing one gets its own
         /// message.
         /// </summary>
-        private bool auj()
+        private bool CheckLotReferences()
         {
             bool result = true;
             for (int i = 0; i < this.zt.Count; i++)
@@ -708,7 +708,7 @@ namespace LorveNia
 		/// Lot stock check for mode 1 and -1 lines. A null or failing scalar leaves stock at 0, so
 		/// any positive amount fails.
 		/// </summary>
-		private bool auk()
+		private bool CheckLotStock()
 		{
 			bool result = true;
 			double dStock = 0.0;
@@ -750,9 +750,9 @@ namespace LorveNia
 			return result;
 		}
 		
-		private void aul(object sender, EventArgs e)
+		private void LastNumberMenu_Click(object sender, EventArgs e)
 		{
-			this.aum();
+			this.ShowLastNumbers();
 		}
 		
 		/// <summary>
@@ -760,7 +760,7 @@ namespace LorveNia
 		/// chosen number goes through AddNumber before it is placed. The invoice number is replaced
 		/// only while aaf is set.
 		/// </summary>
-		private void aum()
+		private void ShowLastNumbers()
 		{
 			ArrayList arrayList = new ArrayList();
 			if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
@@ -819,15 +819,15 @@ namespace LorveNia
 			}
 		}
 		
-		private void aun(object sender, EventArgs e)
+		private void MissingNumberMenu_Click(object sender, EventArgs e)
 		{
-			this.auo();
+			this.ShowMissingNumbers();
 		}
 		
 		/// <summary>
-		/// Same as aum, but lists missing numbers and uses the picked number as it is.
+		/// Same as ShowLastNumbers, but lists missing numbers and uses the picked number as it is.
 		/// </summary>
-		private void auo()
+		private void ShowMissingNumbers()
 		{
 			Cursor.Current = Cursors.WaitCursor;
 			ArrayList arrayList = new ArrayList();

@@ -19,7 +19,7 @@ namespace LorveNia
         /// Recomputes line discounts, tax and charges into the invoice totals and labels, then
         /// syncs kit components with their parents.
         /// </summary>
-        private void ash()
+        private void CalculateTotals()
         {
             abe = 0;
             abf = 0;
@@ -267,10 +267,10 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Same totals as ash, but the net, charges and line tax are converted by the rate abq.
+        /// Same totals as CalculateTotals, but the net, charges and line tax are converted by the rate abq.
         /// Nothing is written back to rows or labels.
         /// </summary>
-        private void asi()
+        private void CalculateHomeTotals()
         {
             int xx = BindingContext[zt].Count;
             double ddtt = 0;
@@ -446,7 +446,7 @@ namespace LorveNia
         /// Selects the layout last used in mode 1 or 2, saved under the form text plus "C" or "D".
         /// If no saved name matches, the first layout is selected.
         /// </summary>
-        private void asj()
+        private void SelectLastReport()
         {
             string xxc = "";
             int xxa = afx.Items.Count;
@@ -479,7 +479,7 @@ namespace LorveNia
         /// report is rebuilt only when the layout name differs from apg. Otherwise the cached wy is
         /// reused.
         /// </summary>
-        private void ask()
+        private void PrintWithLayout()
         {
             if (afx.SelectedIndex == -1)
             {
@@ -509,7 +509,7 @@ namespace LorveNia
             }
 
             // The layout Tag selects the data source. Tags "5" and "3" use asm(false), "11" uses
-            // asm(true), and both bind to agz's AddressSales. Any other tag uses asl and afw.
+            // asm(true), and both bind to agz's AddressSales. Any other tag uses FillReportRows and afw.
             if (wy.Tag.ToString() == "5" | wy.Tag.ToString() == "3")
             {
                 asm(false);
@@ -524,7 +524,7 @@ namespace LorveNia
             }
             else
             {
-                asl();
+                FillReportRows();
                 wy.DataSource = afw;
             }
 

@@ -18,7 +18,7 @@ namespace LorveNia
         /// SuspendLayout on each, set properties, then call EndInit and ResumeLayout in the same
         /// order.
         /// </summary>
-        private void aps()
+        private void InitializeComponent()
         {
             // Components that are not controls, such as the two context menus created at 51 and
             // 82, are registered with this container. Disposing the container disposes them.
@@ -886,7 +886,7 @@ namespace LorveNia
             // aoj
             // 
             this.aoj.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            // aoj and aed share the menu ali, so aul, aun and axj run for either box.
+            // aoj and aed share the menu ali, so LastNumberMenu_Click, MissingNumberMenu_Click and axj run for either box.
             this.aoj.ContextMenuStrip = this.ali;
             // The sales key is bound to Tag, not to Text, with formatting switched on. Text typed
             // into the box is not written back to SalesKey by this binding.
@@ -920,14 +920,14 @@ namespace LorveNia
             this.alj.Name = "Menu1";
             this.alj.Size = new System.Drawing.Size(226, 24);
             this.alj.Text = "Menu1";
-            this.alj.Click += new System.EventHandler(this.aul);
+            this.alj.Click += new System.EventHandler(this.LastNumberMenu_Click);
             // 
             // aoi
             // 
             this.aoi.Name = "Menu2";
             this.aoi.Size = new System.Drawing.Size(226, 24);
             this.aoi.Text = "Menu2";
-            this.aoi.Click += new System.EventHandler(this.aun);
+            this.aoi.Click += new System.EventHandler(this.MissingNumberMenu_Click);
             // 
             // aor
             // 
@@ -3473,17 +3473,17 @@ namespace LorveNia
             // aex
             // 
             this.aex.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.aek, "ResponsiblePerson", true));
-            // aux (Leave) runs before arq (Validated): focus changes raise Enter, then Leave, then
+            // HeaderDiscount_Leave (Leave) runs before arq (Validated): focus changes raise Enter, then Leave, then
             // Validating and Validated. aev at 3199 also ends in arq.
             this.aex.Location = new System.Drawing.Point(155, 166);
             this.aex.Name = "resPersonText";
             this.aex.Size = new System.Drawing.Size(130, 26);
             this.aex.TabIndex = 4;
             this.aex.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.aex.Enter += new System.EventHandler(this.auw);
+            this.aex.Enter += new System.EventHandler(this.HeaderDiscount_Enter);
             this.aex.KeyDown += new System.Windows.Forms.KeyEventHandler(this.arv);
             this.aex.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.art);
-            this.aex.Leave += new System.EventHandler(this.aux);
+            this.aex.Leave += new System.EventHandler(this.HeaderDiscount_Leave);
             this.aex.Validated += new System.EventHandler(this.arq);
             // 
             // aew
@@ -3592,7 +3592,7 @@ namespace LorveNia
             this.ahd.TabIndex = 2;
             this.ahd.Text = "🡙🡘";
             this.ahd.UseVisualStyleBackColor = false;
-            this.ahd.Click += new System.EventHandler(this.auz);
+            this.ahd.Click += new System.EventHandler(this.RefreshInventory_Click);
             // 
             // ahe
             // 

@@ -4,7 +4,7 @@ namespace LorveNia
 	{
 		/// <summary>
 		/// The worker FrmSalesInvoiceC_Move (FrmSalesInvoiceC.SplitRows.cs) starts on its own thread after a resize: axo runs the
-		/// form's delayed show aut, telling it whether the form is maximized (axm).
+		/// form's delayed show SetTabsVisible, telling it whether the form is maximized (axm).
 		/// </summary>
 		internal class c
 		{
@@ -13,7 +13,7 @@ namespace LorveNia
 
 			public void axo()
 			{
-				axn.aut(axm);
+				axn.SetTabsVisible(axm);
 			}
 		}
 	}

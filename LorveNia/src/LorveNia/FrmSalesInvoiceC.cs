@@ -560,7 +560,7 @@ namespace LorveNia
 		/// </summary>
 		public FrmSalesInvoiceC()
 		{
-			// The splash is created and shown before aps(), so it is on screen during the longest
+			// The splash is created and shown before InitializeComponent(), so it is on screen during the longest
 			// part of construction.
 			wx = new FrmSplash();
 			wx.Show();
@@ -575,13 +575,13 @@ namespace LorveNia
 			wx.Refresh();
 			// Everything below dereferences grid columns, views, data views and popup content
 			// fields. These fields have no initializer, so they are null until assigned. Keep
-			// these lines after aps() and LoadLabel().
-			aps();
+			// these lines after InitializeComponent() and LoadLabel().
+			InitializeComponent();
 			LoadLabel();
 			// Color is a value type, so the form keeps the colour read here. A later change to
 			// FrmMain.pcSkillColor does not reach a form that is already open.
 			this.BackColor = FrmMain.pcSkillColor;
-			// Width and Height are captured after aps() and LoadLabel(), so they hold the size as
+			// Width and Height are captured after InitializeComponent() and LoadLabel(), so they hold the size as
 			// set up by that point.
 			this.aaw = this.Width;
 			this.aav = this.Height;

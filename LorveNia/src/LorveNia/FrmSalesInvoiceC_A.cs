@@ -75,7 +75,7 @@ namespace LorveNia
                 }
                 this.zt[position].Row["wip_document"] = amount;
                 this.zt[position].EndEdit();
-                this.ash();
+                this.CalculateTotals();
             }
             // aai is cleared whether or not the amount was applied. ApplyDetailPrice returns early
             // while it is false, so it must be set again before a price edit takes effect.
@@ -142,7 +142,7 @@ namespace LorveNia
             {
                 this.zt[position].Row["sls_amt"] = price;
                 this.zt[position].EndEdit();
-                this.ash();
+                this.CalculateTotals();
             }
             this.aai = false;
         }
@@ -188,14 +188,14 @@ namespace LorveNia
             // view's sort key; Find returns -1 when nothing matches.
             if (this.agf.Count == 0)
             {
-                this.auy();
+                this.ReloadInventory();
             }
             this.BindingContext[this.agf].Position = this.agf.Find(text);
         }
 
         private void Detail_Changed(object sender, EventArgs e)
         {
-            this.ash();
+            this.CalculateTotals();
         }
 
         private void LoadHistory_Click(object sender, EventArgs e)
@@ -741,11 +741,11 @@ namespace LorveNia
 
         private void Value_Changed(object sender, EventArgs e)
         {
-            this.ash();
+            this.CalculateTotals();
         }
 
         /// <summary>
-        /// Holds the arguments for a later aut call, so Run can be passed where a parameterless
+        /// Holds the arguments for a later SetTabsVisible call, so Run can be passed where a parameterless
         /// delegate is needed.
         /// </summary>
         private sealed class DeferredAction
@@ -756,7 +756,7 @@ namespace LorveNia
 
             public void Run()
             {
-                this.Owner.aut(this.Flag);
+                this.Owner.SetTabsVisible(this.Flag);
             }
         }
     }

@@ -655,8 +655,8 @@ namespace LorveNia
 		private void txtBranch_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.LookupEdit_KeyDown(sender, e); }
 		// The record and code boxes' context menu: its first item lists the last numbers (.Lookups's
 		// LastNumberMenu_Click), its second the missing tax numbers (.Lookups's MissingTaxNumberMenu_Click,
-		// which nothing else calls), as FrmSalesInvoiceC's menu of the same two boxes (Menu1 aul, Menu2
-		// aun: the same steps, in the same member order as .Lookups's).
+		// which nothing else calls), as FrmSalesInvoiceC's menu of the same two boxes (Menu1 LastNumberMenu_Click, Menu2
+		// MissingNumberMenu_Click: the same steps, in the same member order as .Lookups's).
 		private void pasteSpecialCode_Click(object sender, System.EventArgs e) { this.LastNumberMenu_Click(sender, e); }
 		private void pasteSpecialDesc_Click(object sender, System.EventArgs e) { this.MissingTaxNumberMenu_Click(sender, e); }
 		// The payment kind's text box's keys (TxCrTerm, aqrp): Delete marks the record changed, Enter, Down and Up move on (.Records's
