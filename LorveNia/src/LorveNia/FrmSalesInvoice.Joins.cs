@@ -1,7 +1,5 @@
 // The pieces call FrmSalesInvoice's steps by their short names, while the word-named pieces hold
-// them under other names. Paired by signature and declaration order (the short names follow the
-// order of the members: SetCommandText..SaveRecord and ConfirmSave..FillCustomerAddress hold their places in .Toolbar and .FormState, the steps between
-// them are the members of the pieces in between, in order).
+// them under other names; each short name here forwards to the member that holds the step.
 namespace LorveNia
 {
 	using DevExpress.XtraReports.UserDesigner;
