@@ -1,6 +1,5 @@
 // The designer piece (FrmSalesInvoiceC.axaml.cs) and the constructor wire handlers by their short
-// names; the word-named pieces hold them under other names. Paired by event, signature and
-// declaration order (the short names follow the order of the members).
+// names; each forwards to the word-named piece member that holds the handler's body.
 namespace LorveNia
 {
 	using DevExpress.Data;
@@ -54,8 +53,7 @@ namespace LorveNia
 		private void ast(object sender, EventArgs e) { this.CurrencyComboB_SelectedValueChanged(sender, e); }
 		private void asu(object sender, EventArgs e) { this.CurrencyComboB_Activated(sender, e); }
 		private void asz(object sender, EventArgs e) { this.UpdateDisplay_Event(sender, e); }
-		// agl's Click: the header's number button (AddButton_Click, .Delivery's member after ata's
-		// FillDeliveryFromSource, as the short names follow the order of the members).
+		// agl's Click: the header's number button (AddButton_Click).
 		private void atb(object sender, EventArgs e) { this.AddButton_Click(sender, e); }
 		private void avf(object sender, DevExpress.XtraReports.UserDesigner.DesignerLoadedEventArgs e) { this.ReportDesigner_DesignerLoaded(sender, e); }
 		private void avg(object sender, EventArgs e) { this.DistAmt_Changed(sender, e); }

@@ -1,7 +1,5 @@
 // Methods FrmSalesInvoiceC's pieces call and no piece holds, written from their callers. Several
-// short names are the word-named methods of other pieces (joined here; the short names follow the
-// order of the members piece by piece: .InputEvents from arb, .Totals from CalculateTotals, .Delivery from ata, .Cost from att, .SplitRows
-// from CheckDuplicateSplitRows).
+// short names forward to the word-named methods of other pieces.
 namespace LorveNia
 {
 	using static LorveNia.LorveNiaEnum;
