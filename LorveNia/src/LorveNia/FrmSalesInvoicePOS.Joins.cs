@@ -1,10 +1,5 @@
 // FrmSalesInvoicePOS's pieces call its steps by their short names, while the word-named pieces hold
-// them under other names. Paired by declaration order and signature: the short names follow the
-// order of the members, so aubi..aubq are the nine methods of .SaveDetails, aucz..audf those of .SavePrint,
-// audi..audk the report fills of .ReportPages (AddReportPage before them), audl..audn .StockValue, audo..audw .Ledger,
-// audx..aufc .Payment, aufd..aufv .Revenue and aufw..augf .DetailGrid (anchors: aucz(string) is fnSetItemDetail,
-// audq(double, string) UpdateLedgerStockAmount, audu() and aueq() the bool checks, aufs(string,
-// string, double) CompileDiscount, FrmSalesInvoicePOS_SizeChanged the Resize handler, augf(bool) SetInputEnabled).
+// them under other names; each short name here forwards to the member that holds the step.
 namespace LorveNia
 {
 	using DevExpress.XtraGrid;
