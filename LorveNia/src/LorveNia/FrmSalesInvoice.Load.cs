@@ -32,8 +32,8 @@ namespace LorveNia
 			#region initialize global variables
 			if(bcw==1)
 			{
-				baz=(DataTable)bgr.Table.Clone();
-				bba=(DataTable)bbg.Table.Clone();
+				baz=bgr.Table.Clone();
+				bba=bbg.Table.Clone();
 				buf.Table=bba;
 				bug.Table=baz;
 				cgi();
