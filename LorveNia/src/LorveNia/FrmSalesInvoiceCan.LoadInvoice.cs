@@ -331,10 +331,10 @@ namespace LorveNia
         private void ClearTotals()
         {
             double zero = 0.0;
-            this.mot.Text = zero.ToString("###,##0.00").ToString();
-            this.mou.Text = zero.ToString("###,##0.00").ToString();
-            this.mov.Text = zero.ToString("###,##0.00").ToString();
-            this.mow.Text = zero.ToString("###,##0.00").ToString();
+            this.mot.Text = zero.ToString("###,##0.00");
+            this.mou.Text = zero.ToString("###,##0.00");
+            this.mov.Text = zero.ToString("###,##0.00");
+            this.mow.Text = zero.ToString("###,##0.00");
             this.mon.Text = "";
         }
 
@@ -348,7 +348,7 @@ namespace LorveNia
             decimal result;
             if ((this.mlz || this.mly) && decimal.TryParse(box.Text, out result))
             {
-                box.Text = result.ToString("###,##0.00").ToString();
+                box.Text = result.ToString("###,##0.00");
             }
         }
 
@@ -516,9 +516,9 @@ namespace LorveNia
             {
                 this.mmn = irregularMoney;
             }
-            this.mot.Text = this.mmn.ToString("###,##0.00").ToString();
-            this.mou.Text = this.mmm.ToString("###,##0.00").ToString();
-            this.mov.Text = totalTax.ToString("###,##0.00").ToString();
+            this.mot.Text = this.mmn.ToString("###,##0.00");
+            this.mou.Text = this.mmm.ToString("###,##0.00");
+            this.mov.Text = totalTax.ToString("###,##0.00");
             // Only in add-on mode is the surcharge part of the total. In inclusive mode it is
             // already contained in the amounts.
             if (this.checkBox1.Checked)
@@ -529,7 +529,7 @@ namespace LorveNia
             {
                 this.mmk = Convert.ToDouble(Math.Round(Convert.ToDecimal((double)(this.mmk - this.mmm) + totalTax), FrmMain.piDecimal, FrmMain.pMRound));
             }
-            this.mow.Text = this.mmk.ToString("###,##0.00").ToString();
+            this.mow.Text = this.mmk.ToString("###,##0.00");
         }
 
         /// <summary>
@@ -546,7 +546,7 @@ namespace LorveNia
             {
                 value = 0.0;
             }
-            this.mpf.Text = value.ToString("###,##0.00").ToString();
+            this.mpf.Text = value.ToString("###,##0.00");
             try
             {
                 value = double.Parse(this.mpi.Text);
@@ -555,7 +555,7 @@ namespace LorveNia
             {
                 value = 0.0;
             }
-            this.mpi.Text = value.ToString("###,##0.00").ToString();
+            this.mpi.Text = value.ToString("###,##0.00");
             try
             {
                 value = double.Parse(this.mpk.Text);
@@ -564,7 +564,7 @@ namespace LorveNia
             {
                 value = 0.0;
             }
-            this.mpk.Text = value.ToString("###,##0.00").ToString();
+            this.mpk.Text = value.ToString("###,##0.00");
             try
             {
                 value = double.Parse(this.mpl.Text);
@@ -573,7 +573,7 @@ namespace LorveNia
             {
                 value = 0.0;
             }
-            this.mpl.Text = value.ToString("###,##0.00").ToString();
+            this.mpl.Text = value.ToString("###,##0.00");
             try
             {
                 value = double.Parse(this.mpv.Text);
@@ -582,7 +582,7 @@ namespace LorveNia
             {
                 value = 0.0;
             }
-            this.mpv.Text = value.ToString("###,##0.00").ToString();
+            this.mpv.Text = value.ToString("###,##0.00");
             try
             {
                 value = double.Parse(this.mpw.Text);
@@ -591,7 +591,7 @@ namespace LorveNia
             {
                 value = 0.0;
             }
-            this.mpw.Text = value.ToString("###,##0.00").ToString();
+            this.mpw.Text = value.ToString("###,##0.00");
         }
 
         /// <summary>
