@@ -52,9 +52,9 @@ namespace LorveNia
 		private void viewTax_PopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e) { GridView_GroupPanelMenuShowing(sender, e); }
 		private void viewDetail_CustomDrawCell(object sender, DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs e) { GridCustomDrawCell(sender, e); }
 		private void viewDetail_TopRowChanged(object sender, EventArgs e) { SyncTopRowIndex(sender, e); }
-		private void tabPage_Paint(object sender, PaintEventArgs e) { heo(sender, e); }
-		private void txtNarration_KeyDown(object sender, KeyEventArgs e) { hem(sender, e); }
-		private void txtNarration_KeyPress(object sender, KeyPressEventArgs e) { hel(sender, e); }
+		private void tabPage_Paint(object sender, PaintEventArgs e) { Tab_Paint(sender, e); }
+		private void txtNarration_KeyDown(object sender, KeyEventArgs e) { Field_KeyDown(sender, e); }
+		private void txtNarration_KeyPress(object sender, KeyPressEventArgs e) { Field_KeyPress(sender, e); }
 		private void btnTaxRefresh_Click(object sender, EventArgs e) { QueryTaxDateRange(sender, e); }
 		private void gridTax_DoubleClick(object sender, EventArgs e) { ShowSelectedDetail(sender, e); }
 		private void btnSONumber_Click(object sender, EventArgs e) { ExportNumberFormat(sender, e); }
@@ -86,9 +86,9 @@ namespace LorveNia
 		/// end as the sibling screens call theirs (FrmSalesInvoice, FrmSalesInvoicePOS).</summary>
 		private void RecordSelectProcess(bool select) { SaveOrRestoreLayout(select); }
 		// The button beside the dates reloads the invoices of the range, sorted as the box says, with the
-		// current invoice's lines, address and count (.PrintRows's heq), as the purchase twin's button at the same
+		// current invoice's lines, address and count (.PrintRows's ReloadSortedSales), as the purchase twin's button at the same
 		// place (FrmPurchaseOrderHis's btnRefresh, QueryPurchases_Click).
-		private void btnSOLookup_Click(object sender, EventArgs e) { heq(sender, e); }
+		private void btnSOLookup_Click(object sender, EventArgs e) { ReloadSortedSales(sender, e); }
 		// .Load's FrmSalesInvoiceHis_StyleChanged is the activation's body (toolbar, a size change left while
 		// maximized, the tabs shown), as FrmSalesInvoiceOS_Activated and FrmRepairRV_Activated.
 		private void FrmSalesInvoiceHis_Activated(object sender, EventArgs e) { FrmSalesInvoiceHis_StyleChanged(sender, e); }

@@ -686,7 +686,7 @@ public partial class FrmSalesInvoiceHis : LorveNia.MDIForm
 	}
 
 	
-	private void hel(object e, KeyPressEventArgs g) {
+	private void Field_KeyPress(object e, KeyPressEventArgs g) {
 		// Edits are ignored while gtm is set; Enter and Escape do not mark the form as changed.
 		if (gtm) return;
 		if (g.KeyChar != 13) {
@@ -699,7 +699,7 @@ public partial class FrmSalesInvoiceHis : LorveNia.MDIForm
 		}
 	}
 
-	private void hem(object e, KeyEventArgs g) {
+	private void Field_KeyDown(object e, KeyEventArgs g) {
 		if (!gtm && g.KeyCode == Keys.Delete) {
 			hdd();
 			gtq = true;
@@ -769,7 +769,7 @@ public partial class FrmSalesInvoiceHis : LorveNia.MDIForm
 		gwr.Text = dDouble0.ToString(bv.axad(18363));
 	}
 
-	private void heo(object e, PaintEventArgs g) {
+	private void Tab_Paint(object e, PaintEventArgs g) {
 		gtl.PaintTab(e, g);
 	}
 
@@ -780,7 +780,7 @@ public partial class FrmSalesInvoiceHis : LorveNia.MDIForm
 	/// The sort key depends on the check box and is chosen before the reload, so the list comes
 	/// back in the selected order.
 	/// </summary>
-	private void heq(object e, EventArgs g) {
+	private void ReloadSortedSales(object e, EventArgs g) {
 		Cursor cursor = Cursors.WaitCursor;
 		Cursor.Current = cursor;
 		her();
