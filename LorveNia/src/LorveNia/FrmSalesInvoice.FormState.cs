@@ -418,7 +418,7 @@ namespace LorveNia
             btz.Visible = bbq.CheckAttached(VKey,LorveNiaStr.FrmMain);
             Cursor.Current = Cursors.Default;
         }
-        private void bwu()
+        private void RemoveRowsWithoutInventory()
         {
             if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
                 FrmMain.ConnectionStd.Open();

@@ -560,7 +560,7 @@ namespace LorveNia
 			cct(false);
 
 			#region show the latest invoice or sales order
-			bwu(); //Formating gridview
+			RemoveRowsWithoutInventory(); //Formating gridview
 
 			FrmSplash.piProgress=95;axr.Refresh();
 			// When records exist, the one named by brm.Text is shown. Otherwise a blank record is

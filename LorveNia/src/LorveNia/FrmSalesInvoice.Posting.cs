@@ -874,7 +874,7 @@ namespace LorveNia
         /// <summary>
         /// Toggles between bjo and biy so that exactly one of them is visible after each click.
         /// </summary>
-        private void cao(object sender, EventArgs e)   // Show Customer List screen, hide the main screen
+        private void ToggleCustomerList_Click(object sender, EventArgs e)   // Show Customer List screen, hide the main screen
         {
             if (bjo.Visible)
             {

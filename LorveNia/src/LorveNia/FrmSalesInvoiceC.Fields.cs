@@ -229,7 +229,7 @@ namespace LorveNia
 		private string psNewNumber;
 		// .Toolbar's New step is FrmSalesInvoice's NewRecord line for line (FrmSalesInvoice.Toolbar.cs:383-404): the list it
 		// empties is biy's place, which ClearTotals empties as .InputEvents's ClearSalesAmount empties agi (FrmSalesInvoice.FormState.cs:444,
-		// FrmSalesInvoiceC.InputEvents.cs:350) and cao swaps with bjo as ShowDocTypeList swaps agi with agp; the check
+		// FrmSalesInvoiceC.InputEvents.cs:350) and ToggleCustomerList_Click swaps with bjo as ShowDocTypeList swaps agi with agp; the check
 		// set from pbTaxOnTotal is bgx's place, which FrmSalesInvoice's tax step reads where .Totals's reads aeq
 		// (FrmSalesInvoice.SerialPanel.cs:757, FrmSalesInvoiceC.Totals.cs:158); the item tabs are bme's (aif, the Loads
 		// turn both to page 1 and back); the four totals are bmd, bma, bmc, bmb, which ClearTotals zeroes in that
@@ -297,7 +297,7 @@ namespace LorveNia
 		private OdbcCommand prMasterIDCommand => this.yl;
 		private OdbcCommand prMasterUpdateCommand => this.xo;
 		// The description the posting prefixes with the number: bjo's place (FrmSalesInvoice.Toolbar.cs:769-777), the box
-		// cao swaps with biy as .Calculations's ShowDocTypeList swaps agp with agi, and whose text the customer entry sends
+		// ToggleCustomerList_Click swaps with biy as .Calculations's ShowDocTypeList swaps agp with agi, and whose text the customer entry sends
 		// under 4525 (FrmSalesInvoice.Cost.cs:570, FrmSalesInvoiceC.SaveLines.cs:342): agp.
 		private TextBox tx_Description => this.agp;
 		private OdbcCommand prGLCommand => this.ym;
