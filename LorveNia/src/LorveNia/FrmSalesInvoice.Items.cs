@@ -622,7 +622,7 @@ namespace LorveNia
 			// The check boxes bgx, checkBox1 and the posted box bja: FrmSalesInvoiceC's designer wires aeq,
 			// checkBox1 and agj (LoadRecord clears bcg before bja as PopulateInvoiceHeader clears aar before agj)
 			// on Enter, KeyPress, Leave, MouseDown and CheckedChanged to ase, asa, asf, asb and asc (agj:
-			// asd) (FrmSalesInvoiceC.axaml.cs:1136-1140, 1187-1191, 1205-1209), whose bodies are .InputEvents's
+			// chkPosted_CheckedChanged) (FrmSalesInvoiceC.axaml.cs:1136-1140, 1187-1191, 1205-1209), whose bodies are .InputEvents's
 			// CheckBox_GotFocus, CheckBox_KeyPress, CheckBox_Leave, CheckBox_MouseMove, CheckBox_LostFocus
 			// and CheckBoxPrint_LostFocus (its warning reads bja) (FrmSalesInvoiceC.InputEvents.cs:874-944).
 			foreach (CheckBox checkBox in new CheckBox[] { this.bgx, this.bja, this.checkBox1 })

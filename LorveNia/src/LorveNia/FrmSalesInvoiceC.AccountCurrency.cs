@@ -694,16 +694,16 @@ namespace LorveNia
         {
             // Only changes made while the lookup has focus act here, so changes made in code do
             // not reselect the account. apz is also skipped while aaf or aae is set.
-            if (akk.EditorContainsFocus)
+            if (cmbCustomer.EditorContainsFocus)
             {
                 if (!aaf && !aae)
                 {
                     apz();
                 }
             }
-            if (akk.EditorContainsFocus)
+            if (cmbCustomer.EditorContainsFocus)
             {
-                SelectAccount(akk.EditValue);
+                SelectAccount(cmbCustomer.EditValue);
             }
         }
 

@@ -65,9 +65,9 @@ namespace LorveNia
             
             this.age.Text = FrmMain.GetWord("24011");//重新载入(&L)
             this.alk.Text = FrmMain.GetWord("4544");//程序(&M)
-            this.alj.Text = FrmMain.GetWord("24013");//在线更新(&D)
-            this.aoi.Text = FrmMain.GetWord("1704");//帮助(&H)
-            this.aor.Text = FrmMain.GetWord("24007");//关于(&A)
+            this.mnuLastNumber.Text = FrmMain.GetWord("24013");//在线更新(&D)
+            this.mnuMissingNumber.Text = FrmMain.GetWord("1704");//帮助(&H)
+            this.mnuChangeNumber.Text = FrmMain.GetWord("24007");//关于(&A)
 
             this.groupBox2.Text = FrmMain.GetWord("24034");//转入合约单
             this.aer.Text = FrmMain.GetWord("25898");//出货单信息
@@ -133,7 +133,7 @@ namespace LorveNia
             this.anj.Caption = FrmMain.GetWord("36187");
             this.ank.Caption = FrmMain.GetWord("36642");
 
-            this.amx.Text = FrmMain.GetWord("36188");
+            this.serialEditButton.Text = FrmMain.GetWord("36188");
 
 
             #endregion
@@ -156,12 +156,12 @@ namespace LorveNia
             #region 换PopupGrid表格控件表头文字
             // Indexing Columns[0] and Columns[1] assumes each dropdown grid has at least two
             // columns defined. With fewer, this throws before the rest of the form is labelled.
-            this.akk.Properties.Columns[0].Caption = FrmMain.GetWord("36189");
-            this.akk.Properties.Columns[1].Caption = FrmMain.GetWord("36053");
+            this.cmbCustomer.Properties.Columns[0].Caption = FrmMain.GetWord("36189");
+            this.cmbCustomer.Properties.Columns[1].Caption = FrmMain.GetWord("36053");
 
             // Dropdown lists take FrmMain.pfFont so that opened lookups follow the user's chosen
             // font along with the rest of the form.
-            this.akk.Properties.AppearanceDropDown.Font = FrmMain.pfFont;
+            this.cmbCustomer.Properties.AppearanceDropDown.Font = FrmMain.pfFont;
             #endregion
 
             #region 换PopupGrid表格控件表头文字

@@ -526,7 +526,7 @@ namespace LorveNia
 			{
 				aqs(zq);
 			}
-			((DevExpress.XtraGrid.Views.Base.BaseView) aih).Focus();
+			((DevExpress.XtraGrid.Views.Base.BaseView) gvSalesDetail).Focus();
 			return;
 		}
 		

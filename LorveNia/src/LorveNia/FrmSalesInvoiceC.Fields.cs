@@ -25,8 +25,8 @@ namespace LorveNia
 		// every key, the flag the step waits for and clears.
 		private bool bDistAmtChanged { get => this.aat; set => this.aat = value; }
 		private TextBox txtDistAmt => this.aib;
-		// .DetailGrid's lines view: the designer's zt (SalesDetail, the lines grid aih's view, dvDetail): its unit
-		// popup takes the line at this view's position and anchors at gvDetail's (aih's) focused cell.
+		// .DetailGrid's lines view: the designer's zt (SalesDetail, the lines grid gvSalesDetail's view, dvDetail): its unit
+		// popup takes the line at this view's position and anchors at gvDetail's (gvSalesDetail's) focused cell.
 		private DataView dvSalesInvoiceDTL => this.zt;
 		// .DetailGrid's add and edit flags (its first header edit sets the edit flag, as the pieces begin an
 		// edit outside aaf and aae): the pieces' aae and, in FrmSalesInvoiceC.Items.cs, aaf.
@@ -57,17 +57,17 @@ namespace LorveNia
 		private System.Windows.Forms.TabControl cboSearchType => this.adu;
 		private ArrayList arrDisc => this.adf;
 		private ArrayList arrUnit = new ArrayList();
-		// The item tabs (aif): its first page holds the lines' grid aig (view aih), its second (ajh) the
+		// The item tabs (aif): its first page holds the lines' grid gcSalesDetail (view gvSalesDetail), its second (ajh) the
 		// second lines' grid aji (view ajj, over zt). The unit popup and the discount step act on the view
 		// of the page shown: gvDetailC is ajj, whose unit editor (ajq, column ajp) opens the popup and
-		// whose discount editor (ajm, column ajl) runs DiscC_Changed, as aih's unit editor (aix, column
+		// whose discount editor (ajm, column ajl) runs DiscC_Changed, as gvSalesDetail's unit editor (aix, column
 		// aiw) and discount editor (ait, column ais) do for gvDetail; .DetailGrid's other line steps read the
 		// column whose editor runs them (aim's ail, aio's ain, aiq's aip, aiv's aiu).
 		private XtraTabControl tabDetail => this.aif;
-		// The lines' view under .Records's and .DetailGrid's name: the designer's aih (the view of aig, over zt), on
-		// which the designer wires .DetailGrid's gvDetail_CustomDrawCell (avv); .Toolbar's gvSales is the same view (its
+		// The lines' view under .Records's and .DetailGrid's name: the designer's gvSalesDetail (the view of gcSalesDetail, over zt), on
+		// which the designer wires .DetailGrid's gvDetail_CustomDrawCell (gvSalesDetail_CustomDrawCell); .Toolbar's gvSales is the same view (its
 		// save closes the view's editor first, as FrmSalesInvoice's save closes its lines' view bmg).
-		private GridView gvDetail => this.aih;
+		private GridView gvDetail => this.gvSalesDetail;
 		// .DetailGrid's SelectFilterItem and FillFilterList (avd, ave): the layout combo afx and its lists acp and acq.
 		private ComboBox cboSearch => this.afx;
 		private GridView gvDetailC => this.ajj;
@@ -221,10 +221,10 @@ namespace LorveNia
 		// the posted flag and .InputEvents's invoice load clears, as FrmSalesInvoice's record load clears its
 		// posted box (bja) that its save branches on at the same places.
 		private CheckBox chkPosted => this.agj;
-		// .Toolbar's customer lookup: the pieces' akk (.InputEvents's invoice load moves the customer list to its value),
+		// .Toolbar's customer lookup: the pieces' cmbCustomer (.InputEvents's invoice load moves the customer list to its value),
 		// as FrmSalesInvoice's save requires its customer lookup (boc) for a new record at the same
 		// place and its record load moves its customer list to boc's value.
-		private LookUpEdit lkCustomer => this.akk;
+		private LookUpEdit lkCustomer => this.cmbCustomer;
 		private string psOldInvoiceNo;
 		private string psNewNumber;
 		// .Toolbar's New step is FrmSalesInvoice's NewRecord line for line (FrmSalesInvoice.Toolbar.cs:383-404): the list it
@@ -258,7 +258,7 @@ namespace LorveNia
 		private OdbcCommand prInsertIDCommand = new OdbcCommand();
 		private OdbcCommand prIDCommand = new OdbcCommand();
 		private OdbcCommand prIDInsertByColCommand = new OdbcCommand();
-		private GridView gvSales => this.aih;
+		private GridView gvSales => this.gvSalesDetail;
 		// The lines view whose filter the save clears so its checks and line save see every line: zt.
 		private DataView SalesDetailView => this.zt;
 		// The save's flag: aal, which .SaveLines's and .14-.SplitRows's writes read and LogError clears, as FrmSalesInvoice's save,
@@ -337,8 +337,8 @@ namespace LorveNia
 		// .Records's names for the same two flags (its delete begins an edit unless one is set, as the pieces do).
 		private bool isNew { get => this.aaf; set => this.aaf = value; }
 		// The restore puts the previous row's 18157 into lookupInvoice where FrmSalesInvoice's same step (.Records:556)
-		// puts it into its customer lookup (boc), the twin of akk (lkCustomer).
-		private LookUpEdit lookupInvoice => this.akk;
+		// puts it into its customer lookup (boc), the twin of cmbCustomer (lkCustomer).
+		private LookUpEdit lookupInvoice => this.cmbCustomer;
 		private string loadedInvoiceNo;
 		private bool isEdited { get => this.aae; set => this.aae = value; }
 		private bool stateFlag2;
@@ -397,7 +397,7 @@ namespace LorveNia
 		private GridView gvItemList => this.ahl;
 		private GridView gvItemStock => this.ahh;
 		private GridView gvHistory => this.als;
-		// The column menu (aqw, on aih and ajj) clears sorting back to the sort columns the designer gives
+		// The column menu (aqw, on gvSalesDetail and ajj) clears sorting back to the sort columns the designer gives
 		// those views (anz, aoa), as FrmSalesInvoiceOnly's designer sorts its two views by colSeqNo and
 		// colSeqNoExt, which FrmSalesInvoiceOnlyC's same item puts back; the layout reset of ahl hides the
 		// cost columns the Load hides when pbIsCost is off (ahq, ahr, FrmSalesInvoiceC.Load.cs:468-471).

@@ -43,12 +43,12 @@ namespace LorveNia
 		private void asa(object sender, KeyPressEventArgs e) { this.chkPrintedYes_KeyPress(sender, e); }
 		private void asb(object sender, MouseEventArgs e) { this.chkPrintedYes_MouseUp(sender, e); }
 		private void asc(object sender, EventArgs e) { this.chkPrintedYes_Click(sender, e); }
-		private void asd(object sender, EventArgs e) { this.chkPrintedYes_CheckedChanged(sender, e); }
+		private void chkPosted_CheckedChanged(object sender, EventArgs e) { this.chkPrintedYes_CheckedChanged(sender, e); }
 		private void ase(object sender, EventArgs e) { this.chkPrintedYes_MouseEnter(sender, e); }
 		private void asf(object sender, EventArgs e) { this.chkPrintedYes_MouseLeave(sender, e); }
 		private void asg(object sender, EventArgs e) { this.dtDateTo_Validating(sender, e); }
-		private void aso(object sender, EventArgs e) { this.AccountLookup_EditValueChanged(sender, e); }
-		private void asp(object sender, ClosedEventArgs e) { this.AccountLookup_Closed(sender, e); }
+		private void cmbCustomer_EditValueChanged(object sender, EventArgs e) { this.AccountLookup_EditValueChanged(sender, e); }
+		private void cmbCustomer_Closed(object sender, ClosedEventArgs e) { this.AccountLookup_Closed(sender, e); }
 		private void ass(object sender, EventArgs e) { this.CurrencyComboA_SelectedValueChanged(sender, e); }
 		private void ast(object sender, EventArgs e) { this.CurrencyComboB_SelectedValueChanged(sender, e); }
 		private void asu(object sender, EventArgs e) { this.CurrencyComboB_Activated(sender, e); }
@@ -64,7 +64,7 @@ namespace LorveNia
 		private void avp(object sender, KeyPressEventArgs e) { this.UnitEdit_KeyPress(sender, e); }
 		private void viewPopup_KeyDown(object sender, KeyEventArgs e) { this.gvUnit_KeyDown(sender, e); }
 		private void gridPopup_DoubleClick(object sender, EventArgs e) { this.gvUnit_DoubleClick(sender, e); }
-		private void avv(object sender, RowCellCustomDrawEventArgs e) { this.gvDetail_CustomDrawCell(sender, e); }
+		private void gvSalesDetail_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e) { this.gvDetail_CustomDrawCell(sender, e); }
 		private void avw(object sender, EventArgs e) { this.Detail_ValueChanged(sender, e); }
 		private void avx(object sender, EventArgs e) { this.Header_ValueChanged(sender, e); }
 		private void avy(object sender, EventArgs e) { this.Header_EditChanged(sender, e); }
@@ -89,19 +89,19 @@ namespace LorveNia
 		private void awy(object sender, KeyEventArgs e) { this.CustomerCode_KeyDown(sender, e); }
 		private void awz(object sender, KeyPressEventArgs e) { this.CustomerCode_KeyPress(sender, e); }
 		private void axc(object sender, CancelEventArgs e) { this.CustomerCode_Validating(sender, e); }
-		private void axd(object sender, DragEventArgs e) { this.ItemGrid_DragDrop(sender, e); }
-		private void axe(object sender, DragEventArgs e) { this.ItemGrid_DragOver(sender, e); }
-		private void axf(object sender, MouseEventArgs e) { this.ItemView_MouseDown(sender, e); }
-		private void axg(object sender, MouseEventArgs e) { this.ItemView_MouseMove(sender, e); }
+		private void gcSalesDetail_DragDrop(object sender, DragEventArgs e) { this.ItemGrid_DragDrop(sender, e); }
+		private void gcSalesDetail_DragOver(object sender, DragEventArgs e) { this.ItemGrid_DragOver(sender, e); }
+		private void gvSalesDetail_MouseDown(object sender, MouseEventArgs e) { this.ItemView_MouseDown(sender, e); }
+		private void gvSalesDetail_MouseMove(object sender, MouseEventArgs e) { this.ItemView_MouseMove(sender, e); }
 		private void axh(object sender, EventArgs e) { this.InsertItem_Click(sender, e); }
 		private void axi(object sender, PaintEventArgs e) { this.Tab_Paint(sender, e); }
-		private void axj(object sender, EventArgs e) { this.ChangeNumber_Click(sender, e); }
+		private void mnuChangeNumber_Click(object sender, EventArgs e) { this.ChangeNumber_Click(sender, e); }
 		private void axl(object sender, EventArgs e) { this.Value_Changed(sender, e); }
 		private void arb(object sender, EventArgs e) { this.tabControl_SelectedIndexChanged(sender, e); }
 		private void aub(object sender, EventArgs e) { this.dtpInvDt_ValueChanged(sender, e); }
 		// The serial view (ana), its serial lookup (anc), its sold check (ani) and its goods-receipt
-		// serial button (amx): the handlers of .Delivery for them.
-		private void ate(object sender, EventArgs e) { this.FillSerialButton_Click(sender, e); }
+		// serial button (serialEditButton): the handlers of .Delivery for them.
+		private void serialEditButton_Click(object sender, EventArgs e) { this.FillSerialButton_Click(sender, e); }
 		private void ati(object sender, EventArgs e) { this.ItemEditor_Leave(sender, e); }
 		private void atj(object sender, ClosedEventArgs e) { this.ItemEditor_Closed(sender, e); }
 		// The lookup's Enter (anc) marks the serial typed in as to be looked up when the editor is
@@ -111,9 +111,9 @@ namespace LorveNia
 		// and the list shows again (.Delivery's RefreshButton_Click, after atk), as FrmSalesDemoRT's
 		// SerialOk_Click does for its serial panel.
 		private void atl(object sender, EventArgs e) { this.RefreshButton_Click(sender, e); }
-		private void atn(object sender, CustomSummaryEventArgs e) { this.SummaryCustom(sender, e); }
+		private void gvSerial_CustomSummaryCalculate(object sender, CustomSummaryEventArgs e) { this.SummaryCustom(sender, e); }
 		private void ato(object sender, EventArgs e) { this.CheckColumn_Click(sender, e); }
-		private void atp(object sender, RowCellStyleEventArgs e) { this.SerialView_RowCellStyle(sender, e); }
+		private void gvSerial_RowCellStyle(object sender, RowCellStyleEventArgs e) { this.SerialView_RowCellStyle(sender, e); }
 		// FrmMain signals a toolbar command by setting the active screen's BackColor: the toolbar handler.
 		private void FrmSalesInvoiceC_BackColorChanged(object sender, EventArgs e) { this.ts_Operator_Click(sender, e); }
 		// The header list's position (aek) moved: the invoice now current is loaded (.InputEvents's

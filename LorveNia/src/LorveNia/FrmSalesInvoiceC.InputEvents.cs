@@ -138,10 +138,10 @@ namespace LorveNia
 
             if (intPosition != -1)
             {
-                // Moves the customer list to the row matching akk.EditValue, because
+                // Moves the customer list to the row matching cmbCustomer.EditValue, because
                 // PopulateCustomerAddress reads ael at its current position. Find returns -1 when
                 // the invoice's customer is not in the list, and then no address is shown.
-                int intCustomer = ael.Find(akk.EditValue);
+                int intCustomer = ael.Find(cmbCustomer.EditValue);
                 if (intCustomer != -1)
                 {
                     this.BindingContext[ael].Position = intCustomer;
@@ -153,7 +153,7 @@ namespace LorveNia
                 }
                 // The grid stays unbound while the lines are reloaded and recalculated, and is
                 // rebound at the end of this block.
-                aig.DataSource = null;
+                gcSalesDetail.DataSource = null;
 
                 abx = aek[intPosition][bv.axad(4345)].ToString();
 
@@ -261,7 +261,7 @@ namespace LorveNia
                 catch (Exception ex)
                 {
                     FrmMain.ConnectionDb.Close();
-                    aig.DataSource = zt;
+                    gcSalesDetail.DataSource = zt;
                     Cursor.Current = Cursors.Default;
                     MessageBox.Show(ex.Message);
 
@@ -315,7 +315,7 @@ namespace LorveNia
                         }
 
                         zt[i].EndEdit();
-                        akk.Enabled = false;
+                        cmbCustomer.Enabled = false;
                     }
 
                     // Safe only because this branch requires at least one line.
@@ -343,7 +343,7 @@ namespace LorveNia
 
                 asv();
 
-                aig.DataSource = zt;
+                gcSalesDetail.DataSource = zt;
             }
 
             // Runs even when aek has no current row.
@@ -459,8 +459,8 @@ namespace LorveNia
                     acj = "";
                 }
 
-                // Reads as (aaf | (aae && akk.EditorContainsFocus)) & FrmMain.pbIsEmpty.
-                if ((aaf | (aae && akk.EditorContainsFocus)) & FrmMain.pbIsEmpty)
+                // Reads as (aaf | (aae && cmbCustomer.EditorContainsFocus)) & FrmMain.pbIsEmpty.
+                if ((aaf | (aae && cmbCustomer.EditorContainsFocus)) & FrmMain.pbIsEmpty)
                 {
                     zu = (DataRowView)this.BindingContext[aek].Current;
 

@@ -102,13 +102,13 @@ namespace LorveNia
 		private LookupGrid lookupPopup => new LookupGrid { gvLookup = this.aaa.gridView1 };
 		private MemoryStream msItemListLayout = new MemoryStream();
 		private MemoryStream msItemStockLayout = new MemoryStream();
-		// The lines' grid under .Toolbar's, .Records's and .DetailGrid's names: the designer's aig (over zt), which .InputEvents's invoice
+		// The lines' grid under .Toolbar's, .Records's and .DetailGrid's names: the designer's gcSalesDetail (over zt), which .InputEvents's invoice
 		// load unbinds and binds again as .Toolbar's save and .Records's delete do, and whose enabling is .DetailGrid's
 		// SetDetailGridEnabled, as FrmSalesInvoice's save, record load and SetDetailGridEnabled use
 		// its lines' grid bmf.
-		private GridControl gridDetail => this.aig;
-		private GridControl gcDetail => this.aig;
-		private GridControl dgSales => this.aig;
+		private GridControl gridDetail => this.gcSalesDetail;
+		private GridControl gcDetail => this.gcSalesDetail;
+		private GridControl dgSales => this.gcSalesDetail;
 		// The form's mode, which the load takes from FrmMain.piFormNo (abb; 1 the invoice, whose
 		// number, dates and postings the pieces handle under abb == 1), under .Toolbar's name (its save).
 		private int pInvoiceMode => this.abb;

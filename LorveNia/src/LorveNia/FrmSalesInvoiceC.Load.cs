@@ -77,7 +77,7 @@ namespace LorveNia
             this.zy.gridViewDPD.Appearance.Row.Font = ((System.Drawing.Font)(LorveNia.FrmMain.pfFont));
             this.zy.gridControlDPD.DataSource = this.aee.BankDetail.DefaultView;
             LorveNia.FrmMain.SetGridViewFont(this.zy.gridViewDPD);
-            LorveNia.FrmMain.SetGridViewFont(this.aih);
+            LorveNia.FrmMain.SetGridViewFont(this.gvSalesDetail);
             LorveNia.FrmMain.SetGridViewFont(this.ajj);
             LorveNia.FrmMain.SetGridViewFont(this.ahl);
             LorveNia.FrmMain.SetGridViewFont(this.ahh);
@@ -107,7 +107,7 @@ namespace LorveNia
                 this.agc.ReadOnly = false;
             }
 
-            this.akk.Enabled = true;
+            this.cmbCustomer.Enabled = true;
             this.abt = LorveNia.bv.axad(35129);
             // Form number 1 keeps the date and entry controls enabled. Any other number disables
             // them and fills acp from the repository list whose key is also stored in acn.
@@ -419,7 +419,7 @@ namespace LorveNia
                 this.afv.Value = LorveNia.FrmMain.pdDate;
                 this.agt.Value = LorveNia.FrmMain.pdDate;
                 this.ags.Value = LorveNia.FrmMain.pdDate;
-                this.akk.Enabled = true;
+                this.cmbCustomer.Enabled = true;
             }
 
             // One period object serves both bounds. StartDate must be read after the first Process

@@ -281,7 +281,7 @@ namespace LorveNia
 		private void asm(bool state) { this.SaveExtraInformation(state); }
 		/// <summary>After the load, an invoice's or the delivery fields' fill and on the second tab: the
 		/// amount boxes are formatted again (.AccountCurrency's FormatAmountTextBoxes). asv is one of .AccountCurrency's members
-		/// (asn..asz: SetCurrencyRate is asr, its handlers aso, asp, ass..asu, asz), and of them only
+		/// (asn..asz: SetCurrencyRate is asr, its handlers cmbCustomer_EditValueChanged, cmbCustomer_Closed, ass..asu, asz), and of them only
 		/// FormatAmountTextBoxes and LoadItemUnitList take no argument and return nothing;
 		/// LoadItemUnitList needs a current line, which the end of the load may not have. The record
 		/// count is .InputEvents's arc (DisplayRecordCount), which tab 1 shows besides.</summary>
@@ -307,7 +307,7 @@ namespace LorveNia
 		/// <summary>After the report designer saved a layout under a new name, and at the load of form 1:
 		/// .DetailGrid's first two members, SelectFilterItem and FillFilterList (avd, ave by the member order that
 		/// .SplitRows ends at PrepareReportData and .DetailGrid goes on with avf ReportDesigner_DesignerLoaded, avg DistAmt_Changed ..
-		/// avv gvDetail_CustomDrawCell): the layout list (acp, its copy acq) is read again and the new
+		/// gvSalesDetail_CustomDrawCell gvDetail_CustomDrawCell): the layout list (acp, its copy acq) is read again and the new
 		/// name selected in the layout combo afx, on the first page only (adu), as the toolbar's report
 		/// steps work there.</summary>
 		private void avd(string name) { this.SelectFilterItem(name); }

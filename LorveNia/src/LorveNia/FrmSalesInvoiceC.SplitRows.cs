@@ -789,7 +789,7 @@ namespace LorveNia
 			FrmMain.ConnectionStd.Close();
 			using (FrmLastNumber frmLastNumber = new FrmLastNumber())
 			{
-				frmLastNumber.Text = this.alj.Text;
+				frmLastNumber.Text = this.mnuLastNumber.Text;
 				frmLastNumber.ListBoxLastNumber.DataSource = arrayList;
 				frmLastNumber.ShowDialog(this);
 				if (!string.IsNullOrEmpty(frmLastNumber.szNumber))
@@ -842,7 +842,7 @@ namespace LorveNia
 			Cursor.Current = Cursors.Default;
 			using (FrmLastNumber frmLastNumber = new FrmLastNumber())
 			{
-				frmLastNumber.Text = this.aoi.Text;
+				frmLastNumber.Text = this.mnuMissingNumber.Text;
 				frmLastNumber.ListBoxLastNumber.DataSource = arrayList;
 				frmLastNumber.ShowDialog(this);
 				if (!string.IsNullOrEmpty(frmLastNumber.szNumber))
@@ -933,7 +933,7 @@ namespace LorveNia
 		
 		private void auv(object sender, MouseEventArgs e)
 		{
-			this.akk.Enabled = true;
+			this.cmbCustomer.Enabled = true;
 		}
 	}
 }

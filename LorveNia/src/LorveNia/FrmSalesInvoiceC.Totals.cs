@@ -262,7 +262,7 @@ namespace LorveNia
                 }
             }
 
-            aig.RefreshDataSource();
+            gcSalesDetail.RefreshDataSource();
             aji.RefreshDataSource();
         }
 

@@ -61,7 +61,7 @@ namespace LorveNia
             this.ahx = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
             this.ahy = new DevExpress.XtraGrid.Columns.GridColumn();
             this.ahz = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
-            // zt lists the SalesDetail rows and is the data source of both item grids: aig on the
+            // zt lists the SalesDetail rows and is the data source of both item grids: gcSalesDetail on the
             // Description tab and aji on the Details tab. The two tabs therefore show and edit the
             // very same DataRows, and a change made on one tab is already present on the other.
             this.zt = new System.Data.DataView();
@@ -75,15 +75,15 @@ namespace LorveNia
             // and aed, so its handlers can run for either box. ContextMenuStrip.SourceControl
             // tells which control opened it.
             this.ali = new System.Windows.Forms.ContextMenuStrip(this.apa);
-            this.alj = new System.Windows.Forms.ToolStripMenuItem();
-            this.aoi = new System.Windows.Forms.ToolStripMenuItem();
-            this.aor = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuLastNumber = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuMissingNumber = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuChangeNumber = new System.Windows.Forms.ToolStripMenuItem();
             // aek lists the Sales rows, and every header field on the form binds through it. All
             // of those fields show the row at aek's current position and move together when that
             // position changes.
             this.aek = new System.Data.DataView();
             this.ady = new System.Windows.Forms.Label();
-            this.akk = new LorveNia.bk();
+            this.cmbCustomer = new LorveNia.bk();
             this.ael = new System.Data.DataView();
             this.aee = new LorveNia.dsCommon();
             this.aec = new System.Windows.Forms.Label();
@@ -107,12 +107,12 @@ namespace LorveNia
             this.splitContainerControl4 = new DevExpress.XtraEditors.SplitContainerControl();
             this.aif = new DevExpress.XtraTab.XtraTabControl();
             this.xtraTabPage1 = new DevExpress.XtraTab.XtraTabPage();
-            this.aig = new DevExpress.XtraGrid.GridControl();
+            this.gcSalesDetail = new DevExpress.XtraGrid.GridControl();
             // Created with the container for the same reason as ali at 51. It holds only the
-            // Delete Row item for the detail grid aig.
+            // Delete Row item for the detail grid gcSalesDetail.
             this.aog = new System.Windows.Forms.ContextMenuStrip(this.apa);
             this.aoh = new System.Windows.Forms.ToolStripMenuItem();
-            this.aih = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.gvSalesDetail = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.aii = new DevExpress.XtraGrid.Columns.GridColumn();
             this.aij = new DevExpress.XtraGrid.Columns.GridColumn();
             this.aik = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
@@ -227,7 +227,7 @@ namespace LorveNia
             this.ani = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.anj = new DevExpress.XtraGrid.Columns.GridColumn();
             this.ank = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.amx = new System.Windows.Forms.Button();
+            this.serialEditButton = new System.Windows.Forms.Button();
             this.amy = new System.Windows.Forms.Button();
             this.amw = new System.Windows.Forms.TextBox();
             this.agu = new LorveNia.AccPanel();
@@ -372,7 +372,7 @@ namespace LorveNia
             this.splitContainerControl3.SuspendLayout();
             this.ali.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.aek)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.akk.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmbCustomer.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ael)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.aee)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl4)).BeginInit();
@@ -380,9 +380,9 @@ namespace LorveNia
             ((System.ComponentModel.ISupportInitialize)(this.aif)).BeginInit();
             this.aif.SuspendLayout();
             this.xtraTabPage1.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.aig)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gcSalesDetail)).BeginInit();
             this.aog.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.aih)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gvSalesDetail)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.aik)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.aim)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.aio)).BeginInit();
@@ -495,7 +495,7 @@ namespace LorveNia
             // misspelt, the column stays blank and no error is raised.
             this.ahi.FieldName = "Description";
             // A column's Name only has to be unique within its own view. That is why names such as
-            // "Total" and "Quantity" are reused in ahh, ahl and aih, which each have their own
+            // "Total" and "Quantity" are reused in ahh, ahl and gvSalesDetail, which each have their own
             // column collection.
             this.ahi.Name = "Description";
             this.ahi.Visible = true;
@@ -851,7 +851,7 @@ namespace LorveNia
             // front of every control added after it.
             this.splitContainerControl3.Panel1.Controls.Add(this.aoj);
             this.splitContainerControl3.Panel1.Controls.Add(this.ady);
-            this.splitContainerControl3.Panel1.Controls.Add(this.akk);
+            this.splitContainerControl3.Panel1.Controls.Add(this.cmbCustomer);
             this.splitContainerControl3.Panel1.Controls.Add(this.aec);
             this.splitContainerControl3.Panel1.Controls.Add(this.agi);
             this.splitContainerControl3.Panel1.Controls.Add(this.aeb);
@@ -886,7 +886,7 @@ namespace LorveNia
             // aoj
             // 
             this.aoj.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            // aoj and aed share the menu ali, so LastNumberMenu_Click, MissingNumberMenu_Click and axj run for either box.
+            // aoj and aed share the menu ali, so LastNumberMenu_Click, MissingNumberMenu_Click and mnuChangeNumber_Click run for either box.
             this.aoj.ContextMenuStrip = this.ali;
             // The sales key is bound to Tag, not to Text, with formatting switched on. Text typed
             // into the box is not written back to SalesKey by this binding.
@@ -895,7 +895,7 @@ namespace LorveNia
             this.aoj.MinimumSize = new System.Drawing.Size(2, 22);
             this.aoj.Name = "lblSalesKey";
             this.aoj.Size = new System.Drawing.Size(128, 24);
-            // TabIndex 0 makes the key box the first stop in the header. akk (1), afu (2), aed (3)
+            // TabIndex 0 makes the key box the first stop in the header. cmbCustomer (1), afu (2), aed (3)
             // and afv (5) follow. Every header control with TabStop false is skipped, whatever its
             // TabIndex.
             this.aoj.TabIndex = 0;
@@ -909,32 +909,32 @@ namespace LorveNia
             // ali
             // 
             this.ali.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.alj,
-            this.aoi,
-            this.aor});
+            this.mnuLastNumber,
+            this.mnuMissingNumber,
+            this.mnuChangeNumber});
             this.ali.Name = "ctmPX";
             this.ali.Size = new System.Drawing.Size(227, 76);
             // 
-            // alj
+            // mnuLastNumber
             // 
-            this.alj.Name = "Menu1";
-            this.alj.Size = new System.Drawing.Size(226, 24);
-            this.alj.Text = "Menu1";
-            this.alj.Click += new System.EventHandler(this.LastNumberMenu_Click);
+            this.mnuLastNumber.Name = "Menu1";
+            this.mnuLastNumber.Size = new System.Drawing.Size(226, 24);
+            this.mnuLastNumber.Text = "Menu1";
+            this.mnuLastNumber.Click += new System.EventHandler(this.LastNumberMenu_Click);
             // 
-            // aoi
+            // mnuMissingNumber
             // 
-            this.aoi.Name = "Menu2";
-            this.aoi.Size = new System.Drawing.Size(226, 24);
-            this.aoi.Text = "Menu2";
-            this.aoi.Click += new System.EventHandler(this.MissingNumberMenu_Click);
+            this.mnuMissingNumber.Name = "Menu2";
+            this.mnuMissingNumber.Size = new System.Drawing.Size(226, 24);
+            this.mnuMissingNumber.Text = "Menu2";
+            this.mnuMissingNumber.Click += new System.EventHandler(this.MissingNumberMenu_Click);
             // 
-            // aor
+            // mnuChangeNumber
             // 
-            this.aor.Name = "Menu3";
-            this.aor.Size = new System.Drawing.Size(226, 24);
-            this.aor.Text = "Menu3";
-            this.aor.Click += new System.EventHandler(this.axj);
+            this.mnuChangeNumber.Name = "Menu3";
+            this.mnuChangeNumber.Size = new System.Drawing.Size(226, 24);
+            this.mnuChangeNumber.Text = "Menu3";
+            this.mnuChangeNumber.Click += new System.EventHandler(this.mnuChangeNumber_Click);
             // 
             // aek
             // 
@@ -949,45 +949,45 @@ namespace LorveNia
             this.ady.Text = "sSales Key";
             this.ady.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // akk
+            // cmbCustomer
             // 
-            this.akk.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.aek, "Buyer", true));
+            this.cmbCustomer.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.aek, "Buyer", true));
             // EnterMoveNextControl lets Enter move focus on to the next control in tab order, the
             // way Tab does.
-            this.akk.EnterMoveNextControl = true;
-            this.akk.Location = new System.Drawing.Point(388, 8);
-            this.akk.MinimumSize = new System.Drawing.Size(0, 24);
-            this.akk.Name = "cmbCustomer";
-            this.akk.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
-            this.akk.Properties.AutoHeight = false;
-            this.akk.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.akk.Properties.ButtonsStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
-            this.akk.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
+            this.cmbCustomer.EnterMoveNextControl = true;
+            this.cmbCustomer.Location = new System.Drawing.Point(388, 8);
+            this.cmbCustomer.MinimumSize = new System.Drawing.Size(0, 24);
+            this.cmbCustomer.Name = "cmbCustomer";
+            this.cmbCustomer.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
+            this.cmbCustomer.Properties.AutoHeight = false;
+            this.cmbCustomer.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.cmbCustomer.Properties.ButtonsStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
+            this.cmbCustomer.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
             new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Buyer", "Buyer", 75, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Near),
             new DevExpress.XtraEditors.Controls.LookUpColumnInfo("BuyerN", "Name", 175, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Near, DevExpress.Data.ColumnSortOrder.Ascending)});
             // The list comes from ael, which sorts the Buyer table by Buyer. Bound values, on the
-            // other hand, reach akk through aek at its DataBindings line, and the two views keep
+            // other hand, reach cmbCustomer through aek at its DataBindings line, and the two views keep
             // separate positions.
-            this.akk.Properties.DataSource = this.ael;
-            this.akk.Properties.DisplayMember = "Name";
-            this.akk.Properties.DropDownRows = 10;
-            this.akk.Properties.NullText = "";
-            this.akk.Properties.PopupWidth = 400;
-            this.akk.Properties.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.Never;
-            this.akk.Properties.ShowFooter = false;
+            this.cmbCustomer.Properties.DataSource = this.ael;
+            this.cmbCustomer.Properties.DisplayMember = "Name";
+            this.cmbCustomer.Properties.DropDownRows = 10;
+            this.cmbCustomer.Properties.NullText = "";
+            this.cmbCustomer.Properties.PopupWidth = 400;
+            this.cmbCustomer.Properties.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.Never;
+            this.cmbCustomer.Properties.ShowFooter = false;
             // Sort column index 1 is the second LookUpColumnInfo, BuyerN, which is also the column
             // marked Ascending at 840.
-            this.akk.Properties.SortColumnIndex = 1;
-            this.akk.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
+            this.cmbCustomer.Properties.SortColumnIndex = 1;
+            this.cmbCustomer.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             // ValueMember names the column of ael's rows that is matched against the value, here
             // the Buyer key.
-            this.akk.Properties.ValueMember = "Buyer";
-            this.akk.Size = new System.Drawing.Size(253, 24);
-            this.akk.TabIndex = 1;
-            // asp runs when the popup closes and aso on every change of the value. A value set
+            this.cmbCustomer.Properties.ValueMember = "Buyer";
+            this.cmbCustomer.Size = new System.Drawing.Size(253, 24);
+            this.cmbCustomer.TabIndex = 1;
+            // cmbCustomer_Closed runs when the popup closes and cmbCustomer_EditValueChanged on every change of the value. A value set
             // from code raises EditValueChanged as well, not only a user's choice.
-            this.akk.Closed += new DevExpress.XtraEditors.Controls.ClosedEventHandler(this.asp);
-            this.akk.EditValueChanged += new System.EventHandler(this.aso);
+            this.cmbCustomer.Closed += new DevExpress.XtraEditors.Controls.ClosedEventHandler(this.cmbCustomer_Closed);
+            this.cmbCustomer.EditValueChanged += new System.EventHandler(this.cmbCustomer_EditValueChanged);
             // 
             // ael
             // 
@@ -1194,7 +1194,7 @@ namespace LorveNia
             // 
             this.agj.ForeColor = System.Drawing.Color.Red;
             // agj has no data binding here, so its Checked state does not follow aek's current row
-            // on its own. Its CheckedChanged goes to asd, not to the asc shared by the two bound
+            // on its own. Its CheckedChanged goes to chkPosted_CheckedChanged, not to the asc shared by the two bound
             // boxes.
             this.agj.Location = new System.Drawing.Point(548, 103);
             this.agj.Name = "chkVoid";
@@ -1202,7 +1202,7 @@ namespace LorveNia
             this.agj.TabIndex = 0;
             this.agj.TabStop = false;
             this.agj.Text = "Void";
-            this.agj.CheckedChanged += new System.EventHandler(this.asd);
+            this.agj.CheckedChanged += new System.EventHandler(this.chkPosted_CheckedChanged);
             this.agj.Enter += new System.EventHandler(this.ase);
             this.agj.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.asa);
             this.agj.Leave += new System.EventHandler(this.asf);
@@ -1303,7 +1303,7 @@ namespace LorveNia
             this.aif.Dock = System.Windows.Forms.DockStyle.Fill;
             this.aif.Location = new System.Drawing.Point(0, 0);
             this.aif.Name = "itemTab";
-            // The Description page, which holds aig, is the page shown first in the item tabs.
+            // The Description page, which holds gcSalesDetail, is the page shown first in the item tabs.
             this.aif.SelectedTabPage = this.xtraTabPage1;
             this.aif.Size = new System.Drawing.Size(694, 216);
             this.aif.TabIndex = 41;
@@ -1315,28 +1315,28 @@ namespace LorveNia
             // 
             // xtraTabPage1
             // 
-            this.xtraTabPage1.Controls.Add(this.aig);
+            this.xtraTabPage1.Controls.Add(this.gcSalesDetail);
             this.xtraTabPage1.Name = "descTab";
             this.xtraTabPage1.Size = new System.Drawing.Size(688, 185);
             this.xtraTabPage1.Text = "Description";
             // 
-            // aig
+            // gcSalesDetail
             // 
-            this.aig.AllowDrop = true;
-            // AllowDrop must be true for DragOver and DragDrop to be raised at all. DragOver (axe)
-            // has to set e.Effect to something other than None, or the drop is refused and axd
+            this.gcSalesDetail.AllowDrop = true;
+            // AllowDrop must be true for DragOver and DragDrop to be raised at all. DragOver (gcSalesDetail_DragOver)
+            // has to set e.Effect to something other than None, or the drop is refused and gcSalesDetail_DragDrop
             // never runs.
-            this.aig.ContextMenuStrip = this.aog;
-            // aig and aji both take their data from zt, so an edit made on either tab changes the
+            this.gcSalesDetail.ContextMenuStrip = this.aog;
+            // gcSalesDetail and aji both take their data from zt, so an edit made on either tab changes the
             // same DataRow.
-            this.aig.DataSource = this.zt;
-            this.aig.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.aig.Location = new System.Drawing.Point(0, 0);
-            this.aig.MainView = this.aih;
-            this.aig.Name = "salesDetail";
-            // The grid holds here every editor that the columns of aih use as ColumnEdit. The
+            this.gcSalesDetail.DataSource = this.zt;
+            this.gcSalesDetail.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gcSalesDetail.Location = new System.Drawing.Point(0, 0);
+            this.gcSalesDetail.MainView = this.gvSalesDetail;
+            this.gcSalesDetail.Name = "salesDetail";
+            // The grid holds here every editor that the columns of gvSalesDetail use as ColumnEdit. The
             // editors of aji are held by that grid at 1584.
-            this.aig.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
+            this.gcSalesDetail.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
             this.aim,
             this.aiq,
             this.aio,
@@ -1350,12 +1350,12 @@ namespace LorveNia
             this.ajg,
             this.aix,
             this.akm});
-            this.aig.Size = new System.Drawing.Size(688, 185);
-            this.aig.TabIndex = 0;
-            this.aig.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
-            this.aih});
-            this.aig.DragDrop += new System.Windows.Forms.DragEventHandler(this.axd);
-            this.aig.DragOver += new System.Windows.Forms.DragEventHandler(this.axe);
+            this.gcSalesDetail.Size = new System.Drawing.Size(688, 185);
+            this.gcSalesDetail.TabIndex = 0;
+            this.gcSalesDetail.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.gvSalesDetail});
+            this.gcSalesDetail.DragDrop += new System.Windows.Forms.DragEventHandler(this.gcSalesDetail_DragDrop);
+            this.gcSalesDetail.DragOver += new System.Windows.Forms.DragEventHandler(this.gcSalesDetail_DragOver);
             // 
             // aog
             // 
@@ -1371,9 +1371,9 @@ namespace LorveNia
             this.aoh.Text = "Delete Row";
             this.aoh.Click += new System.EventHandler(this.axh);
             // 
-            // aih
+            // gvSalesDetail
             // 
-            this.aih.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.gvSalesDetail.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
             this.aii,
             this.aij,
             this.ala,
@@ -1394,36 +1394,36 @@ namespace LorveNia
             this.aoc,
             this.anz,
             this.aom});
-            this.aih.GridControl = this.aig;
-            this.aih.Name = "SalesDetail";
-            // CacheValuesOnRowUpdating Disabled is set on both item views, aih and ajj at 1627, so
+            this.gvSalesDetail.GridControl = this.gcSalesDetail;
+            this.gvSalesDetail.Name = "SalesDetail";
+            // CacheValuesOnRowUpdating Disabled is set on both item views, gvSalesDetail and ajj at 1627, so
             // they behave alike while a row is being posted.
-            this.aih.OptionsBehavior.CacheValuesOnRowUpdating = DevExpress.Data.CacheRowValuesMode.Disabled;
-            this.aih.OptionsFilter.AllowFilterEditor = false;
+            this.gvSalesDetail.OptionsBehavior.CacheValuesOnRowUpdating = DevExpress.Data.CacheRowValuesMode.Disabled;
+            this.gvSalesDetail.OptionsFilter.AllowFilterEditor = false;
             // EnterMoveNextColumn makes Enter move to the next cell in the row, so a line can be
             // keyed in without using the mouse.
-            this.aih.OptionsNavigation.EnterMoveNextColumn = true;
-            this.aih.OptionsSelection.EnableAppearanceFocusedRow = false;
+            this.gvSalesDetail.OptionsNavigation.EnterMoveNextColumn = true;
+            this.gvSalesDetail.OptionsSelection.EnableAppearanceFocusedRow = false;
             // New SalesDetail rows are started from the new-item row at the bottom of the grid.
             // Because of the sort at 1227, a row that has been posted moves to its LocateNo
             // position.
-            this.aih.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
-            this.aih.OptionsView.RowAutoHeight = true;
+            this.gvSalesDetail.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
+            this.gvSalesDetail.OptionsView.RowAutoHeight = true;
             // ShowFooter must stay true for the Sum on air at 1351 to be visible.
-            this.aih.OptionsView.ShowFooter = true;
-            this.aih.OptionsView.ShowGroupPanel = false;
+            this.gvSalesDetail.OptionsView.ShowFooter = true;
+            this.gvSalesDetail.OptionsView.ShowGroupPanel = false;
             // Rows are ordered by anz (LocateNo), a column that is never made visible. aii, aij
             // and ala do not set AllowSort, so a click on their headers replaces this order. The
             // columns marked AllowSort False cannot be used to re-sort.
-            this.aih.SortInfo.AddRange(new DevExpress.XtraGrid.Columns.GridColumnSortInfo[] {
+            this.gvSalesDetail.SortInfo.AddRange(new DevExpress.XtraGrid.Columns.GridColumnSortInfo[] {
             new DevExpress.XtraGrid.Columns.GridColumnSortInfo(this.anz, DevExpress.Data.ColumnSortOrder.Ascending)});
-            // avv draws cells itself. aqw is shared with ajj at 1635, so it serves both item
-            // grids. MouseDown (axf) and MouseMove (axg) run on the view, while the drop events
+            // gvSalesDetail_CustomDrawCell draws cells itself. aqw is shared with ajj at 1635, so it serves both item
+            // grids. MouseDown (gvSalesDetail_MouseDown) and MouseMove (gvSalesDetail_MouseMove) run on the view, while the drop events
             // are wired on the grid control at 1177.
-            this.aih.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.avv);
-            this.aih.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.aqw);
-            this.aih.MouseDown += new System.Windows.Forms.MouseEventHandler(this.axf);
-            this.aih.MouseMove += new System.Windows.Forms.MouseEventHandler(this.axg);
+            this.gvSalesDetail.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.gvSalesDetail_CustomDrawCell);
+            this.gvSalesDetail.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.aqw);
+            this.gvSalesDetail.MouseDown += new System.Windows.Forms.MouseEventHandler(this.gvSalesDetail_MouseDown);
+            this.gvSalesDetail.MouseMove += new System.Windows.Forms.MouseEventHandler(this.gvSalesDetail_MouseMove);
             // 
             // aii
             // 
@@ -1509,7 +1509,7 @@ namespace LorveNia
             this.ain.Name = "UnitPrice";
             this.ain.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
             this.ain.OptionsFilter.AllowFilter = false;
-            // ain sets no Visible, so Price is hidden in aih by default and appears on the Details
+            // ain sets no Visible, so Price is hidden in gvSalesDetail by default and appears on the Details
             // tab as ajn. ais, aiu, aiw, aiy, aja, ajc, ajf, akl, akn, aoc and aom are hidden the
             // same way and can be shown from the customization form.
             this.ain.Width = 58;
@@ -1785,7 +1785,7 @@ namespace LorveNia
             this.anz.FieldName = "LocateNo";
             this.anz.Name = "LocateNo";
             // anz is kept out of the customization form, so the user cannot show it, yet it still
-            // orders aih through the sort at 1227.
+            // orders gvSalesDetail through the sort at 1227.
             this.anz.OptionsColumn.ShowInCustomizationForm = false;
             // 
             // aom
@@ -1851,7 +1851,7 @@ namespace LorveNia
             this.aoe,
             this.aon,
             this.aoa});
-            // ajj shows the same rows as aih but sets no NewItemRowPosition. It therefore has no
+            // ajj shows the same rows as gvSalesDetail but sets no NewItemRowPosition. It therefore has no
             // new-item row, and lines can be started only on the Description tab.
             this.ajj.GridControl = this.aji;
             this.ajj.Name = "salesDetail";
@@ -1861,7 +1861,7 @@ namespace LorveNia
             this.ajj.OptionsSelection.EnableAppearanceFocusedRow = false;
             this.ajj.OptionsView.RowAutoHeight = true;
             this.ajj.OptionsView.ShowGroupPanel = false;
-            // aji is ordered by ItemCode (aoa), while aig is ordered by LocateNo. The same rows
+            // aji is ordered by ItemCode (aoa), while gcSalesDetail is ordered by LocateNo. The same rows
             // can appear in a different order on the two tabs.
             this.ajj.SortInfo.AddRange(new DevExpress.XtraGrid.Columns.GridColumnSortInfo[] {
             new DevExpress.XtraGrid.Columns.GridColumnSortInfo(this.aoa, DevExpress.Data.ColumnSortOrder.Ascending)});
@@ -1876,7 +1876,7 @@ namespace LorveNia
             this.ajk.Fixed = DevExpress.XtraGrid.Columns.FixedStyle.Left;
             this.ajk.Name = "SInventoryKey1";
             this.ajk.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
-            // ReadOnly lets the cell take focus while blocking any change. The Code column in aih
+            // ReadOnly lets the cell take focus while blocking any change. The Code column in gvSalesDetail
             // uses AllowEdit false instead, which keeps the editor from opening at all.
             this.ajk.OptionsColumn.ReadOnly = true;
             this.ajk.OptionsFilter.AllowFilter = false;
@@ -2656,7 +2656,7 @@ namespace LorveNia
             // agm
             // 
             this.agm.Controls.Add(this.amz);
-            this.agm.Controls.Add(this.amx);
+            this.agm.Controls.Add(this.serialEditButton);
             this.agm.Controls.Add(this.amy);
             this.agm.Controls.Add(this.amw);
             // agm fills the same page as adx and agu; see 706 for which one is seen.
@@ -2708,13 +2708,13 @@ namespace LorveNia
             this.ana.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
             this.ana.OptionsView.ShowFooter = true;
             this.ana.OptionsView.ShowGroupPanel = false;
-            // atp sets cell styles row by row, and it runs on every repaint, so the styling
+            // gvSerial_RowCellStyle sets cell styles row by row, and it runs on every repaint, so the styling
             // follows the current data.
-            this.ana.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(this.atp);
-            // atn produces both Custom summaries, the one on anb at 2446 and the one on ang at
-            // 2506. A Custom summary has no value of its own, so its footer stays empty unless atn
+            this.ana.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(this.gvSerial_RowCellStyle);
+            // gvSerial_CustomSummaryCalculate produces both Custom summaries, the one on anb at 2446 and the one on ang at
+            // 2506. A Custom summary has no value of its own, so its footer stays empty unless gvSerial_CustomSummaryCalculate
             // supplies a total value.
-            this.ana.CustomSummaryCalculate += new DevExpress.Data.CustomSummaryEventHandler(this.atn);
+            this.ana.CustomSummaryCalculate += new DevExpress.Data.CustomSummaryEventHandler(this.gvSerial_CustomSummaryCalculate);
             // 
             // anb
             // 
@@ -2788,7 +2788,7 @@ namespace LorveNia
             this.ang.Name = "SerialQuantity";
             this.ang.OptionsColumn.AllowFocus = false;
             this.ang.OptionsColumn.ReadOnly = true;
-            // The third argument is the display format, here a plain "{0}" of atn's result. The
+            // The third argument is the display format, here a plain "{0}" of gvSerial_CustomSummaryCalculate's result. The
             // fourth argument of this constructor is the item's Tag, not a second format.
             this.ang.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
             new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Custom, "Quantity", "{0}", "{0:0.00}")});
@@ -2839,18 +2839,18 @@ namespace LorveNia
             this.ank.VisibleIndex = 5;
             this.ank.Width = 113;
             // 
-            // amx
+            // serialEditButton
             // 
-            this.amx.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
-            this.amx.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.amx.Location = new System.Drawing.Point(419, 17);
-            this.amx.Name = "serialEditButton";
-            this.amx.Size = new System.Drawing.Size(156, 26);
-            this.amx.TabIndex = 21;
-            this.amx.TabStop = false;
-            this.amx.Text = "Select Good Receipt SN";
-            this.amx.UseVisualStyleBackColor = false;
-            this.amx.Click += new System.EventHandler(this.ate);
+            this.serialEditButton.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+            this.serialEditButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.serialEditButton.Location = new System.Drawing.Point(419, 17);
+            this.serialEditButton.Name = "serialEditButton";
+            this.serialEditButton.Size = new System.Drawing.Size(156, 26);
+            this.serialEditButton.TabIndex = 21;
+            this.serialEditButton.TabStop = false;
+            this.serialEditButton.Text = "Select Good Receipt SN";
+            this.serialEditButton.UseVisualStyleBackColor = false;
+            this.serialEditButton.Click += new System.EventHandler(this.serialEditButton_Click);
             // 
             // amy
             // 
@@ -4256,7 +4256,7 @@ namespace LorveNia
             this.splitContainerControl3.ResumeLayout(false);
             this.ali.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.aek)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.akk.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmbCustomer.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ael)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.aee)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl4)).EndInit();
@@ -4264,9 +4264,9 @@ namespace LorveNia
             ((System.ComponentModel.ISupportInitialize)(this.aif)).EndInit();
             this.aif.ResumeLayout(false);
             this.xtraTabPage1.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.aig)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gcSalesDetail)).EndInit();
             this.aog.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.aih)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gvSalesDetail)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.aik)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.aim)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.aio)).EndInit();

@@ -217,8 +217,8 @@ namespace LorveNia
 		private System.Windows.Forms.TextBox aie;
 		private DevExpress.XtraTab.XtraTabControl aif;
 		private DevExpress.XtraTab.XtraTabPage xtraTabPage1;
-		private DevExpress.XtraGrid.GridControl aig;
-		private DevExpress.XtraGrid.Views.Grid.GridView aih;
+		private DevExpress.XtraGrid.GridControl gcSalesDetail;
+		private DevExpress.XtraGrid.Views.Grid.GridView gvSalesDetail;
 		private DevExpress.XtraGrid.Columns.GridColumn aii;
 		private DevExpress.XtraGrid.Columns.GridColumn aij;
 		private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit aik;
@@ -274,7 +274,7 @@ namespace LorveNia
 		private DevExpress.XtraGrid.Columns.GridColumn akh;
 		private DevExpress.XtraGrid.Columns.GridColumn aki;
 		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit akj;
-		private bk akk;
+		private bk cmbCustomer;
 		private DevExpress.XtraGrid.Columns.GridColumn akl;
 		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit akm;
 		private DevExpress.XtraGrid.Columns.GridColumn akn;
@@ -299,7 +299,7 @@ namespace LorveNia
 		private System.Windows.Forms.Button alg;
 		private System.Windows.Forms.TextBox alh;
 		private System.Windows.Forms.ContextMenuStrip ali;
-		private System.Windows.Forms.ToolStripMenuItem alj;
+		private System.Windows.Forms.ToolStripMenuItem mnuLastNumber;
 		private System.Windows.Forms.TabPage alk;
 		private System.Windows.Forms.TabPage all;
 		private DevExpress.XtraEditors.SplitContainerControl splitContainerControl2;
@@ -340,7 +340,7 @@ namespace LorveNia
 		private System.Data.DataView amu;
 		private System.Data.DataView amv;
 		private System.Windows.Forms.TextBox amw;
-		private System.Windows.Forms.Button amx;
+		private System.Windows.Forms.Button serialEditButton;
 		private System.Windows.Forms.Button amy;
 		private DevExpress.XtraGrid.GridControl amz;
 		private DevExpress.XtraGrid.Views.Grid.GridView ana;
@@ -379,7 +379,7 @@ namespace LorveNia
 		private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit aof;
 		private System.Windows.Forms.ContextMenuStrip aog;
 		private System.Windows.Forms.ToolStripMenuItem aoh;
-		private System.Windows.Forms.ToolStripMenuItem aoi;
+		private System.Windows.Forms.ToolStripMenuItem mnuMissingNumber;
 		private ButtonEdit aoj;
 		private System.Windows.Forms.DateTimePicker aok;
 		private System.Windows.Forms.DateTimePicker aol;
@@ -388,7 +388,7 @@ namespace LorveNia
 		private DevExpress.XtraGrid.Columns.GridColumn aoo;
 		private DevExpress.XtraGrid.Columns.GridColumn aop;
 		private DevExpress.XtraGrid.Columns.GridColumn aoq;
-		private System.Windows.Forms.ToolStripMenuItem aor;
+		private System.Windows.Forms.ToolStripMenuItem mnuChangeNumber;
 		private System.Windows.Forms.TextBox aos;
 		private System.Windows.Forms.TextBox aot;
 		private DevExpress.XtraGrid.Columns.GridColumn aou;

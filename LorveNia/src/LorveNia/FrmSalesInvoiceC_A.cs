@@ -87,14 +87,14 @@ namespace LorveNia
             string text = "";
             try
             {
-                text = this.aih.EditingValue.ToString();
+                text = this.gvSalesDetail.EditingValue.ToString();
             }
             catch (Exception)
             {
             }
             if (string.IsNullOrEmpty(text))
             {
-                text = this.aih.GetFocusedRowCellDisplayText(this.aja).ToString();
+                text = this.gvSalesDetail.GetFocusedRowCellDisplayText(this.aja).ToString();
             }
             this.ApplyDetailPrice(text);
         }
@@ -614,7 +614,7 @@ namespace LorveNia
 
         private void ItemGrid_DragDrop(object sender, DragEventArgs e)
         {
-            FrmMain.GridControlDragDrop(sender, e, this.aih, bv.axad(33650));
+            FrmMain.GridControlDragDrop(sender, e, this.gvSalesDetail, bv.axad(33650));
             // apz runs only when neither aaf nor aae is set; the same rule applies after insert
             // and renumbering.
             if (this.aaf || this.aae)
@@ -674,7 +674,7 @@ namespace LorveNia
 
         private void InsertItem_Click(object sender, EventArgs e)
         {
-            FrmMain.GridViewInsertItem(this.aih, this.apk, this.zt.Table, bv.axad(33650));
+            FrmMain.GridViewInsertItem(this.gvSalesDetail, this.apk, this.zt.Table, bv.axad(33650));
             if (this.aaf || this.aae)
             {
                 return;
@@ -696,7 +696,7 @@ namespace LorveNia
         {
             using (FrmChangeNumber frmChangeNumber = new FrmChangeNumber())
             {
-                frmChangeNumber.Text = this.aor.Text;
+                frmChangeNumber.Text = this.mnuChangeNumber.Text;
                 frmChangeNumber.fph.Text = this.aoj.Text;
                 frmChangeNumber.ShowDialog(this);
                 // The dialog result is not checked; whatever fph holds on close is used, and an
