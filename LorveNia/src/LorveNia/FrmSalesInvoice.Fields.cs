@@ -587,7 +587,7 @@ namespace LorveNia
 		private CheckBox chkIssueDate = new CheckBox();
 		private ComboBox comboBox12 = new ComboBox();
 		private string currentDocNo;
-		// .Routines's Key_Enter (cav) is FrmSalesInvoiceC's dtpInvDt_ValueChanged (aub, the next member after
+		// .Routines's Key_Enter (cav) is FrmSalesInvoiceC's dtpInvDt_ValueChanged (dtPayment_ValueChanged, the next member after
 		// LogError = Error_Proc, cau) line for line (FrmSalesInvoiceC.Calculations.cs:858-890): its view and form
 		// number are aek and abb there, FrmSalesInvoice's bgr and bcw (FrmSalesInvoiceC.Load.cs:104 and
 		// FrmSalesInvoice.cs:194 set abb and bcw from piFormNo; .Routines tests another number, weaker); the

@@ -576,8 +576,8 @@ namespace LorveNia
 			this.brm.KeyPress += new KeyPressEventHandler(this.NumberEdit_KeyPress);
 			this.brm.Leave += new System.EventHandler(this.NumberEdit_Leave);
 			// The four totals bmd, bma, bmc, bmb (ClearTotals zeroes them where ClearSalesAmount zeroes aie, aib,
-			// aid, aic): FrmSalesInvoiceC's designer wires the four's KeyDown to arv, aib's KeyPress to aru
-			// and Validated to avg, aid's KeyPress to art and Validated to awo (FrmSalesInvoiceC.axaml.cs:
+			// aid, aic): FrmSalesInvoiceC's designer wires the four's KeyDown to arv, aib's KeyPress to txtDistAmt_KeyPress
+			// and Validated to txtDistAmt_Validated, aid's KeyPress to art and Validated to awo (FrmSalesInvoiceC.axaml.cs:
 			// 2606-2654), whose bodies are .InputEvents's HandleString_KeyDown, HandleText_KeyPress (its flag bci
 			// is aat), HandleString_KeyPress (FrmSalesInvoiceC.InputEvents.cs:768-815 = FrmSalesInvoice.InputEvents.cs:374-427),
 			// .Lookups's OnDiscountAmountLeave (DistAmt_Changed, the typed amount spread over the lines) and
@@ -598,7 +598,7 @@ namespace LorveNia
 			this.bgk.KeyPress += new KeyPressEventHandler(this.HandleString_KeyPress);
 			this.bgk.MouseDown += new MouseEventHandler(this.Form_MouseDown);
 			// The payment date bik runs .Routines's Key_Enter (cav), as FrmSalesInvoiceC's designer wires its
-			// twin aub on afv's ValueChanged (FrmSalesInvoiceC.axaml.cs:1255).
+			// twin dtPayment_ValueChanged on afv's ValueChanged (FrmSalesInvoiceC.axaml.cs:1255).
 			this.bik.ValueChanged += new System.EventHandler(this.Key_Enter);
 			// The date pickers bij, bik, bkp, bko (the Loads set afu, afv, agt, ags and these in the same
 			// place, FrmSalesInvoiceC.Load.cs:153-155, FrmSalesInvoice.Load.cs:294-296): FrmSalesInvoiceC's designer

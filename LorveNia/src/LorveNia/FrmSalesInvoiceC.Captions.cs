@@ -350,13 +350,13 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Runs arb before anything else, then deals with the pending apj request, and ends by
+        /// Runs tabMain_Click before anything else, then deals with the pending apj request, and ends by
         /// making sure adu is showing, so the tab control stays visible after every pass through
         /// this handler.
         /// </summary>
         private void apv(object e, EventArgs g)
         {
-            this.arb(e, g);
+            this.tabMain_Click(e, g);
 
             if (apj == true)
             {

@@ -21,7 +21,7 @@ namespace LorveNia
 	public partial class FrmSalesInvoiceC
 	{
 		// The amount .DetailGrid's DistAmt_Changed spreads over the lines: the box aib, whose Validated runs that
-		// step (avg) and whose key press (aru, .InputEvents's tbCurrAmount_KeyPress, wired on aib alone) sets aat on
+		// step (txtDistAmt_Validated) and whose key press (txtDistAmt_KeyPress, .InputEvents's tbCurrAmount_KeyPress, wired on aib alone) sets aat on
 		// every key, the flag the step waits for and clears.
 		private bool bDistAmtChanged { get => this.aat; set => this.aat = value; }
 		private TextBox txtDistAmt => this.aib;
@@ -32,7 +32,7 @@ namespace LorveNia
 		// edit outside aaf and aae): the pieces' aae and, in FrmSalesInvoiceC.Items.cs, aaf.
 		private bool bEditMode { get => this.aae; set => this.aae = value; }
 		// The tax amount .DetailGrid's TaxAmt_Changed spreads over the lines: the box aey, on whose Validated alone the
-		// designer wires that step (avh; .DetailGrid's members avg..avp follow its order: DistAmt_Changed, TaxAmt_Changed,
+		// designer wires that step (txtTaxAmt_Validated; .DetailGrid's members txtDistAmt_Validated..avp follow its order: DistAmt_Changed, TaxAmt_Changed,
 		// btnBank_Click, GetBankDetail, SetBankPaid, SavePaymentTotalMatched, SavePayment, the unit editor's three).
 		private TextBox txtTaxAmt => this.aey;
 		// The bank amount box, at which .DetailGrid's btnBank_Click opens the bank popup and into which its

@@ -21,7 +21,7 @@ namespace LorveNia
 		private void Form_Load(object sender, EventArgs e) { this.FrmSalesInvoiceC_Load(sender, e); }
 		private void Form_Closing(object sender, CancelEventArgs e) { this.FrmSalesInvoiceC_Closing(sender, e); }
 		private void aqw(object sender, PopupMenuShowingEventArgs e) { this.ColumnMenu_PopupMenuShowing(sender, e); }
-		private void aqz(object sender, PopupMenuShowingEventArgs e) { this.GroupPanelMenu_PopupMenuShowing(sender, e); }
+		private void gvItemList_PopupMenuShowing(object sender, PopupMenuShowingEventArgs e) { this.GroupPanelMenu_PopupMenuShowing(sender, e); }
 		private void ari(object sender, KeyPressEventArgs e) { this.gridControl1_KeyPress(sender, e); }
 		private void arj(object sender, KeyEventArgs e) { this.dtDate_KeyDown(sender, e); }
 		private void ark(object sender, EventArgs e) { this.dtDate_Enter(sender, e); }
@@ -34,7 +34,7 @@ namespace LorveNia
 		private void arr(object sender, EventArgs e) { this.txtExchangeRate_Validated(sender, e); }
 		private void ars(object sender, KeyPressEventArgs e) { this.txtExchangeRate_KeyPress(sender, e); }
 		private void art(object sender, KeyPressEventArgs e) { this.tbDescription_KeyPress(sender, e); }
-		private void aru(object sender, KeyPressEventArgs e) { this.tbCurrAmount_KeyPress(sender, e); }
+		private void txtDistAmt_KeyPress(object sender, KeyPressEventArgs e) { this.tbCurrAmount_KeyPress(sender, e); }
 		private void arv(object sender, KeyEventArgs e) { this.tbDescription_KeyUp(sender, e); }
 		private void arw(object sender, KeyEventArgs e) { this.tbGST_KeyDown(sender, e); }
 		private void arx(object sender, KeyPressEventArgs e) { this.tbGST_KeyPress(sender, e); }
@@ -56,8 +56,8 @@ namespace LorveNia
 		// agl's Click: the header's number button (AddButton_Click).
 		private void atb(object sender, EventArgs e) { this.AddButton_Click(sender, e); }
 		private void avf(object sender, DevExpress.XtraReports.UserDesigner.DesignerLoadedEventArgs e) { this.ReportDesigner_DesignerLoaded(sender, e); }
-		private void avg(object sender, EventArgs e) { this.DistAmt_Changed(sender, e); }
-		private void avh(object sender, EventArgs e) { this.TaxAmt_Changed(sender, e); }
+		private void txtDistAmt_Validated(object sender, EventArgs e) { this.DistAmt_Changed(sender, e); }
+		private void txtTaxAmt_Validated(object sender, EventArgs e) { this.TaxAmt_Changed(sender, e); }
 		private void avi(object sender, EventArgs e) { this.btnBank_Click(sender, e); }
 		private void avn(object sender, ButtonPressedEventArgs e) { this.UnitButton_ButtonClick(sender, e); }
 		private void avo(object sender, KeyEventArgs e) { this.UnitEdit_KeyDown(sender, e); }
@@ -83,12 +83,12 @@ namespace LorveNia
 		private void awo(object sender, EventArgs e) { this.Detail_Changed(sender, e); }
 		private void awp(object sender, EventArgs e) { this.LoadHistory_Click(sender, e); }
 		private void awr(object sender, EventArgs e) { this.ExportHistory_Click(sender, e); }
-		private void awt(object sender, EventArgs e) { this.ShowCustomerPopup_Click(sender, e); }
+		private void txtInvoiceNo_Click(object sender, EventArgs e) { this.ShowCustomerPopup_Click(sender, e); }
 		private void gridView1_KeyDown(object sender, KeyEventArgs e) { this.CustomerPopupGrid_KeyDown(sender, e); }
 		private void gridControl1_DoubleClick(object sender, EventArgs e) { this.CustomerPopupGrid_DoubleClick(sender, e); }
-		private void awy(object sender, KeyEventArgs e) { this.CustomerCode_KeyDown(sender, e); }
-		private void awz(object sender, KeyPressEventArgs e) { this.CustomerCode_KeyPress(sender, e); }
-		private void axc(object sender, CancelEventArgs e) { this.CustomerCode_Validating(sender, e); }
+		private void txtInvoiceNo_KeyDown(object sender, KeyEventArgs e) { this.CustomerCode_KeyDown(sender, e); }
+		private void txtInvoiceNo_KeyPress(object sender, KeyPressEventArgs e) { this.CustomerCode_KeyPress(sender, e); }
+		private void txtInvoiceNo_Validating(object sender, CancelEventArgs e) { this.CustomerCode_Validating(sender, e); }
 		private void gcSalesDetail_DragDrop(object sender, DragEventArgs e) { this.ItemGrid_DragDrop(sender, e); }
 		private void gcSalesDetail_DragOver(object sender, DragEventArgs e) { this.ItemGrid_DragOver(sender, e); }
 		private void gvSalesDetail_MouseDown(object sender, MouseEventArgs e) { this.ItemView_MouseDown(sender, e); }
@@ -97,8 +97,8 @@ namespace LorveNia
 		private void axi(object sender, PaintEventArgs e) { this.Tab_Paint(sender, e); }
 		private void mnuChangeNumber_Click(object sender, EventArgs e) { this.ChangeNumber_Click(sender, e); }
 		private void axl(object sender, EventArgs e) { this.Value_Changed(sender, e); }
-		private void arb(object sender, EventArgs e) { this.tabControl_SelectedIndexChanged(sender, e); }
-		private void aub(object sender, EventArgs e) { this.dtpInvDt_ValueChanged(sender, e); }
+		private void tabMain_Click(object sender, EventArgs e) { this.tabControl_SelectedIndexChanged(sender, e); }
+		private void dtPayment_ValueChanged(object sender, EventArgs e) { this.dtpInvDt_ValueChanged(sender, e); }
 		// The serial view (ana), its serial lookup (anc), its sold check (ani) and its goods-receipt
 		// serial button (serialEditButton): the handlers of .Delivery for them.
 		private void serialEditButton_Click(object sender, EventArgs e) { this.FillSerialButton_Click(sender, e); }

@@ -306,7 +306,7 @@ namespace LorveNia
 		private void auc(string code) { this.LoadInventoryCS(code); }
 		/// <summary>After the report designer saved a layout under a new name, and at the load of form 1:
 		/// .DetailGrid's first two members, SelectFilterItem and FillFilterList (avd, ave by the member order that
-		/// .SplitRows ends at PrepareReportData and .DetailGrid goes on with avf ReportDesigner_DesignerLoaded, avg DistAmt_Changed ..
+		/// .SplitRows ends at PrepareReportData and .DetailGrid goes on with avf ReportDesigner_DesignerLoaded, txtDistAmt_Validated DistAmt_Changed ..
 		/// gvSalesDetail_CustomDrawCell gvDetail_CustomDrawCell): the layout list (acp, its copy acq) is read again and the new
 		/// name selected in the layout combo afx, on the first page only (adu), as the toolbar's report
 		/// steps work there.</summary>

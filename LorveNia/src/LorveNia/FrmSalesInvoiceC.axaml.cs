@@ -615,9 +615,9 @@ namespace LorveNia
             // ShowDetailTabs false hides the tab strip above an expanded detail area. With a
             // single relation level there would be only one tab anyway.
             this.ahl.OptionsDetail.ShowDetailTabs = false;
-            // PopupMenuShowing lets aqz change or suppress the grid's own context menu before it
+            // PopupMenuShowing lets gvItemList_PopupMenuShowing change or suppress the grid's own context menu before it
             // opens.
-            this.ahl.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.aqz);
+            this.ahl.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.gvItemList_PopupMenuShowing);
             // 
             // ahm
             // 
@@ -803,9 +803,9 @@ namespace LorveNia
             // on the page headers.
             this.adu.TabStop = false;
             // TabControl.Click is raised by clicks on the tab headers. Switching pages by
-            // keyboard, or by setting SelectedIndex in code, does not raise it, so arb does not
+            // keyboard, or by setting SelectedIndex in code, does not raise it, so tabMain_Click does not
             // run in those cases.
-            this.adu.Click += new System.EventHandler(this.arb);
+            this.adu.Click += new System.EventHandler(this.tabMain_Click);
             // 
             // adv
             // 
@@ -899,12 +899,12 @@ namespace LorveNia
             // and afv (5) follow. Every header control with TabStop false is skipped, whatever its
             // TabIndex.
             this.aoj.TabIndex = 0;
-            this.aoj.Click += new System.EventHandler(this.awt);
-            this.aoj.KeyDown += new System.Windows.Forms.KeyEventHandler(this.awy);
-            this.aoj.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.awz);
-            // Validating runs before focus leaves the box. Setting e.Cancel in axc keeps focus
+            this.aoj.Click += new System.EventHandler(this.txtInvoiceNo_Click);
+            this.aoj.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtInvoiceNo_KeyDown);
+            this.aoj.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtInvoiceNo_KeyPress);
+            // Validating runs before focus leaves the box. Setting e.Cancel in txtInvoiceNo_Validating keeps focus
             // inside aoj.
-            this.aoj.Validating += new System.ComponentModel.CancelEventHandler(this.axc);
+            this.aoj.Validating += new System.ComponentModel.CancelEventHandler(this.txtInvoiceNo_Validating);
             // 
             // ali
             // 
@@ -1250,9 +1250,9 @@ namespace LorveNia
             this.afv.Size = new System.Drawing.Size(128, 26);
             this.afv.TabIndex = 5;
             this.afv.Value = new System.DateTime(2006, 4, 27, 0, 0, 0, 0);
-            // afv is wired differently from the other pickers: aub runs on ValueChanged and asg
+            // afv is wired differently from the other pickers: dtPayment_ValueChanged runs on ValueChanged and asg
             // runs only on Leave. Its KeyDown goes to arj, not to arp.
-            this.afv.ValueChanged += new System.EventHandler(this.aub);
+            this.afv.ValueChanged += new System.EventHandler(this.dtPayment_ValueChanged);
             this.afv.DropDown += new System.EventHandler(this.asu);
             this.afv.KeyDown += new System.Windows.Forms.KeyEventHandler(this.arj);
             this.afv.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ari);
@@ -2616,10 +2616,10 @@ namespace LorveNia
             this.aib.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.aib.WordWrap = false;
             this.aib.KeyDown += new System.Windows.Forms.KeyEventHandler(this.arv);
-            // aib uses aru for KeyPress, unlike the art shared by most text boxes, and avg on
+            // aib uses txtDistAmt_KeyPress for KeyPress, unlike the art shared by most text boxes, and txtDistAmt_Validated on
             // Validated.
-            this.aib.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.aru);
-            this.aib.Validated += new System.EventHandler(this.avg);
+            this.aib.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtDistAmt_KeyPress);
+            this.aib.Validated += new System.EventHandler(this.txtDistAmt_Validated);
             // 
             // aid
             // 
@@ -3458,7 +3458,7 @@ namespace LorveNia
             // aey
             // 
             this.aey.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.aek, "Phone3", true));
-            // aey is out of the tab order, so it is reached only by mouse. avh runs after its
+            // aey is out of the tab order, so it is reached only by mouse. txtTaxAmt_Validated runs after its
             // value has passed validation.
             this.aey.Location = new System.Drawing.Point(155, 197);
             this.aey.Name = "phone3Text";
@@ -3468,7 +3468,7 @@ namespace LorveNia
             this.aey.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.aey.KeyDown += new System.Windows.Forms.KeyEventHandler(this.arv);
             this.aey.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.art);
-            this.aey.Validated += new System.EventHandler(this.avh);
+            this.aey.Validated += new System.EventHandler(this.txtTaxAmt_Validated);
             // 
             // aex
             // 

@@ -378,7 +378,7 @@ namespace LorveNia
 			this.Closing += new System.ComponentModel.CancelEventHandler(this.FrmSalesInvoicePOS_Closing);
 			// Activated runs the main tab's step (tabMain_SelectedIndexChanged, through FrmSalesInvoicePOS.cs's cboCus_Leave,
 			// which holds only that call and which nothing else wires): FrmSalesInvoiceC's Activated
-			// (apv) starts with its tab's step (arb), as FrmSalesDemoRT's kfd and FrmCustomer's do.
+			// (apv) starts with its tab's step (tabMain_Click), as FrmSalesDemoRT's kfd and FrmCustomer's do.
 			this.Activated += new EventHandler(this.cboCus_Leave);
 			this.BackColorChanged += new EventHandler(this.FrmSalesInvoicePOS_BackColorChanged);
 			this.ResumeLayout(false);
