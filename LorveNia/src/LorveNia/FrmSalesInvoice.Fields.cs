@@ -92,7 +92,7 @@ namespace LorveNia
 		private OdbcCommand azz = new OdbcCommand();
 		// The save's success flag under .SaveStock's name (bClean) and .Routines's (isSaveOk, which Error_Proc, cau,
 		// clears): bca, which the save (SaveRecord) sets and every posting step reads, as the comments of
-		// .17/.Cost say their failures go to cau and stop the later writes of bca's save.
+		// .LocalStock/.Cost say their failures go to cau and stop the later writes of bca's save.
 		private bool bClean { get => this.bca; set => this.bca = value; }
 		// .SaveStock's flag cleared when it enlists the stock steps' commands: bdm, ExecuteDiscountCommand's
 		// mark that its insert command (ayt) has the save's transaction, as FrmInventoryReq clears

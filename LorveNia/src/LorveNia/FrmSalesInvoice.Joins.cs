@@ -145,7 +145,7 @@ namespace LorveNia
 		private LookUpEdit oldRefNoButtonEdit => this.boc;
 		private System.Windows.Forms.Panel pnlSummary => this.bjk;
 		// The current invoice row that .Toolbar's save takes (bbh) before it runs the steps, the cost
-		// .17/.Cost's stock steps leave (bdi, which .Posting resets and sums the same way), and the
+		// .LocalStock/.Cost's stock steps leave (bdi, which .Posting resets and sums the same way), and the
 		// customer that .Toolbar's save takes from the invoice (bdr), which .SaveHeader's and .Cost's writes pass
 		// under the same id (18157) as .SaveStock's rate commands take pszRefNo, and which .InputEvents's price
 		// read (ayh, sqlGetRate below) takes from the invoice's 18157 value.

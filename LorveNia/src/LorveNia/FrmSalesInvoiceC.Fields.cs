@@ -261,7 +261,7 @@ namespace LorveNia
 		private GridView gvSales => this.gvSalesDetail;
 		// The lines view whose filter the save clears so its checks and line save see every line: zt.
 		private DataView SalesDetailView => this.zt;
-		// The save's flag: aal, which .SaveLines's and .14-.SplitRows's writes read and LogError clears, as FrmSalesInvoice's save,
+		// The save's flag: aal, which .SaveLines's and .Cost, .Calculations and .SplitRows's writes read and LogError clears, as FrmSalesInvoice's save,
 		// its posting steps and Error_Proc share one flag (bca, under bClean and isSaveOk).
 		private bool fm_IsSaveOK { get => this.aal; set => this.aal = value; }
 		// .Toolbar's invoice number: bgk's place in FrmSalesInvoice's save (FrmSalesInvoice.Toolbar.cs:431, 514-545), the box

@@ -225,7 +225,7 @@ namespace LorveNia
 		/// fails the save.</summary>
 		private void UpdateStockByReference(double qty, string itemCode, string reference) { this.RunStockStep(() => this.CalculateCost2(qty, itemCode, reference)); }
 		private void UpdateStockByInvoice(double qty, string itemCode, string no) { this.RunStockStep(() => this.Calc(qty, itemCode, no)); }
-		/// <summary>Runs a stock step of .14/.Calculations in the save. The stock commands have
+		/// <summary>Runs a stock step of .Cost/.Calculations in the save. The stock commands have
 		/// their connection from the load (.Commands's ConfigureOleDb) and are enlisted by UpdateInventory
 		/// (cmdSave1..10; CreateSC attaches xx itself). A step that throws closes its reader and fails
 		/// the save.</summary>

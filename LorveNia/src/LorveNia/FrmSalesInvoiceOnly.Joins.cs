@@ -1,7 +1,7 @@
 // Joins: the names under which FrmSalesInvoiceOnly's pieces reach the objects that its designer
 // (InitializeComponent in FrmSalesInvoiceOnly.cs) creates. The pieces name them in four sets that
 // were never joined: .Records's (pTransaction, txtCode, gridViewDetail, ...), .Save's (PostCenter,
-// GeneralLedger, tabControl1, ...), the short aq* names (the Load in .Designer.cs, .4-.Lookups) and the
+// GeneralLedger, tabControl1, ...), the short aq* names (the Load in .Designer.cs, .Print to .Lookups) and the
 // designer's own. Each name below is the designer's member (or one member the pieces fill).
 namespace LorveNia
 {
@@ -202,7 +202,7 @@ namespace LorveNia
 		// selling rate of aqwn's value when aqwn has the focus, as FrmSalesInvoice's same step
 		// (biq_SelectedIndexChanged, .Checks.cs:29) reads the combo whose change it handles: CbCurrency.
 		private ComboBox aqwn => this.CbCurrency;
-		// The report chooser: .4/.Lookups list the report layouts in aqrf and print the chosen one; .Save's
+		// The report chooser: .Print/.Lookups list the report layouts in aqrf and print the chosen one; .Save's
 		// report edit and delete act on comboBox17. The designer's CbPrintForm (Description/No).
 		private ComboBox aqrf => this.CbPrintForm;
 		private ComboBox comboBox17 => this.CbPrintForm;

@@ -405,7 +405,7 @@ namespace LorveNia
 		/// (.Toolbar's tabControl1_SelectionChanged), as FrmSalesDCNote's Activated runs first the handler its designer
 		/// wires on its tab control's Click (zxd; FrmSalesDCNote.cs:390, .Designer.cs:431).</summary>
 		private void UpdateFormState(object sender, EventArgs e) { this.tabControl1_SelectionChanged(sender, e); }
-		// The report steps of .4-.Totals: the layouts' list (SetReportLayout), print or preview (autk),
+		// The report steps of .DetailDisplay to .Totals: the layouts' list (SetReportLayout), print or preview (autk),
 		// and the report rows of the two kinds of layout (autl, autm).
 		private void SetReportLayout(bool value) { this.FillComboBoxReports(value); }
 		private void autk() { this.cmbReportView_SelectedIndexChanged(); }
