@@ -47,7 +47,7 @@ namespace LorveNia
                     this.gvDetail.FocusedColumn = this.auag;
                 }
             }
-            this.aucy();
+            this.CalculateTotals();
             // The refresh in EditRecord runs only when neither edit mode flag is set; the editor
             // handlers below use the same guard.
             if (!this.atrz && !this.atry)
@@ -268,7 +268,7 @@ namespace LorveNia
                     if (this.atsn)
                     {
                         this.ApplyEnteredItem();
-                        this.aucy();
+                        this.CalculateTotals();
                     }
                 }
             }
@@ -280,7 +280,7 @@ namespace LorveNia
                     if (this.atsn)
                     {
                         this.ApplyEnteredItem();
-                        this.aucy();
+                        this.CalculateTotals();
                     }
                 }
             }
@@ -712,7 +712,7 @@ namespace LorveNia
                     if (this.auag.VisibleIndex != 0)
                     {
                         this.atro[num6].EndEdit();
-                        this.aucy();
+                        this.CalculateTotals();
                     }
                     this.atsc = false;
                 }
@@ -839,7 +839,7 @@ namespace LorveNia
                         // above.
                         this.atro[num7].Row["OutstandingQty"] = num2;
                         this.atro[num7].EndEdit();
-                        this.aucy();
+                        this.CalculateTotals();
                     }
                     this.atsc = false;
                 }
@@ -935,7 +935,7 @@ namespace LorveNia
                         this.atro[position].Row["Total"] = 0;
                     }
                     this.atro[position].EndEdit();
-                    this.aucy();
+                    this.CalculateTotals();
                     this.atsc = false;
                 }
             }
@@ -1008,7 +1008,7 @@ namespace LorveNia
             }
             // Runs even when parsing failed or no row is current.
             this.atro[position].EndEdit();
-            this.aucy();
+            this.CalculateTotals();
             this.atsc = false;
         }
     }

@@ -417,7 +417,7 @@ namespace LorveNia
 				int count = BindingContext[atro].Count;
 				if (count > 0)
 				{
-					aucy();
+					CalculateTotals();
 					// AcceptChanges after recalculating, so computed values do not count as
 					// unsaved changes.
 					atro.Table.AcceptChanges();
@@ -670,7 +670,7 @@ namespace LorveNia
 			atsq = true;
 			if (atsp)
 			{
-				aucy();
+				CalculateTotals();
 			}
 		}
 
@@ -720,7 +720,7 @@ namespace LorveNia
 			return result;
 		}
 
-		private void aucy()
+		private void CalculateTotals()
 		{
 			string item = "";
 			// If the first row has an empty item, nothing is recalculated and all totals keep

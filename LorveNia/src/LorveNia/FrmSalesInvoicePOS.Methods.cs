@@ -14,7 +14,7 @@ namespace LorveNia
 
 		// The steps of the save, cancel and delete (.SaveDetails) under the names it calls them.
 		private void beginEdit() { this.EditRecord(); }
-		private void calculateTotal() { this.aucy(); }
+		private void calculateTotal() { this.CalculateTotals(); }
 		private void clear(bool enabled) { this.augf(enabled); }
 		private void clearCtrl() { this.ClearTotals(); }
 		private void retrieve(string invoiceNo) { this.LoadInvoice(invoiceNo); }
@@ -28,8 +28,8 @@ namespace LorveNia
 		private void updateStockTrans(double qty, double promoQty, string location, string stockCode) { this.sb_SaveSummary(qty, promoQty, location, stockCode); }
 
 		// The header steps of .Payment and .Revenue under their names.
-		private void RecalculateTotal() { this.aucy(); }
-		private void UpdateTotal() { this.aucy(); }
+		private void RecalculateTotal() { this.CalculateTotals(); }
+		private void UpdateTotal() { this.CalculateTotals(); }
 		private void NewInvoice() { this.NewRecord(); }
 		private void ResetControls() { this.ClearTotals(); }
 		private void EditingModeInv() { this.EditRecord(); }

@@ -501,7 +501,7 @@ namespace LorveNia
             // The grid is detached while rows are rewritten, and reattached before any return
             // below.
             gcDetail.DataSource = null;
-            aucy();
+            CalculateTotals();
             int iPos = this.BindingContext[atvq].Position;
             atvq[iPos][bv.axad(33350)] = atte;
             atvq[iPos][bv.axad(57324)] = DateTime.Now;

@@ -415,7 +415,7 @@ namespace LorveNia
             // The grid is detached while rows are written and reattached to atro after the
             // connection closes.
             this.gcDetail.DataSource = null;
-            aucy();
+            CalculateTotals();
             int i_row = this.BindingContext[this.atvq].Position;
             // Totals, the modify time and the user are written into the header row before atrp is
             // taken from it, so the insert or update sends these values.
