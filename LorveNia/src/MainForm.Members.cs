@@ -3,27 +3,27 @@ using DevExpress.XtraBars.Ribbon;
 
 /// <summary>
 /// Members of MainForm that its pieces use and no piece declares. The ribbon items and groups below are
-/// in no InitializeComponent (MainForm.2.cs builds another ribbon): each is created here, not placed
+/// in no InitializeComponent (MainForm.Designer.cs builds another ribbon): each is created here, not placed
 /// on the ribbon, so the rights and tool-tip code that sets their Visibility, SuperTip and Visible finds
-/// an item. The screens' handlers use the items that MainForm.2.cs wires to them.
+/// an item. The screens' handlers use the items that MainForm.Designer.cs wires to them.
 /// </summary>
 public partial class MainForm
 {
-    /// <summary>Rights read by ApplyMenuPermissions (MainForm.6.cs); ApplyModeMenuState (MainForm.9.cs) uses them.</summary>
+    /// <summary>Rights read by ApplyMenuPermissions (MainForm.Permissions.cs); ApplyModeMenuState (MainForm.ModeMenu.cs) uses them.</summary>
     private bool AllowOption1, AllowOption2, AllowOption3, AllowOption4, AllowOption5;
     /// <summary>The view chosen by SwitchToViewOne/SwitchToViewTwo (saved by SaveSetting) and its title.</summary>
     private string ViewSetting, ViewTitle;
-    /// <summary>Code and description lists that LoadAllTables (MainForm.5.cs) fills.</summary>
+    /// <summary>Code and description lists that LoadAllTables (MainForm.Tables.cs) fills.</summary>
     private System.Collections.ArrayList ekem = new System.Collections.ArrayList(), eken = new System.Collections.ArrayList();
-    /// <summary>SyncResourceFile (MainForm.5.cs): the database sits next to the program, no file is asked for.</summary>
+    /// <summary>SyncResourceFile (MainForm.Tables.cs): the database sits next to the program, no file is asked for.</summary>
     private bool ekin;
-    /// <summary>The group that BuildGroupToolTips (MainForm.20.cs) gives a tip; MainForm.cs declares the others.</summary>
+    /// <summary>The group that BuildGroupToolTips (MainForm.ItemTips.cs) gives a tip; MainForm.cs declares the others.</summary>
     private RibbonPageGroup RibbonGroup09 = new RibbonPageGroup();
-    /// <summary>Set by HandleFormLoad (MainForm.4.cs) from the string table and the parameter table.</summary>
+    /// <summary>Set by HandleFormLoad (MainForm.Load.cs) from the string table and the parameter table.</summary>
     private string FormatPattern1, FormatPattern2, FormatPattern3, FormatPattern4, FormatPattern5;
     private int SecondaryLimit, ItemParam;
     private bool ParamFlag;
-    /// <summary>The back colour HandleFormLoad keeps; ApplyModeMenuState (MainForm.9.cs) compares the current one with it.</summary>
+    /// <summary>The back colour HandleFormLoad keeps; ApplyModeMenuState (MainForm.ModeMenu.cs) compares the current one with it.</summary>
     private System.Drawing.Color FormBackColor;
     /// <summary>Views of the key, secondary key and auxiliary tables that HandleFormLoad builds.</summary>
     private System.Data.DataView KeyView, SecondaryKeyView, AuxView;
@@ -33,7 +33,7 @@ public partial class MainForm
         EditionStyleItem = new BarButtonItem();
     private BarCheckItem OptionCheckItem = new BarCheckItem();
     private System.Windows.Forms.Control EmbeddedHiddenControl = new System.Windows.Forms.Panel();
-    /// <summary>ApplyModeMenuState (MainForm.9.cs): it clears menuRefreshPending and sets these items by mode.</summary>
+    /// <summary>ApplyModeMenuState (MainForm.ModeMenu.cs): it clears menuRefreshPending and sets these items by mode.</summary>
     private bool menuRefreshPending;
     private BarButtonItem barButtonItem19 = new BarButtonItem(), barButtonItem20 = new BarButtonItem(),
         barButtonItem21 = new BarButtonItem(), barButtonItem22 = new BarButtonItem(),
@@ -90,7 +90,7 @@ public partial class MainForm
         toolbarButton27 = new BarButtonItem();
     private BarButtonItem eknd = new BarButtonItem(), ekng = new BarButtonItem(), ekny = new BarButtonItem(),
         eknz = new BarButtonItem();
-    /// <summary>Items that EnableBarItem (MainForm.8.cs) turns on.</summary>
+    /// <summary>Items that EnableBarItem (MainForm.EnableCommands.cs) turns on.</summary>
     private BarButtonItem barItem01 = new BarButtonItem(), barItem02 = new BarButtonItem(),
         barItem03 = new BarButtonItem(), barItem04 = new BarButtonItem(), barItem05 = new BarButtonItem(),
         barItem06 = new BarButtonItem(), barItem07 = new BarButtonItem(), barItem08 = new BarButtonItem(),
@@ -104,7 +104,7 @@ public partial class MainForm
         barItem30 = new BarButtonItem(), barItem31 = new BarButtonItem(), barItem32 = new BarButtonItem(),
         barItem33 = new BarButtonItem(), barItem34 = new BarButtonItem(), barItem35 = new BarButtonItem(),
         barItem36 = new BarButtonItem(), barItem37 = new BarButtonItem();
-    /// <summary>Items that AssignFirstToolTips and AssignSecondToolTips (MainForm.16.cs) give tips.</summary>
+    /// <summary>Items that AssignFirstToolTips and AssignSecondToolTips (MainForm.CommandTips.cs) give tips.</summary>
     private BarButtonItem ekoa = new BarButtonItem(), ekob = new BarButtonItem(), ekoc = new BarButtonItem(),
         ekod = new BarButtonItem(), ekoe = new BarButtonItem(), ekof = new BarButtonItem(), ekog = new BarButtonItem(),
         ekoh = new BarButtonItem(), ekoi = new BarButtonItem(), ekoj = new BarButtonItem(), ekok = new BarButtonItem(),

@@ -3,7 +3,7 @@ using System.Data.Odbc;
 using System.Drawing;
 using System.Windows.Forms;
 
-// The dialogs and helpers below are used by MainForm (MainForm.4.cs, .5.cs, .10.cs, .11.cs) and
+// The dialogs and helpers below are used by MainForm (MainForm.Load.cs, .Tables.cs, .MenuClicks.cs, .TabbedForms.cs) and
 // RecordGridForm and are in no file of the first commit. Each is written from its callers with plain
 // controls: their captions are hidden strings (empty here), and what the callers do not show is not there.
 
@@ -46,7 +46,7 @@ public class PlainDialog : Form
 
 /// <summary>
 /// Builds MainForm.Address, the ODBC connection string of ConnectionPrimary, from the data source, the
-/// database, the user and the password that the dialogs and the registry set (MainForm.4.cs reruns it
+/// database, the user and the password that the dialogs and the registry set (MainForm.Load.cs reruns it
 /// after a lookup changes them).
 /// </summary>
 public class ConfigLoader
@@ -61,20 +61,20 @@ public class ConfigLoader
         MainForm.Address = b.ConnectionString;
     }
 
-    /// <summary>Called after the settings file changed (MainForm.5.cs): the connection string is built again.</summary>
+    /// <summary>Called after the settings file changed (MainForm.Tables.cs): the connection string is built again.</summary>
     public void LoadConfig()
     {
         Load();
     }
 }
 
-/// <summary>Constructed once at start for its side effects (MainForm.4.cs); what it set up is in no file.</summary>
+/// <summary>Constructed once at start for its side effects (MainForm.Load.cs); what it set up is in no file.</summary>
 public class DataInitializer
 {
 }
 
 /// <summary>
-/// The connection dialog of the start (MainForm.4.cs, .10.cs): data source, database, user and password.
+/// The connection dialog of the start (MainForm.Load.cs, .MenuClicks.cs): data source, database, user and password.
 /// OK keeps them in MainForm's settings and sets IsDirty so the start goes on; Cancel clears IsDirty.
 /// checkBox1 to checkBox3 are its three connection options (the callers hide the second and third).
 /// </summary>
@@ -113,7 +113,7 @@ public class SearchDialog : PlainDialog
 }
 
 /// <summary>
-/// The log-in dialog (MainForm.4.cs, .10.cs): IsDirty is cleared before it and only a log-in sets it back.
+/// The log-in dialog (MainForm.Load.cs, .MenuClicks.cs): IsDirty is cleared before it and only a log-in sets it back.
 /// OK logs in by opening a connection to the database with the user and password typed; a refused
 /// log-in shows the server's message and the dialog stays open.
 /// </summary>
@@ -149,13 +149,13 @@ public class ConfirmDialog : PlainDialog
     }
 }
 
-/// <summary>Shown at start when the settings row says the program is not set up yet (MainForm.5.cs).</summary>
+/// <summary>Shown at start when the settings row says the program is not set up yet (MainForm.Tables.cs).</summary>
 public class SetupDialog : PlainDialog
 {
 }
 
 /// <summary>
-/// Chooses the value that becomes the second view's caption and filters the group menu (MainForm.11.cs):
+/// Chooses the value that becomes the second view's caption and filters the group menu (MainForm.TabbedForms.cs):
 /// OK stores it in the settings under the key the caller reads.
 /// </summary>
 public class SelectionDialog : PlainDialog

@@ -1,4 +1,4 @@
-// The screens below are opened by MainForm's handlers (MainForm.9.cs to MainForm.14.cs: new X(), MdiParent,
+// The screens below are opened by MainForm's handlers (MainForm.ModeMenu.cs, .MenuClicks.cs, .TabbedForms.cs, .ChildTabs.cs, .ChildViews.cs and .SkinGallery.cs: new X(), MdiParent,
 // OwnerTabs, OwnerTabPage, Show or ShowDialog) and are in no file of the first commit. Each plain window
 // stands for one of them: an empty BaseForm that MainForm can open, tab and close; the screen's own
 // controls and work are not there.
