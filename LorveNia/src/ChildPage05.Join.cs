@@ -1,8 +1,8 @@
 using System;
 
 /// <summary>
-/// ChildPage05's pieces come from two decompiles: the designer (ChildPage05.2), the load
-/// (ChildPage05.Designer) and the loaders of ChildPage05.8 name the form's objects and methods with
+/// ChildPage05's pieces come from two decompiles: the designer (ChildPage05.Layout.Designer), the load
+/// (ChildPage05.Designer) and the loaders of ChildPage05.Loaders name the form's objects and methods with
 /// short names, the other pieces with the word names that ChildPage05.cs declares. These join the
 /// two: each short name is the declared member of the same type and the same place in the
 /// declarations, or of the same use (the commands by the parameters PrepareCommands gives them, the
@@ -39,13 +39,13 @@ public partial class ChildPage05 : BaseForm
 	private System.Data.DataView dgpi { get => selectedItemsView; set => selectedItemsView = value; }
 	private AmountTextBox2 dgpo { get => toTextBox; set => toTextBox = value; }
 	private AmountTextBox2 dgpp { get => fromTextBox; set => fromTextBox = value; }
-	// RefreshReport (ChildPage05.7) and LoadStockBalances do the same steps on the report table
+	// RefreshReport (ChildPage05.ReportRefresh) and LoadStockBalances do the same steps on the report table
 	// (reportView), the item codes (referenceView) and the opening rows (sourceView).
 	private System.Data.DataView dgpr { get => referenceView; set => referenceView = value; }
 	private System.Data.DataView dgps { get => reportView; set => reportView = value; }
 	private System.Data.DataView dgpt { get => sourceView; set => sourceView = value; }
 
-	// The designer wires these handlers under the names the other decompile gives ChildPage05.8's.
+	// The designer wires these handlers under the names the other decompile gives ChildPage05.Loaders'.
 	private void ToggleItemTypeEnabled(object sender, EventArgs e) { CheckBox1_CheckedChanged(sender, e); }
 	private void RefreshClick(object sender, EventArgs e) { RefreshButton_Click(sender, e); }
 
