@@ -6,7 +6,7 @@ using DevExpress.XtraGrid.Columns;
 
 /// <summary>
 /// CodeEntryForm's designer code, which no file holds: the creation of the controls and components
-/// that its constructor and its fee posting (CodeEntryForm.2) use (their layout and captions are in
+/// that its constructor and its fee posting (CodeEntryForm.FeePosting) use (their layout and captions are in
 /// no file); the objects that the fee posting names and no file declares; and its caption step,
 /// position handlers and error step.
 /// </summary>
