@@ -2,13 +2,13 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
 
 /// <summary>
-/// AccountsForm's designer code, which no file holds (cvyl, which the constructor calls first):
+/// AccountsForm's designer code, which no file holds (InitializeComponent, which the constructor calls first):
 /// the creation of the controls and components that its constructor and handlers use (their
 /// layout and captions are in no file), and its caption step and position handlers.
 /// </summary>
 public partial class AccountsForm : BaseForm
 {
-	private void cvyl()
+	private void InitializeComponent()
 	{
 		this.components = new System.ComponentModel.Container();
 		this.helpProvider1 = new HelpProvider();
@@ -70,23 +70,23 @@ public partial class AccountsForm : BaseForm
 	/// hidden strings whose ids no file shows, so only its last part is done: the controls' layout
 	/// recorded for the language.
 	/// </summary>
-	private void cvyn()
+	private void ApplyLocalizedText()
 	{
 		amountFormatter.ApplyLanguageLayout(this, initialWidth, initialHeight);
 	}
 
 	// The current rows of the other views, kept as dataView1_PositionChanged keeps mainViewPosition.
-	private void cvzc(object e, System.EventArgs m)
+	private void dataView2_PositionChanged(object e, System.EventArgs m)
 	{
 		int1 = BindingContext[dataView2].Position;
 	}
 
-	private void cvzd(object e, System.EventArgs m)
+	private void dataView4_PositionChanged(object e, System.EventArgs m)
 	{
 		int2 = BindingContext[dataView4].Position;
 	}
 
-	private void cvze(object e, System.EventArgs m)
+	private void dataView5_PositionChanged(object e, System.EventArgs m)
 	{
 		int3 = BindingContext[dataView5].Position;
 	}

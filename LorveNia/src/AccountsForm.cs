@@ -238,7 +238,7 @@ public partial class AccountsForm : BaseForm {
         // This call must come first. tabControl1, commonData, the grid columns and helpProvider1
         // have no field initializers, so everything below reads them only after this call has
         // assigned them.
-        cvyl();
+        InitializeComponent();
 
         if (MainForm.UseCache) {
             RightToLeftLayout = true;
@@ -257,7 +257,7 @@ public partial class AccountsForm : BaseForm {
         viewKind = MainForm.LastViewKind;
 
         toolTip = new ToolTip();
-        cvyn();
+        ApplyLocalizedText();
 
         BackColor = MainForm.ControlDarkColor;
 
@@ -271,9 +271,9 @@ public partial class AccountsForm : BaseForm {
         // Each BindingContext lookup returns the currency manager for that exact data source. A
         // handler attached here fires only when a control bound through the same view moves its
         // position. Binding a control to a different source object would bypass these handlers.
-        BindingContext[dataView2].PositionChanged += new System.EventHandler(cvzc);
-        BindingContext[dataView4].PositionChanged += new System.EventHandler(cvzd);
-        BindingContext[dataView5].PositionChanged += new System.EventHandler(cvze);
+        BindingContext[dataView2].PositionChanged += new System.EventHandler(dataView2_PositionChanged);
+        BindingContext[dataView4].PositionChanged += new System.EventHandler(dataView4_PositionChanged);
+        BindingContext[dataView5].PositionChanged += new System.EventHandler(dataView5_PositionChanged);
         BindingContext[dataView1].PositionChanged += new System.EventHandler(dataView1_PositionChanged);
     }
 
