@@ -258,7 +258,7 @@ public partial class AccountReportForm : BaseForm
     /// <summary>The provider factory of MainForm's connection, which makes the report's own connection and command.</summary>
     private System.Data.Common.DbProviderFactory dbFactory = MainForm.ProviderFactory;
     /// <summary>The codes (CodeTable), found by their code as LoadReportData sorts them.</summary>
-    private DataView cybs { get { return reportData.CodeTable.DefaultView; } }
+    private DataView codeTableView { get { return reportData.CodeTable.DefaultView; } }
     /// <summary>The grid views, each shown in a grid of its own.</summary>
     private GridView[] gridViews;
     private Timer refreshTimer;

@@ -37,12 +37,12 @@ public partial class AccountReportForm : BaseForm
         // on it being open has to reopen it.
         MainForm.ConnectionPrimary.Close();
         hasPendingChanges = false;
-        cyls(MenuCommands.ViewMode.Nuevo);
+        ApplyViewMode(MenuCommands.ViewMode.Nuevo);
     }
 
     private void RefreshDetails(object sender, EventArgs e)
     {
-        cyse();
+        ShowWaitCursor();
         if (headerView.Count == 0)
             return;
         //busco la cantidad y el % y el valor en los pedidos
@@ -60,18 +60,18 @@ public partial class AccountReportForm : BaseForm
         int idpos = -1;
         for (int a = 0; a < detailView.Count; a++)
         {
-            idpos = cybs.Find(detailView[a][StringTable.Lookup(29260)]);
+            idpos = codeTableView.Find(detailView[a][StringTable.Lookup(29260)]);
             // A detail line counts as matched only when its order is found and the ordered
             // quantity is not empty. A single unmatched line clears bandoc and keeps saving
             // disabled.
-            if (idpos != -1 && !String.IsNullOrEmpty(cybs[idpos][StringTable.Lookup(162380)].ToString()))
+            if (idpos != -1 && !String.IsNullOrEmpty(codeTableView[idpos][StringTable.Lookup(162380)].ToString()))
             {
                 // cantidad pedida
-                detailView[a][StringTable.Lookup(162380)] = cybs[idpos][StringTable.Lookup(162380)];
+                detailView[a][StringTable.Lookup(162380)] = codeTableView[idpos][StringTable.Lookup(162380)];
                 // porcentaje
-                detailView[a][StringTable.Lookup(162391)] = cybs[idpos][StringTable.Lookup(162391)];
+                detailView[a][StringTable.Lookup(162391)] = codeTableView[idpos][StringTable.Lookup(162391)];
                 // precio de venta
-                detailView[a][StringTable.Lookup(226295)] = cybs[idpos][StringTable.Lookup(226295)];
+                detailView[a][StringTable.Lookup(226295)] = codeTableView[idpos][StringTable.Lookup(226295)];
             }
             else bandoc = false;
         }
@@ -80,12 +80,12 @@ public partial class AccountReportForm : BaseForm
         else
             saveButton.Enabled = false;
         gridControl.DataSource = detailView;
-        cymi();
+        RestoreCursor();
     }
 
     private void ExportSelected(object sender, EventArgs e)
     {
-        cyse();
+        ShowWaitCursor();
         // segun el tipo de archivo a exportar
         if (exportModeBox.Text == StringTable.Lookup(722353))
         {

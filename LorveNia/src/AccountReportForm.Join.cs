@@ -17,12 +17,6 @@ public partial class AccountReportForm : BaseForm
 		SetViewMode(mode);
 	}
 
-	/// <summary>SaveChanges' name for ApplyViewMode.</summary>
-	private void cyls(MenuCommands.ViewMode mode)
-	{
-		ApplyViewMode(mode);
-	}
-
 	/// <summary>Shows a mode in MainForm's toolbar, as the other screens do.</summary>
 	private void SetViewMode(MenuCommands.ViewMode mode)
 	{
@@ -189,12 +183,12 @@ public partial class AccountReportForm : BaseForm
 	}
 
 	/// <summary>The start and end of a step that takes a while (the wait cursor).</summary>
-	private void cyse()
+	private void ShowWaitCursor()
 	{
 		Cursor.Current = Cursors.WaitCursor;
 	}
 
-	private void cymi()
+	private void RestoreCursor()
 	{
 		Cursor.Current = Cursors.Default;
 	}
