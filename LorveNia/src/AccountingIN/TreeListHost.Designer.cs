@@ -14,7 +14,7 @@ namespace AccountingIN
 	{
 		private System.ComponentModel.IContainer components;
 		private TreeList treeList1;
-		/// <summary>Set by efoi: the form was maximized when the last delayed show started.</summary>
+		/// <summary>Set by ShowTreeListLater: the form was maximized when the last delayed show started.</summary>
 		private bool showPending;
 
 		public TreeListHost()
@@ -80,7 +80,7 @@ namespace AccountingIN
 		}
 
 		/// <summary>Runs off the UI thread: waits for the move to settle, then shows the tree list.</summary>
-		private void efoi(bool enabled)
+		private void ShowTreeListLater(bool enabled)
 		{
 			Thread.Sleep(200);
 			this.showPending = enabled;

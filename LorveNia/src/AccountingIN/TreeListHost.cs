@@ -10,7 +10,7 @@ namespace AccountingIN
 		{
 			internal void Apply()
 			{
-				this.Owner.efoi(this.Enabled);
+				this.Owner.ShowTreeListLater(this.Enabled);
 			}
 		}
 	}
