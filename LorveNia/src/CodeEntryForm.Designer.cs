@@ -13,17 +13,16 @@ using DevExpress.XtraGrid.Columns;
 public partial class CodeEntryForm : BaseForm
 {
 	// The fee posting's objects. The commands' SQL and parameters are in no file.
-	private System.Data.DataView djtm;
-	private System.Data.DataView djtt;
-	private OdbcCommand djlx = new OdbcCommand();
-	private OdbcCommand djlz = new OdbcCommand();
-	private OdbcCommand djmg = new OdbcCommand();
-	private ArrayList djub = new ArrayList();
-	private string djol = "";
-	private string djom = "";
-	/// <summary>The posting writes while this is set; djxc clears it when a write fails.</summary>
-	private bool djmz = true;
-	private AmountFormatter djmq { get => amountFormatter; set => amountFormatter = value; }
+	private System.Data.DataView claimsView;
+	private System.Data.DataView journalView;
+	private OdbcCommand claimUpdateCommand = new OdbcCommand();
+	private OdbcCommand closingInsertCommand = new OdbcCommand();
+	private OdbcCommand journalInsertCommand = new OdbcCommand();
+	private ArrayList feeAccounts = new ArrayList();
+	private string creditAccount = "";
+	private string blankFeeAccount = "";
+	/// <summary>The posting writes while this is set; HandleWriteError clears it when a write fails.</summary>
+	private bool writeEnabled = true;
 
 	private void InitializeComponent()
 	{
@@ -41,8 +40,8 @@ public partial class CodeEntryForm : BaseForm
 		this.dateTimePicker2 = new DateTimePicker();
 		this.dataView2 = new System.Data.DataView();
 		this.dataView3 = new System.Data.DataView();
-		this.djtm = new System.Data.DataView();
-		this.djtt = new System.Data.DataView();
+		this.claimsView = new System.Data.DataView();
+		this.journalView = new System.Data.DataView();
 		this.gridColumn11 = new GridColumn();
 		this.gridColumn17 = new GridColumn();
 		this.gridColumn32 = new GridColumn();
@@ -121,20 +120,20 @@ public partial class CodeEntryForm : BaseForm
 	/// shows, so only its last part is done: the list the screen moves through (the claims that the
 	/// fee posting works through) and the controls' layout recorded for the language.
 	/// </summary>
-	private void djuf()
+	private void ApplyLocalizedText()
 	{
-		currentView = djtm;
+		currentView = claimsView;
 		amountFormatter.ApplyLanguageLayout(this, initialWidth, initialHeight);
 	}
 
 	/// <summary>Keeps number1 equal to the current row of dataView2, as OnCurrentViewPositionChanged does for currentView.</summary>
-	private void djvh(object sender, EventArgs e)
+	private void OnDataView2PositionChanged(object sender, EventArgs e)
 	{
 		number1 = this.BindingContext[dataView2].Position;
 	}
 
 	/// <summary>Keeps number2 equal to the current row of dataView3.</summary>
-	private void djvi(object sender, EventArgs e)
+	private void OnDataView3PositionChanged(object sender, EventArgs e)
 	{
 		number2 = this.BindingContext[dataView3].Position;
 	}
@@ -143,9 +142,9 @@ public partial class CodeEntryForm : BaseForm
 	/// A failed write of the posting: the shared transaction is rolled back and no further row is
 	/// written (as ChildPage05's HandleTransactionError does).
 	/// </summary>
-	private void djxc(string message)
+	private void HandleWriteError(string message)
 	{
-		djmz = false;
+		writeEnabled = false;
 		try
 		{
 			MainForm.Transaction.Rollback();

@@ -11,7 +11,7 @@ public partial class CodeEntryForm : BaseForm
     {
         try
         {
-            djtt.Table.Clear();
+            journalView.Table.Clear();
         }
         catch{}
         
@@ -24,67 +24,67 @@ public partial class CodeEntryForm : BaseForm
         double sumpay=0;
         double thepay = 0;
         int row = -1;
-        djub.Clear();
-        MainForm.FillDistinctValues(djtm, "FEE", djub);
+        feeAccounts.Clear();
+        MainForm.FillDistinctValues(claimsView, "FEE", feeAccounts);
         // Computes the credit side as the sum of INVPAY over every loaded claim, before any row
         // filter is set. Compute returns DBNull on an empty table, and Parse then throws on the
         // empty string.
-        totalpay = Double.Parse(djtm.Table.Compute("SUM(INVPAY)", "").ToString());
+        totalpay = Double.Parse(claimsView.Table.Compute("SUM(INVPAY)", "").ToString());
         
         // The first journal row is the single credit line for the whole total. The debit lines
         // added below split that same amount by FEE account, so debits and credits balance.
-        this.BindingContext[djtt].AddNew();
-        row = this.BindingContext[djtt].Position;
-        djtt[row]["COMCODE"] = MainForm.CompanyCode;
-        djtt[row]["POSTTYPE"] = "A";
-        djtt[row]["ACCNO"] = djol;
-        djtt[row]["ACCNA"] = MainForm.LookupSecondaryString(djol);
-        djtt[row]["CUSTNO"] = "";
-        djtt[row]["POSTDATE"] = docdate;
-        djtt[row]["MELLA"] = szitemname;
-        djtt[row]["MDEBI"] = 0;
-        djtt[row]["MCRED"] = totalpay;
-        djtt[row]["ITEMCODE"] = szitemcode;
-        djtt[row]["TYP"] = "";
-        djtt[row].EndEdit();
+        this.BindingContext[journalView].AddNew();
+        row = this.BindingContext[journalView].Position;
+        journalView[row]["COMCODE"] = MainForm.CompanyCode;
+        journalView[row]["POSTTYPE"] = "A";
+        journalView[row]["ACCNO"] = creditAccount;
+        journalView[row]["ACCNA"] = MainForm.LookupSecondaryString(creditAccount);
+        journalView[row]["CUSTNO"] = "";
+        journalView[row]["POSTDATE"] = docdate;
+        journalView[row]["MELLA"] = szitemname;
+        journalView[row]["MDEBI"] = 0;
+        journalView[row]["MCRED"] = totalpay;
+        journalView[row]["ITEMCODE"] = szitemcode;
+        journalView[row]["TYP"] = "";
+        journalView[row].EndEdit();
         
         // Adds one debit row for each distinct FEE value that FillDistinctValues collected.
         // Example: claims with INVPAY 100 and 50 under FEE A and 30 under FEE B give a credit of
         // 180 and debits of 150 and 30.
-        for(int j=0; j< djub.Count; j++)
+        for(int j=0; j< feeAccounts.Count; j++)
         {
-            sztemp = djub[j].ToString();
-            // A blank FEE value is posted to the djom account instead. The filter below matches
-            // the original FEE value, so claims whose FEE is empty are summed under djom.
+            sztemp = feeAccounts[j].ToString();
+            // A blank FEE value is posted to the blankFeeAccount account instead. The filter below matches
+            // the original FEE value, so claims whose FEE is empty are summed under blankFeeAccount.
             if(string.IsNullOrEmpty(sztemp))
             {
-                sztemp = djom;
+                sztemp = blankFeeAccount;
             }
             // The filter is built by plain concatenation, so a FEE value that contains a quote
             // would break the expression.
-            szitemserial = "ISNULL(FEE, '') = '" + djub[j].ToString() + "'";                
-            djtm.RowFilter = szitemserial;
-            thepay = Double.Parse(djtm.Table.Compute("SUM(INVPAY)", szitemserial).ToString());     
+            szitemserial = "ISNULL(FEE, '') = '" + feeAccounts[j].ToString() + "'";                
+            claimsView.RowFilter = szitemserial;
+            thepay = Double.Parse(claimsView.Table.Compute("SUM(INVPAY)", szitemserial).ToString());     
             sumpay = sumpay + thepay;      
             
-            this.BindingContext[djtt].AddNew();
-            row = this.BindingContext[djtt].Position; 
-            djtt[row]["COMCODE"] = MainForm.CompanyCode;
-            djtt[row]["POSTTYPE"] = "A";
-            djtt[row]["ACCNO"] = sztemp;
-            djtt[row]["ACCNA"] = MainForm.LookupSecondaryString(sztemp);
-            djtt[row]["CUSTNO"] = "";
-            djtt[row]["POSTDATE"] = docdate;
-            djtt[row]["MELLA"] = szitemname;                           
-            djtt[row]["MDEBI"] = thepay;
-            djtt[row]["MCRED"] = 0;          
-            djtt[row]["ITEMCODE"] = szitemcode;
-            djtt[row]["TYP"] = "";
-            djtt[row].EndEdit();
+            this.BindingContext[journalView].AddNew();
+            row = this.BindingContext[journalView].Position; 
+            journalView[row]["COMCODE"] = MainForm.CompanyCode;
+            journalView[row]["POSTTYPE"] = "A";
+            journalView[row]["ACCNO"] = sztemp;
+            journalView[row]["ACCNA"] = MainForm.LookupSecondaryString(sztemp);
+            journalView[row]["CUSTNO"] = "";
+            journalView[row]["POSTDATE"] = docdate;
+            journalView[row]["MELLA"] = szitemname;                           
+            journalView[row]["MDEBI"] = thepay;
+            journalView[row]["MCRED"] = 0;          
+            journalView[row]["ITEMCODE"] = szitemcode;
+            journalView[row]["TYP"] = "";
+            journalView[row].EndEdit();
         }	
         // Clears the filter so that SaveToDatabase walks every claim row rather than only the last
         // fee group.
-        djtm.RowFilter = "";
+        claimsView.RowFilter = "";
     }
 
     //db저장
@@ -92,123 +92,123 @@ public partial class CodeEntryForm : BaseForm
     {
         // All three commands share the main form's transaction, so the claim, closing and journal
         // rows commit or roll back together.
-        djlx.Transaction = MainForm.Transaction;
-        djmg.Transaction = MainForm.Transaction;
-        djlz.Transaction = MainForm.Transaction;
-        // For each claim, writes the claim marked as closed (djlx) and then its closing record
-        // (djlz). Both use the same SN start time as the journal rows.
-        for(int i=0; i < djtm.Count; i++)
+        claimUpdateCommand.Transaction = MainForm.Transaction;
+        journalInsertCommand.Transaction = MainForm.Transaction;
+        closingInsertCommand.Transaction = MainForm.Transaction;
+        // For each claim, writes the claim marked as closed (claimUpdateCommand) and then its closing record
+        // (closingInsertCommand). Both use the same SN start time as the journal rows.
+        for(int i=0; i < claimsView.Count; i++)
         {
-            djlx.Parameters["COMCODE"].Value = MainForm.CompanyCode;
-            djlx.Parameters["CLOSED"].Value = true;
-            djlx.Parameters["INCCLMNO"].Value = djtm[i]["INCCLMNO"];                    
-            djlx.Parameters["CUSTNO"].Value = djtm[i]["CUSTNO"];
-            djlx.Parameters["INCSEX"].Value = djtm[i]["INCSEX"];
-            djlx.Parameters["INCBIRTH"].Value = djtm[i]["INCBIRTH"];
-            djlx.Parameters["HOSPDT"].Value = djtm[i]["HOSPDT"];
-            djlx.Parameters["HOSPCD"].Value = djtm[i]["HOSPCD"];
-            djlx.Parameters["FEE"].Value = djtm[i]["FEE"];
-            djlx.Parameters["ETC"].Value = djtm[i]["ETC"];                    
-            djlx.Parameters["INVPAY"].Value = djtm[i]["INVPAY"];
-            djlx.Parameters["CLAMPAY"].Value = djtm[i]["CLAMPAY"];
-            djlx.Parameters["CLAMPAY2"].Value = djtm[i]["CLAMPAY2"];
-            djlx.Parameters["CLAMPAY3"].Value = djtm[i]["CLAMPAY3"];
-            djlx.Parameters["INCPAY"].Value =  true;
-            djlx.Parameters["CLAMDDT"].Value = djtm[i]["CLAMDDT"];
-            djlx.Parameters["INCCLMCD"].Value = djtm[i]["INCCLMCD"];
-            djlx.Parameters["TYP"].Value = djtm[i]["TYP"];
+            claimUpdateCommand.Parameters["COMCODE"].Value = MainForm.CompanyCode;
+            claimUpdateCommand.Parameters["CLOSED"].Value = true;
+            claimUpdateCommand.Parameters["INCCLMNO"].Value = claimsView[i]["INCCLMNO"];                    
+            claimUpdateCommand.Parameters["CUSTNO"].Value = claimsView[i]["CUSTNO"];
+            claimUpdateCommand.Parameters["INCSEX"].Value = claimsView[i]["INCSEX"];
+            claimUpdateCommand.Parameters["INCBIRTH"].Value = claimsView[i]["INCBIRTH"];
+            claimUpdateCommand.Parameters["HOSPDT"].Value = claimsView[i]["HOSPDT"];
+            claimUpdateCommand.Parameters["HOSPCD"].Value = claimsView[i]["HOSPCD"];
+            claimUpdateCommand.Parameters["FEE"].Value = claimsView[i]["FEE"];
+            claimUpdateCommand.Parameters["ETC"].Value = claimsView[i]["ETC"];                    
+            claimUpdateCommand.Parameters["INVPAY"].Value = claimsView[i]["INVPAY"];
+            claimUpdateCommand.Parameters["CLAMPAY"].Value = claimsView[i]["CLAMPAY"];
+            claimUpdateCommand.Parameters["CLAMPAY2"].Value = claimsView[i]["CLAMPAY2"];
+            claimUpdateCommand.Parameters["CLAMPAY3"].Value = claimsView[i]["CLAMPAY3"];
+            claimUpdateCommand.Parameters["INCPAY"].Value =  true;
+            claimUpdateCommand.Parameters["CLAMDDT"].Value = claimsView[i]["CLAMDDT"];
+            claimUpdateCommand.Parameters["INCCLMCD"].Value = claimsView[i]["INCCLMCD"];
+            claimUpdateCommand.Parameters["TYP"].Value = claimsView[i]["TYP"];
             // INVPAY is assigned a second time with the same value.
-            djlx.Parameters["INVPAY"].Value = djtm[i]["INVPAY"];
-            djlx.Parameters["PNUM"].Value = djtm[i]["PNUM"];
-            djlx.Parameters["PDEPT"].Value = djtm[i]["PDEPT"];
-            djlx.Parameters["PCLMNO"].Value = djtm[i]["PCLMNO"];
-            djlx.Parameters["CAPA"].Value = djtm[i]["CAPA"];
-            djlx.Parameters["ADMIN"].Value = djtm[i]["ADMIN"];
-            djlx.Parameters["DISCNT"].Value = djtm[i]["DISCNT"];
-            djlx.Parameters["INCURE"].Value = djtm[i]["INCURE"];
-            djlx.Parameters["INCADD"].Value = djtm[i]["INCADD"];  
-            djlx.Parameters[StringTable.Lookup(26999)].Value = djtm[i][StringTable.Lookup(26999)];
-            djlx.Parameters[StringTable.Lookup(26947)].Value = djtm[i][StringTable.Lookup(26947)];
-            djlx.Parameters["FLAG"].Value = "N";
-            djlx.Parameters["INCREASE"].Value = djtm[i]["INCREASE"];
-            djlx.Parameters["INCREASE2"].Value = djtm[i]["INCREASE2"];
-            djlx.Parameters["INCREASE3"].Value = djtm[i]["INCREASE3"];  
-            djlx.Parameters["class_code3"].Value = djtm[i]["class_code3"];
-            djlx.Parameters["class_code2"].Value = djtm[i]["class_code2"];
-            djlx.Parameters["class_code1"].Value = djtm[i]["class_code1"];
-            djlx.Parameters["CAPA_CODE"].Value = djtm[i]["CAPA_CODE"];
-            djlx.Parameters["SN"].Value = MainForm.StartTime;
+            claimUpdateCommand.Parameters["INVPAY"].Value = claimsView[i]["INVPAY"];
+            claimUpdateCommand.Parameters["PNUM"].Value = claimsView[i]["PNUM"];
+            claimUpdateCommand.Parameters["PDEPT"].Value = claimsView[i]["PDEPT"];
+            claimUpdateCommand.Parameters["PCLMNO"].Value = claimsView[i]["PCLMNO"];
+            claimUpdateCommand.Parameters["CAPA"].Value = claimsView[i]["CAPA"];
+            claimUpdateCommand.Parameters["ADMIN"].Value = claimsView[i]["ADMIN"];
+            claimUpdateCommand.Parameters["DISCNT"].Value = claimsView[i]["DISCNT"];
+            claimUpdateCommand.Parameters["INCURE"].Value = claimsView[i]["INCURE"];
+            claimUpdateCommand.Parameters["INCADD"].Value = claimsView[i]["INCADD"];  
+            claimUpdateCommand.Parameters[StringTable.Lookup(26999)].Value = claimsView[i][StringTable.Lookup(26999)];
+            claimUpdateCommand.Parameters[StringTable.Lookup(26947)].Value = claimsView[i][StringTable.Lookup(26947)];
+            claimUpdateCommand.Parameters["FLAG"].Value = "N";
+            claimUpdateCommand.Parameters["INCREASE"].Value = claimsView[i]["INCREASE"];
+            claimUpdateCommand.Parameters["INCREASE2"].Value = claimsView[i]["INCREASE2"];
+            claimUpdateCommand.Parameters["INCREASE3"].Value = claimsView[i]["INCREASE3"];  
+            claimUpdateCommand.Parameters["class_code3"].Value = claimsView[i]["class_code3"];
+            claimUpdateCommand.Parameters["class_code2"].Value = claimsView[i]["class_code2"];
+            claimUpdateCommand.Parameters["class_code1"].Value = claimsView[i]["class_code1"];
+            claimUpdateCommand.Parameters["CAPA_CODE"].Value = claimsView[i]["CAPA_CODE"];
+            claimUpdateCommand.Parameters["SN"].Value = MainForm.StartTime;
             try
             {
-                // Commands run only while djmz is true; otherwise each loop only fills parameters.
-                if(djmz == true)
-                    djlx.ExecuteNonQuery();
+                // Commands run only while writeEnabled is true; otherwise each loop only fills parameters.
+                if(writeEnabled == true)
+                    claimUpdateCommand.ExecuteNonQuery();
             }
             catch(Exception ex)
             {
-                djxc(ex.Message);  
+                HandleWriteError(ex.Message);  
             }
     
-            djlz.Parameters["COMCODE"].Value = MainForm.CompanyCode;
+            closingInsertCommand.Parameters["COMCODE"].Value = MainForm.CompanyCode;
             // Several closing-record columns take claim fields under different names, e.g. CLMDATE
             // from ADMIN and INCSEX from DISCNT. Keep this mapping in step with the claim columns.
-            djlz.Parameters["INCOMEALL"].Value = djtm[i]["CLAMDDT"];
-            djlz.Parameters["INCOMECLM"].Value = djtm[i]["CLAMDDT"];
-            djlz.Parameters["INCOMEETC"].Value = djtm[i]["INCURE"];
-            djlz.Parameters["INSUREAMT"].Value = djtm[i]["CLAMDDT"];
-            djlz.Parameters["ORGCLMAMT"].Value = djtm[i]["class_code1"];
-            djlz.Parameters["INCCLMNO"].Value = djtm[i]["INCCLMNO"];
-            djlz.Parameters["ITEMCODE"].Value = "처리완료";
-            djlz.Parameters["PAYOK"].Value = true;
-            djlz.Parameters["INCPAY"].Value = true;
-            djlz.Parameters["DELCHK"].Value = false;
-            djlz.Parameters["CLMDATE"].Value = djtm[i]["ADMIN"];
-            djlz.Parameters["INCSEX"].Value = djtm[i]["DISCNT"];
-            djlz.Parameters["INCNAMK"].Value = djtm[i]["PNUM"];
-            djlz.Parameters["CUSTOMERNAME"].Value = djtm[i]["PNUM"];
-            djlz.Parameters["ACCDATE"].Value = dateTimePicker2.Value.Date;
-            djlz.Parameters["QTY"].Value = 0;
-            djlz.Parameters["PDEPT"].Value = System.DBNull.Value;
-            djlz.Parameters["impgubun"].Value = true;
-            djlz.Parameters["SOUGUBUN"].Value = MainForm.ekjn;
-            djlz.Parameters["SN"].Value = MainForm.StartTime;
+            closingInsertCommand.Parameters["INCOMEALL"].Value = claimsView[i]["CLAMDDT"];
+            closingInsertCommand.Parameters["INCOMECLM"].Value = claimsView[i]["CLAMDDT"];
+            closingInsertCommand.Parameters["INCOMEETC"].Value = claimsView[i]["INCURE"];
+            closingInsertCommand.Parameters["INSUREAMT"].Value = claimsView[i]["CLAMDDT"];
+            closingInsertCommand.Parameters["ORGCLMAMT"].Value = claimsView[i]["class_code1"];
+            closingInsertCommand.Parameters["INCCLMNO"].Value = claimsView[i]["INCCLMNO"];
+            closingInsertCommand.Parameters["ITEMCODE"].Value = "처리완료";
+            closingInsertCommand.Parameters["PAYOK"].Value = true;
+            closingInsertCommand.Parameters["INCPAY"].Value = true;
+            closingInsertCommand.Parameters["DELCHK"].Value = false;
+            closingInsertCommand.Parameters["CLMDATE"].Value = claimsView[i]["ADMIN"];
+            closingInsertCommand.Parameters["INCSEX"].Value = claimsView[i]["DISCNT"];
+            closingInsertCommand.Parameters["INCNAMK"].Value = claimsView[i]["PNUM"];
+            closingInsertCommand.Parameters["CUSTOMERNAME"].Value = claimsView[i]["PNUM"];
+            closingInsertCommand.Parameters["ACCDATE"].Value = dateTimePicker2.Value.Date;
+            closingInsertCommand.Parameters["QTY"].Value = 0;
+            closingInsertCommand.Parameters["PDEPT"].Value = System.DBNull.Value;
+            closingInsertCommand.Parameters["impgubun"].Value = true;
+            closingInsertCommand.Parameters["SOUGUBUN"].Value = MainForm.ekjn;
+            closingInsertCommand.Parameters["SN"].Value = MainForm.StartTime;
             try
             {
-                if(djmz == true)
+                if(writeEnabled == true)
                 {
-                    djlz.ExecuteNonQuery();
+                    closingInsertCommand.ExecuteNonQuery();
                 }
             }
             catch(Exception ex)
             {
-                djxc(ex.Message);  
+                HandleWriteError(ex.Message);  
             }
             
         }
         
         // Writes every journal row built by BuildFeeEntries, credit row first.
-        for(int i=0; i < djtt.Count; i++)
+        for(int i=0; i < journalView.Count; i++)
         {
-            djmg.Parameters["COMCODE"].Value = MainForm.CompanyCode;
-            djmg.Parameters["POSTTYPE"].Value = djtt[i].Row["POSTTYPE"];
-            djmg.Parameters["POSTDATE"].Value = djtt[i].Row["POSTDATE"];
-            djmg.Parameters["ACCNO"].Value = djtt[i].Row["ACCNO"];
-            djmg.Parameters["ACCNA"].Value = djtt[i].Row["ACCNA"];
-            djmg.Parameters["MELLA"].Value = djtt[i].Row["MELLA"];
-            djmg.Parameters["MDEBI"].Value = djtt[i].Row["MDEBI"];
-            djmg.Parameters["MCRED"].Value = djtt[i].Row["MCRED"];
-            djmg.Parameters["ITEMCODE"].Value = djtt[i].Row["ITEMCODE"];
-            djmg.Parameters["CUSTNO"].Value = djtt[i].Row["CUSTNO"];
-            djmg.Parameters["TYP"].Value = djtt[i].Row["TYP"];
-            djmg.Parameters["SN"].Value = MainForm.StartTime; 
+            journalInsertCommand.Parameters["COMCODE"].Value = MainForm.CompanyCode;
+            journalInsertCommand.Parameters["POSTTYPE"].Value = journalView[i].Row["POSTTYPE"];
+            journalInsertCommand.Parameters["POSTDATE"].Value = journalView[i].Row["POSTDATE"];
+            journalInsertCommand.Parameters["ACCNO"].Value = journalView[i].Row["ACCNO"];
+            journalInsertCommand.Parameters["ACCNA"].Value = journalView[i].Row["ACCNA"];
+            journalInsertCommand.Parameters["MELLA"].Value = journalView[i].Row["MELLA"];
+            journalInsertCommand.Parameters["MDEBI"].Value = journalView[i].Row["MDEBI"];
+            journalInsertCommand.Parameters["MCRED"].Value = journalView[i].Row["MCRED"];
+            journalInsertCommand.Parameters["ITEMCODE"].Value = journalView[i].Row["ITEMCODE"];
+            journalInsertCommand.Parameters["CUSTNO"].Value = journalView[i].Row["CUSTNO"];
+            journalInsertCommand.Parameters["TYP"].Value = journalView[i].Row["TYP"];
+            journalInsertCommand.Parameters["SN"].Value = MainForm.StartTime; 
             try
             {
-                if(djmz == true)
-                    djmg.ExecuteNonQuery();
+                if(writeEnabled == true)
+                    journalInsertCommand.ExecuteNonQuery();
             }
             catch(Exception ex)
             {
-                djxc(ex.Message);  
+                HandleWriteError(ex.Message);  
             }
         }	
     }
@@ -227,11 +227,11 @@ public partial class CodeEntryForm : BaseForm
         {
             // The item code for the fee is fetched one way when connected, using ekew, and another
             // way when offline. Both use the same item name.
-            textBox1A.Text = djmq.ehse(MainForm.ekew,"인수수수료");
+            textBox1A.Text = amountFormatter.ehse(MainForm.ekew,"인수수수료");
         }
         else
         {
-            textBox1A.Text = djmq.ehsb("인수수수료");
+            textBox1A.Text = amountFormatter.ehsb("인수수수료");
         }
 	    textBox1A.Focus();
     }

@@ -358,7 +358,7 @@ public partial class CodeEntryForm : BaseForm
         // This has to stay after InitializeComponent, since inventoryDataSet is only created
         // there.
         amountFormatter.BindInventoryTable(this.inventoryDataSet.fawc);
-        djuf();
+        ApplyLocalizedText();
 
         this.BackColor = MainForm.ControlDarkColor;
         // The starting size is read after InitializeComponent and after the right-to-left switch,
@@ -374,10 +374,10 @@ public partial class CodeEntryForm : BaseForm
         this.helpProvider.HelpNamespace = MainForm.ekjm;
 
         // BindingContext hands back the same currency manager for the same data source on this
-        // form. Subscribing here means djvh and djvi run whenever any control bound through this
+        // form. Subscribing here means OnDataView2PositionChanged and OnDataView3PositionChanged run whenever any control bound through this
         // form's context moves to a different row of dataView2 or dataView3.
-        BindingContext[dataView2].PositionChanged += new EventHandler(djvh);
-        BindingContext[dataView3].PositionChanged += new EventHandler(djvi);
+        BindingContext[dataView2].PositionChanged += new EventHandler(OnDataView2PositionChanged);
+        BindingContext[dataView3].PositionChanged += new EventHandler(OnDataView3PositionChanged);
 
         this.gridColumn17.DisplayFormat.FormatString = MainForm.ekjh;
         this.gridColumn104.DisplayFormat.FormatString = MainForm.ekjj;
