@@ -1007,7 +1007,7 @@ public partial class ChildPage18 : BaseForm
         this.historyGridView.GridControl = this.historyGrid;
         this.historyGridView.Name = StringTable.Lookup(687279);
         this.historyGridView.OptionsBehavior.Editable = false;
-        this.historyGridView.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.deyv);
+        this.historyGridView.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.OnHistoryPopupMenuShowing);
         // 
         // colHistoryItem
         // 
@@ -3014,7 +3014,7 @@ public partial class ChildPage18 : BaseForm
     /// Adds the restore-layout item to the history grid's group panel menu; its Tag is the menu.
     /// Its caption is hidden text, so it is empty here.
     /// </summary>
-    private void deyv(object sender, PopupMenuShowingEventArgs e)
+    private void OnHistoryPopupMenuShowing(object sender, PopupMenuShowingEventArgs e)
     {
         if (e.MenuType != GridMenuType.Group) return;
         DevExpress.Utils.Menu.DXMenuItem item = new DevExpress.Utils.Menu.DXMenuItem("", new EventHandler(OnRestoreLayoutClick));
