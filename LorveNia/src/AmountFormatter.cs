@@ -43,19 +43,19 @@ public class AmountFormatter : Component
 
     public void SaveFormSize(Form form, int formWidth, int formHeight) { gp.SaveFormState(form, formWidth, formHeight); }
 
-    public void ehpz(Form form, SplitGroupPanel panel, int formWidth, int formHeight) { gp.ControlsPanelSizeSave(form, panel, formWidth, formHeight); }
+    public void SavePanelSize(Form form, SplitGroupPanel panel, int formWidth, int formHeight) { gp.ControlsPanelSizeSave(form, panel, formWidth, formHeight); }
 
-    public void ehpy(Form form, SplitGroupPanel panel, int formWidth, int formHeight) { gp.ControlsPanelSizeSet(form, panel, formWidth, formHeight); }
+    public void SetPanelSize(Form form, SplitGroupPanel panel, int formWidth, int formHeight) { gp.ControlsPanelSizeSet(form, panel, formWidth, formHeight); }
 
-    /// <summary>Saves two splitter positions under the name that ehqn reads them back from.</summary>
-    public void ehqc(string name, int position1, int position2)
+    /// <summary>Saves two splitter positions under the name that SetSplitterPositions reads them back from.</summary>
+    public void SaveSplitterPositions(string name, int position1, int position2)
     {
         FrmMain.coConfig.SetValue("Form." + name + ".Splitter", position1 + "," + position2);
     }
 
-    public void ehqn(string name, SplitContainerControl splitter1, SplitContainerControl splitter2) { gp.SetSplitterLocation(name, splitter1, splitter2); }
+    public void SetSplitterPositions(string name, SplitContainerControl splitter1, SplitContainerControl splitter2) { gp.SetSplitterLocation(name, splitter1, splitter2); }
 
-    public void ehqo(int height, SplitContainerControl splitter) { gp.SetSplitterLocationS(height, splitter); }
+    public void SetSplitterByHeight(int height, SplitContainerControl splitter) { gp.SetSplitterLocationS(height, splitter); }
 
     public void PaintBackground(object sender, PaintEventArgs e) { gp.PaintForm(sender, e); }
 
@@ -76,37 +76,37 @@ public class AmountFormatter : Component
     public void LoadReportList(string reportType, ArrayList reports) { gp.SetComboBoxRep(reportType, reports); }
 
     /// <summary>Fills the list with the entries of one type of the miscellaneous table.</summary>
-    public void ehrf(string tableType, ArrayList entries) { gp.SetComboBoxData(tableType, entries); }
+    public void FillComboFromTable(string tableType, ArrayList entries) { gp.SetComboBoxData(tableType, entries); }
 
     public void LoadReportLayout(XtraReport report, int reportId) { gp.CreateReport(report, reportId); }
 
     public void DeleteReport(ArrayList reports, ArrayList reportsCopy, ComboBox comboBox, string reportName) { gp.DeleteReport(reports, reportsCopy, comboBox); }
 
     /// <summary>True when the code already exists in the given table.</summary>
-    public bool ehra(int table, string code) { return gp.CheckExisting(table, code); }
+    public bool CodeExists(int table, string code) { return gp.CheckExisting(table, code); }
 
     /// <summary>The next document number of the given kind.</summary>
-    public string ehsb(string id) { return gp.GetNewNumber(id); }
+    public string NewDocumentNumber(string id) { return gp.GetNewNumber(id); }
 
     /// <summary>The number that follows the given one (the label codes count on by it).</summary>
-    public string ehsh(string number) { return gp.GetNextNumber(number); }
+    public string NextNumber(string number) { return gp.GetNextNumber(number); }
 
     /// <summary>The next document number of the given kind for the given department.</summary>
-    public string ehse(string department, string id) { return gp.GetNewNumberDep(department, id); }
+    public string GetNewNumberForDepartment(string department, string id) { return gp.GetNewNumberDep(department, id); }
 
     /// <summary>The amount in words (GeneralPurpose.StrNumber), as the check lines print it.</summary>
-    public string ehrl(string amount) { return gp.StrNumber(amount); }
+    public string NumberInWords(string amount) { return gp.StrNumber(amount); }
 
     /// <summary>Stores the number as the last one used for the given kind.</summary>
-    public void ehtf(string id, string number) { gp.SaveLastNumber(id, number); }
+    public void StoreLastNumber(string id, string number) { gp.SaveLastNumber(id, number); }
 
     // The names under which the account report screen (AccountReportForm) calls these helpers.
 
     /// <summary>Reads a setting saved under the key.</summary>
     public string ReadSetting(string key) { return FrmMain.coConfig.GetValue(key); }
 
-    /// <summary>The number that follows the chosen last number (ehsh).</summary>
-    public string FormatAccountCode(string number) { return ehsh(number); }
+    /// <summary>The number that follows the chosen last number (NextNumber).</summary>
+    public string FormatAccountCode(string number) { return NextNumber(number); }
 
     /// <summary>Lists the numbers missing in a journal of a book (GeneralPurpose.GetMissingNumberGL).</summary>
     public void FillBatchItems(ArrayList items, string journal, string bookId) { gp.GetMissingNumberGL(items, journal, bookId); }
@@ -114,14 +114,14 @@ public class AmountFormatter : Component
     /// <summary>Lays the controls out again for the form's size (ResizeControls).</summary>
     public void ApplyFormSize(Form form, int formWidth, int formHeight) { ResizeControls(form, formWidth, formHeight); }
 
-    /// <summary>Puts the splitter's top under the given height (ehqo).</summary>
-    public void AlignBelow(int height, SplitContainerControl splitter) { ehqo(height, splitter); }
+    /// <summary>Puts the splitter's top under the given height (SetSplitterByHeight).</summary>
+    public void AlignBelow(int height, SplitContainerControl splitter) { SetSplitterByHeight(height, splitter); }
 
     /// <summary>The amount in words in the currency (GeneralPurpose.StrNumber).</summary>
     public string AmountInWords(string amount, object currency) { return gp.StrNumber(amount, currency); }
 
-    /// <summary>Fills the list with the codes of a kind (ehrf).</summary>
-    public void FillFromSetting(string tableType, ArrayList entries) { ehrf(tableType, entries); }
+    /// <summary>Fills the list with the codes of a kind (FillComboFromTable).</summary>
+    public void FillFromSetting(string tableType, ArrayList entries) { FillComboFromTable(tableType, entries); }
 
     /// <summary>Puts the form back at its saved size and place (ApplyAppearance).</summary>
     public void RestoreFormState(Form form) { ApplyAppearance(form); }
@@ -130,10 +130,7 @@ public class AmountFormatter : Component
     public void RestoreGridState(string name, Popup popup) { gp.SetGridSize(name, popup); }
 
     /// <summary>Whether a file of the kind is attached to the document (GeneralPurpose.CheckAttached).</summary>
-    public bool ehre(string document, string kind) { return gp.CheckAttached(document, kind); }
-
-    /// <summary>InventoryForm3's name for AmountInWords.</summary>
-    public string ehrk(string amount, object currency) { return AmountInWords(amount, currency); }
+    public bool IsAttached(string document, string kind) { return gp.CheckAttached(document, kind); }
 
     // The names under which the items screen (MainForm2) calls these helpers.
 

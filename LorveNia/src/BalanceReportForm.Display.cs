@@ -63,7 +63,7 @@ public partial class BalanceReportForm : BaseForm
             rtb.Width = (int)((this.DisplayRectangle.Width * (int.Parse((string)de.GetValue(2)))) / OriginalWidth);
         }
 		
-		ReportState.ehqo(label9.Top + label9.Height, splitContainerControl1);
+		ReportState.SetSplitterByHeight(label9.Top + label9.Height, splitContainerControl1);
 		
 		ReportTypeCombo.Select(0,0);
     }

@@ -36,7 +36,7 @@ public partial class ChildPage05 : BaseForm {
         dgot = (System.Collections.ArrayList)dgos.Clone();
         reportName = StringTable.Lookup(1012069);
         comboBox4.DataSource = dgos;
-        dataHelper.ehrf(StringTable.Lookup(707091), logEntries);
+        dataHelper.FillComboFromTable(StringTable.Lookup(707091), logEntries);
         loadCommand.CommandText = StringTable.Lookup(773505);
         if (connection.State == System.Data.ConnectionState.Closed) connection.Open();
         try {

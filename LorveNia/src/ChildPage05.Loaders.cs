@@ -619,7 +619,7 @@ public partial class ChildPage05 : BaseForm
                     dgop[position][StringTable.Lookup(101296)] = code;
                     dgop[position].EndEdit();
                 }
-                code = (code.Length >= 3) ? code.Substring(0, code.Length - 3) + dgoz.ehsh(code.Substring(code.Length - 3, 3)) : dgoz.ehsh(code);
+                code = (code.Length >= 3) ? code.Substring(0, code.Length - 3) + dgoz.NextNumber(code.Substring(code.Length - 3, 3)) : dgoz.NextNumber(code);
             }
         }
         MainForm.ProgressBar.Value = 100;

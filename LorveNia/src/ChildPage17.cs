@@ -1048,7 +1048,7 @@ public partial class ChildPage17 : BaseForm
 		SizeChanged += ChildPage17_Shown;
 		amountFormatter.ApplyAppearance(this);
 		SaveOrRestoreLayout(save: false);
-		amountFormatter.ehqn(Text, splitContainerControl2, splitContainerControl3);
+		amountFormatter.SetSplitterPositions(Text, splitContainerControl2, splitContainerControl3);
 		isLoading = false;
 	}
 
@@ -1083,7 +1083,7 @@ public partial class ChildPage17 : BaseForm
 		itemLookup.Columns[1].Caption = colHistName.Caption;
 		toolTip.SetToolTip(label1, MainForm.LookupString(StringTable.Lookup(910034)));
 		amountFormatter.ApplyLanguageLayout(this, initialWidth, initialHeight);
-		amountFormatter.ehpz(this, splitContainerControl2.Panel1, initialWidth, initialHeight);
+		amountFormatter.SavePanelSize(this, splitContainerControl2.Panel1, initialWidth, initialHeight);
 	}
 
 	private void ChildPage17_Activated(object sender, System.EventArgs e)
@@ -1468,7 +1468,7 @@ public partial class ChildPage17 : BaseForm
 	private void ChildPage17_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 	{
 		amountFormatter.SaveFormSize(this, initialWidth, initialHeight);
-		amountFormatter.ehqc(Text + StringTable.Lookup(801446), splitContainerControl2.SplitterPosition, splitContainerControl3.SplitterPosition);
+		amountFormatter.SaveSplitterPositions(Text + StringTable.Lookup(801446), splitContainerControl2.SplitterPosition, splitContainerControl3.SplitterPosition);
 		SaveOrRestoreLayout(save: true);
 		ConfirmPendingChanges();
 		MainForm.clickHandlingEnabled = true;
@@ -1627,7 +1627,7 @@ public partial class ChildPage17 : BaseForm
 	private void ChildPage17_Shown(object sender, System.EventArgs e)
 	{
 		amountFormatter.ResizeControls(this, initialWidth, initialHeight);
-		amountFormatter.ehqo(label16.Top + label16.Height, splitContainerControl2);
+		amountFormatter.SetSplitterByHeight(label16.Top + label16.Height, splitContainerControl2);
 		comboBox1.SelectionLength = 0;
 		comboBox3.SelectionLength = 0;
 	}
@@ -1937,7 +1937,7 @@ public partial class ChildPage17 : BaseForm
 		// recorded as user changes.
 		if (!isLoading)
 		{
-			amountFormatter.ehpy(this, splitContainerControl2.Panel1, panelWidth, panelHeight);
+			amountFormatter.SetPanelSize(this, splitContainerControl2.Panel1, panelWidth, panelHeight);
 		}
 		comboBox1.SelectionLength = 0;
 		comboBox3.SelectionLength = 0;

@@ -1597,9 +1597,9 @@ public partial class ChildPage18 : BaseForm
         
         SaveOrRestoreGridLayout(false);
         
-        amountFormatter.ehqn(this.Text, splitContainerControl1, splitContainerControl2);
+        amountFormatter.SetSplitterPositions(this.Text, splitContainerControl1, splitContainerControl2);
         
-        amountFormatter.ehqn(this.Text + StringTable.Lookup(920091), splitContainerControl3, splitContainerControl3);
+        amountFormatter.SetSplitterPositions(this.Text + StringTable.Lookup(920091), splitContainerControl3, splitContainerControl3);
     }
     
     /// <summary>
@@ -2115,7 +2115,7 @@ public partial class ChildPage18 : BaseForm
         }
         
         // A document number that is already in use stops the save before anything is written.
-        if (amountFormatter.ehra(26, textBox5.Text))
+        if (amountFormatter.CodeExists(26, textBox5.Text))
         {
             amountFormatter.ShowWarning(MenuCommands.WarningKind.DocumentNumberExists);
             
@@ -2124,7 +2124,7 @@ public partial class ChildPage18 : BaseForm
             return;
         }
         
-        amountFormatter.ehtf(StringTable.Lookup(845208), textBox5.Text);
+        amountFormatter.StoreLastNumber(StringTable.Lookup(845208), textBox5.Text);
         
         // One server time stamps every row written by this save, so all its rows carry the same
         // time.
@@ -2964,9 +2964,9 @@ public partial class ChildPage18 : BaseForm
     {
         amountFormatter.SaveFormSize(this, initialWidth, initialHeight);
         
-        amountFormatter.ehqc(this.Text + StringTable.Lookup(801446), splitContainerControl1.SplitterPosition, splitContainerControl2.SplitterPosition);
+        amountFormatter.SaveSplitterPositions(this.Text + StringTable.Lookup(801446), splitContainerControl1.SplitterPosition, splitContainerControl2.SplitterPosition);
         
-        amountFormatter.ehqc(this.Text + StringTable.Lookup(917542), splitContainerControl3.SplitterPosition, splitContainerControl3.SplitterPosition);
+        amountFormatter.SaveSplitterPositions(this.Text + StringTable.Lookup(917542), splitContainerControl3.SplitterPosition, splitContainerControl3.SplitterPosition);
         
         SaveOrRestoreGridLayout(true);
         
@@ -4700,13 +4700,13 @@ public partial class ChildPage18 : BaseForm
         {
             string documentNumber = "";
             
-            documentNumber = amountFormatter.ehsb(StringTable.Lookup(845208));
+            documentNumber = amountFormatter.NewDocumentNumber(StringTable.Lookup(845208));
             
             textBox5.Text = documentNumber;
             
             textBox5.Focus();
             
-            amountFormatter.ehtf(StringTable.Lookup(845208), documentNumber);
+            amountFormatter.StoreLastNumber(StringTable.Lookup(845208), documentNumber);
         }
     }
     

@@ -227,11 +227,11 @@ public partial class CodeEntryForm : BaseForm
         {
             // The item code for the fee is fetched one way when connected, using ekew, and another
             // way when offline. Both use the same item name.
-            textBox1A.Text = amountFormatter.ehse(MainForm.ekew,"인수수수료");
+            textBox1A.Text = amountFormatter.GetNewNumberForDepartment(MainForm.ekew,"인수수수료");
         }
         else
         {
-            textBox1A.Text = amountFormatter.ehsb("인수수수료");
+            textBox1A.Text = amountFormatter.NewDocumentNumber("인수수수료");
         }
 	    textBox1A.Focus();
     }

@@ -676,7 +676,7 @@ public partial class InventoryForm3
 
             // The amount is passed as text, formatted with the current culture's default double
             // format.
-            douy[r][StringTable.Lookup(29575)] = dofa.ehrl(dogn.ToString());
+            douy[r][StringTable.Lookup(29575)] = dofa.NumberInWords(dogn.ToString());
             douy[r][StringTable.Lookup(29514)] = dola.Value.Date;
             douy[r].EndEdit();
         }
@@ -927,7 +927,7 @@ public partial class InventoryForm3
                     29616)];
             }
 
-            douy[r][StringTable.Lookup(29575)] = dofa.ehrl(dogn.ToString());
+            douy[r][StringTable.Lookup(29575)] = dofa.NumberInWords(dogn.ToString());
             douy[r][StringTable.Lookup(29514)] = dola.Value.Date;
             douy[r].EndEdit();
         }

@@ -323,8 +323,8 @@ public partial class InventoryForm3 : BaseForm
             {
                 // A document number is taken and then stored back for each row, so each written
                 // row gets its own number.
-                documentNo = dofa.ehsb(StringTable.Lookup(224869));
-                dofa.ehtf(StringTable.Lookup(224869), documentNo);
+                documentNo = dofa.NewDocumentNumber(StringTable.Lookup(224869));
+                dofa.StoreLastNumber(StringTable.Lookup(224869), documentNo);
                 try
                 {
                     amount = Convert.ToDouble(SourceLines[i][StringTable.Lookup(29684)]);

@@ -608,7 +608,7 @@ public partial class InventoryForm3 : BaseForm
             dokr[nn][StringTable.Lookup(29652)] = lq;
             dokr[nn][StringTable.Lookup(26979)] = HeaderRows[jk][StringTable.Lookup(26979)];
             dokr[nn][StringTable.Lookup(98966)] = rowNumber;
-            dokr[nn][StringTable.Lookup(29575)] = dofa.ehrk(HeaderRows[jk][StringTable.Lookup(26979)].ToString().Trim(), HeaderRows[jk][StringTable.Lookup(29300)]);
+            dokr[nn][StringTable.Lookup(29575)] = dofa.AmountInWords(HeaderRows[jk][StringTable.Lookup(26979)].ToString().Trim(), HeaderRows[jk][StringTable.Lookup(29300)]);
 
             if (MainForm.IsSynced)
             {

@@ -314,7 +314,7 @@ public partial class InventoryForm3 : BaseForm
 
         this.checkBoxClose.Enabled = true;
         this.dpbi();
-        pictureBoxA.Visible = dofa.ehre(e, "Shipping Request");
+        pictureBoxA.Visible = dofa.IsAttached(e, "Shipping Request");
         dper();
 
         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;

@@ -139,7 +139,7 @@ public partial class StatusGridForm : BaseForm
 
             dnpv[y][StringTable.Lookup(29419)] = MainForm.LookupSecondaryString(dnpv[y][StringTable.Lookup(29369)].ToString());
 
-            dnpv[y][StringTable.Lookup(29575)] = dnjj.ehrl(dnjv.ToString());
+            dnpv[y][StringTable.Lookup(29575)] = dnjj.NumberInWords(dnjv.ToString());
 
             dnpv[y][StringTable.Lookup(29514)] = dnlu.Value.Date;
 
