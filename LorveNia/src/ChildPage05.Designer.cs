@@ -4,8 +4,8 @@ public partial class ChildPage05 : BaseForm {
     private void HandleFormLoad(object sender, EventArgs e) {
         connection = dataAccess.GetConnection();
         clonedTable = MovementView.Table.Clone();
-        dgog = reportDataSet.fitz.Clone();
-        sourceView.Table = dgog;
+        workTable = reportDataSet.fitz.Clone();
+        sourceView.Table = workTable;
         detailView.Table = clonedTable;
         detailView.Sort = StringTable.Lookup(24433);
         headerCommand = dataAccess.GetCommand();
@@ -20,10 +20,10 @@ public partial class ChildPage05 : BaseForm {
         itemTypeCommand.Connection = connection;
         allItemTypesCommand = dataAccess.GetCommand();
         allItemTypesCommand.Connection = connection;
-        dgoc = dataAccess.GetCommand();
-        dgoc.Connection = connection;
-        dgod = dataAccess.GetCommand();
-        dgod.Connection = connection;
+        secondaryCommand = dataAccess.GetCommand();
+        secondaryCommand.Connection = connection;
+        lookupCommand = dataAccess.GetCommand();
+        lookupCommand.Connection = connection;
         loadCommand = dataAccess.GetCommand();
         loadCommand.Connection = connection;
         LorveNia.GetPeriodSE range = new LorveNia.GetPeriodSE();
@@ -32,19 +32,19 @@ public partial class ChildPage05 : BaseForm {
         defaultDate = range.StartDate;
         range.Process(StringTable.Lookup(672103));
         dateTimePicker2.Value = range.EndDate;
-        dataHelper.LoadReportList(StringTable.Lookup(1012069), dgos);
-        dgot = (System.Collections.ArrayList)dgos.Clone();
+        dataHelper.LoadReportList(StringTable.Lookup(1012069), selectedItems);
+        addedItems = (System.Collections.ArrayList)selectedItems.Clone();
         reportName = StringTable.Lookup(1012069);
-        comboBox4.DataSource = dgos;
+        comboBox4.DataSource = selectedItems;
         dataHelper.FillComboFromTable(StringTable.Lookup(707091), logEntries);
         loadCommand.CommandText = StringTable.Lookup(773505);
         if (connection.State == System.Data.ConnectionState.Closed) connection.Open();
         try {
-            dgon.euil.Load(loadCommand.ExecuteReader());
+            commonDataSet.euil.Load(loadCommand.ExecuteReader());
         } catch { }
         loadCommand.CommandText = StringTable.Lookup(869542);
         try {
-            dgon.eugm.Load(loadCommand.ExecuteReader());
+            commonDataSet.eugm.Load(loadCommand.ExecuteReader());
         } catch { }
         loadCommand.CommandText = StringTable.Lookup(1012073) + MainForm.SelectedCode;
         try {
@@ -53,7 +53,7 @@ public partial class ChildPage05 : BaseForm {
         catch { }
         connection.Close();
         MainForm.FillFilteredItems(StringTable.Lookup(752642), categoryOptions);
-        MainForm.FillFilteredItems(StringTable.Lookup(698000), dgow);
+        MainForm.FillFilteredItems(StringTable.Lookup(698000), warnings);
         errors.Add(new LorveNia.MiscTable(StringTable.Lookup(349389), MainForm.LookupString(StringTable.Lookup(681632))));
         errors.Add(new LorveNia.MiscTable(StringTable.Lookup(687596), MainForm.LookupString(StringTable.Lookup(914396))));
         errors.Add(new LorveNia.MiscTable(StringTable.Lookup(675816), MainForm.LookupString(StringTable.Lookup(913442))));
@@ -69,10 +69,10 @@ public partial class ChildPage05 : BaseForm {
         errors.Add(new LorveNia.MiscTable(StringTable.Lookup(721462), MainForm.LookupString(StringTable.Lookup(913438))));
         comboBox1.DataSource = categoryOptions;
         comboBox5.DataSource = errors;
-        comboBox6.DataSource = dgow;
+        comboBox6.DataSource = warnings;
         PrepareCommands();
         for (int id = 0; id <= 11; id++) {
-            DateTime rq = ((DateTime)dgon.euje[StringTable.Lookup(32143)].DefaultView[id][StringTable.Lookup(28640)]);
+            DateTime rq = ((DateTime)commonDataSet.euje[StringTable.Lookup(32143)].DefaultView[id][StringTable.Lookup(28640)]);
         }
         if (firstItemView.Count > 0) {
             fromTextBox.EditValue = firstItemView[0][StringTable.Lookup(24433)].ToString();
@@ -87,7 +87,7 @@ public partial class ChildPage05 : BaseForm {
         this.SizeChanged += new EventHandler(HandleResized);
         dataHelper.ApplyAppearance(this);
         comboBox4.SelectedIndex = -1;
-        dgom = true;
+        isChanged = true;
         if (comboBox4.Items.Count > 0) comboBox4.SelectedIndex = 0;
         comboBox4.Select();
         if (MainForm.IsEncrypted) HandleResized(this, new EventArgs());
@@ -120,7 +120,7 @@ public partial class ChildPage05 : BaseForm {
         toTextBox.Properties.Columns[0].Caption = fromTextBox.Properties.Columns[0].Caption;
         toTextBox.Properties.Columns[1].Caption = fromTextBox.Properties.Columns[1].Caption;
         toTextBox.Properties.AppearanceDropDown.Font = MainForm.DefaultFont;
-        dataHelper.ApplyLanguageLayout(this, dgok, originalHeight);
+        dataHelper.ApplyLanguageLayout(this, originalWidth, originalHeight);
     }
 
     private void HandleResetClick(object sender, EventArgs e) { ApplyTheme(sortKey); MainForm.ExtraStatusLabel.Text = ""; }
@@ -148,8 +148,8 @@ public partial class ChildPage05 : BaseForm {
         dataAccess.SetParameter(auxFillCommand, StringTable.Lookup(1007429), System.Data.DbType.String, 30);
         dataAccess.SetParameter(auxFillCommand, StringTable.Lookup(1007437), System.Data.DbType.String, 30);
         dataAccess.SetParameter(itemTypeCommand, StringTable.Lookup(26167), System.Data.DbType.String, 15);
-        dataAccess.SetParameter(dgod, StringTable.Lookup(28640), System.Data.DbType.DateTime, 0);
-        dataAccess.SetParameter(dgod, StringTable.Lookup(28563), System.Data.DbType.DateTime, 0);
+        dataAccess.SetParameter(lookupCommand, StringTable.Lookup(28640), System.Data.DbType.DateTime, 0);
+        dataAccess.SetParameter(lookupCommand, StringTable.Lookup(28563), System.Data.DbType.DateTime, 0);
     }
 
     private void ApplyTheme(MenuCommands.ViewMode mode) {
@@ -162,14 +162,14 @@ public partial class ChildPage05 : BaseForm {
     }
 
     private void HandleFormClosing(object sender, System.ComponentModel.CancelEventArgs e) {
-        dataHelper.SaveFormSize(this, dgok, originalHeight);
+        dataHelper.SaveFormSize(this, originalWidth, originalHeight);
 
         MainForm.clickHandlingEnabled = true; MainForm.ekkx = MenuCommands.ExitMode.App_ActiveReportSubKind125_NoteResaid; MainForm.ekkw = MenuCommands.ViewMode.App_TypeAppearance0_DarkBlue; FlashParentBackground();
         base.Dispose();
     }
 
     private void HandleResized(object sender, EventArgs e) {
-        dataHelper.ResizeControls(this, dgok, originalHeight);
+        dataHelper.ResizeControls(this, originalWidth, originalHeight);
         fromTextBox.Height = comboBox4.Height;
         toTextBox.Height = comboBox4.Height;
         comboBox1.Select(0, 0);
@@ -189,8 +189,8 @@ public partial class ChildPage05 : BaseForm {
     }
 
     private void HandleToolbarAction(object sender, EventArgs e) {
-        if (dgol) {
-            dgol = false;
+        if (isLoaded) {
+            isLoaded = false;
             this.BackColor = highlightColor;
             switch (MainForm.BusyMode) {
                 case MenuCommands.ViewMode2.App_ActiveReportIsRecieptNoter11_DaryaftAnbar: ShowReport(true); break;
@@ -198,15 +198,15 @@ public partial class ChildPage05 : BaseForm {
                 case MenuCommands.ViewMode2.App_ActiveReportIsRecieptNoter14_PasKesriAnbar: if (comboBox4.SelectedIndex != -1) ShowReport(); break;
                 case MenuCommands.ViewMode2.App_ActiveReportIsRecieptNoter15_MoneybackAnbar:
                     if (comboBox4.Items.Count > 1) {
-                        dgor = dataHelper.AskQuestion((MenuCommands.PromptKind.App_ActiveReportKind12_DaryaftAnbar));
-                        if (dgor == System.Windows.Forms.DialogResult.Yes) {
-                            dgom = false;
-                            dataHelper.DeleteReport(dgos, dgot, comboBox4, this.Text);
-                            comboBox4.SelectedIndex = comboBox4.Items.Count - 1; dgom = true; comboBox4.SelectedIndex = 0;
+                        dialogResult = dataHelper.AskQuestion((MenuCommands.PromptKind.App_ActiveReportKind12_DaryaftAnbar));
+                        if (dialogResult == System.Windows.Forms.DialogResult.Yes) {
+                            isChanged = false;
+                            dataHelper.DeleteReport(selectedItems, addedItems, comboBox4, this.Text);
+                            comboBox4.SelectedIndex = comboBox4.Items.Count - 1; isChanged = true; comboBox4.SelectedIndex = 0;
                         }
                     } break;
             }
-        } else { dgol = true; }
+        } else { isLoaded = true; }
     }
 
     private void ShowReport(bool print) {
@@ -357,9 +357,9 @@ public partial class ChildPage05 : BaseForm {
                 report.DataMember = StringTable.Lookup(357521);
             } else if (tag == StringTable.Lookup(1006892)) {
                 GenerateLabels();
-                if (dgop.Count == 0) { MainForm.ProgressBar.Visible = false; return; }
-                report.DataSource = dgop;
-                report.DataMember = dgop.Table.TableName.ToString();
+                if (lookupView.Count == 0) { MainForm.ProgressBar.Visible = false; return; }
+                report.DataSource = lookupView;
+                report.DataMember = lookupView.Table.TableName.ToString();
             } else if (tag == StringTable.Lookup(1006903)) {
                 RecalculateCosts();
                 for (int id = 0; id < ItemSummaryView.Count; id++) {
@@ -373,9 +373,9 @@ public partial class ChildPage05 : BaseForm {
                 report.DataMember = StringTable.Lookup(357507);
             } else if (tag != StringTable.Lookup(765546)) {
                 FillResultRows();
-                if (dgop.Count == 0) { MainForm.ProgressBar.Visible = false; return; }
-                report.DataSource = dgop;
-                report.DataMember = dgop.Table.TableName.ToString();
+                if (lookupView.Count == 0) { MainForm.ProgressBar.Visible = false; return; }
+                report.DataSource = lookupView;
+                report.DataMember = lookupView.Table.TableName.ToString();
             }
             MainForm.PopulateStatementAddress(report);
             MainForm.PrintReport(report, print);

@@ -29,7 +29,7 @@ public partial class ChildPage05 : BaseForm
         double creditValue = 0;
         int rowIndex = 0;
         int lookupIndex = 0;
-        dgps.RowFilter = "";
+        reportView.RowFilter = "";
         MainForm.ProgressBar.Visible = true;
         MainForm.ProgressBar.Value = 10;
         string bookCode = MainForm.LookupString(StringTable.Lookup(882028));
@@ -47,8 +47,8 @@ public partial class ChildPage05 : BaseForm
             itemFilter2 = StringTable.Lookup(939130) + selectedItem + StringTable.Lookup(737044);
             itemFilter3 = StringTable.Lookup(990632) + selectedItem + StringTable.Lookup(737044);
         }
-        string rangeFrom = EscapeSqlText(dgpp.Text);
-        string rangeTo = EscapeSqlText(dgpo.Text);
+        string rangeFrom = EscapeSqlText(fromTextBox.Text);
+        string rangeTo = EscapeSqlText(toTextBox.Text);
         string codeRange1 = StringTable.Lookup(1004877) + rangeFrom + StringTable.Lookup(1004963) + rangeTo + StringTable.Lookup(737044);
         string codeRange2 = StringTable.Lookup(1004991) + rangeFrom + StringTable.Lookup(1004957) + rangeTo + StringTable.Lookup(737044);
         string codeRange3 = StringTable.Lookup(1004993) + rangeFrom + StringTable.Lookup(1005018) + rangeTo + StringTable.Lookup(737044);
@@ -96,7 +96,7 @@ public partial class ChildPage05 : BaseForm
         DateTime fromDate = System.DateTime.Parse(dateTimePicker1.Value.ToShortDateString());
         DateTime toDate = System.DateTime.Parse(dateTimePicker2.Value.AddDays(1.0).ToShortDateString());
         DateTime openingDate = System.DateTime.Today;
-        dgps.RowFilter = "";
+        reportView.RowFilter = "";
         OdbcCommand lastDateCommand = new OdbcCommand();
         lastDateCommand.Connection = MainForm.ConnectionPrimary;
         OdbcCommand openingCommand = new OdbcCommand();
@@ -113,14 +113,14 @@ public partial class ChildPage05 : BaseForm
         openingCommand.Parameters.Add(StringTable.Lookup(28640), System.Data.Odbc.OdbcType.DateTime, 0).Value = fromDate;
         try
         {
-            dgps.Table.Clear();
+            reportView.Table.Clear();
         }
         catch
         {
         }
         try
         {
-            dgog.Clear();
+            workTable.Clear();
         }
         catch
         {
@@ -131,12 +131,12 @@ public partial class ChildPage05 : BaseForm
         }
         try
         {
-            dgog.Load(openingCommand.ExecuteReader());
-            if (dgog.Rows.Count == 0)
+            workTable.Load(openingCommand.ExecuteReader());
+            if (workTable.Rows.Count == 0)
             {
                 if (checkBox1.Checked)
                 {
-                    openingDate = dgpa;
+                    openingDate = defaultDate;
                 }
                 else
                 {
@@ -146,13 +146,13 @@ public partial class ChildPage05 : BaseForm
                     }
                     catch
                     {
-                        openingDate = dgpa;
+                        openingDate = defaultDate;
                     }
                 }
                 openingCommand.Parameters[StringTable.Lookup(28640)].Value = openingDate;
                 try
                 {
-                    dgog.Load(openingCommand.ExecuteReader());
+                    workTable.Load(openingCommand.ExecuteReader());
                 }
                 catch
                 {
@@ -166,175 +166,175 @@ public partial class ChildPage05 : BaseForm
         catch
         {
         }
-        dgod.Parameters[StringTable.Lookup(28640)].Value = openingDate;
-        dgod.Parameters[StringTable.Lookup(28563)].Value = fromDate;
+        lookupCommand.Parameters[StringTable.Lookup(28640)].Value = openingDate;
+        lookupCommand.Parameters[StringTable.Lookup(28563)].Value = fromDate;
         MainForm.ProgressBar.Value = 50;
         MainForm.ConnectionPrimary.Close();
-        dgps.RowFilter = "";
-        if (dgoe.State == ConnectionState.Closed)
+        reportView.RowFilter = "";
+        if (connection.State == ConnectionState.Closed)
         {
-            dgoe.Open();
+            connection.Open();
         }
-        dgod.CommandText = StringTable.Lookup(989954) + codeRange1 + StringTable.Lookup(1002615) + MainForm.SelectedCode + StringTable.Lookup(937210) + categoryCondition + itemFilter1 + codeRange2 + StringTable.Lookup(989274) + codeRange1 + StringTable.Lookup(1002615) + MainForm.SelectedCode + StringTable.Lookup(936348) + categoryCondition + itemFilter3 + codeRange4 + StringTable.Lookup(989060) + codeRange1 + StringTable.Lookup(1002615) + MainForm.SelectedCode + StringTable.Lookup(936348) + categoryCondition + itemFilter3 + codeRange4 + StringTable.Lookup(988569) + codeRange1 + StringTable.Lookup(1002615) + MainForm.SelectedCode + StringTable.Lookup(933550) + categoryCondition + itemFilter2 + codeRange3 + StringTable.Lookup(987971);
+        lookupCommand.CommandText = StringTable.Lookup(989954) + codeRange1 + StringTable.Lookup(1002615) + MainForm.SelectedCode + StringTable.Lookup(937210) + categoryCondition + itemFilter1 + codeRange2 + StringTable.Lookup(989274) + codeRange1 + StringTable.Lookup(1002615) + MainForm.SelectedCode + StringTable.Lookup(936348) + categoryCondition + itemFilter3 + codeRange4 + StringTable.Lookup(989060) + codeRange1 + StringTable.Lookup(1002615) + MainForm.SelectedCode + StringTable.Lookup(936348) + categoryCondition + itemFilter3 + codeRange4 + StringTable.Lookup(988569) + codeRange1 + StringTable.Lookup(1002615) + MainForm.SelectedCode + StringTable.Lookup(933550) + categoryCondition + itemFilter2 + codeRange3 + StringTable.Lookup(987971);
         try
         {
-            dgog.Load(dgod.ExecuteReader());
+            workTable.Load(lookupCommand.ExecuteReader());
         }
         catch
         {
         }
-        dgod.Parameters[StringTable.Lookup(28640)].Value = fromDate;
-        dgod.Parameters[StringTable.Lookup(28563)].Value = toDate;
-        dgod.CommandText = StringTable.Lookup(987415) + codeRange1 + StringTable.Lookup(1002615) + MainForm.SelectedCode + StringTable.Lookup(937210) + categoryCondition + itemFilter1 + codeRange2 + StringTable.Lookup(987043);
+        lookupCommand.Parameters[StringTable.Lookup(28640)].Value = fromDate;
+        lookupCommand.Parameters[StringTable.Lookup(28563)].Value = toDate;
+        lookupCommand.CommandText = StringTable.Lookup(987415) + codeRange1 + StringTable.Lookup(1002615) + MainForm.SelectedCode + StringTable.Lookup(937210) + categoryCondition + itemFilter1 + codeRange2 + StringTable.Lookup(987043);
         try
         {
-            dgpg.fitz.Load(dgod.ExecuteReader());
+            reportDataSet.fitz.Load(lookupCommand.ExecuteReader());
         }
         catch
         {
         }
-        dgod.CommandText = StringTable.Lookup(986406) + codeRange1 + StringTable.Lookup(1002615) + MainForm.SelectedCode + StringTable.Lookup(936348) + categoryCondition + itemFilter3 + codeRange4 + StringTable.Lookup(985958);
+        lookupCommand.CommandText = StringTable.Lookup(986406) + codeRange1 + StringTable.Lookup(1002615) + MainForm.SelectedCode + StringTable.Lookup(936348) + categoryCondition + itemFilter3 + codeRange4 + StringTable.Lookup(985958);
         try
         {
-            dgpg.fitz.Load(dgod.ExecuteReader());
+            reportDataSet.fitz.Load(lookupCommand.ExecuteReader());
         }
         catch
         {
         }
-        dgod.CommandText = StringTable.Lookup(986026) + codeRange1 + StringTable.Lookup(1002615) + MainForm.SelectedCode + StringTable.Lookup(936348) + categoryCondition + itemFilter3 + codeRange4 + StringTable.Lookup(985958);
+        lookupCommand.CommandText = StringTable.Lookup(986026) + codeRange1 + StringTable.Lookup(1002615) + MainForm.SelectedCode + StringTable.Lookup(936348) + categoryCondition + itemFilter3 + codeRange4 + StringTable.Lookup(985958);
         try
         {
-            dgpg.fitz.Load(dgod.ExecuteReader());
+            reportDataSet.fitz.Load(lookupCommand.ExecuteReader());
         }
         catch
         {
         }
         if (MainForm.AccessLevel == 1)
         {
-            dgod.CommandText = StringTable.Lookup(985580) + codeRange1 + StringTable.Lookup(1002615) + MainForm.SelectedCode + StringTable.Lookup(933550) + categoryCondition + itemFilter2 + codeRange3 + StringTable.Lookup(984245);
+            lookupCommand.CommandText = StringTable.Lookup(985580) + codeRange1 + StringTable.Lookup(1002615) + MainForm.SelectedCode + StringTable.Lookup(933550) + categoryCondition + itemFilter2 + codeRange3 + StringTable.Lookup(984245);
         }
         else if (MainForm.AccessLevel == 4)
         {
-            dgod.CommandText = StringTable.Lookup(983670) + codeRange1 + StringTable.Lookup(1002615) + MainForm.SelectedCode + StringTable.Lookup(933550) + categoryCondition + itemFilter2 + codeRange3 + StringTable.Lookup(984245);
+            lookupCommand.CommandText = StringTable.Lookup(983670) + codeRange1 + StringTable.Lookup(1002615) + MainForm.SelectedCode + StringTable.Lookup(933550) + categoryCondition + itemFilter2 + codeRange3 + StringTable.Lookup(984245);
         }
         else
         {
-            dgod.CommandText = StringTable.Lookup(983312) + codeRange1 + StringTable.Lookup(1002615) + MainForm.SelectedCode + StringTable.Lookup(933550) + categoryFilter + itemFilter2 + codeRange3 + StringTable.Lookup(984245);
+            lookupCommand.CommandText = StringTable.Lookup(983312) + codeRange1 + StringTable.Lookup(1002615) + MainForm.SelectedCode + StringTable.Lookup(933550) + categoryFilter + itemFilter2 + codeRange3 + StringTable.Lookup(984245);
         }
         try
         {
-            dgpg.fitz.Load(dgod.ExecuteReader());
+            reportDataSet.fitz.Load(lookupCommand.ExecuteReader());
         }
         catch
         {
         }
         MainForm.ProgressBar.Value = 80;
-        dgoe.Close();
-        dgps.RowFilter = StringTable.Lookup(1047595) + bookCode + StringTable.Lookup(675629);
-        for (int i = 0; i < dgps.Count; i++)
+        connection.Close();
+        reportView.RowFilter = StringTable.Lookup(1047595) + bookCode + StringTable.Lookup(675629);
+        for (int i = 0; i < reportView.Count; i++)
         {
-            rowIndex = dgpr.Find(dgps[i][StringTable.Lookup(24433)]);
-            if (rowIndex != -1 && dgps[i][StringTable.Lookup(101158)].ToString() != dgpr[rowIndex][StringTable.Lookup(101158)].ToString())
+            rowIndex = referenceView.Find(reportView[i][StringTable.Lookup(24433)]);
+            if (rowIndex != -1 && reportView[i][StringTable.Lookup(101158)].ToString() != referenceView[rowIndex][StringTable.Lookup(101158)].ToString())
             {
                 debit = 0;
                 try
                 {
-                    debit = double.Parse(dgps[i][StringTable.Lookup(353272)].ToString());
+                    debit = double.Parse(reportView[i][StringTable.Lookup(353272)].ToString());
                 }
                 catch
                 {
                 }
                 if (debit > 0)
                 {
-                    dgps[i][StringTable.Lookup(353272)] = dgps[i][StringTable.Lookup(552713)];
-                    dgps[i][StringTable.Lookup(552713)] = debit;
-                    dgps[i][StringTable.Lookup(101158)] = dgpr[rowIndex][StringTable.Lookup(101158)];
+                    reportView[i][StringTable.Lookup(353272)] = reportView[i][StringTable.Lookup(552713)];
+                    reportView[i][StringTable.Lookup(552713)] = debit;
+                    reportView[i][StringTable.Lookup(101158)] = referenceView[rowIndex][StringTable.Lookup(101158)];
                 }
                 else
                 {
                     try
                     {
-                        debit = double.Parse(dgps[i][StringTable.Lookup(353170)].ToString());
+                        debit = double.Parse(reportView[i][StringTable.Lookup(353170)].ToString());
                     }
                     catch
                     {
                     }
                     if (debit > 0)
                     {
-                        dgps[i][StringTable.Lookup(353170)] = dgps[i][StringTable.Lookup(552725)];
-                        dgps[i][StringTable.Lookup(552725)] = debit;
-                        dgps[i][StringTable.Lookup(101158)] = dgpr[rowIndex][StringTable.Lookup(101158)];
+                        reportView[i][StringTable.Lookup(353170)] = reportView[i][StringTable.Lookup(552725)];
+                        reportView[i][StringTable.Lookup(552725)] = debit;
+                        reportView[i][StringTable.Lookup(101158)] = referenceView[rowIndex][StringTable.Lookup(101158)];
                     }
                 }
             }
         }
-        dgps.RowFilter = StringTable.Lookup(1047580) + bookCode + StringTable.Lookup(675629);
-        for (int j = 0; j < dgps.Count; j++)
+        reportView.RowFilter = StringTable.Lookup(1047580) + bookCode + StringTable.Lookup(675629);
+        for (int j = 0; j < reportView.Count; j++)
         {
-            factor = MainForm.GetRateFactor(dgps[j][StringTable.Lookup(24433)].ToString(), dgps[j][StringTable.Lookup(101158)].ToString());
+            factor = MainForm.GetRateFactor(reportView[j][StringTable.Lookup(24433)].ToString(), reportView[j][StringTable.Lookup(101158)].ToString());
             if (factor > 1)
             {
                 debit = 0;
                 credit = 0;
                 try
                 {
-                    debit = double.Parse(dgps[j][StringTable.Lookup(353272)].ToString());
+                    debit = double.Parse(reportView[j][StringTable.Lookup(353272)].ToString());
                 }
                 catch
                 {
                 }
                 try
                 {
-                    credit = double.Parse(dgps[j][StringTable.Lookup(353170)].ToString());
+                    credit = double.Parse(reportView[j][StringTable.Lookup(353170)].ToString());
                 }
                 catch
                 {
                 }
                 if (debit > 0)
                 {
-                    dgps[j][StringTable.Lookup(353272)] = Math.Round(debit * factor, MainForm.MaxItems, MainForm.RoundingMode);
-                    dgps[j].EndEdit();
+                    reportView[j][StringTable.Lookup(353272)] = Math.Round(debit * factor, MainForm.MaxItems, MainForm.RoundingMode);
+                    reportView[j].EndEdit();
                 }
                 else if (credit > 0)
                 {
-                    dgps[j][StringTable.Lookup(353170)] = Math.Round(credit * factor, MainForm.MaxItems, MainForm.RoundingMode);
+                    reportView[j][StringTable.Lookup(353170)] = Math.Round(credit * factor, MainForm.MaxItems, MainForm.RoundingMode);
                 }
             }
         }
-        dgps.RowFilter = "";
+        reportView.RowFilter = "";
         if (System.DateTime.Compare(openingDate, fromDate) == 0)
         {
-            for (int k = 0; k < dgpt.Count; k++)
+            for (int k = 0; k < sourceView.Count; k++)
             {
-                BindingContext[dgps].AddNew();
-                rowIndex = BindingContext[dgps].Position;
-                dgps[rowIndex][StringTable.Lookup(24248)] = fromDate;
-                dgps[rowIndex][StringTable.Lookup(552841)] = bookCode;
-                dgps[rowIndex][StringTable.Lookup(26167)] = dgpt[k][StringTable.Lookup(26167)];
-                dgps[rowIndex][StringTable.Lookup(24433)] = dgpt[k][StringTable.Lookup(24433)];
-                dgps[rowIndex][StringTable.Lookup(353272)] = dgpt[k][StringTable.Lookup(353272)];
-                dgps[rowIndex][StringTable.Lookup(353170)] = dgpt[k][StringTable.Lookup(353170)];
-                dgps[rowIndex][StringTable.Lookup(552828)] = dgpt[k][StringTable.Lookup(552828)];
-                dgps[rowIndex][StringTable.Lookup(28831)] = dgpt[k][StringTable.Lookup(28831)];
-                dgps[rowIndex][StringTable.Lookup(101158)] = dgpt[k][StringTable.Lookup(101158)];
-                dgps[rowIndex].EndEdit();
+                BindingContext[reportView].AddNew();
+                rowIndex = BindingContext[reportView].Position;
+                reportView[rowIndex][StringTable.Lookup(24248)] = fromDate;
+                reportView[rowIndex][StringTable.Lookup(552841)] = bookCode;
+                reportView[rowIndex][StringTable.Lookup(26167)] = sourceView[k][StringTable.Lookup(26167)];
+                reportView[rowIndex][StringTable.Lookup(24433)] = sourceView[k][StringTable.Lookup(24433)];
+                reportView[rowIndex][StringTable.Lookup(353272)] = sourceView[k][StringTable.Lookup(353272)];
+                reportView[rowIndex][StringTable.Lookup(353170)] = sourceView[k][StringTable.Lookup(353170)];
+                reportView[rowIndex][StringTable.Lookup(552828)] = sourceView[k][StringTable.Lookup(552828)];
+                reportView[rowIndex][StringTable.Lookup(28831)] = sourceView[k][StringTable.Lookup(28831)];
+                reportView[rowIndex][StringTable.Lookup(101158)] = sourceView[k][StringTable.Lookup(101158)];
+                reportView[rowIndex].EndEdit();
             }
         }
         else
         {
             ArrayList codes = new ArrayList();
             ArrayList items = new ArrayList();
-            dgpt.RowFilter = "";
-            MainForm.FillDistinctValues(dgpt, StringTable.Lookup(26167), codes);
-            dgpt.Sort = StringTable.Lookup(24433);
+            sourceView.RowFilter = "";
+            MainForm.FillDistinctValues(sourceView, StringTable.Lookup(26167), codes);
+            sourceView.Sort = StringTable.Lookup(24433);
             string lastDescription = StringTable.Lookup(947937);
             for (int l = 0; l < codes.Count; l++)
             {
-                dgpt.RowFilter = string.Format(StringTable.Lookup(1047679), codes[l].ToString());
+                sourceView.RowFilter = string.Format(StringTable.Lookup(1047679), codes[l].ToString());
                 lastDescription = StringTable.Lookup(947937);
-                for (int m = 0; m < dgpt.Count; m++)
+                for (int m = 0; m < sourceView.Count; m++)
                 {
-                    string description = dgpt[m][StringTable.Lookup(24433)].ToString();
+                    string description = sourceView[m][StringTable.Lookup(24433)].ToString();
                     if (lastDescription != description)
                     {
                         lastDescription = description;
@@ -342,7 +342,7 @@ public partial class ChildPage05 : BaseForm
                     }
                 }
             }
-            dgpt.Sort = StringTable.Lookup(26167);
+            sourceView.Sort = StringTable.Lookup(26167);
             LorveNia.MiscTable item = new LorveNia.MiscTable();
             MainForm.ProgressBar.Value = 1;
             for (int n = 0; n < items.Count; n++)
@@ -353,13 +353,13 @@ public partial class ChildPage05 : BaseForm
                 debitValue = 0;
                 creditValue = 0;
                 item = (LorveNia.MiscTable)items[n];
-                dgpt.RowFilter = StringTable.Lookup(943635) + item.Code + StringTable.Lookup(1047630) + item.Description.Replace("'", "''") + StringTable.Lookup(675629);
-                for (int row = 0; row < dgpt.Count; row++)
+                sourceView.RowFilter = StringTable.Lookup(943635) + item.Code + StringTable.Lookup(1047630) + item.Description.Replace("'", "''") + StringTable.Lookup(675629);
+                for (int row = 0; row < sourceView.Count; row++)
                 {
                     quantity = 0;
                     try
                     {
-                        quantity = (double)dgpt[row][StringTable.Lookup(353272)];
+                        quantity = (double)sourceView[row][StringTable.Lookup(353272)];
                         totalDebit += quantity;
                     }
                     catch
@@ -367,7 +367,7 @@ public partial class ChildPage05 : BaseForm
                     }
                     try
                     {
-                        totalCredit += (double)dgpt[row][StringTable.Lookup(353170)];
+                        totalCredit += (double)sourceView[row][StringTable.Lookup(353170)];
                     }
                     catch
                     {
@@ -376,7 +376,7 @@ public partial class ChildPage05 : BaseForm
                     {
                         try
                         {
-                            debitValue += (double)dgpt[row][StringTable.Lookup(552828)];
+                            debitValue += (double)sourceView[row][StringTable.Lookup(552828)];
                         }
                         catch
                         {
@@ -386,7 +386,7 @@ public partial class ChildPage05 : BaseForm
                     {
                         try
                         {
-                            creditValue += (double)dgpt[row][StringTable.Lookup(552828)];
+                            creditValue += (double)sourceView[row][StringTable.Lookup(552828)];
                         }
                         catch
                         {
@@ -407,31 +407,31 @@ public partial class ChildPage05 : BaseForm
                 }
                 if (totalDebit != 0 || totalCredit != 0)
                 {
-                    BindingContext[dgps].AddNew();
-                    rowIndex = BindingContext[dgps].Position;
-                    dgps[rowIndex][StringTable.Lookup(24248)] = fromDate;
-                    dgps[rowIndex][StringTable.Lookup(552841)] = bookCode;
-                    dgps[rowIndex][StringTable.Lookup(26167)] = item.Code;
-                    dgps[rowIndex][StringTable.Lookup(24433)] = item.Description;
-                    dgps[rowIndex][StringTable.Lookup(353272)] = totalDebit;
-                    dgps[rowIndex][StringTable.Lookup(353170)] = totalCredit;
-                    dgps[rowIndex][StringTable.Lookup(552828)] = debitValue;
-                    lookupIndex = dgpr.Find(item.Description);
+                    BindingContext[reportView].AddNew();
+                    rowIndex = BindingContext[reportView].Position;
+                    reportView[rowIndex][StringTable.Lookup(24248)] = fromDate;
+                    reportView[rowIndex][StringTable.Lookup(552841)] = bookCode;
+                    reportView[rowIndex][StringTable.Lookup(26167)] = item.Code;
+                    reportView[rowIndex][StringTable.Lookup(24433)] = item.Description;
+                    reportView[rowIndex][StringTable.Lookup(353272)] = totalDebit;
+                    reportView[rowIndex][StringTable.Lookup(353170)] = totalCredit;
+                    reportView[rowIndex][StringTable.Lookup(552828)] = debitValue;
+                    lookupIndex = referenceView.Find(item.Description);
                     if (lookupIndex != -1)
                     {
-                        dgps[rowIndex][StringTable.Lookup(28831)] = dgpr[lookupIndex][StringTable.Lookup(28831)];
-                        dgps[rowIndex][StringTable.Lookup(101158)] = dgpr[lookupIndex][StringTable.Lookup(101158)];
+                        reportView[rowIndex][StringTable.Lookup(28831)] = referenceView[lookupIndex][StringTable.Lookup(28831)];
+                        reportView[rowIndex][StringTable.Lookup(101158)] = referenceView[lookupIndex][StringTable.Lookup(101158)];
                     }
                 }
             }
         }
-        dgpt.RowFilter = "";
+        sourceView.RowFilter = "";
         MainForm.ProgressBar.Value = 100;
     }
 
     private void LoadItemList()
     {
-        dgpd.fauv.DefaultView.RowFilter = "";
+        inventoryDataSet.fauv.DefaultView.RowFilter = "";
         OdbcCommand odbcCommand = new OdbcCommand();
         odbcCommand.Connection = MainForm.ConnectionPrimary;
         if (MainForm.eker == StringTable.Lookup(681669))
@@ -444,7 +444,7 @@ public partial class ChildPage05 : BaseForm
         }
         try
         {
-            dgpd.fauv.Clear();
+            inventoryDataSet.fauv.Clear();
         }
         catch
         {
@@ -455,7 +455,7 @@ public partial class ChildPage05 : BaseForm
         }
         try
         {
-            dgpd.fauv.Load(odbcCommand.ExecuteReader());
+            inventoryDataSet.fauv.Load(odbcCommand.ExecuteReader());
         }
         catch
         {
@@ -466,25 +466,25 @@ public partial class ChildPage05 : BaseForm
 
     private void LoadStockItems()
     {
-        dgpg.fitv.DefaultView.RowFilter = "";
+        reportDataSet.fitv.DefaultView.RowFilter = "";
         object[] key = new object[2];
         key[0] = StringTable.Lookup(752642);
         try
         {
-            dgpg.fitv.Clear();
+            reportDataSet.fitv.Clear();
         }
         catch
         {
         }
-        if (dgoe.State == ConnectionState.Closed)
+        if (connection.State == ConnectionState.Closed)
         {
-            dgoe.Open();
+            connection.Open();
         }
         if (checkBox1.Checked)
         {
             try
             {
-                dgpg.fitv.Load(dgob.ExecuteReader());
+                reportDataSet.fitv.Load(allItemTypesCommand.ExecuteReader());
             }
             catch
             {
@@ -492,55 +492,55 @@ public partial class ChildPage05 : BaseForm
         }
         else
         {
-            dgoa.Parameters[StringTable.Lookup(26167)].Value = comboBox1.SelectedValue.ToString();
+            itemTypeCommand.Parameters[StringTable.Lookup(26167)].Value = comboBox1.SelectedValue.ToString();
             try
             {
-                dgpg.fitv.Load(dgoa.ExecuteReader());
+                reportDataSet.fitv.Load(itemTypeCommand.ExecuteReader());
             }
             catch
             {
             }
         }
-        dgoe.Close();
+        connection.Close();
         MainForm.ProgressBar.Value = 40;
         int index = 0;
-        for (int i = 0; i < dgpg.fitv.DefaultView.Count; i++)
+        for (int i = 0; i < reportDataSet.fitv.DefaultView.Count; i++)
         {
-            key[1] = dgpg.fitv.DefaultView[i][StringTable.Lookup(26167)];
-            index = dgpe.Find(key);
+            key[1] = reportDataSet.fitv.DefaultView[i][StringTable.Lookup(26167)];
+            index = categoryLookupView.Find(key);
             if (index != -1)
             {
                 if (MainForm.eker == StringTable.Lookup(681669))
                 {
-                    dgpg.fitv.DefaultView[i][StringTable.Lookup(26167)] = dgpe[index][StringTable.Lookup(28831)];
+                    reportDataSet.fitv.DefaultView[i][StringTable.Lookup(26167)] = categoryLookupView[index][StringTable.Lookup(28831)];
                 }
                 else
                 {
-                    dgpg.fitv.DefaultView[i][StringTable.Lookup(26167)] = dgpe[index][StringTable.Lookup(226467)];
+                    reportDataSet.fitv.DefaultView[i][StringTable.Lookup(26167)] = categoryLookupView[index][StringTable.Lookup(226467)];
                 }
             }
-            dgpg.fitv.DefaultView[i].EndEdit();
+            reportDataSet.fitv.DefaultView[i].EndEdit();
         }
         MainForm.ProgressBar.Value = 100;
     }
     private void LoadItemMovements()
     {
-        dgoc.CommandText = StringTable.Lookup(1046575) + MainForm.SelectedCode + StringTable.Lookup(1046035) + dgpp.Text.Replace(StringTable.Lookup(675629), StringTable.Lookup(845110)) + StringTable.Lookup(929232) + dgpo.Text.Replace(StringTable.Lookup(675629), StringTable.Lookup(845110)) + StringTable.Lookup(675629);
+        secondaryCommand.CommandText = StringTable.Lookup(1046575) + MainForm.SelectedCode + StringTable.Lookup(1046035) + fromTextBox.Text.Replace(StringTable.Lookup(675629), StringTable.Lookup(845110)) + StringTable.Lookup(929232) + toTextBox.Text.Replace(StringTable.Lookup(675629), StringTable.Lookup(845110)) + StringTable.Lookup(675629);
         MainForm.ProgressBar.Value = 40;
-        if (dgoe.State == ConnectionState.Closed)
+        if (connection.State == ConnectionState.Closed)
         {
-            dgoe.Open();
+            connection.Open();
         }
         try
         {
-            dgpg.fitm.Clear();
-            dgpg.fitm.Load(dgoc.ExecuteReader());
+            reportDataSet.fitm.Clear();
+            reportDataSet.fitm.Load(secondaryCommand.ExecuteReader());
         }
         catch (Exception ex)
         {
             MessageBox.Show(ex.Message, MainForm.ekel, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
         }
-        dgoe.Close();
+        connection.Close();
         MainForm.ProgressBar.Value = 100;
     }
     private void BuildLabelRows()
@@ -548,29 +548,29 @@ public partial class ChildPage05 : BaseForm
         MainForm.ProgressBar.Value = 30;
         try
         {
-            dgpd.faux.Clear();
+            inventoryDataSet.faux.Clear();
         }
         catch
         {
         }
-        if (dgop.Count > 0)
+        if (lookupView.Count > 0)
         {
-            dgop.Table.Clear();
+            lookupView.Table.Clear();
         }
-        dgnz.Parameters[StringTable.Lookup(1007429)].Value = textBox2.Text;
-        dgnz.Parameters[StringTable.Lookup(1007437)].Value = textBox3.Text;
-        if (dgoe.State == ConnectionState.Closed)
+        auxFillCommand.Parameters[StringTable.Lookup(1007429)].Value = textBox2.Text;
+        auxFillCommand.Parameters[StringTable.Lookup(1007437)].Value = textBox3.Text;
+        if (connection.State == ConnectionState.Closed)
         {
-            dgoe.Open();
+            connection.Open();
         }
         try
         {
-            dgpd.faux.Load(dgnz.ExecuteReader());
+            inventoryDataSet.faux.Load(auxFillCommand.ExecuteReader());
         }
         catch
         {
         }
-        dgoe.Close();
+        connection.Close();
         MainForm.ProgressBar.Value = 50;
         int copies = 1;
         int position;
@@ -582,17 +582,17 @@ public partial class ChildPage05 : BaseForm
         catch
         {
         }
-        int count = dgpi.Count;
+        int count = selectedItemsView.Count;
         if (count > 0)
         {
             for (int i = 0; i < count; i++)
             {
                 for (int j = 0; j < copies; j++)
                 {
-                    BindingContext[dgop].AddNew();
-                    position = BindingContext[dgop].Position;
-                    dgop[position][StringTable.Lookup(101296)] = dgpi[i][StringTable.Lookup(25507)];
-                    dgop[position].EndEdit();
+                    BindingContext[lookupView].AddNew();
+                    position = BindingContext[lookupView].Position;
+                    lookupView[position][StringTable.Lookup(101296)] = selectedItemsView[i][StringTable.Lookup(25507)];
+                    lookupView[position].EndEdit();
                 }
             }
         }
@@ -614,12 +614,12 @@ public partial class ChildPage05 : BaseForm
             {
                 for (int l = 0; l < copies; l++)
                 {
-                    BindingContext[dgop].AddNew();
-                    position = BindingContext[dgop].Position;
-                    dgop[position][StringTable.Lookup(101296)] = code;
-                    dgop[position].EndEdit();
+                    BindingContext[lookupView].AddNew();
+                    position = BindingContext[lookupView].Position;
+                    lookupView[position][StringTable.Lookup(101296)] = code;
+                    lookupView[position].EndEdit();
                 }
-                code = (code.Length >= 3) ? code.Substring(0, code.Length - 3) + dgoz.NextNumber(code.Substring(code.Length - 3, 3)) : dgoz.NextNumber(code);
+                code = (code.Length >= 3) ? code.Substring(0, code.Length - 3) + dataHelper.NextNumber(code.Substring(code.Length - 3, 3)) : dataHelper.NextNumber(code);
             }
         }
         MainForm.ProgressBar.Value = 100;
@@ -637,62 +637,62 @@ public partial class ChildPage05 : BaseForm
     {
         Cursor.Current = Cursors.WaitCursor;
         DataSet dataSet = new DataSet();
-        dgnt = new StockReport();
-        dgoz.LoadReportLayout(dgnt, int.Parse(comboBox4.SelectedValue.ToString()));
-        string text = dgnt.Tag.ToString();
+        report = new StockReport();
+        dataHelper.LoadReportLayout(report, int.Parse(comboBox4.SelectedValue.ToString()));
+        string text = report.Tag.ToString();
         if (text == StringTable.Lookup(26167))
         {
-            DataTable table = dgpd.faym[StringTable.Lookup(358183)].Clone();
+            DataTable table = inventoryDataSet.faym[StringTable.Lookup(358183)].Clone();
             dataSet.Tables.Add(table);
-            dgnt.DataSource = dataSet;
-            dgnt.DataMember = table.TableName;
+            report.DataSource = dataSet;
+            report.DataMember = table.TableName;
         }
         else if (text == StringTable.Lookup(1006883))
         {
-            DataTable table = dgpg.fiuv[StringTable.Lookup(358183)].Clone();
+            DataTable table = reportDataSet.fiuv[StringTable.Lookup(358183)].Clone();
             dataSet.Tables.Add(table);
-            dgnt.DataSource = dataSet;
-            dgnt.DataMember = table.TableName;
+            report.DataSource = dataSet;
+            report.DataMember = table.TableName;
         }
         else if (text == StringTable.Lookup(1006831) || text == StringTable.Lookup(1007445) || text == StringTable.Lookup(553208) || text == StringTable.Lookup(1046114) || text == StringTable.Lookup(1006740) | text == StringTable.Lookup(1006756) || text == StringTable.Lookup(1007520) || text == StringTable.Lookup(1006816) || text == StringTable.Lookup(1007535))
         {
-            DataTable table = dgpg.fiuv[StringTable.Lookup(553208)].Clone();
+            DataTable table = reportDataSet.fiuv[StringTable.Lookup(553208)].Clone();
             dataSet.Tables.Add(table);
-            dgnt.DataSource = dataSet;
-            dgnt.DataMember = table.TableName;
+            report.DataSource = dataSet;
+            report.DataMember = table.TableName;
         }
         else if (text == StringTable.Lookup(1006842) | text == StringTable.Lookup(1006796))
         {
-            DataTable table = dgpg.fiuv[StringTable.Lookup(553221)].Clone();
+            DataTable table = reportDataSet.fiuv[StringTable.Lookup(553221)].Clone();
             dataSet.Tables.Add(table);
-            dgnt.DataSource = dataSet;
-            dgnt.DataMember = table.TableName;
+            report.DataSource = dataSet;
+            report.DataMember = table.TableName;
         }
         else if (text == StringTable.Lookup(1006903))
         {
-            DataTable table = dgpd.faym[StringTable.Lookup(357507)].Clone();
+            DataTable table = inventoryDataSet.faym[StringTable.Lookup(357507)].Clone();
             dataSet.Tables.Add(table);
-            dgnt.DataSource = dataSet;
-            dgnt.DataMember = table.TableName;
+            report.DataSource = dataSet;
+            report.DataMember = table.TableName;
         }
         else if (text == StringTable.Lookup(357521))
         {
-            DataTable table = dgpd.faym[StringTable.Lookup(357521)].Clone();
+            DataTable table = inventoryDataSet.faym[StringTable.Lookup(357521)].Clone();
             dataSet.Tables.Add(table);
-            dgnt.DataSource = dataSet;
-            dgnt.DataMember = table.TableName;
+            report.DataSource = dataSet;
+            report.DataMember = table.TableName;
         }
         else if (!(text == StringTable.Lookup(765546)))
         {
-            DataTable table = dgop.Table.Clone();
+            DataTable table = lookupView.Table.Clone();
             dataSet.Tables.Add(table);
-            dgnt.DataSource = dataSet;
-            dgnt.DataMember = table.TableName;
+            report.DataSource = dataSet;
+            report.DataMember = table.TableName;
         }
         LorveNia.ReportDesigner dialog = new LorveNia.ReportDesigner();
         dialog.iID = int.Parse(comboBox4.SelectedValue.ToString());
-        dialog.szRepType = dgoq;
-        dialog.xrDesignPanel.OpenReport(dgnt);
+        dialog.szRepType = currentReportName;
+        dialog.xrDesignPanel.OpenReport(report);
         try
         {
             dialog.ShowDialog();
@@ -711,13 +711,13 @@ public partial class ChildPage05 : BaseForm
     {
         if (comboBox4.SelectedIndex != -1)
         {
-            dgom = false;
-            comboBox4.DataSource = dgot;
-            dgos.Clear();
-            dgoz.LoadReportList(dgoq, dgos);
-            comboBox4.DataSource = dgos;
+            isChanged = false;
+            comboBox4.DataSource = addedItems;
+            selectedItems.Clear();
+            dataHelper.LoadReportList(currentReportName, selectedItems);
+            comboBox4.DataSource = selectedItems;
             comboBox4.SelectedIndex = comboBox4.FindString(reportName);
-            dgom = true;
+            isChanged = true;
         }
     }
 
@@ -725,7 +725,7 @@ public partial class ChildPage05 : BaseForm
     {
         Cursor.Current = Cursors.WaitCursor;
         MainForm.ProgressBar.Visible = true;
-        dgrb();
+        RecalculateCosts2();
         MainForm.ProgressBar.Visible = false;
         Cursor.Current = Cursors.Default;
     }

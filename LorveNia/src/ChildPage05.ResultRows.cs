@@ -6,7 +6,7 @@ using System.Data.Common;
 public partial class ChildPage05 : BaseForm
 {
     /// <summary>
-    /// Fills dgop with rows for the selected report type. It reads the filtered and sorted item
+    /// Fills lookupView with rows for the selected report type. It reads the filtered and sorted item
     /// views and the screen's date, range and radio controls.
     /// </summary>
     private void FillResultRows()
@@ -30,20 +30,20 @@ public partial class ChildPage05 : BaseForm
 
         object[] findBySiteKeys = new object[2];
 
-        // Applied before any branch, so every loop over dgoo sees only items between the two typed
+        // Applied before any branch, so every loop over listView sees only items between the two typed
         // bounds. Both bounds get the same substring replacement before being spliced into the
         // filter text.
-        dgoo.RowFilter = StringTable.Lookup(929220) + fromTextBox.Text.Replace(StringTable.Lookup(675629), StringTable.Lookup(845110)) + StringTable.Lookup(1007603) + toTextBox.Text.Replace(StringTable.Lookup(675629), StringTable.Lookup(845110)) + StringTable.Lookup(675629);
+        listView.RowFilter = StringTable.Lookup(929220) + fromTextBox.Text.Replace(StringTable.Lookup(675629), StringTable.Lookup(845110)) + StringTable.Lookup(1007603) + toTextBox.Text.Replace(StringTable.Lookup(675629), StringTable.Lookup(845110)) + StringTable.Lookup(675629);
 
         MainForm.ProgressBar.Value = 35;
 
         MainForm.ProgressBar.Value = 50;
 
-        if (dgop.Count > 0)
+        if (lookupView.Count > 0)
         {
-            // Clears the whole table behind dgop so each run starts empty; every branch below only
+            // Clears the whole table behind lookupView so each run starts empty; every branch below only
             // appends rows through AddNew.
-            dgop.Table.Clear();
+            lookupView.Table.Clear();
         }
 
         // The report's Tag picks the branch below; any Tag not matched falls through to the
@@ -71,13 +71,13 @@ public partial class ChildPage05 : BaseForm
                 // rows come out in date order.
                 availableView.Sort = StringTable.Lookup(26936);
 
-                dgoo.Sort = StringTable.Lookup(24433);
+                listView.Sort = StringTable.Lookup(24433);
 
-                for (int idx = 0; idx < dgoo.Count; idx++)
+                for (int idx = 0; idx < listView.Count; idx++)
                 {
                     // Refills the loaded sales rows for this one item; availableView.Count is read
                     // only after this call.
-                    LoadItemSales(dgoo[idx][StringTable.Lookup(24433)].ToString());
+                    LoadItemSales(listView[idx][StringTable.Lookup(24433)].ToString());
 
                     // The | binds tighter than &&, so this reads Count > 0 && (radioButton1 |
                     // archivedRadio). With those radios, an item with no loaded rows gets no
@@ -87,33 +87,33 @@ public partial class ChildPage05 : BaseForm
                     {
                         // AddNew appends a row and moves the position to it, so Position is the
                         // new row's index until EndEdit commits it.
-                        BindingContext[dgop].AddNew();
+                        BindingContext[lookupView].AddNew();
 
-                        dRow = BindingContext[dgop].Position;
+                        dRow = BindingContext[lookupView].Position;
 
-                        dgop[dRow][StringTable.Lookup(101296)] = dgoo[idx][StringTable.Lookup(24433)].ToString();
+                        lookupView[dRow][StringTable.Lookup(101296)] = listView[idx][StringTable.Lookup(24433)].ToString();
 
-                        dgop[dRow][StringTable.Lookup(101250)] = dgoo[idx][StringTable.Lookup(28831)];
+                        lookupView[dRow][StringTable.Lookup(101250)] = listView[idx][StringTable.Lookup(28831)];
 
-                        dgop[dRow].EndEdit();
+                        lookupView[dRow].EndEdit();
 
                         for (int innerIdx = 0; innerIdx < availableView.Count; innerIdx++)
                         {
-                            BindingContext[dgop].AddNew();
+                            BindingContext[lookupView].AddNew();
 
-                            dRow = BindingContext[dgop].Position;
+                            dRow = BindingContext[lookupView].Position;
 
                             // Detail rows put a fixed prefix before the trimmed value, in the
                             // column that holds the item number on the header row above them.
-                            dgop[dRow][StringTable.Lookup(101296)] = StringTable.Lookup(845012) + availableView[innerIdx][StringTable.Lookup(26899)].ToString().Trim();
+                            lookupView[dRow][StringTable.Lookup(101296)] = StringTable.Lookup(845012) + availableView[innerIdx][StringTable.Lookup(26899)].ToString().Trim();
 
                             transDate = (DateTime)availableView[innerIdx][StringTable.Lookup(26936)];
 
-                            dgop[dRow][StringTable.Lookup(101302)] = transDate.ToShortDateString();
+                            lookupView[dRow][StringTable.Lookup(101302)] = transDate.ToShortDateString();
 
-                            dgop[dRow][StringTable.Lookup(101308)] = availableView[innerIdx][StringTable.Lookup(28839)];
+                            lookupView[dRow][StringTable.Lookup(101308)] = availableView[innerIdx][StringTable.Lookup(28839)];
 
-                            dgop[dRow][StringTable.Lookup(101250)] = availableView[innerIdx][StringTable.Lookup(28831)];
+                            lookupView[dRow][StringTable.Lookup(101250)] = availableView[innerIdx][StringTable.Lookup(28831)];
 
                             double dblValue;
 
@@ -129,7 +129,7 @@ public partial class ChildPage05 : BaseForm
                                 dblValue = Convert.ToDouble(0);
                             }
 
-                            dgop[dRow][StringTable.Lookup(101256)] = dblValue.ToString(StringTable.Lookup(686850));
+                            lookupView[dRow][StringTable.Lookup(101256)] = dblValue.ToString(StringTable.Lookup(686850));
 
                             try
                             {
@@ -140,7 +140,7 @@ public partial class ChildPage05 : BaseForm
                                 dblValue = Convert.ToDouble(0);
                             }
 
-                            dgop[dRow][StringTable.Lookup(101262)] = dblValue.ToString(StringTable.Lookup(686850));
+                            lookupView[dRow][StringTable.Lookup(101262)] = dblValue.ToString(StringTable.Lookup(686850));
 
                             try
                             {
@@ -151,7 +151,7 @@ public partial class ChildPage05 : BaseForm
                                 dblValue = Convert.ToDouble(0);
                             }
 
-                            dgop[dRow][StringTable.Lookup(101268)] = dblValue.ToString(StringTable.Lookup(686850));
+                            lookupView[dRow][StringTable.Lookup(101268)] = dblValue.ToString(StringTable.Lookup(686850));
 
                             try
                             {
@@ -162,9 +162,9 @@ public partial class ChildPage05 : BaseForm
                                 dblValue = Convert.ToDouble(0);
                             }
 
-                            dgop[dRow][StringTable.Lookup(101274)] = dblValue.ToString(StringTable.Lookup(686850));
+                            lookupView[dRow][StringTable.Lookup(101274)] = dblValue.ToString(StringTable.Lookup(686850));
 
-                            dgop[dRow][StringTable.Lookup(101344)] = availableView[innerIdx][StringTable.Lookup(29300)];
+                            lookupView[dRow][StringTable.Lookup(101344)] = availableView[innerIdx][StringTable.Lookup(29300)];
 
                             try
                             {
@@ -175,7 +175,7 @@ public partial class ChildPage05 : BaseForm
                                 dblValue = Convert.ToDouble(0);
                             }
 
-                            dgop[dRow][StringTable.Lookup(101350)] = dblValue.ToString(StringTable.Lookup(686850));
+                            lookupView[dRow][StringTable.Lookup(101350)] = dblValue.ToString(StringTable.Lookup(686850));
 
                             try
                             {
@@ -186,23 +186,23 @@ public partial class ChildPage05 : BaseForm
                                 dblValue = Convert.ToDouble(0);
                             }
 
-                            dgop[dRow][StringTable.Lookup(101359)] = dblValue.ToString(StringTable.Lookup(686850));
+                            lookupView[dRow][StringTable.Lookup(101359)] = dblValue.ToString(StringTable.Lookup(686850));
 
-                            dgop[dRow].EndEdit();
+                            lookupView[dRow].EndEdit();
                         }
                     }
                     else
                         if (activeRadio.Checked)
                         {
-                            BindingContext[dgop].AddNew();
+                            BindingContext[lookupView].AddNew();
 
-                            dRow = BindingContext[dgop].Position;
+                            dRow = BindingContext[lookupView].Position;
 
-                            dgop[dRow][StringTable.Lookup(101296)] = dgoo[idx][StringTable.Lookup(24433)].ToString();
+                            lookupView[dRow][StringTable.Lookup(101296)] = listView[idx][StringTable.Lookup(24433)].ToString();
 
-                            dgop[dRow][StringTable.Lookup(101250)] = dgoo[idx][StringTable.Lookup(28831)];
+                            lookupView[dRow][StringTable.Lookup(101250)] = listView[idx][StringTable.Lookup(28831)];
 
-                            dgop[dRow].EndEdit();
+                            lookupView[dRow].EndEdit();
                         }
                 }
             }
@@ -221,7 +221,7 @@ public partial class ChildPage05 : BaseForm
 
             try
             {
-                dgoo.Sort = StringTable.Lookup(24433);
+                listView.Sort = StringTable.Lookup(24433);
 
                 // Find with a two-element key matches the view's two sort columns. The first part
                 // stays fixed for the whole loop and only the second part changes per item.
@@ -231,17 +231,17 @@ public partial class ChildPage05 : BaseForm
                 // categoryLookupView.
                 findBySiteKeys[0] = StringTable.Lookup(752642);
 
-                for (int idx = 0; idx < dgoo.Count; idx++)
+                for (int idx = 0; idx < listView.Count; idx++)
                 {
-                    BindingContext[dgop].AddNew();
+                    BindingContext[lookupView].AddNew();
 
-                    dRow = BindingContext[dgop].Position;
+                    dRow = BindingContext[lookupView].Position;
 
-                    dgop[dRow][StringTable.Lookup(101296)] = dgoo[idx][StringTable.Lookup(24433)];
+                    lookupView[dRow][StringTable.Lookup(101296)] = listView[idx][StringTable.Lookup(24433)];
 
-                    dgop[dRow][StringTable.Lookup(101302)] = dgoo[idx][StringTable.Lookup(28831)];
+                    lookupView[dRow][StringTable.Lookup(101302)] = listView[idx][StringTable.Lookup(28831)];
 
-                    findKeys[1] = dgoo[idx][StringTable.Lookup(101158)];
+                    findKeys[1] = listView[idx][StringTable.Lookup(101158)];
 
                     j = categoryLookupView.Find(findKeys);
 
@@ -251,34 +251,34 @@ public partial class ChildPage05 : BaseForm
                         // MainForm.eker.
                         if (MainForm.eker == StringTable.Lookup(681669))
                         {
-                            dgop[dRow][StringTable.Lookup(101308)] = categoryLookupView[j][StringTable.Lookup(28831)];
+                            lookupView[dRow][StringTable.Lookup(101308)] = categoryLookupView[j][StringTable.Lookup(28831)];
                         }
                         else
                         {
-                            dgop[dRow][StringTable.Lookup(101308)] = categoryLookupView[j][StringTable.Lookup(226467)];
+                            lookupView[dRow][StringTable.Lookup(101308)] = categoryLookupView[j][StringTable.Lookup(226467)];
                         }
                     }
                     else
                     {
                         // With no match, the raw code from the item row is shown, so the column is
                         // always filled.
-                        dgop[dRow][StringTable.Lookup(101308)] = dgoo[idx][StringTable.Lookup(101158)];
+                        lookupView[dRow][StringTable.Lookup(101308)] = listView[idx][StringTable.Lookup(101158)];
                     }
 
-                    findBySiteKeys[1] = dgoo[idx][StringTable.Lookup(26167)];
+                    findBySiteKeys[1] = listView[idx][StringTable.Lookup(26167)];
 
                     j = categoryLookupView.Find(findBySiteKeys);
 
                     if (j != -1)
                     {
-                        dgop[dRow][StringTable.Lookup(101250)] = categoryLookupView[j][StringTable.Lookup(28831)];
+                        lookupView[dRow][StringTable.Lookup(101250)] = categoryLookupView[j][StringTable.Lookup(28831)];
                     }
                     else
                     {
-                        dgop[dRow][StringTable.Lookup(101250)] = dgoo[idx][StringTable.Lookup(26167)];
+                        lookupView[dRow][StringTable.Lookup(101250)] = listView[idx][StringTable.Lookup(26167)];
                     }
 
-                    dgop[dRow].EndEdit();
+                    lookupView[dRow].EndEdit();
                 }
             }
             catch
@@ -317,19 +317,19 @@ public partial class ChildPage05 : BaseForm
 
                 for (int idx = 0; idx < ItemSummaryView.Count; idx++)
                 {
-                    BindingContext[dgop].AddNew();
+                    BindingContext[lookupView].AddNew();
 
-                    dRow = BindingContext[dgop].Position;
+                    dRow = BindingContext[lookupView].Position;
 
                     // Row number shown on the report is 1-based and follows the sorted, filtered
                     // view order.
                     k = idx + 1;
 
-                    dgop[dRow][StringTable.Lookup(101296)] = k.ToString();
+                    lookupView[dRow][StringTable.Lookup(101296)] = k.ToString();
 
-                    dgop[dRow][StringTable.Lookup(101302)] = ItemSummaryView[idx][StringTable.Lookup(24433)];
+                    lookupView[dRow][StringTable.Lookup(101302)] = ItemSummaryView[idx][StringTable.Lookup(24433)];
 
-                    dgop[dRow][StringTable.Lookup(101308)] = ItemSummaryView[idx][StringTable.Lookup(28831)];
+                    lookupView[dRow][StringTable.Lookup(101308)] = ItemSummaryView[idx][StringTable.Lookup(28831)];
 
                     double price;
 
@@ -346,7 +346,7 @@ public partial class ChildPage05 : BaseForm
                         price = Convert.ToDouble(0);
                     }
 
-                    dgop[dRow][StringTable.Lookup(101250)] = price.ToString(StringTable.Lookup(686850));
+                    lookupView[dRow][StringTable.Lookup(101250)] = price.ToString(StringTable.Lookup(686850));
 
                     try
                     {
@@ -366,7 +366,7 @@ public partial class ChildPage05 : BaseForm
                         amount = Convert.ToDouble(0);
                     }
 
-                    dgop[dRow][StringTable.Lookup(101262)] = amount.ToString(StringTable.Lookup(686850));
+                    lookupView[dRow][StringTable.Lookup(101262)] = amount.ToString(StringTable.Lookup(686850));
 
                     // The ratio is only derived when the stored value is exactly 0 and amount is
                     // positive. For example, amount 150 and price 100 give 1.5, rounded to
@@ -381,7 +381,7 @@ public partial class ChildPage05 : BaseForm
                     }
 
                     // The ratio uses a different format string than the money columns.
-                    dgop[dRow][StringTable.Lookup(101256)] = gpm.ToString(StringTable.Lookup(1007016));
+                    lookupView[dRow][StringTable.Lookup(101256)] = gpm.ToString(StringTable.Lookup(1007016));
 
                     try
                     {
@@ -394,9 +394,9 @@ public partial class ChildPage05 : BaseForm
                         price = Convert.ToDouble(0);
                     }
 
-                    dgop[dRow][StringTable.Lookup(101268)] = price.ToString(StringTable.Lookup(686850));
+                    lookupView[dRow][StringTable.Lookup(101268)] = price.ToString(StringTable.Lookup(686850));
 
-                    dgop[dRow].EndEdit();
+                    lookupView[dRow].EndEdit();
                 }
             }
             catch
@@ -432,17 +432,17 @@ public partial class ChildPage05 : BaseForm
 
                 for (int idx = 0; idx < ItemSummaryView.Count; idx++)
                 {
-                    BindingContext[dgop].AddNew();
+                    BindingContext[lookupView].AddNew();
 
-                    dRow = BindingContext[dgop].Position;
+                    dRow = BindingContext[lookupView].Position;
 
                     k = idx + 1;
 
-                    dgop[dRow][StringTable.Lookup(101296)] = k.ToString();
+                    lookupView[dRow][StringTable.Lookup(101296)] = k.ToString();
 
-                    dgop[dRow][StringTable.Lookup(101302)] = ItemSummaryView[idx][StringTable.Lookup(24433)];
+                    lookupView[dRow][StringTable.Lookup(101302)] = ItemSummaryView[idx][StringTable.Lookup(24433)];
 
-                    dgop[dRow][StringTable.Lookup(101308)] = ItemSummaryView[idx][StringTable.Lookup(28831)];
+                    lookupView[dRow][StringTable.Lookup(101308)] = ItemSummaryView[idx][StringTable.Lookup(28831)];
 
                     double price;
 
@@ -459,7 +459,7 @@ public partial class ChildPage05 : BaseForm
                         price = Convert.ToDouble(0);
                     }
 
-                    dgop[dRow][StringTable.Lookup(101250)] = price.ToString(StringTable.Lookup(686850));
+                    lookupView[dRow][StringTable.Lookup(101250)] = price.ToString(StringTable.Lookup(686850));
 
                     try
                     {
@@ -479,7 +479,7 @@ public partial class ChildPage05 : BaseForm
                         amount = Convert.ToDouble(0);
                     }
 
-                    dgop[dRow][StringTable.Lookup(101262)] = amount.ToString(StringTable.Lookup(686850));
+                    lookupView[dRow][StringTable.Lookup(101262)] = amount.ToString(StringTable.Lookup(686850));
 
                     // Same derivation as the other summary branch: when the stored value is 0 and
                     // amount is positive, it is amount divided by the price read above, e.g. 150 /
@@ -489,7 +489,7 @@ public partial class ChildPage05 : BaseForm
                         gpm = Math.Round(amount / price, MainForm.MaxItems, MainForm.RoundingMode);
                     }
 
-                    dgop[dRow][StringTable.Lookup(101256)] = gpm.ToString(StringTable.Lookup(1007016));
+                    lookupView[dRow][StringTable.Lookup(101256)] = gpm.ToString(StringTable.Lookup(1007016));
 
                     try
                     {
@@ -500,16 +500,16 @@ public partial class ChildPage05 : BaseForm
                         price = Convert.ToDouble(0);
                     }
 
-                    dgop[dRow][StringTable.Lookup(101268)] = price.ToString(StringTable.Lookup(686850));
+                    lookupView[dRow][StringTable.Lookup(101268)] = price.ToString(StringTable.Lookup(686850));
 
                     // Same source column as the formatted value above, stored unformatted in a
                     // second column.
-                    dgop[dRow][StringTable.Lookup(25049)] = ItemSummaryView[idx][StringTable.Lookup(100266)];
+                    lookupView[dRow][StringTable.Lookup(25049)] = ItemSummaryView[idx][StringTable.Lookup(100266)];
 
                     // Copied as the raw object, with no cast or formatting.
-                    dgop[dRow][StringTable.Lookup(24111)] = ItemSummaryView[idx][StringTable.Lookup(355132)];
+                    lookupView[dRow][StringTable.Lookup(24111)] = ItemSummaryView[idx][StringTable.Lookup(355132)];
 
-                    dgop[dRow].EndEdit();
+                    lookupView[dRow].EndEdit();
                 }
             }
             catch
@@ -536,38 +536,38 @@ public partial class ChildPage05 : BaseForm
 
                 report.ToItemID.Text = toTextBox.Text;
 
-                dgoo.Sort = StringTable.Lookup(24433);
+                listView.Sort = StringTable.Lookup(24433);
 
-                for (int idx = 0; idx < dgoo.Count; idx++)
+                for (int idx = 0; idx < listView.Count; idx++)
                 {
                     // Each item's copies are added one after another. For example, 3 items with
                     // textBox1 set to 4 give 12 rows.
                     for (int copy = 0; copy < mRowPerWeek; copy++)
                     {
-                        BindingContext[dgop].AddNew();
+                        BindingContext[lookupView].AddNew();
 
-                        dRow = BindingContext[dgop].Position;
+                        dRow = BindingContext[lookupView].Position;
 
-                        dgop[dRow][StringTable.Lookup(101296)] = dgoo[idx][StringTable.Lookup(24433)];
+                        lookupView[dRow][StringTable.Lookup(101296)] = listView[idx][StringTable.Lookup(24433)];
 
-                        dgop[dRow][StringTable.Lookup(101302)] = dgoo[idx][StringTable.Lookup(28831)];
+                        lookupView[dRow][StringTable.Lookup(101302)] = listView[idx][StringTable.Lookup(28831)];
 
-                        dgop[dRow][StringTable.Lookup(101308)] = dgoo[idx][StringTable.Lookup(219871)];
+                        lookupView[dRow][StringTable.Lookup(101308)] = listView[idx][StringTable.Lookup(219871)];
 
-                        findBySiteKeys[1] = dgoo[idx][StringTable.Lookup(26167)];
+                        findBySiteKeys[1] = listView[idx][StringTable.Lookup(26167)];
 
                         j = categoryLookupView.Find(findBySiteKeys);
 
                         if (j != -1)
                         {
-                            dgop[dRow][StringTable.Lookup(101250)] = categoryLookupView[j][StringTable.Lookup(28831)];
+                            lookupView[dRow][StringTable.Lookup(101250)] = categoryLookupView[j][StringTable.Lookup(28831)];
                         }
                         else
                         {
-                            dgop[dRow][StringTable.Lookup(101250)] = dgoo[idx][StringTable.Lookup(26167)];
+                            lookupView[dRow][StringTable.Lookup(101250)] = listView[idx][StringTable.Lookup(26167)];
                         }
 
-                        dgop[dRow].EndEdit();
+                        lookupView[dRow].EndEdit();
                     }
                 }
             }
@@ -583,21 +583,21 @@ public partial class ChildPage05 : BaseForm
 
             try
             {
-                dgoo.Sort = StringTable.Lookup(24433);
+                listView.Sort = StringTable.Lookup(24433);
 
                 findKeys[0] = StringTable.Lookup(674221);
 
-                for (int idx = 0; idx < dgoo.Count; idx++)
+                for (int idx = 0; idx < listView.Count; idx++)
                 {
-                    BindingContext[dgop].AddNew();
+                    BindingContext[lookupView].AddNew();
 
-                    dRow = BindingContext[dgop].Position;
+                    dRow = BindingContext[lookupView].Position;
 
-                    dgop[dRow][StringTable.Lookup(101296)] = dgoo[idx][StringTable.Lookup(24433)];
+                    lookupView[dRow][StringTable.Lookup(101296)] = listView[idx][StringTable.Lookup(24433)];
 
-                    dgop[dRow][StringTable.Lookup(101302)] = dgoo[idx][StringTable.Lookup(28831)];
+                    lookupView[dRow][StringTable.Lookup(101302)] = listView[idx][StringTable.Lookup(28831)];
 
-                    findKeys[1] = dgoo[idx][StringTable.Lookup(101158)];
+                    findKeys[1] = listView[idx][StringTable.Lookup(101158)];
 
                     j = categoryLookupView.Find(findKeys);
 
@@ -605,25 +605,25 @@ public partial class ChildPage05 : BaseForm
                     {
                         if (MainForm.eker == StringTable.Lookup(681669))
                         {
-                            dgop[dRow][StringTable.Lookup(101308)] = categoryLookupView[j][StringTable.Lookup(28831)];
+                            lookupView[dRow][StringTable.Lookup(101308)] = categoryLookupView[j][StringTable.Lookup(28831)];
                         }
                         else
                         {
-                            dgop[dRow][StringTable.Lookup(101308)] = categoryLookupView[j][StringTable.Lookup(226467)];
+                            lookupView[dRow][StringTable.Lookup(101308)] = categoryLookupView[j][StringTable.Lookup(226467)];
                         }
                     }
                     else
                     {
-                        dgop[dRow][StringTable.Lookup(101308)] = dgoo[idx][StringTable.Lookup(101158)];
+                        lookupView[dRow][StringTable.Lookup(101308)] = listView[idx][StringTable.Lookup(101158)];
                     }
 
                     try
                     {
                         // Unlike the numeric columns, a failed date cast has no fallback, so this
                         // column is left unset for that row.
-                        transDate = (DateTime)dgoo[idx][StringTable.Lookup(355647)];
+                        transDate = (DateTime)listView[idx][StringTable.Lookup(355647)];
 
-                        dgop[dRow][StringTable.Lookup(101250)] = transDate.ToShortDateString();
+                        lookupView[dRow][StringTable.Lookup(101250)] = transDate.ToShortDateString();
                     }
                     catch
                     {
@@ -635,49 +635,49 @@ public partial class ChildPage05 : BaseForm
                     {
                         // Each numeric source goes through the same unbox-or-0 step before being
                         // formatted with one shared format string.
-                        dblValue = (double)dgoo[idx][StringTable.Lookup(356437)];
+                        dblValue = (double)listView[idx][StringTable.Lookup(356437)];
                     }
                     catch
                     {
                         dblValue = Convert.ToDouble(0);
                     }
 
-                    dgop[dRow][StringTable.Lookup(101256)] = dblValue.ToString(StringTable.Lookup(686850));
+                    lookupView[dRow][StringTable.Lookup(101256)] = dblValue.ToString(StringTable.Lookup(686850));
 
                     try
                     {
-                        dblValue = (double)dgoo[idx][StringTable.Lookup(355625)];
+                        dblValue = (double)listView[idx][StringTable.Lookup(355625)];
                     }
                     catch
                     {
                         dblValue = Convert.ToDouble(0);
                     }
 
-                    dgop[dRow][StringTable.Lookup(101262)] = dblValue.ToString(StringTable.Lookup(686850));
+                    lookupView[dRow][StringTable.Lookup(101262)] = dblValue.ToString(StringTable.Lookup(686850));
 
                     try
                     {
-                        dblValue = (double)dgoo[idx][StringTable.Lookup(219905)];
+                        dblValue = (double)listView[idx][StringTable.Lookup(219905)];
                     }
                     catch
                     {
                         dblValue = Convert.ToDouble(0);
                     }
 
-                    dgop[dRow][StringTable.Lookup(101268)] = dblValue.ToString(StringTable.Lookup(686850));
+                    lookupView[dRow][StringTable.Lookup(101268)] = dblValue.ToString(StringTable.Lookup(686850));
 
                     try
                     {
-                        dblValue = (double)dgoo[idx][StringTable.Lookup(100161)];
+                        dblValue = (double)listView[idx][StringTable.Lookup(100161)];
                     }
                     catch
                     {
                         dblValue = Convert.ToDouble(0);
                     }
 
-                    dgop[dRow][StringTable.Lookup(101274)] = dblValue.ToString(StringTable.Lookup(686850));
+                    lookupView[dRow][StringTable.Lookup(101274)] = dblValue.ToString(StringTable.Lookup(686850));
 
-                    dgop[dRow].EndEdit();
+                    lookupView[dRow].EndEdit();
                 }
             }
             catch
@@ -753,8 +753,8 @@ public partial class ChildPage05 : BaseForm
     /// </summary>
     private void OnReportTypeChanged(object sender, EventArgs e)
     {
-        // Changes are ignored while dgom is false.
-        if (dgom)
+        // Changes are ignored while isChanged is false.
+        if (isChanged)
         {
             Cursor.Current = Cursors.WaitCursor;
 
