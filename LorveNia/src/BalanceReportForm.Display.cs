@@ -111,8 +111,8 @@ public partial class BalanceReportForm : BaseForm
 		d2 = System.DateTime.Parse(dateTimePicker2.Value.ToShortDateString());
 		d2 = d2.AddDays(1); // covers time as well.
 
-        dgri.Parameters[StringTable.Lookup(28640)].Value = d1;
-        dgri.Parameters[StringTable.Lookup(28563)].Value = d2;
+        PrimaryCommand.Parameters[StringTable.Lookup(28640)].Value = d1;
+        PrimaryCommand.Parameters[StringTable.Lookup(28563)].Value = d2;
 
 		MainGrid.DataSource = null;
 		MainGrid.MainView = null;
@@ -127,18 +127,18 @@ public partial class BalanceReportForm : BaseForm
                 try { InventoryDataSet.favo.Clear(); } catch { }
 
                 sSQL = StringTable.Lookup(1037683);
-                dgri.CommandText = sSQL;
+                PrimaryCommand.CommandText = sSQL;
                 try
                 {
-                    InventoryDataSet.favo.Load(dgri.ExecuteReader());
+                    InventoryDataSet.favo.Load(PrimaryCommand.ExecuteReader());
                 }
                 catch (Exception ex) { MessageBox.Show(ex.Message); }
 
                 sSQL = StringTable.Lookup(1036399);
-                dgri.CommandText = sSQL;
+                PrimaryCommand.CommandText = sSQL;
                 try
                 {
-                    InventoryDataSet.favp.Load(dgri.ExecuteReader());
+                    InventoryDataSet.favp.Load(PrimaryCommand.ExecuteReader());
                 }
                 catch (Exception ex) { MessageBox.Show(ex.Message); }
 
@@ -160,32 +160,32 @@ public partial class BalanceReportForm : BaseForm
                 this.PivotFieldE.FieldName = StringTable.Lookup(26936);
                 this.PivotFieldE.Caption = StringTable.Lookup(1036658);
 
-                try { dgud.fitj.Clear(); } catch { }
+                try { InventoryReportDataSet.fitj.Clear(); } catch { }
 
                 sSQL = StringTable.Lookup(1036668) + MainForm.SelectedCode + StringTable.Lookup(664077) + MainForm.SelectedCode +
                     StringTable.Lookup(1034503) + MainForm.SelectedCode + StringTable.Lookup(1034699);
-                dgri.CommandText = sSQL;
+                PrimaryCommand.CommandText = sSQL;
                 try
                 {
-                    dgud.fitj.Load(dgri.ExecuteReader());
+                    InventoryReportDataSet.fitj.Load(PrimaryCommand.ExecuteReader());
                 }
                 catch (Exception ex) { MessageBox.Show(ex.Message); }
 
                 sSQL = StringTable.Lookup(1033774) + MainForm.SelectedCode + StringTable.Lookup(664077) + MainForm.SelectedCode +
                     StringTable.Lookup(1032692) + MainForm.SelectedCode + StringTable.Lookup(1031765);
-                dgri.CommandText = sSQL;
+                PrimaryCommand.CommandText = sSQL;
                 try
                 {
-                    dgud.fitj.Load(dgri.ExecuteReader());
+                    InventoryReportDataSet.fitj.Load(PrimaryCommand.ExecuteReader());
                 }
                 catch (Exception ex) { MessageBox.Show(ex.Message); }
 
-                MainGrid.DataSource = dgue;
+                MainGrid.DataSource = PivotView;
                 MainGrid.MainView = SummaryGridViewB;
                 
-                PivotGrid.DataSource = dgue;
+                PivotGrid.DataSource = PivotView;
                 this.PivotGrid.Refresh();
-                ShowRecordCount(dgue);
+                ShowRecordCount(PivotView);
                 break;
             case 2:
                 IsRefreshing = false;
@@ -200,7 +200,7 @@ public partial class BalanceReportForm : BaseForm
                 this.PivotFieldE.FieldName = StringTable.Lookup(27639);
                 this.PivotFieldE.Caption = StringTable.Lookup(1031818);
 
-                try { dgud.fitk.Clear(); } catch { }
+                try { InventoryReportDataSet.fitk.Clear(); } catch { }
 
                 if (checkBox1.Checked)
                 {
@@ -212,10 +212,10 @@ public partial class BalanceReportForm : BaseForm
                     sSQL = StringTable.Lookup(1031828) + MainForm.SelectedCode + StringTable.Lookup(664077) + MainForm.SelectedCode +
                         StringTable.Lookup(1030492) + MainForm.Region + StringTable.Lookup(1030524);
                 }
-                dgri.CommandText = sSQL;
+                PrimaryCommand.CommandText = sSQL;
                 try
                 {
-                    dgud.fitk.Load(dgri.ExecuteReader());
+                    InventoryReportDataSet.fitk.Load(PrimaryCommand.ExecuteReader());
                 }
                 catch (Exception ex) { MessageBox.Show(ex.Message); }
 
@@ -231,18 +231,18 @@ public partial class BalanceReportForm : BaseForm
                 try { InventoryDataSet.favy.Clear(); } catch { }
 
                 sSQL = StringTable.Lookup(1030604) + MainForm.SelectedCode + StringTable.Lookup(1029951);
-                dgri.CommandText = sSQL;
+                PrimaryCommand.CommandText = sSQL;
                 try
                 {
-                    InventoryDataSet.favy.Load(dgri.ExecuteReader());
+                    InventoryDataSet.favy.Load(PrimaryCommand.ExecuteReader());
                 }
                 catch (Exception ex) { MessageBox.Show(ex.Message); }
 
                 sSQL = StringTable.Lookup(1029956);
-                dgri.CommandText = sSQL;
+                PrimaryCommand.CommandText = sSQL;
                 try
                 {
-                    InventoryDataSet.favz.Load(dgri.ExecuteReader());
+                    InventoryDataSet.favz.Load(PrimaryCommand.ExecuteReader());
                 }
                 catch (Exception ex) { MessageBox.Show(ex.Message); }
 
@@ -256,18 +256,18 @@ public partial class BalanceReportForm : BaseForm
                 try { InventoryDataSet.favy.Clear(); } catch { }
 
                 sSQL = StringTable.Lookup(1029145) + MainForm.SelectedCode + StringTable.Lookup(1029379);
-                dgri.CommandText = sSQL;
+                PrimaryCommand.CommandText = sSQL;
                 try
                 {
-                    InventoryDataSet.favy.Load(dgri.ExecuteReader());
+                    InventoryDataSet.favy.Load(PrimaryCommand.ExecuteReader());
                 }
                 catch (Exception ex) { MessageBox.Show(ex.Message); }
 
                 sSQL = StringTable.Lookup(1029451);
-                dgri.CommandText = sSQL;
+                PrimaryCommand.CommandText = sSQL;
                 try
                 {
-                    InventoryDataSet.favz.Load(dgri.ExecuteReader());
+                    InventoryDataSet.favz.Load(PrimaryCommand.ExecuteReader());
                 }
                 catch (Exception ex) { MessageBox.Show(ex.Message); }
 
@@ -283,36 +283,36 @@ public partial class BalanceReportForm : BaseForm
                 if(MainForm.ekey == StringTable.Lookup(1028996))
                 {
                     sSQL = StringTable.Lookup(1029007) + MainForm.SelectedCode + StringTable.Lookup(1029951);
-                    dgri.CommandText = sSQL;
+                    PrimaryCommand.CommandText = sSQL;
                     try
                     {
-                        InventoryDataSet.favw.Load(dgri.ExecuteReader());
+                        InventoryDataSet.favw.Load(PrimaryCommand.ExecuteReader());
                     }
                     catch (Exception ex) { MessageBox.Show(ex.Message); }
 
                     sSQL = StringTable.Lookup(1028201);
-                    dgri.CommandText = sSQL;
+                    PrimaryCommand.CommandText = sSQL;
                     try
                     {
-                        InventoryDataSet.favx.Load(dgri.ExecuteReader());
+                        InventoryDataSet.favx.Load(PrimaryCommand.ExecuteReader());
                     }
                     catch (Exception ex) { MessageBox.Show(ex.Message); }
                 }
                 else
                 {
                     sSQL = StringTable.Lookup(1028393) + MainForm.SelectedCode + StringTable.Lookup(1029951);
-                    dgri.CommandText = sSQL;
+                    PrimaryCommand.CommandText = sSQL;
                     try
                     {
-                        InventoryDataSet.favw.Load(dgri.ExecuteReader());
+                        InventoryDataSet.favw.Load(PrimaryCommand.ExecuteReader());
                     }
                     catch (Exception ex) { MessageBox.Show(ex.Message); }
 
                     sSQL = StringTable.Lookup(1028481);
-                    dgri.CommandText = sSQL;
+                    PrimaryCommand.CommandText = sSQL;
                     try
                     {
-                        InventoryDataSet.favx.Load(dgri.ExecuteReader());
+                        InventoryDataSet.favx.Load(PrimaryCommand.ExecuteReader());
                     }
                     catch (Exception ex) { MessageBox.Show(ex.Message); }
                 }
@@ -323,36 +323,36 @@ public partial class BalanceReportForm : BaseForm
                 ShowRecordCount(ItemView);
                 break;
             case 6:
-                try { dgud.fitz.Clear(); } catch { }
+                try { InventoryReportDataSet.fitz.Clear(); } catch { }
                 sSQL = StringTable.Lookup(1027711);
-                dgri.CommandText = sSQL;
+                PrimaryCommand.CommandText = sSQL;
                 try
                 {
-                    dgud.fitz.Load(dgri.ExecuteReader());
+                    InventoryReportDataSet.fitz.Load(PrimaryCommand.ExecuteReader());
                 }
                 catch (Exception ex) { MessageBox.Show(ex.Message); }
 
                 sSQL = StringTable.Lookup(1027399);
-                dgri.CommandText = sSQL;
+                PrimaryCommand.CommandText = sSQL;
                 try
                 {
-                    dgud.fitz.Load(dgri.ExecuteReader());
+                    InventoryReportDataSet.fitz.Load(PrimaryCommand.ExecuteReader());
                 }
                 catch (Exception ex) { MessageBox.Show(ex.Message); }
 
                 sSQL = StringTable.Lookup(1026075);
-                dgri.CommandText = sSQL;
+                PrimaryCommand.CommandText = sSQL;
                 try
                 {
-                    dgud.fitz.Load(dgri.ExecuteReader());
+                    InventoryReportDataSet.fitz.Load(PrimaryCommand.ExecuteReader());
                 }
                 catch (Exception ex) { MessageBox.Show(ex.Message); }
 
                 sSQL = StringTable.Lookup(1026018);
-                dgri.CommandText = sSQL;
+                PrimaryCommand.CommandText = sSQL;
                 try
                 {
-                    dgud.fitz.Load(dgri.ExecuteReader());
+                    InventoryReportDataSet.fitz.Load(PrimaryCommand.ExecuteReader());
                 }
                 catch (Exception ex) { MessageBox.Show(ex.Message); }
 
@@ -375,8 +375,8 @@ public partial class BalanceReportForm : BaseForm
         d2 = System.DateTime.Parse(dateTimePicker2.Value.ToShortDateString());
         d2 = d2.AddDays(1); // covers time as well.
 
-        dgri.Parameters[StringTable.Lookup(28640)].Value = d1;
-        dgri.Parameters[StringTable.Lookup(28563)].Value = d2;
+        PrimaryCommand.Parameters[StringTable.Lookup(28640)].Value = d1;
+        PrimaryCommand.Parameters[StringTable.Lookup(28563)].Value = d2;
 
         MainGrid.DataSource = null;
         MainGrid.MainView = null;
@@ -391,18 +391,18 @@ public partial class BalanceReportForm : BaseForm
                 try { InventoryDataSet.favo.Clear(); } catch { }
 
                 sSQL = StringTable.Lookup(1024699);
-                dgri.CommandText = sSQL;
+                PrimaryCommand.CommandText = sSQL;
                 try
                 {
-                    InventoryDataSet.favo.Load(dgri.ExecuteReader());
+                    InventoryDataSet.favo.Load(PrimaryCommand.ExecuteReader());
                 }
                 catch (Exception ex) { MessageBox.Show(ex.Message); }
 
                 sSQL = StringTable.Lookup(1036399);
-                dgri.CommandText = sSQL;
+                PrimaryCommand.CommandText = sSQL;
                 try
                 {
-                    InventoryDataSet.favp.Load(dgri.ExecuteReader());
+                    InventoryDataSet.favp.Load(PrimaryCommand.ExecuteReader());
                 }
                 catch (Exception ex) { MessageBox.Show(ex.Message); }
 
@@ -424,30 +424,30 @@ public partial class BalanceReportForm : BaseForm
                 this.PivotFieldE.FieldName = StringTable.Lookup(26936);
                 this.PivotFieldE.Caption = StringTable.Lookup(1036658);
 
-                try { dgud.fitj.Clear(); } catch { }
+                try { InventoryReportDataSet.fitj.Clear(); } catch { }
                 sSQL = StringTable.Lookup(1024343) + MainForm.SelectedCode + StringTable.Lookup(664077) + MainForm.SelectedCode +
                     StringTable.Lookup(1022109) + MainForm.SelectedCode + StringTable.Lookup(1034699);
-                dgri.CommandText = sSQL;
+                PrimaryCommand.CommandText = sSQL;
                 try
                 {
-                    dgud.fitj.Load(dgri.ExecuteReader());
+                    InventoryReportDataSet.fitj.Load(PrimaryCommand.ExecuteReader());
                 }
                 catch (Exception ex) { MessageBox.Show(ex.Message); }
 
                 sSQL = StringTable.Lookup(1022289) + MainForm.SelectedCode + StringTable.Lookup(664077) + MainForm.SelectedCode +
                     StringTable.Lookup(1020053) + MainForm.SelectedCode + StringTable.Lookup(1031765);
-                dgri.CommandText = sSQL;
+                PrimaryCommand.CommandText = sSQL;
                 try
                 {
-                    dgud.fitj.Load(dgri.ExecuteReader());
+                    InventoryReportDataSet.fitj.Load(PrimaryCommand.ExecuteReader());
                 }
                 catch (Exception ex) { MessageBox.Show(ex.Message); }
 
-                MainGrid.DataSource = dgue;
+                MainGrid.DataSource = PivotView;
                 MainGrid.MainView = SummaryGridViewB;
-                PivotGrid.DataSource = dgue;
+                PivotGrid.DataSource = PivotView;
                 this.PivotGrid.Refresh();
-                ShowRecordCount(dgue);
+                ShowRecordCount(PivotView);
                 break;
             case 2:
                 IsRefreshing = false;
@@ -462,7 +462,7 @@ public partial class BalanceReportForm : BaseForm
                 this.PivotFieldE.FieldName = StringTable.Lookup(27639);
                 this.PivotFieldE.Caption = StringTable.Lookup(1031818);
 
-                try { dgud.fitk.Clear(); } catch { }
+                try { InventoryReportDataSet.fitk.Clear(); } catch { }
                 if (checkBox1.Checked)
                 {
                     sSQL = StringTable.Lookup(1020258) + MainForm.SelectedCode + StringTable.Lookup(664077) + MainForm.SelectedCode +
@@ -473,10 +473,10 @@ public partial class BalanceReportForm : BaseForm
                     sSQL = StringTable.Lookup(1020258) + MainForm.SelectedCode + StringTable.Lookup(664077) + MainForm.SelectedCode +
                         StringTable.Lookup(799424);
                 }
-                dgri.CommandText = sSQL;
+                PrimaryCommand.CommandText = sSQL;
                 try
                 {
-                    dgud.fitk.Load(dgri.ExecuteReader());
+                    InventoryReportDataSet.fitk.Load(PrimaryCommand.ExecuteReader());
                 }
                 catch (Exception ex) { MessageBox.Show(ex.Message); }
 
@@ -491,17 +491,17 @@ public partial class BalanceReportForm : BaseForm
                 try { InventoryDataSet.favy.Clear(); } catch { }
 
                 sSQL = StringTable.Lookup(1018763) + MainForm.SelectedCode + StringTable.Lookup(1018088);
-                dgri.CommandText = sSQL;
+                PrimaryCommand.CommandText = sSQL;
                 try
                 {
-                    InventoryDataSet.favy.Load(dgri.ExecuteReader());
+                    InventoryDataSet.favy.Load(PrimaryCommand.ExecuteReader());
                 }
                 catch (Exception ex) { MessageBox.Show(ex.Message); }
                 sSQL = StringTable.Lookup(1018145);
-                dgri.CommandText = sSQL;
+                PrimaryCommand.CommandText = sSQL;
                 try
                 {
-                    InventoryDataSet.favz.Load(dgri.ExecuteReader());
+                    InventoryDataSet.favz.Load(PrimaryCommand.ExecuteReader());
                 }
                 catch (Exception ex) { MessageBox.Show(ex.Message); }
 
@@ -514,17 +514,17 @@ public partial class BalanceReportForm : BaseForm
                 try { InventoryDataSet.favy.Clear(); } catch { }
 
                 sSQL = StringTable.Lookup(1029145) + MainForm.SelectedCode + StringTable.Lookup(1018338);
-                dgri.CommandText = sSQL;
+                PrimaryCommand.CommandText = sSQL;
                 try
                 {
-                    InventoryDataSet.favy.Load(dgri.ExecuteReader());
+                    InventoryDataSet.favy.Load(PrimaryCommand.ExecuteReader());
                 }
                 catch (Exception ex) { MessageBox.Show(ex.Message); }
                 sSQL = StringTable.Lookup(1018330);
-                dgri.CommandText = sSQL;
+                PrimaryCommand.CommandText = sSQL;
                 try
                 {
-                    InventoryDataSet.favz.Load(dgri.ExecuteReader());
+                    InventoryDataSet.favz.Load(PrimaryCommand.ExecuteReader());
                 }
                 catch (Exception ex) { MessageBox.Show(ex.Message); }
 
@@ -539,36 +539,36 @@ public partial class BalanceReportForm : BaseForm
                 if (MainForm.ekey == StringTable.Lookup(1028996))
                 {
                     sSQL = StringTable.Lookup(1029007) + MainForm.SelectedCode + StringTable.Lookup(1018088);
-                    dgri.CommandText = sSQL;
+                    PrimaryCommand.CommandText = sSQL;
                     try
                     {
-                        InventoryDataSet.favw.Load(dgri.ExecuteReader());
+                        InventoryDataSet.favw.Load(PrimaryCommand.ExecuteReader());
                     }
                     catch (Exception ex) { MessageBox.Show(ex.Message); }
 
                     sSQL = StringTable.Lookup(1016839);
-                    dgri.CommandText = sSQL;
+                    PrimaryCommand.CommandText = sSQL;
                     try
                     {
-                        InventoryDataSet.favx.Load(dgri.ExecuteReader());
+                        InventoryDataSet.favx.Load(PrimaryCommand.ExecuteReader());
                     }
                     catch (Exception ex) { MessageBox.Show(ex.Message); }
                 }
                 else
                 {
                     sSQL = StringTable.Lookup(1028393) + MainForm.SelectedCode + StringTable.Lookup(1018088);
-                    dgri.CommandText = sSQL;
+                    PrimaryCommand.CommandText = sSQL;
                     try
                     {
-                        InventoryDataSet.favw.Load(dgri.ExecuteReader());
+                        InventoryDataSet.favw.Load(PrimaryCommand.ExecuteReader());
                     }
                     catch (Exception ex) { MessageBox.Show(ex.Message); }
 
                     sSQL = StringTable.Lookup(1017079);
-                    dgri.CommandText = sSQL;
+                    PrimaryCommand.CommandText = sSQL;
                     try
                     {
-                        InventoryDataSet.favx.Load(dgri.ExecuteReader());
+                        InventoryDataSet.favx.Load(PrimaryCommand.ExecuteReader());
                     }
                     catch (Exception ex) { MessageBox.Show(ex.Message); }
                 }
@@ -578,44 +578,44 @@ public partial class BalanceReportForm : BaseForm
                 ShowRecordCount(ItemView);
                 break;
             case 6:
-                try { dgud.fitz.Clear(); } catch { }
+                try { InventoryReportDataSet.fitz.Clear(); } catch { }
                 sSQL = StringTable.Lookup(1017253);
-                dgri.CommandText = sSQL;
+                PrimaryCommand.CommandText = sSQL;
                 try
                 {
-                    dgud.fitz.Load(dgri.ExecuteReader());
+                    InventoryReportDataSet.fitz.Load(PrimaryCommand.ExecuteReader());
                 }
                 catch (Exception ex) { MessageBox.Show(ex.Message); }
 
                 sSQL = StringTable.Lookup(1015881);
-                dgri.CommandText = sSQL;
+                PrimaryCommand.CommandText = sSQL;
                 try
                 {
-                    dgud.fitz.Load(dgri.ExecuteReader());
+                    InventoryReportDataSet.fitz.Load(PrimaryCommand.ExecuteReader());
                 }
                 catch (Exception ex) { MessageBox.Show(ex.Message); }
 
                 sSQL = StringTable.Lookup(1081101);
-                dgri.CommandText = sSQL;
+                PrimaryCommand.CommandText = sSQL;
                 try
                 {
-                    dgud.fitz.Load(dgri.ExecuteReader());
+                    InventoryReportDataSet.fitz.Load(PrimaryCommand.ExecuteReader());
                 }
                 catch (Exception ex) { MessageBox.Show(ex.Message); }
 
                 sSQL = StringTable.Lookup(1081101);
-                dgri.CommandText = sSQL;
+                PrimaryCommand.CommandText = sSQL;
                 try
                 {
-                    dgud.fitz.Load(dgri.ExecuteReader());
+                    InventoryReportDataSet.fitz.Load(PrimaryCommand.ExecuteReader());
                 }
                 catch (Exception ex) { MessageBox.Show(ex.Message); }
 
                 sSQL = StringTable.Lookup(1079984);
-                dgri.CommandText = sSQL;
+                PrimaryCommand.CommandText = sSQL;
                 try
                 {
-                    dgud.fitz.Load(dgri.ExecuteReader());
+                    InventoryReportDataSet.fitz.Load(PrimaryCommand.ExecuteReader());
                 }
                 catch (Exception ex) { MessageBox.Show(ex.Message); }
 

@@ -6,24 +6,12 @@ using DevExpress.XtraGrid.Views.Grid;
 
 /// <summary>
 /// BalanceReportForm's members that its designer wires and its pieces use and that no other piece
-/// holds: the obfuscated names of LoadReportData and RecalculateCosts joined to the designer's
-/// objects, the opening-balance view of RefreshReportData, and the form's load, enter, toolbar,
+/// holds: the opening-balance view of RefreshReportData, and the form's load, enter, toolbar,
 /// closing and grid-menu handlers, written as ChildPage05 and the other report screens of this
 /// version have them.
 /// </summary>
 public partial class BalanceReportForm : BaseForm
 {
-	// LoadReportData loads dgud.fitj and shows dgue in MainGrid and PivotGrid: the pivot view of the
-	// report data set. It loads dgud.fitk and shows ReadViewB (the data set's DetailTable), and
-	// dgud.fitz and shows ReportsViewB (its SummaryTable).
-	private System.Data.Common.DbCommand dgri { get => PrimaryCommand; set => PrimaryCommand = value; }
-	private LorveNia.dsInventoryR dgud { get => InventoryReportDataSet; set => InventoryReportDataSet = value; }
-	private System.Data.DataView dgue { get => PivotView; set => PivotView = value; }
-	// RecalculateCosts reads the range and the end date as RefreshReportData does: rangeFromBox
-	// with rangeToBox, ToDatePicker after dateTimePicker3.
-	private AmountTextBox2 dhay { get => rangeFromBox; set => rangeFromBox = value; }
-	private System.Windows.Forms.DateTimePicker dhaf { get => ToDatePicker; set => ToDatePicker = value; }
-
 	/// <summary>
 	/// The opening balances that RefreshReportData reads for the start date and finds by item code
 	/// (with the group as second key when one group is chosen).

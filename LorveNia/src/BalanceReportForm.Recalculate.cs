@@ -18,7 +18,7 @@ public partial class BalanceReportForm : BaseForm
         string w = comboBox1.SelectedValue.ToString();
         string wh2 = "";
         string wh3 = "";
-        string fromText = dhay.Text.Replace("'", "''");
+        string fromText = rangeFromBox.Text.Replace("'", "''");
         string toText = rangeToBox.Text.Replace("'", "''");
 
         if (w != StringTable.Lookup(792121))
@@ -59,7 +59,7 @@ public partial class BalanceReportForm : BaseForm
         cmd.Parameters.Add(StringTable.Lookup(28563), OdbcType.DateTime, 0);
 
         cmd.Parameters[StringTable.Lookup(28640)].Value = (dateTimePicker3.Value.Date);
-        cmd.Parameters[StringTable.Lookup(28563)].Value = (dhaf.Value.Date.AddDays(1));
+        cmd.Parameters[StringTable.Lookup(28563)].Value = (ToDatePicker.Value.Date.AddDays(1));
         cmd3.Parameters.Add(StringTable.Lookup(28640), OdbcType.DateTime, 0);
         cmd3.Parameters.Add(StringTable.Lookup(28563), OdbcType.DateTime, 0);
 
@@ -96,13 +96,13 @@ public partial class BalanceReportForm : BaseForm
         MainForm.ProgressBar.Value = 80;
 
         cmd3.Parameters[StringTable.Lookup(28640)].Value = (dateTimePicker3.Value.Date);
-        cmd3.Parameters[StringTable.Lookup(28563)].Value = (dhaf.Value.Date.AddDays(1));
+        cmd3.Parameters[StringTable.Lookup(28563)].Value = (ToDatePicker.Value.Date.AddDays(1));
 
         cmd4.Parameters[StringTable.Lookup(28640)].Value = (dateTimePicker3.Value.Date);
-        cmd4.Parameters[StringTable.Lookup(28563)].Value = (dhaf.Value.Date.AddDays(1));
+        cmd4.Parameters[StringTable.Lookup(28563)].Value = (ToDatePicker.Value.Date.AddDays(1));
 
         cmd.Parameters[StringTable.Lookup(28640)].Value = (dateTimePicker3.Value.Date);
-        cmd.Parameters[StringTable.Lookup(28563)].Value = (dhaf.Value.Date.AddDays(1));
+        cmd.Parameters[StringTable.Lookup(28563)].Value = (ToDatePicker.Value.Date.AddDays(1));
 
         if (MainForm.ConnectionPrimary.State == ConnectionState.Closed)
         {
@@ -117,7 +117,7 @@ public partial class BalanceReportForm : BaseForm
         }
         try
         {
-            dgud.fitl.Load(cmd3.ExecuteReader());
+            InventoryReportDataSet.fitl.Load(cmd3.ExecuteReader());
         }
         catch (Exception ex3)
         {
@@ -125,7 +125,7 @@ public partial class BalanceReportForm : BaseForm
         }
         try
         {
-            dgud.fitl.Load(cmd4.ExecuteReader());
+            InventoryReportDataSet.fitl.Load(cmd4.ExecuteReader());
         }
         catch (Exception ex4)
         {
@@ -133,7 +133,7 @@ public partial class BalanceReportForm : BaseForm
         }
         try
         {
-            dgud.fitl.Load(cmd.ExecuteReader());
+            InventoryReportDataSet.fitl.Load(cmd.ExecuteReader());
         }
         catch (Exception ex1)
         {
@@ -586,7 +586,7 @@ public partial class BalanceReportForm : BaseForm
                 {
                     if (MessageBox.Show(StringTable.Lookup(1073286), MainForm.ekel, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                     {
-                        DateTime dt = dhaf.Value.Date.AddDays(1);
+                        DateTime dt = ToDatePicker.Value.Date.AddDays(1);
 
                         deleteCommand.Parameters[StringTable.Lookup(349473)].Value = (dt);
                         deleteCommand.Parameters[StringTable.Lookup(24433)].Value = workingView[l][StringTable.Lookup(24433)];
