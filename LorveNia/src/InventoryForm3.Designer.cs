@@ -15,18 +15,18 @@ using DevExpress.XtraGrid.Views.Grid;
 public partial class InventoryForm3 : BaseForm
 {
     private System.ComponentModel.IContainer components;
-    /// <summary>The views: the documents (HeaderRows), their lines (SourceLines, the data set's fava), the customers (dokk), items (doki), currencies (doko), groups (dolk), the printed rows (dokr, doll, doln, dotl), the journal lines (douy), a document's header read back (loadedHeader), its links (fawp), notes (faux) and contacts (fawn).</summary>
-    private System.Data.DataView HeaderRows, SourceLines, dokk, doki, doko, dokr, dolk, doll, doln, dotl, douy, loadedHeader, linkView, notesView, dolg;
+    /// <summary>The views: the documents (HeaderRows), their lines (SourceLines, the data set's fava), the customers (customersView), items (doki), currencies (currenciesView), groups (dolk), the printed rows (outputRows, printRows, detailLines, dotl), the journal lines (journalLines), a document's header read back (loadedHeader), its links (fawp), notes (faux) and contacts (fawn).</summary>
+    private System.Data.DataView HeaderRows, SourceLines, customersView, doki, currenciesView, outputRows, dolk, printRows, detailLines, dotl, journalLines, loadedHeader, linkView, notesView, contactView;
     /// <summary>The data set whose tables the document's lines, notes, links and contacts are loaded into.</summary>
-    private LorveNia.dsInventory dokn;
+    private LorveNia.dsInventory inventoryData;
     /// <summary>The report data set of the printed document.</summary>
-    private LorveNia.dsInventoryR dolm;
+    private LorveNia.dsInventoryR reportData;
     /// <summary>The commands (their SQL is in no file).</summary>
-    private System.Data.Odbc.OdbcCommand PendingCommand, UpdateCommand, dodd, dodl, dodw, dodx, dody, doel, doem, doen, selectContactsCommand, selectDetailsCommand, selectNotesCommand;
+    private System.Data.Odbc.OdbcCommand PendingCommand, UpdateCommand, dodd, dodl, dodw, dodx, detailLinesCommand, doel, loadHeaderCommand, doen, selectContactsCommand, selectDetailsCommand, selectNotesCommand;
     private System.Data.Odbc.OdbcDataReader detailReader;
     private System.Data.DataRowView currentRow;
     /// <summary>The helpers of this version's screens.</summary>
-    private AmountFormatter dofa;
+    private AmountFormatter amountFormatter;
     /// <summary>The printed document's report, whose header takes the company address.</summary>
     private StockReport Report;
     private DocumentState Document;
@@ -35,47 +35,47 @@ public partial class InventoryForm3 : BaseForm
     /// <summary>Amounts of the document: the exchange rate (AdjustmentAmount), its base, discount, return and service amounts and totals.</summary>
     private double AdjustmentAmount, BaseAmount, DiscountAmount, ReturnAmount, ServiceAmount, dogn, dogo, dogr, dogu, totalTax, unitCost;
     /// <summary>How the printed lines are grouped: 2 by reference code, otherwise by document number (MainForm's entry that opened the screen).</summary>
-    private int dogi;
-    /// <summary>Flags: LogEnabled while a document is edited, dofd while one is added, dofm while a save goes well.</summary>
-    private bool LogEnabled, UseFixedAmounts, comboEdited, dofd, dofm, dofo, dofr, dofs, isReloadPending, nameEdited, textInputActive;
-    /// <summary>Codes and texts: the accounts the journal lines take, the document's row text before and after an edit (doff, dofg) and its name (doho).</summary>
-    private string AlternateCreditAccount, AlternateCreditName, DefaultCreditAccount, DefaultCreditCode, DefaultDebitCode, DefaultDebitCodeAlt, FeeAccountCode, FeeAccountName, currentCode, doff, dofg, doho, dohr, doht, dohy, doia, doib, doic, doid, doie, lookupName, sourceCode;
+    private int lineGrouping;
+    /// <summary>Flags: LogEnabled while a document is edited, isAdding while one is added, saveSucceeded while a save goes well.</summary>
+    private bool LogEnabled, UseFixedAmounts, comboEdited, isAdding, saveSucceeded, dofo, dofr, dofs, isReloadPending, nameEdited, textInputActive;
+    /// <summary>Codes and texts: the accounts the journal lines take, the document's row text before and after an edit (rowTextBefore, rowTextAfter) and its name (documentName).</summary>
+    private string AlternateCreditAccount, AlternateCreditName, DefaultCreditAccount, DefaultCreditCode, DefaultDebitCode, DefaultDebitCodeAlt, FeeAccountCode, FeeAccountName, currentCode, rowTextBefore, rowTextAfter, documentName, dohr, doht, dohy, doia, doib, doic, doid, doie, lookupName, sourceCode;
     /// <summary>The check boxes' colour when they lose the focus.</summary>
-    private System.Drawing.Color doet;
-    private System.Windows.Forms.TextBox SuffixTextBox, textBox1, textBox1A, textBox26, textBox8, textBoxNote, textBoxT3, doml, domm, domn;
+    private System.Drawing.Color checkBoxLeaveColor;
+    private System.Windows.Forms.TextBox SuffixTextBox, textBox1, textBox1A, textBox26, textBox8, textBoxNote, textBoxT3, textBoxQuantity, textBoxTotal, textBoxListed;
     private DevExpress.XtraEditors.ButtonEdit buttonEdit1;
     /// <summary>The customer of the document.</summary>
-    private DevExpress.XtraEditors.LookUpEdit dooe;
+    private DevExpress.XtraEditors.LookUpEdit customerLookup;
     private System.Windows.Forms.CheckBox checkBox1, checkBox3, checkBox4, checkBox5, checkBoxClose;
     private System.Windows.Forms.ComboBox comboBox10, comboBox101, comboBox7, doog, dooi;
-    private System.Windows.Forms.DateTimePicker dateTimePicker1, dateTimePicker2, dateTimePicker6, dateTimePickerR1, dola, dosn;
+    private System.Windows.Forms.DateTimePicker dateTimePicker1, dateTimePicker2, dateTimePicker6, dateTimePickerR1, dola, dateTimePickerCommission;
     /// <summary>The grids of the lines, contacts, links and notes.</summary>
-    private DevExpress.XtraGrid.GridControl domq, dooj, dopx, doru;
+    private DevExpress.XtraGrid.GridControl linesGrid, contactsGrid, linksGrid, notesGrid;
     private System.Windows.Forms.ListBox listBox1;
     private System.Windows.Forms.PictureBox pictureBoxA;
     private GridView linesView, contactsView, linksView, notesGridView;
-    /// <summary>Set by dpci: the form was maximized when the last delayed show started.</summary>
+    /// <summary>Set by ShowLinesLater: the form was maximized when the last delayed show started.</summary>
     private bool showPending;
 
     public InventoryForm3()
     {
         InitializeComponent();
         // Which of MainForm's entries opened the screen, as MainForm sets it just before.
-        dogi = MainForm.LastViewKind;
+        lineGrouping = MainForm.LastViewKind;
         foreach (System.Data.Odbc.OdbcCommand command in new System.Data.Odbc.OdbcCommand[] { PendingCommand, UpdateCommand, dodd,
-            dodl, dodw, dodx, dody, doel, doem, doen, selectContactsCommand, selectDetailsCommand, selectNotesCommand })
+            dodl, dodw, dodx, detailLinesCommand, doel, loadHeaderCommand, doen, selectContactsCommand, selectDetailsCommand, selectNotesCommand })
         {
             command.Connection = MainForm.ConnectionPrimary;
         }
         this.BackColor = MainForm.ControlDarkColor;
-        doet = checkBox1.BackColor;
+        checkBoxLeaveColor = checkBox1.BackColor;
     }
 
     protected override void Dispose(bool disposing)
     {
         if (disposing)
         {
-            dofa.Dispose();
+            amountFormatter.Dispose();
             if (components != null)
             {
                 components.Dispose();
@@ -87,22 +87,22 @@ public partial class InventoryForm3 : BaseForm
     private void InitializeComponent()
     {
         this.components = new System.ComponentModel.Container();
-        this.dokn = new LorveNia.dsInventory();
-        this.dolm = new LorveNia.dsInventoryR();
+        this.inventoryData = new LorveNia.dsInventory();
+        this.reportData = new LorveNia.dsInventoryR();
         this.PendingCommand = new System.Data.Odbc.OdbcCommand();
         this.UpdateCommand = new System.Data.Odbc.OdbcCommand();
         this.dodd = new System.Data.Odbc.OdbcCommand();
         this.dodl = new System.Data.Odbc.OdbcCommand();
         this.dodw = new System.Data.Odbc.OdbcCommand();
         this.dodx = new System.Data.Odbc.OdbcCommand();
-        this.dody = new System.Data.Odbc.OdbcCommand();
+        this.detailLinesCommand = new System.Data.Odbc.OdbcCommand();
         this.doel = new System.Data.Odbc.OdbcCommand();
-        this.doem = new System.Data.Odbc.OdbcCommand();
+        this.loadHeaderCommand = new System.Data.Odbc.OdbcCommand();
         this.doen = new System.Data.Odbc.OdbcCommand();
         this.selectContactsCommand = new System.Data.Odbc.OdbcCommand();
         this.selectDetailsCommand = new System.Data.Odbc.OdbcCommand();
         this.selectNotesCommand = new System.Data.Odbc.OdbcCommand();
-        this.dofa = new AmountFormatter();
+        this.amountFormatter = new AmountFormatter();
         this.Report = new StockReport();
         this.Document = new DocumentState();
         this.AccountList = new System.Collections.ArrayList();
@@ -124,9 +124,9 @@ public partial class InventoryForm3 : BaseForm
         this.FeeAccountCode = "";
         this.FeeAccountName = "";
         this.currentCode = "";
-        this.doff = "";
-        this.dofg = "";
-        this.doho = "";
+        this.rowTextBefore = "";
+        this.rowTextAfter = "";
+        this.documentName = "";
         this.dohr = "";
         this.doht = "";
         this.dohy = "";
@@ -144,11 +144,11 @@ public partial class InventoryForm3 : BaseForm
         this.textBox8 = new System.Windows.Forms.TextBox();
         this.textBoxNote = new System.Windows.Forms.TextBox();
         this.textBoxT3 = new System.Windows.Forms.TextBox();
-        this.doml = new System.Windows.Forms.TextBox();
-        this.domm = new System.Windows.Forms.TextBox();
-        this.domn = new System.Windows.Forms.TextBox();
+        this.textBoxQuantity = new System.Windows.Forms.TextBox();
+        this.textBoxTotal = new System.Windows.Forms.TextBox();
+        this.textBoxListed = new System.Windows.Forms.TextBox();
         this.buttonEdit1 = new DevExpress.XtraEditors.ButtonEdit();
-        this.dooe = new DevExpress.XtraEditors.LookUpEdit();
+        this.customerLookup = new DevExpress.XtraEditors.LookUpEdit();
         this.checkBox1 = new System.Windows.Forms.CheckBox();
         this.checkBox3 = new System.Windows.Forms.CheckBox();
         this.checkBox4 = new System.Windows.Forms.CheckBox();
@@ -164,27 +164,27 @@ public partial class InventoryForm3 : BaseForm
         this.dateTimePicker6 = new System.Windows.Forms.DateTimePicker();
         this.dateTimePickerR1 = new System.Windows.Forms.DateTimePicker();
         this.dola = new System.Windows.Forms.DateTimePicker();
-        this.dosn = new System.Windows.Forms.DateTimePicker();
-        this.domq = new DevExpress.XtraGrid.GridControl();
-        this.dooj = new DevExpress.XtraGrid.GridControl();
-        this.dopx = new DevExpress.XtraGrid.GridControl();
-        this.doru = new DevExpress.XtraGrid.GridControl();
+        this.dateTimePickerCommission = new System.Windows.Forms.DateTimePicker();
+        this.linesGrid = new DevExpress.XtraGrid.GridControl();
+        this.contactsGrid = new DevExpress.XtraGrid.GridControl();
+        this.linksGrid = new DevExpress.XtraGrid.GridControl();
+        this.notesGrid = new DevExpress.XtraGrid.GridControl();
         this.listBox1 = new System.Windows.Forms.ListBox();
         this.pictureBoxA = new System.Windows.Forms.PictureBox();
-        this.SourceLines = new DataView(this.dokn.fava);
-        this.notesView = new DataView(this.dokn.faux);
-        this.linkView = new DataView(this.dokn.fawp);
-        this.dolg = new DataView(this.dokn.fawn);
+        this.SourceLines = new DataView(this.inventoryData.fava);
+        this.notesView = new DataView(this.inventoryData.faux);
+        this.linkView = new DataView(this.inventoryData.fawp);
+        this.contactView = new DataView(this.inventoryData.fawn);
         this.HeaderRows = new DataView(new DataTable("HeaderRows"));
-        this.dokk = new DataView(new DataTable("dokk"));
+        this.customersView = new DataView(new DataTable("dokk"));
         this.doki = new DataView(new DataTable("doki"));
-        this.doko = new DataView(new DataTable("doko"));
-        this.dokr = new DataView(new DataTable("dokr"));
+        this.currenciesView = new DataView(new DataTable("doko"));
+        this.outputRows = new DataView(new DataTable("dokr"));
         this.dolk = new DataView(new DataTable("dolk"));
-        this.doll = new DataView(new DataTable("doll"));
-        this.doln = new DataView(new DataTable("doln"));
+        this.printRows = new DataView(new DataTable("doll"));
+        this.detailLines = new DataView(new DataTable("doln"));
         this.dotl = new DataView(new DataTable("dotl"));
-        this.douy = new DataView(new DataTable("douy"));
+        this.journalLines = new DataView(new DataTable("douy"));
         this.loadedHeader = new DataView(new DataTable("loadedHeader"));
         this.linesView = new GridView();
         this.contactsView = new GridView();
@@ -194,7 +194,7 @@ public partial class InventoryForm3 : BaseForm
         // 
         // the grids of the lines, contacts, links and notes
         // 
-        GridControl[] grids = new GridControl[] { this.domq, this.dooj, this.dopx, this.doru };
+        GridControl[] grids = new GridControl[] { this.linesGrid, this.contactsGrid, this.linksGrid, this.notesGrid };
         GridView[] views = new GridView[] { this.linesView, this.contactsView, this.linksView, this.notesGridView };
         for (int i = 0; i < grids.Length; i++)
         {
@@ -203,14 +203,14 @@ public partial class InventoryForm3 : BaseForm
             grids[i].ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { views[i] });
             views[i].GridControl = grids[i];
         }
-        this.domq.DataSource = this.SourceLines;
-        this.dooj.DataSource = this.dolg;
-        this.dopx.DataSource = this.linkView;
-        this.doru.DataSource = this.notesView;
+        this.linesGrid.DataSource = this.SourceLines;
+        this.contactsGrid.DataSource = this.contactView;
+        this.linksGrid.DataSource = this.linkView;
+        this.notesGrid.DataSource = this.notesView;
         // 
         // the header's fields and the events their handlers are made for
         // 
-        this.dooe.Properties.DataSource = this.dokk;
+        this.customerLookup.Properties.DataSource = this.customersView;
         this.textBox1.TextChanged += new EventHandler(this.OnReferenceChanged);
         foreach (DateTimePicker picker in new DateTimePicker[] { this.dateTimePicker1, this.dateTimePicker2, this.dateTimePicker6, this.dola })
         {
@@ -244,11 +244,11 @@ public partial class InventoryForm3 : BaseForm
         header.Dock = DockStyle.Top;
         header.Height = 200;
         header.AutoScroll = true;
-        header.Controls.AddRange(new Control[] { this.buttonEdit1, this.dooe, this.textBox1, this.textBox1A, this.SuffixTextBox,
-            this.dateTimePicker1, this.dateTimePicker2, this.dateTimePicker6, this.dateTimePickerR1, this.dola, this.dosn,
+        header.Controls.AddRange(new Control[] { this.buttonEdit1, this.customerLookup, this.textBox1, this.textBox1A, this.SuffixTextBox,
+            this.dateTimePicker1, this.dateTimePicker2, this.dateTimePicker6, this.dateTimePickerR1, this.dola, this.dateTimePickerCommission,
             this.comboBox7, this.comboBox10, this.comboBox101, this.doog, this.dooi, this.textBoxNote, this.textBox8, this.textBox26,
             this.checkBox1, this.checkBox3, this.checkBox4, this.checkBox5, this.checkBoxClose, this.listBox1, this.pictureBoxA,
-            this.doml, this.domm, this.domn, this.textBoxT3 });
+            this.textBoxQuantity, this.textBoxTotal, this.textBoxListed, this.textBoxT3 });
         TabControl pages = new TabControl();
         pages.Dock = DockStyle.Fill;
         foreach (GridControl grid in grids)
@@ -303,13 +303,13 @@ public partial class InventoryForm3 : BaseForm
     }
 
     /// <summary>Runs off the UI thread: waits for the move to settle, then shows the lines' grid.</summary>
-    private void dpci(bool flag)
+    private void ShowLinesLater(bool flag)
     {
         Thread.Sleep(200);
         this.showPending = flag;
         try
         {
-            this.domq.Invoke(new MethodInvoker(this.ShowLines));
+            this.linesGrid.Invoke(new MethodInvoker(this.ShowLines));
         }
         catch
         {
@@ -318,6 +318,6 @@ public partial class InventoryForm3 : BaseForm
 
     private void ShowLines()
     {
-        this.domq.Visible = true;
+        this.linesGrid.Visible = true;
     }
 }

@@ -30,12 +30,12 @@ public partial class InventoryForm3 : BaseForm
         {
             // Each clear is wrapped separately, so a failure on one report table does not stop the
             // other from being cleared.
-            this.dolm.ReportTables[StringTable.Lookup(358386)].Clear();
+            this.reportData.ReportTables[StringTable.Lookup(358386)].Clear();
         }
         catch { }
         try
         {
-            this.dolm.ReportTables[StringTable.Lookup(358376)].Clear();
+            this.reportData.ReportTables[StringTable.Lookup(358376)].Clear();
         }
         catch { }
         // In batch mode, the binding position is moved so that bound controls follow each header.
@@ -62,13 +62,13 @@ public partial class InventoryForm3 : BaseForm
             }
             // AddNew moves the binding position to the new row, so m indexes the row just added.
             // Fields must be written to it before EndEdit commits it.
-            this.BindingContext[this.doll].AddNew();
-            m = this.BindingContext[this.doll].Position;
-            MainForm.CopyAddressToRow(this.doll[m].Row);
+            this.BindingContext[this.printRows].AddNew();
+            m = this.BindingContext[this.printRows].Position;
+            MainForm.CopyAddressToRow(this.printRows[m].Row);
             x = this.dolk.Find(this.HeaderRows[j][StringTable.Lookup(29260)]);
             if (x != -1)
             {
-                MainForm.CopyRowFieldsAlternate(this.doll[m].Row, this.dolk[x].Row);
+                MainForm.CopyRowFieldsAlternate(this.printRows[m].Row, this.dolk[x].Row);
             }
             netAmount = 0;
             try
@@ -79,69 +79,69 @@ public partial class InventoryForm3 : BaseForm
                 netAmount = (double)this.HeaderRows[j][StringTable.Lookup(26979)] - (double)this.HeaderRows[j][StringTable.Lookup(26987)] + (double)this.HeaderRows[j][StringTable.Lookup(26881)];
             }
             catch { }
-            this.doll[m][StringTable.Lookup(26899)] = this.HeaderRows[j][StringTable.Lookup(26899)];
-            this.doll[m][StringTable.Lookup(26936)] = this.HeaderRows[j][StringTable.Lookup(26936)];
-            this.doll[m][StringTable.Lookup(28719)] = this.HeaderRows[j][StringTable.Lookup(28719)];
-            this.doll[m][StringTable.Lookup(219652)] = this.HeaderRows[j][StringTable.Lookup(219652)];
-            this.doll[m][StringTable.Lookup(26954)] = this.HeaderRows[j][StringTable.Lookup(26954)];
-            this.doll[m][StringTable.Lookup(29514)] = this.HeaderRows[j][StringTable.Lookup(29514)];
+            this.printRows[m][StringTable.Lookup(26899)] = this.HeaderRows[j][StringTable.Lookup(26899)];
+            this.printRows[m][StringTable.Lookup(26936)] = this.HeaderRows[j][StringTable.Lookup(26936)];
+            this.printRows[m][StringTable.Lookup(28719)] = this.HeaderRows[j][StringTable.Lookup(28719)];
+            this.printRows[m][StringTable.Lookup(219652)] = this.HeaderRows[j][StringTable.Lookup(219652)];
+            this.printRows[m][StringTable.Lookup(26954)] = this.HeaderRows[j][StringTable.Lookup(26954)];
+            this.printRows[m][StringTable.Lookup(29514)] = this.HeaderRows[j][StringTable.Lookup(29514)];
             // int.Parse throws on an empty or non-numeric value. There is no catch here, so that
             // value aborts the whole run.
-            this.doll[m][StringTable.Lookup(27886)] = MainForm.NormalizeDayOffset(int.Parse(this.HeaderRows[j][StringTable.Lookup(27886)].ToString()));
-            this.doll[m][StringTable.Lookup(27020)] = this.HeaderRows[j][StringTable.Lookup(27601)];
-            this.doll[m][StringTable.Lookup(29260)] = this.HeaderRows[j][StringTable.Lookup(29260)];
-            this.doll[m][StringTable.Lookup(29408)] = this.HeaderRows[j][StringTable.Lookup(29408)];
-            this.doll[m][StringTable.Lookup(29439)] = this.HeaderRows[j][StringTable.Lookup(29439)];
-            this.doll[m][StringTable.Lookup(26881)] = this.HeaderRows[j][StringTable.Lookup(26881)];
-            this.doll[m][StringTable.Lookup(26987)] = this.HeaderRows[j][StringTable.Lookup(26987)];
-            this.doll[m][StringTable.Lookup(26795)] = this.HeaderRows[j][StringTable.Lookup(26795)];
-            this.doll[m][StringTable.Lookup(26693)] = this.HeaderRows[j][StringTable.Lookup(26693)];
-            this.doll[m][StringTable.Lookup(26803)] = this.HeaderRows[j][StringTable.Lookup(26803)];
-            this.doll[m][StringTable.Lookup(29652)] = netAmount;
-            this.doll[m][StringTable.Lookup(26979)] = this.HeaderRows[j][StringTable.Lookup(26979)];
-            this.doll[m][StringTable.Lookup(26890)] = this.HeaderRows[j][StringTable.Lookup(26890)];
-            this.doll[m][StringTable.Lookup(27245)] = this.HeaderRows[j][StringTable.Lookup(27245)];
-            this.doll[m][StringTable.Lookup(552920)] = this.dogr;
+            this.printRows[m][StringTable.Lookup(27886)] = MainForm.NormalizeDayOffset(int.Parse(this.HeaderRows[j][StringTable.Lookup(27886)].ToString()));
+            this.printRows[m][StringTable.Lookup(27020)] = this.HeaderRows[j][StringTable.Lookup(27601)];
+            this.printRows[m][StringTable.Lookup(29260)] = this.HeaderRows[j][StringTable.Lookup(29260)];
+            this.printRows[m][StringTable.Lookup(29408)] = this.HeaderRows[j][StringTable.Lookup(29408)];
+            this.printRows[m][StringTable.Lookup(29439)] = this.HeaderRows[j][StringTable.Lookup(29439)];
+            this.printRows[m][StringTable.Lookup(26881)] = this.HeaderRows[j][StringTable.Lookup(26881)];
+            this.printRows[m][StringTable.Lookup(26987)] = this.HeaderRows[j][StringTable.Lookup(26987)];
+            this.printRows[m][StringTable.Lookup(26795)] = this.HeaderRows[j][StringTable.Lookup(26795)];
+            this.printRows[m][StringTable.Lookup(26693)] = this.HeaderRows[j][StringTable.Lookup(26693)];
+            this.printRows[m][StringTable.Lookup(26803)] = this.HeaderRows[j][StringTable.Lookup(26803)];
+            this.printRows[m][StringTable.Lookup(29652)] = netAmount;
+            this.printRows[m][StringTable.Lookup(26979)] = this.HeaderRows[j][StringTable.Lookup(26979)];
+            this.printRows[m][StringTable.Lookup(26890)] = this.HeaderRows[j][StringTable.Lookup(26890)];
+            this.printRows[m][StringTable.Lookup(27245)] = this.HeaderRows[j][StringTable.Lookup(27245)];
+            this.printRows[m][StringTable.Lookup(552920)] = this.dogr;
             // dogr and dogn come from form state, not from this header. In batch mode every header
             // row gets the same three values until line 243 overwrites the middle one.
-            this.doll[m][StringTable.Lookup(350476)] = this.dogn - this.dogr;
-            this.doll[m][StringTable.Lookup(551971)] = this.dogn;
-            this.doll[m][StringTable.Lookup(26813)] = this.HeaderRows[j][StringTable.Lookup(26813)];
-            this.doll[m][StringTable.Lookup(29300)] = MainForm.FindDescriptionByCode(this.HeaderRows[j][StringTable.Lookup(29300)].ToString().Trim(), FourthLookupList);
+            this.printRows[m][StringTable.Lookup(350476)] = this.dogn - this.dogr;
+            this.printRows[m][StringTable.Lookup(551971)] = this.dogn;
+            this.printRows[m][StringTable.Lookup(26813)] = this.HeaderRows[j][StringTable.Lookup(26813)];
+            this.printRows[m][StringTable.Lookup(29300)] = MainForm.FindDescriptionByCode(this.HeaderRows[j][StringTable.Lookup(29300)].ToString().Trim(), FourthLookupList);
             // The amounts in words are built from the unsuppressed numbers. When IsSynced is set,
             // they are blanked just below.
-            this.doll[m][StringTable.Lookup(551997)] = this.dofa.AmountInWords(netAmount.ToString(StringTable.Lookup(686850)), this.HeaderRows[j][StringTable.Lookup(29300)]);
-            this.doll[m][StringTable.Lookup(551943)] = this.dofa.AmountInWords(((double)this.HeaderRows[j][StringTable.Lookup(26979)]).ToString(StringTable.Lookup(686850)), this.HeaderRows[j][StringTable.Lookup(29300)]);
+            this.printRows[m][StringTable.Lookup(551997)] = this.amountFormatter.AmountInWords(netAmount.ToString(StringTable.Lookup(686850)), this.HeaderRows[j][StringTable.Lookup(29300)]);
+            this.printRows[m][StringTable.Lookup(551943)] = this.amountFormatter.AmountInWords(((double)this.HeaderRows[j][StringTable.Lookup(26979)]).ToString(StringTable.Lookup(686850)), this.HeaderRows[j][StringTable.Lookup(29300)]);
             // When IsSynced is set, every amount on the header row is zeroed and both word fields
             // are emptied, so the printed document shows no prices.
             if (MainForm.IsSynced)
             {
-                this.doll[m][StringTable.Lookup(26881)] = 0;
-                this.doll[m][StringTable.Lookup(26987)] = 0;
-                this.doll[m][StringTable.Lookup(26795)] = 0;
-                this.doll[m][StringTable.Lookup(26693)] = 0;
-                this.doll[m][StringTable.Lookup(26803)] = 0;
-                this.doll[m][StringTable.Lookup(29652)] = 0;
-                this.doll[m][StringTable.Lookup(26979)] = 0;
-                this.doll[m][StringTable.Lookup(552920)] = 0;
-                this.doll[m][StringTable.Lookup(350476)] = 0;
-                this.doll[m][StringTable.Lookup(551971)] = 0;
-                this.doll[m][StringTable.Lookup(551997)] = "";
-                this.doll[m][StringTable.Lookup(551943)] = "";
+                this.printRows[m][StringTable.Lookup(26881)] = 0;
+                this.printRows[m][StringTable.Lookup(26987)] = 0;
+                this.printRows[m][StringTable.Lookup(26795)] = 0;
+                this.printRows[m][StringTable.Lookup(26693)] = 0;
+                this.printRows[m][StringTable.Lookup(26803)] = 0;
+                this.printRows[m][StringTable.Lookup(29652)] = 0;
+                this.printRows[m][StringTable.Lookup(26979)] = 0;
+                this.printRows[m][StringTable.Lookup(552920)] = 0;
+                this.printRows[m][StringTable.Lookup(350476)] = 0;
+                this.printRows[m][StringTable.Lookup(551971)] = 0;
+                this.printRows[m][StringTable.Lookup(551997)] = "";
+                this.printRows[m][StringTable.Lookup(551943)] = "";
             }
-            this.doll[m][StringTable.Lookup(29249)] = this.HeaderRows[j][StringTable.Lookup(29249)];
-            this.doll[m][StringTable.Lookup(29191)] = MainForm.FindDescriptionByCode(this.HeaderRows[j][StringTable.Lookup(29191)].ToString().Trim(), FirstLookupList);
-            this.doll[m][StringTable.Lookup(26209)] = this.HeaderRows[j][StringTable.Lookup(26209)];
-            this.doll[m][StringTable.Lookup(26218)] = this.HeaderRows[j][StringTable.Lookup(26218)];
-            this.doll[m][StringTable.Lookup(26231)] = this.HeaderRows[j][StringTable.Lookup(26231)];
-            this.doll[m][StringTable.Lookup(26176)] = this.HeaderRows[j][StringTable.Lookup(26176)];
-            this.doll[m][StringTable.Lookup(26187)] = this.HeaderRows[j][StringTable.Lookup(26187)];
-            this.doll[m][StringTable.Lookup(26194)] = this.HeaderRows[j][StringTable.Lookup(26194)];
-            this.doll[m][StringTable.Lookup(29185)] = MainForm.FindDescriptionByCode(this.HeaderRows[j][StringTable.Lookup(29185)].ToString().Trim(), dojd);
-            this.doll[m][StringTable.Lookup(24327)] = MainForm.FindDescriptionByCode(this.HeaderRows[j][StringTable.Lookup(30458)].ToString().Trim(), doix);
-            this.doll[m][StringTable.Lookup(350533)] = HeaderRows[j][StringTable.Lookup(26963)];
-            MainForm.CopyRowFieldsSubset(this.doll[m].Row, this.HeaderRows[j].Row);
-            this.doll[m].EndEdit();
+            this.printRows[m][StringTable.Lookup(29249)] = this.HeaderRows[j][StringTable.Lookup(29249)];
+            this.printRows[m][StringTable.Lookup(29191)] = MainForm.FindDescriptionByCode(this.HeaderRows[j][StringTable.Lookup(29191)].ToString().Trim(), FirstLookupList);
+            this.printRows[m][StringTable.Lookup(26209)] = this.HeaderRows[j][StringTable.Lookup(26209)];
+            this.printRows[m][StringTable.Lookup(26218)] = this.HeaderRows[j][StringTable.Lookup(26218)];
+            this.printRows[m][StringTable.Lookup(26231)] = this.HeaderRows[j][StringTable.Lookup(26231)];
+            this.printRows[m][StringTable.Lookup(26176)] = this.HeaderRows[j][StringTable.Lookup(26176)];
+            this.printRows[m][StringTable.Lookup(26187)] = this.HeaderRows[j][StringTable.Lookup(26187)];
+            this.printRows[m][StringTable.Lookup(26194)] = this.HeaderRows[j][StringTable.Lookup(26194)];
+            this.printRows[m][StringTable.Lookup(29185)] = MainForm.FindDescriptionByCode(this.HeaderRows[j][StringTable.Lookup(29185)].ToString().Trim(), dojd);
+            this.printRows[m][StringTable.Lookup(24327)] = MainForm.FindDescriptionByCode(this.HeaderRows[j][StringTable.Lookup(30458)].ToString().Trim(), doix);
+            this.printRows[m][StringTable.Lookup(350533)] = HeaderRows[j][StringTable.Lookup(26963)];
+            MainForm.CopyRowFieldsSubset(this.printRows[m].Row, this.HeaderRows[j].Row);
+            this.printRows[m].EndEdit();
             // ctr numbers only the lines with a positive quantity. Lines that are zero, negative
             // or unparsable get no sequence number.
             int ctr = 1;
@@ -163,8 +163,8 @@ public partial class InventoryForm3 : BaseForm
                 // zero quantity.
                 if (quantity != 0 || string.IsNullOrEmpty(itemCode))
                 {
-                    this.BindingContext[this.doln].AddNew();
-                    m = this.BindingContext[this.doln].Position;
+                    this.BindingContext[this.detailLines].AddNew();
+                    m = this.BindingContext[this.detailLines].Position;
                     y = this.doki.Find(this.SourceLines[i][StringTable.Lookup(24433)]);
                     // For lines whose type matches either code, an alternate description is taken
                     // from the item master. When the line's own value equals the master's, the
@@ -175,21 +175,21 @@ public partial class InventoryForm3 : BaseForm
                         {
                             if (this.SourceLines[i][StringTable.Lookup(101158)].ToString().Trim() == this.doki[y][StringTable.Lookup(101158)].ToString().Trim())
                             {
-                                this.doln[m][StringTable.Lookup(355927)] = MainForm.FindDescriptionByCode(this.doki[y][StringTable.Lookup(355927)].ToString().Trim(), dojk);
+                                this.detailLines[m][StringTable.Lookup(355927)] = MainForm.FindDescriptionByCode(this.doki[y][StringTable.Lookup(355927)].ToString().Trim(), dojk);
                             }
                             else
                             {
-                                this.doln[m][StringTable.Lookup(355927)] = MainForm.FindDescriptionByCode(this.doki[y][StringTable.Lookup(101158)].ToString().Trim(), dojk);
+                                this.detailLines[m][StringTable.Lookup(355927)] = MainForm.FindDescriptionByCode(this.doki[y][StringTable.Lookup(101158)].ToString().Trim(), dojk);
                             }
                         }
                     }
                     description = MainForm.FindDescriptionByCode(this.SourceLines[i][StringTable.Lookup(101158)].ToString().Trim(), dojk);
-                    this.doln[m][StringTable.Lookup(101158)] = description;
-                    this.doln[m][StringTable.Lookup(27803)] = this.SourceLines[i][StringTable.Lookup(27803)];
-                    this.doln[m][StringTable.Lookup(27535)] = this.SourceLines[i][StringTable.Lookup(27535)];
-                    this.doln[m][StringTable.Lookup(100253)] = this.SourceLines[i][StringTable.Lookup(100253)];
-                    this.doln[m][StringTable.Lookup(100232)] = this.SourceLines[i][StringTable.Lookup(100232)];
-                    this.doln[m][StringTable.Lookup(355962)] = this.SourceLines[i][StringTable.Lookup(355962)];
+                    this.detailLines[m][StringTable.Lookup(101158)] = description;
+                    this.detailLines[m][StringTable.Lookup(27803)] = this.SourceLines[i][StringTable.Lookup(27803)];
+                    this.detailLines[m][StringTable.Lookup(27535)] = this.SourceLines[i][StringTable.Lookup(27535)];
+                    this.detailLines[m][StringTable.Lookup(100253)] = this.SourceLines[i][StringTable.Lookup(100253)];
+                    this.detailLines[m][StringTable.Lookup(100232)] = this.SourceLines[i][StringTable.Lookup(100232)];
+                    this.detailLines[m][StringTable.Lookup(355962)] = this.SourceLines[i][StringTable.Lookup(355962)];
                     try
                     {
                         // The quantity is parsed again here with the same fallback. It stays equal
@@ -225,41 +225,41 @@ public partial class InventoryForm3 : BaseForm
                     // printable fields are nulled below.
                     if (quantity > 0)
                     {
-                        this.doln[m][StringTable.Lookup(29879)] = ctr;
+                        this.detailLines[m][StringTable.Lookup(29879)] = ctr;
                         ctr = ctr + 1;
-                        this.doln[m][StringTable.Lookup(355484)] = quantity.ToString(MainForm.QuantityFormat) + StringTable.Lookup(675823) + description;
-                        this.doln[m][StringTable.Lookup(24908)] = this.SourceLines[i][StringTable.Lookup(24908)];
-                        this.doln[m][StringTable.Lookup(100266)] = this.SourceLines[i][StringTable.Lookup(100266)];
+                        this.detailLines[m][StringTable.Lookup(355484)] = quantity.ToString(MainForm.QuantityFormat) + StringTable.Lookup(675823) + description;
+                        this.detailLines[m][StringTable.Lookup(24908)] = this.SourceLines[i][StringTable.Lookup(24908)];
+                        this.detailLines[m][StringTable.Lookup(100266)] = this.SourceLines[i][StringTable.Lookup(100266)];
                         // When IsSynced is set, prices and amounts are nulled rather than zeroed,
                         // so the report cells print empty.
                         if (MainForm.IsSynced)
                         {
-                            this.doln[m][StringTable.Lookup(25750)] = DBNull.Value;
-                            this.doln[m][StringTable.Lookup(29684)] = DBNull.Value;
-                            this.doln[m][StringTable.Lookup(356844)] = DBNull.Value;
-                            this.doln[m][StringTable.Lookup(25049)] = DBNull.Value;
+                            this.detailLines[m][StringTable.Lookup(25750)] = DBNull.Value;
+                            this.detailLines[m][StringTable.Lookup(29684)] = DBNull.Value;
+                            this.detailLines[m][StringTable.Lookup(356844)] = DBNull.Value;
+                            this.detailLines[m][StringTable.Lookup(25049)] = DBNull.Value;
                         }
                         else
                         {
-                            this.doln[m][StringTable.Lookup(25750)] = this.SourceLines[i][StringTable.Lookup(25750)];
-                            this.doln[m][StringTable.Lookup(29684)] = this.SourceLines[i][StringTable.Lookup(29684)];
-                            this.doln[m][StringTable.Lookup(356844)] = this.SourceLines[i][StringTable.Lookup(356844)];
-                            this.doln[m][StringTable.Lookup(25049)] = lineAmount;
+                            this.detailLines[m][StringTable.Lookup(25750)] = this.SourceLines[i][StringTable.Lookup(25750)];
+                            this.detailLines[m][StringTable.Lookup(29684)] = this.SourceLines[i][StringTable.Lookup(29684)];
+                            this.detailLines[m][StringTable.Lookup(356844)] = this.SourceLines[i][StringTable.Lookup(356844)];
+                            this.detailLines[m][StringTable.Lookup(25049)] = lineAmount;
                         }
                     }
                     else
                     {
-                        this.doln[m][StringTable.Lookup(355484)] = DBNull.Value;
-                        this.doln[m][StringTable.Lookup(24908)] = DBNull.Value;
-                        this.doln[m][StringTable.Lookup(100266)] = DBNull.Value;
-                        this.doln[m][StringTable.Lookup(25750)] = DBNull.Value;
-                        this.doln[m][StringTable.Lookup(29684)] = DBNull.Value;
-                        this.doln[m][StringTable.Lookup(356844)] = DBNull.Value;
-                        this.doln[m][StringTable.Lookup(25049)] = DBNull.Value;
+                        this.detailLines[m][StringTable.Lookup(355484)] = DBNull.Value;
+                        this.detailLines[m][StringTable.Lookup(24908)] = DBNull.Value;
+                        this.detailLines[m][StringTable.Lookup(100266)] = DBNull.Value;
+                        this.detailLines[m][StringTable.Lookup(25750)] = DBNull.Value;
+                        this.detailLines[m][StringTable.Lookup(29684)] = DBNull.Value;
+                        this.detailLines[m][StringTable.Lookup(356844)] = DBNull.Value;
+                        this.detailLines[m][StringTable.Lookup(25049)] = DBNull.Value;
                     }
-                    this.doln[m][StringTable.Lookup(26899)] = this.HeaderRows[j][StringTable.Lookup(26899)];
-                    this.doln[m][StringTable.Lookup(24433)] = this.SourceLines[i][StringTable.Lookup(24433)];
-                    this.doln[m][StringTable.Lookup(28831)] = this.SourceLines[i][StringTable.Lookup(28831)];
+                    this.detailLines[m][StringTable.Lookup(26899)] = this.HeaderRows[j][StringTable.Lookup(26899)];
+                    this.detailLines[m][StringTable.Lookup(24433)] = this.SourceLines[i][StringTable.Lookup(24433)];
+                    this.detailLines[m][StringTable.Lookup(28831)] = this.SourceLines[i][StringTable.Lookup(28831)];
                     if (y != -1)
                     {
                         // The picture is fetched only when the item exists in the master. A failed
@@ -270,23 +270,23 @@ public partial class InventoryForm3 : BaseForm
                             this.doel.Parameters[StringTable.Lookup(24433)].Value = this.SourceLines[i][StringTable.Lookup(24433)];
                             try
                             {
-                                this.doln[m][StringTable.Lookup(354325)] = (byte[])this.doel.ExecuteScalar();
+                                this.detailLines[m][StringTable.Lookup(354325)] = (byte[])this.doel.ExecuteScalar();
                             }
                             catch { }
                         }
-                        this.doln[m][StringTable.Lookup(100475)] = this.doki[y][StringTable.Lookup(355526)];
-                        this.doln[m][StringTable.Lookup(100422)] = this.doki[y][StringTable.Lookup(355538)];
-                        this.doln[m][StringTable.Lookup(355549)] = this.doki[y][StringTable.Lookup(355549)];
-                        this.doln[m][StringTable.Lookup(355973)] = this.doki[y][StringTable.Lookup(355973)];
-                        this.doln[m][StringTable.Lookup(356146)] = this.doki[y][StringTable.Lookup(356146)];
+                        this.detailLines[m][StringTable.Lookup(100475)] = this.doki[y][StringTable.Lookup(355526)];
+                        this.detailLines[m][StringTable.Lookup(100422)] = this.doki[y][StringTable.Lookup(355538)];
+                        this.detailLines[m][StringTable.Lookup(355549)] = this.doki[y][StringTable.Lookup(355549)];
+                        this.detailLines[m][StringTable.Lookup(355973)] = this.doki[y][StringTable.Lookup(355973)];
+                        this.detailLines[m][StringTable.Lookup(356146)] = this.doki[y][StringTable.Lookup(356146)];
                     }
-                    this.doln[m].EndEdit();
+                    this.detailLines[m].EndEdit();
                 }
             }
             // This overwrites the value set from dogn - dogr with the summed line total. It uses
             // the current binding position, which AddNew set to this header's row.
-            this.doll[this.BindingContext[this.doll].Position][StringTable.Lookup(350476)] = documentTotal;
-            this.doll[this.BindingContext[this.doll].Position].EndEdit();
+            this.printRows[this.BindingContext[this.printRows].Position][StringTable.Lookup(350476)] = documentTotal;
+            this.printRows[this.BindingContext[this.printRows].Position].EndEdit();
         }
         if (this.checkBox3.Checked)
         {
@@ -307,9 +307,9 @@ public partial class InventoryForm3 : BaseForm
         string documentNo = this.dotl[m][StringTable.Lookup(26899)].ToString(), description, referenceName, referenceCode;
         referenceCode = this.dotl[m][StringTable.Lookup(28719)].ToString();
         referenceName = this.dotl[m][StringTable.Lookup(26954)].ToString();
-        // When dogi is 2, lines are grouped by the reference code; otherwise they are grouped by
+        // When lineGrouping is 2, lines are grouped by the reference code; otherwise they are grouped by
         // document number.
-        if (this.dogi == 2)
+        if (this.lineGrouping == 2)
         {
             this.dotl.RowFilter = StringTable.Lookup(1219278) + this.dotl[m][StringTable.Lookup(28719)].ToString() + StringTable.Lookup(675629);
         }
@@ -319,12 +319,12 @@ public partial class InventoryForm3 : BaseForm
         }
         try
         {
-            this.dolm.ReportTables[StringTable.Lookup(358386)].Clear();
+            this.reportData.ReportTables[StringTable.Lookup(358386)].Clear();
         }
         catch { }
         try
         {
-            this.dolm.ReportTables[StringTable.Lookup(358376)].Clear();
+            this.reportData.ReportTables[StringTable.Lookup(358376)].Clear();
         }
         catch { }
         try
@@ -334,63 +334,63 @@ public partial class InventoryForm3 : BaseForm
         catch { }
         // The header query runs on the shared primary connection, which is opened if it is closed
         // and always closed afterward. If the load fails, loadedHeader stays empty.
-        this.doem.Parameters[StringTable.Lookup(26899)].Value = documentNo;
+        this.loadHeaderCommand.Parameters[StringTable.Lookup(26899)].Value = documentNo;
         if (MainForm.ConnectionPrimary.State == ConnectionState.Closed)
         {
             MainForm.ConnectionPrimary.Open();
         }
         try
         {
-            this.loadedHeader.Table.Load(this.doem.ExecuteReader());
+            this.loadedHeader.Table.Load(this.loadHeaderCommand.ExecuteReader());
         }
         catch { }
         MainForm.ConnectionPrimary.Close();
         // With no header found, the method returns early. The dotl RowFilter then stays applied,
         // because it is only reset at the end.
         if (this.loadedHeader.Count == 0) return;
-        this.BindingContext[this.doll].AddNew();
-        m = this.BindingContext[this.doll].Position;
+        this.BindingContext[this.printRows].AddNew();
+        m = this.BindingContext[this.printRows].Position;
         j = 0;
-        MainForm.CopyAddressToRow(this.doll[m].Row);
+        MainForm.CopyAddressToRow(this.printRows[m].Row);
         x = this.dolk.Find(this.loadedHeader[j][StringTable.Lookup(29260)]);
         if (x != -1)
         {
-            MainForm.CopyRowFieldsAlternate(this.doll[m].Row, this.dolk[x].Row);
+            MainForm.CopyRowFieldsAlternate(this.printRows[m].Row, this.dolk[x].Row);
         }
-        this.doll[m][StringTable.Lookup(26899)] = this.loadedHeader[j][StringTable.Lookup(26899)];
-        this.doll[m][StringTable.Lookup(26936)] = this.loadedHeader[j][StringTable.Lookup(26936)];
-        this.doll[m][StringTable.Lookup(28719)] = referenceCode;
-        this.doll[m][StringTable.Lookup(26954)] = referenceName;
+        this.printRows[m][StringTable.Lookup(26899)] = this.loadedHeader[j][StringTable.Lookup(26899)];
+        this.printRows[m][StringTable.Lookup(26936)] = this.loadedHeader[j][StringTable.Lookup(26936)];
+        this.printRows[m][StringTable.Lookup(28719)] = referenceCode;
+        this.printRows[m][StringTable.Lookup(26954)] = referenceName;
         // This takes a field from the first filtered line, not from the loaded header.
-        this.doll[m][StringTable.Lookup(219652)] = this.dotl[0][StringTable.Lookup(26936)];
-        this.doll[m][StringTable.Lookup(350940)] = this.loadedHeader[j][StringTable.Lookup(355962)];
-        this.doll[m][StringTable.Lookup(29514)] = this.loadedHeader[j][StringTable.Lookup(29514)];
+        this.printRows[m][StringTable.Lookup(219652)] = this.dotl[0][StringTable.Lookup(26936)];
+        this.printRows[m][StringTable.Lookup(350940)] = this.loadedHeader[j][StringTable.Lookup(355962)];
+        this.printRows[m][StringTable.Lookup(29514)] = this.loadedHeader[j][StringTable.Lookup(29514)];
         // As in the batch path, an unparsable value here throws and is not caught.
-        this.doll[m][StringTable.Lookup(27886)] = MainForm.NormalizeDayOffset(int.Parse(this.loadedHeader[j][StringTable.Lookup(27886)].ToString()));
-        this.doll[m][StringTable.Lookup(29408)] = this.loadedHeader[j][StringTable.Lookup(29408)];
-        this.doll[m][StringTable.Lookup(29439)] = this.loadedHeader[j][StringTable.Lookup(29439)];
-        this.doll[m][StringTable.Lookup(26881)] = this.loadedHeader[j][StringTable.Lookup(26881)];
-        this.doll[m][StringTable.Lookup(26795)] = this.loadedHeader[j][StringTable.Lookup(26795)];
-        this.doll[m][StringTable.Lookup(26693)] = this.loadedHeader[j][StringTable.Lookup(26693)];
-        this.doll[m][StringTable.Lookup(26803)] = this.loadedHeader[j][StringTable.Lookup(26803)];
-        this.doll[m][StringTable.Lookup(26890)] = this.loadedHeader[j][StringTable.Lookup(26890)];
-        this.doll[m][StringTable.Lookup(27245)] = this.loadedHeader[j][StringTable.Lookup(27245)];
-        this.doll[m][StringTable.Lookup(552920)] = this.loadedHeader[j][StringTable.Lookup(26987)];
-        this.doll[m][StringTable.Lookup(26813)] = this.loadedHeader[j][StringTable.Lookup(26813)];
-        this.doll[m][StringTable.Lookup(29300)] = MainForm.FindDescriptionByCode(this.loadedHeader[j][StringTable.Lookup(29300)].ToString().Trim(), FourthLookupList);
-        this.doll[m][StringTable.Lookup(29249)] = this.loadedHeader[j][StringTable.Lookup(29249)];
-        this.doll[m][StringTable.Lookup(29191)] = MainForm.FindDescriptionByCode(this.loadedHeader[j][StringTable.Lookup(29191)].ToString().Trim(), FirstLookupList);
-        this.doll[m][StringTable.Lookup(26209)] = this.loadedHeader[j][StringTable.Lookup(26209)];
-        this.doll[m][StringTable.Lookup(26218)] = this.loadedHeader[j][StringTable.Lookup(26218)];
-        this.doll[m][StringTable.Lookup(26231)] = this.loadedHeader[j][StringTable.Lookup(26231)];
-        this.doll[m][StringTable.Lookup(26176)] = this.loadedHeader[j][StringTable.Lookup(26176)];
-        this.doll[m][StringTable.Lookup(26187)] = this.loadedHeader[j][StringTable.Lookup(26187)];
-        this.doll[m][StringTable.Lookup(26194)] = this.loadedHeader[j][StringTable.Lookup(26194)];
-        this.doll[m][StringTable.Lookup(29185)] = MainForm.FindDescriptionByCode(this.loadedHeader[j][StringTable.Lookup(29185)].ToString().Trim(), dojd);
-        this.doll[m][StringTable.Lookup(24327)] = MainForm.FindDescriptionByCode(this.loadedHeader[j][StringTable.Lookup(30458)].ToString().Trim(), doix);
-        this.doll[m][StringTable.Lookup(29260)] = this.loadedHeader[j][StringTable.Lookup(29260)];
-        MainForm.CopyRowFieldsSubset(this.doll[m].Row, this.loadedHeader[j].Row);
-        this.doll[m].EndEdit();
+        this.printRows[m][StringTable.Lookup(27886)] = MainForm.NormalizeDayOffset(int.Parse(this.loadedHeader[j][StringTable.Lookup(27886)].ToString()));
+        this.printRows[m][StringTable.Lookup(29408)] = this.loadedHeader[j][StringTable.Lookup(29408)];
+        this.printRows[m][StringTable.Lookup(29439)] = this.loadedHeader[j][StringTable.Lookup(29439)];
+        this.printRows[m][StringTable.Lookup(26881)] = this.loadedHeader[j][StringTable.Lookup(26881)];
+        this.printRows[m][StringTable.Lookup(26795)] = this.loadedHeader[j][StringTable.Lookup(26795)];
+        this.printRows[m][StringTable.Lookup(26693)] = this.loadedHeader[j][StringTable.Lookup(26693)];
+        this.printRows[m][StringTable.Lookup(26803)] = this.loadedHeader[j][StringTable.Lookup(26803)];
+        this.printRows[m][StringTable.Lookup(26890)] = this.loadedHeader[j][StringTable.Lookup(26890)];
+        this.printRows[m][StringTable.Lookup(27245)] = this.loadedHeader[j][StringTable.Lookup(27245)];
+        this.printRows[m][StringTable.Lookup(552920)] = this.loadedHeader[j][StringTable.Lookup(26987)];
+        this.printRows[m][StringTable.Lookup(26813)] = this.loadedHeader[j][StringTable.Lookup(26813)];
+        this.printRows[m][StringTable.Lookup(29300)] = MainForm.FindDescriptionByCode(this.loadedHeader[j][StringTable.Lookup(29300)].ToString().Trim(), FourthLookupList);
+        this.printRows[m][StringTable.Lookup(29249)] = this.loadedHeader[j][StringTable.Lookup(29249)];
+        this.printRows[m][StringTable.Lookup(29191)] = MainForm.FindDescriptionByCode(this.loadedHeader[j][StringTable.Lookup(29191)].ToString().Trim(), FirstLookupList);
+        this.printRows[m][StringTable.Lookup(26209)] = this.loadedHeader[j][StringTable.Lookup(26209)];
+        this.printRows[m][StringTable.Lookup(26218)] = this.loadedHeader[j][StringTable.Lookup(26218)];
+        this.printRows[m][StringTable.Lookup(26231)] = this.loadedHeader[j][StringTable.Lookup(26231)];
+        this.printRows[m][StringTable.Lookup(26176)] = this.loadedHeader[j][StringTable.Lookup(26176)];
+        this.printRows[m][StringTable.Lookup(26187)] = this.loadedHeader[j][StringTable.Lookup(26187)];
+        this.printRows[m][StringTable.Lookup(26194)] = this.loadedHeader[j][StringTable.Lookup(26194)];
+        this.printRows[m][StringTable.Lookup(29185)] = MainForm.FindDescriptionByCode(this.loadedHeader[j][StringTable.Lookup(29185)].ToString().Trim(), dojd);
+        this.printRows[m][StringTable.Lookup(24327)] = MainForm.FindDescriptionByCode(this.loadedHeader[j][StringTable.Lookup(30458)].ToString().Trim(), doix);
+        this.printRows[m][StringTable.Lookup(29260)] = this.loadedHeader[j][StringTable.Lookup(29260)];
+        MainForm.CopyRowFieldsSubset(this.printRows[m].Row, this.loadedHeader[j].Row);
+        this.printRows[m].EndEdit();
         int ctr = 1;
         // The cast throws if the field is DBNull. That happens after the header row has already
         // been committed.
@@ -402,8 +402,8 @@ public partial class InventoryForm3 : BaseForm
             // The per-line values are reset each pass. If a cast fails, its value then counts as 0
             // instead of carrying over from the previous line.
             lineAmount = 0; lineDiscount = 0; lineTax = 0;
-            this.BindingContext[this.doln].AddNew();
-            m = this.BindingContext[this.doln].Position;
+            this.BindingContext[this.detailLines].AddNew();
+            m = this.BindingContext[this.detailLines].Position;
             y = this.doki.Find(this.dotl[i][StringTable.Lookup(24433)]);
             if (this.dotl[i][StringTable.Lookup(101182)].ToString().Trim() == StringTable.Lookup(817730) || this.dotl[i][StringTable.Lookup(101182)].ToString().Trim() == StringTable.Lookup(721462))
             {
@@ -411,22 +411,22 @@ public partial class InventoryForm3 : BaseForm
                 {
                     if (this.dotl[i][StringTable.Lookup(101158)].ToString().Trim() == this.doki[y][StringTable.Lookup(101158)].ToString().Trim())
                     {
-                        this.doln[m][StringTable.Lookup(355927)] = MainForm.FindDescriptionByCode(this.doki[y][StringTable.Lookup(355927)].ToString().Trim(), dojk);
+                        this.detailLines[m][StringTable.Lookup(355927)] = MainForm.FindDescriptionByCode(this.doki[y][StringTable.Lookup(355927)].ToString().Trim(), dojk);
                     }
                     else
                     {
-                        this.doln[m][StringTable.Lookup(355927)] = MainForm.FindDescriptionByCode(this.doki[y][StringTable.Lookup(101158)].ToString().Trim(), dojk);
+                        this.detailLines[m][StringTable.Lookup(355927)] = MainForm.FindDescriptionByCode(this.doki[y][StringTable.Lookup(101158)].ToString().Trim(), dojk);
                     }
                 }
             }
             description = MainForm.FindDescriptionByCode(this.dotl[i][StringTable.Lookup(101158)].ToString().Trim(), dojk);
-            this.doln[m][StringTable.Lookup(101158)] = description;
-            this.doln[m][StringTable.Lookup(27803)] = this.dotl[i][StringTable.Lookup(27803)];
-            this.doln[m][StringTable.Lookup(27535)] = this.dotl[i][StringTable.Lookup(27535)];
-            this.doln[m][StringTable.Lookup(100253)] = this.dotl[i][StringTable.Lookup(100253)];
-            this.doln[m][StringTable.Lookup(100232)] = this.dotl[i][StringTable.Lookup(100232)];
-            this.doln[m][StringTable.Lookup(355962)] = this.dotl[i][StringTable.Lookup(355962)];
-            this.doln[m][StringTable.Lookup(29567)] = this.dotl[i][StringTable.Lookup(29567)];
+            this.detailLines[m][StringTable.Lookup(101158)] = description;
+            this.detailLines[m][StringTable.Lookup(27803)] = this.dotl[i][StringTable.Lookup(27803)];
+            this.detailLines[m][StringTable.Lookup(27535)] = this.dotl[i][StringTable.Lookup(27535)];
+            this.detailLines[m][StringTable.Lookup(100253)] = this.dotl[i][StringTable.Lookup(100253)];
+            this.detailLines[m][StringTable.Lookup(100232)] = this.dotl[i][StringTable.Lookup(100232)];
+            this.detailLines[m][StringTable.Lookup(355962)] = this.dotl[i][StringTable.Lookup(355962)];
+            this.detailLines[m][StringTable.Lookup(29567)] = this.dotl[i][StringTable.Lookup(29567)];
             try
             {
                 quantity = double.Parse(this.dotl[i][StringTable.Lookup(24908)].ToString());
@@ -437,43 +437,43 @@ public partial class InventoryForm3 : BaseForm
             }
             if (quantity > 0)
             {
-                this.doln[m][StringTable.Lookup(29879)] = ctr;
+                this.detailLines[m][StringTable.Lookup(29879)] = ctr;
                 ctr = ctr + 1;
-                this.doln[m][StringTable.Lookup(355484)] = quantity.ToString(MainForm.QuantityFormat) + StringTable.Lookup(675823) + description;
-                this.doln[m][StringTable.Lookup(24908)] = this.dotl[i][StringTable.Lookup(24908)];
-                this.doln[m][StringTable.Lookup(100266)] = this.dotl[i][StringTable.Lookup(100266)];
+                this.detailLines[m][StringTable.Lookup(355484)] = quantity.ToString(MainForm.QuantityFormat) + StringTable.Lookup(675823) + description;
+                this.detailLines[m][StringTable.Lookup(24908)] = this.dotl[i][StringTable.Lookup(24908)];
+                this.detailLines[m][StringTable.Lookup(100266)] = this.dotl[i][StringTable.Lookup(100266)];
                 // Unlike the batch path, only two price fields are hidden here.
                 if (MainForm.IsSynced)
                 {
-                    this.doln[m][StringTable.Lookup(25750)] = DBNull.Value;
-                    this.doln[m][StringTable.Lookup(29684)] = DBNull.Value;
+                    this.detailLines[m][StringTable.Lookup(25750)] = DBNull.Value;
+                    this.detailLines[m][StringTable.Lookup(29684)] = DBNull.Value;
                 }
                 else
                 {
-                    this.doln[m][StringTable.Lookup(25750)] = this.dotl[i][StringTable.Lookup(25750)];
-                    this.doln[m][StringTable.Lookup(29684)] = this.dotl[i][StringTable.Lookup(29684)];
+                    this.detailLines[m][StringTable.Lookup(25750)] = this.dotl[i][StringTable.Lookup(25750)];
+                    this.detailLines[m][StringTable.Lookup(29684)] = this.dotl[i][StringTable.Lookup(29684)];
                 }
             }
             else
             {
-                this.doln[m][StringTable.Lookup(355484)] = DBNull.Value;
-                this.doln[m][StringTable.Lookup(24908)] = DBNull.Value;
-                this.doln[m][StringTable.Lookup(100266)] = DBNull.Value;
-                this.doln[m][StringTable.Lookup(25750)] = DBNull.Value;
-                this.doln[m][StringTable.Lookup(29684)] = DBNull.Value;
+                this.detailLines[m][StringTable.Lookup(355484)] = DBNull.Value;
+                this.detailLines[m][StringTable.Lookup(24908)] = DBNull.Value;
+                this.detailLines[m][StringTable.Lookup(100266)] = DBNull.Value;
+                this.detailLines[m][StringTable.Lookup(25750)] = DBNull.Value;
+                this.detailLines[m][StringTable.Lookup(29684)] = DBNull.Value;
             }
-            this.doln[m][StringTable.Lookup(26899)] = this.loadedHeader[j][StringTable.Lookup(26899)];
-            this.doln[m][StringTable.Lookup(24433)] = this.dotl[i][StringTable.Lookup(24433)];
-            this.doln[m][StringTable.Lookup(28831)] = this.dotl[i][StringTable.Lookup(28831)];
+            this.detailLines[m][StringTable.Lookup(26899)] = this.loadedHeader[j][StringTable.Lookup(26899)];
+            this.detailLines[m][StringTable.Lookup(24433)] = this.dotl[i][StringTable.Lookup(24433)];
+            this.detailLines[m][StringTable.Lookup(28831)] = this.dotl[i][StringTable.Lookup(28831)];
             if (y != -1)
             {
-                this.doln[m][StringTable.Lookup(100475)] = this.doki[y][StringTable.Lookup(355526)];
-                this.doln[m][StringTable.Lookup(100422)] = this.doki[y][StringTable.Lookup(355538)];
-                this.doln[m][StringTable.Lookup(355549)] = this.doki[y][StringTable.Lookup(355549)];
-                this.doln[m][StringTable.Lookup(355973)] = this.doki[y][StringTable.Lookup(355973)];
-                this.doln[m][StringTable.Lookup(356146)] = this.doki[y][StringTable.Lookup(356146)];
+                this.detailLines[m][StringTable.Lookup(100475)] = this.doki[y][StringTable.Lookup(355526)];
+                this.detailLines[m][StringTable.Lookup(100422)] = this.doki[y][StringTable.Lookup(355538)];
+                this.detailLines[m][StringTable.Lookup(355549)] = this.doki[y][StringTable.Lookup(355549)];
+                this.detailLines[m][StringTable.Lookup(355973)] = this.doki[y][StringTable.Lookup(355973)];
+                this.detailLines[m][StringTable.Lookup(356146)] = this.doki[y][StringTable.Lookup(356146)];
             }
-            this.doln[m].EndEdit();
+            this.detailLines[m].EndEdit();
             try
             {
                 lineAmount = (double)this.dotl[i][StringTable.Lookup(29684)];
@@ -509,26 +509,26 @@ public partial class InventoryForm3 : BaseForm
         {
             total = Convert.ToDouble(Math.Round(Convert.ToDecimal(total - discountTotal), MainForm.DecimalPlaces, MainForm.RoundingMode));
         }
-        m = this.BindingContext[this.doll].Position;
+        m = this.BindingContext[this.printRows].Position;
         // netAmount is taken from the already-discounted total. For example, with a total of 108,
         // discount 10 and tax 18, this field gets 90, and the second netAmount below is also 90.
         netAmount = total - taxTotal;
-        this.doll[m][StringTable.Lookup(29652)] = netAmount;
-        this.doll[m][StringTable.Lookup(26987)] = taxTotal;
-        this.doll[m][StringTable.Lookup(26979)] = total;
+        this.printRows[m][StringTable.Lookup(29652)] = netAmount;
+        this.printRows[m][StringTable.Lookup(26987)] = taxTotal;
+        this.printRows[m][StringTable.Lookup(26979)] = total;
         // This second netAmount drives the words field and the net field. The value from line 444
         // is kept only in the first field.
         netAmount = total - taxTotal;
-        this.doll[m][StringTable.Lookup(350476)] = netAmount;
-        this.doll[m][StringTable.Lookup(551971)] = total;
-        this.doll[m][StringTable.Lookup(551997)] = this.dofa.AmountInWords(netAmount.ToString(StringTable.Lookup(686850)), this.loadedHeader[j][StringTable.Lookup(29300)]);
-        this.doll[m][StringTable.Lookup(551943)] = this.dofa.AmountInWords(total.ToString(StringTable.Lookup(686850)), this.loadedHeader[j][StringTable.Lookup(29300)]);
+        this.printRows[m][StringTable.Lookup(350476)] = netAmount;
+        this.printRows[m][StringTable.Lookup(551971)] = total;
+        this.printRows[m][StringTable.Lookup(551997)] = this.amountFormatter.AmountInWords(netAmount.ToString(StringTable.Lookup(686850)), this.loadedHeader[j][StringTable.Lookup(29300)]);
+        this.printRows[m][StringTable.Lookup(551943)] = this.amountFormatter.AmountInWords(total.ToString(StringTable.Lookup(686850)), this.loadedHeader[j][StringTable.Lookup(29300)]);
         // The filter is cleared, so dotl shows all rows again for the rest of the form.
         this.dotl.RowFilter = "";
     }
     /// <summary>
     /// Rebuilds one header row per HeaderRows entry. For each, it loads that document's lines into
-    /// DetailTable through dody, and then fills in descriptions for all loaded lines.
+    /// DetailTable through detailLinesCommand, and then fills in descriptions for all loaded lines.
     /// </summary>
     void RefreshDetailLines()
     {
@@ -536,12 +536,12 @@ public partial class InventoryForm3 : BaseForm
         double netAmount = 0, quantity = 0;
         try
         {
-            this.dolm.ReportTables[StringTable.Lookup(358386)].Clear();
+            this.reportData.ReportTables[StringTable.Lookup(358386)].Clear();
         }
         catch { }
         try
         {
-            this.dolm.ReportTables[StringTable.Lookup(358376)].Clear();
+            this.reportData.ReportTables[StringTable.Lookup(358376)].Clear();
         }
         catch { }
         // The connection stays open for the whole loop, so each header's line query reuses it. It
@@ -552,13 +552,13 @@ public partial class InventoryForm3 : BaseForm
         }
         for (int i = 0; i < this.HeaderRows.Count; i++)
         {
-            this.BindingContext[this.doll].AddNew();
-            m = this.BindingContext[this.doll].Position;
-            MainForm.CopyAddressToRow(this.doll[m].Row);
+            this.BindingContext[this.printRows].AddNew();
+            m = this.BindingContext[this.printRows].Position;
+            MainForm.CopyAddressToRow(this.printRows[m].Row);
             y = this.dolk.Find(this.HeaderRows[i][StringTable.Lookup(29260)]);
             if (y != -1)
             {
-                MainForm.CopyRowFieldsAlternate(this.doll[m].Row, this.dolk[y].Row);
+                MainForm.CopyRowFieldsAlternate(this.printRows[m].Row, this.dolk[y].Row);
             }
             netAmount = 0;
             try
@@ -568,80 +568,80 @@ public partial class InventoryForm3 : BaseForm
                 netAmount = (double)this.HeaderRows[i][StringTable.Lookup(26979)] - (double)this.HeaderRows[i][StringTable.Lookup(26987)] + (double)this.HeaderRows[i][StringTable.Lookup(26881)];
             }
             catch { }
-            this.doll[m][StringTable.Lookup(26899)] = this.HeaderRows[i][StringTable.Lookup(26899)];
-            this.doll[m][StringTable.Lookup(26936)] = this.HeaderRows[i][StringTable.Lookup(26936)];
-            this.doll[m][StringTable.Lookup(28719)] = this.HeaderRows[i][StringTable.Lookup(28719)];
-            this.doll[m][StringTable.Lookup(219652)] = this.HeaderRows[i][StringTable.Lookup(219652)];
-            this.doll[m][StringTable.Lookup(26954)] = this.HeaderRows[i][StringTable.Lookup(26954)];
-            this.doll[m][StringTable.Lookup(29514)] = this.HeaderRows[i][StringTable.Lookup(29514)];
-            this.doll[m][StringTable.Lookup(27886)] = MainForm.NormalizeDayOffset(int.Parse(this.HeaderRows[i][StringTable.Lookup(27886)].ToString()));
-            this.doll[m][StringTable.Lookup(27020)] = this.HeaderRows[i][StringTable.Lookup(27601)];
-            this.doll[m][StringTable.Lookup(29260)] = this.HeaderRows[i][StringTable.Lookup(29260)];
-            this.doll[m][StringTable.Lookup(29408)] = this.HeaderRows[i][StringTable.Lookup(29408)];
-            this.doll[m][StringTable.Lookup(29439)] = this.HeaderRows[i][StringTable.Lookup(29439)];
-            this.doll[m][StringTable.Lookup(26881)] = this.HeaderRows[i][StringTable.Lookup(26881)];
-            this.doll[m][StringTable.Lookup(26987)] = this.HeaderRows[i][StringTable.Lookup(26987)];
-            this.doll[m][StringTable.Lookup(26795)] = this.HeaderRows[i][StringTable.Lookup(26795)];
-            this.doll[m][StringTable.Lookup(26693)] = this.HeaderRows[i][StringTable.Lookup(26693)];
-            this.doll[m][StringTable.Lookup(26803)] = this.HeaderRows[i][StringTable.Lookup(26803)];
-            this.doll[m][StringTable.Lookup(29652)] = netAmount;
-            this.doll[m][StringTable.Lookup(26979)] = this.HeaderRows[i][StringTable.Lookup(26979)];
-            this.doll[m][StringTable.Lookup(26890)] = this.HeaderRows[i][StringTable.Lookup(26890)];
-            this.doll[m][StringTable.Lookup(27245)] = this.HeaderRows[i][StringTable.Lookup(27245)];
-            this.doll[m][StringTable.Lookup(552920)] = this.HeaderRows[i][StringTable.Lookup(26987)];
-            this.doll[m][StringTable.Lookup(350476)] = netAmount;
-            this.doll[m][StringTable.Lookup(551971)] = this.HeaderRows[i][StringTable.Lookup(26979)];
-            this.doll[m][StringTable.Lookup(26813)] = this.HeaderRows[i][StringTable.Lookup(26813)];
-            this.doll[m][StringTable.Lookup(29300)] = MainForm.FindDescriptionByCode(this.HeaderRows[i][StringTable.Lookup(29300)].ToString().Trim(), FourthLookupList);
-            this.doll[m][StringTable.Lookup(551997)] = this.dofa.AmountInWords(netAmount.ToString(StringTable.Lookup(686850)), this.HeaderRows[i][StringTable.Lookup(29300)]);
+            this.printRows[m][StringTable.Lookup(26899)] = this.HeaderRows[i][StringTable.Lookup(26899)];
+            this.printRows[m][StringTable.Lookup(26936)] = this.HeaderRows[i][StringTable.Lookup(26936)];
+            this.printRows[m][StringTable.Lookup(28719)] = this.HeaderRows[i][StringTable.Lookup(28719)];
+            this.printRows[m][StringTable.Lookup(219652)] = this.HeaderRows[i][StringTable.Lookup(219652)];
+            this.printRows[m][StringTable.Lookup(26954)] = this.HeaderRows[i][StringTable.Lookup(26954)];
+            this.printRows[m][StringTable.Lookup(29514)] = this.HeaderRows[i][StringTable.Lookup(29514)];
+            this.printRows[m][StringTable.Lookup(27886)] = MainForm.NormalizeDayOffset(int.Parse(this.HeaderRows[i][StringTable.Lookup(27886)].ToString()));
+            this.printRows[m][StringTable.Lookup(27020)] = this.HeaderRows[i][StringTable.Lookup(27601)];
+            this.printRows[m][StringTable.Lookup(29260)] = this.HeaderRows[i][StringTable.Lookup(29260)];
+            this.printRows[m][StringTable.Lookup(29408)] = this.HeaderRows[i][StringTable.Lookup(29408)];
+            this.printRows[m][StringTable.Lookup(29439)] = this.HeaderRows[i][StringTable.Lookup(29439)];
+            this.printRows[m][StringTable.Lookup(26881)] = this.HeaderRows[i][StringTable.Lookup(26881)];
+            this.printRows[m][StringTable.Lookup(26987)] = this.HeaderRows[i][StringTable.Lookup(26987)];
+            this.printRows[m][StringTable.Lookup(26795)] = this.HeaderRows[i][StringTable.Lookup(26795)];
+            this.printRows[m][StringTable.Lookup(26693)] = this.HeaderRows[i][StringTable.Lookup(26693)];
+            this.printRows[m][StringTable.Lookup(26803)] = this.HeaderRows[i][StringTable.Lookup(26803)];
+            this.printRows[m][StringTable.Lookup(29652)] = netAmount;
+            this.printRows[m][StringTable.Lookup(26979)] = this.HeaderRows[i][StringTable.Lookup(26979)];
+            this.printRows[m][StringTable.Lookup(26890)] = this.HeaderRows[i][StringTable.Lookup(26890)];
+            this.printRows[m][StringTable.Lookup(27245)] = this.HeaderRows[i][StringTable.Lookup(27245)];
+            this.printRows[m][StringTable.Lookup(552920)] = this.HeaderRows[i][StringTable.Lookup(26987)];
+            this.printRows[m][StringTable.Lookup(350476)] = netAmount;
+            this.printRows[m][StringTable.Lookup(551971)] = this.HeaderRows[i][StringTable.Lookup(26979)];
+            this.printRows[m][StringTable.Lookup(26813)] = this.HeaderRows[i][StringTable.Lookup(26813)];
+            this.printRows[m][StringTable.Lookup(29300)] = MainForm.FindDescriptionByCode(this.HeaderRows[i][StringTable.Lookup(29300)].ToString().Trim(), FourthLookupList);
+            this.printRows[m][StringTable.Lookup(551997)] = this.amountFormatter.AmountInWords(netAmount.ToString(StringTable.Lookup(686850)), this.HeaderRows[i][StringTable.Lookup(29300)]);
             // The total in words uses this header's own total.
-            this.doll[m][StringTable.Lookup(551943)] = this.dofa.AmountInWords((this.HeaderRows[i][StringTable.Lookup(26979)] as double? ?? 0).ToString(StringTable.Lookup(686850)), this.HeaderRows[i][StringTable.Lookup(29300)]);
-            this.doll[m][StringTable.Lookup(29249)] = this.HeaderRows[i][StringTable.Lookup(29249)];
-            this.doll[m][StringTable.Lookup(29191)] = MainForm.FindDescriptionByCode(this.HeaderRows[i][StringTable.Lookup(29191)].ToString().Trim(), FirstLookupList);
-            this.doll[m][StringTable.Lookup(26209)] = this.HeaderRows[i][StringTable.Lookup(26209)];
-            this.doll[m][StringTable.Lookup(26218)] = this.HeaderRows[i][StringTable.Lookup(26218)];
-            this.doll[m][StringTable.Lookup(26231)] = this.HeaderRows[i][StringTable.Lookup(26231)];
-            this.doll[m][StringTable.Lookup(26176)] = this.HeaderRows[i][StringTable.Lookup(26176)];
-            this.doll[m][StringTable.Lookup(26187)] = this.HeaderRows[i][StringTable.Lookup(26187)];
-            this.doll[m][StringTable.Lookup(26194)] = this.HeaderRows[i][StringTable.Lookup(26194)];
-            this.doll[m][StringTable.Lookup(29185)] = MainForm.FindDescriptionByCode(this.HeaderRows[i][StringTable.Lookup(29185)].ToString().Trim(), dojd);
-            this.doll[m][StringTable.Lookup(24327)] = MainForm.FindDescriptionByCode(this.HeaderRows[i][StringTable.Lookup(30458)].ToString().Trim(), doix);
-            MainForm.CopyRowFieldsSubset(this.doll[m].Row, this.HeaderRows[i].Row);
-            this.doll[m].EndEdit();
-            this.dody.Parameters[StringTable.Lookup(26899)].Value = this.HeaderRows[i][StringTable.Lookup(26899)];
+            this.printRows[m][StringTable.Lookup(551943)] = this.amountFormatter.AmountInWords((this.HeaderRows[i][StringTable.Lookup(26979)] as double? ?? 0).ToString(StringTable.Lookup(686850)), this.HeaderRows[i][StringTable.Lookup(29300)]);
+            this.printRows[m][StringTable.Lookup(29249)] = this.HeaderRows[i][StringTable.Lookup(29249)];
+            this.printRows[m][StringTable.Lookup(29191)] = MainForm.FindDescriptionByCode(this.HeaderRows[i][StringTable.Lookup(29191)].ToString().Trim(), FirstLookupList);
+            this.printRows[m][StringTable.Lookup(26209)] = this.HeaderRows[i][StringTable.Lookup(26209)];
+            this.printRows[m][StringTable.Lookup(26218)] = this.HeaderRows[i][StringTable.Lookup(26218)];
+            this.printRows[m][StringTable.Lookup(26231)] = this.HeaderRows[i][StringTable.Lookup(26231)];
+            this.printRows[m][StringTable.Lookup(26176)] = this.HeaderRows[i][StringTable.Lookup(26176)];
+            this.printRows[m][StringTable.Lookup(26187)] = this.HeaderRows[i][StringTable.Lookup(26187)];
+            this.printRows[m][StringTable.Lookup(26194)] = this.HeaderRows[i][StringTable.Lookup(26194)];
+            this.printRows[m][StringTable.Lookup(29185)] = MainForm.FindDescriptionByCode(this.HeaderRows[i][StringTable.Lookup(29185)].ToString().Trim(), dojd);
+            this.printRows[m][StringTable.Lookup(24327)] = MainForm.FindDescriptionByCode(this.HeaderRows[i][StringTable.Lookup(30458)].ToString().Trim(), doix);
+            MainForm.CopyRowFieldsSubset(this.printRows[m].Row, this.HeaderRows[i].Row);
+            this.printRows[m].EndEdit();
+            this.detailLinesCommand.Parameters[StringTable.Lookup(26899)].Value = this.HeaderRows[i][StringTable.Lookup(26899)];
             try
             {
                 // Each reader's rows are appended to DetailTable. A failed load skips that
                 // document's lines silently.
-                this.dolm.DetailTable.Load(this.dody.ExecuteReader());
+                this.reportData.DetailTable.Load(this.detailLinesCommand.ExecuteReader());
             }
             catch { }
         }
         MainForm.ConnectionPrimary.Close();
         string description;
-        // This second pass covers every line in doln, including lines already translated earlier.
+        // This second pass covers every line in detailLines, including lines already translated earlier.
         // A description that is already translated is looked up a second time.
-        for (int i = 0; i < this.doln.Count; i++)
+        for (int i = 0; i < this.detailLines.Count; i++)
         {
-            description = MainForm.FindDescriptionByCode(this.doln[i][StringTable.Lookup(101158)].ToString().Trim(), dojk);
-            this.doln[i][StringTable.Lookup(101158)] = description;
+            description = MainForm.FindDescriptionByCode(this.detailLines[i][StringTable.Lookup(101158)].ToString().Trim(), dojk);
+            this.detailLines[i][StringTable.Lookup(101158)] = description;
             try
             {
-                quantity = double.Parse(this.doln[i][StringTable.Lookup(24908)].ToString());
+                quantity = double.Parse(this.detailLines[i][StringTable.Lookup(24908)].ToString());
             }
             catch
             {
                 quantity = 0;
             }
-            this.doln[i][StringTable.Lookup(355484)] = quantity.ToString(MainForm.QuantityFormat) + StringTable.Lookup(675823) + description;
-            y = this.doki.Find(this.doln[i][StringTable.Lookup(24433)]);
+            this.detailLines[i][StringTable.Lookup(355484)] = quantity.ToString(MainForm.QuantityFormat) + StringTable.Lookup(675823) + description;
+            y = this.doki.Find(this.detailLines[i][StringTable.Lookup(24433)]);
             if (y != -1)
             {
-                this.doln[i][StringTable.Lookup(100475)] = this.doki[y][StringTable.Lookup(355526)];
-                this.doln[i][StringTable.Lookup(100422)] = this.doki[y][StringTable.Lookup(355538)];
-                this.doln[i][StringTable.Lookup(355549)] = this.doki[y][StringTable.Lookup(355549)];
+                this.detailLines[i][StringTable.Lookup(100475)] = this.doki[y][StringTable.Lookup(355526)];
+                this.detailLines[i][StringTable.Lookup(100422)] = this.doki[y][StringTable.Lookup(355538)];
+                this.detailLines[i][StringTable.Lookup(355549)] = this.doki[y][StringTable.Lookup(355549)];
             }
-            this.doln[i].EndEdit();
+            this.detailLines[i].EndEdit();
         }
     }
 }

@@ -29,45 +29,45 @@ public partial class InventoryForm3
             MainForm.ConnectionPrimary.Open();
         }
 
-        // dofm starts true. The handlers, dowp and dowq can clear it, and each later step runs
+        // saveSucceeded starts true. The handlers, RunPendingCommand and UpdateCurrentDocument can clear it, and each later step runs
         // only while it stays true.
-        dofm = true;
+        saveSucceeded = true;
         MainForm.Transaction = MainForm.ConnectionPrimary.BeginTransaction(IsolationLevel.ReadCommitted);
         currentRow = (DataRowView) this.BindingContext[HeaderRows].Current;
         PendingCommand.Transaction = MainForm.Transaction;
         headerCommand.Transaction = MainForm.Transaction;
         lineCommand.Transaction = MainForm.Transaction;
-        // dowp and dowq run after the transaction is attached to PendingCommand, so whatever they
+        // RunPendingCommand and UpdateCurrentDocument run after the transaction is attached to PendingCommand, so whatever they
         // execute is part of the same commit.
-        this.dowp();
-        this.dowq();
+        this.RunPendingCommand();
+        this.UpdateCurrentDocument();
         try
         {
-            // A failure here is reported through dpbn and does not stop the next step. Whether the
-            // commit still happens depends only on dofm.
-            if (dofm)
+            // A failure here is reported through HandleSaveError and does not stop the next step. Whether the
+            // commit still happens depends only on saveSucceeded.
+            if (saveSucceeded)
             {
                 headerCommand.ExecuteNonQuery();
             }
         }
         catch (Exception xce)
         {
-            dpbn(xce.Message);
+            HandleSaveError(xce.Message);
         }
 
         try
         {
-            if (dofm)
+            if (saveSucceeded)
             {
                 lineCommand.ExecuteNonQuery();
             }
         }
         catch (Exception yce)
         {
-            dpbn(yce.Message);
+            HandleSaveError(yce.Message);
         }
 
-        if (dofm)
+        if (saveSucceeded)
         {
             try
             {
@@ -76,12 +76,12 @@ public partial class InventoryForm3
                 MainForm.Transaction.Commit();
                 if (LogEnabled)
                 {
-                    MainForm.SaveLog(this.Text, doho, StringTable.Lookup(666456), doff, dofg);
+                    MainForm.SaveLog(this.Text, documentName, StringTable.Lookup(666456), rowTextBefore, rowTextAfter);
                 }
             }
             catch (Exception cex)
             {
-                dpbn(cex.Message);
+                HandleSaveError(cex.Message);
             }
         }
 
@@ -166,11 +166,11 @@ public partial class InventoryForm3
 
     private void RebuildEntries(bool translateCode)
     {
-        // In fixed-amount mode dozn runs before the current row is read, and line amounts then
+        // In fixed-amount mode ApplyFixedAmounts runs before the current row is read, and line amounts then
         // come from a fixed column instead of being computed.
         if (UseFixedAmounts)
         {
-            this.dozn();
+            this.ApplyFixedAmounts();
         }
 
         currentRow = (DataRowView) this.BindingContext[HeaderRows].Current;
@@ -178,7 +178,7 @@ public partial class InventoryForm3
         // starts empty either way.
         try
         {
-            douy.Table.Clear();
+            journalLines.Table.Clear();
         }
         catch
         {
@@ -382,62 +382,62 @@ public partial class InventoryForm3
 
         for (int g = 0; g <= lastGroup; g++)
         {
-            this.BindingContext[douy].AddNew();
-            row = this.BindingContext[douy].Position;
-            douy[row][StringTable.Lookup(30458)] = MainForm.CompanyCode;
-            douy[row][StringTable.Lookup(29349)] = StringTable.Lookup(812693);
-            douy[row][StringTable.Lookup(29356)] = entryDate;
+            this.BindingContext[journalLines].AddNew();
+            row = this.BindingContext[journalLines].Position;
+            journalLines[row][StringTable.Lookup(30458)] = MainForm.CompanyCode;
+            journalLines[row][StringTable.Lookup(29349)] = StringTable.Lookup(812693);
+            journalLines[row][StringTable.Lookup(29356)] = entryDate;
             // Lines with an empty account key post to default codes. MainForm.ShowPrices chooses
             // which pair of defaults is used.
             if (string.IsNullOrEmpty(groupKeys[g, 0]))
             {
                 if (MainForm.ShowPrices)
                 {
-                    douy[row][StringTable.Lookup(29369)] = DefaultDebitCodeAlt;
-                    douy[row][StringTable.Lookup(29419)] = doia;
+                    journalLines[row][StringTable.Lookup(29369)] = DefaultDebitCodeAlt;
+                    journalLines[row][StringTable.Lookup(29419)] = doia;
                 }
                 else
                 {
-                    douy[row][StringTable.Lookup(29369)] = DefaultDebitCode;
-                    douy[row][StringTable.Lookup(29419)] = DefaultCreditAccount;
+                    journalLines[row][StringTable.Lookup(29369)] = DefaultDebitCode;
+                    journalLines[row][StringTable.Lookup(29419)] = DefaultCreditAccount;
                 }
 
-                douy[row][StringTable.Lookup(29191)] = groupCode;
+                journalLines[row][StringTable.Lookup(29191)] = groupCode;
             }
             else
             {
-                douy[row][StringTable.Lookup(29369)] = groupKeys[g, 0];
-                douy[row][StringTable.Lookup(29419)] = MainForm.LookupSecondaryString(groupKeys[g, 0]);
-                douy[row][StringTable.Lookup(29191)] = groupCode;
+                journalLines[row][StringTable.Lookup(29369)] = groupKeys[g, 0];
+                journalLines[row][StringTable.Lookup(29419)] = MainForm.LookupSecondaryString(groupKeys[g, 0]);
+                journalLines[row][StringTable.Lookup(29191)] = groupCode;
             }
 
-            douy[row][StringTable.Lookup(29330)] = description;
+            journalLines[row][StringTable.Lookup(29330)] = description;
             // A positive group amount goes to the second amount column, and a zero or negative one
             // goes to the first column with its sign flipped. Only one of the two columns is ever
             // nonzero. Example: -40 is written as 40 and 0.
             if (groupAmounts[g] > 0)
             {
-                douy[row][StringTable.Lookup(29315)] = 0;
-                douy[row][StringTable.Lookup(29322)] = groupAmounts[g];
+                journalLines[row][StringTable.Lookup(29315)] = 0;
+                journalLines[row][StringTable.Lookup(29322)] = groupAmounts[g];
             }
             else
             {
-                douy[row][StringTable.Lookup(29315)] = (groupAmounts[g] * -1);
-                douy[row][StringTable.Lookup(29322)] = 0;
+                journalLines[row][StringTable.Lookup(29315)] = (groupAmounts[g] * -1);
+                journalLines[row][StringTable.Lookup(29322)] = 0;
             }
 
-            douy[row][StringTable.Lookup(31788)] = doib;
-            douy[row][StringTable.Lookup(29185)] = currentRow[StringTable.Lookup(29185)];
-            douy[row].EndEdit();
+            journalLines[row][StringTable.Lookup(31788)] = doib;
+            journalLines[row][StringTable.Lookup(29185)] = currentRow[StringTable.Lookup(29185)];
+            journalLines[row].EndEdit();
         }
 
         if (ServiceAmount > 0)
         {
-            this.BindingContext[douy].AddNew();
-            row = this.BindingContext[douy].Position;
-            douy[row][StringTable.Lookup(30458)] = MainForm.CompanyCode;
-            douy[row][StringTable.Lookup(29349)] = StringTable.Lookup(812693);
-            douy[row][StringTable.Lookup(29356)] = entryDate;
+            this.BindingContext[journalLines].AddNew();
+            row = this.BindingContext[journalLines].Position;
+            journalLines[row][StringTable.Lookup(30458)] = MainForm.CompanyCode;
+            journalLines[row][StringTable.Lookup(29349)] = StringTable.Lookup(812693);
+            journalLines[row][StringTable.Lookup(29356)] = entryDate;
             // An empty or unreadable service account sends the service line to doht and dohy.
             try
             {
@@ -450,53 +450,53 @@ public partial class InventoryForm3
 
             if (string.IsNullOrEmpty(serviceAccount))
             {
-                douy[row][StringTable.Lookup(29369)] = doht;
-                douy[row][StringTable.Lookup(29419)] = dohy;
+                journalLines[row][StringTable.Lookup(29369)] = doht;
+                journalLines[row][StringTable.Lookup(29419)] = dohy;
             }
             else
             {
-                douy[row][StringTable.Lookup(29369)] = serviceAccount;
-                douy[row][StringTable.Lookup(29419)] = comboBox7.Text;
+                journalLines[row][StringTable.Lookup(29369)] = serviceAccount;
+                journalLines[row][StringTable.Lookup(29419)] = comboBox7.Text;
             }
 
-            douy[row][StringTable.Lookup(29330)] = description;
-            douy[row][StringTable.Lookup(29315)] = 0;
-            douy[row][StringTable.Lookup(29322)] = ServiceAmount;
-            douy[row][StringTable.Lookup(31788)] = doib;
-            douy[row][StringTable.Lookup(29191)] = groupCode;
-            douy[row][StringTable.Lookup(29185)] = currentRow[StringTable.Lookup(29185)];
-            douy[row].EndEdit();
+            journalLines[row][StringTable.Lookup(29330)] = description;
+            journalLines[row][StringTable.Lookup(29315)] = 0;
+            journalLines[row][StringTable.Lookup(29322)] = ServiceAmount;
+            journalLines[row][StringTable.Lookup(31788)] = doib;
+            journalLines[row][StringTable.Lookup(29191)] = groupCode;
+            journalLines[row][StringTable.Lookup(29185)] = currentRow[StringTable.Lookup(29185)];
+            journalLines[row].EndEdit();
         }
 
         if (dogr > 0)
         {
-            this.BindingContext[douy].AddNew();
-            row = this.BindingContext[douy].Position;
-            douy[row][StringTable.Lookup(30458)] = MainForm.CompanyCode;
-            douy[row][StringTable.Lookup(29349)] = StringTable.Lookup(812693);
-            douy[row][StringTable.Lookup(29356)] = entryDate;
+            this.BindingContext[journalLines].AddNew();
+            row = this.BindingContext[journalLines].Position;
+            journalLines[row][StringTable.Lookup(30458)] = MainForm.CompanyCode;
+            journalLines[row][StringTable.Lookup(29349)] = StringTable.Lookup(812693);
+            journalLines[row][StringTable.Lookup(29356)] = entryDate;
             if (checkBox4.Checked == true)
             {
-                douy[row][StringTable.Lookup(29369)] = dohr;
-                douy[row][StringTable.Lookup(29419)] = AlternateCreditName;
+                journalLines[row][StringTable.Lookup(29369)] = dohr;
+                journalLines[row][StringTable.Lookup(29419)] = AlternateCreditName;
             }
             else
             {
-                douy[row][StringTable.Lookup(29369)] = DefaultCreditCode;
-                douy[row][StringTable.Lookup(29419)] = AlternateCreditAccount;
+                journalLines[row][StringTable.Lookup(29369)] = DefaultCreditCode;
+                journalLines[row][StringTable.Lookup(29419)] = AlternateCreditAccount;
             }
 
-            douy[row][StringTable.Lookup(29330)] = description;
-            douy[row][StringTable.Lookup(29315)] = 0;
+            journalLines[row][StringTable.Lookup(29330)] = description;
+            journalLines[row][StringTable.Lookup(29315)] = 0;
             // The discount line carries dogr less the rounded DiscountAmount, so the part already
             // spread over the lines is not posted twice.
-            douy[row][StringTable.Lookup(29322)] =
+            journalLines[row][StringTable.Lookup(29322)] =
                 System.Convert.ToDouble(System.Math.Round(System.Convert.ToDecimal(dogr -
                 DiscountAmount), MainForm.DecimalPlaces, MainForm.RoundingMode));
-            douy[row][StringTable.Lookup(31788)] = doib;
-            douy[row][StringTable.Lookup(29191)] = groupCode;
-            douy[row][StringTable.Lookup(29185)] = currentRow[StringTable.Lookup(29185)];
-            douy[row].EndEdit();
+            journalLines[row][StringTable.Lookup(31788)] = doib;
+            journalLines[row][StringTable.Lookup(29191)] = groupCode;
+            journalLines[row][StringTable.Lookup(29185)] = currentRow[StringTable.Lookup(29185)];
+            journalLines[row].EndEdit();
         }
 
         if (UseFixedAmounts)
@@ -505,20 +505,20 @@ public partial class InventoryForm3
             // line. A negative one is posted after it, flipped into the other column.
             if (ReturnAmount > 0)
             {
-                this.BindingContext[douy].AddNew();
-                row = this.BindingContext[douy].Position;
-                douy[row][StringTable.Lookup(30458)] = MainForm.CompanyCode;
-                douy[row][StringTable.Lookup(29349)] = StringTable.Lookup(812693);
-                douy[row][StringTable.Lookup(29356)] = entryDate;
-                douy[row][StringTable.Lookup(29369)] = doid;
-                douy[row][StringTable.Lookup(29419)] = MainForm.LookupSecondaryString(doid);
-                douy[row][StringTable.Lookup(29330)] = description;
-                douy[row][StringTable.Lookup(29315)] = 0;
-                douy[row][StringTable.Lookup(29322)] = ReturnAmount;
-                douy[row][StringTable.Lookup(31788)] = doib;
-                douy[row][StringTable.Lookup(29191)] = groupCode;
-                douy[row][StringTable.Lookup(29185)] = currentRow[StringTable.Lookup(29185)];
-                douy[row].EndEdit();
+                this.BindingContext[journalLines].AddNew();
+                row = this.BindingContext[journalLines].Position;
+                journalLines[row][StringTable.Lookup(30458)] = MainForm.CompanyCode;
+                journalLines[row][StringTable.Lookup(29349)] = StringTable.Lookup(812693);
+                journalLines[row][StringTable.Lookup(29356)] = entryDate;
+                journalLines[row][StringTable.Lookup(29369)] = doid;
+                journalLines[row][StringTable.Lookup(29419)] = MainForm.LookupSecondaryString(doid);
+                journalLines[row][StringTable.Lookup(29330)] = description;
+                journalLines[row][StringTable.Lookup(29315)] = 0;
+                journalLines[row][StringTable.Lookup(29322)] = ReturnAmount;
+                journalLines[row][StringTable.Lookup(31788)] = doib;
+                journalLines[row][StringTable.Lookup(29191)] = groupCode;
+                journalLines[row][StringTable.Lookup(29185)] = currentRow[StringTable.Lookup(29185)];
+                journalLines[row].EndEdit();
             }
         }
 
@@ -534,66 +534,66 @@ public partial class InventoryForm3
         {
         }
 
-        this.BindingContext[douy].AddNew();
-        row = this.BindingContext[douy].Position;
-        douy[row][StringTable.Lookup(30458)] = MainForm.CompanyCode;
-        douy[row][StringTable.Lookup(29349)] = StringTable.Lookup(812693);
-        douy[row][StringTable.Lookup(29356)] = entryDate;
+        this.BindingContext[journalLines].AddNew();
+        row = this.BindingContext[journalLines].Position;
+        journalLines[row][StringTable.Lookup(30458)] = MainForm.CompanyCode;
+        journalLines[row][StringTable.Lookup(29349)] = StringTable.Lookup(812693);
+        journalLines[row][StringTable.Lookup(29356)] = entryDate;
         if (string.IsNullOrEmpty(feeAccount))
         {
-            douy[row][StringTable.Lookup(29369)] = FeeAccountCode;
-            douy[row][StringTable.Lookup(29419)] = FeeAccountName;
+            journalLines[row][StringTable.Lookup(29369)] = FeeAccountCode;
+            journalLines[row][StringTable.Lookup(29419)] = FeeAccountName;
         }
         else
         {
-            douy[row][StringTable.Lookup(29369)] = feeAccount;
-            douy[row][StringTable.Lookup(29419)] = MainForm.LookupSecondaryString(feeAccount);
+            journalLines[row][StringTable.Lookup(29369)] = feeAccount;
+            journalLines[row][StringTable.Lookup(29419)] = MainForm.LookupSecondaryString(feeAccount);
         }
 
-        douy[row][StringTable.Lookup(29330)] = description;
-        douy[row][StringTable.Lookup(29315)] = dogn;
-        douy[row][StringTable.Lookup(29322)] = 0;
-        douy[row][StringTable.Lookup(31788)] = doib;
-        douy[row][StringTable.Lookup(29191)] = groupCode;
-        douy[row][StringTable.Lookup(29185)] = currentRow[StringTable.Lookup(29185)];
-        douy[row].EndEdit();
+        journalLines[row][StringTable.Lookup(29330)] = description;
+        journalLines[row][StringTable.Lookup(29315)] = dogn;
+        journalLines[row][StringTable.Lookup(29322)] = 0;
+        journalLines[row][StringTable.Lookup(31788)] = doib;
+        journalLines[row][StringTable.Lookup(29191)] = groupCode;
+        journalLines[row][StringTable.Lookup(29185)] = currentRow[StringTable.Lookup(29185)];
+        journalLines[row].EndEdit();
         if (UseFixedAmounts)
         {
             if (ReturnAmount < 0)
             {
-                this.BindingContext[douy].AddNew();
-                row = this.BindingContext[douy].Position;
-                douy[row][StringTable.Lookup(30458)] = MainForm.CompanyCode;
-                douy[row][StringTable.Lookup(29349)] = StringTable.Lookup(812693);
-                douy[row][StringTable.Lookup(29356)] = entryDate;
-                douy[row][StringTable.Lookup(29369)] = doid;
-                douy[row][StringTable.Lookup(29419)] = MainForm.LookupSecondaryString(doid);
-                douy[row][StringTable.Lookup(29330)] = description;
-                douy[row][StringTable.Lookup(29315)] = (ReturnAmount * -1);
-                douy[row][StringTable.Lookup(29322)] = 0;
-                douy[row][StringTable.Lookup(31788)] = doib;
-                douy[row][StringTable.Lookup(29191)] = groupCode;
-                douy[row][StringTable.Lookup(29185)] = currentRow[StringTable.Lookup(29185)];
-                douy[row].EndEdit();
+                this.BindingContext[journalLines].AddNew();
+                row = this.BindingContext[journalLines].Position;
+                journalLines[row][StringTable.Lookup(30458)] = MainForm.CompanyCode;
+                journalLines[row][StringTable.Lookup(29349)] = StringTable.Lookup(812693);
+                journalLines[row][StringTable.Lookup(29356)] = entryDate;
+                journalLines[row][StringTable.Lookup(29369)] = doid;
+                journalLines[row][StringTable.Lookup(29419)] = MainForm.LookupSecondaryString(doid);
+                journalLines[row][StringTable.Lookup(29330)] = description;
+                journalLines[row][StringTable.Lookup(29315)] = (ReturnAmount * -1);
+                journalLines[row][StringTable.Lookup(29322)] = 0;
+                journalLines[row][StringTable.Lookup(31788)] = doib;
+                journalLines[row][StringTable.Lookup(29191)] = groupCode;
+                journalLines[row][StringTable.Lookup(29185)] = currentRow[StringTable.Lookup(29185)];
+                journalLines[row].EndEdit();
             }
         }
 
         if (dogu > 0)
         {
-            this.BindingContext[douy].AddNew();
-            row = this.BindingContext[douy].Position;
-            douy[row][StringTable.Lookup(30458)] = MainForm.CompanyCode;
-            douy[row][StringTable.Lookup(29349)] = StringTable.Lookup(812693);
-            douy[row][StringTable.Lookup(29356)] = entryDate;
-            douy[row][StringTable.Lookup(29369)] = doic;
-            douy[row][StringTable.Lookup(29419)] = MainForm.LookupSecondaryString(doic);
-            douy[row][StringTable.Lookup(29330)] = description;
-            douy[row][StringTable.Lookup(29315)] = dogu;
-            douy[row][StringTable.Lookup(29322)] = 0;
-            douy[row][StringTable.Lookup(31788)] = doib;
-            douy[row][StringTable.Lookup(29191)] = groupCode;
-            douy[row][StringTable.Lookup(29185)] = currentRow[StringTable.Lookup(29185)];
-            douy[row].EndEdit();
+            this.BindingContext[journalLines].AddNew();
+            row = this.BindingContext[journalLines].Position;
+            journalLines[row][StringTable.Lookup(30458)] = MainForm.CompanyCode;
+            journalLines[row][StringTable.Lookup(29349)] = StringTable.Lookup(812693);
+            journalLines[row][StringTable.Lookup(29356)] = entryDate;
+            journalLines[row][StringTable.Lookup(29369)] = doic;
+            journalLines[row][StringTable.Lookup(29419)] = MainForm.LookupSecondaryString(doic);
+            journalLines[row][StringTable.Lookup(29330)] = description;
+            journalLines[row][StringTable.Lookup(29315)] = dogu;
+            journalLines[row][StringTable.Lookup(29322)] = 0;
+            journalLines[row][StringTable.Lookup(31788)] = doib;
+            journalLines[row][StringTable.Lookup(29191)] = groupCode;
+            journalLines[row][StringTable.Lookup(29185)] = currentRow[StringTable.Lookup(29185)];
+            journalLines[row].EndEdit();
         }
 
         // Index 0 and no selection both skip this block. Otherwise dogn is posted twice with
@@ -601,48 +601,48 @@ public partial class InventoryForm3
         // cancel each other.
         if (doog.SelectedIndex != 0 && doog.SelectedIndex != -1)
         {
-            this.BindingContext[douy].AddNew();
-            row = this.BindingContext[douy].Position;
+            this.BindingContext[journalLines].AddNew();
+            row = this.BindingContext[journalLines].Position;
             if (string.IsNullOrEmpty(feeAccount))
             {
-                douy[row][StringTable.Lookup(29369)] = FeeAccountCode;
-                douy[row][StringTable.Lookup(29419)] = FeeAccountName;
+                journalLines[row][StringTable.Lookup(29369)] = FeeAccountCode;
+                journalLines[row][StringTable.Lookup(29419)] = FeeAccountName;
             }
             else
             {
-                douy[row][StringTable.Lookup(29369)] = feeAccount;
-                douy[row][StringTable.Lookup(29419)] = MainForm.LookupSecondaryString(feeAccount);
+                journalLines[row][StringTable.Lookup(29369)] = feeAccount;
+                journalLines[row][StringTable.Lookup(29419)] = MainForm.LookupSecondaryString(feeAccount);
             }
 
-            douy[row][StringTable.Lookup(30458)] = MainForm.CompanyCode;
-            douy[row][StringTable.Lookup(29349)] = StringTable.Lookup(812693);
-            douy[row][StringTable.Lookup(29356)] = entryDate;
-            douy[row][StringTable.Lookup(29330)] = description + StringTable.Lookup(675818) +
+            journalLines[row][StringTable.Lookup(30458)] = MainForm.CompanyCode;
+            journalLines[row][StringTable.Lookup(29349)] = StringTable.Lookup(812693);
+            journalLines[row][StringTable.Lookup(29356)] = entryDate;
+            journalLines[row][StringTable.Lookup(29330)] = description + StringTable.Lookup(675818) +
                                                    SuffixTextBox.Text;
-            douy[row][StringTable.Lookup(29322)] = dogn;
-            douy[row][StringTable.Lookup(29315)] = 0;
-            douy[row][StringTable.Lookup(31788)] = doib;
-            douy[row][StringTable.Lookup(29191)] = groupCode;
-            douy[row][StringTable.Lookup(29185)] = currentRow[StringTable.Lookup(29185)];
-            douy[row].EndEdit();
-            this.BindingContext[douy].AddNew();
-            row = this.BindingContext[douy].Position;
-            douy[row][StringTable.Lookup(30458)] = MainForm.CompanyCode;
-            douy[row][StringTable.Lookup(29349)] = StringTable.Lookup(812693);
-            douy[row][StringTable.Lookup(29356)] = entryDate;
+            journalLines[row][StringTable.Lookup(29322)] = dogn;
+            journalLines[row][StringTable.Lookup(29315)] = 0;
+            journalLines[row][StringTable.Lookup(31788)] = doib;
+            journalLines[row][StringTable.Lookup(29191)] = groupCode;
+            journalLines[row][StringTable.Lookup(29185)] = currentRow[StringTable.Lookup(29185)];
+            journalLines[row].EndEdit();
+            this.BindingContext[journalLines].AddNew();
+            row = this.BindingContext[journalLines].Position;
+            journalLines[row][StringTable.Lookup(30458)] = MainForm.CompanyCode;
+            journalLines[row][StringTable.Lookup(29349)] = StringTable.Lookup(812693);
+            journalLines[row][StringTable.Lookup(29356)] = entryDate;
             // dooi.SelectedValue must be set whenever doog has a selection past index 0, or
             // ToString throws here.
-            douy[row][StringTable.Lookup(29369)] = dooi.SelectedValue.ToString();
-            douy[row][StringTable.Lookup(29419)] = MainForm.LookupSecondaryString(dooi.SelectedValue.
+            journalLines[row][StringTable.Lookup(29369)] = dooi.SelectedValue.ToString();
+            journalLines[row][StringTable.Lookup(29419)] = MainForm.LookupSecondaryString(dooi.SelectedValue.
                 ToString());
-            douy[row][StringTable.Lookup(29330)] = description + StringTable.Lookup(675818) +
+            journalLines[row][StringTable.Lookup(29330)] = description + StringTable.Lookup(675818) +
                                                    SuffixTextBox.Text;
-            douy[row][StringTable.Lookup(29322)] = 0;
-            douy[row][StringTable.Lookup(29315)] = dogn;
-            douy[row][StringTable.Lookup(31788)] = doib;
-            douy[row][StringTable.Lookup(29191)] = groupCode;
-            douy[row][StringTable.Lookup(29185)] = currentRow[StringTable.Lookup(29185)];
-            douy[row].EndEdit();
+            journalLines[row][StringTable.Lookup(29322)] = 0;
+            journalLines[row][StringTable.Lookup(29315)] = dogn;
+            journalLines[row][StringTable.Lookup(31788)] = doib;
+            journalLines[row][StringTable.Lookup(29191)] = groupCode;
+            journalLines[row][StringTable.Lookup(29185)] = currentRow[StringTable.Lookup(29185)];
+            journalLines[row].EndEdit();
         }
 
         // lastGroup is reused here as the row index found in dolk. When it is -1, those five
@@ -650,35 +650,35 @@ public partial class InventoryForm3
         lastGroup = dolk.Find(currentRow[StringTable.Lookup(29260)]);
         // This final pass stamps header and payment values on every line built above, so any line
         // added later must come before it.
-        for (int r = 0; r < douy.Count; r++)
+        for (int r = 0; r < journalLines.Count; r++)
         {
-            douy[r][StringTable.Lookup(29459)] = dooe.Text;
-            douy[r][StringTable.Lookup(29439)] = textBox1.Text;
-            douy[r][StringTable.Lookup(29249)] = AdjustmentAmount;
-            douy[r][StringTable.Lookup(29509)] = dogn;
+            journalLines[r][StringTable.Lookup(29459)] = customerLookup.Text;
+            journalLines[r][StringTable.Lookup(29439)] = textBox1.Text;
+            journalLines[r][StringTable.Lookup(29249)] = AdjustmentAmount;
+            journalLines[r][StringTable.Lookup(29509)] = dogn;
             if (lastGroup != -1)
             {
-                douy[r][StringTable.Lookup(29522)] = dolk[lastGroup][StringTable.Lookup(
+                journalLines[r][StringTable.Lookup(29522)] = dolk[lastGroup][StringTable.Lookup(
                     100029)];
-                douy[r][StringTable.Lookup(29532)] = dolk[lastGroup][StringTable.Lookup(
+                journalLines[r][StringTable.Lookup(29532)] = dolk[lastGroup][StringTable.Lookup(
                     99975)];
-                douy[r][StringTable.Lookup(29606)] = dolk[lastGroup][StringTable.Lookup(
+                journalLines[r][StringTable.Lookup(29606)] = dolk[lastGroup][StringTable.Lookup(
                                                          99985)] + StringTable.Lookup(675823) +
                                                      dolk[lastGroup][StringTable.Lookup(
                                                          100048)] + StringTable.Lookup(675823) +
                                                      dolk[lastGroup][StringTable.Lookup(
                                                          100057)];
-                douy[r][StringTable.Lookup(29622)] = dolk[lastGroup][StringTable.Lookup(
+                journalLines[r][StringTable.Lookup(29622)] = dolk[lastGroup][StringTable.Lookup(
                     99991)];
-                douy[r][StringTable.Lookup(29616)] = dolk[lastGroup][StringTable.Lookup(
+                journalLines[r][StringTable.Lookup(29616)] = dolk[lastGroup][StringTable.Lookup(
                     29616)];
             }
 
             // The amount is passed as text, formatted with the current culture's default double
             // format.
-            douy[r][StringTable.Lookup(29575)] = dofa.NumberInWords(dogn.ToString());
-            douy[r][StringTable.Lookup(29514)] = dola.Value.Date;
-            douy[r].EndEdit();
+            journalLines[r][StringTable.Lookup(29575)] = amountFormatter.NumberInWords(dogn.ToString());
+            journalLines[r][StringTable.Lookup(29514)] = dola.Value.Date;
+            journalLines[r].EndEdit();
         }
     }
 
@@ -687,7 +687,7 @@ public partial class InventoryForm3
         currentRow = (DataRowView) this.BindingContext[HeaderRows].Current;
         try
         {
-            douy.Table.Clear();
+            journalLines.Table.Clear();
         }
         catch
         {
@@ -807,129 +807,129 @@ public partial class InventoryForm3
         {
         }
 
-        this.BindingContext[douy].AddNew();
-        row = this.BindingContext[douy].Position;
-        douy[row][StringTable.Lookup(30458)] = MainForm.CompanyCode;
-        douy[row][StringTable.Lookup(29349)] = StringTable.Lookup(812693);
-        douy[row][StringTable.Lookup(29356)] = entryDate;
+        this.BindingContext[journalLines].AddNew();
+        row = this.BindingContext[journalLines].Position;
+        journalLines[row][StringTable.Lookup(30458)] = MainForm.CompanyCode;
+        journalLines[row][StringTable.Lookup(29349)] = StringTable.Lookup(812693);
+        journalLines[row][StringTable.Lookup(29356)] = entryDate;
         if (string.IsNullOrEmpty(feeAccount))
         {
-            douy[row][StringTable.Lookup(29369)] = FeeAccountCode;
-            douy[row][StringTable.Lookup(29419)] = FeeAccountName;
+            journalLines[row][StringTable.Lookup(29369)] = FeeAccountCode;
+            journalLines[row][StringTable.Lookup(29419)] = FeeAccountName;
         }
         else
         {
-            douy[row][StringTable.Lookup(29369)] = feeAccount;
-            douy[row][StringTable.Lookup(29419)] = MainForm.LookupSecondaryString(feeAccount);
+            journalLines[row][StringTable.Lookup(29369)] = feeAccount;
+            journalLines[row][StringTable.Lookup(29419)] = MainForm.LookupSecondaryString(feeAccount);
         }
 
-        douy[row][StringTable.Lookup(29330)] = description;
-        douy[row][StringTable.Lookup(29315)] = 0;
+        journalLines[row][StringTable.Lookup(29330)] = description;
+        journalLines[row][StringTable.Lookup(29315)] = 0;
         // The fee line comes first in this variant, holding negated dogn in the second column.
         // RebuildEntries puts dogn in the first column instead.
-        douy[row][StringTable.Lookup(29322)] = (dogn * -1);
-        douy[row][StringTable.Lookup(31788)] = doib;
-        douy[row][StringTable.Lookup(29191)] = groupCode;
-        douy[row][StringTable.Lookup(29185)] = currentRow[StringTable.Lookup(29185)];
-        douy[row].EndEdit();
+        journalLines[row][StringTable.Lookup(29322)] = (dogn * -1);
+        journalLines[row][StringTable.Lookup(31788)] = doib;
+        journalLines[row][StringTable.Lookup(29191)] = groupCode;
+        journalLines[row][StringTable.Lookup(29185)] = currentRow[StringTable.Lookup(29185)];
+        journalLines[row].EndEdit();
         for (int g = 0; g <= lastGroup; g++)
         {
-            this.BindingContext[douy].AddNew();
-            row = this.BindingContext[douy].Position;
-            douy[row][StringTable.Lookup(30458)] = MainForm.CompanyCode;
-            douy[row][StringTable.Lookup(29349)] = StringTable.Lookup(812693);
-            douy[row][StringTable.Lookup(29356)] = entryDate;
+            this.BindingContext[journalLines].AddNew();
+            row = this.BindingContext[journalLines].Position;
+            journalLines[row][StringTable.Lookup(30458)] = MainForm.CompanyCode;
+            journalLines[row][StringTable.Lookup(29349)] = StringTable.Lookup(812693);
+            journalLines[row][StringTable.Lookup(29356)] = entryDate;
             if (string.IsNullOrEmpty(groupKeys[g, 0]))
             {
                 if (MainForm.ShowPrices)
                 {
-                    douy[row][StringTable.Lookup(29369)] = DefaultDebitCodeAlt;
-                    douy[row][StringTable.Lookup(29419)] = doia;
+                    journalLines[row][StringTable.Lookup(29369)] = DefaultDebitCodeAlt;
+                    journalLines[row][StringTable.Lookup(29419)] = doia;
                 }
                 else
                 {
-                    douy[row][StringTable.Lookup(29369)] = DefaultDebitCode;
-                    douy[row][StringTable.Lookup(29419)] = DefaultCreditAccount;
+                    journalLines[row][StringTable.Lookup(29369)] = DefaultDebitCode;
+                    journalLines[row][StringTable.Lookup(29419)] = DefaultCreditAccount;
                 }
 
-                douy[row][StringTable.Lookup(29191)] = groupCode;
+                journalLines[row][StringTable.Lookup(29191)] = groupCode;
             }
             else
             {
-                douy[row][StringTable.Lookup(29369)] = groupKeys[g, 0];
-                douy[row][StringTable.Lookup(29419)] = MainForm.LookupSecondaryString(groupKeys[g, 0]);
-                douy[row][StringTable.Lookup(29191)] = groupCode;
+                journalLines[row][StringTable.Lookup(29369)] = groupKeys[g, 0];
+                journalLines[row][StringTable.Lookup(29419)] = MainForm.LookupSecondaryString(groupKeys[g, 0]);
+                journalLines[row][StringTable.Lookup(29191)] = groupCode;
             }
 
-            douy[row][StringTable.Lookup(29330)] = description;
+            journalLines[row][StringTable.Lookup(29330)] = description;
             // This variant always writes the negated group amount to the first column and leaves
             // the second at zero. A positive group therefore shows as a negative value here,
             // unlike RebuildEntries.
-            douy[row][StringTable.Lookup(29315)] = (groupAmounts[g] * -1);
-            douy[row][StringTable.Lookup(29322)] = 0;
-            douy[row][StringTable.Lookup(31788)] = doib;
-            douy[row][StringTable.Lookup(29185)] = currentRow[StringTable.Lookup(29185)];
-            douy[row].EndEdit();
+            journalLines[row][StringTable.Lookup(29315)] = (groupAmounts[g] * -1);
+            journalLines[row][StringTable.Lookup(29322)] = 0;
+            journalLines[row][StringTable.Lookup(31788)] = doib;
+            journalLines[row][StringTable.Lookup(29185)] = currentRow[StringTable.Lookup(29185)];
+            journalLines[row].EndEdit();
         }
 
         if (dogr != 0)
         {
-            this.BindingContext[douy].AddNew();
-            row = this.BindingContext[douy].Position;
-            douy[row][StringTable.Lookup(30458)] = MainForm.CompanyCode;
-            douy[row][StringTable.Lookup(29349)] = StringTable.Lookup(812693);
-            douy[row][StringTable.Lookup(29356)] = entryDate;
+            this.BindingContext[journalLines].AddNew();
+            row = this.BindingContext[journalLines].Position;
+            journalLines[row][StringTable.Lookup(30458)] = MainForm.CompanyCode;
+            journalLines[row][StringTable.Lookup(29349)] = StringTable.Lookup(812693);
+            journalLines[row][StringTable.Lookup(29356)] = entryDate;
             if (checkBox4.Checked == true)
             {
-                douy[row][StringTable.Lookup(29369)] = dohr;
-                douy[row][StringTable.Lookup(29419)] = AlternateCreditName;
+                journalLines[row][StringTable.Lookup(29369)] = dohr;
+                journalLines[row][StringTable.Lookup(29419)] = AlternateCreditName;
             }
             else
             {
-                douy[row][StringTable.Lookup(29369)] = DefaultCreditCode;
-                douy[row][StringTable.Lookup(29419)] = AlternateCreditAccount;
+                journalLines[row][StringTable.Lookup(29369)] = DefaultCreditCode;
+                journalLines[row][StringTable.Lookup(29419)] = AlternateCreditAccount;
             }
 
-            douy[row][StringTable.Lookup(29330)] = description;
-            douy[row][StringTable.Lookup(29322)] = 0;
+            journalLines[row][StringTable.Lookup(29330)] = description;
+            journalLines[row][StringTable.Lookup(29322)] = 0;
             // A nonzero dogr of either sign is written negated and rounded. RebuildEntries posts
             // only a positive dogr, after taking DiscountAmount off it.
-            douy[row][StringTable.Lookup(29315)] =
+            journalLines[row][StringTable.Lookup(29315)] =
                 System.Convert.ToDouble(System.Math.Round(System.Convert.ToDecimal(dogr * -1),
                 MainForm.DecimalPlaces, MainForm.RoundingMode));
-            douy[row][StringTable.Lookup(31788)] = doib;
-            douy[row][StringTable.Lookup(29191)] = groupCode;
-            douy[row][StringTable.Lookup(29185)] = currentRow[StringTable.Lookup(29185)];
-            douy[row].EndEdit();
+            journalLines[row][StringTable.Lookup(31788)] = doib;
+            journalLines[row][StringTable.Lookup(29191)] = groupCode;
+            journalLines[row][StringTable.Lookup(29185)] = currentRow[StringTable.Lookup(29185)];
+            journalLines[row].EndEdit();
         }
 
         lastGroup = dolk.Find(currentRow[StringTable.Lookup(29260)]);
-        for (int r = 0; r < douy.Count; r++)
+        for (int r = 0; r < journalLines.Count; r++)
         {
-            douy[r][StringTable.Lookup(29459)] = dooe.Text;
-            douy[r][StringTable.Lookup(29439)] = textBox1.Text;
-            douy[r][StringTable.Lookup(29249)] = AdjustmentAmount;
-            douy[r][StringTable.Lookup(29509)] = dogn;
+            journalLines[r][StringTable.Lookup(29459)] = customerLookup.Text;
+            journalLines[r][StringTable.Lookup(29439)] = textBox1.Text;
+            journalLines[r][StringTable.Lookup(29249)] = AdjustmentAmount;
+            journalLines[r][StringTable.Lookup(29509)] = dogn;
             if (lastGroup != -1)
             {
-                douy[r][StringTable.Lookup(29522)] = dolk[lastGroup][StringTable.Lookup(
+                journalLines[r][StringTable.Lookup(29522)] = dolk[lastGroup][StringTable.Lookup(
                     100029)];
-                douy[r][StringTable.Lookup(29532)] = dolk[lastGroup][StringTable.Lookup(
+                journalLines[r][StringTable.Lookup(29532)] = dolk[lastGroup][StringTable.Lookup(
                     99975)];
-                douy[r][StringTable.Lookup(29606)] = dolk[lastGroup][StringTable.Lookup(
+                journalLines[r][StringTable.Lookup(29606)] = dolk[lastGroup][StringTable.Lookup(
                                                          99985)] + StringTable.Lookup(675823) +
                                                      dolk[lastGroup][StringTable.Lookup(100048)] +
                                                      StringTable.Lookup(675823) + dolk[lastGroup][
                                                          StringTable.Lookup(100057)];
-                douy[r][StringTable.Lookup(29622)] = dolk[lastGroup][StringTable.Lookup(
+                journalLines[r][StringTable.Lookup(29622)] = dolk[lastGroup][StringTable.Lookup(
                     99991)];
-                douy[r][StringTable.Lookup(29616)] = dolk[lastGroup][StringTable.Lookup(
+                journalLines[r][StringTable.Lookup(29616)] = dolk[lastGroup][StringTable.Lookup(
                     29616)];
             }
 
-            douy[r][StringTable.Lookup(29575)] = dofa.NumberInWords(dogn.ToString());
-            douy[r][StringTable.Lookup(29514)] = dola.Value.Date;
-            douy[r].EndEdit();
+            journalLines[r][StringTable.Lookup(29575)] = amountFormatter.NumberInWords(dogn.ToString());
+            journalLines[r][StringTable.Lookup(29514)] = dola.Value.Date;
+            journalLines[r].EndEdit();
         }
     }
 }

@@ -10,20 +10,20 @@ using System.Windows.Forms;
 public partial class InventoryForm3 : BaseForm
 {
 	/// <summary>A change by the user puts the loaded document in edit mode (LogEnabled); with no document there is nothing to edit.</summary>
-	private void dowk()
+	private void BeginEditing()
 	{
 		if (HeaderRows.Count != 0)
 		{
 			LogEnabled = true;
 			checkBoxClose.Enabled = true;
-			dofa.SetToolbarState(this, MenuCommands.ViewMode.Editing, "");
+			amountFormatter.SetToolbarState(this, MenuCommands.ViewMode.Editing, "");
 		}
 	}
 
 	/// <summary>After a document is loaded nothing is being added or edited.</summary>
-	private void dper()
+	private void ClearEditFlags()
 	{
-		dofd = false;
+		isAdding = false;
 		LogEnabled = false;
 		nameEdited = false;
 		comboEdited = false;
@@ -31,18 +31,18 @@ public partial class InventoryForm3 : BaseForm
 	}
 
 	/// <summary>After a document is loaded the screen is in its normal mode.</summary>
-	private void dpbi()
+	private void ShowNormalMode()
 	{
-		dofa.SetToolbarState(this, MenuCommands.ViewMode.Normal, "");
+		amountFormatter.SetToolbarState(this, MenuCommands.ViewMode.Normal, "");
 	}
 
 	/// <summary>
-	/// A step of the save failed: the later steps do not run and nothing is committed (dofm), the
+	/// A step of the save failed: the later steps do not run and nothing is committed (saveSucceeded), the
 	/// shared transaction is rolled back and the error is shown, as the other screens' save steps do.
 	/// </summary>
-	private void dpbn(string message)
+	private void HandleSaveError(string message)
 	{
-		dofm = false;
+		saveSucceeded = false;
 		// The rollback may already have happened for an earlier step, and a second Rollback throws.
 		try
 		{
@@ -55,44 +55,44 @@ public partial class InventoryForm3 : BaseForm
 	}
 
 	/// <summary>The pending command of the current document, in the save's transaction.</summary>
-	private void dowp()
+	private void RunPendingCommand()
 	{
 		try
 		{
-			if (dofm)
+			if (saveSucceeded)
 			{
 				PendingCommand.ExecuteNonQuery();
 			}
 		}
 		catch (Exception ex)
 		{
-			dpbn(ex.Message);
+			HandleSaveError(ex.Message);
 		}
 	}
 
 	/// <summary>The update of the current document (by its number), in the save's transaction.</summary>
-	private void dowq()
+	private void UpdateCurrentDocument()
 	{
 		UpdateCommand.Transaction = MainForm.Transaction;
 		UpdateCommand.Parameters[StringTable.Lookup(26899)].Value = currentRow[StringTable.Lookup(26899)];
 		try
 		{
-			if (dofm)
+			if (saveSucceeded)
 			{
 				UpdateCommand.ExecuteNonQuery();
 			}
 		}
 		catch (Exception ex)
 		{
-			dpbn(ex.Message);
+			HandleSaveError(ex.Message);
 		}
 	}
 
 	/// <summary>
 	/// The document's totals, in the boxes ClearDetailFields zeroes: the quantity, the lines' totals,
-	/// their listed totals, and the document total (in its own currency; doze converts it).
+	/// their listed totals, and the document total (in its own currency; ShowConvertedTotal converts it).
 	/// </summary>
-	private void dozd()
+	private void ShowTotals()
 	{
 		double quantity = 0, total = 0, listed = 0;
 		for (int i = 0; i < SourceLines.Count; i++)
@@ -101,14 +101,14 @@ public partial class InventoryForm3 : BaseForm
 			total += ReadAmount(SourceLines[i].Row["TotalNTD"]);
 			listed += ReadAmount(SourceLines[i].Row["vToTal_Amount"]);
 		}
-		doml.Text = quantity.ToString("###,###.0");
-		domm.Text = total.ToString("###,###.0");
-		domn.Text = listed.ToString("###,###.0");
+		textBoxQuantity.Text = quantity.ToString("###,###.0");
+		textBoxTotal.Text = total.ToString("###,###.0");
+		textBoxListed.Text = listed.ToString("###,###.0");
 		textBoxT3.Text = total.ToString("###,###.0");
 	}
 
 	/// <summary>With a rate other than 1, the document total is shown converted by the rate.</summary>
-	private void doze()
+	private void ShowConvertedTotal()
 	{
 		double total = 0;
 		for (int i = 0; i < SourceLines.Count; i++)
@@ -127,7 +127,7 @@ public partial class InventoryForm3 : BaseForm
 	}
 
 	/// <summary>Once a document's lines are loaded, the first line is current and its lookups are filled.</summary>
-	private void dozh()
+	private void SelectFirstLine()
 	{
 		if (SourceLines.Count > 0)
 		{
@@ -137,7 +137,7 @@ public partial class InventoryForm3 : BaseForm
 	}
 
 	/// <summary>In fixed-amount mode each line's amount (the column the journal lines read) is its total, with no discount or tax arithmetic.</summary>
-	private void dozn()
+	private void ApplyFixedAmounts()
 	{
 		for (int i = 0; i < SourceLines.Count; i++)
 		{
@@ -147,7 +147,7 @@ public partial class InventoryForm3 : BaseForm
 	}
 
 	/// <summary>The document's header read back for the printed document (loadedHeader, by the document).</summary>
-	private void dpal(string document)
+	private void LoadHeaderForPrint(string document)
 	{
 		try
 		{
@@ -156,10 +156,10 @@ public partial class InventoryForm3 : BaseForm
 		catch
 		{
 		}
-		doem.Parameters[StringTable.Lookup(26899)].Value = document;
+		loadHeaderCommand.Parameters[StringTable.Lookup(26899)].Value = document;
 		try
 		{
-			loadedHeader.Table.Load(doem.ExecuteReader());
+			loadedHeader.Table.Load(loadHeaderCommand.ExecuteReader());
 		}
 		catch
 		{
@@ -167,16 +167,16 @@ public partial class InventoryForm3 : BaseForm
 	}
 
 	/// <summary>The customer's currency: its rate (the currency list's aExchangeRate) becomes the document's rate.</summary>
-	private void dpbe(string currency)
+	private void ApplyCurrencyRate(string currency)
 	{
-		int position = doko.Find(currency);
+		int position = currenciesView.Find(currency);
 		if (position == -1)
 		{
 			return;
 		}
 		try
 		{
-			AdjustmentAmount = double.Parse(doko[position]["aExchangeRate"].ToString());
+			AdjustmentAmount = double.Parse(currenciesView[position]["aExchangeRate"].ToString());
 		}
 		catch
 		{
@@ -195,7 +195,7 @@ public partial class InventoryForm3 : BaseForm
 	{
 		try
 		{
-			doll.Table.Clear();
+			printRows.Table.Clear();
 		}
 		catch
 		{

@@ -17,19 +17,19 @@ public partial class InventoryForm3 : BaseForm
 {
     private void GenerateJournalLines()
     {
-        // In fixed-amount mode dozn runs first. The loop below then reads the 99332 column as each
+        // In fixed-amount mode ApplyFixedAmounts runs first. The loop below then reads the 99332 column as each
         // line's amount, with no discount or tax arithmetic.
         if (UseFixedAmounts)
         {
-            dozn();
+            ApplyFixedAmounts();
         }
 
         currentRow = (DataRowView)BindingContext[HeaderRows].Current;
         try
         {
-            // douy is emptied so each call rebuilds all entry lines from scratch. Any error while
+            // journalLines is emptied so each call rebuilds all entry lines from scratch. Any error while
             // clearing is ignored.
-            douy.Table.Clear();
+            journalLines.Table.Clear();
         }
         catch
         {
@@ -207,60 +207,60 @@ public partial class InventoryForm3 : BaseForm
         headerText = currentRow[StringTable.Lookup(29330)].ToString();
         for (int n = 0; n <= lastGroup; n++)
         {
-            BindingContext[douy].AddNew();
-            position = BindingContext[douy].Position;
-            douy[position][StringTable.Lookup(30458)] = MainForm.CompanyCode;
-            douy[position][StringTable.Lookup(29349)] = StringTable.Lookup(812693);
-            douy[position][StringTable.Lookup(29356)] = entryDate;
+            BindingContext[journalLines].AddNew();
+            position = BindingContext[journalLines].Position;
+            journalLines[position][StringTable.Lookup(30458)] = MainForm.CompanyCode;
+            journalLines[position][StringTable.Lookup(29349)] = StringTable.Lookup(812693);
+            journalLines[position][StringTable.Lookup(29356)] = entryDate;
             // A group with an empty account code is posted to DefaultDebitCodeAlt with the text
             // doia, not to a looked-up name.
             if (string.IsNullOrEmpty(groupKeys[n, 0]))
             {
-                douy[position][StringTable.Lookup(29369)] = DefaultDebitCodeAlt;
-                douy[position][StringTable.Lookup(29419)] = doia;
-                douy[position][StringTable.Lookup(29191)] = headerCode;
+                journalLines[position][StringTable.Lookup(29369)] = DefaultDebitCodeAlt;
+                journalLines[position][StringTable.Lookup(29419)] = doia;
+                journalLines[position][StringTable.Lookup(29191)] = headerCode;
             }
             else
             {
-                douy[position][StringTable.Lookup(29369)] = groupKeys[n, 0];
-                douy[position][StringTable.Lookup(29419)] = MainForm.LookupSecondaryString(groupKeys[n, 0]);
-                douy[position][StringTable.Lookup(29191)] = headerCode;
+                journalLines[position][StringTable.Lookup(29369)] = groupKeys[n, 0];
+                journalLines[position][StringTable.Lookup(29419)] = MainForm.LookupSecondaryString(groupKeys[n, 0]);
+                journalLines[position][StringTable.Lookup(29191)] = headerCode;
             }
-            douy[position][StringTable.Lookup(29330)] = headerText;
+            journalLines[position][StringTable.Lookup(29330)] = headerText;
             // Group lines put zero in 29315 and their amount in 29322, the mirror of the balancing
             // line.
-            douy[position][StringTable.Lookup(29315)] = 0;
-            douy[position][StringTable.Lookup(29322)] = groupAmounts[n];
-            douy[position][StringTable.Lookup(31788)] = doib;
-            douy[position][StringTable.Lookup(29185)] = currentRow[StringTable.Lookup(29185)];
-            douy[position].EndEdit();
+            journalLines[position][StringTable.Lookup(29315)] = 0;
+            journalLines[position][StringTable.Lookup(29322)] = groupAmounts[n];
+            journalLines[position][StringTable.Lookup(31788)] = doib;
+            journalLines[position][StringTable.Lookup(29185)] = currentRow[StringTable.Lookup(29185)];
+            journalLines[position].EndEdit();
         }
 
         // One balancing line on account doie follows the group lines. Its amounts sit in the
         // opposite column to theirs: total in 29315 and zero in 29322. This makes the entry
         // balance.
-        BindingContext[douy].AddNew();
-        position = BindingContext[douy].Position;
-        douy[position][StringTable.Lookup(30458)] = MainForm.CompanyCode;
-        douy[position][StringTable.Lookup(29349)] = StringTable.Lookup(812693);
-        douy[position][StringTable.Lookup(29356)] = entryDate;
-        douy[position][StringTable.Lookup(29369)] = doie;
-        douy[position][StringTable.Lookup(29419)] = MainForm.LookupSecondaryString(doie);
-        douy[position][StringTable.Lookup(29330)] = headerText;
-        douy[position][StringTable.Lookup(29315)] = total;
-        douy[position][StringTable.Lookup(29322)] = 0;
-        douy[position][StringTable.Lookup(31788)] = doib;
-        douy[position][StringTable.Lookup(29191)] = headerCode;
-        douy[position][StringTable.Lookup(29185)] = currentRow[StringTable.Lookup(29185)];
-        douy[position].EndEdit();
+        BindingContext[journalLines].AddNew();
+        position = BindingContext[journalLines].Position;
+        journalLines[position][StringTable.Lookup(30458)] = MainForm.CompanyCode;
+        journalLines[position][StringTable.Lookup(29349)] = StringTable.Lookup(812693);
+        journalLines[position][StringTable.Lookup(29356)] = entryDate;
+        journalLines[position][StringTable.Lookup(29369)] = doie;
+        journalLines[position][StringTable.Lookup(29419)] = MainForm.LookupSecondaryString(doie);
+        journalLines[position][StringTable.Lookup(29330)] = headerText;
+        journalLines[position][StringTable.Lookup(29315)] = total;
+        journalLines[position][StringTable.Lookup(29322)] = 0;
+        journalLines[position][StringTable.Lookup(31788)] = doib;
+        journalLines[position][StringTable.Lookup(29191)] = headerCode;
+        journalLines[position][StringTable.Lookup(29185)] = currentRow[StringTable.Lookup(29185)];
+        journalLines[position].EndEdit();
     }
 
     private void HandleDatePickerLeave(object sender, System.EventArgs e)
     {
-        // dowk runs only when both dofd and LogEnabled are false and the name was edited.
-        if ((!dofd && !LogEnabled) & nameEdited)
+        // BeginEditing runs only when both isAdding and LogEnabled are false and the name was edited.
+        if ((!isAdding && !LogEnabled) & nameEdited)
         {
-            dowk();
+            BeginEditing();
         }
 
         // The keystroke is sent only while the picker still has focus. This way it never reaches
@@ -273,10 +273,10 @@ public partial class InventoryForm3 : BaseForm
 
     private void HandleDatePickerValidating(object sender, System.EventArgs e)
     {
-        if ((!dofd && !LogEnabled) & comboEdited)
+        if ((!isAdding && !LogEnabled) & comboEdited)
         {
-            dowk();
-            // dofo records that dowk ran from the validating path.
+            BeginEditing();
+            // dofo records that BeginEditing ran from the validating path.
             dofo = true;
         }
 
@@ -323,8 +323,8 @@ public partial class InventoryForm3 : BaseForm
             {
                 // A document number is taken and then stored back for each row, so each written
                 // row gets its own number.
-                documentNo = dofa.NewDocumentNumber(StringTable.Lookup(224869));
-                dofa.StoreLastNumber(StringTable.Lookup(224869), documentNo);
+                documentNo = amountFormatter.NewDocumentNumber(StringTable.Lookup(224869));
+                amountFormatter.StoreLastNumber(StringTable.Lookup(224869), documentNo);
                 try
                 {
                     amount = Convert.ToDouble(SourceLines[i][StringTable.Lookup(29684)]);
@@ -433,16 +433,16 @@ public partial class InventoryForm3 : BaseForm
                 doen.Parameters[StringTable.Lookup(30411)].Value = MainForm.StartTime;
                 try
                 {
-                    // The insert runs only when dofm is set. A failure is reported through dpbn
+                    // The insert runs only when saveSucceeded is set. A failure is reported through HandleSaveError
                     // and the loop goes on with the next row.
-                    if (dofm)
+                    if (saveSucceeded)
                     {
                         doen.ExecuteNonQuery();
                     }
                 }
                 catch (Exception ex)
                 {
-                    dpbn(ex.Message);
+                    HandleSaveError(ex.Message);
                 }
             }
         }
@@ -452,7 +452,7 @@ public partial class InventoryForm3 : BaseForm
     }
 
     /// <summary>
-    /// Holds the form and a flag so dpci can be called later with that flag.
+    /// Holds the form and a flag so ShowLinesLater can be called later with that flag.
     /// </summary>
     private sealed class RecalcClosure
     {
@@ -461,7 +461,7 @@ public partial class InventoryForm3 : BaseForm
 
         internal void Run()
         {
-            Owner.dpci(Flag);
+            Owner.ShowLinesLater(Flag);
         }
     }
 }

@@ -14,7 +14,7 @@ using LorveNia;
 public partial class InventoryForm3 : BaseForm
 {
     /// <summary>
-    /// Builds report rows in dokr for the current header row, or for every header row when
+    /// Builds report rows in outputRows for the current header row, or for every header row when
     /// checkBox3 is checked. One header can span several rows, because its item lines fill numbered
     /// column slots and a continuation row starts when the slot counter reaches MainForm.ekil. When
     /// rinp is true, each item's picture is fetched into its slot as well.
@@ -84,7 +84,7 @@ public partial class InventoryForm3 : BaseForm
         // ignored and filling continues on whatever rows are already there.
         try
         {
-            dokn.faym[StringTable.Lookup(357222)].Clear();
+            inventoryData.faym[StringTable.Lookup(357222)].Clear();
         }
         catch
         {
@@ -115,39 +115,39 @@ public partial class InventoryForm3 : BaseForm
                 this.BindingContext[HeaderRows].Position = jk;
             }
 
-            this.BindingContext[dokr].AddNew();
-            nn = this.BindingContext[dokr].Position;
+            this.BindingContext[outputRows].AddNew();
+            nn = this.BindingContext[outputRows].Position;
             // Find returns -1 when no matching dolk row exists. Every later ekxc copy is guarded
             // on that value.
             dvfd = dolk.Find(HeaderRows[jk][StringTable.Lookup(29260)]);
-            MainForm.CopyAddressToRow(dokr[nn].Row);
-            dokr[nn][StringTable.Lookup(26899)] = HeaderRows[jk][StringTable.Lookup(26899)];
-            dokr[nn][StringTable.Lookup(28719)] = HeaderRows[jk][StringTable.Lookup(28719)];
-            dokr[nn][StringTable.Lookup(26936)] = HeaderRows[jk][StringTable.Lookup(26936)];
-            dokr[nn][StringTable.Lookup(219652)] = HeaderRows[jk][StringTable.Lookup(219652)];
-            dokr[nn][StringTable.Lookup(350940)] = HeaderRows[jk][StringTable.Lookup(100232)];
-            dokr[nn][StringTable.Lookup(29514)] = HeaderRows[jk][StringTable.Lookup(29514)];
-            dokr[nn][StringTable.Lookup(29260)] = HeaderRows[jk][StringTable.Lookup(29260)];
-            dokr[nn][StringTable.Lookup(29300)] = MainForm.FindDescriptionByCode(HeaderRows[jk][StringTable.Lookup(29300)].ToString().Trim(), FourthLookupList);
-            dokr[nn][StringTable.Lookup(26890)] = HeaderRows[jk][StringTable.Lookup(26890)];
-            dokr[nn][StringTable.Lookup(27245)] = HeaderRows[jk][StringTable.Lookup(27245)];
-            dokr[nn][StringTable.Lookup(26954)] = HeaderRows[jk][StringTable.Lookup(26954)];
-            dokr[nn][StringTable.Lookup(27020)] = HeaderRows[jk][StringTable.Lookup(27601)];
-            dokr[nn][StringTable.Lookup(29191)] = MainForm.FindDescriptionByCode(HeaderRows[jk][StringTable.Lookup(29191)].ToString().Trim(), FirstLookupList);
+            MainForm.CopyAddressToRow(outputRows[nn].Row);
+            outputRows[nn][StringTable.Lookup(26899)] = HeaderRows[jk][StringTable.Lookup(26899)];
+            outputRows[nn][StringTable.Lookup(28719)] = HeaderRows[jk][StringTable.Lookup(28719)];
+            outputRows[nn][StringTable.Lookup(26936)] = HeaderRows[jk][StringTable.Lookup(26936)];
+            outputRows[nn][StringTable.Lookup(219652)] = HeaderRows[jk][StringTable.Lookup(219652)];
+            outputRows[nn][StringTable.Lookup(350940)] = HeaderRows[jk][StringTable.Lookup(100232)];
+            outputRows[nn][StringTable.Lookup(29514)] = HeaderRows[jk][StringTable.Lookup(29514)];
+            outputRows[nn][StringTable.Lookup(29260)] = HeaderRows[jk][StringTable.Lookup(29260)];
+            outputRows[nn][StringTable.Lookup(29300)] = MainForm.FindDescriptionByCode(HeaderRows[jk][StringTable.Lookup(29300)].ToString().Trim(), FourthLookupList);
+            outputRows[nn][StringTable.Lookup(26890)] = HeaderRows[jk][StringTable.Lookup(26890)];
+            outputRows[nn][StringTable.Lookup(27245)] = HeaderRows[jk][StringTable.Lookup(27245)];
+            outputRows[nn][StringTable.Lookup(26954)] = HeaderRows[jk][StringTable.Lookup(26954)];
+            outputRows[nn][StringTable.Lookup(27020)] = HeaderRows[jk][StringTable.Lookup(27601)];
+            outputRows[nn][StringTable.Lookup(29191)] = MainForm.FindDescriptionByCode(HeaderRows[jk][StringTable.Lookup(29191)].ToString().Trim(), FirstLookupList);
             // int.Parse throws on an empty or non-numeric value here. It is not caught, so one bad
             // header stops the whole fill.
-            dokr[nn][StringTable.Lookup(27886)] = MainForm.NormalizeDayOffset(int.Parse(HeaderRows[jk][StringTable.Lookup(27886)].ToString()));
-            dokr[nn][StringTable.Lookup(29185)] = MainForm.FindDescriptionByCode(HeaderRows[jk][StringTable.Lookup(29185)].ToString().Trim(), dojd);
-            dokr[nn][StringTable.Lookup(26209)] = HeaderRows[jk][StringTable.Lookup(26209)];
-            dokr[nn][StringTable.Lookup(26218)] = HeaderRows[jk][StringTable.Lookup(26218)];
-            dokr[nn][StringTable.Lookup(350567)] = HeaderRows[jk][StringTable.Lookup(26176)];
-            dokr[nn][StringTable.Lookup(350580)] = HeaderRows[jk][StringTable.Lookup(26187)];
-            dokr[nn][StringTable.Lookup(350533)] = HeaderRows[jk][StringTable.Lookup(26963)];
+            outputRows[nn][StringTable.Lookup(27886)] = MainForm.NormalizeDayOffset(int.Parse(HeaderRows[jk][StringTable.Lookup(27886)].ToString()));
+            outputRows[nn][StringTable.Lookup(29185)] = MainForm.FindDescriptionByCode(HeaderRows[jk][StringTable.Lookup(29185)].ToString().Trim(), dojd);
+            outputRows[nn][StringTable.Lookup(26209)] = HeaderRows[jk][StringTable.Lookup(26209)];
+            outputRows[nn][StringTable.Lookup(26218)] = HeaderRows[jk][StringTable.Lookup(26218)];
+            outputRows[nn][StringTable.Lookup(350567)] = HeaderRows[jk][StringTable.Lookup(26176)];
+            outputRows[nn][StringTable.Lookup(350580)] = HeaderRows[jk][StringTable.Lookup(26187)];
+            outputRows[nn][StringTable.Lookup(350533)] = HeaderRows[jk][StringTable.Lookup(26963)];
             if (dvfd != -1)
             {
-                MainForm.CopyRowFieldsAlternate(dokr[nn].Row, dolk[dvfd].Row);
+                MainForm.CopyRowFieldsAlternate(outputRows[nn].Row, dolk[dvfd].Row);
             }
-            MainForm.CopyRowFieldsSubset(dokr[nn].Row, HeaderRows[jk].Row);
+            MainForm.CopyRowFieldsSubset(outputRows[nn].Row, HeaderRows[jk].Row);
 
             if (MainForm.ConnectionPrimary.State == ConnectionState.Closed)
             {
@@ -200,31 +200,31 @@ public partial class InventoryForm3 : BaseForm
                     cvscd4 = StringTable.Lookup(100253) + tvcs.ToString();
                     vsed = StringTable.Lookup(29879) + tvcs.ToString();
                     imageColumn = StringTable.Lookup(354325) + tvcs.ToString();
-                    dokr[nn][ctf] = SourceLines[ii][StringTable.Lookup(24433)];
-                    dokr[nn][dvsas] = SourceLines[ii][StringTable.Lookup(28831)];
+                    outputRows[nn][ctf] = SourceLines[ii][StringTable.Lookup(24433)];
+                    outputRows[nn][dvsas] = SourceLines[ii][StringTable.Lookup(28831)];
                     rins2 = MainForm.FindDescriptionByCode(SourceLines[ii][StringTable.Lookup(101158)].ToString().Trim(), dojk);
-                    dokr[nn][csanf] = rins2;
-                    dokr[nn][cvscd] = SourceLines[ii][StringTable.Lookup(27803)];
-                    dokr[nn][cvscd4] = SourceLines[ii][StringTable.Lookup(100253)];
+                    outputRows[nn][csanf] = rins2;
+                    outputRows[nn][cvscd] = SourceLines[ii][StringTable.Lookup(27803)];
+                    outputRows[nn][cvscd4] = SourceLines[ii][StringTable.Lookup(100253)];
                     if (dr > 0)
                     {
                         if (MainForm.ShowLineNumbers)
                         {
-                            dokr[nn][ksc] = dr.ToString(MainForm.ekjh);
+                            outputRows[nn][ksc] = dr.ToString(MainForm.ekjh);
                         }
                         else
                         {
                             // When line numbers are hidden, the unit text is appended to the
                             // quantity cell instead.
-                            dokr[nn][ksc] = dr.ToString(MainForm.ekjh) + StringTable.Lookup(675823) + dokr[nn][csanf].ToString().Trim();
+                            outputRows[nn][ksc] = dr.ToString(MainForm.ekjh) + StringTable.Lookup(675823) + outputRows[nn][csanf].ToString().Trim();
                         }
 
                         cnt += 1;
-                        dokr[nn][vsed] = cnt.ToString();
+                        outputRows[nn][vsed] = cnt.ToString();
                     }
                     else
                     {
-                        dokr[nn][ksc] = "";
+                        outputRows[nn][ksc] = "";
                     }
 
                     // ds and dy are declared outside the header loop and, like lq, are reset for
@@ -241,11 +241,11 @@ public partial class InventoryForm3 : BaseForm
 
                     if (ad != 0)
                     {
-                        dokr[nn][csasdvd1] = ad.ToString(MainForm.ekjj);
+                        outputRows[nn][csasdvd1] = ad.ToString(MainForm.ekjj);
                     }
                     else
                     {
-                        dokr[nn][csasdvd1] = "";
+                        outputRows[nn][csasdvd1] = "";
                     }
 
                     try
@@ -260,11 +260,11 @@ public partial class InventoryForm3 : BaseForm
                     dy += foc;
                     if (dr > 0)
                     {
-                        dokr[nn][rrm] = foc.ToString(StringTable.Lookup(686850));
+                        outputRows[nn][rrm] = foc.ToString(StringTable.Lookup(686850));
                     }
                     else
                     {
-                        dokr[nn][rrm] = "";
+                        outputRows[nn][rrm] = "";
                     }
 
                     // Line total = round(qty * price) - discount. It is rounded through decimal
@@ -275,20 +275,20 @@ public partial class InventoryForm3 : BaseForm
                     lq += dcsc;
                     if (dr != 0)
                     {
-                        dokr[nn][totalColumn] = dcsc.ToString(StringTable.Lookup(686850));
+                        outputRows[nn][totalColumn] = dcsc.ToString(StringTable.Lookup(686850));
                     }
                     else
                     {
-                        dokr[nn][totalColumn] = "";
+                        outputRows[nn][totalColumn] = "";
                     }
 
                     // In synced mode the prices are still computed and added into lq, but they are
                     // blanked on the printout.
                     if (MainForm.IsSynced)
                     {
-                        dokr[nn][rrm] = "";
-                        dokr[nn][csasdvd1] = "";
-                        dokr[nn][totalColumn] = "";
+                        outputRows[nn][rrm] = "";
+                        outputRows[nn][csasdvd1] = "";
+                        outputRows[nn][totalColumn] = "";
                     }
 
                     // Lines of this kind get their note text from demand_file_trns, which starts
@@ -318,45 +318,45 @@ public partial class InventoryForm3 : BaseForm
                             // first row's line 117) are not copied again.
                             if (tvcs > MainForm.ekil)
                             {
-                                dokr[nn].EndEdit();
-                                dokr[nn][StringTable.Lookup(98966)] = rowNumber;
-                                dokr[nn].EndEdit();
+                                outputRows[nn].EndEdit();
+                                outputRows[nn][StringTable.Lookup(98966)] = rowNumber;
+                                outputRows[nn].EndEdit();
                                 rowNumber += 1;
-                                this.BindingContext[dokr].AddNew();
-                                nn = this.BindingContext[dokr].Position;
-                                MainForm.CopyAddressToRow(dokr[nn].Row);
+                                this.BindingContext[outputRows].AddNew();
+                                nn = this.BindingContext[outputRows].Position;
+                                MainForm.CopyAddressToRow(outputRows[nn].Row);
 
-                                dokr[nn][StringTable.Lookup(26899)] = HeaderRows[jk][StringTable.Lookup(26899)];
-                                dokr[nn][StringTable.Lookup(28719)] = HeaderRows[jk][StringTable.Lookup(28719)];
-                                dokr[nn][StringTable.Lookup(26936)] = HeaderRows[jk][StringTable.Lookup(26936)];
-                                dokr[nn][StringTable.Lookup(219652)] = HeaderRows[jk][StringTable.Lookup(219652)];
-                                dokr[nn][StringTable.Lookup(350940)] = HeaderRows[jk][StringTable.Lookup(100232)];
-                                dokr[nn][StringTable.Lookup(29260)] = HeaderRows[jk][StringTable.Lookup(29260)];
-                                dokr[nn][StringTable.Lookup(29300)] = MainForm.FindDescriptionByCode(HeaderRows[jk][StringTable.Lookup(29300)].ToString().Trim(), FourthLookupList);
-                                dokr[nn][StringTable.Lookup(26890)] = HeaderRows[jk][StringTable.Lookup(26890)];
-                                dokr[nn][StringTable.Lookup(27245)] = HeaderRows[jk][StringTable.Lookup(27245)];
-                                dokr[nn][StringTable.Lookup(26954)] = HeaderRows[jk][StringTable.Lookup(26954)];
-                                dokr[nn][StringTable.Lookup(29191)] = MainForm.FindDescriptionByCode(HeaderRows[jk][StringTable.Lookup(29191)].ToString().Trim(), FirstLookupList);
-                                dokr[nn][StringTable.Lookup(27886)] = MainForm.NormalizeDayOffset(int.Parse(HeaderRows[jk][StringTable.Lookup(27886)].ToString()));
-                                dokr[nn][StringTable.Lookup(29185)] = MainForm.FindDescriptionByCode(HeaderRows[jk][StringTable.Lookup(29185)].ToString().Trim(), dojd);
-                                dokr[nn][StringTable.Lookup(26209)] = HeaderRows[jk][StringTable.Lookup(26209)];
-                                dokr[nn][StringTable.Lookup(26218)] = HeaderRows[jk][StringTable.Lookup(26218)];
-                                dokr[nn][StringTable.Lookup(350567)] = HeaderRows[jk][StringTable.Lookup(26176)];
-                                dokr[nn][StringTable.Lookup(350580)] = HeaderRows[jk][StringTable.Lookup(26187)];
-                                dokr[nn][StringTable.Lookup(350533)] = HeaderRows[jk][StringTable.Lookup(26963)];
+                                outputRows[nn][StringTable.Lookup(26899)] = HeaderRows[jk][StringTable.Lookup(26899)];
+                                outputRows[nn][StringTable.Lookup(28719)] = HeaderRows[jk][StringTable.Lookup(28719)];
+                                outputRows[nn][StringTable.Lookup(26936)] = HeaderRows[jk][StringTable.Lookup(26936)];
+                                outputRows[nn][StringTable.Lookup(219652)] = HeaderRows[jk][StringTable.Lookup(219652)];
+                                outputRows[nn][StringTable.Lookup(350940)] = HeaderRows[jk][StringTable.Lookup(100232)];
+                                outputRows[nn][StringTable.Lookup(29260)] = HeaderRows[jk][StringTable.Lookup(29260)];
+                                outputRows[nn][StringTable.Lookup(29300)] = MainForm.FindDescriptionByCode(HeaderRows[jk][StringTable.Lookup(29300)].ToString().Trim(), FourthLookupList);
+                                outputRows[nn][StringTable.Lookup(26890)] = HeaderRows[jk][StringTable.Lookup(26890)];
+                                outputRows[nn][StringTable.Lookup(27245)] = HeaderRows[jk][StringTable.Lookup(27245)];
+                                outputRows[nn][StringTable.Lookup(26954)] = HeaderRows[jk][StringTable.Lookup(26954)];
+                                outputRows[nn][StringTable.Lookup(29191)] = MainForm.FindDescriptionByCode(HeaderRows[jk][StringTable.Lookup(29191)].ToString().Trim(), FirstLookupList);
+                                outputRows[nn][StringTable.Lookup(27886)] = MainForm.NormalizeDayOffset(int.Parse(HeaderRows[jk][StringTable.Lookup(27886)].ToString()));
+                                outputRows[nn][StringTable.Lookup(29185)] = MainForm.FindDescriptionByCode(HeaderRows[jk][StringTable.Lookup(29185)].ToString().Trim(), dojd);
+                                outputRows[nn][StringTable.Lookup(26209)] = HeaderRows[jk][StringTable.Lookup(26209)];
+                                outputRows[nn][StringTable.Lookup(26218)] = HeaderRows[jk][StringTable.Lookup(26218)];
+                                outputRows[nn][StringTable.Lookup(350567)] = HeaderRows[jk][StringTable.Lookup(26176)];
+                                outputRows[nn][StringTable.Lookup(350580)] = HeaderRows[jk][StringTable.Lookup(26187)];
+                                outputRows[nn][StringTable.Lookup(350533)] = HeaderRows[jk][StringTable.Lookup(26963)];
                                 if (dvfd != -1)
                                 {
-                                    MainForm.CopyRowFieldsAlternate(dokr[nn].Row, dolk[dvfd].Row);
+                                    MainForm.CopyRowFieldsAlternate(outputRows[nn].Row, dolk[dvfd].Row);
                                 }
 
-                                MainForm.CopyRowFieldsSubset(dokr[nn].Row, HeaderRows[jk].Row);
+                                MainForm.CopyRowFieldsSubset(outputRows[nn].Row, HeaderRows[jk].Row);
                                 // tvcs is reset to 1 here, while the other two rollovers set it to
                                 // 0 and then increment. Both forms leave the next write in slot 1.
                                 tvcs = 1;
                             }
 
                             dvsas = StringTable.Lookup(28831) + tvcs.ToString();
-                            dokr[nn][dvsas] = noteText;
+                            outputRows[nn][dvsas] = noteText;
                             ii_loopJmp += 1;
                             // After ekid values the group is closed, and the next value starts a
                             // new slot.
@@ -422,41 +422,41 @@ public partial class InventoryForm3 : BaseForm
 
                             noteText = noteText + StringTable.Lookup(893585) + dr.ToString(MainForm.ekjh) + StringTable.Lookup(675823) + rins2;
                             dvsas = StringTable.Lookup(28831) + tvcs.ToString();
-                            dokr[nn][dvsas] = noteText;
+                            outputRows[nn][dvsas] = noteText;
                             if (tvcs == MainForm.ekil)
                             {
-                                dokr[nn].EndEdit();
-                                dokr[nn][StringTable.Lookup(98966)] = rowNumber;
-                                dokr[nn].EndEdit();
+                                outputRows[nn].EndEdit();
+                                outputRows[nn][StringTable.Lookup(98966)] = rowNumber;
+                                outputRows[nn].EndEdit();
                                 rowNumber += 1;
-                                this.BindingContext[dokr].AddNew();
-                                nn = this.BindingContext[dokr].Position;
-                                MainForm.CopyAddressToRow(dokr[nn].Row);
+                                this.BindingContext[outputRows].AddNew();
+                                nn = this.BindingContext[outputRows].Position;
+                                MainForm.CopyAddressToRow(outputRows[nn].Row);
 
-                                dokr[nn][StringTable.Lookup(26899)] = HeaderRows[jk][StringTable.Lookup(26899)];
-                                dokr[nn][StringTable.Lookup(28719)] = HeaderRows[jk][StringTable.Lookup(28719)];
-                                dokr[nn][StringTable.Lookup(26936)] = HeaderRows[jk][StringTable.Lookup(26936)];
-                                dokr[nn][StringTable.Lookup(219652)] = HeaderRows[jk][StringTable.Lookup(219652)];
-                                dokr[nn][StringTable.Lookup(350940)] = HeaderRows[jk][StringTable.Lookup(100232)];
-                                dokr[nn][StringTable.Lookup(29260)] = HeaderRows[jk][StringTable.Lookup(29260)];
-                                dokr[nn][StringTable.Lookup(29300)] = MainForm.FindDescriptionByCode(HeaderRows[jk][StringTable.Lookup(29300)].ToString().Trim(), FourthLookupList);
-                                dokr[nn][StringTable.Lookup(26890)] = HeaderRows[jk][StringTable.Lookup(26890)];
-                                dokr[nn][StringTable.Lookup(27245)] = HeaderRows[jk][StringTable.Lookup(27245)];
-                                dokr[nn][StringTable.Lookup(26954)] = HeaderRows[jk][StringTable.Lookup(26954)];
-                                dokr[nn][StringTable.Lookup(29191)] = MainForm.FindDescriptionByCode(HeaderRows[jk][StringTable.Lookup(29191)].ToString().Trim(), FirstLookupList);
-                                dokr[nn][StringTable.Lookup(27886)] = MainForm.NormalizeDayOffset(int.Parse(HeaderRows[jk][StringTable.Lookup(27886)].ToString()));
-                                dokr[nn][StringTable.Lookup(29185)] = MainForm.FindDescriptionByCode(HeaderRows[jk][StringTable.Lookup(29185)].ToString().Trim(), dojd);
-                                dokr[nn][StringTable.Lookup(26209)] = HeaderRows[jk][StringTable.Lookup(26209)];
-                                dokr[nn][StringTable.Lookup(26218)] = HeaderRows[jk][StringTable.Lookup(26218)];
-                                dokr[nn][StringTable.Lookup(350567)] = HeaderRows[jk][StringTable.Lookup(26176)];
-                                dokr[nn][StringTable.Lookup(350580)] = HeaderRows[jk][StringTable.Lookup(26187)];
-                                dokr[nn][StringTable.Lookup(350533)] = HeaderRows[jk][StringTable.Lookup(26963)];
+                                outputRows[nn][StringTable.Lookup(26899)] = HeaderRows[jk][StringTable.Lookup(26899)];
+                                outputRows[nn][StringTable.Lookup(28719)] = HeaderRows[jk][StringTable.Lookup(28719)];
+                                outputRows[nn][StringTable.Lookup(26936)] = HeaderRows[jk][StringTable.Lookup(26936)];
+                                outputRows[nn][StringTable.Lookup(219652)] = HeaderRows[jk][StringTable.Lookup(219652)];
+                                outputRows[nn][StringTable.Lookup(350940)] = HeaderRows[jk][StringTable.Lookup(100232)];
+                                outputRows[nn][StringTable.Lookup(29260)] = HeaderRows[jk][StringTable.Lookup(29260)];
+                                outputRows[nn][StringTable.Lookup(29300)] = MainForm.FindDescriptionByCode(HeaderRows[jk][StringTable.Lookup(29300)].ToString().Trim(), FourthLookupList);
+                                outputRows[nn][StringTable.Lookup(26890)] = HeaderRows[jk][StringTable.Lookup(26890)];
+                                outputRows[nn][StringTable.Lookup(27245)] = HeaderRows[jk][StringTable.Lookup(27245)];
+                                outputRows[nn][StringTable.Lookup(26954)] = HeaderRows[jk][StringTable.Lookup(26954)];
+                                outputRows[nn][StringTable.Lookup(29191)] = MainForm.FindDescriptionByCode(HeaderRows[jk][StringTable.Lookup(29191)].ToString().Trim(), FirstLookupList);
+                                outputRows[nn][StringTable.Lookup(27886)] = MainForm.NormalizeDayOffset(int.Parse(HeaderRows[jk][StringTable.Lookup(27886)].ToString()));
+                                outputRows[nn][StringTable.Lookup(29185)] = MainForm.FindDescriptionByCode(HeaderRows[jk][StringTable.Lookup(29185)].ToString().Trim(), dojd);
+                                outputRows[nn][StringTable.Lookup(26209)] = HeaderRows[jk][StringTable.Lookup(26209)];
+                                outputRows[nn][StringTable.Lookup(26218)] = HeaderRows[jk][StringTable.Lookup(26218)];
+                                outputRows[nn][StringTable.Lookup(350567)] = HeaderRows[jk][StringTable.Lookup(26176)];
+                                outputRows[nn][StringTable.Lookup(350580)] = HeaderRows[jk][StringTable.Lookup(26187)];
+                                outputRows[nn][StringTable.Lookup(350533)] = HeaderRows[jk][StringTable.Lookup(26963)];
                                 if (dvfd != -1)
                                 {
-                                    MainForm.CopyRowFieldsAlternate(dokr[nn].Row, dolk[dvfd].Row);
+                                    MainForm.CopyRowFieldsAlternate(outputRows[nn].Row, dolk[dvfd].Row);
                                 }
 
-                                MainForm.CopyRowFieldsSubset(dokr[nn].Row, HeaderRows[jk].Row);
+                                MainForm.CopyRowFieldsSubset(outputRows[nn].Row, HeaderRows[jk].Row);
                                 // tvcs is set to 0 and then incremented just below, so the next
                                 // note lands in slot 1 of the new row.
                                 tvcs = 0;
@@ -495,11 +495,11 @@ public partial class InventoryForm3 : BaseForm
                             {
                                 if (SourceLines[ii][StringTable.Lookup(101158)].ToString().Trim() == doki[detailIndex][StringTable.Lookup(101158)].ToString().Trim())
                                 {
-                                    dokr[nn][cvscd4] = dr.ToString(MainForm.ekjh) + StringTable.Lookup(675823) + MainForm.FindDescriptionByCode(doki[detailIndex][StringTable.Lookup(355927)].ToString().Trim(), dojk);
+                                    outputRows[nn][cvscd4] = dr.ToString(MainForm.ekjh) + StringTable.Lookup(675823) + MainForm.FindDescriptionByCode(doki[detailIndex][StringTable.Lookup(355927)].ToString().Trim(), dojk);
                                 }
                                 else
                                 {
-                                    dokr[nn][cvscd4] = dr.ToString(MainForm.ekjh) + StringTable.Lookup(675823) + MainForm.FindDescriptionByCode(doki[detailIndex][StringTable.Lookup(101158)].ToString().Trim(), dojk);
+                                    outputRows[nn][cvscd4] = dr.ToString(MainForm.ekjh) + StringTable.Lookup(675823) + MainForm.FindDescriptionByCode(doki[detailIndex][StringTable.Lookup(101158)].ToString().Trim(), dojk);
                                 }
                             }
                         }
@@ -512,7 +512,7 @@ public partial class InventoryForm3 : BaseForm
                         doel.Parameters[StringTable.Lookup(24433)].Value = SourceLines[ii][StringTable.Lookup(24433)];
                         try
                         {
-                            dokr[nn][imageColumn] = (byte[])doel.ExecuteScalar();
+                            outputRows[nn][imageColumn] = (byte[])doel.ExecuteScalar();
                         }
                         catch
                         {
@@ -523,38 +523,38 @@ public partial class InventoryForm3 : BaseForm
                     // are the same because both sides are plain comparisons.
                     if (tvcs == MainForm.ekil & i > vsadcsa)
                     {
-                        dokr[nn].EndEdit();
-                        dokr[nn][StringTable.Lookup(98966)] = rowNumber;
-                        dokr[nn].EndEdit();
+                        outputRows[nn].EndEdit();
+                        outputRows[nn][StringTable.Lookup(98966)] = rowNumber;
+                        outputRows[nn].EndEdit();
                         rowNumber += 1;
-                        this.BindingContext[dokr].AddNew();
-                        nn = this.BindingContext[dokr].Position;
-                        MainForm.CopyAddressToRow(dokr[nn].Row);
+                        this.BindingContext[outputRows].AddNew();
+                        nn = this.BindingContext[outputRows].Position;
+                        MainForm.CopyAddressToRow(outputRows[nn].Row);
 
-                        dokr[nn][StringTable.Lookup(26899)] = HeaderRows[jk][StringTable.Lookup(26899)];
-                        dokr[nn][StringTable.Lookup(28719)] = HeaderRows[jk][StringTable.Lookup(28719)];
-                        dokr[nn][StringTable.Lookup(26936)] = HeaderRows[jk][StringTable.Lookup(26936)];
-                        dokr[nn][StringTable.Lookup(219652)] = HeaderRows[jk][StringTable.Lookup(219652)];
-                        dokr[nn][StringTable.Lookup(350940)] = HeaderRows[jk][StringTable.Lookup(100232)];
-                        dokr[nn][StringTable.Lookup(29260)] = HeaderRows[jk][StringTable.Lookup(29260)];
-                        dokr[nn][StringTable.Lookup(29300)] = MainForm.FindDescriptionByCode(HeaderRows[jk][StringTable.Lookup(29300)].ToString().Trim(), FourthLookupList);
-                        dokr[nn][StringTable.Lookup(26890)] = HeaderRows[jk][StringTable.Lookup(26890)];
-                        dokr[nn][StringTable.Lookup(27245)] = HeaderRows[jk][StringTable.Lookup(27245)];
-                        dokr[nn][StringTable.Lookup(26954)] = HeaderRows[jk][StringTable.Lookup(26954)];
-                        dokr[nn][StringTable.Lookup(29191)] = MainForm.FindDescriptionByCode(HeaderRows[jk][StringTable.Lookup(29191)].ToString().Trim(), FirstLookupList);
-                        dokr[nn][StringTable.Lookup(27886)] = MainForm.NormalizeDayOffset(int.Parse(HeaderRows[jk][StringTable.Lookup(27886)].ToString()));
-                        dokr[nn][StringTable.Lookup(29185)] = MainForm.FindDescriptionByCode(HeaderRows[jk][StringTable.Lookup(29185)].ToString().Trim(), dojd);
-                        dokr[nn][StringTable.Lookup(26209)] = HeaderRows[jk][StringTable.Lookup(26209)];
-                        dokr[nn][StringTable.Lookup(26218)] = HeaderRows[jk][StringTable.Lookup(26218)];
-                        dokr[nn][StringTable.Lookup(350567)] = HeaderRows[jk][StringTable.Lookup(26176)];
-                        dokr[nn][StringTable.Lookup(350580)] = HeaderRows[jk][StringTable.Lookup(26187)];
-                        dokr[nn][StringTable.Lookup(350533)] = HeaderRows[jk][StringTable.Lookup(26963)];
+                        outputRows[nn][StringTable.Lookup(26899)] = HeaderRows[jk][StringTable.Lookup(26899)];
+                        outputRows[nn][StringTable.Lookup(28719)] = HeaderRows[jk][StringTable.Lookup(28719)];
+                        outputRows[nn][StringTable.Lookup(26936)] = HeaderRows[jk][StringTable.Lookup(26936)];
+                        outputRows[nn][StringTable.Lookup(219652)] = HeaderRows[jk][StringTable.Lookup(219652)];
+                        outputRows[nn][StringTable.Lookup(350940)] = HeaderRows[jk][StringTable.Lookup(100232)];
+                        outputRows[nn][StringTable.Lookup(29260)] = HeaderRows[jk][StringTable.Lookup(29260)];
+                        outputRows[nn][StringTable.Lookup(29300)] = MainForm.FindDescriptionByCode(HeaderRows[jk][StringTable.Lookup(29300)].ToString().Trim(), FourthLookupList);
+                        outputRows[nn][StringTable.Lookup(26890)] = HeaderRows[jk][StringTable.Lookup(26890)];
+                        outputRows[nn][StringTable.Lookup(27245)] = HeaderRows[jk][StringTable.Lookup(27245)];
+                        outputRows[nn][StringTable.Lookup(26954)] = HeaderRows[jk][StringTable.Lookup(26954)];
+                        outputRows[nn][StringTable.Lookup(29191)] = MainForm.FindDescriptionByCode(HeaderRows[jk][StringTable.Lookup(29191)].ToString().Trim(), FirstLookupList);
+                        outputRows[nn][StringTable.Lookup(27886)] = MainForm.NormalizeDayOffset(int.Parse(HeaderRows[jk][StringTable.Lookup(27886)].ToString()));
+                        outputRows[nn][StringTable.Lookup(29185)] = MainForm.FindDescriptionByCode(HeaderRows[jk][StringTable.Lookup(29185)].ToString().Trim(), dojd);
+                        outputRows[nn][StringTable.Lookup(26209)] = HeaderRows[jk][StringTable.Lookup(26209)];
+                        outputRows[nn][StringTable.Lookup(26218)] = HeaderRows[jk][StringTable.Lookup(26218)];
+                        outputRows[nn][StringTable.Lookup(350567)] = HeaderRows[jk][StringTable.Lookup(26176)];
+                        outputRows[nn][StringTable.Lookup(350580)] = HeaderRows[jk][StringTable.Lookup(26187)];
+                        outputRows[nn][StringTable.Lookup(350533)] = HeaderRows[jk][StringTable.Lookup(26963)];
                         if (dvfd != -1)
                         {
-                            MainForm.CopyRowFieldsAlternate(dokr[nn].Row, dolk[dvfd].Row);
+                            MainForm.CopyRowFieldsAlternate(outputRows[nn].Row, dolk[dvfd].Row);
                         }
 
-                        MainForm.CopyRowFieldsSubset(dokr[nn].Row, HeaderRows[jk].Row);
+                        MainForm.CopyRowFieldsSubset(outputRows[nn].Row, HeaderRows[jk].Row);
                         tvcs = 0;
                     }
 
@@ -602,36 +602,36 @@ public partial class InventoryForm3 : BaseForm
 
             // Totals are written only on the last row for this header. Continuation rows carry
             // only the item slots.
-            dokr[nn][StringTable.Lookup(26693)] = HeaderRows[jk][StringTable.Lookup(26693)];
-            dokr[nn][StringTable.Lookup(26987)] = HeaderRows[jk][StringTable.Lookup(26987)];
-            dokr[nn][StringTable.Lookup(26881)] = HeaderRows[jk][StringTable.Lookup(26881)];
-            dokr[nn][StringTable.Lookup(29652)] = lq;
-            dokr[nn][StringTable.Lookup(26979)] = HeaderRows[jk][StringTable.Lookup(26979)];
-            dokr[nn][StringTable.Lookup(98966)] = rowNumber;
-            dokr[nn][StringTable.Lookup(29575)] = dofa.AmountInWords(HeaderRows[jk][StringTable.Lookup(26979)].ToString().Trim(), HeaderRows[jk][StringTable.Lookup(29300)]);
+            outputRows[nn][StringTable.Lookup(26693)] = HeaderRows[jk][StringTable.Lookup(26693)];
+            outputRows[nn][StringTable.Lookup(26987)] = HeaderRows[jk][StringTable.Lookup(26987)];
+            outputRows[nn][StringTable.Lookup(26881)] = HeaderRows[jk][StringTable.Lookup(26881)];
+            outputRows[nn][StringTable.Lookup(29652)] = lq;
+            outputRows[nn][StringTable.Lookup(26979)] = HeaderRows[jk][StringTable.Lookup(26979)];
+            outputRows[nn][StringTable.Lookup(98966)] = rowNumber;
+            outputRows[nn][StringTable.Lookup(29575)] = amountFormatter.AmountInWords(HeaderRows[jk][StringTable.Lookup(26979)].ToString().Trim(), HeaderRows[jk][StringTable.Lookup(29300)]);
 
             if (MainForm.IsSynced)
             {
-                dokr[nn][StringTable.Lookup(26693)] = 0;
-                dokr[nn][StringTable.Lookup(26987)] = 0;
-                dokr[nn][StringTable.Lookup(26881)] = 0;
-                dokr[nn][StringTable.Lookup(29652)] = 0;
-                dokr[nn][StringTable.Lookup(26979)] = 0;
-                dokr[nn][StringTable.Lookup(29575)] = "";
+                outputRows[nn][StringTable.Lookup(26693)] = 0;
+                outputRows[nn][StringTable.Lookup(26987)] = 0;
+                outputRows[nn][StringTable.Lookup(26881)] = 0;
+                outputRows[nn][StringTable.Lookup(29652)] = 0;
+                outputRows[nn][StringTable.Lookup(26979)] = 0;
+                outputRows[nn][StringTable.Lookup(29575)] = "";
             }
 
-            dokr[nn][StringTable.Lookup(350916)] = ds;
-            dokr[nn][StringTable.Lookup(350928)] = otherTotal;
-            dokr[nn][StringTable.Lookup(350543)] = ds;
-            dokr[nn][StringTable.Lookup(350557)] = otherTotal;
-            dokr[nn].EndEdit();
+            outputRows[nn][StringTable.Lookup(350916)] = ds;
+            outputRows[nn][StringTable.Lookup(350928)] = otherTotal;
+            outputRows[nn][StringTable.Lookup(350543)] = ds;
+            outputRows[nn][StringTable.Lookup(350557)] = otherTotal;
+            outputRows[nn].EndEdit();
 
             // Every row so far is renumbered as "n" + separator + rowNumber. In all-headers mode,
             // rows from earlier headers are also overwritten with the latest rowNumber.
-            for (ii = 0; ii < dokr.Count; ii++)
+            for (ii = 0; ii < outputRows.Count; ii++)
             {
-                dokr[ii][StringTable.Lookup(220774)] = (ii + 1).ToString() + StringTable.Lookup(666557) + rowNumber;
-                dokr[ii].EndEdit();
+                outputRows[ii][StringTable.Lookup(220774)] = (ii + 1).ToString() + StringTable.Lookup(666557) + rowNumber;
+                outputRows[ii].EndEdit();
             }
         }
 

@@ -24,19 +24,19 @@ public partial class InventoryForm3 : BaseForm
         int num = this.BindingContext[this.HeaderRows].Position;
         this.checkBoxClose.Checked = false;
         this.checkBoxClose.Enabled = false;
-        this.dofg = "";
+        this.rowTextAfter = "";
 
         if ((num != -1))
         {
             System.DateTime dateTime = (System.DateTime)this.HeaderRows[num]["OrderDate"];
 
-            this.doff = MainForm.BuildRowText((System.Data.DataRowView)this.BindingContext[this.HeaderRows].Current);
+            this.rowTextBefore = MainForm.BuildRowText((System.Data.DataRowView)this.BindingContext[this.HeaderRows].Current);
             this.doog.SelectedIndex = 0;
             this.SuffixTextBox.Text = "";
-            this.BindingContext[this.dokk].Position = this.dokk.Find(((DevExpress.XtraEditors.BaseEdit)(this.dooe)).EditValue);
+            this.BindingContext[this.customersView].Position = this.customersView.Find(((DevExpress.XtraEditors.BaseEdit)(this.customerLookup)).EditValue);
             this.ShowAddressLines();
 
-            this.doho = this.HeaderRows[num]["ViewName"].ToString();
+            this.documentName = this.HeaderRows[num]["ViewName"].ToString();
 
             try
             {
@@ -92,7 +92,7 @@ public partial class InventoryForm3 : BaseForm
 
             try
             {
-                this.dosn.Value = ((System.DateTime)(this.HeaderRows[num]["SalesCommissionDate"]));
+                this.dateTimePickerCommission.Value = ((System.DateTime)(this.HeaderRows[num]["SalesCommissionDate"]));
             }
             catch
             {
@@ -177,12 +177,12 @@ public partial class InventoryForm3 : BaseForm
             }
 
 
-            this.domq.DataSource = null;
+            this.linesGrid.DataSource = null;
 
             try
             {
 
-                this.dokn.fava.Clear();
+                this.inventoryData.fava.Clear();
             }
             catch
             {
@@ -197,7 +197,7 @@ public partial class InventoryForm3 : BaseForm
             try
             {
 
-                this.dokn.fava.Load(this.selectDetailsCommand.ExecuteReader());
+                this.inventoryData.fava.Load(this.selectDetailsCommand.ExecuteReader());
             }
             catch (System.Exception ex)
             {
@@ -265,26 +265,26 @@ public partial class InventoryForm3 : BaseForm
                     this.SourceLines[i].EndEdit();
                 }
 
-                this.dozd();
+                this.ShowTotals();
 
                 if ((this.AdjustmentAmount != 1))
                 {
-                    this.doze();
+                    this.ShowConvertedTotal();
                 }
 
                 if ((this.HeaderRows[num]["Comment"].ToString() == string.Empty))
                 {
-                    this.HeaderRows[num]["Comment"] = (MainForm.LookupString("CommentHeader") + ("'  " + this.dooe.Text));
+                    this.HeaderRows[num]["Comment"] = (MainForm.LookupString("CommentHeader") + ("'  " + this.customerLookup.Text));
                     this.HeaderRows[num].EndEdit();
                 }
 
                 this.SourceLines.Table.AcceptChanges();
                 this.HeaderRows.Table.AcceptChanges();
 
-                this.domq.DataSource = this.SourceLines;
+                this.linesGrid.DataSource = this.SourceLines;
 
                 this.LoadNotes(e);
-                this.dpal(e);
+                this.LoadHeaderForPrint(e);
                 this.LoadLinks(e);
 
                 try
@@ -298,7 +298,7 @@ public partial class InventoryForm3 : BaseForm
                 {
                 }
 
-                this.dozh();
+                this.SelectFirstLine();
 
             }
             else
@@ -313,9 +313,9 @@ public partial class InventoryForm3 : BaseForm
         }
 
         this.checkBoxClose.Enabled = true;
-        this.dpbi();
-        pictureBoxA.Visible = dofa.IsAttached(e, "Shipping Request");
-        dper();
+        this.ShowNormalMode();
+        pictureBoxA.Visible = amountFormatter.IsAttached(e, "Shipping Request");
+        ClearEditFlags();
 
         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
 
@@ -324,12 +324,12 @@ public partial class InventoryForm3 : BaseForm
     private void ReloadDetails(string e)
     {
         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-        this.domq.DataSource = null;
+        this.linesGrid.DataSource = null;
 
         try
         {
 
-            this.dokn.fava.Clear();
+            this.inventoryData.fava.Clear();
         }
         catch
         {
@@ -344,7 +344,7 @@ public partial class InventoryForm3 : BaseForm
         try
         {
 
-            this.dokn.fava.Load(this.selectDetailsCommand.ExecuteReader());
+            this.inventoryData.fava.Load(this.selectDetailsCommand.ExecuteReader());
         }
         catch
         {
@@ -352,10 +352,10 @@ public partial class InventoryForm3 : BaseForm
 
         this.SourceLines.Table.AcceptChanges();
 
-        this.domq.DataSource = this.SourceLines;
+        this.linesGrid.DataSource = this.SourceLines;
 
         this.LoadNotes(e);
-        this.dpal(e);
+        this.LoadHeaderForPrint(e);
         this.LoadLinks(e);
 
         MainForm.ConnectionPrimary.Close();
@@ -371,20 +371,20 @@ public partial class InventoryForm3 : BaseForm
         }
         try
         {
-            this.dokn.favc.Load(this.dodx.ExecuteReader());
+            this.inventoryData.favc.Load(this.dodx.ExecuteReader());
         }
         catch
         {
-            this.dokn.favc.Clear();
+            this.inventoryData.favc.Clear();
             MainForm.ConnectionPrimary.Close();
             return;
         }
 
-        this.dokn.favc.DefaultView.Sort = "ViewName";
+        this.inventoryData.favc.DefaultView.Sort = "ViewName";
 
         for (int i = (this.HeaderRows.Count - 1); (i >= 0); i = (i - 1))
         {
-            if ((this.dokn.favc.DefaultView.Find(this.HeaderRows[i]["ViewName"].ToString().Trim()) == -1))
+            if ((this.inventoryData.favc.DefaultView.Find(this.HeaderRows[i]["ViewName"].ToString().Trim()) == -1))
             {
                 this.dodw.Parameters["Recid"].Value = this.HeaderRows[i]["Recid"];
 
@@ -394,16 +394,16 @@ public partial class InventoryForm3 : BaseForm
         }
 
         this.HeaderRows.Table.AcceptChanges();
-        this.dokn.favc.Clear();
+        this.inventoryData.favc.Clear();
         MainForm.ConnectionPrimary.Close();
     }
 
     private void ClearDetailFields()
     {
         int num = 0;
-        this.doml.Text = num.ToString("###,###.0");
-        this.domn.Text = num.ToString("###,###.0");
-        this.domm.Text = num.ToString("###,###.0");
+        this.textBoxQuantity.Text = num.ToString("###,###.0");
+        this.textBoxListed.Text = num.ToString("###,###.0");
+        this.textBoxTotal.Text = num.ToString("###,###.0");
         this.textBoxT3.Text = num.ToString("###,###.0");
         this.listBox1.Items.Clear();
     }
@@ -415,7 +415,7 @@ public partial class InventoryForm3 : BaseForm
 
             bool flag = this.dofo;
             this.dofo = false;
-            int num = this.BindingContext[this.dokk].Position;
+            int num = this.BindingContext[this.customersView].Position;
 
             this.listBox1.Items.Clear();
 
@@ -425,10 +425,10 @@ public partial class InventoryForm3 : BaseForm
                 try
                 {
 
-                    if (!string.IsNullOrEmpty(this.dokk[num]["CUST_Name1"].ToString().Trim()))
+                    if (!string.IsNullOrEmpty(this.customersView[num]["CUST_Name1"].ToString().Trim()))
                     {
-                        this.listBox1.Items.Add(this.dokk[num]["CUST_Name1"].ToString().Trim().TrimEnd());
-                        this.textBox26.Text = MainForm.LookupString("CommentHeader") + ("'  " + this.dokk[num]["CUST_Name1"].ToString().Trim());
+                        this.listBox1.Items.Add(this.customersView[num]["CUST_Name1"].ToString().Trim().TrimEnd());
+                        this.textBox26.Text = MainForm.LookupString("CommentHeader") + ("'  " + this.customersView[num]["CUST_Name1"].ToString().Trim());
                         this.textBox26.Refresh();
                     }
                 }
@@ -439,9 +439,9 @@ public partial class InventoryForm3 : BaseForm
                 try
                 {
 
-                    if (!string.IsNullOrEmpty(this.dokk[num]["EMAIL_ADDRESS"].ToString().Trim()))
+                    if (!string.IsNullOrEmpty(this.customersView[num]["EMAIL_ADDRESS"].ToString().Trim()))
                     {
-                        this.listBox1.Items.Add(this.dokk[num]["EMAIL_ADDRESS"].ToString().Trim().TrimEnd());
+                        this.listBox1.Items.Add(this.customersView[num]["EMAIL_ADDRESS"].ToString().Trim().TrimEnd());
                     }
                 }
                 catch
@@ -451,9 +451,9 @@ public partial class InventoryForm3 : BaseForm
                 try
                 {
 
-                    if (!string.IsNullOrEmpty(this.dokk[num]["CUST_Address1"].ToString().Trim()))
+                    if (!string.IsNullOrEmpty(this.customersView[num]["CUST_Address1"].ToString().Trim()))
                     {
-                        this.listBox1.Items.Add(this.dokk[num]["CUST_Address1"].ToString().Trim().TrimEnd());
+                        this.listBox1.Items.Add(this.customersView[num]["CUST_Address1"].ToString().Trim().TrimEnd());
                     }
                 }
                 catch
@@ -463,9 +463,9 @@ public partial class InventoryForm3 : BaseForm
                 try
                 {
 
-                    if (!string.IsNullOrEmpty(this.dokk[num]["CUST_Address2"].ToString().Trim()))
+                    if (!string.IsNullOrEmpty(this.customersView[num]["CUST_Address2"].ToString().Trim()))
                     {
-                        this.listBox1.Items.Add(this.dokk[num]["CUST_Address2"].ToString().Trim().TrimEnd());
+                        this.listBox1.Items.Add(this.customersView[num]["CUST_Address2"].ToString().Trim().TrimEnd());
                     }
                 }
                 catch
@@ -475,35 +475,35 @@ public partial class InventoryForm3 : BaseForm
                 try
                 {
 
-                    if (!string.IsNullOrEmpty(this.dokk[num]["CUST_Country"].ToString().Trim()))
+                    if (!string.IsNullOrEmpty(this.customersView[num]["CUST_Country"].ToString().Trim()))
                     {
-                        this.listBox1.Items.Add((this.dokk[num]["CUST_Country"].ToString().Trim().TrimEnd() + (",  " + this.dokk[num]["CUST_Zip_Code"].ToString().Trim().TrimEnd())));
+                        this.listBox1.Items.Add((this.customersView[num]["CUST_Country"].ToString().Trim().TrimEnd() + (",  " + this.customersView[num]["CUST_Zip_Code"].ToString().Trim().TrimEnd())));
                     }
                 }
                 catch
                 {
                 }
 
-                this.currentCode = this.dokk[num]["Currency_Name"].ToString();
-                if (this.dofd || ((this.LogEnabled && ((DevExpress.XtraEditors.BaseEdit)(this.dooe)).EditorContainsFocus) || string.IsNullOrEmpty(this.HeaderRows[this.BindingContext[this.HeaderRows].Position]["EU_Name"].ToString())))
+                this.currentCode = this.customersView[num]["Currency_Name"].ToString();
+                if (this.isAdding || ((this.LogEnabled && ((DevExpress.XtraEditors.BaseEdit)(this.customerLookup)).EditorContainsFocus) || string.IsNullOrEmpty(this.HeaderRows[this.BindingContext[this.HeaderRows].Position]["EU_Name"].ToString())))
                 {
                     this.currentRow = ((System.Data.DataRowView)(this.BindingContext[this.HeaderRows].Current));
-                    this.currentRow["Currency_Name"] = this.dokk[num]["Currency_Name"];
-                    this.currentRow["CurrencyExchange"] = this.dokk[num]["CurrencyExchange"];
-                    this.currentRow["Pay_Format"] = this.dokk[num]["Pay_Format"];
-                    this.currentRow["PayCondition"] = this.dokk[num]["PayCondition"];
-                    this.currentRow["Credit_Term"] = this.dokk[num]["Credit_Term"];
-                    this.currentRow["ShippingComment"] = this.dokk[num]["ShippingComment"];
-                    this.currentRow["RevisedItem"] = this.dokk[num]["RevisedItem"];
-                    this.currentRow["EU_Name"] = this.dokk[num]["SA_ZH_Code"];
-                    this.currentRow["CurrencyID"] = this.dokk[num]["CurrencyID"];
-                    this.currentRow["PlaceOrderPerson"] = this.dokk[num]["PlaceOrderPerson"];
-                    this.currentRow[StringTable.Lookup(26813)] = this.dokk[num][StringTable.Lookup(26813)];
+                    this.currentRow["Currency_Name"] = this.customersView[num]["Currency_Name"];
+                    this.currentRow["CurrencyExchange"] = this.customersView[num]["CurrencyExchange"];
+                    this.currentRow["Pay_Format"] = this.customersView[num]["Pay_Format"];
+                    this.currentRow["PayCondition"] = this.customersView[num]["PayCondition"];
+                    this.currentRow["Credit_Term"] = this.customersView[num]["Credit_Term"];
+                    this.currentRow["ShippingComment"] = this.customersView[num]["ShippingComment"];
+                    this.currentRow["RevisedItem"] = this.customersView[num]["RevisedItem"];
+                    this.currentRow["EU_Name"] = this.customersView[num]["SA_ZH_Code"];
+                    this.currentRow["CurrencyID"] = this.customersView[num]["CurrencyID"];
+                    this.currentRow["PlaceOrderPerson"] = this.customersView[num]["PlaceOrderPerson"];
+                    this.currentRow[StringTable.Lookup(26813)] = this.customersView[num][StringTable.Lookup(26813)];
                     int num2;
                     int num3 = 0;
                     try
                     {
-                        num3 = int.Parse(this.dokk[num]["Credit_Term"].ToString());
+                        num3 = int.Parse(this.customersView[num]["Credit_Term"].ToString());
                     }
                     catch
                     {
@@ -515,7 +515,7 @@ public partial class InventoryForm3 : BaseForm
                     try
                     {
 
-                        str = this.dokk[num]["CurrencyID"].ToString().Trim();
+                        str = this.customersView[num]["CurrencyID"].ToString().Trim();
                     }
                     catch
                     {
@@ -531,22 +531,22 @@ public partial class InventoryForm3 : BaseForm
                     }
                     else
                     {
-                        this.dpbe(str);
+                        this.ApplyCurrencyRate(str);
                         this.comboBox101.SelectedValue = str;
                         this.comboBox101.Refresh();
                     }
 
-                    num2 = this.doko.Find(((string)(this.dokk[num]["EXT_Name"])));
+                    num2 = this.currenciesView.Find(((string)(this.customersView[num]["EXT_Name"])));
                     if ((num2 != -1))
                     {
-                        this.currentRow["aExchangeRate"] = this.doko[num2]["aExchangeRate"];
-                        this.unitCost = double.Parse(this.doko[num2]["aExchangeRate"].ToString());
+                        this.currentRow["aExchangeRate"] = this.currenciesView[num2]["aExchangeRate"];
+                        this.unitCost = double.Parse(this.currenciesView[num2]["aExchangeRate"].ToString());
                     }
 
-                    this.textBox8.Text = this.dokk[num]["ShippingComment"].ToString().Trim();
-                    this.checkBox5.Checked = ((bool)(this.dokk[num]["RevisedItem"]));
-                    this.checkBox1.Checked = ((bool)(this.dokk[num]["SA_FA_No"]));
-                    this.dozd();
+                    this.textBox8.Text = this.customersView[num]["ShippingComment"].ToString().Trim();
+                    this.checkBox5.Checked = ((bool)(this.customersView[num]["RevisedItem"]));
+                    this.checkBox1.Checked = ((bool)(this.customersView[num]["SA_FA_No"]));
+                    this.ShowTotals();
                 }
             }
 
@@ -563,7 +563,7 @@ public partial class InventoryForm3 : BaseForm
 
         bool flag = this.dofo;
         this.dofo = false;
-        int num = this.BindingContext[this.dokk].Position;
+        int num = this.BindingContext[this.customersView].Position;
 
         this.listBox1.Items.Clear();
 
@@ -573,10 +573,10 @@ public partial class InventoryForm3 : BaseForm
             try
             {
 
-                if (!string.IsNullOrEmpty(this.dokk[num]["CUST_Name1"].ToString().Trim()))
+                if (!string.IsNullOrEmpty(this.customersView[num]["CUST_Name1"].ToString().Trim()))
                 {
-                    this.listBox1.Items.Add(this.dokk[num]["CUST_Name1"].ToString().Trim().TrimEnd());
-                    this.textBox26.Text = MainForm.LookupString("CommentHeader") + ("'  " + this.dokk[num]["CUST_Name1"].ToString().Trim());
+                    this.listBox1.Items.Add(this.customersView[num]["CUST_Name1"].ToString().Trim().TrimEnd());
+                    this.textBox26.Text = MainForm.LookupString("CommentHeader") + ("'  " + this.customersView[num]["CUST_Name1"].ToString().Trim());
 
                 }
             }
@@ -587,9 +587,9 @@ public partial class InventoryForm3 : BaseForm
             try
             {
 
-                if (!string.IsNullOrEmpty(this.dokk[num]["EMAIL_ADDRESS"].ToString().Trim()))
+                if (!string.IsNullOrEmpty(this.customersView[num]["EMAIL_ADDRESS"].ToString().Trim()))
                 {
-                    this.listBox1.Items.Add(this.dokk[num]["EMAIL_ADDRESS"].ToString().Trim().TrimEnd());
+                    this.listBox1.Items.Add(this.customersView[num]["EMAIL_ADDRESS"].ToString().Trim().TrimEnd());
                 }
             }
             catch
@@ -599,9 +599,9 @@ public partial class InventoryForm3 : BaseForm
             try
             {
 
-                if (!string.IsNullOrEmpty(this.dokk[num]["CUST_Address1"].ToString().Trim()))
+                if (!string.IsNullOrEmpty(this.customersView[num]["CUST_Address1"].ToString().Trim()))
                 {
-                    this.listBox1.Items.Add(this.dokk[num]["CUST_Address1"].ToString().Trim().TrimEnd());
+                    this.listBox1.Items.Add(this.customersView[num]["CUST_Address1"].ToString().Trim().TrimEnd());
                 }
             }
             catch
@@ -611,9 +611,9 @@ public partial class InventoryForm3 : BaseForm
             try
             {
 
-                if (!string.IsNullOrEmpty(this.dokk[num]["CUST_Address2"].ToString().Trim()))
+                if (!string.IsNullOrEmpty(this.customersView[num]["CUST_Address2"].ToString().Trim()))
                 {
-                    this.listBox1.Items.Add(this.dokk[num]["CUST_Address2"].ToString().Trim().TrimEnd());
+                    this.listBox1.Items.Add(this.customersView[num]["CUST_Address2"].ToString().Trim().TrimEnd());
                 }
             }
             catch
@@ -623,21 +623,21 @@ public partial class InventoryForm3 : BaseForm
             try
             {
 
-                if (!string.IsNullOrEmpty(this.dokk[num]["CUST_Country"].ToString().Trim()))
+                if (!string.IsNullOrEmpty(this.customersView[num]["CUST_Country"].ToString().Trim()))
                 {
-                    this.listBox1.Items.Add((this.dokk[num]["CUST_Country"].ToString().Trim().TrimEnd() + (",  " + this.dokk[num]["CUST_Zip_Code"].ToString().Trim().TrimEnd())));
+                    this.listBox1.Items.Add((this.customersView[num]["CUST_Country"].ToString().Trim().TrimEnd() + (",  " + this.customersView[num]["CUST_Zip_Code"].ToString().Trim().TrimEnd())));
                 }
             }
             catch
             {
             }
 
-            if (this.dofd)
+            if (this.isAdding)
             {
                 try
                 {
 
-                    double num2 = double.Parse(this.dokk[num]["Credit_Term"].ToString().Trim());
+                    double num2 = double.Parse(this.customersView[num]["Credit_Term"].ToString().Trim());
                     this.dateTimePicker2.Value = MainForm.BaseDate.AddDays(num2);
                 }
                 catch
@@ -670,7 +670,7 @@ public partial class InventoryForm3 : BaseForm
             MainForm.ConnectionPrimary.Open();
         }
 
-        this.dodl.Parameters["Currency_Name"].Value = this.dokk[this.BindingContext[this.dokk].Position]["Currency_Name"];
+        this.dodl.Parameters["Currency_Name"].Value = this.customersView[this.BindingContext[this.customersView].Position]["Currency_Name"];
 
         this.detailReader = this.dodl.ExecuteReader();
 
@@ -724,7 +724,7 @@ public partial class InventoryForm3 : BaseForm
 
             if ((this.SourceLines.Count > 0))
             {
-                this.dokn.fava.Clear();
+                this.inventoryData.fava.Clear();
             }
         }
         catch
@@ -798,7 +798,7 @@ public partial class InventoryForm3 : BaseForm
 
         odbcDataReader.Close();
         MainForm.ConnectionPrimary.Close();
-        this.dozd();
+        this.ShowTotals();
         this.dofo = true;
 
     }
@@ -810,7 +810,7 @@ public partial class InventoryForm3 : BaseForm
 
             if ((this.SourceLines.Count > 0))
             {
-                this.dokn.fava.Clear();
+                this.inventoryData.fava.Clear();
             }
         }
         catch
@@ -914,7 +914,7 @@ public partial class InventoryForm3 : BaseForm
 
     private void OnQuantityLeave(object e, System.EventArgs m)
     {
-        if ((this.dofd || this.LogEnabled))
+        if ((this.isAdding || this.LogEnabled))
         {
             System.Windows.Forms.TextBox textBox = ((System.Windows.Forms.TextBox)(e));
             decimal value;
@@ -927,7 +927,7 @@ public partial class InventoryForm3 : BaseForm
 
     private void OnRateLeave(object e, System.EventArgs m)
     {
-        if (((this.dofd || this.LogEnabled) && this.dofs))
+        if (((this.isAdding || this.LogEnabled) && this.dofs))
         {
             this.dofs = false;
             System.Windows.Forms.TextBox textBox = ((System.Windows.Forms.TextBox)(e));
@@ -941,11 +941,11 @@ public partial class InventoryForm3 : BaseForm
 
     private void OnAmountKeyPress(object e, System.Windows.Forms.KeyPressEventArgs m)
     {
-        if (((this.dofd == false)
+        if (((this.isAdding == false)
                     && ((this.LogEnabled == false)
                     && ((m.KeyChar != '\r') && (m.KeyChar != 27)))))
         {
-            this.dowk();
+            this.BeginEditing();
             this.dofo = true;
         }
 
@@ -960,11 +960,11 @@ public partial class InventoryForm3 : BaseForm
     {
         this.textInputActive = true;
 
-        if (((this.dofd == false)
+        if (((this.isAdding == false)
                     && ((this.LogEnabled == false)
                     && ((m.KeyChar != '\r') && (m.KeyChar != 27)))))
         {
-            this.dowk();
+            this.BeginEditing();
             this.dofo = true;
         }
 
@@ -972,11 +972,11 @@ public partial class InventoryForm3 : BaseForm
 
     private void OnDescriptionKeyPress(object e, System.Windows.Forms.KeyPressEventArgs m)
     {
-        if (((this.dofd == false)
+        if (((this.isAdding == false)
                     && ((this.LogEnabled == false)
                     && ((m.KeyChar != '\r') && (m.KeyChar != 27)))))
         {
-            this.dowk();
+            this.BeginEditing();
             this.dofo = true;
         }
 
@@ -984,11 +984,11 @@ public partial class InventoryForm3 : BaseForm
 
     private void OnReferenceKeyPress(object e, System.Windows.Forms.KeyPressEventArgs m)
     {
-        if (((this.dofd == false)
+        if (((this.isAdding == false)
                     && ((this.LogEnabled == false)
                     && ((m.KeyChar != '\r') && (m.KeyChar != 27)))))
         {
-            this.dowk();
+            this.BeginEditing();
             this.dofo = true;
         }
 
@@ -996,10 +996,10 @@ public partial class InventoryForm3 : BaseForm
 
     private void OnGridKeyDown(object e, System.Windows.Forms.KeyEventArgs m)
     {
-        if (((this.dofd == false)
+        if (((this.isAdding == false)
                     && ((this.LogEnabled == false) && (m.KeyCode == Keys.Delete))))
         {
-            this.dowk();
+            this.BeginEditing();
             this.dofo = true;
             return;
         }
@@ -1027,11 +1027,11 @@ public partial class InventoryForm3 : BaseForm
 
     private void OnNoteKeyPress(object e, System.Windows.Forms.KeyPressEventArgs m)
     {
-        if (((this.dofd == false)
+        if (((this.isAdding == false)
                     && ((this.LogEnabled == false)
                     && ((m.KeyChar != '\r') && (m.KeyChar != 27)))))
         {
-            this.dowk();
+            this.BeginEditing();
             this.dofo = true;
         }
 
@@ -1059,10 +1059,10 @@ public partial class InventoryForm3 : BaseForm
 
     private void OnComboLeave(object e, System.EventArgs m)
     {
-        if (((this.dofd == false)
+        if (((this.isAdding == false)
                     && ((this.LogEnabled == false) && this.comboEdited)))
         {
-            this.dowk();
+            this.BeginEditing();
             this.dofo = true;
         }
 
@@ -1095,10 +1095,10 @@ public partial class InventoryForm3 : BaseForm
             this.ProcessTabKey(true);
         }
         else if ((((m.KeyCode == Keys.Down) | (m.KeyCode == Keys.Up))
-                    && ((this.dofd == false)
+                    && ((this.isAdding == false)
                     && (this.LogEnabled == false))))
         {
-            this.dowk();
+            this.BeginEditing();
             this.dofo = true;
         }
 
@@ -1125,34 +1125,34 @@ public partial class InventoryForm3 : BaseForm
 
     private void OnCheckLeave(object e, System.EventArgs m)
     {
-        if (((this.dofd == false)
+        if (((this.isAdding == false)
                     && ((this.LogEnabled == false) && this.dofr)))
         {
-            this.dowk();
+            this.BeginEditing();
         }
         if (this.dofr)
         {
             this.dofo = true;
-            this.dozd();
+            this.ShowTotals();
         }
     }
 
     private void OnCloseCheckLeave(object e, System.EventArgs m)
     {
-        if (((this.dofd == false)
+        if (((this.isAdding == false)
                     && ((this.LogEnabled == false) && this.dofr)))
         {
-            this.dowk();
+            this.BeginEditing();
         }
         this.dofo = true;
         if (this.dofr)
         {
             if (((this.checkBoxClose.Checked & MainForm.IsLoggedIn)))
             {
-                this.dofa.ShowWarning(MenuCommands.WarningKind.ManageClosing);
+                this.amountFormatter.ShowWarning(MenuCommands.WarningKind.ManageClosing);
             }
 
-            this.dozd();
+            this.ShowTotals();
         }
     }
 
@@ -1163,7 +1163,7 @@ public partial class InventoryForm3 : BaseForm
 
     private void OnCheckExit(object e, System.EventArgs m)
     {
-        ((System.Windows.Forms.CheckBox)(e)).BackColor = this.doet;
+        ((System.Windows.Forms.CheckBox)(e)).BackColor = this.checkBoxLeaveColor;
     }
 
     private string FindDisplayName(string e)
@@ -1184,14 +1184,14 @@ public partial class InventoryForm3 : BaseForm
 
     private void LoadNotes(string e)
     {
-        this.doru.DataSource = null;
+        this.notesGrid.DataSource = null;
 
         try
         {
 
             if ((this.notesView.Count > 0))
             {
-                this.dokn.faux.Clear();
+                this.inventoryData.faux.Clear();
             }
         }
         catch
@@ -1202,26 +1202,26 @@ public partial class InventoryForm3 : BaseForm
         try
         {
 
-            this.dokn.faux.Load(this.selectNotesCommand.ExecuteReader());
+            this.inventoryData.faux.Load(this.selectNotesCommand.ExecuteReader());
         }
         catch
         {
         }
 
-        this.doru.DataSource = this.notesView;
+        this.notesGrid.DataSource = this.notesView;
 
-        this.dokn.faux.AcceptChanges();
+        this.inventoryData.faux.AcceptChanges();
     }
 
     private void LoadLinks(string e)
     {
-        this.dopx.DataSource = null;
+        this.linksGrid.DataSource = null;
         try
         {
 
             if ((this.linkView.Count > 0))
             {
-                this.dokn.fawp.Clear();
+                this.inventoryData.fawp.Clear();
             }
         }
         catch
@@ -1232,25 +1232,25 @@ public partial class InventoryForm3 : BaseForm
         try
         {
 
-            this.dokn.fawp.Load(this.dodd.ExecuteReader());
+            this.inventoryData.fawp.Load(this.dodd.ExecuteReader());
         }
         catch
         {
         }
 
-        this.dopx.DataSource = this.linkView;
-        this.dokn.fawp.AcceptChanges();
+        this.linksGrid.DataSource = this.linkView;
+        this.inventoryData.fawp.AcceptChanges();
     }
 
     private void LoadContacts(string e, string exist)
     {
-        this.dooj.DataSource = null;
+        this.contactsGrid.DataSource = null;
         try
         {
 
-            if ((this.dolg.Count > 0))
+            if ((this.contactView.Count > 0))
             {
-                this.dokn.fawn.Clear();
+                this.inventoryData.fawn.Clear();
             }
         }
         catch
@@ -1266,14 +1266,14 @@ public partial class InventoryForm3 : BaseForm
         try
         {
 
-            this.dokn.fawn.Load(this.selectContactsCommand.ExecuteReader());
+            this.inventoryData.fawn.Load(this.selectContactsCommand.ExecuteReader());
         }
         catch
         {
         }
 
-        this.dooj.DataSource = this.dolg;
-        this.dokn.fawn.AcceptChanges();
+        this.contactsGrid.DataSource = this.contactView;
+        this.inventoryData.fawn.AcceptChanges();
     }
 
     private void LoadWarnings()
