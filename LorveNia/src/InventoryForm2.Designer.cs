@@ -9,63 +9,63 @@ using DevExpress.XtraGrid.Views.Grid;
 
 /// <summary>
 /// InventoryForm2's constructor and designer code, which no file holds: the entries grid (over
-/// dhjd, the data set's favs table), the line and movement views dhxk writes, its commands (their
+/// entriesView, the data set's favs table), the line and movement views SaveEntry writes, its commands (their
 /// SQL is in no file), the search field and the radio button its steps read, the error step of the
-/// save (dhtu), the grid and position steps of the reload (dhuq, dhrk) and the delayed show that
+/// save (HandleWriteError), the grid and position steps of the reload (SetGridEnabled, MoveToEntry) and the delayed show that
 /// PostedUpdate runs (as the other screens do after a move: the grid is shown 200 ms later, once the
 /// move has settled).
 /// </summary>
 public partial class InventoryForm2 : BaseForm
 {
     private System.ComponentModel.IContainer components;
-    private LorveNia.dsInventory dhjg;
+    private LorveNia.dsInventory inventoryData;
     private GridControl gridControl1;
     private GridView gridView1;
     private Panel panel1;
     private DevExpress.XtraEditors.ButtonEdit buttonEdit1;
     private RadioButton radioButton1;
     private RadioButton radioButton2;
-    /// <summary>The entries (dhjg.favs).</summary>
-    private DataView dhjd;
-    /// <summary>The movement rows and the lines that dhxk writes.</summary>
-    private DataView dhpk, dhpl;
-    /// <summary>The values dhxm adds one line each for.</summary>
-    private ArrayList dhpv = new ArrayList();
-    /// <summary>The line dhxm is filling.</summary>
-    private DataRowView dhgc;
+    /// <summary>The entries (inventoryData.favs).</summary>
+    private DataView entriesView;
+    /// <summary>The movement rows and the lines that SaveEntry writes.</summary>
+    private DataView movementsView, linesView;
+    /// <summary>The values AddValueLines adds one line each for.</summary>
+    private ArrayList lineValues = new ArrayList();
+    /// <summary>The line AddValueLines is filling.</summary>
+    private DataRowView currentLine;
     /// <summary>Writes a line, a movement row, and reads the entries.</summary>
-    private OdbcCommand dhdp = new OdbcCommand(), dhdd = new OdbcCommand(), dhdh = new OdbcCommand();
-    /// <summary>True while the save has met no error; dhtu clears it.</summary>
-    private bool dhgt = true;
+    private OdbcCommand insertLineCommand = new OdbcCommand(), insertMovementCommand = new OdbcCommand(), selectEntriesCommand = new OdbcCommand();
+    /// <summary>True while the save has met no error; HandleWriteError clears it.</summary>
+    private bool writeEnabled = true;
     /// <summary>Which of MainForm's two entries opened the screen (MainForm.LastViewKind, 1 or 2).</summary>
-    private int dhhj;
-    /// <summary>Set by dhul: the form was maximized when the last delayed show started.</summary>
+    private int viewKind;
+    /// <summary>Set by ShowGridLater: the form was maximized when the last delayed show started.</summary>
     private bool showPending;
 
     public InventoryForm2()
     {
         InitializeComponent();
         // The view kind is copied once at construction, as MainForm sets it just before.
-        dhhj = MainForm.LastViewKind;
-        dhdp.Connection = MainForm.ConnectionPrimary;
-        dhdd.Connection = MainForm.ConnectionPrimary;
-        dhdh.Connection = MainForm.ConnectionPrimary;
+        viewKind = MainForm.LastViewKind;
+        insertLineCommand.Connection = MainForm.ConnectionPrimary;
+        insertMovementCommand.Connection = MainForm.ConnectionPrimary;
+        selectEntriesCommand.Connection = MainForm.ConnectionPrimary;
         this.BackColor = MainForm.ControlDarkColor;
     }
 
     private void InitializeComponent()
     {
         this.components = new System.ComponentModel.Container();
-        this.dhjg = new LorveNia.dsInventory();
+        this.inventoryData = new LorveNia.dsInventory();
         this.gridControl1 = new GridControl();
         this.gridView1 = new GridView();
         this.panel1 = new Panel();
         this.buttonEdit1 = new DevExpress.XtraEditors.ButtonEdit();
         this.radioButton1 = new RadioButton();
         this.radioButton2 = new RadioButton();
-        this.dhjd = new DataView(this.dhjg.favs);
-        this.dhpk = new DataView(new DataTable());
-        this.dhpl = new DataView(new DataTable());
+        this.entriesView = new DataView(this.inventoryData.favs);
+        this.movementsView = new DataView(new DataTable());
+        this.linesView = new DataView(new DataTable());
         this.panel1.SuspendLayout();
         this.SuspendLayout();
         // 
@@ -96,7 +96,7 @@ public partial class InventoryForm2 : BaseForm
         // 
         this.gridView1.GridControl = this.gridControl1;
         this.gridView1.Name = "gridView1";
-        this.gridControl1.DataSource = this.dhjd;
+        this.gridControl1.DataSource = this.entriesView;
         this.gridControl1.Dock = DockStyle.Fill;
         this.gridControl1.MainView = this.gridView1;
         this.gridControl1.Name = "gridControl1";
@@ -123,12 +123,12 @@ public partial class InventoryForm2 : BaseForm
     }
 
     /// <summary>
-    /// A row of the save failed: the save stops writing (dhgt), the shared transaction is rolled
+    /// A row of the save failed: the save stops writing (writeEnabled), the shared transaction is rolled
     /// back and the error is shown, as the other screens' save steps do.
     /// </summary>
-    private void dhtu(string message)
+    private void HandleWriteError(string message)
     {
-        dhgt = false;
+        writeEnabled = false;
         // The rollback may already have happened for an earlier row, and a second Rollback throws.
         try
         {
@@ -141,19 +141,19 @@ public partial class InventoryForm2 : BaseForm
     }
 
     /// <summary>Turns the entries grid on or off.</summary>
-    private void dhuq(bool enabled)
+    private void SetGridEnabled(bool enabled)
     {
         gridControl1.Enabled = enabled;
     }
 
     /// <summary>Moves to the entry whose code (its first column) is the given text; an unknown code leaves the position.</summary>
-    private void dhrk(string code)
+    private void MoveToEntry(string code)
     {
-        for (int i = 0; i < dhjd.Count; i++)
+        for (int i = 0; i < entriesView.Count; i++)
         {
-            if (dhjd[i][0].ToString().Trim() == code.Trim())
+            if (entriesView[i][0].ToString().Trim() == code.Trim())
             {
-                this.BindingContext[dhjd].Position = i;
+                this.BindingContext[entriesView].Position = i;
                 return;
             }
         }
@@ -187,7 +187,7 @@ public partial class InventoryForm2 : BaseForm
     }
 
     /// <summary>Runs off the UI thread: waits for the move to settle, then shows the grid.</summary>
-    private void dhul(bool flag)
+    private void ShowGridLater(bool flag)
     {
         Thread.Sleep(200);
         this.showPending = flag;
