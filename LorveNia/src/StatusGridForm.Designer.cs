@@ -8,8 +8,8 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 
 /// <summary>
-/// StatusGridForm's constructor and designer code, which no file holds: the master grid (dnmx over
-/// dnjh, its status column dnna), the second grid that scrolls with it (dnnk over dnpv, the check
+/// StatusGridForm's constructor and designer code, which no file holds: the master grid (statusGridView over
+/// statusView, its status column statusColumn), the second grid that scrolls with it (checksGridView over checkRecordsView, the check
 /// records), the lists, commands and pickers LoadCheckRecords uses (their SQL and column names are in
 /// no file), and the delayed show that RefreshState runs (as the other screens do after a move: the
 /// grids are shown 200 ms later, once the move has settled).
@@ -18,37 +18,37 @@ public partial class StatusGridForm : BaseForm
 {
     private System.ComponentModel.IContainer components;
     private GridControl gridControl1;
-    private GridView dnmx;
-    private GridColumn dnna;
+    private GridView statusGridView;
+    private GridColumn statusColumn;
     private GridControl gridControl2;
-    private GridView dnnk;
+    private GridView checksGridView;
     private SplitContainer splitContainer1;
     private Panel panel1;
     private ComboBox comboBox2;
     private ComboBox comboBox11;
-    private DateTimePicker dnlu;
+    private DateTimePicker checkDatePicker;
     /// <summary>The status rows the master grid shows.</summary>
-    private DataView dnjh;
+    private DataView statusView;
     /// <summary>The employees; the current one's records are loaded.</summary>
-    private DataView dnli;
-    private DataRowView dnji;
+    private DataView employeesView;
+    private DataRowView currentEmployee;
     /// <summary>The departments, found by the employee's department.</summary>
-    private DataView dnmd;
+    private DataView departmentsView;
     /// <summary>The check records the second grid shows.</summary>
-    private DataView dnpv;
-    private OdbcCommand dnjb = new OdbcCommand();
-    private OdbcCommand dnjc = new OdbcCommand();
-    private AmountFormatter dnjj = new AmountFormatter();
+    private DataView checkRecordsView;
+    private OdbcCommand checkRecordsCommand = new OdbcCommand();
+    private OdbcCommand fallbackRecordsCommand = new OdbcCommand();
+    private AmountFormatter amountFormatter = new AmountFormatter();
     /// <summary>The amount written on each check record (and in words).</summary>
-    private double dnjv;
+    private double checkAmount;
     /// <summary>Set by ReloadStatus: the form was maximized when the last delayed show started.</summary>
     private bool showPending;
 
     public StatusGridForm()
     {
         InitializeComponent();
-        dnjb.Connection = MainForm.ConnectionPrimary;
-        dnjc.Connection = MainForm.ConnectionPrimary;
+        checkRecordsCommand.Connection = MainForm.ConnectionPrimary;
+        fallbackRecordsCommand.Connection = MainForm.ConnectionPrimary;
         this.BackColor = MainForm.ControlDarkColor;
     }
 
@@ -56,50 +56,50 @@ public partial class StatusGridForm : BaseForm
     {
         this.components = new System.ComponentModel.Container();
         this.gridControl1 = new GridControl();
-        this.dnmx = new GridView();
-        this.dnna = new GridColumn();
+        this.statusGridView = new GridView();
+        this.statusColumn = new GridColumn();
         this.gridControl2 = new GridControl();
-        this.dnnk = new GridView();
+        this.checksGridView = new GridView();
         this.splitContainer1 = new SplitContainer();
         this.panel1 = new Panel();
         this.comboBox2 = new ComboBox();
         this.comboBox11 = new ComboBox();
-        this.dnlu = new DateTimePicker();
-        this.dnjh = new DataView();
-        this.dnli = new DataView();
-        this.dnmd = new DataView();
-        this.dnpv = new DataView(new DataTable());
+        this.checkDatePicker = new DateTimePicker();
+        this.statusView = new DataView();
+        this.employeesView = new DataView();
+        this.departmentsView = new DataView();
+        this.checkRecordsView = new DataView(new DataTable());
         this.splitContainer1.Panel1.SuspendLayout();
         this.splitContainer1.Panel2.SuspendLayout();
         this.splitContainer1.SuspendLayout();
         this.panel1.SuspendLayout();
         this.SuspendLayout();
         // 
-        // dnmx: the master grid's view, its status cell coloured for the focused row
+        // statusGridView: the master grid's view, its status cell coloured for the focused row
         // 
-        this.dnna.Name = "dnna";
-        this.dnna.Visible = true;
-        this.dnna.VisibleIndex = 0;
-        this.dnmx.Columns.AddRange(new GridColumn[] { this.dnna });
-        this.dnmx.GridControl = this.gridControl1;
-        this.dnmx.Name = "dnmx";
-        this.dnmx.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.OnStatusGridCustomDrawCell);
-        this.dnmx.TopRowChanged += new EventHandler(this.OnMasterTopRowChanged);
-        this.gridControl1.DataSource = this.dnjh;
+        this.statusColumn.Name = "dnna";
+        this.statusColumn.Visible = true;
+        this.statusColumn.VisibleIndex = 0;
+        this.statusGridView.Columns.AddRange(new GridColumn[] { this.statusColumn });
+        this.statusGridView.GridControl = this.gridControl1;
+        this.statusGridView.Name = "dnmx";
+        this.statusGridView.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.OnStatusGridCustomDrawCell);
+        this.statusGridView.TopRowChanged += new EventHandler(this.OnMasterTopRowChanged);
+        this.gridControl1.DataSource = this.statusView;
         this.gridControl1.Dock = DockStyle.Fill;
-        this.gridControl1.MainView = this.dnmx;
+        this.gridControl1.MainView = this.statusGridView;
         this.gridControl1.Name = "gridControl1";
-        this.gridControl1.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.dnmx });
+        this.gridControl1.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.statusGridView });
         // 
-        // dnnk: the second grid, kept in step with the master's top row
+        // checksGridView: the second grid, kept in step with the master's top row
         // 
-        this.dnnk.GridControl = this.gridControl2;
-        this.dnnk.Name = "dnnk";
-        this.gridControl2.DataSource = this.dnpv;
+        this.checksGridView.GridControl = this.gridControl2;
+        this.checksGridView.Name = "dnnk";
+        this.gridControl2.DataSource = this.checkRecordsView;
         this.gridControl2.Dock = DockStyle.Fill;
-        this.gridControl2.MainView = this.dnnk;
+        this.gridControl2.MainView = this.checksGridView;
         this.gridControl2.Name = "gridControl2";
-        this.gridControl2.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.dnnk });
+        this.gridControl2.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.checksGridView });
         // 
         // the header: the two combos whose text the records take, and the date picker
         // 
@@ -111,15 +111,15 @@ public partial class StatusGridForm : BaseForm
         this.comboBox11.Name = "comboBox11";
         this.comboBox11.Size = new System.Drawing.Size(160, 24);
         this.comboBox11.TabIndex = 1;
-        this.dnlu.Format = DateTimePickerFormat.Short;
-        this.dnlu.Location = new System.Drawing.Point(344, 8);
-        this.dnlu.Name = "dnlu";
-        this.dnlu.Size = new System.Drawing.Size(120, 24);
-        this.dnlu.TabIndex = 2;
-        this.dnlu.ValueChanged += new EventHandler(this.OnDatePickerChanged);
+        this.checkDatePicker.Format = DateTimePickerFormat.Short;
+        this.checkDatePicker.Location = new System.Drawing.Point(344, 8);
+        this.checkDatePicker.Name = "dnlu";
+        this.checkDatePicker.Size = new System.Drawing.Size(120, 24);
+        this.checkDatePicker.TabIndex = 2;
+        this.checkDatePicker.ValueChanged += new EventHandler(this.OnDatePickerChanged);
         this.panel1.Controls.Add(this.comboBox2);
         this.panel1.Controls.Add(this.comboBox11);
-        this.panel1.Controls.Add(this.dnlu);
+        this.panel1.Controls.Add(this.checkDatePicker);
         this.panel1.Dock = DockStyle.Top;
         this.panel1.Height = 40;
         this.panel1.Name = "panel1";

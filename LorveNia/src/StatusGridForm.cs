@@ -22,7 +22,7 @@ public partial class StatusGridForm : BaseForm
         try
         {
             // Any failure reading the current row leaves y empty, so no colour is applied.
-            y = dnjh[this.BindingContext[dnjh].Position][StringTable.Lookup(101182)].ToString().Trim();
+            y = statusView[this.BindingContext[statusView].Position][StringTable.Lookup(101182)].ToString().Trim();
         }
         catch
         {
@@ -30,7 +30,7 @@ public partial class StatusGridForm : BaseForm
 
         // Only the focused row's status cell is coloured; the value tested comes from the bound
         // current position, not from the row being drawn.
-        if (m.RowHandle == x.FocusedRowHandle && m.Column.Name == dnna.Name)
+        if (m.RowHandle == x.FocusedRowHandle && m.Column.Name == statusColumn.Name)
         {
             if (y == StringTable.Lookup(707131))
             {
@@ -53,15 +53,15 @@ public partial class StatusGridForm : BaseForm
     private void OnMasterTopRowChanged(object e, EventArgs m)
     {
         // Keeps the second grid scrolled in step with the master grid.
-        dnnk.TopRowIndex = dnmx.TopRowIndex;
+        checksGridView.TopRowIndex = statusGridView.TopRowIndex;
     }
     void LoadCheckRecords()
     {
-        dnji = (DataRowView)this.BindingContext[dnli].Current;
+        currentEmployee = (DataRowView)this.BindingContext[employeesView].Current;
 
         try
         {
-            dnpv.Table.Clear();
+            checkRecordsView.Table.Clear();
         }
         catch
         {
@@ -71,7 +71,7 @@ public partial class StatusGridForm : BaseForm
 
         try
         {
-            e = (DateTime)dnji[StringTable.Lookup(26174)];
+            e = (DateTime)currentEmployee[StringTable.Lookup(26174)];
         }
         catch
         {
@@ -82,15 +82,15 @@ public partial class StatusGridForm : BaseForm
             MainForm.ConnectionPrimary.Open();
         }
 
-        dnjb.Parameters[StringTable.Lookup(31788)].Value = dnji[StringTable.Lookup(31788)];
-        dnjb.Parameters[StringTable.Lookup(29356)].Value = e;
+        checkRecordsCommand.Parameters[StringTable.Lookup(31788)].Value = currentEmployee[StringTable.Lookup(31788)];
+        checkRecordsCommand.Parameters[StringTable.Lookup(29356)].Value = e;
         // The upper bound is the next midnight, so the query covers the whole selected day from e
         // up to e plus one day; if the day value could not be read, today is used.
-        dnjb.Parameters[StringTable.Lookup(29396)].Value = e.AddDays(1);
+        checkRecordsCommand.Parameters[StringTable.Lookup(29396)].Value = e.AddDays(1);
 
         try
         {
-            dnpv.Table.Load(dnjb.ExecuteReader());
+            checkRecordsView.Table.Load(checkRecordsCommand.ExecuteReader());
         }
         catch
         {
@@ -98,15 +98,15 @@ public partial class StatusGridForm : BaseForm
 
         // The second command runs only when the first query returned no rows, with the same
         // employee and the same one-day window.
-        if (dnpv.Count == 0)
+        if (checkRecordsView.Count == 0)
         {
-            dnjc.Parameters[StringTable.Lookup(31788)].Value = dnji[StringTable.Lookup(31788)];
-            dnjc.Parameters[StringTable.Lookup(29356)].Value = e;
-            dnjc.Parameters[StringTable.Lookup(29396)].Value = e.AddDays(1);
+            fallbackRecordsCommand.Parameters[StringTable.Lookup(31788)].Value = currentEmployee[StringTable.Lookup(31788)];
+            fallbackRecordsCommand.Parameters[StringTable.Lookup(29356)].Value = e;
+            fallbackRecordsCommand.Parameters[StringTable.Lookup(29396)].Value = e.AddDays(1);
 
             try
             {
-                dnpv.Table.Load(dnjc.ExecuteReader());
+                checkRecordsView.Table.Load(fallbackRecordsCommand.ExecuteReader());
             }
             catch
             {
@@ -118,33 +118,33 @@ public partial class StatusGridForm : BaseForm
 
         // Find returns -1 when no matching row exists; the department columns are then left unset
         // for every record.
-        int m = dnmd.Find(dnji[StringTable.Lookup(29260)]);
+        int m = departmentsView.Find(currentEmployee[StringTable.Lookup(29260)]);
 
-        for (int y = 0; y < dnpv.Count; y++)
+        for (int y = 0; y < checkRecordsView.Count; y++)
         {
-            dnpv[y][StringTable.Lookup(29459)] = comboBox2.Text;
-            dnpv[y][StringTable.Lookup(29439)] = comboBox11.Text;
-            dnpv[y][StringTable.Lookup(29249)] = dnji[StringTable.Lookup(29249)];
-            dnpv[y][StringTable.Lookup(29509)] = dnjv;
+            checkRecordsView[y][StringTable.Lookup(29459)] = comboBox2.Text;
+            checkRecordsView[y][StringTable.Lookup(29439)] = comboBox11.Text;
+            checkRecordsView[y][StringTable.Lookup(29249)] = currentEmployee[StringTable.Lookup(29249)];
+            checkRecordsView[y][StringTable.Lookup(29509)] = checkAmount;
 
             if (m != -1)
             {
-                dnpv[y][StringTable.Lookup(29522)] = dnmd[m][StringTable.Lookup(100029)];
-                dnpv[y][StringTable.Lookup(29532)] = dnmd[m][StringTable.Lookup(99975)];
+                checkRecordsView[y][StringTable.Lookup(29522)] = departmentsView[m][StringTable.Lookup(100029)];
+                checkRecordsView[y][StringTable.Lookup(29532)] = departmentsView[m][StringTable.Lookup(99975)];
                 // Three fields are joined with the same separator string into one column.
-                dnpv[y][StringTable.Lookup(29606)] = dnmd[m][StringTable.Lookup(99985)] + StringTable.Lookup(675823) + dnmd[m][StringTable.Lookup(100048)] + StringTable.Lookup(675823) + dnmd[m][StringTable.Lookup(100057)];
-                dnpv[y][StringTable.Lookup(29622)] = dnmd[m][StringTable.Lookup(99991)];
-                dnpv[y][StringTable.Lookup(29616)] = dnmd[m][StringTable.Lookup(29616)];
+                checkRecordsView[y][StringTable.Lookup(29606)] = departmentsView[m][StringTable.Lookup(99985)] + StringTable.Lookup(675823) + departmentsView[m][StringTable.Lookup(100048)] + StringTable.Lookup(675823) + departmentsView[m][StringTable.Lookup(100057)];
+                checkRecordsView[y][StringTable.Lookup(29622)] = departmentsView[m][StringTable.Lookup(99991)];
+                checkRecordsView[y][StringTable.Lookup(29616)] = departmentsView[m][StringTable.Lookup(29616)];
             }
 
-            dnpv[y][StringTable.Lookup(29419)] = MainForm.LookupSecondaryString(dnpv[y][StringTable.Lookup(29369)].ToString());
+            checkRecordsView[y][StringTable.Lookup(29419)] = MainForm.LookupSecondaryString(checkRecordsView[y][StringTable.Lookup(29369)].ToString());
 
-            dnpv[y][StringTable.Lookup(29575)] = dnjj.NumberInWords(dnjv.ToString());
+            checkRecordsView[y][StringTable.Lookup(29575)] = amountFormatter.NumberInWords(checkAmount.ToString());
 
-            dnpv[y][StringTable.Lookup(29514)] = dnlu.Value.Date;
+            checkRecordsView[y][StringTable.Lookup(29514)] = checkDatePicker.Value.Date;
 
             // EndEdit commits each row's changes before moving on to the next one.
-            dnpv[y].EndEdit();
+            checkRecordsView[y].EndEdit();
         }
     }
     private void OnDatePickerChanged(object e, EventArgs m)
