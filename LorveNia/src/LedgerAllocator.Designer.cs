@@ -8,8 +8,8 @@ using DevExpress.XtraGrid.Views.Grid;
 
 /// <summary>
 /// LedgerAllocator's constructor and designer code, which no file holds: the records grid (over
-/// dicc), the cash entries (difx) and accounts (dibv) AllocateEntries reads, its two posting
-/// commands and the postings it calls (dijd, dijc; their SQL is in no file), and the delayed show
+/// recordsView), the cash entries (cashEntriesView) and accounts (accountsView) AllocateEntries reads, its two posting
+/// commands and the postings it calls (PostTwoAmounts, PostAmount; their SQL is in no file), and the delayed show
 /// that PostingAction runs (as the other screens do after a move: the grid is shown 200 ms later,
 /// once the move has settled).
 /// </summary>
@@ -19,23 +19,23 @@ public partial class LedgerAllocator : BaseForm
     private GridControl gridControl1;
     private GridView gridView1;
     /// <summary>The records; the current one's cash entries are posted.</summary>
-    private DataView dicc;
+    private DataView recordsView;
     /// <summary>The cash entries, filtered to the current record.</summary>
-    private DataView difx;
+    private DataView cashEntriesView;
     /// <summary>The accounts, found by account code.</summary>
-    private DataView dibv;
+    private DataView accountsView;
     /// <summary>Posts an entry of one amount.</summary>
-    private OdbcCommand dhyo = new OdbcCommand();
+    private OdbcCommand postAmountCommand = new OdbcCommand();
     /// <summary>Posts an entry of two amounts (the amount and its secondary amount).</summary>
-    private OdbcCommand dhyq = new OdbcCommand();
-    /// <summary>Set by dikc: the form was maximized when the last delayed show started.</summary>
+    private OdbcCommand postTwoAmountsCommand = new OdbcCommand();
+    /// <summary>Set by ShowGridLater: the form was maximized when the last delayed show started.</summary>
     private bool showPending;
 
     public LedgerAllocator()
     {
         InitializeComponent();
-        dhyo.Connection = MainForm.ConnectionPrimary;
-        dhyq.Connection = MainForm.ConnectionPrimary;
+        postAmountCommand.Connection = MainForm.ConnectionPrimary;
+        postTwoAmountsCommand.Connection = MainForm.ConnectionPrimary;
         this.BackColor = MainForm.ControlDarkColor;
     }
 
@@ -44,16 +44,16 @@ public partial class LedgerAllocator : BaseForm
         this.components = new System.ComponentModel.Container();
         this.gridControl1 = new GridControl();
         this.gridView1 = new GridView();
-        this.dicc = new DataView();
-        this.difx = new DataView();
-        this.dibv = new DataView();
+        this.recordsView = new DataView();
+        this.cashEntriesView = new DataView();
+        this.accountsView = new DataView();
         this.SuspendLayout();
         // 
         // gridControl1
         // 
         this.gridView1.GridControl = this.gridControl1;
         this.gridView1.Name = "gridView1";
-        this.gridControl1.DataSource = this.dicc;
+        this.gridControl1.DataSource = this.recordsView;
         this.gridControl1.Dock = DockStyle.Fill;
         this.gridControl1.MainView = this.gridView1;
         this.gridControl1.Name = "gridControl1";
@@ -79,26 +79,26 @@ public partial class LedgerAllocator : BaseForm
 
     /// <summary>
     /// Posts one entry of two amounts for the account under the record's two references, inside the
-    /// transaction AllocateEntries gave dhyq; a failure goes back to the caller, which rolls back.
+    /// transaction AllocateEntries gave postTwoAmountsCommand; a failure goes back to the caller, which rolls back.
     /// </summary>
-    private void dijd(double amount, double secondaryAmount, string accountCode, string reference1, string reference2)
+    private void PostTwoAmounts(double amount, double secondaryAmount, string accountCode, string reference1, string reference2)
     {
-        dhyq.Parameters[StringTable.Lookup(24908)].Value = amount;
-        dhyq.Parameters[StringTable.Lookup(100266)].Value = secondaryAmount;
-        dhyq.Parameters[StringTable.Lookup(24433)].Value = accountCode;
-        dhyq.Parameters[StringTable.Lookup(356240)].Value = reference1;
-        dhyq.Parameters[StringTable.Lookup(356231)].Value = reference2;
-        dhyq.ExecuteNonQuery();
+        postTwoAmountsCommand.Parameters[StringTable.Lookup(24908)].Value = amount;
+        postTwoAmountsCommand.Parameters[StringTable.Lookup(100266)].Value = secondaryAmount;
+        postTwoAmountsCommand.Parameters[StringTable.Lookup(24433)].Value = accountCode;
+        postTwoAmountsCommand.Parameters[StringTable.Lookup(356240)].Value = reference1;
+        postTwoAmountsCommand.Parameters[StringTable.Lookup(356231)].Value = reference2;
+        postTwoAmountsCommand.ExecuteNonQuery();
     }
 
-    /// <summary>Posts one entry of a single amount, as dijd does with dhyo.</summary>
-    private void dijc(double amount, string accountCode, string reference1, string reference2)
+    /// <summary>Posts one entry of a single amount, as PostTwoAmounts does with postAmountCommand.</summary>
+    private void PostAmount(double amount, string accountCode, string reference1, string reference2)
     {
-        dhyo.Parameters[StringTable.Lookup(24908)].Value = amount;
-        dhyo.Parameters[StringTable.Lookup(24433)].Value = accountCode;
-        dhyo.Parameters[StringTable.Lookup(356240)].Value = reference1;
-        dhyo.Parameters[StringTable.Lookup(356231)].Value = reference2;
-        dhyo.ExecuteNonQuery();
+        postAmountCommand.Parameters[StringTable.Lookup(24908)].Value = amount;
+        postAmountCommand.Parameters[StringTable.Lookup(24433)].Value = accountCode;
+        postAmountCommand.Parameters[StringTable.Lookup(356240)].Value = reference1;
+        postAmountCommand.Parameters[StringTable.Lookup(356231)].Value = reference2;
+        postAmountCommand.ExecuteNonQuery();
     }
 
     protected override void WndProc(ref Message m)
@@ -129,7 +129,7 @@ public partial class LedgerAllocator : BaseForm
     }
 
     /// <summary>Runs off the UI thread: waits for the move to settle, then shows the grid.</summary>
-    private void dikc(bool value)
+    private void ShowGridLater(bool value)
     {
         Thread.Sleep(200);
         this.showPending = value;
