@@ -8,27 +8,27 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors.Repository;
 
 /// <summary>
-/// GridEditForm's constructor and designer code, which no file holds: its line grid (dqmk over the
-/// rows of dqje, whose amount column gridColumn104 is edited), the flags HandleAmountEdited reads,
-/// the totals step it calls (dqqj) and the delayed show that DeferredRefreshState runs (as the other
+/// GridEditForm's constructor and designer code, which no file holds: its line grid (linesGridView over the
+/// rows of linesView, whose amount column gridColumn104 is edited), the flags HandleAmountEdited reads,
+/// the totals step it calls (UpdateTotals) and the delayed show that DeferredRefreshState runs (as the other
 /// screens do after a move: the grid is shown 200 ms later, once the move has settled).
 /// </summary>
 public partial class GridEditForm : BaseForm
 {
     private System.ComponentModel.IContainer components;
     private GridControl gridControl1;
-    private GridView dqmk;
+    private GridView linesGridView;
     private GridColumn gridColumn104;
     private GridColumn gridColumnPrice;
     private GridColumn gridColumnPrice1;
     private RepositoryItemTextEdit repositoryItemTextEdit1;
     /// <summary>The lines: each row's amount times its price gives its price1.</summary>
-    private DataView dqje;
+    private DataView linesView;
     /// <summary>True while an amount is being edited (its editor has the focus).</summary>
-    private bool dqjj;
+    private bool amountEditing;
     /// <summary>Set by a key typed in the amount editor; HandleAmountEdited clears it.</summary>
-    private bool dqoo;
-    /// <summary>Set by dqrc: the form was maximized when the last delayed show started.</summary>
+    private bool amountTyped;
+    /// <summary>Set by ShowGridLater: the form was maximized when the last delayed show started.</summary>
     private bool showPending;
 
     public GridEditForm()
@@ -44,7 +44,7 @@ public partial class GridEditForm : BaseForm
     {
         this.components = new System.ComponentModel.Container();
         this.gridControl1 = new GridControl();
-        this.dqmk = new GridView();
+        this.linesGridView = new GridView();
         this.gridColumn104 = new GridColumn();
         this.gridColumnPrice = new GridColumn();
         this.gridColumnPrice1 = new GridColumn();
@@ -53,7 +53,7 @@ public partial class GridEditForm : BaseForm
         lines.Columns.Add("amount", typeof(double));
         lines.Columns.Add("price", typeof(double));
         lines.Columns.Add("price1", typeof(double));
-        this.dqje = new DataView(lines);
+        this.linesView = new DataView(lines);
         this.SuspendLayout();
         // 
         // repositoryItemTextEdit1: the amount editor
@@ -87,21 +87,21 @@ public partial class GridEditForm : BaseForm
             column.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
         }
         // 
-        // dqmk
+        // linesGridView
         // 
-        this.dqmk.Columns.AddRange(new GridColumn[] { this.gridColumn104, this.gridColumnPrice, this.gridColumnPrice1 });
-        this.dqmk.GridControl = this.gridControl1;
-        this.dqmk.Name = "dqmk";
-        this.dqmk.OptionsView.ShowFooter = true;
+        this.linesGridView.Columns.AddRange(new GridColumn[] { this.gridColumn104, this.gridColumnPrice, this.gridColumnPrice1 });
+        this.linesGridView.GridControl = this.gridControl1;
+        this.linesGridView.Name = "dqmk";
+        this.linesGridView.OptionsView.ShowFooter = true;
         // 
         // gridControl1
         // 
-        this.gridControl1.DataSource = this.dqje;
+        this.gridControl1.DataSource = this.linesView;
         this.gridControl1.Dock = DockStyle.Fill;
-        this.gridControl1.MainView = this.dqmk;
+        this.gridControl1.MainView = this.linesGridView;
         this.gridControl1.Name = "gridControl1";
         this.gridControl1.RepositoryItems.AddRange(new RepositoryItem[] { this.repositoryItemTextEdit1 });
-        this.gridControl1.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.dqmk });
+        this.gridControl1.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.linesGridView });
         // 
         // GridEditForm
         // 
@@ -123,25 +123,25 @@ public partial class GridEditForm : BaseForm
 
     private void OnAmountEditorEnter(object sender, EventArgs e)
     {
-        dqjj = true;
+        amountEditing = true;
     }
 
     private void OnAmountEditorLeave(object sender, EventArgs e)
     {
-        dqjj = false;
+        amountEditing = false;
     }
 
     private void OnAmountEditorKeyPress(object sender, KeyPressEventArgs e)
     {
         // HandleAmountEdited acts only while this flag is set and clears it afterwards, so each
         // edit is processed once.
-        dqoo = true;
+        amountTyped = true;
     }
 
     /// <summary>Sums the lines' price1 again into the footer after a line changed.</summary>
-    private void dqqj()
+    private void UpdateTotals()
     {
-        dqmk.UpdateTotalSummary();
+        linesGridView.UpdateTotalSummary();
     }
 
     protected override void WndProc(ref Message m)
@@ -172,7 +172,7 @@ public partial class GridEditForm : BaseForm
     }
 
     /// <summary>Runs off the UI thread: waits for the move to settle, then shows the grid.</summary>
-    private void dqrc(bool forceReload)
+    private void ShowGridLater(bool forceReload)
     {
         Thread.Sleep(200);
         this.showPending = forceReload;

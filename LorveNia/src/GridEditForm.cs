@@ -8,7 +8,7 @@ using DevExpress.XtraGrid.Columns;
 public partial class GridEditForm : BaseForm
 {
     /// <summary>
-    /// Runs only while both dqjj and dqoo are true; dqoo is cleared at the end, so each edit is
+    /// Runs only while both amountEditing and amountTyped are true; amountTyped is cleared at the end, so each edit is
     /// handled once until something sets it again.
     /// </summary>
     private void HandleAmountEdited(object e, EventArgs m)
@@ -17,12 +17,12 @@ public partial class GridEditForm : BaseForm
         double price = 0;
         double amount = 0;
         int cell2 = 0;
-        if (dqjj && dqoo == true)
+        if (amountEditing && amountTyped == true)
         {
             string cell1 = "";
             try
             {
-                cell1 = dqmk.EditingValue.ToString();
+                cell1 = linesGridView.EditingValue.ToString();
             }
             catch
             {
@@ -31,9 +31,9 @@ public partial class GridEditForm : BaseForm
             // gridColumn104.
             if (string.IsNullOrEmpty(cell1))
             {
-                cell1 = dqmk.GetFocusedRowCellDisplayText(gridColumn104).ToString();
+                cell1 = linesGridView.GetFocusedRowCellDisplayText(gridColumn104).ToString();
             }
-            cell2 = this.BindingContext[dqje].Position;
+            cell2 = this.BindingContext[linesView].Position;
             try
             {
                 // TryParse does not throw, so isNum stays true and unparsable text leaves amount
@@ -46,7 +46,7 @@ public partial class GridEditForm : BaseForm
             }
             try
             {
-                price = (double)dqje[cell2].Row["price"];
+                price = (double)linesView[cell2].Row["price"];
 
             }
             catch
@@ -55,13 +55,13 @@ public partial class GridEditForm : BaseForm
 
             if (isNum == true && amount != 0 && cell2 != -1)
             {
-                dqje[cell2].Row["amount"] = amount;
+                linesView[cell2].Row["amount"] = amount;
                 if (price != 0)
                 {
                     // Example: price 2.5 times amount 3 gives 7.5, then rounded to
                     // MainForm.DecimalPlaces with MainForm.RoundingMode before being stored as
                     // double.
-                    dqje[cell2].Row["price1"] = Convert.ToDouble(Math.Round(Convert.ToDecimal(price * amount), MainForm.DecimalPlaces, MainForm.RoundingMode));
+                    linesView[cell2].Row["price1"] = Convert.ToDouble(Math.Round(Convert.ToDecimal(price * amount), MainForm.DecimalPlaces, MainForm.RoundingMode));
                 }
 
             }
@@ -69,10 +69,10 @@ public partial class GridEditForm : BaseForm
             // here and EndEdit is skipped.
             if (cell2 != -1)
             {
-                dqje[cell2].EndEdit();
+                linesView[cell2].EndEdit();
             }
-            dqqj();
-            dqoo = false;
+            UpdateTotals();
+            amountTyped = false;
         }
     }
 
@@ -87,7 +87,7 @@ public partial class GridEditForm : BaseForm
 
         internal void Execute()
         {
-            Owner.dqrc(ForceReload);
+            Owner.ShowGridLater(ForceReload);
         }
     }
 }
