@@ -175,7 +175,7 @@ public class SelectionDialog : PlainDialog
     }
 }
 
-/// <summary>The detail of one document that RecordGridForm opens on a double-click: dirf gives its code.</summary>
+/// <summary>The detail of one document that RecordGridForm opens on a double-click: SetDocument gives its code.</summary>
 public class DetailDialog : PlainDialog
 {
     private readonly TextBox code;
@@ -187,7 +187,7 @@ public class DetailDialog : PlainDialog
         CancelButtonItem.Visible = false;
     }
 
-    public void dirf(string documentCode, int mode)
+    public void SetDocument(string documentCode, int mode)
     {
         code.Text = documentCode;
         Mode = mode;

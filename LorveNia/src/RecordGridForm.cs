@@ -11,14 +11,14 @@ public partial class RecordGridForm : BaseForm
     private void OnGridDoubleClick(object sender, EventArgs e)
     {
         // Position is -1 when the bound list has no current row, so indexing is skipped then.
-        int position = BindingContext[dxze].Position;
-        if (position != -1 && dyab.FocusedColumn.FieldName == StringTable.Lookup(356437))
+        int position = BindingContext[recordsView].Position;
+        if (position != -1 && recordsGridView.FocusedColumn.FieldName == StringTable.Lookup(356437))
         {
-            if (dxze[position][StringTable.Lookup(101182)].ToString() == StringTable.Lookup(817744) || dxze[position][StringTable.Lookup(101182)].ToString() == StringTable.Lookup(721462))
+            if (recordsView[position][StringTable.Lookup(101182)].ToString() == StringTable.Lookup(817744) || recordsView[position][StringTable.Lookup(101182)].ToString() == StringTable.Lookup(721462))
             {
                 using (var dialog = new DetailDialog())
                 {
-                    dialog.dirf(dxze[position][StringTable.Lookup(24433)].ToString(), 0);
+                    dialog.SetDocument(recordsView[position][StringTable.Lookup(24433)].ToString(), 0);
                     dialog.ShowDialog(this);
                 }
             }
@@ -27,12 +27,12 @@ public partial class RecordGridForm : BaseForm
 
     protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
     {
-        if (keyData == Keys.Escape && dxyp.SelectedIndex == 0)
+        if (keyData == Keys.Escape && tabControl.SelectedIndex == 0)
         {
-            // dyfv stays true only while comboBox1.Select() runs, then is cleared.
-            dyfv = true;
+            // isSelectingCombo stays true only while comboBox1.Select() runs, then is cleared.
+            isSelectingCombo = true;
             comboBox1.Select();
-            dyfv = false;
+            isSelectingCombo = false;
         }
         // Escape is still passed to the base handler, so it is not consumed here.
         return base.ProcessCmdKey(ref msg, keyData);
@@ -49,12 +49,12 @@ public partial class RecordGridForm : BaseForm
             dyfz.Dispose();
             dyga.Dispose();
             dygb.Dispose();
-            dxuw.Dispose();
-            dxuy.Dispose();
-            // Of the disposed fields, only dyfe is null-checked here.
-            if (dyfe != null)
+            amountFormatter.Dispose();
+            odbcConnection.Dispose();
+            // Of the disposed fields, only components is null-checked here.
+            if (components != null)
             {
-                dyfe.Dispose();
+                components.Dispose();
             }
         }
         base.Dispose(disposing);
