@@ -148,7 +148,7 @@ public partial class BalanceReportForm : BaseForm
                 break;
             case 1:
                 IsRefreshing = true;
-                GridModel.eifk.Caption = ReadColumn008.Caption;
+                GridModel.nameColumn.Caption = ReadColumn008.Caption;
                 PivotGrid.DataSource = null;
 
                 this.PivotFieldC.FieldName = StringTable.Lookup(26936);
@@ -189,7 +189,7 @@ public partial class BalanceReportForm : BaseForm
                 break;
             case 2:
                 IsRefreshing = false;
-                GridModel.eifk.Caption = ReadColumn030.Caption;
+                GridModel.nameColumn.Caption = ReadColumn030.Caption;
                 PivotGrid.DataSource = null;
                 this.PivotFieldC.FieldName = StringTable.Lookup(27639);
                 this.PivotFieldC.Caption = StringTable.Lookup(1031862);
@@ -412,7 +412,7 @@ public partial class BalanceReportForm : BaseForm
                 break;
             case 1:
                 IsRefreshing = true;
-                GridModel.eifk.Caption = ReadColumn008.Caption;
+                GridModel.nameColumn.Caption = ReadColumn008.Caption;
                 PivotGrid.DataSource = null;
                 
                 this.PivotFieldC.FieldName = StringTable.Lookup(26936);
@@ -451,7 +451,7 @@ public partial class BalanceReportForm : BaseForm
                 break;
             case 2:
                 IsRefreshing = false;
-                GridModel.eifk.Caption = ReadColumn030.Caption;
+                GridModel.nameColumn.Caption = ReadColumn030.Caption;
                 PivotGrid.DataSource = null;
                 this.PivotFieldC.FieldName = StringTable.Lookup(27639);
                 this.PivotFieldC.Caption = StringTable.Lookup(1031862);

@@ -456,11 +456,11 @@ public partial class BalanceReportForm : BaseForm{
 		this.GroupGridView.GroupSummary[0].DisplayFormat = this.MainColumn002.SummaryItem.DisplayFormat;
 		this.ReportsGridView.GroupSummary[0].DisplayFormat = this.MainColumn002.SummaryItem.DisplayFormat;
 		this.ReportsGridView.GroupSummary[1].DisplayFormat = this.MainColumn002.SummaryItem.DisplayFormat;
-		// GridModel.eifl gets the same formats but builds its summary text separately instead of
+		// GridModel.amountColumn gets the same formats but builds its summary text separately instead of
 		// copying it. A change to the summary format above has to be made here as well to stay in
 		// step.
-		this.GridModel.eifl.DisplayFormat.FormatString = MainForm.ekjh;
-		this.GridModel.eifl.SummaryItem.DisplayFormat = StringTable.Lookup(802060) + MainForm.ekjh + StringTable.Lookup(802064);
+		this.GridModel.amountColumn.DisplayFormat.FormatString = MainForm.ekjh;
+		this.GridModel.amountColumn.SummaryItem.DisplayFormat = StringTable.Lookup(802060) + MainForm.ekjh + StringTable.Lookup(802064);
 	}
 
 	#endregion

@@ -8,26 +8,26 @@ using LorveNia;
 
 /// <summary>
 /// The drill-down list that BalanceReportForm shows in a Popup under a pivot cell: a grid (eifj)
-/// whose view shows the rows behind the cell, with a name column (eifk) and an amount column (eifl)
+/// whose view shows the rows behind the cell, with a name column (nameColumn) and an amount column (amountColumn)
 /// that the screen captions and formats.
 /// </summary>
 public class ReportGridModel : UserControl
 {
     public GridControl eifj = new GridControl();
-    public GridView eifv = new GridView();
-    public GridColumn eifk = new GridColumn(), eifl = new GridColumn();
+    public GridView gridView = new GridView();
+    public GridColumn nameColumn = new GridColumn(), amountColumn = new GridColumn();
 
     public ReportGridModel()
     {
         eifj.Dock = DockStyle.Fill;
-        eifj.MainView = eifv;
-        eifj.ViewCollection.AddRange(new BaseView[] { eifv });
-        eifv.GridControl = eifj;
-        eifv.Columns.AddRange(new GridColumn[] { eifk, eifl });
-        eifk.Visible = eifl.Visible = true;
-        eifv.OptionsBehavior.Editable = false;
-        eifv.OptionsView.ShowGroupPanel = false;
-        eifv.OptionsView.ShowFooter = true;
+        eifj.MainView = gridView;
+        eifj.ViewCollection.AddRange(new BaseView[] { gridView });
+        gridView.GridControl = eifj;
+        gridView.Columns.AddRange(new GridColumn[] { nameColumn, amountColumn });
+        nameColumn.Visible = amountColumn.Visible = true;
+        gridView.OptionsBehavior.Editable = false;
+        gridView.OptionsView.ShowGroupPanel = false;
+        gridView.OptionsView.ShowFooter = true;
         BorderStyle = BorderStyle.FixedSingle;
         Size = new Size(500, 250);
         MinimumSize = Size;
