@@ -16,24 +16,24 @@ public partial class LocalizedForm : System.Windows.Forms.Form
 
     }
     /// <summary>
-    /// Releases efqn only on an explicit dispose, not from the finalizer, then always lets the base
+    /// Releases components only on an explicit dispose, not from the finalizer, then always lets the base
     /// form clean up.
     /// </summary>
     protected override void Dispose(bool disposing)
     {
-        if (disposing && (efqn != null))
+        if (disposing && (components != null))
         {
-            efqn.Dispose();
+            components.Dispose();
         }
         base.Dispose(disposing);
     }
 
-    private System.ComponentModel.IContainer efqn = null;
+    private System.ComponentModel.IContainer components = null;
     internal DevExpress.XtraSpreadsheet.SpreadsheetControl egcz;
 
     private void InitializeComponent()
     {
-        this.efqn = new System.ComponentModel.Container();
+        this.components = new System.ComponentModel.Container();
         this.egcz = new DevExpress.XtraSpreadsheet.SpreadsheetControl();
         this.SuspendLayout();
         this.egcz.Dock = System.Windows.Forms.DockStyle.Fill;
