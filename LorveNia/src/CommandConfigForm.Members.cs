@@ -35,8 +35,8 @@ public partial class CommandConfigForm : System.Windows.Forms.Form
     private Panel pnFile1, pnDefault1, pnPeriod1, pnProduct1, pnPurchase1, pnSales1, pnARAP1, pnBank1, pnOthers1;
     /// <summary>The check boxes of the flags, in the order of their commands' parameters.</summary>
     private CheckBox[] firstFlags = new CheckBox[FirstFlagCount], secondFlags = new CheckBox[SecondFlagCount];
-    private Color ejst;
-    private MenuCommands.ViewMode ejss;
+    private Color savedBackColor;
+    private MenuCommands.ViewMode defaultViewMode;
     /// <summary>Set once the load has filled the lists.</summary>
     private bool isInitialized;
     /// <summary>True while ReloadData refills the views.</summary>
@@ -168,7 +168,7 @@ public partial class CommandConfigForm : System.Windows.Forms.Form
     }
 
     /// <summary>The toolbar mode of this screen, set through MainForm as the other screens do.</summary>
-    private void ekbv(MenuCommands.ViewMode mode)
+    private void SetViewMode(MenuCommands.ViewMode mode)
     {
         formatter.SetToolbarState(this, mode, "");
     }
@@ -179,7 +179,7 @@ public partial class CommandConfigForm : System.Windows.Forms.Form
         if (changing)
         {
             changing = false;
-            BackColor = ejst;
+            BackColor = savedBackColor;
         }
         else
         {

@@ -68,9 +68,9 @@ public partial class CommandConfigForm : System.Windows.Forms.Form {
         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
 
 
-		ejst = this.BackColor;
-        ejss = MenuCommands.ViewMode.Calendar;
-        ekbv(ejss);
+		savedBackColor = this.BackColor;
+        defaultViewMode = MenuCommands.ViewMode.Calendar;
+        SetViewMode(defaultViewMode);
         // Index 0 is valid only because both lists were filled above; on an empty list this would
         // throw.
         comboBox2.SelectedIndex = 0;
@@ -85,13 +85,13 @@ public partial class CommandConfigForm : System.Windows.Forms.Form {
 
     /// <summary>
     /// While loading or once data is loaded, the view mode shows as Null; otherwise it falls back
-    /// to the stored ejss.
+    /// to the stored defaultViewMode.
     /// </summary>
     private void RefreshViewMode(object e, System.EventArgs m) {
         if (isLoading || dataLoaded) {
-            ekbv(MenuCommands.ViewMode.Null);
+            SetViewMode(MenuCommands.ViewMode.Null);
             return;
         }
-        ekbv(ejss);
+        SetViewMode(defaultViewMode);
     }
 }
