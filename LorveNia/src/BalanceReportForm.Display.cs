@@ -741,7 +741,7 @@ public partial class BalanceReportForm : BaseForm
     void ShowDrillDownData()
     {
         PivotDrillDownDataSource drillDown = PivotGrid.Cells.GetFocusedCellInfo().CreateDrillDownDataSource();
-        GridModel.eifj.DataSource = null;
+        GridModel.gridControl.DataSource = null;
 
         ReportsView.AllowNew = true;
 
@@ -781,7 +781,7 @@ public partial class BalanceReportForm : BaseForm
         }
 
         ReportsView.AllowNew = false;
-        GridModel.eifj.DataSource = ReportsView;
+        GridModel.gridControl.DataSource = ReportsView;
     }
     void ReloadReport()
     {

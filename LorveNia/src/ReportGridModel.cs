@@ -7,22 +7,22 @@ using DevExpress.XtraGrid.Views.Grid;
 using LorveNia;
 
 /// <summary>
-/// The drill-down list that BalanceReportForm shows in a Popup under a pivot cell: a grid (eifj)
+/// The drill-down list that BalanceReportForm shows in a Popup under a pivot cell: a grid (gridControl)
 /// whose view shows the rows behind the cell, with a name column (nameColumn) and an amount column (amountColumn)
 /// that the screen captions and formats.
 /// </summary>
 public class ReportGridModel : UserControl
 {
-    public GridControl eifj = new GridControl();
+    public GridControl gridControl = new GridControl();
     public GridView gridView = new GridView();
     public GridColumn nameColumn = new GridColumn(), amountColumn = new GridColumn();
 
     public ReportGridModel()
     {
-        eifj.Dock = DockStyle.Fill;
-        eifj.MainView = gridView;
-        eifj.ViewCollection.AddRange(new BaseView[] { gridView });
-        gridView.GridControl = eifj;
+        gridControl.Dock = DockStyle.Fill;
+        gridControl.MainView = gridView;
+        gridControl.ViewCollection.AddRange(new BaseView[] { gridView });
+        gridView.GridControl = gridControl;
         gridView.Columns.AddRange(new GridColumn[] { nameColumn, amountColumn });
         nameColumn.Visible = amountColumn.Visible = true;
         gridView.OptionsBehavior.Editable = false;
@@ -31,7 +31,7 @@ public class ReportGridModel : UserControl
         BorderStyle = BorderStyle.FixedSingle;
         Size = new Size(500, 250);
         MinimumSize = Size;
-        Controls.Add(eifj);
+        Controls.Add(gridControl);
     }
 
     protected override void WndProc(ref Message m)
