@@ -29,16 +29,16 @@ public partial class LocalizedForm : System.Windows.Forms.Form
     }
 
     private System.ComponentModel.IContainer components = null;
-    internal DevExpress.XtraSpreadsheet.SpreadsheetControl egcz;
+    internal DevExpress.XtraSpreadsheet.SpreadsheetControl spreadsheet;
 
     private void InitializeComponent()
     {
         this.components = new System.ComponentModel.Container();
-        this.egcz = new DevExpress.XtraSpreadsheet.SpreadsheetControl();
+        this.spreadsheet = new DevExpress.XtraSpreadsheet.SpreadsheetControl();
         this.SuspendLayout();
-        this.egcz.Dock = System.Windows.Forms.DockStyle.Fill;
-        this.egcz.Name = "egcz";
-        this.Controls.Add(this.egcz);
+        this.spreadsheet.Dock = System.Windows.Forms.DockStyle.Fill;
+        this.spreadsheet.Name = "egcz";
+        this.Controls.Add(this.spreadsheet);
         this.Name = "LocalizedForm";
         this.ResumeLayout(false);
     }

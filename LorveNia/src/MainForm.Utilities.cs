@@ -126,7 +126,7 @@ public partial class MainForm : Form
     Cursor.Current = Cursors.Default;
     using (LocalizedForm viewer = new LocalizedForm())
     {
-      viewer.egcz.LoadDocument((Stream) stream, DocumentFormat.Xls);
+      viewer.spreadsheet.LoadDocument((Stream) stream, DocumentFormat.Xls);
       int num = (int) viewer.ShowDialog((IWin32Window) owner);
     }
   }
@@ -142,7 +142,7 @@ public partial class MainForm : Form
     Cursor.Current = Cursors.Default;
     using (LocalizedForm viewer = new LocalizedForm())
     {
-      viewer.egcz.LoadDocument((Stream) stream, DocumentFormat.Xls);
+      viewer.spreadsheet.LoadDocument((Stream) stream, DocumentFormat.Xls);
       int num = (int) viewer.ShowDialog((IWin32Window) owner);
     }
   }
