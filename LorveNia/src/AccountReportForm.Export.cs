@@ -28,7 +28,7 @@ public partial class AccountReportForm : BaseForm
             }
             catch (Exception excepErro)
             {
-                MessageBox.Show(excepErro.Message, MainForm.ekel, MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
+                MessageBox.Show(excepErro.Message, MainForm.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
                                 MessageBoxDefaultButton.Button1);
             }
 
@@ -215,7 +215,7 @@ public partial class AccountReportForm : BaseForm
 
             Cursor.Current = Cursors.Default;
 
-            MessageBox.Show(StringTable.Lookup(722398), MainForm.ekel, MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
+            MessageBox.Show(StringTable.Lookup(722398), MainForm.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
                             MessageBoxDefaultButton.Button1);
         }
     }
@@ -310,7 +310,7 @@ public partial class AccountReportForm : BaseForm
 
             Cursor.Current = Cursors.Default;
 
-            MessageBox.Show(StringTable.Lookup(722398), MainForm.ekel, MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
+            MessageBox.Show(StringTable.Lookup(722398), MainForm.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
                             MessageBoxDefaultButton.Button1);
         }
     }
@@ -407,7 +407,7 @@ public partial class AccountReportForm : BaseForm
 
             Cursor.Current = Cursors.Default;
 
-            MessageBox.Show(StringTable.Lookup(722398), MainForm.ekel, MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
+            MessageBox.Show(StringTable.Lookup(722398), MainForm.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
                             MessageBoxDefaultButton.Button1);
         }
     }

@@ -265,8 +265,8 @@ public partial class AccountsForm : BaseForm {
         // comparisons should use these numbers as the starting layout, not the designer defaults.
         initialWidth = Width;
         initialHeight = Height;
-        gridColumn27.DisplayFormat.FormatString = MainForm.ekjh;
-        helpProvider1.HelpNamespace = MainForm.ekjm;
+        gridColumn27.DisplayFormat.FormatString = MainForm.DateTimeDisplayFormat;
+        helpProvider1.HelpNamespace = MainForm.HelpNamespaceFile;
         
         // Each BindingContext lookup returns the currency manager for that exact data source. A
         // handler attached here fires only when a control bound through the same view moves its

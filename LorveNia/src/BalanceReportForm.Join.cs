@@ -131,7 +131,7 @@ public partial class BalanceReportForm : BaseForm
 	{
 		ReportState.SaveFormSize(this, OriginalWidth, OriginalHeight);
 		MainForm.clickHandlingEnabled = true;
-		MainForm.ekkw = MenuCommands.ViewMode.None;
+		MainForm.MenuViewMode = MenuCommands.ViewMode.None;
 		// Two assignments with no net change, so the parent sees its BackColorChanged twice.
 		System.Drawing.Color parentColor = this.ParentForm.BackColor;
 		this.ParentForm.BackColor = System.Drawing.Color.AliceBlue;

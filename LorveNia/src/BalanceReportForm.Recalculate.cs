@@ -538,7 +538,7 @@ public partial class BalanceReportForm : BaseForm
             {
                 if (comboBox1.SelectedValue.ToString() == StringTable.Lookup(792121))
                 {
-                    if (MessageBox.Show(StringTable.Lookup(1073312), MainForm.ekel, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+                    if (MessageBox.Show(StringTable.Lookup(1073312), MainForm.MessageBoxTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                     {
                         updateCommand.Parameters[StringTable.Lookup(356437)].Value = workingView[l][StringTable.Lookup(29676)];
                         updateCommand.Parameters[StringTable.Lookup(355625)].Value = workingView[l][StringTable.Lookup(552790)];
@@ -584,7 +584,7 @@ public partial class BalanceReportForm : BaseForm
                 }
                 else
                 {
-                    if (MessageBox.Show(StringTable.Lookup(1073286), MainForm.ekel, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+                    if (MessageBox.Show(StringTable.Lookup(1073286), MainForm.MessageBoxTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                     {
                         DateTime dt = ToDatePicker.Value.Date.AddDays(1);
 

@@ -351,7 +351,7 @@ public partial class BalanceReportForm : BaseForm{
 		// the helper over it.
 		this.drillDownHelper = new Popup(this.GridModel);
 		this.drillDownHelper.Resizable = true;
-		this.ContextHelp.HelpNamespace = MainForm.ekjm;
+		this.ContextHelp.HelpNamespace = MainForm.HelpNamespaceFile;
 
 		((DevExpress.XtraPivotGrid.Data.PivotGridOptionsChartDataSourceBase)(this.PivotGrid.OptionsChartDataSource)).ProvideDataByColumns = this.ProvideByColumnsCheck.Checked;
 		// Only the cells selected in the pivot grid feed the chart. The settings around this line
@@ -399,39 +399,39 @@ public partial class BalanceReportForm : BaseForm{
 		// Only one value member is given. Range bar, Gantt, stock and candlestick views need more
 		// than one value per point, which is why they are kept out of the type list.
 		ChartControl.SeriesTemplate.ValueDataMembers.AddRange(new string[] {StringTable.Lookup(802055)});
-		// These columns share the MainForm.ekjh display format. Only the columns that also get the
+		// These columns share the MainForm.DateTimeDisplayFormat display format. Only the columns that also get the
 		// summary format below show it in their totals.
-		this.MainColumn002.DisplayFormat.FormatString = MainForm.ekjh;
-		this.MainColumn006.DisplayFormat.FormatString = MainForm.ekjh;
-		this.MainColumn017.DisplayFormat.FormatString = MainForm.ekjh;
-		this.MainColumn013.DisplayFormat.FormatString = MainForm.ekjh;
-		this.MainColumn012.DisplayFormat.FormatString = MainForm.ekjh;
-		this.ReadColumn003.DisplayFormat.FormatString = MainForm.ekjh;
-		this.ReadColumn010.DisplayFormat.FormatString = MainForm.ekjh;
-		this.ReadColumn011.DisplayFormat.FormatString = MainForm.ekjh;
-		this.ReadColumn025.DisplayFormat.FormatString = MainForm.ekjh;
-		this.ReadColumn032.DisplayFormat.FormatString = MainForm.ekjh;
-		this.ReadColumn061.DisplayFormat.FormatString = MainForm.ekjh;
-		this.ReadColumn065.DisplayFormat.FormatString = MainForm.ekjh;
-		this.ReadColumn071.DisplayFormat.FormatString = MainForm.ekjh;
-		this.ReadColumn080.DisplayFormat.FormatString = MainForm.ekjh;
-		this.ReadColumn084.DisplayFormat.FormatString = MainForm.ekjh;
-		// These columns use MainForm.ekjj instead of ekjh. Moving a column between the two lists
+		this.MainColumn002.DisplayFormat.FormatString = MainForm.DateTimeDisplayFormat;
+		this.MainColumn006.DisplayFormat.FormatString = MainForm.DateTimeDisplayFormat;
+		this.MainColumn017.DisplayFormat.FormatString = MainForm.DateTimeDisplayFormat;
+		this.MainColumn013.DisplayFormat.FormatString = MainForm.DateTimeDisplayFormat;
+		this.MainColumn012.DisplayFormat.FormatString = MainForm.DateTimeDisplayFormat;
+		this.ReadColumn003.DisplayFormat.FormatString = MainForm.DateTimeDisplayFormat;
+		this.ReadColumn010.DisplayFormat.FormatString = MainForm.DateTimeDisplayFormat;
+		this.ReadColumn011.DisplayFormat.FormatString = MainForm.DateTimeDisplayFormat;
+		this.ReadColumn025.DisplayFormat.FormatString = MainForm.DateTimeDisplayFormat;
+		this.ReadColumn032.DisplayFormat.FormatString = MainForm.DateTimeDisplayFormat;
+		this.ReadColumn061.DisplayFormat.FormatString = MainForm.DateTimeDisplayFormat;
+		this.ReadColumn065.DisplayFormat.FormatString = MainForm.DateTimeDisplayFormat;
+		this.ReadColumn071.DisplayFormat.FormatString = MainForm.DateTimeDisplayFormat;
+		this.ReadColumn080.DisplayFormat.FormatString = MainForm.DateTimeDisplayFormat;
+		this.ReadColumn084.DisplayFormat.FormatString = MainForm.DateTimeDisplayFormat;
+		// These columns use MainForm.ekjj instead of DateTimeDisplayFormat. Moving a column between the two lists
 		// changes only its cell format, not its summary text.
 		this.ReadColumn062.DisplayFormat.FormatString = MainForm.ekjj;
 		this.ReadColumn063.DisplayFormat.FormatString = MainForm.ekjj;
 		this.ReadColumn081.DisplayFormat.FormatString = MainForm.ekjj;
-		this.ReportsColumn007.DisplayFormat.FormatString = MainForm.ekjh;
-		this.ReportsColumn008.DisplayFormat.FormatString = MainForm.ekjh;
-		this.ReportsColumn013.DisplayFormat.FormatString = MainForm.ekjh;
-		this.ReportsColumn014.DisplayFormat.FormatString = MainForm.ekjh;
+		this.ReportsColumn007.DisplayFormat.FormatString = MainForm.DateTimeDisplayFormat;
+		this.ReportsColumn008.DisplayFormat.FormatString = MainForm.DateTimeDisplayFormat;
+		this.ReportsColumn013.DisplayFormat.FormatString = MainForm.DateTimeDisplayFormat;
+		this.ReportsColumn014.DisplayFormat.FormatString = MainForm.DateTimeDisplayFormat;
 		this.ReportsColumn009.DisplayFormat.FormatString = MainForm.ekjj;
 		this.ReportsColumn015.DisplayFormat.FormatString = MainForm.ekjj;
 
-		// This string wraps MainForm.ekjh between two looked-up pieces. Most total and
+		// This string wraps MainForm.DateTimeDisplayFormat between two looked-up pieces. Most total and
 		// group-summary formats below copy it. A string is copied by value, so this line must run
 		// before the copies; a later change here would not reach them.
-		this.MainColumn002.SummaryItem.DisplayFormat = StringTable.Lookup(802060) + MainForm.ekjh + StringTable.Lookup(802064);
+		this.MainColumn002.SummaryItem.DisplayFormat = StringTable.Lookup(802060) + MainForm.DateTimeDisplayFormat + StringTable.Lookup(802064);
 		this.MainColumn006.SummaryItem.DisplayFormat = this.MainColumn002.SummaryItem.DisplayFormat;
 		// GroupSummary indexes follow the order of the summary items defined on each view.
 		// Reordering or removing summaries in the designer shifts what these indexes hit, and an
@@ -459,8 +459,8 @@ public partial class BalanceReportForm : BaseForm{
 		// GridModel.amountColumn gets the same formats but builds its summary text separately instead of
 		// copying it. A change to the summary format above has to be made here as well to stay in
 		// step.
-		this.GridModel.amountColumn.DisplayFormat.FormatString = MainForm.ekjh;
-		this.GridModel.amountColumn.SummaryItem.DisplayFormat = StringTable.Lookup(802060) + MainForm.ekjh + StringTable.Lookup(802064);
+		this.GridModel.amountColumn.DisplayFormat.FormatString = MainForm.DateTimeDisplayFormat;
+		this.GridModel.amountColumn.SummaryItem.DisplayFormat = StringTable.Lookup(802060) + MainForm.DateTimeDisplayFormat + StringTable.Lookup(802064);
 	}
 
 	#endregion

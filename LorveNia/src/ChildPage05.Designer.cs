@@ -164,7 +164,7 @@ public partial class ChildPage05 : BaseForm {
     private void HandleFormClosing(object sender, System.ComponentModel.CancelEventArgs e) {
         dataHelper.SaveFormSize(this, originalWidth, originalHeight);
 
-        MainForm.clickHandlingEnabled = true; MainForm.ekkx = MenuCommands.ExitMode.App_ActiveReportSubKind125_NoteResaid; MainForm.ekkw = MenuCommands.ViewMode.App_TypeAppearance0_DarkBlue; FlashParentBackground();
+        MainForm.clickHandlingEnabled = true; MainForm.MenuExitMode = MenuCommands.ExitMode.App_ActiveReportSubKind125_NoteResaid; MainForm.MenuViewMode = MenuCommands.ViewMode.App_TypeAppearance0_DarkBlue; FlashParentBackground();
         base.Dispose();
     }
 

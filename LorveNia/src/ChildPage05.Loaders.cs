@@ -538,7 +538,7 @@ public partial class ChildPage05 : BaseForm
         }
         catch (Exception ex)
         {
-            MessageBox.Show(ex.Message, MainForm.ekel, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+            MessageBox.Show(ex.Message, MainForm.MessageBoxTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
         }
         connection.Close();
         MainForm.ProgressBar.Value = 100;

@@ -222,7 +222,7 @@ public partial class ChildPage17 : BaseForm
 		LorveNia.FrmSplash.piProgress = 5;
 		splash.Refresh();
 		InitializeComponent();
-		helpProvider.HelpNamespace = MainForm.ekjm;
+		helpProvider.HelpNamespace = MainForm.HelpNamespaceFile;
 		toolTip = new System.Windows.Forms.ToolTip();
 		ApplyCaptions();
 		base.BackColor = MainForm.ControlDarkColor;
@@ -935,7 +935,7 @@ public partial class ChildPage17 : BaseForm
 	private void ChildPage17_Load(object sender, System.EventArgs e)
 	{
 		readCommand = commandFactory.GetCommand();
-		readCommand.Connection = MainForm.ekln;
+		readCommand.Connection = MainForm.ConnectionSecond;
 		MainForm.SetGridFonts(entryGridView);
 		MainForm.SetGridFonts(historyGridView);
 		// Clone copies the columns only, with no rows, so both tables start empty with the rule
@@ -944,9 +944,9 @@ public partial class ChildPage17 : BaseForm
 		historyCopy = entryView.Table.Clone();
 		LorveNia.FrmSplash.piProgress = 45;
 		splash.Refresh();
-		if (MainForm.ekln.State == System.Data.ConnectionState.Closed)
+		if (MainForm.ConnectionSecond.State == System.Data.ConnectionState.Closed)
 		{
-			MainForm.ekln.Open();
+			MainForm.ConnectionSecond.Open();
 		}
 		readCommand.CommandText = StringTable.Lookup(869542);
 		try
@@ -1008,7 +1008,7 @@ public partial class ChildPage17 : BaseForm
 		catch
 		{
 		}
-		MainForm.ekln.Close();
+		MainForm.ConnectionSecond.Close();
 		// Replaces the designer binding to entryView. The second tab lists every loaded rule,
 		// while the first tab shows only the selected item's rules.
 		historyGrid.DataSource = historyTable;
@@ -1472,8 +1472,8 @@ public partial class ChildPage17 : BaseForm
 		SaveOrRestoreLayout(save: true);
 		ConfirmPendingChanges();
 		MainForm.clickHandlingEnabled = true;
-		MainForm.ekkx = MenuCommands.ExitMode.Authorization;
-		MainForm.ekkw = MenuCommands.ViewMode.View;
+		MainForm.MenuExitMode = MenuCommands.ExitMode.Authorization;
+		MainForm.MenuViewMode = MenuCommands.ViewMode.View;
 		RefreshParentColor();
 		base.Dispose();
 		Close();
@@ -1621,7 +1621,7 @@ public partial class ChildPage17 : BaseForm
 		catch
 		{
 		}
-		MessageBox.Show(message, MainForm.ekel, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+		MessageBox.Show(message, MainForm.MessageBoxTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
 	}
 
 	private void ChildPage17_Shown(object sender, System.EventArgs e)

@@ -215,7 +215,7 @@ public partial class ChildPage18 : BaseForm
         
         InitializeComponent();
         
-        helpProvider.HelpNamespace = MainForm.ekjm;
+        helpProvider.HelpNamespace = MainForm.HelpNamespaceFile;
         toolTip = new System.Windows.Forms.ToolTip();
         ApplyLocalizedText();
         
@@ -225,7 +225,7 @@ public partial class ChildPage18 : BaseForm
         
         initialHeight = this.Height;
         
-        colComponentQuantity.DisplayFormat.FormatString = MainForm.ekjh;
+        colComponentQuantity.DisplayFormat.FormatString = MainForm.DateTimeDisplayFormat;
         
         colHistoryQuantity.DisplayFormat.FormatString = MainForm.ekjg;
         
@@ -2223,7 +2223,7 @@ public partial class ChildPage18 : BaseForm
                     // is left unchanged.
                     MainForm.Transaction.Rollback();
                     
-                    MessageBox.Show(ex.Message, MainForm.ekel, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                    MessageBox.Show(ex.Message, MainForm.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                 }
             }
         }
@@ -2444,7 +2444,7 @@ public partial class ChildPage18 : BaseForm
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message, MainForm.ekel, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                MessageBox.Show(ex.Message, MainForm.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
             }
         }
         
@@ -2473,7 +2473,7 @@ public partial class ChildPage18 : BaseForm
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message, MainForm.ekel, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                MessageBox.Show(ex.Message, MainForm.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
             }
         }
         
@@ -2501,7 +2501,7 @@ public partial class ChildPage18 : BaseForm
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message, MainForm.ekel, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                MessageBox.Show(ex.Message, MainForm.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
             }
         }
         
@@ -2713,7 +2713,7 @@ public partial class ChildPage18 : BaseForm
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message, MainForm.ekel, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                MessageBox.Show(ex.Message, MainForm.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
             }
         }
         
@@ -2743,7 +2743,7 @@ public partial class ChildPage18 : BaseForm
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message, MainForm.ekel, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                MessageBox.Show(ex.Message, MainForm.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
             }
         }
         
@@ -2773,7 +2773,7 @@ public partial class ChildPage18 : BaseForm
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message, MainForm.ekel, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                MessageBox.Show(ex.Message, MainForm.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
             }
         }
         
@@ -2974,9 +2974,9 @@ public partial class ChildPage18 : BaseForm
         
         MainForm.clickHandlingEnabled = true;
         
-        MainForm.ekkx = MenuCommands.ExitMode.StockConversion;
+        MainForm.MenuExitMode = MenuCommands.ExitMode.StockConversion;
         
-        MainForm.ekkw = MenuCommands.ViewMode.Browse;
+        MainForm.MenuViewMode = MenuCommands.ViewMode.Browse;
         
         RefreshParentBackColor();
         
@@ -3209,7 +3209,7 @@ public partial class ChildPage18 : BaseForm
                 
                 errorProvider.SetError(textBox4, message);
                 
-                MessageBox.Show(message, MainForm.ekel, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                MessageBox.Show(message, MainForm.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                 
                 textBox4.Focus();
                 
@@ -3682,7 +3682,7 @@ public partial class ChildPage18 : BaseForm
                     {
                     }
                     
-                    MessageBox.Show(MainForm.LookupString(StringTable.Lookup(886075)) + StringTable.Lookup(675818) + itemId, MainForm.ekel, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                    MessageBox.Show(MainForm.LookupString(StringTable.Lookup(886075)) + StringTable.Lookup(675818) + itemId, MainForm.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                 }
                 else
                 {
@@ -4006,7 +4006,7 @@ public partial class ChildPage18 : BaseForm
                     
                     MainForm.Transaction.Rollback();
                     
-                    MessageBox.Show(MainForm.LookupString(StringTable.Lookup(886075)) + StringTable.Lookup(675818) + itemId, MainForm.ekel, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                    MessageBox.Show(MainForm.LookupString(StringTable.Lookup(886075)) + StringTable.Lookup(675818) + itemId, MainForm.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                 }
                 else
                 {
@@ -4057,14 +4057,14 @@ public partial class ChildPage18 : BaseForm
                         
                         MainForm.Transaction.Rollback();
                         
-                        MessageBox.Show(MainForm.LookupString(StringTable.Lookup(886075)) + StringTable.Lookup(675818) + itemId, MainForm.ekel, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                        MessageBox.Show(MainForm.LookupString(StringTable.Lookup(886075)) + StringTable.Lookup(675818) + itemId, MainForm.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                     }
                 }
             }
         }
         catch (Exception ex)
         {
-            MessageBox.Show(ex.Message, MainForm.ekel, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+            MessageBox.Show(ex.Message, MainForm.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
         }
         
         // Always assigned, even after a failure. PostComponents, InsertLedgerEntry and
@@ -4602,7 +4602,7 @@ public partial class ChildPage18 : BaseForm
         {
         }
         
-        MessageBox.Show(message, MainForm.ekel, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+        MessageBox.Show(message, MainForm.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
     }
     
     private void OnTabClick(object sender, EventArgs e)

@@ -105,7 +105,7 @@ public class ChildPage30 : BaseForm
     // The size captured here is passed to amountFormatter on resize and on close.
     initialWidth = this.Width;
     initialHeight = this.Height; 
-    helpProvider.HelpNamespace = MainForm.ekjm;         
+    helpProvider.HelpNamespace = MainForm.HelpNamespaceFile;         
   }
   protected override void Dispose(bool disposing)
   { 
@@ -1109,13 +1109,13 @@ public class ChildPage30 : BaseForm
     MainForm.clickHandlingEnabled = true;
     if (viewKind == 1)
     {
-      MainForm.ekkx = MenuCommands.ExitMode.CustomerDelegation;
+      MainForm.MenuExitMode = MenuCommands.ExitMode.CustomerDelegation;
     }
     else
     {
-      MainForm.ekkx = MenuCommands.ExitMode.SupplierDelegation;
+      MainForm.MenuExitMode = MenuCommands.ExitMode.SupplierDelegation;
     }
-    MainForm.ekkw = MenuCommands.ViewMode.None;
+    MainForm.MenuViewMode = MenuCommands.ViewMode.None;
     RefreshParentForm();
     // The form is disposed from inside its own Closing event. Dispose above hides it and clears
     // Parent before releasing components.
@@ -1210,7 +1210,7 @@ public class ChildPage30 : BaseForm
     }
     catch (System.Exception ex)
     {
-      MessageBox.Show(ex.Message.ToString(), MainForm.ekel, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+      MessageBox.Show(ex.Message.ToString(), MainForm.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
     }
     MainForm.ConnectionPrimary.Close();
   }
@@ -1251,7 +1251,7 @@ public class ChildPage30 : BaseForm
       }
       catch (System.Exception ex)
       {
-        MessageBox.Show(ex.Message.ToString(), MainForm.ekel, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+        MessageBox.Show(ex.Message.ToString(), MainForm.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
       }
 
       try
@@ -1325,7 +1325,7 @@ public class ChildPage30 : BaseForm
         }
         catch (System.Exception ex)
         {
-          MessageBox.Show(ex.Message.ToString(), MainForm.ekel, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+          MessageBox.Show(ex.Message.ToString(), MainForm.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
         }
       }
     }
@@ -1413,7 +1413,7 @@ public class ChildPage30 : BaseForm
       }
       else
       {
-        MessageBox.Show(StringTable.Lookup(1467035), MainForm.ekel, MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1);
+        MessageBox.Show(StringTable.Lookup(1467035), MainForm.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1);
       }
       MainForm.ConnectionPrimary.Close();
     }
@@ -1431,7 +1431,7 @@ public class ChildPage30 : BaseForm
     catch
     {
     }
-    MessageBox.Show(message, MainForm.ekel, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+    MessageBox.Show(message, MainForm.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
   }
   private void HandleSizeChanged(object sender, EventArgs e)
   {
@@ -1543,7 +1543,7 @@ public class ChildPage30 : BaseForm
     // A click that is not on a data row gives a null row, and no prompt is shown.
     hitInfo = entriesGridView.CalcHitInfo((sender as Control).PointToClient(MousePosition));
     row = entriesGridView.GetDataRow(hitInfo.RowHandle);
-    if (row != null && MessageBox.Show(StringTable.Lookup(1467124), MainForm.ekel, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+    if (row != null && MessageBox.Show(StringTable.Lookup(1467124), MainForm.MessageBoxTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
     {
       // The cast expects a stored bool. The new value is written to the local row first and then
       // to the database.
@@ -1577,7 +1577,7 @@ public class ChildPage30 : BaseForm
     catch (System.Exception ex)
     {
       MainForm.ConnectionPrimary.Close();
-      MessageBox.Show(ex.Message.ToString(), MainForm.ekel, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+      MessageBox.Show(ex.Message.ToString(), MainForm.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
       LoadEntries();
       return;
     }
@@ -1625,7 +1625,7 @@ public class ChildPage30 : BaseForm
     System.Data.DataRow row = null;
     hitInfo = invoicesGridView.CalcHitInfo((sender as Control).PointToClient(MousePosition));
     row = invoicesGridView.GetDataRow(hitInfo.RowHandle);
-    if (row != null && MessageBox.Show(StringTable.Lookup(1467124), MainForm.ekel, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+    if (row != null && MessageBox.Show(StringTable.Lookup(1467124), MainForm.MessageBoxTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
     {
       string status = row[StringTable.Lookup(100299)].ToString();
       // The marker value is the one the red format rule on statusColumn matches. Any other stored
@@ -1659,7 +1659,7 @@ public class ChildPage30 : BaseForm
     catch (System.Exception ex)
     {
       MainForm.ConnectionPrimary.Close();
-      MessageBox.Show(ex.Message.ToString(), MainForm.ekel, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+      MessageBox.Show(ex.Message.ToString(), MainForm.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
       LoadInvoices();
       return;
     }

@@ -369,9 +369,9 @@ public partial class CodeEntryForm : BaseForm
         splash.Refresh();
         // The display formats are copied from MainForm after InitializeComponent so they override
         // whatever format the designer assigned to these columns. gridColumn11, 17, 106, 32 and 33
-        // share MainForm.ekjh, while gridColumn104 uses MainForm.ekjj.
-        this.gridColumn11.DisplayFormat.FormatString = MainForm.ekjh;
-        this.helpProvider.HelpNamespace = MainForm.ekjm;
+        // share MainForm.DateTimeDisplayFormat, while gridColumn104 uses MainForm.ekjj.
+        this.gridColumn11.DisplayFormat.FormatString = MainForm.DateTimeDisplayFormat;
+        this.helpProvider.HelpNamespace = MainForm.HelpNamespaceFile;
 
         // BindingContext hands back the same currency manager for the same data source on this
         // form. Subscribing here means OnDataView2PositionChanged and OnDataView3PositionChanged run whenever any control bound through this
@@ -379,12 +379,12 @@ public partial class CodeEntryForm : BaseForm
         BindingContext[dataView2].PositionChanged += new EventHandler(OnDataView2PositionChanged);
         BindingContext[dataView3].PositionChanged += new EventHandler(OnDataView3PositionChanged);
 
-        this.gridColumn17.DisplayFormat.FormatString = MainForm.ekjh;
+        this.gridColumn17.DisplayFormat.FormatString = MainForm.DateTimeDisplayFormat;
         this.gridColumn104.DisplayFormat.FormatString = MainForm.ekjj;
-        this.gridColumn106.DisplayFormat.FormatString = MainForm.ekjh;
+        this.gridColumn106.DisplayFormat.FormatString = MainForm.DateTimeDisplayFormat;
 
-        this.gridColumn32.DisplayFormat.FormatString = MainForm.ekjh;
-        this.gridColumn33.DisplayFormat.FormatString = MainForm.ekjh;
+        this.gridColumn32.DisplayFormat.FormatString = MainForm.DateTimeDisplayFormat;
+        this.gridColumn33.DisplayFormat.FormatString = MainForm.DateTimeDisplayFormat;
 
         // This subscription is the last step of the constructor, so OnCurrentViewPositionChanged
         // can only fire after all the setup above has finished.

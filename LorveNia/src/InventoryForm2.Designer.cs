@@ -137,7 +137,7 @@ public partial class InventoryForm2 : BaseForm
         catch
         {
         }
-        MessageBox.Show(message, MainForm.ekel, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+        MessageBox.Show(message, MainForm.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
     }
 
     /// <summary>Turns the entries grid on or off.</summary>

@@ -51,7 +51,7 @@ public partial class InventoryForm3 : BaseForm
 		catch
 		{
 		}
-		MessageBox.Show(message, MainForm.ekel, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+		MessageBox.Show(message, MainForm.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
 	}
 
 	/// <summary>The pending command of the current document, in the save's transaction.</summary>

@@ -16,7 +16,7 @@ public partial class InventoryForm3 : BaseForm
     /// <summary>
     /// Builds report rows in outputRows for the current header row, or for every header row when
     /// checkBox3 is checked. One header can span several rows, because its item lines fill numbered
-    /// column slots and a continuation row starts when the slot counter reaches MainForm.ekil. When
+    /// column slots and a continuation row starts when the slot counter reaches MainForm.SlotsPerRow. When
     /// rinp is true, each item's picture is fetched into its slot as well.
     /// </summary>
     private void FillOutputRows(bool rinp)
@@ -188,7 +188,7 @@ public partial class InventoryForm3 : BaseForm
                 {
                     // Column names are built from a base name plus the slot number. For example,
                     // slot 3 writes to the base name followed by "3", so the report table must
-                    // define columns for every slot up to ekil.
+                    // define columns for every slot up to SlotsPerRow.
                     ctf = StringTable.Lookup(24433) + tvcs.ToString();
                     dvsas = StringTable.Lookup(28831) + tvcs.ToString();
                     csanf = StringTable.Lookup(101158) + tvcs.ToString();
@@ -210,13 +210,13 @@ public partial class InventoryForm3 : BaseForm
                     {
                         if (MainForm.ShowLineNumbers)
                         {
-                            outputRows[nn][ksc] = dr.ToString(MainForm.ekjh);
+                            outputRows[nn][ksc] = dr.ToString(MainForm.DateTimeDisplayFormat);
                         }
                         else
                         {
                             // When line numbers are hidden, the unit text is appended to the
                             // quantity cell instead.
-                            outputRows[nn][ksc] = dr.ToString(MainForm.ekjh) + StringTable.Lookup(675823) + outputRows[nn][csanf].ToString().Trim();
+                            outputRows[nn][ksc] = dr.ToString(MainForm.DateTimeDisplayFormat) + StringTable.Lookup(675823) + outputRows[nn][csanf].ToString().Trim();
                         }
 
                         cnt += 1;
@@ -312,11 +312,11 @@ public partial class InventoryForm3 : BaseForm
                                 noteText = noteText + StringTable.Lookup(953536) + lrm2[StringTable.Lookup(25507)].ToString().Trim();
                             }
 
-                            // When the slot counter passes ekil, the current row is numbered and
+                            // When the slot counter passes SlotsPerRow, the current row is numbered and
                             // a continuation row is opened. The continuation row repeats the
                             // header fields, although a few of them (for example the one at the
                             // first row's line 117) are not copied again.
-                            if (tvcs > MainForm.ekil)
+                            if (tvcs > MainForm.SlotsPerRow)
                             {
                                 outputRows[nn].EndEdit();
                                 outputRows[nn][StringTable.Lookup(98966)] = rowNumber;
@@ -420,10 +420,10 @@ public partial class InventoryForm3 : BaseForm
                                 }
                             }
 
-                            noteText = noteText + StringTable.Lookup(893585) + dr.ToString(MainForm.ekjh) + StringTable.Lookup(675823) + rins2;
+                            noteText = noteText + StringTable.Lookup(893585) + dr.ToString(MainForm.DateTimeDisplayFormat) + StringTable.Lookup(675823) + rins2;
                             dvsas = StringTable.Lookup(28831) + tvcs.ToString();
                             outputRows[nn][dvsas] = noteText;
-                            if (tvcs == MainForm.ekil)
+                            if (tvcs == MainForm.SlotsPerRow)
                             {
                                 outputRows[nn].EndEdit();
                                 outputRows[nn][StringTable.Lookup(98966)] = rowNumber;
@@ -495,11 +495,11 @@ public partial class InventoryForm3 : BaseForm
                             {
                                 if (SourceLines[ii][StringTable.Lookup(101158)].ToString().Trim() == doki[detailIndex][StringTable.Lookup(101158)].ToString().Trim())
                                 {
-                                    outputRows[nn][cvscd4] = dr.ToString(MainForm.ekjh) + StringTable.Lookup(675823) + MainForm.FindDescriptionByCode(doki[detailIndex][StringTable.Lookup(355927)].ToString().Trim(), dojk);
+                                    outputRows[nn][cvscd4] = dr.ToString(MainForm.DateTimeDisplayFormat) + StringTable.Lookup(675823) + MainForm.FindDescriptionByCode(doki[detailIndex][StringTable.Lookup(355927)].ToString().Trim(), dojk);
                                 }
                                 else
                                 {
-                                    outputRows[nn][cvscd4] = dr.ToString(MainForm.ekjh) + StringTable.Lookup(675823) + MainForm.FindDescriptionByCode(doki[detailIndex][StringTable.Lookup(101158)].ToString().Trim(), dojk);
+                                    outputRows[nn][cvscd4] = dr.ToString(MainForm.DateTimeDisplayFormat) + StringTable.Lookup(675823) + MainForm.FindDescriptionByCode(doki[detailIndex][StringTable.Lookup(101158)].ToString().Trim(), dojk);
                                 }
                             }
                         }
@@ -521,7 +521,7 @@ public partial class InventoryForm3 : BaseForm
 
                     // & is used rather than &&, so both sides are always evaluated. The results
                     // are the same because both sides are plain comparisons.
-                    if (tvcs == MainForm.ekil & i > vsadcsa)
+                    if (tvcs == MainForm.SlotsPerRow & i > vsadcsa)
                     {
                         outputRows[nn].EndEdit();
                         outputRows[nn][StringTable.Lookup(98966)] = rowNumber;

@@ -26,9 +26,9 @@ public partial class MainForm : System.Windows.Forms.Form {
 		// Setting page.Parent adds the tab to MainTabs. It is assigned before SelectedTab, because
 		// a page that is not yet in the control cannot be selected.
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
-		// The counter ekig goes up once for each screen opened. The new tab is selected before
+		// The counter openViewCount goes up once for each screen opened. The new tab is selected before
 		// view.Show, so the selection change fires while the screen is not yet visible.
-		ekig++;MainTabs.SelectedTab = page;
+		openViewCount++;MainTabs.SelectedTab = page;
 		view.Show();
 	}
 	private void OpenChildView02(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
@@ -40,7 +40,7 @@ public partial class MainForm : System.Windows.Forms.Form {
 		view.Text = LookupString(StringTable.Lookup(1677685));view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
-		ekig++;MainTabs.SelectedTab = page;view.Show();
+		openViewCount++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView03(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)bbi_AppOpenManual).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
@@ -49,7 +49,7 @@ public partial class MainForm : System.Windows.Forms.Form {
 		view.Text = ((DevExpress.XtraBars.BarItem)bbi_AppOpenManual).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
-		ekig++;MainTabs.SelectedTab = page;view.Show();
+		openViewCount++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView04(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)barButtonItem65).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
@@ -58,7 +58,7 @@ public partial class MainForm : System.Windows.Forms.Form {
 		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem65).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
-		ekig++;MainTabs.SelectedTab = page;view.Show();
+		openViewCount++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView05(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)barButtonItem66).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
@@ -67,7 +67,7 @@ public partial class MainForm : System.Windows.Forms.Form {
 		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem66).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
-		ekig++;MainTabs.SelectedTab = page;view.Show();
+		openViewCount++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView06(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)barButtonItem67).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
@@ -76,7 +76,7 @@ public partial class MainForm : System.Windows.Forms.Form {
 		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem67).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
-		ekig++;MainTabs.SelectedTab = page;view.Show();
+		openViewCount++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView07(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)barButtonItem71).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
@@ -88,7 +88,7 @@ public partial class MainForm : System.Windows.Forms.Form {
 		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem71).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
-		ekig++;MainTabs.SelectedTab = page;view.Show();
+		openViewCount++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView08(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)barButtonItem72).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
@@ -98,7 +98,7 @@ public partial class MainForm : System.Windows.Forms.Form {
 		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem72).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
-		ekig++;MainTabs.SelectedTab = page;view.Show();
+		openViewCount++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView09(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)barButtonItem77).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
@@ -107,7 +107,7 @@ public partial class MainForm : System.Windows.Forms.Form {
 		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem77).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
-		ekig++;MainTabs.SelectedTab = page;view.Show();
+		openViewCount++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView10(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)barButtonItem81).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
@@ -116,7 +116,7 @@ public partial class MainForm : System.Windows.Forms.Form {
 		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem81).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
-		ekig++;MainTabs.SelectedTab = page;view.Show();
+		openViewCount++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView11(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)barButtonItem82).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
@@ -125,7 +125,7 @@ public partial class MainForm : System.Windows.Forms.Form {
 		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem82).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
-		ekig++;MainTabs.SelectedTab = page;view.Show();
+		openViewCount++;MainTabs.SelectedTab = page;view.Show();
 	}
 	/// <summary>
 	/// The result is true only when an active MDI child exists and has a non-empty title; in that
@@ -135,14 +135,14 @@ public partial class MainForm : System.Windows.Forms.Form {
 	/// </summary>
 	private bool ConfirmCloseActiveChild() { var activeText = string.Empty;bool result = true;
 		try{activeText = ActiveMdiChild.Text;} catch{}if(!string.IsNullOrEmpty(activeText)){
-		System.Windows.Forms.MessageBox.Show(LookupString(StringTable.Lookup(1613262)),ekel,System.Windows.Forms.MessageBoxButtons.OK,
+		System.Windows.Forms.MessageBox.Show(LookupString(StringTable.Lookup(1613262)),MessageBoxTitle,System.Windows.Forms.MessageBoxButtons.OK,
 		System.Windows.Forms.MessageBoxIcon.Exclamation,System.Windows.Forms.MessageBoxDefaultButton.Button1);
 		} else {result = false;}
 		return result;
 	}
 	/// <summary>
 	/// This handler selects the screen whose OwnerTabPage is the tab now selected in MainTabs, but only
-	/// while ekir is true. In the shown code, only MarkMouseDown sets ekir. The tab selection done
+	/// while mouseDownSeen is true. In the shown code, only MarkMouseDown sets mouseDownSeen. The tab selection done
 	/// programmatically by the open handlers therefore does not select a screen here until a
 	/// mouse-down has happened.
 	/// </summary>
@@ -150,14 +150,14 @@ public partial class MainForm : System.Windows.Forms.Form {
 		// Every entry in MdiChildren is treated as a BaseForm, and OwnerTabPage is dereferenced. An MDI
 		// child of another type, or one whose OwnerTabPage is null, throws, and the empty catch then stops
 		// the loop without selecting anything.
-		if(ekir && child.OwnerTabPage.Equals((object)MainTabs.SelectedTab)){child.Select();}}
+		if(mouseDownSeen && child.OwnerTabPage.Equals((object)MainTabs.SelectedTab)){child.Select();}}
 		} catch{}
 	}
 	/// <summary>
-	/// ekir is set to true and is not cleared in this file. After the first mouse-down, every later
+	/// mouseDownSeen is set to true and is not cleared in this file. After the first mouse-down, every later
 	/// tab change goes on to select the matching screen.
 	/// </summary>
-	private void MarkMouseDown(object e, System.Windows.Forms.MouseEventArgs m) { ekir = true;}
+	private void MarkMouseDown(object e, System.Windows.Forms.MouseEventArgs m) { mouseDownSeen = true;}
 	private void OpenChildView12(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)barButtonItem112).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
@@ -169,7 +169,7 @@ public partial class MainForm : System.Windows.Forms.Form {
 		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem112).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
-		ekig++;MainTabs.SelectedTab = page;view.Show();
+		openViewCount++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView12Second(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)barButtonItem111).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
@@ -178,7 +178,7 @@ public partial class MainForm : System.Windows.Forms.Form {
 		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem111).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
-		ekig++;MainTabs.SelectedTab = page;view.Show();
+		openViewCount++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView13(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)barButtonItem333).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
@@ -189,7 +189,7 @@ public partial class MainForm : System.Windows.Forms.Form {
 		LastViewKind = 1;view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem333).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
-		ekig++;MainTabs.SelectedTab = page;view.Show();
+		openViewCount++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView12Third(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)barButtonItem113).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
@@ -198,7 +198,7 @@ public partial class MainForm : System.Windows.Forms.Form {
 		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem113).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
-		ekig++;MainTabs.SelectedTab = page;view.Show();
+		openViewCount++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView13Second(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)barButtonItem334).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
@@ -207,7 +207,7 @@ public partial class MainForm : System.Windows.Forms.Form {
 		LastViewKind = 2;view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem334).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
-		ekig++;MainTabs.SelectedTab = page;view.Show();
+		openViewCount++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView14(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)barButtonItem114).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
@@ -216,7 +216,7 @@ public partial class MainForm : System.Windows.Forms.Form {
 		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem114).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
-		ekig++;MainTabs.SelectedTab = page;view.Show();
+		openViewCount++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView15(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)barButtonItem335).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
@@ -225,7 +225,7 @@ public partial class MainForm : System.Windows.Forms.Form {
 		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem335).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
-		ekig++;MainTabs.SelectedTab = page;view.Show();
+		openViewCount++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView16(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)barButtonItem120).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
@@ -235,7 +235,7 @@ public partial class MainForm : System.Windows.Forms.Form {
 		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem120).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
-		ekig++;MainTabs.SelectedTab = page;view.Show();
+		openViewCount++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView17(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)barButtonItem117).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
@@ -244,7 +244,7 @@ public partial class MainForm : System.Windows.Forms.Form {
 		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem117).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
-		ekig++;MainTabs.SelectedTab = page;view.Show();
+		openViewCount++;MainTabs.SelectedTab = page;view.Show();
 	}
 	/// <summary>
 	/// This handler does nothing. Clicking an item wired to it runs no network check and does not
@@ -260,7 +260,7 @@ public partial class MainForm : System.Windows.Forms.Form {
 		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem135).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
-		ekig++;MainTabs.SelectedTab = page;view.Show();
+		openViewCount++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView19(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)barButtonItem340).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
@@ -270,7 +270,7 @@ public partial class MainForm : System.Windows.Forms.Form {
 		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem340).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
-		ekig++;MainTabs.SelectedTab = page;view.Show();
+		openViewCount++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView20(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)barButtonItem130).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
@@ -281,7 +281,7 @@ public partial class MainForm : System.Windows.Forms.Form {
 		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem130).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
-		ekig++;MainTabs.SelectedTab = page;view.Show();
+		openViewCount++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView20Second(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)barButtonItem131).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
@@ -290,7 +290,7 @@ public partial class MainForm : System.Windows.Forms.Form {
 		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem131).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
-		ekig++;MainTabs.SelectedTab = page;view.Show();
+		openViewCount++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView20Third(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)barButtonItem132).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
@@ -299,7 +299,7 @@ public partial class MainForm : System.Windows.Forms.Form {
 		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem132).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
-		ekig++;MainTabs.SelectedTab = page;view.Show();
+		openViewCount++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView21(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)barButtonItem118).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
@@ -308,7 +308,7 @@ public partial class MainForm : System.Windows.Forms.Form {
 		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem118).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
-		ekig++;MainTabs.SelectedTab = page;view.Show();
+		openViewCount++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView22(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)barButtonItem119).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
@@ -317,7 +317,7 @@ public partial class MainForm : System.Windows.Forms.Form {
 		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem119).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
-		ekig++;MainTabs.SelectedTab = page;view.Show();
+		openViewCount++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView23(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)barButtonItem136).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
@@ -326,7 +326,7 @@ public partial class MainForm : System.Windows.Forms.Form {
 		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem136).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
-		ekig++;MainTabs.SelectedTab = page;view.Show();
+		openViewCount++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView24(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)barButtonItem138).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
@@ -335,7 +335,7 @@ public partial class MainForm : System.Windows.Forms.Form {
 		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem138).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
-		ekig++;MainTabs.SelectedTab = page;
+		openViewCount++;MainTabs.SelectedTab = page;
 		view.Show();
 	}
 	private void OpenChildView25(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
@@ -345,7 +345,7 @@ public partial class MainForm : System.Windows.Forms.Form {
 		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem121).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
-		ekig++;MainTabs.SelectedTab = page;view.Show();
+		openViewCount++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView26OrView12(object e, DevExpress.XtraBars.ItemClickEventArgs m) {
 		if(!CheckNetwork()){return;}((DevExpress.XtraBars.BarItem)barButtonItem125).Enabled = false;
@@ -358,7 +358,7 @@ public partial class MainForm : System.Windows.Forms.Form {
 		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem125).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
-		ekig++;MainTabs.SelectedTab = page;view.Show();
+		openViewCount++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView27OrView16(object e, DevExpress.XtraBars.ItemClickEventArgs m) {
 		if(!CheckNetwork()){return;}((DevExpress.XtraBars.BarItem)barButtonItem126).Enabled = false;
@@ -370,7 +370,7 @@ public partial class MainForm : System.Windows.Forms.Form {
 		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem126).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
-		ekig++;MainTabs.SelectedTab = page;view.Show();
+		openViewCount++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView27OrView28(object e, DevExpress.XtraBars.ItemClickEventArgs m) {
 		if(!CheckNetwork()){return;}((DevExpress.XtraBars.BarItem)barButtonItem128).Enabled = false;
@@ -382,7 +382,7 @@ public partial class MainForm : System.Windows.Forms.Form {
 		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem128).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
-		ekig++;MainTabs.SelectedTab = page;view.Show();
+		openViewCount++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView29(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)barButtonItem122).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
@@ -391,7 +391,7 @@ public partial class MainForm : System.Windows.Forms.Form {
 		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem122).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
-		ekig++;MainTabs.SelectedTab = page;view.Show();
+		openViewCount++;MainTabs.SelectedTab = page;view.Show();
 	}
 	private void OpenChildView30(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)barButtonItem123).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
@@ -400,7 +400,7 @@ public partial class MainForm : System.Windows.Forms.Form {
 		view.Text = ((DevExpress.XtraBars.BarItem)barButtonItem123).Caption;view.OwnerTabs = MainTabs;
 		System.Windows.Forms.TabPage page = new System.Windows.Forms.TabPage();
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
-		ekig++;MainTabs.SelectedTab = page;view.Show();
+		openViewCount++;MainTabs.SelectedTab = page;view.Show();
 	}
 	#endregion Methods
 }

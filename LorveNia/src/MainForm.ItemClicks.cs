@@ -139,7 +139,7 @@ public partial class MainForm : System.Windows.Forms.Form
 
                 if (MainTabs.TabPages[i].Text == CommandButton07.Caption)
                 {
-                    ekir = true;
+                    mouseDownSeen = true;
                     MainTabs.SelectedTab = MainTabs.TabPages[i];
                     break;
                 }
@@ -157,7 +157,7 @@ public partial class MainForm : System.Windows.Forms.Form
 
                 if (MainTabs.TabPages[i].Text == CloseItem.Caption)
                 {
-                    ekir = true;
+                    mouseDownSeen = true;
                     MainTabs.SelectedTab = MainTabs.TabPages[i];
                     break;
                 }
@@ -175,7 +175,7 @@ public partial class MainForm : System.Windows.Forms.Form
 
                 if (MainTabs.TabPages[i].Text == CommandButton09.Caption)
                 {
-                    ekir = true;
+                    mouseDownSeen = true;
                     MainTabs.SelectedTab = MainTabs.TabPages[i];
                     break;
                 }
@@ -193,7 +193,7 @@ public partial class MainForm : System.Windows.Forms.Form
 
                 if (MainTabs.TabPages[i].Text == CommandButton12.Caption)
                 {
-                    ekir = true;
+                    mouseDownSeen = true;
                     MainTabs.SelectedTab = MainTabs.TabPages[i];
                     break;
                 }
@@ -211,7 +211,7 @@ public partial class MainForm : System.Windows.Forms.Form
 
                 if (MainTabs.TabPages[i].Text == CommandButton16.Caption)
                 {
-                    ekir = true;
+                    mouseDownSeen = true;
                     MainTabs.SelectedTab = MainTabs.TabPages[i];
                     break;
                 }
@@ -229,7 +229,7 @@ public partial class MainForm : System.Windows.Forms.Form
 
                 if (MainTabs.TabPages[i].Text == CommandButton02.Caption)
                 {
-                    ekir = true;
+                    mouseDownSeen = true;
                     MainTabs.SelectedTab = MainTabs.TabPages[i];
                     break;
                 }
@@ -247,7 +247,7 @@ public partial class MainForm : System.Windows.Forms.Form
 
                 if (MainTabs.TabPages[i].Text == CommandButton03.Caption)
                 {
-                    ekir = true;
+                    mouseDownSeen = true;
                     MainTabs.SelectedTab = MainTabs.TabPages[i];
                     break;
                 }
@@ -265,7 +265,7 @@ public partial class MainForm : System.Windows.Forms.Form
 
                 if (MainTabs.TabPages[i].Text == CommandButton04.Caption)
                 {
-                    ekir = true;
+                    mouseDownSeen = true;
                     MainTabs.SelectedTab = MainTabs.TabPages[i];
                     break;
                 }
@@ -283,7 +283,7 @@ public partial class MainForm : System.Windows.Forms.Form
 
                 if (MainTabs.TabPages[i].Text == CommandButton14.Caption)
                 {
-                    ekir = true;
+                    mouseDownSeen = true;
                     MainTabs.SelectedTab = MainTabs.TabPages[i];
                     break;
                 }
@@ -301,7 +301,7 @@ public partial class MainForm : System.Windows.Forms.Form
 
                 if (MainTabs.TabPages[i].Text == SettingsItem.Caption)
                 {
-                    ekir = true;
+                    mouseDownSeen = true;
                     MainTabs.SelectedTab = MainTabs.TabPages[i];
                     break;
                 }
@@ -319,7 +319,7 @@ public partial class MainForm : System.Windows.Forms.Form
 
                 if (MainTabs.TabPages[i].Text == CommandButton01.Caption)
                 {
-                    ekir = true;
+                    mouseDownSeen = true;
                     MainTabs.SelectedTab = MainTabs.TabPages[i];
                     break;
                 }
@@ -337,7 +337,7 @@ public partial class MainForm : System.Windows.Forms.Form
 
                 if (MainTabs.TabPages[i].Text == DefaultItem.Caption)
                 {
-                    ekir = true;
+                    mouseDownSeen = true;
                     MainTabs.SelectedTab = MainTabs.TabPages[i];
                     break;
                 }
@@ -353,7 +353,7 @@ public partial class MainForm : System.Windows.Forms.Form
         }
         catch 
         {
-            MessageBox.Show(this, StringTable.Lookup(1672977), ekel, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(this, StringTable.Lookup(1672977), MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
         }
         Version _version = null;
@@ -394,14 +394,14 @@ public partial class MainForm : System.Windows.Forms.Form
         Version _oldVersion = new Version(currentVersion);
         if (_oldVersion.CompareTo(_version) < 0)
         {
-            if (DialogResult.Yes == MessageBox.Show(this, StringTable.Lookup(1673129), ekel, MessageBoxButtons.YesNo, MessageBoxIcon.Question))
+            if (DialogResult.Yes == MessageBox.Show(this, StringTable.Lookup(1673129), MessageBoxTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question))
             {
                 System.Diagnostics.Process p = System.Diagnostics.Process.Start(_strPath);
             }
         }
         else 
         {
-            MessageBox.Show(this, StringTable.Lookup(1673091), ekel, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(this, StringTable.Lookup(1673091), MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
     }
     

@@ -405,7 +405,7 @@ public partial class MainForm : Form
         // useUserOverride is false, so the default patterns for the culture are used rather than
         // the user's Control Panel overrides.
         System.Globalization.DateTimeFormatInfo dateFormat = new System.Globalization.CultureInfo(System.Globalization.CultureInfo.CurrentCulture.Name, false).DateTimeFormat;
-        ekjh = dateFormat.ShortDatePattern + StringTable.Lookup(675823) + dateFormat.ShortTimePattern;
+        DateTimeDisplayFormat = dateFormat.ShortDatePattern + StringTable.Lookup(675823) + dateFormat.ShortTimePattern;
 
 
         // Constructed only for its side effects. The instance is not kept.

@@ -297,8 +297,8 @@ public partial class MainForm : System.Windows.Forms.Form
         }
         try
         {
-            ekle.Table.Clear();
-            ekle.Table.Load(objComm.ExecuteReader());
+            unitRatesView.Table.Clear();
+            unitRatesView.Table.Load(objComm.ExecuteReader());
         }
         catch
         {
@@ -404,24 +404,24 @@ public partial class MainForm : System.Windows.Forms.Form
     public static void FillRates(String itemTableCode, ArrayList alItem)
     {
         alItem.Clear();
-        ekle.Sort = StringTable.Lookup(24908);
-        ekle.RowFilter = StringTable.Lookup(886136) + itemTableCode.Replace(StringTable.Lookup(675629), StringTable.Lookup(845110)) + StringTable.Lookup(675629);
+        unitRatesView.Sort = StringTable.Lookup(24908);
+        unitRatesView.RowFilter = StringTable.Lookup(886136) + itemTableCode.Replace(StringTable.Lookup(675629), StringTable.Lookup(845110)) + StringTable.Lookup(675629);
 
-        for (int i = 0; i < ekle.Count; i++)
+        for (int i = 0; i < unitRatesView.Count; i++)
         {
-            alItem.Add(new LorveNia.MiscTable(ekle[i][StringTable.Lookup(101158)].ToString(), ekle[i][StringTable.Lookup(28831)].ToString()));
+            alItem.Add(new LorveNia.MiscTable(unitRatesView[i][StringTable.Lookup(101158)].ToString(), unitRatesView[i][StringTable.Lookup(28831)].ToString()));
         }
     }
 
     public static double GetRateValue(String itemTableCode, String prod_unit_code)
     {
         double ret = 0;
-        ekle.RowFilter = StringTable.Lookup(886136) + itemTableCode.Replace(StringTable.Lookup(675629), StringTable.Lookup(845110)) + StringTable.Lookup(1677986) + prod_unit_code + StringTable.Lookup(675629);
-        if (ekle.Count > 0)
+        unitRatesView.RowFilter = StringTable.Lookup(886136) + itemTableCode.Replace(StringTable.Lookup(675629), StringTable.Lookup(845110)) + StringTable.Lookup(1677986) + prod_unit_code + StringTable.Lookup(675629);
+        if (unitRatesView.Count > 0)
         {
             try
             {
-                ret = (double)ekle[0][StringTable.Lookup(219905)];
+                ret = (double)unitRatesView[0][StringTable.Lookup(219905)];
             }
             catch
             {
@@ -433,13 +433,13 @@ public partial class MainForm : System.Windows.Forms.Form
     public static double GetRateFactor(String itemTableCode, String prod_unit_code)
     {
         double ret = 1;
-        ekle.RowFilter = StringTable.Lookup(886136) + itemTableCode.Replace(StringTable.Lookup(675629), StringTable.Lookup(845110)) + StringTable.Lookup(1677986) + prod_unit_code + StringTable.Lookup(675629);
+        unitRatesView.RowFilter = StringTable.Lookup(886136) + itemTableCode.Replace(StringTable.Lookup(675629), StringTable.Lookup(845110)) + StringTable.Lookup(1677986) + prod_unit_code + StringTable.Lookup(675629);
 
-        if (ekle.Count > 0)
+        if (unitRatesView.Count > 0)
         {
             try
             {
-                ret = (double)ekle[0][StringTable.Lookup(24908)];
+                ret = (double)unitRatesView[0][StringTable.Lookup(24908)];
             }
             catch
             {
@@ -451,11 +451,11 @@ public partial class MainForm : System.Windows.Forms.Form
     public static string GetRateLabel(String itemTableCode)
     {
         string ret = "";
-        ekle.RowFilter = StringTable.Lookup(886136) + itemTableCode.Replace(StringTable.Lookup(675629), StringTable.Lookup(845110)) + StringTable.Lookup(1678010);
+        unitRatesView.RowFilter = StringTable.Lookup(886136) + itemTableCode.Replace(StringTable.Lookup(675629), StringTable.Lookup(845110)) + StringTable.Lookup(1678010);
 
-        if (ekle.Count > 0)
+        if (unitRatesView.Count > 0)
         {
-            ret = ekle[0][StringTable.Lookup(28831)].ToString();
+            ret = unitRatesView[0][StringTable.Lookup(28831)].ToString();
         }
         return ret;
     }
@@ -463,11 +463,11 @@ public partial class MainForm : System.Windows.Forms.Form
     public static string GetRateCode(String itemTableCode)
     {
         string ret = "";
-        ekle.RowFilter = StringTable.Lookup(886136) + itemTableCode.Replace(StringTable.Lookup(675629), StringTable.Lookup(845110)) + StringTable.Lookup(1678010);
+        unitRatesView.RowFilter = StringTable.Lookup(886136) + itemTableCode.Replace(StringTable.Lookup(675629), StringTable.Lookup(845110)) + StringTable.Lookup(1678010);
 
-        if (ekle.Count > 0)
+        if (unitRatesView.Count > 0)
         {
-            ret = ekle[0][StringTable.Lookup(101158)].ToString();
+            ret = unitRatesView[0][StringTable.Lookup(101158)].ToString();
         }
         return ret;
     }
@@ -1479,5 +1479,5 @@ public partial class MainForm : System.Windows.Forms.Form
              }
        }
 
-    private static System.Data.DataView ekle = new System.Data.DataView();
+    private static System.Data.DataView unitRatesView = new System.Data.DataView();
 }

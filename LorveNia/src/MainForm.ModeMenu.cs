@@ -341,16 +341,16 @@ public partial class MainForm : System.Windows.Forms.Form
     private void RefreshMenuOnActivate(object e, EventArgs m)
     {
         // When click handling is on, the pending mode is applied first, so the menu is then built
-        // from ekkw as it stands after that call. The else branch skips that step and
-        // reuses whatever ekkw already holds.
+        // from MenuViewMode as it stands after that call. The else branch skips that step and
+        // reuses whatever MenuViewMode already holds.
         if ((clickHandlingEnabled))
         {
-            EnableBarItem(ekkx);
-            ApplyModeMenuState(ekkw);
+            EnableBarItem(MenuExitMode);
+            ApplyModeMenuState(MenuViewMode);
         }
         else
         {
-            ApplyModeMenuState(ekkw);
+            ApplyModeMenuState(MenuViewMode);
         }
     }
 

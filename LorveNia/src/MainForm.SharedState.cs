@@ -170,18 +170,18 @@ public partial class MainForm : System.Windows.Forms.Form
 	/// <summary>
 	/// Shared settings the other screens read as MainForm.X; no file sets their values.
 	/// </summary>
-	public static string AppTitle="", ProgramTitle="", MessageCaption="", ekel="", Language="", LanguageCode="", eker="", ekey="", ekjn="", ekew="";
-	public static string ekjg="", ekjh="", ekjj="", AmountFormat="", QuantityFormat="", CountFormat="", NumberFormat="";
+	public static string AppTitle="", ProgramTitle="", MessageCaption="", MessageBoxTitle="", Language="", LanguageCode="", eker="", ekey="", ekjn="", ekew="";
+	public static string ekjg="", DateTimeDisplayFormat="", ekjj="", AmountFormat="", QuantityFormat="", CountFormat="", NumberFormat="";
 	public static string DatabasePath="", DatabaseType="", ServerType="", SystemMode="", ConnectionMode="", DataSource="", UserName="", EnabledModules="";
-	public static string HelpFile="", HelpFilePath="", ekjm="", SettingsFile="", SettingsFilePath="", RegistryAppName="";
-	public static int ekic, ekid, ekil, LinesPerPage, MaxColumnIndex;
+	public static string HelpFile="", HelpFilePath="", HelpNamespaceFile="", SettingsFile="", SettingsFilePath="", RegistryAppName="";
+	public static int ekic, ekid, SlotsPerRow, LinesPerPage, MaxColumnIndex;
 	public static bool HasWriteAccess;
 	public static DateTime StartDate=DateTime.Today, InstallDate=DateTime.Today;
 	public static System.Data.DataView ItemView=new System.Data.DataView();
 	public static ArrayList CurrencyItems=new ArrayList(), AccountItems=new ArrayList();
-	public static OdbcConnection ekln=new OdbcConnection(), Connection=new OdbcConnection(), ConnectionThird=new OdbcConnection(), ConnectionFourth=new OdbcConnection();
-	public static MenuCommands.ExitMode ekkx, PendingExitMode, LastExitMode, ExitState, CloseMode;
-	public static MenuCommands.ViewMode ekkw, ActiveViewMode;
+	public static OdbcConnection ConnectionSecond=new OdbcConnection(), Connection=new OdbcConnection(), ConnectionThird=new OdbcConnection(), ConnectionFourth=new OdbcConnection();
+	public static MenuCommands.ExitMode MenuExitMode, PendingExitMode, LastExitMode, ExitState, CloseMode;
+	public static MenuCommands.ViewMode MenuViewMode, ActiveViewMode;
     public static string DecryptSetting(string message)
     {
         try

@@ -31,7 +31,7 @@ public partial class MainForm : Form
         page.Parent = MainTabs;
         page.Show();
         view.OwnerTabPage = page;
-        ekig++;
+        openViewCount++;
         MainTabs.SelectedTab = page;
         view.Show();
     }
@@ -54,7 +54,7 @@ public partial class MainForm : Form
         page.Parent = MainTabs;
         page.Show();
         view.OwnerTabPage = page;
-        ekig++;
+        openViewCount++;
         MainTabs.SelectedTab = page;
         view.Show();
     }
@@ -74,7 +74,7 @@ public partial class MainForm : Form
         page.Parent = MainTabs;
         page.Show();
         view.OwnerTabPage = page;
-        ekig++;
+        openViewCount++;
         MainTabs.SelectedTab = page;
         view.Show();
     }
@@ -94,7 +94,7 @@ public partial class MainForm : Form
         page.Parent = MainTabs;
         page.Show();
         view.OwnerTabPage = page;
-        ekig++;
+        openViewCount++;
         MainTabs.SelectedTab = page;
         view.Show();
     }
@@ -161,7 +161,7 @@ public partial class MainForm : Form
         page.Text = view.Text;
         page.Show();
         view.OwnerTabPage = page;
-        ekig++;
+        openViewCount++;
         MainTabs.SelectedTab = page;
         view.Show();
     }

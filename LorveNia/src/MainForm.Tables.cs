@@ -304,7 +304,7 @@ public partial class MainForm : Form
             {
                 DecimalPlaces = int.Parse(objRd[StringTable.Lookup(226808)].ToString());
                 ekic = int.Parse(objRd[StringTable.Lookup(100161)].ToString());
-                ekil = int.Parse(objRd[StringTable.Lookup(225814)].ToString());
+                SlotsPerRow = int.Parse(objRd[StringTable.Lookup(225814)].ToString());
                 CompanyName = objRd[StringTable.Lookup(28455)].ToString().Trim();
                 CompanyAddress = objRd[StringTable.Lookup(27263)].ToString().Trim();
             }

@@ -31,8 +31,8 @@ public partial class MainForm : System.Windows.Forms.Form
     private bool stateFlag6;
     private bool isRegistered;
     private System.Data.Odbc.OdbcDataReader Reader;
-    private bool ekir;
-    private int OpenTabCount, openDocumentCount, ekig;
+    private bool mouseDownSeen;
+    private int OpenTabCount, openDocumentCount, openViewCount;
     private bool IsEmbedded;
     private string DataFilePath;
     private System.Data.Odbc.OdbcConnection ConnectionSettings = new System.Data.Odbc.OdbcConnection();

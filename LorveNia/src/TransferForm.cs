@@ -31,7 +31,7 @@ public class TransferForm : System.Windows.Forms.Form
         // Ecao is shared by every string-built statement in this form. Its connection is attached
         // in Load, so the click handlers assume Load has already run.
         Ecao = new System.Data.Odbc.OdbcCommand();
-        HelpProvider1.HelpNamespace = MainForm.ekjm;
+        HelpProvider1.HelpNamespace = MainForm.HelpNamespaceFile;
     }
     #region  Web Form Designer generated code 
     protected override void Dispose(bool disposing)
@@ -609,8 +609,8 @@ public class TransferForm : System.Windows.Forms.Form
     {
         formatter.SaveFormSize(this, formWidth, formHeight);
         MainForm.clickHandlingEnabled = true;
-        MainForm.ekkx = MenuCommands.ExitMode.SourceUnionForm;
-        MainForm.ekkw = MenuCommands.ViewMode.NormalForm;
+        MainForm.MenuExitMode = MenuCommands.ExitMode.SourceUnionForm;
+        MainForm.MenuViewMode = MenuCommands.ViewMode.NormalForm;
         RefreshParentForm();
         base.Dispose();
         this.Close();
@@ -756,7 +756,7 @@ public class TransferForm : System.Windows.Forms.Form
         Ecao.CommandText = "Delete From Bayanat Where BayanatNo='" + DestBayanatNo + "' and BayanatNo_BkUp='" + SourceDestBayanatNo + "'";
         Ecao.ExecuteNonQuery();
         ProgressBar1.Value = 100;
-        MessageBox.Show(MainForm.LookupString("1072-General-msgSaveSuccessful"), MainForm.ekel, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+        MessageBox.Show(MainForm.LookupString("1072-General-msgSaveSuccessful"), MainForm.MessageBoxTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
     }
     /// <summary>
     /// Rewrites BayanatNo from source to destination in each listed table, one statement at a time
@@ -826,13 +826,13 @@ public class TransferForm : System.Windows.Forms.Form
         Ecao.CommandText = StringTable.Lookup(1689193) + DestBayanatNo + "'" + " WHERE BayanatNo ='" + SourceDestBayanatNo + "'";
         Ecao.ExecuteNonQuery();
         ProgressBar1.Value = 70;
-        // Only when MainForm.ekel, which is also the message-box caption, equals "Northamn" are
+        // Only when MainForm.MessageBoxTitle, which is also the message-box caption, equals "Northamn" are
         // the remaining tables updated. Otherwise the method finishes at 100 with the success
         // message.
-        if (!(MainForm.ekel == "Northamn"))
+        if (!(MainForm.MessageBoxTitle == "Northamn"))
         {
             ProgressBar1.Value = 100;
-            MessageBox.Show(MainForm.LookupString("1072-General-msgSaveSuccessful"), MainForm.ekel, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+            MessageBox.Show(MainForm.LookupString("1072-General-msgSaveSuccessful"), MainForm.MessageBoxTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
             return;
         }
         // If the Users update throws, the method stops here without a message. None of the tables
@@ -892,7 +892,7 @@ public class TransferForm : System.Windows.Forms.Form
         {
         }
         ProgressBar1.Value = 100;
-        MessageBox.Show(MainForm.LookupString("1072-General-msgSaveSuccessful"), MainForm.ekel, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+        MessageBox.Show(MainForm.LookupString("1072-General-msgSaveSuccessful"), MainForm.MessageBoxTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
     }
     /// <summary>
     /// Both radio buttons share this handler. Unchecking one also fires it, so the binding follows
@@ -937,7 +937,7 @@ public class TransferForm : System.Windows.Forms.Form
         Cursor.Current = Cursors.WaitCursor;
         AlterTrnNo(GridLookUpEdit2.EditValue.ToString(), TextBox1.Text);
         Cursor.Current = Cursors.Default;
-        MessageBox.Show(MainForm.LookupString("1072-General-msgSaveSuccessful"), MainForm.ekel, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+        MessageBox.Show(MainForm.LookupString("1072-General-msgSaveSuccessful"), MainForm.MessageBoxTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
     }
     /// <summary>
     /// The in-memory view row is edited before the database is touched. If the batch is not found,
