@@ -22,7 +22,7 @@ public partial class InventoryForm3 : BaseForm
     /// <summary>The report data set of the printed document.</summary>
     private LorveNia.dsInventoryR reportData;
     /// <summary>The commands (their SQL is in no file).</summary>
-    private System.Data.Odbc.OdbcCommand PendingCommand, UpdateCommand, dodd, dodl, dodw, dodx, detailLinesCommand, doel, loadHeaderCommand, doen, selectContactsCommand, selectDetailsCommand, selectNotesCommand;
+    private System.Data.Odbc.OdbcCommand PendingCommand, UpdateCommand, selectLinksCommand, dodl, dodw, dodx, detailLinesCommand, selectImageCommand, loadHeaderCommand, doen, selectContactsCommand, selectDetailsCommand, selectNotesCommand;
     private System.Data.Odbc.OdbcDataReader detailReader;
     private System.Data.DataRowView currentRow;
     /// <summary>The helpers of this version's screens.</summary>
@@ -62,8 +62,8 @@ public partial class InventoryForm3 : BaseForm
         InitializeComponent();
         // Which of MainForm's entries opened the screen, as MainForm sets it just before.
         lineGrouping = MainForm.LastViewKind;
-        foreach (System.Data.Odbc.OdbcCommand command in new System.Data.Odbc.OdbcCommand[] { PendingCommand, UpdateCommand, dodd,
-            dodl, dodw, dodx, detailLinesCommand, doel, loadHeaderCommand, doen, selectContactsCommand, selectDetailsCommand, selectNotesCommand })
+        foreach (System.Data.Odbc.OdbcCommand command in new System.Data.Odbc.OdbcCommand[] { PendingCommand, UpdateCommand, selectLinksCommand,
+            dodl, dodw, dodx, detailLinesCommand, selectImageCommand, loadHeaderCommand, doen, selectContactsCommand, selectDetailsCommand, selectNotesCommand })
         {
             command.Connection = MainForm.ConnectionPrimary;
         }
@@ -91,12 +91,12 @@ public partial class InventoryForm3 : BaseForm
         this.reportData = new LorveNia.dsInventoryR();
         this.PendingCommand = new System.Data.Odbc.OdbcCommand();
         this.UpdateCommand = new System.Data.Odbc.OdbcCommand();
-        this.dodd = new System.Data.Odbc.OdbcCommand();
+        this.selectLinksCommand = new System.Data.Odbc.OdbcCommand();
         this.dodl = new System.Data.Odbc.OdbcCommand();
         this.dodw = new System.Data.Odbc.OdbcCommand();
         this.dodx = new System.Data.Odbc.OdbcCommand();
         this.detailLinesCommand = new System.Data.Odbc.OdbcCommand();
-        this.doel = new System.Data.Odbc.OdbcCommand();
+        this.selectImageCommand = new System.Data.Odbc.OdbcCommand();
         this.loadHeaderCommand = new System.Data.Odbc.OdbcCommand();
         this.doen = new System.Data.Odbc.OdbcCommand();
         this.selectContactsCommand = new System.Data.Odbc.OdbcCommand();

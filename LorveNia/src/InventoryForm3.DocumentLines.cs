@@ -267,10 +267,10 @@ public partial class InventoryForm3 : BaseForm
                         // stopping the run.
                         if (includeImages == true)
                         {
-                            this.doel.Parameters[StringTable.Lookup(24433)].Value = this.SourceLines[i][StringTable.Lookup(24433)];
+                            this.selectImageCommand.Parameters[StringTable.Lookup(24433)].Value = this.SourceLines[i][StringTable.Lookup(24433)];
                             try
                             {
-                                this.detailLines[m][StringTable.Lookup(354325)] = (byte[])this.doel.ExecuteScalar();
+                                this.detailLines[m][StringTable.Lookup(354325)] = (byte[])this.selectImageCommand.ExecuteScalar();
                             }
                             catch { }
                         }

@@ -509,10 +509,10 @@ public partial class InventoryForm3 : BaseForm
                     // swallowed, and the image slot is left as it was.
                     if (rinp)
                     {
-                        doel.Parameters[StringTable.Lookup(24433)].Value = SourceLines[ii][StringTable.Lookup(24433)];
+                        selectImageCommand.Parameters[StringTable.Lookup(24433)].Value = SourceLines[ii][StringTable.Lookup(24433)];
                         try
                         {
-                            outputRows[nn][imageColumn] = (byte[])doel.ExecuteScalar();
+                            outputRows[nn][imageColumn] = (byte[])selectImageCommand.ExecuteScalar();
                         }
                         catch
                         {

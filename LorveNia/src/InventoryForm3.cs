@@ -1228,11 +1228,11 @@ public partial class InventoryForm3 : BaseForm
         {
         }
 
-        this.dodd.Parameters["RecordID"].Value = e;
+        this.selectLinksCommand.Parameters["RecordID"].Value = e;
         try
         {
 
-            this.inventoryData.fawp.Load(this.dodd.ExecuteReader());
+            this.inventoryData.fawp.Load(this.selectLinksCommand.ExecuteReader());
         }
         catch
         {
