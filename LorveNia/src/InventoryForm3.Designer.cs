@@ -269,10 +269,10 @@ public partial class InventoryForm3 : BaseForm
         this.ResumeLayout(false);
     }
 
-    /// <summary>The document's reference (fqbv), which OnReferenceChanged keeps equal to textBox1.</summary>
+    /// <summary>The document's reference (ReferenceText), which OnReferenceChanged keeps equal to textBox1.</summary>
     private sealed class DocumentState
     {
-        public string fqbv = "";
+        public string ReferenceText = "";
     }
 
     protected override void WndProc(ref Message m)

@@ -101,8 +101,8 @@ public partial class InventoryForm3
 
     private void OnReferenceChanged(object sender, EventArgs e)
     {
-        // The reference box text is copied to Document.fqbv on every change, not only when saving.
-        Document.fqbv = textBox1.Text;
+        // The reference box text is copied to Document.ReferenceText on every change, not only when saving.
+        Document.ReferenceText = textBox1.Text;
     }
 
     private void OnFocusedColumnChanged(object sender, EventArgs e)

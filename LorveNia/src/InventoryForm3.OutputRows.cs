@@ -17,9 +17,9 @@ public partial class InventoryForm3 : BaseForm
     /// Builds report rows in outputRows for the current header row, or for every header row when
     /// checkBox3 is checked. One header can span several rows, because its item lines fill numbered
     /// column slots and a continuation row starts when the slot counter reaches MainForm.SlotsPerRow. When
-    /// rinp is true, each item's picture is fetched into its slot as well.
+    /// includeImages is true, each item's picture is fetched into its slot as well.
     /// </summary>
-    private void FillOutputRows(bool rinp)
+    private void FillOutputRows(bool includeImages)
     {
         MainForm.PopulateInvoiceAddress(Report);
 
@@ -46,7 +46,7 @@ public partial class InventoryForm3 : BaseForm
         int nn;
         int dvfd;
         int ii_loopJmp;
-        int tvcs;
+        int slotNumber;
         int lastRow;
         int firstRow;
         int detailIndex;
@@ -160,11 +160,11 @@ public partial class InventoryForm3 : BaseForm
             // is compared with vsadcsa, which counts only the kept lines, so that no empty
             // continuation row is opened after the last line.
             i = SourceLines.Count;
-            // The slot counter tvcs is 1-based, and cnt numbers only the lines that have a
+            // The slot counter slotNumber is 1-based, and cnt numbers only the lines that have a
             // positive quantity. Both restart for each header.
             vsadcsa = 1;
             cnt = 0;
-            tvcs = 1;
+            slotNumber = 1;
             lq = 0;
             dy = 0;
             ds = 0;
@@ -189,17 +189,17 @@ public partial class InventoryForm3 : BaseForm
                     // Column names are built from a base name plus the slot number. For example,
                     // slot 3 writes to the base name followed by "3", so the report table must
                     // define columns for every slot up to SlotsPerRow.
-                    ctf = StringTable.Lookup(24433) + tvcs.ToString();
-                    dvsas = StringTable.Lookup(28831) + tvcs.ToString();
-                    csanf = StringTable.Lookup(101158) + tvcs.ToString();
-                    ksc = StringTable.Lookup(24908) + tvcs.ToString();
-                    csasdvd1 = StringTable.Lookup(25750) + tvcs.ToString();
-                    rrm = StringTable.Lookup(27535) + tvcs.ToString();
-                    totalColumn = StringTable.Lookup(29684) + tvcs.ToString();
-                    cvscd = StringTable.Lookup(349962) + tvcs.ToString();
-                    cvscd4 = StringTable.Lookup(100253) + tvcs.ToString();
-                    vsed = StringTable.Lookup(29879) + tvcs.ToString();
-                    imageColumn = StringTable.Lookup(354325) + tvcs.ToString();
+                    ctf = StringTable.Lookup(24433) + slotNumber.ToString();
+                    dvsas = StringTable.Lookup(28831) + slotNumber.ToString();
+                    csanf = StringTable.Lookup(101158) + slotNumber.ToString();
+                    ksc = StringTable.Lookup(24908) + slotNumber.ToString();
+                    csasdvd1 = StringTable.Lookup(25750) + slotNumber.ToString();
+                    rrm = StringTable.Lookup(27535) + slotNumber.ToString();
+                    totalColumn = StringTable.Lookup(29684) + slotNumber.ToString();
+                    cvscd = StringTable.Lookup(349962) + slotNumber.ToString();
+                    cvscd4 = StringTable.Lookup(100253) + slotNumber.ToString();
+                    vsed = StringTable.Lookup(29879) + slotNumber.ToString();
+                    imageColumn = StringTable.Lookup(354325) + slotNumber.ToString();
                     outputRows[nn][ctf] = SourceLines[ii][StringTable.Lookup(24433)];
                     outputRows[nn][dvsas] = SourceLines[ii][StringTable.Lookup(28831)];
                     rins2 = MainForm.FindDescriptionByCode(SourceLines[ii][StringTable.Lookup(101158)].ToString().Trim(), dojk);
@@ -296,7 +296,7 @@ public partial class InventoryForm3 : BaseForm
                     // before moving on to the next slot.
                     if (SourceLines[ii][StringTable.Lookup(101182)].ToString().Trim() == StringTable.Lookup(707131))
                     {
-                        tvcs += 1;
+                        slotNumber += 1;
                         demand_file_trns.Parameters[StringTable.Lookup(24433)].Value = SourceLines[ii][StringTable.Lookup(24433)];
                         lrm2 = demand_file_trns.ExecuteReader();
                         ii_loopJmp = 0;
@@ -316,7 +316,7 @@ public partial class InventoryForm3 : BaseForm
                             // a continuation row is opened. The continuation row repeats the
                             // header fields, although a few of them (for example the one at the
                             // first row's line 117) are not copied again.
-                            if (tvcs > MainForm.SlotsPerRow)
+                            if (slotNumber > MainForm.SlotsPerRow)
                             {
                                 outputRows[nn].EndEdit();
                                 outputRows[nn][StringTable.Lookup(98966)] = rowNumber;
@@ -350,12 +350,12 @@ public partial class InventoryForm3 : BaseForm
                                 }
 
                                 MainForm.CopyRowFieldsSubset(outputRows[nn].Row, HeaderRows[jk].Row);
-                                // tvcs is reset to 1 here, while the other two rollovers set it to
+                                // slotNumber is reset to 1 here, while the other two rollovers set it to
                                 // 0 and then increment. Both forms leave the next write in slot 1.
-                                tvcs = 1;
+                                slotNumber = 1;
                             }
 
-                            dvsas = StringTable.Lookup(28831) + tvcs.ToString();
+                            dvsas = StringTable.Lookup(28831) + slotNumber.ToString();
                             outputRows[nn][dvsas] = noteText;
                             ii_loopJmp += 1;
                             // After ekid values the group is closed, and the next value starts a
@@ -363,16 +363,16 @@ public partial class InventoryForm3 : BaseForm
                             if (ii_loopJmp == MainForm.ekid)
                             {
                                 ii_loopJmp = 0;
-                                tvcs += 1;
+                                slotNumber += 1;
                             }
                         }
 
-                        // If the last group ended exactly on an ekid boundary, tvcs was already
+                        // If the last group ended exactly on an ekid boundary, slotNumber was already
                         // advanced past it. Stepping back here lets the shared increment at the
                         // end of the line land on the next free slot.
                         if (ii_loopJmp == 0)
                         {
-                            tvcs -= 1;
+                            slotNumber -= 1;
                         }
 
                         lrm2.Close();
@@ -382,7 +382,7 @@ public partial class InventoryForm3 : BaseForm
                     // lookups, then the quantity and the line's unit, rins2.
                     if (SourceLines[ii][StringTable.Lookup(101182)].ToString().Trim() == StringTable.Lookup(817739))
                     {
-                        tvcs += 1;
+                        slotNumber += 1;
                         cmd1.Parameters[StringTable.Lookup(24433)].Value = SourceLines[ii][StringTable.Lookup(24433)];
                         lrm2 = cmd1.ExecuteReader();
                         noteText = "";
@@ -421,9 +421,9 @@ public partial class InventoryForm3 : BaseForm
                             }
 
                             noteText = noteText + StringTable.Lookup(893585) + dr.ToString(MainForm.DateTimeDisplayFormat) + StringTable.Lookup(675823) + rins2;
-                            dvsas = StringTable.Lookup(28831) + tvcs.ToString();
+                            dvsas = StringTable.Lookup(28831) + slotNumber.ToString();
                             outputRows[nn][dvsas] = noteText;
-                            if (tvcs == MainForm.SlotsPerRow)
+                            if (slotNumber == MainForm.SlotsPerRow)
                             {
                                 outputRows[nn].EndEdit();
                                 outputRows[nn][StringTable.Lookup(98966)] = rowNumber;
@@ -457,18 +457,18 @@ public partial class InventoryForm3 : BaseForm
                                 }
 
                                 MainForm.CopyRowFieldsSubset(outputRows[nn].Row, HeaderRows[jk].Row);
-                                // tvcs is set to 0 and then incremented just below, so the next
+                                // slotNumber is set to 0 and then incremented just below, so the next
                                 // note lands in slot 1 of the new row.
-                                tvcs = 0;
+                                slotNumber = 0;
                             }
 
-                            tvcs += 1;
+                            slotNumber += 1;
                         }
 
-                        // This undoes the final increment of the loop so that tvcs points at the
-                        // last slot used. The shared tvcs += 1 at the end of the line then moves
+                        // This undoes the final increment of the loop so that slotNumber points at the
+                        // last slot used. The shared slotNumber += 1 at the end of the line then moves
                         // it forward again.
-                        tvcs -= 1;
+                        slotNumber -= 1;
                         lrm2.Close();
                     }
 
@@ -507,7 +507,7 @@ public partial class InventoryForm3 : BaseForm
 
                     // Picture fetch failures, including a null result or a non-byte[] result, are
                     // swallowed, and the image slot is left as it was.
-                    if (rinp)
+                    if (includeImages)
                     {
                         selectImageCommand.Parameters[StringTable.Lookup(24433)].Value = SourceLines[ii][StringTable.Lookup(24433)];
                         try
@@ -521,7 +521,7 @@ public partial class InventoryForm3 : BaseForm
 
                     // & is used rather than &&, so both sides are always evaluated. The results
                     // are the same because both sides are plain comparisons.
-                    if (tvcs == MainForm.SlotsPerRow & i > vsadcsa)
+                    if (slotNumber == MainForm.SlotsPerRow & i > vsadcsa)
                     {
                         outputRows[nn].EndEdit();
                         outputRows[nn][StringTable.Lookup(98966)] = rowNumber;
@@ -555,10 +555,10 @@ public partial class InventoryForm3 : BaseForm
                         }
 
                         MainForm.CopyRowFieldsSubset(outputRows[nn].Row, HeaderRows[jk].Row);
-                        tvcs = 0;
+                        slotNumber = 0;
                     }
 
-                    tvcs += 1;
+                    slotNumber += 1;
                     vsadcsa += 1;
                 }
             }
