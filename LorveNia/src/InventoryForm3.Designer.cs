@@ -15,14 +15,14 @@ using DevExpress.XtraGrid.Views.Grid;
 public partial class InventoryForm3 : BaseForm
 {
     private System.ComponentModel.IContainer components;
-    /// <summary>The views: the documents (HeaderRows), their lines (SourceLines, the data set's fava), the customers (customersView), items (doki), currencies (currenciesView), groups (dolk), the printed rows (outputRows, printRows, detailLines, dotl), the journal lines (journalLines), a document's header read back (loadedHeader), its links (fawp), notes (faux) and contacts (fawn).</summary>
-    private System.Data.DataView HeaderRows, SourceLines, customersView, doki, currenciesView, outputRows, dolk, printRows, detailLines, dotl, journalLines, loadedHeader, linkView, notesView, contactView;
+    /// <summary>The views: the documents (HeaderRows), their lines (SourceLines, the data set's fava), the customers (customersView), items (itemsView), currencies (currenciesView), groups (dolk), the printed rows (outputRows, printRows, detailLines, dotl), the journal lines (journalLines), a document's header read back (loadedHeader), its links (fawp), notes (faux) and contacts (fawn).</summary>
+    private System.Data.DataView HeaderRows, SourceLines, customersView, itemsView, currenciesView, outputRows, dolk, printRows, detailLines, dotl, journalLines, loadedHeader, linkView, notesView, contactView;
     /// <summary>The data set whose tables the document's lines, notes, links and contacts are loaded into.</summary>
     private LorveNia.dsInventory inventoryData;
     /// <summary>The report data set of the printed document.</summary>
     private LorveNia.dsInventoryR reportData;
     /// <summary>The commands (their SQL is in no file).</summary>
-    private System.Data.Odbc.OdbcCommand PendingCommand, UpdateCommand, selectLinksCommand, dodl, dodw, dodx, detailLinesCommand, selectImageCommand, loadHeaderCommand, doen, selectContactsCommand, selectDetailsCommand, selectNotesCommand;
+    private System.Data.Odbc.OdbcCommand PendingCommand, UpdateCommand, selectLinksCommand, dodl, dodw, dodx, detailLinesCommand, selectImageCommand, loadHeaderCommand, interestInsertCommand, selectContactsCommand, selectDetailsCommand, selectNotesCommand;
     private System.Data.Odbc.OdbcDataReader detailReader;
     private System.Data.DataRowView currentRow;
     /// <summary>The helpers of this version's screens.</summary>
@@ -63,7 +63,7 @@ public partial class InventoryForm3 : BaseForm
         // Which of MainForm's entries opened the screen, as MainForm sets it just before.
         lineGrouping = MainForm.LastViewKind;
         foreach (System.Data.Odbc.OdbcCommand command in new System.Data.Odbc.OdbcCommand[] { PendingCommand, UpdateCommand, selectLinksCommand,
-            dodl, dodw, dodx, detailLinesCommand, selectImageCommand, loadHeaderCommand, doen, selectContactsCommand, selectDetailsCommand, selectNotesCommand })
+            dodl, dodw, dodx, detailLinesCommand, selectImageCommand, loadHeaderCommand, interestInsertCommand, selectContactsCommand, selectDetailsCommand, selectNotesCommand })
         {
             command.Connection = MainForm.ConnectionPrimary;
         }
@@ -98,7 +98,7 @@ public partial class InventoryForm3 : BaseForm
         this.detailLinesCommand = new System.Data.Odbc.OdbcCommand();
         this.selectImageCommand = new System.Data.Odbc.OdbcCommand();
         this.loadHeaderCommand = new System.Data.Odbc.OdbcCommand();
-        this.doen = new System.Data.Odbc.OdbcCommand();
+        this.interestInsertCommand = new System.Data.Odbc.OdbcCommand();
         this.selectContactsCommand = new System.Data.Odbc.OdbcCommand();
         this.selectDetailsCommand = new System.Data.Odbc.OdbcCommand();
         this.selectNotesCommand = new System.Data.Odbc.OdbcCommand();
@@ -177,7 +177,7 @@ public partial class InventoryForm3 : BaseForm
         this.contactView = new DataView(this.inventoryData.fawn);
         this.HeaderRows = new DataView(new DataTable("HeaderRows"));
         this.customersView = new DataView(new DataTable("dokk"));
-        this.doki = new DataView(new DataTable("doki"));
+        this.itemsView = new DataView(new DataTable("doki"));
         this.currenciesView = new DataView(new DataTable("doko"));
         this.outputRows = new DataView(new DataTable("dokr"));
         this.dolk = new DataView(new DataTable("dolk"));

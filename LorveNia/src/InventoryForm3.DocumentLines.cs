@@ -165,7 +165,7 @@ public partial class InventoryForm3 : BaseForm
                 {
                     this.BindingContext[this.detailLines].AddNew();
                     m = this.BindingContext[this.detailLines].Position;
-                    y = this.doki.Find(this.SourceLines[i][StringTable.Lookup(24433)]);
+                    y = this.itemsView.Find(this.SourceLines[i][StringTable.Lookup(24433)]);
                     // For lines whose type matches either code, an alternate description is taken
                     // from the item master. When the line's own value equals the master's, the
                     // master's separate field is used instead.
@@ -173,13 +173,13 @@ public partial class InventoryForm3 : BaseForm
                     {
                         if (y != -1)
                         {
-                            if (this.SourceLines[i][StringTable.Lookup(101158)].ToString().Trim() == this.doki[y][StringTable.Lookup(101158)].ToString().Trim())
+                            if (this.SourceLines[i][StringTable.Lookup(101158)].ToString().Trim() == this.itemsView[y][StringTable.Lookup(101158)].ToString().Trim())
                             {
-                                this.detailLines[m][StringTable.Lookup(355927)] = MainForm.FindDescriptionByCode(this.doki[y][StringTable.Lookup(355927)].ToString().Trim(), dojk);
+                                this.detailLines[m][StringTable.Lookup(355927)] = MainForm.FindDescriptionByCode(this.itemsView[y][StringTable.Lookup(355927)].ToString().Trim(), dojk);
                             }
                             else
                             {
-                                this.detailLines[m][StringTable.Lookup(355927)] = MainForm.FindDescriptionByCode(this.doki[y][StringTable.Lookup(101158)].ToString().Trim(), dojk);
+                                this.detailLines[m][StringTable.Lookup(355927)] = MainForm.FindDescriptionByCode(this.itemsView[y][StringTable.Lookup(101158)].ToString().Trim(), dojk);
                             }
                         }
                     }
@@ -274,11 +274,11 @@ public partial class InventoryForm3 : BaseForm
                             }
                             catch { }
                         }
-                        this.detailLines[m][StringTable.Lookup(100475)] = this.doki[y][StringTable.Lookup(355526)];
-                        this.detailLines[m][StringTable.Lookup(100422)] = this.doki[y][StringTable.Lookup(355538)];
-                        this.detailLines[m][StringTable.Lookup(355549)] = this.doki[y][StringTable.Lookup(355549)];
-                        this.detailLines[m][StringTable.Lookup(355973)] = this.doki[y][StringTable.Lookup(355973)];
-                        this.detailLines[m][StringTable.Lookup(356146)] = this.doki[y][StringTable.Lookup(356146)];
+                        this.detailLines[m][StringTable.Lookup(100475)] = this.itemsView[y][StringTable.Lookup(355526)];
+                        this.detailLines[m][StringTable.Lookup(100422)] = this.itemsView[y][StringTable.Lookup(355538)];
+                        this.detailLines[m][StringTable.Lookup(355549)] = this.itemsView[y][StringTable.Lookup(355549)];
+                        this.detailLines[m][StringTable.Lookup(355973)] = this.itemsView[y][StringTable.Lookup(355973)];
+                        this.detailLines[m][StringTable.Lookup(356146)] = this.itemsView[y][StringTable.Lookup(356146)];
                     }
                     this.detailLines[m].EndEdit();
                 }
@@ -404,18 +404,18 @@ public partial class InventoryForm3 : BaseForm
             lineAmount = 0; lineDiscount = 0; lineTax = 0;
             this.BindingContext[this.detailLines].AddNew();
             m = this.BindingContext[this.detailLines].Position;
-            y = this.doki.Find(this.dotl[i][StringTable.Lookup(24433)]);
+            y = this.itemsView.Find(this.dotl[i][StringTable.Lookup(24433)]);
             if (this.dotl[i][StringTable.Lookup(101182)].ToString().Trim() == StringTable.Lookup(817730) || this.dotl[i][StringTable.Lookup(101182)].ToString().Trim() == StringTable.Lookup(721462))
             {
                 if (y != -1)
                 {
-                    if (this.dotl[i][StringTable.Lookup(101158)].ToString().Trim() == this.doki[y][StringTable.Lookup(101158)].ToString().Trim())
+                    if (this.dotl[i][StringTable.Lookup(101158)].ToString().Trim() == this.itemsView[y][StringTable.Lookup(101158)].ToString().Trim())
                     {
-                        this.detailLines[m][StringTable.Lookup(355927)] = MainForm.FindDescriptionByCode(this.doki[y][StringTable.Lookup(355927)].ToString().Trim(), dojk);
+                        this.detailLines[m][StringTable.Lookup(355927)] = MainForm.FindDescriptionByCode(this.itemsView[y][StringTable.Lookup(355927)].ToString().Trim(), dojk);
                     }
                     else
                     {
-                        this.detailLines[m][StringTable.Lookup(355927)] = MainForm.FindDescriptionByCode(this.doki[y][StringTable.Lookup(101158)].ToString().Trim(), dojk);
+                        this.detailLines[m][StringTable.Lookup(355927)] = MainForm.FindDescriptionByCode(this.itemsView[y][StringTable.Lookup(101158)].ToString().Trim(), dojk);
                     }
                 }
             }
@@ -467,11 +467,11 @@ public partial class InventoryForm3 : BaseForm
             this.detailLines[m][StringTable.Lookup(28831)] = this.dotl[i][StringTable.Lookup(28831)];
             if (y != -1)
             {
-                this.detailLines[m][StringTable.Lookup(100475)] = this.doki[y][StringTable.Lookup(355526)];
-                this.detailLines[m][StringTable.Lookup(100422)] = this.doki[y][StringTable.Lookup(355538)];
-                this.detailLines[m][StringTable.Lookup(355549)] = this.doki[y][StringTable.Lookup(355549)];
-                this.detailLines[m][StringTable.Lookup(355973)] = this.doki[y][StringTable.Lookup(355973)];
-                this.detailLines[m][StringTable.Lookup(356146)] = this.doki[y][StringTable.Lookup(356146)];
+                this.detailLines[m][StringTable.Lookup(100475)] = this.itemsView[y][StringTable.Lookup(355526)];
+                this.detailLines[m][StringTable.Lookup(100422)] = this.itemsView[y][StringTable.Lookup(355538)];
+                this.detailLines[m][StringTable.Lookup(355549)] = this.itemsView[y][StringTable.Lookup(355549)];
+                this.detailLines[m][StringTable.Lookup(355973)] = this.itemsView[y][StringTable.Lookup(355973)];
+                this.detailLines[m][StringTable.Lookup(356146)] = this.itemsView[y][StringTable.Lookup(356146)];
             }
             this.detailLines[m].EndEdit();
             try
@@ -634,12 +634,12 @@ public partial class InventoryForm3 : BaseForm
                 quantity = 0;
             }
             this.detailLines[i][StringTable.Lookup(355484)] = quantity.ToString(MainForm.QuantityFormat) + StringTable.Lookup(675823) + description;
-            y = this.doki.Find(this.detailLines[i][StringTable.Lookup(24433)]);
+            y = this.itemsView.Find(this.detailLines[i][StringTable.Lookup(24433)]);
             if (y != -1)
             {
-                this.detailLines[i][StringTable.Lookup(100475)] = this.doki[y][StringTable.Lookup(355526)];
-                this.detailLines[i][StringTable.Lookup(100422)] = this.doki[y][StringTable.Lookup(355538)];
-                this.detailLines[i][StringTable.Lookup(355549)] = this.doki[y][StringTable.Lookup(355549)];
+                this.detailLines[i][StringTable.Lookup(100475)] = this.itemsView[y][StringTable.Lookup(355526)];
+                this.detailLines[i][StringTable.Lookup(100422)] = this.itemsView[y][StringTable.Lookup(355538)];
+                this.detailLines[i][StringTable.Lookup(355549)] = this.itemsView[y][StringTable.Lookup(355549)];
             }
             this.detailLines[i].EndEdit();
         }

@@ -302,7 +302,7 @@ public partial class InventoryForm3 : BaseForm
         SourceLines.RowFilter = StringTable.Lookup(1219481);
         if (SourceLines.Count > 0)
         {
-            doen.Transaction = MainForm.Transaction;
+            interestInsertCommand.Transaction = MainForm.Transaction;
         }
 
         string documentNo = "";
@@ -316,10 +316,10 @@ public partial class InventoryForm3 : BaseForm
         double quantity = 0d;
         for (int i = 0; i <= SourceLines.Count - 1; i++)
         {
-            index = doki.Find(SourceLines[i][StringTable.Lookup(24433)]);
-            // Rows are written only when the matching doki item exists and its 26586 field equals
+            index = itemsView.Find(SourceLines[i][StringTable.Lookup(24433)]);
+            // Rows are written only when the matching itemsView item exists and its 26586 field equals
             // the looked-up value.
-            if (index != -1 && doki[index][StringTable.Lookup(26586)].ToString() == StringTable.Lookup(224869))
+            if (index != -1 && itemsView[index][StringTable.Lookup(26586)].ToString() == StringTable.Lookup(224869))
             {
                 // A document number is taken and then stored back for each row, so each written
                 // row gets its own number.
@@ -372,7 +372,7 @@ public partial class InventoryForm3 : BaseForm
 
                 try
                 {
-                    divisor = Convert.ToDouble(doki[index][StringTable.Lookup(355603)]);
+                    divisor = Convert.ToDouble(itemsView[index][StringTable.Lookup(355603)]);
                 }
                 catch
                 {
@@ -386,58 +386,58 @@ public partial class InventoryForm3 : BaseForm
                 // For example, an amount of 150 over a quantity of 10 gives a unitPrice of 15 and
                 // a priceDifference of 10 × 14 = 140.
                 priceDifference = Math.Round(quantity * (unitPrice - 1d), MainForm.DecimalPlaces, MainForm.RoundingMode);
-                doen.Parameters[StringTable.Lookup(30458)].Value = MainForm.CompanyCode;
-                doen.Parameters[StringTable.Lookup(26611)].Value = documentNo;
-                doen.Parameters[StringTable.Lookup(26586)].Value = "";
-                doen.Parameters[StringTable.Lookup(29260)].Value = currentRow[StringTable.Lookup(29260)];
-                doen.Parameters[StringTable.Lookup(25655)].Value =
-                    doki[index][StringTable.Lookup(99388)];
-                doen.Parameters[StringTable.Lookup(29191)].Value = "";
-                doen.Parameters[StringTable.Lookup(25662)].Value =
-                    doki[index][StringTable.Lookup(355136)];
-                doen.Parameters[StringTable.Lookup(25609)].Value = StringTable.Lookup(687596);
-                doen.Parameters[StringTable.Lookup(28831)].Value =
+                interestInsertCommand.Parameters[StringTable.Lookup(30458)].Value = MainForm.CompanyCode;
+                interestInsertCommand.Parameters[StringTable.Lookup(26611)].Value = documentNo;
+                interestInsertCommand.Parameters[StringTable.Lookup(26586)].Value = "";
+                interestInsertCommand.Parameters[StringTable.Lookup(29260)].Value = currentRow[StringTable.Lookup(29260)];
+                interestInsertCommand.Parameters[StringTable.Lookup(25655)].Value =
+                    itemsView[index][StringTable.Lookup(99388)];
+                interestInsertCommand.Parameters[StringTable.Lookup(29191)].Value = "";
+                interestInsertCommand.Parameters[StringTable.Lookup(25662)].Value =
+                    itemsView[index][StringTable.Lookup(355136)];
+                interestInsertCommand.Parameters[StringTable.Lookup(25609)].Value = StringTable.Lookup(687596);
+                interestInsertCommand.Parameters[StringTable.Lookup(28831)].Value =
                     SourceLines[i][StringTable.Lookup(28831)];
-                doen.Parameters[StringTable.Lookup(31455)].Value = false;
-                doen.Parameters[StringTable.Lookup(28794)].Value = currentRow[StringTable.Lookup(29191)];
-                doen.Parameters[StringTable.Lookup(25701)].Value = textBox1A.Text;
-                doen.Parameters[StringTable.Lookup(25672)].Value = "";
-                doen.Parameters[StringTable.Lookup(25811)].Value =
-                    doki[index][StringTable.Lookup(100164)];
-                doen.Parameters[StringTable.Lookup(25819)].Value = StringTable.Lookup(687596);
-                doen.Parameters[StringTable.Lookup(25839)].Value = "";
-                doen.Parameters[StringTable.Lookup(25999)].Value = dateTimePicker2.Value.Date;
-                doen.Parameters[StringTable.Lookup(26010)].Value = dateTimePicker2.Value.Date;
-                doen.Parameters[StringTable.Lookup(30717)].Value = 0;
-                doen.Parameters[StringTable.Lookup(26018)].Value = 0;
-                doen.Parameters[StringTable.Lookup(26035)].Value = 0;
-                doen.Parameters[StringTable.Lookup(26042)].Value = 1;
-                doen.Parameters[StringTable.Lookup(25647)].Value = priceDifference;
-                doen.Parameters[StringTable.Lookup(25771)].Value = dateTimePicker2.Value.Date;
-                doen.Parameters[StringTable.Lookup(866895)].Value =
-                    doki[index][StringTable.Lookup(24387)];
-                doen.Parameters[StringTable.Lookup(26576)].Value = amount;
-                doen.Parameters[StringTable.Lookup(25824)].Value = 0;
-                doen.Parameters[StringTable.Lookup(25637)].Value = amount;
-                doen.Parameters[StringTable.Lookup(25619)].Value = rate;
-                doen.Parameters[StringTable.Lookup(25627)].Value = 0;
-                doen.Parameters[StringTable.Lookup(25710)].Value =
-                    doki[index][StringTable.Lookup(355603)];
-                doen.Parameters[StringTable.Lookup(25691)].Value = 0;
-                doen.Parameters[StringTable.Lookup(25747)].Value =
+                interestInsertCommand.Parameters[StringTable.Lookup(31455)].Value = false;
+                interestInsertCommand.Parameters[StringTable.Lookup(28794)].Value = currentRow[StringTable.Lookup(29191)];
+                interestInsertCommand.Parameters[StringTable.Lookup(25701)].Value = textBox1A.Text;
+                interestInsertCommand.Parameters[StringTable.Lookup(25672)].Value = "";
+                interestInsertCommand.Parameters[StringTable.Lookup(25811)].Value =
+                    itemsView[index][StringTable.Lookup(100164)];
+                interestInsertCommand.Parameters[StringTable.Lookup(25819)].Value = StringTable.Lookup(687596);
+                interestInsertCommand.Parameters[StringTable.Lookup(25839)].Value = "";
+                interestInsertCommand.Parameters[StringTable.Lookup(25999)].Value = dateTimePicker2.Value.Date;
+                interestInsertCommand.Parameters[StringTable.Lookup(26010)].Value = dateTimePicker2.Value.Date;
+                interestInsertCommand.Parameters[StringTable.Lookup(30717)].Value = 0;
+                interestInsertCommand.Parameters[StringTable.Lookup(26018)].Value = 0;
+                interestInsertCommand.Parameters[StringTable.Lookup(26035)].Value = 0;
+                interestInsertCommand.Parameters[StringTable.Lookup(26042)].Value = 1;
+                interestInsertCommand.Parameters[StringTable.Lookup(25647)].Value = priceDifference;
+                interestInsertCommand.Parameters[StringTable.Lookup(25771)].Value = dateTimePicker2.Value.Date;
+                interestInsertCommand.Parameters[StringTable.Lookup(866895)].Value =
+                    itemsView[index][StringTable.Lookup(24387)];
+                interestInsertCommand.Parameters[StringTable.Lookup(26576)].Value = amount;
+                interestInsertCommand.Parameters[StringTable.Lookup(25824)].Value = 0;
+                interestInsertCommand.Parameters[StringTable.Lookup(25637)].Value = amount;
+                interestInsertCommand.Parameters[StringTable.Lookup(25619)].Value = rate;
+                interestInsertCommand.Parameters[StringTable.Lookup(25627)].Value = 0;
+                interestInsertCommand.Parameters[StringTable.Lookup(25710)].Value =
+                    itemsView[index][StringTable.Lookup(355603)];
+                interestInsertCommand.Parameters[StringTable.Lookup(25691)].Value = 0;
+                interestInsertCommand.Parameters[StringTable.Lookup(25747)].Value =
                     SourceLines[i][StringTable.Lookup(24908)];
-                doen.Parameters[StringTable.Lookup(25750)].Value = unitPrice;
-                doen.Parameters[StringTable.Lookup(26086)].Value = false;
-                doen.Parameters[StringTable.Lookup(25507)].Value =
+                interestInsertCommand.Parameters[StringTable.Lookup(25750)].Value = unitPrice;
+                interestInsertCommand.Parameters[StringTable.Lookup(26086)].Value = false;
+                interestInsertCommand.Parameters[StringTable.Lookup(25507)].Value =
                     SourceLines[i][StringTable.Lookup(100253)];
-                doen.Parameters[StringTable.Lookup(30411)].Value = MainForm.StartTime;
+                interestInsertCommand.Parameters[StringTable.Lookup(30411)].Value = MainForm.StartTime;
                 try
                 {
                     // The insert runs only when saveSucceeded is set. A failure is reported through HandleSaveError
                     // and the loop goes on with the next row.
                     if (saveSucceeded)
                     {
-                        doen.ExecuteNonQuery();
+                        interestInsertCommand.ExecuteNonQuery();
                     }
                 }
                 catch (Exception ex)

@@ -474,7 +474,7 @@ public partial class InventoryForm3 : BaseForm
 
                     // For these two line kinds, the alternate quantity is totalled into
                     // otherTotal. When the quantity is positive, it is shown with a unit taken
-                    // from the doki row. The column 355927 is used when the item's column 101158
+                    // from the itemsView row. The column 355927 is used when the item's column 101158
                     // matches, and 101158 otherwise.
                     if (SourceLines[ii][StringTable.Lookup(101182)].ToString().Trim() == StringTable.Lookup(817730) || SourceLines[ii][StringTable.Lookup(101182)].ToString().Trim() == StringTable.Lookup(721462))
                     {
@@ -490,16 +490,16 @@ public partial class InventoryForm3 : BaseForm
                         otherTotal += dr;
                         if (dr > 0)
                         {
-                            detailIndex = doki.Find(SourceLines[ii][StringTable.Lookup(24433)]);
+                            detailIndex = itemsView.Find(SourceLines[ii][StringTable.Lookup(24433)]);
                             if (detailIndex != -1)
                             {
-                                if (SourceLines[ii][StringTable.Lookup(101158)].ToString().Trim() == doki[detailIndex][StringTable.Lookup(101158)].ToString().Trim())
+                                if (SourceLines[ii][StringTable.Lookup(101158)].ToString().Trim() == itemsView[detailIndex][StringTable.Lookup(101158)].ToString().Trim())
                                 {
-                                    outputRows[nn][cvscd4] = dr.ToString(MainForm.DateTimeDisplayFormat) + StringTable.Lookup(675823) + MainForm.FindDescriptionByCode(doki[detailIndex][StringTable.Lookup(355927)].ToString().Trim(), dojk);
+                                    outputRows[nn][cvscd4] = dr.ToString(MainForm.DateTimeDisplayFormat) + StringTable.Lookup(675823) + MainForm.FindDescriptionByCode(itemsView[detailIndex][StringTable.Lookup(355927)].ToString().Trim(), dojk);
                                 }
                                 else
                                 {
-                                    outputRows[nn][cvscd4] = dr.ToString(MainForm.DateTimeDisplayFormat) + StringTable.Lookup(675823) + MainForm.FindDescriptionByCode(doki[detailIndex][StringTable.Lookup(101158)].ToString().Trim(), dojk);
+                                    outputRows[nn][cvscd4] = dr.ToString(MainForm.DateTimeDisplayFormat) + StringTable.Lookup(675823) + MainForm.FindDescriptionByCode(itemsView[detailIndex][StringTable.Lookup(101158)].ToString().Trim(), dojk);
                                 }
                             }
                         }

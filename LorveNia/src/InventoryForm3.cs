@@ -253,11 +253,11 @@ public partial class InventoryForm3 : BaseForm
 
                     if ((string.IsNullOrEmpty(this.SourceLines[i].Row["vToTal_Amount"].ToString())))
                     {
-                        num2 = this.doki.Find(this.SourceLines[i].Row["ItemCode"]);
+                        num2 = this.itemsView.Find(this.SourceLines[i].Row["ItemCode"]);
                         if ((num2 != -1))
                         {
-                            this.SourceLines[i].Row["ItemPrice_Result"] = this.doki[num2].Row["ItemPrice_Result"];
-                            this.SourceLines[i].Row["vToTal_Amount"] = this.doki[num2].Row["vToTal_Amount"];
+                            this.SourceLines[i].Row["ItemPrice_Result"] = this.itemsView[num2].Row["ItemPrice_Result"];
+                            this.SourceLines[i].Row["vToTal_Amount"] = this.itemsView[num2].Row["vToTal_Amount"];
 
                         }
                     }
@@ -1168,15 +1168,15 @@ public partial class InventoryForm3 : BaseForm
 
     private string FindDisplayName(string e)
     {
-        this.doki.RowFilter = "";
-        int num = this.doki.Find(e);
+        this.itemsView.RowFilter = "";
+        int num = this.itemsView.Find(e);
         string item_Price_Result = "";
         this.lookupName = "";
 
         if ((num != -1))
         {
-            this.lookupName = this.doki[num].Row["ItemCode"].ToString().Trim();
-            item_Price_Result = this.doki[num].Row["NewNote"].ToString().Trim();
+            this.lookupName = this.itemsView[num].Row["ItemCode"].ToString().Trim();
+            item_Price_Result = this.itemsView[num].Row["NewNote"].ToString().Trim();
         }
 
         return item_Price_Result;
@@ -1282,12 +1282,12 @@ public partial class InventoryForm3 : BaseForm
         string code1 = "";
         int num = this.BindingContext[this.SourceLines].Position;
 
-        this.doki.RowFilter = "";
-        int num2 = this.doki.Find(this.SourceLines[num].Row["ItemCode"].ToString().Trim());
+        this.itemsView.RowFilter = "";
+        int num2 = this.itemsView.Find(this.SourceLines[num].Row["ItemCode"].ToString().Trim());
         if ((num2 != -1))
         {
-            code = this.doki[num2].Row[StringTable.Lookup(101158)].ToString().Trim();
-            code1 = this.doki[num2].Row[StringTable.Lookup(355927)].ToString().Trim();
+            code = this.itemsView[num2].Row[StringTable.Lookup(101158)].ToString().Trim();
+            code1 = this.itemsView[num2].Row[StringTable.Lookup(355927)].ToString().Trim();
         }
 
         this.CategoryList.Clear();
