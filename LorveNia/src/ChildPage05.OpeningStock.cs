@@ -13,12 +13,11 @@ public partial class ChildPage05 : BaseForm {
         // 
         System.DateTime VUpdate_ST;
         
-        var _with130 = dateTimePicker1;
-        // _with131 is the picked date. The clear and the new opening balance rows both use it.
-        System.DateTime _with131 = _with130.Value;
+        // The clear and the new opening balance rows both use the picked date.
+        System.DateTime pickedDate = dateTimePicker1.Value;
         // VUpdate_ST is one month before the picked date. AddMonths clamps the day, so the 31st
         // becomes the last day of a shorter month.
-        VUpdate_ST = _with131.AddMonths(-1);
+        VUpdate_ST = pickedDate.AddMonths(-1);
         
         
         // 
@@ -29,32 +28,23 @@ public partial class ChildPage05 : BaseForm {
         System.Data.Odbc.OdbcCommand cmdGetFix = new System.Data.Odbc.OdbcCommand();
         System.Data.Odbc.OdbcCommand cmdGetFlow = new System.Data.Odbc.OdbcCommand();
         System.Data.Odbc.OdbcCommand cmdClearInvStStorage = new System.Data.Odbc.OdbcCommand();
-        var _with132 = cmdGetFix;
-        _with132.Connection = MainForm.ConnectionPrimary;
-        var _with133 = cmdGet1;
-        _with133.Connection = MainForm.ConnectionPrimary;
-        var _with134 = cmdGetFlow;
-        _with134.Connection = MainForm.ConnectionPrimary;
-        var _with135 = cmd1;
-        _with135.Connection = MainForm.ConnectionPrimary;
-        var _with136 = cmdClearInvStStorage;
-        _with136.Connection = MainForm.ConnectionPrimary;
+        cmdGetFix.Connection = MainForm.ConnectionPrimary;
+        cmdGet1.Connection = MainForm.ConnectionPrimary;
+        cmdGetFlow.Connection = MainForm.ConnectionPrimary;
+        cmd1.Connection = MainForm.ConnectionPrimary;
+        cmdClearInvStStorage.Connection = MainForm.ConnectionPrimary;
         cmd1.CommandText = StringTable.Lookup(866408);
-        var _with137 = cmd1.Parameters;
-        _with137.Add(StringTable.Lookup(24433), System.Data.Odbc.OdbcType.NVarChar, 40);
-        _with137.Add(StringTable.Lookup(355625), System.Data.Odbc.OdbcType.Double);
-        _with137.Add(StringTable.Lookup(356437), System.Data.Odbc.OdbcType.Double);
-        _with137.Add(StringTable.Lookup(30411), System.Data.Odbc.OdbcType.DateTime);
+        cmd1.Parameters.Add(StringTable.Lookup(24433), System.Data.Odbc.OdbcType.NVarChar, 40);
+        cmd1.Parameters.Add(StringTable.Lookup(355625), System.Data.Odbc.OdbcType.Double);
+        cmd1.Parameters.Add(StringTable.Lookup(356437), System.Data.Odbc.OdbcType.Double);
+        cmd1.Parameters.Add(StringTable.Lookup(30411), System.Data.Odbc.OdbcType.DateTime);
         cmdGetFix.CommandText = StringTable.Lookup(943646);
         cmdClearInvStStorage.CommandText = StringTable.Lookup(868252);
         cmdGet1.CommandText = StringTable.Lookup(943709);
-        var _with138 = cmdGet1.Parameters;
-        _with138.Add(StringTable.Lookup(28640), System.Data.Odbc.OdbcType.DateTime, 0);
-        var _with139 = cmdGetFlow.Parameters;
-        _with139.Add(StringTable.Lookup(28640), System.Data.Odbc.OdbcType.DateTime, 0);
-        _with139.Add(StringTable.Lookup(28563), System.Data.Odbc.OdbcType.DateTime, 0);
-        var _with140 = cmdClearInvStStorage.Parameters;
-        _with140.Add(StringTable.Lookup(30411), System.Data.Odbc.OdbcType.DateTime, 0);
+        cmdGet1.Parameters.Add(StringTable.Lookup(28640), System.Data.Odbc.OdbcType.DateTime, 0);
+        cmdGetFlow.Parameters.Add(StringTable.Lookup(28640), System.Data.Odbc.OdbcType.DateTime, 0);
+        cmdGetFlow.Parameters.Add(StringTable.Lookup(28563), System.Data.Odbc.OdbcType.DateTime, 0);
+        cmdClearInvStStorage.Parameters.Add(StringTable.Lookup(30411), System.Data.Odbc.OdbcType.DateTime, 0);
         if (MainForm.ConnectionPrimary.State == System.Data.ConnectionState.Closed) {
             MainForm.ConnectionPrimary.Open();
         }
@@ -70,10 +60,9 @@ public partial class ChildPage05 : BaseForm {
         cmd1.Transaction = MainForm.Transaction;
         cmdClearInvStStorage.Transaction = MainForm.Transaction;
         
-        var _with141 = cmdClearInvStStorage.Parameters;
         // The clear uses the same date the inserts use below, so rerunning for a period does not
         // stack a second set of opening rows.
-        _with141[StringTable.Lookup(30411)].Value = _with131;
+        cmdClearInvStStorage.Parameters[StringTable.Lookup(30411)].Value = pickedDate;
         try {
             cmdClearInvStStorage.ExecuteNonQuery();
         } catch (System.Exception ex) {
@@ -133,8 +122,7 @@ public partial class ChildPage05 : BaseForm {
         // ' === دریافت تعداد از فاکتور مانده پایان دوره قبل
         // 
         {
-            var _with143 = cmdGet1.Parameters;
-            _with143[StringTable.Lookup(28640)].Value = VUpdate_ST;
+            cmdGet1.Parameters[StringTable.Lookup(28640)].Value = VUpdate_ST;
         }
         try {
             detailView.Table.Load(cmdGet1.ExecuteReader());
@@ -168,9 +156,8 @@ public partial class ChildPage05 : BaseForm {
         MainForm.ProgressBar.Value = 30;
         
         {
-            var _with144 = cmdGetFlow.Parameters;
-            _with144[StringTable.Lookup(28640)].Value = VUpdate_ST;
-            _with144[StringTable.Lookup(28563)].Value = _with131;
+            cmdGetFlow.Parameters[StringTable.Lookup(28640)].Value = VUpdate_ST;
+            cmdGetFlow.Parameters[StringTable.Lookup(28563)].Value = pickedDate;
         }
         if (checkBoxIncludeAll.Checked) {
             cmdGetFlow.CommandText = StringTable.Lookup(1046129) + MainForm.SelectedCode + StringTable.Lookup(1045242);
@@ -216,41 +203,41 @@ public partial class ChildPage05 : BaseForm {
         }
         MainForm.ProgressBar.Value = 50;
         
-        var _with142 = MovementView;
-        _with142.RowFilter = StringTable.Lookup(939844) + objProductIDs + StringTable.Lookup(675629);
-        for (int i = 0; i < _with142.Count; i++) {
-            Index = referenceView.Find(_with142[i][StringTable.Lookup(24433)]);
+        var movements = MovementView;
+        movements.RowFilter = StringTable.Lookup(939844) + objProductIDs + StringTable.Lookup(675629);
+        for (int i = 0; i < movements.Count; i++) {
+            Index = referenceView.Find(movements[i][StringTable.Lookup(24433)]);
             // A row whose unit differs from the reference unit for its product swaps its nonzero
             // side (inbound 353272 first, otherwise outbound 353170) with 552713 or 552725, then
             // takes the reference unit. Unmatched rows (Find returns -1) are left unchanged.
-            if (Index != -1 && _with142[i][StringTable.Lookup(101158)].ToString() != referenceView[Index][StringTable.Lookup(101158)].ToString()) {
+            if (Index != -1 && movements[i][StringTable.Lookup(101158)].ToString() != referenceView[Index][StringTable.Lookup(101158)].ToString()) {
                 dis1 = 0;
                 try {
-                    dis1 = double.Parse(_with142[i][StringTable.Lookup(353272)].ToString());
+                    dis1 = double.Parse(movements[i][StringTable.Lookup(353272)].ToString());
                 } catch (System.Exception ex) {
                 }
                 if (dis1 > 0) {
-                    _with142[i][StringTable.Lookup(353272)] = _with142[i][StringTable.Lookup(552713)];
-                    _with142[i][StringTable.Lookup(552713)] = dis1;
-                    _with142[i][StringTable.Lookup(101158)] = referenceView[Index][StringTable.Lookup(101158)];
+                    movements[i][StringTable.Lookup(353272)] = movements[i][StringTable.Lookup(552713)];
+                    movements[i][StringTable.Lookup(552713)] = dis1;
+                    movements[i][StringTable.Lookup(101158)] = referenceView[Index][StringTable.Lookup(101158)];
                 } else {
                     try {
-                        dis1 = double.Parse(_with142[i][StringTable.Lookup(353170)].ToString());
+                        dis1 = double.Parse(movements[i][StringTable.Lookup(353170)].ToString());
                     } catch (System.Exception ex) {
                     }
                     if (dis1 > 0) {
-                        _with142[i][StringTable.Lookup(353170)] = _with142[i][StringTable.Lookup(552725)];
-                        _with142[i][StringTable.Lookup(552725)] = dis1;
-                        _with142[i][StringTable.Lookup(101158)] = referenceView[Index][StringTable.Lookup(101158)];
+                        movements[i][StringTable.Lookup(353170)] = movements[i][StringTable.Lookup(552725)];
+                        movements[i][StringTable.Lookup(552725)] = dis1;
+                        movements[i][StringTable.Lookup(101158)] = referenceView[Index][StringTable.Lookup(101158)];
                     }
                 }
-                _with142[i].EndEdit();
+                movements[i].EndEdit();
             }
         }
         
-        _with142.RowFilter = StringTable.Lookup(939958) + objProductIDs + StringTable.Lookup(675629);
-        for (int j = 0; j < _with142.Count; j++) {
-            factor1 = MainForm.GetRateFactor(_with142[j][StringTable.Lookup(24433)].ToString(), _with142[j][StringTable.Lookup(101158)].ToString());
+        movements.RowFilter = StringTable.Lookup(939958) + objProductIDs + StringTable.Lookup(675629);
+        for (int j = 0; j < movements.Count; j++) {
+            factor1 = MainForm.GetRateFactor(movements[j][StringTable.Lookup(24433)].ToString(), movements[j][StringTable.Lookup(101158)].ToString());
             // Only factors above 1 are applied, and inbound takes precedence over outbound. For
             // example, a factor of 12 and an inbound quantity of 3 give 36, rounded to MaxItems
             // digits.
@@ -261,19 +248,19 @@ public partial class ChildPage05 : BaseForm {
                 subj1 = 0;
                 
                 try {
-                    dis1 = double.Parse(_with142[j][StringTable.Lookup(353272)].ToString());
+                    dis1 = double.Parse(movements[j][StringTable.Lookup(353272)].ToString());
                 } catch (System.Exception ex) {
                 }
                 try {
-                    subj1 = double.Parse(_with142[j][StringTable.Lookup(353170)].ToString());
+                    subj1 = double.Parse(movements[j][StringTable.Lookup(353170)].ToString());
                 } catch (System.Exception ex) {
                 }
                 if (dis1 > 0) {
-                    _with142[j][StringTable.Lookup(353272)] = System.Math.Round(dis1 * factor1, MainForm.MaxItems, MainForm.RoundingMode);
-                    _with142[j].EndEdit();
+                    movements[j][StringTable.Lookup(353272)] = System.Math.Round(dis1 * factor1, MainForm.MaxItems, MainForm.RoundingMode);
+                    movements[j].EndEdit();
                 } else if (subj1 > 0) {
-                    _with142[j][StringTable.Lookup(353170)] = System.Math.Round(subj1 * factor1, MainForm.MaxItems, MainForm.RoundingMode);
-                    _with142[j].EndEdit();
+                    movements[j][StringTable.Lookup(353170)] = System.Math.Round(subj1 * factor1, MainForm.MaxItems, MainForm.RoundingMode);
+                    movements[j].EndEdit();
                 }
             }
         }
@@ -282,32 +269,32 @@ public partial class ChildPage05 : BaseForm {
         // 
         // ' === محاسبه جمع اسناد با شماره سند یکسان
         // 
-        _with142.RowFilter = "";
+        movements.RowFilter = "";
         // The balance loop below detects a product change only by comparing each row's product key
         // with the previous row's, so this sort must keep all rows of one product contiguous, or a
         // product's running balance restarts partway through.
-        _with142.Sort = StringTable.Lookup(1006613);
+        movements.Sort = StringTable.Lookup(1006613);
         balance1 = 0;
         qtyBalance1 = 0;
         QtyR3 = 0;
         norow1 = "";
-        for (int i = 0; i < _with142.Count; i++) {
+        for (int i = 0; i < movements.Count; i++) {
             dis1 = 0;
             subj1 = 0;
             QtyR3 = 0;
             try {
-                dis1 = double.Parse(_with142[i][StringTable.Lookup(353272)].ToString());
+                dis1 = double.Parse(movements[i][StringTable.Lookup(353272)].ToString());
             } catch (System.Exception ex) {
             }
             try {
-                subj1 = double.Parse(_with142[i][StringTable.Lookup(353170)].ToString());
+                subj1 = double.Parse(movements[i][StringTable.Lookup(353170)].ToString());
             } catch (System.Exception ex) {
             }
             try {
-                QtyR3 = double.Parse(_with142[i][StringTable.Lookup(552828)].ToString());
+                QtyR3 = double.Parse(movements[i][StringTable.Lookup(552828)].ToString());
             } catch (System.Exception ex) {
             }
-            if (norow1 == _with142[i][StringTable.Lookup(24433)].ToString()) {
+            if (norow1 == movements[i][StringTable.Lookup(24433)].ToString()) {
                 // Values are rounded as decimal so midpoints resolve by the configured
                 // RoundingMode, not by binary double error. For example, inbound 100 then outbound
                 // 30 leaves a balance of 70.
@@ -320,7 +307,7 @@ public partial class ChildPage05 : BaseForm {
                     qtyBalance1 = System.Convert.ToDouble(System.Math.Round(System.Convert.ToDecimal(qtyBalance1 - QtyR3), MainForm.DecimalPlaces, MainForm.RoundingMode));
                 }
             } else {
-                norow1 = _with142[i][StringTable.Lookup(24433)].ToString();
+                norow1 = movements[i][StringTable.Lookup(24433)].ToString();
                 balance1 = System.Convert.ToDouble(System.Math.Round(System.Convert.ToDecimal(dis1 - subj1), MainForm.MaxItems, MainForm.RoundingMode));
                 if (dis1 > 0) {
                     qtyBalance1 = QtyR3;
@@ -334,43 +321,43 @@ public partial class ChildPage05 : BaseForm {
                 if (i > 0) {
                     dis1 = 0;
                     try {
-                        dis1 = double.Parse(_with142[i - 1][StringTable.Lookup(552783)].ToString());
+                        dis1 = double.Parse(movements[i - 1][StringTable.Lookup(552783)].ToString());
                     } catch (System.Exception ex) {
                     }
-                    _with142[i - 1][StringTable.Lookup(552790)] = _with142[i - 1][StringTable.Lookup(552783)];
+                    movements[i - 1][StringTable.Lookup(552790)] = movements[i - 1][StringTable.Lookup(552783)];
                     if (dis1 == 0.01 || dis1 == -0.01) {
-                        _with142[i - 1][StringTable.Lookup(552783)] = 0;
-                        _with142[i - 1][StringTable.Lookup(552790)] = 0;
+                        movements[i - 1][StringTable.Lookup(552783)] = 0;
+                        movements[i - 1][StringTable.Lookup(552790)] = 0;
                     }
-                    _with142[i - 1][StringTable.Lookup(552861)] = true;
-                    _with142[i - 1].EndEdit();
+                    movements[i - 1][StringTable.Lookup(552861)] = true;
+                    movements[i - 1].EndEdit();
                 }
             }
             // The last row of the view never reaches the change branch, so it is marked here. Its
             // 552790 takes the raw qtyBalance1, which can be negative.
-            if (i == _with142.Count - 1) {
-                _with142[i][StringTable.Lookup(552790)] = qtyBalance1;
-                _with142[i][StringTable.Lookup(552861)] = true;
+            if (i == movements.Count - 1) {
+                movements[i][StringTable.Lookup(552790)] = qtyBalance1;
+                movements[i][StringTable.Lookup(552861)] = true;
             }
             // When the final running value is exactly 0, the last row's value and both quantity
             // columns are zeroed.
-            if (i == _with142.Count - 1 && balance1 == 0) {
+            if (i == movements.Count - 1 && balance1 == 0) {
                 balance1 = 0;
-                _with142[i][StringTable.Lookup(29676)] = 0;
-                _with142[i][StringTable.Lookup(552783)] = 0;
-                _with142[i][StringTable.Lookup(552790)] = 0;
+                movements[i][StringTable.Lookup(29676)] = 0;
+                movements[i][StringTable.Lookup(552783)] = 0;
+                movements[i][StringTable.Lookup(552790)] = 0;
                 qtyBalance1 = 0;
             } else {
-                _with142[i][StringTable.Lookup(29676)] = balance1;
+                movements[i][StringTable.Lookup(29676)] = balance1;
                 // A negative quantity balance is stored as 0 in 552783, the column that is written
                 // as the next opening quantity.
                 if (qtyBalance1 > 0) {
-                    _with142[i][StringTable.Lookup(552783)] = qtyBalance1;
+                    movements[i][StringTable.Lookup(552783)] = qtyBalance1;
                 } else {
-                    _with142[i][StringTable.Lookup(552783)] = 0;
+                    movements[i][StringTable.Lookup(552783)] = 0;
                 }
             }
-            _with142[i].EndEdit();
+            movements[i].EndEdit();
         }
         MainForm.ProgressBar.Value = 70;
         
@@ -389,27 +376,25 @@ public partial class ChildPage05 : BaseForm {
         // so adding the original to BatchDataSet would throw ArgumentException.
         dtb1 = reportDataSet.AllTables[ImportMainTableName].Copy();
         BatchDataSet.Tables.Add(dtb1);
-        System.Data.DataView _with145 = dtb1.DefaultView;
-        _with145.RowFilter = StringTable.Lookup(933018);
+        System.Data.DataView openingRows = dtb1.DefaultView;
+        openingRows.RowFilter = StringTable.Lookup(933018);
         
         {
-            var _with68 = cmd1;
-            for (int i = 0; i < _with145.Count; i++) {
+            for (int i = 0; i < openingRows.Count; i++) {
                 // Integer division runs only inside the loop, where Count is at least 1. For
                 // example, row 3 of 8 gives 37.
-                MainForm.ProgressBar.Value = i * 100 / _with145.Count;
+                MainForm.ProgressBar.Value = i * 100 / openingRows.Count;
                 
                 {
-                    var _with69 = _with68.Parameters;
-                    _with69[StringTable.Lookup(24433)].Value = _with145[i][StringTable.Lookup(24433)];
+                    cmd1.Parameters[StringTable.Lookup(24433)].Value = openingRows[i][StringTable.Lookup(24433)];
                     // Each row stores the clamped quantity balance and the value balance as
                     // opening figures dated at the picked date.
-                    _with69[StringTable.Lookup(355625)].Value = _with145[i][StringTable.Lookup(552783)];
-                    _with69[StringTable.Lookup(356437)].Value = _with145[i][StringTable.Lookup(29676)];
-                    _with69[StringTable.Lookup(30411)].Value = _with131;
+                    cmd1.Parameters[StringTable.Lookup(355625)].Value = openingRows[i][StringTable.Lookup(552783)];
+                    cmd1.Parameters[StringTable.Lookup(356437)].Value = openingRows[i][StringTable.Lookup(29676)];
+                    cmd1.Parameters[StringTable.Lookup(30411)].Value = pickedDate;
                 }
                 try {
-                    _with68.ExecuteNonQuery();
+                    cmd1.ExecuteNonQuery();
                 } catch (System.Exception ex) {
                     HandleTransactionError(ex.Message);
                 }
@@ -448,14 +433,13 @@ public partial class ChildPage05 : BaseForm {
             
             System.DateTime TempDate;
             
-            var _with143 = dateTimePicker1;
-            TempDate = _with143.Value;
+            TempDate = dateTimePicker1.Value;
             
             LorveNia.GetPeriodSE periodHandler = new LorveNia.GetPeriodSE();
             
-            periodHandler.Process(_with143.Value.Month.ToString());
+            periodHandler.Process(dateTimePicker1.Value.Month.ToString());
             TempDate.AddYears(TempDate.Year - periodHandler.StartDate.Year);
-            _with143.Value = TempDate;
+            dateTimePicker1.Value = TempDate;
         }
         // 
         // ' === انتخاب متن قرار گرفته در نوار تاریخ
@@ -482,8 +466,8 @@ public partial class ChildPage05 : BaseForm {
         {
             // The cast through AmountTextBox2 throws InvalidCastException for any other sender, so
             // this handler must only be attached to AmountTextBox2 editors.
-            var _with144 = (DevExpress.XtraEditors.BaseEdit)(AmountTextBox2)sender;
-            _with144.SelectAll();
+            var editor = (DevExpress.XtraEditors.BaseEdit)(AmountTextBox2)sender;
+            editor.SelectAll();
         }
     }
 }
