@@ -36,7 +36,7 @@ public partial class MainForm : Form
     /// </summary>
     void ApplySkinColors()
     {
-        DefaultFont = new System.Drawing.Font(StringTable.Lookup(687124), 9F, ((System.Drawing.FontStyle)(System.Drawing.FontStyle.Regular)),
+        DefaultFont = new System.Drawing.Font(StringTable.Lookup(687124), 9F, System.Drawing.FontStyle.Regular,
             System.Drawing.GraphicsUnit.Point);
         // Maps the system dark control colour into the current skin's palette.
         ControlDarkColor = CommonSkins.GetSkin(LookAndFeel.LookAndFeel).TranslateColor(SystemColors.ControlDark);
