@@ -25,8 +25,7 @@ public partial class ChildPage05 : BaseForm
         movementCondition = StringTable.Lookup(1004991) + EscapeSqlText(((Control)this.fromTextBox).Text) + StringTable.Lookup(1004957) + EscapeSqlText(((Control)this.toTextBox).Text) + StringTable.Lookup(737044);
         transferCondition = StringTable.Lookup(1004993) + EscapeSqlText(((Control)this.fromTextBox).Text) + StringTable.Lookup(1005018) + EscapeSqlText(((Control)this.toTextBox).Text) + StringTable.Lookup(737044);
 
-        bool flag = this.checkBox3.Checked;
-        if (flag)
+        if (this.checkBox3.Checked)
         {
             string excludedType = EscapeSqlText(MainForm.LookupTertiaryString(StringTable.Lookup(914384)));
 
