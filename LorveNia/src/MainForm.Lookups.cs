@@ -614,32 +614,27 @@ public partial class MainForm : System.Windows.Forms.Form
         XRLabel xrlabel = new XRLabel();
         string text = "";
         int num = 0;
-        bool flag = xcontrol == null;
-        if (flag)
+        if (xcontrol == null)
         {
             return;
         }
         int num2 = xcontrol.Controls.Count - 1;
         for (int i = 0; i <= num2; i = checked(i + 1))
         {
-            bool flag2 = xcontrol.Controls[i] is XRLabel;
-            if (flag2)
+            if (xcontrol.Controls[i] is XRLabel)
             {
                 xrlabel = (XRLabel)xcontrol.Controls[i];
-                bool flag3 = xrlabel.DataBindings.Count != 0;
-                if (flag3)
+                if (xrlabel.DataBindings.Count != 0)
                 {
                     text = xrlabel.DataBindings[StringTable.Lookup(674614)].DataMember;
-                    bool flag4 = text.Length > 6 && text.Substring(0, 6) == StringTable.Lookup(24433);
-                    if (flag4)
+                    if (text.Length > 6 && text.Substring(0, 6) == StringTable.Lookup(24433))
                     {
                         int val;
                         // A 7-character member gives one digit and a longer one gives the next two
                         // characters, so prefix+"9" gives 9 and prefix+"12" gives 12. For
                         // prefix+"123" only "12" is read, giving 12. Text that does not parse
                         // leaves val at 0, which never raises the maximum.
-                        bool flag5 = text.Length == 7;
-                        if (flag5)
+                        if (text.Length == 7)
                         {
                             int.TryParse(text.Substring(6, 1).Trim(), out val);
                         }
@@ -647,8 +642,7 @@ public partial class MainForm : System.Windows.Forms.Form
                         {
                             int.TryParse(text.Substring(6, 2).Trim(), out val);
                         }
-                        bool flag6 = num < val;
-                        if (flag6)
+                        if (num < val)
                         {
                             num = val;
                         }
@@ -658,26 +652,21 @@ public partial class MainForm : System.Windows.Forms.Form
         }
         // The second prefix is scanned only when the first found nothing above 0. Matches for both
         // are never mixed.
-        bool flag7 = num == 0;
-        if (flag7)
+        if (num == 0)
         {
             int num3 = xcontrol.Controls.Count - 1;
             for (int i = 0; i <= num3; i = checked(i + 1))
             {
-                bool flag8 = xcontrol.Controls[i] is XRLabel;
-                if (flag8)
+                if (xcontrol.Controls[i] is XRLabel)
                 {
                     xrlabel = (XRLabel)xcontrol.Controls[i];
-                    bool flag9 = xrlabel.DataBindings.Count != 0;
-                    if (flag9)
+                    if (xrlabel.DataBindings.Count != 0)
                     {
                         text = xrlabel.DataBindings[StringTable.Lookup(674614)].DataMember;
-                        bool flag10 = text.Length > 6 && text.Substring(0, 6) == StringTable.Lookup(29684);
-                        if (flag10)
+                        if (text.Length > 6 && text.Substring(0, 6) == StringTable.Lookup(29684))
                         {
                             int val2;
-                            bool flag11 = text.Length == 7;
-                            if (flag11)
+                            if (text.Length == 7)
                             {
                                 int.TryParse(text.Substring(6, 1).Trim(), out val2);
                             }
@@ -685,8 +674,7 @@ public partial class MainForm : System.Windows.Forms.Form
                             {
                                 int.TryParse(text.Substring(6, 2).Trim(), out val2);
                             }
-                            bool flag12 = num < val2;
-                            if (flag12)
+                            if (num < val2)
                             {
                                 num = val2;
                             }
@@ -695,8 +683,7 @@ public partial class MainForm : System.Windows.Forms.Form
                 }
             }
         }
-        bool flag13 = num > 0;
-        if (flag13)
+        if (num > 0)
         {
             MainForm.MaxColumnIndex = num;
         }
@@ -712,22 +699,19 @@ public partial class MainForm : System.Windows.Forms.Form
         string text = "";
         LorveNia.MiscTable selectedItem = new LorveNia.MiscTable();
         LorveNia.MiscTable item = new LorveNia.MiscTable();
-        bool flag = comboBox.SelectedIndex != -1;
-        if (flag)
+        if (comboBox.SelectedIndex != -1)
         {
             selectedItem = (LorveNia.MiscTable)comboBox.SelectedItem;
             int num = items.Count - 1;
             for (int i = 0; i <= num; i = checked(i + 1))
             {
                 item = (LorveNia.MiscTable)items[i];
-                bool flag2 = selectedItem.Description == item.Description;
-                if (flag2)
+                if (selectedItem.Description == item.Description)
                 {
                     text = item.Code;
                     break;
                 }
-                bool flag3 = string.IsNullOrEmpty(text);
-                if (flag3)
+                if (string.IsNullOrEmpty(text))
                 {
                     text = defaultCode;
                 }
@@ -883,8 +867,7 @@ public partial class MainForm : System.Windows.Forms.Form
             for (int i = 0; i <= num; i++)
             {
                 item = (LorveNia.MiscTable)items[i];
-                bool flag = item.Code == code;
-                if (flag)
+                if (item.Code == code)
                 {
                     return item.Description;
                 }
@@ -901,8 +884,7 @@ public partial class MainForm : System.Windows.Forms.Form
     public static string GetMonthName(int month, string language)
     {
         string result = "";
-        bool flag = language == StringTable.Lookup(681669);
-        if (flag)
+        if (language == StringTable.Lookup(681669))
         {
             result = DateTimeFormatInfo.InvariantInfo.MonthNames[checked(month - 1)].ToString().Trim();
         }
@@ -927,21 +909,18 @@ public partial class MainForm : System.Windows.Forms.Form
     /// </summary>
     public static void ApplyGridSearchFilter(GridView view, LorveNia.Popup helper, DevExpress.XtraEditors.ButtonEdit editor, string searchText, string codeField, string descriptionField)
     {
-        bool flag = searchText.Length > 0;
-        if (flag)
+        if (searchText.Length > 0)
         {
             view.ActiveFilterString = "";
             int num = MainForm.FindGridRowIndex(view, codeField, searchText);
             // int.MinValue is the not-found value returned by FindGridRowIndex.
-            bool flag2 = num != -2147483648;
-            if (flag2)
+            if (num != int.MinValue)
             {
                 MainForm.FocusGridRow(view, codeField, num);
                 // When the view info is not ready yet, the editor is redrawn first and focus is
                 // set again so it takes effect. The early return skips the final redraw, because
                 // it has already been done.
-                bool flag3 = !view.GetViewInfo().IsReady;
-                if (flag3)
+                if (!view.GetViewInfo().IsReady)
                 {
                     helper.Show(editor, editor.DisplayRectangle);
                     MainForm.FocusGridRow(view, codeField, num);
@@ -953,14 +932,12 @@ public partial class MainForm : System.Windows.Forms.Form
                 // searchText goes into the filter string as it stands, and the literal pieces come
                 // from StringTable.
                 view.ActiveFilterString = codeField + StringTable.Lookup(1674802) + searchText + StringTable.Lookup(1674813) + descriptionField + StringTable.Lookup(1674802) + searchText + StringTable.Lookup(1674754);
-                bool flag4 = view.DataRowCount == 1;
-                if (flag4)
+                if (view.DataRowCount == 1)
                 {
                     // This looks up the remaining row by exact code equality, so a row kept only
                     // by its description is not focused. The filter is still cleared.
                     num = MainForm.FindGridRowIndex(view, codeField, searchText);
-                    bool flag5 = num != -2147483648;
-                    if (flag5)
+                    if (num != int.MinValue)
                     {
                         MainForm.FocusGridRow(view, codeField, num);
                     }
@@ -968,8 +945,7 @@ public partial class MainForm : System.Windows.Forms.Form
                 }
                 else
                 {
-                    bool flag6 = view.DataRowCount == 0;
-                    if (flag6)
+                    if (view.DataRowCount == 0)
                     {
                         view.ActiveFilterString = "";
                     }
@@ -990,13 +966,11 @@ public partial class MainForm : System.Windows.Forms.Form
     public static void FocusGridRowByValue(GridView view, string fieldName, string value)
     {
         int num = MainForm.FindGridRowIndex(view, fieldName, value);
-        bool flag = num != -2147483648;
-        if (flag)
+        if (num != int.MinValue)
         {
             view.FocusedColumn = view.Columns.ColumnByFieldName(fieldName);
             view.FocusedRowHandle = num;
-            bool flag2 = view.IsRowVisible(num) == RowVisibleState.Hidden;
-            if (flag2)
+            if (view.IsRowVisible(num) == RowVisibleState.Hidden)
             {
                 view.MakeRowVisible(num, false);
             }
@@ -1017,8 +991,7 @@ public partial class MainForm : System.Windows.Forms.Form
             int num = view.RowCount - 1;
             for (int i = 0; i <= num; i++)
             {
-                bool flag = !view.IsGroupRow(i) && view.GetDataRow(i)[fieldName].Equals(value);
-                if (flag)
+                if (!view.IsGroupRow(i) && view.GetDataRow(i)[fieldName].Equals(value))
                 {
                     result = i;
                     break;
@@ -1036,8 +1009,7 @@ public partial class MainForm : System.Windows.Forms.Form
     {
         view.FocusedColumn = view.Columns.ColumnByFieldName(fieldName);
         view.FocusedRowHandle = rowHandle;
-        bool flag = view.IsRowVisible(rowHandle) == RowVisibleState.Hidden;
-        if (flag)
+        if (view.IsRowVisible(rowHandle) == RowVisibleState.Hidden)
         {
             view.MakeRowVisible(rowHandle, false);
         }
@@ -1055,8 +1027,7 @@ public partial class MainForm : System.Windows.Forms.Form
             int num = 0 + view.Count - 1;
             for (int i = 0; i <= num; i++)
             {
-                bool flag = value == view[i][fieldName].ToString();
-                if (flag)
+                if (value == view[i][fieldName].ToString())
                 {
                     return i;
                 }
