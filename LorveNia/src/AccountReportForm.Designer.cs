@@ -9,11 +9,10 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 
 /// <summary>
-/// AccountReportForm's constructor and designer code, which no file holds: the creation of the
-/// controls, views, lists and commands its pieces use, typed from their uses (their layout and
-/// captions are in no file), the data sets whose tables LoadReportData loads, the drop-down lists of
-/// its two grid hosts, and the events its handlers are made for. Its steps that no file holds are in
-/// AccountReportForm.Join.cs.
+/// AccountReportForm's constructor and designer code: the creation of the controls, views, lists
+/// and commands its pieces use (without their layout and captions), the data sets whose tables
+/// LoadReportData loads, the drop-down lists of its two grid hosts, and the events its handlers are
+/// made for. Its other steps are in AccountReportForm.Join.cs.
 /// </summary>
 public partial class AccountReportForm : BaseForm
 {

@@ -4,9 +4,8 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 
 /// <summary>
-/// AccountReportForm's steps that its pieces call and no file holds, written from their callers
-/// and as the other screens of this version have them (the toolbar mode through MainForm, the
-/// editing state, the totals).
+/// AccountReportForm's steps that its pieces call, done as the other screens of this version do
+/// them (the toolbar mode through MainForm, the editing state, the totals).
 /// </summary>
 public partial class AccountReportForm : BaseForm
 {

@@ -2,9 +2,9 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
 
 /// <summary>
-/// AccountsForm's designer code, which no file holds (InitializeComponent, which the constructor calls first):
-/// the creation of the controls and components that its constructor and handlers use (their
-/// layout and captions are in no file), and its caption step and position handlers.
+/// AccountsForm's designer code (InitializeComponent, which the constructor calls first): the
+/// creation of the controls and components that its constructor and handlers use (without their
+/// layout and captions), and its caption step and position handlers.
 /// </summary>
 public partial class AccountsForm : BaseForm
 {

@@ -2,8 +2,8 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
 
 /// <summary>
-/// ChildView02's designer code, which no file holds: the creation of the controls and components
-/// that its constructor and handlers use (their layout and captions are in no file), and its
+/// ChildView02's designer code: the creation of the controls and components that its constructor
+/// and handlers use (without their layout and captions), and its
 /// caption step and position handlers.
 /// </summary>
 public partial class ChildView02 : BaseForm

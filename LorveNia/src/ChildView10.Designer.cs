@@ -5,8 +5,8 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 
 /// <summary>
-/// ChildView10's designer code, which no file holds: the creation of the controls and components
-/// that its constructor and handlers use (their layout and captions are in no file), and its
+/// ChildView10's designer code: the creation of the controls and components that its constructor
+/// and handlers use (without their layout and captions), and its
 /// caption step and position handler.
 /// </summary>
 public partial class ChildView10 : BaseForm

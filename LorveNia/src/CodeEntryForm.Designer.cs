@@ -5,10 +5,9 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
 
 /// <summary>
-/// CodeEntryForm's designer code, which no file holds: the creation of the controls and components
-/// that its constructor and its fee posting (CodeEntryForm.FeePosting) use (their layout and captions are in
-/// no file); the objects that the fee posting names and no file declares; and its caption step,
-/// position handlers and error step.
+/// CodeEntryForm's designer code: the creation of the controls and components that its constructor
+/// and its fee posting (CodeEntryForm.FeePosting) use (without their layout and captions); the
+/// fee posting's views, commands and lists; and its caption step, position handlers and error step.
 /// </summary>
 public partial class CodeEntryForm : BaseForm
 {

@@ -7,12 +7,12 @@ using System.Drawing;
 using System.Windows.Forms;
 
 /// <summary>
-/// CommandConfigForm's constructor and designer code, which no file holds, and the steps its pieces
+/// CommandConfigForm's constructor and designer code, and the steps its pieces
 /// call. The form edits the rights that MainForm's ApplyMenuPermissions (MainForm.Permissions.cs) reads: one
 /// row a role (comboBox3 lists the roles in the order of ledgerView's rows), whose flags are the
 /// columns named as the parameters of firstFlagsCommand (90 flags) and secondFlagsCommand (70 flags)
 /// that ConfigureCommands adds, each shown in a check box of the panels that comboBox2 and comboBox4
-/// bring to the front. The layout and captions are in no file.
+/// bring to the front. The controls are created without their layout and captions.
 /// </summary>
 public partial class CommandConfigForm : System.Windows.Forms.Form
 {

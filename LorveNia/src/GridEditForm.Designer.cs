@@ -8,7 +8,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors.Repository;
 
 /// <summary>
-/// GridEditForm's constructor and designer code, which no file holds: its line grid (linesGridView over the
+/// GridEditForm's constructor and designer code: its line grid (linesGridView over the
 /// rows of linesView, whose amount column gridColumn104 is edited), the flags HandleAmountEdited reads,
 /// the totals step it calls (UpdateTotals) and the delayed show that DeferredRefreshState runs (as the other
 /// screens do after a move: the grid is shown 200 ms later, once the move has settled).

@@ -8,7 +8,7 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 
 /// <summary>
-/// InventoryForm2's constructor and designer code, which no file holds: the entries grid (over
+/// InventoryForm2's constructor and designer code: the entries grid (over
 /// entriesView, the data set's favs table), the line and movement views SaveEntry writes, its commands (their
 /// SQL is in no file), the search field and the radio button its steps read, the error step of the
 /// save (HandleWriteError), the grid and position steps of the reload (SetGridEnabled, MoveToEntry) and the delayed show that

@@ -7,10 +7,9 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 
 /// <summary>
-/// InventoryForm3's constructor and designer code, which no file holds: the creation of the
-/// controls, views, lists and commands its pieces use, typed from their uses (their layout and
-/// captions are in no file), and the events its handlers are made for. Its steps that no file holds
-/// are in InventoryForm3.Join.cs.
+/// InventoryForm3's constructor and designer code: the creation of the controls, views, lists and
+/// commands its pieces use (without their layout and captions), and the events its handlers are
+/// made for. Its other steps are in InventoryForm3.Join.cs.
 /// </summary>
 public partial class InventoryForm3 : BaseForm
 {

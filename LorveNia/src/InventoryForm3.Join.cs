@@ -3,9 +3,8 @@ using System.Data;
 using System.Windows.Forms;
 
 /// <summary>
-/// InventoryForm3's steps that its pieces call and no file holds, written from their callers and
-/// the comments at the calls, and as the other screens of this version have them (the editing
-/// state, the error step of a save, the document's totals and rate).
+/// InventoryForm3's steps that its pieces call, done as the other screens of this version do them
+/// (the editing state, the error step of a save, the document's totals and rate).
 /// </summary>
 public partial class InventoryForm3 : BaseForm
 {

@@ -7,7 +7,7 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 
 /// <summary>
-/// LedgerAllocator's constructor and designer code, which no file holds: the records grid (over
+/// LedgerAllocator's constructor and designer code: the records grid (over
 /// recordsView), the cash entries (cashEntriesView) and accounts (accountsView) AllocateEntries reads, its two posting
 /// commands and the postings it calls (PostTwoAmounts, PostAmount; their SQL is in no file), and the delayed show
 /// that PostingAction runs (as the other screens do after a move: the grid is shown 200 ms later,

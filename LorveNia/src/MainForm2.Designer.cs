@@ -10,11 +10,10 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 
 /// <summary>
-/// MainForm2's constructor and designer code, which no file holds: the creation of the controls,
-/// grids, columns, lookups, lists, views and commands its load and caption step use, typed from
-/// their uses (their layout is in no file), the data sets it loads, the two drop-down item lists
-/// (detailGrid1 and detailGrid2) and the events its handlers are made for. Its steps that no file
-/// holds are in MainForm2.Join.cs.
+/// MainForm2's constructor and designer code: the creation of the controls, grids, columns,
+/// lookups, lists, views and commands its load and caption step use (without their layout), the
+/// data sets it loads, the two drop-down item lists (detailGrid1 and detailGrid2) and the events
+/// its handlers are made for. Its other steps are in MainForm2.Join.cs.
 /// </summary>
 public partial class MainForm2 : BaseForm
 {

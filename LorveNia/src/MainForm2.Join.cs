@@ -6,9 +6,8 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 
 /// <summary>
-/// MainForm2's steps that its load calls and no file holds, written from their callers and the
-/// comments at the calls, and as the other screens of this version have them (the lookup lists from
-/// the settings, the period list, the toolbar mode, the layout).
+/// MainForm2's steps that its load calls, done as the other screens of this version do them (the
+/// lookup lists from the settings, the period list, the toolbar mode, the layout).
 /// </summary>
 public partial class MainForm2 : BaseForm
 {

@@ -4,8 +4,8 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 
 /// <summary>
-/// The fields and controls of RecordGridForm that RecordGridForm.cs uses and no piece declares (its designer
-/// piece is not in the first commit): a tab control whose first page holds the selector comboBox1 and the
+/// The fields and controls of RecordGridForm that RecordGridForm.cs uses: a tab control whose first
+/// page holds the selector comboBox1 and the
 /// records grid (recordsGridView, bound to recordsView), the streams, formatter and connection it disposes. Plain layout.
 /// </summary>
 public partial class RecordGridForm

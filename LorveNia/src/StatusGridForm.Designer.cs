@@ -8,7 +8,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 
 /// <summary>
-/// StatusGridForm's constructor and designer code, which no file holds: the master grid (statusGridView over
+/// StatusGridForm's constructor and designer code: the master grid (statusGridView over
 /// statusView, its status column statusColumn), the second grid that scrolls with it (checksGridView over checkRecordsView, the check
 /// records), the lists, commands and pickers LoadCheckRecords uses (their SQL and column names are in
 /// no file), and the delayed show that RefreshState runs (as the other screens do after a move: the

@@ -6,7 +6,7 @@ using DevExpress.XtraTreeList;
 namespace AccountingIN
 {
 	/// <summary>
-	/// TreeListHost's constructor and designer code, which no file holds: its tree list, and the
+	/// TreeListHost's constructor and designer code: its tree list, and the
 	/// delayed show that DeferredCall runs (as the other screens do after a move: the tree list is
 	/// shown 200 ms later, once the move has settled).
 	/// </summary>
