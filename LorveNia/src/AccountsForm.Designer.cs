@@ -78,16 +78,16 @@ public partial class AccountsForm : BaseForm
 	// The current rows of the other views, kept as dataView1_PositionChanged keeps mainViewPosition.
 	private void dataView2_PositionChanged(object e, System.EventArgs m)
 	{
-		int1 = BindingContext[dataView2].Position;
+		dataView2Position = BindingContext[dataView2].Position;
 	}
 
 	private void dataView4_PositionChanged(object e, System.EventArgs m)
 	{
-		int2 = BindingContext[dataView4].Position;
+		dataView4Position = BindingContext[dataView4].Position;
 	}
 
 	private void dataView5_PositionChanged(object e, System.EventArgs m)
 	{
-		int3 = BindingContext[dataView5].Position;
+		dataView5Position = BindingContext[dataView5].Position;
 	}
 }

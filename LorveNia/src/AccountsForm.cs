@@ -67,9 +67,9 @@ public partial class AccountsForm : BaseForm {
     int initialHeight;
     int initialWidth;
     int viewKind;
-    int int1;
-    int int2;
-    int int3;
+    int dataView2Position;
+    int dataView4Position;
+    int dataView5Position;
     int mainViewPosition;
     int int4;
     string text7 = "";
