@@ -125,16 +125,16 @@ public partial class CodeEntryForm : BaseForm
 		amountFormatter.ApplyLanguageLayout(this, initialWidth, initialHeight);
 	}
 
-	/// <summary>Keeps number1 equal to the current row of dataView2, as OnCurrentViewPositionChanged does for currentView.</summary>
+	/// <summary>Keeps dataView2Position equal to the current row of dataView2, as OnCurrentViewPositionChanged does for currentView.</summary>
 	private void OnDataView2PositionChanged(object sender, EventArgs e)
 	{
-		number1 = this.BindingContext[dataView2].Position;
+		dataView2Position = this.BindingContext[dataView2].Position;
 	}
 
-	/// <summary>Keeps number2 equal to the current row of dataView3.</summary>
+	/// <summary>Keeps dataView3Position equal to the current row of dataView3.</summary>
 	private void OnDataView3PositionChanged(object sender, EventArgs e)
 	{
-		number2 = this.BindingContext[dataView3].Position;
+		dataView3Position = this.BindingContext[dataView3].Position;
 	}
 
 	/// <summary>

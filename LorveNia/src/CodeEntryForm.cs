@@ -75,8 +75,8 @@ public partial class CodeEntryForm : BaseForm
     private bool flag19 = true;
     private bool flag17 = false;
     private bool flag18 = false;
-    private int number1 = 0;
-    private int number2 = 0;
+    private int dataView2Position = 0;
+    private int dataView3Position = 0;
     private int initialHeight = 0;
     private int initialWidth = 0;
     private int number3 = 0;
