@@ -115,9 +115,9 @@ public partial class ChildView10 : BaseForm
 		amountFormatter.ApplyLanguageLayout(this, initialWidth, initialHeight);
 	}
 
-	/// <summary>Keeps number1 equal to the current row of dataView2, as the other position handlers do for theirs.</summary>
+	/// <summary>Keeps dataView2Position equal to the current row of dataView2, as the other position handlers do for theirs.</summary>
 	private void OnDataView2PositionChanged(object e, System.EventArgs m)
 	{
-		number1 = BindingContext[dataView2].Position;
+		dataView2Position = BindingContext[dataView2].Position;
 	}
 }

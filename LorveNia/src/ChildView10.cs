@@ -113,7 +113,7 @@ public partial class ChildView10 : BaseForm
 	private bool flag18 = true;
 	private int initialHeight;
 	private int initialWidth;
-	private int number1;
+	private int dataView2Position;
 	private int number2;
 	private int rowsPosition;
 	private int dataView8Position;
