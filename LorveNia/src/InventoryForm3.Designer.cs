@@ -36,7 +36,7 @@ public partial class InventoryForm3 : BaseForm
     /// <summary>How the printed lines are grouped: 2 by reference code, otherwise by document number (MainForm's entry that opened the screen).</summary>
     private int lineGrouping;
     /// <summary>Flags: LogEnabled while a document is edited, isAdding while one is added, saveSucceeded while a save goes well.</summary>
-    private bool LogEnabled, UseFixedAmounts, comboEdited, isAdding, saveSucceeded, dofo, dofr, dofs, isReloadPending, nameEdited, textInputActive;
+    private bool LogEnabled, UseFixedAmounts, comboEdited, isAdding, saveSucceeded, dofo, checkEdited, amountTyped, isReloadPending, nameEdited, textInputActive;
     /// <summary>Codes and texts: the accounts the journal lines take, the document's row text before and after an edit (rowTextBefore, rowTextAfter) and its name (documentName).</summary>
     private string AlternateCreditAccount, AlternateCreditName, DefaultCreditAccount, DefaultCreditCode, DefaultDebitCode, DefaultDebitCodeAlt, FeeAccountCode, FeeAccountName, currentCode, rowTextBefore, rowTextAfter, documentName, dohr, doht, dohy, doia, doib, doic, doid, doie, lookupName, sourceCode;
     /// <summary>The check boxes' colour when they lose the focus.</summary>

@@ -26,7 +26,7 @@ public partial class InventoryForm3 : BaseForm
 		LogEnabled = false;
 		nameEdited = false;
 		comboEdited = false;
-		dofr = false;
+		checkEdited = false;
 	}
 
 	/// <summary>After a document is loaded the screen is in its normal mode.</summary>

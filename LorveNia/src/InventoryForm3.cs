@@ -19,7 +19,7 @@ public partial class InventoryForm3 : BaseForm
         this.ServiceAmount = 0;
         this.BaseAmount = 0;
         this.nameEdited = false;
-        this.dofr = false;
+        this.checkEdited = false;
         this.dofo = false;
         int num = this.BindingContext[this.HeaderRows].Position;
         this.checkBoxClose.Checked = false;
@@ -927,9 +927,9 @@ public partial class InventoryForm3 : BaseForm
 
     private void OnRateLeave(object e, System.EventArgs m)
     {
-        if (((this.isAdding || this.LogEnabled) && this.dofs))
+        if (((this.isAdding || this.LogEnabled) && this.amountTyped))
         {
-            this.dofs = false;
+            this.amountTyped = false;
             System.Windows.Forms.TextBox textBox = ((System.Windows.Forms.TextBox)(e));
             double rate;
             if (double.TryParse(textBox.Text, out rate))
@@ -951,7 +951,7 @@ public partial class InventoryForm3 : BaseForm
 
         if ((m.KeyChar != '\r'))
         {
-            this.dofs = true;
+            this.amountTyped = true;
         }
 
     }
@@ -1115,22 +1115,22 @@ public partial class InventoryForm3 : BaseForm
             this.ProcessTabKey(true);
         }
 
-        this.dofr = true;
+        this.checkEdited = true;
     }
 
     private void OnCheckMouseUp(object e, System.Windows.Forms.MouseEventArgs m)
     {
-        this.dofr = true;
+        this.checkEdited = true;
     }
 
     private void OnCheckLeave(object e, System.EventArgs m)
     {
         if (((this.isAdding == false)
-                    && ((this.LogEnabled == false) && this.dofr)))
+                    && ((this.LogEnabled == false) && this.checkEdited)))
         {
             this.BeginEditing();
         }
-        if (this.dofr)
+        if (this.checkEdited)
         {
             this.dofo = true;
             this.ShowTotals();
@@ -1140,12 +1140,12 @@ public partial class InventoryForm3 : BaseForm
     private void OnCloseCheckLeave(object e, System.EventArgs m)
     {
         if (((this.isAdding == false)
-                    && ((this.LogEnabled == false) && this.dofr)))
+                    && ((this.LogEnabled == false) && this.checkEdited)))
         {
             this.BeginEditing();
         }
         this.dofo = true;
-        if (this.dofr)
+        if (this.checkEdited)
         {
             if (((this.checkBoxClose.Checked & MainForm.IsLoggedIn)))
             {
