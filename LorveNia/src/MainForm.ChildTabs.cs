@@ -16,7 +16,7 @@ public partial class MainForm : Form
 		/// below follow the same steps. They differ only in the form type, the menu entry they
 		/// disable, the title source and whether they set LastViewKind.
 		/// </summary>
-		private void OpenChildTab01(object sender, ItemClickEventArgs e)
+		private void OpenChildPage01(object sender, ItemClickEventArgs e)
 		{
 			// The network check comes before any state change. When it fails, the button,
 			// BusyMode, cursor, tab count and tabs are left untouched.
@@ -64,7 +64,7 @@ public partial class MainForm : Form
 			// becomes visible.
 			ayf.Show();
 		}
-		private void OpenChildTab02(object sender, ItemClickEventArgs e)
+		private void OpenChildPage02(object sender, ItemClickEventArgs e)
 		{
 			if (!CheckNetwork())
 			{
@@ -92,7 +92,7 @@ public partial class MainForm : Form
 			this.MainTabs.SelectedTab = tabPage;
 			ayf.Show();
 		}
-		private void OpenChildTab03(object sender, ItemClickEventArgs e)
+		private void OpenChildPage03(object sender, ItemClickEventArgs e)
 		{
 			if (!CheckNetwork())
 			{
@@ -117,7 +117,7 @@ public partial class MainForm : Form
 			this.MainTabs.SelectedTab = tabPage;
 			ayf.Show();
 		}
-		private void OpenChildTab04(object sender, ItemClickEventArgs e)
+		private void OpenBalanceReportForm(object sender, ItemClickEventArgs e)
 		{
 			if (!CheckNetwork())
 			{
@@ -141,7 +141,7 @@ public partial class MainForm : Form
 			this.MainTabs.SelectedTab = tabPage;
 			ayf.Show();
 		}
-		private void OpenChildTab05(object sender, ItemClickEventArgs e)
+		private void OpenChildPage05(object sender, ItemClickEventArgs e)
 		{
 			if (!CheckNetwork())
 			{
@@ -163,7 +163,7 @@ public partial class MainForm : Form
 			this.MainTabs.SelectedTab = tabPage;
 			ayf.Show();
 		}
-		private void OpenChildTab06(object sender, ItemClickEventArgs e)
+		private void OpenLedgerAllocator(object sender, ItemClickEventArgs e)
 		{
 			if (!CheckNetwork())
 			{
@@ -187,7 +187,7 @@ public partial class MainForm : Form
 			this.MainTabs.SelectedTab = tabPage;
 			ayf.Show();
 		}
-		private void OpenChildTab07(object sender, ItemClickEventArgs e)
+		private void OpenChildPage07(object sender, ItemClickEventArgs e)
 		{
 			if (!CheckNetwork())
 			{
@@ -209,7 +209,7 @@ public partial class MainForm : Form
 			this.MainTabs.SelectedTab = tabPage;
 			ayf.Show();
 		}
-		private void OpenChildTab08(object sender, ItemClickEventArgs e)
+		private void OpenInventoryForm2(object sender, ItemClickEventArgs e)
 		{
 			if (!CheckNetwork())
 			{
@@ -234,7 +234,7 @@ public partial class MainForm : Form
 			this.MainTabs.SelectedTab = tabPage;
 			ayf.Show();
 		}
-		private void OpenChildTab09(object sender, ItemClickEventArgs e)
+		private void OpenInventoryForm2Second(object sender, ItemClickEventArgs e)
 		{
 			if (!CheckNetwork())
 			{
@@ -259,7 +259,7 @@ public partial class MainForm : Form
 			this.MainTabs.SelectedTab = tabPage;
 			ayf.Show();
 		}
-		private void OpenChildTab10(object sender, ItemClickEventArgs e)
+		private void OpenChildPage08(object sender, ItemClickEventArgs e)
 		{
 			if (!CheckNetwork())
 			{
@@ -281,7 +281,7 @@ public partial class MainForm : Form
 			this.MainTabs.SelectedTab = tabPage;
 			ayf.Show();
 		}
-		private void OpenChildTab11(object sender, ItemClickEventArgs e)
+		private void OpenChildPage09(object sender, ItemClickEventArgs e)
 		{
 			if (!CheckNetwork())
 			{
@@ -303,7 +303,7 @@ public partial class MainForm : Form
 			this.MainTabs.SelectedTab = tabPage;
 			ayf.Show();
 		}
-		private void OpenChildTab12(object sender, ItemClickEventArgs e)
+		private void OpenChildPage10(object sender, ItemClickEventArgs e)
 		{
 			if (!CheckNetwork())
 			{
@@ -325,7 +325,7 @@ public partial class MainForm : Form
 			this.MainTabs.SelectedTab = tabPage;
 			ayf.Show();
 		}
-		private void OpenChildTab13(object sender, ItemClickEventArgs e)
+		private void OpenChildPage11(object sender, ItemClickEventArgs e)
 		{
 			if (!CheckNetwork())
 			{
@@ -347,7 +347,7 @@ public partial class MainForm : Form
 			this.MainTabs.SelectedTab = tabPage;
 			ayf.Show();
 		}
-		private void OpenChildTab14(object sender, ItemClickEventArgs e)
+		private void OpenChildPage12(object sender, ItemClickEventArgs e)
 		{
 			if (!CheckNetwork())
 			{
@@ -369,7 +369,7 @@ public partial class MainForm : Form
 			this.MainTabs.SelectedTab = tabPage;
 			ayf.Show();
 		}
-		private void OpenChildTab15(object sender, ItemClickEventArgs e)
+		private void OpenChildPage13(object sender, ItemClickEventArgs e)
 		{
 			if (!CheckNetwork())
 			{
@@ -391,7 +391,7 @@ public partial class MainForm : Form
 			this.MainTabs.SelectedTab = tabPage;
 			ayf.Show();
 		}
-		private void OpenChildTab16(object sender, ItemClickEventArgs e)
+		private void OpenChildPage14(object sender, ItemClickEventArgs e)
 		{
 			if (!CheckNetwork())
 			{
@@ -413,7 +413,7 @@ public partial class MainForm : Form
 			this.MainTabs.SelectedTab = tabPage;
 			ayf.Show();
 		}
-		private void OpenChildTab17(object sender, ItemClickEventArgs e)
+		private void OpenChildPage15(object sender, ItemClickEventArgs e)
 		{
 			if (!CheckNetwork())
 			{
@@ -435,7 +435,7 @@ public partial class MainForm : Form
 			this.MainTabs.SelectedTab = tabPage;
 			ayf.Show();
 		}
-		private void OpenChildTab18(object sender, ItemClickEventArgs e)
+		private void OpenInventoryForm(object sender, ItemClickEventArgs e)
 		{
 			if (!CheckNetwork())
 			{
@@ -460,7 +460,7 @@ public partial class MainForm : Form
 			this.MainTabs.SelectedTab = tabPage;
 			ayf.Show();
 		}
-		private void OpenChildTab19(object sender, ItemClickEventArgs e)
+		private void OpenChildPage17(object sender, ItemClickEventArgs e)
 		{
 			if (!CheckNetwork())
 			{
@@ -483,7 +483,7 @@ public partial class MainForm : Form
 			this.MainTabs.SelectedTab = tabPage;
 			ayf.Show();
 		}
-		private void OpenChildTab20(object sender, ItemClickEventArgs e)
+		private void OpenChildPage18(object sender, ItemClickEventArgs e)
 		{
 			if (!CheckNetwork())
 			{
@@ -506,7 +506,7 @@ public partial class MainForm : Form
 			this.MainTabs.SelectedTab = tabPage;
 			ayf.Show();
 		}
-		private void OpenChildTab21(object sender, ItemClickEventArgs e)
+		private void OpenChildPage19(object sender, ItemClickEventArgs e)
 		{
 			if (!CheckNetwork())
 			{
@@ -530,7 +530,7 @@ public partial class MainForm : Form
 			this.MainTabs.SelectedTab = tabPage;
 			ayf.Show();
 		}
-		private void OpenChildTab22(object sender, ItemClickEventArgs e)
+		private void OpenChildPage20(object sender, ItemClickEventArgs e)
 		{
 			if (!CheckNetwork())
 			{
@@ -552,7 +552,7 @@ public partial class MainForm : Form
 			this.MainTabs.SelectedTab = tabPage;
 			ayf.Show();
 		}
-		private void OpenChildTab23(object sender, ItemClickEventArgs e)
+		private void OpenChildPage21(object sender, ItemClickEventArgs e)
 		{
 			if (!CheckNetwork())
 			{
@@ -575,7 +575,7 @@ public partial class MainForm : Form
 			this.MainTabs.SelectedTab = tabPage;
 			ayf.Show();
 		}
-		private void OpenChildTab24(object sender, ItemClickEventArgs e)
+		private void OpenChildPage22(object sender, ItemClickEventArgs e)
 		{
 			if (!CheckNetwork())
 			{
@@ -598,7 +598,7 @@ public partial class MainForm : Form
 			this.MainTabs.SelectedTab = tabPage;
 			ayf.Show();
 		}
-		private void OpenChildTab25(object sender, ItemClickEventArgs e)
+		private void OpenInventoryForm3(object sender, ItemClickEventArgs e)
 		{
 			if (!CheckNetwork())
 			{
@@ -623,7 +623,7 @@ public partial class MainForm : Form
 			this.MainTabs.SelectedTab = tabPage;
 			ayf.Show();
 		}
-		private void OpenChildTab26(object sender, ItemClickEventArgs e)
+		private void OpenChildPage24(object sender, ItemClickEventArgs e)
 		{
 			if (!CheckNetwork())
 			{
@@ -648,7 +648,7 @@ public partial class MainForm : Form
 			this.MainTabs.SelectedTab = tabPage;
 			ayf.Show();
 		}
-		private void OpenChildTab27(object sender, ItemClickEventArgs e)
+		private void OpenInventoryForm3Second(object sender, ItemClickEventArgs e)
 		{
 			if (!CheckNetwork())
 			{
@@ -676,7 +676,7 @@ public partial class MainForm : Form
 			this.MainTabs.SelectedTab = tabPage;
 			ayf.Show();
 		}
-		private void OpenChildTab28(object sender, ItemClickEventArgs e)
+		private void OpenChildPage24Second(object sender, ItemClickEventArgs e)
 		{
 			if (!CheckNetwork())
 			{
@@ -701,7 +701,7 @@ public partial class MainForm : Form
 			this.MainTabs.SelectedTab = tabPage;
 			ayf.Show();
 		}
-		private void OpenChildTab29(object sender, ItemClickEventArgs e)
+		private void OpenGridEditForm(object sender, ItemClickEventArgs e)
 		{
 			if (!CheckNetwork())
 			{
@@ -723,7 +723,7 @@ public partial class MainForm : Form
 			this.MainTabs.SelectedTab = tabPage;
 			ayf.Show();
 		}
-		private void OpenChildTab30(object sender, ItemClickEventArgs e)
+		private void OpenChildPage26(object sender, ItemClickEventArgs e)
 		{
 			if (!CheckNetwork())
 			{
@@ -745,7 +745,7 @@ public partial class MainForm : Form
 			this.MainTabs.SelectedTab = tabPage;
 			ayf.Show();
 		}
-		private void OpenChildTab31(object sender, ItemClickEventArgs e)
+		private void OpenChildPage27(object sender, ItemClickEventArgs e)
 		{
 			if (!CheckNetwork())
 			{
@@ -773,7 +773,7 @@ public partial class MainForm : Form
 			this.MainTabs.SelectedTab = tabPage;
 			ayf.Show();
 		}
-		private void OpenChildTab32(object sender, ItemClickEventArgs e)
+		private void OpenChildPage28(object sender, ItemClickEventArgs e)
 		{
 			if (!CheckNetwork())
 			{
@@ -795,7 +795,7 @@ public partial class MainForm : Form
 			this.MainTabs.SelectedTab = tabPage;
 			ayf.Show();
 		}
-		private void OpenChildTab33(object sender, ItemClickEventArgs e)
+		private void OpenChildPage29(object sender, ItemClickEventArgs e)
 		{
 			if (!CheckNetwork())
 			{
@@ -820,7 +820,7 @@ public partial class MainForm : Form
 			this.MainTabs.SelectedTab = tabPage;
 			ayf.Show();
 		}
-		private void OpenChildTab34(object sender, ItemClickEventArgs e)
+		private void OpenChildPage29Second(object sender, ItemClickEventArgs e)
 		{
 			if (!CheckNetwork())
 			{
@@ -844,7 +844,7 @@ public partial class MainForm : Form
 			this.MainTabs.SelectedTab = tabPage;
 			ayf.Show();
 		}
-		private void OpenChildTab35(object sender, ItemClickEventArgs e)
+		private void OpenChildPage29Third(object sender, ItemClickEventArgs e)
 		{
 			if (!CheckNetwork())
 			{
@@ -869,7 +869,7 @@ public partial class MainForm : Form
 			this.MainTabs.SelectedTab = tabPage;
 			ayf.Show();
 		}
-		private void OpenChildTab36(object sender, ItemClickEventArgs e)
+		private void OpenChildPage30(object sender, ItemClickEventArgs e)
 		{
 			if (!CheckNetwork())
 			{
@@ -893,7 +893,7 @@ public partial class MainForm : Form
 			this.MainTabs.SelectedTab = tabPage;
 			ayf.Show();
 		}
-		private void OpenChildTab37(object sender, ItemClickEventArgs e)
+		private void OpenStatusGridForm(object sender, ItemClickEventArgs e)
 		{
 			if (!CheckNetwork())
 			{

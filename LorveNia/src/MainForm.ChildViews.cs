@@ -78,7 +78,7 @@ public partial class MainForm : System.Windows.Forms.Form {
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		openViewCount++;MainTabs.SelectedTab = page;view.Show();
 	}
-	private void OpenChildView07(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
+	private void OpenInventoryForm3Third(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)barButtonItem71).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		// LastViewKind is set to 3 here, before InventoryForm3 is created. Handlers that assign it
@@ -90,7 +90,7 @@ public partial class MainForm : System.Windows.Forms.Form {
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		openViewCount++;MainTabs.SelectedTab = page;view.Show();
 	}
-	private void OpenChildView08(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
+	private void OpenChildPage22Second(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)barButtonItem72).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		// ChildPage22 is opened with LastViewKind 2.
@@ -158,11 +158,11 @@ public partial class MainForm : System.Windows.Forms.Form {
 	/// tab change goes on to select the matching screen.
 	/// </summary>
 	private void MarkMouseDown(object e, System.Windows.Forms.MouseEventArgs m) { mouseDownSeen = true;}
-	private void OpenChildView12(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
+	private void OpenInventoryForm4(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)barButtonItem112).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		// InventoryForm4 is opened by several commands, each with its own LastViewKind: 1 here, 2
-		// in OpenChildView12Second, 3 in OpenChildView12Third, and 5 in OpenChildView26OrView12
+		// in OpenInventoryForm4Second, 3 in OpenInventoryForm4Third, and 5 in OpenChildView26OrView12
 		// when IsRefreshing is false. Each command disables only its own bar item, so one copy of
 		// the form per command can be open at the same time.
 		LastViewKind = 1;BaseForm view = new InventoryForm4();view.MdiParent = (System.Windows.Forms.Form)this;
@@ -171,7 +171,7 @@ public partial class MainForm : System.Windows.Forms.Form {
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		openViewCount++;MainTabs.SelectedTab = page;view.Show();
 	}
-	private void OpenChildView12Second(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
+	private void OpenInventoryForm4Second(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)barButtonItem111).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		LastViewKind = 2;BaseForm view = new InventoryForm4();view.MdiParent = (System.Windows.Forms.Form)this;
@@ -191,7 +191,7 @@ public partial class MainForm : System.Windows.Forms.Form {
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		openViewCount++;MainTabs.SelectedTab = page;view.Show();
 	}
-	private void OpenChildView12Third(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
+	private void OpenInventoryForm4Third(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)barButtonItem113).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		LastViewKind = 3;BaseForm view = new InventoryForm4();view.MdiParent = (System.Windows.Forms.Form)this;
@@ -251,7 +251,7 @@ public partial class MainForm : System.Windows.Forms.Form {
 	/// change the item's enabled state.
 	/// </summary>
 	private void NoOpItemClick(object e, DevExpress.XtraBars.ItemClickEventArgs m) { }
-	private void OpenChildView18(object e, DevExpress.XtraBars.ItemClickEventArgs m) {
+	private void OpenChildPage27Second(object e, DevExpress.XtraBars.ItemClickEventArgs m) {
 		// Two bar items are disabled here, barButtonItem135 and barButtonItem176. The title comes from barButtonItem135 alone.
 		if(!CheckNetwork()){return;}((DevExpress.XtraBars.BarItem)barButtonItem135).Enabled = false;
 		((DevExpress.XtraBars.BarItem)barButtonItem176).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
@@ -319,7 +319,7 @@ public partial class MainForm : System.Windows.Forms.Form {
 		page.Text = view.Text;page.Parent = (System.Windows.Forms.Control)MainTabs;page.Show();view.OwnerTabPage = page;
 		openViewCount++;MainTabs.SelectedTab = page;view.Show();
 	}
-	private void OpenChildView23(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
+	private void OpenChildPage30Second(object e, DevExpress.XtraBars.ItemClickEventArgs m) { if(!CheckNetwork()){return;}
 		((DevExpress.XtraBars.BarItem)barButtonItem136).Enabled = false;BusyMode = (MenuCommands.ViewMode2)12;
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		LastViewKind = 1;BaseForm view = new ChildPage30();view.MdiParent = (System.Windows.Forms.Form)this;

@@ -130,7 +130,7 @@ public partial class MainForm : System.Windows.Forms.Form
         x.Show();
 
     }
-    private void OnHelpClick(object e, DevExpress.XtraBars.ItemClickEventArgs m)
+    private void OpenInventoryRecalcForm(object e, DevExpress.XtraBars.ItemClickEventArgs m)
     {
         // The inventory recalculation form opens only when ConfirmCloseActiveChild returns false.
         // It is not attached to a tab page.
@@ -146,7 +146,7 @@ public partial class MainForm : System.Windows.Forms.Form
         }
 
     }
-    private void OnOrderClick(object e, DevExpress.XtraBars.ItemClickEventArgs m)
+    private void OpenChildPage03Second(object e, DevExpress.XtraBars.ItemClickEventArgs m)
     {
 
         this.barButtonItem265.Enabled = false;
@@ -187,7 +187,7 @@ public partial class MainForm : System.Windows.Forms.Form
         x.Show();
 
     }
-    private void OnBackupClick(object e, DevExpress.XtraBars.ItemClickEventArgs m)
+    private void OpenBackupWindow(object e, DevExpress.XtraBars.ItemClickEventArgs m)
     {
 
         BusyMode = MenuCommands.ViewMode2.FormLevel;
@@ -208,7 +208,7 @@ public partial class MainForm : System.Windows.Forms.Form
         x.Show();
 
     }
-    private void OnPaymentReportClick(object e, DevExpress.XtraBars.ItemClickEventArgs m)
+    private void OpenBackupWindowSecond(object e, DevExpress.XtraBars.ItemClickEventArgs m)
     {
 
         BusyMode = MenuCommands.ViewMode2.FormLevel;
@@ -249,7 +249,7 @@ public partial class MainForm : System.Windows.Forms.Form
         x.Show();
 
     }
-    private void OnReceiptClick(object e, DevExpress.XtraBars.ItemClickEventArgs m)
+    private void OpenCodeEntryForm(object e, DevExpress.XtraBars.ItemClickEventArgs m)
     {
         BusyMode = MenuCommands.ViewMode2.FormLevel;
         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
@@ -916,7 +916,7 @@ public partial class MainForm : System.Windows.Forms.Form
             }
         }
     }
-    private void OnReportsClick(object e, DevExpress.XtraBars.ItemClickEventArgs m)
+    private void OpenNoteWindow(object e, DevExpress.XtraBars.ItemClickEventArgs m)
     {
         // These handlers run only for access level 1 and only when WarnIfChildOpen returns false.
         // The & evaluates both sides either way.

@@ -243,7 +243,7 @@ public partial class MainForm : Form
 			Text = this.bbiAppVenderInfo.Caption
 		}.Show();
 	}
-	private void OpenChildFormB(object sender, ItemClickEventArgs e)
+	private void OpenCommandConfigForm(object sender, ItemClickEventArgs e)
 	{
 		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
@@ -349,7 +349,7 @@ public partial class MainForm : Form
 		this.MainTabs.SelectedTab = tabPage;
 		baseForm.Show();
 	}
-	private void OpenTabbedFormC(object sender, ItemClickEventArgs e)
+	private void OpenAccountReport(object sender, ItemClickEventArgs e)
 	{
 		if (!CheckNetwork())
 		{
@@ -358,7 +358,7 @@ public partial class MainForm : Form
 		this.barButtonItem164.Enabled = false;
 		BusyMode = MenuCommands.ViewMode2.Loading;
 		Cursor.Current = Cursors.WaitCursor;
-		// LastViewKind selects the mode for the shared report form: 1 here, 2 in OpenTabbedFormE,
+		// LastViewKind selects the mode for the shared report form: 1 here, 2 in OpenAccountReportSecond,
 		// which opens the same AccountReportForm. It must be set before the form is created.
 		LastViewKind = 1;
 		BaseForm baseForm = new AccountReportForm();
@@ -397,7 +397,7 @@ public partial class MainForm : Form
 		this.MainTabs.SelectedTab = tabPage;
 		baseForm.Show();
 	}
-	private void OpenTabbedFormE(object sender, ItemClickEventArgs e)
+	private void OpenAccountReportSecond(object sender, ItemClickEventArgs e)
 	{
 		if (!CheckNetwork())
 		{
@@ -420,7 +420,7 @@ public partial class MainForm : Form
 		this.MainTabs.SelectedTab = tabPage;
 		baseForm.Show();
 	}
-	private void OpenTabbedFormF(object sender, ItemClickEventArgs e)
+	private void OpenTabbedFormDSecond(object sender, ItemClickEventArgs e)
 	{
 		if (!CheckNetwork())
 		{
@@ -578,7 +578,7 @@ public partial class MainForm : Form
 		this.MainTabs.SelectedTab = tabPage;
 		baseForm.Show();
 	}
-	private void OpenTabbedFormM(object sender, ItemClickEventArgs e)
+	private void OpenTabbedFormJSecond(object sender, ItemClickEventArgs e)
 	{
 		if (!CheckNetwork())
 		{
@@ -601,7 +601,7 @@ public partial class MainForm : Form
 		this.MainTabs.SelectedTab = tabPage;
 		baseForm.Show();
 	}
-	private void OpenTabbedFormN(object sender, ItemClickEventArgs e)
+	private void OpenTabbedFormKSecond(object sender, ItemClickEventArgs e)
 	{
 		if (!CheckNetwork())
 		{
@@ -624,7 +624,7 @@ public partial class MainForm : Form
 		this.MainTabs.SelectedTab = tabPage;
 		baseForm.Show();
 	}
-	private void OpenTabbedFormO(object sender, ItemClickEventArgs e)
+	private void OpenTabbedFormLSecond(object sender, ItemClickEventArgs e)
 	{
 		if (!CheckNetwork())
 		{
@@ -696,7 +696,7 @@ public partial class MainForm : Form
 	/// Unlike its neighbours, this opens without calling CheckNetwork. It uses the same form class
 	/// as OpenTabbedFormQ, but with LastViewKind 1.
 	/// </summary>
-	private void OpenTabbedFormR(object sender, ItemClickEventArgs e)
+	private void OpenTabbedFormQSecond(object sender, ItemClickEventArgs e)
 	{
 		this.barButtonItem168.Enabled = false;
 		BusyMode = MenuCommands.ViewMode2.Loading;
@@ -760,7 +760,7 @@ public partial class MainForm : Form
 		this.MainTabs.SelectedTab = tabPage;
 		baseForm.Show();
 	}
-	private void OpenTabbedFormU(object sender, ItemClickEventArgs e)
+	private void OpenTabbedFormTSecond(object sender, ItemClickEventArgs e)
 	{
 		if (!CheckNetwork())
 		{
@@ -806,7 +806,7 @@ public partial class MainForm : Form
 		this.MainTabs.SelectedTab = tabPage;
 		baseForm.Show();
 	}
-	private void OpenTabbedFormW(object sender, ItemClickEventArgs e)
+	private void OpenTabbedFormVSecond(object sender, ItemClickEventArgs e)
 	{
 		if (!CheckNetwork())
 		{
@@ -852,7 +852,7 @@ public partial class MainForm : Form
 		this.MainTabs.SelectedTab = tabPage;
 		baseForm.Show();
 	}
-	private void OpenTabbedFormY(object sender, ItemClickEventArgs e)
+	private void OpenTabbedFormXSecond(object sender, ItemClickEventArgs e)
 	{
 		if (!CheckNetwork())
 		{
