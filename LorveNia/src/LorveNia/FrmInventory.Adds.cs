@@ -1,6 +1,5 @@
-// The piece that was FrmInventory.9.cs (it repeated the name LoadPurchaseDetail of FrmInventory.8.cs):
-// its members, with its own LoadPurchaseDetail (the purchase report's, which converts the
-// quantities to base units) named LoadPurchaseReport so that it stands beside FrmInventory.8.cs's one.
+// More members of FrmInventory, among them LoadPurchaseReport, the purchase report's load, which converts the
+// quantities to base units (LoadPurchaseDetail of FrmInventory.Pages.cs is the purchase tab's one).
 using System;
 using System.Collections;
 using System.ComponentModel;

@@ -708,7 +708,7 @@ namespace LorveNia
             this.alan.Dock = System.Windows.Forms.DockStyle.Fill;
             this.alan.Click += new System.EventHandler(this.alpr);
             this.alan.SelectedIndexChanged += new System.EventHandler(this.alpt);
-            // .7's handlers that act on their own controls (the item type list, the multi-unit and text boxes).
+            // .FormEvents' handlers that act on their own controls (the item type list, the multi-unit and text boxes).
             this.aldk.SelectedIndexChanged += new System.EventHandler(this.ItemTypeChanged);
             this.albn.CheckedChanged += new System.EventHandler(this.chkMultiUnit_CheckedChanged);
             this.aldt.CheckedChanged += new System.EventHandler(this.chkEnableText_CheckedChanged);

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace LorveNia
 {
-    // The fields, controls and components that FrmInventory.4.cs, .8.cs and .Adds.cs name by words and that no piece
+    // The fields, controls and components that FrmInventory.Commands.cs, .Pages.cs and .Adds.cs name by words and that no piece
     // declared. Where a word name is the same object as a member the short-named pieces use (same role, same calls),
     // it is joined to that member; the others are new, typed from their use, and created in InitializeWordComponents, which
     // alop (FrmInventory.Designer.cs) calls.
@@ -39,38 +39,38 @@ namespace LorveNia
         private bool bReloadLookups { get => akxv; set => akxv = value; }
         private bool bTreeReady { get => akyh; set => akyh = value; }
         private string szOriginalItemCode { get => akyt; set => akyt = value; }
-        // The record load's captions by item type (.8:296-307) are .7's ItemTypeChanged captions line for line, with the
-        // same words under the same test (.7:71-84): tabPage3, tabPage7, tabPage4 and tabPage5 are albu, albv, alca and alcb.
+        // The record load's captions by item type (.Pages:296-307) are .FormEvents' ItemTypeChanged captions line for line, with the
+        // same words under the same test (.FormEvents:71-84): tabPage3, tabPage7, tabPage4 and tabPage5 are albu, albv, alca and alcb.
         private System.Windows.Forms.Button tabPage3 => this.albu;
         private System.Windows.Forms.Button tabPage7 => this.albv;
         private System.Windows.Forms.Button tabPage4 => this.alca;
         private System.Windows.Forms.Label tabPage5 => this.alcb;
-        // The record load reads the two dates from the columns (.8:272, :279) that the save writes from aldv and aldw
-        // (.5:509-510).
+        // The record load reads the two dates from the columns (.Pages:272, :279) that the save writes from aldv and aldw
+        // (.Toolbar:509-510).
         private System.Windows.Forms.DateTimePicker dateRegDate => this.aldv;
         private System.Windows.Forms.DateTimePicker dateChangeDate => this.aldw;
-        // .8's Field_Click, Field_KeyDown and Field_Changed are _A's alqe, alqf and alqg line for line (a user's key or
+        // .Pages' Field_Click, Field_KeyDown and Field_Changed are _A's alqe, alqf and alqg line for line (a user's key or
         // click arms akxt; a change then runs alow and sets akxw), and the record load clears the two as the save and
-        // restore steps clear akxw and akxt (.5:418-419, .6:697-698).
+        // restore steps clear akxw and akxt (.Toolbar:418-419, .Voucher:697-698).
         private bool CantallowEscape { get => akxt; set => akxt = value; }
         private bool HasChanged { get => akxw; set => akxw = value; }
-        // SaveData saves the picture (alrz, SavePicture) only under akyk (.5:398); SavePicture clears bSelectPic (.8:774),
-        // which choosing a picture sets (.8:700).
+        // SaveData saves the picture (alrz, SavePicture) only under akyk (.Toolbar:398); SavePicture clears bSelectPic (.Pages:774),
+        // which choosing a picture sets (.Pages:700).
         private bool bSelectPic { get => akyk; set => akyk = value; }
-        // .Adds' paste and remove of the picture set bImageChanged where .8's SelectPicture sets bSelectPic (.Adds:717, :733;
-        // .8:700); its unit options set bUnitSettingsChanged where .8's Field_KeyDown sets HasChanged (.Adds:885-889; .8:606-610).
+        // .Adds' paste and remove of the picture set bImageChanged where .Pages' SelectPicture sets bSelectPic (.Adds:717, :733;
+        // .Pages:700); its unit options set bUnitSettingsChanged where .Pages' Field_KeyDown sets HasChanged (.Adds:885-889; .Pages:606-610).
         private bool bImageChanged { get => akyk; set => akyk = value; }
         private bool bUnitSettingsChanged { get => akxw; set => akxw = value; }
-        // The record load (.8:253-258, :393) is FrmCustomer's ShowCurrentCustomer line for line (FrmCustomer.4.cs:370-374:
+        // The record load (.Pages:253-258, :393) is FrmCustomer's ShowCurrentCustomer line for line (FrmCustomer.4.cs:370-374:
         // the current row into aomr, its code into aonw, the picture, CheckAttached(aonw)): the row is akxc, which the save
-        // steps take as FrmCustomer's take aomr (.5:444, .6:35), and the code akyv, which the toolbar puts back into the
-        // number box as FrmCustomer's puts aonw (.5:68; FrmCustomer.3.cs:332); .Adds' ShowItemPopup is FrmCustomer's
+        // steps take as FrmCustomer's take aomr (.Toolbar:444, .Voucher:35), and the code akyv, which the toolbar puts back into the
+        // number box as FrmCustomer's puts aonw (.Toolbar:68; FrmCustomer.3.cs:332); .Adds' ShowItemPopup is FrmCustomer's
         // ShowCodePopup line for line (FrmCustomer.6.cs:597-606), its saved code aonw's.
         private System.Data.DataRowView drvSelect { get => akxc; set => akxc = value; }
         private string sInventoryCode { get => akyv; set => akyv = value; }
         private string szSavedItemCode { get => akyv; set => akyv = value; }
-        // SavePicture sets the picture's bytes (4216) and number (36886) on ocmdPicInsert (.8:790-791); alot gives exactly
-        // those two parameters to one command only, OdbcCmdStatusGroup (.4:405-409), which nothing else runs.
+        // SavePicture sets the picture's bytes (4216) and number (36886) on ocmdPicInsert (.Pages:790-791); alot gives exactly
+        // those two parameters to one command only, OdbcCmdStatusGroup (.Commands:405-409), which nothing else runs.
         private System.Data.Odbc.OdbcCommand ocmdPicInsert => this.OdbcCmdStatusGroup;
         private System.Data.Odbc.OdbcCommand OdbcAggiuntaCatSconto;
         private System.Data.Odbc.OdbcCommand OdbcAggiuntaEAN;

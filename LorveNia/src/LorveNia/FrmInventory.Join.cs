@@ -6,10 +6,10 @@ using DevExpress.XtraEditors.Repository;
 
 namespace LorveNia
 {
-    // The pieces of FrmInventory name its members under several forms: FrmInventory.cs, .3, .4, .6 and _A by short
-    // names, .2, .5, .7, .8 and .Adds by words. The short names of the methods follow their order over the pieces
-    // (.2 aloq, alor; .3 alos; .4 alot; .5 alou to alpa; .6 alpb to alpg; _A alph to alqh; .7 alqi to alrc; .8 alrd
-    // to alsj; FrmInventory.9.cs alsk to altz), as the calls and handlers confirm; those of the commands and lists
+    // The pieces of FrmInventory name its members under several forms: FrmInventory.cs, .Labels, .Commands, .Voucher and _A by short
+    // names, .Load, .Toolbar, .FormEvents, .Pages and .Adds by words. The short names of the methods follow their order over the pieces
+    // (.Load aloq, alor; .Labels alos; .Commands alot; .Toolbar alou to alpa; .Voucher alpb to alpg; _A alph to alqh; .FormEvents alqi to alrc; .Pages alrd
+    // to alsj; .Adds alsk to altz), as the calls and handlers confirm; those of the commands and lists
     // follow the order FrmInventory.cs declares them in (39 commands, 35 lists). These join the forms to one member.
     public partial class FrmInventory
     {

@@ -7,7 +7,7 @@ using DevExpress.XtraGrid.Views.Grid;
 namespace LorveNia
 {
     // The steps the pieces call that no piece holds, written from their callers and the same steps of the sibling
-    // screens. The word names of .8 and .Adds that are the short-named steps are joined to them.
+    // screens. The word names of .Pages and .Adds that are the short-named steps are joined to them.
     public partial class FrmInventory
     {
         /// <summary>A line of the lookup combo boxes (.Adds binds them by "itemtype" and "pkey").</summary>
@@ -116,12 +116,12 @@ namespace LorveNia
             dvStockList.RowFilter = chkStockOption.Checked ? "str2 like '" + text + "%'" : "str2 like '%" + text + "%'";
         }
 
-        // A picture pasted, removed or cleared outside adding or editing starts an edit: .Adds' image handlers are .8's
-        // SelectPicture line for line (the flag, the picture into picImage, then outside add/edit BeginEdit, .8:700-715).
+        // A picture pasted, removed or cleared outside adding or editing starts an edit: .Adds' image handlers are .Pages'
+        // SelectPicture line for line (the flag, the picture into picImage, then outside add/edit BeginEdit, .Pages:700-715).
         private void ReloadImage() => AssignEditRecord();
 
-        // A unit option changed outside adding or editing starts an edit and marks the record changed, as .8's Field_KeyDown
-        // does (BeginEdit; HasChanged, .8:606-610) and .7's chkMultiUnit_CheckedChanged runs alow (.7:136-137).
+        // A unit option changed outside adding or editing starts an edit and marks the record changed, as .Pages' Field_KeyDown
+        // does (BeginEdit; HasChanged, .Pages:606-610) and .FormEvents' chkMultiUnit_CheckedChanged runs alow (.FormEvents:136-137).
         private void UpdateUnitSettings() => AssignEditRecord();
 
         /// <summary>

@@ -3,7 +3,7 @@ namespace LorveNia
 	public partial class FrmInventory
 	{
 		/// <summary>
-		/// The worker Form_SizeChanged (FrmInventory.8.cs) starts on its own thread after a resize: it waits
+		/// The worker Form_SizeChanged (FrmInventory.Pages.cs) starts on its own thread after a resize: it waits
 		/// and shows the tabs again through DelayedShowTabs, telling it whether the form is maximized.
 		/// </summary>
 		internal class ResizeWorker

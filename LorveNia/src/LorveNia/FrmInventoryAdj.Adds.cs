@@ -1,6 +1,5 @@
-// The piece that was FrmInventoryAdj.8.cs (it repeated ValidateDetails of FrmInventoryAdj.7.cs):
-// its members, with its own ValidateDetails (the serial grid's) named ValidateSerialDetails so
-// that it stands beside the detail grid's one of FrmInventoryAdj.7.cs.
+// More members of FrmInventoryAdj, among them ValidateSerialDetails, the serial grid's check, which stands
+// beside the detail grid's ValidateDetails of FrmInventoryAdj.Posting.cs.
 using System;
 using System.ComponentModel;
 using System.Data;

@@ -12,9 +12,9 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace LorveNia
 {
-    // The pieces of FrmInventoryAdj name its members under several forms: InitializeComponent (FrmInventoryAdj.2.cs)
-    // by the designer's words, FrmInventoryAdj.cs by its own words, .3, .6, .7, .designer and .Adds by short names,
-    // .4 and .5 by other words. The short names of the commands follow the order FrmInventoryAdj.cs declares them in
+    // The pieces of FrmInventoryAdj name its members under several forms: InitializeComponent (FrmInventoryAdj.Components.cs)
+    // by the designer's words, FrmInventoryAdj.cs by its own words, .Load, .DeductStock, .Posting, .designer and .Adds by short names,
+    // .Commands and .Save by other words. The short names of the commands follow the order FrmInventoryAdj.cs declares them in
     // (43 each); the other short names are joined by their use (the designer's bindings, the handlers' events, the
     // arguments of the calls). These join the forms to one member each.
     public partial class FrmInventoryAdj
@@ -64,7 +64,7 @@ namespace LorveNia
         private OdbcCommand asbe { get => cmdGridList; set => cmdGridList = value; }
         private OdbcCommand asbf { get => cmdUpdateInvStock; set => cmdUpdateInvStock = value; }
 
-        // FrmInventoryAdj.cs's own fields under their short names and the names .4 and .5 give them.
+        // FrmInventoryAdj.cs's own fields under their short names and the names .Commands and .Save give them.
         private FrmSplash arzn { get => objAccSplash; set => objAccSplash = value; }
         private OdbcDataReader asbg { get => dtrCommon; set => dtrCommon = value; }
         private ToolTip asbh { get => _toolPelmeDex; set => _toolPelmeDex = value; }
@@ -287,7 +287,7 @@ namespace LorveNia
         private GridColumn askf { get => colLogAmount; set => colLogAmount = value; }
         private GridColumn askh { get => colLogDate; set => colLogDate = value; }
 
-        // Fields the pieces name by short names only, and those .4 and .5 name by words, joined by their use.
+        // Fields the pieces name by short names only, and those .Commands and .Save name by words, joined by their use.
         private bool asby, asbz, asko, asbv;
         // ascg: the panel shown (0 the adjustment, 3 its lines, 5 its serials), which the toolbar's Delete acts on.
         private int ascg;
@@ -306,7 +306,7 @@ namespace LorveNia
         private double adjustQty, adjustCost, adjustAmount;
         private string itemType, docType, locationCode;
         private DataView groupItemView = new DataView(), assemblyView = new DataView();
-        // The commands of .4 (InitializeCommands gives them their SQL) and of .5.
+        // The commands of .Commands (InitializeCommands gives them their SQL) and of .Save.
         private OdbcCommand cmdAddItemAdjQty = new OdbcCommand(), cmdAddItemAdjQtyPur = new OdbcCommand(), cmdAddWarehouseAdjQty = new OdbcCommand();
         private OdbcCommand cmdClearVoucher = new OdbcCommand(), cmdDeleteAdjustmentHistory = new OdbcCommand(), cmdDeleteHistory = new OdbcCommand();
         private OdbcCommand cmdDeleteVoucher = new OdbcCommand(), cmdDeleteVoucherById = new OdbcCommand(), cmdDeleteVoucherItem = new OdbcCommand(), cmdDeleteVoucherItems = new OdbcCommand();
@@ -409,7 +409,7 @@ namespace LorveNia
         private void asni(string message) => AbortTransaction(message);
         private void asnr(object sender, EventArgs e) => AdjustLayout(sender, e);
 
-        // Methods .4 and .5 call by other names.
+        // Methods .Commands and .Save call by other names.
         private void RefreshToolbar(LorveNiaEnum.RefreshToolbarText state) => asll(state);
         private void BeginNavigate() => aslk();
         private void EndNavigate() => LoadTransaction();
@@ -446,8 +446,8 @@ namespace LorveNia
             asbo.RefreshColor(this, state, bv.axad(17597));
         }
 
-        // The edit step that a key in a field, a Delete and the new button start (.7's Field_KeyPress and Field_KeyDown,
-        // NewRecord) is .5's ClearEntry, which nothing called: it is the first member after .4's InitializeCommands (asku)
+        // The edit step that a key in a field, a Delete and the new button start (.Posting's Field_KeyPress and Field_KeyDown,
+        // NewRecord) is .Save's ClearEntry, which nothing called: it is the first member after .Commands' InitializeCommands (asku)
         // and OnToolBarAction, and it is the step the twins run in the same slot of their KeyPress handlers (FrmInventoryTR
         // aiwl -> aivh settingEdit, FrmInventoryFG cmbItem_KeyPress -> xmz BeginRecordEdit, FrmInventoryReq txtItem_KeyPress ->
         // EditRecord): no rows, no edit; the position kept and the toolbar down to save and restore.

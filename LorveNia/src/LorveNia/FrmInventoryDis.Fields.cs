@@ -90,9 +90,9 @@ namespace LorveNia
 		private System.Windows.Forms.TabPage XtpGeneral2;
 		private System.Windows.Forms.TabPage XtpSummary;
 		private System.Windows.Forms.Button buttonGenerateQuickname = new System.Windows.Forms.Button();
-		// The unit combo that the save reads (.4) is the designer's CboWarehouse: FrmInventoryKit's save reads cboKitValueItem
-		// in the same statement (FrmInventoryKit.4.cs:120), the combo at the same place of its header (CboWarehouse 535,115,
-		// cboKitValueItem 525,131), which its .5 fills with the kit's units as SelectCurrentKit fills xvi (FrmInventoryKit.5.cs:76-97).
+		// The unit combo that the save reads (.Records) is the designer's CboWarehouse: FrmInventoryKit's save reads cboKitValueItem
+		// in the same statement (FrmInventoryKit.Save.cs:120), the combo at the same place of its header (CboWarehouse 535,115,
+		// cboKitValueItem 525,131), which its .Calculate fills with the kit's units as SelectCurrentKit fills xvi (FrmInventoryKit.Calculate.cs:76-97).
 		private System.Windows.Forms.ComboBox cboUnit => CboWarehouse;
 		private System.Data.Odbc.OdbcCommand cmdDeleteDetail = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand cmdDeleteItem = new System.Data.Odbc.OdbcCommand();
@@ -114,11 +114,11 @@ namespace LorveNia
 		private System.Windows.Forms.TextBox ctlItemCode = new System.Windows.Forms.TextBox();
 		private System.Data.DataRowView currentRow;
 		// The Load fills the kits, items and inventory (SQLMasterKit, SQLStock, SQLMaster) and the misc table
-		// into the datasets whose tables the designer's views show (.2: DvInventoryKitDis, DvItemSet,
+		// into the datasets whose tables the designer's views show (.Components: DvInventoryKitDis, DvItemSet,
 		// DvInventory over dsInventory1, DvMiscTable over dsCommon1), which nothing else fills.
 		private dsInventory dataSetInventory => dsInventory1;
 		private dsCommon dataSetMisc => dsCommon1;
-		// The Load's three dates (.3:125-128) are FrmInventoryAdj's (FrmInventoryAdj.3.cs:195-198: the period start and now
+		// The Load's three dates (.Load:125-128) are FrmInventoryAdj's (FrmInventoryAdj.Load.cs:195-198: the period start and now
 		// in the log dates its RefreshLog_Click reads, the working date in the document date): the log tab's DtpYearEndTrn and
 		// DtpOpenTime (FrmInventoryKit's dtpStartDate 125,10 and dtpEndDate 385,10 at the same places) and DtpTrnDate.
 		private System.Windows.Forms.DateTimePicker dateTimePickerDate => DtpTrnDate;
@@ -129,8 +129,8 @@ namespace LorveNia
 		private DevExpress.XtraGrid.Views.Grid.GridView detailGridView => GvGeneral;
 		private System.Data.DataView detailView = new System.Data.DataView();
 		private dsCommon dsCommon1;
-		// The document date of the save's header (.4:392) is FrmInventoryKit's dtpTransactionDate in the same statement
-		// (FrmInventoryKit.4.cs:432), DtpTrnDate here (473,84; 463,102 there).
+		// The document date of the save's header (.Records:392) is FrmInventoryKit's dtpTransactionDate in the same statement
+		// (FrmInventoryKit.Save.cs:432), DtpTrnDate here (473,84; 463,102 there).
 		private System.Windows.Forms.DateTimePicker dtpDocDate => DtpTrnDate;
 		private int editPosition;
 		private System.Drawing.Color formBackColor;
@@ -157,8 +157,8 @@ namespace LorveNia
 		private DevExpress.XtraGrid.Columns.GridColumn gridColumnPriceLevelQuantityOnHand = new DevExpress.XtraGrid.Columns.GridColumn();
 		private DevExpress.XtraGrid.Columns.GridColumn gridColumnPriceLevelQuickname = new DevExpress.XtraGrid.Columns.GridColumn();
 		private DevExpress.XtraGrid.Columns.GridColumn gridColumnQuantityOnHand = new DevExpress.XtraGrid.Columns.GridColumn();
-		// Print and Preview of the second tab print its grid (.3:565), as FrmInventoryKit's toolbar does on its second tab
-		// (FrmInventoryKit.3.cs:502); the designer's second tab (XtpGeneral2) holds the one grid GcDetail.
+		// Print and Preview of the second tab print its grid (.Load:565), as FrmInventoryKit's toolbar does on its second tab
+		// (FrmInventoryKit.Load.cs:502); the designer's second tab (XtpGeneral2) holds the one grid GcDetail.
 		private DevExpress.XtraGrid.GridControl gridControlItemSet => GcDetail;
 		private bool hasChanges;
 		private DevExpress.XtraGrid.Views.Grid.GridView headerGridView => GvOrderPolicy;
@@ -219,8 +219,8 @@ namespace LorveNia
 		private System.Data.Odbc.OdbcCommand odbcCommandStockAdd = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand odbcCommandStockDelete = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand odbcCommandStockInsert = new System.Data.Odbc.OdbcCommand();
-		// PostStock clears it where FrmInventoryKit's _SaveMTDISASSY clears dkl (FrmInventoryKit.4.cs:296), the flag that its
-		// InsertPrintPrice (FrmInventoryKit.5.cs:1034) reads as UpdateLocationStock reads xta (.5:896).
+		// PostStock clears it where FrmInventoryKit's _SaveMTDISASSY clears dkl (FrmInventoryKit.Save.cs:296), the flag that its
+		// InsertPrintPrice (FrmInventoryKit.Calculate.cs:1034) reads as UpdateLocationStock reads xta (.KitStock:896).
 		private bool postedFlag { get => xta; set => xta = value; }
 		private System.Collections.ArrayList priceLevelView = new System.Collections.ArrayList();
 		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemFXStatus = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
@@ -232,8 +232,8 @@ namespace LorveNia
 		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemTaxStructure2 = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
 		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemTaxStructure3 = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
 		private bool saveOk;
-		// The tab that the toolbar, restore and delete ask for (.3:552, .4:590, .4:617) is the designer's one tab control,
-		// as FrmInventoryKit's toolbar asks tabControl1 in the same cases (FrmInventoryKit.3.cs:495).
+		// The tab that the toolbar, restore and delete ask for (.Load:552, .Records:590, .Records:617) is the designer's one tab control,
+		// as FrmInventoryKit's toolbar asks tabControl1 in the same cases (FrmInventoryKit.Load.cs:495).
 		private System.Windows.Forms.TabControl tabControlMain => XtcFrom;
 		private System.Windows.Forms.TabControl tabMain => XtcFrom;
 		private System.Windows.Forms.TabPage tabPageGeneral = new System.Windows.Forms.TabPage();
@@ -250,10 +250,10 @@ namespace LorveNia
 		private bool toolbarToggle;
 		private double totalCost;
 		private System.Windows.Forms.TextBox txtAmount = new System.Windows.Forms.TextBox();
-		// The save's posting number (.4:72-87, 389) is FrmInventoryKit's txtReferenceNo in the same statements
-		// (FrmInventoryKit.4.cs:68-91, 429), the box at the same place (TxtDescription 473,54; txtReferenceNo 463,73).
+		// The save's posting number (.Records:72-87, 389) is FrmInventoryKit's txtReferenceNo in the same statements
+		// (FrmInventoryKit.Save.cs:68-91, 429), the box at the same place (TxtDescription 473,54; txtReferenceNo 463,73).
 		private System.Windows.Forms.TextBox txtPostingNo => TxtDescription;
-		// The kit quantity the save reads (.4:111): FrmInventoryKit's txtKitValue in the same statement (FrmInventoryKit.4.cs:112),
+		// The kit quantity the save reads (.Records:111): FrmInventoryKit's txtKitValue in the same statement (FrmInventoryKit.Save.cs:112),
 		// TxtCashMethod here (473,115; 463,131 there).
 		private System.Windows.Forms.TextBox txtQuantity => TxtCashMethod;
 		private System.Windows.Forms.ErrorProvider xrj = new System.Windows.Forms.ErrorProvider();
@@ -268,11 +268,11 @@ namespace LorveNia
 		private System.Data.Odbc.OdbcCommand xsf = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand xsi = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcDataReader xsn;
-		// The browse state the Load sets (toolbarState, .3 and Methods) that the entry tab returns to.
+		// The browse state the Load sets (toolbarState, .Load and Methods) that the entry tab returns to.
 		private LorveNiaEnum.RefreshToolbarText xsp { get => toolbarState; set => toolbarState = value; }
 		private System.Data.DataRowView xss;
 		private GeneralPurpose xst = new GeneralPurpose();
-		// The two mode flags of .5 (edit and add, as FrmBankDepositRT's upt, upu): those .4 sets when a record is
+		// The two mode flags of .KitStock (edit and add, as FrmBankDepositRT's upt, upu): those .Records sets when a record is
 		// edited or added.
 		private bool xsv { get => isEditing; set => isEditing = value; }
 		private bool xsw { get => isAdding; set => isAdding = value; }
@@ -301,15 +301,15 @@ namespace LorveNia
 		private System.Data.DataView xuk => DvPurchaseDetailLog;
 		private System.Windows.Forms.TextBox xun = new System.Windows.Forms.TextBox();
 		// UpdateComponentQuantities' kit quantity and OnQtyLeave's next control: FrmInventoryKit's Calculate_Cost and
-		// calculate_Event read txtKitValue and focus btnKitValueLookup in the same statements (FrmInventoryKit.5.cs:185, 205-222).
+		// calculate_Event read txtKitValue and focus btnKitValueLookup in the same statements (FrmInventoryKit.Calculate.cs:185, 205-222).
 		private System.Windows.Forms.TextBox xuq => TxtCashMethod;
 		// The date ProcessListTransferWhs posts (VS2010 piece), where FrmInventoryKit's twin ProcessKit posts tDate: the save's
 		// document date (dtpDocDate).
 		private System.Windows.Forms.DateTimePicker xuu => DtpTrnDate;
 		// OnTransferNumber_Click draws the number into the box FrmInventoryKit's CmdSave_Click fills in the same statement
-		// (txtNumber, its txtReferenceNo; FrmInventoryKit.6.cs:379): the posting number box.
+		// (txtNumber, its txtReferenceNo; FrmInventoryKit.Events.cs:379): the posting number box.
 		private System.Windows.Forms.TextBox xuw => TxtDescription;
-		// OnTabCommon_Selected is FrmInventoryTR's aiwb (FrmInventoryTR.3.cs:245), which its designer wires to the Click of its
+		// OnTabCommon_Selected is FrmInventoryTR's aiwb (FrmInventoryTR.FormEvents.cs:245), which its designer wires to the Click of its
 		// tab control aipt (FrmInventoryTR.Designer.cs:448), as this designer wires XtcFrom's Click.
 		private System.Windows.Forms.TabControl xuy => XtcFrom;
 		private System.Collections.ArrayList xvb = new System.Collections.ArrayList();
@@ -317,16 +317,16 @@ namespace LorveNia
 		private System.Windows.Forms.DateTimePicker xvc => DtpYearEndTrn;
 		private System.Windows.Forms.DateTimePicker xvd => DtpOpenTime;
 		private System.Data.DataView xvg = new System.Data.DataView();
-		// SelectCurrentKit fills the unit combo as FrmInventoryKit's Invnumberbox fills cboKitValueItem (FrmInventoryKit.5.cs:76-97).
+		// SelectCurrentKit fills the unit combo as FrmInventoryKit's Invnumberbox fills cboKitValueItem (FrmInventoryKit.Calculate.cs:76-97).
 		private System.Windows.Forms.ComboBox xvi => CboWarehouse;
 		private System.Data.DataView xvj = new System.Data.DataView();
 		// OnQtyLeave's next control: btnKitValueLookup's place (BtnWarehouse 637,115; 627,131 there), see xuq.
 		private System.Windows.Forms.Button xvk => BtnWarehouse;
-		// .5's OnResetGridLayout is the item that OnGridPopupMenuShowing adds to the group panel menu, which
+		// .KitStock's OnResetGridLayout is the item that OnGridPopupMenuShowing adds to the group panel menu, which
 		// only GvDetail's PopupMenuShowing (GvDetail_PopupMenuShowing) shows: the view it resets is GvDetail.
 		private DevExpress.XtraGrid.Views.Grid.GridView xvn => GvDetail;
 		// AddKitComponent's grid: FrmInventoryKit's Invnumberbox detaches and reattaches gridKit in the same statements
-		// (FrmInventoryKit.5.cs:105, 133), the lines grid, GcGeneral here.
+		// (FrmInventoryKit.Calculate.cs:105, 133), the lines grid, GcGeneral here.
 		private DevExpress.XtraGrid.GridControl xvz => GcGeneral;
 		private System.Windows.Forms.ComboBox xwq = new System.Windows.Forms.ComboBox();
 		private System.Windows.Forms.ComboBox xwt = new System.Windows.Forms.ComboBox();

@@ -78,9 +78,9 @@ namespace LorveNia
 		}
 
 		// PostStock's four stock steps, joined to the pieces' postings by signature and by the cost they
-		// pass on: the kit's step takes it out of stock through .5's IssueStock, whose summed lot cost
+		// pass on: the kit's step takes it out of stock through .KitStock's IssueStock, whose summed lot cost
 		// (xth) is the totalCost that PostStock then spreads over the components as their unit rate, and
-		// through .5's UpdateLocationStock; each component's step takes its quantity and unit rate into
+		// through .KitStock's UpdateLocationStock; each component's step takes its quantity and unit rate into
 		// stock through the VS2010 piece's ProcessListTransferWhs (moving average cost) and
 		// ProcessListTransferLoc (the location's row, UpdateLocationStock's receiving twin: the same
 		// commands with the quantity the other way). They run on xsz; saveOk carries the result back.
@@ -97,7 +97,7 @@ namespace LorveNia
 		private void FrmInventoryDis_Activated(object sender, EventArgs e) { OnActivated_Common(sender, e); }
 		private void FrmInventoryDis_Shown(object sender, EventArgs e) { OnRefreshKitSelection(sender, e); }
 		// The main window's toolbar reaches the screen only by setting its BackColor (FrmMain.9.cs:650): the BackColorChanged
-		// handler is the toolbar step, ToolBarButtonClick (.3), which nothing else calls and which puts the Load's colour back
+		// handler is the toolbar step, ToolBarButtonClick (.Load), which nothing else calls and which puts the Load's colour back
 		// (arming itself for the next click), as FrmInventoryTR's designer wires BackColorChanged to aivg (FrmInventoryTR.Designer.cs:1592).
 		private void FrmInventoryDis_BackColorChanged(object sender, EventArgs e) { ToolBarButtonClick(sender, e); }
 		private void FrmInventoryDis_SizeChanged(object sender, EventArgs e) { if (FrmMain.pbFontChange) formHelper.ControlsSizeGet(this, formWidth, formHeight); }
@@ -105,7 +105,7 @@ namespace LorveNia
 		private void GvDetail_PopupMenuShowing(object sender, PopupMenuShowingEventArgs e) { OnGridPopupMenuShowing(sender, e); }
 		private void GrlCboItemCode_CloseUp(object sender, CloseUpEventArgs e) { OnCloseUp_CommonComboBox(sender, e); }
 		// The lines grid's item editor: FrmInventoryKit's designer wires the same editor's CloseUp, EditValueChanged and Leave
-		// (repItemLookup, FrmInventoryKit.2.cs:691-693) to Combo_Closeup, drh and drj (.6's ItemChanger_KeyDown and
+		// (repItemLookup, FrmInventoryKit.Components.cs:691-693) to Combo_Closeup, drh and drj (.Events' ItemChanger_KeyDown and
 		// Update_gvReclass by member order), line for line the VS2010 piece's
 		// OnCloseUp_CommonComboBox, OnFormClosing_Common (which nothing else calls) and OnClosed_Common.
 		private void GrlCboItemCode_EditValueChanged(object sender, EventArgs e) { OnFormClosing_Common(sender, e); }

@@ -9,10 +9,10 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace LorveNia
 {
-    // The pieces of FrmInventoryFG name its members under several forms: xmt (FrmInventoryFG.2.cs) by the
-    // designer's words, FrmInventoryFG.cs by its own words, .3, .4, .6 to .9 and .Method by short names, .5 and
-    // .10 by other words. The short names of the methods follow their order over the pieces (.3 xmu to xmw, .4
-    // xmx, .5 xmy to xnf, .Method xng to xnw, .6 xnx to xow, .7 xox to xpb, .8 xpc to xpw, .9 xpx to xrb, .10
+    // The pieces of FrmInventoryFG name its members under several forms: xmt (FrmInventoryFG.Components.cs) by the
+    // designer's words, FrmInventoryFG.cs by its own words, .Load, .Commands, .ControlEvents, .Posting, .Panels, .GridEditors and .Method by short names, .Toolbar and
+    // .Serials by other words. The short names of the methods follow their order over the pieces (.Load xmu to xmw, .Commands
+    // xmx, .Toolbar xmy to xnf, .Method xng to xnw, .ControlEvents xnx to xow, .Posting xox to xpb, .Panels xpc to xpw, .GridEditors xpx to xrb, .Serials
     // xrc on), as the calls with their arguments confirm; the short names of the commands follow the order
     // FrmInventoryFG.cs declares them in (37 each). These join the forms to one member each.
     public partial class FrmInventoryFG
@@ -61,7 +61,7 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand xeb { get => pMyOdbcCommand4; set => pMyOdbcCommand4 = value; }
         private System.Data.Odbc.OdbcCommand xec { get => pMyOdbcCommand5; set => pMyOdbcCommand5 = value; }
 
-        // The commands under the names .5 and .10 give them, joined by their parameters (xcu and xcw write the
+        // The commands under the names .Toolbar and .Serials give them, joined by their parameters (xcu and xcw write the
         // header, xdb and xdc its lines, xde to xdg the layers, xdm the perpetual journal, xdq checks a serial).
         private OdbcCommand cmdInsertHeader { get => xcu; set => xcu = value; }
         private OdbcCommand cmdUpdateHeader { get => xcw; set => xcw = value; }
@@ -135,9 +135,9 @@ namespace LorveNia
         private ComboBox xgu { get => cmbFGNumber; set => cmbFGNumber = value; }
         private ComboBox cboInvoiceNo { get => cmbFGNumber; set => cmbFGNumber = value; }
         // The report combo (xhu, cboReport) is cmbPriceLevel: the Load fills xhu with the report list and gives it the report
-        // tool tip (.3:43-46, 297) as FrmInventoryReq's Load does adao (FrmInventoryReq.2.cs:74-80, 353), which its twin
-        // ResetComboSelections clears in the same place (FrmInventoryFG.9.cs:48-55, FrmInventoryReq.11.cs:321-328), and
-        // cmbPriceLevel has adao's designer look (blue, 250 wide drop-down, no tab stop, no binding; FrmInventoryFG.2.cs:1225-1236,
+        // tool tip (.Load:43-46, 297) as FrmInventoryReq's Load does adao (FrmInventoryReq.Load.cs:74-80, 353), which its twin
+        // ResetComboSelections clears in the same place (FrmInventoryFG.GridEditors.cs:48-55, FrmInventoryReq.ItemEntry.cs:321-328), and
+        // cmbPriceLevel has adao's designer look (blue, 250 wide drop-down, no tab stop, no binding; FrmInventoryFG.Components.cs:1225-1236,
         // FrmInventoryReq.Designer.cs:1284-1292). xhn, which the Load fills with a list as FrmInventoryReq's adaf, is a header combo
         // with the header combos' edit handlers: the one left when lkeLocationX is xmf (below), cmbIncomeAccount (weaker).
         private ComboBox xhn { get => cmbIncomeAccount; set => cmbIncomeAccount = value; }
@@ -149,11 +149,11 @@ namespace LorveNia
         private ComboBox xhu { get => cmbPriceLevel; set => cmbPriceLevel = value; }
         private ComboBox cboReport { get => cmbPriceLevel; set => cmbPriceLevel = value; }
         private ComboBox xlk { get => cmbSerialLocation; set => cmbSerialLocation = value; }
-        // xmf, which the Load fills item by item from a reader (.3:188-194), is lkeLocationX: FrmInventoryReq's Load fills adez in
-        // the same statements (FrmInventoryReq.2.cs:180-195), and its designer wires adez's Validated to admr, whose body adds the
-        // typed text to the combo's items (lookVendorCode_Validating), the body of this class's uncalled addFactorToCombo (.10:282,
+        // xmf, which the Load fills item by item from a reader (.Load:188-194), is lkeLocationX: FrmInventoryReq's Load fills adez in
+        // the same statements (FrmInventoryReq.Load.cs:180-195), and its designer wires adez's Validated to admr, whose body adds the
+        // typed text to the combo's items (lookVendorCode_Validating), the body of this class's uncalled addFactorToCombo (.Serials:282,
         // cboFactor); lkeLocationX is the one combo here whose Validated the designer wires (mproject_InvFGStatus_Validated,
-        // FrmInventoryFG.2.cs:697), with adez's other handlers (SelectedIndexChanged, KeyDown, KeyPress, MouseDown).
+        // FrmInventoryFG.Components.cs:697), with adez's other handlers (SelectedIndexChanged, KeyDown, KeyPress, MouseDown).
         private ComboBox xmf { get => lkeLocationX; set => lkeLocationX = value; }
         private ComboBox cboCustomer { get => cmbIncomeAccount; set => cmbIncomeAccount = value; }
         private CheckBox xhk { get => chkCleared; set => chkCleared = value; }
@@ -281,7 +281,7 @@ namespace LorveNia
         private DevExpress.XtraGrid.Columns.GridColumn xmj { get => colInventoryFGDate1; set => colInventoryFGDate1 = value; }
         private DevExpress.XtraGrid.Columns.GridColumn xmk { get => colInventoryFGStatus1; set => colInventoryFGStatus1 = value; }
 
-        // Fields the pieces name by short names only, and those .5 and .10 name by words, joined by their use.
+        // Fields the pieces name by short names only, and those .Toolbar and .Serials name by words, joined by their use.
         // xeo: a new record is being added; xen: the record is being edited.
         private bool xeo, xen;
         private bool bNewRecord { get => xeo; set => xeo = value; }
@@ -300,7 +300,7 @@ namespace LorveNia
         private bool bGridEdited { get => xex; set => xex = value; }
         private bool gotChange { get => xex; set => xex = value; }
         private bool xeq, xer, xey, xfa, xfb, xmr;
-        // Print or preview (PrintReport, .6): the flag the toolbar's Print and Preview set (.5), as FrmBankDeposit's.
+        // Print or preview (PrintReport, .ControlEvents): the flag the toolbar's Print and Preview set (.Toolbar), as FrmBankDeposit's.
         private bool xez { get => bDirectPrint; set => bDirectPrint = value; }
         private int xfc, xfd;
         // xfj: the panel shown (0 the document, 2 serials, 3 materials, 4 the item's serial quantities), which
@@ -410,9 +410,9 @@ namespace LorveNia
         private void SetupLookups() => xmx();
         private void OpenGID(string transNo) => xnx(transNo);
         private void LoadRecord(string transNo) => xnx(transNo);
-        // The Load's step after the main panel comes to front (.3:229) is .6's uncalled LoadLastReport: FrmInventoryReq's Load
-        // runs its SetLastReport (adie, the same body) in the same place of the same statements (FrmInventoryReq.2.cs:248-262
-        // against .3:214-236, line for line); the list by dates (LoadFG, xny) stays the refresh's (.8's xpo).
+        // The Load's step after the main panel comes to front (.Load:229) is .ControlEvents' uncalled LoadLastReport: FrmInventoryReq's Load
+        // runs its SetLastReport (adie, the same body) in the same place of the same statements (FrmInventoryReq.Load.cs:248-262
+        // against .Load:214-236, line for line); the list by dates (LoadFG, xny) stays the refresh's (.Panels' xpo).
         private void GetTransaction() => LoadLastReport();
         private void EnableIJButtons(bool enabled) => xqi(enabled);
         private void EnableControls(bool enabled) => xqi(enabled);
@@ -446,9 +446,9 @@ namespace LorveNia
         private void showdata_ListChanged() => xos();
         private void dvInventoryFG_PositionChanged(object sender, EventArgs e) => xnw();
 
-        // Activated and Enter (xmt) run .3's OnActionEvent: .3 holds xmu to xmw in order, the Load (FrmManualFG_Load, xmu),
-        // DisableEnablePlant and, after the public LoadLabel, OnActionEvent, the place where FrmInventoryReq (.2.cs:30-449:
-        // Load, DisableUpdateOnlyControls, LoadLabel, FrmInventoryReq_Activated) and FrmInventoryAdj (.3.cs:32-365: Load,
+        // Activated and Enter (xmt) run .Load's OnActionEvent: .Load holds xmu to xmw in order, the Load (FrmManualFG_Load, xmu),
+        // DisableEnablePlant and, after the public LoadLabel, OnActionEvent, the place where FrmInventoryReq (.Load.cs:30-449:
+        // Load, DisableUpdateOnlyControls, LoadLabel, FrmInventoryReq_Activated) and FrmInventoryAdj (.Load.cs:32-365: Load,
         // HideUpdateAccountControls, LoadLabel, FrmInventoryAdj_Activated) hold their Activated handlers.
         private void FrmFG_Activated(object sender, EventArgs e) => OnActionEvent(sender, e);
 

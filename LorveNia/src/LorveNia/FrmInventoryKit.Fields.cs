@@ -43,7 +43,7 @@ namespace LorveNia
 		private bool bAddMode;
 		private bool bComponentITransaction;
 		private bool bEditMode;
-		// Print or preview (btnPreview_Click, .6): the flag the toolbar's Print and Preview set (PrintAll, .3).
+		// Print or preview (btnPreview_Click, .Events): the flag the toolbar's Print and Preview set (PrintAll, .Load).
 		private bool bImmediatePrint { get => PrintAll; set => PrintAll = value; }
 		private bool bMaximizedLayout;
 		private bool bPosting;
@@ -89,7 +89,7 @@ namespace LorveNia
 		private System.Data.Odbc.OdbcCommand deleteRecurringCmd = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand deleteRecurringCmd1 = new System.Data.Odbc.OdbcCommand();
 		private System.Windows.Forms.ErrorProvider diu = new System.Windows.Forms.ErrorProvider();
-		// The save's reload of the inventory after the commit (.4, dlz.Inventory): the Load's inventory command (.3 loads
+		// The save's reload of the inventory after the commit (.Save, dlz.Inventory): the Load's inventory command (.Load loads
 		// ds.Inventory, the same table, from selectToolsCmd, which also takes no parameters).
 		private System.Data.Odbc.OdbcCommand dix => selectToolsCmd;
 		private System.Data.Odbc.OdbcCommand diy = new System.Data.Odbc.OdbcCommand();
@@ -109,7 +109,7 @@ namespace LorveNia
 		private System.Data.Odbc.OdbcCommand djt = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand djv = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcDataReader djw;
-		// The browse state the Load sets (RefreshToolbar, .3) that a save or cancel returns to.
+		// The browse state the Load sets (RefreshToolbar, .Load) that a save or cancel returns to.
 		private LorveNiaEnum.RefreshToolbarText djy { get => RefreshToolbar; set => RefreshToolbar = value; }
 		private dsCommon dka;
 		private System.Data.DataRowView dkb;
@@ -131,19 +131,19 @@ namespace LorveNia
 		private System.Collections.ArrayList dlg = new System.Collections.ArrayList();
 		private System.Collections.ArrayList dlh = new System.Collections.ArrayList();
 		private System.Collections.ArrayList dli = new System.Collections.ArrayList();
-		// The designer's dataset and the kit grid's lines: .5 loads dlz.InventoryKit and sets the kit grid's source to dma,
-		// .4 reloads dlz.Inventory and finds the saved item in dmb.
+		// The designer's dataset and the kit grid's lines: .Calculate loads dlz.InventoryKit and sets the kit grid's source to dma,
+		// .Save reloads dlz.Inventory and finds the saved item in dmb.
 		private dsInventory dlz => dsInventory1;
 		private System.Data.DataView dma => dvInventoryKit;
-		// The kit item list the header binds: .7 moves it to the item typed in dot (bound to its ITEMNO), .4 finds the saved item in it.
+		// The kit item list the header binds: .InvoiceNo moves it to the item typed in dot (bound to its ITEMNO), .Save finds the saved item in it.
 		private System.Data.DataView dmb => dvInventoryKitItems;
 		private System.Data.DataView dmc = new System.Data.DataView();
 		private System.Data.DataView dmd;
 		private System.Data.DataView dme;
 		// The kind of posting: the save takes the kit route (_SaveMTKIT, the kit tag's number) when dml is checked and the
 		// disassembly route (FrmInventoryDis's number tag, 34870) otherwise, and writes dml.Checked where FrmInventoryDis's same
-		// header statement writes false (FrmInventoryKit.4.cs:433, FrmInventoryDis.4.cs:393); dmk is checked for disassembly
-		// (Calculate_Cost's kit stock check, as FrmInventoryDis.5.cs:203). The designer's two radio buttons, the first
+		// header statement writes false (FrmInventoryKit.Save.cs:433, FrmInventoryDis.Records.cs:393); dmk is checked for disassembly
+		// (Calculate_Cost's kit stock check, as FrmInventoryDis.KitStock.cs:203). The designer's two radio buttons, the first
 		// checked by default on the kit (assembly) screen.
 		private System.Windows.Forms.RadioButton dmk => rdoNonStockKit;
 		private System.Windows.Forms.RadioButton dml => rdoStockKit;
@@ -153,11 +153,11 @@ namespace LorveNia
 		private System.IO.MemoryStream doy => memoryStream;
 		// The Load fills the inventory that the header's kit list (dmb) and the kit lookup (dne) show.
 		private dsInventory ds => dsInventory1;
-		// .6's history load (SearchItem) reads the history tab's dates and fills the table the history grid shows.
+		// .Events' history load (SearchItem) reads the history tab's dates and fills the table the history grid shows.
 		private dsInventory dsInventoryKit => dsInventory1;
 		private System.Windows.Forms.DateTimePicker dtpLogFrom => dtpStartDate;
 		private System.Windows.Forms.DateTimePicker dtpLogTo => dtpEndDate;
-		// The Load's three dates (.3:113-115) are FrmInventoryAdj's (FrmInventoryAdj.3.cs:195-198): the period start and today
+		// The Load's three dates (.Load:113-115) are FrmInventoryAdj's (FrmInventoryAdj.Load.cs:195-198): the period start and today
 		// in the history dates (dtpLogFrom, dtpLogTo), the working date in the document date.
 		private System.Windows.Forms.DateTimePicker dtpOperation3 => dtpTransactionDate;
 		private System.Windows.Forms.DateTimePicker dtpOperationFrom3 => dtpStartDate;
@@ -223,11 +223,11 @@ namespace LorveNia
 		private System.Data.Odbc.OdbcCommand selectPeriodCmd = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand selectToolsCmd = new System.Data.Odbc.OdbcCommand();
 		private string szLastReport;
-		// The current kit's code that the code box gets back before the popup (.6) and after a lookup (.7, dky), as
+		// The current kit's code that the code box gets back before the popup (.Events) and after a lookup (.InvoiceNo, dky), as
 		// FrmInventoryAdj's number box gets asck back.
 		private string szReclassItemID { get => dky; set => dky = value; }
 		private string szReportType;
-		// The date ProcessKit posts (.6:233), where FrmInventoryDis's twin ProcessListTransferWhs posts xuu: the save's
+		// The date ProcessKit posts (.Events:233), where FrmInventoryDis's twin ProcessListTransferWhs posts xuu: the save's
 		// document date, the screen's one date of the entry.
 		private System.Windows.Forms.DateTimePicker tDate => dtpTransactionDate;
 		// The tab control: the designer wires its Click to CmdTab_Click, which reads tViewer's tab (0 kit, 1 history).
@@ -236,7 +236,7 @@ namespace LorveNia
 		private System.Windows.Forms.ToolTip toolTip1 = new System.Windows.Forms.ToolTip();
 		private System.Windows.Forms.TextBox txtKitItem = new System.Windows.Forms.TextBox();
 		private System.Windows.Forms.TextBox txtKitQty = new System.Windows.Forms.TextBox();
-		// The reference number that the save draws and stores as the last number (.4), as CmdSave_Click does.
+		// The reference number that the save draws and stores as the last number (.Save), as CmdSave_Click does.
 		private System.Windows.Forms.TextBox txtNumber => txtReferenceNo;
 		private System.Data.Odbc.OdbcCommand updateCmd = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand updateCostCmd = new System.Data.Odbc.OdbcCommand();
@@ -244,8 +244,8 @@ namespace LorveNia
 		private System.Data.Odbc.OdbcCommand updateLogCmd = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand updateRecurringCmd = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand updateRecurringCmd1 = new System.Data.Odbc.OdbcCommand();
-		// Print, Preview and Excel on the second tab print its grid (.3:502), as FrmInventoryDis's toolbar prints its second
-		// tab's grid (FrmInventoryDis.3.cs:565): the history tab's one grid.
+		// Print, Preview and Excel on the second tab print its grid (.Load:502), as FrmInventoryDis's toolbar prints its second
+		// tab's grid (FrmInventoryDis.Load.cs:565): the history tab's one grid.
 		private DevExpress.XtraGrid.GridControl GridView2 => gridHistory;
 
 		/// <summary>Puts the controls created above, which no layout holds, in a plain panel at the foot of the form.</summary>

@@ -24,7 +24,7 @@ namespace LorveNia
 			public KitGrid() { grdKit.MainView = gvKit; gvKit.GridControl = grdKit; }
 		}
 
-		/// <summary>.6's names for the item popup's parts: the view of the form's popup grid (popupDataGridProdCat),
+		/// <summary>.Events' names for the item popup's parts: the view of the form's popup grid (popupDataGridProdCat),
 		/// the item column it reads, and the barcode box the popup clears (as FrmInventoryAdj's ReferencePopupParts).</summary>
 		private sealed class ItemPopup
 		{
@@ -91,12 +91,12 @@ namespace LorveNia
 			PlaceFieldControls();
 			mObjSP = new KitSql();
 			mItemPopup = new ItemPopup(popupDataGridProdCat);
-			// .6's kit list (record count, the item popup's position) is the header's kit item list, dmb.
+			// .Events' kit list (record count, the item popup's position) is the header's kit item list, dmb.
 			dvKit = dvInventoryKitItems;
 			// SearchItem's two dates; no file gives the log command's text.
 			comPmsAdjList.Parameters.Add("@adj_dt_to", System.Data.Odbc.OdbcType.DateTime);
 			comPmsAdjList.Parameters.Add("@adj_dt_fr", System.Data.Odbc.OdbcType.DateTime);
-			// .6's kit lines: the rows of gridReclass (the kit grid) that its item lookup updates.
+			// .Events' kit lines: the rows of gridReclass (the kit grid) that its item lookup updates.
 			dvKitDetail = dvInventoryKit;
 			label1 = new Label();
 			gridColumn5 = new GridColumn();
@@ -110,7 +110,7 @@ namespace LorveNia
 		private void ReportInit(LorveNiaEnum.RefreshToolbarText state) { mReportToolbar = state; SetToolbar(state); }
 
 		// The toolbar's moves settle the pending changes first: FrmInventoryDis's twin toolbar step calls CheckPendingChanges
-		// there (FrmInventoryDis.3.cs:510), its ConfirmPendingChanges (FrmInventoryDis.4.cs:676), line for line .4's _BeforeAction
+		// there (FrmInventoryDis.Load.cs:510), its ConfirmPendingChanges (FrmInventoryDis.Records.cs:676), line for line .Save's _BeforeAction
 		// (asks before it saves).
 		private void SaveRecord() { _BeforeAction(); }
 		private void UpdateRecord() { _SaveData(); }
@@ -119,8 +119,8 @@ namespace LorveNia
 		private void btnEdit_Click() { EditRecord(); }
 		private void EditReport() { EditRecord(); }
 
-		// The catch of .4's and .5's steps: FrmInventoryDis's twin steps (.5's IssueStock and UpdateLocationStock, line for
-		// line .5's Convertitem_Reduce and InsertPrintPrice here) call ShowError there, whose body is .6's ExitSystem but
+		// The catch of .Save's and .Calculate's steps: FrmInventoryDis's twin steps (.KitStock's IssueStock and UpdateLocationStock, line for
+		// line .Calculate's Convertitem_Reduce and InsertPrintPrice here) call ShowError there, whose body is .Events' ExitSystem but
 		// clears the flag their own steps check (xsz there, dkk here).
 		private void ShowErrorBox(string message) { ExitSystem(message); dkk = false; }
 
@@ -159,30 +159,30 @@ namespace LorveNia
 		private void FrmInventoryKit_Resize(object sender, EventArgs e) { if (FrmMain.pbFontChange) mGeneral.ControlsSizeGet(this, iLayoutWidth, iLayoutHeight); }
 		private void FrmInventoryKit_SizeChanged(object sender, EventArgs e) { FrmInventoryKit_Resize(sender, e); }
 		private void dvKitDetail_PositionChanged(object sender, EventArgs e) { _RefreshStatus(); }
-		// The popup grid's keys and double-click (the constructor wires them) are .6's popup steps, as FrmInventoryAdj's
+		// The popup grid's keys and double-click (the constructor wires them) are .Events' popup steps, as FrmInventoryAdj's
 		// PopupKeyDown and PopupDoubleClick: Enter or F3 takes the focused item, F4 or F6 closes the list.
 		private void popupGrid_DoubleClick(object sender, EventArgs e) { ReclassItem_Closeup(sender, e); }
 		private void popupGrid_KeyDown(object sender, KeyEventArgs e) { ReclassItem_KeyUp(sender, e); }
 
 		private void PrintReport() { btnPreview_Click(); }
 
-		// The stock postings of the save (.4's _SaveMTKIT, _SaveMTDISASSY), as FrmInventoryDis's PostStock runs its twins: a
-		// quantity taken out of stock goes through .5's Convertitem_Reduce and InsertPrintPrice (line for line FrmInventoryDis.5's
-		// IssueStock and UpdateLocationStock, which its PostStock runs in the same place, FrmInventoryDis.4.cs:251-258); a quantity
-		// taken in with its cost through .6's ProcessKit and UpdateComponent (line for line FrmInventoryDis_VS2010_'s
-		// ProcessListTransferWhs and ProcessListTransferLoc, FrmInventoryDis.4.cs:295-300). .6 checks bTransactionOk, .4 and .5 dkk.
+		// The stock postings of the save (.Save's _SaveMTKIT, _SaveMTDISASSY), as FrmInventoryDis's PostStock runs its twins: a
+		// quantity taken out of stock goes through .Calculate's Convertitem_Reduce and InsertPrintPrice (line for line FrmInventoryDis.KitStock's
+		// IssueStock and UpdateLocationStock, which its PostStock runs in the same place, FrmInventoryDis.Records.cs:251-258); a quantity
+		// taken in with its cost through .Events' ProcessKit and UpdateComponent (line for line FrmInventoryDis_VS2010_'s
+		// ProcessListTransferWhs and ProcessListTransferLoc, FrmInventoryDis.Records.cs:295-300). .Events checks bTransactionOk, .Save and .Calculate dkk.
 		private void _UpdateItemQty(double qty, string item) { Convertitem_Reduce(qty, item); }
 		private void _UpdateLocationQty(double qty, string location, string item) { InsertPrintPrice(qty, location, item); }
 		private void _UpdateItemCost(double qty, double cost, string item) { bTransactionOk = dkk; ProcessKit(qty, cost, item); dkk = bTransactionOk; }
 		private void _UpdateLocationCost(double qty, string location, string item) { bTransactionOk = dkk; UpdateComponent(qty, location, item); dkk = bTransactionOk; }
 
 		// A line is deleted as FrmInventoryDis's DeleteRecord deletes one, which enters edit mode in this place
-		// (FrmInventoryDis.4.cs:627-628).
+		// (FrmInventoryDis.Records.cs:627-628).
 		private void _PrepareDelete() { EditRecord(); }
 
-		// After the kit's issue has summed its cost in dkt (Convertitem_Reduce), .5's Calculate_Grid, which nothing else calls,
+		// After the kit's issue has summed its cost in dkt (Convertitem_Reduce), .Calculate's Calculate_Grid, which nothing else calls,
 		// spreads it over the lines, as FrmInventoryDis's PostStock spreads the kit's cost over its line in this place
-		// (FrmInventoryDis.4.cs:261-286); dkt stays the cost that _SaveTRTR2 writes, as FrmInventoryDis's InsertHeader writes totalCost.
+		// (FrmInventoryDis.Records.cs:261-286); dkt stays the cost that _SaveTRTR2 writes, as FrmInventoryDis's InsertHeader writes totalCost.
 		private void _PrepareDisassembly() { Calculate_Grid(); }
 
 		/// <summary>The kit value is the unit cost of the chosen unit times the quantity in the kit.</summary>
@@ -196,7 +196,7 @@ namespace LorveNia
 		/// <summary>A new kit starts with a fresh print list.</summary>
 		private void InsertPrintitem() { dli.Clear(); }
 
-		// .6's steps under the names of the ones FrmInventoryAdj runs at the same places: a change outside add or
+		// .Events' steps under the names of the ones FrmInventoryAdj runs at the same places: a change outside add or
 		// edit first enters edit mode (askw there, EditRecord here), and the item popup first settles pending
 		// changes (aslk there, _BeforeAction here).
 		private void ReclassItemCheck() { EditRecord(); }
@@ -208,7 +208,7 @@ namespace LorveNia
 		// designer wires BackColorChanged (FrmInventoryTR.Designer.cs:1592) and FrmInventoryDis's runs its ToolBarButtonClick.
 		private void dpj(object sender, EventArgs e) { FrmInventoryKit_Enter(sender, e); }
 		private void dqg(object sender, EventArgs e) { cboKitValueItem.DroppedDown = true; }
-		// dqo to dqu are .6's handlers in its member order (GridViewPaintTab, SearchItem, CmdSave_Click,
+		// dqo to dqu are .Events' handlers in its member order (GridViewPaintTab, SearchItem, CmdSave_Click,
 		// ControlSizing, ShowViewer, _KeyPress, ThreadCtrl): the history button beside the history tab's
 		// dates loads the kit log, the button beside the reference number draws the next number, ResizeEnd
 		// shows the tab control again as FrmInventory's and FrmInventoryAdj's do, and Shown lays out the kit
@@ -218,10 +218,10 @@ namespace LorveNia
 		private void dqq(object sender, EventArgs e) { CmdSave_Click(sender, e); }
 		private void dqs(object sender, EventArgs e) { ShowViewer(sender, e); }
 		private void dqt(object sender, EventArgs e) { _KeyPress(sender, e); }
-		// The form's Move: .6's ThreadCtrl, which nothing called (the move's delayed layout that WndProc
+		// The form's Move: .Events' ThreadCtrl, which nothing called (the move's delayed layout that WndProc
 		// records the maximize for), as FrmInventoryAdj's Move runs its MaximizeRestore.
 		private void dqu(object sender, EventArgs e) { ThreadCtrl(sender, e); }
-		// drg to drq follow on in .6's member order (after TRXAssemblyEnable, drf; drl is ReclassItem_Click,
+		// drg to drq follow on in .Events' member order (after TRXAssemblyEnable, drf; drl is ReclassItem_Click,
 		// ReclassItemDown drq): a change in the kit grid's value cell marks the reclass change (drg,
 		// ReclassItem_KeyDown), its item lookup posts its value as it changes (drh, ItemChanger_KeyDown) and
 		// updates the row on leaving (drj, Update_gvReclass); the kit code box opens the item list on a click

@@ -15,7 +15,7 @@ using DevExpress.XtraTab;
 namespace LorveNia
 {
 	// Fields that no piece of FrmInventoryReportsM declares. FrmInventoryReportsM.cs names the
-	// screen's parts in words and .2/.3 in short names; where both name one part (the report list,
+	// screen's parts in words and .Reports/.Filters in short names; where both name one part (the report list,
 	// the pivot grid, the date range, the report command, the datasets), the short name reads the
 	// named field.
 	public partial class FrmInventoryReportsM

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace LorveNia
 {
-    // Names that the pieces .3, .8, .9 and .13 (written against other names of the same form) and the
+    // Names that the pieces .Queries, .Ledger, .Fifo and .GridEvents (written against other names of the same form) and the
     // constructor use and no piece declares.
     public partial class FrmInventoryReq
     {
@@ -26,17 +26,17 @@ namespace LorveNia
         private string cmdsqlhint23, cmdsqlhint24, vP_GLAccountName, vP_GLAccountNo;
         private OdbcDataReader vRd;
         private DataView dvDet, dvRecord;
-        // .8's GL posting (tInsert, tInsert2: adik, adil of the save) sums the document's lines, acwn (the
+        // .Ledger's GL posting (tInsert, tInsert2: adik, adil of the save) sums the document's lines, acwn (the
         // RequisitionDetail lines of the line grid adca), and its stock step (tAddInventory, adim) finds the
-        // item's costing in aczq, the inventory view sorted by item number that .11 finds item codes in.
+        // item's costing in aczq, the inventory view sorted by item number that .ItemEntry finds item codes in.
         private DataView vDV => acwn;
         private DataView AccDV => aczq;
         private DataRowView vDRV, drvRecord;
         private double vTotalAmount;
         private bool vIsHasStokcBal, blChange, IsChangeData, IsQtyChange, IsTaxChange;
-        // .8's guard of its writes, which its stock step clears with the rollback and message (.8:293-298), is the save's running
-        // flag acxc, which SaveRecord sets before the steps (.4:462): .9 and .10 clear acxc in the same statements (.9:343-348,
-        // .10:151-155) and guard the same writes with it.
+        // .Ledger's guard of its writes, which its stock step clears with the rollback and message (.Ledger:293-298), is the save's running
+        // flag acxc, which SaveRecord sets before the steps (.Toolbar:462): .Fifo and .Serials clear acxc in the same statements (.Fifo:343-348,
+        // .Serials:151-155) and guard the same writes with it.
         private bool vIsTran { get => acxc; set => acxc = value; }
         // The list refresh on activation, as FrmCustomer's: the button beside the list (admp) asks the main
         // window for the list's module and sets the flag, Activated reloads the list while acxj is set, and
@@ -46,7 +46,7 @@ namespace LorveNia
         private ArrayList arrayList3 = new ArrayList();
         private GeneralPurpose gp = new GeneralPurpose(), OdbcSelReqAdap = new GeneralPurpose();
         private ComboBox cmbGLAccount = new ComboBox(), cmbTranType = new ComboBox(), lookDepartCode = new ComboBox();
-        // The designer wires adez's Validated to admr (.13's lookVendorCode_Validating), and adez is the one
+        // The designer wires adez's Validated to admr (.GridEvents' lookVendorCode_Validating), and adez is the one
         // combo the Load fills through its Items, which that handler adds the typed text to.
         private ComboBox lookVendorCode => adez;
         private RadioButton rdoCredit = new RadioButton(), rdoDebit = new RadioButton();
@@ -67,18 +67,18 @@ namespace LorveNia
         private void CheckTotal() => CalculateTotal();
         private void LoadData() => GetDataDetail();
         private bool admj() => ValidateSerialQuantities();
-        // The catch of .9's posting writes (`if (acxc) acve.ExecuteNonQuery()`, .9:181-189, 226-232, 265-271) is the step the
-        // same writes of .10 and .11 call, adju (abortTransaction: acxc cleared, rolled back, shown; .10:206-218).
+        // The catch of .Fifo's posting writes (`if (acxc) acve.ExecuteNonQuery()`, .Fifo:181-189, 226-232, 265-271) is the step the
+        // same writes of .Serials and .ItemEntry call, adju (abortTransaction: acxc cleared, rolled back, shown; .Serials:206-218).
         private void CatatError(string message) => adju(message);
-        // And the catch of .8's guarded writes, as of .9's (CatatError) and .10's: adju.
+        // And the catch of .Ledger's guarded writes, as of .Fifo's (CatatError) and .Serials': adju.
         private void ShowErrorMessage(string message) => adju(message);
 
-        // The document's serial lines come in with its lines (LoadSerialDetail, .12); on activation the
-        // department list is read again (LoadLookDepartData, .13).
+        // The document's serial lines come in with its lines (LoadSerialDetail, .LineEditors); on activation the
+        // department list is read again (LoadLookDepartData, .GridEvents).
         private void ShowDocumentDetail(string code) => LoadSerialDetail(code);
         private void admq() => LoadLookDepartData();
         // The designer's handlers of the detail grid's check column (addt), its lookup (addv) and the
-        // vendor box (adez): the handlers of .13 for the same events, which nothing wired.
+        // vendor box (adez): the handlers of .GridEvents for the same events, which nothing wired.
         private void adml(object sender, EventArgs e) => ch_Wholesale_CheckedChanged(sender, e);
         private void admm(object sender, DevExpress.XtraEditors.Controls.ClosedEventArgs e) => gridView1_HiddenEditor(sender, e);
         private void admn(object sender, EventArgs e) => gridView1_ShowingEditor(sender, e);
@@ -88,10 +88,10 @@ namespace LorveNia
         // After a document's lines are loaded, FrmInventoryFG (its GetDataRowH) loads the document's
         // serials (InventorySerial), its serial list (InventorySerialQ) and its materials
         // (InventoryCS), each by the document number. This screen's loaders of the two not yet
-        // loaded here, which nothing called: CheckSerial (.10) and loadInventoryCS (FrmInventoryRequire).
+        // loaded here, which nothing called: CheckSerial (.Serials) and loadInventoryCS (FrmInventoryRequire).
         private void ShowDocumentStatus(string code) => CheckSerial(code);
         private void ShowDocumentLock(string code) => loadInventoryCS(code);
-        // .13's methods after the handlers above (adml to admo) come in the short names' order:
+        // .GridEvents' methods after the handlers above (adml to admo) come in the short names' order:
         // lookTermType_EditValueChanged (admp), LoadLookDepartData (admq), lookVendorCode_Validating (admr)
         // and FrmInventoryReq_Paint (adms), the two that nothing called being the designer's admp and adms.
         // admp is the image button beside the currency (ades): it asks the main window for the list's module

@@ -232,7 +232,7 @@ namespace LorveNia
         private void InitializeComponent() { adfz(); }
 
         // The other pieces call methods by short names; the names follow the methods' order over the pieces
-        // (.2 to .10, FrmInventoryRequire.cs, .11, .12), as the designer's event wiring confirms.
+        // (.Load to .Serials, FrmInventoryRequire.cs, .ItemEntry, .LineEditors), as the designer's event wiring confirms.
         private void adga(object sender, EventArgs e) => FrmInventoryReq_Load(sender, e);
         private void adgc(object sender, EventArgs e) => FrmInventoryReq_Activated(sender, e);
         private void adgd() => InitializeQueries();

@@ -10,9 +10,9 @@ using DevExpress.XtraGrid.Views.Grid;
 namespace LorveNia
 {
     // The pieces of FrmInventoryTR name its members under several forms: aivc (FrmInventoryTR.Designer.cs)
-    // and .3 by short names, FrmInventoryTR.cs, .2 and .5 by words. The short names follow the members'
-    // order over the pieces (the methods of .2 are aivg to aivq, of .3 aivr to aiww, of .4 aiwx to aixf,
-    // of .5 aixg to aiyc, of .6 aiyd on, of .7 to ajaa), as the designer's event wiring confirms. These
+    // and .FormEvents by short names, FrmInventoryTR.cs, .Toolbar and .QuickDetail by words. The short names follow the members'
+    // order over the pieces (the methods of .Toolbar are aivg to aivq, of .FormEvents aivr to aiww, of .Reports aiwx to aixf,
+    // of .QuickDetail aixg to aiyc, of .SaveDetail aiyd on, of .ItemLookup to ajaa), as the designer's event wiring confirms. These
     // join the forms to one member each.
     public partial class FrmInventoryTR
     {
@@ -226,7 +226,7 @@ namespace LorveNia
         // StockSI's two stock writers are the commands settingPostStock puts in the transaction before
         // it calls StockSI (which gives cmdSIInsert none of its own): cmdSIInsert's seven values and
         // cmdSIUpdate's four are odbcCommand17's and odbcCommand16's parameter lists in InitCommands.
-        // insertCommand3 and updateCommand3 (aimx, aimy) are .6's Save_Detail's, whose values are theirs.
+        // insertCommand3 and updateCommand3 (aimx, aimy) are .SaveDetail's Save_Detail's, whose values are theirs.
         private System.Data.Odbc.OdbcCommand cmdSIInsert { get => aimv; set => aimv = value; }
         private System.Data.Odbc.OdbcCommand cmdSIUpdate { get => aimu; set => aimu = value; }
         private System.Data.Odbc.OdbcCommand cmdDeleteInventory { get => aind; set => aind = value; }
@@ -427,7 +427,7 @@ namespace LorveNia
         private void aizf(object sender, EventArgs e) => cGridLookUpEdit1_Enter(sender, e);
         private void aizg(object sender, EventArgs e) => cCustomGridLookUpEdit1_Enter(sender, e);
         private void aizh(object sender, EventArgs e) => cGridLookUpEdit1_EditValueChanged(sender, e);
-        // The item lookup (aium): aizi to aizl are .7's GetBarcode, AddNewRow, cCustomGridLookUpEdit1_Validated
+        // The item lookup (aium): aizi to aizl are .ItemLookup's GetBarcode, AddNewRow, cCustomGridLookUpEdit1_Validated
         // and cCustomGridLookUpEdit1_EditValueChanged in their order, as aize to aizh and aizm to ajaa are the
         // methods around them (FindGoBarcode and AddBarcode being aizy and aizz): its change runs the
         // Validated piece and its Enter sets aioj, which its Validating (aizm) reads.
@@ -469,9 +469,9 @@ namespace LorveNia
         private void settingGridPrint() => aiww();
         private void ShowReport() => aiww();
         private void settingStatusToken3rd() => aiwc();
-        // The Load's step after the main panel comes to front (FrmInventoryTR.cs:187) is .3's uncalled aiwv, the last report
-        // chosen again: FrmInventoryReq's Load runs its SetLastReport (adie, FrmInventoryReq.6.cs:778, the same body on its
-        // report combo) in the same place of the same statements (FrmInventoryReq.2.cs:248-262: the record controls off, on and
+        // The Load's step after the main panel comes to front (FrmInventoryTR.cs:187) is .FormEvents' uncalled aiwv, the last report
+        // chosen again: FrmInventoryReq's Load runs its SetLastReport (adie, FrmInventoryReq.FieldEvents.cs:778, the same body on its
+        // report combo) in the same place of the same statements (FrmInventoryReq.Load.cs:248-262: the record controls off, on and
         // the first record loaded when there are records, the panel to front, the step, the colours kept).
         private void RefreshDisplay() => aiwv();
         private void settingRefreshDetail(string code) => aiwd(code);
@@ -486,13 +486,13 @@ namespace LorveNia
         private void Form_SizeChanged(object sender, EventArgs e) => FrmInventory_Resize(sender, e);
         private void EnableRecordControls(bool enable) => EnableGrid(enable);
         private void settingColumnToolbar(bool enable) => EnableGrid(enable);
-        // The detail panel's confirm (.5's DetailConfirm_Click) checks its lines with .6's Validate_Data (zero lines dropped,
+        // The detail panel's confirm (.QuickDetail's DetailConfirm_Click) checks its lines with .SaveDetail's Validate_Data (zero lines dropped,
         // repeated item and unit refused, on aiqw, the lines it then sums): FrmInventoryReq's twin confirm, btnGoodsItemAdd_Click,
         // runs verifyGoodsItem, the same body, in the same statement (FrmInventoryRequire.cs:418-422, 463).
         private bool CheckDetail() => Validate_Data();
-        // The save's check for a new record (.2:361-365) is .3's aiwi, the number check nothing called: FrmInventoryReq's
-        // SaveRecord starts with the same statements and runs there its cmbNo_ValidateData2 (adhn; FrmInventoryReq.4.cs:417-427,
-        // .6.cs:451), the same body on its number box, as aiwi's on aipy. (.6's Check_Detail, the lines' totals against their
+        // The save's check for a new record (.Toolbar:361-365) is .FormEvents' aiwi, the number check nothing called: FrmInventoryReq's
+        // SaveRecord starts with the same statements and runs there its cmbNo_ValidateData2 (adhn; FrmInventoryReq.Toolbar.cs:417-427,
+        // .FieldEvents.cs:451), the same body on its number box, as aiwi's on aipy. (.SaveDetail's Check_Detail, the lines' totals against their
         // details, is FrmInventoryReq's save check verifyInventoryHeader, FrmInventoryRequire.cs:510; no statement of this save
         // lines up with that one, so nothing calls it.)
         private bool checkDiscrepancy() => aiwi();
@@ -504,19 +504,19 @@ namespace LorveNia
         private void settingUpdateStock(double qty, string code) => StockSI(qty, code);
         private void settingUpdateStockTransfer(double qty, double qty2, string code) => StockSI(qty, qty2, code);
         private void settingDetailSave() => PrintPreview();
-        // The toolbar's Delete runs settingDeleteRecord, settingDiscard or settingDelete by the view (.2:114-124). .2 names its
-        // own members by their .2 names (settingRestore, settingDeleteRecord), so the other two are members outside .2: the two
-        // that follow settingDeleteRecord (aivq, the last of .2) in the members' order, .3's aivr and aivs, each deleting the
+        // The toolbar's Delete runs settingDeleteRecord, settingDiscard or settingDelete by the view (.Toolbar:114-124). .Toolbar names its
+        // own members by their .Toolbar names (settingRestore, settingDeleteRecord), so the other two are members outside .Toolbar: the two
+        // that follow settingDeleteRecord (aivq, the last of .Toolbar) in the members' order, .FormEvents' aivr and aivs, each deleting the
         // current line of a quick-detail view, which nothing called.
         private void settingDiscard() => aivr();
         private void settingDelete() => aivs();
         private void ViewAfterFocusedRowChanged(object sender, EventArgs e) => gvQuickDetail_LostFocus(sender, e);
 
-        // The Load's SetChanged(false) after the form state and grid size (FrmInventoryTR.cs:209) is .3's grid layout step aivx
+        // The Load's SetChanged(false) after the form state and grid size (FrmInventoryTR.cs:209) is .FormEvents' grid layout step aivx
         // (false: the designer layouts kept for the group menu's reset, aiwa, then the saved ones applied), which the closing runs
-        // with true (.3:126-127): FrmInventoryReq's Load runs its layout step adhb(false) (SaveVuItem, FrmInventoryReq.6.cs:98) and
+        // with true (.FormEvents:126-127): FrmInventoryReq's Load runs its layout step adhb(false) (SaveVuItem, FrmInventoryReq.FieldEvents.cs:98) and
         // FrmInventoryFG's RefreshControl(false) (xnr, FrmInventoryFG.Method.cs:724) in the same place of the same statements
-        // (FrmInventoryReq.2.cs:271-273, FrmInventoryFG.3.cs:248-251).
+        // (FrmInventoryReq.Load.cs:271-273, FrmInventoryFG.Load.cs:248-251).
         private void SetChanged(bool changed) => aivx(changed);
 
         /// <summary>

@@ -7,9 +7,9 @@ namespace LorveNia
     public partial class FrmInventoryTR
     {
         // Activated and Enter (aivc) run aive: the short names follow the members' order, aivd the Load (FrmInventoryTR.cs:30),
-        // then (the public LoadLabel keeping its name) ActionMenu_Click and InitCommands, then .2's settingToolbar (aivg), so
+        // then (the public LoadLabel keeping its name) ActionMenu_Click and InitCommands, then .Toolbar's settingToolbar (aivg), so
         // aive is ActionMenu_Click, the Activated handler that FrmInventoryReq (adga Load, adgb, LoadLabel, adgc
-        // FrmInventoryReq_Activated, adgd InitializeQueries, .2.cs:30-449) and FrmInventoryAdj (.3.cs:32-365) hold in the same place.
+        // FrmInventoryReq_Activated, adgd InitializeQueries, .Load.cs:30-449) and FrmInventoryAdj (.Load.cs:32-365) hold in the same place.
         private void aive(object sender, EventArgs e) => ActionMenu_Click(sender, e);
 
         /// <summary>
@@ -57,11 +57,11 @@ namespace LorveNia
             FrmMain.SetComboBoxDataUN(ainm[pos][bv.axad(18387)].ToString(), aipl);
         }
 
-        // The double-click on the lines grid's editor (aisq, aizv: .7's advancedView_ValidateRow) opens the panel of the line's
-        // type, as FrmInventoryReq's on its lines editor (adcg.DoubleClick, adlp: OnSelectDetailClick, FrmInventoryReq.12.cs:392-416)
+        // The double-click on the lines grid's editor (aisq, aizv: .ItemLookup's advancedView_ValidateRow) opens the panel of the line's
+        // type, as FrmInventoryReq's on its lines editor (adcg.DoubleClick, adlp: OnSelectDetailClick, FrmInventoryReq.LineEditors.cs:392-416)
         // opens its serial panel (ShowSerialDetail) for the first type and its goods-item panel (writeGoodsItem) for "I". Their
-        // twins here are the two steps nothing called, line for line: .4's ShowSerialPanel (FrmInventoryReq.10.cs:513-525) and
-        // .5's ShowDetailInput (FrmInventoryRequire.cs:396-416).
+        // twins here are the two steps nothing called, line for line: .Reports' ShowSerialPanel (FrmInventoryReq.Serials.cs:513-525) and
+        // .QuickDetail's ShowDetailInput (FrmInventoryRequire.cs:396-416).
         private void gridDetailsViewX() => ShowSerialPanel();
         private void gridDetailsViewI() => ShowDetailInput();
     }

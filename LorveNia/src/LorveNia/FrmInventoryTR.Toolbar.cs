@@ -429,9 +429,9 @@ namespace LorveNia
             // iTransNo is the trimmed voucher number. New detail lines are keyed to it.
             settingSaveDetail(iTransNo);
             settingSaveSerial();
-            // The quick-detail lines (aiqw) that checkDiscrepancy (.6's Check_Detail) prunes and the
-            // postings (.6's Save_detailog, Save_detailog1) move are written by .6's Save_Detail, the
-            // step between them in .6, with insertCommand3, updateCommand3 and deleteCommand3, whose
+            // The quick-detail lines (aiqw) that checkDiscrepancy (.SaveDetail's Check_Detail) prunes and the
+            // postings (.SaveDetail's Save_detailog, Save_detailog1) move are written by .SaveDetail's Save_Detail, the
+            // step between them in .SaveDetail, with insertCommand3, updateCommand3 and deleteCommand3, whose
             // parameter lists in InitCommands are its values.
             Save_Detail();
 
