@@ -810,7 +810,7 @@ namespace LorveNia.Tests
         [Fact]
         public void InventoryKitItemListWithNoRowCloses()
         {
-            bool[] seen = PickFromEmptyLookup("bbiInventoryKit", "dot", "popupProdCat",
+            bool[] seen = PickFromEmptyLookup("bbiInventoryKit", "btxtKitItemNo", "popupProdCat",
                 screen => (Control)Field(Field(screen, "popupDataGridProdCat"), "GrdPopupDataGrid"));
             Assert.Equal(new[] { true, false }, seen);
         }

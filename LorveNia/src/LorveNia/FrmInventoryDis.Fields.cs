@@ -333,7 +333,7 @@ namespace LorveNia
 		private System.Data.DataView xwz = new System.Data.DataView();
 		private System.Data.DataView xxa = new System.Data.DataView();
 		// OnBar_Transfer finds the kit chosen in the header's kit lookup (the lookup over DvInventoryKitDis, at the place of
-		// FrmInventoryKit's kit code box dot).
+		// FrmInventoryKit's kit code box btxtKitItemNo).
 		private DevExpress.XtraEditors.LookUpEdit xxk => GdlCboKitTrnNo;
 		private System.Data.DataView xxl = new System.Data.DataView();
 		private System.IO.MemoryStream xxn = new System.IO.MemoryStream();

@@ -105,8 +105,8 @@ namespace LorveNia
 		private void GvDetail_PopupMenuShowing(object sender, PopupMenuShowingEventArgs e) { OnGridPopupMenuShowing(sender, e); }
 		private void GrlCboItemCode_CloseUp(object sender, CloseUpEventArgs e) { OnCloseUp_CommonComboBox(sender, e); }
 		// The lines grid's item editor: FrmInventoryKit's designer wires the same editor's CloseUp, EditValueChanged and Leave
-		// (repItemLookup, FrmInventoryKit.Components.cs:691-693) to Combo_Closeup, drh and drj (.Events' ItemChanger_KeyDown and
-		// Update_gvReclass by member order), line for line the VS2010 piece's
+		// (repItemLookup, FrmInventoryKit.Components.cs:691-693) to Combo_Closeup, repItemLookup_EditValueChanged and repItemLookup_Leave (.Events' ItemChanger_KeyDown and
+		// Update_gvReclass), line for line the VS2010 piece's
 		// OnCloseUp_CommonComboBox, OnFormClosing_Common (which nothing else calls) and OnClosed_Common.
 		private void GrlCboItemCode_EditValueChanged(object sender, EventArgs e) { OnFormClosing_Common(sender, e); }
 		private void GrlCboItemCode_Leave(object sender, EventArgs e) { OnClosed_Common(sender, e); }

@@ -149,7 +149,7 @@ namespace LorveNia
                 }
                 i++;
             }
-            dot.Select();
+            btxtKitItemNo.Select();
             // AcceptChanges marks the overlaid prices as original values, so the load itself is
             // not seen as a user edit.
             dma.Table.AcceptChanges();

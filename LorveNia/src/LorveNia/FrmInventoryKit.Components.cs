@@ -163,7 +163,7 @@ namespace LorveNia
             this.tabControl1 = new System.Windows.Forms.TabControl();
             this.tabKitItem = new System.Windows.Forms.TabPage();
             this.splitContainerControl2 = new DevExpress.XtraEditors.SplitContainerControl();
-            this.dot = new LorveNia.ButtonEdit();
+            this.btxtKitItemNo = new LorveNia.ButtonEdit();
             this.lblDescription = new System.Windows.Forms.Label();
             this.cboKitItem = new System.Windows.Forms.ComboBox();
             this.gridKit = new DevExpress.XtraGrid.GridControl();
@@ -300,7 +300,7 @@ namespace LorveNia
             this.btnKitValueLookup.Size = new System.Drawing.Size(25, 24);
             this.btnKitValueLookup.TabIndex = 42;
             this.btnKitValueLookup.UseVisualStyleBackColor = false;
-            this.btnKitValueLookup.Click += new System.EventHandler(this.dqg);
+            this.btnKitValueLookup.Click += new System.EventHandler(this.btnKitValueLookup_Click);
             // 
             // cboKitValueItem
             // 
@@ -325,7 +325,7 @@ namespace LorveNia
             this.btnReferenceLookup.TabIndex = 40;
             this.btnReferenceLookup.TabStop = false;
             this.btnReferenceLookup.UseVisualStyleBackColor = false;
-            this.btnReferenceLookup.Click += new System.EventHandler(this.dqq);
+            this.btnReferenceLookup.Click += new System.EventHandler(this.btnReferenceLookup_Click);
             // 
             // groupBox2
             // 
@@ -541,7 +541,7 @@ namespace LorveNia
             this.tabKitItem.Size = new System.Drawing.Size(686, 419);
             this.tabKitItem.TabIndex = 0;
             this.tabKitItem.Text = "Kit Item";
-            this.tabKitItem.Paint += new System.Windows.Forms.PaintEventHandler(this.dqo);
+            this.tabKitItem.Paint += new System.Windows.Forms.PaintEventHandler(this.Tab_Paint);
             // 
             // splitContainerControl2
             // 
@@ -554,7 +554,7 @@ namespace LorveNia
             // 
             // splitContainerControl2.Panel1
             // 
-            this.splitContainerControl2.Panel1.Controls.Add(this.dot);
+            this.splitContainerControl2.Panel1.Controls.Add(this.btxtKitItemNo);
             this.splitContainerControl2.Panel1.Controls.Add(this.lblDescription);
             this.splitContainerControl2.Panel1.Controls.Add(this.cboKitItem);
             this.splitContainerControl2.Panel1.Controls.Add(this.lblCode);
@@ -587,18 +587,18 @@ namespace LorveNia
             this.splitContainerControl2.TabIndex = 2;
             this.splitContainerControl2.Text = "splitContainerControl2";
             // 
-            // dot
+            // btxtKitItemNo
             // 
-            this.dot.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.dot.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dvInventoryKitItems, "ITEMNO", true));
-            this.dot.Location = new System.Drawing.Point(157, 9);
-            this.dot.MinimumSize = new System.Drawing.Size(2, 22);
-            this.dot.Name = "dot";
-            this.dot.Size = new System.Drawing.Size(167, 24);
-            this.dot.TabIndex = 44;
-            this.dot.Click += new System.EventHandler(this.drl);
-            this.dot.KeyDown += new System.Windows.Forms.KeyEventHandler(this.drq);
-            this.dot.Validating += new System.ComponentModel.CancelEventHandler(this.btxtINVOICENO_Validating);
+            this.btxtKitItemNo.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.btxtKitItemNo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dvInventoryKitItems, "ITEMNO", true));
+            this.btxtKitItemNo.Location = new System.Drawing.Point(157, 9);
+            this.btxtKitItemNo.MinimumSize = new System.Drawing.Size(2, 22);
+            this.btxtKitItemNo.Name = "dot";
+            this.btxtKitItemNo.Size = new System.Drawing.Size(167, 24);
+            this.btxtKitItemNo.TabIndex = 44;
+            this.btxtKitItemNo.Click += new System.EventHandler(this.btxtKitItemNo_Click);
+            this.btxtKitItemNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.btxtKitItemNo_KeyDown);
+            this.btxtKitItemNo.Validating += new System.ComponentModel.CancelEventHandler(this.btxtINVOICENO_Validating);
             // 
             // lblDescription
             // 
@@ -689,8 +689,8 @@ namespace LorveNia
             this.repItemLookup.ValueMember = "ITEMNO";
             this.repItemLookup.View = this.repItemLookupView;
             this.repItemLookup.CloseUp += new DevExpress.XtraEditors.Controls.CloseUpEventHandler(this.Combo_Closeup);
-            this.repItemLookup.EditValueChanged += new System.EventHandler(this.drh);
-            this.repItemLookup.Leave += new System.EventHandler(this.drj);
+            this.repItemLookup.EditValueChanged += new System.EventHandler(this.repItemLookup_EditValueChanged);
+            this.repItemLookup.Leave += new System.EventHandler(this.repItemLookup_Leave);
             // 
             // repItemLookupView
             // 
@@ -751,7 +751,7 @@ namespace LorveNia
             // 
             this.repEstValue.AutoHeight = false;
             this.repEstValue.Name = "doi";
-            this.repEstValue.EditValueChanged += new System.EventHandler(this.drg);
+            this.repEstValue.EditValueChanged += new System.EventHandler(this.repEstValue_EditValueChanged);
             // 
             // colUnrealizedQty
             // 
@@ -867,7 +867,7 @@ namespace LorveNia
             this.tabHistory.Size = new System.Drawing.Size(686, 421);
             this.tabHistory.TabIndex = 1;
             this.tabHistory.Text = "History";
-            this.tabHistory.Paint += new System.Windows.Forms.PaintEventHandler(this.dqo);
+            this.tabHistory.Paint += new System.Windows.Forms.PaintEventHandler(this.Tab_Paint);
             // 
             // splitContainerControl1
             // 
@@ -920,7 +920,7 @@ namespace LorveNia
             this.btnShowHistory.Size = new System.Drawing.Size(29, 24);
             this.btnShowHistory.TabIndex = 20;
             this.btnShowHistory.UseVisualStyleBackColor = false;
-            this.btnShowHistory.Click += new System.EventHandler(this.dqp);
+            this.btnShowHistory.Click += new System.EventHandler(this.btnShowHistory_Click);
             // 
             // lblStartDate
             // 
@@ -1121,11 +1121,11 @@ namespace LorveNia
             this.Activated += new System.EventHandler(this.FrmInventoryKit_Activated);
             this.Closing += new System.ComponentModel.CancelEventHandler(this.frmICTran_Closing);
             this.Load += new System.EventHandler(this.FrmInventoryKit_Load);
-            this.Shown += new System.EventHandler(this.dqt);
-            this.ResizeEnd += new System.EventHandler(this.dqs);
-            this.BackColorChanged += new System.EventHandler(this.dpj);
+            this.Shown += new System.EventHandler(this.FrmInventoryKit_Shown);
+            this.ResizeEnd += new System.EventHandler(this.FrmInventoryKit_ResizeEnd);
+            this.BackColorChanged += new System.EventHandler(this.FrmInventoryKit_BackColorChanged);
             this.Enter += new System.EventHandler(this.FrmInventoryKit_Enter);
-            this.Move += new System.EventHandler(this.dqu);
+            this.Move += new System.EventHandler(this.FrmInventoryKit_Move);
             ((System.ComponentModel.ISupportInitialize)(this.dka)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dvInventoryKitItems)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dsInventory1)).EndInit();

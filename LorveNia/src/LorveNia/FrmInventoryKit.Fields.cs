@@ -4,10 +4,10 @@ namespace LorveNia
 {
 	public partial class FrmInventoryKit
 	{
-		// The kit code box: its Click (drl) and KeyDown (drq) open the item list under comItem, as FrmInventoryAdj's
+		// The kit code box: its Click (btxtKitItemNo_Click) and KeyDown (btxtKitItemNo_KeyDown) open the item list under comItem, as FrmInventoryAdj's
 		// number box (asji) does with its reference list.
-		private ButtonEdit comItem => dot;
-		private LorveNia.ButtonEdit dot;
+		private ButtonEdit comItem => btxtKitItemNo;
+		private LorveNia.ButtonEdit btxtKitItemNo;
 		private bool AddRecord;
 		private System.Windows.Forms.CheckBox ChkCancelled = new System.Windows.Forms.CheckBox();
 		private bool ControlEvent;
@@ -135,7 +135,7 @@ namespace LorveNia
 		// .Save reloads dlz.Inventory and finds the saved item in dmb.
 		private dsInventory dlz => dsInventory1;
 		private System.Data.DataView dma => dvInventoryKit;
-		// The kit item list the header binds: .InvoiceNo moves it to the item typed in dot (bound to its ITEMNO), .Save finds the saved item in it.
+		// The kit item list the header binds: .InvoiceNo moves it to the item typed in btxtKitItemNo (bound to its ITEMNO), .Save finds the saved item in it.
 		private System.Data.DataView dmb => dvInventoryKitItems;
 		private System.Data.DataView dmc = new System.Data.DataView();
 		private System.Data.DataView dmd;

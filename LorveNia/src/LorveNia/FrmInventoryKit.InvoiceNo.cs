@@ -18,10 +18,10 @@ namespace LorveNia
 	{
 		private void btxtINVOICENO_Validating(object sender, CancelEventArgs e)
 		{
-			int id = FrmMain.GetRecordPosition(dmb, bv.HMNetLib.NetLib.KM2039, dot.Text);
+			int id = FrmMain.GetRecordPosition(dmb, bv.HMNetLib.NetLib.KM2039, btxtKitItemNo.Text);
 			// Read the typed number before this line puts the previous text back; the lookup must
 			// see what the user entered.
-			dot.Text = dky;
+			btxtKitItemNo.Text = dky;
 			if (id == this.BindingContext[dmb].Position)
 				return;
 			// -1 means no record matched, so the form stays on the current record.

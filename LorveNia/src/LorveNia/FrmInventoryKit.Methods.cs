@@ -206,30 +206,29 @@ namespace LorveNia
 		// BackColorChanged: the main window's toolbar reaches the screen by setting its BackColor (FrmMain.9.cs:650); the toolbar
 		// step is FrmInventoryKit_Enter, which puts the Load's colour back (arming itself for the next click), as FrmInventoryTR's
 		// designer wires BackColorChanged (FrmInventoryTR.Designer.cs:1592) and FrmInventoryDis's runs its ToolBarButtonClick.
-		private void dpj(object sender, EventArgs e) { FrmInventoryKit_Enter(sender, e); }
-		private void dqg(object sender, EventArgs e) { cboKitValueItem.DroppedDown = true; }
-		// dqo to dqu are .Events' handlers in its member order (GridViewPaintTab, SearchItem, CmdSave_Click,
-		// ControlSizing, ShowViewer, _KeyPress, ThreadCtrl): the history button beside the history tab's
+		private void FrmInventoryKit_BackColorChanged(object sender, EventArgs e) { FrmInventoryKit_Enter(sender, e); }
+		private void btnKitValueLookup_Click(object sender, EventArgs e) { cboKitValueItem.DroppedDown = true; }
+		// These pass on to .Events' handlers (GridViewPaintTab, SearchItem, CmdSave_Click, ShowViewer and
+		// _KeyPress): the history button beside the history tab's
 		// dates loads the kit log, the button beside the reference number draws the next number, ResizeEnd
 		// shows the tab control again as FrmInventory's and FrmInventoryAdj's do, and Shown lays out the kit
 		// header down to the report combo (comViewerFind) as FrmInventoryAdj's Shown does.
-		private void dqo(object sender, PaintEventArgs e) { GridViewPaintTab(sender, e); }
-		private void dqp(object sender, EventArgs e) { SearchItem(sender, e); }
-		private void dqq(object sender, EventArgs e) { CmdSave_Click(sender, e); }
-		private void dqs(object sender, EventArgs e) { ShowViewer(sender, e); }
-		private void dqt(object sender, EventArgs e) { _KeyPress(sender, e); }
+		private void Tab_Paint(object sender, PaintEventArgs e) { GridViewPaintTab(sender, e); }
+		private void btnShowHistory_Click(object sender, EventArgs e) { SearchItem(sender, e); }
+		private void btnReferenceLookup_Click(object sender, EventArgs e) { CmdSave_Click(sender, e); }
+		private void FrmInventoryKit_ResizeEnd(object sender, EventArgs e) { ShowViewer(sender, e); }
+		private void FrmInventoryKit_Shown(object sender, EventArgs e) { _KeyPress(sender, e); }
 		// The form's Move: .Events' ThreadCtrl, which nothing called (the move's delayed layout that WndProc
 		// records the maximize for), as FrmInventoryAdj's Move runs its MaximizeRestore.
-		private void dqu(object sender, EventArgs e) { ThreadCtrl(sender, e); }
-		// drg to drq follow on in .Events' member order (after TRXAssemblyEnable, drf; drl is ReclassItem_Click,
-		// ReclassItemDown drq): a change in the kit grid's value cell marks the reclass change (drg,
-		// ReclassItem_KeyDown), its item lookup posts its value as it changes (drh, ItemChanger_KeyDown) and
-		// updates the row on leaving (drj, Update_gvReclass); the kit code box opens the item list on a click
-		// (drl) and on F4 or Down, and moves on with Enter (drq, ReclassItemDown).
-		private void drg(object sender, EventArgs e) { ReclassItem_KeyDown(sender, e); }
-		private void drh(object sender, EventArgs e) { ItemChanger_KeyDown(sender, e); }
-		private void drj(object sender, EventArgs e) { Update_gvReclass(sender, e); }
-		private void drl(object sender, EventArgs e) { ReclassItem_Click(sender, e); }
-		private void drq(object sender, KeyEventArgs e) { ReclassItemDown(sender, e); }
+		private void FrmInventoryKit_Move(object sender, EventArgs e) { ThreadCtrl(sender, e); }
+		// The kit grid's and the kit code box's handlers pass on to .Events' ones: a change in the kit grid's
+		// value cell marks the reclass change (ReclassItem_KeyDown), its item lookup posts its value as it changes
+		// (ItemChanger_KeyDown) and updates the row on leaving (Update_gvReclass); the kit code box opens the item
+		// list on a click (ReclassItem_Click) and on F4 or Down, and moves on with Enter (ReclassItemDown).
+		private void repEstValue_EditValueChanged(object sender, EventArgs e) { ReclassItem_KeyDown(sender, e); }
+		private void repItemLookup_EditValueChanged(object sender, EventArgs e) { ItemChanger_KeyDown(sender, e); }
+		private void repItemLookup_Leave(object sender, EventArgs e) { Update_gvReclass(sender, e); }
+		private void btxtKitItemNo_Click(object sender, EventArgs e) { ReclassItem_Click(sender, e); }
+		private void btxtKitItemNo_KeyDown(object sender, KeyEventArgs e) { ReclassItemDown(sender, e); }
 	}
 }

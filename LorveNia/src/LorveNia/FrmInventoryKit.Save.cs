@@ -20,7 +20,7 @@ namespace LorveNia
         {
             dkj = false;
             dkk = true;
-            string currentInventoryId = dot.Text;
+            string currentInventoryId = btxtKitItemNo.Text;
             gridViewKit.CloseEditor();
             gridViewKit.UpdateCurrentRow();
 
@@ -38,7 +38,7 @@ namespace LorveNia
                     return;
                 }
             }
-            dot.Select();
+            btxtKitItemNo.Select();
 
             double dblQty=0;
             double dblStock_Qty=0;
