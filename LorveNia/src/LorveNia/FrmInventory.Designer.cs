@@ -699,7 +699,7 @@ namespace LorveNia
             this.algv.GroupSummary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] { new DevExpress.XtraGrid.GridGroupSummaryItem(), new DevExpress.XtraGrid.GridGroupSummaryItem() });
             this.alhl.GroupSummary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] { new DevExpress.XtraGrid.GridGroupSummaryItem() });
             this.alhz.GroupSummary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] { new DevExpress.XtraGrid.GridGroupSummaryItem(), new DevExpress.XtraGrid.GridGroupSummaryItem(), new DevExpress.XtraGrid.GridGroupSummaryItem() });
-            // The item list (alri reads its current row) and the item popups' list are views of the catalogue that
+            // The item list (LoadCurrentInventory reads its current row) and the item popups' list are views of the catalogue that
             // the Load reads into alcm.Inventory (the popups' columns are its Code and Description).
             this.alda.Table = this.alcm.Inventory;
             this.alll.Table = this.alcm.Inventory;

@@ -50,11 +50,11 @@ namespace LorveNia
         private System.Windows.Forms.DateTimePicker dateRegDate => this.aldv;
         private System.Windows.Forms.DateTimePicker dateChangeDate => this.aldw;
         // .Pages' Field_Click, Field_KeyDown and Field_Changed are _A's alqe, alqf and alqg line for line (a user's key or
-        // click arms akxt; a change then runs alow and sets akxw), and the record load clears the two as the save and
+        // click arms akxt; a change then runs AssignEditRecord and sets akxw), and the record load clears the two as the save and
         // restore steps clear akxw and akxt (.Toolbar:418-419, .Voucher:697-698).
         private bool CantallowEscape { get => akxt; set => akxt = value; }
         private bool HasChanged { get => akxw; set => akxw = value; }
-        // SaveData saves the picture (alrz, SavePicture) only under akyk (.Toolbar:398); SavePicture clears bSelectPic (.Pages:774),
+        // SaveData saves the picture (SavePicture) only under akyk (.Toolbar:398); SavePicture clears bSelectPic (.Pages:774),
         // which choosing a picture sets (.Pages:700).
         private bool bSelectPic { get => akyk; set => akyk = value; }
         // .Adds' paste and remove of the picture set bImageChanged where .Pages' SelectPicture sets bSelectPic (.Adds:717, :733;

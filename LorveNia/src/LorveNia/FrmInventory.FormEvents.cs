@@ -36,7 +36,7 @@ namespace LorveNia
             // true.
             if (!akxp && !akxo && akxt)
             {
-                alow();
+                AssignEditRecord();
                 akxw = true;
             }
         }
@@ -45,13 +45,13 @@ namespace LorveNia
         {
             if (!akxp && !akxo && akxt)
             {
-                alow();
+                AssignEditRecord();
                 akxw = true;
             }
 
             if (akxt)
             {
-                try { alru(); }
+                try { FillUnitCombo(); }
                 catch { }
             }
         }
@@ -60,7 +60,7 @@ namespace LorveNia
         {
             if (!akxp && !akxo && akxt)
             {
-                alow();
+                AssignEditRecord();
                 akxw = true;
             }
 
@@ -91,14 +91,14 @@ namespace LorveNia
             if (akxp || akxo) return;
             if (e.KeyChar == '\r' || e.KeyChar == 27) return;
 
-            alox();
+            AssignGridOther();
             akxw = true;
         }
 
         private void chkbEditStatus_CheckedChanged(object sender, EventArgs e)
         {
             if (!akxp && !akxo && akxs)
-                alow();
+                AssignEditRecord();
             akxw = true;
         }
 
@@ -134,7 +134,7 @@ namespace LorveNia
         private void chkMultiUnit_CheckedChanged(object sender, System.EventArgs e)
         {
             if (!akxp && !akxo && akxs)
-                alow();
+                AssignEditRecord();
 
             // The flags are cleared while the check is evaluated and set again only at the end, so
             // the early return for serial-number types leaves both of them false.
@@ -167,7 +167,7 @@ namespace LorveNia
         private void chkEnableText_CheckedChanged(object sender, System.EventArgs e)
         {
             if (!akxp && !akxo && akxs)
-                alow();
+                AssignEditRecord();
 
             if (aldt.Checked)
                 aldu.Enabled = true;
@@ -280,8 +280,8 @@ namespace LorveNia
 
                             if (s1 != s2)
                             {
-                                s = alrv(aldd[i3][bv.axad(18608)], aldd[i3][bv.axad(19265)], aldd[i3][bv.axad(33087)]);
-                                // A third-level node never has a blank label; when alrv returns
+                                s = FindUnitName(aldd[i3][bv.axad(18608)], aldd[i3][bv.axad(19265)], aldd[i3][bv.axad(33087)]);
+                                // A third-level node never has a blank label; when FindUnitName returns
                                 // nothing, the yFull text is used instead.
                                 if (string.IsNullOrEmpty(s)) s = yFull;
                                 s1 = s2;
@@ -408,7 +408,7 @@ namespace LorveNia
                 aljk.DataSource = alde;
 
                 aldf.Enabled = true;
-                alrk();
+                CalculateLocationSummary();
                 return;
             }
 
@@ -487,7 +487,7 @@ namespace LorveNia
 
             if (!akxp && !akxo && alda.Count > 0 && alas.Count > 0)
             {
-                alox();
+                AssignGridOther();
                 akxw = true;
             }
         }
@@ -528,7 +528,7 @@ namespace LorveNia
             if (ally.Count == 0)
             {
                 albn.Checked = false;
-                alrf();
+                ReturnToMainPage();
             }
 
             bool bError = false;
@@ -583,7 +583,7 @@ namespace LorveNia
             if (alma.Find(drProduct[bv.axad(58779)]) == -1)
                 drProduct[bv.axad(58779)] = allz[0][bv.axad(18387)];
             drProduct.EndEdit();
-            alrf();
+            ReturnToMainPage();
         }
 
         private void btnLocation_Click(object sender, System.EventArgs e)
@@ -629,7 +629,7 @@ namespace LorveNia
             // otherwise the panel stays open and the message is shown.
             if (dTotal <= dOnHand || (!akxp && !akxo))
             {
-                alrf();
+                ReturnToMainPage();
                 return;
             }
 
@@ -653,7 +653,7 @@ namespace LorveNia
             // New price levels default to a range starting at akyl and ending five years later;
             // their unit defaults to the product's value in the column read here.
             alas.Table.Columns[bv.axad(110637)].DefaultValue = akyl.AddYears(5);
-            alrp(alda[this.BindingContext[alda].Position][bv.axad(18387)].ToString());
+            FillSingleUnit(alda[this.BindingContext[alda].Position][bv.axad(18387)].ToString());
             albd.BringToFront();
         }
 

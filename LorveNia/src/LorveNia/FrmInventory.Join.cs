@@ -7,10 +7,9 @@ using DevExpress.XtraEditors.Repository;
 namespace LorveNia
 {
     // The pieces of FrmInventory name its members under several forms: FrmInventory.cs, .Labels, .Commands, .Voucher and _A by short
-    // names, .Load, .Toolbar, .FormEvents, .Pages and .Adds by words. The short names of the methods follow their order over the pieces
-    // (.Load aloq, alor; .Labels alos; .Commands alot; .Toolbar alou to alpa; .Voucher alpb to alpg; _A alph to alqh; .FormEvents alqi to alrc; .Pages alrd
-    // to alsj; .Adds alsk to altz), as the calls and handlers confirm; those of the commands and lists
-    // follow the order FrmInventory.cs declares them in (39 commands, 35 lists). These join the forms to one member.
+    // names, .Load, .Toolbar, .FormEvents, .Pages and .Adds by words.
+    // The short names of the commands and lists follow the order FrmInventory.cs declares them in (39 commands,
+    // 35 lists). These join the forms to one member.
     public partial class FrmInventory
     {
         private System.Windows.Forms.ErrorProvider akvh { get => errorProvider; set => errorProvider = value; }
@@ -117,28 +116,5 @@ namespace LorveNia
             public GridColumn orw => p.colId;
             public GridColumn orx => p.colName;
         }
-
-        // Methods the pieces call by short names.
-        private void alou() => InitConnection();
-        private void alow() => AssignEditRecord();
-        private void alox() => AssignGridOther();
-        private void aloz() => SaveData();
-        private void alqu() => FillTree();
-        private void alrf() => ReturnToMainPage();
-        private void alrg() => ResetToFirstTab();
-        private void alrh(object sender, EventArgs e) => InventoryPosition_Changed(sender, e);
-        private void alri(bool loadPicture) => LoadCurrentInventory(loadPicture);
-        private void alrk() => CalculateLocationSummary();
-        private bool alrn() => CheckOpeningRecords();
-        private void alrp(string code) => FillSingleUnit(code);
-        private void alru() => FillUnitCombo();
-        private string alrv(object key1, object key2, object key3) => FindUnitName(key1, key2, key3);
-        private void alrz(int pictureSn) => SavePicture(pictureSn);
-        private void alsb(object sender, EventArgs e) => Form_Resize(sender, e);
-        private void alsm(string itemCode) => LoadPurchaseReport(itemCode);
-        private void altb() => ReloadLookups();
-        private bool alte() => CheckSalesOrder();
-        private void altq(object sender, KeyEventArgs e) => ItemPopup_KeyDown(sender, e);
-        private void altr(object sender, EventArgs e) => ItemPopup_DoubleClick(sender, e);
     }
 }

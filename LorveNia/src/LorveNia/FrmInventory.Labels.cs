@@ -7,14 +7,14 @@ namespace LorveNia
 	{
 		/// <summary>
 		/// Activation handler: refreshes the layout, restores it once if the main window isn't
-		/// maximized, re-shows the tab area and, if akxv is set, runs altb.
+		/// maximized, re-shows the tab area and, if akxv is set, runs ReloadLookups.
 		/// </summary>
 		private void alos(object e, EventArgs g)
 		{
 			// alpr runs first, so the restore and tab steps below act on the layout it has just
 			// set.
 			alpr(e, g);
-			// alol is a one-shot flag. It is cleared before alsb runs, so the restore happens at
+			// alol is a one-shot flag. It is cleared before Form_Resize runs, so the restore happens at
 			// most once and only while the main window is not maximized. If the main window is
 			// maximized, the flag stays set and the restore is retried on a later activation.
 			if (alol)
@@ -22,7 +22,7 @@ namespace LorveNia
 				if (!FrmMain.pbIsMaximized)
 				{
 					alol = false;
-					alsb(e, g);
+					Form_Resize(e, g);
 				}
 			}
 			// The tab area may have been hidden elsewhere. Activation always leaves it visible.
@@ -32,7 +32,7 @@ namespace LorveNia
 			}
 			if (akxv)
 			{
-				altb();
+				ReloadLookups();
 			}
 		}
 

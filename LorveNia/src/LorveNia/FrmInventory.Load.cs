@@ -86,7 +86,7 @@ namespace LorveNia
             FrmSplash.piProgress = 20;
             akvg.Refresh();
             alot();
-            alou();
+            InitConnection();
             // ConnectionDb stays open from here through the catalogue query and is closed only
             // after the distinct lists are built.
             if (FrmMain.ConnectionDb.State == System.Data.ConnectionState.Closed)
@@ -360,10 +360,10 @@ namespace LorveNia
             alpm(akwz);
             FrmSplash.piProgress = 90;
             akvg.Refresh();
-            alri(true);
-            // akyu keeps almy's text as set by alri, so it can be compared against later.
+            LoadCurrentInventory(true);
+            // akyu keeps almy's text as set by LoadCurrentInventory, so it can be compared against later.
             akyu = almy.Text;
-            alqu();
+            FillTree();
             // The splash is disposed only after the last progress update. Refreshing it after this
             // point would touch a disposed form.
             akvg.Dispose();
@@ -375,7 +375,7 @@ namespace LorveNia
             alan.SelectedIndex = 0;
             // The resize handler is attached only after the initial layout, so setup does not
             // trigger it.
-            SizeChanged += new EventHandler(alsb);
+            SizeChanged += new EventHandler(Form_Resize);
             akxd.GetFormState(this);
             // Grid sizes are stored under the form text plus "ProdCat". Changing Text changes the
             // key, and saved sizes will no longer be found.
@@ -385,7 +385,7 @@ namespace LorveNia
             // once by hand.
             if (FrmMain.pbIsMaximized)
             {
-                alsb(this, new EventArgs());
+                Form_Resize(this, new EventArgs());
             }
             alhz.OptionsView.ShowGroupPanel = false;
             // Splitter positions are restored after the resize, so the saved locations are applied

@@ -121,7 +121,7 @@ namespace LorveNia
         private void ReloadImage() => AssignEditRecord();
 
         // A unit option changed outside adding or editing starts an edit and marks the record changed, as .Pages' Field_KeyDown
-        // does (BeginEdit; HasChanged, .Pages:606-610) and .FormEvents' chkMultiUnit_CheckedChanged runs alow (.FormEvents:136-137).
+        // does (BeginEdit; HasChanged, .Pages:606-610) and .FormEvents' chkMultiUnit_CheckedChanged runs AssignEditRecord (.FormEvents:136-137).
         private void UpdateUnitSettings() => AssignEditRecord();
 
         /// <summary>

@@ -110,11 +110,11 @@ namespace LorveNia
                     break;
                 case LorveNiaEnum.TableMovementText.RecordRestore:
                     akxw = false;
-                    // When tab 1 is selected, alrg runs before the restore or save. Both paths see
+                    // When tab 1 is selected, ResetToFirstTab runs before the restore or save. Both paths see
                     // its result.
                     if (alan.SelectedIndex == 1)
                     {
-                        alrg();
+                        ResetToFirstTab();
                     }
                     alpe();
                     alda.AllowNew = false;
@@ -123,7 +123,7 @@ namespace LorveNia
                     akxw = false;
                     if (alan.SelectedIndex == 1)
                     {
-                        alrg();
+                        ResetToFirstTab();
                     }
                     SaveData();
                     alda.AllowNew = false;
@@ -347,9 +347,9 @@ namespace LorveNia
                 almy.Select();
                 return;
             }
-            // alte must pass for both new and existing records. When it fails, the error is shown
+            // CheckSalesOrder must pass for both new and existing records. When it fails, the error is shown
             // on alkx.
-            if (!alte())
+            if (!CheckSalesOrder())
             {
                 psError = FrmMain.GetWord("Data Sudah Ada");
                 akvh.SetError(alkx, psError);
@@ -397,9 +397,9 @@ namespace LorveNia
             {
                 if (akyk)
                 {
-                    // The identity stored by SaveDataInventory is passed to alrz. Any failure,
+                    // The identity stored by SaveDataInventory is passed to SavePicture. Any failure,
                     // including a missing id, is ignored.
-                    alrz((int)alda[BindingContext[alda].Position][bv.axad(36886)]);
+                    SavePicture((int)alda[BindingContext[alda].Position][bv.axad(36886)]);
                 }
             }
             catch { }
@@ -412,7 +412,7 @@ namespace LorveNia
             alcn.Table.AcceptChanges();
             ally.Table.AcceptChanges();
             aldm.Table.AcceptChanges();
-            alri(false);
+            LoadCurrentInventory(false);
             akxp = false;
             akxo = false;
             akxw = false;

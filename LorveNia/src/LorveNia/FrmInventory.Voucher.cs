@@ -755,7 +755,7 @@ namespace LorveNia
             if (alan.SelectedIndex == 0)
             {
                 almy.Select();
-                alri(true);
+                LoadCurrentInventory(true);
             };
 
             akxp = false;
@@ -768,7 +768,7 @@ namespace LorveNia
             // disables everything, and any other case allows delete only.
             if (akxx)
             {
-                alrf();
+                ReturnToMainPage();
                 alpm(akwz);
                 return;
             };
@@ -786,8 +786,8 @@ namespace LorveNia
         private void alpf()
         {
 
-            // alrn must return true. Otherwise records in this year block the delete.
-            if (!alrn())
+            // CheckOpeningRecords must return true. Otherwise records in this year block the delete.
+            if (!CheckOpeningRecords())
             {
                 akxd.SendMessageBox(LorveNiaEnum.ErrorMessage.Can_not_delete_there_are_records_this_year);
                 return;
@@ -959,7 +959,7 @@ namespace LorveNia
                 akxw = false;
                 akxt = false;
                 akxs = false;
-                alri(true);
+                LoadCurrentInventory(true);
                 break;
             };
 

@@ -72,7 +72,7 @@ namespace LorveNia
 
 			// Position handlers are attached only after the grids have their formats, so a change
 			// of position here runs against columns that are already set up.
-			this.BindingContext[this.alda].PositionChanged += new System.EventHandler(this.alrh);
+			this.BindingContext[this.alda].PositionChanged += new System.EventHandler(this.InventoryPosition_Changed);
 			this.BindingContext[this.alet].PositionChanged += new System.EventHandler(this.OnListPositionChanged);
 			this.BindingContext[this.alix].PositionChanged += new System.EventHandler(this.OnLookupPositionChanged);
 
@@ -80,8 +80,8 @@ namespace LorveNia
 			// the inner grid is passed to the handler that picks the value.
 			this.akxf = new Popup(this.productCategoryGrid);
 			this.akxf.Resizable = true;
-			this.productCategoryGrid.gdvPopupDataGrid.KeyDown += new KeyEventHandler(this.altq);
-			this.productCategoryGrid.GrdPopupDataGrid.DoubleClick += new EventHandler(this.altr);
+			this.productCategoryGrid.gdvPopupDataGrid.KeyDown += new KeyEventHandler(this.ItemPopup_KeyDown);
+			this.productCategoryGrid.GrdPopupDataGrid.DoubleClick += new EventHandler(this.ItemPopup_DoubleClick);
 			this.akxh = new Popup(this.secondProductCategoryGrid);
 			this.akxh.Resizable = true;
 			this.secondProductCategoryGrid.gdvPopupDataGrid.KeyDown += new KeyEventHandler(this.alvc);

@@ -22,7 +22,7 @@ namespace LorveNia
             {
                 if (alda.Count > 0)
                 {
-                    alox();
+                    AssignGridOther();
                     akxw = true;
                 }
             }
@@ -40,7 +40,7 @@ namespace LorveNia
             {
                 if (alda.Count > 0)
                 {
-                    alox();
+                    AssignGridOther();
                     akxw = true;
                 }
             }
@@ -56,7 +56,7 @@ namespace LorveNia
             {
                 if (alda.Count > 0)
                 {
-                    alox();
+                    AssignGridOther();
                     akxw = true;
                 }
             }
@@ -72,7 +72,7 @@ namespace LorveNia
             {
                 if (alda.Count > 0)
                 {
-                    alox();
+                    AssignGridOther();
                     akxw = true;
                 }
             }
@@ -84,7 +84,7 @@ namespace LorveNia
         }
         /// <summary>
         /// The save prompt is shown only when akxw and akxx are both set, alda has rows, and akxp
-        /// or akxo is set. Answering No runs alpe, and any other answer runs aloz. Without akxp or
+        /// or akxo is set. Answering No runs alpe, and any other answer runs SaveData. Without akxp or
         /// akxo, alpe runs with no prompt.
         /// </summary>
         private void alpl()
@@ -103,7 +103,7 @@ namespace LorveNia
                             }
                             else
                             {
-                                aloz();
+                                SaveData();
                             }
                         }
                         else
@@ -477,7 +477,7 @@ namespace LorveNia
                 {
                     alnh.Text = albg.Text;
                     akyz = almy.Text;
-                    alsm(almy.Text);
+                    LoadPurchaseReport(almy.Text);
                 }
 
                 alet.Sort = strSort;
@@ -662,7 +662,7 @@ namespace LorveNia
             {
                 if (txt.Focused)
                 {
-                    alow();
+                    AssignEditRecord();
                     akxw = true;
                 }
             }
@@ -674,7 +674,7 @@ namespace LorveNia
             // !akxp && (!akxo & isDelete).
             if (!akxp && !akxo & (e.KeyCode == System.Windows.Forms.Keys.Delete))
             {
-                alow();
+                AssignEditRecord();
                 akxw = true;
                 return;
             }
@@ -700,7 +700,7 @@ namespace LorveNia
                 {
                     return;
                 }
-                alow();
+                AssignEditRecord();
                 akxw = true;
             }
         }
@@ -711,7 +711,7 @@ namespace LorveNia
             {
                 if (e.KeyChar != (char)13 && e.KeyChar != (char)27)
                 {
-                    alow();
+                    AssignEditRecord();
                     akxw = true;
                 }
             }
@@ -856,7 +856,7 @@ namespace LorveNia
                     return;
                 }
 
-                alow();
+                AssignEditRecord();
 
                 akxw = true;
             }
@@ -885,7 +885,7 @@ namespace LorveNia
         {
             if (!akxp && !akxo & akxt)
             {
-                alow();
+                AssignEditRecord();
                 akxw = true;
             }
         }
@@ -894,7 +894,7 @@ namespace LorveNia
         {
             if (!akxp && !akxo & akxt)
             {
-                alox();
+                AssignGridOther();
                 akxw = true;
             }
         }
