@@ -502,7 +502,7 @@ namespace LorveNia
             this.BindingContext[alda].EndCurrentEdit();
             akxx = false;
             akyq = 1;
-            alpm(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
+            RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
 
             // The unit table always needs a base row; when it is empty, a row with factor 1 is
             // created for the current item. New rows in ally then default to a factor of 2.
@@ -593,7 +593,7 @@ namespace LorveNia
             this.BindingContext[alda].EndCurrentEdit();
             akxx = false;
             akyq = 3;
-            alpm(LorveNiaEnum.RefreshToolbarText.DeleteOnly);
+            RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DeleteOnly);
             alaq.Table.Columns[bv.axad(4542)].DefaultValue = alda[this.BindingContext[alda].Position][bv.axad(4542)];
             albc.BringToFront();
         }
@@ -646,7 +646,7 @@ namespace LorveNia
             akxx = false;
             akyq = 4;
             this.BindingContext[alda].EndCurrentEdit();
-            alpm(LorveNiaEnum.RefreshToolbarText.DeleteOnly);
+            RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DeleteOnly);
             alas.Table.Columns[bv.axad(4542)].DefaultValue = alda[this.BindingContext[alda].Position][bv.axad(4542)];
             alas.Table.Columns[bv.axad(110628)].DefaultValue = alda[this.BindingContext[alda].Position][bv.axad(58779)];
             alas.Table.Columns[bv.axad(110642)].DefaultValue = akyl;

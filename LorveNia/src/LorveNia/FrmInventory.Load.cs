@@ -357,7 +357,7 @@ namespace LorveNia
             akwz = LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveRestoreAttach;
             // The toolbar starts with everything enabled except save, restore and attach, until a
             // record is being edited.
-            alpm(akwz);
+            RefreshToolbar(akwz);
             FrmSplash.piProgress = 90;
             akvg.Refresh();
             LoadCurrentInventory(true);

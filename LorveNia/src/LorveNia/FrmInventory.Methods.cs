@@ -20,9 +20,7 @@ namespace LorveNia
 
         // The first change of a field in view mode starts editing as the Edit command does.
         private void BeginEdit() => AssignEditRecord();
-        private void RefreshToolbar(LorveNiaEnum.RefreshToolbarText state) => alpm(state);
         // Leaving the shown item through the search popup asks to save pending changes, as the other steps do.
-        private void RestoreItemFields() => alpl();
         private void BrowseImage() => SelectPicture();
 
         /// <summary>The item's detail grids and fields are editable only while a record is added or edited.</summary>

@@ -70,27 +70,27 @@ namespace LorveNia
             switch (FrmMain.pToolBar)
             {
                 case LorveNiaEnum.TableMovementText.MoveFirst:
-                    alpl();
+                    RestoreItemFields();
                     BindingContext[alda].Position = 0;
                     alpv();
                     break;
                 case LorveNiaEnum.TableMovementText.MovePrevious:
-                    alpl();
+                    RestoreItemFields();
                     BindingContext[alda].Position = BindingContext[alda].Position - 1;
                     alpv();
                     break;
                 case LorveNiaEnum.TableMovementText.MoveNext:
-                    alpl();
+                    RestoreItemFields();
                     BindingContext[alda].Position = BindingContext[alda].Position + 1;
                     alpv();
                     break;
                 case LorveNiaEnum.TableMovementText.MoveLast:
-                    alpl();
+                    RestoreItemFields();
                     BindingContext[alda].Position = BindingContext[alda].Count - 1;
                     alpv();
                     break;
                 case LorveNiaEnum.TableMovementText.RecordAdd:
-                    alpl();
+                    RestoreItemFields();
                     // Keeps the position from before the pending edit is committed. EndCurrentEdit
                     // can move or reject the current row, so akys is read again afterwards.
                     akyr = BindingContext[alda].Position;
@@ -231,7 +231,7 @@ namespace LorveNia
                 akys = BindingContext[alda].Position;
                 akxw = false;
                 akxo = true;
-                alpm(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
+                RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
             }
             else
             {
@@ -265,11 +265,11 @@ namespace LorveNia
             akxo = true;
             if (akyq == 0)
             {
-                alpm(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
+                RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
             }
             else
             {
-                alpm(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
+                RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
             }
         }
 
@@ -310,7 +310,7 @@ namespace LorveNia
             almy.Text = akxd.GetNewNumber("FrmIN_Inventory");
             aldv.Value = FrmMain.pdDate;
             aldw.Value = FrmMain.pdDate;
-            alpm(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+            RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
         }
 
         /// <summary>
@@ -425,11 +425,11 @@ namespace LorveNia
             // Toolbar state after a save: akwz when akxx is set, delete only for non-zero akyq,
             // otherwise everything disabled.
             if (akxx)
-                alpm(akwz);
+                RefreshToolbar(akwz);
             else if (akyq != 0)
-                alpm(LorveNiaEnum.RefreshToolbarText.DeleteOnly);
+                RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DeleteOnly);
             else
-                alpm(LorveNiaEnum.RefreshToolbarText.DisableAll);
+                RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
         }
 
         /// <summary>

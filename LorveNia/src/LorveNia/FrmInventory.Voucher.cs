@@ -769,15 +769,15 @@ namespace LorveNia
             if (akxx)
             {
                 ReturnToMainPage();
-                alpm(akwz);
+                RefreshToolbar(akwz);
                 return;
             };
             if (akyq == 0)
             {
-                alpm(LorveNiaEnum.RefreshToolbarText.DisableAll);
+                RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
                 return;
             };
-            alpm(LorveNiaEnum.RefreshToolbarText.DeleteOnly);
+            RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DeleteOnly);
         }
         /// <summary>
         /// Deletes the current voucher and all of its detail rows inside one ReadCommitted
@@ -966,7 +966,7 @@ namespace LorveNia
             // Runs once the loop has ended: the form and toolbar are refreshed before the default
             // cursor is restored.
             alpv();
-            alpm(akwz);
+            RefreshToolbar(akwz);
             Cursor.Current = Cursors.Default;
         }
 

@@ -87,7 +87,7 @@ namespace LorveNia
         /// or akxo is set. Answering No runs alpe, and any other answer runs SaveData. Without akxp or
         /// akxo, alpe runs with no prompt.
         /// </summary>
-        private void alpl()
+        private void RestoreItemFields()
         {
             if (akxw)
             {
@@ -114,7 +114,7 @@ namespace LorveNia
                 }
             }
         }
-        private void alpm(LorveNiaEnum.RefreshToolbarText salt)
+        private void RefreshToolbar(LorveNiaEnum.RefreshToolbarText salt)
         {
             akxd.RefreshColor(this, salt, "");
         }
@@ -132,7 +132,7 @@ namespace LorveNia
         /// <summary>
         /// The order matters here. The filter is cleared before the form state and grid layouts are
         /// saved, so the stored layout does not carry a temporary filter. The pending-change check
-        /// in alpl runs before the main menu is told to refresh and before the form is disposed.
+        /// in RestoreItemFields runs before the main menu is told to refresh and before the form is disposed.
         /// </summary>
         private void alpo(object sender, System.ComponentModel.CancelEventArgs e)
         {
@@ -153,7 +153,7 @@ namespace LorveNia
             akxd.SaveGridSize(this.Text + "_" + "akxf", akxf.Width, akxf.Height);
 
             alpp(true);
-            alpl();
+            RestoreItemFields();
             FrmMain.pbMenu = true;
             FrmMain.pMenuRefresh = LorveNiaEnum.MenuRefresh.FunctionProductsInv;
             FrmMain.pTbrRefresh = LorveNiaEnum.RefreshToolbarText.DisableAll;
@@ -339,22 +339,22 @@ namespace LorveNia
                     {
                         if (akxp | akxo)
                         {
-                            alpm(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
+                            RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
                         }
                         else
                         {
-                            alpm(akwz);
+                            RefreshToolbar(akwz);
                         }
                     }
                     else
                     {
                         if (akyq != 0)
                         {
-                            alpm(LorveNiaEnum.RefreshToolbarText.DeleteOnly);
+                            RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DeleteOnly);
                         }
                         else
                         {
-                            alpm(LorveNiaEnum.RefreshToolbarText.DisableAll);
+                            RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
                         }
                     }
                     alpv();
@@ -362,22 +362,22 @@ namespace LorveNia
                 case 1:
                     if (akxp | akxo)
                     {
-                        alpm(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+                        RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
                     }
                     else
                     {
-                        alpm(LorveNiaEnum.RefreshToolbarText.DisableAll);
+                        RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
                     }
                     alpv();
                     break;
                 case 2:
                     if (akxp | akxo)
                     {
-                        alpm(LorveNiaEnum.RefreshToolbarText.DeleteOnly);
+                        RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DeleteOnly);
                     }
                     else
                     {
-                        alpm(LorveNiaEnum.RefreshToolbarText.DisableAll);
+                        RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
                     }
                     if (akyi)
                     {
@@ -386,14 +386,14 @@ namespace LorveNia
                     }
                     break;
                 case 3:
-                    alpm(LorveNiaEnum.RefreshToolbarText.PrintOnlyAndExcel);
+                    RefreshToolbar(LorveNiaEnum.RefreshToolbarText.PrintOnlyAndExcel);
                     alpv();
                     break;
                 case 4:
                 case 5:
                 case 6:
                 case 7:
-                    alpm(LorveNiaEnum.RefreshToolbarText.PrintOnlyAndExcel);
+                    RefreshToolbar(LorveNiaEnum.RefreshToolbarText.PrintOnlyAndExcel);
                     break;
             }
 
