@@ -88,9 +88,9 @@ namespace LorveNia
                 if (vnPrev == 0 || vnPrev - vnQty < 0 || vbNotFound)
                 {
                     // The row has no usable balance, or subtracting would take it below zero, so
-                    // it is passed to asni instead of being updated; a balance of 5 with an
+                    // it is passed to AbortTransaction instead of being updated; a balance of 5 with an
                     // adjustment of 7 lands here.
-                    asni("SELECT * FROM InventorySerialQ  WHERE (Reference = '" + asfp[vnX]["Reference"].ToString() +
+                    AbortTransaction("SELECT * FROM InventorySerialQ  WHERE (Reference = '" + asfp[vnX]["Reference"].ToString() +
                         "')  AND (CodeNum = '" + asfp[vnX]["CodeNum"].ToString() +
                         "')  AND (SerialNo = '" + asfp[vnX]["SerialNo"].ToString() +
                         "')  AND (LocationCode = '" + asfp[vnX]["LocationCode"].ToString());
@@ -116,7 +116,7 @@ namespace LorveNia
                 }
                 catch (Exception vErr)
                 {
-                    asni(vErr.Message);
+                    AbortTransaction(vErr.Message);
                 }
                 #endregion
             }
@@ -451,7 +451,7 @@ namespace LorveNia
             asbp.pbIsEdit = false;
             ascg = 5;
             FrmMain.pdTimeStamp = asbo.GetTimeStamp();
-            asll(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
+            RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
             ashj.BringToFront();
 
             ascp = asek[this.BindingContext[asek].Position]["Reference"].ToString();
@@ -532,7 +532,7 @@ namespace LorveNia
             else
                 asef.Text = askn.ToString("#,##0.00");
             asev.Text = vnQtyTotal.ToString();
-            asmt();
+            CalculateAmounts();
         }
 
         /// <summary>
@@ -692,7 +692,7 @@ namespace LorveNia
             // The typed text is restored to asck and then passed to the popup as its initial
             // search text.
             asji.Text = asck;
-            aslk();
+            BeginNavigate();
             asbm.jnp.Text = "";
             FrmMain.PopupDataGridShow(asbm.jnk, asbn, asji, vsText, "Reference", "Description");
         }
@@ -754,7 +754,7 @@ namespace LorveNia
             asji.Text = asck;
             if (vnPos != this.BindingContext[asek].Position && vnPos != -1)
             {
-                aslk();
+                BeginNavigate();
                 this.BindingContext[asek].Position = vnPos;
             }
         }
@@ -776,7 +776,7 @@ namespace LorveNia
             asji.Text = asck;
             if (vnPos != -1)
             {
-                aslk();
+                BeginNavigate();
                 this.BindingContext[asek].Position = vnPos;
             }
         }
@@ -793,9 +793,9 @@ namespace LorveNia
             if (asek.Count <= 0)
                 return;
 
-            // askw runs only when neither asbs nor asbr is set.
+            // ClearEntry runs only when neither asbs nor asbr is set.
             if (!asbs && !asbr)
-                askw();
+                ClearEntry();
             asbw = true;
             // The new number is requested with the InventoryAdj and ADJ arguments.
             aseu.Text = asbo.GetNewNumberDep("InventoryAdj", "ADJ");

@@ -212,7 +212,7 @@ namespace LorveNia
                             }
                             catch (Exception exception)
                             {
-                                this.asni(exception.Message);
+                                this.AbortTransaction(exception.Message);
                             }
                             // Zero rows updated means the batch changed under us, or the write was
                             // skipped because asbx is false. The batch is re-read from the
@@ -264,7 +264,7 @@ namespace LorveNia
                                     }
                                     catch (Exception exception2)
                                     {
-                                        this.asni(exception2.Message);
+                                        this.AbortTransaction(exception2.Message);
                                     }
                                     if (this.asbx && (rows == 0))
                                     {
@@ -304,7 +304,7 @@ namespace LorveNia
                             }
                             catch (Exception exception3)
                             {
-                                this.asni(exception3.Message);
+                                this.AbortTransaction(exception3.Message);
                             }
                             if (rows == 0)
                             {
@@ -352,7 +352,7 @@ namespace LorveNia
                                     }
                                     catch (Exception exception4)
                                     {
-                                        this.asni(exception4.Message);
+                                        this.AbortTransaction(exception4.Message);
                                     }
                                     if (this.asbx && (rows == 0))
                                     {
@@ -463,7 +463,7 @@ namespace LorveNia
                         }
                         catch (Exception exception5)
                         {
-                            this.asni(exception5.Message);
+                            this.AbortTransaction(exception5.Message);
                         }
                         // A logging or stock update that touched no row is treated like
                         // insufficient stock. The transaction is rolled back and the same warning
@@ -528,7 +528,7 @@ namespace LorveNia
                             }
                             catch (Exception exception6)
                             {
-                                this.asni(exception6.Message);
+                                this.AbortTransaction(exception6.Message);
                             }
                             if (rows == 0)
                             {
@@ -573,7 +573,7 @@ namespace LorveNia
                                     }
                                     catch (Exception exception7)
                                     {
-                                        this.asni(exception7.Message);
+                                        this.AbortTransaction(exception7.Message);
                                     }
                                     if (this.asbx && (rows == 0))
                                     {
@@ -607,7 +607,7 @@ namespace LorveNia
                             }
                             catch (Exception exception8)
                             {
-                                this.asni(exception8.Message);
+                                this.AbortTransaction(exception8.Message);
                             }
                             if (rows == 0)
                             {
@@ -652,7 +652,7 @@ namespace LorveNia
                                     }
                                     catch (Exception exception9)
                                     {
-                                        this.asni(exception9.Message);
+                                        this.AbortTransaction(exception9.Message);
                                     }
                                     if (this.asbx && (rows == 0))
                                     {
@@ -723,7 +723,7 @@ namespace LorveNia
                         }
                         catch (Exception exception10)
                         {
-                            this.asni(exception10.Message);
+                            this.AbortTransaction(exception10.Message);
                         }
                         if (this.asbx && (rows == 0))
                         {
@@ -855,7 +855,7 @@ namespace LorveNia
                         }
                         catch (Exception exception2)
                         {
-                            this.asni(exception2.Message);
+                            this.AbortTransaction(exception2.Message);
                         }
                         if (rows == 0)
                         {
@@ -900,7 +900,7 @@ namespace LorveNia
                                 }
                                 catch (Exception exception3)
                                 {
-                                    this.asni(exception3.Message);
+                                    this.AbortTransaction(exception3.Message);
                                 }
                                 if (this.asbx && (rows == 0))
                                 {
@@ -936,7 +936,7 @@ namespace LorveNia
                         }
                         catch (Exception exception4)
                         {
-                            this.asni(exception4.Message);
+                            this.AbortTransaction(exception4.Message);
                         }
                         if (rows == 0)
                         {
@@ -981,7 +981,7 @@ namespace LorveNia
                                 }
                                 catch (Exception exception5)
                                 {
-                                    this.asni(exception5.Message);
+                                    this.AbortTransaction(exception5.Message);
                                 }
                                 if (this.asbx && (rows == 0))
                                 {
@@ -1056,7 +1056,7 @@ namespace LorveNia
                     }
                     catch (Exception exception6)
                     {
-                        this.asni(exception6.Message);
+                        this.AbortTransaction(exception6.Message);
                     }
                     // Zero rows updated rolls back unless zero stock is allowed. This is also the
                     // case when asbx was already false and no write was tried. A second rollback

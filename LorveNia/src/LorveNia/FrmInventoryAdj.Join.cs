@@ -83,7 +83,7 @@ namespace LorveNia
         private ErrorProvider errorProvider { get => _errPelmeDex; set => _errPelmeDex = value; }
         private DialogResult deleteAnswer { get => dlgResult; set => dlgResult = value; }
         // asbr: a new record is being added; asbs: the record is being edited; asbw: it has changes; asbx: the
-        // save goes on (asni clears it); asca: the form is loading.
+        // save goes on (AbortTransaction clears it); asca: the form is loading.
         private bool asbr { get => flgNew; set => flgNew = value; }
         private bool isAdding { get => flgNew; set => flgNew = value; }
         private bool asbs { get => flgEdit; set => flgEdit = value; }
@@ -401,21 +401,10 @@ namespace LorveNia
             }
         }
 
-        // Methods the pieces call by short names.
-        private void asku() => InitializeCommands();
-        private void aslu() => LoadInventorySerial();
-        private void asmt() => CalculateAmounts();
-        private void asmv() => LoadTransaction();
-        private void asni(string message) => AbortTransaction(message);
-        private void asnr(object sender, EventArgs e) => AdjustLayout(sender, e);
-
         // Methods .Commands and .Save call by other names.
-        private void RefreshToolbar(LorveNiaEnum.RefreshToolbarText state) => asll(state);
-        private void BeginNavigate() => aslk();
         private void EndNavigate() => LoadTransaction();
         private void ShowCurrent() => LoadTransaction();
         private void RefreshDetails() => LoadAdjustmentDetails();
-        private void RefreshStatus() => asls();
         private void SaveRecord() => SaveAdjustment();
         private void RestoreRecord() => RestoreEntry();
         private void HandleError(string message) => AbortTransaction(message);
@@ -441,23 +430,16 @@ namespace LorveNia
         /// <summary>
         /// The toolbar for the given state, coloured for this form's module (as the sibling screens do).
         /// </summary>
-        private void asll(LorveNiaEnum.RefreshToolbarText state)
+        private void RefreshToolbar(LorveNiaEnum.RefreshToolbarText state)
         {
             asbo.RefreshColor(this, state, bv.axad(17597));
         }
-
-        // The edit step that a key in a field, a Delete and the new button start (.Posting's Field_KeyPress and Field_KeyDown,
-        // NewRecord) is .Save's ClearEntry, which nothing called: it is the first member after .Commands' InitializeCommands (asku)
-        // and OnToolBarAction, and it is the step the twins run in the same slot of their KeyPress handlers (FrmInventoryTR
-        // aiwl -> aivh settingEdit, FrmInventoryFG cmbItem_KeyPress -> xmz BeginRecordEdit, FrmInventoryReq txtItem_KeyPress ->
-        // EditRecord): no rows, no edit; the position kept and the toolbar down to save and restore.
-        private void askw() => ClearEntry();
 
         /// <summary>
         /// Before another adjustment is shown: pending changes of the one being edited are saved or, when
         /// the user says No, restored.
         /// </summary>
-        private void aslk()
+        private void BeginNavigate()
         {
             if ((asbs || asbr) && asbw)
             {
@@ -483,26 +465,26 @@ namespace LorveNia
                 case 0:
                     if (asbs || asbr)
                     {
-                        asll(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
+                        RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
                     }
                     else
                     {
-                        asll(asbi);
+                        RefreshToolbar(asbi);
                     }
                     break;
 
                 default:
-                    asll(LorveNiaEnum.RefreshToolbarText.PrintOnlyAndExcel);
+                    RefreshToolbar(LorveNiaEnum.RefreshToolbarText.PrintOnlyAndExcel);
                     break;
             }
 
-            asls();
+            RefreshStatus();
         }
 
         /// <summary>
         /// The status bar shows the record count of the list that belongs to the selected tab.
         /// </summary>
-        private void asls()
+        private void RefreshStatus()
         {
             DataView shown;
             switch (asdu.SelectedIndex)
@@ -553,7 +535,7 @@ namespace LorveNia
         {
             asbo.SaveFormState(this, ascd, ascc);
             aslo(true);
-            aslk();
+            BeginNavigate();
             FrmMain.pbMenu = true;
             FrmMain.pTbrRefresh = LorveNiaEnum.RefreshToolbarText.DisableAll;
         }
@@ -565,7 +547,7 @@ namespace LorveNia
         {
             if (!asca && !asbs && !asbr && asek.Count > 0)
             {
-                askw();
+                ClearEntry();
                 asbw = true;
             }
         }

@@ -89,7 +89,7 @@ namespace LorveNia
             asbm.jno.DataSource = asdn;
             asjm.DataSource = asdm;
             asjo.DataSource = asdn;
-            asku();
+            InitializeCommands();
             FrmSplash.piProgress = 65;
             arzn.Refresh();
             arzp.CommandText = "select * from IC_Adjust_MI where FStatus = '9'";
@@ -186,7 +186,7 @@ namespace LorveNia
             // The toolbar starts with everything disabled except navigation and attach, until a
             // record is chosen.
             asbi = RefreshToolbarText.DisableAllExceptNavigatorAttach;
-            asll(asbi);
+            RefreshToolbar(asbi);
             GetPeriodSE period = new GetPeriodSE();
             // The period for component "11" gives the start date for the date-from field; the
             // other date fields use the system working date, except the date-to field, which uses
@@ -205,21 +205,21 @@ namespace LorveNia
             // the form blank.
             if (asek.Count > 0)
             {
-                asmv();
+                LoadTransaction();
             }
             // The splash is disposed only after the last progress step, so no refresh runs on a
             // disposed form.
             arzn.Dispose();
             // The resize handler is attached after saved form state and layout are in place, so
             // restoring the size does not run it early.
-            SizeChanged += new EventHandler(asnr);
+            SizeChanged += new EventHandler(AdjustLayout);
             asbo.GetFormState(this);
             aslo(false);
             // A maximized parent sends no SizeChanged, so the handler is called once by hand to
             // lay out the controls.
             if (FrmMain.pbIsMaximized)
             {
-                asnr(this, new EventArgs());
+                AdjustLayout(this, new EventArgs());
             }
             asbo.SetGridSize(Text + " Grid", asbn);
             // Users without cost rights never see the cost column or the cost fields.
@@ -371,7 +371,7 @@ namespace LorveNia
                 {
                     // The flag is cleared before resizing, so the resize runs only once.
                     asko = false;
-                    asnr(e, g);
+                    AdjustLayout(e, g);
                 }
             }
             if (!asdu.Visible)

@@ -498,7 +498,7 @@ namespace LorveNia
         {
             if (!asbs && !asbr && e.KeyChar != '\r' && e.KeyChar != '\x1b')
             {
-                askw();
+                ClearEntry();
                 asbw = true;
             }
         }
@@ -507,7 +507,7 @@ namespace LorveNia
         {
             if (!asbs && !asbr && e.KeyCode == Keys.Delete)
             {
-                askw();
+                ClearEntry();
                 asbw = true;
             }
             else if (e.KeyCode == Keys.Down | e.KeyCode == Keys.Return)
@@ -613,13 +613,13 @@ namespace LorveNia
             {
             }
             FrmMain.ConnectionStd.Close();
-            asls();
+            RefreshStatus();
         }
 
         private void ShowDetailPanel()
         {
             ascg = 3;
-            asll(LorveNiaEnum.RefreshToolbarText.Detail);
+            RefreshToolbar(LorveNiaEnum.RefreshToolbarText.Detail);
             asfn.BringToFront();
             ascp = asek[BindingContext[asek].Position][bv.axad(4542)].ToString().Trim();
             asfp.Table.Columns[bv.axad(36322)].DefaultValue = bv.axad(61354);
@@ -667,7 +667,7 @@ namespace LorveNia
                 asev.Text = total.ToString();
                 asev.Refresh();
             }
-            asmt();
+            CalculateAmounts();
             asev.Focus();
         }
 

@@ -94,11 +94,11 @@ namespace LorveNia {
             ascg = 0;
             
 			if(asbs | asbr){
-                asll(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
+                RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
                 return;
             }
             
-            asll(asbi);
+            RefreshToolbar(asbi);
         }
 
         private void InventoryTrans_PositionChanged(object sender, EventArgs e) {
@@ -163,7 +163,7 @@ namespace LorveNia {
                 asge.Text = "";
             }
 
-            aslu();
+            LoadInventorySerial();
         }
 
         private void LoadInventorySerial() {
@@ -514,7 +514,7 @@ namespace LorveNia {
             asag.Parameters["@Updated"].Value = FrmMain.pdTimeStamp;
             asag.Parameters["Location_ID"].Value = loc;
 
-            try{if(asbx){asag.ExecuteNonQuery();}}catch(Exception ex){asni(ex.Message);}
+            try{if(asbx){asag.ExecuteNonQuery();}}catch(Exception ex){AbortTransaction(ex.Message);}
             
         }
 
@@ -570,7 +570,7 @@ namespace LorveNia {
                 asan.Parameters["Location_ID"].Value = loc;
                 try{
                     if(asbx){asan.ExecuteNonQuery();}
-                }catch(Exception ex){asni(ex.Message);}
+                }catch(Exception ex){AbortTransaction(ex.Message);}
 				
             }else{
                 if(!asby){
@@ -583,7 +583,7 @@ namespace LorveNia {
 				asak.Parameters["Trans_ID"].Value = sTransID; 
                 
                 asak.Parameters["Item_ID"].Value = sItemID;
-				try{if(asbx){asak.ExecuteNonQuery();}}catch(Exception ex){asni(ex.Message);} 
+				try{if(asbx){asak.ExecuteNonQuery();}}catch(Exception ex){AbortTransaction(ex.Message);} 
 			}
 
 		}
