@@ -35,7 +35,7 @@ namespace LorveNia
         /// executed. Each command gets its parameters once, so calling this twice would leave
         /// duplicate parameters.
         /// </summary>
-        private void xmx()
+        private void SetupLookups()
         {
             // All commands share FrmMain.ConnectionStd, so they run in the same session as the
             // rest of the application.

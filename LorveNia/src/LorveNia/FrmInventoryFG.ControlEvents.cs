@@ -64,7 +64,7 @@ namespace LorveNia
             // xes is set.
             if ((xen || xeo) && xes)
             {
-                xnn();
+                EndEditing();
             }
         }
 
@@ -164,11 +164,11 @@ namespace LorveNia
         void cmbItem_KeyDown(object sender, KeyEventArgs e)
         {
             Keys KeyCode = e.KeyCode;
-            // Delete only starts an edit when the form is in neither mode; xmz is called and xex
+            // Delete only starts an edit when the form is in neither mode; BeginRecordEdit is called and xex
             // marks that an edit began.
             if (!xeo && !xen && KeyCode == Keys.Delete)
             {
-                xmz();
+                BeginRecordEdit();
                 xex = true;
                 return;
             }
@@ -197,7 +197,7 @@ namespace LorveNia
                 return;
             }
 
-            xmz();
+            BeginRecordEdit();
             xex = true;
         }
 
@@ -214,7 +214,7 @@ namespace LorveNia
         {
             if (!xeo && !xen && xev)
             {
-                xmz();
+                BeginRecordEdit();
                 xex = true;
             }
         }
@@ -234,7 +234,7 @@ namespace LorveNia
             {
                 if (!xeo && !xen)
                 {
-                    xmz();
+                    BeginRecordEdit();
                     xex = true;
                 }
             }
@@ -267,11 +267,11 @@ namespace LorveNia
 
         void gridInventoryDetail_LostFocus(object sender, EventArgs e)
         {
-            // xmz is called only if the quantity control was touched while the form was in neither
+            // BeginRecordEdit is called only if the quantity control was touched while the form was in neither
             // mode; the total is recalculated whenever it was touched, whatever the mode.
             if (!xeo && !xen && xew)
             {
-                xmz();
+                BeginRecordEdit();
             }
             xex = true;
 
@@ -491,7 +491,7 @@ namespace LorveNia
                     // in.
                     xei.Sort = "line_no";
                     updateSerial(TransNo);
-                    xrb(TransNo);
+                    LoadSerials(TransNo);
                     xpq(TransNo);
                 }
 
@@ -672,13 +672,13 @@ namespace LorveNia
             // is built.
             if (xcr.Tag.ToString() == bv.axad(64388))
             {
-                xoy();
+                GenerateDetailReport();
                 xcr.DataSource = xjy;
                 xcr.DataMember = bv.axad(112001);
             }
             else
             {
-                xox();
+                GenerateReport();
                 xcr.DataSource = xhf;
             }
 

@@ -227,7 +227,7 @@ namespace LorveNia
             this.xje.FocusedColumn = this.xjp;
             if (!this.xeo && !this.xen)
             {
-                this.xmz();
+                this.BeginRecordEdit();
                 this.xex = true;
             }
         }
@@ -275,7 +275,7 @@ namespace LorveNia
         {
             if (!this.xeo && !this.xen)
             {
-                this.xmz();
+                this.BeginRecordEdit();
                 this.xex = true;
             }
         }
@@ -285,7 +285,7 @@ namespace LorveNia
             if (!this.xeo && !this.xen)
             {
                 // Typing only marks the row as changed (xen) without recalculating. The value and
-                // change handlers skip xmz while xen is set.
+                // change handlers skip BeginRecordEdit while xen is set.
                 this.xen = true;
                 this.xex = true;
             }
@@ -295,7 +295,7 @@ namespace LorveNia
         {
             if (!this.xeo && !this.xen)
             {
-                this.xmz();
+                this.BeginRecordEdit();
                 this.xex = true;
             }
             this.xeq = true;
@@ -361,13 +361,13 @@ namespace LorveNia
             }
             // Resolution order: first the code as typed, then FrmMain.GetItemID, then a code tied
             // to a specific unit. Only the last path also sets the row's Unit below.
-            if (string.IsNullOrEmpty(this.xor(str3)))
+            if (string.IsNullOrEmpty(this.FindProductDescription(str3)))
             {
                 stock_ID = FrmMain.GetItemID(str3);
                 if (!string.IsNullOrEmpty(stock_ID))
                 {
                     str3 = stock_ID;
-                    if (!string.IsNullOrEmpty(this.xor(str3)))
+                    if (!string.IsNullOrEmpty(this.FindProductDescription(str3)))
                     {
                         notFound = false;
                     }
@@ -378,7 +378,7 @@ namespace LorveNia
                     if (!string.IsNullOrEmpty(itemIDManyUnits.ItemID))
                     {
                         str3 = itemIDManyUnits.ItemID;
-                        if (!string.IsNullOrEmpty(this.xor(str3)))
+                        if (!string.IsNullOrEmpty(this.FindProductDescription(str3)))
                         {
                             notFound = false;
                         }
@@ -395,7 +395,7 @@ namespace LorveNia
             }
             else
             {
-                this.xot(str3);
+                this.UpDateItemToDataView(str3);
                 if (!string.IsNullOrEmpty(itemIDManyUnits.ItemID))
                 {
                     this.xei[this.xfi]["Unit"] = itemIDManyUnits.UnitOfMeasure;
@@ -424,7 +424,7 @@ namespace LorveNia
             // from binding don't run the item lookup.
             if (this.xfa && !this.xeo && !this.xen)
             {
-                this.xmz();
+                this.BeginRecordEdit();
             }
             if (!this.xfa)
             {
@@ -443,7 +443,7 @@ namespace LorveNia
             this.xje.PostEditor();
             this.xje.CloseEditor();
             this.xje.UpdateCurrentRow();
-            this.xot(text);
+            this.UpDateItemToDataView(text);
             // The two tabs move focus past the item cells once the item has been applied.
             SendKeys.Send("{TAB}");
             SendKeys.Send("{TAB}");
@@ -475,11 +475,11 @@ namespace LorveNia
                 this.xje.PostEditor();
                 this.xje.CloseEditor();
                 this.xje.UpdateCurrentRow();
-                this.xot(text);
+                this.UpDateItemToDataView(text);
                 SendKeys.Send("{TAB}");
                 if (!this.xeo && !this.xen)
                 {
-                    this.xmz();
+                    this.BeginRecordEdit();
                 }
             }
             this.xfb = false;
@@ -530,7 +530,7 @@ namespace LorveNia
                 this.EnterItemCode(text);
                 SendKeys.Send("{TAB}");
             }
-            else if (!string.IsNullOrEmpty(this.xmh.SearchText) && !string.IsNullOrEmpty(this.xor(this.xmh.SearchText)))
+            else if (!string.IsNullOrEmpty(this.xmh.SearchText) && !string.IsNullOrEmpty(this.FindProductDescription(this.xmh.SearchText)))
             {
                 this.xfa = false;
             }
@@ -657,7 +657,7 @@ namespace LorveNia
             if (this.xji.VisibleIndex != 0)
             {
                 this.xei[xfi].EndEdit();
-                this.xos();
+                this.FrmInventoryFG_UpdateQty();
             }
             this.xeq = false;
         }
@@ -758,7 +758,7 @@ namespace LorveNia
                 this.xei[xfi].Row["Qty"] = 0;
             }
             this.xei[xfi].EndEdit();
-            this.xos();
+            this.FrmInventoryFG_UpdateQty();
             this.xeq = false;
         }
 
@@ -818,7 +818,7 @@ namespace LorveNia
                 this.xei[position].Row["UnitCost"] = 0;
             }
             this.xei[position].EndEdit();
-            this.xos();
+            this.FrmInventoryFG_UpdateQty();
             this.xeq = false;
         }
 
@@ -842,7 +842,7 @@ namespace LorveNia
             }
             else if (statusID == "ST101")
             {
-                this.xrc();
+                this.ShowFGMasterData();
             }
         }
 

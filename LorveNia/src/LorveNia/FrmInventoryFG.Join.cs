@@ -11,9 +11,9 @@ namespace LorveNia
 {
     // The pieces of FrmInventoryFG name its members under several forms: xmt (FrmInventoryFG.Components.cs) by the
     // designer's words, FrmInventoryFG.cs by its own words, .Load, .Commands, .ControlEvents, .Posting, .Panels, .GridEditors and .Method by short names, .Toolbar and
-    // .Serials by other words. The short names of the methods follow their order over the pieces (.Load xmu to xmw, .Commands
-    // xmx, .Toolbar xmy to xnf, .Method xng to xnw, .ControlEvents xnx to xow, .Posting xox to xpb, .Panels xpc to xpw, .GridEditors xpx to xrb, .Serials
-    // xrc on), as the calls with their arguments confirm; the short names of the commands follow the order
+    // .Serials by other words. The short names of the methods follow their order over the pieces (.Load FrmManualFG_Load to xmw, .Commands
+    // SetupLookups, .Toolbar ToolBar_Click to xnf, .Method SaveCost to RefreshRecordCount, .ControlEvents FrmInventoryFG_LoadInventory to xow, .Posting GenerateReport to xpb, .Panels ValidateDetail to PostCost, .GridEditors xpx to LoadSerials, .Serials
+    // ShowFGMasterData on), as the calls with their arguments confirm; the short names of the commands follow the order
     // FrmInventoryFG.cs declares them in (37 each). These join the forms to one member each.
     public partial class FrmInventoryFG
     {
@@ -102,7 +102,7 @@ namespace LorveNia
         private int xff { get => iWidth; set => iWidth = value; }
         private int xfe { get => iHeight; set => iHeight = value; }
         private int xfi { get => liItemRow; set => liItemRow = value; }
-        // The layouts of xig and xih as the designer left them (xnr).
+        // The layouts of xig and xih as the designer left them (RefreshControl).
         private System.IO.MemoryStream xmo { get => stream; set => stream = value; }
         private System.IO.MemoryStream xmp { get => stream1; set => stream1 = value; }
 
@@ -150,7 +150,7 @@ namespace LorveNia
         private ComboBox cboReport { get => cmbPriceLevel; set => cmbPriceLevel = value; }
         private ComboBox xlk { get => cmbSerialLocation; set => cmbSerialLocation = value; }
         // xmf, which the Load fills item by item from a reader (.Load:188-194), is lkeLocationX: FrmInventoryReq's Load fills adez in
-        // the same statements (FrmInventoryReq.Load.cs:180-195), and its designer wires adez's Validated to admr, whose body adds the
+        // the same statements (FrmInventoryReq.Load.cs:180-195), and its designer wires adez's Validated to lookVendorCode_Validating, whose body adds the
         // typed text to the combo's items (lookVendorCode_Validating), the body of this class's uncalled addFactorToCombo (.Serials:282,
         // cboFactor); lkeLocationX is the one combo here whose Validated the designer wires (mproject_InvFGStatus_Validated,
         // FrmInventoryFG.Components.cs:697), with adez's other handlers (SelectedIndexChanged, KeyDown, KeyPress, MouseDown).
@@ -288,7 +288,7 @@ namespace LorveNia
         private bool isNew { get => xeo; set => xeo = value; }
         private bool bAdding { get => xen; set => xen = value; }
         private bool isEdit { get => xen; set => xen = value; }
-        // xes: saved (nothing to offer to save); xet: the save goes on (xpp clears it).
+        // xes: saved (nothing to offer to save); xet: the save goes on (RollbackTransaction clears it).
         private bool xes, xet;
         private bool bSaved { get => xes; set => xes = value; }
         private bool bTransactionOk { get => xet; set => xet = value; }
@@ -311,7 +311,7 @@ namespace LorveNia
         // xfk: the position of the header row being added.
         private int xfk;
         private int iAddPosition { get => xfk; set => xfk = value; }
-        // xfl: the total quantity of the lines (xos).
+        // xfl: the total quantity of the lines (FrmInventoryFG_UpdateQty).
         private double xfl, xfm;
         private double dTotalAmount { get => xfl; set => xfl = value; }
         private string xfn, xfo, xfp, xfq, xfr, xft, xmq;
@@ -331,13 +331,9 @@ namespace LorveNia
         private ComboBox cboFactor => lkeLocationX;
 
         // Handlers xmt wires, joined to the pieces' methods by their controls and events.
-        private void FrmStockCounts_Load(object sender, EventArgs e) => xmu(sender, e);
-        private void FrmFG_BackColorChanged(object sender, EventArgs e) => xmy(sender, e);
-        private void frmFG_Closing(object sender, CancelEventArgs e) => xnq(sender, e);
+        private void FrmStockCounts_Load(object sender, EventArgs e) => FrmManualFG_Load(sender, e);
+        private void FrmFG_BackColorChanged(object sender, EventArgs e) => ToolBar_Click(sender, e);
         private void FrmFixedAsset_Shown(object sender, EventArgs e) => ResetComboSelections(sender, e);
-        private void tcInventoryFG_Click(object sender, EventArgs e) => xnv(sender, e);
-        private void gridView1_PopupMenuShowing(object sender, PopupMenuShowingEventArgs e) => xns(sender, e);
-        private void gvInventoryFGDetail_PopupMenuShowing(object sender, PopupMenuShowingEventArgs e) => xnt(sender, e);
         private void gvInventoryFGDetail_CustomDrawCell(object sender, DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs e) => Grid_CustomDrawCell(sender, e);
         private void cmbFGNumber_KeyPress(object sender, KeyPressEventArgs e) => Code_KeyPress(sender, e);
         private void cmbFGNumber_SelectedIndexChanged(object sender, EventArgs e) => Prefix_SelectedIndexChanged(sender, e);
@@ -355,16 +351,8 @@ namespace LorveNia
         private void dtpDepositDate_DropDown(object sender, EventArgs e) => txtQuantity_TextChanged(sender, e);
         private void dtpDepositDate_KeyDown(object sender, KeyEventArgs e) => txtQuantity_KeyDown(sender, e);
         private void ab_KeyDown(object sender, KeyEventArgs e) => txtQuantity_KeyDown(sender, e);
-        private void cmbSerialLocation_SelectedIndexChanged(object sender, EventArgs e) => xpk(sender, e);
-        private void dtpSerial1_ValueChanged(object sender, EventArgs e) => xpl(sender, e);
-        private void dtpSerial2_ValueChanged(object sender, EventArgs e) => xpm(sender, e);
-        private void riSerialNo_Enter(object sender, EventArgs e) => xpg(sender, e);
-        private void btnSerialSearch_Click(object sender, EventArgs e) => xpj(sender, e);
-        private void btnSerialRefresh_Click(object sender, EventArgs e) => xph(sender, e);
-        private void pdlist_Click(object sender, EventArgs e) => xps(sender, e);
         private void btnPrepare_Click(object sender, EventArgs e) => AddSerial(sender, e);
         private void btnRefresh_Click(object sender, EventArgs e) => GridView1_Validated(sender, e);
-        private void btnSearch_Click(object sender, EventArgs e) => xpo(sender, e);
         private void repositoryItemButtonEdit1_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e) => UnitButton_ButtonPressed(sender, e);
         private void repositoryItemButtonEdit1_KeyDown(object sender, KeyEventArgs e) => UnitEdit_KeyDown(sender, e);
         private void repositoryItemButtonEdit1_KeyPress(object sender, KeyPressEventArgs e) => UnitEdit_KeyPress(sender, e);
@@ -388,78 +376,41 @@ namespace LorveNia
         private void popupGridView_KeyDown(object sender, KeyEventArgs e) => UnitPopup_KeyDown(sender, e);
         private void popupGrid_DoubleClick(object sender, EventArgs e) => UnitPopup_DoubleClick(sender, e);
 
-        // Methods the pieces call by short names, joined to the word-named ones in order.
-        private void xmu(object sender, EventArgs e) => FrmManualFG_Load(sender, e);
-        private void xmy(object sender, EventArgs e) => ToolBar_Click(sender, e);
-        private void xmz() => BeginRecordEdit();
-        private void xnb() => SaveRecord();
-        private void xnx(string transNo) => FrmInventoryFG_LoadInventory(transNo);
-        private void xny() => LoadFG();
-        private string xor(string itemNo) => FindProductDescription(itemNo);
-        private void xos() => FrmInventoryFG_UpdateQty();
-        private void xot(string itemNo) => UpDateItemToDataView(itemNo);
-        private void xox() => GenerateReport();
-        private void xoy() => GenerateDetailReport();
-        private void xoz(double tQ, double tQ2, double itemPrice, string psSerial) => ProcessConsumption(tQ, tQ2, itemPrice, psSerial);
-        private void xpa(double tQ, double tQ2, string psWH, string psSerial) => UpdateSerialStock(tQ, tQ2, psWH, psSerial);
-        private void xqi(bool enabled) => SetGridEnabled(enabled);
-        private void xrb(string search) => LoadSerials(search);
-        private void xrc() => ShowFGMasterData();
-
         // Methods the word-named pieces call by other names.
-        private void SetupLookups() => xmx();
-        private void OpenGID(string transNo) => xnx(transNo);
-        private void LoadRecord(string transNo) => xnx(transNo);
+        private void OpenGID(string transNo) => FrmInventoryFG_LoadInventory(transNo);
+        private void LoadRecord(string transNo) => FrmInventoryFG_LoadInventory(transNo);
         // The Load's step after the main panel comes to front (.Load:229) is .ControlEvents' uncalled LoadLastReport: FrmInventoryReq's Load
-        // runs its SetLastReport (adie, the same body) in the same place of the same statements (FrmInventoryReq.Load.cs:248-262
-        // against .Load:214-236, line for line); the list by dates (LoadFG, xny) stays the refresh's (.Panels' xpo).
+        // runs its SetLastReport (the same body) in the same place of the same statements (FrmInventoryReq.Load.cs:248-262
+        // against .Load:214-236, line for line); the list by dates (LoadFG) stays the refresh's (.Panels' btnSearch_Click).
         private void GetTransaction() => LoadLastReport();
-        private void EnableIJButtons(bool enabled) => xqi(enabled);
-        private void EnableControls(bool enabled) => xqi(enabled);
-        private void RefreshControl(bool closing) => xnr(closing);
+        private void EnableIJButtons(bool enabled) => SetGridEnabled(enabled);
+        private void EnableControls(bool enabled) => SetGridEnabled(enabled);
         private void FormSize_SizeChanged(object sender, EventArgs e) => ResetComboSelections(sender, e);
-        private void RefreshToolbar(LorveNiaEnum.RefreshToolbarText state) => xno(state);
-        private void RefreshRecordCount() => xnw();
-        private void EndEditing() => xnn();
-        private void RestoreRecord() => xnj();
-        private void RollbackTransaction(string message) => xpp(message);
-        private void DeleteTransaction() => xnk();
-        private void DeleteDetailRow() => xnl();
-        private void DeleteFifoRow() => xnm();
         private void DeleteCostRow() => Deleterows();
         private void EditReport() => DesignReport();
         private bool CheckNewNumber() => Code_VerifyNoMessageBox();
         private bool ValidateHeader() => ValidateBatchEntries();
-        private bool ValidateDetail() => xpc();
-        private bool ValidateQuantity() => xpe();
         private bool ValidateFifo() => CheckMasterRemains();
-        private bool ValidateCost() => xpu();
-        private void CalculateTotal() => xos();
-        private void SaveCost(string reference) => xng(reference);
-        private void SaveLedger() => xni();
-        private void PostInventory() => xnh();
-        private void PostFifo() => xpv();
-        private void PostCost() => xpw();
+        private void CalculateTotal() => FrmInventoryFG_UpdateQty();
         private void PostPerpetual() => ProcessPayroll();
-        private void ShowFGGrid() => xpn();
-        private void UpdateDataset() => xmz();
-        private void showdata_ListChanged() => xos();
-        private void dvInventoryFG_PositionChanged(object sender, EventArgs e) => xnw();
+        private void UpdateDataset() => BeginRecordEdit();
+        private void showdata_ListChanged() => FrmInventoryFG_UpdateQty();
+        private void dvInventoryFG_PositionChanged(object sender, EventArgs e) => RefreshRecordCount();
 
-        // Activated and Enter (xmt) run .Load's OnActionEvent: .Load holds xmu to xmw in order, the Load (FrmManualFG_Load, xmu),
+        // Activated and Enter (xmt) run .Load's OnActionEvent: .Load holds FrmManualFG_Load to xmw in order, the Load (FrmManualFG_Load),
         // DisableEnablePlant and, after the public LoadLabel, OnActionEvent, the place where FrmInventoryReq (.Load.cs:30-449:
         // Load, DisableUpdateOnlyControls, LoadLabel, FrmInventoryReq_Activated) and FrmInventoryAdj (.Load.cs:32-365: Load,
         // HideUpdateAccountControls, LoadLabel, FrmInventoryAdj_Activated) hold their Activated handlers.
         private void FrmFG_Activated(object sender, EventArgs e) => OnActionEvent(sender, e);
 
         /// <summary>
-        /// OnActionEvent's step, the form's activation: the toolbar follows the selected tab and the edit mode again (xnv), as
-        /// FrmInventoryReq's and FrmInventoryAdj's activation run their tab steps (adhf, aslr) first, and the tabs, hidden while
+        /// OnActionEvent's step, the form's activation: the toolbar follows the selected tab and the edit mode again (tcInventoryFG_Click), as
+        /// FrmInventoryReq's and FrmInventoryAdj's activation run their tab steps (cmbItem_Changed, aslr) first, and the tabs, hidden while
         /// the form is resized, are shown.
         /// </summary>
         private void HandleAction(object sender, EventArgs e)
         {
-            xnv(sender, e);
+            tcInventoryFG_Click(sender, e);
             if (!xgr.Visible)
             {
                 xgr.Visible = true;

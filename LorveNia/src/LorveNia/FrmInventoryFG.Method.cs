@@ -19,7 +19,7 @@ namespace LorveNia
 {
     public partial class FrmInventoryFG : MDIForm
     {
-        private void xng(String pReference)
+        private void SaveCost(String pReference)
         {
             // pTrans follows the checkbox and is passed to every insert and update below. When it
             // is true, the unchanged rows are also rewritten at the end.
@@ -79,9 +79,9 @@ namespace LorveNia
                 }
                 catch (Exception Err)
                 {
-                    // A failing row is reported through xpp and the loop goes on with the next
+                    // A failing row is reported through RollbackTransaction and the loop goes on with the next
                     // row, so one bad row does not stop the others from being sent.
-                    xpp(Err.Message);
+                    RollbackTransaction(Err.Message);
                 }
             }
 
@@ -119,7 +119,7 @@ namespace LorveNia
                 }
                 catch (Exception Err)
                 {
-                    xpp(Err.Message);
+                    RollbackTransaction(Err.Message);
                 }
             }
             // Modified rows reuse the update command and add key 36886 to locate the existing
@@ -151,7 +151,7 @@ namespace LorveNia
                 }
                 catch (Exception Err)
                 {
-                    xpp(Err.Message);
+                    RollbackTransaction(Err.Message);
                 }
             }
 
@@ -184,7 +184,7 @@ namespace LorveNia
                     }
                     catch (Exception Err)
                     {
-                        xpp(Err.Message);
+                        RollbackTransaction(Err.Message);
                     }
                 }
             }
@@ -193,7 +193,7 @@ namespace LorveNia
             xlc.RowStateFilter = DataViewRowState.CurrentRows;
         }
 
-        private void xnh()
+        private void PostInventory()
         {
             Double pBaseDB;
             Int32 fRowH;
@@ -272,8 +272,8 @@ namespace LorveNia
                     catch { pOldQty = 0; }
 
                     Int32 pRowH = xgz.Find(pProductid);
-                    // A product that is not found in xgz is skipped entirely, so neither xoz nor
-                    // xpa runs for it.
+                    // A product that is not found in xgz is skipped entirely, so neither ProcessConsumption nor
+                    // UpdateSerialStock runs for it.
                     if (pRowH == -1)
                     {
                         continue;
@@ -282,15 +282,15 @@ namespace LorveNia
                     // the quantities swap places and the box figure is rescaled.
                     if (xei[fRowH][bv.axad(18387)].ToString().Trim() == xgz[pRowH][bv.axad(18387)].ToString().Trim())
                     {
-                        // xet is checked again before each call, so a failure in xoz stops xpa for
+                        // xet is checked again before each call, so a failure in ProcessConsumption stops UpdateSerialStock for
                         // the same line.
                         if (xet)
                         {
-                            xoz(pQty, pOldQty, BoxQty, pProductid);
+                            ProcessConsumption(pQty, pOldQty, BoxQty, pProductid);
                         }
                         if (xet)
                         {
-                            xpa(pQty, pOldQty, pLocation, pProductid);
+                            UpdateSerialStock(pQty, pOldQty, pLocation, pProductid);
                         }
                     }
                     else
@@ -299,11 +299,11 @@ namespace LorveNia
                         {
                             // The box count is scaled by new/old and rounded to piDecimalC places.
                             // Example: box 10, new 4, old 8 gives 10*4/8 = 5.
-                            xoz(pOldQty, pQty, pOldQty != 0 ? Math.Round(BoxQty * pQty / pOldQty, FrmMain.piDecimalC) : BoxQty, pProductid);
+                            ProcessConsumption(pOldQty, pQty, pOldQty != 0 ? Math.Round(BoxQty * pQty / pOldQty, FrmMain.piDecimalC) : BoxQty, pProductid);
                         }
                         if (xet)
                         {
-                            xpa(pOldQty, pQty, pLocation, pProductid);
+                            UpdateSerialStock(pOldQty, pQty, pLocation, pProductid);
                         }
                     }
                 }
@@ -311,11 +311,11 @@ namespace LorveNia
                 {
                     if (xet)
                     {
-                        xoz(pQty, 0, BoxQty, pProductid);
+                        ProcessConsumption(pQty, 0, BoxQty, pProductid);
                     }
                     if (xet)
                     {
-                        xpa(pQty, 0, pLocation, pProductid);
+                        UpdateSerialStock(pQty, 0, pLocation, pProductid);
                     }
                 }
             }
@@ -329,7 +329,7 @@ namespace LorveNia
         /// type and unit as in the stock update, while the raw new and old quantities are also
         /// stored.
         /// </summary>
-        private void xni()
+        private void SaveLedger()
         {
 
             xej = (DataRowView)BindingContext[xha].Current;
@@ -429,7 +429,7 @@ namespace LorveNia
                 }
                 catch (Exception Err)
                 {
-                    xpp(Err.Message);
+                    RollbackTransaction(Err.Message);
                 }
             }
         }
@@ -438,7 +438,7 @@ namespace LorveNia
         /// Discards unsaved edits. Pending changes on the current header row are rejected, then the
         /// lines are reloaded or cleared and the toolbar is reset.
         /// </summary>
-        private void xnj()
+        private void RestoreRecord()
         {
             xex = false;
             xev = false;
@@ -464,11 +464,11 @@ namespace LorveNia
                 catch
                 {
                 }
-                xqi(false);
+                SetGridEnabled(false);
             }
             else
             {
-                xnx(xgu.Text);
+                FrmInventoryFG_LoadInventory(xgu.Text);
             }
             xjd.DataSource = xei;
             xeo = false; xen = false; xex = false; xes = true;
@@ -476,21 +476,21 @@ namespace LorveNia
             xev = false;
             xew = false;
             xeu = true;
-            xno(xef);
+            RefreshToolbar(xef);
         }
 
         /// <summary>
         /// Deletes the focused line when the lines grid has focus and has rows. Otherwise it
         /// deletes the whole current document.
         /// </summary>
-        private void xnk()
+        private void DeleteTransaction()
         {
             if (xgu.Focused == false && xei.Count > 0)
             {
                 if (xeo == false && xen == false)
                 {
-                    // The first delete of an edit session calls xmz before any row is removed.
-                    xmz();
+                    // The first delete of an edit session calls BeginRecordEdit before any row is removed.
+                    BeginRecordEdit();
                 }
                 xje.Focus();
                 xje.SelectRow(xje.FocusedRowHandle);
@@ -507,7 +507,7 @@ namespace LorveNia
                 BindingContext[xei].RemoveAt(r1);
                 xex = true;
                 xes = true;
-                xos();
+                FrmInventoryFG_UpdateQty();
                 xje.Focus();
                 if (BindingContext[xei].Count > 0)
                 {
@@ -582,27 +582,27 @@ namespace LorveNia
                         catch
                         {
                         }
-                        xqi(false);
+                        SetGridEnabled(false);
                     }
                     else
                     {
-                        xnx(xgu.Text);
+                        FrmInventoryFG_LoadInventory(xgu.Text);
                     }
                     xjd.DataSource = xei;
                     xeo = false; xen = false; xex = false; xes = true;
                     xev = false;
                     xew = false;
                     xeu = true;
-                    xno(xef);
+                    RefreshToolbar(xef);
                 }
             }
         }
 
         /// <summary>
         /// Removes the current row of xhg. The flags are turned off while removing and back on
-        /// afterwards, and xmz runs once if no edit is in progress.
+        /// afterwards, and BeginRecordEdit runs once if no edit is in progress.
         /// </summary>
-        private void xnl()
+        private void DeleteDetailRow()
         {
             xex = false;
             xes = false;
@@ -616,16 +616,16 @@ namespace LorveNia
             }
             if (xeo == false && xen == false)
             {
-                xmz();
+                BeginRecordEdit();
             }
             xex = true;
             xes = true;
         }
 
         /// <summary>
-        /// Same pattern as xnl, applied to xie and its grid.
+        /// Same pattern as DeleteDetailRow, applied to xie and its grid.
         /// </summary>
-        private void xnm()
+        private void DeleteFifoRow()
         {
             xex = false;
             xes = false;
@@ -639,7 +639,7 @@ namespace LorveNia
             }
             if (xeo == false && xen == false)
             {
-                xmz();
+                BeginRecordEdit();
             }
             xex = true;
             xes = true;
@@ -649,7 +649,7 @@ namespace LorveNia
         /// Runs when the form closes or moves away. If there are line changes, the user may save or
         /// discard them, and without pending edits the changes are discarded.
         /// </summary>
-        private void xnn()
+        private void EndEditing()
         {
             if (xex == true && BindingContext[xei].Count != 0)
             {
@@ -659,23 +659,23 @@ namespace LorveNia
                     if (xfu == DialogResult.No)
                     {
                         xes = false;
-                        xnj();
+                        RestoreRecord();
                     }
                     else
                     {
-                        xnb();
+                        SaveRecord();
                     }
                 }
                 else
                 {
-                    xnj();
+                    RestoreRecord();
                 }
             }
             xes = false;
             xeu = true;
         }
 
-        private void xno(RefreshToolbarText pQuaryType)
+        private void RefreshToolbar(RefreshToolbarText pQuaryType)
         {
 
             if (xgr.SelectedIndex == 0)
@@ -703,12 +703,12 @@ namespace LorveNia
         /// The order matters here. Form and grid sizes and layouts are saved first, then unsaved
         /// changes are handled, and only then is the main menu reset.
         /// </summary>
-        private void xnq(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmFG_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
             xem.SaveFormState(this, xff, xfe);
             xem.SaveGridSize(this.Text + bv.axad(71282), xfd, xfc);
-            xnr(true);
-            xnn();
+            RefreshControl(true);
+            EndEditing();
             FrmMain.pbMenu = true;
             FrmMain.pMenuRefresh = MenuRefresh.FunctionProductsFG;
             FrmMain.pTbrRefresh = RefreshToolbarText.DisableAll;
@@ -721,7 +721,7 @@ namespace LorveNia
         /// xig and xih are copied to memory streams first, before the saved registry layouts are
         /// applied, so that xnu can go back to them.
         /// </summary>
-        private void xnr(Boolean pClosing)
+        private void RefreshControl(Boolean pClosing)
         {
             if (pClosing == true)
             {
@@ -754,7 +754,7 @@ namespace LorveNia
         /// Disables items 3 and 4 of the column header menu. This depends on the fixed item order
         /// of that menu.
         /// </summary>
-        private void xns(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e)
+        private void gridView1_PopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e)
         {
             if (e.MenuType ==
            DevExpress.XtraGrid.Views.Grid.GridMenuType.Column)
@@ -769,7 +769,7 @@ namespace LorveNia
         /// Adds a restore item to the group-panel menu only. The menu is kept in Tag for the
         /// handler.
         /// </summary>
-        private void xnt(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e)
+        private void gvInventoryFGDetail_PopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e)
         {
             if (e.MenuType != GridMenuType.Group)
             {
@@ -782,7 +782,7 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Reloads the layouts of xig and xih that were captured in xnr before the registry layouts
+        /// Reloads the layouts of xig and xih that were captured in RefreshControl before the registry layouts
         /// were applied.
         /// </summary>
         private void xnu(object sender, EventArgs e)
@@ -802,31 +802,31 @@ namespace LorveNia
         /// Tab 0 allows editing, and only save and restore stay enabled while an edit is in
         /// progress. Tab 1 is limited to print and Excel.
         /// </summary>
-        private void xnv(object sender, EventArgs e)
+        private void tcInventoryFG_Click(object sender, EventArgs e)
         {
             switch (xgr.SelectedIndex)
             {
                 case 0:
                     if (xeo == true || xen == true)
                     {
-                        xno(RefreshToolbarText.DisableAllExceptSaveRestore);
+                        RefreshToolbar(RefreshToolbarText.DisableAllExceptSaveRestore);
                     }
                     else
                     {
-                        xno(xef);
+                        RefreshToolbar(xef);
                     }
                     break;
                 case 1:
-                    xno(RefreshToolbarText.PrintOnlyAndExcelAttach);
+                    RefreshToolbar(RefreshToolbarText.PrintOnlyAndExcelAttach);
                     break;
             }
-            xnw();
+            RefreshRecordCount();
         }
 
         /// <summary>
         /// The status bar shows the record count of the list that belongs to the selected tab.
         /// </summary>
-        private void xnw()
+        private void RefreshRecordCount()
         {
             switch (xgr.SelectedIndex)
             {

@@ -14,7 +14,7 @@ namespace LorveNia
         /// needs a quantity. Every problem gets its own message, and false is returned if any was
         /// found.
         /// </summary>
-        private bool xpc()
+        private bool ValidateDetail()
         {
             string psPart_id = "";
 
@@ -123,7 +123,7 @@ namespace LorveNia
         /// For every IV line, the produced quantity (converted to base units when is_priceqty is
         /// set) must equal the number of serial rows recorded for that part.
         /// </summary>
-        private bool xpe()
+        private bool ValidateQuantity()
         {
             bool functionReturnValue;
             functionReturnValue = true;
@@ -184,7 +184,7 @@ namespace LorveNia
         {
             xfj = 2;
 
-            xno(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
+            RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
 
             AccPanel x;
             x = xhv;
@@ -214,10 +214,10 @@ namespace LorveNia
             xmr = false;
         }
 
-        private void xpg(System.Object e, System.EventArgs g)
+        private void riSerialNo_Enter(System.Object e, System.EventArgs g)
         {
             // The lot and date defaults are copied only once per panel opening; later edits go
-            // through xpk, xpl and xpm.
+            // through cmbSerialLocation_SelectedIndexChanged, dtpSerial1_ValueChanged and dtpSerial2_ValueChanged.
             if (!(xmr))
             {
                 xmr = true;
@@ -231,7 +231,7 @@ namespace LorveNia
         /// Confirms the serial panel. When the form is in add or edit mode, the line's quantity is
         /// set from the serial row count and its amount from that count times xfm.
         /// </summary>
-        private void xph(System.Object e, System.EventArgs g)
+        private void btnSerialRefresh_Click(System.Object e, System.EventArgs g)
         {
             bool lblnOK;
             lblnOK = xpi();
@@ -271,10 +271,10 @@ namespace LorveNia
                     xei[I]["product_qty"] = pdQty;
                     xei[I].EndEdit();
 
-                    xos();
+                    FrmInventoryFG_UpdateQty();
                 }
 
-                xpn();
+                ShowFGGrid();
             }
         }
 
@@ -375,7 +375,7 @@ namespace LorveNia
         /// Generates a run of serials: starting at the xlp value, adds as many rows as xll says,
         /// stepping each serial with AddNumber.
         /// </summary>
-        private void xpj(object e, System.EventArgs g)
+        private void btnSerialSearch_Click(object e, System.EventArgs g)
         {
             if ((string.IsNullOrEmpty(xlp.Text)) | (string.IsNullOrEmpty(xll.Text)))
             {
@@ -425,21 +425,21 @@ namespace LorveNia
             }
 
 
-            // Outside add or edit mode, generating serials switches the form into editing (xmz)
+            // Outside add or edit mode, generating serials switches the form into editing (BeginRecordEdit)
             // and marks it changed.
             if ((xeo | xen))
             {
             }
             else
             {
-                xmz();
+                BeginRecordEdit();
                 xex = true;
             }
             // The next unused serial is left in the box so another run continues from it.
             xlp.Text = psLot_id;
         }
 
-        private void xpk(System.Object e, System.EventArgs g)
+        private void cmbSerialLocation_SelectedIndexChanged(System.Object e, System.EventArgs g)
         {
             if (xmr)
             {
@@ -455,7 +455,7 @@ namespace LorveNia
             }
         }
 
-        private void xpl(System.Object e, System.EventArgs g)
+        private void dtpSerial1_ValueChanged(System.Object e, System.EventArgs g)
         {
             if (xmr)
             {
@@ -463,7 +463,7 @@ namespace LorveNia
             }
         }
 
-        private void xpm(System.Object e, System.EventArgs g)
+        private void dtpSerial2_ValueChanged(System.Object e, System.EventArgs g)
         {
             if (xmr)
             {
@@ -475,7 +475,7 @@ namespace LorveNia
         /// Returns to the main panel and sets the toolbar back for the current mode. xfj 0 marks
         /// that no sub-panel is open.
         /// </summary>
-        private void xpn()
+        private void ShowFGGrid()
         {
             AccPanel x;
             x = xgt;
@@ -484,21 +484,21 @@ namespace LorveNia
 
             if (xeo | xen)
             {
-                xno(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+                RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
             }
             else
             {
-                xno(xef);
+                RefreshToolbar(xef);
             }
             xfj = 0;
 
             xjd.Focus();
         }
 
-        private void xpo(Object e, System.EventArgs g)
+        private void btnSearch_Click(Object e, System.EventArgs g)
         {
-            xny();
-            xnw();
+            LoadFG();
+            RefreshRecordCount();
         }
 
 
@@ -507,7 +507,7 @@ namespace LorveNia
         /// back and shows the message. A rollback that fails, for example when already rolled back,
         /// is ignored.
         /// </summary>
-        private void xpp(string e)
+        private void RollbackTransaction(string e)
         {
             xet = false;
 
@@ -566,7 +566,7 @@ namespace LorveNia
 
             xfj = r;
 
-            xno(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
+            RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
 
             AccPanel x;
             x = xic;
@@ -591,7 +591,7 @@ namespace LorveNia
         /// Confirms the materials panel: the sum of material qty_amt becomes the line's qty_amt,
         /// and product_qty becomes that sum times price_amt.
         /// </summary>
-        private void xps(Object e, System.EventArgs g)
+        private void pdlist_Click(Object e, System.EventArgs g)
         {
             xkc.CloseEditor();
             xkc.UpdateCurrentRow();
@@ -640,10 +640,10 @@ namespace LorveNia
 
                     xei[psRow].EndEdit();
 
-                    xos();
+                    FrmInventoryFG_UpdateQty();
                 }
 
-                xpn();
+                ShowFGGrid();
             }
         }
 
@@ -714,7 +714,7 @@ namespace LorveNia
         /// For OA lines, the material rows for the part must add up to the line's quantity.
         /// Material rows whose part is not on the order are then deleted.
         /// </summary>
-        private bool xpu()
+        private bool ValidateCost()
         {
             bool lblnOK = true;
 
@@ -803,7 +803,7 @@ namespace LorveNia
         /// updates, then unchanged rows written again as updates. Once an error clears xet, no
         /// further command runs.
         /// </summary>
-        private void xpv()
+        private void PostFifo()
         {
             // All row = add + edit + delete
 
@@ -839,7 +839,7 @@ namespace LorveNia
                 }
                 catch (Exception Ex)
                 {
-                    xpp(Ex.Message);
+                    RollbackTransaction(Ex.Message);
                 }
             }
 
@@ -874,7 +874,7 @@ namespace LorveNia
                 }
                 catch (Exception Ex)
                 {
-                    xpp(Ex.Message);
+                    RollbackTransaction(Ex.Message);
                 }
             }
 
@@ -909,7 +909,7 @@ namespace LorveNia
                 }
                 catch (Exception Ex)
                 {
-                    xpp(Ex.Message);
+                    RollbackTransaction(Ex.Message);
                 }
             }
 
@@ -945,7 +945,7 @@ namespace LorveNia
                 }
                 catch (Exception Ex)
                 {
-                    xpp(Ex.Message);
+                    RollbackTransaction(Ex.Message);
                 }
             }
 
@@ -958,7 +958,7 @@ namespace LorveNia
         /// Adds each material quantity to its stock row, keyed by part, location, unit and lot. It
         /// updates the row if one exists and inserts one otherwise.
         /// </summary>
-        private void xpw()
+        private void PostCost()
         {
             DataView tem;
             tem = xie;
@@ -1064,7 +1064,7 @@ namespace LorveNia
                     }
                     catch (Exception Ex)
                     {
-                        xpp(Ex.Message);
+                        RollbackTransaction(Ex.Message);
                     }
                     continue;
                 }
@@ -1092,7 +1092,7 @@ namespace LorveNia
                 }
                 catch (Exception Ex)
                 {
-                    xpp(Ex.Message);
+                    RollbackTransaction(Ex.Message);
                 }
             }
         }

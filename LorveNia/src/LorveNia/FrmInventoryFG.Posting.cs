@@ -601,7 +601,7 @@ namespace LorveNia
             }
             catch (System.Exception e)
             {
-                xpp(e.Message);
+                RollbackTransaction(e.Message);
             }
         }
 
@@ -679,7 +679,7 @@ namespace LorveNia
                 }
                 catch (System.Exception e)
                 {
-                    xpp(e.Message);
+                    RollbackTransaction(e.Message);
                 }
             }
             else
@@ -705,7 +705,7 @@ namespace LorveNia
                 }
                 catch (System.Exception e)
                 {
-                    xpp(e.Message);
+                    RollbackTransaction(e.Message);
                 }
             }
         }
@@ -805,7 +805,7 @@ namespace LorveNia
                 }
                 catch (System.Exception e)
                 {
-                    xpp(e.Message);
+                    RollbackTransaction(e.Message);
                 }
             }
 
@@ -830,7 +830,7 @@ namespace LorveNia
             }
             catch (System.Exception e)
             {
-                xpp(e.Message);
+                RollbackTransaction(e.Message);
             }
         }
     }
