@@ -2,7 +2,7 @@ namespace LorveNia
 {
     public partial class FrmInventoryReq
     {
-        private void adfz()
+        private void InitializeComponent()
         {
             this.adfo = new System.ComponentModel.Container();
             DevExpress.XtraGrid.GridLevelNode gridLevelNode1 = new DevExpress.XtraGrid.GridLevelNode();
@@ -411,7 +411,7 @@ namespace LorveNia
             this.adbc.OptionsPrint.PrintDetails = true;
             this.adbc.OptionsSelection.EnableAppearanceFocusedRow = false;
             this.adbc.OptionsView.ShowFooter = true;
-            this.adbc.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.adhd);
+            this.adbc.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.grdvwReqI_PopupMenuShowing1);
             // 
             // 欄位物件 - adbd
             // 
@@ -590,7 +590,7 @@ namespace LorveNia
             this.adfh.AutoHeight = false;
             this.adfh.Name = "adfh";
             this.adfh.NullStyle = DevExpress.XtraEditors.Controls.StyleIndeterminate.Unchecked;
-            this.adfh.EditValueChanged += new System.EventHandler(this.adms);
+            this.adfh.EditValueChanged += new System.EventHandler(this.FrmInventoryReq_Paint);
             // 
             // 欄位物件 - adea
             // 
@@ -614,7 +614,7 @@ namespace LorveNia
             this.aczi.Size = new System.Drawing.Size(702, 448);
             this.aczi.TabIndex = 0;
             this.aczi.TabStop = false;
-            this.aczi.Click += new System.EventHandler(this.adhf);
+            this.aczi.Click += new System.EventHandler(this.cmbItem_Changed);
             // 
             // 分頁物件 - aczj
             // 
@@ -628,7 +628,7 @@ namespace LorveNia
             this.aczj.Size = new System.Drawing.Size(694, 417);
             this.aczj.TabIndex = 0;
             this.aczj.Text = "需求單";
-            this.aczj.Paint += new System.Windows.Forms.PaintEventHandler(this.adjn);
+            this.aczj.Paint += new System.Windows.Forms.PaintEventHandler(this.tabPage_Paint);
             // 
             // 面板物件 - aczk
             // 
@@ -685,11 +685,11 @@ namespace LorveNia
             this.adez.Name = "adez";
             this.adez.Size = new System.Drawing.Size(304, 26);
             this.adez.TabIndex = 5;
-            this.adez.SelectedIndexChanged += new System.EventHandler(this.adhs);
-            this.adez.KeyDown += new System.Windows.Forms.KeyEventHandler(this.adhr);
-            this.adez.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.adhq);
-            this.adez.MouseDown += new System.Windows.Forms.MouseEventHandler(this.adht);
-            this.adez.Validated += new System.EventHandler(this.admr);
+            this.adez.SelectedIndexChanged += new System.EventHandler(this.cboItem_SelectedIndexChanged);
+            this.adez.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cboItem_KeyDown);
+            this.adez.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtItem_KeyPress);
+            this.adez.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cboItem_MouseDown);
+            this.adez.Validated += new System.EventHandler(this.lookVendorCode_Validating);
             // 
             // 資料視景物件 - aczr
             // 
@@ -709,7 +709,7 @@ namespace LorveNia
             this.ades.TabIndex = 49;
             this.ades.TabStop = false;
             this.ades.UseVisualStyleBackColor = false;
-            this.ades.Click += new System.EventHandler(this.admp);
+            this.ades.Click += new System.EventHandler(this.lookTermType_EditValueChanged);
             // 
             // 標籤物件 - aczm
             // 
@@ -740,9 +740,9 @@ namespace LorveNia
             this.aczl.Size = new System.Drawing.Size(170, 26);
             this.aczl.TabIndex = 0;
             this.aczl.ValueMember = "RequisitionNo";
-            this.aczl.SelectedIndexChanged += new System.EventHandler(this.adhl);
-            this.aczl.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.adhk);
-            this.aczl.Validating += new System.ComponentModel.CancelEventHandler(this.adho);
+            this.aczl.SelectedIndexChanged += new System.EventHandler(this.RecordPosition_Changed);
+            this.aczl.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.grcReg_KeyPress);
+            this.aczl.Validating += new System.ComponentModel.CancelEventHandler(this.cmbNo_ValidateData);
             // 
             // 快顯功能表物件 - adeu
             // 
@@ -757,14 +757,14 @@ namespace LorveNia
             this.adev.Name = "bmiSend";
             this.adev.Size = new System.Drawing.Size(226, 24);
             this.adev.Text = "發送單據...";
-            this.adev.Click += new System.EventHandler(this.adkd);
+            this.adev.Click += new System.EventHandler(this.lastNumberToolStripMenuItem_Click);
             // 
             // 功能表項目物件 - adew
             // 
             this.adew.Name = "bmiRun";
             this.adew.Size = new System.Drawing.Size(226, 24);
             this.adew.Text = "執行已發送的單據...";
-            this.adew.Click += new System.EventHandler(this.adkf);
+            this.adew.Click += new System.EventHandler(this.lastNumberToolStripMenuItem1_Click);
             // 
             // 標籤物件 - adan
             // 
@@ -809,8 +809,8 @@ namespace LorveNia
             this.adal.Size = new System.Drawing.Size(131, 20);
             this.adal.TabIndex = 43;
             this.adal.Text = "未標記";
-            this.adal.CheckedChanged += new System.EventHandler(this.adjq);
-            this.adal.MouseDown += new System.Windows.Forms.MouseEventHandler(this.adjs);
+            this.adal.CheckedChanged += new System.EventHandler(this.rbInWard_CheckedChanged);
+            this.adal.MouseDown += new System.Windows.Forms.MouseEventHandler(this.gridViewBrw_MouseDown);
             // 
             // 日期選擇物件 - aczv
             // 
@@ -820,11 +820,11 @@ namespace LorveNia
             this.aczv.Size = new System.Drawing.Size(170, 26);
             this.aczv.TabIndex = 1;
             this.aczv.Value = new System.DateTime(2006, 4, 27, 0, 0, 0, 0);
-            this.aczv.ValueChanged += new System.EventHandler(this.adhs);
-            this.aczv.DropDown += new System.EventHandler(this.adhv);
-            this.aczv.KeyDown += new System.Windows.Forms.KeyEventHandler(this.adhu);
-            this.aczv.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.adhq);
-            this.aczv.MouseDown += new System.Windows.Forms.MouseEventHandler(this.adht);
+            this.aczv.ValueChanged += new System.EventHandler(this.cboItem_SelectedIndexChanged);
+            this.aczv.DropDown += new System.EventHandler(this.dtpItem_DropDown);
+            this.aczv.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dtpItem_KeyDown);
+            this.aczv.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtItem_KeyPress);
+            this.aczv.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cboItem_MouseDown);
             // 
             // RadioButton
             // 
@@ -835,8 +835,8 @@ namespace LorveNia
             this.adak.TabIndex = 0;
             this.adak.TabStop = true;
             this.adak.Text = "縮排檢視";
-            this.adak.CheckedChanged += new System.EventHandler(this.adjq);
-            this.adak.MouseDown += new System.Windows.Forms.MouseEventHandler(this.adjs);
+            this.adak.CheckedChanged += new System.EventHandler(this.rbInWard_CheckedChanged);
+            this.adak.MouseDown += new System.Windows.Forms.MouseEventHandler(this.gridViewBrw_MouseDown);
             // 
             // 核取方塊物件 - adab
             // 
@@ -848,11 +848,11 @@ namespace LorveNia
             this.adab.TabIndex = 10;
             this.adab.TabStop = false;
             this.adab.Text = "結案碼";
-            this.adab.CheckedChanged += new System.EventHandler(this.adhy);
-            this.adab.Enter += new System.EventHandler(this.adhz);
-            this.adab.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.adhw);
-            this.adab.Leave += new System.EventHandler(this.adia);
-            this.adab.MouseDown += new System.Windows.Forms.MouseEventHandler(this.adhx);
+            this.adab.CheckedChanged += new System.EventHandler(this.chkItem_CheckedChanged);
+            this.adab.Enter += new System.EventHandler(this.chkItem_Enter);
+            this.adab.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.chkItem_KeyPress);
+            this.adab.Leave += new System.EventHandler(this.chkItem_Leave);
+            this.adab.MouseDown += new System.Windows.Forms.MouseEventHandler(this.chkItem_MouseDown);
             // 
             // 控制器物件 - adaj
             // 
@@ -864,10 +864,10 @@ namespace LorveNia
             this.adaj.Size = new System.Drawing.Size(163, 26);
             this.adaj.TabIndex = 7;
             this.adaj.ValueMember = "CurrID";
-            this.adaj.SelectedIndexChanged += new System.EventHandler(this.adhs);
-            this.adaj.KeyDown += new System.Windows.Forms.KeyEventHandler(this.adhr);
-            this.adaj.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.adhq);
-            this.adaj.MouseDown += new System.Windows.Forms.MouseEventHandler(this.adht);
+            this.adaj.SelectedIndexChanged += new System.EventHandler(this.cboItem_SelectedIndexChanged);
+            this.adaj.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cboItem_KeyDown);
+            this.adaj.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtItem_KeyPress);
+            this.adaj.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cboItem_MouseDown);
             // 
             // 標籤物件 - aczy
             // 
@@ -888,10 +888,10 @@ namespace LorveNia
             this.adai.Size = new System.Drawing.Size(163, 26);
             this.adai.TabIndex = 6;
             this.adai.ValueMember = "CurrID";
-            this.adai.SelectedIndexChanged += new System.EventHandler(this.adhs);
-            this.adai.KeyDown += new System.Windows.Forms.KeyEventHandler(this.adhr);
-            this.adai.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.adhq);
-            this.adai.MouseDown += new System.Windows.Forms.MouseEventHandler(this.adht);
+            this.adai.SelectedIndexChanged += new System.EventHandler(this.cboItem_SelectedIndexChanged);
+            this.adai.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cboItem_KeyDown);
+            this.adai.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtItem_KeyPress);
+            this.adai.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cboItem_MouseDown);
             // 
             // 標籤物件 - adaa
             // 
@@ -912,10 +912,10 @@ namespace LorveNia
             this.adah.Size = new System.Drawing.Size(163, 26);
             this.adah.TabIndex = 5;
             this.adah.ValueMember = "CurrID";
-            this.adah.SelectedIndexChanged += new System.EventHandler(this.adhs);
-            this.adah.KeyDown += new System.Windows.Forms.KeyEventHandler(this.adhr);
-            this.adah.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.adhq);
-            this.adah.MouseDown += new System.Windows.Forms.MouseEventHandler(this.adht);
+            this.adah.SelectedIndexChanged += new System.EventHandler(this.cboItem_SelectedIndexChanged);
+            this.adah.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cboItem_KeyDown);
+            this.adah.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtItem_KeyPress);
+            this.adah.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cboItem_MouseDown);
             // 
             // 標籤物件 - adac
             // 
@@ -935,10 +935,10 @@ namespace LorveNia
             this.adag.Size = new System.Drawing.Size(170, 26);
             this.adag.TabIndex = 4;
             this.adag.ValueMember = "CurrID";
-            this.adag.SelectedIndexChanged += new System.EventHandler(this.adhs);
-            this.adag.KeyDown += new System.Windows.Forms.KeyEventHandler(this.adhr);
-            this.adag.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.adhq);
-            this.adag.MouseDown += new System.Windows.Forms.MouseEventHandler(this.adht);
+            this.adag.SelectedIndexChanged += new System.EventHandler(this.cboItem_SelectedIndexChanged);
+            this.adag.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cboItem_KeyDown);
+            this.adag.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtItem_KeyPress);
+            this.adag.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cboItem_MouseDown);
             // 
             // 日期選擇物件 - adae
             // 
@@ -948,10 +948,10 @@ namespace LorveNia
             this.adae.Size = new System.Drawing.Size(170, 26);
             this.adae.TabIndex = 2;
             this.adae.Value = new System.DateTime(2006, 4, 27, 0, 0, 0, 0);
-            this.adae.ValueChanged += new System.EventHandler(this.adhs);
-            this.adae.DropDown += new System.EventHandler(this.adhv);
-            this.adae.KeyDown += new System.Windows.Forms.KeyEventHandler(this.adhu);
-            this.adae.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.adhq);
+            this.adae.ValueChanged += new System.EventHandler(this.cboItem_SelectedIndexChanged);
+            this.adae.DropDown += new System.EventHandler(this.dtpItem_DropDown);
+            this.adae.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dtpItem_KeyDown);
+            this.adae.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtItem_KeyPress);
             // 
             // 控制器物件 - adaf
             // 
@@ -962,10 +962,10 @@ namespace LorveNia
             this.adaf.Size = new System.Drawing.Size(170, 26);
             this.adaf.TabIndex = 3;
             this.adaf.ValueMember = "CurrID";
-            this.adaf.SelectedIndexChanged += new System.EventHandler(this.adhs);
-            this.adaf.KeyDown += new System.Windows.Forms.KeyEventHandler(this.adhr);
-            this.adaf.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.adhq);
-            this.adaf.MouseDown += new System.Windows.Forms.MouseEventHandler(this.adht);
+            this.adaf.SelectedIndexChanged += new System.EventHandler(this.cboItem_SelectedIndexChanged);
+            this.adaf.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cboItem_KeyDown);
+            this.adaf.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtItem_KeyPress);
+            this.adaf.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cboItem_MouseDown);
             // 
             // 文字方塊物件 - addj
             // 
@@ -973,9 +973,9 @@ namespace LorveNia
             this.addj.Name = "addj";
             this.addj.Size = new System.Drawing.Size(170, 26);
             this.addj.TabIndex = 53;
-            this.addj.Enter += new System.EventHandler(this.adlt);
-            this.addj.KeyDown += new System.Windows.Forms.KeyEventHandler(this.adhp);
-            this.addj.Leave += new System.EventHandler(this.adlu);
+            this.addj.Enter += new System.EventHandler(this.ResetInputLanguage);
+            this.addj.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtItem_KeyDown);
+            this.addj.Leave += new System.EventHandler(this.OnBarcodeEntered);
             // 
             // 標籤物件 - addk
             // 
@@ -1029,8 +1029,8 @@ namespace LorveNia
             this.adcb.OptionsView.RowAutoHeight = true;
             this.adcb.OptionsView.ShowFooter = true;
             this.adcb.OptionsView.ShowGroupPanel = false;
-            this.adcb.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.adky);
-            this.adcb.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.adhc);
+            this.adcb.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.gridView1_CustomDrawCell);
+            this.adcb.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.grdvwReqI_PopupMenuShowing);
             // 
             // 欄位物件 - adcc
             // 
@@ -1059,15 +1059,15 @@ namespace LorveNia
             this.adfb.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.adfb.ValueMember = "ProductNum";
             this.adfb.View = this.adfc;
-            this.adfb.ProcessNewValue += new DevExpress.XtraEditors.Controls.ProcessNewValueEventHandler(this.adlj);
-            this.adfb.QueryPopUp += new System.ComponentModel.CancelEventHandler(this.adlk);
-            this.adfb.CloseUp += new DevExpress.XtraEditors.Controls.CloseUpEventHandler(this.adlg);
-            this.adfb.Popup += new System.EventHandler(this.adli);
-            this.adfb.EditValueChanged += new System.EventHandler(this.adld);
-            this.adfb.DoubleClick += new System.EventHandler(this.adll);
-            this.adfb.Enter += new System.EventHandler(this.adle);
-            this.adfb.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.adlh);
-            this.adfb.Validating += new System.ComponentModel.CancelEventHandler(this.adlf);
+            this.adfb.ProcessNewValue += new DevExpress.XtraEditors.Controls.ProcessNewValueEventHandler(this.OnItemLookUpProcessNewValue);
+            this.adfb.QueryPopUp += new System.ComponentModel.CancelEventHandler(this.OnItemLookUpQueryPopUp);
+            this.adfb.CloseUp += new DevExpress.XtraEditors.Controls.CloseUpEventHandler(this.comboBox1_CloseUp);
+            this.adfb.Popup += new System.EventHandler(this.comboBox1_Popup);
+            this.adfb.EditValueChanged += new System.EventHandler(this.comboBox1_EditValueChanged);
+            this.adfb.DoubleClick += new System.EventHandler(this.OnIgnoredEvent);
+            this.adfb.Enter += new System.EventHandler(this.comboBox1_TextChanged);
+            this.adfb.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.comboBox1_KeyPress);
+            this.adfb.Validating += new System.ComponentModel.CancelEventHandler(this.comboBox1_Validating);
             // 
             // 資料視景物件 - adco
             // 
@@ -1130,7 +1130,7 @@ namespace LorveNia
             // 
             this.adce.AutoHeight = false;
             this.adce.Name = "adce";
-            this.adce.EditValueChanged += new System.EventHandler(this.adla);
+            this.adce.EditValueChanged += new System.EventHandler(this.DetailChanged);
             // 
             // 欄位物件 - adcf
             // 
@@ -1152,9 +1152,9 @@ namespace LorveNia
             // 
             this.adcg.AutoHeight = false;
             this.adcg.Name = "adcg";
-            this.adcg.EditValueChanged += new System.EventHandler(this.adkz);
-            this.adcg.DoubleClick += new System.EventHandler(this.adlp);
-            this.adcg.Leave += new System.EventHandler(this.adlm);
+            this.adcg.EditValueChanged += new System.EventHandler(this.gridView1_CellValueChanged);
+            this.adcg.DoubleClick += new System.EventHandler(this.OnSelectDetailClick);
+            this.adcg.Leave += new System.EventHandler(this.OnQtyValidated);
             // 
             // 欄位物件 - adch
             // 
@@ -1172,8 +1172,8 @@ namespace LorveNia
             // 
             this.adci.AutoHeight = false;
             this.adci.Name = "adci";
-            this.adci.EditValueChanged += new System.EventHandler(this.adkz);
-            this.adci.Leave += new System.EventHandler(this.adln);
+            this.adci.EditValueChanged += new System.EventHandler(this.gridView1_CellValueChanged);
+            this.adci.Leave += new System.EventHandler(this.OnNetWeightValidated);
             // 
             // 欄位物件 - adcj
             // 
@@ -1194,8 +1194,8 @@ namespace LorveNia
             // 
             this.adck.AutoHeight = false;
             this.adck.Name = "adck";
-            this.adck.EditValueChanged += new System.EventHandler(this.adkz);
-            this.adck.Leave += new System.EventHandler(this.adlo);
+            this.adck.EditValueChanged += new System.EventHandler(this.gridView1_CellValueChanged);
+            this.adck.Leave += new System.EventHandler(this.OnPackQtyValidated);
             // 
             // 欄位物件 - adcl
             // 
@@ -1230,10 +1230,10 @@ namespace LorveNia
             this.adcn.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.adcn.Name = "adcn";
-            this.adcn.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.adkq);
-            this.adcn.EditValueChanged += new System.EventHandler(this.adla);
-            this.adcn.KeyDown += new System.Windows.Forms.KeyEventHandler(this.adkr);
-            this.adcn.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.adks);
+            this.adcn.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.repositoryItemUnit_ButtonClick);
+            this.adcn.EditValueChanged += new System.EventHandler(this.DetailChanged);
+            this.adcn.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cboField1_KeyDown);
+            this.adcn.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cboField1_KeyPress);
             // 
             // 欄位物件 - addd
             // 
@@ -1252,7 +1252,7 @@ namespace LorveNia
             this.addf.Name = "addf";
             this.addf.VistaTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
-            this.addf.EditValueChanged += new System.EventHandler(this.adla);
+            this.addf.EditValueChanged += new System.EventHandler(this.DetailChanged);
             // 
             // 欄位物件 - adde
             // 
@@ -1265,7 +1265,7 @@ namespace LorveNia
             // 
             this.addg.AutoHeight = false;
             this.addg.Name = "addg";
-            this.addg.EditValueChanged += new System.EventHandler(this.adla);
+            this.addg.EditValueChanged += new System.EventHandler(this.DetailChanged);
             // 
             // 核取方塊物件 - checkBox1
             // 
@@ -1314,7 +1314,7 @@ namespace LorveNia
             this.aded.TabStop = false;
             this.aded.Text = "條碼不重覆檢查";
             this.aded.UseVisualStyleBackColor = false;
-            this.aded.Click += new System.EventHandler(this.adit);
+            this.aded.Click += new System.EventHandler(this.btnRestoreSerial_Click);
             // 
             // 文字方塊物件 - adee
             // 
@@ -1370,8 +1370,8 @@ namespace LorveNia
             this.adeg.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
             this.adeg.OptionsView.ShowFooter = true;
             this.adeg.OptionsView.ShowGroupPanel = false;
-            this.adeg.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(this.adje);
-            this.adeg.CustomSummaryCalculate += new DevExpress.Data.CustomSummaryEventHandler(this.adjc);
+            this.adeg.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(this.gvSerial_RowCellStyle);
+            this.adeg.CustomSummaryCalculate += new DevExpress.Data.CustomSummaryEventHandler(this.gvSerial_CustomSummaryCalculate);
             // 
             // 欄位物件 - adeh
             // 
@@ -1399,10 +1399,10 @@ namespace LorveNia
             this.adei.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.Never;
             this.adei.ShowHeader = false;
             this.adei.ValueMember = "Serial";
-            this.adei.Closed += new DevExpress.XtraEditors.Controls.ClosedEventHandler(this.adiy);
-            this.adei.EditValueChanged += new System.EventHandler(this.adlb);
-            this.adei.Enter += new System.EventHandler(this.adiz);
-            this.adei.Leave += new System.EventHandler(this.adix);
+            this.adei.Closed += new DevExpress.XtraEditors.Controls.ClosedEventHandler(this.repSerial_Closed);
+            this.adei.EditValueChanged += new System.EventHandler(this.DetailEditing);
+            this.adei.Enter += new System.EventHandler(this.repSerial_EditValueChanged);
+            this.adei.Leave += new System.EventHandler(this.repSerial_Leave);
             // 
             // 資料視景物件 - adcs
             // 
@@ -1464,7 +1464,7 @@ namespace LorveNia
             this.aden.AutoHeight = false;
             this.aden.Name = "aden";
             this.aden.NullStyle = DevExpress.XtraEditors.Controls.StyleIndeterminate.Unchecked;
-            this.aden.EditValueChanged += new System.EventHandler(this.adjd);
+            this.aden.EditValueChanged += new System.EventHandler(this.repCheck_CheckedChanged);
             // 
             // 欄位物件 - adeo
             // 
@@ -1539,7 +1539,7 @@ namespace LorveNia
             this.adeq.TabStop = false;
             this.adeq.Text = "自動編號";
             this.adeq.UseVisualStyleBackColor = false;
-            this.adeq.Click += new System.EventHandler(this.adja);
+            this.adeq.Click += new System.EventHandler(this.btnSerialOK_Click);
             // 
             // 分頁物件 - adax
             // 
@@ -1606,7 +1606,7 @@ namespace LorveNia
             this.adcw.Name = "adcw";
             this.adcw.NullText = "";
             this.adcw.ValueMember = "ID";
-            this.adcw.EditValueChanged += new System.EventHandler(this.adlb);
+            this.adcw.EditValueChanged += new System.EventHandler(this.DetailEditing);
             // 
             // 欄位物件 - adcx
             // 
@@ -1629,7 +1629,7 @@ namespace LorveNia
             this.adcy.Name = "adcy";
             this.adcy.NullText = "";
             this.adcy.ValueMember = "ID";
-            this.adcy.EditValueChanged += new System.EventHandler(this.adlb);
+            this.adcy.EditValueChanged += new System.EventHandler(this.DetailEditing);
             // 
             // 欄位物件 - adcz
             // 
@@ -1652,7 +1652,7 @@ namespace LorveNia
             this.adda.Name = "adda";
             this.adda.NullText = "";
             this.adda.ValueMember = "ID";
-            this.adda.EditValueChanged += new System.EventHandler(this.adlb);
+            this.adda.EditValueChanged += new System.EventHandler(this.DetailEditing);
             // 
             // 欄位物件 - addb
             // 
@@ -1669,7 +1669,7 @@ namespace LorveNia
             // 
             this.addc.AutoHeight = false;
             this.addc.Name = "addc";
-            this.addc.EditValueChanged += new System.EventHandler(this.adlb);
+            this.addc.EditValueChanged += new System.EventHandler(this.DetailEditing);
             // 
             // 控制器物件 - adaz
             // 
@@ -1681,7 +1681,7 @@ namespace LorveNia
             this.adaz.TabIndex = 2;
             this.adaz.Text = "批次輸入";
             this.adaz.UseVisualStyleBackColor = false;
-            this.adaz.Click += new System.EventHandler(this.adjx);
+            this.adaz.Click += new System.EventHandler(this.btnGoodsItemAdd_Click);
             // 
             // 分頁物件 - addn
             // 
@@ -1705,7 +1705,7 @@ namespace LorveNia
             this.addo.TabStop = false;
             this.addo.Text = "條碼不重覆檢查";
             this.addo.UseVisualStyleBackColor = false;
-            this.addo.Click += new System.EventHandler(this.adma);
+            this.addo.Click += new System.EventHandler(this.OnResetSerialClick);
             // 
             // 控制器物件 - addp
             // 
@@ -1718,7 +1718,7 @@ namespace LorveNia
             this.addp.TabStop = false;
             this.addp.Text = "自動編號";
             this.addp.UseVisualStyleBackColor = false;
-            this.addp.Click += new System.EventHandler(this.admi);
+            this.addp.Click += new System.EventHandler(this.OnSerialPanelClose);
             // 
             // 元件物件 - addq
             // 
@@ -1785,9 +1785,9 @@ namespace LorveNia
             this.addt.AutoHeight = false;
             this.addt.Name = "addt";
             this.addt.NullStyle = DevExpress.XtraEditors.Controls.StyleIndeterminate.Unchecked;
-            this.addt.EditValueChanged += new System.EventHandler(this.adml);
-            this.addt.Enter += new System.EventHandler(this.admn);
-            this.addt.Leave += new System.EventHandler(this.admo);
+            this.addt.EditValueChanged += new System.EventHandler(this.ch_Wholesale_CheckedChanged);
+            this.addt.Enter += new System.EventHandler(this.gridView1_ShowingEditor);
+            this.addt.Leave += new System.EventHandler(this.gridView1_LostFocus);
             // 
             // 欄位物件 - addu
             // 
@@ -1812,10 +1812,10 @@ namespace LorveNia
             this.addv.NullText = "";
             this.addv.ShowHeader = false;
             this.addv.ValueMember = "ProductNum";
-            this.addv.Closed += new DevExpress.XtraEditors.Controls.ClosedEventHandler(this.admm);
-            this.addv.EditValueChanged += new System.EventHandler(this.adlb);
-            this.addv.Enter += new System.EventHandler(this.admf);
-            this.addv.Leave += new System.EventHandler(this.adme);
+            this.addv.Closed += new DevExpress.XtraEditors.Controls.ClosedEventHandler(this.gridView1_HiddenEditor);
+            this.addv.EditValueChanged += new System.EventHandler(this.DetailEditing);
+            this.addv.Enter += new System.EventHandler(this.OnSerialCellChanged);
+            this.addv.Leave += new System.EventHandler(this.OnSerialRowLeave);
             // 
             // 資料視景物件 - adec
             // 
@@ -1849,7 +1849,7 @@ namespace LorveNia
             // 
             this.addy.AutoHeight = false;
             this.addy.Name = "addy";
-            this.addy.EditValueChanged += new System.EventHandler(this.adlb);
+            this.addy.EditValueChanged += new System.EventHandler(this.DetailEditing);
             // 
             // 欄位物件 - addz
             // 
@@ -1876,7 +1876,7 @@ namespace LorveNia
             this.adad.Size = new System.Drawing.Size(694, 419);
             this.adad.TabIndex = 1;
             this.adad.Text = "查詢";
-            this.adad.Paint += new System.Windows.Forms.PaintEventHandler(this.adjn);
+            this.adad.Paint += new System.Windows.Forms.PaintEventHandler(this.tabPage_Paint);
             // 
             // 控制器物件 - adbz
             // 
@@ -1946,7 +1946,7 @@ namespace LorveNia
             this.adar.Size = new System.Drawing.Size(29, 24);
             this.adar.TabIndex = 17;
             this.adar.UseVisualStyleBackColor = false;
-            this.adar.Click += new System.EventHandler(this.adjt);
+            this.adar.Click += new System.EventHandler(this.miCreateLot_Click);
             // 
             // 標籤物件 - adav
             // 
@@ -2058,14 +2058,14 @@ namespace LorveNia
             this.aczh.SetShowHelp(this, true);
             this.Tag = "";
             this.Text = "請購單維護";
-            this.Activated += new System.EventHandler(this.adgc);
-            this.Closing += new System.ComponentModel.CancelEventHandler(this.adha);
-            this.Load += new System.EventHandler(this.adga);
-            this.Shown += new System.EventHandler(this.adkj);
-            this.ResizeEnd += new System.EventHandler(this.adki);
-            this.BackColorChanged += new System.EventHandler(this.adgf);
-            this.Enter += new System.EventHandler(this.adgc);
-            this.Move += new System.EventHandler(this.adkk);
+            this.Activated += new System.EventHandler(this.FrmInventoryReq_Activated);
+            this.Closing += new System.ComponentModel.CancelEventHandler(this.FrmInventoryReq_Closed);
+            this.Load += new System.EventHandler(this.FrmInventoryReq_Load);
+            this.Shown += new System.EventHandler(this.ControlsResize);
+            this.ResizeEnd += new System.EventHandler(this.ControlsInVisible);
+            this.BackColorChanged += new System.EventHandler(this.ToolBar_Click);
+            this.Enter += new System.EventHandler(this.FrmInventoryReq_Activated);
+            this.Move += new System.EventHandler(this.ControlsVisibleMaximize);
             ((System.ComponentModel.ISupportInitialize)(this.adbb)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.adbu)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.adba)).EndInit();

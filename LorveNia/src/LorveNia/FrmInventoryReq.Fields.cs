@@ -26,8 +26,8 @@ namespace LorveNia
         private string cmdsqlhint23, cmdsqlhint24, vP_GLAccountName, vP_GLAccountNo;
         private OdbcDataReader vRd;
         private DataView dvDet, dvRecord;
-        // .Ledger's GL posting (tInsert, tInsert2: adik, adil of the save) sums the document's lines, acwn (the
-        // RequisitionDetail lines of the line grid adca), and its stock step (tAddInventory, adim) finds the
+        // .Ledger's GL posting (tInsert, tInsert2 of the save) sums the document's lines, acwn (the
+        // RequisitionDetail lines of the line grid adca), and its stock step (tAddInventory) finds the
         // item's costing in aczq, the inventory view sorted by item number that .ItemEntry finds item codes in.
         private DataView vDV => acwn;
         private DataView AccDV => aczq;
@@ -38,15 +38,15 @@ namespace LorveNia
         // flag acxc, which SaveRecord sets before the steps (.Toolbar:462): .Fifo and .Serials clear acxc in the same statements (.Fifo:343-348,
         // .Serials:151-155) and guard the same writes with it.
         private bool vIsTran { get => acxc; set => acxc = value; }
-        // The list refresh on activation, as FrmCustomer's: the button beside the list (admp) asks the main
+        // The list refresh on activation, as FrmCustomer's: the button beside the list (lookTermType_EditValueChanged) asks the main
         // window for the list's module and sets the flag, Activated reloads the list while acxj is set, and
-        // the reload (admq) clears it.
+        // the reload (LoadLookDepartData) clears it.
         private bool IsTermChange { get => acxj; set => acxj = value; }
         private bool IsCurrencyChange { get => acxj; set => acxj = value; }
         private ArrayList arrayList3 = new ArrayList();
         private GeneralPurpose gp = new GeneralPurpose(), OdbcSelReqAdap = new GeneralPurpose();
         private ComboBox cmbGLAccount = new ComboBox(), cmbTranType = new ComboBox(), lookDepartCode = new ComboBox();
-        // The designer wires adez's Validated to admr (.GridEvents' lookVendorCode_Validating), and adez is the one
+        // The designer wires adez's Validated to .GridEvents' lookVendorCode_Validating, and adez is the one
         // combo the Load fills through its Items, which that handler adds the typed text to.
         private ComboBox lookVendorCode => adez;
         private RadioButton rdoCredit = new RadioButton(), rdoDebit = new RadioButton();
@@ -66,24 +66,15 @@ namespace LorveNia
         private void SetItemEditing() => EditRecord();
         private void CheckTotal() => CalculateTotal();
         private void LoadData() => GetDataDetail();
-        private bool admj() => ValidateSerialQuantities();
         // The catch of .Fifo's posting writes (`if (acxc) acve.ExecuteNonQuery()`, .Fifo:181-189, 226-232, 265-271) is the step the
-        // same writes of .Serials and .ItemEntry call, adju (abortTransaction: acxc cleared, rolled back, shown; .Serials:206-218).
-        private void CatatError(string message) => adju(message);
-        // And the catch of .Ledger's guarded writes, as of .Fifo's (CatatError) and .Serials': adju.
-        private void ShowErrorMessage(string message) => adju(message);
+        // same writes of .Serials and .ItemEntry call, abortTransaction (acxc cleared, rolled back, shown; .Serials:206-218).
+        private void CatatError(string message) => abortTransaction(message);
+        // And the catch of .Ledger's guarded writes, as of .Fifo's (CatatError) and .Serials': abortTransaction.
+        private void ShowErrorMessage(string message) => abortTransaction(message);
 
         // The document's serial lines come in with its lines (LoadSerialDetail, .LineEditors); on activation the
         // department list is read again (LoadLookDepartData, .GridEvents).
         private void ShowDocumentDetail(string code) => LoadSerialDetail(code);
-        private void admq() => LoadLookDepartData();
-        // The designer's handlers of the detail grid's check column (addt), its lookup (addv) and the
-        // vendor box (adez): the handlers of .GridEvents for the same events, which nothing wired.
-        private void adml(object sender, EventArgs e) => ch_Wholesale_CheckedChanged(sender, e);
-        private void admm(object sender, DevExpress.XtraEditors.Controls.ClosedEventArgs e) => gridView1_HiddenEditor(sender, e);
-        private void admn(object sender, EventArgs e) => gridView1_ShowingEditor(sender, e);
-        private void admo(object sender, EventArgs e) => gridView1_LostFocus(sender, e);
-        private void admr(object sender, EventArgs e) => lookVendorCode_Validating(sender, e);
 
         // After a document's lines are loaded, FrmInventoryFG (its GetDataRowH) loads the document's
         // serials (InventorySerial), its serial list (InventorySerialQ) and its materials
@@ -91,13 +82,8 @@ namespace LorveNia
         // loaded here, which nothing called: CheckSerial (.Serials) and loadInventoryCS (FrmInventoryRequire).
         private void ShowDocumentStatus(string code) => CheckSerial(code);
         private void ShowDocumentLock(string code) => loadInventoryCS(code);
-        // .GridEvents' methods after the handlers above (adml to admo) come in the short names' order:
-        // lookTermType_EditValueChanged (admp), LoadLookDepartData (admq), lookVendorCode_Validating (admr)
-        // and FrmInventoryReq_Paint (adms), the two that nothing called being the designer's admp and adms.
-        // admp is the image button beside the currency (ades): it asks the main window for the list's module
-        // as FrmCustomer's buttons beside its lists do (RefreshJobTitle_Click, ...); adms is the check editor
+        // lookTermType_EditValueChanged is the image button beside the currency (ades): it asks the main window for the list's module
+        // as FrmCustomer's buttons beside its lists do (RefreshJobTitle_Click, ...); FrmInventoryReq_Paint is the check editor
         // of the requisition list's Component column (adfh): it reads the list again.
-        private void admp(object sender, EventArgs e) => lookTermType_EditValueChanged(sender, e);
-        private void adms(object sender, EventArgs e) => FrmInventoryReq_Paint(sender, e);
     }
 }

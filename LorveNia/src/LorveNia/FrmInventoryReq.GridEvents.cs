@@ -186,7 +186,7 @@ namespace LorveNia
 
         private void FrmInventoryReq_Paint(object sender, EventArgs e)
         {
-            // Reloads the list each time it runs (adms) until IsChangeData is set, so data the user
+            // Reloads the list each time it runs (FrmInventoryReq_Paint) until IsChangeData is set, so data the user
             // is editing is not overwritten.
             if (!IsChangeData)
             {

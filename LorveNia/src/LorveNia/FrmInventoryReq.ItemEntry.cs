@@ -91,7 +91,7 @@ namespace LorveNia
                 // nothing is written. The single | evaluates all three tests.
                 if (doubleCostAvgOld == 0 | doubleCostAvgOld - doubleRequestedQuantity < 0 | boolNew)
                 {
-                    adju(string.Concat(new string[] {
+                    abortTransaction(string.Concat(new string[] {
                         bv.axad(61048), aday[i]["szItem_ID"].ToString(),
                         bv.axad(61036), aday[i]["szUnit"].ToString(),
                         bv.axad(60954), aday[i]["szDepartment_ID"].ToString(),
@@ -111,7 +111,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    adju(ex.Message);
+                    abortTransaction(ex.Message);
                 }
             }
         }
@@ -196,7 +196,7 @@ namespace LorveNia
                     }
                     catch (Exception ex)
                     {
-                        adju(ex.Message);
+                        abortTransaction(ex.Message);
                     }
                 }
                 else
@@ -212,7 +212,7 @@ namespace LorveNia
                     }
                     catch (Exception ex)
                     {
-                        adju(ex.Message);
+                        abortTransaction(ex.Message);
                     }
                 }
             }
@@ -513,7 +513,7 @@ namespace LorveNia
             {
                 if (acwn[intCurrentRows]["szProcessType"].ToString().Trim() == bv.axad(64356) || acwn[intCurrentRows]["szProcessType"].ToString().Trim() == bv.axad(33145))
                 {
-                    adib();
+                    GetUnitList();
                     acwp.orv.DataSource = acyy;
                 }
                 else
@@ -561,7 +561,7 @@ namespace LorveNia
             // While loading or editing, changes do not mark the document as modified again.
             if (acww) { return; }
             if (acwu) { return; }
-            adgg();
+            EditRecord();
             acxg = true;
         }
 
@@ -600,7 +600,7 @@ namespace LorveNia
             {
                 if (!acwu)
                 {
-                    adgg();
+                    EditRecord();
                     acxg = true;
                 }
             }
@@ -611,7 +611,7 @@ namespace LorveNia
         {
             if (acww) { return; }
             if (acwu) { return; }
-            adgg();
+            EditRecord();
             acxg = true;
         }
 
@@ -619,7 +619,7 @@ namespace LorveNia
         {
             if (acww) { return; }
             if (acwu) { return; }
-            // The first edit sets acwu so later change events skip adgg.
+            // The first edit sets acwu so later change events skip EditRecord.
             acwu = true;
             acxg = true;
         }
@@ -703,7 +703,7 @@ namespace LorveNia
             }
             else
             {
-                adid(szItem);
+                Getinventory(szItem);
                 if (!string.IsNullOrEmpty(detail.ItemID))
                 {
                     acwn[acxu]["szUnit"] = detail.UnitOfMeasure;
@@ -732,7 +732,7 @@ namespace LorveNia
             // code and is ignored.
             if (acxl)
             {
-                if (!acww && !acwu) { adgg(); }
+                if (!acww && !acwu) { EditRecord(); }
             }
             if (!acxl) { return; }
 
@@ -747,7 +747,7 @@ namespace LorveNia
             adcb.PostEditor();
             adcb.CloseEditor();
             adcb.UpdateCurrentRow();
-            adid(szValue);
+            Getinventory(szValue);
             // Two key strokes are sent to move the grid focus on after the value is set.
             System.Windows.Forms.SendKeys.Send(bv.axad(64415));
             System.Windows.Forms.SendKeys.Send(bv.axad(64415));
@@ -776,9 +776,9 @@ namespace LorveNia
                 adcb.PostEditor();
                 adcb.CloseEditor();
                 adcb.UpdateCurrentRow();
-                adid(szValue);
+                Getinventory(szValue);
                 System.Windows.Forms.SendKeys.Send(bv.axad(64415));
-                if (!acww && !acwu) { adgg(); }
+                if (!acww && !acwu) { EditRecord(); }
             }
             acxm = false;
         }

@@ -8,7 +8,7 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace LorveNia
 {
-    // adfz (FrmInventoryReq.Designer.cs) names the form's controls with short names; they are the fields
+    // InitializeComponent (FrmInventoryReq.Designer.cs) names the form's controls with short names; they are the fields
     // FrmInventoryReq.cs declares, in the same order and of the same types. These join the two.
     public partial class FrmInventoryReq
     {
@@ -229,132 +229,6 @@ namespace LorveNia
         private System.Collections.ArrayList acyt = new System.Collections.ArrayList(), acyu = new System.Collections.ArrayList(), acyv = new System.Collections.ArrayList(), acyw = new System.Collections.ArrayList(), acyx = new System.Collections.ArrayList(), acyy = new System.Collections.ArrayList(), acyz = new System.Collections.ArrayList(), acza = new System.Collections.ArrayList();
         private System.Collections.ArrayList aczb = new System.Collections.ArrayList(), aczc = new System.Collections.ArrayList(), aczf = new System.Collections.ArrayList(), aczg = new System.Collections.ArrayList();
 
-        private void InitializeComponent() { adfz(); }
 
-        // The other pieces call methods by short names; the names follow the methods' order over the pieces
-        // (.Load to .Serials, FrmInventoryRequire.cs, .ItemEntry, .LineEditors), as the designer's event wiring confirms.
-        private void adga(object sender, EventArgs e) => FrmInventoryReq_Load(sender, e);
-        private void adgc(object sender, EventArgs e) => FrmInventoryReq_Activated(sender, e);
-        private void adgd() => InitializeQueries();
-        private void adge() => AddParameterRequisitionMaster();
-        private void adgf(object sender, EventArgs e) => ToolBar_Click(sender, e);
-        private void adgg() => EditRecord();
-        private void adgn() => SaveRequestDetails();
-        private void adgo() => PostStockMovements();
-        private void adgp() => PostReceiptCosts();
-        private void adgq() => InsertStockLedger();
-        private void adgr() => UpdateStockLedger();
-        private void adgs() => UndoChanges();
-        private void adgt() => DeleteRecord();
-        private void adgu() => DeleteSerialLine();
-        private void adgv() => DeleteLinkedLine();
-        private void adgw() => DeleteExtraLine();
-        private void adgx() => NewRecord();
-        private void adgy(LorveNiaEnum.RefreshToolbarText pModuleRefresh) => RefreshToolbar(pModuleRefresh);
-        private void adha(object sender, System.ComponentModel.CancelEventArgs e) => FrmInventoryReq_Closed(sender, e);
-        private void adhb(bool pbSave) => SaveVuItem(pbSave);
-        private void adhc(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e) => grdvwReqI_PopupMenuShowing(sender, e);
-        private void adhd(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e) => grdvwReqI_PopupMenuShowing1(sender, e);
-        private void adhf(object eventSender, System.EventArgs eventArgs) => cmbItem_Changed(eventSender, eventArgs);
-        private void adhg() => ShowRecordCount();
-        private void adhh(string pszOldCode) => GetDataRowH(pszOldCode);
-        private void adhi() => GetDataDetail();
-        private void adhk(object eventSender, System.Windows.Forms.KeyPressEventArgs eventArgs) => grcReg_KeyPress(eventSender, eventArgs);
-        private void adhl(object sender, EventArgs e) => RecordPosition_Changed(sender, e);
-        private bool adhn() => cmbNo_ValidateData2();
-        private void adho(object eventSender, System.ComponentModel.CancelEventArgs eventArgs) => cmbNo_ValidateData(eventSender, eventArgs);
-        private void adhp(object sender, KeyEventArgs e) => txtItem_KeyDown(sender, e);
-        private void adhq(object sender, KeyPressEventArgs e) => txtItem_KeyPress(sender, e);
-        private void adhr(object sender, KeyEventArgs e) => cboItem_KeyDown(sender, e);
-        private void adhs(object sender, EventArgs e) => cboItem_SelectedIndexChanged(sender, e);
-        private void adht(object sender, MouseEventArgs e) => cboItem_MouseDown(sender, e);
-        private void adhu(object sender, KeyEventArgs e) => dtpItem_KeyDown(sender, e);
-        private void adhv(object sender, EventArgs e) => dtpItem_DropDown(sender, e);
-        private void adhw(object sender, KeyPressEventArgs e) => chkItem_KeyPress(sender, e);
-        private void adhx(object sender, MouseEventArgs e) => chkItem_MouseDown(sender, e);
-        private void adhy(object sender, EventArgs e) => chkItem_CheckedChanged(sender, e);
-        private void adhz(object sender, EventArgs e) => chkItem_Enter(sender, e);
-        private void adia(object sender, EventArgs e) => chkItem_Leave(sender, e);
-        private void adib() => GetUnitList();
-        private void adic() => CalculateTotal();
-        private void adid(string pszDocNo) => Getinventory(pszDocNo);
-        private void adie() => SetLastReport();
-        private void adif() => PrintSelectedReport();
-        private void adik() => tInsert();
-        private void adil() => tInsert2();
-        private void adim(double pQty, double pAmount, double pUnitCost, string pItemCode) => tAddInventory(pQty, pAmount, pUnitCost, pItemCode);
-        private void adin(double pQty, double pAmount, string pRefCode, string pItemCode) => tUpdateStockDetail(pQty, pAmount, pRefCode, pItemCode);
-        private void adio(double vd_Qty, double vd_CDisc, String stri_id, String struom_id, string strprice) => reqFifo(vd_Qty, vd_CDisc, stri_id, struom_id, strprice);
-        private void adip(double vd_Qty, String stri_id, String ss_id) => reqSerial(vd_Qty, stri_id, ss_id);
-        private void adiq(double qty, string productId, string docNo) => UpdateSerialCost(qty, productId, docNo);
-        private void adir(double qty, double cost, string warehouseCode, string productId) => UpdateWarehouseQty(qty, cost, warehouseCode, productId);
-        private Boolean adis() => ChkData();
-        private void adit(object sender, EventArgs e) => btnRestoreSerial_Click(sender, e);
-        private void adiw() => ShowSerialDetail();
-        private void adix(object sender, EventArgs e) => repSerial_Leave(sender, e);
-        private void adiy(object sender, DevExpress.XtraEditors.Controls.ClosedEventArgs e) => repSerial_Closed(sender, e);
-        private void adiz(object sender, EventArgs e) => repSerial_EditValueChanged(sender, e);
-        private void adja(object sender, EventArgs e) => btnSerialOK_Click(sender, e);
-        private void adjc(object sender, DevExpress.Data.CustomSummaryEventArgs e) => gvSerial_CustomSummaryCalculate(sender, e);
-        private void adjd(object sender, EventArgs e) => repCheck_CheckedChanged(sender, e);
-        private void adje(object sender, DevExpress.XtraGrid.Views.Grid.RowCellStyleEventArgs e) => gvSerial_RowCellStyle(sender, e);
-        private void adjf() => ShowDetailPanel();
-        private void adji() => SaveSerialStatus();
-        private void adjj() => writeInventoryHeader();
-        private void adjk() => updateStockBalance();
-        private void adjl() => updateStockQuantity();
-        private void adjm(string psCode, string psDocNo, DateTime pdDocDate, string psNote) => writeInventoryDetail(psCode, psDocNo, pdDocDate, psNote);
-        private void adjn(object sender, PaintEventArgs e) => tabPage_Paint(sender, e);
-        private bool adjo() => verifyInventoryBalance();
-        private void adjp() => assignTranslateAddInventoryRow();
-        private void adjq(object sender, EventArgs e) => rbInWard_CheckedChanged(sender, e);
-        private void adjs(object sender, System.Windows.Forms.MouseEventArgs e) => gridViewBrw_MouseDown(sender, e);
-        private void adjt(object sender, EventArgs e) => miCreateLot_Click(sender, e);
-        private void adju(string psMessage) => abortTransaction(psMessage);
-        private void adjw() => writeGoodsItem();
-        private void adjx(object sender, System.EventArgs e) => btnGoodsItemAdd_Click(sender, e);
-        private bool adjz() => verifyInventoryHeader();
-        private void adka() => saveGoodsItem();
-        private void adkb() => InOESubtractStock();
-        private void adkc() => InOEDeleteOldReplaceNew();
-        private void adkd(object sender, EventArgs e) => lastNumberToolStripMenuItem_Click(sender, e);
-        private void adkf(object sender, EventArgs e) => lastNumberToolStripMenuItem1_Click(sender, e);
-        private void adkh(object sender, EventArgs e) => ControlsVisible(sender, e);
-        private void adki(object sender, EventArgs e) => ControlsInVisible(sender, e);
-        private void adkj(object sender, EventArgs e) => ControlsResize(sender, e);
-        private void adkk(object sender, EventArgs e) => ControlsVisibleMaximize(sender, e);
-        private string adkn(string pw) => SearchItemID(pw);
-        private void adko() => displayReport();
-        private void adkq(object sender, ButtonPressedEventArgs e) => repositoryItemUnit_ButtonClick(sender, e);
-        private void adkr(object sender, KeyEventArgs e) => cboField1_KeyDown(sender, e);
-        private void adks(object sender, KeyPressEventArgs e) => cboField1_KeyPress(sender, e);
-        private void adkx(bool boolEnabled) => SetGridEnabled(boolEnabled);
-        private void adky(object sender, DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs e) => gridView1_CustomDrawCell(sender, e);
-        private void adkz(object sender, EventArgs e) => gridView1_CellValueChanged(sender, e);
-        private void adla(object sender, EventArgs e) => DetailChanged(sender, e);
-        private void adlb(object sender, EventArgs e) => DetailEditing(sender, e);
-        private void adlc(string szCode) => ProcessItemCode(szCode);
-        private void adld(object sender, EventArgs e) => comboBox1_EditValueChanged(sender, e);
-        private void adle(object sender, EventArgs e) => comboBox1_TextChanged(sender, e);
-        private void adlf(object sender, System.ComponentModel.CancelEventArgs e) => comboBox1_Validating(sender, e);
-        private void adlg(object sender, CloseUpEventArgs e) => comboBox1_CloseUp(sender, e);
-        private void adlh(object sender, KeyPressEventArgs e) => comboBox1_KeyPress(sender, e);
-        private void adli(object sender, EventArgs e) => comboBox1_Popup(sender, e);
-        private void adlj(object e, ProcessNewValueEventArgs g) => OnItemLookUpProcessNewValue(e, g);
-        private void adlk(object e, CancelEventArgs g) => OnItemLookUpQueryPopUp(e, g);
-        private void adll(object e, EventArgs g) => OnIgnoredEvent(e, g);
-        private void adlm(object e, EventArgs g) => OnQtyValidated(e, g);
-        private void adln(object e, EventArgs g) => OnNetWeightValidated(e, g);
-        private void adlo(object e, EventArgs g) => OnPackQtyValidated(e, g);
-        private void adlp(object e, EventArgs g) => OnSelectDetailClick(e, g);
-        private bool adlr() => ValidateLotNumbers();
-        private bool adls() => ValidateStockAvailable();
-        private void adlt(object e, EventArgs g) => ResetInputLanguage(e, g);
-        private void adlu(object e, EventArgs g) => OnBarcodeEntered(e, g);
-        private bool adlz() => ValidateSerialQuantities();
-        private void adma(object e, EventArgs g) => OnResetSerialClick(e, g);
-        private void adme(object e, EventArgs g) => OnSerialRowLeave(e, g);
-        private void admf(object e, EventArgs g) => OnSerialCellChanged(e, g);
-        private void admi(object e, EventArgs g) => OnSerialPanelClose(e, g);
     }
 }

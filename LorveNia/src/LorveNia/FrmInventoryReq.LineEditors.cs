@@ -25,7 +25,7 @@ public partial class FrmInventoryReq : MDIForm
 
             if (!string.IsNullOrEmpty(text))
             {
-                this.adlc(text);
+                this.ProcessItemCode(text);
                 SendKeys.Send("{ESCAPE}");
             }
             else
@@ -35,7 +35,7 @@ public partial class FrmInventoryReq : MDIForm
                     break;
                 }
 
-                if (string.IsNullOrEmpty(this.adkn(this.adfc.SearchText)))
+                if (string.IsNullOrEmpty(this.SearchItemID(this.adfc.SearchText)))
                 {
                     break;
                 }
@@ -182,11 +182,11 @@ public partial class FrmInventoryReq : MDIForm
                 this.acwn[num4].Row["Weight"] = 0;
             }
 
-            // EndEdit and adic are skipped when the quantity column sits at visible index 0.
+            // EndEdit and CalculateTotal are skipped when the quantity column sits at visible index 0.
             if (this.adcf.VisibleIndex != 0)
             {
                 this.acwn[num4].EndEdit();
-                this.adic();
+                this.CalculateTotal();
             }
 
             this.acwz = false;
@@ -308,7 +308,7 @@ public partial class FrmInventoryReq : MDIForm
             }
 
             this.acwn[num4].EndEdit();
-            this.adic();
+            this.CalculateTotal();
             this.acwz = false;
         } while (false);
     }
@@ -384,7 +384,7 @@ public partial class FrmInventoryReq : MDIForm
             }
 
             this.acwn[position].EndEdit();
-            this.adic();
+            this.CalculateTotal();
             this.acwz = false;
         } while (false);
     }
@@ -404,16 +404,16 @@ public partial class FrmInventoryReq : MDIForm
             {
             }
 
-            // "O" goes to adiw and "I" goes to adjw. Of the remaining types, only "R" reaches the
+            // "O" goes to ShowSerialDetail and "I" goes to writeGoodsItem. Of the remaining types, only "R" reaches the
             // lot picker; the others break out of the loop, and among them only "F" opens the
             // serial panel.
             if (text == "O")
             {
-                this.adiw();
+                this.ShowSerialDetail();
             }
             else if (text == "I")
             {
-                this.adjw();
+                this.writeGoodsItem();
             }
             else
             {
@@ -462,10 +462,10 @@ public partial class FrmInventoryReq : MDIForm
                 this.acwn[num]["FromLocation"] = text;
                 this.acwn[num]["TxnDate"] = dtExpiryDate;
                 this.acwn[num].EndEdit();
-                // adgg runs only outside the acww/acwu states, matching OnBarcodeEntered.
+                // EditRecord runs only outside the acww/acwu states, matching OnBarcodeEntered.
                 if (!this.acww && !this.acwu)
                 {
-                    this.adgg();
+                    this.EditRecord();
                 }
             }
         }
@@ -575,13 +575,13 @@ public partial class FrmInventoryReq : MDIForm
                 break;
             }
 
-            this.adgg();
+            this.EditRecord();
             this.acxg = true;
         } while (false);
     }
 
     /// <summary>
-    /// Resolution order: the code is checked with adkn first, then FrmMain.GetItemID, then as an
+    /// Resolution order: the code is checked with SearchItemID first, then FrmMain.GetItemID, then as an
     /// order code in adet. Only the order-code path sets flag2 and adds an order line to aczx.
     /// </summary>
     private void ProcessBarcode(string e)
@@ -593,7 +593,7 @@ public partial class FrmInventoryReq : MDIForm
             if (!string.IsNullOrEmpty(text))
             {
                 bool flag3;
-                if (string.IsNullOrEmpty(this.adkn(text)))
+                if (string.IsNullOrEmpty(this.SearchItemID(text)))
                 {
                     text = FrmMain.GetItemID(text);
                     if (!string.IsNullOrEmpty(text))
@@ -610,9 +610,9 @@ public partial class FrmInventoryReq : MDIForm
                         else
                         {
                             flag2 = true;
-                            // The caption shows the scanned order code joined to adkn's result for
+                            // The caption shows the scanned order code joined to SearchItemID's result for
                             // the resolved item.
-                            this.aczm.Text = e + "-" + this.adkn(text);
+                            this.aczm.Text = e + "-" + this.SearchItemID(text);
                             flag3 = false;
                         }
                     }
@@ -672,11 +672,11 @@ public partial class FrmInventoryReq : MDIForm
                 }
 
                 // A repeat scan of an existing item adds 1 to its Qty. A new item gets a fresh row
-                // from IncrementExistingItem, which adid then fills.
+                // from IncrementExistingItem, which Getinventory then fills.
                 if (!this.IncrementExistingItem(text))
                 {
-                    this.adid(text);
-                    this.adic();
+                    this.Getinventory(text);
+                    this.CalculateTotal();
                     this.addj.Text = "";
                 }
                 else
@@ -718,7 +718,7 @@ public partial class FrmInventoryReq : MDIForm
 
             this.addl[num3]["Qty"] = num4;
             this.addl[num3].EndEdit();
-            this.adic();
+            this.CalculateTotal();
             return true;
         }
 
@@ -924,7 +924,7 @@ public partial class FrmInventoryReq : MDIForm
         gridCheckMarksSQ.pbIsEdit = false;
         this.acxv = 4;
         FrmMain.pdTimeStamp = this.acwr.GetTimeStamp();
-        this.adgy(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
+        this.RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
         this.addn.BringToFront();
         // The pack size is cached in acxy for OnSerialPanelClose, which multiplies it by the total
         // serial quantity.
@@ -1043,11 +1043,11 @@ public partial class FrmInventoryReq : MDIForm
     }
 
     /// <summary>
-    /// Nothing happens unless admj returns true.
+    /// Nothing happens unless ValidateSerialQuantities returns true.
     /// </summary>
     private void OnSerialPanelClose(object e, EventArgs g)
     {
-        if (!this.admj())
+        if (!this.ValidateSerialQuantities())
         {
             return;
         }
@@ -1089,9 +1089,9 @@ public partial class FrmInventoryReq : MDIForm
             }
 
             this.acwn[position].EndEdit();
-            this.adic();
+            this.CalculateTotal();
         }
 
-        this.adjf();
+        this.ShowDetailPanel();
     }
 }

@@ -132,8 +132,8 @@ namespace LorveNia
             this.adcw.DataSource = this.aczf;
             this.adcy.DataSource = this.aczg;
             this.adda.DataSource = this.acyp;
-            this.adgd();
-            this.adge();
+            this.InitializeQueries();
+            this.AddParameterRequisitionMaster();
             if (this.acxt == 1)
                 this.aczh.SetHelpKeyword(this, Conversions.ToString(735450));
             else
@@ -240,42 +240,42 @@ namespace LorveNia
             FrmMain.ConnectionStd.Close();
             this.acts.Refresh();
             Cursor.Current = Cursors.Default;
-            // acxd is set before adkx and the grid bindings run, so code that checks it sees
+            // acxd is set before SetGridEnabled and the grid bindings run, so code that checks it sees
             // loading as finished.
             this.acxd = true;
             // The mode is first set to the state with no records. It switches to true only when
             // aczr has rows, and then the first entry is selected and loaded.
-            this.adkx(false);
+            this.SetGridEnabled(false);
             this.adca.DataSource = this.acwn;
             if (this.aczr.Count > 0)
             {
-                this.adkx(true);
+                this.SetGridEnabled(true);
                 this.aczl.SelectedIndex = 0;
-                this.adhh(this.aczl.Text);
+                this.GetDataRowH(this.aczl.Text);
             }
 
             this.aczk.BringToFront();
-            this.adie();
+            this.SetLastReport();
             FrmSplash.piProgress = 100;
             this.acts.Refresh();
             this.acwl = this.BackColor;
             this.acwm = this.checkBox1.BackColor;
             this.acwk = LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveEditRestoreWithPrintAttach;
-            this.adgy(this.acwk);
+            this.RefreshToolbar(this.acwk);
             // The splash form is disposed here, so acts must not be refreshed after this point.
             this.acts.Dispose();
             this.aczl.Select();
             // The size handler is attached only after setup. Layout changes made during loading
             // therefore do not trigger it.
-            this.SizeChanged += new EventHandler(this.adkh);
+            this.SizeChanged += new EventHandler(this.ControlsVisible);
             this.acwr.GetFormState(this);
             this.acwr.SetCustomGridSize(this.Text + ".", this.adfb);
-            this.adhb(false);
+            this.SaveVuItem(false);
             if (FrmMain.pbIsMaximized)
             {
                 // The form may already be maximized before the handler was attached, so the
                 // handler is called once by hand to apply the layout.
-                this.adkh(this, new EventArgs());
+                this.ControlsVisible(this, new EventArgs());
             }
 
             // Without update rights, the update-only controls are disabled or hidden after
@@ -448,8 +448,8 @@ namespace LorveNia
 
         private void FrmInventoryReq_Activated(object sender, EventArgs e)
         {
-            // adhf runs on every activation, before the one-off resize below.
-            this.adhf(sender, e);
+            // cmbItem_Changed runs on every activation, before the one-off resize below.
+            this.cmbItem_Changed(sender, e);
 
             // adfv is a one-shot flag. It is cleared before the resize so that activating the form
             // again does not repeat the resize, and it is skipped while the main form is
@@ -457,7 +457,7 @@ namespace LorveNia
             if (this.adfv && !FrmMain.pbIsMaximized)
             {
                 this.adfv = false;
-                this.adkh(sender, e);
+                this.ControlsVisible(sender, e);
             }
 
             // Makes sure aczi is visible again whenever the form is activated.
@@ -466,10 +466,10 @@ namespace LorveNia
                 this.aczi.Visible = true;
             }
 
-            // admq runs on activation only while acxj is set.
+            // LoadLookDepartData runs on activation only while acxj is set.
             if (this.acxj)
             {
-                this.admq();
+                this.LoadLookDepartData();
             }
         }
     }

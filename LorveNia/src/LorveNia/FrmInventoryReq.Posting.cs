@@ -48,7 +48,7 @@ namespace LorveNia
                 this.actx.Parameters[bv.axad(36886)].Value = this.acwn[lngPos][bv.axad(36886)];
                 try
                 {
-                    // Each row is executed only while acxc is set, and a failure is passed to adju
+                    // Each row is executed only while acxc is set, and a failure is passed to abortTransaction
                     // instead of being thrown. One bad row therefore does not stop the remaining
                     // rows from being sent.
                     if (this.acxc)
@@ -58,7 +58,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    this.adju(ex.Message);
+                    this.abortTransaction(ex.Message);
                 }
             }
             // Added rows carry no stored key yet, so this insert sets no key parameter, unlike the
@@ -114,7 +114,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    this.adju(ex.Message);
+                    this.abortTransaction(ex.Message);
                 }
             }
             // ModifiedCurrent yields the edited values of changed rows. The update sends the same
@@ -165,7 +165,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    this.adju(ex.Message);
+                    this.abortTransaction(ex.Message);
                 }
             }
             this.acwn.RowStateFilter = DataViewRowState.CurrentRows;
@@ -284,22 +284,22 @@ namespace LorveNia
                         {
                             if (this.acxc)
                             {
-                                this.adio(quantity, otherQuantity, itemId, itemType, lotNumber);
+                                this.reqFifo(quantity, otherQuantity, itemId, itemType, lotNumber);
                             }
                             if (this.acxc)
                             {
-                                this.adir(quantity, otherQuantity, location, itemId);
+                                this.UpdateWarehouseQty(quantity, otherQuantity, location, itemId);
                             }
                         }
                         else
                         {
                             if (this.acxc)
                             {
-                                this.adio(otherQuantity, quantity, itemId, itemType, lotNumber);
+                                this.reqFifo(otherQuantity, quantity, itemId, itemType, lotNumber);
                             }
                             if (this.acxc)
                             {
-                                this.adir(otherQuantity, quantity, location, itemId);
+                                this.UpdateWarehouseQty(otherQuantity, quantity, location, itemId);
                             }
                         }
                     }
@@ -310,27 +310,27 @@ namespace LorveNia
                     {
                         if (!string.IsNullOrEmpty(lotNumber))
                         {
-                            this.adip(quantity, itemId, lotNumber);
+                            this.reqSerial(quantity, itemId, lotNumber);
                         }
                         else
                         {
-                            this.adiq(quantity, itemId, this.acwn[i][bv.axad(19073)].ToString());
+                            this.UpdateSerialCost(quantity, itemId, this.acwn[i][bv.axad(19073)].ToString());
                         }
                     }
                     if (this.acxc)
                     {
-                        this.adir(quantity, 0.0, location, itemId);
+                        this.UpdateWarehouseQty(quantity, 0.0, location, itemId);
                     }
                 }
                 else
                 {
                     if (this.acxc)
                     {
-                        this.adio(quantity, otherQuantity, itemId, itemType, lotNumber);
+                        this.reqFifo(quantity, otherQuantity, itemId, itemType, lotNumber);
                     }
                     if (this.acxc)
                     {
-                        this.adir(quantity, 0.0, location, itemId);
+                        this.UpdateWarehouseQty(quantity, 0.0, location, itemId);
                     }
                 }
                 // The unit cost is the posted total divided by the entered quantity and rounded to
@@ -428,22 +428,22 @@ namespace LorveNia
                     {
                         if (this.acxc)
                         {
-                            this.adim(quantity, otherQuantity, unitCost, itemId);
+                            this.tAddInventory(quantity, otherQuantity, unitCost, itemId);
                         }
                         if (this.acxc)
                         {
-                            this.adin(quantity, otherQuantity, location, itemId);
+                            this.tUpdateStockDetail(quantity, otherQuantity, location, itemId);
                         }
                     }
                     else
                     {
                         if (this.acxc)
                         {
-                            this.adim(otherQuantity, quantity, unitCost, itemId);
+                            this.tAddInventory(otherQuantity, quantity, unitCost, itemId);
                         }
                         if (this.acxc)
                         {
-                            this.adin(otherQuantity, quantity, location, itemId);
+                            this.tUpdateStockDetail(otherQuantity, quantity, location, itemId);
                         }
                     }
                     // Two-quantity lines are fully handled above and must not fall through to the
@@ -452,11 +452,11 @@ namespace LorveNia
                 }
                 if (this.acxc)
                 {
-                    this.adim(quantity, 0.0, unitCost, itemId);
+                    this.tAddInventory(quantity, 0.0, unitCost, itemId);
                 }
                 if (this.acxc)
                 {
-                    this.adin(quantity, 0.0, location, itemId);
+                    this.tUpdateStockDetail(quantity, 0.0, location, itemId);
                 }
             }
         }
@@ -563,7 +563,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    this.adju(ex.Message);
+                    this.abortTransaction(ex.Message);
                 }
             }
             this.acwn.RowFilter = "";
@@ -606,7 +606,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    this.adju(ex.Message);
+                    this.abortTransaction(ex.Message);
                 }
             }
         }
@@ -643,8 +643,8 @@ namespace LorveNia
             {
                 this.aczu.InventoryCS.Clear();
             }
-            // With no header rows left, the detail table is emptied and adkx(false) is called.
-            // Otherwise the lines of the requisition named in aczl are reloaded through adhh.
+            // With no header rows left, the detail table is emptied and SetGridEnabled(false) is called.
+            // Otherwise the lines of the requisition named in aczl are reloaded through GetDataRowH.
             if (this.aczr.Count == 0)
             {
                 try
@@ -654,11 +654,11 @@ namespace LorveNia
                 catch (Exception)
                 {
                 }
-                this.adkx(false);
+                this.SetGridEnabled(false);
             }
             else
             {
-                this.adhh(this.aczl.Text);
+                this.GetDataRowH(this.aczl.Text);
             }
             this.adca.DataSource = this.acwn;
             this.acww = false;
@@ -668,7 +668,7 @@ namespace LorveNia
             this.acxe = false;
             this.acxf = false;
             this.acxd = true;
-            this.adgy(this.acwk);
+            this.RefreshToolbar(this.acwk);
         }
         /// <summary>
         /// While the header field does not have focus and there are lines, this deletes only the
@@ -678,11 +678,11 @@ namespace LorveNia
         {
             if (!this.aczl.Focused & this.acwn.Count > 0)
             {
-                // The first deletion of an unedited record goes through adgg before any row is
+                // The first deletion of an unedited record goes through EditRecord before any row is
                 // removed.
                 if (!this.acww && !this.acwu)
                 {
-                    this.adgg();
+                    this.EditRecord();
                 }
                 this.adcb.Focus();
                 this.adcb.SelectRow(this.adcb.FocusedRowHandle);
@@ -726,7 +726,7 @@ namespace LorveNia
                 }
                 this.acxg = true;
                 this.acxb = true;
-                this.adic();
+                this.CalculateTotal();
                 this.adcb.Focus();
                 if (this.BindingContext[this.acwn].Count > 0)
                 {
@@ -800,11 +800,11 @@ namespace LorveNia
                 catch (Exception)
                 {
                 }
-                this.adkx(false);
+                this.SetGridEnabled(false);
             }
             else
             {
-                this.adhh(this.aczl.Text);
+                this.GetDataRowH(this.aczl.Text);
             }
             this.adca.DataSource = this.acwn;
             this.acww = false;
@@ -814,7 +814,7 @@ namespace LorveNia
             this.acxe = false;
             this.acxf = false;
             this.acxd = true;
-            this.adgy(this.acwk);
+            this.RefreshToolbar(this.acwk);
         }
         /// <summary>
         /// Removes the focused serial line. acxg is cleared during the removal and set again
@@ -835,14 +835,14 @@ namespace LorveNia
             {
                 if (!this.acwu)
                 {
-                    this.adgg();
+                    this.EditRecord();
                 }
             }
             this.acxg = true;
             this.acxb = true;
         }
         /// <summary>
-        /// Unlike the other line deletes, this sets acwu directly instead of calling adgg. The open
+        /// Unlike the other line deletes, this sets acwu directly instead of calling EditRecord. The open
         /// editor is committed first so that a pending edit is not lost when the row is removed.
         /// </summary>
         private void DeleteLinkedLine()
@@ -883,7 +883,7 @@ namespace LorveNia
             {
                 if (!this.acwu)
                 {
-                    this.adgg();
+                    this.EditRecord();
                 }
             }
             this.acxg = true;

@@ -217,14 +217,14 @@ namespace LorveNia
                         if (acxc)
                         {
                             // Writes run only while acxc is set. A failed write is reported
-                            // through adju and the loop goes on with the next row.
+                            // through abortTransaction and the loop goes on with the next row.
                             acve.ExecuteNonQuery();
                         }
                     }
                     catch (Exception ex)
                     {
                         aczz.RowFilter = "";
-                        adju(ex.Message);
+                        abortTransaction(ex.Message);
                     }
                     // The running total is rounded after each row, not once at the end. For
                     // example, a count of 2 at cost 10.5 adds 21, and 21 plus 3 at 4.333 with two
@@ -279,7 +279,7 @@ namespace LorveNia
                 catch (Exception ex)
                 {
                     aczz.RowFilter = "";
-                    adju(ex.Message);
+                    abortTransaction(ex.Message);
                 }
             }
             catch (Exception ex)
@@ -371,7 +371,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    adju(ex.Message);
+                    abortTransaction(ex.Message);
                 }
                 // Existing rows end here, so the insert below runs only when no stock row was
                 // found.
@@ -400,7 +400,7 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
-                adju(ex.Message);
+                abortTransaction(ex.Message);
             }
         }
         #endregion Update Warehouse Qty
@@ -531,7 +531,7 @@ namespace LorveNia
             DelSerial(productId);
             acxv = 2;
             acwt.pbIsEdit = false;
-            adgy(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
+            RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
             adaw.BringToFront();
             acxy = (double)acwn[this.BindingContext[acwn].Position][bv.axad(84158)];
             acyd = acwn[this.BindingContext[acwn].Position][bv.axad(4542)].ToString();
@@ -602,7 +602,7 @@ namespace LorveNia
                 }
                 acwn[position][bv.axad(16602)] = qty;
                 acwn[position].EndEdit();
-                adic();
+                CalculateTotal();
             }
             ShowDetailPanel();
         }
@@ -713,7 +713,7 @@ namespace LorveNia
             // would read the old value.
             adeg.PostEditor();
             adeg.UpdateTotalSummary();
-            adlb(sender, e);
+            DetailEditing(sender, e);
         }
         #endregion Summary
 
@@ -754,11 +754,11 @@ namespace LorveNia
             aczk.BringToFront();
             if (acww | acwu)
             {
-                adgy(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+                RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
             }
             else
             {
-                adgy(acwk);
+                RefreshToolbar(acwk);
             }
             adcb.Focus();
         }
@@ -872,7 +872,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    adju(ex.Message);
+                    abortTransaction(ex.Message);
                 }
             }
 
@@ -923,7 +923,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    adju(ex.Message);
+                    abortTransaction(ex.Message);
                 }
             }
         }

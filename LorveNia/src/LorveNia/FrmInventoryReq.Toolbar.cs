@@ -97,27 +97,27 @@ namespace LorveNia
             switch (FrmMain.pToolBar)
             {
                 case LorveNiaEnum.TableMovementText.MoveFirst:
-                    this.adgx();
+                    this.NewRecord();
                     this.BindingContext[this.aczr].Position = 0;
                     return;
 
                 case LorveNiaEnum.TableMovementText.MovePrevious:
-                    this.adgx();
+                    this.NewRecord();
                     this.BindingContext[this.aczr].Position--;
                     return;
 
                 case LorveNiaEnum.TableMovementText.MoveNext:
-                    this.adgx();
+                    this.NewRecord();
                     this.BindingContext[this.aczr].Position++;
                     return;
 
                 case LorveNiaEnum.TableMovementText.MoveLast:
-                    this.adgx();
+                    this.NewRecord();
                     this.BindingContext[this.aczr].Position = this.BindingContext[this.aczr].Count - 1;
                     return;
 
                 case LorveNiaEnum.TableMovementText.RecordAdd:
-                    this.adgx();
+                    this.NewRecord();
                     // The position before and after committing the pending detail edit is
                     // remembered. If the commit throws, no new record is started.
                     this.acxr = this.BindingContext[this.aczr].Position;
@@ -132,12 +132,12 @@ namespace LorveNia
                     }
                     this.acxs = this.BindingContext[this.aczr].Position;
                     this.AddRecord();
-                    this.adhg();
+                    this.ShowRecordCount();
                     return;
 
                 case LorveNiaEnum.TableMovementText.RecordRestore:
                     this.acxb = false;
-                    this.adgs();
+                    this.UndoChanges();
                     return;
 
                 case LorveNiaEnum.TableMovementText.RecordSave:
@@ -176,29 +176,29 @@ namespace LorveNia
                         switch (this.acxv)
                         {
                             case 0:
-                                this.adgt();
+                                this.DeleteRecord();
                                 break;
 
                             case 2:
-                                this.adgu();
+                                this.DeleteSerialLine();
                                 break;
 
                             case 3:
-                                this.adgw();
+                                this.DeleteExtraLine();
                                 break;
 
                             case 4:
-                                this.adgv();
+                                this.DeleteLinkedLine();
                                 break;
                         }
                     }
-                    this.adhg();
+                    this.ShowRecordCount();
                     return;
 
                 case LorveNiaEnum.TableMovementText.ReportEdit:
                     if ((this.aczi.SelectedIndex == 0) && (this.adao.SelectedIndex != -1))
                     {
-                        this.adko();
+                        this.displayReport();
                     }
                     break;
 
@@ -265,7 +265,7 @@ namespace LorveNia
                             // Otherwise the grid itself is printed.
                             if (this.adaq.Count > 0)
                             {
-                                this.adif();
+                                this.PrintSelectedReport();
                             }
                         }
                         else
@@ -275,7 +275,7 @@ namespace LorveNia
                     }
                     else if (this.aczr.Count > 0)
                     {
-                        this.adif();
+                        this.PrintSelectedReport();
                     }
                     return;
 
@@ -287,7 +287,7 @@ namespace LorveNia
                         {
                             if (this.adaq.Count > 0)
                             {
-                                this.adif();
+                                this.PrintSelectedReport();
                             }
                         }
                         else
@@ -297,7 +297,7 @@ namespace LorveNia
                     }
                     else if (this.aczr.Count > 0)
                     {
-                        this.adif();
+                        this.PrintSelectedReport();
                     }
                     return;
 
@@ -331,7 +331,7 @@ namespace LorveNia
                         }
                         else
                         {
-                            this.adgs();
+                            this.UndoChanges();
                         }
                         return;
 
@@ -343,14 +343,14 @@ namespace LorveNia
                 this.acwu = true;
                 // The current position is saved so a restore can return to this record.
                 this.acxs = this.BindingContext[this.aczr].Position;
-                this.adgy(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+                this.RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
             }
         }
 
         private void EditReport()
         {
             this.acwv = true;
-            this.adgy(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
+            this.RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
         }
 
         /// <summary>
@@ -361,7 +361,7 @@ namespace LorveNia
         /// </summary>
         private void AddRecord()
         {
-            this.adkx(true);
+            this.SetGridEnabled(true);
             this.acxa = true;
             this.acww = true;
             this.aczl.Select();
@@ -405,7 +405,7 @@ namespace LorveNia
             this.aczu.InventorySerial.Clear();
             this.aczu.InventorySerialQDetail.Clear();
             this.aczu.InventoryCS.Clear();
-            this.adgy(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+            this.RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
         }
 
         /// <summary>
@@ -421,7 +421,7 @@ namespace LorveNia
             this.BindingContext[this.aczr].EndCurrentEdit();
             // Only a new record needs the extra check here. Returning early leaves the record in
             // edit mode with nothing written.
-            if (this.acww && !this.adhn())
+            if (this.acww && !this.cmbNo_ValidateData2())
             {
                 return;
             }
@@ -443,7 +443,7 @@ namespace LorveNia
             {
                 if (FrmMain.pbIsUpdateAC)
                 {
-                    this.adjp();
+                    this.assignTranslateAddInventoryRow();
                 }
                 if (this.adaf.SelectedIndex == -1)
                 {
@@ -463,13 +463,13 @@ namespace LorveNia
                 this.BindingContext[this.aczr].EndCurrentEdit();
                 // These are pre-transaction checks, evaluated left to right and short-circuited.
                 // The last one runs only when the post-to-stock box is checked.
-                if (this.adjo() && (this.adis() && (this.adlz() && (this.adjz() && (this.adlr() && (!this.adab.Checked || this.adls()))))))
+                if (this.verifyInventoryBalance() && (this.ChkData() && (this.ValidateSerialQuantities() && (this.verifyInventoryHeader() && (this.ValidateLotNumbers() && (!this.adab.Checked || this.ValidateStockAvailable()))))))
                 {
                     // Detaching the detail grid from its source while the rows are rewritten keeps
                     // grid events from firing against half-updated data. It is reattached after
                     // the connection closes.
                     this.adca.DataSource = null;
-                    this.adic();
+                    this.CalculateTotal();
                     int position = this.BindingContext[this.aczr].Position;
                     this.aczr[position][bv.axad(113893)] = this.acya;
                     // New records from a department user who is not a supervisor are forced to
@@ -504,24 +504,24 @@ namespace LorveNia
                     {
                         if (this.acxt == 1)
                         {
-                            this.adji();
+                            this.SaveSerialStatus();
                             if (this.acxc)
                             {
-                                this.adjm(this.aczl.Text, this.aczl.Text, this.aczv.Value.Date, bv.axad(4579));
+                                this.writeInventoryDetail(this.aczl.Text, this.aczl.Text, this.aczv.Value.Date, bv.axad(4579));
                             }
                         }
                         else
                         {
-                            this.adjj();
+                            this.writeInventoryHeader();
                             if (this.acxc)
                             {
-                                this.adjm(this.aczl.Text, this.aczl.Text, this.aczv.Value.Date, bv.axad(318905));
+                                this.writeInventoryDetail(this.aczl.Text, this.aczl.Text, this.aczv.Value.Date, bv.axad(318905));
                             }
                         }
                     }
                     if (this.acxc)
                     {
-                        this.adka();
+                        this.saveGoodsItem();
                     }
                     // Stock posting runs only when the post box is checked. Ledger entries are
                     // added only when perpetual inventory and ledger update are both enabled.
@@ -531,54 +531,54 @@ namespace LorveNia
                         {
                             if (this.acxc)
                             {
-                                this.adgo();
+                                this.PostStockMovements();
                             }
                             if (this.acxc)
                             {
-                                this.adgr();
+                                this.UpdateStockLedger();
                             }
                             if (this.acxc)
                             {
-                                this.adjk();
+                                this.updateStockBalance();
                             }
                             if (this.acxc)
                             {
-                                this.adkc();
+                                this.InOEDeleteOldReplaceNew();
                             }
                             if ((this.acxc && FrmMain.pbPerpetual) && FrmMain.pbIsUpdateAC)
                             {
                                 this.acux.Transaction = FrmMain.pTransaction;
-                                this.adik();
+                                this.tInsert();
                             }
                         }
                         else
                         {
                             if (this.acxc)
                             {
-                                this.adgp();
+                                this.PostReceiptCosts();
                             }
                             if (this.acxc)
                             {
-                                this.adjl();
+                                this.updateStockQuantity();
                             }
                             if (this.acxc)
                             {
-                                this.adgq();
+                                this.InsertStockLedger();
                             }
                             if (this.acxc)
                             {
-                                this.adkb();
+                                this.InOESubtractStock();
                             }
                             if ((this.acxc && FrmMain.pbPerpetual) && FrmMain.pbIsUpdateAC)
                             {
                                 this.acux.Transaction = FrmMain.pTransaction;
-                                this.adil();
+                                this.tInsert2();
                             }
                         }
                     }
                     if (this.acxc)
                     {
-                        this.adgn();
+                        this.SaveRequestDetails();
                     }
                     if (this.acxc)
                     {
@@ -594,7 +594,7 @@ namespace LorveNia
                         catch (Exception exception1)
                         {
                             Exception exception = exception1;
-                            this.adju(exception.Message);
+                            this.abortTransaction(exception.Message);
                             // A commit failure discards the local row edits, so the form doesn't
                             // show values the database never accepted.
                             this.aczr[this.BindingContext[this.aczr].Position].Row.RejectChanges();
@@ -635,12 +635,12 @@ namespace LorveNia
                             catch (Exception)
                             {
                             }
-                            this.adkx(false);
+                            this.SetGridEnabled(false);
                             this.adab.Checked = false;
                         }
                         else
                         {
-                            this.adhh(this.aczl.Text);
+                            this.GetDataRowH(this.aczl.Text);
                         }
                         this.acww = false;
                         this.acwu = false;
@@ -653,7 +653,7 @@ namespace LorveNia
                         // refreshed record.
                         SendKeys.Flush();
                         this.aczl.Select();
-                        this.adgy(this.acwk);
+                        this.RefreshToolbar(this.acwk);
                     }
                 }
             }
@@ -696,7 +696,7 @@ namespace LorveNia
             FrmMain.ConnectionStd.Close();
             this.adaq.Table.AcceptChanges();
             this.acwv = false;
-            this.adgy(LorveNiaEnum.RefreshToolbarText.PrintOnlyAndExcelAttach);
+            this.RefreshToolbar(LorveNiaEnum.RefreshToolbarText.PrintOnlyAndExcelAttach);
         }
 
         private void InsertRequisitionMaster()
@@ -771,7 +771,7 @@ namespace LorveNia
             catch (Exception exception1)
             {
                 Exception exception = exception1;
-                this.adju(exception.Message);
+                this.abortTransaction(exception.Message);
             }
         }
 
@@ -858,7 +858,7 @@ namespace LorveNia
                 catch (Exception exception2)
                 {
                     Exception exception = exception2;
-                    this.adju(exception.Message);
+                    this.abortTransaction(exception.Message);
                 }
             }
             else
@@ -877,7 +877,7 @@ namespace LorveNia
                 }
                 // Reloads the current record, so the user sees the other session's version instead
                 // of the stale edit.
-                this.adgs();
+                this.UndoChanges();
             }
         }
     }

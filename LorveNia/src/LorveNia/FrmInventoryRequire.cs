@@ -336,14 +336,14 @@ namespace LorveNia
 		{
 			if (!acww && !acwu)
 			{
-				adgg();
+				EditRecord();
 			}
 		}
 
 		private void miCreateLot_Click(object sender, EventArgs e)
 		{
-			adhi();
-			adhg();
+			GetDataDetail();
+			ShowRecordCount();
 		}
 
 		/// <summary>
@@ -396,7 +396,7 @@ namespace LorveNia
 		private void writeGoodsItem()
 		{
 			acxv=3;
-			adgy(LorveNiaEnum.RefreshToolbarText.EditItem);
+			RefreshToolbar(LorveNiaEnum.RefreshToolbarText.EditItem);
 			adax.BringToFront();
 			int position=this.BindingContext[acwn].Position;
 			acyd=acwn[position][bv.axad(4542)].ToString().Trim();
@@ -454,9 +454,9 @@ namespace LorveNia
 					// result is 0.
 					acwn[position][bv.axad(18336)]=System.Math.Round(dblQtyTotal*Factor,FrmMain.piDecimal,FrmMain.pMRound);
 					acwn[position].EndEdit();
-					adic();
+					CalculateTotal();
 				}
-				adjf();
+				ShowDetailPanel();
 			}
 		}
 
