@@ -458,7 +458,7 @@ namespace LorveNia
 			aipu.Size = new System.Drawing.Size(695, 387);
 			aipu.TabIndex = 0;
 			aipu.Text = AccRemoting.BaseConstant.axad(16692);
-			aipu.Paint += new System.Windows.Forms.PaintEventHandler(aixy);
+			aipu.Paint += new System.Windows.Forms.PaintEventHandler(tabPage_Paint);
 			// 
 			// aipw
 			// 
@@ -481,9 +481,9 @@ namespace LorveNia
 			aitn.Name = AccRemoting.BaseConstant.axad(60222);
 			aitn.Size = new System.Drawing.Size(189, 26);
 			aitn.TabIndex = 51;
-			aitn.Enter += new System.EventHandler(aizw);
+			aitn.Enter += new System.EventHandler(InventoryTR_Paint);
 			aitn.KeyDown += new System.Windows.Forms.KeyEventHandler(aiwk);
-			aitn.Leave += new System.EventHandler(aizx);
+			aitn.Leave += new System.EventHandler(searchControl1_TextChanged);
 			// 
 			// aito
 			// 
@@ -527,7 +527,7 @@ namespace LorveNia
 			aiul.KeyDown += new System.Windows.Forms.KeyEventHandler(aiwm);
 			aiul.KeyPress += new System.Windows.Forms.KeyPressEventHandler(aiwl);
 			aiul.MouseDown += new System.Windows.Forms.MouseEventHandler(aiwo);
-			aiul.Validated += new System.EventHandler(ajaa);
+			aiul.Validated += new System.EventHandler(cCqItemFind1_SelectedIndexChanged);
 			// 
 			// aiqd
 			// 
@@ -595,14 +595,14 @@ namespace LorveNia
 			aiui.Name = AccRemoting.BaseConstant.axad(33232);
 			aiui.Size = new System.Drawing.Size(226, 24);
 			aiui.Text = AccRemoting.BaseConstant.axad(33220);
-			aiui.Click += new System.EventHandler(aiyj);
+			aiui.Click += new System.EventHandler(newNumberToolStripMenuItem_Click);
 			// 
 			// aiuj
 			// 
 			aiuj.Name = AccRemoting.BaseConstant.axad(33269);
 			aiuj.Size = new System.Drawing.Size(226, 24);
 			aiuj.Text = AccRemoting.BaseConstant.axad(33177);
-			aiuj.Click += new System.EventHandler(aiyl);
+			aiuj.Click += new System.EventHandler(missingNumberToolStripMenuItem_Click);
 			// 
 			// aiqm
 			// 
@@ -693,7 +693,7 @@ namespace LorveNia
 			aisl.OptionsView.RowAutoHeight = true;
 			aisl.OptionsView.ShowFooter = true;
 			aisl.OptionsView.ShowGroupPanel = false;
-			aisl.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(aize);
+			aisl.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(advancedView_CustomDrawCell);
 			aisl.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(aivy);
 			// 
 			// aism
@@ -722,15 +722,15 @@ namespace LorveNia
 			aium.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
 			aium.ValueMember = AccRemoting.BaseConstant.axad(4542);
 			aium.View = aiun;
-			aium.ProcessNewValue += new DevExpress.XtraEditors.Controls.ProcessNewValueEventHandler(aizq);
-			aium.QueryPopUp += new System.ComponentModel.CancelEventHandler(aizr);
-			aium.CloseUp += new DevExpress.XtraEditors.Controls.CloseUpEventHandler(aizn);
-			aium.Popup += new System.EventHandler(aizp);
-			aium.EditValueChanged += new System.EventHandler(aizk);
-			aium.DoubleClick += new System.EventHandler(aizs);
-			aium.Enter += new System.EventHandler(aizl);
-			aium.KeyPress += new System.Windows.Forms.KeyPressEventHandler(aizo);
-			aium.Validating += new System.ComponentModel.CancelEventHandler(aizm);
+			aium.ProcessNewValue += new DevExpress.XtraEditors.Controls.ProcessNewValueEventHandler(cCustomGridLookUpEdit1_ProcessNewValue);
+			aium.QueryPopUp += new System.ComponentModel.CancelEventHandler(InventoryTR_Validating);
+			aium.CloseUp += new DevExpress.XtraEditors.Controls.CloseUpEventHandler(cCustomGridLookUpEdit1_CloseUp);
+			aium.Popup += new System.EventHandler(cGridLookUpEdit1_BeforePopup);
+			aium.EditValueChanged += new System.EventHandler(cCustomGridLookUpEdit1_Validated);
+			aium.DoubleClick += new System.EventHandler(gcDetails_Validated);
+			aium.Enter += new System.EventHandler(cCustomGridLookUpEdit1_EditValueChanged);
+			aium.KeyPress += new System.Windows.Forms.KeyPressEventHandler(cCustomGridLookUpEdit1_KeyPress);
+			aium.Validating += new System.ComponentModel.CancelEventHandler(cCustomGridLookUpEdit1_Validating);
 			// 
 			// aisy
 			// 
@@ -790,7 +790,7 @@ namespace LorveNia
 			// 
 			aiso.AutoHeight = false;
 			aiso.Name = AccRemoting.BaseConstant.axad(17294);
-			aiso.EditValueChanged += new System.EventHandler(aizg);
+			aiso.EditValueChanged += new System.EventHandler(cCustomGridLookUpEdit1_Enter);
 			// 
 			// aisp
 			// 
@@ -812,9 +812,9 @@ namespace LorveNia
 			// 
 			aisq.AutoHeight = false;
 			aisq.Name = AccRemoting.BaseConstant.axad(17393);
-			aisq.EditValueChanged += new System.EventHandler(aizf);
-			aisq.DoubleClick += new System.EventHandler(aizv);
-			aisq.Leave += new System.EventHandler(aizt);
+			aisq.EditValueChanged += new System.EventHandler(cGridLookUpEdit1_Enter);
+			aisq.DoubleClick += new System.EventHandler(advancedView_ValidateRow);
+			aisq.Leave += new System.EventHandler(advancedView_ShowingEditor);
 			// 
 			// aisr
 			// 
@@ -836,8 +836,8 @@ namespace LorveNia
 			// 
 			aiss.AutoHeight = false;
 			aiss.Name = AccRemoting.BaseConstant.axad(17308);
-			aiss.EditValueChanged += new System.EventHandler(aizf);
-			aiss.Leave += new System.EventHandler(aizu);
+			aiss.EditValueChanged += new System.EventHandler(cGridLookUpEdit1_Enter);
+			aiss.Leave += new System.EventHandler(advancedView_ShowEditor);
 			// 
 			// aist
 			// 
@@ -859,7 +859,7 @@ namespace LorveNia
 			// 
 			aisu.AutoHeight = false;
 			aisu.Name = AccRemoting.BaseConstant.axad(17378);
-			aisu.EditValueChanged += new System.EventHandler(aizf);
+			aisu.EditValueChanged += new System.EventHandler(cGridLookUpEdit1_Enter);
 			// 
 			// aisv
 			// 
@@ -893,10 +893,10 @@ namespace LorveNia
 			aisx.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.HotFlat;
 			aisx.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
 			aisx.Name = AccRemoting.BaseConstant.axad(17004);
-			aisx.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(aiyw);
-			aisx.EditValueChanged += new System.EventHandler(aizf);
-			aisx.KeyDown += new System.Windows.Forms.KeyEventHandler(aiyx);
-			aisx.KeyPress += new System.Windows.Forms.KeyPressEventHandler(aiyy);
+			aisx.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(repItemButtonUM_ButtonClick);
+			aisx.EditValueChanged += new System.EventHandler(cGridLookUpEdit1_Enter);
+			aisx.KeyDown += new System.Windows.Forms.KeyEventHandler(repItemButtonUM_KeyDown);
+			aisx.KeyPress += new System.Windows.Forms.KeyPressEventHandler(repItemButtonUM_KeyPress);
 			// 
 			// aiqp
 			// 
@@ -946,7 +946,7 @@ namespace LorveNia
 			aitq.TabStop = false;
 			aitq.Text = AccRemoting.BaseConstant.axad(36158);
 			aitq.UseVisualStyleBackColor = false;
-			aitq.Click += new System.EventHandler(aixc);
+			aitq.Click += new System.EventHandler(SerialSelectionReset);
 			// 
 			// aitr
 			// 
@@ -987,8 +987,8 @@ namespace LorveNia
 			aitt.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
 			aitt.OptionsView.ShowFooter = true;
 			aitt.OptionsView.ShowGroupPanel = false;
-			aitt.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(aixn);
-			aitt.CustomSummaryCalculate += new DevExpress.Data.CustomSummaryEventHandler(aixl);
+			aitt.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(gvQuickDetailSummary_RowStyle);
+			aitt.CustomSummaryCalculate += new DevExpress.Data.CustomSummaryEventHandler(OnCustomSummaryCalculate);
 			// 
 			// aitu
 			// 
@@ -1014,10 +1014,10 @@ namespace LorveNia
 			aitv.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.Never;
 			aitv.ShowHeader = false;
 			aitv.ValueMember = AccRemoting.BaseConstant.axad(33428);
-			aitv.Closed += new DevExpress.XtraEditors.Controls.ClosedEventHandler(aixh);
-			aitv.EditValueChanged += new System.EventHandler(aizh);
-			aitv.Enter += new System.EventHandler(aixi);
-			aitv.Leave += new System.EventHandler(aixg);
+			aitv.Closed += new DevExpress.XtraEditors.Controls.ClosedEventHandler(gvQuickDetail_ValidatedRow);
+			aitv.EditValueChanged += new System.EventHandler(cGridLookUpEdit1_EditValueChanged);
+			aitv.Enter += new System.EventHandler(gvQuickDetail_CellValueChanged);
+			aitv.Leave += new System.EventHandler(gvQuickDetail_MouseDown);
 			// 
 			// aitb
 			// 
@@ -1077,7 +1077,7 @@ namespace LorveNia
 			aiua.AutoHeight = false;
 			aiua.Name = AccRemoting.BaseConstant.axad(36210);
 			aiua.NullStyle = DevExpress.XtraEditors.Controls.StyleIndeterminate.Unchecked;
-			aiua.EditValueChanged += new System.EventHandler(aixm);
+			aiua.EditValueChanged += new System.EventHandler(SaveRowGridForGridView);
 			// 
 			// aiub
 			// 
@@ -1112,7 +1112,7 @@ namespace LorveNia
 			aiud.TabStop = false;
 			aiud.Text = AccRemoting.BaseConstant.axad(36130);
 			aiud.UseVisualStyleBackColor = false;
-			aiud.Click += new System.EventHandler(aixj);
+			aiud.Click += new System.EventHandler(gvQuickDetail_LostFocus);
 			// 
 			// aiqx
 			// 
@@ -1167,7 +1167,7 @@ namespace LorveNia
 			aitf.Name = AccRemoting.BaseConstant.axad(36248);
 			aitf.NullText = AccRemoting.BaseConstant.axad(999999);
 			aitf.ValueMember = AccRemoting.BaseConstant.axad(4916);
-			aitf.EditValueChanged += new System.EventHandler(aizg);
+			aitf.EditValueChanged += new System.EventHandler(cCustomGridLookUpEdit1_Enter);
 			// 
 			// aitg
 			// 
@@ -1187,7 +1187,7 @@ namespace LorveNia
 			aith.Name = AccRemoting.BaseConstant.axad(36273);
 			aith.NullText = AccRemoting.BaseConstant.axad(999999);
 			aith.ValueMember = AccRemoting.BaseConstant.axad(4916);
-			aith.EditValueChanged += new System.EventHandler(aizg);
+			aith.EditValueChanged += new System.EventHandler(cCustomGridLookUpEdit1_Enter);
 			// 
 			// aiti
 			// 
@@ -1207,7 +1207,7 @@ namespace LorveNia
 			aitj.Name = AccRemoting.BaseConstant.axad(35921);
 			aitj.NullText = AccRemoting.BaseConstant.axad(999999);
 			aitj.ValueMember = AccRemoting.BaseConstant.axad(4916);
-			aitj.EditValueChanged += new System.EventHandler(aizg);
+			aitj.EditValueChanged += new System.EventHandler(cCustomGridLookUpEdit1_Enter);
 			// 
 			// aitk
 			// 
@@ -1224,7 +1224,7 @@ namespace LorveNia
 			// 
 			aitl.AutoHeight = false;
 			aitl.Name = AccRemoting.BaseConstant.axad(35953);
-			aitl.EditValueChanged += new System.EventHandler(aizg);
+			aitl.EditValueChanged += new System.EventHandler(cCustomGridLookUpEdit1_Enter);
 			// 
 			// aiqy
 			// 
@@ -1237,7 +1237,7 @@ namespace LorveNia
 			aiqy.TabStop = false;
 			aiqy.Text = AccRemoting.BaseConstant.axad(35937);
 			aiqy.UseVisualStyleBackColor = false;
-			aiqy.Click += new System.EventHandler(aiyc);
+			aiqy.Click += new System.EventHandler(DetailConfirm_Click);
 			// 
 			// aipv
 			// 
@@ -1248,7 +1248,7 @@ namespace LorveNia
 			aipv.Size = new System.Drawing.Size(695, 389);
 			aipv.TabIndex = 1;
 			aipv.Text = AccRemoting.BaseConstant.axad(19491);
-			aipv.Paint += new System.Windows.Forms.PaintEventHandler(aixy);
+			aipv.Paint += new System.Windows.Forms.PaintEventHandler(tabPage_Paint);
 			// 
 			// airb
 			// 
@@ -1289,7 +1289,7 @@ namespace LorveNia
 			aiqr.Size = new System.Drawing.Size(170, 26);
 			aiqr.TabIndex = 2;
 			aiqr.TabStop = false;
-			aiqr.ValueChanged += new System.EventHandler(aixv);
+			aiqr.ValueChanged += new System.EventHandler(dtpDate_ValueChanged);
 			// 
 			// aiqq
 			// 
@@ -1298,7 +1298,7 @@ namespace LorveNia
 			aiqq.Size = new System.Drawing.Size(173, 26);
 			aiqq.TabIndex = 1;
 			aiqq.TabStop = false;
-			aiqq.ValueChanged += new System.EventHandler(aixv);
+			aiqq.ValueChanged += new System.EventHandler(dtpDate_ValueChanged);
 			// 
 			// aiqu
 			// 
@@ -1314,7 +1314,7 @@ namespace LorveNia
 			aiqu.TabStop = false;
 			aiqu.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			aiqu.UseVisualStyleBackColor = false;
-			aiqu.Click += new System.EventHandler(aixw);
+			aiqu.Click += new System.EventHandler(PrintReport_Click);
 			// 
 			// aiqs
 			// 
@@ -1584,14 +1584,14 @@ namespace LorveNia
 			aips.SetShowHelp(this, true);
 			this.Tag = AccRemoting.BaseConstant.axad(521095);
 			this.Text = AccRemoting.BaseConstant.axad(997677);
-			Activated += new System.EventHandler(aive);
+			Activated += new System.EventHandler(ActionMenu_Click);
 			Closing += new System.ComponentModel.CancelEventHandler(aivw);
-			Load += new System.EventHandler(aivd);
-			Shown += new System.EventHandler(aiyp);
-			ResizeEnd += new System.EventHandler(aiyo);
-			BackColorChanged += new System.EventHandler(aivg);
-			Enter += new System.EventHandler(aive);
-			Move += new System.EventHandler(aiyq);
+			Load += new System.EventHandler(FrmInventoryTR_Load);
+			Shown += new System.EventHandler(tabControl2_MouseEnter);
+			ResizeEnd += new System.EventHandler(tabControl2_Enter);
+			BackColorChanged += new System.EventHandler(settingToolbar);
+			Enter += new System.EventHandler(ActionMenu_Click);
+			Move += new System.EventHandler(FrmInventoryTR_Shown);
 			((System.ComponentModel.ISupportInitialize)(aird)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(airp)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(airc)).EndInit();

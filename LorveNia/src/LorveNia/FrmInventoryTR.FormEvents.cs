@@ -15,7 +15,7 @@ namespace LorveNia
 
 	public partial class FrmInventoryTR : MDIForm
 	{
-		private void aivr()
+		private void settingDiscard()
 		{
 			this.aiod = false;
 			aitt.Focus();
@@ -41,7 +41,7 @@ namespace LorveNia
 			aiod = true;
 		}
 
-		private void aivs()
+		private void settingDelete()
 		{
 			this.aiod = false;
 			aitd.Focus();
@@ -53,11 +53,11 @@ namespace LorveNia
 				aitd.SelectRow(0);
 			}
 
-			// Unlike aivr, this enters edit mode through aivh and also sets ainy so aivt will
+			// Unlike settingDiscard, this enters edit mode through settingEdit and also sets ainy so settingMovedSubForm will
 			// prompt on leaving.
 			if ((!aint && !ains))
 			{
-				aivh();
+				settingEdit();
 			}
 
 			aiod = true;
@@ -69,7 +69,7 @@ namespace LorveNia
 		/// answer other than No saves. ainy is always cleared afterwards and aioa set, re-enabling
 		/// code-change loading.
 		/// </summary>
-		private void aivt()
+		private void settingMovedSubForm()
 		{
 			if (aiod)
 			{
@@ -80,17 +80,17 @@ namespace LorveNia
 						aipc = ainq.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_save_changes);
 						if (aipc != DialogResult.No)
 						{
-							aivj();
+							settingSave();
 						}
 						else
 						{
 							ainy = false;
-							aivp();
+							settingRestore();
 						}
 					}
 					else
 					{
-						aivp();
+						settingRestore();
 					}
 				}
 			}
@@ -115,7 +115,7 @@ namespace LorveNia
 
 		/// <summary>
 		/// Closing order matters: form state and grid layouts are saved first, pending edits are
-		/// offered for saving by aivt, and only then are main-menu flags set and the form disposed.
+		/// offered for saving by settingMovedSubForm, and only then are main-menu flags set and the form disposed.
 		/// </summary>
 		private void aivw(object sender, System.ComponentModel.CancelEventArgs e)
 		{
@@ -124,9 +124,9 @@ namespace LorveNia
 			ainq.SaveGridSize(this.Text + bv.axad(71282), aiol, aiok);
 
 			bool flag = true;
-			aivx(flag);
+			SetChanged(flag);
 
-			aivt();
+			settingMovedSubForm();
 			FrmMain.pbMenu = true;
 			FrmMain.pMenuRefresh = LorveNiaEnum.MenuRefresh.FunctionProductsTR;
 
@@ -143,7 +143,7 @@ namespace LorveNia
 		/// six from the registry. The key prefix and view names must match between save and restore
 		/// or the layout is not found.
 		/// </summary>
-		private void aivx(bool save)
+		private void SetChanged(bool save)
 		{
 			if (save)
 			{
@@ -265,10 +265,10 @@ namespace LorveNia
 				break;
 			}
 
-			aiwc();
+			settingStatusToken3rd();
 		}
 
-		private void aiwc()
+		private void settingStatusToken3rd()
 		{
 			switch (aipt.SelectedIndex)
 			{
@@ -350,8 +350,8 @@ namespace LorveNia
 					// user edits.
 					ainm.Table.AcceptChanges();
 					ainm.Sort = bv.axad(36886);
-					aixp(code);
-					aiya(code);
+					LoadStockLocation(code);
+					LoadInventoryCS(code);
 				}
 			}
 
@@ -396,7 +396,7 @@ namespace LorveNia
 			{
 				if (this.ainy)
 				{
-					aivt();
+					settingMovedSubForm();
 				}
 			}
 		}
@@ -443,7 +443,7 @@ namespace LorveNia
 		/// Same check as aiwh but reports the result; a duplicate returns false and leaves the
 		/// row's code unchanged.
 		/// </summary>
-		private bool aiwi()
+		private bool checkDiscrepancy()
 		{
 			string text = this.aipy.Text.Trim();
 			if (ainq.CheckExisting(9, text))
@@ -493,7 +493,7 @@ namespace LorveNia
 			// Delete enters edit mode only when the form is in neither mode.
 			if ((flag2 && e.KeyCode == Keys.Delete))
 			{
-				aivh();
+				settingEdit();
 				this.aiod = true;
 			}
 			else if ((e.KeyCode == Keys.Down | e.KeyCode == Keys.Return))
@@ -513,7 +513,7 @@ namespace LorveNia
 				// Enter (13) and Escape (27) do not start editing; any other key does.
 				if (((e.KeyChar != 13) && (e.KeyChar != 27)))
 				{
-					aivh();
+					settingEdit();
 				}
 				else
 				{
@@ -541,7 +541,7 @@ namespace LorveNia
 			// clear, so programmatic changes during loading do not trigger it.
 			if ((((!aint && !ains) && this.aiob) && !this.aiof))
 			{
-				aivh();
+				settingEdit();
 				this.aiod = true;
 			}
 		}
@@ -560,7 +560,7 @@ namespace LorveNia
 				{
 					if ((!aint && !ains))
 					{
-						aivh();
+						settingEdit();
 						this.aiod = true;
 					}
 				}
@@ -587,7 +587,7 @@ namespace LorveNia
 		{
 			if (((!aint && !ains) && this.aioc))
 			{
-				aivh();
+				settingEdit();
 			}
 
 			if (this.aioc)
@@ -628,7 +628,7 @@ namespace LorveNia
 			}
 		}
 
-		private void aiwu(string productCode)
+		private void AddNewListItem(string productCode)
 		{
 			// Writes into the row at index aioq; the caller must set aioq to the edited line
 			// first.
@@ -726,7 +726,7 @@ namespace LorveNia
 			aiwt();
 		}
 
-		private void aiwv()
+		private void RefreshDisplay()
 		{
 			if (aiqi.Items.Count > 0)
 			{
@@ -764,11 +764,11 @@ namespace LorveNia
 				{
 					if (this.aipt.SelectedIndex == 0)
 					{
-						aiwy();
+						PrepareTransferVoucher();
 					}
 					else
 					{
-						aixa();
+						PrepareListedTransferVoucher();
 					}
 
 					this.ailx.DataSource = this.aiqz;
@@ -778,11 +778,11 @@ namespace LorveNia
 				{
 					if (this.aipt.SelectedIndex == 0)
 					{
-						aiwx();
+						PrepareTransferReport();
 					}
 					else
 					{
-						aiwz();
+						PrepareListedTransferReport();
 					}
 
 					this.ailx.DataSource = this.aiqh;

@@ -276,8 +276,8 @@ namespace LorveNia
 
         private void cCustomGridLookUpEdit1_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            // aioj is set when the lookup is entered (aizl) and cleared once the change has filled
-            // the line (aizk), so leaving it fills the line only when no change has done so.
+            // aioj is set when the lookup is entered (cCustomGridLookUpEdit1_EditValueChanged) and cleared once the change has filled
+            // the line (cCustomGridLookUpEdit1_Validated), so leaving it fills the line only when no change has done so.
             if (!aioj) return;
 
             CustomGridLookUpEdit gridlookupeditK = sender as CustomGridLookUpEdit;

@@ -11,8 +11,8 @@ namespace LorveNia
 {
     // The pieces of FrmInventoryTR name its members under several forms: aivc (FrmInventoryTR.Designer.cs)
     // and .FormEvents by short names, FrmInventoryTR.cs, .Toolbar and .QuickDetail by words. The short names follow the members'
-    // order over the pieces (the methods of .Toolbar are aivg to aivq, of .FormEvents aivr to aiww, of .Reports aiwx to aixf,
-    // of .QuickDetail aixg to aiyc, of .SaveDetail aiyd on, of .ItemLookup to ajaa), as the designer's event wiring confirms. These
+    // order over the pieces (the methods of .Toolbar are settingToolbar to aivq, of .FormEvents settingDiscard to aiww, of .Reports PrepareTransferReport to aixf,
+    // of .QuickDetail gvQuickDetail_MouseDown to DetailConfirm_Click, of .SaveDetail aiyd on, of .ItemLookup to cCqItemFind1_SelectedIndexChanged), as the designer's event wiring confirms. These
     // join the forms to one member each.
     public partial class FrmInventoryTR
     {
@@ -384,7 +384,7 @@ namespace LorveNia
         private ArrayList pReportVersion { get => aipe; set => aipe = value; }
         private ArrayList oMiscTableUNList { get => aipo; set => aipo = value; }
         private ArrayList oMiscTableStockLocationList { get => aipq; set => aipq = value; }
-        // The layouts of the first three grid views as the designer left them (aivx).
+        // The layouts of the first three grid views as the designer left them (SetChanged).
         private System.IO.MemoryStream aiut = new System.IO.MemoryStream(), aiuu = new System.IO.MemoryStream(), aiuv = new System.IO.MemoryStream();
 
         // Fields only the word-named pieces use.
@@ -400,88 +400,25 @@ namespace LorveNia
         private Color pColor, formBackColor, buttonBackColor;
         private ArrayList adrpTable = new ArrayList();
 
-        // Handlers aivc wires, joined to the pieces' methods in order.
-        private void aivd(object sender, EventArgs e) => FrmInventoryTR_Load(sender, e);
-        private void aivg(object sender, EventArgs e) => settingToolbar(sender, e);
-        private void aixc(object sender, EventArgs e) => SerialSelectionReset(sender, e);
-        private void aixg(object sender, EventArgs e) => gvQuickDetail_MouseDown(sender, e);
-        private void aixh(object sender, DevExpress.XtraEditors.Controls.ClosedEventArgs e) => gvQuickDetail_ValidatedRow(sender, e);
-        private void aixi(object sender, EventArgs e) => gvQuickDetail_CellValueChanged(sender, e);
-        private void aixj(object sender, EventArgs e) => gvQuickDetail_LostFocus(sender, e);
-        private void aixl(object sender, DevExpress.Data.CustomSummaryEventArgs e) => OnCustomSummaryCalculate(sender, e);
-        private void aixm(object sender, EventArgs e) => SaveRowGridForGridView(sender, e);
-        private void aixn(object sender, DevExpress.XtraGrid.Views.Grid.RowCellStyleEventArgs e) => gvQuickDetailSummary_RowStyle(sender, e);
-        private void aixv(object sender, EventArgs e) => dtpDate_ValueChanged(sender, e);
-        private void aixw(object sender, EventArgs e) => PrintReport_Click(sender, e);
-        private void aixy(object sender, PaintEventArgs e) => tabPage_Paint(sender, e);
-        private void aiyc(object sender, EventArgs e) => DetailConfirm_Click(sender, e);
-        private void aiyj(object sender, EventArgs e) => newNumberToolStripMenuItem_Click(sender, e);
-        private void aiyl(object sender, EventArgs e) => missingNumberToolStripMenuItem_Click(sender, e);
-        private void aiyo(object sender, EventArgs e) => tabControl2_Enter(sender, e);
-        private void aiyp(object sender, EventArgs e) => tabControl2_MouseEnter(sender, e);
-        private void aiyq(object sender, EventArgs e) => FrmInventoryTR_Shown(sender, e);
-        private void aiyw(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e) => repItemButtonUM_ButtonClick(sender, e);
-        private void aiyx(object sender, KeyEventArgs e) => repItemButtonUM_KeyDown(sender, e);
-        private void aiyy(object sender, KeyPressEventArgs e) => repItemButtonUM_KeyPress(sender, e);
-        private void aize(object sender, DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs e) => advancedView_CustomDrawCell(sender, e);
-        private void aizf(object sender, EventArgs e) => cGridLookUpEdit1_Enter(sender, e);
-        private void aizg(object sender, EventArgs e) => cCustomGridLookUpEdit1_Enter(sender, e);
-        private void aizh(object sender, EventArgs e) => cGridLookUpEdit1_EditValueChanged(sender, e);
-        // The item lookup (aium): aizi to aizl are .ItemLookup's GetBarcode, AddNewRow, cCustomGridLookUpEdit1_Validated
-        // and cCustomGridLookUpEdit1_EditValueChanged in their order, as aize to aizh and aizm to ajaa are the
-        // methods around them (FindGoBarcode and AddBarcode being aizy and aizz): its change runs the
-        // Validated piece and its Enter sets aioj, which its Validating (aizm) reads.
-        private void aizk(object sender, EventArgs e) => cCustomGridLookUpEdit1_Validated(sender, e);
-        private void aizl(object sender, EventArgs e) => cCustomGridLookUpEdit1_EditValueChanged(sender, e);
-        private void aizm(object sender, CancelEventArgs e) => cCustomGridLookUpEdit1_Validating(sender, e);
-        private void aizn(object sender, DevExpress.XtraEditors.Controls.CloseUpEventArgs e) => cCustomGridLookUpEdit1_CloseUp(sender, e);
-        private void aizo(object sender, KeyPressEventArgs e) => cCustomGridLookUpEdit1_KeyPress(sender, e);
-        private void aizp(object sender, EventArgs e) => cGridLookUpEdit1_BeforePopup(sender, e);
-        private void aizq(object sender, DevExpress.XtraEditors.Controls.ProcessNewValueEventArgs e) => cCustomGridLookUpEdit1_ProcessNewValue(sender, e);
-        private void aizr(object sender, CancelEventArgs e) => InventoryTR_Validating(sender, e);
-        private void aizs(object sender, EventArgs e) => gcDetails_Validated(sender, e);
-        private void aizt(object sender, EventArgs e) => advancedView_ShowingEditor(sender, e);
-        private void aizu(object sender, EventArgs e) => advancedView_ShowEditor(sender, e);
-        private void aizv(object sender, EventArgs e) => advancedView_ValidateRow(sender, e);
-        private void aizw(object sender, EventArgs e) => InventoryTR_Paint(sender, e);
-        private void aizx(object sender, EventArgs e) => searchControl1_TextChanged(sender, e);
-        private void ajaa(object sender, EventArgs e) => cCqItemFind1_SelectedIndexChanged(sender, e);
-
-        // Methods the pieces call by short names.
-        private void aivh() => settingEdit();
-        private void aivj() => settingSave();
-        private void aivp() => settingRestore();
-        private void aiwx() => PrepareTransferReport();
-        private void aiwy() => PrepareTransferVoucher();
-        private void aiwz() => PrepareListedTransferReport();
-        private void aixa() => PrepareListedTransferVoucher();
-        private void aixp(string code) => LoadStockLocation(code);
-        private string aixu(string code) => GetUnitDescription(code);
-        private void aiya(string code) => LoadInventoryCS(code);
-
         // Methods the word-named pieces call by other names.
         private void settingRefreshToolbar(LorveNiaEnum.RefreshToolbarText state) => aivu(state);
         private void RefreshToolbar(LorveNiaEnum.RefreshToolbarText state) => aivu(state);
         private void RefreshToolBar(LorveNiaEnum.RefreshToolbarText state) => aivu(state);
         private void showSaveError(string message) => showErrorSave(message);
         private void RecordException(string message) => showErrorSave(message);
-        private void settingMovedSubForm() => aivt();
         private void settingGridPrint() => aiww();
         private void ShowReport() => aiww();
-        private void settingStatusToken3rd() => aiwc();
-        // The Load's step after the main panel comes to front (FrmInventoryTR.cs:187) is .FormEvents' uncalled aiwv, the last report
-        // chosen again: FrmInventoryReq's Load runs its SetLastReport (adie, FrmInventoryReq.FieldEvents.cs:778, the same body on its
+        // The Load's step after the main panel comes to front (FrmInventoryTR.cs:187) is .FormEvents' uncalled RefreshDisplay, the last report
+        // chosen again: FrmInventoryReq's Load runs its SetLastReport (FrmInventoryReq.FieldEvents.cs:778, the same body on its
         // report combo) in the same place of the same statements (FrmInventoryReq.Load.cs:248-262: the record controls off, on and
         // the first record loaded when there are records, the panel to front, the step, the colours kept).
-        private void RefreshDisplay() => aiwv();
         private void settingRefreshDetail(string code) => aiwd(code);
         private void LoadRecord(string code) => aiwd(code);
         private void CheckTotals() => aiwt();
         private void ScreenDocTotal() => aiwt();
         private void settingUpdateTotals() => aiwt();
         private void updateT_PGrid_FormTable() => aiwt();
-        private void AddList() => aivh();
-        private void AddNewListItem(string code) => aiwu(code);
+        private void AddList() => settingEdit();
         private void SelectPopupUM() => HideFrom();
         private void Form_SizeChanged(object sender, EventArgs e) => FrmInventory_Resize(sender, e);
         private void EnableRecordControls(bool enable) => EnableGrid(enable);
@@ -490,12 +427,11 @@ namespace LorveNia
         // repeated item and unit refused, on aiqw, the lines it then sums): FrmInventoryReq's twin confirm, btnGoodsItemAdd_Click,
         // runs verifyGoodsItem, the same body, in the same statement (FrmInventoryRequire.cs:418-422, 463).
         private bool CheckDetail() => Validate_Data();
-        // The save's check for a new record (.Toolbar:361-365) is .FormEvents' aiwi, the number check nothing called: FrmInventoryReq's
-        // SaveRecord starts with the same statements and runs there its cmbNo_ValidateData2 (adhn; FrmInventoryReq.Toolbar.cs:417-427,
-        // .FieldEvents.cs:451), the same body on its number box, as aiwi's on aipy. (.SaveDetail's Check_Detail, the lines' totals against their
+        // The save's check for a new record (.Toolbar:361-365) is .FormEvents' checkDiscrepancy, the number check nothing called: FrmInventoryReq's
+        // SaveRecord starts with the same statements and runs there its cmbNo_ValidateData2 (FrmInventoryReq.Toolbar.cs:417-427,
+        // .FieldEvents.cs:451), the same body on its number box, as checkDiscrepancy's on aipy. (.SaveDetail's Check_Detail, the lines' totals against their
         // details, is FrmInventoryReq's save check verifyInventoryHeader, FrmInventoryRequire.cs:510; no statement of this save
         // lines up with that one, so nothing calls it.)
-        private bool checkDiscrepancy() => aiwi();
         private bool tableInventory() => Validate_Data();
         private bool checkReferenced_Qty() => Validate_PR();
         private bool checkStock_Qty() => IsSerialCountValid();
@@ -506,22 +442,13 @@ namespace LorveNia
         private void settingDetailSave() => PrintPreview();
         // The toolbar's Delete runs settingDeleteRecord, settingDiscard or settingDelete by the view (.Toolbar:114-124). .Toolbar names its
         // own members by their .Toolbar names (settingRestore, settingDeleteRecord), so the other two are members outside .Toolbar: the two
-        // that follow settingDeleteRecord (aivq, the last of .Toolbar) in the members' order, .FormEvents' aivr and aivs, each deleting the
+        // that follow settingDeleteRecord (aivq, the last of .Toolbar) in the members' order, .FormEvents' settingDiscard and settingDelete, each deleting the
         // current line of a quick-detail view, which nothing called.
-        private void settingDiscard() => aivr();
-        private void settingDelete() => aivs();
         private void ViewAfterFocusedRowChanged(object sender, EventArgs e) => gvQuickDetail_LostFocus(sender, e);
 
-        // The Load's SetChanged(false) after the form state and grid size (FrmInventoryTR.cs:209) is .FormEvents' grid layout step aivx
-        // (false: the designer layouts kept for the group menu's reset, aiwa, then the saved ones applied), which the closing runs
-        // with true (.FormEvents:126-127): FrmInventoryReq's Load runs its layout step adhb(false) (SaveVuItem, FrmInventoryReq.FieldEvents.cs:98) and
-        // FrmInventoryFG's RefreshControl(false) (xnr, FrmInventoryFG.Method.cs:724) in the same place of the same statements
-        // (FrmInventoryReq.Load.cs:271-273, FrmInventoryFG.Load.cs:248-251).
-        private void SetChanged(bool changed) => aivx(changed);
-
         /// <summary>
-        /// ActionMenu_Click's step, the form's activation (aive): the toolbar follows the selected tab and the edit mode
-        /// again (aiwb), as FrmInventoryReq's and FrmInventoryAdj's activation run their tab steps (adhf, aslr) first, and
+        /// ActionMenu_Click's step, the form's activation: the toolbar follows the selected tab and the edit mode
+        /// again (aiwb), as FrmInventoryReq's and FrmInventoryAdj's activation run their tab steps (cmbItem_Changed, aslr) first, and
         /// the tabs, hidden while the form is resized, are shown.
         /// </summary>
         private void Action_Click(object sender, EventArgs e)

@@ -6,11 +6,10 @@ namespace LorveNia
     // Members the pieces call and no piece holds, written from their callers and names.
     public partial class FrmInventoryTR
     {
-        // Activated and Enter (aivc) run aive: the short names follow the members' order, aivd the Load (FrmInventoryTR.cs:30),
-        // then (the public LoadLabel keeping its name) ActionMenu_Click and InitCommands, then .Toolbar's settingToolbar (aivg), so
-        // aive is ActionMenu_Click, the Activated handler that FrmInventoryReq (adga Load, adgb, LoadLabel, adgc
-        // FrmInventoryReq_Activated, adgd InitializeQueries, .Load.cs:30-449) and FrmInventoryAdj (.Load.cs:32-365) hold in the same place.
-        private void aive(object sender, EventArgs e) => ActionMenu_Click(sender, e);
+        // Activated and Enter (aivc) run ActionMenu_Click: the short names follow the members' order, FrmInventoryTR_Load the Load (FrmInventoryTR.cs:30),
+        // then (the public LoadLabel keeping its name) ActionMenu_Click and InitCommands, then .Toolbar's settingToolbar, so
+        // ActionMenu_Click is ActionMenu_Click, the Activated handler that FrmInventoryReq (FrmInventoryReq_Load Load, adgb, LoadLabel, FrmInventoryReq_Activated
+        // FrmInventoryReq_Activated, InitializeQueries, .Load.cs:30-449) and FrmInventoryAdj (.Load.cs:32-365) hold in the same place.
 
         /// <summary>
         /// A save refuses lines whose quantity has more than two decimals.
@@ -43,7 +42,7 @@ namespace LorveNia
 
         /// <summary>
         /// The units a sales line (SL, RT) may take: those of its own unit, in aipl, which the unit
-        /// picker shows and aiwu falls back on.
+        /// picker shows and AddNewListItem falls back on.
         /// </summary>
         private void FillSalesUnits()
         {
@@ -57,8 +56,8 @@ namespace LorveNia
             FrmMain.SetComboBoxDataUN(ainm[pos][bv.axad(18387)].ToString(), aipl);
         }
 
-        // The double-click on the lines grid's editor (aisq, aizv: .ItemLookup's advancedView_ValidateRow) opens the panel of the line's
-        // type, as FrmInventoryReq's on its lines editor (adcg.DoubleClick, adlp: OnSelectDetailClick, FrmInventoryReq.LineEditors.cs:392-416)
+        // The double-click on the lines grid's editor (aisq, advancedView_ValidateRow: .ItemLookup's advancedView_ValidateRow) opens the panel of the line's
+        // type, as FrmInventoryReq's on its lines editor (adcg.DoubleClick, OnSelectDetailClick, FrmInventoryReq.LineEditors.cs:392-416)
         // opens its serial panel (ShowSerialDetail) for the first type and its goods-item panel (writeGoodsItem) for "I". Their
         // twins here are the two steps nothing called, line for line: .Reports' ShowSerialPanel (FrmInventoryReq.Serials.cs:513-525) and
         // .QuickDetail's ShowDetailInput (FrmInventoryRequire.cs:396-416).

@@ -141,8 +141,8 @@ namespace LorveNia
                 aiqh[nrow][bv.axad(18031)] = aiqd[i1][bv.axad(110829)];
                 aiqh[nrow][bv.axad(18471)] = aiqd[i1][bv.axad(111354)];
 
-                aiqh[nrow][bv.axad(18436)] = aixu(aiqd[i1][bv.axad(111311)].ToString().Trim());
-                aiqh[nrow][bv.axad(97896)] = aixu(aiqd[i1][bv.axad(111312)].ToString().Trim());
+                aiqh[nrow][bv.axad(18436)] = GetUnitDescription(aiqd[i1][bv.axad(111311)].ToString().Trim());
+                aiqh[nrow][bv.axad(97896)] = GetUnitDescription(aiqd[i1][bv.axad(111312)].ToString().Trim());
 
                 aiqh[nrow][bv.axad(110249)] = aiqd[i1][bv.axad(33656)];
 
@@ -465,8 +465,8 @@ namespace LorveNia
             aiqh[nrow][bv.axad(18031)] = aiqd[i1][bv.axad(110829)];
             aiqh[nrow][bv.axad(18471)] = aiqd[i1][bv.axad(111354)];
 
-            aiqh[nrow][bv.axad(18436)] = aixu(aiqd[i1][bv.axad(111311)].ToString().Trim());
-            aiqh[nrow][bv.axad(97896)] = aixu(aiqd[i1][bv.axad(111312)].ToString().Trim());
+            aiqh[nrow][bv.axad(18436)] = GetUnitDescription(aiqd[i1][bv.axad(111311)].ToString().Trim());
+            aiqh[nrow][bv.axad(97896)] = GetUnitDescription(aiqd[i1][bv.axad(111312)].ToString().Trim());
         }
 
         /// <summary>
@@ -498,8 +498,8 @@ namespace LorveNia
             int iCurrent = this.BindingContext[aiqd].Position;
             aisz[nrow][bv.axad(19073)] = aiqd[iCurrent][bv.axad(110829)];
             aisz[nrow][bv.axad(36002)] = aiqd[iCurrent][bv.axad(111354)];
-            aisz[nrow][bv.axad(20400)] = aixu(aiqd[iCurrent][bv.axad(111311)].ToString().Trim());
-            aisz[nrow][bv.axad(85885)] = aixu(aiqd[iCurrent][bv.axad(111312)].ToString().Trim());
+            aisz[nrow][bv.axad(20400)] = GetUnitDescription(aiqd[iCurrent][bv.axad(111311)].ToString().Trim());
+            aisz[nrow][bv.axad(85885)] = GetUnitDescription(aiqd[iCurrent][bv.axad(111312)].ToString().Trim());
             aisz[nrow][bv.axad(33656)] = aiqd[iCurrent][bv.axad(33656)];
             aisz[nrow][bv.axad(113893)] = aiqd[iCurrent][bv.axad(111357)];
 
@@ -647,8 +647,8 @@ namespace LorveNia
                 aiqh[j][bv.axad(18031)] = aiqv[blockNum][bv.axad(110829)];
                 aiqh[j][bv.axad(18471)] = aiqv[blockNum][bv.axad(111354)];
 
-                aiqh[j][bv.axad(18436)] = aixu(aiqv[blockNum][bv.axad(111311)].ToString().Trim());
-                aiqh[j][bv.axad(97896)] = aixu(aiqv[blockNum][bv.axad(111312)].ToString().Trim());
+                aiqh[j][bv.axad(18436)] = GetUnitDescription(aiqv[blockNum][bv.axad(111311)].ToString().Trim());
+                aiqh[j][bv.axad(97896)] = GetUnitDescription(aiqv[blockNum][bv.axad(111312)].ToString().Trim());
 
                 aiqh[j][bv.axad(110249)] = aiqv[blockNum][bv.axad(33656)];
 
@@ -774,8 +774,8 @@ namespace LorveNia
                         aiqh[j][bv.axad(18031)] = aiqv[blockNum][bv.axad(110829)];
                         aiqh[j][bv.axad(18471)] = aiqv[blockNum][bv.axad(111354)];
 
-                        aiqh[j][bv.axad(18436)] = aixu(aiqv[blockNum][bv.axad(111311)].ToString().Trim());
-                        aiqh[j][bv.axad(97896)] = aixu(aiqv[blockNum][bv.axad(111312)].ToString().Trim());
+                        aiqh[j][bv.axad(18436)] = GetUnitDescription(aiqv[blockNum][bv.axad(111311)].ToString().Trim());
+                        aiqh[j][bv.axad(97896)] = GetUnitDescription(aiqv[blockNum][bv.axad(111312)].ToString().Trim());
 
                         n = 0;
                     }
@@ -842,8 +842,8 @@ namespace LorveNia
 
             aisz[nrow][bv.axad(19073)] = aiqv[iCurrent][bv.axad(110829)];
             aisz[nrow][bv.axad(36002)] = aiqv[iCurrent][bv.axad(111354)];
-            aisz[nrow][bv.axad(20400)] = aixu(aiqv[iCurrent][bv.axad(111311)].ToString().Trim());
-            aisz[nrow][bv.axad(85885)] = aixu(aiqv[iCurrent][bv.axad(111312)].ToString().Trim());
+            aisz[nrow][bv.axad(20400)] = GetUnitDescription(aiqv[iCurrent][bv.axad(111311)].ToString().Trim());
+            aisz[nrow][bv.axad(85885)] = GetUnitDescription(aiqv[iCurrent][bv.axad(111312)].ToString().Trim());
             aisz[nrow][bv.axad(33656)] = aiqv[iCurrent][bv.axad(33656)];
             aisz[nrow][bv.axad(113893)] = aiqv[iCurrent][bv.axad(111357)];
 
