@@ -292,7 +292,7 @@ namespace LorveNia
 		// (the refresh buttons load the kit log GcDetail shows, DvInventoryKitLog; IssueStock the lots of
 		// DvPurchaseDetailLog; AddKitComponent the kit lines of DvInventoryKit).
 		private dsInventory xuf => dsInventory1;
-		// Not joined to DvInventoryKit: AddKitComponent (the Delete key's xxx) would clear the kit's lines and then stop
+		// Not joined to DvInventoryKit: AddKitComponent (the Delete key's AddKitComponent) would clear the kit's lines and then stop
 		// at xxl, which no view is shown to be, and the VS2010 BindingIndex writes transfer columns into its rows.
 		private System.Data.DataView xug = new System.Data.DataView();
 		private System.Data.DataView xuh = new System.Data.DataView();

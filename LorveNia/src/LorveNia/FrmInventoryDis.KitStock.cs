@@ -153,7 +153,7 @@ namespace LorveNia
             bool canDelete = !xsw && !xsv;
             if (canDelete && e.KeyCode == Keys.Delete)
             {
-                xxx();
+                AddKitComponent();
                 xtb = true;
                 return;
             }
@@ -213,7 +213,7 @@ namespace LorveNia
             // it changed.
             if (!xsw && !xsv)
             {
-                xxx();
+                AddKitComponent();
                 xtb = true;
             }
 

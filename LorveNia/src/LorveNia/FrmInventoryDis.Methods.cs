@@ -90,7 +90,6 @@ namespace LorveNia
 		private void UpdateReceiveStock(double qty, string uom, string product) { xsz = saveOk; UpdateLocationStock(qty, uom, product); saveOk = xsz; }
 
 		/// <summary>Rebuilds the component grid from the current kit.</summary>
-		private void xxx() { AddKitComponent(); }
 
 		private void BindingContext_PositionChanged2(object sender, EventArgs e) { ShowRecord(); }
 		private void Control_KeyDown(object sender, KeyEventArgs e) { OnEditKeyDown(sender, e); }
@@ -98,7 +97,7 @@ namespace LorveNia
 		private void FrmInventoryDis_Shown(object sender, EventArgs e) { OnRefreshKitSelection(sender, e); }
 		// The main window's toolbar reaches the screen only by setting its BackColor (FrmMain.9.cs:650): the BackColorChanged
 		// handler is the toolbar step, ToolBarButtonClick (.Load), which nothing else calls and which puts the Load's colour back
-		// (arming itself for the next click), as FrmInventoryTR's designer wires BackColorChanged to aivg (FrmInventoryTR.Designer.cs:1592).
+		// (arming itself for the next click), as FrmInventoryTR's designer wires BackColorChanged to settingToolbar (FrmInventoryTR.Designer.cs:1592).
 		private void FrmInventoryDis_BackColorChanged(object sender, EventArgs e) { ToolBarButtonClick(sender, e); }
 		private void FrmInventoryDis_SizeChanged(object sender, EventArgs e) { if (FrmMain.pbFontChange) formHelper.ControlsSizeGet(this, formWidth, formHeight); }
 		private void XtcFrom_Click(object sender, EventArgs e) { OnTabCommon_Selected(sender, e); }

@@ -533,7 +533,7 @@ namespace LorveNia
         {
             if (!(xsw | xsv))
             {
-                xxx();
+                AddKitComponent();
                 xtb = true;
             }
         }
@@ -542,7 +542,7 @@ namespace LorveNia
         {
             if (!(xsw | xsv))
             {
-                xxx();
+                AddKitComponent();
                 xtb = true;
             }
             if (xxo == false)
