@@ -39,7 +39,7 @@ namespace LorveNia
 
 			public void Invoke()
 			{
-				Form.dqv(State);
+				Form.DisableControl(State);
 			}
 		}
 	}

@@ -137,7 +137,6 @@ namespace LorveNia
 		// FrmInventoryComRec's Load and Closing call theirs: false keeps the designer layout for "Layout Default"
 		// (resetLayout_Click) and applies the saved one, true saves the layouts.
 		private void tabControlSizeChange(bool save) { LoadLayoutDataGrid(save); }
-		private void dqv(bool state) { DisableControl(state); }
 
 		private void RefreshValue() { _RefreshStatus(); }
 
@@ -197,8 +196,8 @@ namespace LorveNia
 		private void InsertPrintitem() { dli.Clear(); }
 
 		// .Events' steps under the names of the ones FrmInventoryAdj runs at the same places: a change outside add or
-		// edit first enters edit mode (askw there, EditRecord here), and the item popup first settles pending
-		// changes (aslk there, _BeforeAction here).
+		// edit first enters edit mode (ClearEntry there, EditRecord here), and the item popup first settles pending
+		// changes (BeginNavigate there, _BeforeAction here).
 		private void ReclassItemCheck() { EditRecord(); }
 		private void ReclassItemPass() { _BeforeAction(); }
 
