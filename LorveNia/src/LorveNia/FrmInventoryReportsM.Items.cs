@@ -227,7 +227,6 @@ namespace LorveNia
 			FrmMain.ConnectionDb.Close();
 		}
 
-		private void agdi() { execGetData(); }
 		private void FrmArappMinvoice_SizeChanged(object sender, EventArgs e) { ResizeControls(sender, e); }
 		private void funcGetInventoryDatafromMySql(int reportIndex) { LoadReport(reportIndex); }
 		private void funcGetInventoryDatafromSqlLite(int reportIndex) { LoadReportAlternate(reportIndex); }

@@ -196,7 +196,7 @@ namespace LorveNia
                     checkBox1.Visible = false;
                 }
 
-                agdi();
+                execGetData();
             }
         }
 
@@ -1029,7 +1029,7 @@ namespace LorveNia
 
         private void RefreshClicked(object sender, EventArgs e)
         {
-            agdi();
+            execGetData();
         }
 
         private void ChartTypeChanged(object sender, EventArgs e)
