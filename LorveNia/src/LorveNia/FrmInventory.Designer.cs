@@ -51,7 +51,7 @@ namespace LorveNia
         private string akzb;
         private System.Drawing.Color akzc;
         private System.Windows.Forms.DialogResult akzd;
-        private System.Windows.Forms.TabControl alan;
+        private System.Windows.Forms.TabControl tabMain;
         private System.Windows.Forms.Label alao;
         private System.Data.DataView alap;
         private System.Data.DataView alaq;
@@ -356,7 +356,7 @@ namespace LorveNia
         {
             this.components = new System.ComponentModel.Container();
             this.akxb = new dsCommon();
-            this.alan = new System.Windows.Forms.TabControl();
+            this.tabMain = new System.Windows.Forms.TabControl();
             this.alao = new System.Windows.Forms.Label();
             this.alap = new System.Data.DataView();
             this.alaq = new System.Data.DataView();
@@ -704,19 +704,19 @@ namespace LorveNia
             this.alda.Table = this.alcm.Inventory;
             this.alll.Table = this.alcm.Inventory;
             this.InitializeWordComponents();
-            this.Controls.Add(this.alan);
-            this.alan.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.alan.Click += new System.EventHandler(this.alpr);
-            this.alan.SelectedIndexChanged += new System.EventHandler(this.alpt);
+            this.Controls.Add(this.tabMain);
+            this.tabMain.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabMain.Click += new System.EventHandler(this.tabMain_Click);
+            this.tabMain.SelectedIndexChanged += new System.EventHandler(this.tabMain_SelectedIndexChanged);
             // .FormEvents' handlers that act on their own controls (the item type list, the multi-unit and text boxes).
             this.aldk.SelectedIndexChanged += new System.EventHandler(this.ItemTypeChanged);
             this.albn.CheckedChanged += new System.EventHandler(this.chkMultiUnit_CheckedChanged);
             this.aldt.CheckedChanged += new System.EventHandler(this.chkEnableText_CheckedChanged);
             this.Load += new System.EventHandler(this.FrmInventory_Load);
-            this.Activated += new System.EventHandler(this.alos);
-            this.Enter += new System.EventHandler(this.alos);
+            this.Activated += new System.EventHandler(this.FrmInventory_Activated);
+            this.Enter += new System.EventHandler(this.FrmInventory_Activated);
             this.BackColorChanged += new System.EventHandler(this.tbrInventory_Click);
-            this.Closing += new System.ComponentModel.CancelEventHandler(this.alpo);
+            this.Closing += new System.ComponentModel.CancelEventHandler(this.FrmInventory_Closing);
             this.Shown += new System.EventHandler(this.Form_Shown);
             this.ResizeEnd += new System.EventHandler(this.Form_ResizeEnd);
         }

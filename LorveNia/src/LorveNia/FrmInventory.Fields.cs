@@ -21,8 +21,6 @@ namespace LorveNia
         private DevExpress.XtraEditors.SplitContainerControl splitMain { get => aljs; set => aljs = value; }
         private System.Data.DataView dv31 { get => alda; set => alda = value; }
         private System.Data.DataView dvInventory { get => alda; set => alda = value; }
-        private System.Windows.Forms.TabControl tbct { get => alan; set => alan = value; }
-        private System.Windows.Forms.TabControl tabMain { get => alan; set => alan = value; }
         private System.Windows.Forms.TreeView tvCategory { get => alar; set => alar = value; }
         private System.Windows.Forms.Timer timerTree { get => alle; set => alle = value; }
         private dsInventory dsFixed { get => alcm; set => alcm = value; }
@@ -461,7 +459,7 @@ namespace LorveNia
             this.txtItemCode.KeyDown += new KeyEventHandler(this.ItemCode_KeyDown);
             this.txtItemCode.KeyPress += new KeyPressEventHandler(this.ItemCode_KeyPress);
             this.chkStockFilter.CheckedChanged += new EventHandler(this.StockFilter_CheckedChanged);
-            this.alan.Selected += new TabControlEventHandler(this.tabMain_Selected);
+            this.tabMain.Selected += new TabControlEventHandler(this.tabMain_Selected);
             // The tree timer that FillTree starts shows the tree once FillTreeNodes has built it.
             this.alle.Tick += new EventHandler(this.TreeTimer_Tick);
             // The report, lookup and list commands of FrmInventory.Adds.cs run on the shared connection that their

@@ -9,11 +9,11 @@ namespace LorveNia
 		/// Activation handler: refreshes the layout, restores it once if the main window isn't
 		/// maximized, re-shows the tab area and, if akxv is set, runs ReloadLookups.
 		/// </summary>
-		private void alos(object e, EventArgs g)
+		private void FrmInventory_Activated(object e, EventArgs g)
 		{
-			// alpr runs first, so the restore and tab steps below act on the layout it has just
+			// tabMain_Click runs first, so the restore and tab steps below act on the layout it has just
 			// set.
-			alpr(e, g);
+			tabMain_Click(e, g);
 			// alol is a one-shot flag. It is cleared before Form_Resize runs, so the restore happens at
 			// most once and only while the main window is not maximized. If the main window is
 			// maximized, the flag stays set and the restore is retried on a later activation.
@@ -26,9 +26,9 @@ namespace LorveNia
 				}
 			}
 			// The tab area may have been hidden elsewhere. Activation always leaves it visible.
-			if (!alan.Visible)
+			if (!tabMain.Visible)
 			{
-				alan.Visible = true;
+				tabMain.Visible = true;
 			}
 			if (akxv)
 			{

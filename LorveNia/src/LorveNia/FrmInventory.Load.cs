@@ -371,8 +371,8 @@ namespace LorveNia
             alpv();
             // Switching to index 1 and back to 0 makes the selection-change handler run even when
             // the index was already 0.
-            alan.SelectedIndex = 1;
-            alan.SelectedIndex = 0;
+            tabMain.SelectedIndex = 1;
+            tabMain.SelectedIndex = 0;
             // The resize handler is attached only after the initial layout, so setup does not
             // trigger it.
             SizeChanged += new EventHandler(Form_Resize);

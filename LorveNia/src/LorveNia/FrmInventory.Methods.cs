@@ -189,7 +189,7 @@ namespace LorveNia
         }
 
         // The unit popup: Enter, F3 or a double-click takes the focused unit, F4 or F6 closes it (as the item popup).
-        private void alul(object sender, KeyEventArgs e)
+        private void UnitPopup_KeyDown(object sender, KeyEventArgs e)
         {
             switch (e.KeyCode)
             {
@@ -205,7 +205,7 @@ namespace LorveNia
             }
         }
 
-        private void alum(object sender, EventArgs e) => SelectUnitFromPopup();
+        private void UnitPopup_DoubleClick(object sender, EventArgs e) => SelectUnitFromPopup();
 
         private void SelectUnitFromPopup()
         {
@@ -217,7 +217,7 @@ namespace LorveNia
         }
 
         // The second category popup picks an item as the first one does.
-        private void alvc(object sender, KeyEventArgs e)
+        private void SecondItemPopup_KeyDown(object sender, KeyEventArgs e)
         {
             switch (e.KeyCode)
             {
@@ -233,7 +233,7 @@ namespace LorveNia
             }
         }
 
-        private void alvd(object sender, EventArgs e) => SelectSecondPopupItem();
+        private void SecondItemPopup_DoubleClick(object sender, EventArgs e) => SelectSecondPopupItem();
 
         private void SelectSecondPopupItem()
         {

@@ -219,10 +219,10 @@ namespace LorveNia
             this.nb = 0;
             // Setting SelectedIndex to its current value changes nothing, so when tab 0 is already
             // selected the page is brought forward directly instead.
-            if (this.tbct.SelectedIndex == 0)
+            if (this.tabMain.SelectedIndex == 0)
                 this.tcrf.BringToFront();
             else
-                this.tbct.SelectedIndex = 0;
+                this.tabMain.SelectedIndex = 0;
             this.RefreshDetailTabs();
             this.SetControlState();
         }
@@ -805,7 +805,7 @@ namespace LorveNia
                 return;
             // The tab control is hidden while the layout is recalculated and shown again in
             // ResizeEnd or by the worker.
-            this.tbct.Visible = false;
+            this.tabMain.Visible = false;
             if (FrmMain.pbFontChange)
             {
                 this.AccMsg.ControlsSizeGet(this, this.piSizex, this.piSizey);
@@ -842,7 +842,7 @@ namespace LorveNia
 
         private void Form_ResizeEnd(object sender, System.EventArgs e)
         {
-            this.tbct.Visible = true;
+            this.tabMain.Visible = true;
         }
 
         private void Form_Shown(object sender, System.EventArgs e)
@@ -850,7 +850,7 @@ namespace LorveNia
             // Lays out once before the first show, because the resize events before Shown may have
             // been skipped.
             this.Form_Resize(sender, e);
-            this.tbct.Visible = true;
+            this.tabMain.Visible = true;
             this.txtStockCode.Select(0, 0);
             this.txtStockCode.Focus();
         }
@@ -900,7 +900,7 @@ namespace LorveNia
             this.pbBusy = busy;
             try
             {
-                this.tbct.Invoke((Delegate)new MethodInvoker(this.ShowTabControl));
+                this.tabMain.Invoke((Delegate)new MethodInvoker(this.ShowTabControl));
             }
             catch
             {
@@ -909,7 +909,7 @@ namespace LorveNia
 
         private void ShowTabControl()
         {
-            this.tbct.Visible = true;
+            this.tabMain.Visible = true;
         }
 
         private void btnPurchaseShow_Click(object sender, System.EventArgs e)

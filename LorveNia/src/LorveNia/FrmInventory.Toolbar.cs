@@ -112,7 +112,7 @@ namespace LorveNia
                     akxw = false;
                     // When tab 1 is selected, ResetToFirstTab runs before the restore or save. Both paths see
                     // its result.
-                    if (alan.SelectedIndex == 1)
+                    if (tabMain.SelectedIndex == 1)
                     {
                         ResetToFirstTab();
                     }
@@ -121,7 +121,7 @@ namespace LorveNia
                     break;
                 case LorveNiaEnum.TableMovementText.RecordSave:
                     akxw = false;
-                    if (alan.SelectedIndex == 1)
+                    if (tabMain.SelectedIndex == 1)
                     {
                         ResetToFirstTab();
                     }
@@ -166,7 +166,7 @@ namespace LorveNia
                 case LorveNiaEnum.TableMovementText.Print:
                     // Print, preview and Excel export act only on tabs 3 to 7; on any other tab
                     // they do nothing.
-                    switch (alan.SelectedIndex)
+                    switch (tabMain.SelectedIndex)
                     {
                         case 3: algl.Print(); break;
                         case 4: algu.Print(); break;
@@ -176,7 +176,7 @@ namespace LorveNia
                     }
                     break;
                 case LorveNiaEnum.TableMovementText.Preview:
-                    switch (alan.SelectedIndex)
+                    switch (tabMain.SelectedIndex)
                     {
                         case 3: algl.ShowPrintPreview(); break;
                         case 4: algu.ShowPrintPreview(); break;
@@ -186,7 +186,7 @@ namespace LorveNia
                     }
                     break;
                 case LorveNiaEnum.TableMovementText.Excel:
-                    switch (alan.SelectedIndex)
+                    switch (tabMain.SelectedIndex)
                     {
                         case 3:
                             FrmMain.ShowExcel(ales.Text, algl, this);

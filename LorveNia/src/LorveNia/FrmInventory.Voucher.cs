@@ -752,7 +752,7 @@ namespace LorveNia
                 BindingContext[alda].Position = akyr;
             };
 
-            if (alan.SelectedIndex == 0)
+            if (tabMain.SelectedIndex == 0)
             {
                 almy.Select();
                 LoadCurrentInventory(true);

@@ -84,12 +84,12 @@ namespace LorveNia
 			this.productCategoryGrid.GrdPopupDataGrid.DoubleClick += new EventHandler(this.ItemPopup_DoubleClick);
 			this.akxh = new Popup(this.secondProductCategoryGrid);
 			this.akxh.Resizable = true;
-			this.secondProductCategoryGrid.gdvPopupDataGrid.KeyDown += new KeyEventHandler(this.alvc);
-			this.secondProductCategoryGrid.GrdPopupDataGrid.DoubleClick += new EventHandler(this.alvd);
+			this.secondProductCategoryGrid.gdvPopupDataGrid.KeyDown += new KeyEventHandler(this.SecondItemPopup_KeyDown);
+			this.secondProductCategoryGrid.GrdPopupDataGrid.DoubleClick += new EventHandler(this.SecondItemPopup_DoubleClick);
 			// The unit popup is not made resizable, unlike the two category popups.
 			this.akxj = new Popup(this.unitOfMeasureGrid);
-			this.unitOfMeasureGrid.viewPopup.KeyDown += new KeyEventHandler(this.alul);
-			this.unitOfMeasureGrid.gridPopup.DoubleClick += new EventHandler(this.alum);
+			this.unitOfMeasureGrid.viewPopup.KeyDown += new KeyEventHandler(this.UnitPopup_KeyDown);
+			this.unitOfMeasureGrid.gridPopup.DoubleClick += new EventHandler(this.UnitPopup_DoubleClick);
 		}
 
 		private System.Windows.Forms.ErrorProvider errorProvider = new ErrorProvider();
@@ -238,7 +238,7 @@ namespace LorveNia
 			switch (keyData)
 			{
 				case Keys.Escape:
-					switch (this.alan.SelectedIndex)
+					switch (this.tabMain.SelectedIndex)
 					{
 						// The flag is raised only while focus moves and is cleared right after, so
 						// handlers that run during Select can tell this move apart from a user

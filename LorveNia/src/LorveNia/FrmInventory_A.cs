@@ -134,7 +134,7 @@ namespace LorveNia
         /// saved, so the stored layout does not carry a temporary filter. The pending-change check
         /// in RestoreItemFields runs before the main menu is told to refresh and before the form is disposed.
         /// </summary>
-        private void alpo(object sender, System.ComponentModel.CancelEventArgs e)
+        private void FrmInventory_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
             DevExpress.XtraGrid.Views.Grid.GridView m_gvGeneral;
             m_gvGeneral = algm;
@@ -328,11 +328,11 @@ namespace LorveNia
         /// Only tab 2 applies the one-time panel sizing, which is cleared through akyi after its
         /// first run.
         /// </summary>
-        private void alpr(object sender, System.EventArgs e)
+        private void tabMain_Click(object sender, System.EventArgs e)
         {
             akxt = false;
 
-            switch (alan.SelectedIndex)
+            switch (tabMain.SelectedIndex)
             {
                 case 0:
                     if (akxx)
@@ -402,7 +402,7 @@ namespace LorveNia
 
         private void alps()
         {
-            switch (alan.SelectedIndex)
+            switch (tabMain.SelectedIndex)
             {
                 case 0:
                 case 1:
@@ -455,12 +455,12 @@ namespace LorveNia
             }
         }
 
-        private void alpt(object sender, System.EventArgs e)
+        private void tabMain_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             Cursor.Current = Cursors.WaitCursor;
 
             // Tabs 3 to 6 use the non-short-circuit | when building the flag.
-            bool TaxActive = alan.SelectedIndex == 3 | alan.SelectedIndex == 4 | alan.SelectedIndex == 5 | alan.SelectedIndex == 6;
+            bool TaxActive = tabMain.SelectedIndex == 3 | tabMain.SelectedIndex == 4 | tabMain.SelectedIndex == 5 | tabMain.SelectedIndex == 6;
 
             if (TaxActive && akxn)
             {
@@ -473,7 +473,7 @@ namespace LorveNia
                 BindingContext[alet].Position = intFound;
                 object rowFound = intFound >= 0 ? alet[intFound].Row : null;
 
-                if (alan.SelectedIndex == 6 && akxn)
+                if (tabMain.SelectedIndex == 6 && akxn)
                 {
                     alnh.Text = albg.Text;
                     akyz = almy.Text;
@@ -492,7 +492,7 @@ namespace LorveNia
                 }
             }
 
-            if (alan.SelectedIndex == 0)
+            if (tabMain.SelectedIndex == 0)
             {
                 akxn = true;
             }
