@@ -309,7 +309,7 @@ namespace LorveNia
 		// OnTransferNumber_Click draws the number into the box FrmInventoryKit's CmdSave_Click fills in the same statement
 		// (txtNumber, its txtReferenceNo; FrmInventoryKit.Events.cs:379): the posting number box.
 		private System.Windows.Forms.TextBox xuw => TxtDescription;
-		// OnTabCommon_Selected is FrmInventoryTR's aiwb (FrmInventoryTR.FormEvents.cs:245), which its designer wires to the Click of its
+		// OnTabCommon_Selected is FrmInventoryTR's Tab_Click (FrmInventoryTR.FormEvents.cs:245), which its designer wires to the Click of its
 		// tab control aipt (FrmInventoryTR.Designer.cs:448), as this designer wires XtcFrom's Click.
 		private System.Windows.Forms.TabControl xuy => XtcFrom;
 		private System.Collections.ArrayList xvb = new System.Collections.ArrayList();

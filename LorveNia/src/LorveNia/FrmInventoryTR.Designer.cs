@@ -353,7 +353,7 @@ namespace LorveNia
 			aire.OptionsPrint.ExpandAllDetails = true;
 			aire.OptionsPrint.PrintDetails = true;
 			aire.OptionsView.ShowFooter = true;
-			aire.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(aivz);
+			aire.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(GroupMenu_PopupMenuShowing);
 			// 
 			// airf
 			// 
@@ -445,7 +445,7 @@ namespace LorveNia
 			aipt.Size = new System.Drawing.Size(703, 418);
 			aipt.TabIndex = 0;
 			aipt.TabStop = false;
-			aipt.Click += new System.EventHandler(aiwb);
+			aipt.Click += new System.EventHandler(Tab_Click);
 			// 
 			// aipu
 			// 
@@ -482,7 +482,7 @@ namespace LorveNia
 			aitn.Size = new System.Drawing.Size(189, 26);
 			aitn.TabIndex = 51;
 			aitn.Enter += new System.EventHandler(InventoryTR_Paint);
-			aitn.KeyDown += new System.Windows.Forms.KeyEventHandler(aiwk);
+			aitn.KeyDown += new System.Windows.Forms.KeyEventHandler(txtItem_KeyDown);
 			aitn.Leave += new System.EventHandler(searchControl1_TextChanged);
 			// 
 			// aito
@@ -523,10 +523,10 @@ namespace LorveNia
 			aiul.Name = AccRemoting.BaseConstant.axad(735304);
 			aiul.Size = new System.Drawing.Size(420, 26);
 			aiul.TabIndex = 14;
-			aiul.SelectedIndexChanged += new System.EventHandler(aiwn);
-			aiul.KeyDown += new System.Windows.Forms.KeyEventHandler(aiwm);
-			aiul.KeyPress += new System.Windows.Forms.KeyPressEventHandler(aiwl);
-			aiul.MouseDown += new System.Windows.Forms.MouseEventHandler(aiwo);
+			aiul.SelectedIndexChanged += new System.EventHandler(Item_Changed);
+			aiul.KeyDown += new System.Windows.Forms.KeyEventHandler(cboItem_KeyDown);
+			aiul.KeyPress += new System.Windows.Forms.KeyPressEventHandler(Item_KeyPress);
+			aiul.MouseDown += new System.Windows.Forms.MouseEventHandler(cboItem_MouseDown);
 			aiul.Validated += new System.EventHandler(cCqItemFind1_SelectedIndexChanged);
 			// 
 			// aiqd
@@ -580,9 +580,9 @@ namespace LorveNia
 			aipy.Size = new System.Drawing.Size(141, 26);
 			aipy.TabIndex = 0;
 			aipy.ValueMember = AccRemoting.BaseConstant.axad(110829);
-			aipy.SelectedIndexChanged += new System.EventHandler(aiwg);
-			aipy.KeyPress += new System.Windows.Forms.KeyPressEventHandler(aiwf);
-			aipy.Validating += new System.ComponentModel.CancelEventHandler(aiwj);
+			aipy.SelectedIndexChanged += new System.EventHandler(Number_SelectedIndexChanged);
+			aipy.KeyPress += new System.Windows.Forms.KeyPressEventHandler(Number_KeyPress);
+			aipy.Validating += new System.ComponentModel.CancelEventHandler(Number_Validating);
 			// 
 			// aiuh
 			// 
@@ -614,10 +614,10 @@ namespace LorveNia
 			aiqm.TabIndex = 3;
 			aiqm.Text = AccRemoting.BaseConstant.axad(20174);
 			aiqm.ValueMember = AccRemoting.BaseConstant.axad(4916);
-			aiqm.SelectedIndexChanged += new System.EventHandler(aiwn);
-			aiqm.KeyDown += new System.Windows.Forms.KeyEventHandler(aiwm);
-			aiqm.KeyPress += new System.Windows.Forms.KeyPressEventHandler(aiwl);
-			aiqm.MouseDown += new System.Windows.Forms.MouseEventHandler(aiwo);
+			aiqm.SelectedIndexChanged += new System.EventHandler(Item_Changed);
+			aiqm.KeyDown += new System.Windows.Forms.KeyEventHandler(cboItem_KeyDown);
+			aiqm.KeyPress += new System.Windows.Forms.KeyPressEventHandler(Item_KeyPress);
+			aiqm.MouseDown += new System.Windows.Forms.MouseEventHandler(cboItem_MouseDown);
 			// 
 			// aiqa
 			// 
@@ -638,10 +638,10 @@ namespace LorveNia
 			aiql.TabIndex = 2;
 			aiql.Text = AccRemoting.BaseConstant.axad(16864);
 			aiql.ValueMember = AccRemoting.BaseConstant.axad(4916);
-			aiql.SelectedIndexChanged += new System.EventHandler(aiwn);
-			aiql.KeyDown += new System.Windows.Forms.KeyEventHandler(aiwm);
-			aiql.KeyPress += new System.Windows.Forms.KeyPressEventHandler(aiwl);
-			aiql.MouseDown += new System.Windows.Forms.MouseEventHandler(aiwo);
+			aiql.SelectedIndexChanged += new System.EventHandler(Item_Changed);
+			aiql.KeyDown += new System.Windows.Forms.KeyEventHandler(cboItem_KeyDown);
+			aiql.KeyPress += new System.Windows.Forms.KeyPressEventHandler(Item_KeyPress);
+			aiql.MouseDown += new System.Windows.Forms.MouseEventHandler(cboItem_MouseDown);
 			// 
 			// aiqg
 			// 
@@ -651,10 +651,10 @@ namespace LorveNia
 			aiqg.Size = new System.Drawing.Size(143, 26);
 			aiqg.TabIndex = 1;
 			aiqg.Value = new System.DateTime(2006, 4, 27, 0, 0, 0, 0);
-			aiqg.ValueChanged += new System.EventHandler(aiwn);
-			aiqg.DropDown += new System.EventHandler(aiwq);
-			aiqg.KeyDown += new System.Windows.Forms.KeyEventHandler(aiwp);
-			aiqg.KeyPress += new System.Windows.Forms.KeyPressEventHandler(aiwl);
+			aiqg.ValueChanged += new System.EventHandler(Item_Changed);
+			aiqg.DropDown += new System.EventHandler(dtpItem_DropDown);
+			aiqg.KeyDown += new System.Windows.Forms.KeyEventHandler(dtpItem_KeyDown);
+			aiqg.KeyPress += new System.Windows.Forms.KeyPressEventHandler(Item_KeyPress);
 			// 
 			// aiqj
 			// 
@@ -666,8 +666,8 @@ namespace LorveNia
 			aiqj.TabIndex = 10;
 			aiqj.TabStop = false;
 			aiqj.Text = AccRemoting.BaseConstant.axad(32977);
-			aiqj.CheckedChanged += new System.EventHandler(aiws);
-			aiqj.MouseDown += new System.Windows.Forms.MouseEventHandler(aiwr);
+			aiqj.CheckedChanged += new System.EventHandler(chkItem_CheckedChanged);
+			aiqj.MouseDown += new System.Windows.Forms.MouseEventHandler(chkItem_MouseDown);
 			// 
 			// aisk
 			// 
@@ -694,7 +694,7 @@ namespace LorveNia
 			aisl.OptionsView.ShowFooter = true;
 			aisl.OptionsView.ShowGroupPanel = false;
 			aisl.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(advancedView_CustomDrawCell);
-			aisl.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(aivy);
+			aisl.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(ColumnMenu_PopupMenuShowing);
 			// 
 			// aism
 			// 
@@ -1386,7 +1386,7 @@ namespace LorveNia
 			airv.Name = AccRemoting.BaseConstant.axad(18381);
 			airv.OptionsBehavior.Editable = false;
 			airv.OptionsView.ShowFooter = true;
-			airv.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(aivz);
+			airv.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(GroupMenu_PopupMenuShowing);
 			// 
 			// airw
 			// 
@@ -1585,7 +1585,7 @@ namespace LorveNia
 			this.Tag = AccRemoting.BaseConstant.axad(521095);
 			this.Text = AccRemoting.BaseConstant.axad(997677);
 			Activated += new System.EventHandler(ActionMenu_Click);
-			Closing += new System.ComponentModel.CancelEventHandler(aivw);
+			Closing += new System.ComponentModel.CancelEventHandler(FrmInventoryTR_Closing);
 			Load += new System.EventHandler(FrmInventoryTR_Load);
 			Shown += new System.EventHandler(tabControl2_MouseEnter);
 			ResizeEnd += new System.EventHandler(tabControl2_Enter);

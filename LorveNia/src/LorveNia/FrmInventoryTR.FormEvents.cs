@@ -117,7 +117,7 @@ namespace LorveNia
 		/// Closing order matters: form state and grid layouts are saved first, pending edits are
 		/// offered for saving by settingMovedSubForm, and only then are main-menu flags set and the form disposed.
 		/// </summary>
-		private void aivw(object sender, System.ComponentModel.CancelEventArgs e)
+		private void FrmInventoryTR_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			ainq.SaveFormState(this, aion, aiom);
 
@@ -183,7 +183,7 @@ namespace LorveNia
 			}
 		}
 
-		private void aivy(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e)
+		private void ColumnMenu_PopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e)
 		{
 			switch (e.MenuType)
 			{
@@ -195,7 +195,7 @@ namespace LorveNia
 			}
 		}
 
-		private void aivz(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e)
+		private void GroupMenu_PopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e)
 		{
 			if (e.MenuType == DevExpress.XtraGrid.Views.Grid.GridMenuType.Group)
 			{
@@ -203,13 +203,13 @@ namespace LorveNia
 
 				// The new item carries its source menu in Tag; the click handler reads only the
 				// selected tab, not the Tag.
-				DevExpress.Utils.Menu.DXMenuItem item = new DevExpress.Utils.Menu.DXMenuItem(bv.axad(36967), aiwa);
+				DevExpress.Utils.Menu.DXMenuItem item = new DevExpress.Utils.Menu.DXMenuItem(bv.axad(36967), ResetLayout_Click);
 				item.Tag = e.Menu;
 				menu.Items.Add(item);
 			}
 		}
 
-		private void aiwa(object sender, EventArgs e)
+		private void ResetLayout_Click(object sender, EventArgs e)
 		{
 			DevExpress.Utils.Menu.DXMenuItem item = sender as DevExpress.Utils.Menu.DXMenuItem;
 			if (item != null)
@@ -242,7 +242,7 @@ namespace LorveNia
 			}
 		}
 
-		private void aiwb(object sender, EventArgs e)
+		private void Tab_Click(object sender, EventArgs e)
 		{
 			switch (aipt.SelectedIndex)
 			{
@@ -367,7 +367,7 @@ namespace LorveNia
 			}
 		}
 
-		private void aiwf(object sender, KeyPressEventArgs e)
+		private void Number_KeyPress(object sender, KeyPressEventArgs e)
 		{
 			char keyChar = e.KeyChar;
 			// Enter moves to the next control in either mode; otherwise a key string is sent
@@ -390,7 +390,7 @@ namespace LorveNia
 			}
 		}
 
-		private void aiwg(object sender, EventArgs e)
+		private void Number_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			if ((aint || ains))
 			{
@@ -467,7 +467,7 @@ namespace LorveNia
 			return true;
 		}
 
-		private void aiwj(object sender, System.ComponentModel.CancelEventArgs e)
+		private void Number_Validating(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			if (aint)
 			{
@@ -478,7 +478,7 @@ namespace LorveNia
 			}
 		}
 
-		private void aiwk(object sender, KeyEventArgs e)
+		private void txtItem_KeyDown(object sender, KeyEventArgs e)
 		{
 			bool flag2;
 			if (!aint)
@@ -506,7 +506,7 @@ namespace LorveNia
 			}
 		}
 
-		private void aiwl(object sender, KeyPressEventArgs e)
+		private void Item_KeyPress(object sender, KeyPressEventArgs e)
 		{
 			if ((!aint && !ains))
 			{
@@ -523,7 +523,7 @@ namespace LorveNia
 			}
 		}
 
-		private void aiwm(object sender, KeyEventArgs e)
+		private void cboItem_KeyDown(object sender, KeyEventArgs e)
 		{
 			switch (e.KeyCode)
 			{
@@ -535,7 +535,7 @@ namespace LorveNia
 			this.aiob = true;
 		}
 
-		private void aiwn(object sender, EventArgs e)
+		private void Item_Changed(object sender, EventArgs e)
 		{
 			// Edit mode begins on value change only after user input set aiob and while aiof is
 			// clear, so programmatic changes during loading do not trigger it.
@@ -546,12 +546,12 @@ namespace LorveNia
 			}
 		}
 
-		private void aiwo(object sender, System.Windows.Forms.MouseEventArgs e)
+		private void cboItem_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			this.aiob = true;
 		}
 
-		private void aiwp(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void dtpItem_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			Keys keyCode = e.KeyCode;
 			if (keyCode != Keys.Enter)
@@ -573,17 +573,17 @@ namespace LorveNia
 			this.aiob = true;
 		}
 
-		private void aiwq(object sender, EventArgs e)
+		private void dtpItem_DropDown(object sender, EventArgs e)
 		{
 			this.aiob = true;
 		}
 
-		private void aiwr(object sender, System.Windows.Forms.MouseEventArgs e)
+		private void chkItem_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			this.aioc = true;
 		}
 
-		private void aiws(object sender, EventArgs e)
+		private void chkItem_CheckedChanged(object sender, EventArgs e)
 		{
 			if (((!aint && !ains) && this.aioc))
 			{

@@ -448,12 +448,12 @@ namespace LorveNia
 
         /// <summary>
         /// ActionMenu_Click's step, the form's activation: the toolbar follows the selected tab and the edit mode
-        /// again (aiwb), as FrmInventoryReq's and FrmInventoryAdj's activation run their tab steps (cmbItem_Changed, aslr) first, and
+        /// again (Tab_Click), as FrmInventoryReq's and FrmInventoryAdj's activation run their tab steps (cmbItem_Changed, aslr) first, and
         /// the tabs, hidden while the form is resized, are shown.
         /// </summary>
         private void Action_Click(object sender, EventArgs e)
         {
-            aiwb(sender, e);
+            Tab_Click(sender, e);
             if (!aipt.Visible)
             {
                 aipt.Visible = true;
