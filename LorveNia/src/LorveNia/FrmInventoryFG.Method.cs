@@ -719,7 +719,7 @@ namespace LorveNia
         /// <summary>
         /// On closing, all five layouts are saved to the registry. Otherwise the current layouts of
         /// xig and xih are copied to memory streams first, before the saved registry layouts are
-        /// applied, so that xnu can go back to them.
+        /// applied, so that ResetLayout_Click can go back to them.
         /// </summary>
         private void RefreshControl(Boolean pClosing)
         {
@@ -776,7 +776,7 @@ namespace LorveNia
                 return;
             }
             GridViewGroupPanelMenu GroupPanelMenu = e.Menu as GridViewGroupPanelMenu;
-            DXMenuItem restore = new DXMenuItem(bv.axad(36967), new EventHandler(xnu));
+            DXMenuItem restore = new DXMenuItem(bv.axad(36967), new EventHandler(ResetLayout_Click));
             restore.Tag = e.Menu;
             GroupPanelMenu.Items.Add(restore);
         }
@@ -785,7 +785,7 @@ namespace LorveNia
         /// Reloads the layouts of xig and xih that were captured in RefreshControl before the registry layouts
         /// were applied.
         /// </summary>
-        private void xnu(object sender, EventArgs e)
+        private void ResetLayout_Click(object sender, EventArgs e)
         {
             DXMenuItem item = sender as DXMenuItem;
             object menu = item.Tag;
