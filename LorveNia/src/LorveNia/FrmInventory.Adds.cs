@@ -167,7 +167,7 @@ namespace LorveNia
             picImage.Image = null;
             // While adding or editing, the picture stays cleared until the record is saved;
             // otherwise clearing it starts an edit.
-            if (bAdd || bEdit)
+            if (bNew || bEdit)
             {
                 return;
             }
@@ -220,7 +220,7 @@ namespace LorveNia
         {
             // The grid position is not moved during add or edit, so the record being edited stays
             // current.
-            if (!(bAdd || bEdit))
+            if (!(bNew || bEdit))
             {
                 int recordCount = dvInventory.Count;
                 if (recordCount > 0)
@@ -725,7 +725,7 @@ namespace LorveNia
         private void PasteImage_Click(object sender, EventArgs e)
         {
             PasteImageFromClipboard();
-            if (!(bAdd || bEdit))
+            if (!(bNew || bEdit))
             {
                 ReloadImage();
             }
@@ -752,7 +752,7 @@ namespace LorveNia
         {
             bImageChanged = true;
             picImage.Image = null;
-            if (!(bAdd || bEdit))
+            if (!(bNew || bEdit))
             {
                 ReloadImage();
             }
@@ -828,7 +828,7 @@ namespace LorveNia
                 frmLastNumber.ShowDialog(this);
                 // A chosen number is used only when adding; it is passed through AddNumber before
                 // becoming the new item code.
-                if (bAdd && !string.IsNullOrEmpty(frmLastNumber.szNumber))
+                if (bNew && !string.IsNullOrEmpty(frmLastNumber.szNumber))
                 {
                     txtItemCode.ResetText();
                     txtItemCode.Text = generalPurpose.AddNumber(frmLastNumber.szNumber);
@@ -844,7 +844,7 @@ namespace LorveNia
         private void ShowItemPopup()
         {
             // The search popup is not offered while adding a new item.
-            if (bAdd)
+            if (bNew)
             {
                 return;
             }
@@ -902,10 +902,10 @@ namespace LorveNia
 
         private void UnitOption_CheckedChanged(object sender, EventArgs e)
         {
-            if (!(bAdd || bEdit))
+            if (!(bNew || bEdit))
             {
                 UpdateUnitSettings();
-                bUnitSettingsChanged = true;
+                HasChanged = true;
             }
             // The factor is checked on the next validation even during add or edit.
             bCheckUnitFactor = true;
@@ -913,17 +913,17 @@ namespace LorveNia
 
         private void UnitSetting_CheckedChanged(object sender, EventArgs e)
         {
-            if (!(bAdd || bEdit))
+            if (!(bNew || bEdit))
             {
                 UpdateUnitSettings();
-                bUnitSettingsChanged = true;
+                HasChanged = true;
             }
         }
 
         private void UnitFactor_Validating(object sender, CancelEventArgs e)
         {
             // The check runs only once after a unit option change, and only during add or edit.
-            if (!(bAdd || bEdit) || !bCheckUnitFactor)
+            if (!(bNew || bEdit) || !bCheckUnitFactor)
             {
                 return;
             }
@@ -993,7 +993,7 @@ namespace LorveNia
         {
             // The item code may be typed freely only when adding a new record that has no original
             // code yet.
-            if (!bAdd || e.KeyChar == '\r')
+            if (!bNew || e.KeyChar == '\r')
             {
                 return;
             }

@@ -9,44 +9,44 @@ namespace LorveNia
         private FrmSplash akvg;
         private System.Data.Common.DbCommand akvj;
         private System.Data.Odbc.OdbcDataReader akwx;
-        private LorveNiaEnum.RefreshToolbarText akwz;
+        private LorveNiaEnum.RefreshToolbarText rtt;
         private System.Drawing.Color akxa;
-        private dsCommon akxb;
-        private System.Data.DataRowView akxc;
-        private Popup akxf;
+        private dsCommon dsMisc;
+        private System.Data.DataRowView drvSelect;
+        private Popup frmItemPopup;
         private Popup akxh;
         private Popup akxj;
         private GridViewFilterHelperInv akxk;
         private bool akxl;
         private bool akxm;
         private bool akxn;
-        private bool akxo;
-        private bool akxp;
+        private bool bEdit;
+        private bool bNew;
         private bool akxq;
         private bool akxr;
         private bool akxs;
-        private bool akxt;
+        private bool CantallowEscape;
         private bool akxu;
-        private bool akxv;
-        private bool akxw;
+        private bool bReloadLookups;
+        private bool HasChanged;
         private bool akxx;
         private bool akxy;
-        private bool akyh;
+        private bool bTreeReady;
         private bool akyi;
-        private bool akyk;
+        private bool bImageChanged;
         private System.DateTime akyl;
-        private int akym;
-        private int akyn;
-        private int akyo;
-        private int akyp;
+        private int piSizey;
+        private int piSizex;
+        private int iPanelHeight;
+        private int iPanelWidth;
         private int akyq;
         private int akyr;
         private int akys;
-        private string akyt;
+        private string szOriginalItemCode;
         private string akyu;
-        private string akyv;
+        private string szSavedItemCode;
         private string akyw;
-        private string akyz;
+        private string szDetailItemCode;
         private string akza;
         private string akzb;
         private System.Drawing.Color akzc;
@@ -55,7 +55,7 @@ namespace LorveNia
         private System.Windows.Forms.Label alao;
         private System.Data.DataView alap;
         private System.Data.DataView alaq;
-        private System.Windows.Forms.TreeView alar;
+        private System.Windows.Forms.TreeView tvCategory;
         private System.Data.DataView alas;
         private System.Windows.Forms.TextBox alat;
         private System.Windows.Forms.TextBox alau;
@@ -98,7 +98,7 @@ namespace LorveNia
         private System.Windows.Forms.TextBox alci;
         private System.Windows.Forms.TextBox alcj;
         private System.Windows.Forms.TextBox alcl;
-        private dsInventory alcm;
+        private dsInventory dsReport;
         private System.Data.DataView alcn;
         private System.Data.Odbc.OdbcCommand alco;
         private System.Windows.Forms.ComboBox alcp;
@@ -112,7 +112,7 @@ namespace LorveNia
         private System.Windows.Forms.TextBox alcx;
         private System.Windows.Forms.Label alcy;
         private System.Windows.Forms.TextBox alcz;
-        private System.Data.DataView alda;
+        private System.Data.DataView dvInventory;
         private System.Windows.Forms.Button aldb;
         private System.Data.DataView aldd;
         private System.Data.DataView alde;
@@ -131,8 +131,8 @@ namespace LorveNia
         private System.Windows.Forms.Label alds;
         private System.Windows.Forms.CheckBox aldt;
         private System.Windows.Forms.Button aldu;
-        private System.Windows.Forms.DateTimePicker aldv;
-        private System.Windows.Forms.DateTimePicker aldw;
+        private System.Windows.Forms.DateTimePicker dateRegDate;
+        private System.Windows.Forms.DateTimePicker dateChangeDate;
         private System.Windows.Forms.ComboBox aldx;
         private System.Windows.Forms.Label aldy;
         private System.Windows.Forms.Label aldz;
@@ -272,7 +272,7 @@ namespace LorveNia
         private DevExpress.XtraGrid.Columns.GridColumn aljp;
         private DevExpress.XtraGrid.Columns.GridColumn aljq;
         private DevExpress.XtraEditors.SplitContainerControl aljr;
-        private DevExpress.XtraEditors.SplitContainerControl aljs;
+        private DevExpress.XtraEditors.SplitContainerControl splitMain;
         private System.Windows.Forms.ComboBox aljt;
         private DevExpress.XtraGrid.Views.Grid.GridView aljv;
         private DevExpress.XtraGrid.Columns.GridColumn aljw;
@@ -298,7 +298,7 @@ namespace LorveNia
         private System.Windows.Forms.Label alkw;
         private System.Windows.Forms.TextBox alkx;
         private System.Windows.Forms.TextBox alky;
-        private System.Windows.Forms.Timer alle;
+        private System.Windows.Forms.Timer timerTree;
         private System.Windows.Forms.Label allk;
         private System.Data.DataView alll;
         private DevExpress.XtraGrid.Views.Grid.GridView alln;
@@ -331,7 +331,7 @@ namespace LorveNia
         private System.Windows.Forms.Label alnd;
         private System.Windows.Forms.TextBox alne;
         private System.Windows.Forms.TextBox alng;
-        private System.Windows.Forms.TextBox alnh;
+        private System.Windows.Forms.TextBox txtDetailItem;
         private System.Windows.Forms.Label alni;
         private System.Windows.Forms.Label alnk;
         private DevExpress.XtraGrid.Columns.GridColumn alnl;
@@ -355,12 +355,12 @@ namespace LorveNia
         private void alop()
         {
             this.components = new System.ComponentModel.Container();
-            this.akxb = new dsCommon();
+            this.dsMisc = new dsCommon();
             this.tabMain = new System.Windows.Forms.TabControl();
             this.alao = new System.Windows.Forms.Label();
             this.alap = new System.Data.DataView();
             this.alaq = new System.Data.DataView();
-            this.alar = new System.Windows.Forms.TreeView();
+            this.tvCategory = new System.Windows.Forms.TreeView();
             this.alas = new System.Data.DataView();
             this.alat = new System.Windows.Forms.TextBox();
             this.alau = new System.Windows.Forms.TextBox();
@@ -403,7 +403,7 @@ namespace LorveNia
             this.alci = new System.Windows.Forms.TextBox();
             this.alcj = new System.Windows.Forms.TextBox();
             this.alcl = new System.Windows.Forms.TextBox();
-            this.alcm = new dsInventory();
+            this.dsReport = new dsInventory();
             this.alcn = new System.Data.DataView();
             this.alco = new System.Data.Odbc.OdbcCommand();
             this.alcp = new System.Windows.Forms.ComboBox();
@@ -417,7 +417,7 @@ namespace LorveNia
             this.alcx = new System.Windows.Forms.TextBox();
             this.alcy = new System.Windows.Forms.Label();
             this.alcz = new System.Windows.Forms.TextBox();
-            this.alda = new System.Data.DataView();
+            this.dvInventory = new System.Data.DataView();
             this.aldb = new System.Windows.Forms.Button();
             this.aldd = new System.Data.DataView();
             this.alde = new System.Data.DataView();
@@ -436,8 +436,8 @@ namespace LorveNia
             this.alds = new System.Windows.Forms.Label();
             this.aldt = new System.Windows.Forms.CheckBox();
             this.aldu = new System.Windows.Forms.Button();
-            this.aldv = new System.Windows.Forms.DateTimePicker();
-            this.aldw = new System.Windows.Forms.DateTimePicker();
+            this.dateRegDate = new System.Windows.Forms.DateTimePicker();
+            this.dateChangeDate = new System.Windows.Forms.DateTimePicker();
             this.aldx = new System.Windows.Forms.ComboBox();
             this.aldy = new System.Windows.Forms.Label();
             this.aldz = new System.Windows.Forms.Label();
@@ -577,7 +577,7 @@ namespace LorveNia
             this.aljp = new DevExpress.XtraGrid.Columns.GridColumn();
             this.aljq = new DevExpress.XtraGrid.Columns.GridColumn();
             this.aljr = new DevExpress.XtraEditors.SplitContainerControl();
-            this.aljs = new DevExpress.XtraEditors.SplitContainerControl();
+            this.splitMain = new DevExpress.XtraEditors.SplitContainerControl();
             this.aljt = new System.Windows.Forms.ComboBox();
             this.aljv = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.aljw = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -603,7 +603,7 @@ namespace LorveNia
             this.alkw = new System.Windows.Forms.Label();
             this.alkx = new System.Windows.Forms.TextBox();
             this.alky = new System.Windows.Forms.TextBox();
-            this.alle = new System.Windows.Forms.Timer(this.components);
+            this.timerTree = new System.Windows.Forms.Timer(this.components);
             this.allk = new System.Windows.Forms.Label();
             this.alll = new System.Data.DataView();
             this.alln = new DevExpress.XtraGrid.Views.Grid.GridView();
@@ -636,7 +636,7 @@ namespace LorveNia
             this.alnd = new System.Windows.Forms.Label();
             this.alne = new System.Windows.Forms.TextBox();
             this.alng = new System.Windows.Forms.TextBox();
-            this.alnh = new System.Windows.Forms.TextBox();
+            this.txtDetailItem = new System.Windows.Forms.TextBox();
             this.alni = new System.Windows.Forms.Label();
             this.alnk = new System.Windows.Forms.Label();
             this.alnl = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -700,9 +700,9 @@ namespace LorveNia
             this.alhl.GroupSummary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] { new DevExpress.XtraGrid.GridGroupSummaryItem() });
             this.alhz.GroupSummary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] { new DevExpress.XtraGrid.GridGroupSummaryItem(), new DevExpress.XtraGrid.GridGroupSummaryItem(), new DevExpress.XtraGrid.GridGroupSummaryItem() });
             // The item list (LoadCurrentInventory reads its current row) and the item popups' list are views of the catalogue that
-            // the Load reads into alcm.Inventory (the popups' columns are its Code and Description).
-            this.alda.Table = this.alcm.Inventory;
-            this.alll.Table = this.alcm.Inventory;
+            // the Load reads into dsReport.Inventory (the popups' columns are its Code and Description).
+            this.dvInventory.Table = this.dsReport.Inventory;
+            this.alll.Table = this.dsReport.Inventory;
             this.InitializeWordComponents();
             this.Controls.Add(this.tabMain);
             this.tabMain.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -11,62 +11,13 @@ namespace LorveNia
     public partial class FrmInventory
     {
         private GeneralPurpose AccMsg { get => generalPurpose; set => generalPurpose = value; }
-        private int piSizex { get => akyn; set => akyn = value; }
-        private int piSizey { get => akym; set => akym = value; }
-        private int basex { get => akyp; set => akyp = value; }
-        private int basey { get => akyo; set => akyo = value; }
-        private int iPanelWidth { get => akyp; set => akyp = value; }
-        private int iPanelHeight { get => akyo; set => akyo = value; }
-        private DevExpress.XtraEditors.SplitContainerControl splitContainerControl1 { get => aljs; set => aljs = value; }
-        private DevExpress.XtraEditors.SplitContainerControl splitMain { get => aljs; set => aljs = value; }
-        private System.Data.DataView dv31 { get => alda; set => alda = value; }
-        private System.Data.DataView dvInventory { get => alda; set => alda = value; }
-        private System.Windows.Forms.TreeView tvCategory { get => alar; set => alar = value; }
-        private System.Windows.Forms.Timer timerTree { get => alle; set => alle = value; }
-        private dsInventory dsFixed { get => alcm; set => alcm = value; }
-        private dsInventory dsReport { get => alcm; set => alcm = value; }
-        private dsCommon dsMisc { get => akxb; set => akxb = value; }
-        private LorveNiaEnum.RefreshToolbarText rtt { get => akwz; set => akwz = value; }
-        private bool bNew { get => akxp; set => akxp = value; }
-        private bool bAdd { get => akxp; set => akxp = value; }
-        private bool bEdit { get => akxo; set => akxo = value; }
-        private Popup frmItemPopup { get => akxf; set => akxf = value; }
         private DevExpress.XtraEditors.PictureEdit picImage { get => picInventory; set => picInventory = value; }
-        private System.Windows.Forms.TextBox txtDetailItem { get => alnh; set => alnh = value; }
-        private string szDetailItemCode { get => akyz; set => akyz = value; }
-        private bool bReloadLookups { get => akxv; set => akxv = value; }
-        private bool bTreeReady { get => akyh; set => akyh = value; }
-        private string szOriginalItemCode { get => akyt; set => akyt = value; }
         // The record load's captions by item type (.Pages:296-307) are .FormEvents' ItemTypeChanged captions line for line, with the
         // same words under the same test (.FormEvents:71-84): tabPage3, tabPage7, tabPage4 and tabPage5 are albu, albv, alca and alcb.
         private System.Windows.Forms.Button tabPage3 => this.albu;
         private System.Windows.Forms.Button tabPage7 => this.albv;
         private System.Windows.Forms.Button tabPage4 => this.alca;
         private System.Windows.Forms.Label tabPage5 => this.alcb;
-        // The record load reads the two dates from the columns (.Pages:272, :279) that the save writes from aldv and aldw
-        // (.Toolbar:509-510).
-        private System.Windows.Forms.DateTimePicker dateRegDate => this.aldv;
-        private System.Windows.Forms.DateTimePicker dateChangeDate => this.aldw;
-        // .Pages' Field_Click, Field_KeyDown and Field_Changed are _A's alqe, alqf and alqg line for line (a user's key or
-        // click arms akxt; a change then runs AssignEditRecord and sets akxw), and the record load clears the two as the save and
-        // restore steps clear akxw and akxt (.Toolbar:418-419, .Voucher:697-698).
-        private bool CantallowEscape { get => akxt; set => akxt = value; }
-        private bool HasChanged { get => akxw; set => akxw = value; }
-        // SaveData saves the picture (SavePicture) only under akyk (.Toolbar:398); SavePicture clears bSelectPic (.Pages:774),
-        // which choosing a picture sets (.Pages:700).
-        private bool bSelectPic { get => akyk; set => akyk = value; }
-        // .Adds' paste and remove of the picture set bImageChanged where .Pages' SelectPicture sets bSelectPic (.Adds:717, :733;
-        // .Pages:700); its unit options set bUnitSettingsChanged where .Pages' Field_KeyDown sets HasChanged (.Adds:885-889; .Pages:606-610).
-        private bool bImageChanged { get => akyk; set => akyk = value; }
-        private bool bUnitSettingsChanged { get => akxw; set => akxw = value; }
-        // The record load (.Pages:253-258, :393) is FrmCustomer's ShowCurrentCustomer line for line (FrmCustomer.4.cs:370-374:
-        // the current row into aomr, its code into aonw, the picture, CheckAttached(aonw)): the row is akxc, which the save
-        // steps take as FrmCustomer's take aomr (.Toolbar:444, .Voucher:35), and the code akyv, which the toolbar puts back into the
-        // number box as FrmCustomer's puts aonw (.Toolbar:68; FrmCustomer.3.cs:332); .Adds' ShowItemPopup is FrmCustomer's
-        // ShowCodePopup line for line (FrmCustomer.6.cs:597-606), its saved code aonw's.
-        private System.Data.DataRowView drvSelect { get => akxc; set => akxc = value; }
-        private string sInventoryCode { get => akyv; set => akyv = value; }
-        private string szSavedItemCode { get => akyv; set => akyv = value; }
         // SavePicture sets the picture's bytes (4216) and number (36886) on ocmdPicInsert (.Pages:790-791); alot gives exactly
         // those two parameters to one command only, OdbcCmdStatusGroup (.Commands:405-409), which nothing else runs.
         private System.Data.Odbc.OdbcCommand ocmdPicInsert => this.OdbcCmdStatusGroup;
@@ -439,12 +390,12 @@ namespace LorveNia
             this.listItemType = new ArrayList();
             this.listSubClass = new ArrayList();
             this.listVarieties = new ArrayList();
-            // The detail views over the tables LoadCurrentInventory and the report steps load into dsFixed/dsReport.
-            this.dv11.Table = this.dsFixed.InventoryKit;
-            this.dv5.Table = this.dsFixed.InventoryCS;
-            this.dv22.Table = this.dsFixed.InventoryLocation;
-            this.myInventLocation.Table = this.dsFixed.InventoryLocation;
-            this.dvManyUnits.Table = this.dsFixed.InventoryManyUnits;
+            // The detail views over the tables LoadCurrentInventory and the report steps load into dsReport.
+            this.dv11.Table = this.dsReport.InventoryKit;
+            this.dv5.Table = this.dsReport.InventoryCS;
+            this.dv22.Table = this.dsReport.InventoryLocation;
+            this.myInventLocation.Table = this.dsReport.InventoryLocation;
+            this.dvManyUnits.Table = this.dsReport.InventoryManyUnits;
             this.dvPurchaseDetail.Table = this.dsReport.PurchaseDetail;
             this.requisitionSource.DataSource = this.dsReport;
             this.requisitionSource.DataMember = "RequisitionDetail";
@@ -461,7 +412,7 @@ namespace LorveNia
             this.chkStockFilter.CheckedChanged += new EventHandler(this.StockFilter_CheckedChanged);
             this.tabMain.Selected += new TabControlEventHandler(this.tabMain_Selected);
             // The tree timer that FillTree starts shows the tree once FillTreeNodes has built it.
-            this.alle.Tick += new EventHandler(this.TreeTimer_Tick);
+            this.timerTree.Tick += new EventHandler(this.TreeTimer_Tick);
             // The report, lookup and list commands of FrmInventory.Adds.cs run on the shared connection that their
             // steps open, with the parameters those steps set by name.
             foreach (System.Data.Odbc.OdbcCommand command in new[] { this.cmdItemList, this.cmdLastNumber, this.cmdMisc, this.cmdPurchaseDetail, this.cmdRequisitionDetail, this.cmdSalesDetail })

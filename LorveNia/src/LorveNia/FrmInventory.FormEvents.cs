@@ -13,7 +13,7 @@ namespace LorveNia
 
         private void ChangesMade(object sender, System.EventArgs e)
         {
-            if (akxt)
+            if (CantallowEscape)
             {
                 String s = aldk.SelectedValue.ToString();
 
@@ -32,24 +32,24 @@ namespace LorveNia
                 }
             }
 
-            // The dirty state is recorded only while neither akxp nor akxo is set and akxt is
+            // The dirty state is recorded only while neither bNew nor bEdit is set and CantallowEscape is
             // true.
-            if (!akxp && !akxo && akxt)
+            if (!bNew && !bEdit && CantallowEscape)
             {
                 AssignEditRecord();
-                akxw = true;
+                HasChanged = true;
             }
         }
 
         private void ChangesMadeTx(object sender, System.EventArgs e)
         {
-            if (!akxp && !akxo && akxt)
+            if (!bNew && !bEdit && CantallowEscape)
             {
                 AssignEditRecord();
-                akxw = true;
+                HasChanged = true;
             }
 
-            if (akxt)
+            if (CantallowEscape)
             {
                 try { FillUnitCombo(); }
                 catch { }
@@ -58,10 +58,10 @@ namespace LorveNia
 
         private void ItemTypeChanged(object sender, System.EventArgs e)
         {
-            if (!akxp && !akxo && akxt)
+            if (!bNew && !bEdit && CantallowEscape)
             {
                 AssignEditRecord();
-                akxw = true;
+                HasChanged = true;
             }
 
             // These two item types get the alternate captions plus the alfw and alfx controls;
@@ -72,7 +72,7 @@ namespace LorveNia
                 albv.Text = FrmMain.GetWord(bv.axad(1067356));
                 alca.Text = FrmMain.GetWord(bv.axad(1081835));
                 alcb.Text = FrmMain.GetWord(bv.axad(1081837));
-                if (akxp) aldr.ReadOnly = false;
+                if (bNew) aldr.ReadOnly = false;
                 alfw.Visible = true;
                 alfx.Visible = true;
                 return;
@@ -88,18 +88,18 @@ namespace LorveNia
 
         private void FormKeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            if (akxp || akxo) return;
+            if (bNew || bEdit) return;
             if (e.KeyChar == '\r' || e.KeyChar == 27) return;
 
             AssignGridOther();
-            akxw = true;
+            HasChanged = true;
         }
 
         private void chkbEditStatus_CheckedChanged(object sender, EventArgs e)
         {
-            if (!akxp && !akxo && akxs)
+            if (!bNew && !bEdit && akxs)
                 AssignEditRecord();
-            akxw = true;
+            HasChanged = true;
         }
 
         private void chkbEditStatus_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
@@ -133,12 +133,12 @@ namespace LorveNia
 
         private void chkMultiUnit_CheckedChanged(object sender, System.EventArgs e)
         {
-            if (!akxp && !akxo && akxs)
+            if (!bNew && !bEdit && akxs)
                 AssignEditRecord();
 
             // The flags are cleared while the check is evaluated and set again only at the end, so
             // the early return for serial-number types leaves both of them false.
-            akxw = false;
+            HasChanged = false;
             akxx = false;
 
             if (albn.Checked)
@@ -160,13 +160,13 @@ namespace LorveNia
                 akxu = false;
             }
 
-            akxw = true;
+            HasChanged = true;
             akxx = true;
         }
 
         private void chkEnableText_CheckedChanged(object sender, System.EventArgs e)
         {
-            if (!akxp && !akxo && akxs)
+            if (!bNew && !bEdit && akxs)
                 AssignEditRecord();
 
             if (aldt.Checked)
@@ -189,8 +189,8 @@ namespace LorveNia
             Int32 i1, i2, i3, i4, j;
             String s, s1, s2, sInactive;
 
-            alar.BeginUpdate();
-            alar.Nodes.Clear();
+            tvCategory.BeginUpdate();
+            tvCategory.Nodes.Clear();
 
             // When algg is checked, a prefix is added to every aldd filter below; when it is not,
             // the filters carry only the key conditions.
@@ -210,21 +210,21 @@ namespace LorveNia
                 // added and stays in step with Nodes[j].
                 if (!string.IsNullOrEmpty(s))
                 {
-                    alar.Nodes.Add(new TreeNode(s));
-                    alar.Nodes[j].Tag = s1;
+                    tvCategory.Nodes.Add(new TreeNode(s));
+                    tvCategory.Nodes[j].Tag = s1;
                     j++;
                 }
             }
             // One extra root node is always appended after the filtered alap rows, so Nodes[0]
             // exists even when alap yields nothing; this is what makes the ExpandAll call at the
             // end safe.
-            alar.Nodes.Add(new TreeNode(yFull));
-            alar.Nodes[j].Tag = bv.axad(105548);
+            tvCategory.Nodes.Add(new TreeNode(yFull));
+            tvCategory.Nodes[j].Tag = bv.axad(105548);
 
             aldd.Sort = bv.axad(18608);
-            for (i1 = 0; i1 < alar.Nodes.Count; i1++)
+            for (i1 = 0; i1 < tvCategory.Nodes.Count; i1++)
             {
-                aldd.RowFilter = sInactive + bv.axad(105587) + alar.Nodes[i1].Tag.ToString() + bv.axad(5791);
+                aldd.RowFilter = sInactive + bv.axad(105587) + tvCategory.Nodes[i1].Tag.ToString() + bv.axad(5791);
                 aldd.Sort = bv.axad(19265);
 
                 s1 = "";
@@ -234,8 +234,8 @@ namespace LorveNia
                     for (i2 = 0; i2 < aldd.Count; i2++)
                     {
                         this.BindingContext[aldd].Position = i2;
-                        akxc = (DataRowView)this.BindingContext[aldd].Current;
-                        s2 = akxc[bv.axad(19265)].ToString().Trim();
+                        drvSelect = (DataRowView)this.BindingContext[aldd].Current;
+                        s2 = drvSelect[bv.axad(19265)].ToString().Trim();
 
                         // aldd is sorted on the same column compared here, so equal keys sit next
                         // to each other and each distinct key gives one child node.
@@ -246,8 +246,8 @@ namespace LorveNia
 
                             if (!string.IsNullOrEmpty(s))
                             {
-                                alar.Nodes[i1].Nodes.Add(new TreeNode(s));
-                                alar.Nodes[i1].Nodes[j].Tag = s2;
+                                tvCategory.Nodes[i1].Nodes.Add(new TreeNode(s));
+                                tvCategory.Nodes[i1].Nodes[j].Tag = s2;
                                 j++;
                             }
                         }
@@ -262,11 +262,11 @@ namespace LorveNia
             alap.RowFilter = bv.axad(105580);
             alap.Sort = bv.axad(105501);
 
-            for (i1 = 0; i1 < alar.Nodes.Count; i1++)
+            for (i1 = 0; i1 < tvCategory.Nodes.Count; i1++)
             {
-                for (i2 = 0; i2 < alar.Nodes[i1].Nodes.Count; i2++)
+                for (i2 = 0; i2 < tvCategory.Nodes[i1].Nodes.Count; i2++)
                 {
-                    aldd.RowFilter = sInactive + bv.axad(105587) + alar.Nodes[i1].Tag.ToString() + bv.axad(105479) + alar.Nodes[i1].Nodes[i2].Tag.ToString() + bv.axad(5791);
+                    aldd.RowFilter = sInactive + bv.axad(105587) + tvCategory.Nodes[i1].Tag.ToString() + bv.axad(105479) + tvCategory.Nodes[i1].Nodes[i2].Tag.ToString() + bv.axad(5791);
                     aldd.Sort = bv.axad(33087);
 
                     if (aldd.Count > 0)
@@ -285,8 +285,8 @@ namespace LorveNia
                                 // nothing, the yFull text is used instead.
                                 if (string.IsNullOrEmpty(s)) s = yFull;
                                 s1 = s2;
-                                alar.Nodes[i1].Nodes[i2].Nodes.Add(new TreeNode(s));
-                                alar.Nodes[i1].Nodes[i2].Nodes[j].Tag = s2;
+                                tvCategory.Nodes[i1].Nodes[i2].Nodes.Add(new TreeNode(s));
+                                tvCategory.Nodes[i1].Nodes[i2].Nodes[j].Tag = s2;
                                 j++;
                             }
                         }
@@ -294,13 +294,13 @@ namespace LorveNia
                 }
             }
 
-            for (i1 = 0; i1 < alar.Nodes.Count; i1++)
+            for (i1 = 0; i1 < tvCategory.Nodes.Count; i1++)
             {
-                for (i2 = 0; i2 < alar.Nodes[i1].Nodes.Count; i2++)
+                for (i2 = 0; i2 < tvCategory.Nodes[i1].Nodes.Count; i2++)
                 {
-                    for (i3 = 0; i3 < alar.Nodes[i1].Nodes[i2].Nodes.Count; i3++)
+                    for (i3 = 0; i3 < tvCategory.Nodes[i1].Nodes[i2].Nodes.Count; i3++)
                     {
-                        aldd.RowFilter = sInactive + bv.axad(105587) + alar.Nodes[i1].Tag.ToString() + bv.axad(105479) + alar.Nodes[i1].Nodes[i2].Tag.ToString() + bv.axad(105527) + alar.Nodes[i1].Nodes[i2].Nodes[i3].Tag.ToString() + bv.axad(5791);
+                        aldd.RowFilter = sInactive + bv.axad(105587) + tvCategory.Nodes[i1].Tag.ToString() + bv.axad(105479) + tvCategory.Nodes[i1].Nodes[i2].Tag.ToString() + bv.axad(105527) + tvCategory.Nodes[i1].Nodes[i2].Nodes[i3].Tag.ToString() + bv.axad(5791);
                         aldd.Sort = bv.axad(4542);
 
                         if (aldd.Count > 0)
@@ -321,8 +321,8 @@ namespace LorveNia
                                         // Leaf text is the key, then a separator, then the
                                         // description; the Tag keeps only the key so that
                                         // tvInventory_AfterSelect can filter on it.
-                                        alar.Nodes[i1].Nodes[i2].Nodes[i3].Nodes.Add(new TreeNode(s2 + bv.axad(63511) + s));
-                                        alar.Nodes[i1].Nodes[i2].Nodes[i3].Nodes[j].Tag = s2;
+                                        tvCategory.Nodes[i1].Nodes[i2].Nodes[i3].Nodes.Add(new TreeNode(s2 + bv.axad(63511) + s));
+                                        tvCategory.Nodes[i1].Nodes[i2].Nodes[i3].Nodes[j].Tag = s2;
                                         j++;
                                     }
                                 }
@@ -331,21 +331,21 @@ namespace LorveNia
                     }
                 }
             }
-            alar.EndUpdate();
+            tvCategory.EndUpdate();
             alap.RowFilter = "";
             alap.Sort = sBackup;
-            alar.Nodes[0].ExpandAll();
-            akyh = true;
+            tvCategory.Nodes[0].ExpandAll();
+            bTreeReady = true;
         }
 
         private void FillTree()
         {
-            alar.Visible = false;
-            akyh = false;
-            // The tree build is queued on the UI thread while the control stays hidden; alle is started
-            // at the same moment, and akyh is false until FillTreeNodes sets it as its last step.
+            tvCategory.Visible = false;
+            bTreeReady = false;
+            // The tree build is queued on the UI thread while the control stays hidden; timerTree is started
+            // at the same moment, and bTreeReady is false until FillTreeNodes sets it as its last step.
             this.BeginInvoke(new MethodInvoker(FillTreeNodes));
-            alle.Start();
+            timerTree.Start();
         }
 
         private void tvInventory_AfterSelect(object sender, TreeViewEventArgs e)
@@ -391,7 +391,7 @@ namespace LorveNia
             }
             if (alde.Count > 0)
             {
-                try { alcm.InventorySerial1.Clear(); }
+                try { dsReport.InventorySerial1.Clear(); }
                 catch { }
             }
             // A selection that resolves to exactly one row of that type loads its serial numbers
@@ -402,7 +402,7 @@ namespace LorveNia
                 aljk.DataSource = null;
                 akvz.Parameters[bv.axad(4542)].Value = aldd[0][bv.axad(4542)];
                 if (FrmMain.ConnectionStd.State == ConnectionState.Closed) FrmMain.ConnectionStd.Open();
-                try { alcm.InventorySerial1.Load(akvz.ExecuteReader()); }
+                try { dsReport.InventorySerial1.Load(akvz.ExecuteReader()); }
                 catch { }
                 FrmMain.ConnectionStd.Close();
                 aljk.DataSource = alde;
@@ -433,13 +433,13 @@ namespace LorveNia
             alkl.DataSource = null;
             try
             {
-                if (alas.Count > 0) alcm.InventoryPriceLevel.Clear();
+                if (alas.Count > 0) dsReport.InventoryPriceLevel.Clear();
             }
             catch { }
 
             akvv.Parameters[bv.axad(4542)].Value = almy.Text;
             if (FrmMain.ConnectionStd.State == ConnectionState.Closed) FrmMain.ConnectionStd.Open();
-            try { alcm.InventoryPriceLevel.Load(akvv.ExecuteReader()); }
+            try { dsReport.InventoryPriceLevel.Load(akvv.ExecuteReader()); }
             catch { }
             FrmMain.ConnectionStd.Close();
             alkl.DataSource = alas;
@@ -485,10 +485,10 @@ namespace LorveNia
             akwx.Close();
             FrmMain.ConnectionStd.Close();
 
-            if (!akxp && !akxo && alda.Count > 0 && alas.Count > 0)
+            if (!bNew && !bEdit && dvInventory.Count > 0 && alas.Count > 0)
             {
                 AssignGridOther();
-                akxw = true;
+                HasChanged = true;
             }
         }
         #endregion
@@ -499,7 +499,7 @@ namespace LorveNia
         {
             if (!albn.Checked) return;
 
-            this.BindingContext[alda].EndCurrentEdit();
+            this.BindingContext[dvInventory].EndCurrentEdit();
             akxx = false;
             akyq = 1;
             RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
@@ -509,7 +509,7 @@ namespace LorveNia
             if (allz.Count == 0)
             {
                 this.BindingContext[allz].AddNew();
-                allz[0][bv.axad(4542)] = alda[this.BindingContext[alda].Position][bv.axad(4542)];
+                allz[0][bv.axad(4542)] = dvInventory[this.BindingContext[dvInventory].Position][bv.axad(4542)];
                 allz[0][bv.axad(16602)] = 1;
             }
 
@@ -575,7 +575,7 @@ namespace LorveNia
             ally.Sort = "";
             if (bError) return;
 
-            DataRowView drProduct = (DataRowView)this.BindingContext[alda].Current;
+            DataRowView drProduct = (DataRowView)this.BindingContext[dvInventory].Current;
             // The product's two unit fields are set to the base unit only when their current value
             // is not found in alma.
             if (alma.Find(drProduct[bv.axad(18387)]) == -1)
@@ -588,13 +588,13 @@ namespace LorveNia
 
         private void btnLocation_Click(object sender, System.EventArgs e)
         {
-            if (alda.Count == 0) return;
+            if (dvInventory.Count == 0) return;
 
-            this.BindingContext[alda].EndCurrentEdit();
+            this.BindingContext[dvInventory].EndCurrentEdit();
             akxx = false;
             akyq = 3;
             RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DeleteOnly);
-            alaq.Table.Columns[bv.axad(4542)].DefaultValue = alda[this.BindingContext[alda].Position][bv.axad(4542)];
+            alaq.Table.Columns[bv.axad(4542)].DefaultValue = dvInventory[this.BindingContext[dvInventory].Position][bv.axad(4542)];
             albc.BringToFront();
         }
 
@@ -620,14 +620,14 @@ namespace LorveNia
             double dOnHand = 0;
             try
             {
-                if (this.BindingContext[alda].Position != -1)
-                    dOnHand = (double)alda[this.BindingContext[alda].Position][bv.axad(4160)];
+                if (this.BindingContext[dvInventory].Position != -1)
+                    dOnHand = (double)dvInventory[this.BindingContext[dvInventory].Position][bv.axad(4160)];
             }
             catch { }
 
-            // The warehouse total may exceed on-hand only when neither akxp nor akxo is set;
+            // The warehouse total may exceed on-hand only when neither bNew nor bEdit is set;
             // otherwise the panel stays open and the message is shown.
-            if (dTotal <= dOnHand || (!akxp && !akxo))
+            if (dTotal <= dOnHand || (!bNew && !bEdit))
             {
                 ReturnToMainPage();
                 return;
@@ -641,19 +641,19 @@ namespace LorveNia
 
         private void btnPriceLevel_Click(object sender, System.EventArgs e)
         {
-            if (alda.Count == 0) return;
+            if (dvInventory.Count == 0) return;
 
             akxx = false;
             akyq = 4;
-            this.BindingContext[alda].EndCurrentEdit();
+            this.BindingContext[dvInventory].EndCurrentEdit();
             RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DeleteOnly);
-            alas.Table.Columns[bv.axad(4542)].DefaultValue = alda[this.BindingContext[alda].Position][bv.axad(4542)];
-            alas.Table.Columns[bv.axad(110628)].DefaultValue = alda[this.BindingContext[alda].Position][bv.axad(58779)];
+            alas.Table.Columns[bv.axad(4542)].DefaultValue = dvInventory[this.BindingContext[dvInventory].Position][bv.axad(4542)];
+            alas.Table.Columns[bv.axad(110628)].DefaultValue = dvInventory[this.BindingContext[dvInventory].Position][bv.axad(58779)];
             alas.Table.Columns[bv.axad(110642)].DefaultValue = akyl;
             // New price levels default to a range starting at akyl and ending five years later;
             // their unit defaults to the product's value in the column read here.
             alas.Table.Columns[bv.axad(110637)].DefaultValue = akyl.AddYears(5);
-            FillSingleUnit(alda[this.BindingContext[alda].Position][bv.axad(18387)].ToString());
+            FillSingleUnit(dvInventory[this.BindingContext[dvInventory].Position][bv.axad(18387)].ToString());
             albd.BringToFront();
         }
 

@@ -7,7 +7,7 @@ namespace LorveNia
 	{
 		/// <summary>
 		/// Activation handler: refreshes the layout, restores it once if the main window isn't
-		/// maximized, re-shows the tab area and, if akxv is set, runs ReloadLookups.
+		/// maximized, re-shows the tab area and, if bReloadLookups is set, runs ReloadLookups.
 		/// </summary>
 		private void FrmInventory_Activated(object e, EventArgs g)
 		{
@@ -30,7 +30,7 @@ namespace LorveNia
 			{
 				tabMain.Visible = true;
 			}
-			if (akxv)
+			if (bReloadLookups)
 			{
 				ReloadLookups();
 			}
@@ -317,9 +317,9 @@ namespace LorveNia
 			akxi.orw.Caption = FrmMain.GetWord(30986);
 			akxi.orx.Caption = FrmMain.GetWord(30988);
 			// Size saving runs after all text is set, so the saved sizes reflect the translated
-			// captions. ControlsPanelSizeSave also covers the controls in aljs.Panel1.
-			akxd.ControlsSizeSave(this, akyn, akym);
-			akxd.ControlsPanelSizeSave(this, aljs.Panel1, akyn, akym);
+			// captions. ControlsPanelSizeSave also covers the controls in splitMain.Panel1.
+			akxd.ControlsSizeSave(this, piSizex, piSizey);
+			akxd.ControlsPanelSizeSave(this, splitMain.Panel1, piSizex, piSizey);
 		}
 	}
 }

@@ -72,10 +72,10 @@ namespace LorveNia
             DateFindForDP.Process("TODAY");
             akyl = DateFindForDP.StartDate;
             aldi.Value = DateFindForDP.StartDate;
-            aldv.Value = DateFindForDP.StartDate;
+            dateRegDate.Value = DateFindForDP.StartDate;
             alfl.Value = DateFindForDP.StartDate;
             DateFindForDP.Process("TODAYEND");
-            aldw.Value = DateFindForDP.EndDate;
+            dateChangeDate.Value = DateFindForDP.EndDate;
             alfm.Value = DateFindForDP.EndDate;
             alfu.Value = alfl.Value.Date;
             alft.Value = alfm.Value.Date;
@@ -143,7 +143,7 @@ namespace LorveNia
                 // carries on.
                 using (DbDataReader dbDataReader3 = akvj.ExecuteReader())
                 {
-                    alcm.InventoryManyUnits1.Load(dbDataReader3);
+                    dsReport.InventoryManyUnits1.Load(dbDataReader3);
                 }
             }
             catch
@@ -159,7 +159,7 @@ namespace LorveNia
             }
             try
             {
-                akxb.MiscTable.Load(akwt.ExecuteReader());
+                dsMisc.MiscTable.Load(akwt.ExecuteReader());
             }
             catch
             {
@@ -320,7 +320,7 @@ namespace LorveNia
             {
                 // A failure while loading the catalogue leaves Inventory empty or partial, and the
                 // distinct lists below are then built from whatever was loaded.
-                alcm.Inventory.Load(akvj.ExecuteReader());
+                dsReport.Inventory.Load(akvj.ExecuteReader());
             }
             catch
             {
@@ -329,7 +329,7 @@ namespace LorveNia
             DataSet objDataSet = new DataSet();
             DataSetHelper objDsHelper = new DataSetHelper(ref objDataSet);
             DataTable objDataTable = new DataTable();
-            objDataTable = objDsHelper.SelectDistinct("Inventory", alcm.Tables["Inventory"], "ProductDescription1");
+            objDataTable = objDsHelper.SelectDistinct("Inventory", dsReport.Tables["Inventory"], "ProductDescription1");
             for (int ds = 0; ds < objDataTable.Rows.Count; ds++)
             {
                 almx.Items.Add(objDataTable.Rows[ds]["ProductDescription1"].ToString());
@@ -337,7 +337,7 @@ namespace LorveNia
             // The first distinct table is removed so the second call can add another table with
             // the same name.
             objDataSet.Tables.RemoveAt(0);
-            objDataTable = objDsHelper.SelectDistinct("Inventory", alcm.Tables["Inventory"], "ProdCatCode1");
+            objDataTable = objDsHelper.SelectDistinct("Inventory", dsReport.Tables["Inventory"], "ProdCatCode1");
             for (int id = 0; id < objDataTable.Rows.Count; id++)
             {
                 alnq.Items.Add(objDataTable.Rows[id]["ProdCatCode1"].ToString());
@@ -354,10 +354,10 @@ namespace LorveNia
             aldg.Checked = true;
             akxa = BackColor;
             akzc = albn.BackColor;
-            akwz = LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveRestoreAttach;
+            rtt = LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveRestoreAttach;
             // The toolbar starts with everything enabled except save, restore and attach, until a
             // record is being edited.
-            RefreshToolbar(akwz);
+            RefreshToolbar(rtt);
             FrmSplash.piProgress = 90;
             akvg.Refresh();
             LoadCurrentInventory(true);
@@ -379,7 +379,7 @@ namespace LorveNia
             akxd.GetFormState(this);
             // Grid sizes are stored under the form text plus "ProdCat". Changing Text changes the
             // key, and saved sizes will no longer be found.
-            akxd.SetGridSize(Text + "ProdCat", akxf);
+            akxd.SetGridSize(Text + "ProdCat", frmItemPopup);
             alpp(false);
             // A form that opens maximized raises no further SizeChanged, so the handler is called
             // once by hand.
@@ -390,7 +390,7 @@ namespace LorveNia
             alhz.OptionsView.ShowGroupPanel = false;
             // Splitter positions are restored after the resize, so the saved locations are applied
             // to the final form size.
-            akxd.SetSplitterLocation(Text, aljr, aljs);
+            akxd.SetSplitterLocation(Text, aljr, splitMain);
             // akxm is cleared last, so handlers that ran during load saw it in its earlier state.
             akxm = false;
             // Users without update rights get the period, currency and UOM selectors and the

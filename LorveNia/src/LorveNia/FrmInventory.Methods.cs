@@ -44,11 +44,11 @@ namespace LorveNia
             CalculateLocationSummary();
         }
 
-        /// <summary>The number of locations of the item: its location rows that LoadCurrentInventory loaded into dsFixed.</summary>
+        /// <summary>The number of locations of the item: its location rows that LoadCurrentInventory loaded into dsReport.</summary>
         private void FillInventoryLocation()
         {
             int count = 0;
-            foreach (DataRow row in dsFixed.InventoryLocation.Rows)
+            foreach (DataRow row in dsReport.InventoryLocation.Rows)
             {
                 if (row.RowState != DataRowState.Deleted)
                     count++;
@@ -148,7 +148,7 @@ namespace LorveNia
         /// <summary>Recurring save: the item is offered as a template, as the purchase order saves its recurring orders.</summary>
         private void alut()
         {
-            if (alda.Count == 0)
+            if (dvInventory.Count == 0)
                 return;
             using (FrmRecurring objRecurring = new FrmRecurring())
             {
@@ -172,18 +172,18 @@ namespace LorveNia
             if (string.IsNullOrEmpty(szReference))
                 return;
             string codeColumn = bv.axad(4542);
-            int position = BindingContext[alda].Position;
-            for (int i = 0; i < alda.Count; i++)
+            int position = BindingContext[dvInventory].Position;
+            for (int i = 0; i < dvInventory.Count; i++)
             {
-                if (i == position || alda[i][codeColumn].ToString().Trim() != szReference.Trim())
+                if (i == position || dvInventory[i][codeColumn].ToString().Trim() != szReference.Trim())
                     continue;
                 // Every field but the new item's own number is taken from the template.
-                foreach (DataColumn column in alda.Table.Columns)
+                foreach (DataColumn column in dvInventory.Table.Columns)
                 {
                     if (column.ColumnName != codeColumn && !column.ReadOnly && !column.AutoIncrement)
-                        alda[position][column.ColumnName] = alda[i][column.ColumnName];
+                        dvInventory[position][column.ColumnName] = dvInventory[i][column.ColumnName];
                 }
-                akxw = true;
+                HasChanged = true;
                 break;
             }
         }

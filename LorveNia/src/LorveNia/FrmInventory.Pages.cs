@@ -179,10 +179,10 @@ namespace LorveNia
         /// </summary>
         private void btnKitDetail_Click(object sender, System.EventArgs e)
         {
-            if (this.dv31.Count == 0)
+            if (this.dvInventory.Count == 0)
                 return;
             // Commits any pending edit on the item list before switching pages.
-            this.BindingContext[(object)this.dv31].EndCurrentEdit();
+            this.BindingContext[(object)this.dvInventory].EndCurrentEdit();
             bool flag = this.cboInventoryType.SelectedValue.ToString() == StringTable.Get(18216);
             if (!flag)
                 return;
@@ -247,15 +247,15 @@ namespace LorveNia
             this.bCallBack = false;
             this.HasChanged = false;
             // With no items there is nothing to load; the flags above are still reset.
-            if (this.dv31.Count == 0)
+            if (this.dvInventory.Count == 0)
                 return;
             string str = "";
             if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
                 FrmMain.ConnectionStd.Open();
-            this.drvSelect = (DataRowView)this.BindingContext[(object)this.dv31].Current;
+            this.drvSelect = (DataRowView)this.BindingContext[(object)this.dvInventory].Current;
             if (loadPicture)
                 this.LoadPicture((int)this.drvSelect[StringTable.Get(36886)]);
-            this.sInventoryCode = this.drvSelect[StringTable.Get(4542)].ToString();
+            this.szSavedItemCode = this.drvSelect[StringTable.Get(4542)].ToString();
             try
             {
                 // A null or missing flag is read as a single-unit item.
@@ -281,7 +281,7 @@ namespace LorveNia
             catch
             {
             }
-            this.lblInventoryHead.Text = this.sInventoryCode + StringTable.Get(61014) + this.drvSelect[StringTable.Get(4525)].ToString();
+            this.lblInventoryHead.Text = this.szSavedItemCode + StringTable.Get(61014) + this.drvSelect[StringTable.Get(4525)].ToString();
             this.lblInventoryHead1.Text = this.lblInventoryHead.Text;
             this.lblInventoryHead2.Text = this.lblInventoryHead.Text;
             this.lblInventoryHead3.Text = this.lblInventoryHead.Text;
@@ -307,7 +307,7 @@ namespace LorveNia
                 this.tabPage5.Text = FrmMain.GetWord(StringTable.Get(1081831));
                 this.tabPage6.Visible = false;
             }
-            int position = this.BindingContext[(object)this.dv31].Position;
+            int position = this.BindingContext[(object)this.dvInventory].Position;
             // The lookup is detached while its table is cleared and reloaded, and reattached
             // afterwards, so the grid does not react to each row change.
             this.lookUp29.DataSource = (object)null;
@@ -315,21 +315,21 @@ namespace LorveNia
             {
                 // All detail tables are cleared for every item, so detail rows from the previous
                 // item never remain, even for types whose table is not reloaded below.
-                this.dsFixed.InventoryLocation.Clear();
-                this.dsFixed.InventoryCS.Clear();
-                this.dsFixed.InventoryKit.Clear();
-                this.dsFixed.InventoryManyUnits.Clear();
+                this.dsReport.InventoryLocation.Clear();
+                this.dsReport.InventoryCS.Clear();
+                this.dsReport.InventoryKit.Clear();
+                this.dsReport.InventoryManyUnits.Clear();
             }
             catch
             {
             }
-            this.ocmdInventoryLocation.Parameters[StringTable.Get(4542)].Value = this.dv31[position][StringTable.Get(4542)];
+            this.ocmdInventoryLocation.Parameters[StringTable.Get(4542)].Value = this.dvInventory[position][StringTable.Get(4542)];
             if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
                 FrmMain.ConnectionStd.Open();
             try
             {
                 // Load errors are swallowed, so a failed query just leaves the table empty.
-                this.dsFixed.InventoryLocation.Load((IDataReader)this.ocmdInventoryLocation.ExecuteReader());
+                this.dsReport.InventoryLocation.Load((IDataReader)this.ocmdInventoryLocation.ExecuteReader());
             }
             catch
             {
@@ -339,11 +339,11 @@ namespace LorveNia
             {
                 // The default value makes rows added to the units grid belong to this item without
                 // setting the code by hand.
-                this.dvManyUnits.Table.Columns[StringTable.Get(4542)].DefaultValue = this.dv31[position][StringTable.Get(4542)];
-                this.ocmdInvManyUnits.Parameters[StringTable.Get(4542)].Value = this.dv31[position][StringTable.Get(4542)];
+                this.dvManyUnits.Table.Columns[StringTable.Get(4542)].DefaultValue = this.dvInventory[position][StringTable.Get(4542)];
+                this.ocmdInvManyUnits.Parameters[StringTable.Get(4542)].Value = this.dvInventory[position][StringTable.Get(4542)];
                 try
                 {
-                    this.dsFixed.InventoryManyUnits.Load((IDataReader)this.ocmdInvManyUnits.ExecuteReader());
+                    this.dsReport.InventoryManyUnits.Load((IDataReader)this.ocmdInvManyUnits.ExecuteReader());
                 }
                 catch
                 {
@@ -352,10 +352,10 @@ namespace LorveNia
             if (str == StringTable.Get(18216))
             {
                 this.gridControl11.DataSource = (object)null;
-                this.ocmdInvKit.Parameters[StringTable.Get(4542)].Value = this.dv31[position][StringTable.Get(4542)];
+                this.ocmdInvKit.Parameters[StringTable.Get(4542)].Value = this.dvInventory[position][StringTable.Get(4542)];
                 try
                 {
-                    this.dsFixed.InventoryKit.Load((IDataReader)this.ocmdInvKit.ExecuteReader());
+                    this.dsReport.InventoryKit.Load((IDataReader)this.ocmdInvKit.ExecuteReader());
                 }
                 catch
                 {
@@ -365,10 +365,10 @@ namespace LorveNia
             if (str == StringTable.Get(33090))
             {
                 this.ldatagrid5.DataSource = (object)null;
-                this.ocmdInvCS.Parameters[StringTable.Get(4542)].Value = this.dv31[position][StringTable.Get(4542)];
+                this.ocmdInvCS.Parameters[StringTable.Get(4542)].Value = this.dvInventory[position][StringTable.Get(4542)];
                 try
                 {
-                    this.dsFixed.InventoryCS.Load((IDataReader)this.ocmdInvCS.ExecuteReader());
+                    this.dsReport.InventoryCS.Load((IDataReader)this.ocmdInvCS.ExecuteReader());
                 }
                 catch
                 {
@@ -390,7 +390,7 @@ namespace LorveNia
             this.txtItemCode1.Text = this.txtItemCode.Text;
             this.sInventoryCode2 = this.sInventoryChoice;
             this.txtItemCode2.Text = this.txtItemCode.Text;
-            this.linkLabel7.Visible = this.AccMsg.CheckAttached(this.sInventoryCode, StringTable.Get(17597));
+            this.linkLabel7.Visible = this.AccMsg.CheckAttached(this.szSavedItemCode, StringTable.Get(17597));
         }
 
         /// <summary>
@@ -630,12 +630,12 @@ namespace LorveNia
             // returns early.
             this.cboUnit.SelectedIndex = 0;
             this.cboUnit.DataSource = (object)this.ar41_master;
-            if (this.dv31.Count == 0)
+            if (this.dvInventory.Count == 0)
                 return;
             string str1 = "";
             try
             {
-                str1 = this.dv31[this.BindingContext[(object)this.dv31].Position][StringTable.Get(33087)].ToString().Trim();
+                str1 = this.dvInventory[this.BindingContext[(object)this.dvInventory].Position][StringTable.Get(33087)].ToString().Trim();
             }
             catch
             {
@@ -697,7 +697,7 @@ namespace LorveNia
 
         private void SelectPicture()
         {
-            this.bSelectPic = true;
+            this.bImageChanged = true;
             OpenFileDialog openFileDialog = new OpenFileDialog();
             openFileDialog.RestoreDirectory = true;
             openFileDialog.Filter = StringTable.Get(713978);
@@ -771,7 +771,7 @@ namespace LorveNia
         /// </summary>
         private void SavePicture(int pictureSn)
         {
-            this.bSelectPic = false;
+            this.bImageChanged = false;
             MemoryStream memoryStream1 = new MemoryStream();
             try
             {
@@ -810,7 +810,7 @@ namespace LorveNia
             {
                 this.AccMsg.ControlsSizeGet(this, this.piSizex, this.piSizey);
                 if (!this.bPanelSized)
-                    this.AccMsg.ControlsPanelSizeSet(this, this.splitContainerControl1.Panel1, this.basex, this.basey);
+                    this.AccMsg.ControlsPanelSizeSet(this, this.splitMain.Panel1, this.iPanelWidth, this.iPanelHeight);
                 this.AccMsg.SetSplitterLocationS(this.pnlHeader.Top + this.pnlHeader.Height, this.splitContainerMain);
                 this.AccMsg.SetSplitterLocationS(this.pnlHeader1.Top + this.pnlHeader1.Height, this.splitContainerDetail);
                 this.AccMsg.SetSplitterLocationS(this.pnlFilter2.Top + this.pnlFilter2.Height, this.splitContainerControl2);
@@ -935,7 +935,7 @@ namespace LorveNia
             this.ocmdPurchaseDetailGet.Parameters[StringTable.Get(4542)].Value = (object)inventoryCode;
             try
             {
-                this.dsFixed.PurchaseDetail1.Clear();
+                this.dsReport.PurchaseDetail1.Clear();
             }
             catch
             {
@@ -944,7 +944,7 @@ namespace LorveNia
                 FrmMain.ConnectionStd.Open();
             try
             {
-                this.dsFixed.PurchaseDetail1.Load((IDataReader)this.ocmdPurchaseDetailGet.ExecuteReader());
+                this.dsReport.PurchaseDetail1.Load((IDataReader)this.ocmdPurchaseDetailGet.ExecuteReader());
             }
             catch
             {

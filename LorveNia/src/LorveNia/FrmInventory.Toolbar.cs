@@ -60,56 +60,56 @@ namespace LorveNia
             }
             akxq = false;
             BackColor = akxa;
-            akxt = false;
+            CantallowEscape = false;
             akxs = false;
             // Clears leftover validation errors and restores the number box text before any action
             // runs.
             akvh.Clear();
-            almy.Text = akyv;
+            almy.Text = szSavedItemCode;
             almy.Select();
             switch (FrmMain.pToolBar)
             {
                 case LorveNiaEnum.TableMovementText.MoveFirst:
                     RestoreItemFields();
-                    BindingContext[alda].Position = 0;
+                    BindingContext[dvInventory].Position = 0;
                     alpv();
                     break;
                 case LorveNiaEnum.TableMovementText.MovePrevious:
                     RestoreItemFields();
-                    BindingContext[alda].Position = BindingContext[alda].Position - 1;
+                    BindingContext[dvInventory].Position = BindingContext[dvInventory].Position - 1;
                     alpv();
                     break;
                 case LorveNiaEnum.TableMovementText.MoveNext:
                     RestoreItemFields();
-                    BindingContext[alda].Position = BindingContext[alda].Position + 1;
+                    BindingContext[dvInventory].Position = BindingContext[dvInventory].Position + 1;
                     alpv();
                     break;
                 case LorveNiaEnum.TableMovementText.MoveLast:
                     RestoreItemFields();
-                    BindingContext[alda].Position = BindingContext[alda].Count - 1;
+                    BindingContext[dvInventory].Position = BindingContext[dvInventory].Count - 1;
                     alpv();
                     break;
                 case LorveNiaEnum.TableMovementText.RecordAdd:
                     RestoreItemFields();
                     // Keeps the position from before the pending edit is committed. EndCurrentEdit
                     // can move or reject the current row, so akys is read again afterwards.
-                    akyr = BindingContext[alda].Position;
+                    akyr = BindingContext[dvInventory].Position;
                     try
                     {
                         // A failed commit of the current edit is ignored here, so adding a new
                         // record still goes ahead.
-                        BindingContext[alda].EndCurrentEdit();
+                        BindingContext[dvInventory].EndCurrentEdit();
                     }
                     catch { }
-                    akys = BindingContext[alda].Position;
+                    akys = BindingContext[dvInventory].Position;
                     // AllowNew is switched on only for the add and switched off again after save
                     // or restore.
-                    alda.AllowNew = true;
+                    dvInventory.AllowNew = true;
                     CreateNewData();
                     alps();
                     break;
                 case LorveNiaEnum.TableMovementText.RecordRestore:
-                    akxw = false;
+                    HasChanged = false;
                     // When tab 1 is selected, ResetToFirstTab runs before the restore or save. Both paths see
                     // its result.
                     if (tabMain.SelectedIndex == 1)
@@ -117,20 +117,20 @@ namespace LorveNia
                         ResetToFirstTab();
                     }
                     alpe();
-                    alda.AllowNew = false;
+                    dvInventory.AllowNew = false;
                     break;
                 case LorveNiaEnum.TableMovementText.RecordSave:
-                    akxw = false;
+                    HasChanged = false;
                     if (tabMain.SelectedIndex == 1)
                     {
                         ResetToFirstTab();
                     }
                     SaveData();
-                    alda.AllowNew = false;
+                    dvInventory.AllowNew = false;
                     FrmMain.LoadItemSet();
                     break;
                 case LorveNiaEnum.TableMovementText.RecordDelete:
-                    akxw = false;
+                    HasChanged = false;
                     // The delete routine is picked by akyq. Values outside 0 to 4 delete nothing.
                     akzd = akxd.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_delete_record);
                     if (akzd == DialogResult.Yes)
@@ -156,9 +156,9 @@ namespace LorveNia
                     }
                     break;
                 case LorveNiaEnum.TableMovementText.RecurringUse:
-                    // Recurring use also needs akxp to be set, which CreateNewData does; only a
+                    // Recurring use also needs bNew to be set, which CreateNewData does; only a
                     // record being added can take a recurring template.
-                    if (!string.IsNullOrEmpty(almy.Text) && akxp)
+                    if (!string.IsNullOrEmpty(almy.Text) && bNew)
                     {
                         aluu();
                     }
@@ -225,12 +225,12 @@ namespace LorveNia
         {
             // When alok is set, the request is ignored completely.
             if (alok) return;
-            int iRow = alda.Count;
+            int iRow = dvInventory.Count;
             if (iRow != 0)
             {
-                akys = BindingContext[alda].Position;
-                akxw = false;
-                akxo = true;
+                akys = BindingContext[dvInventory].Position;
+                HasChanged = false;
+                bEdit = true;
                 RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
             }
             else
@@ -254,15 +254,15 @@ namespace LorveNia
         /// </summary>
         private void AssignGridOther()
         {
-            int iRow = alda.Count;
+            int iRow = dvInventory.Count;
             if (iRow == 0)
             {
                 akxd.SendMessageBox(LorveNiaEnum.ErrorMessage.Please_Click_Add_Button_Before_Any_Change);
                 return;
             }
-            akys = BindingContext[alda].Position;
-            akxw = false;
-            akxo = true;
+            akys = BindingContext[dvInventory].Position;
+            HasChanged = false;
+            bEdit = true;
             if (akyq == 0)
             {
                 RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
@@ -274,24 +274,24 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Starts a new record. It is refused while akyh is false, and the user is warned.
+        /// Starts a new record. It is refused while bTreeReady is false, and the user is warned.
         /// </summary>
         private void CreateNewData()
         {
-            if (!akyh)
+            if (!bTreeReady)
             {
                 MessageBox.Show("Tidak bisa add data kembali di sini sebelum anda ganti timing!!!", FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 return;
             }
-            akxp = true;
-            akyr = BindingContext[alda].Position;
+            bNew = true;
+            akyr = BindingContext[dvInventory].Position;
             // akxr is true only while AddNew runs. Handlers that react to the row being added can
             // check it to tell this case from user edits.
             akxr = true;
-            BindingContext[alda].AddNew();
+            BindingContext[dvInventory].AddNew();
             akxr = false;
-            akxw = true;
-            akyt = string.Empty;
+            HasChanged = true;
+            szOriginalItemCode = string.Empty;
             alof.Image = null;
             try
             {
@@ -308,8 +308,8 @@ namespace LorveNia
             // The record number is generated from the number series "FrmIN_Inventory", and both
             // dates default to the main form's working date.
             almy.Text = akxd.GetNewNumber("FrmIN_Inventory");
-            aldv.Value = FrmMain.pdDate;
-            aldw.Value = FrmMain.pdDate;
+            dateRegDate.Value = FrmMain.pdDate;
+            dateChangeDate.Value = FrmMain.pdDate;
             RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
         }
 
@@ -320,8 +320,8 @@ namespace LorveNia
         private void SaveData()
         {
             almy.Select();
-            akxw = false;
-            akxt = false;
+            HasChanged = false;
+            CantallowEscape = false;
             akxs = false;
             string psError;
             if (string.IsNullOrEmpty(almy.Text))
@@ -335,11 +335,11 @@ namespace LorveNia
             // With nothing selected in alct, the first entry is used so the row never has an empty
             // choice.
             if (alct.SelectedIndex == -1) alct.SelectedIndex = 0;
-            BindingContext[alda].EndCurrentEdit();
-            // alub and the duplicate-number check run only for new records (akxp). Edits of an
+            BindingContext[dvInventory].EndCurrentEdit();
+            // alub and the duplicate-number check run only for new records (bNew). Edits of an
             // existing record skip both.
-            if (akxp && !alub()) return;
-            if (akxp && akxd.CheckExisting(30, almy.Text))
+            if (bNew && !alub()) return;
+            if (bNew && akxd.CheckExisting(30, almy.Text))
             {
                 psError = FrmMain.GetWord("Data Sudah Ada");
                 akvh.SetError(almy, psError);
@@ -380,7 +380,7 @@ namespace LorveNia
             // The connection is opened only when it is closed. It is always closed again after the
             // writes, even if it was already open on entry.
             if (FrmMain.ConnectionStd.State == ConnectionState.Closed) FrmMain.ConnectionStd.Open();
-            if (akxp)
+            if (bNew)
             {
                 this.SaveDataInventory();
                 alpd();
@@ -395,37 +395,37 @@ namespace LorveNia
             alpc();
             try
             {
-                if (akyk)
+                if (bImageChanged)
                 {
                     // The identity stored by SaveDataInventory is passed to SavePicture. Any failure,
                     // including a missing id, is ignored.
-                    SavePicture((int)alda[BindingContext[alda].Position][bv.axad(36886)]);
+                    SavePicture((int)dvInventory[BindingContext[dvInventory].Position][bv.axad(36886)]);
                 }
             }
             catch { }
             FrmMain.ConnectionStd.Close();
             // Row states are reset only after all writes, so the same changes are not sent again
             // on the next save.
-            alda.Table.AcceptChanges();
+            dvInventory.Table.AcceptChanges();
             alaq.Table.AcceptChanges();
             alas.Table.AcceptChanges();
             alcn.Table.AcceptChanges();
             ally.Table.AcceptChanges();
             aldm.Table.AcceptChanges();
             LoadCurrentInventory(false);
-            akxp = false;
-            akxo = false;
-            akxw = false;
-            akxt = false;
+            bNew = false;
+            bEdit = false;
+            HasChanged = false;
+            CantallowEscape = false;
             akxs = false;
             if (!string.IsNullOrEmpty(alkx.Text))
             {
                 FrmMain.LoadBarcode();
             }
-            // Toolbar state after a save: akwz when akxx is set, delete only for non-zero akyq,
+            // Toolbar state after a save: rtt when akxx is set, delete only for non-zero akyq,
             // otherwise everything disabled.
             if (akxx)
-                RefreshToolbar(akwz);
+                RefreshToolbar(rtt);
             else if (akyq != 0)
                 RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DeleteOnly);
             else
@@ -441,32 +441,32 @@ namespace LorveNia
             double dAmount = 0d;
             double dQuantity = 0d;
             double dCost = 0d;
-            akxc = (DataRowView)BindingContext[alda].Current;
-            bool blOption = (bool)akxc[bv.axad(53722)];
+            drvSelect = (DataRowView)BindingContext[dvInventory].Current;
+            bool blOption = (bool)drvSelect[bv.axad(53722)];
             try
             {
-                akxc[bv.axad(18387)] = alcs.SelectedValue.ToString();
+                drvSelect[bv.axad(18387)] = alcs.SelectedValue.ToString();
             }
             catch { }
             // Without the option, both account fields take the alcs value. With it, the first allz
             // row is used, and the field is left as it was when allz is empty.
             if (!blOption)
             {
-                akxc[bv.axad(114353)] = akxc[bv.axad(18387)];
+                drvSelect[bv.axad(114353)] = drvSelect[bv.axad(18387)];
             }
             else if (allz.Count > 0)
             {
-                akxc[bv.axad(114353)] = allz[0][bv.axad(18387)];
+                drvSelect[bv.axad(114353)] = allz[0][bv.axad(18387)];
             }
             // The type is trimmed before it is compared. Padded values from the row would
             // otherwise miss the match.
-            string psType = akxc[bv.axad(33108)].ToString().Trim();
+            string psType = drvSelect[bv.axad(33108)].ToString().Trim();
             bool blTypeMatch = psType == bv.axad(64356) || psType == bv.axad(33145);
             if (!blOption && psType != bv.axad(64356) && psType != bv.axad(33145))
             {
                 try
                 {
-                    akxc[bv.axad(58779)] = alcs.SelectedValue.ToString();
+                    drvSelect[bv.axad(58779)] = alcs.SelectedValue.ToString();
                 }
                 catch { }
             }
@@ -474,30 +474,30 @@ namespace LorveNia
             {
                 try
                 {
-                    akxc[bv.axad(58779)] = alcr.SelectedValue.ToString();
+                    drvSelect[bv.axad(58779)] = alcr.SelectedValue.ToString();
                 }
                 catch { }
             }
-            akxc[bv.axad(53514)] = psType == bv.axad(18222);
+            drvSelect[bv.axad(53514)] = psType == bv.axad(18222);
             try
             {
                 // A null or non-double quantity or cost fails the cast and stays 0.
-                dQuantity = (double)akxc[bv.axad(4160)];
+                dQuantity = (double)drvSelect[bv.axad(4160)];
             }
             catch { }
             try
             {
-                dCost = (double)akxc[bv.axad(33032)];
+                dCost = (double)drvSelect[bv.axad(33032)];
             }
             catch { }
             try
             {
-                akxc[bv.axad(33087)] = aldp.SelectedValue.ToString();
+                drvSelect[bv.axad(33087)] = aldp.SelectedValue.ToString();
             }
             catch { }
             if (!blTypeMatch)
             {
-                akxc[bv.axad(33151)] = 0;
+                drvSelect[bv.axad(33151)] = 0;
             }
             // The amount is non-zero only when quantity and cost are both positive. Example: 3 ×
             // 12.5 = 37.5, then rounded to FrmMain.piDecimal places with FrmMain.pMRound.
@@ -505,18 +505,18 @@ namespace LorveNia
             {
                 dAmount = Math.Round(dQuantity * dCost, FrmMain.piDecimal, FrmMain.pMRound);
             }
-            akxc[bv.axad(33055)] = dAmount;
-            akxc[bv.axad(17551)] = aldv.Value.Date;
-            akxc[bv.axad(17541)] = aldw.Value.Date;
+            drvSelect[bv.axad(33055)] = dAmount;
+            drvSelect[bv.axad(17551)] = dateRegDate.Value.Date;
+            drvSelect[bv.axad(17541)] = dateChangeDate.Value.Date;
             // The key column is stored trimmed. The later commands look the row up by this trimmed
             // value.
-            akxc[bv.axad(4542)] = akxc[bv.axad(4542)].ToString().Trim();
-            akxc.EndEdit();
+            drvSelect[bv.axad(4542)] = drvSelect[bv.axad(4542)].ToString().Trim();
+            drvSelect.EndEdit();
 
             akvm.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
-            akvm.Parameters[bv.axad(57373)].Value = akxc[bv.axad(33032)];
-            akvm.Parameters[bv.axad(50638)].Value = akxc[bv.axad(33032)];
-            akvm.Parameters[bv.axad(50631)].Value = akxc[bv.axad(33032)];
+            akvm.Parameters[bv.axad(57373)].Value = drvSelect[bv.axad(33032)];
+            akvm.Parameters[bv.axad(50638)].Value = drvSelect[bv.axad(33032)];
+            akvm.Parameters[bv.axad(50631)].Value = drvSelect[bv.axad(33032)];
             akvm.Parameters[bv.axad(33037)].Value = FrmMain.pdTimeStamp;
             // Each key names both a column of the current row and a parameter of akvm with the
             // same name. A key with no matching column or parameter makes the indexer throw.
@@ -532,7 +532,7 @@ namespace LorveNia
             foreach (int columnKey in columnKeys)
             {
                 string psColumn = bv.axad(columnKey);
-                akvm.Parameters[psColumn].Value = akxc[psColumn];
+                akvm.Parameters[psColumn].Value = drvSelect[psColumn];
             }
             // Set after the loop, so this timestamp wins over any value copied for the same
             // parameter.
@@ -540,13 +540,13 @@ namespace LorveNia
             try
             {
                 akvm.ExecuteNonQuery();
-                akvq.Parameters[bv.axad(4542)].Value = akxc[bv.axad(4542)];
+                akvq.Parameters[bv.axad(4542)].Value = drvSelect[bv.axad(4542)];
                 akvq.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
                 // The new row's id is read back by key and timestamp. If the insert or the lookup
                 // fails, the message is shown and the id stays unset.
-                akxc[bv.axad(36886)] = int.Parse(akvq.ExecuteScalar().ToString());
-                akxc[bv.axad(36750)] = FrmMain.pdTimeStamp;
-                akxc.EndEdit();
+                drvSelect[bv.axad(36886)] = int.Parse(akvq.ExecuteScalar().ToString());
+                drvSelect[bv.axad(36750)] = FrmMain.pdTimeStamp;
+                drvSelect.EndEdit();
             }
             catch (Exception ex)
             {
@@ -560,23 +560,23 @@ namespace LorveNia
             akwh.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
             akwh.Parameters[bv.axad(40268)].Value = bv.axad(1004179);
             akwh.Parameters[bv.axad(98009)].Value = akyl;
-            akwh.Parameters[bv.axad(4542)].Value = akxc[bv.axad(4542)];
+            akwh.Parameters[bv.axad(4542)].Value = drvSelect[bv.axad(4542)];
             akwh.Parameters[bv.axad(4525)].Value = FrmMain.GetWord(bv.axad(1004185));
-            akwh.Parameters[bv.axad(16602)].Value = akxc[bv.axad(4160)];
+            akwh.Parameters[bv.axad(16602)].Value = drvSelect[bv.axad(4160)];
             if (blTypeMatch)
-                akwh.Parameters[bv.axad(16636)].Value = akxc[bv.axad(33151)];
+                akwh.Parameters[bv.axad(16636)].Value = drvSelect[bv.axad(33151)];
             else
                 akwh.Parameters[bv.axad(16636)].Value = 0;
-            akwh.Parameters[bv.axad(57592)].Value = akxc[bv.axad(4160)];
+            akwh.Parameters[bv.axad(57592)].Value = drvSelect[bv.axad(4160)];
             akwh.Parameters[bv.axad(18336)].Value = dAmount;
-            akwh.Parameters[bv.axad(18361)].Value = akxc[bv.axad(33032)];
-            akwh.Parameters[bv.axad(33032)].Value = akxc[bv.axad(33032)];
+            akwh.Parameters[bv.axad(18361)].Value = drvSelect[bv.axad(33032)];
+            akwh.Parameters[bv.axad(33032)].Value = drvSelect[bv.axad(33032)];
             akwh.Parameters[bv.axad(111595)].Value = true;
             akwh.Parameters[bv.axad(36219)].Value = true;
             akwh.Parameters[bv.axad(53507)].Value = bv.axad(1083083);
-            akwh.Parameters[bv.axad(33108)].Value = akxc[bv.axad(33108)];
+            akwh.Parameters[bv.axad(33108)].Value = drvSelect[bv.axad(33108)];
             akwh.Parameters[bv.axad(50447)].Value = 0;
-            akwh.Parameters[bv.axad(18279)].Value = akxc[bv.axad(18279)];
+            akwh.Parameters[bv.axad(18279)].Value = drvSelect[bv.axad(18279)];
             akwh.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
             try
             {
@@ -590,18 +590,18 @@ namespace LorveNia
             string psDetail = "";
             try
             {
-                psDetail = (string)akxc[bv.axad(18279)];
+                psDetail = (string)drvSelect[bv.axad(18279)];
             }
             catch { }
             // The single detail row is written only when the grid alaq has no rows and the detail
             // column is not empty. Otherwise the grid rows are saved elsewhere.
             if (BindingContext[alaq].Count != 0 || string.IsNullOrEmpty(psDetail)) return;
 
-            akvs.Parameters[bv.axad(4542)].Value = akxc[bv.axad(4542)];
-            akvs.Parameters[bv.axad(18279)].Value = akxc[bv.axad(18279)];
-            akvs.Parameters[bv.axad(4160)].Value = akxc[bv.axad(4160)];
+            akvs.Parameters[bv.axad(4542)].Value = drvSelect[bv.axad(4542)];
+            akvs.Parameters[bv.axad(18279)].Value = drvSelect[bv.axad(18279)];
+            akvs.Parameters[bv.axad(4160)].Value = drvSelect[bv.axad(4160)];
             if (blTypeMatch)
-                akvs.Parameters[bv.axad(33151)].Value = akxc[bv.axad(33151)];
+                akvs.Parameters[bv.axad(33151)].Value = drvSelect[bv.axad(33151)];
             else
                 akvs.Parameters[bv.axad(33151)].Value = 0;
             try

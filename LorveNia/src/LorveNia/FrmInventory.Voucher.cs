@@ -32,9 +32,9 @@ namespace LorveNia
             string sStdTimeStamp = string.Empty;
             string sTimeStamp = string.Empty;
 
-            akxc = (DataRowView)BindingContext[alda].Current;
+            drvSelect = (DataRowView)BindingContext[dvInventory].Current;
 
-            akwv.Parameters[LorveNiaColumnName.Stock_ID].Value = akxc[LorveNiaColumnName.Stock_ID];
+            akwv.Parameters[LorveNiaColumnName.Stock_ID].Value = drvSelect[LorveNiaColumnName.Stock_ID];
             akwx = akwv.ExecuteReader();
             // With no stored row, both timestamps keep the DateTime.Now values taken at the top of
             // the method.
@@ -42,7 +42,7 @@ namespace LorveNia
             {
                 try
                 {
-                    rdTimeStamp = (DateTime)akxc[LorveNiaColumnName.TimeStamp];
+                    rdTimeStamp = (DateTime)drvSelect[LorveNiaColumnName.TimeStamp];
                     rdStdTimeStamp = akwx.GetDateTime(0);
                     rsSCN = akwx.GetString(1);
                 }
@@ -58,7 +58,7 @@ namespace LorveNia
             sStdTimeStamp = rdStdTimeStamp.ToString(LorveNiaFieldDisplayFormat.DateTime2);
             sTimeStamp = rdTimeStamp.ToString(LorveNiaFieldDisplayFormat.DateTime2);
 
-            bool blnCentered = (bool)akxc[LorveNiaColumnName.Centered];
+            bool blnCentered = (bool)drvSelect[LorveNiaColumnName.Centered];
 
             // With no selection, SelectedValue is null and ToString throws. The empty catch then
             // leaves the row's existing value in place. The same holds for the warehouse and
@@ -66,7 +66,7 @@ namespace LorveNia
             try
             {
 
-                akxc[LorveNiaColumnName.Location_ID] = alcs.SelectedValue.ToString();
+                drvSelect[LorveNiaColumnName.Location_ID] = alcs.SelectedValue.ToString();
             }
             catch
             {
@@ -77,17 +77,17 @@ namespace LorveNia
             // of allz, and keeps the old value when allz is empty.
             if (!blnCentered)
             {
-                akxc[LorveNiaColumnName.New_Location_ID] = akxc[LorveNiaColumnName.Location_ID];
+                drvSelect[LorveNiaColumnName.New_Location_ID] = drvSelect[LorveNiaColumnName.Location_ID];
             }
             else
             {
                 if (allz.Count > 0)
                 {
-                    akxc[LorveNiaColumnName.New_Location_ID] = allz[0][LorveNiaColumnName.Location_ID];
+                    drvSelect[LorveNiaColumnName.New_Location_ID] = allz[0][LorveNiaColumnName.Location_ID];
                 }
             };
 
-            string s = akxc[LorveNiaColumnName.Inv_Tran_ID].ToString().Trim();
+            string s = drvSelect[LorveNiaColumnName.Inv_Tran_ID].ToString().Trim();
 
             // The warehouse comes from alcs only for non-centered vouchers that are neither INP
             // nor PRD. Every other case uses alcr. Both operands are plain bools, so & and && give
@@ -97,7 +97,7 @@ namespace LorveNia
             {
                 try
                 {
-                    akxc[LorveNiaColumnName.WareHouse_ID] = alcs.SelectedValue.ToString();
+                    drvSelect[LorveNiaColumnName.WareHouse_ID] = alcs.SelectedValue.ToString();
                 }
                 catch
                 {
@@ -107,7 +107,7 @@ namespace LorveNia
             {
                 try
                 {
-                    akxc[LorveNiaColumnName.WareHouse_ID] = alcr.SelectedValue.ToString();
+                    drvSelect[LorveNiaColumnName.WareHouse_ID] = alcr.SelectedValue.ToString();
                 }
                 catch
                 {
@@ -116,7 +116,7 @@ namespace LorveNia
 
             try
             {
-                akxc[LorveNiaColumnName.Currency_ID] = aldp.SelectedValue.ToString();
+                drvSelect[LorveNiaColumnName.Currency_ID] = aldp.SelectedValue.ToString();
             }
             catch
             {
@@ -125,79 +125,79 @@ namespace LorveNia
             // Involved is true only for OUI transactions. Every other type clears it.
             if (s == LorveNiaInventoryTransactionType.OUI)
             {
-                akxc[LorveNiaColumnName.Involved] = true;
+                drvSelect[LorveNiaColumnName.Involved] = true;
             }
             else
             {
-                akxc[LorveNiaColumnName.Involved] = false;
+                drvSelect[LorveNiaColumnName.Involved] = false;
             };
 
-            akxc[LorveNiaColumnName.Inv_Date] = aldv.Value.Date;
-            akxc[LorveNiaColumnName.Tran_Date] = aldw.Value.Date;
+            drvSelect[LorveNiaColumnName.Inv_Date] = dateRegDate.Value.Date;
+            drvSelect[LorveNiaColumnName.Tran_Date] = dateChangeDate.Value.Date;
 
             // Commit the control values into the row before the parameters read them back from it.
-            akxc.EndEdit();
+            drvSelect.EndEdit();
 
             akvr.Parameters[LorveNiaParameter.Employee_ID].Value = FrmMain.psEmployee_id;
-            akvr.Parameters[LorveNiaColumnName.Inv_Tran_ChineseDescription].Value = akxc[LorveNiaColumnName.Inv_Tran_ChineseDescription];
-            akvr.Parameters[LorveNiaColumnName.Inv_Tran_Description].Value = akxc[LorveNiaColumnName.Inv_Tran_Description];
-            akvr.Parameters[LorveNiaColumnName.Currency_ID].Value = akxc[LorveNiaColumnName.Currency_ID];
-            akvr.Parameters[LorveNiaColumnName.Ex_Rate].Value = akxc[LorveNiaColumnName.Ex_Rate];
-            akvr.Parameters[LorveNiaColumnName.Function_ID].Value = akxc[LorveNiaColumnName.Function_ID];
-            akvr.Parameters[LorveNiaColumnName.Remark].Value = akxc[LorveNiaColumnName.Remark];
-            akvr.Parameters[LorveNiaColumnName.Involved].Value = akxc[LorveNiaColumnName.Involved];
-            akvr.Parameters[LorveNiaColumnName.Remark_1].Value = akxc[LorveNiaColumnName.Remark_1];
-            akvr.Parameters[LorveNiaColumnName.New_WareHouse_ID].Value = akxc[LorveNiaColumnName.New_WareHouse_ID];
-            akvr.Parameters[LorveNiaColumnName.Centered].Value = akxc[LorveNiaColumnName.Centered];
-            akvr.Parameters[LorveNiaColumnName.Ex_Rate_Unit].Value = akxc[LorveNiaColumnName.Ex_Rate_Unit];
-            akvr.Parameters[LorveNiaColumnName.Company_ID].Value = akxc[LorveNiaColumnName.Company_ID];
-            akvr.Parameters[LorveNiaColumnName.Inv_Tran_ID].Value = akxc[LorveNiaColumnName.Inv_Tran_ID];
-            akvr.Parameters[LorveNiaColumnName.Job_ID].Value = akxc[LorveNiaColumnName.Job_ID];
-            akvr.Parameters[LorveNiaColumnName.Main_Job_ID].Value = akxc[LorveNiaColumnName.Main_Job_ID];
-            akvr.Parameters[LorveNiaColumnName.Document_ID].Value = akxc[LorveNiaColumnName.Document_ID];
-            akvr.Parameters[LorveNiaColumnName.SCN].Value = akxc[LorveNiaColumnName.SCN];
-            akvr.Parameters[LorveNiaColumnName.Network_ID].Value = akxc[LorveNiaColumnName.Network_ID];
-            akvr.Parameters[LorveNiaColumnName.Sup_Cust_ID].Value = akxc[LorveNiaColumnName.Sup_Cust_ID];
-            akvr.Parameters[LorveNiaColumnName.Inv_Serial_No].Value = akxc[LorveNiaColumnName.Inv_Serial_No];
-            akvr.Parameters[LorveNiaColumnName.Print_On_SO].Value = akxc[LorveNiaColumnName.Print_On_SO];
-            akvr.Parameters[LorveNiaColumnName.Print_On_PO].Value = akxc[LorveNiaColumnName.Print_On_PO];
-            akvr.Parameters[LorveNiaColumnName.Location_ID].Value = akxc[LorveNiaColumnName.Location_ID];
-            akvr.Parameters[LorveNiaColumnName.WareHouse_ID].Value = akxc[LorveNiaColumnName.WareHouse_ID];
-            akvr.Parameters[LorveNiaColumnName.Relation_Transaction].Value = akxc[LorveNiaColumnName.Relation_Transaction];
-            akvr.Parameters[LorveNiaColumnName.Inv_Date].Value = akxc[LorveNiaColumnName.Inv_Date];
-            akvr.Parameters[LorveNiaColumnName.Tran_Date].Value = akxc[LorveNiaColumnName.Tran_Date];
+            akvr.Parameters[LorveNiaColumnName.Inv_Tran_ChineseDescription].Value = drvSelect[LorveNiaColumnName.Inv_Tran_ChineseDescription];
+            akvr.Parameters[LorveNiaColumnName.Inv_Tran_Description].Value = drvSelect[LorveNiaColumnName.Inv_Tran_Description];
+            akvr.Parameters[LorveNiaColumnName.Currency_ID].Value = drvSelect[LorveNiaColumnName.Currency_ID];
+            akvr.Parameters[LorveNiaColumnName.Ex_Rate].Value = drvSelect[LorveNiaColumnName.Ex_Rate];
+            akvr.Parameters[LorveNiaColumnName.Function_ID].Value = drvSelect[LorveNiaColumnName.Function_ID];
+            akvr.Parameters[LorveNiaColumnName.Remark].Value = drvSelect[LorveNiaColumnName.Remark];
+            akvr.Parameters[LorveNiaColumnName.Involved].Value = drvSelect[LorveNiaColumnName.Involved];
+            akvr.Parameters[LorveNiaColumnName.Remark_1].Value = drvSelect[LorveNiaColumnName.Remark_1];
+            akvr.Parameters[LorveNiaColumnName.New_WareHouse_ID].Value = drvSelect[LorveNiaColumnName.New_WareHouse_ID];
+            akvr.Parameters[LorveNiaColumnName.Centered].Value = drvSelect[LorveNiaColumnName.Centered];
+            akvr.Parameters[LorveNiaColumnName.Ex_Rate_Unit].Value = drvSelect[LorveNiaColumnName.Ex_Rate_Unit];
+            akvr.Parameters[LorveNiaColumnName.Company_ID].Value = drvSelect[LorveNiaColumnName.Company_ID];
+            akvr.Parameters[LorveNiaColumnName.Inv_Tran_ID].Value = drvSelect[LorveNiaColumnName.Inv_Tran_ID];
+            akvr.Parameters[LorveNiaColumnName.Job_ID].Value = drvSelect[LorveNiaColumnName.Job_ID];
+            akvr.Parameters[LorveNiaColumnName.Main_Job_ID].Value = drvSelect[LorveNiaColumnName.Main_Job_ID];
+            akvr.Parameters[LorveNiaColumnName.Document_ID].Value = drvSelect[LorveNiaColumnName.Document_ID];
+            akvr.Parameters[LorveNiaColumnName.SCN].Value = drvSelect[LorveNiaColumnName.SCN];
+            akvr.Parameters[LorveNiaColumnName.Network_ID].Value = drvSelect[LorveNiaColumnName.Network_ID];
+            akvr.Parameters[LorveNiaColumnName.Sup_Cust_ID].Value = drvSelect[LorveNiaColumnName.Sup_Cust_ID];
+            akvr.Parameters[LorveNiaColumnName.Inv_Serial_No].Value = drvSelect[LorveNiaColumnName.Inv_Serial_No];
+            akvr.Parameters[LorveNiaColumnName.Print_On_SO].Value = drvSelect[LorveNiaColumnName.Print_On_SO];
+            akvr.Parameters[LorveNiaColumnName.Print_On_PO].Value = drvSelect[LorveNiaColumnName.Print_On_PO];
+            akvr.Parameters[LorveNiaColumnName.Location_ID].Value = drvSelect[LorveNiaColumnName.Location_ID];
+            akvr.Parameters[LorveNiaColumnName.WareHouse_ID].Value = drvSelect[LorveNiaColumnName.WareHouse_ID];
+            akvr.Parameters[LorveNiaColumnName.Relation_Transaction].Value = drvSelect[LorveNiaColumnName.Relation_Transaction];
+            akvr.Parameters[LorveNiaColumnName.Inv_Date].Value = drvSelect[LorveNiaColumnName.Inv_Date];
+            akvr.Parameters[LorveNiaColumnName.Tran_Date].Value = drvSelect[LorveNiaColumnName.Tran_Date];
 
-            akvr.Parameters[LorveNiaColumnName.Job_Employee_ID].Value = akxc[LorveNiaColumnName.Job_Employee_ID];
-            akvr.Parameters[LorveNiaColumnName.Customer_PO_Number].Value = akxc[LorveNiaColumnName.Customer_PO_Number];
-            akvr.Parameters[LorveNiaColumnName.Department_ID].Value = akxc[LorveNiaColumnName.Department_ID];
+            akvr.Parameters[LorveNiaColumnName.Job_Employee_ID].Value = drvSelect[LorveNiaColumnName.Job_Employee_ID];
+            akvr.Parameters[LorveNiaColumnName.Customer_PO_Number].Value = drvSelect[LorveNiaColumnName.Customer_PO_Number];
+            akvr.Parameters[LorveNiaColumnName.Department_ID].Value = drvSelect[LorveNiaColumnName.Department_ID];
 
-            akvr.Parameters[LorveNiaColumnName.Attention_ID].Value = akxc[LorveNiaColumnName.Attention_ID];
-            akvr.Parameters[LorveNiaColumnName.Ship_To_ID].Value = akxc[LorveNiaColumnName.Ship_To_ID];
-            akvr.Parameters[LorveNiaColumnName.Ship_Via].Value = akxc[LorveNiaColumnName.Ship_Via];
-            akvr.Parameters[LorveNiaColumnName.Delivery_Date].Value = akxc[LorveNiaColumnName.Delivery_Date];
-            akvr.Parameters[LorveNiaColumnName.Terms_ID].Value = akxc[LorveNiaColumnName.Terms_ID];
-            akvr.Parameters[LorveNiaColumnName.Contact_Person].Value = akxc[LorveNiaColumnName.Contact_Person];
-            akvr.Parameters[LorveNiaColumnName.Tel].Value = akxc[LorveNiaColumnName.Tel];
-            akvr.Parameters[LorveNiaColumnName.Fax].Value = akxc[LorveNiaColumnName.Fax];
-            akvr.Parameters[LorveNiaColumnName.Address_1].Value = akxc[LorveNiaColumnName.Address_1];
-            akvr.Parameters[LorveNiaColumnName.Address_2].Value = akxc[LorveNiaColumnName.Address_2];
-            akvr.Parameters[LorveNiaColumnName.Address_3].Value = akxc[LorveNiaColumnName.Address_3];
-            akvr.Parameters[LorveNiaColumnName.Address_4].Value = akxc[LorveNiaColumnName.Address_4];
-            akvr.Parameters[LorveNiaColumnName.Remark_2].Value = akxc[LorveNiaColumnName.Remark_2];
-            akvr.Parameters[LorveNiaColumnName.Item_ID].Value = akxc[LorveNiaColumnName.Item_ID];
-            akvr.Parameters[LorveNiaColumnName.Remark_3].Value = akxc[LorveNiaColumnName.Remark_3];
-            akvr.Parameters[LorveNiaColumnName.Remark_4].Value = akxc[LorveNiaColumnName.Remark_4];
-            akvr.Parameters[LorveNiaColumnName.Project_ID].Value = akxc[LorveNiaColumnName.Project_ID];
-            akvr.Parameters[LorveNiaColumnName.Salesman_ID].Value = akxc[LorveNiaColumnName.Salesman_ID];
-            akvr.Parameters[LorveNiaColumnName.Area_ID].Value = akxc[LorveNiaColumnName.Area_ID];
-            akvr.Parameters[LorveNiaColumnName.Posted].Value = akxc[LorveNiaColumnName.Posted];
-            akvr.Parameters[LorveNiaColumnName.Approved_By].Value = akxc[LorveNiaColumnName.Approved_By];
-            akvr.Parameters[LorveNiaColumnName.Approved_Date].Value = akxc[LorveNiaColumnName.Approved_Date];
-            akvr.Parameters[LorveNiaColumnName.Reference_No].Value = akxc[LorveNiaColumnName.Reference_No];
+            akvr.Parameters[LorveNiaColumnName.Attention_ID].Value = drvSelect[LorveNiaColumnName.Attention_ID];
+            akvr.Parameters[LorveNiaColumnName.Ship_To_ID].Value = drvSelect[LorveNiaColumnName.Ship_To_ID];
+            akvr.Parameters[LorveNiaColumnName.Ship_Via].Value = drvSelect[LorveNiaColumnName.Ship_Via];
+            akvr.Parameters[LorveNiaColumnName.Delivery_Date].Value = drvSelect[LorveNiaColumnName.Delivery_Date];
+            akvr.Parameters[LorveNiaColumnName.Terms_ID].Value = drvSelect[LorveNiaColumnName.Terms_ID];
+            akvr.Parameters[LorveNiaColumnName.Contact_Person].Value = drvSelect[LorveNiaColumnName.Contact_Person];
+            akvr.Parameters[LorveNiaColumnName.Tel].Value = drvSelect[LorveNiaColumnName.Tel];
+            akvr.Parameters[LorveNiaColumnName.Fax].Value = drvSelect[LorveNiaColumnName.Fax];
+            akvr.Parameters[LorveNiaColumnName.Address_1].Value = drvSelect[LorveNiaColumnName.Address_1];
+            akvr.Parameters[LorveNiaColumnName.Address_2].Value = drvSelect[LorveNiaColumnName.Address_2];
+            akvr.Parameters[LorveNiaColumnName.Address_3].Value = drvSelect[LorveNiaColumnName.Address_3];
+            akvr.Parameters[LorveNiaColumnName.Address_4].Value = drvSelect[LorveNiaColumnName.Address_4];
+            akvr.Parameters[LorveNiaColumnName.Remark_2].Value = drvSelect[LorveNiaColumnName.Remark_2];
+            akvr.Parameters[LorveNiaColumnName.Item_ID].Value = drvSelect[LorveNiaColumnName.Item_ID];
+            akvr.Parameters[LorveNiaColumnName.Remark_3].Value = drvSelect[LorveNiaColumnName.Remark_3];
+            akvr.Parameters[LorveNiaColumnName.Remark_4].Value = drvSelect[LorveNiaColumnName.Remark_4];
+            akvr.Parameters[LorveNiaColumnName.Project_ID].Value = drvSelect[LorveNiaColumnName.Project_ID];
+            akvr.Parameters[LorveNiaColumnName.Salesman_ID].Value = drvSelect[LorveNiaColumnName.Salesman_ID];
+            akvr.Parameters[LorveNiaColumnName.Area_ID].Value = drvSelect[LorveNiaColumnName.Area_ID];
+            akvr.Parameters[LorveNiaColumnName.Posted].Value = drvSelect[LorveNiaColumnName.Posted];
+            akvr.Parameters[LorveNiaColumnName.Approved_By].Value = drvSelect[LorveNiaColumnName.Approved_By];
+            akvr.Parameters[LorveNiaColumnName.Approved_Date].Value = drvSelect[LorveNiaColumnName.Approved_Date];
+            akvr.Parameters[LorveNiaColumnName.Reference_No].Value = drvSelect[LorveNiaColumnName.Reference_No];
             // The database receives the session timestamp, not the row's own value. That is why
             // the row is updated to match right after a successful execute.
             akvr.Parameters[LorveNiaColumnName.TimeStamp].Value = FrmMain.pdTimeStamp;
-            akvr.Parameters[LorveNiaColumnName.Stock_ID].Value = akxc[LorveNiaColumnName.Stock_ID];
+            akvr.Parameters[LorveNiaColumnName.Stock_ID].Value = drvSelect[LorveNiaColumnName.Stock_ID];
 
             // Optimistic concurrency check. The header is written only when the stored timestamp
             // and the row's timestamp match after both are formatted with DateTime2. Any precision
@@ -211,8 +211,8 @@ namespace LorveNia
                     // Store the same FrmMain.pdTimeStamp that was just written into the row. The
                     // next save of this row then compares equal against the database instead of
                     // being reported as a conflict.
-                    akxc[LorveNiaColumnName.TimeStamp] = FrmMain.pdTimeStamp;
-                    akxc.EndEdit();
+                    drvSelect[LorveNiaColumnName.TimeStamp] = FrmMain.pdTimeStamp;
+                    drvSelect.EndEdit();
 
                 }
                 catch (Exception ex)
@@ -249,7 +249,7 @@ namespace LorveNia
             //   LorveNia Item
             ///////////////////////////////////////
 
-            akxc = (DataRowView)BindingContext[alda].Current;
+            drvSelect = (DataRowView)BindingContext[dvInventory].Current;
 
             ///////////////////////////////////////
             //    LorveNia Item All Record ==> Delete
@@ -429,8 +429,8 @@ namespace LorveNia
                 akwa.Parameters[LorveNiaParameter.Employee_ID].Value = FrmMain.psEmployee_id;
                 // New storage rows take both descriptions from the header. The modified pass below
                 // takes them from each detail row instead.
-                akwa.Parameters[LorveNiaColumnName.Inv_Tran_ChineseDescription].Value = akxc[LorveNiaColumnName.Inv_Tran_ChineseDescription];
-                akwa.Parameters[LorveNiaColumnName.Inv_Tran_Description].Value = akxc[LorveNiaColumnName.Inv_Tran_Description];
+                akwa.Parameters[LorveNiaColumnName.Inv_Tran_ChineseDescription].Value = drvSelect[LorveNiaColumnName.Inv_Tran_ChineseDescription];
+                akwa.Parameters[LorveNiaColumnName.Inv_Tran_Description].Value = drvSelect[LorveNiaColumnName.Inv_Tran_Description];
                 akwa.Parameters[LorveNiaColumnName.Hangar_ID].Value = alcn[lnRow][LorveNiaColumnName.Hangar_ID];
                 akwa.Parameters[LorveNiaColumnName.Tran_No].Value = alcn[lnRow][LorveNiaColumnName.Tran_No];
                 akwa.Parameters[LorveNiaColumnName.New_WareHouse_ID].Value = alcn[lnRow][LorveNiaColumnName.New_WareHouse_ID];
@@ -457,7 +457,7 @@ namespace LorveNia
             {
                 // New serial rows take Tran_No from the header. The other new-row passes take it
                 // from the detail row.
-                akwe.Parameters[LorveNiaColumnName.Tran_No].Value = akxc[LorveNiaColumnName.Tran_No];
+                akwe.Parameters[LorveNiaColumnName.Tran_No].Value = drvSelect[LorveNiaColumnName.Tran_No];
                 akwe.Parameters[LorveNiaColumnName.Location_ID].Value = ally[lnRow][LorveNiaColumnName.Location_ID];
                 akwe.Parameters[LorveNiaColumnName.Seq].Value = ally[lnRow][LorveNiaColumnName.Seq];
                 akwe.Parameters[LorveNiaColumnName.Inv_Serial_No].Value = ally[lnRow][LorveNiaColumnName.Inv_Serial_No];
@@ -693,12 +693,12 @@ namespace LorveNia
         private void alpe()
         {
 
-            akxw = false;
-            akxt = false;
+            HasChanged = false;
+            CantallowEscape = false;
 
             try
             {
-                BindingContext[alda].CancelCurrentEdit();
+                BindingContext[dvInventory].CancelCurrentEdit();
             }
             catch
             {
@@ -736,20 +736,20 @@ namespace LorveNia
             // Position -1 means there is no current row.
             try
             {
-                if (BindingContext[alda].Position != -1)
+                if (BindingContext[dvInventory].Position != -1)
                 {
-                    alda[BindingContext[alda].Position].Row.RejectChanges();
+                    dvInventory[BindingContext[dvInventory].Position].Row.RejectChanges();
                 };
             }
             catch
             {
             };
 
-            // Return to the saved position akyr only when akxp is set and there are rows to move
+            // Return to the saved position akyr only when bNew is set and there are rows to move
             // to.
-            if (alda.Count > 0 & akxp)
+            if (dvInventory.Count > 0 & bNew)
             {
-                BindingContext[alda].Position = akyr;
+                BindingContext[dvInventory].Position = akyr;
             };
 
             if (tabMain.SelectedIndex == 0)
@@ -758,18 +758,18 @@ namespace LorveNia
                 LoadCurrentInventory(true);
             };
 
-            akxp = false;
-            akxo = false;
-            akxw = false;
-            akxt = false;
+            bNew = false;
+            bEdit = false;
+            HasChanged = false;
+            CantallowEscape = false;
             akxs = false;
             alpv();
-            // The toolbar state depends on the flags: akxx refreshes and uses akwz, akyq of zero
+            // The toolbar state depends on the flags: akxx refreshes and uses rtt, akyq of zero
             // disables everything, and any other case allows delete only.
             if (akxx)
             {
                 ReturnToMainPage();
-                RefreshToolbar(akwz);
+                RefreshToolbar(rtt);
                 return;
             };
             if (akyq == 0)
@@ -803,19 +803,19 @@ namespace LorveNia
             for (; ; )
             {
                 string lsStock_ID = "";
-                if (BindingContext[alda].Count > 0)
+                if (BindingContext[dvInventory].Count > 0)
                 {
-                    int lnPos = BindingContext[alda].Position;
-                    lnStock_ID = (Int32)alda[lnPos][LorveNiaColumnName.Stock_ID];
-                    lsStock_ID = alda[lnPos][LorveNiaColumnName.Tran_No].ToString().Trim();
+                    int lnPos = BindingContext[dvInventory].Position;
+                    lnStock_ID = (Int32)dvInventory[lnPos][LorveNiaColumnName.Stock_ID];
+                    lsStock_ID = dvInventory[lnPos][LorveNiaColumnName.Tran_No].ToString().Trim();
                     // The row is removed from the binding before the database delete. A failed
                     // transaction therefore does not put it back on screen.
-                    BindingContext[alda].RemoveAt(lnPos);
+                    BindingContext[dvInventory].RemoveAt(lnPos);
                 };
 
-                // When akxp is set, only the in-memory row is removed and no database statement
+                // When bNew is set, only the in-memory row is removed and no database statement
                 // runs.
-                if (lnStock_ID != -1 && !akxp)
+                if (lnStock_ID != -1 && !bNew)
                 {
 
                     //////////////////////
@@ -954,10 +954,10 @@ namespace LorveNia
                 };
 
                 almy.Select();
-                akxp = false;
-                akxo = false;
-                akxw = false;
-                akxt = false;
+                bNew = false;
+                bEdit = false;
+                HasChanged = false;
+                CantallowEscape = false;
                 akxs = false;
                 LoadCurrentInventory(true);
                 break;
@@ -966,7 +966,7 @@ namespace LorveNia
             // Runs once the loop has ended: the form and toolbar are refreshed before the default
             // cursor is restored.
             alpv();
-            RefreshToolbar(akwz);
+            RefreshToolbar(rtt);
             Cursor.Current = Cursors.Default;
         }
 

@@ -29,8 +29,8 @@ namespace LorveNia
 			this.BackColor = FrmMain.pcSkillColor;
 			// The starting form and panel sizes are stored as a baseline to compare later sizes
 			// with.
-			this.akyn = this.Width; this.akym = this.Height;
-			this.akyp = this.aljs.Panel1.Width; this.akyo= this.aljs.Panel1.Height;
+			this.piSizex = this.Width; this.piSizey = this.Height;
+			this.iPanelWidth = this.splitMain.Panel1.Width; this.iPanelHeight= this.splitMain.Panel1.Height;
 
 			this.algr.DisplayFormat.FormatString = FrmMain.pszNumberF;
 			this.algt.DisplayFormat.FormatString = FrmMain.pszNumberF;
@@ -72,14 +72,14 @@ namespace LorveNia
 
 			// Position handlers are attached only after the grids have their formats, so a change
 			// of position here runs against columns that are already set up.
-			this.BindingContext[this.alda].PositionChanged += new System.EventHandler(this.InventoryPosition_Changed);
+			this.BindingContext[this.dvInventory].PositionChanged += new System.EventHandler(this.InventoryPosition_Changed);
 			this.BindingContext[this.alet].PositionChanged += new System.EventHandler(this.OnListPositionChanged);
 			this.BindingContext[this.alix].PositionChanged += new System.EventHandler(this.OnLookupPositionChanged);
 
 			// Each category or unit grid is hosted in its own popup; Enter or a double-click in
 			// the inner grid is passed to the handler that picks the value.
-			this.akxf = new Popup(this.productCategoryGrid);
-			this.akxf.Resizable = true;
+			this.frmItemPopup = new Popup(this.productCategoryGrid);
+			this.frmItemPopup.Resizable = true;
 			this.productCategoryGrid.gdvPopupDataGrid.KeyDown += new KeyEventHandler(this.ItemPopup_KeyDown);
 			this.productCategoryGrid.GrdPopupDataGrid.DoubleClick += new EventHandler(this.ItemPopup_DoubleClick);
 			this.akxh = new Popup(this.secondProductCategoryGrid);

@@ -13,89 +13,89 @@ namespace LorveNia
         #region =======General Function=======
 
         /// <summary>
-        /// The marking step and the flag are skipped while akxp or akxo is set, and when alda is
+        /// The marking step and the flag are skipped while bNew or bEdit is set, and when dvInventory is
         /// empty. The same pattern repeats below for aldm, alaq and alas.
         /// </summary>
         private void alph()
         {
-            if (!akxp && !akxo)
+            if (!bNew && !bEdit)
             {
-                if (alda.Count > 0)
+                if (dvInventory.Count > 0)
                 {
                     AssignGridOther();
-                    akxw = true;
+                    HasChanged = true;
                 }
             }
 
             // The non-short-circuit & evaluates both counts every time. The current row is removed
-            // only when both lists are non-empty, and this happens even while akxp or akxo is set.
-            if (ally.Count > 0 & alda.Count > 0)
+            // only when both lists are non-empty, and this happens even while bNew or bEdit is set.
+            if (ally.Count > 0 & dvInventory.Count > 0)
             {
                 this.BindingContext[ally].RemoveAt(this.BindingContext[ally].Position);
             }
         }
         private void alpi()
         {
-            if (!akxp && !akxo)
+            if (!bNew && !bEdit)
             {
-                if (alda.Count > 0)
+                if (dvInventory.Count > 0)
                 {
                     AssignGridOther();
-                    akxw = true;
+                    HasChanged = true;
                 }
             }
 
-            if (aldm.Count > 0 & alda.Count > 0)
+            if (aldm.Count > 0 & dvInventory.Count > 0)
             {
                 this.BindingContext[aldm].RemoveAt(this.BindingContext[aldm].Position);
             }
         }
         private void alpj()
         {
-            if (!akxp && !akxo)
+            if (!bNew && !bEdit)
             {
-                if (alda.Count > 0)
+                if (dvInventory.Count > 0)
                 {
                     AssignGridOther();
-                    akxw = true;
+                    HasChanged = true;
                 }
             }
 
-            if (alaq.Count > 0 & alda.Count > 0)
+            if (alaq.Count > 0 & dvInventory.Count > 0)
             {
                 this.BindingContext[alaq].RemoveAt(this.BindingContext[alaq].Position);
             }
         }
         private void alpk()
         {
-            if (!akxp && !akxo)
+            if (!bNew && !bEdit)
             {
-                if (alda.Count > 0)
+                if (dvInventory.Count > 0)
                 {
                     AssignGridOther();
-                    akxw = true;
+                    HasChanged = true;
                 }
             }
 
-            if (alas.Count > 0 & alda.Count > 0)
+            if (alas.Count > 0 & dvInventory.Count > 0)
             {
                 this.BindingContext[alas].RemoveAt(this.BindingContext[alas].Position);
             }
         }
         /// <summary>
-        /// The save prompt is shown only when akxw and akxx are both set, alda has rows, and akxp
-        /// or akxo is set. Answering No runs alpe, and any other answer runs SaveData. Without akxp or
-        /// akxo, alpe runs with no prompt.
+        /// The save prompt is shown only when HasChanged and akxx are both set, dvInventory has rows, and bNew
+        /// or bEdit is set. Answering No runs alpe, and any other answer runs SaveData. Without bNew or
+        /// bEdit, alpe runs with no prompt.
         /// </summary>
         private void RestoreItemFields()
         {
-            if (akxw)
+            if (HasChanged)
             {
                 if (akxx)
                 {
-                    if (this.BindingContext[alda].Count > 0)
+                    if (this.BindingContext[dvInventory].Count > 0)
                     {
-                        if (akxp | akxo)
+                        if (bNew | bEdit)
                         {
                             if (akxd.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_save_changes) == DialogResult.No)
                             {
@@ -146,11 +146,11 @@ namespace LorveNia
             m_gvGeneral.ActiveFilterString = f_psGVGeneral;
 
             this.akxm = true;
-            akxd.SaveFormState(this, akyn, akym);
+            akxd.SaveFormState(this, piSizex, piSizey);
 
             //=========Save Grid Size
-            akxd.SaveGridSize(this.Text + "_" + "aljr", aljr.SplitterPosition, aljs.SplitterPosition);
-            akxd.SaveGridSize(this.Text + "_" + "akxf", akxf.Width, akxf.Height);
+            akxd.SaveGridSize(this.Text + "_" + "aljr", aljr.SplitterPosition, splitMain.SplitterPosition);
+            akxd.SaveGridSize(this.Text + "_" + "akxf", frmItemPopup.Width, frmItemPopup.Height);
 
             alpp(true);
             RestoreItemFields();
@@ -207,17 +207,17 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Refreshes the unit dropdowns and the stock-on-hand figure for the current alda row. When
+        /// Refreshes the unit dropdowns and the stock-on-hand figure for the current dvInventory row. When
         /// akxu is set, the figure is converted into the base unit by dividing by that unit's
         /// piQuantity.
         /// </summary>
         private void alpq()
         {
-            akxt = false;
+            CantallowEscape = false;
 
-            int intRow = BindingContext[alda].Position;
+            int intRow = BindingContext[dvInventory].Position;
 
-            // Position is -1 when alda has no current row, and then nothing in the unit or stock
+            // Position is -1 when dvInventory has no current row, and then nothing in the unit or stock
             // display is touched.
             if (intRow != -1)
             {
@@ -236,7 +236,7 @@ namespace LorveNia
                     {
                         // A null or non-double tStkOnHand fails the cast and is treated as zero
                         // stock.
-                        argdbl2 = (double)alda[intRow]["tStkOnHand"];
+                        argdbl2 = (double)dvInventory[intRow]["tStkOnHand"];
                     }
                     catch
                     {
@@ -245,7 +245,7 @@ namespace LorveNia
 
                     // On-hand stock is shown only when the item has a real stock unit. With "NONE"
                     // or "N/A", aldr keeps its previous text.
-                    if (alda[intRow]["tStkUnit"].ToString().Trim() != "NONE" && alda[intRow]["tStkUnit"].ToString().Trim() != "N/A")
+                    if (dvInventory[intRow]["tStkUnit"].ToString().Trim() != "NONE" && dvInventory[intRow]["tStkUnit"].ToString().Trim() != "N/A")
                     {
                         aldr.Text = argdbl2.ToString(FrmMain.pszNumberF0);
                     }
@@ -269,7 +269,7 @@ namespace LorveNia
                     akzn.Clear();
                     akzo.Clear();
 
-                    strUnit = alda[intRow]["tBaseUnit"].ToString();
+                    strUnit = dvInventory[intRow]["tBaseUnit"].ToString();
 
                     for (int By = 0; By < ally.Count; By++)
                     {
@@ -281,7 +281,7 @@ namespace LorveNia
                         {
                             try
                             {
-                                argdbl1 = (double)alda[intRow]["tStkOnHand"];
+                                argdbl1 = (double)dvInventory[intRow]["tStkOnHand"];
                             }
                             catch
                             {
@@ -318,8 +318,8 @@ namespace LorveNia
                     alcs.DataSource = akzn;
                     alcr.DataSource = akzo;
                 }
-                alcs.SelectedValue = alda[intRow]["piCode"].ToString();
-                alcr.SelectedValue = alda[intRow]["tBaseUnit"].ToString();
+                alcs.SelectedValue = dvInventory[intRow]["piCode"].ToString();
+                alcr.SelectedValue = dvInventory[intRow]["tBaseUnit"].ToString();
             }
         }
 
@@ -330,20 +330,20 @@ namespace LorveNia
         /// </summary>
         private void tabMain_Click(object sender, System.EventArgs e)
         {
-            akxt = false;
+            CantallowEscape = false;
 
             switch (tabMain.SelectedIndex)
             {
                 case 0:
                     if (akxx)
                     {
-                        if (akxp | akxo)
+                        if (bNew | bEdit)
                         {
                             RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
                         }
                         else
                         {
-                            RefreshToolbar(akwz);
+                            RefreshToolbar(rtt);
                         }
                     }
                     else
@@ -360,7 +360,7 @@ namespace LorveNia
                     alpv();
                     break;
                 case 1:
-                    if (akxp | akxo)
+                    if (bNew | bEdit)
                     {
                         RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
                     }
@@ -371,7 +371,7 @@ namespace LorveNia
                     alpv();
                     break;
                 case 2:
-                    if (akxp | akxo)
+                    if (bNew | bEdit)
                     {
                         RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DeleteOnly);
                     }
@@ -381,7 +381,7 @@ namespace LorveNia
                     }
                     if (akyi)
                     {
-                        akxd.ControlsPanelSizeSet(this, aljs.Panel1, akyp, akyo);
+                        akxd.ControlsPanelSizeSet(this, splitMain.Panel1, iPanelWidth, iPanelHeight);
                         akyi = false;
                     }
                     break;
@@ -407,7 +407,7 @@ namespace LorveNia
                 case 0:
                 case 1:
                 case 2:
-                    FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + ": " + alda.Count.ToString(FrmMain.pszNumberF);
+                    FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + ": " + dvInventory.Count.ToString(FrmMain.pszNumberF);
                     break;
                 case 3:
                     FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + ": " + alet.Count.ToString(FrmMain.pszNumberF);
@@ -475,8 +475,8 @@ namespace LorveNia
 
                 if (tabMain.SelectedIndex == 6 && akxn)
                 {
-                    alnh.Text = albg.Text;
-                    akyz = almy.Text;
+                    txtDetailItem.Text = albg.Text;
+                    szDetailItemCode = almy.Text;
                     LoadPurchaseReport(almy.Text);
                 }
 
@@ -658,12 +658,12 @@ namespace LorveNia
         private void alpw(object sender, System.EventArgs e)
         {
             System.Windows.Forms.TextBox txt = (TextBox)sender;
-            if (!akxp && !akxo)
+            if (!bNew && !bEdit)
             {
                 if (txt.Focused)
                 {
                     AssignEditRecord();
-                    akxw = true;
+                    HasChanged = true;
                 }
             }
         }
@@ -671,11 +671,11 @@ namespace LorveNia
         private void alpx(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             // Both && and & join the conditions here. Because & binds tighter, the test reads
-            // !akxp && (!akxo & isDelete).
-            if (!akxp && !akxo & (e.KeyCode == System.Windows.Forms.Keys.Delete))
+            // !bNew && (!bEdit & isDelete).
+            if (!bNew && !bEdit & (e.KeyCode == System.Windows.Forms.Keys.Delete))
             {
                 AssignEditRecord();
-                akxw = true;
+                HasChanged = true;
                 return;
             }
             if ((e.KeyCode == System.Windows.Forms.Keys.Down) | (e.KeyCode == System.Windows.Forms.Keys.Return))
@@ -694,25 +694,25 @@ namespace LorveNia
         /// </summary>
         private void alpy(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            if (!akxp && !akxo)
+            if (!bNew && !bEdit)
             {
                 if ((e.KeyChar == (char)13) | (e.KeyChar == (char)27))
                 {
                     return;
                 }
                 AssignEditRecord();
-                akxw = true;
+                HasChanged = true;
             }
         }
 
         private void alpz(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            if (!akxp && !akxo)
+            if (!bNew && !bEdit)
             {
                 if (e.KeyChar != (char)13 && e.KeyChar != (char)27)
                 {
                     AssignEditRecord();
-                    akxw = true;
+                    HasChanged = true;
                 }
             }
 
@@ -720,7 +720,7 @@ namespace LorveNia
             // including '-', so negative values cannot be typed.
             if ((char.IsDigit(e.KeyChar) || e.KeyChar == '.' || e.KeyChar == 8))
             {
-                akxw = true;
+                HasChanged = true;
                 e.Handled = false;
                 return;
             }
@@ -736,7 +736,7 @@ namespace LorveNia
         /// </summary>
         private void alqa(object sender, System.EventArgs e)
         {
-            if (akxp | akxo)
+            if (bNew | bEdit)
             {
                 double ldbl = 0.0;
                 System.Windows.Forms.TextBox m_ctl = (System.Windows.Forms.TextBox)sender;
@@ -849,7 +849,7 @@ namespace LorveNia
 
         private void alqd(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            if (!akxp && !akxo)
+            if (!bNew && !bEdit)
             {
                 if ((e.KeyChar == '\r') | (e.KeyChar == ((char)27)))
                 {
@@ -858,18 +858,18 @@ namespace LorveNia
 
                 AssignEditRecord();
 
-                akxw = true;
+                HasChanged = true;
             }
         }
 
         private void alqe(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            akxt = true;
+            CantallowEscape = true;
         }
 
         private void alqf(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            akxt = true;
+            CantallowEscape = true;
             if (e.KeyCode == Keys.Return)
             {
                 // Enter is turned into a Tab so that the focus moves to the next control.
@@ -878,24 +878,24 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// akxt is set only by the mouse and key handlers above, so programmatic changes, such as
-        /// the ones alpq makes after resetting akxt, do not mark the record as edited.
+        /// CantallowEscape is set only by the mouse and key handlers above, so programmatic changes, such as
+        /// the ones alpq makes after resetting CantallowEscape, do not mark the record as edited.
         /// </summary>
         private void alqg(object sender, System.EventArgs e)
         {
-            if (!akxp && !akxo & akxt)
+            if (!bNew && !bEdit & CantallowEscape)
             {
                 AssignEditRecord();
-                akxw = true;
+                HasChanged = true;
             }
         }
 
         private void alqh(object sender, System.EventArgs e)
         {
-            if (!akxp && !akxo & akxt)
+            if (!bNew && !bEdit & CantallowEscape)
             {
                 AssignGridOther();
-                akxw = true;
+                HasChanged = true;
             }
         }
 
