@@ -12,7 +12,7 @@ namespace LorveNia
         /// positional binding then no longer matches the placeholders. Run it once per form
         /// instance, before any command executes.
         /// </summary>
-        private void alot()
+        private void InitializeCommands()
         {
             // Every command on this form shares the one FrmMain.ConnectionStd. Opening, closing
             // and transactions are handled by that shared connection, not per command. A command

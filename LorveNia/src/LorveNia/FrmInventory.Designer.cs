@@ -352,7 +352,7 @@ namespace LorveNia
         private bool alok;
         private bool alol;
 
-        private void alop()
+        private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
             this.dsMisc = new dsCommon();

@@ -7,7 +7,7 @@ namespace LorveNia
     // The fields, controls and components that FrmInventory.Commands.cs, .Pages.cs and .Adds.cs name by words and that no piece
     // declared. Where a word name is the same object as a member the short-named pieces use (same role, same calls),
     // it is joined to that member; the others are new, typed from their use, and created in InitializeWordComponents, which
-    // alop (FrmInventory.Designer.cs) calls.
+    // InitializeComponent (FrmInventory.Designer.cs) calls.
     public partial class FrmInventory
     {
         private GeneralPurpose AccMsg { get => generalPurpose; set => generalPurpose = value; }
@@ -18,7 +18,7 @@ namespace LorveNia
         private System.Windows.Forms.Button tabPage7 => this.albv;
         private System.Windows.Forms.Button tabPage4 => this.alca;
         private System.Windows.Forms.Label tabPage5 => this.alcb;
-        // SavePicture sets the picture's bytes (4216) and number (36886) on ocmdPicInsert (.Pages:790-791); alot gives exactly
+        // SavePicture sets the picture's bytes (4216) and number (36886) on ocmdPicInsert (.Pages:790-791); InitializeCommands gives exactly
         // those two parameters to one command only, OdbcCmdStatusGroup (.Commands:405-409), which nothing else runs.
         private System.Data.Odbc.OdbcCommand ocmdPicInsert => this.OdbcCmdStatusGroup;
         private System.Data.Odbc.OdbcCommand OdbcAggiuntaCatSconto;

@@ -153,7 +153,7 @@ namespace LorveNia
                     return;
                 }
                 akxu = true;
-                if (ally.Count > 0) alpq();
+                if (ally.Count > 0) ShowUnitsAndStock();
             }
             else
             {
@@ -241,7 +241,7 @@ namespace LorveNia
                         // to each other and each distinct key gives one child node.
                         if (s1 != s2)
                         {
-                            s = alpu(bv.axad(29777), s2);
+                            s = FindDescription(bv.axad(29777), s2);
                             s1 = s2;
 
                             if (!string.IsNullOrEmpty(s))

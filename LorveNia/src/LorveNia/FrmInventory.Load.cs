@@ -85,7 +85,7 @@ namespace LorveNia
             aljh.Value = alfm.Value.Date;
             FrmSplash.piProgress = 20;
             akvg.Refresh();
-            alot();
+            InitializeCommands();
             InitConnection();
             // ConnectionDb stays open from here through the catalogue query and is closed only
             // after the distinct lists are built.
@@ -175,24 +175,24 @@ namespace LorveNia
             {
                 alap.Sort = "Description2";
             }
-            alqb("Fin Year", alaa);
-            alqb("Period", alab);
-            alqb("RetUOM", alac);
-            alqb("PCurr", alad);
-            alqb("oldLocation", akzu);
-            alqb("TOLoc", akzv);
-            alqb("newLocation", akze);
-            alqb(bv.axad(4617), akzl);
-            alqb(bv.axad(4617), akzt);
-            alqb(bv.axad(522265), alaf);
-            alqb(bv.axad(35239), alak);
-            alqb(bv.axad(34906), alal);
-            alqb(bv.axad(306903), alam);
-            // If the first period word has no translation, the period list comes from alqb.
+            FillMiscList("Fin Year", alaa);
+            FillMiscList("Period", alab);
+            FillMiscList("RetUOM", alac);
+            FillMiscList("PCurr", alad);
+            FillMiscList("oldLocation", akzu);
+            FillMiscList("TOLoc", akzv);
+            FillMiscList("newLocation", akze);
+            FillMiscList(bv.axad(4617), akzl);
+            FillMiscList(bv.axad(4617), akzt);
+            FillMiscList(bv.axad(522265), alaf);
+            FillMiscList(bv.axad(35239), alak);
+            FillMiscList(bv.axad(34906), alal);
+            FillMiscList(bv.axad(306903), alam);
+            // If the first period word has no translation, the period list comes from FillMiscList.
             // Otherwise it is built here in a fixed order that the combo's positions depend on.
             if (string.IsNullOrEmpty(FrmMain.GetWord(bv.axad(287882))))
             {
-                alqb(bv.axad(61079), alai);
+                FillMiscList(bv.axad(61079), alai);
             }
             else
             {
@@ -295,8 +295,8 @@ namespace LorveNia
             alji.DataSource = akzx;
             aljj.DataSource = akzy;
             aljt.DataSource = akzj;
-            alqc();
-            // aldx binds after alqc has run.
+            FillBlankGroupList();
+            // aldx binds after FillBlankGroupList has run.
             aldx.DataSource = akzk;
             FrmSplash.piProgress = 50;
             akvg.Refresh();
@@ -368,7 +368,7 @@ namespace LorveNia
             // point would touch a disposed form.
             akvg.Dispose();
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
-            alpv();
+            FormatNumbers();
             // Switching to index 1 and back to 0 makes the selection-change handler run even when
             // the index was already 0.
             tabMain.SelectedIndex = 1;
@@ -380,7 +380,7 @@ namespace LorveNia
             // Grid sizes are stored under the form text plus "ProdCat". Changing Text changes the
             // key, and saved sizes will no longer be found.
             akxd.SetGridSize(Text + "ProdCat", frmItemPopup);
-            alpp(false);
+            SaveOrLoadLayouts(false);
             // A form that opens maximized raises no further SizeChanged, so the handler is called
             // once by hand.
             if (FrmMain.pbIsMaximized)

@@ -127,7 +127,7 @@ namespace LorveNia
         /// another item holds is refused; a free one is kept as the item's own (once a record) and saved as the last
         /// number of the series it was drawn from.
         /// </summary>
-        private bool alub()
+        private bool CheckNewNumber()
         {
             string code = almy.Text.Trim();
             if (!akxd.CheckExisting(30, code))
@@ -146,7 +146,7 @@ namespace LorveNia
         }
 
         /// <summary>Recurring save: the item is offered as a template, as the purchase order saves its recurring orders.</summary>
-        private void alut()
+        private void SaveRecurring()
         {
             if (dvInventory.Count == 0)
                 return;
@@ -160,7 +160,7 @@ namespace LorveNia
         }
 
         /// <summary>Recurring use: the chosen template item's fields are copied into the item being added.</summary>
-        private void aluu()
+        private void UseRecurring()
         {
             string szReference = "";
             using (FrmRecurring objRecurring = new FrmRecurring())

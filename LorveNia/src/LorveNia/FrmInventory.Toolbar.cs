@@ -72,22 +72,22 @@ namespace LorveNia
                 case LorveNiaEnum.TableMovementText.MoveFirst:
                     RestoreItemFields();
                     BindingContext[dvInventory].Position = 0;
-                    alpv();
+                    FormatNumbers();
                     break;
                 case LorveNiaEnum.TableMovementText.MovePrevious:
                     RestoreItemFields();
                     BindingContext[dvInventory].Position = BindingContext[dvInventory].Position - 1;
-                    alpv();
+                    FormatNumbers();
                     break;
                 case LorveNiaEnum.TableMovementText.MoveNext:
                     RestoreItemFields();
                     BindingContext[dvInventory].Position = BindingContext[dvInventory].Position + 1;
-                    alpv();
+                    FormatNumbers();
                     break;
                 case LorveNiaEnum.TableMovementText.MoveLast:
                     RestoreItemFields();
                     BindingContext[dvInventory].Position = BindingContext[dvInventory].Count - 1;
-                    alpv();
+                    FormatNumbers();
                     break;
                 case LorveNiaEnum.TableMovementText.RecordAdd:
                     RestoreItemFields();
@@ -106,7 +106,7 @@ namespace LorveNia
                     // or restore.
                     dvInventory.AllowNew = true;
                     CreateNewData();
-                    alps();
+                    ShowRecordCount();
                     break;
                 case LorveNiaEnum.TableMovementText.RecordRestore:
                     HasChanged = false;
@@ -116,7 +116,7 @@ namespace LorveNia
                     {
                         ResetToFirstTab();
                     }
-                    alpe();
+                    CancelEdits();
                     dvInventory.AllowNew = false;
                     break;
                 case LorveNiaEnum.TableMovementText.RecordSave:
@@ -137,7 +137,7 @@ namespace LorveNia
                     {
                         switch (akyq)
                         {
-                            case 0: alpf(); break;
+                            case 0: DeleteRecord(); break;
                             case 1: alph(); break;
                             case 2: alpi(); break;
                             case 3: alpj(); break;
@@ -146,13 +146,13 @@ namespace LorveNia
                         }
                     }
                     // The toolbar is refreshed even when the user answers No to the delete prompt.
-                    alps();
+                    ShowRecordCount();
                     break;
                 case LorveNiaEnum.TableMovementText.RecurringSave:
                     // Recurring save needs a record number in the number box.
                     if (!string.IsNullOrEmpty(almy.Text))
                     {
-                        alut();
+                        SaveRecurring();
                     }
                     break;
                 case LorveNiaEnum.TableMovementText.RecurringUse:
@@ -160,7 +160,7 @@ namespace LorveNia
                     // record being added can take a recurring template.
                     if (!string.IsNullOrEmpty(almy.Text) && bNew)
                     {
-                        aluu();
+                        UseRecurring();
                     }
                     break;
                 case LorveNiaEnum.TableMovementText.Print:
@@ -219,7 +219,7 @@ namespace LorveNia
 
         /// <summary>
         /// Puts the current record into edit mode. With no rows it offers to add a new one instead,
-        /// and a refusal runs alpe.
+        /// and a refusal runs CancelEdits.
         /// </summary>
         private void AssignEditRecord()
         {
@@ -243,7 +243,7 @@ namespace LorveNia
                 }
                 else
                 {
-                    alpe();
+                    CancelEdits();
                 }
             }
         }
@@ -336,9 +336,9 @@ namespace LorveNia
             // choice.
             if (alct.SelectedIndex == -1) alct.SelectedIndex = 0;
             BindingContext[dvInventory].EndCurrentEdit();
-            // alub and the duplicate-number check run only for new records (bNew). Edits of an
+            // CheckNewNumber and the duplicate-number check run only for new records (bNew). Edits of an
             // existing record skip both.
-            if (bNew && !alub()) return;
+            if (bNew && !CheckNewNumber()) return;
             if (bNew && akxd.CheckExisting(30, almy.Text))
             {
                 psError = FrmMain.GetWord("Data Sudah Ada");
@@ -383,16 +383,16 @@ namespace LorveNia
             if (bNew)
             {
                 this.SaveDataInventory();
-                alpd();
+                UpdateCosts();
             }
             else
-                alpb();
-            // Pending grid edits are committed before alpc writes them.
+                SaveHeader();
+            // Pending grid edits are committed before SaveDetails writes them.
             BindingContext[alaq].EndCurrentEdit();
             BindingContext[alas].EndCurrentEdit();
             BindingContext[alcn].EndCurrentEdit();
             BindingContext[ally].EndCurrentEdit();
-            alpc();
+            SaveDetails();
             try
             {
                 if (bImageChanged)

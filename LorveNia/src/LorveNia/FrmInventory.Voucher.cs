@@ -23,7 +23,7 @@ namespace LorveNia
         /// Saves the current voucher header after the concurrency check. Form controls are copied
         /// into the bound row first, and the command parameters are then taken from that row.
         /// </summary>
-        private void alpb()
+        private void SaveHeader()
         {
             DateTime rdStdTimeStamp = DateTime.Now;
             DateTime rdTimeStamp = DateTime.Now;
@@ -224,10 +224,10 @@ namespace LorveNia
             {
                 // The stored timestamp differs from the one loaded with this row, so someone else
                 // saved the voucher first. The message adds the SCN read from the stored row, and
-                // alpe then drops this user's pending edits instead of overwriting the other save.
+                // CancelEdits then drops this user's pending edits instead of overwriting the other save.
                 MessageBox.Show(FrmMain.GetWord("151786") + LorveNiaCharacter.Comma +
                    Environment.NewLine + rsSCN, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                alpe();
+                CancelEdits();
             };
 
         }
@@ -238,7 +238,7 @@ namespace LorveNia
         /// each pass sees only rows in one state. Each failed statement shows a warning and the
         /// loop goes on. Nothing here is rolled back, so statements that already ran stay written.
         /// </summary>
-        private void alpc()
+        private void SaveDetails()
         {
 
             // Clear any text filter on the serial view first. Otherwise the Count values below
@@ -646,7 +646,7 @@ namespace LorveNia
         /// Updates costs for the voucher whose number is in almy. The reader pass only fills the
         /// Unit_Cost and Prod_Qty parameters, and akvk then runs once.
         /// </summary>
-        private void alpd()
+        private void UpdateCosts()
         {
 
             // The timestamp parameter comes from akyl, not from the session timestamp used by the
@@ -690,7 +690,7 @@ namespace LorveNia
         /// resets the state flags and sets the toolbar. Each cancel has its own try, so one failing
         /// binding does not stop the others.
         /// </summary>
-        private void alpe()
+        private void CancelEdits()
         {
 
             HasChanged = false;
@@ -732,7 +732,7 @@ namespace LorveNia
             {
             };
             // CancelCurrentEdit does not undo values already committed to the row, for example by
-            // the EndEdit calls in alpb. RejectChanges on the current header row does that.
+            // the EndEdit calls in SaveHeader. RejectChanges on the current header row does that.
             // Position -1 means there is no current row.
             try
             {
@@ -763,7 +763,7 @@ namespace LorveNia
             HasChanged = false;
             CantallowEscape = false;
             akxs = false;
-            alpv();
+            FormatNumbers();
             // The toolbar state depends on the flags: akxx refreshes and uses rtt, akyq of zero
             // disables everything, and any other case allows delete only.
             if (akxx)
@@ -783,7 +783,7 @@ namespace LorveNia
         /// Deletes the current voucher and all of its detail rows inside one ReadCommitted
         /// transaction. The for(;;) always ends at the break, so the body runs once.
         /// </summary>
-        private void alpf()
+        private void DeleteRecord()
         {
 
             // CheckOpeningRecords must return true. Otherwise records in this year block the delete.
@@ -829,7 +829,7 @@ namespace LorveNia
                     FrmMain.pTransaction = FrmMain.ConnectionStd.BeginTransaction(IsolationLevel.ReadCommitted);
                     alco.Transaction = FrmMain.pTransaction;
 
-                    // akxl starts true and is cleared by alpg on any failure. Commit runs only if
+                    // akxl starts true and is cleared by AbortDelete on any failure. Commit runs only if
                     // every statement succeeded.
                     akxl = true;
 
@@ -843,7 +843,7 @@ namespace LorveNia
                     }
                     catch (Exception ex)
                     {
-                        alpg(ex.Message);
+                        AbortDelete(ex.Message);
                     };
 
                     alco.Parameters.Clear();
@@ -862,7 +862,7 @@ namespace LorveNia
                     }
                     catch (Exception ex)
                     {
-                        alpg(ex.Message);
+                        AbortDelete(ex.Message);
                     };
 
                     ////////////////////////
@@ -875,7 +875,7 @@ namespace LorveNia
                     }
                     catch (Exception ex)
                     {
-                        alpg(ex.Message);
+                        AbortDelete(ex.Message);
                     };
 
                     ////////////////////////
@@ -888,7 +888,7 @@ namespace LorveNia
                     }
                     catch (Exception ex)
                     {
-                        alpg(ex.Message);
+                        AbortDelete(ex.Message);
                     };
 
                     //////////////////////////
@@ -901,7 +901,7 @@ namespace LorveNia
                     }
                     catch (Exception ex)
                     {
-                        alpg(ex.Message);
+                        AbortDelete(ex.Message);
                     };
 
                     ////////////////////////
@@ -914,7 +914,7 @@ namespace LorveNia
                     }
                     catch (Exception ex)
                     {
-                        alpg(ex.Message);
+                        AbortDelete(ex.Message);
                     };
 
                     //////////////////////////
@@ -927,7 +927,7 @@ namespace LorveNia
                     }
                     catch (Exception ex)
                     {
-                        alpg(ex.Message);
+                        AbortDelete(ex.Message);
                     };
 
                     // Clear the parameter so a later use of alco does not keep this voucher
@@ -942,7 +942,7 @@ namespace LorveNia
                         }
                         catch (Exception ex)
                         {
-                            alpg(ex.Message);
+                            AbortDelete(ex.Message);
                         };
                     };
 
@@ -965,7 +965,7 @@ namespace LorveNia
 
             // Runs once the loop has ended: the form and toolbar are refreshed before the default
             // cursor is restored.
-            alpv();
+            FormatNumbers();
             RefreshToolbar(rtt);
             Cursor.Current = Cursors.Default;
         }
@@ -974,7 +974,7 @@ namespace LorveNia
         /// Failure handler for the delete transaction. It clears akxl so the commit is skipped,
         /// then rolls back.
         /// </summary>
-        private void alpg(string message)
+        private void AbortDelete(string message)
         {
             akxl = false;
             // Rollback can throw when the transaction is already finished, for example after an

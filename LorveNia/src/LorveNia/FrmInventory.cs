@@ -17,7 +17,7 @@ namespace LorveNia
 			this.akvg = new FrmSplash();
 			this.akvg.Show();
 			Application.DoEvents();
-			this.alop();
+			this.InitializeComponent();
 
 			// Progress is pushed to the splash by hand, because the message loop is not running
 			// yet during construction.

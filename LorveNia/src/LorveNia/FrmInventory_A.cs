@@ -84,8 +84,8 @@ namespace LorveNia
         }
         /// <summary>
         /// The save prompt is shown only when HasChanged and akxx are both set, dvInventory has rows, and bNew
-        /// or bEdit is set. Answering No runs alpe, and any other answer runs SaveData. Without bNew or
-        /// bEdit, alpe runs with no prompt.
+        /// or bEdit is set. Answering No runs CancelEdits, and any other answer runs SaveData. Without bNew or
+        /// bEdit, CancelEdits runs with no prompt.
         /// </summary>
         private void RestoreItemFields()
         {
@@ -99,7 +99,7 @@ namespace LorveNia
                         {
                             if (akxd.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_save_changes) == DialogResult.No)
                             {
-                                alpe();
+                                CancelEdits();
                             }
                             else
                             {
@@ -108,7 +108,7 @@ namespace LorveNia
                         }
                         else
                         {
-                            alpe();
+                            CancelEdits();
                         }
                     }
                 }
@@ -122,7 +122,7 @@ namespace LorveNia
         /// Setting the parent's BackColor to another color and back forces the parent form to
         /// repaint with its original color.
         /// </summary>
-        private void alpn()
+        private void RepaintParent()
         {
             Color DefaultColor;
             DefaultColor = this.ParentForm.BackColor;
@@ -152,12 +152,12 @@ namespace LorveNia
             akxd.SaveGridSize(this.Text + "_" + "aljr", aljr.SplitterPosition, splitMain.SplitterPosition);
             akxd.SaveGridSize(this.Text + "_" + "akxf", frmItemPopup.Width, frmItemPopup.Height);
 
-            alpp(true);
+            SaveOrLoadLayouts(true);
             RestoreItemFields();
             FrmMain.pbMenu = true;
             FrmMain.pMenuRefresh = LorveNiaEnum.MenuRefresh.FunctionProductsInv;
             FrmMain.pTbrRefresh = LorveNiaEnum.RefreshToolbarText.DisableAll;
-            alpn();
+            RepaintParent();
 
             FrmMain.LoadItemSet();
 
@@ -168,7 +168,7 @@ namespace LorveNia
         /// renaming the form caption or a view orphans its saved layout. The akxe.jnk view uses a
         /// fixed suffix instead of its name.
         /// </summary>
-        private void alpp(bool sSave)
+        private void SaveOrLoadLayouts(bool sSave)
         {
             if (sSave)
             {
@@ -211,7 +211,7 @@ namespace LorveNia
         /// akxu is set, the figure is converted into the base unit by dividing by that unit's
         /// piQuantity.
         /// </summary>
-        private void alpq()
+        private void ShowUnitsAndStock()
         {
             CantallowEscape = false;
 
@@ -357,7 +357,7 @@ namespace LorveNia
                             RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
                         }
                     }
-                    alpv();
+                    FormatNumbers();
                     break;
                 case 1:
                     if (bNew | bEdit)
@@ -368,7 +368,7 @@ namespace LorveNia
                     {
                         RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
                     }
-                    alpv();
+                    FormatNumbers();
                     break;
                 case 2:
                     if (bNew | bEdit)
@@ -387,7 +387,7 @@ namespace LorveNia
                     break;
                 case 3:
                     RefreshToolbar(LorveNiaEnum.RefreshToolbarText.PrintOnlyAndExcel);
-                    alpv();
+                    FormatNumbers();
                     break;
                 case 4:
                 case 5:
@@ -397,10 +397,10 @@ namespace LorveNia
                     break;
             }
 
-            alps();
+            ShowRecordCount();
         }
 
-        private void alps()
+        private void ShowRecordCount()
         {
             switch (tabMain.SelectedIndex)
             {
@@ -509,7 +509,7 @@ namespace LorveNia
         /// Returns the Description of the first akzv entry whose Code equals ArgAn, or an empty
         /// string if none matches. ArgKey is not used.
         /// </summary>
-        private string alpu(string ArgKey, string ArgAn)
+        private string FindDescription(string ArgKey, string ArgAn)
         {
             string str = "";
 
@@ -530,7 +530,7 @@ namespace LorveNia
         /// becomes 0. alcx is formatted twice, and the second format, pszNumberF000, is what
         /// remains.
         /// </summary>
-        private void alpv()
+        private void FormatNumbers()
         {
             double num1 = 0.0;
 
@@ -760,7 +760,7 @@ namespace LorveNia
         /// leading entry coded "0", while 01, 02, 04, 08 and 09 get one coded with an empty string.
         /// Rows with null codes or names fail the cast and are skipped.
         /// </summary>
-        private void alqb(string afld, ArrayList aul)
+        private void FillMiscList(string afld, ArrayList aul)
         {
             alap.RowFilter = "piGroup = '" + afld + "'";
 
@@ -819,7 +819,7 @@ namespace LorveNia
         /// The filter compares piGroup to a quoted single space, so only the blank-group rows are
         /// listed.
         /// </summary>
-        private void alqc()
+        private void FillBlankGroupList()
         {
             alap.RowFilter = "piGroup = ' '";
 
@@ -879,7 +879,7 @@ namespace LorveNia
 
         /// <summary>
         /// CantallowEscape is set only by the mouse and key handlers above, so programmatic changes, such as
-        /// the ones alpq makes after resetting CantallowEscape, do not mark the record as edited.
+        /// the ones ShowUnitsAndStock makes after resetting CantallowEscape, do not mark the record as edited.
         /// </summary>
         private void alqg(object sender, System.EventArgs e)
         {
