@@ -333,8 +333,8 @@ namespace LorveNia
         private void FrmInv_Move(object sender, EventArgs e) => MaximizeRestore(sender, e);
         private void FrmInv_ResizeEnd(object sender, EventArgs e) => ShowTabs(sender, e);
         private void FrmInv_Shown(object sender, EventArgs e) => InitialLayout(sender, e);
-        private void FrmImport_Load(object sender, EventArgs e) => aslr(sender, e);
-        private void FrmImport_Activated(object sender, EventArgs e) => aslr(sender, e);
+        private void FrmImport_Load(object sender, EventArgs e) => RefreshTabToolbar(sender, e);
+        private void FrmImport_Activated(object sender, EventArgs e) => RefreshTabToolbar(sender, e);
         private void tabPage_Paint(object sender, PaintEventArgs e) => Panel_Paint(sender, e);
         private void btnAdd_Click(object sender, EventArgs e) => NewClick(sender, e);
         private void btnAddID_Click(object sender, EventArgs e) => ShowDetailPanel();
@@ -458,7 +458,7 @@ namespace LorveNia
         /// The toolbar follows the selected tab and the edit mode (the adjustment tab allows editing, the
         /// list and the log only print and export), and the status bar shows that tab's record count.
         /// </summary>
-        private void aslr(object sender, EventArgs e)
+        private void RefreshTabToolbar(object sender, EventArgs e)
         {
             switch (asdu.SelectedIndex)
             {
@@ -510,7 +510,7 @@ namespace LorveNia
         /// the list view's designer layout in memory and then applies the saved ones (as the sibling screens
         /// do with theirs).
         /// </summary>
-        private void aslo(bool closing)
+        private void SaveOrLoadLayouts(bool closing)
         {
             if (closing)
             {
@@ -534,7 +534,7 @@ namespace LorveNia
         private void FrmInv_Closing(object sender, CancelEventArgs e)
         {
             asbo.SaveFormState(this, ascd, ascc);
-            aslo(true);
+            SaveOrLoadLayouts(true);
             BeginNavigate();
             FrmMain.pbMenu = true;
             FrmMain.pTbrRefresh = LorveNiaEnum.RefreshToolbarText.DisableAll;

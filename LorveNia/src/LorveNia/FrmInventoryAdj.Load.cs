@@ -214,7 +214,7 @@ namespace LorveNia
             // restoring the size does not run it early.
             SizeChanged += new EventHandler(AdjustLayout);
             asbo.GetFormState(this);
-            aslo(false);
+            SaveOrLoadLayouts(false);
             // A maximized parent sends no SizeChanged, so the handler is called once by hand to
             // lay out the controls.
             if (FrmMain.pbIsMaximized)
@@ -364,7 +364,7 @@ namespace LorveNia
         /// </summary>
         private void FrmInventoryAdj_Activated(object e, EventArgs g)
         {
-            aslr(e, g);
+            RefreshTabToolbar(e, g);
             if (asko)
             {
                 if (!FrmMain.pbIsMaximized)
