@@ -27,7 +27,7 @@ namespace LorveNia
         /// Builds and wires every control, grid, view and data view on the form. It must run once,
         /// before the form is shown, because every field used elsewhere is created here.
         /// </summary>
-        private void xmt()
+        private void InitializeComponent()
         {
           // This local node makes gv the detail level of dtgList. It matters only for the AddRange
           // call further down.

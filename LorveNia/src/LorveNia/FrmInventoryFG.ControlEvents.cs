@@ -492,7 +492,7 @@ namespace LorveNia
                     xei.Sort = "line_no";
                     updateSerial(TransNo);
                     LoadSerials(TransNo);
-                    xpq(TransNo);
+                    LoadMaterials(TransNo);
                 }
 
                 FrmMain.ConnectionStd.Close();

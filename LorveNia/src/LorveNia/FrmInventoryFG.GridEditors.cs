@@ -170,7 +170,7 @@ namespace LorveNia
             if (position != -1)
             {
                 // The unit list source depends on the row: items with many units get their own
-                // unit set, FG0001 and ST104 use the list built by xpd, and any other row gets the
+                // unit set, FG0001 and ST104 use the list built by LoadUnits, and any other row gets the
                 // list around its current Unit.
                 if ((bool)this.xei[position]["ITEMisUM"])
                 {
@@ -180,7 +180,7 @@ namespace LorveNia
                 }
                 else if ((this.xei[position]["StatusID"].ToString().Trim() == "FG0001") || (this.xei[position]["StatusID"].ToString().Trim() == "ST104"))
                 {
-                    this.xpd();
+                    this.LoadUnits();
                     this.xek.orv.DataSource = this.xgi;
                 }
                 else
@@ -834,11 +834,11 @@ namespace LorveNia
             }
             if (statusID == "ST100")
             {
-                this.xpf();
+                this.ShowSerialPanel();
             }
             else if (statusID == "ST103")
             {
-                this.xpr();
+                this.ShowMaterialsPanel();
             }
             else if (statusID == "ST101")
             {

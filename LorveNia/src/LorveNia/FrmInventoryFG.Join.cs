@@ -9,19 +9,13 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace LorveNia
 {
-    // The pieces of FrmInventoryFG name its members under several forms: xmt (FrmInventoryFG.Components.cs) by the
+    // The pieces of FrmInventoryFG name its members under several forms: InitializeComponent (FrmInventoryFG.Components.cs) by the
     // designer's words, FrmInventoryFG.cs by its own words, .Load, .Commands, .ControlEvents, .Posting, .Panels, .GridEditors and .Method by short names, .Toolbar and
-    // .Serials by other words. The short names of the methods follow their order over the pieces (.Load FrmManualFG_Load to xmw, .Commands
-    // SetupLookups, .Toolbar ToolBar_Click to xnf, .Method SaveCost to RefreshRecordCount, .ControlEvents FrmInventoryFG_LoadInventory to xow, .Posting GenerateReport to xpb, .Panels ValidateDetail to PostCost, .GridEditors xpx to LoadSerials, .Serials
-    // ShowFGMasterData on), as the calls with their arguments confirm; the short names of the commands follow the order
-    // FrmInventoryFG.cs declares them in (37 each). These join the forms to one member each.
+    // .Serials by other words.
+    // The short names of the commands follow the order FrmInventoryFG.cs declares them in (37 each). These join the
+    // forms to one member each.
     public partial class FrmInventoryFG
     {
-        private void InitializeComponent()
-        {
-            xmt();
-        }
-
         // The commands, in FrmInventoryFG.cs's order.
         private System.Data.Odbc.OdbcCommand xcs { get => pMyOdbcCommand_InventoryFG; set => pMyOdbcCommand_InventoryFG = value; }
         private System.Data.Odbc.OdbcCommand xct { get => pMyOdbcCommand; set => pMyOdbcCommand = value; }
@@ -330,7 +324,7 @@ namespace LorveNia
         private ComboBox cboSplitLine = new ComboBox();
         private ComboBox cboFactor => lkeLocationX;
 
-        // Handlers xmt wires, joined to the pieces' methods by their controls and events.
+        // Handlers InitializeComponent wires, joined to the pieces' methods by their controls and events.
         private void FrmStockCounts_Load(object sender, EventArgs e) => FrmManualFG_Load(sender, e);
         private void FrmFG_BackColorChanged(object sender, EventArgs e) => ToolBar_Click(sender, e);
         private void FrmFixedAsset_Shown(object sender, EventArgs e) => ResetComboSelections(sender, e);
@@ -397,7 +391,7 @@ namespace LorveNia
         private void showdata_ListChanged() => FrmInventoryFG_UpdateQty();
         private void dvInventoryFG_PositionChanged(object sender, EventArgs e) => RefreshRecordCount();
 
-        // Activated and Enter (xmt) run .Load's OnActionEvent: .Load holds FrmManualFG_Load to xmw in order, the Load (FrmManualFG_Load),
+        // Activated and Enter (InitializeComponent) run .Load's OnActionEvent: .Load holds FrmManualFG_Load to xmw in order, the Load (FrmManualFG_Load),
         // DisableEnablePlant and, after the public LoadLabel, OnActionEvent, the place where FrmInventoryReq (.Load.cs:30-449:
         // Load, DisableUpdateOnlyControls, LoadLabel, FrmInventoryReq_Activated) and FrmInventoryAdj (.Load.cs:32-365: Load,
         // HideUpdateAccountControls, LoadLabel, FrmInventoryAdj_Activated) hold their Activated handlers.
@@ -405,7 +399,7 @@ namespace LorveNia
 
         /// <summary>
         /// OnActionEvent's step, the form's activation: the toolbar follows the selected tab and the edit mode again (tcInventoryFG_Click), as
-        /// FrmInventoryReq's and FrmInventoryAdj's activation run their tab steps (cmbItem_Changed, aslr) first, and the tabs, hidden while
+        /// FrmInventoryReq's and FrmInventoryAdj's activation run their tab steps (cmbItem_Changed, RefreshTabToolbar) first, and the tabs, hidden while
         /// the form is resized, are shown.
         /// </summary>
         private void HandleAction(object sender, EventArgs e)

@@ -692,7 +692,7 @@ namespace LorveNia
         /// Setting a different colour and then restoring the original one is meant to make the
         /// parent form repaint after this child form closes.
         /// </summary>
-        private void xnp()
+        private void RepaintParent()
         {
             Color pBackColor = this.ParentForm.BackColor;
             this.ParentForm.BackColor = System.Drawing.Color.AliceBlue;
@@ -712,7 +712,7 @@ namespace LorveNia
             FrmMain.pbMenu = true;
             FrmMain.pMenuRefresh = MenuRefresh.FunctionProductsFG;
             FrmMain.pTbrRefresh = RefreshToolbarText.DisableAll;
-            xnp();
+            RepaintParent();
             base.Dispose();
         }
 

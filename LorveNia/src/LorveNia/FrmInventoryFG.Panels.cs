@@ -96,7 +96,7 @@ namespace LorveNia
         /// Reloads xgi with the units from the current item's grp1 and grp2 groups. An unknown part
         /// clears the list and loads both groups with empty keys.
         /// </summary>
-        private void xpd()
+        private void LoadUnits()
         {
             string psDimKeyValueID1 = "";
             string psDimKeyValueID2 = "";
@@ -180,7 +180,7 @@ namespace LorveNia
         /// Opens the serial-number panel (mode 2) for the current line and pre-sets the defaults
         /// that new serial rows will take.
         /// </summary>
-        private void xpf()
+        private void ShowSerialPanel()
         {
             xfj = 2;
 
@@ -234,7 +234,7 @@ namespace LorveNia
         private void btnSerialRefresh_Click(System.Object e, System.EventArgs g)
         {
             bool lblnOK;
-            lblnOK = xpi();
+            lblnOK = CheckSerials();
             if (lblnOK)
             {
                 double pdQty;
@@ -282,7 +282,7 @@ namespace LorveNia
         /// Cleans and checks the serial rows: removes blanks and duplicates, then asks the database
         /// whether each serial is already used for the same part.
         /// </summary>
-        private bool xpi()
+        private bool CheckSerials()
         {
             // Edit grid before validation
 
@@ -526,7 +526,7 @@ namespace LorveNia
         /// Reloads the material rows for document prod. The grid is unbound while loading so it
         /// doesn't redraw for every row.
         /// </summary>
-        private void xpq(string prod)
+        private void LoadMaterials(string prod)
         {
 
             xkb.DataSource = null;
@@ -559,7 +559,7 @@ namespace LorveNia
         /// Opens the materials panel (mode 3) filtered to the current line's part. One default row
         /// is added if none exist, so there is always something to edit.
         /// </summary>
-        private void xpr()
+        private void ShowMaterialsPanel()
         {
             int r;
             r = 3;
@@ -597,7 +597,7 @@ namespace LorveNia
             xkc.UpdateCurrentRow();
 
             bool lblnOK;
-            lblnOK = xpt();
+            lblnOK = CheckMaterials();
 
             if (lblnOK)
             {
@@ -652,7 +652,7 @@ namespace LorveNia
         /// Removes material rows with a zero amount, then rejects duplicate part and location
         /// pairs.
         /// </summary>
-        private bool xpt()
+        private bool CheckMaterials()
         {
             bool lblnOK = true;
 
