@@ -18,7 +18,7 @@ namespace LorveNia
 {
 	public partial class FrmInventoryTR : MDIForm
 	{
-		private void aivc()
+		private void InitializeComponent()
 		{
 			aiur = new System.ComponentModel.Container();
 			DevExpress.XtraGrid.GridLevelNode gridLevelNode1 = new DevExpress.XtraGrid.GridLevelNode();

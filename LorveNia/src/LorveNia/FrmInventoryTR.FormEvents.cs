@@ -99,12 +99,12 @@ namespace LorveNia
 			aioa = true;
 		}
 
-		private void aivu(LorveNiaEnum.RefreshToolbarText state)
+		private void RefreshToolbar(LorveNiaEnum.RefreshToolbarText state)
 		{
 			ainq.RefreshColor(this, state, bv.axad(17597));
 		}
 
-		private void aivv()
+		private void RepaintParent()
 		{
 			// Setting a different colour and back forces the parent form to repaint after this
 			// child closes.
@@ -132,7 +132,7 @@ namespace LorveNia
 
 			FrmMain.pTbrRefresh = LorveNiaEnum.RefreshToolbarText.DisableAll;
 
-			aivv();
+			RepaintParent();
 
 			base.Dispose();
 		}
@@ -249,16 +249,16 @@ namespace LorveNia
 				case 0:
 				if ((aint || ains))
 				{
-					aivu(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+					RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
 				}
 				else
 				{
-					aivu(ainj);
+					RefreshToolbar(ainj);
 				}
 				break;
 
 				case 1:
-				aivu(LorveNiaEnum.RefreshToolbarText.PrintOnlyAndExcel);
+				RefreshToolbar(LorveNiaEnum.RefreshToolbarText.PrintOnlyAndExcel);
 				break;
 
 				default:
@@ -292,7 +292,7 @@ namespace LorveNia
 			}
 		}
 
-		private void aiwd(string code)
+		private void LoadRecord(string code)
 		{
 			Cursor waitCursor = Cursors.WaitCursor;
 			System.Windows.Forms.Cursor.Current = waitCursor;
@@ -345,7 +345,7 @@ namespace LorveNia
 				int count = this.BindingContext[ainm].Count;
 				if (count > 0)
 				{
-					aiwt();
+					CalculateTotals();
 					// Accepting changes after totalling keeps the loaded rows from counting as
 					// user edits.
 					ainm.Table.AcceptChanges();
@@ -363,7 +363,7 @@ namespace LorveNia
 		{
 			if (this.aioa)
 			{
-				aiwd(this.aipy.Text);
+				LoadRecord(this.aipy.Text);
 			}
 		}
 
@@ -401,7 +401,7 @@ namespace LorveNia
 			}
 		}
 
-		private void aiwh()
+		private void CheckNumber()
 		{
 			string text = this.aipy.Text.Trim();
 			if (string.IsNullOrEmpty(text))
@@ -440,7 +440,7 @@ namespace LorveNia
 		}
 
 		/// <summary>
-		/// Same check as aiwh but reports the result; a duplicate returns false and leaves the
+		/// Same check as CheckNumber but reports the result; a duplicate returns false and leaves the
 		/// row's code unchanged.
 		/// </summary>
 		private bool checkDiscrepancy()
@@ -473,7 +473,7 @@ namespace LorveNia
 			{
 				if (!this.ainx)
 				{
-					aiwh();
+					CheckNumber();
 				}
 			}
 		}
@@ -593,7 +593,7 @@ namespace LorveNia
 			if (this.aioc)
 			{
 				this.aiod = true;
-				aiwt();
+				CalculateTotals();
 			}
 		}
 
@@ -601,7 +601,7 @@ namespace LorveNia
 		/// Recomputes the total of the quantity column; values that are null or not double count as
 		/// 0. Rows are closed with EndEdit only in edit modes.
 		/// </summary>
-		private void aiwt()
+		private void CalculateTotals()
 		{
 			this.aiou = 0;
 			for (int i = 0; (i < ainm.Count); i++)
@@ -723,7 +723,7 @@ namespace LorveNia
 			ainm[this.aioq].Row[bv.axad(18336)] = (double)num;
 			ainm[this.aioq].EndEdit();
 			FrmMain.ConnectionStd.Close();
-			aiwt();
+			CalculateTotals();
 		}
 
 		private void RefreshDisplay()
@@ -741,7 +741,7 @@ namespace LorveNia
 			}
 		}
 
-		private void aiww()
+		private void ShowReport()
 		{
 			if ((aiqi.SelectedIndex != -1))
 			{

@@ -491,7 +491,7 @@ namespace LorveNia
                 if (aisp.VisibleIndex != 0)
                 {
                     ainm[iPos].EndEdit();
-                    ScreenDocTotal();
+                    CalculateTotals();
                 }
 
                 ainw = false;
@@ -599,7 +599,7 @@ namespace LorveNia
 
                 ainm[iPos].EndEdit();
 
-                ScreenDocTotal();
+                CalculateTotals();
 
                 ainw = false;
             }
@@ -727,7 +727,7 @@ namespace LorveNia
                 //update table
                 aitp[iHandle].EndEdit();
 
-                ScreenDocTotal();
+                CalculateTotals();
                 return true;
             }
             else

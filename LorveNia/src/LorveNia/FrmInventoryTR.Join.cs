@@ -9,11 +9,9 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace LorveNia
 {
-    // The pieces of FrmInventoryTR name its members under several forms: aivc (FrmInventoryTR.Designer.cs)
-    // and .FormEvents by short names, FrmInventoryTR.cs, .Toolbar and .QuickDetail by words. The short names follow the members'
-    // order over the pieces (the methods of .Toolbar are settingToolbar to aivq, of .FormEvents settingDiscard to aiww, of .Reports PrepareTransferReport to aixf,
-    // of .QuickDetail gvQuickDetail_MouseDown to DetailConfirm_Click, of .SaveDetail aiyd on, of .ItemLookup to cCqItemFind1_SelectedIndexChanged), as the designer's event wiring confirms. These
-    // join the forms to one member each.
+    // The pieces of FrmInventoryTR name its members under several forms: InitializeComponent (FrmInventoryTR.Designer.cs)
+    // and .FormEvents by short names, FrmInventoryTR.cs, .Toolbar and .QuickDetail by words.
+    // These join the forms to one member each.
     public partial class FrmInventoryTR
     {
         public FrmInventoryTR()
@@ -26,7 +24,7 @@ namespace LorveNia
             FrmSplash.piProgress = 5;
             splash.Refresh();
 
-            aivc();
+            InitializeComponent();
             CreateJoinedControls();
 
             // The unit picker: the popup wraps the shared popup grid, whose keys and double-clicks
@@ -45,7 +43,7 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// The controls and components that the word-named pieces use and aivc does not create.
+        /// The controls and components that the word-named pieces use and InitializeComponent does not create.
         /// </summary>
         private void CreateJoinedControls()
         {
@@ -401,23 +399,12 @@ namespace LorveNia
         private ArrayList adrpTable = new ArrayList();
 
         // Methods the word-named pieces call by other names.
-        private void settingRefreshToolbar(LorveNiaEnum.RefreshToolbarText state) => aivu(state);
-        private void RefreshToolbar(LorveNiaEnum.RefreshToolbarText state) => aivu(state);
-        private void RefreshToolBar(LorveNiaEnum.RefreshToolbarText state) => aivu(state);
         private void showSaveError(string message) => showErrorSave(message);
         private void RecordException(string message) => showErrorSave(message);
-        private void settingGridPrint() => aiww();
-        private void ShowReport() => aiww();
         // The Load's step after the main panel comes to front (FrmInventoryTR.cs:187) is .FormEvents' uncalled RefreshDisplay, the last report
         // chosen again: FrmInventoryReq's Load runs its SetLastReport (FrmInventoryReq.FieldEvents.cs:778, the same body on its
         // report combo) in the same place of the same statements (FrmInventoryReq.Load.cs:248-262: the record controls off, on and
         // the first record loaded when there are records, the panel to front, the step, the colours kept).
-        private void settingRefreshDetail(string code) => aiwd(code);
-        private void LoadRecord(string code) => aiwd(code);
-        private void CheckTotals() => aiwt();
-        private void ScreenDocTotal() => aiwt();
-        private void settingUpdateTotals() => aiwt();
-        private void updateT_PGrid_FormTable() => aiwt();
         private void AddList() => settingEdit();
         private void SelectPopupUM() => HideFrom();
         private void Form_SizeChanged(object sender, EventArgs e) => FrmInventory_Resize(sender, e);
@@ -448,7 +435,7 @@ namespace LorveNia
 
         /// <summary>
         /// ActionMenu_Click's step, the form's activation: the toolbar follows the selected tab and the edit mode
-        /// again (Tab_Click), as FrmInventoryReq's and FrmInventoryAdj's activation run their tab steps (cmbItem_Changed, aslr) first, and
+        /// again (Tab_Click), as FrmInventoryReq's and FrmInventoryAdj's activation run their tab steps (cmbItem_Changed, RefreshTabToolbar) first, and
         /// the tabs, hidden while the form is resized, are shown.
         /// </summary>
         private void Action_Click(object sender, EventArgs e)

@@ -6,7 +6,7 @@ namespace LorveNia
     // Members the pieces call and no piece holds, written from their callers and names.
     public partial class FrmInventoryTR
     {
-        // Activated and Enter (aivc) run ActionMenu_Click: the short names follow the members' order, FrmInventoryTR_Load the Load (FrmInventoryTR.cs:30),
+        // Activated and Enter (InitializeComponent) run ActionMenu_Click: the short names follow the members' order, FrmInventoryTR_Load the Load (FrmInventoryTR.cs:30),
         // then (the public LoadLabel keeping its name) ActionMenu_Click and InitCommands, then .Toolbar's settingToolbar, so
         // ActionMenu_Click is ActionMenu_Click, the Activated handler that FrmInventoryReq (FrmInventoryReq_Load Load, adgb, LoadLabel, FrmInventoryReq_Activated
         // FrmInventoryReq_Activated, InitializeQueries, .Load.cs:30-449) and FrmInventoryAdj (.Load.cs:32-365) hold in the same place.

@@ -72,7 +72,7 @@ namespace LorveNia
                 }
                 dvInvenMaster[liIndex]["dqWPInvenPrice"] = lm;
                 dvInvenMaster[liIndex].EndEdit();
-                CheckTotals();
+                CalculateTotals();
             }
             ShowQuickInput();
         }
@@ -215,11 +215,11 @@ namespace LorveNia
             pnlQuickInput.BringToFront();
             if (lsEdited == true || lsActive == true)
             {
-                RefreshToolBar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+                RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
             }
             else
             {
-                RefreshToolBar(this.gsRefreshToolbarText);
+                RefreshToolbar(this.gsRefreshToolbarText);
             }
             gvQuickDetail.Focus();
         }
@@ -829,7 +829,7 @@ namespace LorveNia
         {
             // Index 3 marks the detail panel as the active module view.
             liModuleButtonIndex = 3;
-            RefreshToolBar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
+            RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
             pnlDetail.BringToFront();
             // The current item code becomes the default for new detail rows and the filter for the
             // view, so new rows always fall within the filter.
@@ -890,7 +890,7 @@ namespace LorveNia
                 // the price fails, the rate stays 0.
                 dvInvenMaster[liPosition]["dqExchRate"] = Math.Round(lmTotal * lmRate, FrmMain.piDecimal, FrmMain.pMRound);
                 dvInvenMaster[liPosition].EndEdit();
-                CheckTotals();
+                CalculateTotals();
             }
             ShowQuickInput();
         }

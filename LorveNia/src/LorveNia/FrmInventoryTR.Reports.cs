@@ -1056,7 +1056,7 @@ namespace LorveNia
             aios = 2;
             ainr.pbIsEdit = false;
 
-            aivu(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
+            RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
             aipx.BringToFront();
             // This cast throws if the value is null or is not a double.
             aiov = (Double)ainm[this.BindingContext[ainm].Position][bv.axad(18361)];

@@ -140,7 +140,7 @@ namespace LorveNia
                         if (xtraTabControl3.SelectedIndex == 0)
                         {
                             if (MainTableAdapter.Count > 0)
-                                settingGridPrint();
+                                ShowReport();
                         }
                         else if (xtraTabMovement.SelectedTabPageIndex == 0)
                         {
@@ -149,7 +149,7 @@ namespace LorveNia
                             if (pCheckSpreadsheet.Checked == true)
                             {
                                 if (Spreadsheet2.Count > 0)
-                                    settingGridPrint();
+                                    ShowReport();
                             }
                             else
                             {
@@ -170,14 +170,14 @@ namespace LorveNia
                         if (xtraTabControl3.SelectedIndex == 0)
                         {
                             if (MainTableAdapter.Count > 0)
-                                settingGridPrint();
+                                ShowReport();
                         }
                         else if (xtraTabMovement.SelectedTabPageIndex == 0)
                         {
                             if (pCheckSpreadsheet.Checked == true)
                             {
                                 if (Spreadsheet2.Count > 0)
-                                    settingGridPrint();
+                                    ShowReport();
                             }
                             else
                             {
@@ -269,7 +269,7 @@ namespace LorveNia
             pModify = true;
             // The position is kept so a later restore or save can return to the same header.
             pPosition = this.BindingContext[MainTableAdapter].Position;
-            settingRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+            RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
         }
 
         /// <summary>
@@ -338,7 +338,7 @@ namespace LorveNia
             cmbCCentre.SelectedIndex = -1;
             cmbCBranch.SelectedIndex = -1;
 
-            settingRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveEditRestore);
+            RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveEditRestore);
         }
 
         /// <summary>
@@ -386,7 +386,7 @@ namespace LorveNia
             if (!(checkStock_Qty()))
                 return;
 
-            updateT_PGrid_FormTable();
+            CalculateTotals();
 
             int iDetail_ID = this.BindingContext[MainTableAdapter].Position;
 
@@ -436,7 +436,7 @@ namespace LorveNia
             Save_Detail();
 
             if (pSave == true)
-                settingUpdateTotals();
+                CalculateTotals();
 
             // Posting to stock, ledger and history runs only when the post box is checked. It
             // happens inside the same transaction, so a failed post rolls back the whole save.
@@ -531,7 +531,7 @@ namespace LorveNia
                 SendKeys.Flush();
                 pName.Select();
 
-                settingRefreshToolbar(ExceptToken);
+                RefreshToolbar(ExceptToken);
             }
 
         }
@@ -927,7 +927,7 @@ namespace LorveNia
                 settingColumnToolbar(false);
             }
             else
-                settingRefreshDetail(pName.Text);
+                LoadRecord(pName.Text);
 
             subGridControl.DataSource = pChildTableAdapter;
             pLocate = false;
@@ -935,7 +935,7 @@ namespace LorveNia
             pUpdate = true;
             pCancel = false;
 
-            settingRefreshToolbar(ExceptToken);
+            RefreshToolbar(ExceptToken);
         }
 
         /// <summary>
@@ -991,7 +991,7 @@ namespace LorveNia
 
                 pChanged = true;
                 pRestore = true;
-                updateT_PGrid_FormTable();
+                CalculateTotals();
 
                 xtraGridView.Focus();
                 if (this.BindingContext[pChildTableAdapter].Count > 0)
@@ -1087,14 +1087,14 @@ namespace LorveNia
                     settingColumnToolbar(false);
                 }
                 else
-                    settingRefreshDetail(pName.Text);
+                    LoadRecord(pName.Text);
 
                 subGridControl.DataSource = pChildTableAdapter;
                 pAdd = false;
                 pModify = false;
                 pChanged = false;
 
-                settingRefreshToolbar(ExceptToken);
+                RefreshToolbar(ExceptToken);
             }
 
             pLocate = false;
