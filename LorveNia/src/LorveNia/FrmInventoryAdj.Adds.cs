@@ -449,7 +449,7 @@ namespace LorveNia
             LoadSerials(vrItem);
 
             asbp.pbIsEdit = false;
-            ascg = 5;
+            entryMode = 5;
             FrmMain.pdTimeStamp = asbo.GetTimeStamp();
             RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
             ashj.BringToFront();
@@ -689,9 +689,9 @@ namespace LorveNia
                 return;
 
             string vsText = asji.Text;
-            // The typed text is restored to asck and then passed to the popup as its initial
+            // The typed text is restored to currentDocNo and then passed to the popup as its initial
             // search text.
-            asji.Text = asck;
+            asji.Text = currentDocNo;
             BeginNavigate();
             asbm.jnp.Text = "";
             FrmMain.PopupDataGridShow(asbm.jnk, asbn, asji, vsText, "Reference", "Description");
@@ -749,9 +749,9 @@ namespace LorveNia
         private void ReferenceValidating(object sender, CancelEventArgs e)
         {
             int vnPos = FrmMain.GetRecordPosition(asek, "Reference", asji.Text);
-            // The editor text always reverts to asck; the position moves only to a different,
+            // The editor text always reverts to currentDocNo; the position moves only to a different,
             // existing record.
-            asji.Text = asck;
+            asji.Text = currentDocNo;
             if (vnPos != this.BindingContext[asek].Position && vnPos != -1)
             {
                 BeginNavigate();
@@ -773,7 +773,7 @@ namespace LorveNia
             asdu.SelectedIndex = 0;
             asji.Focus();
             int vnPos = FrmMain.GetRecordPosition(asek, "Reference", vrRow["Reference"].ToString());
-            asji.Text = asck;
+            asji.Text = currentDocNo;
             if (vnPos != -1)
             {
                 BeginNavigate();

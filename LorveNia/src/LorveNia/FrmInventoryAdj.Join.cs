@@ -289,13 +289,11 @@ namespace LorveNia
 
         // Fields the pieces name by short names only, and those .Commands and .Save name by words, joined by their use.
         private bool asby, asbz, asko, asbv;
-        // ascg: the panel shown (0 the adjustment, 3 its lines, 5 its serials), which the toolbar's Delete acts on.
-        private int ascg;
-        private int entryMode { get => ascg; set => ascg = value; }
+        // entryMode: the panel shown (0 the adjustment, 3 its lines, 5 its serials), which the toolbar's Delete acts on.
+        private int entryMode;
         private int ascf;
         private double ascm, askn;
-        private string asck;
-        private string currentDocNo { get => asck; set => asck = value; }
+        private string currentDocNo;
         private string ascn, asco, ascr;
         private ArrayList ascv, ascw, ascx, ascy, ascz;
         private ArrayList asda = new ArrayList(), asdb = new ArrayList(), asde = new ArrayList(), asdf = new ArrayList(), asdg = new ArrayList(), asdh = new ArrayList();

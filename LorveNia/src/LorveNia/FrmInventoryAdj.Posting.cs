@@ -618,7 +618,7 @@ namespace LorveNia
 
         private void ShowDetailPanel()
         {
-            ascg = 3;
+            entryMode = 3;
             RefreshToolbar(LorveNiaEnum.RefreshToolbarText.Detail);
             asfn.BringToFront();
             ascp = asek[BindingContext[asek].Position][bv.axad(4542)].ToString().Trim();

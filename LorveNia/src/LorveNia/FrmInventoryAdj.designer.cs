@@ -91,7 +91,7 @@ namespace LorveNia {
 
         private void ShowMainPanel() {
             asdy.BringToFront();
-            ascg = 0;
+            entryMode = 0;
             
 			if(asbs | asbr){
                 RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
@@ -126,7 +126,7 @@ namespace LorveNia {
             ascr = this.asek[iPos]["Trans_Code"].ToString().Trim();
             
             if(iPos != -1){
-                asck = this.asek[iPos]["Trans_ID"].ToString();
+                currentDocNo = this.asek[iPos]["Trans_ID"].ToString();
                 
                 if(ascr == "OP" | ascr == "PP" | ascr == "OQ"){
                     asel.Visible = true;
