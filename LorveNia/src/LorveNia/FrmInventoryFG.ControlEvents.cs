@@ -19,9 +19,9 @@ namespace LorveNia
 
         void Prefix_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Reloads the current document only while xeu is set and the list has at least one
+            // Reloads the current document only while bRecordLoaded is set and the list has at least one
             // row.
-            if (xeu && xha.Count > 0)
+            if (bRecordLoaded && xha.Count > 0)
             {
                 FrmInventoryFG_LoadInventory(xha[this.BindingContext[xha].Position]["Inventory_no"].ToString().Trim());
             }
@@ -33,7 +33,7 @@ namespace LorveNia
 
             if (KeyAscii == '\r')
             {
-                if (xeo || xen)
+                if (bNewRecord || xen)
                 {
                     ProcessTabKey(true);
                 }
@@ -46,7 +46,7 @@ namespace LorveNia
             }
             else
             {
-                if (xeo)
+                if (bNewRecord)
                 {
                     // Once a number has been reserved, typing in the code field is blocked.
                     if (!string.IsNullOrEmpty(xfn))
@@ -61,8 +61,8 @@ namespace LorveNia
         void Code_Leave(object sender, EventArgs e)
         {
             // The full check runs on leaving the field only in one of the two modes, and only when
-            // xes is set.
-            if ((xen || xeo) && xes)
+            // bSaved is set.
+            if ((xen || bNewRecord) && bSaved)
             {
                 EndEditing();
             }
@@ -110,12 +110,12 @@ namespace LorveNia
                 return;
             }
             // When the number is taken, the next number from AddNumber is put back into the row at
-            // xfk and the reservation is cleared, so the user can accept it or type another.
+            // iAddPosition and the reservation is cleared, so the user can accept it or type another.
             xem.SendMessageBox(ErrorMessage.Existing_Code);
             xgu.Select();
-            xfs = xem.AddNumber(xfs);
-            xha[xfk]["Inventory_no"] = xfs;
-            this.BindingContext[xha].Position = xfk;
+            sNewNumber = xem.AddNumber(sNewNumber);
+            xha[iAddPosition]["Inventory_no"] = sNewNumber;
+            this.BindingContext[xha].Position = iAddPosition;
             xfn = string.Empty;
         }
 
@@ -155,7 +155,7 @@ namespace LorveNia
 
         void Code_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (xeo && !xer)
+            if (bNewRecord && !xer)
             {
                 Code_Verify();
             }
@@ -164,12 +164,12 @@ namespace LorveNia
         void cmbItem_KeyDown(object sender, KeyEventArgs e)
         {
             Keys KeyCode = e.KeyCode;
-            // Delete only starts an edit when the form is in neither mode; BeginRecordEdit is called and xex
+            // Delete only starts an edit when the form is in neither mode; BeginRecordEdit is called and bGridEdited
             // marks that an edit began.
-            if (!xeo && !xen && KeyCode == Keys.Delete)
+            if (!bNewRecord && !xen && KeyCode == Keys.Delete)
             {
                 BeginRecordEdit();
-                xex = true;
+                bGridEdited = true;
                 return;
             }
             if (KeyCode == Keys.Down || KeyCode == Keys.Return)
@@ -185,7 +185,7 @@ namespace LorveNia
 
         void cmbItem_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (xeo || xen)
+            if (bNewRecord || xen)
             {
                 return;
             }
@@ -198,7 +198,7 @@ namespace LorveNia
             }
 
             BeginRecordEdit();
-            xex = true;
+            bGridEdited = true;
         }
 
         void cmbItem_KeyUp(object sender, KeyEventArgs e)
@@ -207,21 +207,21 @@ namespace LorveNia
             {
                 SendKeys.Send(bv.axad(64415));
             }
-            xev = true;
+            bHeaderChanged = true;
         }
 
         void cmbItem_Leave(object sender, EventArgs e)
         {
-            if (!xeo && !xen && xev)
+            if (!bNewRecord && !xen && bHeaderChanged)
             {
                 BeginRecordEdit();
-                xex = true;
+                bGridEdited = true;
             }
         }
 
         void cmbItem_MouseDown(object sender, MouseEventArgs e)
         {
-            xev = true;
+            bHeaderChanged = true;
         }
 
         void txtQuantity_KeyDown(object sender, KeyEventArgs e)
@@ -232,18 +232,18 @@ namespace LorveNia
             }
             else if (e.KeyCode == Keys.Down || e.KeyCode == Keys.Up)
             {
-                if (!xeo && !xen)
+                if (!bNewRecord && !xen)
                 {
                     BeginRecordEdit();
-                    xex = true;
+                    bGridEdited = true;
                 }
             }
-            xev = true;
+            bHeaderChanged = true;
         }
 
         void txtQuantity_TextChanged(object sender, EventArgs e)
         {
-            xev = true;
+            bHeaderChanged = true;
         }
 
         void txtQuantity_KeyPress(object sender, KeyPressEventArgs e)
@@ -255,13 +255,13 @@ namespace LorveNia
                 ProcessTabKey(true);
             }
 
-            xew = true;
+            bDetailChanged = true;
         }
 
 
         void txtQuantity_MouseDown(object sender, MouseEventArgs e)
         {
-            xew = true;
+            bDetailChanged = true;
         }
 
 
@@ -269,13 +269,13 @@ namespace LorveNia
         {
             // BeginRecordEdit is called only if the quantity control was touched while the form was in neither
             // mode; the total is recalculated whenever it was touched, whatever the mode.
-            if (!xeo && !xen && xew)
+            if (!bNewRecord && !xen && bDetailChanged)
             {
                 BeginRecordEdit();
             }
-            xex = true;
+            bGridEdited = true;
 
-            if (xew)
+            if (bDetailChanged)
             {
                 FrmInventoryFG_UpdateQty();
             }
@@ -420,9 +420,9 @@ namespace LorveNia
 
             // The edit-tracking flags are cleared so loading a document does not itself count as
             // an edit.
-            xev = false;
-            xew = false;
-            xex = false;
+            bHeaderChanged = false;
+            bDetailChanged = false;
+            bGridEdited = false;
 
             // Position is -1 when the binding list is empty; in that case nothing is loaded, but
             // the attachment check below still runs.
@@ -626,7 +626,7 @@ namespace LorveNia
 
             // The total is stored and then the grid refreshed, so its footer or summary shows the
             // new value.
-            xfl = Quantiy;
+            dTotalAmount = Quantiy;
             xjd.RefreshDataSource();
         }
 

@@ -132,12 +132,12 @@ namespace LorveNia
                 case 0:
                     if (this.xhu.SelectedIndex != -1)
                     {
-                        // The combo is pointed at xfw before xfv is cleared, so it is not bound to
+                        // The combo is pointed at xfw before sReportModule is cleared, so it is not bound to
                         // a list while that list is being rebuilt.
                         this.xhu.DataSource = this.xfw;
-                        this.xfv.Clear();
-                        this.xem.SetComboBoxRep(this.xft, this.xfv);
-                        this.xhu.DataSource = this.xfv;
+                        this.sReportModule.Clear();
+                        this.xem.SetComboBoxRep(this.xft, this.sReportModule);
+                        this.xhu.DataSource = this.sReportModule;
                         this.xhu.SelectedIndex = this.xhu.FindString(reportName);
                     }
                     break;
@@ -225,10 +225,10 @@ namespace LorveNia
             this.xel.Close();
             this.xje.Focus();
             this.xje.FocusedColumn = this.xjp;
-            if (!this.xeo && !this.xen)
+            if (!this.bNewRecord && !this.xen)
             {
                 this.BeginRecordEdit();
-                this.xex = true;
+                this.bGridEdited = true;
             }
         }
 
@@ -273,30 +273,30 @@ namespace LorveNia
 
         private void Detail_ValueChanged(object sender, EventArgs e)
         {
-            if (!this.xeo && !this.xen)
+            if (!this.bNewRecord && !this.xen)
             {
                 this.BeginRecordEdit();
-                this.xex = true;
+                this.bGridEdited = true;
             }
         }
 
         private void Detail_TextChanged(object sender, EventArgs e)
         {
-            if (!this.xeo && !this.xen)
+            if (!this.bNewRecord && !this.xen)
             {
                 // Typing only marks the row as changed (xen) without recalculating. The value and
                 // change handlers skip BeginRecordEdit while xen is set.
                 this.xen = true;
-                this.xex = true;
+                this.bGridEdited = true;
             }
         }
 
         private void Detail_Changed(object sender, EventArgs e)
         {
-            if (!this.xeo && !this.xen)
+            if (!this.bNewRecord && !this.xen)
             {
                 this.BeginRecordEdit();
-                this.xex = true;
+                this.bGridEdited = true;
             }
             this.xeq = true;
         }
@@ -422,7 +422,7 @@ namespace LorveNia
         {
             // xfa marks a user-driven change from a key press, click or close-up, so value changes
             // from binding don't run the item lookup.
-            if (this.xfa && !this.xeo && !this.xen)
+            if (this.xfa && !this.bNewRecord && !this.xen)
             {
                 this.BeginRecordEdit();
             }
@@ -477,7 +477,7 @@ namespace LorveNia
                 this.xje.UpdateCurrentRow();
                 this.UpDateItemToDataView(text);
                 SendKeys.Send("{TAB}");
-                if (!this.xeo && !this.xen)
+                if (!this.bNewRecord && !this.xen)
                 {
                     this.BeginRecordEdit();
                 }
@@ -559,9 +559,9 @@ namespace LorveNia
             double secondQuantity = 0.0;
             double factor = 0.0;
             double unitPrice = 0.0;
-            // Recalculation runs only after a detail edit set xeq and while xeo or xen is set. xeq
+            // Recalculation runs only after a detail edit set xeq and while bNewRecord or xen is set. xeq
             // is cleared at the end so one edit recalculates once.
-            if ((!this.xeo && !this.xen) || !this.xeq)
+            if ((!this.bNewRecord && !this.xen) || !this.xeq)
             {
                 return;
             }
@@ -669,7 +669,7 @@ namespace LorveNia
             double secondQuantity = 0.0;
             double factor = 0.0;
             double unitPrice = 0.0;
-            if ((!this.xeo && !this.xen) || !this.xeq)
+            if ((!this.bNewRecord && !this.xen) || !this.xeq)
             {
                 return;
             }

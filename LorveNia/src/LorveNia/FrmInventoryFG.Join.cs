@@ -276,23 +276,14 @@ namespace LorveNia
         private DevExpress.XtraGrid.Columns.GridColumn xmk { get => colInventoryFGStatus1; set => colInventoryFGStatus1 = value; }
 
         // Fields the pieces name by short names only, and those .Toolbar and .Serials name by words, joined by their use.
-        // xeo: a new record is being added; xen: the record is being edited.
-        private bool xeo, xen;
-        private bool bNewRecord { get => xeo; set => xeo = value; }
-        private bool isNew { get => xeo; set => xeo = value; }
+        // bNewRecord: a new record is being added; xen: the record is being edited.
+        private bool bNewRecord, xen;
         private bool bAdding { get => xen; set => xen = value; }
         private bool isEdit { get => xen; set => xen = value; }
-        // xes: saved (nothing to offer to save); xet: the save goes on (RollbackTransaction clears it).
-        private bool xes, xet;
-        private bool bSaved { get => xes; set => xes = value; }
-        private bool bTransactionOk { get => xet; set => xet = value; }
-        // xeu: the record is loaded; xev: the header changed; xew: the posted box changed; xex: the lines changed.
-        private bool xeu, xev, xew, xex;
-        private bool bRecordLoaded { get => xeu; set => xeu = value; }
-        private bool bHeaderChanged { get => xev; set => xev = value; }
-        private bool bDetailChanged { get => xew; set => xew = value; }
-        private bool bGridEdited { get => xex; set => xex = value; }
-        private bool gotChange { get => xex; set => xex = value; }
+        // bSaved: saved (nothing to offer to save); bTransactionOk: the save goes on (RollbackTransaction clears it).
+        private bool bSaved, bTransactionOk;
+        // bRecordLoaded: the record is loaded; bHeaderChanged: the header changed; bDetailChanged: the posted box changed; bGridEdited: the lines changed.
+        private bool bRecordLoaded, bHeaderChanged, bDetailChanged, bGridEdited;
         private bool xeq, xer, xey, xfa, xfb, xmr;
         // Print or preview (PrintReport, .ControlEvents): the flag the toolbar's Print and Preview set (.Toolbar), as FrmBankDeposit's.
         private bool xez { get => bDirectPrint; set => bDirectPrint = value; }
@@ -302,17 +293,13 @@ namespace LorveNia
         private int xfj;
         private int iDeleteMode { get => xfj; set => xfj = value; }
         private int _iKey { get => xfj; set => xfj = value; }
-        // xfk: the position of the header row being added.
-        private int xfk;
-        private int iAddPosition { get => xfk; set => xfk = value; }
-        // xfl: the total quantity of the lines (FrmInventoryFG_UpdateQty).
-        private double xfl, xfm;
-        private double dTotalAmount { get => xfl; set => xfl = value; }
+        // iAddPosition: the position of the header row being added.
+        private int iAddPosition;
+        // dTotalAmount: the total quantity of the lines (FrmInventoryFG_UpdateQty).
+        private double dTotalAmount, xfm;
         private string xfn, xfo, xfp, xfq, xfr, xft, xmq;
-        private string xfs;
-        private string sNewNumber { get => xfs; set => xfs = value; }
-        private ArrayList xfv = new ArrayList(), xfw = new ArrayList();
-        private ArrayList sReportModule { get => xfv; set => xfv = value; }
+        private string sNewNumber;
+        private ArrayList sReportModule = new ArrayList(), xfw = new ArrayList();
         private ArrayList sReportName { get => xfw; set => xfw = value; }
         private ArrayList xfx = new ArrayList(), xfy, xfz, xga, xgb = new ArrayList(), xgc = new ArrayList(), xgd = new ArrayList(), xge;
         private ArrayList xgf = new ArrayList(), xgg, xgh = new ArrayList(), xgi = new ArrayList(), xgj = new ArrayList(), xgk = new ArrayList();

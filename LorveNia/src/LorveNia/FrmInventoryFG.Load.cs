@@ -38,12 +38,12 @@ namespace LorveNia
 				xjk.Visible = false;
 			}
 
-			xem.SetComboBoxRep(CurrRD.axad(815004), xfv);
+			xem.SetComboBoxRep(CurrRD.axad(815004), sReportModule);
 			xft = CurrRD.axad(815004);
-			// Taken after xfv is filled, so the copy holds the same entries, and xhu is then bound
+			// Taken after sReportModule is filled, so the copy holds the same entries, and xhu is then bound
 			// to the original list.
-			xfw = (ArrayList)xfv.Clone();
-			xhu.DataSource = xfv;
+			xfw = (ArrayList)sReportModule.Clone();
+			xhu.DataSource = sReportModule;
 
 			string selected = "";
 			xcs.Connection = FrmMain.ConnectionStd;
@@ -210,9 +210,9 @@ namespace LorveNia
 
 			xcq.Refresh();
 			Cursor.Current = Cursors.Default;
-			// EnableIJButtons(false) below runs with xeu already true. The buttons are turned back
+			// EnableIJButtons(false) below runs with bRecordLoaded already true. The buttons are turned back
 			// on only when xha holds entries.
-			xeu = true;
+			bRecordLoaded = true;
 			EnableIJButtons(false);
 
 			xjd.DataSource = xei;

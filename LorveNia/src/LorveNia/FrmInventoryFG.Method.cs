@@ -70,9 +70,9 @@ namespace LorveNia
                 xeb.Parameters[bv.axad(36886)].Value = xlc[i1][bv.axad(36886)];
                 try
                 {
-                    // xet gates every statement. Once it is false, the rest of the loop is skipped
+                    // bTransactionOk gates every statement. Once it is false, the rest of the loop is skipped
                     // without another error.
-                    if (xet)
+                    if (bTransactionOk)
                     {
                         xeb.ExecuteNonQuery();
                     }
@@ -112,7 +112,7 @@ namespace LorveNia
                 xea.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
                 try
                 {
-                    if (xet)
+                    if (bTransactionOk)
                     {
                         xea.ExecuteNonQuery();
                     }
@@ -144,7 +144,7 @@ namespace LorveNia
                 xec.Parameters[bv.axad(36886)].Value = xlc[i1][bv.axad(36886)];
                 try
                 {
-                    if (xet)
+                    if (bTransactionOk)
                     {
                         xec.ExecuteNonQuery();
                     }
@@ -177,7 +177,7 @@ namespace LorveNia
                     xec.Parameters[bv.axad(36886)].Value = xlc[i1][bv.axad(36886)];
                     try
                     {
-                        if (xet)
+                        if (bTransactionOk)
                         {
                             xec.ExecuteNonQuery();
                         }
@@ -282,26 +282,26 @@ namespace LorveNia
                     // the quantities swap places and the box figure is rescaled.
                     if (xei[fRowH][bv.axad(18387)].ToString().Trim() == xgz[pRowH][bv.axad(18387)].ToString().Trim())
                     {
-                        // xet is checked again before each call, so a failure in ProcessConsumption stops UpdateSerialStock for
+                        // bTransactionOk is checked again before each call, so a failure in ProcessConsumption stops UpdateSerialStock for
                         // the same line.
-                        if (xet)
+                        if (bTransactionOk)
                         {
                             ProcessConsumption(pQty, pOldQty, BoxQty, pProductid);
                         }
-                        if (xet)
+                        if (bTransactionOk)
                         {
                             UpdateSerialStock(pQty, pOldQty, pLocation, pProductid);
                         }
                     }
                     else
                     {
-                        if (xet)
+                        if (bTransactionOk)
                         {
                             // The box count is scaled by new/old and rounded to piDecimalC places.
                             // Example: box 10, new 4, old 8 gives 10*4/8 = 5.
                             ProcessConsumption(pOldQty, pQty, pOldQty != 0 ? Math.Round(BoxQty * pQty / pOldQty, FrmMain.piDecimalC) : BoxQty, pProductid);
                         }
-                        if (xet)
+                        if (bTransactionOk)
                         {
                             UpdateSerialStock(pOldQty, pQty, pLocation, pProductid);
                         }
@@ -309,11 +309,11 @@ namespace LorveNia
                 }
                 else
                 {
-                    if (xet)
+                    if (bTransactionOk)
                     {
                         ProcessConsumption(pQty, 0, BoxQty, pProductid);
                     }
-                    if (xet)
+                    if (bTransactionOk)
                     {
                         UpdateSerialStock(pQty, 0, pLocation, pProductid);
                     }
@@ -422,7 +422,7 @@ namespace LorveNia
                 xdn.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
                 try
                 {
-                    if (xet)
+                    if (bTransactionOk)
                     {
                         xdn.ExecuteNonQuery();
                     }
@@ -440,15 +440,15 @@ namespace LorveNia
         /// </summary>
         private void RestoreRecord()
         {
-            xex = false;
-            xev = false;
+            bGridEdited = false;
+            bHeaderChanged = false;
             this.BindingContext[xha].CancelCurrentEdit();
 
             if (!(this.BindingContext[xha].Position == -1))
             {
                 xha[this.BindingContext[xha].Position].Row.RejectChanges();
             }
-            xeo = false; xen = false; xex = false;
+            bNewRecord = false; xen = false; bGridEdited = false;
             // The grid is unbound during the reload and rebound afterwards, so it does not react
             // to the intermediate table state.
             xjd.DataSource = null;
@@ -471,11 +471,11 @@ namespace LorveNia
                 FrmInventoryFG_LoadInventory(xgu.Text);
             }
             xjd.DataSource = xei;
-            xeo = false; xen = false; xex = false; xes = true;
+            bNewRecord = false; xen = false; bGridEdited = false; bSaved = true;
 
-            xev = false;
-            xew = false;
-            xeu = true;
+            bHeaderChanged = false;
+            bDetailChanged = false;
+            bRecordLoaded = true;
             RefreshToolbar(xef);
         }
 
@@ -487,7 +487,7 @@ namespace LorveNia
         {
             if (xgu.Focused == false && xei.Count > 0)
             {
-                if (xeo == false && xen == false)
+                if (bNewRecord == false && xen == false)
                 {
                     // The first delete of an edit session calls BeginRecordEdit before any row is removed.
                     BeginRecordEdit();
@@ -505,8 +505,8 @@ namespace LorveNia
                     }
                 }
                 BindingContext[xei].RemoveAt(r1);
-                xex = true;
-                xes = true;
+                bGridEdited = true;
+                bSaved = true;
                 FrmInventoryFG_UpdateQty();
                 xje.Focus();
                 if (BindingContext[xei].Count > 0)
@@ -589,10 +589,10 @@ namespace LorveNia
                         FrmInventoryFG_LoadInventory(xgu.Text);
                     }
                     xjd.DataSource = xei;
-                    xeo = false; xen = false; xex = false; xes = true;
-                    xev = false;
-                    xew = false;
-                    xeu = true;
+                    bNewRecord = false; xen = false; bGridEdited = false; bSaved = true;
+                    bHeaderChanged = false;
+                    bDetailChanged = false;
+                    bRecordLoaded = true;
                     RefreshToolbar(xef);
                 }
             }
@@ -604,8 +604,8 @@ namespace LorveNia
         /// </summary>
         private void DeleteDetailRow()
         {
-            xex = false;
-            xes = false;
+            bGridEdited = false;
+            bSaved = false;
             xlu.Focus();
             xlu.SelectRow(xlu.FocusedRowHandle);
             BindingContext[xhg].RemoveAt(BindingContext[xhg].Position);
@@ -614,12 +614,12 @@ namespace LorveNia
             {
                 xlu.SelectRow(0);
             }
-            if (xeo == false && xen == false)
+            if (bNewRecord == false && xen == false)
             {
                 BeginRecordEdit();
             }
-            xex = true;
-            xes = true;
+            bGridEdited = true;
+            bSaved = true;
         }
 
         /// <summary>
@@ -627,8 +627,8 @@ namespace LorveNia
         /// </summary>
         private void DeleteFifoRow()
         {
-            xex = false;
-            xes = false;
+            bGridEdited = false;
+            bSaved = false;
             xkc.Focus();
             xkc.SelectRow(xkc.FocusedRowHandle);
             BindingContext[xie].RemoveAt(BindingContext[xie].Position);
@@ -637,12 +637,12 @@ namespace LorveNia
             {
                 xkc.SelectRow(0);
             }
-            if (xeo == false && xen == false)
+            if (bNewRecord == false && xen == false)
             {
                 BeginRecordEdit();
             }
-            xex = true;
-            xes = true;
+            bGridEdited = true;
+            bSaved = true;
         }
 
         /// <summary>
@@ -651,14 +651,14 @@ namespace LorveNia
         /// </summary>
         private void EndEditing()
         {
-            if (xex == true && BindingContext[xei].Count != 0)
+            if (bGridEdited == true && BindingContext[xei].Count != 0)
             {
-                if (xeo == true || xen == true)
+                if (bNewRecord == true || xen == true)
                 {
                     xfu = xem.SendMessageBoxR(ErrorMessageR.Do_you_want_to_save_changes);
                     if (xfu == DialogResult.No)
                     {
-                        xes = false;
+                        bSaved = false;
                         RestoreRecord();
                     }
                     else
@@ -671,8 +671,8 @@ namespace LorveNia
                     RestoreRecord();
                 }
             }
-            xes = false;
-            xeu = true;
+            bSaved = false;
+            bRecordLoaded = true;
         }
 
         private void RefreshToolbar(RefreshToolbarText pQuaryType)
@@ -807,7 +807,7 @@ namespace LorveNia
             switch (xgr.SelectedIndex)
             {
                 case 0:
-                    if (xeo == true || xen == true)
+                    if (bNewRecord == true || xen == true)
                     {
                         RefreshToolbar(RefreshToolbarText.DisableAllExceptSaveRestore);
                     }

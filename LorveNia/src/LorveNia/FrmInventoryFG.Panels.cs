@@ -238,7 +238,7 @@ namespace LorveNia
             if (lblnOK)
             {
                 double pdQty;
-                if (xeo || xen)
+                if (bNewRecord || xen)
                 {
                     pdQty = 0;
 
@@ -427,13 +427,13 @@ namespace LorveNia
 
             // Outside add or edit mode, generating serials switches the form into editing (BeginRecordEdit)
             // and marks it changed.
-            if ((xeo | xen))
+            if ((bNewRecord | xen))
             {
             }
             else
             {
                 BeginRecordEdit();
-                xex = true;
+                bGridEdited = true;
             }
             // The next unused serial is left in the box so another run continues from it.
             xlp.Text = psLot_id;
@@ -482,7 +482,7 @@ namespace LorveNia
 
             x.BringToFront();
 
-            if (xeo | xen)
+            if (bNewRecord | xen)
             {
                 RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
             }
@@ -503,13 +503,13 @@ namespace LorveNia
 
 
         /// <summary>
-        /// Shared save-error handler: clears xet so later commands in this save are skipped, rolls
+        /// Shared save-error handler: clears bTransactionOk so later commands in this save are skipped, rolls
         /// back and shows the message. A rollback that fails, for example when already rolled back,
         /// is ignored.
         /// </summary>
         private void RollbackTransaction(string e)
         {
-            xet = false;
+            bTransactionOk = false;
 
             try
             {
@@ -800,7 +800,7 @@ namespace LorveNia
 
         /// <summary>
         /// Writes the material rows inside FrmMain.pTransaction, in this order: deletes, inserts,
-        /// updates, then unchanged rows written again as updates. Once an error clears xet, no
+        /// updates, then unchanged rows written again as updates. Once an error clears bTransactionOk, no
         /// further command runs.
         /// </summary>
         private void PostFifo()
@@ -832,7 +832,7 @@ namespace LorveNia
                 xdr.Parameters["date_id"].Value = xie[I]["date_id"];
                 try
                 {
-                    if (xet)
+                    if (bTransactionOk)
                     {
                         xdr.ExecuteNonQuery();
                     }
@@ -867,7 +867,7 @@ namespace LorveNia
 
                 try
                 {
-                    if (xet)
+                    if (bTransactionOk)
                     {
                         xds.ExecuteNonQuery();
                     }
@@ -902,7 +902,7 @@ namespace LorveNia
 
                 try
                 {
-                    if (xet)
+                    if (bTransactionOk)
                     {
                         xdt.ExecuteNonQuery();
                     }
@@ -938,7 +938,7 @@ namespace LorveNia
 
                 try
                 {
-                    if (xet)
+                    if (bTransactionOk)
                     {
                         xdt.ExecuteNonQuery();
                     }
@@ -1057,7 +1057,7 @@ namespace LorveNia
 
                     try
                     {
-                        if (xet)
+                        if (bTransactionOk)
                         {
                             xdw.ExecuteNonQuery();
                         }
@@ -1085,7 +1085,7 @@ namespace LorveNia
 
                 try
                 {
-                    if (xet)
+                    if (bTransactionOk)
                     {
                         xdv.ExecuteNonQuery();
                     }

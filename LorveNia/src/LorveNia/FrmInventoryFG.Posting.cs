@@ -408,12 +408,12 @@ namespace LorveNia
             }
 
             xed.Close();
-            // No TRAPROD line was found for this serial, so the transaction is rolled back and xet
-            // is cleared. The steps below still run, but every write is guarded by xet, so none of
+            // No TRAPROD line was found for this serial, so the transaction is rolled back and bTransactionOk
+            // is cleared. The steps below still run, but every write is guarded by bTransactionOk, so none of
             // them executes.
             if (piLineId == -1)
             {
-                xet = false;
+                bTransactionOk = false;
                 FrmMain.pTransaction.Rollback();
                 System.Windows.Forms.MessageBox.Show(
                     FrmMain.GetWord("46324") + " " + psSerial + " !",
@@ -594,7 +594,7 @@ namespace LorveNia
             xdi.Parameters["J_LINE"].Value = piLineId;
             try
             {
-                if (xet)
+                if (bTransactionOk)
                 {
                     xdi.ExecuteNonQuery();
                 }
@@ -672,7 +672,7 @@ namespace LorveNia
                 xdl.Parameters["J_LINE"].Value = piLineId;
                 try
                 {
-                    if (xet)
+                    if (bTransactionOk)
                     {
                         xdl.ExecuteNonQuery();
                     }
@@ -698,7 +698,7 @@ namespace LorveNia
                 xdk.Parameters["WH_ID"].Value = psWH;
                 try
                 {
-                    if (xet)
+                    if (bTransactionOk)
                     {
                         xdk.ExecuteNonQuery();
                     }
@@ -712,7 +712,7 @@ namespace LorveNia
 
         /// <summary>
         /// Posts one credit line for each distinct ledger, totalling J_AMOUNT_BL across the items,
-        /// then one debit line of xfl to the selected warehouse account.
+        /// then one debit line of dTotalAmount to the selected warehouse account.
         /// </summary>
         private void ProcessPayroll()
         {
@@ -798,7 +798,7 @@ namespace LorveNia
                 xdm.Parameters["TIMESTAMP"].Value = FrmMain.pdTimeStamp;
                 try
                 {
-                    if (xet)
+                    if (bTransactionOk)
                     {
                         xdm.ExecuteNonQuery();
                     }
@@ -815,7 +815,7 @@ namespace LorveNia
             xdm.Parameters["psnAccount"].Value = selectedWH.Code;
             xdm.Parameters["psAccountName"].Value = selectedWH.Description;
             xdm.Parameters["J_EXPL"].Value = psModuleTemp;
-            xdm.Parameters["J_DEBIT"].Value = xfl;
+            xdm.Parameters["J_DEBIT"].Value = dTotalAmount;
             xdm.Parameters["J_CREDIT"].Value = 0;
             xdm.Parameters["J_ORDER"].Value = xgu.Text;
             xdm.Parameters["J_ACCOUNT"].Value = xej["J_ACCOUNT"];
@@ -823,7 +823,7 @@ namespace LorveNia
             xdm.Parameters["TIMESTAMP"].Value = FrmMain.pdTimeStamp;
             try
             {
-                if (xet)
+                if (bTransactionOk)
                 {
                     xdm.ExecuteNonQuery();
                 }

@@ -35,7 +35,7 @@ namespace LorveNia
         private void GridView1_Validated(object sender, EventArgs e)
         {
             if (!CommitAll()) return;
-            if (isNew || isEdit)
+            if (bNewRecord || isEdit)
             {
                 double dSum = 0;
                 try
@@ -197,10 +197,10 @@ namespace LorveNia
                 _serial = gp.AddNumber(_serial);
             }
             // Outside edit mode the change is written at once.
-            if (!isNew & !isEdit)
+            if (!bNewRecord & !isEdit)
             {
                 UpdateDataset();
-                gotChange = true;
+                bGridEdited = true;
             }
             txtSerial.Text = _serial;
         }
@@ -208,7 +208,7 @@ namespace LorveNia
         {
             // Both flags are cleared while the row is removed and set again only once the removal
             // has finished.
-            gotChange = false;
+            bGridEdited = false;
             isDeleted = false;
             GridView1.CloseEditor();
             GridView1.UpdateCurrentRow();
@@ -217,8 +217,8 @@ namespace LorveNia
             BindingContext[ds].RemoveAt(BindingContext[ds].Position);
             GridView1.Focus();
             if (ds.Count > 0) GridView1.SelectRow(0);
-            if (!isNew & !isEdit) UpdateDataset();
-            gotChange = true;
+            if (!bNewRecord & !isEdit) UpdateDataset();
+            bGridEdited = true;
             isDeleted = true;
         }
         /// <summary>
