@@ -35,9 +35,8 @@ namespace LorveNia
         private double vTotalAmount;
         private bool vIsHasStokcBal, blChange, IsChangeData, IsQtyChange, IsTaxChange;
         // .Ledger's guard of its writes, which its stock step clears with the rollback and message (.Ledger:293-298), is the save's running
-        // flag acxc, which SaveRecord sets before the steps (.Toolbar:462): .Fifo and .Serials clear acxc in the same statements (.Fifo:343-348,
+        // flag vIsTran, which SaveRecord sets before the steps (.Toolbar:462): .Fifo and .Serials clear vIsTran in the same statements (.Fifo:343-348,
         // .Serials:151-155) and guard the same writes with it.
-        private bool vIsTran { get => acxc; set => acxc = value; }
         // The list refresh on activation, as FrmCustomer's: the button beside the list (lookTermType_EditValueChanged) asks the main
         // window for the list's module and sets the flag, Activated reloads the list while acxj is set, and
         // the reload (LoadLookDepartData) clears it.
@@ -66,8 +65,8 @@ namespace LorveNia
         private void SetItemEditing() => EditRecord();
         private void CheckTotal() => CalculateTotal();
         private void LoadData() => GetDataDetail();
-        // The catch of .Fifo's posting writes (`if (acxc) acve.ExecuteNonQuery()`, .Fifo:181-189, 226-232, 265-271) is the step the
-        // same writes of .Serials and .ItemEntry call, abortTransaction (acxc cleared, rolled back, shown; .Serials:206-218).
+        // The catch of .Fifo's posting writes (`if (vIsTran) acve.ExecuteNonQuery()`, .Fifo:181-189, 226-232, 265-271) is the step the
+        // same writes of .Serials and .ItemEntry call, abortTransaction (vIsTran cleared, rolled back, shown; .Serials:206-218).
         private void CatatError(string message) => abortTransaction(message);
         // And the catch of .Ledger's guarded writes, as of .Fifo's (CatatError) and .Serials': abortTransaction.
         private void ShowErrorMessage(string message) => abortTransaction(message);

@@ -24,8 +24,8 @@ namespace LorveNia
 
         /// <summary>
         /// Issues vd_Qty of item stri_id by drawing down the purchase lots loaded into aczz,
-        /// storing the summed issue cost in acyb. Every write runs only while acxc is true, and any
-        /// failure clears acxc and rolls back FrmMain.pTransaction, so later writes in the same
+        /// storing the summed issue cost in acyb. Every write runs only while vIsTran is true, and any
+        /// failure clears vIsTran and rolls back FrmMain.pTransaction, so later writes in the same
         /// save are skipped.
         /// </summary>
         private void reqFifo(double vd_Qty, double vd_CDisc, String stri_id, String struom_id, string strprice)
@@ -186,7 +186,7 @@ namespace LorveNia
 
                             try
                             {
-                                if (acxc)
+                                if (vIsTran)
                                     l = acve.ExecuteNonQuery();
                             }
                             catch (Exception ex)
@@ -196,12 +196,12 @@ namespace LorveNia
 
                             // Zero rows affected means the lot changed underneath this read. The
                             // loop re-reads the lot's current jd_amt and sod_qty and retries with
-                            // the fresh balance, capped at remainqty. If acxc is false the loop is
-                            // skipped, and a retry that still updates no row clears acxc and rolls
+                            // the fresh balance, capped at remainqty. If vIsTran is false the loop is
+                            // skipped, and a retry that still updates no row clears vIsTran and rolls
                             // back.
                             if (l == 0)
                             {
-                                while (l == 0 && acxc)
+                                while (l == 0 && vIsTran)
                                 {
                                     acvf.Parameters["j_id"].Value = aczz[i]["j_id"];
                                     acwi = acvf.ExecuteReader();
@@ -233,7 +233,7 @@ namespace LorveNia
 
                                     try
                                     {
-                                        if (acxc)
+                                        if (vIsTran)
                                             l = acve.ExecuteNonQuery();
                                     }
                                     catch (Exception ex)
@@ -241,9 +241,9 @@ namespace LorveNia
                                         CatatError(ex.Message);
                                     }
 
-                                    if (l == 0 && acxc)
+                                    if (l == 0 && vIsTran)
                                     {
-                                        acxc = false;
+                                        vIsTran = false;
                                         FrmMain.pTransaction.Rollback();
                                     }
 
@@ -278,7 +278,7 @@ namespace LorveNia
 
                             try
                             {
-                                if (acxc)
+                                if (vIsTran)
                                     l = acve.ExecuteNonQuery();
                             }
                             catch (Exception ex)
@@ -288,7 +288,7 @@ namespace LorveNia
 
                             if (l == 0)
                             {
-                                while (l == 0 && acxc)
+                                while (l == 0 && vIsTran)
                                 {
                                     acvf.Parameters["j_id"].Value = aczz[i]["j_id"];
                                     acwi = acvf.ExecuteReader();
@@ -322,7 +322,7 @@ namespace LorveNia
 
                                     try
                                     {
-                                        if (acxc)
+                                        if (vIsTran)
                                             l = acve.ExecuteNonQuery();
                                     }
                                     catch (Exception ex)
@@ -330,9 +330,9 @@ namespace LorveNia
                                         CatatError(ex.Message);
                                     }
 
-                                    if (l == 0 && acxc)
+                                    if (l == 0 && vIsTran)
                                     {
-                                        acxc = false;
+                                        vIsTran = false;
                                         FrmMain.pTransaction.Rollback();
                                     }
 
@@ -364,7 +364,7 @@ namespace LorveNia
                     // FrmMain.pbZeroStock allows issuing into negative stock.
                     if (remainqty > 0 & FrmMain.pbZeroStock == false)
                     {
-                        acxc = false;
+                        vIsTran = false;
                         FrmMain.pTransaction.Rollback();
 
                         MessageBox.Show(FrmMain.GetWord("77758") + ": " + stri_id, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
@@ -420,7 +420,7 @@ namespace LorveNia
 
                         try
                         {
-                            if (acxc)
+                            if (vIsTran)
                                 l = acur.ExecuteNonQuery();
                         }
                         catch (Exception er)
@@ -433,7 +433,7 @@ namespace LorveNia
                         // pass this check.
                         if (l == 0 & FrmMain.pbZeroStock == false)
                         {
-                            acxc = false;
+                            vIsTran = false;
                             FrmMain.pTransaction.Rollback();
                             MessageBox.Show(FrmMain.GetWord("77758") + ": " + stri_id, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                         }
@@ -473,7 +473,7 @@ namespace LorveNia
 
                             try
                             {
-                                if (acxc)
+                                if (vIsTran)
                                     l = acve.ExecuteNonQuery();
                             }
                             catch (Exception ex)
@@ -483,7 +483,7 @@ namespace LorveNia
 
                             if (l == 0)
                             {
-                                while (l == 0 && acxc)
+                                while (l == 0 && vIsTran)
                                 {
                                     acvf.Parameters["j_id"].Value = aczz[j]["j_id"];
                                     acwi = acvf.ExecuteReader();
@@ -515,7 +515,7 @@ namespace LorveNia
 
                                     try
                                     {
-                                        if (acxc)
+                                        if (vIsTran)
                                             l = acve.ExecuteNonQuery();
                                     }
                                     catch (Exception ex)
@@ -523,9 +523,9 @@ namespace LorveNia
                                         CatatError(ex.Message);
                                     }
 
-                                    if (l == 0 && acxc)
+                                    if (l == 0 && vIsTran)
                                     {
-                                        acxc = false;
+                                        vIsTran = false;
                                         FrmMain.pTransaction.Rollback();
                                     }
 
@@ -552,7 +552,7 @@ namespace LorveNia
 
                             try
                             {
-                                if (acxc)
+                                if (vIsTran)
                                     l = acve.ExecuteNonQuery();
                             }
                             catch (Exception ex)
@@ -562,7 +562,7 @@ namespace LorveNia
 
                             if (l == 0)
                             {
-                                while (l == 0 && acxc)
+                                while (l == 0 && vIsTran)
                                 {
 
                                     acvf.Parameters["j_id"].Value = aczz[j]["j_id"];
@@ -595,7 +595,7 @@ namespace LorveNia
 
                                     try
                                     {
-                                        if (acxc)
+                                        if (vIsTran)
                                             l = acve.ExecuteNonQuery();
                                     }
                                     catch (Exception ex)
@@ -603,9 +603,9 @@ namespace LorveNia
                                         CatatError(ex.Message);
                                     }
 
-                                    if (l == 0 && acxc)
+                                    if (l == 0 && vIsTran)
                                     {
-                                        acxc = false;
+                                        vIsTran = false;
                                         FrmMain.pTransaction.Rollback();
                                     }
 
@@ -631,7 +631,7 @@ namespace LorveNia
                     // shortfall always rolls back.
                     if (remainqty > 0)
                     {
-                        acxc = false;
+                        vIsTran = false;
                         FrmMain.pTransaction.Rollback();
                         MessageBox.Show(FrmMain.GetWord("77758") + ": " + stri_id, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                     }
@@ -670,7 +670,7 @@ namespace LorveNia
 
                         try
                         {
-                            if (acxc)
+                            if (vIsTran)
                                 l = acur.ExecuteNonQuery();
                         }
                         catch (Exception ex)
@@ -679,10 +679,10 @@ namespace LorveNia
                         }
 
                         // Rollback happens only if the transaction is still live; after an earlier
-                        // failure acxc is already false and the rollback is not repeated.
-                        if (acxc && l == 0)
+                        // failure vIsTran is already false and the rollback is not repeated.
+                        if (vIsTran && l == 0)
                         {
-                            acxc = false;
+                            vIsTran = false;
                             FrmMain.pTransaction.Rollback();
                             MessageBox.Show(FrmMain.GetWord("77758") + ": " + stri_id, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                         }
@@ -693,15 +693,15 @@ namespace LorveNia
 
             catch (Exception ex)
             {
-                if (acxc)
+                if (vIsTran)
                 {
-                    acxc = false;
+                    vIsTran = false;
                     FrmMain.pTransaction.Rollback();
                 }
                 MessageBox.Show(ex.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
             }
 
-            // acyb always receives the total, even after a rollback, so callers should check acxc
+            // acyb always receives the total, even after a rollback, so callers should check vIsTran
             // before using it.
             acyb = TotalCost;
 
@@ -785,7 +785,7 @@ namespace LorveNia
 
                         try
                         {
-                            if (acxc)
+                            if (vIsTran)
                                 l = acve.ExecuteNonQuery();
                         }
                         catch (Exception ex)
@@ -795,7 +795,7 @@ namespace LorveNia
 
                         if (l == 0)
                         {
-                            while (l == 0 && acxc)
+                            while (l == 0 && vIsTran)
                             {
                                 acvf.Parameters["j_id"].Value = aczz[i]["j_id"];
                                 acwi = acvf.ExecuteReader();
@@ -826,7 +826,7 @@ namespace LorveNia
 
                                 try
                                 {
-                                    if (acxc)
+                                    if (vIsTran)
                                         l = acve.ExecuteNonQuery();
                                 }
                                 catch (Exception ex)
@@ -834,9 +834,9 @@ namespace LorveNia
                                     CatatError(ex.Message);
                                 }
 
-                                if (l == 0 && acxc)
+                                if (l == 0 && vIsTran)
                                 {
-                                    acxc = false;
+                                    vIsTran = false;
                                     FrmMain.pTransaction.Rollback();
                                 }
                             }
@@ -862,7 +862,7 @@ namespace LorveNia
 
                         try
                         {
-                            if (acxc)
+                            if (vIsTran)
                                 l = acve.ExecuteNonQuery();
                         }
                         catch (Exception ex)
@@ -872,7 +872,7 @@ namespace LorveNia
 
                         if (l == 0)
                         {
-                            while (l == 0 && acxc)
+                            while (l == 0 && vIsTran)
                             {
 
                                 acvf.Parameters["j_id"].Value = aczz[i]["j_id"];
@@ -905,7 +905,7 @@ namespace LorveNia
 
                                 try
                                 {
-                                    if (acxc)
+                                    if (vIsTran)
                                         l = acve.ExecuteNonQuery();
                                 }
                                 catch (Exception ex)
@@ -913,9 +913,9 @@ namespace LorveNia
                                     CatatError(ex.Message);
                                 }
 
-                                if (l == 0 && acxc)
+                                if (l == 0 && vIsTran)
                                 {
-                                    acxc = false;
+                                    vIsTran = false;
                                     FrmMain.pTransaction.Rollback();
                                 }
 
@@ -932,7 +932,7 @@ namespace LorveNia
 
                 if (remainqty > 0 & FrmMain.pbZeroStock == false)
                 {
-                    acxc = false;
+                    vIsTran = false;
                     FrmMain.pTransaction.Rollback();
 
                     MessageBox.Show(FrmMain.GetWord("77758") + ": " + stri_id, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
@@ -982,7 +982,7 @@ namespace LorveNia
 
                     try
                     {
-                        if (acxc)
+                        if (vIsTran)
                             l = acus.ExecuteNonQuery();
                     }
                     catch (Exception er)
@@ -994,7 +994,7 @@ namespace LorveNia
                     // update.
                     if (l == 0 & FrmMain.pbZeroStock == false)
                     {
-                        acxc = false;
+                        vIsTran = false;
                         FrmMain.pTransaction.Rollback();
                         MessageBox.Show(FrmMain.GetWord("77758") + ": " + stri_id, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                     }
@@ -1004,9 +1004,9 @@ namespace LorveNia
 
             catch (Exception ex)
             {
-                if (acxc)
+                if (vIsTran)
                 {
-                    acxc = false;
+                    vIsTran = false;
                     FrmMain.pTransaction.Rollback();
                 }
                 MessageBox.Show(ex.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);

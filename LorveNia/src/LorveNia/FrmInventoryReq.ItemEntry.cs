@@ -105,9 +105,9 @@ namespace LorveNia
                 acvu.Parameters["iTransactionID"].Value = intTransactionID;
                 try
                 {
-                    // Writes happen only when acxc is set; otherwise the loop still checks and
+                    // Writes happen only when vIsTran is set; otherwise the loop still checks and
                     // reports but changes nothing.
-                    if (acxc) { acvu.ExecuteNonQuery(); }
+                    if (vIsTran) { acvu.ExecuteNonQuery(); }
                 }
                 catch (Exception ex)
                 {
@@ -192,7 +192,7 @@ namespace LorveNia
                     acvt.Parameters["szWarehouse_ID"].Value = aday[i]["szWarehouse_ID"];
                     try
                     {
-                        if (acxc) { acvt.ExecuteNonQuery(); }
+                        if (vIsTran) { acvt.ExecuteNonQuery(); }
                     }
                     catch (Exception ex)
                     {
@@ -208,7 +208,7 @@ namespace LorveNia
 
                     try
                     {
-                        if (acxc) { acvu.ExecuteNonQuery(); }
+                        if (vIsTran) { acvu.ExecuteNonQuery(); }
                     }
                     catch (Exception ex)
                     {

@@ -220,7 +220,7 @@ namespace LorveNia
         private OdbcCommand acvc = new OdbcCommand(), acve = new OdbcCommand(), acvf = new OdbcCommand(), acvm = new OdbcCommand(), acvn = new OdbcCommand(), acvp = new OdbcCommand(), acvq = new OdbcCommand(), acvr = new OdbcCommand();
         private OdbcCommand acvs = new OdbcCommand(), acvt = new OdbcCommand(), acvu = new OdbcCommand(), acvv = new OdbcCommand(), acvw = new OdbcCommand(), acvx = new OdbcCommand(), acvy = new OdbcCommand(), acvz = new OdbcCommand();
         private OdbcCommand acwa = new OdbcCommand(), acwb = new OdbcCommand(), acwc = new OdbcCommand(), acwd = new OdbcCommand(), acwe = new OdbcCommand(), acwf = new OdbcCommand(), acwg = new OdbcCommand(), acwh = new OdbcCommand();
-        private bool acwu, acwv, acww, acwx, acwy, acwz, acxa, acxb, acxc, acxd, acxe, acxf, acxg, acxh, acxi, acxj, acxk, acxl, acxm, adfp, adfv;
+        private bool acwu, acwv, acww, acwx, acwy, acwz, acxa, acxb, vIsTran, acxd, acxe, acxf, acxg, acxh, acxi, acxj, acxk, acxl, acxm, adfp, adfv;
         private int acxn, acxo, acxr, acxs, acxv, acxz, adft;
         private double acxy, acya, acyb, adfu;
         private string acyc, acyd, acye, acyf, acyg, acyh, acyi, acyj, adfs;

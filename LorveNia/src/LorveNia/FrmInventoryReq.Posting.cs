@@ -48,10 +48,10 @@ namespace LorveNia
                 this.actx.Parameters[bv.axad(36886)].Value = this.acwn[lngPos][bv.axad(36886)];
                 try
                 {
-                    // Each row is executed only while acxc is set, and a failure is passed to abortTransaction
+                    // Each row is executed only while vIsTran is set, and a failure is passed to abortTransaction
                     // instead of being thrown. One bad row therefore does not stop the remaining
                     // rows from being sent.
-                    if (this.acxc)
+                    if (this.vIsTran)
                     {
                         this.actx.ExecuteNonQuery();
                     }
@@ -107,7 +107,7 @@ namespace LorveNia
                 this.actw.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
                 try
                 {
-                    if (this.acxc)
+                    if (this.vIsTran)
                     {
                         this.actw.ExecuteNonQuery();
                     }
@@ -158,7 +158,7 @@ namespace LorveNia
                 this.acty.Parameters[bv.axad(36886)].Value = this.acwn[lngPos][bv.axad(36886)];
                 try
                 {
-                    if (this.acxc)
+                    if (this.vIsTran)
                     {
                         this.acty.ExecuteNonQuery();
                     }
@@ -282,22 +282,22 @@ namespace LorveNia
                         // first argument always follows the item's own unit.
                         if (this.acwn[i][bv.axad(18387)].ToString().Trim() == this.aczq[index][bv.axad(18387)].ToString().Trim())
                         {
-                            if (this.acxc)
+                            if (this.vIsTran)
                             {
                                 this.reqFifo(quantity, otherQuantity, itemId, itemType, lotNumber);
                             }
-                            if (this.acxc)
+                            if (this.vIsTran)
                             {
                                 this.UpdateWarehouseQty(quantity, otherQuantity, location, itemId);
                             }
                         }
                         else
                         {
-                            if (this.acxc)
+                            if (this.vIsTran)
                             {
                                 this.reqFifo(otherQuantity, quantity, itemId, itemType, lotNumber);
                             }
-                            if (this.acxc)
+                            if (this.vIsTran)
                             {
                                 this.UpdateWarehouseQty(otherQuantity, quantity, location, itemId);
                             }
@@ -306,7 +306,7 @@ namespace LorveNia
                 }
                 else if (index != -1 && this.aczq[index][bv.axad(64282)].ToString() == "4")
                 {
-                    if (this.acxc)
+                    if (this.vIsTran)
                     {
                         if (!string.IsNullOrEmpty(lotNumber))
                         {
@@ -317,18 +317,18 @@ namespace LorveNia
                             this.UpdateSerialCost(quantity, itemId, this.acwn[i][bv.axad(19073)].ToString());
                         }
                     }
-                    if (this.acxc)
+                    if (this.vIsTran)
                     {
                         this.UpdateWarehouseQty(quantity, 0.0, location, itemId);
                     }
                 }
                 else
                 {
-                    if (this.acxc)
+                    if (this.vIsTran)
                     {
                         this.reqFifo(quantity, otherQuantity, itemId, itemType, lotNumber);
                     }
-                    if (this.acxc)
+                    if (this.vIsTran)
                     {
                         this.UpdateWarehouseQty(quantity, 0.0, location, itemId);
                     }
@@ -426,22 +426,22 @@ namespace LorveNia
                     }
                     if (this.acwn[i][bv.axad(18387)].ToString().Trim() == this.aczq[index][bv.axad(18387)].ToString().Trim())
                     {
-                        if (this.acxc)
+                        if (this.vIsTran)
                         {
                             this.tAddInventory(quantity, otherQuantity, unitCost, itemId);
                         }
-                        if (this.acxc)
+                        if (this.vIsTran)
                         {
                             this.tUpdateStockDetail(quantity, otherQuantity, location, itemId);
                         }
                     }
                     else
                     {
-                        if (this.acxc)
+                        if (this.vIsTran)
                         {
                             this.tAddInventory(otherQuantity, quantity, unitCost, itemId);
                         }
-                        if (this.acxc)
+                        if (this.vIsTran)
                         {
                             this.tUpdateStockDetail(otherQuantity, quantity, location, itemId);
                         }
@@ -450,11 +450,11 @@ namespace LorveNia
                     // single-quantity posting below.
                     continue;
                 }
-                if (this.acxc)
+                if (this.vIsTran)
                 {
                     this.tAddInventory(quantity, 0.0, unitCost, itemId);
                 }
-                if (this.acxc)
+                if (this.vIsTran)
                 {
                     this.tUpdateStockDetail(quantity, 0.0, location, itemId);
                 }
@@ -556,7 +556,7 @@ namespace LorveNia
                 this.acvw.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
                 try
                 {
-                    if (this.acxc)
+                    if (this.vIsTran)
                     {
                         this.acvw.ExecuteNonQuery();
                     }
@@ -599,7 +599,7 @@ namespace LorveNia
                 this.acvx.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
                 try
                 {
-                    if (this.acxc)
+                    if (this.vIsTran)
                     {
                         this.acvx.ExecuteNonQuery();
                     }

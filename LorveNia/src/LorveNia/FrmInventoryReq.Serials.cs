@@ -98,7 +98,7 @@ namespace LorveNia
                 {
                     ader.RowFilter = "";
                     aczz.RowFilter = "";
-                    acxc = false;
+                    vIsTran = false;
                     FrmMain.pTransaction.Rollback();
                     MessageBox.Show(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + productId, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                     return;
@@ -158,9 +158,9 @@ namespace LorveNia
                 {
                     ader.RowFilter = "";
                     aczz.RowFilter = "";
-                    // Clearing acxc turns every later guarded ExecuteNonQuery on this form into a
+                    // Clearing vIsTran turns every later guarded ExecuteNonQuery on this form into a
                     // no-op.
-                    acxc = false;
+                    vIsTran = false;
                     FrmMain.pTransaction.Rollback();
                     MessageBox.Show(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + productId, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                     return;
@@ -214,9 +214,9 @@ namespace LorveNia
                     acve.Parameters[bv.axad(36886)].Value = aczz[i][bv.axad(36886)];
                     try
                     {
-                        if (acxc)
+                        if (vIsTran)
                         {
-                            // Writes run only while acxc is set. A failed write is reported
+                            // Writes run only while vIsTran is set. A failed write is reported
                             // through abortTransaction and the loop goes on with the next row.
                             acve.ExecuteNonQuery();
                         }
@@ -271,7 +271,7 @@ namespace LorveNia
                 acus.Parameters[bv.axad(36886)].Value = inventoryId;
                 try
                 {
-                    if (acxc)
+                    if (vIsTran)
                     {
                         acus.ExecuteNonQuery();
                     }
@@ -284,9 +284,9 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
-                if (acxc)
+                if (vIsTran)
                 {
-                    acxc = false;
+                    vIsTran = false;
                     FrmMain.pTransaction.Rollback();
                 }
                 MessageBox.Show(ex.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
@@ -364,7 +364,7 @@ namespace LorveNia
                 acuv.Parameters[bv.axad(36886)].Value = inventoryId;
                 try
                 {
-                    if (acxc)
+                    if (vIsTran)
                     {
                         acuv.ExecuteNonQuery();
                     }
@@ -393,7 +393,7 @@ namespace LorveNia
             acuu.Parameters[bv.axad(18279)].Value = warehouseCode;
             try
             {
-                if (acxc)
+                if (vIsTran)
                 {
                     acuu.ExecuteNonQuery();
                 }
@@ -865,7 +865,7 @@ namespace LorveNia
                 acum.Parameters[bv.axad(36886)].Value = aczx[i][bv.axad(36886)];
                 try
                 {
-                    if (acxc)
+                    if (vIsTran)
                     {
                         acum.ExecuteNonQuery();
                     }
@@ -916,7 +916,7 @@ namespace LorveNia
                 acum.Parameters[bv.axad(36886)].Value = aczx[i][bv.axad(36886)];
                 try
                 {
-                    if (acxc)
+                    if (vIsTran)
                     {
                         acum.ExecuteNonQuery();
                     }

@@ -459,7 +459,7 @@ namespace LorveNia
                 }
                 // The flag must be true before the steps begin, because each step sets it false on
                 // error.
-                this.acxc = true;
+                this.vIsTran = true;
                 this.BindingContext[this.aczr].EndCurrentEdit();
                 // These are pre-transaction checks, evaluated left to right and short-circuited.
                 // The last one runs only when the post-to-stock box is checked.
@@ -500,12 +500,12 @@ namespace LorveNia
                     }
                     // The detail and numbering step differs by mode. It runs only if the master
                     // write succeeded.
-                    if (this.acxc)
+                    if (this.vIsTran)
                     {
                         if (this.acxt == 1)
                         {
                             this.SaveSerialStatus();
-                            if (this.acxc)
+                            if (this.vIsTran)
                             {
                                 this.writeInventoryDetail(this.aczl.Text, this.aczl.Text, this.aczv.Value.Date, bv.axad(4579));
                             }
@@ -513,13 +513,13 @@ namespace LorveNia
                         else
                         {
                             this.writeInventoryHeader();
-                            if (this.acxc)
+                            if (this.vIsTran)
                             {
                                 this.writeInventoryDetail(this.aczl.Text, this.aczl.Text, this.aczv.Value.Date, bv.axad(318905));
                             }
                         }
                     }
-                    if (this.acxc)
+                    if (this.vIsTran)
                     {
                         this.saveGoodsItem();
                     }
@@ -529,23 +529,23 @@ namespace LorveNia
                     {
                         if (this.acxt == 1)
                         {
-                            if (this.acxc)
+                            if (this.vIsTran)
                             {
                                 this.PostStockMovements();
                             }
-                            if (this.acxc)
+                            if (this.vIsTran)
                             {
                                 this.UpdateStockLedger();
                             }
-                            if (this.acxc)
+                            if (this.vIsTran)
                             {
                                 this.updateStockBalance();
                             }
-                            if (this.acxc)
+                            if (this.vIsTran)
                             {
                                 this.InOEDeleteOldReplaceNew();
                             }
-                            if ((this.acxc && FrmMain.pbPerpetual) && FrmMain.pbIsUpdateAC)
+                            if ((this.vIsTran && FrmMain.pbPerpetual) && FrmMain.pbIsUpdateAC)
                             {
                                 this.acux.Transaction = FrmMain.pTransaction;
                                 this.tInsert();
@@ -553,34 +553,34 @@ namespace LorveNia
                         }
                         else
                         {
-                            if (this.acxc)
+                            if (this.vIsTran)
                             {
                                 this.PostReceiptCosts();
                             }
-                            if (this.acxc)
+                            if (this.vIsTran)
                             {
                                 this.updateStockQuantity();
                             }
-                            if (this.acxc)
+                            if (this.vIsTran)
                             {
                                 this.InsertStockLedger();
                             }
-                            if (this.acxc)
+                            if (this.vIsTran)
                             {
                                 this.InOESubtractStock();
                             }
-                            if ((this.acxc && FrmMain.pbPerpetual) && FrmMain.pbIsUpdateAC)
+                            if ((this.vIsTran && FrmMain.pbPerpetual) && FrmMain.pbIsUpdateAC)
                             {
                                 this.acux.Transaction = FrmMain.pTransaction;
                                 this.tInsert2();
                             }
                         }
                     }
-                    if (this.acxc)
+                    if (this.vIsTran)
                     {
                         this.SaveRequestDetails();
                     }
-                    if (this.acxc)
+                    if (this.vIsTran)
                     {
                         try
                         {
@@ -609,7 +609,7 @@ namespace LorveNia
                     }
                     FrmMain.ConnectionStd.Close();
                     this.adca.DataSource = this.acwn;
-                    if (this.acxc)
+                    if (this.vIsTran)
                     {
                         // A posted requisition is removed from the editable list, and the selector
                         // moves to whatever row becomes current.
@@ -754,7 +754,7 @@ namespace LorveNia
             {
                 // Skipped when an earlier step has already failed, so a failed save never inserts
                 // a master row.
-                if (this.acxc)
+                if (this.vIsTran)
                 {
                     this.acui.ExecuteNonQuery();
                     this.acub.Parameters[bv.axad(19073)].Value = this.acwo[bv.axad(19073)];
@@ -850,7 +850,7 @@ namespace LorveNia
             {
                 try
                 {
-                    if (this.acxc)
+                    if (this.vIsTran)
                     {
                         this.acuj.ExecuteNonQuery();
                     }
@@ -869,7 +869,7 @@ namespace LorveNia
                     // Clearing the success flag stops every later posting step in SaveRecord, and
                     // the rollback undoes anything already run in this transaction. A rollback
                     // failure is ignored because the transaction may already be finished.
-                    this.acxc = false;
+                    this.vIsTran = false;
                     FrmMain.pTransaction.Rollback();
                 }
                 catch (Exception)

@@ -22,7 +22,7 @@ namespace LorveNia
 	{
 		private void writeInventoryHeader()
 		{
-			// Deletes run before the writes to the current rows; each write is skipped once acxc
+			// Deletes run before the writes to the current rows; each write is skipped once vIsTran
 			// has become false.
 			aczx.RowFilter = "";
 			aczx.RowStateFilter = DataViewRowState.Deleted;
@@ -36,7 +36,7 @@ namespace LorveNia
 				acun.Parameters[bv.axad(36886)].Value = aczx[i][bv.axad(36886)];
 				try
 				{
-					if(acxc)
+					if(vIsTran)
 						acun.ExecuteNonQuery();
 				}
 				catch(Exception ex)
@@ -62,7 +62,7 @@ namespace LorveNia
 				acum.Parameters[bv.axad(36886)].Value=aczx[i][bv.axad(36886)];
 				try
 				{
-					if(acxc)
+					if(vIsTran)
 						acum.ExecuteNonQuery();
 				}
 				catch(Exception ex)
@@ -86,15 +86,15 @@ namespace LorveNia
 				acwd.Parameters[bv.axad(36886)].Value=adeb[i][bv.axad(82847)];
 				try
 				{
-					if(acxc)
+					if(vIsTran)
 					{
 						int iAffected=acwd.ExecuteNonQuery();
 						// A zero row count means no stock row matched, so the whole save is rolled
-						// back here rather than by an exception; acxc turns false so every later
+						// back here rather than by an exception; vIsTran turns false so every later
 						// command in this transaction is skipped.
 						if(iAffected==0)
 						{
-							acxc=false;
+							vIsTran=false;
 							try
 							{
 								FrmMain.pTransaction.Rollback();
@@ -124,7 +124,7 @@ namespace LorveNia
 				acwe.Parameters[bv.axad(36886)].Value=adeb[i][bv.axad(82847)];
 				try
 				{
-					if(acxc)
+					if(vIsTran)
 						acwe.ExecuteNonQuery();
 				}
 				catch(Exception ex)
@@ -148,7 +148,7 @@ namespace LorveNia
 				acwa.Parameters[bv.axad(36886)].Value=adeb[i][bv.axad(36886)];
 				try
 				{
-					if(acxc)
+					if(vIsTran)
 						acwa.ExecuteNonQuery();
 				}
 				catch(Exception ex)
@@ -166,7 +166,7 @@ namespace LorveNia
 				setDetailParameters(acwc, adeb[i], psCode, psDocNo, pdDocDate, bChecked, psNote);
 				try
 				{
-					if(acxc)
+					if(vIsTran)
 						acwc.ExecuteNonQuery();
 				}
 				catch(Exception ex)
@@ -199,7 +199,7 @@ namespace LorveNia
 				acwb.Parameters[bv.axad(36886)].Value=adeb[i][bv.axad(36886)];
 				try
 				{
-					if(acxc)
+					if(vIsTran)
 						acwb.ExecuteNonQuery();
 				}
 				catch(Exception ex)
@@ -347,12 +347,12 @@ namespace LorveNia
 		}
 
 		/// <summary>
-		/// Clears acxc first so the loops stop sending commands; a failing Rollback is ignored so
+		/// Clears vIsTran first so the loops stop sending commands; a failing Rollback is ignored so
 		/// the message is still shown.
 		/// </summary>
 		private void abortTransaction(string psMessage)
 		{
-			acxc=false;
+			vIsTran=false;
 			try
 			{
 				FrmMain.pTransaction.Rollback();
@@ -586,7 +586,7 @@ namespace LorveNia
 				acvp.Parameters[bv.axad(36886)].Value=aday[i][bv.axad(36886)];
 				try
 				{
-					if(acxc)
+					if(vIsTran)
 						acvp.ExecuteNonQuery();
 				}
 				catch(Exception ex)
@@ -604,7 +604,7 @@ namespace LorveNia
 				setGoodsItemParameters(acvq, aday[i], bChecked);
 				try
 				{
-					if(acxc)
+					if(vIsTran)
 						acvq.ExecuteNonQuery();
 				}
 				catch(Exception ex)
@@ -635,7 +635,7 @@ namespace LorveNia
 				acvr.Parameters[bv.axad(36886)].Value=aday[i][bv.axad(36886)];
 				try
 				{
-					if(acxc)
+					if(vIsTran)
 						acvr.ExecuteNonQuery();
 				}
 				catch(Exception ex)
