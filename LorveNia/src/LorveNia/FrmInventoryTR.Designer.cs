@@ -33,8 +33,8 @@ namespace LorveNia
 			airs = new DevExpress.XtraGrid.Columns.GridColumn();
 			airt = new DevExpress.XtraGrid.Columns.GridColumn();
 			airc = new DevExpress.XtraGrid.GridControl();
-			aiqv = new System.Data.DataView();
-			aiqz = new dsInventoryR();
+			dvInvenMasterPosted = new System.Data.DataView();
+			dsInvenR = new dsInventoryR();
 			aire = new DevExpress.XtraGrid.Views.Grid.GridView();
 			airf = new DevExpress.XtraGrid.Columns.GridColumn();
 			airg = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -43,7 +43,7 @@ namespace LorveNia
 			airj = new DevExpress.XtraGrid.Columns.GridColumn();
 			airk = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
 			airl = new DevExpress.XtraGrid.Columns.GridColumn();
-			ainm = new System.Data.DataView();
+			dvInvenMaster = new System.Data.DataView();
 			aiqf = new dsInventory();
 			aips = new System.Windows.Forms.HelpProvider();
 			aipt = new System.Windows.Forms.TabControl();
@@ -51,8 +51,8 @@ namespace LorveNia
 			aipw = new AccPanel();
 			aitn = new System.Windows.Forms.TextBox();
 			aito = new System.Windows.Forms.Label();
-			aitm = new System.Windows.Forms.Panel();
-			aiul = new System.Windows.Forms.ComboBox();
+			pnlQuickInput = new System.Windows.Forms.Panel();
+			cmbInvenName = new System.Windows.Forms.ComboBox();
 			aiqd = new System.Data.DataView();
 			aiug = new System.Windows.Forms.Label();
 			aiqo = new System.Windows.Forms.Label();
@@ -62,15 +62,15 @@ namespace LorveNia
 			aiuh = new System.Windows.Forms.ContextMenuStrip(aiur);
 			aiui = new System.Windows.Forms.ToolStripMenuItem();
 			aiuj = new System.Windows.Forms.ToolStripMenuItem();
-			aiqm = new System.Windows.Forms.ComboBox();
+			cmbStockTo = new System.Windows.Forms.ComboBox();
 			aiqa = new System.Windows.Forms.Label();
-			aiql = new System.Windows.Forms.ComboBox();
+			cmbStockFrom = new System.Windows.Forms.ComboBox();
 			aiqg = new System.Windows.Forms.DateTimePicker();
 			aiqj = new System.Windows.Forms.CheckBox();
-			aisk = new DevExpress.XtraGrid.GridControl();
+			subGridControl = new DevExpress.XtraGrid.GridControl();
 			aisl = new DevExpress.XtraGrid.Views.Grid.GridView();
 			aism = new DevExpress.XtraGrid.Columns.GridColumn();
-			aium = new RepositoryItemCustomGridLookUpEdit();
+			customGridControl = new RepositoryItemCustomGridLookUpEdit();
 			aisy = new System.Data.DataView();
 			aiun = new CustomGridView();
 			aiuo = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -88,28 +88,28 @@ namespace LorveNia
 			aisw = new DevExpress.XtraGrid.Columns.GridColumn();
 			aisx = new DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
 			aiqp = new System.Windows.Forms.CheckBox();
-			aiqi = new System.Windows.Forms.ComboBox();
-			aipx = new AccPanel();
+			cmbReport = new System.Windows.Forms.ComboBox();
+			pnlDetail = new AccPanel();
 			aitq = new System.Windows.Forms.Button();
 			aitr = new System.Windows.Forms.TextBox();
-			aits = new DevExpress.XtraGrid.GridControl();
+			gcQuickDetailSummary = new DevExpress.XtraGrid.GridControl();
 			aiqk = new System.Data.DataView();
-			aitt = new DevExpress.XtraGrid.Views.Grid.GridView();
+			gvQuickDetailSummary = new DevExpress.XtraGrid.Views.Grid.GridView();
 			aitu = new DevExpress.XtraGrid.Columns.GridColumn();
 			aitv = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
-			aitb = new System.Data.DataView();
+			dvStock = new System.Data.DataView();
 			aitw = new DevExpress.XtraGrid.Columns.GridColumn();
 			aitx = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
-			aity = new DevExpress.XtraGrid.Columns.GridColumn();
-			aitz = new DevExpress.XtraGrid.Columns.GridColumn();
+			col_QDQty = new DevExpress.XtraGrid.Columns.GridColumn();
+			gridColumnCheck = new DevExpress.XtraGrid.Columns.GridColumn();
 			aiua = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
 			aiub = new DevExpress.XtraGrid.Columns.GridColumn();
 			aiuc = new DevExpress.XtraGrid.Columns.GridColumn();
 			aiud = new System.Windows.Forms.Button();
 			aiqx = new AccPanel();
-			aitc = new DevExpress.XtraGrid.GridControl();
-			aiqw = new System.Data.DataView();
-			aitd = new DevExpress.XtraGrid.Views.Grid.GridView();
+			gcQuickDetail = new DevExpress.XtraGrid.GridControl();
+			dvInvenMasterNotPosted = new System.Data.DataView();
+			gvQuickDetail = new DevExpress.XtraGrid.Views.Grid.GridView();
 			aite = new DevExpress.XtraGrid.Columns.GridColumn();
 			aitf = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
 			aitg = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -122,14 +122,14 @@ namespace LorveNia
 			aipv = new System.Windows.Forms.TabPage();
 			airb = new DevExpress.XtraEditors.SplitContainerControl();
 			aiuk = new System.Windows.Forms.CheckBox();
-			aiqr = new System.Windows.Forms.DateTimePicker();
+			dateEditStart = new System.Windows.Forms.DateTimePicker();
 			aiqq = new System.Windows.Forms.DateTimePicker();
 			aiqu = new System.Windows.Forms.Button();
 			aiqs = new System.Windows.Forms.Label();
 			aiqt = new System.Windows.Forms.Label();
 			aiue = new DevExpress.XtraTab.XtraTabControl();
 			xtraTabPage1 = new DevExpress.XtraTab.XtraTabPage();
-			aiuf = new DevExpress.XtraTab.XtraTabPage();
+			tppageChildLedger = new DevExpress.XtraTab.XtraTabPage();
 			airu = new DevExpress.XtraGrid.GridControl();
 			aira = new System.Data.DataView();
 			airv = new DevExpress.XtraGrid.Views.Grid.GridView();
@@ -147,32 +147,32 @@ namespace LorveNia
 			aisi = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
 			aisg = new DevExpress.XtraGrid.Columns.GridColumn();
 			aisj = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
-			aiqc = new System.Data.DataView();
-			aiqb = new dsCommon();
+			adrpProduct = new System.Data.DataView();
+			taxData = new dsCommon();
 			aiqe = new System.Data.DataView();
 			aiqh = new System.Data.DataView();
 			aisz = new System.Data.DataView();
 			aita = new System.Data.DataView();
-			aitp = new System.Data.DataView();
+			dvInvenDetail = new System.Data.DataView();
 			((System.ComponentModel.ISupportInitialize)(aird)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(airp)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(airc)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(aiqv)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(aiqz)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(dvInvenMasterPosted)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(dsInvenR)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(aire)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(airi)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(airk)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(ainm)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(dvInvenMaster)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(aiqf)).BeginInit();
 			aipt.SuspendLayout();
 			aipu.SuspendLayout();
 			aipw.SuspendLayout();
-			aitm.SuspendLayout();
+			pnlQuickInput.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(aiqd)).BeginInit();
 			aiuh.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(aisk)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(subGridControl)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(aisl)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(aium)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(customGridControl)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(aisy)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(aiun)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(aiso)).BeginInit();
@@ -180,18 +180,18 @@ namespace LorveNia
 			((System.ComponentModel.ISupportInitialize)(aiss)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(aisu)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(aisx)).BeginInit();
-			aipx.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(aits)).BeginInit();
+			pnlDetail.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(gcQuickDetailSummary)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(aiqk)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(aitt)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(gvQuickDetailSummary)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(aitv)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(aitb)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(dvStock)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(aitx)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(aiua)).BeginInit();
 			aiqx.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(aitc)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(aiqw)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(aitd)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(gcQuickDetail)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(dvInvenMasterNotPosted)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(gvQuickDetail)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(aitf)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(aith)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(aitj)).BeginInit();
@@ -202,20 +202,20 @@ namespace LorveNia
 			((System.ComponentModel.ISupportInitialize)(aiue)).BeginInit();
 			((System.Windows.Forms.Control)(aiue)).SuspendLayout();
 			((System.Windows.Forms.Control)(xtraTabPage1)).SuspendLayout();
-			((System.Windows.Forms.Control)(aiuf)).SuspendLayout();
+			((System.Windows.Forms.Control)(tppageChildLedger)).SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(airu)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(aira)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(airv)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(aish)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(aisi)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(aisj)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(aiqc)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(aiqb)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(adrpProduct)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(taxData)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(aiqe)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(aiqh)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(aisz)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(aita)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(aitp)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(dvInvenDetail)).BeginInit();
 			this.SuspendLayout();
 			// 
 			// aird
@@ -317,7 +317,7 @@ namespace LorveNia
 			// 
 			// airc
 			// 
-			airc.DataSource = aiqv;
+			airc.DataSource = dvInvenMasterPosted;
 			airc.Dock = System.Windows.Forms.DockStyle.Fill;
 			gridLevelNode1.LevelTemplate = aird;
 			gridLevelNode1.RelationName = AccRemoting.BaseConstant.axad(997636);
@@ -330,16 +330,16 @@ namespace LorveNia
 			airc.TabIndex = 0;
 			airc.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { aire, aird });
 			// 
-			// aiqv
+			// dvInvenMasterPosted
 			// 
-			aiqv.Sort = AccRemoting.BaseConstant.axad(110829);
-			aiqv.Table = aiqz.InventoryTRR;
+			dvInvenMasterPosted.Sort = AccRemoting.BaseConstant.axad(110829);
+			dvInvenMasterPosted.Table = dsInvenR.InventoryTRR;
 			// 
-			// aiqz
+			// dsInvenR
 			// 
-			aiqz.DataSetName = AccRemoting.BaseConstant.axad(4993);
-			aiqz.Locale = new System.Globalization.CultureInfo(AccRemoting.BaseConstant.axad(5042));
-			aiqz.SchemaSerializationMode = System.Data.SchemaSerializationMode.IncludeSchema;
+			dsInvenR.DataSetName = AccRemoting.BaseConstant.axad(4993);
+			dsInvenR.Locale = new System.Globalization.CultureInfo(AccRemoting.BaseConstant.axad(5042));
+			dsInvenR.SchemaSerializationMode = System.Data.SchemaSerializationMode.IncludeSchema;
 			// 
 			// aire
 			// 
@@ -424,9 +424,9 @@ namespace LorveNia
 			airl.Visible = true;
 			airl.VisibleIndex = 4;
 			// 
-			// ainm
+			// dvInvenMaster
 			// 
-			ainm.Table = aiqf.InventoryTRDetail;
+			dvInvenMaster.Table = aiqf.InventoryTRDetail;
 			// 
 			// aiqf
 			// 
@@ -451,7 +451,7 @@ namespace LorveNia
 			// 
 			aipu.BackColor = System.Drawing.SystemColors.ControlLightLight;
 			aipu.Controls.Add(aipw);
-			aipu.Controls.Add(aipx);
+			aipu.Controls.Add(pnlDetail);
 			aipu.Controls.Add(aiqx);
 			aipu.Location = new System.Drawing.Point(4, 27);
 			aipu.Name = AccRemoting.BaseConstant.axad(16692);
@@ -465,10 +465,10 @@ namespace LorveNia
 			aipw.BackColor = System.Drawing.SystemColors.ControlLightLight;
 			aipw.Controls.Add(aitn);
 			aipw.Controls.Add(aito);
-			aipw.Controls.Add(aitm);
-			aipw.Controls.Add(aisk);
+			aipw.Controls.Add(pnlQuickInput);
+			aipw.Controls.Add(subGridControl);
 			aipw.Controls.Add(aiqp);
-			aipw.Controls.Add(aiqi);
+			aipw.Controls.Add(cmbReport);
 			aipw.Dock = System.Windows.Forms.DockStyle.Fill;
 			aipw.Location = new System.Drawing.Point(0, 0);
 			aipw.Name = AccRemoting.BaseConstant.axad(4140);
@@ -495,39 +495,39 @@ namespace LorveNia
 			aito.Text = AccRemoting.BaseConstant.axad(19219);
 			aito.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			// 
-			// aitm
+			// pnlQuickInput
 			// 
-			aitm.BackColor = System.Drawing.Color.Transparent;
-			aitm.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			aitm.Controls.Add(aiul);
-			aitm.Controls.Add(aiug);
-			aitm.Controls.Add(aiqo);
-			aitm.Controls.Add(aipz);
-			aitm.Controls.Add(aiqn);
-			aitm.Controls.Add(aipy);
-			aitm.Controls.Add(aiqm);
-			aitm.Controls.Add(aiqa);
-			aitm.Controls.Add(aiql);
-			aitm.Controls.Add(aiqg);
-			aitm.Controls.Add(aiqj);
-			aitm.Location = new System.Drawing.Point(18, 14);
-			aitm.Name = AccRemoting.BaseConstant.axad(60297);
-			aitm.Size = new System.Drawing.Size(658, 119);
-			aitm.TabIndex = 49;
+			pnlQuickInput.BackColor = System.Drawing.Color.Transparent;
+			pnlQuickInput.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			pnlQuickInput.Controls.Add(cmbInvenName);
+			pnlQuickInput.Controls.Add(aiug);
+			pnlQuickInput.Controls.Add(aiqo);
+			pnlQuickInput.Controls.Add(aipz);
+			pnlQuickInput.Controls.Add(aiqn);
+			pnlQuickInput.Controls.Add(aipy);
+			pnlQuickInput.Controls.Add(cmbStockTo);
+			pnlQuickInput.Controls.Add(aiqa);
+			pnlQuickInput.Controls.Add(cmbStockFrom);
+			pnlQuickInput.Controls.Add(aiqg);
+			pnlQuickInput.Controls.Add(aiqj);
+			pnlQuickInput.Location = new System.Drawing.Point(18, 14);
+			pnlQuickInput.Name = AccRemoting.BaseConstant.axad(60297);
+			pnlQuickInput.Size = new System.Drawing.Size(658, 119);
+			pnlQuickInput.TabIndex = 49;
 			// 
-			// aiul
+			// cmbInvenName
 			// 
-			aiul.DataBindings.Add(new System.Windows.Forms.Binding(AccRemoting.BaseConstant.axad(19664), aiqd, AccRemoting.BaseConstant.axad(33656), true));
-			aiul.DropDownWidth = 180;
-			aiul.Location = new System.Drawing.Point(111, 81);
-			aiul.Name = AccRemoting.BaseConstant.axad(735304);
-			aiul.Size = new System.Drawing.Size(420, 26);
-			aiul.TabIndex = 14;
-			aiul.SelectedIndexChanged += new System.EventHandler(Item_Changed);
-			aiul.KeyDown += new System.Windows.Forms.KeyEventHandler(cboItem_KeyDown);
-			aiul.KeyPress += new System.Windows.Forms.KeyPressEventHandler(Item_KeyPress);
-			aiul.MouseDown += new System.Windows.Forms.MouseEventHandler(cboItem_MouseDown);
-			aiul.Validated += new System.EventHandler(cCqItemFind1_SelectedIndexChanged);
+			cmbInvenName.DataBindings.Add(new System.Windows.Forms.Binding(AccRemoting.BaseConstant.axad(19664), aiqd, AccRemoting.BaseConstant.axad(33656), true));
+			cmbInvenName.DropDownWidth = 180;
+			cmbInvenName.Location = new System.Drawing.Point(111, 81);
+			cmbInvenName.Name = AccRemoting.BaseConstant.axad(735304);
+			cmbInvenName.Size = new System.Drawing.Size(420, 26);
+			cmbInvenName.TabIndex = 14;
+			cmbInvenName.SelectedIndexChanged += new System.EventHandler(Item_Changed);
+			cmbInvenName.KeyDown += new System.Windows.Forms.KeyEventHandler(cboItem_KeyDown);
+			cmbInvenName.KeyPress += new System.Windows.Forms.KeyPressEventHandler(Item_KeyPress);
+			cmbInvenName.MouseDown += new System.Windows.Forms.MouseEventHandler(cboItem_MouseDown);
+			cmbInvenName.Validated += new System.EventHandler(cCqItemFind1_SelectedIndexChanged);
 			// 
 			// aiqd
 			// 
@@ -604,20 +604,20 @@ namespace LorveNia
 			aiuj.Text = AccRemoting.BaseConstant.axad(33177);
 			aiuj.Click += new System.EventHandler(missingNumberToolStripMenuItem_Click);
 			// 
-			// aiqm
+			// cmbStockTo
 			// 
-			aiqm.DataBindings.Add(new System.Windows.Forms.Binding(AccRemoting.BaseConstant.axad(19600), aiqd, AccRemoting.BaseConstant.axad(111311), true));
-			aiqm.DisplayMember = AccRemoting.BaseConstant.axad(4525);
-			aiqm.Location = new System.Drawing.Point(361, 49);
-			aiqm.Name = AccRemoting.BaseConstant.axad(20174);
-			aiqm.Size = new System.Drawing.Size(170, 26);
-			aiqm.TabIndex = 3;
-			aiqm.Text = AccRemoting.BaseConstant.axad(20174);
-			aiqm.ValueMember = AccRemoting.BaseConstant.axad(4916);
-			aiqm.SelectedIndexChanged += new System.EventHandler(Item_Changed);
-			aiqm.KeyDown += new System.Windows.Forms.KeyEventHandler(cboItem_KeyDown);
-			aiqm.KeyPress += new System.Windows.Forms.KeyPressEventHandler(Item_KeyPress);
-			aiqm.MouseDown += new System.Windows.Forms.MouseEventHandler(cboItem_MouseDown);
+			cmbStockTo.DataBindings.Add(new System.Windows.Forms.Binding(AccRemoting.BaseConstant.axad(19600), aiqd, AccRemoting.BaseConstant.axad(111311), true));
+			cmbStockTo.DisplayMember = AccRemoting.BaseConstant.axad(4525);
+			cmbStockTo.Location = new System.Drawing.Point(361, 49);
+			cmbStockTo.Name = AccRemoting.BaseConstant.axad(20174);
+			cmbStockTo.Size = new System.Drawing.Size(170, 26);
+			cmbStockTo.TabIndex = 3;
+			cmbStockTo.Text = AccRemoting.BaseConstant.axad(20174);
+			cmbStockTo.ValueMember = AccRemoting.BaseConstant.axad(4916);
+			cmbStockTo.SelectedIndexChanged += new System.EventHandler(Item_Changed);
+			cmbStockTo.KeyDown += new System.Windows.Forms.KeyEventHandler(cboItem_KeyDown);
+			cmbStockTo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(Item_KeyPress);
+			cmbStockTo.MouseDown += new System.Windows.Forms.MouseEventHandler(cboItem_MouseDown);
 			// 
 			// aiqa
 			// 
@@ -628,20 +628,20 @@ namespace LorveNia
 			aiqa.Text = AccRemoting.BaseConstant.axad(4885);
 			aiqa.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			// 
-			// aiql
+			// cmbStockFrom
 			// 
-			aiql.DataBindings.Add(new System.Windows.Forms.Binding(AccRemoting.BaseConstant.axad(19600), aiqd, AccRemoting.BaseConstant.axad(111312), true));
-			aiql.DisplayMember = AccRemoting.BaseConstant.axad(4525);
-			aiql.Location = new System.Drawing.Point(361, 17);
-			aiql.Name = AccRemoting.BaseConstant.axad(16864);
-			aiql.Size = new System.Drawing.Size(170, 26);
-			aiql.TabIndex = 2;
-			aiql.Text = AccRemoting.BaseConstant.axad(16864);
-			aiql.ValueMember = AccRemoting.BaseConstant.axad(4916);
-			aiql.SelectedIndexChanged += new System.EventHandler(Item_Changed);
-			aiql.KeyDown += new System.Windows.Forms.KeyEventHandler(cboItem_KeyDown);
-			aiql.KeyPress += new System.Windows.Forms.KeyPressEventHandler(Item_KeyPress);
-			aiql.MouseDown += new System.Windows.Forms.MouseEventHandler(cboItem_MouseDown);
+			cmbStockFrom.DataBindings.Add(new System.Windows.Forms.Binding(AccRemoting.BaseConstant.axad(19600), aiqd, AccRemoting.BaseConstant.axad(111312), true));
+			cmbStockFrom.DisplayMember = AccRemoting.BaseConstant.axad(4525);
+			cmbStockFrom.Location = new System.Drawing.Point(361, 17);
+			cmbStockFrom.Name = AccRemoting.BaseConstant.axad(16864);
+			cmbStockFrom.Size = new System.Drawing.Size(170, 26);
+			cmbStockFrom.TabIndex = 2;
+			cmbStockFrom.Text = AccRemoting.BaseConstant.axad(16864);
+			cmbStockFrom.ValueMember = AccRemoting.BaseConstant.axad(4916);
+			cmbStockFrom.SelectedIndexChanged += new System.EventHandler(Item_Changed);
+			cmbStockFrom.KeyDown += new System.Windows.Forms.KeyEventHandler(cboItem_KeyDown);
+			cmbStockFrom.KeyPress += new System.Windows.Forms.KeyPressEventHandler(Item_KeyPress);
+			cmbStockFrom.MouseDown += new System.Windows.Forms.MouseEventHandler(cboItem_MouseDown);
 			// 
 			// aiqg
 			// 
@@ -669,21 +669,21 @@ namespace LorveNia
 			aiqj.CheckedChanged += new System.EventHandler(chkItem_CheckedChanged);
 			aiqj.MouseDown += new System.Windows.Forms.MouseEventHandler(chkItem_MouseDown);
 			// 
-			// aisk
+			// subGridControl
 			// 
-			aisk.DataSource = ainm;
-			aisk.Location = new System.Drawing.Point(18, 139);
-			aisk.MainView = aisl;
-			aisk.Name = AccRemoting.BaseConstant.axad(16487);
-			aisk.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { aisq, aisu, aiss, aiso, aisx, aium });
-			aisk.Size = new System.Drawing.Size(657, 205);
-			aisk.TabIndex = 48;
-			aisk.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { aisl });
+			subGridControl.DataSource = dvInvenMaster;
+			subGridControl.Location = new System.Drawing.Point(18, 139);
+			subGridControl.MainView = aisl;
+			subGridControl.Name = AccRemoting.BaseConstant.axad(16487);
+			subGridControl.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { aisq, aisu, aiss, aiso, aisx, customGridControl });
+			subGridControl.Size = new System.Drawing.Size(657, 205);
+			subGridControl.TabIndex = 48;
+			subGridControl.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { aisl });
 			// 
 			// aisl
 			// 
 			aisl.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { aism, aisn, aisp, aisr, aist, aisv, aisw });
-			aisl.GridControl = aisk;
+			aisl.GridControl = subGridControl;
 			aisl.Name = AccRemoting.BaseConstant.axad(16401);
 			aisl.OptionsBehavior.CacheValuesOnRowUpdating = DevExpress.Data.CacheRowValuesMode.Disabled;
 			aisl.OptionsFilter.AllowFilterEditor = false;
@@ -699,7 +699,7 @@ namespace LorveNia
 			// aism
 			// 
 			aism.Caption = AccRemoting.BaseConstant.axad(16396);
-			aism.ColumnEdit = aium;
+			aism.ColumnEdit = customGridControl;
 			aism.FieldName = AccRemoting.BaseConstant.axad(4542);
 			aism.Name = AccRemoting.BaseConstant.axad(16396);
 			aism.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
@@ -709,28 +709,28 @@ namespace LorveNia
 			aism.VisibleIndex = 0;
 			aism.Width = 112;
 			// 
-			// aium
+			// customGridControl
 			// 
-			aium.AutoComplete = false;
-			aium.AutoHeight = false;
-			aium.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
-			aium.DataSource = aisy;
-			aium.DisplayMember = AccRemoting.BaseConstant.axad(4542);
-			aium.Name = AccRemoting.BaseConstant.axad(59485);
-			aium.NullText = AccRemoting.BaseConstant.axad(999999);
-			aium.PopupFormSize = new System.Drawing.Size(600, 250);
-			aium.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
-			aium.ValueMember = AccRemoting.BaseConstant.axad(4542);
-			aium.View = aiun;
-			aium.ProcessNewValue += new DevExpress.XtraEditors.Controls.ProcessNewValueEventHandler(cCustomGridLookUpEdit1_ProcessNewValue);
-			aium.QueryPopUp += new System.ComponentModel.CancelEventHandler(InventoryTR_Validating);
-			aium.CloseUp += new DevExpress.XtraEditors.Controls.CloseUpEventHandler(cCustomGridLookUpEdit1_CloseUp);
-			aium.Popup += new System.EventHandler(cGridLookUpEdit1_BeforePopup);
-			aium.EditValueChanged += new System.EventHandler(cCustomGridLookUpEdit1_Validated);
-			aium.DoubleClick += new System.EventHandler(gcDetails_Validated);
-			aium.Enter += new System.EventHandler(cCustomGridLookUpEdit1_EditValueChanged);
-			aium.KeyPress += new System.Windows.Forms.KeyPressEventHandler(cCustomGridLookUpEdit1_KeyPress);
-			aium.Validating += new System.ComponentModel.CancelEventHandler(cCustomGridLookUpEdit1_Validating);
+			customGridControl.AutoComplete = false;
+			customGridControl.AutoHeight = false;
+			customGridControl.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
+			customGridControl.DataSource = aisy;
+			customGridControl.DisplayMember = AccRemoting.BaseConstant.axad(4542);
+			customGridControl.Name = AccRemoting.BaseConstant.axad(59485);
+			customGridControl.NullText = AccRemoting.BaseConstant.axad(999999);
+			customGridControl.PopupFormSize = new System.Drawing.Size(600, 250);
+			customGridControl.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
+			customGridControl.ValueMember = AccRemoting.BaseConstant.axad(4542);
+			customGridControl.View = aiun;
+			customGridControl.ProcessNewValue += new DevExpress.XtraEditors.Controls.ProcessNewValueEventHandler(cCustomGridLookUpEdit1_ProcessNewValue);
+			customGridControl.QueryPopUp += new System.ComponentModel.CancelEventHandler(InventoryTR_Validating);
+			customGridControl.CloseUp += new DevExpress.XtraEditors.Controls.CloseUpEventHandler(cCustomGridLookUpEdit1_CloseUp);
+			customGridControl.Popup += new System.EventHandler(cGridLookUpEdit1_BeforePopup);
+			customGridControl.EditValueChanged += new System.EventHandler(cCustomGridLookUpEdit1_Validated);
+			customGridControl.DoubleClick += new System.EventHandler(gcDetails_Validated);
+			customGridControl.Enter += new System.EventHandler(cCustomGridLookUpEdit1_EditValueChanged);
+			customGridControl.KeyPress += new System.Windows.Forms.KeyPressEventHandler(cCustomGridLookUpEdit1_KeyPress);
+			customGridControl.Validating += new System.ComponentModel.CancelEventHandler(cCustomGridLookUpEdit1_Validating);
 			// 
 			// aisy
 			// 
@@ -910,30 +910,30 @@ namespace LorveNia
 			aiqp.UseVisualStyleBackColor = false;
 			aiqp.Visible = false;
 			// 
-			// aiqi
+			// cmbReport
 			// 
-			aiqi.DisplayMember = AccRemoting.BaseConstant.axad(4525);
-			aiqi.DropDownWidth = 250;
-			aiqi.ForeColor = System.Drawing.Color.Blue;
-			aiqi.Location = new System.Drawing.Point(540, 350);
-			aiqi.Name = AccRemoting.BaseConstant.axad(18787);
-			aiqi.Size = new System.Drawing.Size(136, 26);
-			aiqi.TabIndex = 29;
-			aiqi.TabStop = false;
-			aiqi.ValueMember = AccRemoting.BaseConstant.axad(4916);
+			cmbReport.DisplayMember = AccRemoting.BaseConstant.axad(4525);
+			cmbReport.DropDownWidth = 250;
+			cmbReport.ForeColor = System.Drawing.Color.Blue;
+			cmbReport.Location = new System.Drawing.Point(540, 350);
+			cmbReport.Name = AccRemoting.BaseConstant.axad(18787);
+			cmbReport.Size = new System.Drawing.Size(136, 26);
+			cmbReport.TabIndex = 29;
+			cmbReport.TabStop = false;
+			cmbReport.ValueMember = AccRemoting.BaseConstant.axad(4916);
 			// 
-			// aipx
+			// pnlDetail
 			// 
-			aipx.BackColor = System.Drawing.SystemColors.ControlLightLight;
-			aipx.Controls.Add(aitq);
-			aipx.Controls.Add(aitr);
-			aipx.Controls.Add(aits);
-			aipx.Controls.Add(aiud);
-			aipx.Dock = System.Windows.Forms.DockStyle.Fill;
-			aipx.Location = new System.Drawing.Point(0, 0);
-			aipx.Name = AccRemoting.BaseConstant.axad(4135);
-			aipx.Size = new System.Drawing.Size(695, 387);
-			aipx.TabIndex = 1;
+			pnlDetail.BackColor = System.Drawing.SystemColors.ControlLightLight;
+			pnlDetail.Controls.Add(aitq);
+			pnlDetail.Controls.Add(aitr);
+			pnlDetail.Controls.Add(gcQuickDetailSummary);
+			pnlDetail.Controls.Add(aiud);
+			pnlDetail.Dock = System.Windows.Forms.DockStyle.Fill;
+			pnlDetail.Location = new System.Drawing.Point(0, 0);
+			pnlDetail.Name = AccRemoting.BaseConstant.axad(4135);
+			pnlDetail.Size = new System.Drawing.Size(695, 387);
+			pnlDetail.TabIndex = 1;
 			// 
 			// aitq
 			// 
@@ -959,36 +959,36 @@ namespace LorveNia
 			aitr.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			aitr.Visible = false;
 			// 
-			// aits
+			// gcQuickDetailSummary
 			// 
-			aits.DataSource = aiqk;
-			aits.Location = new System.Drawing.Point(35, 48);
-			aits.MainView = aitt;
-			aits.Name = AccRemoting.BaseConstant.axad(33483);
-			aits.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { aitx, aitv, aiua });
-			aits.Size = new System.Drawing.Size(630, 319);
-			aits.TabIndex = 21;
-			aits.TabStop = false;
-			aits.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { aitt });
+			gcQuickDetailSummary.DataSource = aiqk;
+			gcQuickDetailSummary.Location = new System.Drawing.Point(35, 48);
+			gcQuickDetailSummary.MainView = gvQuickDetailSummary;
+			gcQuickDetailSummary.Name = AccRemoting.BaseConstant.axad(33483);
+			gcQuickDetailSummary.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { aitx, aitv, aiua });
+			gcQuickDetailSummary.Size = new System.Drawing.Size(630, 319);
+			gcQuickDetailSummary.TabIndex = 21;
+			gcQuickDetailSummary.TabStop = false;
+			gcQuickDetailSummary.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { gvQuickDetailSummary });
 			// 
 			// aiqk
 			// 
 			aiqk.Table = aiqf.InventorySerial;
 			// 
-			// aitt
+			// gvQuickDetailSummary
 			// 
-			aitt.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { aitu, aitw, aity, aitz, aiub, aiuc });
-			aitt.GridControl = aits;
-			aitt.Name = AccRemoting.BaseConstant.axad(33476);
-			aitt.NewItemRowText = AccRemoting.BaseConstant.axad(33522);
-			aitt.OptionsNavigation.AutoFocusNewRow = true;
-			aitt.OptionsNavigation.EnterMoveNextColumn = true;
-			aitt.OptionsSelection.EnableAppearanceFocusedRow = false;
-			aitt.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
-			aitt.OptionsView.ShowFooter = true;
-			aitt.OptionsView.ShowGroupPanel = false;
-			aitt.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(gvQuickDetailSummary_RowStyle);
-			aitt.CustomSummaryCalculate += new DevExpress.Data.CustomSummaryEventHandler(OnCustomSummaryCalculate);
+			gvQuickDetailSummary.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { aitu, aitw, col_QDQty, gridColumnCheck, aiub, aiuc });
+			gvQuickDetailSummary.GridControl = gcQuickDetailSummary;
+			gvQuickDetailSummary.Name = AccRemoting.BaseConstant.axad(33476);
+			gvQuickDetailSummary.NewItemRowText = AccRemoting.BaseConstant.axad(33522);
+			gvQuickDetailSummary.OptionsNavigation.AutoFocusNewRow = true;
+			gvQuickDetailSummary.OptionsNavigation.EnterMoveNextColumn = true;
+			gvQuickDetailSummary.OptionsSelection.EnableAppearanceFocusedRow = false;
+			gvQuickDetailSummary.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
+			gvQuickDetailSummary.OptionsView.ShowFooter = true;
+			gvQuickDetailSummary.OptionsView.ShowGroupPanel = false;
+			gvQuickDetailSummary.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(gvQuickDetailSummary_RowStyle);
+			gvQuickDetailSummary.CustomSummaryCalculate += new DevExpress.Data.CustomSummaryEventHandler(OnCustomSummaryCalculate);
 			// 
 			// aitu
 			// 
@@ -1007,7 +1007,7 @@ namespace LorveNia
 			aitv.AutoHeight = false;
 			aitv.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
 			aitv.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] { new DevExpress.XtraEditors.Controls.LookUpColumnInfo(AccRemoting.BaseConstant.axad(33428), AccRemoting.BaseConstant.axad(33428)) });
-			aitv.DataSource = aitb;
+			aitv.DataSource = dvStock;
 			aitv.DisplayMember = AccRemoting.BaseConstant.axad(33428);
 			aitv.Name = AccRemoting.BaseConstant.axad(33421);
 			aitv.NullText = AccRemoting.BaseConstant.axad(999999);
@@ -1019,10 +1019,10 @@ namespace LorveNia
 			aitv.Enter += new System.EventHandler(gvQuickDetail_CellValueChanged);
 			aitv.Leave += new System.EventHandler(gvQuickDetail_MouseDown);
 			// 
-			// aitb
+			// dvStock
 			// 
-			aitb.Sort = AccRemoting.BaseConstant.axad(33428);
-			aitb.Table = aiqf.InventorySerial1;
+			dvStock.Sort = AccRemoting.BaseConstant.axad(33428);
+			dvStock.Table = aiqf.InventorySerial1;
 			// 
 			// aitw
 			// 
@@ -1046,31 +1046,31 @@ namespace LorveNia
 			aitx.NullText = AccRemoting.BaseConstant.axad(999999);
 			aitx.ValueMember = AccRemoting.BaseConstant.axad(4916);
 			// 
-			// aity
+			// col_QDQty
 			// 
-			aity.Caption = AccRemoting.BaseConstant.axad(36189);
-			aity.FieldName = AccRemoting.BaseConstant.axad(33032);
-			aity.Name = AccRemoting.BaseConstant.axad(36189);
-			aity.OptionsColumn.AllowFocus = false;
-			aity.OptionsColumn.ReadOnly = true;
-			aity.SummaryItem.DisplayFormat = AccRemoting.BaseConstant.axad(18112);
-			aity.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Custom;
-			aity.SummaryItem.Tag = AccRemoting.BaseConstant.axad(4624);
-			aity.Visible = true;
-			aity.VisibleIndex = 3;
-			aity.Width = 107;
+			col_QDQty.Caption = AccRemoting.BaseConstant.axad(36189);
+			col_QDQty.FieldName = AccRemoting.BaseConstant.axad(33032);
+			col_QDQty.Name = AccRemoting.BaseConstant.axad(36189);
+			col_QDQty.OptionsColumn.AllowFocus = false;
+			col_QDQty.OptionsColumn.ReadOnly = true;
+			col_QDQty.SummaryItem.DisplayFormat = AccRemoting.BaseConstant.axad(18112);
+			col_QDQty.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Custom;
+			col_QDQty.SummaryItem.Tag = AccRemoting.BaseConstant.axad(4624);
+			col_QDQty.Visible = true;
+			col_QDQty.VisibleIndex = 3;
+			col_QDQty.Width = 107;
 			// 
-			// aitz
+			// gridColumnCheck
 			// 
-			aitz.Caption = AccRemoting.BaseConstant.axad(36174);
-			aitz.ColumnEdit = aiua;
-			aitz.FieldName = AccRemoting.BaseConstant.axad(36219);
-			aitz.Name = AccRemoting.BaseConstant.axad(36174);
-			aitz.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
-			aitz.OptionsColumn.ShowCaption = false;
-			aitz.Visible = true;
-			aitz.VisibleIndex = 0;
-			aitz.Width = 68;
+			gridColumnCheck.Caption = AccRemoting.BaseConstant.axad(36174);
+			gridColumnCheck.ColumnEdit = aiua;
+			gridColumnCheck.FieldName = AccRemoting.BaseConstant.axad(36219);
+			gridColumnCheck.Name = AccRemoting.BaseConstant.axad(36174);
+			gridColumnCheck.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+			gridColumnCheck.OptionsColumn.ShowCaption = false;
+			gridColumnCheck.Visible = true;
+			gridColumnCheck.VisibleIndex = 0;
+			gridColumnCheck.Width = 68;
 			// 
 			// aiua
 			// 
@@ -1116,7 +1116,7 @@ namespace LorveNia
 			// 
 			// aiqx
 			// 
-			aiqx.Controls.Add(aitc);
+			aiqx.Controls.Add(gcQuickDetail);
 			aiqx.Controls.Add(aiqy);
 			aiqx.Dock = System.Windows.Forms.DockStyle.Fill;
 			aiqx.Location = new System.Drawing.Point(0, 0);
@@ -1124,30 +1124,30 @@ namespace LorveNia
 			aiqx.Size = new System.Drawing.Size(695, 387);
 			aiqx.TabIndex = 2;
 			// 
-			// aitc
+			// gcQuickDetail
 			// 
-			aitc.DataSource = aiqw;
-			aitc.Location = new System.Drawing.Point(101, 58);
-			aitc.MainView = aitd;
-			aitc.Name = AccRemoting.BaseConstant.axad(36299);
-			aitc.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { aitf, aith, aitj, aitl });
-			aitc.Size = new System.Drawing.Size(485, 309);
-			aitc.TabIndex = 5;
-			aitc.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { aitd });
+			gcQuickDetail.DataSource = dvInvenMasterNotPosted;
+			gcQuickDetail.Location = new System.Drawing.Point(101, 58);
+			gcQuickDetail.MainView = gvQuickDetail;
+			gcQuickDetail.Name = AccRemoting.BaseConstant.axad(36299);
+			gcQuickDetail.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { aitf, aith, aitj, aitl });
+			gcQuickDetail.Size = new System.Drawing.Size(485, 309);
+			gcQuickDetail.TabIndex = 5;
+			gcQuickDetail.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { gvQuickDetail });
 			// 
-			// aiqw
+			// dvInvenMasterNotPosted
 			// 
-			aiqw.Table = aiqf.InventoryCS;
+			dvInvenMasterNotPosted.Table = aiqf.InventoryCS;
 			// 
-			// aitd
+			// gvQuickDetail
 			// 
-			aitd.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { aite, aitg, aiti, aitk });
-			aitd.GridControl = aitc;
-			aitd.Name = AccRemoting.BaseConstant.axad(36293);
-			aitd.OptionsNavigation.EnterMoveNextColumn = true;
-			aitd.OptionsSelection.EnableAppearanceFocusedRow = false;
-			aitd.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
-			aitd.OptionsView.ShowGroupPanel = false;
+			gvQuickDetail.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { aite, aitg, aiti, aitk });
+			gvQuickDetail.GridControl = gcQuickDetail;
+			gvQuickDetail.Name = AccRemoting.BaseConstant.axad(36293);
+			gvQuickDetail.OptionsNavigation.EnterMoveNextColumn = true;
+			gvQuickDetail.OptionsSelection.EnableAppearanceFocusedRow = false;
+			gvQuickDetail.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
+			gvQuickDetail.OptionsView.ShowGroupPanel = false;
 			// 
 			// aite
 			// 
@@ -1260,7 +1260,7 @@ namespace LorveNia
 			airb.Location = new System.Drawing.Point(0, 0);
 			airb.Name = AccRemoting.BaseConstant.axad(18808);
 			airb.Panel1.Controls.Add(aiuk);
-			airb.Panel1.Controls.Add(aiqr);
+			airb.Panel1.Controls.Add(dateEditStart);
 			airb.Panel1.Controls.Add(aiqq);
 			airb.Panel1.Controls.Add(aiqu);
 			airb.Panel1.Controls.Add(aiqs);
@@ -1282,14 +1282,14 @@ namespace LorveNia
 			aiuk.Text = AccRemoting.BaseConstant.axad(735303);
 			aiuk.UseVisualStyleBackColor = true;
 			// 
-			// aiqr
+			// dateEditStart
 			// 
-			aiqr.Location = new System.Drawing.Point(365, 6);
-			aiqr.Name = AccRemoting.BaseConstant.axad(18745);
-			aiqr.Size = new System.Drawing.Size(170, 26);
-			aiqr.TabIndex = 2;
-			aiqr.TabStop = false;
-			aiqr.ValueChanged += new System.EventHandler(dtpDate_ValueChanged);
+			dateEditStart.Location = new System.Drawing.Point(365, 6);
+			dateEditStart.Name = AccRemoting.BaseConstant.axad(18745);
+			dateEditStart.Size = new System.Drawing.Size(170, 26);
+			dateEditStart.TabIndex = 2;
+			dateEditStart.TabStop = false;
+			dateEditStart.ValueChanged += new System.EventHandler(dtpDate_ValueChanged);
 			// 
 			// aiqq
 			// 
@@ -1344,7 +1344,7 @@ namespace LorveNia
 			aiue.SelectedTabPage = xtraTabPage1;
 			aiue.Size = new System.Drawing.Size(695, 346);
 			aiue.TabIndex = 7;
-			aiue.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] { xtraTabPage1, aiuf });
+			aiue.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] { xtraTabPage1, tppageChildLedger });
 			// 
 			// xtraTabPage1
 			// 
@@ -1353,12 +1353,12 @@ namespace LorveNia
 			xtraTabPage1.Size = new System.Drawing.Size(688, 314);
 			xtraTabPage1.Text = AccRemoting.BaseConstant.axad(16490);
 			// 
-			// aiuf
+			// tppageChildLedger
 			// 
-			aiuf.Controls.Add(airu);
-			aiuf.Name = AccRemoting.BaseConstant.axad(16920);
-			aiuf.Size = new System.Drawing.Size(688, 314);
-			aiuf.Text = AccRemoting.BaseConstant.axad(16920);
+			tppageChildLedger.Controls.Add(airu);
+			tppageChildLedger.Name = AccRemoting.BaseConstant.axad(16920);
+			tppageChildLedger.Size = new System.Drawing.Size(688, 314);
+			tppageChildLedger.Text = AccRemoting.BaseConstant.axad(16920);
 			// 
 			// airu
 			// 
@@ -1376,7 +1376,7 @@ namespace LorveNia
 			// 
 			aira.AllowNew = false;
 			aira.Sort = AccRemoting.BaseConstant.axad(36886);
-			aira.Table = aiqz.InventoryTRDetailR;
+			aira.Table = dsInvenR.InventoryTRDetailR;
 			// 
 			// airv
 			// 
@@ -1529,19 +1529,19 @@ namespace LorveNia
 			aisj.NullText = AccRemoting.BaseConstant.axad(999999);
 			aisj.ValueMember = AccRemoting.BaseConstant.axad(4916);
 			// 
-			// aiqc
+			// adrpProduct
 			// 
-			aiqc.AllowDelete = false;
-			aiqc.AllowEdit = false;
-			aiqc.AllowNew = false;
-			aiqc.Sort = AccRemoting.BaseConstant.axad(4542);
-			aiqc.Table = aiqf.Inventory;
+			adrpProduct.AllowDelete = false;
+			adrpProduct.AllowEdit = false;
+			adrpProduct.AllowNew = false;
+			adrpProduct.Sort = AccRemoting.BaseConstant.axad(4542);
+			adrpProduct.Table = aiqf.Inventory;
 			// 
-			// aiqb
+			// taxData
 			// 
-			aiqb.DataSetName = AccRemoting.BaseConstant.axad(5044);
-			aiqb.Locale = new System.Globalization.CultureInfo(AccRemoting.BaseConstant.axad(5037));
-			aiqb.SchemaSerializationMode = System.Data.SchemaSerializationMode.IncludeSchema;
+			taxData.DataSetName = AccRemoting.BaseConstant.axad(5044);
+			taxData.Locale = new System.Globalization.CultureInfo(AccRemoting.BaseConstant.axad(5037));
+			taxData.SchemaSerializationMode = System.Data.SchemaSerializationMode.IncludeSchema;
 			// 
 			// aiqe
 			// 
@@ -1550,7 +1550,7 @@ namespace LorveNia
 			aiqe.AllowNew = false;
 			aiqe.RowFilter = AccRemoting.BaseConstant.axad(19353);
 			aiqe.Sort = AccRemoting.BaseConstant.axad(4916);
-			aiqe.Table = aiqb.MiscTable;
+			aiqe.Table = taxData.MiscTable;
 			// 
 			// aiqh
 			// 
@@ -1558,16 +1558,16 @@ namespace LorveNia
 			// 
 			// aisz
 			// 
-			aisz.Table = aiqz.InventoryOrderR;
+			aisz.Table = dsInvenR.InventoryOrderR;
 			// 
 			// aita
 			// 
-			aita.Table = aiqz.InventoryOrderDetailR;
+			aita.Table = dsInvenR.InventoryOrderDetailR;
 			// 
-			// aitp
+			// dvInvenDetail
 			// 
-			aitp.Sort = AccRemoting.BaseConstant.axad(4542);
-			aitp.Table = aiqf.InventoryTRDetail;
+			dvInvenDetail.Sort = AccRemoting.BaseConstant.axad(4542);
+			dvInvenDetail.Table = aiqf.InventoryTRDetail;
 			// 
 			// FrmInventoryTR
 			// 
@@ -1595,23 +1595,23 @@ namespace LorveNia
 			((System.ComponentModel.ISupportInitialize)(aird)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(airp)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(airc)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(aiqv)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(aiqz)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(dvInvenMasterPosted)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(dsInvenR)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(aire)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(airi)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(airk)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(ainm)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(dvInvenMaster)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(aiqf)).EndInit();
 			aipt.ResumeLayout(false);
 			aipu.ResumeLayout(false);
 			aipw.ResumeLayout(false);
 			aipw.PerformLayout();
-			aitm.ResumeLayout(false);
+			pnlQuickInput.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(aiqd)).EndInit();
 			aiuh.ResumeLayout(false);
-			((System.ComponentModel.ISupportInitialize)(aisk)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(subGridControl)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(aisl)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(aium)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(customGridControl)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(aisy)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(aiun)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(aiso)).EndInit();
@@ -1619,19 +1619,19 @@ namespace LorveNia
 			((System.ComponentModel.ISupportInitialize)(aiss)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(aisu)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(aisx)).EndInit();
-			aipx.ResumeLayout(false);
-			aipx.PerformLayout();
-			((System.ComponentModel.ISupportInitialize)(aits)).EndInit();
+			pnlDetail.ResumeLayout(false);
+			pnlDetail.PerformLayout();
+			((System.ComponentModel.ISupportInitialize)(gcQuickDetailSummary)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(aiqk)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(aitt)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(gvQuickDetailSummary)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(aitv)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(aitb)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(dvStock)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(aitx)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(aiua)).EndInit();
 			aiqx.ResumeLayout(false);
-			((System.ComponentModel.ISupportInitialize)(aitc)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(aiqw)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(aitd)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(gcQuickDetail)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(dvInvenMasterNotPosted)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(gvQuickDetail)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(aitf)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(aith)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(aitj)).EndInit();
@@ -1642,20 +1642,20 @@ namespace LorveNia
 			((System.ComponentModel.ISupportInitialize)(aiue)).EndInit();
 			((System.Windows.Forms.Control)(aiue)).ResumeLayout(false);
 			((System.Windows.Forms.Control)(xtraTabPage1)).ResumeLayout(false);
-			((System.Windows.Forms.Control)(aiuf)).ResumeLayout(false);
+			((System.Windows.Forms.Control)(tppageChildLedger)).ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(airu)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(aira)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(airv)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(aish)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(aisi)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(aisj)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(aiqc)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(aiqb)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(adrpProduct)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(taxData)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(aiqe)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(aiqh)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(aisz)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(aita)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(aitp)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(dvInvenDetail)).EndInit();
 			this.ResumeLayout(false);
 		}
 	}

@@ -17,67 +17,67 @@ namespace LorveNia
 	{
 		private void settingDiscard()
 		{
-			this.aiod = false;
-			aitt.Focus();
-			aitt.SelectRow(aitt.FocusedRowHandle);
+			this.lbChangedData = false;
+			gvQuickDetailSummary.Focus();
+			gvQuickDetailSummary.SelectRow(gvQuickDetailSummary.FocusedRowHandle);
 			// Removes the row at the binding position; the row is selected first so the focused
 			// grid row and the binding position refer to the same record.
 			this.BindingContext[aiqk].RemoveAt(this.BindingContext[aiqk].Position);
-			aitt.Focus();
+			gvQuickDetailSummary.Focus();
 			// Only reselect when rows remain; selecting row 0 of an empty list has no row to
 			// select.
 			if (aiqk.Count > 0)
 			{
-				aitt.SelectRow(0);
+				gvQuickDetailSummary.SelectRow(0);
 			}
 
 			// A deletion while in neither mode switches the form into edit mode so the change must
 			// be saved or discarded.
-			if ((!aint && !ains))
+			if ((!pAdd && !pModify))
 			{
-				ains = true;
+				pModify = true;
 			}
 
-			aiod = true;
+			lbChangedData = true;
 		}
 
 		private void settingDelete()
 		{
-			this.aiod = false;
-			aitd.Focus();
-			aitd.SelectRow(aitd.FocusedRowHandle);
-			this.BindingContext[aiqw].RemoveAt(this.BindingContext[aiqw].Position);
-			aitd.Focus();
-			if (aiqw.Count > 0)
+			this.lbChangedData = false;
+			gvQuickDetail.Focus();
+			gvQuickDetail.SelectRow(gvQuickDetail.FocusedRowHandle);
+			this.BindingContext[dvInvenMasterNotPosted].RemoveAt(this.BindingContext[dvInvenMasterNotPosted].Position);
+			gvQuickDetail.Focus();
+			if (dvInvenMasterNotPosted.Count > 0)
 			{
-				aitd.SelectRow(0);
+				gvQuickDetail.SelectRow(0);
 			}
 
 			// Unlike settingDiscard, this enters edit mode through settingEdit and also sets ainy so settingMovedSubForm will
 			// prompt on leaving.
-			if ((!aint && !ains))
+			if ((!pAdd && !pModify))
 			{
 				settingEdit();
 			}
 
-			aiod = true;
+			lbChangedData = true;
 			ainy = true;
 		}
 
 		/// <summary>
-		/// Prompts to save only when aiod is set, lines exist and the form is in either mode; any
+		/// Prompts to save only when lbChangedData is set, lines exist and the form is in either mode; any
 		/// answer other than No saves. ainy is always cleared afterwards and aioa set, re-enabling
 		/// code-change loading.
 		/// </summary>
 		private void settingMovedSubForm()
 		{
-			if (aiod)
+			if (lbChangedData)
 			{
-				if (this.BindingContext[ainm].Count > 0)
+				if (this.BindingContext[dvInvenMaster].Count > 0)
 				{
-					if ((aint || ains))
+					if ((pAdd || pModify))
 					{
-						aipc = ainq.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_save_changes);
+						aipc = generalPurpose.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_save_changes);
 						if (aipc != DialogResult.No)
 						{
 							settingSave();
@@ -101,7 +101,7 @@ namespace LorveNia
 
 		private void RefreshToolbar(LorveNiaEnum.RefreshToolbarText state)
 		{
-			ainq.RefreshColor(this, state, bv.axad(17597));
+			generalPurpose.RefreshColor(this, state, bv.axad(17597));
 		}
 
 		private void RepaintParent()
@@ -119,9 +119,9 @@ namespace LorveNia
 		/// </summary>
 		private void FrmInventoryTR_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
-			ainq.SaveFormState(this, aion, aiom);
+			generalPurpose.SaveFormState(this, controlSizes, controlFontSizes);
 
-			ainq.SaveGridSize(this.Text + bv.axad(71282), aiol, aiok);
+			generalPurpose.SaveGridSize(this.Text + bv.axad(71282), aiol, aiok);
 
 			bool flag = true;
 			SetChanged(flag);
@@ -151,7 +151,7 @@ namespace LorveNia
 				((DevExpress.XtraGrid.Views.Base.BaseView)aird).SaveLayoutToRegistry(bv.axad(36935) + this.Text + ((DevExpress.XtraGrid.Views.Base.BaseView)aird).Name);
 				((DevExpress.XtraGrid.Views.Base.BaseView)airv).SaveLayoutToRegistry(bv.axad(36935) + this.Text + ((DevExpress.XtraGrid.Views.Base.BaseView)airv).Name);
 				((DevExpress.XtraGrid.Views.Base.BaseView)aisl).SaveLayoutToRegistry(bv.axad(36935) + this.Text + ((DevExpress.XtraGrid.Views.Base.BaseView)aisl).Name);
-				((DevExpress.XtraGrid.Views.Base.BaseView)aitt).SaveLayoutToRegistry(bv.axad(36935) + this.Text + ((DevExpress.XtraGrid.Views.Base.BaseView)aitt).Name);
+				((DevExpress.XtraGrid.Views.Base.BaseView)gvQuickDetailSummary).SaveLayoutToRegistry(bv.axad(36935) + this.Text + ((DevExpress.XtraGrid.Views.Base.BaseView)gvQuickDetailSummary).Name);
 				((DevExpress.XtraGrid.Views.Base.BaseView)aiun).SaveLayoutToRegistry(bv.axad(36935) + this.Text + ((DevExpress.XtraGrid.Views.Base.BaseView)aiun).Name);
 			}
 			else
@@ -178,7 +178,7 @@ namespace LorveNia
 				((DevExpress.XtraGrid.Views.Base.BaseView)aird).RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + ((DevExpress.XtraGrid.Views.Base.BaseView)aird).Name);
 				((DevExpress.XtraGrid.Views.Base.BaseView)airv).RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + ((DevExpress.XtraGrid.Views.Base.BaseView)airv).Name);
 				((DevExpress.XtraGrid.Views.Base.BaseView)aisl).RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + ((DevExpress.XtraGrid.Views.Base.BaseView)aisl).Name);
-				((DevExpress.XtraGrid.Views.Base.BaseView)aitt).RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + ((DevExpress.XtraGrid.Views.Base.BaseView)aitt).Name);
+				((DevExpress.XtraGrid.Views.Base.BaseView)gvQuickDetailSummary).RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + ((DevExpress.XtraGrid.Views.Base.BaseView)gvQuickDetailSummary).Name);
 				((DevExpress.XtraGrid.Views.Base.BaseView)aiun).RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + ((DevExpress.XtraGrid.Views.Base.BaseView)aiun).Name);
 			}
 		}
@@ -247,7 +247,7 @@ namespace LorveNia
 			switch (aipt.SelectedIndex)
 			{
 				case 0:
-				if ((aint || ains))
+				if ((pAdd || pModify))
 				{
 					RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
 				}
@@ -273,13 +273,13 @@ namespace LorveNia
 			switch (aipt.SelectedIndex)
 			{
 				case 0:
-				FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + bv.axad(4589) + ainm.Count.ToString(FrmMain.pszNumberF);
+				FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + bv.axad(4589) + dvInvenMaster.Count.ToString(FrmMain.pszNumberF);
 				break;
 
 				case 1:
 				if (aiue.SelectedTabPageIndex == 0)
 				{
-					FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + bv.axad(4589) + aiqv.Count.ToString(FrmMain.pszNumberF);
+					FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + bv.axad(4589) + dvInvenMasterPosted.Count.ToString(FrmMain.pszNumberF);
 				}
 				else
 				{
@@ -299,7 +299,7 @@ namespace LorveNia
 
 			this.aiob = false;
 			this.aioc = false;
-			aiod = false;
+			lbChangedData = false;
 			// Position is -1 when the header list is empty; the date read then throws and is
 			// ignored, and no detail is loaded.
 			int position = this.BindingContext[aiqd].Position;
@@ -342,20 +342,20 @@ namespace LorveNia
 
 				FrmMain.ConnectionStd.Close();
 
-				int count = this.BindingContext[ainm].Count;
+				int count = this.BindingContext[dvInvenMaster].Count;
 				if (count > 0)
 				{
 					CalculateTotals();
 					// Accepting changes after totalling keeps the loaded rows from counting as
 					// user edits.
-					ainm.Table.AcceptChanges();
-					ainm.Sort = bv.axad(36886);
+					dvInvenMaster.Table.AcceptChanges();
+					dvInvenMaster.Sort = bv.axad(36886);
 					LoadStockLocation(code);
 					LoadInventoryCS(code);
 				}
 			}
 
-			ainm.Table.AcceptChanges();
+			dvInvenMaster.Table.AcceptChanges();
 			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
 		}
 
@@ -374,7 +374,7 @@ namespace LorveNia
 			// instead.
 			if (keyChar == 13)
 			{
-				if ((aint || ains))
+				if ((pAdd || pModify))
 				{
 					this.ProcessTabKey(true);
 				}
@@ -383,16 +383,16 @@ namespace LorveNia
 					SendKeys.Send(bv.axad(97872));
 				}
 			}
-			else if ((aint && !string.IsNullOrEmpty(aiow)))
+			else if ((pAdd && !string.IsNullOrEmpty(aiow)))
 			{
-				ainq.SendMessageBox(LorveNiaEnum.ErrorMessage.Can_not_change);
+				generalPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Can_not_change);
 				e.Handled = true;
 			}
 		}
 
 		private void Number_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			if ((aint || ains))
+			if ((pAdd || pModify))
 			{
 				if (this.ainy)
 				{
@@ -406,18 +406,18 @@ namespace LorveNia
 			string text = this.aipy.Text.Trim();
 			if (string.IsNullOrEmpty(text))
 			{
-				ainq.SendMessageBox(LorveNiaEnum.ErrorMessage.Please_enter_code);
+				generalPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Please_enter_code);
 				this.aipy.Select();
 				return;
 			}
 
 			// A duplicate code shows an error and stores the next number from AddNumber in the
 			// current header row, with aiow cleared so the code is checked again.
-			if (ainq.CheckExisting(9, text))
+			if (generalPurpose.CheckExisting(9, text))
 			{
-				ainq.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
+				generalPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
 				this.aipy.Select();
-				this.aipa = ainq.AddNumber(this.aipa);
+				this.aipa = generalPurpose.AddNumber(this.aipa);
 				((DataRowView)aiqd[aiot])[bv.axad(110829)] = this.aipa;
 				this.BindingContext[aiqd].Position = aiot;
 				this.aiow = string.Empty;
@@ -433,7 +433,7 @@ namespace LorveNia
 					this.ainn.BeginEdit();
 					this.ainn[bv.axad(110829)] = text;
 					this.ainn.EndEdit();
-					ainq.SaveLastNumber(bv.axad(995286), text);
+					generalPurpose.SaveLastNumber(bv.axad(995286), text);
 					this.ainx = true;
 				}
 			}
@@ -446,9 +446,9 @@ namespace LorveNia
 		private bool checkDiscrepancy()
 		{
 			string text = this.aipy.Text.Trim();
-			if (ainq.CheckExisting(9, text))
+			if (generalPurpose.CheckExisting(9, text))
 			{
-				ainq.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
+				generalPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
 				this.aipy.Select();
 				this.aiow = string.Empty;
 				return false;
@@ -461,7 +461,7 @@ namespace LorveNia
 				this.ainn.BeginEdit();
 				this.ainn[bv.axad(110829)] = text;
 				this.ainn.EndEdit();
-				ainq.SaveLastNumber(bv.axad(995286), text);
+				generalPurpose.SaveLastNumber(bv.axad(995286), text);
 			}
 
 			return true;
@@ -469,7 +469,7 @@ namespace LorveNia
 
 		private void Number_Validating(object sender, System.ComponentModel.CancelEventArgs e)
 		{
-			if (aint)
+			if (pAdd)
 			{
 				if (!this.ainx)
 				{
@@ -481,9 +481,9 @@ namespace LorveNia
 		private void txtItem_KeyDown(object sender, KeyEventArgs e)
 		{
 			bool flag2;
-			if (!aint)
+			if (!pAdd)
 			{
-				flag2 = !ains;
+				flag2 = !pModify;
 			}
 			else
 			{
@@ -494,7 +494,7 @@ namespace LorveNia
 			if ((flag2 && e.KeyCode == Keys.Delete))
 			{
 				settingEdit();
-				this.aiod = true;
+				this.lbChangedData = true;
 			}
 			else if ((e.KeyCode == Keys.Down | e.KeyCode == Keys.Return))
 			{
@@ -508,7 +508,7 @@ namespace LorveNia
 
 		private void Item_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			if ((!aint && !ains))
+			if ((!pAdd && !pModify))
 			{
 				// Enter (13) and Escape (27) do not start editing; any other key does.
 				if (((e.KeyChar != 13) && (e.KeyChar != 27)))
@@ -519,7 +519,7 @@ namespace LorveNia
 				{
 					return;
 				}
-				this.aiod = true;
+				this.lbChangedData = true;
 			}
 		}
 
@@ -539,10 +539,10 @@ namespace LorveNia
 		{
 			// Edit mode begins on value change only after user input set aiob and while aiof is
 			// clear, so programmatic changes during loading do not trigger it.
-			if ((((!aint && !ains) && this.aiob) && !this.aiof))
+			if ((((!pAdd && !pModify) && this.aiob) && !this.aiof))
 			{
 				settingEdit();
-				this.aiod = true;
+				this.lbChangedData = true;
 			}
 		}
 
@@ -558,10 +558,10 @@ namespace LorveNia
 			{
 				if ((e.KeyCode == Keys.Down | e.KeyCode == Keys.Up))
 				{
-					if ((!aint && !ains))
+					if ((!pAdd && !pModify))
 					{
 						settingEdit();
-						this.aiod = true;
+						this.lbChangedData = true;
 					}
 				}
 			}
@@ -585,14 +585,14 @@ namespace LorveNia
 
 		private void chkItem_CheckedChanged(object sender, EventArgs e)
 		{
-			if (((!aint && !ains) && this.aioc))
+			if (((!pAdd && !pModify) && this.aioc))
 			{
 				settingEdit();
 			}
 
 			if (this.aioc)
 			{
-				this.aiod = true;
+				this.lbChangedData = true;
 				CalculateTotals();
 			}
 		}
@@ -604,13 +604,13 @@ namespace LorveNia
 		private void CalculateTotals()
 		{
 			this.aiou = 0;
-			for (int i = 0; (i < ainm.Count); i++)
+			for (int i = 0; (i < dvInvenMaster.Count); i++)
 			{
 				double num;
 				try
 				{
 					// The cast assumes the column holds a boxed double; any other type falls to 0.
-					num = (double)ainm[i][bv.axad(18336)];
+					num = (double)dvInvenMaster[i][bv.axad(18336)];
 				}
 				catch
 				{
@@ -620,9 +620,9 @@ namespace LorveNia
 				if ((num != 0))
 				{
 					this.aiou += num;
-					if ((aint || ains))
+					if ((pAdd || pModify))
 					{
-						ainm[i].EndEdit();
+						dvInvenMaster[i].EndEdit();
 					}
 				}
 			}
@@ -632,7 +632,7 @@ namespace LorveNia
 		{
 			// Writes into the row at index aioq; the caller must set aioq to the edited line
 			// first.
-			ainm[this.aioq].Row[bv.axad(4542)] = productCode;
+			dvInvenMaster[this.aioq].Row[bv.axad(4542)] = productCode;
 
 			if ((FrmMain.ConnectionStd.State == ConnectionState.Closed))
 			{
@@ -640,53 +640,53 @@ namespace LorveNia
 			}
 
 			aimf.Parameters[bv.axad(4542)].Value = productCode;
-			this.ainh = aimf.ExecuteReader();
+			this.dataReader = aimf.ExecuteReader();
 			double num = 0;
 			// When the reader returns several rows, later rows overwrite earlier ones, and num
 			// keeps the last parsed value; with no rows only the code is set and both quantities
 			// become 0.
-			while (this.ainh.Read())
+			while (this.dataReader.Read())
 			{
 				try
 				{
 					if (FrmMain.pbIsNoPOSODesc)
 					{
-						ainm[this.aioq].Row[bv.axad(4525)] = this.ainh[bv.axad(4525)];
-						ainm[this.aioq].Row[bv.axad(17936)] = this.ainh[bv.axad(59201)];
+						dvInvenMaster[this.aioq].Row[bv.axad(4525)] = this.dataReader[bv.axad(4525)];
+						dvInvenMaster[this.aioq].Row[bv.axad(17936)] = this.dataReader[bv.axad(59201)];
 					}
 					else if (FrmMain.pbIsEngThai)
 					{
 						if (FrmMain.psLanguage == bv.axad(4583))
 						{
-							ainm[this.aioq].Row[bv.axad(4525)] = this.ainh[bv.axad(58531)];
+							dvInvenMaster[this.aioq].Row[bv.axad(4525)] = this.dataReader[bv.axad(58531)];
 						}
 						else
 						{
-							ainm[this.aioq].Row[bv.axad(4525)] = this.ainh[bv.axad(59208)];
+							dvInvenMaster[this.aioq].Row[bv.axad(4525)] = this.dataReader[bv.axad(59208)];
 						}
 					}
 					else
 					{
-						ainm[this.aioq].Row[bv.axad(4525)] = this.ainh[bv.axad(59208)];
+						dvInvenMaster[this.aioq].Row[bv.axad(4525)] = this.dataReader[bv.axad(59208)];
 					}
 
-					ainm[this.aioq].Row[bv.axad(33108)] = this.ainh[bv.axad(33108)];
-					ainm[this.aioq].Row[bv.axad(16602)] = 1;
+					dvInvenMaster[this.aioq].Row[bv.axad(33108)] = this.dataReader[bv.axad(33108)];
+					dvInvenMaster[this.aioq].Row[bv.axad(16602)] = 1;
 					try
 					{
-						ainm[this.aioq].Row[bv.axad(18387)] = this.ainh[bv.axad(18387)].ToString();
+						dvInvenMaster[this.aioq].Row[bv.axad(18387)] = this.dataReader[bv.axad(18387)].ToString();
 					}
 					catch
 					{
 						// Falls back to the first entry of aipl when the unit value is missing or
 						// fails conversion.
 						MiscTable miscTable = (MiscTable)this.aipl[0];
-						ainm[this.aioq].Row[bv.axad(18387)] = miscTable.Code;
+						dvInvenMaster[this.aioq].Row[bv.axad(18387)] = miscTable.Code;
 					}
 
 					try
 					{
-						num = (double)double.Parse(this.ainh[bv.axad(33032)].ToString());
+						num = (double)double.Parse(this.dataReader[bv.axad(33032)].ToString());
 					}
 					catch
 					{
@@ -695,20 +695,20 @@ namespace LorveNia
 
 					try
 					{
-						ainm[this.aioq].Row[bv.axad(53722)] = (bool)this.ainh[bv.axad(53722)];
+						dvInvenMaster[this.aioq].Row[bv.axad(53722)] = (bool)this.dataReader[bv.axad(53722)];
 					}
 					catch
 					{
-						ainm[this.aioq].Row[bv.axad(53722)] = false;
+						dvInvenMaster[this.aioq].Row[bv.axad(53722)] = false;
 					}
 
 					try
 					{
-						ainm[this.aioq].Row[bv.axad(53514)] = (bool)this.ainh[bv.axad(53514)];
+						dvInvenMaster[this.aioq].Row[bv.axad(53514)] = (bool)this.dataReader[bv.axad(53514)];
 					}
 					catch
 					{
-						ainm[this.aioq].Row[bv.axad(53514)] = false;
+						dvInvenMaster[this.aioq].Row[bv.axad(53514)] = false;
 					}
 				}
 				catch (System.Exception exc)
@@ -717,45 +717,45 @@ namespace LorveNia
 				}
 			}
 
-			this.ainh.Close();
+			this.dataReader.Close();
 			// The same value fills both quantity columns, e.g. a parsed 2.5 gives 2.5 in each.
-			ainm[this.aioq].Row[bv.axad(18361)] = (double)num;
-			ainm[this.aioq].Row[bv.axad(18336)] = (double)num;
-			ainm[this.aioq].EndEdit();
+			dvInvenMaster[this.aioq].Row[bv.axad(18361)] = (double)num;
+			dvInvenMaster[this.aioq].Row[bv.axad(18336)] = (double)num;
+			dvInvenMaster[this.aioq].EndEdit();
 			FrmMain.ConnectionStd.Close();
 			CalculateTotals();
 		}
 
 		private void RefreshDisplay()
 		{
-			if (aiqi.Items.Count > 0)
+			if (cmbReport.Items.Count > 0)
 			{
-				string text2 = ainq.GetLastReport(this.Text + bv.axad(85031));
-				aiqi.SelectedIndex = aiqi.FindString(text2);
+				string text2 = generalPurpose.GetLastReport(this.Text + bv.axad(85031));
+				cmbReport.SelectedIndex = cmbReport.FindString(text2);
 				// FindString returns -1 when the stored report name is no longer listed; the first
 				// report is chosen instead.
-				if (aiqi.SelectedIndex == -1)
+				if (cmbReport.SelectedIndex == -1)
 				{
-					aiqi.SelectedIndex = 0;
+					cmbReport.SelectedIndex = 0;
 				}
 			}
 		}
 
 		private void ShowReport()
 		{
-			if ((aiqi.SelectedIndex != -1))
+			if ((cmbReport.SelectedIndex != -1))
 			{
 				Cursor waitCursor = Cursors.WaitCursor;
 				System.Windows.Forms.Cursor.Current = waitCursor;
 
 				// The report is rebuilt only when the selection changed, so repeated prints reuse
 				// the same instance.
-				if (this.aiuw != aiqi.Text)
+				if (this.aiuw != cmbReport.Text)
 				{
-					this.aiuw = aiqi.Text;
-					ainq.SaveLastReport(this.Text + bv.axad(85031), aiqi.Text);
+					this.aiuw = cmbReport.Text;
+					generalPurpose.SaveLastReport(this.Text + bv.axad(85031), cmbReport.Text);
 					this.ailx = new RepAccount();
-					ainq.CreateReport(this.ailx, int.Parse(aiqi.SelectedValue.ToString()));
+					generalPurpose.CreateReport(this.ailx, int.Parse(cmbReport.SelectedValue.ToString()));
 				}
 
 				// The report Tag selects which data set and member feed it; aipt decides which
@@ -771,7 +771,7 @@ namespace LorveNia
 						PrepareListedTransferVoucher();
 					}
 
-					this.ailx.DataSource = this.aiqz;
+					this.ailx.DataSource = this.dsInvenR;
 					this.ailx.DataMember = bv.axad(112001);
 				}
 				else
@@ -791,7 +791,7 @@ namespace LorveNia
 				FrmMain.SetRepAccount(this.ailx);
 				DevExpress.XtraReports.UI.ReportPrintTool reportPrintTool = new DevExpress.XtraReports.UI.ReportPrintTool(this.ailx);
 				((DevExpress.XtraPrinting.ILink)reportPrintTool.Report).CreateDocument(false);
-				if (this.aiog)
+				if (this.isPrint)
 				{
 					// The wait cursor is cleared before the modal print dialog so the user is not
 					// left with it.

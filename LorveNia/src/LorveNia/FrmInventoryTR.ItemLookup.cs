@@ -19,16 +19,16 @@ namespace LorveNia
             ((DevExpress.XtraGrid.Views.Base.ColumnView)aisl).Focus();
             ((DevExpress.XtraGrid.Views.Base.ColumnView)aisl).FocusedColumn = aisw;
 
-            if (!aint && !ains)
+            if (!pAdd && !pModify)
             {
                 AddList();
-                aiod = true;
+                lbChangedData = true;
             }
         }
 
         private void EnableGrid(bool bEnable)
         {
-            aisk.Enabled = bEnable;
+            subGridControl.Enabled = bEnable;
         }
 
         private void advancedView_CustomDrawCell(object sender, DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs e)
@@ -40,7 +40,7 @@ namespace LorveNia
             {
                 // Any failure, such as no current row, leaves the status empty, and an empty
                 // status adds no colour.
-                Status = ainm[aioq]["TRANS_STATUS"].ToString();
+                Status = dvInvenMaster[aioq]["TRANS_STATUS"].ToString();
             }
             catch { }
 
@@ -65,47 +65,47 @@ namespace LorveNia
 
         private void cGridLookUpEdit1_Enter(object sender, EventArgs e)
         {
-            if (!aint && !ains)
+            if (!pAdd && !pModify)
             {
                 AddList();
-                aiod = true;
+                lbChangedData = true;
             }
             ainw = true;
         }
 
         private void cCustomGridLookUpEdit1_Enter(object sender, EventArgs e)
         {
-            if (!aint && !ains)
+            if (!pAdd && !pModify)
             {
                 AddList();
-                aiod = true;
+                lbChangedData = true;
             }
         }
 
         private void cGridLookUpEdit1_EditValueChanged(object sender, EventArgs e)
         {
-            if (!aint && !ains)
+            if (!pAdd && !pModify)
             {
-                ains = true;
-                aiod = true;
+                pModify = true;
+                lbChangedData = true;
             }
         }
 
         private string GetBarcode(string pcBarcode)
         {
-            System.Data.DataView dvFind = aiqc;
+            System.Data.DataView dvFind = adrpProduct;
             dvFind.RowFilter = "";
-            // Find searches on the view's current sort key, so this only matches while aiqc is
+            // Find searches on the view's current sort key, so this only matches while adrpProduct is
             // sorted by the field being searched.
-            int iRowPos = aiqc.Find(pcBarcode);
+            int iRowPos = adrpProduct.Find(pcBarcode);
             string sItemDesc = "";
             // Cleared first so a miss never leaves the item number of an earlier hit behind;
-            // callers read aioz after every call.
-            aioz = "";
+            // callers read lsInvenNoTrn after every call.
+            lsInvenNoTrn = "";
             if (iRowPos != -1)
             {
-                aioz = aiqc[iRowPos]["ITEM_NO"].ToString().Trim();
-                sItemDesc = aiqc[iRowPos]["ITEM_DESC"].ToString().Trim();
+                lsInvenNoTrn = adrpProduct[iRowPos]["ITEM_NO"].ToString().Trim();
+                sItemDesc = adrpProduct[iRowPos]["ITEM_DESC"].ToString().Trim();
             }
             return sItemDesc;
         }
@@ -150,12 +150,12 @@ namespace LorveNia
                 }
                 aisy.Sort = sOldSort;
 
-                ainm[aioq]["ITEM_NO"] = pcBarcode;
-                ainm[aioq]["LOT_NO"] = sLotNo;
+                dvInvenMaster[aioq]["ITEM_NO"] = pcBarcode;
+                dvInvenMaster[aioq]["LOT_NO"] = sLotNo;
                 // The expiry was checked above; a long code whose last 6 characters are not a
                 // valid yyMMdd date stops before the row is changed.
-                ainm[aioq]["EXPIRY_DATE"] = dExpiry;
-                ainm[aioq].EndEdit();
+                dvInvenMaster[aioq]["EXPIRY_DATE"] = dExpiry;
+                dvInvenMaster[aioq].EndEdit();
                 // From here on the resolved item number, or the raw 14-digit barcode if it was not
                 // in the view, is what gets looked up below.
                 sItemNo = pcBarcode;
@@ -213,8 +213,8 @@ namespace LorveNia
                 // WH_UNIT is replaced by the unit the barcode belongs to.
                 if (!string.IsNullOrEmpty(pItemSetDetail.ItemID))
                 {
-                    ainm[aioq]["WH_UNIT"] = pItemSetDetail.UnitOfMeasure;
-                    ainm[aioq].EndEdit();
+                    dvInvenMaster[aioq]["WH_UNIT"] = pItemSetDetail.UnitOfMeasure;
+                    dvInvenMaster[aioq].EndEdit();
                 }
             }
 
@@ -223,13 +223,13 @@ namespace LorveNia
                 ((DevExpress.XtraGrid.Views.Base.BaseView)aisl).UpdateCurrentRow();
                 // Only a long code with the next-line setting opens a fresh row, and focus moves
                 // one row down so the next scan lands on it.
-                this.BindingContext[ainm].AddNew();
-                this.BindingContext[ainm].EndCurrentEdit();
+                this.BindingContext[dvInvenMaster].AddNew();
+                this.BindingContext[dvInvenMaster].EndCurrentEdit();
 
-                aisk.RefreshDataSource();
+                subGridControl.RefreshDataSource();
                 ((DevExpress.XtraGrid.Views.Base.ColumnView)aisl).FocusedColumn = aism;
                 ((DevExpress.XtraGrid.Views.Base.ColumnView)aisl).FocusedRowHandle = ((DevExpress.XtraGrid.Views.Base.ColumnView)aisl).FocusedRowHandle + 1;
-                ((System.Windows.Forms.Control)aisk).Focus();
+                ((System.Windows.Forms.Control)subGridControl).Focus();
             }
 
             ((DevExpress.XtraGrid.Views.Base.BaseView)aisl).Focus();
@@ -239,7 +239,7 @@ namespace LorveNia
         {
             // aioi marks that the user actually typed in or opened the lookup; without it a change
             // of the value adds nothing.
-            if (aioi && !aint && !ains)
+            if (aioi && !pAdd && !pModify)
             {
                 AddList();
             }
@@ -298,7 +298,7 @@ namespace LorveNia
                 AddNewListItem(sMyWallDes);
                 SendKeys.Send("{ENTER}");
 
-                if (!aint && !ains)
+                if (!pAdd && !pModify)
                 {
                     AddList();
                 }
@@ -321,7 +321,7 @@ namespace LorveNia
             {
                 aioi = true;
                 CustomGridLookUpEdit gridlookupeditK = sender as CustomGridLookUpEdit;
-                ((System.Windows.Forms.Control)gridlookupeditK).Text = aioz;
+                ((System.Windows.Forms.Control)gridlookupeditK).Text = lsInvenNoTrn;
             }
         }
 
@@ -373,7 +373,7 @@ namespace LorveNia
         {
             if (FrmMain.pbIsOnlineInv)
             {
-                ainq.GetInventoryPIx(aiqf.Inventory);
+                generalPurpose.GetInventoryPIx(aiqf.Inventory);
             }
         }
 
@@ -390,7 +390,7 @@ namespace LorveNia
             double dRate = 0;
             // This runs only once per edit: ainw is set when the lookup is entered and cleared at
             // the end of this block.
-            if ((aint || ains) && ainw)
+            if ((pAdd || pModify) && ainw)
             {
                 string sText = "";
                 try
@@ -421,7 +421,7 @@ namespace LorveNia
 
                 try
                 {
-                    dRate = (double)ainm[iPos].Row["F_RATE"];
+                    dRate = (double)dvInvenMaster[iPos].Row["F_RATE"];
                 }
                 catch
                 {
@@ -429,7 +429,7 @@ namespace LorveNia
 
                 try
                 {
-                    dPrice = (double)ainm[iPos].Row["F_PRICE"];
+                    dPrice = (double)dvInvenMaster[iPos].Row["F_PRICE"];
                 }
                 catch
                 {
@@ -439,26 +439,26 @@ namespace LorveNia
                 {
                     if (iPos != -1)
                     {
-                        ainm[iPos].Row["F_QUANTITY"] = dQuantity;
+                        dvInvenMaster[iPos].Row["F_QUANTITY"] = dQuantity;
                         if (dRate != 0)
                         {
                             // The amount goes through decimal so rounding to FrmMain.piDecimal
                             // places with FrmMain.pMRound works on exact digits, not binary
                             // doubles.
-                            ainm[iPos].Row["F_AMOUNT"] = System.Convert.ToDouble(System.Math.Round(System.Convert.ToDecimal(dQuantity * dRate), FrmMain.piDecimal, FrmMain.pMRound));
+                            dvInvenMaster[iPos].Row["F_AMOUNT"] = System.Convert.ToDouble(System.Math.Round(System.Convert.ToDecimal(dQuantity * dRate), FrmMain.piDecimal, FrmMain.pMRound));
                         }
 
                         // The price is filled in from cost only for O or E lines with no price
                         // yet, so a price already typed is never overwritten.
-                        if ((ainm[iPos].Row["TRANS_STATUS"].ToString().Trim() == "O" || ainm[iPos].Row["TRANS_STATUS"].ToString().Trim() == "E") && dPrice == 0)
+                        if ((dvInvenMaster[iPos].Row["TRANS_STATUS"].ToString().Trim() == "O" || dvInvenMaster[iPos].Row["TRANS_STATUS"].ToString().Trim() == "E") && dPrice == 0)
                         {
-                            int iRowPos = aiqc.Find(ainm[iPos].Row["ITEM_NO"].ToString());
+                            int iRowPos = adrpProduct.Find(dvInvenMaster[iPos].Row["ITEM_NO"].ToString());
                             if (iRowPos != -1)
                             {
 
                                 try
                                 {
-                                    dCost = (double)aiqc[iRowPos]["F_COST"];
+                                    dCost = (double)adrpProduct[iRowPos]["F_COST"];
                                 }
                                 catch { }
 
@@ -467,13 +467,13 @@ namespace LorveNia
                                     // Cost multiplies when the line's unit matches the item's unit
                                     // and divides otherwise. With cost 2.5 and quantity 4 the
                                     // price is 10 in the same unit and 1.6 in another.
-                                    if (ainm[iPos]["WH_UNIT"].ToString().Trim() == aiqc[iRowPos]["WH_UNIT"].ToString().Trim())
+                                    if (dvInvenMaster[iPos]["WH_UNIT"].ToString().Trim() == adrpProduct[iRowPos]["WH_UNIT"].ToString().Trim())
                                     {
-                                        ainm[iPos].Row["F_PRICE"] = Math.Round(dQuantity * dCost, 5);
+                                        dvInvenMaster[iPos].Row["F_PRICE"] = Math.Round(dQuantity * dCost, 5);
                                     }
                                     else
                                     {
-                                        ainm[iPos].Row["F_PRICE"] = Math.Round(dQuantity / dCost, 5);
+                                        dvInvenMaster[iPos].Row["F_PRICE"] = Math.Round(dQuantity / dCost, 5);
                                     }
                                 }
                             }
@@ -484,13 +484,13 @@ namespace LorveNia
                 {
                     // A zero or unreadable quantity also clears the amount, so no line keeps an
                     // amount with no quantity.
-                    ainm[iPos].Row["F_QUANTITY"] = 0;
-                    ainm[iPos].Row["F_AMOUNT"] = 0;
+                    dvInvenMaster[iPos].Row["F_QUANTITY"] = 0;
+                    dvInvenMaster[iPos].Row["F_AMOUNT"] = 0;
                 }
 
                 if (aisp.VisibleIndex != 0)
                 {
-                    ainm[iPos].EndEdit();
+                    dvInvenMaster[iPos].EndEdit();
                     CalculateTotals();
                 }
 
@@ -505,7 +505,7 @@ namespace LorveNia
             double dQuantity = 0;
             double dPrice = 0;
             double dRate = 0;
-            if ((aint || ains) && ainw)
+            if ((pAdd || pModify) && ainw)
             {
                 string sText = "";
                 try
@@ -534,7 +534,7 @@ namespace LorveNia
 
                 try
                 {
-                    dQuantity = (double)ainm[iPos].Row["F_QUANTITY"];
+                    dQuantity = (double)dvInvenMaster[iPos].Row["F_QUANTITY"];
                 }
                 catch
                 {
@@ -542,7 +542,7 @@ namespace LorveNia
 
                 try
                 {
-                    dRate = (double)ainm[iPos].Row["F_RATE"];
+                    dRate = (double)dvInvenMaster[iPos].Row["F_RATE"];
                 }
                 catch
                 {
@@ -554,21 +554,21 @@ namespace LorveNia
                 {
                     if (iPos != -1)
                     {
-                        if (ainm[iPos].Row["TRANS_STATUS"].ToString().Trim() == "O" || ainm[iPos].Row["TRANS_STATUS"].ToString().Trim() == "E")
+                        if (dvInvenMaster[iPos].Row["TRANS_STATUS"].ToString().Trim() == "O" || dvInvenMaster[iPos].Row["TRANS_STATUS"].ToString().Trim() == "E")
                         {
-                            int iRowPos = aiqc.Find(ainm[iPos].Row["ITEM_NO"].ToString());
+                            int iRowPos = adrpProduct.Find(dvInvenMaster[iPos].Row["ITEM_NO"].ToString());
                             if (iRowPos != -1)
                             {
 
                                 try
                                 {
-                                    dCost = (double)aiqc[iRowPos]["F_COST"];
+                                    dCost = (double)adrpProduct[iRowPos]["F_COST"];
                                 }
                                 catch { }
 
                                 if (dCost != 0)
                                 {
-                                    if (ainm[iPos]["WH_UNIT"].ToString().Trim() == aiqc[iRowPos]["WH_UNIT"].ToString().Trim())
+                                    if (dvInvenMaster[iPos]["WH_UNIT"].ToString().Trim() == adrpProduct[iRowPos]["WH_UNIT"].ToString().Trim())
                                     {
                                         // The reverse of the quantity rule: with cost 2.5 and
                                         // price 10 in the same unit the quantity is 4, in another
@@ -580,24 +580,24 @@ namespace LorveNia
                                         dQuantity = Math.Round(dPrice * dCost, 5);
                                     }
                                 }
-                                ainm[iPos].Row["F_QUANTITY"] = dQuantity;
+                                dvInvenMaster[iPos].Row["F_QUANTITY"] = dQuantity;
                                 if (dRate != 0)
                                 {
-                                    ainm[iPos].Row["F_AMOUNT"] = System.Convert.ToDouble(System.Math.Round(System.Convert.ToDecimal(dQuantity * dRate), FrmMain.piDecimal, FrmMain.pMRound));
+                                    dvInvenMaster[iPos].Row["F_AMOUNT"] = System.Convert.ToDouble(System.Math.Round(System.Convert.ToDecimal(dQuantity * dRate), FrmMain.piDecimal, FrmMain.pMRound));
                                 }
                             }
                         }
                         // The typed price is stored even when no cost was found, in which case
                         // quantity stays zero.
-                        ainm[iPos].Row["F_PRICE"] = dPrice;
+                        dvInvenMaster[iPos].Row["F_PRICE"] = dPrice;
                     }
                 }
                 else
                 {
-                    ainm[iPos].Row["F_PRICE"] = dPrice;
+                    dvInvenMaster[iPos].Row["F_PRICE"] = dPrice;
                 }
 
-                ainm[iPos].EndEdit();
+                dvInvenMaster[iPos].EndEdit();
 
                 CalculateTotals();
 
@@ -612,7 +612,7 @@ namespace LorveNia
             {
                 // Status comes from the binding position, not aioq; a missing row skips both
                 // layouts.
-                sItemType = ainm[BindingContext[ainm].Position]["TRANS_STATUS"].ToString().Trim();
+                sItemType = dvInvenMaster[BindingContext[dvInvenMaster].Position]["TRANS_STATUS"].ToString().Trim();
             }
             catch { return; }
 
@@ -648,9 +648,9 @@ namespace LorveNia
 
                 // The text box is cleared inside FindGoBarcode, which raises this handler again
                 // with empty text and so does nothing.
-                if (aint || ains) { return; }
+                if (pAdd || pModify) { return; }
                 AddList();
-                aiod = true;
+                lbChangedData = true;
             }
 
         }
@@ -701,17 +701,17 @@ namespace LorveNia
             double dRate = 0;
 
             //find row
-            int iHandle = aitp.Find(strFind);
+            int iHandle = dvInvenDetail.Find(strFind);
             if (iHandle != -1)
             {
                 // The quantity is read as a double by cast, so the F_QUANTITY column must hold a
                 // double or this throws.
-                double dQuantity = (double)aitp[iHandle]["F_QUANTITY"] + 1;
+                double dQuantity = (double)dvInvenDetail[iHandle]["F_QUANTITY"] + 1;
 
                 //cal amount
                 try
                 {
-                    dRate = (double)aitp[iHandle]["F_RATE"];
+                    dRate = (double)dvInvenDetail[iHandle]["F_RATE"];
                 }
                 catch
                 {
@@ -719,23 +719,23 @@ namespace LorveNia
 
                 if (dRate != 0)
                 {
-                    aitp[iHandle]["F_AMOUNT"] = System.Convert.ToDouble(System.Math.Round(System.Convert.ToDecimal(dQuantity * dRate), FrmMain.piDecimal, FrmMain.pMRound));
+                    dvInvenDetail[iHandle]["F_AMOUNT"] = System.Convert.ToDouble(System.Math.Round(System.Convert.ToDecimal(dQuantity * dRate), FrmMain.piDecimal, FrmMain.pMRound));
                 }
 
-                aitp[iHandle]["F_QUANTITY"] = dQuantity;
+                dvInvenDetail[iHandle]["F_QUANTITY"] = dQuantity;
 
                 //update table
-                aitp[iHandle].EndEdit();
+                dvInvenDetail[iHandle].EndEdit();
 
                 CalculateTotals();
                 return true;
             }
             else
             {
-                this.BindingContext[ainm].AddNew();
+                this.BindingContext[dvInvenMaster].AddNew();
                 // aioq follows the new row so the following AddNewListItem fills that row and not
                 // the one before.
-                aioq = this.BindingContext[ainm].Position;
+                aioq = this.BindingContext[dvInvenMaster].Position;
 
                 return false;
             }
@@ -743,12 +743,12 @@ namespace LorveNia
 
         private void cCqItemFind1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int i = aiul.FindStringExact(aiul.Text);
+            int i = cmbInvenName.FindStringExact(cmbInvenName.Text);
 
             if (i == -1)
             {
                 // Any text not already listed is added, so each new entry appears once.
-                aiul.Items.Add(aiul.Text);
+                cmbInvenName.Items.Add(cmbInvenName.Text);
             }
         }
     }

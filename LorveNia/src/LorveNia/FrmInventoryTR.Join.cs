@@ -36,8 +36,8 @@ namespace LorveNia
             LoadLabel();
             this.BackColor = FrmMain.pcSkillColor;
             pColor = this.BackColor;
-            aion = this.Width;
-            aiom = this.Height;
+            controlSizes = this.Width;
+            controlFontSizes = this.Height;
             FrmSplash.piProgress = 10;
             splash.Refresh();
         }
@@ -100,19 +100,15 @@ namespace LorveNia
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn34 { get => aitk; set => aitk = value; }
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn35 { get => aitu; set => aitu = value; }
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn36 { get => aitw; set => aitw = value; }
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn37 { get => aity; set => aity = value; }
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn38 { get => aiub; set => aiub = value; }
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn39 { get => aiuc; set => aiuc = value; }
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn40 { get => aiuo; set => aiuo = value; }
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn41 { get => aiup; set => aiup = value; }
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn42 { get => aiuq; set => aiuq = value; }
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumnCheck { get => aitz; set => aitz = value; }
         private DevExpress.XtraGrid.Views.Grid.GridView gridView1 { get => aird; set => aird = value; }
         private DevExpress.XtraGrid.Views.Grid.GridView gridView2 { get => aire; set => aire = value; }
         private DevExpress.XtraGrid.Views.Grid.GridView gridView3 { get => airv; set => airv = value; }
         private DevExpress.XtraGrid.Views.Grid.GridView gridView4 { get => aisl; set => aisl = value; }
-        private DevExpress.XtraGrid.Views.Grid.GridView gridView5 { get => aitt; set => aitt = value; }
-        private DevExpress.XtraGrid.Views.Grid.GridView gridView6 { get => aitd; set => aitd = value; }
         private System.Windows.Forms.Label label1 { get => aipz; set => aipz = value; }
         private System.Windows.Forms.Label label2 { get => aiqa; set => aiqa = value; }
         private System.Windows.Forms.Label label3 { get => aiqn; set => aiqn = value; }
@@ -135,28 +131,28 @@ namespace LorveNia
         // The commands, in the order InitCommands (FrmInventoryTR.cs) gives them their connection; the short
         // names follow that order (aimd reads the transfer's lines by its code, aimf a product, aimj its serials,
         // ainb updates a stock row by its key, aing lists the recent numbers).
-        private System.Data.Odbc.OdbcCommand aily = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand ailz = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aima = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aimb = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aimc = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand commandLoad = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand commandRead = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand cmdInsertInventory_Child = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand cmdUpdateInventory_Child = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand cmdDeleteInventory_Child = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand aimd = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aime = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand cmdSelectInventory_ID = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand aimf = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aimg = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aimh = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand cmdInvenMaster = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand cmdInvenMasterProposed = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand aimi = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand aimj = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aimk = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aiml = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aimm = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aimn = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand cmdInsertInventory_Header = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand cmdUpdateInventory = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand cmdDeletePost = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand cmdSICheck = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand aimo = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand aimp = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aimq = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aimr = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand cmdUpdateInventory_Serial = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand cmdSIInsertQD = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand aims = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aimt = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand cmdSICheckQD = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand aimu = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand aimv = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand aimw = new System.Data.Odbc.OdbcCommand();
@@ -166,32 +162,17 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand aina = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand ainb = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand ainc = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aind = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aine = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand ainf = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand cmdDeleteInventory = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand cmdSelectInventory = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand cmdDelete_PostCS = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand aing = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand commandLoad { get => aily; set => aily = value; }
-        private System.Data.Odbc.OdbcCommand commandRead { get => ailz; set => ailz = value; }
-        private System.Data.Odbc.OdbcCommand insertCommand { get => aima; set => aima = value; }
-        private System.Data.Odbc.OdbcCommand updateCommand { get => aimb; set => aimb = value; }
-        private System.Data.Odbc.OdbcCommand deleteCommand { get => aimc; set => aimc = value; }
         private System.Data.Odbc.OdbcCommand odbcCommand1 { get => aimd; set => aimd = value; }
-        private System.Data.Odbc.OdbcCommand odbcCommand2 { get => aime; set => aime = value; }
         private System.Data.Odbc.OdbcCommand odbcCommand3 { get => aimf; set => aimf = value; }
-        private System.Data.Odbc.OdbcCommand odbcCommand4 { get => aimg; set => aimg = value; }
-        private System.Data.Odbc.OdbcCommand odbcCommand5 { get => aimh; set => aimh = value; }
         private System.Data.Odbc.OdbcCommand odbcCommand6 { get => aimi; set => aimi = value; }
         private System.Data.Odbc.OdbcCommand odbcCommand7 { get => aimj; set => aimj = value; }
-        private System.Data.Odbc.OdbcCommand insertCommand2 { get => aimk; set => aimk = value; }
-        private System.Data.Odbc.OdbcCommand updateCommand2 { get => aiml; set => aiml = value; }
-        private System.Data.Odbc.OdbcCommand odbcCommand8 { get => aimm; set => aimm = value; }
-        private System.Data.Odbc.OdbcCommand odbcCommand9 { get => aimn; set => aimn = value; }
         private System.Data.Odbc.OdbcCommand odbcCommand10 { get => aimo; set => aimo = value; }
         private System.Data.Odbc.OdbcCommand odbcCommand11 { get => aimp; set => aimp = value; }
-        private System.Data.Odbc.OdbcCommand odbcCommand12 { get => aimq; set => aimq = value; }
-        private System.Data.Odbc.OdbcCommand odbcCommand13 { get => aimr; set => aimr = value; }
         private System.Data.Odbc.OdbcCommand odbcCommand14 { get => aims; set => aims = value; }
-        private System.Data.Odbc.OdbcCommand odbcCommand15 { get => aimt; set => aimt = value; }
         private System.Data.Odbc.OdbcCommand odbcCommand16 { get => aimu; set => aimu = value; }
         private System.Data.Odbc.OdbcCommand odbcCommand17 { get => aimv; set => aimv = value; }
         private System.Data.Odbc.OdbcCommand deleteCommand3 { get => aimw; set => aimw = value; }
@@ -201,24 +182,8 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand odbcCommand19 { get => aina; set => aina = value; }
         private System.Data.Odbc.OdbcCommand odbcCommand20 { get => ainb; set => ainb = value; }
         private System.Data.Odbc.OdbcCommand odbcCommand21 { get => ainc; set => ainc = value; }
-        private System.Data.Odbc.OdbcCommand odbcCommand22 { get => aind; set => aind = value; }
-        private System.Data.Odbc.OdbcCommand odbcCommand23 { get => aine; set => aine = value; }
-        private System.Data.Odbc.OdbcCommand odbcCommand24 { get => ainf; set => ainf = value; }
         private System.Data.Odbc.OdbcCommand odbcCommand25 { get => aing; set => aing = value; }
         // The other pieces' names for the same commands, joined by their parameters and use.
-        private System.Data.Odbc.OdbcCommand cmdInsertInventory_Child { get => aima; set => aima = value; }
-        private System.Data.Odbc.OdbcCommand cmdUpdateInventory_Child { get => aimb; set => aimb = value; }
-        private System.Data.Odbc.OdbcCommand cmdDeleteInventory_Child { get => aimc; set => aimc = value; }
-        private System.Data.Odbc.OdbcCommand cmdSelectInventory_ID { get => aime; set => aime = value; }
-        private System.Data.Odbc.OdbcCommand cmdInvenMaster { get => aimg; set => aimg = value; }
-        private System.Data.Odbc.OdbcCommand cmdInvenMasterProposed { get => aimh; set => aimh = value; }
-        private System.Data.Odbc.OdbcCommand cmdInsertInventory_Header { get => aimk; set => aimk = value; }
-        private System.Data.Odbc.OdbcCommand cmdUpdateInventory { get => aiml; set => aiml = value; }
-        private System.Data.Odbc.OdbcCommand cmdDeletePost { get => aimm; set => aimm = value; }
-        private System.Data.Odbc.OdbcCommand cmdSICheck { get => aimn; set => aimn = value; }
-        private System.Data.Odbc.OdbcCommand cmdUpdateInventory_Serial { get => aimq; set => aimq = value; }
-        private System.Data.Odbc.OdbcCommand cmdSIInsertQD { get => aimr; set => aimr = value; }
-        private System.Data.Odbc.OdbcCommand cmdSICheckQD { get => aimt; set => aimt = value; }
         private System.Data.Odbc.OdbcCommand cmdUpdateStock { get => aimu; set => aimu = value; }
         private System.Data.Odbc.OdbcCommand cmdUpdateStockValue { get => aimv; set => aimv = value; }
         // StockSI's two stock writers are the commands settingPostStock puts in the transaction before
@@ -227,21 +192,9 @@ namespace LorveNia
         // insertCommand3 and updateCommand3 (aimx, aimy) are .SaveDetail's Save_Detail's, whose values are theirs.
         private System.Data.Odbc.OdbcCommand cmdSIInsert { get => aimv; set => aimv = value; }
         private System.Data.Odbc.OdbcCommand cmdSIUpdate { get => aimu; set => aimu = value; }
-        private System.Data.Odbc.OdbcCommand cmdDeleteInventory { get => aind; set => aind = value; }
-        private System.Data.Odbc.OdbcCommand cmdSelectInventory { get => aine; set => aine = value; }
-        private System.Data.Odbc.OdbcCommand cmdDelete_PostCS { get => ainf; set => ainf = value; }
         private System.Windows.Forms.ComboBox comboBoxRecord { get => aipy; set => aipy = value; }
         private System.Windows.Forms.ComboBox pName { get => aipy; set => aipy = value; }
-        private System.Windows.Forms.ComboBox comboBoxItems { get => aiul; set => aiul = value; }
-        private System.Windows.Forms.ComboBox cmbInvenName { get => aiul; set => aiul = value; }
-        private System.Windows.Forms.ComboBox cmbReport { get => aiqi; set => aiqi = value; }
-        private System.Windows.Forms.ComboBox cmbCCentre { get => aiql; set => aiql = value; }
-        private System.Windows.Forms.ComboBox cmbStockFrom { get => aiql; set => aiql = value; }
-        private System.Windows.Forms.ComboBox cmbCBranch { get => aiqm; set => aiqm = value; }
-        private System.Windows.Forms.ComboBox cmbStockTo { get => aiqm; set => aiqm = value; }
         private System.Windows.Forms.DateTimePicker pDate { get => aiqg; set => aiqg = value; }
-        private System.Windows.Forms.DateTimePicker dateEditStart { get => aiqr; set => aiqr = value; }
-        private System.Windows.Forms.DateTimePicker dtpFirstDate { get => aiqr; set => aiqr = value; }
         private System.Windows.Forms.DateTimePicker dateEditEnd { get => aiqq; set => aiqq = value; }
         private System.Windows.Forms.DateTimePicker dtpEndDate { get => aiqq; set => aiqq = value; }
         private System.Windows.Forms.CheckBox pCheckPost { get => aiqj; set => aiqj = value; }
@@ -250,54 +203,31 @@ namespace LorveNia
         private System.Windows.Forms.Button buttonOption { get => aiqy; set => aiqy = value; }
         private System.Windows.Forms.TabControl xtraTabControl3 { get => aipt; set => aipt = value; }
         private DevExpress.XtraTab.XtraTabControl xtraTabMovement { get => aiue; set => aiue = value; }
-        private DevExpress.XtraTab.XtraTabPage xtraTabPage2 { get => aiuf; set => aiuf = value; }
-        private DevExpress.XtraTab.XtraTabPage tppageChildLedger { get => aiuf; set => aiuf = value; }
         private AccPanel panelMain { get => aipw; set => aipw = value; }
-        private AccPanel pnlDetail { get => aipx; set => aipx = value; }
-        private System.Windows.Forms.Panel pnlQuickInput { get => aitm; set => aitm = value; }
         private DevExpress.XtraGrid.GridControl Spreadsheet1 { get => airc; set => airc = value; }
         private DevExpress.XtraGrid.GridControl Spreadsheet4 { get => airu; set => airu = value; }
-        private DevExpress.XtraGrid.GridControl subGridControl { get => aisk; set => aisk = value; }
-        private DevExpress.XtraGrid.GridControl gcQuickDetail { get => aitc; set => aitc = value; }
-        private DevExpress.XtraGrid.GridControl gcQuickDetailSummary { get => aits; set => aits = value; }
         private DevExpress.XtraGrid.Views.Grid.GridView xtraGridView { get => aisl; set => aisl = value; }
-        private DevExpress.XtraGrid.Views.Grid.GridView gvQuickDetail { get => aitd; set => aitd = value; }
-        private DevExpress.XtraGrid.Views.Grid.GridView gvQuickDetailSummary { get => aitt; set => aitt = value; }
-        private DevExpress.XtraGrid.Views.Grid.GridView gvQuickDetailSummaryQty { get => aitt; set => aitt = value; }
-        private DevExpress.XtraGrid.Columns.GridColumn col_QDQty { get => aity; set => aity = value; }
         private CustomGridView customGridView1 { get => aiun; set => aiun = value; }
-        private RepositoryItemCustomGridLookUpEdit customGridControl { get => aium; set => aium = value; }
         private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryItemCheckEdit1 { get => aiua; set => aiua = value; }
         private dsInventory inventoryData { get => aiqf; set => aiqf = value; }
         private dsInventory FrmMain_dst { get => aiqf; set => aiqf = value; }
         private dsInventory dsInven { get => aiqf; set => aiqf = value; }
-        private dsInventoryR dsInvenR { get => aiqz; set => aiqz = value; }
-        private dsCommon taxData { get => aiqb; set => aiqb = value; }
         // The header list (InventoryTR), its lines (InventoryTRDetail), serials, products and the
         // stock postings, under the names of the word-named pieces.
         private System.Data.DataView MainTableAdapter { get => aiqd; set => aiqd = value; }
         private System.Data.DataView recordList { get => aiqd; set => aiqd = value; }
         private System.Data.DataView dvInvenDetailStock { get => aiqd; set => aiqd = value; }
-        private System.Data.DataView pChildTableAdapter { get => ainm; set => ainm = value; }
-        private System.Data.DataView dvInvenMaster { get => ainm; set => ainm = value; }
-        private System.Data.DataView dvInvenDetail { get => aitp; set => aitp = value; }
         private System.Data.DataView adrpTS { get => aiqk; set => aiqk = value; }
         private System.Data.DataView checkEditAll { get => aiqk; set => aiqk = value; }
         private System.Data.DataView dvInventory { get => aiqk; set => aiqk = value; }
-        private System.Data.DataView dvStock { get => aitb; set => aitb = value; }
-        private System.Data.DataView adrpProduct { get => aiqc; set => aiqc = value; }
-        private System.Data.DataView adrpAge { get => aiqw; set => aiqw = value; }
-        private System.Data.DataView dvInvenMasterNotPosted { get => aiqw; set => aiqw = value; }
-        private System.Data.DataView Spreadsheet2 { get => aiqv; set => aiqv = value; }
-        private System.Data.DataView dvInvenMasterPosted { get => aiqv; set => aiqv = value; }
 
-        // The item lookup of the lines grid (aium, its view aiun and its code and name columns).
+        // The item lookup of the lines grid (customGridControl, its view aiun and its code and name columns).
         private ItemLookupParts itemLookup => new ItemLookupParts(this);
         private struct ItemLookupParts
         {
             private readonly FrmInventoryTR f;
             public ItemLookupParts(FrmInventoryTR form) { f = form; }
-            public RepositoryItemCustomGridLookUpEdit Grid => f.aium;
+            public RepositoryItemCustomGridLookUpEdit Grid => f.customGridControl;
             public CustomGridView View => f.aiun;
             public DevExpress.XtraGrid.Columns.GridColumn CodeColumn => f.aiuo;
             public DevExpress.XtraGrid.Columns.GridColumn NameColumn => f.aiup;
@@ -320,64 +250,43 @@ namespace LorveNia
         private ErrorProvider errpInvenTR;
         private Label label9, label10, label11, label12, label13, label14, label15, label16, label17;
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit lookUpEdit2;
-        private System.Windows.Forms.ComboBox lookUpEditRep { get => aiqi; set => aiqi = value; }
         private DevExpress.XtraEditors.Repository.RepositoryItemPopupEdit repositoryItemPopupEdit1;
         private FrmSplash splash;
 
         // Fields the pieces name by short names, with their word names where a word-named piece uses
         // the same one.
         private RepAccount ailx;
-        private OdbcDataReader ainh;
-        private OdbcDataReader dataReader { get => ainh; set => ainh = value; }
-        private OdbcDataReader drpUse { get => ainh; set => ainh = value; }
-        private OdbcDataReader odr { get => ainh; set => ainh = value; }
+        private OdbcDataReader dataReader;
         private LorveNiaEnum.RefreshToolbarText ainj = LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveEditRestoreWithPrint;
         private LorveNiaEnum.RefreshToolbarText toolbarState { get => ainj; set => ainj = value; }
         private LorveNiaEnum.RefreshToolbarText ExceptToken { get => ainj; set => ainj = value; }
         private LorveNiaEnum.RefreshToolbarText gsRefreshToolbarText { get => ainj; set => ainj = value; }
         private DataRowView ainn;
         private DataRowView pCurrentRow { get => ainn; set => ainn = value; }
-        private GeneralPurpose ainq = new GeneralPurpose();
-        private GeneralPurpose generalPurpose { get => ainq; set => ainq = value; }
-        private GeneralPurpose oGeneralPurpose { get => ainq; set => ainq = value; }
+        private GeneralPurpose generalPurpose = new GeneralPurpose();
         private GridCheckMarksSR ainr = new GridCheckMarksSR();
         private GridCheckMarksSR gridCheckMarks { get => ainr; set => ainr = value; }
         private GridCheckMarksSR GridMenu { get => ainr; set => ainr = value; }
-        // ains: the record is being edited; aint: a new record is being added.
-        private bool ains, aint;
-        private bool pModify { get => ains; set => ains = value; }
-        private bool lsEdited { get => ains; set => ains = value; }
-        private bool pAdd { get => aint; set => aint = value; }
-        private bool lsActive { get => aint; set => aint = value; }
+        // pModify: the record is being edited; pAdd: a new record is being added.
+        private bool pModify, pAdd;
         private bool ainw, ainx, ainy, aioa, aiob, aioc, aiof, aioh, aioi, aioj, aiuz;
         // ainz: the save goes on (showErrorSave clears it).
         private bool ainz;
         private bool pSave { get => ainz; set => ainz = value; }
-        // aiod: the record has changes to save.
-        private bool aiod;
-        private bool pChanged { get => aiod; set => aiod = value; }
-        private bool lbChangedData { get => aiod; set => aiod = value; }
-        // aiog: print straight to the printer rather than preview.
-        private bool aiog;
-        private bool isPrint { get => aiog; set => aiog = value; }
-        // aion, aiom: the form's width and height; aiol, aiok: the grid's.
-        private int aion, aiom, aiol, aiok;
-        private int controlSizes { get => aion; set => aion = value; }
-        private int controlFontSizes { get => aiom; set => aiom = value; }
-        private int aioq, aios, aiot;
-        private int liModuleButtonIndex { get => aios; set => aios = value; }
+        // lbChangedData: the record has changes to save.
+        private bool lbChangedData;
+        // isPrint: print straight to the printer rather than preview.
+        private bool isPrint;
+        // controlSizes, controlFontSizes: the form's width and height; aiol, aiok: the grid's.
+        private int controlSizes, controlFontSizes, aiol, aiok;
+        private int aioq, liModuleButtonIndex, aiot;
         private int pPosition { get => aiot; set => aiot = value; }
         private double aiou, aiov;
-        private string aiow, aioy, aioz, aipa, aipb, aiuw;
-        private string lsPosting { get => aioy; set => aioy = value; }
-        private string lsInvenNoTrn { get => aioz; set => aioz = value; }
+        private string aiow, lsPosting, lsInvenNoTrn, aipa, repKey, aiuw;
         private string pVoucher { get => aipa; set => aipa = value; }
-        private string repKey { get => aipb; set => aipb = value; }
         private DialogResult aipc;
         private DialogResult pResult { get => aipc; set => aipc = value; }
-        private ArrayList aipd = new ArrayList(), aipe = new ArrayList(), aipl = new ArrayList(), aipm = new ArrayList(), aipn = new ArrayList(), aipo = new ArrayList(), aipq = new ArrayList(), aipr = new ArrayList();
-        private ArrayList repList { get => aipd; set => aipd = value; }
-        private ArrayList pReportName { get => aipd; set => aipd = value; }
+        private ArrayList repList = new ArrayList(), aipe = new ArrayList(), aipl = new ArrayList(), aipm = new ArrayList(), aipn = new ArrayList(), aipo = new ArrayList(), aipq = new ArrayList(), aipr = new ArrayList();
         private ArrayList repListCopy { get => aipe; set => aipe = value; }
         private ArrayList pReportVersion { get => aipe; set => aipe = value; }
         private ArrayList oMiscTableUNList { get => aipo; set => aipo = value; }
@@ -411,7 +320,7 @@ namespace LorveNia
         private void EnableRecordControls(bool enable) => EnableGrid(enable);
         private void settingColumnToolbar(bool enable) => EnableGrid(enable);
         // The detail panel's confirm (.QuickDetail's DetailConfirm_Click) checks its lines with .SaveDetail's Validate_Data (zero lines dropped,
-        // repeated item and unit refused, on aiqw, the lines it then sums): FrmInventoryReq's twin confirm, btnGoodsItemAdd_Click,
+        // repeated item and unit refused, on dvInvenMasterNotPosted, the lines it then sums): FrmInventoryReq's twin confirm, btnGoodsItemAdd_Click,
         // runs verifyGoodsItem, the same body, in the same statement (FrmInventoryRequire.cs:418-422, 463).
         private bool CheckDetail() => Validate_Data();
         // The save's check for a new record (.Toolbar:361-365) is .FormEvents' checkDiscrepancy, the number check nothing called: FrmInventoryReq's

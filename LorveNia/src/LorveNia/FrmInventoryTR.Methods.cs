@@ -16,12 +16,12 @@ namespace LorveNia
         /// </summary>
         private bool check2DigitsDecimal()
         {
-            for (int i = 0; i < ainm.Count; i++)
+            for (int i = 0; i < dvInvenMaster.Count; i++)
             {
                 double qty;
                 try
                 {
-                    qty = (double)ainm[i][bv.axad(16602)];
+                    qty = (double)dvInvenMaster[i][bv.axad(16602)];
                 }
                 catch
                 {
@@ -30,8 +30,8 @@ namespace LorveNia
 
                 if (Math.Round(qty, 2) != qty)
                 {
-                    ainq.SendMessageBox(LorveNiaEnum.ErrorMessage.Invalid_Order_Quantity);
-                    this.BindingContext[ainm].Position = i;
+                    generalPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Invalid_Order_Quantity);
+                    this.BindingContext[dvInvenMaster].Position = i;
                     aisl.Focus();
                     return false;
                 }
@@ -46,14 +46,14 @@ namespace LorveNia
         /// </summary>
         private void FillSalesUnits()
         {
-            int pos = this.BindingContext[ainm].Position;
+            int pos = this.BindingContext[dvInvenMaster].Position;
             aipl.Clear();
             if (pos == -1)
             {
                 return;
             }
 
-            FrmMain.SetComboBoxDataUN(ainm[pos][bv.axad(18387)].ToString(), aipl);
+            FrmMain.SetComboBoxDataUN(dvInvenMaster[pos][bv.axad(18387)].ToString(), aipl);
         }
 
         // The double-click on the lines grid's editor (aisq, advancedView_ValidateRow: .ItemLookup's advancedView_ValidateRow) opens the panel of the line's

@@ -16,8 +16,8 @@ namespace LorveNia
             // lookup.
             if (lbQDChange == true)
             {
-                gvQuickDetailSummaryQty.CloseEditor();
-                gvQuickDetailSummaryQty.UpdateCurrentRow();
+                gvQuickDetailSummary.CloseEditor();
+                gvQuickDetailSummary.UpdateCurrentRow();
                 // The flag is cleared before RetrieveData so the lookup runs once per change.
                 lbQDChange = false;
                 RetrieveData();
@@ -27,8 +27,8 @@ namespace LorveNia
         {
             if (lbQDChange == true)
             {
-                gvQuickDetailSummaryQty.CloseEditor();
-                gvQuickDetailSummaryQty.UpdateCurrentRow();
+                gvQuickDetailSummary.CloseEditor();
+                gvQuickDetailSummary.UpdateCurrentRow();
                 lbQDChange = false;
                 RetrieveData();
             }
@@ -41,7 +41,7 @@ namespace LorveNia
         {
             // Totals are only recomputed while the form is in edit or active mode; otherwise only
             // the quick-input panel is shown again.
-            if (lsEdited == true || lsActive == true)
+            if (pModify == true || pAdd == true)
             {
                 DeleteEmpty();
                 double lm = 0;
@@ -83,10 +83,10 @@ namespace LorveNia
         /// </summary>
         private void DeleteEmpty()
         {
-            gvQuickDetailSummaryQty.CloseEditor();
+            gvQuickDetailSummary.CloseEditor();
             // Commits any pending grid edit first, so the cleanup sees the value the user just
             // typed.
-            bool lbRow = gvQuickDetailSummaryQty.UpdateCurrentRow();
+            bool lbRow = gvQuickDetailSummary.UpdateCurrentRow();
             //Remove lines without serial or not posted
             for (int i = dvInventory.Count - 1; i >= 0; i--)
             {
@@ -177,8 +177,8 @@ namespace LorveNia
         {
             // The edit is posted before the summaries are recalculated, so the totals include the
             // cell being edited.
-            bool r = gvQuickDetailSummaryQty.PostEditor();
-            gvQuickDetailSummaryQty.UpdateTotalSummary();
+            bool r = gvQuickDetailSummary.PostEditor();
+            gvQuickDetailSummary.UpdateTotalSummary();
             ViewAfterFocusedRowChanged(sender, e);
         }
         private void gvQuickDetailSummary_RowStyle(object sender, DevExpress.XtraGrid.Views.Grid.RowCellStyleEventArgs e)
@@ -213,7 +213,7 @@ namespace LorveNia
             // Index 0 marks the quick-input panel as the active module view.
             liModuleButtonIndex = 0;
             pnlQuickInput.BringToFront();
-            if (lsEdited == true || lsActive == true)
+            if (pModify == true || pAdd == true)
             {
                 RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
             }
@@ -282,7 +282,7 @@ namespace LorveNia
                 // Marking the line posted makes it count in the summaries and survive DeleteEmpty.
                 dvInventory[liIndex]["flPosted"] = true;
                 dvInventory[liIndex].EndEdit();
-                gvQuickDetailSummaryQty.UpdateCurrentRow();
+                gvQuickDetailSummary.UpdateCurrentRow();
 
                 // Adds a blank row so the user can keep scanning serials without leaving the grid.
                 BindingContext[dvInventory].AddNew();
@@ -290,10 +290,10 @@ namespace LorveNia
                 BindingContext[dvInventory].EndCurrentEdit();
 
                 gcQuickDetailSummary.RefreshDataSource();
-                gvQuickDetailSummaryQty.FocusedColumn = col_QDQty;
+                gvQuickDetailSummary.FocusedColumn = col_QDQty;
                 // Moves focus down one row, onto the new blank row, and puts the cursor in the
                 // quantity column.
-                gvQuickDetailSummaryQty.FocusedRowHandle = gvQuickDetailSummaryQty.FocusedRowHandle + 1;
+                gvQuickDetailSummary.FocusedRowHandle = gvQuickDetailSummary.FocusedRowHandle + 1;
                 gcQuickDetailSummary.Focus();
                 return;
             }
@@ -301,7 +301,7 @@ namespace LorveNia
             // match shows the message.
             if (!string.IsNullOrEmpty(dvInventory[liIndex]["chaInvenSerial"].ToString()))
             {
-                oGeneralPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.No_Reocord_Founded);
+                generalPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.No_Reocord_Founded);
             }
         }
         /// <summary>
@@ -319,22 +319,22 @@ namespace LorveNia
             //Source location
             cmdSICheckQD.Parameters["chaInvenCode"].Value = lsInvenCode;
             cmdSICheckQD.Parameters["chaLocationCode"].Value = lsPosting;
-            odr = cmdSICheckQD.ExecuteReader();
+            dataReader = cmdSICheckQD.ExecuteReader();
             // A returned row sets LoopTerminate to false, which chooses the insert branch below.
-            if (odr.Read())
+            if (dataReader.Read())
             {
                 dblQty = 0;
                 try
                 {
                     // Unparsable or null quantities are treated as zero.
-                    dblQty = Double.Parse(odr["curQty"].ToString());
+                    dblQty = Double.Parse(dataReader["curQty"].ToString());
                 }
                 catch
                 {
                 }
                 try
                 {
-                    liNoInvenSI = int.Parse(odr["intNoInvenSI"].ToString());
+                    liNoInvenSI = int.Parse(dataReader["intNoInvenSI"].ToString());
                 }
                 catch (Exception exception)
                 {
@@ -343,7 +343,7 @@ namespace LorveNia
                 LoopTerminate = false;
             }
             // The reader must be closed before another command runs on the same connection.
-            odr.Close();
+            dataReader.Close();
             if (!LoopTerminate)
             {
                 if (dblQty == 0)
@@ -404,13 +404,13 @@ namespace LorveNia
             //Destination location
             LoopTerminate = true;
             cmdSICheckQD.Parameters["chaLocationCode"].Value = lsInvenNoTul;
-            odr = cmdSICheckQD.ExecuteReader();
-            if (odr.Read())
+            dataReader = cmdSICheckQD.ExecuteReader();
+            if (dataReader.Read())
             {
                 dblQty = 0;
                 try
                 {
-                    dblQty = Double.Parse(odr["curQty"].ToString());
+                    dblQty = Double.Parse(dataReader["curQty"].ToString());
                 }
                 catch
                 {
@@ -418,14 +418,14 @@ namespace LorveNia
                 }
                 try
                 {
-                    liNoInvenSI = int.Parse(odr["intNoInvenSI"].ToString());
+                    liNoInvenSI = int.Parse(dataReader["intNoInvenSI"].ToString());
                 }
                 catch
                 {
                 }
                 LoopTerminate = false;
             }
-            odr.Close();
+            dataReader.Close();
             if (!LoopTerminate)
             {
                 if (dblQty == 0)
@@ -493,14 +493,14 @@ namespace LorveNia
             //Source location
             cmdSICheckQD.Parameters["chaInvenCode"].Value = lsInvenCode;
             cmdSICheckQD.Parameters["chaLocationCode"].Value = lsPosting;
-            odr = cmdSICheckQD.ExecuteReader();
-            if (odr.Read())
+            dataReader = cmdSICheckQD.ExecuteReader();
+            if (dataReader.Read())
             {
                 dblQty = 0;
                 dblAmt = 0;
                 try
                 {
-                    dblQty = Double.Parse(odr["curQty"].ToString());
+                    dblQty = Double.Parse(dataReader["curQty"].ToString());
                 }
                 catch
                 {
@@ -508,7 +508,7 @@ namespace LorveNia
                 }
                 try
                 {
-                    dblAmt = Double.Parse(odr["curQtyAdd"].ToString());
+                    dblAmt = Double.Parse(dataReader["curQtyAdd"].ToString());
                 }
                 catch
                 {
@@ -516,14 +516,14 @@ namespace LorveNia
                 }
                 try
                 {
-                    liNoInvenSI = int.Parse(odr["intNoInvenSI"].ToString());
+                    liNoInvenSI = int.Parse(dataReader["intNoInvenSI"].ToString());
                 }
                 catch
                 {
                 }
                 LoopTerminate = false;
             }
-            odr.Close();
+            dataReader.Close();
             if (!LoopTerminate)
             {
                 if (dblQty == 0)
@@ -584,14 +584,14 @@ namespace LorveNia
             //Destination location
             LoopTerminate = true;
             cmdSICheckQD.Parameters["chaLocationCode"].Value = lsInvenNoTul;
-            odr = cmdSICheckQD.ExecuteReader();
-            if (odr.Read())
+            dataReader = cmdSICheckQD.ExecuteReader();
+            if (dataReader.Read())
             {
                 dblQty = 0;
                 dblAmt = 0;
                 try
                 {
-                    dblQty = Double.Parse(odr["curQty"].ToString());
+                    dblQty = Double.Parse(dataReader["curQty"].ToString());
                 }
                 catch
                 {
@@ -599,7 +599,7 @@ namespace LorveNia
                 }
                 try
                 {
-                    dblAmt = Double.Parse(odr["curQtyAdd"].ToString());
+                    dblAmt = Double.Parse(dataReader["curQtyAdd"].ToString());
                 }
                 catch
                 {
@@ -607,14 +607,14 @@ namespace LorveNia
                 }
                 try
                 {
-                    liNoInvenSI = int.Parse(odr["intNoInvenSI"].ToString());
+                    liNoInvenSI = int.Parse(dataReader["intNoInvenSI"].ToString());
                 }
                 catch
                 {
                 }
                 LoopTerminate = false;
             }
-            odr.Close();
+            dataReader.Close();
             if (!LoopTerminate)
             {
                 if (dblQty == 0)
@@ -715,7 +715,7 @@ namespace LorveNia
         }
         private void dtpDate_ValueChanged(object sender, EventArgs e)
         {
-            string lsFirstDate = FrmMain.StringDateOnly(dtpFirstDate.Value);
+            string lsFirstDate = FrmMain.StringDateOnly(dateEditStart.Value);
             // The end date is moved forward one day and compared with "<", so every time on the
             // chosen end date is included.
             string lsEndDate = FrmMain.StringDateOnly(dtpEndDate.Value.AddDays(1));
@@ -745,7 +745,7 @@ namespace LorveNia
             }
             // Round-tripping through the short date string drops the time part, so the range
             // starts at midnight.
-            DateTime ldFirstDate = DateTime.Parse(dtpFirstDate.Value.ToShortDateString());
+            DateTime ldFirstDate = DateTime.Parse(dateEditStart.Value.ToShortDateString());
             DateTime ldEndDate = DateTime.Parse(dtpEndDate.Value.ToShortDateString());
             // This is an exclusive upper bound, the day after the chosen end date.
             ldEndDate = ldEndDate.AddDays(1);
@@ -775,7 +775,7 @@ namespace LorveNia
         }
         private void tabPage_Paint(object sender, PaintEventArgs e)
         {
-            oGeneralPurpose.PaintTab(sender, e);
+            generalPurpose.PaintTab(sender, e);
         }
         private void SetUnitComboBox()
         {

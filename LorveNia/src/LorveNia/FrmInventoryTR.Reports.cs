@@ -159,11 +159,11 @@ namespace LorveNia
                 // nRows is therefore true only while another item row is still to come.
                 nRows = 1;
 
-                ainh = aimd.ExecuteReader();
+                dataReader = aimd.ExecuteReader();
 
                 j = 1;
 
-                while (ainh.Read() == true)
+                while (dataReader.Read() == true)
                 {
                     // Every column name is a base name plus the slot number. For example, with j =
                     // 3 the item code goes into bv.axad(4542) + "3". The report table must have
@@ -177,10 +177,10 @@ namespace LorveNia
                     colAmount = bv.axad(18336) + j.ToString();
                     colBaseQuantity = bv.axad(17936) + j.ToString();
 
-                    aiqh[nrow][colItemCode] = ainh[bv.axad(4542)];
-                    aiqh[nrow][colDescription] = ainh[bv.axad(4525)];
+                    aiqh[nrow][colItemCode] = dataReader[bv.axad(4542)];
+                    aiqh[nrow][colDescription] = dataReader[bv.axad(4525)];
 
-                    ItemName = FrmMain.GetDescription(ainh[bv.axad(18387)].ToString().Trim(), aipo);
+                    ItemName = FrmMain.GetDescription(dataReader[bv.axad(18387)].ToString().Trim(), aipo);
 
                     aiqh[nrow][colUOM] = ItemName;
 
@@ -188,7 +188,7 @@ namespace LorveNia
                     {
                         // A value that does not parse, including DBNull, counts as 0 rather than
                         // stopping the report. The same applies to each parse below.
-                        Amount = double.Parse(ainh[bv.axad(16602)].ToString());
+                        Amount = double.Parse(dataReader[bv.axad(16602)].ToString());
                     }
                     catch
                     {
@@ -208,7 +208,7 @@ namespace LorveNia
 
                     try
                     {
-                        Amount = double.Parse(ainh[bv.axad(18361)].ToString());
+                        Amount = double.Parse(dataReader[bv.axad(18361)].ToString());
                     }
                     catch
                     {
@@ -218,7 +218,7 @@ namespace LorveNia
 
                     try
                     {
-                        Amount1 = double.Parse(ainh[bv.axad(16555)].ToString());
+                        Amount1 = double.Parse(dataReader[bv.axad(16555)].ToString());
                     }
                     catch
                     {
@@ -228,7 +228,7 @@ namespace LorveNia
 
                     try
                     {
-                        Cost = double.Parse(ainh[bv.axad(18336)].ToString());
+                        Cost = double.Parse(dataReader[bv.axad(18336)].ToString());
                     }
                     catch
                     {
@@ -242,12 +242,12 @@ namespace LorveNia
 
                     // Serial-tracked line. Serials are listed in the slots after the item, with
                     // piSerial serials joined into one slot.
-                    if (ainh[bv.axad(33108)].ToString().Trim() == bv.axad(18222))
+                    if (dataReader[bv.axad(33108)].ToString().Trim() == bv.axad(18222))
                     {
                         // Moves to the slot after the item line for the first serial group.
                         j = j + 1;
 
-                        OdbcCommand_1.Parameters[bv.axad(4542)].Value = ainh[bv.axad(4542)];
+                        OdbcCommand_1.Parameters[bv.axad(4542)].Value = dataReader[bv.axad(4542)];
                         dbReader = OdbcCommand_1.ExecuteReader();
                         cnt2 = 0;
                         strBatch = "";
@@ -303,11 +303,11 @@ namespace LorveNia
 
                     // Batch-tracked line. Each batch gets its own slot showing its two optional
                     // captions and its quantity with the unit.
-                    if (ainh[bv.axad(33108)].ToString().Trim() == bv.axad(33090))
+                    if (dataReader[bv.axad(33108)].ToString().Trim() == bv.axad(33090))
                     {
                         j = j + 1;
 
-                        OdbcCommand.Parameters[bv.axad(4542)].Value = ainh[bv.axad(4542)];
+                        OdbcCommand.Parameters[bv.axad(4542)].Value = dataReader[bv.axad(4542)];
                         dbReader = OdbcCommand.ExecuteReader();
                         strBatch = "";
 
@@ -371,11 +371,11 @@ namespace LorveNia
                     }
 
                     // Only these two line types add to total_cost and get a base-quantity text.
-                    if (ainh[bv.axad(33108)].ToString().Trim() == bv.axad(64356) || ainh[bv.axad(33108)].ToString().Trim() == bv.axad(33145))
+                    if (dataReader[bv.axad(33108)].ToString().Trim() == bv.axad(64356) || dataReader[bv.axad(33108)].ToString().Trim() == bv.axad(33145))
                     {
                         try
                         {
-                            Amount = double.Parse(ainh[bv.axad(16636)].ToString());
+                            Amount = double.Parse(dataReader[bv.axad(16636)].ToString());
                         }
                         catch
                         {
@@ -384,21 +384,21 @@ namespace LorveNia
 
                         total_cost = total_cost + Amount;
 
-                        iFind = aiqc.Find(ainh[bv.axad(4542)]);
+                        iFind = adrpProduct.Find(dataReader[bv.axad(4542)]);
 
                         if (iFind != -1)
                         {
-                            // If the line's unit is the same as the item's unit in aiqc, the label
-                            // comes from the aiqc bv.axad(58779) column. Otherwise it comes from
-                            // the aiqc unit. When the item is not found in aiqc, no base-quantity
+                            // If the line's unit is the same as the item's unit in adrpProduct, the label
+                            // comes from the adrpProduct bv.axad(58779) column. Otherwise it comes from
+                            // the adrpProduct unit. When the item is not found in adrpProduct, no base-quantity
                             // text is written.
-                            if (ainh[bv.axad(18387)].ToString().Trim() == aiqc[iFind][bv.axad(18387)].ToString().Trim())
+                            if (dataReader[bv.axad(18387)].ToString().Trim() == adrpProduct[iFind][bv.axad(18387)].ToString().Trim())
                             {
-                                aiqh[nrow][colBaseQuantity] = Amount.ToString(FrmMain.pszNumberF0) + bv.axad(4589) + FrmMain.GetDescription(aiqc[iFind][bv.axad(58779)].ToString().Trim(), aipo);
+                                aiqh[nrow][colBaseQuantity] = Amount.ToString(FrmMain.pszNumberF0) + bv.axad(4589) + FrmMain.GetDescription(adrpProduct[iFind][bv.axad(58779)].ToString().Trim(), aipo);
                             }
                             else
                             {
-                                aiqh[nrow][colBaseQuantity] = Amount.ToString(FrmMain.pszNumberF0) + bv.axad(4589) + FrmMain.GetDescription(aiqc[iFind][bv.axad(18387)].ToString().Trim(), aipo);
+                                aiqh[nrow][colBaseQuantity] = Amount.ToString(FrmMain.pszNumberF0) + bv.axad(4589) + FrmMain.GetDescription(adrpProduct[iFind][bv.axad(18387)].ToString().Trim(), aipo);
                             }
                         }
                     }
@@ -415,7 +415,7 @@ namespace LorveNia
                     nRows = nRows + 1;
                 }
 
-                ainh.Close();
+                dataReader.Close();
 
                 // Totals and the document number go only on the last row of the document, which is
                 // the row still open here.
@@ -425,8 +425,8 @@ namespace LorveNia
                 aiqh[nrow][bv.axad(58857)] = ivalue;
 
                 // The bv.axad(58461) column holds the document number after it has been passed
-                // through ainq.StrNumber.
-                aiqh[nrow][bv.axad(58461)] = ainq.StrNumber(aiqd[i1][bv.axad(111357)].ToString().Trim());
+                // through generalPurpose.StrNumber.
+                aiqh[nrow][bv.axad(58461)] = generalPurpose.StrNumber(aiqd[i1][bv.axad(111357)].ToString().Trim());
 
                 aiqh[nrow][bv.axad(58443)] = total_quantity;
                 aiqh[nrow][bv.axad(58439)] = total_cost;
@@ -471,7 +471,7 @@ namespace LorveNia
 
         /// <summary>
         /// Fills the voucher header (aisz) and the line table (aita) from the current document and
-        /// its lines in ainm.
+        /// its lines in dvInvenMaster.
         /// </summary>
         private void PrepareTransferVoucher()
         {
@@ -479,14 +479,14 @@ namespace LorveNia
             {
                 // Both tables are cleared each time, so the voucher only ever holds the current
                 // document. A failure to clear is ignored.
-                aiqz.Tables[bv.axad(743180)].Clear();
+                dsInvenR.Tables[bv.axad(743180)].Clear();
             }
             catch
             {
             }
             try
             {
-                aiqz.Tables[bv.axad(743255)].Clear();
+                dsInvenR.Tables[bv.axad(743255)].Clear();
             }
             catch
             {
@@ -510,13 +510,13 @@ namespace LorveNia
             string strItem;
             string strLastItem = "";
 
-            for (int ndx = 0; ndx < ainm.Count; ndx++)
+            for (int ndx = 0; ndx < dvInvenMaster.Count; ndx++)
             {
-                strItem = ainm[ndx][bv.axad(4542)].ToString();
+                strItem = dvInvenMaster[ndx][bv.axad(4542)].ToString();
 
                 try
                 {
-                    dQuantity = double.Parse(ainm[ndx][bv.axad(16602)].ToString());
+                    dQuantity = double.Parse(dvInvenMaster[ndx][bv.axad(16602)].ToString());
                 }
                 catch
                 {
@@ -551,16 +551,16 @@ namespace LorveNia
                 nrow = this.BindingContext[aita].Position;
 
                 aita[nrow][bv.axad(19073)] = aiqd[iCurrent][bv.axad(110829)];
-                aita[nrow][bv.axad(4542)] = ainm[ndx][bv.axad(4542)];
-                aita[nrow][bv.axad(4525)] = ainm[ndx][bv.axad(4525)];
+                aita[nrow][bv.axad(4542)] = dvInvenMaster[ndx][bv.axad(4542)];
+                aita[nrow][bv.axad(4525)] = dvInvenMaster[ndx][bv.axad(4525)];
 
-                strResult = FrmMain.GetDescription(ainm[ndx][bv.axad(18387)].ToString().Trim(), aipo);
+                strResult = FrmMain.GetDescription(dvInvenMaster[ndx][bv.axad(18387)].ToString().Trim(), aipo);
 
                 aita[nrow][bv.axad(18387)] = strResult;
 
                 try
                 {
-                    dQuantity = double.Parse(ainm[ndx][bv.axad(16602)].ToString());
+                    dQuantity = double.Parse(dvInvenMaster[ndx][bv.axad(16602)].ToString());
                 }
                 catch
                 {
@@ -571,10 +571,10 @@ namespace LorveNia
                 // left null so the voucher shows them blank instead of as 0.
                 if (dQuantity > 0)
                 {
-                    aita[nrow][bv.axad(16602)] = ainm[ndx][bv.axad(16602)];
-                    aita[nrow][bv.axad(16636)] = ainm[ndx][bv.axad(16636)];
-                    aita[nrow][bv.axad(84158)] = ainm[ndx][bv.axad(18361)];
-                    aita[nrow][bv.axad(18336)] = ainm[ndx][bv.axad(18336)];
+                    aita[nrow][bv.axad(16602)] = dvInvenMaster[ndx][bv.axad(16602)];
+                    aita[nrow][bv.axad(16636)] = dvInvenMaster[ndx][bv.axad(16636)];
+                    aita[nrow][bv.axad(84158)] = dvInvenMaster[ndx][bv.axad(18361)];
+                    aita[nrow][bv.axad(18336)] = dvInvenMaster[ndx][bv.axad(18336)];
                 }
                 else
                 {
@@ -590,7 +590,7 @@ namespace LorveNia
 
         /// <summary>
         /// Same layout as PrepareTransferReport, but the lines come from the filtered view aira
-        /// instead of a command, and only the current document in aiqv is printed.
+        /// instead of a command, and only the current document in dvInvenMasterPosted is printed.
         /// </summary>
         private void PrepareListedTransferReport()
         {
@@ -629,28 +629,28 @@ namespace LorveNia
                 }
             }
 
-            int lastRow = this.BindingContext[aiqv].Position;
+            int lastRow = this.BindingContext[dvInvenMasterPosted].Position;
             // firstRow equals lastRow, so the block loop always runs exactly once, for the current
-            // aiqv row.
+            // dvInvenMasterPosted row.
             int firstRow = lastRow;
             int lastCount = 1;
 
             // The document key has bv.axad(5791) replaced by bv.axad(57455) before it is
             // concatenated into the filter expression.
-            aira.RowFilter = bv.axad(995031) + aiqv[lastRow][bv.axad(110829)].ToString().Replace(bv.axad(5791), bv.axad(57455)) + bv.axad(5791);
+            aira.RowFilter = bv.axad(995031) + dvInvenMasterPosted[lastRow][bv.axad(110829)].ToString().Replace(bv.axad(5791), bv.axad(57455)) + bv.axad(5791);
 
             for (int blockNum = firstRow; blockNum <= lastRow; blockNum++)
             {
                 this.BindingContext[aiqh].AddNew();
                 j = this.BindingContext[aiqh].Position;
 
-                aiqh[j][bv.axad(18031)] = aiqv[blockNum][bv.axad(110829)];
-                aiqh[j][bv.axad(18471)] = aiqv[blockNum][bv.axad(111354)];
+                aiqh[j][bv.axad(18031)] = dvInvenMasterPosted[blockNum][bv.axad(110829)];
+                aiqh[j][bv.axad(18471)] = dvInvenMasterPosted[blockNum][bv.axad(111354)];
 
-                aiqh[j][bv.axad(18436)] = GetUnitDescription(aiqv[blockNum][bv.axad(111311)].ToString().Trim());
-                aiqh[j][bv.axad(97896)] = GetUnitDescription(aiqv[blockNum][bv.axad(111312)].ToString().Trim());
+                aiqh[j][bv.axad(18436)] = GetUnitDescription(dvInvenMasterPosted[blockNum][bv.axad(111311)].ToString().Trim());
+                aiqh[j][bv.axad(97896)] = GetUnitDescription(dvInvenMasterPosted[blockNum][bv.axad(111312)].ToString().Trim());
 
-                aiqh[j][bv.axad(110249)] = aiqv[blockNum][bv.axad(33656)];
+                aiqh[j][bv.axad(110249)] = dvInvenMasterPosted[blockNum][bv.axad(33656)];
 
                 // The filtered view count plays the role of the serial count query in
                 // PrepareTransferReport, so that no empty row is left after the last item.
@@ -741,18 +741,18 @@ namespace LorveNia
                         }
                         total_cost = total_cost + bi1;
 
-                        iFind = aiqc.Find(aira[bw][bv.axad(4542)]);
+                        iFind = adrpProduct.Find(aira[bw][bv.axad(4542)]);
 
                         if (iFind != -1)
                         {
-                            if (aira[bw][bv.axad(18387)].ToString().Trim() == aiqc[iFind][bv.axad(18387)].ToString().Trim())
+                            if (aira[bw][bv.axad(18387)].ToString().Trim() == adrpProduct[iFind][bv.axad(18387)].ToString().Trim())
                             {
-                                aiqh[j][colBaseQuantity] = bi1.ToString(FrmMain.pszNumberF0) + bv.axad(4589) + FrmMain.GetDescription(aiqc[iFind][bv.axad(58779)].ToString().Trim(), aipo);
+                                aiqh[j][colBaseQuantity] = bi1.ToString(FrmMain.pszNumberF0) + bv.axad(4589) + FrmMain.GetDescription(adrpProduct[iFind][bv.axad(58779)].ToString().Trim(), aipo);
                             }
                             else
                             {
                                 aiqh[j][colBaseQuantity] =
-                                    bi1.ToString(FrmMain.pszNumberF0) + bv.axad(4589) + FrmMain.GetDescription(aiqc[iFind][bv.axad(18387)].ToString().Trim(), aipo);
+                                    bi1.ToString(FrmMain.pszNumberF0) + bv.axad(4589) + FrmMain.GetDescription(adrpProduct[iFind][bv.axad(18387)].ToString().Trim(), aipo);
                             }
                         }
                     }
@@ -771,11 +771,11 @@ namespace LorveNia
 
                         j = this.BindingContext[aiqh].Position;
 
-                        aiqh[j][bv.axad(18031)] = aiqv[blockNum][bv.axad(110829)];
-                        aiqh[j][bv.axad(18471)] = aiqv[blockNum][bv.axad(111354)];
+                        aiqh[j][bv.axad(18031)] = dvInvenMasterPosted[blockNum][bv.axad(110829)];
+                        aiqh[j][bv.axad(18471)] = dvInvenMasterPosted[blockNum][bv.axad(111354)];
 
-                        aiqh[j][bv.axad(18436)] = GetUnitDescription(aiqv[blockNum][bv.axad(111311)].ToString().Trim());
-                        aiqh[j][bv.axad(97896)] = GetUnitDescription(aiqv[blockNum][bv.axad(111312)].ToString().Trim());
+                        aiqh[j][bv.axad(18436)] = GetUnitDescription(dvInvenMasterPosted[blockNum][bv.axad(111311)].ToString().Trim());
+                        aiqh[j][bv.axad(97896)] = GetUnitDescription(dvInvenMasterPosted[blockNum][bv.axad(111312)].ToString().Trim());
 
                         n = 0;
                     }
@@ -786,10 +786,10 @@ namespace LorveNia
 
                 aiqh[j][bv.axad(20014)] = "";
 
-                aiqh[j][bv.axad(18120)] = aiqv[blockNum][bv.axad(111357)];
+                aiqh[j][bv.axad(18120)] = dvInvenMasterPosted[blockNum][bv.axad(111357)];
                 aiqh[j][bv.axad(58857)] = lastCount;
 
-                aiqh[j][bv.axad(58461)] = ainq.StrNumber(aiqv[blockNum][bv.axad(111357)].ToString().Trim());
+                aiqh[j][bv.axad(58461)] = generalPurpose.StrNumber(dvInvenMasterPosted[blockNum][bv.axad(111357)].ToString().Trim());
 
                 aiqh[j][bv.axad(58443)] = total_quantity;
                 aiqh[j][bv.axad(58439)] = total_cost;
@@ -811,20 +811,20 @@ namespace LorveNia
 
         /// <summary>
         /// Listed version of PrepareTransferVoucher. It reads the lines from aira filtered by the
-        /// current aiqv document.
+        /// current dvInvenMasterPosted document.
         /// </summary>
         private void PrepareListedTransferVoucher()
         {
             try
             {
-                aiqz.Tables[bv.axad(743180)].Clear();
+                dsInvenR.Tables[bv.axad(743180)].Clear();
             }
             catch
             {
             }
             try
             {
-                aiqz.Tables[bv.axad(743255)].Clear();
+                dsInvenR.Tables[bv.axad(743255)].Clear();
             }
             catch
             {
@@ -835,21 +835,21 @@ namespace LorveNia
             this.BindingContext[aisz].AddNew();
 
             int nrow = this.BindingContext[aisz].Position;
-            int iCurrent = this.BindingContext[aiqv].Position;
+            int iCurrent = this.BindingContext[dvInvenMasterPosted].Position;
             // With no current document there is nothing to read. The line table stays cleared.
             if (iCurrent == -1)
                 return;
 
-            aisz[nrow][bv.axad(19073)] = aiqv[iCurrent][bv.axad(110829)];
-            aisz[nrow][bv.axad(36002)] = aiqv[iCurrent][bv.axad(111354)];
-            aisz[nrow][bv.axad(20400)] = GetUnitDescription(aiqv[iCurrent][bv.axad(111311)].ToString().Trim());
-            aisz[nrow][bv.axad(85885)] = GetUnitDescription(aiqv[iCurrent][bv.axad(111312)].ToString().Trim());
-            aisz[nrow][bv.axad(33656)] = aiqv[iCurrent][bv.axad(33656)];
-            aisz[nrow][bv.axad(113893)] = aiqv[iCurrent][bv.axad(111357)];
+            aisz[nrow][bv.axad(19073)] = dvInvenMasterPosted[iCurrent][bv.axad(110829)];
+            aisz[nrow][bv.axad(36002)] = dvInvenMasterPosted[iCurrent][bv.axad(111354)];
+            aisz[nrow][bv.axad(20400)] = GetUnitDescription(dvInvenMasterPosted[iCurrent][bv.axad(111311)].ToString().Trim());
+            aisz[nrow][bv.axad(85885)] = GetUnitDescription(dvInvenMasterPosted[iCurrent][bv.axad(111312)].ToString().Trim());
+            aisz[nrow][bv.axad(33656)] = dvInvenMasterPosted[iCurrent][bv.axad(33656)];
+            aisz[nrow][bv.axad(113893)] = dvInvenMasterPosted[iCurrent][bv.axad(111357)];
 
             aisz[nrow].EndEdit();
 
-            aira.RowFilter = bv.axad(995031) + aiqv[iCurrent][bv.axad(110829)].ToString().Replace(bv.axad(5791), bv.axad(57455)) + bv.axad(5791);
+            aira.RowFilter = bv.axad(995031) + dvInvenMasterPosted[iCurrent][bv.axad(110829)].ToString().Replace(bv.axad(5791), bv.axad(57455)) + bv.axad(5791);
 
             double dQuantity;
             string strResult;
@@ -892,7 +892,7 @@ namespace LorveNia
                 this.BindingContext[aita].AddNew();
                 nrow = this.BindingContext[aita].Position;
 
-                aita[nrow][bv.axad(19073)] = aiqv[iCurrent][bv.axad(110829)];
+                aita[nrow][bv.axad(19073)] = dvInvenMasterPosted[iCurrent][bv.axad(110829)];
                 aita[nrow][bv.axad(4542)] = aira[ndx][bv.axad(4542)];
                 aita[nrow][bv.axad(4525)] = aira[ndx][bv.axad(4525)];
 
@@ -940,19 +940,19 @@ namespace LorveNia
             double dBaseUnit;
             string strItem;
 
-            for (int i = 0; i < ainm.Count; i++)
+            for (int i = 0; i < dvInvenMaster.Count; i++)
             {
-                if (ainm[i][bv.axad(33108)].ToString() != bv.axad(18222))
+                if (dvInvenMaster[i][bv.axad(33108)].ToString() != bv.axad(18222))
                     continue;
 
                 try
                 {
                     // The direct casts require a non-null double and bool. Any failure, including
                     // in GetBaseUnit, gives 0 and the line is skipped.
-                    dQuantity = (Double)ainm[i][bv.axad(16602)];
-                    if ((bool)ainm[i][bv.axad(53722)])
+                    dQuantity = (Double)dvInvenMaster[i][bv.axad(16602)];
+                    if ((bool)dvInvenMaster[i][bv.axad(53722)])
                     {
-                        dBaseUnit = FrmMain.GetBaseUnit(ainm[i][bv.axad(4542)].ToString(), ainm[i][bv.axad(18387)].ToString());
+                        dBaseUnit = FrmMain.GetBaseUnit(dvInvenMaster[i][bv.axad(4542)].ToString(), dvInvenMaster[i][bv.axad(18387)].ToString());
                         // Converted to base units and rounded to a whole number with
                         // FrmMain.pMRound. For example, 2.5 of a unit with base 4 gives 10
                         // serials.
@@ -966,7 +966,7 @@ namespace LorveNia
 
                 if (dQuantity > 0)
                 {
-                    strItem = ainm[i][bv.axad(4542)].ToString();
+                    strItem = dvInvenMaster[i][bv.axad(4542)].ToString();
                     // This leaves aiqk filtered to the last checked item after the method returns.
                     aiqk.RowFilter = bv.axad(57456) + strItem.Replace(bv.axad(5791), bv.axad(57455)) + bv.axad(5791);
 
@@ -982,11 +982,11 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Puts the serial list back to the saved copy in aitb and clears the select-all state.
+        /// Puts the serial list back to the saved copy in dvStock and clears the select-all state.
         /// </summary>
         private void SerialSelectionReset(object sender, EventArgs e)
         {
-            RestoreSerialList(aioz);
+            RestoreSerialList(lsInvenNoTrn);
             ainr.pbIsSelectAll = false;
         }
 
@@ -1013,8 +1013,8 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Replaces the rows in aiqk with copies of the six columns from each aitb row, then sets
-        /// ains to true.
+        /// Replaces the rows in aiqk with copies of the six columns from each dvStock row, then sets
+        /// pModify to true.
         /// </summary>
         private void RestoreSerialList(object itemCode)
         {
@@ -1026,48 +1026,48 @@ namespace LorveNia
                 aiqk[i].Delete();
             }
 
-            for (int i = 0; i < aitb.Count; i++)
+            for (int i = 0; i < dvStock.Count; i++)
             {
                 this.BindingContext[aiqk].AddNew();
 
                 nrow = this.BindingContext[aiqk].Position;
 
-                aiqk[nrow][bv.axad(36886)] = aitb[i][bv.axad(36886)];
-                aiqk[nrow][bv.axad(33428)] = aitb[i][bv.axad(33428)];
-                aiqk[nrow][bv.axad(33032)] = aitb[i][bv.axad(33032)];
-                aiqk[nrow][bv.axad(18279)] = aitb[i][bv.axad(18279)];
-                aiqk[nrow][bv.axad(36120)] = aitb[i][bv.axad(36120)];
-                aiqk[nrow][bv.axad(17979)] = aitb[i][bv.axad(17979)];
+                aiqk[nrow][bv.axad(36886)] = dvStock[i][bv.axad(36886)];
+                aiqk[nrow][bv.axad(33428)] = dvStock[i][bv.axad(33428)];
+                aiqk[nrow][bv.axad(33032)] = dvStock[i][bv.axad(33032)];
+                aiqk[nrow][bv.axad(18279)] = dvStock[i][bv.axad(18279)];
+                aiqk[nrow][bv.axad(36120)] = dvStock[i][bv.axad(36120)];
+                aiqk[nrow][bv.axad(17979)] = dvStock[i][bv.axad(17979)];
 
                 aiqk[nrow].EndEdit();
             }
 
-            ains = true;
+            pModify = true;
         }
 
         /// <summary>
-        /// Shows the serial panel for the current line in ainm. Any cast failure in this method is
+        /// Shows the serial panel for the current line in dvInvenMaster. Any cast failure in this method is
         /// not caught here.
         /// </summary>
         private void ShowSerialPanel()
         {
-            LoadItemSerials(ainm[this.BindingContext[ainm].Position][bv.axad(4542)]);
+            LoadItemSerials(dvInvenMaster[this.BindingContext[dvInvenMaster].Position][bv.axad(4542)]);
 
-            aios = 2;
+            liModuleButtonIndex = 2;
             ainr.pbIsEdit = false;
 
             RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
-            aipx.BringToFront();
+            pnlDetail.BringToFront();
             // This cast throws if the value is null or is not a double.
-            aiov = (Double)ainm[this.BindingContext[ainm].Position][bv.axad(18361)];
+            aiov = (Double)dvInvenMaster[this.BindingContext[dvInvenMaster].Position][bv.axad(18361)];
 
-            aioz = ainm[this.BindingContext[ainm].Position][bv.axad(4542)].ToString();
+            lsInvenNoTrn = dvInvenMaster[this.BindingContext[dvInvenMaster].Position][bv.axad(4542)].ToString();
 
             // New serial rows take the current item's code by default, so they match the filter
             // set on the next line.
-            aiqk.Table.Columns[bv.axad(4542)].DefaultValue = aioz;
+            aiqk.Table.Columns[bv.axad(4542)].DefaultValue = lsInvenNoTrn;
 
-            aiqk.RowFilter = bv.axad(57456) + aioz.Replace(bv.axad(5791), bv.axad(57455)) + bv.axad(5791);
+            aiqk.RowFilter = bv.axad(57456) + lsInvenNoTrn.Replace(bv.axad(5791), bv.axad(57455)) + bv.axad(5791);
         }
         #endregion
     }

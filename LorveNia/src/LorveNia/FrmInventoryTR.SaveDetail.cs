@@ -15,9 +15,9 @@ namespace LorveNia
             string s = "";
             string code = "";
             double qty = 0;
-            for (int i = 0; i < aiqw.Count; i++) {
+            for (int i = 0; i < dvInvenMasterNotPosted.Count; i++) {
                 try {
-                qty = (double)aiqw[i]["ORD_QTY"];
+                qty = (double)dvInvenMasterNotPosted[i]["ORD_QTY"];
                 }
                 catch {
                     qty = 0;
@@ -27,62 +27,62 @@ namespace LorveNia
                     // the scan restarts from the first row (i becomes 0 after the increment). A
                     // missing or non-double ORD_QTY counts as zero, so such lines are dropped as
                     // well.
-                    this.BindingContext[aiqw].RemoveAt(i);
+                    this.BindingContext[dvInvenMasterNotPosted].RemoveAt(i);
                     i = -1;
                 }
             }
             // With every line removed there is nothing left to compare, and an empty list is
             // reported as valid.
-            if (aiqw.Count == 0) return noerror;
+            if (dvInvenMasterNotPosted.Count == 0) return noerror;
             // Sorting puts equal product and unit pairs next to each other, so one pass that
             // compares each row with the previous accepted pair finds every duplicate.
-            aiqw.Sort = "prod_code,unit_measr";
-            for (int i = 0; i < aiqw.Count; i++) {
+            dvInvenMasterNotPosted.Sort = "prod_code,unit_measr";
+            for (int i = 0; i < dvInvenMasterNotPosted.Count; i++) {
                 // The non-short-circuit & evaluates both comparisons; both are plain string
                 // compares, so the result matches &&. The first row never matches because code and
                 // s start empty, unless a row has an empty product and unit.
-                if (code == aiqw[i]["prod_code"].ToString().Trim() & s == aiqw[i]["unit_measr"].ToString().Trim()) {
+                if (code == dvInvenMasterNotPosted[i]["prod_code"].ToString().Trim() & s == dvInvenMasterNotPosted[i]["unit_measr"].ToString().Trim()) {
                     System.Windows.Forms.MessageBox.Show(FrmMain.GetWord("Product") + bv.axad(61014) + code + bv.axad(4589) + s, FrmMain.psTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                     // Each repeated row shows its own message, so three identical lines give two
                     // messages, and the previous pair is kept for the next comparison.
                     noerror = false;
                 }
                 else {
-                    code = aiqw[i]["prod_code"].ToString().Trim();
-                    s = aiqw[i]["unit_measr"].ToString().Trim();
+                    code = dvInvenMasterNotPosted[i]["prod_code"].ToString().Trim();
+                    s = dvInvenMasterNotPosted[i]["unit_measr"].ToString().Trim();
                 }
 
             }
 
             // Clearing the sort gives the grid back its unsorted order before returning.
-            aiqw.Sort = "";
+            dvInvenMasterNotPosted.Sort = "";
             return noerror;
         }
 
         private bool Check_Detail() {
             bool noerror = true;
-            for (int i = 0; i < ainm.Count; i++) {
+            for (int i = 0; i < dvInvenMaster.Count; i++) {
                 // Only master rows whose POS_TYPE equals this one value are checked against their
                 // detail totals. All other types are skipped.
-                if (ainm[i]["POS_TYPE"].ToString() != bv.axad(33090)) continue;
+                if (dvInvenMaster[i]["POS_TYPE"].ToString() != bv.axad(33090)) continue;
                 double qty_mast = 0;
                 try {
-                    qty_mast = (double)ainm[i]["ORD_QTY"];
+                    qty_mast = (double)dvInvenMaster[i]["ORD_QTY"];
                 }
                 catch {
                     qty_mast = 0;
                 }
                 if (qty_mast > 0) {
-                    string det = ainm[i]["doc_number"].ToString();
+                    string det = dvInvenMaster[i]["doc_number"].ToString();
                     // Quotes in the document number are doubled so the value stays one string
                     // literal inside the RowFilter expression.
-                    aiqw.RowFilter = "doc_number='" + det.Replace("'", "''") + "'";
+                    dvInvenMasterNotPosted.RowFilter = "doc_number='" + det.Replace("'", "''") + "'";
                     double qty_det = 0;
-                    for (int l = 0; l < aiqw.Count; l++) {
+                    for (int l = 0; l < dvInvenMasterNotPosted.Count; l++) {
                         double tsell = 0;
                         try
                         {
-                            tsell = (double)aiqw[l]["ORD_QTY"];
+                            tsell = (double)dvInvenMasterNotPosted[l]["ORD_QTY"];
                         }
                         catch
                         {
@@ -104,14 +104,14 @@ namespace LorveNia
             // Sorting the master view by doc_number is required before DefaultView.Find, which
             // searches on the sort key.
             aiqf.Tables["inventory_tr"].DefaultView.Sort = "doc_number";
-            aiqw.RowFilter = "";
-            for (int i = 0; i < aiqw.Count; i++) {
+            dvInvenMasterNotPosted.RowFilter = "";
+            for (int i = 0; i < dvInvenMasterNotPosted.Count; i++) {
                 // Detail rows whose doc_number no longer exists among the masters are orphans and
                 // are deleted. Because the index shifts, the scan restarts from the start each
                 // time.
-                int found = aiqf.Tables["inventory_tr"].DefaultView.Find(aiqw[i]["doc_number"]);
+                int found = aiqf.Tables["inventory_tr"].DefaultView.Find(dvInvenMasterNotPosted[i]["doc_number"]);
                 if (found == -1) {
-                    aiqw.Delete(i);
+                    dvInvenMasterNotPosted.Delete(i);
                     i = -1;
                 }
             }
@@ -128,7 +128,7 @@ namespace LorveNia
         /// </summary>
         private void Save_Detail() {
             bool bChecked = aiqj.Checked;
-            DataView dv = aiqw;
+            DataView dv = dvInvenMasterNotPosted;
             // The filter from Check_Detail is cleared so every row of each row state is written,
             // not just the last document's.
             dv.RowFilter = "";
@@ -235,12 +235,12 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Adds the transferred quantity to stock at location aioy. If a stock row exists it is
+        /// Adds the transferred quantity to stock at location lsPosting. If a stock row exists it is
         /// increased; otherwise a new row is inserted. Rows whose ORD_QTY is not a double are
         /// skipped.
         /// </summary>
         private void Save_detailog() {
-            DataView dv = aiqw;
+            DataView dv = dvInvenMasterNotPosted;
             string filter = "";
             dv.RowFilter = filter;
             int ct = dv.Count;
@@ -250,7 +250,7 @@ namespace LorveNia
                 ainb.Transaction = FrmMain.pTransaction;
             }
             bool bInsertStarted = false;
-            for (i = 0; i < aiqw.Count; i++)
+            for (i = 0; i < dvInvenMasterNotPosted.Count; i++)
             {
                 double inqty = 0;
                 double qty;
@@ -258,25 +258,25 @@ namespace LorveNia
                 bool nr = true;
                 try
                 {
-                    qty = (double)aiqw[i]["ORD_QTY"];
+                    qty = (double)dvInvenMasterNotPosted[i]["ORD_QTY"];
                 }
                 catch
                 {
                     continue;
                 }
-                ainc.Parameters["doc_number"].Value = aiqw[i]["doc_number"];
-                ainc.Parameters["prod_code"].Value = aiqw[i]["prod_code"];
-                ainc.Parameters["unit_measr"].Value = aiqw[i]["unit_measr"];
-                ainc.Parameters["LocationCodeOut"].Value = aioy;
+                ainc.Parameters["doc_number"].Value = dvInvenMasterNotPosted[i]["doc_number"];
+                ainc.Parameters["prod_code"].Value = dvInvenMasterNotPosted[i]["prod_code"];
+                ainc.Parameters["unit_measr"].Value = dvInvenMasterNotPosted[i]["unit_measr"];
+                ainc.Parameters["LocationCodeOut"].Value = lsPosting;
                 // The reader is closed before the update or insert because the same connection
                 // cannot run another command while a reader is open.
-                ainh = ainc.ExecuteReader();
-                if (ainh.HasRows)
+                dataReader = ainc.ExecuteReader();
+                if (dataReader.HasRows)
                 {
-                    ainh.Read();
+                    dataReader.Read();
                     try
                     {
-                        inqty = double.Parse(ainh["in_qty"].ToString());
+                        inqty = double.Parse(dataReader["in_qty"].ToString());
                     }
                     catch
                     {
@@ -286,7 +286,7 @@ namespace LorveNia
                     {
                         // If rowid cannot be read, a message is shown and rowid stays 0, and the
                         // update below still runs with rowid 0.
-                        rowid = int.Parse(ainh["rowid"].ToString());
+                        rowid = int.Parse(dataReader["rowid"].ToString());
                     }
                     catch (Exception eee)
                     {
@@ -294,7 +294,7 @@ namespace LorveNia
                     }
                     nr = false;
                 }
-                ainh.Close();
+                dataReader.Close();
                 if (!nr)
                 {
                     // The new stock is the existing in_qty plus the moved quantity. For example,
@@ -318,10 +318,10 @@ namespace LorveNia
                 }
                 bInsertStarted = true;
                 aina.Parameters["in_qty"].Value = qty;
-                aina.Parameters["doc_number"].Value = aiqw[i]["doc_number"];
-                aina.Parameters["prod_code"].Value = aiqw[i]["prod_code"];
-                aina.Parameters["unit_measr"].Value = aiqw[i]["unit_measr"];
-                aina.Parameters["LocationCodeOut"].Value = aioy;
+                aina.Parameters["doc_number"].Value = dvInvenMasterNotPosted[i]["doc_number"];
+                aina.Parameters["prod_code"].Value = dvInvenMasterNotPosted[i]["prod_code"];
+                aina.Parameters["unit_measr"].Value = dvInvenMasterNotPosted[i]["unit_measr"];
+                aina.Parameters["LocationCodeOut"].Value = lsPosting;
                 try
                 {
                     if (ainz)
@@ -339,7 +339,7 @@ namespace LorveNia
         /// stock would go negative.
         /// </summary>
         private void Save_detailog1() {
-            DataView dv = aiqw;
+            DataView dv = dvInvenMasterNotPosted;
             string filter = "";
             dv.RowFilter = filter;
             int ct = dv.Count;
@@ -348,46 +348,46 @@ namespace LorveNia
                 ainc.Transaction = FrmMain.pTransaction;
                 ainb.Transaction = FrmMain.pTransaction;
             }
-            for (i = 0; i < aiqw.Count; i++) {
+            for (i = 0; i < dvInvenMasterNotPosted.Count; i++) {
                 double inqty = 0;
                 double qty;
                 int rowid = 0;
                 bool nr = true;
                 try {
-                    qty = (double)aiqw[i]["ORD_QTY"];
+                    qty = (double)dvInvenMasterNotPosted[i]["ORD_QTY"];
                 }
                 catch {
                     continue;
                 }
-                ainc.Parameters["doc_number"].Value = aiqw[i]["doc_number"];
-                ainc.Parameters["prod_code"].Value = aiqw[i]["prod_code"];
-                ainc.Parameters["unit_measr"].Value = aiqw[i]["unit_measr"];
-                ainc.Parameters["LocationCodeOut"].Value = aiqw[i]["LocationCodeOut"];
-                ainh = ainc.ExecuteReader();
-                if (ainh.HasRows) {
-                    ainh.Read();
+                ainc.Parameters["doc_number"].Value = dvInvenMasterNotPosted[i]["doc_number"];
+                ainc.Parameters["prod_code"].Value = dvInvenMasterNotPosted[i]["prod_code"];
+                ainc.Parameters["unit_measr"].Value = dvInvenMasterNotPosted[i]["unit_measr"];
+                ainc.Parameters["LocationCodeOut"].Value = dvInvenMasterNotPosted[i]["LocationCodeOut"];
+                dataReader = ainc.ExecuteReader();
+                if (dataReader.HasRows) {
+                    dataReader.Read();
                     try {
-                        inqty = double.Parse(ainh["in_qty"].ToString());
+                        inqty = double.Parse(dataReader["in_qty"].ToString());
                     }
                     catch {
                         inqty = 0;
                     }
                     try {
-                        rowid = int.Parse(ainh["rowid"].ToString());
+                        rowid = int.Parse(dataReader["rowid"].ToString());
                     }
                     catch (Exception eee) {
                         System.Windows.Forms.MessageBox.Show(eee.Message, FrmMain.psTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                     }
                     nr = false;
                 }
-                ainh.Close();
+                dataReader.Close();
                 // The non-short-circuit | evaluates every test. A missing row leaves inqty at 0,
                 // so it fails on the first test either way. For example, with stock 2 and qty 3, 2
                 // - 3 = -1 and the line is rejected.
                 if (inqty == 0 | inqty - qty < 0 | nr) {
                     // showErrorSave rolls back the whole transaction and sets ainz to false, so no
                     // later statement in this save is executed.
-                    showErrorSave(bv.axad(61048) + aiqw[i]["doc_number"].ToString() + bv.axad(61036) + aiqw[i]["prod_code"].ToString() + bv.axad(60954) + aiqw[i]["unit_measr"].ToString() + bv.axad(60947) + aiqw[i]["LocationCodeOut"].ToString());
+                    showErrorSave(bv.axad(61048) + dvInvenMasterNotPosted[i]["doc_number"].ToString() + bv.axad(61036) + dvInvenMasterNotPosted[i]["prod_code"].ToString() + bv.axad(60954) + dvInvenMasterNotPosted[i]["unit_measr"].ToString() + bv.axad(60947) + dvInvenMasterNotPosted[i]["LocationCodeOut"].ToString());
                     continue;
                 }
                 ainb.Parameters[bv.axad(33151)].Value = inqty - qty;
@@ -433,26 +433,26 @@ namespace LorveNia
             {
                 FrmMain.ConnectionStd.Open();
             }
-            ainh = aing.ExecuteReader();
-            while (ainh.Read()) {
+            dataReader = aing.ExecuteReader();
+            while (dataReader.Read()) {
                 try
                 {
-                    alCbpIN.Add(ainh[0].ToString().Trim());
+                    alCbpIN.Add(dataReader[0].ToString().Trim());
                 }
                 catch { }
             }
-            ainh.Close();
+            dataReader.Close();
             FrmMain.ConnectionStd.Close();
             using (FrmLastNumber frmLast = new FrmLastNumber())
             {
                 frmLast.Text = this.aiui.Text;
                 frmLast.ListBoxLastNumber.DataSource = alCbpIN;
                 frmLast.ShowDialog(this);
-                // The chosen number is written into aipy only when aint is set and the dialog
-                // returned a number. In this case the number first goes through ainq.AddNumber.
-                if (aint && !String.IsNullOrEmpty(frmLast.szNumber)) {
+                // The chosen number is written into aipy only when pAdd is set and the dialog
+                // returned a number. In this case the number first goes through generalPurpose.AddNumber.
+                if (pAdd && !String.IsNullOrEmpty(frmLast.szNumber)) {
                     aipy.ResetText();
-                    aipy.SelectedText = ainq.AddNumber(frmLast.szNumber);
+                    aipy.SelectedText = generalPurpose.AddNumber(frmLast.szNumber);
                 }
             }
         }
@@ -466,14 +466,14 @@ namespace LorveNia
         {
             System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
             ArrayList alCbpIN = new ArrayList();
-            ainq.GetMissingNumberINTR(alCbpIN);
+            generalPurpose.GetMissingNumberINTR(alCbpIN);
             System.Windows.Forms.Cursor.Current = Cursors.Default;
             using (FrmLastNumber frmLast = new FrmLastNumber())
             {
                 frmLast.Text = this.aiuj.Text;
                 frmLast.ListBoxLastNumber.DataSource = alCbpIN;
                 frmLast.ShowDialog(this);
-                if (aint && !String.IsNullOrEmpty(frmLast.szNumber)) {
+                if (pAdd && !String.IsNullOrEmpty(frmLast.szNumber)) {
                     aipy.ResetText();
                     // A missing number is inserted exactly as chosen, with no AddNumber step,
                     // unlike in newNumberGet.
@@ -488,17 +488,17 @@ namespace LorveNia
             if (aiuz && !aioh) return;
             this.aipt.Visible = false;
             if (FrmMain.pbFontChange) {
-                ainq.ControlsSizeGet(this, aion, aiom);
+                generalPurpose.ControlsSizeGet(this, controlSizes, controlFontSizes);
                 // The splitter is placed at the bottom edge of aiqs. For example, Top 40 plus
                 // Height 200 gives 240.
-                ainq.SetSplitterLocationS(this.aiqs.Top + this.aiqs.Height, airb);
+                generalPurpose.SetSplitterLocationS(this.aiqs.Top + this.aiqs.Height, airb);
             }
             // Select(0, 0) sets the caret to the start with no selection in each field.
             this.aipy.Select(0, 0);
-            this.aiql.Select(0, 0);
-            this.aiqm.Select(0, 0);
-            this.aiqi.Select(0, 0);
-            this.aiul.Select(0, 0);
+            this.cmbStockFrom.Select(0, 0);
+            this.cmbStockTo.Select(0, 0);
+            this.cmbReport.Select(0, 0);
+            this.cmbInvenName.Select(0, 0);
         }
 
         private void tabControl2_Enter(object sender, System.EventArgs e)
@@ -512,8 +512,8 @@ namespace LorveNia
             System.EventArgs e1 = e;
             this.FrmInventory_Resize(sender1, e1);
             this.aipt.Visible = true;
-            this.aisk.DataSource = null;
-            this.aisk.DataSource = ainm;
+            this.subGridControl.DataSource = null;
+            this.subGridControl.DataSource = dvInvenMaster;
             aipy.Select();
         }
 
@@ -576,14 +576,14 @@ namespace LorveNia
             bool bValid = true;
             string szs = "";
             double qty = 0;
-            aiqc.RowFilter = "";
+            adrpProduct.RowFilter = "";
             // The loop runs backwards so that removing a row with an empty doc_number does not
             // shift the rows not yet visited.
-            for (int i = ainm.Count - 1; i >= 0; i--)
+            for (int i = dvInvenMaster.Count - 1; i >= 0; i--)
             {
                 try
                 {
-                    szs = ainm[i].Row["doc_number"].ToString().Trim();
+                    szs = dvInvenMaster[i].Row["doc_number"].ToString().Trim();
                 }
                 catch
                 { }
@@ -591,13 +591,13 @@ namespace LorveNia
                 // look at a stale number.
                 if (String.IsNullOrEmpty(szs))
                 {
-                    this.BindingContext[ainm].RemoveAt(i);
+                    this.BindingContext[dvInvenMaster].RemoveAt(i);
                     continue;
                 }
-                // aiqc.Find searches on the view's sort key, and the view must already be sorted
+                // adrpProduct.Find searches on the view's sort key, and the view must already be sorted
                 // by document number for this to work. A document number that is not found is
                 // reported, but the row is kept.
-                int found = aiqc.Find(szs);
+                int found = adrpProduct.Find(szs);
                 if (found == -1)
                 {
                     System.Windows.Forms.MessageBox.Show(FrmMain.GetWord("New_ID") + " :'" + szs + "'", FrmMain.psTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning, System.Windows.Forms.MessageBoxDefaultButton.Button1);
@@ -605,11 +605,11 @@ namespace LorveNia
                 }
                 // Only SL and RT rows need a nonzero TOT_SELL. A missing or non-double value
                 // counts as zero.
-                if (ainm[i].Row["POS_TYPE"].ToString().Trim() == "SL" || ainm[i].Row["POS_TYPE"].ToString().Trim() == "RT")
+                if (dvInvenMaster[i].Row["POS_TYPE"].ToString().Trim() == "SL" || dvInvenMaster[i].Row["POS_TYPE"].ToString().Trim() == "RT")
                 {
                     try
                     {
-                        qty = (double)ainm[i].Row["TOT_SELL"];
+                        qty = (double)dvInvenMaster[i].Row["TOT_SELL"];
                     }
                     catch
                     {
@@ -630,14 +630,14 @@ namespace LorveNia
             System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
             INDataSet lcdsDataSource = new INDataSet();
             ailx = new RepAccount();
-            ainq.CreateReport(ailx, int.Parse(aiqi.SelectedValue.ToString()));
+            generalPurpose.CreateReport(ailx, int.Parse(cmbReport.SelectedValue.ToString()));
             // A Tag of "1" means a master and detail report: the two tables are cloned without
             // their rows and joined on a shared key column. Otherwise only the structure of aiqh's
             // table is given.
             if (ailx.Tag.ToString() == "1")
             {
-                lcdsDataSource.Tables.Add(aiqz.Tables[bv.axad(743255)].Clone());
-                lcdsDataSource.Tables.Add(aiqz.Tables["tr_detail"].Clone());
+                lcdsDataSource.Tables.Add(dsInvenR.Tables[bv.axad(743255)].Clone());
+                lcdsDataSource.Tables.Add(dsInvenR.Tables["tr_detail"].Clone());
                 System.Data.DataColumn c1 = lcdsDataSource.Tables[bv.axad(743255)].Columns[bv.axad(19073)];
                 System.Data.DataColumn c2 = lcdsDataSource.Tables["tr_detail"].Columns[bv.axad(19073)];
                 System.Data.DataRelation dr = new System.Data.DataRelation("master_detail", c1, c2);
@@ -651,8 +651,8 @@ namespace LorveNia
                 ailx.DataSource = dataTbl;
             }
             ReportDesigner frmDesigner = new ReportDesigner();
-            frmDesigner.iID = int.Parse(aiqi.SelectedValue.ToString());
-            frmDesigner.szRepType = aipb;
+            frmDesigner.iID = int.Parse(cmbReport.SelectedValue.ToString());
+            frmDesigner.szRepType = repKey;
             frmDesigner.xrDesignPanel.OpenReport(ailx);
             try
             {
@@ -670,20 +670,20 @@ namespace LorveNia
 
         private void ReportTRRefresh(string szNewName) {
             int selectedIndexData = aipt.SelectedIndex;
-            int selectedIndexRep = this.aiqi.SelectedIndex;
+            int selectedIndexRep = this.cmbReport.SelectedIndex;
             const int noneSelected = -1;
             // The report combo is refilled only when the first tab is active and a report is
             // selected.
             if (selectedIndexData == 0 && selectedIndexRep != noneSelected)
             {
-                // The data source is switched to aipe before aipd is cleared, so the combo is not
+                // The data source is switched to aipe before repList is cleared, so the combo is not
                 // bound to a list that is being emptied.
-                this.aiqi.DataSource = aipe;
-                aipd.Clear();
-                ainq.SetComboBoxRep(aipb, aipd);
-                this.aiqi.DataSource = aipd;
-                this.aiqi.SelectedIndex
-                     = this.aiqi.FindString(szNewName);
+                this.cmbReport.DataSource = aipe;
+                repList.Clear();
+                generalPurpose.SetComboBoxRep(repKey, repList);
+                this.cmbReport.DataSource = repList;
+                this.cmbReport.SelectedIndex
+                     = this.cmbReport.FindString(szNewName);
             }
         }
 
@@ -709,19 +709,19 @@ namespace LorveNia
 
         private void ShowPopupUM()
         {
-            int pos = this.BindingContext[ainm].Position;
+            int pos = this.BindingContext[dvInvenMaster].Position;
             // Position is -1 when the list has no current row, and the popup is not shown.
             if (pos == -1) return;
             // Rows with this flag get their units from the unit set of their doc_number. SL and RT
             // rows use the sales units; all others use units from a field of the row.
-            bool bSetMany = (bool)ainm[pos][bv.axad(53722)];
+            bool bSetMany = (bool)dvInvenMaster[pos][bv.axad(53722)];
             if (bSetMany)
             {
-                string szCode = ainm[pos]["doc_number"].ToString();
+                string szCode = dvInvenMaster[pos]["doc_number"].ToString();
                 FrmMain.SetDataGridComboUnitSetMany(szCode, aipm);
                 aino.orv.DataSource = aipm;
             }
-            else if (ainm[pos]["POS_TYPE"].ToString().Trim() == "SL" || ainm[pos]["POS_TYPE"].ToString().Trim() == "RT")
+            else if (dvInvenMaster[pos]["POS_TYPE"].ToString().Trim() == "SL" || dvInvenMaster[pos]["POS_TYPE"].ToString().Trim() == "RT")
             {
                 FillSalesUnits();
                 aino.orv.DataSource = aipl;
@@ -729,12 +729,12 @@ namespace LorveNia
             else
             {
                 aipn.Clear();
-                FrmMain.SetComboBoxDataUN(ainm[pos][bv.axad(18387)].ToString(), aipn);
+                FrmMain.SetComboBoxDataUN(dvInvenMaster[pos][bv.axad(18387)].ToString(), aipn);
                 aino.orv.DataSource = aipn;
             }
             // The popup opens over the focused grid cell.
             System.Drawing.Rectangle rect = FrmMain.GetCellRect(aisl, aisl.FocusedRowHandle, aisl.FocusedColumn);
-            ainp.Show(aisk, rect);
+            ainp.Show(subGridControl, rect);
         }
 
         private void PopupUM_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)

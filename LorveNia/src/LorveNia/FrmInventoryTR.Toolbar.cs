@@ -145,10 +145,10 @@ namespace LorveNia
                         else if (xtraTabMovement.SelectedTabPageIndex == 0)
                         {
                             // With the spreadsheet option checked, the grid route is used and
-                            // needs rows in Spreadsheet2. Otherwise Spreadsheet1 prints directly.
+                            // needs rows in dvInvenMasterPosted. Otherwise Spreadsheet1 prints directly.
                             if (pCheckSpreadsheet.Checked == true)
                             {
-                                if (Spreadsheet2.Count > 0)
+                                if (dvInvenMasterPosted.Count > 0)
                                     ShowReport();
                             }
                             else
@@ -176,7 +176,7 @@ namespace LorveNia
                         {
                             if (pCheckSpreadsheet.Checked == true)
                             {
-                                if (Spreadsheet2.Count > 0)
+                                if (dvInvenMasterPosted.Count > 0)
                                     ShowReport();
                             }
                             else
@@ -207,7 +207,7 @@ namespace LorveNia
                         {
                             pResult = generalPurpose.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_delete_report);
                             if (pResult == DialogResult.Yes)
-                                generalPurpose.DeleteReport(pReportName, pReportVersion, cmbReport);
+                                generalPurpose.DeleteReport(repList, pReportVersion, cmbReport);
                         }
                         break;
 
@@ -264,7 +264,7 @@ namespace LorveNia
                 return;
             }
 
-            pChanged = false;
+            lbChangedData = false;
             pRestore = true;
             pModify = true;
             // The position is kept so a later restore or save can return to the same header.
@@ -287,7 +287,7 @@ namespace LorveNia
             // ignored so that adding can go on.
             try
             {
-                this.BindingContext[pChildTableAdapter].EndCurrentEdit();
+                this.BindingContext[dvInvenMaster].EndCurrentEdit();
             }
             catch { }
 
@@ -297,13 +297,13 @@ namespace LorveNia
             pAdd = true;
             pName.Select();
 
-            this.BindingContext[pChildTableAdapter].AddNew();
+            this.BindingContext[dvInvenMaster].AddNew();
             // isEditTable is set only around the blank child AddNew, so handlers that check it
             // know the row comes from here.
             isEditTable = false; 
-            pChanged = true;
+            lbChangedData = true;
             ImmediateVoucher = string.Empty;
-            this.BindingContext[pChildTableAdapter].EndCurrentEdit();
+            this.BindingContext[dvInvenMaster].EndCurrentEdit();
 
             // The header row is added last, so Position and nPosition point at the new voucher.
             this.BindingContext[MainTableAdapter].AddNew();
@@ -335,8 +335,8 @@ namespace LorveNia
             }
             catch { }
 
-            cmbCCentre.SelectedIndex = -1;
-            cmbCBranch.SelectedIndex = -1;
+            cmbStockFrom.SelectedIndex = -1;
+            cmbStockTo.SelectedIndex = -1;
 
             RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveEditRestore);
         }
@@ -356,7 +356,7 @@ namespace LorveNia
 
             xtraGridView.UpdateCurrentRow();
             this.BindingContext[MainTableAdapter].EndCurrentEdit();
-            this.BindingContext[pChildTableAdapter].EndCurrentEdit();
+            this.BindingContext[dvInvenMaster].EndCurrentEdit();
 
             // The discrepancy check runs only for new vouchers. Edits skip it.
             if (pAdd == true)
@@ -429,7 +429,7 @@ namespace LorveNia
             // iTransNo is the trimmed voucher number. New detail lines are keyed to it.
             settingSaveDetail(iTransNo);
             settingSaveSerial();
-            // The quick-detail lines (aiqw) that checkDiscrepancy (.SaveDetail's Check_Detail) prunes and the
+            // The quick-detail lines (dvInvenMasterNotPosted) that checkDiscrepancy (.SaveDetail's Check_Detail) prunes and the
             // postings (.SaveDetail's Save_detailog, Save_detailog1) move are written by .SaveDetail's Save_Detail, the
             // step between them in .SaveDetail, with insertCommand3, updateCommand3 and deleteCommand3, whose
             // parameter lists in InitCommands are its values.
@@ -463,7 +463,7 @@ namespace LorveNia
                     MainTableAdapter[iDetail_ID].EndEdit();
                     // The detail changes are accepted only after the commit. A failed save keeps
                     // the row states, so a retry writes the same rows again.
-                    pChildTableAdapter.Table.AcceptChanges();
+                    dvInvenMaster.Table.AcceptChanges();
                 }
                 catch (System.Exception ex)
                 {
@@ -483,7 +483,7 @@ namespace LorveNia
 
             // The connection is closed on every path, success or failure.
             FrmMain.ConnectionStd.Close();
-            subGridControl.DataSource = pChildTableAdapter;
+            subGridControl.DataSource = dvInvenMaster;
 
             if (pSave == true)
             {
@@ -507,7 +507,7 @@ namespace LorveNia
                 {
                     try
                     {
-                        pChildTableAdapter.Table.Clear();
+                        dvInvenMaster.Table.Clear();
                     }
                     catch
                     {
@@ -520,7 +520,7 @@ namespace LorveNia
                 MainTableAdapter.Table.AcceptChanges();
                 pAdd = false;
                 pModify = false;
-                pChanged = false;
+                lbChangedData = false;
                 pRestore = true;
                 pLocate = false;
                 pAns = false;
@@ -596,14 +596,14 @@ namespace LorveNia
             cmdSelectInventory.Parameters.Clear();
             cmdSelectInventory.Parameters.AddWithValue("PK_ID", pCurrentRow["PK_ID"]);
 
-            drpUse = cmdSelectInventory.ExecuteReader();
-            if (drpUse.Read())
+            dataReader = cmdSelectInventory.ExecuteReader();
+            if (dataReader.Read())
             {
                 try
                 {
                     iTransDate2 = (DateTime)pCurrentRow["TimeStamp"];
-                    iTransDate1 = drpUse.GetDateTime(0);
-                    tUserLog = drpUse["EmployeeID"].ToString();
+                    iTransDate1 = dataReader.GetDateTime(0);
+                    tUserLog = dataReader["EmployeeID"].ToString();
                 }
                 catch
                 {
@@ -613,7 +613,7 @@ namespace LorveNia
                 }
             }
 
-            drpUse.Close();
+            dataReader.Close();
 
             // Both values are compared as text to the second. Stamps that differ only below one
             // second count as unchanged.
@@ -674,13 +674,13 @@ namespace LorveNia
         {
             // With the Deleted filter the view shows the original versions of the deleted rows.
             // Their PK_ID can still be read.
-            pChildTableAdapter.RowStateFilter = DataViewRowState.Deleted;
-            if (pChildTableAdapter.Count > 0)
+            dvInvenMaster.RowStateFilter = DataViewRowState.Deleted;
+            if (dvInvenMaster.Count > 0)
                 cmdDeleteInventory_Child.Transaction = FrmMain.pTransaction;
 
-            for (int i = 0; i < pChildTableAdapter.Count; i++)
+            for (int i = 0; i < dvInvenMaster.Count; i++)
             {
-                cmdDeleteInventory_Child.Parameters["PK_ID"].Value = pChildTableAdapter[i]["PK_ID"];
+                cmdDeleteInventory_Child.Parameters["PK_ID"].Value = dvInvenMaster[i]["PK_ID"];
 
                 try
                 {
@@ -693,28 +693,28 @@ namespace LorveNia
                 }
             }
 
-            pChildTableAdapter.RowStateFilter = DataViewRowState.Added;
-            if (pChildTableAdapter.Count > 0)
+            dvInvenMaster.RowStateFilter = DataViewRowState.Added;
+            if (dvInvenMaster.Count > 0)
                 cmdInsertInventory_Child.Transaction = FrmMain.pTransaction;
 
-            for (int i = 0; i < pChildTableAdapter.Count; i++)
+            for (int i = 0; i < dvInvenMaster.Count; i++)
             {
                 cmdInsertInventory_Child.Parameters["EmployeeID"].Value = FrmMain.psEmployee_id;
-                cmdInsertInventory_Child.Parameters["LineNo"].Value = pChildTableAdapter[i]["LineNo"];
-                cmdInsertInventory_Child.Parameters["Description"].Value = pChildTableAdapter[i]["Description"];
-                cmdInsertInventory_Child.Parameters["Code"].Value = pChildTableAdapter[i]["Code"];
-                cmdInsertInventory_Child.Parameters["Location"].Value = pChildTableAdapter[i]["Location"];
-                cmdInsertInventory_Child.Parameters["Status"].Value = pChildTableAdapter[i]["Status"];
-                cmdInsertInventory_Child.Parameters["UnitConv"].Value = pChildTableAdapter[i]["UnitConv"];
-                cmdInsertInventory_Child.Parameters["Qty"].Value = pChildTableAdapter[i]["Qty"];
-                cmdInsertInventory_Child.Parameters["Qty2"].Value = pChildTableAdapter[i]["Qty2"];
+                cmdInsertInventory_Child.Parameters["LineNo"].Value = dvInvenMaster[i]["LineNo"];
+                cmdInsertInventory_Child.Parameters["Description"].Value = dvInvenMaster[i]["Description"];
+                cmdInsertInventory_Child.Parameters["Code"].Value = dvInvenMaster[i]["Code"];
+                cmdInsertInventory_Child.Parameters["Location"].Value = dvInvenMaster[i]["Location"];
+                cmdInsertInventory_Child.Parameters["Status"].Value = dvInvenMaster[i]["Status"];
+                cmdInsertInventory_Child.Parameters["UnitConv"].Value = dvInvenMaster[i]["UnitConv"];
+                cmdInsertInventory_Child.Parameters["Qty"].Value = dvInvenMaster[i]["Qty"];
+                cmdInsertInventory_Child.Parameters["Qty2"].Value = dvInvenMaster[i]["Qty2"];
                 cmdInsertInventory_Child.Parameters["a"].Value = pDate.Value.Date;
                 // New lines take the voucher number passed in. Modified lines below keep the e
                 // already stored on the row.
                 cmdInsertInventory_Child.Parameters["e"].Value = iTransNo;
-                cmdInsertInventory_Child.Parameters["Unit"].Value = pChildTableAdapter[i]["Unit"];
-                cmdInsertInventory_Child.Parameters["UCost"].Value = pChildTableAdapter[i]["UCost"];
-                cmdInsertInventory_Child.Parameters["Details"].Value = pChildTableAdapter[i]["Details"];
+                cmdInsertInventory_Child.Parameters["Unit"].Value = dvInvenMaster[i]["Unit"];
+                cmdInsertInventory_Child.Parameters["UCost"].Value = dvInvenMaster[i]["UCost"];
+                cmdInsertInventory_Child.Parameters["Details"].Value = dvInvenMaster[i]["Details"];
                 cmdInsertInventory_Child.Parameters["TimeStamp"].Value = FrmMain.pdTimeStamp;
 
                 try
@@ -728,28 +728,28 @@ namespace LorveNia
                 }
             }
 
-            pChildTableAdapter.RowStateFilter = DataViewRowState.ModifiedCurrent;
-            if (pChildTableAdapter.Count > 0)
+            dvInvenMaster.RowStateFilter = DataViewRowState.ModifiedCurrent;
+            if (dvInvenMaster.Count > 0)
                 cmdUpdateInventory_Child.Transaction = FrmMain.pTransaction;
 
-            for (int i = 0; i < pChildTableAdapter.Count; i++)
+            for (int i = 0; i < dvInvenMaster.Count; i++)
             {
                 cmdUpdateInventory_Child.Parameters["EmployeeID"].Value = FrmMain.psEmployee_id;
-                cmdUpdateInventory_Child.Parameters["LineNo"].Value = pChildTableAdapter[i]["LineNo"];
-                cmdUpdateInventory_Child.Parameters["Description"].Value = pChildTableAdapter[i]["Description"];
-                cmdUpdateInventory_Child.Parameters["Code"].Value = pChildTableAdapter[i]["Code"];
-                cmdUpdateInventory_Child.Parameters["Location"].Value = pChildTableAdapter[i]["Location"];
-                cmdUpdateInventory_Child.Parameters["Status"].Value = pChildTableAdapter[i]["Status"];
-                cmdUpdateInventory_Child.Parameters["UnitConv"].Value = pChildTableAdapter[i]["UnitConv"];
-                cmdUpdateInventory_Child.Parameters["Qty"].Value = pChildTableAdapter[i]["Qty"];
-                cmdUpdateInventory_Child.Parameters["Qty2"].Value = pChildTableAdapter[i]["Qty2"];
+                cmdUpdateInventory_Child.Parameters["LineNo"].Value = dvInvenMaster[i]["LineNo"];
+                cmdUpdateInventory_Child.Parameters["Description"].Value = dvInvenMaster[i]["Description"];
+                cmdUpdateInventory_Child.Parameters["Code"].Value = dvInvenMaster[i]["Code"];
+                cmdUpdateInventory_Child.Parameters["Location"].Value = dvInvenMaster[i]["Location"];
+                cmdUpdateInventory_Child.Parameters["Status"].Value = dvInvenMaster[i]["Status"];
+                cmdUpdateInventory_Child.Parameters["UnitConv"].Value = dvInvenMaster[i]["UnitConv"];
+                cmdUpdateInventory_Child.Parameters["Qty"].Value = dvInvenMaster[i]["Qty"];
+                cmdUpdateInventory_Child.Parameters["Qty2"].Value = dvInvenMaster[i]["Qty2"];
                 cmdUpdateInventory_Child.Parameters["a"].Value = pDate.Value.Date;
-                cmdUpdateInventory_Child.Parameters["e"].Value = pChildTableAdapter[i]["e"];
-                cmdUpdateInventory_Child.Parameters["Unit"].Value = pChildTableAdapter[i]["Unit"];
-                cmdUpdateInventory_Child.Parameters["UCost"].Value = pChildTableAdapter[i]["UCost"];
-                cmdUpdateInventory_Child.Parameters["Details"].Value = pChildTableAdapter[i]["Details"];
+                cmdUpdateInventory_Child.Parameters["e"].Value = dvInvenMaster[i]["e"];
+                cmdUpdateInventory_Child.Parameters["Unit"].Value = dvInvenMaster[i]["Unit"];
+                cmdUpdateInventory_Child.Parameters["UCost"].Value = dvInvenMaster[i]["UCost"];
+                cmdUpdateInventory_Child.Parameters["Details"].Value = dvInvenMaster[i]["Details"];
                 cmdUpdateInventory_Child.Parameters["TimeStamp"].Value = FrmMain.pdTimeStamp;
-                cmdUpdateInventory_Child.Parameters["PK_ID"].Value = pChildTableAdapter[i]["PK_ID"];
+                cmdUpdateInventory_Child.Parameters["PK_ID"].Value = dvInvenMaster[i]["PK_ID"];
 
                 try
                 {
@@ -764,7 +764,7 @@ namespace LorveNia
 
             // The filter must go back to CurrentRows. Otherwise the grid and later code would see
             // only modified rows.
-            pChildTableAdapter.RowStateFilter = DataViewRowState.CurrentRows;
+            dvInvenMaster.RowStateFilter = DataViewRowState.CurrentRows;
         }
 
         /// <summary>
@@ -818,7 +818,7 @@ namespace LorveNia
 
             pCurrentRow = (DataRowView)this.BindingContext[MainTableAdapter].Current;
 
-            int iCount = this.BindingContext[pChildTableAdapter].Count;
+            int iCount = this.BindingContext[dvInvenMaster].Count;
             if (iCount > 0)
             {
                 cmdUpdateStock.Transaction = FrmMain.pTransaction;
@@ -830,14 +830,14 @@ namespace LorveNia
             {
                 try
                 {
-                    iQty = (double)pChildTableAdapter[i]["Qty"];
+                    iQty = (double)dvInvenMaster[i]["Qty"];
                 }
                 catch
                 {
                     iQty = 0;
                 }
 
-                iCode = pChildTableAdapter[i]["Code"].ToString();
+                iCode = dvInvenMaster[i]["Code"].ToString();
 
                 // Lines with zero or unreadable Qty move no stock.
                 if (iQty == 0)
@@ -846,19 +846,19 @@ namespace LorveNia
                 double iBase = 0;
                 // For converted units Qty is scaled to the base unit. For example, 2 units with a
                 // base of 12 post 24. A base of 0 or less leaves Qty as it is.
-                if ((bool)pChildTableAdapter[i]["UnitConv"])
-                    iBase = FrmMain.GetBaseUnit((string)pChildTableAdapter[i]["Code"], (string)pChildTableAdapter[i]["Unit"]);
+                if ((bool)dvInvenMaster[i]["UnitConv"])
+                    iBase = FrmMain.GetBaseUnit((string)dvInvenMaster[i]["Code"], (string)dvInvenMaster[i]["Unit"]);
 
                 if (iBase > 0)
                     iQty *= iBase;
 
                 // Transfer and Assembly lines move two quantities. When the line's unit differs
                 // from the product's own unit, Qty and Qty2 are passed in swapped order.
-                if (pChildTableAdapter[i]["Details"].ToString().Trim() == "Transfer" || pChildTableAdapter[i]["Details"].ToString().Trim() == "Assembly")
+                if (dvInvenMaster[i]["Details"].ToString().Trim() == "Transfer" || dvInvenMaster[i]["Details"].ToString().Trim() == "Assembly")
                 {
                     try
                     {
-                        iQty2 = (double)pChildTableAdapter[i]["Qty2"];
+                        iQty2 = (double)dvInvenMaster[i]["Qty2"];
                     }
                     catch
                     {
@@ -871,7 +871,7 @@ namespace LorveNia
                     if (iFound == -1)
                         continue;
 
-                    if (pChildTableAdapter[i]["Unit"].ToString().Trim() == adrpProduct[iFound]["Unit"].ToString().Trim())
+                    if (dvInvenMaster[i]["Unit"].ToString().Trim() == adrpProduct[iFound]["Unit"].ToString().Trim())
                         settingUpdateStockTransfer(iQty, iQty2, iCode);
                     else
                         settingUpdateStockTransfer(iQty2, iQty, iCode);
@@ -888,7 +888,7 @@ namespace LorveNia
         {
             pAdd = false;
             pModify = false;
-            pChanged = false;
+            lbChangedData = false;
             pCancel = true;
 
             // CancelCurrentEdit alone does not undo values already ended into the row, so
@@ -918,7 +918,7 @@ namespace LorveNia
             {
                 try
                 {
-                    pChildTableAdapter.Table.Clear();
+                    dvInvenMaster.Table.Clear();
                 }
                 catch
                 {
@@ -929,7 +929,7 @@ namespace LorveNia
             else
                 LoadRecord(pName.Text);
 
-            subGridControl.DataSource = pChildTableAdapter;
+            subGridControl.DataSource = dvInvenMaster;
             pLocate = false;
             pAns = false;
             pUpdate = true;
@@ -944,7 +944,7 @@ namespace LorveNia
         /// </summary>
         private void settingDeleteRecord()
         {
-            bool isDetail = !pName.Focused & pChildTableAdapter.Count > 0;
+            bool isDetail = !pName.Focused & dvInvenMaster.Count > 0;
 
             if (isDetail)
             {
@@ -956,24 +956,24 @@ namespace LorveNia
                 xtraGridView.Focus();
                 xtraGridView.SelectRow(xtraGridView.FocusedRowHandle);
 
-                int iRow = this.BindingContext[pChildTableAdapter].Position;
+                int iRow = this.BindingContext[dvInvenMaster].Position;
                 string sCode = "";
                 string sDetails = "";
 
-                sDetails = pChildTableAdapter[iRow]["Details"].ToString();
+                sDetails = dvInvenMaster[iRow]["Details"].ToString();
 
                 // Deleting a Group line also removes every line whose RefCode or Code equals the
                 // group code.
                 if (sDetails == "Group")
                 {
-                    sCode = pChildTableAdapter[iRow]["Code"].ToString().Trim();
-                    this.BindingContext[pChildTableAdapter].RemoveAt(iRow);
+                    sCode = dvInvenMaster[iRow]["Code"].ToString().Trim();
+                    this.BindingContext[dvInvenMaster].RemoveAt(iRow);
 
                     // The loop runs from the end, so RemoveAt does not shift rows not yet checked.
-                    for (int i = pChildTableAdapter.Count - 1; i >= 0; i--)
+                    for (int i = dvInvenMaster.Count - 1; i >= 0; i--)
                     {
-                        if (pChildTableAdapter[i]["RefCode"].ToString().Trim() == sCode | pChildTableAdapter[i]["Code"].ToString().Trim() == sCode)
-                            this.BindingContext[pChildTableAdapter].RemoveAt(i);
+                        if (dvInvenMaster[i]["RefCode"].ToString().Trim() == sCode | dvInvenMaster[i]["Code"].ToString().Trim() == sCode)
+                            this.BindingContext[dvInvenMaster].RemoveAt(i);
                     }
                 }
                 else if (sDetails != "Note" && sDetails != "Text")
@@ -986,15 +986,15 @@ namespace LorveNia
                             adrpTS[i].Delete();
                     }
 
-                    this.BindingContext[pChildTableAdapter].RemoveAt(iRow);
+                    this.BindingContext[dvInvenMaster].RemoveAt(iRow);
                 }
 
-                pChanged = true;
+                lbChangedData = true;
                 pRestore = true;
                 CalculateTotals();
 
                 xtraGridView.Focus();
-                if (this.BindingContext[pChildTableAdapter].Count > 0)
+                if (this.BindingContext[dvInvenMaster].Count > 0)
                 {
                     xtraGridView.SelectRow(0);
                     xtraGridView.CloseEditor();
@@ -1078,7 +1078,7 @@ namespace LorveNia
                 {
                     try
                     {
-                        pChildTableAdapter.Table.Clear();
+                        dvInvenMaster.Table.Clear();
                     }
                     catch
                     {
@@ -1089,10 +1089,10 @@ namespace LorveNia
                 else
                     LoadRecord(pName.Text);
 
-                subGridControl.DataSource = pChildTableAdapter;
+                subGridControl.DataSource = dvInvenMaster;
                 pAdd = false;
                 pModify = false;
-                pChanged = false;
+                lbChangedData = false;
 
                 RefreshToolbar(ExceptToken);
             }

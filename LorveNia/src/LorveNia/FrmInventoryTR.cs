@@ -31,7 +31,7 @@ namespace LorveNia
 		{
 			// Fills inventoryData.Inventory before any grid or lookup is bound to it.
 			generalPurpose.GetInventoryPI(inventoryData.Inventory);
-			gridCheckMarks = new GridCheckMarksSR(gridView5, StringTable.Get(36219), repositoryItemCheckEdit1, 
+			gridCheckMarks = new GridCheckMarksSR(gvQuickDetailSummary, StringTable.Get(36219), repositoryItemCheckEdit1, 
 				gridColumnCheck, checkEditAll);
 			FrmMain.SetGridViewFont(customGridView1);
 			itemLookup.View.Appearance.HeaderPanel.Font = FrmMain.pfFont;
@@ -44,8 +44,8 @@ namespace LorveNia
 			FrmMain.SetGridViewFont(gridView2);
 			FrmMain.SetGridViewFont(gridView3);
 			FrmMain.SetGridViewFont(gridView4);
-			FrmMain.SetGridViewFont(gridView5);
-			FrmMain.SetGridViewFont(gridView6);
+			FrmMain.SetGridViewFont(gvQuickDetailSummary);
+			FrmMain.SetGridViewFont(gvQuickDetail);
 			repositoryItemPopupEdit1.AppearanceDropDown.Font 
 				= FrmMain.pfFont;
 			generalPurpose.SetComboBoxRep(StringTable.Get(997846), repList);
@@ -53,7 +53,7 @@ namespace LorveNia
 			// Takes a separate copy of repList after it is filled. Later changes to one list do
 			// not change the other's contents.
 			repListCopy = (System.Collections.ArrayList)repList.Clone();
-			lookUpEditRep.DataSource = repList;
+			cmbReport.DataSource = repList;
 			commandLoad.Connection = FrmMain.ConnectionStd;
 			commandRead.Connection = FrmMain.ConnectionStd;
 			FrmSplash.piProgress = 30;
@@ -129,7 +129,7 @@ namespace LorveNia
 			dataReader = commandLoad.ExecuteReader();
 			while (dataReader.Read())
 			{
-				comboBoxItems.Items.Add(dataReader[0]);
+				cmbInvenName.Items.Add(dataReader[0]);
 			}
 			// The reader must be closed before commandLoad runs again. While it is open, the
 			// shared connection cannot take another command.
@@ -246,9 +246,9 @@ namespace LorveNia
 			label15.Text = FrmMain.GetWord(StringTable.Get(32464));
 			xtraTabPage1.Text = FrmMain.GetWord(StringTable.Get(32464));
 			// Copies label14's caption, so this line must stay below the assignment to label14.
-			xtraTabPage2.Text = label14.Text;
+			tppageChildLedger.Text = label14.Text;
 			toolTip1.SetToolTip(buttonAction, FrmMain.GetWord(StringTable.Get(48882)));
-			toolTip1.SetToolTip(lookUpEditRep, FrmMain.GetWord(StringTable.Get(48864)));
+			toolTip1.SetToolTip(cmbReport, FrmMain.GetWord(StringTable.Get(48864)));
 			toolTip1.SetToolTip(buttonOption, FrmMain.GetWord(StringTable.Get(100846)));
 			gridColumn1.Caption = FrmMain.GetWord(StringTable.Get(32410));
 			gridColumn2.Caption = FrmMain.GetWord(StringTable.Get(32412));
@@ -291,7 +291,7 @@ namespace LorveNia
 			gridColumn34.Caption = FrmMain.GetWord(StringTable.Get(47482));
 			gridColumn35.Caption = FrmMain.GetWord(StringTable.Get(31098));
 			gridColumn36.Caption = FrmMain.GetWord(StringTable.Get(47448));
-			gridColumn37.Caption = FrmMain.GetWord(StringTable.Get(47484));
+			col_QDQty.Caption = FrmMain.GetWord(StringTable.Get(47484));
 			gridColumn38.Caption = FrmMain.GetWord(StringTable.Get(31221));
 			label17.Text = FrmMain.GetWord(StringTable.Get(47478));
 			label16.Text = FrmMain.GetWord(StringTable.Get(48676));
@@ -335,26 +335,26 @@ namespace LorveNia
 		/// </summary>
 		private void InitCommands()
 		{
-			insertCommand.Connection = FrmMain.ConnectionStd;
-			updateCommand.Connection = FrmMain.ConnectionStd;
-			deleteCommand.Connection = FrmMain.ConnectionStd;
+			cmdInsertInventory_Child.Connection = FrmMain.ConnectionStd;
+			cmdUpdateInventory_Child.Connection = FrmMain.ConnectionStd;
+			cmdDeleteInventory_Child.Connection = FrmMain.ConnectionStd;
 			odbcCommand1.Connection = FrmMain.ConnectionStd;
-			odbcCommand2.Connection = FrmMain.ConnectionStd;
+			cmdSelectInventory_ID.Connection = FrmMain.ConnectionStd;
 			odbcCommand3.Connection = FrmMain.ConnectionStd;
-			odbcCommand4.Connection = FrmMain.ConnectionStd;
-			odbcCommand5.Connection = FrmMain.ConnectionStd;
+			cmdInvenMaster.Connection = FrmMain.ConnectionStd;
+			cmdInvenMasterProposed.Connection = FrmMain.ConnectionStd;
 			odbcCommand6.Connection = FrmMain.ConnectionStd;
 			odbcCommand7.Connection = FrmMain.ConnectionStd;
-			insertCommand2.Connection = FrmMain.ConnectionStd;
-			updateCommand2.Connection = FrmMain.ConnectionStd;
-			odbcCommand8.Connection = FrmMain.ConnectionStd;
-			odbcCommand9.Connection = FrmMain.ConnectionStd;
+			cmdInsertInventory_Header.Connection = FrmMain.ConnectionStd;
+			cmdUpdateInventory.Connection = FrmMain.ConnectionStd;
+			cmdDeletePost.Connection = FrmMain.ConnectionStd;
+			cmdSICheck.Connection = FrmMain.ConnectionStd;
 			odbcCommand10.Connection = FrmMain.ConnectionStd;
-			odbcCommand12.Connection = FrmMain.ConnectionStd;
+			cmdUpdateInventory_Serial.Connection = FrmMain.ConnectionStd;
 			odbcCommand11.Connection = FrmMain.ConnectionStd;
-			odbcCommand13.Connection = FrmMain.ConnectionStd;
+			cmdSIInsertQD.Connection = FrmMain.ConnectionStd;
 			odbcCommand14.Connection = FrmMain.ConnectionStd;
-			odbcCommand15.Connection = FrmMain.ConnectionStd;
+			cmdSICheckQD.Connection = FrmMain.ConnectionStd;
 			odbcCommand16.Connection = FrmMain.ConnectionStd;
 			odbcCommand17.Connection = FrmMain.ConnectionStd;
 			insertCommand3.Connection = FrmMain.ConnectionStd;
@@ -364,9 +364,9 @@ namespace LorveNia
 			odbcCommand19.Connection = FrmMain.ConnectionStd;
 			odbcCommand20.Connection = FrmMain.ConnectionStd;
 			odbcCommand21.Connection = FrmMain.ConnectionStd;
-			odbcCommand22.Connection = FrmMain.ConnectionStd;
-			odbcCommand23.Connection = FrmMain.ConnectionStd;
-			odbcCommand24.Connection = FrmMain.ConnectionStd;
+			cmdDeleteInventory.Connection = FrmMain.ConnectionStd;
+			cmdSelectInventory.Connection = FrmMain.ConnectionStd;
+			cmdDelete_PostCS.Connection = FrmMain.ConnectionStd;
 			odbcCommand25.Connection = FrmMain.ConnectionStd;
 			// piDatabase 1 gets its own query text. The parameter added next is the same for every
 			// database.
@@ -386,106 +386,106 @@ namespace LorveNia
 				= FrmMain.pdDate.AddDays(-365d);
 			// ODBC parameters are matched by position, not by name, so the order of the Add calls
 			// must follow the order of the placeholders in each SQL text.
-			odbcCommand2.CommandText = StringTable.Get(998388);
-			odbcCommand2.Parameters.Add(StringTable.Get(110829), OdbcType.NVarChar, 15);
-			odbcCommand2.Parameters.Add(StringTable.Get(36750), OdbcType.DateTime);
-			odbcCommand23.CommandText = StringTable.Get(998318);
-			odbcCommand23.Parameters.Add(StringTable.Get(42916), OdbcType.NVarChar, 15);
-			odbcCommand22.CommandText = StringTable.Get(998015);
-			odbcCommand22.Parameters.Add(StringTable.Get(36886), OdbcType.Int);
+			cmdSelectInventory_ID.CommandText = StringTable.Get(998388);
+			cmdSelectInventory_ID.Parameters.Add(StringTable.Get(110829), OdbcType.NVarChar, 15);
+			cmdSelectInventory_ID.Parameters.Add(StringTable.Get(36750), OdbcType.DateTime);
+			cmdSelectInventory.CommandText = StringTable.Get(998318);
+			cmdSelectInventory.Parameters.Add(StringTable.Get(42916), OdbcType.NVarChar, 15);
+			cmdDeleteInventory.CommandText = StringTable.Get(998015);
+			cmdDeleteInventory.Parameters.Add(StringTable.Get(36886), OdbcType.Int);
 			odbcCommand1.CommandText = StringTable.Get(997904);
 			odbcCommand1.Parameters.Add(StringTable.Get(110829), OdbcType.NVarChar, 15);
 			odbcCommand3.CommandText = StringTable.Get(992619);
 			odbcCommand3.Parameters.Add(StringTable.Get(4542), OdbcType.NVarChar, 40);
-			odbcCommand4.CommandText = StringTable.Get(992652) + FrmMain.pszFalse + StringTable.Get(992262);
-			odbcCommand4.Parameters.Add(StringTable.Get(110642), OdbcType.DateTime, 0);
-			odbcCommand4.Parameters.Add(StringTable.Get(110637), OdbcType.DateTime, 0);
-			odbcCommand5.CommandText = StringTable.Get(992468) + FrmMain.pszFalse + StringTable.Get(992864);
-			odbcCommand5.Parameters.Add(StringTable.Get(110642), OdbcType.DateTime, 0);
-			odbcCommand5.Parameters.Add(StringTable.Get(110637), OdbcType.DateTime, 0);
+			cmdInvenMaster.CommandText = StringTable.Get(992652) + FrmMain.pszFalse + StringTable.Get(992262);
+			cmdInvenMaster.Parameters.Add(StringTable.Get(110642), OdbcType.DateTime, 0);
+			cmdInvenMaster.Parameters.Add(StringTable.Get(110637), OdbcType.DateTime, 0);
+			cmdInvenMasterProposed.CommandText = StringTable.Get(992468) + FrmMain.pszFalse + StringTable.Get(992864);
+			cmdInvenMasterProposed.Parameters.Add(StringTable.Get(110642), OdbcType.DateTime, 0);
+			cmdInvenMasterProposed.Parameters.Add(StringTable.Get(110637), OdbcType.DateTime, 0);
 			odbcCommand7.CommandText = StringTable.Get(992970) + 
 				FrmMain.pszFalse + 
 				StringTable.Get(54561) + FrmMain.pszFalse + StringTable.Get(54722);
 			odbcCommand7.Parameters.Add(StringTable.Get(4542), OdbcType.NVarChar, 40);
-			odbcCommand13.CommandText = StringTable.Get(991527);
-			odbcCommand13.Parameters.Add(StringTable.Get(4542), OdbcType.NVarChar, 40);
-			insertCommand.CommandText = StringTable.Get(991309);
-			insertCommand.Parameters.Add(StringTable.Get(36834), OdbcType.NVarChar, 10);
-			insertCommand.Parameters.Add(StringTable.Get(18336), OdbcType.Double);
-			insertCommand.Parameters.Add(StringTable.Get(4525), OdbcType.NVarChar, 200);
-			insertCommand.Parameters.Add(StringTable.Get(4542), OdbcType.NVarChar, 40);
-			insertCommand.Parameters.Add(StringTable.Get(53514), OdbcType.Bit);
-			insertCommand.Parameters.Add(StringTable.Get(18279), OdbcType.NVarChar, 15);
-			insertCommand.Parameters.Add(StringTable.Get(53722), OdbcType.Bit);
-			insertCommand.Parameters.Add(StringTable.Get(16602), OdbcType.Double);
-			insertCommand.Parameters.Add(StringTable.Get(16636), OdbcType.Double);
-			insertCommand.Parameters.Add(StringTable.Get(111354), OdbcType.DateTime, 0);
-			insertCommand.Parameters.Add(StringTable.Get(110829), OdbcType.NVarChar, 15);
-			insertCommand.Parameters.Add(StringTable.Get(18387), OdbcType.NVarChar, 15);
-			insertCommand.Parameters.Add(StringTable.Get(18361), OdbcType.Double);
-			insertCommand.Parameters.Add(StringTable.Get(33108), OdbcType.NVarChar, 2);
-			insertCommand.Parameters.Add(StringTable.Get(36750), OdbcType.DateTime);
-			// updateCommand has the same fifteen parameters as insertCommand, in the same order,
+			cmdSIInsertQD.CommandText = StringTable.Get(991527);
+			cmdSIInsertQD.Parameters.Add(StringTable.Get(4542), OdbcType.NVarChar, 40);
+			cmdInsertInventory_Child.CommandText = StringTable.Get(991309);
+			cmdInsertInventory_Child.Parameters.Add(StringTable.Get(36834), OdbcType.NVarChar, 10);
+			cmdInsertInventory_Child.Parameters.Add(StringTable.Get(18336), OdbcType.Double);
+			cmdInsertInventory_Child.Parameters.Add(StringTable.Get(4525), OdbcType.NVarChar, 200);
+			cmdInsertInventory_Child.Parameters.Add(StringTable.Get(4542), OdbcType.NVarChar, 40);
+			cmdInsertInventory_Child.Parameters.Add(StringTable.Get(53514), OdbcType.Bit);
+			cmdInsertInventory_Child.Parameters.Add(StringTable.Get(18279), OdbcType.NVarChar, 15);
+			cmdInsertInventory_Child.Parameters.Add(StringTable.Get(53722), OdbcType.Bit);
+			cmdInsertInventory_Child.Parameters.Add(StringTable.Get(16602), OdbcType.Double);
+			cmdInsertInventory_Child.Parameters.Add(StringTable.Get(16636), OdbcType.Double);
+			cmdInsertInventory_Child.Parameters.Add(StringTable.Get(111354), OdbcType.DateTime, 0);
+			cmdInsertInventory_Child.Parameters.Add(StringTable.Get(110829), OdbcType.NVarChar, 15);
+			cmdInsertInventory_Child.Parameters.Add(StringTable.Get(18387), OdbcType.NVarChar, 15);
+			cmdInsertInventory_Child.Parameters.Add(StringTable.Get(18361), OdbcType.Double);
+			cmdInsertInventory_Child.Parameters.Add(StringTable.Get(33108), OdbcType.NVarChar, 2);
+			cmdInsertInventory_Child.Parameters.Add(StringTable.Get(36750), OdbcType.DateTime);
+			// cmdUpdateInventory_Child has the same fifteen parameters as cmdInsertInventory_Child, in the same order,
 			// followed by one Int key for the row to update.
-			updateCommand.CommandText = StringTable.Get(992095);
-			updateCommand.Parameters.Add(StringTable.Get(36834), OdbcType.NVarChar, 10);
-			updateCommand.Parameters.Add(StringTable.Get(18336), OdbcType.Double);
-			updateCommand.Parameters.Add(StringTable.Get(4525), OdbcType.NVarChar, 200);
-			updateCommand.Parameters.Add(StringTable.Get(4542), OdbcType.NVarChar, 40);
-			updateCommand.Parameters.Add(StringTable.Get(53514), OdbcType.Bit);
-			updateCommand.Parameters.Add(StringTable.Get(18279), OdbcType.NVarChar, 15);
-			updateCommand.Parameters.Add(StringTable.Get(53722), OdbcType.Bit);
-			updateCommand.Parameters.Add(StringTable.Get(16602), OdbcType.Double);
-			updateCommand.Parameters.Add(StringTable.Get(16636), OdbcType.Double);
-			updateCommand.Parameters.Add(StringTable.Get(111354), OdbcType.DateTime, 0);
-			updateCommand.Parameters.Add(StringTable.Get(110829), OdbcType.NVarChar, 15);
-			updateCommand.Parameters.Add(StringTable.Get(18387), OdbcType.NVarChar, 15);
-			updateCommand.Parameters.Add(StringTable.Get(18361), OdbcType.Double);
-			updateCommand.Parameters.Add(StringTable.Get(33108), OdbcType.NVarChar, 2);
-			updateCommand.Parameters.Add(StringTable.Get(36750), OdbcType.DateTime);
-			updateCommand.Parameters.Add(StringTable.Get(36886), OdbcType.Int);
+			cmdUpdateInventory_Child.CommandText = StringTable.Get(992095);
+			cmdUpdateInventory_Child.Parameters.Add(StringTable.Get(36834), OdbcType.NVarChar, 10);
+			cmdUpdateInventory_Child.Parameters.Add(StringTable.Get(18336), OdbcType.Double);
+			cmdUpdateInventory_Child.Parameters.Add(StringTable.Get(4525), OdbcType.NVarChar, 200);
+			cmdUpdateInventory_Child.Parameters.Add(StringTable.Get(4542), OdbcType.NVarChar, 40);
+			cmdUpdateInventory_Child.Parameters.Add(StringTable.Get(53514), OdbcType.Bit);
+			cmdUpdateInventory_Child.Parameters.Add(StringTable.Get(18279), OdbcType.NVarChar, 15);
+			cmdUpdateInventory_Child.Parameters.Add(StringTable.Get(53722), OdbcType.Bit);
+			cmdUpdateInventory_Child.Parameters.Add(StringTable.Get(16602), OdbcType.Double);
+			cmdUpdateInventory_Child.Parameters.Add(StringTable.Get(16636), OdbcType.Double);
+			cmdUpdateInventory_Child.Parameters.Add(StringTable.Get(111354), OdbcType.DateTime, 0);
+			cmdUpdateInventory_Child.Parameters.Add(StringTable.Get(110829), OdbcType.NVarChar, 15);
+			cmdUpdateInventory_Child.Parameters.Add(StringTable.Get(18387), OdbcType.NVarChar, 15);
+			cmdUpdateInventory_Child.Parameters.Add(StringTable.Get(18361), OdbcType.Double);
+			cmdUpdateInventory_Child.Parameters.Add(StringTable.Get(33108), OdbcType.NVarChar, 2);
+			cmdUpdateInventory_Child.Parameters.Add(StringTable.Get(36750), OdbcType.DateTime);
+			cmdUpdateInventory_Child.Parameters.Add(StringTable.Get(36886), OdbcType.Int);
 			// Delete takes only the Int key, the same parameter that closes the update command.
-			deleteCommand.CommandText = StringTable.Get(991819);
-			deleteCommand.Parameters.Add(StringTable.Get(36886), OdbcType.Int);
-			insertCommand2.CommandText = StringTable.Get(991847);
-			insertCommand2.Parameters.Add(StringTable.Get(36834), OdbcType.NVarChar, 10);
-			insertCommand2.Parameters.Add(StringTable.Get(57337), OdbcType.Bit);
-			insertCommand2.Parameters.Add(StringTable.Get(111312), OdbcType.NVarChar, 15);
-			insertCommand2.Parameters.Add(StringTable.Get(111311), OdbcType.NVarChar, 15);
-			insertCommand2.Parameters.Add(StringTable.Get(111354), OdbcType.DateTime, 0);
-			insertCommand2.Parameters.Add(StringTable.Get(110829), OdbcType.NVarChar, 15);
-			insertCommand2.Parameters.Add(StringTable.Get(111357), OdbcType.Double);
-			insertCommand2.Parameters.Add(StringTable.Get(111349), OdbcType.Bit);
-			insertCommand2.Parameters.Add(StringTable.Get(33656), OdbcType.NVarChar, 250);
-			insertCommand2.Parameters.Add(StringTable.Get(36750), OdbcType.DateTime);
-			// Unlike insertCommand2, this update has no 110829 parameter. Its key Int comes last.
-			updateCommand2.CommandText = StringTable.Get(991929);
-			updateCommand2.Parameters.Add(StringTable.Get(36834), OdbcType.NVarChar, 10);
-			updateCommand2.Parameters.Add(StringTable.Get(57337), OdbcType.Bit);
-			updateCommand2.Parameters.Add(StringTable.Get(111312), OdbcType.NVarChar, 15);
-			updateCommand2.Parameters.Add(StringTable.Get(111311), OdbcType.NVarChar, 15);
-			updateCommand2.Parameters.Add(StringTable.Get(111354), OdbcType.DateTime, 0);
-			updateCommand2.Parameters.Add(StringTable.Get(111357), OdbcType.Double);
-			updateCommand2.Parameters.Add(StringTable.Get(111349), OdbcType.Bit);
-			updateCommand2.Parameters.Add(StringTable.Get(33656), OdbcType.NVarChar, 250);
-			updateCommand2.Parameters.Add(StringTable.Get(36750), OdbcType.DateTime);
-			updateCommand2.Parameters.Add(StringTable.Get(36886), OdbcType.Int);
-			odbcCommand8.CommandText = StringTable.Get(994773);
-			odbcCommand8.Parameters.Add(StringTable.Get(110829), OdbcType.NVarChar, 15);
-			odbcCommand9.CommandText = StringTable.Get(994307);
-			odbcCommand9.Parameters.Add(StringTable.Get(33428), OdbcType.NVarChar, 30);
-			odbcCommand9.Parameters.Add(StringTable.Get(4542), OdbcType.NVarChar, 40);
-			odbcCommand12.CommandText = StringTable.Get(994545);
-			odbcCommand12.Parameters.Add(StringTable.Get(36834), OdbcType.NVarChar, 10);
-			odbcCommand12.Parameters.Add(StringTable.Get(110829), OdbcType.NVarChar, 15);
-			odbcCommand12.Parameters.Add(StringTable.Get(18279), OdbcType.NVarChar, 15);
-			odbcCommand12.Parameters.Add(StringTable.Get(36750), OdbcType.DateTime);
-			odbcCommand12.Parameters.Add(StringTable.Get(36886), OdbcType.Int);
-			odbcCommand24.CommandText = StringTable.Get(50432);
-			odbcCommand24.Parameters.Add(StringTable.Get(18031), OdbcType.NVarChar, 15);
-			odbcCommand15.CommandText = StringTable.Get(50570);
-			odbcCommand15.Parameters.Add(StringTable.Get(4542), OdbcType.NVarChar, 40);
-			odbcCommand15.Parameters.Add(StringTable.Get(18279), OdbcType.NVarChar, 15);
+			cmdDeleteInventory_Child.CommandText = StringTable.Get(991819);
+			cmdDeleteInventory_Child.Parameters.Add(StringTable.Get(36886), OdbcType.Int);
+			cmdInsertInventory_Header.CommandText = StringTable.Get(991847);
+			cmdInsertInventory_Header.Parameters.Add(StringTable.Get(36834), OdbcType.NVarChar, 10);
+			cmdInsertInventory_Header.Parameters.Add(StringTable.Get(57337), OdbcType.Bit);
+			cmdInsertInventory_Header.Parameters.Add(StringTable.Get(111312), OdbcType.NVarChar, 15);
+			cmdInsertInventory_Header.Parameters.Add(StringTable.Get(111311), OdbcType.NVarChar, 15);
+			cmdInsertInventory_Header.Parameters.Add(StringTable.Get(111354), OdbcType.DateTime, 0);
+			cmdInsertInventory_Header.Parameters.Add(StringTable.Get(110829), OdbcType.NVarChar, 15);
+			cmdInsertInventory_Header.Parameters.Add(StringTable.Get(111357), OdbcType.Double);
+			cmdInsertInventory_Header.Parameters.Add(StringTable.Get(111349), OdbcType.Bit);
+			cmdInsertInventory_Header.Parameters.Add(StringTable.Get(33656), OdbcType.NVarChar, 250);
+			cmdInsertInventory_Header.Parameters.Add(StringTable.Get(36750), OdbcType.DateTime);
+			// Unlike cmdInsertInventory_Header, this update has no 110829 parameter. Its key Int comes last.
+			cmdUpdateInventory.CommandText = StringTable.Get(991929);
+			cmdUpdateInventory.Parameters.Add(StringTable.Get(36834), OdbcType.NVarChar, 10);
+			cmdUpdateInventory.Parameters.Add(StringTable.Get(57337), OdbcType.Bit);
+			cmdUpdateInventory.Parameters.Add(StringTable.Get(111312), OdbcType.NVarChar, 15);
+			cmdUpdateInventory.Parameters.Add(StringTable.Get(111311), OdbcType.NVarChar, 15);
+			cmdUpdateInventory.Parameters.Add(StringTable.Get(111354), OdbcType.DateTime, 0);
+			cmdUpdateInventory.Parameters.Add(StringTable.Get(111357), OdbcType.Double);
+			cmdUpdateInventory.Parameters.Add(StringTable.Get(111349), OdbcType.Bit);
+			cmdUpdateInventory.Parameters.Add(StringTable.Get(33656), OdbcType.NVarChar, 250);
+			cmdUpdateInventory.Parameters.Add(StringTable.Get(36750), OdbcType.DateTime);
+			cmdUpdateInventory.Parameters.Add(StringTable.Get(36886), OdbcType.Int);
+			cmdDeletePost.CommandText = StringTable.Get(994773);
+			cmdDeletePost.Parameters.Add(StringTable.Get(110829), OdbcType.NVarChar, 15);
+			cmdSICheck.CommandText = StringTable.Get(994307);
+			cmdSICheck.Parameters.Add(StringTable.Get(33428), OdbcType.NVarChar, 30);
+			cmdSICheck.Parameters.Add(StringTable.Get(4542), OdbcType.NVarChar, 40);
+			cmdUpdateInventory_Serial.CommandText = StringTable.Get(994545);
+			cmdUpdateInventory_Serial.Parameters.Add(StringTable.Get(36834), OdbcType.NVarChar, 10);
+			cmdUpdateInventory_Serial.Parameters.Add(StringTable.Get(110829), OdbcType.NVarChar, 15);
+			cmdUpdateInventory_Serial.Parameters.Add(StringTable.Get(18279), OdbcType.NVarChar, 15);
+			cmdUpdateInventory_Serial.Parameters.Add(StringTable.Get(36750), OdbcType.DateTime);
+			cmdUpdateInventory_Serial.Parameters.Add(StringTable.Get(36886), OdbcType.Int);
+			cmdDelete_PostCS.CommandText = StringTable.Get(50432);
+			cmdDelete_PostCS.Parameters.Add(StringTable.Get(18031), OdbcType.NVarChar, 15);
+			cmdSICheckQD.CommandText = StringTable.Get(50570);
+			cmdSICheckQD.Parameters.Add(StringTable.Get(4542), OdbcType.NVarChar, 40);
+			cmdSICheckQD.Parameters.Add(StringTable.Get(18279), OdbcType.NVarChar, 15);
 			odbcCommand16.CommandText = StringTable.Get(50275);
 			odbcCommand16.Parameters.Add(StringTable.Get(4542), OdbcType.NVarChar, 40);
 			odbcCommand16.Parameters.Add(StringTable.Get(18279), OdbcType.NVarChar, 15);
