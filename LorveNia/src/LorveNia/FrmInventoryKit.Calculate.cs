@@ -72,7 +72,7 @@ namespace LorveNia
                 return;
             }
 
-            dky = dmb[iPos]["INVNUMBER"].ToString();
+            szReclassItemID = dmb[iPos]["INVNUMBER"].ToString();
             cboKitValueItem.DataSource = dlh;
             string sSelected = dmb[iPos]["UNITNAME"].ToString().Trim();
 

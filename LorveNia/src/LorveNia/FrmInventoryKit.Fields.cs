@@ -127,7 +127,7 @@ namespace LorveNia
 		private double dku;
 		private double dkv;
 		private double dkw;
-		private string dky;
+		private string szReclassItemID;
 		private System.Collections.ArrayList dlg = new System.Collections.ArrayList();
 		private System.Collections.ArrayList dlh = new System.Collections.ArrayList();
 		private System.Collections.ArrayList dli = new System.Collections.ArrayList();
@@ -223,9 +223,8 @@ namespace LorveNia
 		private System.Data.Odbc.OdbcCommand selectPeriodCmd = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand selectToolsCmd = new System.Data.Odbc.OdbcCommand();
 		private string szLastReport;
-		// The current kit's code that the code box gets back before the popup (.Events) and after a lookup (.InvoiceNo, dky), as
+		// The current kit's code that the code box gets back before the popup (.Events) and after a lookup (.InvoiceNo, szReclassItemID), as
 		// FrmInventoryAdj's number box gets asck back.
-		private string szReclassItemID { get => dky; set => dky = value; }
 		private string szReportType;
 		// The date ProcessKit posts (.Events:233), where FrmInventoryDis's twin ProcessListTransferWhs posts xuu: the save's
 		// document date, the screen's one date of the entry.

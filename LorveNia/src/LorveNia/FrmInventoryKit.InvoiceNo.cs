@@ -21,7 +21,7 @@ namespace LorveNia
 			int id = FrmMain.GetRecordPosition(dmb, bv.HMNetLib.NetLib.KM2039, btxtKitItemNo.Text);
 			// Read the typed number before this line puts the previous text back; the lookup must
 			// see what the user entered.
-			btxtKitItemNo.Text = dky;
+			btxtKitItemNo.Text = szReclassItemID;
 			if (id == this.BindingContext[dmb].Position)
 				return;
 			// -1 means no record matched, so the form stays on the current record.
