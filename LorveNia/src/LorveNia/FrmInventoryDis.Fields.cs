@@ -220,8 +220,7 @@ namespace LorveNia
 		private System.Data.Odbc.OdbcCommand odbcCommandStockDelete = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand odbcCommandStockInsert = new System.Data.Odbc.OdbcCommand();
 		// PostStock clears it where FrmInventoryKit's _SaveMTDISASSY clears dkl (FrmInventoryKit.Save.cs:296), the flag that its
-		// InsertPrintPrice (FrmInventoryKit.Calculate.cs:1034) reads as UpdateLocationStock reads xta (.KitStock:896).
-		private bool postedFlag { get => xta; set => xta = value; }
+		// InsertPrintPrice (FrmInventoryKit.Calculate.cs:1034) reads as UpdateLocationStock reads postedFlag (.KitStock:896).
 		private System.Collections.ArrayList priceLevelView = new System.Collections.ArrayList();
 		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemFXStatus = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
 		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemFXTransaction = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
@@ -277,7 +276,7 @@ namespace LorveNia
 		private bool xsv { get => isEditing; set => isEditing = value; }
 		private bool xsw { get => isAdding; set => isAdding = value; }
 		private bool xsz;
-		private bool xta;
+		private bool postedFlag;
 		private bool xtb;
 		private int xtc;
 		private int xtd;

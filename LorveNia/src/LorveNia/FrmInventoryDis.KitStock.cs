@@ -903,13 +903,13 @@ namespace LorveNia
                 return;
             }
 
-            // The insert command is bound to the shared transaction only once, on first use. xta
+            // The insert command is bound to the shared transaction only once, on first use. postedFlag
             // records that this has been done.
-            if (!xta)
+            if (!postedFlag)
             {
                 xsb.Transaction = FrmMain.pTransaction;
             }
-            xta = true;
+            postedFlag = true;
             xsb.Parameters[bv.axad(4160)].Value = qty * -1d;
             xsb.Parameters[bv.axad(4542)].Value = product;
             xsb.Parameters[bv.axad(18279)].Value = uom;

@@ -275,9 +275,9 @@ namespace LorveNia
             else
             {
                 // The insert command is joined to the shared transaction only the first time. The
-                // xta flag keeps this from repeating on later calls.
-                if (!xta) { xsb.Transaction = FrmMain.pTransaction; }
-                xta = true;
+                // postedFlag flag keeps this from repeating on later calls.
+                if (!postedFlag) { xsb.Transaction = FrmMain.pTransaction; }
+                postedFlag = true;
                 xsb.Parameters[DbSchema.InventoryTransfer.QTY_IVTRN].Value = decShipQty;
                 xsb.Parameters[DbSchema.InventoryTransferDetail.ITEM_NO_IVTRD].Value = strItemNo;
                 xsb.Parameters[DbSchema.InventoryTransferDetail.TRANSFER_NUMBER_IVTRD].Value = strTransNumber;
