@@ -6,7 +6,7 @@ using DevExpress.XtraEditors.Repository;
 
 namespace LorveNia
 {
-    // The pieces of FrmInventory name its members under several forms: FrmInventory.cs, .Labels, .Commands, .Voucher and _A by short
+    // The pieces of FrmInventory name its members under several forms: FrmInventory.cs, .Labels, .Commands, .Voucher and .Display by short
     // names, .Load, .Toolbar, .FormEvents, .Pages and .Adds by words.
     // The short names of the commands and lists follow the order FrmInventory.cs declares them in (39 commands,
     // 35 lists). These join the forms to one member.

@@ -292,7 +292,7 @@ namespace LorveNia
 		// DvPurchaseDetailLog; AddKitComponent the kit lines of DvInventoryKit).
 		private dsInventory xuf => dsInventory1;
 		// Not joined to DvInventoryKit: AddKitComponent (the Delete key's AddKitComponent) would clear the kit's lines and then stop
-		// at xxl, which no view is shown to be, and the VS2010 BindingIndex writes transfer columns into its rows.
+		// at xxl, which no view is shown to be, and .Transfer's BindingIndex writes transfer columns into its rows.
 		private System.Data.DataView xug = new System.Data.DataView();
 		private System.Data.DataView xuh = new System.Data.DataView();
 		private System.Data.DataView xui = new System.Data.DataView();
@@ -302,7 +302,7 @@ namespace LorveNia
 		// UpdateComponentQuantities' kit quantity and OnQtyLeave's next control: FrmInventoryKit's Calculate_Cost and
 		// calculate_Event read txtKitValue and focus btnKitValueLookup in the same statements (FrmInventoryKit.Calculate.cs:185, 205-222).
 		private System.Windows.Forms.TextBox xuq => TxtCashMethod;
-		// The date ProcessListTransferWhs posts (VS2010 piece), where FrmInventoryKit's twin ProcessKit posts tDate: the save's
+		// The date ProcessListTransferWhs posts (.Transfer), where FrmInventoryKit's twin ProcessKit posts tDate: the save's
 		// document date (dtpDocDate).
 		private System.Windows.Forms.DateTimePicker xuu => DtpTrnDate;
 		// OnTransferNumber_Click draws the number into the box FrmInventoryKit's CmdSave_Click fills in the same statement

@@ -81,7 +81,7 @@ namespace LorveNia
 		// pass on: the kit's step takes it out of stock through .KitStock's IssueStock, whose summed lot cost
 		// (xth) is the totalCost that PostStock then spreads over the components as their unit rate, and
 		// through .KitStock's UpdateLocationStock; each component's step takes its quantity and unit rate into
-		// stock through the VS2010 piece's ProcessListTransferWhs (moving average cost) and
+		// stock through .Transfer's ProcessListTransferWhs (moving average cost) and
 		// ProcessListTransferLoc (the location's row, UpdateLocationStock's receiving twin: the same
 		// commands with the quantity the other way). They run on xsz; saveOk carries the result back.
 		private void UpdateIssueQuantity(double qty, double rate, string product) { xsz = saveOk; ProcessListTransferWhs(qty, rate, product); saveOk = xsz; }
@@ -105,7 +105,7 @@ namespace LorveNia
 		private void GrlCboItemCode_CloseUp(object sender, CloseUpEventArgs e) { OnCloseUp_CommonComboBox(sender, e); }
 		// The lines grid's item editor: FrmInventoryKit's designer wires the same editor's CloseUp, EditValueChanged and Leave
 		// (repItemLookup, FrmInventoryKit.Components.cs:691-693) to Combo_Closeup, repItemLookup_EditValueChanged and repItemLookup_Leave (.Events' ItemChanger_KeyDown and
-		// Update_gvReclass), line for line the VS2010 piece's
+		// Update_gvReclass), line for line .Transfer's
 		// OnCloseUp_CommonComboBox, OnFormClosing_Common (which nothing else calls) and OnClosed_Common.
 		private void GrlCboItemCode_EditValueChanged(object sender, EventArgs e) { OnFormClosing_Common(sender, e); }
 		private void GrlCboItemCode_Leave(object sender, EventArgs e) { OnClosed_Common(sender, e); }

@@ -168,7 +168,7 @@ namespace LorveNia
 		// The stock postings of the save (.Save's _SaveMTKIT, _SaveMTDISASSY), as FrmInventoryDis's PostStock runs its twins: a
 		// quantity taken out of stock goes through .Calculate's Convertitem_Reduce and InsertPrintPrice (line for line FrmInventoryDis.KitStock's
 		// IssueStock and UpdateLocationStock, which its PostStock runs in the same place, FrmInventoryDis.Records.cs:251-258); a quantity
-		// taken in with its cost through .Events' ProcessKit and UpdateComponent (line for line FrmInventoryDis_VS2010_'s
+		// taken in with its cost through .Events' ProcessKit and UpdateComponent (line for line FrmInventoryDis.Transfer's
 		// ProcessListTransferWhs and ProcessListTransferLoc, FrmInventoryDis.Records.cs:295-300). .Events checks bTransactionOk, .Save and .Calculate dkk.
 		private void _UpdateItemQty(double qty, string item) { Convertitem_Reduce(qty, item); }
 		private void _UpdateLocationQty(double qty, string location, string item) { InsertPrintPrice(qty, location, item); }

@@ -78,7 +78,7 @@ namespace LorveNia
         // After a document's lines are loaded, FrmInventoryFG (its GetDataRowH) loads the document's
         // serials (InventorySerial), its serial list (InventorySerialQ) and its materials
         // (InventoryCS), each by the document number. This screen's loaders of the two not yet
-        // loaded here, which nothing called: CheckSerial (.Serials) and loadInventoryCS (FrmInventoryRequire).
+        // loaded here, which nothing called: CheckSerial (.Serials) and loadInventoryCS (.GoodsItems).
         private void ShowDocumentStatus(string code) => CheckSerial(code);
         private void ShowDocumentLock(string code) => loadInventoryCS(code);
         // lookTermType_EditValueChanged is the image button beside the currency (ades): it asks the main window for the list's module

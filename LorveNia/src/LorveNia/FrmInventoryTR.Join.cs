@@ -321,12 +321,12 @@ namespace LorveNia
         private void settingColumnToolbar(bool enable) => EnableGrid(enable);
         // The detail panel's confirm (.QuickDetail's DetailConfirm_Click) checks its lines with .SaveDetail's Validate_Data (zero lines dropped,
         // repeated item and unit refused, on dvInvenMasterNotPosted, the lines it then sums): FrmInventoryReq's twin confirm, btnGoodsItemAdd_Click,
-        // runs verifyGoodsItem, the same body, in the same statement (FrmInventoryRequire.cs:418-422, 463).
+        // runs verifyGoodsItem, the same body, in the same statement (FrmInventoryReq.GoodsItems.cs:418-422, 463).
         private bool CheckDetail() => Validate_Data();
         // The save's check for a new record (.Toolbar:361-365) is .FormEvents' checkDiscrepancy, the number check nothing called: FrmInventoryReq's
         // SaveRecord starts with the same statements and runs there its cmbNo_ValidateData2 (FrmInventoryReq.Toolbar.cs:417-427,
         // .FieldEvents.cs:451), the same body on its number box, as checkDiscrepancy's on aipy. (.SaveDetail's Check_Detail, the lines' totals against their
-        // details, is FrmInventoryReq's save check verifyInventoryHeader, FrmInventoryRequire.cs:510; no statement of this save
+        // details, is FrmInventoryReq's save check verifyInventoryHeader, FrmInventoryReq.GoodsItems.cs:510; no statement of this save
         // lines up with that one, so nothing calls it.)
         private bool tableInventory() => Validate_Data();
         private bool checkReferenced_Qty() => Validate_PR();

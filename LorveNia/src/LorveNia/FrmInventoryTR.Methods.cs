@@ -60,7 +60,7 @@ namespace LorveNia
         // type, as FrmInventoryReq's on its lines editor (adcg.DoubleClick, OnSelectDetailClick, FrmInventoryReq.LineEditors.cs:392-416)
         // opens its serial panel (ShowSerialDetail) for the first type and its goods-item panel (writeGoodsItem) for "I". Their
         // twins here are the two steps nothing called, line for line: .Reports' ShowSerialPanel (FrmInventoryReq.Serials.cs:513-525) and
-        // .QuickDetail's ShowDetailInput (FrmInventoryRequire.cs:396-416).
+        // .QuickDetail's ShowDetailInput (FrmInventoryReq.GoodsItems.cs:396-416).
         private void gridDetailsViewX() => ShowSerialPanel();
         private void gridDetailsViewI() => ShowDetailInput();
     }
