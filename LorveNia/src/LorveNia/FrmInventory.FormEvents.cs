@@ -538,7 +538,7 @@ namespace LorveNia
             if (string.IsNullOrEmpty(allz[0][bv.axad(18387)].ToString().Trim()))
             {
                 sMsg = FrmMain.GetWord(bv.axad(85301));
-                akvh.SetError(allx, sMsg);
+                errorProvider.SetError(allx, sMsg);
 
                 MessageBox.Show(sMsg,
                                         FrmMain.psTitle,

@@ -12,8 +12,6 @@ namespace LorveNia
     // 35 lists). These join the forms to one member.
     public partial class FrmInventory
     {
-        private System.Windows.Forms.ErrorProvider akvh { get => errorProvider; set => errorProvider = value; }
-        private DbProviderClass akvi { get => dbProvider; set => dbProvider = value; }
         private System.Data.Odbc.OdbcCommand akvk { get => odbcCommand1; set => odbcCommand1 = value; }
         private System.Data.Odbc.OdbcCommand akvl { get => odbcCommand2; set => odbcCommand2 = value; }
         private System.Data.Odbc.OdbcCommand akvm { get => odbcCommand3; set => odbcCommand3 = value; }

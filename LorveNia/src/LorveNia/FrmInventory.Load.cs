@@ -37,7 +37,7 @@ namespace LorveNia
             }
             GridViewFilterHelperInv gridViewFilterHelper = new GridViewFilterHelperInv(algm);
             akxk = gridViewFilterHelper;
-            akvj = akvi.GetCommand();
+            akvj = dbProvider.GetCommand();
             akvj.Connection = FrmMain.ConnectionDb;
             akxi.ory.Appearance.HeaderPanel.Font = FrmMain.pfFont;
             akxi.ory.Appearance.Row.Font = FrmMain.pfFont;

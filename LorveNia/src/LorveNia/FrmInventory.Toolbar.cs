@@ -64,7 +64,7 @@ namespace LorveNia
             akxs = false;
             // Clears leftover validation errors and restores the number box text before any action
             // runs.
-            akvh.Clear();
+            errorProvider.Clear();
             almy.Text = szSavedItemCode;
             almy.Select();
             switch (FrmMain.pToolBar)
@@ -327,7 +327,7 @@ namespace LorveNia
             if (string.IsNullOrEmpty(almy.Text))
             {
                 psError = FrmMain.GetWord("Inventory Adjust");
-                akvh.SetError(almy, psError);
+                errorProvider.SetError(almy, psError);
                 MessageBox.Show(psError, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 almy.Select();
                 return;
@@ -342,7 +342,7 @@ namespace LorveNia
             if (bNew && akxd.CheckExisting(30, almy.Text))
             {
                 psError = FrmMain.GetWord("Data Sudah Ada");
-                akvh.SetError(almy, psError);
+                errorProvider.SetError(almy, psError);
                 MessageBox.Show(psError, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 almy.Select();
                 return;
@@ -352,7 +352,7 @@ namespace LorveNia
             if (!CheckSalesOrder())
             {
                 psError = FrmMain.GetWord("Data Sudah Ada");
-                akvh.SetError(alkx, psError);
+                errorProvider.SetError(alkx, psError);
                 MessageBox.Show(psError, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 alkx.Focus();
                 return;
@@ -361,7 +361,7 @@ namespace LorveNia
             if (albn.Checked && (aldk.SelectedValue.ToString() == bv.axad(64356) || aldk.SelectedValue.ToString() == bv.axad(33145)))
             {
                 psError = FrmMain.GetWord(bv.axad(787501));
-                akvh.SetError(aldk, psError);
+                errorProvider.SetError(aldk, psError);
                 MessageBox.Show(psError, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 return;
             }
@@ -370,7 +370,7 @@ namespace LorveNia
             if (alcs.SelectedValue == alcr.SelectedValue && (aldk.SelectedValue.ToString() == bv.axad(64356) || aldk.SelectedValue.ToString() == bv.axad(33145)))
             {
                 psError = FrmMain.GetWord(bv.axad(1083089));
-                akvh.SetError(alcs, psError);
+                errorProvider.SetError(alcs, psError);
                 MessageBox.Show(psError, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 return;
             }
